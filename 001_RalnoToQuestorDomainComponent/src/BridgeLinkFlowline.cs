@@ -1,0 +1,740 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
+using RalnoTo.Questor.Domain.Component.SubComponents.Flowline;
+using RalnoTo.Questor.Domain.Component.PipeSize;
+using RalnoTo.Questor.Domain.Component.Resources;
+
+namespace RalnoTo.Questor.Domain.Component;
+
+/// <summary>
+/// Sizes and weighs the process line across the bridge from the rates, pressures and temperature of
+/// its two endpoints.
+/// </summary>
+public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRecalculable
+{
+    private const string _DefaultEndpointAlias = "N/A";
+    private static QProperties? _PropertyListForType;
+    private IBridgeLinkFlowlineAdapter? _Adapter;
+
+    static BridgeLinkFlowline()
+    {
+        // This must match the embedded resource path. The static constructor loads it once for the
+        // type, and every instance shares it.
+        const string xmlResourceName = "RalnoTo.Questor.Domain.Component.SubComponents.Process.BridgeLinkFlowline.QProperties.xml";
+        _PropertyListForType = GetPropertiesFromResource(xmlResourceName, typeof(PropertyName));
+    }
+
+    private void InitPropertiesInstance()
+    {
+        RefreshUnitCategoriesForProperties(_PropertyListForType!, null);
+    }
+
+    internal BridgeLinkFlowline(string Name) : base(Name)
+    {
+        Init();
+    }
+
+    internal BridgeLinkFlowline(string DisplayName, IBridgeLinkFlowlineAdapter Adapter) : base(DisplayName, Adapter)
+    {
+        _Adapter = Adapter;
+        Init();
+    }
+
+    private void Init()
+    {
+        InitPropertiesInstance();
+    }
+
+    private void LoadDefaults()
+    {
+        if (_Adapter == null)
+        {
+            _Adapter = new DefaultBridgeLinkFlowlineAdapter();
+        }
+
+        // Calculate can be reached on an instance built by name only, so a default adapter is
+        // supplied before the first calculation.
+        CalculateBridgeLinkFlowline();
+    }
+
+    /// <summary>
+    /// Only one side is validated. Gas export and gas injection check the inlet, and all other flow
+    /// types check the outlet. Both values are validated again so the status reflects the current
+    /// assignment.
+    /// </summary>
+    private void ValidateFlowlinePressure()
+    {
+        // Pressure validation depends on flow type
+        QValue flowTypeValue = _qPropTE[PropertyName.FlowType];
+        QValue pressureInValue = _qPropTE[PropertyName.PressureIn];
+        QValue pressureOutValue = _qPropTE[PropertyName.PressureOut];
+
+        if (flowTypeValue.ToInt() == (int)FlowType.ExportGes2gastr
+            || IsInjectionFlow)
+        {
+            pressureInValue.Validator = new BridgeLinkPressureQValueValidator();
+            pressureOutValue.Validator = null;
+        }
+        else
+        {
+            pressureOutValue.Validator = new BridgeLinkPressureQValueValidator();
+            pressureInValue.Validator = null;
+        }
+
+        // to show error status
+        pressureInValue.Validate();
+        pressureOutValue.Validate();
+    }
+
+    /// <summary>
+    /// The inlet id is saved before the inlet is overwritten. The swap survives recalculation
+    /// because the endpoint check compares the ids as a set and ignores their order.
+    /// </summary>
+    public void SwapEndpoints()
+    {
+        QValue inletComponentIdValue = _qPropTE[PropertyName.InletComponentId];
+        QValue outletComponentIdValue = _qPropTE[PropertyName.OutletComponentId];
+        string inComponentId = inletComponentIdValue.ToString();
+        inletComponentIdValue.Parse(outletComponentIdValue.ToString());
+        outletComponentIdValue.Parse(inComponentId);
+        CalculateBridgeLinkFlowline();
+    }
+
+    /// <summary>
+    /// The order matters. Endpoint ids must be settled before the inlet and outlet lookups. Flow
+    /// type must be set before rates and pressures, which branch on it. Rates come before sizing,
+    /// which is skipped when every rate is zero. Sizing comes before dry weight, which needs OD and
+    /// wall thickness. Dry weight comes before operating weight, which adds to it.
+    /// </summary>
+    private QValueList CalculateBridgeLinkFlowline()
+    {
+        var lPlValue = new QValueList();
+        CalculateValidEndpoints();
+        var iComp = InletComponent;
+        lPlValue.Append(CalculateFlowType(_qPropTE[PropertyName.FlowType]));
+        // The adapter gives metres and the property holds kilometres, so an 85 m bridge becomes
+        // 0.085 km.
+        _qPropTE[PropertyName.Length].Parse(_Adapter!.Length_m / 1000.0, QUnitID.KILOMETRES);
+        // Both ends sit at the same 30 m elevation, so the line has no elevation change.
+        _qPropTE[PropertyName.ElevationIn].Parse(30.0, QUnitID.METRE);
+        _qPropTE[PropertyName.ElevationOut].Parse(30.0, QUnitID.METRE);
+        lPlValue.Append(CalculateHCLiquidFlowrate(_qPropTE[PropertyName.FlowrateHCLiquid]));
+        lPlValue.Append(CalculateWaterFlowrate(_qPropTE[PropertyName.FlowrateWater]));
+        lPlValue.Append(CalculateGasFlowrate(_qPropTE[PropertyName.FlowrateGas]));
+        CalculateTemperature(_qPropTE[PropertyName.Temperature]);
+        lPlValue.Append(CalculateLockedPressure(_qPropTE[PropertyName.LockedPressure]));
+        lPlValue.Append(CalculatePipelineSize());
+        CalculateDryWeight();
+        CalculateOperatingWeight();
+        ValidateFlowlinePressure();
+        return lPlValue;
+    }
+
+    /// <summary>
+    /// Null ids are first set to the undefined marker. If the pair differs from the adapter's
+    /// endpoint set, the ids are reset to the adapter's first two entries in adapter order. An
+    /// inlet equal to the outlet collapses to one element and therefore never matches two distinct
+    /// adapter ids. The adapter must supply at least two ids, or the indexing throws.
+    /// </summary>
+    private void CalculateValidEndpoints()
+    {
+        QValue inletComponentIdValue = _qPropTE[PropertyName.InletComponentId];
+        QValue outletComponentIdValue = _qPropTE[PropertyName.OutletComponentId];
+        if (inletComponentIdValue.IsNull)
+        {
+            inletComponentIdValue.Parse(BridgeLinkProcess._UndefinedEndpoint);
+        }
+
+        if (outletComponentIdValue.IsNull)
+        {
+            outletComponentIdValue.Parse(BridgeLinkProcess._UndefinedEndpoint);
+        }
+
+        HashSet<string> flowlineEndpoints = new HashSet<string>();
+        flowlineEndpoints.Add(inletComponentIdValue.ToString());
+        flowlineEndpoints.Add(outletComponentIdValue.ToString());
+        string[] adapterEndpoints = _Adapter!.EndpointIds;
+        HashSet<string> reservoirEndpoints = new HashSet<string>(adapterEndpoints);
+
+        if (flowlineEndpoints.SetEquals(reservoirEndpoints))
+        {
+            return;
+        }
+
+        // Defaults
+        inletComponentIdValue.Parse(adapterEndpoints[0]);
+        outletComponentIdValue.Parse(adapterEndpoints[1]);
+    }
+
+    /// <summary>
+    /// Each recalculation overwrites the flow type with ProducerMulti, whatever value it held
+    /// before.
+    /// </summary>
+    private QValueList CalculateFlowType(QValue flowType)
+    {
+        _qPropTE[PropertyName.FlowType].Parse((int)FlowType.ProducerMulti);
+        return new QValueList(flowType);
+    }
+
+    /// <summary>
+    /// Injection flow takes its rate from the outlet endpoint with the outlet locked. All other
+    /// flow takes it from the inlet with the inlet locked. A missing endpoint gives zero, and the
+    /// water and gas rates follow the same rule.
+    /// </summary>
+    private QValueList CalculateHCLiquidFlowrate(QValue LiquidFlow)
+    {
+        var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+        if (IsInjectionFlow)
+        {
+            var oComp = OutletComponent;
+            if (oComp != null)
+            {
+                LiquidFlow.Parse(oComp.GetLiquidHCFlow_Mbbld(flowType, PipelinePressureLocked.OutletPressureLocked), QUnitID.BARRELS_PER_DAY_THOUSAND);
+            }
+            else
+            {
+                LiquidFlow.Parse(0.0, QUnitID.BARRELS_PER_DAY_THOUSAND);
+            }
+        }
+        else
+        {
+            var iComp = InletComponent;
+            if (iComp != null)
+            {
+                LiquidFlow.Parse(iComp.GetLiquidHCFlow_Mbbld(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.BARRELS_PER_DAY_THOUSAND);
+            }
+            else
+            {
+                LiquidFlow.Parse(0.0, QUnitID.BARRELS_PER_DAY_THOUSAND);
+            }
+        }
+
+        // The caption depends on flow type, so it is set again on every calculation.
+        LiquidFlow.DisplayName = HCLiquidFlowrateCaption;
+
+        return new QValueList(LiquidFlow);
+    }
+
+    private QValueList CalculateWaterFlowrate(QValue WaterFlow)
+    {
+        var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+        if (IsInjectionFlow)
+        {
+            var oComp = OutletComponent;
+            if (oComp != null)
+            {
+                WaterFlow.Parse(oComp.GetLiquidWaterFlow_Mbbld(flowType, PipelinePressureLocked.OutletPressureLocked), QUnitID.BARRELS_PER_DAY_THOUSAND);
+            }
+            else
+            {
+                WaterFlow.Parse(0.0, QUnitID.BARRELS_PER_DAY_THOUSAND);
+            }
+        }
+        else
+        {
+            var iComp = InletComponent;
+            if (iComp != null)
+            {
+                WaterFlow.Parse(iComp.GetLiquidWaterFlow_Mbbld(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.BARRELS_PER_DAY_THOUSAND);
+            }
+            else
+            {
+                WaterFlow.Parse(0.0, QUnitID.BARRELS_PER_DAY_THOUSAND);
+            }
+        }
+
+        return new QValueList(WaterFlow);
+    }
+
+    private QValueList CalculateGasFlowrate(QValue GasFlow)
+    {
+        var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+        if (IsInjectionFlow)
+        {
+            var oComp = OutletComponent;
+            if (oComp != null)
+            {
+                GasFlow.Parse(oComp.GetGasFlow_MMscfd(flowType, PipelinePressureLocked.OutletPressureLocked), QUnitID.MILLION_STANDARD_CUBIC_FEET_PER_DAY);
+            }
+            else
+            {
+                GasFlow.Parse(0.0, QUnitID.MILLION_STANDARD_CUBIC_FEET_PER_DAY);
+            }
+        }
+        else
+        {
+            var iComp = InletComponent;
+            if (iComp != null)
+            {
+                GasFlow.Parse(iComp.GetGasFlow_MMscfd(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.MILLION_STANDARD_CUBIC_FEET_PER_DAY);
+            }
+            else
+            {
+                GasFlow.Parse(0.0, QUnitID.MILLION_STANDARD_CUBIC_FEET_PER_DAY);
+            }
+        }
+
+        return new QValueList(GasFlow);
+    }
+
+    /// <summary>
+    /// The inlet is locked for gas injection and gas export, and the outlet is locked for
+    /// everything else. This mirrors the side that ValidateFlowlinePressure checks.
+    /// </summary>
+    private QValueList CalculateLockedPressure(QValue LockedPressure)
+    {
+        var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+        var lPL = PipelinePressureLocked.InletPressureLocked;
+        if (!IsInjectionFlow && flowType != FlowType.ExportGes2gastr)
+        {
+            lPL = PipelinePressureLocked.OutletPressureLocked;
+        }
+
+        LockedPressure.Parse((int)lPL);
+        var plValues = new QValueList(LockedPressure);
+
+
+        // Only the free side is unlocked here. The locked side's flag is left as it stands.
+        if (LockedPressure.ToInt() == (int)PipelinePressureLocked.OutletPressureLocked)
+        {
+            _qPropTE[PropertyName.PressureIn].IsLocked = false;
+        }
+        else
+        {
+            _qPropTE[PropertyName.PressureOut].IsLocked = false;
+        }
+
+        plValues.Append(CalculatePressureIn(_qPropTE[PropertyName.PressureIn]));
+        plValues.Append(CalculatePressureOut(_qPropTE[PropertyName.PressureOut]));
+        return plValues;
+    }
+
+    /// <summary>
+    /// Inlet and outlet pressure take the same source. Gas export and injection use the inlet
+    /// endpoint, and everything else uses the outlet endpoint, so both start equal. A missing
+    /// endpoint gives 0 bara, which the validator reports as choked.
+    /// </summary>
+    private QValueList CalculatePressureIn(QValue PressureValue)
+    {
+        var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+        double lPistonPressure;
+        if (!IsInjectionFlow)
+        {
+            if (flowType == FlowType.ExportGes2gastr)
+            {
+                var iComp = InletComponent;
+                if (iComp != null)
+                {
+                    lPistonPressure = iComp.GetPressure_bara(flowType, PipelinePressureLocked.InletPressureLocked);
+                    PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                }
+                else
+                {
+                    PressureValue.Parse(0.0, QUnitID.BARA);
+                }
+            }
+            else
+            {
+                var oComp = OutletComponent;
+                if (oComp != null)
+                {
+                    lPistonPressure = oComp.GetPressure_bara(flowType, PipelinePressureLocked.OutletPressureLocked);
+                    PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                }
+                else
+                {
+                    PressureValue.Parse(0.0, QUnitID.BARA);
+                }
+            }
+        }
+        else  // Injection flow
+        {
+            var iComp = InletComponent;
+            if (iComp != null)
+            {
+                lPistonPressure = iComp.GetPressure_bara(flowType, PipelinePressureLocked.InletPressureLocked);
+                PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+            }
+            else
+            {
+                PressureValue.Parse(0.0, QUnitID.BARA);
+            }
+        }
+
+        return new QValueList(PressureValue);
+    }
+
+    private QValueList CalculatePressureOut(QValue PressureValue)
+    {
+        var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+        double lPistonPressure;
+        if (!IsInjectionFlow)
+        {
+            if (flowType == FlowType.ExportGes2gastr)
+            {
+                var iComp = InletComponent;
+                if (iComp != null)
+                {
+                    lPistonPressure = iComp.GetPressure_bara(flowType, PipelinePressureLocked.InletPressureLocked);
+                    PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                }
+                else
+                {
+                    PressureValue.Parse(0.0, QUnitID.BARA);
+                }
+            }
+            else
+            {
+                var oComp = OutletComponent;
+                if (oComp != null)
+                {
+                    lPistonPressure = oComp.GetPressure_bara(flowType, PipelinePressureLocked.OutletPressureLocked);
+                    PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                }
+                else
+                {
+                    PressureValue.Parse(0.0, QUnitID.BARA);
+                }
+            }
+        }
+        else  // Injection flow
+        {
+            var iComp = InletComponent;
+            if (iComp != null)
+            {
+                lPistonPressure = iComp.GetPressure_bara(flowType, PipelinePressureLocked.InletPressureLocked);
+                PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+            }
+            else
+            {
+                PressureValue.Parse(0.0, QUnitID.BARA);
+            }
+        }
+
+        return new QValueList(PressureValue);
+    }
+
+    /// <summary>
+    /// Temperature always comes from the inlet, even for injection. Without an inlet it uses the
+    /// adapter's fixed value.
+    /// </summary>
+    private QValueList CalculateTemperature(QValue Temperature)
+    {
+        var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+        var iComp = InletComponent;
+        if (iComp != null)
+        {
+            Temperature.Parse(iComp.GetTemperature_degC(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.C);
+        }
+        else
+        {
+            Temperature.Parse(_Adapter!.Temperature_degC, QUnitID.C);
+        }
+
+        return new QValueList(Temperature);
+    }
+
+    private QValueList CalculateDensity(QValue Density)
+    {
+        var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+        var iComp = InletComponent;
+        if (iComp != null)
+        {
+            Density.Parse(iComp.GetLiquidDensity_Api(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.API);
+        }
+        else
+        {
+            Density.Parse(0.0, QUnitID.API);
+        }
+
+        return new QValueList(Density);
+    }
+
+    private QValueList CalculateDiameter(QValue Diameter)
+    {
+        return new QValueList(Diameter);
+    }
+
+    private QValueList CalculateCorrosionAllowance(QValue CorrosionAllowance)
+    {
+        return new QValueList(CorrosionAllowance);
+    }
+
+    private QValueList CalculateWallThickness(QValue WallThickness)
+    {
+        return new QValueList(WallThickness);
+    }
+
+    /// <summary>
+    /// Sizing runs only when at least one rate is positive. The test does not depend on the units
+    /// chosen. With no flow, only the diameter is cleared, and wall thickness and the other sized
+    /// values keep their earlier values.
+    /// </summary>
+    private QValueList CalculatePipelineSize()
+    {
+        if (_qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.BARRELS_PER_DAY) > 0 ||
+            _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.BARRELS_PER_DAY) > 0 ||
+            _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.STANDARD_CUBIC_METRE_PER_DAY) > 0)
+        {
+            // The corrosion allowance is set before sizing so the sizing calculation uses it.
+            _qPropTE[PropertyName.CorrosionAllowance].Parse(0.1, QUnitID.MILLIMETRE);
+            const bool lDirection = true;
+            const LineUsage usageProdLine = LineUsage.FlowLine;
+            PipelineSizing.Calculate(_qPropTE, false, lDirection, usageProdLine);
+        }
+        else
+        {
+            _qPropTE[PropertyName.Diameter].ResetToNull();
+        }
+
+        var lQList = new QValueList();
+        // Pressures and temperature are returned as well, so callers refresh them together with
+        // the sized values.
+        lQList.Append(_qPropTE[PropertyName.PressureIn], _qPropTE[PropertyName.PressureOut],
+            _qPropTE[PropertyName.Temperature], _qPropTE[PropertyName.Diameter],
+            _qPropTE[PropertyName.CorrosionAllowance], _qPropTE[PropertyName.WallThickness]);
+
+        return lQList;
+    }
+
+    /// <summary>
+    /// OD and wall thickness are in mm and length is in km, giving tonnes. Cladding thickness
+    /// depends on the material, and insulation is never included.
+    /// </summary>
+    private void CalculateDryWeight()
+    {
+        double lOD = _qPropTE[PropertyName.OuterDiameter].ToDouble(QUnitID.MILLIMETRE);
+        double qValWallThickness = _qPropTE[PropertyName.WallThickness].ToDouble(QUnitID.MILLIMETRE);
+        double lLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.KILOMETRES);
+        bool lInsulated = false;
+        var lMaterial = (Material)_qPropTE[PropertyName.Material].ToInt();
+        double cladThs = MaterialProperties.GetCladdingThicknessIn(lMaterial);
+        double lWeight = Weight.Calculate(lOD, qValWallThickness, cladThs, lLength, lInsulated, lMaterial);
+        _qPropTE[PropertyName.DryWeight].Parse(lWeight, QUnitID.TONNE);
+    }
+
+    private void CalculateOperatingWeight()
+    {
+        double lLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.KILOMETRES);
+        double lID = _qPropTE[PropertyName.InnerDiameter].ToDouble(QUnitID.METRE);
+        double lArea = Math.PI * Math.Pow(lID / 2.0, 2.0); // area of the circle
+        double lDensity = CalculateFluidDensity_kg_m3(); // in kg/m3
+
+        // Area in m² times density in kg/m³, divided by 1000, gives tonnes per metre. Times km
+        // times 1000 gives tonnes. For example, ID 0.2 m gives 0.0314 m², and at 800 kg/m³ that is
+        // 0.0251 t/m, so 0.1 km holds 2.51 t.
+        double lWeight = lArea * lDensity / 1000.0 * lLength * 1000.0;
+
+        double lDryW = _qPropTE[PropertyName.DryWeight].ToDouble(QUnitID.TONNE);
+        // Contents are added to the stored dry weight, so CalculateDryWeight must run first.
+        lDryW = lDryW + lWeight;
+        _qPropTE[PropertyName.OperatingWeight].Parse(lDryW, QUnitID.TONNE);
+    }
+
+    // Returns fluid density in kg/m3
+    private double CalculateFluidDensity_kg_m3()
+    {
+        double lLiquidDensity = _qPropTE[PropertyName.LiquidDensity].ToDouble(QUnitID.KILOGRAMS_PER_CUBIC_METRE);
+        double lGasDensity = _qPropTE[PropertyName.GasDensity].ToDouble(QUnitID.KILOGRAMS_PER_CUBIC_METRE_GAS);
+        var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+        double lDensity; // return density
+        switch (flowType)
+        {
+            case FlowType.ProducerH2o:
+            case FlowType.ProducerMulti:
+            case FlowType.ProducerWell:
+            case FlowType.ExportCrudeOil:
+            case FlowType.ProductionH2ostr:
+            case FlowType.InjectionH2os1:
+            case FlowType.ExportWatertr:
+            case FlowType.InjectionH2os2:
+            case FlowType.ProductionWater:
+            case FlowType.InjectionWaterDw:
+                lDensity = lLiquidDensity;
+                if (lDensity < 800.0)
+                {
+                    lDensity = 800.0;
+                }
+
+                break;
+            case FlowType.InjectionGesgrondw:
+            case FlowType.ImportInjdry:
+                lDensity = lLiquidDensity; // must be > 1000
+                if (lDensity < 1000.0)
+                {
+                    lDensity = 1000.0;
+                }
+
+                break;
+            case FlowType.ProducerOil:
+            case FlowType.ImportEmul:
+                lDensity = lLiquidDensity; // must be > 900
+                if (lDensity < 900.0)
+                {
+                    lDensity = 900.0;
+                }
+
+                break;
+            case FlowType.ExportGes2gastr:
+                lDensity = lGasDensity;
+                if (lDensity <= 0)
+                {
+                    lDensity = 50.0d;
+                }
+
+                break;
+            case FlowType.InjectionGes1grondw:
+            case FlowType.InjectionGes2grondw:
+                lDensity = lGasDensity;
+                if (lDensity <= 0)
+                {
+                    lDensity = 150.0d;
+                }
+
+                break;
+            default: throw new ArgumentOutOfRangeException("flowType", flowType, "Unknown flowtype calculating fluid density.");
+        }
+
+        return lDensity;
+    }
+
+    #region Public methods
+
+    public IBridgeLinkFlowlineAdapter Adapter
+    {
+        // For an instance built by name, this is null until the first Calculate.
+        get => _Adapter!;
+        set => _Adapter = value;
+    }
+
+    /// <summary>
+    /// Returns null when the id is not a key in the adapter's endpoints, for example the undefined
+    /// marker. Callers fall back to zero flow or pressure in that case.
+    /// </summary>
+    public IPipelineEndpoint? InletComponent
+    {
+        get
+        {
+            IPipelineEndpoint? lRetVal = null;
+            string lInputIdEndpoint = _qPropTE[PropertyName.InletComponentId].ToString();
+            SortedDictionary<string, IPipelineEndpoint> applicableComponentsList = _Adapter!.Endpoints;
+            if (applicableComponentsList.ContainsKey(lInputIdEndpoint))
+            {
+                lRetVal = applicableComponentsList[lInputIdEndpoint];
+            }
+
+            return lRetVal;
+        }
+    }
+
+    public IPipelineEndpoint? OutletComponent
+    {
+        get
+        {
+            IPipelineEndpoint? lRetVal = null;
+            string lOutletIdEndpoint = _qPropTE[PropertyName.OutletComponentId].ToString();
+            SortedDictionary<string, IPipelineEndpoint> applicableComponentsList = _Adapter!.Endpoints;
+            if (applicableComponentsList.ContainsKey(lOutletIdEndpoint))
+            {
+                lRetVal = applicableComponentsList[lOutletIdEndpoint];
+            }
+
+            return lRetVal;
+        }
+    }
+
+    /// <summary>
+    /// Only the three gas injection types count. The water injection types read from the inlet like
+    /// production does.
+    /// </summary>
+    public bool IsInjectionFlow
+    {
+        get
+        {
+            var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+            return flowType == FlowType.InjectionGesgrondw
+                   || flowType == FlowType.InjectionGes1grondw
+                   || flowType == FlowType.InjectionGes2grondw;
+        }
+    }
+
+    public string HCLiquidFlowrateCaption => PipelineSizing.UILiquidFlowCaption((FlowType)_qPropTE[PropertyName.FlowType].ToInt()) + " flowrate";
+    public double DryWeightTe => _qPropTE[PropertyName.DryWeight].ToDouble(QUnitID.TONNE);
+    public double OperatingWeightTe => _qPropTE[PropertyName.OperatingWeight].ToDouble(QUnitID.TONNE);
+    internal FlowType FlowType => (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
+    internal double PressureOutBara => _qPropTE[PropertyName.PressureOut].ToDouble(QUnitID.BARA);
+
+    #endregion
+
+    #region IQTechnicalEngine Members
+
+    void IQTechnicalEngine.Calculate()
+    {
+        LoadDefaults();
+    }
+
+    QProperties IQTechnicalEngine.Properties
+    {
+        get => _qPropTE;
+        set => _qPropTE = value;
+    }
+
+    #endregion
+
+    /// <summary>
+    /// The argument is ignored, and the whole line is recalculated on every change.
+    /// </summary>
+    public QValueList Recalculate(QValue ValueToRecalculate)
+    {
+        var lQList = new QValueList();
+        lQList.Append(CalculateBridgeLinkFlowline());
+        return lQList;
+    }
+
+    /// <summary>
+    /// These strings are keys into the property list loaded from the embedded XML. Renaming one
+    /// breaks the lookup.
+    /// </summary>
+    public static class PropertyName
+    {
+        public const string InletComponentId = "InletComponentId";
+        public const string OutletComponentId = "OutletComponentId";
+        public const string Length = "Length";
+        public const string Diameter = "Diameter";
+        public const string FlowrateHCLiquid = "HCLiquidFlow";
+        public const string FlowrateWater = "WaterFlow";
+        public const string FlowrateGas = "GasFlow";
+        public const string Material = "Material";
+        public const string Temperature = "PipelineTemperature";
+        public const string PressureIn = "PressureIn";
+        public const string PressureOut = "PressureOut";
+        public const string LockedPressure = "PipelinePressureLocked";
+        public const string CorrosionAllowance = "CorrosionAllowance";
+        public const string WallThickness = "WallThickness";
+        public const string ElevationIn = "InletElevationm";
+        public const string ElevationOut = "OutletElevationm";
+        public const string Density = "API";
+        public const string BuckleArrestors = "BuckleArrestors";
+        public const string FlowType = "FlowType";
+        public const string WaterDepth = "WaterDepth";
+        public const string OuterDiameter = "StandardOD";
+        public const string InnerDiameter = "PLIDinMetres"; // weird name to avoid confusion in units
+        public const string SuperficialGasV = "SuperficialGasVelocity";
+        public const string SuperficialLiquidV = "SuperficialLiquidVelocity";
+        public const string GasDensity = "GasDensity";
+        public const string LiquidDensity = "LiquidDensity";
+        public const string GasViscosity = "GasViscosity";
+        public const string LiquidViscosity = "LiquidViscosity";
+        public const string StartPressure = "StartPressure";
+        public const string PipeLength = "BBInputPipelength";
+        public const string InclinationAngle = "InclinationAngle";
+        public const string CalculateInlet = "CalculateInlet";
+        
+        public const string DryWeight = "DryWeight";
+        public const string OperatingWeight = "OperatingWeight";
+
+    }
+}

@@ -1,0 +1,700 @@
+using System;
+using System.Linq;
+using System.ComponentModel;
+using RalnoTo.Common.Persistence.Attribute.Xml;
+using RalnoTo.Questor.Base;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Exception;
+using RalnoTo.Questor.Domain.Component.CustomEquipment;
+using RalnoTo.Questor.Domain.Component.EquipmentList;
+using RalnoTo.Questor.Domain.Component.Leasing;
+using RalnoTo.Questor.Domain.Component.Licensing;
+using RalnoTo.Questor.Domain.Component.Localisation;
+using RalnoTo.Questor.Domain.Component.Metrics;
+using RalnoTo.Questor.Domain.Component.PipeSize;
+using RalnoTo.Questor.Domain.Core;
+using RalnoTo.Questor.Offshore;
+using RalnoTo.Questor.QuestorShared;
+using RalnoTo.Questor.Services.Xml.ClassParamConversion;
+using RalnoTo.Questor.Setup.Component;
+using RalnoTo.Questor.Setup.Component.Common;
+using RalnoTo.Questor.Setup.EquipmentListItemAssembly;
+using TopsidesSubComponent = RalnoTo.Questor.Setup.Component.Topside.TopsidesSubComponent;
+namespace RalnoTo.Questor.Domain.Component
+{
+    public partial class Topside : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IComponentGasLift, IComponentSuperstructure, IComponentOperatingWeight, IComponentHasManHoursSubCostSheetsGeneral, IScheduleComponent, ILicensedComponent, IQDecommTechnicalEngine, IQDecommCostEngine, IQDecommContainerComponent, IRecalculable, IQDecommDefaultCostEngine, IPipelineEndpoint, IPowerCableEndpoint, IEquipmentList, IComponentMetricsSectionProvider, ILease, IVersionCompatibilityMissingQValue, ISubComponentCostSheetHost, IGasTurbineCount, ICompressorCount, IEquipmentCount
+    {
+        internal QValue GetQuantity(string name)
+        {
+            // Each call builds its own property set, so the zero defaults below start fresh and
+            // are not shared between calls.
+            var qPropertiesTEST = new QProperties();
+            /*QValue Test1*/
+            var testNum1 = qPropertiesTEST.CreateProperty("test", QValueType.Double, QUnitCategoryID.Mass);
+            // Zero tonnes is the fallback for every weight case, including names that match no
+            // case and subcomponents that are absent.
+            testNum1.Parse(0, QUnitID.te);
+            /*QValue Test2*/
+            var testNum2 = qPropertiesTEST.CreateProperty("test2", QValueType.Double, QUnitCategoryID.Force);
+            testNum2.Parse(0, QUnitID.kN);
+            /*QValue Test3*/
+            var testNum3 = qPropertiesTEST.CreateProperty("test3", QValueType.Double, QUnitCategoryID.Time);
+            // Zero days is the fallback for the installation cases, returned when the related
+            // activity days on the cost sheet are zero.
+            testNum3.Parse(0, QUnitID.d);
+            /*QValue Test4*/
+            qPropertiesTEST.CreateProperty("Dimensionless", QValueType.Double, QUnitCategoryID.Dimensionless);
+
+            // Names are matched exactly and are case-sensitive, so a name that differs in spelling
+            // or spacing falls through to the default branch and gives zero tonnes.
+            switch (name)
+            {
+                case "EqpPlatXmasTreesAndSpools":
+                    var xmasTreesAndSpoolsWeight = CalculatePlatformXmasTreesAndSpoolsWeightTe();
+                    testNum1.Parse(xmasTreesAndSpoolsWeight, QUnitID.te);
+                    return testNum1;
+                case "Manifolds":
+                    // When the Manifolding subcomponent is absent, the zero-tonne default comes
+                    // back instead of a property lookup.
+                    var manifoldsQ = GetQuantityFromSubComponent(TopsidesSubComponent.Manifolding, "ManifoldsWeight", testNum1);
+                    return manifoldsQ;
+                case "Accessories":
+                    var accessoriesQ = GetQuantityFromSubComponent(TopsidesSubComponent.Manifolding, "AccessoriesWeight", testNum1);
+                    return accessoriesQ;
+                case "EqpMultiphaseMetering":
+                    // This is an integer count with no unit, unlike the weight cases.
+                    var multiphaseMeteringQ = qPropertiesTEST.CreateProperty("MultiphaseMeteringCount", QValueType.Integer, QUnitCategoryID.Dimensionless);
+                    var manifold = GetSubComponent(TopsidesSubComponent.Manifolding);
+                    if (manifold != null)
+                    {
+                        // The meter count comes from the manifolding subcomponent's list of
+                        // multiphase meters.
+                        var meterList = (manifold as Manifolding).GetMultiPhaseMeters();
+                        multiphaseMeteringQ.Parse(meterList.Count());
+                    }
+                    else
+                    {
+                        // With no manifolding subcomponent the count is zero.
+                        multiphaseMeteringQ.Parse(0);
+                    }
+                    return multiphaseMeteringQ;
+                case "ManifoldPigging":
+                    testNum1.Parse(PiggingManifoldWeight_te, QUnitID.te);
+                    return testNum1;
+                case "CommsControl":
+                    var commsControlQ = GetQuantityFromSubComponent(TopsidesSubComponent.CommsControl, "TotalWeight", testNum1);
+                    return commsControlQ;
+                case "DrillingFacilities":
+                    var drillingFacilitiesQ = GetQuantityFromSubComponent(TopsidesSubComponent.DrillingFacilities, "TotalWeight", testNum1);
+                    return drillingFacilitiesQ;
+                case "Process utilities":
+                    var utilitiesQ = GetQuantityFromSubComponent(TopsidesSubComponent.Utilities, "Weight", testNum1);
+                    return utilitiesQ;
+                case "FlareStructure":
+                    var flareStructureQ = GetQuantityFromSubComponent(TopsidesSubComponent.FlareStructure, "Weight", testNum1);
+                    return flareStructureQ;
+                case "Quarters":
+                    var accommodationQ = GetQuantityFromSubComponent(TopsidesSubComponent.Quarters, "TotalWeight", testNum1);
+                    return accommodationQ;
+                case "BlastWall":
+                    var blastWallQ = GetQuantityFromSubComponent(TopsidesSubComponent.Quarters, "BlastWallWeight", testNum1);
+                    return blastWallQ;
+                case "FFCooling":
+                    var ffCoolingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "FFCoolerWeight", testNum1);
+                    return ffCoolingQ;
+                case "SATCooling":
+                    var satCoolingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "SATCoolerWeight", testNum1);
+                    return satCoolingQ;
+                case "Heating":
+                    var satHeatingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "SATHeaterWeight", testNum1);
+                    return satHeatingQ;
+                case "PheHeating":
+                    var pheHeatingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "PHEHeaterWeight", testNum1);
+                    return pheHeatingQ;
+                case "PheCooling":
+                    var pheCoolingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "PHECoolerWeight", testNum1);
+                    return pheCoolingQ;
+                case "Separation":
+                    var separationQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "SeparationWeight", testNum1);
+                    return separationQ;
+                case "Dehyration":
+                    // The sum starts from a zero-tonne value, so the first addition takes the
+                    // tonne unit before the subcomponent values are added.
+                    var dehydrationTotalQ = qPropertiesTEST.CreateProperty("DehyTotalWeight", QValueType.Double, QUnitCategoryID.Mass);
+                    dehydrationTotalQ.Parse(0d, QUnitID.te);
+                    var dehydrationQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "DehydrationWeight", testNum1);
+                    dehydrationTotalQ = dehydrationTotalQ + dehydrationQ;
+                    var desalterQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "DesalterWeight", testNum1);
+                    // The result is the dehydration weight plus the desalter weight, both read
+                    // from OilProcessing. For example, 12 te plus 8 te gives 20 te.
+                    return dehydrationTotalQ + desalterQ;
+                case "OilExport":
+                    var oilExportQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilExport, "TotalWeight", testNum1);
+                    return oilExportQ;
+                case "ExportOilPigLauncher":
+                    testNum1.Parse(PiggingOilExportWeight_te, QUnitID.te);
+                    return testNum1;
+                case "OilExportDryOilTank":
+                    var dryOilTankQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilExport, "DryOilTankWeight", testNum1);
+                    return dryOilTankQ;
+                case "GasCompressionFlashCompressorsAndDrivers":
+                    var gasCompFlashCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.Flash, testNum1);
+                    return gasCompFlashCompressorsAndDriversQ;
+                case "GasCompressionFlashScrubbers":
+                    var gasCompFlashScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.Flash, testNum1);
+                    return gasCompFlashScrubbersQ;
+                case "GasCompressionFlashCoolers":
+                    var gasCompFlashCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.Flash, testNum1);
+                    return gasCompFlashCoolersQ;
+                case "GasCompressionExportCompressorsAndDrivers":
+                    var gasCompExportCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.Sales, testNum1);
+                    return gasCompExportCompressorsAndDriversQ;
+                case "GasCompressionExportScrubbers":
+                    var gasCompExportScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.Sales, testNum1);
+                    return gasCompExportScrubbersQ;
+                case "GasCompressionExportCoolers":
+                    var gasCompExportCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.Sales, testNum1);
+                    return gasCompExportCoolersQ;
+                case "GasCompressionExportPigLauncher":
+                    testNum1.Parse(PiggingGasExportWeight_te, QUnitID.te);
+                    return testNum1;
+                case "GasCompressionLiftCompressorsAndDrivers":
+                    var gasCompLiftCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.HP, testNum1);
+                    return gasCompLiftCompressorsAndDriversQ;
+                case "GasCompressionLiftScrubbers":
+                    var gasCompLiftScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.HP, testNum1);
+                    return gasCompLiftScrubbersQ;
+                case "GasCompressionLiftCoolers":
+                    var gasCompLiftCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.HP, testNum1);
+                    return gasCompLiftCoolersQ;
+                case "GasCompressionInjectionCompressorsAndDrivers":
+                    var gasCompInjectionCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.ExportHP, testNum1);
+                    return gasCompInjectionCompressorsAndDriversQ;
+                case "GasCompressionInjectionScrubbers":
+                    var gasCompInjectionScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.ExportHP, testNum1);
+                    return gasCompInjectionScrubbersQ;
+                case "GasCompressionInjectionCoolers":
+                    var gasCompInjectionCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.ExportHP, testNum1);
+                    return gasCompInjectionCoolersQ;
+                case "DehydrationGlycol":
+                    var dehyGlycolWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyGlycolWeight", testNum1);
+                    return dehyGlycolWeightQ;
+                case "DehydrationMolSieveBed":
+                    var dehyMolSieveBedWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyMolecularSieveBedWeight", testNum1);
+                    return dehyMolSieveBedWeightQ;
+                case "DehydrationMolSieveVessel":
+                    var dehyMolSieveVesselWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyMolecularSieveVesselWeight", testNum1);
+                    return dehyMolSieveVesselWeightQ;
+                case "GasCoolingAir":
+                    var airCoolerQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AirCoolerWeight", testNum1);
+                    return airCoolerQ;
+                case "GasCoolingWater":
+                    var waterCoolerQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "WaterCoolerWeight", testNum1);
+                    return waterCoolerQ;
+                case "MercuryRemoval":
+                    // When there is no gas processing, or no mercury remover unit, the
+                    // null-conditionals make this zero tonnes.
+                    testNum1.Parse(GasProcessing?.MercuryRemoverUnit()?.Weight_te ?? 0, QUnitID.te);
+                    return testNum1;
+                case "AcidGasRemovalMemPre":
+                    // The value is reset to zero first, so a missing remover or an unselected CO2
+                    // membrane returns zero.
+                    testNum1.Parse(0d, QUnitID.te);
+                    var acidGasRemoverMemPre = GetAcidGasRemover();
+                    // The pre-treatment weight counts only when the CO2 membrane option is
+                    // selected.
+                    if (acidGasRemoverMemPre != null && acidGasRemoverMemPre.IsCO2MembraneSelected)
+                    {
+                        testNum1.Assign(((IQTechnicalEngine)acidGasRemoverMemPre).Properties["CO2MembranePreTreatWeight"]);
+                    }
+                    return testNum1;
+                case "AcidGasRemovalMemMem":
+                    testNum1.Parse(0d, QUnitID.te);
+                    var acidGasRemoverMem = GetAcidGasRemover();
+                    if (acidGasRemoverMem != null && acidGasRemoverMem.IsCO2MembraneSelected)
+                    {
+                        testNum1.Assign(((IQTechnicalEngine)acidGasRemoverMem).Properties["CO2MembraneWeight"]);
+                    }
+                    return testNum1;
+                case "AcidGasRemovalMemCompressorsAndDrivers":
+                    testNum1.Parse(0d, QUnitID.te);
+                    var interstageMem = GetCO2MembraneInterstageCompression();
+                    if (interstageMem != null)
+                    {
+                        // The helper's result replaces the zero default. When there is no
+                        // interstage compression, zero tonnes is kept.
+                        testNum1 = GetGasCompressionCompressorsAndDriversQuantity(interstageMem, testNum1);
+                    }
+                    return testNum1;
+                case "AcidGasRemovalMemScrubbers":
+                    testNum1.Parse(0d, QUnitID.te);
+                    var interstageMem2 = GetCO2MembraneInterstageCompression();
+                    if (interstageMem2 != null)
+                    {
+                        testNum1 = GetGasCompressionScrubbersQuantity(interstageMem2, testNum1);
+                    }
+                    return testNum1;
+                case "AcidGasRemovalMemCoolers":
+                    testNum1.Parse(0d, QUnitID.te);
+                    var interstageMem3 = GetCO2MembraneInterstageCompression();
+                    if (interstageMem3 != null)
+                    {
+                        testNum1 = GetGasCompressionCoolersQuantity(interstageMem3, testNum1);
+                    }
+                    return testNum1;
+                case "AcidGasRemovalAmine":
+                    var acidGasAminePhysicalSolvWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AcidGasAminePhysicalSolvWeight", testNum1);
+                    return acidGasAminePhysicalSolvWeightQ;
+                case "AcidGasRemovalZincOxideBed":
+                    var acidGasZincOxideBedWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AcidGasZincOxideBedWeight", testNum1);
+                    return acidGasZincOxideBedWeightQ;
+                case "AcidGasRemovalZincOxideVessel":
+                    var acidGasZincOxideVesselWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AcidGasZincOxideVesselWeight", testNum1);
+                    return acidGasZincOxideVesselWeightQ;
+                case "DewpointingLTS":
+                    var dewpointLtsExchangerWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DewpointLTSExchangerWeight", testNum1);
+                    return dewpointLtsExchangerWeightQ;
+                case "DewpointingRefrig":
+                    var dewpointRefrigerationWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DewpointRefrigerationWeight", testNum1);
+                    return dewpointRefrigerationWeightQ;
+                case "DewpointingTurboExpander":
+                    var dewpointTurboExpanderWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DewpointTurboExpanderWeight", testNum1);
+                    return dewpointTurboExpanderWeightQ;
+                case "Stabiliser":
+                    var stabiliserWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "StabiliserWeight", testNum1);
+                    return stabiliserWeightQ;
+                case "Metering":
+                    var meteringWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "MeteringWeight", testNum1);
+                    return meteringWeightQ;
+                case "WaterInjectionPumpElectricDrive":
+                    // The electric case covers both the plain electric driver and the VFD electric
+                    // driver.
+                    if (IsWaterInjectionElectricallyDriven)
+                    {
+                        // The pump weight and the driver weight are summed in tonnes.
+                        testNum1.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.te), QUnitID.te);
+                    }
+                    else
+                    {
+                        testNum1.Parse(0d, QUnitID.te);
+                    }
+                    var waterInjectElectric = testNum1;
+                    return waterInjectElectric;
+                case "WaterInjectionPumpTurbineDrive":
+                    // With no water injection subcomponent, the driver type defaults to gas
+                    // turbine, so this branch runs. The weight helper still returns zero in that
+                    // case.
+                    if (IsWaterInjectionTurbineDriven)
+                    {
+                        testNum1.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.te), QUnitID.te);
+                    }
+                    else
+                    {
+                        testNum1.Parse(0d, QUnitID.te);
+                    }
+
+                    var waterInjectTurbine = testNum1;
+                    return waterInjectTurbine;
+                case "WaterInjectionDeaerator":
+                    var waterInjectDeaeratorQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "VacuumDeaeratorWeight", testNum1);
+                    return waterInjectDeaeratorQ;
+                case "WaterInjectionFineFilters":
+                    var waterInjectFineFilterQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "FineFilterWeight", testNum1);
+                    return waterInjectFineFilterQ;
+                case "WaterInjectionFiltration":
+                    var waterInjectSulphateRemoveFilterQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "SulphateRemovalFilterWeight", testNum1);
+                    return waterInjectSulphateRemoveFilterQ;
+                case "WaterInjectionSulphateRemoval":
+                    var waterInjectSulphateRemovalQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "SulphateRemovalWeight", testNum1);
+                    return waterInjectSulphateRemovalQ;
+                case "WaterInjectionAirCooledVFDController":
+                    // Both conditions must hold: the pump is VFD driven and the VFD cooler is air
+                    // cooled. Otherwise the weight is zero.
+                    if (IsWaterInjectionElectricallyVFDDriven && IsWaterInjectionVFDAirCoolType)
+                    {
+                        testNum1 = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "VFDControllerWeight", testNum1);
+                    }
+                    else
+                    {
+                        testNum1.Parse(0d, QUnitID.te);
+                    }
+                    return testNum1;
+                case "WaterInjectionWaterCooledVFDController":
+                    // This is the same gate as the air-cooled case, but it needs the water-cooled
+                    // cooler type instead. The two cases never both return the VFD weight.
+                    if (IsWaterInjectionElectricallyVFDDriven && IsWaterInjectionVFDWaterCoolType)
+                    {
+                        testNum1 = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "VFDControllerWeight", testNum1);
+                    }
+                    else
+                    {
+                        testNum1.Parse(0d, QUnitID.te);
+                    }
+                    var waterInjectVFDWaterCooledControllerQ = testNum1;
+                    return waterInjectVFDWaterCooledControllerQ;
+                case "PowerGeneration":
+                    // This is read directly from the power generation and distribution
+                    // subcomponent, with no null check and no zero fallback.
+                    var generatorSetWeightQ = ((IQTechnicalEngine)Power.PowerGenerationAndDistribution).Properties["WeightGeneratorSet"];
+                    return generatorSetWeightQ;
+                case "PowerDistribution":
+                    var powerDistrWeightQ = ((IQTechnicalEngine)Power.PowerGenerationAndDistribution).Properties["WeightDistribution"];
+                    return powerDistrWeightQ;
+                case "PowerEmergency":
+                    var powerEmergenceyWeightQ = ((IQTechnicalEngine)Power.PowerGenerationAndDistribution).Properties["WeightEmergency"];
+                    return powerEmergenceyWeightQ;
+                case "AuxiliarySolarPVPanelSystem":
+                    var solarPvPanelsWeightQ = ((IQTechnicalEngine)Power).Properties["SolarPVPanelSystem"];
+                    return solarPvPanelsWeightQ;
+                case "AuxiliarySolarPVBatterySystem":
+                    var solarPvBatteriesWeightQ = ((IQTechnicalEngine)Power).Properties["SolarPVBatterySystem"];
+                    return solarPvBatteriesWeightQ;
+                case "UninterruptiblePowerSupply":
+                    var upsWeightQ = UpsSystem.UpsWeightQValue;
+                    return upsWeightQ;
+                case "Battery system":
+                    var batterySystemWeightQ = UpsSystem.BatterySystemWeightQValue;
+                    return batterySystemWeightQ;
+                case "WasteHeatRecovery":
+                    var wasteHeatRecoveryWeightQ = WasteHeatRecoveryUnit.TotalWeightQValue;
+                    return wasteHeatRecoveryWeightQ;
+                case "OtsgUnit":
+                    var otsgUnitWeightQ = OtsgUnit.OtsgUnitWeight;
+                    return otsgUnitWeightQ;
+                case "OtsgPlant":
+                    var otsgPlantWeightQ = OtsgUnit.OtsgPlantWeight;
+                    return otsgPlantWeightQ;
+                case "OtsgSteamGen":
+                    var otsgSteamTurbineWeightQ = OtsgUnit.OtsgSteamTurbineWeight;
+                    return otsgSteamTurbineWeightQ;
+                case "FacilitiesForSubseaDeh2":
+                    return this._qPropTE["FacilitiesForSubseaDehWeight"];
+                case "FacilitiesForSubseaEhtf2":
+                    return this._qPropTE["FacilitiesForSubseaEhtfWeight"];
+                case "FacilitiesForSubseaMppProcessControlModule2":
+                    return this._qPropTE["FacilitiesForSubseaMppWeight"];
+                case "ElectricalBuildings":
+                    // The building weight is calculated only when electrical buildings are
+                    // selected. Otherwise it is zero tonnes.
+                    if (this._qPropTE["ElectricalBuildingsSelection"].ToBoolean())
+                    {
+                        // Power distribution weight
+                        var distrWeight_tQ = ((IQTechnicalEngine)Power.PowerGenerationAndDistribution).Properties["WeightDistribution"]; // 4010 - te
+                        // The distribution weight is read in tonnes, because every allowance below
+                        // is in tonnes.
+                        var distrWeight_te = distrWeight_tQ.ToDouble(QUnitID.te); //4010 - te;
+
+                        // Water injection allowance (if installed and driven by electric motor, ref ION-IS-DW311327.036, P60)
+                        double waterInjectAllowance_te = 0d;
+
+                        // Electrical driven water injection VSD Weight Inshore Version
+                        double WaterInjectionVfdWeight_te = 0d;
+                        // The guard keeps the VFD weight at zero when there is no water injection
+                        // subcomponent.
+                        if (HasWaterInjection())
+                        {
+                            WaterInjectionVfdWeight_te = WaterInjection.VfdControllerWeight_Te;
+                        }
+                        // The allowance applies only to VFD-driven pumps that have a positive VFD
+                        // weight. For example, a 20 te VFD gives 3 te.
+                        if (IsWaterInjectionElectricallyVFDDriven && WaterInjectionVfdWeight_te > 0) // Electrical Driven water injection pump added to PowerEmergency weight
+                        {
+                            waterInjectAllowance_te = WaterInjectionVfdWeight_te * 0.15; // 15% of VFD weight  
+                        }
+                        //Emergency Weight 
+                        double PowerEmergencyWeight_te = 2.3 * distrWeight_te;
+
+                        // A missing UPS system adds nothing to the building weight.
+                        PowerUps upsSystem = Power.PowerGenerationAndDistribution.UpsSystem;
+                        double upsWeight_te = 0d;
+                        if (upsSystem != null)
+                        {
+                            var totUps = upsSystem.UpsWeight_te + upsSystem.BatterySystemWeight_te;
+                            if (totUps > 0)
+                            {
+                                // The fixed 0.5 te is added only when the UPS and battery total is
+                                // positive, so a zero total adds nothing. For example, 4 te UPS
+                                // plus 2 te batteries gives 0.5 + 6 × 0.25 = 2 te.
+                                upsWeight_te = 0.5 + totUps * 0.25;
+                            }
+                        }
+                        //Building weight is the sum of emergency, ups and water injection allowance weights with a minimum of 25 Te
+                        double ElectricalBuildingsWeight_te = Math.Max(25d, PowerEmergencyWeight_te + upsWeight_te + waterInjectAllowance_te);
+                        // Example: 10 te of distribution gives 23 te of emergency weight. Adding 2
+                        // te of UPS and 3 te of water injection gives 28 te, which is above the 25
+                        // te floor. A 5 te distribution with no extras gives 11.5 te, which is
+                        // raised to 25 te.
+                        testNum1.Parse(ElectricalBuildingsWeight_te, QUnitID.te);
+                    }
+                    else
+                    {
+                        testNum1.Parse(0d, QUnitID.te);
+                    }
+                    var electricalBuildingWeightQ = testNum1;
+                    return electricalBuildingWeightQ;
+                case "AtShoreHUC":
+                    return this._qPropTE["HUCAtshoreMhrs"];
+                case "InShoreHUC":
+                    return this._qPropTE["HUCInshoreMhrs"];
+                case "OffshoreHUC":
+                    return this._qPropTE["HUCOffshoreMhrs"];
+                case "HUCFlotel":
+                    return this._qPropTE["HUCFlotelDays"];
+                case "PrimarySteelMat":
+                    return this._qPropTE["PrimarySteelMaterials"];
+                case "SecondarySteelMat":
+                    return this._qPropTE["SecondarySteelMaterials"];
+                case "ElectricalMat":
+                    return this._qPropTE["ElectricalMaterials"];
+                case "PipingMat":
+                    return this._qPropTE["PipingMaterials"];
+                case "InstrumentsMat":
+                    return this._qPropTE["InstrumentMaterials"];
+                case "OthersMat":
+                    return this._qPropTE["OtherMaterials"];
+                case "PrimarySteelFab":
+                    return this._qPropTE["PrimarySteelFabrication"];
+                case "SecondarySteelFab":
+                    return this._qPropTE["SecondarySteelFabrication"];
+                case "EquipmentFab":
+                    return this._qPropTE["EquipmentFabrication"];
+                case "ElectricalFab":
+                    return this._qPropTE["ElectricalFabrication"];
+                case "PipingFab":
+                    return this._qPropTE["PipingFabrication"];
+                case "InstrumentsFab":
+                    return this._qPropTE["InstrumentFabrication"];
+                case "OthersFab":
+                    return this._qPropTE["OtherFabrication"];
+                case "Design":
+                    return this._qPropTE["Design"];
+                case "ProjMan":
+                    return this._qPropTE["ProjMan"];
+                case "InstallTransportFromFabWithoutMobDemob":
+                    // Both arguments are zero, so this is transport time alone, without
+                    // mobilisation or demobilisation.
+                    testNum3.Parse(_transport.GetTransportTimeOnly_days(0, 0), QUnitID.d);
+                    return testNum3;
+                case "InstallTransportFromFabMobDemob":
+                    testNum3.Parse(0, QUnitID.d);
+                    // Mobilisation and demobilisation transport days are charged only when the
+                    // cost sheet shows positive transport days for the same move.
+                    if (GetInstallDaysFromCostSheet("InstallTransportFromFabWithoutMobDemob") > 0)
+                    {
+                        var duration_d = _transport.GetTransportTimeMobDemob_days();
+                        testNum3.Parse(duration_d, QUnitID.d);
+                    }
+
+                    return testNum3;
+                case "InstallBargeActivityDays":
+                    return this._qPropTE["InstallBargeActivityDays"];
+                case "InstallBargeMobDemobDays":
+                    // When the cost sheet shows zero barge activity days, this returns zero days
+                    // instead of the stored value.
+                    var InstallArgeMobDemobDaysQ = GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallBargeMobDemobDays"];
+                    return InstallArgeMobDemobDaysQ;
+                case "InstallLargeAhtsActivityDays":
+                    // This is gated on the barge activity days on the cost sheet, not on its own
+                    // activity days. Zero barge days gives zero.
+                    var ihlAhsTActivityDays = GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallLargeAhtsActivityDays"];
+                    return ihlAhsTActivityDays;
+                case "InstallLargeAhtsMobDemobDays":
+                    // This is gated on the large AHTS activity days on the cost sheet. Zero there
+                    // gives zero days.
+                    var ilhAhsTMobDemobDays = GetInstallDaysFromCostSheet("InstallLargeAhtsActivityDays") == 0 ? testNum3 : this._qPropTE["InstallLargeAhtsMobDemobDays"];
+                    return ilhAhsTMobDemobDays;
+                case "InstallMediumAhtsActivityDays":
+                    // This is gated on the barge activity days on the cost sheet. Zero barge days
+                    // gives zero.
+                    var medAhsTActivityDays = GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallMediumAhtsActivityDays"];
+                    return medAhsTActivityDays;
+                case "InstallMediumAhtsMobDemobDays":
+                    // This is gated on the medium AHTS activity days on the cost sheet.
+                    var medAhsTMobDemobDays = GetInstallDaysFromCostSheet("InstallMediumAhtsActivityDays") == 0 ? testNum3 : this._qPropTE["InstallMediumAhtsMobDemobDays"];
+                    return medAhsTMobDemobDays;
+                case "InstallHeavyLiftVesselActivityDays":
+                    return this._qPropTE["InstallHeavyLiftVesselActivityDays"];
+                case "InstallHeavyLiftVesselMobDemobDays":
+                    // This is gated on the heavy lift vessel activity days on the cost sheet. Zero
+                    // there gives zero days.
+                    var heavyLiftMobDemobDays = GetInstallDaysFromCostSheet("InstallHeavyLiftVesselActivityDays") == 0 ? testNum3 : this._qPropTE["InstallHeavyLiftVesselMobDemobDays"];
+                    return heavyLiftMobDemobDays;
+                default:
+                    // Names that parse as a GUID are treated as custom equipment ids. This check
+                    // runs before the multiphase meter check.
+                    if (IsCostItemCustomEquipment(name))
+                    {
+                        // The cast through object allows a direct cast from the subcomponent type
+                        // to the container type.
+                        var customEquipmentContainer = (CustomEquipmentContainer)(object)GetSubComponent(TopsidesSubComponent.CustomEquipmentContainer);
+
+                        if (customEquipmentContainer != null)
+                        {
+                            // An id that is not found in the container gives zero tonnes, not an
+                            // exception.
+                            if (customEquipmentContainer.SubProject.Exists(name))
+                            {
+                                var customEquipmentItem = (CustomEquipmentItem)(object)customEquipmentContainer.SubProject.GetById(name);
+                                // The quantity stored on the custom item is returned as is, with
+                                // its own unit.
+                                return customEquipmentItem.Quantity;
+                            }
+
+                            return testNum1;
+
+                        }
+                        return testNum1;
+                    }
+                    // These are per-meter cost items. The helper picks the count for this name
+                    // from the manifolding meter list.
+                    if (_MultiPhaseMeterHelper.IsCostItemMultiPhaseMeter(name))
+                    {
+                        var multiphaseMeteringQ = qPropertiesTEST.CreateProperty("MultiphaseMeteringCount", QValueType.Integer, QUnitCategoryID.Dimensionless);
+                        var manifold = GetSubComponent(TopsidesSubComponent.Manifolding);
+                        if (manifold != null)
+                        {
+                            var meterList = (manifold as Manifolding).GetMultiPhaseMeters();
+                            multiphaseMeteringQ.Parse(_MultiPhaseMeterHelper.GetMultiPhaseMeterQuantity(meterList, name));
+                        }
+                        else
+                        {
+                            // With no manifolding subcomponent, every per-meter count is zero.
+                            multiphaseMeteringQ.Parse(0);
+                        }
+                        return multiphaseMeteringQ;
+                    }
+                    // Any other unrecognised name gives zero tonnes.
+                    return testNum1;
+            }
+        }
+
+        private bool HasWaterInjection()
+        {
+            return this.WaterInjection != null;
+        }
+
+        /// <summary>
+        /// This yields null when the subcomponent is missing or is not a TopsideWaterInjection.
+        /// </summary>
+        private TopsideWaterInjection WaterInjection =>
+            this.GetSubComponent(Setup.Component.Topside.TopsidesSubComponent.WaterInjection) is TopsideWaterInjection subcomponent ? subcomponent : null;
+        private bool IsWaterInjectionElectricallyDriven
+        {
+            get
+            {
+                var driver = GetWaterInjectionDriverType();
+                return driver == TopsideWaterInjection.DriverTypes.Electric || driver == TopsideWaterInjection.DriverTypes.ElectricVFD;
+            }
+        }
+
+        public bool IsWaterInjectionElectricallyVFDDriven
+        {
+            get
+            {
+                var driver = GetWaterInjectionDriverType();
+                return driver == TopsideWaterInjection.DriverTypes.ElectricVFD;
+            }
+        }
+
+        private bool IsWaterInjectionTurbineDriven
+        {
+            get
+            {
+                var driver = GetWaterInjectionDriverType();
+                return driver == TopsideWaterInjection.DriverTypes.GasTurbine;
+            }
+        }
+
+        private bool IsWaterInjectionVFDAirCoolType
+        {
+            get
+            {
+                if (this.WaterInjection != null)
+                {
+                    // The stored cooler type is an integer and is compared against the enum value.
+                    if (((IQTechnicalEngine)this.WaterInjection).Properties["VFDCoolerType"].ToInt() == (int)VFDCoolerTypes.AirCooled)
+                        return true;
+                    return false;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+        }
+
+        private bool IsWaterInjectionVFDWaterCoolType
+        {
+            get
+            {
+                if (this.WaterInjection != null)
+                {
+                    if (((IQTechnicalEngine)this.WaterInjection).Properties["VFDCoolerType"].ToInt() == (int)VFDCoolerTypes.WaterCooled)
+                        return true;
+                    return false;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// With no water injection subcomponent this returns gas turbine, so the turbine-driven
+        /// check is true even when there is no pump.
+        /// </summary>
+        private TopsideWaterInjection.DriverTypes GetWaterInjectionDriverType()
+        {
+            if (this.HasWaterInjection())
+            {
+                // The stored driver type integer is cast straight to the enum, with no range
+                // check.
+                return (TopsideWaterInjection.DriverTypes)(this.GetSubComponent(Setup.Component.Topside.TopsidesSubComponent.WaterInjection) as IQTechnicalEngine).Properties["DriverType"].ToInt();
+            }
+            return TopsideWaterInjection.DriverTypes.GasTurbine;
+        }
+
+        /// <summary>
+        /// Both weights are converted to the requested unit before they are summed. With no water
+        /// injection subcomponent the result is zero.
+        /// </summary>
+        private double GetWaterInjectionPumpAndDriverWeight(QUnitID qunid)
+        {
+            if (this.HasWaterInjection())
+            {
+                QProperties Properties = (this.GetSubComponent(Setup.Component.Topside.TopsidesSubComponent.WaterInjection) as IQTechnicalEngine).Properties;
+                double pumpWeight = Properties["PumpWeight"].ToDouble(qunid);
+                double driverWeight = Properties["PumpDriverWeight"].ToDouble(qunid);
+                return pumpWeight + driverWeight;
+            }
+            else
+            {
+                return 0d;
+            }
+        }
+
+        /// <summary>
+        /// This returns the named item from the subcomponent's properties. The given default is
+        /// used only when the subcomponent itself is absent, not when the item is missing.
+        /// </summary>
+        public QValue GetQuantityFromSubComponent(Setup.Component.Topside.TopsidesSubComponent subComponentType, string qTEItemName, QValue defaultQValue)
+        {
+            var subComponent = GetSubComponent(subComponentType);
+            if (subComponent == null)
+                return defaultQValue;
+
+            // The cast uses as, so a subcomponent that is not an IQTechnicalEngine would fail with
+            // a null reference here.
+            return (subComponent as IQTechnicalEngine).Properties.Items(qTEItemName);
+        }
+
+        private static bool IsCostItemCustomEquipment(string costItemName)
+        {
+            Guid result;
+            // Any string that Guid.TryParse accepts counts as custom equipment, whether or not
+            // such an item exists.
+            return Guid.TryParse(costItemName, out result);
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess.Exceptions;
+using RalnoTo.Questor.World;
+using RalnoTo.Questor.DataAccess;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// Supplies the CO2 processing model with gas data from the topside's acid gas stream, or fixed
+    /// defaults when there is none.
+    /// </summary>
+    internal class TopsidesCo2ProcessingAdapter : ICo2ProcessingAdapter
+    {
+        public TopsidesCo2ProcessingAdapter(Topside topsides)
+        {
+            Topsides = topsides;
+        }
+
+        Co2ProcessingProductSpec ICo2ProcessingAdapter.ProductSpec
+        {
+            get
+            {
+                // Any export method not listed, including none, falls back to the dense product
+                // spec.
+                switch ((SelectedCo2ExportMethod)TopsidesTE.Properties["Co2ExportDisposal"].ToInt())
+                {
+                    case SelectedCo2ExportMethod.DenseUsingProcessPipeline: return Co2ProcessingProductSpec.Dense;
+                    case SelectedCo2ExportMethod.SupercriticalUsingProcessPipeline: return Co2ProcessingProductSpec.Supercritical;
+                    case SelectedCo2ExportMethod.VaporUsingCo2Carrier: return Co2ProcessingProductSpec.Vapor;
+                    default:
+                        return Co2ProcessingProductSpec.Dense;
+                }
+            }
+        }
+
+        double ICo2ProcessingAdapter.MainInputGasFlowMMscfPerDay
+        {
+            get
+            {
+                return GetStream3Value("Flow", QUnitID.MMscfPerDay, 100.0);
+            }
+        }
+
+        double ICo2ProcessingAdapter.MainInputTemperatureDegC
+        {
+            get
+            {
+                return GetStream3Value("Temperature", QUnitID.DegreeCelsius, 80.0);
+            }
+        }
+
+        double ICo2ProcessingAdapter.MainInputPressureBara
+        {
+            get
+            {
+                return GetStream3Value("Pressure", QUnitID.BarA, 2.5);
+
+            }
+        }
+
+        double ICo2ProcessingAdapter.MainInputCo2Percentage
+        {
+            get
+            {
+                // The default of 100 is used when there is no acid gas unit.
+                return GetStream3Value("CO2", QUnitID.MoleFraction, 100.0);
+            }
+        }
+
+        double ICo2ProcessingAdapter.FieldLevelGasMolecularWeight
+        {
+            get
+            {
+                return TopsidesTE.Properties["GasMW"].ToDouble(QUnitID.None);
+            }
+        }
+
+        private Topside Topsides { get; }
+        private IQTechnicalEngine TopsidesTE
+        {
+            get { return Topsides; }
+        }
+
+        /// <summary>
+        /// Reads a property of gas processing stream 3. The default is returned when the gas
+        /// processing subcomponent or its acid gas unit is absent.
+        /// </summary>
+        private double GetStream3Value(string propertyName, QUnitID unit, double defaultValue)
+        {
+            GasProcessing gasProcessing = Topsides.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing) as GasProcessing;
+            if (gasProcessing != null && gasProcessing.AcidGasUnit() != null)
+            {
+                QProperties properties = ((IQTechnicalEngine)gasProcessing.GetStream3).Properties;
+                return properties[propertyName].ToDouble(unit);
+            }
+            return defaultValue;
+        }
+    }
+}

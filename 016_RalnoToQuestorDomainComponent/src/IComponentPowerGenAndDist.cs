@@ -1,0 +1,10 @@
+namespace RalnoTo.Questor.Domain.Component
+{
+    public interface IComponentPowerGenAndDist
+    {
+        /// <summary>
+        /// Tells whether the component generates power or only distributes it.
+        /// </summary>
+        PowerGenerationType PowerGenerationAndDistribution();
+    }
+}

@@ -1,0 +1,10 @@
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// Count of gas turbines.
+    /// </summary>
+    public interface IGasTurbineCount
+    {
+        int GasTurbineCount { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace RalnoTo.Questor.Domain.Component
+{
+    public interface IOpExEngine
+    {
+        /// <summary>
+        /// Runs the opex calculation.
+        /// </summary>
+        void calculate();
+    }
+}

@@ -1,0 +1,27 @@
+namespace RalnoTo.Questor.Domain.Component
+{
+    public enum SchedulingActivityCode
+    {
+        /// <summary>
+        /// Codes are spaced apart and ascend in project order. Treat them as stored identifiers,
+        /// not as positions.
+        /// </summary>
+        Design = 15000,
+        Equipment = 20000,
+        Materials = 25000,
+        PreDrilling = 30000,
+        Drilling = 35000,
+        Procurement = 38000,
+        Prefabrication = 39000,
+        Fabrication = 40000,
+        Construction = 41000,
+        Installation = 45000,
+        HookUp = 50000,
+        TieIn = 60000,
+        InstallCommission = 65000,
+        /// <summary>
+        /// The highest code.
+        /// </summary>
+        ProjManage = 70000,
+    }
+}

@@ -1,0 +1,865 @@
+using System;
+using System.Linq;
+using System.Text;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Core;
+
+namespace RalnoTo.Questor.Domain.Scheduling
+{
+    internal static class ComponentLink
+    {
+        /// <summary>
+        /// Adds at most one activity link from 'from' to 'to', and the link is stored on 'from'
+        /// only. A pair is directional: reversing it takes a different LinkFrom method, with its
+        /// own link type and lag. Types with no case here, and target types that a LinkFrom method
+        /// does not list, produce no link.
+        /// </summary>
+        internal static void LinkTwoComponents(Component from, Component to)
+        {
+            // components must be in the same phase
+            if (!from.Phase.ToInt().Equals(to.Phase.ToInt()))
+                return;
+
+            // link 'from' to 'to'
+            switch (from.FieldComponent.ComponentType)
+            {
+                case ComponentType.IDTopsides:
+                    LinkFromTopsides(from, to);
+                    break;
+
+                case ComponentType.IDDrilling:
+                    LinkFromDrilling(from, to);
+                    break;
+
+                case ComponentType.Subsea:
+                    LinkFromSubsea(from, to);
+                    // Floating, compliant, TLP, semi, mono-caisson and shallow-water substructures
+                    // all share one linking rule.
+                    break;
+
+                case ComponentType.ID_Substructure_Floating:
+                case ComponentType.ID_Substructure_Complaint:
+                case ComponentType.ID_Substructure_TLP:
+                case ComponentType.ID_Substructure_Semi:
+                case ComponentType.ID_Substructure_MonoCaisson:
+                case ComponentType.ID_Substructure_Shallow_Water:
+                    LinkFromSubstructureFloating(from, to);
+                    break;
+
+                // Plain and injection fixed substructures share one rule.
+                case ComponentType.SubstructureFixed:
+                case ComponentType.SubstructureFixed_Injection:
+                    LinkFromSubstructureFixed(from, to);
+                    break;
+
+                case ComponentType.Pipeline:
+                    LinkFromPipeline(from, to);
+                    break;
+
+                case ComponentType.Power_Cable:
+                    LinkFromPowerCable(from, to);
+                    break;
+
+                case ComponentType.OffshoreLoadingSystem:
+                    LinkFromOffshoreLoading(from, to);
+                    break;
+
+                case ComponentType.UserDefined:
+                    LinkFromUserDefined(from, to);
+                    break;
+
+                case ComponentType.BridgeLink:
+                    LinkFromBridgeLink(from, to);
+                    break;
+
+                case ComponentType.IDWindFarmOffshore:
+                    LinkFromWindFarmOffshore(from, to);
+                    break;
+
+                case ComponentType.ProductionFacility:
+                    LinkFromProductionFacility(from, to);
+                    break;
+
+                case ComponentType.TerminalFacility:
+                    LinkFromTerminalFacility(from, to);
+                    break;
+
+                case ComponentType.OnshoreDrilling:
+                    LinkFromOnshoreDrilling(from, to);
+                    break;
+
+                case ComponentType.OnshoreWellpadGroup:
+                    LinkFromWellpadGroup(from, to);
+                    break;
+
+                case ComponentType.OnshorePipeline:
+                    LinkFromOnshorePipeline(from, to);
+                    break;
+
+                case ComponentType.OnshoreUserDefined:
+                    LinkFromOnshoreUserDefined(from, to);
+                    break;
+
+                case ComponentType.IDRegasOnshore:
+                    LinkFromRegasOnshore(from, to);
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Each LinkFrom method rechecks the source type and throws ArgumentOutOfRangeException on
+        /// a mismatch. That guards against calls that bypass the dispatch in LinkTwoComponents.
+        /// </summary>
+        private static void LinkFromTopsides(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            var qfdcTo = to.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.IDTopsides)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a topsides.");
+
+            // link based on 'to'
+            switch (qfdcTo.ComponentType)
+            {
+                // "to" component is the connecting topsides
+                case ComponentType.IDTopsides:
+                    var ft = from.Activity(SchedulingActivityCode.Topside_Construction);
+                    var tt = to.Activity(SchedulingActivityCode.Topside_Construction);
+                    var lt = new ComponentActivityLink(ft, tt, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(lt);
+                    break;
+
+                // fixed substructure
+                case ComponentType.SubstructureFixed:
+                case ComponentType.SubstructureFixed_Injection:
+                    // Both activities here use the general Construction code rather than
+                    // Topside_Construction. That differs from the floating substructure case
+                    // below, which pairs Topside_Construction with SubBase.
+                    var fss = from.Activity(SchedulingActivityCode.Construction);
+                    var rigss = to.Activity(SchedulingActivityCode.Construction);
+                    var lss = new ComponentActivityLink(fss, rigss, ScheduleActivityLinkType.Grouped, lagMonths);
+                    from.ComponentLinkAdd(lss);
+                    break;
+
+                // floating substructure
+                case ComponentType.ID_Substructure_Floating:
+                case ComponentType.ID_Substructure_Complaint:
+                case ComponentType.ID_Substructure_TLP:
+                case ComponentType.ID_Substructure_Semi:
+                case ComponentType.ID_Substructure_MonoCaisson:
+                case ComponentType.ID_Substructure_Shallow_Water:
+                    var ffl = from.Activity(SchedulingActivityCode.Topside_Construction);
+                    // Floating substructures are tied through their SubBase activity, not
+                    // Construction. The reverse link from the floating side uses the same pair of
+                    // activities.
+                    var tfl = to.Activity(SchedulingActivityCode.SubBase);
+                    var lfl = new ComponentActivityLink(ffl, tfl, ScheduleActivityLinkType.Grouped, lagMonths);
+                    from.ComponentLinkAdd(lfl);
+                    break;
+
+                // pipeline or power cable
+                case ComponentType.Pipeline:
+                case ComponentType.Power_Cable:
+                    // link topsides construction with an instance construction
+                    var ft2 = from.Activity(SchedulingActivityCode.Construction);
+                    var tt2 = to.Activity(SchedulingActivityCode.Construction);
+                    var lt2 = new ComponentActivityLink(ft2, tt2, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(lt2);
+                    break;
+
+                // drilling
+                case ComponentType.IDDrilling:
+                    // Precedence matters here: a serial first rig outranks the mobile-rig check. A
+                    // component with FirstDrillingRigSerial never reaches HasMobileDrillRig, and
+                    // the link then needs topsides construction to finish first.
+                    if (to.HasActivity(SchedulingActivityCode.FirstDrillingRigSerial))
+                    {
+                        var t3id = from.Activity(SchedulingActivityCode.Topside_Construction);
+                        var to3id = to.Activity(SchedulingActivityCode.FirstDrillingRigSerial);
+                        var l3id = new ComponentActivityLink(t3id, to3id, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                        from.ComponentLinkAdd(l3id);
+                    }
+                    else if (HasMobileDrillRig(qfdcTo))
+                    {
+                        var t3cd = from.Activity(SchedulingActivityCode.Topside_Construction);
+                        var to3cd = to.Activity(SchedulingActivityCode.ConstructionDrilling);
+                        var l3cd = new ComponentActivityLink(t3cd, to3cd, ScheduleActivityLinkType.Parallel, lagMonths);
+                        from.ComponentLinkAdd(l3cd);
+                    }
+                    else
+                    {
+                        var t3cd = from.Activity(SchedulingActivityCode.Topside_Construction);
+                        var to3cd = to.Activity(SchedulingActivityCode.ConstructionDrilling);
+                        var l3cd = new ComponentActivityLink(t3cd, to3cd, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                        from.ComponentLinkAdd(l3cd);
+                    }
+
+                    break;
+
+                // subsea
+                case ComponentType.Subsea:
+                    var ft1 = from.Activity(SchedulingActivityCode.Topside_Construction);
+                    var tt1 = to.Activity(SchedulingActivityCode.SubseaConstruction);
+                    var lt1 = new ComponentActivityLink(ft1, tt1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(lt1);
+                    break;
+
+                // offshore loading
+                case ComponentType.OffshoreLoadingSystem:
+                    var ft3 = from.Activity(SchedulingActivityCode.Topside_Construction);
+                    var tt3 = to.Activity(SchedulingActivityCode.Construction);
+                    var lt3 = new ComponentActivityLink(ft3, tt3, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(lt3);
+                    break;
+
+                // bridge link
+                case ComponentType.BridgeLink:
+                    var tBridge = from.Activity(SchedulingActivityCode.Construction);
+                    var toBridge = to.Activity(SchedulingActivityCode.Construction);
+                    var lBridge = new ComponentActivityLink(tBridge, toBridge, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(lBridge);
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        private static void LinkFromDrilling(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.IDDrilling)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a drilling component.");
+
+            // link based on 'to'
+            switch (to.FieldComponent.ComponentType)
+            {
+                // subsea
+                case ComponentType.Subsea:
+                    var t1 = to.Activity(SchedulingActivityCode.Construction);
+                    var f1 = from.Activity(SchedulingActivityCode.ConstructionDrilling);
+                    // The lag is negative, one month expressed in days. Drilling construction can
+                    // then start a month before subsea construction starts. The subsea-to-drilling
+                    // link applies the same month with the opposite sign.
+                    lagMonths = 0 - (1 * DaysInMonth());
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                // topsides
+                case ComponentType.IDTopsides:
+                    // This mirrors the topsides-to-drilling choice in the other direction. A
+                    // serial first rig must complete before topsides construction, a mobile rig is
+                    // grouped with it, and otherwise the link is start-based.
+                    if (from.HasActivity(SchedulingActivityCode.FirstDrillingRigSerial))
+                    {
+                        var f3id = from.Activity(SchedulingActivityCode.FirstDrillingRigSerial);
+                        var t3id = to.Activity(SchedulingActivityCode.Topside_Construction);
+                        var l3id = new ComponentActivityLink(f3id, t3id, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                        from.ComponentLinkAdd(l3id);
+                    }
+                    else if (HasMobileDrillRig(qfdcFrom))
+                    {
+                        var f3cd = from.Activity(SchedulingActivityCode.ConstructionDrilling);
+                        var t3cd = to.Activity(SchedulingActivityCode.Topside_Construction);
+                        var l3cd = new ComponentActivityLink(f3cd, t3cd, ScheduleActivityLinkType.Grouped, lagMonths);
+                        from.ComponentLinkAdd(l3cd);
+                    }
+                    else
+                    {
+                        var f3cd = from.Activity(SchedulingActivityCode.ConstructionDrilling);
+                        var t3cd = to.Activity(SchedulingActivityCode.Topside_Construction);
+                        var l3cd = new ComponentActivityLink(f3cd, t3cd, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                        from.ComponentLinkAdd(l3cd);
+                    }
+
+                    break;
+
+                default:
+                    break;
+            }
+
+        }
+
+        /// <summary>
+        /// This throws if the drilling component does not implement IComponentOffshoreDrilling.
+        /// Callers only reach it once the type is IDDrilling, so IDDrilling field components are
+        /// expected to implement that interface.
+        /// </summary>
+        private static bool HasMobileDrillRig(QFieldDevComponent drilling)
+        {
+            if (!(drilling is IComponentOffshoreDrilling))
+                throw new ArgumentOutOfRangeException("drilling", drilling, "This component is not an Offshore drilling component.");
+
+            var rig = (IComponentOffshoreDrilling)drilling;
+
+            return rig.MobileDrillRig();
+        }
+
+        private static void LinkFromSubsea(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.Subsea)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a subsea component.");
+
+            // link based on 'to'
+            switch (to.FieldComponent.ComponentType)
+            {
+                // drilling
+                case ComponentType.IDDrilling:
+                    var f1 = from.Activity(SchedulingActivityCode.Construction);
+                    var t1 = to.Activity(SchedulingActivityCode.ConstructionDrilling);
+                    // This is the positive counterpart of the drilling-to-subsea lag: one month,
+                    // in days, after subsea construction starts.
+                    lagMonths = 0 + (1 * DaysInMonth());
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                // subsea
+                case ComponentType.Subsea:
+                    var f2 = from.Activity(SchedulingActivityCode.SubseaConstruction);
+                    var t2 = to.Activity(SchedulingActivityCode.SubseaConstruction);
+                    var l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l2);
+                    break;
+
+                // topsides
+                case ComponentType.IDTopsides:
+                    var f3id = from.Activity(SchedulingActivityCode.SubseaConstruction);
+                    var t3id = to.Activity(SchedulingActivityCode.Topside_Construction);
+                    var l3id = new ComponentActivityLink(f3id, t3id, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l3id);
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Every floating substructure variant shares one rule. Only a topsides target gets a link,
+        /// a Parallel link with zero lag from SubBase to topside construction.
+        /// </summary>
+        private static void LinkFromSubstructureFloating(Component from, Component to)
+        {
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            switch (qfdcFrom.ComponentType)
+            {
+                case ComponentType.ID_Substructure_Floating:
+                case ComponentType.ID_Substructure_Complaint:
+                case ComponentType.ID_Substructure_TLP:
+                case ComponentType.ID_Substructure_Semi:
+                case ComponentType.ID_Substructure_MonoCaisson:
+                case ComponentType.ID_Substructure_Shallow_Water:
+                    break;
+
+                default:
+                    throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a floating substructure.");
+            }
+
+            switch (to.FieldComponent.ComponentType)
+            {
+                case ComponentType.IDTopsides:
+                    var f = from.Activity(SchedulingActivityCode.SubBase);
+                    var t = to.Activity(SchedulingActivityCode.Topside_Construction);
+                    ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.Parallel, 0);
+                    from.ComponentLinkAdd(l);
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        private static void LinkFromSubstructureFixed(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.SubstructureFixed &&
+                qfdcFrom.ComponentType != ComponentType.SubstructureFixed_Injection)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a fixed substructure.");
+
+            var qfdcTo = to.FieldComponent;
+            if (qfdcTo.ComponentType == ComponentType.IDTopsides)
+            {
+                var f = from.Activity(SchedulingActivityCode.Construction);
+                var t = to.Activity(SchedulingActivityCode.Construction);
+                ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.Parallel, lagMonths);
+                from.ComponentLinkAdd(l);
+            }
+        }
+
+        private static void LinkFromPipeline(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.Pipeline)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a pipeline component.");
+
+            // link based on 'to'
+            switch (to.FieldComponent.ComponentType)
+            {
+                // to topsides
+                case ComponentType.IDTopsides:
+                    var f = from.Activity(SchedulingActivityCode.Construction);
+                    var t = to.Activity(SchedulingActivityCode.Construction);
+                    var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l);
+                    break;
+
+                // to offshore loading
+                case ComponentType.OffshoreLoadingSystem:
+                    var f2 = from.Activity(SchedulingActivityCode.Construction);
+                    var t2 = to.Activity(SchedulingActivityCode.Construction);
+                    var l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    from.ComponentLinkAdd(l2);
+                    break;
+
+                // to user defined
+                case ComponentType.UserDefined:
+                    var f3 = from.Activity(SchedulingActivityCode.Construction);
+                    var t3 = to.Activity(SchedulingActivityCode.Construction);
+                    var l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    from.ComponentLinkAdd(l3);
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        private static void LinkFromPowerCable(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.Power_Cable)
+                throw new ArgumentOutOfRangeException("from", from.ComponentType, "This component is not a power cable component.");
+
+            // link based on 'to'
+            switch (to.FieldComponent.ComponentType)
+            {
+                // to topsides
+                case ComponentType.IDTopsides:
+                    var f = from.Activity(SchedulingActivityCode.Construction);
+                    var t = to.Activity(SchedulingActivityCode.Construction);
+                    var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l);
+                    break;
+
+                // to offshore wind farm, offshore loading or user defined
+                case ComponentType.IDWindFarmOffshore:
+                case ComponentType.OffshoreLoadingSystem:
+                case ComponentType.UserDefined:
+                    var f1 = from.Activity(SchedulingActivityCode.Construction);
+                    var t1 = to.Activity(SchedulingActivityCode.Construction);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        private static void LinkFromWindFarmOffshore(Component from, Component to)
+        {
+            double lagMonths = 0;
+
+            var from_field = from.FieldComponent;
+            if (from_field.ComponentType != ComponentType.IDWindFarmOffshore)
+                throw new ArgumentOutOfRangeException("from", from.ComponentType, "This component is not an offshore wind farm component.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+                // pipeline or power cable
+                case ComponentType.Pipeline:
+                case ComponentType.Power_Cable:
+                    var f1 = from.Activity(SchedulingActivityCode.Construction);
+                    var t1 = to.Activity(SchedulingActivityCode.Construction);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        private static void LinkFromOffshoreLoading(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdc_from = from.FieldComponent;
+            if (qfdc_from.ComponentType != ComponentType.OffshoreLoadingSystem)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdc_from.ComponentType, "This component is not an offshore loading component.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+                // to offshore loading
+                case ComponentType.OffshoreLoadingSystem:
+                    // link offshore loading
+                    var f = from.Activity(SchedulingActivityCode.Construction);
+                    // The target's Topside_Construction activity is used here even though the
+                    // target is an offshore loading system.
+                    var t = to.Activity(SchedulingActivityCode.Topside_Construction);
+                    var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l);
+                    break;
+                case ComponentType.Pipeline:
+                case ComponentType.Power_Cable:
+                    // link offshore loading system to pipeline or power cable
+                    var f1 = from.Activity(SchedulingActivityCode.Construction);
+                    var t1 = to.Activity(SchedulingActivityCode.Construction);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private static void LinkFromUserDefined(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            var from_user_defined = from.FieldComponent;
+            if (from_user_defined.ComponentType != ComponentType.UserDefined)
+                throw new ArgumentOutOfRangeException("qfdcFrom", from_user_defined.ComponentType, "This component is not a user defined component.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+                case ComponentType.Pipeline:
+                case ComponentType.Power_Cable:
+                    var f1 = from.Activity(SchedulingActivityCode.Construction);
+                    var t1 = to.Activity(SchedulingActivityCode.Construction);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        private static void LinkFromBridgeLink(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.BridgeLink)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a bridge link component.");
+
+            var qfdcTo = to.FieldComponent;
+            if (qfdcTo.ComponentType == ComponentType.IDTopsides)
+            {
+                var f = from.Activity(SchedulingActivityCode.Construction);
+                var t = to.Activity(SchedulingActivityCode.Construction);
+                ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                from.ComponentLinkAdd(l);
+            }
+        }
+
+        /// <summary>
+        /// In all the onshore methods, links join the Production activities of both sides rather
+        /// than construction activities.
+        /// </summary>
+        static void LinkFromProductionFacility(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.ProductionFacility)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a production facility.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+                // Production facilities chain in series. The next one's production follows this
+                // one's completion with zero lag.
+                case ComponentType.ProductionFacility:
+                    var f = from.Activity(SchedulingActivityCode.Production);
+                    var t = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l);
+                    break;
+
+                case ComponentType.OnshorePipeline:
+                    var f2 = from.Activity(SchedulingActivityCode.Production);
+                    var t2 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l2);
+                    break;
+
+                case ComponentType.OnshoreWellpadGroup:
+                    var f3 = from.Activity(SchedulingActivityCode.Production);
+                    var t3 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l3);
+                    break;
+
+                default:
+                    break;
+
+            }
+        }
+
+        private static void LinkFromWellpadGroup(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.OnshoreWellpadGroup)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a wellpad group.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+                case ComponentType.OnshoreWellpadGroup:
+                    var f1 = from.Activity(SchedulingActivityCode.Production);
+                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                case ComponentType.ProductionFacility:
+                    var f = from.Activity(SchedulingActivityCode.Production);
+                    var t = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l);
+                    break;
+
+                // The link is start-based with a positive lag. Drilling production starts up to
+                // six months after wellpad production starts, depending on the group's
+                // construction length.
+                case ComponentType.OnshoreDrilling:
+                    var f3 = from.Activity(SchedulingActivityCode.Production);
+                    var t3 = to.Activity(SchedulingActivityCode.Production);
+                    //Link lag days based off the wellpad group's construction days
+                    lagMonths = CalculateOnshoreDrillingLagDays((from.FieldComponent as IComponentWellpadGroup).DefaultScheduleConstructionDays());
+                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    from.ComponentLinkAdd(l3);
+                    break;
+
+                default:
+                    break;
+
+            }
+        }
+
+        private static double CalculateOnshoreDrillingLagDays(double WellpadGroupConstructionDays)
+        {
+            //Link lag days to 50% of the wellpad group's construction months or 6 months, whichever is less.
+            double daysInMonth = DaysInMonth();
+            // Whole months only: construction days are turned into months, halved, then rounded
+            // down. With a 30-day month, 200 construction days give 200/30 = 6.67 months, halved
+            // to 3.33, rounded down to 3.
+            double lagMonths = Maths.RoundDown((WellpadGroupConstructionDays / daysInMonth) / 2);
+            // The lag is capped at 6 months and returned in days, not months, despite the variable
+            // names. With a 30-day month, 200 construction days give 3 * 30 = 90 days, and 500
+            // days give min(6, 8) * 30 = 180 days. Anything under two months of construction gives
+            // a lag of zero.
+            return (Math.Min(6, lagMonths) * daysInMonth);
+        }
+
+        private static void LinkFromOnshoreDrilling(Component from, Component to)
+        {
+            // serial: connect work
+            double lagDays = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.OnshoreDrilling)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not an onshore drilling component.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+
+                // Consecutive onshore drilling components run in series with no lag.
+                case ComponentType.OnshoreDrilling:
+                    var f2 = from.Activity(SchedulingActivityCode.Production);
+                    var t2 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialCompletePlusLag, lagDays);
+                    from.ComponentLinkAdd(l2);
+                    break;
+
+                case ComponentType.OnshoreWellpadGroup:
+                    var f3 = from.Activity(SchedulingActivityCode.Production);
+                    var t3 = to.Activity(SchedulingActivityCode.Production);
+                    //Link lag days based off the wellpad group's construction days.  Negative lag value!
+                    lagDays = CalculateOnshoreDrillingLagDays((to.FieldComponent as IComponentWellpadGroup).DefaultScheduleConstructionDays()) * -1;
+                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialStartPlusLag, lagDays);
+                    from.ComponentLinkAdd(l3);
+                    break;
+
+                default:
+                    break;
+
+            }
+        }
+
+        private static void LinkFromTerminalFacility(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.TerminalFacility)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a terminal facility component.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+
+                case ComponentType.OnshorePipeline:
+                    var f1 = from.Activity(SchedulingActivityCode.Production);
+                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                default:
+                    break;
+
+            }
+        }
+
+        private static void LinkFromOnshorePipeline(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.OnshorePipeline)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not an onshore pipeline component.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+                case ComponentType.ProductionFacility:
+                    var f1 = from.Activity(SchedulingActivityCode.Production);
+                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                case ComponentType.TerminalFacility:
+                    var f2 = from.Activity(SchedulingActivityCode.Production);
+                    var t2 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l2);
+                    break;
+
+                case ComponentType.OnshoreUserDefined:
+                    var f3 = from.Activity(SchedulingActivityCode.Production);
+                    var t3 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l3);
+                    break;
+
+                case ComponentType.IDRegasOnshore:
+                    var f4 = from.Activity(SchedulingActivityCode.Production);
+                    var t4 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l4 = new ComponentActivityLink(f4, t4, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l4);
+                    break;
+
+                default:
+                    break;
+
+            }
+        }
+
+        private static void LinkFromOnshoreUserDefined(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.OnshoreUserDefined)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not an onshore user defined component.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+
+                case ComponentType.OnshorePipeline:
+                    var f1 = from.Activity(SchedulingActivityCode.Production);
+                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                default:
+                    break;
+
+            }
+        }
+
+        private static void LinkFromRegasOnshore(Component from, Component to)
+        {
+            // serial: connect work
+            double lagMonths = 0;
+
+            // validate component type
+            var qfdcFrom = from.FieldComponent;
+            if (qfdcFrom.ComponentType != ComponentType.IDRegasOnshore)
+                throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a regasification onshore facility component.");
+
+            switch (to.FieldComponent.ComponentType)
+            {
+                case ComponentType.OnshorePipeline:
+                    var f1 = from.Activity(SchedulingActivityCode.Production);
+                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    from.ComponentLinkAdd(l1);
+                    break;
+
+                default:
+                    break;
+
+            }
+        }
+
+        /// <summary>
+        /// All lags passed to ComponentActivityLink are in days, even where the local is called
+        /// lagMonths. This converts one month to days through the unit database, so the month
+        /// length follows whatever that conversion defines.
+        /// </summary>
+        private static double DaysInMonth()
+        {
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.OLEDuration, QUnitID.Duration_Month, QUnitID.Duration_Day, 1);
+        }
+    }
+}

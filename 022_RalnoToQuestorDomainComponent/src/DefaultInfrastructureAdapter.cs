@@ -1,0 +1,113 @@
+using RalnoTo.Questor.Component;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Onshore;
+using RalnoTo.Questor.Parts;
+using QuestorCore.Utilities;
+using SharedUtilities.Array;
+using SharedUtilities.Asserts;
+using SharedUtilities.DateTime;
+using SharedUtilities.Double;
+using DataAccessDB = RalnoTo.Questor.DataAccess.DB;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+	/// <summary>
+	/// Fallback infrastructure settings. Every value is fixed here in the constructor, and nothing
+	/// in this class changes it afterwards.
+	/// </summary>
+	public class DefaultInfrastructureAdapter : IInfrastructureAdapter
+	{
+		/// <summary>
+		/// Keyed by name. Each getter indexes by the same string literal, so a key renamed here
+		/// must be renamed in its getter too.
+		/// </summary>
+		private QProperties _Defaults;
+
+		public DefaultInfrastructureAdapter() 
+		{
+			_Defaults = new QProperties();
+			_Defaults.CreateProperty("MainProduct", QValueType.Bool, 0).Parse(true);
+			// Elevation defaults to 100 in the unit given here.
+			_Defaults.CreateProperty("Elevation", QValueType.Double, (QUnitCategoryID)2000).Parse(100.0, (QUnitID)1000);
+			// Distance defaults to 150 in the unit given here.
+			_Defaults.CreateProperty("DistancePFToTF", QValueType.Double, (QUnitCategoryID)1000).Parse(150.0, (QUnitID)1010);
+			_Defaults.CreateProperty("DistancePFToWG", QValueType.Double, (QUnitCategoryID)1000).Parse(150.0, (QUnitID)1010);
+			_Defaults.CreateProperty("PowerFromGridRequired", QValueType.Bool, 0).Parse(false);
+			// Line and manhour figures default to zero, so they add nothing to an estimate unless
+			// set elsewhere.
+			_Defaults.CreateProperty("LinesPF", QValueType.Double, (QUnitCategoryID)1000).Parse(0.0);
+			_Defaults.CreateProperty("ProductionFacilityManhours", QValueType.Double, (QUnitCategoryID)28000).Parse(0.0);
+			_Defaults.CreateProperty("TerminalFacilityManhours", QValueType.Double, (QUnitCategoryID)28000).Parse(0.0);			
+			// Facility counts are stored as doubles and converted with ToInt in their getters, so
+			// the default of 0.0 comes out as 0.
+			_Defaults.CreateProperty("NumberOfRegasificationFacilities", QValueType.Double, (QUnitCategoryID)1000).Parse(0.0);
+			_Defaults.CreateProperty("DistributionOnlyRegasificationFacilities", QValueType.Double, (QUnitCategoryID)1000).Parse(0.0);
+			_Defaults.CreateProperty("RegasificationFacilityManhours", QValueType.Double, (QUnitCategoryID)28000).Parse(0.0);
+			_Defaults.CreateProperty("WellManhours", QValueType.Double, (QUnitCategoryID)28000).Parse(0.0);
+			_Defaults.CreateProperty("RailExportRequired", QValueType.Bool, 0).Parse(false);
+		}
+
+		public bool MainProduct 
+		{ 
+			get { return _Defaults["MainProduct"].ToBoolean(); } 
+		}
+		public TerrainType Terrain 
+		{ 
+			// Terrain is not held in the property set and is always Average.
+			get { return TerrainType.Average; } 
+		}
+		public QValue Elevation 
+		{ 
+			get { return _Defaults["Elevation"]; } 
+		}
+		public QValue DistancePFToTF 
+		{ 
+			get { return _Defaults["DistancePFToTF"]; } 
+		}
+		public QValue DistancePFToWG
+		{
+			get { return _Defaults["DistancePFToTF"]; }
+		}
+		public QValue PowerFromGridRequired
+		{
+			get { return _Defaults["PowerFromGridRequired"]; }
+		}
+		public QValue LinesPF
+		{
+			get { return _Defaults["LinesPF"]; }
+		}
+		public int UnconnectedProductionFacilities
+		{
+			// Always one unconnected facility, independent of the property set.
+			get { return 1; }
+		}
+		public QValue ProductionFacilityManhours
+		{
+			get { return _Defaults["ProductionFacilityManhours"]; }
+		}
+		public QValue TerminalFacilityManhours
+		{
+			get { return _Defaults["TerminalFacilityManhours"]; }
+		}
+		public int NumberOfRegasificationFacilities
+		{
+			get { return _Defaults["NumberOfRegasificationFacilities"].ToInt(); }
+		}
+		public int DistributionOnlyRegasificationFacilities
+		{
+			get { return _Defaults["DistributionOnlyRegasificationFacilities"].ToInt(); }
+		}
+		public QValue RegasificationFacilityManhours
+		{
+			get { return _Defaults["RegasificationFacilityManhours"]; }
+		}
+		public QValue WellManhours
+		{
+			get { return _Defaults["WellManhours"]; }
+		}
+		public bool RailExportRequired
+		{
+			get { return _Defaults["RailExportRequired"].ToBoolean(); }
+		}
+	}
+}

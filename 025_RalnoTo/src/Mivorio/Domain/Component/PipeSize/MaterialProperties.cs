@@ -1,0 +1,100 @@
+using RalnoTo.Mivorio.Core;
+using RalnoTo.Mivorio.DataAccess;
+
+namespace RalnoTo.Mivorio.Domain.Component.PipeSize
+{
+    public static class MaterialProperties
+    {
+        /// <summary>
+        /// Gets the material density kg per m3.
+        /// </summary>
+        /// <param name="lineMaterial">The line material.</param>
+        public static double GetMaterialDensityKgPerM3(Material lineMaterial)
+        {
+            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_Density_COL, QUnitID.MaterialKg_per_m3);
+        }
+
+        /// <summary>
+        /// Gets the corrosion allowance mm.
+        /// </summary>
+        /// <param name="lineMaterial">The line material.</param>
+        public static double GetCorrosionAllowanceMm(Material lineMaterial)
+        {
+            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_CA_COL, QUnitID.mm);
+        }
+
+        public static double GetCorrosionAllowanceIn(Material lineMaterial)
+        {
+            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_CA_COL, QUnitID.Inch);
+        }
+
+        /// <summary>
+        /// Gets the yield stress psi.
+        /// </summary>
+        /// <param name="lineMaterial">The line material.</param>
+        public static double GetYieldStressPsi(Material lineMaterial)
+        {
+            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_YieldStress_COL, QUnitID.psi);
+        }
+
+        /// <summary>
+        /// Gets the thickness of the cladding in inches.
+        /// </summary>
+        public static double GetCladdingThicknessIn(Material lineMaterial)
+        {
+            var claddingThickness_mm = GetCladdingThicknessMm(lineMaterial);
+            return CoreUnitDatabase.Convert(
+                CoreUnitCategoryID.Length,
+                QUnitID.mm,
+                QUnitID.Inch,
+                claddingThickness_mm);
+        }
+
+        /// <summary>
+        /// Gets the thickness of the cladding in mm.
+        /// </summary>
+        public static double GetCladdingThicknessMm(Material lineMaterial)
+        {
+            // Only HDPE and HMPPE carry a 3 mm cladding. A new Material member has to be added to
+            // this Choose call.
+            return lineMaterial.Choose(
+                CarbonSteel_API_5L: 0,
+                CarbonSteel_API_5L_GRB: 0,
+                CarbonSteel_API_5CT: 0,
+                CarbonSteel_DNV_450: 0,
+                Flexible: 0,
+                HDPE: 3,
+                HMPPE: 3,
+                FRP: 0,
+                ISOTank: 0,
+                CRA: 0,
+                OtherHDPE: 0,
+                TransferByHose: 0);
+        }
+
+        /// <summary>
+        /// Gets the material property.
+        /// </summary>
+        /// <param name="lineMaterial">The line material.</param>
+        /// <param name="returnPropertyColumn">The return property column.</param>
+        /// <param name="returnUnit">The return unit.</param>
+        private static double GetMaterialProperty(
+            Material lineMaterial,
+            TabPLMaterialProperties returnPropertyColumn,
+            QUnitID returnUnit)
+        {
+            // Rows are matched by the English material description string in the material
+            // properties table. A material name that is missing from the table fails the lookup.
+            var searchColumnValue = PipelineSizing.MaterialTypeStringEn(lineMaterial);
+
+            var dataReader = JetDBReader.TechnicalGlobal;
+
+            return dataReader.GetItemFromTable(
+                DataItem.PIPELINESIZING_MATERIALPROPERTIES,
+                searchColumnValue,
+                (int)TabPLMaterialProperties.KEY_Mat_Desc_COL,
+                (int)returnPropertyColumn,
+                returnUnit);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Productization;
+using RalnoTo.Questor.QuestorShared;
+
+namespace RalnoTo.Questor.Onshore
+{
+    /// <summary>
+    /// Total Pump Power value validator, class used to clean up Cost onshore pump code.
+    /// </summary>
+    class TotalPumpPowerQValueValidator : IQValueValidator
+    {
+        public void Validate(QValueValidatorOptions e)
+        {
+            // Null values pass without status; only a negative power is flagged, and zero is
+            // accepted.
+            if (!e.QValueToValidate.IsNull)
+            {
+                if (e.QValueToValidate.ToDouble(QUnitID.Watts) < 0)
+                {
+                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusText = "Cannot be negative.";
+                }
+            }            
+            
+        }
+    }
+}

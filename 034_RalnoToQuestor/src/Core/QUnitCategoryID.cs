@@ -1,0 +1,137 @@
+namespace RalnoTo.Questor.Core
+{
+    /// <summary>
+    /// The IDs of the unit categories. The unit categories are list of units which are related in dimension.
+    /// Unit categories is container class to several unit sets which are the collections of units which a user
+    /// can select among. New unit categories can be defined by customers either through the
+    /// config files or the config gui. 
+    /// </summary>
+    public enum QUnitCategoryID
+    {
+        /// <summary>
+        /// The numeric values act as stable IDs, so existing numbers must not be changed or reused.
+        /// </summary>
+        Dimensionless = 0, 
+        LengthLong = 1000,
+        LengthMedium = 2000,
+        LengthShort = 3000,
+        /// <summary>
+        /// 3500 is inserted between the 1000 steps, so a category can be added without renumbering
+        /// the others.
+        /// </summary>
+        LengthMarine = 3500,
+        PipelineDiameter = 4000,
+        PipelineWalls = 5000,
+        AreaLarge = 6000,
+        AreaMedium = 7000,
+        AreaSmall = 8000,
+        LiquidVolume = 9000,
+        OilVolume = 10000,
+        SolidVolume = 11000,
+        VolumeTank = 12000,
+        MassLarge = 13000,
+        MassSmall = 14000,
+        PowerLarge = 15000,
+        PowerSmall = 16000,
+        Temperature = 17000,
+        Pressure = 18000,
+        DesignPressure = 19000,
+        PressureDropPerLength = 20000,
+        Stress = 21000,
+        DurationYears = 22000,
+        DurationMonths = 23000,
+        DurationDays = 24000,
+        DurationHours = 25000,
+        DurationSeconds = 26000,
+        ManDays = 27000,
+        ManHours = 28000,
+        ManTimePerLongLength = 29000,
+        ManTimePerShortLength = 30000,
+        ManTimePerMass = 31000,
+        MassFlow = 32000,
+        MolarFlow = 33000,
+        GasVolumeFlow = 34000,
+        LiquidVolumeFlow = 35000,
+        OilFlow = 36000,
+        GasStandardFlow = 37000,
+        DensityLiquid = 38000,
+        DensityOil = 39000,
+        DensityGas = 40000,
+        DensitySolid = 41000,
+        WeightPerArea = 42000,
+        WeightPerLength = 43000,
+        SpeedFluid = 44000,
+        SpeedVessel = 45000,
+        SpeedVesselDescent = 46000,
+        SpeedPigging = 47000,
+        LayRate = 48000,
+        Radiation = 49000,
+        SpecificHeatCapacity = 50000,
+        HeatDuty = 51000,
+        HeatTransferCoefficient = 52000,
+        HeatTransferResistance = 53000,
+        ThermalConductivity = 54000,
+        ViscosityLiquid = 55000,
+        ViscosityOil = 56000,
+        OilWellProductivity = 57000,
+        OilWellPeakFlowDaily = 58000,
+        OilDrainageFactor = 59000,
+        GOR = 60000,
+        GasWellProductivity = 61000,
+        GasWellPeakFlowDaily = 62000,
+        GasDrainageFactor = 63000,
+        LGR = 64000,
+        /// <summary>
+        /// 65000 is skipped in this sequence.
+        /// </summary>
+        GasReservoirVolume = 66000,  
+        OilReservoirVolume = 67000,
+        GasConcentrationCO2 = 68000,
+        GasConcentrationH2S = 69000,
+        TransformerRating = 70000,
+        Voltage = 71000,
+        MassPerPower = 72000,
+        TemperatureDelta = 73000,
+        WaterContentOfGas = 74000,
+        OilWellPeakFlowYearly = 75000,
+        GasWellPeakFlowYearly = 76000,
+        DrillTripSpeed = 77000,
+        ManTimePerYear = 78000,
+        GasStandardVolume = 79000,
+        SpeedHelicopter = 80000, 
+        /// <summary>
+        /// 81000 and 82000 are skipped in this sequence.
+        /// </summary>
+        OilVolumeSmall = 83000,
+        SpeedBoat = 84000,
+        ManTimePerArea = 85000,
+        ManTimePerVolume = 86000,
+        HeatingValueMass = 87000,
+        HeatingValueStandardVolumeGas = 88000,
+        Energy = 89000,
+        LiquidExportRate = 90000,
+        TemperatureGradient = 91000,
+        BulkFactorTankageDensity = 92000,
+        LiquidConcentration = 93000,
+        PowerPerMass = 94000,  
+        AreaPerMass = 95000,
+        ManTimePerDay = 96000,
+        VolumePerMass = 97000,
+        ConstructionRateLength = 98000,
+        LNGFlowrate = 99000,
+        PressureChange = 100000,
+        MaterialVolumePerLength = 101000,
+        MassLargePerTime = 102000,
+        ChemicalInjectionDosageRate = 103000,
+        MercuryConcentrationGas = 104000,
+        WindSpeed = 105000,
+        FuelConsumptionMass = 106000,
+        FuelConsumptionVolume = 107000,
+        EmissionsPerGasVolume = 108000,
+        EmissionsPerEvent = 109000,
+        EmissionsPerLengthPerYear = 110000,
+        EmissionsPerUnitPerYear = 111000,
+        EmissionsPerYear = 112000,
+        EmissionsPerUnitOfEnergy = 113000
+    }
+}

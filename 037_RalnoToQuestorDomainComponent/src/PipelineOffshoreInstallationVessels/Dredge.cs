@@ -1,0 +1,27 @@
+using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Core;
+
+namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
+{
+    /// <summary>
+    /// Durations come from the Dredge column of the shore-approach tables. Weather downtime uses
+    /// the small-vessel rate.
+    /// </summary>
+    class Dredge : PipelineOffshoreShoreApproachVessel
+    {
+        internal Dredge(string name, IPipelineOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
+
+        public override VesselSize WeatherDowntimeVesselSize => VesselSize.Small;
+
+        /// <summary>
+        /// The value is requested in hours, but the property name says days.
+        /// </summary>
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.ADDNLDredgeVesselMobilisation, QUnitID.eHour);
+
+        protected override tblShoreApproachBeachVesselDuration ShoreApproachColumnBeach => tblShoreApproachBeachVesselDuration.Dredge;
+
+        protected override tblShoreApproachCliffVesselDuration ShoreApproachColumnCliff => tblShoreApproachCliffVesselDuration.Dredge;
+
+        protected override tblShoreApproachFjordVesselDuration ShoreApproachColumnFjord => tblShoreApproachFjordVesselDuration.Dredge;
+    }
+}

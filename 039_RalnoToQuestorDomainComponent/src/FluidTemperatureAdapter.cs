@@ -1,0 +1,89 @@
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// Base for fluid temperature adapters: reads field-level figures by fixed property keys and
+    /// converts them to the units in each member name; temperatures come from subclasses.
+    /// </summary>
+    public abstract class FluidTemperatureAdapter : IFluidTemperatureAdapter
+    {
+        protected QProperties _fieldLevelProperties;
+
+        public double ReservoirDepthM
+        {
+            get { return _fieldLevelProperties["ResDepthTop"].ToDouble(QUnitID.M); }
+        }
+
+        public double ReservoirPressureBara
+        {
+            get { return _fieldLevelProperties["ResPressure"].ToDouble(QUnitID.BarA); }
+        }
+
+        public abstract double AverageEnvironmentTempDegC();
+
+        public abstract double PressureForJtCoefficientMpa { get; }
+
+        public double GasMolecularWeight
+        {
+            get { return _fieldLevelProperties["GasMW"].ToDouble(); }
+        }
+
+        public double LiquidFlowRateBblPerDay
+        {
+            get
+            {
+                // Oil cases take the oil production rate, gas cases the associated liquid rate.
+                return IsOilCase ?
+                   _fieldLevelProperties["OilProductionDesignRate"].ToDouble(QUnitID.BblPerDay) :
+                    _fieldLevelProperties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.BblPerDay);
+            }
+        }
+
+        public double GasFlowrateScfPerDay
+        {
+            get
+            {
+                double gasFlowrate;
+                if (IsOilCase)
+                    gasFlowrate = _fieldLevelProperties["AssociatedGasDesignRate"].ToDouble(QUnitID.BaseLengthPower3PerUnitTime);
+                else
+                    gasFlowrate = _fieldLevelProperties["GasProductionDesignRate"].ToDouble(QUnitID.BaseLengthPower3PerUnitTime);
+
+                // The design rate is read in base volume per unit time and multiplied by 1000 to
+                // give the Scf per day value; for example a stored 2.5 becomes 2500.
+                return gasFlowrate * 1000;
+            }
+        }
+
+        public double NumberOfProductionWells
+        {
+            get { return _fieldLevelProperties["NumberProducingWells"].ToDouble(); }
+        }
+
+        public double InitialWaterCutFactor
+        {
+            // InitialWaterCut is held as a percentage, so 25 becomes a factor of 0.25.
+            get { return (_fieldLevelProperties["InitialWaterCut"].ToDouble()) / 100; }
+        }
+
+        public bool IsOilCase
+        {
+            // MainProduct is read as a boolean, true meaning an oil case.
+            get { return _fieldLevelProperties["MainProduct"].ToBoolean(); }
+        }
+
+        public double OilDensity(QUnitID densityUnit)
+        {
+            return _fieldLevelProperties["OilDensity"].ToDouble(densityUnit);
+        }
+
+        protected FluidTemperatureAdapter(QProperties fieldLevelProperties)
+        {
+            _fieldLevelProperties = fieldLevelProperties;
+        }
+
+        public abstract double ReservoirTemperature(QUnitID returnTempUnitId);
+    }
+}

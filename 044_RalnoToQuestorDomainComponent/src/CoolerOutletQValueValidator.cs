@@ -1,0 +1,84 @@
+using System;
+using RalnoTo.Questor.Core;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// Warns when the cooler outlet temperature is less than 8 K above the coolant inlet
+    /// temperature of the cooler unit.
+    /// </summary>
+    internal class CoolerOutletQValueValidator : IQValueValidator
+    {
+        private GasProcessing _GasProcessing;
+
+        public CoolerOutletQValueValidator(GasProcessing gasProcessing)
+        {
+            _GasProcessing = gasProcessing;
+        }
+
+        public void Validate(QValueValidatorOptions e)
+        {
+            QValue temperatureTest = e.QValueToValidate;
+
+            HeatExchanger cooler = _GasProcessing.CoolerUnit();
+
+            if (cooler != null && !temperatureTest.IsNull)
+            {
+                IQTechnicalEngine item = cooler;
+                // Any subtype other than the two handled ones leaves this empty, and the property
+                // lookup below then uses an empty name.
+                string propName = String.Empty;
+                HeatExchanger.HeatExchangerType sType =
+                    (HeatExchanger.HeatExchangerType)item.Properties["HeatExchangerSubType"].ToInt();
+
+                switch (sType)
+                {
+                    case HeatExchanger.HeatExchangerType.AirCoolerSingleTube:
+                        propName = "ACHETin_s";
+                        break;
+
+                    case HeatExchanger.HeatExchangerType.SeaWaterFinnedTube:
+                        propName = "SATTin_s";
+                        break;
+                }
+
+                var coolantInlet_deg = item.Properties[propName];
+                var coolantInlet = coolantInlet_deg.ToDouble(QUnitID.Celsius);
+                var testInletTemp = temperatureTest.ToDouble(QUnitID.Celsius);
+
+                // Both temperatures are compared in Celsius, so the 8 K margin holds whatever unit
+                // was entered.
+                if (testInletTemp < (coolantInlet + 8))
+                {
+                    var unitChange = temperatureTest.QUnit;
+                    var unitAbbr = unitChange.Abbr;
+                    var unitPrecision = new QPrecision(QPrecisionType.Decimals, 3);
+
+                    QValue delta8K = new QProperties().CreateProperty("Delta8", QValueType.Numeric, QUnitCategoryID.Delta);
+                    delta8K.Parse(8, QUnitID.DeltaKelvin);
+                    var refUnit = QUnitID.DeltaKelvin;
+
+                    // The margin is a temperature difference, so it is shown in delta units:
+                    // Fahrenheit and Rankine get 8 K as 14.4 delta Rankine, not an absolute
+                    // conversion.
+                    switch (unitChange.ID)
+                    {
+                        case QUnitID.Celsius:
+                        case QUnitID.Kelvin:
+                            refUnit = QUnitID.DeltaKelvin;
+                            break;
+
+                        case QUnitID.Fahrenheit:
+                        case QUnitID.Rankine:
+                            refUnit = QUnitID.DeltaRankine;
+                            break;
+                    }
+
+                    string deltaOut = delta8K.ToDouble(unitPrecision, refUnit).ToString();
+                    e.StatusLevel = QValueStatusLevel.Warning;
+                    e.StatusText = "Outlet temperature < " + deltaOut + unitAbbr + " higher than coolant inlet temperature. This may result in unnecessarily large coolers.";
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using RalnoTo.Questor.Core;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// Warns when an active stream's liquid density falls outside 0.5 to 1.5, judged in the
+    /// DensityKgM3 unit; inactive streams are never flagged.
+    /// </summary>
+    internal class StreamLiquidDensityQValueValidator : IQValueValidator
+    {
+        private readonly IGasProcessingStreamAdapter _adapter;
+        private readonly QPrecision _precision = new QPrecision(QPrecisionType.Decimals, 3);
+
+        public StreamLiquidDensityQValueValidator(IGasProcessingStreamAdapter adapter)
+        {
+            _adapter = adapter;
+        }
+
+        public void Validate(QValueValidatorOptions e)
+        {
+            if (_adapter.IsActiveStream)
+            {
+                QUnit outputUnit = e.QValueToValidate.QUnit;
+                var output = e.QValueToValidate.ToDouble(QUnitID.DensityKgM3);
+                var lessMoreText = "or greater";
+                var moreLessText = "or less";
+
+                // The CgDensityKgM3 unit runs opposite to the base unit, so the "greater"/"less"
+                // wording is swapped for it.
+                if (outputUnit.ID == QUnitID.CgDensityKgM3)
+                {
+                    lessMoreText = "or less";
+                    moreLessText = "or greater";
+                }
+
+                if (output < 0.5)
+                {
+                    // The 0.5 bound is converted back into the user's own unit so the warning
+                    // reads in the units that were entered.
+                    var value = CoreUnitDatabase.Convert(QUnitCategoryID.Density, QUnitID.DensityKgM3, outputUnit.ID, 0.5);
+                    e.StatusLevel = QValueStatusLevel.Warning;
+                    e.StatusText = string.Format("Should be {0} {1} {2}", Maths.Round(value, _precision), outputUnit.Abbr, lessMoreText);
+                    return;
+                }
+                if (output > 1.5)
+                {
+                    var value = CoreUnitDatabase.Convert(QUnitCategoryID.Density, QUnitID.DensityKgM3, outputUnit.ID, 1.5);
+                    e.StatusLevel = QValueStatusLevel.Warning;
+                    e.StatusText = string.Format("Should be {0} {1} {2}", Maths.Round(value, _precision), outputUnit.Abbr, moreLessText);
+                    return;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Specialized;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess;
+
+namespace RalnoTo.Questor.Offshore
+{
+    /// <summary>
+    /// Sea-state categories, with their display names and the wave, wind and current values looked
+    /// up for each.
+    /// </summary>
+    public static class Environment
+    {
+        /// <summary>
+        /// These numeric values are sent to the GUI as keys, so changing them affects the lists
+        /// held there.
+        /// </summary>
+        public enum Conditions { Mild = 1001, Moderate = 1101, Severe = 1201 }
+
+        const string ConditionsMild = "Mild";
+        const string ConditionsModerate = "Moderate";
+        const string ConditionsSevere = "Severe";
+
+
+        /// <summary>
+        /// The returned text is also the row key in the environment conditions table, so it must
+        /// match the Type column exactly.
+        /// </summary>
+        public static string ConditionsTypeStringEn(Conditions conditions)
+        {
+            switch (conditions)
+            {
+                case Conditions.Mild:
+                    return ConditionsMild;
+
+                case Conditions.Moderate:
+                    return ConditionsModerate;
+
+                case Conditions.Severe:
+                    return ConditionsSevere;
+
+                default:
+                    throw new ArgumentOutOfRangeException("conditions", conditions, "Unknown offshore conditions type in ConditionsTypeStringEn");
+            }
+        }
+
+
+        /// <summary>
+        /// Returns conditions type for queried string.
+        /// </summary>
+        /// <param name="conditions">Conditions to return the type of.</param>
+        /// <returns>Conditions type.</returns>
+        public static Conditions ConditionsType(string conditions)
+        {
+            switch (conditions)
+            {
+                case ConditionsMild:
+                    return Conditions.Mild;
+
+                case ConditionsModerate:
+                    return Conditions.Moderate;
+
+                case ConditionsSevere:
+                    return Conditions.Severe;
+
+                default:
+                    throw new ArgumentOutOfRangeException("conditions", conditions, "Unknown conditions passed into Offshore.Environment.ConditionsType");
+            }
+        }
+
+
+        /// <summary>
+        /// Lists environment conditions passed to the GUI. Has to be changed everytime enum 'Conditions' is changed.
+        /// </summary>
+        /// <returns>Collection of environment tructures containing names and other information that will be passed to the GUI.</returns>
+        public static ListDictionary UIConditions()
+        {
+            var conditions = new ListDictionary
+                {
+                    { (int) Conditions.Mild, ConditionsTypeStringEn(Conditions.Mild) },
+                    { (int) Conditions.Moderate, ConditionsTypeStringEn(Conditions.Moderate) },
+                    { (int) Conditions.Severe, ConditionsTypeStringEn(Conditions.Severe) }
+                };
+
+            return conditions;
+        }
+
+
+        /// <summary>
+        /// Writes the looked-up wave height, wind speed and tidal current into the given values,
+        /// each in its own unit. The technicalRegional reader is not used; the lookups go to the
+        /// technical database directly.
+        /// </summary>
+        public static void GetEnvironmentalConditions(Conditions conditionsType, DBReader technicalRegional, QValue WindSpeed, QValue WaveHeight, QValue TidalCurrent)
+        {
+            string conditionsType_str = ConditionsTypeStringEn(conditionsType);
+
+            double waveHeight_m = GetWaveHeight_m(conditionsType_str);
+            WaveHeight.Parse(waveHeight_m, Questor.Core.CoreUnitDatabase.Option_LocalCoordinates_m);
+
+
+            double windSpeed_m_per_s = GetWindSpeed_m_per_s(conditionsType_str);
+            WindSpeed.Parse(windSpeed_m_per_s, Questor.Core.CoreUnitDatabase.Option_SpeedMetrePerSecond);
+
+
+            double waterSpeed_m_per_s = GetTidalCurrent_m_per_s(conditionsType_str);
+            TidalCurrent.Parse(waterSpeed_m_per_s, Questor.Core.CoreUnitDatabase.Option_SpeedMetrePerSecond);
+        }
+
+
+        public static double GetWaveHeight_m(string conditionsType)
+        {
+            return JetDBReader.Technical.GetItemFromTable(
+                JetDBReader.Technical.TableId.TabJKEnvConditions,
+                conditionsType,
+                JetDBReader.Technical.TabJKEnvConditions.Type,
+                JetDBReader.Technical.TabJKEnvConditions.Option_Env_Cond___530,
+                Questor.Core.CoreUnitDatabase.Option_LocalCoordinates_m);
+        }
+
+
+        public static double GetWindSpeed_m_per_s(string conditionsType)
+        {
+            return JetDBReader.Technical.GetItemFromTable(
+                JetDBReader.Technical.TableId.TabJKEnvConditions,
+                conditionsType,
+                JetDBReader.Technical.TabJKEnvConditions.Type,
+                JetDBReader.Technical.TabJKEnvConditions.Option_Env_Cond___548,
+                Questor.Core.CoreUnitDatabase.Option_SpeedMetrePerSecond);
+        }
+
+
+        public static double GetTidalCurrent_m_per_s(string conditionsType)
+        {
+            return JetDBReader.Technical.GetItemFromTable(
+                JetDBReader.Technical.TableId.TabJKEnvConditions,
+                conditionsType,
+                JetDBReader.Technical.TabJKEnvConditions.Type,
+                JetDBReader.Technical.TabJKEnvConditions.Option_Env_Cond___722,
+                Questor.Core.CoreUnitDatabase.Option_SpeedMetrePerSecond);
+        }
+    }
+
+	#region PletJumperTypeQValueValidator
+	/// <summary>
+	/// Warns when a flexible flowline jumper is chosen for a pipeline larger than 16 in diameter.
+	/// </summary>
+	internal class PletJumperTypeQValueValidator : Questor.Core.IQValueValidator
+	{
+		private Plet _plet;
+		public PletJumperTypeQValueValidator(Plet plet)
+		{
+            _plet = plet;
+        }
+		public void Validate(Questor.Core.QValueValidatorOptions e)
+		{
+			var jumperTypeIndex = e.QValueToValidate.ToInt();
+            var pipelineDiameter = _plet.Adapter.PipelineDiameter_in;
+
+            // This only sets a warning, so the selection is still accepted.
+            if (jumperTypeIndex == (int) Plet.JumperTypeEnum.FlexibleFlowline && pipelineDiameter > 16)
+            {
+                // Flexible jumpers are not avialable above
+                e.StatusLevel = QValueStatusLevel.Warning;
+                // The weight category is used only to supply IDs for the message. The limit and
+                // the value are formatted as outer diameters.
+                var category = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID) CoreUnitCategoryID.Weight);
+                e.StatusText = StaticRangeQValueValidator.CreateMessage(
+                    "Flexible jumpers are not available above #limit#.", 
+                    category.ID, category.DefaultQUnit.ID, 
+                    Core.CoreUnitDatabase.Option_UI_Component_OuterDiameter,
+                    pipelineDiameter, 
+                    Core.CoreUnitDatabase.Option_UI_Component_OuterDiameter,
+                    16);
+            }
+		}
+	}
+	#endregion
+
+}

@@ -1,0 +1,20 @@
+using System;
+using EMSClient;
+using EMSClient.Activation_WSDL;
+using EMSClient.EMS_WSDL;
+using LicenseClient;
+using OnlineActivation.Extension;
+
+namespace OnlineActivation.Model.Activate
+{
+    /// <summary>
+    /// One installed license: the feature name, its version and the key returned for it by the
+    /// server.
+    /// </summary>
+    public class ActivationItem
+    {
+        public string Feature { get; set; }
+        public string Version { get; set; }
+        public string LicenseKey { get;set; }
+    }
+}

@@ -1,0 +1,81 @@
+using RalnoTo.Questor.Core;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// Exposes station flags and equipment weights, in tonnes, to the utilities sub-model.
+    /// </summary>
+    internal class PipelineOnshoreStationUtilitiesAdapter : IPipelineOnshoreStationUtilitiesAdapter, ICompAdapter
+    {
+        public PipelineOnshoreStationUtilitiesAdapter(PipelineOnshoreStation station)
+        {
+            Station = station;
+        }
+
+        private PipelineOnshoreStation Station { get; }
+        private IQTechnicalEngine StationTE => Station;
+        /// <summary>
+        /// This is null when the station has no Power object, and the microturbine check below
+        /// relies on that.
+        /// </summary>
+        private IQTechnicalEngine PowerGenTE => Station.Power?.GenerationAndDistribution;
+
+        bool IPipelineOnshoreStationUtilitiesAdapter.IsAllLiquid
+            => Station.IsAllLiquid;
+
+        bool IPipelineOnshoreStationUtilitiesAdapter.HasPowerGeneration
+            => Station.Power?.Type == PowerGenerationType.Generation;
+
+        bool IPipelineOnshoreStationUtilitiesAdapter.IsPowerFuelSupplyDiesel
+        {
+            get
+            {
+                // A null FuelSupplyPower counts as not diesel; only a stored value of 0 means
+                // diesel.
+                if (StationTE.Properties["FuelSupplyPower"].IsNull)
+                    return false;
+
+                return StationTE.Properties["FuelSupplyPower"].ToInt() == 0;
+            }
+        }
+
+        bool IPipelineOnshoreStationUtilitiesAdapter.IsPowerFromMicroturbine
+            => PowerGenTE != null && PowerGenTE.Properties["DriverType"].ToInt() == 3;
+
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightLiquidPumping_te
+            => Station.GetQuantity("BEQ_LiquidPumping", QUnitID.te);
+
+        /// <summary>
+        /// Gas compression weight is the sum of three parts: compressors and drivers, scrubbers and
+        /// coolers. For example, 40 + 5 + 3 te gives 48 te.
+        /// </summary>
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightGasCompression_te
+            => Station.GetQuantity("BEQ_GCCompressorsAndDrivers", QUnitID.te) +
+               Station.GetQuantity("BEQ_GCScrubbers", QUnitID.te) +
+               Station.GetQuantity("BEQ_GCCoolers", QUnitID.te);
+
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightReducerSkid_te
+            => Station.GetQuantity("BEQ_ReducerSkid", QUnitID.te);
+
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightMeteringSkid_te
+            => Station.GetQuantity("BEQ_MeteringSkid", QUnitID.te);
+
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightPigLauncherSkid_te
+            => Station.GetQuantity("BEQ_PigLauncherSkid", QUnitID.te);
+
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightPigReceiverSkid_te
+            => Station.GetQuantity("BEQ_PigReceiverSkid", QUnitID.te);
+
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightSectioningSkid_te
+            => Station.GetQuantity("BEQ_SectioningSkid", QUnitID.te);
+
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightSafety_te
+            => Station.GetQuantity("BEQ_Safety", QUnitID.te);
+
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightPowerGeneration_te
+            => Station.GetQuantity("BEQ_PowerGeneration", QUnitID.te);
+
+        double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightPowerDistribution_te
+            => Station.GetQuantity("BEQ_PowerDistribution", QUnitID.te);
+    }
+}

@@ -1,0 +1,340 @@
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Domain.Component.PipeSize;
+
+namespace RalnoTo.Questor.QuestorShared
+{
+    /// <summary>
+    /// Input validators shared by pipeline and flowline screens. Each one reads the value in
+    /// canonical units, then converts its limit back into the user's unit for the message text.
+    /// </summary>
+    public static class PipelineAndFlowlineSharedValidation
+    {
+        /// <summary>
+        /// Raises warnings only, never Incorrect, and only when pipe-in-pipe insulation is
+        /// selected.
+        /// </summary>
+        public class DiameterQValueValidator : IQValueValidator
+        {
+            private readonly bool _isPipeInPipeInsulationSelected;
+            private readonly bool _isRequiredCarrierPipeDiameterTooLarge;
+            private readonly double _maximumDiameterIn;
+            private readonly QPrecision _precision;
+
+            public DiameterQValueValidator(
+                bool isPipeInPipeInsulationSelected,
+                bool isRequiredCarrierPipeDiameterTooLarge,
+                double maximumDiameterIn)
+            {
+                _isPipeInPipeInsulationSelected = isPipeInPipeInsulationSelected;
+                _isRequiredCarrierPipeDiameterTooLarge = isRequiredCarrierPipeDiameterTooLarge;
+                _maximumDiameterIn = maximumDiameterIn;
+
+                // Rounds to whole inches before comparing, so the limits below apply to the
+                // rounded value.
+                _precision = new QPrecision(QPrecisionType.Decimals, 0);
+            }
+
+            public void Validate(QValueValidatorOptions e)
+            {
+                // A null value is left with whatever status it already has.
+                if (!e.QValueToValidate.IsNull)
+                {
+                    double diameter = e.QValueToValidate.ToDouble(_precision, QUnitID.inch);
+                    var unit = e.QValueToValidate.QUnit;
+
+                    if (_isPipeInPipeInsulationSelected)
+                    {
+                        // 450/75 is 6 inches. The branches are exclusive, so a value below this
+                        // never reaches the upper-limit checks.
+                        if (diameter < 450.0 / 75.0)
+                        {
+                            double minDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.inch, unit.ID, 450.0 / 75.0); // Minimum suggested inner pipe diameter for pipe-in-pipe insulation in inches
+
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            e.StatusText = $"Typical minimum diameter for pipe-in-pipe insulation is {minDiameter} {unit.Abbr}";
+                        }
+                        else if (diameter > 24.0 && !_isRequiredCarrierPipeDiameterTooLarge &&
+                                 diameter < _maximumDiameterIn)
+                        {
+                            double maxDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.inch, unit.ID, 24); // Maximum suggested inner pipe diameter for pipe-in-pipe insulation in inches
+
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            e.StatusText = $"Typical maximum diameter for pipe-in-pipe insulation is {maxDiameter} {unit.Abbr}";
+                        }
+                        else if (_isRequiredCarrierPipeDiameterTooLarge && diameter <= _maximumDiameterIn)
+                        {
+                            double maxDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.inch,
+                                unit.ID, 24); // Maximum suggested inner pipe diameter for pipe-in-pipe insulation in inches.
+                            double requiredMaxDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length,
+                                QUnitID.inch, unit.ID, 72); // Required inner pipe diameter for QUE$TOR in inches.
+
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            e.StatusText =
+                                $"Pipe-in-pipe carrier pipe diameter has been limited to the QUE$TOR maximum {requiredMaxDiameter} {unit.Abbr}. Typical maximum inner pipe diameter for pipe-in-pipe insulation is {maxDiameter} {unit.Abbr}";
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rejects the ITP insulation option when the linepipe is 22Cr duplex or super duplex.
+        /// </summary>
+        public class InsulationGeneralTypeQValueValidator : IQValueValidator
+        {
+            private readonly Material _lineMaterial;
+
+            public InsulationGeneralTypeQValueValidator(Material lineMaterial)
+            {
+                _lineMaterial = lineMaterial;
+            }
+
+            public void Validate(QValueValidatorOptions e)
+            {
+                // Validate if the ITP Insulation has been selected and its the wrong CRA
+                if (!e.QValueToValidate.IsNull)
+                {
+                    var option = e.QValueToValidate.ToInt();
+                    // Despite its name, this flag is true for the materials that the ITP option
+                    // cannot be used with.
+                    var isRightCra = _lineMaterial == Material.SuperDuplex22Cr || _lineMaterial == Material.Duplex22Cr;
+
+                    if (option == (int)InsulationGeneralType.PipItpIzoflex && isRightCra)
+                    {
+                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusText = "The ITP system cannot be applied to Duplex or Super Duplex (CRA) linepipe because of potential corrosion issues due to the swage process.";
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Corrosion allowance checks, done in millimetres. Negative values are always rejected,
+        /// whatever the material.
+        /// </summary>
+        public class CorrosionAllowanceQValueValidator : IQValueValidator
+        {
+            private readonly QValue _material;
+            private QValue _wallThicknessQValue;
+            private readonly QPrecision _precision;
+
+            public CorrosionAllowanceQValueValidator(QValue FlowlineMaterial, QValue wallThicknessQValue)
+            {
+                _material = FlowlineMaterial;
+                _wallThicknessQValue = wallThicknessQValue;
+                _precision = new QPrecision(QPrecisionType.FixedDecimals, 3);
+            }
+
+
+            /// <summary>
+            /// Order matters: a negative value is rejected first, then a value over a locked wall
+            /// thickness, and only then the material-specific limits.
+            /// </summary>
+            public void Validate(QValueValidatorOptions e)
+            {
+                if (!e.QValueToValidate.IsNull)
+                {
+                    var corrAllowance = e.QValueToValidate.ToDouble(QUnitID.mm);
+                    var CorrAllowanceUnits = e.QValueToValidate.QUnit;
+                    var wallThickness = _wallThicknessQValue.ToDouble(QUnitID.mm);
+                    var material = (Material)_material.ToInt();
+
+                    if (corrAllowance < 0)
+                    {
+                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusText = "Corrosion allowance must be 0 " + CorrAllowanceUnits.Abbr + " or greater";
+                    }
+                    else if ((corrAllowance > wallThickness) && _wallThicknessQValue.IsLocked)
+                    {
+                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusText = "Corrosion allowance can not be greater than the wall thickness";
+                    }
+                    else if (corrAllowance > 0)
+                    {
+                        //Most Carbon Steel linepipe materials and grades: 
+                        if (material == Material.Computed || // all CS grades go here
+                            material == Material.Drb7A ||
+                            material == Material.Drb7Amod ||
+                            material == Material.DrbX65 ||
+                            material == Material.Drb80B)
+                        {
+                            // More than 100 mm is an error and 10 to 100 mm is a warning. For
+                            // example, 12 mm gives the "should be 10 mm or less" warning.
+                            if (corrAllowance > 100)
+                            {
+                                var MaxCorrTEC = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.mm, CorrAllowanceUnits.ID, 100.0);
+                                e.StatusLevel = QValueStatusLevel.Incorrect;
+                                e.StatusText = "Corrosion allowance must be " + RalnoTo.Questor.Core.Maths.Round(MaxCorrTEC, _precision) + " " + CorrAllowanceUnits.Abbr + " or less";
+                            }
+                            else if (corrAllowance > 10)
+                            {
+                                var maxCorrTEC = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.mm, CorrAllowanceUnits.ID, 10.0);
+                                e.StatusLevel = QValueStatusLevel.Warning;
+                                e.StatusText = "Corrosion allowance should be " + RalnoTo.Questor.Core.Maths.Round(maxCorrTEC, _precision) + " " + CorrAllowanceUnits.Abbr + " or less";
+                            }
+                        }
+                        else
+                        {
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            {
+                                e.StatusText = "Corrosion allowance is only applicable to carbon steel lines";
+                            }
+                        }
+                    }
+
+
+                }
+            }
+        }
+
+        /// <summary>
+        /// Onshore fluid temperature checks in degrees C. The hard limits are -60 to 200, and
+        /// material limits raise warnings.
+        /// </summary>
+        public class OnshoreFluidTemperatureQValueValidator : IQValueValidator
+        {
+            private QValue _materialQValue;
+            private readonly QValue _flowTypeQValue;
+            private readonly QPrecision _precision;
+
+            public OnshoreFluidTemperatureQValueValidator(QValue materialQValue, QValue flowTypeQValue)
+            {
+                _materialQValue = materialQValue;
+                _flowTypeQValue = flowTypeQValue;
+                _precision = new QPrecision(QPrecisionType.FixedDecimals, 3);
+            }
+
+            public void Validate(QValueValidatorOptions e)
+            {
+                if (!e.QValueToValidate.IsNull)
+                {
+                    var lineTemp = e.QValueToValidate.ToDouble(QUnitID.degreeCentigrade);
+                    var lineTempUnits = e.QValueToValidate.QUnit;
+
+                    var material = (Material)_materialQValue.ToInt();
+                    const double minimumTemp = -60.0; //degC
+                    // The hard lower limit is checked first, so for HDPE a value below -60 gives
+                    // an error, not the -20 warning.
+                    if (lineTemp < minimumTemp)
+                    {
+                        var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, minimumTemp);
+                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusText = string.Format("Fluid temperature must be {0} {1} or greater", (Maths.Round(MinTempTEC, _precision)), (lineTempUnits.Abbr));
+                    }
+                    else if (IsWaterTransported && lineTemp < 2)
+                    {
+                        var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, 2);
+                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusText = string.Format("As this pipeline transports water the temperature must be at least {0} {1}", (Maths.Round(MinTempTEC, _precision)), (lineTempUnits.Abbr));
+                    }
+                    else
+                    {
+                        const double maximumTemp = 200.0; //degC
+                        if (lineTemp > maximumTemp)
+                        {
+                            var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, maximumTemp);
+                            e.StatusLevel = QValueStatusLevel.Incorrect;
+                            e.StatusText = string.Format("Fluid temperature must be {0} {1} or less", (Maths.Round(MaxTempTEC, _precision)), (lineTempUnits.Abbr));
+                        }
+                        else if ((lineTemp > 70) && (material == Material.Grp220E))
+                        {
+                            var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, 70);
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            e.StatusText = string.Format("GRP linepipe is not suitable for fluid temperatures greater than {0} {1}", (Maths.Round(MaxTempTEC, _precision)), (lineTempUnits.Abbr));
+                        }
+                        else if ((lineTemp < -20) && (material == Material.Hdpe))
+                        {
+                            var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, -20);
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            e.StatusText = string.Format("HDPE linepipe is not suitable for fluid temperatures lower than {0} {1}", (Maths.Round(MinTempTEC, _precision)), (lineTempUnits.Abbr));
+                        }
+                        else if ((lineTemp > 60) && (material == Material.Hdpe))
+                        {
+                            var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, 60);
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            e.StatusText = string.Format("HDPE linepipe is not suitable for fluid temperatures greater than {0} {1}", (Maths.Round(MaxTempTEC, _precision)), (lineTempUnits.Abbr));
+                        }
+                    }
+                }
+            }
+
+            /// <summary>
+            /// True for single gas, single-phase liquid and steam flow types.
+            /// </summary>
+            private bool IsWaterTransported
+            {
+                get
+                {
+                    bool result = false;
+                    var flowType = (FlowType)_flowTypeQValue.ToInt();
+
+                    if (flowType == FlowType.SingleGas || flowType == FlowType.SinglePhaseLiquid || flowType == FlowType.Steam)
+                    {
+                        result = true;
+                    }
+
+                    return result;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Onshore line pressure checks in bar gauge. Only the atmospheric floor is an error; every
+        /// upper limit is a warning.
+        /// </summary>
+        public class OnshoreLinePressureQValueValidator : IQValueValidator
+        {
+            public OnshoreLinePressureQValueValidator(QValue materialQValue)
+            {
+                _material = materialQValue;                  
+            }
+
+            public void Validate(QValueValidatorOptions e)
+            {
+                if (!e.QValueToValidate.IsNull)
+                {
+                    var linePressure = e.QValueToValidate.ToDouble(QUnitID.bar_G);
+                    var linePressureUnits = e.QValueToValidate.QUnit;
+                    var material = (Material)_material.ToInt();
+
+                    // The floor value is 1.01325 bar gauge. Values below it are reported as a
+                    // choked line.
+                    const double MINIMUM_PRESSURE = 1.01325;
+                    if (linePressure < MINIMUM_PRESSURE)
+                    {
+                        var MinPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Pressure_bara, QUnitID.bar_G, linePressureUnits.ID, MINIMUM_PRESSURE);
+                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusText = string.Format("Line is choked. Value should be atmospheric pressure {0} {1} or greater", (Maths.Round(MinPressureTEC, _precision)), (linePressureUnits.Abbr));
+                    }
+                    else
+                    {
+                        const double maximumPressure = 700.0;
+                        // The material limits are checked before the 700 limit, so GRP or HDPE
+                        // above 700 gets the material warning instead.
+                        if ((linePressure > 30) && (material == Material.Grp220E))
+                        {
+                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Pressure_bara, QUnitID.bar_G, linePressureUnits.ID, 30.0);
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            e.StatusText = string.Format("GRP linepipe is not suitable for operating pressures greater than {0} {1}, equivalent to a design pressure of 32 barg (465 psig)", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
+                        }
+                        else if ((linePressure > 16.0) && (material == Material.Hdpe))
+                        {
+                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Pressure_bara, QUnitID.bar_G, linePressureUnits.ID, 16.0);
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            e.StatusText = string.Format("HDPE linepipe is not suitable for operating pressures greater than {0} {1}, equivalent to a design pressure of 19 barg (276 psig)", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
+                        }
+                        else if (linePressure > maximumPressure)
+                        {
+                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Pressure_bara, QUnitID.bar_G, linePressureUnits.ID, maximumPressure);
+                            e.StatusLevel = QValueStatusLevel.Warning;
+                            e.StatusText = string.Format("Value should be {0} {1} or less", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
+                        }
+                    }
+                }
+            }
+
+            private readonly QValue _material;
+            private readonly QPrecision _precision = new QPrecision(QPrecisionType.FixedDecimals, 3);
+        }
+    }
+}

@@ -1,0 +1,485 @@
+using System;
+using RalnoTo.Questor.Core;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    class Nozzle
+    {
+        public const int FEED = 0;
+        public const int GASOUT = 1;
+        public const int LIQ1OUT = 2;
+        public const int LIQ2OUT = 3;
+
+        public const int NO_PHASE = 0;
+        public const int GAS_PHASE = 101;
+        public const int LHC_PHASE = 201;
+        public const int LH20_PHASE = 301;
+        public const int LMIX_PHASE = 401;
+        public const int GASLIQ_PHASE = 501;
+
+        public const double MAX_VEL_THRU_NOZZLE = 1.5; //impacts sizing - everything gets bigger
+
+        /// <summary>
+        /// Ascending outer diameters in inches. RoundUpNozzleSize relies on this order to pick the
+        /// first larger size, and maxSize reads the last entry.
+        /// </summary>
+        private readonly double[] _nozzleSizes = new double[]{2.375, 3.5, 4.5, 
+            6.625, 8.625, 10.75, 12.75, 14, 16, 18, 20, 22, 24, 26, 28, 30,
+            32, 34, 36, 38, 40, 42, 48};    //size in inches
+
+        private int _type;                  //0 feed, 1 gas, 2&3 liquid
+        private int _flowType;              //type - liquid/gas of the nozzle
+        private int _number;                //number of nozzles 
+        private bool _baffled;
+        private bool _tooBig;               //indicates whether the nozzle is > available nozzles
+
+        private double _maxVel;            // m/s based on maximum allowable discharge velocity 
+
+        private double _liqFlowVol;         // liquid actual volumetric flow rate, m3/s
+        private double _liqDensity;         // liquid density, kg/m3
+        private double _gasFlowVol;         // gas actual volumetric flow rate, m3/s
+        private double _gasDensity;         // gas density, kg/m3
+
+        private double _diameter;       // nozzle diameter in m
+        
+        private QProperties _prop;
+
+        private double _maxGasFlow;
+        private double _maxHCFlow, _maxWaterFlow;
+        private int _separatorType;
+        private string _internalsType;
+        
+        internal Nozzle(int nozzleType)
+        {
+            _type = nozzleType;
+        }
+        
+        #region Properties
+        public double maxSize           //Max supported size in m - given in inches
+        {
+            get { return MaximumNozzleSize();   }
+        }
+
+        public bool tooBig
+        {
+            get { return _tooBig; }
+        }
+
+        public double diameter
+        {
+            get { return _diameter; }
+        }
+        #endregion
+
+        public void CalculateDiameter(QProperties qp, string internalsType, 
+            int separatorType, double maxGasFlow, double maxHCFlow, double maxWaterFlow)
+        {
+            _prop = qp;
+            _separatorType = separatorType;
+            _internalsType = internalsType;
+            _maxGasFlow = maxGasFlow;
+            _maxHCFlow = maxHCFlow;
+            _maxWaterFlow = maxWaterFlow;
+
+            // Order matters. InitialiseNozzle sets _flowType, _number and _maxVel, PutInFlow reads
+            // _flowType, and the diameter step reads both. Every call recomputes _diameter and
+            // _tooBig from the arguments passed in.
+            InitialiseNozzle();
+            PutInFlow();
+            NozzleDiameterCalculation();
+        }
+
+        private void InitialiseNozzle()
+        {
+            switch (_type)
+            {
+                case FEED:
+                    _flowType = GASLIQ_PHASE;
+                    _number = NoOfInlets();
+                    break;
+                case GASOUT:
+                    _flowType = GAS_PHASE;
+                    _number = NoOfGasOutlets();
+                    break;
+                case LIQ1OUT:
+                    _number = NoOfHCOutlets();
+                    _maxVel = Nozzle.MAX_VEL_THRU_NOZZLE;
+                    break;
+                case LIQ2OUT:
+                    _number = NoOfH20Outlets();
+                    _maxVel = Nozzle.MAX_VEL_THRU_NOZZLE;
+                    break;
+            }
+
+            // _internalsType is dereferenced here, so a null internals type throws for every
+            // nozzle type. Baffling only changes the rho divisor in the feed calculation.
+            if ((_separatorType != (int)Separator.SeparatorTypes.Vertical) && _internalsType.Equals("MIST MAT"))
+                _baffled = true;
+            else
+                _baffled = false;
+            
+            //Determine Flow Type for a given separator type configuration
+            if (_type == LIQ1OUT || _type == LIQ2OUT)
+                switch ((Separator.SeparatorTypes)_separatorType)
+                {
+                    case Separator.SeparatorTypes.Horizontal_2Phase_1Feed:
+                    case Separator.SeparatorTypes.Horizontal_2Phase_2Feed:
+                    case Separator.SeparatorTypes.Vertical:
+                        // On two-phase and vertical types the second liquid nozzle gets _flowType
+                        // = FEED, which is 0 and so equals NO_PHASE. PutInFlow then zeroes its
+                        // flows and NozzleDiameterCalculation returns diameter 0.
+                        _flowType = (_type == LIQ1OUT ? LMIX_PHASE : FEED);
+                        break;
+                    case Separator.SeparatorTypes.Horizontal_3Phase_1Feed:
+                    case Separator.SeparatorTypes.Horizontal_3Phase_Boot:
+                    case Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir:
+                    case Separator.SeparatorTypes.Horizontal_3Phase_2Feed_Weir:
+                        _flowType = (_type == LIQ1OUT ? LHC_PHASE : LH20_PHASE);
+                        break;
+                }
+        }
+
+        private void PutInFlow()
+        {
+            switch (_flowType)
+            {
+                case NO_PHASE:
+                    _liqFlowVol = 0;
+                    _liqDensity = 0;
+                    _gasFlowVol = 0;
+                    _gasDensity = 0;
+                    break;
+                case GAS_PHASE:
+                    _liqFlowVol = 0;
+                    _liqDensity = 0;
+                    _gasFlowVol = _maxGasFlow;
+                    _gasDensity = _prop["Gas_Density"].ToDouble(QUnitID.GasDensity_kg_per_m3);
+                    break;
+                case LHC_PHASE:
+                    _liqFlowVol = _maxHCFlow;
+                    _liqDensity = _prop["HC_Density"].ToDouble(QUnitID.kg_per_m3);
+                    _gasFlowVol = 0;
+                    _gasDensity = 0;
+                    break;
+                case LH20_PHASE:
+                    _liqFlowVol = _maxWaterFlow;
+                    _liqDensity = _prop["Water_Density"].ToDouble(QUnitID.kg_per_m3);
+                    _gasFlowVol = 0;
+                    _gasDensity = 0;
+                    break;
+                case LMIX_PHASE:
+                    _liqFlowVol = _maxHCFlow + _maxWaterFlow;
+                    // The mixed-liquid density is a fixed 1.0 and is not used in sizing. The
+                    // liquid branch of NozzleDiameterCalculation uses only flow and _maxVel.
+                    _liqDensity = 1.0;
+                    _gasFlowVol = 0;
+                    _gasDensity = 0;
+                    break;
+                case GASLIQ_PHASE:
+                    _liqFlowVol = _maxHCFlow + _maxWaterFlow;
+                    // Volume-weighted liquid density. When both liquid flows are zero this divides
+                    // 0 by 0 and gives NaN, which then sits unused because
+                    // NozzleDiameterCalculation falls back to _gasDensity when _liqFlowVol is 0.
+                    _liqDensity = (_maxHCFlow * _prop["HC_Density"].ToDouble(QUnitID.kg_per_m3) +
+                        _maxWaterFlow * _prop["Water_Density"].ToDouble(QUnitID.kg_per_m3)) / _liqFlowVol;
+                    _gasFlowVol = _maxGasFlow;
+                    _gasDensity = _prop["Gas_Density"].ToDouble(QUnitID.GasDensity_kg_per_m3);
+                    break;
+            }
+        }
+        
+        private void NozzleDiameterCalculation()
+        {
+            // This function determines the nozzle diameter based on
+            // "Separator Sizing and Selection", SPE 102829, 2006
+            // This adjusts California Safety code 3939, Class IV formula 10
+
+            // In two phase flow, momentum is independent of the quality (QL / (QL + QG))
+            // as long as the flow is distributed evenly between all different two phase
+            // flow regiems i.e. we don't encounter slug flow etc. This is to make sure
+            // that we are always in the annular flow regiem.
+            //
+            // We should use the highest quality for sizing
+            // the nozzle. The reason is that if we use liquid rich fluid, liquid will
+            // rush to the separator and make the gas rail above the nozzle (also the
+            // phenomenon of gas slugs) and thus, causing a bigger impact force which
+            // requires a bigger nozzle size. 
+
+            double flowArea, nozzleDiameter = 0;
+            
+            switch (_flowType)
+            {
+                case NO_PHASE:
+                    nozzleDiameter = 0;
+                    break;
+                case GAS_PHASE:
+                    // Gas-only momentum area: A = Qg·(ρg/3750)^0.5. Example: 1 m³/s at 37.5 kg/m³
+                    // gives 0.1 m².
+                    flowArea = _gasFlowVol * Math.Pow(_gasDensity / 3750, 0.5);
+                    nozzleDiameter = NewNozzleDiameter(flowArea);
+                    break;
+                case LHC_PHASE:
+                case LH20_PHASE:
+                case LMIX_PHASE:
+                    //Min flow area = QLOil/Max_Velocity
+                    flowArea = _liqFlowVol / _maxVel; //min area for low momentum
+                    nozzleDiameter = NewNozzleDiameter(flowArea);
+
+                    break;
+                case GASLIQ_PHASE:
+                    double qTotal = _liqFlowVol + _gasFlowVol;
+
+                    //calc mixture density to get the highest quality 
+                    double mixtureDensity;
+                    // With no liquid the mixture density is taken to be the gas density. This
+                    // avoids dividing by qTotal when qTotal might be zero.
+                    if (_liqFlowVol > 0)
+                        mixtureDensity = (_liqFlowVol * _liqDensity + _gasFlowVol * _gasDensity) / qTotal;
+                    else
+                        mixtureDensity = _gasDensity;
+
+                    //Min flow area = Qtotal(PM/6000)^0.5
+                    double area1, area2, rho;
+                    // rho is the momentum divisor in A = Q·(ρm/rho)^0.5. Its value depends on
+                    // _baffled; a larger value gives a smaller area.
+                    if (_baffled) 
+                        rho = 6000.0;
+                    else
+                        rho = 1000.0;
+
+                    area1 = qTotal * Math.Pow(mixtureDensity / rho, 0.5);
+                    area2 = _gasFlowVol * Math.Pow(_gasDensity / 3750, 0.5);
+
+                    // The feed nozzle is sized on the larger of the mixture-momentum area and the
+                    // gas-only area, so it is never smaller than a gas outlet sized on the same
+                    // gas flow.
+                    if (area2 > area1)
+                        flowArea = area2;
+                    else
+                        flowArea = area1;
+
+                    nozzleDiameter = NewNozzleDiameter(flowArea);
+                    break;
+                default:
+                    break;
+            }
+
+            double Size;
+
+            // NO_PHASE is forced to 0 here so it skips rounding, because RoundUpNozzleSize would
+            // otherwise turn 0 into the smallest table size.
+            if (_flowType != NO_PHASE)
+                Size = RoundUpNozzleSize(nozzleDiameter);
+            else
+                Size = 0;
+
+            _diameter = Size;
+        }
+
+        private int NoOfInlets()
+        {
+            switch ((Separator.SeparatorTypes)_separatorType)
+            {
+                case Separator.SeparatorTypes.Horizontal_2Phase_1Feed:
+                case Separator.SeparatorTypes.Horizontal_3Phase_1Feed:
+                case Separator.SeparatorTypes.Horizontal_3Phase_Boot:
+                case Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir:
+                case Separator.SeparatorTypes.Horizontal_3Phase_2Feed_Weir:
+                case Separator.SeparatorTypes.Vertical:
+                    return 1;
+                case Separator.SeparatorTypes.Horizontal_2Phase_2Feed:
+                    return 2;
+                default:
+                    return -1;
+            }
+        }
+
+        private int NoOfGasOutlets()                
+        {
+            switch ((Separator.SeparatorTypes)_separatorType)
+            {
+                case Separator.SeparatorTypes.Horizontal_2Phase_1Feed:
+                case Separator.SeparatorTypes.Horizontal_2Phase_2Feed:
+                case Separator.SeparatorTypes.Horizontal_3Phase_1Feed:
+                case Separator.SeparatorTypes.Horizontal_3Phase_Boot:
+                case Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir:
+                case Separator.SeparatorTypes.Vertical:
+                    return 1;
+                case Separator.SeparatorTypes.Horizontal_3Phase_2Feed_Weir:
+                    return 2;
+            }
+            // Separator types not listed fall through to one outlet here, unlike NoOfInlets, which
+            // returns -1.
+            return 1;
+        }
+
+        private int NoOfHCOutlets()                
+        {
+            switch ((Separator.SeparatorTypes)_separatorType)
+            {
+                case Separator.SeparatorTypes.Horizontal_2Phase_1Feed:
+                case Separator.SeparatorTypes.Horizontal_2Phase_2Feed:
+                case Separator.SeparatorTypes.Vertical:
+                    return 1;
+                case Separator.SeparatorTypes.Horizontal_3Phase_1Feed:
+                case Separator.SeparatorTypes.Horizontal_3Phase_Boot:
+                case Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir:
+                    return 1;
+                case Separator.SeparatorTypes.Horizontal_3Phase_2Feed_Weir:
+                    return 2;
+            }
+            return 1;
+        }
+
+        private int NoOfH20Outlets()                
+        {
+            switch ((Separator.SeparatorTypes)_separatorType)
+            {
+                case Separator.SeparatorTypes.Horizontal_2Phase_1Feed:
+                case Separator.SeparatorTypes.Horizontal_2Phase_2Feed:
+                case Separator.SeparatorTypes.Vertical:
+                    return 0;
+                case Separator.SeparatorTypes.Horizontal_3Phase_1Feed:
+                case Separator.SeparatorTypes.Horizontal_3Phase_Boot:
+                case Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir:
+                    return 1;
+                case Separator.SeparatorTypes.Horizontal_3Phase_2Feed_Weir:
+                    return 2;
+            }
+            return 1;
+        }
+
+        private double NewNozzleDiameter(double flowArea)
+        {
+            //area to diameter
+            double singleFlowArea = 0;
+            
+            // When _number is zero or negative (NoOfInlets returns -1 for an unlisted separator
+            // type, NoOfH20Outlets returns 0 for two-phase types), the area stays 0 and the
+            // diameter is 0. RoundUpNozzleSize then still turns that into the smallest table size,
+            // 2.375 in.
+            if (_number > 0)
+                singleFlowArea = flowArea / _number;
+
+            // Splits the total flow area evenly across _number nozzles and inverts A = πd²/4.
+            // Example: 0.01 m² over 2 nozzles gives 0.005 m² each, so d = 0.0798 m.
+            return Math.Pow(4 * singleFlowArea / Math.PI, 0.5);
+        }
+
+        private double RoundUpNozzleSize(double original)
+        {
+            int n = 0;
+            // Converts metres to inches (÷0.0254) before the table lookup. Example: 0.1 m gives
+            // 3.94 in, which rounds up to 4.5 in and returns 0.1143 m.
+            double ret = (original * 100) / 2.54;
+            bool found = false;
+
+            while (n < _nozzleSizes.Length && !found)
+            {
+                // The comparison is strictly greater, so a diameter exactly on a table size moves
+                // up one size. Example: 0.0889 m (3.5 in) returns 4.5 in.
+                if (_nozzleSizes[n] > ret)
+                {
+                    ret = _nozzleSizes[n];
+                    found = true;
+                }
+                n++;
+            }
+
+            // If no table entry is larger, the inch value is kept unrounded and is converted back
+            // to metres, so the result equals the original diameter. tooBig is then set instead of
+            // clamping to maxSize.
+            _tooBig = (!found);
+            return (ret * 2.54 / 100);
+        }
+
+        private double MaximumNozzleSize()
+        {
+            return (_nozzleSizes[_nozzleSizes.Length - 1] * 2.54 / 100); //In metres
+        }
+    }
+    
+    class PressureQValueValidator : IQValueValidator
+    {
+        private readonly Separator _separator;
+
+        public PressureQValueValidator(Separator separator)
+        {
+            _separator = separator;
+        }
+
+        public void Validate(QValueValidatorOptions e)
+        {
+            // The status is set to Good first and is overwritten only if Flash throws. Any
+            // exception from Flash is reported as an invalid pressure.
+            e.StatusLevel = QValueStatusLevel.Good;
+            try
+            {
+                _separator.Flash();
+            }
+            catch (Exception)
+            {
+                e.StatusText = "Pressure is invalid";
+                e.StatusLevel = QValueStatusLevel.Error;
+            }
+        }
+    }
+
+    class NumberOfTrainsQValueValidator : IQValueValidator
+    {
+        private readonly QProperties _qProp;
+        private readonly Separator _separator;
+
+        public NumberOfTrainsQValueValidator(Separator separator)
+        {
+            _separator = separator;
+            _qProp = (_separator as IQTechnicalEngine).Properties;
+        }
+
+        public void Validate(QValueValidatorOptions e)
+        {
+            // Zero and negative train counts are both rejected, and the method returns before the
+            // status is set to Good.
+            if (_qProp["NumberOfTrains"].ToInt() <= 0)
+            {
+                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusText = "Separator must have at least one train";
+                return;
+            }
+
+            e.StatusLevel = QValueStatusLevel.Good;
+            return;
+        }
+    }
+
+    class WaterContentInOilValidator : IQValueValidator
+    {
+        private readonly QProperties _qProp;
+        private readonly Separator _separator;
+        
+        public WaterContentInOilValidator(Separator separator)
+        {
+            _separator = separator;
+            _qProp = (_separator as IQTechnicalEngine).Properties;
+        }
+
+        public void Validate(QValueValidatorOptions e)
+        {
+            double WaterContent = _qProp["WaterContentInOil"].ToDouble(QUnitID.Percentage);
+            // The range 0 to 100 is inclusive at both ends, so exactly 0% and 100% pass.
+            if (WaterContent < 0.0)
+            {
+                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusText = "Water content in oil must be >= 0%";
+                return;
+            }
+            if (WaterContent > 100.0)
+            {
+                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusText = "Water content in oil must be <= 100%";
+                return;
+            }
+            e.StatusLevel = QValueStatusLevel.Good;
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using System;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.QuestorShared;
+using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// Adapter from Flowline to <see cref="IHeatedFlowlineAdapter"/>.
+    /// </summary>
+    internal class SubseaFlowlineHeatingAdapter : IHeatedFlowlineAdapter
+    {
+        private readonly SubseaFlowline Flowline;
+
+        public SubseaFlowlineHeatingAdapter(SubseaFlowline flowline)
+        {
+            Flowline = flowline;
+        }
+
+        /// <summary>
+        /// Only production and test/service flowlines can be heated. Every other fluid type is
+        /// excluded.
+        /// </summary>
+        private bool FluidTypeSupportsHeating
+        {
+            get
+            {
+                switch (Flowline.FlowlineFluidType)
+                {
+                    case FlowlineFluidType.Production:
+                    case FlowlineFluidType.TestService:
+                        return true;
+                    default:
+                        return false;
+                }
+            }
+        }
+
+        private QProperties FlowlineProperties => ((IQTechnicalEngine)Flowline).Properties;
+        bool IHeatedFlowlineAdapter.Available
+        {
+            get
+            {
+                if (!Flowline.Adapter.IsElectricalHeatingSelected)
+                    return false;
+
+                // The pipe-in-pipe check must come before TechnologyPreference is read, because
+                // TechnologyPreference throws for insulation types it does not list.
+                var insulationType = (InsulationGeneralType)FlowlineProperties["InsulationGeneralType"].ToInt();
+                if (insulationType == InsulationGeneralType.PipeInPipe)
+                    return false;
+
+                // Heating is available only when the technology implied by the insulation equals
+                // the host's heating technology.
+                var technologyMatches = ((IHeatedFlowlineAdapter)this).TechnologyPreference == Flowline.HostSubseaHeatingTechnology;
+                // With & both sides are evaluated, so TechnologyPreference is read even when the
+                // fluid type does not support heating.
+                return FluidTypeSupportsHeating & technologyMatches;
+            }
+        }
+
+        QValue IHeatedFlowlineAdapter.SelectedProperty => FlowlineProperties["ElectricalHeatingSelected"];
+        QValue IHeatedFlowlineAdapter.TechnologyProperty => FlowlineProperties["ElectricalHeatingTechnology"];
+        QValue IHeatedFlowlineAdapter.OperationProperty => FlowlineProperties["ElectricalHeatingOperation"];
+        QValue IHeatedFlowlineAdapter.TargetTemperatureProperty => FlowlineProperties["ElectricalHeatingTargetTemperature"];
+
+        bool IHeatedFlowlineAdapter.SelectedPreference
+        {
+            get
+            {
+                // This guard leaves only Production and TestService, so the default branch below
+                // is not reached.
+                if (!FluidTypeSupportsHeating)
+                    return false;
+
+                switch (Flowline.FlowlineFluidType)
+                {
+                    // Production defaults to heating selected, and TestService to not selected.
+                    case FlowlineFluidType.Production:
+                        return true;
+                    case FlowlineFluidType.TestService:
+                        return false;
+                    default:
+                        throw new InvalidOperationException($"Fluid type does not support heating: {Flowline.FlowlineFluidType}");
+                }
+            }
+        }
+
+        HeatedFlowlineTechnology IHeatedFlowlineAdapter.TechnologyPreference
+        {
+            get
+            {
+                var insulationType = (InsulationGeneralType)FlowlineProperties["InsulationGeneralType"].ToInt();
+                // CO2Jacket maps to direct heating. Water retention, expanded polyurethane and
+                // ThareIvalan map to heat tracing. Any other type throws
+                // InvalidOperationException.
+                switch (insulationType)
+                {
+                    case InsulationGeneralType.CO2Jacket:
+                        return HeatedFlowlineTechnology.DirectHeating;
+                    case InsulationGeneralType.WaterRetention:
+                    case InsulationGeneralType.ExpandedPolyurethane:
+                    case InsulationGeneralType.ThareIvalan:
+                        return HeatedFlowlineTechnology.HeatTracing;
+                    default:
+                        throw new InvalidOperationException($"Unsupported insulation type for electrical heating: {insulationType}");
+                }
+            }
+        }
+
+        double IHeatedFlowlineAdapter.PipelineLength_km => Flowline.Length_km;
+        double IHeatedFlowlineAdapter.PipelineNominalDiameter_in
+            => FlowlineProperties["Diameter"].ToDouble(QUnitID.inch);
+        bool IHeatedFlowlineAdapter.PipelineIsBuried => FlowlineProperties["IsBuried"].ToBoolean();
+        double IHeatedFlowlineAdapter.PipelineInsulationHeatTransferCoefficient_Btu_per_hr_per_ft2F
+            => FlowlineProperties["InsulationHeatTransferCoefficient"].ToDouble(
+                    QUnitID.W_per_m2C_FloatingOffshore);
+        double IHeatedFlowlineAdapter.PipelineInletTemperature_degC => FlowlineProperties["InletTemperature"].ToDouble(QUnitID.degreeCelcius);
+        double IHeatedFlowlineAdapter.PipelineInletPressure_bara => FlowlineProperties["PressureIn"].ToDouble(QUnitID.bara);
+        double IHeatedFlowlineAdapter.PipelineOilFlowrate_bbl_per_day => FlowlineProperties["TotalHCLiquidFlow"].ToDouble(QUnitID.barrel_per_day);
+        double IHeatedFlowlineAdapter.PipelineWaterFlowrate_bbl_per_day => FlowlineProperties["TotalWaterFlow"].ToDouble(QUnitID.barrel_per_day);
+        /// <summary>
+        /// Read in MSm3 per day and multiplied by 1000, so 2.5 becomes 2500.
+        /// </summary>
+        double IHeatedFlowlineAdapter.PipelineGasFlowrate_scf_per_day => FlowlineProperties["TotalGasFlow"].ToDouble(QUnitID.MSm3_per_day) * 1000d;
+        double IHeatedFlowlineAdapter.PipelineOilDensity_kg_per_m3 => FlowlineProperties["API"].ToDouble(QUnitID.kg_per_m3);
+        double IHeatedFlowlineAdapter.PipelineGasMolecularWeight => FlowlineProperties["GasMW"].ToDouble();
+        double IHeatedFlowlineAdapter.PipelineWallThickness_mm
+            => FlowlineProperties["WallThickness"].ToDouble(QUnitID.mm);
+    }
+}

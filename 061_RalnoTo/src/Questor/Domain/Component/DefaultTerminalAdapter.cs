@@ -1,0 +1,174 @@
+using System;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Onshore;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+  /// <summary>Default implementation of the Terminal adapter.</summary>
+  public class DefaultTerminalAdapter : ITerminalAdapter
+  {
+    /// <summary>The defaults repository.</summary>
+    private QProperties _Defaults;
+
+    /// <summary>
+    /// Constructor that instantiates the default parameters for a Pipeline Terminal Adapter.
+    /// </summary>
+    public DefaultTerminalAdapter()
+    {
+      // Each default is stored as a named property in this repository, and the getters below read
+      // it back by the same name, so each name string here must match its getter exactly.
+      this._Defaults = new QProperties();
+
+      // MainProduct has to be created and parsed before InletCapacity_Oil, because that default
+      // reads this.MainProduct, which looks up the "MainProduct" property.
+      QValue MainProductValue = this._Defaults.CreateProperty("MainProduct", QValueType.Bool);
+      MainProductValue.Parse(true);
+
+      QValue OilProductionRateValue = this._Defaults.CreateProperty("OilProductionRate",
+                                     QValueType.Double, QUnitCategoryID.VolumetricFlowRate);
+
+      OilProductionRateValue.Parse(20, QUnitID.BBLPerDay);
+
+      QValue GasProductionRateValue = this._Defaults.CreateProperty("GasProductionRate",
+                                      QValueType.Double, QUnitCategoryID.GasVolumetricFlowRate);
+
+      GasProductionRateValue.Parse(20, QUnitID.MillionStandardCubicFeetDay);
+
+      QValue ElevationValue = this._Defaults.CreateProperty("Elevation",
+                              QValueType.Double, QUnitCategoryID.Distance);
+
+      ElevationValue.Parse(100, QUnitID.m);
+
+      // The inlet capacities are created in a mass-flow category but parsed in barrels per day, so
+      // readers depend on how QValue converts between these units.
+      QValue InletCapacity_OilValue = this._Defaults.CreateProperty("InletCapacity_Oil",
+                                      QValueType.Double, QUnitCategoryID.MassFlowRate);
+      // With MainProduct true the oil inlet defaults to 25 barrels per day; otherwise it defaults
+      // to 0, so no oil capacity is assumed.
+      if (this.MainProduct)
+        InletCapacity_OilValue.Parse(25, QUnitID.BBLPerDay);
+      else
+        InletCapacity_OilValue.Parse(0, QUnitID.BBLPerDay);
+
+      QValue InletCapacity_NGLValue = this._Defaults.CreateProperty("InletCapacity_NGL",
+                                      QValueType.Double, QUnitCategoryID.MassFlowRate);
+
+      InletCapacity_NGLValue.Parse(20, QUnitID.BBLPerDay);
+
+      QValue InletCapacity_LPGValue = this._Defaults.CreateProperty("InletCapacity_LPG",
+                                      QValueType.Double, QUnitCategoryID.MassFlowRate);
+
+      // LPG defaults to zero inlet capacity, while NGL gets 20 and gasoline gets 8 barrels per
+      // day.
+      InletCapacity_LPGValue.Parse(0, QUnitID.BBLPerDay);
+
+      QValue InletCapacity_GasolineValue = this._Defaults.CreateProperty("InletCapacity_Gasoline",
+                                           QValueType.Double, QUnitCategoryID.MassFlowRate);
+
+      InletCapacity_GasolineValue.Parse(8, QUnitID.BBLPerDay);
+    }
+
+    #region ITerminalAdapter Members
+
+    public string Region
+    {
+      get { return "Worldwide"; }
+    }
+
+    public bool MainProduct
+    {
+      get { return this._Defaults["MainProduct"].ToBoolean(); }
+    }
+
+    public QValue OilProductionRate
+    {
+      get { return this._Defaults["OilProductionRate"]; }
+    }
+
+    public QValue GasProductionRate
+    {
+      get { return this._Defaults["GasProductionRate"]; }
+    }
+
+    public TerrainType Terrain
+    {
+      get { return TerrainType.Plains; }
+    }
+
+    public QValue Elevation
+    {
+      get { return this._Defaults["Elevation"]; }
+    }
+
+    public QValue InletCapacity_Oil
+    {
+      get { return this._Defaults["InletCapacity_Oil"]; }
+    }
+
+    public QValue InletCapacity_NGL
+    {
+      get { return this._Defaults["InletCapacity_NGL"]; }
+    }
+
+    public QValue InletCapacity_LPG
+    {
+      get { return this._Defaults["InletCapacity_LPG"]; }
+    }
+
+    public QValue InletCapacity_Gasoline
+    {
+      get { return this._Defaults["InletCapacity_Gasoline"]; }
+    }
+
+    /// <summary>
+    /// Densities are given in API gravity, where a higher number means a lighter liquid; water is
+    /// 10 by definition of the scale.
+    /// </summary>
+    public double LiquidDensityOil_API
+    {
+      get { return 36.4; }
+    }
+
+    public double LiquidDensityNGL_API
+    {
+      get { return 121.0; }
+    }
+
+    public double LiquidDensityLPG_API
+    {
+      get { return 130.0; }
+    }
+
+    public double LiquidDensityGasoline_API
+    {
+      get { return 77.0; }
+    }
+
+    public double LiquidDensityWater_API
+    {
+      get { return 10.0; }
+    }
+
+    //for now, always assume exclusive utilities provision for a terminal
+    public bool SharedUtilities
+    {
+      get { return false; }
+    }
+
+    /// <summary>
+    /// This climate range of 0 to 22 degC applies to every terminal built with these defaults;
+    /// Region is fixed to "Worldwide".
+    /// </summary>
+    public double MinMonthlyAmbientTemperature_DegC
+    {
+      get { return 0.0; }
+    }
+
+    public double MaxMonthlyAmbientTemperature_DegC
+    {
+      get { return 22.0; }
+    }
+
+    #endregion
+  }
+}
