@@ -21,7 +21,7 @@ internal class BridgeLinkPressureQValueValidator : IQValueValidator
                 // The limit is converted back into the value's own unit so the message matches
                 // what the user sees.
                 double valueInPressureUnit = global::RalnoTo.Questor.Core.CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.BARA, unit.ID, lPressure);
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = $"Line is choked. Value should be atmospheric pressure ({Maths.Round(valueInPressureUnit, lPrec)} {unit.Abbr}) or greater";
             }
             else if (pressureBara > 700.0)

@@ -207,7 +207,7 @@ namespace RalnoTo.Questor.Presentation
 							// Millimetre values round to whole numbers and all others to 3
 							// significant digits. For example, 12.7 mm shows as "13 mm" and 1234.5
 							// m shows as "1230 m".
-							case QValueType.Numeric:
+							case QValueType.Real:
 								// Get the value and format it correctly
 								QUnit units = curQValue.QUnitCategory.DefaultQUnit;
 
@@ -223,7 +223,7 @@ namespace RalnoTo.Questor.Presentation
 								}
 								node.SetValue(propertyName, val);
 								break;
-							case QValueType.BooleanYesNo:
+							case QValueType.Boolean:
 								var val2 = "No";
 								if (curQValue.ToBoolean())
 									val2 = "Yes";

@@ -280,7 +280,7 @@ namespace RalnoTo.Questor.Presentation
 
 			// Recalculating from an input in error would propagate a bad value, so nothing is
 			// recalculated until the entry is valid.
-			if ( me.Status.Level != QValueStatusLevel.Error )
+			if ( me.Status.Level != QValueStatusLevel.Critical )
 			{
 				_hx.CalculateMeOnly();
 

@@ -1305,7 +1305,7 @@ internal class frmMain : RalnoTo.Questor.CoreUI.frmProjectNotesDialog
 
     private void frmMain_Load(object sender, System.EventArgs e)
     {
-        QSettings settings = new QSettings(QSettingType.Project,
+        QSettings settings = new QSettings(QSettingType.User,
                                            UserData.
                                                QuestorSettingsFilename);
         // The form is hidden while the saved size and position are applied, so the default
@@ -1318,7 +1318,7 @@ internal class frmMain : RalnoTo.Questor.CoreUI.frmProjectNotesDialog
 
     private void frmMain_Closed(object sender, System.EventArgs e)
     {
-        QSettings settings = new QSettings(QSettingType.Project,
+        QSettings settings = new QSettings(QSettingType.User,
                                             UserData.
                                                 QuestorSettingsFilename);
         settings.SetFormLocationAndSizeSettings(this, "OilProcessingUI");

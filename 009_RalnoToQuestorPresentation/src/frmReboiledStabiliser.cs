@@ -187,9 +187,9 @@ namespace RalnoTo.Questor.Presentation
 
 		private void					qvaltxtTrays_ValueChanged(object sender, System.EventArgs e)
 		{
-			// A value in Alert status is not used, so the column is recalculated only for values
+			// A value in Critical status is not used, so the column is recalculated only for values
 			// that passed the control's checks.
-			if (((QValueControl)sender).Status.Level != QValueStatusLevel.Alert)
+			if (((QValueControl)sender).Status.Level != QValueStatusLevel.Critical)
 				NumberOfTraysChanged();
 		}
 

@@ -516,7 +516,7 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[12, ColumnMapper.YearlyProjectCosts].StyleName = "ProjectCostHeading";
             Worksheet.Cells[12, ColumnMapper.YearlyProjectCosts].RowSpan = 2;
             OpexNode.CreateYearlyValueVertical(Worksheet, opexNode, "ProjectCosts", "Project costs",
-                                               QValueType.Numeric, 18,
+                                               QValueType.Real, 18,
                                                ColumnMapper.YearlyProjectCosts, _ProjectLifeIncDecomm, detailDescriptor);
 
             Worksheet.Cells[12, ColumnMapper.YearlyEAExplore].Text = "EXPLORATION & APPRAISAL";
@@ -534,12 +534,12 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[12, ColumnMapper.YearlyDecomm].Text = "DECOMM.";
             Worksheet.Cells[12, ColumnMapper.YearlyDecomm].RowSpan = 2;
             OpexNode.CreateYearlyValueVertical(Worksheet, opexNode, "Decomm", "Decommissioning",
-                                               QValueType.Numeric, 18,
+                                               QValueType.Real, 18,
                                                ColumnMapper.YearlyDecomm, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[12, ColumnMapper.YearlyCO2Emissions].Text = "CO2 emitted";
             Worksheet.Cells[13, ColumnMapper.YearlyCO2Emissions].Text = "000s " + baseBOEUnit + "/yr";
             OpexNode.CreateYearlyValueVertical(Worksheet, opexNode, "CO2 emitted", "CO2 emitted",
-                 QValueType.Numeric, 18,
+                 QValueType.Real, 18,
                  ColumnMapper.YearlyCO2Emissions, _ProjectLifeIncDecomm, "000s " + baseBOEUnit + "/yr");
             Worksheet.Cells[12, ColumnMapper.YearlyOilProfile].Text = "PRODUCTION";
             Worksheet.Cells[12, ColumnMapper.YearlyOilProfile].ColumnSpan = 3;
@@ -548,35 +548,35 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Rows[13].Height = 30;
             Worksheet.Cells[13, ColumnMapper.YearlyEAExplore, 13, ColumnMapper.YearlyGasProfile].StyleName = "DetailHeading";
             Worksheet.Cells[13, ColumnMapper.YearlyEAExplore].Text = "Expl.";
-            OpexNode.CreateYearlyValueVertical(Worksheet, eaNode, "Exploration", "Exploration", QValueType.Numeric, 18, ColumnMapper.YearlyEAExplore, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, eaNode, "Exploration", "Exploration", QValueType.Real, 18, ColumnMapper.YearlyEAExplore, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyEASeismic].Text = "Seismic";
-            OpexNode.CreateYearlyValueVertical(Worksheet, eaNode, "Seismic", "Seismic", QValueType.Numeric, 18, ColumnMapper.YearlyEASeismic, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, eaNode, "Seismic", "Seismic", QValueType.Real, 18, ColumnMapper.YearlyEASeismic, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyEAAppraisal].Text = "Apprsl.";
-            OpexNode.CreateYearlyValueVertical(Worksheet, eaNode, "Appraisal", "Appraisal", QValueType.Numeric, 18, ColumnMapper.YearlyEAAppraisal, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, eaNode, "Appraisal", "Appraisal", QValueType.Real, 18, ColumnMapper.YearlyEAAppraisal, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyDRTangible].Text = "Tangible";
-            OpexNode.CreateYearlyValueVertical(Worksheet, prodDrillNode, "Tangible", "Tangible", QValueType.Numeric, 18, ColumnMapper.YearlyDRTangible, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, prodDrillNode, "Tangible", "Tangible", QValueType.Real, 18, ColumnMapper.YearlyDRTangible, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyDRIntangible].Text = "Intangible";
-            OpexNode.CreateYearlyValueVertical(Worksheet, prodDrillNode, "Intangible", "Intangible", QValueType.Numeric, 18, ColumnMapper.YearlyDRIntangible, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, prodDrillNode, "Intangible", "Intangible", QValueType.Real, 18, ColumnMapper.YearlyDRIntangible, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.CapexFacilities].Text = "Regas";
-            OpexNode.CreateYearlyValueVertical(Worksheet, facNode, "Regas", "Regas", QValueType.Numeric, 18, ColumnMapper.CapexFacilities, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, facNode, "Regas", "Regas", QValueType.Real, 18, ColumnMapper.CapexFacilities, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyCapexOther].Text = "Other facilities";
-            OpexNode.CreateYearlyValueVertical(Worksheet, facNode, "Other", "Other facilities", QValueType.Numeric, 18, ColumnMapper.YearlyCapexOther, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, facNode, "Other", "Other facilities", QValueType.Real, 18, ColumnMapper.YearlyCapexOther, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyOpexFixed].Text = "Fixed OPEX";
-            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "FixedValues", "Fixed OPEX", QValueType.Numeric, 18, ColumnMapper.YearlyOpexFixed, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "FixedValues", "Fixed OPEX", QValueType.Real, 18, ColumnMapper.YearlyOpexFixed, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyOpexVariable].Text = "Variable OPEX";
-            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "VariableValues", "Variable OPEX", QValueType.Numeric, 18, ColumnMapper.YearlyOpexVariable, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "VariableValues", "Variable OPEX", QValueType.Real, 18, ColumnMapper.YearlyOpexVariable, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyOpexTariffs].Text = "Tariffs";
-            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "Tariffs", "Tariffs", QValueType.Numeric, 18, ColumnMapper.YearlyOpexTariffs, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "Tariffs", "Tariffs", QValueType.Real, 18, ColumnMapper.YearlyOpexTariffs, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyOpexLeases].Text = "Leases";
-            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "Leases", "Leases", QValueType.Numeric, 18, ColumnMapper.YearlyOpexLeases, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "Leases", "Leases", QValueType.Real, 18, ColumnMapper.YearlyOpexLeases, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyOpexCO2Emissions].Text = "CO2 tax";
-            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "CO2 tax", "CO2 tax", QValueType.Numeric, 18, ColumnMapper.YearlyOpexCO2Emissions, _ProjectLifeIncDecomm, detailDescriptor);
+            OpexNode.CreateYearlyValueVertical(Worksheet, opexNode2, "CO2 tax", "CO2 tax", QValueType.Real, 18, ColumnMapper.YearlyOpexCO2Emissions, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[13, ColumnMapper.YearlyOilProfile].Text = "Oil " + baseProdUnit;
-            OpexNode.CreateYearlyValueVertical(Worksheet, midNode, "Oil", "Oil", QValueType.Numeric, 18, ColumnMapper.YearlyOilProfile, _ProjectLifeIncDecomm, baseProdUnit);
+            OpexNode.CreateYearlyValueVertical(Worksheet, midNode, "Oil", "Oil", QValueType.Real, 18, ColumnMapper.YearlyOilProfile, _ProjectLifeIncDecomm, baseProdUnit);
             Worksheet.Cells[13, ColumnMapper.YearlyCondProfile].Text = "Cond. " + baseProdUnit;
-            OpexNode.CreateYearlyValueVertical(Worksheet, midNode, "Condensate", "Condensate", QValueType.Numeric, 18, ColumnMapper.YearlyCondProfile, _ProjectLifeIncDecomm, baseProdUnit);
+            OpexNode.CreateYearlyValueVertical(Worksheet, midNode, "Condensate", "Condensate", QValueType.Real, 18, ColumnMapper.YearlyCondProfile, _ProjectLifeIncDecomm, baseProdUnit);
             Worksheet.Cells[13, ColumnMapper.YearlyGasProfile].Text = "Gas " + baseProdGasUnit;
-            OpexNode.CreateYearlyValueVertical(Worksheet, midNode, "Gas", "Gas", QValueType.Numeric, 18, ColumnMapper.YearlyGasProfile, _ProjectLifeIncDecomm, baseProdGasUnit);
+            OpexNode.CreateYearlyValueVertical(Worksheet, midNode, "Gas", "Gas", QValueType.Real, 18, ColumnMapper.YearlyGasProfile, _ProjectLifeIncDecomm, baseProdGasUnit);
 
             // Add a spacing row for the totals
             //

@@ -488,7 +488,7 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[ 12, ColumnMapper.YearlyProjectCosts ].RowSpan = 2;
             Worksheet.Cells[12, ColumnMapper.YearlyProjectCosts].Text = "PROJECT COSTS";
             Worksheet.Cells[12, ColumnMapper.YearlyProjectCosts].StyleName = "ProjectCostHeading";
-            OpexNode.CreateYearlyValueVertical(Worksheet, UpstreamFacilities_opn, "ProjectCosts", "Project costs", QValueType.Cost, 18, ColumnMapper.YearlyProjectCosts, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, UpstreamFacilities_opn, "ProjectCosts", "Project costs", QValueType.Real, 18, ColumnMapper.YearlyProjectCosts, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             // Exploration & appraisal
             Worksheet.Cells[ 12, ColumnMapper.YearlyEAExplore ].Text = "EXPLORATION & APPRAISAL";
@@ -513,12 +513,12 @@ namespace RalnoTo.Questor.Domain.Economics
             // Decommissioning
             Worksheet.Cells[ 12, ColumnMapper.YearlyDecomm ].Text = "DECOMM.";
             Worksheet.Cells[ 12, ColumnMapper.YearlyDecomm ].RowSpan = 2;
-            OpexNode.CreateYearlyValueVertical(Worksheet, UpstreamFacilities_opn, "Decomm","Decommissioning", QValueType.Cost, 18, ColumnMapper.YearlyDecomm, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, UpstreamFacilities_opn, "Decomm","Decommissioning", QValueType.Real, 18, ColumnMapper.YearlyDecomm, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             // CO2Emission
             Worksheet.Cells[12, ColumnMapper.YearlyCO2Emissions].Text = "CO2 emitted";
             Worksheet.Cells[13, ColumnMapper.YearlyCO2Emissions].Text = "000s "+ mass_unitText + "/yr";
-            OpexNode.CreateYearlyValueVertical(Worksheet, UpstreamFacilities_opn, "CO2 emitted", "CO2 emitted", QValueType.Cost, 18, ColumnMapper.YearlyCO2Emissions, _ProjectLifeIncDecomm, "000s " + mass_unitText + "/yr");
+            OpexNode.CreateYearlyValueVertical(Worksheet, UpstreamFacilities_opn, "CO2 emitted", "CO2 emitted", QValueType.Real, 18, ColumnMapper.YearlyCO2Emissions, _ProjectLifeIncDecomm, "000s " + mass_unitText + "/yr");
 
             // Upstream input
             Worksheet.Cells[ 12, ColumnMapper.YearlyOilProfile ].Text = "PRODUCTION";
@@ -531,61 +531,61 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[ 13, ColumnMapper.YearlyEAExplore, 13, ColumnMapper.YearlyGasProfile ].StyleName = "DetailHeading";
             
             Worksheet.Cells[ 13, ColumnMapper.YearlyEAExplore ].Text = "Expl.";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_EA_opn, "Exploration", "Exploration", QValueType.Cost, 18, ColumnMapper.YearlyEAExplore, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_EA_opn, "Exploration", "Exploration", QValueType.Real, 18, ColumnMapper.YearlyEAExplore, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyEASeismic ].Text = "Seismic";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_EA_opn, "Seismic", "Seismic", QValueType.Cost, 18, ColumnMapper.YearlyEASeismic, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_EA_opn, "Seismic", "Seismic", QValueType.Real, 18, ColumnMapper.YearlyEASeismic, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyEAAppraisal ].Text = "Apprsl.";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_EA_opn, "Appraisal", "Appraisal", QValueType.Cost, 18, ColumnMapper.YearlyEAAppraisal, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_EA_opn, "Appraisal", "Appraisal", QValueType.Real, 18, ColumnMapper.YearlyEAAppraisal, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyDRTangible ].Text = "Tangible";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_drilling_opn, "Tangible", "Tangible", QValueType.Cost, 18, ColumnMapper.YearlyDRTangible, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_drilling_opn, "Tangible", "Tangible", QValueType.Real, 18, ColumnMapper.YearlyDRTangible, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyDRIntangible ].Text = "Intangible";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_drilling_opn, "Intangible", "Intangible", QValueType.Cost, 18, ColumnMapper.YearlyDRIntangible, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Prod_drilling_opn, "Intangible", "Intangible", QValueType.Real, 18, ColumnMapper.YearlyDRIntangible, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyCapexSubsea ].Text = "Subsea";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Subsea", "Subsea", QValueType.Cost, 18, ColumnMapper.YearlyCapexSubsea, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Subsea", "Subsea", QValueType.Real, 18, ColumnMapper.YearlyCapexSubsea, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyCapexPipelines ].Text = "Pipelines";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Pipelines", "Pipelines", QValueType.Cost, 18, ColumnMapper.YearlyCapexPipelines, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Pipelines", "Pipelines", QValueType.Real, 18, ColumnMapper.YearlyCapexPipelines, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyCapexTopsides ].Text = "Topsides";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Topsides", "Topsides", QValueType.Cost, 18, ColumnMapper.YearlyCapexTopsides, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Topsides", "Topsides", QValueType.Real, 18, ColumnMapper.YearlyCapexTopsides, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyCapexStructures ].Text = "Structures";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Structures", "Structures", QValueType.Cost, 18, ColumnMapper.YearlyCapexStructures, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Structures", "Structures", QValueType.Real, 18, ColumnMapper.YearlyCapexStructures, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyCapexFloaters ].Text = "Floaters";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Floaters", "Floaters", QValueType.Cost, 18, ColumnMapper.YearlyCapexFloaters, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Floaters", "Floaters", QValueType.Real, 18, ColumnMapper.YearlyCapexFloaters, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyCapexOther ].Text = "Other facilities";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Other", "Other facilities", QValueType.Cost, 18, ColumnMapper.YearlyCapexOther, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Facilities_opn, "Other", "Other facilities", QValueType.Real, 18, ColumnMapper.YearlyCapexOther, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyOpexFixed ].Text = "Fixed OPEX";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "FixedValues", "Fixed OPEX", QValueType.Cost, 18, ColumnMapper.YearlyOpexFixed, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "FixedValues", "Fixed OPEX", QValueType.Real, 18, ColumnMapper.YearlyOpexFixed, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyOpexVariable ].Text = "Variable OPEX";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "VariableValues", "Variable OPEX", QValueType.Cost, 18, ColumnMapper.YearlyOpexVariable, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "VariableValues", "Variable OPEX", QValueType.Real, 18, ColumnMapper.YearlyOpexVariable, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyOpexTariffs ].Text = "Tariffs";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "Tariffs", "Tariffs", QValueType.Cost, 18, ColumnMapper.YearlyOpexTariffs, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "Tariffs", "Tariffs", QValueType.Real, 18, ColumnMapper.YearlyOpexTariffs, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[ 13, ColumnMapper.YearlyOpexLeases ].Text = "Leases";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "Leases", "Leases", QValueType.Cost, 18, ColumnMapper.YearlyOpexLeases, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "Leases", "Leases", QValueType.Real, 18, ColumnMapper.YearlyOpexLeases, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[13, ColumnMapper.YearlyOpexCO2Emissions].Text = "CO2 tax";
-            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "CO2 tax", "CO2 tax", QValueType.Cost, 18, ColumnMapper.YearlyOpexCO2Emissions, _ProjectLifeIncDecomm, scaleAndCurrency_str);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Opex_opn, "CO2 tax", "CO2 tax", QValueType.Real, 18, ColumnMapper.YearlyOpexCO2Emissions, _ProjectLifeIncDecomm, scaleAndCurrency_str);
 
             Worksheet.Cells[13, ColumnMapper.YearlyOilProfile].Text = "Oil " + volume_unitText;
-            OpexNode.CreateYearlyValueVertical(Worksheet, Production_opn, "Oil", "Oil", QValueType.Cost, 18, ColumnMapper.YearlyOilProfile, _ProjectLifeIncDecomm, volume_unitText);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Production_opn, "Oil", "Oil", QValueType.Real, 18, ColumnMapper.YearlyOilProfile, _ProjectLifeIncDecomm, volume_unitText);
 
             Worksheet.Cells[13, ColumnMapper.YearlyCondProfile].Text = "Cond. " + volume_unitText;
-            OpexNode.CreateYearlyValueVertical(Worksheet, Production_opn, "Condensate", "Condensate", QValueType.Cost, 18, ColumnMapper.YearlyCondProfile, _ProjectLifeIncDecomm, volume_unitText);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Production_opn, "Condensate", "Condensate", QValueType.Real, 18, ColumnMapper.YearlyCondProfile, _ProjectLifeIncDecomm, volume_unitText);
 
             Worksheet.Cells[13, ColumnMapper.YearlyGasProfile].Text = "Gas " + volumelarge_unitText;
-            OpexNode.CreateYearlyValueVertical(Worksheet, Production_opn, "Gas", "Gas", QValueType.Cost, 18, ColumnMapper.YearlyGasProfile, _ProjectLifeIncDecomm, volumelarge_unitText);
+            OpexNode.CreateYearlyValueVertical(Worksheet, Production_opn, "Gas", "Gas", QValueType.Real, 18, ColumnMapper.YearlyGasProfile, _ProjectLifeIncDecomm, volumelarge_unitText);
 
             Worksheet.Rows[14].Height = 3;
 

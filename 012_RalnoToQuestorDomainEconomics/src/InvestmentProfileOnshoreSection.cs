@@ -514,7 +514,7 @@ namespace RalnoTo.Questor.Domain.Economics
                     root,
                     "ProjectCosts",
                     "Project costs",
-                    QValueType.Capex,
+                    QValueType.Real,
                     18,
                     ColumnMapper.YearlyProjectCosts,
                     _ProjectLifeIncDecomm, strMillions);
@@ -542,7 +542,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 root,
                 "Decomm",
                 "Decommissioning",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyDecomm,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -555,7 +555,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 root,
                 "CO2 emitted",
                 "CO2 emitted",
-                QValueType.Capex,
+                QValueType.Real,
                 18,
                 ColumnMapper.YearlyCO2Emissions,
                 _ProjectLifeIncDecomm, "000s " + strEnergyUnitAbbr + "/yr");
@@ -572,7 +572,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oEA,
                 "Exploration",
                 "Exploration",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyEAExplore,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -582,7 +582,7 @@ namespace RalnoTo.Questor.Domain.Economics
             oEA,
             "Seismic",
             "Seismic",
-            QValueType.Capex,
+            QValueType.Real,
             18, ColumnMapper.YearlyEASeismic,
             _ProjectLifeIncDecomm, strMillions);
 
@@ -592,7 +592,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oEA,
                 "Appraisal",
                 "Appraisal",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyEAAppraisal,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -602,7 +602,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oPD,
                 "Tangible",
                 "Tangible",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyDRTangible,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -612,7 +612,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oPD,
                 "Intangible",
                 "Intangible",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyDRIntangible,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -622,7 +622,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oCapex,
                 "PF",
                 "Production facilities",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.CapexProdfacils,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -632,7 +632,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oCapex,
                 "WG",
                 _TEXT_HEADING_WELLPAD_GROUPS,
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.CapexWPGroups,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -642,7 +642,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oCapex,
                 "TF",
                 "Terminals",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.CapexTerminals,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -652,7 +652,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oCapex,
                 "IN",
                 "Infrastructure",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.CapexInfrastructure,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -662,7 +662,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oCapex,
                 "PL",
                 "Pipelines",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.CapexPipelines,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -672,7 +672,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oCapex,
                 "Other",
                 "Other facilities",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyCapexOther,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -682,7 +682,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oOpex,
                 "FixedValues",
                 "Fixed OPEX",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyOpexFixed,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -692,7 +692,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oOpex,
                 "VariableValues",
                 "Variable OPEX",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyOpexVariable,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -702,7 +702,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oOpex,
                 "Tariffs",
                 "Tariffs",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyOpexTariffs,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -712,7 +712,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oOpex,
                 "Leases",
                 "Leases",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyOpexLeases,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -722,7 +722,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oOpex,
                 "CO2 tax",
                 "CO2 tax",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyOpexCO2Emissions,
                 _ProjectLifeIncDecomm, strMillions);
 
@@ -732,7 +732,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oProd,
                 "Oil",
                 "Oil",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyOilProfile,
                 _ProjectLifeIncDecomm, strLiquidVolUnitAbbr);
 
@@ -742,7 +742,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oProd,
                 "Condensate",
                 "Condensate",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyCondProfile,
                 _ProjectLifeIncDecomm, strLiquidVolUnitAbbr);
 
@@ -752,7 +752,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 oProd,
                 "Gas",
                 "Gas",
-                QValueType.Capex,
+                QValueType.Real,
                 18, ColumnMapper.YearlyGasProfile,
                 _ProjectLifeIncDecomm, strGasVolUnitAbbr);
 

@@ -268,13 +268,13 @@ namespace RalnoTo.Questor.Domain.Economics
 
 						switch (o.Type)
 						{
-							case QValueType.Double:
+							case QValueType.Real:
 								SetEditedCell(cell, val.Properties["Value"].ToDouble());
 								break;
-							case QValueType.Int32:
+							case QValueType.Integer:
 								SetEditedCell(cell, val.Properties["Value"].ToInt());
 								break;
-							case QValueType.String:
+							case QValueType.Text:
 								SetEditedCell(cell, val.Properties["Value"].ToString());
 								break;
 							case QValueType.Boolean:

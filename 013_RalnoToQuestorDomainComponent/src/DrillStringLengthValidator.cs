@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // or beyond the rig data gives only a warning.
                 if (value_m < 0.0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be negative.";
                 }
                 else if (value_m < reservoirDepth_m)

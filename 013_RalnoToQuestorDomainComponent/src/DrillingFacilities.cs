@@ -600,7 +600,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if(QValueName == VersionCompatibilityPropertyName.TenderAssistedDrilling)
             {
-                return _legacyProperties.CreateProperty(VersionCompatibilityPropertyName.TenderAssistedDrilling, Core.QValueType.Bool, Core.QUnitCategoryID.no_unit);
+                return _legacyProperties.CreateProperty(VersionCompatibilityPropertyName.TenderAssistedDrilling, Core.QValueType.Boolean, Core.QUnitCategoryID.no_unit);
             }
 
             return null;

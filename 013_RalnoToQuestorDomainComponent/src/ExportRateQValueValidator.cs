@@ -30,14 +30,14 @@ namespace RalnoTo.Questor.Domain.Component
                 // two messages.
                 if (throughputValue > maxThroughput_Mbbld)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Should be less than " + precision.Round(displayMaxThroughputValue) + " " + qval.QUnit.Abbr;
                     return;
                 }
 
                 if (throughputValue < 0)
                 {
-                    e.StatusLevel = QValueStatusLevel.TechnicalException;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be negative.";
                 }
             }

@@ -37,7 +37,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if ( totalNumberOfPumps < 0 )
                 {
-                    e.StatusLevel = QValueStatusLevel.TechnicalException;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be less than 0";
                     return;
                 }
@@ -50,7 +50,7 @@ namespace RalnoTo.Questor.Domain.Component
                     double terasnferThroughputLargestAvailable_bpd = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.bblPerDay1, _qvalPumpCapacity.UnitID, largestAvailableCapacity);
                     string throughput_bpd = new QPrecision(QPrecisionType.MaxDecimalPlaces, 3).Round(terasnferThroughputLargestAvailable_bpd).ToString();
 
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = string.Format("Injection pump throughput should be {0}{1} per train or less.", throughput_bpd, _qvalPumpCapacity.QUnit.Abbr);
                     return;
                 }
@@ -58,7 +58,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The count limit is only reached once the per-train throughput check has passed.
                 if ( totalNumberOfPumps > totalNumberofPumpsThreshold )
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = string.Format("{0} pumps or less is expected", totalNumberofPumpsThreshold);
                 }
 

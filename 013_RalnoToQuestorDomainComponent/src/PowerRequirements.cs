@@ -769,127 +769,127 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static class PropertyName
         {
-            [QValueDefinition( "OilCondProcessing", "Oil processing", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "OilCondProcessing", "Oil processing", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string OilCondProcessing = "OilCondProcessing";
 
-            [QValueDefinition( "OilCondExportPump", "Oil export pumping", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "OilCondExportPump", "Oil export pumping", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string OilCondExportPump = "OilCondExportPump";
 
-            [QValueDefinition( "GasCooling", "Gas cooling", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "GasCooling", "Gas cooling", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string GasCooling = "GasCooling";
 
-            [QValueDefinition( "GasDehydration", "Gas dehydration", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "GasDehydration", "Gas dehydration", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string GasDehydration = "GasDehydration";
 
-            [QValueDefinition( "AcidGasRemoval", "Acid gas removal", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "AcidGasRemoval", "Acid gas removal", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string AcidGasRemoval = "AcidGasRemoval";
 
-            [QValueDefinition( "DewpointControl", "Dewpoint control", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "DewpointControl", "Dewpoint control", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string DewpointControl = "DewpointControl";
 
-            [QValueDefinition( "Stabilisation", "Stabilisation", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "Stabilisation", "Stabilisation", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string Stabilisation = "Stabilisation";
 
-            [QValueDefinition( "ExportCompresion", "Export compression", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "ExportCompresion", "Export compression", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string ExportCompresion = "ExportCompresion";
 
-            [QValueDefinition( "FlashGasCompression", "Flash gas compression", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "FlashGasCompression", "Flash gas compression", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string FlashGasCompression = "FlashGasCompression";
 
-            [QValueDefinition( "GasLiftCompression", "Gas lift compression", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "GasLiftCompression", "Gas lift compression", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string GasLiftCompression = "GasLiftCompression";
 
-            [QValueDefinition( "GasInjectionCompression", "Gas injection compression", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "GasInjectionCompression", "Gas injection compression", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string GasInjectionCompression = "GasInjectionCompression";
 
-            [QValueDefinition( "WaterInjectionPower", "Water injection power", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "WaterInjectionPower", "Water injection power", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string WaterInjectionPower = "WaterInjectionPower";
 
-            [QValueDefinition( "CustomEquipment", "Custom equipment", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "CustomEquipment", "Custom equipment", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string CustomEquipment = "CustomEquipment";
 
-            [QValueDefinition( "Quarters", "Quarters", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "Quarters", "Quarters", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string Quarters = "Quarters";
 
-            [QValueDefinition( "Drilling", "Drilling", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "Drilling", "Drilling", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string Drilling = "Drilling";
 
-            [QValueDefinition( "DownholeEquipment", "Downhole equipment", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "DownholeEquipment", "Downhole equipment", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string DownholeEquipment = "DownholeEquipment";
 
-            [QValueDefinition( "Utilities", "Utilities", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "Utilities", "Utilities", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string Utilities = "Utilities";
 
-            [QValueDefinition( "SeawaterLift", "Seawater lift", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "SeawaterLift", "Seawater lift", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string SeawaterLift = "SeawaterLift";
 
-            [QValueDefinition( "BaseLoad", "Base load", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "BaseLoad", "Base load", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string BaseLoad = "BaseLoad";
 
-            [QValueDefinition( "Subsea", "Subsea", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "Subsea", "Subsea", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string Subsea = "Subsea";
 
-            [QValueDefinition( "ExternalPower", "External power", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "ExternalPower", "External power", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string ExternalPower = "ExternalPower";
 
-            [QValueDefinition( "RequirementTotalDemand", "Total demand", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "RequirementTotalDemand", "Total demand", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string RequirementTotalDemand = "RequirementTotalDemand";
 
-            [QValueDefinition( "EmergencyPower", "Emergency power", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "EmergencyPower", "Emergency power", QValueType.Real, QUnitCategoryID.Power )]
             [QValueValidatorPowerRequirement]
             public const string EmergencyPower = "EmergencyPower";
 
-            [QValueDefinition( "OffshoreWindFarmPower", "Offshore wind farm power", QValueType.SIDouble, QUnitCategoryID.Power )]
+            [QValueDefinition( "OffshoreWindFarmPower", "Offshore wind farm power", QValueType.Real, QUnitCategoryID.Power )]
             public const string OffshoreWindFarmPower = "OffshoreWindFarmPower";
 
 
-            [QValueDefinition( "AuxiliarySolarPVPower", "Auxiliary solar PV power", QValueType.SIBool )]
+            [QValueDefinition( "AuxiliarySolarPVPower", "Auxiliary solar PV power", QValueType.Boolean )]
             public const string AuxiliarySolarPVPower = "AuxiliarySolarPVPower";
 
-            [QValueDefinition( "SolarPowerBattery", "Solar PV battery system", QValueType.SIBool )]
+            [QValueDefinition( "SolarPowerBattery", "Solar PV battery system", QValueType.Boolean )]
             public const string SolarPowerBattery = "SolarPowerBattery";
 
-            [QValueDefinition( "PowerDemand", "Auxiliary solar PV power demand", QValueType.SIDouble, QUnitCategoryID.ElectricalPower )]
+            [QValueDefinition( "PowerDemand", "Auxiliary solar PV power demand", QValueType.Real, QUnitCategoryID.ElectricalPower )]
             [QValueValidatorKwPowerRequirement]
             public const string PowerDemand = "PowerDemand";
 
-            [QValueDefinition( "SolarEnergyGeneratedPerPanel", "Solar energy generated per panel", QValueType.SIDouble, QUnitCategoryID.ElectricalPower )]
+            [QValueDefinition( "SolarEnergyGeneratedPerPanel", "Solar energy generated per panel", QValueType.Real, QUnitCategoryID.ElectricalPower )]
             public const string SolarEnergyGeneratedPerPanel = "SolarEnergyGeneratedPerPanel";
 
-            [QValueDefinition( "MaximumNoOfPanelsAvailable", "Maximum number of panels in available space", QValueType.SIDouble, QUnitCategoryID.Dimensionless )]
+            [QValueDefinition( "MaximumNoOfPanelsAvailable", "Maximum number of panels in available space", QValueType.Real, QUnitCategoryID.Dimensionless )]
             public const string MaximumNoOfPanelsAvailable = "MaximumNoOfPanelsAvailable";
 
-            [QValueDefinition( "InstallaedCapacity", "Auxiliary solar PV installed capacity", QValueType.SIDouble, QUnitCategoryID.ElectricalPower )]
+            [QValueDefinition( "InstallaedCapacity", "Auxiliary solar PV installed capacity", QValueType.Real, QUnitCategoryID.ElectricalPower )]
             [QValueValidatorKwPowerRequirement]
             public const string InstallaedCapacity = "InstallaedCapacity";
 
-            [QValueDefinition( "SolarPVPanelSystem", "Auxiliary solar PV panel system", QValueType.SIDouble, QUnitCategoryID.Mass )]
+            [QValueDefinition( "SolarPVPanelSystem", "Auxiliary solar PV panel system", QValueType.Real, QUnitCategoryID.Mass )]
             [QValueValidatorMassTonnes]
             public const string SolarPVPanelSystem = "SolarPVPanelSystem";
 
-            [QValueDefinition( "SolarPVBatterySystem", "Auxiliary solar PV battery system", QValueType.SIDouble, QUnitCategoryID.Mass )]
+            [QValueDefinition( "SolarPVBatterySystem", "Auxiliary solar PV battery system", QValueType.Real, QUnitCategoryID.Mass )]
             [QValueValidatorMassTonnes]
             public const string SolarPVBatterySystem = "SolarPVBatterySystem";
 

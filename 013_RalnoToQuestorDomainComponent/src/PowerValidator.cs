@@ -50,14 +50,14 @@ namespace RalnoTo.Questor.Domain.Component
                         double displaymaxCapacityTotalPower_kW = CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, QUnitID.kWPower, qval.UnitID, maxCapacityTotalPower_kW);
                         double displaymaxCapacityPowerPerPump_kW = CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, QUnitID.kWPower, qval.UnitID, 10000);
 
-                        e.StatusLevel = QValueStatusLevel.Error;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "The " + qval.DisplayName + " should be less than " + precision.Round(displaymaxCapacityTotalPower_kW) + " " + qval.QUnit.Abbr + ". The power per pump should be less than " + precision.Round(displaymaxCapacityPowerPerPump_kW) + " " + qval.QUnit.Abbr + ".";
                         return;
                     }
 
                     if (value < 0)
                     {
-                        e.StatusLevel = QValueStatusLevel.TechnicalException;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "Cannot be negative.";
                     }
                 }
@@ -106,14 +106,14 @@ namespace RalnoTo.Questor.Domain.Component
                     // both limits are exceeded.
                     if (deratedPower > maxDriverPower)
                     {
-                        e.StatusLevel = QValueStatusLevel.Error;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "The pump power has exceed the rating of the largest driver.";
                         return;
                     }
 
                     if (deratedPower > turbineRating)
                     {
-                        e.StatusLevel = QValueStatusLevel.Error;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "A driver rated to produce equal or higher power output than is required should be selected.";
                     }
                 }

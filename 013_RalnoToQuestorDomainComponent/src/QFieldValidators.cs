@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QUnitID.Years);
             durationValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
-                QValueStatusLevel.Error,
+                QValueStatusLevel.Critical,
                 StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqualTo,
                 0,
                 "Cannot be negative.");
@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QUnitID.ManYears);
             manTimeValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
-                QValueStatusLevel.Error,
+                QValueStatusLevel.Critical,
                 StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqualTo,
                 0,
                 "Cannot be negative.");
@@ -69,7 +69,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QUnitID.Meter3);
             volumeValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
-                QValueStatusLevel.Error,
+                QValueStatusLevel.Critical,
                 StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqualTo,
                 0,
                 "Cannot be negative.");
@@ -95,7 +95,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QUnitID.Tonne);
             massValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
-                QValueStatusLevel.Error,
+                QValueStatusLevel.Critical,
                 StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqualTo,
                 0,
                 "Cannot be negative.");
@@ -146,13 +146,13 @@ namespace RalnoTo.Questor.Domain.Component
                     // The limit is converted back into the value's own unit, so the message reads
                     // in the unit the user typed.
                     double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.VolumetricFlowrate, QUnitID.MBarrelPerDay, litersPerDay.ID, MinLimit);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Flow must be greater than or equal to " + Maths.Round(MinFlow, precision).ToString() + " " + litersPerDay.Abbr;
                 }
                 else if (Flow_mbd > 10000.0)
                 {
                     double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.VolumetricFlowrate, QUnitID.MBarrelPerDay, litersPerDay.ID, 10000.0);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Flow must be less than " + Maths.Round(MinFlow, precision).ToString() + " " + litersPerDay.Abbr;
                 }
                 else if (Flow_mbd > 500.0)
@@ -195,13 +195,13 @@ namespace RalnoTo.Questor.Domain.Component
                     // Conversion uses the molar flow category because the standard volume rate is
                     // stored as a molar rate.
                     double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.MolarFlowrate, QUnitID.MMscfPerDay, LitersPerDay.ID, 0.0);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Flow must be greater than or equal to " + Maths.Round(MinFlow, precision).ToString() + " " + LitersPerDay.Abbr;
                 }
                 else if (Flow_MMscfd > 10000.0)
                 {
                     double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.MolarFlowrate, QUnitID.MMscfPerDay, LitersPerDay.ID, 10000.0);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Flow must be less than " + Maths.Round(MinFlow, precision).ToString() + " " + LitersPerDay.Abbr;
                 }
                 else if (Flow_MMscfd > warningLimit)

@@ -30,20 +30,20 @@ namespace RalnoTo.Questor.Domain.Component
             // are not shared between calls.
             var qPropertiesTEST = new QProperties();
             /*QValue Test1*/
-            var testNum1 = qPropertiesTEST.CreateProperty("test", QValueType.Double, QUnitCategoryID.Mass);
+            var testNum1 = qPropertiesTEST.CreateProperty("test", QValueType.Real, QUnitCategoryID.Mass);
             // Zero tonnes is the fallback for every weight case, including names that match no
             // case and subcomponents that are absent.
             testNum1.Parse(0, QUnitID.te);
             /*QValue Test2*/
-            var testNum2 = qPropertiesTEST.CreateProperty("test2", QValueType.Double, QUnitCategoryID.Force);
+            var testNum2 = qPropertiesTEST.CreateProperty("test2", QValueType.Real, QUnitCategoryID.Force);
             testNum2.Parse(0, QUnitID.kN);
             /*QValue Test3*/
-            var testNum3 = qPropertiesTEST.CreateProperty("test3", QValueType.Double, QUnitCategoryID.Time);
+            var testNum3 = qPropertiesTEST.CreateProperty("test3", QValueType.Real, QUnitCategoryID.Time);
             // Zero days is the fallback for the installation cases, returned when the related
             // activity days on the cost sheet are zero.
             testNum3.Parse(0, QUnitID.d);
             /*QValue Test4*/
-            qPropertiesTEST.CreateProperty("Dimensionless", QValueType.Double, QUnitCategoryID.Dimensionless);
+            qPropertiesTEST.CreateProperty("Dimensionless", QValueType.Real, QUnitCategoryID.Dimensionless);
 
             // Names are matched exactly and are case-sensitive, so a name that differs in spelling
             // or spacing falls through to the default branch and gives zero tonnes.
@@ -120,7 +120,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case "Dehyration":
                     // The sum starts from a zero-tonne value, so the first addition takes the
                     // tonne unit before the subcomponent values are added.
-                    var dehydrationTotalQ = qPropertiesTEST.CreateProperty("DehyTotalWeight", QValueType.Double, QUnitCategoryID.Mass);
+                    var dehydrationTotalQ = qPropertiesTEST.CreateProperty("DehyTotalWeight", QValueType.Real, QUnitCategoryID.Mass);
                     dehydrationTotalQ.Parse(0d, QUnitID.te);
                     var dehydrationQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "DehydrationWeight", testNum1);
                     dehydrationTotalQ = dehydrationTotalQ + dehydrationQ;

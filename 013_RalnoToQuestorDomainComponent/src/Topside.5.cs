@@ -325,7 +325,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             var accommodationHostComponent = (TopsideQuarters)this.GetSubComponent(Topside.TopsidesSubComponent.Quarters);
 
-            var missingValue = new QProperties().CreateProperty("test", QValueType.Number, QUnitCategoryID.LargeLength);
+            var missingValue = new QProperties().CreateProperty("test", QValueType.Real, QUnitCategoryID.LargeLength);
             missingValue.Parse(0, QUnitID.DIMENSIONLESS);
 
             // get the number of personnel from the quarters sub component

@@ -18,157 +18,157 @@ namespace RalnoTo.Questor.Domain.Component
         public static class PropertyName
         {
             // Flushing days output
-            [QValueDefinition(PropertyName.WellheadFlushDays, "Manifolding flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.WellheadFlushDays, "Manifolding flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string WellheadFlushDays = "WellheadFlushDays";
-            [QValueDefinition(PropertyName.WellheadInertDays, "Manifolding inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.WellheadInertDays, "Manifolding inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string WellheadInertDays = "WellheadInertDays";
 
-            [QValueDefinition(PropertyName.OilProcessingFlushDays, "Oil processing flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.OilProcessingFlushDays, "Oil processing flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string OilProcessingFlushDays = "OilProcessingFlushDays";
-            [QValueDefinition(PropertyName.OilProcessingInertDays, "Oil processing inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.OilProcessingInertDays, "Oil processing inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string OilProcessingInertDays = "OilProcessingInertDays";
 
-            [QValueDefinition(PropertyName.OilExportFlushDays, "Oil export flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.OilExportFlushDays, "Oil export flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string OilExportFlushDays = "OilExportFlushDays";
-            [QValueDefinition(PropertyName.OilExportInertDays, "Oil export inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.OilExportInertDays, "Oil export inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string OilExportInertDays = "OilExportInertDays";
 
-            [QValueDefinition(PropertyName.GasProcessingFlushDays, "Gas processing flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasProcessingFlushDays, "Gas processing flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string GasProcessingFlushDays = "GasProcessingFlushDays";
-            [QValueDefinition(PropertyName.GasProcessingInertDays, "Gas processing inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasProcessingInertDays, "Gas processing inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string GasProcessingInertDays = "GasProcessingInertDays";
 
-            [QValueDefinition(PropertyName.GasCompressionFlushDays, "Gas compression (export / flash) flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasCompressionFlushDays, "Gas compression (export / flash) flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string GasCompressionFlushDays = "GasCompressionFlushDays";
-            [QValueDefinition(PropertyName.GasCompressionInertDays, "Gas compression (export / flash) inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasCompressionInertDays, "Gas compression (export / flash) inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string GasCompressionInertDays = "GasCompressionInertDays";
 
-            [QValueDefinition(PropertyName.GasCompressionInjLiftFlushDays, "Gas compression (injection / lift) flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasCompressionInjLiftFlushDays, "Gas compression (injection / lift) flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string GasCompressionInjLiftFlushDays = "GasCompressionInjLiftFlushDays";
-            [QValueDefinition(PropertyName.GasCompressionInjLiftInertDays, "Gas compression (injection / lift) inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasCompressionInjLiftInertDays, "Gas compression (injection / lift) inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string GasCompressionInjLiftInertDays = "GasCompressionInjLiftInertDays";
 
-            [QValueDefinition(PropertyName.Co2ProcessingFlushDays, "CO2 processing flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.Co2ProcessingFlushDays, "CO2 processing flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string Co2ProcessingFlushDays = "Co2ProcessingFlushDays";
-            [QValueDefinition(PropertyName.Co2ProcessingInertDays, "CO2 processing inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.Co2ProcessingInertDays, "CO2 processing inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string Co2ProcessingInertDays = "Co2ProcessingInertDays";
 
-            [QValueDefinition(PropertyName.WaterInjectionFlushDays, "Water injection flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.WaterInjectionFlushDays, "Water injection flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string WaterInjectionFlushDays = "WaterInjectionFlushDays";
-            [QValueDefinition(PropertyName.WaterInjectionInertDays, "Water injection inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.WaterInjectionInertDays, "Water injection inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string WaterInjectionInertDays = "WaterInjectionInertDays";
 
-            [QValueDefinition(PropertyName.CommsControlFlushDays, "Control and communications flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.CommsControlFlushDays, "Control and communications flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string CommsControlFlushDays = "CommsControlFlushDays";
-            [QValueDefinition(PropertyName.CommsControlInertDays, "Control and communications inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.CommsControlInertDays, "Control and communications inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string CommsControlInertDays = "CommsControlInertDays";
 
-            [QValueDefinition(PropertyName.DrillingFlushDays, "Drilling facilities flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.DrillingFlushDays, "Drilling facilities flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string DrillingFlushDays = "DrillingFlushDays";
-            [QValueDefinition(PropertyName.DrillingInertDays, "Drilling facilities inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.DrillingInertDays, "Drilling facilities inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string DrillingInertDays = "DrillingInertDays";
 
-            [QValueDefinition(PropertyName.QuartersFlushDays, "Quarters and helideck flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.QuartersFlushDays, "Quarters and helideck flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string QuartersFlushDays = "QuartersFlushDays";
-            [QValueDefinition(PropertyName.QuartersInertDays, "Quarters and helideck inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.QuartersInertDays, "Quarters and helideck inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string QuartersInertDays = "QuartersInertDays";
 
-            [QValueDefinition(PropertyName.BlastWallFlushDays, "Blast wall flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.BlastWallFlushDays, "Blast wall flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string BlastWallFlushDays = "BlastWallFlushDays";
-            [QValueDefinition(PropertyName.BlastWallInertDays, "Blast wall inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.BlastWallInertDays, "Blast wall inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string BlastWallInertDays = "BlastWallInertDays";
 
-            [QValueDefinition(PropertyName.UtilitiesFlushDays, "Process utilities flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.UtilitiesFlushDays, "Process utilities flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string UtilitiesFlushDays = "UtilitiesFlushDays";
-            [QValueDefinition(PropertyName.UtilitiesInertDays, "Process utilities inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.UtilitiesInertDays, "Process utilities inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string UtilitiesInertDays = "UtilitiesInertDays";
 
-            [QValueDefinition(PropertyName.FlareFlushDays, "Flare structure flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.FlareFlushDays, "Flare structure flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string FlareFlushDays = "FlareFlushDays";
-            [QValueDefinition(PropertyName.FlareInertDays, "Flare structure inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.FlareInertDays, "Flare structure inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string FlareInertDays = "FlareInertDays";
 
-            [QValueDefinition(PropertyName.PowerFlushDays, "Power flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.PowerFlushDays, "Power flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string PowerFlushDays = "PowerFlushDays";
-            [QValueDefinition(PropertyName.PowerInertDays, "Power inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.PowerInertDays, "Power inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string PowerInertDays = "PowerInertDays";
 
-            [QValueDefinition(PropertyName.FacilitiesForSubseaFlushDays, "Facilities for subsea flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.FacilitiesForSubseaFlushDays, "Facilities for subsea flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string FacilitiesForSubseaFlushDays = "FacilitiesForSubseaFlushDays";
-            [QValueDefinition(PropertyName.FacilitiesForSubseaInertDays, "Facilities for subsea inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.FacilitiesForSubseaInertDays, "Facilities for subsea inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string FacilitiesForSubseaInertDays = "FacilitiesForSubseaInertDays";
 
-            [QValueDefinition(PropertyName.ElectricalBuildingsFlushDays, "Electrical buildings flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.ElectricalBuildingsFlushDays, "Electrical buildings flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string ElectricalBuildingsFlushDays = "ElectricalBuildingsFlushDays";
-            [QValueDefinition(PropertyName.ElectricalBuildingsInertDays, "Electrical buildings inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.ElectricalBuildingsInertDays, "Electrical buildings inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string ElectricalBuildingsInertDays = "ElectricalBuildingsInertDays";
 
-            [QValueDefinition(PropertyName.MatSteelFlushDays, "Materials steel flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatSteelFlushDays, "Materials steel flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatSteelFlushDays = "MatSteelFlushDays";
-            [QValueDefinition(PropertyName.MatSteelInertDays, "Materials steel inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatSteelInertDays, "Materials steel inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatSteelInertDays = "MatSteelInertDays";
 
-            [QValueDefinition(PropertyName.MatPipingFlushDays, "Materials piping flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatPipingFlushDays, "Materials piping flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatPipingFlushDays = "MatPipingFlushDays";
-            [QValueDefinition(PropertyName.MatPipingInertDays, "Materials piping inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatPipingInertDays, "Materials piping inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatPipingInertDays = "MatPipingInertDays";
 
-            [QValueDefinition(PropertyName.MatElecFlushDays, "Materials electricals flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatElecFlushDays, "Materials electricals flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatElecFlushDays = "MatElecFlushDays";
-            [QValueDefinition(PropertyName.MatElecInertDays, "Materials electricals inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatElecInertDays, "Materials electricals inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatElecInertDays = "MatElecInertDays";
 
-            [QValueDefinition(PropertyName.MatInstrumentFlushDays, "Materials instruments flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatInstrumentFlushDays, "Materials instruments flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatInstrumentFlushDays = "MatInstrumentFlushDays";
-            [QValueDefinition(PropertyName.MatInstrumentInertDays, "Materials instruments inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatInstrumentInertDays, "Materials instruments inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatInstrumentInertDays = "MatInstrumentInertDays";
 
-            [QValueDefinition(PropertyName.MatOthersFlushDays, "Materials others flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatOthersFlushDays, "Materials others flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatOthersFlushDays = "MatOthersFlushDays";
-            [QValueDefinition(PropertyName.MatOthersInertDays, "Materials others inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatOthersInertDays, "Materials others inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string MatOthersInertDays = "MatOthersInertDays";
 
@@ -176,10 +176,10 @@ namespace RalnoTo.Questor.Domain.Component
             /// The totals are outputs only. They are set by CalculateTotalFlushDays and
             /// CalculateTotalInertDays and are never written by Recalculate.
             /// </summary>
-            [QValueDefinition(PropertyName.TotalFlushDays, "Total flushing days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.TotalFlushDays, "Total flushing days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string TotalFlushDays = "TotalFlushDays";
-            [QValueDefinition(PropertyName.TotalInertDays, "Total inerting days", QValueType.Double, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.TotalInertDays, "Total inerting days", QValueType.Real, QUnitCategoryID.Volume)]
             [TopsidesDecommDurationValidator]
             public const string TotalInertDays = "TotalInertDays";
         }

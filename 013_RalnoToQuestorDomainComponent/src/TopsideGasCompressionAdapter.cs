@@ -27,9 +27,9 @@ namespace RalnoTo.Questor.Domain.Component {
 			topside = _ContainerComponent as Topside;
 			_prop = new QProperties();
 
-			_prop.CreateProperty("Stg2Q", QValueType.Double, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Stg3Q", QValueType.Double, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Gas_export_capacity", QValueType.Double, QUnitCategoryID.Flows_m3perSecond);
+			_prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
+			_prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
+			_prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
 			QValueEnumOption[] str = {
 										 new QValueEnumOption(1, "Flare / fuel / two phase")
 										 , new QValueEnumOption(2, "Inject into reservoir")
@@ -40,37 +40,37 @@ namespace RalnoTo.Questor.Domain.Component {
 										 , new QValueEnumOption(7, "Industrial")
 									 };
 			_prop.CreateProperty("Gas_export_method", str);
-			_prop.CreateProperty("Gas_lift_capacity", QValueType.Double, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Gas_inj_capacity", QValueType.Double, QUnitCategoryID.Flows_m3perSecond);
+			_prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
+			_prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
 			_prop.CreateProperty("compression", QValueType.Boolean);
 			_prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean);
-			_prop.CreateProperty("OPStg1Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("Stg1Temp", QValueType.Double, QUnitCategoryID.Temperature);
-			_prop.CreateProperty("dPipeline_input_pressure", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("dPipeline_output_pressure", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("AmbiantTemperature", QValueType.Double, QUnitCategoryID.Temperature);
-			_prop.CreateProperty("GPOutletPressure", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("ExportGasSuctionPressure", QValueType.Double, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("Stg1Temp", QValueType.Real, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("dPipeline_input_pressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("dPipeline_output_pressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("GPOutletPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
 			_prop.CreateProperty("gas_metering", QValueType.Boolean);
-			_prop.CreateProperty("ResevoirPressure", QValueType.Double, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
 			_prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean);
-			_prop.CreateProperty("Gas_pipeline_capacity", QValueType.Double, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Stg1Q", QValueType.Double, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Stg2Mwt", QValueType.Double, QUnitCategoryID.User_defined);
-			_prop.CreateProperty("OPStg2Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("Stg2Temp", QValueType.Double, QUnitCategoryID.Temperature);
-			_prop.CreateProperty("Stg3Mwt", QValueType.Double, QUnitCategoryID.User_defined);
-			_prop.CreateProperty("OPStg3Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("Stg3Temp", QValueType.Double, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
+			_prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
+			_prop.CreateProperty("Stg2Mwt", QValueType.Real, QUnitCategoryID.User_defined);
+			_prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("Stg3Mwt", QValueType.Real, QUnitCategoryID.User_defined);
+			_prop.CreateProperty("OPStg3Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("Stg3Temp", QValueType.Real, QUnitCategoryID.Temperature);
 			_prop.CreateProperty("No_stg_sep", QValueType.Integer);
 			_prop.CreateProperty("WellHead", QValueType.Boolean);
-			_prop.CreateProperty("PreviousPressureOut", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("GasInjectionPressure", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Double, QUnitCategoryID.Pressure);
-			_prop.CreateProperty("GasMW", QValueType.Double);
+			_prop.CreateProperty("PreviousPressureOut", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("GasMW", QValueType.Real);
 			_prop["GasMW"].DisplayName = "Gas molecular weight";
-			_prop.CreateProperty("PrimaryDistanceToDP", QValueType.Double, QUnitCategoryID.Distance);
+			_prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.Distance);
 
 			// These defaults only seed the values. Most getters below overwrite them from oil
 			// processing, gas processing, manifolding or container properties whenever those

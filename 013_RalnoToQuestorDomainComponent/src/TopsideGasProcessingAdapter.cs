@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QProperties topsideProps = new QProperties();
                 var qValue = topsideProps.CreateProperty(
                     "Temperature", 
-                    QValueType.Double, 
+                    QValueType.Real, 
                     QUnitCategoryID.Temperature
                 );
                 qValue.Parse(dWaterNormTemp, QUnitID.SpecC);

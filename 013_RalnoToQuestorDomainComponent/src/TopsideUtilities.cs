@@ -2059,7 +2059,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var validator = new StaticRangeQValueValidator(unitID);
                 string lowerLimitMessage = "Cannot be less than #limit#.";
                 validator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit,
-                    QValueStatusLevel.Error,
+                    QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     rangeMinimum,
                     lowerLimitMessage);
@@ -2624,7 +2624,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // The fallback is a fresh zero-te value, so it never touches the component's
                     // own properties.
                     var qTempProperties = new QProperties();
-                    var qTemp = qTempProperties.CreateProperty("test", QValueType.Number,
+                    var qTemp = qTempProperties.CreateProperty("test", QValueType.Real,
                                                                QUnitCategoryID.MassCubic);
                     qTemp.Parse(0, QUnitID.MassTe);
                     defaultValue = qTemp;
@@ -2643,7 +2643,7 @@ namespace RalnoTo.Questor.Domain.Component
             var qTempProperties = new QProperties();
             // The temporary property only supplies a mass unit for the rate lookup. Its value is
             // never read.
-            var qTemp = qTempProperties.CreateProperty("DummyRate", QValueType.Number,
+            var qTemp = qTempProperties.CreateProperty("DummyRate", QValueType.Real,
                                                        QUnitCategoryID.MassCubic);
             double defaultValue = 0;
             switch (name)

@@ -28,11 +28,11 @@ namespace RalnoTo.Questor.Domain.Component
             _topsideProp = ((IQTechnicalEngine) c).Properties;
 
             var qprop = new Core.QProperties();
-            QValueNoPower = qprop.CreateProperty("NoPower", Core.QValueType.Double,
+            QValueNoPower = qprop.CreateProperty("NoPower", Core.QValueType.Real,
                                                  Core.QUnitCategoryID.Electricity__Megawatt);
             QValueNoPower.Parse(0.0, Core.QUnitID.Electricity__Megawatt);
 
-            QValueNoWeight = qprop.CreateProperty("NoWeight", Core.QValueType.Double,
+            QValueNoWeight = qprop.CreateProperty("NoWeight", Core.QValueType.Real,
                                                  Core.QUnitCategoryID.Mass__Metric_ton);
             QValueNoWeight.Parse(0.0, Core.QUnitID.Mass__Metric_ton);
         }
@@ -169,7 +169,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // A throwaway default, so a missing derating factor is read through an unset
                     // dimensionless value.
-                    Core.QValue GasCompDeratingFactor = new QProperties().CreateProperty("Dummy", Core.QValueType.Double, Core.QUnitCategoryID.General);
+                    Core.QValue GasCompDeratingFactor = new QProperties().CreateProperty("Dummy", Core.QValueType.Real, Core.QUnitCategoryID.General);
                     return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasCompression,
                                                                                       "DeratingFactor",
                                                                                       GasCompDeratingFactor).ToDouble(Core.QUnitID.General_Dimensionless_Number);

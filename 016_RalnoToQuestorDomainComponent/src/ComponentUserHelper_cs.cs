@@ -1,5 +1,3 @@
-using RalnoTo.Questor.Domain.Field;
-
 namespace RalnoTo.Questor.Domain.Component
 {
 	/// <summary>
@@ -39,7 +37,7 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 			else
 			{
-				QFieldDevSubComponentList components = component.SubProject.SubComponents;
+				QFieldDevSubComponent[] components = component.SubProject.SubComponents;
 				foreach (QFieldDevSubComponent subComponent in components)
 				{
 					IGasTurbineCount gasTurbine = subComponent as IGasTurbineCount;
@@ -68,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 			else
 			{
-				QFieldDevSubComponentList components = component.SubProject.SubComponents;
+				QFieldDevSubComponent[] components = component.SubProject.SubComponents;
 				foreach (QFieldDevSubComponent subComponent in components)
 				{
 					ICompressorCount comp = subComponent as ICompressorCount;

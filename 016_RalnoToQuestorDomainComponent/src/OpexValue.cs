@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
 		public OpexValue(string key, double value)
 		{
 			CreateKey(key);
-			CreateValue(QValueType.Double, value);
+			CreateValue(QValueType.Real, value);
 		}
 
 		public OpexValue(string key, double value, int year) : this(key, value)
@@ -88,7 +88,7 @@ namespace RalnoTo.Questor.Domain.Component
 		public OpexValue(string key, bool value)
 		{
 			CreateKey(key);
-			CreateValue(QValueType.Bool, value);
+			CreateValue(QValueType.Boolean, value);
 		}
 
 		public OpexValue(string key, bool value, int year) : this(key, value)
@@ -99,7 +99,7 @@ namespace RalnoTo.Questor.Domain.Component
 		public OpexValue(string key, string value)
 		{
 			CreateKey(key);
-			CreateValue(QValueType.String, value);
+			CreateValue(QValueType.Text, value);
 		}
 
 		public OpexValue(string key, string value, int year) : this(key, value)
@@ -110,7 +110,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private QValue CreateKey()
 		{
-			return Properties.CreateProperty(PropertyName.Key, QValueType.String, QUnitCategoryID.None);
+			return Properties.CreateProperty(PropertyName.Key, QValueType.Text, QUnitCategoryID.None);
 		}
 
 		private QValue CreateKey(string key)

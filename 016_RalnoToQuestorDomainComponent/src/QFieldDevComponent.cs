@@ -452,7 +452,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (!Properties.ItemExists(AliasId))
             {
-                Properties.CreateProperty(AliasId, QValueType.String, QUnitCategoryID.NotUsed);
+                Properties.CreateProperty(AliasId, QValueType.Text, QUnitCategoryID.NotUsed);
             }
 
             const string ghostedCapexQValueName = "QFieldDevComponentGhostedCapex";

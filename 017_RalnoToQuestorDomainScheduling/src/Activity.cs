@@ -56,21 +56,21 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			ScheduleActivityCostDistributionType costDistributionType, ScheduleActivityLink linkedToActivity)
 		{
 			
-			QValue qStart	= qProp.CreateProperty(START, QValueType.Decimal);
-			QValue qDuration = qProp.CreateProperty(DURATION, QValueType.Decimal);
-			QValue qEnd	= qProp.CreateProperty(END, QValueType.Decimal);
+			QValue qStart	= qProp.CreateProperty(START, QValueType.Real);
+			QValue qDuration = qProp.CreateProperty(DURATION, QValueType.Real);
+			QValue qEnd	= qProp.CreateProperty(END, QValueType.Real);
 
 			qStart.Parse(start);
 			qDuration.Parse(duration);
 			qEnd.Parse(end);
 
-			QValue qCost1 = qProp.CreateProperty(PERIODONECOST, QValueType.PositiveDecimal);
-			QValue qCost2 = qProp.CreateProperty(PERIODTWOCOST, QValueType.PositiveDecimal);
-			QValue qCost3 = qProp.CreateProperty(PERIODTHREECOST, QValueType.PositiveDecimal);
+			QValue qCost1 = qProp.CreateProperty(PERIODONECOST, QValueType.Real);
+			QValue qCost2 = qProp.CreateProperty(PERIODTWOCOST, QValueType.Real);
+			QValue qCost3 = qProp.CreateProperty(PERIODTHREECOST, QValueType.Real);
 			
-			QValue qTime1 = qProp.CreateProperty(PERIODONETIME, QValueType.PositiveDecimal);
-			QValue qTime2 = qProp.CreateProperty(PERIODTWOTIME, QValueType.PositiveDecimal);
-			QValue qTime3 = qProp.CreateProperty(PERIODTHREETIME, QValueType.PositiveDecimal);
+			QValue qTime1 = qProp.CreateProperty(PERIODONETIME, QValueType.Real);
+			QValue qTime2 = qProp.CreateProperty(PERIODTWOTIME, QValueType.Real);
+			QValue qTime3 = qProp.CreateProperty(PERIODTHREETIME, QValueType.Real);
 			
 			QValueEnumOption[] enumOptions = { 
 												 new QValueEnumOption((int) DistributionType.DPD, "Down payment and delivery (DPD)"),

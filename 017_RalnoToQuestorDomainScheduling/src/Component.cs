@@ -488,8 +488,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 {
                     // Doubles are converted into the new value's unit before parsing, so a unit
                     // change between old and new does not alter the quantity.
-                    case QValueType.Double: newQValue.Parse(oldQValue.ToDouble(newQValue.UnitID), newQValue.UnitID);break;
-                    case QValueType.Int: newQValue.Parse(oldQValue.ToInt());break;
+                    case QValueType.Real: newQValue.Parse(oldQValue.ToDouble(newQValue.UnitID), newQValue.UnitID);break;
+                    case QValueType.Integer: newQValue.Parse(oldQValue.ToInt());break;
                     case QValueType.Enum: newQValue.Parse(oldQValue.ToInt());break;       
 
                 }

@@ -36,11 +36,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
         private void CreateScheduling()
         {
             qProp = new QProperties();
-            qProp.CreateProperty(QValueNames.DateStyleCalendar, QValueType.INTEGER, QUnitCategoryID.NONE).Parse((int)DisplayDateStyle.ProjectMonths);
-            qProp.CreateProperty(QValueNames.DateStartMonth, QValueType.DOUBLE, QUnitCategoryID.NONE).Parse(1);
-            qProp.CreateProperty(QValueNames.DateStartYear, QValueType.DOUBLE, QUnitCategoryID.NONE).Parse(0);
-            qProp.CreateProperty(QValueNames.ScheduleDurationDays, QValueType.BOOL, QUnitCategoryID.NONE).Parse(0);
-            qProp.CreateProperty(QValueNames.FirstOilDay, QValueType.BOOL, QUnitCategoryID.NONE).Parse(0);
+            qProp.CreateProperty(QValueNames.DateStyleCalendar, QValueType.Integer, QUnitCategoryID.NONE).Parse((int)DisplayDateStyle.ProjectMonths);
+            qProp.CreateProperty(QValueNames.DateStartMonth, QValueType.Real, QUnitCategoryID.NONE).Parse(1);
+            qProp.CreateProperty(QValueNames.DateStartYear, QValueType.Real, QUnitCategoryID.NONE).Parse(0);
+            qProp.CreateProperty(QValueNames.ScheduleDurationDays, QValueType.Real, QUnitCategoryID.NONE).Parse(0);
+            qProp.CreateProperty(QValueNames.FirstOilDay, QValueType.Real, QUnitCategoryID.NONE).Parse(0);
 
             CreatePhases();
         }

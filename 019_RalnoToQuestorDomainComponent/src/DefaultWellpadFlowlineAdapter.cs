@@ -22,13 +22,13 @@ namespace RalnoTo.Questor.Domain.Component
             // inputs are fixed constants in the units named by each member.
             _Defaults = new QProperties();
 
-            _Defaults.CreateProperty(WellpadFlowline.PropertyName.Length, QValueType.Float, QUnitCategoryID.Length)
+            _Defaults.CreateProperty(WellpadFlowline.PropertyName.Length, QValueType.Real, QUnitCategoryID.Length)
                 .Parse(20d, QUnitID.km_ID);
 
-            _Defaults.CreateProperty(WellpadFlowline.PropertyName.ElevationIn, QValueType.Float, QUnitCategoryID.Elevation)
+            _Defaults.CreateProperty(WellpadFlowline.PropertyName.ElevationIn, QValueType.Real, QUnitCategoryID.Elevation)
                 .Parse(100d, QUnitID.m_ID);
 
-            _Defaults.CreateProperty(WellpadFlowline.PropertyName.ElevationOut, QValueType.Float, QUnitCategoryID.Elevation)
+            _Defaults.CreateProperty(WellpadFlowline.PropertyName.ElevationOut, QValueType.Real, QUnitCategoryID.Elevation)
                 .Parse(100d, QUnitID.m_ID);
         }
 

@@ -540,7 +540,7 @@ namespace RalnoTo.Questor.Domain.Component
                 JetDBReader techGlobal = JetDBReader.TechnicalGlobal;
                 // A throwaway property used only to receive the train count from the lookup. It is
                 // not stored on the component.
-                QValue numberOfTrains = new QProperties().CreateProperty("NoTrains", QValueType.tvtInteger);
+                QValue numberOfTrains = new QProperties().CreateProperty("NoTrains", QValueType.Integer);
 
                 double fuelGasRate_MMscfd = this._qPropTE[PropertyName.FuelGasRate].ToDouble(QUnitID.mscfdMMscfd);
                 WeightLookupCalculations.SkidWeightCalculation(
@@ -650,7 +650,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Effectively a single line lookup for the total skid weight
                 JetDBReader techGlobal = JetDBReader.TechnicalGlobal;
-                QValue numberOfTrains = new QProperties().CreateProperty("NoTrains", QValueType.tvtInteger);
+                QValue numberOfTrains = new QProperties().CreateProperty("NoTrains", QValueType.Integer);
 
                 // The heating medium value is read in kg/s per hour units but passed with an MW
                 // unit for the table lookup column.
@@ -2041,7 +2041,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Names with no mapping get a zero utility weight, so they cost nothing rather
                     // than failing.
                     var newQProps = new QProperties();
-                    var thirdPartyQValue = newQProps.CreateProperty("test", QValueType.tvtDouble, QUnitCategoryID.UtilityWeight);
+                    var thirdPartyQValue = newQProps.CreateProperty("test", QValueType.Real, QUnitCategoryID.UtilityWeight);
                     thirdPartyQValue.Parse(0, CalcEngineUnitDatabase.CommonWeight);
                     qval = thirdPartyQValue;
                     break;
@@ -2061,7 +2061,7 @@ namespace RalnoTo.Questor.Domain.Component
             var qProps = new QProperties();
             // The placeholder property only provides a utility-weight unit for the rate lookup.
             // Its value is never used.
-            var qValDummyRate = qProps.CreateProperty("DummyRate", QValueType.tvtDouble, Category);
+            var qValDummyRate = qProps.CreateProperty("DummyRate", QValueType.Real, Category);
 
             double rate = 0;
 

@@ -10,7 +10,6 @@ using System.Globalization;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Presentation.CustomControl;
-using CCOA = RalnoTo.Questor.Presentation.CustomControl.FormControlsOA;
 
 #endregion
 
@@ -567,7 +566,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 				}
 				// The status is only redrawn when no other status level is shown, so an existing
 				// status message stays in place.
-				if (bLockStatusChanged && this._QValueList.Status.Level == QValueStatusLevel.None)
+				if (bLockStatusChanged && this._QValueList.Status.Level == QValueStatusLevel.Normal)
 				{					
 					this.RefreshStatus(); 
 				}

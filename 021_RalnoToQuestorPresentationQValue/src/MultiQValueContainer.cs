@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 		/// <returns>A <see cref="QValueStatusLevel"/> for the min status of any child control including this one.</returns>
 		public QValueStatusLevel Validate(out MultiQValueControl[] InvalidControls)
 		{
-			QValueStatusLevel highestStatusLevel = QValueStatusLevel.None;
+			QValueStatusLevel highestStatusLevel = QValueStatusLevel.Normal;
 			ArrayList invalidControlList = new ArrayList();
 
 			foreach (MultiQValueControl lControl in QValueControls)
@@ -107,7 +107,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 				{
 					MultiQValueControl[] lChildInvalidControls;
 					QValueStatusLevel childValidity = ((MultiQValueContainer)lControl).Validate(out lChildInvalidControls);
-					if (childValidity == QValueStatusLevel.Error)
+					if (childValidity == QValueStatusLevel.Critical)
 					{
 						// Add all of the children's children, list was just set
 						foreach (MultiQValueControl controlInChild in lChildInvalidControls)
@@ -129,7 +129,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 						if (!lControl.IsValid)
 						{
 							invalidControlList.Add(lControl);
-							highestStatusLevel = QValueStatusLevel.Error;
+							highestStatusLevel = QValueStatusLevel.Critical;
 						} // if
 						// Only if not an error, cascade the status level of the childs.
 						// Note that this is only required if the child is not a container 
@@ -166,7 +166,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
             get
             {
                 MultiQValueControl[] invalidControls; 
-                return !(this.Validate(out invalidControls) == QValueStatusLevel.Error);
+                return !(this.Validate(out invalidControls) == QValueStatusLevel.Critical);
             }
         } // IsValid
 		/// <summary>

@@ -288,7 +288,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
             /// The status with the highest level wins. On a tie the first value reaching that level
             /// supplies the text, because the comparison is strict. For example, levels
             /// Warning("a"), Critical("b"), Critical("c") give Critical with text "b". If all are
-            /// None, the level is None and the text is empty.
+            /// Normal, the level is Normal and the text is empty.
             /// </summary>
             public QValueStatus Status
             {
@@ -296,12 +296,12 @@ namespace RalnoTo.Questor.Presentation.QValueControls
                 {
                     QValueStatus qvs;
 
-                    QValueStatusLevel qvslMax = QValueStatusLevel.None;
+                    QValueStatusLevel qvslMax = QValueStatusLevel.Normal;
                     string text = string.Empty;
                     foreach (QValue qval in _List)
                     {
                         QValueStatusLevel cur = qval.Status.Level;
-                        if (cur != QValueStatusLevel.None && cur > qvslMax)
+                        if (cur != QValueStatusLevel.Normal && cur > qvslMax)
                         {
                             text = qval.Status.Text;
                             qvslMax = cur;
@@ -942,7 +942,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
                 QValueStatus qvs = this._QValueList.Status;
                 switch (qvs.Level)
                 {
-                    case QValueStatusLevel.None:
+                    case QValueStatusLevel.Normal:
                         this.eprInformation.SetError(statusDisplay, string.Empty);
                         this.eprWarning.SetError(statusDisplay, string.Empty);
                         this.eprCritical.SetError(statusDisplay, string.Empty);

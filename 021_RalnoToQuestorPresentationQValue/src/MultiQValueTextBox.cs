@@ -26,7 +26,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 		/// </summary>
 		private const int _c_nDEFAULT_MARGIN1 = 150;
 		private const int _c_nDEFAULT_MARGIN2 = 225;
-		private const QPrecisionType precisionDefaultType = QPrecisionType.DecimalPlace;
+		private const QPrecisionType precisionDefaultType = QPrecisionType.DecimalPlaces;
 		private const int precisionDefaultDigits = 3;
 
 		private static readonly Font _FONT_UNLOCKED = new Font(FontFamily.GenericSansSerif, 8.0F, FontStyle.Regular);
@@ -486,7 +486,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 				{
 					// Return status based on retrieved value
 					TextBoxStatus = new QValueStatus();
-					TextBoxStatus.Level = QValueStatusLevel.Invalid;
+					TextBoxStatus.Level = QValueStatusLevel.Critical;
 					TextBoxStatus.Text = _ParseError;
 				}
 				else
@@ -505,7 +505,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 		private bool ShouldSerializePrecision()
 		{
 			// Must match ResetPrecision; both treat 3 decimal places as the default.
-			return ((_precision.Type != QPrecisionType.DecimalPlace) || (_precision.Digits != 3));
+			return ((_precision.Type != QPrecisionType.DecimalPlaces) || (_precision.Digits != 3));
 		}
 
 		/// <summary>
@@ -513,7 +513,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 		/// </summary>
 		private void ResetPrecision()
 		{
-			this._precision = new Precision (QPrecisionType.DecimalPlace, 3);
+			this._precision = new Precision (QPrecisionType.DecimalPlaces, 3);
 		}
 		#endregion
 
@@ -584,7 +584,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 				if (bLockChanged)
 				{
 					// Refresh tt status only when lock status srhatus has changed
-					if (_QValueList.Status.Level == QValueStatusLevel.Valid)
+					if (_QValueList.Status.Level == QValueStatusLevel.Normal)
 					{
 						// Don't set status when this is an empty list, and we can't be valid anyway
 						this.RefreshStatus();

@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.PersistentFramework;
 namespace RalnoTo.Questor.Presentation.QValueControls
 {
 	public class MultiQValueUnitizedControl : MultiQValueControl

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.PersistentFramework;
 
 namespace RalnoTo.Questor.Presentation.QValueControls
 {
@@ -287,7 +286,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
         _QValue.IsLocked = bLock;
 
         // refresh the status if the lock status changed with no previous status, or if there is no value
-        if (bLockStatusChanged && _QValue.Status.Level == QValueStatusLevel.Current || this.QValueIsNull())
+        if (bLockStatusChanged && _QValue.Status.Level == QValueStatusLevel.Normal || this.QValueIsNull())
           this.RefreshStatus();
 
         // if we just turned off locking, we need to clear comment

@@ -299,7 +299,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
                 // A fresh OK status with empty text is returned on every read; the real level of
                 // the contents comes from Validate.
                 QValueStatus valueStatus = new QValueStatus();
-                valueStatus.Level = QValueStatusLevel.OK;
+                valueStatus.Level = QValueStatusLevel.Normal;
                 valueStatus.Text = string.Empty;
                 return valueStatus;
             }

@@ -566,7 +566,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
                             // OK shows an icon only when the value is locked, and then the tooltip
                             // text is the combined comment, lock and precision text rather than
                             // the status text.
-                            case QValueStatusLevel.OK:
+                            case QValueStatusLevel.Normal:
                                 {
                                     if (this._QValue.IsLocked)
                                     {

@@ -285,7 +285,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
             QValue qv = series.Value;
 
             // Write the data to the sheet, one cell at a time.
-            double[] vals = qv.ToArray();
+            double[] vals = (double[])qv.ToArray();
             int elementIndex = 0;
             foreach (double val in vals)
             {

@@ -12,9 +12,9 @@ namespace RalnoTo.Questor.Presentation.QValueControls
     /// <summary>
     /// Represents the method that handles the UnitChanged event.
     /// </summary>
-    /// <param name="sender">The source of the event (a QValueControl).</param>
+    /// <param name="sender">The source of the event (a QValueControl or MultiQValueControl).</param>
     /// <param name="e">A UnitChangedEventArgs that contains information about the event changes.</param>
-    public delegate void UnitChangedEventHandler(QValueControl sender, UnitChangedEventArgs e);
+    public delegate void UnitChangedEventHandler(object sender, UnitChangedEventArgs e);
 
     /// <summary>
     /// Provides data for the UnitChanged event. 

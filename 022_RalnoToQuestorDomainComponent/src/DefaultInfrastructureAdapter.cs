@@ -26,25 +26,25 @@ namespace RalnoTo.Questor.Domain.Component
 		public DefaultInfrastructureAdapter() 
 		{
 			_Defaults = new QProperties();
-			_Defaults.CreateProperty("MainProduct", QValueType.Bool, 0).Parse(true);
+			_Defaults.CreateProperty("MainProduct", QValueType.Boolean, 0).Parse(true);
 			// Elevation defaults to 100 in the unit given here.
-			_Defaults.CreateProperty("Elevation", QValueType.Double, (QUnitCategoryID)2000).Parse(100.0, (QUnitID)1000);
+			_Defaults.CreateProperty("Elevation", QValueType.Real, (QUnitCategoryID)2000).Parse(100.0, (QUnitID)1000);
 			// Distance defaults to 150 in the unit given here.
-			_Defaults.CreateProperty("DistancePFToTF", QValueType.Double, (QUnitCategoryID)1000).Parse(150.0, (QUnitID)1010);
-			_Defaults.CreateProperty("DistancePFToWG", QValueType.Double, (QUnitCategoryID)1000).Parse(150.0, (QUnitID)1010);
-			_Defaults.CreateProperty("PowerFromGridRequired", QValueType.Bool, 0).Parse(false);
+			_Defaults.CreateProperty("DistancePFToTF", QValueType.Real, (QUnitCategoryID)1000).Parse(150.0, (QUnitID)1010);
+			_Defaults.CreateProperty("DistancePFToWG", QValueType.Real, (QUnitCategoryID)1000).Parse(150.0, (QUnitID)1010);
+			_Defaults.CreateProperty("PowerFromGridRequired", QValueType.Boolean, 0).Parse(false);
 			// Line and manhour figures default to zero, so they add nothing to an estimate unless
 			// set elsewhere.
-			_Defaults.CreateProperty("LinesPF", QValueType.Double, (QUnitCategoryID)1000).Parse(0.0);
-			_Defaults.CreateProperty("ProductionFacilityManhours", QValueType.Double, (QUnitCategoryID)28000).Parse(0.0);
-			_Defaults.CreateProperty("TerminalFacilityManhours", QValueType.Double, (QUnitCategoryID)28000).Parse(0.0);			
+			_Defaults.CreateProperty("LinesPF", QValueType.Real, (QUnitCategoryID)1000).Parse(0.0);
+			_Defaults.CreateProperty("ProductionFacilityManhours", QValueType.Real, (QUnitCategoryID)28000).Parse(0.0);
+			_Defaults.CreateProperty("TerminalFacilityManhours", QValueType.Real, (QUnitCategoryID)28000).Parse(0.0);			
 			// Facility counts are stored as doubles and converted with ToInt in their getters, so
 			// the default of 0.0 comes out as 0.
-			_Defaults.CreateProperty("NumberOfRegasificationFacilities", QValueType.Double, (QUnitCategoryID)1000).Parse(0.0);
-			_Defaults.CreateProperty("DistributionOnlyRegasificationFacilities", QValueType.Double, (QUnitCategoryID)1000).Parse(0.0);
-			_Defaults.CreateProperty("RegasificationFacilityManhours", QValueType.Double, (QUnitCategoryID)28000).Parse(0.0);
-			_Defaults.CreateProperty("WellManhours", QValueType.Double, (QUnitCategoryID)28000).Parse(0.0);
-			_Defaults.CreateProperty("RailExportRequired", QValueType.Bool, 0).Parse(false);
+			_Defaults.CreateProperty("NumberOfRegasificationFacilities", QValueType.Real, (QUnitCategoryID)1000).Parse(0.0);
+			_Defaults.CreateProperty("DistributionOnlyRegasificationFacilities", QValueType.Real, (QUnitCategoryID)1000).Parse(0.0);
+			_Defaults.CreateProperty("RegasificationFacilityManhours", QValueType.Real, (QUnitCategoryID)28000).Parse(0.0);
+			_Defaults.CreateProperty("WellManhours", QValueType.Real, (QUnitCategoryID)28000).Parse(0.0);
+			_Defaults.CreateProperty("RailExportRequired", QValueType.Boolean, 0).Parse(false);
 		}
 
 		public bool MainProduct 

@@ -520,95 +520,95 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public static class PropertyName
         {
-            [QValueDefinition("ProductionWells", "Production wells", QValueType.Int)]
+            [QValueDefinition("ProductionWells", "Production wells", QValueType.Integer)]
             public const string ProductionWells = "ProductionWells";
-            [QValueDefinition("WaterInjWells", "Water injection wells", QValueType.Int)]
+            [QValueDefinition("WaterInjWells", "Water injection wells", QValueType.Integer)]
             public const string WaterInjWells = "WaterInjWells";
-            [QValueDefinition("GasInjWells", "Gas injection wells", QValueType.Int)]
+            [QValueDefinition("GasInjWells", "Gas injection wells", QValueType.Integer)]
             public const string GasInjWells = "GasInjWells";
-            [QValueDefinition("DisposalWells", "Disposal wells", QValueType.Int)]
+            [QValueDefinition("DisposalWells", "Disposal wells", QValueType.Integer)]
             public const string DisposalWells = "DisposalWells";
-            [QValueDefinition("ExplorationAppraisalWells", "Exploration / appraisal wells", QValueType.Int)]
+            [QValueDefinition("ExplorationAppraisalWells", "Exploration / appraisal wells", QValueType.Integer)]
             public const string ExplorationAppraisalWells = "ExplorationAppraisalWells";
-            [QValueDefinition("TotalWellCount", "Total well count", QValueType.Int)]
+            [QValueDefinition("TotalWellCount", "Total well count", QValueType.Integer)]
             public const string TotalWellCount = "TotalWellCount";
-            [QValueDefinition("ClassADrillingDays", "Class rig A drilling days", QValueType.Int)]
+            [QValueDefinition("ClassADrillingDays", "Class rig A drilling days", QValueType.Integer)]
             public const string ClassADrillingDays = "ClassADrillingDays";
-            [QValueDefinition("ClassACompletionDays", "Class rig A completion days", QValueType.Int)]
+            [QValueDefinition("ClassACompletionDays", "Class rig A completion days", QValueType.Integer)]
             public const string ClassACompletionDays = "ClassACompletionDays";
-            [QValueDefinition("ClassBDrillingDays", "Class rig B drilling days", QValueType.Int)]
+            [QValueDefinition("ClassBDrillingDays", "Class rig B drilling days", QValueType.Integer)]
             public const string ClassBDrillingDays = "ClassBDrillingDays";
-            [QValueDefinition("ClassBCompletionDays", "Class rig B completion days", QValueType.Int)]
+            [QValueDefinition("ClassBCompletionDays", "Class rig B completion days", QValueType.Integer)]
             public const string ClassBCompletionDays = "ClassBCompletionDays";
-            [QValueDefinition("ClassCDrillingDays", "Class rig C drilling days", QValueType.Int)]
+            [QValueDefinition("ClassCDrillingDays", "Class rig C drilling days", QValueType.Integer)]
             public const string ClassCDrillingDays = "ClassCDrillingDays";
-            [QValueDefinition("ClassCCompletionDays", "Class rig C completion days", QValueType.Int)]
+            [QValueDefinition("ClassCCompletionDays", "Class rig C completion days", QValueType.Integer)]
             public const string ClassCCompletionDays = "ClassCCompletionDays";
-            [QValueDefinition("ClassDDrillingDays", "Class rig D drilling days", QValueType.Int)]
+            [QValueDefinition("ClassDDrillingDays", "Class rig D drilling days", QValueType.Integer)]
             public const string ClassDDrillingDays = "ClassDDrillingDays";
-            [QValueDefinition("ClassDCompletionDays", "Class rig D completion days", QValueType.Int)]
+            [QValueDefinition("ClassDCompletionDays", "Class rig D completion days", QValueType.Integer)]
             public const string ClassDCompletionDays = "ClassDCompletionDays";
-            [QValueDefinition("ClassEDrillingDays", "Class rig E drilling days", QValueType.Int)]
+            [QValueDefinition("ClassEDrillingDays", "Class rig E drilling days", QValueType.Integer)]
             public const string ClassEDrillingDays = "ClassEDrillingDays";
-            [QValueDefinition("ClassECompletionDays", "Class rig E completion days", QValueType.Int)]
+            [QValueDefinition("ClassECompletionDays", "Class rig E completion days", QValueType.Integer)]
             public const string ClassECompletionDays = "ClassECompletionDays";
-            [QValueDefinition("TotalDrillingDays", "Total drilling days", QValueType.Int)]
+            [QValueDefinition("TotalDrillingDays", "Total drilling days", QValueType.Integer)]
             public const string TotalDrillingDays = "TotalDrillingDays";
-            [QValueDefinition("TotalCompletionDays", "Total completion days", QValueType.Int)]
+            [QValueDefinition("TotalCompletionDays", "Total completion days", QValueType.Integer)]
             public const string TotalCompletionDays = "TotalCompletionDays";
-            [QValueDefinition("CurrencySymbol", "Project currency symbol", QValueType.String)]
+            [QValueDefinition("CurrencySymbol", "Project currency symbol", QValueType.Text)]
             public const string CurrencySymbol = "CurrencySymbol";
-            [QValueDefinition("CurrencySymbolPerWell", "Project currency symbol per well", QValueType.String)]
+            [QValueDefinition("CurrencySymbolPerWell", "Project currency symbol per well", QValueType.Text)]
             public const string CurrencySymbolPerWell = "CurrencySymbolPerWell";
-            [QValueDefinition("CurrencySymbolPerDay", "Project currency symbol per day", QValueType.String)]
+            [QValueDefinition("CurrencySymbolPerDay", "Project currency symbol per day", QValueType.Text)]
             public const string CurrencySymbolPerDay = "CurrencySymbolPerDay";
-            [QValueDefinition("DrillingEquipmentCost", "Drilling equipment cost", QValueType.Double)]
+            [QValueDefinition("DrillingEquipmentCost", "Drilling equipment cost", QValueType.Real)]
             public const string DrillingEquipmentCost = "DrillingEquipmentCost";
-            [QValueDefinition("CompletionEquipmentCost", "Completion equipment cost", QValueType.Double)]
+            [QValueDefinition("CompletionEquipmentCost", "Completion equipment cost", QValueType.Real)]
             public const string CompletionEquipmentCost = "CompletionEquipmentCost";
-            [QValueDefinition("DrillingMaterialsCost", "Drilling materials cost", QValueType.Double)]
+            [QValueDefinition("DrillingMaterialsCost", "Drilling materials cost", QValueType.Real)]
             public const string DrillingMaterialsCost = "DrillingMaterialsCost";
-            [QValueDefinition("CompletionMaterialsCost", "Completion materials cost", QValueType.Double)]
+            [QValueDefinition("CompletionMaterialsCost", "Completion materials cost", QValueType.Real)]
             public const string CompletionMaterialsCost = "CompletionMaterialsCost";
-            [QValueDefinition("DrillingConstructionCost", "Drilling construction cost", QValueType.Double)]
+            [QValueDefinition("DrillingConstructionCost", "Drilling construction cost", QValueType.Real)]
             public const string DrillingConstructionCost = "DrillingConstructionCost";
-            [QValueDefinition("CompletionConstructionCost", "Completion construction cost", QValueType.Double)]
+            [QValueDefinition("CompletionConstructionCost", "Completion construction cost", QValueType.Real)]
             public const string CompletionConstructionCost = "CompletionConstructionCost";
-            [QValueDefinition("DrillingDesAndPMCost", "Drilling design and project management cost", QValueType.Double)]
+            [QValueDefinition("DrillingDesAndPMCost", "Drilling design and project management cost", QValueType.Real)]
             public const string DrillingDesAndPMCost = "DrillingDesAndPMCost";
-            [QValueDefinition("CompletionDesAndPMCost", "Completion design and project management cost", QValueType.Double)]
+            [QValueDefinition("CompletionDesAndPMCost", "Completion design and project management cost", QValueType.Real)]
             public const string CompletionDesAndPMCost = "CompletionDesAndPMCost";
-            [QValueDefinition("DrillingInsAndCertCost", "Drilling insurance and certification cost", QValueType.Double)]
+            [QValueDefinition("DrillingInsAndCertCost", "Drilling insurance and certification cost", QValueType.Real)]
             public const string DrillingInsAndCertCost = "DrillingInsAndCertCost";
-            [QValueDefinition("CompletionInsAndCertCost", "Completion insurance and certification cost", QValueType.Double)]
+            [QValueDefinition("CompletionInsAndCertCost", "Completion insurance and certification cost", QValueType.Real)]
             public const string CompletionInsAndCertCost = "CompletionInsAndCertCost";
-            [QValueDefinition("DrillingContingencyCost", "Drilling contingency cost", QValueType.Double)]
+            [QValueDefinition("DrillingContingencyCost", "Drilling contingency cost", QValueType.Real)]
             public const string DrillingContingencyCost = "DrillingContingencyCost";
-            [QValueDefinition("CompletionContingencyCost", "Completion contingency cost", QValueType.Double)]
+            [QValueDefinition("CompletionContingencyCost", "Completion contingency cost", QValueType.Real)]
             public const string CompletionContingencyCost = "CompletionContingencyCost";
-            [QValueDefinition("DrillingSubTotalCost", "Drilling sub total cost", QValueType.Double)]
+            [QValueDefinition("DrillingSubTotalCost", "Drilling sub total cost", QValueType.Real)]
             public const string DrillingSubTotalCost = "DrillingSubTotalCost";
-            [QValueDefinition("CompletionSubTotalCost", "Completion sub total cost", QValueType.Double)]
+            [QValueDefinition("CompletionSubTotalCost", "Completion sub total cost", QValueType.Real)]
             public const string CompletionSubTotalCost = "CompletionSubTotalCost";
-            [QValueDefinition("DrillingCostPerWell", "Drilling cost per well", QValueType.Double)]
+            [QValueDefinition("DrillingCostPerWell", "Drilling cost per well", QValueType.Real)]
             public const string DrillingCostPerWell = "DrillingCostPerWell";
-            [QValueDefinition("CompletionCostPerWell", "Completion cost per well", QValueType.Double)]
+            [QValueDefinition("CompletionCostPerWell", "Completion cost per well", QValueType.Real)]
             public const string CompletionCostPerWell = "CompletionCostPerWell";
-            [QValueDefinition("DrillingCostPerDay", "Drilling cost per day", QValueType.Double)]
+            [QValueDefinition("DrillingCostPerDay", "Drilling cost per day", QValueType.Real)]
             public const string DrillingCostPerDay = "DrillingCostPerDay";
-            [QValueDefinition("CompletionCostPerDay", "Completion cost per day", QValueType.Double)]
+            [QValueDefinition("CompletionCostPerDay", "Completion cost per day", QValueType.Real)]
             public const string CompletionCostPerDay = "CompletionCostPerDay";
-            [QValueDefinition("InfieldRigMovesCost", "In-field rig down / relocation / rig up", QValueType.Double)]
+            [QValueDefinition("InfieldRigMovesCost", "In-field rig down / relocation / rig up", QValueType.Real)]
             public const string InfieldRigMovesCost = "InfieldRigMovesCost";
-            [QValueDefinition("RigMobDemobCost", "Rig mob / demob", QValueType.Double)]
+            [QValueDefinition("RigMobDemobCost", "Rig mob / demob", QValueType.Real)]
             public const string RigMobDemobCost = "RigMobDemobCost";
-            [QValueDefinition("OtherCosts", "Other costs", QValueType.Double)]
+            [QValueDefinition("OtherCosts", "Other costs", QValueType.Real)]
             public const string OtherCosts = "OtherCosts";
-            [QValueDefinition("TotalCost", "Total cost", QValueType.Double)]
+            [QValueDefinition("TotalCost", "Total cost", QValueType.Real)]
             public const string TotalCost = "TotalCost";
-            [QValueDefinition("AverageCostPerWell", "Average cost per well", QValueType.Double)]
+            [QValueDefinition("AverageCostPerWell", "Average cost per well", QValueType.Real)]
             public const string AverageCostPerWell = "AverageCostPerWell";
-            [QValueDefinition("AverageCostPerDay", "Average cost per day", QValueType.Double)]
+            [QValueDefinition("AverageCostPerDay", "Average cost per day", QValueType.Real)]
             public const string AverageCostPerDay = "AverageCostPerDay";
         }
     }

@@ -28,7 +28,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = CompletionDays,
                 HR = "Completion days",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.TimeSpan)]
             public const string CompletionDays = "CompletionDays";
 
@@ -40,7 +40,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = DrillingDays,
                 HR = "Drilling days",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.TimeSpan)]
             public const string DrillingDays = "DrillingDays";
 
@@ -52,7 +52,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = HorizontalDisplacement,
                 HR = "Horizontal displacement",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Distance)]
             public const string HorizontalDisplacement = "HorizontalDisplacement";
 
@@ -60,7 +60,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = HorizontalSection,
                 HR = "Horizontal section",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Distance)]
             public const string HorizontalSection = "HorizontalSection";
 
@@ -68,7 +68,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = HostsDepth,
                 HR = "Hosts depth",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Distance)]
             public const string HostsDepth = "HostsDepth";
 
@@ -76,7 +76,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = InclinationAngle,
                 HR = "Inclination angle",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Dimensionless)]
             public const string InclinationAngle = "InclinationAngle";
 
@@ -84,7 +84,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = KickOff,
                 HR = "Kick off",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Distance)]
             public const string KickOff = "KickOff";
 
@@ -92,7 +92,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = LongestStepout,
                 HR = "Longest stepout",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Distance)]
             public const string LongestStepout = "LongestStepout";
 
@@ -100,7 +100,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = MaximumDeviation,
                 HR = "Maximum deviation",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Dimensionless)]
             public const string MaximumDeviation = "MaximumDeviation";
 
@@ -108,7 +108,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = MeasuredDepth,
                 HR = "Measured depth",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Distance)]
             public const string MeasuredDepth = "MeasuredDepth";
 
@@ -120,7 +120,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = MultiLateralLength,
                 HR = "Multilateral length",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Distance)]
             public const string MultiLateralLength = "MultiLateralLength";
 
@@ -160,7 +160,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = ReservoirDepth,
                 HR = "Reservoir depth",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Distance)]
             public const string ReservoirDepth = "ReservoirDepth";
 
@@ -168,7 +168,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 Name = TotalMeasuredDepth,
                 HR = "Total measured depth",
-                TypeID = QValueType.Double,
+                TypeID = QValueType.Real,
                 Category = QUnitCategoryID.Distance)]
             public const string TotalMeasuredDepth = "TotalMeasuredDepth";
 
@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Component
             public const string Tranches = "Tranches";
 
             /// <summary/>
-            [QValueDefinition(Name = TVD, HR = "TVD", TypeID = QValueType.Double, Category = QUnitCategoryID.Distance)]
+            [QValueDefinition(Name = TVD, HR = "TVD", TypeID = QValueType.Real, Category = QUnitCategoryID.Distance)]
             public const string TVD = "TVD";
 
             /// <summary/>

@@ -255,26 +255,26 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			QValue val;
 
-            _prop.CreateProperty("OilDensity", QValueType.Numeric, QUnitCategoryID.Density_0);
-			_prop.CreateProperty("OilFlow", QValueType.Numeric, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("LiquidFlow", QValueType.Numeric, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("WaterDensity", QValueType.Numeric, QUnitCategoryID.Density_0);
-			_prop.CreateProperty("TemperatureIn", QValueType.Numeric, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("OutputTemperature", QValueType.Numeric, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("OutputPressure", QValueType.Numeric, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("Duty", QValueType.Numeric, QUnitCategoryID.Power_0);
-			_prop.CreateProperty("StreamPressure", QValueType.Numeric, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("TransformerRating", QValueType.Numeric, QUnitCategoryID.ApparentPower_0);
-			_prop.CreateProperty("Area", QValueType.Numeric, QUnitCategoryID.Area_0);
+            _prop.CreateProperty("OilDensity", QValueType.Real, QUnitCategoryID.Density_0);
+			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
+			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
+			_prop.CreateProperty("WaterDensity", QValueType.Real, QUnitCategoryID.Density_0);
+			_prop.CreateProperty("TemperatureIn", QValueType.Real, QUnitCategoryID.Temperature_0);
+			_prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
+			_prop.CreateProperty("OutputPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
+			_prop.CreateProperty("Duty", QValueType.Real, QUnitCategoryID.Power_0);
+			_prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
+			_prop.CreateProperty("TransformerRating", QValueType.Real, QUnitCategoryID.ApparentPower_0);
+			_prop.CreateProperty("Area", QValueType.Real, QUnitCategoryID.Area_0);
 			_prop.CreateProperty("NumberOfTransformers", QValueType.Integer, QUnitCategoryID.Numeric_0);
-			val = _prop.CreateProperty("SaltyCrude", QValueType.Numeric, QUnitCategoryID.Density_0);
+			val = _prop.CreateProperty("SaltyCrude", QValueType.Real, QUnitCategoryID.Density_0);
 			val.DisplayName = "Inlet process water";
-			val = _prop.CreateProperty("ProductCrude", QValueType.Numeric, QUnitCategoryID.Density_0);
+			val = _prop.CreateProperty("ProductCrude", QValueType.Real, QUnitCategoryID.Density_0);
 			val.DisplayName = "Outlet process liquid";
-			val = _prop.CreateProperty("DilutionWater", QValueType.Numeric, QUnitCategoryID.Density_0);
+			val = _prop.CreateProperty("DilutionWater", QValueType.Real, QUnitCategoryID.Density_0);
 			val.DisplayName = "Inlet dilution water";
-			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Numeric, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Numeric, QUnitCategoryID.Numeric_0);
+			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
+			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
 
 			_prop["NumberOfTrains"].Parse(0, QUnitID.none);
 			_prop["CapacityPerTrain"].Parse(0.0f, QUnitID.none);
@@ -298,7 +298,7 @@ namespace RalnoTo.Questor.Domain.Component
 			_prop["WaterInPercentByVolume"].Parse(0, QUnitID.none);
 			_prop["WaterOutPercentByVolume"].Parse(0, QUnitID.none);
 			// ComponentLocked is created already set to true.
-			_prop.CreateProperty("ComponentLocked", QValueType.Bool, QUnitCategoryID.Numeric_0).Parse(true);
+			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Numeric_0).Parse(true);
 		}
 
 
@@ -333,18 +333,18 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void SetupHeaterTreaterProperties()
 		{
-            _prop.CreateProperty("OilDensity", QValueType.Numeric, QUnitCategoryID.Density_0);
-			_prop.CreateProperty("OilFlow", QValueType.Numeric, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("LiquidFlow", QValueType.Numeric, QUnitCategoryID.MassFlow_0);
-            _prop.CreateProperty("WaterDensity", QValueType.Numeric, QUnitCategoryID.Density_0);
-            _prop.CreateProperty("TemperatureIn", QValueType.Numeric, QUnitCategoryID.Temperature_0);
-            _prop.CreateProperty("OutputTemperature", QValueType.Numeric, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("Duty", QValueType.Numeric, QUnitCategoryID.PowerInHeaterTreater_0);
-			_prop.CreateProperty("StreamPressure", QValueType.Numeric, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("Area", QValueType.Numeric, QUnitCategoryID.Area_0);
-			_prop.CreateProperty("OperatingTemperature", QValueType.Numeric, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Numeric, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Numeric, QUnitCategoryID.Numeric_0);
+            _prop.CreateProperty("OilDensity", QValueType.Real, QUnitCategoryID.Density_0);
+			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
+			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
+            _prop.CreateProperty("WaterDensity", QValueType.Real, QUnitCategoryID.Density_0);
+            _prop.CreateProperty("TemperatureIn", QValueType.Real, QUnitCategoryID.Temperature_0);
+            _prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
+			_prop.CreateProperty("Duty", QValueType.Real, QUnitCategoryID.PowerInHeaterTreater_0);
+			_prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
+			_prop.CreateProperty("Area", QValueType.Real, QUnitCategoryID.Area_0);
+			_prop.CreateProperty("OperatingTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
+			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
+			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
 
 			_prop["NumberOfTrains"].Parse(0, QUnitID.none);
 			_prop["CapacityPerTrain"].Parse(0.0f, QUnitID.none);
@@ -360,7 +360,7 @@ namespace RalnoTo.Questor.Domain.Component
 			_prop["OperatingTemperature"].Parse(0.0f, QUnitID.degC_8010);
 			_prop["WaterInPercentByVolume"].Parse(0d);
 			_prop["WaterOutPercentByVolume"].Parse(0d);
-			_prop.CreateProperty("ComponentLocked", QValueType.Bool, QUnitCategoryID.Numeric_0).Parse(true);
+			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Numeric_0).Parse(true);
 		}
 
 
@@ -391,15 +391,15 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void SetupMolecularSieveProperties()
 		{
-            _prop.CreateProperty("StreamPressure", QValueType.Numeric, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("StreamTemperature", QValueType.Numeric, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("OilFlow", QValueType.Numeric, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("LiquidFlow", QValueType.Numeric, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("BedWeight", QValueType.Numeric, QUnitCategoryID.Weight_0);
-			_prop.CreateProperty("Area", QValueType.Numeric, QUnitCategoryID.Area_0);
-			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Numeric, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Numeric, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("OutputTemperature", QValueType.Numeric, QUnitCategoryID.Temperature_0);
+            _prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
+			_prop.CreateProperty("StreamTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
+			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
+			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
+			_prop.CreateProperty("BedWeight", QValueType.Real, QUnitCategoryID.Weight_0);
+			_prop.CreateProperty("Area", QValueType.Real, QUnitCategoryID.Area_0);
+			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
+			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
+			_prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
 			
 			_prop["NumberOfTrains"].Parse(2, QUnitID.none);
 			_prop["CapacityPerTrain"].Parse(100d, QUnitID.none);
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// Null means ReadInAdapterValues never fills the outlet limit for the sieve.
 			_prop["WaterOutPercentByVolume"].ResetToNull();
 
-			_prop.CreateProperty("ComponentLocked", QValueType.Bool, QUnitCategoryID.Numeric_0).Parse(true);
+			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Numeric_0).Parse(true);
 
             // This validator is attached only for the molecular sieve type.
             _prop["WaterInPercentByVolume"].Validator = new MoleSieveWaterInPercentByVolumeValidator("Molecular sieve", _prop["WaterInPercentByVolume"]);
@@ -440,12 +440,12 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (wcpercent < 0.0d)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Inlet water content must be >= 0%";
                 }
                 else if (wcpercent > 100.0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Inlet water content must be <= 100%";
                 }
                 else if (wcpercent > 1.0)
@@ -460,7 +460,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    e.StatusLevel = QValueStatusLevel.None;
+                    e.StatusLevel = QValueStatusLevel.Normal;
                 }
             }
         }
@@ -494,16 +494,16 @@ namespace RalnoTo.Questor.Domain.Component
 		// Only wash tanks or settling tanks
 		private void SetupTankProperties()
 		{
-			_prop.CreateProperty("Volume", QValueType.Numeric, QUnitCategoryID.Volume_0);
-			_prop.CreateProperty("OilFlow", QValueType.Numeric, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("LiquidFlow", QValueType.Numeric, QUnitCategoryID.MassFlow_0);
-            _prop.CreateProperty("OilDensity", QValueType.Numeric, QUnitCategoryID.Density_0);
-            _prop.CreateProperty("WaterDensity", QValueType.Numeric, QUnitCategoryID.Density_0);
-            _prop.CreateProperty("StreamPressure", QValueType.Numeric, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("StreamTemperature", QValueType.Numeric, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Numeric, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Numeric, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("OutputTemperature", QValueType.Numeric, QUnitCategoryID.Temperature_0);
+			_prop.CreateProperty("Volume", QValueType.Real, QUnitCategoryID.Volume_0);
+			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
+			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
+            _prop.CreateProperty("OilDensity", QValueType.Real, QUnitCategoryID.Density_0);
+            _prop.CreateProperty("WaterDensity", QValueType.Real, QUnitCategoryID.Density_0);
+            _prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
+			_prop.CreateProperty("StreamTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
+			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
+			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
+			_prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
 
 			// Tanks report Volume and have no vessel weight, so Weight starts out null.
 			_prop["Weight"].ResetToNull();
@@ -518,7 +518,7 @@ namespace RalnoTo.Questor.Domain.Component
 			ParseTanksStreamInletTemperature(0);
 			_prop["WaterInPercentByVolume"].Parse(0, QUnitID.none);
 			_prop["WaterOutPercentByVolume"].Parse(0, QUnitID.none);
-			_prop.CreateProperty("ComponentLocked", QValueType.Bool, QUnitCategoryID.Numeric_0).Parse(true);
+			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Numeric_0).Parse(true);
 		}
 
 
@@ -1173,10 +1173,10 @@ namespace RalnoTo.Questor.Domain.Component
 				// every type change.
 				_prop.Items("NumberOfTrains").Validator = new NumberOfTrainsValidator(_currentType);
 				_prop.Items("NumberOfTrains").DisplayName = "Number of trains";
-				_prop.CreateProperty("CapacityPerTrain", QValueType.Numeric, QUnitCategoryID.Numeric_0);
+				_prop.CreateProperty("CapacityPerTrain", QValueType.Real, QUnitCategoryID.Numeric_0);
 				_prop.Items("CapacityPerTrain").DisplayName = "Design capacity per train";
 
-				_prop.CreateProperty("FoundationArea", QValueType.Numeric, QUnitCategoryID.Area_0);
+				_prop.CreateProperty("FoundationArea", QValueType.Real, QUnitCategoryID.Area_0);
 				_prop["FoundationArea"].Parse(0.0f, QUnitID.m2_2000);
 
 				switch (_currentType)

@@ -32,7 +32,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (lNumberOfTrains <= 0)
             {
                 //  Invalid.
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Must be larger than zero.";
 
                 // Returning here keeps the later molecular sieve check from overwriting this
@@ -44,14 +44,14 @@ namespace RalnoTo.Questor.Domain.Component
             if (_DehydratorType == DehydratorTypes.MolecularSieves && lNumberOfTrains < 2)
             {
                 //  Invalid.
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Molecular sieve dehydrators must have at least two trains to allow for back-flushing of the spare train.";
 
                 return;
             }   // if (MolecularSieves && lNumberOfTrains < 2)
             
             //  Valid.
-            e.StatusLevel = QValueStatusLevel.NOTSET;
+            e.StatusLevel = QValueStatusLevel.Normal;
         }   // Validate(QValueValidatorOptions)
     }   // NumberOfTrainsValidator
 
@@ -94,7 +94,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (lCapacity <= 0)
             {
                 //  Invalid.
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Must be larger than zero.";
 
                 return;
@@ -114,7 +114,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             
             //  Valid.
-            e.StatusLevel = QValueStatusLevel.NOTSET;
+            e.StatusLevel = QValueStatusLevel.Normal;
         }   // Validate(QValueValidatorOptions)
     }   // DehydratorCapacityValidator
 

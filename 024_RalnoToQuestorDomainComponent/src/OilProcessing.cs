@@ -152,47 +152,47 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The same validator instance is shared with the test separator "Pressure" property
             // further down. A pressure below 1 atm is reported as an error on both properties.
-            QValue inletP = this._qPropTE.CreateProperty("InletPressure", QValueType.Literal, QUnitCategoryID.Pressure);
+            QValue inletP = this._qPropTE.CreateProperty("InletPressure", QValueType.Real, QUnitCategoryID.Pressure);
             inletP.DisplayName = "Inlet pressure";
             StaticRangeQValueValidator statRange = new StaticRangeQValueValidator(QPressureUnits.atm);
-            statRange.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Error, StaticRangeQValueValidator.ComparisonType.LessThan, 1, "Must be atmospheric pressure (#limit#) or greater");
+            statRange.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.LessThan, 1, "Must be atmospheric pressure (#limit#) or greater");
             inletP.Validator = statRange;
 
-            this._qPropTE.CreateProperty("InletTemperature", QValueType.Literal, QUnitCategoryID.Temperature).DisplayName = "Inlet temperature";
-            this._qPropTE.CreateProperty("InletOilFlow", QValueType.Literal, QUnitCategoryID.LiquidFlow).DisplayName = "Inlet oil flow";
-            this._qPropTE.CreateProperty("InletWaterFlow", QValueType.Literal, QUnitCategoryID.LiquidFlow).DisplayName = "Inlet water flow";
-            this._qPropTE.CreateProperty("InletGasFlow", QValueType.Literal, QUnitCategoryID.GasFlow).DisplayName = "Inlet gas flow";
-            this._qPropTE.CreateProperty("InletOilDensity", QValueType.Literal, QUnitCategoryID.Density).DisplayName = "Inlet oil density";
-            this._qPropTE.CreateProperty("InletGasMW", QValueType.Literal).DisplayName = "Inlet gas MW";
-            this._qPropTE.CreateProperty("FFCoolerWeight", QValueType.Literal, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("SATCoolerWeight", QValueType.Literal, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("PHECoolerWeight", QValueType.Literal, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("SATHeaterWeight", QValueType.Literal, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("PHEHeaterWeight", QValueType.Literal, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("SeparationWeight", QValueType.Literal, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("DehydrationWeight", QValueType.Literal, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("SeparationArea", QValueType.Literal, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("HeatingArea", QValueType.Literal, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("CoolingArea", QValueType.Literal, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("DehydrationArea", QValueType.Literal, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("DehyTankageArea", QValueType.Literal, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("DehyTankageVolume", QValueType.Literal, QUnitCategoryID.Volume);
-            this._qPropTE.CreateProperty("DesalterArea", QValueType.Literal, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("CoolerDuty", QValueType.Literal, QUnitCategoryID.Power);
-            this._qPropTE.CreateProperty("HeaterDuty", QValueType.Literal, QUnitCategoryID.Power);
-            this._qPropTE.CreateProperty("ElectricalDuty", QValueType.Literal, QUnitCategoryID.ElectricalPower);
-            this._qPropTE.CreateProperty("StabiliserDuty", QValueType.Literal, QUnitCategoryID.Power);
+            this._qPropTE.CreateProperty("InletTemperature", QValueType.Real, QUnitCategoryID.Temperature).DisplayName = "Inlet temperature";
+            this._qPropTE.CreateProperty("InletOilFlow", QValueType.Real, QUnitCategoryID.LiquidFlow).DisplayName = "Inlet oil flow";
+            this._qPropTE.CreateProperty("InletWaterFlow", QValueType.Real, QUnitCategoryID.LiquidFlow).DisplayName = "Inlet water flow";
+            this._qPropTE.CreateProperty("InletGasFlow", QValueType.Real, QUnitCategoryID.GasFlow).DisplayName = "Inlet gas flow";
+            this._qPropTE.CreateProperty("InletOilDensity", QValueType.Real, QUnitCategoryID.Density).DisplayName = "Inlet oil density";
+            this._qPropTE.CreateProperty("InletGasMW", QValueType.Real).DisplayName = "Inlet gas MW";
+            this._qPropTE.CreateProperty("FFCoolerWeight", QValueType.Real, QUnitCategoryID.Weight);
+            this._qPropTE.CreateProperty("SATCoolerWeight", QValueType.Real, QUnitCategoryID.Weight);
+            this._qPropTE.CreateProperty("PHECoolerWeight", QValueType.Real, QUnitCategoryID.Weight);
+            this._qPropTE.CreateProperty("SATHeaterWeight", QValueType.Real, QUnitCategoryID.Weight);
+            this._qPropTE.CreateProperty("PHEHeaterWeight", QValueType.Real, QUnitCategoryID.Weight);
+            this._qPropTE.CreateProperty("SeparationWeight", QValueType.Real, QUnitCategoryID.Weight);
+            this._qPropTE.CreateProperty("DehydrationWeight", QValueType.Real, QUnitCategoryID.Weight);
+            this._qPropTE.CreateProperty("SeparationArea", QValueType.Real, QUnitCategoryID.Surface);
+            this._qPropTE.CreateProperty("HeatingArea", QValueType.Real, QUnitCategoryID.Surface);
+            this._qPropTE.CreateProperty("CoolingArea", QValueType.Real, QUnitCategoryID.Surface);
+            this._qPropTE.CreateProperty("DehydrationArea", QValueType.Real, QUnitCategoryID.Surface);
+            this._qPropTE.CreateProperty("DehyTankageArea", QValueType.Real, QUnitCategoryID.Surface);
+            this._qPropTE.CreateProperty("DehyTankageVolume", QValueType.Real, QUnitCategoryID.Volume);
+            this._qPropTE.CreateProperty("DesalterArea", QValueType.Real, QUnitCategoryID.Surface);
+            this._qPropTE.CreateProperty("CoolerDuty", QValueType.Real, QUnitCategoryID.Power);
+            this._qPropTE.CreateProperty("HeaterDuty", QValueType.Real, QUnitCategoryID.Power);
+            this._qPropTE.CreateProperty("ElectricalDuty", QValueType.Real, QUnitCategoryID.ElectricalPower);
+            this._qPropTE.CreateProperty("StabiliserDuty", QValueType.Real, QUnitCategoryID.Power);
 
-            QValue prsV = this._qPropTE.CreateProperty("Pressure", QValueType.Literal, QUnitCategoryID.Pressure);
+            QValue prsV = this._qPropTE.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.Pressure);
             prsV.DisplayName = "Test separator pressure";
             prsV.Validator = statRange;
 
-            this._qPropTE.CreateProperty("Temperature", QValueType.Literal, QUnitCategoryID.Temperature).DisplayName = "Test separator temperature";
-            this._qPropTE.CreateProperty("Flow", QValueType.Literal, QUnitCategoryID.LiquidFlow).DisplayName = "Test separator oil flow";
-            this._qPropTE.CreateProperty("TestSepH20Flow", QValueType.Literal, QUnitCategoryID.LiquidFlow).DisplayName = "Test separator water flow";
-            this._qPropTE.CreateProperty("TestSepGasFlow", QValueType.Literal, QUnitCategoryID.GasFlow).DisplayName = "Test separator gas flow";
-            this._qPropTE.CreateProperty("TestSepOilDensity", QValueType.Literal, QUnitCategoryID.Density).DisplayName = "Test separator oil density";
-            this._qPropTE.CreateProperty("TestSepGasMW", QValueType.Literal).DisplayName = "Test separator gas MW";
+            this._qPropTE.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.Temperature).DisplayName = "Test separator temperature";
+            this._qPropTE.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.LiquidFlow).DisplayName = "Test separator oil flow";
+            this._qPropTE.CreateProperty("TestSepH20Flow", QValueType.Real, QUnitCategoryID.LiquidFlow).DisplayName = "Test separator water flow";
+            this._qPropTE.CreateProperty("TestSepGasFlow", QValueType.Real, QUnitCategoryID.GasFlow).DisplayName = "Test separator gas flow";
+            this._qPropTE.CreateProperty("TestSepOilDensity", QValueType.Real, QUnitCategoryID.Density).DisplayName = "Test separator oil density";
+            this._qPropTE.CreateProperty("TestSepGasMW", QValueType.Real).DisplayName = "Test separator gas MW";
             this._qPropTE.CreateProperty("SepCount", QValueType.Integer);
             this._qPropTE.CreateProperty("HExCount", QValueType.Integer);
             this._qPropTE.CreateProperty("MixerCount", QValueType.Integer);
@@ -206,18 +206,18 @@ namespace RalnoTo.Questor.Domain.Component
                                                new QValueEnumOption(5, "Refinery fully stabilised")
                                               };
             this._qPropTE.CreateProperty("LastConcept", options);
-            this._qPropTE.CreateProperty("GasExportRate", QValueType.Literal, QUnitCategoryID.GasFlow);
-            this._qPropTE.CreateProperty("GasLiftRate", QValueType.Literal, QUnitCategoryID.GasFlow);
-            this._qPropTE.CreateProperty("GasInjectionRate", QValueType.Literal, QUnitCategoryID.GasFlow);
+            this._qPropTE.CreateProperty("GasExportRate", QValueType.Real, QUnitCategoryID.GasFlow);
+            this._qPropTE.CreateProperty("GasLiftRate", QValueType.Real, QUnitCategoryID.GasFlow);
+            this._qPropTE.CreateProperty("GasInjectionRate", QValueType.Real, QUnitCategoryID.GasFlow);
 
             //inlet and outlet info for the Desalter inside the Oil Processing
             this._qPropTE.CreateProperty("DesalterNumberOfTrains", QValueType.Integer);
-            this._qPropTE.CreateProperty("DesalterCapacityPerTrain", QValueType.Literal);
-            this._qPropTE.CreateProperty("DesalterDuty", QValueType.Literal, QUnitCategoryID.ElectricalPowerSmall);
-            this._qPropTE.CreateProperty("DesalterWeight", QValueType.Literal, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("DesalterPressure", QValueType.Literal, QUnitCategoryID.Pressure);
-            this._qPropTE.CreateProperty("DesalterTemperatureOut", QValueType.Literal, QUnitCategoryID.Temperature);
-            this._qPropTE.CreateProperty("WashWaterTemperature", QValueType.Literal, QUnitCategoryID.Temperature);
+            this._qPropTE.CreateProperty("DesalterCapacityPerTrain", QValueType.Real);
+            this._qPropTE.CreateProperty("DesalterDuty", QValueType.Real, QUnitCategoryID.ElectricalPowerSmall);
+            this._qPropTE.CreateProperty("DesalterWeight", QValueType.Real, QUnitCategoryID.Weight);
+            this._qPropTE.CreateProperty("DesalterPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            this._qPropTE.CreateProperty("DesalterTemperatureOut", QValueType.Real, QUnitCategoryID.Temperature);
+            this._qPropTE.CreateProperty("WashWaterTemperature", QValueType.Real, QUnitCategoryID.Temperature);
 
             this._qPropTE["IsOffshore"].Parse(isOffshore);
             this._qPropTE["IsLNGPlant"].Parse(isLNGPlant);
@@ -225,7 +225,7 @@ namespace RalnoTo.Questor.Domain.Component
             this._qPropTE["HExCount"].Parse(0);
             // Starts at 0 MW so that reading the power before the first calculation gives zero,
             // not null.
-            this._qPropTE.CreateProperty("TotalPower", QValueType.Literal, QUnitCategoryID.ElectricalPower).Parse(0, QElectricalPowerUnits.MW);
+            this._qPropTE.CreateProperty("TotalPower", QValueType.Real, QUnitCategoryID.ElectricalPower).Parse(0, QElectricalPowerUnits.MW);
 
             this._qPropTE.CreateProperty("ComponentLocked", QValueType.Text);
             // Starts unlocked. Insert, move, remove and toggle operations set it to true, and that

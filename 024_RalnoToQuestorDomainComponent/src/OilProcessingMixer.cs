@@ -194,21 +194,21 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public static class PropertyName
         { 
-            [QValueDefinition("StreamletInletComponentId", "Streamlet input equipment ID", QValueType.Textual, QUnitCategoryID.GeneralTextual)]
+            [QValueDefinition("StreamletInletComponentId", "Streamlet input equipment ID", QValueType.Text, QUnitCategoryID.GeneralTextual)]
             public const string StreamletInletComponentId = "StreamletInletComponentId";
         
-            [QValueDefinition("StreamletSource_OilFlow", "Oil flow", QValueType.Numerical, QUnitCategoryID.OilFlow)]
+            [QValueDefinition("StreamletSource_OilFlow", "Oil flow", QValueType.Real, QUnitCategoryID.OilFlow)]
             public const string StreamletSource_OilFlow = "StreamletSource_OilFlow";
-            [QValueDefinition("StreamletSource_GasFlow", "Gas flow", QValueType.Numerical, QUnitCategoryID.GasStandardFlow)]
+            [QValueDefinition("StreamletSource_GasFlow", "Gas flow", QValueType.Real, QUnitCategoryID.GasStandardFlow)]
             public const string StreamletSource_GasFlow = "StreamletSource_GasFlow";
-            [QValueDefinition("StreamletSource_WaterFlow", "Water flow", QValueType.Numerical, QUnitCategoryID.OilFlow)]
+            [QValueDefinition("StreamletSource_WaterFlow", "Water flow", QValueType.Real, QUnitCategoryID.OilFlow)]
             public const string StreamletSource_WaterFlow = "StreamletSource_WaterFlow";
-            [QValueDefinition("StreamletSource_Temperature", "Temperature", QValueType.Numerical, QUnitCategoryID.Temperature)]
+            [QValueDefinition("StreamletSource_Temperature", "Temperature", QValueType.Real, QUnitCategoryID.Temperature)]
             public const string StreamletSource_Temperature = "StreamletSource_Temperature";
             public const string StreamletSource_Pressure = "StreamletSource_Pressure";
-            [QValueDefinition("StreamletSource_OilDensity", "Oil density", QValueType.Numerical, QUnitCategoryID.LiquidDensity)]
+            [QValueDefinition("StreamletSource_OilDensity", "Oil density", QValueType.Real, QUnitCategoryID.LiquidDensity)]
             public const string StreamletSource_OilDensity = "StreamletSource_OilDensity";
-            [QValueDefinition("StreamletSource_GasMW", "Gas MW", QValueType.Numerical)]  // do not use the unit cause it does not exists in UnitNames.cs or else
+            [QValueDefinition("StreamletSource_GasMW", "Gas MW", QValueType.Real)]  // do not use the unit cause it does not exists in UnitNames.cs or else
             public const string StreamletSource_GasMW = "StreamletSource_GasMW";       // it will be errated into a constant, because it is part of UnitsExcel.xls
         }        
     }

@@ -26,7 +26,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (value < 0)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = string.Format("Must be 0 {0} or greater", unit.Abbr);
                 // Returning here keeps the error from being replaced by the maximum-weight
                 // warning.

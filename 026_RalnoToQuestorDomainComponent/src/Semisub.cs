@@ -137,7 +137,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // VesselGeneration property to this component.
                 QProperties dummyPropertyBag = new QProperties();
                 OldValue = dummyPropertyBag.CreateProperty(LegacyPropertyName.VesselGeneration, 
-                    QValueType.EnumeratedType_VEndType, 
+                    QValueType.Text, 
                     QUnitCategoryID.Nondimensional);
             }
 

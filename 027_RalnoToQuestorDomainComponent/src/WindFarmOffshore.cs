@@ -342,7 +342,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // still accepted.
                 if (distanceSubstToOps.ToDouble(QUnitID.Distance_km) > MaxTowDistance_km)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = StaticRangeQValueValidator.CreateMessage("Towing not suitable for distances over #limit#.", distanceSubstToOps, QUnitID.Distance_km, MaxTowDistance_km);
                 }
             }

@@ -54,7 +54,7 @@ namespace RalnoTo.Questor.Domain.Component
             int count = e.QValueToValidate.ToInt();
             if (count < MinTurbineCountPerRow)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = StaticRangeQValueValidator.CreateMessage("Must be at least #limit#.", e.QValueToValidate, QUnitID.None, MinTurbineCountPerRow);
                 return;
             }
@@ -63,7 +63,7 @@ namespace RalnoTo.Questor.Domain.Component
             // A count equal to the turbine count is accepted.
             if (count > turbineCount)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Cannot be more than the number of turbines.";
             }
         }
@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Domain.Component
             var turbineSpacing_m = e.QValueToValidate.ToDouble(QUnitID.m);
             if (turbineSpacing_m < MinTurbineSpacing_m)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = StaticRangeQValueValidator.CreateMessage("Must be at least #limit#.", e.QValueToValidate, QUnitID.m, MinTurbineSpacing_m);
                 return;
             }

@@ -264,7 +264,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static class PropertyName
         {
-            [QValueDefinition(nameof(DistanceToOperationsBase), "Distance to operations base", QValueType.FloatType, QUnitCategoryID.Distance)]
+            [QValueDefinition(nameof(DistanceToOperationsBase), "Distance to operations base", QValueType.Real, QUnitCategoryID.Distance)]
             [QValueStaticRangeValidator(QUnitID.km, 0, "Must be #limit# or above.")]
             public const string DistanceToOperationsBase = nameof(DistanceToOperationsBase);
 

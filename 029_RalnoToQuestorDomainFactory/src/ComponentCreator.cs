@@ -219,20 +219,20 @@ namespace RalnoTo.Questor.Domain.Factory
 			// Each flag is set only when the component allows it; otherwise it is left as it is.
 			if (Component.IsCapexGhostable)
 			{
-				bool capexGhostingEnabled = UserData.GetGhostSetting(componentType, GhostedOption.GhostedCapex);
+				bool capexGhostingEnabled = UserData.GetGhostSetting(componentType, GhostedOption.Capex);
 
 				Component.GhostedCapex = capexGhostingEnabled;
 			}
 
 			if (Component.IsOpexGhostable)
 			{
-				bool opexGhostingEnabled = UserData.GetGhostSetting(componentType, GhostedOption.GhostedOpex);
+				bool opexGhostingEnabled = UserData.GetGhostSetting(componentType, GhostedOption.Opex);
 
 				Component.GhostedOpex = opexGhostingEnabled;
 			}
 			if (Component.IsDecommGhostable)
 			{
-				bool decomGhostingEnabled = UserData.GetGhostSetting(componentType, GhostedOption.GhostedDecomm);
+				bool decomGhostingEnabled = UserData.GetGhostSetting(componentType, GhostedOption.Decommissioning);
 
 				Component.GhostedDecomm = decomGhostingEnabled;
 			}

@@ -61,30 +61,30 @@ namespace RalnoTo.Questor.Domain.Factory
 
 				QValue val;
 
-				val = _Defaults.CreateProperty("DistancePFToTF", QValueType.Double, QUnitCategoryID.Length);
+				val = _Defaults.CreateProperty("DistancePFToTF", QValueType.Real, QUnitCategoryID.Length);
 				val.Parse(0.0, QUnitID.km);
 
-				val = _Defaults.CreateProperty("DistancePFToWG", QValueType.Double, QUnitCategoryID.Length);
+				val = _Defaults.CreateProperty("DistancePFToWG", QValueType.Real, QUnitCategoryID.Length);
 				val.Parse(0.0, QUnitID.km);
 
-				val = _Defaults.CreateProperty("PowerFromGridRequired", QValueType.Bool, QUnitCategoryID.None);
+				val = _Defaults.CreateProperty("PowerFromGridRequired", QValueType.Boolean, QUnitCategoryID.None);
 				val.Parse(false);
 
-                val = _Defaults.CreateProperty("LinesPF", QValueType.Double, QUnitCategoryID.Length);
+                val = _Defaults.CreateProperty("LinesPF", QValueType.Real, QUnitCategoryID.Length);
                 val.Parse(0.0, QUnitID.km);
 
-				val = _Defaults.CreateProperty("ProductionFacilityManhours", QValueType.Double, QUnitCategoryID.TechnicalOffshoreManhours);
+				val = _Defaults.CreateProperty("ProductionFacilityManhours", QValueType.Real, QUnitCategoryID.TechnicalOffshoreManhours);
 				val.Parse(0.0);
 
-				val = _Defaults.CreateProperty("TerminalFacilityManhours", QValueType.Double, QUnitCategoryID.TechnicalOffshoreManhours);
+				val = _Defaults.CreateProperty("TerminalFacilityManhours", QValueType.Real, QUnitCategoryID.TechnicalOffshoreManhours);
 				val.Parse(0.0);
 
-				val = _Defaults.CreateProperty("RegasificationFacilityManhours", QValueType.Double, QUnitCategoryID.TechnicalOffshoreManhours);
+				val = _Defaults.CreateProperty("RegasificationFacilityManhours", QValueType.Real, QUnitCategoryID.TechnicalOffshoreManhours);
 				val.Parse(0.0);
 
 				// WellManhours is created without an initial value. It is only set when
 				// WellManhours is read.
-				val = _Defaults.CreateProperty("WellManhours", QValueType.Double, QUnitCategoryID.TechnicalOffshoreManhours);
+				val = _Defaults.CreateProperty("WellManhours", QValueType.Real, QUnitCategoryID.TechnicalOffshoreManhours);
 			}
 
 			private bool IsInboundLinkOfType(QFieldDevComponent qfdc, ComponentType CompType)

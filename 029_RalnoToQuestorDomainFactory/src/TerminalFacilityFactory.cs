@@ -93,21 +93,21 @@ namespace RalnoTo.Questor.Domain.Factory
                 _Defaults = new QProperties();
                 // Fixed rates of 20 in their given units; they are never overwritten from project
                 // data, so every terminal reports the same production rates.
-                _Defaults.CreateProperty("OilProductionRate", QValueType.eVTDouble,
+                _Defaults.CreateProperty("OilProductionRate", QValueType.Real,
                     QUnitCategoryID.eUCVolumeRate).Parse(20,
                     QUnitID.eUMMeterCubePerDay);
-                _Defaults.CreateProperty("GasProductionRate", QValueType.eVTDouble,
+                _Defaults.CreateProperty("GasProductionRate", QValueType.Real,
                     QUnitCategoryID.eUCGasVolumeRate).Parse(20,
                     QUnitID.eUMMMSCMD); //this is on-line with what is to be processed by TF
                 // Created without a value; the inlet capacity getters set it to zero before
                 // summing linked exports.
-                _Defaults.CreateProperty("InletCapacity_Oil", QValueType.eVTDouble,
+                _Defaults.CreateProperty("InletCapacity_Oil", QValueType.Real,
                     QUnitCategoryID.eUCOilFlow);
-                _Defaults.CreateProperty("InletCapacity_NGL", QValueType.eVTDouble,
+                _Defaults.CreateProperty("InletCapacity_NGL", QValueType.Real,
                     QUnitCategoryID.eUCOilFlow);
-                _Defaults.CreateProperty("InletCapacity_LPG", QValueType.eVTDouble,
+                _Defaults.CreateProperty("InletCapacity_LPG", QValueType.Real,
                     QUnitCategoryID.eUCOilFlow);
-                _Defaults.CreateProperty("InletCapacity_Gasoline", QValueType.eVTDouble,
+                _Defaults.CreateProperty("InletCapacity_Gasoline", QValueType.Real,
                     QUnitCategoryID.eUCOilFlow);
             } //TerminalAdapter
 

@@ -73,19 +73,19 @@ namespace RalnoTo.Questor.Domain.Factory
                 _WellpadGroup = wellpadGroup;
 
                 _Properties = new QProperties();
-                _Properties.CreateProperty("WellFlow_LiquidProductionNatural", QValueType.Double, QUnitCategoryID.VolumeRate);
-                _Properties.CreateProperty("WellFlow_LiquidProductionPumped", QValueType.Double, QUnitCategoryID.VolumeRate);
-                _Properties.CreateProperty("WellFlow_LiquidProductionGasLift", QValueType.Double, QUnitCategoryID.VolumeRate);
+                _Properties.CreateProperty("WellFlow_LiquidProductionNatural", QValueType.Real, QUnitCategoryID.VolumeRate);
+                _Properties.CreateProperty("WellFlow_LiquidProductionPumped", QValueType.Real, QUnitCategoryID.VolumeRate);
+                _Properties.CreateProperty("WellFlow_LiquidProductionGasLift", QValueType.Real, QUnitCategoryID.VolumeRate);
 
-                _Properties.CreateProperty("WellFlow_GasProductionNatural", QValueType.Double, QUnitCategoryID.GasVolumeRate);
-                _Properties.CreateProperty("WellFlow_GasProductionPumped", QValueType.Double, QUnitCategoryID.GasVolumeRate);
-                _Properties.CreateProperty("WellFlow_GasProductionGasLift", QValueType.Double, QUnitCategoryID.GasVolumeRate);
+                _Properties.CreateProperty("WellFlow_GasProductionNatural", QValueType.Real, QUnitCategoryID.GasVolumeRate);
+                _Properties.CreateProperty("WellFlow_GasProductionPumped", QValueType.Real, QUnitCategoryID.GasVolumeRate);
+                _Properties.CreateProperty("WellFlow_GasProductionGasLift", QValueType.Real, QUnitCategoryID.GasVolumeRate);
 
-                _Properties.CreateProperty("WellFlow_WaterInjection", QValueType.Double, QUnitCategoryID.WaterVolumeRate);
-                _Properties.CreateProperty("WellFlow_GasInjection", QValueType.Double, QUnitCategoryID.GasVolumeRate);
+                _Properties.CreateProperty("WellFlow_WaterInjection", QValueType.Real, QUnitCategoryID.WaterVolumeRate);
+                _Properties.CreateProperty("WellFlow_GasInjection", QValueType.Real, QUnitCategoryID.GasVolumeRate);
 
-                _Properties.CreateProperty("Pump_PowerPerWell", QValueType.Double, QUnitCategoryID.Power);
-                _Properties.CreateProperty("Pump_AreaPerWell", QValueType.Double, QUnitCategoryID.Area);
+                _Properties.CreateProperty("Pump_PowerPerWell", QValueType.Real, QUnitCategoryID.Power);
+                _Properties.CreateProperty("Pump_AreaPerWell", QValueType.Real, QUnitCategoryID.Area);
 
                 FluidTemperatureInfo = new WellpadGroupFluidTemperatureAdapter(wellpadGroup, Project.FieldDevProfile.Properties);
             }

@@ -25,7 +25,7 @@ namespace RalnoTo.Questor.Onshore
                     // The limit is converted into the entered unit for the message, e.g. 0.1 m
                     // shows as about 0.328 ft.
                     double recMinLength = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Meters, currentFormat.ID, 0.1);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Length must be greater than " + Maths.Round(recMinLength, formattedPrecision) + " " + currentFormat.Abbr;
                 }
                 else if (drawnUnitsToSI > 1000)

@@ -78,7 +78,7 @@ namespace RalnoTo.Questor.Onshore
                 }
                 else if (valueDoublePSI < 0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be negative.";
                 }
             }

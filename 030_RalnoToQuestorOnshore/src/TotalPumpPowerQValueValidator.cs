@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Onshore
             {
                 if (e.QValueToValidate.ToDouble(QUnitID.Watts) < 0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be negative.";
                 }
             }            

@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Onshore
                 // positive rate, so it lands on the capacity warning instead.
                 if (nNumberOfTrains < 0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be less than 0";
                 }
                 else if (qExportRateBPD / nNumberOfTrains > MAXPUMPCAPACITY)

@@ -26,13 +26,13 @@ namespace RalnoTo.Questor.Onshore
                 {
                     // The limit is shown in the entered unit, e.g. 6 mm shows as about 0.236 in.
                     double recMinThickness = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Millimeters, currentFormat.ID, 0.216);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be greater than " + Maths.Round(recMinThickness, formattedPrecision) + " " + currentFormat.Abbr;
                 }
                 else if (drawnUnitsToSI > 6)
                 {
                     double recMaxThickness = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Millimeters, currentFormat.ID, 6);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be less than " + Maths.Round(recMaxThickness, formattedPrecision) + " " + currentFormat.Abbr;
                 }
             }

@@ -38,59 +38,59 @@ namespace RalnoTo.Questor.Domain.Component
             public const string TotalDrillingDays = "TotalDrillingDays";
             [QValueDefinition("TotalCompletionDays", "Total completion days", QValueType.Integer)]
             public const string TotalCompletionDays = "TotalCompletionDays";
-            [QValueDefinition("CurrencySymbol", "Project currency symbol", QValueType.String)]
+            [QValueDefinition("CurrencySymbol", "Project currency symbol", QValueType.Text)]
             public const string CurrencySymbol = "CurrencySymbol";
-            [QValueDefinition("CurrencySymbolPerWell", "Project currency symbol per well", QValueType.String)]
+            [QValueDefinition("CurrencySymbolPerWell", "Project currency symbol per well", QValueType.Text)]
             public const string CurrencySymbolPerWell = "CurrencySymbolPerWell";
-            [QValueDefinition("CurrencySymbolPerDay", "Project currency symbol per day", QValueType.String)]
+            [QValueDefinition("CurrencySymbolPerDay", "Project currency symbol per day", QValueType.Text)]
             public const string CurrencySymbolPerDay = "CurrencySymbolPerDay";            
-            [QValueDefinition("DrillingEquipmentCost", "Drilling equipment cost", QValueType.Currency)]
+            [QValueDefinition("DrillingEquipmentCost", "Drilling equipment cost", QValueType.Real)]
             public const string DrillingEquipmentCost = "DrillingEquipmentCost";
-            [QValueDefinition("CompletionEquipmentCost", "Completion equipment cost", QValueType.Currency)]
+            [QValueDefinition("CompletionEquipmentCost", "Completion equipment cost", QValueType.Real)]
             public const string CompletionEquipmentCost = "CompletionEquipmentCost";
-            [QValueDefinition("DrillingMaterialsCost", "Drilling materials cost", QValueType.Currency)]
+            [QValueDefinition("DrillingMaterialsCost", "Drilling materials cost", QValueType.Real)]
             public const string DrillingMaterialsCost = "DrillingMaterialsCost";
-            [QValueDefinition("CompletionMaterialsCost", "Completion materials cost", QValueType.Currency)]
+            [QValueDefinition("CompletionMaterialsCost", "Completion materials cost", QValueType.Real)]
             public const string CompletionMaterialsCost = "CompletionMaterialsCost";
-            [QValueDefinition("DrillingInstallationCost", "Drilling installation cost", QValueType.Currency)]
+            [QValueDefinition("DrillingInstallationCost", "Drilling installation cost", QValueType.Real)]
             public const string DrillingInstallationCost = "DrillingInstallationCost";
-            [QValueDefinition("CompletionInstallationCost", "Completion installation cost", QValueType.Currency)]
+            [QValueDefinition("CompletionInstallationCost", "Completion installation cost", QValueType.Real)]
             public const string CompletionInstallationCost = "CompletionInstallationCost";
-            [QValueDefinition("DrillingDesAndPMCost", "Drilling design and project management cost", QValueType.Currency)]
+            [QValueDefinition("DrillingDesAndPMCost", "Drilling design and project management cost", QValueType.Real)]
             public const string DrillingDesAndPMCost = "DrillingDesAndPMCost";
-            [QValueDefinition("CompletionDesAndPMCost", "Completion design and project management cost", QValueType.Currency)]
+            [QValueDefinition("CompletionDesAndPMCost", "Completion design and project management cost", QValueType.Real)]
             public const string CompletionDesAndPMCost = "CompletionDesAndPMCost";
-            [QValueDefinition("DrillingInsAndCertCost", "Drilling insurance and certification cost", QValueType.Currency)]
+            [QValueDefinition("DrillingInsAndCertCost", "Drilling insurance and certification cost", QValueType.Real)]
             public const string DrillingInsAndCertCost = "DrillingInsAndCertCost";
-            [QValueDefinition("CompletionInsAndCertCost", "Completion insurance and certification cost", QValueType.Currency)]
+            [QValueDefinition("CompletionInsAndCertCost", "Completion insurance and certification cost", QValueType.Real)]
             public const string CompletionInsAndCertCost = "CompletionInsAndCertCost";
-            [QValueDefinition("DrillingContingencyCost", "Drilling contingency cost", QValueType.Currency)]
+            [QValueDefinition("DrillingContingencyCost", "Drilling contingency cost", QValueType.Real)]
             public const string DrillingContingencyCost = "DrillingContingencyCost";
-            [QValueDefinition("CompletionContingencyCost", "Completion contingency cost", QValueType.Currency)]
+            [QValueDefinition("CompletionContingencyCost", "Completion contingency cost", QValueType.Real)]
             public const string CompletionContingencyCost = "CompletionContingencyCost";
-            [QValueDefinition("DrillingSubTotalCost", "Drilling sub total cost", QValueType.Currency)]
+            [QValueDefinition("DrillingSubTotalCost", "Drilling sub total cost", QValueType.Real)]
             public const string DrillingSubTotalCost = "DrillingSubTotalCost";
-            [QValueDefinition("CompletionSubTotalCost", "Completion sub total cost", QValueType.Currency)]
+            [QValueDefinition("CompletionSubTotalCost", "Completion sub total cost", QValueType.Real)]
             public const string CompletionSubTotalCost = "CompletionSubTotalCost";
-            [QValueDefinition("DrillingCostPerWell", "Drilling cost per well", QValueType.Currency)]
+            [QValueDefinition("DrillingCostPerWell", "Drilling cost per well", QValueType.Real)]
             public const string DrillingCostPerWell = "DrillingCostPerWell";
-            [QValueDefinition("CompletionCostPerWell", "Completion cost per well", QValueType.Currency)]
+            [QValueDefinition("CompletionCostPerWell", "Completion cost per well", QValueType.Real)]
             public const string CompletionCostPerWell = "CompletionCostPerWell";
-            [QValueDefinition("DrillingCostPerDay", "Drilling cost per day", QValueType.Currency)]
+            [QValueDefinition("DrillingCostPerDay", "Drilling cost per day", QValueType.Real)]
             public const string DrillingCostPerDay = "DrillingCostPerDay";
-            [QValueDefinition("CompletionCostPerDay", "Completion cost per day", QValueType.Currency)]
+            [QValueDefinition("CompletionCostPerDay", "Completion cost per day", QValueType.Real)]
             public const string CompletionCostPerDay = "CompletionCostPerDay";
-            [QValueDefinition("InfieldRigMovesCost", "Infield rig moves", QValueType.Currency)]
+            [QValueDefinition("InfieldRigMovesCost", "Infield rig moves", QValueType.Real)]
             public const string InfieldRigMovesCost = "InfieldRigMovesCost";
-            [QValueDefinition("RigMobDemobCost", "Rig mob / demob", QValueType.Currency)]
+            [QValueDefinition("RigMobDemobCost", "Rig mob / demob", QValueType.Real)]
             public const string RigMobDemobCost = "RigMobDemobCost";
-            [QValueDefinition("SitePreparationCost", "Site preparation", QValueType.Currency)]
+            [QValueDefinition("SitePreparationCost", "Site preparation", QValueType.Real)]
             public const string SitePreparationCost = "SitePreparationCost";
-            [QValueDefinition("TotalCost", "Total cost", QValueType.Currency)]
+            [QValueDefinition("TotalCost", "Total cost", QValueType.Real)]
             public const string TotalCost = "TotalCost";
-            [QValueDefinition("AverageCostPerWell", "Average cost per well", QValueType.Currency)]
+            [QValueDefinition("AverageCostPerWell", "Average cost per well", QValueType.Real)]
             public const string AverageCostPerWell = "AverageCostPerWell";
-            [QValueDefinition("AverageCostPerDay", "Average cost per day", QValueType.Currency)]
+            [QValueDefinition("AverageCostPerDay", "Average cost per day", QValueType.Real)]
             public const string AverageCostPerDay = "AverageCostPerDay";
         }
 

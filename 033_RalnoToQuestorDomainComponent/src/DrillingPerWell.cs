@@ -893,7 +893,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static class PropertyName
         {
-            [QValueDefinition("AllWells", "All wells", QValueType.Integer_)]
+            [QValueDefinition("AllWells", "All wells", QValueType.Integer)]
             public const string AllWells = "AllWells";
 
             [QValueDefinition("CompletionRig", "Completion rig", typeof (DrillingRigType))]
@@ -908,56 +908,56 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 "HorizontalDisplacement",
                 "Horizontal displacement",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string HorizontalDisplacement = "HorizontalDisplacement";
 
             [QValueDefinition(
                 "HorizontalSection",
                 "Horizontal section",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string HorizontalSection = "HorizontalSection";
 
             [QValueDefinition(
                 "HostsDepth",
                 "Hosts depth",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string HostsDepth = "HostsDepth";
 
             [QValueDefinition(
                 "InclinationAngle",
                 "Inclination angle",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.AngleOnly)]
             public const string InclinationAngle = "InclinationAngle";
 
             [QValueDefinition(
                 "JackUpCompletionDays",
                 "Jackup completion days",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.DaysNominator)]
             public const string JackUpCompletionDays = "JackUpCompletionDays";
 
             [QValueDefinition(
                 "JackUpDrillingDays",
                 "Jackup drilling days",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.DaysNominator)]
             public const string JackUpDrillingDays = "JackUpDrillingDays";
 
             [QValueDefinition(
                 "KickOff",
                 "Kick off",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string KickOff = "KickOff";
 
             [QValueDefinition(
                 "LongestStepout",
                 "Longest stepout",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string LongestStepout = "LongestStepout";
 
@@ -965,24 +965,24 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 "MaximumDeviation",
                 "Maximum deviation",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.AngleOnly)]
             public const string MaximumDeviation = "MaximumDeviation";
 
             [QValueDefinition(
                 "MeasuredDepth",
                 "Measured depth",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string MeasuredDepth = "MeasuredDepth";
 
-            [QValueDefinition("MultiLateral", "Multilateral", QValueType.Integer_)]
+            [QValueDefinition("MultiLateral", "Multilateral", QValueType.Integer)]
             public const string Multilaterals = "MultiLateral";
 
             [QValueDefinition(
                 "MultiLateralLength",
                 "Multilateral length",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string MultilateralsLength = "MultiLateralLength";
 
@@ -1013,69 +1013,69 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(
                 "PlatformCompletionDays",
                 "Platform completion days",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.DaysNominator)]
             public const string PlatformCompletionDays = "PlatformCompletionDays";
 
             [QValueDefinition(
                 "PlatformDrillingDays",
                 "Platform drilling days",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.DaysNominator)]
             public const string PlatformDrillingDays = "PlatformDrillingDays";
 
             [QValueDefinition(
                 "ReservoirDepth",
                 "Reservoir depth",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string ReservoirDepth = "ReservoirDepth";
 
             [QValueDefinition(
                 "SemiSubCompletionDays",
                 "Floater completion days",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.DaysNominator)]
             public const string SemiSubCompletionDays = "SemiSubCompletionDays";
 
             [QValueDefinition(
                 "SemiSubDrillingDays",
                 "Floater drilling days",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.DaysNominator)]
             public const string SemiSubDrillingDays = "SemiSubDrillingDays";
 
             [QValueDefinition(
                 "TotalMeasuredDepth",
                 "Total measured depth",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string TotalMeasuredDepth = "TotalMeasuredDepth";
 
-            [QValueDefinition("Tranche", "Tranche", QValueType.Integer_)]
+            [QValueDefinition("Tranche", "Tranche", QValueType.Integer)]
             public const string Tranche = "Tranche";
 
-            [QValueDefinition("Tranches", "Tranches", QValueType.Integer_)]
+            [QValueDefinition("Tranches", "Tranches", QValueType.Integer)]
             public const string Tranches = "Tranches";
 
             [QValueDefinition(
                 "TripSpeed",
                 "Trip speed",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.Speed_)]
             public const string TripSpeed = "TripSpeed";
 
-            [QValueDefinition("TVD", "TVD", QValueType.Double, QUnitCategoryID.LengthInterval)]
+            [QValueDefinition("TVD", "TVD", QValueType.Real, QUnitCategoryID.LengthInterval)]
             public const string TVD = "TVD";
 
             [QValueDefinition(
                 "WaterDepth",
                 "Water depth",
-                QValueType.Double,
+                QValueType.Real,
                 QUnitCategoryID.LengthInterval)]
             public const string WaterDepth = "WaterDepth";
 
-            [QValueDefinition("WellNo", "Well number", QValueType.Integer_)]
+            [QValueDefinition("WellNo", "Well number", QValueType.Integer)]
             public const string WellNo = "WellNo";
 
             [QValueDefinition("WellProfile", "Well geometry", typeof(DrillingProfileType))]

@@ -44,7 +44,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else if (depthMetres > reservoirDepthMax)
             {
-                e.StatusLevel = QValueStatusLevel.OutOfRange;
+                e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = RalnoTo.Questor.Core.StaticRangeQValueValidator.CreateMessage(
                     "Should be #limit# or less",
                     e.QValueToValidate,

@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // The limit is shown in the user's unit. For example, in barg the minimum
                     // displays as about 0 barg.
                     double minPipelinePressureInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.ePressure, QUnitID.ePL_Pressure_bara, qUnit.ID, minPipelinePressure);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Pipeline is choked. Value should be atmospheric pressure " +
                                     "(" + Maths.Round(minPipelinePressureInCurrentUnit, precision).ToString() +
                                     " " + qUnit.Abbr + ") or greater";

@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (lengthkm < 0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be negative.";
                 }
                 else if (Maths.Round(lengthkm, precision) > Maths.Round(lengthOfPipelinekm, precision))

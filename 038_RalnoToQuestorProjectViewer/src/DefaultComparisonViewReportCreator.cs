@@ -34,8 +34,8 @@ namespace RalnoTo.Questor.ProjectViewer
                TechnicalProperty prop = summary.TechnicalDetails[displayName];
 
                // A property with no default unit is shown with integer styling even when its type
-               // is not Long.
-               bool isInteger = string.IsNullOrEmpty(prop.DefaultUnitAbbr) || prop.Type == QValueType.Long;
+               // is not Integer.
+               bool isInteger = string.IsNullOrEmpty(prop.DefaultUnitAbbr) || prop.Type == QValueType.Integer;
                string unit = string.Empty;
                // The unit is left blank when there is no value, so an empty value cell never shows
                // a dangling unit.

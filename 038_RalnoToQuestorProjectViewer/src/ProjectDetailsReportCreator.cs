@@ -113,11 +113,11 @@ namespace RalnoTo.Questor.ProjectViewer
                    } into c
                    select new
                    {
-                       // A value is styled as an integer when it has no unit or an unknown type;
+                       // A value is styled as an integer when it has no unit or an integer type;
                        // for example, a well count with no unit shows as an integer, and a depth
                        // in metres shows as a real.
                        row = c,
-                       isInteger = string.IsNullOrEmpty(c.property.UnitAbbr) || c.property.Type == QValueType.Unknown
+                       isInteger = string.IsNullOrEmpty(c.property.UnitAbbr) || c.property.Type == QValueType.Integer
                    } into c
                    select new
                    {

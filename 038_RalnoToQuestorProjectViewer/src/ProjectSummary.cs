@@ -6,7 +6,6 @@ using FarPoint.Win.Spread;
 using RalnoTo.Questor.Domain.Persistence;
 using System.Globalization;
 using ProjectViewer;
-using RalnoTo.Questor.Core.AbstractUnitSystem;
 
 namespace RalnoTo.Questor.ProjectViewer
 {

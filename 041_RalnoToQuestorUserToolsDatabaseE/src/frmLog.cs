@@ -14,7 +14,6 @@ using RalnoTo.Questor.CommonDataDefs;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.CoreUI;
 using DataAccess;
-using QDB = RalnoTo.Questor.Core.DataTypes.Lookups.QDB;
 
 namespace RalnoTo.Questor.UserTools.DatabaseEditor
 {

@@ -212,7 +212,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 			//
 			InitializeComponent();
 
-			_UserSettings = new QSettings( QSettingType.Local, _SETTINGS_FILENAME );
+			_UserSettings = new QSettings( QSettingType.User, _SETTINGS_FILENAME );
             // Base Data Column Width
             SetBaseDataColumnWidth();
 		}

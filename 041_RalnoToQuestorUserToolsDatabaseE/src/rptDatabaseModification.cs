@@ -6,9 +6,7 @@ using FarPoint.Win.Spread.CellType;
 
 using RalnoTo.Questor.CommonDataDefs;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.DataTypes;
 using RalnoTo.Questor.Core.Reporting;
-using RalnoTo.Questor.Core.Localization;
 using RalnoTo.Questor.QuestorShared;
 using FarPoint.Win;
 

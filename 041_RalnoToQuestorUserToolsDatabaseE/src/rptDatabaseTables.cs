@@ -8,9 +8,7 @@ using System.Collections;
 
 using RalnoTo.Questor.CommonDataDefs;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.DataTypes;
 using RalnoTo.Questor.Core.Reporting;
-using RalnoTo.Questor.Core.Localization;
 using RalnoTo.Questor.QuestorShared;
 
 

@@ -938,7 +938,7 @@ namespace RalnoTo.Questor.Domain.Component
                 string lowerMinValueErrMsg = "The " + DisplayName + " should be #limit# or larger";
                 qvalueValidator.AddLimit(
                     StaticRangeQValueValidator.LimitType.Min,
-                    QValueStatusLevel.Error,
+                    QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     minOfRange,
                     lowerMinValueErrMsg);
@@ -948,7 +948,7 @@ namespace RalnoTo.Questor.Domain.Component
                     string maxValueErrMsg = "The " + DisplayName + " should be #limit# or less.";
                     qvalueValidator.AddLimit(
                         StaticRangeQValueValidator.LimitType.Max,
-                        QValueStatusLevel.Error,
+                        QValueStatusLevel.Critical,
                         StaticRangeQValueValidator.ComparisonType.Inclusive,
                         maxOfRange.Value,
                         maxValueErrMsg);
@@ -999,7 +999,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 qManageValid.AddLimit(
                     StaticRangeQValueValidator.LimitType.Min,
-                    QValueStatusLevel.Error,
+                    QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     minDefaultAllTrains,
                     minErrMessage);
@@ -1007,7 +1007,7 @@ namespace RalnoTo.Questor.Domain.Component
                 maxErrMessage = "The " + totalName + " should be less than #limit#. Each " + DisplayName + " should be less than " + maxValue + ".";
                 qManageValid.AddLimit(
                     StaticRangeQValueValidator.LimitType.Max,
-                    QValueStatusLevel.Error,
+                    QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     maxDefaultAllTrains,
                     maxErrMessage);
@@ -1068,7 +1068,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 qManageValid.AddLimit(
                     StaticRangeQValueValidator.LimitType.Min,
-                    QValueStatusLevel.Error,
+                    QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     minDefaultAllTrains,
                     minErrMessage);
@@ -1077,7 +1077,7 @@ namespace RalnoTo.Questor.Domain.Component
                     + totalNameWithCapital + " per train should not exceed " + maxValue + ".";
                 qManageValid.AddLimit(
                     StaticRangeQValueValidator.LimitType.Max,
-                    QValueStatusLevel.Error,
+                    QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     maxDefaultAllTrains,
                     maxErrMessage);

@@ -90,51 +90,51 @@ namespace RalnoTo.Questor.Domain.Component
         }
         private void ResetProperties()
         {
-            _qPropTE.CreateProperty("DesignQuantity", QValueType.TypeDouble, QUnitCategoryID.GENERAL_FLOW_GAS);
-            _qPropTE.CreateProperty("SuctionPressure", QValueType.TypeDouble, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("DischargePressure", QValueType.TypeDouble, QUnitCategoryID.GENERAL_PRESSURE);
+            _qPropTE.CreateProperty("DesignQuantity", QValueType.Real, QUnitCategoryID.GENERAL_FLOW_GAS);
+            _qPropTE.CreateProperty("SuctionPressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
+            _qPropTE.CreateProperty("DischargePressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
             _qPropTE.CreateProperty("CompressorType", GasCompGeneral._enumOptionListCompressorType);
-            _qPropTE.CreateProperty("Power", QValueType.TypeDouble, QUnitCategoryID.GENERAL_POWER);
-            _qPropTE.CreateProperty("DeratedPower", QValueType.TypeDouble, QUnitCategoryID.GENERAL_POWER).DisplayName = "Derated power";
-            _qPropTE.CreateProperty("DeratingFactor", QValueType.TypeDouble, QUnitCategoryID.GENERAL_NONE);
+            _qPropTE.CreateProperty("Power", QValueType.Real, QUnitCategoryID.GENERAL_POWER);
+            _qPropTE.CreateProperty("DeratedPower", QValueType.Real, QUnitCategoryID.GENERAL_POWER).DisplayName = "Derated power";
+            _qPropTE.CreateProperty("DeratingFactor", QValueType.Real, QUnitCategoryID.GENERAL_NONE);
             _qPropTE.CreateProperty("DriverType", GasCompGeneral._enumOptionListDriverTypeCentrifugal);
             _qPropTE.CreateProperty("DriverTypeReciprocating", GasCompGeneral._enumOptionListDriverTypeReciprocating);
             // The turbine model options come from the turbine data, so TurbineID holds a model
             // index taken from that list.
             QValueEnumOption[] turbineEnumOptions = ((TurbineData)(Turbine)).GetTurbineEnumOptionsList(); //TurbineID Changed to comply with questorpro standards
             _qPropTE.CreateProperty("TurbineID" , turbineEnumOptions);
-            _qPropTE.CreateProperty("CompressorWeight", QValueType.TypeDouble, QUnitCategoryID.GENERAL_WEIGHT);
-            _qPropTE.CreateProperty("ScrubbersWeight", QValueType.TypeDouble, QUnitCategoryID.GENERAL_WEIGHT);
+            _qPropTE.CreateProperty("CompressorWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
+            _qPropTE.CreateProperty("ScrubbersWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
             QValueEnumOption[] coolerTypeOptions = new QValueEnumOption[] {
                 new QValueEnumOption(0, "Fin fan"),
                 new QValueEnumOption(1, "Shell & tube")
             };
             _qPropTE.CreateProperty("CoolerType", coolerTypeOptions);
-            _qPropTE.CreateProperty("CoolersWeight", QValueType.TypeDouble, QUnitCategoryID.GENERAL_WEIGHT);
+            _qPropTE.CreateProperty("CoolersWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
             _qPropTE["CoolersWeight"].DisplayName = "Shell & tube cooler weight";
-            _qPropTE.CreateProperty("CoolersACHEWeight", QValueType.TypeDouble, QUnitCategoryID.GENERAL_WEIGHT);
+            _qPropTE.CreateProperty("CoolersACHEWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
             _qPropTE["CoolersACHEWeight"].DisplayName = "Fin fan cooler weight";
-            _qPropTE.CreateProperty("CoolersElectricalLoad", QValueType.TypeDouble, QUnitCategoryID.GENERAL_POWER);
-            _qPropTE.CreateProperty("CoolersFoundationArea", QValueType.TypeDouble, QUnitCategoryID.GENERAL_AREA);
-            _qPropTE.CreateProperty("TotalWeight", QValueType.TypeDouble, QUnitCategoryID.GENERAL_WEIGHT);
-            _qPropTE.CreateProperty("TurbineCost", QValueType.TypeDouble, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("NumberOfCompressors", QValueType.TypeInt, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("DutyPerCompressor", QValueType.TypeDouble, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("ResevoirPressure", QValueType.TypeDouble, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("OPStage1Pressure", QValueType.TypeDouble, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("OPStage1Temperature", QValueType.TypeDouble, QUnitCategoryID.GENERAL_TEMPERATURE);
-            _qPropTE.CreateProperty("Wellhead", QValueType.TypeBoolean, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.TypeDouble, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("GasInjectionCapacity", QValueType.TypeDouble, QUnitCategoryID.GENERAL_FLOW_GAS);
-            _qPropTE.CreateProperty("GasInjectionPressure", QValueType.TypeDouble, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("ExportGasSuctionPressure", QValueType.TypeDouble, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("PreviousPressureOut", QValueType.TypeDouble, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("AmbiantTemperature", QValueType.TypeDouble, QUnitCategoryID.GENERAL_TEMPERATURE);
-            _qPropTE.CreateProperty("Elevation", QValueType.TypeDouble, QUnitCategoryID.GENERAL_LENGTH);
-            _qPropTE.CreateProperty("CompressorsXCapPerCompressor", QValueType.TypeString, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("Area", QValueType.TypeDouble, QUnitCategoryID.GENERAL_AREA);
-            _qPropTE.CreateProperty("ScrubberArea", QValueType.TypeDouble, QUnitCategoryID.GENERAL_AREA);
-            _qPropTE.CreateProperty("NumberOfCompressionStages", QValueType.TypeInt, QUnitCategoryID.GENERAL_NONE).DisplayName = "Number of stages";
+            _qPropTE.CreateProperty("CoolersElectricalLoad", QValueType.Real, QUnitCategoryID.GENERAL_POWER);
+            _qPropTE.CreateProperty("CoolersFoundationArea", QValueType.Real, QUnitCategoryID.GENERAL_AREA);
+            _qPropTE.CreateProperty("TotalWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
+            _qPropTE.CreateProperty("TurbineCost", QValueType.Real, QUnitCategoryID.GENERAL_NONE);
+            _qPropTE.CreateProperty("NumberOfCompressors", QValueType.Integer, QUnitCategoryID.GENERAL_NONE);
+            _qPropTE.CreateProperty("DutyPerCompressor", QValueType.Real, QUnitCategoryID.GENERAL_NONE);
+            _qPropTE.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
+            _qPropTE.CreateProperty("OPStage1Pressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
+            _qPropTE.CreateProperty("OPStage1Temperature", QValueType.Real, QUnitCategoryID.GENERAL_TEMPERATURE);
+            _qPropTE.CreateProperty("Wellhead", QValueType.Boolean, QUnitCategoryID.GENERAL_NONE);
+            _qPropTE.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
+            _qPropTE.CreateProperty("GasInjectionCapacity", QValueType.Real, QUnitCategoryID.GENERAL_FLOW_GAS);
+            _qPropTE.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
+            _qPropTE.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
+            _qPropTE.CreateProperty("PreviousPressureOut", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
+            _qPropTE.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.GENERAL_TEMPERATURE);
+            _qPropTE.CreateProperty("Elevation", QValueType.Real, QUnitCategoryID.GENERAL_LENGTH);
+            _qPropTE.CreateProperty("CompressorsXCapPerCompressor", QValueType.Text, QUnitCategoryID.GENERAL_NONE);
+            _qPropTE.CreateProperty("Area", QValueType.Real, QUnitCategoryID.GENERAL_AREA);
+            _qPropTE.CreateProperty("ScrubberArea", QValueType.Real, QUnitCategoryID.GENERAL_AREA);
+            _qPropTE.CreateProperty("NumberOfCompressionStages", QValueType.Integer, QUnitCategoryID.GENERAL_NONE).DisplayName = "Number of stages";
 
             // Set default values to the quantity values
             _qPropTE["DesignQuantity"].Parse((double)0);
@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // AftercoolerHeatDuty is created after the other properties and after the adapter
             // check, and it is filled by the cooler calculation.
-            _qPropTE.CreateProperty("AftercoolerHeatDuty", QValueType.TypeDouble, QUnitCategoryID.GENERAL_HEATDUTY);
+            _qPropTE.CreateProperty("AftercoolerHeatDuty", QValueType.Real, QUnitCategoryID.GENERAL_HEATDUTY);
             _qPropTE["AftercoolerHeatDuty"].Parse((int)0);
 
             SetQValueRanges();

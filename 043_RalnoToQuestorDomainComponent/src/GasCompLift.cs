@@ -80,42 +80,42 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void ResetProperties()
         {
-            _qPropTE.CreateProperty<double>(nameof(DesignQuantity), QValueType.OneValue, QUnitCategoryID.Mass);
-            _qPropTE.CreateProperty<double>(nameof(SuctionPressure), QValueType.OneValue, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<double>(nameof(DischargePressure), QValueType.OneValue, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty<double>(nameof(DesignQuantity), QValueType.Real, QUnitCategoryID.Mass);
+            _qPropTE.CreateProperty<double>(nameof(SuctionPressure), QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty<double>(nameof(DischargePressure), QValueType.Real, QUnitCategoryID.Pressure);
             _qPropTE.CreateProperty<int>(nameof(CompressorType), _enumOptionListCompressorType);
-            _qPropTE.CreateProperty<double>(nameof(Power), QValueType.OneValue, QUnitCategoryID.Power);
-            _qPropTE.CreateProperty<double>(nameof(DeratedPower), QValueType.OneValue, QUnitCategoryID.Power).DisplayName = "Derated power";
-            _qPropTE.CreateProperty<double>(nameof(DeratingFactor), QValueType.OneValue, QUnitCategoryID.None);
+            _qPropTE.CreateProperty<double>(nameof(Power), QValueType.Real, QUnitCategoryID.Power);
+            _qPropTE.CreateProperty<double>(nameof(DeratedPower), QValueType.Real, QUnitCategoryID.Power).DisplayName = "Derated power";
+            _qPropTE.CreateProperty<double>(nameof(DeratingFactor), QValueType.Real, QUnitCategoryID.None);
             _qPropTE.CreateProperty<int>(nameof(DriverType), _enumOptionListDriverTypeCentrifugal);
             _qPropTE.CreateProperty<int>(nameof(DriverTypeReciprocating), _enumOptionListDriverTypeReciprocating);
             var turbines = ((TurbineData)Turbine).GetTurbineEnumOptionsList();
             _qPropTE.CreateProperty<int>("TurbineID", turbines);
-            _qPropTE.CreateProperty<double>(nameof(CompressorWeight), QValueType.OneValue, QUnitCategoryID.Weight);
-            _qPropTE.CreateProperty<double>(nameof(ScrubbersWeight), QValueType.OneValue, QUnitCategoryID.Weight);
+            _qPropTE.CreateProperty<double>(nameof(CompressorWeight), QValueType.Real, QUnitCategoryID.Weight);
+            _qPropTE.CreateProperty<double>(nameof(ScrubbersWeight), QValueType.Real, QUnitCategoryID.Weight);
             QValueEnumOption[] coolerTypes = { new QValueEnumOption(0, "Fin fan"), new QValueEnumOption(1, "Shell & tube") };
             _qPropTE.CreateProperty<int>(nameof(CoolerType), coolerTypes);
-            _qPropTE.CreateProperty<double>(nameof(CoolersWeight), QValueType.OneValue, QUnitCategoryID.Weight);
+            _qPropTE.CreateProperty<double>(nameof(CoolersWeight), QValueType.Real, QUnitCategoryID.Weight);
             _qPropTE[nameof(CoolersWeight)].DisplayName = "Shell & tube cooler weight";
-            _qPropTE.CreateProperty<double>(nameof(CoolersACHEWeight), QValueType.OneValue, QUnitCategoryID.Weight);
+            _qPropTE.CreateProperty<double>(nameof(CoolersACHEWeight), QValueType.Real, QUnitCategoryID.Weight);
             _qPropTE[nameof(CoolersACHEWeight)].DisplayName = "Fin fan cooler weight";
-            _qPropTE.CreateProperty<double>(nameof(CoolersElectricalLoad), QValueType.OneValue, QUnitCategoryID.Power);
-            _qPropTE.CreateProperty<double>(nameof(CoolersFoundationArea), QValueType.OneValue, QUnitCategoryID.Area);
-            _qPropTE.CreateProperty<double>(nameof(TotalWeight), QValueType.OneValue, QUnitCategoryID.Weight);
-            _qPropTE.CreateProperty<double>(nameof(TurbineCost), QValueType.OneValue, QUnitCategoryID.None);
-            _qPropTE.CreateProperty<int>(nameof(NumberOfCompressors), QValueType.ZeroToOneValue);
-            _qPropTE.CreateProperty<int>(nameof(DutyPerCompressor), QValueType.OneValue);
+            _qPropTE.CreateProperty<double>(nameof(CoolersElectricalLoad), QValueType.Real, QUnitCategoryID.Power);
+            _qPropTE.CreateProperty<double>(nameof(CoolersFoundationArea), QValueType.Real, QUnitCategoryID.Area);
+            _qPropTE.CreateProperty<double>(nameof(TotalWeight), QValueType.Real, QUnitCategoryID.Weight);
+            _qPropTE.CreateProperty<double>(nameof(TurbineCost), QValueType.Real, QUnitCategoryID.None);
+            _qPropTE.CreateProperty<int>(nameof(NumberOfCompressors), QValueType.Integer);
+            _qPropTE.CreateProperty<int>(nameof(DutyPerCompressor), QValueType.Real);
             _qPropTE.CreateProperty<string>(nameof(CompressorsXCapPerCompressor), QValueType.Text);
-            _qPropTE.CreateProperty<double>(nameof(OPStage1Temperature), QValueType.OneValue, QUnitCategoryID.Temperature);
-            _qPropTE.CreateProperty<bool>(nameof(Wellhead), QValueType.ClosedList);
-            _qPropTE.CreateProperty<double>(nameof(ManifoldingOPPressureGasInjection), QValueType.OneValue, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<double>(nameof(GasInjectionCapacity), QValueType.OneValue, QUnitCategoryID.Mass);
-            _qPropTE.CreateProperty<double>(nameof(GasInjectionPressure), QValueType.OneValue, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<double>(nameof(ExportGasSuctionPressure), QValueType.OneValue, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<double>(nameof(AmbiantTemperature), QValueType.OneValue, QUnitCategoryID.Temperature);
-            _qPropTE.CreateProperty<double>(nameof(Area), QValueType.OneValue, QUnitCategoryID.Area);
-            _qPropTE.CreateProperty<double>(nameof(ScrubberArea), QValueType.OneValue, QUnitCategoryID.Area);
-            _qPropTE.CreateProperty<int>(nameof(NumberOfCompressionStages), QValueType.ZeroToOneValue).DisplayName = "Number of stages";
+            _qPropTE.CreateProperty<double>(nameof(OPStage1Temperature), QValueType.Real, QUnitCategoryID.Temperature);
+            _qPropTE.CreateProperty<bool>(nameof(Wellhead), QValueType.Boolean);
+            _qPropTE.CreateProperty<double>(nameof(ManifoldingOPPressureGasInjection), QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty<double>(nameof(GasInjectionCapacity), QValueType.Real, QUnitCategoryID.Mass);
+            _qPropTE.CreateProperty<double>(nameof(GasInjectionPressure), QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty<double>(nameof(ExportGasSuctionPressure), QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty<double>(nameof(AmbiantTemperature), QValueType.Real, QUnitCategoryID.Temperature);
+            _qPropTE.CreateProperty<double>(nameof(Area), QValueType.Real, QUnitCategoryID.Area);
+            _qPropTE.CreateProperty<double>(nameof(ScrubberArea), QValueType.Real, QUnitCategoryID.Area);
+            _qPropTE.CreateProperty<int>(nameof(NumberOfCompressionStages), QValueType.Integer).DisplayName = "Number of stages";
 
             _qPropTE[nameof(DesignQuantity)].Parse(0.0);
             _qPropTE[nameof(SuctionPressure)].Parse(0.0, QUnitID.PressureBar);
@@ -147,7 +147,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The derating factor is shared by reference with the adapter, so edits on either side
             // show on both.
             if (_adapter != null) _qPropTE.AddQValueByRef(_adapter.DeratingFactor);
-            _qPropTE.CreateProperty<int>(nameof(AftercoolerHeatDuty), QValueType.OneValue, QUnitCategoryID.HeatCapacity);
+            _qPropTE.CreateProperty<int>(nameof(AftercoolerHeatDuty), QValueType.Real, QUnitCategoryID.HeatCapacity);
             _qPropTE[nameof(AftercoolerHeatDuty)].Parse(0);
             SetQValueRanges();
 

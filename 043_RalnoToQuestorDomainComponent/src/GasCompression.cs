@@ -79,73 +79,73 @@ namespace RalnoTo.Questor.Domain.Component
 			#region Create local properties (not to be localized)
 
 			QProperties props = ( this as IQTechnicalEngine ).Properties;
-			props.CreateProperty( "IsOffshore", QValueType.Bool, CoreUnitCategoryID.General );
-			props.CreateProperty( "IsLNGPlant", QValueType.Bool, CoreUnitCategoryID.General );
-			props.CreateProperty( "TurbineWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "ScrubbersWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "ElectricWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "CoolerRequired", QValueType.Bool, CoreUnitCategoryID.General );
-			props.CreateProperty( "CoolersWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "CoolersACHEWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "CoolersElectricalLoad", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "CoolersFoundationArea", QValueType.Formatted, CoreUnitCategoryID.BuildingArea );
-			props.CreateProperty( "LiftInjTurbineWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjScrubbersWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjElectricWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjCoolersWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjCoolersACHEWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "ExpFlashTurbineRate", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjTurbineRate", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "DeratingFactor", QValueType.Formatted, CoreUnitCategoryID.General );
-			props.CreateProperty( "FlashPower", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "ExportPower", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "InjectionLiftPower", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "DeratingFactorTemp", QValueType.Formatted, CoreUnitCategoryID.Temperature );
-			props.CreateProperty( "Elevation", QValueType.Formatted, CoreUnitCategoryID.PipelineLength );
-			props.CreateProperty( "AftercoolerHeatDuty", QValueType.Formatted, CoreUnitCategoryID.HeatDuty );
-			props.CreateProperty( "AftercoolerElectricalLoad", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "FlashRequired", QValueType.Bool, CoreUnitCategoryID.General );
-			props.CreateProperty( "ExportRequired", QValueType.Bool, CoreUnitCategoryID.General );
-			props.CreateProperty( "InjectionRequired", QValueType.Bool, CoreUnitCategoryID.General );
-			props.CreateProperty( "LiftRequired", QValueType.Bool, CoreUnitCategoryID.General );
-			props.CreateProperty( "FlashWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "InjectionWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "ExportWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "TotalWeight", QValueType.Formatted, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "ElectricPower", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "FlashElectricPower", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "ExportElectricPower", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "LiftInjElectricPower", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "InjectionElectricPower", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "LiftElectricPower", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "Area", QValueType.Formatted, CoreUnitCategoryID.BuildingArea );
-			props.CreateProperty( "FlashGasDriverRating", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "ExportGasDriverRating", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "GasLiftDriverRating", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "GasInjectionDriverRating", QValueType.Formatted, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "IsOffshore", QValueType.Boolean, CoreUnitCategoryID.General );
+			props.CreateProperty( "IsLNGPlant", QValueType.Boolean, CoreUnitCategoryID.General );
+			props.CreateProperty( "TurbineWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "ScrubbersWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "ElectricWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "CoolerRequired", QValueType.Boolean, CoreUnitCategoryID.General );
+			props.CreateProperty( "CoolersWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "CoolersACHEWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "CoolersElectricalLoad", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "CoolersFoundationArea", QValueType.Real, CoreUnitCategoryID.BuildingArea );
+			props.CreateProperty( "LiftInjTurbineWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "LiftInjScrubbersWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "LiftInjElectricWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "LiftInjCoolersWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "LiftInjCoolersACHEWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "ExpFlashTurbineRate", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "LiftInjTurbineRate", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "DeratingFactor", QValueType.Real, CoreUnitCategoryID.General );
+			props.CreateProperty( "FlashPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "ExportPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "InjectionLiftPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "DeratingFactorTemp", QValueType.Real, CoreUnitCategoryID.Temperature );
+			props.CreateProperty( "Elevation", QValueType.Real, CoreUnitCategoryID.PipelineLength );
+			props.CreateProperty( "AftercoolerHeatDuty", QValueType.Real, CoreUnitCategoryID.HeatDuty );
+			props.CreateProperty( "AftercoolerElectricalLoad", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "FlashRequired", QValueType.Boolean, CoreUnitCategoryID.General );
+			props.CreateProperty( "ExportRequired", QValueType.Boolean, CoreUnitCategoryID.General );
+			props.CreateProperty( "InjectionRequired", QValueType.Boolean, CoreUnitCategoryID.General );
+			props.CreateProperty( "LiftRequired", QValueType.Boolean, CoreUnitCategoryID.General );
+			props.CreateProperty( "FlashWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "InjectionWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "LiftWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "ExportWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "TotalWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "ElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "FlashElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "ExportElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "LiftInjElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "InjectionElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "LiftElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "Area", QValueType.Real, CoreUnitCategoryID.BuildingArea );
+			props.CreateProperty( "FlashGasDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "ExportGasDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "GasLiftDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "GasInjectionDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 
 			QValueEnumOption[] pipelineMaterials = PipelineMaterialList.EnumOptionArray( PipelineMaterialList.All() );
 			props.CreateProperty( PropertyName.Pipeline_Material, pipelineMaterials );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_GasFlowrate, QValueType.Formatted,
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_GasFlowrate, QValueType.Real,
 				CoreUnitCategoryID.VolumeFlow30 );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_HCLiquidFlowrate, QValueType.Formatted, CoreUnitCategoryID.ThroughputVolumePerDay );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_WaterFlowrate, QValueType.Formatted, CoreUnitCategoryID.ThroughputVolumePerDay );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_Length, QValueType.Formatted,
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_HCLiquidFlowrate, QValueType.Real, CoreUnitCategoryID.ThroughputVolumePerDay );
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_WaterFlowrate, QValueType.Real, CoreUnitCategoryID.ThroughputVolumePerDay );
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_Length, QValueType.Real,
 				CoreUnitCategoryID.Distance );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_PressureIn, QValueType.Formatted,
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_PressureIn, QValueType.Real,
 				CoreUnitCategoryID.UnitPressure );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_PressureOut, QValueType.Formatted,
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_PressureOut, QValueType.Real,
 				CoreUnitCategoryID.UnitPressure );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_Temperature, QValueType.Formatted,
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_Temperature, QValueType.Real,
 				CoreUnitCategoryID.Temperature );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_NominalDiameter, QValueType.Formatted,
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_NominalDiameter, QValueType.Real,
 				CoreUnitCategoryID.NominalPipeSize );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_CorrosionAllowance, QValueType.Formatted,
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_CorrosionAllowance, QValueType.Real,
 				CoreUnitCategoryID.Thickness );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_CladdingThickness, QValueType.Formatted,
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_CladdingThickness, QValueType.Real,
 				CoreUnitCategoryID.Thickness );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_WallThickness, QValueType.Formatted,
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_WallThickness, QValueType.Real,
 				CoreUnitCategoryID.Thickness );
 
 			QValueEnumOption[] lockedPressureColumns = new QValueEnumOption[] 
@@ -156,11 +156,11 @@ namespace RalnoTo.Questor.Domain.Component
   			QValue lockedPressure = props.CreateProperty( PropertyName.Pipeline_PressureLocked, lockedPressureColumns );
   			lockedPressure.DisplayName = "Fixed pressure when sizing";
 
-			props.CreateProperty( PropertyName.Pipeline_GasMW, QValueType.Formatted, CoreUnitCategoryID.General).Assign( 
+			props.CreateProperty( PropertyName.Pipeline_GasMW, QValueType.Real, CoreUnitCategoryID.General).Assign( 
 				this.Adapter.GasMW );
-			props.CreateProperty( Common.API, QValueType.Formatted, CoreUnitCategoryID.Density).
+			props.CreateProperty( Common.API, QValueType.Real, CoreUnitCategoryID.Density).
 				Parse( 0, CoreUnitID.APIGravity );
-			props.CreateProperty( Common.BuckleArrestors, QValueType.Bool, CoreUnitCategoryID.General).
+			props.CreateProperty( Common.BuckleArrestors, QValueType.Boolean, CoreUnitCategoryID.General).
 				Parse( false );
 
 			QValueEnumOption[] quxQValueEnumOption = 
@@ -184,36 +184,36 @@ namespace RalnoTo.Questor.Domain.Component
 					new QValueEnumOption((Int32)FlowType.LNG, "LNG")
 			};
 			props.CreateProperty( Common.FlowType, quxQValueEnumOption ).Parse( (Int32)FlowType.Gas );
-			props.CreateProperty(Common.GasFlow, QValueType.Formatted, CoreUnitCategoryID.VolumeFlow30 );
-			props.CreateProperty( Common.WaterDepth, QValueType.Formatted, CoreUnitCategoryID.PipelineLength).
+			props.CreateProperty(Common.GasFlow, QValueType.Real, CoreUnitCategoryID.VolumeFlow30 );
+			props.CreateProperty( Common.WaterDepth, QValueType.Real, CoreUnitCategoryID.PipelineLength).
 				Parse( 0.0, CoreUnitID.Metres );
-			props.CreateProperty( Common.StandardOD, QValueType.Formatted,
+			props.CreateProperty( Common.StandardOD, QValueType.Real,
 				CoreUnitCategoryID.NominalPipeSize );
-			props.CreateProperty( Common.PLIDinMetres, QValueType.Formatted,
+			props.CreateProperty( Common.PLIDinMetres, QValueType.Real,
 				CoreUnitCategoryID.PipelineLength );
-			props.CreateProperty( Common.SuperficialGasVelocity, QValueType.Formatted,
+			props.CreateProperty( Common.SuperficialGasVelocity, QValueType.Real,
 				CoreUnitCategoryID.SuperFicialVelocity );
-			props.CreateProperty( Common.SuperficialLiquidVelocity, QValueType.Formatted,
+			props.CreateProperty( Common.SuperficialLiquidVelocity, QValueType.Real,
 				CoreUnitCategoryID.SuperFicialVelocity );
-			props.CreateProperty( Common.GasDensity, QValueType.Formatted,
+			props.CreateProperty( Common.GasDensity, QValueType.Real,
 				CoreUnitCategoryID.GasDensity );
-			props.CreateProperty( Common.LiquidDensity, QValueType.Formatted,
+			props.CreateProperty( Common.LiquidDensity, QValueType.Real,
 				CoreUnitCategoryID.LiquidDensity );
-			props.CreateProperty( Common.GasViscosity, QValueType.Formatted,
+			props.CreateProperty( Common.GasViscosity, QValueType.Real,
 				CoreUnitCategoryID.Viscosity );
-			props.CreateProperty( Common.LiquidViscosity, QValueType.Formatted,
+			props.CreateProperty( Common.LiquidViscosity, QValueType.Real,
 				CoreUnitCategoryID.Viscosity );
-			props.CreateProperty( Common.StartPressure, QValueType.Formatted,
+			props.CreateProperty( Common.StartPressure, QValueType.Real,
 				CoreUnitCategoryID.UnitPressure );
-			props.CreateProperty( Common.InletElevationm, QValueType.Formatted,
+			props.CreateProperty( Common.InletElevationm, QValueType.Real,
 				CoreUnitCategoryID.PipelineLength );
-			props.CreateProperty( Common.OutletElevationm, QValueType.Formatted,
+			props.CreateProperty( Common.OutletElevationm, QValueType.Real,
 				CoreUnitCategoryID.PipelineLength );
-			props.CreateProperty( Common.BBInputPipelength, QValueType.Formatted,
+			props.CreateProperty( Common.BBInputPipelength, QValueType.Real,
 				CoreUnitCategoryID.Distance );
-			props.CreateProperty( Common.InclinationAngle, QValueType.Formatted,
+			props.CreateProperty( Common.InclinationAngle, QValueType.Real,
 				CoreUnitCategoryID.General );
-			props.CreateProperty( Common.CalculateInlet, QValueType.Bool,
+			props.CreateProperty( Common.CalculateInlet, QValueType.Boolean,
 				CoreUnitCategoryID.General );
 
 			#endregion Create local properties (not to be localized)
@@ -273,17 +273,17 @@ namespace RalnoTo.Questor.Domain.Component
 			// Add a validator to the DeratingFactor.
 			StaticRangeQValueValidator validator = new StaticRangeQValueValidator(CoreUnitID.None);
 			validator.AddLimit( StaticRangeQValueValidator.LimitType.LowerLimit,
-				QValueStatusLevel.HardWarning,
+				QValueStatusLevel.Warning,
 				StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqual,
 				0.5,
 				"The derating factor should be larger than #limit#" );
 			validator.AddLimit( StaticRangeQValueValidator.LimitType.LowerLimit,
-				QValueStatusLevel.Failed,
+				QValueStatusLevel.Critical,
 				StaticRangeQValueValidator.ComparisonType.GreaterThan,
 				0.0,
 				"The derating factor must be larger than #limit#" );
 			validator.AddLimit( StaticRangeQValueValidator.LimitType.UpperLimit,
-				QValueStatusLevel.HardWarning,
+				QValueStatusLevel.Warning,
 				StaticRangeQValueValidator.ComparisonType.LessThanOrEqual,
 				1.3,
 				"The derating factor should be less than #limit#" );
@@ -2026,14 +2026,14 @@ namespace RalnoTo.Questor.Domain.Component
 				_GasCompressionTE = gasComp;
 				_GasCompression = gasComp;
 				_qPropTEerties = new QProperties();
-				_qvalDiameter = _qPropTEerties.CreateProperty( "Diameter", QValueType.Formatted, CoreUnitCategoryID.NominalPipeSize );
-				_qvalLength = _qPropTEerties.CreateProperty( "Length", QValueType.Formatted, CoreUnitCategoryID.Distance );
-				_qvalHCLiquidFlowrate = _qPropTEerties.CreateProperty( "HCLiquidFlow", QValueType.Formatted, CoreUnitCategoryID.LiquidVolumeFlow );
-				_qvalWaterFlowrate = _qPropTEerties.CreateProperty( "WaterFlow", QValueType.Formatted, CoreUnitCategoryID.LiquidVolumeFlow );
-				_qvalGasFlowrate = _qPropTEerties.CreateProperty( "GasFlow", QValueType.Formatted, CoreUnitCategoryID.VolumeFlow30 );
+				_qvalDiameter = _qPropTEerties.CreateProperty( "Diameter", QValueType.Real, CoreUnitCategoryID.NominalPipeSize );
+				_qvalLength = _qPropTEerties.CreateProperty( "Length", QValueType.Real, CoreUnitCategoryID.Distance );
+				_qvalHCLiquidFlowrate = _qPropTEerties.CreateProperty( "HCLiquidFlow", QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
+				_qvalWaterFlowrate = _qPropTEerties.CreateProperty( "WaterFlow", QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
+				_qvalGasFlowrate = _qPropTEerties.CreateProperty( "GasFlow", QValueType.Real, CoreUnitCategoryID.VolumeFlow30 );
 				QValueEnumOption[] pipelineMaterials = PipelineMaterialList.EnumOptionArray( PipelineMaterialList.All() );
 				_qvalMaterial = _qPropTEerties.CreateProperty( "Material", pipelineMaterials );
-				_qvalTemperature = _qPropTEerties.CreateProperty( "PipelineTemperature", QValueType.Formatted, CoreUnitCategoryID.Temperature );
+				_qvalTemperature = _qPropTEerties.CreateProperty( "PipelineTemperature", QValueType.Real, CoreUnitCategoryID.Temperature );
 
 				DBReader technicalOnshoreDatabase = JetDBReader.TechnicalOnshore;
 				DBReader technicalDatabase = JetDBReader.Technical;
@@ -2050,8 +2050,8 @@ namespace RalnoTo.Questor.Domain.Component
 				}
 				_qvalTemperature.Parse( temperature, CoreUnitID.Celsius );
 
-				_qvalPressureIn = _qPropTEerties.CreateProperty( "PressureIn", QValueType.Formatted, CoreUnitCategoryID.UnitPressure );
-				_qvalPressureOut = _qPropTEerties.CreateProperty( "PressureOut", QValueType.Formatted, CoreUnitCategoryID.UnitPressure );
+				_qvalPressureIn = _qPropTEerties.CreateProperty( "PressureIn", QValueType.Real, CoreUnitCategoryID.UnitPressure );
+				_qvalPressureOut = _qPropTEerties.CreateProperty( "PressureOut", QValueType.Real, CoreUnitCategoryID.UnitPressure );
 				QValueEnumOption[] lockedPressureColumns = new QValueEnumOption[]
 				{
 					new QValueEnumOption( (Int32)PipelineSizing.LockedPressure.UpstreamPressureBara, "Inlet pressure" ),
@@ -2059,15 +2059,15 @@ namespace RalnoTo.Questor.Domain.Component
 				};
 				_qvalLockedPressure = _qPropTEerties.CreateProperty( PropertyName.LockedPressure, lockedPressureColumns );
 				_qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
-				_qvalCorrosionAllowance = _qPropTEerties.CreateProperty( "CorrosionAllowance", QValueType.Formatted, CoreUnitCategoryID.Thickness );
-				_qvalCladdingThickness = _qPropTEerties.CreateProperty( "CladdingThickness", QValueType.Formatted, CoreUnitCategoryID.Thickness );
-				_qvalWallThickness = _qPropTEerties.CreateProperty( "WallThickness", QValueType.Formatted, CoreUnitCategoryID.Thickness );
-				_qvalGasMW = _qPropTEerties.CreateProperty( "GasMW", QValueType.Formatted, CoreUnitCategoryID.General );
+				_qvalCorrosionAllowance = _qPropTEerties.CreateProperty( "CorrosionAllowance", QValueType.Real, CoreUnitCategoryID.Thickness );
+				_qvalCladdingThickness = _qPropTEerties.CreateProperty( "CladdingThickness", QValueType.Real, CoreUnitCategoryID.Thickness );
+				_qvalWallThickness = _qPropTEerties.CreateProperty( "WallThickness", QValueType.Real, CoreUnitCategoryID.Thickness );
+				_qvalGasMW = _qPropTEerties.CreateProperty( "GasMW", QValueType.Real, CoreUnitCategoryID.General );
 				_qvalGasMW.DisplayName = "Gas molecular weight";
 				_qvalGasMW.Assign( _GasCompression.Adapter.GasMW );
-				_qPropTEerties.CreateProperty( "API", QValueType.Formatted, CoreUnitCategoryID.Density ).
+				_qPropTEerties.CreateProperty( "API", QValueType.Real, CoreUnitCategoryID.Density ).
 					Parse( GetLiquidDensity_API( gasComp.Adapter ), CoreUnitID.APIGravity );
-				_qPropTEerties.CreateProperty( "BuckleArrestors", QValueType.Bool, CoreUnitCategoryID.General ).
+				_qPropTEerties.CreateProperty( "BuckleArrestors", QValueType.Boolean, CoreUnitCategoryID.General ).
 					Parse( false );
 
 				QValueEnumOption[] flowTypeOptions =
@@ -2091,22 +2091,22 @@ namespace RalnoTo.Questor.Domain.Component
 					new QValueEnumOption((Int32)FlowType.LNG, "LNG")
 				};
 				_qPropTEerties.CreateProperty( "FlowType", flowTypeOptions ).Parse( (Int32)FlowType.Gas );
-				_qPropTEerties.CreateProperty( "WaterDepth", QValueType.Formatted, CoreUnitCategoryID.PipelineLength ).
+				_qPropTEerties.CreateProperty( "WaterDepth", QValueType.Real, CoreUnitCategoryID.PipelineLength ).
 					Parse( _GasCompression.Adapter.WaterDepth_m, CoreUnitID.Metres );
-				_qPropTEerties.CreateProperty( "StandardOD", QValueType.Formatted, CoreUnitCategoryID.NominalPipeSize );
-				_qPropTEerties.CreateProperty( "PLIDinMetres", QValueType.Formatted, CoreUnitCategoryID.PipelineLength );
-				_qPropTEerties.CreateProperty( "SuperficialGasVelocity", QValueType.Formatted, CoreUnitCategoryID.SuperFicialVelocity );
-				_qPropTEerties.CreateProperty( "SuperficialLiquidVelocity", QValueType.Formatted, CoreUnitCategoryID.SuperFicialVelocity );
-				_qPropTEerties.CreateProperty( "GasDensity", QValueType.Formatted, CoreUnitCategoryID.GasDensity );
-				_qPropTEerties.CreateProperty( "LiquidDensity", QValueType.Formatted, CoreUnitCategoryID.LiquidDensity );
-				_qPropTEerties.CreateProperty( "GasViscosity", QValueType.Formatted, CoreUnitCategoryID.Viscosity );
-				_qPropTEerties.CreateProperty( "LiquidViscosity", QValueType.Formatted, CoreUnitCategoryID.Viscosity );
-				_qPropTEerties.CreateProperty( "StartPressure", QValueType.Formatted, CoreUnitCategoryID.UnitPressure );
-				_qPropTEerties.CreateProperty( "InletElevationm", QValueType.Formatted, CoreUnitCategoryID.PipelineLength );
-				_qPropTEerties.CreateProperty( "OutletElevationm", QValueType.Formatted, CoreUnitCategoryID.PipelineLength );
-				_qPropTEerties.CreateProperty( "BBInputPipelength", QValueType.Formatted, CoreUnitCategoryID.Distance );
-				_qPropTEerties.CreateProperty( "InclinationAngle", QValueType.Formatted, CoreUnitCategoryID.General );
-				_qPropTEerties.CreateProperty( "CalculateInlet", QValueType.Bool, CoreUnitCategoryID.General );
+				_qPropTEerties.CreateProperty( "StandardOD", QValueType.Real, CoreUnitCategoryID.NominalPipeSize );
+				_qPropTEerties.CreateProperty( "PLIDinMetres", QValueType.Real, CoreUnitCategoryID.PipelineLength );
+				_qPropTEerties.CreateProperty( "SuperficialGasVelocity", QValueType.Real, CoreUnitCategoryID.SuperFicialVelocity );
+				_qPropTEerties.CreateProperty( "SuperficialLiquidVelocity", QValueType.Real, CoreUnitCategoryID.SuperFicialVelocity );
+				_qPropTEerties.CreateProperty( "GasDensity", QValueType.Real, CoreUnitCategoryID.GasDensity );
+				_qPropTEerties.CreateProperty( "LiquidDensity", QValueType.Real, CoreUnitCategoryID.LiquidDensity );
+				_qPropTEerties.CreateProperty( "GasViscosity", QValueType.Real, CoreUnitCategoryID.Viscosity );
+				_qPropTEerties.CreateProperty( "LiquidViscosity", QValueType.Real, CoreUnitCategoryID.Viscosity );
+				_qPropTEerties.CreateProperty( "StartPressure", QValueType.Real, CoreUnitCategoryID.UnitPressure );
+				_qPropTEerties.CreateProperty( "InletElevationm", QValueType.Real, CoreUnitCategoryID.PipelineLength );
+				_qPropTEerties.CreateProperty( "OutletElevationm", QValueType.Real, CoreUnitCategoryID.PipelineLength );
+				_qPropTEerties.CreateProperty( "BBInputPipelength", QValueType.Real, CoreUnitCategoryID.Distance );
+				_qPropTEerties.CreateProperty( "InclinationAngle", QValueType.Real, CoreUnitCategoryID.General );
+				_qPropTEerties.CreateProperty( "CalculateInlet", QValueType.Boolean, CoreUnitCategoryID.General );
 
 				// The constructor writes the default gas delivery pressure into the parent's
 				// Pipeline_PressureOut before SetDefaults copies the parent values in. Creating a

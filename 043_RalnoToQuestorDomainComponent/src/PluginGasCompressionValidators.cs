@@ -57,7 +57,7 @@ namespace RalnoTo.Questor.Domain.Component
                         Double dPower = CoreUnitDatabase.Convert(CoreUnitCategoryID.GENERIC_POWER_PER_MASS_FLOW, CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD, e.QValueToValidate.UnitID, dMaxPwrPerComp);
                         Double derate = CoreUnitDatabase.Convert(CoreUnitCategoryID.GENERIC_POWER_PER_MASS_FLOW, CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD, e.QValueToValidate.UnitID, dMaxTotalCompPwr);
 
-                        e.StatusLevel = QValueStatusLevel.WARN;
+                        e.StatusLevel = QValueStatusLevel.Warning;
                         e.StatusText = "The Derated power should be less than " +
                                         oCommonPrecision.Round(dPower) +
                                         " " + e.QValueToValidate.QUnit.Abbr + ". The power per compressor should be less than " +
@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     else if (dPwrPerComp < dMinPwrPerComp)
                     {
-                        e.StatusLevel = QValueStatusLevel.ERROR;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "Cannot be negative.";
                     }
                 }
@@ -109,13 +109,13 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // Converted so the message states the bound in the user's unit.
                     Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.GAS_FLOW_RATE, CoreUnitID.GAS_FLOW_RATE, user.ID, 0.0);
-                    e.StatusLevel = QValueStatusLevel.ERROR;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Gas flow must be greater than " + Maths.Round(min, GasFlowPrecision).ToString() + " " + user.Abbr;
                 }
                 else if (flow > 5000.0)
                 {
                     Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.GAS_FLOW_RATE, CoreUnitID.GAS_FLOW_RATE, user.ID, 5000.0);
-                    e.StatusLevel = QValueStatusLevel.WARN;
+                    e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Gas flow should be less than " + Maths.Round(max, GasFlowPrecision).ToString() + " " + user.Abbr;
                 }
             }
@@ -154,13 +154,13 @@ namespace RalnoTo.Questor.Domain.Component
                 if (length < 0.1)
                 {
                     Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, CoreUnitID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, user.ID, 0.1);
-                    e.StatusLevel = QValueStatusLevel.ERROR;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Length must be greater than " + Maths.Round(min, LengthPrecision).ToString() + " " + user.Abbr;
                 }
                 else if (length > 1000)
                 {
                     Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, CoreUnitID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, user.ID, 1000);
-                    e.StatusLevel = QValueStatusLevel.WARN;
+                    e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Length should be less than " + Maths.Round(max, LengthPrecision).ToString() + " " + user.Abbr;
                 }
             }
@@ -203,13 +203,13 @@ namespace RalnoTo.Questor.Domain.Component
                     // wall-thickness IDs; this category must stay matched to those units for the
                     // shown limits to be right.
                     Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, CoreUnitID.OFFSHORE_CONCEPTUAL_PIPELINE_WALL_THICKNESS, user.ID, 0.216);
-                    e.StatusLevel = QValueStatusLevel.ERROR;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be greater than " + Maths.Round(min, WallThicknessPrecision).ToString() + " " + user.Abbr;
                 }
                 else if (thickness > 6)
                 {
                     Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, CoreUnitID.OFFSHORE_CONCEPTUAL_PIPELINE_WALL_THICKNESS, user.ID, 6);
-                    e.StatusLevel = QValueStatusLevel.ERROR;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be less than " + Maths.Round(max, WallThicknessPrecision).ToString() + " " + user.Abbr;
                 }
             }
@@ -249,13 +249,13 @@ namespace RalnoTo.Questor.Domain.Component
                 if (temperature < -60.0)
                 {
                     Double min = CoreUnitDatabase.Convert(QUnitCategoryID.TEMPERATURE, CoreUnitID.TEMPERATURE___C, user.ID, -60.0);
-                    e.StatusLevel = QValueStatusLevel.ERROR;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = String.Format("Pipeline temperature must be {0} {1} or greater", Maths.Round(min, _precision), user.Abbr);
                 }
                 else if (temperature > 60.0)
                 {
                     Double max = CoreUnitDatabase.Convert(QUnitCategoryID.TEMPERATURE, CoreUnitID.TEMPERATURE___C, user.ID, 60.0);
-                    e.StatusLevel = QValueStatusLevel.WARN;
+                    e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = String.Format("Pipeline temperature should be {0} {1} or less", Maths.Round(max, _precision), user.Abbr);
                 }
             }
@@ -294,7 +294,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QUnit user = e.QValueToValidate.QUnit;
                 if (pressure < 0.0)
                 {
-                    e.StatusLevel = QValueStatusLevel.ERROR;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     // The zero bound is printed with the user's unit but not converted, unlike the
                     // other bounds.
                     e.StatusText = String.Format("Pressure must be greater than 0 {0}", user.Abbr);
@@ -302,13 +302,13 @@ namespace RalnoTo.Questor.Domain.Component
                 else if (pressure < 1)
                 {
                     Double min = CoreUnitDatabase.Convert(QUnitCategoryID.PRESSURE, CoreUnitID.PRESSURE___BAR_G, user.ID, 1.0);
-                    e.StatusLevel = QValueStatusLevel.WARN;
+                    e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = String.Format("Pressure should be greater than {0} {1}", Maths.Round(min, _precision), user.Abbr);
                 }
                 else if (pressure > 700.0)
                 {
                     Double max = CoreUnitDatabase.Convert(QUnitCategoryID.PRESSURE, CoreUnitID.PRESSURE___BAR_G, user.ID, 700.0);
-                    e.StatusLevel = QValueStatusLevel.WARN;
+                    e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = String.Format("Pressure should be {0} {1} or less", Maths.Round(max, _precision), user.Abbr);
                 }
             }

@@ -227,10 +227,10 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QProperties properties = ((IQTechnicalEngine)this).Properties;
 
-            properties.CreateProperty(PropertyName.CO2LeftPercent, QValueType.REAL, QUnitCategoryID.calcFracYield);
-            properties.CreateProperty(PropertyName.H2SLeftppm, QValueType.REAL, QUnitCategoryID.H2SYield);
-            properties.CreateProperty(PropertyName.NumberOfTrains, QValueType.INTEGER, QUnitCategoryID.none);
-            properties.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.REAL, QUnitCategoryID.none);
+            properties.CreateProperty(PropertyName.CO2LeftPercent, QValueType.Real, QUnitCategoryID.calcFracYield);
+            properties.CreateProperty(PropertyName.H2SLeftppm, QValueType.Real, QUnitCategoryID.H2SYield);
+            properties.CreateProperty(PropertyName.NumberOfTrains, QValueType.Integer, QUnitCategoryID.none);
+            properties.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Real, QUnitCategoryID.none);
             properties.CreateProperty(PropertyName.Process, new QValueEnumOption[]{
                     new QValueEnumOption((int)AcidGasRemovalProcess.None, "None"),
                     new QValueEnumOption((int)AcidGasRemovalProcess.AmineMEA, "Amine MEA"),
@@ -241,31 +241,31 @@ namespace RalnoTo.Questor.Domain.Component
                     new QValueEnumOption((int)AcidGasRemovalProcess.ZincOxide, "Zinc oxide"),
                 });
 
-            properties.CreateProperty(PropertyName.Offshore, QValueType.BOOLEAN, QUnitCategoryID.none);
+            properties.CreateProperty(PropertyName.Offshore, QValueType.Boolean, QUnitCategoryID.none);
 
-            properties.CreateProperty("Flow", QValueType.REAL, QUnitCategoryID.gasFlowRateGEM);
-            properties.CreateProperty("Temperature", QValueType.REAL, QUnitCategoryID.temperature);
-            properties.CreateProperty("Pressure", QValueType.REAL, QUnitCategoryID.pressure);
-            properties.CreateProperty("CO2", QValueType.REAL, QUnitCategoryID.calcFracYield);
-            properties.CreateProperty("H2S", QValueType.REAL, QUnitCategoryID.H2SYield);
-            properties.CreateProperty("MolWeight", QValueType.REAL, QUnitCategoryID.none);
-            properties.CreateProperty("SG", QValueType.REAL, QUnitCategoryID.liquidDensity);
+            properties.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.gasFlowRateGEM);
+            properties.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.temperature);
+            properties.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.pressure);
+            properties.CreateProperty("CO2", QValueType.Real, QUnitCategoryID.calcFracYield);
+            properties.CreateProperty("H2S", QValueType.Real, QUnitCategoryID.H2SYield);
+            properties.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.none);
+            properties.CreateProperty("SG", QValueType.Real, QUnitCategoryID.liquidDensity);
 
             //AGR - CO2 Membrane
-            properties.CreateProperty(PropertyName.CO2MembranePreTreatCount, QValueType.INTEGER, QUnitCategoryID.none);
-            properties.CreateProperty(PropertyName.CO2MembranePreTreatWeight, QValueType.REAL, QUnitCategoryID.mass);
-            properties.CreateProperty(PropertyName.CO2MembraneWeight, QValueType.REAL, QUnitCategoryID.mass);
-            properties.CreateProperty(PropertyName.CO2MembraneArea, QValueType.REAL, QUnitCategoryID.area);
+            properties.CreateProperty(PropertyName.CO2MembranePreTreatCount, QValueType.Integer, QUnitCategoryID.none);
+            properties.CreateProperty(PropertyName.CO2MembranePreTreatWeight, QValueType.Real, QUnitCategoryID.mass);
+            properties.CreateProperty(PropertyName.CO2MembraneWeight, QValueType.Real, QUnitCategoryID.mass);
+            properties.CreateProperty(PropertyName.CO2MembraneArea, QValueType.Real, QUnitCategoryID.area);
 
             //AGR - conventional
-            properties.CreateProperty(PropertyName.AmineWeight, QValueType.REAL, QUnitCategoryID.mass);
-            properties.CreateProperty(PropertyName.ZincOxideBedWeight, QValueType.REAL, QUnitCategoryID.mass);
-            properties.CreateProperty(PropertyName.ZincOxideVesselWeight, QValueType.REAL, QUnitCategoryID.mass);            
-            properties.CreateProperty(PropertyName.SweeteningInletScrubberArea, QValueType.REAL, QUnitCategoryID.area);
-            properties.CreateProperty(PropertyName.SweeteningContactorArea, QValueType.REAL, QUnitCategoryID.area);
-            properties.CreateProperty(PropertyName.SweeteningRegenerationArea, QValueType.REAL, QUnitCategoryID.area);
-            properties.CreateProperty(PropertyName.ZincOxideVesselArea, QValueType.REAL, QUnitCategoryID.area);
-            properties.CreateProperty(PropertyName.ZincOxideOutletArea, QValueType.REAL, QUnitCategoryID.area);
+            properties.CreateProperty(PropertyName.AmineWeight, QValueType.Real, QUnitCategoryID.mass);
+            properties.CreateProperty(PropertyName.ZincOxideBedWeight, QValueType.Real, QUnitCategoryID.mass);
+            properties.CreateProperty(PropertyName.ZincOxideVesselWeight, QValueType.Real, QUnitCategoryID.mass);            
+            properties.CreateProperty(PropertyName.SweeteningInletScrubberArea, QValueType.Real, QUnitCategoryID.area);
+            properties.CreateProperty(PropertyName.SweeteningContactorArea, QValueType.Real, QUnitCategoryID.area);
+            properties.CreateProperty(PropertyName.SweeteningRegenerationArea, QValueType.Real, QUnitCategoryID.area);
+            properties.CreateProperty(PropertyName.ZincOxideVesselArea, QValueType.Real, QUnitCategoryID.area);
+            properties.CreateProperty(PropertyName.ZincOxideOutletArea, QValueType.Real, QUnitCategoryID.area);
 
             properties.CreateProperty(PropertyName.Spec, new QValueEnumOption[] {
                    new QValueEnumOption((int)GasProcessingConcepts.Pipeline, "Pipeline"),
@@ -276,7 +276,7 @@ namespace RalnoTo.Questor.Domain.Component
                    new QValueEnumOption((int)GasProcessingConcepts.LNG, "LNG"),
                    new QValueEnumOption((int)GasProcessingConcepts.Industrial, "Industrial"),
             });
-            properties.CreateProperty(PropertyName.Power, QValueType.REAL, QUnitCategoryID.power);
+            properties.CreateProperty(PropertyName.Power, QValueType.Real, QUnitCategoryID.power);
 
 
             properties[PropertyName.CO2LeftPercent].Parse(0.5, QUnitID.percentMassPareCO2);

@@ -25,17 +25,17 @@ namespace RalnoTo.Questor.Domain.Component
             _membrane = membrane;
             _inputStream = compressorInput;
             QProperties _properties = new QProperties();
-            _temperature = _properties.CreateProperty("Temperature", QValueType.Double,
+            _temperature = _properties.CreateProperty("Temperature", QValueType.Real,
                 QUnitCategoryID.TemperatureLevel);
-            _gasFlow = _properties.CreateProperty("GasFlow", QValueType.Double, QUnitCategoryID.VolumetricFlowRate);
-            _ambientTemperature = _properties.CreateProperty("AmbientTemperature", QValueType.Double,
+            _gasFlow = _properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.VolumetricFlowRate);
+            _ambientTemperature = _properties.CreateProperty("AmbientTemperature", QValueType.Real,
                 QUnitCategoryID.TemperatureLevel);
-            _suctionPressure = _properties.CreateProperty("SuctionPressure", QValueType.Double,
+            _suctionPressure = _properties.CreateProperty("SuctionPressure", QValueType.Real,
                 QUnitCategoryID.PressureLevel);
-            _dischargePressure = _properties.CreateProperty("DischargePressure", QValueType.Double,
+            _dischargePressure = _properties.CreateProperty("DischargePressure", QValueType.Real,
                 QUnitCategoryID.PressureLevel);
-            _deratingFactor = _properties.CreateProperty("DeratingFactor", QValueType.Double, QUnitCategoryID.None);
-            _gasMW = _properties.CreateProperty("GasMW", QValueType.Double, QUnitCategoryID.None);
+            _deratingFactor = _properties.CreateProperty("DeratingFactor", QValueType.Real, QUnitCategoryID.None);
+            _gasMW = _properties.CreateProperty("GasMW", QValueType.Real, QUnitCategoryID.None);
         }
 
         #region ILiftGasCompressionAdapter Members

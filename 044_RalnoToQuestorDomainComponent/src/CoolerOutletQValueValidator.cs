@@ -54,7 +54,7 @@ namespace RalnoTo.Questor.Domain.Component
                     var unitAbbr = unitChange.Abbr;
                     var unitPrecision = new QPrecision(QPrecisionType.Decimals, 3);
 
-                    QValue delta8K = new QProperties().CreateProperty("Delta8", QValueType.Numeric, QUnitCategoryID.Delta);
+                    QValue delta8K = new QProperties().CreateProperty("Delta8", QValueType.Real, QUnitCategoryID.Delta);
                     delta8K.Parse(8, QUnitID.DeltaKelvin);
                     var refUnit = QUnitID.DeltaKelvin;
 

@@ -145,9 +145,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QProperties q = ((IQTechnicalEngine)this).Properties;
 
-            q.CreateProperty(PropertyName.NumberOfTrains, QValueType.QV_INT, QUnitCategoryID.QC_MISC);
-            q.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.QV_DOUBLE, QUnitCategoryID.QC_MISC);
-            q.CreateProperty(PropertyName.DewpointTemperature, QValueType.QV_DOUBLE, QUnitCategoryID.QC_TEMPERATURE);
+            q.CreateProperty(PropertyName.NumberOfTrains, QValueType.Integer, QUnitCategoryID.QC_MISC);
+            q.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Real, QUnitCategoryID.QC_MISC);
+            q.CreateProperty(PropertyName.DewpointTemperature, QValueType.Real, QUnitCategoryID.QC_TEMPERATURE);
             QValueEnumOption[] qOptions = new QValueEnumOption[]
             {
                 new QValueEnumOption((int)DewpointProcess.Refrigeration, "Refrigeration"),
@@ -156,24 +156,24 @@ namespace RalnoTo.Questor.Domain.Component
             };
             q.CreateProperty(PropertyName.Process, qOptions);
 
-            q.CreateProperty(PropertyName.TurboExpanderWeight, QValueType.QV_DOUBLE, QUnitCategoryID.QC_MASS);
-            q.CreateProperty(PropertyName.TurboExpanderArea, QValueType.QV_DOUBLE, QUnitCategoryID.QC_AREA);
+            q.CreateProperty(PropertyName.TurboExpanderWeight, QValueType.Real, QUnitCategoryID.QC_MASS);
+            q.CreateProperty(PropertyName.TurboExpanderArea, QValueType.Real, QUnitCategoryID.QC_AREA);
 
-            q.CreateProperty(PropertyName.RefrigeratorWeight, QValueType.QV_DOUBLE, QUnitCategoryID.QC_MASS);
-            q.CreateProperty(PropertyName.RefrigeratorArea, QValueType.QV_DOUBLE, QUnitCategoryID.QC_AREA);
+            q.CreateProperty(PropertyName.RefrigeratorWeight, QValueType.Real, QUnitCategoryID.QC_MASS);
+            q.CreateProperty(PropertyName.RefrigeratorArea, QValueType.Real, QUnitCategoryID.QC_AREA);
 
-            q.CreateProperty(PropertyName.LTS_ExchangersWeight, QValueType.QV_DOUBLE, QUnitCategoryID.QC_MASS);
-            q.CreateProperty(PropertyName.LTS1_Area, QValueType.QV_DOUBLE, QUnitCategoryID.QC_AREA);
-            q.CreateProperty(PropertyName.LTS2_Area, QValueType.QV_DOUBLE, QUnitCategoryID.QC_AREA);
-            q.CreateProperty("Pressure", QValueType.QV_DOUBLE, QUnitCategoryID.QC_PRESSURE);
-            q.CreateProperty("Temperature", QValueType.QV_DOUBLE, QUnitCategoryID.QC_TEMPERATURE);
+            q.CreateProperty(PropertyName.LTS_ExchangersWeight, QValueType.Real, QUnitCategoryID.QC_MASS);
+            q.CreateProperty(PropertyName.LTS1_Area, QValueType.Real, QUnitCategoryID.QC_AREA);
+            q.CreateProperty(PropertyName.LTS2_Area, QValueType.Real, QUnitCategoryID.QC_AREA);
+            q.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.QC_PRESSURE);
+            q.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.QC_TEMPERATURE);
 
-            q.CreateProperty("MolWeight", QValueType.QV_DOUBLE, QUnitCategoryID.QC_MISC);
-            q.CreateProperty("Flow", QValueType.QV_DOUBLE, QUnitCategoryID.QC_FLOW);
-            q.CreateProperty("H2S", QValueType.QV_DOUBLE, QUnitCategoryID.QC_PPM);
-            q.CreateProperty("CO2", QValueType.QV_DOUBLE, QUnitCategoryID.QC_PERCENTAGE);
-            q.CreateProperty("SG", QValueType.QV_DOUBLE, QUnitCategoryID.QC_LIQUID_DENSITY);
-            q.CreateProperty(PropertyName.InputGasCompressability, QValueType.QV_DOUBLE, QUnitCategoryID.QC_MISC);
+            q.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.QC_MISC);
+            q.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.QC_FLOW);
+            q.CreateProperty("H2S", QValueType.Real, QUnitCategoryID.QC_PPM);
+            q.CreateProperty("CO2", QValueType.Real, QUnitCategoryID.QC_PERCENTAGE);
+            q.CreateProperty("SG", QValueType.Real, QUnitCategoryID.QC_LIQUID_DENSITY);
+            q.CreateProperty(PropertyName.InputGasCompressability, QValueType.Real, QUnitCategoryID.QC_MISC);
 
             // Gas Processing Concept
             QValueEnumOption[] pOptions = new QValueEnumOption[]
@@ -188,10 +188,10 @@ namespace RalnoTo.Questor.Domain.Component
             };
 
             q.CreateProperty(PropertyName.GasProcessingConcept, pOptions);
-            q.CreateProperty(PropertyName.OilCase, QValueType.QV_BOOLEAN);
-            q.CreateProperty(PropertyName.Power, QValueType.QV_DOUBLE, QUnitCategoryID.QC_POWER);
-            q.CreateProperty(PropertyName.LiquidOutTemperature, QValueType.QV_DOUBLE, QUnitCategoryID.QC_TEMPERATURE);
-            q.CreateProperty(PropertyName.LiquidOutPressure, QValueType.QV_DOUBLE, QUnitCategoryID.QC_PRESSURE);            
+            q.CreateProperty(PropertyName.OilCase, QValueType.Boolean);
+            q.CreateProperty(PropertyName.Power, QValueType.Real, QUnitCategoryID.QC_POWER);
+            q.CreateProperty(PropertyName.LiquidOutTemperature, QValueType.Real, QUnitCategoryID.QC_TEMPERATURE);
+            q.CreateProperty(PropertyName.LiquidOutPressure, QValueType.Real, QUnitCategoryID.QC_PRESSURE);            
             
             // Defaults hold until the adapter is read. Weight, area and power start at zero.
             q[PropertyName.NumberOfTrains].Parse(1);

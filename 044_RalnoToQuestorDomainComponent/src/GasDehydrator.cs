@@ -148,8 +148,8 @@ namespace RalnoTo.Questor.Domain.Component
         private void ResetProperties()
         {
             QProperties qp = ((IQTechnicalEngine)this).Properties;
-            qp.CreateProperty(PropertyName.NumberOfTrains, QValueType.Int, (QUnitCategoryID.None));
-            qp.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Double, QUnitCategoryID.None);
+            qp.CreateProperty(PropertyName.NumberOfTrains, QValueType.Integer, (QUnitCategoryID.None));
+            qp.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Real, QUnitCategoryID.None);
             qp.CreateProperty(PropertyName.Process, new QValueEnumOption[] {
                 new QValueEnumOption(1, "Molecular sieve"),
                 new QValueEnumOption(2, "Conventional"),
@@ -157,13 +157,13 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(4, "Cold finger"),
                 new QValueEnumOption(5, "Drizo"),
             });
-            qp.CreateProperty(PropertyName.PressureSpec, QValueType.Double, QUnitCategoryID.Pressure);
+            qp.CreateProperty(PropertyName.PressureSpec, QValueType.Real, QUnitCategoryID.Pressure);
             qp.CreateProperty(PropertyName.Spec, new QValueEnumOption[] {
                 new QValueEnumOption(1, "Dewpoint"),
                 new QValueEnumOption(2, "Water")
             });
-            qp.CreateProperty(PropertyName.Temperature, QValueType.Double, QUnitCategoryID.Temperature);
-            qp.CreateProperty(PropertyName.WaterRate, QValueType.Double, QUnitCategoryID.WaterContent);
+            qp.CreateProperty(PropertyName.Temperature, QValueType.Real, QUnitCategoryID.Temperature);
+            qp.CreateProperty(PropertyName.WaterRate, QValueType.Real, QUnitCategoryID.WaterContent);
             qp.CreateProperty(PropertyName.SelectedConcept, new QValueEnumOption[] {
                 new QValueEnumOption(1, "Pipeline"),
                 new QValueEnumOption(2, "Gas grid"),
@@ -173,25 +173,25 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(6, "LNG"),
                 new QValueEnumOption(7, "Industrial"),
             });
-            qp.CreateProperty(PropertyName.Offshore, QValueType.Bool, QUnitCategoryID.None);
-            qp.CreateProperty(PropertyName.SystemWeight, QValueType.Double, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.RegenerationWeight, QValueType.Double, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.RegenerationArea, QValueType.Double, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.ContactorArea, QValueType.Double, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.AdsorberArea, QValueType.Double, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.ScrubberWeight, QValueType.Double, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.ScrubberArea, QValueType.Double, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.MolSieveBedWeight, QValueType.Double, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.MolSieveVesselWeight, QValueType.Double, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.MolSieveRegenerationArea, QValueType.Double, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.GlycolWeight, QValueType.Double, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.Power, QValueType.Double, QUnitCategoryID.Power);
-            qp.CreateProperty("Density", QValueType.Double, QUnitCategoryID.Density);
-            qp.CreateProperty("GasDensity", QValueType.Double, QUnitCategoryID.Density);
-            qp.CreateProperty("MolWeight", QValueType.Double, QUnitCategoryID.None);
-            qp.CreateProperty("Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            qp.CreateProperty("Temperature", QValueType.Double, QUnitCategoryID.Temperature);
-            qp.CreateProperty("Flow", QValueType.Double, QUnitCategoryID.FlowStd);
+            qp.CreateProperty(PropertyName.Offshore, QValueType.Boolean, QUnitCategoryID.None);
+            qp.CreateProperty(PropertyName.SystemWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qp.CreateProperty(PropertyName.RegenerationWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qp.CreateProperty(PropertyName.RegenerationArea, QValueType.Real, QUnitCategoryID.Area);
+            qp.CreateProperty(PropertyName.ContactorArea, QValueType.Real, QUnitCategoryID.Area);
+            qp.CreateProperty(PropertyName.AdsorberArea, QValueType.Real, QUnitCategoryID.Area);
+            qp.CreateProperty(PropertyName.ScrubberWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qp.CreateProperty(PropertyName.ScrubberArea, QValueType.Real, QUnitCategoryID.Area);
+            qp.CreateProperty(PropertyName.MolSieveBedWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qp.CreateProperty(PropertyName.MolSieveVesselWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qp.CreateProperty(PropertyName.MolSieveRegenerationArea, QValueType.Real, QUnitCategoryID.Area);
+            qp.CreateProperty(PropertyName.GlycolWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qp.CreateProperty(PropertyName.Power, QValueType.Real, QUnitCategoryID.Power);
+            qp.CreateProperty("Density", QValueType.Real, QUnitCategoryID.Density);
+            qp.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.Density);
+            qp.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.None);
+            qp.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            qp.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.Temperature);
+            qp.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.FlowStd);
 
             qp[PropertyName.NumberOfTrains].Parse(1, QUnitID.None);
             qp[PropertyName.DesignCapPerTrain].Parse(100d, QUnitID.None);

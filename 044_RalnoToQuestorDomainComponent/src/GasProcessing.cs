@@ -83,50 +83,50 @@ namespace RalnoTo.Questor.Domain.Component
             QProperties qPropTE = this._qPropTE;            
 
             // New properties
-            qPropTE.CreateProperty(PropertyName.AirCoolerWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.AirCoolerArea, QValueType.Number, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.WaterCoolerWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.WaterCoolerArea, QValueType.Number, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.CoolingPower, QValueType.Number, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.GasCoolerTrainsXCapPerTrain, QValueType.String, QUnitCategoryID.None);
-            qPropTE.CreateProperty(PropertyName.AcidGasAminePhysicalSolvWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.AcidGasZincOxideVesselWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.AcidGasZincOxideBedWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.AcidGasRemovalArea, QValueType.Number, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.AcidGasRemovalPower, QValueType.Number, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.DehyGlycolWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DehyMolecularSieveBedWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DehydrationArea, QValueType.Number, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DehydrationPower, QValueType.Number, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.DehyMolecularSieveVesselWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DewpointLTSExchangerWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DewpointLTSExchangerArea, QValueType.Number, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DewpointRefrigerationWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DewpointRefrigerationArea, QValueType.Number, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DewpointTurboExpanderWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DewpointTurboExpanderArea, QValueType.Number, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DewpointControlPower, QValueType.Number, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.DeethaniserWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DeethaniserArea, QValueType.Number, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DeethaniserPower, QValueType.Number, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.StabiliserWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.StabiliserArea, QValueType.Number, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.StabiliserPower, QValueType.Number, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.SulphurRemovalWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.TailGasUnitWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.IncinerationWeight, QValueType.Number, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.MeteringWeight, QValueType.Number, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.AirCoolerWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.AirCoolerArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.WaterCoolerWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.WaterCoolerArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.CoolingPower, QValueType.Real, QUnitCategoryID.Power);
+            qPropTE.CreateProperty(PropertyName.GasCoolerTrainsXCapPerTrain, QValueType.Text, QUnitCategoryID.None);
+            qPropTE.CreateProperty(PropertyName.AcidGasAminePhysicalSolvWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.AcidGasZincOxideVesselWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.AcidGasZincOxideBedWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.AcidGasRemovalArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.AcidGasRemovalPower, QValueType.Real, QUnitCategoryID.Power);
+            qPropTE.CreateProperty(PropertyName.DehyGlycolWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.DehyMolecularSieveBedWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.DehydrationArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.DehydrationPower, QValueType.Real, QUnitCategoryID.Power);
+            qPropTE.CreateProperty(PropertyName.DehyMolecularSieveVesselWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.DewpointLTSExchangerWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.DewpointLTSExchangerArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.DewpointRefrigerationWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.DewpointRefrigerationArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.DewpointTurboExpanderWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.DewpointTurboExpanderArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.DewpointControlPower, QValueType.Real, QUnitCategoryID.Power);
+            qPropTE.CreateProperty(PropertyName.DeethaniserWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.DeethaniserArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.DeethaniserPower, QValueType.Real, QUnitCategoryID.Power);
+            qPropTE.CreateProperty(PropertyName.StabiliserWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.StabiliserArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.StabiliserPower, QValueType.Real, QUnitCategoryID.Power);
+            qPropTE.CreateProperty(PropertyName.SulphurRemovalWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.TailGasUnitWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.IncinerationWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.MeteringWeight, QValueType.Real, QUnitCategoryID.Weight);
             qPropTE.CreateProperty(PropertyName.MeteringWeightCount, QValueType.Integer);
-            qPropTE.CreateProperty(PropertyName.MeteringArea, QValueType.Number, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.MeteringArea, QValueType.Real, QUnitCategoryID.Area);
             qPropTE.CreateProperty(PropertyName.MeteringAreaCount, QValueType.Integer);
-            qPropTE.CreateProperty("OutputGasFlow", QValueType.Number, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("Flow", QValueType.Number, QUnitCategoryID.MolarFlow);
+            qPropTE.CreateProperty("OutputGasFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+            qPropTE.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.MolarFlow);
             qPropTE.CreateProperty(PropertyName.IsOilCase, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.IsOffshore, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.IsLngPlant, QValueType.Boolean);            
-            qPropTE.CreateProperty(PropertyName.TotalPower, QValueType.Number, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.GasOutStreamPressure, QValueType.Number, QUnitCategoryID.Pressure);
-            qPropTE.CreateProperty(PropertyName.GasOutStreamMW, QValueType.Number, QUnitCategoryID.Unknown);
+            qPropTE.CreateProperty(PropertyName.TotalPower, QValueType.Real, QUnitCategoryID.Power);
+            qPropTE.CreateProperty(PropertyName.GasOutStreamPressure, QValueType.Real, QUnitCategoryID.Pressure);
+            qPropTE.CreateProperty(PropertyName.GasOutStreamMW, QValueType.Real, QUnitCategoryID.Unknown);
 
             // Option lists are tied to enum values. Changing the enum order changes what saved
             // integers mean.
@@ -154,13 +154,13 @@ namespace RalnoTo.Questor.Domain.Component
             };
             qPropTE.CreateProperty(PropertyName.OilExportMethod, oilExportMethods);
 
-            qPropTE.CreateProperty(PropertyName.WaterCoolerDuty, QValueType.Number, QUnitCategoryID.HeatFlux);
+            qPropTE.CreateProperty(PropertyName.WaterCoolerDuty, QValueType.Real, QUnitCategoryID.HeatFlux);
             qPropTE.CreateProperty(PropertyName.NGLExported, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.LPGExported, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.GasolineExported, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.SpikeGasoline, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.IsProductionFacility, QValueType.Boolean);
-            qPropTE.CreateProperty(PropertyName.UtilityHeatingMediumDuty, QValueType.Number, QUnitCategoryID.HeatFlux);
+            qPropTE.CreateProperty(PropertyName.UtilityHeatingMediumDuty, QValueType.Real, QUnitCategoryID.HeatFlux);
 
             // Reset properties
             qPropTE[PropertyName.IsOilCase].Parse(true);
@@ -221,19 +221,19 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE["OilExportMethod"].Parse((int)SelectedOilExportMethod.PipelineToShore);
 
             // cooler
-            qPropTE.CreateProperty("GasCoolingSpec", QValueType.Number, QUnitCategoryID.Temperature);
+            qPropTE.CreateProperty("GasCoolingSpec", QValueType.Real, QUnitCategoryID.Temperature);
             QValueEnumOption[] heatExchangerTypeOptions =
             {
                 new QValueEnumOption((int)HeatExchanger.HeatExchangerType.FinFan, "Fin fan"),
                 new QValueEnumOption((int)HeatExchanger.HeatExchangerType.ShellAndTube, "Shell and tube")
             };
             qPropTE.CreateProperty("HeatExchangerSubType", heatExchangerTypeOptions);
-            qPropTE.CreateProperty("AmbientTemperature", QValueType.Number, QUnitCategoryID.Temperature); 
+            qPropTE.CreateProperty("AmbientTemperature", QValueType.Real, QUnitCategoryID.Temperature); 
             
             // acid gas removal
             qPropTE.CreateProperty("CO2MembraneSelection", QValueType.Boolean);
             qPropTE["CO2MembraneSelection"].DisplayName = "Process membrane AGR";
-            qPropTE.CreateProperty("CO2MembraneSpec", QValueType.Number, QUnitCategoryID.VolumePercent);
+            qPropTE.CreateProperty("CO2MembraneSpec", QValueType.Real, QUnitCategoryID.VolumePercent);
             qPropTE["CO2MembraneSpec"].DisplayName = "Membrane AGR CO2 specification";
             QValueEnumOption[] co2membranProcesses =
             {
@@ -244,9 +244,9 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE["CO2MembraneProcess"].DisplayName = "Membrane AGR CO2 process";
             qPropTE.CreateProperty("ConventionalSelection", QValueType.Boolean);
             qPropTE["ConventionalSelection"].DisplayName = "Process conventional AGR";
-            qPropTE.CreateProperty("H2SLeftppm", QValueType.Number, QUnitCategoryID.VolumePpm);
+            qPropTE.CreateProperty("H2SLeftppm", QValueType.Real, QUnitCategoryID.VolumePpm);
             qPropTE["H2SLeftppm"].DisplayName = "Conventional AGR H2S specification";
-            qPropTE.CreateProperty("CO2LeftPercent", QValueType.Number, QUnitCategoryID.VolumePercent);
+            qPropTE.CreateProperty("CO2LeftPercent", QValueType.Real, QUnitCategoryID.VolumePercent);
             qPropTE["CO2LeftPercent"].DisplayName = "Conventional AGR CO2 specification";
             QValueEnumOption[] acidGasRemovalProcessOptions =
             {
@@ -262,14 +262,14 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE["AcidGasRemovalProcess"].DisplayName = "Conventional AGR process";
             qPropTE.CreateProperty("AcidGasRemovalTrains", QValueType.Integer);
             qPropTE["AcidGasRemovalTrains"].DisplayName = "Conventional AGR trains";
-            qPropTE.CreateProperty("AcidGasDesignCapPerTrain", QValueType.Number);
+            qPropTE.CreateProperty("AcidGasDesignCapPerTrain", QValueType.Real);
             qPropTE["AcidGasDesignCapPerTrain"].DisplayName = "Conventional AGR design cap per train";
-            qPropTE.CreateProperty("AcidGasTrainsXCapPerTrain", QValueType.String);
+            qPropTE.CreateProperty("AcidGasTrainsXCapPerTrain", QValueType.Text);
 
             // dehydration
-            qPropTE.CreateProperty("DehydrationTemperature", QValueType.Number, QUnitCategoryID.Temperature);
-            qPropTE.CreateProperty("DewpointPressure", QValueType.Number, QUnitCategoryID.Pressure);
-            qPropTE.CreateProperty("WaterRate", QValueType.Number, QUnitCategoryID.VolumekgPerMMscf);
+            qPropTE.CreateProperty("DehydrationTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+            qPropTE.CreateProperty("DewpointPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            qPropTE.CreateProperty("WaterRate", QValueType.Real, QUnitCategoryID.VolumekgPerMMscf);
             QValueEnumOption[] gasDehydrationOptions =
             {
                 // By convention, zero denotes that the property has no defined value.
@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Domain.Component
             };
             qPropTE.CreateProperty("DehydrationProcess", gasDehydrationOptions);
             qPropTE.CreateProperty("DehydrationTrains", QValueType.Integer);
-            qPropTE.CreateProperty("DehydrationDesignCapPerTrain", QValueType.Number);
+            qPropTE.CreateProperty("DehydrationDesignCapPerTrain", QValueType.Real);
             QValueEnumOption[] gasDehydrationSpecOptions =
             {
                 // By convention, zero denotes that the property has no defined value.
@@ -289,11 +289,11 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption((int)DehydrationSpecUnit.WaterRate, "Water")
             };
             qPropTE.CreateProperty("GasDehydrationSpec", gasDehydrationSpecOptions);
-            qPropTE.CreateProperty("PressureSpec", QValueType.Number, QUnitCategoryID.Pressure);
-            qPropTE.CreateProperty("DehydrationTrainsXCapPerTrain", QValueType.String);
+            qPropTE.CreateProperty("PressureSpec", QValueType.Real, QUnitCategoryID.Pressure);
+            qPropTE.CreateProperty("DehydrationTrainsXCapPerTrain", QValueType.Text);
             
             // dewpoint
-            qPropTE.CreateProperty("DewpointTemperature", QValueType.Number, QUnitCategoryID.Temperature);
+            qPropTE.CreateProperty("DewpointTemperature", QValueType.Real, QUnitCategoryID.Temperature);
             QValueEnumOption[] dewpointOptions =
             {
                 // By convention, zero denotes that the property has no defined value.
@@ -303,19 +303,19 @@ namespace RalnoTo.Questor.Domain.Component
             };
             qPropTE.CreateProperty("DewpointProcess", dewpointOptions);
             qPropTE.CreateProperty("DewpointControlTrains", QValueType.Integer);
-            qPropTE.CreateProperty("DewpointDesignCapPerTrain", QValueType.Number);
-            qPropTE.CreateProperty("DewpointTrainsXCapPerTrain", QValueType.String);
+            qPropTE.CreateProperty("DewpointDesignCapPerTrain", QValueType.Real);
+            qPropTE.CreateProperty("DewpointTrainsXCapPerTrain", QValueType.Text);
 
             // cooling
-            qPropTE.CreateProperty("ACHETin_s", QValueType.Number, QUnitCategoryID.Temperature);
+            qPropTE.CreateProperty("ACHETin_s", QValueType.Real, QUnitCategoryID.Temperature);
             qPropTE["ACHETin_s"].DisplayName = "Heating medium inlet temperature";
-            qPropTE.CreateProperty("Tout_t", QValueType.Number, QUnitCategoryID.Temperature);
+            qPropTE.CreateProperty("Tout_t", QValueType.Real, QUnitCategoryID.Temperature);
             qPropTE["Tout_t"].DisplayName = "Outlet temperature";
-            qPropTE.CreateProperty("SATTin_s", QValueType.Number, QUnitCategoryID.Temperature);
+            qPropTE.CreateProperty("SATTin_s", QValueType.Real, QUnitCategoryID.Temperature);
             qPropTE["SATTin_s"].DisplayName = "Medium temperature in";
             qPropTE.CreateProperty("NumberOfTrains", QValueType.Integer);
             qPropTE["NumberOfTrains"].DisplayName = "Cooling trains";
-            qPropTE.CreateProperty("CapacityPerTrain", QValueType.Number);
+            qPropTE.CreateProperty("CapacityPerTrain", QValueType.Real);
             qPropTE["CapacityPerTrain"].DisplayName = "Cooling design cap per train";
 
             // default value
@@ -383,12 +383,12 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE["ProcessSulphurRemoval"].Parse(!IsOffshore);
             qPropTE["Concept"].Parse((int)GasProcessingConcepts.GasGrid);
 
-            qPropTE.CreateProperty("CapacityCooling", QValueType.Number, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityAcidGasRemoval", QValueType.Number, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityDehydration", QValueType.Number, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityDewpointControl", QValueType.Number, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityDeethaniser", QValueType.Number, QUnitCategoryID.VolumeFlow);
-            qPropTE.CreateProperty("CapacityStabiliser", QValueType.Number, QUnitCategoryID.VolumeFlow);
+            qPropTE.CreateProperty("CapacityCooling", QValueType.Real, QUnitCategoryID.MassFlow);
+            qPropTE.CreateProperty("CapacityAcidGasRemoval", QValueType.Real, QUnitCategoryID.MassFlow);
+            qPropTE.CreateProperty("CapacityDehydration", QValueType.Real, QUnitCategoryID.MassFlow);
+            qPropTE.CreateProperty("CapacityDewpointControl", QValueType.Real, QUnitCategoryID.MassFlow);
+            qPropTE.CreateProperty("CapacityDeethaniser", QValueType.Real, QUnitCategoryID.VolumeFlow);
+            qPropTE.CreateProperty("CapacityStabiliser", QValueType.Real, QUnitCategoryID.VolumeFlow);
             qPropTE["CapacityCooling"].Parse(0, QUnitID.Sm3_per_d);
             qPropTE["CapacityAcidGasRemoval"].Parse(0, QUnitID.Sm3_per_d);
             qPropTE["CapacityDehydration"].Parse(0, QUnitID.Sm3_per_d);
@@ -2460,14 +2460,14 @@ namespace RalnoTo.Questor.Domain.Component
             // 0 means all trains run, as in CalculatePowerOfUnitOperationMW.
             StaticRangeQValueValidator trainsValidator = new StaticRangeQValueValidator(QUnitID.Unknown);
             trainsValidator.AddLimit(StaticRangeQValueValidator.LimitType.Min,
-                                       QValueStatusLevel.Error,
+                                       QValueStatusLevel.Critical,
                                        StaticRangeQValueValidator.ComparisonType.LessThan,
                                        1, "Cannot be less than #limit#.");
 
             // Cap at minimum of zero trains.
             StaticRangeQValueValidator trainsCapacityValidator = new StaticRangeQValueValidator(QUnitID.Unknown);
             trainsCapacityValidator.AddLimit(StaticRangeQValueValidator.LimitType.Min,
-                                       QValueStatusLevel.Error,
+                                       QValueStatusLevel.Critical,
                                        StaticRangeQValueValidator.ComparisonType.LessThan,
                                        0, "Cannot be negative.");
          

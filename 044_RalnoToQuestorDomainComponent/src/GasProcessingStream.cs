@@ -75,19 +75,19 @@ namespace RalnoTo.Questor.Domain.Component
             // standard volume, so the unit category depends on the phase.
             if (_isLiquid)
             {
-                _qPropTE.CreateProperty(PropertyName.Flow, QValueType.SibSI, QUnitCategoryID.LiquidVolumeFlow);
+                _qPropTE.CreateProperty(PropertyName.Flow, QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
             }
             else
             {
-                _qPropTE.CreateProperty(PropertyName.Flow, QValueType.SibSI, QUnitCategoryID.GasEquivalentVolumeFlow);
+                _qPropTE.CreateProperty(PropertyName.Flow, QValueType.Real, QUnitCategoryID.GasEquivalentVolumeFlow);
             }
-            _qPropTE.CreateProperty(PropertyName.Temperature, QValueType.SibSI, QUnitCategoryID.Temperature);
-            _qPropTE.CreateProperty(PropertyName.Pressure, QValueType.SibSI, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty(PropertyName.MolWeight, QValueType.SibSI);
-            _qPropTE.CreateProperty(PropertyName.H2S, QValueType.SibSI, QUnitCategoryID.H2SContent);
-            _qPropTE.CreateProperty(PropertyName.CO2, QValueType.SibSI, QUnitCategoryID.CO2ConcentrationMolePercent);
-            _qPropTE.CreateProperty(PropertyName.SG, QValueType.SibSI, QUnitCategoryID.SpecificGravity);
-            _qPropTE.CreateProperty(PropertyName.Compressibility, QValueType.SibSI);
+            _qPropTE.CreateProperty(PropertyName.Temperature, QValueType.Real, QUnitCategoryID.Temperature);
+            _qPropTE.CreateProperty(PropertyName.Pressure, QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty(PropertyName.MolWeight, QValueType.Real);
+            _qPropTE.CreateProperty(PropertyName.H2S, QValueType.Real, QUnitCategoryID.H2SContent);
+            _qPropTE.CreateProperty(PropertyName.CO2, QValueType.Real, QUnitCategoryID.CO2ConcentrationMolePercent);
+            _qPropTE.CreateProperty(PropertyName.SG, QValueType.Real, QUnitCategoryID.SpecificGravity);
+            _qPropTE.CreateProperty(PropertyName.Compressibility, QValueType.Real);
             // These values are placeholder starting values until the first Calculate. The density
             // is stored in the property named SG.
             if (_isLiquid)

@@ -422,20 +422,20 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(4, "Deethaniser")
             };
             p.CreateProperty("StabilisationProcess", opOption);
-            p.CreateProperty("Flow", QValueType.Double, QUnitCategoryID.VolumetricFlow);
-            p.CreateProperty("Temperature", QValueType.Double, QUnitCategoryID.Temperature);
-            p.CreateProperty("Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            p.CreateProperty("CO2", QValueType.Double, QUnitCategoryID.Percentage);
-            p.CreateProperty("H2S", QValueType.Double, QUnitCategoryID.ConcentrationRatio);
-            p.CreateProperty("MolWeight", QValueType.Double, QUnitCategoryID.PositiveNumberUnit);
-            p.CreateProperty("SG", QValueType.Double, QUnitCategoryID.LiquidDensity);
-            p.CreateProperty("Weight", QValueType.Double, QUnitCategoryID.Weight);
-            p.CreateProperty("Power", QValueType.Double, QUnitCategoryID.Power);
-            p.CreateProperty(PropertyName.DeEthaniserColumnArea, QValueType.Double, QUnitCategoryID.Area);
-            p.CreateProperty(PropertyName.DeEthaniserRefluxReboilerArea, QValueType.Double, QUnitCategoryID.Area);
-            p.CreateProperty(PropertyName.StabiliserColumnArea, QValueType.Double, QUnitCategoryID.Area);
-            p.CreateProperty(PropertyName.StabiliserRefulxReboilerArea, QValueType.Double, QUnitCategoryID.Area);
-            p.CreateProperty(PropertyName.TotalArea, QValueType.Double, QUnitCategoryID.Area);
+            p.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.VolumetricFlow);
+            p.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.Temperature);
+            p.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            p.CreateProperty("CO2", QValueType.Real, QUnitCategoryID.Percentage);
+            p.CreateProperty("H2S", QValueType.Real, QUnitCategoryID.ConcentrationRatio);
+            p.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.PositiveNumberUnit);
+            p.CreateProperty("SG", QValueType.Real, QUnitCategoryID.LiquidDensity);
+            p.CreateProperty("Weight", QValueType.Real, QUnitCategoryID.Weight);
+            p.CreateProperty("Power", QValueType.Real, QUnitCategoryID.Power);
+            p.CreateProperty(PropertyName.DeEthaniserColumnArea, QValueType.Real, QUnitCategoryID.Area);
+            p.CreateProperty(PropertyName.DeEthaniserRefluxReboilerArea, QValueType.Real, QUnitCategoryID.Area);
+            p.CreateProperty(PropertyName.StabiliserColumnArea, QValueType.Real, QUnitCategoryID.Area);
+            p.CreateProperty(PropertyName.StabiliserRefulxReboilerArea, QValueType.Real, QUnitCategoryID.Area);
+            p.CreateProperty(PropertyName.TotalArea, QValueType.Real, QUnitCategoryID.Area);
 
             p[PropertyName.NumberOfTrains].Parse(1, QUnitID.Count);
             // The option values 1 to 4 are cast back to StabiliserProcess, so enum values must

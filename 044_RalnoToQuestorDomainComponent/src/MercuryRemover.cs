@@ -61,10 +61,10 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition("NumberOfTrains", "Number of trains", QValueType.Integer)]
             public const string NumberOfTrains = "NumberOfTrains";
 
-            [QValueDefinition("DesignCapacityPerTrain", "Design cap/train", QValueType.Numeric, QUnitCategoryID.Percentage)]
+            [QValueDefinition("DesignCapacityPerTrain", "Design cap/train", QValueType.Real, QUnitCategoryID.Percentage)]
             public const string DesignCapacityPerTrain = "DesignCapacityPerTrain";
 
-            [QValueDefinition("InletFlow", "Inlet flow", QValueType.Numeric, QUnitCategoryID.FlowWeight)]
+            [QValueDefinition("InletFlow", "Inlet flow", QValueType.Real, QUnitCategoryID.FlowWeight)]
             public const string InletFlow = "InletFlow";
 
             [QValueDefinition("ProcessDescription", "Process", QValueType.Text, default(QUnitCategoryID))]

@@ -25,14 +25,14 @@ namespace RalnoTo.Questor.Domain.Component
             double val = e.QValueToValidate.ToDouble(QUnitID.PercentMolarAsPercentage);
             if (val < 0)
             {
-                e.StatusLevel = QValueStatusLevel.Warn;
+                e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = "Should be 0 " + qValueUnit.Abbr + " or greater";
             }
             else if (val > 100)
             {
                 double max = CoreUnitDatabase.Convert(QUnitCategoryID.Percentage, QUnitID.PercentMolarAsPercentage, qValueUnit.ID, 100);
 
-                e.StatusLevel = QValueStatusLevel.Warn;
+                e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format("Should be {0} {1} or less", Maths.Round(max, _precision),
                                              qValueUnit.Abbr);
             }

@@ -30,12 +30,12 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else if (val < 18)
             {
-                e.StatusLevel = QValueStatusLevel.Warn;
+                e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = "Should be 18 or greater";
             }
             else if (val > 45)
             {
-                e.StatusLevel = QValueStatusLevel.Warn;
+                e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = "Should be 45 or less";
             }
         }

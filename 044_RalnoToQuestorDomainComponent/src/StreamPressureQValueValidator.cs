@@ -47,7 +47,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else if (pConv < atmosConv)
             {
-                e.StatusLevel = QValueStatusLevel.Warn;
+                e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = StaticRangeQValueValidator.CreateMessage(
                     "Should be atmospheric pressure (#limit#) or greater", qValue, QUnitID.Bara, atmosConv);
             }
@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double max = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Bara, qValueUnit.ID, 200);
 
-                e.StatusLevel = QValueStatusLevel.Warn;
+                e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format("Should be {0} {1} or less", Maths.Round(max, _precision), qValueUnit.Abbr);
             }
         }

@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // what the user typed.
                 double min = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.DegreesC, qValueUnit.ID, 0);
 
-                e.StatusLevel = QValueStatusLevel.Warn;
+                e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format("Should be {0} {1} or greater", Maths.Round(min, _precision),
                                              qValueUnit.Abbr);
             }
@@ -38,7 +38,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double max = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.DegreesC, qValueUnit.ID, 150);
 
-                e.StatusLevel = QValueStatusLevel.Warn;
+                e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format("Should be {0} {1} or less", Maths.Round(max, _precision),
                                              qValueUnit.Abbr);
             }

@@ -46,48 +46,48 @@ namespace RalnoTo.Questor.Domain.Component
             // so they must stay equal to that enum's values.
             QValueEnumOption[] sulphurRemovalProcessValues = { new QValueEnumOption(0, "None"), new QValueEnumOption(100, "Incineration"), new QValueEnumOption(200, "Claus"), new QValueEnumOption(300, "Claus unit and tail gas clean up"), new QValueEnumOption(400, "Tail gas unit only")};
             quantities.CreateProperty(PropertyName.Process, sulphurRemovalProcessValues).DisplayName = "Sulphur removal process";
-            quantities.CreateProperty(PropertyName.Offshore, QValueType.QBoolean);
+            quantities.CreateProperty(PropertyName.Offshore, QValueType.Boolean);
             QValueEnumOption[] sulphurRemovalSpecValues = { new QValueEnumOption(1, "Pipeline"), new QValueEnumOption(2, "Gas grid"), new QValueEnumOption(3, "Gas reinjection"), new QValueEnumOption(4, "Combined gas and condensate"), new QValueEnumOption(5, "Flare fuel"), new QValueEnumOption(6, "LNG"), new QValueEnumOption(7, "Industrial") };
             quantities.CreateProperty(PropertyName.Spec, sulphurRemovalSpecValues);
             quantities[PropertyName.Spec].Description = "Pipeline = 1\r\nGasGrid = 2\r\nGasReinjection = 3\r\nCombinedGasAndCondensate = 4\r\nFlareFuel = 5";
-            quantities.CreateProperty(PropertyName.ClausInletScrubberWeight, QValueType.QFloat,QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.ClausInletScrubberArea, QValueType.QFloat,QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.ClausUnitWeight, QValueType.QFloat, QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.ClausUnitArea, QValueType.QFloat, QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.TailGasUnitWeight, QValueType.QFloat, QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.TailGasUnitArea, QValueType.QFloat, QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.IncineratorUnitWeight, QValueType.QFloat, QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.IncineratorUnitArea, QValueType.QFloat, QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.SulphurRemovalWeight, QValueType.QFloat, QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.SulphurRemovalArea, QValueType.QFloat, QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.SulphurRemovalTotalPower, QValueType.QFloat, QUnitCategoryID.Power);
+            quantities.CreateProperty(PropertyName.ClausInletScrubberWeight, QValueType.Real,QUnitCategoryID.Weight);
+            quantities.CreateProperty(PropertyName.ClausInletScrubberArea, QValueType.Real,QUnitCategoryID.Area);
+            quantities.CreateProperty(PropertyName.ClausUnitWeight, QValueType.Real, QUnitCategoryID.Weight);
+            quantities.CreateProperty(PropertyName.ClausUnitArea, QValueType.Real, QUnitCategoryID.Area);
+            quantities.CreateProperty(PropertyName.TailGasUnitWeight, QValueType.Real, QUnitCategoryID.Weight);
+            quantities.CreateProperty(PropertyName.TailGasUnitArea, QValueType.Real, QUnitCategoryID.Area);
+            quantities.CreateProperty(PropertyName.IncineratorUnitWeight, QValueType.Real, QUnitCategoryID.Weight);
+            quantities.CreateProperty(PropertyName.IncineratorUnitArea, QValueType.Real, QUnitCategoryID.Area);
+            quantities.CreateProperty(PropertyName.SulphurRemovalWeight, QValueType.Real, QUnitCategoryID.Weight);
+            quantities.CreateProperty(PropertyName.SulphurRemovalArea, QValueType.Real, QUnitCategoryID.Area);
+            quantities.CreateProperty(PropertyName.SulphurRemovalTotalPower, QValueType.Real, QUnitCategoryID.Power);
             // Starting values only. Calculate overwrites Process with the selected default every
             // time it runs.
             quantities[PropertyName.Process].Parse((int)SulphurRemovalProcess.None);
             quantities[PropertyName.Spec].Parse((int)SulphurRemovalSpec.Pipeline);
             quantities[PropertyName.Offshore].Parse(false);
                         
-            quantities.CreateProperty(FeedPropertyNames.Flow, QValueType.QFloat, QUnitCategoryID.GasFlow);
-            quantities.CreateProperty(FeedPropertyNames.Pressure, QValueType.QFloat, QUnitCategoryID.Pressure);
-            quantities.CreateProperty(FeedPropertyNames.Temperature, QValueType.QFloat, QUnitCategoryID.Temperature);
-            quantities.CreateProperty(FeedPropertyNames.MolWeight, QValueType.QFloat);
-            quantities.CreateProperty(FeedPropertyNames.H2S, QValueType.QFloat, QUnitCategoryID.LightElementPpm);
-            quantities.CreateProperty(FeedPropertyNames.CO2, QValueType.QFloat, QUnitCategoryID.ConcentrationPercentage);
-            quantities.CreateProperty(FeedPropertyNames.SG, QValueType.QFloat, QUnitCategoryID.LiquidDensity);
-            QValue sulphurNameplateQuantity = quantities.CreateProperty(PropertyName.SulphurProductionQuantity, QValueType.QFloat, QUnitCategoryID.MassRate);
+            quantities.CreateProperty(FeedPropertyNames.Flow, QValueType.Real, QUnitCategoryID.GasFlow);
+            quantities.CreateProperty(FeedPropertyNames.Pressure, QValueType.Real, QUnitCategoryID.Pressure);
+            quantities.CreateProperty(FeedPropertyNames.Temperature, QValueType.Real, QUnitCategoryID.Temperature);
+            quantities.CreateProperty(FeedPropertyNames.MolWeight, QValueType.Real);
+            quantities.CreateProperty(FeedPropertyNames.H2S, QValueType.Real, QUnitCategoryID.LightElementPpm);
+            quantities.CreateProperty(FeedPropertyNames.CO2, QValueType.Real, QUnitCategoryID.ConcentrationPercentage);
+            quantities.CreateProperty(FeedPropertyNames.SG, QValueType.Real, QUnitCategoryID.LiquidDensity);
+            QValue sulphurNameplateQuantity = quantities.CreateProperty(PropertyName.SulphurProductionQuantity, QValueType.Real, QUnitCategoryID.MassRate);
             sulphurNameplateQuantity.DisplayName = "Sulphur quantity";
             // Only a lower bound is set here. The computed quantity is never negative, because
             // every factor in it is clamped or non-negative.
             StaticRangeQValueValidator validator = new StaticRangeQValueValidator(QUnitID.tePerDay);
-            validator.AddLimit(StaticRangeQValueValidator.LimitType.Min, QValueStatusLevel.Error, StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqual, 0, "Cannot be negative.");
+            validator.AddLimit(StaticRangeQValueValidator.LimitType.Min, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqual, 0, "Cannot be negative.");
             sulphurNameplateQuantity.Validator = validator;
             
             
-            quantities.CreateProperty(PropertyName.SulphurPlantSelection, QValueType.QBoolean).DisplayName = "Sulphur plant";
-            quantities.CreateProperty(PropertyName.SulphurPlantProcessText, QValueType.QString);
-            quantities.CreateProperty(PropertyName.Capacity, QValueType.QFloat, QUnitCategoryID.GasFlow);
-            quantities.CreateProperty(PropertyName.TrainsXCapPerTrain, QValueType.QString);
-            quantities.CreateProperty(PropertyName.SulphurRemovalPercentage, QValueType.QFloat);
+            quantities.CreateProperty(PropertyName.SulphurPlantSelection, QValueType.Boolean).DisplayName = "Sulphur plant";
+            quantities.CreateProperty(PropertyName.SulphurPlantProcessText, QValueType.Text);
+            quantities.CreateProperty(PropertyName.Capacity, QValueType.Real, QUnitCategoryID.GasFlow);
+            quantities.CreateProperty(PropertyName.TrainsXCapPerTrain, QValueType.Text);
+            quantities.CreateProperty(PropertyName.SulphurRemovalPercentage, QValueType.Real);
             ResetSizes();
         }
         /// <summary>

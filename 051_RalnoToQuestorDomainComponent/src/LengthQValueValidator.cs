@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // The limit is converted back into the user's unit, so the message matches
                     // what was typed.
                     double dblLengthMinInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, 0);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Length must be greater than " + Maths.Round(dblLengthMinInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr;
                     return;
                 }
@@ -62,7 +62,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (dblLengthInM < pllReducebyChangeInElevationMinimumInKM)
                 {
                     double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationMinimumInKM);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Pipeline section length is less than the change in elevation (" + Maths.Round(pllReducebyChangeInElevationMinimumInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr + ").";
                     return;
                 }

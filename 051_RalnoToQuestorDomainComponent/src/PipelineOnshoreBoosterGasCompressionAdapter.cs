@@ -39,11 +39,11 @@ namespace RalnoTo.Questor.Domain.Component
             Station = station;
 
 
-            _prop.CreateProperty(PropertyName.Stg2Q, QValueType.Double, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.Stg3Q, QValueType.Double, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.Elevation, QValueType.Double, QUnitCategoryID.Depth);
-            _prop.CreateProperty("ReservoirPressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.Gas_export_capacity, QValueType.Double, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty(PropertyName.Stg2Q, QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty(PropertyName.Stg3Q, QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty(PropertyName.Elevation, QValueType.Real, QUnitCategoryID.Depth);
+            _prop.CreateProperty("ReservoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty(PropertyName.Gas_export_capacity, QValueType.Real, QUnitCategoryID.GasFlow);
 
             var gasExportMethodOptions = new[]
             {
@@ -58,39 +58,39 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty(PropertyName.Gas_export_method, gasExportMethodOptions);
 
 
-            _prop.CreateProperty(PropertyName.Gas_lift_capacity, QValueType.Double, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.Gas_inj_capacity, QValueType.Double, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.compression, QValueType.Flag, QUnitCategoryID.Undefined);
-            _prop.CreateProperty(PropertyName.BoosterCompressionFlag, QValueType.Flag);
-            _prop.CreateProperty(PropertyName.OPStg1Pressure, QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.Stg1Temp, QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty(PropertyName.dPipeline_input_pressure, QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.dPipeline_output_pressure, QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.AmbiantTemperature, QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty(PropertyName.GPOutletPressure, QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.ExportGasSuctionPressure, QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.gas_metering, QValueType.Flag, QUnitCategoryID.Undefined);
-            _prop.CreateProperty(PropertyName.DevelopmentTypeOil, QValueType.Flag, QUnitCategoryID.Undefined);
+            _prop.CreateProperty(PropertyName.Gas_lift_capacity, QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty(PropertyName.Gas_inj_capacity, QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty(PropertyName.compression, QValueType.Boolean, QUnitCategoryID.Undefined);
+            _prop.CreateProperty(PropertyName.BoosterCompressionFlag, QValueType.Boolean);
+            _prop.CreateProperty(PropertyName.OPStg1Pressure, QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty(PropertyName.Stg1Temp, QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty(PropertyName.dPipeline_input_pressure, QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty(PropertyName.dPipeline_output_pressure, QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty(PropertyName.AmbiantTemperature, QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty(PropertyName.GPOutletPressure, QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty(PropertyName.ExportGasSuctionPressure, QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty(PropertyName.gas_metering, QValueType.Boolean, QUnitCategoryID.Undefined);
+            _prop.CreateProperty(PropertyName.DevelopmentTypeOil, QValueType.Boolean, QUnitCategoryID.Undefined);
 
-            _prop.CreateProperty(PropertyName.Gas_pipeline_capacity, QValueType.Double, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.Stg1Q, QValueType.Double, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.Stg2Mwt, QValueType.Double);
-            _prop.CreateProperty(PropertyName.OPStg2Pressure, QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.Stg2Temp, QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty(PropertyName.Stg3Mwt, QValueType.Double);
-            _prop.CreateProperty(PropertyName.OPStg3Pressure, QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.Stg3Temp, QValueType.Double, QUnitCategoryID.Temperature);
+            _prop.CreateProperty(PropertyName.Gas_pipeline_capacity, QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty(PropertyName.Stg1Q, QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty(PropertyName.Stg2Mwt, QValueType.Real);
+            _prop.CreateProperty(PropertyName.OPStg2Pressure, QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty(PropertyName.Stg2Temp, QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty(PropertyName.Stg3Mwt, QValueType.Real);
+            _prop.CreateProperty(PropertyName.OPStg3Pressure, QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty(PropertyName.Stg3Temp, QValueType.Real, QUnitCategoryID.Temperature);
             _prop.CreateProperty(PropertyName.No_stg_sep, QValueType.Integer);
-            _prop.CreateProperty(PropertyName.PreviousPressureOut, QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.ManifoldingOPPressureGasInjection, QValueType.Double, QUnitCategoryID.Pressure);//Pipeline Riser New
-            _prop.CreateProperty(PropertyName.GasInjectionPressure, QValueType.Double, QUnitCategoryID.Pressure);//Pipeline Riser New
-            _prop.CreateProperty(PropertyName.FunctionWellhead, QValueType.Flag);
-            _prop.CreateProperty(PropertyName.ManifoldingOPPressureGasLift, QValueType.Double, QUnitCategoryID.Pressure);//Pipeline Riser New
+            _prop.CreateProperty(PropertyName.PreviousPressureOut, QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty(PropertyName.ManifoldingOPPressureGasInjection, QValueType.Real, QUnitCategoryID.Pressure);//Pipeline Riser New
+            _prop.CreateProperty(PropertyName.GasInjectionPressure, QValueType.Real, QUnitCategoryID.Pressure);//Pipeline Riser New
+            _prop.CreateProperty(PropertyName.FunctionWellhead, QValueType.Boolean);
+            _prop.CreateProperty(PropertyName.ManifoldingOPPressureGasLift, QValueType.Real, QUnitCategoryID.Pressure);//Pipeline Riser New
 
-            _prop.CreateProperty(PropertyName.GasMW, QValueType.Double, QUnitCategoryID.Undefined);
+            _prop.CreateProperty(PropertyName.GasMW, QValueType.Real, QUnitCategoryID.Undefined);
             _prop[PropertyName.GasMW].DisplayName = "Gas molecular weight";
-            _prop.CreateProperty(PropertyName.PrimaryDistanceToDP, QValueType.Double, QUnitCategoryID.Length);
-            _prop.CreateProperty(PropertyName.DistanceToGasExport, QValueType.Double, QUnitCategoryID.Length);
+            _prop.CreateProperty(PropertyName.PrimaryDistanceToDP, QValueType.Real, QUnitCategoryID.Length);
+            _prop.CreateProperty(PropertyName.DistanceToGasExport, QValueType.Real, QUnitCategoryID.Length);
 
 
             // Seeded defaults for inputs the station does not derive; getters that recompute a

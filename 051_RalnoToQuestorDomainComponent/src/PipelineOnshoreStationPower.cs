@@ -464,49 +464,49 @@ namespace RalnoTo.Questor.Domain.Component
             /// <summary>
             /// The gas compression
             /// </summary>
-            [QValueDefinition(nameof(GasCompression), "Gas compression", QValueType.Physical, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(GasCompression), "Gas compression", QValueType.Real, QUnitCategoryID.Power)]
             [PowerValidator(50000.0)]
             public const string GasCompression = "GasCompression";
 
             /// <summary>
             /// The utilities
             /// </summary>
-            [QValueDefinition(nameof(Utilities), "Utilities", QValueType.Physical, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(Utilities), "Utilities", QValueType.Real, QUnitCategoryID.Power)]
             [PowerValidator(10000.0)]
             public const string Utilities = "Utilities";
 
             /// <summary>
             /// The control and communications
             /// </summary>
-            [QValueDefinition(nameof(ControlAndCommunications), "Control and communications", QValueType.Physical, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(ControlAndCommunications), "Control and communications", QValueType.Real, QUnitCategoryID.Power)]
             [PowerValidator(10000.0)]
             public const string ControlAndCommunications = "ControlAndCommunications";
 
             /// <summary>
             /// The safety
             /// </summary>
-            [QValueDefinition(nameof(Safety), "Safety", QValueType.Physical, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(Safety), "Safety", QValueType.Real, QUnitCategoryID.Power)]
             [PowerValidator(10000.0)]
             public const string Safety = "Safety";
 
             /// <summary>
             /// The base load demand
             /// </summary>
-            [QValueDefinition(nameof(BaseLoad), "Base load", QValueType.Physical, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(BaseLoad), "Base load", QValueType.Real, QUnitCategoryID.Power)]
             [PowerValidator(10000.0)]
             public const string BaseLoad = "BaseLoad";
 
             /// <summary>
             /// The total
             /// </summary>
-            [QValueDefinition(nameof(Total), "Total demand", QValueType.Physical, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(Total), "Total demand", QValueType.Real, QUnitCategoryID.Power)]
             [PowerValidator(100000.0)]
             public const string Total = "Total";
 
             /// <summary>
             /// The emergency power generation
             /// </summary>
-            [QValueDefinition(nameof(Emergency), "Emergency power", QValueType.Physical, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(Emergency), "Emergency power", QValueType.Real, QUnitCategoryID.Power)]
             [PowerValidator(100000.0)]
             public const string Emergency = "Emergency";
 

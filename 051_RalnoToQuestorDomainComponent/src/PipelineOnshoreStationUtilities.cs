@@ -21,66 +21,66 @@ namespace RalnoTo.Questor.Domain.Component
             /// Each Present flag defaults to true only when its default weight is above zero. The
             /// matching Weight value is calculated from that flag.
             /// </summary>
-            [QValueDefinition("CoolingMediumPresent", "Cooling medium present", QValueType.Bool)]
+            [QValueDefinition("CoolingMediumPresent", "Cooling medium present", QValueType.Boolean)]
             public const string CoolingMediumPresent = "CoolingMediumPresent";
 
             /// <summary>
             /// Weights are validated in tonnes: a negative value is an error, and a value above 100
             /// raises a warning.
             /// </summary>
-            [QValueDefinition("CoolingMediumWeight", "Cooling medium weight", QValueType.Double, QUnitCategoryID.Mass)]
+            [QValueDefinition("CoolingMediumWeight", "Cooling medium weight", QValueType.Real, QUnitCategoryID.Mass)]
             [UtilityValidation(100)]
             public const string CoolingMediumWeight = "CoolingMediumWeight";
 
-            [QValueDefinition("FlareAndVentPresent", "Flare and vent present", QValueType.Bool)]
+            [QValueDefinition("FlareAndVentPresent", "Flare and vent present", QValueType.Boolean)]
             public const string FlareAndVentPresent = "FlareAndVentPresent";
 
-            [QValueDefinition("FlareAndVentWeight", "Flare and vent weight", QValueType.Double, QUnitCategoryID.Mass)]
+            [QValueDefinition("FlareAndVentWeight", "Flare and vent weight", QValueType.Real, QUnitCategoryID.Mass)]
             [UtilityValidation(100)]
             public const string FlareAndVentWeight = "FlareAndVentWeight";
 
-            [QValueDefinition("FuelGasPresent", "Fuel gas present", QValueType.Bool)]
+            [QValueDefinition("FuelGasPresent", "Fuel gas present", QValueType.Boolean)]
             public const string FuelGasPresent = "FuelGasPresent";
 
-            [QValueDefinition("FuelGasWeight", "Fuel gas weight", QValueType.Double, QUnitCategoryID.Mass)]
+            [QValueDefinition("FuelGasWeight", "Fuel gas weight", QValueType.Real, QUnitCategoryID.Mass)]
             [UtilityValidation(100)]
             public const string FuelGasWeight = "FuelGasWeight";
 
-            [QValueDefinition("ClosedDrainsPresent", "Closed drains present", QValueType.Bool)]
+            [QValueDefinition("ClosedDrainsPresent", "Closed drains present", QValueType.Boolean)]
             public const string ClosedDrainsPresent = "ClosedDrainsPresent";
 
-            [QValueDefinition("ClosedDrainsWeight", "Closed drains weight", QValueType.Double, QUnitCategoryID.Mass)]
+            [QValueDefinition("ClosedDrainsWeight", "Closed drains weight", QValueType.Real, QUnitCategoryID.Mass)]
             [UtilityValidation(100)]
             public const string ClosedDrainsWeight = "ClosedDrainsWeight";
 
-            [QValueDefinition("OpenDrainsPresent", "Open drains present", QValueType.Bool)]
+            [QValueDefinition("OpenDrainsPresent", "Open drains present", QValueType.Boolean)]
             public const string OpenDrainsPresent = "OpenDrainsPresent";
 
-            [QValueDefinition("OpenDrainsWeight", "Open drains weight", QValueType.Double, QUnitCategoryID.Mass)]
+            [QValueDefinition("OpenDrainsWeight", "Open drains weight", QValueType.Real, QUnitCategoryID.Mass)]
             [UtilityValidation(100)]
             public const string OpenDrainsWeight = "OpenDrainsWeight";
 
-            [QValueDefinition("DieselStoragePresent", "Diesel storage present", QValueType.Bool)]
+            [QValueDefinition("DieselStoragePresent", "Diesel storage present", QValueType.Boolean)]
             public const string DieselStoragePresent = "DieselStoragePresent";
 
-            [QValueDefinition("DieselStorageWeight", "Diesel storage weight", QValueType.Double, QUnitCategoryID.Mass)]
+            [QValueDefinition("DieselStorageWeight", "Diesel storage weight", QValueType.Real, QUnitCategoryID.Mass)]
             [UtilityValidation(100)]
             public const string DieselStorageWeight = "DieselStorageWeight";
 
-            [QValueDefinition("InstrumentAndPlantAirPresent", "Instrument and plant air present", QValueType.Bool)]
+            [QValueDefinition("InstrumentAndPlantAirPresent", "Instrument and plant air present", QValueType.Boolean)]
             public const string InstrumentAndPlantAirPresent = "InstrumentAndPlantAirPresent";
 
-            [QValueDefinition("InstrumentAndPlantAirWeight", "Instrument and plant air weight", QValueType.Double, QUnitCategoryID.Mass)]
+            [QValueDefinition("InstrumentAndPlantAirWeight", "Instrument and plant air weight", QValueType.Real, QUnitCategoryID.Mass)]
             [UtilityValidation(100)]
             public const string InstrumentAndPlantAirWeight = "InstrumentAndPlantAirWeight";
 
-            [QValueDefinition("OtherPresent", "Other present", QValueType.Bool)]
+            [QValueDefinition("OtherPresent", "Other present", QValueType.Boolean)]
             public const string OtherPresent = "OtherPresent";
 
             /// <summary>
             /// Other weight has no upper warning limit, only the rule that it cannot be negative.
             /// </summary>
-            [QValueDefinition("OtherWeight", "Other weight", QValueType.Double, QUnitCategoryID.Mass)]
+            [QValueDefinition("OtherWeight", "Other weight", QValueType.Real, QUnitCategoryID.Mass)]
             [UtilityValidation]
             public const string OtherWeight = "OtherWeight";
         }

@@ -25,7 +25,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The status is reset first, so a run with no flow always clears any earlier error or
             // warning.
-            e.StatusLevel = QValueStatusLevel.None;
+            e.StatusLevel = QValueStatusLevel.Normal;
             // Barrels per day and MMscf per day are added together here. The sum is only tested
             // against zero.
             double TotalFlow_MMSCFD = _oilFlow.ToDouble(QUnitID.Flow_BBlPerDay) + _waterFlow.ToDouble(QUnitID.Flow_BBlPerDay) + _gasFlow.ToDouble(QUnitID.Flow_MMScfPerDay);
@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // warning.
                 if (valMediumPressure_MPag < 1.0d)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     // The limit is converted into the user's unit so the message matches what they
                     // entered, rounded to 3 significant digits.
                     double val_MPag = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_MPag, qValMediumPressure.UnitID, 1.0d);
@@ -61,7 +61,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 if (valMediumPressure_MPag > 500.0d)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     double val_MPag = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_MPag, qValMediumPressure.UnitID, 500.0d);
                     e.StatusText = "Value must be less than " + p.Round(val_MPag) + " " + qValMediumPressure.QUnit.Abbr;
                 }

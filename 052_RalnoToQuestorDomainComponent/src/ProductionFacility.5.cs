@@ -133,7 +133,7 @@ namespace RalnoTo.Questor.Domain.Component
                     double waterRateM3ph = (_parentComponent as IQTechnicalEngine).Properties["TotalOilCond"].ToDouble(QUnitID.kBBLD) * waterRatioPercent / 100;
                     // A new standalone QValue is built on every read, so callers never share or
                     // change a property of the parent.
-                    QValue waterRate = new QProperties().CreateProperty("WaterRate", QValueType.Numeric, QUnitCategoryID.LiquidRate);
+                    QValue waterRate = new QProperties().CreateProperty("WaterRate", QValueType.Real, QUnitCategoryID.LiquidRate);
                     waterRate.Parse(waterRateM3ph, QUnitID.kBBLD);
                     return waterRate;
                 }
@@ -454,7 +454,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Lift and injection demands are taken off well stream gas with no floor at
                     // zero. Example: 100 - 10 - 5 = 85 MMscf/d.
                     double WellstreamGas = prop["WellStreamGas"].ToDouble(QUnitID.MMscfd) - GasLift - GasInj;
-                    QValue gasExportRate = new QProperties().CreateProperty("GasExportRate", QValueType.Numeric, QUnitCategoryID.GasRate);
+                    QValue gasExportRate = new QProperties().CreateProperty("GasExportRate", QValueType.Real, QUnitCategoryID.GasRate);
                     gasExportRate.Parse(WellstreamGas, QUnitID.MMscfd);
                     return gasExportRate;
                 }
@@ -529,7 +529,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QProperties qp = new QProperties();
                 // This zero energy value is the default that GetQuantityFromSubComponent returns
                 // when a subcomponent or quantity is missing.
-                QValueNoPower = qp.CreateProperty("NoPower", RalnoTo.Questor.Core.QValueType.Numeric, RalnoTo.Questor.Core.QUnitCategoryID.Energy);
+                QValueNoPower = qp.CreateProperty("NoPower", RalnoTo.Questor.Core.QValueType.Real, RalnoTo.Questor.Core.QUnitCategoryID.Energy);
             }
 
             #endregion Constructors
@@ -582,7 +582,7 @@ namespace RalnoTo.Questor.Domain.Component
                             Wellpads += WG.PowerGeneratedAtProductionFacility_megawatts(prodFacilityID);
                         }
                     }
-                    QValue qv = new QProperties().CreateProperty("WellpadPower", QValueType.Numeric, QUnitCategoryID.Energy);
+                    QValue qv = new QProperties().CreateProperty("WellpadPower", QValueType.Real, QUnitCategoryID.Energy);
                     qv.Parse(Wellpads, QUnitID.MW);
                     return qv;
                 }
@@ -887,7 +887,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 get
                 {
-                    QValue waterTreatmentPowerKw = new QProperties().CreateProperty("WaterTreatmentPower", QValueType.Numeric, QUnitCategoryID.Energy);
+                    QValue waterTreatmentPowerKw = new QProperties().CreateProperty("WaterTreatmentPower", QValueType.Real, QUnitCategoryID.Energy);
                     double prodWaterTreatmentInKw = 0;
                     //If there's no produced water is available, do not calculate it's electric usage for WaterTreatment
                     if (_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProducedWater) is ProductionFacilityProducedWater)
@@ -967,7 +967,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 get
                 {
-                    QValue utilitiesPower_MW = new QProperties().CreateProperty("UtilsPower", QValueType.Numeric, QUnitCategoryID.Energy);
+                    QValue utilitiesPower_MW = new QProperties().CreateProperty("UtilsPower", QValueType.Real, QUnitCategoryID.Energy);
                     // Utilities total power is read in kW and returned in MW. Example: 2500 kW
                     // gives 2.5 MW.
                     QValue utilitiesPower_kW = _ProductionFacility.GetQuantityFromSubComponent(ProductionFacility.ProductionFacilitySubComponent.Utilities, "TotalPower", QValueNoPower);
@@ -986,7 +986,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // Without gas compression the factor is 0. The same zero value is also the
                     // default if the compression subcomponent lacks the property.
-                    QValue value = new QProperties().CreateProperty("Dummy", QValueType.Numeric, QUnitCategoryID.None);
+                    QValue value = new QProperties().CreateProperty("Dummy", QValueType.Real, QUnitCategoryID.None);
                     value.Parse(0, QUnitID.None);
 
                     if (this.HasGasCompression)

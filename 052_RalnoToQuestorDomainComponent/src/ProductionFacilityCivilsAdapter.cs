@@ -23,7 +23,7 @@ namespace RalnoTo.Questor.Domain.Component
             var qprop = new QProperties();
             // The value is created with only an Area category. Getters that sum areas clone it and
             // set it to 0 m2 before adding to it.
-            _qvalNoArea = qprop.CreateProperty("NoArea", QValueType.Double, QUnitCategoryID.Area);
+            _qvalNoArea = qprop.CreateProperty("NoArea", QValueType.Real, QUnitCategoryID.Area);
         }
 
         public ProductionFacility ParentProductionFacility { get { return _ProductionFacility; } }

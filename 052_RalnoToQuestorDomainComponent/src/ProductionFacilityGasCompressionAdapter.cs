@@ -31,9 +31,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             // These local properties hold constructor defaults. Most getters overwrite them from
             // the separation stages or return container properties instead.
-            _prop.CreateProperty("Stg2Q", QValueType.Double, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("Stg3Q", QValueType.Double, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("Gas_export_capacity", QValueType.Double, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.StandardGasFlow);
             QValueEnumOption[] Gas_export_method_Options = new QValueEnumOption[]
             {
                 new QValueEnumOption(1, "Flare / fuel / two phase"),
@@ -45,37 +45,37 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(7, "Industrial")
             };
             _prop.CreateProperty("Gas_export_method", Gas_export_method_Options);
-            _prop.CreateProperty("Gas_lift_capacity", QValueType.Double, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("Gas_inj_capacity", QValueType.Double, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("compression", QValueType.Bool);
-            _prop.CreateProperty("BoosterCompressionFlag", QValueType.Bool);
-            _prop.CreateProperty("OPStg1Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("Stg1Temp", QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("dPipeline_input_pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("dPipeline_output_pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("AmbiantTemperature", QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("GPOutletPressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("ExportGasSuctionPressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("gas_metering", QValueType.Bool);
-            _prop.CreateProperty("ResevoirPressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("DevelopmentTypeOil", QValueType.Bool);
-            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Double, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("Stg1Q", QValueType.Double, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("Stg2Mwt", QValueType.Double);
-            _prop.CreateProperty("OPStg2Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("Stg2Temp", QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("Stg3Mwt", QValueType.Double);
-            _prop.CreateProperty("OPStg3Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("Stg3Temp", QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("No_stg_sep", QValueType.Int);
-            _prop.CreateProperty("PreviousPressureOut", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("GasInjectionPressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("FunctionWellhead", QValueType.Bool);
-            _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("GasMW", QValueType.Double);
+            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("compression", QValueType.Boolean);
+            _prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean);
+            _prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("Stg1Temp", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("dPipeline_input_pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("dPipeline_output_pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("GPOutletPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("gas_metering", QValueType.Boolean);
+            _prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean);
+            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("Stg2Mwt", QValueType.Real);
+            _prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("Stg3Mwt", QValueType.Real);
+            _prop.CreateProperty("OPStg3Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("Stg3Temp", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("No_stg_sep", QValueType.Integer);
+            _prop.CreateProperty("PreviousPressureOut", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("FunctionWellhead", QValueType.Boolean);
+            _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("GasMW", QValueType.Real);
             _prop["GasMW"].DisplayName = "Gas molecular weight";
-            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Double, QUnitCategoryID.Length);
+            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.Length);
 
             _prop["Stg2Q"].Parse(0, _GasFlowCalculationUnit);
             _prop["Stg3Q"].Parse(0, _GasFlowCalculationUnit);

@@ -116,7 +116,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // be returned; nothing else holds it.
                 QProperties p = new QProperties();
                 string name = "Temperature";
-                p.CreateProperty(name, QValueType.Double, QUnitCategories.generaltemperature).Parse(v, QUnits.generaltemperature.Cdegree);
+                p.CreateProperty(name, QValueType.Real, QUnitCategories.generaltemperature).Parse(v, QUnits.generaltemperature.Cdegree);
                 return p[name];
             }
         }

@@ -2241,7 +2241,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Return weight of zero.
                     // This is needed when set by process utilities and reset after user clicks to use the default cost
                     // sheet (so a subsequent click will not rebuild the heirarchy).
-                    QValue qvDummy = new QProperties().CreateProperty("test", QValueType.Number, QUnitCategoryID.Mass_CalcOnly);
+                    QValue qvDummy = new QProperties().CreateProperty("test", QValueType.Real, QUnitCategoryID.Mass_CalcOnly);
                     qvDummy.Parse(0, QUnitID.Tonne_US);
                     qVal = qvDummy;
                     break;
@@ -2252,7 +2252,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double GetUnitRate(string name)
         {
             // The rate is requested in the unit of this mass-category property.
-            QValue qVal = new QProperties().CreateProperty("DummyRate", QValueType.Number, QUnitCategoryID.Mass_CalcOnly);
+            QValue qVal = new QProperties().CreateProperty("DummyRate", QValueType.Real, QUnitCategoryID.Mass_CalcOnly);
             double rVal = 0;
 
             switch (name)

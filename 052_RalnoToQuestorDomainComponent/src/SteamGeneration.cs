@@ -445,10 +445,10 @@ namespace RalnoTo.Questor.Domain.Component
 			public const string SteamFlowrate = "SteamFlowrate";
 			public const string SteamPressure = "SteamPressure";
 
-			[QValueDefinition("SteamTemperature", "Steam temperature", QValueType.SingleValue, QUnitCategoryID.Temperature)]
+			[QValueDefinition("SteamTemperature", "Steam temperature", QValueType.Real, QUnitCategoryID.Temperature)]
 			public const string SteamTemperature = "SteamTemperature";
 
-			[QValueDefinition("NumberOfTrains", "Number of trains", QValueType.NoValue)]
+			[QValueDefinition("NumberOfTrains", "Number of trains", QValueType.Integer)]
 			public const string NumberOfTrains = "NumberOfTrains";
 
 			public const string DesignCapacityPerTrain = "DesignCapacityPerTrain";

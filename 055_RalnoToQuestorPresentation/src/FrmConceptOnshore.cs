@@ -1216,7 +1216,7 @@ namespace RalnoTo.Questor.Presentation
 			///////////////////////////////////////////////////////
 
             QValue flowlineLength = previousValues.CreateProperty("PrevFlowLength",
-                QValueType.Double_, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.GenericLength);
             // The unit is changed before the value is assigned, so the copy is shown in the same
             // unit as the stored value.
             flowlineLength.ChangeUnit(_profile.Properties["FlowlineLengthBeforeManifolding"].QUnit);
@@ -1224,12 +1224,12 @@ namespace RalnoTo.Questor.Presentation
             qvaltxtPreviousFlowlineLength.QValue = flowlineLength;
 
             QValue wellpadGroups = previousValues.CreateProperty("PrevWPGroups",
-                QValueType.Int32_, QUnitCategoryID.None);
+                QValueType.Integer, QUnitCategoryID.None);
             wellpadGroups.Assign(_profile.Properties["NumberWellpadGroups"]);
             qvaltxtPreviousWellpadGroups.QValue = wellpadGroups;
 
             QValue manifolds = previousValues.CreateProperty("PrevManifolds",
-                QValueType.Int32_, QUnitCategoryID.None);
+                QValueType.Integer, QUnitCategoryID.None);
             manifolds.Assign(_profile.Properties["NumberManifolds"]);
             qvaltxtPreviousManifolds.QValue = manifolds;
 
@@ -1256,7 +1256,7 @@ namespace RalnoTo.Questor.Presentation
             txtPreviousGasolineExport.Text = _profile.Properties["GasolineExportMethodText"].ToString();
 
 			QValue waterDisposalDistance = previousValues.CreateProperty("PrevWaterDisposal",
-                QValueType.Double_, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.GenericLength);
             waterDisposalDistance.ChangeUnit(_profile.Properties["DistanceToWaterDisposal"].QUnit);
 			waterDisposalDistance.Assign(_profile.Properties["DistanceToWaterDisposal"]);
             qvaltxtPreviousWaterDisposal.QValue = waterDisposalDistance;
@@ -1264,7 +1264,7 @@ namespace RalnoTo.Questor.Presentation
 			txtPreviousWaterDisposal.Text = _profile.Properties["WaterDisposalMethodText"].ToString();
 
 			QValue waterImportDistance = previousValues.CreateProperty("PrevWaterImport",
-                QValueType.Double_, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.GenericLength);
             waterImportDistance.ChangeUnit(_profile.Properties["DistanceToWaterSource"].QUnit);
 			waterImportDistance.Assign(_profile.Properties["DistanceToWaterSource"]);
             qvaltxtPreviousWaterImport.QValue = waterImportDistance;
@@ -1276,36 +1276,36 @@ namespace RalnoTo.Questor.Presentation
 			///////////////////////////////////////////////////////
 
 			QValue infrastructure = previousValues.CreateProperty("PrevInfrastructure",
-                QValueType.Boolean_, QUnitCategoryID.None);
+                QValueType.Boolean, QUnitCategoryID.None);
 			infrastructure.Assign(_profile.Properties["Infrastructure"]);
 			qvalchkPreviousInfrastructure.QValue = infrastructure;
 
 			QValue distanceToProductionFacility = previousValues.CreateProperty("PrevExistingFacility",
-                QValueType.Double_, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.GenericLength);
             distanceToProductionFacility.ChangeUnit(_profile.Properties["DistanceFieldCentreToExistingProductionStation"].QUnit);
 			distanceToProductionFacility.Assign(_profile.Properties["DistanceFieldCentreToExistingProductionStation"]);
 			qvaltxtPrevDistanceExisting.QValue = distanceToProductionFacility;
 
 			QValue distanceToInlandTerminal = previousValues.CreateProperty("PrevInlandTerminal",
-                QValueType.Double_, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.GenericLength);
             distanceToInlandTerminal.ChangeUnit(_profile.Properties["DistanceToTerminalInland"].QUnit);
 			distanceToInlandTerminal.Assign(_profile.Properties["DistanceToTerminalInland"]);
 			qvaltxtPrevDistanceInland.QValue = distanceToInlandTerminal;
 
 			QValue distanceToCoastalTerminal = previousValues.CreateProperty("PrevCoastalTerminal",
-                QValueType.Double_, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.GenericLength);
             distanceToCoastalTerminal.ChangeUnit(_profile.Properties["DistanceToTerminalCoastal"].QUnit);
 			distanceToCoastalTerminal.Assign(_profile.Properties["DistanceToTerminalCoastal"]);
 			qvaltxtPrevDistanceCoastal.QValue = distanceToCoastalTerminal;
 
 			QValue distanceToGasExport = previousValues.CreateProperty("PrevGasExport",
-                QValueType.Double_, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.GenericLength);
             distanceToGasExport.ChangeUnit(_profile.Properties["DistanceToGasExport"].QUnit);
 			distanceToGasExport.Assign(_profile.Properties["DistanceToGasExport"]);
 			qvaltxtPreviousGasExport.QValue = distanceToGasExport;
 
 			QValue distanceToPipelineTieIn = previousValues.CreateProperty("PrevPipelineTieIn",
-                QValueType.Double_, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.GenericLength);
             distanceToPipelineTieIn.ChangeUnit(_profile.Properties["DistanceToPipelineTieIn"].QUnit);
 			distanceToPipelineTieIn.Assign(_profile.Properties["DistanceToPipelineTieIn"]);
             qvaltxtPrevDistancePipelineTieIn.QValue = distanceToPipelineTieIn;
@@ -1366,7 +1366,7 @@ namespace RalnoTo.Questor.Presentation
             QValueStatusLevel statusLevel = qvalcntOnshoreConcept.Validate(out invalidControls);
 
             // abort
-            if (statusLevel == QValueStatusLevel.Error)
+            if (statusLevel == QValueStatusLevel.Critical)
             {
                 string message = "The following values are invalid:" + Environment.NewLine;
                 for (int index = 0; index < invalidControls.Length; index++)

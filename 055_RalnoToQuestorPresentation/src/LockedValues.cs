@@ -1199,12 +1199,12 @@ namespace RalnoTo.Questor.Presentation
                 {
                     // Numbers are converted to the value's own unit so they match the unit
                     // abbreviation written beside them.
-                    case QValueType.Number:
+                    case QValueType.Real:
                         value = qval.ToDouble(qval.UnitID);
                         cellType = new NumberCellType { DecimalPlaces = 2 };
                         break;
-                    case QValueType.Int:
-                    case QValueType.IntNonNegative:
+                    case QValueType.Integer:
+                    case QValueType.Cardinal:
                         value = qval.ToInt();
                         cellType = new NumberCellType { DecimalPlaces = 0 };
                         break;
@@ -1212,14 +1212,9 @@ namespace RalnoTo.Questor.Presentation
                         value = qval.ToBoolean();
                         cellType = new CheckBoxCellType();
                         break;
-                    case QValueType.String:
-                    case QValueType.Lookup:
-                    case QValueType.CapitalString:
+                    case QValueType.Text:
+                    case QValueType.Enum:
                         value = qval.ToString();
-                        cellType = new TextCellType();
-                        break;
-                    case QValueType.LookupCaseInsensitive:
-                        value = qval.DisplayName;
                         cellType = new TextCellType();
                         break;
                     default:
@@ -1240,8 +1235,8 @@ namespace RalnoTo.Questor.Presentation
             {
                 switch (qval.Type)
                 {
-                    case QValueType.Number:
-                    case QValueType.Int:
+                    case QValueType.Real:
+                    case QValueType.Integer:
                         cell.Value = qval.ToDouble(qval.UnitID);
                         if (decimalPlaces != null)
                         {

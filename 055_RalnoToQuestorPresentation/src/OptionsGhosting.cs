@@ -88,7 +88,7 @@ namespace RalnoTo.Questor.Presentation
             }
             if (IsDecommGhostable)
             {
-                isDecommGhosted = UserData.GetGhostSetting(componentTypeName, GhostedOption.Decomm);
+                isDecommGhosted = UserData.GetGhostSetting(componentTypeName, GhostedOption.Decommissioning);
             }
 
             // Allow appearance of options if component type supports them...
@@ -154,7 +154,7 @@ namespace RalnoTo.Questor.Presentation
                 }
                 if (IsDecommGhostable)
                 {
-                    SaveOption(componentType, GhostedOption.Decomm, this.chkDecomm.Checked);
+                    SaveOption(componentType, GhostedOption.Decommissioning, this.chkDecomm.Checked);
                 }
             }
         }

@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.Presentation
       {
         _cFileList = new StringCollection();
 
-        QSettings oSettings = new QSettings(QSettingType.File, UserData.QuestorSettingsFilename);
+        QSettings oSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
         if (oSettings != null)
         {
           _nMaximum = oSettings.GetSetting(_sSettingPrefix + ".Maximum", _nMaximumNoToShow);
@@ -321,7 +321,7 @@ namespace RalnoTo.Questor.Presentation
 
       try
       {
-        QSettings oSettings = new QSettings(QSettingType.File, UserData.QuestorSettingsFilename);
+        QSettings oSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
         oSettings.SetSetting(_sSettingPrefix + ".Maximum", _nMaximum);
 
         // Highest never shrinks here, so slots written earlier are not re-read past the current
@@ -514,7 +514,7 @@ namespace RalnoTo.Questor.Presentation
 
     private void DynamicMenuItemClear_Click(object sender, EventArgs e)
     {
-      QSettings oSettings = new QSettings(QSettingType.File, UserData.QuestorSettingsFilename);
+      QSettings oSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 
       oSettings.RemoveSetting(_sSettingPrefix + ".Maximum");
       oSettings.RemoveSetting(_sSettingPrefix + ".Highest");

@@ -336,7 +336,7 @@ namespace RalnoTo.Questor.Presentation
 								break;
 							case ("System.Double"):
 							case ("System.Single"):
-								if (repository.ItemExists(propertyStrValue)) prop = repository[propertyStrValue]; else prop = repository.CreateProperty(propertyStrValue, QValueType.Double);
+								if (repository.ItemExists(propertyStrValue)) prop = repository[propertyStrValue]; else prop = repository.CreateProperty(propertyStrValue, QValueType.Real);
 								// Floating values go through ToString, so the text follows the
 								// current culture's decimal separator.
 								prop.Parse(value.ToString());
@@ -347,11 +347,11 @@ namespace RalnoTo.Questor.Presentation
 							case ("System.UInt16"):
 							case ("System.UInt32"):
 							case ("System.UInt64"):
-								if (repository.ItemExists(propertyStrValue)) prop = repository[propertyStrValue]; else prop = repository.CreateProperty(propertyStrValue, QValueType.Int);
+								if (repository.ItemExists(propertyStrValue)) prop = repository[propertyStrValue]; else prop = repository.CreateProperty(propertyStrValue, QValueType.Integer);
 								prop.Parse(value.ToString());
 								break;
 							case ("System.String"):
-								if (repository.ItemExists(propertyStrValue)) prop = repository[propertyStrValue]; else prop = repository.CreateProperty(propertyStrValue, QValueType.String);
+								if (repository.ItemExists(propertyStrValue)) prop = repository[propertyStrValue]; else prop = repository.CreateProperty(propertyStrValue, QValueType.Text);
 								prop.Parse(value.ToString());
 								break;
 							default:

@@ -20,7 +20,7 @@ namespace RalnoTo.Questor.Presentation
 		public static bool HasSignedUp
 		{
 			// The flag is read from the Questor settings file on every access, not cached.
-			get { return QSettings.ReadSingleSetting(QSettingType.Questor, UserData.QuestorSettingsFilename, _userHasSignedUp, false); }
+			get { return QSettings.ReadSingleSetting(QSettingType.User, UserData.QuestorSettingsFilename, _userHasSignedUp, false); }
 		}
 
 		#endregion
@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.Presentation
 
 			// Set the registration status to signed-up so that the user will not see the registration web page
 			// when he or she launches this application again.
-			QSettings.WriteSingleSetting(QSettingType.Questor, UserData.QuestorSettingsFilename, _userHasSignedUp, true);
+			QSettings.WriteSingleSetting(QSettingType.User, UserData.QuestorSettingsFilename, _userHasSignedUp, true);
 		}
 
 		#endregion

@@ -65,7 +65,7 @@ namespace RalnoTo.Questor.Presentation
 
     public frmComponentReport(string ComponentName, bool Decommissioning, bool DetailedDEcommissioning, bool UserDefined, bool equipmentList) : this()
     {
-      QSettings CompRepQSettings = new QSettings(QSettingType.userDataSetting, UserData.QuestorSettingsFilename);
+      QSettings CompRepQSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 
       _Decommissioning = Decommissioning;
 
@@ -266,7 +266,7 @@ namespace RalnoTo.Questor.Presentation
 
     private void cmdOK_Click(object sender, System.EventArgs e) 
     {
-      QSettings CompRepQSettings = new QSettings(QSettingType.userDataSetting, UserData.QuestorSettingsFilename);
+      QSettings CompRepQSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 
       if(_Decommissioning)
       {

@@ -109,7 +109,7 @@ namespace RalnoTo.Questor.Presentation
 
 			if ( ! _qPropProfile.ItemExists( "PrimaryExportMethodIndex" ) )
 			{
-				_qPropProfile.CreateProperty( "PrimaryExportMethodIndex", QValueType.International, QUnitCategoryID.Undefined );
+				_qPropProfile.CreateProperty( "PrimaryExportMethodIndex", QValueType.Integer, QUnitCategoryID.Undefined );
 			}
 			// The stored method ID is one-based and the combo works on a zero-based index, so ID 3
 			// becomes index 2; the secondary index below gets no such shift.
@@ -117,7 +117,7 @@ namespace RalnoTo.Questor.Presentation
 
 			if ( ! _qPropProfile.ItemExists( "SecondaryExportMethodIndex" ) )
 			{
-				_qPropProfile.CreateProperty( "SecondaryExportMethodIndex", QValueType.International, QUnitCategoryID.Undefined );
+				_qPropProfile.CreateProperty( "SecondaryExportMethodIndex", QValueType.Integer, QUnitCategoryID.Undefined );
 			}
 			// Unlike the primary value, the secondary ID is passed through unchanged, so the
 			// disposal combo's index equals the stored ID.
@@ -840,7 +840,7 @@ namespace RalnoTo.Questor.Presentation
 			// The flags are first taken from the control that raised the event, then widened by
 			// any control on the form that shows a warning or alarm.
 			_bException = ( qtxt.Status.Level == QValueStatusLevel.Warning );
-			_bCritical = ( qtxt.Status.Level == QValueStatusLevel.Alarm );
+			_bCritical = ( qtxt.Status.Level == QValueStatusLevel.Critical );
 
 			foreach ( Control c in this.ControlsAll() )
 			{
@@ -856,7 +856,7 @@ namespace RalnoTo.Questor.Presentation
 
 					  if ( ! _bCritical )
 					  {
-						  _bCritical = ( qvalueControl.Status.Level == QValueStatusLevel.Alarm );
+						  _bCritical = ( qvalueControl.Status.Level == QValueStatusLevel.Critical );
 					  }
 				  }
 				}

@@ -488,7 +488,7 @@ namespace RalnoTo.Questor.Presentation
       CheckDiameterAndWallThickness();
 
       QValueControl[] invalidControls;
-      if (qvalcntMain.Validate(out invalidControls) == QValueStatusLevel.ERROR)
+      if (qvalcntMain.Validate(out invalidControls) == QValueStatusLevel.Critical)
       {
         string messageLine1 = "The following values are invalid:" + Environment.NewLine;
         foreach (QValueControl control in invalidControls)

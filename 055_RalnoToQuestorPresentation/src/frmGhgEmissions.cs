@@ -834,7 +834,7 @@ namespace RalnoTo.Questor.Presentation
 
                 switch (opexValue.Type)
                 {
-                    case QValueType.Double:
+                    case QValueType.Real:
                         {
                             double doubleValue;
                             if (double.TryParse(scv, out doubleValue))
@@ -843,7 +843,7 @@ namespace RalnoTo.Questor.Presentation
                             }
                             break;
                         }
-                    case QValueType.Int32:
+                    case QValueType.Integer:
                         {
                             int int32Value;
                             if (int.TryParse(scv, out int32Value))
@@ -852,7 +852,7 @@ namespace RalnoTo.Questor.Presentation
                             }
                             break;
                         }
-                    case QValueType.String:
+                    case QValueType.Text:
                         {
                             // String values use the displayed text rather than Value.
                             value = new OpexValue(referenceId, cell.Text);

@@ -345,7 +345,7 @@ namespace RalnoTo.Questor.Presentation
 
 		private void frmInvestmentProfile_Load(object sender, EventArgs e)
 		{
-			QSettings Settings = new QSettings(QSettingType.Client, UserData.QuestorSettingsFilename);
+			QSettings Settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 
 			// The form stays hidden while the restored bounds are applied and the workbook is
 			// reparented, to avoid visible flicker.
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Presentation
 
 		private void frmInvestmentProfile_Closed(object sender, System.EventArgs e)
 		{
-			QSettings ClientSettings = new QSettings(QSettingType.Client, UserData.QuestorSettingsFilename);
+			QSettings ClientSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 
 			ClientSettings.SetFormLocationAndSizeSettings(this);
 			ClientSettings.WriteSettings();

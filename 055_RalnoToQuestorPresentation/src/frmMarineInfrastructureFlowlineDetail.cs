@@ -311,7 +311,7 @@ namespace RalnoTo.Questor.Presentation
         _Flowline.Calculate();
 
         Visual.QValueControl[] invalidQValueControls;
-        if (qvalcntMain.Validate(out invalidQValueControls) == Framework.QValueStatusLevel.Error)
+        if (qvalcntMain.Validate(out invalidQValueControls) == Framework.QValueStatusLevel.Critical)
           {
           string messageString = "The following values are invalid:" + Environment.NewLine;
 

@@ -734,7 +734,7 @@ namespace RalnoTo.Questor.Presentation
 			DebugViewVisible(false);
 
 			// Sets form size and location now setting is managed by QSettings
-            QSettings settings = new QSettings(QSettingType.Core, UserData.QuestorSettingsFilename);
+            QSettings settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 			// The form is hidden while the saved size and location are applied, so it does not
 			// appear first at its designer position.
 			this.Visible = false;
@@ -772,7 +772,7 @@ namespace RalnoTo.Questor.Presentation
 		private void frmOpex_Closed(object sender, System.EventArgs e)
 		{
 			// some code to save user settings for form size and position
-            QSettings settings = new QSettings(QSettingType.Core, UserData.QuestorSettingsFilename);
+            QSettings settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
             settings.SetFormLocationAndSizeSettings(this, "OpexMainUI");
 			settings.WriteSettings();
 		}

@@ -497,8 +497,8 @@ namespace RalnoTo.Questor.Presentation
             // link has no pipelines and the defaults and validators below are applied.
             bool isFirstPipeline = true;
             QProperties properties = new QProperties();
-            properties.CreateProperty("Length", QValueType.Double, QUnitCategoryID.Length);
-            properties.CreateProperty("WaterDepth", QValueType.Double, QUnitCategoryID.Depth);
+            properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.Length);
+            properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.Depth);
 
             SetupPipelineDetailsGrid();
 
@@ -587,14 +587,14 @@ namespace RalnoTo.Questor.Presentation
                 StaticRangeQValueValidator lengthValidator = new StaticRangeQValueValidator(QUnitID.Distance);
                 // Length must be above 0, which is an error otherwise, and gets a warning above
                 // 1000 in distance units.
-                lengthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Error, StaticRangeQValueValidator.ComparisonType.Exclusive, 0, LowerErrMsg);
+                lengthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Exclusive, 0, LowerErrMsg);
                 lengthValidator.AddLimit(StaticRangeQValueValidator.LimitType.UpperLimit, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 1000, UpperErrMsg);
                 qvLength.Validator = lengthValidator;
 
                 StaticRangeQValueValidator depthValidator = new StaticRangeQValueValidator(QUnitID.Depth);
                 // Depth below 0 is an error, below 1 is a warning, and above 4000 is a warning,
                 // all in depth units.
-                depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Error, StaticRangeQValueValidator.ComparisonType.Inclusive, 0, LowerWarnMsg);
+                depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Inclusive, 0, LowerWarnMsg);
                 depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 1, UpperWarnMsg);
                 depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.UpperLimit, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 4000, UpperErrMsg);
                 qvWD.Validator = depthValidator;
@@ -808,8 +808,8 @@ namespace RalnoTo.Questor.Presentation
             // no pipelines. Otherwise the pipeline values loaded earlier stay bound.
             bool isFirstPowerCable = _linkContent.Pipeline.Count == 0;
             QProperties properties = new QProperties();
-            properties.CreateProperty("Length", QValueType.Double, QUnitCategoryID.Length);
-            properties.CreateProperty("WaterDepth", QValueType.Double, QUnitCategoryID.Depth);
+            properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.Length);
+            properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.Depth);
 
             SetupPowerCableDetailsGrid();
 

@@ -315,7 +315,7 @@ namespace RalnoTo.Questor.Presentation
             // This throwaway property supplies a Length value only for the case where the link has
             // no pipelines yet.
             QProperties properties = new QProperties();
-            properties.CreateProperty("Length", QValueType.Double, QUnitCategoryID.Length);
+            properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.Length);
 
             SetupPipelineOnshoreDetailsGrid();
 
@@ -382,7 +382,7 @@ namespace RalnoTo.Questor.Presentation
                 string minMsg = "Value must be greater than #limit#";
                 string maxMsg = "Value should be #limit# or less";
                 StaticRangeQValueValidator v = new StaticRangeQValueValidator(QUnitID.Miles);
-                v.AddLimit(StaticRangeQValueValidator.LimitType.Min, QValueStatusLevel.Error, StaticRangeQValueValidator.ComparisonType.GreaterThan, 0, minMsg);
+                v.AddLimit(StaticRangeQValueValidator.LimitType.Min, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.GreaterThan, 0, minMsg);
                 v.AddLimit(StaticRangeQValueValidator.LimitType.Max, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.LessThanOrEqualTo, 1000, maxMsg);
                 qvLength.Validator = v;
             }

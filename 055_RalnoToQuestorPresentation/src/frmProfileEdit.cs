@@ -94,7 +94,7 @@ namespace RalnoTo.Questor.Presentation
             RalnoTo.Questor.Presentation.QValueControls.QValueControl[] invalidQValueControls;
             // Invalid controls block closing even when recalculation succeeded; their messages are
             // appended after any recalculation error.
-            if (qValContainer.Validate(out invalidQValueControls) == QValueStatusLevel.Invalid)
+            if (qValContainer.Validate(out invalidQValueControls) == QValueStatusLevel.Critical)
             {
                 // invalid controls... stop
                 changeMade = false;

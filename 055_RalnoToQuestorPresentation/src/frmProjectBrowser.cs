@@ -778,7 +778,7 @@ namespace RalnoTo.Questor.Presentation
 
 		private void frmProjectBrowser_Load(object sender, System.EventArgs e)
 		{
-			QSettings Settings = new QSettings(QSettingType.QuestorSettings, UserData.QuestorSettingsFilename);
+			QSettings Settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 			// The form is hidden while the saved bounds are applied, so it does not flash at the
 			// default position first.
 			Visible = false;
@@ -790,7 +790,7 @@ namespace RalnoTo.Questor.Presentation
 		{
 			// Settings are re-read from file before writing, so only this form's location and size
 			// are changed in the stored settings.
-			QSettings Settings = new QSettings(QSettingType.QuestorSettings, UserData.QuestorSettingsFilename);
+			QSettings Settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 			Settings.SetFormLocationAndSizeSettings(this, "ProjectBrowser");
 			Settings.WriteSettings();
 		}

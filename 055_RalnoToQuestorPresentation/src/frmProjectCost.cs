@@ -258,7 +258,7 @@ namespace RalnoTo.Questor.Presentation
         {
             base.OnLoad( e );
 
-            var qSettings = new QSettings( QSettingType.General, UserData.QuestorSettingsFilename );
+            var qSettings = new QSettings( QSettingType.User, UserData.QuestorSettingsFilename );
 
             // Hidden while the saved location and size are applied, so the form does not show in
             // one place and jump to another.
@@ -269,7 +269,7 @@ namespace RalnoTo.Questor.Presentation
 
         protected override void OnFormClosed( FormClosedEventArgs e )
         {
-            var qSettings = new QSettings( QSettingType.General, UserData.QuestorSettingsFilename );
+            var qSettings = new QSettings( QSettingType.User, UserData.QuestorSettingsFilename );
 
             // Saved before base.OnFormClosed, while the form still has its final bounds.
             qSettings.SetFormLocationAndSizeSettings( this, FormSettingsName );

@@ -127,7 +127,7 @@ namespace RalnoTo.Questor.Presentation
             QValueControl[] qValueArray;
             QValueStatusLevel statlev = qvalContainer.Validate(out qValueArray);
 
-            if (statlev != QValueStatusLevel.Error)
+            if (statlev != QValueStatusLevel.Critical)
             {
                 QValue mainProdProd;
                 QValue mainProdPeakFlow;

@@ -879,7 +879,7 @@ namespace RalnoTo.Questor.Presentation
 		{
 			QValueControl[] invalidQValueControls;
 
-			if (qvalContainer.Validate(out invalidQValueControls) != QValueStatusLevel.Error)
+			if (qvalContainer.Validate(out invalidQValueControls) != QValueStatusLevel.Critical)
 			{
 				QValue qvalWellProd;
 				QValue qvalPeakWellFlow;

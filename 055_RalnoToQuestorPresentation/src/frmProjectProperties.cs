@@ -1245,7 +1245,7 @@ namespace RalnoTo.Questor.Presentation
 
 		private void frmProjectProperties_Load(object sender, System.EventArgs e)
 		{
-			QSettings qSettings = new QSettings( QSettingType.ApplicationInstance, UserData.QuestorSettingsFilename );
+			QSettings qSettings = new QSettings( QSettingType.User, UserData.QuestorSettingsFilename );
 
 			// The form is hidden while the saved location and size are restored, so it does not
 			// visibly jump from its default position.
@@ -1265,7 +1265,7 @@ namespace RalnoTo.Questor.Presentation
 
 		private void frmProjectProperties_Closed(object sender, System.EventArgs e)
 		{
-			QSettings qSettings = new QSettings( QSettingType.ApplicationInstance, UserData.QuestorSettingsFilename );
+			QSettings qSettings = new QSettings( QSettingType.User, UserData.QuestorSettingsFilename );
 			qSettings.SetFormLocationAndSizeSettings( this );
 
 			qSettings.SetSetting( _cSKIP_TO_SCHEMATIC, chkSkipToSchematic.Checked );

@@ -386,9 +386,9 @@ namespace RalnoTo.Questor.Presentation
         {
             string id = GetImageInfoIdFromComponentType(type);
             string componType = ComponentType.Name.ToString();
-            bool isGhosted = UserData.GetGhostSetting(componType, GhostedOption.GhostedForInputOnly) ||
-            UserData.GetGhostSetting(componType, GhostedOption.GhostedForOutputOnly) ||
-            UserData.GetGhostSetting(componType, GhostedOption.GhostedByArchitecture);
+            bool isGhosted = UserData.GetGhostSetting(componType, GhostedOption.Capex) ||
+            UserData.GetGhostSetting(componType, GhostedOption.Opex) ||
+            UserData.GetGhostSetting(componType, GhostedOption.Decommissioning);
 
             id = ModifyImageInfoIdForGhosting(id, isGhosted);
             return id;

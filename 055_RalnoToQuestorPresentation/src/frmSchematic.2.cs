@@ -499,7 +499,7 @@ namespace RalnoTo.Questor.Presentation
 				if (theInputSheet != null)
 				{
 					string strErrorReason;
-					if (theInputSheet.Validate(out strErrorReason) == QValueStatusLevel.Error)
+					if (theInputSheet.Validate(out strErrorReason) == QValueStatusLevel.Critical)
 					{
 						MessageBox.Show(this, strErrorReason, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand); 
 						e.Cancel = true;

@@ -31,32 +31,10 @@ using RalnoTo.Questor.Domain.Component.Logging;
 using RalnoTo.Questor.Presentation.CaseBounds;
 using RalnoTo.Questor.Presentation.Reporting;
 using RalnoTo.Questor.Presentation.ComponentBase;
-using RalnoTo.Questor.Presentation.ComponentMenu.Onshore.OilProcessing;
 
 
 using RalnoTo.Questor.Domain.Component.Offshore;
 using RalnoTo.Questor.Domain.Component.Offshore.PowerAndCable;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.PowerAndCable;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.Pipeline;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.LNGLiquefaction;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.SubseaInstallation;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.ProductionDrilling;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.ProductionFacility;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.ProductionFacility.Separator;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.ProductionFacility.WellBay;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.ProductionFacility.HeatExchanger;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.ProductionFacility.GasProcessing;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.ProductionFacility.OilProcessing;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.ProcessingProductionControl;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.Scheduling;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.Scheduling.ScheduleCreation;
-using RalnoTo.Questor.Presentation.ComponentMenu.Offshore.StructureHull;
-using RalnoTo.Questor.Presentation.ComponentMenu.Additional;
-using RalnoTo.Questor.Presentation.ComponentMenu.Custom;
-using RalnoTo.Questor.Presentation.ComponentMenu.GoM;
-using RalnoTo.Questor.Presentation.ComponentMenu.Onshore.LNGLiquefaction;
-using RalnoTo.Questor.Presentation.ComponentMenu.Onshore.LNGRegasification;
-using RalnoTo.Questor.Presentation.ComponentMenu.Onshore.GasCompression;
 
 using RalnoTo.Questor.Presentation.CostSheet.SummaryReport;
 using RalnoTo.Questor.Presentation.CalcsOrCharts;

@@ -693,7 +693,7 @@ namespace RalnoTo.Questor.Presentation
             }
 
             // Close the Settings file, saving the final data
-            QSettings qsQuestorSettings = new QSettings(QSettingType.Text, UserData.QuestorSettingsFilename);
+            QSettings qsQuestorSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
             // Form position and size are saved on every exit, whether or not a project was open.
             qsQuestorSettings.SetFormLocationAndSizeSettings(this, "MainApplicationUI");
             qsQuestorSettings.WriteSettings();

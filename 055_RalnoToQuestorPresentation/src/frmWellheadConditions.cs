@@ -231,7 +231,7 @@ namespace RalnoTo.Questor.Presentation
 		{
 			QValueControl[] invalidControls;
 			// Only the Error level blocks OK; a lower status lets the dialog close.
-			if (this.qValueContainer.Validate(out invalidControls) == QValueStatusLevel.Error)
+			if (this.qValueContainer.Validate(out invalidControls) == QValueStatusLevel.Critical)
 			{
 				string text = "The following values are invalid:" + Environment.NewLine;
 				foreach (QValueControl control in invalidControls)

@@ -28,7 +28,7 @@ namespace RalnoTo.Questor.QuestorShared
             // checked.
             if (power < 0)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Cannot be negative.";
                 return;
             }

@@ -1293,53 +1293,53 @@ namespace RalnoTo.Questor.QuestorShared
             private void CreateProperties()
             {
                 _properties = new QProperties();
-                _properties.CreateProperty("Diameter", QValueType.Double, QUnitCategoryID.LineSize);
+                _properties.CreateProperty("Diameter", QValueType.Real, QUnitCategoryID.LineSize);
                 _properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.None);
-                _properties.CreateProperty("WaterDepth", QValueType.Double,
+                _properties.CreateProperty("WaterDepth", QValueType.Real,
                     QUnitCategoryID.VerticalLineSegmentLength);
-                _properties.CreateProperty("Material", QValueType.Option, QUnitCategoryID.None);
-                _properties.CreateProperty("WallThickness", QValueType.Double, QUnitCategoryID.WallThickness);
-                _properties.CreateProperty("CladdingThickness", QValueType.Double,
+                _properties.CreateProperty("Material", QValueType.Integer, QUnitCategoryID.None);
+                _properties.CreateProperty("WallThickness", QValueType.Real, QUnitCategoryID.WallThickness);
+                _properties.CreateProperty("CladdingThickness", QValueType.Real,
                     QUnitCategoryID.WallThickness);
-                _properties.CreateProperty("CorrosionAllowance", QValueType.Double,
+                _properties.CreateProperty("CorrosionAllowance", QValueType.Real,
                     QUnitCategoryID.WallThickness);
-                _properties.CreateProperty("Length", QValueType.Double,
+                _properties.CreateProperty("Length", QValueType.Real,
                     QUnitCategoryID.LineSegmentLength);
-                _properties.CreateProperty("HCLiquidFlow", QValueType.Double,
+                _properties.CreateProperty("HCLiquidFlow", QValueType.Real,
                     QUnitCategoryID.VolumeFlowRate);
-                _properties.CreateProperty("WaterFlow", QValueType.Double, QUnitCategoryID.VolumeFlowRate);
-                _properties.CreateProperty("GasFlow", QValueType.Double,
+                _properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.VolumeFlowRate);
+                _properties.CreateProperty("GasFlow", QValueType.Real,
                     QUnitCategoryID.VolumeFlowRateForGas);
-                _properties.CreateProperty("PipelineTemperature", QValueType.Double,
+                _properties.CreateProperty("PipelineTemperature", QValueType.Real,
                     QUnitCategoryID.Temperature);
-                _properties.CreateProperty("PressureIn", QValueType.Double, QUnitCategoryID.Pressure);
-                _properties.CreateProperty("PressureOut", QValueType.Double, QUnitCategoryID.Pressure);
-                _properties.CreateProperty("PipelinePressureLocked", QValueType.Option,
+                _properties.CreateProperty("PressureIn", QValueType.Real, QUnitCategoryID.Pressure);
+                _properties.CreateProperty("PressureOut", QValueType.Real, QUnitCategoryID.Pressure);
+                _properties.CreateProperty("PipelinePressureLocked", QValueType.Integer,
                     QUnitCategoryID.None);
-                _properties.CreateProperty("API", QValueType.Double, QUnitCategoryID.LiquidDensityAsApi);
-                _properties.CreateProperty("FlowType", QValueType.Option, QUnitCategoryID.None);
-                _properties.CreateProperty("StandardOD", QValueType.Double, QUnitCategoryID.LineSize);
-                _properties.CreateProperty("PLIDinMetres", QValueType.Double,
+                _properties.CreateProperty("API", QValueType.Real, QUnitCategoryID.LiquidDensityAsApi);
+                _properties.CreateProperty("FlowType", QValueType.Integer, QUnitCategoryID.None);
+                _properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.LineSize);
+                _properties.CreateProperty("PLIDinMetres", QValueType.Real,
                     QUnitCategoryID.VerticalLineSegmentLength);
-                _properties.CreateProperty("SuperficialGasVelocity", QValueType.Double,
+                _properties.CreateProperty("SuperficialGasVelocity", QValueType.Real,
                     QUnitCategoryID.Velocity);
-                _properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Double,
+                _properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real,
                     QUnitCategoryID.Velocity);
-                _properties.CreateProperty("GasDensity", QValueType.Double, QUnitCategoryID.GasDensity);
-                _properties.CreateProperty("LiquidDensity", QValueType.Double,
+                _properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.GasDensity);
+                _properties.CreateProperty("LiquidDensity", QValueType.Real,
                     QUnitCategoryID.LiquidDensity);
-                _properties.CreateProperty("GasViscosity", QValueType.Double,
+                _properties.CreateProperty("GasViscosity", QValueType.Real,
                     QUnitCategoryID.DynamicViscosity);
-                _properties.CreateProperty("LiquidViscosity", QValueType.Double,
+                _properties.CreateProperty("LiquidViscosity", QValueType.Real,
                     QUnitCategoryID.DynamicViscosity);
-                _properties.CreateProperty("StartPressure", QValueType.Double, QUnitCategoryID.Pressure);
-                _properties.CreateProperty("InletElevationm", QValueType.Double,
+                _properties.CreateProperty("StartPressure", QValueType.Real, QUnitCategoryID.Pressure);
+                _properties.CreateProperty("InletElevationm", QValueType.Real,
                     QUnitCategoryID.VerticalLineSegmentLength);
-                _properties.CreateProperty("OutletElevationm", QValueType.Double,
+                _properties.CreateProperty("OutletElevationm", QValueType.Real,
                     QUnitCategoryID.VerticalLineSegmentLength);
-                _properties.CreateProperty("BBInputPipelength", QValueType.Double,
+                _properties.CreateProperty("BBInputPipelength", QValueType.Real,
                     QUnitCategoryID.LineSegmentLength);
-                _properties.CreateProperty("InclinationAngle", QValueType.Double,
+                _properties.CreateProperty("InclinationAngle", QValueType.Real,
                     QUnitCategoryID.None);
                 _properties.CreateProperty("CalculateInlet", QValueType.Boolean,
                     QUnitCategoryID.None);

@@ -266,7 +266,7 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 // The subsea column selector takes a pressure property, so the barg value is
                 // wrapped before choosing among 3000, 5000, 10000 and 15000 psig columns.
-                var dp = new QProperties().CreateProperty(@"DesignPressure",QValueType.Is8ByteReal,(QUnitCategoryID) QUnitCategoryID.Pressure);
+                var dp = new QProperties().CreateProperty(@"DesignPressure",QValueType.Real,(QUnitCategoryID) QUnitCategoryID.Pressure);
                 dp.Parse(designPressure_barg, (QUnitID) QUnitID.barg);
                 idx = DesignPressure.SelectDesignPressureDataColumn(dp, _UnitCost3000psig, _UnitCost5000psig, _UnitCost10000psig, _UnitCost15000psig);
             }

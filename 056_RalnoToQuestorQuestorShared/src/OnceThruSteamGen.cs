@@ -102,7 +102,7 @@ namespace RalnoTo.Questor.QuestorShared
 
         public static class PropertyName
         {
-            [QValueDefinition("Selected", "Selected", QValueType.YesNoBoolean)]
+            [QValueDefinition("Selected", "Selected", QValueType.Boolean)]
             public const string Selected = "Selected";
 
             [QValueSharedValidator("Core", "RalnoTo.Questor.Core.QValue.Validation.QValueValidators.xml", "NonNegativePower")]

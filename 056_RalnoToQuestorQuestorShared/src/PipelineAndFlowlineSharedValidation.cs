@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.QuestorShared
 
                     if (option == (int)InsulationGeneralType.PipItpIzoflex && isRightCra)
                     {
-                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "The ITP system cannot be applied to Duplex or Super Duplex (CRA) linepipe because of potential corrosion issues due to the swage process.";
                     }
                 }
@@ -141,12 +141,12 @@ namespace RalnoTo.Questor.QuestorShared
 
                     if (corrAllowance < 0)
                     {
-                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "Corrosion allowance must be 0 " + CorrAllowanceUnits.Abbr + " or greater";
                     }
                     else if ((corrAllowance > wallThickness) && _wallThicknessQValue.IsLocked)
                     {
-                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "Corrosion allowance can not be greater than the wall thickness";
                     }
                     else if (corrAllowance > 0)
@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.QuestorShared
                             if (corrAllowance > 100)
                             {
                                 var MaxCorrTEC = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.mm, CorrAllowanceUnits.ID, 100.0);
-                                e.StatusLevel = QValueStatusLevel.Incorrect;
+                                e.StatusLevel = QValueStatusLevel.Critical;
                                 e.StatusText = "Corrosion allowance must be " + RalnoTo.Questor.Core.Maths.Round(MaxCorrTEC, _precision) + " " + CorrAllowanceUnits.Abbr + " or less";
                             }
                             else if (corrAllowance > 10)
@@ -218,13 +218,13 @@ namespace RalnoTo.Questor.QuestorShared
                     if (lineTemp < minimumTemp)
                     {
                         var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, minimumTemp);
-                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = string.Format("Fluid temperature must be {0} {1} or greater", (Maths.Round(MinTempTEC, _precision)), (lineTempUnits.Abbr));
                     }
                     else if (IsWaterTransported && lineTemp < 2)
                     {
                         var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, 2);
-                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = string.Format("As this pipeline transports water the temperature must be at least {0} {1}", (Maths.Round(MinTempTEC, _precision)), (lineTempUnits.Abbr));
                     }
                     else
@@ -233,7 +233,7 @@ namespace RalnoTo.Questor.QuestorShared
                         if (lineTemp > maximumTemp)
                         {
                             var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, maximumTemp);
-                            e.StatusLevel = QValueStatusLevel.Incorrect;
+                            e.StatusLevel = QValueStatusLevel.Critical;
                             e.StatusText = string.Format("Fluid temperature must be {0} {1} or less", (Maths.Round(MaxTempTEC, _precision)), (lineTempUnits.Abbr));
                         }
                         else if ((lineTemp > 70) && (material == Material.Grp220E))
@@ -303,7 +303,7 @@ namespace RalnoTo.Questor.QuestorShared
                     if (linePressure < MINIMUM_PRESSURE)
                     {
                         var MinPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Pressure_bara, QUnitID.bar_G, linePressureUnits.ID, MINIMUM_PRESSURE);
-                        e.StatusLevel = QValueStatusLevel.Incorrect;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = string.Format("Line is choked. Value should be atmospheric pressure {0} {1} or greater", (Maths.Round(MinPressureTEC, _precision)), (linePressureUnits.Abbr));
                     }
                     else

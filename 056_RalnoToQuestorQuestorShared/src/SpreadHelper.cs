@@ -86,7 +86,7 @@ namespace RalnoTo.Questor.QuestorShared
         /// Sets the formula under the invariant culture so that decimal points and argument
         /// separators are read the same way on every locale.
         /// </summary>
-        public static void SetFormula(Cell cell, string formula)
+        public static void SetFormula(this Cell cell, string formula)
         {
             Core.Application.Culture.PerformAction(CultureInfo.InvariantCulture,
                 () => { cell.Formula = formula; });
@@ -96,7 +96,7 @@ namespace RalnoTo.Questor.QuestorShared
         /// Adds text to the end of the cell's existing formula. The get and the set both run under
         /// the invariant culture.
         /// </summary>
-        public static void AppendFormula(Cell cell, string formula)
+        public static void AppendFormula(this Cell cell, string formula)
         {
             Core.Application.Culture.PerformAction(CultureInfo.InvariantCulture,
                 () => { cell.Formula += formula; });
@@ -105,7 +105,7 @@ namespace RalnoTo.Questor.QuestorShared
         /// Reads the formula under the invariant culture, in the same form SetFormula and
         /// AppendFormula use.
         /// </summary>
-        public static string GetFormula(Cell cell)
+        public static string GetFormula(this Cell cell)
         {
             return Core.Application.Culture.PerformFunction(CultureInfo.InvariantCulture,
                 () => cell.Formula);

@@ -412,7 +412,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The status is set to Good first and is overwritten only if Flash throws. Any
             // exception from Flash is reported as an invalid pressure.
-            e.StatusLevel = QValueStatusLevel.Good;
+            e.StatusLevel = QValueStatusLevel.Normal;
             try
             {
                 _separator.Flash();
@@ -420,7 +420,7 @@ namespace RalnoTo.Questor.Domain.Component
             catch (Exception)
             {
                 e.StatusText = "Pressure is invalid";
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
             }
         }
     }
@@ -442,12 +442,12 @@ namespace RalnoTo.Questor.Domain.Component
             // status is set to Good.
             if (_qProp["NumberOfTrains"].ToInt() <= 0)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Separator must have at least one train";
                 return;
             }
 
-            e.StatusLevel = QValueStatusLevel.Good;
+            e.StatusLevel = QValueStatusLevel.Normal;
             return;
         }
     }
@@ -469,17 +469,17 @@ namespace RalnoTo.Questor.Domain.Component
             // The range 0 to 100 is inclusive at both ends, so exactly 0% and 100% pass.
             if (WaterContent < 0.0)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Water content in oil must be >= 0%";
                 return;
             }
             if (WaterContent > 100.0)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Water content in oil must be <= 100%";
                 return;
             }
-            e.StatusLevel = QValueStatusLevel.Good;
+            e.StatusLevel = QValueStatusLevel.Normal;
         }
     }
 }

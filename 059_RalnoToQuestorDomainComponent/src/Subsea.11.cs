@@ -158,9 +158,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             foreach (SubseaAnnotation a in _annotationList)
             {
-                var aText = _qPropTE.CreateProperty("AnnotationText" + i, QValueType.STR);
-                var aXPos = _qPropTE.CreateProperty("AnnotationXPosition" + i, QValueType.INT32);
-                var aYPos = _qPropTE.CreateProperty("AnnotationYPosition" + i, QValueType.INT32);
+                var aText = _qPropTE.CreateProperty("AnnotationText" + i, QValueType.Text);
+                var aXPos = _qPropTE.CreateProperty("AnnotationXPosition" + i, QValueType.Integer);
+                var aYPos = _qPropTE.CreateProperty("AnnotationYPosition" + i, QValueType.Integer);
 
                 aText.Parse(EscapeAnnotationXml(a.Text));
                 aXPos.Parse(a.XPosition);

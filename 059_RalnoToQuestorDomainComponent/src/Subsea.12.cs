@@ -760,32 +760,32 @@ namespace RalnoTo.Questor.Domain.Component
                 case "DSV":
                     {
                         
-                        qValue = _qPropTE.CreateProperty("DSV", QValueType.Double, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("DSV", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
                         break;
                     }
                 case "SSCV":
                     {
-                        qValue = _qPropTE.CreateProperty("SSCV", QValueType.Double, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("SSCV", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
                         break;
                     }
                 case "SSDV":
                     {
-                        qValue = _qPropTE.CreateProperty("SSDV", QValueType.Double, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("SSDV", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
                         break;
                     }
                 case "Laybarge":
                     {
-                        qValue = _qPropTE.CreateProperty("Laybarge", QValueType.Double, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("Laybarge", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
                         break;
                     }
                 case "Trench":
                     {
-                        qValue = _qPropTE.CreateProperty("Trench", QValueType.Double, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("Trench", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
                         break;
                     }
                 case "Surveying":
                     {
-                        qValue = _qPropTE.CreateProperty("Surveying", QValueType.Double, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("Surveying", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
                         break;
                     }
                 case "Waterdepth":
@@ -856,7 +856,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case "CathodicProtection":
                     {
                         _loadingPre9_4Case = true;
-                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Bool, QUnitCategoryID.QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Boolean, QUnitCategoryID.QUnitCategory_NONE);
                         _legacyFlowlineUserSettings.Add(qValue.Name, qValue);
                         break;
                     }
@@ -882,13 +882,13 @@ namespace RalnoTo.Questor.Domain.Component
                 case "WaterInjectionFlowlineWeightCoating":
                 case "GasLiftFlowlineWeightCoating":
                     {
-                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Bool, QUnitCategoryID.QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Boolean, QUnitCategoryID.QUnitCategory_NONE);
                         _legacyFlowlineUserSettings.Add(qValue.Name, qValue);
                         break;
                     }
                 case "FlowlineType":
                     {
-                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Int, QUnitCategoryID.QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Integer, QUnitCategoryID.QUnitCategory_NONE);
                         break;
                     }
                 // Per-flowline insulation uses the same five blank options as the old
@@ -928,9 +928,9 @@ namespace RalnoTo.Questor.Domain.Component
             QValue qValue = null;
 
             if (qValueName.Contains("AnnotationText"))
-                qValue = _qPropTE.CreateProperty(qValueName, QValueType.String, QUnitCategoryID.QUnitCategory_NONE);
+                qValue = _qPropTE.CreateProperty(qValueName, QValueType.Text, QUnitCategoryID.QUnitCategory_NONE);
             else if (qValueName.Contains("AnnotationXPosition") || qValueName.Contains("AnnotationYPosition"))
-                qValue = _qPropTE.CreateProperty(qValueName, QValueType.Int, QUnitCategoryID.QUnitCategory_NONE);
+                qValue = _qPropTE.CreateProperty(qValueName, QValueType.Integer, QUnitCategoryID.QUnitCategory_NONE);
             
             return qValue;
         }

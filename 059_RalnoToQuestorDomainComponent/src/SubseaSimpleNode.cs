@@ -163,25 +163,25 @@ namespace RalnoTo.Questor.Domain.Component
             /// <summary>
             /// Position of node.
             /// </summary>
-            [QValueDefinition(nameof(NodePositionX), "Node position X", QValueType.Int)]
+            [QValueDefinition(nameof(NodePositionX), "Node position X", QValueType.Integer)]
             public const string NodePositionX = nameof(NodePositionX);
 
-            [QValueDefinition(nameof(NodePositionY), "Node position Y", QValueType.Int)]
+            [QValueDefinition(nameof(NodePositionY), "Node position Y", QValueType.Integer)]
             public const string NodePositionY = nameof(NodePositionY);
 
             /// <summary>
             /// Offset of the info box.
             /// </summary>
-            [QValueDefinition(nameof(InfoBoxOffsetWidth), "Infobox offset width", QValueType.Int)]
+            [QValueDefinition(nameof(InfoBoxOffsetWidth), "Infobox offset width", QValueType.Integer)]
             public const string InfoBoxOffsetWidth = nameof(InfoBoxOffsetWidth);
 
-            [QValueDefinition(nameof(InfoBoxOffsetHeight), "Infobox offset height", QValueType.Int)]
+            [QValueDefinition(nameof(InfoBoxOffsetHeight), "Infobox offset height", QValueType.Integer)]
             public const string InfoBoxOffsetHeight = nameof(InfoBoxOffsetHeight);
 
-            [QValueDefinition(nameof(IsPositionStored), "Is position stored", QValueType.Bool)]
+            [QValueDefinition(nameof(IsPositionStored), "Is position stored", QValueType.Boolean)]
             public const string IsPositionStored = nameof(IsPositionStored);
 
-            [QValueDefinition(nameof(IsUiLabelVisible), "Is UI label visible", QValueType.Bool)]
+            [QValueDefinition(nameof(IsUiLabelVisible), "Is UI label visible", QValueType.Boolean)]
             public const string IsUiLabelVisible = nameof(IsUiLabelVisible);
         }
 

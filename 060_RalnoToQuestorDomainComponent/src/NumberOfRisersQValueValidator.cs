@@ -53,7 +53,7 @@ namespace RalnoTo.Questor.Domain.Component
             // A negative count is an error, while an excessive count is only a warning.
             if (valInt < minRisers)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = valueToValidate.DisplayName + " must be " + minRisers.ToString(provider) + " or greater.";
             }
 

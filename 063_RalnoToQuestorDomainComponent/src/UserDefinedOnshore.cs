@@ -83,25 +83,25 @@ namespace RalnoTo.Questor.Domain.Component
             /// <summary>
             /// Defines the original procurement strategy that was used.
             /// </summary>
-            [QValueDefinition("OriginalProcurementStrategy", "OriginalProcurementStrategy", QValueType.String)]
+            [QValueDefinition("OriginalProcurementStrategy", "OriginalProcurementStrategy", QValueType.Text)]
             public const string OriginalProcurementStrategy = "OriginalProcurementStrategy";
 
             /// <summary>
             /// Defines the original currency abbreviation that was used.
             /// </summary>
-            [QValueDefinition("OriginalCurrencyAbbreviation", "OriginalCurrencyAbbreviation", QValueType.String)]
+            [QValueDefinition("OriginalCurrencyAbbreviation", "OriginalCurrencyAbbreviation", QValueType.Text)]
             public const string OriginalCurrencyAbbreviation = "OriginalCurrencyAbbreviation";
 
             /// <summary>
             /// Defines the original currency exchange rate that was used.
             /// </summary>
-            [QValueDefinition("OriginalCurrencyExchangeRate", "OriginalCurrencyExchangeRate", QValueType.Double)]
+            [QValueDefinition("OriginalCurrencyExchangeRate", "OriginalCurrencyExchangeRate", QValueType.Real)]
             public const string OriginalCurrencyExchangeRate = "OriginalCurrencyExchangeRate";
 
             /// <summary>
             /// Defines what version this element was added to a field.
             /// </summary>
-            [QValueDefinition("CreatedInVersion", "Created in version", QValueType.String)]
+            [QValueDefinition("CreatedInVersion", "Created in version", QValueType.Text)]
             public const string CreatedInVersion = "CreatedInVersion";
         }
 

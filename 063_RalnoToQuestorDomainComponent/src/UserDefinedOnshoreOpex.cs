@@ -53,45 +53,45 @@ namespace RalnoTo.Questor.Domain.Component
 	{
 		public static class PropertyName
 		{
-			[QValueDefinition("PersonnelCost", "Personnel costs per year", QValueType.floatType, QUnitCategoryID.dimensionless)]
+			[QValueDefinition("PersonnelCost", "Personnel costs per year", QValueType.Real, QUnitCategoryID.dimensionless)]
 			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
 			public const String PersonnelCost = "PersonnelCost";
 
-			[QValueDefinition("InspectionMaintenanceCost", "Inspection and maintenance costs per year", QValueType.floatType, QUnitCategoryID.dimensionless)]
+			[QValueDefinition("InspectionMaintenanceCost", "Inspection and maintenance costs per year", QValueType.Real, QUnitCategoryID.dimensionless)]
 			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
 			public const String InspectionMaintenanceCost = "InspectionMaintenanceCost";
 
-			[QValueDefinition("ConsumableCost", "Consumables costs per year at peak", QValueType.floatType, QUnitCategoryID.dimensionless)]
+			[QValueDefinition("ConsumableCost", "Consumables costs per year at peak", QValueType.Real, QUnitCategoryID.dimensionless)]
 			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
 			public const String ConsumableCost = "ConsumableCost";
 
-			[QValueDefinition("LogisticVehicleCost", "Logistics and vehicles costs per year", QValueType.floatType, QUnitCategoryID.dimensionless)]
+			[QValueDefinition("LogisticVehicleCost", "Logistics and vehicles costs per year", QValueType.Real, QUnitCategoryID.dimensionless)]
 			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
 			public const String LogisticVehicleCost = "LogisticVehicleCost";
 			
-			[QValueDefinition("WellWorkoverCost", "Well/workover costs per event", QValueType.floatType, QUnitCategoryID.dimensionless)]
+			[QValueDefinition("WellWorkoverCost", "Well/workover costs per event", QValueType.Real, QUnitCategoryID.dimensionless)]
 			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
 			public const String WellWorkoverCost = "WellWorkoverCost";
 
-			[QValueDefinition("WorkoverInterval", "Workover interval", QValueType.integerType, QUnitCategoryID.dimensionless)]
+			[QValueDefinition("WorkoverInterval", "Workover interval", QValueType.Integer, QUnitCategoryID.dimensionless)]
 			[QValueStaticRangeValidator(QUnitID.dimensionless, 1, "Cannot be less than #limit#.")]
 			public const String WorkoverInterval = "WorkoverInterval";
 
-			[QValueDefinition("InsuranceCost", "Insurance costs", QValueType.booleanType)]
+			[QValueDefinition("InsuranceCost", "Insurance costs", QValueType.Boolean)]
 			public const String InsuranceCost = "InsuranceCost";
 
-			[QValueDefinition("FieldProjectCost", "Field/project costs per year", QValueType.floatType, QUnitCategoryID.dimensionless)]
+			[QValueDefinition("FieldProjectCost", "Field/project costs per year", QValueType.Real, QUnitCategoryID.dimensionless)]
 			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
 			public const String FieldProjectCost = "FieldProjectCost";
 
-			[QValueDefinition("FieldProjectCostLandArea", "Field/project costs - land area", QValueType.floatType, QUnitCategoryID.area)]
+			[QValueDefinition("FieldProjectCostLandArea", "Field/project costs - land area", QValueType.Real, QUnitCategoryID.area)]
 			[QValueStaticRangeValidator(QUnitID.squareMeter, 0, "Cannot be negative.")]
 			public const String FieldProjectCostLandArea = "FieldProjectCostLandArea";
 
-			[QValueDefinition("CurrencyAbbreviation", "Currency abbreviation", QValueType.stringType)]
+			[QValueDefinition("CurrencyAbbreviation", "Currency abbreviation", QValueType.Text)]
 			public const String CurrencyAbbreviation = "CurrencyAbbreviation";
 
-			[QValueDefinition("CurrencyExchangeRate", "Exchange rate", QValueType.floatType, QUnitCategoryID.dimensionless)]
+			[QValueDefinition("CurrencyExchangeRate", "Exchange rate", QValueType.Real, QUnitCategoryID.dimensionless)]
 			public const String CurrencyExchangeRate = "CurrencyExchangeRate";
 		}
 

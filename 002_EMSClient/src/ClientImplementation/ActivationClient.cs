@@ -27,7 +27,7 @@ namespace EMSClient.ClientImplementation
         private readonly Task<string> _emailRetrievalTask;
         private readonly IEmsRestClient _client;
         private readonly IEmsDeserializer _deserializer;
-        private readonly ISerializer _xmlSerializer;
+        private readonly RestSharp.Serialization.Xml.IXmlSerializer _xmlSerializer;
 
         private const string ActivationDataAttributeName = "User Activation Data";
 

@@ -7,7 +7,7 @@ using EMSClient.Web_Service;
 using RestSharp;
 using System.Collections.Concurrent;
 using EMSClient.Helpers;
-using static EMSClient.Serialization.GetCustomerByCustomerNameResponse;
+using static EMSClient.GetCustomerByCustomerNameResponse;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 

@@ -22,7 +22,7 @@ namespace EMSClient.ClientImplementation
     {
         private readonly IEmsRestClient _client;
         private readonly IEmsDeserializer _deserializer;
-        private readonly ISerializer _xmlSerializer;
+        private readonly RestSharp.Serialization.Xml.IXmlSerializer _xmlSerializer;
 
         public EntitlementClient(IEmsRestClient client, IEmsDeserializer deserializer)
         {

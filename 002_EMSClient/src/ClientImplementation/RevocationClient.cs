@@ -32,7 +32,7 @@ namespace EMSClient.ClientImplementation
         {
             // When a revocation is already in progress, its existing request is reused and no new
             // one is created on the server.
-            if (activation.activationState == EMS_WSDL.groupActivationActivationActivationState.RevocationInProgress)
+            if (activation.activationState == groupActivationActivationActivationState.RevocationInProgress)
                 return Task.Factory.StartNew(() => new RevocationRequest(activation.RevocationRequest.Rid, activation.RevocationRequest.PermissionTicket));
 
             var request = new RestRequest("createRevocationRequest.xml", Method.POST);

@@ -11,7 +11,7 @@ namespace EMSClient.Helpers
         /// <summary>
         /// Convert any enum to an int, returns null if the enum value is null.
         /// </summary>
-        public static int? ToNullableInt<T>(T? enumValue) where T : struct, IConvertible
+        public static int? ToNullableInt<T>(this T? enumValue) where T : struct, IConvertible
         {
             // Throws InvalidCastException if T cannot be converted to Int32, and OverflowException
             // if the value lies outside the int range.
@@ -90,7 +90,7 @@ namespace EMSClient.Helpers
         /// Uses a Locale WSDL object and converts it to the ContactLocale enum.
         /// Throws an exception if unknown locale is found.
         /// </summary>
-        public static ContactLocale TranslateContactLocale(Locale locale)
+        public static ContactLocale TranslateContactLocale(this Locale locale)
         {
             // A null locale or a null localeCode throws NullReferenceException.
             return TranslateContactLocale(locale.localeCode);

@@ -10,8 +10,8 @@ namespace EMSClient.Serialization
 	// some of our properties using unclear/ambiguous names can't be deserialized using the default RestSharp deserializer.
 	internal class EmsDeserializer : IEmsDeserializer
 	{
-		private readonly IDeserializer _generatedClassDeserializer;
-		private readonly IDeserializer _handWrittenClassDeserializer;
+		private readonly RestSharp.Serialization.Xml.IXmlDeserializer _generatedClassDeserializer;
+		private readonly RestSharp.Serialization.Xml.IXmlDeserializer _handWrittenClassDeserializer;
 
 		internal EmsDeserializer()
 		{
@@ -39,7 +39,7 @@ namespace EMSClient.Serialization
 			return deserializer.Deserialize<T>(response);
 		}
 
-		private IDeserializer GetDeserializerForType<T>()
+		private RestSharp.Serialization.Xml.IXmlDeserializer GetDeserializerForType<T>()
 		{
 			if (IsGeneratedClass<T>())
 				return _generatedClassDeserializer;

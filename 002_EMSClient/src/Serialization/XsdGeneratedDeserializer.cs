@@ -7,7 +7,7 @@ using RestSharp.Deserializers;
 
 namespace EMSClient.Serialization
 {
-	internal class XsdGeneratedDeserializer : IDeserializer
+	internal class XsdGeneratedDeserializer : RestSharp.Serialization.Xml.IXmlDeserializer
 	{
 		public string DateFormat { get; set; }
 		public string Namespace { get; set; }

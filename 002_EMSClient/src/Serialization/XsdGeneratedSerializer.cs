@@ -5,7 +5,7 @@ using RestSharp.Serializers;
 
 namespace EMSClient.Serialization
 {
-	internal class XsdGeneratedSerializer : ISerializer
+	internal class XsdGeneratedSerializer : RestSharp.Serialization.Xml.IXmlSerializer
 	{
 		public XsdGeneratedSerializer()
 		{

@@ -556,7 +556,7 @@ namespace RalnoTo.Questor.CoreUI
                             case QValueStatusLevel.Warning:
                                 messageType = QMessageType.Warning;
                                 break;
-                            case QValueStatusLevel.Error:
+                            case QValueStatusLevel.Critical:
                                 messageType = QMessageType.Error;
                                 break;
                             default:

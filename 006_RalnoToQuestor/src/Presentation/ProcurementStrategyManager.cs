@@ -694,7 +694,7 @@ namespace RalnoTo.Questor.Presentation
                 {
                     // Offshore and onshore use separate settings files, so one Cache instance only
                     // ever holds one kind.
-                    _cache = new QCore.Application.QSettings(QCore.Application.QSettingType.AllUsers,
+                    _cache = new QCore.Application.QSettings(QCore.Application.QSettingType.Application,
                         _isOffshore ? _offshoreCacheFile : _onshoreCacheFile);
                 }
                 catch

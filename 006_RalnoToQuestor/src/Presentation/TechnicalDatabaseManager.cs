@@ -265,7 +265,7 @@ namespace RalnoTo.Questor.Presentation
                 try
                 {
                     _cache = new QSettings(
-                        QSettingType.UserComponent,
+                        QSettingType.User,
                         _isOffshore ? _offshoreCacheFile : _onshoreCacheFile);
                 }
                 catch

@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.PersistModel.XmlDataFiles;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Persist;
 
 namespace RalnoTo.Questor.Domain.Component.CustomEquipment
 {

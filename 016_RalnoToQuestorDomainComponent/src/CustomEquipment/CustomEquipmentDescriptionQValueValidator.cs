@@ -10,7 +10,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
             // A null QValue string is also treated as blank by IsNullOrWhiteSpace.
             if (String.IsNullOrWhiteSpace(e.QValueToValidate.ToString()))
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Cannot be blank.";
             }
         }

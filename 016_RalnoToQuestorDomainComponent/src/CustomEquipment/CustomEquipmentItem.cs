@@ -1,8 +1,6 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.CoreUnitDatabase;
-using RalnoTo.Questor.Core.PersistModel.XmlDataFiles;
+using static RalnoTo.Questor.Core.CoreUnitDatabase;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
-using RalnoTo.Questor.Persist;
 
 namespace RalnoTo.Questor.Domain.Component.CustomEquipment
 {

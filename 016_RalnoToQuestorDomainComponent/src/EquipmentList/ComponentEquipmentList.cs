@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.CoreUnitDatabase;
+using static RalnoTo.Questor.Core.CoreUnitDatabase;
 
 namespace RalnoTo.Questor.Domain.Component.EquipmentList
 {

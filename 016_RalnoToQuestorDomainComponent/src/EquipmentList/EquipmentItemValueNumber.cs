@@ -27,14 +27,14 @@ namespace RalnoTo.Questor.Domain.Component.EquipmentList
         {
             switch (value.Type)
             {
-                case QValueType.Double:
+                case QValueType.Real:
                     // A Double keeps the number in its own unit; no unit is recorded, so totals
                     // assume every item uses the same unit.
                     _value = value.ToDouble(value.UnitID);
                     break;
 
-                case QValueType.Int32:
-                case QValueType.PositiveInt32:
+                case QValueType.Integer:
+                case QValueType.Cardinal:
                     _value = value.ToInt();
                     break;
 

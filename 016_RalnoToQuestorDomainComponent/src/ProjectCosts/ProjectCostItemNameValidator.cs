@@ -29,19 +29,19 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts {
             var name = e.QValueToValidate.ToString();
 
             if (string.IsNullOrEmpty(name.Trim())) {
-                e.StatusLevel = QValueStatusLevel.Invalid;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Name could not be empty.";
             }
 
             if (name.Trim() == ProjectCostItem.EmptyCostItem) {
-                e.StatusLevel = QValueStatusLevel.Invalid;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = string.Format("Name could not be \"{0}\"", ProjectCostItem.EmptyCostItem);
             }
 
             // The duplicate check uses the untrimmed name.
             if (ProjectCostsDefaultsManager.Instance.GetDefaults(name, _type) != null) {
                 if (string.IsNullOrEmpty(_curretnName) || _curretnName != name){
-                    e.StatusLevel = QValueStatusLevel.Invalid;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = string.Format("Cost item with name \"{0}\" is already defined.", name);
                 }
             }

@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Lng
                 // the message wording.
                 if (value < 0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     // This message prints the literal 0 with the entered unit's abbreviation and
                     // needs no conversion, since zero is zero in any length unit.
                     e.StatusText = "Corrosion allowance must be greater than 0 " + enteredUnit.Abbr;
@@ -36,7 +36,7 @@ namespace RalnoTo.Questor.Lng
                 {
                     //Error
                     double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.mm, enteredUnit.ID, 100);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Corrosion allowance must be less than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }
                 else if (value > 10)

@@ -12,15 +12,15 @@ namespace RalnoTo.Questor.Lng
 		public DesignCapacityPerTankQValueValidator(QValue containmentType)
 		{
 		    _containmentType = containmentType;
-			_rangeProp.CreateProperty("minCritical", QValueType.Double, QUnitCategoryID.CubicMeter).Parse(0, QUnitID.CubicMeter);
-			_rangeProp.CreateProperty("maxCritical", QValueType.Double, QUnitCategoryID.CubicMeter).Parse(500000, QUnitID.CubicMeter);
-            _rangeProp.CreateProperty("maxWarning", QValueType.Double, QUnitCategoryID.CubicMeter);
+			_rangeProp.CreateProperty("minCritical", QValueType.Real, QUnitCategoryID.CubicMeter).Parse(0, QUnitID.CubicMeter);
+			_rangeProp.CreateProperty("maxCritical", QValueType.Real, QUnitCategoryID.CubicMeter).Parse(500000, QUnitID.CubicMeter);
+            _rangeProp.CreateProperty("maxWarning", QValueType.Real, QUnitCategoryID.CubicMeter);
         }
 
 	    public void Validate(QValueValidatorOptions e)
 		{
 			// The status starts as Ok and is changed only when a limit is crossed.
-			e.StatusLevel = QValueStatusLevel.Ok;
+			e.StatusLevel = QValueStatusLevel.Normal;
 			e.StatusText = "";
 
 			QValue QNetwork = e.QValueToValidate;

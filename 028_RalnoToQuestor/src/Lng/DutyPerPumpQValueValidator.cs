@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.Lng
                 // A duty of zero or less is an error, and exactly 100 passes the percentage check.
                 if (dutyPerPumpVal <= 0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Value must be greater than 0";
                 }
                 else if (dutyPerPumpVal > 100)

@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Lng
                 }
                 else if (value < 0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be negative.";
                 }
                 return;

@@ -31,7 +31,7 @@ namespace RalnoTo.Questor.Lng
                 if (totalFlow < 0) //example - try to decrease the total gas flow 
                 {
                     double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.MassFlowRate, QUnitID.kgmPerSec, enteredUnit.ID, 0);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Gas flow must be greater than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }
                 else if (totalFlow > 5000) //example - try to increase the total gas flow 

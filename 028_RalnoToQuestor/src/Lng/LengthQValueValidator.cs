@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Lng
                 if (totalFlow < 0.1) //example - try to decrease the length
                 {
                     double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.m, enteredUnit.ID, 0.1);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Length must be greater than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }
                 else if (totalFlow > 1000) //example - try to increase the length 

@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Lng
                         // Converting zero gives the lower limit shown in the message; any negative
                         // flow is an error.
                         double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardVolumeFlowRate, QUnitID.MMscfPerCD, enteredUnit.ID, 0); 
-                        e.StatusLevel = QValueStatusLevel.Error;
+                        e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "Liquid flow must be greater than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                     }
                     else if (totalFlow > 2)

@@ -274,22 +274,22 @@ namespace RalnoTo.Questor.Lng
                 DataAccess.DBReader TechDBReader = DataAccess.JetDBReader.TechnicalGlobal;
 
                 _qvalDiameter = _Properties.CreateProperty(
-                    "Diameter", QValueType.Float, QUnitCategoryID.Diameter);
+                    "Diameter", QValueType.Real, QUnitCategoryID.Diameter);
                 _qvalLength = _Properties.CreateProperty(
-                    "Length", QValueType.Float, QUnitCategoryID.Length);
+                    "Length", QValueType.Real, QUnitCategoryID.Length);
                 _qvalFlowrate = _Properties.CreateProperty(
-                    "HCLiquidFlow", QValueType.Float, QUnitCategoryID.VolumeRateLiquid);
+                    "HCLiquidFlow", QValueType.Real, QUnitCategoryID.VolumeRateLiquid);
 
                 QValueEnumOption[] MaterialOptions = { Domain.Component.PipeSize.Material.CarbonSteel.EnumOption() };
                 _qvalMaterial = _Properties.CreateProperty("Material", MaterialOptions);
 
                 _qvalTemperature = _Properties.CreateProperty(
-                    "PipelineTemperature", QValueType.Float, QUnitCategoryID.TemperatureUser2);
+                    "PipelineTemperature", QValueType.Real, QUnitCategoryID.TemperatureUser2);
 
                 _qvalPressureIn = _Properties.CreateProperty(
-                    "PressureIn", QValueType.Float, QUnitCategoryID.Pressure);
+                    "PressureIn", QValueType.Real, QUnitCategoryID.Pressure);
                 _qvalPressureOut = _Properties.CreateProperty(
-                    "PressureOut", QValueType.Float, QUnitCategoryID.Pressure);
+                    "PressureOut", QValueType.Real, QUnitCategoryID.Pressure);
 
                 QValueEnumOption[] LockedPressureOptions = { 
                     new QValueEnumOption((int)PipelinePressureLocked.InletPressure, "Inlet pressure"), 
@@ -299,18 +299,18 @@ namespace RalnoTo.Questor.Lng
                 _qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
 
                 _qvalCorrosionAllowance = _Properties.CreateProperty(
-                    "CorrosionAllowance", QValueType.Float, QUnitCategoryID.SmallLength);
+                    "CorrosionAllowance", QValueType.Real, QUnitCategoryID.SmallLength);
                 _qvalWallThickness = _Properties.CreateProperty(
-                    "WallThickness", QValueType.Float, QUnitCategoryID.SmallLength);
+                    "WallThickness", QValueType.Real, QUnitCategoryID.SmallLength);
 
                 // The density is stored under the name "API" because the owning component keeps
                 // the liquid density under that name. Save copies it back through
                 // GetLngFlowrateValueAPI.
                 _qvalDensity = _Properties.CreateProperty(
-                    "API", QValueType.Float, QUnitCategoryID.Density);
+                    "API", QValueType.Real, QUnitCategoryID.Density);
 
                 _qvalOuterDiameter = _Properties.CreateProperty(
-                    "StandardOD", QValueType.Float, QUnitCategoryID.Diameter);
+                    "StandardOD", QValueType.Real, QUnitCategoryID.Diameter);
 
                 // AsetDefaults
                 double DefaultTemperature = TechDBReader.GetItem(DataItem.DefaultAvgAmbientTemperature, QUnitID.Celsius);
@@ -319,16 +319,16 @@ namespace RalnoTo.Questor.Lng
                 _qvalDensity.Parse(DensitityDefault, QUnitID.KilogramPerCubicMeter);
 
                 _qvalInletElevation = _Properties.CreateProperty(
-                    "InletElevationm", QValueType.Float, QUnitCategoryID.LengthShort1);
+                    "InletElevationm", QValueType.Real, QUnitCategoryID.LengthShort1);
                 _qvalInletElevation.Parse(0, QUnitID.Meter);
 
                 _qvalOutletElevation = _Properties.CreateProperty(
-                    "OutletElevationm", QValueType.Float, QUnitCategoryID.LengthShort1);
+                    "OutletElevationm", QValueType.Real, QUnitCategoryID.LengthShort1);
                 // This reads OutletElevationm from the owner's properties during construction, so
                 // the owner's property set must already contain that name.
                 _qvalOutletElevation.Assign(this._MarineInfrastructureFlowlineTE.Properties["OutletElevationm"]);
 
-                _Properties.CreateProperty("BuckleArrestors", QValueType.Bool, QUnitCategoryID.None).Parse(false);
+                _Properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.None).Parse(false);
 
                 QValueEnumOption[] FlowTypeOptions = { 
                         new QValueEnumOption((int)FlowLineType.Oil, "Oil"), 
@@ -354,21 +354,21 @@ namespace RalnoTo.Questor.Lng
 
                 // Gas flow and water flow are set to zero, so sizing treats the line as carrying
                 // liquid only.
-                _Properties.CreateProperty("GasFlow", QValueType.Float, QUnitCategoryID.VolumeRateMmscf).Parse(0, QUnitID.MetricStandardCubicFeetPerDay);
-                _Properties.CreateProperty("WaterFlow", QValueType.Float, QUnitCategoryID.VolumeRateLiquid).Parse(0, QUnitID.NormalLitersPerDay);
-                _Properties.CreateProperty("WaterDepth", QValueType.Float, QUnitCategoryID.LengthShort1).Parse(0.0, QUnitID.Meter);
-                _Properties.CreateProperty("PLIDinMetres", QValueType.Float, QUnitCategoryID.LengthShort1);
-                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Float, QUnitCategoryID.SuperficialVelocity);
-                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Float, QUnitCategoryID.SuperficialVelocity);
-                _Properties.CreateProperty("GasDensity", QValueType.Float, QUnitCategoryID.DensityGas);
-                _Properties.CreateProperty("LiquidDensity", QValueType.Float, QUnitCategoryID.DensityLiquid);
-                _Properties.CreateProperty("GasViscosity", QValueType.Float, QUnitCategoryID.Viscosity);
-                _Properties.CreateProperty("LiquidViscosity", QValueType.Float, QUnitCategoryID.Viscosity);
-                _Properties.CreateProperty("StartPressure", QValueType.Float, QUnitCategoryID.Pressure);
-                _Properties.CreateProperty("BBInputPipelength", QValueType.Float, QUnitCategoryID.Length);
-                _Properties.CreateProperty("InclinationAngle", QValueType.Float, QUnitCategoryID.None);
+                _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.VolumeRateMmscf).Parse(0, QUnitID.MetricStandardCubicFeetPerDay);
+                _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.VolumeRateLiquid).Parse(0, QUnitID.NormalLitersPerDay);
+                _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthShort1).Parse(0.0, QUnitID.Meter);
+                _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthShort1);
+                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.SuperficialVelocity);
+                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.SuperficialVelocity);
+                _Properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.DensityGas);
+                _Properties.CreateProperty("LiquidDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+                _Properties.CreateProperty("GasViscosity", QValueType.Real, QUnitCategoryID.Viscosity);
+                _Properties.CreateProperty("LiquidViscosity", QValueType.Real, QUnitCategoryID.Viscosity);
+                _Properties.CreateProperty("StartPressure", QValueType.Real, QUnitCategoryID.Pressure);
+                _Properties.CreateProperty("BBInputPipelength", QValueType.Real, QUnitCategoryID.Length);
+                _Properties.CreateProperty("InclinationAngle", QValueType.Real, QUnitCategoryID.None);
 
-                _Properties.CreateProperty("CalculateInlet", QValueType.Bool, QUnitCategoryID.None);
+                _Properties.CreateProperty("CalculateInlet", QValueType.Boolean, QUnitCategoryID.None);
 
                 // Owner values are copied in while respecting locks, and then the locked-pressure
                 // choice is reset to the outlet pressure.
@@ -728,7 +728,7 @@ namespace RalnoTo.Questor.Lng
                     // Converts the limit of 0 bara into the current unit through the gauge
                     // category, so the message matches the unit the user is seeing.
                     double Pin_psig = CoreUnitDatabase.Convert(CoreUnitCategoryID.Gauge, QUnitID.BarA, CurrentUnit.ID, 0);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Inlet pressure must be greater than " + Maths.Round(Pin_psig, MinPrecision).ToString() + " " + CurrentUnit.Abbr;
                 }
                 else if (Pin_barg < 1)

@@ -275,42 +275,42 @@ namespace RalnoTo.Questor.Lng
                 _Properties = new QProperties();
 
                 // create export pipeline properties list. all properties consumed here, no outputs captured
-                _qvalDiameter = _Properties.CreateProperty(PropertyName.GasExportPipeline_NominalDiameter, QValueType.NaturalDouble, QUnitCategoryID.Diameter);
-                _qvalLength = _Properties.CreateProperty(PropertyName.GasExportPipeline_Length, QValueType.NaturalDouble, QUnitCategoryID.Distance);
-                _qvalFlowrate = _Properties.CreateProperty(PropertyName.GasExportPipeline_Flowrate, QValueType.NaturalDouble, QUnitCategoryID.GasFlowVolume);
+                _qvalDiameter = _Properties.CreateProperty(PropertyName.GasExportPipeline_NominalDiameter, QValueType.Real, QUnitCategoryID.Diameter);
+                _qvalLength = _Properties.CreateProperty(PropertyName.GasExportPipeline_Length, QValueType.Real, QUnitCategoryID.Distance);
+                _qvalFlowrate = _Properties.CreateProperty(PropertyName.GasExportPipeline_Flowrate, QValueType.Real, QUnitCategoryID.GasFlowVolume);
                
                 QValueEnumOption[] materialOptions = PipelineMaterialList.EnumOptionArray(PipelineMaterialList.Onshore());                
                 _qvalMaterial = _Properties.CreateProperty(PropertyName.GasExportPipeline_Material, materialOptions);
                 
-                _qvalTemperature = _Properties.CreateProperty(PropertyName.GasExportPipeline_Temperature, QValueType.NaturalDouble, QUnitCategoryID.Temperature);
+                _qvalTemperature = _Properties.CreateProperty(PropertyName.GasExportPipeline_Temperature, QValueType.Real, QUnitCategoryID.Temperature);
                 // Seeds temperature from the terminal operating temperature; SetDefaults below
                 // then overwrites it from the engine, and CalculatePipeline parses it again.
                 double op = DataAccess.JetDBReader.TechnicalOnshore.GetItem(DataAccess.DataItem.ReceivingTerminalOperatingTemperature, QUnitID.DegC);
                 _qvalTemperature.Parse(op, QUnitID.DegC);
 
-                _qvalPressureIn = _Properties.CreateProperty(PropertyName.GasExportPipeline_PressureIn, QValueType.NaturalDouble, QUnitCategoryID.Pressure);
-                _qvalPressureOut = _Properties.CreateProperty(PropertyName.GasExportPipeline_PressureOut, QValueType.NaturalDouble, QUnitCategoryID.Pressure);
+                _qvalPressureIn = _Properties.CreateProperty(PropertyName.GasExportPipeline_PressureIn, QValueType.Real, QUnitCategoryID.Pressure);
+                _qvalPressureOut = _Properties.CreateProperty(PropertyName.GasExportPipeline_PressureOut, QValueType.Real, QUnitCategoryID.Pressure);
                 QValueEnumOption[] pressureLockedOptions = new QValueEnumOption[] { new QValueEnumOption((int)PipelinePressureLocked.Inlet, "Inlet pressure"), new QValueEnumOption((int)PipelinePressureLocked.Outlet, "Outlet pressure") };
                 _qvalLockedPressure = _Properties.CreateProperty(PropertyName.GasExportPipeline_PressureLocked, pressureLockedOptions);
                 _qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
 
-                _qvalCladdingThickness = _Properties.CreateProperty(PropertyName.GasExportPipeline_CladdingThickness, QValueType.NaturalDouble, QUnitCategoryID.PipeThickness);
-                _qvalCorrosionAllowance = _Properties.CreateProperty(PropertyName.GasExportPipeline_CorrosionAllowance, QValueType.NaturalDouble, QUnitCategoryID.PipeThickness);
-                _qvalWallThickness = _Properties.CreateProperty(PropertyName.GasExportPipeline_WallThickness, QValueType.NaturalDouble, QUnitCategoryID.PipeThickness);
+                _qvalCladdingThickness = _Properties.CreateProperty(PropertyName.GasExportPipeline_CladdingThickness, QValueType.Real, QUnitCategoryID.PipeThickness);
+                _qvalCorrosionAllowance = _Properties.CreateProperty(PropertyName.GasExportPipeline_CorrosionAllowance, QValueType.Real, QUnitCategoryID.PipeThickness);
+                _qvalWallThickness = _Properties.CreateProperty(PropertyName.GasExportPipeline_WallThickness, QValueType.Real, QUnitCategoryID.PipeThickness);
 
-                _qvalAPI = _Properties.CreateProperty(PropertyName.GasExportPipeline_API, QValueType.NaturalDouble, QUnitCategoryID.API);
+                _qvalAPI = _Properties.CreateProperty(PropertyName.GasExportPipeline_API, QValueType.Real, QUnitCategoryID.API);
                 // The API gravity is parsed in ppm units, and the adapter value is taken as given
                 // in that unit.
                 _qvalAPI.Parse(LngPumpingProductExport._Adapter.Density_API, QUnitID.ppm);
 
-                _qvalGasMW = _Properties.CreateProperty(PropertyName.GasExportPipeline_GasMW, QValueType.NaturalDouble, QUnitCategoryID.Dimensionless);
+                _qvalGasMW = _Properties.CreateProperty(PropertyName.GasExportPipeline_GasMW, QValueType.Real, QUnitCategoryID.Dimensionless);
                 _qvalGasMW.DisplayName = "Gas molecular weight";
                 _qvalGasMW.Parse(LngPumpingProductExport._Adapter.GasMolecularWeight, QUnitID.None);
 
-                _qvalInletElevation = _Properties.CreateProperty(PropertyName.GasExportPipeline_InletElevation, QValueType.NaturalDouble, QUnitCategoryID.DistanceShort);
+                _qvalInletElevation = _Properties.CreateProperty(PropertyName.GasExportPipeline_InletElevation, QValueType.Real, QUnitCategoryID.DistanceShort);
                 _qvalInletElevation.Parse(LngPumpingProductExport._Adapter.ElevationM, QUnitID.m);
 
-                _qvalOutletElevation = _Properties.CreateProperty(PropertyName.GasExportPipeline_OutletElevation, QValueType.NaturalDouble, QUnitCategoryID.DistanceShort);
+                _qvalOutletElevation = _Properties.CreateProperty(PropertyName.GasExportPipeline_OutletElevation, QValueType.Real, QUnitCategoryID.DistanceShort);
                 _qvalOutletElevation.Parse(LngPumpingProductExport._Adapter.ExportPipelineOutletElevationM, QUnitID.m);
 
                 // piecemeal wall thickness calc parameters
@@ -318,22 +318,22 @@ namespace RalnoTo.Questor.Lng
                 _Properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(false);
                 QValueEnumOption[] flowTypeOptions = new QValueEnumOption[] { new QValueEnumOption((int)FluidType.Oil, "Oil"), new QValueEnumOption((int)FluidType.Liquid, "Liquid"), new QValueEnumOption((int)FluidType.Water_injection, "Water injection"), new QValueEnumOption((int)FluidType.Gas_injection, "Gas injection"), new QValueEnumOption((int)FluidType.Methanol, "Methanol"), new QValueEnumOption((int)FluidType.Gas, "Gas"), new QValueEnumOption((int)FluidType.Two_phase, "Two phase"), new QValueEnumOption((int)FluidType.Gas_lift, "Gas lift"), new QValueEnumOption((int)FluidType.NGL, "NGL"), new QValueEnumOption((int)FluidType.LPG, "LPG"), new QValueEnumOption((int)FluidType.Gasoline, "Gasoline"), new QValueEnumOption((int)FluidType.Water, "Water"), new QValueEnumOption((int)FluidType.Oil_and_gas, "Oil and gas"), new QValueEnumOption((int)FluidType.Oil_and_water, "Oil and water"), new QValueEnumOption((int)FluidType.Other, "Other"), new QValueEnumOption((int)FluidType.Condensate, "Condensate"), new QValueEnumOption((int)FluidType.LNG, "LNG") };
                 _Properties.CreateProperty("FlowType", flowTypeOptions).Parse((int)FluidType.Gas);
-                _Properties.CreateProperty("HCLiquidFlow", QValueType.NaturalDouble, QUnitCategoryID.VolumeLiquidFlow).Parse(0, QUnitID.m3_hour);
-                _Properties.CreateProperty("WaterFlow", QValueType.NaturalDouble, QUnitCategoryID.VolumeLiquidFlow).Parse(0, QUnitID.m3_hour);
-                _Properties.CreateProperty("WaterDepth", QValueType.NaturalDouble, QUnitCategoryID.DistanceShort).Parse(0, QUnitID.m);
-                _Properties.CreateProperty("StandardOD", QValueType.NaturalDouble, QUnitCategoryID.Diameter);
+                _Properties.CreateProperty("HCLiquidFlow", QValueType.Real, QUnitCategoryID.VolumeLiquidFlow).Parse(0, QUnitID.m3_hour);
+                _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.VolumeLiquidFlow).Parse(0, QUnitID.m3_hour);
+                _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.DistanceShort).Parse(0, QUnitID.m);
+                _Properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.Diameter);
                 // undocumented results
-                _Properties.CreateProperty("PLIDinMetres", QValueType.NaturalDouble, QUnitCategoryID.DistanceShort);
-                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.NaturalDouble, QUnitCategoryID.VelocityLiquid);
-                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.NaturalDouble, QUnitCategoryID.VelocityLiquid);
-                _Properties.CreateProperty("GasDensity", QValueType.NaturalDouble, QUnitCategoryID.Density);
-                _Properties.CreateProperty("LiquidDensity", QValueType.NaturalDouble, QUnitCategoryID.MassDensity);
-                _Properties.CreateProperty("GasViscosity", QValueType.NaturalDouble, QUnitCategoryID.DynamicViscosity);
-                _Properties.CreateProperty("LiquidViscosity", QValueType.NaturalDouble, QUnitCategoryID.DynamicViscosity);
-                _Properties.CreateProperty("StartPressure", QValueType.NaturalDouble, QUnitCategoryID.Pressure);
+                _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.DistanceShort);
+                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.VelocityLiquid);
+                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.VelocityLiquid);
+                _Properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.Density);
+                _Properties.CreateProperty("LiquidDensity", QValueType.Real, QUnitCategoryID.MassDensity);
+                _Properties.CreateProperty("GasViscosity", QValueType.Real, QUnitCategoryID.DynamicViscosity);
+                _Properties.CreateProperty("LiquidViscosity", QValueType.Real, QUnitCategoryID.DynamicViscosity);
+                _Properties.CreateProperty("StartPressure", QValueType.Real, QUnitCategoryID.Pressure);
                 // subsea hydraulic dp
-                _Properties.CreateProperty("BBInputPipelength", QValueType.NaturalDouble, QUnitCategoryID.Distance);
-                _Properties.CreateProperty("InclinationAngle", QValueType.NaturalDouble, QUnitCategoryID.Dimensionless);
+                _Properties.CreateProperty("BBInputPipelength", QValueType.Real, QUnitCategoryID.Distance);
+                _Properties.CreateProperty("InclinationAngle", QValueType.Real, QUnitCategoryID.Dimensionless);
                 _Properties.CreateProperty("CalculateInlet", QValueType.Boolean, QUnitCategoryID.Dimensionless);
 
                 // Seeds the local properties from the engine's values with locks honoured, so the
@@ -658,7 +658,7 @@ namespace RalnoTo.Questor.Lng
                 }
                 else if (qValueBar < 0)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be negative.";
                 }
             }

@@ -903,21 +903,21 @@ namespace RalnoTo.Questor.Lng
                 case CompatibilityPropertyNames.VapourReturnBlowerDesignQuantity:
                     missingValue = this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.VapourReturnBlowerDesignQuantity,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.VolumetricFlow);
                     break;
 
                 case CompatibilityPropertyNames.VapourReturnBlowerSuctionPressure:
                     missingValue = this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.VapourReturnBlowerSuctionPressure,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Pressure);
                     break;
 
                 case CompatibilityPropertyNames.DesignDutyPerVapourReturnBlower:
                     missingValue = this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.DesignDutyPerVapourReturnBlower,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Dimensionless);
                     break;
 
@@ -925,7 +925,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.NumberOfVapourReturnBlowers,
-                        QValueType.Int,
+                        QValueType.Integer,
                         QUnitCategoryID.Dimensionless);
                     break;
 
@@ -933,14 +933,14 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.VapourReturnBlowerDischargePressure,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Pressure);
                     break;
                     
                 case CompatibilityPropertyNames.VapourReturnBlowerPower:
                     missingValue = this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.VapourReturnBlowerPower,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Power);
                     break;
 
@@ -948,7 +948,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.VapourReturnBlowerWeight,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Mass);
                     break;
 
@@ -956,7 +956,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.DeratedPower,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Power);
                     break;
 
@@ -964,7 +964,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.DischargePressure,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Pressure);
                     break;
 
@@ -984,7 +984,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.DutyPercentPerCompressor,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Dimensionless);
                     break;
 
@@ -992,7 +992,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.NumberCompressors,
-                        QValueType.Int,
+                        QValueType.Integer,
                         QUnitCategoryID.Dimensionless);
                     break;
 
@@ -1000,7 +1000,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.Power,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Power);
                     break;
 
@@ -1017,7 +1017,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.TurbineRating,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Power);
                     break;
 
@@ -1025,7 +1025,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.WeightCompressors,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Mass);
                     break;
 
@@ -1033,7 +1033,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.WeightScrubbers,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Mass);
                     break;
 
@@ -1041,7 +1041,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.DeratingFactor,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Dimensionless);
                     break;
 
@@ -1049,7 +1049,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.GasCompressionDesignQuantity,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.VolumetricFlow);
                     break;
 
@@ -1057,7 +1057,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue =
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.GasCompressionSuctionPressure,
-                        QValueType.Double,
+                        QValueType.Real,
                         QUnitCategoryID.Pressure);
                     break;
             }

@@ -19,7 +19,7 @@ namespace RalnoTo.Questor.Lng
             double pct = e.QValueToValidate.ToDouble();
             if (pct < 0)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = "Nitrogen content percentage cannot be negative.";
                 return;
             }
@@ -28,7 +28,7 @@ namespace RalnoTo.Questor.Lng
             // warns.
             if (pct > 10)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = string.Format("Nitrogen content percentage cannot be above {0} %.", 10.0.ToString());
                 return;
             }
@@ -52,7 +52,7 @@ namespace RalnoTo.Questor.Lng
                 double minN2Pct = ((IQTechnicalEngine)inletStream).Properties["CompositionInertsPercent"].ToDouble();
                 if (pct < minN2Pct)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = string.Format("Nitrogen level after injection cannot be below inlet level of {0} %.", _qprc3SF.Round(minN2Pct).ToString());
                 }
             }

@@ -31,14 +31,14 @@ namespace RalnoTo.Questor.Lng
                     // Converting 0.216 in to millimetres would show 5.486, rounded to three
                     // places.
                     double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.in_, enteredUnit.ID, 0.216);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be greater than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }
                 else if (value > 6) //example - try to increase the wall thickness 
                 {
                     //Error
                     double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.in_, enteredUnit.ID, 6);
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be less than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }
             }

@@ -6,6 +6,10 @@ namespace RalnoTo.Questor.Core
     public enum BuiltInUnitSet
     {
         /// <summary>
+        /// No built-in set has been chosen (the value read when none is saved).
+        /// </summary>
+        NotSet = 0,
+        /// <summary>
         /// These IDs are spaced by 1000, following the same numbering style as the unit category
         /// IDs.
         /// </summary>

@@ -1,6 +1,6 @@
 using System;
-using RalnoTo.Questor.Core.QFlash;
-using Exception = RalnoTo.Questor.Core.QFlash.Exception;
+using QFlash;
+using Exception = QFlash.Exception;
 
 namespace RalnoTo.Questor.Core
 {

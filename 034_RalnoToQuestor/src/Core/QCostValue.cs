@@ -625,7 +625,7 @@ namespace RalnoTo.Questor.Core
 			get
 			{ 
 				// If there is a unit category, then return its units
-				if ( null != _qun ) return ( (QUnitID.None == _qun.ID ) ? _sQuantityUnitOfMeasure : _qun.Abbr );
+				if ( null != _qun ) return ( (QUnitID.Dimensionless_Dimensionless == _qun.ID ) ? _sQuantityUnitOfMeasure : _qun.Abbr );
 				return _sQuantityUnitOfMeasure;
 			}
 			

@@ -114,6 +114,17 @@ namespace RalnoTo.Questor.Core
 			return qVal;
 		}
 
+		/// <summary>
+		/// Creates a dimensionless property of the given type.
+		/// </summary>
+		public QValue CreateProperty(string sName, QValueType qvt)
+		{
+			QValue qVal = new QValue(sName, qvt);
+			_PropertyCollection.Add(qVal.Name, qVal);
+
+			return qVal;
+		}
+
 		public QValue CreateProperty(string sName, QValueEnumOption[] enumOptionList)
 		{
 			QValue qVal = null;

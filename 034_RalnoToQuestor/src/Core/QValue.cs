@@ -1901,9 +1901,9 @@ namespace RalnoTo.Questor.Core
 				//only look at the critical limits
 				foreach (var l in validator.Limits)
                 {
-                    // Only Critical limits with LessThan comparison are used for clamping. All
-                    // other limits are left to Validate.
-                    if (l.Level == QValueStatusLevel.Critical && l.Compare == ComparisonType.LessThan)
+                    // Only Critical limits with Inclusive comparison are used for clamping, as the
+                    // limit itself passes them. All other limits are left to Validate.
+                    if (l.Level == QValueStatusLevel.Critical && l.Compare == StaticRangeQValueValidator.ComparisonType.Inclusive)
                     {
 						//get the limit min/max in the QValue's units
 						double value;

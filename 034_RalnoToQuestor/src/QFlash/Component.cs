@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using RalnoTo.Common.Persistence.Fluid.FluidBase.Composition;
 
 namespace QFlash {
 /// <summary>

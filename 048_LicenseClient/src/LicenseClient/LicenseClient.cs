@@ -297,7 +297,7 @@ namespace LicenseClient
 
     #endregion
 
-    public class PrivateVendorInfoParser : IPrivateVendorInfoParser
+    public partial class PrivateVendorInfoParser : IPrivateVendorInfoParser
     {
     };
 }

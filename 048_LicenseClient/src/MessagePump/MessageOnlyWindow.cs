@@ -64,6 +64,11 @@ namespace MessagePump
         /// </summary>
         unsafe NativeMessageOnlyWindow* m_pNativeMessageOnlyWindow;
 
+        public MessageOnlyWindow()
+        {
+            unsafe { m_pNativeMessageOnlyWindow = Module1.CreateNativeMessageOnlyWindow(); }
+        }
+
         /// <summary>
         /// Called from the native window procedure for every message. The return value becomes the
         /// window procedure's result, and IntPtr.Zero is returned when no handler is attached.

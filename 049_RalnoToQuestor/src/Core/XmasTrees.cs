@@ -44,19 +44,19 @@ namespace RalnoTo.Questor.Core
             {
                 switch (designPressurePsig)
                 {
-                    case DesignPressure.Option.Psig3000:
+                    case DesignPressure.Option.ThreeThousandPsig:
                         designPressureItem = JetDBReader.Costs.TabOffSkOiGlRateUnit.RatePart_1_3000Psig;
                         break;
 
-                    case DesignPressure.Option.Psig5000:
+                    case DesignPressure.Option.FiveThousandPsig:
                         designPressureItem = JetDBReader.Costs.TabOffSkOiGlRateUnit.RatePart_1_5000Psig;
                         break;
 
-                    case DesignPressure.Option.Psig10000:
+                    case DesignPressure.Option.TenThousandPsig:
                         designPressureItem = JetDBReader.Costs.TabOffSkOiGlRateUnit.RatePart_1_10000Psig;
                         break;
 
-                    case DesignPressure.Option.Psig15000:
+                    case DesignPressure.Option.FifteenThousandPsig:
                         designPressureItem = JetDBReader.Costs.TabOffSkOiGlRateUnit.RatePart_1_15000Psig;
                         break;
 
@@ -83,19 +83,19 @@ namespace RalnoTo.Questor.Core
             {
                 switch (designPressurePsig)
                 {
-                    case DesignPressure.Option.Psig3000:
+                    case DesignPressure.Option.ThreeThousandPsig:
                         designPressureItem = JetDBReader.Costs.TabOffSkOiRateUnit.RatePart_1_3000Psig;
                         break;
 
-                    case DesignPressure.Option.Psig5000:
+                    case DesignPressure.Option.FiveThousandPsig:
                         designPressureItem = JetDBReader.Costs.TabOffSkOiRateUnit.RatePart_1_5000Psig;
                         break;
 
-                    case DesignPressure.Option.Psig10000:
+                    case DesignPressure.Option.TenThousandPsig:
                         designPressureItem = JetDBReader.Costs.TabOffSkOiRateUnit.RatePart_1_10000Psig;
                         break;
 
-                    case DesignPressure.Option.Psig15000:
+                    case DesignPressure.Option.FifteenThousandPsig:
                         designPressureItem = JetDBReader.Costs.TabOffSkOiRateUnit.RatePart_1_15000Psig;
                         break;
 
@@ -127,19 +127,19 @@ namespace RalnoTo.Questor.Core
 
             switch (designPressurePsig)
             {
-                case DesignPressure.Option.Psig3000:
+                case DesignPressure.Option.ThreeThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabGsSubseaXmas.RatePart_1_3000Psig;
                     break;
 
-                case DesignPressure.Option.Psig5000:
+                case DesignPressure.Option.FiveThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabGsSubseaXmas.RatePart_1_5000Psig;
                     break;
 
-                case DesignPressure.Option.Psig10000:
+                case DesignPressure.Option.TenThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabGsSubseaXmas.RatePart_1_10000Psig;
                     break;
 
-                case DesignPressure.Option.Psig15000:
+                case DesignPressure.Option.FifteenThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabGsSubseaXmas.RatePart_1_15000Psig;
                     break;
 
@@ -213,19 +213,19 @@ namespace RalnoTo.Questor.Core
 
             switch (designPressurePsig)
             {
-                case DesignPressure.Option.Psig3000:
+                case DesignPressure.Option.ThreeThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabGsPlatformXmas.RatePart_1_3000Psig;
                     break;
 
-                case DesignPressure.Option.Psig5000:
+                case DesignPressure.Option.FiveThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabGsPlatformXmas.RatePart_1_5000Psig;
                     break;
 
-                case DesignPressure.Option.Psig10000:
+                case DesignPressure.Option.TenThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabGsPlatformXmas.RatePart_1_10000Psig;
                     break;
 
-                case DesignPressure.Option.Psig15000:
+                case DesignPressure.Option.FifteenThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabGsPlatformXmas.RatePart_1_15000Psig;
                     break;
 
@@ -255,19 +255,19 @@ namespace RalnoTo.Questor.Core
 
             switch (designPressurePsig)
             {
-                case DesignPressure.Option.Psig3000:
+                case DesignPressure.Option.ThreeThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabOilPlatformXmas.RatePart_1_3000Psig;
                     break;
 
-                case DesignPressure.Option.Psig5000:
+                case DesignPressure.Option.FiveThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabOilPlatformXmas.RatePart_1_5000Psig;
                     break;
 
-                case DesignPressure.Option.Psig10000:
+                case DesignPressure.Option.TenThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabOilPlatformXmas.RatePart_1_10000Psig;
                     break;
 
-                case DesignPressure.Option.Psig15000:
+                case DesignPressure.Option.FifteenThousandPsig:
                     designPressureItem = JetDBReader.Costs.TabOilPlatformXmas.RatePart_1_15000Psig;
                     break;
 

@@ -37,17 +37,17 @@ namespace RalnoTo.Questor.Offshore
 
         public static class PropertyName
         {
-            [QValueDefinition("Enabled", "PLET required", QValueType.Bool)]
+            [QValueDefinition("Enabled", "PLET required", QValueType.Boolean)]
             public const string Enabled = "Enabled";
-            [QValueDefinition("Count", "Number of PLETs", QValueType.Int)]
+            [QValueDefinition("Count", "Number of PLETs", QValueType.Integer)]
             public const string Count = "Count";
-            [QValueDefinition("ValveSelected", "Valve", QValueType.Bool)]
+            [QValueDefinition("ValveSelected", "Valve", QValueType.Boolean)]
             public const string ValveSelected = "ValveSelected";
             [QValueDefinition("SoilConditions", "Soil conditions", typeof(Condition))]
             public const string SoilConditions = "SoilConditions";
-            [QValueDefinition("PressureRating", "Pressure rating", QValueType.QNum, QUnitCategoryID.Pressure)]
+            [QValueDefinition("PressureRating", "Pressure rating", QValueType.Real, QUnitCategoryID.Pressure)]
             public const string PressureRating = "PressureRating";
-            [QValueDefinition("TrawlerProtection", "Trawler protection", QValueType.Bool)]
+            [QValueDefinition("TrawlerProtection", "Trawler protection", QValueType.Boolean)]
             public const string TrawlerProtection = "TrawlerProtection";
             [QValueDefinition("JumperType", "Jumper type", typeof(JumperType))]
             public const string JumperType = "JumperType";

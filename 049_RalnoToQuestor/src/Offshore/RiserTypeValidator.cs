@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.Offshore
             // The limit is converted back to the user's unit only for the message. In metres, 40
             // ft shows as 12.192 m.
             double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 40.0);
-            e.StatusLevel = QValueStatusLevel.Error;
+            e.StatusLevel = QValueStatusLevel.Critical;
             e.StatusText = string.Format("Water depth must be deeper than {0} {1} for a steel catenary riser",
               Maths.Round(minWaterDepth, precision), qUnit.Abbr);
           }
@@ -52,7 +52,7 @@ namespace RalnoTo.Questor.Offshore
           else if (waterDepth >= 6000)
           {
             double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 6000.0);
-            e.StatusLevel = QValueStatusLevel.Error;
+            e.StatusLevel = QValueStatusLevel.Critical;
             e.StatusText = string.Format("Water depth must be less than {0} {1} for a steel catenary riser",
               Maths.Round(maxWaterDepth, precision), qUnit.Abbr);
           }
@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Offshore
           if (waterDepth <= 40)
           {
             double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 40.0);
-            e.StatusLevel = QValueStatusLevel.Error;
+            e.StatusLevel = QValueStatusLevel.Critical;
             e.StatusText = string.Format("Water depth must be deeper than {0} {1} for a steel lazy wave riser",
               Maths.Round(minWaterDepth, precision), qUnit.Abbr);
           }
@@ -83,7 +83,7 @@ namespace RalnoTo.Questor.Offshore
           else if (waterDepth >= 6000)
           {
             double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 6000.0);
-            e.StatusLevel = QValueStatusLevel.Error;
+            e.StatusLevel = QValueStatusLevel.Critical;
             e.StatusText = string.Format("Water depth must be less than {0} {1} for a steel lazy wave riser",
               Maths.Round(maxWaterDepth, precision), qUnit.Abbr);
           }

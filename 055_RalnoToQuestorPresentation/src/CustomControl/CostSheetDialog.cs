@@ -230,7 +230,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         /// </summary>
         void CostSheet_Closed(QFieldDevComponent component, bool cancel)
         {
-            QSettings settings = new QSettings(QSettingType.Workspace, UserData.QuestorSettingsFilename);
+            QSettings settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
             settings.SetFormLocationAndSizeSettings(this);
             settings.WriteSettings();
 
@@ -314,7 +314,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 this.MinimumSize = new System.Drawing.Size(this.qCostSheet.MinimumControlWidth + System.Windows.Forms.SystemInformation.VerticalScrollBarWidth, 400);
             }
 
-            QSettings settings = new QSettings(QSettingType.Workspace, UserData.QuestorSettingsFilename);
+            QSettings settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 
             this.Visible = false; // Hide this while we don't know where we're going, otherwise we have screen flash
             // Restores the saved size and position, or centres on the parent when none is stored;

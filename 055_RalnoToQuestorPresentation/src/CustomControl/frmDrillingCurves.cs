@@ -659,7 +659,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
         private void frmDrillingCurves_Load(object sender, EventArgs e)
         {
-            var qsettings = new QSettings(QSettingType.Form, UserData.QuestorSettingsFilename);
+            var qsettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
             // The form is hidden while the saved location and size are applied, so it does not
             // visibly jump.
             Visible = false;
@@ -669,7 +669,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
         private void frmDrillingCurves_FormClosed(object sender, FormClosedEventArgs e)
         {
-            var qsettings = new QSettings(QSettingType.Form, UserData.QuestorSettingsFilename);
+            var qsettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
             qsettings.SetFormLocationAndSizeSettings(this, FormNameForSetting);
             qsettings.WriteSettings();
         }

@@ -767,7 +767,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
         private void frmDrillingOnshoreCurves_Load(object sender, EventArgs e)
         {
-            QSettings settings = new QSettings(QSettingType.WorkingSettings, UserData.QuestorSettingsFilename);
+            QSettings settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
             // The form is hidden while its saved location and size are applied, so it first
             // appears at its final position.
             Visible = false;
@@ -777,7 +777,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
         private void frmDrillingOnshoreCurves_FormClosed(object sender, FormClosedEventArgs e)
         {
-            QSettings settings = new QSettings(QSettingType.WorkingSettings, UserData.QuestorSettingsFilename);
+            QSettings settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
             settings.SetFormLocationAndSizeSettings(this, FormNameForSetting);
             settings.WriteSettings();
         }

@@ -359,7 +359,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
             QValueControl[] qValCtrls;
             QValueStatusLevel statusLevel = qvalcntMain.Validate(out qValCtrls);
 
-            if (statusLevel == QValueStatusLevel.Invalid)
+            if (statusLevel == QValueStatusLevel.Critical)
             {
                 string invalid = "The following values are invalid:" + Environment.NewLine;
                 foreach (var qValCtrl in qValCtrls)

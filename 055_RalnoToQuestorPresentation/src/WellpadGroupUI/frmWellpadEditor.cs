@@ -1733,7 +1733,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 		/// </summary>
 		private void frmWellpadEditor_Load(object sender, System.EventArgs e)
 		{
-			QSettings currSettings = new QSettings(QSettingType.QUser, UserData.QuestorSettingsFilename);
+			QSettings currSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 
 			this.Visible = false;
 
@@ -1761,7 +1761,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 		/// </summary>
 		private void frmWellpadEditor_Closed(object sender, System.EventArgs e)
 		{
-			QSettings currSettings = new QSettings(QSettingType.QUser, UserData.QuestorSettingsFilename);
+			QSettings currSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
 
 			currSettings.SetFormLocationAndSizeSettings(this, "WellpadEditorUI");
 			currSettings.WriteSettings();
@@ -2070,7 +2070,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 
 				switch (qv.Type)
 				{
-					case QValueType.Double:
+					case QValueType.Real:
 						// Doubles are shown to three significant figures in the default unit of
 						// their category. For example, 1234.5 shows as 1230 and 0.012345 shows as
 						// 0.0123.

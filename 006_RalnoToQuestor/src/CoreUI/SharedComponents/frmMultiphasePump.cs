@@ -3,12 +3,9 @@ using System.Drawing;
 using System.ComponentModel;
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Forms;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.DomainManager;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Profile;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.CoreUI.SharedComponents
@@ -17,7 +14,7 @@ namespace RalnoTo.Questor.CoreUI.SharedComponents
 	/// Dialog for a MultiphasePump; the base class receives the pump and its parent component, and
 	/// this class only binds fields.
 	/// </summary>
-	public class frmMultiphasePump : RalnoTo.Questor.Forms.frmQValueSubComponentBase
+	public class frmMultiphasePump : frmQValueSubComponentBase
 	{
         private System.ComponentModel.IContainer components;
 

@@ -177,7 +177,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             get
             {
                 QValueControl[] controls;
-                return Validate(out controls) != QValueStatusLevel.Invalid;
+                return Validate(out controls) != QValueStatusLevel.Critical;
             }
         }
 
@@ -418,7 +418,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         {
             string message;
 
-            if (Validate(out message) != QValueStatusLevel.Invalid)
+            if (Validate(out message) != QValueStatusLevel.Critical)
             {
                 Apply();
                 return true;
@@ -608,7 +608,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         private void ExtraFunctionalityButtonClick(object sender, EventArgs e)
         {
             string message;
-            if(Validate(out message) == QValueStatusLevel.Invalid)
+            if(Validate(out message) == QValueStatusLevel.Critical)
             {
                 MessageBox.Show(this, message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -642,7 +642,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             message = string.Empty;
             QValueControl[] invalidControls;
             QValueStatusLevel status = Validate(out invalidControls);
-            if(status == QValueStatusLevel.Invalid)
+            if(status == QValueStatusLevel.Critical)
             {
                 message = "The following values are invalid:" + Environment.NewLine;
                 foreach(QValueControl control in invalidControls)

@@ -29,7 +29,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (!_qProp["OpenRackRequired"].ToBoolean())
             {
-                e.StatusLevel = QValueStatusLevel.OK;
+                e.StatusLevel = QValueStatusLevel.Normal;
                 // The return skips the count check, so a count of 0 is accepted when the type is
                 // switched off.
                 return;
@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (n < 1)
                 {
                     e.StatusText = "There must be at least 1 open rack vapouriser";
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                 }
             }
         }
@@ -76,7 +76,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (!_qProp["SubmergedCombustionRequired"].ToBoolean())
             {
-                e.StatusLevel = QValueStatusLevel.OK;
+                e.StatusLevel = QValueStatusLevel.Normal;
                 return;
             }
             else
@@ -84,7 +84,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (n < 1)
                 {
                     e.StatusText = "There must be at least 1 submerged combustion vapouriser";
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                 }
             }
         }
@@ -117,7 +117,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (!_qProp["IntermediateFluidRequired"].ToBoolean())
             {
-                e.StatusLevel = QValueStatusLevel.OK;
+                e.StatusLevel = QValueStatusLevel.Normal;
                 return;
             }
             else
@@ -125,7 +125,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (n < 1)
                 {
                     e.StatusText = "There must be at least 1 intermediate fluid vapouriser";
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                 }
             }
         }
@@ -156,7 +156,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public void Validate(QValueValidatorOptions e)
         {
-                e.StatusLevel = QValueStatusLevel.OK;
+                e.StatusLevel = QValueStatusLevel.Normal;
         }
         #endregion
     }

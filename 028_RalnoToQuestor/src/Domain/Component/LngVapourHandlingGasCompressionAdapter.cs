@@ -37,9 +37,9 @@ namespace RalnoTo.Questor.Domain.Component
             _propContainer = (_ContainerComponent as IQTechnicalEngine).Properties;
             _LngVapourHandling = _ContainerComponent as LngVapourHandling;
 
-            _prop.CreateProperty("Stg2Q", QValueType.Number, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Stg3Q", QValueType.Number, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Gas_export_capacity", QValueType.Number, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasFlow);
             _prop.CreateProperty("Gas_export_method", new QValueEnumOption[] {
                 new QValueEnumOption(1, "Flare / fuel / two phase"),
                 new QValueEnumOption(2, "Inject into reservoir"),
@@ -49,38 +49,38 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(6, "LNG"),
                 new QValueEnumOption(7, "Industrial") });
 
-            _prop.CreateProperty("Gas_lift_capacity", QValueType.Number, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Gas_inj_capacity", QValueType.Number, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasFlow);
             _prop.CreateProperty("compression", QValueType.Boolean, QUnitCategoryID.unused);
             _prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean, QUnitCategoryID.unused);
-            _prop.CreateProperty("OPStg1Pressure", QValueType.Number, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("Stg1Temp", QValueType.Number, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("dPipeline_input_pressure", QValueType.Number, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("dPipeline_output_pressure", QValueType.Number, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("AmbiantTemperature", QValueType.Number, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("GPOutletPressure", QValueType.Number, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("ExportGasSuctionPressure", QValueType.Number, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("Stg1Temp", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("dPipeline_input_pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("dPipeline_output_pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("GPOutletPressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.GaugePressure);
             _prop.CreateProperty("gas_metering", QValueType.Boolean, QUnitCategoryID.unused);
-            _prop.CreateProperty("ResevoirPressure", QValueType.Number, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.GaugePressure);
             _prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean, QUnitCategoryID.unused);
-            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Number, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Stg1Q", QValueType.Number, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Stg2Mwt", QValueType.Number, QUnitCategoryID.unused);
-            _prop.CreateProperty("OPStg2Pressure", QValueType.Number, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("Stg2Temp", QValueType.Number, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("Stg3Mwt", QValueType.Number, QUnitCategoryID.unused);
-            _prop.CreateProperty("OPStg3Pressure", QValueType.Number, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("Stg3Temp", QValueType.Number, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("No_stg_sep", QValueType.Int, QUnitCategoryID.unused);
-            _prop.CreateProperty("PreviousPressureOut", QValueType.Number, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Number, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("GasInjectionPressure", QValueType.Number, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty("Stg2Mwt", QValueType.Real, QUnitCategoryID.unused);
+            _prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("Stg3Mwt", QValueType.Real, QUnitCategoryID.unused);
+            _prop.CreateProperty("OPStg3Pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("Stg3Temp", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("No_stg_sep", QValueType.Integer, QUnitCategoryID.unused);
+            _prop.CreateProperty("PreviousPressureOut", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.GaugePressure);
             _prop.CreateProperty("FunctionWellhead", QValueType.Boolean, QUnitCategoryID.unused);
-            _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Number, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.GaugePressure);
 
-            _prop.CreateProperty("GasMW", QValueType.Number, QUnitCategoryID.unused);
+            _prop.CreateProperty("GasMW", QValueType.Real, QUnitCategoryID.unused);
             _prop["GasMW"].DisplayName = "Gas molecular weight";
-            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Number, QUnitCategoryID.Length); 
+            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.Length); 
 
             // Defaults are parsed in fixed units: gas flows in scf/day and pressures in bar g. A
             // bare number such as 200.0 is therefore 200 scf/day.

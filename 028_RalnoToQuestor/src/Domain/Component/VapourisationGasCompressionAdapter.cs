@@ -56,9 +56,9 @@ namespace RalnoTo.Questor.Domain.Component
             this._Vapouriser = this._ContainerComponent as Lng.Vapourisation;
 
 
-            _prop.CreateProperty("Stg2Q", QValueType.Double, QUnitCategoryID.MassFlow);
-            _prop.CreateProperty("Stg3Q", QValueType.Double, QUnitCategoryID.MassFlow);
-            _prop.CreateProperty("Gas_export_capacity", QValueType.Double, QUnitCategoryID.MassFlow);
+            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.MassFlow);
+            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.MassFlow);
+            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.MassFlow);
             QValueEnumOption[] ge = new QValueEnumOption[] { new QValueEnumOption(1, "Flare / fuel / two phase"),
                                                              new QValueEnumOption(2, "Inject into reservoir"),
                                                              new QValueEnumOption(3, "Shore"),
@@ -67,37 +67,37 @@ namespace RalnoTo.Questor.Domain.Component
                                                              new QValueEnumOption(6, "LNG"),
                                                              new QValueEnumOption(7, "Industrial")};
             _prop.CreateProperty("Gas_export_method", ge);
-            _prop.CreateProperty("Gas_lift_capacity", QValueType.Double, QUnitCategoryID.MassFlow);
-            _prop.CreateProperty("Gas_inj_capacity", QValueType.Double, QUnitCategoryID.MassFlow);
+            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.MassFlow);
+            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.MassFlow);
             _prop.CreateProperty("compression", QValueType.Boolean);
             _prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean);
-            _prop.CreateProperty("OPStg1Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("Stg1Temp", QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("dPipeline_input_pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("AmbiantTemperature", QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("GPOutletPressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("ExportGasSuctionPressure", QValueType.Double, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("Stg1Temp", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("dPipeline_input_pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("GPOutletPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("gas_metering", QValueType.Boolean);
-            _prop.CreateProperty("ResevoirPressure", QValueType.Double, QUnitCategoryID.Pressure); //for GlobalDataMarshaller
+            _prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure); //for GlobalDataMarshaller
             _prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean); //for GlobalDataMarshaller
-            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Double, QUnitCategoryID.MassFlow);
-            _prop.CreateProperty("Stg1Q", QValueType.Double, QUnitCategoryID.MassFlow);
-            _prop.CreateProperty("Stg2Mwt", QValueType.Double, QUnitCategoryID.Dimensionless);
-            _prop.CreateProperty("OPStg2Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("Stg2Temp", QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("Stg3Mwt", QValueType.Double, QUnitCategoryID.Dimensionless);
-            _prop.CreateProperty("OPStg3Pressure", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("Stg3Temp", QValueType.Double, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("No_stg_sep", QValueType.Int32);
+            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.MassFlow);
+            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.MassFlow);
+            _prop.CreateProperty("Stg2Mwt", QValueType.Real, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("Stg3Mwt", QValueType.Real, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("OPStg3Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("Stg3Temp", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("No_stg_sep", QValueType.Integer);
             //Manifolding Specific
-            _prop.CreateProperty("PreviousPressureOut", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("GasInjectionPressure", QValueType.Double, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("PreviousPressureOut", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("FunctionWellhead", QValueType.Boolean);
-            _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Double, QUnitCategoryID.Pressure);
-            _prop.CreateProperty("GasMW", QValueType.Double);
+            _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.Pressure);
+            _prop.CreateProperty("GasMW", QValueType.Real);
             _prop["GasMW"].DisplayName = "Gas molecular weight";
-            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Double, QUnitCategoryID.Distance);
+            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.Distance);
 
             // All flow defaults are in MMSCFD, the standard flow unit the compression calculation
             // expects, not suction volumetric flow.

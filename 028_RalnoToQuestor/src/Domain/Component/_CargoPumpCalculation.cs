@@ -100,8 +100,8 @@ namespace RalnoTo.Questor.Domain.Component
             _tankerSize = tankerSize;
             // Both limits are stored in cubic metres per day and converted to the rate's own unit
             // when compared.
-            _rangeProp.CreateProperty("MinCritical", QValueType.QDouble, QUnitCategoryID.VolumeFlowRate).Parse(0, QUnitID.CubicMetresPerDay);
-            _rangeProp.CreateProperty("MaxWarning", QValueType.QDouble, QUnitCategoryID.VolumeFlowRate).Parse(576, QUnitID.CubicMetresPerDay);
+            _rangeProp.CreateProperty("MinCritical", QValueType.Real, QUnitCategoryID.VolumeFlowRate).Parse(0, QUnitID.CubicMetresPerDay);
+            _rangeProp.CreateProperty("MaxWarning", QValueType.Real, QUnitCategoryID.VolumeFlowRate).Parse(576, QUnitID.CubicMetresPerDay);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                e.StatusLevel = QValueStatusLevel.Ok;
+                e.StatusLevel = QValueStatusLevel.Normal;
                 e.StatusText = "";
             }
         }
@@ -179,7 +179,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                e.StatusLevel = QValueStatusLevel.Ok;
+                e.StatusLevel = QValueStatusLevel.Normal;
                 e.StatusText = "";
             }
         }
@@ -213,7 +213,7 @@ namespace RalnoTo.Questor.Domain.Component
             int newValue = e.QValueToValidate.ToInt();
             int numberOfBerths = _numberOfBerths.ToInt();
             // The status starts as Ok so any berth type other than a jetty always passes.
-            e.StatusLevel = QValueStatusLevel.Ok;
+            e.StatusLevel = QValueStatusLevel.Normal;
             e.StatusText = "";
             // Only a jetty berth type constrains the jetty count.
             if (_berthType.ToInt() == (int)ETanker_Facility_type.Jetty)
@@ -261,7 +261,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             int newValue = e.QValueToValidate.ToInt();
             int numberOfBerths = _numberOfBerths.ToInt();
-            e.StatusLevel = QValueStatusLevel.Ok;
+            e.StatusLevel = QValueStatusLevel.Normal;
             // The status starts as Ok so any berth type other than a slipway always passes.
             e.StatusText = "";
             // Only a slipway berth type constrains the slipway count.
@@ -305,8 +305,8 @@ namespace RalnoTo.Questor.Domain.Component
             _berthType = berthType;
             // Limits are held in metres and converted to the length's unit at validation; below 50
             // m is critical, above 5000 m a warning.
-            _rangeProp.CreateProperty("MinCritical", QValueType.QDouble, QUnitCategoryID.Distance).Parse(50, QUnitID.Metres);
-            _rangeProp.CreateProperty("MaxWarning", QValueType.QDouble, QUnitCategoryID.Distance).Parse(5000, QUnitID.Metres);
+            _rangeProp.CreateProperty("MinCritical", QValueType.Real, QUnitCategoryID.Distance).Parse(50, QUnitID.Metres);
+            _rangeProp.CreateProperty("MaxWarning", QValueType.Real, QUnitCategoryID.Distance).Parse(5000, QUnitID.Metres);
         }
         /// <summary>
         /// Validates the flowline length
@@ -314,7 +314,7 @@ namespace RalnoTo.Questor.Domain.Component
         public void Validate(QValueValidatorOptions e)
         {
             QValue Length = e.QValueToValidate;
-            e.StatusLevel = QValueStatusLevel.Ok;
+            e.StatusLevel = QValueStatusLevel.Normal;
             e.StatusText = "";
             QUnitID UnitID = Length.QUnit.ID;
             string Abbr = Length.QUnit.Abbr;

@@ -405,7 +405,7 @@ namespace RalnoTo.Questor.Core.Application
 
       // The value is an index into the options shown, so the order of those options must stay
       // stable.
-      return settings.GetSetting<int>(_csSETTING_CONTINGENCY_OPTION, 0);
+      return settings.GetSetting(_csSETTING_CONTINGENCY_OPTION, 0);
     }
 
     public static double GetContingencyFixedValue()
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Core.Application
       QSettings settings = new QSettings(QSettingType.User, QuestorSettingsFilename);
 
       // 20 is returned until the user saves a fixed value.
-      return settings.GetSetting<double>(_csSETTING_CONTINGENCY_FIXED_VALUE, 20);
+      return settings.GetSetting(_csSETTING_CONTINGENCY_FIXED_VALUE, 20.0);
     }
 
     /// <summary>

@@ -59,7 +59,7 @@ namespace RalnoTo.Questor.Core.Reporting
             // the first render after a Document assignment resets it.
             _pagesCount = 0;
             // Subscribe only for the first time
-            Document.BeginPrint -= Document_BeginPrint;
+            base.Document.BeginPrint -= Document_BeginPrint;
         }
 
         private void Document_EndPrint(object sender, PrintEventArgs e)
@@ -67,8 +67,8 @@ namespace RalnoTo.Questor.Core.Reporting
             // After the first render, drop to one row and stop counting. Later re-renders leave
             // PagesCount as it was.
             Rows = 1;
-            Document.PrintPage -= Document_PrintPage;
-            Document.EndPrint -= Document_EndPrint;
+            base.Document.PrintPage -= Document_PrintPage;
+            base.Document.EndPrint -= Document_EndPrint;
         }
 
         // Public members

@@ -59,9 +59,9 @@ namespace RalnoTo.Questor.Core.Technical
             // fall beyond the last column and depend on how Interpolation handles out-of-range
             // input.
             var jtCoefficientMultiplier = Interpolation.TwoDimensional(
-                x_value: pressureForJtCoefficientMpa,
-                x_table: JtPressuresBara,
-                colHeader: temperatureForJtCoefficientDegK,
+                colValue: pressureForJtCoefficientMpa,
+                colHeaders: JtPressuresBara,
+                rowValue: temperatureForJtCoefficientDegK,
                 rowHeaders: JtTemperaturesK,
                 tableValues: JtCoefficientTable);
 

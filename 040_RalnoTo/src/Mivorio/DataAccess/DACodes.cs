@@ -1,4 +1,4 @@
-namespace RalnoTo.Mivorio.DataAccess
+namespace RalnoTo.Questor.DataAccess
 {
     /// <summary>
     /// Supplies the database password for each database type. The stored strings are never used

@@ -1,4 +1,4 @@
-namespace RalnoTo.Mivorio.DataAccess
+namespace RalnoTo.Questor.DataAccess
 {
     /// <summary>
     /// Access properties for retrieving data from the database.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-namespace RalnoTo.Mivorio.DataAccess
+namespace RalnoTo.Questor.DataAccess
 {
 	/// <summary>
 	/// A string-keyed set of DataTables. Add throws on a duplicate key, the setter replaces an

@@ -1,9 +1,9 @@
 using System;
-using System.Data.OleDb;
+using OleDb; // stand-in for System.Data.OleDb (Jet), stubs/OleDb
 using System.Globalization;
-using RalnoTo.Mivorio.Core.Application;
+using RalnoTo.Questor.Core.Application;
 
-namespace RalnoTo.Mivorio.DataAccess
+namespace RalnoTo.Questor.DataAccess
 {
     /// <summary>
     /// Contains information about a database file.

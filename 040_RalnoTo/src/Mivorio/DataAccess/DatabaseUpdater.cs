@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using OleDb; // stand-in for System.Data.OleDb (Jet), stubs/OleDb
 using System.IO;
 using log4net;
 
-namespace RalnoTo.Mivorio.DataAccess
+namespace RalnoTo.Questor.DataAccess
 {
     /// <summary>
     /// A class that will update a user's database file with data from a source database.

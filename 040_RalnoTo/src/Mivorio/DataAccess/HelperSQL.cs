@@ -2,7 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.Globalization;
 
-namespace RalnoTo.Mivorio.DataAccess
+namespace RalnoTo.Questor.DataAccess
 {
 	/// <summary>
 	/// Various SQL

@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.DataAccess
         /// Contracting strategy info that stores all the default contracting
         /// strategies in the entire cost database.
         /// </summary>
-        protected ContractingStrategyInfo _CSInfo = null;
+        protected ContractingStrategyInfo _CSInfo;
 
         #endregion
 
@@ -50,7 +50,7 @@ namespace RalnoTo.Questor.DataAccess
         /// <summary>
         /// Technical data info used in reading and writing technical data items.
         /// </summary>
-        protected TechnicalDbInfo _TechInfo = null;
+        protected TechnicalDbInfo _TechInfo;
 
         #endregion
 
@@ -1589,7 +1589,7 @@ namespace RalnoTo.Questor.DataAccess
         /// <returns>Dataview of the cost main view table</returns>
         protected DataView BuildmainCostView()
         {
-            DataTable dt = this.qDataSets[DB.Cost];
+            DataTable dt = this.qDataSets[DB.CostTable];
             // The view is sorted on the data ID column, which GetItem's Find relies on. It covers
             // current rows only, so deleted rows are excluded.
             return (new DataView(dt, dt.Columns[DB.ColumnDataID].ColumnName, dt.Columns[DB.ColumnDataID].ColumnName, DataViewRowState.CurrentRows));

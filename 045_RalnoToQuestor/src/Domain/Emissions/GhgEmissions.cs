@@ -265,13 +265,13 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             switch (opexItemValue.Type)
             {
-                case QValueType.Double:
+                case QValueType.Real:
                     SetEditedCell(cell, val.Properties["Value"].ToDouble());
                     break;
                 case QValueType.Integer:
                     SetEditedCell(cell, val.Properties["Value"].ToInt());
                     break;
-                case QValueType.String:
+                case QValueType.Text:
                     SetEditedCell(cell, val.Properties["Value"].ToString());
                     break;
                 case QValueType.Boolean:

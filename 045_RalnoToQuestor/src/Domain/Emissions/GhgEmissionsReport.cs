@@ -879,7 +879,7 @@ namespace RalnoTo.Questor.Domain.Emissions
                     }
 
                     // Stores the checkbox state as a pick-one value under the component node.
-                    OpexNode.CreateValue(_reportSheet, componentNode, item.ReportItem, item.ReportItem, QValueType.QPickOne, row, ColUnits);
+                    OpexNode.CreateValue(_reportSheet, componentNode, item.ReportItem, item.ReportItem, QValueType.Boolean, row, ColUnits);
 
                     ++row;
 
@@ -2003,7 +2003,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             cell.ColumnSpan = 1;
             _reportSheet.Cells[row, ColUnits].StyleName = "labelBoxed";
 
-            OpexNode vehicleNode = OpexNode.CreateValue(_reportSheet, onshoreNode, vehicleNodeName, vehiclePluralProper, QValueType.QPickOne, row, ColUnits);
+            OpexNode vehicleNode = OpexNode.CreateValue(_reportSheet, onshoreNode, vehicleNodeName, vehiclePluralProper, QValueType.Boolean, row, ColUnits);
             row = AddItemUsage(row, "    Number of " + vehicleSingular + "-years", ExternalData.Opex.Onshore.NumberOfVehicleYears(vehicleTypeEnum).ToString(CultureInfo.InvariantCulture), "", vehicleNode, "NumberOf");
             row = AddItemUsage(row, "    Distance per " + vehicleSingular + " per year", distancePerYear_km.ToString(CultureInfo.InvariantCulture), "km", vehicleNode, "Distance");
             row = AddItemConsumption(row, "    " + vehicleSingularProper + " fuel consumption", "l/100km", fuelConsumption_l_100km.ToString(CultureInfo.InvariantCulture), vehicleNode, "Cons");
@@ -2505,7 +2505,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             checkBox.StyleName = "EdCheckbox";
             checkBox.Value = selected;
 
-            itemOpexNode = OpexNode.CreateValue(_reportSheet, parentNode, nodeKey, heading, QValueType.QPickOne, row, ColUnits);
+            itemOpexNode = OpexNode.CreateValue(_reportSheet, parentNode, nodeKey, heading, QValueType.Boolean, row, ColUnits);
             return row;
         }
 
@@ -2533,7 +2533,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             cell.StyleName = "EdtValue0dp";
             SpreadHelper.SetFormula(cell, itemFormula);
 
-            OpexNode.CreateValue(_reportSheet, itemOpexNode, nodeKey, itemDescription, QValueType.QInteger, row, ColTotals, itemUnits);
+            OpexNode.CreateValue(_reportSheet, itemOpexNode, nodeKey, itemDescription, QValueType.Integer, row, ColTotals, itemUnits);
             return row;
         }
 
@@ -2555,7 +2555,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             cell.StyleName = "EdtValue2dp";
             SpreadHelper.SetFormula(cell, itemConsumptionFormula);
 
-            OpexNode.CreateValue(_reportSheet, itemOpexNode, nodeKey, itemDescription, QValueType.QDouble, row, ColTotals, itemUnits);
+            OpexNode.CreateValue(_reportSheet, itemOpexNode, nodeKey, itemDescription, QValueType.Real, row, ColTotals, itemUnits);
             return row;
         }
 
@@ -2999,7 +2999,7 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             _reportSheet.AddCustomName($"{customName}", $"{cell}", 0, 0);
 
-            OpexNode.CreateValue(_reportSheet, parentNode, $"{customName}", emissionsFactorName, QValueType.QDouble, row, ColTotals, units);
+            OpexNode.CreateValue(_reportSheet, parentNode, $"{customName}", emissionsFactorName, QValueType.Real, row, ColTotals, units);
 
             return row;
         }

@@ -1,6 +1,5 @@
 using System;
 using EMSClient;
-using EMSClient.Activation_WSDL;
 using EMSClient.EMS_WSDL;
 using LicenseClient;
 using OnlineActivation.Extension;

@@ -3,7 +3,7 @@ using EMSClient;
 
 namespace OnlineActivation.Model.Activate
 {
-    public enum ActivationMode {Network, Standalone}
+    public enum ActivationMode {NetworkClient, Standalone}
 
     /// <summary>
     /// Turns server replies into model items and validates activations.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EMSClient;
-using EMSClient.Activation_WSDL;
 using EMSClient.EMS_WSDL;
 using LicenseClient;
 using OnlineActivation.Extension;

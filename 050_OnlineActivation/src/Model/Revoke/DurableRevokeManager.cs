@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Xml.Serialization;
 using EMSClient;
-using EMSClient.Activation_WSDL;
 using GARRALIN.Licensing.Presentation.Infrastructure.Collection;
 using GARRALIN.Licensing.Presentation.Infrastructure.Event;
 using LicenseClient;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EMSClient.Activation_WSDL;
 using LicenseClient;
 using OnlineActivation.Extension;
 

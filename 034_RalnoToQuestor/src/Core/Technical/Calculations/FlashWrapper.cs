@@ -14,8 +14,8 @@ namespace RalnoTo.Questor.Core.Technical.Calculations
 
         /// <summary>
         /// nGasMoles must hold at least nLiquidMoles.Length entries, and nLiquidMoles at least two.
-        /// Otherwise the copy loops or the final shift go out of range. nPressIn and nPressOut are
-        /// in kPa and nTempIn in deg C.
+        /// Otherwise the copy loops or the final shift go out of range. As Dflash takes them,
+        /// nPressIn and nPressOut are in bar and nTempIn in K.
         /// </summary>
         public static void Flasher(int nFlashType,
                                    int nNoComponents,
@@ -80,9 +80,9 @@ namespace RalnoTo.Questor.Core.Technical.Calculations
                              nCompMoles, // [in] Component Moles of each component 
                              nOilMoles, // [in]total 'equivalent moles' of oil/wax or total LIQUID HC 
                              nOilGravity, // [in]=SpecificGravity of the oil 141.5/(131.5+API_Gravity)  *(999.012-0); 
-                             nTempIn, // [in] Input temperature  (deg C) 
-                             nPressIn, // [in] Input Pressure   (kPa) 
-                             nPressOut, // [in] Output Pressure   (kPa) 
+                             nTempIn, // [in] Input temperature  (K) 
+                             nPressIn, // [in] Input Pressure   (bar) 
+                             nPressOut, // [in] Output Pressure   (bar) 
                              ref nTempOutCopy, // [out] Actual output Temp  if successful. otherwise set to nTempIn  
                              ref nGasMoleFractionCopy, // [out] Mole fraction of gas phase 
                              ref nGasDensityCopy, // [out] Gas Density 

@@ -1,7 +1,7 @@
-using RalnoTo.Mivorio.DataAccess;
+using RalnoTo.Questor.DataAccess;
 using System;
 
-namespace RalnoTo.Mivorio.Domain.Component
+namespace RalnoTo.Questor.Domain.Component
 {
     /// <summary>
     /// Subclasses fill the protected fields in Calculate; the public properties only store inputs

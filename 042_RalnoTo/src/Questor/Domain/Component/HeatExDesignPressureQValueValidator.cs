@@ -19,7 +19,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (_heatExchangerType.ToInt() == (int)HeatExchanger.HeatExchangerType.PlateAndFrame &&
                 e.QValueToValidate.ToDouble(QUnitID.Pressure_barG) > 20)
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = StaticRangeQValueValidator.CreateMessage("A plate and frame exchanger is not suitable for a design pressure above #limit#.", e.QValueToValidate, QUnitID.Pressure_barG, 20);
             }
         }

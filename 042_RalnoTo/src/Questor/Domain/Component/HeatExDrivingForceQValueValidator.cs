@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Domain.Component
             var validationResult = Temperature.ValidationMessage(e.QValueToValidate, _heatExchangerType); //also apply universal rule of just temperature
             if (!String.IsNullOrEmpty(validationResult))
             {
-                e.StatusLevel = QValueStatusLevel.Error;
+                e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = validationResult;
                 return;
             }
@@ -74,7 +74,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // heater
                 if (mediumTemperatureIn.ToDouble(QUnitID.Temperature_degC) - temperatureOut.ToDouble(QUnitID.Temperature_degC) < temperatureDeltaProperties)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     var displayString = CreateTemperatureDeltaDisplayString(temperatureDeltaProperties);
                     e.StatusText =
                           "Temperature driving force is smaller than recommended for a "
@@ -86,7 +86,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // cooler
                 if (temperatureOut.ToDouble(QUnitID.Temperature_degC) - mediumTemperatureIn.ToDouble(QUnitID.Temperature_degC) < temperatureDeltaProperties)
                 {
-                    e.StatusLevel = QValueStatusLevel.Error;
+                    e.StatusLevel = QValueStatusLevel.Critical;
                     var displayString = CreateTemperatureDeltaDisplayString(temperatureDeltaProperties);
                     e.StatusText =
                           "Temperature driving force is smaller than recommended for a "

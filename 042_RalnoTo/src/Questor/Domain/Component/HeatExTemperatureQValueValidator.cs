@@ -19,7 +19,7 @@ namespace RalnoTo.Questor.Domain.Component
             var validationResult = Temperature.ValidationMessage(e.QValueToValidate, _heatExchangerType);
             // An empty message means the value is acceptable, so status is left untouched.
             if (string.IsNullOrEmpty(validationResult)) return;
-            e.StatusLevel = QValueStatusLevel.Error;
+            e.StatusLevel = QValueStatusLevel.Critical;
             e.StatusText = validationResult;
         }
     }

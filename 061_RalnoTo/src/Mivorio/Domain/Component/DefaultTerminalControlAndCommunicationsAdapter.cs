@@ -1,4 +1,4 @@
-namespace RalnoTo.Mivorio.Domain.Component
+namespace RalnoTo.Questor.Domain.Component
 {
 	#region "DefaultTerminalControlAndCommunicationsAdapter"
 	/// <summary>

@@ -1,7 +1,7 @@
-using RalnoTo.Mivorio.Core;
-using RalnoTo.Mivorio.Onshore;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Onshore;
 
-namespace RalnoTo.Mivorio.Domain.Component
+namespace RalnoTo.Questor.Domain.Component
 {
 	#region "DefaultTerminalPowerGenerationAdapter"
 	/// <summary>

@@ -21,28 +21,28 @@ namespace RalnoTo.Questor.Domain.Component
 
       // MainProduct has to be created and parsed before InletCapacity_Oil, because that default
       // reads this.MainProduct, which looks up the "MainProduct" property.
-      QValue MainProductValue = this._Defaults.CreateProperty("MainProduct", QValueType.Bool);
+      QValue MainProductValue = this._Defaults.CreateProperty("MainProduct", QValueType.Boolean);
       MainProductValue.Parse(true);
 
       QValue OilProductionRateValue = this._Defaults.CreateProperty("OilProductionRate",
-                                     QValueType.Double, QUnitCategoryID.VolumetricFlowRate);
+                                     QValueType.Real, QUnitCategoryID.VolumetricFlowRate);
 
       OilProductionRateValue.Parse(20, QUnitID.BBLPerDay);
 
       QValue GasProductionRateValue = this._Defaults.CreateProperty("GasProductionRate",
-                                      QValueType.Double, QUnitCategoryID.GasVolumetricFlowRate);
+                                      QValueType.Real, QUnitCategoryID.GasVolumetricFlowRate);
 
       GasProductionRateValue.Parse(20, QUnitID.MillionStandardCubicFeetDay);
 
       QValue ElevationValue = this._Defaults.CreateProperty("Elevation",
-                              QValueType.Double, QUnitCategoryID.Distance);
+                              QValueType.Real, QUnitCategoryID.Distance);
 
       ElevationValue.Parse(100, QUnitID.m);
 
       // The inlet capacities are created in a mass-flow category but parsed in barrels per day, so
       // readers depend on how QValue converts between these units.
       QValue InletCapacity_OilValue = this._Defaults.CreateProperty("InletCapacity_Oil",
-                                      QValueType.Double, QUnitCategoryID.MassFlowRate);
+                                      QValueType.Real, QUnitCategoryID.MassFlowRate);
       // With MainProduct true the oil inlet defaults to 25 barrels per day; otherwise it defaults
       // to 0, so no oil capacity is assumed.
       if (this.MainProduct)
@@ -51,19 +51,19 @@ namespace RalnoTo.Questor.Domain.Component
         InletCapacity_OilValue.Parse(0, QUnitID.BBLPerDay);
 
       QValue InletCapacity_NGLValue = this._Defaults.CreateProperty("InletCapacity_NGL",
-                                      QValueType.Double, QUnitCategoryID.MassFlowRate);
+                                      QValueType.Real, QUnitCategoryID.MassFlowRate);
 
       InletCapacity_NGLValue.Parse(20, QUnitID.BBLPerDay);
 
       QValue InletCapacity_LPGValue = this._Defaults.CreateProperty("InletCapacity_LPG",
-                                      QValueType.Double, QUnitCategoryID.MassFlowRate);
+                                      QValueType.Real, QUnitCategoryID.MassFlowRate);
 
       // LPG defaults to zero inlet capacity, while NGL gets 20 and gasoline gets 8 barrels per
       // day.
       InletCapacity_LPGValue.Parse(0, QUnitID.BBLPerDay);
 
       QValue InletCapacity_GasolineValue = this._Defaults.CreateProperty("InletCapacity_Gasoline",
-                                           QValueType.Double, QUnitCategoryID.MassFlowRate);
+                                           QValueType.Real, QUnitCategoryID.MassFlowRate);
 
       InletCapacity_GasolineValue.Parse(8, QUnitID.BBLPerDay);
     }

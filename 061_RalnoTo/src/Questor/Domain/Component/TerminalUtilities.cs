@@ -668,7 +668,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double GetDefaultFirefightingWeight()
         {
             JetDBReader TechGlobal = JetDBReader.TechnicalGlobal;
-            var tempItems = new QProperties().CreateProperty("tempItems", QValueType.None,
+            var tempItems = new QProperties().CreateProperty("tempItems", QValueType.Integer,
                                                              QUnitCategoryID.none);
             return WeightLookupCalculations.SkidWeightCalculation(TechGlobal,
                                                                   DataItem.ChemicalInjection_StorageTables,
@@ -765,7 +765,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double FirefightingArea_m2(double TotalStorageVolume_m3)
         {
             var AreaCount = new QProperties().CreateProperty("AreaCount",
-                QValueType.None, QUnitCategoryID.none);
+                QValueType.Integer, QUnitCategoryID.none);
 
             return WeightLookupCalculations.SkidWeightCalculation(TechnicalGlobalDatabase,
                                                                   DataItem.ChemicalInjection_StorageTables,
@@ -802,7 +802,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double FirefightingPower_kW(double TotalStorageVolume_m3)
         {
-            var tempItems = new QProperties().CreateProperty("tempItems", QValueType.None,
+            var tempItems = new QProperties().CreateProperty("tempItems", QValueType.Integer,
                                                              QUnitCategoryID.none);
             return WeightLookupCalculations.SkidWeightCalculation(TechnicalGlobalDatabase,
                                                                   DataItem.ChemicalInjection_StorageTables,
@@ -899,7 +899,7 @@ namespace RalnoTo.Questor.Domain.Component
                     qVal = _qPropTE[PropertyName.OtherWeight];
                     break;
                 default:
-                    var TempVal = new QProperties().CreateProperty("test", QValueType.Double, QUnitCategoryID.Weight);
+                    var TempVal = new QProperties().CreateProperty("test", QValueType.Real, QUnitCategoryID.Weight);
                     TempVal.Parse(0, QUnitID.Tonnes);
                     qVal = TempVal;
                     break;
@@ -912,7 +912,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // This placeholder exists only to supply a weight unit for the cost database lookup,
             // so the rate is per unit of that unit's ID.
-            var value = new QProperties().CreateProperty("DummyRate", QValueType.Double, QUnitCategoryID.Weight);
+            var value = new QProperties().CreateProperty("DummyRate", QValueType.Real, QUnitCategoryID.Weight);
 
             double dRate = 0;
             switch (name)

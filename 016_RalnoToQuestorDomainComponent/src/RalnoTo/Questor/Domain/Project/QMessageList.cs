@@ -135,7 +135,7 @@ namespace RalnoTo.Questor.Domain.Project
       foreach (QValue qvalue in (List<QValue>) properties)
       {
         QValueStatusLevel level = qvalue.Status.Level;
-        if (level != QValueStatusLevel.VALID)
+        if (level != QValueStatusLevel.Normal)
         {
           string text = qvalue.Status.Text;
           string messagePath1 = messagePath;
@@ -148,13 +148,10 @@ namespace RalnoTo.Questor.Domain.Project
           QMessageType messageType;
           switch (level)
           {
-            case QValueStatusLevel.WARNING:
+            case QValueStatusLevel.Warning:
               messageType = QMessageType.WARNING;
               break;
-            case QValueStatusLevel.INVALID:
-              messageType = QMessageType.ERROR;
-              break;
-            case QValueStatusLevel.CRITICAL:
+            case QValueStatusLevel.Critical:
               messageType = QMessageType.CRITICAL;
               break;
             default:

@@ -1,8 +1,8 @@
 using System;
-using RalnoTo.Mivorio.Core;
-using RalnoTo.Mivorio.Core.Technical;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize;
+namespace RalnoTo.Questor.Domain.Component.PipeSize;
 
 /// <summary>
 ///     Implements the complete Beggs and Brill correlation for horizontal, vertical, and/or inclined pipes. The manner in which this

@@ -1,7 +1,7 @@
 using System;
-using RalnoTo.Mivorio.Core;
+using RalnoTo.Questor.Core;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize;
+namespace RalnoTo.Questor.Domain.Component.PipeSize;
 
 public static class DiameterHandler {
     /// <summary>

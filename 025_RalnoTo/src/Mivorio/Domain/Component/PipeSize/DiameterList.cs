@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
-using RalnoTo.Mivorio.Core;
+using RalnoTo.Questor.Core;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize;
+namespace RalnoTo.Questor.Domain.Component.PipeSize;
 
 /// <summary>
 ///     Provides a method createing a list of selectable linepipe diameters.

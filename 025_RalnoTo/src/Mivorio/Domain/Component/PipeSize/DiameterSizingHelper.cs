@@ -1,7 +1,7 @@
-using RalnoTo.Mivorio.Core;
-using RalnoTo.Mivorio.Core.Technical.Calculations;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical.Calculations;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize
+namespace RalnoTo.Questor.Domain.Component.PipeSize
 {
     using System.Linq;
 

@@ -1,8 +1,8 @@
 using System.Linq;
 
-using RalnoTo.Mivorio.Core;
+using RalnoTo.Questor.Core;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize
+namespace RalnoTo.Questor.Domain.Component.PipeSize
 {
     /// <summary>
     /// Flexible pipe uses the steel NPS sizes, capped at 16 inch nominal.

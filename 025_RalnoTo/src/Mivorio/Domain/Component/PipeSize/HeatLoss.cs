@@ -1,7 +1,7 @@
-using RalnoTo.Mivorio.Core;
-using RalnoTo.Mivorio.Core.Technical;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize
+namespace RalnoTo.Questor.Domain.Component.PipeSize
 {
     using System;
 
@@ -369,7 +369,7 @@ namespace RalnoTo.Mivorio.Domain.Component.PipeSize
 
                 // This value is converted from metres to feet, so the depths above are metres
                 // despite the _ft name. For example, 1 m becomes about 3.28 ft.
-                var burialDepth_ft_t_in = CoreUnitDatabase.Convert(RalnoTo.Mivorio.Core.CoreUnitCategoryID.Length, QUnitID.m, QUnitID.ft, burialDepth_ft);
+                var burialDepth_ft_t_in = CoreUnitDatabase.Convert(RalnoTo.Questor.Core.CoreUnitCategoryID.Length, QUnitID.m, QUnitID.ft, burialDepth_ft);
 
                 var pipelineOD_ft = pipelineOD_in / 12;
                 var soilThermalConductivity_BTU_per_hr_ft_degF = CoreUnitDatabase.Convert(QUnitCategoryID.ThermalConductivity, QUnitID.W_per_m_K, QUnitID.Btu_per_hr_ft_degF, soilThermalConductivity_W_per_m_K);

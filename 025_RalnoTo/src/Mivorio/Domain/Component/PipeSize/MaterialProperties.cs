@@ -1,7 +1,7 @@
-using RalnoTo.Mivorio.Core;
-using RalnoTo.Mivorio.DataAccess;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize
+namespace RalnoTo.Questor.Domain.Component.PipeSize
 {
     public static class MaterialProperties
     {

@@ -1,8 +1,8 @@
-using RalnoTo.Mivorio.Core;
+using RalnoTo.Questor.Core;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize
+namespace RalnoTo.Questor.Domain.Component.PipeSize
 {
     /// <summary>
     /// GRP sizes run from 50 to 1500 mm nominal. Every unit table must carry the same mm keys so

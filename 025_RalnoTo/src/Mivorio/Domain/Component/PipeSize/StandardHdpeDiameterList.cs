@@ -1,8 +1,8 @@
-using RalnoTo.Mivorio.Core;
+using RalnoTo.Questor.Core;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize
+namespace RalnoTo.Questor.Domain.Component.PipeSize
 {
     /// <summary>
     /// HDPE sizes stop at 600 mm (24 inch). The keys must match across all three unit tables.

@@ -1,7 +1,7 @@
-using RalnoTo.Mivorio.Core;
+using RalnoTo.Questor.Core;
 using System.Collections.Generic;
 
-namespace RalnoTo.Mivorio.Domain.Component.PipeSize
+namespace RalnoTo.Questor.Domain.Component.PipeSize
 {
     /// <summary>
     /// This is the base table for FlexibleDiameterList, which truncates it at key 16. The keys must

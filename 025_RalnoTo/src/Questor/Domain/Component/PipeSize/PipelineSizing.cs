@@ -745,14 +745,14 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             if (!PipelineProperties.ItemExists("DefaultInletPressure")) {
                 PipelineProperties.CreateProperty(
                     "DefaultInletPressure",
-                    QValueType.Double,
+                    QValueType.Real,
                     QUnitCategoryID.Pressure
                 );
             }
             if (!PipelineProperties.ItemExists("DefaultOutletPressure")) {
                 PipelineProperties.CreateProperty(
                     "DefaultOutletPressure",
-                    QValueType.Double,
+                    QValueType.Real,
                     QUnitCategoryID.Pressure
                 );
             }

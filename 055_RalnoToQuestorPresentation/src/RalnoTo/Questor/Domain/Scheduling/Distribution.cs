@@ -131,7 +131,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 				double maximumDistributionValue = CalculatePercentageRemainder(OtherEditableDistribution.ToDouble(), NonEditableDistribution.ToDouble());
 				if (e.QValueToValidate.ToDouble() > maximumDistributionValue)
 				{
-					e.StatusLevel = QValueStatusLevel.Invalid;
+					e.StatusLevel = QValueStatusLevel.Critical;
 					e.StatusText  = String.Format("Should be less than {0} %", maximumDistributionValue);
 				}
 			}

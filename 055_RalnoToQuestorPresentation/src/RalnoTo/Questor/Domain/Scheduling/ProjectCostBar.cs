@@ -21,9 +21,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
             ProjectCosts = projectCost;
             _expanded = false;
             Properties = new QProperties();
-            Duration = Properties.CreateProperty("Duration", QValueType.Value, QUnitCategoryID.Time);
-            Start = Properties.CreateProperty("Start", QValueType.Value, QUnitCategoryID.Time);
-            End = Properties.CreateProperty("End", QValueType.Value, QUnitCategoryID.Time);
+            Duration = Properties.CreateProperty("Duration", QValueType.Real, QUnitCategoryID.Time);
+            Start = Properties.CreateProperty("Start", QValueType.Real, QUnitCategoryID.Time);
+            End = Properties.CreateProperty("End", QValueType.Real, QUnitCategoryID.Time);
         }
 
         private bool _expanded;

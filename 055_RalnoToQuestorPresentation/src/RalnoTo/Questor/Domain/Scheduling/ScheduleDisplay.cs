@@ -4432,7 +4432,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             // rescaling several times. Visibility is also toggled to hide the jump.
             Resize -= new EventHandler(ScheduleDisplay_Resize);
 
-            QSettings userSettings = new QSettings(QSettingType.UserSettings, UserData.QuestorSettingsFilename);
+            QSettings userSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
             Visible = false;
             userSettings.GetFormLocationAndSizeSettings(this, FormStartPosition.CenterParent);
             Visible = true;
@@ -4443,7 +4443,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
         private void ScheduleDisplay_Closed(object sender, EventArgs e)
         {
-            QSettings userSettings = new QSettings(QSettingType.UserSettings, UserData.QuestorSettingsFilename);
+            QSettings userSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
             userSettings.SetFormLocationAndSizeSettings(this);
             userSettings.WriteSettings();
         }

@@ -1,0 +1,62 @@
+-- QUESTOR8ProjectDefaults.sql: project defaults database (regions, countries, basins, concepts), in
+-- plain SQL text, written from the program's callers with plain values that let each lookup find its
+-- row. The OleDb stand-in (stubs/OleDb) builds the SQLite database from this text the first time the
+-- program opens the file.
+CREATE TABLE QuestorRegion (QuestorRegionID INT, QuestorRegionName TEXT, RegionFilename TEXT, DisallowProjectCreation BIT);
+INSERT INTO QuestorRegion VALUES (1, 'North Sea', 'NorthSea', 0);
+CREATE TABLE QuestorOnshoreRegion (QuestorRegionID INT, QuestorRegionName TEXT, RegionFilename TEXT, DisallowProjectCreation BIT);
+INSERT INTO QuestorOnshoreRegion VALUES (1, 'North America', 'NorthAmerica', 0);
+CREATE TABLE Region (RegionID INT, RegionName TEXT, DisallowProjectCreation BIT);
+INSERT INTO Region VALUES (1, 'Europe', 0), (2, 'North America', 0);
+CREATE TABLE DefaultCostDatabasesOffshore (CountryID INT, RegionID INT, CountryName TEXT, DisallowProjectCreation BIT,
+  Contingency_OFF INT, Equipment_OFF INT, Materials_OFF INT, Fabrication_OFF INT, Linepipe_OFF INT, Installation_OFF INT, DesMan_OFF INT, Opex_OFF INT, Certification_OFF INT, Freight_OFF INT,
+  Contingency_ON INT, Equipment_ON INT, Materials_ON INT, Fabrication_ON INT, Linepipe_ON INT, Construction_ON INT, DesMan_ON INT, Certification_ON INT, Opex_ON INT,
+  OnshoreTerrain INT, TechnicalDataRegion_OFF INT, TechnicalDataRegion_ON INT);
+INSERT INTO DefaultCostDatabasesOffshore VALUES
+(1, 1, 'Norway', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 2, 'United States', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DefaultCostDatabasesOnshore (CountryID INT, RegionID INT, CountryName TEXT, DisallowProjectCreation BIT,
+  Contingency_OFF INT, Equipment_OFF INT, Materials_OFF INT, Fabrication_OFF INT, Linepipe_OFF INT, Installation_OFF INT, DesMan_OFF INT, Opex_OFF INT, Certification_OFF INT, Freight_OFF INT,
+  Contingency_ON INT, Equipment_ON INT, Materials_ON INT, Fabrication_ON INT, Linepipe_ON INT, Construction_ON INT, DesMan_ON INT, Certification_ON INT, Opex_ON INT,
+  OnshoreTerrain INT, TechnicalDataRegion_OFF INT, TechnicalDataRegion_ON INT);
+INSERT INTO DefaultCostDatabasesOnshore VALUES
+(1, 1, 'Norway', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 2, 'United States', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE OnshoreTerrain (TerrainId INT, TerrainDescription TEXT);
+INSERT INTO OnshoreTerrain VALUES (1, 'Grassland'), (2, 'Desert');
+CREATE TABLE Basin (BasinID INT, CountryID INT, BasinName TEXT, DisallowProjectCreation BIT);
+INSERT INTO Basin VALUES (1, 1, 'North Sea', 0);
+CREATE TABLE BasinOnshore (BasinID INT, CountryID INT, BasinName TEXT, DisallowProjectCreation BIT);
+INSERT INTO BasinOnshore VALUES (1, 2, 'Permian', 0);
+CREATE TABLE BasinDefaults (DataID INT, BasinID INT, MainProductID INT, OilReserves DOUBLE, GasReserves DOUBLE, GOR DOUBLE, LGR DOUBLE,
+  ReservoirDepth_Top DOUBLE, [Net Thickness] DOUBLE, ReservoirPressure DOUBLE, ReservoirLength DOUBLE, ReservoirWidth DOUBLE,
+  OilWellProductivityLow DOUBLE, OilPeakWellFlowLow DOUBLE, GasWellProductivityLow DOUBLE, GasPeakWellFlowLow DOUBLE,
+  OilWellProductivityMedium DOUBLE, OilPeakWellFlowMedium DOUBLE, GasWellProductivityMedium DOUBLE, GasPeakWellFlowMedium DOUBLE,
+  OilWellProductivityHigh DOUBLE, OilPeakWellFlowHigh DOUBLE, GasWellProductivityHigh DOUBLE, GasPeakWellFlowHigh DOUBLE,
+  OilDensity DOUBLE, CO2Content DOUBLE, H2SContent DOUBLE, WaterDepth DOUBLE, AmbientTempMin DOUBLE, AmbientTempMax DOUBLE, EnergyEmissions DOUBLE);
+INSERT INTO BasinDefaults VALUES (NULL, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE BasinDefaultsOnshore (DataID INT, BasinID INT, MainProductID INT, OilReserves DOUBLE, GasReserves DOUBLE, GOR DOUBLE, LGR DOUBLE,
+  ReservoirDepth_Top DOUBLE, [Net Thickness] DOUBLE, ReservoirPressure DOUBLE, ReservoirLength DOUBLE, ReservoirWidth DOUBLE,
+  OilWellProductivityLow DOUBLE, OilPeakWellFlowLow DOUBLE, GasWellProductivityLow DOUBLE, GasPeakWellFlowLow DOUBLE,
+  OilWellProductivityMedium DOUBLE, OilPeakWellFlowMedium DOUBLE, GasWellProductivityMedium DOUBLE, GasPeakWellFlowMedium DOUBLE,
+  OilWellProductivityHigh DOUBLE, OilPeakWellFlowHigh DOUBLE, GasWellProductivityHigh DOUBLE, GasPeakWellFlowHigh DOUBLE,
+  OilDensity DOUBLE, CO2Content DOUBLE, H2SContent DOUBLE, WaterDepth DOUBLE, AmbientTempMin DOUBLE, AmbientTempMax DOUBLE, EnergyEmissions DOUBLE);
+INSERT INTO BasinDefaultsOnshore VALUES (NULL, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE BasinDefaultUnit (BasinDefaultUnitID INT, ItemName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT);
+INSERT INTO BasinDefaultUnit VALUES
+(3, 'OilReserves', 'OilReserves', 0, 0), (4, 'GasReserves', 'GasReserves', 0, 0), (5, 'GOR', 'GOR', 0, 0), (6, 'LGR', 'LGR', 0, 0),
+(7, 'ResDepthTop', 'ReservoirDepth_Top', 0, 0), (8, 'NetThick', 'Net Thickness', 0, 0), (9, 'ResPressure', 'ReservoirPressure', 0, 0),
+(10, 'ResLength', 'ReservoirLength', 0, 0), (11, 'ResWidth', 'ReservoirWidth', 0, 0), (12, 'OilWellProdMed', 'OilWellProductivityMedium', 0, 0),
+(13, 'OilPeakWellFlowMed', 'OilPeakWellFlowMedium', 0, 0), (14, 'GasWellProdMed', 'GasWellProductivityMedium', 0, 0),
+(15, 'GasPeakWellFlowMed', 'GasPeakWellFlowMedium', 0, 0), (16, 'OilDensity', 'OilDensity', 0, 0), (17, 'CO2Content', 'CO2Content', 0, 0),
+(18, 'H2SContent', 'H2SContent', 0, 0), (19, 'WaterDepth', 'WaterDepth', 0, 0);
+CREATE TABLE OilConceptSelection (ConceptNumber INT, NumberOfWellsLower INT, NumberOfWellsUpper INT, WaterDepthLower DOUBLE, WaterDepthUpper DOUBLE, DistanceToInfrastructureLower DOUBLE, DistanceToInfrastructureUpper DOUBLE);
+INSERT INTO OilConceptSelection VALUES (1, 0, 1000, 0, 5000, 0, 10000);
+CREATE TABLE GasConceptSelection (ConceptNumber INT, NumberOfWellsLower INT, NumberOfWellsUpper INT, WaterDepthLower DOUBLE, WaterDepthUpper DOUBLE, DistanceToInfrastructureLower DOUBLE, DistanceToInfrastructureUpper DOUBLE);
+INSERT INTO GasConceptSelection VALUES (1, 0, 1000, 0, 5000, 0, 10000);
+CREATE TABLE OilConcept (ConceptNumber INT, ConceptName TEXT, ConceptDescription TEXT, Drilling INT, GBS INT, GBSType TEXT, Jacket INT, ExportMethod INT, DisposalMethod INT,
+  OtherTopsides INT, OtherTopsidesType TEXT, SemiSub INT, SparBuoy INT, Subsea INT, Tanker INT, CylindricalHull INT, TLP INT, WellheadPlatforms INT, WellheadPlatformType TEXT);
+INSERT INTO OilConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea wells', 1, 0, '', 1, 1, 0, 0, '', 0, 0, 1, 0, 0, 0, 0, '');
+CREATE TABLE GasConcept (ConceptNumber INT, ConceptName TEXT, ConceptDescription TEXT, Drilling INT, GBS INT, GBSType TEXT, Jacket INT, ExportMethod INT, DisposalMethod INT,
+  OtherTopsides INT, OtherTopsidesType TEXT, SemiSub INT, SparBuoy INT, Subsea INT, Tanker INT, CylindricalHull INT, TLP INT, WellheadPlatforms INT, WellheadPlatformType TEXT);
+INSERT INTO GasConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea wells', 1, 0, '', 1, 1, 0, 0, '', 0, 0, 1, 0, 0, 0, 0, '');

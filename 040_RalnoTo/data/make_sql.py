@@ -1,0 +1,191 @@
+# Writes the technical and cost data files of this folder (plain SQL text) from the project's callers:
+# every data item and table id that the code looks up gets a row with a plain value, in the databases
+# whose readers look it up, in the unit the callers ask for (the unit ids and categories come from the
+# core unit files). QUESTOR8ProjectDefaults.sql is written by hand. Run again with python3 when the
+# callers, the ids or the core units change.
+import re,glob,collections,os,xml.etree.ElementTree as ET
+SRC=os.path.normpath(os.path.join(os.path.dirname(os.path.abspath(__file__)),'../..'))
+OUT=SRC+'/040_RalnoTo/data'
+def read(f): return open(f,encoding='utf-8',errors='replace').read()
+# DataItem numbers
+di={m.group(1):int(m.group(2)) for m in re.finditer(r'^\s+([A-Za-z_]\w*) = (\d+),',read(SRC+'/040_RalnoTo/src/Questor/DataAccess/DataItem.cs'),re.M)}
+# enum members of part 040 (column ids)
+enums={}
+for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs'):
+    s=read(f)
+    for m in re.finditer(r'public enum (\w+)\s*\{(.*?)\}',s,re.S):
+        body=re.sub(r'//[^\n]*','',m.group(2)); body=re.sub(r'/\*.*?\*/','',body,flags=re.S)
+        vals={}; nxt=0
+        for part in body.split(','):
+            part=part.strip()
+            if not part or part.startswith('['): continue
+            mm=re.match(r'(\w+)\s*(?:=\s*(.+))?$',part,re.S)
+            if not mm: continue
+            if mm.group(2):
+                try: v=int(eval(re.sub(r'\b([A-Za-z_]\w*)\b',lambda x:str(vals.get(x.group(1),0)),mm.group(2))))
+                except Exception: continue
+            else: v=nxt
+            vals[mm.group(1)]=v; nxt=v+1
+        enums[m.group(1)]=vals
+enums['DataItem']=di
+# data items named by the id classes of TableIds.cs (DataItem constants, nested enums, members cast to DataItem)
+extra={}
+t=read(SRC+'/040_RalnoTo/src/Questor/DataAccess/TableIds.cs')
+for m in re.finditer(r'public static class (\w+)\s*\{(.*?)\n    \}',t,re.S):
+    for c in re.finditer(r'public const DataItem (\w+) = \(DataItem\)(\d+);',m.group(2)): extra[m.group(1)+'.'+c.group(1)]=int(c.group(2))
+    for e in re.finditer(r'public enum (\w+)\s*\{(.*?)\}',m.group(2),re.S):
+        for c in re.finditer(r'(\w+) = (\d+),',e.group(2)): extra[m.group(1)+'.'+e.group(1)+'.'+c.group(1)]=int(c.group(2))
+for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
+    for m in re.finditer(r'\(DataItem\)\s*(\w+)\.(\w+)\b(?!\.)',read(f)):
+        if m.group(1) in enums and m.group(2) in enums[m.group(1)]: extra[m.group(1)+'.'+m.group(2)]=enums[m.group(1)][m.group(2)]
+di.update(extra)
+# core units: QUnitID name -> number, unit number -> category
+qs=read(SRC+'/034_RalnoToQuestor/src/Core/QUnitID.cs')
+qs=re.sub(r'//[^\n]*','',qs); qs=re.sub(r'/\*.*?\*/','',qs,flags=re.S)
+qu={}; nxt=0
+body=qs[qs.index('{',qs.index('enum QUnitID'))+1:]
+for part in re.sub(r'#\w+[^\n]*','',body).split(','):
+    part=re.sub(r'\[[^\]]*\]','',part).strip().rstrip('}').strip()
+    mm=re.match(r'(\w+)\s*(?:=\s*([^}]+))?$',part)
+    if not mm: continue
+    if mm.group(2):
+        try: v=int(eval(re.sub(r'\b([A-Za-z_]\w*)\b',lambda x:str(qu[x.group(1)]),mm.group(2).replace('QUnitID.',''))))
+        except Exception: continue
+    else: v=nxt
+    qu[mm.group(1)]=v; nxt=v+1
+cat={}
+for c in ET.parse(SRC+'/034_RalnoToQuestor/src/Core/UnitsOfMeasure/EmbeddedUnitData/Master.qum.xml').getroot().iter('QUnitCategory'):
+    for u in c.findtext('AllowedUnits').split(','): cat.setdefault(int(u),int(c.get('QID')))
+def unit(expr):
+    m=re.match(r'^\(?\s*(?:\(QUnitID\)\s*)?(?:\w+\.)*QUnitID\.(\w+)\s*\)?$',expr.strip())
+    if m and m.group(1) in qu and qu[m.group(1)] in cat: return (cat[qu[m.group(1)]],qu[m.group(1)])
+    return None
+# call sites
+calls='GetItem|GetItemAsBool|IsDataItemPresent|GetItemFromTable|GetItemTextFromTable|GetItemAsBooleanFromTable|GetMaxFromTable|GetMinFromTable|GetDictionaryList'
+pat=re.compile(r'([\w\.]*?)\s*\.\s*(%s)\s*(<[^<>()]*>)?\s*\(' % calls)
+def args_at(s,i):
+    depth=1; args=[]; cur=''
+    while i<len(s) and depth>0:
+        c=s[i]
+        if c in '([{': depth+=1
+        elif c in ')]}': depth-=1
+        if depth==1 and c==',': args.append(cur.strip()); cur=''
+        elif depth>0: cur+=c
+        i+=1
+    args.append(cur.strip()); return [re.sub(r'\s+',' ',a) for a in args]
+def item_of(a):
+    x=re.sub(r'^\(DataItem\)\s*','',a)
+    if x in extra: return x
+    m=re.match(r'^(?:\(DataItem\)\s*)?(?:[\w\.]*\.)?DataItem\.(\w+)$',a)
+    return m.group(1) if m and m.group(1) in di else None
+def col(a):
+    m=re.match(r'^(?:\(int\)\s*)?(?:[\w]+\.)*?(\w+)\.(\w+)$',a)
+    if m and m.group(1) in enums and m.group(2) in enums[m.group(1)]: return (m.group(1),m.group(2),enums[m.group(1)][m.group(2)])
+    return None
+items={}   # name -> dict(dbs=set, unit=, kind=)
+tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
+def dbs_of(r):
+    r=r.lower()
+    if 'global' in r: return {'glob'}
+    if 'defaults' in r: return {'pdef'}
+    on='onshore' in r; off=r.endswith('jetdbreader.technical') or r.endswith('jetdbreader.cost') or 'offshore' in r
+    if 'cost' in r or 'region' in r and 'tech' not in r: return {'oncost'} if on else {'offcost'} if off else {'offcost','oncost'}
+    if 'tech' in r: return {'ontech'} if on else {'offtech'} if off else {'offtech','ontech'}
+    return {'glob','offtech','ontech','offcost','oncost'}
+for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
+    if '/040_' in f: continue
+    s=read(f)
+    for m in pat.finditer(s):
+        a=args_at(s,m.end()); name=m.group(2)
+        it=item_of(a[0]) if a else None
+        if not it: continue
+        e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
+        e['dbs']|=dbs_of(m.group(1))
+        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1])
+        if name=='GetItemAsBool': e['kind']='bool'
+        if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): continue
+        # table lookups
+        e['kind']='table'
+        cols=[(i,col(x)) for i,x in enumerate(a[1:],1) if col(x)]
+        if not cols: continue
+        tname=cols[0][1][0]
+        tname=it if tname=='DataItem' else re.sub(r'Meta$','',tname)
+        t=tables.setdefault(tname,{'item':it,'cols':{}})
+        e['table']=tname
+        def setcol(c,typ,u):
+            old=t['cols'].get(c[2])
+            if old is None or (old[2] is None and u): t['cols'][c[2]]=(c[1],typ if old is None else old[1],u)
+        if name in ('GetMaxFromTable','GetMinFromTable','GetDictionaryList'):
+            for i,c in cols: setcol(c[1:] and c,'DOUBLE' if name!='GetDictionaryList' else 'TEXT',unit(a[-1]) if name!='GetDictionaryList' else None)
+            continue
+        strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable')
+        # positions: (item, value, match, [srcUnit], return, [retUnit])
+        mc=col(a[2]) if len(a)>2 else None
+        rest=a[3:]
+        su=None; ru=None
+        if len(rest)>=3: su=unit(rest[0]); rc=col(rest[1]); ru=unit(rest[2])
+        elif len(rest)==2: rc=col(rest[0]); ru=unit(rest[1]) if not col(rest[1]) else None
+        else: rc=col(rest[0]) if rest else None
+        if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
+        if rc: setcol(rc,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
+        if mc: t.setdefault('match',set()).add(mc[2])
+# items not passed straight to a lookup: the databases that their files read
+filedbs=collections.defaultdict(set); itemfiles=collections.defaultdict(set)
+for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
+    if '/040_' in f: continue
+    s_=read(f)
+    for m in pat.finditer(s_): filedbs[f]|=dbs_of(m.group(1))
+    for m in re.finditer(r'\bDataItem\.(\w+)',s_): itemfiles[m.group(1)].add(f)
+    for k in extra:
+        if k.split('.')[0] in s_ and k.split('.')[-1] in s_: itemfiles[k].add(f)
+ALL={'glob','offtech','ontech','offcost','oncost'}
+for n in di:
+    if n in items: continue
+    d=set()
+    for f in itemfiles.get(n,()): d|=filedbs.get(f,set())
+    items[n]={'dbs':(d & ALL) or ALL,'unit':None,'kind':'value'}
+def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
+def main_table(tn,db,currency):
+    out=['CREATE TABLE %s (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT%s);' % (tn,', CostCentreID INT' if currency else '')]
+    rows=[]
+    for n,e in sorted(items.items(),key=lambda x:di[x[0]]):
+        if db not in e['dbs']: continue
+        c,u=e['unit'] or (0,0)
+        val='NULL' if e['kind']=='table' else '0' if e['kind']=='bool' else '1'
+        rows.append('(%d, %s, %s, %d, %d, %s, 0%s)' % (di[n],q(n),val,c,u,q(e.get('table')),', 0' if currency else ''))
+    out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
+    for tname,t in sorted(tables.items()):
+        if db not in items[t['item']]['dbs'] or not t['cols']: continue
+        cols=sorted(t['cols'].items())
+        out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);' % tname)
+        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join('(%d, %s, %s, %d, %d, 3, 0)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1]) for cid,(cn,typ,u) in cols)))
+        out.append('CREATE TABLE %s (LookUpRowID INT, %s);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
+        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else '1'
+        rows=[]
+        for row in (1,2):
+            vals=[]
+            for cid,(cn,typ,u) in cols: vals.append(v(typ,row))
+            rows.append('(%d, %s)' % (row,', '.join(vals)))
+        out.append('INSERT INTO %s VALUES\n%s;' % (tname,',\n'.join(rows)))
+    return out
+stamp="'2024-01-01 00:00:00'"
+def overall(cost):
+    if cost:
+        return ["CREATE TABLE Overall (ContractingStrategyName TEXT, CurrencyName TEXT, CurrencySymbol TEXT, CurrencyConversion DOUBLE, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT, RegionID INT);",
+                "INSERT INTO Overall VALUES ('%s', 'US Dollar', 'USD', 1, %s, 'Questor', %s, 'Questor', '{00000000-0000-0000-0000-000000000001}', 8, 0, 0, -1, 1);" % (cost,stamp,stamp),
+                "CREATE TABLE OverallCostCentres (CostCentreID INT, FromCSName TEXT, FromCSFile TEXT, FromCSGUID TEXT, TemplateFile TEXT, TemplateName TEXT, ExchangeRate DOUBLE, CurrencyAbbr TEXT, FromCSRegionID INT);"]
+    return ["CREATE TABLE Overall (ContractingStrategyName TEXT, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT);",
+            "INSERT INTO Overall VALUES ('Technical data', %s, 'Questor', %s, 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, 0);" % (stamp,stamp)]
+head='-- %s: %s, in plain SQL text,\n-- written by make_sql.py from the program\'s callers (each data item and table it looks up\n-- has a row with a plain value). The OleDb stand-in (stubs/OleDb) builds the SQLite database from\n-- this text the first time the program opens the file.\n'
+files={
+ 'TechGlobal':('glob','TechnicalData',None,'global technical database'),
+ 'OffTechNorthSea':('offtech','TechnicalData',None,'offshore technical database of region North Sea'),
+ 'OnTechNorthAmerica':('ontech','TechnicalData',None,'onshore technical database of region North America'),
+ 'OffCostNorthSea':('offcost','CostData','North Sea','offshore cost database of region North Sea'),
+ 'OnCostNorthAmerica':('oncost','CostData','North America','onshore cost database of region North America'),
+}
+os.makedirs(OUT,exist_ok=True)
+for fn,(db,tn,cost,desc) in files.items():
+    parts=[head % (fn+'.sql',desc)]+main_table(tn,db,cost is not None)+overall(cost)
+    open(OUT+'/'+fn+'.sql','w').write('\n'.join(parts)+'\n')
+

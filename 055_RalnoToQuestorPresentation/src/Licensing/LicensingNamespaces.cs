@@ -1,0 +1,13 @@
+// Namespaces of the licensing parts that the main window's files name in using directives
+// (frmSchematic.cs, frmSchematic.4.cs, frmSchematic.13.cs) and that hold nothing they use.
+namespace RalnoTo.Questor.Licensing.Utilities
+{
+}
+
+namespace RalnoTo.Questor.Core.Licensing
+{
+}
+
+namespace RalnoTo.Licensing
+{
+}
