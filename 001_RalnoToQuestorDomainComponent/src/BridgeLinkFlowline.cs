@@ -117,10 +117,10 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
         lPlValue.Append(CalculateFlowType(_qPropTE[PropertyName.FlowType]));
         // The adapter gives metres and the property holds kilometres, so an 85 m bridge becomes
         // 0.085 km.
-        _qPropTE[PropertyName.Length].Parse(_Adapter!.Length_m / 1000.0, QUnitID.KILOMETRES);
+        _qPropTE[PropertyName.Length].Parse(_Adapter!.Length_m / 1000.0, QUnitID.Length_Kilometres);
         // Both ends sit at the same 30 m elevation, so the line has no elevation change.
-        _qPropTE[PropertyName.ElevationIn].Parse(30.0, QUnitID.METRE);
-        _qPropTE[PropertyName.ElevationOut].Parse(30.0, QUnitID.METRE);
+        _qPropTE[PropertyName.ElevationIn].Parse(30.0, QUnitID.Length_Metres);
+        _qPropTE[PropertyName.ElevationOut].Parse(30.0, QUnitID.Length_Metres);
         lPlValue.Append(CalculateHCLiquidFlowrate(_qPropTE[PropertyName.FlowrateHCLiquid]));
         lPlValue.Append(CalculateWaterFlowrate(_qPropTE[PropertyName.FlowrateWater]));
         lPlValue.Append(CalculateGasFlowrate(_qPropTE[PropertyName.FlowrateGas]));
@@ -192,11 +192,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
             var oComp = OutletComponent;
             if (oComp != null)
             {
-                LiquidFlow.Parse(oComp.GetLiquidHCFlow_Mbbld(flowType, PipelinePressureLocked.OutletPressureLocked), QUnitID.BARRELS_PER_DAY_THOUSAND);
+                LiquidFlow.Parse(oComp.GetLiquidHCFlow_Mbbld(flowType, PipelinePressureLocked.OutletPressureLocked), QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
             else
             {
-                LiquidFlow.Parse(0.0, QUnitID.BARRELS_PER_DAY_THOUSAND);
+                LiquidFlow.Parse(0.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
         }
         else
@@ -204,11 +204,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
             var iComp = InletComponent;
             if (iComp != null)
             {
-                LiquidFlow.Parse(iComp.GetLiquidHCFlow_Mbbld(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.BARRELS_PER_DAY_THOUSAND);
+                LiquidFlow.Parse(iComp.GetLiquidHCFlow_Mbbld(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
             else
             {
-                LiquidFlow.Parse(0.0, QUnitID.BARRELS_PER_DAY_THOUSAND);
+                LiquidFlow.Parse(0.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
         }
 
@@ -226,11 +226,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
             var oComp = OutletComponent;
             if (oComp != null)
             {
-                WaterFlow.Parse(oComp.GetLiquidWaterFlow_Mbbld(flowType, PipelinePressureLocked.OutletPressureLocked), QUnitID.BARRELS_PER_DAY_THOUSAND);
+                WaterFlow.Parse(oComp.GetLiquidWaterFlow_Mbbld(flowType, PipelinePressureLocked.OutletPressureLocked), QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
             else
             {
-                WaterFlow.Parse(0.0, QUnitID.BARRELS_PER_DAY_THOUSAND);
+                WaterFlow.Parse(0.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
         }
         else
@@ -238,11 +238,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
             var iComp = InletComponent;
             if (iComp != null)
             {
-                WaterFlow.Parse(iComp.GetLiquidWaterFlow_Mbbld(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.BARRELS_PER_DAY_THOUSAND);
+                WaterFlow.Parse(iComp.GetLiquidWaterFlow_Mbbld(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
             else
             {
-                WaterFlow.Parse(0.0, QUnitID.BARRELS_PER_DAY_THOUSAND);
+                WaterFlow.Parse(0.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
         }
 
@@ -257,11 +257,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
             var oComp = OutletComponent;
             if (oComp != null)
             {
-                GasFlow.Parse(oComp.GetGasFlow_MMscfd(flowType, PipelinePressureLocked.OutletPressureLocked), QUnitID.MILLION_STANDARD_CUBIC_FEET_PER_DAY);
+                GasFlow.Parse(oComp.GetGasFlow_MMscfd(flowType, PipelinePressureLocked.OutletPressureLocked), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
             else
             {
-                GasFlow.Parse(0.0, QUnitID.MILLION_STANDARD_CUBIC_FEET_PER_DAY);
+                GasFlow.Parse(0.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
         }
         else
@@ -269,11 +269,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
             var iComp = InletComponent;
             if (iComp != null)
             {
-                GasFlow.Parse(iComp.GetGasFlow_MMscfd(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.MILLION_STANDARD_CUBIC_FEET_PER_DAY);
+                GasFlow.Parse(iComp.GetGasFlow_MMscfd(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
             else
             {
-                GasFlow.Parse(0.0, QUnitID.MILLION_STANDARD_CUBIC_FEET_PER_DAY);
+                GasFlow.Parse(0.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
         }
 
@@ -329,11 +329,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
                 if (iComp != null)
                 {
                     lPistonPressure = iComp.GetPressure_bara(flowType, PipelinePressureLocked.InletPressureLocked);
-                    PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                    PressureValue.Parse(lPistonPressure, QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
-                    PressureValue.Parse(0.0, QUnitID.BARA);
+                    PressureValue.Parse(0.0, QUnitID.Pressure_Bars_absolute);
                 }
             }
             else
@@ -342,11 +342,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
                 if (oComp != null)
                 {
                     lPistonPressure = oComp.GetPressure_bara(flowType, PipelinePressureLocked.OutletPressureLocked);
-                    PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                    PressureValue.Parse(lPistonPressure, QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
-                    PressureValue.Parse(0.0, QUnitID.BARA);
+                    PressureValue.Parse(0.0, QUnitID.Pressure_Bars_absolute);
                 }
             }
         }
@@ -356,11 +356,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
             if (iComp != null)
             {
                 lPistonPressure = iComp.GetPressure_bara(flowType, PipelinePressureLocked.InletPressureLocked);
-                PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                PressureValue.Parse(lPistonPressure, QUnitID.Pressure_Bars_absolute);
             }
             else
             {
-                PressureValue.Parse(0.0, QUnitID.BARA);
+                PressureValue.Parse(0.0, QUnitID.Pressure_Bars_absolute);
             }
         }
 
@@ -379,11 +379,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
                 if (iComp != null)
                 {
                     lPistonPressure = iComp.GetPressure_bara(flowType, PipelinePressureLocked.InletPressureLocked);
-                    PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                    PressureValue.Parse(lPistonPressure, QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
-                    PressureValue.Parse(0.0, QUnitID.BARA);
+                    PressureValue.Parse(0.0, QUnitID.Pressure_Bars_absolute);
                 }
             }
             else
@@ -392,11 +392,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
                 if (oComp != null)
                 {
                     lPistonPressure = oComp.GetPressure_bara(flowType, PipelinePressureLocked.OutletPressureLocked);
-                    PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                    PressureValue.Parse(lPistonPressure, QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
-                    PressureValue.Parse(0.0, QUnitID.BARA);
+                    PressureValue.Parse(0.0, QUnitID.Pressure_Bars_absolute);
                 }
             }
         }
@@ -406,11 +406,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
             if (iComp != null)
             {
                 lPistonPressure = iComp.GetPressure_bara(flowType, PipelinePressureLocked.InletPressureLocked);
-                PressureValue.Parse(lPistonPressure, QUnitID.BARA);
+                PressureValue.Parse(lPistonPressure, QUnitID.Pressure_Bars_absolute);
             }
             else
             {
-                PressureValue.Parse(0.0, QUnitID.BARA);
+                PressureValue.Parse(0.0, QUnitID.Pressure_Bars_absolute);
             }
         }
 
@@ -427,11 +427,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
         var iComp = InletComponent;
         if (iComp != null)
         {
-            Temperature.Parse(iComp.GetTemperature_degC(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.C);
+            Temperature.Parse(iComp.GetTemperature_degC(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.Temperature_Degrees_Centigrade);
         }
         else
         {
-            Temperature.Parse(_Adapter!.Temperature_degC, QUnitID.C);
+            Temperature.Parse(_Adapter!.Temperature_degC, QUnitID.Temperature_Degrees_Centigrade);
         }
 
         return new QValueList(Temperature);
@@ -443,11 +443,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
         var iComp = InletComponent;
         if (iComp != null)
         {
-            Density.Parse(iComp.GetLiquidDensity_Api(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.API);
+            Density.Parse(iComp.GetLiquidDensity_Api(flowType, PipelinePressureLocked.InletPressureLocked), QUnitID.Liquid_density_Degrees_API);
         }
         else
         {
-            Density.Parse(0.0, QUnitID.API);
+            Density.Parse(0.0, QUnitID.Liquid_density_Degrees_API);
         }
 
         return new QValueList(Density);
@@ -475,12 +475,12 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
     /// </summary>
     private QValueList CalculatePipelineSize()
     {
-        if (_qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.BARRELS_PER_DAY) > 0 ||
-            _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.BARRELS_PER_DAY) > 0 ||
+        if (_qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0 ||
+            _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0 ||
             _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.STANDARD_CUBIC_METRE_PER_DAY) > 0)
         {
             // The corrosion allowance is set before sizing so the sizing calculation uses it.
-            _qPropTE[PropertyName.CorrosionAllowance].Parse(0.1, QUnitID.MILLIMETRE);
+            _qPropTE[PropertyName.CorrosionAllowance].Parse(0.1, QUnitID.Length_Millimetres);
             const bool lDirection = true;
             const LineUsage usageProdLine = LineUsage.FlowLine;
             PipelineSizing.Calculate(_qPropTE, false, lDirection, usageProdLine);
@@ -506,20 +506,20 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
     /// </summary>
     private void CalculateDryWeight()
     {
-        double lOD = _qPropTE[PropertyName.OuterDiameter].ToDouble(QUnitID.MILLIMETRE);
-        double qValWallThickness = _qPropTE[PropertyName.WallThickness].ToDouble(QUnitID.MILLIMETRE);
-        double lLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.KILOMETRES);
+        double lOD = _qPropTE[PropertyName.OuterDiameter].ToDouble(QUnitID.Length_Millimetres);
+        double qValWallThickness = _qPropTE[PropertyName.WallThickness].ToDouble(QUnitID.Length_Millimetres);
+        double lLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);
         bool lInsulated = false;
         var lMaterial = (Material)_qPropTE[PropertyName.Material].ToInt();
         double cladThs = MaterialProperties.GetCladdingThicknessIn(lMaterial);
         double lWeight = Weight.Calculate(lOD, qValWallThickness, cladThs, lLength, lInsulated, lMaterial);
-        _qPropTE[PropertyName.DryWeight].Parse(lWeight, QUnitID.TONNE);
+        _qPropTE[PropertyName.DryWeight].Parse(lWeight, QUnitID.Mass_Tonnes);
     }
 
     private void CalculateOperatingWeight()
     {
-        double lLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.KILOMETRES);
-        double lID = _qPropTE[PropertyName.InnerDiameter].ToDouble(QUnitID.METRE);
+        double lLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);
+        double lID = _qPropTE[PropertyName.InnerDiameter].ToDouble(QUnitID.Length_Metres);
         double lArea = Math.PI * Math.Pow(lID / 2.0, 2.0); // area of the circle
         double lDensity = CalculateFluidDensity_kg_m3(); // in kg/m3
 
@@ -528,17 +528,17 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
         // 0.0251 t/m, so 0.1 km holds 2.51 t.
         double lWeight = lArea * lDensity / 1000.0 * lLength * 1000.0;
 
-        double lDryW = _qPropTE[PropertyName.DryWeight].ToDouble(QUnitID.TONNE);
+        double lDryW = _qPropTE[PropertyName.DryWeight].ToDouble(QUnitID.Mass_Tonnes);
         // Contents are added to the stored dry weight, so CalculateDryWeight must run first.
         lDryW = lDryW + lWeight;
-        _qPropTE[PropertyName.OperatingWeight].Parse(lDryW, QUnitID.TONNE);
+        _qPropTE[PropertyName.OperatingWeight].Parse(lDryW, QUnitID.Mass_Tonnes);
     }
 
     // Returns fluid density in kg/m3
     private double CalculateFluidDensity_kg_m3()
     {
-        double lLiquidDensity = _qPropTE[PropertyName.LiquidDensity].ToDouble(QUnitID.KILOGRAMS_PER_CUBIC_METRE);
-        double lGasDensity = _qPropTE[PropertyName.GasDensity].ToDouble(QUnitID.KILOGRAMS_PER_CUBIC_METRE_GAS);
+        double lLiquidDensity = _qPropTE[PropertyName.LiquidDensity].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+        double lGasDensity = _qPropTE[PropertyName.GasDensity].ToDouble(QUnitID.Gas_density_Kilograms_per_cubic_metre);
         var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
         double lDensity; // return density
         switch (flowType)
@@ -662,10 +662,10 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
     }
 
     public string HCLiquidFlowrateCaption => PipelineSizing.UILiquidFlowCaption((FlowType)_qPropTE[PropertyName.FlowType].ToInt()) + " flowrate";
-    public double DryWeightTe => _qPropTE[PropertyName.DryWeight].ToDouble(QUnitID.TONNE);
-    public double OperatingWeightTe => _qPropTE[PropertyName.OperatingWeight].ToDouble(QUnitID.TONNE);
+    public double DryWeightTe => _qPropTE[PropertyName.DryWeight].ToDouble(QUnitID.Mass_Tonnes);
+    public double OperatingWeightTe => _qPropTE[PropertyName.OperatingWeight].ToDouble(QUnitID.Mass_Tonnes);
     internal FlowType FlowType => (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
-    internal double PressureOutBara => _qPropTE[PropertyName.PressureOut].ToDouble(QUnitID.BARA);
+    internal double PressureOutBara => _qPropTE[PropertyName.PressureOut].ToDouble(QUnitID.Pressure_Bars_absolute);
 
     #endregion
 

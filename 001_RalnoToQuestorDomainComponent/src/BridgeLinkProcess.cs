@@ -188,9 +188,9 @@ namespace RalnoTo.Questor.Domain.Component
 
         // Repeated values for convenience
 
-        public double DryWeightTe => _qPropTE[PropertyName.DryWeight].ToDouble(QUnitID.Te);
+        public double DryWeightTe => _qPropTE[PropertyName.DryWeight].ToDouble(QUnitID.Mass_Tonnes);
 
-        public double OperatingWeightTe => _qPropTE[PropertyName.OperatingWeight].ToDouble(QUnitID.Te);
+        public double OperatingWeightTe => _qPropTE[PropertyName.OperatingWeight].ToDouble(QUnitID.Mass_Tonnes);
 
         #endregion
 
@@ -228,8 +228,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Totals are stored in tonnes, the same unit DryWeightTe and OperatingWeightTe read
             // back.
-            _qPropTE[PropertyName.DryWeight].Parse(conDryWeight, QUnitID.Te);
-            _qPropTE[PropertyName.OperatingWeight].Parse(conOperWeight, QUnitID.Te);
+            _qPropTE[PropertyName.DryWeight].Parse(conDryWeight, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.OperatingWeight].Parse(conOperWeight, QUnitID.Mass_Tonnes);
         }
 
 

@@ -428,7 +428,7 @@ namespace RalnoTo.Questor.Domain.Concept
 
 			// The starting value is the primary distance; the rules below only override it for
 			// methods that never leave the field.
-			double deliveryDistance = _profile.Properties["PrimaryDistanceToDP"].ToDouble(QUnitID.Kilometre);
+			double deliveryDistance = _profile.Properties["PrimaryDistanceToDP"].ToDouble(QUnitID.Length_Kilometres);
 			// The variable is named primary, but it holds the secondary (disposal) method ID, read
 			// back from the properties that GetDefaultConcept has just written.
 			int primaryExportMethod = _profile.Properties["SecondaryExportMethodID"].ToInt();
@@ -458,7 +458,7 @@ namespace RalnoTo.Questor.Domain.Concept
 				}
 			}
 
-			_profile.Properties["SecondaryDistanceToDP"].Parse(deliveryDistance, QUnitID.Kilometre);
+			_profile.Properties["SecondaryDistanceToDP"].Parse(deliveryDistance, QUnitID.Length_Kilometres);
 		}
 
 		private void AdjustExportDispMethods(Boolean oil) 
@@ -471,12 +471,12 @@ namespace RalnoTo.Questor.Domain.Concept
 			//elaborated for offshore as in offshore export method has been set
 			if (oil) 
 			{
-				double associatedGasToBeMixedWith_1000Sm3PerDay = _profile.Properties["AssociatedGasDesignRate"].ToDouble(QUnitID.ThousandSm3PerDay);
+				double associatedGasToBeMixedWith_1000Sm3PerDay = _profile.Properties["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day);
 				double numberGasInjectors = _profile.Properties["NumberGasInjectors"].ToInt();
 				// The base gas route comes from a technical lookup keyed on the associated gas
 				// design rate; the injector count and concept number rules below then override it.
 				int disMethod = Convert.ToInt32(technicalDBDatabase.GetItemFromTable<int>(DataItem.OffshoreGasDisposalMethod, associatedGasToBeMixedWith_1000Sm3PerDay, 
-					5080610, QUnitID.ThousandSm3PerDay, 5080611, QUnitID.None));
+					5080610, QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day, 5080611, QUnitID.Dimensionless_Dimensionless));
 				OffshoreGasDisposal method = (OffshoreGasDisposal) disMethod;
 				// Gas injectors force reinjection, and without injectors reinjection is replaced
 				// by export or flaring, so the route always agrees with the well setup.
@@ -498,15 +498,15 @@ namespace RalnoTo.Questor.Domain.Concept
 			}
 			else 
 			{
-				double loadingLimit = technicalDBDatabase.GetItem(DataItem.CondensateShuttleLoadingLimit, QUnitID.BarrelsPerDay);
-				double shuttleMaxDistance = technicalDBDatabase.GetItem(DataItem.ShuttleTankerMaxDistance, QUnitID.Kilometre);
-				double DistanceToInfrastructure_km = _profile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.Kilometre); 
+				double loadingLimit = technicalDBDatabase.GetItem(DataItem.CondensateShuttleLoadingLimit, QUnitID.Liquid_volume_flow_Barrels_per_day);
+				double shuttleMaxDistance = technicalDBDatabase.GetItem(DataItem.ShuttleTankerMaxDistance, QUnitID.Length_Kilometres);
+				double DistanceToInfrastructure_km = _profile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.Length_Kilometres); 
 
 				OffshoreCondensateDisposal method;
 				// If the liquid rate is under the shuttle loading limit, a small shuttle tanker is
 				// used. Above it, a pipe is used when infrastructure is farther than a shuttle
 				// tanker's maximum range, and a large tanker otherwise.
-				if (_profile.Properties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.BarrelsPerDay) < loadingLimit) //AssociatedLiquidDesignRate_bopd
+				if (_profile.Properties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) < loadingLimit) //AssociatedLiquidDesignRate_bopd
 				{
 					method = OffshoreCondensateDisposal.ShuttleTankerSmall;
 				}

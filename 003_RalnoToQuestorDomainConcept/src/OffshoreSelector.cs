@@ -231,7 +231,7 @@ namespace RalnoTo.Questor.Domain.Concept
 			_totalGIWells = _fieldLevelProperties["NumberGasInjectors"].ToInt();
 			_totalWIWells = _fieldLevelProperties["NumberWaterInjectors"].ToInt();
 			_totalWells = _totalProdWells + _totalGIWells + _totalWIWells;
-			_waterDepth = _fieldLevelProperties["WaterDepth"].ToDouble(QUnitID.Meter);
+			_waterDepth = _fieldLevelProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
 		}
 
 		#endregion constructors
@@ -402,8 +402,8 @@ namespace RalnoTo.Questor.Domain.Concept
                     // The maximum fixed-structure water depth and maximum wells per centre come
                     // from the technical tables; exceeding either forces a drilling function ("D")
                     // onto the topsides, otherwise "D" is removed.
-                    double maxFixedWaterDepth = JetDBReader.Technical.GetItem(603601, QUnitID.Meter);
-                    double maxWells = JetDBReader.TechnicalGlobal.GetItem(607,QUnitID.None);
+                    double maxFixedWaterDepth = JetDBReader.Technical.GetItem(603601, QUnitID.Length_Metres);
+                    double maxWells = JetDBReader.TechnicalGlobal.GetItem(607,QUnitID.Dimensionless_Dimensionless);
                     
 					// Integer division: with 25 wells over 2 drilling centres the test uses 12,
 					// not 12.5. A zero "DrillingCentres" profile value would throw here.
@@ -459,8 +459,8 @@ namespace RalnoTo.Questor.Domain.Concept
 						(topsidesInfo.SubStructure == SubstructureType.TLP) ||
 						(topsidesInfo.SubStructure == SubstructureType.SparBuoy))
 					{
-                        double maxFixedWaterDepth = JetDBReader.Technical.GetItem(603601, QUnitID.Meter);
-                        double maxWells = JetDBReader.TechnicalGlobal.GetItem(607, QUnitID.None);
+                        double maxFixedWaterDepth = JetDBReader.Technical.GetItem(603601, QUnitID.Length_Metres);
+                        double maxWells = JetDBReader.TechnicalGlobal.GetItem(607, QUnitID.Dimensionless_Dimensionless);
                         if(_waterDepth > maxFixedWaterDepth
                             || _totalWells / _drillingCentres >= maxWells)
 						{
@@ -976,7 +976,7 @@ namespace RalnoTo.Questor.Domain.Concept
 				// A pipeline of 2 or less into an offshore loading point is marked dummy when any
 				// floating hull is present. The pair is also linked directly, besides the link
 				// through the pipeline.
-				double distanceP = distance.ToDouble(QUnitID.MetreK2);
+				double distanceP = distance.ToDouble(QUnitID.Length_Kilometres);
 				bool buoys = _sparBuoyCount + _tankerCount + _cylindricalHullCount + _TLPCount + _semiCount > 0;
 				if ((distanceP <= 2) && (buoys))
 				{
@@ -1055,16 +1055,16 @@ namespace RalnoTo.Questor.Domain.Concept
 			double gasDistance;
 			// Distances are read in the same unit they are written back in, so no conversion is
 			// applied.
-			double distanceTowellhead = _fieldLevelProperties["DistanceToWellhead"].ToDouble(QUnitID.MetreK2);
+			double distanceTowellhead = _fieldLevelProperties["DistanceToWellhead"].ToDouble(QUnitID.Length_Kilometres);
 			if (_oil)
 			{
-				oilDistance = _fieldLevelProperties["PrimaryDistanceToDP"].ToDouble(QUnitID.MetreK2);
-				gasDistance = _fieldLevelProperties["SecondaryDistanceToDP"].ToDouble(QUnitID.MetreK2);
+				oilDistance = _fieldLevelProperties["PrimaryDistanceToDP"].ToDouble(QUnitID.Length_Kilometres);
+				gasDistance = _fieldLevelProperties["SecondaryDistanceToDP"].ToDouble(QUnitID.Length_Kilometres);
 			}
 			else
 			{
-				gasDistance = _fieldLevelProperties["PrimaryDistanceToDP"].ToDouble(QUnitID.MetreK2);
-				oilDistance = _fieldLevelProperties["SecondaryDistanceToDP"].ToDouble(QUnitID.MetreK2);				
+				gasDistance = _fieldLevelProperties["PrimaryDistanceToDP"].ToDouble(QUnitID.Length_Kilometres);
+				oilDistance = _fieldLevelProperties["SecondaryDistanceToDP"].ToDouble(QUnitID.Length_Kilometres);				
 			}  
 
 			if (topsidesInfo.Type.IndexOf("P") != -1)
@@ -1169,8 +1169,8 @@ namespace RalnoTo.Questor.Domain.Concept
 				oilExportMethod = SelectedOilExportMethod.OilTransferLine;
 				gasExportMethod = SelectedGasExportMethod.GasTransferLine;
 			}
-			QProperties["OilDeliveryDistance"].Parse(oilDistance, QUnitID.MetreK2);
-			QProperties["GasDeliveryDistance"].Parse(gasDistance, QUnitID.MetreK2);
+			QProperties["OilDeliveryDistance"].Parse(oilDistance, QUnitID.Length_Kilometres);
+			QProperties["GasDeliveryDistance"].Parse(gasDistance, QUnitID.Length_Kilometres);
 			QProperties["OilExportDisposal"].Parse((int) oilExportMethod);
 			QProperties["GasExportDisposal"].Parse((int) gasExportMethod);
 		}
@@ -1462,8 +1462,8 @@ namespace RalnoTo.Questor.Domain.Concept
 					    // Distance to Wellhead value
 					    QValue primary = _fieldLevelProperties["PrimaryDistanceToDP"];
 					    QValue secondary = _fieldLevelProperties["SecondaryDistanceToDP"];
-                        double doublePrimary = primary.ToDouble(QUnitID.MetreK2);
-					    double doubleSecondary = secondary.ToDouble(QUnitID.MetreK2);
+                        double doublePrimary = primary.ToDouble(QUnitID.Length_Kilometres);
+					    double doubleSecondary = secondary.ToDouble(QUnitID.Length_Kilometres);
 
 					    if (doublePrimary < 0.1 && doubleSecondary >= 0.1)
 					    {

@@ -100,7 +100,7 @@ namespace RalnoTo.Questor.Domain.Concept
                 // The pipe distance is read from the profile for every row, so the profile must
                 // hold FieldLevelPrimaryDistanceToDP.
                 methods[i] = new OnshoreExportMethod(rows[i],
-                    profile.Properties["FieldLevelPrimaryDistanceToDP"].ToDouble(QUnitID.PipeLength));
+                    profile.Properties["FieldLevelPrimaryDistanceToDP"].ToDouble(QUnitID.Length_Kilometres));
             }
 
             return methods;
@@ -646,8 +646,8 @@ namespace RalnoTo.Questor.Domain.Concept
 
             if (sectorWells == 0) sectorWells = 1;
 
-            double resLength = prop["ResLength"].ToDouble(QUnitID.PipeLength);
-            double resWidth = prop["ResWidth"].ToDouble(QUnitID.PipeLength);
+            double resLength = prop["ResLength"].ToDouble(QUnitID.Length_Kilometres);
+            double resWidth = prop["ResWidth"].ToDouble(QUnitID.Length_Kilometres);
             // This splits the sectors into a grid that follows the reservoir shape. Example: 5
             // sectors on a reservoir 4 long and 2 wide gives sqrt(5 / 0.5), about 3.16, rounded up
             // to 4 along the length. Across the width, 5 / 4 is rounded up to 2.
@@ -669,9 +669,9 @@ namespace RalnoTo.Questor.Domain.Concept
 
             // The technical default is the limit unless the profile holds its own value for
             // FlowlineLengthBeforeManifolding.
-            double maxAllowedFlowlineLength = JetDBReader.TechnicalGlobal.GetItem(DataItems.Kdet.MaxFlowlineLengthBeforeManifolding, QUnitID.PipeLength);
+            double maxAllowedFlowlineLength = JetDBReader.TechnicalGlobal.GetItem(DataItems.Kdet.MaxFlowlineLengthBeforeManifolding, QUnitID.Length_Kilometres);
             if (!prop["FlowlineLengthBeforeManifolding"].IsNull)
-                maxAllowedFlowlineLength = prop["FlowlineLengthBeforeManifolding"].ToDouble(QUnitID.PipeLength);
+                maxAllowedFlowlineLength = prop["FlowlineLengthBeforeManifolding"].ToDouble(QUnitID.Length_Kilometres);
 
             // The trial layouts are 1x1, 2x1, 3x1, 2x2, 4x2 and 6x2 blocks, so they give 1, 2, 3,
             // 4, 8 or 12 stations. The first layout where any of the three flowlines fits within
@@ -766,7 +766,7 @@ namespace RalnoTo.Questor.Domain.Concept
                 prop["WaterImportMethodID"].Parse(this.waterImportMethod);
             }
 
-            double fieldLevelFacilityDistance = prop["FieldLevelPrimaryDistanceToDP"].ToDouble(QUnitID.PipeLength);
+            double fieldLevelFacilityDistance = prop["FieldLevelPrimaryDistanceToDP"].ToDouble(QUnitID.Length_Kilometres);
             if (this._oil && waterSupplyRequired)
             {
                 int oilExportMethodID = prop["OilExportMethodID"].ToInt();
@@ -776,20 +776,20 @@ namespace RalnoTo.Questor.Domain.Concept
                 switch (oilExportMethodID)
                 {
                     case 2000: // Coastal
-                        prop["DistanceToTerminalCoastal"].Parse(fieldLevelFacilityDistance, QUnitID.PipeLength);
+                        prop["DistanceToTerminalCoastal"].Parse(fieldLevelFacilityDistance, QUnitID.Length_Kilometres);
                         break;
                     case 1000: // Inland
-                        prop["DistanceToTerminalInland"].Parse(fieldLevelFacilityDistance, QUnitID.PipeLength);
+                        prop["DistanceToTerminalInland"].Parse(fieldLevelFacilityDistance, QUnitID.Length_Kilometres);
                         break;
                     case 5000: // FPSO
-                        prop["DistanceToPipelineTieIn"].Parse(fieldLevelFacilityDistance, QUnitID.PipeLength);
+                        prop["DistanceToPipelineTieIn"].Parse(fieldLevelFacilityDistance, QUnitID.Length_Kilometres);
                         break;
                 }
 
                 // Gas Export Method. Inject If Firm Demand Can't Be Exported
 
-                double gasExportRate = prop["AssociatedGasDesignRate"].ToDouble(QUnitID.GasVolFlowRate);
-                double injectionRate = prop["GasInjectionRate"].ToDouble(QUnitID.GasVolFlowRate);
+                double gasExportRate = prop["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double injectionRate = prop["GasInjectionRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
                 // The gas export method is set through the property, so its display name is
                 // refreshed at the same time.
@@ -821,7 +821,7 @@ namespace RalnoTo.Questor.Domain.Concept
                 }
                 if (gasExportMethodID == 200)
                 {
-                    prop["DistanceToGasExport"].Parse(fieldLevelFacilityDistance, QUnitID.PipeLength);
+                    prop["DistanceToGasExport"].Parse(fieldLevelFacilityDistance, QUnitID.Length_Kilometres);
                 }
             }
 

@@ -76,7 +76,7 @@ namespace RalnoTo.Questor.Presentation
 			qvalcboPressureRating.QValue		= pressure;
 			// Reapplied after binding so ratings show with three fixed decimals whatever the bound
 			// value carried.
-			qvalcboPressureRating.Precision		= new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.fixedDecimal, 3);
+			qvalcboPressureRating.Precision		= new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 3);
 			qvalchkTrawlerProtection.QValue		= properties["TrawlerProtection"];
 			qvalcboJumperType.UseEnumeration	= true;
 			qvalcboJumperType.QValue			= properties["JumperType"];
@@ -149,7 +149,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvalcboPressureRating.Margin1 = 12;
 			this.qvalcboPressureRating.Margin2 = 104;
 			this.qvalcboPressureRating.Name = "qvalcboPressureRating";
-			this.qvalcboPressureRating.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.fixedDecimal, 3);
+			this.qvalcboPressureRating.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 3);
 			this.qvalcboPressureRating.QValue = null;
 			this.qvalcboPressureRating.Size = new System.Drawing.Size(156, 24);
 			this.qvalcboPressureRating.TabIndex = 9;

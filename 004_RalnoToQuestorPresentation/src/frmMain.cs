@@ -14,8 +14,6 @@ using RalnoTo.Questor.Domain.Interfaces;
 using RalnoTo.Questor.Domain.Sizing;
 using RalnoTo.Questor.Presentation;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Core.CoreUnitDatabase;
-using RalnoTo.Questor.QValueControls;
 using Application = System.Windows.Forms.Application;
 
 namespace RalnoTo.Questor.Presentation
@@ -1922,11 +1920,11 @@ namespace RalnoTo.Questor.Presentation
           }
           // All tooltip figures are rounded to three decimal places.
           var precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
-          builder.Append(GetFlowrateText("Liquid", fwCount, flowline.TotalHCLiquidFlow_Mbbl_day, QUnitCategoryID.VolumeFlowrate, QUnitID.MBPD, precision));
-          builder.Append(GetFlowrateText("Gas", fwCount, flowline.TotalGasFlow_MMscf_day, QUnitCategoryID.MassFlowrateT89, QUnitID.T89_MMSCFD_85F, precision));
-          builder.Append(GetFlowrateText("Water", fwCount, flowline.TotalWaterFlow_Mbbl_day, QUnitCategoryID.VolumeFlowrate, QUnitID.MBPD, precision));
+          builder.Append(GetFlowrateText("Liquid", fwCount, flowline.TotalHCLiquidFlow_Mbbl_day, QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, precision));
+          builder.Append(GetFlowrateText("Gas", fwCount, flowline.TotalGasFlow_MMscf_day, QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, precision));
+          builder.Append(GetFlowrateText("Water", fwCount, flowline.TotalWaterFlow_Mbbl_day, QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, precision));
           builder.AppendFormat("{0}Nominal diameter: {1}", Environment.NewLine,
-                               RoundAndUnitise(flowline.Diameter_in, QUnitID.InchesQ, QUnitCategoryID.Length, precision));
+                               RoundAndUnitise(flowline.Diameter_in, QUnitID.Length_Inches, QUnitCategoryID.LengthShort, precision));
           e.Text = builder.ToString();
         }
         else

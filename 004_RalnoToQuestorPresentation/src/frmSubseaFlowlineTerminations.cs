@@ -22,7 +22,7 @@ namespace RalnoTo.Questor.Presentation
 		#region Fields
 
 		private readonly SubseaSteelDiameterList _diameterList = new SubseaSteelDiameterList();
-		private static readonly QPrecision Qprc3Sf = new QPrecision(QPrecisionType.SignificantDigits, 3);
+		private static readonly QPrecision Qprc3Sf = new QPrecision(QPrecisionType.SignificantFigures, 3);
 		private static readonly QPrecision Qprc0dp = new QPrecision(QPrecisionType.DecimalPlaces, 0);
 		private readonly bool _initializing;
 
@@ -212,11 +212,11 @@ namespace RalnoTo.Questor.Presentation
 								QUnit units = curQValue.QUnitCategory.DefaultQUnit;
 
 								// limit precision depending on value type
-								QPrecision precision = units.ID == QUnitID.Millimeter ? Qprc0dp : Qprc3Sf;
+								QPrecision precision = units.ID == QUnitID.Length_Millimetres ? Qprc0dp : Qprc3Sf;
 
 								double qVal = curQValue.ToDouble(precision, units.ID);
 								string val = qVal.ToString();
-								if (units.ID != QUnitID.NoUnits)
+								if (units.ID != QUnitID.Dimensionless_Dimensionless)
 								{
 									// Unit doesn't render abbreviation to QValue setValue
 									val = string.Concat(val, " ", units.Abbr);

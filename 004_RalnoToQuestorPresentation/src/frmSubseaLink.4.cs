@@ -73,7 +73,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtTestServicePressureIn.Margin1 = 15;
 			this.qvaltxtTestServicePressureIn.Margin2 = 68;
 			((Control)this.qvaltxtTestServicePressureIn).Name = "qvaltxtTestServicePressureIn";
-            this.qvaltxtTestServicePressureIn.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Decimal, 4);
+            this.qvaltxtTestServicePressureIn.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 4);
 			((System.Windows.Forms.Control)this.qvaltxtTestServicePressureIn).Size = new System.Drawing.Size(128, 24);
 			((System.Windows.Forms.Control)this.qvaltxtTestServicePressureIn).TabIndex = 4;
 			this.qvaltxtTestServicePressureOut.Caption = "";
@@ -81,7 +81,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtTestServicePressureOut.Margin1 = 15;
 			this.qvaltxtTestServicePressureOut.Margin2 = 68;
 			((Control)this.qvaltxtTestServicePressureOut).Name = "qvaltxtTestServicePressureOut";
-            this.qvaltxtTestServicePressureOut.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Decimal, 4);
+            this.qvaltxtTestServicePressureOut.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 4);
 			((System.Windows.Forms.Control)this.qvaltxtTestServicePressureOut).Size = new System.Drawing.Size(128, 24);
 			((System.Windows.Forms.Control)this.qvaltxtTestServicePressureOut).TabIndex = 5;
 			this.qvaltxtTestServiceCorrosionAllowance.Caption = "";
@@ -210,7 +210,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtGasInjectionPressureIn.Margin1 = 15;
 			this.qvaltxtGasInjectionPressureIn.Margin2 = 68;
 			((Control)this.qvaltxtGasInjectionPressureIn).Name = "qvaltxtGasInjectionPressureIn";
-            this.qvaltxtGasInjectionPressureIn.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Decimal, 4);
+            this.qvaltxtGasInjectionPressureIn.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 4);
 			((System.Windows.Forms.Control)this.qvaltxtGasInjectionPressureIn).Size = new System.Drawing.Size(128, 24);
 			((System.Windows.Forms.Control)this.qvaltxtGasInjectionPressureIn).TabIndex = 4;
 			this.qvaltxtGasInjectionPressureOut.Caption = "";
@@ -218,7 +218,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtGasInjectionPressureOut.Margin1 = 15;
 			this.qvaltxtGasInjectionPressureOut.Margin2 = 68;
 			((Control)this.qvaltxtGasInjectionPressureOut).Name = "qvaltxtGasInjectionPressureOut";
-            this.qvaltxtGasInjectionPressureOut.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Decimal, 4);
+            this.qvaltxtGasInjectionPressureOut.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 4);
 			((System.Windows.Forms.Control)this.qvaltxtGasInjectionPressureOut).Size = new System.Drawing.Size(128, 24);
 			((System.Windows.Forms.Control)this.qvaltxtGasInjectionPressureOut).TabIndex = 5;
 			this.qvaltxtGasInjectionCorrosionAllowance.Caption = "";
@@ -342,7 +342,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtWaterInjectionPressureIn.Margin1 = 15;
 			this.qvaltxtWaterInjectionPressureIn.Margin2 = 68;
 			((Control)this.qvaltxtWaterInjectionPressureIn).Name = "qvaltxtWaterInjectionPressureIn";
-            this.qvaltxtWaterInjectionPressureIn.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Decimal, 4);
+            this.qvaltxtWaterInjectionPressureIn.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 4);
 			((System.Windows.Forms.Control)this.qvaltxtWaterInjectionPressureIn).Size = new System.Drawing.Size(128, 24);
 			((System.Windows.Forms.Control)this.qvaltxtWaterInjectionPressureIn).TabIndex = 4;
 			this.qvaltxtWaterInjectionPressureOut.Caption = "";
@@ -350,7 +350,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtWaterInjectionPressureOut.Margin1 = 15;
 			this.qvaltxtWaterInjectionPressureOut.Margin2 = 68;
 			((Control)this.qvaltxtWaterInjectionPressureOut).Name = "qvaltxtWaterInjectionPressureOut";
-            this.qvaltxtWaterInjectionPressureOut.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Decimal, 4);
+            this.qvaltxtWaterInjectionPressureOut.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 4);
 			((System.Windows.Forms.Control)this.qvaltxtWaterInjectionPressureOut).Size = new System.Drawing.Size(128, 24);
 			((System.Windows.Forms.Control)this.qvaltxtWaterInjectionPressureOut).TabIndex = 5;
 			this.qvaltxtWaterInjectionCorrosionAllowance.Caption = "";
@@ -544,7 +544,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtProductionPressureIn.Margin1 = 15;
             this.qvaltxtProductionPressureIn.Margin2 = 68;
             ((Control)this.qvaltxtProductionPressureIn).Name = "qvaltxtProductionPressureIn";
-            this.qvaltxtProductionPressureIn.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Decimal, 4);
+            this.qvaltxtProductionPressureIn.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 4);
             ((System.Windows.Forms.Control)this.qvaltxtProductionPressureIn).Size = new System.Drawing.Size(128, 24);
             ((System.Windows.Forms.Control)this.qvaltxtProductionPressureIn).TabIndex = 4;
             this.qvaltxtProductionCorrosionAllowance.Caption = "";
@@ -559,7 +559,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtProductionPressureOut.Margin1 = 15;
             this.qvaltxtProductionPressureOut.Margin2 = 68;
             ((Control)this.qvaltxtProductionPressureOut).Name = "qvaltxtProductionPressureOut";
-            this.qvaltxtProductionPressureOut.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Decimal, 4);
+            this.qvaltxtProductionPressureOut.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 4);
             ((System.Windows.Forms.Control)this.qvaltxtProductionPressureOut).Size = new System.Drawing.Size(128, 24);
             ((System.Windows.Forms.Control)this.qvaltxtProductionPressureOut).TabIndex = 5;
             this.qvalchkProductionBuckleArrestors.Caption = "";

@@ -7,7 +7,6 @@ using RalnoTo.Questor.Domain.Metadata;
 using RalnoTo.Questor.Presentation.QValueControls;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Programmability.DevelopmentModel;
-using RalnoTo.Questor.Core.Platform.Services;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.SmartFields;
 using RalnoTo.Questor.Domain.Metadata.Serialization;
@@ -42,7 +41,7 @@ namespace RalnoTo.Questor.Presentation
         /// <summary>
         /// Precision of three significant figures, so a value such as 1234.5 would display as 1230.
         /// </summary>
-        private Precision _prc3SF = new Precision(QPrecisionType.SignificantFigure, 3);
+        private Precision _prc3SF = new Precision(QPrecisionType.SignificantFigures, 3);
 
         /// <summary>
         /// Property set of the subsea link itself, which holds the link-wide values such as length

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using RalnoTo.Questor.Core.Events;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Presentation.QValueControls;

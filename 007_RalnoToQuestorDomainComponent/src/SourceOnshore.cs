@@ -143,7 +143,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Keys must match the PropertyName constants. Elevation 0 m with Type Generic and a
             // null injection source is a consistent state before any adapter is set.
-            _qPropTE["Elevation"].Parse(0d, QUnitID.m);
+            _qPropTE["Elevation"].Parse(0d, QUnitID.Length_Metres);
             _qPropTE["Type"].Parse((int) OnshoreSourceTypes.Generic);
             _qPropTE["WaterInjectionSource"].ResetToNull();
         }
@@ -334,18 +334,18 @@ namespace RalnoTo.Questor.Domain.Component
             if (_qPropTE.Items(PropertyName.Type).ToInt() == (int)OnshoreSourceTypes.Generic)
             {
                 // Reads the adapter, so one must already be assigned through Adapter or Calculate.
-                newVal.Parse(Adapter.Elevation_m, QUnitID.m);
+                newVal.Parse(Adapter.Elevation_m, QUnitID.Length_Metres);
             }
             else if (_qPropTE[PropertyName.WaterInjectionSource].ToInt() == (int)OnshoreSourceWaterInjectionSources.Sea)
             {
                 // A water injection source drawn from the sea is fixed at 0 m, ignoring the
                 // adapter's elevation. With the default adapter, a river source gets 100 m but a
                 // sea source gets 0 m.
-                newVal.Parse(0, QUnitID.m);
+                newVal.Parse(0, QUnitID.Length_Metres);
             }
             else
             {
-                newVal.Parse(Adapter.Elevation_m, QUnitID.m);
+                newVal.Parse(Adapter.Elevation_m, QUnitID.Length_Metres);
             }
             return new QValueList(newVal);
         }
@@ -416,7 +416,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Gets the elevation of the component in meters.
         /// </summary>
         /// <value>The elevation.</value>
-        double IOnshoreComponent.Elevation_m => _qPropTE[PropertyName.Elevation].ToDouble(QUnitID.m);
+        double IOnshoreComponent.Elevation_m => _qPropTE[PropertyName.Elevation].ToDouble(QUnitID.Length_Metres);
 
         #endregion
 

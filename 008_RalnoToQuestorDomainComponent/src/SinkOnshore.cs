@@ -54,7 +54,7 @@ namespace RalnoTo.Questor.Domain.Component {
         /// even though the default adapter derives Generic.
         /// </summary>
         private void ResetQValues() {
-            _qPropTE[PropertyName.Elevation].Parse(0.0, QUnitID.Meter);
+            _qPropTE[PropertyName.Elevation].Parse(0.0, QUnitID.Length_Metres);
             _qPropTE[PropertyName.Type].Parse((int)OnshoreSinkTypes.ProductionFacility);
         }
 
@@ -157,7 +157,7 @@ namespace RalnoTo.Questor.Domain.Component {
         /// </summary>
         private QValueList CalculateElevation() {
             QValue qv = _qPropTE[PropertyName.Elevation];
-            qv.Parse(_Adapter.Elevation_m, QUnitID.Meter);
+            qv.Parse(_Adapter.Elevation_m, QUnitID.Length_Metres);
             return new QValueList(qv);
         }
 
@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Component {
         /// Reads the stored value, so it reflects the last calculation, not the adapter's current
         /// value.
         /// </summary>
-        double IOnshoreComponent.Elevation_m => _qPropTE[PropertyName.Elevation].ToDouble(QUnitID.Meter);
+        double IOnshoreComponent.Elevation_m => _qPropTE[PropertyName.Elevation].ToDouble(QUnitID.Length_Metres);
 
         #endregion
 

@@ -64,16 +64,16 @@ namespace RalnoTo.Questor.Presentation {
 			tmpgrid.SetColHeadingText(1, string.Format("Temperature ({0})", RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Temperature).DefaultQUnit.Abbr));
 
 			tmpgrid.SetColHeadingAlignment(2, StringAlignment.Center);
-			tmpgrid.SetColHeadingText(2, string.Format("Oil ({0})", RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.VolumeFlow).DefaultQUnit.Abbr));
+			tmpgrid.SetColHeadingText(2, string.Format("Oil ({0})", RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolumeFlow).DefaultQUnit.Abbr));
 
 			tmpgrid.SetColHeadingAlignment(3, StringAlignment.Center);
-			tmpgrid.SetColHeadingText(3, string.Format("Water ({0})", RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.VolumeFlow).DefaultQUnit.Abbr));
+			tmpgrid.SetColHeadingText(3, string.Format("Water ({0})", RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolumeFlow).DefaultQUnit.Abbr));
 
 			tmpgrid.SetColHeadingAlignment(4, StringAlignment.Center);
 			tmpgrid.SetColHeadingText(4, string.Format("Gas ({0})", RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasVolumeFlow).DefaultQUnit.Abbr));
 
 			tmpgrid.SetColHeadingAlignment(5, StringAlignment.Center);
-			tmpgrid.SetColHeadingText(5, string.Format("Oil density ({0})", RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilLiquidDensity_BasedOnLiquidVolume).DefaultQUnit.Abbr));
+			tmpgrid.SetColHeadingText(5, string.Format("Oil density ({0})", RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.DensityOil).DefaultQUnit.Abbr));
 
 			tmpgrid.SetColHeadingAlignment(6, StringAlignment.Center);
 			// Gas MW has no unit category, so its heading carries no unit.
@@ -93,33 +93,33 @@ namespace RalnoTo.Questor.Presentation {
 				tmpgrid.SetRowHeadingText(i, string.Concat("Stream ", (i + 1).ToString()));
 
 				// Rounding to 3 decimals, reused for every column.
-				QPrecision precision5 = new QPrecision(QPrecisionType.Round, 3);
+				QPrecision precision5 = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
 				// Converts from bara into the category default unit, matching the column heading.
-				double pres = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.bara, tmpStreamData.Stream.Pressure));
+				double pres = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, tmpStreamData.Stream.Pressure));
 				tmpgrid.SetGridCellText(i, 0, this.NumberToText(pres));
 				tmpgrid.SetGridCellAlignment(i, 0, StringAlignment.Center);
 
-				double temp = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.degC, tmpStreamData.Stream.Temperature));
+				double temp = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, tmpStreamData.Stream.Temperature));
 				tmpgrid.SetGridCellText(i, 1, this.NumberToText(temp));
 				tmpgrid.SetGridCellAlignment(i, 1, StringAlignment.Center);
 
-				double oilFlow = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.VolumeFlow, QUnitID.m3PerDay, tmpStreamData.Stream.HCVolumeFlow));
+				double oilFlow = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, tmpStreamData.Stream.HCVolumeFlow));
 				tmpgrid.SetGridCellText(i, 2, this.NumberToText(oilFlow));
 				tmpgrid.SetGridCellAlignment(i, 2, StringAlignment.Center);
 
-				double waterFlow = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.VolumeFlow, QUnitID.m3PerDay, tmpStreamData.Stream.WaterVolumeFlow));
+				double waterFlow = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, tmpStreamData.Stream.WaterVolumeFlow));
 				tmpgrid.SetGridCellText(i, 3, this.NumberToText(waterFlow));
 				tmpgrid.SetGridCellAlignment(i, 3, StringAlignment.Center);
 
                 // The source value is already in MMscf per day and is converted from that unit to
                 // the default.
                 double gasFlowmmsforecuftd = tmpStreamData.Stream.GasStandardVolumeFlowMMSCFperDay;
-                double gasFlow = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.GasVolumeFlow, QUnitID.MMscfPerDay, gasFlowmmsforecuftd));
+                double gasFlow = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.GasVolumeFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, gasFlowmmsforecuftd));
 				tmpgrid.SetGridCellText(i, 4, this.NumberToText(gasFlow));
 				tmpgrid.SetGridCellAlignment(i, 4, StringAlignment.Center);
 
-				double oilDens = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.OilLiquidDensity_BasedOnLiquidVolume, QUnitID.kgPerM3, tmpStreamData.Stream.HCDensity));
+				double oilDens = precision5.Round(CoreUnitDatabase.Convert(QUnitCategoryID.DensityOil, QUnitID.Liquid_density_Kilograms_per_cubic_metre, tmpStreamData.Stream.HCDensity));
 				tmpgrid.SetGridCellText(i, 5, this.NumberToText(oilDens));
 				tmpgrid.SetGridCellAlignment(i, 5, StringAlignment.Center);
 

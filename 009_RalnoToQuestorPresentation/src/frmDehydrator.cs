@@ -151,7 +151,7 @@ namespace RalnoTo.Questor.Presentation
 			DehydratorTypes type = (DehydratorTypes)qp["Type"].ToInt();
 			
 			this.lvwResults.Items.Clear();
-			QPrecision qpc = new QPrecision(QPrecisionType.Significant, 3);
+			QPrecision qpc = new QPrecision(QPrecisionType.SignificantFigures, 3);
 			ListViewItem item;
 			QValue value;
 

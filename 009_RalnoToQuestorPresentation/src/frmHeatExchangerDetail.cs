@@ -226,7 +226,7 @@ namespace RalnoTo.Questor.Presentation
 			}
 		}
 
-		private readonly static QPrecision _qprcFiveSigFig = new QPrecision( QPrecisionType.SigFig , 5 );
+		private readonly static QPrecision _qprcFiveSigFig = new QPrecision( QPrecisionType.SignificantFigures , 5 );
 
 		private void AddQValueToListView( string descriptor , QValue qValue , QPrecision qPrecision , ListView listView )
 		{
@@ -266,7 +266,7 @@ namespace RalnoTo.Questor.Presentation
 			double totalDutyValue = totalDuty.ToDouble( unitID );
 			// Capacity per train is read unitless as a percentage, so 50 becomes 0.5; a capacity
 			// of zero gives a duty of zero.
-			double capacityPerTrainValue = capacityPerTrain.ToDouble( QUnitID.None ) / 100.0;
+			double capacityPerTrainValue = capacityPerTrain.ToDouble( QUnitID.Dimensionless_Dimensionless ) / 100.0;
 
 			// Set the new duty value:
 			dutyPerTrain.Parse( totalDutyValue * capacityPerTrainValue , unitID );

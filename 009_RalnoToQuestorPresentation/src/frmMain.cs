@@ -1065,45 +1065,45 @@ internal class frmMain : RalnoTo.Questor.CoreUI.frmProjectNotesDialog
     private string CreateStreamDataTooltipText(QStream Stream)
     {
         string RetVal = string.Empty;
-        QPrecision prc = new QPrecision(QPrecisionType.DecimalPoints, 3);
+        QPrecision prc = new QPrecision(QPrecisionType.DecimalPlaces, 3);
         double GasVolumeFlow = Stream.GasStandardVolumeFlowMMSCFperDay;
 
 
         RetVal
             += CreateStreamDataTooltipTextLine("Oil flow",
                                                Stream.HCVolumeFlow,
-                                               QUnitID.Stm3perDay,
-                                               QUnitCategoryID.Flow, prc);
+                                               QUnitID.Liquid_volume_flow_Cubic_metres_per_day,
+                                               QUnitCategoryID.LiquidVolumeFlow, prc);
         RetVal
             += CreateStreamDataTooltipTextLine("Gas flow",
                                                GasVolumeFlow,
-                                               QUnitID.MMSCFD,
-                                               QUnitCategoryID.StdGasFlow, prc
+                                               QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day,
+                                               QUnitCategoryID.GasStandardFlow, prc
                 );
         RetVal
             += CreateStreamDataTooltipTextLine("Water flow",
                                                Stream.WaterVolumeFlow,
-                                               QUnitID.Stm3perDay,
-                                               QUnitCategoryID.Flow, prc);
+                                               QUnitID.Liquid_volume_flow_Cubic_metres_per_day,
+                                               QUnitCategoryID.LiquidVolumeFlow, prc);
         RetVal
             += CreateStreamDataTooltipTextLine("Temperature",
                                                Stream.Temperature,
-                                               QUnitID.degC,
+                                               QUnitID.Temperature_Degrees_Centigrade,
                                                QUnitCategoryID.Temperature, prc
                 );
         RetVal
             += CreateStreamDataTooltipTextLine("Pressure", Stream.Pressure,
-                                               QUnitID.kPag,
+                                               QUnitID.Pressure_Kilonewtons_per_square_metre,
                                                QUnitCategoryID.Pressure, prc);
         RetVal
             += CreateStreamDataTooltipTextLine("Oil density",
                                                Stream.HCDensity,
-                                               QUnitID.kgperstm3,
-                                               QUnitCategoryID.Density, prc);
+                                               QUnitID.Liquid_density_Kilograms_per_cubic_metre,
+                                               QUnitCategoryID.DensityLiquid, prc);
         RetVal
             += CreateStreamDataTooltipTextLine("Gas MW", Stream.GasMW,
-                                               QUnitID.NotSet,
-                                               QUnitCategoryID.NotSet, prc);
+                                               QUnitID.Dimensionless_Dimensionless,
+                                               QUnitCategoryID.Dimensionless, prc);
         return RetVal;
     }
 
@@ -1128,7 +1128,7 @@ internal class frmMain : RalnoTo.Questor.CoreUI.frmProjectNotesDialog
         // hidden.
         if (convVal > 0)
         {
-            if (UnitCategory != QUnitCategoryID.NotSet)
+            if (UnitCategory != QUnitCategoryID.Dimensionless)
             {
                 TextLine = Environment.NewLine + Title + " = " +
                 convVal.ToString()

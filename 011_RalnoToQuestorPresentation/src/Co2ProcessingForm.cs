@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Application;
-using RalnoTo.Questor.Core.Measures;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;

@@ -336,9 +336,9 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // Units
             //
-            string baseProdUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PROD).DefaultQUnit.Abbr;
-            string baseProdGasUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PRODGas).DefaultQUnit.Abbr;
-            string baseBOEUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.BOE).DefaultQUnit.Abbr;
+            string baseProdUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilFlow).DefaultQUnit.Abbr;
+            string baseProdGasUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardFlow).DefaultQUnit.Abbr;
+            string baseBOEUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilVolume).DefaultQUnit.Abbr;
 
             // BOE/bbl Oil
             //
@@ -362,17 +362,17 @@ namespace RalnoTo.Questor.Domain.Economics
             // on row 10 can refer to them regardless of the machine's decimal separator.
             SetSpreadFormula(
                 Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Value],
-                ((double)_Project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble(QUnitID.Fraction)).ToString(CultureInfo.InvariantCulture));
+                ((double)_Project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless)).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataUpper";
 
             SetSpreadFormula(
                 Worksheet.Cells[2, ColumnMapper.TopSectionColumn3_Value],
-                ((double)_Project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble(QUnitID.Fraction)).ToString(CultureInfo.InvariantCulture));
+                ((double)_Project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless)).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataMiddle";
 
             SetSpreadFormula(
                 Worksheet.Cells[3, ColumnMapper.TopSectionColumn3_Value],
-                ((double)_Project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble(QUnitID.Fraction)).ToString(CultureInfo.InvariantCulture));
+                ((double)_Project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless)).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[3, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataLower";
 
             // Cost/BOE
@@ -451,28 +451,28 @@ namespace RalnoTo.Questor.Domain.Economics
             // cells is filled, and the other stays blank.
             if (!gasField)
             {
-                double oilRate = _Project.FieldDevProfile.Properties["OilProductionDesignRate"].ToDouble(QUnitID.STBPerCalendarDay);
-                gasRate = _Project.FieldDevProfile.Properties["AssociatedGasDesignRate"].ToDouble(QUnitID.MMscfdPerCalendarDay);
+                double oilRate = _Project.FieldDevProfile.Properties["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                gasRate = _Project.FieldDevProfile.Properties["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
                 // The daily design rate times the onstream days gives a yearly volume. For
                 // example, 10,000 STB/d over 350 days is 3.5 million bbl, which is then converted
                 // and rounded to two decimals.
                 double oilVol = oilRate * onstreamDays;
-                double oilVol_MSTBD = CoreUnitDatabase.Convert(QUnitCategoryID.PROD, QUnitID.MbblPerCalendarDay, oilVol);
+                double oilVol_MSTBD = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, oilVol);
                 Worksheet.Cells[9, ColumnMapper.YearlyOilProfile].Value = p2DP.Round(oilVol_MSTBD).ToString(CultureInfo.InvariantCulture);
             }
             else
             {
-                double condRate = _Project.FieldDevProfile.Properties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.STBPerCalendarDay);
-                gasRate = _Project.FieldDevProfile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.MMscfdPerCalendarDay);
+                double condRate = _Project.FieldDevProfile.Properties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                gasRate = _Project.FieldDevProfile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
                 double condVol = condRate * onstreamDays;
-                double condVol_MSTBD = CoreUnitDatabase.Convert(QUnitCategoryID.PROD, QUnitID.MbblPerCalendarDay, condVol);
+                double condVol_MSTBD = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, condVol);
                 SetSpreadFormula(Worksheet.Cells[9, ColumnMapper.YearlyCondProfile], p2DP.Round(condVol_MSTBD).ToString(CultureInfo.InvariantCulture));
             }
 
             double gasVol = gasRate * onstreamDays;
-            double gasVol_MMscfd = CoreUnitDatabase.Convert(QUnitCategoryID.PRODGas, QUnitID.MMscfPerCalendarDay, gasVol);
+            double gasVol_MMscfd = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, gasVol);
             Worksheet.Cells[9, ColumnMapper.YearlyGasProfile].Value = p2DP.Round(gasVol_MMscfd).ToString(CultureInfo.InvariantCulture);
 
             // Row 10 is hidden but still used. The oil column sums all production on row 16, and
@@ -588,10 +588,10 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // Convert the units for oil and condensate if necessary
             //
-            QUnitCategory volCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PROD);
-            QUnitCategory prodGasCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PRODGas);
+            QUnitCategory volCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilFlow);
+            QUnitCategory prodGasCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardFlow);
 
-            QUnit oilUnit = volCategory.GetQUnit(QUnitID.MMSTB);
+            QUnit oilUnit = volCategory.GetQUnit(QUnitID.Liquid_volume_Millions_of_barrels);
             QUnit baseProdUnit2 = volCategory.DefaultQUnit;
             if (oilUnit.ID == baseProdUnit2.ID)
             {
@@ -618,7 +618,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // Convert the gas production units if necessary
             //
-            QUnit gasUnit = prodGasCat.GetQUnit(QUnitID.MMMSCF);
+            QUnit gasUnit = prodGasCat.GetQUnit(QUnitID.Gas_standard_volume_Billions_standard_cubic_feet);
             QUnit baseProdUnit3 = prodGasCat.DefaultQUnit;
             if (gasUnit.ID == baseProdUnit3.ID)
             {
@@ -672,7 +672,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // The array is taken from GasProfile only to get a length of one entry per profile
             // year; every entry is then overwritten with the regas capacity.
-            double[] gasProd = (double[])_Project.FieldDevProfile.Properties["GasProfile"].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PRODGas).DefaultQUnit.ID);
+            double[] gasProd = (double[])_Project.FieldDevProfile.Properties["GasProfile"].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardFlow).DefaultQUnit.ID);
 
             // Fill in gas production
             //
@@ -687,7 +687,7 @@ namespace RalnoTo.Questor.Domain.Economics
             double[] opexCO2EmissionTax = _Opex.OpexCO2Emissions();
 
             double[] opexCO2EmissionWeight = _Opex.OpexCO2EmissionsWeight();
-            double onstreamDays_Days = _Project.FieldDevProfile.Properties["OnstreamDays"].ToDouble(QUnitID.Day);
+            double onstreamDays_Days = _Project.FieldDevProfile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days);
 
             IComponentLngRegasOnshore regasComponent = null;
 
@@ -712,25 +712,25 @@ namespace RalnoTo.Questor.Domain.Economics
                         // converted to months and rounded, then one month is added and the month
                         // is offset by the schedule start month.
                         double startDays = comp.End;
-                        double startDays_D = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Day, QUnitID.MonthGregorian, startDays);
+                        double startDays_D = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, startDays);
                         int roundedStartDays = Maths.Round(startDays_D);
 
                         ri.ProductionStartMonth = roundedStartDays + 1;
                         ri.ProductionStartMonth = ri.ProductionStartMonth + startMonth;
 
                         QUnitDatabase db = CoreUnitDatabase.QUnitDatabase;
-                        QUnitCategory gasCat = db.GetQUnitCategory(QUnitCategoryID.PRODGas);
+                        QUnitCategory gasCat = db.GetQUnitCategory(QUnitCategoryID.GasStandardFlow);
                         // The daily send-out rate is multiplied by the onstream days to give a
                         // yearly gas volume, which is then converted into the default gas
                         // production unit.
                         double gasProductionRate = onstreamDays_Days * regasComponent.GasSendOutRate_MMscfd;
-                        ri.GasProduction = gasCat.Convert(QUnitID.MMscfPerCalendarDay, gasCat.DefaultQUnit.ID, gasProductionRate);
+                        ri.GasProduction = gasCat.Convert(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, gasCat.DefaultQUnit.ID, gasProductionRate);
 
                         double condensateExportRate_Mbbld = regasComponent.ExportRateCondensate_Mbbld;
 
                         double condensateProductionRate = onstreamDays_Days * condensateExportRate_Mbbld;
-                        QUnitCategory volCat = db.GetQUnitCategory(QUnitCategoryID.PROD);
-                        ri.CondProduction = volCat.Convert(QUnitID.MbblPerCalendarDay, volCat.DefaultQUnit.ID, condensateProductionRate);
+                        QUnitCategory volCat = db.GetQUnitCategory(QUnitCategoryID.OilFlow);
+                        ri.CondProduction = volCat.Convert(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, volCat.DefaultQUnit.ID, condensateProductionRate);
 
                         productionInfo.Add(ri);
                     }
@@ -803,8 +803,8 @@ namespace RalnoTo.Questor.Domain.Economics
 
                     // Convert month to days
                     //
-                    double StartDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.MonthGregorian, QUnitID.Day, startMonthNo);
-                    double EndDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.MonthGregorian, QUnitID.Day, endMonthNo);
+                    double StartDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, startMonthNo);
+                    double EndDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, endMonthNo);
 
                     double facilitiesCosts = 0.0;
 
@@ -1013,7 +1013,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // Send-out rates from all regas components are summed in MMscfd and converted once to
             // MMm3/d.
-            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.VolumeGas).Convert(QUnitID.MMscfdPerCalendarDay, QUnitID.MMm3d, combinedRate);
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardFlow).Convert(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, combinedRate);
         }
 
         /// <summary>

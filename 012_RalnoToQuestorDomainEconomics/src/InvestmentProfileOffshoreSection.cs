@@ -177,7 +177,7 @@ namespace RalnoTo.Questor.Domain.Economics
             int mainProductProfileColumn_int = condensateMainProduct_bln ? ColumnMapper.YearlyCondProfile : ColumnMapper.YearlyOilProfile;
             // Every computed value is rounded to two significant digits before it is written. For
             // example, 12345 becomes 12000.
-            QPrecision precision_qp = new QPrecision(QPrecisionType.SignificantDigits, 2);
+            QPrecision precision_qp = new QPrecision(QPrecisionType.SignificantFigures, 2);
 
             Worksheet.VerticalGridLine = new GridLine( GridLineType.None );
             Worksheet.HorizontalGridLine = new GridLine( GridLineType.None );
@@ -335,9 +335,9 @@ namespace RalnoTo.Questor.Domain.Economics
             SetSpreadFormula(Worksheet.Cells[ 5, ColumnMapper.TopSectionColumn5_Value ], FormulaBuilder.ToString());
             Worksheet.Cells[5, ColumnMapper.TopSectionColumn5_Value].StyleName = "TopSectionDataUpper";
 
-            string volume_unitText = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.volume ).DefaultQUnit.Abbr;
-            string volumelarge_unitText = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.volumelarge ).DefaultQUnit.Abbr;
-            string mass_unitText = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.mass ).DefaultQUnit.Abbr;
+            string volume_unitText = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.LiquidVolume ).DefaultQUnit.Abbr;
+            string volumelarge_unitText = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.GasStandardVolume ).DefaultQUnit.Abbr;
+            string mass_unitText = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.MassLarge ).DefaultQUnit.Abbr;
 
             Worksheet.Cells[1,  ColumnMapper.TopSectionColumn3_Label ].ColumnSpan = 2;
             Worksheet.Cells[ 1,  ColumnMapper.TopSectionColumn3_Label ].Text = "BOE/bbl Oil";
@@ -351,11 +351,11 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // The BOE factors are written as invariant-culture numbers, so that the spreadsheet
             // reads them as numbers and not as text in cultures that use a decimal comma.
-            SetSpreadFormula(Worksheet.Cells[ 1, ColumnMapper.TopSectionColumn3_Value ], _Project.FieldDevProfile.Properties[ "BoeOilEquivalent" ].ToDouble( QUnitID.none ).ToString(CultureInfo.InvariantCulture) );
+            SetSpreadFormula(Worksheet.Cells[ 1, ColumnMapper.TopSectionColumn3_Value ], _Project.FieldDevProfile.Properties[ "BoeOilEquivalent" ].ToDouble( QUnitID.Dimensionless_Dimensionless ).ToString(CultureInfo.InvariantCulture) );
             Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataUpper";
-            SetSpreadFormula(Worksheet.Cells[ 2, ColumnMapper.TopSectionColumn3_Value ], _Project.FieldDevProfile.Properties[ "BoeCondensateEquivalent" ].ToDouble( QUnitID.none ).ToString(CultureInfo.InvariantCulture) );
+            SetSpreadFormula(Worksheet.Cells[ 2, ColumnMapper.TopSectionColumn3_Value ], _Project.FieldDevProfile.Properties[ "BoeCondensateEquivalent" ].ToDouble( QUnitID.Dimensionless_Dimensionless ).ToString(CultureInfo.InvariantCulture) );
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataMiddle";
-            SetSpreadFormula(Worksheet.Cells[ 3, ColumnMapper.TopSectionColumn3_Value ], _Project.FieldDevProfile.Properties[ "BoeGasEquivalent" ].ToDouble( QUnitID.none ).ToString(CultureInfo.InvariantCulture) );
+            SetSpreadFormula(Worksheet.Cells[ 3, ColumnMapper.TopSectionColumn3_Value ], _Project.FieldDevProfile.Properties[ "BoeGasEquivalent" ].ToDouble( QUnitID.Dimensionless_Dimensionless ).ToString(CultureInfo.InvariantCulture) );
             Worksheet.Cells[3, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataLower";
 
             Worksheet.Cells[6, ColumnMapper.TopSectionColumn1_Label].ColumnSpan = 2;
@@ -424,28 +424,28 @@ namespace RalnoTo.Questor.Domain.Economics
 
             if ( condensateMainProduct_bln )
             {
-                double CondProductionRate_dbl = _Project.FieldDevProfile.Properties[ "AssociatedLiquidDesignRate" ].ToDouble( QUnitID.m3PerDay );
-                YearGasVolume_dbl = _Project.FieldDevProfile.Properties[ "GasProductionDesignRate" ].ToDouble( QUnitID.mscfPerDay );
+                double CondProductionRate_dbl = _Project.FieldDevProfile.Properties[ "AssociatedLiquidDesignRate" ].ToDouble( QUnitID.Liquid_volume_flow_Cubic_metres_per_day );
+                YearGasVolume_dbl = _Project.FieldDevProfile.Properties[ "GasProductionDesignRate" ].ToDouble( QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day );
                 // The yearly design volume is the daily rate times the onstream days. For example,
                 // 1000 m3/d over 365 days gives 365000 m3, which is then converted to the default
                 // volume unit for display.
                 double YearCondVolume_dbl = CondProductionRate_dbl * TotalDays_int;
-                double displayValue_dbl = CoreUnitDatabase.Convert( QUnitCategoryID.volume, QUnitID.m3, YearCondVolume_dbl );
+                double displayValue_dbl = CoreUnitDatabase.Convert( QUnitCategoryID.LiquidVolume, QUnitID.Liquid_volume_Cubic_metre, YearCondVolume_dbl );
                 SetSpreadFormula( Worksheet.Cells[ 9, ColumnMapper.YearlyCondProfile ], precision_qp.Round(displayValue_dbl).ToString(CultureInfo.InvariantCulture) );
             }
             else
             {
-                double OilProductionRate_dbl = _Project.FieldDevProfile.Properties[ "OilProductionDesignRate" ].ToDouble( QUnitID.m3PerDay );
-                YearGasVolume_dbl = _Project.FieldDevProfile.Properties[ "AssociatedGasDesignRate" ].ToDouble( QUnitID.mscfPerDay );
+                double OilProductionRate_dbl = _Project.FieldDevProfile.Properties[ "OilProductionDesignRate" ].ToDouble( QUnitID.Liquid_volume_flow_Cubic_metres_per_day );
+                YearGasVolume_dbl = _Project.FieldDevProfile.Properties[ "AssociatedGasDesignRate" ].ToDouble( QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day );
                 double YearOilVolume_dbl = OilProductionRate_dbl * TotalDays_int;
-                double displayValue_dbl = CoreUnitDatabase.Convert( QUnitCategoryID.volume, QUnitID.m3, YearOilVolume_dbl );
+                double displayValue_dbl = CoreUnitDatabase.Convert( QUnitCategoryID.LiquidVolume, QUnitID.Liquid_volume_Cubic_metre, YearOilVolume_dbl );
                 SetSpreadFormula( Worksheet.Cells[ 9, ColumnMapper.YearlyOilProfile ], precision_qp.Round(displayValue_dbl).ToString( CultureInfo.InvariantCulture ) );
             }
 
             // The gas design rate is in Mscf/d, so multiplying by the onstream days gives Mscf per
             // year. This is then converted to the default large-volume unit.
             YearGasVolumeMscf_dbl = YearGasVolume_dbl * TotalDays_int;
-	        double YearGasVolumeDisplay_dbl = CoreUnitDatabase.Convert(QUnitCategoryID.volumelarge, QUnitID.mscf, YearGasVolumeMscf_dbl);
+	        double YearGasVolumeDisplay_dbl = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardVolume, QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet, YearGasVolumeMscf_dbl);
             SetSpreadFormula( Worksheet.Cells[9, ColumnMapper.YearlyGasProfile]
                    , precision_qp.Round(YearGasVolumeDisplay_dbl).ToString(CultureInfo.InvariantCulture) ); // Using invariant to avoid thousands separators in number string
 
@@ -591,12 +591,12 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // Convert the yearly field volume totals into the base units used for the boe sum.
             Worksheet.Rows[15].Height = 0.0f;
-            QUnitCategory VolumeUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.volume );
-            QUnitCategory VolumeLargeUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.volumelarge );
+            QUnitCategory VolumeUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.LiquidVolume );
+            QUnitCategory VolumeLargeUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.GasStandardVolume );
             // NB the QBaseUnit is managed by Quantz - not the model. No matter where the source comes from the destination
             // accepts units measured against the Quantz base units (as determined by the specific unit category) in this case
             // m3/d (volumen) and Mscf (volumelarge)
-            QUnit fromVolumeUnit = VolumeUnitCategory.GetQUnit(QUnitID.bblPerDay); // bbl/d
+            QUnit fromVolumeUnit = VolumeUnitCategory.GetQUnit(QUnitID.Liquid_volume_flow_Barrels_per_day); // bbl/d
             QUnit toVolumeUnit = VolumeUnitCategory.DefaultQUnit;
             // When the default volume unit is already bbl/d, row 15 simply references row 16
             // without any conversion.
@@ -624,7 +624,7 @@ namespace RalnoTo.Questor.Domain.Economics
                                        GetFormulaReference(16, ColumnMapper.YearlyCondProfile));
                 SetSpreadFormula(Worksheet.Cells[ 15, ColumnMapper.YearlyCondProfile ], FormulaBuilder.ToString());                           
             }
-            fromVolumeUnit = VolumeLargeUnitCategory.GetQUnit( QUnitID.scf );
+            fromVolumeUnit = VolumeLargeUnitCategory.GetQUnit( QUnitID.Gas_standard_volume_Standard_cubic_feet );
             toVolumeUnit = VolumeLargeUnitCategory.DefaultQUnit;
             if (fromVolumeUnit.ID == toVolumeUnit.ID) // No conversion needed for Gas.
             {
@@ -685,8 +685,8 @@ namespace RalnoTo.Questor.Domain.Economics
             double monthOverlapYearEnd_dbl = 1 - monthOverlapYearStart_dbl; // Part of the production in the first year.
 
             // Get the oil profiles as fed into the economic model as the basis for yearly profile summaries.
-            double[] _oilProduction_dbl_ary = (double[])_Project.FieldDevProfile.Properties["OilProfile"].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.volume ).DefaultQUnit.ID);
-            QUnitCategory GasUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.volumelarge);
+            double[] _oilProduction_dbl_ary = (double[])_Project.FieldDevProfile.Properties["OilProfile"].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.LiquidVolume ).DefaultQUnit.ID);
+            QUnitCategory GasUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardVolume);
             double[] gasDestination_dbl_ary = (double[])_Project.FieldDevProfile.Properties["GasProfile"].ToArray(GasUnitCategory.DefaultQUnit.ID);
 	        double salesGasFactor_dbl = SalesGasFactor.Calculate(_Project.FieldDevProfile);
 
@@ -766,8 +766,8 @@ namespace RalnoTo.Questor.Domain.Economics
 
                     // The window bounds are converted from months to the working-day scale that
                     // CostPeriod expects.
-                    double StartDay = CoreUnitDatabase.Convert( CoreUnitCategoryID.QTime, QUnitID.month, QUnitID.w_day, (double) annualStartDay );
-                    double EndDay = CoreUnitDatabase.Convert( CoreUnitCategoryID.QTime, QUnitID.month, QUnitID.w_day, annualEndDay );
+                    double StartDay = CoreUnitDatabase.Convert( CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, (double) annualStartDay );
+                    double EndDay = CoreUnitDatabase.Convert( CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, annualEndDay );
 
                     double TangibleDrilling_dbl = 0;
                     double IntangibleDrilling_dbl = 0;

@@ -173,7 +173,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // Every cost, production and design value written into the sheet is rounded to 2
             // decimals.
-            QPrecision Precision2_Number = new QPrecision(QPrecisionType.Decimal, 2);			// Number precision of 2 decimal places
+            QPrecision Precision2_Number = new QPrecision(QPrecisionType.DecimalPlaces, 2);			// Number precision of 2 decimal places
 
 
             Worksheet.VerticalGridLine = new GridLine(GridLineType.None);
@@ -329,9 +329,9 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[5, ColumnMapper.TopSectionColumn5_Value].StyleName = "TopSectionDataUpper";
 
             // Some variables
-            string strLiquidVolUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.BigLiquidFlowCategory).DefaultQUnit.Abbr;
-            string strGasVolUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasFlowCategory).DefaultQUnit.Abbr;
-            string strEnergyUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.EnergyCategory).DefaultQUnit.Abbr;
+            string strLiquidVolUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilWellPeakFlowYearly).DefaultQUnit.Abbr;
+            string strGasVolUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasWellPeakFlowYearly).DefaultQUnit.Abbr;
+            string strEnergyUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Energy).DefaultQUnit.Abbr;
 
             // BOE for liquids and gas
             Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Label].ColumnSpan = 2;
@@ -346,14 +346,14 @@ namespace RalnoTo.Questor.Domain.Economics
             // The BOE factors are written as invariant-culture numbers so the spreadsheet formula
             // parser reads the decimal point the same way on every locale.
             SetSpreadFormula(Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Value],
-                _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.BoeOilEquivalent].ToDouble(QUnitID.Dimensionless).ToString(CultureInfo.InvariantCulture));
+                _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.BoeOilEquivalent].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataUpper";
 
             SetSpreadFormula(Worksheet.Cells[2, ColumnMapper.TopSectionColumn3_Value],
-                _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.BoeCondensateEquivalent].ToDouble(QUnitID.Dimensionless).ToString(CultureInfo.InvariantCulture));
+                _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.BoeCondensateEquivalent].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataMiddle";
             SetSpreadFormula(Worksheet.Cells[3, ColumnMapper.TopSectionColumn3_Value],
-                _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.BoeGasEquivalent].ToDouble(QUnitID.Dimensionless).ToString(CultureInfo.InvariantCulture));
+                _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.BoeGasEquivalent].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[3, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataLower";
 
             // Cost/BOE per shown category
@@ -432,34 +432,34 @@ namespace RalnoTo.Questor.Domain.Economics
 
             if (showCondensate)
             {
-                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.AssociatedLiquidDesignRate].ToDouble(QUnitID.BigLiquidFlowRateOilPerYear);
+                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.AssociatedLiquidDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 dblDesignGasRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.GasProductionDesignRate].ToDouble(QUnitID.GasFlowRatePerYear);
 
                 // The design volume is the design rate multiplied by the onstream days, then
                 // converted and rounded to 2 decimals.
                 double dblYearlyDesignLiquidVol_m3y = dblDesignLiquidRate_m3h * onstreamDaysEconomics;
-                double dblYearlyDesignLiquidVol_Mbbly = CoreUnitDatabase.Convert(QUnitCategoryID.BigLiquidFlowCategory,
-                    QUnitID.BigLiquidFlowMbblPerYear, dblYearlyDesignLiquidVol_m3y);
+                double dblYearlyDesignLiquidVol_Mbbly = CoreUnitDatabase.Convert(QUnitCategoryID.OilWellPeakFlowYearly,
+                    QUnitID.Oil_well_peak_flow_Thousands_of_barrels_per_year, dblYearlyDesignLiquidVol_m3y);
 
                 tmpDoubleHoldingVariable = Precision2_Number.Round(dblYearlyDesignLiquidVol_Mbbly);
                 SetSpreadFormula(Worksheet.Cells[9, ColumnMapper.YearlyCondProfile], tmpDoubleHoldingVariable.ToString(CultureInfo.InvariantCulture));
             }
             else
             {
-                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.OilProductionDesignRate].ToDouble(QUnitID.BigLiquidFlowRateOilPerYear);
+                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.OilProductionDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 dblDesignGasRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.AssociatedGasDesignRate].ToDouble(QUnitID.GasFlowRatePerYear);
 
                 double dblYearlyDesignLiquidVol_m3y = dblDesignLiquidRate_m3h * onstreamDaysEconomics;
-                double dblYearlyDesignLiquidVol_Mbbly = CoreUnitDatabase.Convert(QUnitCategoryID.BigLiquidFlowCategory,
-                    QUnitID.BigLiquidFlowMbblPerYear, dblYearlyDesignLiquidVol_m3y);
+                double dblYearlyDesignLiquidVol_Mbbly = CoreUnitDatabase.Convert(QUnitCategoryID.OilWellPeakFlowYearly,
+                    QUnitID.Oil_well_peak_flow_Thousands_of_barrels_per_year, dblYearlyDesignLiquidVol_m3y);
     
                 tmpDoubleHoldingVariable = Precision2_Number.Round(dblYearlyDesignLiquidVol_Mbbly);
                 Worksheet.Cells[9, ColumnMapper.YearlyOilProfile].Value = tmpDoubleHoldingVariable.ToString(CultureInfo.InvariantCulture);
             }
 
             double dblYearlyDesignGasVol_m3y = dblDesignGasRate_m3h * onstreamDaysEconomics;
-            double dblYearlyDesignGasVol_MMm3y = CoreUnitDatabase.Convert(QUnitCategoryID.GasFlowCategory,
-              QUnitID.GasFlowPerYear, dblYearlyDesignGasVol_m3y);
+            double dblYearlyDesignGasVol_MMm3y = CoreUnitDatabase.Convert(QUnitCategoryID.GasWellPeakFlowYearly,
+              QUnitID.Gas_well_peak_flow_Millions_of_standard_cubic_metres_per_year, dblYearlyDesignGasVol_m3y);
         
             tmpDoubleHoldingVariable = Precision2_Number.Round(dblYearlyDesignGasVol_MMm3y);
             Worksheet.Cells[9, ColumnMapper.YearlyGasProfile].Value = tmpDoubleHoldingVariable.ToString(CultureInfo.InvariantCulture);
@@ -761,9 +761,9 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // Units row
             Worksheet.Rows[15].Height = 0;
-            QUnitCategory massFlowCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.BigLiquidFlowCategory);
-            QUnitCategory gasFlowCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasFlowCategory);
-            QUnit liqUnitFrom = massFlowCat.GetQUnit(QUnitID.BigLiquidFlowMbblPerDay);
+            QUnitCategory massFlowCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilWellPeakFlowYearly);
+            QUnitCategory gasFlowCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasWellPeakFlowYearly);
+            QUnit liqUnitFrom = massFlowCat.GetQUnit(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             QUnit liqUnitTo = massFlowCat.DefaultQUnit;
             // When the display unit already matches the BOE unit, a plain reference is enough and
             // no conversion formula is needed.
@@ -791,7 +791,7 @@ namespace RalnoTo.Questor.Domain.Economics
                     GetFormulaReference(16, ColumnMapper.YearlyCondProfile));
                 SetSpreadFormula(Worksheet.Cells[15, ColumnMapper.YearlyCondProfile], sb.ToString());
             }
-            QUnit gasUnitFrom = gasFlowCat.GetQUnit(QUnitID.GasFlowMmscfPerYear);
+            QUnit gasUnitFrom = gasFlowCat.GetQUnit(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_year);
             QUnit gasUnitTo = gasFlowCat.DefaultQUnit;
             if (gasUnitFrom.ID == gasUnitTo.ID)
             {
@@ -849,8 +849,8 @@ namespace RalnoTo.Questor.Domain.Economics
             double m1_prev_fraction = 1.0 - m1_fraction;
 
             // Create yearly profile for Oil/Gas/Condensate
-            double[] oilProfile = (double[])_Project.FieldDevProfile.Properties[FieldDeveloperProfileType.OilProfile].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.BigLiquidFlowCategory).DefaultQUnit.ID);
-            QUnitCategory gasVolCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasFlowCategory);
+            double[] oilProfile = (double[])_Project.FieldDevProfile.Properties[FieldDeveloperProfileType.OilProfile].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilWellPeakFlowYearly).DefaultQUnit.ID);
+            QUnitCategory gasVolCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasWellPeakFlowYearly);
             double[] gasPipelineProfile = (double[])_Project.FieldDevProfile.Properties[FieldDeveloperProfileType.GasProfile].ToArray(gasVolCat.DefaultQUnit.ID);
             // Gas shown in the sheet is the pipeline profile times the sales gas factor, with own
             // fuel gas then removed.
@@ -937,8 +937,8 @@ namespace RalnoTo.Questor.Domain.Economics
                     CorrectCostPeriodDates(ref startDate, ref endDate);
                     // Component costs are queried by day, so the month bounds are converted before
                     // CostPeriod is called.
-                    double startNoDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.TimeMonth, QUnitID.TimeDay, startDate);
-                    double endNoDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.TimeMonth, QUnitID.TimeDay, endDate);
+                    double startNoDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, startDate);
+                    double endNoDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, endDate);
 
                     // Sum up all costs for all componets that falls inside this period
                     double expCost = 0;

@@ -314,7 +314,7 @@ namespace RalnoTo.Questor.Domain.Economics
 				var val2 = val;
 				var key2 = key.Replace("Opex/Fixed", "Opex/VariableValues");
 				val2.Properties["Key"].Parse(key2);
-				val2.Properties["Value"].Parse(0.0, QUnitID.NONE);
+				val2.Properties["Value"].Parse(0.0, QUnitID.Dimensionless_Dimensionless);
 				ApplyStoredValue(val2);
 			}
 		}
@@ -375,7 +375,7 @@ namespace RalnoTo.Questor.Domain.Economics
 				// Schedule length in whole years, rounded up, so any part year counts as a full
 				// year.
 				int ScheduleDuration_years = (int)Maths.RoundUp(
-					CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.day, QUnitID.years, ScheduleDuration_days), 0);
+					CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Years, ScheduleDuration_days), 0);
 
 				// Production start
 				bool OffOn = Project.FieldDevProfile.Properties["OffOn"].ToBoolean();
@@ -384,7 +384,7 @@ namespace RalnoTo.Questor.Domain.Economics
 				_ProductionProfilePresent = _sectionType == InvestmentProfileSectionType.Offshore ? OffOn : !OffOn;
 				_FieldLife = Project.FieldDevProfile.Properties["FieldLife"].ToInt();
 				int FirstOilDay = _Schedule.Properties["FirstOilDay"].ToInt();
-				_ProductionStartMonth = (int) Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.day, QUnitID.months, FirstOilDay), 0);
+				_ProductionStartMonth = (int) Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, FirstOilDay), 0);
 				int ScheduleStartMonth = this.ScheduleStartMonth();
 				// Months from time zero to the end of production: first oil month plus the
 				// calendar start offset plus the field life in months. Example: first oil at month
@@ -788,7 +788,7 @@ namespace RalnoTo.Questor.Domain.Economics
             // A value of zero leaves the cell untouched, so any earlier content stays.
             if (Value != 0)
             {
-                QPrecision p = new QPrecision(QPrecisionType.FixedPoint, 2);
+                QPrecision p = new QPrecision(QPrecisionType.DecimalPlaces, 2);
                 // The value is written as a formula with 2 fixed decimals in invariant culture, so
                 // the decimal point never depends on the user's locale.
                 SetSpreadFormula(Worksheet.Cells[Row, Col], p.Round(Value).ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -798,13 +798,13 @@ namespace RalnoTo.Questor.Domain.Economics
         public double GetBoe()
         {
             var Worksheet = this.Worksheet;
-            QUnitID ProductionOilUnitID = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.VolRateYears)
+            QUnitID ProductionOilUnitID = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilFlow)
                 .DefaultQUnit.ID;
-            QUnitID ProductionGasUnitID = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.VolRateYearAd)
+            QUnitID ProductionGasUnitID = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardFlow)
                 .DefaultQUnit.ID;
 
-            QUnitID BOEUnitID_Mbopd = QUnitID.Mbopd;
-            QUnitID BOEUnitID_MMscfd = QUnitID.MMscfd;
+            QUnitID BOEUnitID_Mbopd = QUnitID.Liquid_volume_flow_Thousand_barrels_per_day;
+            QUnitID BOEUnitID_MMscfd = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
 
             // BOE is worked out from the totals row. It expects the oil, condensate and gas totals
             // to be numbers or null. Null converts to 0.
@@ -814,15 +814,15 @@ namespace RalnoTo.Questor.Domain.Economics
             // MMscfd before the BOE factors are applied.
             if (ProductionOilUnitID != BOEUnitID_Mbopd)
             {
-                OilThroughput = CoreUnitDatabase.Convert(QUnitCategoryID.VolRateYears, ProductionOilUnitID, BOEUnitID_Mbopd, OilThroughput);
+                OilThroughput = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, ProductionOilUnitID, BOEUnitID_Mbopd, OilThroughput);
                 // Condensate uses the oil unit and category, since both share the VolRateYears
                 // display unit.
-                CondThroughput = CoreUnitDatabase.Convert(QUnitCategoryID.VolRateYears, ProductionOilUnitID, BOEUnitID_Mbopd, CondThroughput);
+                CondThroughput = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, ProductionOilUnitID, BOEUnitID_Mbopd, CondThroughput);
             }
             double GasThroughput = Convert.ToDouble(Worksheet.Cells[_ROW_TOTALS, ColumnMapper.YearlyGasProfile].Value);
             if (ProductionGasUnitID != BOEUnitID_MMscfd)
             {
-                GasThroughput = CoreUnitDatabase.Convert(QUnitCategoryID.VolRateYearAd, ProductionGasUnitID, BOEUnitID_MMscfd, GasThroughput);
+                GasThroughput = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, ProductionGasUnitID, BOEUnitID_MMscfd, GasThroughput);
             }
 
             double BOE = OilThroughput * _Project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble()  + CondThroughput * _Project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble()  + GasThroughput * _Project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble() ;
@@ -884,11 +884,11 @@ namespace RalnoTo.Questor.Domain.Economics
             // 1000 again when converting back, so the fuel gas figure must be in the same scaled
             // unit.
             double gasProduction_Mscfyr =
-                gasProfileUnitCategory.Convert(gasProfileUnitCategory.DefaultQUnit.ID, QUnitID.Mscfyr,
+                gasProfileUnitCategory.Convert(gasProfileUnitCategory.DefaultQUnit.ID, QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet,
                     gasProduction_display) * 1000;
             // Fuel gas never drives net gas below zero.
             double deductedGas_Mscfyr = Math.Max(0, gasProduction_Mscfyr - fuelGas_Mscfyr);
-            return gasProfileUnitCategory.Convert(QUnitID.Mscfyr, gasProfileUnitCategory.DefaultQUnit.ID,
+            return gasProfileUnitCategory.Convert(QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet, gasProfileUnitCategory.DefaultQUnit.ID,
                 deductedGas_Mscfyr / 1000);
         }
     }

@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Economics
         {
             Boolean bmainOil;
             StringBuilder sb;
-            QPrecision Precision2 = new QPrecision(QPrecisionType.DecimalWidth, 2);
+            QPrecision Precision2 = new QPrecision(QPrecisionType.DecimalPlaces, 2);
 
             bmainOil = !_Project.FieldDevProfile.Properties["MainProduct"].ToBoolean();
 
@@ -351,9 +351,9 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[TOP_START_ROW + 4, ColumnMapper.TopSectionColumn5_Value].StyleName = "TopSectionDataUpper";
 
             // BOE conversion factors
-            string UnitLiqAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidDensity).DefaultQUnit.Abbr;
-            string UnitGasAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasSpecific).DefaultQUnit.Abbr;
-            string CO2Abbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Mass).DefaultQUnit.Abbr;
+            string UnitLiqAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.DensityLiquid).DefaultQUnit.Abbr;
+            string UnitGasAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardVolume).DefaultQUnit.Abbr;
+            string CO2Abbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).DefaultQUnit.Abbr;
 
             Worksheet.Cells[TOP_START_ROW + 0, ColumnMapper.TopSectionColumn3_Label].ColumnSpan = 2;
             Worksheet.Cells[TOP_START_ROW + 0, ColumnMapper.TopSectionColumn3_Label].Text = "BOE/bbl Oil";
@@ -367,11 +367,11 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // The BOE factors are written as invariant-culture numeric formulas. A comma decimal
             // separator would otherwise break the formulas that multiply by them.
-            SetSpreadFormula(Worksheet.Cells[TOP_START_ROW + 0, ColumnMapper.TopSectionColumn3_Value], _Project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble(QUnitID.Undefined).ToString(CultureInfo.InvariantCulture));
+            SetSpreadFormula(Worksheet.Cells[TOP_START_ROW + 0, ColumnMapper.TopSectionColumn3_Value], _Project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[TOP_START_ROW + 0, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataUpper";
-            SetSpreadFormula(Worksheet.Cells[TOP_START_ROW + 1, ColumnMapper.TopSectionColumn3_Value], _Project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble(QUnitID.Undefined).ToString(CultureInfo.InvariantCulture));
+            SetSpreadFormula(Worksheet.Cells[TOP_START_ROW + 1, ColumnMapper.TopSectionColumn3_Value], _Project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[TOP_START_ROW + 1, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataMiddle";
-            SetSpreadFormula(Worksheet.Cells[TOP_START_ROW + 2, ColumnMapper.TopSectionColumn3_Value], _Project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble(QUnitID.Undefined).ToString(CultureInfo.InvariantCulture));
+            SetSpreadFormula(Worksheet.Cells[TOP_START_ROW + 2, ColumnMapper.TopSectionColumn3_Value], _Project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[TOP_START_ROW + 2, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataLower";
 
             // Row 3 - details
@@ -450,30 +450,30 @@ namespace RalnoTo.Questor.Domain.Economics
             // filled.
             if (bmainOil)
             {
-                double dCond = _Project.FieldDevProfile.Properties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.BarrelsPerDay); //dCondensate
-                dGasPlateau = _Project.FieldDevProfile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.MillionScfdOfGasPer1000); //dGasPlat
+                double dCond = _Project.FieldDevProfile.Properties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); //dCondensate
+                dGasPlateau = _Project.FieldDevProfile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); //dGasPlat
 
                 // The yearly plateau is the daily design rate times onstream days, for example
                 // 10,000 bbl/d × 330 days = 3,300,000 bbl. It is then converted to the default
                 // liquid unit and rounded to 2 decimals.
                 double dPlateuAnnCond = dCond * iOnstDays;
-                double dPlateuAnnCondBase = CoreUnitDatabase.Convert(QUnitCategoryID.LiquidDensity, QUnitID.Barrels, dPlateuAnnCond);
+                double dPlateuAnnCondBase = CoreUnitDatabase.Convert(QUnitCategoryID.OilVolume, QUnitID.Liquid_volume_Oil_barrels, dPlateuAnnCond);
                 SetSpreadFormula(Worksheet.Cells[YEARLY_TABLE_START_ROW + 1, ColumnMapper.YearlyCondProfile], Precision2.Round(dPlateuAnnCondBase).ToString(CultureInfo.InvariantCulture));
             }
             else
             {
-                dOilPlateau = _Project.FieldDevProfile.Properties["OilProductionDesignRate"].ToDouble(QUnitID.BarrelsPerDay); //dOilPlat
-                dGasPlateau = _Project.FieldDevProfile.Properties["AssociatedGasDesignRate"].ToDouble(QUnitID.MillionScfdOfGasPer1000); //dGasPlat
+                dOilPlateau = _Project.FieldDevProfile.Properties["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); //dOilPlat
+                dGasPlateau = _Project.FieldDevProfile.Properties["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); //dGasPlat
 
                 double dPlateuAnnOil = dOilPlateau * iOnstDays;
-                double dPlateuAnnOilBase = CoreUnitDatabase.Convert(QUnitCategoryID.LiquidDensity, QUnitID.Barrels, dPlateuAnnOil);
+                double dPlateuAnnOilBase = CoreUnitDatabase.Convert(QUnitCategoryID.OilVolume, QUnitID.Liquid_volume_Oil_barrels, dPlateuAnnOil);
                 SetSpreadFormula(Worksheet.Cells[YEARLY_TABLE_START_ROW + 1, ColumnMapper.YearlyOilProfile], Precision2.Round(dPlateuAnnOilBase).ToString(CultureInfo.InvariantCulture));
             }
 
             // Gas follows the same rule: daily design rate times onstream days, converted to the
             // default gas unit and rounded to 2 decimals.
             dPlateuAnnGas = dGasPlateau * iOnstDays;
-            double dPlateuAnnGasBase = CoreUnitDatabase.Convert(QUnitCategoryID.GasSpecific, QUnitID.MillionScfOfGas, dPlateuAnnGas);
+            double dPlateuAnnGasBase = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardVolume, QUnitID.Gas_standard_volume_Millions_standard_cubic_feet, dPlateuAnnGas);
             SetSpreadFormula(Worksheet.Cells[YEARLY_TABLE_START_ROW + 1, ColumnMapper.YearlyGasProfile], Precision2.Round(dPlateuAnnGasBase).ToString(CultureInfo.InvariantCulture));
 
             // The BOE total row is hidden at zero height. It exists only so the Cost/BOE formulas
@@ -551,9 +551,9 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Rows[YEARLY_TABLE_START_ROW + 7].Height = 0;
 
             #region Converssion Formula related to BOE
-            QUnitCategory qUnitLiquidCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidDensity);
-            qUnitCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasSpecific);
-            QUnit SrcLiqUnit = qUnitLiquidCat.GetQUnit(QUnitID.MillionBarrels); //MMbbl
+            QUnitCategory qUnitLiquidCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.DensityLiquid);
+            qUnitCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardVolume);
+            QUnit SrcLiqUnit = qUnitLiquidCat.GetQUnit(QUnitID.Liquid_volume_Millions_of_barrels); //MMbbl
             QUnit DefLiqUnit = qUnitLiquidCat.DefaultQUnit; 
 
             // When the default unit already matches the source unit, the hidden row just
@@ -584,7 +584,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // The gas conversion reuses SrcLiqUnit and DefLiqUnit, but here they hold gas units
             // from the GasSpecific category.
-            SrcLiqUnit = qUnitCat.GetQUnit(QUnitID.BillionScfOfGasPer1000); //Bscf
+            SrcLiqUnit = qUnitCat.GetQUnit(QUnitID.Gas_standard_volume_Billions_standard_cubic_feet); //Bscf
 
             DefLiqUnit = qUnitCat.DefaultQUnit;
 

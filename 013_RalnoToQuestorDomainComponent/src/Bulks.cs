@@ -205,9 +205,9 @@ namespace RalnoTo.Questor.Domain.Component
                   TabTXSecondaryModular.Eocwkge,
                   equipmentWeightForCalc,
                   TabTXSecondaryModular.Eocwkgecatgo_te,
-                  QUnitID.TEonly,
+                  QUnitID.Mass_Tonnes,
                   TabTXSecondaryModular.Eocwkgecatgo_k,
-                  QUnitID.TEonly);
+                  QUnitID.Mass_Tonnes);
 
                TabTXPrimaryModular primaryWeightEquation;
                // The substructure, and for GBS the subtype, selects which primary-weight curve of
@@ -241,9 +241,9 @@ namespace RalnoTo.Questor.Domain.Component
                   TabTXPrimaryModular.ModularTotalG_te,
                   weightWithoutSteel,
                   TabTXPrimaryModular.ModularTotalG_k,
-                  QUnitID.TEonly,
+                  QUnitID.Mass_Tonnes,
                   primaryWeightEquation,
-                  QUnitID.TEonly);
+                  QUnitID.Mass_Tonnes);
 
             }
             else if (DeckConfiguration == Topside.DeckConfiguration.Integrated)
@@ -253,9 +253,9 @@ namespace RalnoTo.Questor.Domain.Component
                   TabTXSecondaryIntegratedMeta.Eocwkge,
                   equipmentWeightForCalc,
                   TabTXSecondaryIntegratedMeta.Eocwkgecatgo_te,
-                  QUnitID.TEonly,
+                  QUnitID.Mass_Tonnes,
                   TabTXSecondaryIntegratedMeta.Eocwkgecatgo_k,
-                  QUnitID.TEonly);
+                  QUnitID.Mass_Tonnes);
 
                // Initialised to zero because the switch assigns it on every path except the
                // throwing one.
@@ -299,9 +299,9 @@ namespace RalnoTo.Questor.Domain.Component
                      TabTXPrimaryIntegratedLW.JacketLiteTopMetaJacketLiteTopG_te,
                      weightWithoutSteel,
                      (int)TabTXPrimaryIntegratedLW.JacketLiteTopMetaJacketLiteTopTotalG_te,
-                     QUnitID.TEonly,
+                     QUnitID.Mass_Tonnes,
                      (int)primaryWeightEquation,
-                     QUnitID.TEonly);
+                     QUnitID.Mass_Tonnes);
                }
                else
                {
@@ -309,9 +309,9 @@ namespace RalnoTo.Questor.Domain.Component
                      TabTXPrimaryIntegratedLW.MetaIntegratedG_te,
                      weightWithoutSteel,
                      (int)TabTXPrimaryIntegratedLW.MetaIntegratedTotalG_te,
-                     QUnitID.TEonly,
+                     QUnitID.Mass_Tonnes,
                      (int)primaryWeightEquation,
-                     QUnitID.TEonly);
+                     QUnitID.Mass_Tonnes);
                }
             }
             else if (DeckConfiguration == Topside.DeckConfiguration.Compact)
@@ -320,9 +320,9 @@ namespace RalnoTo.Questor.Domain.Component
                   TabTXSecondaryIntegratedMeta.Eocwkge,
                   equipmentWeightForCalc, 
                   TabTXSecondaryIntegratedMeta.Eocwkgecatgo_te, 
-                  QUnitID.TEonly, 
+                  QUnitID.Mass_Tonnes, 
                   TabTXSecondaryIntegratedMeta.Eocwkgecatgo_k,
-                  QUnitID.TEonly);
+                  QUnitID.Mass_Tonnes);
 
                // Compact decks reduce secondary steel with the compact factor, at the full
                // equipment weight, before it is fed into the primary steel weight.
@@ -335,9 +335,9 @@ namespace RalnoTo.Questor.Domain.Component
                   TabTXPrimaryIntegratedLW.JacketLiteTopMetaJacketLiteTopG_te, 
                   weightWithoutSteel, 
                   TabTXPrimaryIntegratedLW.JacketLiteTopMetaJacketLiteTopTotalG_te, 
-                  QUnitID.TEonly,
+                  QUnitID.Mass_Tonnes,
                   TabTXPrimaryIntegratedLW.MetaJacketLiteTop_te, 
-                  QUnitID.TEonly);
+                  QUnitID.Mass_Tonnes);
             }
             else if (DeckConfiguration == Topside.DeckConfiguration.PreAssembledUnits)
             {
@@ -346,9 +346,9 @@ namespace RalnoTo.Questor.Domain.Component
                   TabTXSecondaryPau.EocwkgeModuleFrame, 
                   equipmentWeightForCalc,
                   TabTXSecondaryPau.ModuleFrameG_te,
-                  QUnitID.TEonly,
+                  QUnitID.Mass_Tonnes,
                   TabTXSecondaryPau.ModuleFrameG_k,
-                  QUnitID.TEonly);
+                  QUnitID.Mass_Tonnes);
 
 
                TabTXPrimaryPau primaryWeightEquation;
@@ -387,9 +387,9 @@ namespace RalnoTo.Questor.Domain.Component
                   TabTXPrimaryPau.ModuleFrameH_te,
                   weightWithoutSteel,
                   TabTXPrimaryPau.ModuleFrameTotalH_te,
-                  QUnitID.TEonly,
+                  QUnitID.Mass_Tonnes,
                   primaryWeightEquation,
-                  QUnitID.TEonly);
+                  QUnitID.Mass_Tonnes);
 
             }
 
@@ -419,9 +419,9 @@ namespace RalnoTo.Questor.Domain.Component
                TabTXPrimarySteelHpHtFactors.TotalEbAndSEcB, 
                weightWithoutSteel, 
                TabTXPrimarySteelHpHtFactors.TotalEbAndSEcBkteAndFactor,
-               QUnitID.TEonly,
+               QUnitID.Mass_Tonnes,
                TabTXPrimarySteelHpHtFactors.TotalEbAndSEcBkFactorFunction,
-               QUnitID.Scalar);
+               QUnitID.Dimensionless_Dimensionless);
 
             // The factor is dimensionless, read as a scalar. For example, 120 te times a factor of
             // 1.1 gives 132 te.
@@ -2941,7 +2941,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
          }
 
-         return techRegion.GetItem(dataItem, QUnitID.Scalar);
+         return techRegion.GetItem(dataItem, QUnitID.Dimensionless_Dimensionless);
       }
 
 
@@ -2957,27 +2957,27 @@ namespace RalnoTo.Questor.Domain.Component
          double equipmentFabWtBulkSum_te = CalcBulkWeightsFromFactors(TopsideBulkType.Equipment);
          // Each result is stored in tonnes straight after it is computed. totalMaterials later
          // reads these stored values back.
-         _topsideProps["EquipmentFabrication"].Parse(equipmentFabWtBulkSum_te, QUnitID.TEonly);
+         _topsideProps["EquipmentFabrication"].Parse(equipmentFabWtBulkSum_te, QUnitID.Mass_Tonnes);
 
          double pipGenWtBulkSum_te = CalcBulkWeightsFromFactors(TopsideBulkType.Piping);
-         _topsideProps["PipingMaterials"].Parse(pipGenWtBulkSum_te, QUnitID.TEonly);
+         _topsideProps["PipingMaterials"].Parse(pipGenWtBulkSum_te, QUnitID.Mass_Tonnes);
 
          double EleWtBulkSum_te = CalcBulkWeightsFromFactors(TopsideBulkType.Electrical);
-         _topsideProps["ElectricalMaterials"].Parse(EleWtBulkSum_te, QUnitID.TEonly);
+         _topsideProps["ElectricalMaterials"].Parse(EleWtBulkSum_te, QUnitID.Mass_Tonnes);
 
          double InstWtBulkSum_te = CalcBulkWeightsFromFactors(TopsideBulkType.Instruments);
-         _topsideProps["InstrumentMaterials"].Parse(InstWtBulkSum_te, QUnitID.TEonly);
+         _topsideProps["InstrumentMaterials"].Parse(InstWtBulkSum_te, QUnitID.Mass_Tonnes);
 
          double OthWtBulkSum_te = CalcBulkWeightsFromFactors(TopsideBulkType.Others);
-         _topsideProps["OtherMaterials"].Parse(OthWtBulkSum_te, QUnitID.TEonly);
+         _topsideProps["OtherMaterials"].Parse(OthWtBulkSum_te, QUnitID.Mass_Tonnes);
 
          // Sums piping, electrical, instruments and others as stored. Equipment fabrication is not
          // included. Steel depends on this total, so it must be calculated last.
-         totalMaterials = _topsideProps["PipingMaterials"].ToDouble(QUnitID.TEonly) + _topsideProps["ElectricalMaterials"].ToDouble(QUnitID.TEonly) + _topsideProps["InstrumentMaterials"].ToDouble(QUnitID.TEonly) + _topsideProps["OtherMaterials"].ToDouble(QUnitID.TEonly);
+         totalMaterials = _topsideProps["PipingMaterials"].ToDouble(QUnitID.Mass_Tonnes) + _topsideProps["ElectricalMaterials"].ToDouble(QUnitID.Mass_Tonnes) + _topsideProps["InstrumentMaterials"].ToDouble(QUnitID.Mass_Tonnes) + _topsideProps["OtherMaterials"].ToDouble(QUnitID.Mass_Tonnes);
 
          CalcSteelWeight(totalMaterials);
-         _topsideProps["PrimarySteelMaterials"].Parse(primarySteelWeightTe, QUnitID.TEonly);
-         _topsideProps["SecondarySteelMaterials"].Parse(secondarySteelWeightTe, QUnitID.TEonly);
+         _topsideProps["PrimarySteelMaterials"].Parse(primarySteelWeightTe, QUnitID.Mass_Tonnes);
+         _topsideProps["SecondarySteelMaterials"].Parse(secondarySteelWeightTe, QUnitID.Mass_Tonnes);
       }
 
       /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.CoreUnitDatabase;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Project;
 
@@ -85,10 +84,10 @@ namespace RalnoTo.Questor.Domain.Component
 
             double dbl =
                 ((IQDecommTechnicalEngine)tTopWeights).Properties.Items("TotalWeight")
-                .ToDouble(QUnitID.MetricTonnes);
+                .ToDouble(QUnitID.Mass_Tonnes);
 
             tQProps.Items("TopsideWeight")
-                .Parse(dbl, QUnitID.MetricTonnes);
+                .Parse(dbl, QUnitID.Mass_Tonnes);
         }
 
         private void CalculateTopsideAuxiliarySolarWeights()
@@ -100,10 +99,10 @@ namespace RalnoTo.Questor.Domain.Component
 
             double dbl =
                 ((IQDecommTechnicalEngine)tTopWeights).Properties.Items("AuxiliarySolarWeights")
-                .ToDouble(QUnitID.MetricTonnes);
+                .ToDouble(QUnitID.Mass_Tonnes);
 
             tQProps.Items("AuxiliarySolarWeights")
-                .Parse(dbl, QUnitID.MetricTonnes);
+                .Parse(dbl, QUnitID.Mass_Tonnes);
         }
 
         private void CalculateHeavyLiftType()
@@ -129,7 +128,7 @@ namespace RalnoTo.Questor.Domain.Component
                 .ToInt();
 
             tQProps.Items("MaximumLiftCapacity")
-                .Parse(dblLiftType, QUnitID.MetricTonnes);
+                .Parse(dblLiftType, QUnitID.Mass_Tonnes);
         }
 
         private void CalculateNumberOfLifts()
@@ -139,11 +138,11 @@ namespace RalnoTo.Questor.Domain.Component
 
             double dblTopsideWeight =
                 tQProps.Items("TopsideWeight")
-                .ToDouble(QUnitID.MetricTonnes);
+                .ToDouble(QUnitID.Mass_Tonnes);
 
             double dblMaxLiftCapacity =
                 tQProps.Items("MaximumLiftCapacity")
-                .ToDouble(QUnitID.MetricTonnes);
+                .ToDouble(QUnitID.Mass_Tonnes);
 
             // A capacity of zero or less is replaced with 2,500 t so that the division below is
             // always defined.
@@ -162,7 +161,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             tQProps.Items("NumberOfLifts")
-                .Parse(intLifts, QUnitID.None);
+                .Parse(intLifts, QUnitID.Dimensionless_Dimensionless);
         }
 
         private void CalculateDisposalDistance()
@@ -171,10 +170,10 @@ namespace RalnoTo.Questor.Domain.Component
 
             double dbl =
                 this.topside.Profile.Properties.Items("FieldLevelPrimaryDistanceToDP")
-                .ToDouble(QUnitID.Nm);
+                .ToDouble(QUnitID.Length_Nautical_mile);
 
             tQProps.Items("DisposalDistance")
-                .Parse(dbl, QUnitID.Nm);
+                .Parse(dbl, QUnitID.Length_Nautical_mile);
         }
 
         private void CalculateTemporaryPiping()
@@ -186,19 +185,19 @@ namespace RalnoTo.Questor.Domain.Component
 
             double dblMatPipingWeight =
                 ((IQDecommTechnicalEngine)tTopWeights).Properties.Items("MatPipingWeight")
-                .ToDouble(QUnitID.MetricTonnes);
+                .ToDouble(QUnitID.Mass_Tonnes);
 
             double dblPercentScrappedPiping =
                 this.topside.TechnicalDatabase.GetItem(
                     TopsideTechnicalSettings.ScrappedPiping,
-                    QUnitID.None);
+                    QUnitID.Dimensionless_Dimensionless);
 
             // The setting is a percentage, so 40 t of piping at 25 gives 10 t of temporary piping.
             double dblTemporaryPiping =
                 dblMatPipingWeight * (dblPercentScrappedPiping / 100.0);
 
             tQProps.Items("TemporaryPiping")
-                .Parse(dblTemporaryPiping, QUnitID.MetricTonnes);
+                .Parse(dblTemporaryPiping, QUnitID.Mass_Tonnes);
         }
 
         private void CalculatePadeyesWeight()
@@ -207,7 +206,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             double dbl =
                 this.topside.TechnicalDatabase.GetItem(TopsideTechnicalSettings.PadeyeUnitWeight,
-                    QUnitID.MetricTonnes);
+                    QUnitID.Mass_Tonnes);
 
             int intValue =
                 tQProps.Items("NumberOfLifts")
@@ -218,7 +217,7 @@ namespace RalnoTo.Questor.Domain.Component
             double dblPadWeight = dbl * (double)intValue;
 
             tQProps.Items("PadeyesWeight")
-                .Parse(dblPadWeight, (QUnitID.MetricTonnes));
+                .Parse(dblPadWeight, (QUnitID.Mass_Tonnes));
         }
 
         /// <summary>
@@ -257,20 +256,20 @@ namespace RalnoTo.Questor.Domain.Component
             // Materials
             QCostValue csMat = rootCostValue.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.Heading);
             QCostValue csMatSubTtl = csMat.AddLineItem("MatSubTotal", "Sub-total", QCostValue.QCostValueType.Heading);
-            csMatSubTtl.AddLineItem("MatPadEyes", "Padeyes", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Weight);
-            csMatSubTtl.AddLineItem("MatTempPiping", "Temporary piping", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Weight);
-            csMatSubTtl.AddLineItem("MatBraceLift", "Bracing / lifting frames", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Weight);
-            csMatSubTtl.AddLineItem("MatSeafasten", "Seafastenings", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Weight);
+            csMatSubTtl.AddLineItem("MatPadEyes", "Padeyes", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
+            csMatSubTtl.AddLineItem("MatTempPiping", "Temporary piping", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
+            csMatSubTtl.AddLineItem("MatBraceLift", "Bracing / lifting frames", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
+            csMatSubTtl.AddLineItem("MatSeafasten", "Seafastenings", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
             QCostValue csMatFreight = csMat.AddLineItem("MatFreight", "Freight", QCostValue.QCostValueType.Percentage);
             csMatFreight.PercentageOf = "MatSubTotal";
 
             // Fabrication
             QCostValue csFab = rootCostValue.AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.Heading);
             QCostValue csFabSubTtl = csFab.AddLineItem("FabSubTotal", "Sub-total", QCostValue.QCostValueType.Heading);
-            csFabSubTtl.AddLineItem("FabPadEyes", "Padeyes", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Weight);
-            csFabSubTtl.AddLineItem("FabTempPiping", "Temporary piping", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Weight);
-            csFabSubTtl.AddLineItem("FabBraceLift", "Bracing / lifting frames", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Weight);
-            csFabSubTtl.AddLineItem("FabSeafasten", "Seafastenings", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Weight);
+            csFabSubTtl.AddLineItem("FabPadEyes", "Padeyes", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
+            csFabSubTtl.AddLineItem("FabTempPiping", "Temporary piping", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
+            csFabSubTtl.AddLineItem("FabBraceLift", "Bracing / lifting frames", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
+            csFabSubTtl.AddLineItem("FabSeafasten", "Seafastenings", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
             QCostValue csFabFreight = csFab.AddLineItem("FabFreight", "Freight", QCostValue.QCostValueType.Percentage);
             csFabFreight.PercentageOf = "FabSubTotal";
 
@@ -278,22 +277,22 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue csDec =
                 rootCostValue.AddLineItem("Decommissioning / removal", "Decommissioning / removal", QCostValue.QCostValueType.Heading);
             QCostValue csDecSubTtl = csDec.AddLineItem("DC_SubTotal", "Sub-total", QCostValue.QCostValueType.Heading);
-            csDecSubTtl.AddLineItem("DC_Labour", "Labour", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Manhour);
-            csDecSubTtl.AddLineItem("DC_PumpFlush", "Pumping / flushing", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Days);
-            csDecSubTtl.AddLineItem("DC_Inert", "Inerting", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Days);
+            csDecSubTtl.AddLineItem("DC_Labour", "Labour", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.ManHours);
+            csDecSubTtl.AddLineItem("DC_PumpFlush", "Pumping / flushing", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_Inert", "Inerting", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
             // Its display name is left empty here and set at costing time from the water depth,
             // because the support vessel type is known only then.
-            csDecSubTtl.AddLineItem("DC_MultiServiceDSV", string.Empty, QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Days);
-            csDecSubTtl.AddLineItem("DC_Tanker", "Tanker", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Days);
-            csDecSubTtl.AddLineItem("DC_HeavyLiftSpread", "Crane spread", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Days);
-            csDecSubTtl.AddLineItem("DC_TransportSpread", "Transport spread", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Days);
-            csDecSubTtl.AddLineItem("DC_LandDump", "Landing / dumping", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Days);
-            csDecSubTtl.AddLineItem("DC_WasteDisposal", "Waste disposal", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Days);
+            csDecSubTtl.AddLineItem("DC_MultiServiceDSV", string.Empty, QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_Tanker", "Tanker", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_HeavyLiftSpread", "Crane spread", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_TransportSpread", "Transport spread", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_LandDump", "Landing / dumping", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_WasteDisposal", "Waste disposal", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
 
             // Design & Project management
             QCostValue csDPM = rootCostValue.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.Heading);
-            csDPM.AddLineItem("Design", "Design", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Manhour);
-            csDPM.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Manhour);
+            csDPM.AddLineItem("Design", "Design", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.ManHours);
+            csDPM.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.ManHours);
 
             // Total excluding IC and CG
             rootCostValue.AddLineItem("TotalExcludingIcCg", string.Empty, QCostValue.QCostValueType.Total);
@@ -316,7 +315,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Scrap
             QCostValue csScrapTot = rootCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.Heading);
-            csScrapTot.AddLineItem("ScrapItem", "Scrap", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.Weight);
+            csScrapTot.AddLineItem("ScrapItem", "Scrap", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
         }
 
         /// <summary>
@@ -461,7 +460,7 @@ namespace RalnoTo.Questor.Domain.Component
                     double dblPercentage_BraceLift =
                         this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.PercentageBraceLift,
-                            QUnitID.None);
+                            QUnitID.Dimensionless_Dimensionless);
 
                     result = dblWeight_Topside * (dblPercentage_BraceLift / 100.0);
                     break;
@@ -475,7 +474,7 @@ namespace RalnoTo.Questor.Domain.Component
                     double dblPercentage_Seafastening =
                         this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.PercentageSeafastening,
-                            QUnitID.None);
+                            QUnitID.Dimensionless_Dimensionless);
 
                     result = dblTopsideWeight * (dblPercentage_Seafastening / 100.0);
                     break;
@@ -570,12 +569,12 @@ namespace RalnoTo.Questor.Domain.Component
                     double dblUtilisation =
                         this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.DSVUtilisation,
-                            QUnitID.Percent);
+                            QUnitID.Dimensionless_Dimensionless);
 
                     double dblMobDemobOverlap =
                         this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.MobDemobOverlap,
-                            QUnitID.None);
+                            QUnitID.Dimensionless_Dimensionless);
 
                     double dbPumpFlush = GetQuantityFromCostSheet("DC_PumpFlush");
 
@@ -668,12 +667,12 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         double dblDisposalDist =
                             textBox.Items("DisposalDistance")
-                            .ToDouble(QUnitID.Nm);
+                            .ToDouble(QUnitID.Length_Nautical_mile);
 
                         double dblVesselSpeed =
                             this.topside.TechnicalDatabase.GetItem(
                                 TopsideTechnicalSettings.VesselSpeedNauticalMilesDay,
-                                QUnitID.Knots);
+                                QUnitID.Speed_Knots);
 
                         // Steaming days are rounded up to whole days, so 130 Nm at 120 Nm per day
                         // gives 2 days.
@@ -687,7 +686,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // the average lift weight and the work per lift.
                         intNumLifts1 = Math.Max(intNumLifts1, 1);
 
-                        double dblAvgLiftWeight = textBox.Items("TopsideWeight").ToDouble(QUnitID.MetricTonnes) / intNumLifts1;
+                        double dblAvgLiftWeight = textBox.Items("TopsideWeight").ToDouble(QUnitID.Mass_Tonnes) / intNumLifts1;
 
                         // This is how many lifts fit on one barge: barge capacity divided by the
                         // average lift weight, rounded down, with at least 1. For example, 5,000 t
@@ -696,23 +695,23 @@ namespace RalnoTo.Questor.Domain.Component
                             Math.Max(
                                 Maths.RoundDown(this.topside.TechnicalDatabase.GetItem(
                                     TopsideTechnicalSettings.BargeCarryingCapacity,
-                                    QUnitID.MetricTonnes) / dblAvgLiftWeight),
+                                    QUnitID.Mass_Tonnes) / dblAvgLiftWeight),
                                 1);
 
                         double dblUnloadPerLiftHours =
                             this.topside.TechnicalDatabase.GetItem(
                                 TopsideTechnicalSettings.BargeLoadingTime,
-                                QUnitID.Days);
+                                QUnitID.Time_Days);
 
                         double dblUnloadPerBargeHours = Maths.RoundUp(intNumLifts1 * dblUnloadPerLiftHours);
 
                         double dblDayRate1 = this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.DSVUtilisation,
-                            QUnitID.Percent);
+                            QUnitID.Dimensionless_Dimensionless);
 
                         double dblMobDemobOverlap1 = this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.MobDemobOverlap,
-                            QUnitID.None);
+                            QUnitID.Dimensionless_Dimensionless);
 
                         double dblRoundUnrounded = Maths.RoundUp(dblLabour1 / dblDayRate1 / dblMobDemobOverlap1, 0);
 
@@ -732,11 +731,11 @@ namespace RalnoTo.Questor.Domain.Component
 
                         double dblMobDemobExtraBarge = this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.ExtraMobDemobDaysBarge,
-                            QUnitID.Days);
+                            QUnitID.Time_Days);
 
                         double dblMobDemobExtraTowingVessel = this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.ExtraMobDemobDaysTowingVessel,
-                            QUnitID.Days);
+                            QUnitID.Time_Days);
 
                         result = dblNumSurveys * (
                             dblMobDemobExtraBarge +
@@ -769,12 +768,12 @@ namespace RalnoTo.Questor.Domain.Component
 
                     double dblTopsideWeight1 =
                         textBox.Items("TopsideWeight")
-                        .ToDouble(QUnitID.MetricTonnes);
+                        .ToDouble(QUnitID.Mass_Tonnes);
 
                     double dblUnitRate_ManHrs_Design =
                         this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.UnitRateManHoursDesign,
-                            QUnitID.EngineeringManHoursPerTonne);
+                            QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
                     // Man-hours are topside weight times the hours-per-tonne rate, rounded up to
                     // the next hundred. For example, 3,210 t at 1.5 gives 4,815, stored as 4,900.
@@ -785,12 +784,12 @@ namespace RalnoTo.Questor.Domain.Component
 
                     double dblTopsideWeight2 =
                         textBox.Items("TopsideWeight")
-                        .ToDouble(QUnitID.MetricTonnes);
+                        .ToDouble(QUnitID.Mass_Tonnes);
 
                     double dblUnitRate_ManHrs_PM =
                         this.topside.TechnicalDatabase.GetItem(
                             TopsideTechnicalSettings.UnitRateManHoursProjectManagement,
-                            QUnitID.EngineeringManHoursPerTonne);
+                            QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
                     result = Maths.RoundUp(dblTopsideWeight2 * dblUnitRate_ManHrs_PM, -2);
                     break;
@@ -946,7 +945,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                     dblEpProvLiftCapacity =
                         ((IQDecommTechnicalEngine)this.topside).Properties.Items("MaximumLiftCapacity")
-                        .ToDouble(QUnitID.MetricTonnes);
+                        .ToDouble(QUnitID.Mass_Tonnes);
 
                     // The day rate is looked up in a table keyed by the maximum lift capacity in
                     // tonnes.
@@ -954,7 +953,7 @@ namespace RalnoTo.Questor.Domain.Component
                         TopsideCostSettings.CostCraneVessel,
                         dblEpProvLiftCapacity,
                         (int)TopsideCostSettings.CostCraneVessel,
-                        QUnitID.MetricTonnes,
+                        QUnitID.Mass_Tonnes,
                         (int)TopsideCostSettings.CostCraneDayRate,
                         qunid);
 
@@ -964,13 +963,13 @@ namespace RalnoTo.Questor.Domain.Component
 
                     dblEpProvLiftCapacity =
                         ((IQDecommTechnicalEngine)this.topside).Properties.Items("MaximumLiftCapacity")
-                        .ToDouble(QUnitID.MetricTonnes);
+                        .ToDouble(QUnitID.Mass_Tonnes);
 
                     result = this.topside.CostDatabase.GetItemFromTable(
                         TopsideCostSettings.CostTransportVessel,
                         dblEpProvLiftCapacity,
                         (int)TopsideCostSettings.CostTransportVessel,
-                        QUnitID.MetricTonnes,
+                        QUnitID.Mass_Tonnes,
                         (int)TopsideCostSettings.CostTransportDayRate,
                         qunid);
                     break;
@@ -995,14 +994,14 @@ namespace RalnoTo.Questor.Domain.Component
                     // quantities.
                     result = this.topside.CostDatabase.GetItem(
                         ProjectCostSettings.UnitRateEngineer,
-                        QUnitID.USDrhService);
+                        QUnitID.Man_time_Man_hours);
                     break;
 
                 case "ProjMan":
 
                     result = this.topside.CostDatabase.GetItem(
                         ProjectCostSettings.UnitRateProjectManager,
-                        QUnitID.USDrhService);
+                        QUnitID.Man_time_Man_hours);
                     break;
 
                 case "ScrapItem":
@@ -1031,31 +1030,31 @@ namespace RalnoTo.Questor.Domain.Component
                 case "MatFreight":
                     result = this.topside.CostDatabase.GetItem(
                         TopsideCostSettings.MaterialCostFreight,
-                        QUnitID.None);
+                        QUnitID.Dimensionless_Dimensionless);
                     break;
 
                 case "FabFreight":
                     result = this.topside.CostDatabase.GetItem(
                         TopsideCostSettings.FabricationFreight,
-                        QUnitID.None);
+                        QUnitID.Dimensionless_Dimensionless);
                     break;
 
                 case "IC_Insurance":
                     result = this.topside.CostDatabase.GetItem(
                         TopsideCostSettings.ICInsurance,
-                        QUnitID.None);
+                        QUnitID.Dimensionless_Dimensionless);
                     break;
 
                 case "IC_Certification":
                     result = this.topside.CostDatabase.GetItem(
                         TopsideCostSettings.ICCertification,
-                        QUnitID.None);
+                        QUnitID.Dimensionless_Dimensionless);
                     break;
 
                 case "CG_Contingency":
                     result = this.topside.CostDatabase.GetItem(
                         TopsideCostSettings.Contingency,
-                        QUnitID.None);
+                        QUnitID.Dimensionless_Dimensionless);
                     break;
 
                 default:
@@ -1083,15 +1082,15 @@ namespace RalnoTo.Questor.Domain.Component
             // per tonne, which is then converted into the line's weight unit. For example, 20 h/t
             // at 100 gives 2,000 per tonne.
             double dblTtlWeightUnitRateF =
-                this.topside.CostDatabase.GetItem(costItem, QUnitID.EngineeringManHoursPerTonne);
+                this.topside.CostDatabase.GetItem(costItem, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
             double dblUnitRateMType =
                 this.topside.CostDatabase.GetItem(
                     TopsideCostSettings.MachineryTypicalManHour,
-                    QUnitID.USDrhService) * dblTtlWeightUnitRateF;
+                    QUnitID.Man_time_Man_hours) * dblTtlWeightUnitRateF;
 
-            return QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight)
-                .ConvertUnitRate(QUnitID.MetricTonnes, qunid, dblUnitRateMType);
+            return QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge)
+                .ConvertUnitRate(QUnitID.Mass_Tonnes, qunid, dblUnitRateMType);
         }
     }
 }

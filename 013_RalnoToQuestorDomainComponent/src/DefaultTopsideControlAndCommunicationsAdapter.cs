@@ -1,6 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Collections;
-using RalnoTo.Questor.Core.Technical.CC;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component

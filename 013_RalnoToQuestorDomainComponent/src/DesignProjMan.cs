@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Domain.Component
                 designHours += DesignHours(Drilling_te(), DataItem.Project_WeightRelationDesignAndProjMgmt, tblTXDesignMgmtMeta.eDesignMgmtDesignDryWeightTE, tblTXDesignMgmtMeta.eDesignMgmtDesignDesignMhrsDrilling);
             }
             designHours = RoundManHours(designHours);
-            _topsideProps["Design"].Parse(designHours, QUnitID.Man_Hour);
+            _topsideProps["Design"].Parse(designHours, QUnitID.Man_time_Man_hours);
 
             // Project-management hours are based on the design man-hours read back from the cost
             // sheet, not on the local designHours. They can therefore differ from the rounded
@@ -64,7 +64,7 @@ namespace RalnoTo.Questor.Domain.Component
                 projManMHours = GetProjectManagementHours(_topside.DryWeight, designMhrsPropTE, DataItem.Project_WeightRelationDesignAndProjMgmt, tblTXDesignMgmtMeta.eDesignMgmtDesignDryWeightTE, tblTXDesignMgmtMeta.eDesignMgmtDesignProjMgmtRatio);
             }
             projManMHours = RoundManHours(projManMHours);
-            _topsideProps["ProjMan"].Parse(projManMHours, QUnitID.Man_Hour);
+            _topsideProps["ProjMan"].Parse(projManMHours, QUnitID.Man_time_Man_hours);
         }
 
         /// <summary>
@@ -116,14 +116,14 @@ namespace RalnoTo.Questor.Domain.Component
             // The table is searched by dry weight in tonnes and returns a rate in man-hours per
             // tonne. For example, 500 te at 40 Mhr/te gives 20000 design hours, and a weight of 0
             // gives 0 hours.
-            return _topside.TechnicalDatabase.GetItemFromTable<TTableColumn>(designTable, massTe, columnDryWeight, QUnitID.Metric_Tonne, colToReturn, QUnitID.Man_Hour_per_tonne) * massTe;
+            return _topside.TechnicalDatabase.GetItemFromTable<TTableColumn>(designTable, massTe, columnDryWeight, QUnitID.Mass_Tonnes, colToReturn, QUnitID.Man_time_per_mass_Man_hours_per_tonne) * massTe;
         }
 
         private double GetProjectManagementHours<TTableColumn>(double dryWeightTe, double designMhrs, DataItem managementTable, TTableColumn columnDryWeight, TTableColumn colRatio)
             where TTableColumn : IConvertible
         {
             // The ratio has no unit and is read from the row matching the dry weight.
-            double ratio = _topside.TechnicalDatabase.GetItemFromTable<TTableColumn>(managementTable, dryWeightTe, columnDryWeight, QUnitID.Metric_Tonne, colRatio, QUnitID.Real);
+            double ratio = _topside.TechnicalDatabase.GetItemFromTable<TTableColumn>(managementTable, dryWeightTe, columnDryWeight, QUnitID.Mass_Tonnes, colRatio, QUnitID.Dimensionless_Dimensionless);
             return designMhrs * ratio;
         }
     }

@@ -23,13 +23,13 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (!e.QValueToValidate.IsNull)
             {
-                QPrecision precision = new QPrecision(QPrecisionType.SignificantDigit, 3);
+                QPrecision precision = new QPrecision(QPrecisionType.SignificantFigures, 3);
                 QValue qValue = e.QValueToValidate;
-                double value_m = qValue.ToDouble(QUnitID.Meter);
+                double value_m = qValue.ToDouble(QUnitID.Length_Metres);
                 // Reservoir depth is converted into the value's unit only for the message;
                 // comparisons stay in metres.
                 double reservoirDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length,
-                    QUnitID.Meter, qValue.UnitID, reservoirDepth_m);
+                    QUnitID.Length_Metres, qValue.UnitID, reservoirDepth_m);
                 // The column mask combines water depth and well depth, and the same mask is passed
                 // as both columns of the lookup.
                 double maxDepthJackup = GetMaximumRigDepthCapabilityMetres(techDatabase, DataAccess.TechDb.DrillingRigCapabilities_JackUps, 
@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The larger of the jack-up and semi/drillship maxima is the upper warning limit.
                 double maxDepth = System.Math.Max(maxDepthSemi,maxDepthJackup);
                 double maxDepthInQValueUnits = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length,
-                    QUnitID.Meter, qValue.UnitID, maxDepth);
+                    QUnitID.Length_Metres, qValue.UnitID, maxDepth);
 
                 // Checked in order: a negative value is an error, then shorter than the reservoir
                 // or beyond the rig data gives only a warning.
@@ -68,7 +68,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double GetMaximumRigDepthCapabilityMetres(DBReader techDatabase, DataItem RigTableName, int DepthColumn)
         {
-            return techDatabase.GetMaxFromTable<int>(RigTableName, DepthColumn, DepthColumn, QUnitID.Meter);
+            return techDatabase.GetMaxFromTable<int>(RigTableName, DepthColumn, DepthColumn, QUnitID.Length_Metres);
         }
    }
 }

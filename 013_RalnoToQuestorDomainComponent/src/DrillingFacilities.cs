@@ -86,7 +86,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double OperatingWeightFactor
         {
-            get { return _qPropTE["OperatingWeightFactor"].ToDouble(Core.QUnitID.no_unit); }
+            get { return _qPropTE["OperatingWeightFactor"].ToDouble(Core.QUnitID.Dimensionless_Dimensionless); }
         }
 
         #endregion
@@ -99,7 +99,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double FreeboardHeight_m
         {
-            get { return TechnicalDatabase.GetItem(DataAccess.DataItem.FreeboardHeight, Core.QUnitID.Metre_1000); }
+            get { return TechnicalDatabase.GetItem(DataAccess.DataItem.FreeboardHeight, Core.QUnitID.Length_Metres); }
         }
         #endregion
 
@@ -193,7 +193,7 @@ namespace RalnoTo.Questor.Domain.Component
             var legacyDummyGuiCall = Adapter.MaximumMeasuredDepth_m +
                                      FreeboardHeight_m;
 
-            drillStringLength.Parse(legacyDummyGuiCall, Core.QUnitID.Metre_1000);
+            drillStringLength.Parse(legacyDummyGuiCall, Core.QUnitID.Length_Metres);
 
             return new Core.QValueList(drillStringLength);
         }
@@ -223,7 +223,7 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case DrillingPowerOption.Integrated:
-                    drillPower.Parse(PowerRequirement_MW, Core.QUnitID.Megawatt_7020);
+                    drillPower.Parse(PowerRequirement_MW, Core.QUnitID.Mechanical_power_Megawatts);
                     break;
 
                  default:
@@ -294,9 +294,9 @@ namespace RalnoTo.Questor.Domain.Component
                     throw new System.ArgumentException(UnknownRigTypeMessage(RigType));
             }
 
-            double drillStringLength = _qPropTE["DrillStringLength"].ToDouble(Core.QUnitID.Metre_1000);
+            double drillStringLength = _qPropTE["DrillStringLength"].ToDouble(Core.QUnitID.Length_Metres);
 
-            double drillingMassCalculationDepthLimit = TechnicalDatabase.GetItem(DataAccess.DataItem.DrillingFacilities_CBMCUR_Drilling_DepthLimitForMassCalculation, Core.QUnitID.no_unit);
+            double drillingMassCalculationDepthLimit = TechnicalDatabase.GetItem(DataAccess.DataItem.DrillingFacilities_CBMCUR_Drilling_DepthLimitForMassCalculation, Core.QUnitID.Dimensionless_Dimensionless);
 
             // When the well count exceeds this database limit, the dry-weight lookup is done one
             // metre past the table's own drill string value for the current length, rather than at
@@ -306,17 +306,17 @@ namespace RalnoTo.Questor.Domain.Component
                 // This looks up the drill string column itself and adds 1 m, so the second lookup
                 // below is keyed on the adjusted length.
                 drillStringLength = TechnicalDatabase.GetItemFromTable(weightDataItem, 
-                                        drillStringLength, drillStringTableColumn, Core.QUnitID.Metre_1000, 
-                                        drillStringTableColumn, Core.QUnitID.Metre_1000) + 1;
+                                        drillStringLength, drillStringTableColumn, Core.QUnitID.Length_Metres, 
+                                        drillStringTableColumn, Core.QUnitID.Length_Metres) + 1;
             }
 
             var totalDryWeight_t = TechnicalDatabase.GetItemFromTable(weightDataItem,
-                                                                        drillStringLength, drillStringTableColumn, Core.QUnitID.Metre_1000, 
-                                                                        totalDryWeightColumn, Core.QUnitID.Tonne_4010);
+                                                                        drillStringLength, drillStringTableColumn, Core.QUnitID.Length_Metres, 
+                                                                        totalDryWeightColumn, Core.QUnitID.Mass_Tonnes);
 
             if (PowerSource == DrillingPowerOption.Integrated)
             {
-                var derrickBlockDensityConversion = TechnicalDatabase.GetItem(DataAccess.DataItem.DrillingFacilities_CBMCUR_Drilling_DerrickBlockDensityConversion, Core.QUnitID.TonnePerMegawatt_49010);
+                var derrickBlockDensityConversion = TechnicalDatabase.GetItem(DataAccess.DataItem.DrillingFacilities_CBMCUR_Drilling_DerrickBlockDensityConversion, Core.QUnitID.Mass_per_power_Tonnes_per_Megawatt);
                 // With integrated power, the weight of the power plant is taken out of the rig dry
                 // weight at the database rate in tonnes per megawatt. For example, 5 MW at 10 t/MW
                 // removes 50 t.
@@ -326,7 +326,7 @@ namespace RalnoTo.Questor.Domain.Component
                 totalDryWeight_t = System.Math.Max(1, totalDryWeight_t);
             }
 
-            totalWeight.Parse(totalDryWeight_t, Core.QUnitID.Tonne_4010);
+            totalWeight.Parse(totalDryWeight_t, Core.QUnitID.Mass_Tonnes);
 
             return new Core.QValueList(totalWeight);
         }
@@ -367,10 +367,10 @@ namespace RalnoTo.Questor.Domain.Component
             // the factor is read from the rig type's own column.
             var operatingWeightFactorValue = TechnicalDatabase.GetItemFromTable(
                                                 DataAccess.DataItem.DrillingFacilities_CBMCUR_Drilling_DrillingTime, reservoirPressureGradient,
-                                                454001, Core.QUnitID.CBMCUR_11020,
-                                                operatingWeightTableColumn, Core.QUnitID.no_unit);
+                                                454001, Core.QUnitID.Pressure_per_length_Bars_per_metre,
+                                                operatingWeightTableColumn, Core.QUnitID.Dimensionless_Dimensionless);
 
-            operatingWeightFactor.Parse(operatingWeightFactorValue, Core.QUnitID.no_unit);
+            operatingWeightFactor.Parse(operatingWeightFactorValue, Core.QUnitID.Dimensionless_Dimensionless);
 
             return new Core.QValueList(operatingWeightFactor);
         }
@@ -418,8 +418,8 @@ namespace RalnoTo.Questor.Domain.Component
                     // The rig count enum value, 1 or 2, is used directly as the lookup key in the
                     // rig count column.
                     drillPower_MW = TechnicalDatabase.GetItemFromTable(powerRequirementDataItem, 
-                                        (double)RigCount, numRigsColumn, Core.QUnitID.no_unit,
-                                         powerRequirementColumn, Core.QUnitID.Megawatt_7020);
+                                        (double)RigCount, numRigsColumn, Core.QUnitID.Dimensionless_Dimensionless,
+                                         powerRequirementColumn, Core.QUnitID.Mechanical_power_Megawatts);
                 }
 
                 // The table value is divided by 1.2 before use, so a table entry of 6 MW gives 5
@@ -440,33 +440,33 @@ namespace RalnoTo.Questor.Domain.Component
                 case DrillingFacilitiesRigType.FixedPlatformFull:
                     if (PowerSource == DrillingPowerOption.Integrated)
                     {
-                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.FullRigWithDieselEngine_250T_put, Core.QUnitID.Tonne_4010);
+                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.FullRigWithDieselEngine_250T_put, Core.QUnitID.Mass_Tonnes);
                     }
                     else
                     {
-                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.FullRig_250T_put, Core.QUnitID.Tonne_4010);
+                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.FullRig_250T_put, Core.QUnitID.Mass_Tonnes);
                     }
                     break;
 
                 case DrillingFacilitiesRigType.FixedPlatformTsv:
                     if (PowerSource == DrillingPowerOption.Integrated)
                     {
-                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.TenderAssistedRigWithDieselEngine_250T_put, Core.QUnitID.Tonne_4010);
+                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.TenderAssistedRigWithDieselEngine_250T_put, Core.QUnitID.Mass_Tonnes);
                     }
                     else
                     {
-                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.TenderAssistedRig_250T_put, Core.QUnitID.Tonne_4010);
+                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.TenderAssistedRig_250T_put, Core.QUnitID.Mass_Tonnes);
                     }
                     break;
 
                 case DrillingFacilitiesRigType.FixedPlatformWorkover:
                     if (PowerSource == DrillingPowerOption.Integrated)
                     {
-                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.WorkoverRigWithDieselEngine_250T_put, Core.QUnitID.Tonne_4010);
+                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.WorkoverRigWithDieselEngine_250T_put, Core.QUnitID.Mass_Tonnes);
                     }
                     else
                     {
-                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.WorkoverRig_250T_put, Core.QUnitID.Tonne_4010);
+                        unitRate = CostDatabase.GetItem(DataAccess.DataItem.WorkoverRig_250T_put, Core.QUnitID.Mass_Tonnes);
                     }
                     break;
 
@@ -476,12 +476,12 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The total weight is read after CalculateTotalDryWeight has run, so the dry weight
             // must be computed before this method.
-            var drillingXWppb = _qPropTE[PropertyName.TotalWeight].ToDouble(Core.QUnitID.Tonne_4010);
+            var drillingXWppb = _qPropTE[PropertyName.TotalWeight].ToDouble(Core.QUnitID.Mass_Tonnes);
 
             // The unit rate is written through a QValueUnitRate that wraps the UnitRate property
             // of _qPropTE, and its price per tonne depends on both rig type and power source.
             var uRateTemporaryQValue = new QValueUnitRate(_qPropTE, PropertyName.UnitRate);
-            uRateTemporaryQValue.Parse(unitRate, Core.QUnitID.Tonne_4010);
+            uRateTemporaryQValue.Parse(unitRate, Core.QUnitID.Mass_Tonnes);
         }
 
         #endregion
@@ -600,7 +600,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if(QValueName == VersionCompatibilityPropertyName.TenderAssistedDrilling)
             {
-                return _legacyProperties.CreateProperty(VersionCompatibilityPropertyName.TenderAssistedDrilling, Core.QValueType.Boolean, Core.QUnitCategoryID.no_unit);
+                return _legacyProperties.CreateProperty(VersionCompatibilityPropertyName.TenderAssistedDrilling, Core.QValueType.Boolean, Core.QUnitCategoryID.Dimensionless);
             }
 
             return null;

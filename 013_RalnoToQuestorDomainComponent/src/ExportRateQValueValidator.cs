@@ -20,12 +20,12 @@ namespace RalnoTo.Questor.Domain.Component
             if (!e.QValueToValidate.IsNull)
             {
                 //Get the max value in the same unit specified
-                QPrecision precision = new QPrecision(QPrecisionType.MaxDecimalPlaces, 3);
+                QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
                 QValue qval = e.QValueToValidate;
-                double throughputValue = e.QValueToValidate.ToDouble(QUnitID.MbblPerDay1);
+                double throughputValue = e.QValueToValidate.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 // The ceiling is converted into the value's own unit so the message shows it in
                 // the unit the user sees.
-                double displayMaxThroughputValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Flow, QUnitID.MbblPerDay1, qval.UnitID, maxThroughput_Mbbld);
+                double displayMaxThroughputValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, qval.UnitID, maxThroughput_Mbbld);
                 // The ceiling is checked before the sign, so a value can only ever get one of the
                 // two messages.
                 if (throughputValue > maxThroughput_Mbbld)

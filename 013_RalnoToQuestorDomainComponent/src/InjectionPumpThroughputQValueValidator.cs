@@ -28,7 +28,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // The pump count is taken as a whole number.
                 int totalNumberOfPumps = qvalThroughput.ToInt();
-                double totalCapacity = _qvalPumpCapacity.ToDouble(QUnitID.bblPerDay1);
+                double totalCapacity = _qvalPumpCapacity.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 // Largest per-train capacity in bblPerDay1, for example 1000 spread over 4 pumps
                 // gives 250, which still passes.
@@ -47,8 +47,8 @@ namespace RalnoTo.Questor.Domain.Component
                 if ( (totalCapacity / totalNumberOfPumps) > largestAvailableCapacity  )
                 {
                     // The per-train limit is converted to the capacity's unit for the message.
-                    double terasnferThroughputLargestAvailable_bpd = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.bblPerDay1, _qvalPumpCapacity.UnitID, largestAvailableCapacity);
-                    string throughput_bpd = new QPrecision(QPrecisionType.MaxDecimalPlaces, 3).Round(terasnferThroughputLargestAvailable_bpd).ToString();
+                    double terasnferThroughputLargestAvailable_bpd = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Barrels_per_day, _qvalPumpCapacity.UnitID, largestAvailableCapacity);
+                    string throughput_bpd = new QPrecision(QPrecisionType.DecimalPlaces, 3).Round(terasnferThroughputLargestAvailable_bpd).ToString();
 
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = string.Format("Injection pump throughput should be {0}{1} per train or less.", throughput_bpd, _qvalPumpCapacity.QUnit.Abbr);

@@ -125,7 +125,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (HasExportPipeline())
             {
                 return GetConnectedPipelineQValue("Length")
-                    .ToDouble(QUnitID.LENGTH_KILOMETRES);
+                    .ToDouble(QUnitID.Length_Kilometres);
             }
 
             return 0;
@@ -142,7 +142,7 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
                 case DriverType.GasEngine:
                     {
-                        double mechDriverPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.POWER_MECH_KILOWATTS);
+                        double mechDriverPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                         double sparing = _qPropTE[PropertyName.Sparing].ToDouble();
                         double driverPower;
                         if (sparing == 0)
@@ -156,8 +156,8 @@ namespace RalnoTo.Questor.Domain.Component
                             driverPower = mechDriverPower * sparing / 100;
                         }
                         double driverFromTable = CostDatabase.GetItemFromTable(DataItem.OilExport_GasEngine_UR, driverPower,
-                                                                               tblTXGasEngines.Power, QUnitID.POWER_MECH_KILOWATTS,
-                                                                               tblTXGasEngines.CostImp_US_per_kW, QUnitID.NONE);
+                                                                               tblTXGasEngines.Power, QUnitID.Mechanical_power_Kilowatts,
+                                                                               tblTXGasEngines.CostImp_US_per_kW, QUnitID.Dimensionless_Dimensionless);
                         double driverWeight = _qPropTE[PropertyName.PumpDriverWeight].ToDouble(resultUnit);
                         if (driverWeight > 0)
                         {
@@ -210,7 +210,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 // Needs a linked export pipeline; with none this throws.
-                return ((IQTechnicalEngine)ExportPipeline).Properties["PressureIn"].ToDouble(QUnitID.PRESSURE_BARA);
+                return ((IQTechnicalEngine)ExportPipeline).Properties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
             }
         }
 
@@ -297,8 +297,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (isDryOilTankSelected)
             {
                 double productionCapacity = _adapter.ProductionCapacity_bbl_day;
-                double productionCapacity_m3 = CoreUnitDatabase.Convert(CoreUnitCategoryID.OIL_FLOW, QUnitID.VOLUME_FLOW_BARRELS_PER_DAY,
-                    QUnitID.OIL_FLOW_M3_PER_D, productionCapacity);
+                double productionCapacity_m3 = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Barrels_per_day,
+                    QUnitID.Liquid_volume_flow_Cubic_metres_per_day, productionCapacity);
 
                 double dryOilStorageFactor = GetDryOilStorageFactor();
                 double minStorageCapacity = productionCapacity_m3 * dryOilStorageFactor;
@@ -330,7 +330,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double oilExportDryOilTankCapacity
                     = Math.Min(capacity.Max(), OilTankDesignCapacityMaxM3);
 
-                qValue.Parse(oilExportDryOilTankCapacity, QUnitID.VOLUME_CUBIC_METRES);
+                qValue.Parse(oilExportDryOilTankCapacity, QUnitID.Liquid_volume_Cubic_metre);
             }
             else
             {
@@ -362,7 +362,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (isDryOilTankSelected)
             {
                 double dryOilTankStorageCapacity = _qPropTE[PropertyName.DryOilTankStorageCapacity]
-                    .ToDouble(QUnitID.VOLUME_CUBIC_METRES);
+                    .ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
                 double numberOfTanks = 0;
                 if (dryOilTankStorageCapacity > 0)
@@ -395,7 +395,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (isDryOilTankSelected)
             {
                 double storageCapacity = _qPropTE[PropertyName.DryOilTankStorageCapacity]
-                    .ToDouble(QUnitID.VOLUME_CUBIC_METRES);
+                    .ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
                 double numberOfTanks = _qPropTE[PropertyName.DryOilTankNumberOfTanks].ToDouble();
                 double capacityPerTank = 0;
@@ -404,7 +404,7 @@ namespace RalnoTo.Questor.Domain.Component
                     capacityPerTank = storageCapacity / numberOfTanks;
                 }
 
-                qValue.Parse(capacityPerTank, QUnitID.VOLUME_CUBIC_METRES);
+                qValue.Parse(capacityPerTank, QUnitID.Liquid_volume_Cubic_metre);
             }
             else
             {
@@ -422,7 +422,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (isDryOilTankSelected)
             {
                 double dryOilTankWeightTe = CalculateDryOilTankWeightTe();
-                qValue.Parse(dryOilTankWeightTe, QUnitID.WEIGHT_TONNES);
+                qValue.Parse(dryOilTankWeightTe, QUnitID.Mass_Tonnes);
             }
             else
             {
@@ -436,11 +436,11 @@ namespace RalnoTo.Questor.Domain.Component
         {
             CalculateDryOilTankDimensions();
             double dryOilTankLengthMetres = _qPropTE[PropertyName.DryOilTankLength]
-                .ToDouble(QUnitID.LENGTH_METRES);
+                .ToDouble(QUnitID.Length_Metres);
             double dryOilTankWidthMetres = _qPropTE[PropertyName.DryOilTankWidth]
-                .ToDouble(QUnitID.LENGTH_METRES);
+                .ToDouble(QUnitID.Length_Metres);
             double dryOilTankHeightMetres = _qPropTE[PropertyName.DryOilTankHeight]
-                .ToDouble(QUnitID.LENGTH_METRES);
+                .ToDouble(QUnitID.Length_Metres);
 
             // Fixed wall thickness in metres for every tank.
             const double steelThicknessMetres = 0.029209999999999996;
@@ -459,8 +459,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             double dryOilTankWeightKg = systemVolume * densitySteelKgPerM3;
             double dryOilTankWeightTe
-                = CoreUnitDatabase.Convert(QUnitCategoryID.MASS, QUnitID.WEIGHT_KILOGRAMMES,
-                                           QUnitID.WEIGHT_TONNES, dryOilTankWeightKg);
+                = CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms,
+                                           QUnitID.Mass_Tonnes, dryOilTankWeightKg);
 
             return dryOilTankWeightTe;
         }
@@ -478,7 +478,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Width from volume with height fixed and length three times width: V = 3·w²·h.
                 // Example: 100 m3 at 2.5908 m gives w ≈ 3.59 m, length ≈ 10.76 m.
                 widthMetres = Math.Sqrt(
-                    _qPropTE[PropertyName.DryOilTankDesignCapacityPerTank].ToDouble(QUnitID.VOLUME_CUBIC_METRES)
+                    _qPropTE[PropertyName.DryOilTankDesignCapacityPerTank].ToDouble(QUnitID.Liquid_volume_Cubic_metre)
                     / lengthToWidthRatio
                     / heightMetres);
 
@@ -488,9 +488,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Dimensions are stored as zero, not null, when no tank is selected, so later weight
             // maths sees zeros.
-            _qPropTE[PropertyName.DryOilTankHeight].Parse(heightMetres, QUnitID.LENGTH_METRES);
-            _qPropTE[PropertyName.DryOilTankWidth].Parse(widthMetres, QUnitID.LENGTH_METRES);
-            _qPropTE[PropertyName.DryOilTankLength].Parse(lengthMetres, QUnitID.LENGTH_METRES);
+            _qPropTE[PropertyName.DryOilTankHeight].Parse(heightMetres, QUnitID.Length_Metres);
+            _qPropTE[PropertyName.DryOilTankWidth].Parse(widthMetres, QUnitID.Length_Metres);
+            _qPropTE[PropertyName.DryOilTankLength].Parse(lengthMetres, QUnitID.Length_Metres);
         }
 
         internal IOilExportAdapter Adapter => _adapter;
@@ -561,14 +561,14 @@ namespace RalnoTo.Questor.Domain.Component
             double power = 0;
             if (powerQValue != null)
             {
-                power = powerQValue.ToDouble(QUnitID.POWER_MECH_KILOWATTS);
+                power = powerQValue.ToDouble(QUnitID.Mechanical_power_Kilowatts);
             }
 
             if (IsBatchExport)
             {
                 double productionCapacity_bpd = _adapter.ProductionCapacity_bbl_day;
                 double exportRate_bpd
-                    = _qPropTE[PropertyName.ExportRate].ToDouble(QUnitID.VOLUME_FLOW_BARRELS_PER_DAY);
+                    = _qPropTE[PropertyName.ExportRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 if (exportRate_bpd != 0)
                 {
@@ -664,7 +664,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue deratingBasedOnQValue = _qPropTE[PropertyName.DeratingBasedOn];
             double ambientTemperatureC
                 = _adapter.MaxAmbientAirTemperatureC;
-            deratingBasedOnQValue.Parse(ambientTemperatureC, QUnitID.TEMPERATURE_DEGREES_CELCIUS);
+            deratingBasedOnQValue.Parse(ambientTemperatureC, QUnitID.Temperature_Degrees_Centigrade);
             if (SelectedDriverType == DriverType.GasTurbine)
             {
                 double deratingFactor = TurbineDerating.Calculate(ambientTemperatureC);
@@ -689,9 +689,9 @@ namespace RalnoTo.Questor.Domain.Component
                 double deratingFactor = _qPropTE[PropertyName.DeratingFactor].ToDouble();
 
                 double deratedPower
-                    = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.POWER_MECH_KILOWATTS)
+                    = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts)
                       / deratingFactor;
-                deratedPowerQValue.Parse(deratedPower, QUnitID.POWER_MECH_KILOWATTS);
+                deratedPowerQValue.Parse(deratedPower, QUnitID.Mechanical_power_Kilowatts);
             }
             else
             {
@@ -712,21 +712,21 @@ namespace RalnoTo.Questor.Domain.Component
             if (SelectedDriverType == DriverType.GasTurbine)
             {
                 double deratedPower 
-                    = _qPropTE[PropertyName.DeratedPower].ToDouble(QUnitID.POWER_MECH_KILOWATTS);
+                    = _qPropTE[PropertyName.DeratedPower].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 double sparing = _qPropTE[PropertyName.Sparing].ToDouble();
 
                 // Per-machine turbine requirement: derated total times the sparing percent.
                 // Example: 2 000 kW derated at 50 % sparing needs a 1 000 kW turbine.
                 double turbinePowerRequirement = deratedPower * sparing / 100;
 
-                int turbineModel = Turbine.SelectModel(turbinePowerRequirement, QUnitID.POWER_MECH_KILOWATTS);
+                int turbineModel = Turbine.SelectModel(turbinePowerRequirement, QUnitID.Mechanical_power_Kilowatts);
                 driverTurbineTypeQValue.Parse(turbineModel);
 
                 // The model is read back from the QValue so that a user-locked turbine type,
                 // rather than the one just selected, drives the rating.
                 turbineModel = driverTurbineTypeQValue.ToInt();
-                double turbineRating = Turbine.GetPower(turbineModel, QUnitID.POWER_MECH_KILOWATTS);
-                driverTurbineRatingQValue.Parse(turbineRating, QUnitID.POWER_MECH_KILOWATTS);
+                double turbineRating = Turbine.GetPower(turbineModel, QUnitID.Mechanical_power_Kilowatts);
+                driverTurbineRatingQValue.Parse(turbineRating, QUnitID.Mechanical_power_Kilowatts);
             }
             else
             {
@@ -754,7 +754,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 driverType = DriverType.GasEngine;
             }
-            else if (_qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.POWER_MECH_KILOWATTS) > 4)
+            else if (_qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts) > 4)
             {
                 driverType = DriverType.GasTurbine;   
             }
@@ -780,7 +780,7 @@ namespace RalnoTo.Questor.Domain.Component
             CheckPowerPerPump();
             QValue qValue = _qPropTE[PropertyName.PumpDriverWeight];
             
-            double pumpPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.POWER_MECH_KILOWATTS);
+            double pumpPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts);
             double sparingPercent = _qPropTE[PropertyName.Sparing].ToDouble();
             double training = _qPropTE[PropertyName.Training].ToDouble();
 
@@ -795,28 +795,28 @@ namespace RalnoTo.Questor.Domain.Component
                     driverWeight = CostDatabase.GetItemFromTable(DataItem.OilExport_GasEngine_UR,
                                                                  driverPower, 
                                                                  tblTXGasEngines.Power, 
-                                                                 QUnitID.POWER_MECH_KILOWATTS,
+                                                                 QUnitID.Mechanical_power_Kilowatts,
                                                                  tblTXGasEngines.Weight,
-                                                                 QUnitID.WEIGHT_TONNES);
+                                                                 QUnitID.Mass_Tonnes);
                     break;
                 case DriverType.Electric:
                     driverWeight = TechnicalGlobalDatabase.GetItemFromTable(DataItem.OilExport_PumpElectricDriverPowerWeight,
                                                                                   driverPower, 
                                                                                   tblPumpElectricDriverPowerWeight.TotalPower, 
-                                                                                  QUnitID.POWER_MECH_KILOWATTS,
+                                                                                  QUnitID.Mechanical_power_Kilowatts,
                                                                                   tblPumpElectricDriverPowerWeight.DriverTotalWeight, 
-                                                                                  QUnitID.WEIGHT_TONNES);
+                                                                                  QUnitID.Mass_Tonnes);
                     break;
                 case DriverType.GasTurbine:
                     int turbineModel = _qPropTE[PropertyName.DriverTurbineType].ToInt();
-                    driverWeight = Turbine.GetTurbineWeight(turbineModel, QUnitID.WEIGHT_TONNES);
+                    driverWeight = Turbine.GetTurbineWeight(turbineModel, QUnitID.Mass_Tonnes);
                     break;
                 default:
                     throw new ApplicationException("Unknown driver type");
             }
             double driverWeightWithSpare = driverWeight * training;
 
-            qValue.Parse(driverWeightWithSpare, QUnitID.WEIGHT_TONNES);
+            qValue.Parse(driverWeightWithSpare, QUnitID.Mass_Tonnes);
                                                          
             var qValueList = new QValueList(qValue);
             qValueList.Append(CalculatePumpWeight());
@@ -828,11 +828,11 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue qValue = _qPropTE[PropertyName.TotalWeight];
             
-            double pumpWeight = _qPropTE[PropertyName.PumpWeight].ToDouble(QUnitID.WEIGHT_TONNES);
-            double pumpDriverWeight = _qPropTE[PropertyName.PumpDriverWeight].ToDouble(QUnitID.WEIGHT_TONNES);
-            double meteringWeight = _qPropTE[PropertyName.MeteringWeight].ToDouble(QUnitID.WEIGHT_TONNES);
+            double pumpWeight = _qPropTE[PropertyName.PumpWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double pumpDriverWeight = _qPropTE[PropertyName.PumpDriverWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double meteringWeight = _qPropTE[PropertyName.MeteringWeight].ToDouble(QUnitID.Mass_Tonnes);
 
-            qValue.Parse(pumpWeight + pumpDriverWeight + meteringWeight, QUnitID.WEIGHT_TONNES);
+            qValue.Parse(pumpWeight + pumpDriverWeight + meteringWeight, QUnitID.Mass_Tonnes);
 
             return new QValueList(qValue);
         }
@@ -849,9 +849,9 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                  DataItem.OilExport_LiquidMeters_Weights,
                                                                                  meteringCapacityQValue,
                                                                                  TabTXLiquidMeter.Flow_m3_d,
-                                                                                 QUnitID.VOLUME_FLOW_CUBIC_METRES_PER_DAY,
+                                                                                 QUnitID.Liquid_volume_flow_Cubic_metres_per_day,
                                                                                  TabTXLiquidMeter.Weight,
-                                                                                 QUnitID.WEIGHT_TONNES,
+                                                                                 QUnitID.Mass_Tonnes,
                                                                                  meteringWeightQValue,
                                                                                  meteringSkidsQValue);
             }
@@ -872,8 +872,8 @@ namespace RalnoTo.Questor.Domain.Component
             QValue qValue = _qPropTE[PropertyName.MeteringCapacity];
             if (_qPropTE[PropertyName.IsMeteringSelected].ToBoolean())
             {
-                double exportRate = _qPropTE[PropertyName.ExportRate].ToDouble(QUnitID.VOLUME_FLOW_BARRELS_PER_DAY);
-                qValue.Parse(exportRate, QUnitID.VOLUME_FLOW_BARRELS_PER_DAY);
+                double exportRate = _qPropTE[PropertyName.ExportRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                qValue.Parse(exportRate, QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
             else
             {
@@ -890,7 +890,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue qValue = _qPropTE[PropertyName.PumpWeight];
 
-            double totalPumpPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.POWER_MECH_KILOWATTS);
+            double totalPumpPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts);
             double sparing = _qPropTE[PropertyName.Sparing].ToDouble();
             int training = _qPropTE[PropertyName.Training].ToInt();
 
@@ -902,10 +902,10 @@ namespace RalnoTo.Questor.Domain.Component
                 = training * TechnicalGlobalDatabase.GetItemFromTable(DataItem.OilExport_PumpPowerWeight,
                                                                             powerToSpare,
                                                                             tblPumpPowerWeight.TotalPower,
-                                                                            QUnitID.POWER_MECH_KILOWATTS,
+                                                                            QUnitID.Mechanical_power_Kilowatts,
                                                                             tblPumpPowerWeight.DriverTotalWeight,
-                                                                            QUnitID.WEIGHT_TONNES);
-            qValue.Parse(weightWithTraining, QUnitID.WEIGHT_TONNES);
+                                                                            QUnitID.Mass_Tonnes);
+            qValue.Parse(weightWithTraining, QUnitID.Mass_Tonnes);
 
             var qValueList = new QValueList(qValue);
             qValueList.Append(CalculateTotalWeight());
@@ -943,7 +943,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                double totalPumpPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.POWER_MECH_KILOWATTS);
+                double totalPumpPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
                 double capacityPerOnlineMachine;
 
@@ -981,11 +981,11 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateTotalPumpPower()
         {
             var totalPumpPower = _qPropTE[PropertyName.TotalPumpPower];
-            double dP = _qPropTE[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.PRESSURE_BARD);
+            double dP = _qPropTE[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_bar);
             double pumpEfficiency = TechnicalDatabase.GetItem(DataItem.OilExport_PumpEfficiency);
-            double exportRate = _qPropTE[PropertyName.ExportRate].ToDouble(QUnitID.VOLUME_FLOW_BARRELS_PER_DAY);
-            double exportRateM3 = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.VOLUME_FLOW)
-                .Convert(QUnitID.VOLUME_FLOW_BARRELS_PER_DAY, QUnitID.OIL_FLOW_M3_PER_S, exportRate);
+            double exportRate = _qPropTE[PropertyName.ExportRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+            double exportRateM3 = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolumeFlow)
+                .Convert(QUnitID.Liquid_volume_flow_Barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, exportRate);
 
             // Hydraulic power in kW: flow in m3/s times differential pressure in bar gives kJ/s
             // only after multiplying by 100, so dividing by 10 follows the unit convention of this
@@ -994,7 +994,7 @@ namespace RalnoTo.Questor.Domain.Component
             double power
                 = exportRateM3 * dP / 10 / pumpEfficiency;
 
-            totalPumpPower.Parse(power, QUnitID.POWER_MECH_KILOWATTS);
+            totalPumpPower.Parse(power, QUnitID.Mechanical_power_Kilowatts);
 
 
             var qValueList = new QValueList(totalPumpPower);
@@ -1032,7 +1032,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 productionRate = maxExportRate;
             }
-            exportRateQValue.Parse(productionRate, QUnitID.VOLUME_FLOW_BARRELS_PER_DAY);
+            exportRateQValue.Parse(productionRate, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
             var qValueList = new QValueList(exportRateQValue);
             qValueList.Append(CalculateMeteringCapacity());
@@ -1047,7 +1047,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (HasExportPipeline())
             {
                 inletCapacityBpd = GetConnectedPipelineQValue("HCLiquidFlow")
-                    .ToDouble(QUnitID.VOLUME_FLOW_BARRELS_PER_DAY);
+                    .ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
             else
             {
@@ -1079,7 +1079,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (HasExportPipeline())
             {
                 double leastExportPressureBara
-                    = GetConnectedPipelineQValue("PressureIn").ToDouble(QUnitID.PRESSURE_BARA);
+                    = GetConnectedPipelineQValue("PressureIn").ToDouble(QUnitID.Pressure_Bars_absolute);
 
                 double productionExportPressureOutBara = _adapter.OilProcessingPressureOut_bara;
                 double atmosphericPressure = Pressure.AtmospheresToBara.Calculate(1);
@@ -1098,7 +1098,7 @@ namespace RalnoTo.Questor.Domain.Component
                 pressureDifferenceBarD += 2.5;
             }
 
-            qValue.Parse(pressureDifferenceBarD, QUnitID.PRESSURE_BARD);
+            qValue.Parse(pressureDifferenceBarD, QUnitID.Pressure_change_bar);
 
             var qValueList = new QValueList(qValue);
             qValueList.Append(CalculateTotalPumpPower());
@@ -1116,7 +1116,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                          EquipmentSubSystem subSystem)
         {
             if (oilExportProperties[PropertyName.DryOilTankWeight]
-                .ToDouble(QUnitID.WEIGHT_TONNES) > 0)
+                .ToDouble(QUnitID.Mass_Tonnes) > 0)
             {
                 EquipmentItem dryOilTankItem = subSystem.CreateEquipmentItem();
                 dryOilTankItem.AddData(EquipmentListColumn.Name, "Oil export dry oil tank");
@@ -1293,7 +1293,7 @@ namespace RalnoTo.Questor.Domain.Component
                 AddDryOilTankToEquipmentList(oilExportProperties, oilExportSubSys);
 
                 if (oilExportProperties[PropertyName.PumpWeight]
-                        .ToDouble(QUnitID.WEIGHT_TONNES) > 0)
+                        .ToDouble(QUnitID.Mass_Tonnes) > 0)
                 {
                     EquipmentItem exportPumpItem = oilExportSubSys.CreateEquipmentItem();
                     exportPumpItem.AddData(EquipmentListColumn.Name, "Oil export pump");

@@ -199,8 +199,8 @@ namespace RalnoTo.Questor.Domain.Component
                 if( _qPropTE[PropertyName.SolarPowerBattery].ToBoolean() )
                 {
                     QValue solarPvBatterySystem = _qPropTE[PropertyName.SolarPVBatterySystem];
-                    double batteryAutonomyInDays = TechnicalDatabase.GetItem( DataItemId.SolarPauxBatteryAutonomy, QUnitID.Days );
-                    var DepthOfDischarge = TechnicalDatabase.GetItem( DataItemId.SolarPauxDischargeCapacity, QUnitID.Dimensionless );
+                    double batteryAutonomyInDays = TechnicalDatabase.GetItem( DataItemId.SolarPauxBatteryAutonomy, QUnitID.Time_Days );
+                    var DepthOfDischarge = TechnicalDatabase.GetItem( DataItemId.SolarPauxDischargeCapacity, QUnitID.Dimensionless_Dimensionless );
                     // The battery capacity is the daily DC energy scaled by the days of autonomy,
                     // then divided by depth of discharge. For example, 100 kWh per day, 2 days and
                     // a depth of 0.8 give 250 kWh. A depth of zero from the database would give
@@ -209,7 +209,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                     EquipmentItem solarPowerBackupSystem = subSystem.CreateEquipmentItem();
                     solarPowerBackupSystem.AddData( EquipmentListColumn.Subsystem, solarPvBatterySystem.DisplayName );
-                    solarPowerBackupSystem.AddCapacityData( QUnitCategoryID.Energy, QUnitID.KiloWattHour, energyStoredInBattery );
+                    solarPowerBackupSystem.AddCapacityData( QUnitCategoryID.Energy, QUnitID.Energy_Kilowatt_hour, energyStoredInBattery );
                     solarPowerBackupSystem.AddData( EquipmentListColumn.Weight, solarPvBatterySystem );
                     solarPowerBackupSystem.AddData( EquipmentListColumn.EquipmentDescription,
                         string.Format( "Includes batteries with {0} days of autonomy, cabinets and cabling", batteryAutonomyInDays ) );
@@ -342,109 +342,109 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The adapter value carries an _MW suffix but is parsed in kW. The figure is stored
             // exactly as it is given, with no scaling applied.
-            args.Result.ParseWithinLimits( args.Adapter.OilCondProcessing_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.OilCondProcessing_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.OilCondExportPump )]
         private void CalculateOilCondExportPump( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.OilCondExportPump_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.OilCondExportPump_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.GasCooling )]
         private void CalculateGasCooling( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.GasCooling_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.GasCooling_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.GasDehydration )]
         private void CalculateGasDehydration( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.GasDehydration_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.GasDehydration_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.AcidGasRemoval )]
         private void CalculateAcidGasRemoval( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.AcidGasRemoval_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.AcidGasRemoval_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.DewpointControl )]
         private void CalculateDewpointControl( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.DewpointControl_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.DewpointControl_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.Stabilisation )]
         private void CalculateStabilisation( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.Stabilisation_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.Stabilisation_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.FlashGasCompression )]
         private void CalculateFlashGasCompression( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.FlashGasCompression_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.FlashGasCompression_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.ExportCompresion )]
         private void CalculateExportCompresion( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.ExportCompression_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.ExportCompression_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.GasLiftCompression )]
         private void CalculateGasLiftCompression( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.GasLiftCompression_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.GasLiftCompression_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.GasInjectionCompression )]
         private void CalculateGasInjectionCompression( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.GasInjectionCompression_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.GasInjectionCompression_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.WaterInjectionPower )]
         private void CalculateWaterInjectionPower( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.WaterInjectionPower_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.WaterInjectionPower_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.CustomEquipment )]
         private void CalculateCustomEquipment( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.CustomEquipment_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.CustomEquipment_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.Quarters )]
         private void CalculateQuarters( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.Quarters_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.Quarters_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.DownholeEquipment )]
         private void CalculateDownholeEquipment( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.DownholeEquipment_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.DownholeEquipment_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.Utilities )]
         private void CalculateUtilities( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.UtilitiesPower, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.UtilitiesPower, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.SeawaterLift )]
         private void CalculateSeawaterLift( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.SeawaterLiftPower, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.SeawaterLiftPower, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.Drilling )]
         private void CalculateDrilling( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.Drilling_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.Drilling_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.BaseLoad )]
@@ -469,19 +469,19 @@ namespace RalnoTo.Questor.Domain.Component
             if( Adapter.HasElectricalBuildings )
                 baseLoadPower *= 1.05;
 
-            args.Result.ParseWithinLimits( baseLoadPower, QUnitID.kW );
+            args.Result.ParseWithinLimits( baseLoadPower, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.Subsea )]
         private void CalculateSubsea( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.SubseaPower_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.SubseaPower_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.ExternalPower )]
         private void CalculateExternalPower( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.ExternalPower_MW, QUnitID.kW );
+            args.Result.ParseWithinLimits( args.Adapter.ExternalPower_MW, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.RequirementTotalDemand, PropertyName.OilCondExportPump, PropertyName.OilCondProcessing,
@@ -496,40 +496,40 @@ namespace RalnoTo.Questor.Domain.Component
             // must be added here, or the total will silently leave it out.
             double totalPowerRequirement = 0;
 
-            totalPowerRequirement += args.LocalInputs[PropertyName.OilCondExportPump].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.OilCondProcessing].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.GasCooling].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.GasDehydration].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.AcidGasRemoval].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.DewpointControl].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.Stabilisation].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.ExportCompresion].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.FlashGasCompression].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.GasInjectionCompression].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.GasLiftCompression].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.WaterInjectionPower].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.CustomEquipment].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.Quarters].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.Drilling].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.DownholeEquipment].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.Utilities].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.SeawaterLift].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.BaseLoad].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.Subsea].ToDouble( QUnitID.kW );
-            totalPowerRequirement += args.LocalInputs[PropertyName.ExternalPower].ToDouble( QUnitID.kW );
+            totalPowerRequirement += args.LocalInputs[PropertyName.OilCondExportPump].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.OilCondProcessing].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.GasCooling].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.GasDehydration].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.AcidGasRemoval].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.DewpointControl].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.Stabilisation].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.ExportCompresion].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.FlashGasCompression].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.GasInjectionCompression].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.GasLiftCompression].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.WaterInjectionPower].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.CustomEquipment].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.Quarters].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.Drilling].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.DownholeEquipment].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.Utilities].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.SeawaterLift].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.BaseLoad].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.Subsea].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            totalPowerRequirement += args.LocalInputs[PropertyName.ExternalPower].ToDouble( QUnitID.Mechanical_power_Kilowatts );
 
 
-            args.Result.ParseWithinLimits( totalPowerRequirement, QUnitID.kW );
+            args.Result.ParseWithinLimits( totalPowerRequirement, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.EmergencyPower, PropertyName.BaseLoad, PropertyName.Drilling )]
         private void CalculateEmergencyPower( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            double baseLoadPower = args.LocalInputs[PropertyName.BaseLoad].ToDouble( QUnitID.kW );
-            double drillingPower = args.LocalInputs[PropertyName.Drilling].ToDouble( QUnitID.kW );
+            double baseLoadPower = args.LocalInputs[PropertyName.BaseLoad].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            double drillingPower = args.LocalInputs[PropertyName.Drilling].ToDouble( QUnitID.Mechanical_power_Kilowatts );
             // Emergency power is the full base load plus 8% of drilling. For example, base 5 and
             // drilling 10 give 5.8.
-            args.Result.ParseWithinLimits( baseLoadPower + drillingPower * 0.08, QUnitID.kW );
+            args.Result.ParseWithinLimits( baseLoadPower + drillingPower * 0.08, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.Type )]
@@ -563,19 +563,19 @@ namespace RalnoTo.Questor.Domain.Component
         [QValueCalculation( PropertyName.SolarEnergyGeneratedPerPanel, QValueCalculationDatabase.SolarSource, new string[] { } )]
         void CalculateSolarEnergyGeneratedPerPanel( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            var solarIrradianceNOCT = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxSolarIrradianceNOCT, QUnitID.Wm2 );
+            var solarIrradianceNOCT = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxSolarIrradianceNOCT, QUnitID.Radiation_Watts_per_square_metre );
             double temperatureAtSTC = 25;
             //20 plus adjustment factor
             double ambientTempNOCT = args.Adapter.AmbientTemperature_degC + 31.25;
             var temperatureCoefficientOfMaximumPower = -0.31;
-            var derating = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxDeratingFactor, QUnitID.Dimensionless );
+            var derating = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxDeratingFactor, QUnitID.Dimensionless_Dimensionless );
             // Rated Pmax is reduced by -0.31% per °C above STC and by the derating fraction, then
             // scaled by NOCT irradiance over 1000. For example, 400 W at 26.25 °C above STC, with
             // 0.1 derating and 800 W/m², gives 400 × 0.9186 × 0.9 × 0.8 ≈ 264.6.
-            double eSolarOutput_kWperPanel = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxPmax, QUnitID.W ) *
+            double eSolarOutput_kWperPanel = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxPmax, QUnitID.Mechanical_power_Watts ) *
                                              ( 1 + temperatureCoefficientOfMaximumPower / 100 * ( ambientTempNOCT - temperatureAtSTC ) ) * ( 1 - derating ) *
                                              solarIrradianceNOCT / 1000;
-            args.Result.ParseWithinLimits( eSolarOutput_kWperPanel, QUnitID.Wperm2 );
+            args.Result.ParseWithinLimits( eSolarOutput_kWperPanel, QUnitID.Mechanical_power_Kilowatts );
         }
 
         [QValueCalculation( PropertyName.MaximumNoOfPanelsAvailable, QValueCalculationDatabase.SolarSource, new string[] { } )]
@@ -586,9 +586,9 @@ namespace RalnoTo.Questor.Domain.Component
             // The usable area per panel is its area reduced by 15% for tilt. For example, 2 m²
             // becomes 1.7 m², and 100 m² then fits RoundDown(58.8) = 58 panels. A panel area of
             // zero from the database would make this quotient infinite.
-            double areaOfSolarPanel = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxPanelSurfaceShape, QUnitID.m2 ) * ( 1 - areaReductionDueToTilting );
+            double areaOfSolarPanel = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxPanelSurfaceShape, QUnitID.Area_Square_metre ) * ( 1 - areaReductionDueToTilting );
             double maximumPanelsAvailable = Maths.RoundDown( areaForSolarPanels / areaOfSolarPanel );
-            args.Result.ParseWithinLimits( maximumPanelsAvailable, QUnitID.Dimensionless );
+            args.Result.ParseWithinLimits( maximumPanelsAvailable, QUnitID.Dimensionless_Dimensionless );
         }
 
         [QValueCalculation( PropertyName.PowerDemand, QValueCalculationDatabase.SolarSource, new[] { PropertyName.AuxiliarySolarPVPower, PropertyName.SolarPowerBattery, PropertyName.SolarEnergyGeneratedPerPanel, PropertyName.MaximumNoOfPanelsAvailable } )]
@@ -596,18 +596,18 @@ namespace RalnoTo.Questor.Domain.Component
         {
             bool auxiliarySolarEnabled = args.LocalInputs[PropertyName.AuxiliarySolarPVPower].ToBoolean();
             bool batteryEnabled = args.LocalInputs[PropertyName.SolarPowerBattery].ToBoolean();
-            double eSolarOutput_kWperPanel = args.LocalInputs[PropertyName.SolarEnergyGeneratedPerPanel].ToDouble( QUnitID.Wperm2 );
-            var solarIrradianceNOCT_kwperPanel = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxSolarIrradianceNOCT, QUnitID.Wm2 );
+            double eSolarOutput_kWperPanel = args.LocalInputs[PropertyName.SolarEnergyGeneratedPerPanel].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            var solarIrradianceNOCT_kwperPanel = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxSolarIrradianceNOCT, QUnitID.Radiation_Watts_per_square_metre );
             if( auxiliarySolarEnabled )
             {
                 // The output per panel is multiplied by the maximum number of panels that fit, so
                 // the demand reflects full use of the available area.
-                double maximumPanelEnergyGenerated_KWh = args.LocalInputs[PropertyName.MaximumNoOfPanelsAvailable].ToDouble( QUnitID.Dimensionless ) * eSolarOutput_kWperPanel;
+                double maximumPanelEnergyGenerated_KWh = args.LocalInputs[PropertyName.MaximumNoOfPanelsAvailable].ToDouble( QUnitID.Dimensionless_Dimensionless ) * eSolarOutput_kWperPanel;
                 double systemOutputWithBattery;
                 if( batteryEnabled )
                 {
-                    var psupplyDuration_hrPerDay = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxOperationTime, QUnitID.Dimensionless );
-                    var inverterEfficiency = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxInverterEfficiency, QUnitID.Dimensionless );
+                    var psupplyDuration_hrPerDay = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxOperationTime, QUnitID.Dimensionless_Dimensionless );
+                    var inverterEfficiency = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxInverterEfficiency, QUnitID.Dimensionless_Dimensionless );
                     // With a battery, the energy is divided by the supply duration, then scaled by
                     // inverter efficiency and the fixed 0.97, then averaged over 24 h. A zero
                     // operation time from the database would divide by zero.
@@ -617,7 +617,7 @@ namespace RalnoTo.Questor.Domain.Component
                     systemOutputWithBattery = maximumPanelEnergyGenerated_KWh * 0.97 / solarIrradianceNOCT_kwperPanel * 1;
                 // Only half of the system output is taken as the auxiliary demand.
                 double powerDemand_kW = systemOutputWithBattery / 2;
-                args.Result.ParseWithinLimits( powerDemand_kW, QUnitID.Wperm2 );
+                args.Result.ParseWithinLimits( powerDemand_kW, QUnitID.Mechanical_power_Kilowatts );
             }
             else
                 args.Result.ResetToNull();
@@ -628,15 +628,15 @@ namespace RalnoTo.Questor.Domain.Component
         {
             bool auxiliarySolarEnabled = args.LocalInputs[PropertyName.AuxiliarySolarPVPower].ToBoolean();
             bool batteryEnabled = args.LocalInputs[PropertyName.SolarPowerBattery].ToBoolean();
-            double powerDemand_kW = args.LocalInputs[PropertyName.PowerDemand].ToDouble( QUnitID.Wperm2 );
-            double eSolarOutput_kWperPanel = args.LocalInputs[PropertyName.SolarEnergyGeneratedPerPanel].ToDouble( QUnitID.Wperm2 );
+            double powerDemand_kW = args.LocalInputs[PropertyName.PowerDemand].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            double eSolarOutput_kWperPanel = args.LocalInputs[PropertyName.SolarEnergyGeneratedPerPanel].ToDouble( QUnitID.Mechanical_power_Kilowatts );
             if( auxiliarySolarEnabled )
             {
-                double maximumPanelsAvailable = args.LocalInputs[PropertyName.MaximumNoOfPanelsAvailable].ToDouble( QUnitID.Dimensionless );
-                var solarIrradianceNOCT_kwperPanel = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxSolarIrradianceNOCT, QUnitID.Wm2 );
-                var solarPanelRatedPower = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxPmax, QUnitID.W );
-                var usageTime_hrperDay = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxOperationTime, QUnitID.Dimensionless );
-                var inverterEfficiency = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxInverterEfficiency, QUnitID.Dimensionless );
+                double maximumPanelsAvailable = args.LocalInputs[PropertyName.MaximumNoOfPanelsAvailable].ToDouble( QUnitID.Dimensionless_Dimensionless );
+                var solarIrradianceNOCT_kwperPanel = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxSolarIrradianceNOCT, QUnitID.Radiation_Watts_per_square_metre );
+                var solarPanelRatedPower = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxPmax, QUnitID.Mechanical_power_Watts );
+                var usageTime_hrperDay = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxOperationTime, QUnitID.Dimensionless_Dimensionless );
+                var inverterEfficiency = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxInverterEfficiency, QUnitID.Dimensionless_Dimensionless );
                 // This inverts the battery branch of the demand calculation, rounded up to whole
                 // panels. A zero output per panel gives infinity, which the Math.Min below then
                 // clamps to the number of panels available.
@@ -648,7 +648,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The capacity is the number of panels times rated Pmax in W, divided by 1000. For
                 // example, 50 panels at 400 W give 20.
                 double solarPanelCapacityInKw = calculatedActualNumOfPanels * solarPanelRatedPower / 1000;
-                args.Result.ParseWithinLimits( solarPanelCapacityInKw, QUnitID.Wperm2 );
+                args.Result.ParseWithinLimits( solarPanelCapacityInKw, QUnitID.Mechanical_power_Kilowatts );
             }
             else
                 args.Result.ResetToNull();
@@ -659,12 +659,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             bool auxiliarySolarEnabled = args.LocalInputs[PropertyName.AuxiliarySolarPVPower].ToBoolean();
             bool batteryEnabled = args.LocalInputs[PropertyName.SolarPowerBattery].ToBoolean();
-            double powerDemand_kW = args.LocalInputs[PropertyName.PowerDemand].ToDouble( QUnitID.Wperm2 );
-            double eSolarOutput_kWperPanel = args.LocalInputs[PropertyName.SolarEnergyGeneratedPerPanel].ToDouble( QUnitID.Wperm2 );
+            double powerDemand_kW = args.LocalInputs[PropertyName.PowerDemand].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            double eSolarOutput_kWperPanel = args.LocalInputs[PropertyName.SolarEnergyGeneratedPerPanel].ToDouble( QUnitID.Mechanical_power_Kilowatts );
             double weightInTonne = 0.0;
             if( auxiliarySolarEnabled )
             {
-                double solarIrradianceNOCT = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxSolarIrradianceNOCT, QUnitID.Wm2 );
+                double solarIrradianceNOCT = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxSolarIrradianceNOCT, QUnitID.Radiation_Watts_per_square_metre );
                 // The panel count comes from the stored installed capacity, so this weight must be
                 // calculated after InstallaedCapacity, which is among its inputs.
                 double calculatedActualNumOfPanels = CalculateReCalculatedNumOfSolarPanels();
@@ -682,7 +682,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Each panel weighs 34.4 kg, so 50 panels weigh 1.72 t.
                 var weightOfSolarPanel_te = calculatedActualNumOfPanels * ( 34.4 / 1000 );
                 weightInTonne = weightOfSolarPanel_te + weightPerChargeController_te + weightOfInverter_te;
-                args.Result.ParseWithinLimits( weightInTonne, QUnitID.te );
+                args.Result.ParseWithinLimits( weightInTonne, QUnitID.Mass_Tonnes );
             }
             else
                 args.Result.ResetToNull();
@@ -697,12 +697,12 @@ namespace RalnoTo.Questor.Domain.Component
             if( batteryEnabled )
             {
                 double energyStoredInBattery = ActualEnergyDCStoredByBattery_kWhrperDay();
-                var batteryAutonomy_day = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxBatteryAutonomy, QUnitID.Days );
-                var depthOfDischarge = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxDischargeCapacity, QUnitID.Dimensionless );
+                var batteryAutonomy_day = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxBatteryAutonomy, QUnitID.Time_Days );
+                var depthOfDischarge = args.Databases[QValueCalculationDatabase.SolarSource].GetItem( DataItemId.SolarPauxDischargeCapacity, QUnitID.Dimensionless_Dimensionless );
                 // This weight uses the same stored energy as the battery item in the equipment
                 // list, at 15 per kWh divided by 1000. For example, 250 kWh gives 3.75 t.
                 weightInTonne = energyStoredInBattery * batteryAutonomy_day / depthOfDischarge * 15 / 1000;
-                args.Result.ParseWithinLimits( weightInTonne, QUnitID.te );
+                args.Result.ParseWithinLimits( weightInTonne, QUnitID.Mass_Tonnes );
             }
             else
                 args.Result.ResetToNull();
@@ -714,7 +714,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The adapter value in MW is parsed in kW, exactly as with the demand inputs. The
             // value is cleared when no wind farm is connected.
             if( Adapter.HasWindFarmConnected )
-                args.Result.Parse( Adapter.OffshoreWindFarmPowerSuppliedMW, QUnitID.kW );
+                args.Result.Parse( Adapter.OffshoreWindFarmPowerSuppliedMW, QUnitID.Mechanical_power_Kilowatts );
             else
                 args.Result.ResetToNull();
         }
@@ -740,8 +740,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateReCalculatedNumOfSolarPanels()
         {
-            double installedCapacity = _qPropTE[PropertyName.InstallaedCapacity].ToDouble( QUnitID.Wperm2 );
-            double eSolarOutput_kWperPanel = TechnicalDatabase.GetItem( DataItemId.SolarPauxPmax, QUnitID.W );
+            double installedCapacity = _qPropTE[PropertyName.InstallaedCapacity].ToDouble( QUnitID.Mechanical_power_Kilowatts );
+            double eSolarOutput_kWperPanel = TechnicalDatabase.GetItem( DataItemId.SolarPauxPmax, QUnitID.Mechanical_power_Watts );
             // The result is rounded down to whole panels, so the count never exceeds the installed
             // capacity. For example, 20.3 at 400 W gives RoundDown(50.75) = 50.
             double numOfPanelsWithBattery = Maths.RoundDown( installedCapacity * 1000 / eSolarOutput_kWperPanel, units:0 );
@@ -752,12 +752,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double usageTime_hrperDay = 24;
             double inverterEfficiency = 0.97;
-            double deratedPower_kW = _qPropTE[PropertyName.PowerDemand].ToDouble( QUnitID.Wperm2 );
+            double deratedPower_kW = _qPropTE[PropertyName.PowerDemand].ToDouble( QUnitID.Mechanical_power_Kilowatts );
             // The demand over 24 h is divided by the fixed 0.97, and the line after it also
             // divides by the database efficiency. For example, 4 with a database efficiency of
             // 0.95 gives 96 / 0.97 / 0.95 ≈ 104.2.
             double energyNeededToGenerateByPanels = deratedPower_kW / 1 * usageTime_hrperDay / inverterEfficiency;
-            var databaseInverterEfficiency = TechnicalDatabase.GetItem( DataItemId.SolarPauxInverterEfficiency, QUnitID.Dimensionless );
+            var databaseInverterEfficiency = TechnicalDatabase.GetItem( DataItemId.SolarPauxInverterEfficiency, QUnitID.Dimensionless_Dimensionless );
             return energyNeededToGenerateByPanels / databaseInverterEfficiency;
         }
 
@@ -769,99 +769,99 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static class PropertyName
         {
-            [QValueDefinition( "OilCondProcessing", "Oil processing", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "OilCondProcessing", "Oil processing", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string OilCondProcessing = "OilCondProcessing";
 
-            [QValueDefinition( "OilCondExportPump", "Oil export pumping", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "OilCondExportPump", "Oil export pumping", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string OilCondExportPump = "OilCondExportPump";
 
-            [QValueDefinition( "GasCooling", "Gas cooling", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "GasCooling", "Gas cooling", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string GasCooling = "GasCooling";
 
-            [QValueDefinition( "GasDehydration", "Gas dehydration", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "GasDehydration", "Gas dehydration", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string GasDehydration = "GasDehydration";
 
-            [QValueDefinition( "AcidGasRemoval", "Acid gas removal", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "AcidGasRemoval", "Acid gas removal", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string AcidGasRemoval = "AcidGasRemoval";
 
-            [QValueDefinition( "DewpointControl", "Dewpoint control", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "DewpointControl", "Dewpoint control", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string DewpointControl = "DewpointControl";
 
-            [QValueDefinition( "Stabilisation", "Stabilisation", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "Stabilisation", "Stabilisation", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string Stabilisation = "Stabilisation";
 
-            [QValueDefinition( "ExportCompresion", "Export compression", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "ExportCompresion", "Export compression", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string ExportCompresion = "ExportCompresion";
 
-            [QValueDefinition( "FlashGasCompression", "Flash gas compression", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "FlashGasCompression", "Flash gas compression", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string FlashGasCompression = "FlashGasCompression";
 
-            [QValueDefinition( "GasLiftCompression", "Gas lift compression", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "GasLiftCompression", "Gas lift compression", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string GasLiftCompression = "GasLiftCompression";
 
-            [QValueDefinition( "GasInjectionCompression", "Gas injection compression", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "GasInjectionCompression", "Gas injection compression", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string GasInjectionCompression = "GasInjectionCompression";
 
-            [QValueDefinition( "WaterInjectionPower", "Water injection power", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "WaterInjectionPower", "Water injection power", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string WaterInjectionPower = "WaterInjectionPower";
 
-            [QValueDefinition( "CustomEquipment", "Custom equipment", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "CustomEquipment", "Custom equipment", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string CustomEquipment = "CustomEquipment";
 
-            [QValueDefinition( "Quarters", "Quarters", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "Quarters", "Quarters", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string Quarters = "Quarters";
 
-            [QValueDefinition( "Drilling", "Drilling", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "Drilling", "Drilling", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string Drilling = "Drilling";
 
-            [QValueDefinition( "DownholeEquipment", "Downhole equipment", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "DownholeEquipment", "Downhole equipment", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string DownholeEquipment = "DownholeEquipment";
 
-            [QValueDefinition( "Utilities", "Utilities", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "Utilities", "Utilities", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string Utilities = "Utilities";
 
-            [QValueDefinition( "SeawaterLift", "Seawater lift", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "SeawaterLift", "Seawater lift", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string SeawaterLift = "SeawaterLift";
 
-            [QValueDefinition( "BaseLoad", "Base load", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "BaseLoad", "Base load", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string BaseLoad = "BaseLoad";
 
-            [QValueDefinition( "Subsea", "Subsea", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "Subsea", "Subsea", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string Subsea = "Subsea";
 
-            [QValueDefinition( "ExternalPower", "External power", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "ExternalPower", "External power", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string ExternalPower = "ExternalPower";
 
-            [QValueDefinition( "RequirementTotalDemand", "Total demand", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "RequirementTotalDemand", "Total demand", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string RequirementTotalDemand = "RequirementTotalDemand";
 
-            [QValueDefinition( "EmergencyPower", "Emergency power", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "EmergencyPower", "Emergency power", QValueType.Real, QUnitCategoryID.PowerLarge )]
             [QValueValidatorPowerRequirement]
             public const string EmergencyPower = "EmergencyPower";
 
-            [QValueDefinition( "OffshoreWindFarmPower", "Offshore wind farm power", QValueType.Real, QUnitCategoryID.Power )]
+            [QValueDefinition( "OffshoreWindFarmPower", "Offshore wind farm power", QValueType.Real, QUnitCategoryID.PowerLarge )]
             public const string OffshoreWindFarmPower = "OffshoreWindFarmPower";
 
 
@@ -871,25 +871,25 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition( "SolarPowerBattery", "Solar PV battery system", QValueType.Boolean )]
             public const string SolarPowerBattery = "SolarPowerBattery";
 
-            [QValueDefinition( "PowerDemand", "Auxiliary solar PV power demand", QValueType.Real, QUnitCategoryID.ElectricalPower )]
+            [QValueDefinition( "PowerDemand", "Auxiliary solar PV power demand", QValueType.Real, QUnitCategoryID.PowerSmall )]
             [QValueValidatorKwPowerRequirement]
             public const string PowerDemand = "PowerDemand";
 
-            [QValueDefinition( "SolarEnergyGeneratedPerPanel", "Solar energy generated per panel", QValueType.Real, QUnitCategoryID.ElectricalPower )]
+            [QValueDefinition( "SolarEnergyGeneratedPerPanel", "Solar energy generated per panel", QValueType.Real, QUnitCategoryID.PowerSmall )]
             public const string SolarEnergyGeneratedPerPanel = "SolarEnergyGeneratedPerPanel";
 
             [QValueDefinition( "MaximumNoOfPanelsAvailable", "Maximum number of panels in available space", QValueType.Real, QUnitCategoryID.Dimensionless )]
             public const string MaximumNoOfPanelsAvailable = "MaximumNoOfPanelsAvailable";
 
-            [QValueDefinition( "InstallaedCapacity", "Auxiliary solar PV installed capacity", QValueType.Real, QUnitCategoryID.ElectricalPower )]
+            [QValueDefinition( "InstallaedCapacity", "Auxiliary solar PV installed capacity", QValueType.Real, QUnitCategoryID.PowerSmall )]
             [QValueValidatorKwPowerRequirement]
             public const string InstallaedCapacity = "InstallaedCapacity";
 
-            [QValueDefinition( "SolarPVPanelSystem", "Auxiliary solar PV panel system", QValueType.Real, QUnitCategoryID.Mass )]
+            [QValueDefinition( "SolarPVPanelSystem", "Auxiliary solar PV panel system", QValueType.Real, QUnitCategoryID.MassLarge )]
             [QValueValidatorMassTonnes]
             public const string SolarPVPanelSystem = "SolarPVPanelSystem";
 
-            [QValueDefinition( "SolarPVBatterySystem", "Auxiliary solar PV battery system", QValueType.Real, QUnitCategoryID.Mass )]
+            [QValueDefinition( "SolarPVBatterySystem", "Auxiliary solar PV battery system", QValueType.Real, QUnitCategoryID.MassLarge )]
             [QValueValidatorMassTonnes]
             public const string SolarPVBatterySystem = "SolarPVBatterySystem";
 

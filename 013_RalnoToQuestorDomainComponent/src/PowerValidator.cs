@@ -41,14 +41,14 @@ namespace RalnoTo.Questor.Domain.Component
 
                     QValue qval = e.QValueToValidate;
                     // The comparison is always made in kW, whatever unit the value is shown in.
-                    double value = qval.ToDouble(QUnitID.kWPower);
+                    double value = qval.ToDouble(QUnitID.Mechanical_power_Kilowatts);
                     QPrecision precision = new QPrecision (QPrecisionType.DecimalPlaces,0);
 
                     if (value > maxCapacityTotalPower_kW)
                     {
                         //Convert from kW to displayed units
-                        double displaymaxCapacityTotalPower_kW = CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, QUnitID.kWPower, qval.UnitID, maxCapacityTotalPower_kW);
-                        double displaymaxCapacityPowerPerPump_kW = CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, QUnitID.kWPower, qval.UnitID, 10000);
+                        double displaymaxCapacityTotalPower_kW = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Kilowatts, qval.UnitID, maxCapacityTotalPower_kW);
+                        double displaymaxCapacityPowerPerPump_kW = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Kilowatts, qval.UnitID, 10000);
 
                         e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = "The " + qval.DisplayName + " should be less than " + precision.Round(displaymaxCapacityTotalPower_kW) + " " + qval.QUnit.Abbr + ". The power per pump should be less than " + precision.Round(displaymaxCapacityPowerPerPump_kW) + " " + qval.QUnit.Abbr + ".";
@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // need no further conversion.
                 QUnitID unitId = qvalDeratedPower.QUnit.ID;
                 double turbineRating = _qvalTurbineRating.ToDouble(unitId);
-                double sparing = _sparing.ToDouble(QUnitID.None);
+                double sparing = _sparing.ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                 if (sparing != 0)
                 {

@@ -14,7 +14,7 @@ namespace RalnoTo.Questor.Domain.Component
         static TopsidesDecommDurationValidatorAttribute()
         {
             StaticRangeQValueValidator durationValidator = new StaticRangeQValueValidator(
-                QUnitID.Years);
+                QUnitID.Time_Years);
             durationValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
                 QValueStatusLevel.Critical,
@@ -40,7 +40,7 @@ namespace RalnoTo.Questor.Domain.Component
         static TopsidesDecommManTimeValidatorAttribute()
         {
             StaticRangeQValueValidator manTimeValidator = new StaticRangeQValueValidator(
-                QUnitID.ManYears);
+                QUnitID.Man_time_Man_years);
             manTimeValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
                 QValueStatusLevel.Critical,
@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
         static TopsidesDecommVolumeValidatorAttribute()
         {
             StaticRangeQValueValidator volumeValidator = new StaticRangeQValueValidator(
-                QUnitID.Meter3);
+                QUnitID.Liquid_volume_Cubic_metre);
             volumeValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
                 QValueStatusLevel.Critical,
@@ -92,7 +92,7 @@ namespace RalnoTo.Questor.Domain.Component
         static TopsidesDecommWeightValidatorAttribute()
         {
             StaticRangeQValueValidator massValidator = new StaticRangeQValueValidator(
-                QUnitID.Tonne);
+                QUnitID.Mass_Tonnes);
             massValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
                 QValueStatusLevel.Critical,
@@ -123,7 +123,7 @@ namespace RalnoTo.Questor.Domain.Component
         public void Validate(QValueValidatorOptions e)
         {
             // Limits in messages are shown to three significant digits in the user's own unit.
-            QPrecision precision = new QPrecision(QPrecisionType.SignificantDigit, 3);
+            QPrecision precision = new QPrecision(QPrecisionType.SignificantFigures, 3);
             // A null value gets no status at all.
             if (!e.QValueToValidate.IsNull)
             {
@@ -138,26 +138,26 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Comparisons are made in thousand barrels per day whatever unit the value is
                 // shown in.
-                double Flow_mbd = e.QValueToValidate.ToDouble(QUnitID.MBarrelPerDay);
+                double Flow_mbd = e.QValueToValidate.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 QUnit litersPerDay = e.QValueToValidate.QUnit;
 
                 if (Flow_mbd < MinLimit)
                 {
                     // The limit is converted back into the value's own unit, so the message reads
                     // in the unit the user typed.
-                    double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.VolumetricFlowrate, QUnitID.MBarrelPerDay, litersPerDay.ID, MinLimit);
+                    double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, litersPerDay.ID, MinLimit);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Flow must be greater than or equal to " + Maths.Round(MinFlow, precision).ToString() + " " + litersPerDay.Abbr;
                 }
                 else if (Flow_mbd > 10000.0)
                 {
-                    double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.VolumetricFlowrate, QUnitID.MBarrelPerDay, litersPerDay.ID, 10000.0);
+                    double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, litersPerDay.ID, 10000.0);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Flow must be less than " + Maths.Round(MinFlow, precision).ToString() + " " + litersPerDay.Abbr;
                 }
                 else if (Flow_mbd > 500.0)
                 {
-                    double MaxFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.VolumetricFlowrate, QUnitID.MBarrelPerDay, litersPerDay.ID, 500.0);
+                    double MaxFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, litersPerDay.ID, 500.0);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Flow should be less than " + Maths.Round(MaxFlow, precision).ToString() + " " + litersPerDay.Abbr;
                 }
@@ -178,7 +178,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public void Validate(QValueValidatorOptions e)
         {
-            QPrecision precision = new QPrecision(QPrecisionType.SignificantDigit, 3);
+            QPrecision precision = new QPrecision(QPrecisionType.SignificantFigures, 3);
             if (!e.QValueToValidate.IsNull)
             {
                 var warningLimit = 2000.0;
@@ -187,26 +187,26 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     warningLimit = 1000;
                 }
-                double Flow_MMscfd = e.QValueToValidate.ToDouble(QUnitID.MMscfPerDay);
+                double Flow_MMscfd = e.QValueToValidate.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 QUnit LitersPerDay = e.QValueToValidate.QUnit;
 
                 if (Flow_MMscfd < 0.0)
                 {
                     // Conversion uses the molar flow category because the standard volume rate is
                     // stored as a molar rate.
-                    double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.MolarFlowrate, QUnitID.MMscfPerDay, LitersPerDay.ID, 0.0);
+                    double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, LitersPerDay.ID, 0.0);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Flow must be greater than or equal to " + Maths.Round(MinFlow, precision).ToString() + " " + LitersPerDay.Abbr;
                 }
                 else if (Flow_MMscfd > 10000.0)
                 {
-                    double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.MolarFlowrate, QUnitID.MMscfPerDay, LitersPerDay.ID, 10000.0);
+                    double MinFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, LitersPerDay.ID, 10000.0);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Flow must be less than " + Maths.Round(MinFlow, precision).ToString() + " " + LitersPerDay.Abbr;
                 }
                 else if (Flow_MMscfd > warningLimit)
                 {
-                    double MaxFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.MolarFlowrate, QUnitID.MMscfPerDay, LitersPerDay.ID, warningLimit);
+                    double MaxFlow = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, LitersPerDay.ID, warningLimit);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Flow should be less than " + Maths.Round(MaxFlow, precision).ToString() + " " + LitersPerDay.Abbr;
                 }

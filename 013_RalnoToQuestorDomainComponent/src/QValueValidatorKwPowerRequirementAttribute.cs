@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Default constructor for QValueValidatorKwPowerRequirementAttribute.
         /// </summary>
         public QValueValidatorKwPowerRequirementAttribute()
-            : base(QUnitID.kWPower, 0, "Value must be #limit# or greater")
+            : base(QUnitID.Mechanical_power_Kilowatts, 0, "Value must be #limit# or greater")
         {
         }
     }

@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Default constructor for QValueValidatorMassTonnesAttribute.
         /// </summary>
         public QValueValidatorMassTonnesAttribute()
-            : base(QUnitID.TonneMetric1, 0, "Value must be #limit# or greater")
+            : base(QUnitID.Mass_Tonnes, 0, "Value must be #limit# or greater")
         {
         }
     }

@@ -76,15 +76,15 @@ namespace RalnoTo.Questor.Domain.Component
             // which rounds to 9 h, or 32400 s.
             var fromSeconds = CoreUnitDatabase.Convert(
                 CoreUnitCategoryID.Time,
-                QUnitID.time_s,
-                QUnitID.time_h,
+                QUnitID.Time_Seconds,
+                QUnitID.Time_Hours,
                 time);
             fromSeconds = Maths.RoundUp(fromSeconds);
 
             time = CoreUnitDatabase.Convert(
                 CoreUnitCategoryID.Time,
-                QUnitID.time_h,
-                QUnitID.time_s,
+                QUnitID.Time_Hours,
+                QUnitID.Time_Seconds,
                 fromSeconds);
 
             return time;
@@ -302,9 +302,9 @@ namespace RalnoTo.Questor.Domain.Component
                 table,
                 weight,
                 operatingWeightItem,
-                QUnitID.Mass_t,
+                QUnitID.Mass_Tonnes,
                 dataItem,
-                QUnitID.time_h);
+                QUnitID.Time_Hours);
 
             // Rounding is applied in hours, before the unit conversion, so base times are always
             // whole hours.
@@ -312,8 +312,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             return CoreUnitDatabase.Convert(
                 CoreUnitCategoryID.Time,
-                QUnitID.time_h,
-                QUnitID.time_s,
+                QUnitID.Time_Hours,
+                QUnitID.Time_Seconds,
                 time);
         }
 
@@ -338,14 +338,14 @@ namespace RalnoTo.Questor.Domain.Component
                     table,
                     weight,
                     operatingWeightItem,
-                    QUnitID.Mass_t,
+                    QUnitID.Mass_Tonnes,
                     dataItem,
-                    QUnitID.time_h);
+                    QUnitID.Time_Hours);
 
                 return CoreUnitDatabase.Convert(
                         CoreUnitCategoryID.Time,
-                        QUnitID.time_h,
-                        QUnitID.time_s,
+                        QUnitID.Time_Hours,
+                        QUnitID.Time_Seconds,
                         time);
             }
 #pragma warning restore IDE0046 // Convert to conditional expression
@@ -365,10 +365,10 @@ namespace RalnoTo.Questor.Domain.Component
                 var compProps = compTE.Properties;
 
                 return 0.0
-                    + compProps.Items("ExportWeight").ToDouble(QUnitID.Mass_t)
-                    + compProps.Items("FlashWeight").ToDouble(QUnitID.Mass_t)
-                    + compProps.Items("LiftWeight").ToDouble(QUnitID.Mass_t)
-                    + compProps.Items("InjectionWeight").ToDouble(QUnitID.Mass_t);
+                    + compProps.Items("ExportWeight").ToDouble(QUnitID.Mass_Tonnes)
+                    + compProps.Items("FlashWeight").ToDouble(QUnitID.Mass_Tonnes)
+                    + compProps.Items("LiftWeight").ToDouble(QUnitID.Mass_Tonnes)
+                    + compProps.Items("InjectionWeight").ToDouble(QUnitID.Mass_Tonnes);
             }
 
             return 0.0;

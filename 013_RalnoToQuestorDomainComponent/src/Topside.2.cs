@@ -49,8 +49,8 @@ namespace RalnoTo.Questor.Domain.Component
                 _qPropTE.Items("ReservoirPressure"), _qPropTE.Items("ReservoirDepth"), 
                 _qPropTE.Items("OilDensity"), _qPropTE.Items("GasOilRatio"),
                 out defaultWHP, out designWHP);
-            _qPropTE.Items("DefaultWHP").Parse(defaultWHP, QUnitID.BAR);
-            _qPropTE.Items("DesignWHP").Parse(designWHP, QUnitID.BAR);
+            _qPropTE.Items("DefaultWHP").Parse(defaultWHP, QUnitID.Pressure_Bars_absolute);
+            _qPropTE.Items("DesignWHP").Parse(designWHP, QUnitID.Pressure_Bars_absolute);
 
             // Calculate number of wells to find out whether drilling facilities are needed
             CheckWellNumbers();   
@@ -82,11 +82,11 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // With no oil export subsystem the distance is set to 0 km, so no stale length
                 // remains from a previous configuration.
-                _qPropTE.Items("OilDeliveryDistance").Parse(0, QUnitID.kilometre);
+                _qPropTE.Items("OilDeliveryDistance").Parse(0, QUnitID.Length_Kilometres);
             }
             else
             {
-                _qPropTE.Items("OilDeliveryDistance").Parse(oilExport.OilExportPipelineLength_Kilometres(), QUnitID.kilometre);
+                _qPropTE.Items("OilDeliveryDistance").Parse(oilExport.OilExportPipelineLength_Kilometres(), QUnitID.Length_Kilometres);
             }
             
             GasCompression gasCompression = (GasCompression)GetSubComponent(TopsidesSubComponent.GasCompression);
@@ -94,11 +94,11 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Same rule for gas: no compression subsystem means a gas delivery distance of 0
                 // km.
-                _qPropTE.Items("GasDeliveryDistance").Parse(0, QUnitID.kilometre);
+                _qPropTE.Items("GasDeliveryDistance").Parse(0, QUnitID.Length_Kilometres);
             }
             else
             {
-                _qPropTE.Items("GasDeliveryDistance").Parse(gasCompression.GasExportPipelineLength_Kilometres(), QUnitID.kilometre);
+                _qPropTE.Items("GasDeliveryDistance").Parse(gasCompression.GasExportPipelineLength_Kilometres(), QUnitID.Length_Kilometres);
             }
 
             CalculateMarineTransport();
@@ -407,7 +407,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case TopsidesSubComponent.WaterInjection:
                     // Water injection exists only for a capacity strictly above zero m³/day. Zero
                     // or negative capacity removes it.
-                    if (_qPropTE["WICapacity"].ToDouble(QUnitID.cubic_meters_per_day) > 0)
+                    if (_qPropTE["WICapacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) > 0)
                     {
                         retval = true;
                     }
@@ -557,7 +557,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 OilExport oilExportFacility = (OilExport)GetSubComponent(TopsidesSubComponent.OilExport);
-                return (oilExportFacility != null ? oilExportFacility.Pigging.PiggingWeight.ToDouble(QUnitID.tonnes) : 0.0);
+                return (oilExportFacility != null ? oilExportFacility.Pigging.PiggingWeight.ToDouble(QUnitID.Mass_Tonnes) : 0.0);
             }
         }
 
@@ -571,7 +571,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Gas export may be missing even when gas compression exists, so both levels are
                 // null-checked.
                 GasCompExport gasExport = (GasCompExport)gasComp.GetCompressionSystem(GasCompression.GasCompressionSubType.GasExport);
-                return (gasExport != null ? gasExport.Pigging.PiggingWeight.ToDouble(QUnitID.tonnes) : 0.0);
+                return (gasExport != null ? gasExport.Pigging.PiggingWeight.ToDouble(QUnitID.Mass_Tonnes) : 0.0);
             }
         }
 
@@ -640,7 +640,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The operator share defaults to 10, unitless, only when responsibility is 3. Any
                 // other value, or null, clears it.
-                opShareQ.Parse(10.0, QUnitID.none);
+                opShareQ.Parse(10.0, QUnitID.Dimensionless_Dimensionless);
             }
             else
             {
@@ -754,7 +754,7 @@ namespace RalnoTo.Questor.Domain.Component
                             // tonnes converted into the line's unit. Other subsystems contribute
                             // just their root cost.
                             double quantity = topsideUtilities.GetCostWeights_te();
-                            double conQuantity = CoreUnitDatabase.Convert(QUnitCategoryID.M, QUnitID.tonnes,
+                            double conQuantity = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes,
                                 qcvalChild.QuantityUnit.ID, quantity);
                             qcvalChild.Quantity = conQuantity;
                         }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using RalnoTo.Common.Persistence.Attribute.Xml;
 using RalnoTo.Questor.Base;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Exception;
 using RalnoTo.Questor.Domain.Component.CustomEquipment;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.Leasing;
@@ -30,18 +29,18 @@ namespace RalnoTo.Questor.Domain.Component
             // are not shared between calls.
             var qPropertiesTEST = new QProperties();
             /*QValue Test1*/
-            var testNum1 = qPropertiesTEST.CreateProperty("test", QValueType.Real, QUnitCategoryID.Mass);
+            var testNum1 = qPropertiesTEST.CreateProperty("test", QValueType.Real, QUnitCategoryID.MassLarge);
             // Zero tonnes is the fallback for every weight case, including names that match no
             // case and subcomponents that are absent.
-            testNum1.Parse(0, QUnitID.te);
+            testNum1.Parse(0, QUnitID.Mass_Tonnes);
             /*QValue Test2*/
-            var testNum2 = qPropertiesTEST.CreateProperty("test2", QValueType.Real, QUnitCategoryID.Force);
+            var testNum2 = qPropertiesTEST.CreateProperty("test2", QValueType.Real, QUnitCategoryID.MassLarge);
             testNum2.Parse(0, QUnitID.kN);
             /*QValue Test3*/
-            var testNum3 = qPropertiesTEST.CreateProperty("test3", QValueType.Real, QUnitCategoryID.Time);
+            var testNum3 = qPropertiesTEST.CreateProperty("test3", QValueType.Real, QUnitCategoryID.DurationDays);
             // Zero days is the fallback for the installation cases, returned when the related
             // activity days on the cost sheet are zero.
-            testNum3.Parse(0, QUnitID.d);
+            testNum3.Parse(0, QUnitID.Time_Days);
             /*QValue Test4*/
             qPropertiesTEST.CreateProperty("Dimensionless", QValueType.Real, QUnitCategoryID.Dimensionless);
 
@@ -51,7 +50,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case "EqpPlatXmasTreesAndSpools":
                     var xmasTreesAndSpoolsWeight = CalculatePlatformXmasTreesAndSpoolsWeightTe();
-                    testNum1.Parse(xmasTreesAndSpoolsWeight, QUnitID.te);
+                    testNum1.Parse(xmasTreesAndSpoolsWeight, QUnitID.Mass_Tonnes);
                     return testNum1;
                 case "Manifolds":
                     // When the Manifolding subcomponent is absent, the zero-tonne default comes
@@ -79,7 +78,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     return multiphaseMeteringQ;
                 case "ManifoldPigging":
-                    testNum1.Parse(PiggingManifoldWeight_te, QUnitID.te);
+                    testNum1.Parse(PiggingManifoldWeight_te, QUnitID.Mass_Tonnes);
                     return testNum1;
                 case "CommsControl":
                     var commsControlQ = GetQuantityFromSubComponent(TopsidesSubComponent.CommsControl, "TotalWeight", testNum1);
@@ -120,8 +119,8 @@ namespace RalnoTo.Questor.Domain.Component
                 case "Dehyration":
                     // The sum starts from a zero-tonne value, so the first addition takes the
                     // tonne unit before the subcomponent values are added.
-                    var dehydrationTotalQ = qPropertiesTEST.CreateProperty("DehyTotalWeight", QValueType.Real, QUnitCategoryID.Mass);
-                    dehydrationTotalQ.Parse(0d, QUnitID.te);
+                    var dehydrationTotalQ = qPropertiesTEST.CreateProperty("DehyTotalWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+                    dehydrationTotalQ.Parse(0d, QUnitID.Mass_Tonnes);
                     var dehydrationQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "DehydrationWeight", testNum1);
                     dehydrationTotalQ = dehydrationTotalQ + dehydrationQ;
                     var desalterQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "DesalterWeight", testNum1);
@@ -132,7 +131,7 @@ namespace RalnoTo.Questor.Domain.Component
                     var oilExportQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilExport, "TotalWeight", testNum1);
                     return oilExportQ;
                 case "ExportOilPigLauncher":
-                    testNum1.Parse(PiggingOilExportWeight_te, QUnitID.te);
+                    testNum1.Parse(PiggingOilExportWeight_te, QUnitID.Mass_Tonnes);
                     return testNum1;
                 case "OilExportDryOilTank":
                     var dryOilTankQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilExport, "DryOilTankWeight", testNum1);
@@ -156,7 +155,7 @@ namespace RalnoTo.Questor.Domain.Component
                     var gasCompExportCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.Sales, testNum1);
                     return gasCompExportCoolersQ;
                 case "GasCompressionExportPigLauncher":
-                    testNum1.Parse(PiggingGasExportWeight_te, QUnitID.te);
+                    testNum1.Parse(PiggingGasExportWeight_te, QUnitID.Mass_Tonnes);
                     return testNum1;
                 case "GasCompressionLiftCompressorsAndDrivers":
                     var gasCompLiftCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.HP, testNum1);
@@ -194,12 +193,12 @@ namespace RalnoTo.Questor.Domain.Component
                 case "MercuryRemoval":
                     // When there is no gas processing, or no mercury remover unit, the
                     // null-conditionals make this zero tonnes.
-                    testNum1.Parse(GasProcessing?.MercuryRemoverUnit()?.Weight_te ?? 0, QUnitID.te);
+                    testNum1.Parse(GasProcessing?.MercuryRemoverUnit()?.Weight_te ?? 0, QUnitID.Mass_Tonnes);
                     return testNum1;
                 case "AcidGasRemovalMemPre":
                     // The value is reset to zero first, so a missing remover or an unselected CO2
                     // membrane returns zero.
-                    testNum1.Parse(0d, QUnitID.te);
+                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     var acidGasRemoverMemPre = GetAcidGasRemover();
                     // The pre-treatment weight counts only when the CO2 membrane option is
                     // selected.
@@ -209,7 +208,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     return testNum1;
                 case "AcidGasRemovalMemMem":
-                    testNum1.Parse(0d, QUnitID.te);
+                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     var acidGasRemoverMem = GetAcidGasRemover();
                     if (acidGasRemoverMem != null && acidGasRemoverMem.IsCO2MembraneSelected)
                     {
@@ -217,7 +216,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     return testNum1;
                 case "AcidGasRemovalMemCompressorsAndDrivers":
-                    testNum1.Parse(0d, QUnitID.te);
+                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     var interstageMem = GetCO2MembraneInterstageCompression();
                     if (interstageMem != null)
                     {
@@ -227,7 +226,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     return testNum1;
                 case "AcidGasRemovalMemScrubbers":
-                    testNum1.Parse(0d, QUnitID.te);
+                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     var interstageMem2 = GetCO2MembraneInterstageCompression();
                     if (interstageMem2 != null)
                     {
@@ -235,7 +234,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     return testNum1;
                 case "AcidGasRemovalMemCoolers":
-                    testNum1.Parse(0d, QUnitID.te);
+                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     var interstageMem3 = GetCO2MembraneInterstageCompression();
                     if (interstageMem3 != null)
                     {
@@ -272,11 +271,11 @@ namespace RalnoTo.Questor.Domain.Component
                     if (IsWaterInjectionElectricallyDriven)
                     {
                         // The pump weight and the driver weight are summed in tonnes.
-                        testNum1.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.te), QUnitID.te);
+                        testNum1.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.Mass_Tonnes), QUnitID.Mass_Tonnes);
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.te);
+                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     }
                     var waterInjectElectric = testNum1;
                     return waterInjectElectric;
@@ -286,11 +285,11 @@ namespace RalnoTo.Questor.Domain.Component
                     // case.
                     if (IsWaterInjectionTurbineDriven)
                     {
-                        testNum1.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.te), QUnitID.te);
+                        testNum1.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.Mass_Tonnes), QUnitID.Mass_Tonnes);
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.te);
+                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     }
 
                     var waterInjectTurbine = testNum1;
@@ -316,7 +315,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.te);
+                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     }
                     return testNum1;
                 case "WaterInjectionWaterCooledVFDController":
@@ -328,7 +327,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.te);
+                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     }
                     var waterInjectVFDWaterCooledControllerQ = testNum1;
                     return waterInjectVFDWaterCooledControllerQ;
@@ -382,7 +381,7 @@ namespace RalnoTo.Questor.Domain.Component
                         var distrWeight_tQ = ((IQTechnicalEngine)Power.PowerGenerationAndDistribution).Properties["WeightDistribution"]; // 4010 - te
                         // The distribution weight is read in tonnes, because every allowance below
                         // is in tonnes.
-                        var distrWeight_te = distrWeight_tQ.ToDouble(QUnitID.te); //4010 - te;
+                        var distrWeight_te = distrWeight_tQ.ToDouble(QUnitID.Mass_Tonnes); //4010 - te;
 
                         // Water injection allowance (if installed and driven by electric motor, ref ION-IS-DW311327.036, P60)
                         double waterInjectAllowance_te = 0d;
@@ -424,11 +423,11 @@ namespace RalnoTo.Questor.Domain.Component
                         // te of UPS and 3 te of water injection gives 28 te, which is above the 25
                         // te floor. A 5 te distribution with no extras gives 11.5 te, which is
                         // raised to 25 te.
-                        testNum1.Parse(ElectricalBuildingsWeight_te, QUnitID.te);
+                        testNum1.Parse(ElectricalBuildingsWeight_te, QUnitID.Mass_Tonnes);
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.te);
+                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
                     }
                     var electricalBuildingWeightQ = testNum1;
                     return electricalBuildingWeightQ;
@@ -473,16 +472,16 @@ namespace RalnoTo.Questor.Domain.Component
                 case "InstallTransportFromFabWithoutMobDemob":
                     // Both arguments are zero, so this is transport time alone, without
                     // mobilisation or demobilisation.
-                    testNum3.Parse(_transport.GetTransportTimeOnly_days(0, 0), QUnitID.d);
+                    testNum3.Parse(_transport.GetTransportTimeOnly_days(0, 0), QUnitID.Time_Days);
                     return testNum3;
                 case "InstallTransportFromFabMobDemob":
-                    testNum3.Parse(0, QUnitID.d);
+                    testNum3.Parse(0, QUnitID.Time_Days);
                     // Mobilisation and demobilisation transport days are charged only when the
                     // cost sheet shows positive transport days for the same move.
                     if (GetInstallDaysFromCostSheet("InstallTransportFromFabWithoutMobDemob") > 0)
                     {
                         var duration_d = _transport.GetTransportTimeMobDemob_days();
-                        testNum3.Parse(duration_d, QUnitID.d);
+                        testNum3.Parse(duration_d, QUnitID.Time_Days);
                     }
 
                     return testNum3;

@@ -227,25 +227,25 @@ namespace RalnoTo.Questor.Domain.Component
                     // were worked out in. Only the seven fabrication items read the database here;
                     // they use the *MhRate data items, which are separate from the *MhPerTon items
                     // used for man-hours.
-                    result = CostDatabase.GetItem(DataItem.PrimarySteelFabMhRate, QUnitID.DollarsPerManHour);
+                    result = CostDatabase.GetItem(DataItem.PrimarySteelFabMhRate, QUnitID.Man_time_Man_hours);
                     break;
                 case "SecondarySteelFab":
-                    result = CostDatabase.GetItem(DataItem.SecondarySteelFabMhRate, QUnitID.DollarsPerManHour);
+                    result = CostDatabase.GetItem(DataItem.SecondarySteelFabMhRate, QUnitID.Man_time_Man_hours);
                     break;
                 case "EquipmentFab":
-                    result = CostDatabase.GetItem(DataItem.EquipmentFabMhRate, QUnitID.DollarsPerManHour);
+                    result = CostDatabase.GetItem(DataItem.EquipmentFabMhRate, QUnitID.Man_time_Man_hours);
                     break;
                 case "PipingFab":
-                    result = CostDatabase.GetItem(DataItem.PipingFabMhRate, QUnitID.DollarsPerManHour);
+                    result = CostDatabase.GetItem(DataItem.PipingFabMhRate, QUnitID.Man_time_Man_hours);
                     break;
                 case "ElectricalFab":
-                    result = CostDatabase.GetItem(DataItem.ElectricalFabMhRate, QUnitID.DollarsPerManHour);
+                    result = CostDatabase.GetItem(DataItem.ElectricalFabMhRate, QUnitID.Man_time_Man_hours);
                     break;
                 case "InstrumentsFab":
-                    result = CostDatabase.GetItem(DataItem.InstrumentsFabMhRate, QUnitID.DollarsPerManHour);
+                    result = CostDatabase.GetItem(DataItem.InstrumentsFabMhRate, QUnitID.Man_time_Man_hours);
                     break;
                 case "OthersFab":
-                    result = CostDatabase.GetItem(DataItem.OthersFabMhRate, QUnitID.DollarsPerManHour);
+                    result = CostDatabase.GetItem(DataItem.OthersFabMhRate, QUnitID.Man_time_Man_hours);
                     break;
 
                 // materials

@@ -25,7 +25,7 @@ namespace RalnoTo.Questor.Domain.Component
             // compression comes first. If there is no compression sub-component or no injection
             // gas, the manifold gas injection operating pressure is used, but only when the
             // manifold has gas injection. Otherwise the DefaultWHP property is returned unchanged.
-            double injectionPressure = ((IQTechnicalEngine)this).Properties.Items("DefaultWHP").ToDouble(QUnitID.Pressure__bara);
+            double injectionPressure = ((IQTechnicalEngine)this).Properties.Items("DefaultWHP").ToDouble(QUnitID.Pressure_Bars_absolute);
             bool injectionPressureCalculationRequired = false;
             var gasCompressionSubcomponent = (GasCompression)this.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
             if (gasCompressionSubcomponent == null)
@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    injectionPressure = ((IQTechnicalEngine)injectionGas).Properties.Items("DischargePressure").ToDouble(QUnitID.Pressure__bara);
+                    injectionPressure = ((IQTechnicalEngine)injectionGas).Properties.Items("DischargePressure").ToDouble(QUnitID.Pressure_Bars_absolute);
                     injectionPressureCalculationRequired = false;
                 }
             }
@@ -60,7 +60,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IComponentSuperstructure.ReservoirPressureBars()
         {
-            return ((IQTechnicalEngine)this).Properties.Items("ReservoirPressure").ToDouble(QUnitID.Pressure__bara);
+            return ((IQTechnicalEngine)this).Properties.Items("ReservoirPressure").ToDouble(QUnitID.Pressure_Bars_absolute);
         }
 
         bool IComponentSuperstructure.HasGasExportCompression()
@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Domain.Component
             // ExportRequired value on the gas compression sub-component counts as false.
             if (_qPropTE["Compression"].ToBoolean())
             {
-                var missingValue = new QProperties().CreateProperty("MissingGasExportCompressionQValue", QValueType.Boolean, QUnitCategoryID.LargeLength);
+                var missingValue = new QProperties().CreateProperty("MissingGasExportCompressionQValue", QValueType.Boolean, QUnitCategoryID.LengthLong);
                 missingValue.Parse(false);
                 hasGasExportCompression = GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasCompression, "ExportRequired", missingValue).ToBoolean();
             }
@@ -84,7 +84,7 @@ namespace RalnoTo.Questor.Domain.Component
             // false.
             if (((IQTechnicalEngine)this).Properties.Items("Compression").ToBoolean())
             {
-                var missingValue = new QProperties().CreateProperty("NoInj", QValueType.Boolean, QUnitCategoryID.LargeLength);
+                var missingValue = new QProperties().CreateProperty("NoInj", QValueType.Boolean, QUnitCategoryID.LengthLong);
                 missingValue.Parse(false);
                 return GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasCompression, "InjectionRequired", missingValue).ToBoolean();
             }
@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Domain.Component
             // LiftRequired value counts as false.
             if (((IQTechnicalEngine)this).Properties.Items("Compression").ToBoolean())
             {
-                var missingValue = new QProperties().CreateProperty("NoLift", QValueType.Boolean, QUnitCategoryID.LargeLength);
+                var missingValue = new QProperties().CreateProperty("NoLift", QValueType.Boolean, QUnitCategoryID.LengthLong);
                 missingValue.Parse(false);
                 return GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasCompression, "LiftRequired", missingValue).ToBoolean();
             }
@@ -325,8 +325,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             var accommodationHostComponent = (TopsideQuarters)this.GetSubComponent(Topside.TopsidesSubComponent.Quarters);
 
-            var missingValue = new QProperties().CreateProperty("test", QValueType.Real, QUnitCategoryID.LargeLength);
-            missingValue.Parse(0, QUnitID.DIMENSIONLESS);
+            var missingValue = new QProperties().CreateProperty("test", QValueType.Real, QUnitCategoryID.LengthLong);
+            missingValue.Parse(0, QUnitID.Dimensionless_Dimensionless);
 
             // get the number of personnel from the quarters sub component
             if (accommodationHostComponent == null)
@@ -460,7 +460,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double ConvertTonnesToDefaultLargeMassUnit(double Weight_Te)
         {
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Mass, QUnitID.Mass__te, Weight_Te);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, Weight_Te);
         }
 
         /// <summary>

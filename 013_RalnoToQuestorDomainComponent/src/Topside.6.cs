@@ -308,7 +308,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Installed power is the sum of multiphase pumping demand over attached subsea
                     // components. Example: 1.5 MW and 2.0 MW give 3.5 MW.
                     var powerDemand = GetAttachedSubsea().OfType<IComponentSubsea>().Sum(s => s.MultiphasePumpingPowerDemand_MW);
-                    masMppProcessControlModule.AddData(EquipmentListColumn.InstalledPower, QUnitCategoryID.Power, QUnitID.Megawatt, powerDemand);
+                    masMppProcessControlModule.AddData(EquipmentListColumn.InstalledPower, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, powerDemand);
                 }
 
                 system.AddEquipmentSubSystem(subsystem);
@@ -337,7 +337,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (end == PipelinePressureLocked.Start)
                 {
-                    ret = _qPropTE["OilProcCapacity"].ToDouble(QUnitID.m3_h);
+                    ret = _qPropTE["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
                 }
             }
 
@@ -354,7 +354,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (end == PipelinePressureLocked.End)
                 {
-                    ret = _qPropTE["WICapacity"].ToDouble(QUnitID.m3_h);
+                    ret = _qPropTE["WICapacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
                 }
             }
             else
@@ -363,7 +363,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     if (end == PipelinePressureLocked.Start)
                     {
-                        ret = _qPropTE["WaterRate"].ToDouble(QUnitID.m3_h);
+                        ret = _qPropTE["WaterRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
                     }
                 }
             }
@@ -382,25 +382,25 @@ namespace RalnoTo.Questor.Domain.Component
                 case FlowType.FieldToTopside:
                     if (end == PipelinePressureLocked.Start)
                     {
-                        ret = _qPropTE["GasExportDisposeCapacity"].ToDouble(QUnitID.MMscfd);
+                        ret = _qPropTE["GasExportDisposeCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                     break;
                 case FlowType.SubseaToSales_Gas:
                     if (end == PipelinePressureLocked.Start)
                     {
-                        ret = _qPropTE["GasExportDisposeCapacity"].ToDouble(QUnitID.MMscfd);
+                        ret = _qPropTE["GasExportDisposeCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                     break;
                 case FlowType.GasInjection:
                     if (end == PipelinePressureLocked.End)
                     {
-                        ret = _qPropTE["GICapacity"].ToDouble(QUnitID.MMscfd);
+                        ret = _qPropTE["GICapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                     break;
                 case FlowType.Sales_ExportGas:
                     if (end == PipelinePressureLocked.End)
                     {
-                        ret = _qPropTE["GLCapacity"].ToDouble(QUnitID.MMscfd);
+                        ret = _qPropTE["GLCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                     break;
             }
@@ -445,7 +445,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                         if (gasCompressionExport != null)
                         {
-                            ret = gasCompressionExport.Properties["DischargePressure"].ToDouble(QUnitID.bara);
+                            ret = gasCompressionExport.Properties["DischargePressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
                         }
                         else
                         {
@@ -453,7 +453,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (GasProcessing)base.GetSubComponent(TopsidesSubComponent.GasProcessing);
                             if (gasProcessing != null)
                             {
-                                ret = gasProcessing.Properties["GasOutStreamPressure"].ToDouble(QUnitID.bara);
+                                ret = gasProcessing.Properties["GasOutStreamPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
                             }
                             else
                             {
@@ -468,11 +468,11 @@ namespace RalnoTo.Questor.Domain.Component
                                     if (_projectProfile.Properties["MainProduct"].ToBoolean())
                                     {
                                         ret = TechnicalGlobalDatabase.GetItem(DataItem.OilRiser_Pres,
-                                                                              QUnitID.bara);
+                                                                              QUnitID.Pressure_Bars_absolute);
                                     }
                                     else
                                     {
-                                        ret = TechnicalGlobalDatabase.GetItem(DataItem.GasRiser_Pres, QUnitID.bara);
+                                        ret = TechnicalGlobalDatabase.GetItem(DataItem.GasRiser_Pres, QUnitID.Pressure_Bars_absolute);
                                     }
                                 }
                             }
@@ -486,7 +486,7 @@ namespace RalnoTo.Questor.Domain.Component
                             (TopsideWaterInjection) GetSubComponent(TopsidesSubComponent.WaterInjection);
                         if (waterInjection != null)
                         {
-                            ret = waterInjection.Properties["DeliveryPressure"].ToDouble(QUnitID.bara);
+                            ret = waterInjection.Properties["DeliveryPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
                         }
                     }
                     break;
@@ -500,7 +500,7 @@ namespace RalnoTo.Questor.Domain.Component
                             GasCompInjection gasInjection = (GasCompInjection)gasCompression.InjectionGas();
                             if (gasInjection != null)
                             {
-                                ret = gasInjection.Properties["DischargePressure"].ToDouble(QUnitID.bara);
+                                ret = gasInjection.Properties["DischargePressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
                             }
                         }
                     }
@@ -515,7 +515,7 @@ namespace RalnoTo.Questor.Domain.Component
                             GasCompLift gasLift = (GasCompLift) gasCompression.LiftGas();
                             if (gasLift != null)
                             {
-                                ret = gasLift.Properties["DischargePressure"].ToDouble(QUnitID.bara);
+                                ret = gasLift.Properties["DischargePressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
                             }
                         }
                     }
@@ -559,7 +559,7 @@ namespace RalnoTo.Questor.Domain.Component
                 IQTechnicalEngine powerRequirements = GetSubComponent(TopsidesSubComponent.Power) as IQTechnicalEngine;
                 if (powerRequirements != null)
                 {
-                    return powerRequirements.Properties["RequirementTotalDemand"].ToDouble(QUnitID.Megawatt);
+                    return powerRequirements.Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 }
                 return 0;
             }
@@ -683,7 +683,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 bool hasGasLiftCompression = ((IComponentSuperstructure)this).HasGasLiftCompression();
-                double glCapacity = _qPropTE["GLCapacity"].ToDouble(QUnitID.MMscfd);
+                double glCapacity = _qPropTE["GLCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 double requiredPressure = ((IComponentGasLift) this).RequiredPressureBara;
                 // External gas lift flow is needed only when no lift compression is on board, lift
                 // capacity is positive and manifolding asks for a lift pressure.
@@ -702,7 +702,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // pressure is 0, which turns off external flow.
                 if (manifolding != null && manifolding.HasGasLift)
                 {
-                    return manifolding.GasLiftPressure.ToDouble(QUnitID.bara);
+                    return manifolding.GasLiftPressure.ToDouble(QUnitID.Pressure_Bars_absolute);
                 }
                 return 0;
             }

@@ -482,7 +482,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10001,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
                     }
                     break;
                 case MonitoringAndControl.ConventionalControl:
@@ -492,7 +492,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10002,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
                     }
                     break;
                 case MonitoringAndControl.DistributedControl:
@@ -502,7 +502,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10003,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
                     }
                     break;
             }
@@ -518,7 +518,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10004,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
                     }
                     break;
                 case TelemetrySystem.RemoteMonitoringAndControl:
@@ -528,7 +528,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10005,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
                     }
                     break;
             }
@@ -540,7 +540,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10006,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
             }
 
             if (_qPropTE[PropertyName.Entertainment].ToBoolean())
@@ -550,7 +550,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10007,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
             }
 
             if (_qPropTE[PropertyName.PABXTelephone].ToBoolean())
@@ -560,7 +560,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10008,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
             }
 
             if (_qPropTE[PropertyName.Cable].ToBoolean())
@@ -570,7 +570,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10009,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
             }
 
             if (_qPropTE[PropertyName.MicrowaveRadio].ToBoolean())
@@ -580,7 +580,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10010,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
             }
 
             if (_qPropTE[PropertyName.Satellite].ToBoolean())
@@ -590,13 +590,13 @@ namespace RalnoTo.Questor.Domain.Component
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
                                 TabCommsControlWeight.t10011,
-                                QUnitID.Mass);
+                                QUnitID.Mass_Tonnes);
             }
 
             // Only weight is rounded up. The cost total is stored unrounded.
             total = RoundUp(total);
 
-            tw.Parse(total, QUnitID.Mass);
+            tw.Parse(total, QUnitID.Mass_Tonnes);
 
             return new QValueList(tw);
         }

@@ -18,157 +18,157 @@ namespace RalnoTo.Questor.Domain.Component
         public static class PropertyName
         {
             // Flushing days output
-            [QValueDefinition(PropertyName.WellheadFlushDays, "Manifolding flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.WellheadFlushDays, "Manifolding flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string WellheadFlushDays = "WellheadFlushDays";
-            [QValueDefinition(PropertyName.WellheadInertDays, "Manifolding inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.WellheadInertDays, "Manifolding inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string WellheadInertDays = "WellheadInertDays";
 
-            [QValueDefinition(PropertyName.OilProcessingFlushDays, "Oil processing flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.OilProcessingFlushDays, "Oil processing flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string OilProcessingFlushDays = "OilProcessingFlushDays";
-            [QValueDefinition(PropertyName.OilProcessingInertDays, "Oil processing inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.OilProcessingInertDays, "Oil processing inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string OilProcessingInertDays = "OilProcessingInertDays";
 
-            [QValueDefinition(PropertyName.OilExportFlushDays, "Oil export flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.OilExportFlushDays, "Oil export flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string OilExportFlushDays = "OilExportFlushDays";
-            [QValueDefinition(PropertyName.OilExportInertDays, "Oil export inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.OilExportInertDays, "Oil export inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string OilExportInertDays = "OilExportInertDays";
 
-            [QValueDefinition(PropertyName.GasProcessingFlushDays, "Gas processing flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasProcessingFlushDays, "Gas processing flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string GasProcessingFlushDays = "GasProcessingFlushDays";
-            [QValueDefinition(PropertyName.GasProcessingInertDays, "Gas processing inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasProcessingInertDays, "Gas processing inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string GasProcessingInertDays = "GasProcessingInertDays";
 
-            [QValueDefinition(PropertyName.GasCompressionFlushDays, "Gas compression (export / flash) flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasCompressionFlushDays, "Gas compression (export / flash) flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string GasCompressionFlushDays = "GasCompressionFlushDays";
-            [QValueDefinition(PropertyName.GasCompressionInertDays, "Gas compression (export / flash) inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasCompressionInertDays, "Gas compression (export / flash) inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string GasCompressionInertDays = "GasCompressionInertDays";
 
-            [QValueDefinition(PropertyName.GasCompressionInjLiftFlushDays, "Gas compression (injection / lift) flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasCompressionInjLiftFlushDays, "Gas compression (injection / lift) flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string GasCompressionInjLiftFlushDays = "GasCompressionInjLiftFlushDays";
-            [QValueDefinition(PropertyName.GasCompressionInjLiftInertDays, "Gas compression (injection / lift) inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.GasCompressionInjLiftInertDays, "Gas compression (injection / lift) inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string GasCompressionInjLiftInertDays = "GasCompressionInjLiftInertDays";
 
-            [QValueDefinition(PropertyName.Co2ProcessingFlushDays, "CO2 processing flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.Co2ProcessingFlushDays, "CO2 processing flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string Co2ProcessingFlushDays = "Co2ProcessingFlushDays";
-            [QValueDefinition(PropertyName.Co2ProcessingInertDays, "CO2 processing inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.Co2ProcessingInertDays, "CO2 processing inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string Co2ProcessingInertDays = "Co2ProcessingInertDays";
 
-            [QValueDefinition(PropertyName.WaterInjectionFlushDays, "Water injection flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.WaterInjectionFlushDays, "Water injection flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string WaterInjectionFlushDays = "WaterInjectionFlushDays";
-            [QValueDefinition(PropertyName.WaterInjectionInertDays, "Water injection inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.WaterInjectionInertDays, "Water injection inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string WaterInjectionInertDays = "WaterInjectionInertDays";
 
-            [QValueDefinition(PropertyName.CommsControlFlushDays, "Control and communications flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.CommsControlFlushDays, "Control and communications flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string CommsControlFlushDays = "CommsControlFlushDays";
-            [QValueDefinition(PropertyName.CommsControlInertDays, "Control and communications inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.CommsControlInertDays, "Control and communications inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string CommsControlInertDays = "CommsControlInertDays";
 
-            [QValueDefinition(PropertyName.DrillingFlushDays, "Drilling facilities flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.DrillingFlushDays, "Drilling facilities flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string DrillingFlushDays = "DrillingFlushDays";
-            [QValueDefinition(PropertyName.DrillingInertDays, "Drilling facilities inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.DrillingInertDays, "Drilling facilities inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string DrillingInertDays = "DrillingInertDays";
 
-            [QValueDefinition(PropertyName.QuartersFlushDays, "Quarters and helideck flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.QuartersFlushDays, "Quarters and helideck flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string QuartersFlushDays = "QuartersFlushDays";
-            [QValueDefinition(PropertyName.QuartersInertDays, "Quarters and helideck inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.QuartersInertDays, "Quarters and helideck inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string QuartersInertDays = "QuartersInertDays";
 
-            [QValueDefinition(PropertyName.BlastWallFlushDays, "Blast wall flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.BlastWallFlushDays, "Blast wall flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string BlastWallFlushDays = "BlastWallFlushDays";
-            [QValueDefinition(PropertyName.BlastWallInertDays, "Blast wall inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.BlastWallInertDays, "Blast wall inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string BlastWallInertDays = "BlastWallInertDays";
 
-            [QValueDefinition(PropertyName.UtilitiesFlushDays, "Process utilities flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.UtilitiesFlushDays, "Process utilities flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string UtilitiesFlushDays = "UtilitiesFlushDays";
-            [QValueDefinition(PropertyName.UtilitiesInertDays, "Process utilities inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.UtilitiesInertDays, "Process utilities inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string UtilitiesInertDays = "UtilitiesInertDays";
 
-            [QValueDefinition(PropertyName.FlareFlushDays, "Flare structure flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.FlareFlushDays, "Flare structure flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string FlareFlushDays = "FlareFlushDays";
-            [QValueDefinition(PropertyName.FlareInertDays, "Flare structure inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.FlareInertDays, "Flare structure inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string FlareInertDays = "FlareInertDays";
 
-            [QValueDefinition(PropertyName.PowerFlushDays, "Power flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.PowerFlushDays, "Power flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string PowerFlushDays = "PowerFlushDays";
-            [QValueDefinition(PropertyName.PowerInertDays, "Power inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.PowerInertDays, "Power inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string PowerInertDays = "PowerInertDays";
 
-            [QValueDefinition(PropertyName.FacilitiesForSubseaFlushDays, "Facilities for subsea flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.FacilitiesForSubseaFlushDays, "Facilities for subsea flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string FacilitiesForSubseaFlushDays = "FacilitiesForSubseaFlushDays";
-            [QValueDefinition(PropertyName.FacilitiesForSubseaInertDays, "Facilities for subsea inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.FacilitiesForSubseaInertDays, "Facilities for subsea inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string FacilitiesForSubseaInertDays = "FacilitiesForSubseaInertDays";
 
-            [QValueDefinition(PropertyName.ElectricalBuildingsFlushDays, "Electrical buildings flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.ElectricalBuildingsFlushDays, "Electrical buildings flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string ElectricalBuildingsFlushDays = "ElectricalBuildingsFlushDays";
-            [QValueDefinition(PropertyName.ElectricalBuildingsInertDays, "Electrical buildings inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.ElectricalBuildingsInertDays, "Electrical buildings inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string ElectricalBuildingsInertDays = "ElectricalBuildingsInertDays";
 
-            [QValueDefinition(PropertyName.MatSteelFlushDays, "Materials steel flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatSteelFlushDays, "Materials steel flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatSteelFlushDays = "MatSteelFlushDays";
-            [QValueDefinition(PropertyName.MatSteelInertDays, "Materials steel inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatSteelInertDays, "Materials steel inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatSteelInertDays = "MatSteelInertDays";
 
-            [QValueDefinition(PropertyName.MatPipingFlushDays, "Materials piping flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatPipingFlushDays, "Materials piping flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatPipingFlushDays = "MatPipingFlushDays";
-            [QValueDefinition(PropertyName.MatPipingInertDays, "Materials piping inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatPipingInertDays, "Materials piping inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatPipingInertDays = "MatPipingInertDays";
 
-            [QValueDefinition(PropertyName.MatElecFlushDays, "Materials electricals flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatElecFlushDays, "Materials electricals flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatElecFlushDays = "MatElecFlushDays";
-            [QValueDefinition(PropertyName.MatElecInertDays, "Materials electricals inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatElecInertDays, "Materials electricals inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatElecInertDays = "MatElecInertDays";
 
-            [QValueDefinition(PropertyName.MatInstrumentFlushDays, "Materials instruments flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatInstrumentFlushDays, "Materials instruments flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatInstrumentFlushDays = "MatInstrumentFlushDays";
-            [QValueDefinition(PropertyName.MatInstrumentInertDays, "Materials instruments inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatInstrumentInertDays, "Materials instruments inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatInstrumentInertDays = "MatInstrumentInertDays";
 
-            [QValueDefinition(PropertyName.MatOthersFlushDays, "Materials others flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatOthersFlushDays, "Materials others flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatOthersFlushDays = "MatOthersFlushDays";
-            [QValueDefinition(PropertyName.MatOthersInertDays, "Materials others inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.MatOthersInertDays, "Materials others inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string MatOthersInertDays = "MatOthersInertDays";
 
@@ -176,10 +176,10 @@ namespace RalnoTo.Questor.Domain.Component
             /// The totals are outputs only. They are set by CalculateTotalFlushDays and
             /// CalculateTotalInertDays and are never written by Recalculate.
             /// </summary>
-            [QValueDefinition(PropertyName.TotalFlushDays, "Total flushing days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.TotalFlushDays, "Total flushing days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string TotalFlushDays = "TotalFlushDays";
-            [QValueDefinition(PropertyName.TotalInertDays, "Total inerting days", QValueType.Real, QUnitCategoryID.Volume)]
+            [QValueDefinition(PropertyName.TotalInertDays, "Total inerting days", QValueType.Real, QUnitCategoryID.DurationDays)]
             [TopsidesDecommDurationValidator]
             public const string TotalInertDays = "TotalInertDays";
         }
@@ -594,14 +594,14 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList SetVolume(DataItem dataItem, double volumeM3, string propertyName)
         {
             // Flushing days(days) = Volume (m3) * rate per line / conversion factor
-            var flushingDays = volumeM3 * TechnicalDatabase.GetItem(dataItem, QUnitID.Flowrate) / TechnicalDatabase.GetItem(DataItem.cnvFlushingHrToDays, QUnitID.Count);
+            var flushingDays = volumeM3 * TechnicalDatabase.GetItem(dataItem, QUnitID.Flowrate) / TechnicalDatabase.GetItem(DataItem.cnvFlushingHrToDays, QUnitID.Dimensionless_Dimensionless);
 
             // The QValue is taken from the shared property set and updated in place. The totals
             // later read this same stored object rather than the returned list. _decommQPropTE
             // must already hold an entry under propertyName, which Init creates from the
             // PropertyName attributes.
             QValue retVal = _decommQPropTE[propertyName];
-            retVal.Parse(flushingDays, QUnitID.OilDuration);
+            retVal.Parse(flushingDays, QUnitID.Time_Days);
             
             return new QValueList(retVal);
         }
@@ -613,7 +613,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList SetVolumeToZero(string propertyName)
         {
             QValue retVal = _decommQPropTE[propertyName];
-            retVal.Parse(0, QUnitID.OilDuration);
+            retVal.Parse(0, QUnitID.Time_Days);
             return new QValueList(retVal);
         }
 
@@ -624,25 +624,25 @@ namespace RalnoTo.Questor.Domain.Component
         {
             #region Flushing and Inerting for Plant
             // Non-Hydrocarbon
-            double flushingWellhead = _decommQPropTE[PropertyName.WellheadFlushDays].ToDouble(QUnitID.OilDuration);                       // CH5
+            double flushingWellhead = _decommQPropTE[PropertyName.WellheadFlushDays].ToDouble(QUnitID.Time_Days);                       // CH5
             // The trailing codes follow the layout of the existing comments and label each figure
             // consistently; they are not used in the calculation.
-            double flushingOilProcessing = _decommQPropTE[PropertyName.OilProcessingFlushDays].ToDouble(QUnitID.OilDuration);             // CI5
-            double flushingOilExport = _decommQPropTE[PropertyName.OilExportFlushDays].ToDouble(QUnitID.OilDuration);                     // CJ5
-            double flushingGasProcessing = _decommQPropTE[PropertyName.GasProcessingFlushDays].ToDouble(QUnitID.OilDuration);             // CK5
-            double flushingGasCompression = _decommQPropTE[PropertyName.GasCompressionFlushDays].ToDouble(QUnitID.OilDuration);           // CL5
-            double flushingGasCompressionInjLift = _decommQPropTE[PropertyName.GasCompressionInjLiftFlushDays].ToDouble(QUnitID.OilDuration); // CM5
-            double flushingCo2Processing = _decommQPropTE[PropertyName.Co2ProcessingFlushDays].ToDouble(QUnitID.OilDuration);                 // CN5
-            double flushingWaterInjection = _decommQPropTE[PropertyName.WaterInjectionFlushDays].ToDouble(QUnitID.OilDuration);           // CO5
-            double flushingCommsControl = _decommQPropTE[PropertyName.CommsControlFlushDays].ToDouble(QUnitID.OilDuration);               // CP5
-            double flushingDrilling = _decommQPropTE[PropertyName.DrillingFlushDays].ToDouble(QUnitID.OilDuration);                       // CQ5
-            double flushingBlastWall = _decommQPropTE[PropertyName.BlastWallFlushDays].ToDouble(QUnitID.OilDuration);                     // CR5
-            double flushingQuarters = _decommQPropTE[PropertyName.QuartersFlushDays].ToDouble(QUnitID.OilDuration);                       // CS5
-            double flushingUtilities = _decommQPropTE[PropertyName.UtilitiesFlushDays].ToDouble(QUnitID.OilDuration);                     // CT5
-            double flushingFlare = _decommQPropTE[PropertyName.FlareFlushDays].ToDouble(QUnitID.OilDuration);                             // CU5
-            double flushingPower = _decommQPropTE[PropertyName.PowerFlushDays].ToDouble(QUnitID.OilDuration);                             // CV5
-            double flushingFacilitiesForSubsea = _decommQPropTE[PropertyName.FacilitiesForSubseaFlushDays].ToDouble(QUnitID.OilDuration); // CW5
-            double flushingElectricalBuildings = _decommQPropTE[PropertyName.ElectricalBuildingsFlushDays].ToDouble(QUnitID.OilDuration); // CX5
+            double flushingOilProcessing = _decommQPropTE[PropertyName.OilProcessingFlushDays].ToDouble(QUnitID.Time_Days);             // CI5
+            double flushingOilExport = _decommQPropTE[PropertyName.OilExportFlushDays].ToDouble(QUnitID.Time_Days);                     // CJ5
+            double flushingGasProcessing = _decommQPropTE[PropertyName.GasProcessingFlushDays].ToDouble(QUnitID.Time_Days);             // CK5
+            double flushingGasCompression = _decommQPropTE[PropertyName.GasCompressionFlushDays].ToDouble(QUnitID.Time_Days);           // CL5
+            double flushingGasCompressionInjLift = _decommQPropTE[PropertyName.GasCompressionInjLiftFlushDays].ToDouble(QUnitID.Time_Days); // CM5
+            double flushingCo2Processing = _decommQPropTE[PropertyName.Co2ProcessingFlushDays].ToDouble(QUnitID.Time_Days);                 // CN5
+            double flushingWaterInjection = _decommQPropTE[PropertyName.WaterInjectionFlushDays].ToDouble(QUnitID.Time_Days);           // CO5
+            double flushingCommsControl = _decommQPropTE[PropertyName.CommsControlFlushDays].ToDouble(QUnitID.Time_Days);               // CP5
+            double flushingDrilling = _decommQPropTE[PropertyName.DrillingFlushDays].ToDouble(QUnitID.Time_Days);                       // CQ5
+            double flushingBlastWall = _decommQPropTE[PropertyName.BlastWallFlushDays].ToDouble(QUnitID.Time_Days);                     // CR5
+            double flushingQuarters = _decommQPropTE[PropertyName.QuartersFlushDays].ToDouble(QUnitID.Time_Days);                       // CS5
+            double flushingUtilities = _decommQPropTE[PropertyName.UtilitiesFlushDays].ToDouble(QUnitID.Time_Days);                     // CT5
+            double flushingFlare = _decommQPropTE[PropertyName.FlareFlushDays].ToDouble(QUnitID.Time_Days);                             // CU5
+            double flushingPower = _decommQPropTE[PropertyName.PowerFlushDays].ToDouble(QUnitID.Time_Days);                             // CV5
+            double flushingFacilitiesForSubsea = _decommQPropTE[PropertyName.FacilitiesForSubseaFlushDays].ToDouble(QUnitID.Time_Days); // CW5
+            double flushingElectricalBuildings = _decommQPropTE[PropertyName.ElectricalBuildingsFlushDays].ToDouble(QUnitID.Time_Days); // CX5
 
             // This sum covers all seventeen area values, in a different order from the reads
             // above. Since the sum is plain addition, the order does not change the result beyond
@@ -654,11 +654,11 @@ namespace RalnoTo.Questor.Domain.Component
 
 
             // Materials
-            double flushingMatSteel = _decommQPropTE[PropertyName.MatSteelFlushDays].ToDouble(QUnitID.OilDuration); // CZ5
-            double flushingMatPiping = _decommQPropTE[PropertyName.MatPipingFlushDays].ToDouble(QUnitID.OilDuration); // DA5
-            double flushingMatElec = _decommQPropTE[PropertyName.MatElecFlushDays].ToDouble(QUnitID.OilDuration);     // DB5
-            double flushingMatInstrument = _decommQPropTE[PropertyName.MatInstrumentFlushDays].ToDouble(QUnitID.OilDuration); // DC5
-            double flushingMatOthers = _decommQPropTE[PropertyName.MatOthersFlushDays].ToDouble(QUnitID.OilDuration);     // DD5
+            double flushingMatSteel = _decommQPropTE[PropertyName.MatSteelFlushDays].ToDouble(QUnitID.Time_Days); // CZ5
+            double flushingMatPiping = _decommQPropTE[PropertyName.MatPipingFlushDays].ToDouble(QUnitID.Time_Days); // DA5
+            double flushingMatElec = _decommQPropTE[PropertyName.MatElecFlushDays].ToDouble(QUnitID.Time_Days);     // DB5
+            double flushingMatInstrument = _decommQPropTE[PropertyName.MatInstrumentFlushDays].ToDouble(QUnitID.Time_Days); // DC5
+            double flushingMatOthers = _decommQPropTE[PropertyName.MatOthersFlushDays].ToDouble(QUnitID.Time_Days);     // DD5
 
             // Four of these five values are always zero from SetVolumeToZero, so in practice only
             // piping adds to this subtotal.
@@ -669,7 +669,7 @@ namespace RalnoTo.Questor.Domain.Component
             double flushingTotal = flushingNonHydroCarbon + flushingMaterials;
 
             // Calc Total
-            _decommQPropTE[PropertyName.TotalFlushDays].Parse(flushingTotal, QUnitID.OilDuration);	// CY5
+            _decommQPropTE[PropertyName.TotalFlushDays].Parse(flushingTotal, QUnitID.Time_Days);	// CY5
             #endregion
         }
 
@@ -680,24 +680,24 @@ namespace RalnoTo.Questor.Domain.Component
         {
             #region Flushing and Inerting for Plant
             // Non-Hydrocarbon
-            double inertWellhead = _decommQPropTE[PropertyName.WellheadInertDays].ToDouble(QUnitID.OilDuration);							// DE5
+            double inertWellhead = _decommQPropTE[PropertyName.WellheadInertDays].ToDouble(QUnitID.Time_Days);							// DE5
             // The inert figures are read in the same order as the flushing ones.
-            double inertOilProcessing = _decommQPropTE[PropertyName.OilProcessingInertDays].ToDouble(QUnitID.OilDuration);				// DF5
-            double inertOilExport = _decommQPropTE[PropertyName.OilExportInertDays].ToDouble(QUnitID.OilDuration);						// DG5
-            double inertGasProcessing = _decommQPropTE[PropertyName.GasProcessingInertDays].ToDouble(QUnitID.OilDuration);				// DH5
-            double inertGasCompression = _decommQPropTE[PropertyName.GasCompressionInertDays].ToDouble(QUnitID.OilDuration);				// DI5
-            double inertGasCompressionInjLift = _decommQPropTE[PropertyName.GasCompressionInjLiftInertDays].ToDouble(QUnitID.OilDuration);     // DJ5
-            double inertCo2Processing = _decommQPropTE[PropertyName.Co2ProcessingInertDays].ToDouble(QUnitID.OilDuration);                  // DK5
-            double inertWaterInjection = _decommQPropTE[PropertyName.WaterInjectionInertDays].ToDouble(QUnitID.OilDuration);				// DL5
-            double inertCommsControl = _decommQPropTE[PropertyName.CommsControlInertDays].ToDouble(QUnitID.OilDuration);					// DM5
-            double inertDrilling = _decommQPropTE[PropertyName.DrillingInertDays].ToDouble(QUnitID.OilDuration);							// DN5
-            double inertQuarters = _decommQPropTE[PropertyName.QuartersInertDays].ToDouble(QUnitID.OilDuration);							// DO5
-            double inertBlastWall = _decommQPropTE[PropertyName.BlastWallInertDays].ToDouble(QUnitID.OilDuration);						// DP5
-            double inertUtilities = _decommQPropTE[PropertyName.UtilitiesInertDays].ToDouble(QUnitID.OilDuration);						// DQ5
-            double inertFlare = _decommQPropTE[PropertyName.FlareInertDays].ToDouble(QUnitID.OilDuration);								// DR5
-            double inertPower = _decommQPropTE[PropertyName.PowerInertDays].ToDouble(QUnitID.OilDuration);								// DS5
-            double inertFacilitiesForSubsea = _decommQPropTE[PropertyName.FacilitiesForSubseaInertDays].ToDouble(QUnitID.OilDuration);   // DT5
-            double inertElectricalBuildings = _decommQPropTE[PropertyName.ElectricalBuildingsInertDays].ToDouble(QUnitID.OilDuration);   // DU5
+            double inertOilProcessing = _decommQPropTE[PropertyName.OilProcessingInertDays].ToDouble(QUnitID.Time_Days);				// DF5
+            double inertOilExport = _decommQPropTE[PropertyName.OilExportInertDays].ToDouble(QUnitID.Time_Days);						// DG5
+            double inertGasProcessing = _decommQPropTE[PropertyName.GasProcessingInertDays].ToDouble(QUnitID.Time_Days);				// DH5
+            double inertGasCompression = _decommQPropTE[PropertyName.GasCompressionInertDays].ToDouble(QUnitID.Time_Days);				// DI5
+            double inertGasCompressionInjLift = _decommQPropTE[PropertyName.GasCompressionInjLiftInertDays].ToDouble(QUnitID.Time_Days);     // DJ5
+            double inertCo2Processing = _decommQPropTE[PropertyName.Co2ProcessingInertDays].ToDouble(QUnitID.Time_Days);                  // DK5
+            double inertWaterInjection = _decommQPropTE[PropertyName.WaterInjectionInertDays].ToDouble(QUnitID.Time_Days);				// DL5
+            double inertCommsControl = _decommQPropTE[PropertyName.CommsControlInertDays].ToDouble(QUnitID.Time_Days);					// DM5
+            double inertDrilling = _decommQPropTE[PropertyName.DrillingInertDays].ToDouble(QUnitID.Time_Days);							// DN5
+            double inertQuarters = _decommQPropTE[PropertyName.QuartersInertDays].ToDouble(QUnitID.Time_Days);							// DO5
+            double inertBlastWall = _decommQPropTE[PropertyName.BlastWallInertDays].ToDouble(QUnitID.Time_Days);						// DP5
+            double inertUtilities = _decommQPropTE[PropertyName.UtilitiesInertDays].ToDouble(QUnitID.Time_Days);						// DQ5
+            double inertFlare = _decommQPropTE[PropertyName.FlareInertDays].ToDouble(QUnitID.Time_Days);								// DR5
+            double inertPower = _decommQPropTE[PropertyName.PowerInertDays].ToDouble(QUnitID.Time_Days);								// DS5
+            double inertFacilitiesForSubsea = _decommQPropTE[PropertyName.FacilitiesForSubseaInertDays].ToDouble(QUnitID.Time_Days);   // DT5
+            double inertElectricalBuildings = _decommQPropTE[PropertyName.ElectricalBuildingsInertDays].ToDouble(QUnitID.Time_Days);   // DU5
 
             // This has the same structure as the flushing total but reads only the inert values.
             double inertNonHydrocarbon = inertWellhead + inertOilProcessing + inertOilExport + inertGasProcessing +
@@ -706,11 +706,11 @@ namespace RalnoTo.Questor.Domain.Component
                 inertUtilities + inertFlare + inertPower + inertFacilitiesForSubsea + inertElectricalBuildings;
 
             // Materials
-            double inertMatSteel = _decommQPropTE[PropertyName.MatSteelInertDays].ToDouble(QUnitID.OilDuration);	// DW5
-            double inertMatPiping = _decommQPropTE[PropertyName.MatPipingInertDays].ToDouble(QUnitID.OilDuration);	// DX5
-            double inertMatElec = _decommQPropTE[PropertyName.MatElecInertDays].ToDouble(QUnitID.OilDuration);		// DY5
-            double inertMatInstrument = _decommQPropTE[PropertyName.MatInstrumentInertDays].ToDouble(QUnitID.OilDuration);	// DZ5
-            double inertMatOthers = _decommQPropTE[PropertyName.MatOthersInertDays].ToDouble(QUnitID.OilDuration);     // EA5
+            double inertMatSteel = _decommQPropTE[PropertyName.MatSteelInertDays].ToDouble(QUnitID.Time_Days);	// DW5
+            double inertMatPiping = _decommQPropTE[PropertyName.MatPipingInertDays].ToDouble(QUnitID.Time_Days);	// DX5
+            double inertMatElec = _decommQPropTE[PropertyName.MatElecInertDays].ToDouble(QUnitID.Time_Days);		// DY5
+            double inertMatInstrument = _decommQPropTE[PropertyName.MatInstrumentInertDays].ToDouble(QUnitID.Time_Days);	// DZ5
+            double inertMatOthers = _decommQPropTE[PropertyName.MatOthersInertDays].ToDouble(QUnitID.Time_Days);     // EA5
 
             double inertMaterials = inertMatSteel + inertMatPiping + inertMatElec + inertMatInstrument + inertMatOthers;
 
@@ -719,7 +719,7 @@ namespace RalnoTo.Questor.Domain.Component
             double inertTotal = inertNonHydrocarbon + inertMaterials;
 
             // The total is written in OilDuration units, matching how the area values are stored.
-            _decommQPropTE[PropertyName.TotalInertDays].Parse(inertTotal, QUnitID.OilDuration); // DE5
+            _decommQPropTE[PropertyName.TotalInertDays].Parse(inertTotal, QUnitID.Time_Days); // DE5
             #endregion
         }
 

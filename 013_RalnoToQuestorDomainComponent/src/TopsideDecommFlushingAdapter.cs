@@ -26,7 +26,7 @@ internal class TopsideDecommFlushingAdapter : ITopsideDecommFlushingAdapter, ICo
     /// "CommsControlVolume" behind commControlVolumeM3.
     /// </summary>
     private double GetDecommHazardVol_m3(string decommHazardVolPropertyName) =>
-        ((IQDecommTechnicalEngine)_topside.GetDecommSubComponent(Topside.TopsidesDecommSubComponent.Volume)).Properties[decommHazardVolPropertyName].ToDouble(QUnitID.AreaVolume_m3);
+        ((IQDecommTechnicalEngine)_topside.GetDecommSubComponent(Topside.TopsidesDecommSubComponent.Volume)).Properties[decommHazardVolPropertyName].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
     #region Public Interface Properties
 

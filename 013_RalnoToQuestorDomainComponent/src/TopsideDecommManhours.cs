@@ -492,13 +492,13 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The rate is requested in hours per tonne so that the product with a weight in tonnes
             // comes out directly in hours.
-            var multiplier = TechnicalDatabase.GetItem(dataItem, QUnitID.HoursPerTonnes);
+            var multiplier = TechnicalDatabase.GetItem(dataItem, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
             double value = weightTe*multiplier;
 
             // The value is written into the existing property object rather than a new one, so
             // anything holding that property sees the new number.
             var prop = _decommQPropTE[propertyName];
-            prop.Parse(value, QUnitID.Hours);
+            prop.Parse(value, QUnitID.Time_Hours);
 
             // The returned list holds only this one property and not the totals that depend on it.
             return new QValueList(prop);
@@ -512,23 +512,23 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private QValueList CalculateTotalDismantlingManhours()
         {
-            double wellheadDecommMhrs = _decommQPropTE[PropertyName.WellheadDecommMhrs].ToDouble(QUnitID.Hours);
-            double oilProcessingDecommMhrs = _decommQPropTE[PropertyName.OilProcessingDecommMhrs].ToDouble(QUnitID.Hours);
-            double oilExportDecommMhrs = _decommQPropTE[PropertyName.OilExportDecommMhrs].ToDouble(QUnitID.Hours);
-            double gasProcessingDecommMhrs = _decommQPropTE[PropertyName.GasProcessingDecommMhrs].ToDouble(QUnitID.Hours);
-            double gasCompressionDecommMhrs = _decommQPropTE[PropertyName.GasCompressionDecommMhrs].ToDouble(QUnitID.Hours);
-            double gasCompressionInjLiftDecommMhrs = _decommQPropTE[PropertyName.GasCompressionInjLiftDecommMhrs].ToDouble(QUnitID.Hours);
-            double co2ProcessingDecommMhrs = _decommQPropTE[PropertyName.Co2ProcessingDecommMhrs].ToDouble(QUnitID.Hours);
-            double waterInjectionDecommMhrs = _decommQPropTE[PropertyName.WaterInjectionDecommMhrs].ToDouble(QUnitID.Hours);
-            double commsControlDecommMhrs = _decommQPropTE[PropertyName.CommsControlDecommMhrs].ToDouble(QUnitID.Hours);
-            double drillingDecommMhrs = _decommQPropTE[PropertyName.DrillingDecommMhrs].ToDouble(QUnitID.Hours);
-            double quartersDecommMhrs = _decommQPropTE[PropertyName.QuartersDecommMhrs].ToDouble(QUnitID.Hours);
-            double blastWallDecommMhrs = _decommQPropTE[PropertyName.BlastWallDecommMhrs].ToDouble(QUnitID.Hours);
-            double utilitiesDecommMhrs = _decommQPropTE[PropertyName.UtilitiesDecommMhrs].ToDouble(QUnitID.Hours);
-            double flareDecommMhrs = _decommQPropTE[PropertyName.FlareDecommMhrs].ToDouble(QUnitID.Hours);
-            double powerDecommMhrs = _decommQPropTE[PropertyName.PowerDecommMhrs].ToDouble(QUnitID.Hours);
-            double facilitiesForSubseaDecommMhrs = _decommQPropTE[PropertyName.FacilitiesForSubseaDecommMhrs].ToDouble(QUnitID.Hours);
-            double electricalBuildingsDecommMhrs = _decommQPropTE[PropertyName.ElectricalBuildingsDecommMhrs].ToDouble(QUnitID.Hours);
+            double wellheadDecommMhrs = _decommQPropTE[PropertyName.WellheadDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double oilProcessingDecommMhrs = _decommQPropTE[PropertyName.OilProcessingDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double oilExportDecommMhrs = _decommQPropTE[PropertyName.OilExportDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double gasProcessingDecommMhrs = _decommQPropTE[PropertyName.GasProcessingDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double gasCompressionDecommMhrs = _decommQPropTE[PropertyName.GasCompressionDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double gasCompressionInjLiftDecommMhrs = _decommQPropTE[PropertyName.GasCompressionInjLiftDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double co2ProcessingDecommMhrs = _decommQPropTE[PropertyName.Co2ProcessingDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double waterInjectionDecommMhrs = _decommQPropTE[PropertyName.WaterInjectionDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double commsControlDecommMhrs = _decommQPropTE[PropertyName.CommsControlDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double drillingDecommMhrs = _decommQPropTE[PropertyName.DrillingDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double quartersDecommMhrs = _decommQPropTE[PropertyName.QuartersDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double blastWallDecommMhrs = _decommQPropTE[PropertyName.BlastWallDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double utilitiesDecommMhrs = _decommQPropTE[PropertyName.UtilitiesDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double flareDecommMhrs = _decommQPropTE[PropertyName.FlareDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double powerDecommMhrs = _decommQPropTE[PropertyName.PowerDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double facilitiesForSubseaDecommMhrs = _decommQPropTE[PropertyName.FacilitiesForSubseaDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double electricalBuildingsDecommMhrs = _decommQPropTE[PropertyName.ElectricalBuildingsDecommMhrs].ToDouble(QUnitID.Time_Hours);
 
             // This is the sum of the seventeen facility areas only. A new area property has to be
             // read above and added here, or it will be left out of the total.
@@ -540,13 +540,13 @@ namespace RalnoTo.Questor.Domain.Component
                     electricalBuildingsDecommMhrs;
 
 
-            double matSteelDecommMhrs = _decommQPropTE[PropertyName.MatSteelDecommMhrs].ToDouble(QUnitID.Hours);
-            double matPipingDecommMhrs = _decommQPropTE[PropertyName.MatPipingDecommMhrs].ToDouble(QUnitID.Hours);
-            double matElecDecommMhrs = _decommQPropTE[PropertyName.MatElecDecommMhrs].ToDouble(QUnitID.Hours);
-            double matInstrumentDecommMhrs = _decommQPropTE[PropertyName.MatInstrumentDecommMhrs].ToDouble(QUnitID.Hours);
-            double matOthersDecommMhrs = _decommQPropTE[PropertyName.MatOthersDecommMhrs].ToDouble(QUnitID.Hours);
-            double matTempPipeDecommMhrs = _decommQPropTE[PropertyName.MatTempPipeDecommMhrs].ToDouble(QUnitID.Hours);
-            double matPadeyesDecommMhrs = _decommQPropTE[PropertyName.MatPadeyesDecommMhrs].ToDouble(QUnitID.Hours);
+            double matSteelDecommMhrs = _decommQPropTE[PropertyName.MatSteelDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double matPipingDecommMhrs = _decommQPropTE[PropertyName.MatPipingDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double matElecDecommMhrs = _decommQPropTE[PropertyName.MatElecDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double matInstrumentDecommMhrs = _decommQPropTE[PropertyName.MatInstrumentDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double matOthersDecommMhrs = _decommQPropTE[PropertyName.MatOthersDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double matTempPipeDecommMhrs = _decommQPropTE[PropertyName.MatTempPipeDecommMhrs].ToDouble(QUnitID.Time_Hours);
+            double matPadeyesDecommMhrs = _decommQPropTE[PropertyName.MatPadeyesDecommMhrs].ToDouble(QUnitID.Time_Hours);
 
             // This is the sum of the seven material categories. A new material property has to be
             // read above and added here, or it will be left out of the total.
@@ -554,7 +554,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             var calculatedValue = dismantlingHours + materialsHours;
 
-            _decommQPropTE[PropertyName.TotalDecommMhrs].Parse(calculatedValue, QUnitID.Hours);
+            _decommQPropTE[PropertyName.TotalDecommMhrs].Parse(calculatedValue, QUnitID.Time_Hours);
             return new QValueList(_decommQPropTE[PropertyName.TotalDecommMhrs]);
         }
 
@@ -564,23 +564,23 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private QValueList CalculateTotalRemovalManhours()
         {
-            double wellheadRemovalMhrs = _decommQPropTE[PropertyName.WellheadRemovalMhrs].ToDouble(QUnitID.Hours);
-            double oilProcessingRemovalMhrs = _decommQPropTE[PropertyName.OilProcessingRemovalMhrs].ToDouble(QUnitID.Hours);
-            double oilExportRemovalMhrs = _decommQPropTE[PropertyName.OilExportRemovalMhrs].ToDouble(QUnitID.Hours);
-            double gasProcessingRemovalMhrs = _decommQPropTE[PropertyName.GasProcessingRemovalMhrs].ToDouble(QUnitID.Hours);
-            double gasCompressionRemovalMhrs = _decommQPropTE[PropertyName.GasCompressionRemovalMhrs].ToDouble(QUnitID.Hours);
-            double gasCompressionInjLiftRemovalMhrs = _decommQPropTE[PropertyName.GasCompressionInjLiftRemovalMhrs].ToDouble(QUnitID.Hours);
-            double co2ProcessingRemovalMhrs = _decommQPropTE[PropertyName.Co2ProcessingRemovalMhrs].ToDouble(QUnitID.Hours);
-            double waterInjectionRemovalMhrs = _decommQPropTE[PropertyName.WaterInjectionRemovalMhrs].ToDouble(QUnitID.Hours);
-            double commsControlRemovalMhrs = _decommQPropTE[PropertyName.CommsControlRemovalMhrs].ToDouble(QUnitID.Hours);
-            double drillingRemovalMhrs = _decommQPropTE[PropertyName.DrillingRemovalMhrs].ToDouble(QUnitID.Hours);
-            double quartersRemovalMhrs = _decommQPropTE[PropertyName.QuartersRemovalMhrs].ToDouble(QUnitID.Hours);
-            double blastWallRemovalMhrs = _decommQPropTE[PropertyName.BlastWallRemovalMhrs].ToDouble(QUnitID.Hours);
-            double utilitiesRemovalMhrs = _decommQPropTE[PropertyName.UtilitiesRemovalMhrs].ToDouble(QUnitID.Hours);
-            double flareRemovalMhrs = _decommQPropTE[PropertyName.FlareRemovalMhrs].ToDouble(QUnitID.Hours);
-            double powerRemovalMhrs = _decommQPropTE[PropertyName.PowerRemovalMhrs].ToDouble(QUnitID.Hours);
-            double facilitiesForSubseaRemovalMhrs = _decommQPropTE[PropertyName.FacilitiesForSubseaRemovalMhrs].ToDouble(QUnitID.Hours);
-            double electricalBuildingsRemovalMhrs = _decommQPropTE[PropertyName.ElectricalBuildingsRemovalMhrs].ToDouble(QUnitID.Hours);
+            double wellheadRemovalMhrs = _decommQPropTE[PropertyName.WellheadRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double oilProcessingRemovalMhrs = _decommQPropTE[PropertyName.OilProcessingRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double oilExportRemovalMhrs = _decommQPropTE[PropertyName.OilExportRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double gasProcessingRemovalMhrs = _decommQPropTE[PropertyName.GasProcessingRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double gasCompressionRemovalMhrs = _decommQPropTE[PropertyName.GasCompressionRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double gasCompressionInjLiftRemovalMhrs = _decommQPropTE[PropertyName.GasCompressionInjLiftRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double co2ProcessingRemovalMhrs = _decommQPropTE[PropertyName.Co2ProcessingRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double waterInjectionRemovalMhrs = _decommQPropTE[PropertyName.WaterInjectionRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double commsControlRemovalMhrs = _decommQPropTE[PropertyName.CommsControlRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double drillingRemovalMhrs = _decommQPropTE[PropertyName.DrillingRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double quartersRemovalMhrs = _decommQPropTE[PropertyName.QuartersRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double blastWallRemovalMhrs = _decommQPropTE[PropertyName.BlastWallRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double utilitiesRemovalMhrs = _decommQPropTE[PropertyName.UtilitiesRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double flareRemovalMhrs = _decommQPropTE[PropertyName.FlareRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double powerRemovalMhrs = _decommQPropTE[PropertyName.PowerRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double facilitiesForSubseaRemovalMhrs = _decommQPropTE[PropertyName.FacilitiesForSubseaRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double electricalBuildingsRemovalMhrs = _decommQPropTE[PropertyName.ElectricalBuildingsRemovalMhrs].ToDouble(QUnitID.Time_Hours);
 
             // The local name matches the dismantling method, but the terms summed here are the
             // removal values of the seventeen areas.
@@ -590,20 +590,20 @@ namespace RalnoTo.Questor.Domain.Component
                     drillingRemovalMhrs + quartersRemovalMhrs + blastWallRemovalMhrs + utilitiesRemovalMhrs + flareRemovalMhrs +
                     powerRemovalMhrs + facilitiesForSubseaRemovalMhrs + electricalBuildingsRemovalMhrs;
 
-            double matSteelRemovalMhrs = _decommQPropTE[PropertyName.MatSteelRemovalMhrs].ToDouble(QUnitID.Hours);
-            double matPipingRemovalMhrs = _decommQPropTE[PropertyName.MatPipingRemovalMhrs].ToDouble(QUnitID.Hours);
-            double matElecRemovalMhrs = _decommQPropTE[PropertyName.MatElecRemovalMhrs].ToDouble(QUnitID.Hours);
-            double matInstrumentRemovalMhrs = _decommQPropTE[PropertyName.MatInstrumentRemovalMhrs].ToDouble(QUnitID.Hours);
-            double matOthersRemovalMhrs = _decommQPropTE[PropertyName.MatOthersRemovalMhrs].ToDouble(QUnitID.Hours);
-            double matTempPipeRemovalMhrs = _decommQPropTE[PropertyName.MatTempPipeRemovalMhrs].ToDouble(QUnitID.Hours);
-            double matPadeyesRemovalMhrs = _decommQPropTE[PropertyName.MatPadeyesRemovalMhrs].ToDouble(QUnitID.Hours);
+            double matSteelRemovalMhrs = _decommQPropTE[PropertyName.MatSteelRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double matPipingRemovalMhrs = _decommQPropTE[PropertyName.MatPipingRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double matElecRemovalMhrs = _decommQPropTE[PropertyName.MatElecRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double matInstrumentRemovalMhrs = _decommQPropTE[PropertyName.MatInstrumentRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double matOthersRemovalMhrs = _decommQPropTE[PropertyName.MatOthersRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double matTempPipeRemovalMhrs = _decommQPropTE[PropertyName.MatTempPipeRemovalMhrs].ToDouble(QUnitID.Time_Hours);
+            double matPadeyesRemovalMhrs = _decommQPropTE[PropertyName.MatPadeyesRemovalMhrs].ToDouble(QUnitID.Time_Hours);
 
             // This is the sum of the seven material removal values.
             var materialsHours = matSteelRemovalMhrs + matPipingRemovalMhrs + matElecRemovalMhrs + matInstrumentRemovalMhrs + matOthersRemovalMhrs + matTempPipeRemovalMhrs + matPadeyesRemovalMhrs;
 
             var calculatedValue = dismantlingHours + materialsHours;
 
-            _decommQPropTE[PropertyName.TotalRemovalMhrs].Parse(calculatedValue, QUnitID.Hours);
+            _decommQPropTE[PropertyName.TotalRemovalMhrs].Parse(calculatedValue, QUnitID.Time_Hours);
             return new QValueList(_decommQPropTE[PropertyName.TotalRemovalMhrs]);
         }
 

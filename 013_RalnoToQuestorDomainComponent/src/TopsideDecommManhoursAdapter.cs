@@ -34,7 +34,7 @@ internal class TopsideDecommManhoursAdapter : ITopsideDecommManhoursAdapter, ICo
     /// on the next read.
     /// </summary>
     private double GetDecommWeight_te(string decommWeightPropertyName) =>
-        ((IQDecommTechnicalEngine)_topside.GetDecommSubComponent(Topside.TopsidesDecommSubComponent.Weight)).Properties[decommWeightPropertyName].ToDouble(QUnitID.WeightMass_me);
+        ((IQDecommTechnicalEngine)_topside.GetDecommSubComponent(Topside.TopsidesDecommSubComponent.Weight)).Properties[decommWeightPropertyName].ToDouble(QUnitID.Mass_Tonnes);
 
     #region Public Interface Properties
 
@@ -67,8 +67,8 @@ internal class TopsideDecommManhoursAdapter : ITopsideDecommManhoursAdapter, ICo
     /// Temporary piping and padeyes come from the topside's own decommissioning properties, not
     /// from the Weight sub-component, and temporary piping is keyed without a "Weight" suffix.
     /// </summary>
-    double ITopsideDecommManhoursAdapter.matTempPipeWeightTe => _decommMainProperties["TemporaryPiping"].ToDouble(QUnitID.WeightMass_me);
-    double ITopsideDecommManhoursAdapter.matPadeyesWeightTe => _decommMainProperties["PadeyesWeight"].ToDouble(QUnitID.WeightMass_me);
+    double ITopsideDecommManhoursAdapter.matTempPipeWeightTe => _decommMainProperties["TemporaryPiping"].ToDouble(QUnitID.Mass_Tonnes);
+    double ITopsideDecommManhoursAdapter.matPadeyesWeightTe => _decommMainProperties["PadeyesWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
     #endregion
 }

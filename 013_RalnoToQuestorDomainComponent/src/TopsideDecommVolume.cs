@@ -24,95 +24,95 @@ namespace RalnoTo.Questor.Domain.Component
             /// </summary>
             public const string ArrivalPressure = "ArrivalPressure";
 
-            [QValueDefinition(PropertyName.WellheadVolume, "Manifolding volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.WellheadVolume, "Manifolding volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string WellheadVolume = "WellheadVolume";
 
-            [QValueDefinition(PropertyName.OilProcessingVolume, "Oil processing volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.OilProcessingVolume, "Oil processing volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string OilProcessingVolume = "OilProcessingVolume";
 
-            [QValueDefinition(PropertyName.OilExportVolume, "Oil export volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.OilExportVolume, "Oil export volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string OilExportVolume = "OilExportVolume";
 
-            [QValueDefinition(PropertyName.GasProcessingVolume, "Gas processing volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.GasProcessingVolume, "Gas processing volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string GasProcessingVolume = "GasProcessingVolume";
 
-            [QValueDefinition(PropertyName.GasCompressionVolume, "Gas compression (export / flash) volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.GasCompressionVolume, "Gas compression (export / flash) volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string GasCompressionVolume = "GasCompressionVolume";
 
-            [QValueDefinition(PropertyName.Co2ProcessingVolume, "CO2 processing volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.Co2ProcessingVolume, "CO2 processing volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string Co2ProcessingVolume = "Co2ProcessingVolume";
 
-            [QValueDefinition(PropertyName.GasCompressionInjLiftVolume, "Gas compression (injection / flash) volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.GasCompressionInjLiftVolume, "Gas compression (injection / flash) volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string GasCompressionInjLiftVolume = "GasCompressionInjLiftVolume";
 
-            [QValueDefinition(PropertyName.WaterInjectionVolume, "Water injection volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.WaterInjectionVolume, "Water injection volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string WaterInjectionVolume = "WaterInjectionVolume";
 
-            [QValueDefinition(PropertyName.CommsControlVolume, "Control and communications volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.CommsControlVolume, "Control and communications volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string CommsControlVolume = "CommsControlVolume";
 
-            [QValueDefinition(PropertyName.DrillingVolume, "Drilling facilities volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.DrillingVolume, "Drilling facilities volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string DrillingVolume = "DrillingVolume";
 
-            [QValueDefinition(PropertyName.QuartersVolume, "Quarters and helideck volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.QuartersVolume, "Quarters and helideck volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string QuartersVolume = "QuartersVolume";
 
-            [QValueDefinition(PropertyName.BlastWallVolume, "Blast wall volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.BlastWallVolume, "Blast wall volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string BlastWallVolume = "BlastWallVolume";
 
-            [QValueDefinition(PropertyName.UtilitiesVolume, "Process utilities volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.UtilitiesVolume, "Process utilities volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string UtilitiesVolume = "UtilitiesVolume";
 
-            [QValueDefinition(PropertyName.FlareVolume, "Flare structure volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.FlareVolume, "Flare structure volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string FlareVolume = "FlareVolume";
 
-            [QValueDefinition(PropertyName.PowerVolume, "Power volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.PowerVolume, "Power volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string PowerVolume = "PowerVolume";
 
-            [QValueDefinition(PropertyName.FacilitiesForSubseaVolume, "Facilities for subsea volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.FacilitiesForSubseaVolume, "Facilities for subsea volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string FacilitiesForSubseaVolume = "FacilitiesForSubseaVolume";
 
-            [QValueDefinition(PropertyName.ElectricalBuildingsVolume, "Electrical buildings volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.ElectricalBuildingsVolume, "Electrical buildings volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string ElectricalBuildingsVolume = "ElectricalBuildingsVolume";
 
-            [QValueDefinition(PropertyName.MatSteelVolume, "Materials steel volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.MatSteelVolume, "Materials steel volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string MatSteelVolume = "MatSteelVolume";
 
-            [QValueDefinition(PropertyName.MatPipingVolume, "Materials piping volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.MatPipingVolume, "Materials piping volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string MatPipingVolume = "MatPipingVolume";
 
-            [QValueDefinition(PropertyName.MatElecVolume, "Materials electricals volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.MatElecVolume, "Materials electricals volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string MatElecVolume = "MatElecVolume";
 
-            [QValueDefinition(PropertyName.MatInstrumentVolume, "Materials instruments volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.MatInstrumentVolume, "Materials instruments volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string MatInstrumentVolume = "MatInstrumentVolume";
 
-            [QValueDefinition(PropertyName.MatOthersVolume, "Materials others volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.MatOthersVolume, "Materials others volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string MatOthersVolume = "MatOthersVolume";
 
-            [QValueDefinition(PropertyName.TotalVolume, "Total volume", QValueType.Real, QUnitCategoryID.volume)]
+            [QValueDefinition(PropertyName.TotalVolume, "Total volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]
             [TopsidesDecommVolumeValidator]
             public const string TotalVolume = "TotalVolume";
         }
@@ -158,7 +158,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The arrival pressure always comes from the adapter here, even when the call came
             // from Recalculate for ArrivalPressure, and every group's volume factor is then looked
             // up against it.
-            _decVal.Parse(_Adapter.arrivalPressureBara, QUnitID.bara);
+            _decVal.Parse(_Adapter.arrivalPressureBara, QUnitID.Pressure_Bars_absolute);
             // The changed-values list starts with the pressure itself, so callers see it alongside
             // each group volume and the total.
             QValueList ValuesChanged = new QValueList(_decVal);
@@ -336,38 +336,38 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private QValueList CalculateTotalVolume()
         {
-            double wellheadVolumeM3 = _decommQPropTE[PropertyName.WellheadVolume].ToDouble(QUnitID.m3);
-            double oilProcessingVolumeM3 = _decommQPropTE[PropertyName.OilProcessingVolume].ToDouble(QUnitID.m3);
-            double oilExportVolumeM3 = _decommQPropTE[PropertyName.OilExportVolume].ToDouble(QUnitID.m3);
-            double gasProcessingVolumeM3 = _decommQPropTE[PropertyName.GasProcessingVolume].ToDouble(QUnitID.m3);
-            double gasCompressionVolumeM3 = _decommQPropTE[PropertyName.GasCompressionVolume].ToDouble(QUnitID.m3);
-            double gasCompressionInjLiftVolumeM3 = _decommQPropTE[PropertyName.GasCompressionInjLiftVolume].ToDouble(QUnitID.m3);
-            double co2ProcessingVolumeM3 = _decommQPropTE[PropertyName.Co2ProcessingVolume].ToDouble(QUnitID.m3);
-            double waterInjectionVolumeM3 = _decommQPropTE[PropertyName.WaterInjectionVolume].ToDouble(QUnitID.m3);
-            double commsControlVolumeM3 = _decommQPropTE[PropertyName.CommsControlVolume].ToDouble(QUnitID.m3);
-            double drillingVolumeM3 = _decommQPropTE[PropertyName.DrillingVolume].ToDouble(QUnitID.m3);
-            double quartersVolumeM3 = _decommQPropTE[PropertyName.QuartersVolume].ToDouble(QUnitID.m3);
-            double blastWallVolumeM3 = _decommQPropTE[PropertyName.BlastWallVolume].ToDouble(QUnitID.m3);
-            double utilitiesVolumeM3 = _decommQPropTE[PropertyName.UtilitiesVolume].ToDouble(QUnitID.m3);
-            double flareVolumeM3 = _decommQPropTE[PropertyName.FlareVolume].ToDouble(QUnitID.m3);
-            double powerVolumeM3 = _decommQPropTE[PropertyName.PowerVolume].ToDouble(QUnitID.m3);
-            double facilitiesForSubseaVolumeM3 = _decommQPropTE[PropertyName.FacilitiesForSubseaVolume].ToDouble(QUnitID.m3);
-            double electricalBuildingsVolumeM3 = _decommQPropTE[PropertyName.ElectricalBuildingsVolume].ToDouble(QUnitID.m3);
+            double wellheadVolumeM3 = _decommQPropTE[PropertyName.WellheadVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double oilProcessingVolumeM3 = _decommQPropTE[PropertyName.OilProcessingVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double oilExportVolumeM3 = _decommQPropTE[PropertyName.OilExportVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double gasProcessingVolumeM3 = _decommQPropTE[PropertyName.GasProcessingVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double gasCompressionVolumeM3 = _decommQPropTE[PropertyName.GasCompressionVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double gasCompressionInjLiftVolumeM3 = _decommQPropTE[PropertyName.GasCompressionInjLiftVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double co2ProcessingVolumeM3 = _decommQPropTE[PropertyName.Co2ProcessingVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double waterInjectionVolumeM3 = _decommQPropTE[PropertyName.WaterInjectionVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double commsControlVolumeM3 = _decommQPropTE[PropertyName.CommsControlVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double drillingVolumeM3 = _decommQPropTE[PropertyName.DrillingVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double quartersVolumeM3 = _decommQPropTE[PropertyName.QuartersVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double blastWallVolumeM3 = _decommQPropTE[PropertyName.BlastWallVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double utilitiesVolumeM3 = _decommQPropTE[PropertyName.UtilitiesVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double flareVolumeM3 = _decommQPropTE[PropertyName.FlareVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double powerVolumeM3 = _decommQPropTE[PropertyName.PowerVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double facilitiesForSubseaVolumeM3 = _decommQPropTE[PropertyName.FacilitiesForSubseaVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double electricalBuildingsVolumeM3 = _decommQPropTE[PropertyName.ElectricalBuildingsVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
             // Sum of the seventeen equipment groups; the five materials groups are summed
             // separately below.
             double totalHazVolM3 = wellheadVolumeM3 + oilProcessingVolumeM3 + oilExportVolumeM3 + gasProcessingVolumeM3 + gasCompressionVolumeM3 + gasCompressionInjLiftVolumeM3 + 
                 co2ProcessingVolumeM3 + waterInjectionVolumeM3 + commsControlVolumeM3 + drillingVolumeM3 + quartersVolumeM3 + blastWallVolumeM3 + 
                 utilitiesVolumeM3 + flareVolumeM3 + powerVolumeM3 + facilitiesForSubseaVolumeM3 + electricalBuildingsVolumeM3;
-            double matSteelVolumeM3 = _decommQPropTE[PropertyName.MatSteelVolume].ToDouble(QUnitID.m3);
-            double matPipingVolumeM3 = _decommQPropTE[PropertyName.MatPipingVolume].ToDouble(QUnitID.m3);
-            double matElecVolumeM3 = _decommQPropTE[PropertyName.MatElecVolume].ToDouble(QUnitID.m3);
-            double matInstrumentVolumeM3 = _decommQPropTE[PropertyName.MatInstrumentVolume].ToDouble(QUnitID.m3);
-            double matOthersVolumeM3 = _decommQPropTE[PropertyName.MatOthersVolume].ToDouble(QUnitID.m3);
+            double matSteelVolumeM3 = _decommQPropTE[PropertyName.MatSteelVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double matPipingVolumeM3 = _decommQPropTE[PropertyName.MatPipingVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double matElecVolumeM3 = _decommQPropTE[PropertyName.MatElecVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double matInstrumentVolumeM3 = _decommQPropTE[PropertyName.MatInstrumentVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+            double matOthersVolumeM3 = _decommQPropTE[PropertyName.MatOthersVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
             double totalMatVolM3 = matSteelVolumeM3 + matPipingVolumeM3 + matElecVolumeM3 + matInstrumentVolumeM3 + matOthersVolumeM3;
             // The total is the equipment sum plus the materials sum; a group added to PropertyName
             // has to be added to one of these two sums to be counted.
             double totalVolumeM3 = totalHazVolM3 + totalMatVolM3;
-            _decommQPropTE[PropertyName.TotalVolume].Parse(totalVolumeM3, QUnitID.m3);
+            _decommQPropTE[PropertyName.TotalVolume].Parse(totalVolumeM3, QUnitID.Liquid_volume_Cubic_metre);
             // Only the total is returned; the group values it read are reported by their own
             // calculations.
             return new QValueList(_decommQPropTE[PropertyName.TotalVolume]);
@@ -383,18 +383,18 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Reads the stored arrival pressure rather than the adapter's, so a group recalculated
             // on its own uses whatever pressure the last full calculation stored.
-            double arrivalPressure = _decommQPropTE[PropertyName.ArrivalPressure].ToDouble(QUnitID.bara);
+            double arrivalPressure = _decommQPropTE[PropertyName.ArrivalPressure].ToDouble(QUnitID.Pressure_Bars_absolute);
             double percentage = TechnicalDatabase.GetItem(percent);
             // The factor is looked up in the pressure column pressureCol, in bara, and taken from
             // volPerMassCol; how pressures between table rows are handled is decided inside
             // GetItemFromTable.
-            double volumePerMass = TechnicalDatabase.GetItemFromTable<TTableColumn>(volumePerMassTable, arrivalPressure, pressureCol, QUnitID.bara, volPerMassCol, QUnitID.kgm3);
+            double volumePerMass = TechnicalDatabase.GetItemFromTable<TTableColumn>(volumePerMassTable, arrivalPressure, pressureCol, QUnitID.Pressure_Bars_absolute, volPerMassCol, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             // The percentage is held as a whole number, hence the division by 100. Example: 200 te
             // at 15 percent with a factor of 0.5 gives 200 × 0.15 × 0.5 = 15, stored as m3. A zero
             // weight or a zero percentage gives a zero volume for that group.
             double volume = weightTe * (percentage / 100d) * volumePerMass;
             QValue _qPropValue = _decommQPropTE[propertyName];
-            _qPropValue.Parse(volume, QUnitID.m3);
+            _qPropValue.Parse(volume, QUnitID.Liquid_volume_Cubic_metre);
             QValueList ValuesChanged = new QValueList(_qPropValue);
             // During a full calculation the total is left for CalculateArrivalPressure to compute
             // once at the end.

@@ -25,7 +25,7 @@ internal class TopsideDecommVolumeAdapter : ITopsideDecommVolumeAdapter, ICompAd
     /// calculations to see identical weights.
     /// </summary>
     private double GetDecommWeight_te(string decommWeightPropertyName) =>
-        ((IQDecommTechnicalEngine)_topside.GetDecommSubComponent(Topside.TopsidesDecommSubComponent.Weight)).Properties[decommWeightPropertyName].ToDouble(QUnitID.WeightMass_me);
+        ((IQDecommTechnicalEngine)_topside.GetDecommSubComponent(Topside.TopsidesDecommSubComponent.Weight)).Properties[decommWeightPropertyName].ToDouble(QUnitID.Mass_Tonnes);
 
     #region Public Interface Properties
 

@@ -217,7 +217,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList SetWeight(double weightTe, string propertyName)
         {
             var weightPropQ = _decommQPropTE[propertyName];
-            weightPropQ.Parse(weightTe, QUnitID.Metric_Tonne);
+            weightPropQ.Parse(weightTe, QUnitID.Mass_Tonnes);
 
             var list = new QValueList(weightPropQ);
             if (!_performingFullCalculation) 
@@ -234,38 +234,38 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private QValueList CalculateTotalWeight()
         {
-            double wellheadWeightTe = _decommQPropTE[PropertyName.WellheadWeight].ToDouble(QUnitID.Metric_Tonne);
-            double oilProcWeightTe = _decommQPropTE[PropertyName.OilProcessingWeight].ToDouble(QUnitID.Metric_Tonne);
-            double oilExportWeightTe = _decommQPropTE[PropertyName.OilExportWeight].ToDouble(QUnitID.Metric_Tonne);
-            double gasProcWeightTe = _decommQPropTE[PropertyName.GasProcessingWeight].ToDouble(QUnitID.Metric_Tonne);
-            double gasCompWeightTe = _decommQPropTE[PropertyName.GasCompressionWeight].ToDouble(QUnitID.Metric_Tonne);
-            double gasCompInjWeightTe = _decommQPropTE[PropertyName.GasCompressionInjLiftWeight].ToDouble(QUnitID.Metric_Tonne);
-            double c02ProcWeightTe = _decommQPropTE[PropertyName.Co2ProcessingWeight].ToDouble(QUnitID.Metric_Tonne);
-            double waterInjWeightTe = _decommQPropTE[PropertyName.WaterInjectionWeight].ToDouble(QUnitID.Metric_Tonne);
-            double commsControlWeightTe = _decommQPropTE[PropertyName.CommsControlWeight].ToDouble(QUnitID.Metric_Tonne);
-            double drillingWeightTe = _decommQPropTE[PropertyName.DrillingWeight].ToDouble(QUnitID.Metric_Tonne);
-            double quartersWeightTe = _decommQPropTE[PropertyName.QuartersWeight].ToDouble(QUnitID.Metric_Tonne);
-            double blastWallWeightTe = _decommQPropTE[PropertyName.BlastWallWeight].ToDouble(QUnitID.Metric_Tonne);
-            double utilitiesWeightTe = _decommQPropTE[PropertyName.UtilitiesWeight].ToDouble(QUnitID.Metric_Tonne);
-            double flareWeightTe = _decommQPropTE[PropertyName.FlareWeight].ToDouble(QUnitID.Metric_Tonne);
-            double powerWeightTe = _decommQPropTE[PropertyName.PowerWeight].ToDouble(QUnitID.Metric_Tonne);
-            double facilitiesForSubseaWeightTe = _decommQPropTE[PropertyName.FacilitiesForSubseaWeight].ToDouble(QUnitID.Metric_Tonne);
-            double electricalBuildingsWeightTe = _decommQPropTE[PropertyName.ElectricalBuildingsWeight].ToDouble(QUnitID.Metric_Tonne);
+            double wellheadWeightTe = _decommQPropTE[PropertyName.WellheadWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double oilProcWeightTe = _decommQPropTE[PropertyName.OilProcessingWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double oilExportWeightTe = _decommQPropTE[PropertyName.OilExportWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double gasProcWeightTe = _decommQPropTE[PropertyName.GasProcessingWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double gasCompWeightTe = _decommQPropTE[PropertyName.GasCompressionWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double gasCompInjWeightTe = _decommQPropTE[PropertyName.GasCompressionInjLiftWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double c02ProcWeightTe = _decommQPropTE[PropertyName.Co2ProcessingWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double waterInjWeightTe = _decommQPropTE[PropertyName.WaterInjectionWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double commsControlWeightTe = _decommQPropTE[PropertyName.CommsControlWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double drillingWeightTe = _decommQPropTE[PropertyName.DrillingWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double quartersWeightTe = _decommQPropTE[PropertyName.QuartersWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double blastWallWeightTe = _decommQPropTE[PropertyName.BlastWallWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double utilitiesWeightTe = _decommQPropTE[PropertyName.UtilitiesWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double flareWeightTe = _decommQPropTE[PropertyName.FlareWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double powerWeightTe = _decommQPropTE[PropertyName.PowerWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double facilitiesForSubseaWeightTe = _decommQPropTE[PropertyName.FacilitiesForSubseaWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double electricalBuildingsWeightTe = _decommQPropTE[PropertyName.ElectricalBuildingsWeight].ToDouble(QUnitID.Mass_Tonnes);
 
             double equipAndBulkSubTotalWeight = wellheadWeightTe + oilProcWeightTe + oilExportWeightTe + gasProcWeightTe + gasCompWeightTe + gasCompInjWeightTe + c02ProcWeightTe + waterInjWeightTe + commsControlWeightTe + drillingWeightTe + quartersWeightTe + blastWallWeightTe + utilitiesWeightTe + flareWeightTe + powerWeightTe + facilitiesForSubseaWeightTe + electricalBuildingsWeightTe;
 
-            double matSteelWeightTe = _decommQPropTE[PropertyName.MatSteelWeight].ToDouble(QUnitID.Metric_Tonne);
-            double matPipingWeightTe = _decommQPropTE[PropertyName.MatPipingWeight].ToDouble(QUnitID.Metric_Tonne);
-            double matElecWeightTe = _decommQPropTE[PropertyName.MatElecWeight].ToDouble(QUnitID.Metric_Tonne);
-            double matInstrWeightTe = _decommQPropTE[PropertyName.MatInstrumentWeight].ToDouble(QUnitID.Metric_Tonne);
-            double matOthersWeightTe = _decommQPropTE[PropertyName.MatOthersWeight].ToDouble(QUnitID.Metric_Tonne);
+            double matSteelWeightTe = _decommQPropTE[PropertyName.MatSteelWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double matPipingWeightTe = _decommQPropTE[PropertyName.MatPipingWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double matElecWeightTe = _decommQPropTE[PropertyName.MatElecWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double matInstrWeightTe = _decommQPropTE[PropertyName.MatInstrumentWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double matOthersWeightTe = _decommQPropTE[PropertyName.MatOthersWeight].ToDouble(QUnitID.Mass_Tonnes);
 
             double matSubTotalWeight = matSteelWeightTe + matPipingWeightTe + matElecWeightTe + matInstrWeightTe + matOthersWeightTe;
 
             double totalWeightTe = equipAndBulkSubTotalWeight + matSubTotalWeight;
 
             QValue totalWeightPropQ = _decommQPropTE[PropertyName.TotalWeight];
-            totalWeightPropQ.Parse(totalWeightTe, QUnitID.Metric_Tonne);
+            totalWeightPropQ.Parse(totalWeightTe, QUnitID.Mass_Tonnes);
 
             return new QValueList(totalWeightPropQ);
         }

@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var utilities = (TopsideUtilities)_Topside.GetSubComponent(Topside.TopsidesSubComponent.Utilities);
 
                 if (utilities != null)
-                    return ((IQTechnicalEngine)utilities).Properties["FlareAndVent"].ToDouble(QUnitID.volumetricflow_MMSCFD);
+                    return ((IQTechnicalEngine)utilities).Properties["FlareAndVent"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
                 return 0;
             }
@@ -91,7 +91,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double WaterDepth_m
         {
-            get { return _TopsideProp["WaterDepth"].ToDouble(QUnitID.Length_m); }
+            get { return _TopsideProp["WaterDepth"].ToDouble(QUnitID.Length_Metres); }
         }
 
         public bool TestSeparation

@@ -18,7 +18,7 @@ namespace RalnoTo.Questor.Domain.Component {
 		private QProperties _prop;
 		private Topside topside;
 		private static readonly ILog log = log4net.LogManager.GetLogger(typeof(TopsideGasCompressionAdapter));
-		private QUnitID _GasFlowCalculationUnit = QUnitID.GasFlowMMSCFperDay;
+		private QUnitID _GasFlowCalculationUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
 		private QUnitID _PressureCalculationUnit = QUnitID.Pressure_Bars_absolute;
 
 		public TopsideGasCompressionAdapter(IContainerComponent c) : base(c) {
@@ -27,9 +27,9 @@ namespace RalnoTo.Questor.Domain.Component {
 			topside = _ContainerComponent as Topside;
 			_prop = new QProperties();
 
-			_prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
+			_prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+			_prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+			_prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
 			QValueEnumOption[] str = {
 										 new QValueEnumOption(1, "Flare / fuel / two phase")
 										 , new QValueEnumOption(2, "Inject into reservoir")
@@ -40,8 +40,8 @@ namespace RalnoTo.Questor.Domain.Component {
 										 , new QValueEnumOption(7, "Industrial")
 									 };
 			_prop.CreateProperty("Gas_export_method", str);
-			_prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
+			_prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+			_prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
 			_prop.CreateProperty("compression", QValueType.Boolean);
 			_prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean);
 			_prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
@@ -54,12 +54,12 @@ namespace RalnoTo.Questor.Domain.Component {
 			_prop.CreateProperty("gas_metering", QValueType.Boolean);
 			_prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
 			_prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean);
-			_prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.Flows_m3perSecond);
-			_prop.CreateProperty("Stg2Mwt", QValueType.Real, QUnitCategoryID.User_defined);
+			_prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+			_prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+			_prop.CreateProperty("Stg2Mwt", QValueType.Real, QUnitCategoryID.Dimensionless);
 			_prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.Pressure);
 			_prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);
-			_prop.CreateProperty("Stg3Mwt", QValueType.Real, QUnitCategoryID.User_defined);
+			_prop.CreateProperty("Stg3Mwt", QValueType.Real, QUnitCategoryID.Dimensionless);
 			_prop.CreateProperty("OPStg3Pressure", QValueType.Real, QUnitCategoryID.Pressure);
 			_prop.CreateProperty("Stg3Temp", QValueType.Real, QUnitCategoryID.Temperature);
 			_prop.CreateProperty("No_stg_sep", QValueType.Integer);
@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			_prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.Pressure);
 			_prop.CreateProperty("GasMW", QValueType.Real);
 			_prop["GasMW"].DisplayName = "Gas molecular weight";
-			_prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.Distance);
+			_prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.LengthLong);
 
 			// These defaults only seed the values. Most getters below overwrite them from oil
 			// processing, gas processing, manifolding or container properties whenever those
@@ -85,7 +85,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			_prop["compression"].Parse(true);
 			_prop["BoosterCompressionFlag"].Parse(false);
 			_prop["OPStg1Pressure"].Parse(35.0, _PressureCalculationUnit);
-			_prop["Stg1Temp"].Parse(70, QUnitID.Temp_DegCelsius);
+			_prop["Stg1Temp"].Parse(70, QUnitID.Temperature_Degrees_Centigrade);
 			_prop["dPipeline_input_pressure"].Parse(135.0, QUnitID.Pressure_Bars_absolute);
 			_prop["dPipeline_output_pressure"].Parse(0.0, QUnitID.Pressure_Bars_absolute);
 			// Ambient temperature is copied from the container's maximum air temperature as it
@@ -101,15 +101,15 @@ namespace RalnoTo.Questor.Domain.Component {
 			_prop["Stg1Q"].Parse(355, _GasFlowCalculationUnit);
 			_prop["Stg2Mwt"].Parse(33);
 			_prop["OPStg2Pressure"].Parse(7.25, _PressureCalculationUnit);
-			_prop["Stg2Temp"].Parse(70.0, QUnitID.Temp_DegCelsius);
+			_prop["Stg2Temp"].Parse(70.0, QUnitID.Temperature_Degrees_Centigrade);
 			_prop["Stg3Mwt"].Parse(46.58);
 			_prop["OPStg3Pressure"].Parse(1.5, _PressureCalculationUnit);
-			_prop["Stg3Temp"].Parse(70.0, QUnitID.Temp_DegCelsius);
+			_prop["Stg3Temp"].Parse(70.0, QUnitID.Temperature_Degrees_Centigrade);
 			_prop["No_stg_sep"].Parse(3);
 			_prop["WellHead"].Parse(true);
 			_prop["PreviousPressureOut"].Parse(0, _PressureCalculationUnit);
 			_prop["ManifoldingOPPressureGasInjection"].Parse(0, _PressureCalculationUnit);
-			_prop["GasMW"].Parse(19, QUnitID.User_defined);
+			_prop["GasMW"].Parse(19, QUnitID.Dimensionless_Dimensionless);
 			// The gas injection default depends on the topside. It is computed once here and again
 			// on every read of GasInjectionPressure.
 			double gasInjPBara = GasInjectionPressures.DefaultPressureBara(topside);
@@ -192,11 +192,11 @@ namespace RalnoTo.Questor.Domain.Component {
 			if(separationStage == null) {
 				// A missing stage gives zero flow, so downstream sizing treats that stage as
 				// producing no gas.
-				gasFlowrate.Parse(0, QUnitID.GasFlowMMSCFperDay);
+				gasFlowrate.Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 				return;
 			}
 
-			gasFlowrate.Parse(separationStage.GasOut.GasStandardVolumeFlowMMSCFperDay, QUnitID.GasFlowMMSCFperDay);
+			gasFlowrate.Parse(separationStage.GasOut.GasStandardVolumeFlowMMSCFperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 		}
 
 		private IOilProcessingStageOfSeparation FourthSeparationStage() {
@@ -275,9 +275,9 @@ namespace RalnoTo.Questor.Domain.Component {
 				if(oilprocessingCompressor != null) {
 					IOilProcessingStageOfSeparation firstIOilProcessingStageOfSeparation = oilprocessingCompressor.FirstSeparationStage();
 					if(firstIOilProcessingStageOfSeparation == null) {
-						_prop["Stg1Temp"].Parse(0, QUnitID.Temp_DegCelsius);
+						_prop["Stg1Temp"].Parse(0, QUnitID.Temperature_Degrees_Centigrade);
 					} else {
-						_prop["Stg1Temp"].Parse(firstIOilProcessingStageOfSeparation.GasOut.Temperature, QUnitID.Temp_DegCelsius);
+						_prop["Stg1Temp"].Parse(firstIOilProcessingStageOfSeparation.GasOut.Temperature, QUnitID.Temperature_Degrees_Centigrade);
 					}
 				}
 				return _prop["Stg1Temp"];
@@ -290,9 +290,9 @@ namespace RalnoTo.Questor.Domain.Component {
 				if(oilprocessingCompressor != null) {
 					IOilProcessingStageOfSeparation IOilProcessingStageOfSeparation = oilprocessingCompressor.SecondSeparationStage();
 					if(IOilProcessingStageOfSeparation == null) {
-						_prop["Stg2Mwt"].Parse(0, QUnitID.User_defined);
+						_prop["Stg2Mwt"].Parse(0, QUnitID.Dimensionless_Dimensionless);
 					} else {
-						_prop["Stg2Mwt"].Parse(IOilProcessingStageOfSeparation.GasOut.GasMW, QUnitID.User_defined);
+						_prop["Stg2Mwt"].Parse(IOilProcessingStageOfSeparation.GasOut.GasMW, QUnitID.Dimensionless_Dimensionless);
 					}
 				}
 				return _prop["Stg2Mwt"];
@@ -320,9 +320,9 @@ namespace RalnoTo.Questor.Domain.Component {
 				if(oilprocessingCompressor != null) {
 					IOilProcessingStageOfSeparation IOilProcessingStageOfSeparation = oilprocessingCompressor.SecondSeparationStage();
 					if(IOilProcessingStageOfSeparation == null) {
-						_prop["Stg2Temp"].Parse(0, QUnitID.Temp_DegCelsius);
+						_prop["Stg2Temp"].Parse(0, QUnitID.Temperature_Degrees_Centigrade);
 					} else {
-						_prop["Stg2Temp"].Parse(IOilProcessingStageOfSeparation.GasOut.Temperature, QUnitID.Temp_DegCelsius);
+						_prop["Stg2Temp"].Parse(IOilProcessingStageOfSeparation.GasOut.Temperature, QUnitID.Temperature_Degrees_Centigrade);
 					}
 				}
 				return _prop["Stg2Temp"];
@@ -360,7 +360,7 @@ namespace RalnoTo.Questor.Domain.Component {
 					}
 				}
 				QValue retVar = _prop["Stg3Mwt"];
-				retVar.Parse(ret, QUnitID.User_defined);
+				retVar.Parse(ret, QUnitID.Dimensionless_Dimensionless);
 				return retVar;
 			}
 		}
@@ -423,7 +423,7 @@ namespace RalnoTo.Questor.Domain.Component {
 					}
 				}
 				QValue retVar = _prop["Stg3Temp"];
-				retVar.Parse(ret, QUnitID.Temp_DegCelsius);
+				retVar.Parse(ret, QUnitID.Temperature_Degrees_Centigrade);
 				return retVar;
 			}
 		}
@@ -462,7 +462,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			get {
 				// The coolant inlet temperature is set 5 °C above the technical database coolant
 				// temperature. For example, 20 °C gives 25 °C.
-				return JetDBReader.Technical.GetItem(TechnicalItem.CompressionCoolantTemp, QUnitID.Temp_DegCelsius) + 5.0;
+				return JetDBReader.Technical.GetItem(TechnicalItem.CompressionCoolantTemp, QUnitID.Temperature_Degrees_Centigrade) + 5.0;
 			}
 		}
 
@@ -474,7 +474,7 @@ namespace RalnoTo.Questor.Domain.Component {
 
 		public double WaterDepth_m {
 			get {
-				return _propContainer["WaterDepth"].ToDouble(QUnitID.Distance_Metres);
+				return _propContainer["WaterDepth"].ToDouble(QUnitID.Length_Metres);
 			}
 		}
 		#endregion
@@ -528,7 +528,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			get {
 				if(ExportGasPipelineExists()) {
 					ExportGasPipeline.CalculateMeOnly();
-					return ExportGasPipeline.Properties["Length"].ToDouble(QUnitID.Distance_Kilometres);
+					return ExportGasPipeline.Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
 				} else {
 					return 0;
 				}
@@ -688,12 +688,12 @@ namespace RalnoTo.Questor.Domain.Component {
 				// This starts from the topside's gas molecular weight. It is replaced by the gas
 				// processing outlet value only when that value is positive, so a zero or unset
 				// outlet keeps the topside figure.
-				_prop["GasMW"].Parse(topside.Properties["GasMW"].ToDouble(QUnitID.User_defined), QUnitID.User_defined);
+				_prop["GasMW"].Parse(topside.Properties["GasMW"].ToDouble(QUnitID.Dimensionless_Dimensionless), QUnitID.Dimensionless_Dimensionless);
 				GasProcessing facilityComponent = (GasProcessing) topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
 				if(facilityComponent != null) {
-					double gasMW = facilityComponent.Properties["GasOutStreamMW"].ToDouble(QUnitID.User_defined);
+					double gasMW = facilityComponent.Properties["GasOutStreamMW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 					if(gasMW > 0) {
-						_prop["GasMW"].Parse(gasMW, QUnitID.User_defined);
+						_prop["GasMW"].Parse(gasMW, QUnitID.Dimensionless_Dimensionless);
 					}
 				}
 				return _prop["GasMW"];

@@ -2,7 +2,6 @@ namespace RalnoTo.Questor.Domain.Component
 {
     using RalnoTo.Questor.Core;
     using RalnoTo.Questor.Core.Technical;
-    using RalnoTo.Questor.Core.Work;
     using RalnoTo.Questor.DataAccess;
     using RalnoTo.Questor.Domain.Component.Component.Common;
     using RalnoTo.Questor.Domain.Cost;
@@ -81,7 +80,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The coolant is taken to be 5 °C above the location's normal water temperature.
                 // For example, a 10 °C sea gives a 15 °C inlet.
-                double dWaterNormTemp = JetDBReader.Technical.GetItem(DataItems.LocationNormWaterTemperature, QUnitID.SpecC) + 5;
+                double dWaterNormTemp = JetDBReader.Technical.GetItem(DataItems.LocationNormWaterTemperature, QUnitID.Temperature_Degrees_Centigrade) + 5;
                 // A new property set is created only to build a temperature QValue with its unit.
                 // It is not attached to the topside.
                 QProperties topsideProps = new QProperties();
@@ -90,7 +89,7 @@ namespace RalnoTo.Questor.Domain.Component
                     QValueType.Real, 
                     QUnitCategoryID.Temperature
                 );
-                qValue.Parse(dWaterNormTemp, QUnitID.SpecC);
+                qValue.Parse(dWaterNormTemp, QUnitID.Temperature_Degrees_Centigrade);
                 return topsideProps["Temperature"];
             }
         }

@@ -5,7 +5,6 @@ namespace RalnoTo.Questor.Domain.Component
     using RalnoTo.Common.Interactivity;
     using RalnoTo.Common.Persistence.Attribute.Xml;
     using RalnoTo.Questor.Core;
-    using RalnoTo.Questor.Core.Work;
     using RalnoTo.Questor.Domain.Component.Component;
     using RalnoTo.Questor.Domain.Component.EquipmentList;
     using RalnoTo.Questor.Domain.Component.Licensing;
@@ -16,8 +15,6 @@ namespace RalnoTo.Questor.Domain.Component
     using RalnoTo.Questor.Domain.Cost;
     using RalnoTo.Questor.Domain.Session;
     using QCost.Extensions;
-    using Extensions = Core.Work.Extensions;
-    using RalnoTo.Questor.Core.InboundOutboundLink;
     using RalnoTo.Questor.Extensions.MappingReport.Attribute;
 
     using System;

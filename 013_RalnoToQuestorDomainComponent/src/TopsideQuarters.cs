@@ -272,7 +272,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         // Used in UtilitiesPower_2004.cs
         public double HelideckWeight_te {
-            get { return _qPropTE["HelideckReportWeight"].ToDouble(QUnitID.Weight_te); }
+            get { return _qPropTE["HelideckReportWeight"].ToDouble(QUnitID.Mass_Tonnes); }
         }
         #endregion
 
@@ -346,7 +346,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double numCells = Math.Sqrt(12 * Math.Min(Math.Max(beds, 10), 200) / 2.3) * 2;
                 blastWeight = 20 * numCells * 0.022 * 7.85;
             }
-            _qPropTE["BlastWallWeight"].Parse(blastWeight, QUnitID.Weight_te);
+            _qPropTE["BlastWallWeight"].Parse(blastWeight, QUnitID.Mass_Tonnes);
         }
 
         private QValueList CalculateAccommodationUpgrade() {
@@ -364,7 +364,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // The upgrade weight is always priced as 2-man cabins for every existing bed,
                     // whatever CabinSize is set to.
                     double accommodationUpgradeWeight = GetCombinedWeightOfAllCabinsTe(_qPropTE["NumExistingBeds"].ToInt(), CabinSize.TwoMan);
-                    accommodationUpgradeWeightQValue.Parse(accommodationUpgradeWeight, QUnitID.Weight_te);
+                    accommodationUpgradeWeightQValue.Parse(accommodationUpgradeWeight, QUnitID.Mass_Tonnes);
                 }
                 else {
                     accommodationUpgradeWeightQValue.ResetToNull();
@@ -390,7 +390,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Helideck helideckSize;
 
                 int totalCrew = _qPropTE["TotalCrew"].ToInt();
-                int helideckThreshold = (int)TechnicalDatabase.GetItem(DataItem._TXQuarter_HelideckThreshold, QUnitID.Dimensionless);
+                int helideckThreshold = (int)TechnicalDatabase.GetItem(DataItem._TXQuarter_HelideckThreshold, QUnitID.Dimensionless_Dimensionless);
 
                 // User is trying to lock the quarters to be smaller than required for the given substructure
                 // The software overrides the lock state to allow an unsafe option.
@@ -445,7 +445,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 // Find out where existing accommodation is
                 else if (_Adapter.Substructure == Topside.TopsideSubstructureType.Tanker) {
-                    existingAccommodationBeds = (int)TechnicalDatabase.GetItem(DataItem._TXQuarter_AccommInTanker, QUnitID.Dimensionless);
+                    existingAccommodationBeds = (int)TechnicalDatabase.GetItem(DataItem._TXQuarter_AccommInTanker, QUnitID.Dimensionless_Dimensionless);
                 }
                 else {
                     DataItem dataItem = DataItem._TXQuarter_AccommInGenericSS;
@@ -463,7 +463,7 @@ namespace RalnoTo.Questor.Domain.Component
                             dataItem = DataItem._TXQuarter_AccommInGenericSS;
                             break;
                     }
-                    existingAccommodationBeds = (int)TechnicalDatabase.GetItem(dataItem, QUnitID.Dimensionless);
+                    existingAccommodationBeds = (int)TechnicalDatabase.GetItem(dataItem, QUnitID.Dimensionless_Dimensionless);
                 }
                 numExistingBedsQValue.Parse(existingAccommodationBeds);
             }
@@ -511,7 +511,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (additionalBeds > 0) {
                     CabinSize cabinSize = (CabinSize)_qPropTE["CabinSize"].ToInt();
                     double weightOfAdditionalBeds = GetCombinedWeightOfAllCabinsTe(additionalBeds, cabinSize);
-                    weightAdditionalBedsQValue.Parse(weightOfAdditionalBeds, QUnitID.Weight_te);
+                    weightAdditionalBedsQValue.Parse(weightOfAdditionalBeds, QUnitID.Mass_Tonnes);
                 }
                 else {
                     weightAdditionalBedsQValue.ResetToNull();
@@ -583,7 +583,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (IsEmergencyShelter) {
                 if (_qPropTE["EmergencyShelterSize"].ToInt() == (int)EmergencyShelterSize.UserDefined) {
-                    emergencyShelterWeightPerManQValue.Parse(0.0, QUnitID.Weight_te);
+                    emergencyShelterWeightPerManQValue.Parse(0.0, QUnitID.Mass_Tonnes);
                 }
                 else {
                     emergencyShelterWeightPerManQValue.ResetToNull();
@@ -610,23 +610,23 @@ namespace RalnoTo.Questor.Domain.Component
                         emergencyShelterWeight_te = 0.0;
                         break;
                     case EmergencyShelterSize.FourMan:
-                        emergencyShelterWeight_te = TechnicalDatabase.GetItem(DataItem._TXQuarter_ShelterWeight_4man, QUnitID.Weight_te);
+                        emergencyShelterWeight_te = TechnicalDatabase.GetItem(DataItem._TXQuarter_ShelterWeight_4man, QUnitID.Mass_Tonnes);
                         break;
                     case EmergencyShelterSize.EightMan:
-                        emergencyShelterWeight_te = TechnicalDatabase.GetItem(DataItem._TXQuarter_ShelterWeight_8man, QUnitID.Weight_te);
+                        emergencyShelterWeight_te = TechnicalDatabase.GetItem(DataItem._TXQuarter_ShelterWeight_8man, QUnitID.Mass_Tonnes);
                         break;
                     case EmergencyShelterSize.TwelveMan:
-                        emergencyShelterWeight_te = TechnicalDatabase.GetItem(DataItem._TXQuarter_ShelterWeight_12man, QUnitID.Weight_te);
+                        emergencyShelterWeight_te = TechnicalDatabase.GetItem(DataItem._TXQuarter_ShelterWeight_12man, QUnitID.Mass_Tonnes);
                         break;
                     case EmergencyShelterSize.UserDefined:
                         // A user-defined shelter weighs head count times weight per man. Both
                         // start at 0, so the default weight is 0 until the user fills them in.
-                        emergencyShelterWeight_te = _qPropTE["EmergencyShelterNumMen"].ToInt() * _qPropTE["EmergencyShelterWeightPerMan"].ToDouble(QUnitID.Weight_te);
+                        emergencyShelterWeight_te = _qPropTE["EmergencyShelterNumMen"].ToInt() * _qPropTE["EmergencyShelterWeightPerMan"].ToDouble(QUnitID.Mass_Tonnes);
                         break;
                     default:
                         throw new ArgumentOutOfRangeException("EmergencyShelterSize", emergencyShelterSize, "Unexpected emergency shelter size");
                 }
-                emergencyShelterWeightQValue.Parse(emergencyShelterWeight_te, QUnitID.Weight_te);
+                emergencyShelterWeightQValue.Parse(emergencyShelterWeight_te, QUnitID.Mass_Tonnes);
             }
             else {
                 emergencyShelterWeightQValue.ResetToNull();
@@ -1342,12 +1342,12 @@ namespace RalnoTo.Questor.Domain.Component
             QValue cabinSizeQValue = _qPropTE["CabinSize"];
 
             if (IsFixedQuarters) {
-                int menPerCabin = (int) TechnicalDatabase.GetItem(DataItem._TXQuarter_MenPerCabinFixed, QUnitID.Dimensionless);
+                int menPerCabin = (int) TechnicalDatabase.GetItem(DataItem._TXQuarter_MenPerCabinFixed, QUnitID.Dimensionless_Dimensionless);
                 CabinSize cabinSize = GetCabinSize(menPerCabin);
                 cabinSizeQValue.Parse((int)cabinSize);
             }
             else if (IsFloatingQuarters) {
-                int menPerCabin = (int) TechnicalDatabase.GetItem(DataItem._TXQuarter_MenPerCabinFloating, QUnitID.Dimensionless);
+                int menPerCabin = (int) TechnicalDatabase.GetItem(DataItem._TXQuarter_MenPerCabinFloating, QUnitID.Dimensionless_Dimensionless);
                 CabinSize cabinSize = GetCabinSize(menPerCabin);
                 cabinSizeQValue.Parse((int)cabinSize);
             }
@@ -1368,7 +1368,7 @@ namespace RalnoTo.Questor.Domain.Component
         #region Weight and helideck properties
         private QValueList CalculateTotalWeight() {
             QValue totalWeightQValue = _qPropTE["TotalWeight"];
-            double helideckWeight = _qPropTE["HelideckWeight"].ToDouble(QUnitID.Weight_te);
+            double helideckWeight = _qPropTE["HelideckWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
             if (IsFixedQuarters) {
                 int numberOfRequiredBeds = _qPropTE["NumRequiredBeds"].ToInt();
@@ -1376,7 +1376,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 double accommodationWeight = GetCombinedWeightOfAllCabinsTe(numberOfRequiredBeds, cabinSize);
 
-                totalWeightQValue.Parse(helideckWeight + accommodationWeight, QUnitID.Weight_te);
+                totalWeightQValue.Parse(helideckWeight + accommodationWeight, QUnitID.Mass_Tonnes);
             }
             else if (IsFloatingQuarters) {
                 double accommodationUpgradeWeight = 0;
@@ -1384,21 +1384,21 @@ namespace RalnoTo.Questor.Domain.Component
                 // The upgrade and additional-bed weights are added only when their flags say they
                 // apply. Otherwise a null or stale value could still be read here.
                 if (_qPropTE["AccommodationUpgrade"].ToBoolean()) {
-                    accommodationUpgradeWeight = _qPropTE["AccommodationUpgradeWeight"].ToDouble(QUnitID.Weight_te);
+                    accommodationUpgradeWeight = _qPropTE["AccommodationUpgradeWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
 
                 double weightAdditionalBeds = 0;
 
                 if (_qPropTE["NumAdditionalBeds"].ToInt() > 0) {
-                    weightAdditionalBeds = _qPropTE["WeightAdditionalBeds"].ToDouble(QUnitID.Weight_te);
+                    weightAdditionalBeds = _qPropTE["WeightAdditionalBeds"].ToDouble(QUnitID.Mass_Tonnes);
                 }
 
-                totalWeightQValue.Parse(helideckWeight + accommodationUpgradeWeight + weightAdditionalBeds, QUnitID.Weight_te);
+                totalWeightQValue.Parse(helideckWeight + accommodationUpgradeWeight + weightAdditionalBeds, QUnitID.Mass_Tonnes);
             }
             else if (IsEmergencyShelter) {
-                double emergencyShelterWeight = _qPropTE["EmergencyShelterWeight"].ToDouble(QUnitID.Weight_te);
+                double emergencyShelterWeight = _qPropTE["EmergencyShelterWeight"].ToDouble(QUnitID.Mass_Tonnes);
              
-                totalWeightQValue.Parse(helideckWeight + emergencyShelterWeight, QUnitID.Weight_te);
+                totalWeightQValue.Parse(helideckWeight + emergencyShelterWeight, QUnitID.Mass_Tonnes);
             }
             else {
                 throw new ArgumentException(
@@ -1418,32 +1418,32 @@ namespace RalnoTo.Questor.Domain.Component
 
                 switch (helideckSize) {
                     case (Helideck.Medium):
-                        helideckWeight = TechnicalDatabase.GetItem(DataItem._TXQuarter_HelidckWeight_Med, QUnitID.Weight_te);
+                        helideckWeight = TechnicalDatabase.GetItem(DataItem._TXQuarter_HelidckWeight_Med, QUnitID.Mass_Tonnes);
                         break;
                     case (Helideck.Large):
-                        helideckWeight = TechnicalDatabase.GetItem(DataItem._TXQuarter_HelidckWeight_Lrg, QUnitID.Weight_te);
+                        helideckWeight = TechnicalDatabase.GetItem(DataItem._TXQuarter_HelidckWeight_Lrg, QUnitID.Mass_Tonnes);
                         break;
                     default:
                         throw new ArgumentOutOfRangeException("Wrong helideck size for the fixed structures");
                 }
 
-                helideckWeightTeQValue.Parse(helideckWeight, QUnitID.Weight_te);
+                helideckWeightTeQValue.Parse(helideckWeight, QUnitID.Mass_Tonnes);
             }
             else if (IsFloatingQuarters) {
                 Helideck helideckSize = (Helideck)_qPropTE["HelideckSize1"].ToInt();
 
                 switch (helideckSize) {
                     case (Helideck.Small):
-                        helideckWeight = TechnicalDatabase.GetItem(DataItem._TXQuarter_HelidckWeight_Small, QUnitID.Weight_te);
+                        helideckWeight = TechnicalDatabase.GetItem(DataItem._TXQuarter_HelidckWeight_Small, QUnitID.Mass_Tonnes);
                         break;
                     case (Helideck.Medium):
-                        helideckWeight = TechnicalDatabase.GetItem(DataItem._TXQuarter_HelidckWeight_Med_Flt, QUnitID.Weight_te);
+                        helideckWeight = TechnicalDatabase.GetItem(DataItem._TXQuarter_HelidckWeight_Med_Flt, QUnitID.Mass_Tonnes);
                         break;
                     default:
                         throw new ArgumentOutOfRangeException("Wrong helideck size for the floating structures");
                 }
 
-                helideckWeightTeQValue.Parse(helideckWeight, QUnitID.Weight_te);
+                helideckWeightTeQValue.Parse(helideckWeight, QUnitID.Mass_Tonnes);
             }
             else if (IsEmergencyShelter) {
                 if (_qPropTE["Helideck"].ToBoolean()) {
@@ -1511,15 +1511,15 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculateUnitRate() {
             QValueUnitRate quarterUnitRateQvalueUnitRate = new QValueUnitRate(_qPropTE, "UnitRate");
-            double helideckWeight = _qPropTE["HelideckWeight"].ToDouble(QUnitID.Weight_te);
+            double helideckWeight = _qPropTE["HelideckWeight"].ToDouble(QUnitID.Mass_Tonnes);
             //helideckWeight is used in all instances
-            double costRateHelideck = CostDatabase.GetItem(DataItem._Cost_Supply_Fabrication_Steel_Material_Weight, QUnitID.Weight_te);
+            double costRateHelideck = CostDatabase.GetItem(DataItem._Cost_Supply_Fabrication_Steel_Material_Weight, QUnitID.Mass_Tonnes);
 
             // For the current value of the unit rate let it equal the value of the cost of the helideck
             // If any other weight adder is introduced by other values in the quarters (accommodation, emerg shelter etc)
             // the unit rate will change.
             if (IsFixedQuarters) {
-                quarterUnitRateQvalueUnitRate.Parse(costRateHelideck, QUnitID.Weight_te);
+                quarterUnitRateQvalueUnitRate.Parse(costRateHelideck, QUnitID.Mass_Tonnes);
             }
             else if (IsFloatingQuarters) {
                 // With no additional beds, floating quarters keep the plain steel rate, even if an
@@ -1530,23 +1530,23 @@ namespace RalnoTo.Questor.Domain.Component
                     double accommUpgradeCost = 0.0;
 
                     if (_qPropTE["AccommodationUpgrade"].ToBoolean()) {
-                        accommUpgradeWeight = _qPropTE["AccommodationUpgradeWeight"].ToDouble(QUnitID.Weight_te);
-                        costRateSteel = CostDatabase.GetItem(DataItem._Cost_Shell_Steel_Cost_Factor, QUnitID.Dimensionless);
-                        accommUpgradeCost = accommUpgradeWeight * CostDatabase.GetItem(DataItem._Cost_Supply_Fabrication_Steel_Material_Weight, QUnitID.Weight_te)
+                        accommUpgradeWeight = _qPropTE["AccommodationUpgradeWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                        costRateSteel = CostDatabase.GetItem(DataItem._Cost_Shell_Steel_Cost_Factor, QUnitID.Dimensionless_Dimensionless);
+                        accommUpgradeCost = accommUpgradeWeight * CostDatabase.GetItem(DataItem._Cost_Supply_Fabrication_Steel_Material_Weight, QUnitID.Mass_Tonnes)
                                                                  * costRateSteel;
                     }
 
                     double weightAdditionalBeds = 0;
 
                     if (_qPropTE["NumAdditionalBeds"].ToInt() > 0) {
-                        weightAdditionalBeds = _qPropTE["WeightAdditionalBeds"].ToDouble(QUnitID.Weight_te);
+                        weightAdditionalBeds = _qPropTE["WeightAdditionalBeds"].ToDouble(QUnitID.Mass_Tonnes);
                     }
                     // The unit rate is the weighted cost per tonne over the helideck, upgrade and
                     // added-bed weights. When that weight is zero it is set to 0, which avoids
                     // dividing by zero.
                     if (helideckWeight + accommUpgradeWeight + weightAdditionalBeds > 0) {
                         double weightAdditionalBedsCost = (helideckWeight + weightAdditionalBeds)
-                            * CostDatabase.GetItem(DataItem._Cost_Supply_Fabrication_Steel_Material_Weight, QUnitID.Weight_te);
+                            * CostDatabase.GetItem(DataItem._Cost_Supply_Fabrication_Steel_Material_Weight, QUnitID.Mass_Tonnes);
 
                         costRateHelideck = (accommUpgradeCost + weightAdditionalBedsCost) /
                                            (helideckWeight + accommUpgradeWeight + weightAdditionalBeds);
@@ -1555,10 +1555,10 @@ namespace RalnoTo.Questor.Domain.Component
                         costRateHelideck = 0.0;
                     }
                 }
-                quarterUnitRateQvalueUnitRate.Parse(costRateHelideck, QUnitID.Weight_te);
+                quarterUnitRateQvalueUnitRate.Parse(costRateHelideck, QUnitID.Mass_Tonnes);
             }
             else if (IsEmergencyShelter) {
-                quarterUnitRateQvalueUnitRate.Parse(costRateHelideck, QUnitID.Weight_te);
+                quarterUnitRateQvalueUnitRate.Parse(costRateHelideck, QUnitID.Mass_Tonnes);
             }
             else {
                 throw new ArgumentException(
@@ -1695,7 +1695,7 @@ namespace RalnoTo.Questor.Domain.Component
             int maxNumberOfBedsInLookupTable =
                 (int) TechnicalDatabase.GetMaxFromTable(
                     DataItem._DoNotUse_TXQuarterAccommCount, tblTXQuarterCabinWeights._TXQuarter_CapacityCount, 
-                    tblTXQuarterCabinWeights._TXQuarter_CapacityCount, QUnitID.Dimensionless);
+                    tblTXQuarterCabinWeights._TXQuarter_CapacityCount, QUnitID.Dimensionless_Dimensionless);
             // When the rounded-up bed count is past the largest capacity in the lookup table, the
             // weight is extrapolated linearly from the table's last row. Example: a table ending
             // at 200 beds and 100 te, with 250 men accommodated, gives 100 / 200 * 250 = 125 te.
@@ -1705,14 +1705,14 @@ namespace RalnoTo.Questor.Domain.Component
                 cabinWeight =
                     TechnicalDatabase.GetMaxFromTable(
                         DataItem._DoNotUse_TXQuarterAccommCount, tblTXQuarterCabinWeights._TXQuarter_CapacityCount, 
-                        cabinSizeWeightDefinition, QUnitID.Weight_te) /
+                        cabinSizeWeightDefinition, QUnitID.Mass_Tonnes) /
                     maxNumberOfBedsInLookupTable * totalMenAccommodatedWithGivenCabins;
             }
             else {
                 cabinWeight =
                     TechnicalDatabase.GetItemFromTable(DataItem._DoNotUse_TXQuarterAccommCount, totalMenAccommodatedWithGivenCabins
-                        , tblTXQuarterCabinWeights._TXQuarter_CapacityCount, QUnitID.Dimensionless,
-                        cabinSizeWeightDefinition, QUnitID.Weight_te);
+                        , tblTXQuarterCabinWeights._TXQuarter_CapacityCount, QUnitID.Dimensionless_Dimensionless,
+                        cabinSizeWeightDefinition, QUnitID.Mass_Tonnes);
             }
             return cabinWeight;
         }
@@ -1874,7 +1874,7 @@ namespace RalnoTo.Questor.Domain.Component
             equipmentObject.AddData(EquipmentListColumn.Structural, tempTotalWeight);
             
             // The power column is given in kW, but the value passed is Power_MW.
-            equipmentObject.AddData(EquipmentListColumn.Power, QUnitCategoryID.Power, QUnitID.Power_kW, Power_MW);
+            equipmentObject.AddData(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, Power_MW);
 
             return equipmentObject;
         }

@@ -498,7 +498,7 @@ namespace RalnoTo.Questor.Domain.Component
 					GasCompGeneral gasCompGeneral = ((GasCompression)subComp).ExportGas();
 					if (gasCompGeneral != null)
 					{
-						rc = ((IQTechnicalEngine)gasCompGeneral).Properties["Power"].ToDouble(QUnitID.MW);
+						rc = ((IQTechnicalEngine)gasCompGeneral).Properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 					}
 				}
 				return rc;
@@ -518,7 +518,7 @@ namespace RalnoTo.Questor.Domain.Component
 					GasCompGeneral gasCompGeneral = ((GasCompression)subComp).InjectionGas();
 					if (gasCompGeneral != null)
 					{
-						rc = ((IQTechnicalEngine)gasCompGeneral).Properties["Power"].ToDouble(QUnitID.MW);
+						rc = ((IQTechnicalEngine)gasCompGeneral).Properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 					}
 				}
 				return rc;
@@ -538,7 +538,7 @@ namespace RalnoTo.Questor.Domain.Component
 					GasCompGeneral gasCompGeneral = ((GasCompression)subComp).LiftGas();
 					if (gasCompGeneral != null)
 					{
-						rc = ((IQTechnicalEngine)gasCompGeneral).Properties["Power"].ToDouble(QUnitID.MW);
+						rc = ((IQTechnicalEngine)gasCompGeneral).Properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 					}
 				}
 				return rc;
@@ -555,7 +555,7 @@ namespace RalnoTo.Questor.Domain.Component
 				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.OilExport);
 				if (subComp is OilExport)
 				{
-					rc = ((IQTechnicalEngine)subComp).Properties["PumpWeight"].ToDouble(QUnitID.MetricTon);
+					rc = ((IQTechnicalEngine)subComp).Properties["PumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
 				}
 				return rc;
 			}

@@ -51,7 +51,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QValue value = ((IQTechnicalEngine)quarters).Properties["HelideckWeight"];
                 // The helideck is listed only when its weight is above zero, so an empty or zero
                 // weight leaves it out rather than listing a weightless helideck.
-                if (value.ToDouble(QUnitID.Tonne) > 0)
+                if (value.ToDouble(QUnitID.Mass_Tonnes) > 0)
                 {
                     EquipmentItem item = sub.CreateEquipmentItem();
                     item.AddData(EquipmentListColumn.EquipmentDescription, "Helideck");
@@ -61,7 +61,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Add electrical buildings
             if (((IQTechnicalEngine)topside).Properties["ElectricalBuildingsSelection"].ToBoolean() == true)
             {
-                double electricalBuildingsWeight = topside.GetCostValueQuantity("ElectricalBuildings", QUnitID.Tonne);
+                double electricalBuildingsWeight = topside.GetCostValueQuantity("ElectricalBuildings", QUnitID.Mass_Tonnes);
                 // Zero passes this test but gives a count of zero below, so nothing is listed; a
                 // negative weight is skipped here.
                 if (electricalBuildingsWeight >= 0)
@@ -84,10 +84,10 @@ namespace RalnoTo.Questor.Domain.Component
                         item.AddData(EquipmentListColumn.ItemCount, electricalBuildingCount);
                         // The weight is the total for all buildings. The dimensions describe one
                         // building.
-                        item.AddData(EquipmentListColumn.Weight, QUnitCategoryID.Weight, QUnitID.Tonne, electricalBuildingsWeight);
-                        item.AddData(EquipmentListColumn.Width, QUnitCategoryID.Length, QUnitID.Metre, width);
-                        item.AddData(EquipmentListColumn.Length, QUnitCategoryID.Length, QUnitID.Metre, length);
-                        item.AddData(EquipmentListColumn.Height, QUnitCategoryID.Length, QUnitID.Metre, height);
+                        item.AddData(EquipmentListColumn.Weight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, electricalBuildingsWeight);
+                        item.AddData(EquipmentListColumn.Width, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, width);
+                        item.AddData(EquipmentListColumn.Length, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, length);
+                        item.AddData(EquipmentListColumn.Height, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, height);
                     }
                 }
             }

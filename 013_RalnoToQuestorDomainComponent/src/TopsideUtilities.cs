@@ -274,77 +274,77 @@ namespace RalnoTo.Questor.Domain.Component
             #endregion
             #region Process support
             // The process support group row carries the name "Main", not "ProcessSupport".
-            lineItem = _qcvalRoot.AddLineItem(_lineItems[0], "Process support utilities", QCostValueType.Main, QUnitCategoryID.MassCubic);
+            lineItem = _qcvalRoot.AddLineItem(_lineItems[0], "Process support utilities", QCostValueType.Main, QUnitCategoryID.MassLarge);
 
-            lineItemChild = lineItem.AddLineItem(_lineItems[2], "Produced water", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[2], "Produced water", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[3], "Heating medium", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[3], "Heating medium", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[4], "Cooling medium", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[4], "Cooling medium", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[5], "Flare and vent", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[5], "Flare and vent", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[6], "Seawater lift", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[6], "Seawater lift", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[7], "Fuel gas", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[7], "Fuel gas", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[8], "Chemical injection and storage", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[8], "Chemical injection and storage", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
             #endregion
             #region Utilities
-            lineItem = _qcvalRoot.AddLineItem(_lineItems[9], "General utilities", QCostValueType.Main, QUnitCategoryID.MassCubic);
+            lineItem = _qcvalRoot.AddLineItem(_lineItems[9], "General utilities", QCostValueType.Main, QUnitCategoryID.MassLarge);
 
-            lineItemChild = lineItem.AddLineItem(_lineItems[10], "Closed drains", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[10], "Closed drains", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[11], "Open drains", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[11], "Open drains", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[12], "Diesel storage", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[12], "Diesel storage", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[13], "Aviation fuel", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[13], "Aviation fuel", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[14], "Instrument and plant air", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[14], "Instrument and plant air", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[15], "Inert gas", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[15], "Inert gas", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[16], "Potable water", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[16], "Potable water", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[17], "Sewage treatment", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[17], "Sewage treatment", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[18], "Firefighting", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[18], "Firefighting", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[19], "Other", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[19], "Other", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
             #endregion
             #region Ancillaries
-            lineItem = _qcvalRoot.AddLineItem(_lineItems[20], "Ancillaries", QCostValueType.Main, QUnitCategoryID.MassCubic);
+            lineItem = _qcvalRoot.AddLineItem(_lineItems[20], "Ancillaries", QCostValueType.Main, QUnitCategoryID.MassLarge);
 
-            lineItemChild = lineItem.AddLineItem(_lineItems[21], "Mechanical handling", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[21], "Mechanical handling", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[22], "HVAC", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[22], "HVAC", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[23], "Lifeboats", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[23], "Lifeboats", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[24], "Fast rescue craft", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassCubic);
+            lineItemChild = lineItem.AddLineItem(_lineItems[24], "Fast rescue craft", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
             #endregion
@@ -709,7 +709,7 @@ namespace RalnoTo.Questor.Domain.Component
         QValueList CalculateProducedWater()
         {
             QValue producedWater = _qPropTE[PropertyName.ProducedWater];
-            producedWater.Parse(DefaultProducedWaterCapacity_Mbbld, QUnitID.VolumeRateMbbl);
+            producedWater.Parse(DefaultProducedWaterCapacity_Mbbld, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
             QValueList results = new QValueList(producedWater);
             results.Append(CalculateProducedWaterWeight());
@@ -736,7 +736,7 @@ namespace RalnoTo.Questor.Domain.Component
         QValueList CalculateHeatingMedium()
         {
             QValue heatingMedium = _qPropTE[PropertyName.HeatingMedium];
-            heatingMedium.Parse(DefaultHeatingMediumCapacity_MW, QUnitID.EnergyRateMW);
+            heatingMedium.Parse(DefaultHeatingMediumCapacity_MW, QUnitID.Heat_duty_Megawatts);
             QValueList results = new QValueList(heatingMedium);
             results.Append(CalculateHeatingMediumWeight());
 
@@ -757,7 +757,7 @@ namespace RalnoTo.Questor.Domain.Component
         QValueList CalculateCoolingMedium()
         {
             QValue coolingMedium = _qPropTE[PropertyName.CoolingMedium];
-            coolingMedium.Parse(DefaultCoolingMediumCapacity_MW, QUnitID.EnergyRateMW);
+            coolingMedium.Parse(DefaultCoolingMediumCapacity_MW, QUnitID.Heat_duty_Megawatts);
 
             QValueList results = new QValueList(coolingMedium);
             results.Append(CalculateCoolingMediumWeight());
@@ -769,7 +769,7 @@ namespace RalnoTo.Questor.Domain.Component
         QValueList CalculateFlareAndVent()
         {
             QValue flareAndVent = _qPropTE[PropertyName.FlareAndVent];
-            flareAndVent.Parse(DefaultFlareAndVentCapacity_MMscfd, QUnitID.MassFlowRateMMscfd);
+            flareAndVent.Parse(DefaultFlareAndVentCapacity_MMscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             QValueList results = new QValueList(flareAndVent);
             results.Append(CalculateFlareAndVentWeight());
@@ -788,7 +788,7 @@ namespace RalnoTo.Questor.Domain.Component
         QValueList CalculateSeawaterLift()
         {
             QValue seawaterLift = _qPropTE[PropertyName.SeawaterLift];
-            seawaterLift.Parse(DefaultSeawaterLiftCapacity_Mbbld, QUnitID.VolumeRateMbbl);
+            seawaterLift.Parse(DefaultSeawaterLiftCapacity_Mbbld, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
             QValueList results = new QValueList(seawaterLift);
             results.Append(CalculateSeawaterLiftWeight());
@@ -811,7 +811,7 @@ namespace RalnoTo.Questor.Domain.Component
                 else if (_Adapter.Production)
                 {
                     //Compute Seawater Lift as a function of Cooling Medium
-                    double coolingMediumPower_MW = _qPropTE[PropertyName.CoolingMedium].ToDouble(QUnitID.EnergyRateMW);
+                    double coolingMediumPower_MW = _qPropTE[PropertyName.CoolingMedium].ToDouble(QUnitID.Heat_duty_Megawatts);
                     double seawaterSpecificHeat = TechnicalGlobalDatabase.GetItem((DataItem)110, (QUnitID)50000);
                     double seawaterDensity = TechnicalGlobalDatabase.GetItem((DataItem)205, (QUnitID)21000);
                     double tempDiff = TechnicalGlobalDatabase.GetItem((DataItem)509, (QUnitID)30000);
@@ -821,7 +821,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // below. Doubling the cooling duty doubles the lift.
                     double seawaterLiftBBlpd = coolingMediumPower_MW * Math.Pow(10, 6) / (seawaterSpecificHeat * seawaterDensity * tempDiff);
                     //Unit assumption
-                    seawaterLiftCapacity = CoreUnitDatabase.Convert(QUnitCategoryID.VolumeRateBblDay, QUnitID.VolumeRateM3Day, QUnitID.VolumeRateMbbl, seawaterLiftBBlpd);
+                    seawaterLiftCapacity = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, seawaterLiftBBlpd);
                     double seawaterBeforeSulphateRemoval = _Adapter.WaterInjectionCapacity_Mbbld;
                     if (_Adapter.WaterInjectionSulphateRemovalSelected)
                     {
@@ -878,16 +878,16 @@ namespace RalnoTo.Questor.Domain.Component
                     DataItem.Skid_UFS_FlareS_UFlareR,
                     flareAndVent,
                     tblUtilitiesFlareSystem.CapacityItem,
-                    QUnitID.MassFlowRateMMscfd,
+                    QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day,
                     tblUtilitiesFlareSystem.WeightItem,
-                    QUnitID.MassTe,
+                    QUnitID.Mass_Tonnes,
                     flareAndVentWeight,
                     flareAndVentSkids);
 
-                double tempWeight = flareAndVentWeight.ToDouble(QUnitID.MassTe);
+                double tempWeight = flareAndVentWeight.ToDouble(QUnitID.Mass_Tonnes);
 
                 // account for weight factor
-                flareAndVentWeight.Parse(tempWeight * weightFactor, QUnitID.MassTe);
+                flareAndVentWeight.Parse(tempWeight * weightFactor, QUnitID.Mass_Tonnes);
             }
 
             // The weight is trimmed to the minimum, then the capacity is cleared if the item is
@@ -923,9 +923,9 @@ namespace RalnoTo.Questor.Domain.Component
                         DataItem.Skid_USL_SeaS_ESeaR,
                         seawaterLift,
                         tblUtilitiesSeaWaterLiftSystem.CapacityItem,
-                        QUnitID.VolumeRateMbbl,
+                        QUnitID.Liquid_volume_flow_Thousand_barrels_per_day,
                         tblUtilitiesSeaWaterLiftSystem.FloatingWeightItem,
-                        QUnitID.MassTe,
+                        QUnitID.Mass_Tonnes,
                         seawaterLiftWeight,
                         seawaterLiftSkids);
                 }
@@ -937,9 +937,9 @@ namespace RalnoTo.Questor.Domain.Component
                         DataItem.Skid_USL_SeaS_ESeaR,
                         seawaterLift,
                         tblUtilitiesSeaWaterLiftSystem.CapacityItem,
-                        QUnitID.VolumeRateMbbl,
+                        QUnitID.Liquid_volume_flow_Thousand_barrels_per_day,
                         tblUtilitiesSeaWaterLiftSystem.FIJWeightItem,
-                        QUnitID.MassTe,
+                        QUnitID.Mass_Tonnes,
                         seawaterLiftWeight,
                         seawaterLiftSkids);
                 }
@@ -971,9 +971,9 @@ namespace RalnoTo.Questor.Domain.Component
                     DataItem.Skid_UPW_HydC_UdropIn,
                     producedWater,
                     tblUtilitiesProducedWater.CapacityItem,
-                    QUnitID.VolumeRateMbbl,
+                    QUnitID.Liquid_volume_flow_Thousand_barrels_per_day,
                     tblUtilitiesProducedWater.WeightItem,
-                    QUnitID.MassTe,
+                    QUnitID.Mass_Tonnes,
                     producedWaterWeight,
                     producedWaterSkids);
             }
@@ -1007,9 +1007,9 @@ namespace RalnoTo.Questor.Domain.Component
                     DataItem.Skid_UCL_CoolC_UCooling,
                     coolingMedium,
                     tblUtilitiesCoolingMedium.PowerItem,
-                    QUnitID.EnergyRateMW,
+                    QUnitID.Heat_duty_Megawatts,
                     tblUtilitiesCoolingMedium.WeightItem,
-                    QUnitID.MassTe,
+                    QUnitID.Mass_Tonnes,
                     coolingMediumWeight,
                     coolingMediumSkids);
             }
@@ -1042,9 +1042,9 @@ namespace RalnoTo.Questor.Domain.Component
                     DataItem.Skid_UHM_HeatS_GasH,
                     heatingMedium,
                     tblUtilitiesHeatingMedium.PowerItem,
-                    QUnitID.EnergyRateMW,
+                    QUnitID.Heat_duty_Megawatts,
                     tblUtilitiesHeatingMedium.WeightItem,
-                    QUnitID.MassTe,
+                    QUnitID.Mass_Tonnes,
                     heatingMediumWeight,
                     heatingMediumSkids);
             }
@@ -1082,7 +1082,7 @@ namespace RalnoTo.Questor.Domain.Component
                     _finalFuelGasWeight = Math.Max(_finalFuelGasWeight, 1);
                 }
 
-                fuelGasWeight.Parse(_finalFuelGasWeight, QUnitID.MassTe);
+                fuelGasWeight.Parse(_finalFuelGasWeight, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(fuelGasUsed, fuelGasWeight);
@@ -1127,7 +1127,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 }
 
-                lifeBoatsWeight.Parse(bestLifeboatSize, QUnitID.MassTe);
+                lifeBoatsWeight.Parse(bestLifeboatSize, QUnitID.Mass_Tonnes);
 
             }
             else
@@ -1150,8 +1150,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The fast rescue craft weight is a single database value, independent of platform
                 // size.
-                double fastRescueCraftDefault = TechnicalDatabase.GetItem((DataItem)479601, QUnitID.MassTe);
-                fastRescueCraftWeight.Parse(fastRescueCraftDefault, QUnitID.MassTe);
+                double fastRescueCraftDefault = TechnicalDatabase.GetItem((DataItem)479601, QUnitID.Mass_Tonnes);
+                fastRescueCraftWeight.Parse(fastRescueCraftDefault, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(fastRescueCraftUsed, fastRescueCraftWeight);
@@ -1291,7 +1291,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// weights of 0 must be rounded up to 1
 				var maxHvbWt = Math.Max(1.0, hvacWt);
 
-				hvacWeight.Parse(maxHvbWt, QUnitID.MassTe);
+				hvacWeight.Parse(maxHvbWt, QUnitID.Mass_Tonnes);
 			}
 
 			QValueList results = SetWeight(hvacUsed, hvacWeight);
@@ -1314,7 +1314,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (_Adapter.SubstructureType == Topside.TopsideSubstructureType.Jacket &&
                     _Adapter.SubstructureSubType == Topside.TopsideSubstructureSubType.JacketLightweight)
                 {
-                    mechanicalHandlingWeightValue = TechnicalGlobalDatabase.GetItem(DataItem.Mech_Majore_UMechH, QUnitID.MassTe);
+                    mechanicalHandlingWeightValue = TechnicalGlobalDatabase.GetItem(DataItem.Mech_Majore_UMechH, QUnitID.Mass_Tonnes);
                 }
                 else
                 {
@@ -1341,7 +1341,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // The cap applies to the sum of the scaled weight and the base, not to the
                         // scaled weight alone.
                         rawMaxSwl = Math.Min(150, swlWeightComponent +
-                                                  TechnicalGlobalDatabase.GetItem(DataItem.Mech_FactPF_UMechH_UMaxSWL, QUnitID.MassTe));
+                                                  TechnicalGlobalDatabase.GetItem(DataItem.Mech_FactPF_UMechH_UMaxSWL, QUnitID.Mass_Tonnes));
                     }
 
                     // Integration factors for semi-sub topside integration
@@ -1350,7 +1350,7 @@ namespace RalnoTo.Questor.Domain.Component
                         _Adapter.SubstructureSubType == Topside.TopsideSubstructureSubType.SemiSubConversion &&
                         _Adapter.IntegrateExistingSystems)
                         
-                        mechanicalHandlingWeightValue = TechnicalGlobalDatabase.GetItem(DataItem.Mech_FuncInt_FuncInt, QUnitID.Dimensionless) * rawMaxSwl;
+                        mechanicalHandlingWeightValue = TechnicalGlobalDatabase.GetItem(DataItem.Mech_FuncInt_FuncInt, QUnitID.Dimensionless_Dimensionless) * rawMaxSwl;
                         
                     else
                     {
@@ -1358,7 +1358,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                 }
 
-                mechanicalHandlingWeight.Parse(mechanicalHandlingWeightValue, QUnitID.MassTe);
+                mechanicalHandlingWeight.Parse(mechanicalHandlingWeightValue, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(mechanicalHandlingUsed, mechanicalHandlingWeight);
@@ -1403,7 +1403,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // subsea part. For example, 40 te becomes 20 te.
                 if (_Adapter.IntegrateExistingSystems) {firefighting = firefighting / 2;}
 
-                firefightingWeight.Parse(firefighting, QUnitID.MassTe);
+                firefightingWeight.Parse(firefighting, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(firefightingUsed, firefightingWeight);
@@ -1429,7 +1429,7 @@ namespace RalnoTo.Questor.Domain.Component
                 dieselStorage += _Adapter.DrillingFacilitiesWeight_te * TechnicalGlobalDatabase.GetItem(DataItem.Diesel_Factor_UDiesel_IntPowDri);
 
 
-                dieselStorageWeight.Parse(dieselStorage, QUnitID.MassTe);
+                dieselStorageWeight.Parse(dieselStorage, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(dieselStorageUsed, dieselStorageWeight);
@@ -1450,9 +1450,9 @@ namespace RalnoTo.Questor.Domain.Component
                 // Aviation fuel is the larger of the database minimum and 0.1 te per required bed.
                 // With 50 beds the bed term is 5 te.
                 double aviationFuel = Math.Max(
-                                       TechnicalGlobalDatabase.GetItem(DataItem.Aviation_RatioPersons_UAvFueR, QUnitID.MassTe),
+                                       TechnicalGlobalDatabase.GetItem(DataItem.Aviation_RatioPersons_UAvFueR, QUnitID.Mass_Tonnes),
                                        0.1 * _Adapter.NumberOfRequiredBeds);
-                aviationFuelWeight.Parse(aviationFuel, QUnitID.MassTe);
+                aviationFuelWeight.Parse(aviationFuel, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(aviationFuelUsed, aviationFuelWeight);
@@ -1484,7 +1484,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The component is recalculated before its total weight is read, so the weight
                 // reflects current adapter data.
                 chemicalInjectionAndStorage.CalculateMeOnly();
-                chemInjAndStorageWeight.Parse(chemicalInjectionAndStorage.TotalWeight_te, QUnitID.MassTe);
+                chemInjAndStorageWeight.Parse(chemicalInjectionAndStorage.TotalWeight_te, QUnitID.Mass_Tonnes);
                 
             }
             else
@@ -1517,7 +1517,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The subsea factor is fixed in code, not read from the database.
                 instrumentAndPlantAir += _Adapter.FacilitiesForSubseaWeight_te * 0.002;
 
-                instrumentAndPlantAirWeight.Parse(instrumentAndPlantAir, QUnitID.MassTe);
+                instrumentAndPlantAirWeight.Parse(instrumentAndPlantAir, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(instrumentAndPlantAirUsed, instrumentAndPlantAirWeight);
@@ -1548,7 +1548,7 @@ namespace RalnoTo.Questor.Domain.Component
                 newInertGas += GetPowerGenerationWeight_te() * TechnicalGlobalDatabase.GetItem(DataItem.Inert_Factor_UInert_EoW);
                 newInertGas += _Adapter.FacilitiesForSubseaWeight_te * 0.02;
 
-                inertGasWeight.Parse(newInertGas, QUnitID.MassTe);
+                inertGasWeight.Parse(newInertGas, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(inertGasUsed, inertGasWeight);
@@ -1569,9 +1569,9 @@ namespace RalnoTo.Questor.Domain.Component
                 // Potable water uses 0.05 te per required bed on top of a fixed database amount.
                 // 100 beds add 5 te.
                 double potableWater = _Adapter.NumberOfRequiredBeds * 0.05 +
-                                              TechnicalGlobalDatabase.GetItem(DataItem.Potable_RatioManning_UPotableF_UPotableFM, QUnitID.MassTe);
+                                              TechnicalGlobalDatabase.GetItem(DataItem.Potable_RatioManning_UPotableF_UPotableFM, QUnitID.Mass_Tonnes);
 
-                potableWaterWeight.Parse(potableWater, QUnitID.MassTe);
+                potableWaterWeight.Parse(potableWater, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(potableWaterUsed, potableWaterWeight);
@@ -1593,7 +1593,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // With no beds the value is 0 before the minimum-weight trim.
                 double sewageTreatment = _Adapter.NumberOfRequiredBeds * 0.04;
 
-                sewageTreatmentWeight.Parse(sewageTreatment, QUnitID.MassTe);
+                sewageTreatmentWeight.Parse(sewageTreatment, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(sewageTreatmentUsed, sewageTreatmentWeight);
@@ -1612,11 +1612,11 @@ namespace RalnoTo.Questor.Domain.Component
             if (otherUsed.ToBoolean())
             {
                 // A selected Other item is always set to 0 te.
-                otherWeight.Parse(0, QUnitID.MassTe);
+                otherWeight.Parse(0, QUnitID.Mass_Tonnes);
             }
 
             // A zero Other weight forces the flag off, whatever SetUsed chose.
-            if (otherWeight.ToDouble(QUnitID.MassTe) == 0)
+            if (otherWeight.ToDouble(QUnitID.Mass_Tonnes) == 0)
             {
                 otherUsed.Parse(false);
             }
@@ -1648,7 +1648,7 @@ namespace RalnoTo.Questor.Domain.Component
                 closedDrains += GetGasExportWeight_te() * TechnicalGlobalDatabase.GetItem(DataItem.Closed_Factor_UCloseD_UGexp);
                 closedDrains += GetGasInjectionWeight_te() * TechnicalGlobalDatabase.GetItem(DataItem.Closed_Factor_UCloseD_UGinj);
 
-                closedDrainsWeight.Parse(closedDrains, QUnitID.MassTe);
+                closedDrainsWeight.Parse(closedDrains, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(closedDrainsUsed, closedDrainsWeight);
@@ -1673,7 +1673,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 openDrains += _Adapter.FacilitiesForSubseaWeight_te * 0.003;
 
-                openDrainsWeight.Parse(openDrains, QUnitID.MassTe);
+                openDrainsWeight.Parse(openDrains, QUnitID.Mass_Tonnes);
             }
 
             QValueList results = SetWeight(openDrainsUsed, openDrainsWeight);
@@ -1692,28 +1692,28 @@ namespace RalnoTo.Questor.Domain.Component
             QValue weight = _qPropTE[PropertyName.TotalWeight];
             double utilityWeights = 0;
 
-            utilityWeights += _qPropTE[PropertyName.FlareAndVentWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.SeawaterLiftWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.ProducedWaterWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.CoolingMediumWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.HeatingMediumWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.FuelGasWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.LifeBoatsWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.FastRescueCraftWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.HVACWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.MechanicalHandlingWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.DieselStorageWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.AviationFuelWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.ChemInjAndStorageWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.InstrumentAndPlantAirWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.InertGasWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.PotableWaterWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.SewageTreatmentWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.OtherWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.ClosedDrainsWeight].ToDouble(QUnitID.MassTe);
-            utilityWeights += _qPropTE[PropertyName.OpenDrainsWeight].ToDouble(QUnitID.MassTe);
-            weight.Parse(utilityWeights, QUnitID.MassTe);
+            utilityWeights += _qPropTE[PropertyName.FlareAndVentWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.SeawaterLiftWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.ProducedWaterWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.CoolingMediumWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.HeatingMediumWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.FuelGasWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.LifeBoatsWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.FastRescueCraftWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.HVACWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.MechanicalHandlingWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.DieselStorageWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.AviationFuelWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.ChemInjAndStorageWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.InstrumentAndPlantAirWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.InertGasWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.PotableWaterWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.SewageTreatmentWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.OtherWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.ClosedDrainsWeight].ToDouble(QUnitID.Mass_Tonnes);
+            utilityWeights += _qPropTE[PropertyName.OpenDrainsWeight].ToDouble(QUnitID.Mass_Tonnes);
+            weight.Parse(utilityWeights, QUnitID.Mass_Tonnes);
 
             return new QValueList(weight);
 
@@ -1735,12 +1735,12 @@ namespace RalnoTo.Questor.Domain.Component
             QValue seawaterLiftPower = _qPropTE[PropertyName.SeawaterLiftPower];
 
             double gravity = TechnicalGlobalDatabase.GetItem((DataItem)109, QUnitID.AccelerationMS2);
-            double seawaterDensity = TechnicalGlobalDatabase.GetItem((DataItem)101, QUnitID.Dimensionless);
+            double seawaterDensity = TechnicalGlobalDatabase.GetItem((DataItem)101, QUnitID.Dimensionless_Dimensionless);
 
-            double seawaterLiftPowerValue = seawaterLift.ToDouble(QUnitID.VolumeRateM3Day) * 3600 *
+            double seawaterLiftPowerValue = seawaterLift.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * 3600 *
                                     gravity /
                                     (36 * seawaterDensity);
-            seawaterLiftPower.Parse(seawaterLiftPowerValue, QUnitID.PowerMW);
+            seawaterLiftPower.Parse(seawaterLiftPowerValue, QUnitID.Mechanical_power_Megawatts);
 
             QValueList results = new QValueList(seawaterLiftPower);
             // Seawater lift power is kept out of UtilityPower and added only in TotalPower, so it
@@ -1779,7 +1779,7 @@ namespace RalnoTo.Questor.Domain.Component
             power += PowerSewageTreatment_MW;
             power += PowerOther_MW;
 
-            utilityPower.Parse( power, QUnitID.EnergyRateMegaW );
+            utilityPower.Parse( power, QUnitID.Mechanical_power_Megawatts );
 
             QValueList results = new QValueList(utilityPower);
             results.Append(CalculateTotalPower());
@@ -1795,10 +1795,10 @@ namespace RalnoTo.Questor.Domain.Component
             QValue totalPower = _qPropTE[PropertyName.TotalPower];
             double power = 0;
 
-            power += _qPropTE[PropertyName.SeawaterLiftPower].ToDouble(QUnitID.EnergyRateMegaW);
-            power += _qPropTE[PropertyName.UtilityPower].ToDouble(QUnitID.EnergyRateMegaW);
+            power += _qPropTE[PropertyName.SeawaterLiftPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
+            power += _qPropTE[PropertyName.UtilityPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
-            totalPower.Parse(power, QUnitID.EnergyRateMegaW);
+            totalPower.Parse(power, QUnitID.Mechanical_power_Megawatts);
 
             return new QValueList(totalPower);
         }
@@ -1810,8 +1810,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.FuelGasWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UFuel_UFuel, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.FuelGasWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UFuel_UFuel, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1819,8 +1819,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.FlareAndVentWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UFlare_UFlaneN, QUnitID.Dimensionless);//MW/te
+                return _qPropTE[PropertyName.FlareAndVentWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UFlare_UFlaneN, QUnitID.Dimensionless_Dimensionless);//MW/te
             }
         }
 
@@ -1828,8 +1828,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.ClosedDrainsWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UClose_UClosS, QUnitID.Dimensionless);//MW/te
+                return _qPropTE[PropertyName.ClosedDrainsWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UClose_UClosS, QUnitID.Dimensionless_Dimensionless);//MW/te
             }
         }
 
@@ -1837,8 +1837,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.OpenDrainsWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UOpenD_UOpenDrainsP, QUnitID.Dimensionless);//MW/te
+                return _qPropTE[PropertyName.OpenDrainsWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UOpenD_UOpenDrainsP, QUnitID.Dimensionless_Dimensionless);//MW/te
             }
         }
 
@@ -1846,8 +1846,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.InertGasWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UInert_UNI, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.InertGasWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UInert_UNI, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1855,8 +1855,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.InstrumentAndPlantAirWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UInstr_IaP, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.InstrumentAndPlantAirWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UInstr_IaP, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1864,8 +1864,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.PotableWaterWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UPotable_UPW, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.PotableWaterWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UPotable_UPW, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1873,8 +1873,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.SewageTreatmentWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_USewage_USewer, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.SewageTreatmentWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_USewage_USewer, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1882,7 +1882,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.HeatingMediumWeight].ToDouble(QUnitID.MassTe) *
+                return _qPropTE[PropertyName.HeatingMediumWeight].ToDouble(QUnitID.Mass_Tonnes) *
                        TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UHMedium_UHS);  //MW/te
 
             }
@@ -1892,8 +1892,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.CoolingMediumWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UCMedium_UCS, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.CoolingMediumWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UCMedium_UCS, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1914,8 +1914,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.DieselStorageWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UDiesel_DPS, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.DieselStorageWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UDiesel_DPS, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1923,8 +1923,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UFire_UFirefigP, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UFire_UFirefigP, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1932,8 +1932,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.MechanicalHandlingWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UMech_UMechH, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.MechanicalHandlingWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UMech_UMechH, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1941,8 +1941,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.HVACWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UHVAC_UHVAC, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.HVACWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UHVAC_UHVAC, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1950,8 +1950,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.LifeBoatsWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_ULifeb_ULife, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.LifeBoatsWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_ULifeb_ULife, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1959,8 +1959,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.FastRescueCraftWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_ULifeb_ULife, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.FastRescueCraftWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_ULifeb_ULife, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1968,8 +1968,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.AviationFuelWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UAvFu_AvFuS, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.AviationFuelWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UAvFu_AvFuS, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1977,8 +1977,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.OtherWeight].ToDouble(QUnitID.MassTe) *
-                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_Uunclass_FP, QUnitID.Dimensionless); //MW/te
+                return _qPropTE[PropertyName.OtherWeight].ToDouble(QUnitID.Mass_Tonnes) *
+                           TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_Uunclass_FP, QUnitID.Dimensionless_Dimensionless); //MW/te
             }
         }
 
@@ -1986,7 +1986,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.ProducedWaterWeight].ToDouble(QUnitID.MassTe) *
+                return _qPropTE[PropertyName.ProducedWaterWeight].ToDouble(QUnitID.Mass_Tonnes) *
                        TechnicalGlobalDatabase.GetItem(DataItem.Power_Factor_UPWater_UHPPump);  //MW/te
             }
         }
@@ -2006,26 +2006,26 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                    tblUtilitiesProducedWater.
                                                                                        CapacityItem,
                                                                                    tblUtilitiesProducedWater.
-                                                                                       CapacityItem, QUnitID.VolumeRateMbbl);
-            CreateRangeValidator("ProducedWater", 0, producedWaterMaxLimit, QUnitID.VolumeRateMbbl);
+                                                                                       CapacityItem, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            CreateRangeValidator("ProducedWater", 0, producedWaterMaxLimit, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
             //Heating Medium
             double heatingMediumMaxLimit = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.Heat_Factor_UHMedium,
                                                                                    tblUtilitiesHeatingMedium.
                                                                                        PowerItem,
                                                                                    tblUtilitiesHeatingMedium.
-                                                                                       PowerItem, QUnitID.EnergyRateMW);
-            CreateRangeValidator("HeatingMedium", 0, heatingMediumMaxLimit, QUnitID.EnergyRateMW);
+                                                                                       PowerItem, QUnitID.Heat_duty_Megawatts);
+            CreateRangeValidator("HeatingMedium", 0, heatingMediumMaxLimit, QUnitID.Heat_duty_Megawatts);
 
             //Cooling Medium
             double coolingMediumMaxLimit = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.Cool_Factor_UCMedium,
                                                                                    tblUtilitiesCoolingMedium.
                                                                                        PowerItem,
                                                                                    tblUtilitiesCoolingMedium.
-                                                                                       PowerItem, QUnitID.EnergyRateMW);
+                                                                                       PowerItem, QUnitID.Heat_duty_Megawatts);
 
             //should be set to 5 times the max power item for user definable values
-            CreateRangeValidator("CoolingMedium", 0, 5 * coolingMediumMaxLimit, QUnitID.EnergyRateMW);
+            CreateRangeValidator("CoolingMedium", 0, 5 * coolingMediumMaxLimit, QUnitID.Heat_duty_Megawatts);
 
             //Flare and vent
             double flareMaxLimit = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.Flare_Factor_UFlare,
@@ -2042,8 +2042,8 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                        CapacityItem,
                                                                                    tblUtilitiesSeaWaterLiftSystem.
                                                                                        CapacityItem,
-                                                                                   QUnitID.VolumeRateMbbl);
-            CreateRangeValidator("SeawaterLift", 0, seawaterMaxLimit, QUnitID.VolumeRateMbbl);
+                                                                                   QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            CreateRangeValidator("SeawaterLift", 0, seawaterMaxLimit, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
         }
 
         /// <summary>
@@ -2403,11 +2403,11 @@ namespace RalnoTo.Questor.Domain.Component
         {
 
             double weightTe = 0;
-            if (LineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.MassCubic))
+            if (LineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.MassLarge))
             {
                 double quantity = LineItem.Quantity;
                 // Each quantity is converted from its own unit to te before summing.
-                double quantityweightTe = CoreUnitDatabase.Convert(QUnitCategoryID.MassCubic, LineItem.QuantityUnit.ID, QUnitID.MassTe, quantity);
+                double quantityweightTe = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, LineItem.QuantityUnit.ID, QUnitID.Mass_Tonnes, quantity);
                 weightTe += quantityweightTe;
             }
             foreach (QCostValue qcostv in LineItem.LineItems.Values)
@@ -2501,7 +2501,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         internal double GetWeightFromCostSheet(string costValue)
         {
-            return GetCostValueQuantity(costValue, QUnitID.MassTe);
+            return GetCostValueQuantity(costValue, QUnitID.Mass_Tonnes);
         }
 
         /// <summary>
@@ -2625,8 +2625,8 @@ namespace RalnoTo.Questor.Domain.Component
                     // own properties.
                     var qTempProperties = new QProperties();
                     var qTemp = qTempProperties.CreateProperty("test", QValueType.Real,
-                                                               QUnitCategoryID.MassCubic);
-                    qTemp.Parse(0, QUnitID.MassTe);
+                                                               QUnitCategoryID.MassLarge);
+                    qTemp.Parse(0, QUnitID.Mass_Tonnes);
                     defaultValue = qTemp;
                     break;
             }
@@ -2644,7 +2644,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The temporary property only supplies a mass unit for the rate lookup. Its value is
             // never read.
             var qTemp = qTempProperties.CreateProperty("DummyRate", QValueType.Real,
-                                                       QUnitCategoryID.MassCubic);
+                                                       QUnitCategoryID.MassLarge);
             double defaultValue = 0;
             switch (name)
             {

@@ -231,7 +231,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double WaterInjectionCapacity_Mbbld
         {
-            get { return _TopsideProp["WICapacity"].ToDouble(QUnitID.bbl_per_d__1000); }
+            get { return _TopsideProp["WICapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double TopsidesFlareCapacity_MMscfd
@@ -247,22 +247,22 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The sign is flipped so the cooling duty is reported as a positive value. This
             // assumes the stored cooler duty is negative.
-            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "CoolerDuty", QUnitID.KW_per_d__100); }
+            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "CoolerDuty", QUnitID.Heat_duty_Kilowatts); }
         }
 
         public double CrudeDutyHeating_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "HeaterDuty", QUnitID.KW_per_d__100); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "HeaterDuty", QUnitID.Heat_duty_Kilowatts); }
         }
 
         public double GasProcessingHeatingMediumDuty_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "UtilityHeatingMediumDuty", QUnitID.KW_per_d__100); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "UtilityHeatingMediumDuty", QUnitID.Heat_duty_Kilowatts); }
         }
 
         public double DrillingPower_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.DrillingFacilities, "DrillPower", QUnitID.kW_8); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.DrillingFacilities, "DrillPower", QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public double GasCompressionPower_MW
@@ -296,10 +296,10 @@ namespace RalnoTo.Questor.Domain.Component
                     case GasCompression.DriverType.GasTurbine:
                         // For a gas turbine driver the derated power is reported, not the shaft
                         // power read for piston engines.
-                        power = properties["DeratedPower"].ToDouble(QUnitID.kW_8);
+                        power = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                         break;
                     case GasCompression.DriverType.PistonEngine:
-                        power = properties["Power"].ToDouble(QUnitID.kW_8);
+                        power = properties["Power"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                         break;
                     case GasCompression.DriverType.Electric:
                         power = 0.0;
@@ -326,12 +326,12 @@ namespace RalnoTo.Questor.Domain.Component
                     // expose properties.
                     if (gasProcessing.CO2MembraneInterstageCompression is IQTechnicalEngine compressionSystem)
                     {
-                        duty += compressionSystem.Properties["AftercoolerHeatDuty"].ToDouble(QUnitID.KW_per_d__100);
+                        duty += compressionSystem.Properties["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Kilowatts);
                     }
                 }
                 // The gas compression aftercooler duty is added on top of the membrane stage duty.
                 // A missing compression subcomponent contributes 0.
-                duty += GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "AftercoolerHeatDuty", QUnitID.KW_per_d__100);
+                duty += GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "AftercoolerHeatDuty", QUnitID.Heat_duty_Kilowatts);
 
                 return duty;
             }
@@ -341,7 +341,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return GetSubComponentValue(Topside.TopsidesSubComponent.OilExport, "TotalPumpPower", QUnitID.kW_8);
+                return GetSubComponentValue(Topside.TopsidesSubComponent.OilExport, "TotalPumpPower", QUnitID.Mechanical_power_Kilowatts);
             }
         }
 
@@ -359,30 +359,30 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "StabiliserDuty", QUnitID.KW_per_d__100);
+                return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "StabiliserDuty", QUnitID.Heat_duty_Kilowatts);
             }
         }
 
         public double WaterInjectionPower_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.WaterInjection, "PumpDuty", QUnitID.kW_8); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.WaterInjection, "PumpDuty", QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public double GasInjectionPower_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "InjectionLiftPower", QUnitID.kW_8); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "InjectionLiftPower", QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public double GasProcessingWaterCoolerDuty_MW
         {
             // The sign is flipped in the same way as CrudeDutyCooling_MW, so the water cooler duty
             // is reported as a positive value.
-            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "WaterCoolerDuty", QUnitID.KW_per_d__100); }
+            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "WaterCoolerDuty", QUnitID.Heat_duty_Kilowatts); }
         }
 
         public double OilExportPump_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilExport, "TotalPumpPower", QUnitID.kW_8); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilExport, "TotalPumpPower", QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public double CustomEquipmentCoolingMediumDuty_MW
@@ -437,10 +437,10 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         if (!power.PowerGenerationAndDistribution.IsMicroturbine)
                         {
-                            double designableTotal = properties["RequirementTotalDemand"].ToDouble(QUnitID.kW_8);
-                            double utilities = properties["Utilities"].ToDouble(QUnitID.kW_8);
-                            double seawaterLift = properties["SeawaterLift"].ToDouble(QUnitID.kW_8);
-                            double baseLoad = properties["BaseLoad"].ToDouble(QUnitID.kW_8);
+                            double designableTotal = properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                            double utilities = properties["Utilities"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                            double seawaterLift = properties["SeawaterLift"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                            double baseLoad = properties["BaseLoad"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
                             // The offset of 0.5 is added before the 1.5 factor, so it is scaled
                             // too. For example, a total of 20, utilities of 3, seawater lift of 2
@@ -466,8 +466,8 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     if ((OilPump.DriverTypes)oilExport.Properties["DriverType"].ToInt() != OilPump.DriverTypes.Electric)
                     {
-                        double totalPumpPower = oilExport.Properties["TotalPumpPower"].ToDouble(QUnitID.kW_8);
-                        double deratedPower = oilExport.Properties["DeratedPower"].ToDouble(QUnitID.kW_8);
+                        double totalPumpPower = oilExport.Properties["TotalPumpPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                        double deratedPower = oilExport.Properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                         // The larger of the pump power and the derated driver power is taken as
                         // the non-electric duty. Electric drivers, or a missing oil export
                         // subcomponent, give 0.
@@ -489,7 +489,7 @@ namespace RalnoTo.Questor.Domain.Component
                     var properties = ((IQTechnicalEngine)waterInjection).Properties;
                     if ((TopsideWaterInjection.DriverTypes)properties["DriverType"].ToInt() == TopsideWaterInjection.DriverTypes.Gas)
                     {
-                        duty = properties["DeratedPower"].ToDouble(QUnitID.kW_8);
+                        duty = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                     }
                 }
                 return duty;
@@ -504,7 +504,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent gasProcessing = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
                 if (gasProcessing != null)
                 {
-                    weight = (gasProcessing as IQTechnicalEngine).Properties["AcidGasAminePhysicalSolvWeight"].ToDouble(QUnitID.te_9);
+                    weight = (gasProcessing as IQTechnicalEngine).Properties["AcidGasAminePhysicalSolvWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -518,8 +518,8 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent gasProcessing = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
                 if (gasProcessing != null)
                 {
-                    weight = (gasProcessing as IQTechnicalEngine).Properties["DehyMolecularSieveVesselWeight"].ToDouble(QUnitID.te_9);
-                    weight += (gasProcessing as IQTechnicalEngine).Properties["DehyMolecularSieveBedWeight"].ToDouble(QUnitID.te_9);
+                    weight = (gasProcessing as IQTechnicalEngine).Properties["DehyMolecularSieveVesselWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                    weight += (gasProcessing as IQTechnicalEngine).Properties["DehyMolecularSieveBedWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -531,22 +531,22 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double weight = 0.0;
 
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "StabiliserWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "AirCoolerWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "WaterCoolerWeight", QUnitID.te_9);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "StabiliserWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "AirCoolerWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "WaterCoolerWeight", QUnitID.Mass_Tonnes);
                 // The mercury remover weight is read from the unit object rather than a property.
                 // A missing gas processing subcomponent or unit contributes 0.
                 weight += _Topside.GasProcessing?.MercuryRemoverUnit()?.Weight_te ?? 0.0;
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "AcidGasAminePhysicalSolvWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "AcidGasZincOxideVesselWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "AcidGasZincOxideBedWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DehyGlycolWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DehyMolecularSieveVesselWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DehyMolecularSieveBedWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DewpointLTSExchangerWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DewpointRefrigerationWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DewpointTurboExpanderWeight", QUnitID.te_9);
-                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "MeteringWeight", QUnitID.te_9);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "AcidGasAminePhysicalSolvWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "AcidGasZincOxideVesselWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "AcidGasZincOxideBedWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DehyGlycolWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DehyMolecularSieveVesselWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DehyMolecularSieveBedWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DewpointLTSExchangerWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DewpointRefrigerationWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "DewpointTurboExpanderWeight", QUnitID.Mass_Tonnes);
+                weight += GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "MeteringWeight", QUnitID.Mass_Tonnes);
 
                 //Add Custom Equipment weight
                 weight += GetCustomEquipmentWeight_te(TopsideEquipmentItems.GPStabilisation);
@@ -619,8 +619,8 @@ namespace RalnoTo.Questor.Domain.Component
         public double WellheadItemsWeight_te
         {
             get {
-                double manifolds = GetSubComponentValue(Topside.TopsidesSubComponent.Manifolding, "ManifoldsWeight", QUnitID.te_9);
-                double accessories = GetSubComponentValue(Topside.TopsidesSubComponent.Manifolding, "AccessoriesWeight", QUnitID.te_9);
+                double manifolds = GetSubComponentValue(Topside.TopsidesSubComponent.Manifolding, "ManifoldsWeight", QUnitID.Mass_Tonnes);
+                double accessories = GetSubComponentValue(Topside.TopsidesSubComponent.Manifolding, "AccessoriesWeight", QUnitID.Mass_Tonnes);
                 double piggingCombinedWeight = _Topside.PiggingCombinedWeight_te;
                 double custom = GetCustomEquipmentWeight_te(TopsideEquipmentItems.Wellhead);
                 return manifolds + accessories + piggingCombinedWeight + custom;
@@ -630,30 +630,30 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double CommsControlWeight_te
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.CommsControl, "TotalWeight", QUnitID.te_9); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.CommsControl, "TotalWeight", QUnitID.Mass_Tonnes); }
         }
 
         public double DrillingFacilitiesWeight_te
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.DrillingFacilities, "TotalWeight", QUnitID.te_9);}
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.DrillingFacilities, "TotalWeight", QUnitID.Mass_Tonnes);}
         }
         
         public double GasExportWeight_te
         {
             // The centrifugal turbine custom equipment weight is counted as part of gas export.
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "ExportWeight", QUnitID.te_9) + GetCustomEquipmentWeight_te(TopsideEquipmentItems.GCCentrifugalTurbine); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "ExportWeight", QUnitID.Mass_Tonnes) + GetCustomEquipmentWeight_te(TopsideEquipmentItems.GCCentrifugalTurbine); }
         }
 
         public double GasFlashWeight_te
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "FlashWeight", QUnitID.te_9); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "FlashWeight", QUnitID.Mass_Tonnes); }
         }
 
         public double GasInjectWeight_te
         {
             get
             {
-                return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "InjectionWeight", QUnitID.te_9);
+                return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "InjectionWeight", QUnitID.Mass_Tonnes);
             }
         }
 
@@ -661,16 +661,16 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double separation = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "SeparationWeight", QUnitID.te_9);
-                double dehydration = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "DehydrationWeight", QUnitID.te_9);
+                double separation = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "SeparationWeight", QUnitID.Mass_Tonnes);
+                double dehydration = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "DehydrationWeight", QUnitID.Mass_Tonnes);
 
-                double heaterSatWeight = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "SATHeaterWeight", QUnitID.te_9);
-                double heaterPheWeight = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "PHEHeaterWeight", QUnitID.te_9);
+                double heaterSatWeight = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "SATHeaterWeight", QUnitID.Mass_Tonnes);
+                double heaterPheWeight = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "PHEHeaterWeight", QUnitID.Mass_Tonnes);
                 double heaterWeight = heaterSatWeight + heaterPheWeight;
 
-                double final = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "FFCoolerWeight", QUnitID.te_9);
-                double satCooler = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "SATCoolerWeight", QUnitID.te_9);
-                double pheCooler = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "PHECoolerWeight", QUnitID.te_9);
+                double final = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "FFCoolerWeight", QUnitID.Mass_Tonnes);
+                double satCooler = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "SATCoolerWeight", QUnitID.Mass_Tonnes);
+                double pheCooler = GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "PHECoolerWeight", QUnitID.Mass_Tonnes);
                 double coolerWeight = final + satCooler + pheCooler;
 
                 double total = separation + dehydration + heaterWeight + coolerWeight;
@@ -688,20 +688,20 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double QuartersWeight_te
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.Quarters, "TotalWeight", QUnitID.te_9); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.Quarters, "TotalWeight", QUnitID.Mass_Tonnes); }
         }
 
         public double WaterInjectionWeight_te
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.WaterInjection, "TotalWeight", QUnitID.te_9); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.WaterInjection, "TotalWeight", QUnitID.Mass_Tonnes); }
         }
         public double FacilitiesForSubseaWeight_te
         {
             get
             {
-                return _TopsideProp["FacilitiesForSubseaDehWeight"].ToDouble(QUnitID.te_9) +
-                    _TopsideProp["FacilitiesForSubseaEhtfWeight"].ToDouble(QUnitID.te_9) +
-                    _TopsideProp["FacilitiesForSubseaMppWeight"].ToDouble(QUnitID.te_9);
+                return _TopsideProp["FacilitiesForSubseaDehWeight"].ToDouble(QUnitID.Mass_Tonnes) +
+                    _TopsideProp["FacilitiesForSubseaEhtfWeight"].ToDouble(QUnitID.Mass_Tonnes) +
+                    _TopsideProp["FacilitiesForSubseaMppWeight"].ToDouble(QUnitID.Mass_Tonnes);
             }
         }
         
@@ -715,7 +715,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 // The count is read as a double and truncated toward zero by the cast.
-                return (int)GetSubComponentValue(Topside.TopsidesSubComponent.Quarters, "NumRequiredBeds", QUnitID.n_a__0);
+                return (int)GetSubComponentValue(Topside.TopsidesSubComponent.Quarters, "NumRequiredBeds", QUnitID.Dimensionless_Dimensionless);
             }
         }
 
@@ -723,7 +723,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return (int)GetSubComponentValue(Topside.TopsidesSubComponent.Quarters, "NumExistingBeds", QUnitID.n_a__0);
+                return (int)GetSubComponentValue(Topside.TopsidesSubComponent.Quarters, "NumExistingBeds", QUnitID.Dimensionless_Dimensionless);
             }
         }
 
@@ -770,7 +770,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The profile value is a percentage, which is why it is divided by 100 below. For
                 // example, a capacity of 50 Mbbl/d with a 40 % maximum gives 20 Mbbl/d.
                 double designProducedWaterPercentage = _profile.Properties["MaximumProducedWaterPercentage"].ToDouble();
-                double designProducedWater_Mbbld = _TopsideProp["OilProcCapacity"].ToDouble(QUnitID.bbl_per_d__1000) * designProducedWaterPercentage / 100.0;
+                double designProducedWater_Mbbld = _TopsideProp["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) * designProducedWaterPercentage / 100.0;
                 // A non-finite rate from the capacity or percentage is forced to 0. NaN is not
                 // caught by this check and passes through unchanged.
                 if (double.IsInfinity(designProducedWater_Mbbld))

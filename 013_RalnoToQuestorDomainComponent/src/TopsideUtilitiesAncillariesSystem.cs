@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.Domain.Component
                 sub.SetTotal(EquipmentListColumn.Weight, properties["MechanicalHandlingWeight"]);
                 // The power is set in megawatts from the utilities' computed value, not from the
                 // properties table.
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerMechanicalHandling_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerMechanicalHandling_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Domain.Component
                 item.AddData(EquipmentListColumn.EquipmentDescription, "HVAC packages");
                 item.AddData(EquipmentListColumn.Weight, properties["HVACWeight"]);
 
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerHVAC_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerHVAC_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -115,7 +115,7 @@ namespace RalnoTo.Questor.Domain.Component
                 item.AddData(EquipmentListColumn.EquipmentDescription, "Lifeboats");
                 item.AddData(EquipmentListColumn.Weight, properties["LifeBoatsWeight"]);
 
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerLifeboats_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerLifeboats_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -137,7 +137,7 @@ namespace RalnoTo.Questor.Domain.Component
                 item.AddData(EquipmentListColumn.EquipmentDescription, "Fast rescue craft");
                 item.AddData(EquipmentListColumn.Weight, properties["FastRescueCraftWeight"]);
 
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerFastRescueCraft_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFastRescueCraft_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }

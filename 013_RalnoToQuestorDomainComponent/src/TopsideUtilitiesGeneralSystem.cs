@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // passed. Power is given explicitly in megawatts from the utilities' computed
                 // value.
                 sub.SetTotal(EquipmentListColumn.Weight, properties["ClosedDrainsWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerClosedDrains_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerClosedDrains_MW);
                 system.AddEquipmentSubSystem(sub);
             }
         }
@@ -119,7 +119,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Oily water separation tank", 1, 100, sub);
 
                 sub.SetTotal(EquipmentListColumn.Weight, properties["OpenDrainsWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerOpenDrains_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerOpenDrains_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -144,7 +144,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Treated diesel tank", 1, 100, sub);
 
                 sub.SetTotal(EquipmentListColumn.Weight, properties["DieselStorageWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerDieselStorage_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerDieselStorage_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -170,7 +170,7 @@ namespace RalnoTo.Questor.Domain.Component
                 item.AddData(EquipmentListColumn.EquipmentDescription, "Hose reel and earthing clip");
 
                 sub.SetTotal(EquipmentListColumn.Weight, properties["AviationFuelWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerAviationFuel_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerAviationFuel_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Instrument air receiver", 1, 100, sub);
 
                 sub.SetTotal(EquipmentListColumn.Weight, properties["InstrumentAndPlantAirWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerInstrumentPlantAir_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerInstrumentPlantAir_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -219,7 +219,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Inert gas outlet filter", 1, 100, sub);
 
                 sub.SetTotal(EquipmentListColumn.Weight, properties["InertGasWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerInertGas_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerInertGas_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -247,7 +247,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("UV steriliser", 1, 100, sub);
 
                 sub.SetTotal(EquipmentListColumn.Weight, properties["PotableWaterWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerPotableWater_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerPotableWater_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -269,7 +269,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Sewage pump", 2, 100, sub);
 
                 sub.SetTotal(EquipmentListColumn.Weight, properties["SewageTreatmentWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerSewageTreatment_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerSewageTreatment_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -309,7 +309,7 @@ namespace RalnoTo.Questor.Domain.Component
                 item.AddData(EquipmentListColumn.EquipmentDescription, "Cabinets, fire extinguishers, fire outfits");
 
                 sub.SetTotal(EquipmentListColumn.Weight, properties["FirefightingWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.Power, QUnitID.Megawatt, utilities.PowerFirefighting_MW);
+                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFirefighting_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }

@@ -119,7 +119,7 @@ namespace RalnoTo.Questor.Domain.Component
                 producedWater.SetTotal(EquipmentListColumn.Weight, prop["ProducedWaterWeight"]);
                 // Weight comes from a property, but power comes from a computed figure on
                 // utilities and is fixed to megawatts.
-                producedWater.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.Technical, QUnitID.MW, utilities.PowerProducedWater_MW);
+                producedWater.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerProducedWater_MW);
 
                 // add equipment to the package
                 system.AddEquipmentSubSystem(producedWater);
@@ -165,7 +165,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Heating medium circulation pump", count, 2, 100, equipment);
 
                 equipment.SetTotal(EquipmentListColumn.Weight, prop["HeatingMediumWeight"]);
-                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.Technical, QUnitID.MW, utilities.PowerHeatingMedium_MW);
+                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerHeatingMedium_MW);
 
                 system.AddEquipmentSubSystem(equipment);
             }
@@ -203,7 +203,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // totals
                 equipment.SetTotal(EquipmentListColumn.Weight, prop["CoolingMediumWeight"]);
-                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.Technical, QUnitID.MW, utilities.PowerCoolingMedium_MW);
+                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerCoolingMedium_MW);
 
                 system.AddEquipmentSubSystem(equipment);
             }
@@ -267,7 +267,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Halon snuffing system", count, 1, 100, equipment);
 
                 equipment.SetTotal(EquipmentListColumn.Weight, prop["FlareAndVentWeight"]);
-                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.Technical, QUnitID.MW, utilities.PowerFlareAndVent_MW);
+                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFlareAndVent_MW);
 
                 system.AddEquipmentSubSystem(equipment);
             }
@@ -335,7 +335,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Fuel gas filter", 1, 100, equipment);
 
                 equipment.SetTotal(EquipmentListColumn.Weight, prop["FuelGasWeight"]);
-                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.Technical, QUnitID.MW, utilities.PowerFuelGas_MW);
+                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFuelGas_MW);
 
                 system.AddEquipmentSubSystem(equipment);
             }
@@ -367,7 +367,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Totals are set after the items. Setting them here keeps the order the same as in
                 // the other packages.
                 equipment.SetTotal(EquipmentListColumn.Weight, prop["ChemInjAndStorageWeight"]);
-                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.Technical, QUnitID.MW, utilities.PowerChemicalInjectionAndStorage_MW);
+                equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerChemicalInjectionAndStorage_MW);
 
                 system.AddEquipmentSubSystem(equipment);
             }

@@ -73,19 +73,19 @@ namespace RalnoTo.Questor.Domain.Component {
 
 		public double DesignDutyPerPump {
 			get {
-				return _qPropTE[PropertyName.DesignDutyPerPump].ToDouble(QUnitID.Percentage);
+				return _qPropTE[PropertyName.DesignDutyPerPump].ToDouble(QUnitID.Dimensionless_Dimensionless);
 			}
 		}
 
 		public double PumpDuty_MW {
 			get {
-				return _qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Power_MW);
+				return _qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Megawatts);
 			}
 		}
 
 		public double VfdControllerWeight_Te {
 			get {
-				return _qPropTE[PropertyName.VFDControllerWeight].ToDouble(QUnitID.Mass_tonnes);
+				return _qPropTE[PropertyName.VFDControllerWeight].ToDouble(QUnitID.Mass_Tonnes);
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Domain.Component {
 				// The design flow is the injection capacity divided by a 0.75 recovery, and it is
 				// charged at 0.008 kW per barrel a day. For example, 75000 b/d gives 100000 b/d of
 				// feed, which is 800 kW, or 0.8 MW.
-				var capacity_bpd = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Water_b_d) / 0.75;
+				var capacity_bpd = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / 0.75;
 				sulphateRemovalPowerRequirements_MW = 0.008*capacity_bpd/1000; // convert kW to MW
 			}
 			return sulphateRemovalPowerRequirements_MW;
@@ -157,13 +157,13 @@ namespace RalnoTo.Questor.Domain.Component {
 			// Electric drivers are sized on the pump duty. Turbine drivers are sized on the
 			// derated power, so DeratedPower must be set before this is called for a turbine.
 			bool isElectricDriver = IsElectricDriver(_qPropTE[PropertyName.DriverType]);
-			var designDuty = _qPropTE[PropertyName.DesignDutyPerPump].ToDouble(QUnitID.Percentage);
+			var designDuty = _qPropTE[PropertyName.DesignDutyPerPump].ToDouble(QUnitID.Dimensionless_Dimensionless);
 			double dutyPerDriver;
 			if (isElectricDriver) {
-				dutyPerDriver = _qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Power_MW) * designDuty / 100.0;
+				dutyPerDriver = _qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Megawatts) * designDuty / 100.0;
 			}
 			else {
-				dutyPerDriver = _qPropTE[PropertyName.DeratedPower].ToDouble(QUnitID.Power_MW) * designDuty / 100.0;
+				dutyPerDriver = _qPropTE[PropertyName.DeratedPower].ToDouble(QUnitID.Mechanical_power_Megawatts) * designDuty / 100.0;
 			}
 			return dutyPerDriver;
 		}
@@ -182,7 +182,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			// Capacity always comes from the adapter, which overwrites any value already in the
 			// property. The steps after it all depend on the new capacity.
 			var capacity_bbld = _Adapter.WaterInjectionPumpCapacity_bbld;
-			qValCapacity.Parse(capacity_bbld, QUnitID.Water_b_d);
+			qValCapacity.Parse(capacity_bbld, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
 			var qValueList = new QValueList(qValCapacity);
 			// Order matters here. The deaerator and sulphate removal depend only on capacity. Fine
@@ -198,7 +198,7 @@ namespace RalnoTo.Questor.Domain.Component {
 		private QValueList CalculateDeliveryPressure() {
 			var qValDeliveryPressure = _qPropTE[PropertyName.DeliveryPressure];
 			var deliveryPressure = _Adapter.DeliveryPressureBara;
-			qValDeliveryPressure.Parse(deliveryPressure, QUnitID.Pressure_bara);
+			qValDeliveryPressure.Parse(deliveryPressure, QUnitID.Pressure_Bars_absolute);
 			var qValueList = new QValueList(qValDeliveryPressure);
 			qValueList.Append(CalculatePumpDuty());
 			return qValueList;
@@ -209,11 +209,11 @@ namespace RalnoTo.Questor.Domain.Component {
 			// The stored delivery pressure is read in kPa. Pump duty in MW is capacity (m3/d) ×
 			// pressure (kPa) / factor / 1,000,000. For example, 10000 m3/d at 20000 kPa gives 200
 			// / factor MW.
-			var density = _qPropTE[PropertyName.DeliveryPressure].ToDouble(QUnitID.Pressure_kpa);
-			var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Water_m3_d);
-			var fluidPressureFactor = TechnicalDatabase.GetItem(DataItem.MSRPFLUIDPRESSUREFACTOR, QUnitID.Dimensionless);
+			var density = _qPropTE[PropertyName.DeliveryPressure].ToDouble(QUnitID.Pressure_Kilonewtons_per_square_metre);
+			var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+			var fluidPressureFactor = TechnicalDatabase.GetItem(DataItem.MSRPFLUIDPRESSUREFACTOR, QUnitID.Dimensionless_Dimensionless);
 			var pumpDuty = capacity * density / fluidPressureFactor / 1000000;
-			qValPumpDuty.Parse(pumpDuty, QUnitID.Power_MW);
+			qValPumpDuty.Parse(pumpDuty, QUnitID.Mechanical_power_Megawatts);
 
 			var qValueList = new QValueList(qValPumpDuty);
 			qValueList.Append(CalculateDriverType());
@@ -233,10 +233,10 @@ namespace RalnoTo.Questor.Domain.Component {
 
 		private QValueList CalculateDriverType() {
 			var qValDriverType = _qPropTE[PropertyName.DriverType];
-			var pumpDuty = _qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Power_MW);
+			var pumpDuty = _qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Megawatts);
 			var pumpDutyMaxElectric = 4d;
-			var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Water_b_d);
-			var deliveryPressure = _qPropTE[PropertyName.DeliveryPressure].ToDouble(QUnitID.Pressure_bara);
+			var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+			var deliveryPressure = _qPropTE[PropertyName.DeliveryPressure].ToDouble(QUnitID.Pressure_Bars_absolute);
 			// If any input is not positive, the driver type is cleared. That clear carries on, so
 			// NumberOfPumps and DesignDutyPerPump are cleared too.
 			if (capacity <= 0 || deliveryPressure <= 0 || pumpDuty <= 0) {
@@ -257,11 +257,11 @@ namespace RalnoTo.Questor.Domain.Component {
 		}
 
 		private QValueList CalculateDriverTurbine() {
-			var pumpDuty = _qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Power_MW);
+			var pumpDuty = _qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
 			// DeratingBasedOn is recorded for every driver type, not only for turbines.
 			var deratingAmbientTemperature = _Adapter.MaxAmbientAirTemperatureC;
-			_qPropTE[PropertyName.DeratingBasedOn].Parse(deratingAmbientTemperature, QUnitID.Temperature_celsius);
+			_qPropTE[PropertyName.DeratingBasedOn].Parse(deratingAmbientTemperature, QUnitID.Temperature_Degrees_Centigrade);
 			if (_qPropTE[PropertyName.DriverType].ToInt() == (int)DriverTypes.GasTurbine) {
 
 				var deratingFactor = TurbineDerating.Calculate(deratingAmbientTemperature);
@@ -275,16 +275,16 @@ namespace RalnoTo.Questor.Domain.Component {
 				// Dividing by the factor raises the required power. For example, 10 MW with a
 				// factor of 0.8 gives 12.5 MW.
 				var deratedPower = pumpDuty / deratingFactor;
-				_qPropTE[PropertyName.DeratedPower].Parse(deratedPower, QUnitID.Power_MW);
+				_qPropTE[PropertyName.DeratedPower].Parse(deratedPower, QUnitID.Mechanical_power_Megawatts);
 				var dutyPerDriver_MW = GetDutyPerDriver_MW();
 
-				var modelType = Turbine.SelectModel(dutyPerDriver_MW, QUnitID.Power_MW);
+				var modelType = Turbine.SelectModel(dutyPerDriver_MW, QUnitID.Mechanical_power_Megawatts);
 				_qPropTE[PropertyName.DriverTurbineType].Parse(modelType);
 				// The model stored in the property is read back, so the rating matches the turbine
 				// type the property actually holds.
 				modelType = _qPropTE[PropertyName.DriverTurbineType].ToInt();
-				var driverRating = Turbine.GetPower(modelType, QUnitID.Power_MW);
-				_qPropTE[PropertyName.DriverRating].Parse(driverRating, QUnitID.Power_MW);
+				var driverRating = Turbine.GetPower(modelType, QUnitID.Mechanical_power_Megawatts);
+				_qPropTE[PropertyName.DriverRating].Parse(driverRating, QUnitID.Mechanical_power_Megawatts);
 			}
 			else {
 				// For non-turbine drivers, all the turbine values are cleared so that no old
@@ -327,7 +327,7 @@ namespace RalnoTo.Questor.Domain.Component {
 				// The count is the pump duty divided by a per-pump size, rounded up: 4 MW for
 				// electric and 25 MW otherwise. For example, an electric duty of 9 MW gives 3
 				// pumps.
-				var numberOfPumps = Maths.RoundUp(_qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Power_MW) / pumps);
+				var numberOfPumps = Maths.RoundUp(_qPropTE[PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Megawatts) / pumps);
 				qValNumberOfPumps.Parse(numberOfPumps);
 			}
 			var qValueList = new QValueList(qValNumberOfPumps);
@@ -348,7 +348,7 @@ namespace RalnoTo.Questor.Domain.Component {
 					// shares add up to 99%. A count below 1 keeps 100%.
 					designDuty = (int) ((1.0/ numberOfPumps)*100.0);
 				}
-				qValDesignDutyPerPump.Parse(designDuty, QUnitID.Percentage);
+				qValDesignDutyPerPump.Parse(designDuty, QUnitID.Dimensionless_Dimensionless);
 				// This runs before CalculateDriverTurbine below. The driver rating and derated
 				// power it reads are therefore those from the previous pass.
 				CheckPowerPerPump();
@@ -377,7 +377,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			if (_qPropTE[PropertyName.SulphateRemoval].ToBoolean()) {
 				qValFineFilters.Parse(false);
 			}
-			else if (_qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Water_b_d) > 0) {
+			else if (_qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0) {
 				qValFineFilters.Parse(true);
 			}
 			else {
@@ -392,13 +392,13 @@ namespace RalnoTo.Questor.Domain.Component {
 			var qValWeight = _qPropTE[PropertyName.FineFilterWeight];
 			var qValEquipmentCount = _qPropTE[PropertyName.FineFilterWeightCount];
 			if (_qPropTE[PropertyName.FineFilters].ToBoolean()) {
-				var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Water_m3_d);
+				var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 				// The skid lookup also writes the number of skids into FineFilterWeightCount,
 				// which the equipment list uses as the count.
 				var weight = WeightLookupCalculations.SkidWeightCalculation<tblWIFineFilterWeights>(TechnicalGlobalDatabase, DataItem.SKIDTYPEP2MWF,
-				                                                                                   capacity, tblWIFineFilterWeights.CAPACITY, QUnitID.Water_m3_d, tblWIFineFilterWeights.WEIGHT, QUnitID.Mass_tonnes,
+				                                                                                   capacity, tblWIFineFilterWeights.CAPACITY, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, tblWIFineFilterWeights.WEIGHT, QUnitID.Mass_Tonnes,
 				                                                                                   qValEquipmentCount);
-                qValWeight.Parse(weight,QUnitID.Mass_tonnes);
+                qValWeight.Parse(weight,QUnitID.Mass_Tonnes);
 			}
 			else {
 				qValWeight.ResetToNull();
@@ -414,7 +414,7 @@ namespace RalnoTo.Questor.Domain.Component {
 		private QValueList CalculateVacuumDeaerator() {
 			var qValVacuumDeaerator = _qPropTE[PropertyName.VacuumDeaerator];
 			// A deaerator is included for any positive capacity.
-			if (_qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Water_b_d) > 0) {
+			if (_qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0) {
 				qValVacuumDeaerator.Parse(true);
 			}
 			else {
@@ -430,13 +430,13 @@ namespace RalnoTo.Questor.Domain.Component {
 			var qValEquipmentCount = _qPropTE[PropertyName.VacuumDeaeratorWeightCount];
 			double weight = 0;
 			if (_qPropTE[PropertyName.VacuumDeaerator].ToBoolean()) {
-				var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Water_m3_d);
+				var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 				// As with fine filters, the lookup sets VacuumDeaeratorWeightCount as well as
 				// returning the weight.
 				weight = WeightLookupCalculations.SkidWeightCalculation<tblWIVacuumDeaeratorWeights>(TechnicalGlobalDatabase, DataItem.SKIDTYPEP2MWVD,
-				                                                                                     capacity, tblWIVacuumDeaeratorWeights.CAPACITY, QUnitID.Water_m3_d, tblWIVacuumDeaeratorWeights.WEIGHT,
-				                                                                                     QUnitID.Mass_tonnes, qValEquipmentCount);
-				qValWeight.Parse(weight, QUnitID.Mass_tonnes);
+				                                                                                     capacity, tblWIVacuumDeaeratorWeights.CAPACITY, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, tblWIVacuumDeaeratorWeights.WEIGHT,
+				                                                                                     QUnitID.Mass_Tonnes, qValEquipmentCount);
+				qValWeight.Parse(weight, QUnitID.Mass_Tonnes);
 			}
 			else {
 				qValWeight.ResetToNull();
@@ -476,13 +476,13 @@ namespace RalnoTo.Questor.Domain.Component {
                 _qPropTE[PropertyName.SulphateRemovalFilterOption].ResetToNull();
 			}
 			else {
-                var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Water_b_d);
+                var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                 // The weight is capacity^0.7 / 76 plus capacity / 937.5, with capacity in b/d. For
                 // example, 100000 b/d gives 41.6 + 106.7 ≈ 148 t.
                 var ambientWeight = (Math.Pow(capacity, 0.7) / 76);                     // Total ambient skid weight
                 var cassette = capacity / 937.5;                                        // Weight of 10 cassettes
 				var weight = ambientWeight + cassette;
-				qValSulphateRemovalWeight.Parse(weight,QUnitID.Mass_tonnes);
+				qValSulphateRemovalWeight.Parse(weight,QUnitID.Mass_Tonnes);
 			}
 			var qValueList = new QValueList(new[] {
 					qValSulphateRemovalWeight
@@ -517,7 +517,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			}
 			else {
 				double weight = 0;
-				var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Water_b_d);
+				var capacity = _qPropTE[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 				switch ((SulphateRemovalFiltrationOptions)qValUiSulphateRemoval.ToInt()) {
 					case SulphateRemovalFiltrationOptions.UltraFiltration:
 						// Ultrafiltration weighs capacity / 1875 t and media filters weigh
@@ -531,7 +531,7 @@ namespace RalnoTo.Questor.Domain.Component {
 					default:
 						break;
 				}
-				qValWeight.Parse(weight, QUnitID.Mass_tonnes);
+				qValWeight.Parse(weight, QUnitID.Mass_Tonnes);
 			}
 			var qValueList = new QValueList(new[] {
 					qValWeight
@@ -554,8 +554,8 @@ namespace RalnoTo.Questor.Domain.Component {
 				// driver.
 				var driverWeight = qValNumberOfPumps.ToInt() *
                     TechnicalGlobalDatabase.GetItemFromTable<tblPumpElectricDriverPowerWeight>(DataItem.ELECTRICDRIVERPOWERWEIGHT, dutyPerDriver, tblPumpElectricDriverPowerWeight.DUTY,
-				                                               QUnitID.Power_MW, tblPumpElectricDriverPowerWeight.WEIGHT, QUnitID.Mass_tonnes);
-				qValDriverWeight.Parse(driverWeight, QUnitID.Mass_tonnes);
+				                                               QUnitID.Mechanical_power_Megawatts, tblPumpElectricDriverPowerWeight.WEIGHT, QUnitID.Mass_Tonnes);
+				qValDriverWeight.Parse(driverWeight, QUnitID.Mass_Tonnes);
 			}
 			var qValueList = new QValueList(qValDriverWeight);
 			qValueList.Append(CalculatePumpDriverWeight());
@@ -574,9 +574,9 @@ namespace RalnoTo.Questor.Domain.Component {
 				var pumps = qValNumberOfPumps.ToInt();
 				int turbineModel = _qPropTE[PropertyName.DriverTurbineType].ToInt();
 				// The total turbine weight is the pump count × the weight of the selected model.
-				double weight = pumps * Turbine.GetTurbineWeight(turbineModel, QUnitID.Mass_tonnes);
+				double weight = pumps * Turbine.GetTurbineWeight(turbineModel, QUnitID.Mass_Tonnes);
 
-				qValTurbineWeight.Parse(weight, QUnitID.Mass_tonnes);
+				qValTurbineWeight.Parse(weight, QUnitID.Mass_Tonnes);
 			}
 			var qValueList = new QValueList(qValTurbineWeight);
 			qValueList.Append(CalculatePumpDriverWeight());
@@ -589,9 +589,9 @@ namespace RalnoTo.Questor.Domain.Component {
 			// The pump weight is looked up at the undeated duty per pump, whatever the driver
 			// type.
 			var pumpWeight = pumps * TechnicalGlobalDatabase.GetItemFromTable<tblPumpPowerWeight>(DataItem.PUMPPOWERWEIGHT, dutyPerPump, tblPumpPowerWeight.DUTY,
-			                                                                                     QUnitID.Power_MW, tblPumpPowerWeight.WEIGHT, QUnitID.Mass_tonnes);
+			                                                                                     QUnitID.Mechanical_power_Megawatts, tblPumpPowerWeight.WEIGHT, QUnitID.Mass_Tonnes);
 
-			_qPropTE[PropertyName.PumpWeight].Parse(pumpWeight, QUnitID.Mass_tonnes);
+			_qPropTE[PropertyName.PumpWeight].Parse(pumpWeight, QUnitID.Mass_Tonnes);
 			return new QValueList(_qPropTE[PropertyName.PumpWeight]);
 		}
 
@@ -600,12 +600,12 @@ namespace RalnoTo.Questor.Domain.Component {
 			// The combined driver weight takes the electric or turbine weight to match the driver
 			// type. The other one has been cleared for that type.
 			if (IsElectricDriver(_qPropTE[PropertyName.DriverType])) {
-				pumpDriverWeight = _qPropTE[PropertyName.PumpElectricWeight].ToDouble(QUnitID.Mass_tonnes);
+				pumpDriverWeight = _qPropTE[PropertyName.PumpElectricWeight].ToDouble(QUnitID.Mass_Tonnes);
 			}
 			else {
-				pumpDriverWeight = _qPropTE[PropertyName.PumpTurbineWeight].ToDouble(QUnitID.Mass_tonnes);
+				pumpDriverWeight = _qPropTE[PropertyName.PumpTurbineWeight].ToDouble(QUnitID.Mass_Tonnes);
 			}
-			_qPropTE[PropertyName.PumpDriverWeight].Parse(pumpDriverWeight, QUnitID.Mass_tonnes);
+			_qPropTE[PropertyName.PumpDriverWeight].Parse(pumpDriverWeight, QUnitID.Mass_Tonnes);
 			return new QValueList(_qPropTE[PropertyName.PumpDriverWeight]);
 		}
 
@@ -617,13 +617,13 @@ namespace RalnoTo.Questor.Domain.Component {
 				// set before this runs.
 				if (_qPropTE[PropertyName.VFDCoolerType].ToInt()==(int)VfdCoolerTypes.AIR_COOL) {
 					weight = TechnicalDatabase.GetItemFromTable<tblTxVfdTechAir>(DataItem.VFDWEIGHTTECHAIR, powerPerMachine, tblTxVfdTechAir.RATING,
-                        QUnitID.Power_MW, tblTxVfdTechAir.WEIGHT, QUnitID.Mass_tonnes);  
+                        QUnitID.Mechanical_power_Megawatts, tblTxVfdTechAir.WEIGHT, QUnitID.Mass_Tonnes);  
 				}
 				else {
 					weight = TechnicalDatabase.GetItemFromTable<tblTxVfdTechWater>(DataItem.VFDWEIGHTTECHWATER, powerPerMachine, tblTxVfdTechWater.RATING,
-                        QUnitID.Power_MW, tblTxVfdTechWater.WEIGHT, QUnitID.Mass_tonnes);
+                        QUnitID.Mechanical_power_Megawatts, tblTxVfdTechWater.WEIGHT, QUnitID.Mass_Tonnes);
 				}
-				_qPropTE[PropertyName.VFDControllerWeight].Parse(weight, QUnitID.Mass_tonnes);
+				_qPropTE[PropertyName.VFDControllerWeight].Parse(weight, QUnitID.Mass_Tonnes);
 			}
 			else {
 				_qPropTE[PropertyName.VFDControllerWeight].ResetToNull();
@@ -652,13 +652,13 @@ namespace RalnoTo.Questor.Domain.Component {
 		private QValueList CalculateTotalWeight() {
 			var totalWeight = _qPropTE[PropertyName.TotalWeight];
 			var weight = 0d;
-			var filterWeight = _qPropTE[PropertyName.FineFilterWeight].ToDouble(QUnitID.Mass_tonnes);
-			var removerWeight = _qPropTE[PropertyName.VacuumDeaeratorWeight].ToDouble(QUnitID.Mass_tonnes);
-			var driverWeight = _qPropTE[PropertyName.PumpDriverWeight].ToDouble(QUnitID.Mass_tonnes);
-			var pumpWeight = _qPropTE[PropertyName.PumpWeight].ToDouble(QUnitID.Mass_tonnes);
-			var sulphateRemovalWeight = _qPropTE[PropertyName.SulphateRemovalWeight].ToDouble(QUnitID.Mass_tonnes);
-			var sulphateRemovalFilterWeight = _qPropTE[PropertyName.SulphateRemovalFilterWeight].ToDouble(QUnitID.Mass_tonnes);
-			var vfdWeight = _qPropTE[PropertyName.VFDControllerWeight].ToDouble(QUnitID.Mass_tonnes);
+			var filterWeight = _qPropTE[PropertyName.FineFilterWeight].ToDouble(QUnitID.Mass_Tonnes);
+			var removerWeight = _qPropTE[PropertyName.VacuumDeaeratorWeight].ToDouble(QUnitID.Mass_Tonnes);
+			var driverWeight = _qPropTE[PropertyName.PumpDriverWeight].ToDouble(QUnitID.Mass_Tonnes);
+			var pumpWeight = _qPropTE[PropertyName.PumpWeight].ToDouble(QUnitID.Mass_Tonnes);
+			var sulphateRemovalWeight = _qPropTE[PropertyName.SulphateRemovalWeight].ToDouble(QUnitID.Mass_Tonnes);
+			var sulphateRemovalFilterWeight = _qPropTE[PropertyName.SulphateRemovalFilterWeight].ToDouble(QUnitID.Mass_Tonnes);
+			var vfdWeight = _qPropTE[PropertyName.VFDControllerWeight].ToDouble(QUnitID.Mass_Tonnes);
 
 			// The total adds every equipment weight, including the VFD controller.
 			weight += filterWeight;
@@ -668,15 +668,15 @@ namespace RalnoTo.Questor.Domain.Component {
 			weight += sulphateRemovalWeight;
 			weight += sulphateRemovalFilterWeight;
 			weight += vfdWeight;
-			totalWeight.Parse(weight, QUnitID.Mass_tonnes);
+			totalWeight.Parse(weight, QUnitID.Mass_Tonnes);
 			return new QValueList(totalWeight);
 		}
 
 		private void CheckPowerPerPump() {
 			var qValPumpDuty = _qPropTE[PropertyName.PumpDuty];
-			var pumpDuty_MW = qValPumpDuty.ToDouble(QUnitID.Power_MW);
+			var pumpDuty_MW = qValPumpDuty.ToDouble(QUnitID.Mechanical_power_Megawatts);
 			var qValDriverRating = _qPropTE[PropertyName.DriverRating];
-			var driverRating_MW = qValDriverRating.ToDouble(QUnitID.Power_MW);
+			var driverRating_MW = qValDriverRating.ToDouble(QUnitID.Mechanical_power_Megawatts);
 			var designDuty = _qPropTE[PropertyName.DesignDutyPerPump].ToDouble();
 			// The duty per pump is the pump duty × the design share. For example, 30 MW at 33%
 			// gives 9.9 MW.
@@ -688,8 +688,8 @@ namespace RalnoTo.Questor.Domain.Component {
 			// shown in the pump duty's own unit.
 			if (dutyPerDriver_MW > electricPumpMax_MW) {
 				var maxElectric =
-					CoreUnitDatabase.Convert(QUnitCategoryID.Power, QUnitID.Power_MW, qValPumpDuty.UnitID, electricPumpMax_MW);
-				var value = new QPrecision(QPrecisionType.SIGNIFICANT_DIGITS, 3).Round(maxElectric);
+					CoreUnitDatabase.Convert(QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, qValPumpDuty.UnitID, electricPumpMax_MW);
+				var value = new QPrecision(QPrecisionType.SignificantFigures, 3).Round(maxElectric);
 				RaiseMessage(new QMessageEventArgs(QMessageType.Warning,
 				                                   String.Format("Duty per pump should be {0}{1} or less.", value,
 				                                                 qValPumpDuty.QUnit.Abbr)));
@@ -699,13 +699,13 @@ namespace RalnoTo.Questor.Domain.Component {
 			// warnings is raised.
 			if (_qPropTE[PropertyName.DriverType].ToInt() == (int)DriverTypes.GasTurbine) {
 				var requiredPower = GetDutyPerDriver_MW();
-				var maxGasturbinePower_MW = Turbine.GetMaximumPower(QUnitID.Power_MW);
+				var maxGasturbinePower_MW = Turbine.GetMaximumPower(QUnitID.Mechanical_power_Megawatts);
 				if (requiredPower > maxGasturbinePower_MW) {
 					RaiseMessage(new QMessageEventArgs(QMessageType.Warning, "The required driver power has exceeded the rating of the largest driver."));
 				}
 				else if (requiredPower > driverRating_MW) {
-					var mw = CoreUnitDatabase.Convert(QUnitCategoryID.Power, QUnitID.Power_MW, qValDriverRating.UnitID, requiredPower);
-					var value = new QPrecision(QPrecisionType.SIGNIFICANT_DIGITS, 3).Round(mw);
+					var mw = CoreUnitDatabase.Convert(QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, qValDriverRating.UnitID, requiredPower);
+					var value = new QPrecision(QPrecisionType.SignificantFigures, 3).Round(mw);
 					RaiseMessage(new QMessageEventArgs(QMessageType.Warning,
 					                                   String.Format(
 					                                   	"A driver rated to produce equal or higher power output than {0} {1} should be selected.",
@@ -713,8 +713,8 @@ namespace RalnoTo.Questor.Domain.Component {
 				}
 			}
 			else if (dutyPerDriver_MW > gasturbinePumpMax_MW) {
-				var maxGasTurbine = CoreUnitDatabase.Convert(QUnitCategoryID.Power, QUnitID.Power_MW, qValPumpDuty.UnitID, gasturbinePumpMax_MW);
-				var value = new QPrecision(QPrecisionType.SIGNIFICANT_DIGITS, 3).Round(maxGasTurbine);
+				var maxGasTurbine = CoreUnitDatabase.Convert(QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, qValPumpDuty.UnitID, gasturbinePumpMax_MW);
+				var value = new QPrecision(QPrecisionType.SignificantFigures, 3).Round(maxGasTurbine);
 				RaiseMessage(new QMessageEventArgs(QMessageType.Warning,
 				                                   String.Format("For duty per pump >{0} {1} gas turbine option should be considered.",
 				                                                 value.ToString(), qValPumpDuty.QUnit.Abbr)));
@@ -841,7 +841,7 @@ namespace RalnoTo.Questor.Domain.Component {
 				if (_qPropTE[PropertyName.DriverType].ToInt() == (int)DriverTypes.GasTurbine) {
 					// Only gas turbine drivers are counted. The count comes from the design share
 					// per pump.
-					gasTurbineCount = CountOnlineMachines.Calculate(_qPropTE[PropertyName.DesignDutyPerPump].ToDouble(QUnitID.Percentage));
+					gasTurbineCount = CountOnlineMachines.Calculate(_qPropTE[PropertyName.DesignDutyPerPump].ToDouble(QUnitID.Dimensionless_Dimensionless));
 				}
 				return gasTurbineCount;
 			}
@@ -954,13 +954,13 @@ namespace RalnoTo.Questor.Domain.Component {
 				}
 
 				if (properties[PropertyName.SulphateRemoval].ToBoolean()) {
-					var capacity_m3d = properties[PropertyName.Capacity].ToDouble(QUnitID.Water_m3_d);
+					var capacity_m3d = properties[PropertyName.Capacity].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 					double srRecovery = 0.75;
 					// The design flow is in the capacity's own unit and divided by the 0.75
 					// recovery. For example, 30000 b/d gives 40000.
 					var designflow = properties[PropertyName.Capacity].ToDouble(properties[PropertyName.Capacity].QUnit.ID)/srRecovery;
 
-					if (properties[PropertyName.SulphateRemovalFilterWeight].ToDouble(QUnitID.Mass_tonnes) > 0) {
+					if (properties[PropertyName.SulphateRemovalFilterWeight].ToDouble(QUnitID.Mass_Tonnes) > 0) {
 						switch ((SulphateRemovalFiltrationOptions)properties[PropertyName.SulphateRemovalFilterOption].ToInt()) {
 							case SulphateRemovalFiltrationOptions.UltraFiltration:
 								var ufItem = waterInjection.CreateEquipmentItem();
@@ -1002,7 +1002,7 @@ namespace RalnoTo.Questor.Domain.Component {
 						}
 					}
 
-					if (properties[PropertyName.SulphateRemovalWeight].ToDouble(QUnitID.Mass_tonnes) > 0) {
+					if (properties[PropertyName.SulphateRemovalWeight].ToDouble(QUnitID.Mass_Tonnes) > 0) {
 						int membraneFeed = 1;
 						var powerRequirements_MW = topsideWaterInjection.SulphateRemovalPowerRequirements_MW();
 
@@ -1016,7 +1016,7 @@ namespace RalnoTo.Questor.Domain.Component {
 						uf.AddData(EquipmentListColumn.PercentEach, numberOfFlow);
 						uf.AddData(EquipmentListColumn.Capacity, designflow);
 						uf.AddData(EquipmentListColumn.CapacityUnit, properties[PropertyName.Capacity].QUnit.Abbr);
-						uf.AddData(EquipmentListColumn.Power, QUnitCategoryID.Power, QUnitID.Power_MW, powerRequirements_MW);
+						uf.AddData(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, powerRequirements_MW);
 						uf.AddData(EquipmentListColumn.Weight, properties[PropertyName.SulphateRemovalWeight]);
 
 						var membranePumps = waterInjection.CreateEquipmentItem();

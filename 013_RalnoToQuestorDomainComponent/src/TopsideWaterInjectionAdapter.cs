@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double waterInjectionPumpCapacity_bbld = this._TopsideProp["WICapacity"].ToDouble(QUnitID.RateBBLPerDay);
+                double waterInjectionPumpCapacity_bbld = this._TopsideProp["WICapacity"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 #region remove item for injection lines
                 double waterInjectionCapacity_BblPerDay = 0;
@@ -73,7 +73,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Falls back to a pressure derived from reservoir pressure; the manifolding value
                 // overrides it only when water injection is enabled there.
-                double injectionPressureBara = WaterInjectionPressure.DefaultPressureBara(this._TopsideProp["ReservoirPressure"].ToDouble(QUnitID.Pressure));
+                double injectionPressureBara = WaterInjectionPressure.DefaultPressureBara(this._TopsideProp["ReservoirPressure"].ToDouble(QUnitID.Pressure_Bars_absolute));
 
                 QSubComponent subComponent = _Topside.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
 
@@ -92,7 +92,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return this._TopsideProp["MaxAirTemp"].ToDouble(QUnitID.Temperature);
+                return this._TopsideProp["MaxAirTemp"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
         }
 

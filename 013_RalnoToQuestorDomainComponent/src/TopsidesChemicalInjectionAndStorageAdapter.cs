@@ -123,7 +123,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 var topSides = _utilities.Adapter.Topsides;
-                double oilTotalFlow_Mbbld = ((IQTechnicalEngine)topSides).Properties["OilProcCapacity"].ToDouble(QUnitID.bblPerDay1);
+                double oilTotalFlow_Mbbld = ((IQTechnicalEngine)topSides).Properties["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 if (((IComponentSuperstructure)topSides).functionProduction())
                 {
@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.Domain.Component
                             double oilVolumeFlow_m3perday = oilStreamIn.HCVolumeFlow;
                             // The stream flow arrives in m3/day and is converted to bblPerDay1,
                             // the same unit as the capacity fallback.
-                            oilTotalFlow_Mbbld = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.m3PerDay1, QUnitID.bblPerDay1, oilVolumeFlow_m3perday);
+                            oilTotalFlow_Mbbld = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, QUnitID.Liquid_volume_flow_Barrels_per_day, oilVolumeFlow_m3perday);
                         }       
                     }
                 }        
@@ -152,8 +152,8 @@ namespace RalnoTo.Questor.Domain.Component
                 Topside topSides = _utilities.Adapter.Topsides;
                 // The fallback is export/dispose capacity plus gas injection capacity. When gas
                 // processing has a stream, its flow replaces the whole sum and is not added to it.
-                double gasTotalFlow_MMscfd = ((IQTechnicalEngine)topSides).Properties["GasExportDisposeCapacity"].ToDouble(QUnitID.MMscfPerDay1);
-                double giTotalFlow_MMscfd = ((IQTechnicalEngine)topSides).Properties["GICapacity"].ToDouble(QUnitID.MMscfPerDay1);
+                double gasTotalFlow_MMscfd = ((IQTechnicalEngine)topSides).Properties["GasExportDisposeCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double giTotalFlow_MMscfd = ((IQTechnicalEngine)topSides).Properties["GICapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 double total_MMscfd = gasTotalFlow_MMscfd + giTotalFlow_MMscfd;
                 
                 var gasProcessing = topSides.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing) as GasProcessing;
@@ -162,7 +162,7 @@ namespace RalnoTo.Questor.Domain.Component
                     var gasStream = gasProcessing.GetStream1;
                     if (gasStream != null)
                     {
-                        total_MMscfd = ((IQTechnicalEngine)gasStream).Properties["Flow"].ToDouble(QUnitID.MMscfPerDay1);
+                        total_MMscfd = ((IQTechnicalEngine)gasStream).Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                 }        
 
@@ -182,7 +182,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var waterInjection = topSides.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection) as TopsideWaterInjection;
                 if (waterInjection != null)
                 {
-                    waterInjectionFlow_Mbbld = ((IQTechnicalEngine)waterInjection).Properties["Capacity"].ToDouble(QUnitID.bblPerDay1);
+                    waterInjectionFlow_Mbbld = ((IQTechnicalEngine)waterInjection).Properties["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                 }
 
                 return waterInjectionFlow_Mbbld; 
@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Component
         double IChemicalInjectionAndStorageAdapter.ProducedWaterFlow_Mbbld
         {
             // Read from the utilities component, not from Topsides.
-            get { return ((IQTechnicalEngine)_utilities).Properties["ProducedWater"].ToDouble(QUnitID.bblPerDay1); }
+            get { return ((IQTechnicalEngine)_utilities).Properties["ProducedWater"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); }
         }
 
         double IChemicalInjectionAndStorageAdapter.BallastFlow_Mbbld

@@ -78,7 +78,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // pumps must cover the worst case.
                 foreach (var subsea in topsides.InboundLinks.OfType<Subsea>())
                 {
-                    designPressure_psig = Math.Max(designPressure_psig, ((IQTechnicalEngine)subsea).Properties["DesignPressure"].ToDouble(QUnitID.psigPressure));
+                    designPressure_psig = Math.Max(designPressure_psig, ((IQTechnicalEngine)subsea).Properties["DesignPressure"].ToDouble(QUnitID.Design_pressure_Pounds_per_square_inch_gauge));
                 }
 
                 // When there are no subsea links, or every pressure is zero or less, the factor

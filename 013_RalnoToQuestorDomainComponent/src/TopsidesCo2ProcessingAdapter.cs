@@ -37,7 +37,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return GetStream3Value("Flow", QUnitID.MMscfPerDay, 100.0);
+                return GetStream3Value("Flow", QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, 100.0);
             }
         }
 
@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return GetStream3Value("Temperature", QUnitID.DegreeCelsius, 80.0);
+                return GetStream3Value("Temperature", QUnitID.Temperature_Degrees_Centigrade, 80.0);
             }
         }
 
@@ -53,7 +53,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return GetStream3Value("Pressure", QUnitID.BarA, 2.5);
+                return GetStream3Value("Pressure", QUnitID.Pressure_Bars_absolute, 2.5);
 
             }
         }
@@ -63,7 +63,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 // The default of 100 is used when there is no acid gas unit.
-                return GetStream3Value("CO2", QUnitID.MoleFraction, 100.0);
+                return GetStream3Value("CO2", QUnitID.Gas_concentration_Percentage, 100.0);
             }
         }
 
@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return TopsidesTE.Properties["GasMW"].ToDouble(QUnitID.None);
+                return TopsidesTE.Properties["GasMW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
             }
         }
 

@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public bool TenderAssisted { get { return _topsideProp[Topside.PropertyName.DrillingTenderAssisted].ToBoolean(); } }
 
-        public double ReservoirDepth_m { get { return _topsideProp[Topside.PropertyName.ReservoirDepth].ToDouble(QUnitID.DepthMetres); } }
+        public double ReservoirDepth_m { get { return _topsideProp[Topside.PropertyName.ReservoirDepth].ToDouble(QUnitID.Length_Metres); } }
 
         public double MaximumMeasuredDepth_m
         {
@@ -80,6 +80,6 @@ namespace RalnoTo.Questor.Domain.Component
                 return max;
             }
         }
-        public double ReservoirPressure_bara { get { return _topsideProp[Topside.PropertyName.ReservoirPressure].ToDouble(QUnitID.TopsidesPressure); } }
+        public double ReservoirPressure_bara { get { return _topsideProp[Topside.PropertyName.ReservoirPressure].ToDouble(QUnitID.Pressure_Bars_absolute); } }
     }
 }

@@ -119,32 +119,32 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double ProductionOilFlow_mbpd
         {
-            get { return _topsidesProperties["OilProcCapacity"].ToDouble(QUnitID.MBarrelPerDay); }
+            get { return _topsidesProperties["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double ProductionGasFlow_mmscfd
         {
             get
             {
-                double OilFlow = _topsidesProperties["OilProcCapacity"].ToDouble(QUnitID.MBarrelPerDay);
+                double OilFlow = _topsidesProperties["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 double FlowRate = 0.0;
                 if (OilCase)
                 {
-                    double GOR = _projectProfile.Properties["GorCalculated"].ToDouble(QUnitID.MetreCubedPerMetreCubed);
+                    double GOR = _projectProfile.Properties["GorCalculated"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_metres_per_cubic_metre);
                     // For oil the gas rate is oil rate times GOR divided by 1000, e.g. 100 mbpd ×
                     // 150 m3/m3 / 1000 = 15.
                     FlowRate = OilFlow * GOR / 1000.0;
                 }
                 else
                 {
-                    double LGR = _projectProfile.Properties["LgrCalculated"].ToDouble(QUnitID.MetreCubedPerTonne);
+                    double LGR = _projectProfile.Properties["LgrCalculated"].ToDouble(QUnitID.Volume_per_mass_Cubic_metre_per_te);
                     // For gas the rate comes from dividing by LGR, so an LGR of zero gives
                     // infinity or NaN.
                     FlowRate = OilFlow / LGR * 1000.0;
                 }
                 QValue GLCapacity = _topsidesProperties["GLCapacity"];
                 // Gas lift capacity is added on top of the produced gas.
-                FlowRate += GLCapacity.ToDouble(QUnitID.MMscfPerDay);
+                FlowRate += GLCapacity.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 return FlowRate;
             }
         }
@@ -199,7 +199,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double DesignWellheadPressure_bara
         {
-            get { return _topsidesProperties["DesignWHP"].ToDouble(QUnitID.BarA); }
+            get { return _topsidesProperties["DesignWHP"].ToDouble(QUnitID.Pressure_Bars_absolute); }
         }
 
         public int TestPlatformWellCount
@@ -219,7 +219,7 @@ namespace RalnoTo.Questor.Domain.Component
                 pressureKey = TechDb.hp_gas;
             }
 
-            return _topsides.TechnicalGlobalDatabase.GetItem(pressureKey, QUnitID.BarA);
+            return _topsides.TechnicalGlobalDatabase.GetItem(pressureKey, QUnitID.Pressure_Bars_absolute);
         }
 
         public int WaterInjPlatformWellCount
@@ -239,7 +239,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double WaterInjFlow_mbpd
         {
-            get { return _topsidesProperties["WICapacity"].ToDouble(QUnitID.MBarrelPerDay); }
+            get { return _topsidesProperties["WICapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double WaterInjOpPressure_bara // remote
@@ -261,7 +261,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double ReservoirPressure_bara
         {
-            get { return _topsidesProperties["ReservoirPressure"].ToDouble(QUnitID.BarA); }
+            get { return _topsidesProperties["ReservoirPressure"].ToDouble(QUnitID.Pressure_Bars_absolute); }
         }
 
         public int GasInjPlatformWellCount
@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double GasInjFlow_mmscfd
         {
-            get { return _topsidesProperties["GICapacity"].ToDouble(QUnitID.MMscfPerDay); }
+            get { return _topsidesProperties["GICapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); }
         }
 
         public double GasInjOpPressure_bara // remote
@@ -311,7 +311,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double GasLiftFlow_mmscfd
         {
-            get { return _topsidesProperties["GLCapacity"].ToDouble(QUnitID.MMscfPerDay); }
+            get { return _topsidesProperties["GLCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); }
         }
 
         public double GasLiftOpPressure_bara
@@ -347,7 +347,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double OilDensity_sg
         {
-            get { return _topsidesProperties["OilDensity"].ToDouble(QUnitID.SpecificGravity); }
+            get { return _topsidesProperties["OilDensity"].ToDouble(QUnitID.Liquid_density_Specific_gravity_w_r_t__water); }
         }
 
         public double GasMW

@@ -19,7 +19,7 @@ namespace RalnoTo.Questor.Domain.Component
             // text follows the unit database.
             var massUnitCategory =
                 RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(
-                                                                                       Core.QUnitCategoryID.Mass__Metric_ton);
+                                                                                       Core.QUnitCategoryID.MassLarge);
 
             var massUnitName = massUnitCategory.DefaultQUnit.Name;
             var massUnitAbbr = massUnitCategory.DefaultQUnit.Abbr;
@@ -38,8 +38,8 @@ namespace RalnoTo.Questor.Domain.Component
                 // Dry weight is converted to metric tonnes before summing, so the ratio is always
                 // cost per tonne.
                 totalMass += RalnoTo.Questor.Core.CoreUnitDatabase.Convert(
-                                                                             Core.QUnitCategoryID.Mass__Metric_ton,
-                                                                             Core.QUnitID.Mass__Metric_ton,
+                                                                             Core.QUnitCategoryID.MassLarge,
+                                                                             Core.QUnitID.Mass_Tonnes,
                                                                              topsides.DryWeight);
 
                 var topsidesSection = topsides.GetMetrics(args);

@@ -49,7 +49,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Capacity is read in stock-tank barrels per day, whatever unit the property is
                 // stored in.
                 return
-                    TopsideProp["OilProcCapacity"].ToDouble(Core.QUnitID.General_Dimensionless_Number__StockTank_barrel_day);
+                    TopsideProp["OilProcCapacity"].ToDouble(Core.QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
         }
 
@@ -69,7 +69,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double MaxAmbientAirTemperatureC
         {
-            get { return _topsideProp["MaxAirTemp"].ToDouble(Core.QUnitID.Thermodynamic_Temperature__Celsius); }
+            get { return _topsideProp["MaxAirTemp"].ToDouble(Core.QUnitID.Temperature_Degrees_Centigrade); }
         }
 
 
@@ -92,9 +92,9 @@ namespace RalnoTo.Questor.Domain.Component
                         subsea.Max(s => s.FlowOilBblPerDay(SubseaTerminationType.ProductionFlowline));
 
                     var m3oilStockTank = Core.CoreUnitDatabase.Convert(
-                                                                       Core.CoreUnitCategoryID.Volumetric_Flow__StockTank_barrel_day,
-                                                                       Core.QUnitID.General_Dimensionless_Number__StockTank_barrel_day,
-                                                                       Core.QUnitID.Volumetric_Flow__NTP_cubic_metres_day,
+                                                                       Core.CoreUnitCategoryID.LiquidVolumeFlow,
+                                                                       Core.QUnitID.Liquid_volume_flow_Barrels_per_day,
+                                                                       Core.QUnitID.Liquid_volume_flow_Cubic_metres_per_day,
                                                                        bblStockTank);
 
 

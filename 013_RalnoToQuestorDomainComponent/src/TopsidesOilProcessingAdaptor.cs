@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Logs the capacity in thousands of barrels per day, then returns the stored value
         /// unchanged.
         /// </summary>
-        Core.QValue IOilProcessingAdaptor.OilRate { get { log.Debug("Oil Rate: " + ((IQTechnicalEngine)_parentComponent).Properties["OilProcCapacity"].ToDouble(Core.QUnitID.General_Dimensionless_Number__StockTank_barrel_day_x_1000).ToString() + " Mbbl/d"); return ((IQTechnicalEngine)_parentComponent).Properties["OilProcCapacity"]; } }
+        Core.QValue IOilProcessingAdaptor.OilRate { get { log.Debug("Oil Rate: " + ((IQTechnicalEngine)_parentComponent).Properties["OilProcCapacity"].ToDouble(Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day).ToString() + " Mbbl/d"); return ((IQTechnicalEngine)_parentComponent).Properties["OilProcCapacity"]; } }
         Core.QValue IOilProcessingAdaptor.WaterRate { get { return ((IQTechnicalEngine)_parentComponent).Properties["WaterRate"]; } }
         Core.QValue IOilProcessingAdaptor.CO2Content { get { return ((IQTechnicalEngine)_parentComponent).Properties["CO2Content"]; } }
         Core.QValue IOilProcessingAdaptor.H2SContent { get { return ((IQTechnicalEngine)_parentComponent).Properties["H2SContent"]; } }
@@ -52,7 +52,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 var tempDegf = ((Topside)_parentComponent).GetWellstreamArrivalTemperature_degF();
                 // Converts the Fahrenheit arrival temperature to Celsius.
-                return Core.CoreUnitDatabase.Convert(Core.QUnitCategoryID.Volumetric_Flow__StockTank_barrel_day,Core.QUnitID.Thermodynamic_Temperature__Fahrenheit,Core.QUnitID.Thermodynamic_Temperature__Celsius,tempDegf);
+                return Core.CoreUnitDatabase.Convert(Core.QUnitCategoryID.Temperature,Core.QUnitID.Temperature_Degrees_Fahrenheit,Core.QUnitID.Temperature_Degrees_Centigrade,tempDegf);
             }
         }
 
@@ -87,13 +87,13 @@ namespace RalnoTo.Questor.Domain.Component
 
         Core.QValue IOilProcessingAdaptor.AirTemperature { get{return ((IQTechnicalEngine)_parentComponent).Properties["MaxAirTemp"]; } }
 
-        double IOilProcessingAdaptor.WaterTemperatureC { get { return ((DataAccess.DBReader)DataAccess.JetDBReader.Technical).GetItem(DataAccess.DataItem.QCoolingSeawaterTemperature, Core.QUnitID.Thermodynamic_Temperature__Celsius); } }
+        double IOilProcessingAdaptor.WaterTemperatureC { get { return ((DataAccess.DBReader)DataAccess.JetDBReader.Technical).GetItem(DataAccess.DataItem.QCoolingSeawaterTemperature, Core.QUnitID.Temperature_Degrees_Centigrade); } }
 
         /// <summary>
         /// Coolant inlet is taken as 5 degrees C above the cooling seawater temperature. For
         /// example, 10 C seawater gives 15 C.
         /// </summary>
-        double IOilProcessingAdaptor.CoolantInletTemperatureC { get { return ((DataAccess.DBReader)DataAccess.JetDBReader.Technical).GetItem(DataAccess.DataItem.QCoolingSeawaterTemperature, Core.QUnitID.Thermodynamic_Temperature__Celsius)+5; } }
+        double IOilProcessingAdaptor.CoolantInletTemperatureC { get { return ((DataAccess.DBReader)DataAccess.JetDBReader.Technical).GetItem(DataAccess.DataItem.QCoolingSeawaterTemperature, Core.QUnitID.Temperature_Degrees_Centigrade)+5; } }
 
         int IOilProcessingAdaptor.NumberOfProductionWellsInField { get { return _projectProfile.Properties["NumberProducingWells"].ToInt(); } }
         bool IOilProcessingAdaptor.LiveExport { get { return true; } }
@@ -145,11 +145,11 @@ namespace RalnoTo.Questor.Domain.Component
                 double oilRate;
                 if (projProps["MainProduct"].ToBoolean())
                 {
-                    oilRate = projProps["OilProductionDesignRate"].ToDouble(Core.QUnitID.General_Dimensionless_Number__StockTank_barrel_day_x_1000);
+                    oilRate = projProps["OilProductionDesignRate"].ToDouble(Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 }
                 else
                 {
-                    oilRate = projProps["AssociatedLiquidDesignRate"].ToDouble(Core.QUnitID.General_Dimensionless_Number__StockTank_barrel_day_x_1000);
+                    oilRate = projProps["AssociatedLiquidDesignRate"].ToDouble(Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 }
 
                 return oilRate;
@@ -168,11 +168,11 @@ namespace RalnoTo.Questor.Domain.Component
                 double gasRate;
                 if (projProps["MainProduct"].ToBoolean())
                 {
-                    gasRate = projProps["AssociatedGasDesignRate"].ToDouble(Core.QUnitID.Volumetric_Flow__MMscf_day);
+                    gasRate = projProps["AssociatedGasDesignRate"].ToDouble(Core.QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
                 else
                 {
-                    gasRate = projProps["GasProductionDesignRate"].ToDouble(Core.QUnitID.Volumetric_Flow__MMscf_day);
+                    gasRate = projProps["GasProductionDesignRate"].ToDouble(Core.QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
 
                 return gasRate;
@@ -187,7 +187,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // gives 20. The result can be negative if the oil rate exceeds gross liquids.
                 var projProps = _projectProfile.Properties;
 
-                var liquidRate = projProps["GrossLiquidsDesignRate"].ToDouble(Core.QUnitID.General_Dimensionless_Number__StockTank_barrel_day_x_1000);
+                var liquidRate = projProps["GrossLiquidsDesignRate"].ToDouble(Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
                 var oilRate = ((IOilProcessingAdaptor)this).TestSeparatorOilRate_Mbblpd;
 

@@ -29,12 +29,12 @@ namespace RalnoTo.Questor.Domain.Component
 
             var qprop = new Core.QProperties();
             QValueNoPower = qprop.CreateProperty("NoPower", Core.QValueType.Real,
-                                                 Core.QUnitCategoryID.Electricity__Megawatt);
-            QValueNoPower.Parse(0.0, Core.QUnitID.Electricity__Megawatt);
+                                                 Core.QUnitCategoryID.PowerLarge);
+            QValueNoPower.Parse(0.0, Core.QUnitID.Mechanical_power_Megawatts);
 
             QValueNoWeight = qprop.CreateProperty("NoWeight", Core.QValueType.Real,
-                                                 Core.QUnitCategoryID.Mass__Metric_ton);
-            QValueNoWeight.Parse(0.0, Core.QUnitID.Mass__Metric_ton);
+                                                 Core.QUnitCategoryID.MassLarge);
+            QValueNoWeight.Parse(0.0, Core.QUnitID.Mass_Tonnes);
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 QValue electricalDuty = _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.OilProcessing, "ElectricalDuty", null);
                 if (electricalDuty != null)
-                    return electricalDuty.ToDouble(Core.QUnitID.Electricity__Megawatt);
+                    return electricalDuty.ToDouble(Core.QUnitID.Mechanical_power_Megawatts);
 
                 return 0;
             }
@@ -133,27 +133,27 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double GasCooling_MW
         {
-            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "CoolingPower", QValueNoPower).ToDouble(Core.QUnitID.Electricity__Megawatt); }
+            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "CoolingPower", QValueNoPower).ToDouble(Core.QUnitID.Mechanical_power_Megawatts); }
         }
 
         public double GasDehydration_MW
         {
-            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "DehydrationPower", QValueNoPower).ToDouble(Core.QUnitID.Electricity__Megawatt); }
+            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "DehydrationPower", QValueNoPower).ToDouble(Core.QUnitID.Mechanical_power_Megawatts); }
         }
 
         public double AcidGasRemoval_MW
         {
-            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "AcidGasRemovalPower", QValueNoPower).ToDouble(Core.QUnitID.Electricity__Megawatt);}
+            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "AcidGasRemovalPower", QValueNoPower).ToDouble(Core.QUnitID.Mechanical_power_Megawatts);}
         }
 
         public double DewpointControl_MW
         {
-            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "DewpointControlPower", QValueNoPower).ToDouble(Core.QUnitID.Electricity__Megawatt); }
+            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "DewpointControlPower", QValueNoPower).ToDouble(Core.QUnitID.Mechanical_power_Megawatts); }
         }
 
         public double Stabilisation_MW
         {
-            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "Stabiliserpower", QValueNoPower).ToDouble(Core.QUnitID.Electricity__Megawatt); }
+            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasProcessing, "Stabiliserpower", QValueNoPower).ToDouble(Core.QUnitID.Mechanical_power_Megawatts); }
         }
 
         public bool hasGasCompression
@@ -169,10 +169,10 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // A throwaway default, so a missing derating factor is read through an unset
                     // dimensionless value.
-                    Core.QValue GasCompDeratingFactor = new QProperties().CreateProperty("Dummy", Core.QValueType.Real, Core.QUnitCategoryID.General);
+                    Core.QValue GasCompDeratingFactor = new QProperties().CreateProperty("Dummy", Core.QValueType.Real, Core.QUnitCategoryID.Dimensionless);
                     return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.GasCompression,
                                                                                       "DeratingFactor",
-                                                                                      GasCompDeratingFactor).ToDouble(Core.QUnitID.General_Dimensionless_Number);
+                                                                                      GasCompDeratingFactor).ToDouble(Core.QUnitID.Dimensionless_Dimensionless);
                 }
 
                 return 0;
@@ -190,7 +190,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // GasCompression subcomponent; otherwise it is 0.
                 if (gasCompression != null && gasCompression.ExportGas() != null)
                 {
-                    exportPower = ((IQTechnicalEngine) gasCompression).Properties["ExportElectricPower"].ToDouble(Core.QUnitID.Electricity__Megawatt);
+                    exportPower = ((IQTechnicalEngine) gasCompression).Properties["ExportElectricPower"].ToDouble(Core.QUnitID.Mechanical_power_Megawatts);
                 }
                 return exportPower;
             }
@@ -204,7 +204,7 @@ namespace RalnoTo.Questor.Domain.Component
                 GasCompression gasCompression = (GasCompression)_topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
                 if (gasCompression != null && gasCompression.FlashGas() != null)
                 {
-                    flashGasPower = ((IQTechnicalEngine)gasCompression).Properties["FlashElectricPower"].ToDouble(Core.QUnitID.Electricity__Megawatt);
+                    flashGasPower = ((IQTechnicalEngine)gasCompression).Properties["FlashElectricPower"].ToDouble(Core.QUnitID.Mechanical_power_Megawatts);
                 }
                 return flashGasPower;
             }
@@ -218,7 +218,7 @@ namespace RalnoTo.Questor.Domain.Component
                 GasCompression gasCompression = (GasCompression)_topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
                 if (gasCompression != null && gasCompression.InjectionGas() != null)
                 {
-                    injectionPower = ((IQTechnicalEngine)gasCompression).Properties["InjectionElectricPower"].ToDouble(Core.QUnitID.Electricity__Megawatt);
+                    injectionPower = ((IQTechnicalEngine)gasCompression).Properties["InjectionElectricPower"].ToDouble(Core.QUnitID.Mechanical_power_Megawatts);
                 }
                 return injectionPower;
             }
@@ -232,7 +232,7 @@ namespace RalnoTo.Questor.Domain.Component
                 GasCompression gasCompression = (GasCompression)_topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
                 if (gasCompression != null && gasCompression.LiftGas() != null)
                 {
-                    liftPower = ((IQTechnicalEngine)gasCompression).Properties["LiftElectricPower"].ToDouble(Core.QUnitID.Electricity__Megawatt);
+                    liftPower = ((IQTechnicalEngine)gasCompression).Properties["LiftElectricPower"].ToDouble(Core.QUnitID.Mechanical_power_Megawatts);
                 }
                 return liftPower;
             }
@@ -288,7 +288,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double AmbientTemperature_degC
         {
-            get { return _topsideProp["MaxAirTemp"].ToDouble(Core.QUnitID.Thermodynamic_Temperature__Celsius); }
+            get { return _topsideProp["MaxAirTemp"].ToDouble(Core.QUnitID.Temperature_Degrees_Centigrade); }
         }
 
         public double Drilling_MW
@@ -297,7 +297,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 QValue drillPower = _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.DrillingFacilities, "DrillPower", null);
                 if (drillPower != null)
-                    return drillPower.ToDouble(Core.QUnitID.Electricity__Megawatt);
+                    return drillPower.ToDouble(Core.QUnitID.Mechanical_power_Megawatts);
 
                 return 0;
             }
@@ -319,7 +319,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 QValue utilityWeight = _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.Utilities, "Weight", null);
                 if (utilityWeight != null)
-                    return utilityWeight.ToDouble(Core.QUnitID.Mass__Metric_ton);
+                    return utilityWeight.ToDouble(Core.QUnitID.Mass_Tonnes);
 
                 return 0;
             }
@@ -334,12 +334,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The shared zero value is cloned before being passed as the default, so the call
             // cannot alter the field.
-            get{return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.Utilities, "SeawaterLiftPower", (Core.QValue)QValueNoPower.Clone()).ToDouble(Core.QUnitID.Electricity__Megawatt);}
+            get{return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.Utilities, "SeawaterLiftPower", (Core.QValue)QValueNoPower.Clone()).ToDouble(Core.QUnitID.Mechanical_power_Megawatts);}
         }
        
         public double UtilitiesPower
         {
-            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.Utilities, "UtilityPower", (Core.QValue)QValueNoPower.Clone()).ToDouble(Core.QUnitID.Electricity__Megawatt);}
+            get { return _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.Utilities, "UtilityPower", (Core.QValue)QValueNoPower.Clone()).ToDouble(Core.QUnitID.Mechanical_power_Megawatts);}
         }
 
         public bool HasSparePowerGenerationCapacity
@@ -412,9 +412,9 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double GetElectricalLoadFromMechanicalDuty_MW(RalnoTo.Questor.Core.QProperties Properties, string PropertyNameMechanicalDutyId, string PropertyNameTrainingId, string PropertyNameDesignCapacacityPercentId)
         {
-            double mechanicalPowerDuty_MW = Properties[PropertyNameMechanicalDutyId].ToDouble(Core.QUnitID.Electricity__Megawatt);
+            double mechanicalPowerDuty_MW = Properties[PropertyNameMechanicalDutyId].ToDouble(Core.QUnitID.Mechanical_power_Megawatts);
             int numberOfTrainsTrainingId = Properties[PropertyNameTrainingId].ToInt();
-            double designCapacityPercent = Properties[PropertyNameDesignCapacacityPercentId].ToDouble(Core.QUnitID.General_Dimensionless_Number);
+            double designCapacityPercent = Properties[PropertyNameDesignCapacacityPercentId].ToDouble(Core.QUnitID.Dimensionless_Dimensionless);
             return PowerRequirementsCalculations.GetElectricalPowerRequirement( mechanicalPowerDuty_MW, numberOfTrainsTrainingId, designCapacityPercent );
         }
 

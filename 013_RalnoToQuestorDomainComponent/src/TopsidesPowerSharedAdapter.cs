@@ -48,12 +48,12 @@ namespace RalnoTo.Questor.Domain.Component
         public double EmergencyPowerDemand_kW
         {
             // Values are converted to kW here, although the UPS base load below is read in MW.
-            get { return _PowerGen_TE.Properties["EmergencyPower"].ToDouble(Core.QUnitID.Electricity__kW);}
+            get { return _PowerGen_TE.Properties["EmergencyPower"].ToDouble(Core.QUnitID.Mechanical_power_Kilowatts);}
         }
 
         public double TotalPowerDemand_kW
         {
-            get { return _PowerGen_TE.Properties["RequirementTotalDemand"].ToDouble(Core.QUnitID.Electricity__kW);}
+            get { return _PowerGen_TE.Properties["RequirementTotalDemand"].ToDouble(Core.QUnitID.Mechanical_power_Kilowatts);}
         }
 
         public PowerGenerationType PowerType
@@ -79,7 +79,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// UPS, WHRU and OTSG are always reported as supported for topsides platforms.
         /// </summary>
         public bool IsUpsSupported { get { return true; } }
-        public double UpsBaseLoad_MW { get { return _PowerGen_TE.Properties["BaseLoad"].ToDouble(Core.QUnitID.Electricity__Megawatt); } }
+        public double UpsBaseLoad_MW { get { return _PowerGen_TE.Properties["BaseLoad"].ToDouble(Core.QUnitID.Mechanical_power_Megawatts); } }
         public bool IsWhruSupported { get { return true; } }
         public bool IsOtsgSupported { get { return true; } }
 

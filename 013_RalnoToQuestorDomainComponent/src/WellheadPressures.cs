@@ -2,13 +2,11 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.LOV;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Core.Technical.HydraulicSystem;
 using RalnoTo.Questor.Core.Technical.HydraulicSystem.Metrics;
 using RalnoTo.Questor.Core.Technical.HydraulicSystem.Pipe;
 using RalnoTo.Questor.Core.Technical.HydraulicSystem.Reservoir;
-using RalnoTo.Questor.Core.Technical.Mathematics.Equations;
 using RalnoTo.Questor.ExceptionUtils;
 using RalnoTo.Questor.Domain.Chemical;
 

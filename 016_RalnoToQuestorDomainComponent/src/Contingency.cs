@@ -126,7 +126,7 @@ namespace RalnoTo.Questor.Domain.Component
       switch (this.Option)
       {
         case ContingencyOption.Default:
-          return costReader.GetItem(contingencyItem, QUnitID.NULL);
+          return costReader.GetItem(contingencyItem, QUnitID.Dimensionless_Dimensionless);
         case ContingencyOption.Fixed:
           return this.Properties["Contingency"].ToDouble();
         case ContingencyOption.None:

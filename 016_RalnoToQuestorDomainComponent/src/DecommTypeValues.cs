@@ -721,25 +721,25 @@ namespace RalnoTo.Questor.Domain.Component
           typeName = "Offshore";
           costCentres = CostCentresOffshore;
           componentTypeNames = ComponentTypeNamesOffshore;
-          ScheduleDuration = CostDatabase.GetItem(DataItem.DecomDurationOffshore, QUnitID.Months);
+          ScheduleDuration = CostDatabase.GetItem(DataItem.DecomDurationOffshore, QUnitID.Time_Months);
           break;
         case LicenceType.Onshore:
           typeName = "Onshore";
           costCentres = CostCentresOnshore;
           componentTypeNames = ComponentTypeNamesOnshore;
-          ScheduleDuration = CostDatabase.GetItem(DataItem.DecomDurationOnshore, QUnitID.Months);
+          ScheduleDuration = CostDatabase.GetItem(DataItem.DecomDurationOnshore, QUnitID.Time_Months);
           break;
         case LicenceType.LngRegas:
           typeName = "LNG regasification";
           costCentres = CostCentresLngRegas;
           componentTypeNames = ComponentTypeNamesLngRegas;
-          ScheduleDuration = CostDatabase.GetItem(DataItem.DecomDurationLNGRegas, QUnitID.Months);
+          ScheduleDuration = CostDatabase.GetItem(DataItem.DecomDurationLNGRegas, QUnitID.Time_Months);
           break;
         case LicenceType.LngLiq:
           typeName = "LNG liquefaction";
           costCentres = CostCentresLngLiq;
           componentTypeNames = ComponentTypeNamesLngLiq;
-          ScheduleDuration = CostDatabase.GetItem(DataItem.DecomDurationLNGLiq, QUnitID.Months);
+          ScheduleDuration = CostDatabase.GetItem(DataItem.DecomDurationLNGLiq, QUnitID.Time_Months);
           break;
 
         default:
@@ -772,16 +772,16 @@ namespace RalnoTo.Questor.Domain.Component
       switch (licenseType)
       {
         case LicenceType.Offshore:
-          value = CostDatabase.GetItem(DataItem.DecomDelayOffshore, QUnitID.Months);
+          value = CostDatabase.GetItem(DataItem.DecomDelayOffshore, QUnitID.Time_Months);
           break;
         case LicenceType.Onshore:
-          value = CostDatabase.GetItem(DataItem.DecomDelayOnshore, QUnitID.Months);
+          value = CostDatabase.GetItem(DataItem.DecomDelayOnshore, QUnitID.Time_Months);
           break;
         case LicenceType.LngRegas:
-          value = CostDatabase.GetItem(DataItem.DecomDelayLNGRegas, QUnitID.Months);
+          value = CostDatabase.GetItem(DataItem.DecomDelayLNGRegas, QUnitID.Time_Months);
           break;
         case LicenceType.LngLiq:
-          value = CostDatabase.GetItem(DataItem.DecomDelayLNGLiq, QUnitID.Months);
+          value = CostDatabase.GetItem(DataItem.DecomDelayLNGLiq, QUnitID.Time_Months);
           break;
         default:
           throw new ArgumentOutOfRangeException(nameof(licenseType), licenseType,

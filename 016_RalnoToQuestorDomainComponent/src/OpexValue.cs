@@ -110,7 +110,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private QValue CreateKey()
 		{
-			return Properties.CreateProperty(PropertyName.Key, QValueType.Text, QUnitCategoryID.None);
+			return Properties.CreateProperty(PropertyName.Key, QValueType.Text, QUnitCategoryID.Dimensionless);
 		}
 
 		private QValue CreateKey(string key)
@@ -122,7 +122,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private QValue CreateValue(QValueType type)
 		{
-			return Properties.CreateProperty(PropertyName.Value, type, QUnitCategoryID.None);
+			return Properties.CreateProperty(PropertyName.Value, type, QUnitCategoryID.Dimensionless);
 		}
 
 		private QValue CreateValue(QValueType type, string value)
@@ -135,14 +135,14 @@ namespace RalnoTo.Questor.Domain.Component
 		private QValue CreateValue(QValueType type, double value)
 		{
 			QValue qValue = CreateValue(type);
-			qValue.Parse(value, QUnitID.None);
+			qValue.Parse(value, QUnitID.Dimensionless_Dimensionless);
 			return qValue;
 		}
 
 		private QValue CreateValue(QValueType type, Int32 value)
 		{
 			QValue qValue = CreateValue(type);
-			qValue.Parse(value, QUnitID.None);
+			qValue.Parse(value, QUnitID.Dimensionless_Dimensionless);
 			return qValue;
 		}
 
@@ -155,13 +155,13 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private QValue CreateYear()
 		{
-			return Properties.CreateProperty(PropertyName.Year, QValueType.Integer, QUnitCategoryID.None);
+			return Properties.CreateProperty(PropertyName.Year, QValueType.Integer, QUnitCategoryID.Dimensionless);
 		}
 
 		private QValue CreateYear(int year)
 		{
-			QValue qValue = Properties.CreateProperty(PropertyName.Year, QValueType.Integer, QUnitCategoryID.None);
-			qValue.Parse(year, QUnitID.None);
+			QValue qValue = Properties.CreateProperty(PropertyName.Year, QValueType.Integer, QUnitCategoryID.Dimensionless);
+			qValue.Parse(year, QUnitID.Dimensionless_Dimensionless);
 			return qValue;
 		}
 

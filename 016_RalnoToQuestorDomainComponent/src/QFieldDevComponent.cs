@@ -452,20 +452,20 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (!Properties.ItemExists(AliasId))
             {
-                Properties.CreateProperty(AliasId, QValueType.Text, QUnitCategoryID.NotUsed);
+                Properties.CreateProperty(AliasId, QValueType.Text, QUnitCategoryID.Dimensionless);
             }
 
             const string ghostedCapexQValueName = "QFieldDevComponentGhostedCapex";
             if (!Properties.ItemExists(ghostedCapexQValueName))
             {
-                Properties.CreateProperty(ghostedCapexQValueName, QValueType.Boolean, QUnitCategoryID.NotUsed);
+                Properties.CreateProperty(ghostedCapexQValueName, QValueType.Boolean, QUnitCategoryID.Dimensionless);
                 Properties[ghostedCapexQValueName].DisplayName = "Ghosted CAPEX";
             }
 
             const string ghostedOpexQValueName = "QFieldDevComponentGhostedOpex";
             if (!Properties.ItemExists(ghostedOpexQValueName))
             {
-                Properties.CreateProperty(ghostedOpexQValueName, QValueType.Boolean, QUnitCategoryID.NotUsed);
+                Properties.CreateProperty(ghostedOpexQValueName, QValueType.Boolean, QUnitCategoryID.Dimensionless);
                 Properties[ghostedOpexQValueName].DisplayName = "Ghosted OPEX";
             }
 
@@ -474,7 +474,7 @@ namespace RalnoTo.Questor.Domain.Component
             const string GhostedDecommQValueName = "QFieldDevComponent.GhostedDecomm";
             if (!Properties.ItemExists(GhostedDecommQValueName))
             {
-                Properties.CreateProperty(GhostedDecommQValueName, QValueType.Boolean, QUnitCategoryID.NotUsed);
+                Properties.CreateProperty(GhostedDecommQValueName, QValueType.Boolean, QUnitCategoryID.Dimensionless);
                 Properties[GhostedDecommQValueName].DisplayName = "Ghosted decommissioning";
             }
         }
@@ -744,7 +744,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 QUnitCategory tempCategory = tempValue.QUnitCategory;
 
-                if (tempCategory != null && tempCategory.ID != QUnitCategoryID.NotUsed)
+                if (tempCategory != null && tempCategory.ID != QUnitCategoryID.Dimensionless)
                 {
                     QUnitCategory temp = unitDb.GetQUnitCategory(tempCategory.ID);
                     tempValue.ChangeUnitCategory(temp);

@@ -265,9 +265,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			// The component's start month is converted to days so the activity times, which are
 			// offsets from the component start, can be compared with the absolute day range passed
 			// in.
-			double fromDate		= RalnoTo.Questor.Core.CoreUnitDatabase.Convert(RalnoTo.Questor.Core.CoreUnitCategoryID.Month, 
-				QUnitID.Day, // IdOfNativeUnit, 
-				QUnitID.Month, // IdOfTargetUnit, 
+			double fromDate		= RalnoTo.Questor.Core.CoreUnitDatabase.Convert(RalnoTo.Questor.Core.CoreUnitCategoryID.Time, 
+				QUnitID.Time_Days, // IdOfNativeUnit, 
+				QUnitID.Time_Months, // IdOfTargetUnit, 
 				(double)this.Component.DateStartMonth); 
 			double result		= 0;
 

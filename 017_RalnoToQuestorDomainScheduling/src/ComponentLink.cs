@@ -859,7 +859,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         /// </summary>
         private static double DaysInMonth()
         {
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.OLEDuration, QUnitID.Duration_Month, QUnitID.Duration_Day, 1);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
         }
     }
 }

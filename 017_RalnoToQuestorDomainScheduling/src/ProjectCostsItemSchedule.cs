@@ -61,11 +61,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
             }
             // Start and End are relative to the schedule start, so DateStartDay is added to put
             // them on the same day axis as the requested range.
-            double num1 = Math.Max(Start.ToDouble(QUnitID.none) + DateStartDay, startDay);
-            double num2 = Math.Min(End.ToDouble(QUnitID.none) + DateStartDay, endDay);
+            double num1 = Math.Max(Start.ToDouble(QUnitID.Dimensionless_Dimensionless) + DateStartDay, startDay);
+            double num2 = Math.Min(End.ToDouble(QUnitID.Dimensionless_Dimensionless) + DateStartDay, endDay);
             if (num1 > num2)
                 return 0.0;
-            double duration = End.ToDouble(QUnitID.none) - Start.ToDouble(QUnitID.none);
+            double duration = End.ToDouble(QUnitID.Dimensionless_Dimensionless) - Start.ToDouble(QUnitID.Dimensionless_Dimensionless);
             // A zero-length item puts its whole cost in any range that contains its single day.
             if (duration == 0.0)
                 return Cost;
@@ -73,7 +73,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             double distributionTimeOne = DistributionTime(Activity.Period.one).ToDouble();
             double distributionTimeTwo = DistributionTime(Activity.Period.two).ToDouble();
             double distributionTimeThree = DistributionTime(Activity.Period.three).ToDouble();
-            double num3 = DateStartDay + Start.ToDouble(QUnitID.none);
+            double num3 = DateStartDay + Start.ToDouble(QUnitID.Dimensionless_Dimensionless);
             // The three periods follow one another, each taking its percentage of the item's
             // length. For example, a 300-day item with times 20, 50 and 30 gives periods ending
             // 60, 210 and 300 days after its start.
@@ -211,8 +211,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
             var start = _defaultStart;
             // Duration is held in months and converted to days so it can be added to Start, which
             // is in days.
-            var duration = CoreUnitDatabase.Convert(CoreUnitCategoryID.time, QUnitID.months, QUnitID.days, Duration.ToDouble());
-            Start.Parse(start, QUnitID.none);
+            var duration = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, Duration.ToDouble());
+            Start.Parse(start, QUnitID.Dimensionless_Dimensionless);
             End.Parse(duration + Start.ToDouble());
         }
 
@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         {
             // StartMonth counts from 1, so subtracting 1 gives the number of whole months before
             // the schedule start, converted to days.
-            get { return CoreUnitDatabase.Convert(CoreUnitCategoryID.time, QUnitID.months, QUnitID.days, _schedule.Properties["StartMonth"].ToDouble() - 1.0); } //months index start from 0, where 0 is january
+            get { return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, _schedule.Properties["StartMonth"].ToDouble() - 1.0); } //months index start from 0, where 0 is january
         }
 
         public void ShiftStart(double shift)

@@ -36,11 +36,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
         private void CreateScheduling()
         {
             qProp = new QProperties();
-            qProp.CreateProperty(QValueNames.DateStyleCalendar, QValueType.Integer, QUnitCategoryID.NONE).Parse((int)DisplayDateStyle.ProjectMonths);
-            qProp.CreateProperty(QValueNames.DateStartMonth, QValueType.Real, QUnitCategoryID.NONE).Parse(1);
-            qProp.CreateProperty(QValueNames.DateStartYear, QValueType.Real, QUnitCategoryID.NONE).Parse(0);
-            qProp.CreateProperty(QValueNames.ScheduleDurationDays, QValueType.Real, QUnitCategoryID.NONE).Parse(0);
-            qProp.CreateProperty(QValueNames.FirstOilDay, QValueType.Real, QUnitCategoryID.NONE).Parse(0);
+            qProp.CreateProperty(QValueNames.DateStyleCalendar, QValueType.Integer, QUnitCategoryID.Dimensionless).Parse((int)DisplayDateStyle.ProjectMonths);
+            qProp.CreateProperty(QValueNames.DateStartMonth, QValueType.Real, QUnitCategoryID.Dimensionless).Parse(1);
+            qProp.CreateProperty(QValueNames.DateStartYear, QValueType.Real, QUnitCategoryID.Dimensionless).Parse(0);
+            qProp.CreateProperty(QValueNames.ScheduleDurationDays, QValueType.Real, QUnitCategoryID.Dimensionless).Parse(0);
+            qProp.CreateProperty(QValueNames.FirstOilDay, QValueType.Real, QUnitCategoryID.Dimensionless).Parse(0);
 
             CreatePhases();
         }
@@ -116,7 +116,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             DebugScheduling(this, "PostDefer");
 
             // One day expressed in years; schedule positions are held in years.
-            double day = CoreUnitDatabase.Convert(CoreUnitCategoryID.DURATION, QUnitID.DAY, QUnitID.YEAR, 1);
+            double day = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Years, 1);
             // Three days, used as the lowest allowed schedule duration.
             double category_minumum = 3 * day;
 
@@ -480,7 +480,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         {
             // One month expressed in years; the twoMonths and oneYear names do not match the six
             // and thirty-six month values they hold.
-            double day = CoreUnitDatabase.Convert(CoreUnitCategoryID.DURATION, QUnitID.MONTH, QUnitID.YEAR, (double)1);
+            double day = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Years, (double)1);
             double twoMonths = 6 * day;
             double oneYear = 36 * day;
 
@@ -536,7 +536,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                                 this.PreSanctionCosts.Start = pCollection.LatestFinish;
                             }
                             // Makes sure that it start at the correct time
-                            explorationLength = Math.Max(explorationLength, this.PreSanctionCosts.End + CoreUnitDatabase.Convert(CoreUnitCategoryID.DURATION, QUnitID.MONTH, QUnitID.YEAR, 3));
+                            explorationLength = Math.Max(explorationLength, this.PreSanctionCosts.End + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Years, 3));
                         }
                         break;
                     case PhaseTypes.PROD_EXPLO:

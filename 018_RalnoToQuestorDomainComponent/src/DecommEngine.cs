@@ -98,20 +98,20 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 QValue waterDepth = _qPropTE["WaterDepth"];
                 QValue jacketSteelWeight = _dcQPropTE["JacketSteelWeight"];
-                waterDepth.ToDouble(RalnoTo.Questor.Core.QUnitID.M);
-                jacketSteelWeight.ToDouble(RalnoTo.Questor.Core.QUnitID.Te);
+                waterDepth.ToDouble(RalnoTo.Questor.Core.QUnitID.Length_Metres);
+                jacketSteelWeight.ToDouble(RalnoTo.Questor.Core.QUnitID.Mass_Tonnes);
                 double maxFloatWaterDepthM = 125;
                 double maxFloatJacketWeightTe = 3500;
                 double waterDepth_double = waterDepth.ToDouble(waterDepth.QUnit.ID);
                 double jacketSteelWeight_double = jacketSteelWeight.ToDouble(jacketSteelWeight.QUnit.ID);
                 // The 125 m and 3500 te limits are converted into the units the user sees. The
                 // comparison and the warning text then use the same figure.
-                double maxFloatWaterDepth = CoreUnitDatabase.Convert(waterDepth.QUnitCategory.ID, Core.QUnitID.M, waterDepth.QUnit.ID, maxFloatWaterDepthM);
-                double maxFloatJacketWeight = CoreUnitDatabase.Convert(jacketSteelWeight.QUnitCategory.ID, Core.QUnitID.Te, jacketSteelWeight.QUnit.ID, maxFloatJacketWeightTe);
+                double maxFloatWaterDepth = CoreUnitDatabase.Convert(waterDepth.QUnitCategory.ID, Core.QUnitID.Length_Metres, waterDepth.QUnit.ID, maxFloatWaterDepthM);
+                double maxFloatJacketWeight = CoreUnitDatabase.Convert(jacketSteelWeight.QUnitCategory.ID, Core.QUnitID.Mass_Tonnes, jacketSteelWeight.QUnit.ID, maxFloatJacketWeightTe);
                 // Rounding to 3 significant figures keeps the message readable. A converted limit
                 // of 410.105 becomes 410, and that rounded value is also the one compared.
-                maxFloatWaterDepth = Maths.Round(maxFloatWaterDepth, new QPrecision(QPrecisionType.Significant, 3));
-                maxFloatJacketWeight = Maths.Round(maxFloatJacketWeight, new QPrecision(QPrecisionType.Significant, 3));
+                maxFloatWaterDepth = Maths.Round(maxFloatWaterDepth, new QPrecision(QPrecisionType.SignificantFigures, 3));
+                maxFloatJacketWeight = Maths.Round(maxFloatJacketWeight, new QPrecision(QPrecisionType.SignificantFigures, 3));
                 if (waterDepth_double > maxFloatWaterDepth || jacketSteelWeight_double > maxFloatJacketWeight)
                 {
                     string waterDepthUnit = _qPropTE["WaterDepth"].QUnit.Abbr;
@@ -142,8 +142,8 @@ namespace RalnoTo.Questor.Domain.Component
                 _dcQPropTE["DisposalOption"].Parse((int)Jacket.JacketDecommDisposal.Scrap);
             }
             // The distance is stored in KT because SailAndReturnDays reads it back in that unit.
-            double distanceToDisposalKT = _qPropTE.Items("DistanceToDisposal").ToDouble(QUnitID.KT);
-            _dcQPropTE["DisposalDistance"].Parse(distanceToDisposalKT, QUnitID.KT);
+            double distanceToDisposalKT = _qPropTE.Items("DistanceToDisposal").ToDouble(QUnitID.Length_Nautical_mile);
+            _dcQPropTE["DisposalDistance"].Parse(distanceToDisposalKT, QUnitID.Length_Nautical_mile);
         }
 
         /// <summary>
@@ -152,12 +152,12 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CalculateJacketHeight()
         {
-            double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.M);
-            double deckHeight = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5Reqd_DeckHeight, Core.QUnitID.M);
+            double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres);
+            double deckHeight = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5Reqd_DeckHeight, Core.QUnitID.Length_Metres);
             // Jacket height is water depth plus deck height. For example, 120 m + 25 m gives 145
             // m.
             double topProfile = waterDepth + deckHeight;
-            _dcQPropTE["JacketHeight"].Parse(topProfile, QUnitID.M);
+            _dcQPropTE["JacketHeight"].Parse(topProfile, QUnitID.Length_Metres);
         }
         /// <summary>
         /// METHOD: CalculateNumberOfFrames
@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                double jacketHeight = _dcQPropTE["JacketHeight"].ToDouble(QUnitID.M);
+                double jacketHeight = _dcQPropTE["JacketHeight"].ToDouble(QUnitID.Length_Metres);
                 // For example, a 150 m height gives 150 x 0.038 - 0.23 = 5.47, which rounds up to
                 // 6. A 130 m height gives 4.71, which rounds up to 5 and is then bumped to 6
                 // below.
@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Component
                     NumberOfFrames++;
                 }
             }
-            _dcQPropTE["NumberFrames"].Parse(NumberOfFrames, QUnitID.Undefined);
+            _dcQPropTE["NumberFrames"].Parse(NumberOfFrames, QUnitID.Dimensionless_Dimensionless);
         }
 
         /// <summary>
@@ -201,12 +201,12 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CalculateMarineGrowth()
         {
-            double marineGrowthFactor = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5MGWeight, Core.QUnitID.Undefined);
+            double marineGrowthFactor = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5MGWeight, Core.QUnitID.Dimensionless_Dimensionless);
             // The factor is a percentage of the weight without growth. With 4000 te and a factor
             // of 5, growth is 200 te.
-            double marineGrowth = CalculateTotalWeightWithoutMarineGrowthTe(QUnitID.Te) * marineGrowthFactor / 100;
+            double marineGrowth = CalculateTotalWeightWithoutMarineGrowthTe(QUnitID.Mass_Tonnes) * marineGrowthFactor / 100;
             marineGrowth = Maths.Round(marineGrowth);   // Round to integers as per specifications in Excel model.
-            _dcQPropTE["MarineGrowth"].Parse(marineGrowth, QUnitID.Te);
+            _dcQPropTE["MarineGrowth"].Parse(marineGrowth, QUnitID.Mass_Tonnes);
         }
 
         /// <summary>
@@ -218,33 +218,33 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CalculateLifts()
         {
-            double fieldWaterDepth = _qPropTE.Items("FieldWaterDepth").ToDouble(Core.QUnitID.M);
+            double fieldWaterDepth = _qPropTE.Items("FieldWaterDepth").ToDouble(Core.QUnitID.Length_Metres);
             Jacket.JacketDecommRemoval decommRemovalOption = (Jacket.JacketDecommRemoval)_dcQPropTE["RemovalOption"].ToInt();
             if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
                 // Water depth no deeper than the field water depth gets the larger lift range.
-                if (_qPropTE["WaterDepth"].ToDouble(Core.QUnitID.M) <= fieldWaterDepth)
+                if (_qPropTE["WaterDepth"].ToDouble(Core.QUnitID.Length_Metres) <= fieldWaterDepth)
                 {
-                    _dcQPropTE["LiftRange"].Parse(1500, Core.QUnitID.Undefined);
+                    _dcQPropTE["LiftRange"].Parse(1500, Core.QUnitID.Dimensionless_Dimensionless);
                 }
                 else
                 {
-                    _dcQPropTE["LiftRange"].Parse(1000, Core.QUnitID.Undefined);
+                    _dcQPropTE["LiftRange"].Parse(1000, Core.QUnitID.Dimensionless_Dimensionless);
                 }
                 // LiftMaximum is the LiftRange number taken as tonnes, so it is 1500 te or 1000
                 // te.
-                _dcQPropTE["LiftMaximum"].Parse((double)_dcQPropTE["LiftRange"].ToInt(), Core.QUnitID.Te);
+                _dcQPropTE["LiftMaximum"].Parse((double)_dcQPropTE["LiftRange"].ToInt(), Core.QUnitID.Mass_Tonnes);
                 CalculateNumberOfLifts();
             }
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.Float)
             {
-                if (_qPropTE["WaterDepth"].ToDouble(Core.QUnitID.M) <= fieldWaterDepth)
+                if (_qPropTE["WaterDepth"].ToDouble(Core.QUnitID.Length_Metres) <= fieldWaterDepth)
                 {
-                    _dcQPropTE["LiftRange"].Parse(375, Core.QUnitID.Undefined);
+                    _dcQPropTE["LiftRange"].Parse(375, Core.QUnitID.Dimensionless_Dimensionless);
                 }
                 else
                 {
-                    _dcQPropTE["LiftRange"].Parse(265, Core.QUnitID.Undefined);
+                    _dcQPropTE["LiftRange"].Parse(265, Core.QUnitID.Dimensionless_Dimensionless);
                 }
                 // Float removal has no lifts, so LiftMaximum and NumberLifts are cleared.
                 // LiftRange is kept for the crane spread rate lookup.
@@ -271,7 +271,7 @@ namespace RalnoTo.Questor.Domain.Component
             int numberOfFrames = _dcQPropTE["NumberFrames"].ToInt();
             // Every frame is assumed to carry an equal share of the total weight.
             double WeightPerFrame = totalWeight / numberOfFrames;
-            double maxLift = _dcQPropTE["LiftMaximum"].ToDouble(Core.QUnitID.Te);
+            double maxLift = _dcQPropTE["LiftMaximum"].ToDouble(Core.QUnitID.Mass_Tonnes);
             if (WeightPerFrame <= maxLift)
             {
                 NumberOfLifts = numberOfFrames;
@@ -282,7 +282,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // frame with a 1000 te maximum gives 3 lifts per frame, so 4 frames make 12 lifts.
                 NumberOfLifts = Maths.RoundUp(WeightPerFrame / maxLift) * numberOfFrames;
             }
-            _dcQPropTE["NumberLifts"].Parse(NumberOfLifts, Core.QUnitID.Undefined);
+            _dcQPropTE["NumberLifts"].Parse(NumberOfLifts, Core.QUnitID.Dimensionless_Dimensionless);
         }
         /// <summary>
         /// METHOD: CalculateTotalWeightTe
@@ -291,16 +291,16 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns></returns>
         private double CalculateTotalWeightTe()
         {
-            double jacketSteelWeight = _dcQPropTE["JacketSteelWeight"].ToDouble(Core.QUnitID.Te);
-            double piles = _dcQPropTE["Piles"].ToDouble(Core.QUnitID.Te);
-            double pilesPercent = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5PilesAbovePercent, Core.QUnitID.Undefined);
+            double jacketSteelWeight = _dcQPropTE["JacketSteelWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double piles = _dcQPropTE["Piles"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double pilesPercent = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5PilesAbovePercent, Core.QUnitID.Dimensionless_Dimensionless);
             // Only this percentage of the pile weight is counted. With 800 te of piles at 25
             // percent, 200 te is included.
             piles *= pilesPercent / 100;
-            double conductors = _dcQPropTE["Conductors"].ToDouble(Core.QUnitID.Te);
-            double anodes = _dcQPropTE["Anodes"].ToDouble(Core.QUnitID.Te);
-            double installAids = _dcQPropTE["InstallAids"].ToDouble(Core.QUnitID.Te);
-            double marineGrowth = _dcQPropTE["MarineGrowth"].ToDouble(Core.QUnitID.Te);
+            double conductors = _dcQPropTE["Conductors"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double anodes = _dcQPropTE["Anodes"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double installAids = _dcQPropTE["InstallAids"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double marineGrowth = _dcQPropTE["MarineGrowth"].ToDouble(Core.QUnitID.Mass_Tonnes);
             // This total includes marine growth. Scrap subtracts it again later.
             double totalWeight = jacketSteelWeight + piles + conductors + anodes + installAids + marineGrowth;
             return totalWeight;
@@ -312,13 +312,13 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns></returns>
         private double CalculateTotalWeightWithoutMarineGrowthTe(QUnitID weightUnitId)
         {
-            double jacketSteelWeight = _dcQPropTE["JacketSteelWeight"].ToDouble(Core.QUnitID.Te);
-            double piles = _dcQPropTE["Piles"].ToDouble(Core.QUnitID.Te);
-            double pilesPercent = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5PilesAbovePercent, Core.QUnitID.Undefined);
+            double jacketSteelWeight = _dcQPropTE["JacketSteelWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double piles = _dcQPropTE["Piles"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double pilesPercent = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5PilesAbovePercent, Core.QUnitID.Dimensionless_Dimensionless);
             piles *= pilesPercent / 100;
-            double conductors = _dcQPropTE["Conductors"].ToDouble(Core.QUnitID.Te);
-            double anodes = _dcQPropTE["Anodes"].ToDouble(Core.QUnitID.Te);
-            double installAids = _dcQPropTE["InstallAids"].ToDouble(Core.QUnitID.Te);
+            double conductors = _dcQPropTE["Conductors"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double anodes = _dcQPropTE["Anodes"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double installAids = _dcQPropTE["InstallAids"].ToDouble(Core.QUnitID.Mass_Tonnes);
             double totalWeightNoMarineGrowth = jacketSteelWeight + piles + conductors + anodes + installAids;
             return totalWeightNoMarineGrowth;
         }
@@ -328,7 +328,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // A depth of 100 m or less selects a DSV. Anything deeper selects a CSV, both for
                 // the display name and for the day and rate items.
-                return _qPropTE["WaterDepth"].ToDouble(Core.QUnitID.M) <= 100;
+                return _qPropTE["WaterDepth"].ToDouble(Core.QUnitID.Length_Metres) <= 100;
             }
         }
 
@@ -352,11 +352,11 @@ namespace RalnoTo.Questor.Domain.Component
             qMaterials = qRootCostValue.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.Additive);
 
             QCostValue subTotalMaterials = qMaterials.AddLineItem("MA_SubTotal", "Sub-total", QCostValue.QCostValueType.Additive);
-            subTotalMaterials.AddLineItem("MA_PadEyes", "Padeyes", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Mass);
-            subTotalMaterials.AddLineItem("MA_FlotationTanks", "Flotation tanks", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Mass);
-            subTotalMaterials.AddLineItem("MA_Ballast", "Ballast system", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Undefined);
-            subTotalMaterials.AddLineItem("MA_Seafastenings", "Seafastenings", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Mass);
-            subTotalMaterials.AddLineItem("MA_AccessBracings", "Access platform / temporary bracing", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Mass);
+            subTotalMaterials.AddLineItem("MA_PadEyes", "Padeyes", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
+            subTotalMaterials.AddLineItem("MA_FlotationTanks", "Flotation tanks", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
+            subTotalMaterials.AddLineItem("MA_Ballast", "Ballast system", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Dimensionless);
+            subTotalMaterials.AddLineItem("MA_Seafastenings", "Seafastenings", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
+            subTotalMaterials.AddLineItem("MA_AccessBracings", "Access platform / temporary bracing", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
 
             // Freight is a percentage of MA_SubTotal. It is added after the sub-total so that the
             // sub-total is costed first when the tree is walked in order.
@@ -367,10 +367,10 @@ namespace RalnoTo.Questor.Domain.Component
             qFabrication = qRootCostValue.AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.Additive);
 
             QCostValue subTotalFabrication = qFabrication.AddLineItem("FA_SubTotal", "Sub-total", QCostValue.QCostValueType.Additive);
-            subTotalFabrication.AddLineItem("FA_PadEyes", "Padeyes", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Mass);
-            subTotalFabrication.AddLineItem("FA_FlotationTanks", "Flotation tanks", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Mass);
-            subTotalFabrication.AddLineItem("FA_Seafastenings", "Seafastenings", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Mass);
-            subTotalFabrication.AddLineItem("FA_AccessBracings", "Access platform / temporary bracing", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Mass);
+            subTotalFabrication.AddLineItem("FA_PadEyes", "Padeyes", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
+            subTotalFabrication.AddLineItem("FA_FlotationTanks", "Flotation tanks", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
+            subTotalFabrication.AddLineItem("FA_Seafastenings", "Seafastenings", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
+            subTotalFabrication.AddLineItem("FA_AccessBracings", "Access platform / temporary bracing", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
 
             // This line is named FA_Freight but displayed as Loadout & seafasten. GetPercentage
             // reads its percentage from CostJ5SeafastFact.
@@ -379,18 +379,18 @@ namespace RalnoTo.Questor.Domain.Component
 
             qDecommissioning = qRootCostValue.AddLineItem("Decommissioning / removal", "Decommissioning / removal", QCostValue.QCostValueType.Additive);
 
-            qDecommissioning.AddLineItem("DC_CuttingSpread", "Cutting spread", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.BargeDay);
-            qDecommissioning.AddLineItem("DC_CraneSpread", "Crane spread", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.BargeDay);
+            qDecommissioning.AddLineItem("DC_CuttingSpread", "Cutting spread", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
+            qDecommissioning.AddLineItem("DC_CraneSpread", "Crane spread", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
             // The display name is left empty here. SetSupportVesselDisplayName fills it in as DSV
             // or CSV each time costs are calculated.
-            qDecommissioning.AddLineItem("DC_MultiServiceDSV", string.Empty, QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.BargeDay);
-            qDecommissioning.AddLineItem("DC_TransportSpread", "Transportation spread", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.BargeDay);
-            qDecommissioning.AddLineItem("DC_LandingDumping", "Landing / dumping", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.BargeDay);
+            qDecommissioning.AddLineItem("DC_MultiServiceDSV", string.Empty, QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
+            qDecommissioning.AddLineItem("DC_TransportSpread", "Transportation spread", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
+            qDecommissioning.AddLineItem("DC_LandingDumping", "Landing / dumping", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
 
             QCostValue qEngineering = qRootCostValue.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.Additive);
 
-            qEngineering.AddLineItem("Design", "Design", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DMDesign);
-            qEngineering.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DMDesign);
+            qEngineering.AddLineItem("Design", "Design", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Dimensionless);
+            qEngineering.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Dimensionless);
 
             // TotalExcludingIcCg takes its value from its position among the root items. It must
             // stay after the cost sections and before InsCert, which is a percentage of it.
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             QCostValue Scrap = qRootCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.Additive);
 
-            Scrap.AddLineItem("SC_Scrap", "Scrap", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Mass);
+            Scrap.AddLineItem("SC_Scrap", "Scrap", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
         }
 
         /// <summary>
@@ -747,7 +747,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double Calculate_MA_PadEyes(QUnitID qunid)
         {
             double quantity = 0.0;
-            double padeyesWeightFactor = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5PadEyesPercent, Core.QUnitID.Te);
+            double padeyesWeightFactor = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5PadEyesPercent, Core.QUnitID.Mass_Tonnes);
             Jacket.JacketDecommRemoval decommRemovalOption = (Jacket.JacketDecommRemoval)_dcQPropTE["RemovalOption"].ToInt();
             if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
@@ -758,7 +758,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 quantity = padeyesWeightFactor;
             }
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Mass, Core.QUnitID.Te, qunid, quantity);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, Core.QUnitID.Mass_Tonnes, qunid, quantity);
         }
 
         private double Calculate_MA_FlotationTanks(QUnitID qunid)
@@ -767,10 +767,10 @@ namespace RalnoTo.Questor.Domain.Component
             Jacket.JacketDecommRemoval decommRemovalOption = (Jacket.JacketDecommRemoval)_dcQPropTE["RemovalOption"].ToInt();
             if (decommRemovalOption == Jacket.JacketDecommRemoval.Float)
             {
-                double flotationTank = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5FloatingTank, Core.QUnitID.Undefined);
+                double flotationTank = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5FloatingTank, Core.QUnitID.Dimensionless_Dimensionless);
                 quantity = CalculateTotalWeightTe() * flotationTank / 100;
             }
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Mass, Core.QUnitID.Te, qunid, quantity);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, Core.QUnitID.Mass_Tonnes, qunid, quantity);
         }
 
         private double Calculate_MA_Ballast()
@@ -787,17 +787,17 @@ namespace RalnoTo.Questor.Domain.Component
         private double Calculate_MA_Seafastenings(QUnitID qunid)
         {
             double totalWeight = CalculateTotalWeightTe();
-            double seafastenings = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5SeafastAboveSea, Core.QUnitID.Undefined);
+            double seafastenings = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5SeafastAboveSea, Core.QUnitID.Dimensionless_Dimensionless);
             double quantity = totalWeight * seafastenings / 100;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Mass, Core.QUnitID.Te, qunid, quantity);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, Core.QUnitID.Mass_Tonnes, qunid, quantity);
         }
 
         private double Calculate_MA_AccessBracings(QUnitID qunid)
         {
             int numberOfLegs = CalculateNumberOfLegs();
-            double tonForEachLeg = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5AccessAboveSeaLeg, Core.QUnitID.Te);
+            double tonForEachLeg = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5AccessAboveSeaLeg, Core.QUnitID.Mass_Tonnes);
             double totalBracing = tonForEachLeg * numberOfLegs;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Mass, Core.QUnitID.Te, qunid, totalBracing);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, Core.QUnitID.Mass_Tonnes, qunid, totalBracing);
         }
 
         private int CalculateNumberOfLegs()
@@ -837,20 +837,20 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The fabrication rate is the basic per-tonne rate multiplied by the fabricator
             // factor, then converted from per-tonne to the line's mass unit.
-            double basicUnitRate = _Jacket.CostDatabase.GetItem(costItem, QUnitID.PerTue);
-            double fabricationFactor = _Jacket.CostDatabase.GetItem(DataItem.CostJ5FabricatorFact, QUnitID.PerCwe) * basicUnitRate;
-            return RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(RalnoTo.Questor.Core.QUnitCategoryID.Mass).ConvertUnitRate(RalnoTo.Questor.Core.QUnitID.Te, qunid, fabricationFactor);
+            double basicUnitRate = _Jacket.CostDatabase.GetItem(costItem, QUnitID.Mass_Tonnes);
+            double fabricationFactor = _Jacket.CostDatabase.GetItem(DataItem.CostJ5FabricatorFact, QUnitID.Dimensionless_Dimensionless) * basicUnitRate;
+            return RalnoTo.Questor.Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(RalnoTo.Questor.Core.QUnitCategoryID.MassLarge).ConvertUnitRate(RalnoTo.Questor.Core.QUnitID.Mass_Tonnes, qunid, fabricationFactor);
         }
 
         private double Calculate_DC_CuttingSpreadDays()
         {
             double cuttingSpreadDays = 0.0;
-            double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.M);
-            double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.BargeDay);
-            double legCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLegsStd, waterDepth, TechnicalDataID.J5CutLegsStd, QUnitID.M, TechnicalDataID.J5CutLegsLong, QUnitID.Hours);
-            double ConductorCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutConStd, waterDepth, TechnicalDataID.J5CutConStd, QUnitID.M, TechnicalDataID.J5CutConLong, QUnitID.Hours);
-            double RiserCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutRisStd, waterDepth, TechnicalDataID.J5CutRisStd, QUnitID.M, TechnicalDataID.J5CutRisLong, QUnitID.Hours);
-            double TubeCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutTubStd, waterDepth, TechnicalDataID.J5CutTubStd, QUnitID.M, TechnicalDataID.J5CutTubLong, QUnitID.Hours);
+            double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres);
+            double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.Time_Days);
+            double legCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLegsStd, waterDepth, TechnicalDataID.J5CutLegsStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLegsLong, QUnitID.Time_Hours);
+            double ConductorCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutConStd, waterDepth, TechnicalDataID.J5CutConStd, QUnitID.Length_Metres, TechnicalDataID.J5CutConLong, QUnitID.Time_Hours);
+            double RiserCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutRisStd, waterDepth, TechnicalDataID.J5CutRisStd, QUnitID.Length_Metres, TechnicalDataID.J5CutRisLong, QUnitID.Time_Hours);
+            double TubeCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutTubStd, waterDepth, TechnicalDataID.J5CutTubStd, QUnitID.Length_Metres, TechnicalDataID.J5CutTubLong, QUnitID.Time_Hours);
             int legs = CalculateNumberOfLegs();
             int conductors = _dcQPropTE["NumberConductors"].ToInt();
             int risers = _dcQPropTE["NumberRisers"].ToInt();
@@ -870,7 +870,7 @@ namespace RalnoTo.Questor.Domain.Component
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
                 int NumberOfLifts = _dcQPropTE["NumberLifts"].ToInt();
-                double CuttingSpread_Subsequent = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLftStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.M, TechnicalDataID.J5CutLftLong, QUnitID.BargeDay);
+                double CuttingSpread_Subsequent = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLftStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLftLong, QUnitID.Time_Days);
                 // CuttingTimeDays already covers the first lift and the transit. Each further lift
                 // adds the table's subsequent cutting days.
                 cuttingSpreadDays = CuttingTimeDays();
@@ -882,26 +882,26 @@ namespace RalnoTo.Questor.Domain.Component
         private double Calculate_DC_CraneSpreadDays()
         {
             double craneSpreadDays = 0.0;
-            double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.M);
-            double daysFromFloat = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFromFloat, Core.QUnitID.BargeDay);
+            double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres);
+            double daysFromFloat = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFromFloat, Core.QUnitID.Time_Days);
             Jacket.JacketDecommRemoval decommRemovalOption = (Jacket.JacketDecommRemoval)_dcQPropTE["RemovalOption"].ToInt();
             if (decommRemovalOption == Jacket.JacketDecommRemoval.Float)
             {
                 // For float, the leg count is used as the frame count.
                 int NumberOfFrames = CalculateNumberOfLegs();
-                double SplittingSpeed = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5FrameSplitStd, waterDepth, TechnicalDataID.J5FrameSplitStd, QUnitID.M, TechnicalDataID.J5FrameSplitLong, Core.QUnitID.Undefined);
-                double daysSplit = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFrameSplit, Core.QUnitID.BargeDay);
+                double SplittingSpeed = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5FrameSplitStd, waterDepth, TechnicalDataID.J5FrameSplitStd, QUnitID.Length_Metres, TechnicalDataID.J5FrameSplitLong, Core.QUnitID.Dimensionless_Dimensionless);
+                double daysSplit = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFrameSplit, Core.QUnitID.Time_Days);
                 // NumberOfFrames / 2 is integer division, so 3 legs give 1 and 6 legs give 3
                 // before multiplying.
                 double daysToSplit = Maths.Round(NumberOfFrames / 2 * SplittingSpeed * daysSplit);
-                double daysPreFloatPrep = Maths.Round(_Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5DaysPreFloatStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.M, TechnicalDataID.J5CutLftLong, QUnitID.BargeDay));
+                double daysPreFloatPrep = Maths.Round(_Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5DaysPreFloatStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLftLong, QUnitID.Time_Days));
                 craneSpreadDays = daysToSplit + daysPreFloatPrep + daysFromFloat;
             }
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
                 double cuttingSpread = Calculate_DC_CuttingSpreadDays();
-                double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.BargeDay);
-                double daysCradleLifting = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLftStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.M, TechnicalDataID.J5CutLftLong, QUnitID.BargeDay);
+                double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.Time_Days);
+                double daysCradleLifting = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLftStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLftLong, QUnitID.Time_Days);
                 // The crane spread follows the cutting spread but without the cutting transit
                 // days, plus float-off and cradle lifting days.
                 craneSpreadDays = cuttingSpread - daysToGetToSite + daysFromFloat + daysCradleLifting;
@@ -912,27 +912,27 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double Calculate_DC_CraneSpread_Rate()
         {
-            double liftMaximum = _dcQPropTE["LiftMaximum"].ToDouble(Core.QUnitID.Te);
+            double liftMaximum = _dcQPropTE["LiftMaximum"].ToDouble(Core.QUnitID.Mass_Tonnes);
             if (_dcQPropTE["RemovalOption"].ToInt() == (int)Jacket.JacketDecommRemoval.Float)
             {
                 // For float, LiftMaximum is null, so the LiftRange number (375 or 265) is the
                 // tonnage used for the rate lookup.
                 liftMaximum = _dcQPropTE["LiftRange"].ToInt();
             }
-            return _Jacket.CostDatabase.GetItemFromTable<int>(DataItem.CostJ5BargeSpreadStd, liftMaximum, DataItem.CostJ5BargeSpreadStd, Core.QUnitID.Te, DataItem.CostJ5BargeSpreadLong, Core.QUnitID.BargeDay);
+            return _Jacket.CostDatabase.GetItemFromTable<int>(DataItem.CostJ5BargeSpreadStd, liftMaximum, DataItem.CostJ5BargeSpreadStd, Core.QUnitID.Mass_Tonnes, DataItem.CostJ5BargeSpreadLong, Core.QUnitID.Time_Days);
         }
 
         private double Calculate_DC_SupportVesselDays()
         {
             double supportVesselDays = 0.0;
             DataItem supportVesselDays_cslong = IsSupportVesselDsv ? TechnicalDataID.J5DaysDSVSupportLong : TechnicalDataID.J5DaysCSVSupportLong;
-            double supportVesselDaysCSLong = _Jacket.TechnicalDatabase.GetItem(supportVesselDays_cslong, Core.QUnitID.BargeDay);
+            double supportVesselDaysCSLong = _Jacket.TechnicalDatabase.GetItem(supportVesselDays_cslong, Core.QUnitID.Time_Days);
             double cuttingSpreadDays = Calculate_DC_CuttingSpreadDays();
             double craneSpreadDays = Calculate_DC_CraneSpreadDays();
             Jacket.JacketDecommRemoval decommRemovalOption = (Jacket.JacketDecommRemoval)_dcQPropTE["RemovalOption"].ToInt();
             if (decommRemovalOption == Jacket.JacketDecommRemoval.Float)
             {
-                double frameFloatDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFromFloat, Core.QUnitID.BargeDay);
+                double frameFloatDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFromFloat, Core.QUnitID.Time_Days);
                 // The support vessel covers the longer of the crane and cutting spreads, less the
                 // float days, plus its own fixed days.
                 if (craneSpreadDays >= cuttingSpreadDays)
@@ -946,7 +946,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
-                double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.BargeDay);
+                double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.Time_Days);
                 // For Cut and Lift, the support vessel days are the longer spread less the cutting
                 // transit days, plus its fixed days.
                 if (craneSpreadDays >= cuttingSpreadDays)
@@ -965,17 +965,17 @@ namespace RalnoTo.Questor.Domain.Component
         private double Calculate_DC_SupportVessel_Rate()
         {
             DataItem supportVesselCosting = IsSupportVesselDsv ? DataItem.CostJ5BargeSupportBargeDay : DataItem.CostJ5BargeSupportVesselDay;
-            return _Jacket.CostDatabase.GetItem(supportVesselCosting, QUnitID.BargeDay);
+            return _Jacket.CostDatabase.GetItem(supportVesselCosting, QUnitID.Time_Days);
         }
 
         private double Calculate_DC_TransportSpreadDays()
         {
             double transportSpreadDays = 0.0;
-            double sailToSiteDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5SailSite, Core.QUnitID.BargeDay);
+            double sailToSiteDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5SailSite, Core.QUnitID.Time_Days);
             Jacket.JacketDecommRemoval decommRemovalOption = (Jacket.JacketDecommRemoval)_dcQPropTE["RemovalOption"].ToInt();
             if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
-                double derrickLiftDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DerrickLift, Core.QUnitID.BargeDay);
+                double derrickLiftDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DerrickLift, Core.QUnitID.Time_Days);
                 int NumberOfLifts = _dcQPropTE["NumberLifts"].ToInt();
                 // Each spread sails to site once, makes every lift, and then does its round trips
                 // to the disposal site. The whole sum is multiplied by the number of spreads.
@@ -983,9 +983,9 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.Float)
             {
-                double floatJacketDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFloatJackWave, Core.QUnitID.BargeDay);
+                double floatJacketDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFloatJackWave, Core.QUnitID.Time_Days);
                 double craneSpreadDays = Calculate_DC_CraneSpreadDays();
-                double daysFromFloat = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFromFloat, Core.QUnitID.BargeDay);
+                double daysFromFloat = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFromFloat, Core.QUnitID.Time_Days);
 
                 // For float, transport covers the float wave days, the sailing days, and the crane
                 // spread days less the float-off days already counted there.
@@ -1003,9 +1003,9 @@ namespace RalnoTo.Questor.Domain.Component
         private double Calculate_DC_TransportSpread_Rate()
         {
             // The barge capacity item is used as the tonnage for both rate table lookups.
-            double weightPerLift = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DWT, Core.QUnitID.Te);
-            double transportSpread = _Jacket.CostDatabase.GetItemFromTable<int>(DataItem.CostJ5BargeTransSpreadTowing, weightPerLift, DataItem.CostJ5BargeTransSpreadTowing, QUnitID.Te, DataItem.CostJ5BargeTransSpreadTow, QUnitID.BargeDay);
-            double frameRigCost = _Jacket.CostDatabase.GetItemFromTable<int>(DataItem.CostJ5RigCost, weightPerLift, DataItem.CostJ5RigCost, QUnitID.Te, DataItem.CostJ5RigCostRate, QUnitID.BargeDay);
+            double weightPerLift = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DWT, Core.QUnitID.Mass_Tonnes);
+            double transportSpread = _Jacket.CostDatabase.GetItemFromTable<int>(DataItem.CostJ5BargeTransSpreadTowing, weightPerLift, DataItem.CostJ5BargeTransSpreadTowing, QUnitID.Mass_Tonnes, DataItem.CostJ5BargeTransSpreadTow, QUnitID.Time_Days);
+            double frameRigCost = _Jacket.CostDatabase.GetItemFromTable<int>(DataItem.CostJ5RigCost, weightPerLift, DataItem.CostJ5RigCost, QUnitID.Mass_Tonnes, DataItem.CostJ5RigCostRate, QUnitID.Time_Days);
             return transportSpread + frameRigCost;
         }
 
@@ -1018,7 +1018,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double SailAndReturnDays()
         {
-            double decommSiteToDisposalSiteDistanceKT = _dcQPropTE["DisposalDistance"].ToDouble(QUnitID.KT);
+            double decommSiteToDisposalSiteDistanceKT = _dcQPropTE["DisposalDistance"].ToDouble(QUnitID.Length_Nautical_mile);
             double kilotonsPerDay = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5ToSiteVesselSpeed, Core.QUnitID.KTPerDay);
             // Doubling the distance gives the round trip. For example, 150 at 100 per day gives 3
             // days, which is rounded up to 3.
@@ -1027,7 +1027,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double LandingDays()
         {
-            double landingBargeDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5LandingPlacing, Core.QUnitID.BargeDay);
+            double landingBargeDays = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5LandingPlacing, Core.QUnitID.Time_Days);
             int noOfLifts = _dcQPropTE["NumberLifts"].ToInt();
             int num = (int)NumberOfLiftsPerBarge();
             // Landing days are counted for one barge load at most: the smaller of the lift count
@@ -1038,7 +1038,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double NumberOfLiftsPerBarge()
         {
             double tempLifts = 0.0;
-            double maxCapacityTe = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DWT, Core.QUnitID.Te);
+            double maxCapacityTe = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DWT, Core.QUnitID.Mass_Tonnes);
             double weightPerlift = WeightPerLiftTe();
             // A zero weight per lift gives zero lifts per barge, which in turn gives zero trips.
             if (weightPerlift == 0.0)
@@ -1069,29 +1069,29 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CuttingTimeDays()
         {
-            double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.M);
-            double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.BargeDay);
-            double legCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLegsStd, waterDepth, TechnicalDataID.J5CutLegsStd, QUnitID.M, TechnicalDataID.J5CutLegsLong, QUnitID.Hours);
-            double ConductorCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutConStd, waterDepth, TechnicalDataID.J5CutConStd, QUnitID.M, TechnicalDataID.J5CutConLong, QUnitID.Hours);
-            double RiserCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutRisStd, waterDepth, TechnicalDataID.J5CutRisStd, QUnitID.M, TechnicalDataID.J5CutRisLong, QUnitID.Hours);
-            double TubeCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutTubStd, waterDepth, TechnicalDataID.J5CutTubStd, QUnitID.M, TechnicalDataID.J5CutTubLong, QUnitID.Hours);
+            double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres);
+            double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.Time_Days);
+            double legCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLegsStd, waterDepth, TechnicalDataID.J5CutLegsStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLegsLong, QUnitID.Time_Hours);
+            double ConductorCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutConStd, waterDepth, TechnicalDataID.J5CutConStd, QUnitID.Length_Metres, TechnicalDataID.J5CutConLong, QUnitID.Time_Hours);
+            double RiserCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutRisStd, waterDepth, TechnicalDataID.J5CutRisStd, QUnitID.Length_Metres, TechnicalDataID.J5CutRisLong, QUnitID.Time_Hours);
+            double TubeCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutTubStd, waterDepth, TechnicalDataID.J5CutTubStd, QUnitID.Length_Metres, TechnicalDataID.J5CutTubLong, QUnitID.Time_Hours);
             int legs = CalculateNumberOfLegs();
             int conductors = _dcQPropTE["NumberConductors"].ToInt();
             int risers = _dcQPropTE["NumberRisers"].ToInt();
             int tubes = _dcQPropTE["NumberTubes"].ToInt();
             int NumberOfFrames = _dcQPropTE["NumberFrames"].ToInt();
             int NumberOfLifts = _dcQPropTE["NumberLifts"].ToInt();
-            double maxLift = _dcQPropTE["LiftMaximum"].ToDouble(Core.QUnitID.Te);
-            double deepwaterAccessLimit = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5AccessLimitDeepWater, Core.QUnitID.M);
+            double maxLift = _dcQPropTE["LiftMaximum"].ToDouble(Core.QUnitID.Mass_Tonnes);
+            double deepwaterAccessLimit = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5AccessLimitDeepWater, Core.QUnitID.Length_Metres);
             double frameCuttingTime = 0.0;
             // Water deeper than the access limit uses the deep-water frame cutting table.
             if (waterDepth <= deepwaterAccessLimit)
             {
-                frameCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5FrameCutStd, maxLift, TechnicalDataID.J5FrameCutStd, QUnitID.Te, TechnicalDataID.J5FrameCutLong, QUnitID.BargeDay);
+                frameCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5FrameCutStd, maxLift, TechnicalDataID.J5FrameCutStd, QUnitID.Mass_Tonnes, TechnicalDataID.J5FrameCutLong, QUnitID.Time_Days);
             }
             else
             {
-                frameCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5FrameCutDeep, maxLift, TechnicalDataID.J5FrameCutDeep, Core.QUnitID.Te, TechnicalDataID.J5FrameCutDeepLong, Core.QUnitID.BargeDay);
+                frameCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5FrameCutDeep, maxLift, TechnicalDataID.J5FrameCutDeep, Core.QUnitID.Mass_Tonnes, TechnicalDataID.J5FrameCutDeepLong, Core.QUnitID.Time_Days);
             }
             double legTime = legs * legCuttingTime;
             double ConductorTime = conductors * ConductorCuttingTime;
@@ -1129,7 +1129,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
                 int NumberOfLifts = _dcQPropTE["NumberLifts"].ToInt();
-                double daysPerLift = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5LandingPlacing, Core.QUnitID.BargeDay);
+                double daysPerLift = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5LandingPlacing, Core.QUnitID.Time_Days);
                 landingDumpingDays = NumberOfLifts * daysPerLift;
             }
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.Float)
@@ -1139,12 +1139,12 @@ namespace RalnoTo.Questor.Domain.Component
                 // Scrap or Dump gives zero.
                 if (decommDisposalOption == Jacket.JacketDecommDisposal.Scrap)
                 {
-                    double daysScrap = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysariseScrap, Core.QUnitID.BargeDay);
+                    double daysScrap = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysariseScrap, Core.QUnitID.Time_Days);
                     landingDumpingDays = daysScrap;
                 }
                 else if (decommDisposalOption == Jacket.JacketDecommDisposal.Dump)
                 {
-                    double daysDump = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5LandingDiving, Core.QUnitID.BargeDay);
+                    double daysDump = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5LandingDiving, Core.QUnitID.Time_Days);
                     landingDumpingDays = daysDump;
                 }
             }
@@ -1157,11 +1157,11 @@ namespace RalnoTo.Questor.Domain.Component
             Jacket.JacketDecommRemoval decommRemovalOption = (Jacket.JacketDecommRemoval)_dcQPropTE["RemovalOption"].ToInt();
             if (decommRemovalOption == Jacket.JacketDecommRemoval.Float)
             {
-                designManHours = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DesignHoursPerTe_Float, Core.QUnitID.PerTue);
+                designManHours = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DesignHoursPerTe_Float, Core.QUnitID.Man_time_per_mass_Man_hours_per_tonne);
             }
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
-                designManHours = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DesignHoursPerTe_CutAndLift, Core.QUnitID.PerTue);
+                designManHours = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DesignHoursPerTe_CutAndLift, Core.QUnitID.Man_time_per_mass_Man_hours_per_tonne);
             }
             // Hours per tonne times total weight, rounded to the nearest hundred. For example,
             // 3456 te x 2 h gives 6912, which becomes 6900.
@@ -1175,11 +1175,11 @@ namespace RalnoTo.Questor.Domain.Component
             Jacket.JacketDecommRemoval decommRemovalOption = (Jacket.JacketDecommRemoval)_dcQPropTE["RemovalOption"].ToInt();
             if (decommRemovalOption == Jacket.JacketDecommRemoval.Float)
             {
-                designManHours = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5ProjMgntHoursPerTe_Float, Core.QUnitID.PerTue);
+                designManHours = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5ProjMgntHoursPerTe_Float, Core.QUnitID.Man_time_per_mass_Man_hours_per_tonne);
             }
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
-                designManHours = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5ProjMgntHoursPerTe_CutAndLift, Core.QUnitID.PerTue);
+                designManHours = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5ProjMgntHoursPerTe_CutAndLift, Core.QUnitID.Man_time_per_mass_Man_hours_per_tonne);
             }
             return Maths.Round(totalWeightTe * designManHours, -2);
         }
@@ -1191,7 +1191,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (decommDisposalOption == Jacket.JacketDecommDisposal.Scrap)
             {
                 double jacketTotalWeightTe = CalculateTotalWeightTe();
-                double marineGrowthTe = _dcQPropTE["MarineGrowth"].ToDouble(Core.QUnitID.Te);
+                double marineGrowthTe = _dcQPropTE["MarineGrowth"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 // Marine growth is not charged as scrap, so it is taken off the total weight.
                 totalScrapMaterial = jacketTotalWeightTe - marineGrowthTe;
             }
@@ -1200,7 +1200,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Dumped material yields no scrap quantity.
                 totalScrapMaterial = 0.0;
             }
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Mass, Core.QUnitID.Te, qunid, totalScrapMaterial);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, Core.QUnitID.Mass_Tonnes, qunid, totalScrapMaterial);
         }
     }
 }

@@ -22,14 +22,14 @@ namespace RalnoTo.Questor.Domain.Component
             // inputs are fixed constants in the units named by each member.
             _Defaults = new QProperties();
 
-            _Defaults.CreateProperty(WellpadFlowline.PropertyName.Length, QValueType.Real, QUnitCategoryID.Length)
-                .Parse(20d, QUnitID.km_ID);
+            _Defaults.CreateProperty(WellpadFlowline.PropertyName.Length, QValueType.Real, QUnitCategoryID.LengthLong)
+                .Parse(20d, QUnitID.Length_Kilometres);
 
-            _Defaults.CreateProperty(WellpadFlowline.PropertyName.ElevationIn, QValueType.Real, QUnitCategoryID.Elevation)
-                .Parse(100d, QUnitID.m_ID);
+            _Defaults.CreateProperty(WellpadFlowline.PropertyName.ElevationIn, QValueType.Real, QUnitCategoryID.LengthMedium)
+                .Parse(100d, QUnitID.Length_Metres);
 
-            _Defaults.CreateProperty(WellpadFlowline.PropertyName.ElevationOut, QValueType.Real, QUnitCategoryID.Elevation)
-                .Parse(100d, QUnitID.m_ID);
+            _Defaults.CreateProperty(WellpadFlowline.PropertyName.ElevationOut, QValueType.Real, QUnitCategoryID.LengthMedium)
+                .Parse(100d, QUnitID.Length_Metres);
         }
 
         public QValue Length

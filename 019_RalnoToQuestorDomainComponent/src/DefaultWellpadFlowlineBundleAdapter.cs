@@ -17,8 +17,8 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			_Defaults = new QProperties();
 			// Inlet and outlet are both 100 m, so the default bundle has no elevation change.
-			_Defaults.CreateProperty("ElevationIn", QValueType.Real, QUnitCategoryID.Length).Parse(100.0, QUnitID.Meter);
-			_Defaults.CreateProperty("ElevationOut", QValueType.Real, QUnitCategoryID.Length).Parse(100.0, QUnitID.Meter);
+			_Defaults.CreateProperty("ElevationIn", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(100.0, QUnitID.Length_Metres);
+			_Defaults.CreateProperty("ElevationOut", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(100.0, QUnitID.Length_Metres);
 
 			// Option ids 1 to 7 must equal the TerrainType values. The default is parsed from
 			// (int)TerrainType.Grassland, and the flowline adapter casts ToInt() back to
@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Domain.Component
 		public double ElevationOut_m
 		{
 			// Converted to metres here, while ElevationIn is returned as a QValue with its unit.
-			get { return _Defaults["ElevationOut"].ToDouble(QUnitID.Meter); }
+			get { return _Defaults["ElevationOut"].ToDouble(QUnitID.Length_Metres); }
 		}
 		#endregion
 		#region Terrain

@@ -17,18 +17,18 @@ namespace RalnoTo.Questor.Domain.Component
 			// Values that carry units are kept as typed properties, so callers get a QValue in the
 			// stated unit. Unitless or name-suffixed values are plain constants below.
 			_Defaults = new QProperties();
-			_Defaults.CreateProperty("Elevation", QValueType.Real, QUnitCategoryID.Length).Parse(100.0, QUnitID.Meter);
+			_Defaults.CreateProperty("Elevation", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(100.0, QUnitID.Length_Metres);
 			// Liquid rates fall by lift method (natural 10, pumped 4, gas lift 2 bbl/d), while the
 			// three gas rates below are all 10 Mscf/d.
-			_Defaults.CreateProperty("WellFlow_LiquidProductionNatural", QValueType.Real, QUnitCategoryID.OilVolumeFlow).Parse(10.0, QUnitID.BarrelsPerDayAtStandardConditions);
-			_Defaults.CreateProperty("WellFlow_LiquidProductionPumped", QValueType.Real, QUnitCategoryID.OilVolumeFlow).Parse(4.0, QUnitID.BarrelsPerDayAtStandardConditions);
-			_Defaults.CreateProperty("WellFlow_LiquidProductionGasLift", QValueType.Real, QUnitCategoryID.OilVolumeFlow).Parse(2.0, QUnitID.BarrelsPerDayAtStandardConditions);
-			_Defaults.CreateProperty("WellFlow_GasProductionNatural", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(10.0, QUnitID.ThousandStandardCubicFeetPerDay);
-			_Defaults.CreateProperty("WellFlow_GasProductionPumped", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(10.0, QUnitID.ThousandStandardCubicFeetPerDay);
-			_Defaults.CreateProperty("WellFlow_GasProductionGasLift", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(10.0, QUnitID.ThousandStandardCubicFeetPerDay);
-			_Defaults.CreateProperty("WellFlow_WaterInjection", QValueType.Real, QUnitCategoryID.WaterVolumeFlow).Parse(2.0, QUnitID.BarrelsPerDayAtStandardConditions);
-			_Defaults.CreateProperty("WellFlow_GasInjection", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(2.0, QUnitID.ThousandStandardCubicFeetPerDay);
-			_Defaults.CreateProperty("Well_PumpPower", QValueType.Real, QUnitCategoryID.MassPower).Parse(2.0, QUnitID.KilowattPerHour);
+			_Defaults.CreateProperty("WellFlow_LiquidProductionNatural", QValueType.Real, QUnitCategoryID.OilFlow).Parse(10.0, QUnitID.Liquid_volume_flow_Barrels_per_day);
+			_Defaults.CreateProperty("WellFlow_LiquidProductionPumped", QValueType.Real, QUnitCategoryID.OilFlow).Parse(4.0, QUnitID.Liquid_volume_flow_Barrels_per_day);
+			_Defaults.CreateProperty("WellFlow_LiquidProductionGasLift", QValueType.Real, QUnitCategoryID.OilFlow).Parse(2.0, QUnitID.Liquid_volume_flow_Barrels_per_day);
+			_Defaults.CreateProperty("WellFlow_GasProductionNatural", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(10.0, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
+			_Defaults.CreateProperty("WellFlow_GasProductionPumped", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(10.0, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
+			_Defaults.CreateProperty("WellFlow_GasProductionGasLift", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(10.0, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
+			_Defaults.CreateProperty("WellFlow_WaterInjection", QValueType.Real, QUnitCategoryID.OilFlow).Parse(2.0, QUnitID.Liquid_volume_flow_Barrels_per_day);
+			_Defaults.CreateProperty("WellFlow_GasInjection", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(2.0, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
+			_Defaults.CreateProperty("Well_PumpPower", QValueType.Real, QUnitCategoryID.PowerSmall).Parse(2.0, QUnitID.Mechanical_power_Kilowatts);
 		}
 
 		#region Region

@@ -328,12 +328,12 @@ namespace RalnoTo.Questor.Domain.Component {
         private void LoadAdapterValues() {
             // Flows are stored with their adapter units. Readers convert them on demand, for
             // example gas to MMscf/d for the manifolds.
-            _qPropTE[PropertyName.Flow_HCLiquid].Parse(_Adapter.Flowrate_HCLiquids_bbld, QUnitID.bbl_d);
-            _qPropTE[PropertyName.Flow_Water].Parse(_Adapter.Flowrate_Water_bbld, QUnitID.bbl_d);
-            _qPropTE[PropertyName.Flow_Gas].Parse(_Adapter.Flowrate_ProductionGas_Mscfd, QUnitID.Mscf_d);
-            _qPropTE[PropertyName.Flow_GasLift].Parse(_Adapter.Flowrate_GasLift_Mscfd, QUnitID.Mscf_d);
-            _qPropTE[PropertyName.Flow_WaterInjection].Parse(_Adapter.Flowrate_WaterInjection_bbld, QUnitID.bbl_d);
-            _qPropTE[PropertyName.Flow_GasInjection].Parse(_Adapter.Flowrate_GasInjection_Mscfd, QUnitID.Mscf_d);
+            _qPropTE[PropertyName.Flow_HCLiquid].Parse(_Adapter.Flowrate_HCLiquids_bbld, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            _qPropTE[PropertyName.Flow_Water].Parse(_Adapter.Flowrate_Water_bbld, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            _qPropTE[PropertyName.Flow_Gas].Parse(_Adapter.Flowrate_ProductionGas_Mscfd, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
+            _qPropTE[PropertyName.Flow_GasLift].Parse(_Adapter.Flowrate_GasLift_Mscfd, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
+            _qPropTE[PropertyName.Flow_WaterInjection].Parse(_Adapter.Flowrate_WaterInjection_bbld, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            _qPropTE[PropertyName.Flow_GasInjection].Parse(_Adapter.Flowrate_GasInjection_Mscfd, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
         }
 
         /// <summary>
@@ -460,7 +460,7 @@ namespace RalnoTo.Questor.Domain.Component {
             double TotalWellCount = this.TotalWellCount;
             if(_qPropTE[PropertyName.SolarPower_AuxiliaryPVPowerSelection].ToBoolean()) {
                 double PowerDemand_kW = TotalWellCount * SolarPv.DefaultPowerPerWellForSolarGeneration_kW;
-                SolarPowerDemand.Parse(PowerDemand_kW, QUnitID.kW);
+                SolarPowerDemand.Parse(PowerDemand_kW, QUnitID.Mechanical_power_Kilowatts);
             } else {
                 SolarPowerDemand.ResetToNull();
             }
@@ -496,14 +496,14 @@ namespace RalnoTo.Questor.Domain.Component {
         /// rating in kW.
         /// </summary>
         private QValueList CalculateSolarInstalledCapacity() {
-            double CriticalDayFactor = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Critical_Day_for_Panel_Design, QUnitID.Unitless);
-            double DepthOfDischarge = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Depth_of_discharge, QUnitID.Unitless);
-            double DerratingFactor = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Derrating_factor, QUnitID.Unitless);
-            double PeakSunHours = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Peak_sun_hours, QUnitID.hours);
-            double AuxiliaryPVPanelRatedPower = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Max_panel_watts, QUnitID.watts);
+            double CriticalDayFactor = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Critical_Day_for_Panel_Design, QUnitID.Dimensionless_Dimensionless);
+            double DepthOfDischarge = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Depth_of_discharge, QUnitID.Dimensionless_Dimensionless);
+            double DerratingFactor = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Derrating_factor, QUnitID.Dimensionless_Dimensionless);
+            double PeakSunHours = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Peak_sun_hours, QUnitID.Time_Hours);
+            double AuxiliaryPVPanelRatedPower = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Max_panel_watts, QUnitID.Mechanical_power_Watts);
 
             double AmbientTemperature = Adapter.MaximumAmbientTemperature_DegC;
-            double PowerDemand_kW = _qPropTE[PropertyName.SolarPower_PowerDemand].ToDouble(QUnitID.kW) / SolarPv.PowerFactor;
+            double PowerDemand_kW = _qPropTE[PropertyName.SolarPower_PowerDemand].ToDouble(QUnitID.Mechanical_power_Kilowatts) / SolarPv.PowerFactor;
             // The NOCT temperature model adds (45 − 20) × 1000 / 800 = 31.25 °C to the ambient
             // temperature. For example, 40 °C ambient gives a 71.25 °C cell.
             double CellTemperature_celcius = AmbientTemperature + (SolarPv.NominalOperatingCellTemperatureNOCT_celcius - SolarPv.TemperatureAtNOCTConditions_celcius) * SolarPv.IrradianceAtSTCConditionsPerSquareMeter_watts / SolarPv.IrradianceAtNOCTConditionsPerSquareMeter_watts;
@@ -523,7 +523,7 @@ namespace RalnoTo.Questor.Domain.Component {
             bool AuxiliarySolarPVPowerSelection = _qPropTE[PropertyName.SolarPower_AuxiliaryPVPowerSelection].ToBoolean();
             QValue InstalledCapacity = _qPropTE[PropertyName.SolarPower_InstalledCapacity];
             if(AuxiliarySolarPVPowerSelection) {
-                InstalledCapacity.Parse(InstalledCapacity_kW, QUnitID.kW);
+                InstalledCapacity.Parse(InstalledCapacity_kW, QUnitID.Mechanical_power_Kilowatts);
             }
             else {
                 InstalledCapacity.ResetToNull();
@@ -540,13 +540,13 @@ namespace RalnoTo.Questor.Domain.Component {
         /// plus SBOS mass per kW.
         /// </summary>
         private QValueList CalculateSolarPVPanelSystemWeight() {
-            double DerratingFactor = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Derrating_factor, QUnitID.Unitless);
-            double PeakSunHours = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Peak_sun_hours, QUnitID.hours);
-            double AuxiliaryPVPanelRatedPower = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Max_panel_watts, QUnitID.watts);
+            double DerratingFactor = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Derrating_factor, QUnitID.Dimensionless_Dimensionless);
+            double PeakSunHours = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Peak_sun_hours, QUnitID.Time_Hours);
+            double AuxiliaryPVPanelRatedPower = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Max_panel_watts, QUnitID.Mechanical_power_Watts);
 
             double AmbientTemperature = Adapter.MaximumAmbientTemperature_DegC;
-            double InstalledCapacity_kW = _qPropTE[PropertyName.SolarPower_InstalledCapacity].ToDouble(QUnitID.kW);
-            double PowerDemand_kW = _qPropTE[PropertyName.SolarPower_PowerDemand].ToDouble(QUnitID.kW) / SolarPv.PowerFactor;
+            double InstalledCapacity_kW = _qPropTE[PropertyName.SolarPower_InstalledCapacity].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            double PowerDemand_kW = _qPropTE[PropertyName.SolarPower_PowerDemand].ToDouble(QUnitID.Mechanical_power_Kilowatts) / SolarPv.PowerFactor;
 
             double CellTemperature_celcius = AmbientTemperature + (SolarPv.NominalOperatingCellTemperatureNOCT_celcius - SolarPv.TemperatureAtNOCTConditions_celcius) * SolarPv.IrradianceAtSTCConditionsPerSquareMeter_watts / SolarPv.IrradianceAtNOCTConditionsPerSquareMeter_watts;
             double DerattedSolarPanelRatedPower = (CellTemperature_celcius > SolarPv.TemperatureAtSTCConditions_celcius
@@ -569,7 +569,7 @@ namespace RalnoTo.Questor.Domain.Component {
             double SolarPanelSystemWeight_te = Math.Max(0, RoundedWeight);
 
             QValue SolarPVPanelSystemWeight = _qPropTE[PropertyName.Power_SolarPVPanelSystemWeight];
-            SolarPVPanelSystemWeight.Parse(SolarPanelSystemWeight_te, QUnitID.Te);
+            SolarPVPanelSystemWeight.Parse(SolarPanelSystemWeight_te, QUnitID.Mass_Tonnes);
             return new QValueList(SolarPVPanelSystemWeight);
         }
 
@@ -578,21 +578,21 @@ namespace RalnoTo.Questor.Domain.Component {
         /// non-zero only when batteries are selected and the pad has at least one well.
         /// </summary>
         private QValueList CalculateSolarPVBatterySystemWeight() {
-            double AuxiliaryPVBatteryRatedPower = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Battery_rated_power, QUnitID.Unitless);
-            double DepthOfDischarge = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Depth_of_discharge, QUnitID.Unitless);
-            double DaysOfAutonomyForSolarPV = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Days_of_autonomy, QUnitID.days);
+            double AuxiliaryPVBatteryRatedPower = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Battery_rated_power, QUnitID.Dimensionless_Dimensionless);
+            double DepthOfDischarge = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Depth_of_discharge, QUnitID.Dimensionless_Dimensionless);
+            double DaysOfAutonomyForSolarPV = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Days_of_autonomy, QUnitID.Time_Days);
             double TotalWellCount = this.TotalWellCount;
 
             // The chain turns demand into stored energy: kW × 24 h, divided by inverter efficiency
             // and depth of discharge, multiplied by days of autonomy, then divided by the battery
             // rating.
-            double PowerRequiredPerWell = _qPropTE[PropertyName.SolarPower_PowerDemand].ToDouble(QUnitID.kW) / SolarPv.PowerFactor * SolarPv.PowerSupplyDurationPerDay_hours / SolarPv.InverterEfficiency / DepthOfDischarge * DaysOfAutonomyForSolarPV / AuxiliaryPVBatteryRatedPower;
+            double PowerRequiredPerWell = _qPropTE[PropertyName.SolarPower_PowerDemand].ToDouble(QUnitID.Mechanical_power_Kilowatts) / SolarPv.PowerFactor * SolarPv.PowerSupplyDurationPerDay_hours / SolarPv.InverterEfficiency / DepthOfDischarge * DaysOfAutonomyForSolarPV / AuxiliaryPVBatteryRatedPower;
             bool PvBatterySelection = _qPropTE[PropertyName.SolarPower_BatterySystemSelection].ToBoolean();
             double BatteryWeight = PvBatterySelection ? TotalWellCount * SolarPv.DefaultPowerPerWellForSolarGeneration_kW : 0;
             double BatteryWeightPerKw = 0.013 * PowerRequiredPerWell;
             double RoundedWeight = PvBatterySelection && BatteryWeight > 0 ? Math.Max(0.05, BatteryWeightPerKw) : 0;
             QValue BatterySystemWeight = _qPropTE[PropertyName.Power_SolarPVBatterySystemWeight];
-            BatterySystemWeight.Parse(RoundedWeight, QUnitID.Te);
+            BatterySystemWeight.Parse(RoundedWeight, QUnitID.Mass_Tonnes);
             return new QValueList(BatterySystemWeight);
         }
 
@@ -669,12 +669,12 @@ namespace RalnoTo.Questor.Domain.Component {
                     , (DataItem)TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter
                     , prodFlowlineDiameter_in
                     , tblWEPigLaunch.Prod_Inlet_Prod_inlet_diameter
-                    , QUnitID.DiameterInch
+                    , QUnitID.Length_Inches
                     , tblWEPigLaunch.Weight
-                    , QUnitID.Te
+                    , QUnitID.Mass_Tonnes
                     , _qPropTE[PropertyName.PigLaunchWeightCount]);
             }
-            Weight.Parse(skidWeight_te, QUnitID.Te);
+            Weight.Parse(skidWeight_te, QUnitID.Mass_Tonnes);
 
             return new QValueList(Weight);
         }
@@ -688,12 +688,12 @@ namespace RalnoTo.Questor.Domain.Component {
                     , (DataItem)TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter
                     , prodFlowlineDiameter_in
                     , tblWEPigLaunch.Prod_Inlet_Prod_inlet_diameter
-                    , QUnitID.DiameterInch
+                    , QUnitID.Length_Inches
                     , tblWEPigLaunch.Area
-                    , QUnitID.m2
+                    , QUnitID.Area_Square_metre
                     , _qPropTE[PropertyName.PigLaunchAreaCount]);
             }
-            Area.Parse(skidArea_m2, QUnitID.m2);
+            Area.Parse(skidArea_m2, QUnitID.Area_Square_metre);
 
             return new QValueList(Area);
         }
@@ -726,8 +726,8 @@ namespace RalnoTo.Questor.Domain.Component {
             double Flow_PerWell;
             
 			if(MainProduct) {
-				double HcFlowrate_bbled = _qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.bbl_d);
-                double WaterFlowrate_bbled = _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.bbl_d);
+				double HcFlowrate_bbled = _qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                double WaterFlowrate_bbled = _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 				Flow_PerWell = FlowPerWell(HcFlowrate_bbled + WaterFlowrate_bbled, ProducingWellCount);
 				Result.Append(CalculateLiquidManifoldWeight(ProducingWellCount, ProductionPressure_barg, Flow_PerWell, false, _qPropTE[PropertyName.Manifolding_ProductionWeight], _qPropTE[PropertyName.Manifolding_ProductionWeightCount]));
 				if(TestSeparationPresent || hasTestMultiphaseMeter) {
@@ -744,7 +744,7 @@ namespace RalnoTo.Questor.Domain.Component {
 				}
             }
             else {	// GasField
-                Flow_PerWell = FlowPerWell(_qPropTE[PropertyName.Flow_Gas].ToDouble(QUnitID.MMscf_d), ProducingWellCount);
+                Flow_PerWell = FlowPerWell(_qPropTE[PropertyName.Flow_Gas].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), ProducingWellCount);
 				Result.Append(CalculateGasManifoldWeight(ProducingWellCount, ProductionPressure_barg, Flow_PerWell, false, _qPropTE[PropertyName.Manifolding_ProductionWeight], _qPropTE[PropertyName.Manifolding_ProductionWeightCount]));
 				if(TestSeparationPresent || hasTestMultiphaseMeter) {
 					Result.Append(CalculateGasManifoldWeight(1						// key diff
@@ -759,17 +759,17 @@ namespace RalnoTo.Questor.Domain.Component {
 
             // The gas-lift and injection manifolds use their own adapter pressures, not the
             // production maximum.
-            double GasLiftFlowrate_scmd = _qPropTE[PropertyName.Flow_GasLift].ToDouble(QUnitID.MMscf_d);
+            double GasLiftFlowrate_scmd = _qPropTE[PropertyName.Flow_GasLift].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             int WellCount = _qPropTE[PropertyName.WellCount_ProductionGasLift].ToInt();
             Flow_PerWell = FlowPerWell(GasLiftFlowrate_scmd, WellCount);
             Result.Append(CalculateGasManifoldWeight(WellCount, _Adapter.Pressure_ProductionGasLift_barg, Flow_PerWell, false, _qPropTE[PropertyName.Manifolding_GasLiftWeight], _qPropTE[PropertyName.Manifolding_GasLiftWeightCount]));
 
-            double WaterInjectionFlowrate_bbled = _qPropTE[PropertyName.Flow_WaterInjection].ToDouble(QUnitID.bbl_d);
+            double WaterInjectionFlowrate_bbled = _qPropTE[PropertyName.Flow_WaterInjection].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             WellCount = _qPropTE[PropertyName.WellCount_WaterInjection].ToInt();
             Flow_PerWell = FlowPerWell(WaterInjectionFlowrate_bbled, WellCount);
             Result.Append(CalculateLiquidManifoldWeight(WellCount, _Adapter.Pressure_WaterInjection_barg, Flow_PerWell, false, _qPropTE[PropertyName.Manifolding_WaterInjectionWeight], _qPropTE[PropertyName.Manifolding_WaterInjectionWeightCount]));
 
-            double InjectionGasFlowrate_scmd = _qPropTE[PropertyName.Flow_GasInjection].ToDouble(QUnitID.MMscf_d);
+            double InjectionGasFlowrate_scmd = _qPropTE[PropertyName.Flow_GasInjection].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             WellCount = _qPropTE[PropertyName.WellCount_GasInjection].ToInt();
             Flow_PerWell = FlowPerWell(InjectionGasFlowrate_scmd, WellCount);
             Result.Append(CalculateGasManifoldWeight(WellCount, _Adapter.Pressure_GasInjection_barg, Flow_PerWell, false, _qPropTE[PropertyName.Manifolding_GasInjectionWeight], _qPropTE[PropertyName.Manifolding_GasInjectionWeightCount]));
@@ -780,11 +780,11 @@ namespace RalnoTo.Questor.Domain.Component {
             // steam manifold is sized per producer from a steam rate derived from liquid
             // production.
             if(SteamInjectionActive) {
-                double LiquidProductionFlowratePerWell_m3d = FlowPerWell(_qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.m3_d), ProducingWellCount);
+                double LiquidProductionFlowratePerWell_m3d = FlowPerWell(_qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day), ProducingWellCount);
                 double InjectionFlowratePerWell_MMscfd = SteamInjectionManifoldFlowratePerWell_MMscfday(LiquidProductionFlowratePerWell_m3d);
                 // The flowline outlet pressure is absolute, so it is converted to gauge before the
                 // ANSI rating lookup.
-                double _SteamInjectionManifoldPressure_barg = Pressure.ConvertAbsoluteToDesign(SteamInjectionManifoldPressure_bara, QUnitID.Bara, QUnitID.Barg);
+                double _SteamInjectionManifoldPressure_barg = Pressure.ConvertAbsoluteToDesign(SteamInjectionManifoldPressure_bara, QUnitID.Pressure_Bars_absolute, QUnitID.Design_pressure_Bar_gauge);
                 Result.Append(CalculateGasManifoldWeight(ProducingWellCount, _SteamInjectionManifoldPressure_barg, InjectionFlowratePerWell_MMscfd, false, SteamInjectionManifoldWeight, SteamInjectionManifoldWeightCount));
             }
             else {
@@ -806,12 +806,12 @@ namespace RalnoTo.Questor.Domain.Component {
         private QValueList CalculateLiquidManifoldWeight(int WellCount, double Pressure_bara, double FlowratePerWell_bbld, bool Test, QValue ManifoldWt, QValue ManifoldWtCount) {
             if(Test) {
                 double teLiquidManifoldWeight = GetLiquidManifoldWeight_te(Pressure_bara, FlowratePerWell_bbld, ManifoldWtCount);
-                ManifoldWt.Parse(teLiquidManifoldWeight, QUnitID.Te);
+                ManifoldWt.Parse(teLiquidManifoldWeight, QUnitID.Mass_Tonnes);
             }
 			else if(WellCount > 1) {
                 double teLiquidManifoldWeight = GetLiquidManifoldWeight_te(Pressure_bara, FlowratePerWell_bbld, ManifoldWtCount);
                 teLiquidManifoldWeight *= WellCount;
-                ManifoldWt.Parse(teLiquidManifoldWeight, QUnitID.Te);
+                ManifoldWt.Parse(teLiquidManifoldWeight, QUnitID.Mass_Tonnes);
             }
             else {
                 ManifoldWt.ResetToNull();
@@ -839,7 +839,7 @@ namespace RalnoTo.Questor.Domain.Component {
                     manifoldTableId = TabWEManifoldLiquidWeight.E_1500_ANSI;
                     break;
             }
-            return WeightLookupCalculations.SkidWeightCalculation<TabWEManifoldLiquidWeight>(TechnicalGlobalDatabase, (DataItem)TabGEGlobal.Oil_Manifold_Sizing.E_Flowrate, FlowratePerWell_bbld, TabWEManifoldLiquidWeight.Flowrate, QUnitID.bbl_d, manifoldTableId, QUnitID.Te, weightCount);
+            return WeightLookupCalculations.SkidWeightCalculation<TabWEManifoldLiquidWeight>(TechnicalGlobalDatabase, (DataItem)TabGEGlobal.Oil_Manifold_Sizing.E_Flowrate, FlowratePerWell_bbld, TabWEManifoldLiquidWeight.Flowrate, QUnitID.Liquid_volume_flow_Barrels_per_day, manifoldTableId, QUnitID.Mass_Tonnes, weightCount);
         }
 
         /// <summary>
@@ -849,12 +849,12 @@ namespace RalnoTo.Questor.Domain.Component {
         private QValueList CalculateGasManifoldWeight(int WellCount, double Pressure_bara, double FlowratePerWell_MMscfd, bool Test, QValue ManifoldWt, QValue ManifoldWtCount) {
             if(Test) {
                 double teGasManifoldWeight = GetGasManifoldWeight_te(Pressure_bara, FlowratePerWell_MMscfd, ManifoldWtCount);
-                ManifoldWt.Parse(teGasManifoldWeight, QUnitID.Te);
+                ManifoldWt.Parse(teGasManifoldWeight, QUnitID.Mass_Tonnes);
             }
 			else if(WellCount > 1) {
                 double teGasManifoldWeight = GetGasManifoldWeight_te(Pressure_bara, FlowratePerWell_MMscfd, ManifoldWtCount);
                 teGasManifoldWeight *= WellCount;
-                ManifoldWt.Parse(teGasManifoldWeight, QUnitID.Te);
+                ManifoldWt.Parse(teGasManifoldWeight, QUnitID.Mass_Tonnes);
             }
             else {
                 ManifoldWt.ResetToNull();
@@ -881,7 +881,7 @@ namespace RalnoTo.Questor.Domain.Component {
                     break;
             }
 
-            return WeightLookupCalculations.SkidWeightCalculation<TabWEManifoldGasWeight>(TechnicalGlobalDatabase, (DataItem)TabGEGlobal.Gas_Manifold_Sizing.E_Flowrate, FlowratePerWell_MMscfd, TabWEManifoldGasWeight.Flowrate, QUnitID.MMscf_d, manifoldTableId, QUnitID.Te, weightCount);
+            return WeightLookupCalculations.SkidWeightCalculation<TabWEManifoldGasWeight>(TechnicalGlobalDatabase, (DataItem)TabGEGlobal.Gas_Manifold_Sizing.E_Flowrate, FlowratePerWell_MMscfd, TabWEManifoldGasWeight.Flowrate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, manifoldTableId, QUnitID.Mass_Tonnes, weightCount);
         }
 
         /// <summary>
@@ -892,7 +892,7 @@ namespace RalnoTo.Questor.Domain.Component {
             get {
                 WellpadFlowlineBundle bundle = AssociatedFlowlineBundle;
                 WellpadFlowline steamInjectionFlowline = bundle.GetFlowline(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.SteamInjectionFlowline);
-                return ((IQTechnicalEngine)steamInjectionFlowline).Properties["PressureOut"].ToDouble(QUnitID.Bara);
+                return ((IQTechnicalEngine)steamInjectionFlowline).Properties["PressureOut"].ToDouble(QUnitID.Pressure_Bars_absolute);
             }
         }
 
@@ -908,7 +908,7 @@ namespace RalnoTo.Questor.Domain.Component {
 
             double waterToSteamConversionFactor_m3day = 0.00000283 * Math.Pow(boilingPoint_degc, 3) - 0.0005495 * Math.Pow(boilingPoint_degc, 2) + 0.0407153 * boilingPoint_degc - 0.8025274;
             double steamInjectionManifoldFlowrate_mMVday = grossLiquidFlowrate_kgday / waterToSteamConversionFactor_m3day / 1000;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Injection_gas_flowrate, QUnitID.Mscd, QUnitID.MMscf_d, steamInjectionManifoldFlowrate_mMVday);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, steamInjectionManifoldFlowrate_mMVday);
         }
 
         /// <summary>
@@ -928,7 +928,7 @@ namespace RalnoTo.Questor.Domain.Component {
                 if(_Adapter.MainProduct) {
                     double FlowrateOil_bbled = 0;
                     if(NumberOfProductionWells > 0) {
-                        FlowrateOil_bbled = (_qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Mbbl_d) + _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.Mbbl_d)) / NumberOfProductionWells;
+                        FlowrateOil_bbled = (_qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) + _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day)) / NumberOfProductionWells;
                     }
                     // The per-well flow is scaled by the database sizing ratio before the lookup,
                     // so a ratio of 2 sizes the test facility for two wells' flow.
@@ -936,26 +936,26 @@ namespace RalnoTo.Questor.Domain.Component {
                     if(FlowrateOil_bbled > 0) {
                         // For oil, the pressure-keyed table value is then multiplied by pressure
                         // times scaled per-well flow in Mbbl/d.
-                        TestFacilitiesWeight_te = TechnicalGlobalDatabase.GetItemFromTable<int>((DataItem)tblWE.Test_Facilities_Oil, ProductionPressure_barg, (int)tblWE.Test_Facilities_Oil, QUnitID.Barg, (int)tblWE.Test_Facilities_Oil_weight, QUnitID.Te);
+                        TestFacilitiesWeight_te = TechnicalGlobalDatabase.GetItemFromTable<int>((DataItem)tblWE.Test_Facilities_Oil, ProductionPressure_barg, (int)tblWE.Test_Facilities_Oil, QUnitID.Design_pressure_Bar_gauge, (int)tblWE.Test_Facilities_Oil_weight, QUnitID.Mass_Tonnes);
                         TestFacilitiesWeight_te *= ProductionPressure_barg * FlowrateOil_bbled;
                     }
                 }
                 else {
                     double FlowratePerWell_MMscfd = 0;
                     if(NumberOfProductionWells > 0) {
-                        FlowratePerWell_MMscfd = _qPropTE[PropertyName.Flow_Gas].ToDouble(QUnitID.MMscf_d) / NumberOfProductionWells;
+                        FlowratePerWell_MMscfd = _qPropTE[PropertyName.Flow_Gas].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / NumberOfProductionWells;
                     }
                     FlowratePerWell_MMscfd *= TestSeparatorSizingRatio;
                     if(FlowratePerWell_MMscfd > 0) {
                         // For gas, the weight from the flow-keyed table is multiplied by the
                         // scaled flow and by a pressure-dependent factor.
-                        double WeightFactor = TechnicalGlobalDatabase.GetItemFromTable<TabWETestFacilitiesGasFactor>((DataItem)tblWE.Test_Facilities_gas_Factor, ProductionPressure_barg, TabWETestFacilitiesGasFactor.Production_pressure, QUnitID.Barg, TabWETestFacilitiesGasFactor.Gas_factor, QUnitID.Unitless);
-                        TestFacilitiesWeight_te = TechnicalGlobalDatabase.GetItemFromTable<TabWETestFacilitiesGasWeight>((DataItem)tblWE.Test_Facilities_gas, FlowratePerWell_MMscfd, TabWETestFacilitiesGasWeight.Flow_Rates, QUnitID.MMscf_d, TabWETestFacilitiesGasWeight.Test_Facilities_gas_weight, QUnitID.Te);
+                        double WeightFactor = TechnicalGlobalDatabase.GetItemFromTable<TabWETestFacilitiesGasFactor>((DataItem)tblWE.Test_Facilities_gas_Factor, ProductionPressure_barg, TabWETestFacilitiesGasFactor.Production_pressure, QUnitID.Design_pressure_Bar_gauge, TabWETestFacilitiesGasFactor.Gas_factor, QUnitID.Dimensionless_Dimensionless);
+                        TestFacilitiesWeight_te = TechnicalGlobalDatabase.GetItemFromTable<TabWETestFacilitiesGasWeight>((DataItem)tblWE.Test_Facilities_gas, FlowratePerWell_MMscfd, TabWETestFacilitiesGasWeight.Flow_Rates, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, TabWETestFacilitiesGasWeight.Test_Facilities_gas_weight, QUnitID.Mass_Tonnes);
                         TestFacilitiesWeight_te *= FlowratePerWell_MMscfd * WeightFactor;
                     }                    
                 }
             }
-            _qPropTE[PropertyName.TestFacilities_Weight].Parse(TestFacilitiesWeight_te, QUnitID.Te);
+            _qPropTE[PropertyName.TestFacilities_Weight].Parse(TestFacilitiesWeight_te, QUnitID.Mass_Tonnes);
             return new QValueList(_qPropTE[PropertyName.TestFacilities_Weight]);
         }
 
@@ -976,7 +976,7 @@ namespace RalnoTo.Questor.Domain.Component {
                 WeightUtilities_te = WeightUtilities_te + 1;
             }
 			QValue UtilitiesWeight = _qPropTE[PropertyName.Utilities_Weight];
-			UtilitiesWeight.Parse(WeightUtilities_te, QUnitID.Te);
+			UtilitiesWeight.Parse(WeightUtilities_te, QUnitID.Mass_Tonnes);
 			// The minimum weight is applied last, so it also covers single-well pads.
 			UtilityWeight.EnsureAtLeastMinimumWeight(UtilitiesWeight);
 			return new QValueList(UtilitiesWeight);
@@ -994,7 +994,7 @@ namespace RalnoTo.Questor.Domain.Component {
                 WeightSafety_te = Math.Min(WeightSafety_te, 5); // Multiple wellpad feedback point 3: Weight safety does not increase, remains constant at 5
             }
 			QValue UtilitiesSafetyWeight = _qPropTE[PropertyName.Utilities_SafetyWeight];
-			UtilitiesSafetyWeight.Parse(WeightSafety_te, QUnitID.Te);
+			UtilitiesSafetyWeight.Parse(WeightSafety_te, QUnitID.Mass_Tonnes);
 			UtilityWeight.EnsureAtLeastMinimumWeight(UtilitiesSafetyWeight);
 			return new QValueList(_qPropTE[PropertyName.Utilities_SafetyWeight]);
 		}
@@ -1025,15 +1025,15 @@ namespace RalnoTo.Questor.Domain.Component {
             double PowerPerWellWhenPumped_kW = 0.0;
             // A null pump power per well counts as 0 kW.
             if(_Adapter.Pump_PowerPerWell != null) {
-                PowerPerWellWhenPumped_kW = _Adapter.Pump_PowerPerWell.ToDouble(QUnitID.Power_SmallScale);
+                PowerPerWellWhenPumped_kW = _Adapter.Pump_PowerPerWell.ToDouble(QUnitID.Mechanical_power_Kilowatts);
             }
-            double PowerPerWellIfNotPumped_kW = TechnicalGlobalDatabase.GetItem((DataItem)TabGEGlobal.Power_Constants.E_Power_requirement_if_not_pumped, QUnitID.Power_SmallScale);
+            double PowerPerWellIfNotPumped_kW = TechnicalGlobalDatabase.GetItem((DataItem)TabGEGlobal.Power_Constants.E_Power_requirement_if_not_pumped, QUnitID.Mechanical_power_Kilowatts);
 
             double TotalPowerPerWellIfNotPumped_kW = NumberOfWells * PowerPerWellIfNotPumped_kW;
             double TotalPowerPerWellIfPumped_kW = NumberOfPumpedWells * PowerPerWellWhenPumped_kW;
             TotalPowerPerWellIfPumped_kW += TotalPowerPerWellIfNotPumped_kW;
-            PowerRequirement.Parse(TotalPowerPerWellIfPumped_kW, QUnitID.Power_SmallScale);
-            PowerEmergencyRequirement.Parse(TotalPowerPerWellIfNotPumped_kW, QUnitID.Power_SmallScale);
+            PowerRequirement.Parse(TotalPowerPerWellIfPumped_kW, QUnitID.Mechanical_power_Kilowatts);
+            PowerEmergencyRequirement.Parse(TotalPowerPerWellIfNotPumped_kW, QUnitID.Mechanical_power_Kilowatts);
 
             double teDistributionWeight = 0.0;
             // Distribution weight is looked up only when the pad has wells, so an empty pad
@@ -1042,22 +1042,22 @@ namespace RalnoTo.Questor.Domain.Component {
                 teDistributionWeight = WeightLookupCalculations.SkidWeightCalculation<TabWEPowerDistribution>(
                     TechnicalGlobalDatabase
                     , (DataItem)TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements
-                    , PowerRequirement.ToDouble(QUnitID.Power_SmallScale)
+                    , PowerRequirement.ToDouble(QUnitID.Mechanical_power_Kilowatts)
                     , TabWEPowerDistribution.Power_requirements
-                    , QUnitID.Power_SmallScale
+                    , QUnitID.Mechanical_power_Kilowatts
                     , TabWEPowerDistribution.Power_distribution_weight
-                    , QUnitID.Te
+                    , QUnitID.Mass_Tonnes
                     , _qPropTE[PropertyName.Power_DistributionWeightCount]);
             }
 
-            double Weight = PowerGenerationCommon.WellpadPowerGenMassTe(PowerRequirement.ToDouble(QUnitID.Power_SmallScale), this.CostOnshoreDatabase);
+            double Weight = PowerGenerationCommon.WellpadPowerGenMassTe(PowerRequirement.ToDouble(QUnitID.Mechanical_power_Kilowatts), this.CostOnshoreDatabase);
             if(_qPropTE[PropertyName.Power_Source].ToInt() == (int)PowerGenerationLocation.FromProductionFacility) {
                 Weight = 0.0;	// assuming no generation equipment weight when the source is from PF
             }
-            PowerGenerationWeight.Parse(Weight, QUnitID.Te);
-            PowerDistributionWeight.Parse(teDistributionWeight, QUnitID.Te);
-            double EmergencyPowerWeight_te = PowerGenerationCommon.EmergencyPowerMassTe(PowerEmergencyRequirement.ToDouble(QUnitID.Power_SmallScale), this.TechnicalGlobalDatabase);
-            PowerEmergencyWeight.Parse(EmergencyPowerWeight_te, QUnitID.Te);
+            PowerGenerationWeight.Parse(Weight, QUnitID.Mass_Tonnes);
+            PowerDistributionWeight.Parse(teDistributionWeight, QUnitID.Mass_Tonnes);
+            double EmergencyPowerWeight_te = PowerGenerationCommon.EmergencyPowerMassTe(PowerEmergencyRequirement.ToDouble(QUnitID.Mechanical_power_Kilowatts), this.TechnicalGlobalDatabase);
+            PowerEmergencyWeight.Parse(EmergencyPowerWeight_te, QUnitID.Mass_Tonnes);
 
             // The solar weights are refreshed here because a power-source change reaches this
             // method without passing through the solar chain.
@@ -1100,7 +1100,7 @@ namespace RalnoTo.Questor.Domain.Component {
             if(TestSeparationPresent) {
                 AreaTestSeparator_m2 = this.CalculateManifoldArea_m2(NumberOfWellsInManifold);
             }
-			double MultiphaseMeterAreaEach = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.Equipment_Sizing_Parameters.S_Multiphase_meter_gross_area, QUnitID.m2);
+			double MultiphaseMeterAreaEach = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.Equipment_Sizing_Parameters.S_Multiphase_meter_gross_area, QUnitID.Area_Square_metre);
 			// Pressure does not affect the meter count, so 0 is passed. The area is meters × gross
 			// area each, and the all-wells option adds one meter per producer.
 			double MultiphaseMeterArea = this.GetMultiPhaseMeters(0).Count() * MultiphaseMeterAreaEach;
@@ -1115,33 +1115,33 @@ namespace RalnoTo.Questor.Domain.Component {
             }
             // Utility and safety weights become area at 5.5 m² and 3.5 m² per tonne. For example,
             // 2.9 te of utilities takes 15.95 m².
-            double UtilityWeight_m2 = _qPropTE[PropertyName.Utilities_Weight].ToDouble(QUnitID.Te) * 5.5;
+            double UtilityWeight_m2 = _qPropTE[PropertyName.Utilities_Weight].ToDouble(QUnitID.Mass_Tonnes) * 5.5;
             double UtilitySafetyWeight_m2 = 0.0;
-            double UtilitySafetyWeight = _qPropTE[PropertyName.Utilities_SafetyWeight].ToDouble(QUnitID.Te) * 3.5;
+            double UtilitySafetyWeight = _qPropTE[PropertyName.Utilities_SafetyWeight].ToDouble(QUnitID.Mass_Tonnes) * 3.5;
             double PowerGenerationArea_m2 = 0.0;
             if(_qPropTE[PropertyName.Power_Source].ToInt() == (int)PowerGenerationLocation.AtWellpad) {
-                PowerGenerationArea_m2 = PowerGenerationCommon.WellpadPowerGenAreaM2(_qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Power_SmallScale), this.CostOnshoreDatabase);
+                PowerGenerationArea_m2 = PowerGenerationCommon.WellpadPowerGenAreaM2(_qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Mechanical_power_Kilowatts), this.CostOnshoreDatabase);
             }
             double PowerDistributionArea_m2 = 0.0;
             if(TotalNumberOfWells > 0){
-                double PowerRequirement_kW = _qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Power_SmallScale);
+                double PowerRequirement_kW = _qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 PowerDistributionArea_m2 = WeightLookupCalculations.SkidWeightCalculation<TabWEPowerDistribution>(TechnicalGlobalDatabase,
                     (DataItem)TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements, PowerRequirement_kW,
-                    TabWEPowerDistribution.Power_requirements, QUnitID.Power_SmallScale,
-                    TabWEPowerDistribution.Distribution_equipment_area, QUnitID.m2,
+                    TabWEPowerDistribution.Power_requirements, QUnitID.Mechanical_power_Kilowatts,
+                    TabWEPowerDistribution.Distribution_equipment_area, QUnitID.Area_Square_metre,
                     _qPropTE[PropertyName.Power_DistributionAreaCount]);
             }
-            double EmergencyPowerArea_m2 = PowerGenerationCommon.EmergencyPowerAreaM2(_qPropTE[PropertyName.Power_EmergencyRequirement].ToDouble(QUnitID.Power_SmallScale), this.TechnicalGlobalDatabase);
+            double EmergencyPowerArea_m2 = PowerGenerationCommon.EmergencyPowerAreaM2(_qPropTE[PropertyName.Power_EmergencyRequirement].ToDouble(QUnitID.Mechanical_power_Kilowatts), this.TechnicalGlobalDatabase);
             // The pump footprint applies only to pumped wells.
-            double PumpArea = _Adapter.Pump_AreaPerWell.ToDouble(QUnitID.m2) * _qPropTE[PropertyName.WellCount_ProductionPumped].ToInt();
-            double PigLaunchArea = _qPropTE[PropertyName.PigLaunchArea].ToDouble(QUnitID.m2);
+            double PumpArea = _Adapter.Pump_AreaPerWell.ToDouble(QUnitID.Area_Square_metre) * _qPropTE[PropertyName.WellCount_ProductionPumped].ToInt();
+            double PigLaunchArea = _qPropTE[PropertyName.PigLaunchArea].ToDouble(QUnitID.Area_Square_metre);
             double SolarPvCivilsArea = 0.0;
             if(_qPropTE[PropertyName.SolarPower_AuxiliaryPVPowerSelection].ToBoolean()) {
                 SolarPvCivilsArea = CalculateSolarPvCivils_m2();
             }
             double Result_Area = TotalArea + TestFacilityArea_m2 + UtilityWeight_m2 + UtilitySafetyWeight_m2 + UtilitySafetyWeight + PowerGenerationArea_m2
                 + PowerDistributionArea_m2 + PumpArea + PigLaunchArea + EmergencyPowerArea_m2 + SolarPvCivilsArea; // PigLaunchArea added 3-Sept-2014
-            Foundation_Area.Parse(Result_Area, QUnitID.m2);
+            Foundation_Area.Parse(Result_Area, QUnitID.Area_Square_metre);
             #endregion
             #region Drilling Plot Area
             Result.Append(CalculateDrillingPlotArea());
@@ -1158,10 +1158,10 @@ namespace RalnoTo.Questor.Domain.Component {
             double SolarPVBatteryAreaPerWell = 0.4;
             double SolarPvPanelArea = 1.2;
             double SolarPanelReflectionDeviationFactor = 0.14;
-            double SolarPanelRatedArea = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Panel_area, QUnitID.m2);
-            double batteryWeight = _qPropTE[PropertyName.Power_SolarPVBatterySystemWeight].ToDouble(QUnitID.Te);
-            double InstalledCapacity = _qPropTE[PropertyName.SolarPower_InstalledCapacity].ToDouble(QUnitID.kW);
-            double AuxiliaryPVPanelRatedPower = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Max_panel_watts, QUnitID.watts);
+            double SolarPanelRatedArea = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Panel_area, QUnitID.Area_Square_metre);
+            double batteryWeight = _qPropTE[PropertyName.Power_SolarPVBatterySystemWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double InstalledCapacity = _qPropTE[PropertyName.SolarPower_InstalledCapacity].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            double AuxiliaryPVPanelRatedPower = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.PV_Design_Constants.E_Max_panel_watts, QUnitID.Mechanical_power_Watts);
             double totalSolarPanelArea_m2 = SolarPanelReflectionDeviationFactor * SolarPvPanelArea * SolarPanelRatedArea * CalculateNumberOfSolarPanels(InstalledCapacity, AuxiliaryPVPanelRatedPower);
             double battteryTotalArea_m2 = SolarPVBatteryAreaPerWell * batteryWeight;
             double SolarPvCivilsArea = totalSolarPanelArea_m2 + battteryTotalArea_m2; // Equipment Weights report, report 830
@@ -1194,16 +1194,16 @@ namespace RalnoTo.Questor.Domain.Component {
                 double safetyDistanceToWellpad = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSGeoscience.SP_Pipeline_Alignment_Sheet.M_Minimum_distance_to_installation);
                 double drillingPlotWidth = 105 + (15 * TotalWellCount);	// left and right drilling floor area per well and gap between drilling floors 
                 double fourRigDrillingPlotArea = 120 * drillingPlotWidth * mechanicalWidthMultipleWellpads * safetyDistanceToWellpad;
-                double foundationArea = _qPropTE[PropertyName.Foundation_Area].ToDouble(QUnitID.m2);
+                double foundationArea = _qPropTE[PropertyName.Foundation_Area].ToDouble(QUnitID.Area_Square_metre);
                 double internalAreaIncrement = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.Pad_Area_Guidelines.E_Drilling_Area_increment_per_well);
                 double externalAreaIncrement = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.Pad_Area_Guidelines.E_External_Area_increment_per_well);
                 double externalAreaIncrementForSLBShale = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.Pad_Area_Guidelines.S_External_Area_increment_per_well_for_SLB_in_Shale);
                 double sideByDistance = foundationArea * (internalAreaIncrement + externalAreaIncrement + externalAreaIncrementForSLBShale);
                 double result = Math.Max(fourRigDrillingPlotArea, sideByDistance);
-                DrillingPlotArea.Parse(result, QUnitID.m2);
+                DrillingPlotArea.Parse(result, QUnitID.Area_Square_metre);
             }
             else {
-                DrillingPlotArea.Parse(0, QUnitID.m2);
+                DrillingPlotArea.Parse(0, QUnitID.Area_Square_metre);
             }
             return new QValueList(DrillingPlotArea);
         }
@@ -1251,17 +1251,17 @@ namespace RalnoTo.Questor.Domain.Component {
             if(_Adapter.MainProduct) {
                 double OilFlowratePerWell_bbld = 0;
                 if(NumberOfProductionWells > 0) {
-                    OilFlowratePerWell_bbld = (_qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Mbbl_d) + _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.Mbbl_d)) / NumberOfProductionWells;
+                    OilFlowratePerWell_bbld = (_qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) + _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day)) / NumberOfProductionWells;
                 }
                 OilFlowratePerWell_bbld *= TestSeparatorSizingRatio;
                 if(OilFlowratePerWell_bbld > 0) {
-                    Result = TechnicalGlobalDatabase.GetItemFromTable<TabWETestFacilitiesOilArea>((DataItem)tblWE.Test_Facilities_Oil_Area, OilFlowratePerWell_bbld, TabWETestFacilitiesOilArea.Flow_rate, QUnitID.Mbbl_d, TabWETestFacilitiesOilArea.Area, QUnitID.m2);
+                    Result = TechnicalGlobalDatabase.GetItemFromTable<TabWETestFacilitiesOilArea>((DataItem)tblWE.Test_Facilities_Oil_Area, OilFlowratePerWell_bbld, TabWETestFacilitiesOilArea.Flow_rate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, TabWETestFacilitiesOilArea.Area, QUnitID.Area_Square_metre);
                 }
             }
             else {
                 double FlowratePerWell_MMscfd = 0;
                 if(NumberOfProductionWells > 0) {
-                    FlowratePerWell_MMscfd = _qPropTE[PropertyName.Flow_Gas].ToDouble(QUnitID.MMscf_d) / NumberOfProductionWells;
+                    FlowratePerWell_MMscfd = _qPropTE[PropertyName.Flow_Gas].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / NumberOfProductionWells;
                 }
                 FlowratePerWell_MMscfd *= TestSeparatorSizingRatio;
                 // The pressure check guards the square-root division. At 46.4 barg the factor is
@@ -1279,11 +1279,11 @@ namespace RalnoTo.Questor.Domain.Component {
         /// This reads Power_Requirement, so it must run after CalculatePower.
         /// </summary>
         private void CalculatePowerGenerationCost() {
-            double Cost = PowerGenerationCommon.WellpadPowerGenCost(_qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Power_SmallScale), this.CostOnshoreDatabase);
+            double Cost = PowerGenerationCommon.WellpadPowerGenCost(_qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Mechanical_power_Kilowatts), this.CostOnshoreDatabase);
             if(_qPropTE[PropertyName.Power_Source].ToInt() == (int)PowerGenerationLocation.FromProductionFacility) {
                 Cost = 0.0;	// assuming no generation cost when the source is from PF
             }
-            _qPropTE[PropertyName.Power_GenerationCost].Parse(Cost, QUnitID.Unitless);
+            _qPropTE[PropertyName.Power_GenerationCost].Parse(Cost, QUnitID.Dimensionless_Dimensionless);
         }
         #endregion
 
@@ -1296,26 +1296,26 @@ namespace RalnoTo.Questor.Domain.Component {
             QUnitID HCFlowrateQUnitID;
             string HCFlowratePropertyName;
             if(this.Adapter.MainProduct) {	// the oilfield
-                HCFlowrateQUnitID = QUnitID.Mbbl_d;
+                HCFlowrateQUnitID = QUnitID.Liquid_volume_flow_Thousand_barrels_per_day;
                 HCFlowratePropertyName = PropertyName.Flow_HCLiquid;
             }
             else {							// the gasfield
-                HCFlowrateQUnitID = QUnitID.MMscf_d;
+                HCFlowrateQUnitID = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
                 HCFlowratePropertyName = PropertyName.Flow_Gas;
             }
             double HCFlowrate = _qPropTE[HCFlowratePropertyName].ToDouble(HCFlowrateQUnitID);
             switch(controlType) {
                 case ControlType.ControlBLC: {
                     tblWEBLC TableId = this.Adapter.MainProduct ? tblWEBLC.Oil_wellpad : tblWEBLC.Gas_wellpad;
-                    return CostOnshoreDatabase.GetItemFromTable<tblWEBLC>((DataItem)tblWE.Base_Level_Control_Systems, HCFlowrate, TableId, HCFlowrateQUnitID, tblWEBLC.Cost, QUnitID.Unitless);
+                    return CostOnshoreDatabase.GetItemFromTable<tblWEBLC>((DataItem)tblWE.Base_Level_Control_Systems, HCFlowrate, TableId, HCFlowrateQUnitID, tblWEBLC.Cost, QUnitID.Dimensionless_Dimensionless);
                 }
                 case ControlType.ControlCCS: {
                     tblWECCS TableId = this.Adapter.MainProduct ? tblWECCS.Oil_wellpad : tblWECCS.Gas_wellpad;
-                    return CostOnshoreDatabase.GetItemFromTable<tblWECCS>((DataItem)tblWE.Central_Control_System, HCFlowrate, TableId, HCFlowrateQUnitID, tblWECCS.Cost, QUnitID.Unitless);
+                    return CostOnshoreDatabase.GetItemFromTable<tblWECCS>((DataItem)tblWE.Central_Control_System, HCFlowrate, TableId, HCFlowrateQUnitID, tblWECCS.Cost, QUnitID.Dimensionless_Dimensionless);
                 }
                 case ControlType.ControlDCS: {
                     tblWEDCS TableId = this.Adapter.MainProduct ? tblWEDCS.Oil_wellpad : tblWEDCS.Gas_wellpad;
-                    return CostOnshoreDatabase.GetItemFromTable<tblWEDCS>((DataItem)tblWE.Distributed_Control_Systems, HCFlowrate, TableId, HCFlowrateQUnitID, tblWEDCS.Cost, QUnitID.Unitless);
+                    return CostOnshoreDatabase.GetItemFromTable<tblWEDCS>((DataItem)tblWE.Distributed_Control_Systems, HCFlowrate, TableId, HCFlowrateQUnitID, tblWEDCS.Cost, QUnitID.Dimensionless_Dimensionless);
                 }
                 default:
                     return 0;
@@ -1380,7 +1380,7 @@ namespace RalnoTo.Questor.Domain.Component {
         /// A steam flag without any hydrocarbon liquid flow does not count as active.
         /// </summary>
         public bool SteamInjectionActive {
-            get { return _qPropTE[PropertyName.SteamInjectionPresent].ToBoolean() && _qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.m3_d) > 0; }
+            get { return _qPropTE[PropertyName.SteamInjectionPresent].ToBoolean() && _qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) > 0; }
         }
         #endregion
 
@@ -1486,8 +1486,8 @@ namespace RalnoTo.Questor.Domain.Component {
 
         public double ProductionManifoldMultiphaseMeterLiquidFlow_Mbblpd {
             get {
-                double HcFlowrate_bbled = _qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Mbbl_d);
-                double WaterFlowrate_bbled = _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.Mbbl_d);
+                double HcFlowrate_bbled = _qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                double WaterFlowrate_bbled = _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 return HcFlowrate_bbled + WaterFlowrate_bbled;
             }
         }
@@ -1498,8 +1498,8 @@ namespace RalnoTo.Questor.Domain.Component {
         /// </summary>
         public double AllProductionWellsMultiphaseMeterLiquidFlow_Mbblpd {
             get {
-                double HcFlowrate_bbled = _qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Mbbl_d);
-                double WaterFlowrate_bbled = _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.Mbbl_d);
+                double HcFlowrate_bbled = _qPropTE[PropertyName.Flow_HCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                double WaterFlowrate_bbled = _qPropTE[PropertyName.Flow_Water].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
                 int naturalProductionWellCount = _qPropTE[PropertyName.WellCount_ProductionNatural].ToInt(); ;
                 int productionPumpedWellCount = _qPropTE[PropertyName.WellCount_ProductionPumped].ToInt(); ;

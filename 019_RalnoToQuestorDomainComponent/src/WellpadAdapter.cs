@@ -65,27 +65,27 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Natural and pumped production both use the group's design wellhead pressure, so the
             // two values are always equal.
-            get { return this._WellpadGroup.Adapter.Pressure_DesignWellhead.ToDouble(QUnitID.barg); }
+            get { return this._WellpadGroup.Adapter.Pressure_DesignWellhead.ToDouble(QUnitID.Design_pressure_Bar_gauge); }
         }
 
         public double Pressure_ProductionPumped_barg
         {
-            get { return this._WellpadGroup.Adapter.Pressure_DesignWellhead.ToDouble(QUnitID.barg); }
+            get { return this._WellpadGroup.Adapter.Pressure_DesignWellhead.ToDouble(QUnitID.Design_pressure_Bar_gauge); }
         }
      
         public double Pressure_ProductionGasLift_barg
         {
-            get { return this._WellpadGroup.Adapter.Pressure_GasLift.ToDouble(QUnitID.barg); }
+            get { return this._WellpadGroup.Adapter.Pressure_GasLift.ToDouble(QUnitID.Design_pressure_Bar_gauge); }
         }
 
         public double Pressure_WaterInjection_barg
         {
-            get { return this._WellpadGroup.Adapter.Pressure_WaterInjection.ToDouble(QUnitID.barg); }
+            get { return this._WellpadGroup.Adapter.Pressure_WaterInjection.ToDouble(QUnitID.Design_pressure_Bar_gauge); }
         }
 
         public double Pressure_GasInjection_barg
         {
-            get { return this._WellpadGroup.Adapter.Pressure_GasInjection.ToDouble(QUnitID.barg); }
+            get { return this._WellpadGroup.Adapter.Pressure_GasInjection.ToDouble(QUnitID.Design_pressure_Bar_gauge); }
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double NumberOfWells = 0;
                 QProperties theProperties = ((IQTechnicalEngine)this._WellPad).Properties;
                 
-                NumberOfWells = theProperties["WellCount_ProductionNatural"].ToDouble(QUnitID.Unitless);
+                NumberOfWells = theProperties["WellCount_ProductionNatural"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // Each well type is added only when its count is above zero. A zero or negative
                 // count adds nothing, so the sum starts at 0 and a pad with no production wells
                 // gives 0 bbl/d.
@@ -109,12 +109,12 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     LiquidVolume_bbld = LiquidVolume_bbld + (this._WellpadGroup.FlowratePerWell_LiquidProductionNatural_bbld * NumberOfWells);
                 }
-                NumberOfWells = theProperties["WellCount_ProductionPumped"].ToDouble(QUnitID.Unitless);
+                NumberOfWells = theProperties["WellCount_ProductionPumped"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 if (NumberOfWells > 0)
                 {
                     LiquidVolume_bbld = LiquidVolume_bbld + (this._WellpadGroup.FlowratePerWell_LiquidProductionPumped_bbld * NumberOfWells);
                 }
-                NumberOfWells = theProperties["WellCount_ProductionGasLift"].ToDouble(QUnitID.Unitless);
+                NumberOfWells = theProperties["WellCount_ProductionGasLift"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 if (NumberOfWells > 0)
                 {
                     LiquidVolume_bbld = LiquidVolume_bbld + (this._WellpadGroup.FlowratePerWell_LiquidProductionGasLift_bbld * NumberOfWells);
@@ -143,17 +143,17 @@ namespace RalnoTo.Questor.Domain.Component
                 double GasVolume_Mscfd = 0;
                 double NumberOfWells = 0;
                 QProperties theProperties = ((IQTechnicalEngine)this._WellPad).Properties;
-                NumberOfWells = theProperties["WellCount_ProductionNatural"].ToDouble(QUnitID.Unitless);
+                NumberOfWells = theProperties["WellCount_ProductionNatural"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 if (NumberOfWells > 0)
                 {
                     GasVolume_Mscfd = GasVolume_Mscfd + (this._WellpadGroup.FlowratePerWell_GasProductionNatural_Mscfd * NumberOfWells);
                 }
-                NumberOfWells = theProperties["WellCount_ProductionPumped"].ToDouble(QUnitID.Unitless);
+                NumberOfWells = theProperties["WellCount_ProductionPumped"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 if (NumberOfWells > 0)
                 {
                     GasVolume_Mscfd = GasVolume_Mscfd + (this._WellpadGroup.FlowratePerWell_GasProductionPumped_Mscfd * NumberOfWells);
                 }
-                NumberOfWells = theProperties["WellCount_ProductionGasLift"].ToDouble(QUnitID.Unitless);
+                NumberOfWells = theProperties["WellCount_ProductionGasLift"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 if (NumberOfWells > 0)
                 {
                     // Gas-lift wells add their produced gas and also the injected lift gas,
@@ -172,7 +172,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 double LiquidVolume_bbld = 0;
-                double NumberOfWells = ((IQTechnicalEngine)this._WellPad).Properties["WellCount_WaterInjection"].ToDouble(QUnitID.Unitless);
+                double NumberOfWells = ((IQTechnicalEngine)this._WellPad).Properties["WellCount_WaterInjection"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 if (NumberOfWells > 0)
                 {
                     LiquidVolume_bbld = this._WellpadGroup.FlowratePerWell_WaterInjection_bbld * NumberOfWells;
@@ -186,7 +186,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 double GasVolume_Mscfd = 0;
-                double NumberOfWells = ((IQTechnicalEngine)this._WellPad).Properties["WellCount_GasInjection"].ToDouble(QUnitID.Unitless);
+                double NumberOfWells = ((IQTechnicalEngine)this._WellPad).Properties["WellCount_GasInjection"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 if (NumberOfWells > 0)
                 {
                     GasVolume_Mscfd = this._WellpadGroup.FlowratePerWell_GasInjection_Mscfd * NumberOfWells;
@@ -200,7 +200,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 double GasVolume_Mscfd = 0;
-                double NumberOfWells = ((IQTechnicalEngine)this._WellPad).Properties["WellCount_ProductionGasLift"].ToDouble(QUnitID.Unitless);
+                double NumberOfWells = ((IQTechnicalEngine)this._WellPad).Properties["WellCount_ProductionGasLift"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 if (NumberOfWells > 0)
                 {
                     GasVolume_Mscfd = this._WellpadGroup.FlowratePerWell_GasLift_Mscfd * NumberOfWells;
@@ -272,7 +272,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // When no downstream facility matches, the outlet elevation falls back to the
                 // group's own elevation, so the flowline is treated as running with no height
                 // change.
-                return this._WellpadGroupTE.Properties["Elevation"].ToDouble(QUnitID.m);
+                return this._WellpadGroupTE.Properties["Elevation"].ToDouble(QUnitID.Length_Metres);
             }
         }
 
@@ -405,7 +405,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_HCLiquid"].ToDouble(QUnitID.bbld);
+                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_HCLiquid"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
         }
 
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_Water"].ToDouble(QUnitID.bbld);
+                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_Water"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
         }
 
@@ -421,7 +421,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_Gas"].ToDouble(QUnitID.Mscfd);
+                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_Gas"].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
             }
         }
 
@@ -429,7 +429,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_WaterInjection"].ToDouble(QUnitID.bbld);
+                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_WaterInjection"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
         }
 
@@ -437,7 +437,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_GasInjection"].ToDouble(QUnitID.Mscfd);
+                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_GasInjection"].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
             }
         }
 
@@ -445,7 +445,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_GasLift"].ToDouble(QUnitID.Mscfd);
+                return ((IQTechnicalEngine)this._Bundle.AssociatedWellpad).Properties["Flow_GasLift"].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
             }
         }
 
@@ -456,7 +456,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Production design pressure starts from the flowing wellhead pressure held in
                 // N/m2 absolute and converts it to a gauge design value in barg.
                 return Core.Technical.Pressure.ConvertAbsoluteToDesign(
-                    this._WellpadGroup.Adapter.FlowingWellheadPressure_Nm2, QUnitID.Nm2, QUnitID.barg);
+                    this._WellpadGroup.Adapter.FlowingWellheadPressure_Nm2, QUnitID.Pressure_Newtons_per_square_metre, QUnitID.Design_pressure_Bar_gauge);
             }
         }
 
@@ -464,7 +464,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return this._WellpadGroup.Adapter.Pressure_WaterInjection.ToDouble(QUnitID.barg);
+                return this._WellpadGroup.Adapter.Pressure_WaterInjection.ToDouble(QUnitID.Design_pressure_Bar_gauge);
             }
         }
 
@@ -472,7 +472,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return this._WellpadGroup.Adapter.Pressure_GasInjection.ToDouble(QUnitID.barg);
+                return this._WellpadGroup.Adapter.Pressure_GasInjection.ToDouble(QUnitID.Design_pressure_Bar_gauge);
             }
         }
 
@@ -480,7 +480,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return this._WellpadGroup.Adapter.Pressure_GasLift.ToDouble(QUnitID.barg);
+                return this._WellpadGroup.Adapter.Pressure_GasLift.ToDouble(QUnitID.Design_pressure_Bar_gauge);
             }
         }
 
@@ -490,7 +490,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // assume pressure of 5bar higher than the reservoir pressure, in absolute
                 return Core.Technical.Pressure.ConvertAbsoluteToDesign(
-                    (this._WellpadGroup.Adapter.ReservoirPressure_bara + 5.0), QUnitID.bara, QUnitID.barg);
+                    (this._WellpadGroup.Adapter.ReservoirPressure_bara + 5.0), QUnitID.Pressure_Bars_absolute, QUnitID.Design_pressure_Bar_gauge);
             }
         }
         
@@ -498,7 +498,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return this._WellpadGroupTE.Properties["WellheadTemperature"].ToDouble(QUnitID.degC);
+                return this._WellpadGroupTE.Properties["WellheadTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.QxSerialization;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Shared;
@@ -147,18 +146,18 @@ namespace RalnoTo.Questor.Domain.Component
                     const double InjectionLineID = 4.0;
 
                     // Gas Injection Line:  NS 4" ID, (4.5" NPS)
-                    _qPropTE[PropertyName.Diameter].Parse(InjectionLineID, QUnitID.Inch_1070);
-                    _qPropTE[PropertyName.OuterDiameter].Parse(4.5, QUnitID.Inch_1070);
+                    _qPropTE[PropertyName.Diameter].Parse(InjectionLineID, QUnitID.Length_Inches);
+                    _qPropTE[PropertyName.OuterDiameter].Parse(4.5, QUnitID.Length_Inches);
                    
                     // Gas Injection Line:  CorrAllow 0, wall thickness: 10 mm
-                    _qPropTE[PropertyName.CorrosionAllowance].Parse(0, QUnitID.Millimetre_1020);
-                    _qPropTE[PropertyName.WallThickness].Parse(10, QUnitID.Millimetre_1020);
+                    _qPropTE[PropertyName.CorrosionAllowance].Parse(0, QUnitID.Length_Millimetres);
+                    _qPropTE[PropertyName.WallThickness].Parse(10, QUnitID.Length_Millimetres);
 
                     #endregion
                     
                     #region Oneshore pipeline heat transfer coefficient
 
-                    _qPropTE[PropertyName.InsulationHeatTransferCoefficient].Parse(2, QUnitID.WattsPerMetreSquaredKelvin_32010);
+                    _qPropTE[PropertyName.InsulationHeatTransferCoefficient].Parse(2, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_degree_Centigrade);
 
                     #endregion
 
@@ -166,8 +165,8 @@ namespace RalnoTo.Questor.Domain.Component
 
                     // Inlet pressure is the outlet pressure plus 1 bar per metre of length. For
                     // example, 10 bar at the outlet over 50 m gives 60 bar at the inlet.
-                    double pipeLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.Metre_1010);
-                    double designPressureAbs_barg = Pressure.ConvertDesignToAbsolute(_Adapter.PressureOut_barg, QUnitID.BarG_10010, QUnitID.Bar_9060);
+                    double pipeLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);
+                    double designPressureAbs_barg = Pressure.ConvertDesignToAbsolute(_Adapter.PressureOut_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute);
 
                     // Note: following the pattern used with WGPs even though in this use case pressures are
                     //       based on gas lift line design pressure.  Means that for calcs not involving this 
@@ -175,8 +174,8 @@ namespace RalnoTo.Questor.Domain.Component
                     //       even through these pressures would normally remain NULL
                     double packetPressure_bara = designPressureAbs_barg + pipeLength * 1; 
                     
-                    _qPropTE[PropertyName.PressureIn].Parse(packetPressure_bara, QUnitID.Bar_9060);
-                    _qPropTE[PropertyName.PressureOut].Parse(designPressureAbs_barg, QUnitID.Bar_9060);
+                    _qPropTE[PropertyName.PressureIn].Parse(packetPressure_bara, QUnitID.Pressure_Bars_absolute);
+                    _qPropTE[PropertyName.PressureOut].Parse(designPressureAbs_barg, QUnitID.Pressure_Bars_absolute);
 
                     #endregion
 
@@ -193,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 #region Densities and Gas MW from Conductors
 
-                _qPropTE[PropertyName.Density].Parse(_Adapter.LiquidDensity_Api, QUnitID.DegreeAPI_21060);
+                _qPropTE[PropertyName.Density].Parse(_Adapter.LiquidDensity_Api, QUnitID.Liquid_density_Degrees_API);
                 _qPropTE[PropertyName.GasMolecularWeight].Parse(_Adapter.GasMolecularWeight);
 
                 #endregion
@@ -205,7 +204,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // adapter's flow type.
                 _qPropTE[PropertyName.FlowType].Parse((int)FlowType.Multiphase);
 
-                _qPropTE[PropertyName.CorrosionAllowance].Parse(0.1, QUnitID.Inch_1070);
+                _qPropTE[PropertyName.CorrosionAllowance].Parse(0.1, QUnitID.Length_Inches);
 
                 #endregion
 
@@ -276,21 +275,21 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculateHCLiquidFlowrate(QValue LiquidFlow)
         {
-            LiquidFlow.Parse(_Adapter.HCLiquidFlowrate_bbld, QUnitID.BarrelsPerDay_17150);
+            LiquidFlow.Parse(_Adapter.HCLiquidFlowrate_bbld, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
             return new QValueList(LiquidFlow);
         }
 
         private QValueList CalculateWaterFlowrate(QValue WaterFlow)
         {
-            WaterFlow.Parse(_Adapter.WaterFlowrate_bbld, QUnitID.BarrelsPerDay_17150);
+            WaterFlow.Parse(_Adapter.WaterFlowrate_bbld, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
             return new QValueList(WaterFlow);
         }
 
         private QValueList CalculateGasFlowrate(QValue GasFlow)
         {
-            GasFlow.Parse(_Adapter.GasFlowrate_Mscfd, QUnitID.MillionStandardCubicFeetPerDay_20100);
+            GasFlow.Parse(_Adapter.GasFlowrate_Mscfd, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
 
             return new QValueList(GasFlow);
         }
@@ -354,7 +353,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_Adapter.UseInletPressure)
             {
-                pressure_bara = Pressure.ConvertDesignToAbsolute(_Adapter.PressureIn_barg, QUnitID.BarG_10010, QUnitID.Bar_9060);
+                pressure_bara = Pressure.ConvertDesignToAbsolute(_Adapter.PressureIn_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute);
             }
             else
             {
@@ -414,14 +413,14 @@ namespace RalnoTo.Questor.Domain.Component
 
                 #endregion
 
-                pressure_bara = PressureValue.ToDouble(QUnitID.Bar_9060);
+                pressure_bara = PressureValue.ToDouble(QUnitID.Pressure_Bars_absolute);
 
                 _qPropTE[PropertyName.LockedPressure].ForceParse((int)locked);
 
                 #endregion
             }
 
-            PressureValue.Parse(pressure_bara, QUnitID.Bar_9060);
+            PressureValue.Parse(pressure_bara, QUnitID.Pressure_Bars_absolute);
 
             QValueList vl = new QValueList(PressureValue);
 
@@ -448,7 +447,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (!_Adapter.UseInletPressure)
             {
-                pressure_bara = Pressure.ConvertDesignToAbsolute(_Adapter.PressureOut_barg, QUnitID.BarG_10010, QUnitID.Bar_9060);
+                pressure_bara = Pressure.ConvertDesignToAbsolute(_Adapter.PressureOut_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute);
             }
             else
             {
@@ -499,14 +498,14 @@ namespace RalnoTo.Questor.Domain.Component
 
                 #endregion
 
-                pressure_bara = PressureValue.ToDouble(QUnitID.Bar_9060);
+                pressure_bara = PressureValue.ToDouble(QUnitID.Pressure_Bars_absolute);
 
                 _qPropTE[PropertyName.LockedPressure].ForceParse((int)locked);
 
                 #endregion
             }
 
-            PressureValue.Parse(pressure_bara, QUnitID.Bar_9060);
+            PressureValue.Parse(pressure_bara, QUnitID.Pressure_Bars_absolute);
 
             QValueList vl = new QValueList(PressureValue);
 
@@ -518,7 +517,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateAverageEnvironmentTemperature()
         {
             QValue avgEnvironTemp = _qPropTE[PropertyName.AverageEnvironmentTemperature];
-            avgEnvironTemp.Parse(_Adapter.AverageAirTemperature_degC, QUnitID.DegreesCelcius_8010);
+            avgEnvironTemp.Parse(_Adapter.AverageAirTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
 
             return new QValueList(avgEnvironTemp);
         }
@@ -534,7 +533,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                insulationHeatTransCoeff.Parse(_Adapter.InsulationHeatTransferCoefficient_WPerM2K, QUnitID.WattsPerMetreSquaredKelvin_32000);
+                insulationHeatTransCoeff.Parse(_Adapter.InsulationHeatTransferCoefficient_WPerM2K, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
             }
 
             QValueList vl = new QValueList(insulationHeatTransCoeff);
@@ -633,7 +632,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
             }
 
-            soilThermalConductivity.Parse(soilThermalConductivity_W_per_m_K, QUnitID.WattsPerMetreKelvin_34000);
+            soilThermalConductivity.Parse(soilThermalConductivity_W_per_m_K, QUnitID.Thermal_conductivity_Watts_per_metre_per_Kelvin);
 
             return new QValueList(soilThermalConductivity);
         }
@@ -641,7 +640,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateTemperatureIn()
         {
             QValue inletTemp = _qPropTE[PropertyName.InletTemperature];
-            inletTemp.Parse(_Adapter.Temperature_degC, QUnitID.DegreesCelcius_8010);
+            inletTemp.Parse(_Adapter.Temperature_degC, QUnitID.Temperature_Degrees_Centigrade);
 
             QValueList vl = new QValueList(inletTemp);
 
@@ -656,8 +655,8 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateTemperatureOut()
         {
             QValue pipeTemp = _qPropTE[PropertyName.Temperature];
-            double d = _qPropTE[PropertyName.InletTemperature].ToDouble(QUnitID.DegreesCelcius_8010);
-            pipeTemp.Parse(d, QUnitID.DegreesCelcius_8010);
+            double d = _qPropTE[PropertyName.InletTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            pipeTemp.Parse(d, QUnitID.Temperature_Degrees_Centigrade);
 
             return new QValueList(pipeTemp);
         }
@@ -685,9 +684,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Sizing runs only when at least one phase has a positive flow. With all three flows
             // at zero or below, the diameter is cleared to null.
-            if (_qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.BarrelsPerDay_17150) > 0 ||
-                _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.BarrelsPerDay_17150) > 0 ||
-                _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.MillionStandardCubicFeetPerDay_20100) > 0)
+            if (_qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0 ||
+                _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0 ||
+                _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day) > 0)
             {
                 bool multiphaseFiberPipe = _qPropTE[PropertyName.FlowType].ToInt() == (int)FlowType.Multiphase;
 
@@ -713,8 +712,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateDesignPressureBarg()
         {
-            double designPressure_in = _qPropTE[PropertyName.PressureIn].ToDouble(QUnitID.Bar_9060);
-            double designPressure_out = _qPropTE[PropertyName.PressureOut].ToDouble(QUnitID.Bar_9060);
+            double designPressure_in = _qPropTE[PropertyName.PressureIn].ToDouble(QUnitID.Pressure_Bars_absolute);
+            double designPressure_out = _qPropTE[PropertyName.PressureOut].ToDouble(QUnitID.Pressure_Bars_absolute);
 
             // The larger of the two end pressures sets the design pressure, and a 1.1 factor is
             // applied on top. For example, a 100 barg result becomes 110.
@@ -765,11 +764,11 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double pipeTemp_C = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.DegreesCelcius_8010);
-                double pipePressure_bara = _qPropTE[PropertyName.PressureOut].ToDouble(QUnitID.Bar_9060);
-                double liquidDensity_kgPerCubicMetre = CoreUnitDatabase.Convert(QUnitCategoryID.Density_39000,
-                                                                                QUnitID.DegreeAPI_21060,
-                                                                                QUnitID.KilogramsPerCubicMetre_21000,
+                double pipeTemp_C = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                double pipePressure_bara = _qPropTE[PropertyName.PressureOut].ToDouble(QUnitID.Pressure_Bars_absolute);
+                double liquidDensity_kgPerCubicMetre = CoreUnitDatabase.Convert(QUnitCategoryID.DensityOil,
+                                                                                QUnitID.Liquid_density_Degrees_API,
+                                                                                QUnitID.Liquid_density_Kilograms_per_cubic_metre,
                                                                                 _Adapter.LiquidDensity_Api);
                 double gasMW = _Adapter.GasMolecularWeight;
                 double gasCompressibility = GasHCCompressibility.Calculate(gasMW, pipeTemp_C, pipePressure_bara);
@@ -780,9 +779,9 @@ namespace RalnoTo.Questor.Domain.Component
                 double temp = pipeTemp_C < 0 ? 2.0 : pipeTemp_C;
                 double waterDensity_Kg_Per_Cubic_Metre = WaterDensity.Calculate(temp);
 
-                double hcLiquidFlowrate_barrels_per_day = _qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.BarrelsPerDay_17000);
-                double gasFlowrate_Mscfd = _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.CubicMetresPerDay_20000);
-                double waterFlowrate_barrels_per_day = _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.BarrelsPerDay_17000);
+                double hcLiquidFlowrate_barrels_per_day = _qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                double gasFlowrate_Mscfd = _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
+                double waterFlowrate_barrels_per_day = _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 // The sum is each flowrate multiplied by the matching density, using the units
                 // read just above.

@@ -294,7 +294,7 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 			else
 			{
-				Length.Parse(0.0, QUnitID.km_ID);
+				Length.Parse(0.0, QUnitID.Length_Kilometres);
 			}
 
 			var valueList = new QValueList(Length);
@@ -313,7 +313,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private QValueList CalculateElevationOutlet(QValue OutletElevation)
 		{
-			OutletElevation.Parse(this._Adapter.ElevationOut_m, QUnitID.m_ID);
+			OutletElevation.Parse(this._Adapter.ElevationOut_m, QUnitID.Length_Metres);
 
 			var valueList = new QValueList(OutletElevation);
 
@@ -360,9 +360,9 @@ namespace RalnoTo.Questor.Domain.Component
 			// size.
 			double estimatedBundleDiameterIn = maxFlowlineIn + factor * (totalFlowlineIn - maxFlowlineIn);
 			
-			double standardDiameter = PipelineSizing.GetStandardDiameter(estimatedBundleDiameterIn, QUnitID.In_ID);
+			double standardDiameter = PipelineSizing.GetStandardDiameter(estimatedBundleDiameterIn, QUnitID.Length_Inches);
 
-			Diameter.Parse(standardDiameter, QUnitID.In_ID);
+			Diameter.Parse(standardDiameter, QUnitID.Length_Inches);
 
 			var valueList = new QValueList(Diameter);
 
@@ -412,7 +412,7 @@ namespace RalnoTo.Questor.Domain.Component
 			numCrossings += _qPropTE[PropertyName.Crossing_RailwayCount].ToInt();
 			numCrossings += _qPropTE[PropertyName.Crossing_PipelineCount].ToInt();
 
-			_qPropTE[PropertyName.Crossing_Total].Parse(numCrossings, QUnitID.u_ID);
+			_qPropTE[PropertyName.Crossing_Total].Parse(numCrossings, QUnitID.Dimensionless_Dimensionless);
 
 			CalculateConstructionDurationDays(qvalConstructionDuration);
 
@@ -439,7 +439,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// for example 12.31 becomes 12.4.
 			double constructionTimeDays = Maths.RoundUp(numBundleConstructionDays + numTerrainCrossingsConstructionDays, 1);
 
-			qvalConstructionDuration.Parse(constructionTimeDays, QUnitID.day_ID);
+			qvalConstructionDuration.Parse(constructionTimeDays, QUnitID.Time_Days);
 		}
 
 		private double CalculateBundleConstructionDurationDays()
@@ -483,9 +483,9 @@ namespace RalnoTo.Questor.Domain.Component
 
 			if (PowerCableSelected.ToBoolean())
 			{
-				double powerCableLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.km_ID);
+				double powerCableLength = _qPropTE[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);
 
-				PowerCableLength.Parse(powerCableLength, QUnitID.km_ID);
+				PowerCableLength.Parse(powerCableLength, QUnitID.Length_Kilometres);
 			}
 			else
 			{
@@ -513,9 +513,9 @@ namespace RalnoTo.Questor.Domain.Component
 				numberOfWells += wellpad.Properties.Items(WellpadModel.PropertyName.WellCount_WaterInjection).ToInt();
 				numberOfWells += wellpad.Properties.Items(WellpadModel.PropertyName.WellCount_GasInjection).ToInt();
 				
-				qvalUmbilical_Count.Parse(numberOfWells, QUnitID.u_ID);
-				double umbilical_length = _qPropTE[PropertyName.Length].ToDouble(QUnitID.km_ID);
-				_qPropTE[PropertyName.Umbilical_Length].Parse(umbilical_length, QUnitID.km_ID);
+				qvalUmbilical_Count.Parse(numberOfWells, QUnitID.Dimensionless_Dimensionless);
+				double umbilical_length = _qPropTE[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);
+				_qPropTE[PropertyName.Umbilical_Length].Parse(umbilical_length, QUnitID.Length_Kilometres);
 			}
 			else
 			{

@@ -338,7 +338,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // PLANT INLET
-                        temp = qcvalEqSub.AddLineItem("EqpPlantInletHeading", "Plant inlet", QCostValue.QCostValueType.Item, QUnitCategoryID.Unitless);
+                        temp = qcvalEqSub.AddLineItem("EqpPlantInletHeading", "Plant inlet", QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
 
 #region PLANT INLET
 
@@ -350,14 +350,14 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalEqSub.AddLineItem("EqpPlantInletManifolding",
                             "Manifolding",
                              QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpPlantInletSeparator",
                             "Separators",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
@@ -365,7 +365,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // GAS PROCESSING
-                        temp = qcvalEqSub.AddLineItem("EqpGPHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.Heading), QCostValue.QCostValueType.Item, QUnitCategoryID.Unitless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.Heading), QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
 
 #region GAS PROCESSING
 
@@ -373,96 +373,96 @@ namespace RalnoTo.Questor.Domain.Component
                         // Headings of type Item have no case in CostLineItem, so they are never
                         // costed and only label the rows indented beneath them. They are not
                         // registered in the indexed list either.
-                        temp = qcvalEqSub.AddLineItem("EqpGPGasCoolSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolSubheading), QCostValue.QCostValueType.Item, QUnitCategoryID.Unitless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPGasCoolSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolSubheading), QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
 
                         temp = qcvalEqSub.AddLineItem("EqpGPGasCoolAir",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolAir),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPGasCoolWater",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolWater),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
-                        temp = qcvalEqSub.AddLineItem("EqpGPAgrSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.LabelOnlyAcidGasRemoval), QCostValue.QCostValueType.Item, QUnitCategoryID.Unitless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPAgrSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.LabelOnlyAcidGasRemoval), QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrAmine",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.AmF1F2Absorber),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrZnOVessel",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.ZnOBedVessel),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrZnOBed",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.ZnOBed),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrSulphurRemoval",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.SulphurRemovalUnit),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrSulphurTailUnit",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.TailGasUnit),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrIncineration",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.IncinerationUnit),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
-                        temp = qcvalEqSub.AddLineItem("EqpGPDehySubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.Dehydration), QCostValue.QCostValueType.Item, QUnitCategoryID.Unitless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPDehySubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.Dehydration), QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
 
                         temp = qcvalEqSub.AddLineItem("EqpGPDehyGlycol",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.GlycolAbsorberVessel),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPDehyMolSieveVessel",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.MolecularSieveBedVessel),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPDehyMolSieveBed",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.MolecularSieveBed),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 #endregion
 
 
                         // LIQUEFACTION
-                        temp = qcvalEqSub.AddLineItem("EqpLiquefactionHeading", "Liquefaction", QCostValue.QCostValueType.Item, QUnitCategoryID.Unitless);
+                        temp = qcvalEqSub.AddLineItem("EqpLiquefactionHeading", "Liquefaction", QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
 
 #region LIQUEFACTION
 
@@ -470,42 +470,42 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionMainHX",
                             "Main cryogenic heat exchanger",
                              QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionCompressor",
                             "Compressors and GT drivers",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionCondenser",
                             "Fin fan condensers",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionLowTempSeparator",
                             "Low temperature separator",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionEndFlashSystem",
                             "End flash system",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 #endregion
 
 
                         // LIQUID PROCESSING
-                        temp = qcvalEqSub.AddLineItem("EqpLiquidProcessingHeading", "Liquid processing", QCostValue.QCostValueType.Item, QUnitCategoryID.Unitless);
+                        temp = qcvalEqSub.AddLineItem("EqpLiquidProcessingHeading", "Liquid processing", QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
 
 
 #region LIQUID PROCESSING
@@ -513,21 +513,21 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalEqSub.AddLineItem("EqpLiquidProcessingDemethaniser",
                             "Demethaniser",
                              QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquidProcessingStabiliser",
                             "Stabiliser",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 #endregion
 
 
                         // LIQUIDS STORAGE
-                        temp = qcvalEqSub.AddLineItem("EqpLiquidsStorageHeading", "Liquids storage", QCostValue.QCostValueType.Item, QUnitCategoryID.Weight);
+                        temp = qcvalEqSub.AddLineItem("EqpLiquidsStorageHeading", "Liquids storage", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
 
 
 #region LIQUIDS STORAGE
@@ -535,27 +535,27 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsStoragePressurised",
                             "Pressurised",
                              QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsStorageGasoline",
                             "Gasoline",
                              QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Volume);
+                            QUnitCategoryID.LiquidVolume);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 #endregion
 
 
                         // LIQUIDS EXPORT
-                        temp = qcvalEqSub.AddLineItem("EqpLiquidsExport", "Liquids export", QCostValue.QCostValueType.Item, QUnitCategoryID.Weight);
+                        temp = qcvalEqSub.AddLineItem("EqpLiquidsExport", "Liquids export", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
                         
 #region LIQUIDS EXPORT
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsExportNgl",
                             "NGL",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         temp.RoundToDP = 1;
                         CostValueIndexedListAdd(temp);
@@ -563,7 +563,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsExportLpg",
                             "LPG",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         temp.RoundToDP = 1;
                         CostValueIndexedListAdd(temp);
@@ -571,7 +571,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsExportGasoline",
                             "Gasoline",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         temp.RoundToDP = 1;
                         CostValueIndexedListAdd(temp);
@@ -579,28 +579,28 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // MARINE INFRASTRUCTURE
-                        temp = qcvalEqSub.AddLineItem("EqpMarineInfraHeading", "Marine infrastructure", QCostValue.QCostValueType.Item, QUnitCategoryID.Weight);
+                        temp = qcvalEqSub.AddLineItem("EqpMarineInfraHeading", "Marine infrastructure", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
 
 #region MARINE INFRASTRUCTURE
 
                         temp = qcvalEqSub.AddLineItem("EqpMarineLoadingArm",
                             "Loading arm",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Unitless);
+                            QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpMarineVapourReturnArm",
                             "Vapour return arm",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Unitless);
+                            QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLngMeter",
                             "LNG metering",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 #endregion
@@ -608,7 +608,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                         // LNG STORAGE
                         temp = qcvalEqSub.AddLineItem("EqpLngStorage", "LNG storage", QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Volume);
+                            QUnitCategoryID.LiquidVolume);
                         // LNG storage is a single, unindented row with a volume quantity. Its
                         // quantity and unit rate both come from the LngStorage subcomponent and
                         // are zero when that subcomponent is absent.
@@ -617,12 +617,12 @@ namespace RalnoTo.Questor.Domain.Component
 
                         // LNG EXPORT PUMPS
                         temp = qcvalEqSub.AddLineItem("EqpLngExportPumps", "LNG export pumps", QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Volume);
+                            QUnitCategoryID.LiquidVolume);
                         CostValueIndexedListAdd(temp);
 
 
                         // VAPOUR HANDLING
-                        temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCHeading", "Vapour handling", QCostValue.QCostValueType.Item, QUnitCategoryID.Weight);
+                        temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCHeading", "Vapour handling", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
 
 
 #region VAPOUR HANDLING
@@ -630,28 +630,28 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCTurbines",
                             CompressorLineItem.Description(CompressorLineItem.Id.GasHandlingTurbines),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCElectric",
                             CompressorLineItem.Description(CompressorLineItem.Id.GasHandlingElectric),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCScrubbers",
                             CompressorLineItem.Description(CompressorLineItem.Id.GasHandlingScrubbers),
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingBlowers",
                             "Vapour return blowers",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 #endregion
@@ -660,7 +660,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // PROCESS UTILITIES
                         temp = qcvalEqSub.AddLineItem("Process utilities", "Process utilities",
                             QCostValue.QCostValueType.SubSubRoot,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         // CostLineItem uses this row's name to look up a subcomponent in the
                         // subproject. The row is costed from a subcomponent only if one is found
                         // under this name; otherwise its quantity and cost stay at zero.
@@ -677,7 +677,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // POWER
-                        temp = qcvalEqSub.AddLineItem("EqpPowerHeading", "Power", QCostValue.QCostValueType.Item, QUnitCategoryID.Weight);
+                        temp = qcvalEqSub.AddLineItem("EqpPowerHeading", "Power", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
 
 
 #region POWER
@@ -685,21 +685,21 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalEqSub.AddLineItem("EqpPowerGeneration",
                             "Power generation",
                              QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpPowerDistribution",
                             "Power distribution",
                              QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpPowerEmergency",
                             "Emergency power",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 #endregion
@@ -710,7 +710,7 @@ namespace RalnoTo.Questor.Domain.Component
                 qcvalEquipment.AddLineItem("EqpFreight",
                     "Freight",
                     QCostValue.QCostValueType.Percentage,
-                    QUnitCategoryID.Unitless).PercentageOf = "EquipmentSubTotal";
+                    QUnitCategoryID.Dimensionless).PercentageOf = "EquipmentSubTotal";
 
 
 
@@ -727,21 +727,21 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalMatSub.AddLineItem("MatSteelwork",
                             "Steelwork",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
                         // BERTH
                         temp =qcvalMatSub.AddLineItem("MatBerth",
                             "Berth",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Length);
+                            QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
                         // JETTY
                         temp = qcvalMatSub.AddLineItem("MatJetty",
                             "Jetty",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Length);
+                            QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
                     
@@ -749,7 +749,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp =qcvalMatSub.AddLineItem("MatSlipway",
                             "Marine slip",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Length);
+                            QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
 
@@ -757,7 +757,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalMatSub.AddLineItem("MatBreakwater",
                             "Breakwater",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Length);
+                            QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
 
@@ -765,7 +765,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalMatSub.AddLineItem("MatLngFlowlines",
                             "LNG flowlines",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Length);
+                            QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
 
@@ -773,7 +773,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalMatSub.AddLineItem("MatPipingCryo",
                             "Piping (cryogenic)",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
@@ -781,7 +781,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalMatSub.AddLineItem("MatPiping",
                             "Piping",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
@@ -789,7 +789,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalMatSub.AddLineItem("MatElectrical",
                             "Electrical",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
@@ -797,7 +797,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalMatSub.AddLineItem("MatInstrument",
                             "Instruments",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
@@ -805,7 +805,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalMatSub.AddLineItem("MatOthers",
                             "Others",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
@@ -813,7 +813,7 @@ namespace RalnoTo.Questor.Domain.Component
                         temp = qcvalMatSub.AddLineItem("MatCivils",
                             "Civils materials",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Area);
+                            QUnitCategoryID.AreaMedium);
                         CostValueIndexedListAdd(temp);
 
 
@@ -840,49 +840,49 @@ namespace RalnoTo.Questor.Domain.Component
                         // PREFABRICATED EQUIPMENT
                         temp = qcvalPrefabSub.AddLineItem("PfbEquip", "Equipment",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED STEELWORK
                         temp = qcvalPrefabSub.AddLineItem("PfbSteel", "Steelwork",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED CRYOGENIC PIPING
                         temp = qcvalPrefabSub.AddLineItem("PfbPipeCryo", "Piping (cryogenic)",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED PIPING
                         temp = qcvalPrefabSub.AddLineItem("PfbPipe", "Piping",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED ELECTRICAL
                         temp = qcvalPrefabSub.AddLineItem("PfbElec", "Electrical",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED INSTRUMENT
                         temp = qcvalPrefabSub.AddLineItem("PfbInstrument", "Instruments",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED OTHERS
                         temp = qcvalPrefabSub.AddLineItem("PfbOthers", "Others",
                             QCostValue.QCostValueType.Calculate,
-                            QUnitCategoryID.Weight);
+                            QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
                     // Same rule again: load out is a percentage of the prefabrication sub-total
@@ -903,68 +903,68 @@ namespace RalnoTo.Questor.Domain.Component
                     qcvalConstruction.AddLineItem("ConstrSite",
                         "Site preparation",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Area);
+                        QUnitCategoryID.AreaMedium);
 
                     // CIVIL CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrCivil",
                         "Civil construction",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Area);
+                        QUnitCategoryID.AreaMedium);
 
                     // BERTH CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrBerth",
                         "Berth construction",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Length);
+                        QUnitCategoryID.LengthMedium);
 
                     // JETTY CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrJetty",
                         "Jetty construction",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Length);
+                        QUnitCategoryID.LengthMedium);
 
                     // SLIPWAY CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrSlipway",
                         "Marine slip construction",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Length);
+                        QUnitCategoryID.LengthMedium);
 
                     // BREAKWATER CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrBreakwater",
                         "Breakwater construction",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Length);
+                        QUnitCategoryID.LengthMedium);
 
                     // DREDGING
                     qcvalConstruction.AddLineItem("ConstrDredging",
                         "Dredging",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.BulkVolume);
+                        QUnitCategoryID.SolidVolume);
 
                     // LNG FLOWLINES 
                     qcvalConstruction.AddLineItem("ConstrLngFlowlines",
                         "LNG flowlines",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.PipelineLength);
+                        QUnitCategoryID.LengthLong);
 
                     // SKID/SPOOL ERECTION
                     qcvalConstruction.AddLineItem("ConstrSkid",
                         "Skid/spool erection",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Weight);
+                        QUnitCategoryID.MassLarge);
 
                     // EQUIPMENT INSTALLATION
                     qcvalConstruction.AddLineItem("ConstrEquipInstallation",
                         "Equipment erection",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Weight);
+                        QUnitCategoryID.MassLarge);
 
 
                     // TANK CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrTankExcavation",
                         "Tank excavation",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Volume);
+                        QUnitCategoryID.LiquidVolume);
 
                     // Tank erection uses the same rounded total tank volume as the EqpLngStorage
                     // row, while excavation uses the storage excavation volume. Both are zero
@@ -972,48 +972,48 @@ namespace RalnoTo.Questor.Domain.Component
                     qcvalConstruction.AddLineItem("ConstrTankInstallation",
                         "Tank erection",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Volume);
+                        QUnitCategoryID.LiquidVolume);
 
 
                     // STEELWORK CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrSteel",
                         "Steelwork",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Weight);
+                        QUnitCategoryID.MassLarge);
 
                     // CRYOGENIC PIPING CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrPipeCryo",
                         "Piping (cryogenic)",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Weight);
+                        QUnitCategoryID.MassLarge);
 
 
                     // PIPING CONSTRUCTION 
                     qcvalConstruction.AddLineItem("ConstrPipe",
                         "Piping",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Weight);
+                        QUnitCategoryID.MassLarge);
 
 
                     // ELECTRICAL CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrElec",
                         "Electrical",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Weight);
+                        QUnitCategoryID.MassLarge);
 
 
                     // INSTRUMENT
                     qcvalConstruction.AddLineItem("ConstrInstrument",
                         "Instruments",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Weight);
+                        QUnitCategoryID.MassLarge);
 
 
                     // OTHERS CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrOthers",
                         "Others",
                         QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Weight);
+                        QUnitCategoryID.MassLarge);
 
 
 
@@ -1024,15 +1024,15 @@ namespace RalnoTo.Questor.Domain.Component
 
                 QCostValue qcvalDesignProjMan = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.Heading);
                     // Quantities here are manhours rounded up to whole hundreds. The unit rate is
-                    // a cost per manhour, read in QUnitID.UserWeightPerManhour whatever the row's
+                    // a cost per manhour, read in QUnitID.Man_time_Man_hours whatever the row's
                     // unit.
                     qcvalDesignProjMan.AddLineItem("Design",
                         "Design", QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Manhour);
+                        QUnitCategoryID.ManHours);
 
                     qcvalDesignProjMan.AddLineItem("ProjMan",
                         "Project management", QCostValue.QCostValueType.Calculate,
-                        QUnitCategoryID.Manhour);
+                        QUnitCategoryID.ManHours);
 
 
                 // Percentage base for insurance and certification: its cost is taken from the root
@@ -1135,7 +1135,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue Elevation = _qPropTE["Elevation"];
 
-            Elevation.Parse(0.0, QUnitID.UserLength);
+            Elevation.Parse(0.0, QUnitID.Length_Metres);
 
             return new QValueList(Elevation);
         }
@@ -1262,8 +1262,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Temperatures are always taken from the adapter in degrees Celsius, replacing any
             // stored value.
-            TemperatureAir.Parse(_Adapter.MaxMonthlyAmbientTemperature_DegC, QUnitID.DegreesCelcius);
-            TemperatureWater.Parse(_Adapter.CoolingWaterTemperature_DegC, QUnitID.DegreesCelcius);
+            TemperatureAir.Parse(_Adapter.MaxMonthlyAmbientTemperature_DegC, QUnitID.Temperature_Degrees_Centigrade);
+            TemperatureWater.Parse(_Adapter.CoolingWaterTemperature_DegC, QUnitID.Temperature_Degrees_Centigrade);
 
             return new QValueList(new QValue[] { TemperatureAir, TemperatureWater });
         }
@@ -1310,32 +1310,32 @@ namespace RalnoTo.Questor.Domain.Component
                 case "MeteringWeight":
                     double metWeightTe = MarineInfrastructure.LngMeteringWeightTe;
 
-                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight).Convert(QUnitID.UserWeight, qunid, metWeightTe);
+                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).Convert(QUnitID.Mass_Tonnes, qunid, metWeightTe);
                     break;
 
                 case "TotalBerthLength":
                     double totalBerthLength_m = MarineInfrastructure.TotalBerthLength_m;
 
-                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).Convert(QUnitID.UserLength, qunid, totalBerthLength_m);
+                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).Convert(QUnitID.Length_Metres, qunid, totalBerthLength_m);
                     break;
 
                 case "TotalJettyLength":
                     // Use: MarineInfrastructure.NumberOfBerths * MarineInfrastructure.JettyLengthPerBerth
                     double totalJettyLength_m = MarineInfrastructure.TotalJettyLength_m;
 
-                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).Convert(QUnitID.UserLength, qunid, totalJettyLength_m);
+                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).Convert(QUnitID.Length_Metres, qunid, totalJettyLength_m);
                     break;
 
                 case "TotalSlipwayPerimeter":
                     double totalSlipwayPerimeter_m = MarineInfrastructure.TotalSlipwayPerimeter_m;
 
-                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).Convert(QUnitID.UserLength, qunid, totalSlipwayPerimeter_m);
+                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).Convert(QUnitID.Length_Metres, qunid, totalSlipwayPerimeter_m);
                     break;
 
                 case "BreakwaterLength":
                     double breakwaterLength_m = MarineInfrastructure.BreakwaterLength_m;
 
-                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).Convert(QUnitID.UserLength, qunid, breakwaterLength_m);
+                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).Convert(QUnitID.Length_Metres, qunid, breakwaterLength_m);
                     break;
 
                 case "DredgingVolume":
@@ -1343,7 +1343,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                     // Dredging is converted within the bulk-volume category, starting from the
                     // user volume unit.
-                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.BulkVolume).Convert(QUnitID.UserVolume, qunid, dredgingVolume_m3);
+                    retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.SolidVolume).Convert(QUnitID.Volume_Cubic_metre, qunid, dredgingVolume_m3);
                     break;
             }
 
@@ -1361,15 +1361,15 @@ namespace RalnoTo.Questor.Domain.Component
                 // Reads quantities already set on the Equipment rows in the current pass, so the
                 // result is current only once those rows are costed.
                 double processUtilities_te =
-                    GetCostValueQuantity("Process utilities", QUnitID.UserWeight);
+                    GetCostValueQuantity("Process utilities", QUnitID.Mass_Tonnes);
 
                 double powerDist_te =
-                    GetCostValueQuantity("EqpPowerDistribution", QUnitID.UserWeight);
+                    GetCostValueQuantity("EqpPowerDistribution", QUnitID.Mass_Tonnes);
 
                 double itemWeight_te = processUtilities_te + powerDist_te;
 
                 double prefabricationPct =
-                    ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Unitless);
+                    ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                 // Example: process utilities 400 te plus power distribution 100 te at a 60% module
                 // share gives 300 te.
@@ -1390,13 +1390,13 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight_te = 0;
 
                 // Weight of meterer. 
-                weight_te += GetCostValueQuantity("EqpLngMeter", QUnitID.UserWeight);
+                weight_te += GetCostValueQuantity("EqpLngMeter", QUnitID.Mass_Tonnes);
 
                 // Weight of "process utilities".
-                weight_te += GetCostValueQuantity("Process utilities", QUnitID.UserWeight);
+                weight_te += GetCostValueQuantity("Process utilities", QUnitID.Mass_Tonnes);
 
                 // Weight of power electrical equipment.
-                weight_te += GetCostValueQuantity("EqpPowerDistribution", QUnitID.UserWeight);
+                weight_te += GetCostValueQuantity("EqpPowerDistribution", QUnitID.Mass_Tonnes);
 
                 // Example: 20 + 400 + 100 = 520 te; with PfbEquip at 300 te, 220 te remain for
                 // erection on site.
@@ -1412,13 +1412,13 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Reads the seven prefabrication rows as they stand, so ConstrSkid is current only
             // because Construction is costed after Prefabrication.
-            double PfbEquip = GetCostValueQuantity("PfbEquip", QUnitID.UserWeight);
-            double PfbSteel = GetCostValueQuantity("PfbSteel", QUnitID.UserWeight);
-            double PfbCryo = GetCostValueQuantity("PfbPipeCryo", QUnitID.UserWeight);
-            double PfbPipe = GetCostValueQuantity("PfbPipe", QUnitID.UserWeight);
-            double PfbElec = GetCostValueQuantity("PfbElec", QUnitID.UserWeight);
-            double PfbInst = GetCostValueQuantity("PfbInstrument", QUnitID.UserWeight);
-            double PfbOther = GetCostValueQuantity("PfbOthers", QUnitID.UserWeight);
+            double PfbEquip = GetCostValueQuantity("PfbEquip", QUnitID.Mass_Tonnes);
+            double PfbSteel = GetCostValueQuantity("PfbSteel", QUnitID.Mass_Tonnes);
+            double PfbCryo = GetCostValueQuantity("PfbPipeCryo", QUnitID.Mass_Tonnes);
+            double PfbPipe = GetCostValueQuantity("PfbPipe", QUnitID.Mass_Tonnes);
+            double PfbElec = GetCostValueQuantity("PfbElec", QUnitID.Mass_Tonnes);
+            double PfbInst = GetCostValueQuantity("PfbInstrument", QUnitID.Mass_Tonnes);
+            double PfbOther = GetCostValueQuantity("PfbOthers", QUnitID.Mass_Tonnes);
 
             return PfbEquip +
                    PfbSteel +
@@ -1592,8 +1592,8 @@ namespace RalnoTo.Questor.Domain.Component
 
                             double weightQuantity =
                                 CoreUnitDatabase.Convert(
-                                    QUnitCategoryID.Weight,
-                                    QUnitID.UserWeight,
+                                    QUnitCategoryID.MassLarge,
+                                    QUnitID.Mass_Tonnes,
                                     qcvalChild.QuantityUnit.ID,
                                     subComponentCostWeights_te);
 
@@ -1846,10 +1846,10 @@ namespace RalnoTo.Questor.Domain.Component
                     double equipAddtlSteelWork_te;
                     if (bWinterisFacilities_On)
                     {
-                        factSteelWorkAdjFactor = TechRegional.GetItem(DataItem.WinterisationFactorSteelwork, QUnitID.Unitless);
+                        factSteelWorkAdjFactor = TechRegional.GetItem(DataItem.WinterisationFactorSteelwork, QUnitID.Dimensionless_Dimensionless);
                         // GetTotalEquipmentWeight reads Equipment rows already costed in this
                         // pass.
-                        equipAddtlSteelWork_te = GetTotalEquipmentWeight(QUnitID.UserWeight) * 0.25;
+                        equipAddtlSteelWork_te = GetTotalEquipmentWeight(QUnitID.Mass_Tonnes) * 0.25;
                     }
                     else
                     {
@@ -1865,7 +1865,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // EqpPowerDistribution, which are already costed by the time Materials is
                         // reached.
                         CostLineItem(loc_qcvalPfbEquip, loc_qcvalPfbSub);
-                        equipAddtlSteelWork_te = GetCostValueQuantity("PfbEquip", QUnitID.UserWeight) * 0.25;
+                        equipAddtlSteelWork_te = GetCostValueQuantity("PfbEquip", QUnitID.Mass_Tonnes) * 0.25;
                     }
 
                     bulksSteelwork_te += equipAddtlSteelWork_te;
@@ -1875,8 +1875,8 @@ namespace RalnoTo.Questor.Domain.Component
                     // 2,200 te, and a factor of 1.1 gives 2,420 te.
                     bulksSteelwork_te *= factSteelWorkAdjFactor;
 
-                    cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
-                    retVal = cat.Convert(QUnitID.UserWeight, qunid, bulksSteelwork_te);
+                    cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
+                    retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, bulksSteelwork_te);
                     break;
 
                 case "MatBerth":
@@ -1912,7 +1912,7 @@ namespace RalnoTo.Questor.Domain.Component
                         {
                             numflowPerBerth_nu = MarineInfrastructure.NumberOfFlowlinesPerBerth.ToInt();
                             numberOfBerths_nu = MarineInfrastructure.NumberOfBerths.ToInt();
-                            total_m = MarineInfrastructure.FlowlineLength.ToDouble(QUnitID.UserLength) * numflowPerBerth_nu * numberOfBerths_nu;
+                            total_m = MarineInfrastructure.FlowlineLength.ToDouble(QUnitID.Length_Metres) * numflowPerBerth_nu * numberOfBerths_nu;
                         }
                         else
                         {
@@ -1923,8 +1923,8 @@ namespace RalnoTo.Questor.Domain.Component
                         // Without marine infrastructure the default length of 50 still shows as a
                         // quantity. GetLngFlowlineMaterialUnitRate returns zero in that case, so
                         // it adds no cost.
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length);
-                        retVal = cat.Convert(QUnitID.UserLength, qunid, total_m);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium);
+                        retVal = cat.Convert(QUnitID.Length_Metres, qunid, total_m);
                     }
                     break;
 
@@ -1940,13 +1940,13 @@ namespace RalnoTo.Questor.Domain.Component
                         // 500 te of bulks at a factor of 1.15 gives 575 te.
                         if (_qPropTE["Winterisation_Facilities"].ToBoolean())
                         {
-                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorPiping, QUnitID.Unitless);
+                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorPiping, QUnitID.Dimensionless_Dimensionless);
                         }
 
                         bulksCryoPiping = _Bulks.CalculateBulks(this, BulkType.PipingCryo) * wintAdj;
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, bulksCryoPiping);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, bulksCryoPiping);
                     }
                     break;
 
@@ -1959,13 +1959,13 @@ namespace RalnoTo.Questor.Domain.Component
                         double wintAdj = 1.0;
                         if (_qPropTE["Winterisation_Facilities"].ToBoolean())
                         {
-                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorPiping, QUnitID.Unitless);
+                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorPiping, QUnitID.Dimensionless_Dimensionless);
                         }
 
                         bulksPiping = _Bulks.CalculateBulks(this, BulkType.Piping) * wintAdj;
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, bulksPiping);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, bulksPiping);
                     }
                     break;
 
@@ -1978,13 +1978,13 @@ namespace RalnoTo.Questor.Domain.Component
                         double wintAdj = 1.0;
                         if (_qPropTE["Winterisation_Facilities"].ToBoolean())
                         {
-                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorElectrical, QUnitID.Unitless);
+                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorElectrical, QUnitID.Dimensionless_Dimensionless);
                         }
 
                         bulksElectrical = _Bulks.CalculateBulks(this, BulkType.Electrical) * wintAdj;
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, bulksElectrical);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, bulksElectrical);
                     }
                     break;
 
@@ -1997,13 +1997,13 @@ namespace RalnoTo.Questor.Domain.Component
                         double wintAdj = 1.0;
                         if (_qPropTE["Winterisation_Facilities"].ToBoolean())
                         {
-                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorInstruments, QUnitID.Unitless);
+                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorInstruments, QUnitID.Dimensionless_Dimensionless);
                         }
 
                         bulksInstruments = _Bulks.CalculateBulks(this, BulkType.Instruments) * wintAdj;
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, bulksInstruments);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, bulksInstruments);
                     }
                     break;
 
@@ -2016,12 +2016,12 @@ namespace RalnoTo.Questor.Domain.Component
                         double wintAdj = 1.0;
                         if (_qPropTE["Winterisation_Facilities"].ToBoolean())
                         {
-                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorOthers, QUnitID.Unitless);
+                            wintAdj = TechRegional.GetItem(DataItem.WinterisationFactorOthers, QUnitID.Dimensionless_Dimensionless);
                         }
                         bulksOthers = _Bulks.CalculateBulks(this, BulkType.Others) * wintAdj;
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, bulksOthers);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, bulksOthers);
                     }
                     break;
 
@@ -2035,17 +2035,17 @@ namespace RalnoTo.Questor.Domain.Component
                 case "PfbEquip":
                     // Equipment weight.
                     {
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
                         // See PrefabricationSteelQuantity_te: the module share of the process
                         // utilities and power distribution weights.
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, PrefabricationSteelQuantity_te);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, PrefabricationSteelQuantity_te);
                     }
                     break;
 
                 case "PfbSteel":
                     // Steel weight.
                     {
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
 
                         // Modular steel is 25% of the prefabricated equipment weight, times the
                         // steelwork winterisation factor when facilities are winterised.
@@ -2058,19 +2058,19 @@ namespace RalnoTo.Questor.Domain.Component
                             double winterisationCorrectionAdjustment = 1.0;
                             if (_qPropTE["Winterisation_Facilities"].ToBoolean() == true)
                             {
-                                winterisationCorrectionAdjustment = TechRegional.GetItem(DataItem.WinterisationFactorSteelwork, QUnitID.Unitless);
+                                winterisationCorrectionAdjustment = TechRegional.GetItem(DataItem.WinterisationFactorSteelwork, QUnitID.Dimensionless_Dimensionless);
                             }
                             // PfbEquip comes before PfbSteel among the prefabrication rows, so its
                             // quantity is current here.
-                            double materialWeights_te = GetCostValueQuantity("PfbEquip", QUnitID.UserWeight);
-                            retVal = cat.Convert(QUnitID.UserWeight, qunid, materialWeights_te * 0.25 * winterisationCorrectionAdjustment);
+                            double materialWeights_te = GetCostValueQuantity("PfbEquip", QUnitID.Mass_Tonnes);
+                            retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, materialWeights_te * 0.25 * winterisationCorrectionAdjustment);
                         }
                         else
                         {
                             // It's a stick prefab, which means that the steel weight is a percentage of the total materials steelwork weight.
-                            double materialWeights_te = GetCostValueQuantity("MatSteelwork", QUnitID.UserWeight); // Costing is already corrected for this.
-                            double percentage = ((IPrefabricatedComponent)this).SteelworkPct.ToDouble(QUnitID.Unitless);
-                            retVal = cat.Convert(QUnitID.UserWeight, qunid, materialWeights_te * percentage / 100);
+                            double materialWeights_te = GetCostValueQuantity("MatSteelwork", QUnitID.Mass_Tonnes); // Costing is already corrected for this.
+                            double percentage = ((IPrefabricatedComponent)this).SteelworkPct.ToDouble(QUnitID.Dimensionless_Dimensionless);
+                            retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, materialWeights_te * percentage / 100);
                         }
                     }
                     break;
@@ -2078,7 +2078,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case "PfbPipeCryo":
                     // Cryo piping weight.
                     {
-                        double materialWeights_te = GetCostValueQuantity("MatPipingCryo", QUnitID.UserWeight);
+                        double materialWeights_te = GetCostValueQuantity("MatPipingCryo", QUnitID.Mass_Tonnes);
 
                         double percentage;
                         // Modular piping uses the module percentage; stick-built uses the
@@ -2086,77 +2086,77 @@ namespace RalnoTo.Questor.Domain.Component
                         // Prefabrication, so the material piping weight is current here.
                         if (_qPropTE["Prefab_Type"].ToInt() == (int)ConstructionType.ModularSteel)
                         {
-                            percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Unitless);
+                            percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Dimensionless_Dimensionless);
                         }
                         else
                         {
-                            percentage = ((IPrefabricatedComponent)this).PipingSpoolsPct.ToDouble(QUnitID.Unitless);
+                            percentage = ((IPrefabricatedComponent)this).PipingSpoolsPct.ToDouble(QUnitID.Dimensionless_Dimensionless);
                         }
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
 
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, materialWeights_te * percentage / 100);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, materialWeights_te * percentage / 100);
                     }
                     break;
 
                 case "PfbPipe":
                     // Piping weight.
                     {
-                        double materialWeights_te = GetCostValueQuantity("MatPiping", QUnitID.UserWeight);
+                        double materialWeights_te = GetCostValueQuantity("MatPiping", QUnitID.Mass_Tonnes);
 
                         double percentage;
                         if (_qPropTE["Prefab_Type"].ToInt() == (int)ConstructionType.ModularSteel)
                         {
-                            percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Unitless);
+                            percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Dimensionless_Dimensionless);
                         }
                         else
                         {
-                            percentage = ((IPrefabricatedComponent)this).PipingSpoolsPct.ToDouble(QUnitID.Unitless);
+                            percentage = ((IPrefabricatedComponent)this).PipingSpoolsPct.ToDouble(QUnitID.Dimensionless_Dimensionless);
                         }
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
 
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, materialWeights_te * percentage / 100);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, materialWeights_te * percentage / 100);
                     }
                     break;
 
                 case "PfbElec":
                     // Electrical weight.
                     {
-                        double materialWeights_te = GetCostValueQuantity("MatElectrical", QUnitID.UserWeight);
+                        double materialWeights_te = GetCostValueQuantity("MatElectrical", QUnitID.Mass_Tonnes);
 
                         // Electrical, instrument and other prefabrication use the module
                         // percentage for both construction types, unlike piping.
-                        double percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Unitless);
+                        double percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Dimensionless_Dimensionless);
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
 
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, materialWeights_te * percentage / 100);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, materialWeights_te * percentage / 100);
                     }
                     break;
 
                 case "PfbInstrument":
                     // Instrument weight.
                     {
-                        double materialWeights_te = GetCostValueQuantity("MatInstrument", QUnitID.UserWeight);
+                        double materialWeights_te = GetCostValueQuantity("MatInstrument", QUnitID.Mass_Tonnes);
 
-                        double percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Unitless);
+                        double percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Dimensionless_Dimensionless);
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
 
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, materialWeights_te * percentage / 100);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, materialWeights_te * percentage / 100);
                     }
                     break;
 
                 case "PfbOthers":
                     {
-                        double materialWeights_te = GetCostValueQuantity("MatOthers", QUnitID.UserWeight);
+                        double materialWeights_te = GetCostValueQuantity("MatOthers", QUnitID.Mass_Tonnes);
 
-                        double percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Unitless);
+                        double percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Dimensionless_Dimensionless);
 
-                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
+                        cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
 
-                        retVal = cat.Convert(QUnitID.UserWeight, qunid, materialWeights_te * percentage / 100);
+                        retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, materialWeights_te * percentage / 100);
                     }
                     break;
 
@@ -2201,7 +2201,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case "ConstrLngFlowlines":
                     // Length of flowlines.
-                    retVal = GetCostValueQuantity("MatLngFlowlines", QUnitID.UserLength);
+                    retVal = GetCostValueQuantity("MatLngFlowlines", QUnitID.Length_Metres);
                     retVal = 0;
                     break;
 
@@ -2210,20 +2210,20 @@ namespace RalnoTo.Questor.Domain.Component
                 case "ConstrSkid":
                     // Weight of all prefabrication materials, equipment, steelwork, piping, electrical, instruments, etc.
                     qtyCostItem_te = GetTotalPrefabricationWeightTe();
-                    cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
-                    retVal = cat.Convert(QUnitID.UserWeight, qunid, qtyCostItem_te);
+                    cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
+                    retVal = cat.Convert(QUnitID.Mass_Tonnes, qunid, qtyCostItem_te);
                     break;
 
                 case "ConstrEquipInstallation":
                     // Weight of all equipment (unprocessed items).
                     // minus the steelwork.
                     qtyCost_te = TotalEquipmentWeightForPrefabrication_te;
-                    qtyCostItem_te = GetCostValueQuantity("PfbEquip", QUnitID.UserWeight);
-                    cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
+                    qtyCostItem_te = GetCostValueQuantity("PfbEquip", QUnitID.Mass_Tonnes);
+                    cat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
                     // Equipment erected on site is the prefabricable equipment weight less the
                     // prefabricated part, floored at zero; see
                     // TotalEquipmentWeightForPrefabrication_te for an example.
-                    double qtyUnit = cat.Convert(QUnitID.UserWeight, qunid, qtyCost_te - qtyCostItem_te);
+                    double qtyUnit = cat.Convert(QUnitID.Mass_Tonnes, qunid, qtyCost_te - qtyCostItem_te);
                     retVal = Math.Max(0, qtyUnit);
                     break;
 
@@ -2508,8 +2508,8 @@ namespace RalnoTo.Questor.Domain.Component
 
                     QProperties powerProps = ((IQTechnicalEngine)powerSub).Properties;
                     QProperties pgdProps = ((IQTechnicalEngine)powerSub.PowerGenerationAndDistribution).Properties;
-                    double rateEmergency_UsrWtPerKw = CostRegional.GetItem(DataItem.PowerCostEmergency, QUnitID.UserPower);
-                    double reqEmergency_kw = powerProps["RequirementEmergency"].ToDouble(QUnitID.UserPower);
+                    double rateEmergency_UsrWtPerKw = CostRegional.GetItem(DataItem.PowerCostEmergency, QUnitID.Mechanical_power_Kilowatts);
+                    double reqEmergency_kw = powerProps["RequirementEmergency"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                     double costEmergency_usrWt = rateEmergency_UsrWtPerKw * reqEmergency_kw;
                     double weightEmergency_usrWt = pgdProps["WeightEmergency"].ToDouble(qunid);
 
@@ -2612,7 +2612,7 @@ namespace RalnoTo.Questor.Domain.Component
                             double foundationConstructionWinterAdjustment = 1;
                             if (_qPropTE["Winterisation_Foundations"].ToBoolean())
                             {
-                                foundationConstructionWinterAdjustment = TechRegional.GetItem(DataItem.WinterisationFactorCivilFoundationMaterials, QUnitID.Unitless);
+                                foundationConstructionWinterAdjustment = TechRegional.GetItem(DataItem.WinterisationFactorCivilFoundationMaterials, QUnitID.Dimensionless_Dimensionless);
                             }
 
                             retVal = (totalCivils
@@ -2654,10 +2654,10 @@ namespace RalnoTo.Questor.Domain.Component
                 case "ConstrBerth":
                     {
                         // 1.  Get time factor [Hr/m].
-                        double timeOfConstruction_HrPerM = CostRegional.GetItem(DataItem.ConstructionManhoursBerth, QUnitID.ManhourPerUserLength);
+                        double timeOfConstruction_HrPerM = CostRegional.GetItem(DataItem.ConstructionManhoursBerth, QUnitID.Man_time_per_length_Man_hours_per_metre);
 
                         // 2.  Multiply by labour rate per day.
-                        double labourUnitCostOfConstruction_UsrWtPerDay = CostRegional.GetItem(DataItem.ConstructionLabourUnitRateBerth, QUnitID.Day);
+                        double labourUnitCostOfConstruction_UsrWtPerDay = CostRegional.GetItem(DataItem.ConstructionLabourUnitRateBerth, QUnitID.Time_Days);
 
                         // 3.  Divide by 24.
                         double totalCostOfConstruction_CostPerM = timeOfConstruction_HrPerM * labourUnitCostOfConstruction_UsrWtPerDay / 24;
@@ -2665,7 +2665,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // Berth and jetty rates are hours per length times the day rate over 24,
                         // with no terrain factors, then rounded to three significant figures.
                         // Example: 2 h per unit length at 960 per day gives 80 per unit length.
-                        retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).ConvertUnitRate(QUnitID.UserLength, qunid, totalCostOfConstruction_CostPerM);
+                        retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).ConvertUnitRate(QUnitID.Length_Metres, qunid, totalCostOfConstruction_CostPerM);
                         retVal = Maths.RoundSigFig(retVal, 3);
                     }
                     break;
@@ -2673,15 +2673,15 @@ namespace RalnoTo.Questor.Domain.Component
                 case "ConstrJetty":
                     {
                         // 1.  Get time factor [Hr/m].
-                        double timeOfConstruction_HrPerM = CostRegional.GetItem(DataItem.ConstructionManhoursJetty, QUnitID.ManhourPerUserLength);
+                        double timeOfConstruction_HrPerM = CostRegional.GetItem(DataItem.ConstructionManhoursJetty, QUnitID.Man_time_per_length_Man_hours_per_metre);
 
                         // 2.  Multiply by labour rate per day.
-                        double labourUnitCostOfConstruction_UsrWtPerDay = CostRegional.GetItem(DataItem.ConstructionLabourUnitRateJetty, QUnitID.Day);
+                        double labourUnitCostOfConstruction_UsrWtPerDay = CostRegional.GetItem(DataItem.ConstructionLabourUnitRateJetty, QUnitID.Time_Days);
 
                         // 3.  Divide by 24.
                         double totalCostOfConstruction_CostPerM = timeOfConstruction_HrPerM * labourUnitCostOfConstruction_UsrWtPerDay / 24;
 
-                        retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).ConvertUnitRate(QUnitID.UserLength, qunid, totalCostOfConstruction_CostPerM);
+                        retVal = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).ConvertUnitRate(QUnitID.Length_Metres, qunid, totalCostOfConstruction_CostPerM);
                         retVal = Maths.RoundSigFig(retVal, 3);
                     }
                     break;
@@ -2766,11 +2766,11 @@ namespace RalnoTo.Questor.Domain.Component
                 case "Design":
                     // Design and project management rates are costs per manhour; the row's unit is
                     // not used.
-                    retVal = CostRegional.GetItem(DataItem.DesignUnitRate, QUnitID.UserWeightPerManhour);
+                    retVal = CostRegional.GetItem(DataItem.DesignUnitRate, QUnitID.Man_time_Man_hours);
                     break;
 
                 case "ProjMan":
-                    retVal = CostRegional.GetItem(DataItem.ProjectManagementUnitRate, QUnitID.UserWeightPerManhour);
+                    retVal = CostRegional.GetItem(DataItem.ProjectManagementUnitRate, QUnitID.Man_time_Man_hours);
                     break;
 
                 #endregion
@@ -2824,7 +2824,7 @@ namespace RalnoTo.Questor.Domain.Component
                         }
 
                         double costControlsAvailability = 0;
-                        double costControl = CostRegional.GetItemFromTable<int>(dataItemControll, costControlsAvailability, rowMin, QUnitID.VolumePerDayPerUserVolume, rowMax, QUnitID.Unitless);
+                        double costControl = CostRegional.GetItemFromTable<int>(dataItemControll, costControlsAvailability, rowMin, QUnitID.VolumePerDayPerUserVolume, rowMax, QUnitID.Dimensionless_Dimensionless);
 
                         // ------ 
 
@@ -2849,7 +2849,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 throw new ArgumentOutOfRangeException("CommunicationMethod", CACSub.CommunicationMethod, "Unknown communication method in LngLiquefactionOnshore.GetCostOnly.");
                         }
 
-                        double costCommunications = CostRegional.GetItem(dataItemCommunications, QUnitID.Unitless);
+                        double costCommunications = CostRegional.GetItem(dataItemCommunications, QUnitID.Dimensionless_Dimensionless);
 
                         retVal = costControl + costCommunications;
                         break;
@@ -2956,7 +2956,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double armTotalWt_Te = MarineInfrastructure.LoadingArmsWeightTe + MarineInfrastructure.VapourReturnArmsWeightTe;
 
-                double armTotalWt_userWt = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight).Convert(QUnitID.UserWeight, qunid, armTotalWt_Te);
+                double armTotalWt_userWt = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).Convert(QUnitID.Mass_Tonnes, qunid, armTotalWt_Te);
 
                 retVal += armTotalWt_userWt;
             }
@@ -2969,8 +2969,8 @@ namespace RalnoTo.Questor.Domain.Component
             // Its weights are converted from the user weight unit.
             LngLiquefactionOnshoreControlAndCommunications ccSub = ControlAndCommunications;
             double controlWeight_te = ccSub.ControlWeightTe + ccSub.CommunicationsWeightTe;   // All in tonnes.
-            QUnitCategory qunCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight);
-            retVal += qunCat.Convert(QUnitID.UserWeight, qunid, controlWeight_te);
+            QUnitCategory qunCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
+            retVal += qunCat.Convert(QUnitID.Mass_Tonnes, qunid, controlWeight_te);
 
             retVal += GetQuantityFromCostSheet("EqpPowerGeneration", qunid);
             retVal += GetQuantityFromCostSheet("EqpPowerDistribution", qunid);
@@ -3025,14 +3025,14 @@ namespace RalnoTo.Questor.Domain.Component
             if (LngStorage != null)
             {
                 // Zero storage capacity gives a zero rate before the per-tank division.
-                if (LngStorage.TotalLngStorageCapacity(QUnitID.TankCapacityCubicMeters) == 0)
+                if (LngStorage.TotalLngStorageCapacity(QUnitID.Liquid_volume_Cubic_metre) == 0)
                 {
                     return 0;
                 }
 
                 LngStorage.LngContainmentTankType tankType = LngStorage.ContainmentType();
                 int numberOfTanks = LngStorage.NumberOfTanks();
-                double volPerTank = LngStorage.TotalTankVolume(QUnitID.UserVolume) / numberOfTanks;
+                double volPerTank = LngStorage.TotalTankVolume(QUnitID.Liquid_volume_Cubic_metre) / numberOfTanks;
 
                 DataItem costLngTankUnitRate_10001201_Unitless = DataItem.CostLngTank9Ni;
                 int minTotalVolume_10001201_Unitless = 10001201;
@@ -3071,7 +3071,7 @@ namespace RalnoTo.Questor.Domain.Component
                     costLngTankUnitRate_10001201_Unitless,
                     volPerTank,
                     minTotalVolume_10001201_Unitless,
-                    QUnitID.UserVolume,
+                    QUnitID.Liquid_volume_Cubic_metre,
                     maxTotalVolume_10001201_Unitless,
                     qunid);
             }
@@ -3119,9 +3119,9 @@ namespace RalnoTo.Questor.Domain.Component
                 DataItem.CostMarineUnitRates,
                 armSize_in,
                 (int)tblRtfOnLoadVapourArms.SizeInches01_Min,
-                QUnitID.UserInch,
+                QUnitID.Length_Inches,
                 (int)CostDataColumn,
-                QUnitID.Unitless);
+                QUnitID.Dimensionless_Dimensionless);
 
         }
 
@@ -3167,13 +3167,13 @@ namespace RalnoTo.Questor.Domain.Component
                 numflow_nu = numflowPerBerth_nu * numberOfBerths_nu;
 
                 // Total length over every flowline, divided by 1,000 into km.
-                len_km = MarineInfrastructure.FlowlineLength.ToDouble(QUnitID.UserLength) * numflow_nu / 1000;
+                len_km = MarineInfrastructure.FlowlineLength.ToDouble(QUnitID.Length_Metres) * numflow_nu / 1000;
 
                 dia_in = MarineInfrastructure.FlowlineDiameterInch;
 
-                OD_mm = MarineInfrastructure.FlowlineOuterDiameter.ToDouble(QUnitID.UserInch);
+                OD_mm = MarineInfrastructure.FlowlineOuterDiameter.ToDouble(QUnitID.Length_Inches);
 
-                wall_mm = MarineInfrastructure.FlowlineWallThickness.ToDouble(QUnitID.UserInch);
+                wall_mm = MarineInfrastructure.FlowlineWallThickness.ToDouble(QUnitID.Length_Inches);
 
                 Material material = (Material)MarineInfrastructure.FlowlineMaterial.ToInt();
 
@@ -3204,9 +3204,9 @@ namespace RalnoTo.Questor.Domain.Component
                 DataItem.CostFlowlinesMaterialCost,
                 dia_in,
                 (int)tblRtfOnLoadFlowLineMinMax.Material01_MinInchesDiameter,
-                QUnitID.UserInch,
+                QUnitID.Length_Inches,
                 (int)tblRtfOnLoadFlowLineMinMax.Material31_MaxInchDiameter,
-                QUnitID.UserWeight);
+                QUnitID.Mass_Tonnes);
 
             double sectionCostMaterial_usrWt = weight_te * rate_PipelineBulkCost_CostPerUserWeightPerInch;
 
@@ -3214,9 +3214,9 @@ namespace RalnoTo.Questor.Domain.Component
                 DataItem.CostFlowlinesMaterialCost,
                 dia_in,
                 (int)tblRtfOnLoadFlowLineMinMax.Material01_MinInchesDiameter,
-                QUnitID.UserInch,
+                QUnitID.Length_Inches,
                 (int)tblRtfOnLoadFlowLineMinMax.LengthCostRate16_CostPerMeter,
-                QUnitID.Kilometer);
+                QUnitID.Length_Kilometres);
 
             double sectionCostLength_cost = len_km * rate_PipelineLengthCost_CostPerKm;
 
@@ -3233,7 +3233,7 @@ namespace RalnoTo.Questor.Domain.Component
             // gives back the total material cost.
             double costFlowline_CostPerM = materialUnitRate_CostPerKm / 1000;
 
-            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).ConvertUnitRate(QUnitID.UserLength, qunid, costFlowline_CostPerM);
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).ConvertUnitRate(QUnitID.Length_Metres, qunid, costFlowline_CostPerM);
         }
 
         /// <summary>
@@ -3248,9 +3248,9 @@ namespace RalnoTo.Questor.Domain.Component
             // Site preparation rate: hours per area times labour rate, with the rate scaled by the
             // terrain labour factor and the site-preparation manhour factor. Example: 0.5 h/m² ×
             // 40 per h × 1.2 × 1.5 = 36 per m².
-            double onshore_HrPerM2 = CostRegional.GetItem(TimePerArea, QUnitID.ManhourPerSquareMeter);
+            double onshore_HrPerM2 = CostRegional.GetItem(TimePerArea, QUnitID.Man_time_per_area_Man_time_per_square_metre);
 
-            double onshore_UserWtPerM2 = CostRegional.GetItem(CostPerArea, QUnitID.UserWeightPerManhour);
+            double onshore_UserWtPerM2 = CostRegional.GetItem(CostPerArea, QUnitID.Area_Square_metre);
 
             TerrainType terrain = Terrain;
 
@@ -3262,7 +3262,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             double totalCostOfConstruction_UserWtPerM2 = onshore_HrPerM2 * onshore_UserWtPerM2;
 
-            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Area).ConvertUnitRate(QUnitID.UserArea, qunid, totalCostOfConstruction_UserWtPerM2);
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.AreaMedium).ConvertUnitRate(QUnitID.Area_Square_metre, qunid, totalCostOfConstruction_UserWtPerM2);
         }
 
         /// <summary>
@@ -3311,7 +3311,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (_qPropTE["Winterisation_Foundations"].ToBoolean())
                 {
-                    foundationConstructionWinterAdjustment = TechRegional.GetItem(DataItem.WinterisationFactorCivilFoundation, QUnitID.Unitless);
+                    foundationConstructionWinterAdjustment = TechRegional.GetItem(DataItem.WinterisationFactorCivilFoundation, QUnitID.Dimensionless_Dimensionless);
                 }
 
                 // The weighted average 
@@ -3336,9 +3336,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Same shape as the site preparation rate, scaled instead by the general construction
             // time factor. Example: 2 h/m² × 40 per h × 1.1 × 1.2 = 105.6 per m².
-            double manhours_HrPerM2 = CostRegional.GetItem(TimePerArea, QUnitID.ManhourPerSquareMeter);
+            double manhours_HrPerM2 = CostRegional.GetItem(TimePerArea, QUnitID.Man_time_per_area_Man_time_per_square_metre);
 
-            double labourRate_costPerM2 = CostRegional.GetItem(CostPerArea, QUnitID.UserWeightPerManhour);
+            double labourRate_costPerM2 = CostRegional.GetItem(CostPerArea, QUnitID.Area_Square_metre);
 
             TerrainType terrain = Terrain;
 
@@ -3350,7 +3350,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             double totalCostOfConstruction_CostPerM2 = manhours_HrPerM2 * labourRate_costPerM2;
 
-            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Area).ConvertUnitRate(QUnitID.UserArea, qunid, totalCostOfConstruction_CostPerM2);
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.AreaMedium).ConvertUnitRate(QUnitID.Area_Square_metre, qunid, totalCostOfConstruction_CostPerM2);
         }
 
         /// <summary>
@@ -3362,9 +3362,9 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns>Unit rate.</returns>
         private double CalculateConstructionUnitRateVolume(DataItem TimePerVolume, DataItem CostPerVolume, QUnitID qunid)
         {
-            double time_hrPerM3 = CostRegional.GetItem(TimePerVolume, QUnitID.ManhourPerCubicMeter);
+            double time_hrPerM3 = CostRegional.GetItem(TimePerVolume, QUnitID.Man_time_per_volume_Man_time_per_cubic_metre);
 
-            double labourRate_costPerM3 = CostRegional.GetItem(CostPerVolume, QUnitID.UserWeightPerManhour);
+            double labourRate_costPerM3 = CostRegional.GetItem(CostPerVolume, QUnitID.Volume_Cubic_metre);
             TerrainType terrain = Terrain;
 
             //terrain
@@ -3375,7 +3375,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             double totalCostOfLabour_CostPerM3 = time_hrPerM3 * labourRate_costPerM3;
 
-            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Volume).ConvertUnitRate(QUnitID.UserVolume, qunid, totalCostOfLabour_CostPerM3);
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolume).ConvertUnitRate(QUnitID.Liquid_volume_Cubic_metre, qunid, totalCostOfLabour_CostPerM3);
         }
 
         /// <summary>
@@ -3388,9 +3388,9 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateConstructionUnitRateWeight(DataItem TimePerWeight, DataItem CostPerWeight, QUnitID qunid)
         {
             // Example: 20 h/te × 50 per h × 1.1 × 1.2 = 1,320 per te.
-            double time_hrPerTe = CostRegional.GetItem(TimePerWeight, QUnitID.ManhourPerUserWeight);
+            double time_hrPerTe = CostRegional.GetItem(TimePerWeight, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-            double labourRate_costPerTe = CostRegional.GetItem(CostPerWeight, QUnitID.UserWeightPerManhour);
+            double labourRate_costPerTe = CostRegional.GetItem(CostPerWeight, QUnitID.Mass_Tonnes);
             TerrainType terrain = Terrain;
 
             //terrain
@@ -3401,7 +3401,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             double totalCostOfConstruction_CostPerTe = time_hrPerTe * labourRate_costPerTe;
 
-            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight).ConvertUnitRate(QUnitID.UserWeight, qunid, totalCostOfConstruction_CostPerTe);
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).ConvertUnitRate(QUnitID.Mass_Tonnes, qunid, totalCostOfConstruction_CostPerTe);
         }
 
         /// <summary>
@@ -3413,9 +3413,9 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns>Unit rate.</returns>
         private double CalculateConstructionUnitRateLength(DataItem TimePerLength, DataItem CostPerLength, QUnitID qunid)
         {
-            double laborTime_hrPerM = CostRegional.GetItem(TimePerLength, QUnitID.ManhourPerUserLength);
+            double laborTime_hrPerM = CostRegional.GetItem(TimePerLength, QUnitID.Man_time_per_length_Man_hours_per_metre);
 
-            double labourRate_costPerM = CostRegional.GetItem(CostPerLength, QUnitID.UserWeightPerManhour);
+            double labourRate_costPerM = CostRegional.GetItem(CostPerLength, QUnitID.Length_Metres);
             TerrainType terrain = Terrain;
 
             // terrain.
@@ -3426,7 +3426,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             double totalCostOfConstruction_CostPerM = laborTime_hrPerM * labourRate_costPerM;
 
-            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).ConvertUnitRate(QUnitID.UserLength, qunid, totalCostOfConstruction_CostPerM);
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).ConvertUnitRate(QUnitID.Length_Metres, qunid, totalCostOfConstruction_CostPerM);
         }
 
         /// <summary>
@@ -3650,9 +3650,9 @@ namespace RalnoTo.Questor.Domain.Component
             return CostRegional.GetItemFromTable<int>(dataItem,
                 OD_in,
                 rowMin,
-                QUnitID.UserInch,
+                QUnitID.Length_Inches,
                 rowMax,
-                QUnitID.Day);
+                QUnitID.Time_Days);
         }
 
         /// <summary>
@@ -3670,7 +3670,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             double labourRate_costPerMh = CalculatePrefabLabourRatePerManHour(CostValue);
 
-            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight).ConvertUnitRate(QUnitID.UserWeight, qunid, time_hrPerTe * labourRate_costPerMh);
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).ConvertUnitRate(QUnitID.Mass_Tonnes, qunid, time_hrPerTe * labourRate_costPerMh);
         }
 
         /// <summary>
@@ -3716,7 +3716,7 @@ namespace RalnoTo.Questor.Domain.Component
                     throw new ArgumentOutOfRangeException("CostValue", CostValue, "Unknown item in CalculatePrefabTimePerTonne.");
             }
 
-            return CostRegional.GetItem(dataItem, QUnitID.ManhourPerUserWeight);
+            return CostRegional.GetItem(dataItem, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
         }
 
         /// <summary>
@@ -3761,7 +3761,7 @@ namespace RalnoTo.Questor.Domain.Component
                     throw new ArgumentOutOfRangeException("CostValue", CostValue, "Unknown item in CalculatePrefabLabourRatePerManHour.");
             }
 
-            return CostRegional.GetItem(dataItem, QUnitID.UserWeightPerManhour);
+            return CostRegional.GetItem(dataItem, QUnitID.Man_time_Man_hours);
         }
 
         #endregion
@@ -4551,7 +4551,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE.Items("Elevation").ToDouble(QUnitID.UserLength);
+                return _qPropTE.Items("Elevation").ToDouble(QUnitID.Length_Metres);
             }
         }
 
@@ -4618,11 +4618,11 @@ namespace RalnoTo.Questor.Domain.Component
                 // times quantities.
                 /* -> Site.Quantity = site area. */
                 case "ConstrSite":
-                    unitRate = CostRegional.GetItem(DataItem.ConstructionManhourUnitsSitePrep, QUnitID.ManhourPerSquareMeter);
+                    unitRate = CostRegional.GetItem(DataItem.ConstructionManhourUnitsSitePrep, QUnitID.Man_time_per_area_Man_time_per_square_metre);
 
-                    hrTerm = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Area,
+                    hrTerm = Core.CoreUnitDatabase.Convert(QUnitCategoryID.AreaMedium,
                                                       ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserArea,
+                                                      QUnitID.Area_Square_metre,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += unitRate * hrTerm;
@@ -4635,17 +4635,17 @@ namespace RalnoTo.Questor.Domain.Component
                 // 0.2 = 3,300 mh.
                 case "ConstrCivil":
                     // Get rates.
-                    double installHrsPerAreaCivilsRoads = CostRegional.GetItem(DataItem.ConstructionManhourUnitsCivilsRoads, QUnitID.ManhourPerSquareMeter);
-                    double installHrsPerAreaCivilsFoundations = CostRegional.GetItem(DataItem.ConstructionManhourUnitsCivilsFoundations, QUnitID.ManhourPerSquareMeter);
-                    double installHrsPerAreaCivilsBuildings = CostRegional.GetItem(DataItem.ConstructionManhourUnitsCivilsBuildings, QUnitID.ManhourPerSquareMeter);
-                    double installHrsPerAreaCivilsVehicleAccess = CostRegional.GetItem(DataItem.ConstructionManhourUnitsCivilsVehicleAccess, QUnitID.ManhourPerSquareMeter);
+                    double installHrsPerAreaCivilsRoads = CostRegional.GetItem(DataItem.ConstructionManhourUnitsCivilsRoads, QUnitID.Man_time_per_area_Man_time_per_square_metre);
+                    double installHrsPerAreaCivilsFoundations = CostRegional.GetItem(DataItem.ConstructionManhourUnitsCivilsFoundations, QUnitID.Man_time_per_area_Man_time_per_square_metre);
+                    double installHrsPerAreaCivilsBuildings = CostRegional.GetItem(DataItem.ConstructionManhourUnitsCivilsBuildings, QUnitID.Man_time_per_area_Man_time_per_square_metre);
+                    double installHrsPerAreaCivilsVehicleAccess = CostRegional.GetItem(DataItem.ConstructionManhourUnitsCivilsVehicleAccess, QUnitID.Man_time_per_area_Man_time_per_square_metre);
 
                     // Get sublevel spec
                     LngLiquefactionOnshoreCivils CivilsSub = Civils;
-                    double totalPlotArea_x = ((IQTechnicalEngine)CivilsSub).Properties["TotalPlotArea"].ToDouble(QUnitID.UserArea);
-                    double totalFoundations_m2 = ((IQTechnicalEngine)CivilsSub).Properties["TotalFoundationsArea"].ToDouble(QUnitID.UserArea);
-                    double buildingArea_m2 = ((IQTechnicalEngine)CivilsSub).Properties["BuildingsArea"].ToDouble(QUnitID.UserArea);
-                    double vehicAccessArea_m2 = ((IQTechnicalEngine)CivilsSub).Properties["VehicularAccessArea"].ToDouble(QUnitID.UserArea);
+                    double totalPlotArea_x = ((IQTechnicalEngine)CivilsSub).Properties["TotalPlotArea"].ToDouble(QUnitID.Area_Square_metre);
+                    double totalFoundations_m2 = ((IQTechnicalEngine)CivilsSub).Properties["TotalFoundationsArea"].ToDouble(QUnitID.Area_Square_metre);
+                    double buildingArea_m2 = ((IQTechnicalEngine)CivilsSub).Properties["BuildingsArea"].ToDouble(QUnitID.Area_Square_metre);
+                    double vehicAccessArea_m2 = ((IQTechnicalEngine)CivilsSub).Properties["VehicularAccessArea"].ToDouble(QUnitID.Area_Square_metre);
 
                     // Charge across each block.
                     costTerm = totalPlotArea_x * installHrsPerAreaCivilsRoads
@@ -4655,33 +4655,33 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case "ConstrTankInstallation":
-                    onshoreHr_HrPerM3 = CostRegional.GetItem(DataItem.ConstructionManhourUnitsTankInstallation, QUnitID.ManhourPerCubicMeter);
+                    onshoreHr_HrPerM3 = CostRegional.GetItem(DataItem.ConstructionManhourUnitsTankInstallation, QUnitID.Man_time_per_volume_Man_time_per_cubic_metre);
 
-                    hrTerm = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Volume,
+                    hrTerm = Core.CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolume,
                                                        ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserVolume,
+                                                      QUnitID.Liquid_volume_Cubic_metre,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += onshoreHr_HrPerM3 * hrTerm;
                     break;
 
                 case "ConstrEquipInstallation":
-                    pipelineInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursEquipInstallation, QUnitID.ManhourPerUserWeight);
+                    pipelineInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursEquipInstallation, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-                    double equipWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                    double equipWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                       ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserWeight,
+                                                      QUnitID.Mass_Tonnes,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += pipelineInstallHr_HrPerUsrWt * equipWeight_te;
                     break;
 
                 case "ConstrSkid":
-                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursSkid, QUnitID.ManhourPerUserWeight);
+                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursSkid, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-                    double massWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                    double massWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                       ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserWeight,
+                                                      QUnitID.Mass_Tonnes,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += massInstallHr_HrPerUsrWt * massWeight_te;
@@ -4689,22 +4689,22 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // weights:
                 case "ConstrSteel":
-                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursSteelwork, QUnitID.ManhourPerUserWeight);
+                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursSteelwork, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-                    double steelWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                    double steelWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                       ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserWeight,
+                                                      QUnitID.Mass_Tonnes,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += massInstallHr_HrPerUsrWt * steelWeight_te;
                     break;
 
                 case "ConstrPipeCryo":
-                    pipeInstallHr_HrPerushrWt = CostRegional.GetItem(DataItem.ConstructionManhoursPiping, QUnitID.ManhourPerUserWeight);
+                    pipeInstallHr_HrPerushrWt = CostRegional.GetItem(DataItem.ConstructionManhoursPiping, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-                    double cryoPipeWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                    double cryoPipeWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                       ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserWeight,
+                                                      QUnitID.Mass_Tonnes,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += pipeInstallHr_HrPerushrWt * cryoPipeWeight_te;
@@ -4712,44 +4712,44 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case "ConstrPipe":
 
-                    pipelineInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursPiping, QUnitID.ManhourPerUserWeight);
+                    pipelineInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursPiping, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-                    double pipeWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                    double pipeWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                       ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserWeight,
+                                                      QUnitID.Mass_Tonnes,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += pipelineInstallHr_HrPerUsrWt * pipeWeight_te;
                     break;
 
                 case "ConstrElec":
-                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursElectrical, QUnitID.ManhourPerUserWeight);
+                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursElectrical, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-                    double electricalWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                    double electricalWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                       ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserWeight,
+                                                      QUnitID.Mass_Tonnes,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += massInstallHr_HrPerUsrWt * electricalWeight_te;
                     break;
 
                 case "ConstrInstrument":
-                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursInstruments, QUnitID.ManhourPerUserWeight);
+                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursInstruments, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-                    double instrumentWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                    double instrumentWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                       ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserWeight,
+                                                      QUnitID.Mass_Tonnes,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += massInstallHr_HrPerUsrWt * instrumentWeight_te;
                     break;
 
                 case "ConstrOthers":
-                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursOthers, QUnitID.ManhourPerUserWeight);
+                    massInstallHr_HrPerUsrWt = CostRegional.GetItem(DataItem.ConstructionManhoursOthers, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-                    double othersWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                    double othersWeight_te = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                       ConstructionLineItem.QuantityUnit.ID,
-                                                      QUnitID.UserWeight,
+                                                      QUnitID.Mass_Tonnes,
                                                       ConstructionLineItem.Quantity);
 
                     costTerm += massInstallHr_HrPerUsrWt * othersWeight_te;
@@ -4757,17 +4757,17 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // lengths:
                 case "ConstrBerth":
-                    onshoreHr_HrPerM3 = CostRegional.GetItem(DataItem.ConstructionManhoursBerth, QUnitID.ManhourPerUserLength);
+                    onshoreHr_HrPerM3 = CostRegional.GetItem(DataItem.ConstructionManhoursBerth, QUnitID.Man_time_per_length_Man_hours_per_metre);
 
-                    double marineLenthBerth_m = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Length, ConstructionLineItem.QuantityUnit.ID, QUnitID.UserLength, ConstructionLineItem.Quantity);
+                    double marineLenthBerth_m = Core.CoreUnitDatabase.Convert(QUnitCategoryID.LengthMedium, ConstructionLineItem.QuantityUnit.ID, QUnitID.Length_Metres, ConstructionLineItem.Quantity);
 
                     costTerm += onshoreHr_HrPerM3 * marineLenthBerth_m;
                     break;
 
                 case "ConstrJetty":
-                    onshoreHr_HrPerM3 = CostRegional.GetItem(DataItem.ConstructionManhoursJetty, QUnitID.ManhourPerUserLength);
+                    onshoreHr_HrPerM3 = CostRegional.GetItem(DataItem.ConstructionManhoursJetty, QUnitID.Man_time_per_length_Man_hours_per_metre);
 
-                    double marineLenthJetty_m = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Length, ConstructionLineItem.QuantityUnit.ID, QUnitID.UserLength, ConstructionLineItem.Quantity);
+                    double marineLenthJetty_m = Core.CoreUnitDatabase.Convert(QUnitCategoryID.LengthMedium, ConstructionLineItem.QuantityUnit.ID, QUnitID.Length_Metres, ConstructionLineItem.Quantity);
 
                     costTerm += onshoreHr_HrPerM3 * marineLenthJetty_m;
                     break;
@@ -4817,59 +4817,59 @@ namespace RalnoTo.Questor.Domain.Component
                     switch (prefabLine.Name)
                     {
                         case "PfbEquip":
-                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneEquipment, QUnitID.ManhourPerUserWeight);
+                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneEquipment, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
 
-                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                 prefabLine.QuantityUnit.ID,
-                                                QUnitID.UserWeight,
+                                                QUnitID.Mass_Tonnes,
                                                 prefabLine.Quantity);
                             break;
 
                         case "PfbSteel":
-                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneSteel, QUnitID.ManhourPerUserWeight);
-                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneSteel, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
+                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                 prefabLine.QuantityUnit.ID,
-                                                QUnitID.UserWeight,
+                                                QUnitID.Mass_Tonnes,
                                                 prefabLine.Quantity);
                             break;
 
                         case "PfbPipe":
-                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonnePiping, QUnitID.ManhourPerUserWeight);
-                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonnePiping, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
+                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                 prefabLine.QuantityUnit.ID,
-                                                QUnitID.UserWeight,
+                                                QUnitID.Mass_Tonnes,
                                                 prefabLine.Quantity);
                             break;
 
                         case "PfbPipeCryo":
-                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonnePiping, QUnitID.ManhourPerUserWeight);
-                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonnePiping, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
+                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                 prefabLine.QuantityUnit.ID,
-                                                QUnitID.UserWeight,
+                                                QUnitID.Mass_Tonnes,
                                                 prefabLine.Quantity);
                             break;
 
                         case "PfbElec":
-                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneElectrical, QUnitID.ManhourPerUserWeight);
-                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneElectrical, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
+                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                 prefabLine.QuantityUnit.ID,
-                                                QUnitID.UserWeight,
+                                                QUnitID.Mass_Tonnes,
                                                 prefabLine.Quantity);
                             break;
 
                         case "PfbInstrument":
-                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneInstruments, QUnitID.ManhourPerUserWeight);
-                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneInstruments, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
+                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                 prefabLine.QuantityUnit.ID,
-                                                QUnitID.UserWeight,
+                                                QUnitID.Mass_Tonnes,
                                                 prefabLine.Quantity);
                             break;
 
                         case "PfbOthers":
-                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneOthers, QUnitID.ManhourPerUserWeight);
-                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
+                            installMhrPerCS = CostRegional.GetItem(DataItem.PrefabricationManHourPerTonneOthers, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
+                            Cs_t = Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge,
                                                 prefabLine.QuantityUnit.ID,
-                                                QUnitID.UserWeight,
+                                                QUnitID.Mass_Tonnes,
                                                 prefabLine.Quantity);
                             break;
 
@@ -5087,7 +5087,7 @@ namespace RalnoTo.Questor.Domain.Component
                     double lagConstruction = SchedulingGetLag(SchedulingActivityCode.Construction);
                     double totalTime = lagEPack + lagConstruction + durationConstruction;
 
-                    double timeLastConnection = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Month, QUnitID.Day, 1);
+                    double timeLastConnection = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
                     double timeForPrefabrication = (totalTime - (9 * timeLastConnection));
 
                     double lagPrefab = SchedulingGetLag(SchedulingActivityCode.Prefabrication);
@@ -5194,11 +5194,11 @@ namespace RalnoTo.Questor.Domain.Component
                 DataItem.SchedulingTimeTable,
                 quantity_manhr,
                 (int)tblRtfOnLoadCommonScheduling.Operation01_OperationBeginning,
-                QUnitID.UserWeightPerManhour,
+                QUnitID.Man_time_Man_hours,
                 (int)dataItem,
-                QUnitID.Month);
+                QUnitID.Time_Months);
 
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Month, QUnitID.Day, timeParam);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, timeParam);
         }
 
         /// <summary>
@@ -5213,7 +5213,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return 0;
             }
 
-            double quantity_m3 = ((IQTechnicalEngine)LngStorage).Properties["StorageCapacity"].ToDouble(QUnitID.UserLngStorage);
+            double quantity_m3 = ((IQTechnicalEngine)LngStorage).Properties["StorageCapacity"].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
             LngStorage.LngContainmentTankType tankType = LngStorage.ContainmentType();
             DataItem dataItem;
@@ -5257,11 +5257,11 @@ namespace RalnoTo.Questor.Domain.Component
                 dataItem,
                 quantity_m3,
                 referenceRow,
-                QUnitID.CoreCubicMeter,
+                QUnitID.Liquid_volume_Cubic_metre,
                 constructionTimeRow,
-                QUnitID.Month);
+                QUnitID.Time_Months);
 
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Month, QUnitID.Day, timeParam_months);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, timeParam_months);
         }
 
         /// <summary>

@@ -86,12 +86,12 @@ namespace RalnoTo.Questor.Domain.Component
         private void RefreshAdapterValues()
         {
             // Adapter areas overwrite the stored values on each full calculation.
-            _qPropTE[PropertyName.SlipwayArea].Parse(_Adapter.SlipwayAreaSqM, QUnitID.Area_m2);
-            _qPropTE[PropertyName.LngMeteringArea].Parse(_Adapter.LngMeteringAreaSqM, QUnitID.Area_m2);
-            _qPropTE[PropertyName.LngStorageArea].Parse(_Adapter.LngStorageAreaSqM, QUnitID.Area_m2);
-            _qPropTE[PropertyName.UtilitiesArea].Parse(_Adapter.UtilitiesAreaSqM, QUnitID.Area_m2);
-            _qPropTE[PropertyName.PowerGenerationArea].Parse(_Adapter.PowerGenerationAreaSqM, QUnitID.Area_m2);
-            _qPropTE[PropertyName.PowerDistributionArea].Parse(_Adapter.PowerDistributionAreaSqM, QUnitID.Area_m2);
+            _qPropTE[PropertyName.SlipwayArea].Parse(_Adapter.SlipwayAreaSqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.LngMeteringArea].Parse(_Adapter.LngMeteringAreaSqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.LngStorageArea].Parse(_Adapter.LngStorageAreaSqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.UtilitiesArea].Parse(_Adapter.UtilitiesAreaSqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.PowerGenerationArea].Parse(_Adapter.PowerGenerationAreaSqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.PowerDistributionArea].Parse(_Adapter.PowerDistributionAreaSqM, QUnitID.Area_Square_metre);
         }
 
         //        
@@ -122,62 +122,62 @@ namespace RalnoTo.Questor.Domain.Component
             double totalFoundationArea = 0;
 
             // Slipway area is left out; it is added later as free land in the plot total.
-            totalFoundationArea += _qPropTE[PropertyName.LngMeteringArea].ToDouble(QUnitID.Area_m2);
-            totalFoundationArea += _qPropTE[PropertyName.LngStorageArea].ToDouble(QUnitID.Area_m2);
-            totalFoundationArea += _qPropTE[PropertyName.PowerGenerationArea].ToDouble(QUnitID.Area_m2);
-            totalFoundationArea += _qPropTE[PropertyName.PowerDistributionArea].ToDouble(QUnitID.Area_m2);
-            totalFoundationArea += _qPropTE[PropertyName.UtilitiesArea].ToDouble(QUnitID.Area_m2);
+            totalFoundationArea += _qPropTE[PropertyName.LngMeteringArea].ToDouble(QUnitID.Area_Square_metre);
+            totalFoundationArea += _qPropTE[PropertyName.LngStorageArea].ToDouble(QUnitID.Area_Square_metre);
+            totalFoundationArea += _qPropTE[PropertyName.PowerGenerationArea].ToDouble(QUnitID.Area_Square_metre);
+            totalFoundationArea += _qPropTE[PropertyName.PowerDistributionArea].ToDouble(QUnitID.Area_Square_metre);
+            totalFoundationArea += _qPropTE[PropertyName.UtilitiesArea].ToDouble(QUnitID.Area_Square_metre);
 
-            _qPropTE[PropertyName.TotalFoundationsArea].Parse(totalFoundationArea, QUnitID.Area_m2);
+            _qPropTE[PropertyName.TotalFoundationsArea].Parse(totalFoundationArea, QUnitID.Area_Square_metre);
         }
 
         private void CalculateTotalPlotArea()
         {
-            double totalFoundationArea  = _qPropTE[PropertyName.TotalFoundationsArea].ToDouble(QUnitID.Area_m2);
-            double lngStorageArea       = _qPropTE[PropertyName.LngStorageArea].ToDouble(QUnitID.Area_m2); 
+            double totalFoundationArea  = _qPropTE[PropertyName.TotalFoundationsArea].ToDouble(QUnitID.Area_Square_metre);
+            double lngStorageArea       = _qPropTE[PropertyName.LngStorageArea].ToDouble(QUnitID.Area_Square_metre); 
             // Storage gets its own coverage factor, so it is split from the other foundations.
             double otherFoundationArea  = totalFoundationArea - lngStorageArea;
 
             // Read ground coverage factors
-            double lngStorageCoverageFactor  = TechRegional.GetItem((DataItem)30118401, QUnitID.NONE);
-            double otherCoverageFactor       = TechRegional.GetItem((DataItem)30118501, QUnitID.NONE);
+            double lngStorageCoverageFactor  = TechRegional.GetItem((DataItem)30118401, QUnitID.Dimensionless_Dimensionless);
+            double otherCoverageFactor       = TechRegional.GetItem((DataItem)30118501, QUnitID.Dimensionless_Dimensionless);
 
             // For example 1000 m2 storage at factor 2 plus 500 m2 other at factor 3 gives 3500 m2
             // before free land.
             double reqdArea = (lngStorageArea * lngStorageCoverageFactor) + (otherFoundationArea * otherCoverageFactor);
 
             // Add free land related areas to the required area
-            double slipwayArea = _qPropTE[PropertyName.SlipwayArea].ToDouble(QUnitID.Area_m2);
+            double slipwayArea = _qPropTE[PropertyName.SlipwayArea].ToDouble(QUnitID.Area_Square_metre);
             // Slipway, access and building areas are added at face value with no coverage factor.
             reqdArea  += slipwayArea;
-            double vehicularAccessArea = _qPropTE[PropertyName.VehicularAccessArea].ToDouble(QUnitID.Area_m2);
-            double buildingsArea       = _qPropTE[PropertyName.BuildingsArea].ToDouble(QUnitID.Area_m2);
+            double vehicularAccessArea = _qPropTE[PropertyName.VehicularAccessArea].ToDouble(QUnitID.Area_Square_metre);
+            double buildingsArea       = _qPropTE[PropertyName.BuildingsArea].ToDouble(QUnitID.Area_Square_metre);
             reqdArea += vehicularAccessArea + buildingsArea;
 
-            _qPropTE[PropertyName.TotalPlotArea].Parse(reqdArea, QUnitID.Area_m2);
+            _qPropTE[PropertyName.TotalPlotArea].Parse(reqdArea, QUnitID.Area_Square_metre);
         }
 
         private void CalculateVehicularAccessArea()
         {
             // Read in roadway factor from technical data
-            double totalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationsArea).ToDouble(QUnitID.Area_m2);
-            double roadwayCoverageFactor = TechRegional.GetItem((DataItem)33330661, QUnitID.NONE);
+            double totalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationsArea).ToDouble(QUnitID.Area_Square_metre);
+            double roadwayCoverageFactor = TechRegional.GetItem((DataItem)33330661, QUnitID.Dimensionless_Dimensionless);
             // Access area is foundation total times the roadway factor; 2000 m2 at 0.2 gives 400
             // m2.
             double calculatedArea = totalFoundationArea * roadwayCoverageFactor;
 
-            _qPropTE.Items(PropertyName.VehicularAccessArea).Parse(calculatedArea, QUnitID.Area_m2);
+            _qPropTE.Items(PropertyName.VehicularAccessArea).Parse(calculatedArea, QUnitID.Area_Square_metre);
         }
 
         private void CalculateBuildingsArea()
         {
             // Read in building factor from technical data
-            double totalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationsArea).ToDouble(QUnitID.Area_m2);
-            double buildingCoverageFactor = TechRegional.GetItem((DataItem)33330631, QUnitID.NONE);
+            double totalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationsArea).ToDouble(QUnitID.Area_Square_metre);
+            double buildingCoverageFactor = TechRegional.GetItem((DataItem)33330631, QUnitID.Dimensionless_Dimensionless);
             // Same scaling as access area, with the building factor.
             double calculatedArea = totalFoundationArea * buildingCoverageFactor;
 
-            _qPropTE.Items(PropertyName.BuildingsArea).Parse(calculatedArea, QUnitID.Area_m2);
+            _qPropTE.Items(PropertyName.BuildingsArea).Parse(calculatedArea, QUnitID.Area_Square_metre);
         }
 
         #endregion

@@ -107,12 +107,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double ControlWeightTe
         {
-            get { return _qPropTE[PropertyName.ControlWeight].ToDouble(QUnitID.Mass_te); }
+            get { return _qPropTE[PropertyName.ControlWeight].ToDouble(QUnitID.Mass_Tonnes); }
         }
 
         public double CommunicationsWeightTe
         {
-            get { return _qPropTE[PropertyName.CommunicationsWeight].ToDouble(QUnitID.Mass_te); }
+            get { return _qPropTE[PropertyName.CommunicationsWeight].ToDouble(QUnitID.Mass_Tonnes); }
         }
 
         //        
@@ -171,7 +171,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Power is looked up by gas flow rate, whereas weights use LNG liquid capacity.
             double capacity_MMscfd = _Adapter.CapacityGasFlowrateMMScfd;
 
-            Core.QUnitID capacityUnit = Core.QUnitID.GasThroughput_MMScfd;
+            Core.QUnitID capacityUnit = Core.QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
             Dbr.TabPRControlCommPowerDemand table = Dbr.TabPRControlCommPowerDemand.tblLiqOnPwrNone;
             Dbr.TabPRControlCommPowerDemand powerColumn;
 
@@ -194,7 +194,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The lookup fills both the power demand and its count property.
             QShr.WeightLookupCalculations.SkidWeightCalculation<Dbr.TabPRControlCommPowerDemand>(dbReader, (Dbr.DataItem)622420/*LiqOnControlPwr.Value*/, 
                 capacity_MMscfd, table, capacityUnit, /* Gas Throughput*/
-                powerColumn, Core.QUnitID.Power_kW, PowerDemand, _qPropTE[PropertyName.PowerDemandCount]);
+                powerColumn, Core.QUnitID.Mechanical_power_Kilowatts, PowerDemand, _qPropTE[PropertyName.PowerDemandCount]);
         }
 
         /// <summary>
@@ -215,21 +215,21 @@ namespace RalnoTo.Questor.Domain.Component
                     // Each control type reads its own weight table; the count of skids goes to
                     // ControlWeightCount.
                     weight_te = QShr.WeightLookupCalculations.SkidWeightCalculation<Dbr.tblLiqOnMassBlc>(TechRegional, (Dbr.DataItem)33330301/*LiqOnControl.Value*/, 
-                        capacity_mbblperday, Dbr.tblLiqOnMassBlc.Capacity /* Plant Capacity*/, Core.QUnitID.LiquidVolumeFlow_mbbl_d, Dbr.tblLiqOnMassBlc.Weight, QUnitID.Mass_te, _qPropTE[PropertyName.ControlWeightCount]);
+                        capacity_mbblperday, Dbr.tblLiqOnMassBlc.Capacity /* Plant Capacity*/, Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, Dbr.tblLiqOnMassBlc.Weight, QUnitID.Mass_Tonnes, _qPropTE[PropertyName.ControlWeightCount]);
                     break;
                 case Onshore.ControlType.DCS:
                     weight_te = QShr.WeightLookupCalculations.SkidWeightCalculation<Dbr.tblLiqOnMassDcs>(TechRegional, (Dbr.DataItem)33330101/*LiqOnControl.Value*/,
-                        capacity_mbblperday, Dbr.tblLiqOnMassDcs.Capacity /* Plant Capacity*/, Core.QUnitID.LiquidVolumeFlow_mbbl_d, Dbr.tblLiqOnMassDcs.Weight, QUnitID.Mass_te, _qPropTE[PropertyName.ControlWeightCount]);
+                        capacity_mbblperday, Dbr.tblLiqOnMassDcs.Capacity /* Plant Capacity*/, Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, Dbr.tblLiqOnMassDcs.Weight, QUnitID.Mass_Tonnes, _qPropTE[PropertyName.ControlWeightCount]);
                     break;
                 case Onshore.ControlType.CCS:
                     weight_te = QShr.WeightLookupCalculations.SkidWeightCalculation<Dbr.tblLiqOnMassCcs>(TechRegional, (Dbr.DataItem)33330201/*LiqOnControl.Value*/,
-                        capacity_mbblperday, Dbr.tblLiqOnMassCcs.Capacity /* Plant Capacity*/, Core.QUnitID.LiquidVolumeFlow_mbbl_d, Dbr.tblLiqOnMassCcs.Weight, QUnitID.Mass_te, _qPropTE[PropertyName.ControlWeightCount]);
+                        capacity_mbblperday, Dbr.tblLiqOnMassCcs.Capacity /* Plant Capacity*/, Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, Dbr.tblLiqOnMassCcs.Weight, QUnitID.Mass_Tonnes, _qPropTE[PropertyName.ControlWeightCount]);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("ControlMethod", ControlMethod,
                         "Unknown control type passed to CalculateControlWeight in LNG liquefaction onshore.");
             }
-            ControlWeight.Parse(weight_te, QUnitID.Mass_te);
+            ControlWeight.Parse(weight_te, QUnitID.Mass_Tonnes);
         }
 
         /// <summary>

@@ -207,7 +207,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue pUtilities = this._qPropTE[PropertyName.RequirementUtilities];
 
-            pUtilities.Parse(this._Adapter.RequirementUtilities_kW, QUnitID.Power_kW);
+            pUtilities.Parse(this._Adapter.RequirementUtilities_kW, QUnitID.Mechanical_power_Kilowatts);
 
             return new QValueList(pUtilities);
         }
@@ -216,7 +216,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue pControlAndComms = this._qPropTE[PropertyName.RequirementControlAndComms];
 
-            pControlAndComms.Parse(_Adapter.RequirementControlAndComms_kW, QUnitID.Power_kW);
+            pControlAndComms.Parse(_Adapter.RequirementControlAndComms_kW, QUnitID.Mechanical_power_Kilowatts);
 
             return new QValueList(pControlAndComms);
         }
@@ -226,26 +226,26 @@ namespace RalnoTo.Questor.Domain.Component
             QValue pBaseLoad = this._qPropTE[PropertyName.RequirementBaseLoad];
             QValue pTotalDemand = this._qPropTE[PropertyName.RequirementTotalDemand];
 
-            double utilitiesPower_kW = _qPropTE[PropertyName.RequirementUtilities].ToDouble(QUnitID.Power_kW);
-            double controlAndCommsPower_kW = _qPropTE[PropertyName.RequirementControlAndComms].ToDouble(QUnitID.Power_kW);
+            double utilitiesPower_kW = _qPropTE[PropertyName.RequirementUtilities].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            double controlAndCommsPower_kW = _qPropTE[PropertyName.RequirementControlAndComms].ToDouble(QUnitID.Mechanical_power_Kilowatts);
             // Converts kW to MW. For example, 3000 kW of utilities plus 200 kW of control gives
             // 3.2 MW.
             double utilitiesRequirement_MW = (utilitiesPower_kW + controlAndCommsPower_kW) / 1000d;
             // Converts back to kW, giving 3200 kW for the example above.
-            double totalFacilityPower_kW = CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, QUnitID.Power_MW, QUnitID.Power_kW, utilitiesRequirement_MW);
+            double totalFacilityPower_kW = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Megawatts, QUnitID.Mechanical_power_Kilowatts, utilitiesRequirement_MW);
 
             //10% of Power Required for a Small LNG Plant(as per case study in presentation)
             double baseLoad_kW = Math.Min(500, totalFacilityPower_kW * 0.10);
             // With 3200 kW the base load is 320 kW. Above 5000 kW it is capped at 500 kW.
-            pBaseLoad.Parse(baseLoad_kW, QUnitID.Power_kW);
+            pBaseLoad.Parse(baseLoad_kW, QUnitID.Mechanical_power_Kilowatts);
 
             // Although the variable name says MW, the value is read in kW and divided by 1000 on
             // the next line.
-            double baseLoad_MW = pBaseLoad.ToDouble(QUnitID.Power_kW);
+            double baseLoad_MW = pBaseLoad.ToDouble(QUnitID.Mechanical_power_Kilowatts);
             // With the example above, the total is 3.2 + 0.32 = 3.52 MW.
             double totalDemand_MW = utilitiesRequirement_MW + (baseLoad_MW / 1000);
 
-            pTotalDemand.Parse(totalDemand_MW, QUnitID.Power_MW);
+            pTotalDemand.Parse(totalDemand_MW, QUnitID.Mechanical_power_Megawatts);
 
             QValueList recalculationResult = new QValueList(pBaseLoad);
 
@@ -261,11 +261,11 @@ namespace RalnoTo.Questor.Domain.Component
             // Emergency demand is the robustness factor times the utilities power, plus the full
             // control and communications power, all in kW.
             double emergency = this.TechnicalGlobalDatabase.GetItem(DataItem.Liquefaction_robustnessfactor) *
-                this._qPropTE[PropertyName.RequirementUtilities].ToDouble(QUnitID.Power_kW);
+                this._qPropTE[PropertyName.RequirementUtilities].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
-            emergency += _qPropTE[PropertyName.RequirementControlAndComms].ToDouble(QUnitID.Power_kW);
+            emergency += _qPropTE[PropertyName.RequirementControlAndComms].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
-            pEmergency.Parse(emergency, QUnitID.Power_kW);
+            pEmergency.Parse(emergency, QUnitID.Mechanical_power_Kilowatts);
 
             QValueList recalculationResult = new QValueList(pEmergency);
 

@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // instead of throwing.
                 var sc = _LiquefactionOnshore.ControlAndCommunications;
                 if (sc != null)
-                    return (sc as IQTechnicalEngine).Properties["PowerDemand"].ToDouble(QUnitID.Power_kW);
+                    return (sc as IQTechnicalEngine).Properties["PowerDemand"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 return 0;
             }
         }  
@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Utilities demand is read from its TotalPower property; zero when there is no
                 // utilities subcomponent.
                 if (sc != null)
-                    return (sc as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.Power_kW);
+                    return (sc as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 return 0;
             }
         }        
@@ -60,7 +60,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Read from the plant's own properties, so the TemperatureAir item must exist on the
             // plant.
-            get { return _LiquefactionOnshore_TE.Properties.Items("TemperatureAir").ToDouble(QUnitID.Temperature_degC); }
+            get { return _LiquefactionOnshore_TE.Properties.Items("TemperatureAir").ToDouble(QUnitID.Temperature_Degrees_Centigrade); }
         }
 
         public PowerGenerationType GenerationAndDistribution
@@ -78,7 +78,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 IQTechnicalEngine ls = _LiquefactionOnshore.LngStorage;
                 if (ls != null)
-                    lngStorage_m3 = ls.Properties["StorageCapacity"].ToDouble(QUnitID.Volume_m3_Liquid);
+                    lngStorage_m3 = ls.Properties["StorageCapacity"].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
                 return lngStorage_m3;
             }

@@ -372,7 +372,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The rate is always rebuilt from the heating and turbine estimate, so it overwrites
             // any entered rate before the type-specific branch runs.
             var fuelGasEstimated_MMscfd = this.GetFuelGasRate_MMscfd();
-            fuelGasRateMMscfd.Parse(fuelGasEstimated_MMscfd, QUnitID.mscfdMMscfd);
+            fuelGasRateMMscfd.Parse(fuelGasEstimated_MMscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             var fuelGasPercentPre = this.CalculateFuelGasPercentageFromRate();
 
@@ -394,7 +394,7 @@ namespace RalnoTo.Questor.Domain.Component
                     fuelGasEstimated_MMscfd = this.CalculateFuelGasRateFromPercentage_MMscfd();
 
                     fuelGasRateMMscfd.ResetToNull();
-                    fuelGasRateMMscfd.Parse(fuelGasEstimated_MMscfd, QUnitID.mscfdMMscfd);
+                    fuelGasRateMMscfd.Parse(fuelGasEstimated_MMscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     break;
                 default:
                     // Unknown definition types leave both fields as set by the first pass. The
@@ -430,7 +430,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // A percentage of throughput. For example, 1.056 MMscfd out of 100 MMscfd gives
                 // 1.056%.
-                fuelGasPercentage = (fuelGasEstimated_MMscfd.ToDouble(QUnitID.mscfdMMscfd) * 100) / gasThroughPut;
+                fuelGasPercentage = (fuelGasEstimated_MMscfd.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * 100) / gasThroughPut;
             }
 
             return fuelGasPercentage;
@@ -445,7 +445,7 @@ namespace RalnoTo.Questor.Domain.Component
             var fuelGasPercentage = this._qPropTE[PropertyName.FuelGasPercent];
             // This is the inverse of the percentage calculation. A percentage of 2% on 100 MMscfd
             // gives 2 MMscfd.
-            return this._Adapter.GasThroughputMMscfd * (fuelGasPercentage.ToDouble(QUnitID.Percentage) / 100);
+            return this._Adapter.GasThroughputMMscfd * (fuelGasPercentage.ToDouble(QUnitID.Dimensionless_Dimensionless) / 100);
         }
 
         /// <summary>
@@ -459,7 +459,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The heating medium term only counts when heating medium is present. The duty is
                 // read in kg/s per hour units and scaled by 0.1017 into MMscfd.
-                rate += 0.1017 * this._qPropTE[PropertyName.HeatingMedium].ToDouble(QUnitID.kgsh);
+                rate += 0.1017 * this._qPropTE[PropertyName.HeatingMedium].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour);
             }
 
             // Turbine power is zero whenever gas engines are chosen, so only turbine-driven
@@ -542,15 +542,15 @@ namespace RalnoTo.Questor.Domain.Component
                 // not stored on the component.
                 QValue numberOfTrains = new QProperties().CreateProperty("NoTrains", QValueType.Integer);
 
-                double fuelGasRate_MMscfd = this._qPropTE[PropertyName.FuelGasRate].ToDouble(QUnitID.mscfdMMscfd);
+                double fuelGasRate_MMscfd = this._qPropTE[PropertyName.FuelGasRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 WeightLookupCalculations.SkidWeightCalculation(
                     techGlobal,
                     TableItems.tblRtfOnUtilFG,
                     fuelGasRate_MMscfd,
                     tblRtfOnUtilFG.FieldMMscfdFuelGasUse,
-                    QUnitID.mscfdMMscfd,
+                    QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day,
                     tblRtfOnUtilFG.FieldTeFuelGasUtils,
-                    QUnitID.teWt,
+                    QUnitID.Mass_Tonnes,
                     fuelGasWeight,
                     numberOfTrains);
 
@@ -646,7 +646,7 @@ namespace RalnoTo.Questor.Domain.Component
             heatingMediumPresent.Parse(true);
             if (heatingMediumPresent.ToBoolean())
             {
-                double heatingMedium = this._qPropTE[PropertyName.HeatingMedium].ToDouble(QUnitID.kgsh);
+                double heatingMedium = this._qPropTE[PropertyName.HeatingMedium].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour);
 
                 // Effectively a single line lookup for the total skid weight
                 JetDBReader techGlobal = JetDBReader.TechnicalGlobal;
@@ -659,9 +659,9 @@ namespace RalnoTo.Questor.Domain.Component
                     TableItems.tblRtfOnUtilHM,
                     heatingMedium,
                     tblRtfOnUtilHM.FieldHeatingMedium,
-                    QUnitID.mwMW,
+                    QUnitID.Mechanical_power_Megawatts,
                     tblRtfOnUtilHM.FieldTeHMUtils,
-                    QUnitID.teWt,
+                    QUnitID.Mass_Tonnes,
                     heatingMediumWeight,
                     numberOfTrains);
 
@@ -722,7 +722,7 @@ namespace RalnoTo.Questor.Domain.Component
             present.Parse(true);
             if (present.ToBoolean())
             {
-                weight.Parse(calculateWeight_te(), QUnitID.teWt);
+                weight.Parse(calculateWeight_te(), QUnitID.Mass_Tonnes);
                 this.WeightQValueTrim(weight);
             }
             else
@@ -1077,7 +1077,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     var tgDriver = new TurbineGeneratorDriveData(DevelopmentLocation.Onshore);
                     int number = PowerGenerationCommon.NumberOfTurbineDrivers(powerDemandMW, tgDriver);
-                    var model = ((TurbineData)tgDriver).SelectModel(powerDemandMW, QUnitID.mwMW);
+                    var model = ((TurbineData)tgDriver).SelectModel(powerDemandMW, QUnitID.Mechanical_power_Megawatts);
                     double massModel = tgDriver.GetGeneratorSetWeight(model, CalcEngineUnitDatabase.CommonWeight);
                     // For example, 2 turbine drivers of a 50 te generator set give 100 te.
                     weight = number * massModel;
@@ -1091,7 +1091,7 @@ namespace RalnoTo.Questor.Domain.Component
                         DataItems.PnPowerGeneratorModelMass,
                         powerDemandMW,
                         DataItems.iPnPowerGeneratorModel,
-                        QUnitID.mwMW,
+                        QUnitID.Mechanical_power_Megawatts,
                         DataItems.iPnPowerGeneratorWeights,
                         CalcEngineUnitDatabase.CommonWeight);
                     weight = number * massModel;
@@ -1144,7 +1144,7 @@ namespace RalnoTo.Questor.Domain.Component
                     DataItems.PnPowerSwitchBoardMass,
                     powerDemandMW,
                     DataItems.iPnPowerSwitchBoardModel,
-                    QUnitID.mwMW,
+                    QUnitID.Mechanical_power_Megawatts,
                     DataItems.iPnPowerSwitchBoardWeights,
                     CalcEngineUnitDatabase.CommonWeight);
             }
@@ -1264,7 +1264,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var recalcs = ((IQTechnicalEngine)this).Properties;
 
                 // Power in kW to match the equipment file
-                return recalcs[PropertyName.TotalPower].ToDouble(QUnitID.kW);
+                return recalcs[PropertyName.TotalPower].ToDouble(QUnitID.Mechanical_power_Kilowatts);
             }
         }
 
@@ -1676,14 +1676,14 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.Main],
                 "Process support utilities",
                 QCostValue.QCostValueType.cvtLeaf,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
 
             // Sub line items
             tempQCV = childLI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.HeatingMedium],
                 "Heating medium",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1691,7 +1691,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.CoolingMedium],
                 "Cooling medium",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1699,7 +1699,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.FlareAndVent],
                 "Flare and vent",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1707,7 +1707,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.FuelGas],
                 "Fuel gas",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1715,7 +1715,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.ChemicalInjectionAndStorage],
                 "Chemical injection and storage",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1723,14 +1723,14 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.Utilities],
                 "General utilities",
                 QCostValue.QCostValueType.cvtLeaf,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
 
             // Sub line items
             tempQCV = child2LI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.ClosedDrains],
                 "Closed drains",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1738,7 +1738,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.OpenDrains],
                 "Open drains",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1746,7 +1746,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.DieselStorage],
                 "Diesel storage",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1754,7 +1754,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.InstrumentAndPlantAir],
                 "Instrument and plant air",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1762,7 +1762,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.InertGas],
                 "Inert gas",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1770,7 +1770,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.PlantWater],
                 "Plant water",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1778,7 +1778,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.Firefighting],
                 "Firefighting",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1786,7 +1786,7 @@ namespace RalnoTo.Questor.Domain.Component
                 this._lineItems[(int)LngLiqOnULineItems.Other],
                 "Other",
                 QCostValue.QCostValueType.cvtQValue,
-                QUnitCategoryID.UtilityWeight);
+                QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
 
@@ -1813,10 +1813,10 @@ namespace RalnoTo.Questor.Domain.Component
             // Only utility-weight line items add to the total. Their quantity is converted from
             // its stored unit to the common weight before it is summed, and child items are added
             // recursively.
-            if (lineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.UtilityWeight))
+            if (lineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.MassLarge))
             {
                 var valueInStoredUnit = lineItem.Quantity;
-                var valueinTe = CoreUnitDatabase.Convert(QUnitCategoryID.UtilityWeight, lineItem.QuantityUnit.ID, CalcEngineUnitDatabase.CommonWeight, valueInStoredUnit);
+                var valueinTe = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, lineItem.QuantityUnit.ID, CalcEngineUnitDatabase.CommonWeight, valueInStoredUnit);
 
                 totalWt_te += valueinTe;
             }
@@ -2041,7 +2041,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Names with no mapping get a zero utility weight, so they cost nothing rather
                     // than failing.
                     var newQProps = new QProperties();
-                    var thirdPartyQValue = newQProps.CreateProperty("test", QValueType.Real, QUnitCategoryID.UtilityWeight);
+                    var thirdPartyQValue = newQProps.CreateProperty("test", QValueType.Real, QUnitCategoryID.MassLarge);
                     thirdPartyQValue.Parse(0, CalcEngineUnitDatabase.CommonWeight);
                     qval = thirdPartyQValue;
                     break;
@@ -2057,7 +2057,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns>System.Double.</returns>
         private double GetUnitRate(string name)
         {
-            const QUnitCategoryID Category = QUnitCategoryID.UtilityWeight;
+            const QUnitCategoryID Category = QUnitCategoryID.MassLarge;
             var qProps = new QProperties();
             // The placeholder property only provides a utility-weight unit for the rate lookup.
             // Its value is never used.

@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Domain.Component
                             // Driver power times train count times sparing percent; for example 30
                             // MW x 2 trains x 150/100 = 90. The value is in MW despite the local
                             // name.
-                            power_kW = p["DriverPower"].ToDouble(QUnitID.Power_MW) * p["CapacityTraining"].ToInt() *
+                            power_kW = p["DriverPower"].ToDouble(QUnitID.Mechanical_power_Megawatts) * p["CapacityTraining"].ToInt() *
                             (p["CapacitySparing"].ToDouble() / 100);
                     }
                 }
@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double lngMeteringWt_te = 0;
                 var mi = _LiquefactionOnshore.MarineInfrastructure;
                 if (mi != null)
-                    lngMeteringWt_te = (mi as IQTechnicalEngine).Properties["MeteringWeight"].ToDouble(QUnitID.Mass_te);
+                    lngMeteringWt_te = (mi as IQTechnicalEngine).Properties["MeteringWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
                 return lngMeteringWt_te;
             }
@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Component
                     var lngStorage_mbbl = (ls as IQTechnicalEngine).Properties["StorageCapacity"];
                     // Capacity in mbbl times 1000 gives barrels, not cubic metres, so 2 mbbl
                     // returns 2000.
-                    lngStorage_m3 = 1000 * lngStorage_mbbl.ToDouble(QUnitID.Volume_mbbl);
+                    lngStorage_m3 = 1000 * lngStorage_mbbl.ToDouble(QUnitID.Liquid_volume_Thousands_of_barrels);
                 }
          
 

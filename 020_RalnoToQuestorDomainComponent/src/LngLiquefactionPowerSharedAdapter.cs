@@ -51,13 +51,13 @@ namespace RalnoTo.Questor.Domain.Component
         public double EmergencyPowerDemand_kW
         {
             // Reads the stored value, which is only current after CalculateEmergencyPower has run.
-            get { return _PowerGen_TE.Properties[LngLiquefactionOnshorePower.PropertyName.RequirementEmergency].ToDouble(QUnitID.Power_kW); }
+            get { return _PowerGen_TE.Properties[LngLiquefactionOnshorePower.PropertyName.RequirementEmergency].ToDouble(QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public double TotalPowerDemand_kW
         {
             // The property is stored in MW and is returned here converted to kW.
-            get { return _PowerGen_TE.Properties[LngLiquefactionOnshorePower.PropertyName.RequirementTotalDemand].ToDouble(QUnitID.Power_kW); }
+            get { return _PowerGen_TE.Properties[LngLiquefactionOnshorePower.PropertyName.RequirementTotalDemand].ToDouble(QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public PowerGenerationType PowerType

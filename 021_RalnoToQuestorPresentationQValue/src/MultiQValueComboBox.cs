@@ -179,7 +179,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
         }
         private void SetDropDownUnits()
 		{
-			if (_QValueList.IsReal && _displayQUnit != QUnitID.NONE)
+			if (_QValueList.IsReal && _displayQUnit != QUnitID.Dimensionless_Dimensionless)
 			{
 				// The drop-down is rebuilt from _items on every refresh, so _items must already be
 				// set whenever a real value has a display unit.
@@ -663,7 +663,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 			else 
 			{
                 // The unit label is shown only for values that have a unit category.
-                lblUnit.Visible = (_QValueList.UnitCategory.ID != QUnitCategoryID.NONE);
+                lblUnit.Visible = (_QValueList.UnitCategory.ID != QUnitCategoryID.Dimensionless);
             }
             SetControlColor(); 
 		} // RefreshEnabling()

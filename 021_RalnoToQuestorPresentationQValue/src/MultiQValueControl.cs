@@ -868,9 +868,13 @@ namespace RalnoTo.Questor.Presentation.QValueControls
         {
             Control statusDisplay = this.GetControlForStatusIcon();
             //First clear off all tool tips and icons from all controls except statusDisplay.
-            foreach (Control ctl in this.Controls)
+            // A copy of the children is walked: under Mono an ErrorProvider adds its icon windows
+            // to this control's children as messages are set, and those windows are skipped.
+            Control[] children = new Control[this.Controls.Count];
+            this.Controls.CopyTo(children, 0);
+            foreach (Control ctl in children)
             {
-                if (ctl != statusDisplay)
+                if (ctl != statusDisplay && ctl.GetType().DeclaringType != typeof(ErrorProvider))
                 {
                     this.eprInformation.SetError(ctl, string.Empty);
                     this.eprWarning.SetError(ctl, string.Empty);

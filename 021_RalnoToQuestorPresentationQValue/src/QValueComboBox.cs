@@ -201,7 +201,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
             // The list items are stored in the unit that was current when QValue was assigned
             // (_displayQUnit). Each refresh rebuilds the visible list from those stored items in
             // the value's current unit, so the stored items themselves are never overwritten.
-            if (this._QValue.IsReal && _displayQUnit != QUnitID.Unknown)
+            if (this._QValue.IsReal && _displayQUnit != QUnitID.Dimensionless_Dimensionless)
             {
                 QUnitCategory unitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(_QValue.QUnitCategory.ID);
 
@@ -259,7 +259,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
                         double val = 0;
                         while (enumerator.MoveNext())
                         {
-                            if (_displayQUnit == QUnitID.Unknown)
+                            if (_displayQUnit == QUnitID.Dimensionless_Dimensionless)
                             {
                                 val = ConvertItemToDouble(enumerator.Value);
                             }
@@ -350,7 +350,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
                     {
                         double value;
                         double val = 0;
-                        if (_displayQUnit != QUnitID.Unknown)
+                        if (_displayQUnit != QUnitID.Dimensionless_Dimensionless)
                         {
                             IDictionaryEnumerator enumerator = _items.GetEnumerator();
                             QUnitCategory unitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(_QValue.QUnitCategory.ID);
@@ -910,7 +910,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
                 {
                     this.cboValue.Enabled = !this._ReadOnly;
                     // The unit label is hidden for values without a unit category.
-                    this.lblUnit.Visible = this._QValue.QUnitCategory.ID != QUnitCategoryID.Unknown;
+                    this.lblUnit.Visible = this._QValue.QUnitCategory.ID != QUnitCategoryID.Dimensionless;
                 }
             }
             SetControlColor();

@@ -491,11 +491,15 @@ namespace RalnoTo.Questor.Presentation.QValueControls
             Control ctlWithStatusIcon = this.GetControlForStatusIcon();
 
             //Clear old status on undesired controls
-            foreach (Control ctl in this.Controls)
+            // A copy of the children is walked: under Mono an ErrorProvider adds its icon windows
+            // to this control's children as messages are set, and those windows are skipped.
+            Control[] children = new Control[this.Controls.Count];
+            this.Controls.CopyTo(children, 0);
+            foreach (Control ctl in children)
             {
                 // Each ErrorProvider keeps one message per control, so stale icons on other
                 // children must be cleared one by one.
-                if (ctl != ctlWithStatusIcon)
+                if (ctl != ctlWithStatusIcon && ctl.GetType().DeclaringType != typeof(ErrorProvider))
                 {
                     this.SetMessage(ctl, this.eprCritical, string.Empty);
                     this.SetMessage(ctl, this.eprWarning, string.Empty);

@@ -185,11 +185,11 @@ namespace RalnoTo.Questor.Domain.Component
             defaultValue = Maths.RoundUp(defaultValue);
             // MenDefault is always refreshed, even when no camp is selected, so it stays in step
             // with the adapter counts.
-            this._qPropTE.Items["MenDefault"].Parse(defaultValue, QUnitID.PureNumber);
+            this._qPropTE.Items["MenDefault"].Parse(defaultValue, QUnitID.Dimensionless_Dimensionless);
 
             if (operationsCampSelected)
             {
-                this._qPropTE.Items["MenTotal"].Parse(defaultValue, QUnitID.PureNumber);
+                this._qPropTE.Items["MenTotal"].Parse(defaultValue, QUnitID.Dimensionless_Dimensionless);
             }
             else
             {

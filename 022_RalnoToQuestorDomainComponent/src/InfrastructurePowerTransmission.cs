@@ -204,8 +204,8 @@ namespace RalnoTo.Questor.Domain.Component
             QValue TheQValue = this._qPropTE.Items[PropertyName.LinesPF];
             if (this.IsPowerTransmissionSelected())
             {
-                double linesPF = this._Adapter.LinesPF.ToDouble(QUnitID.Kilometres);
-                TheQValue.Parse(linesPF, QUnitID.Kilometres);
+                double linesPF = this._Adapter.LinesPF.ToDouble(QUnitID.Length_Kilometres);
+                TheQValue.Parse(linesPF, QUnitID.Length_Kilometres);
             }
             else
             {
@@ -222,12 +222,12 @@ namespace RalnoTo.Questor.Domain.Component
             QValue TheQValue = this._qPropTE.Items[PropertyName.LinesTF];
             if (this.IsPowerTransmissionSelected())
             {
-                double linesTF = this._Adapter.LinesTF.ToDouble(QUnitID.Kilometres);
-                double distancePFToTF = this._Adapter.DistancePFToTF.ToDouble(QUnitID.Kilometres);
+                double linesTF = this._Adapter.LinesTF.ToDouble(QUnitID.Length_Kilometres);
+                double distancePFToTF = this._Adapter.DistancePFToTF.ToDouble(QUnitID.Length_Kilometres);
                 // The terminal line can never be longer than the platform-to-terminal distance:
                 // with lines 30 km and distance 25 km, 25 km is used.
                 double result = Math.Min(linesTF, distancePFToTF);
-                TheQValue.Parse(result, QUnitID.Kilometres);
+                TheQValue.Parse(result, QUnitID.Length_Kilometres);
             }
             else
             {
@@ -244,8 +244,8 @@ namespace RalnoTo.Questor.Domain.Component
             QValue TheQValue = this._qPropTE.Items[PropertyName.LinesRTF];
             if (this.IsPowerTransmissionSelected())
             {
-                double linesRTF = this._Adapter.PowerLinesRTF.ToDouble(QUnitID.Kilometres);
-                TheQValue.Parse(linesRTF, QUnitID.Kilometres);
+                double linesRTF = this._Adapter.PowerLinesRTF.ToDouble(QUnitID.Length_Kilometres);
+                TheQValue.Parse(linesRTF, QUnitID.Length_Kilometres);
             }
             else
             {
@@ -263,11 +263,11 @@ namespace RalnoTo.Questor.Domain.Component
             if (this.IsPowerTransmissionSelected())
             {
                 // Reads the stored line values, so each line must be set before this runs.
-                double linesPF = this._qPropTE.Items[PropertyName.LinesPF].ToDouble(QUnitID.Kilometres);
-                double linesTF = this._qPropTE.Items[PropertyName.LinesTF].ToDouble(QUnitID.Kilometres);
-                double linesRTF = this._qPropTE.Items[PropertyName.LinesRTF].ToDouble(QUnitID.Kilometres);
+                double linesPF = this._qPropTE.Items[PropertyName.LinesPF].ToDouble(QUnitID.Length_Kilometres);
+                double linesTF = this._qPropTE.Items[PropertyName.LinesTF].ToDouble(QUnitID.Length_Kilometres);
+                double linesRTF = this._qPropTE.Items[PropertyName.LinesRTF].ToDouble(QUnitID.Length_Kilometres);
                 double result = linesPF + linesTF + linesRTF;
-                TheQValue.Parse(result, QUnitID.Kilometres);
+                TheQValue.Parse(result, QUnitID.Length_Kilometres);
             }
             else
             {

@@ -255,14 +255,14 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The terminal-to-rail distance comes from the technical database, while the rural
                 // terminal distance is copied from the adapter.
-                double TFToRail = JetDBReader.TechnicalOnshore.GetItem(DataItem.RailTFToRail, QUnitID.Kilometres);
-                this._qPropTE.Items[PropertyName.TFToRail].Parse(TFToRail, QUnitID.Kilometres);
+                double TFToRail = JetDBReader.TechnicalOnshore.GetItem(DataItem.RailTFToRail, QUnitID.Length_Kilometres);
+                this._qPropTE.Items[PropertyName.TFToRail].Parse(TFToRail, QUnitID.Length_Kilometres);
                 this._qPropTE.Items[PropertyName.RTFToRail].Assign(this._Adapter.RailDistanceToRTF);
                 // Other rail legs start at zero kilometres while rail is selected so the total
                 // adds nothing for them.
-                this._qPropTE.Items[PropertyName.OtherRail1].Parse(0.0, QUnitID.Kilometres);
-                this._qPropTE.Items[PropertyName.OtherRail2].Parse(0.0, QUnitID.Kilometres);
-                this._qPropTE.Items[PropertyName.OtherRail3].Parse(0.0, QUnitID.Kilometres);
+                this._qPropTE.Items[PropertyName.OtherRail1].Parse(0.0, QUnitID.Length_Kilometres);
+                this._qPropTE.Items[PropertyName.OtherRail2].Parse(0.0, QUnitID.Length_Kilometres);
+                this._qPropTE.Items[PropertyName.OtherRail3].Parse(0.0, QUnitID.Length_Kilometres);
             }
             else
             {
@@ -330,19 +330,19 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Sums before the selection check, but only stores the sum when rail is selected: 12 +
             // 8 + 0 + 0 + 0 km gives 20 km.
-            double TFToRail = this._qPropTE.Items[PropertyName.TFToRail].ToDouble(QUnitID.Kilometres);
-            double RTFToRail = this._qPropTE.Items[PropertyName.RTFToRail].ToDouble(QUnitID.Kilometres);
+            double TFToRail = this._qPropTE.Items[PropertyName.TFToRail].ToDouble(QUnitID.Length_Kilometres);
+            double RTFToRail = this._qPropTE.Items[PropertyName.RTFToRail].ToDouble(QUnitID.Length_Kilometres);
             double OtherRails = 0.0;
-            OtherRails = OtherRails + this._qPropTE.Items[PropertyName.OtherRail1].ToDouble(QUnitID.Kilometres);
-            OtherRails = OtherRails + this._qPropTE.Items[PropertyName.OtherRail2].ToDouble(QUnitID.Kilometres);
-            OtherRails = OtherRails + this._qPropTE.Items[PropertyName.OtherRail3].ToDouble(QUnitID.Kilometres);
+            OtherRails = OtherRails + this._qPropTE.Items[PropertyName.OtherRail1].ToDouble(QUnitID.Length_Kilometres);
+            OtherRails = OtherRails + this._qPropTE.Items[PropertyName.OtherRail2].ToDouble(QUnitID.Length_Kilometres);
+            OtherRails = OtherRails + this._qPropTE.Items[PropertyName.OtherRail3].ToDouble(QUnitID.Length_Kilometres);
 
             double result = TFToRail + RTFToRail + OtherRails;
 
             QValue total = this._qPropTE.Items[PropertyName.Total];
             if (this.RailSelected)
             {
-                total.Parse(result, QUnitID.Kilometres);
+                total.Parse(result, QUnitID.Length_Kilometres);
             }
             else
             {

@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			var drillingsSec = new MetricsSection("Onshore drilling");
 
-			var unitLength = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).DefaultQUnit;
+			var unitLength = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).DefaultQUnit;
 			var unitLengthName = unitLength.Name;
 			var unitLengthAbbr = unitLength.Abbr;
 			var unitLengthId = unitLength.ID;

@@ -29,7 +29,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = CompletionDays,
                 HR = "Completion days",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.TimeSpan)]
+                Category = QUnitCategoryID.DurationDays)]
             public const string CompletionDays = "CompletionDays";
 
             /// <summary/>
@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = DrillingDays,
                 HR = "Drilling days",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.TimeSpan)]
+                Category = QUnitCategoryID.DurationDays)]
             public const string DrillingDays = "DrillingDays";
 
             /// <summary/>
@@ -53,7 +53,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = HorizontalDisplacement,
                 HR = "Horizontal displacement",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.Distance)]
+                Category = QUnitCategoryID.LengthLong)]
             public const string HorizontalDisplacement = "HorizontalDisplacement";
 
             /// <summary/>
@@ -61,7 +61,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = HorizontalSection,
                 HR = "Horizontal section",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.Distance)]
+                Category = QUnitCategoryID.LengthLong)]
             public const string HorizontalSection = "HorizontalSection";
 
             /// <summary/>
@@ -69,7 +69,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = HostsDepth,
                 HR = "Hosts depth",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.Distance)]
+                Category = QUnitCategoryID.LengthLong)]
             public const string HostsDepth = "HostsDepth";
 
             /// <summary/>
@@ -85,7 +85,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = KickOff,
                 HR = "Kick off",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.Distance)]
+                Category = QUnitCategoryID.LengthLong)]
             public const string KickOff = "KickOff";
 
             /// <summary/>
@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = LongestStepout,
                 HR = "Longest stepout",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.Distance)]
+                Category = QUnitCategoryID.LengthLong)]
             public const string LongestStepout = "LongestStepout";
 
             /// <summary/>
@@ -109,7 +109,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = MeasuredDepth,
                 HR = "Measured depth",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.Distance)]
+                Category = QUnitCategoryID.LengthLong)]
             public const string MeasuredDepth = "MeasuredDepth";
 
             /// <summary/>
@@ -121,7 +121,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = MultiLateralLength,
                 HR = "Multilateral length",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.Distance)]
+                Category = QUnitCategoryID.LengthLong)]
             public const string MultiLateralLength = "MultiLateralLength";
 
             /// <summary/>
@@ -161,7 +161,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = ReservoirDepth,
                 HR = "Reservoir depth",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.Distance)]
+                Category = QUnitCategoryID.LengthLong)]
             public const string ReservoirDepth = "ReservoirDepth";
 
             /// <summary/>
@@ -169,7 +169,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Name = TotalMeasuredDepth,
                 HR = "Total measured depth",
                 TypeID = QValueType.Real,
-                Category = QUnitCategoryID.Distance)]
+                Category = QUnitCategoryID.LengthLong)]
             public const string TotalMeasuredDepth = "TotalMeasuredDepth";
 
             /// <summary/>
@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Component
             public const string Tranches = "Tranches";
 
             /// <summary/>
-            [QValueDefinition(Name = TVD, HR = "TVD", TypeID = QValueType.Real, Category = QUnitCategoryID.Distance)]
+            [QValueDefinition(Name = TVD, HR = "TVD", TypeID = QValueType.Real, Category = QUnitCategoryID.LengthLong)]
             public const string TVD = "TVD";
 
             /// <summary/>
@@ -253,8 +253,8 @@ namespace RalnoTo.Questor.Domain.Component
         private void ResetQValues()
         {
             _qPropTE[PropertyName.MultiLateralLength].Parse(
-                TechnicalGlobalDatabase.GetItem(DataItem.TDMaximumOffsetThreshold, QUnitID.km),
-                QUnitID.km);
+                TechnicalGlobalDatabase.GetItem(DataItem.TDMaximumOffsetThreshold, QUnitID.Length_Kilometres),
+                QUnitID.Length_Kilometres);
         }
 
         private string WellTypeReportString()
@@ -329,7 +329,7 @@ namespace RalnoTo.Questor.Domain.Component
             tranchevariable = tranchevariable / 6;
             tranchevariable = Maths.RoundUp(tranchevariable, 0);
             _tranches = _qPropTE[PropertyName.Tranches].ToInt();
-            _horizontalDisplacement_m = _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.km);
+            _horizontalDisplacement_m = _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_Kilometres);
             double tranchefactor = tranchevariable;
 
             // Scales the longest stepout by tranche / Tranches. With 3 tranches, tranche 2 and a
@@ -380,7 +380,7 @@ namespace RalnoTo.Questor.Domain.Component
             hiBoundAngle = 89;
             // Evaluates the upper bound and then the lower bound once. The loop ignores their
             // displacements, but the fields keep the end-point geometry.
-            _qPropTE[PropertyName.InclinationAngle].Parse(hiBoundAngle, QUnitID.deg);
+            _qPropTE[PropertyName.InclinationAngle].Parse(hiBoundAngle, QUnitID.Dimensionless_Dimensionless);
 
             switch (_wellProfile)
             {
@@ -394,7 +394,7 @@ namespace RalnoTo.Questor.Domain.Component
                     { CalcBuildAndDrop(); break; }
             }
 
-            _qPropTE[PropertyName.InclinationAngle].Parse(looBoundAngle, QUnitID.deg);
+            _qPropTE[PropertyName.InclinationAngle].Parse(looBoundAngle, QUnitID.Dimensionless_Dimensionless);
 
             switch (_wellProfile)
             {
@@ -416,7 +416,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Each Calc* method reads its angle from the InclinationAngle property, not from a
                 // parameter. It has to be written here before the switch, and the last trial angle
                 // remains in the property when the method returns.
-                _qPropTE[PropertyName.InclinationAngle].Parse(temp, QUnitID.deg);
+                _qPropTE[PropertyName.InclinationAngle].Parse(temp, QUnitID.Dimensionless_Dimensionless);
                 switch (_wellProfile)
                 {
                     case DrillingProfileType.Horizontal:
@@ -490,7 +490,7 @@ namespace RalnoTo.Questor.Domain.Component
             _returnSectionHorizDisplacement_m = _radiusOfCurvature - _buildSectionHorizDisplacement_m;
             _returnSectionMeasuredLength_m = _radiusOfCurvature * 2 * (_returnSectionInclinationAngle / 360) * Math.PI;
 
-            double kickOff_m = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.km);
+            double kickOff_m = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Kilometres);
             // The hold section takes whatever vertical depth the kick-off, build and return arcs
             // leave. A negative value means the target cannot be reached with this geometry, and
             // CheckHoldSectionVerticalDepthIsNotNegative reports it at the end of Calculate.
@@ -510,12 +510,12 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // A zero horizontal section falls back to 300, and the fallback is written into
                 // the property, so later reads see 300.
-                if (_qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.km) == 0)
+                if (_qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.Length_Kilometres) == 0)
                 {
-                    _qPropTE[PropertyName.HorizontalSection].Parse(300, QUnitID.km);
+                    _qPropTE[PropertyName.HorizontalSection].Parse(300, QUnitID.Length_Kilometres);
                 }
 
-                _horizontalSection_m = _qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.km);
+                _horizontalSection_m = _qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.Length_Kilometres);
                 _totalDepth_m = _waterDepth_m + kickOff_m + _buildSectionMeasuredLength_m + _holdSectionMeasuredLength_m + _returnSectionMeasuredLength_m;
             }
         }
@@ -538,7 +538,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             totalDepth_pct = totalDepth_pct / 100 * (_reservoirDepth_m - _waterDepth_m);
             double buildAndDropSectionMeasuredLength_m = _buildSectionMeasuredLength_m + totalDepth_pct;
-            double kOff = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.km);
+            double kOff = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Kilometres);
             // The drop arc mirrors the build arc, so the build's vertical depth is subtracted
             // twice and its horizontal displacement is added twice below.
             _holdSectionVerticalDepth_m = _reservoirDepth_m - _waterDepth_m - kOff - _buildSectionVerticalDepth_m - buildVDisp - totalDepth_pct;
@@ -561,7 +561,7 @@ namespace RalnoTo.Questor.Domain.Component
             _buildSectionHorizDisplacement_m = _radiusOfCurvature * (1 - Math.Cos(angleInRadians));
             _buildSectionMeasuredLength_m = _radiusOfCurvature * 2 * inclinationAngleSetting / 360 * Math.PI;
 
-            double kOff = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.km);
+            double kOff = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Kilometres);
             // Build-and-hold has only a build arc and a straight hold down to the reservoir. A
             // negative hold depth flags an unreachable target.
             _holdSectionVerticalDepth_m = _reservoirDepth_m - _waterDepth_m - kOff - _buildSectionVerticalDepth_m;
@@ -579,7 +579,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue kickOff = _qPropTE[PropertyName.KickOff];
             // Vertical wells kick off at 0. Every other profile uses a fixed kick-off of 300.
             double well = (_qPropTE[PropertyName.WellProfile].ToInt() == (int)DrillingProfileType.Vertical ? 0 : 300);
-            kickOff.Parse(well, QUnitID.km);
+            kickOff.Parse(well, QUnitID.Length_Kilometres);
 
             return new QValueList(kickOff);
         }
@@ -624,7 +624,7 @@ namespace RalnoTo.Questor.Domain.Component
             // call, because every Calc* method reads KickOff.
             CalculateKickOff();
 
-            _reservoirDepth_m = _qPropTE[PropertyName.ReservoirDepth].ToDouble(QUnitID.km);
+            _reservoirDepth_m = _qPropTE[PropertyName.ReservoirDepth].ToDouble(QUnitID.Length_Kilometres);
 
             double horSection = 300;
 
@@ -635,10 +635,10 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The horizontal section is set before the tranche step, so the geometry starts from
             // 300 for horizontal wells and 0 otherwise.
-            _qPropTE[PropertyName.HorizontalSection].Parse(horSection, QUnitID.km);
+            _qPropTE[PropertyName.HorizontalSection].Parse(horSection, QUnitID.Length_Kilometres);
 
             int tranche = GetTrancheAndCalcHorizDisplacement();
-            _qPropTE[PropertyName.Tranche].Parse(tranche, QUnitID.Unitless);
+            _qPropTE[PropertyName.Tranche].Parse(tranche, QUnitID.Dimensionless_Dimensionless);
 
             // A locked displacement wins over the tranche-derived value and replaces
             // _horizontalDisplacement_m as the goal-seek target.
@@ -646,20 +646,20 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (DrillWellType == DrillingWellType.Disposal && _qPropTE[PropertyName.WellProfile].ToInt() == (int)DrillingProfileType.Vertical)
                 {
-                    _qPropTE[PropertyName.HorizontalDisplacement].Parse(0, QUnitID.km);
+                    _qPropTE[PropertyName.HorizontalDisplacement].Parse(0, QUnitID.Length_Kilometres);
                 }
-                else if (_horizontalDisplacement_m == _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.km))
+                else if (_horizontalDisplacement_m == _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_Kilometres))
                 {
                     _qPropTE[PropertyName.HorizontalDisplacement].Assign(_qPropTE[PropertyName.LongestStepout]);
                 }
                 else
                 {
-                    _qPropTE[PropertyName.HorizontalDisplacement].Parse(Maths.Round(_horizontalDisplacement_m, -1), QUnitID.km);
+                    _qPropTE[PropertyName.HorizontalDisplacement].Parse(Maths.Round(_horizontalDisplacement_m, -1), QUnitID.Length_Kilometres);
                 }
             }
             else
             {
-                _horizontalDisplacement_m = _qPropTE[PropertyName.HorizontalDisplacement].ToDouble(QUnitID.km);
+                _horizontalDisplacement_m = _qPropTE[PropertyName.HorizontalDisplacement].ToDouble(QUnitID.Length_Kilometres);
             }
 
             if (_wellProfile != DrillingProfileType.Horizontal)
@@ -678,13 +678,13 @@ namespace RalnoTo.Questor.Domain.Component
             // steps, so the final geometry uses them.
             if (_wellType == DrillingWellType.Disposal)
             {
-                _qPropTE[PropertyName.TVD].Parse(_disposalWellTVD_m, QUnitID.km);
-                _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.km);
-                _qPropTE[PropertyName.WellProfile].Parse(3, QUnitID.Unitless);
+                _qPropTE[PropertyName.TVD].Parse(_disposalWellTVD_m, QUnitID.Length_Kilometres);
+                _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.Length_Kilometres);
+                _qPropTE[PropertyName.WellProfile].Parse(3, QUnitID.Dimensionless_Dimensionless);
                 _wellProfile = (DrillingProfileType)_qPropTE[PropertyName.WellProfile].ToInt();
             }
 
-            _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.km);
+            _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.Length_Kilometres);
 
             // The maximum deviation has to be set before the final geometry pass, because CalcHTVD
             // reads _maximumDeviation for its arc lengths.
@@ -708,17 +708,17 @@ namespace RalnoTo.Questor.Domain.Component
                     { CalcHTVD(); break; }
             }
 
-            _qPropTE[PropertyName.HorizontalSection].Parse(Maths.Round(_horizontalSection_m, -1), QUnitID.km);
-            _qPropTE[PropertyName.TotalMeasuredDepth].Parse(Maths.Round(_totalDepth_m, -1), QUnitID.km);
+            _qPropTE[PropertyName.HorizontalSection].Parse(Maths.Round(_horizontalSection_m, -1), QUnitID.Length_Kilometres);
+            _qPropTE[PropertyName.TotalMeasuredDepth].Parse(Maths.Round(_totalDepth_m, -1), QUnitID.Length_Kilometres);
             // Measured depth is the total depth plus the horizontal section, which is non-zero
             // only for horizontal wells.
-            _qPropTE[PropertyName.MeasuredDepth].Parse(Maths.Round((_totalDepth_m + _horizontalSection_m), -1), QUnitID.km);
+            _qPropTE[PropertyName.MeasuredDepth].Parse(Maths.Round((_totalDepth_m + _horizontalSection_m), -1), QUnitID.Length_Kilometres);
 
             // For multilateral branches the measured depth is replaced by the multilateral length,
             // and that value feeds the drilling-day lookup.
             if (_wellType == DrillingWellType.ProductionMultilateral)
             {
-                _qPropTE[PropertyName.MeasuredDepth].Parse(_qPropTE[PropertyName.MultiLateralLength].ToDouble(QUnitID.km), QUnitID.km);
+                _qPropTE[PropertyName.MeasuredDepth].Parse(_qPropTE[PropertyName.MultiLateralLength].ToDouble(QUnitID.Length_Kilometres), QUnitID.Length_Kilometres);
             }
 
             // The days are worked out before the reachability check. So an unreachable target
@@ -749,19 +749,19 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void DrillingAndCompletion()
         {
-            _qPropTE[PropertyName.DrillingDays].Parse(0, QUnitID.d);
-            _qPropTE[PropertyName.CompletionDays].Parse(0, QUnitID.d);
+            _qPropTE[PropertyName.DrillingDays].Parse(0, QUnitID.Time_Days);
+            _qPropTE[PropertyName.CompletionDays].Parse(0, QUnitID.Time_Days);
 
-            double measuredDepth = _qPropTE[PropertyName.MeasuredDepth].ToDouble(QUnitID.km);
+            double measuredDepth = _qPropTE[PropertyName.MeasuredDepth].ToDouble(QUnitID.Length_Kilometres);
             double hostsDepth = 0;
             // Fixed extra days for a multilateral branch, added to the drilling days below.
-            double curveFactor = TechnicalOnshoreDatabase.GetItem(DataItem.TDDrillingLateralWellFixedCost, QUnitID.d);
+            double curveFactor = TechnicalOnshoreDatabase.GetItem(DataItem.TDDrillingLateralWellFixedCost, QUnitID.Time_Days);
 
             if (_wellType == DrillingWellType.ProductionMultilateral)
             {
                 // Completion days for a multilateral branch are read at the host well's depth, not
                 // the branch length.
-                hostsDepth = _qPropTE[PropertyName.HostsDepth].ToDouble(QUnitID.km);
+                hostsDepth = _qPropTE[PropertyName.HostsDepth].ToDouble(QUnitID.Length_Kilometres);
             }
 
             DrillingOnshoreRigClass drillRigClass = (DrillingOnshoreRigClass)_qPropTE[PropertyName.DrillingRig].ToInt();
@@ -898,7 +898,7 @@ namespace RalnoTo.Questor.Domain.Component
                 result += curveFactor;
             }
 
-            _qPropTE[propertyName].Parse(result, QUnitID.d);
+            _qPropTE[propertyName].Parse(result, QUnitID.Time_Days);
 
             propertyName = PropertyName.CompletionDays;
 
@@ -1086,7 +1086,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // The rate for the completion type is added to the curve days. For example, 12
                 // curve days and a 3-day rate give 15.
-                result += TechnicalOnshoreDatabase.GetItem(curveItem, QUnitID.d);
+                result += TechnicalOnshoreDatabase.GetItem(curveItem, QUnitID.Time_Days);
             }
 
             // Exploration and disposal wells report no completion days at all, rather than 0.
@@ -1096,7 +1096,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                _qPropTE[propertyName].Parse(result, QUnitID.d);
+                _qPropTE[propertyName].Parse(result, QUnitID.Time_Days);
             }
         }
 
@@ -1111,7 +1111,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Total measured depth in the requested unit.
         /// </summary>
-        /// <param name="Unit">QUnitID.km => km, QUnitID.m => m, etc.</param>
+        /// <param name="Unit">QUnitID.Length_Kilometres => km, QUnitID.Length_Metres => m, etc.</param>
         /// <returns>Measured depth.</returns>
         internal double TotalMeasuredDepth(QUnitID Unit)
         {
@@ -1169,7 +1169,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.DrillingDays].ToDouble(QUnitID.d);
+                return _qPropTE[PropertyName.DrillingDays].ToDouble(QUnitID.Time_Days);
             }
         }
 
@@ -1191,7 +1191,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.CompletionDays].ToDouble(QUnitID.d);
+                return _qPropTE[PropertyName.CompletionDays].ToDouble(QUnitID.Time_Days);
             }
         }
 

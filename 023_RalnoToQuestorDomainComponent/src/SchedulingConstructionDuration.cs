@@ -85,9 +85,9 @@ namespace RalnoTo.Questor.Domain.Component
             var days = GetDurationDaysFromCostSheet(((IQCostEngine)drilling).RootCostValue, costValue);
             // Converting to hours and rounding up gives whole hours, e.g. 2.01 days is 48.24
             // hours, rounded to 49 hours, about 2.042 days.
-            var daysFloor = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.day, QUnitID.hour, days);
+            var daysFloor = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Hours, days);
             daysFloor = Maths.RoundUp(daysFloor, 0);
-            days = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.hour, QUnitID.day, daysFloor);
+            days = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Hours, QUnitID.Time_Days, daysFloor);
             return days;
         }
 
@@ -103,7 +103,7 @@ namespace RalnoTo.Questor.Domain.Component
                     ret += GetDurationDaysFromCostSheet(qcvCur, costValue);
                 else if (qcvCur.Name == costValue)
                 {
-                    ret += CoreUnitDatabase.Convert(QUnitCategoryID.time, qcvCur.QuantityUnit.ID, QUnitID.day, qcvCur.Quantity);
+                    ret += CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, qcvCur.QuantityUnit.ID, QUnitID.Time_Days, qcvCur.Quantity);
                     // Within one group only the first leaf with the name counts; later duplicates
                     // in that same group are skipped.
                     break;

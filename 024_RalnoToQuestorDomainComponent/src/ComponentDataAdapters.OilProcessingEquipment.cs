@@ -7,7 +7,6 @@ namespace RalnoTo.Questor.Domain.Component
 	using RalnoTo.Questor.Core.Technical;
 	using RalnoTo.Questor.Domain.Project;
 
-	using RalnoTo.Questor.Core.Data;
 
 	internal abstract class OilProcessingEquipmentAdapter : SubComponentDataAdapter
 	{

@@ -80,7 +80,7 @@ namespace RalnoTo.Questor.Domain.Component
 			double OilSG = 0.0f;
 
 			// Read all appropriate values
-			OilSG = CoreUnitDatabase.Convert(QUnitCategoryID.Density_0, QUnitID.kgperm3_21000, QUnitID.SGFreshWater_ref21050, Adapter.InputStream.HCDensity);
+			OilSG = CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Specific_gravity_w_r_t__water, Adapter.InputStream.HCDensity);
 
 			// Vessel types take the stream pressure. The tank types are fixed at atmospheric tank
 			// conditions, and their inlet and outlet temperatures are overwritten as well.
@@ -89,7 +89,7 @@ namespace RalnoTo.Questor.Domain.Component
 				case DehydratorTypes.DesaltElectrostaticCoalescers:
 					MaxWaterReq_percent = MaxWaterContentElectrostaticCoalescer(OilSG, Adapter.IsOilCase, true);
 
-					_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.bara_9060);
+					_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
 					break;
 
 				case DehydratorTypes.ElectrostaticCoalescers:
@@ -97,36 +97,36 @@ namespace RalnoTo.Questor.Domain.Component
 
 					MaxWaterReq_percent = MaxWaterContentElectrostaticCoalescer(OilSG, Adapter.IsOilCase, IsDesaltElectrostaticRequired);
 
-					_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.bara_9060);
+					_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
 					break;
 
 				case DehydratorTypes.HeaterTreaters:
 					MaxWaterReq_percent = MaxWaterContentHeaterTreater(OilSG, Adapter.IsOilCase);
 
-					_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.bara_9060);
+					_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
 					break;
 
 				case DehydratorTypes.MolecularSieves:
 					MaxWaterReq_percent = MaxWaterContentMolecularSieve(OilSG, Adapter.IsOilCase);
 
-					_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.bara_9060);
+					_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
 					break;
 
 				case DehydratorTypes.WashTank:
 				case DehydratorTypes.ConcentricWashTank:
 					MaxWaterReq_percent = MaxWaterContentWashTank(OilSG, Adapter.IsOilCase);
 
-					_prop["StreamPressure"].Parse(_TankPressure_bara, QUnitID.bara_9060);
-					_prop["StreamTemperature"].Parse(_TankTemperature_degC, QUnitID.degC_8010);
-					_prop["OutputTemperature"].Parse(_TankTemperature_degC, QUnitID.degC_8010);
+					_prop["StreamPressure"].Parse(_TankPressure_bara, QUnitID.Pressure_Bars_absolute);
+					_prop["StreamTemperature"].Parse(_TankTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
+					_prop["OutputTemperature"].Parse(_TankTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
 					break;
 
 				case DehydratorTypes.SettlingTank:
 					MaxWaterReq_percent = MaxWaterContentSettlingTank(OilSG, Adapter.IsOilCase);
 
-					_prop["StreamPressure"].Parse(_TankPressure_bara, QUnitID.bara_9060);
-					_prop["StreamTemperature"].Parse(_TankTemperature_degC, QUnitID.degC_8010);
-					_prop["OutputTemperature"].Parse(_TankTemperature_degC, QUnitID.degC_8010);
+					_prop["StreamPressure"].Parse(_TankPressure_bara, QUnitID.Pressure_Bars_absolute);
+					_prop["StreamTemperature"].Parse(_TankTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
+					_prop["OutputTemperature"].Parse(_TankTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
 					break;
 
 				case DehydratorTypes.None:
@@ -147,7 +147,7 @@ namespace RalnoTo.Questor.Domain.Component
 				streamPercWater = (Adapter.InputStream.WaterVolumeFlow * 100) / Adapter.InputStream.LiquidVolumeFlow;
 			}
 
-			_prop["WaterInPercentByVolume"].Parse(streamPercWater, QUnitID.none);
+			_prop["WaterInPercentByVolume"].Parse(streamPercWater, QUnitID.Dimensionless_Dimensionless);
 
 			// For a molecular sieve this value is reset to null at setup, so it is never filled
 			// here and stays null.
@@ -155,7 +155,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				// The outlet limit can never exceed what is already in the inlet. Example: limit
 				// 0.5 with inlet 0.2 gives 0.2.
-				_prop["WaterOutPercentByVolume"].Parse(Math.Min(MaxWaterReq_percent, streamPercWater), QUnitID.none);
+				_prop["WaterOutPercentByVolume"].Parse(Math.Min(MaxWaterReq_percent, streamPercWater), QUnitID.Dimensionless_Dimensionless);
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace RalnoTo.Questor.Domain.Component
 			ReadInAdapterValues();
 			
 			// Converts percent to a fraction. Example: 0.5 % becomes 0.005.
-			double olPerc = _prop["WaterOutPercentByVolume"].ToDouble(QUnitID.none) / 100;
+			double olPerc = _prop["WaterOutPercentByVolume"].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100;
 
 			// Output water
 			_outputOilStream  .CopyStreamData(Adapter.InputStream.ExtractWaterByVolumeFraction(olPerc));
@@ -194,7 +194,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				case DehydratorTypes.HeaterTreaters:
 				{
-					double operatingTemperature = _prop["OutputTemperature"].ToDouble(QUnitID.degC_8010);
+					double operatingTemperature = _prop["OutputTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 				
 					_outputOilStream.Temperature   = operatingTemperature;
 					_outputWaterStream.Temperature = operatingTemperature;
@@ -255,67 +255,67 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			QValue val;
 
-            _prop.CreateProperty("OilDensity", QValueType.Real, QUnitCategoryID.Density_0);
-			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("WaterDensity", QValueType.Real, QUnitCategoryID.Density_0);
-			_prop.CreateProperty("TemperatureIn", QValueType.Real, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("OutputPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("Duty", QValueType.Real, QUnitCategoryID.Power_0);
-			_prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("TransformerRating", QValueType.Real, QUnitCategoryID.ApparentPower_0);
-			_prop.CreateProperty("Area", QValueType.Real, QUnitCategoryID.Area_0);
-			_prop.CreateProperty("NumberOfTransformers", QValueType.Integer, QUnitCategoryID.Numeric_0);
-			val = _prop.CreateProperty("SaltyCrude", QValueType.Real, QUnitCategoryID.Density_0);
+            _prop.CreateProperty("OilDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+			_prop.CreateProperty("WaterDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+			_prop.CreateProperty("TemperatureIn", QValueType.Real, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("OutputPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("Duty", QValueType.Real, QUnitCategoryID.HeatDuty);
+			_prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("TransformerRating", QValueType.Real, QUnitCategoryID.TransformerRating);
+			_prop.CreateProperty("Area", QValueType.Real, QUnitCategoryID.AreaMedium);
+			_prop.CreateProperty("NumberOfTransformers", QValueType.Integer, QUnitCategoryID.Dimensionless);
+			val = _prop.CreateProperty("SaltyCrude", QValueType.Real, QUnitCategoryID.DensityLiquid);
 			val.DisplayName = "Inlet process water";
-			val = _prop.CreateProperty("ProductCrude", QValueType.Real, QUnitCategoryID.Density_0);
+			val = _prop.CreateProperty("ProductCrude", QValueType.Real, QUnitCategoryID.DensityLiquid);
 			val.DisplayName = "Outlet process liquid";
-			val = _prop.CreateProperty("DilutionWater", QValueType.Real, QUnitCategoryID.Density_0);
+			val = _prop.CreateProperty("DilutionWater", QValueType.Real, QUnitCategoryID.DensityLiquid);
 			val.DisplayName = "Inlet dilution water";
-			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
+			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Dimensionless);
+			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Dimensionless);
 
-			_prop["NumberOfTrains"].Parse(0, QUnitID.none);
-			_prop["CapacityPerTrain"].Parse(0.0f, QUnitID.none);
-			_prop["OilDensity"].Parse(0.0f, QUnitID.kgperm3_21000);
-			_prop["OilFlow"].Parse  (0, QUnitID.kgperhour_17160);
-			_prop["LiquidFlow"].Parse  (0.0f, QUnitID.kgperhour_17160);
-            _prop["WaterDensity"].Parse(0.0f, QUnitID.kgperm3_21000);
-            _prop["TemperatureIn"].Parse(0.0f, QUnitID.degC_8010);
-            _prop["OutputTemperature"].Parse(0.0f, QUnitID.degC_8010);
-            _prop["OutputPressure"].Parse(0.0f, QUnitID.bara_9060);
-			_prop["Duty"].Parse(0.0f, QUnitID.kW_7010);
+			_prop["NumberOfTrains"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop["CapacityPerTrain"].Parse(0.0f, QUnitID.Dimensionless_Dimensionless);
+			_prop["OilDensity"].Parse(0.0f, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			_prop["OilFlow"].Parse  (0, QUnitID.Mass_flow_Kilograms_per_hour);
+			_prop["LiquidFlow"].Parse  (0.0f, QUnitID.Mass_flow_Kilograms_per_hour);
+            _prop["WaterDensity"].Parse(0.0f, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop["TemperatureIn"].Parse(0.0f, QUnitID.Temperature_Degrees_Centigrade);
+            _prop["OutputTemperature"].Parse(0.0f, QUnitID.Temperature_Degrees_Centigrade);
+            _prop["OutputPressure"].Parse(0.0f, QUnitID.Pressure_Bars_absolute);
+			_prop["Duty"].Parse(0.0f, QUnitID.Heat_duty_Kilowatts);
 			// Reads Adapter.InputStream directly, so this setup needs the adapter to be set.
-			_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.bara_9060);
-			_prop["TransformerRating"].Parse(0.0f, QUnitID.kVA_7020);
-			_prop["Area"].Parse(0.0f, QUnitID.m2_2000);
-			_prop["NumberOfTransformers"].Parse(0.0f, QUnitID.none);
+			_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
+			_prop["TransformerRating"].Parse(0.0f, QUnitID.Transformer_rating_kilovolt_amps);
+			_prop["Area"].Parse(0.0f, QUnitID.Area_Square_metre);
+			_prop["NumberOfTransformers"].Parse(0.0f, QUnitID.Dimensionless_Dimensionless);
 			// Default salt contents used by the desalter form.
-			_prop["SaltyCrude"].Parse(200d, QUnitID.kgperm3_21000);
-			_prop["ProductCrude"].Parse(0.07d, QUnitID.kgperm3_21000);
-			_prop["DilutionWater"].Parse(0.5d, QUnitID.kgperm3_21000);
-			_prop["WaterInPercentByVolume"].Parse(0, QUnitID.none);
-			_prop["WaterOutPercentByVolume"].Parse(0, QUnitID.none);
+			_prop["SaltyCrude"].Parse(200d, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			_prop["ProductCrude"].Parse(0.07d, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			_prop["DilutionWater"].Parse(0.5d, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			_prop["WaterInPercentByVolume"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop["WaterOutPercentByVolume"].Parse(0, QUnitID.Dimensionless_Dimensionless);
 			// ComponentLocked is created already set to true.
-			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Numeric_0).Parse(true);
+			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(true);
 		}
 
 
 
 		private void ZeroThisEC()
 		{
-			_prop["NumberOfTrains"].Parse(0, QUnitID.none);
-			_prop["CapacityPerTrain"].Parse(0d, QUnitID.none);
-			_prop["TransformerRating"].Parse(0d, QUnitID.kVA_7020);
-			_prop["Duty"].Parse(0d, QUnitID.kW_7010);
-			_prop["Area"].Parse(0d, QUnitID.m2_2000);
-			_prop["NumberOfTransformers"].Parse(0d, QUnitID.none);
-			_prop["Diameter"].Parse(0d, QUnitID.mm_1000);
-			_prop["Height"].Parse(0d, QUnitID.mm_1000);
-			_prop["Weight"].Parse(0d, QUnitID.kg_4010);
-			_prop["StreamPressure"].Parse(0d, QUnitID.bara_9060);
-			_prop["TemperatureIn"].Parse(0d, QUnitID.degC_8010);
+			_prop["NumberOfTrains"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop["CapacityPerTrain"].Parse(0d, QUnitID.Dimensionless_Dimensionless);
+			_prop["TransformerRating"].Parse(0d, QUnitID.Transformer_rating_kilovolt_amps);
+			_prop["Duty"].Parse(0d, QUnitID.Heat_duty_Kilowatts);
+			_prop["Area"].Parse(0d, QUnitID.Area_Square_metre);
+			_prop["NumberOfTransformers"].Parse(0d, QUnitID.Dimensionless_Dimensionless);
+			_prop["Diameter"].Parse(0d, QUnitID.Length_Millimetres);
+			_prop["Height"].Parse(0d, QUnitID.Length_Millimetres);
+			_prop["Weight"].Parse(0d, QUnitID.Mass_Tonnes);
+			_prop["StreamPressure"].Parse(0d, QUnitID.Pressure_Bars_absolute);
+			_prop["TemperatureIn"].Parse(0d, QUnitID.Temperature_Degrees_Centigrade);
 
 			// Zeroing sends no water out and passes the whole inlet through as oil, so downstream
 			// units still see the flow.
@@ -333,49 +333,49 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void SetupHeaterTreaterProperties()
 		{
-            _prop.CreateProperty("OilDensity", QValueType.Real, QUnitCategoryID.Density_0);
-			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
-            _prop.CreateProperty("WaterDensity", QValueType.Real, QUnitCategoryID.Density_0);
-            _prop.CreateProperty("TemperatureIn", QValueType.Real, QUnitCategoryID.Temperature_0);
-            _prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("Duty", QValueType.Real, QUnitCategoryID.PowerInHeaterTreater_0);
-			_prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("Area", QValueType.Real, QUnitCategoryID.Area_0);
-			_prop.CreateProperty("OperatingTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
+            _prop.CreateProperty("OilDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+            _prop.CreateProperty("WaterDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+            _prop.CreateProperty("TemperatureIn", QValueType.Real, QUnitCategoryID.Temperature);
+            _prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("Duty", QValueType.Real, QUnitCategoryID.HeatDuty);
+			_prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("Area", QValueType.Real, QUnitCategoryID.AreaMedium);
+			_prop.CreateProperty("OperatingTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Dimensionless);
+			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Dimensionless);
 
-			_prop["NumberOfTrains"].Parse(0, QUnitID.none);
-			_prop["CapacityPerTrain"].Parse(0.0f, QUnitID.none);
-			_prop["OilDensity"].Parse(0.0f, QUnitID.kgperm3_21000);
-			_prop["OilFlow"].Parse(0, QUnitID.kgperhour_17160);
-			_prop["LiquidFlow"].Parse(0.0f, QUnitID.kgperhour_17160);
-            _prop["WaterDensity"].Parse(0.0f, QUnitID.kgperm3_21000);
-            _prop["TemperatureIn"].Parse(0.0f, QUnitID.degC_8010);
-            _prop["OutputTemperature"].Parse(0.0f, QUnitID.degC_8010);
-			_prop["Duty"].Parse(0.0f, QUnitID.MMBTU_perStream_31020);
-			_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.bara_9060);
-			_prop["Area"].Parse(0.0f, QUnitID.m2_2000);
-			_prop["OperatingTemperature"].Parse(0.0f, QUnitID.degC_8010);
+			_prop["NumberOfTrains"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop["CapacityPerTrain"].Parse(0.0f, QUnitID.Dimensionless_Dimensionless);
+			_prop["OilDensity"].Parse(0.0f, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			_prop["OilFlow"].Parse(0, QUnitID.Mass_flow_Kilograms_per_hour);
+			_prop["LiquidFlow"].Parse(0.0f, QUnitID.Mass_flow_Kilograms_per_hour);
+            _prop["WaterDensity"].Parse(0.0f, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop["TemperatureIn"].Parse(0.0f, QUnitID.Temperature_Degrees_Centigrade);
+            _prop["OutputTemperature"].Parse(0.0f, QUnitID.Temperature_Degrees_Centigrade);
+			_prop["Duty"].Parse(0.0f, QUnitID.Heat_duty_Millions_British_thermal_units_per_hour);
+			_prop["StreamPressure"].Parse(Adapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
+			_prop["Area"].Parse(0.0f, QUnitID.Area_Square_metre);
+			_prop["OperatingTemperature"].Parse(0.0f, QUnitID.Temperature_Degrees_Centigrade);
 			_prop["WaterInPercentByVolume"].Parse(0d);
 			_prop["WaterOutPercentByVolume"].Parse(0d);
-			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Numeric_0).Parse(true);
+			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(true);
 		}
 
 
 
 		private void ZeroThisHT()
 		{
-            _prop["NumberOfTrains"].Parse(0, QUnitID.none);
-			_prop["CapacityPerTrain"].Parse(0d, QUnitID.none);
-			_prop["Diameter"].Parse(0d, QUnitID.mm_1000);
-			_prop["Height"].Parse(0d, QUnitID.mm_1000);
-			_prop["Duty"].Parse(0d, QUnitID.MMBTU_perStream_31020);
-			_prop["Area"].Parse(0d, QUnitID.m2_2000);
-			_prop["Weight"].Parse(0d, QUnitID.kg_4010);
-			_prop["StreamPressure"].Parse(0d, QUnitID.bara_9060);
-			_prop["OperatingTemperature"].Parse(0d, QUnitID.degC_8010);
+            _prop["NumberOfTrains"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop["CapacityPerTrain"].Parse(0d, QUnitID.Dimensionless_Dimensionless);
+			_prop["Diameter"].Parse(0d, QUnitID.Length_Millimetres);
+			_prop["Height"].Parse(0d, QUnitID.Length_Millimetres);
+			_prop["Duty"].Parse(0d, QUnitID.Heat_duty_Millions_British_thermal_units_per_hour);
+			_prop["Area"].Parse(0d, QUnitID.Area_Square_metre);
+			_prop["Weight"].Parse(0d, QUnitID.Mass_Tonnes);
+			_prop["StreamPressure"].Parse(0d, QUnitID.Pressure_Bars_absolute);
+			_prop["OperatingTemperature"].Parse(0d, QUnitID.Temperature_Degrees_Centigrade);
 
 			QStream nullStream = new QStream();
 			_outputWaterStream.CopyStreamData(nullStream);
@@ -391,29 +391,29 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void SetupMolecularSieveProperties()
 		{
-            _prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("StreamTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("BedWeight", QValueType.Real, QUnitCategoryID.Weight_0);
-			_prop.CreateProperty("Area", QValueType.Real, QUnitCategoryID.Area_0);
-			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
+            _prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("StreamTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+			_prop.CreateProperty("BedWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+			_prop.CreateProperty("Area", QValueType.Real, QUnitCategoryID.AreaMedium);
+			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Dimensionless);
+			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Dimensionless);
+			_prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature);
 			
-			_prop["NumberOfTrains"].Parse(2, QUnitID.none);
-			_prop["CapacityPerTrain"].Parse(100d, QUnitID.none);
-			_prop["StreamTemperature"].Parse(0.0f, QUnitID.degC_8010);
-			_prop["StreamPressure"].Parse(0.0f, QUnitID.bara_9060);
-			_prop["OilFlow"].Parse(0.0f, QUnitID.kgperhour_17000);
-			_prop["LiquidFlow"].Parse(0.0f, QUnitID.kgperhour_17000);
-			_prop["Area"].Parse(0.0f, QUnitID.m2_2000);
-			_prop["BedWeight"].Parse(0.0f, QUnitID.kg_4010);
-			_prop["WaterInPercentByVolume"].Parse(0, QUnitID.none);
+			_prop["NumberOfTrains"].Parse(2, QUnitID.Dimensionless_Dimensionless);
+			_prop["CapacityPerTrain"].Parse(100d, QUnitID.Dimensionless_Dimensionless);
+			_prop["StreamTemperature"].Parse(0.0f, QUnitID.Temperature_Degrees_Centigrade);
+			_prop["StreamPressure"].Parse(0.0f, QUnitID.Pressure_Bars_absolute);
+			_prop["OilFlow"].Parse(0.0f, QUnitID.Mass_flow_Kilograms_per_hour);
+			_prop["LiquidFlow"].Parse(0.0f, QUnitID.Mass_flow_Kilograms_per_hour);
+			_prop["Area"].Parse(0.0f, QUnitID.Area_Square_metre);
+			_prop["BedWeight"].Parse(0.0f, QUnitID.Mass_Tonnes);
+			_prop["WaterInPercentByVolume"].Parse(0, QUnitID.Dimensionless_Dimensionless);
 			// Null means ReadInAdapterValues never fills the outlet limit for the sieve.
 			_prop["WaterOutPercentByVolume"].ResetToNull();
 
-			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Numeric_0).Parse(true);
+			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(true);
 
             // This validator is attached only for the molecular sieve type.
             _prop["WaterInPercentByVolume"].Validator = new MoleSieveWaterInPercentByVolumeValidator("Molecular sieve", _prop["WaterInPercentByVolume"]);
@@ -436,7 +436,7 @@ namespace RalnoTo.Questor.Domain.Component
             /// </summary>
             public void Validate(QValueValidatorOptions e)
             {
-                double wcpercent = _qinpc.ToDouble(QUnitID.none);
+                double wcpercent = _qinpc.ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                 if (wcpercent < 0.0d)
                 {
@@ -469,15 +469,15 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void ZeroThisMS()
 		{
-            _prop["NumberOfTrains"].Parse(0, QUnitID.none);
-			_prop["CapacityPerTrain"].Parse(0d, QUnitID.none);
-			_prop["Diameter"].Parse(0d, QUnitID.mm_1000);
-            _prop["Height"].Parse(0d, QUnitID.mm_1000);
-			_prop["Area"].Parse(0d, QUnitID.m2_2000);
-            _prop["BedWeight"].Parse(0d, QUnitID.kg_4010);
-			_prop["Weight"].Parse(0d, QUnitID.kg_4010);
-			_prop["StreamPressure"].Parse(0d, QUnitID.bara_9060);
-			_prop["StreamTemperature"].Parse(0d, QUnitID.degC_8010);
+            _prop["NumberOfTrains"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop["CapacityPerTrain"].Parse(0d, QUnitID.Dimensionless_Dimensionless);
+			_prop["Diameter"].Parse(0d, QUnitID.Length_Millimetres);
+            _prop["Height"].Parse(0d, QUnitID.Length_Millimetres);
+			_prop["Area"].Parse(0d, QUnitID.Area_Square_metre);
+            _prop["BedWeight"].Parse(0d, QUnitID.Mass_Tonnes);
+			_prop["Weight"].Parse(0d, QUnitID.Mass_Tonnes);
+			_prop["StreamPressure"].Parse(0d, QUnitID.Pressure_Bars_absolute);
+			_prop["StreamTemperature"].Parse(0d, QUnitID.Temperature_Degrees_Centigrade);
 
 			QStream nullStream = new QStream();
 			_outputWaterStream.CopyStreamData(nullStream);
@@ -494,31 +494,31 @@ namespace RalnoTo.Questor.Domain.Component
 		// Only wash tanks or settling tanks
 		private void SetupTankProperties()
 		{
-			_prop.CreateProperty("Volume", QValueType.Real, QUnitCategoryID.Volume_0);
-			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
-			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow_0);
-            _prop.CreateProperty("OilDensity", QValueType.Real, QUnitCategoryID.Density_0);
-            _prop.CreateProperty("WaterDensity", QValueType.Real, QUnitCategoryID.Density_0);
-            _prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure_0);
-			_prop.CreateProperty("StreamTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
-			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Numeric_0);
-			_prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature_0);
+			_prop.CreateProperty("Volume", QValueType.Real, QUnitCategoryID.VolumeTank);
+			_prop.CreateProperty("OilFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+			_prop.CreateProperty("LiquidFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+            _prop.CreateProperty("OilDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+            _prop.CreateProperty("WaterDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+            _prop.CreateProperty("StreamPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_prop.CreateProperty("StreamTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+			_prop.CreateProperty("WaterInPercentByVolume", QValueType.Real, QUnitCategoryID.Dimensionless);
+			_prop.CreateProperty("WaterOutPercentByVolume", QValueType.Real, QUnitCategoryID.Dimensionless);
+			_prop.CreateProperty("OutputTemperature", QValueType.Real, QUnitCategoryID.Temperature);
 
 			// Tanks report Volume and have no vessel weight, so Weight starts out null.
 			_prop["Weight"].ResetToNull();
-			_prop["Volume"].Parse(0d, QUnitID.m3_3000);
+			_prop["Volume"].Parse(0d, QUnitID.Volume_Cubic_metre);
 			_prop["NumberOfTrains"].Parse(0);
 			_prop["CapacityPerTrain"].Parse(0d);
-			_prop["OilFlow"].Parse(0d, QUnitID.kgperhour_17000);
-			_prop["LiquidFlow"].Parse(0d, QUnitID.kgperhour_17000);
-            _prop["OilDensity"].Parse(0d, QUnitID.kgperm3_21000);
-            _prop["WaterDensity"].Parse(0d, QUnitID.kgperm3_21000);
-            _prop["StreamPressure"].Parse(0d, QUnitID.bara_9060);
+			_prop["OilFlow"].Parse(0d, QUnitID.Mass_flow_Kilograms_per_hour);
+			_prop["LiquidFlow"].Parse(0d, QUnitID.Mass_flow_Kilograms_per_hour);
+            _prop["OilDensity"].Parse(0d, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop["WaterDensity"].Parse(0d, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop["StreamPressure"].Parse(0d, QUnitID.Pressure_Bars_absolute);
 			ParseTanksStreamInletTemperature(0);
-			_prop["WaterInPercentByVolume"].Parse(0, QUnitID.none);
-			_prop["WaterOutPercentByVolume"].Parse(0, QUnitID.none);
-			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Numeric_0).Parse(true);
+			_prop["WaterInPercentByVolume"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop["WaterOutPercentByVolume"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop.CreateProperty("ComponentLocked", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(true);
 		}
 
 
@@ -531,7 +531,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private void ParseTanksStreamInletTemperature(double StreamInletTemperatureDegC)
 		{
 			QValue qv = _prop["StreamTemperature"];
-			qv.Parse(StreamInletTemperatureDegC, QUnitID.degC_8010);
+			qv.Parse(StreamInletTemperatureDegC, QUnitID.Temperature_Degrees_Centigrade);
 
 			// Reads the value back in its stored unit and copies it to the outlet.
 			_prop["OutputTemperature"].Parse(qv.ToDouble(qv.QUnit.ID), qv.QUnit.ID);
@@ -542,14 +542,14 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void ZeroThisTank()
 		{
-			_prop["NumberOfTrains"].Parse(0, QUnitID.none);
-			_prop["CapacityPerTrain"].Parse(0d, QUnitID.none);
-			_prop["Diameter"].Parse(0d, QUnitID.mm_1000);
-			_prop["Height"].Parse(0d, QUnitID.mm_1000);
-			_prop["Weight"].Parse(0d, QUnitID.kg_4010);
-			_prop["Volume"].Parse(0d, QUnitID.m3_3000);
-			_prop["StreamPressure"].Parse(0d, QUnitID.bara_9060);
-			_prop["StreamTemperature"].Parse(0d, QUnitID.degC_8010);
+			_prop["NumberOfTrains"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop["CapacityPerTrain"].Parse(0d, QUnitID.Dimensionless_Dimensionless);
+			_prop["Diameter"].Parse(0d, QUnitID.Length_Millimetres);
+			_prop["Height"].Parse(0d, QUnitID.Length_Millimetres);
+			_prop["Weight"].Parse(0d, QUnitID.Mass_Tonnes);
+			_prop["Volume"].Parse(0d, QUnitID.Volume_Cubic_metre);
+			_prop["StreamPressure"].Parse(0d, QUnitID.Pressure_Bars_absolute);
+			_prop["StreamTemperature"].Parse(0d, QUnitID.Temperature_Degrees_Centigrade);
 
 			QStream nullStream = new QStream();
 			_outputWaterStream.CopyStreamData(nullStream);
@@ -567,20 +567,20 @@ namespace RalnoTo.Questor.Domain.Component
 		{
             // The HC and liquid volume flows are stored in mass-flow units. All later arithmetic
             // works in those units.
-            _prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.kgperm3_21000);
-			_prop["OilFlow"].Parse(subAdapter.InputStream.HCVolumeFlow, QUnitID.kgperhour_17000);
-            _prop["WaterDensity"].Parse(subAdapter.InputStream.WaterDensity, QUnitID.kgperm3_21000);
-			_prop["LiquidFlow"].Parse(subAdapter.InputStream.LiquidVolumeFlow, QUnitID.kgperhour_17000);
+            _prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			_prop["OilFlow"].Parse(subAdapter.InputStream.HCVolumeFlow, QUnitID.Mass_flow_Kilograms_per_hour);
+            _prop["WaterDensity"].Parse(subAdapter.InputStream.WaterDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			_prop["LiquidFlow"].Parse(subAdapter.InputStream.LiquidVolumeFlow, QUnitID.Mass_flow_Kilograms_per_hour);
 
             // Read input data into local variables
-            double OilSG = _prop["OilDensity"].ToDouble(QUnitID.SGFreshWater_ref21050);
-			double OilTemp = _prop["StreamTemperature"].ToDouble(QUnitID.degC_8010);
-			double OilMFlow = _prop["OilFlow"].ToDouble(QUnitID.kgperhour_17000);
-			double LiquidMFlow = _prop["LiquidFlow"].ToDouble(QUnitID.kgperhour_17000);
-			double WaterSG = _prop["WaterDensity"].ToDouble(QUnitID.kgperm3_21000);
+            double OilSG = _prop["OilDensity"].ToDouble(QUnitID.Liquid_density_Specific_gravity_w_r_t__water);
+			double OilTemp = _prop["StreamTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+			double OilMFlow = _prop["OilFlow"].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour);
+			double LiquidMFlow = _prop["LiquidFlow"].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour);
+			double WaterSG = _prop["WaterDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 			// Despite its name, this is the oil density in kg/m3. It is used for the water–oil
 			// density difference.
-			double WaterOilSG = _prop["OilDensity"].ToDouble(QUnitID.kgperm3_21000);
+			double WaterOilSG = _prop["OilDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
 			// Calculation of oil and water viscosity
 			double vOil = OilViscosity.Calculate(OilSG, OilTemp) / 1000; //Pa.s
@@ -608,16 +608,16 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void CalculateConcentricWashTankOnly()
 		{
-            _prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.kgperm3_21000);
-			_prop["OilFlow"].Parse(subAdapter.InputStream.HCVolumeFlow, QUnitID.kgperhour_17000);
-            _prop["WaterDensity"].Parse(subAdapter.InputStream.WaterDensity, QUnitID.kgperm3_21000);
+            _prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			_prop["OilFlow"].Parse(subAdapter.InputStream.HCVolumeFlow, QUnitID.Mass_flow_Kilograms_per_hour);
+            _prop["WaterDensity"].Parse(subAdapter.InputStream.WaterDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
             // Read input data into local variables
-            double OilSG = _prop["OilDensity"].ToDouble(QUnitID.SGFreshWater_ref21050);
-			double OilTemp = _prop["StreamTemperature"].ToDouble(QUnitID.degC_8010);
-			double OilMFlow = _prop["OilFlow"].ToDouble(QUnitID.kgperhour_17000);
-			double WaterSG = _prop["WaterDensity"].ToDouble(QUnitID.kgperm3_21000);
-			double WaterOilSG = _prop["OilDensity"].ToDouble(QUnitID.kgperm3_21000);
+            double OilSG = _prop["OilDensity"].ToDouble(QUnitID.Liquid_density_Specific_gravity_w_r_t__water);
+			double OilTemp = _prop["StreamTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+			double OilMFlow = _prop["OilFlow"].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour);
+			double WaterSG = _prop["WaterDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			double WaterOilSG = _prop["OilDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
 			// Calculation of oil viscosity
 			double vOil = OilViscosity.Calculate(OilSG, OilTemp) / 1000; //Pa.s
@@ -647,7 +647,7 @@ namespace RalnoTo.Questor.Domain.Component
 			numTrains = _prop["NumberOfTrains"].ToInt();
 
 			// Get largest treatment area from table
-			double largestDiam = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.TabTanksDiamTreatArea, TabTanksDiamTreatArea.TotPlantTreatArea, TabTanksDiamTreatArea.TotPlantTreatArea, QUnitID.m2_2000);
+			double largestDiam = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.TabTanksDiamTreatArea, TabTanksDiamTreatArea.TotPlantTreatArea, TabTanksDiamTreatArea.TotPlantTreatArea, QUnitID.Area_Square_metre);
 
 			// The largest capacity share one train can carry before it exceeds the largest
 			// tabulated area. Example: a table maximum of 2000 with a total of 4000 gives 50 %.
@@ -674,7 +674,7 @@ namespace RalnoTo.Questor.Domain.Component
 			if(localTreatmentArea_m2 > 0)
 			{
 				// Get diameter for next train up from demand.
-				requiredDiameter_m = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabTanksDiamTreatArea, localTreatmentArea_m2, TabTanksDiamTreatArea.TotPlantTreatArea, QUnitID.m2_2000, TabTanksDiamTreatArea.Diameter, QUnitID.mm_1000);
+				requiredDiameter_m = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabTanksDiamTreatArea, localTreatmentArea_m2, TabTanksDiamTreatArea.TotPlantTreatArea, QUnitID.Area_Square_metre, TabTanksDiamTreatArea.Diameter, QUnitID.Length_Millimetres);
 
 				// Calculate the Height: 1/6 of the diameter, at least 10
 				ht = Math.Max(10, Maths.Round(requiredDiameter_m / 6));
@@ -682,9 +682,9 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 
 			// Set all values
-			_prop["Diameter"].Parse(requiredDiameter_m, QUnitID.mm_1000);
-            _prop["Height"].Parse(ht, QUnitID.mm_1000);
-			_prop["Volume"].Parse(vessVol, QUnitID.m3_3000);
+			_prop["Diameter"].Parse(requiredDiameter_m, QUnitID.Length_Millimetres);
+            _prop["Height"].Parse(ht, QUnitID.Length_Millimetres);
+			_prop["Volume"].Parse(vessVol, QUnitID.Volume_Cubic_metre);
 		}
 
 		private void CalculateSettlingTankOnly()
@@ -694,7 +694,7 @@ namespace RalnoTo.Questor.Domain.Component
 				Math.Pow(volume_m3 * 4 / (0.7 * Math.PI), 1 / 3d);
 
 			Func<double, double> GetStandardTankDiameter_m = requiredDiameter_m =>
-				TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabTanksDiamTreatArea, requiredDiameter_m, TabTanksDiamTreatArea.Diameter, QUnitID.mm_1000, TabTanksDiamTreatArea.Diameter, QUnitID.mm_1000);
+				TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabTanksDiamTreatArea, requiredDiameter_m, TabTanksDiamTreatArea.Diameter, QUnitID.Length_Millimetres, TabTanksDiamTreatArea.Diameter, QUnitID.Length_Millimetres);
 
 
 			// Height needed for the volume at that diameter, plus 0.5 m.
@@ -702,16 +702,16 @@ namespace RalnoTo.Questor.Domain.Component
 				volume_m3 / (Math.PI * Math.Pow(diameter_m, 2) / 4) + 0.5;
 
 			// Read input data into local variables
-			_prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.kgperm3_21000);
-			_prop["LiquidFlow"].Parse(subAdapter.InputStream.LiquidVolumeFlow, QUnitID.kgperhour_17000);
+			_prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			_prop["LiquidFlow"].Parse(subAdapter.InputStream.LiquidVolumeFlow, QUnitID.Mass_flow_Kilograms_per_hour);
 
 			// Density in kg/m3 is the key for the residence-time table.
-			double OilSG = _prop["OilDensity"].ToDouble(QUnitID.kgperm3_21000);
-			double LiquidMFlow = _prop["LiquidFlow"].ToDouble(QUnitID.kgperhour_17000);
+			double OilSG = _prop["OilDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			double LiquidMFlow = _prop["LiquidFlow"].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour);
 
 			// Calculation of volumetric flow
 			// Retention time is based on the liquid flow (not just HC flow).
-			double residenceTime_mins = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabTanksResidenceTimes, OilSG, TabTanksResidenceTimes.RelativeDensity, QUnitID.kgperm3_21000, TabTanksResidenceTimes.TimeInMins, QUnitID.minutes_6000);
+			double residenceTime_mins = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabTanksResidenceTimes, OilSG, TabTanksResidenceTimes.RelativeDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre, TabTanksResidenceTimes.TimeInMins, QUnitID.Time_Minutes);
 			// Flow rate times minutes gives the working volume that the tank must hold.
 			double volumetricFlow_m3 = LiquidMFlow * residenceTime_mins;
 
@@ -730,7 +730,7 @@ namespace RalnoTo.Questor.Domain.Component
 			if(desiredHeight_m > 18)
 				numTrains = Math.Max(Maths.RoundUp(desiredHeight_m / 17.5), numTrains); // Should never exceed 18 m.
 
-			_prop["NumberOfTrains"].Parse(numTrains, QUnitID.none);
+			_prop["NumberOfTrains"].Parse(numTrains, QUnitID.Dimensionless_Dimensionless);
 			// From here on, the count after validation and locks is used instead of numTrains.
 			int trains = _prop["NumberOfTrains"].ToInt(); //number of trains after parsing in the limits
 
@@ -739,10 +739,10 @@ namespace RalnoTo.Questor.Domain.Component
 			double capacityPerTrain = 0.0;
 			if(trains > 0)
 				capacityPerTrain = (100 / (double)trains);  // percentage for 1 tank
-			_prop["CapacityPerTrain"].Parse(capacityPerTrain, QUnitID.none);
+			_prop["CapacityPerTrain"].Parse(capacityPerTrain, QUnitID.Dimensionless_Dimensionless);
 
 			// Recalculate with capacity in mind.
-			capacityPerTrain = _prop["CapacityPerTrain"].ToDouble(QUnitID.none);
+			capacityPerTrain = _prop["CapacityPerTrain"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 			// Each train is resized from its own share of the volume, not from the earlier trial
 			// diameter.
 			double localVolumetricFlow_m3 = volumetricFlow_m3 * capacityPerTrain / 100;
@@ -760,9 +760,9 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 
 			// Set all the tank geometry.
-			_prop["Diameter"].Parse(actualDiameter_m, QUnitID.mm_1000);
-			_prop["Height"].Parse(actualHeight_m, QUnitID.mm_1000);
-			_prop["Volume"].Parse(vessVol_m3, QUnitID.m3_3000);
+			_prop["Diameter"].Parse(actualDiameter_m, QUnitID.Length_Millimetres);
+			_prop["Height"].Parse(actualHeight_m, QUnitID.Length_Millimetres);
+			_prop["Volume"].Parse(vessVol_m3, QUnitID.Volume_Cubic_metre);
 		}
 
 
@@ -773,21 +773,21 @@ namespace RalnoTo.Questor.Domain.Component
 		    // Trial treatment area per train in m2. It only sets the initial train count.
 		    const double treatArea = 89.9;
 
-            _prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.kgperm3_21000);
-            _prop["TemperatureIn"].Parse(subAdapter.InputStream.Temperature, QUnitID.degC_8010);
-            _prop["WaterDensity"].Parse(subAdapter.InputStream.WaterDensity, QUnitID.kgperm3_21000);
-            _prop["OilFlow"].Parse(subAdapter.InputStream.HCVolumeFlow, QUnitID.kgperhour_17000);
-            _prop["OutputTemperature"].Parse(subAdapter.InputStream.Temperature, QUnitID.degC_8010);
+            _prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop["TemperatureIn"].Parse(subAdapter.InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
+            _prop["WaterDensity"].Parse(subAdapter.InputStream.WaterDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop["OilFlow"].Parse(subAdapter.InputStream.HCVolumeFlow, QUnitID.Mass_flow_Kilograms_per_hour);
+            _prop["OutputTemperature"].Parse(subAdapter.InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
 
 			// Read input data into local variables
-            double OilSG = _prop["OilDensity"].ToDouble(QUnitID.SGFreshWater_ref21050);
-            double OilTemp = _prop["TemperatureIn"].ToDouble(QUnitID.degC_8010);
+            double OilSG = _prop["OilDensity"].ToDouble(QUnitID.Liquid_density_Specific_gravity_w_r_t__water);
+            double OilTemp = _prop["TemperatureIn"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 			double vOil = OilViscosity.Calculate(OilSG, OilTemp) / 1000; //Pa.s
-		    double WaterSG = _prop["WaterDensity"].ToDouble(QUnitID.kgperm3_21000);
-		    double WaterOilSG = _prop["OilDensity"].ToDouble(QUnitID.kgperm3_21000);
+		    double WaterSG = _prop["WaterDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+		    double WaterOilSG = _prop["OilDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
             // Input Mass Flow
-		    double OilMFlow = _prop["OilFlow"].ToDouble(QUnitID.kgperhour_17000);
+		    double OilMFlow = _prop["OilFlow"].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour);
 		
 			// Settling-rate correlation for the coalescer, with a coefficient higher than the
 			// tanks use.
@@ -795,11 +795,11 @@ namespace RalnoTo.Questor.Domain.Component
 			double treatmentArea = (OilMFlow / vt);
 
 			int numTrains = Maths.RoundUp(treatmentArea / treatArea);
-		    _prop["NumberOfTrains"].Parse(numTrains, QUnitID.none);
+		    _prop["NumberOfTrains"].Parse(numTrains, QUnitID.Dimensionless_Dimensionless);
 		    numTrains = _prop["NumberOfTrains"].ToInt();
 
 		    // Get Required parameters
-			double maxTreatArea = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.TabElectroCoalescers, TabElectroCoalescers.OilTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.m2_2000);
+			double maxTreatArea = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.TabElectroCoalescers, TabElectroCoalescers.OilTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.Area_Square_metre);
 			// The largest capacity share that fits the largest tabulated coalescer. The validator
 			// uses it to flag overloaded trains.
 			double maxTrainCapacity = 100 * maxTreatArea / treatmentArea; // Maximum percentage this train can handle
@@ -824,25 +824,25 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				// Get some data from the lookup table.
 				double localTreatArea = Math.Min(treatmentArea * trainCapacity / 100, maxTreatArea);
-				diameter = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.m2_2000, TabElectroCoalescers.InternalDiam, QUnitID.mm_1000);
-				height = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.m2_2000, TabElectroCoalescers.VesselHeight, QUnitID.mm_1000);
-				dutyPerTrain = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.m2_2000, TabElectroCoalescers.Duty, QUnitID.kVA_7020);
+				diameter = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.Area_Square_metre, TabElectroCoalescers.InternalDiam, QUnitID.Length_Millimetres);
+				height = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.Area_Square_metre, TabElectroCoalescers.VesselHeight, QUnitID.Length_Millimetres);
+				dutyPerTrain = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.Area_Square_metre, TabElectroCoalescers.Duty, QUnitID.Transformer_rating_kilovolt_amps);
 				// Returns the table row's own area, which may be larger than the demand.
-				numTransformers = (int) TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.m2_2000, TabElectroCoalescers.NoOfTransformers, QUnitID.none);
-				treatmentAreaPerTrain_m2  = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.m2_2000, TabElectroCoalescers.OilTreatArea, QUnitID.m2_2000);
+				numTransformers = (int) TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.Area_Square_metre, TabElectroCoalescers.NoOfTransformers, QUnitID.Dimensionless_Dimensionless);
+				treatmentAreaPerTrain_m2  = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabElectroCoalescers, localTreatArea, TabElectroCoalescers.OilTreatArea, QUnitID.Area_Square_metre, TabElectroCoalescers.OilTreatArea, QUnitID.Area_Square_metre);
 				
 				// update the process conditions.
-				double maxPressure = _prop["StreamPressure"].ToDouble(QUnitID.bara_9060) * 1.2;
-				_prop["Pressure"].Parse(maxPressure, QUnitID.bara_9060);
-				_prop["Internals"].Parse(0.25d, QUnitID.none); // Always 25% 
+				double maxPressure = _prop["StreamPressure"].ToDouble(QUnitID.Pressure_Bars_absolute) * 1.2;
+				_prop["Pressure"].Parse(maxPressure, QUnitID.Pressure_Bars_absolute);
+				_prop["Internals"].Parse(0.25d, QUnitID.Dimensionless_Dimensionless); // Always 25% 
 				
 			}
 
 			// Set the output parameters.
-			_prop["Area"].Parse(treatmentAreaPerTrain_m2 , QUnitID.m2_2000);
-			_prop["Height"].Parse(height, QUnitID.mm_1000);
-			_prop["Diameter"].Parse(diameter, QUnitID.mm_1000);
-			_prop["Duty"].Parse(dutyPerTrain, QUnitID.kW_7010);
+			_prop["Area"].Parse(treatmentAreaPerTrain_m2 , QUnitID.Area_Square_metre);
+			_prop["Height"].Parse(height, QUnitID.Length_Millimetres);
+			_prop["Diameter"].Parse(diameter, QUnitID.Length_Millimetres);
+			_prop["Duty"].Parse(dutyPerTrain, QUnitID.Heat_duty_Kilowatts);
 			_prop["NumberOfTransformers"].Parse(numTransformers);
       
             // Dimensional (vessel component) calculations
@@ -857,26 +857,26 @@ namespace RalnoTo.Questor.Domain.Component
 			// Complete type conversion
 			double HTOperatingTemp = Math.Max(Adapter.InputStream.Temperature, GetHeaterTreaterOpTemp_degC(Adapter.InputStream.LiquidDensity));
 
-			_prop["OperatingTemperature"].Parse(HTOperatingTemp, QUnitID.degC_8010);
-			_prop["TemperatureIn"].Parse(subAdapter.InputStream.Temperature, QUnitID.degC_8010);
-            _prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.kgperm3_21000);
-            _prop["OilFlow"].Parse(subAdapter.InputStream.HCVolumeFlow, QUnitID.kgperhour_17000);
-            _prop["WaterDensity"].Parse(subAdapter.InputStream.WaterDensity, QUnitID.kgperm3_21000);
-            _prop["LiquidFlow"].Parse(subAdapter.InputStream.LiquidVolumeFlow, QUnitID.kgperhour_17000);
+			_prop["OperatingTemperature"].Parse(HTOperatingTemp, QUnitID.Temperature_Degrees_Centigrade);
+			_prop["TemperatureIn"].Parse(subAdapter.InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
+            _prop["OilDensity"].Parse(subAdapter.InputStream.HCDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop["OilFlow"].Parse(subAdapter.InputStream.HCVolumeFlow, QUnitID.Mass_flow_Kilograms_per_hour);
+            _prop["WaterDensity"].Parse(subAdapter.InputStream.WaterDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop["LiquidFlow"].Parse(subAdapter.InputStream.LiquidVolumeFlow, QUnitID.Mass_flow_Kilograms_per_hour);
 
 			// Read input data into local variables
-            double OilTemp = _prop["TemperatureIn"].ToDouble(QUnitID.degC_8010);
+            double OilTemp = _prop["TemperatureIn"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 			// Viscosities are taken at the operating temperature, not at the inlet.
-			double TOp = _prop["OperatingTemperature"].ToDouble(QUnitID.degC_8010);
-			double vOil = OilViscosity.Calculate(_prop["OilDensity"].ToDouble(QUnitID.SGFreshWater_ref21050), TOp) / 1000; //Pa.s
-		    double WaterOilSG = _prop["OilDensity"].ToDouble(QUnitID.kgperm3_21000);
+			double TOp = _prop["OperatingTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+			double vOil = OilViscosity.Calculate(_prop["OilDensity"].ToDouble(QUnitID.Liquid_density_Specific_gravity_w_r_t__water), TOp) / 1000; //Pa.s
+		    double WaterOilSG = _prop["OilDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 		    double vWater = WaterViscosity.Calculate(TOp) / 1000; //Pa.s
 
 			// Input Mass Flow
-		    double OilMFlow = _prop["OilFlow"].ToDouble(QUnitID.kgperhour_17000);
-		    double WaterSG = _prop["WaterDensity"].ToDouble(QUnitID.kgperm3_21000);
+		    double OilMFlow = _prop["OilFlow"].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour);
+		    double WaterSG = _prop["WaterDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 		    // Water flow is the liquid flow less the oil flow, floored at 0.
-		    double WaterMFlow = Math.Max(_prop["LiquidFlow"].ToDouble(QUnitID.kgperhour_17000) - OilMFlow, 0);
+		    double WaterMFlow = Math.Max(_prop["LiquidFlow"].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour) - OilMFlow, 0);
 
 			// Calculate duty
 			double avgTemp = (TOp + OilTemp) / 2d;
@@ -898,7 +898,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// Calculate treatment area in m2 for water and oil
 			double oilTreatmentArea_m2 = OilMFlow / vt_oil;
 		    // The governing area is the larger of the water and oil areas.
-		    double waterTreatmentArea_m2 = Math.Max(_prop["LiquidFlow"].ToDouble(QUnitID.kgperhour_17000) / vt_water, oilTreatmentArea_m2);
+		    double waterTreatmentArea_m2 = Math.Max(_prop["LiquidFlow"].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour) / vt_water, oilTreatmentArea_m2);
 
 			// Trial area per train used for the train count, separate from the table maximum
 			// below.
@@ -909,7 +909,7 @@ namespace RalnoTo.Questor.Domain.Component
 		    numTrains = _prop["NumberOfTrains"].ToInt();			
 
 			// Get Required parameters
-			double maxTreatPerTrain = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.TabHeaterTreaters, TabHeaterTreaters.ResidenceTreatArea, TabHeaterTreaters.ResidenceTreatArea, QUnitID.m2_2000);
+			double maxTreatPerTrain = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.TabHeaterTreaters, TabHeaterTreaters.ResidenceTreatArea, TabHeaterTreaters.ResidenceTreatArea, QUnitID.Area_Square_metre);
 			double maxTrainCapacity = 100 * maxTreatPerTrain / waterTreatmentArea_m2;
 
 			// Trial train capacity
@@ -921,7 +921,7 @@ namespace RalnoTo.Questor.Domain.Component
 				trainCapacity = 0;
 
 			_prop["CapacityPerTrain"].Parse(trainCapacity);
-			trainCapacity = _prop["CapacityPerTrain"].ToDouble(QUnitID.none);
+			trainCapacity = _prop["CapacityPerTrain"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
 			// Get parameters from table
 			double treatmentAreaPerTrain_m2 ;
@@ -930,19 +930,19 @@ namespace RalnoTo.Questor.Domain.Component
 			GetHeaterTreaterDimensions(trainCapacity, waterTreatmentArea_m2 , out treatmentAreaPerTrain_m2 , out lengthPerTrain_m, out diameterPerTrain_m);
 
 			// Set required parameters
-			_prop["Area"].Parse(treatmentAreaPerTrain_m2 , QUnitID.m2_2000);
-			_prop["Height"].Parse(lengthPerTrain_m, QUnitID.mm_1000);
-			_prop["Diameter"].Parse(diameterPerTrain_m, QUnitID.mm_1000);
+			_prop["Area"].Parse(treatmentAreaPerTrain_m2 , QUnitID.Area_Square_metre);
+			_prop["Height"].Parse(lengthPerTrain_m, QUnitID.Length_Millimetres);
+			_prop["Diameter"].Parse(diameterPerTrain_m, QUnitID.Length_Millimetres);
 			// The duty is split by this train's capacity share.
-			_prop["Duty"].Parse(Math.Abs(hTOil) * trainCapacity / 100, QUnitID.MMBTU_perStream_31020);
+			_prop["Duty"].Parse(Math.Abs(hTOil) * trainCapacity / 100, QUnitID.Heat_duty_Millions_British_thermal_units_per_hour);
 			
-			double maxPressure = _prop["StreamPressure"].ToDouble(QUnitID.bara_9060); 
+			double maxPressure = _prop["StreamPressure"].ToDouble(QUnitID.Pressure_Bars_absolute); 
 			// Design pressure, with a 20 % margin.
 			maxPressure *= 1.2; // 20% over pressure desgin
-			_prop["Pressure"].Parse(maxPressure, QUnitID.bara_9060);
+			_prop["Pressure"].Parse(maxPressure, QUnitID.Pressure_Bars_absolute);
 
-            _prop["OutputTemperature"].Parse(TOp, QUnitID.degC_8010);
-			_prop["Internals"].Parse(0.30d, QUnitID.none); // Hard wired to 30%
+            _prop["OutputTemperature"].Parse(TOp, QUnitID.Temperature_Degrees_Centigrade);
+			_prop["Internals"].Parse(0.30d, QUnitID.Dimensionless_Dimensionless); // Hard wired to 30%
 
 			// Dimensional (vessel component) calculations
 			base.CalculateVessel();
@@ -988,9 +988,9 @@ namespace RalnoTo.Questor.Domain.Component
 
 			if (localTreatmentArea_m2 > 0)
 			{
-				LengthPerTrain_m    = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabHeaterTreaters, localTreatmentArea_m2, TabHeaterTreaters.ResidenceTreatArea, QUnitID.m2_2000, TabHeaterTreaters.VesselLengthSS, QUnitID.mm_1000);
-				DiameterPerTrain_m  = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabHeaterTreaters, localTreatmentArea_m2, TabHeaterTreaters.ResidenceTreatArea, QUnitID.m2_2000, TabHeaterTreaters.InternalDiam,   QUnitID.mm_1000);
-				AreaPerTrain_m2  = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabHeaterTreaters, localTreatmentArea_m2, TabHeaterTreaters.ResidenceTreatArea, QUnitID.m2_2000, TabHeaterTreaters.ResidenceTreatArea, QUnitID.m2_2000);
+				LengthPerTrain_m    = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabHeaterTreaters, localTreatmentArea_m2, TabHeaterTreaters.ResidenceTreatArea, QUnitID.Area_Square_metre, TabHeaterTreaters.VesselLengthSS, QUnitID.Length_Millimetres);
+				DiameterPerTrain_m  = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabHeaterTreaters, localTreatmentArea_m2, TabHeaterTreaters.ResidenceTreatArea, QUnitID.Area_Square_metre, TabHeaterTreaters.InternalDiam,   QUnitID.Length_Millimetres);
+				AreaPerTrain_m2  = TechnicalGlobalDatabase.GetItemFromTable(DataItem.TabHeaterTreaters, localTreatmentArea_m2, TabHeaterTreaters.ResidenceTreatArea, QUnitID.Area_Square_metre, TabHeaterTreaters.ResidenceTreatArea, QUnitID.Area_Square_metre);
 			}
 			else
 			{
@@ -1006,22 +1006,22 @@ namespace RalnoTo.Questor.Domain.Component
 		private void CalculateMolecularSieveOnly()
 		{
 			// Complete type conversion
-			_prop["StreamTemperature"].Parse(subAdapter.InputStream.Temperature, QUnitID.degC_8010);
-			_prop["StreamPressure"].Parse(subAdapter.InputStream.Pressure, QUnitID.bara_9060);
-			_prop["OutputTemperature"].Parse(subAdapter.InputStream.Temperature, QUnitID.degC_8010);
+			_prop["StreamTemperature"].Parse(subAdapter.InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
+			_prop["StreamPressure"].Parse(subAdapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
+			_prop["OutputTemperature"].Parse(subAdapter.InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
 
 			// The volume flows are stored under mass-flow units, the same as elsewhere in this
 			// class.
 			double oilMassFlow = subAdapter.InputStream.HCVolumeFlow;
 			double waterMassFlow = subAdapter.InputStream.WaterVolumeFlow;
-			_prop["OilFlow"].Parse(oilMassFlow, QUnitID.kgperhour_17000);
-			_prop["LiquidFlow"].Parse(oilMassFlow + waterMassFlow, QUnitID.kgperhour_17000);
+			_prop["OilFlow"].Parse(oilMassFlow, QUnitID.Mass_flow_Kilograms_per_hour);
+			_prop["LiquidFlow"].Parse(oilMassFlow + waterMassFlow, QUnitID.Mass_flow_Kilograms_per_hour);
 
-			double LiquidMFlow = _prop["LiquidFlow"].ToDouble(QUnitID.kgperhour_17160);
+			double LiquidMFlow = _prop["LiquidFlow"].ToDouble(QUnitID.Mass_flow_Kilograms_per_hour);
 
 			// Two trains
 			int numTrains = 2;
-			_prop["NumberOfTrains"].Parse(numTrains, QUnitID.none);
+			_prop["NumberOfTrains"].Parse(numTrains, QUnitID.Dimensionless_Dimensionless);
 			numTrains = _prop["NumberOfTrains"].ToInt();
 
 			// Parse to check that the capacity is sensible
@@ -1034,8 +1034,8 @@ namespace RalnoTo.Questor.Domain.Component
 			if(numTrains > 1)
 				trainCapacity = 100 / (double) (numTrains - 1);
 
-			_prop["CapacityPerTrain"].Parse(trainCapacity, QUnitID.none);
-			trainCapacity = _prop["CapacityPerTrain"].ToDouble(QUnitID.none);
+			_prop["CapacityPerTrain"].Parse(trainCapacity, QUnitID.Dimensionless_Dimensionless);
+			trainCapacity = _prop["CapacityPerTrain"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
 			double vessWeight;
 			double bedWeight;
@@ -1043,8 +1043,8 @@ namespace RalnoTo.Questor.Domain.Component
 			// With no capacity, every size and weight comes out as 0.
 			if(trainCapacity <= 0)
 			{
-				_prop["Height"].Parse(0.0, QUnitID.mm_1000);
-				_prop["Diameter"].Parse(0.0, QUnitID.mm_1000);
+				_prop["Height"].Parse(0.0, QUnitID.Length_Millimetres);
+				_prop["Diameter"].Parse(0.0, QUnitID.Length_Millimetres);
 
 				vessWeight = 0;
 				bedWeight = 0;
@@ -1053,7 +1053,7 @@ namespace RalnoTo.Questor.Domain.Component
 			else
 			{
 				// Process and vessel parameters
-				double temp = _prop["StreamTemperature"].ToDouble(QUnitID.degC_8010);
+				double temp = _prop["StreamTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 				double localFlow = LiquidMFlow * trainCapacity / 100;
 
 				// Molecular sieve surface velocity
@@ -1080,33 +1080,33 @@ namespace RalnoTo.Questor.Domain.Component
 				// Calculate Height
 				double height = heightBed + 0.3 + 0.3; //Sieve height + depth below bed + depth above bed
 				
-				_prop["Height"].Parse(height, QUnitID.mm_1000);
-				_prop["Diameter"].Parse(diameter, QUnitID.mm_1000);
+				_prop["Height"].Parse(height, QUnitID.Length_Millimetres);
+				_prop["Diameter"].Parse(diameter, QUnitID.Length_Millimetres);
 				
 				// Increase pressure by 20%
-				double p = _prop["StreamPressure"].ToDouble(QUnitID.bara_9060);
+				double p = _prop["StreamPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
 				// The pressure is raised by 20 % only for the vessel wall calculation. It is put
 				// back to the stream value at the end.
 				p *= 1.2;
-				_prop["StreamPressure"].Parse(p, QUnitID.bara_9060);
-				_prop["Pressure"].Parse(p, QUnitID.bara_9060);
+				_prop["StreamPressure"].Parse(p, QUnitID.Pressure_Bars_absolute);
+				_prop["Pressure"].Parse(p, QUnitID.Pressure_Bars_absolute);
 
 				// Calculate the weight
 				base.CalculateVessel();
 				// The vessel weight gets a 10 % allowance, and then the sieve bed weight is added.
-				vessWeight = _prop["Weight"].ToDouble(QUnitID.kg_4000);
+				vessWeight = _prop["Weight"].ToDouble(QUnitID.Mass_Kilograms);
 				vessWeight *= 1.1;
 				vessWeight += bedWeight;
 			}
 
 			// Parse all weights
-			_prop["Weight"].Parse(vessWeight, QUnitID.kg_4000);
-			_prop["BedWeight"].Parse(bedWeight, QUnitID.kg_4000);
-			_prop["Area"].Parse(treatmentArea, QUnitID.m2_2000);
+			_prop["Weight"].Parse(vessWeight, QUnitID.Mass_Kilograms);
+			_prop["BedWeight"].Parse(bedWeight, QUnitID.Mass_Kilograms);
+			_prop["Area"].Parse(treatmentArea, QUnitID.Area_Square_metre);
 
 			// Restore pressures
-			_prop["StreamPressure"].Parse(subAdapter.InputStream.Pressure, QUnitID.bara_9060);
-			_prop["Pressure"].Parse(subAdapter.InputStream.Pressure, QUnitID.bara_9060);
+			_prop["StreamPressure"].Parse(subAdapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
+			_prop["Pressure"].Parse(subAdapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
 		}
 
 		#endregion
@@ -1168,16 +1168,16 @@ namespace RalnoTo.Questor.Domain.Component
 				// The Setup methods below assume NumberOfTrains and CapacityPerTrain already exist
 				// when they parse into them.
 				_prop.CreateProperty("Type", options);
-				_prop.CreateProperty("NumberOfTrains", QValueType.Integer, QUnitCategoryID.Numeric_0);
+				_prop.CreateProperty("NumberOfTrains", QValueType.Integer, QUnitCategoryID.Dimensionless);
 				// The validator is tied to the type chosen at this moment, so it is rebuilt on
 				// every type change.
 				_prop.Items("NumberOfTrains").Validator = new NumberOfTrainsValidator(_currentType);
 				_prop.Items("NumberOfTrains").DisplayName = "Number of trains";
-				_prop.CreateProperty("CapacityPerTrain", QValueType.Real, QUnitCategoryID.Numeric_0);
+				_prop.CreateProperty("CapacityPerTrain", QValueType.Real, QUnitCategoryID.Dimensionless);
 				_prop.Items("CapacityPerTrain").DisplayName = "Design capacity per train";
 
-				_prop.CreateProperty("FoundationArea", QValueType.Real, QUnitCategoryID.Area_0);
-				_prop["FoundationArea"].Parse(0.0f, QUnitID.m2_2000);
+				_prop.CreateProperty("FoundationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+				_prop["FoundationArea"].Parse(0.0f, QUnitID.Area_Square_metre);
 
 				switch (_currentType)
 				{
@@ -1449,20 +1449,20 @@ namespace RalnoTo.Questor.Domain.Component
 			switch (_currentType)
 			{
 				case DehydratorTypes.ElectrostaticCoalescers:
-					height   = _prop["Height"].ToDouble(QUnitID.mm_1000);
-					diameter = _prop["Diameter"].ToDouble(QUnitID.mm_1000);
+					height   = _prop["Height"].ToDouble(QUnitID.Length_Millimetres);
+					diameter = _prop["Diameter"].ToDouble(QUnitID.Length_Millimetres);
 					break;
 				case DehydratorTypes.HeaterTreaters:
-					height   = _prop["Height"].ToDouble(QUnitID.mm_1000);
-					diameter = _prop["Diameter"].ToDouble(QUnitID.mm_1000);
+					height   = _prop["Height"].ToDouble(QUnitID.Length_Millimetres);
+					diameter = _prop["Diameter"].ToDouble(QUnitID.Length_Millimetres);
 					break;
 				case DehydratorTypes.MolecularSieves:
-					diameter = _prop["Diameter"].ToDouble(QUnitID.mm_1000);
+					diameter = _prop["Diameter"].ToDouble(QUnitID.Length_Millimetres);
 					break;
 				case DehydratorTypes.WashTank:
 				case DehydratorTypes.ConcentricWashTank:
 				case DehydratorTypes.SettlingTank:
-					diameter = _prop["Diameter"].ToDouble(QUnitID.mm_1000);
+					diameter = _prop["Diameter"].ToDouble(QUnitID.Length_Millimetres);
 					break;
 			}
 
@@ -1488,7 +1488,7 @@ namespace RalnoTo.Questor.Domain.Component
 					break;
 			}
 
-			_prop["FoundationArea"].Parse(value, QUnitID.m2_2000);
+			_prop["FoundationArea"].Parse(value, QUnitID.Area_Square_metre);
 		}
 
 
@@ -1499,8 +1499,8 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		protected virtual bool IsDehydratorRequired()
 		{
-			double waterContentOfStreamPercent         = _prop["WaterInPercentByVolume"].ToDouble(QUnitID.none);
-			double requiredWaterContentInlet_percent   = _prop["WaterOutPercentByVolume"].ToDouble(QUnitID.none);
+			double waterContentOfStreamPercent         = _prop["WaterInPercentByVolume"].ToDouble(QUnitID.Dimensionless_Dimensionless);
+			double requiredWaterContentInlet_percent   = _prop["WaterOutPercentByVolume"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
 			// A zero inlet water content always means not required, whatever the outlet limit is.
 			return waterContentOfStreamPercent > 0.0d && (waterContentOfStreamPercent > requiredWaterContentInlet_percent);

@@ -200,13 +200,13 @@ namespace RalnoTo.Questor.Domain.Component
             double  lDiameter           = 0.0;
 
             // Get dimensions.
-            lHeight               = _prop["Height"         ].ToDouble(QUnitID.Meter       );
-            lDiameter             = _prop["Diameter"       ].ToDouble(QUnitID.Meter       );
+            lHeight               = _prop["Height"         ].ToDouble(QUnitID.Length_Metres       );
+            lDiameter             = _prop["Diameter"       ].ToDouble(QUnitID.Length_Metres       );
 
             // Calc foundation area.
             lFoundationArea = lDiameter * (lHeight + 0.5 * lDiameter) + lDiameter * 10;   //  10m for pipe.
 
-            _prop["FoundationArea"].Parse(lFoundationArea, QUnitID.MeterSquare);
+            _prop["FoundationArea"].Parse(lFoundationArea, QUnitID.Area_Square_metre);
         }   // CalculateFoundationArea()
 
 

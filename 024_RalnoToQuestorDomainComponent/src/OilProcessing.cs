@@ -159,39 +159,39 @@ namespace RalnoTo.Questor.Domain.Component
             inletP.Validator = statRange;
 
             this._qPropTE.CreateProperty("InletTemperature", QValueType.Real, QUnitCategoryID.Temperature).DisplayName = "Inlet temperature";
-            this._qPropTE.CreateProperty("InletOilFlow", QValueType.Real, QUnitCategoryID.LiquidFlow).DisplayName = "Inlet oil flow";
-            this._qPropTE.CreateProperty("InletWaterFlow", QValueType.Real, QUnitCategoryID.LiquidFlow).DisplayName = "Inlet water flow";
-            this._qPropTE.CreateProperty("InletGasFlow", QValueType.Real, QUnitCategoryID.GasFlow).DisplayName = "Inlet gas flow";
-            this._qPropTE.CreateProperty("InletOilDensity", QValueType.Real, QUnitCategoryID.Density).DisplayName = "Inlet oil density";
+            this._qPropTE.CreateProperty("InletOilFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).DisplayName = "Inlet oil flow";
+            this._qPropTE.CreateProperty("InletWaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).DisplayName = "Inlet water flow";
+            this._qPropTE.CreateProperty("InletGasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow).DisplayName = "Inlet gas flow";
+            this._qPropTE.CreateProperty("InletOilDensity", QValueType.Real, QUnitCategoryID.DensityLiquid).DisplayName = "Inlet oil density";
             this._qPropTE.CreateProperty("InletGasMW", QValueType.Real).DisplayName = "Inlet gas MW";
-            this._qPropTE.CreateProperty("FFCoolerWeight", QValueType.Real, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("SATCoolerWeight", QValueType.Real, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("PHECoolerWeight", QValueType.Real, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("SATHeaterWeight", QValueType.Real, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("PHEHeaterWeight", QValueType.Real, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("SeparationWeight", QValueType.Real, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("DehydrationWeight", QValueType.Real, QUnitCategoryID.Weight);
-            this._qPropTE.CreateProperty("SeparationArea", QValueType.Real, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("HeatingArea", QValueType.Real, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("CoolingArea", QValueType.Real, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("DehydrationArea", QValueType.Real, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("DehyTankageArea", QValueType.Real, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("DehyTankageVolume", QValueType.Real, QUnitCategoryID.Volume);
-            this._qPropTE.CreateProperty("DesalterArea", QValueType.Real, QUnitCategoryID.Surface);
-            this._qPropTE.CreateProperty("CoolerDuty", QValueType.Real, QUnitCategoryID.Power);
-            this._qPropTE.CreateProperty("HeaterDuty", QValueType.Real, QUnitCategoryID.Power);
-            this._qPropTE.CreateProperty("ElectricalDuty", QValueType.Real, QUnitCategoryID.ElectricalPower);
-            this._qPropTE.CreateProperty("StabiliserDuty", QValueType.Real, QUnitCategoryID.Power);
+            this._qPropTE.CreateProperty("FFCoolerWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            this._qPropTE.CreateProperty("SATCoolerWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            this._qPropTE.CreateProperty("PHECoolerWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            this._qPropTE.CreateProperty("SATHeaterWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            this._qPropTE.CreateProperty("PHEHeaterWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            this._qPropTE.CreateProperty("SeparationWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            this._qPropTE.CreateProperty("DehydrationWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            this._qPropTE.CreateProperty("SeparationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            this._qPropTE.CreateProperty("HeatingArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            this._qPropTE.CreateProperty("CoolingArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            this._qPropTE.CreateProperty("DehydrationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            this._qPropTE.CreateProperty("DehyTankageArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            this._qPropTE.CreateProperty("DehyTankageVolume", QValueType.Real, QUnitCategoryID.LiquidVolume);
+            this._qPropTE.CreateProperty("DesalterArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            this._qPropTE.CreateProperty("CoolerDuty", QValueType.Real, QUnitCategoryID.PowerLarge);
+            this._qPropTE.CreateProperty("HeaterDuty", QValueType.Real, QUnitCategoryID.PowerLarge);
+            this._qPropTE.CreateProperty("ElectricalDuty", QValueType.Real, QUnitCategoryID.PowerSmall);
+            this._qPropTE.CreateProperty("StabiliserDuty", QValueType.Real, QUnitCategoryID.PowerLarge);
 
             QValue prsV = this._qPropTE.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.Pressure);
             prsV.DisplayName = "Test separator pressure";
             prsV.Validator = statRange;
 
             this._qPropTE.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.Temperature).DisplayName = "Test separator temperature";
-            this._qPropTE.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.LiquidFlow).DisplayName = "Test separator oil flow";
-            this._qPropTE.CreateProperty("TestSepH20Flow", QValueType.Real, QUnitCategoryID.LiquidFlow).DisplayName = "Test separator water flow";
-            this._qPropTE.CreateProperty("TestSepGasFlow", QValueType.Real, QUnitCategoryID.GasFlow).DisplayName = "Test separator gas flow";
-            this._qPropTE.CreateProperty("TestSepOilDensity", QValueType.Real, QUnitCategoryID.Density).DisplayName = "Test separator oil density";
+            this._qPropTE.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).DisplayName = "Test separator oil flow";
+            this._qPropTE.CreateProperty("TestSepH20Flow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).DisplayName = "Test separator water flow";
+            this._qPropTE.CreateProperty("TestSepGasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow).DisplayName = "Test separator gas flow";
+            this._qPropTE.CreateProperty("TestSepOilDensity", QValueType.Real, QUnitCategoryID.DensityLiquid).DisplayName = "Test separator oil density";
             this._qPropTE.CreateProperty("TestSepGasMW", QValueType.Real).DisplayName = "Test separator gas MW";
             this._qPropTE.CreateProperty("SepCount", QValueType.Integer);
             this._qPropTE.CreateProperty("HExCount", QValueType.Integer);
@@ -206,15 +206,15 @@ namespace RalnoTo.Questor.Domain.Component
                                                new QValueEnumOption(5, "Refinery fully stabilised")
                                               };
             this._qPropTE.CreateProperty("LastConcept", options);
-            this._qPropTE.CreateProperty("GasExportRate", QValueType.Real, QUnitCategoryID.GasFlow);
-            this._qPropTE.CreateProperty("GasLiftRate", QValueType.Real, QUnitCategoryID.GasFlow);
-            this._qPropTE.CreateProperty("GasInjectionRate", QValueType.Real, QUnitCategoryID.GasFlow);
+            this._qPropTE.CreateProperty("GasExportRate", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            this._qPropTE.CreateProperty("GasLiftRate", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            this._qPropTE.CreateProperty("GasInjectionRate", QValueType.Real, QUnitCategoryID.GasStandardFlow);
 
             //inlet and outlet info for the Desalter inside the Oil Processing
             this._qPropTE.CreateProperty("DesalterNumberOfTrains", QValueType.Integer);
             this._qPropTE.CreateProperty("DesalterCapacityPerTrain", QValueType.Real);
-            this._qPropTE.CreateProperty("DesalterDuty", QValueType.Real, QUnitCategoryID.ElectricalPowerSmall);
-            this._qPropTE.CreateProperty("DesalterWeight", QValueType.Real, QUnitCategoryID.Weight);
+            this._qPropTE.CreateProperty("DesalterDuty", QValueType.Real, QUnitCategoryID.PowerSmall);
+            this._qPropTE.CreateProperty("DesalterWeight", QValueType.Real, QUnitCategoryID.MassLarge);
             this._qPropTE.CreateProperty("DesalterPressure", QValueType.Real, QUnitCategoryID.Pressure);
             this._qPropTE.CreateProperty("DesalterTemperatureOut", QValueType.Real, QUnitCategoryID.Temperature);
             this._qPropTE.CreateProperty("WashWaterTemperature", QValueType.Real, QUnitCategoryID.Temperature);
@@ -225,7 +225,7 @@ namespace RalnoTo.Questor.Domain.Component
             this._qPropTE["HExCount"].Parse(0);
             // Starts at 0 MW so that reading the power before the first calculation gives zero,
             // not null.
-            this._qPropTE.CreateProperty("TotalPower", QValueType.Real, QUnitCategoryID.ElectricalPower).Parse(0, QElectricalPowerUnits.MW);
+            this._qPropTE.CreateProperty("TotalPower", QValueType.Real, QUnitCategoryID.PowerSmall).Parse(0, QElectricalPowerUnits.MW);
 
             this._qPropTE.CreateProperty("ComponentLocked", QValueType.Text);
             // Starts unlocked. Insert, move, remove and toggle operations set it to true, and that
@@ -270,7 +270,7 @@ namespace RalnoTo.Questor.Domain.Component
             double H2SContent = this.subAdapter.H2SContent.ToDouble(QMoleFractionUnits.ppm);
             double CO2Content = this.subAdapter.CO2Content.ToDouble(QMoleFractionUnits.mole);
 
-            double oilFlow_blpd = CoreUnitDatabase.Convert(CoreUnitCategoryID.FlowVolume, QFlowUnits.m3sLiq, QFlowUnits.bblpdLiq, oilFlow_m3s);
+            double oilFlow_blpd = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QFlowUnits.m3sLiq, QFlowUnits.bblpdLiq, oilFlow_m3s);
 
             // A zero oil flow returns an empty stream before any GOR is derived. This avoids
             // dividing by zero in both GOR branches.
@@ -293,7 +293,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
 
                 oilFlow_blpd = 100.0;
-                oilFlow_m3s = CoreUnitDatabase.Convert(QUnitCategoryID.LiquidFlow, QFlowUnits.bblpdLiq, QFlowUnits.m3sLiq, oilFlow_blpd);
+                oilFlow_m3s = CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolumeFlow, QFlowUnits.bblpdLiq, QFlowUnits.m3sLiq, oilFlow_blpd);
             }
 
             // On a gas field the ratio below divides by the gas flow, so zero or negative gas is
@@ -464,7 +464,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // multiplied by trains and by transformers per train. For example, 2
                         // trains × 3 transformers × 50 kW gives 0.3 MW.
                         double dehyPower = compProp["Duty"].ToDouble(QElectricalPowerUnits.kW);
-                        double dehyPowerMW = CoreUnitDatabase.Convert(CoreUnitCategoryID.ElectricalPower, QElectricalPowerUnits.kW, QElectricalPowerUnits.MW, dehyPower);
+                        double dehyPowerMW = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QElectricalPowerUnits.kW, QElectricalPowerUnits.MW, dehyPower);
                         totalPower += numberOfTrains * numberOfTransformers * dehyPowerMW;
                         electricalPower += numberOfTrains * numberOfTransformers * dehyPowerMW;
                     }

@@ -83,13 +83,13 @@ namespace RalnoTo.Questor.Domain.Component
 		{	 
 			// Reads the target output water percentage for this concept from the technical data
 			// table, using the concept's numeric value as the row key.
-			return _techGlobal.GetItemFromTable<int>((DataItem)131000, (double)concept, 131003, 131002, QUnitID.Dimensionless );
+			return _techGlobal.GetItemFromTable<int>((DataItem)131000, (double)concept, 131003, 131002, QUnitID.Dimensionless_Dimensionless );
 		}
 		private bool GetDesaltRequired(Concepts concept)
 		{	 
 			// The table stores the desalt flag as an integer, and any non-zero value reads as
 			// true.
-			return Convert.ToBoolean(_techGlobal.GetItemFromTable<int>((DataItem)131000, (double)concept, 131003, 131004, QUnitID.Dimensionless));
+			return Convert.ToBoolean(_techGlobal.GetItemFromTable<int>((DataItem)131000, (double)concept, 131003, 131004, QUnitID.Dimensionless_Dimensionless));
 		}
 
 		/// <summary>
@@ -313,7 +313,7 @@ namespace RalnoTo.Questor.Domain.Component
 			bool ReboilerNeeded = true;
 			bool DehydratorNeeded = false;
 			double ViscosityAtInletTemperature = OilViscosity.Calculate(
-				CoreUnitDatabase.Convert(QUnitCategoryID.MassDensity, QUnitID.kg_m3, QUnitID.g_cm3, UpStreamOilStream.HCDensity),
+				CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Grams_per_litre, UpStreamOilStream.HCDensity),
 				UpStreamOilStream.Temperature);
 			
 
@@ -437,7 +437,7 @@ namespace RalnoTo.Questor.Domain.Component
 			bool DesaltingNeeded = true;  //offshore default
 			bool DehydratorNeeded = false;
 			double ViscosityAtInletTemperature = OilViscosity.Calculate(
-				CoreUnitDatabase.Convert(QUnitCategoryID.MassDensity, QUnitID.kg_m3, QUnitID.g_cm3, UpStreamOilStream.HCDensity),
+				CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Grams_per_litre, UpStreamOilStream.HCDensity),
 				UpStreamOilStream.Temperature);
 			
 			if (UpStreamOilStream.Temperature > PreProcessingHeatExchangerHeaterOutletMaximumTemp_DegC)
@@ -557,7 +557,7 @@ namespace RalnoTo.Questor.Domain.Component
 			bool DehydratorNeeded = false;
 			Separator.SeparatorTypes SepType = Separator.SeparatorTypes.KP;
 			double ViscosityAtInletTemperature = OilViscosity.Calculate(
-				CoreUnitDatabase.Convert(QUnitCategoryID.MassDensity, QUnitID.kg_m3, QUnitID.g_cm3, UpStreamOilStream.HCDensity),
+				CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Grams_per_litre, UpStreamOilStream.HCDensity),
 				UpStreamOilStream.Temperature);
 			
 			if (UpStreamOilStream.Temperature > PreProcessingHeatExchangerHeaterOutletMaximumTemp_DegC)
@@ -690,7 +690,7 @@ namespace RalnoTo.Questor.Domain.Component
 			bool DehydratorNeeded = false;
 			Separator.SeparatorTypes SepType = Separator.SeparatorTypes.KP;
 			double ViscosityAtInletTemperature = OilViscosity.Calculate(
-				CoreUnitDatabase.Convert(QUnitCategoryID.MassDensity, QUnitID.kg_m3, QUnitID.g_cm3, UpStreamOilStream.HCDensity),
+				CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Grams_per_litre, UpStreamOilStream.HCDensity),
 				UpStreamOilStream.Temperature);
 			
 			if (UpStreamOilStream.Temperature > PreProcessingHeatExchangerHeaterOutletMaximumTemp_DegC)
@@ -834,7 +834,7 @@ namespace RalnoTo.Questor.Domain.Component
 						// An offshore cooler is water-cooled, and an onshore cooler is air-cooled.
 						int heatExchangerTypeValue = OP.IsOffshore ? (int)HeatExchangerType.Water_cooler:(int)HeatExchangerType.Air_cooler;
 						properties["HeatExchangerSubType"].Parse(heatExchangerTypeValue);
-						properties["Tout_t"].Parse(PreProcessingHeatExchangerCoolerOutletTemp_DegC, QUnitID.Temperature);
+						properties["Tout_t"].Parse(PreProcessingHeatExchangerCoolerOutletTemp_DegC, QUnitID.Temperature_Degrees_Centigrade);
 						component = lastComponent;
 						break;
 
@@ -842,7 +842,7 @@ namespace RalnoTo.Questor.Domain.Component
 						lastComponent = OP.InsertComponentAfter(OilProcessing.OilProcessingSubComponentTypes.HeatExchanger, component);
 						QProperties properties2 = ((IQTechnicalEngine)lastComponent).Properties;
 						properties2["HeatExchangerSubType"].Parse((int)HeatExchangerType.Heater);
-						properties2["Tout_t"].Parse(PreProcessingHeatExchangerHeaterOutletTemp_DegC, QUnitID.Temperature);
+						properties2["Tout_t"].Parse(PreProcessingHeatExchangerHeaterOutletTemp_DegC, QUnitID.Temperature_Degrees_Centigrade);
 						component = lastComponent;
 						break;
 					case PreProcessingHeatExchangerType.None:
@@ -861,17 +861,17 @@ namespace RalnoTo.Questor.Domain.Component
 						// Negative pressures, which can follow from the 0.5 bar drop on a
 						// low-pressure inlet, are raised to 0 barg.
 						FirstSepPressureBar = Math.Max(0.0, FirstSepPressureBar);
-						((IQTechnicalEngine)lastComponent).Properties["Design_OpPressure"].Parse(FirstSepPressureBar, QUnitID.Barg);
+						((IQTechnicalEngine)lastComponent).Properties["Design_OpPressure"].Parse(FirstSepPressureBar, QUnitID.Design_pressure_Bar_gauge);
 					}
 					else if (SeparatorCount == 2)
 					{
 						SecondSepPressureBar = Math.Max(0.0, SecondSepPressureBar);
-						((IQTechnicalEngine)lastComponent).Properties["Design_OpPressure"].Parse(SecondSepPressureBar, QUnitID.Barg);
+						((IQTechnicalEngine)lastComponent).Properties["Design_OpPressure"].Parse(SecondSepPressureBar, QUnitID.Design_pressure_Bar_gauge);
 					}
 					else
 					{
 						ThirdSepPressureBar = Math.Max(0.0, ThirdSepPressureBar);
-						((IQTechnicalEngine)lastComponent).Properties["Design_OpPressure"].Parse(ThirdSepPressureBar, QUnitID.Barg);
+						((IQTechnicalEngine)lastComponent).Properties["Design_OpPressure"].Parse(ThirdSepPressureBar, QUnitID.Design_pressure_Bar_gauge);
 					}
 					component = lastComponent;
 
@@ -879,8 +879,8 @@ namespace RalnoTo.Questor.Domain.Component
 					if (SeparatorCount == 1 & HeatExchangerNeeded)
 					{
 
-						double inletOilDensityAtDefaultTemperature = CoreUnitDatabase.Convert(QUnitCategoryID.MassDensity, QUnitID.kg_m3,
-															  QUnitID.g_cm3, OP.InputStream.LiquidDensity);
+						double inletOilDensityAtDefaultTemperature = CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre,
+															  QUnitID.Liquid_density_Grams_per_litre, OP.InputStream.LiquidDensity);
 						double exportOilStreamTemperature = 0;
 
 						// Just for a bit of help, none of these actual values are strictly enforced...
@@ -903,7 +903,7 @@ namespace RalnoTo.Questor.Domain.Component
 						if (exportOilStreamTemperature > OP.InputStream.Temperature)
 						{
 							component = OP.InsertComponentAfter(OilProcessing.OilProcessingSubComponentTypes.HeatExchanger, component);
-							((IQTechnicalEngine)component).Properties["Tout_t"].Parse(exportOilStreamTemperature, QUnitID.Temperature);
+							((IQTechnicalEngine)component).Properties["Tout_t"].Parse(exportOilStreamTemperature, QUnitID.Temperature_Degrees_Centigrade);
 						}
 					
 					}
@@ -967,7 +967,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (Stream != null && Stream.Temperature > PreProcessingHeatExchangerHeaterOutletMinimumTemp_DegC)
 				{
 					component = OP.InsertComponentAfter(OilProcessing.OilProcessingSubComponentTypes.HeatExchanger, component, "Run Down Cooler");
-					((IQTechnicalEngine)component).Properties["Tout_t"].Parse(50, QUnitID.Temperature);
+					((IQTechnicalEngine)component).Properties["Tout_t"].Parse(50, QUnitID.Temperature_Degrees_Centigrade);
 
 					if (!OP.IsOffshore)
 					{

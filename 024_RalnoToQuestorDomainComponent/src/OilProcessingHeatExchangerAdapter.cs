@@ -74,9 +74,9 @@ namespace RalnoTo.Questor.Domain.Component
 
                     // Salt contents are read in kg/m3 and multiplied by 1000, so 0.05 kg/m3
                     // becomes 50.
-                    saltyCrudePPM = (desalter as IQTechnicalEngine).Properties["SaltyCrude"].ToDouble(QUnitID.KgPerM3) * 1000;
-                    dilutionWaterPPM = (desalter as IQTechnicalEngine).Properties["DilutionWater"].ToDouble(QUnitID.KgPerM3) * 1000;
-                    productCrudePPM = (desalter as IQTechnicalEngine).Properties["ProductCrude"].ToDouble(QUnitID.KgPerM3) * 1000;
+                    saltyCrudePPM = (desalter as IQTechnicalEngine).Properties["SaltyCrude"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre) * 1000;
+                    dilutionWaterPPM = (desalter as IQTechnicalEngine).Properties["DilutionWater"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre) * 1000;
+                    productCrudePPM = (desalter as IQTechnicalEngine).Properties["ProductCrude"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre) * 1000;
 
                     resCorOil_m3d = 0;
                     // A zero liquid flow would make the water cut a division by zero, so no wash
@@ -92,7 +92,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // 100 gives a volume flow; for example 5 % of 2000 m3/d is 100 m3/d.
                     resCorOil_m3d *= dehydrator.OilStream.LiquidVolumeFlow / 100;
 
-                    temperature = (containerComponent as IQTechnicalEngine).Properties["WashWaterTemperature"].ToDouble(QUnitID.C);
+                    temperature = (containerComponent as IQTechnicalEngine).Properties["WashWaterTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
                     prepDehydrator = null;
                     prepDesalter = null;
@@ -102,7 +102,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // 3.0.
                     if ((containerComponent as OilProcessing).DesaltPresent(out prepDehydrator, out prepDesalter, out prepHeatEx))
                     {
-                        double pressureDropChange = (prepHeatEx as IQTechnicalEngine).Properties["PressureDropChange"].ToDouble(QUnitID.BarG);
+                        double pressureDropChange = (prepHeatEx as IQTechnicalEngine).Properties["PressureDropChange"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
                         pressure = prepDehydrator.OilStream.Pressure + pressureDropChange;
                     }
                     else
@@ -167,7 +167,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-                return (containerComponent as OilProcessing).Adapter.AirTemperature.ToDouble(QUnitID.C);
+                return (containerComponent as OilProcessing).Adapter.AirTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 			}
 		}
 

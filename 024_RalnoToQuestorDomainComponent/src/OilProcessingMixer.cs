@@ -102,19 +102,19 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The host's current arrival conditions are written into the properties first, so the
             // generator always starts from the host's values.
-            _qPropTE[PropertyName.StreamletSource_OilFlow].Parse(Adapter.HostOilProcessing.InputOilFlow_m3s, QUnitID.C_m3PerD);
-            _qPropTE[PropertyName.StreamletSource_GasFlow].Parse(Adapter.HostOilProcessing.InputGasFlow_MMScfDay, QUnitID.MMScfD);
+            _qPropTE[PropertyName.StreamletSource_OilFlow].Parse(Adapter.HostOilProcessing.InputOilFlow_m3s, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            _qPropTE[PropertyName.StreamletSource_GasFlow].Parse(Adapter.HostOilProcessing.InputGasFlow_MMScfDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             _qPropTE[PropertyName.StreamletSource_WaterFlow].Assign(Adapter.HostOilProcessing.Adapter.WaterRate);
-            _qPropTE[PropertyName.StreamletSource_Temperature].Parse(Adapter.HostOilProcessing.Adapter.ArrivalTemperatureC, QUnitID.C);
-            _qPropTE[PropertyName.StreamletSource_Pressure].Parse(Adapter.HostOilProcessing.Adapter.ArrivalPressureBar, QUnitID.BarA);
+            _qPropTE[PropertyName.StreamletSource_Temperature].Parse(Adapter.HostOilProcessing.Adapter.ArrivalTemperatureC, QUnitID.Temperature_Degrees_Centigrade);
+            _qPropTE[PropertyName.StreamletSource_Pressure].Parse(Adapter.HostOilProcessing.Adapter.ArrivalPressureBar, QUnitID.Pressure_Bars_absolute);
 
             // Values are read back in fixed units so the generator gets m3/d, MMscf/d, degrees C
             // and bara, whatever unit was used when they were stored.
-            double OilPrdB = _qPropTE[PropertyName.StreamletSource_OilFlow].ToDouble(QUnitID.C_m3PerD);
-            double GasPrdB = _qPropTE[PropertyName.StreamletSource_GasFlow].ToDouble(QUnitID.MMScfD);
-            double WatPrdB = _qPropTE[PropertyName.StreamletSource_WaterFlow].ToDouble(QUnitID.C_m3PerD);
-            double TempPrdB = _qPropTE[PropertyName.StreamletSource_Temperature].ToDouble(QUnitID.C);
-            double PresPrdB = _qPropTE[PropertyName.StreamletSource_Pressure].ToDouble(QUnitID.BarA);
+            double OilPrdB = _qPropTE[PropertyName.StreamletSource_OilFlow].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double GasPrdB = _qPropTE[PropertyName.StreamletSource_GasFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            double WatPrdB = _qPropTE[PropertyName.StreamletSource_WaterFlow].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double TempPrdB = _qPropTE[PropertyName.StreamletSource_Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            double PresPrdB = _qPropTE[PropertyName.StreamletSource_Pressure].ToDouble(QUnitID.Pressure_Bars_absolute);
 
             //this creates the stream from the streamlet generator parameters in the oil processing above
             QStream stream = Adapter.HostOilProcessing.GenerateInputStream(OilPrdB, GasPrdB, WatPrdB, TempPrdB, PresPrdB);
@@ -122,13 +122,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The properties are then overwritten with what the generated stream actually
             // contains, so they show the stream's real state rather than the inputs.
-            _qPropTE[PropertyName.StreamletSource_OilFlow].Parse(StreamletSource.HCVolumeFlow, QUnitID.C_m3PerD);
-            _qPropTE[PropertyName.StreamletSource_GasFlow].Parse(StreamletSource.GasStandardVolumeFlowMMSCFperDay, QUnitID.MMScfD);
-            _qPropTE[PropertyName.StreamletSource_WaterFlow].Parse(StreamletSource.WaterVolumeFlow, QUnitID.C_m3PerD);
-            _qPropTE[PropertyName.StreamletSource_Temperature].Parse(StreamletSource.Temperature, QUnitID.C);
-            _qPropTE[PropertyName.StreamletSource_Pressure].Parse(StreamletSource.Pressure, QUnitID.BarA);
+            _qPropTE[PropertyName.StreamletSource_OilFlow].Parse(StreamletSource.HCVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            _qPropTE[PropertyName.StreamletSource_GasFlow].Parse(StreamletSource.GasStandardVolumeFlowMMSCFperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            _qPropTE[PropertyName.StreamletSource_WaterFlow].Parse(StreamletSource.WaterVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            _qPropTE[PropertyName.StreamletSource_Temperature].Parse(StreamletSource.Temperature, QUnitID.Temperature_Degrees_Centigrade);
+            _qPropTE[PropertyName.StreamletSource_Pressure].Parse(StreamletSource.Pressure, QUnitID.Pressure_Bars_absolute);
 
-            _qPropTE[PropertyName.StreamletSource_OilDensity].Parse(StreamletSource.HCDensity, QUnitID.KgPerM3);
+            _qPropTE[PropertyName.StreamletSource_OilDensity].Parse(StreamletSource.HCDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             _qPropTE[PropertyName.StreamletSource_GasMW].Parse(StreamletSource.GasMW);
 
             // The list order is oil, gas, water, temperature, pressure, oil density, gas MW, and
@@ -194,7 +194,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public static class PropertyName
         { 
-            [QValueDefinition("StreamletInletComponentId", "Streamlet input equipment ID", QValueType.Text, QUnitCategoryID.GeneralTextual)]
+            [QValueDefinition("StreamletInletComponentId", "Streamlet input equipment ID", QValueType.Text, QUnitCategoryID.Dimensionless)]
             public const string StreamletInletComponentId = "StreamletInletComponentId";
         
             [QValueDefinition("StreamletSource_OilFlow", "Oil flow", QValueType.Real, QUnitCategoryID.OilFlow)]
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition("StreamletSource_Temperature", "Temperature", QValueType.Real, QUnitCategoryID.Temperature)]
             public const string StreamletSource_Temperature = "StreamletSource_Temperature";
             public const string StreamletSource_Pressure = "StreamletSource_Pressure";
-            [QValueDefinition("StreamletSource_OilDensity", "Oil density", QValueType.Real, QUnitCategoryID.LiquidDensity)]
+            [QValueDefinition("StreamletSource_OilDensity", "Oil density", QValueType.Real, QUnitCategoryID.DensityLiquid)]
             public const string StreamletSource_OilDensity = "StreamletSource_OilDensity";
             [QValueDefinition("StreamletSource_GasMW", "Gas MW", QValueType.Real)]  // do not use the unit cause it does not exists in UnitNames.cs or else
             public const string StreamletSource_GasMW = "StreamletSource_GasMW";       // it will be errated into a constant, because it is part of UnitsExcel.xls

@@ -36,12 +36,12 @@ namespace RalnoTo.Questor.Domain.Component
             // The maximum is requested in the entered value's own unit, so the comparison and the
             // message need no conversion; the table value is read as an int before widening to
             // double.
-            double maxBuoyancyAidWeight = TechnicalGlobal.GetItemFromTable<int>(DataItem.SemiBuoyancyAidMax, (int)_generation, 300302, QUnitID.None, 300313, unit.ID);
+            double maxBuoyancyAidWeight = TechnicalGlobal.GetItemFromTable<int>(DataItem.SemiBuoyancyAidMax, (int)_generation, 300302, QUnitID.Dimensionless_Dimensionless, 300313, unit.ID);
 
             if (value > maxBuoyancyAidWeight)
             {
                 var msg = CreateWarningMessage();
-                var precision = new QPrecision(QPrecisionType.Decimals, 3);
+                var precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format(msg, Maths.Round(maxBuoyancyAidWeight, precision), unit.Abbr);
             }

@@ -138,7 +138,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QProperties dummyPropertyBag = new QProperties();
                 OldValue = dummyPropertyBag.CreateProperty(LegacyPropertyName.VesselGeneration, 
                     QValueType.Text, 
-                    QUnitCategoryID.Nondimensional);
+                    QUnitCategoryID.Dimensionless);
             }
 
             #region IComponentMigrator Members
@@ -369,26 +369,26 @@ namespace RalnoTo.Questor.Domain.Component
             // Vessel purchase is cost-only. It is non-zero only for conversions, looked up by
             // generation.
             equipmentHeader.AddLineItem(CostValue.EquipVesselPurchase, "Vessel purchase", QCostValue.QCostValueType.CostOnly );
-            equipmentHeader.AddLineItem(CostValue.EquipAnchors, "Anchors", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
+            equipmentHeader.AddLineItem(CostValue.EquipAnchors, "Anchors", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
 
             QCostValue materials = _qcvalRoot.AddLineItem(CostValue.Materials,
                                                          "Materials",
                                                          QCostValue.QCostValueType.CostHeading);
             QCostValue materialSubTotal = materials.AddLineItem(CostValue.MaterialsSubTotal, "Sub Total", QCostValue.QCostValueType.CostHeading);
-            materialSubTotal.AddLineItem(CostValue.MatStructure, "Hull structure", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            materialSubTotal.AddLineItem(CostValue.MatOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            materialSubTotal.AddLineItem(CostValue.MatGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            materialSubTotal.AddLineItem(CostValue.MatMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            materialSubTotal.AddLineItem(CostValue.MatDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
+            materialSubTotal.AddLineItem(CostValue.MatStructure, "Hull structure", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
             // Mooring upgrade is a cost-only line with no quantity or unit rate. Its cost comes
             // straight from CalculateCostOnlyMaterialMooringUpgrade.
             materialSubTotal.AddLineItem(CostValue.MatMooringUpgrade, "Mooring upgrade", QCostValue.QCostValueType.CostOnly);
             // Chain and other mooring lines are costed per length, while termination is a plain
             // count.
-            materialSubTotal.AddLineItem(CostValue.MatMooringChain, "Mooring chains", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Length);
-            materialSubTotal.AddLineItem(CostValue.MatMooringOther, "Mooring other", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Length);
-            materialSubTotal.AddLineItem(CostValue.MatMooringTermination, "Mooring termination", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Nondimensional);
-            materialSubTotal.AddLineItem(CostValue.MatBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
+            materialSubTotal.AddLineItem(CostValue.MatMooringChain, "Mooring chains", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.LengthMedium);
+            materialSubTotal.AddLineItem(CostValue.MatMooringOther, "Mooring other", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.LengthMedium);
+            materialSubTotal.AddLineItem(CostValue.MatMooringTermination, "Mooring termination", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
             
             var freight = materials.AddLineItem(CostValue.MaterialsFreight,
                                                          "Freight",
@@ -399,13 +399,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             QCostValue fabrication = _qcvalRoot.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.CostHeading);
             
-            fabrication.AddLineItem(CostValue.FabStructure, "Hull structure", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            fabrication.AddLineItem(CostValue.FabOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            fabrication.AddLineItem(CostValue.FabStripOut, "Strip out", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            fabrication.AddLineItem(CostValue.FabGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            fabrication.AddLineItem(CostValue.FabMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            fabrication.AddLineItem(CostValue.FabDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
-            var buoyancy = fabrication.AddLineItem(CostValue.FabBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Currency);
+            fabrication.AddLineItem(CostValue.FabStructure, "Hull structure", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabStripOut, "Strip out", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            var buoyancy = fabrication.AddLineItem(CostValue.FabBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
             // Buoyancy aid is flagged as the last fabrication line in the sub-sheets. The
             // cost-only mooring upgrade added after it is not flagged.
             buoyancy.LastSubSheetCostItem = true;
@@ -414,24 +414,24 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue installation = _qcvalRoot.AddLineItem("Installation",
                                                          "Installation",
                                                          QCostValue.QCostValueType.CostHeading);
-            installation.AddLineItem(CostValue.InstTransportFromFabWithoutMobDemob, "Transport from fabrication yard", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DayRate);
-            installation.AddLineItem(CostValue.InstTransportFromFabMobDemob, "Transport from fabrication yard mob / demob", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DayRate);
-            installation.AddLineItem(CostValue.InstMSVWorkDays, "Multipurpose support vessel", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DayRate);
-            installation.AddLineItem(CostValue.InstMSVMobDemobDays, "Multipurpose support vessel mob / demob", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DayRate);
-            installation.AddLineItem(CostValue.InstLargeAhtsWorkDays, "Large AHTS vessel", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DayRate);
-            installation.AddLineItem(CostValue.InstLargeAhtsMobDemobDays, "Large AHTS vessel mob / demob", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DayRate);
+            installation.AddLineItem(CostValue.InstTransportFromFabWithoutMobDemob, "Transport from fabrication yard", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstTransportFromFabMobDemob, "Transport from fabrication yard mob / demob", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstMSVWorkDays, "Multipurpose support vessel", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstMSVMobDemobDays, "Multipurpose support vessel mob / demob", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstLargeAhtsWorkDays, "Large AHTS vessel", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstLargeAhtsMobDemobDays, "Large AHTS vessel mob / demob", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
 
             var huc = _qcvalRoot.AddLineItem(CostValue.HUC,
                                                          "Hook-up and commissioning",
                                                          QCostValue.QCostValueType.CostHeading);
-            huc.AddLineItem(CostValue.HUCSeaTrl, "Sea trials and marine commissioning", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DayRate);
+            huc.AddLineItem(CostValue.HUCSeaTrl, "Sea trials and marine commissioning", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
 
             QCostValue designProjMgmt = _qcvalRoot.AddLineItem(CostValue.DesignProjMgt,
                                                          "Design & Project management",
                                                          QCostValue.QCostValueType.CostHeading);
 
-            designProjMgmt.AddLineItem(CostValue.Design, "Design", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Time);
-            designProjMgmt.AddLineItem(CostValue.ProjectManagement, "Project management", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Time);
+            designProjMgmt.AddLineItem(CostValue.Design, "Design", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
+            designProjMgmt.AddLineItem(CostValue.ProjectManagement, "Project management", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
 
             _qcvalRoot.AddLineItem(CostValue.SubTotalMinusContingCert, "", QCostValue.QCostValueType.SubTotal);
             
@@ -479,7 +479,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             var dictType = (int)Generation;
             return TechnicalGlobalDatabase.GetItemFromTable<tabSEScrapWeights>(tabSEScrapWeights.tableNumber, dictType,
-                                    tabSEScrapWeights.dictTypeColumn, 0, tabSEScrapWeights.scrapWeightColumn, QUnitID.WeightMetricTonne);
+                                    tabSEScrapWeights.dictTypeColumn, 0, tabSEScrapWeights.scrapWeightColumn, QUnitID.Mass_Tonnes);
         }
         #region Technical calculations
 
@@ -655,7 +655,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateTopsidesWeight()
         {
             var qval = _qPropTE[PropertyName.TopsidesWeight];
-            qval.Parse(Adapter.TopsidesOperatingWeight_te, QUnitID.WeightMetricTonne);
+            qval.Parse(Adapter.TopsidesOperatingWeight_te, QUnitID.Mass_Tonnes);
 
             var qVals = new QValueList(qval);
             qVals.Append(CalculateGeneration());
@@ -676,7 +676,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateWaterDepth()
         {
             var qval = _qPropTE[PropertyName.WaterDepth];
-            qval.Parse(Adapter.WaterDepth_m, QUnitID.DistanceMetre);
+            qval.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres);
 
             var qVals = new QValueList(qval);
             qVals.Append(CalculateGeneration());
@@ -702,7 +702,7 @@ namespace RalnoTo.Questor.Domain.Component
             Type.Choose(
                 delegate { 
                     bool extremeSeaDesignAllowed = TechnicalDatabase.GetItemAsBool(TechnicalDataItems.ExtremeSeaDesign);
-                    double maxWaterDepth = _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.DistanceMetre);
+                    double maxWaterDepth = _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.Length_Metres);
                     // Extreme sea design needs both the database switch and water depth strictly
                     // above 1000 m. Exactly 1000 m gives false.
                     qval.Parse(extremeSeaDesignAllowed &&  maxWaterDepth > 1000);
@@ -766,15 +766,15 @@ namespace RalnoTo.Questor.Domain.Component
                                                                             tabSEConversionItems.dictTypeColumn,
                                                                             0,
                                                                             tabSEConversionItems.topsidesWeightColumn,
-                                                                            QUnitID.WeightMetricTonne);
+                                                                            QUnitID.Mass_Tonnes);
             double thirdGenWeightLimit = TechnicalGlobalDatabase.GetItemFromTable<tabSEConversionItems>(tabSEConversionItems.tableNumber,
                                                                         (int)SemisubGen.Third,
                                                                         tabSEConversionItems.dictTypeColumn,
                                                                         0,
                                                                         tabSEConversionItems.topsidesWeightColumn,
-                                                                        QUnitID.WeightMetricTonne);
-            double topsidesOperatingWeight = _qPropTE.Items(PropertyName.TopsidesWeight).ToDouble(QUnitID.WeightMetricTonne);
-            double waterDepth = _qPropTE.Items(PropertyName.WaterDepth).ToDouble(QUnitID.DistanceMetre);
+                                                                        QUnitID.Mass_Tonnes);
+            double topsidesOperatingWeight = _qPropTE.Items(PropertyName.TopsidesWeight).ToDouble(QUnitID.Mass_Tonnes);
+            double waterDepth = _qPropTE.Items(PropertyName.WaterDepth).ToDouble(QUnitID.Length_Metres);
 
             SemisubGen generation = SemisubGen.Fourth;
             // The branches are tested in order, and the first match wins. Weight at or below the
@@ -825,8 +825,8 @@ namespace RalnoTo.Questor.Domain.Component
                                                                             tabSEConversionItems.dictTypeColumn,
                                                                             0,
                                                                             tabSEConversionItems.maxBuoyancyAidWeightColumn,
-                                                                            QUnitID.WeightMetricTonne);
-            double buoyancyAidWeightToBeRequired = _qPropTE[PropertyName.Buoyancy].ToDouble(QUnitID.WeightMetricTonne);
+                                                                            QUnitID.Mass_Tonnes);
+            double buoyancyAidWeightToBeRequired = _qPropTE[PropertyName.Buoyancy].ToDouble(QUnitID.Mass_Tonnes);
             // The comparison is inclusive. A required buoyancy aid exactly equal to the table
             // maximum for the generation counts as buoyant.
             return ( buoyancyAidWeightToBeRequired <= maxBuoyancyAidValue );
@@ -899,8 +899,8 @@ namespace RalnoTo.Questor.Domain.Component
                         (int)Generation,
                         tabSEConversionItems.dictTypeColumn,
                         0,
-                        tabSEConversionItems.generalUpgradeColumn, QUnitID.WeightMetricTonne);
-                    qval.Parse(upgrade, QUnitID.WeightMetricTonne);
+                        tabSEConversionItems.generalUpgradeColumn, QUnitID.Mass_Tonnes);
+                    qval.Parse(upgrade, QUnitID.Mass_Tonnes);
                 });
 
             var qvals = new QValueList(qval);
@@ -922,8 +922,8 @@ namespace RalnoTo.Questor.Domain.Component
                 delegate { qval.ResetToNull(); },
                 delegate
                     {
-                        double itemValue = TechnicalDatabase.GetItem(TechnicalDataItems.MarineUpgrade, QUnitID.WeightMetricTonne);
-                        qval.Parse(itemValue, QUnitID.WeightMetricTonne);
+                        double itemValue = TechnicalDatabase.GetItem(TechnicalDataItems.MarineUpgrade, QUnitID.Mass_Tonnes);
+                        qval.Parse(itemValue, QUnitID.Mass_Tonnes);
                     });
 
             var qvals = new QValueList(qval);
@@ -975,8 +975,8 @@ namespace RalnoTo.Questor.Domain.Component
                         {
                             dataItem = TechnicalDataItems.DrillingOnlyWorkoverUpgrade;
                         }
-                        double itemValue = TechnicalDatabase.GetItem(dataItem, QUnitID.WeightMetricTonne);
-                        qval.Parse(itemValue, QUnitID.WeightMetricTonne);
+                        double itemValue = TechnicalDatabase.GetItem(dataItem, QUnitID.Mass_Tonnes);
+                        qval.Parse(itemValue, QUnitID.Mass_Tonnes);
                     });
 
             var qvals = new QValueList(qval);
@@ -997,10 +997,10 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue qval = _qPropTE[PropertyName.SupportedLoad];
 
-            double topsideWeight = _qPropTE[PropertyName.TopsidesWeight].ToDouble(QUnitID.WeightMetricTonne);
-            double generalUpgrade = _qPropTE[PropertyName.GeneralUpgrade].ToDouble(QUnitID.WeightMetricTonne);
-            double marineUpgrade = _qPropTE[PropertyName.MarineUpgrade].ToDouble(QUnitID.WeightMetricTonne);
-            double drillingUpgrade = _qPropTE[PropertyName.DrillingWorkoverUpgrade].ToDouble(QUnitID.WeightMetricTonne);
+            double topsideWeight = _qPropTE[PropertyName.TopsidesWeight].ToDouble(QUnitID.Mass_Tonnes);
+            double generalUpgrade = _qPropTE[PropertyName.GeneralUpgrade].ToDouble(QUnitID.Mass_Tonnes);
+            double marineUpgrade = _qPropTE[PropertyName.MarineUpgrade].ToDouble(QUnitID.Mass_Tonnes);
+            double drillingUpgrade = _qPropTE[PropertyName.DrillingWorkoverUpgrade].ToDouble(QUnitID.Mass_Tonnes);
 
             double riserWeight = CalculateRiserWeightTe();
 
@@ -1019,7 +1019,7 @@ namespace RalnoTo.Questor.Domain.Component
             // mooring lines - 0 rig = 12300 te.
             double supportedLoad = topsideWeight + generalUpgrade + marineUpgrade + drillingUpgrade + riserWeight + mooringWeight - drillingRigWeightToSubtract;
 
-            qval.Parse(supportedLoad, QUnitID.WeightMetricTonne);
+            qval.Parse(supportedLoad, QUnitID.Mass_Tonnes);
 
             var qvals = new QValueList(qval);
             qvals.Append(mooring);
@@ -1041,14 +1041,14 @@ namespace RalnoTo.Questor.Domain.Component
                 delegate { qval.ResetToNull(); },
                 delegate
                 {
-                    double supportedLoad = _qPropTE[PropertyName.SupportedLoad].ToDouble(QUnitID.WeightMetricTonne);
+                    double supportedLoad = _qPropTE[PropertyName.SupportedLoad].ToDouble(QUnitID.Mass_Tonnes);
                     double maxSupportedLoad = CalculateMaxSupportedLoadWithoutBuoyancyTe();
                     // Only the load above what the generation carries without a buoyancy aid
                     // counts. Example: 12300 te supported against 9000 + 1500 mooring allowance +
                     // 800 riser allowance = 11300 te gives 1000 te. Any supported load at or below
                     // 11300 te gives 0, never a negative value.
                     double additionalLoad = Math.Max( supportedLoad - maxSupportedLoad , 0 );
-                    qval.Parse(additionalLoad, QUnitID.WeightMetricTonne);
+                    qval.Parse(additionalLoad, QUnitID.Mass_Tonnes);
                 });
 
             var qvals = new QValueList(qval);
@@ -1069,7 +1069,7 @@ namespace RalnoTo.Questor.Domain.Component
             // and conversions that keep drilling, subtract 0.
             if ((Type == SemisubType.Conversion) && (!hasDrillingFacilities))
             {
-                weight = TechnicalGlobalDatabase.GetItem(TechnicalGlobalDataItems.DrillingRigWeightToRemove, QUnitID.WeightMetricTonne);
+                weight = TechnicalGlobalDatabase.GetItem(TechnicalGlobalDataItems.DrillingRigWeightToRemove, QUnitID.Mass_Tonnes);
             }
             return weight;
         }
@@ -1081,7 +1081,7 @@ namespace RalnoTo.Questor.Domain.Component
         double CalculateRiserWeightTe()
         {
             double nRisers = _qPropTE[PropertyName.NumberOfRisers].ToDouble();
-            double riserWeightPerRiser = TechnicalGlobalDatabase.GetItem(TechnicalGlobalDataItems.RiserWeightPerRiser, QUnitID.WeightMetricTonne);
+            double riserWeightPerRiser = TechnicalGlobalDatabase.GetItem(TechnicalGlobalDataItems.RiserWeightPerRiser, QUnitID.Mass_Tonnes);
 
             // Example: 20 risers at 15 te each = 300 te. With no risers, the riser weight is 0.
             return nRisers*riserWeightPerRiser;
@@ -1098,19 +1098,19 @@ namespace RalnoTo.Questor.Domain.Component
                                                                             tabSEConversionItems.dictTypeColumn,
                                                                             0,
                                                                             tabSEConversionItems.maxSupportedLoadWithoutBuoyancyColumn,
-                                                                            QUnitID.WeightMetricTonne);
+                                                                            QUnitID.Mass_Tonnes);
             double mooringLoadAllowance = TechnicalGlobalDatabase.GetItemFromTable<tabSEConversionItems>(tabSEConversionItems.tableNumber,
                                                                             (int)Generation,
                                                                             tabSEConversionItems.dictTypeColumn,
                                                                             0,
                                                                             tabSEConversionItems.mooringLoadAllowanceColumn,
-                                                                            QUnitID.WeightMetricTonne);
+                                                                            QUnitID.Mass_Tonnes);
             double riserLoadAllowance = TechnicalGlobalDatabase.GetItemFromTable<tabSEConversionItems>(tabSEConversionItems.tableNumber,
                                                                 (int)Generation,
                                                                 tabSEConversionItems.dictTypeColumn,
                                                                 0,
                                                                 tabSEConversionItems.riserLoadAllowanceColumn,
-                                                                QUnitID.WeightMetricTonne);
+                                                                QUnitID.Mass_Tonnes);
             return (maxSupportedLoadWithoutBuoyancy + mooringLoadAllowance + riserLoadAllowance);
         }
 
@@ -1127,13 +1127,13 @@ namespace RalnoTo.Questor.Domain.Component
                     },
                 delegate
                     {
-                        double additionalLoad = _qPropTE[PropertyName.AdditionalLoad].ToDouble(QUnitID.WeightMetricTonne);
+                        double additionalLoad = _qPropTE[PropertyName.AdditionalLoad].ToDouble(QUnitID.Mass_Tonnes);
                         double maxBuoyancyFactor = TechnicalGlobalDatabase.GetItemFromTable<tabSEConversionItems>(tabSEConversionItems.tableNumber,
                                                                             (int)Generation,
                                                                             tabSEConversionItems.dictTypeColumn,
                                                                             0,
                                                                             tabSEConversionItems.maxBuoyancyFactorColumn,
-                                                                            QUnitID.WeightMetricTonne);
+                                                                            QUnitID.Mass_Tonnes);
                         // The buoyancy aid weight scales the additional load by the generation's
                         // factor. Example: 1000 te additional load with a factor of 1.2 gives 1200
                         // te. With no additional load, the buoyancy aid is 0.
@@ -1141,7 +1141,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // The validator is replaced on each recalculation, so it always checks
                         // against the current type and generation.
                         qval.Validator = new BuoyancyAidQValueValidator(Type, Generation);
-                        qval.Parse(buoyancyWeight, QUnitID.WeightMetricTonne);
+                        qval.Parse(buoyancyWeight, QUnitID.Mass_Tonnes);
                     });
             return qval;
         }
@@ -1153,8 +1153,8 @@ namespace RalnoTo.Questor.Domain.Component
          */
         QValueList CalculateSeaTrials() {
             var qval = _qPropTE[PropertyName.SeaTrials];
-            double sTrials = TechnicalDatabase.GetItem(TechnicalDataItems.SeaTrials, QUnitID.DayRate);
-            qval.Parse( sTrials , QUnitID.DayRate );
+            double sTrials = TechnicalDatabase.GetItem(TechnicalDataItems.SeaTrials, QUnitID.Time_Days);
+            qval.Parse( sTrials , QUnitID.Time_Days );
             return new QValueList(qval);
         }
         /**
@@ -1293,11 +1293,11 @@ namespace RalnoTo.Questor.Domain.Component
             return Type.Choose(
                 delegate
                     {
-                        double supportedLoad = _qPropTE[PropertyName.SupportedLoad].ToDouble(QUnitID.WeightMetricTonne);
+                        double supportedLoad = _qPropTE[PropertyName.SupportedLoad].ToDouble(QUnitID.Mass_Tonnes);
 
                         var basicWeightItem = TechnicalGlobalDatabase.GetItemFromTable<TabSENewBuildHullWeight>(
                             TabSENewBuildHullWeight.tableNumber, supportedLoad, 
-                            TabSENewBuildHullWeight.supportedLoadColumn, QUnitID.WeightMetricTonne, 
+                            TabSENewBuildHullWeight.supportedLoadColumn, QUnitID.Mass_Tonnes, 
                             TabSENewBuildHullWeight.basicWeightColumn, args.RequiredUnit);
 
                         QValue extremeSeaDesign = _qPropTE[PropertyName.ExtremeSeaDesign];
@@ -1311,11 +1311,11 @@ namespace RalnoTo.Questor.Domain.Component
                         }
                         else if (extremeSeaDesign.ToBoolean())
                         {
-                            double topsidesWeight = _qPropTE[PropertyName.TopsidesWeight].ToDouble(QUnitID.WeightMetricTonne);
+                            double topsidesWeight = _qPropTE[PropertyName.TopsidesWeight].ToDouble(QUnitID.Mass_Tonnes);
 
                             extestraWeight = TechnicalGlobalDatabase.GetItemFromTable<TabSENewBuildExtremeSeaExtraWeight>(
                                 TabSENewBuildExtremeSeaExtraWeight.tableNumber, topsidesWeight,
-                                TabSENewBuildExtremeSeaExtraWeight.topsidesWeightColumn, QUnitID.WeightMetricTonne,
+                                TabSENewBuildExtremeSeaExtraWeight.topsidesWeightColumn, QUnitID.Mass_Tonnes,
                                 TabSENewBuildExtremeSeaExtraWeight.extraWeightColumn, args.RequiredUnit);
                         }
                         else
@@ -1492,7 +1492,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (_costValueHandler.GetQuantityFromCostSheet(CostValue.InstTransportFromFabWithoutMobDemob, args.RequiredUnit) > 0)
             {
                 double mobDemobDays = _transport.GetTransportTimeMobDemob_days();
-                var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.DayRate, QUnitID.DayRate,
+                var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days,
                               args.RequiredUnit, mobDemobDays);
                 return output;
             }
@@ -1504,7 +1504,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The transport time is taken without any mob/demob. Mob/demob is costed separately on
             // the InstTransportFromFabMobDemob line.
             double transportDays = _transport.GetTransportTimeOnly_days(0, 0);
-            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.DayRate, QUnitID.DayRate,
+            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days,
                   args.RequiredUnit, transportDays);
             return output;
         }
@@ -1519,7 +1519,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The MSV works for the rounded mooring installation duration, with no mob days added.
             double durationDays = GetInstallationRoundedDuration_days();
-            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.DayRate, QUnitID.DayRate,
+            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days,
                           args.RequiredUnit, durationDays);
             return output;
         }
@@ -1531,10 +1531,10 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The MSV mob/demob is charged only when MSV working days exist, and it is
                 // multiplied by the single MSV in installationNumberOfMsv.
-                days = TechnicalDatabase.GetItem(TechnicalDataItems.TransportTimeMsvMobDemob, QUnitID.DayRate)*
+                days = TechnicalDatabase.GetItem(TechnicalDataItems.TransportTimeMsvMobDemob, QUnitID.Time_Days)*
                        installationNumberOfMsv;
             }
-            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.DayRate, QUnitID.DayRate,
+            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days,
                           args.RequiredUnit, days);
             return output;
         }
@@ -1548,7 +1548,7 @@ namespace RalnoTo.Questor.Domain.Component
             // + 10) * 3 = 36 vessel-days.
             double days = (2+durationDays)*3;  //!< Mob (2 days) + Install time 
 
-            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.DayRate, QUnitID.DayRate,
+            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days,
                           args.RequiredUnit, days);
             return output;
         }
@@ -1561,9 +1561,9 @@ namespace RalnoTo.Questor.Domain.Component
             
                 // Mob/demob days are charged only when there are large AHTS working days, and then
                 // once for each of the three vessels.
-                days = TechnicalDatabase.GetItem(TechnicalDataItems.TransportTimeLageAhtsMobDemob, QUnitID.DayRate) * 3;
+                days = TechnicalDatabase.GetItem(TechnicalDataItems.TransportTimeLageAhtsMobDemob, QUnitID.Time_Days) * 3;
             }
-            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.DayRate, QUnitID.DayRate,
+            var output = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days,
                           args.RequiredUnit, days);
             return output;
         }
@@ -1580,12 +1580,12 @@ namespace RalnoTo.Questor.Domain.Component
                 delegate
                     {
                         double materialStructure =
-                            _costValueHandler.GetQuantityFromCostSheet(CostValue.MatStructure, QUnitID.WeightMetricTonne);
+                            _costValueHandler.GetQuantityFromCostSheet(CostValue.MatStructure, QUnitID.Mass_Tonnes);
 
                         return TechnicalDatabase.GetItemFromTable<tblSemiNewDesignProjMan>(
                             (int)tblSemiNewDesignProjMan.tableNumber, 
                             materialStructure, tblSemiNewDesignProjMan.topsidesWeightColumn, 
-                            QUnitID.WeightMetricTonne, tblSemiNewDesignProjMan.designTimeColumn, args.RequiredUnit);
+                            QUnitID.Mass_Tonnes, tblSemiNewDesignProjMan.designTimeColumn, args.RequiredUnit);
                     },
                 delegate
                     {
@@ -1595,9 +1595,9 @@ namespace RalnoTo.Questor.Domain.Component
                             tabSEDesignMgmt.designTimeColumn, args.RequiredUnit);
 
                         double timePerWeight = TechnicalDatabase.GetItem(
-                            TechnicalDataItems.SemisubConvertDesignTimePerTeBuoyancy, QUnitID.DayRate);
+                            TechnicalDataItems.SemisubConvertDesignTimePerTeBuoyancy, QUnitID.Time_Days);
                         
-                        double buoyancyWeight = _costValueHandler.GetQuantityFromCostSheet(CostValue.MatBuoyancy, QUnitID.WeightMetricTonne);
+                        double buoyancyWeight = _costValueHandler.GetQuantityFromCostSheet(CostValue.MatBuoyancy, QUnitID.Mass_Tonnes);
                         
                         // The cast truncates the buoyancy aid to whole tonnes before it is
                         // multiplied. Example: 1200.7 te counts as 1200 te, and any value below 1
@@ -1608,7 +1608,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // conversion to the requested unit.
                         double roundedTotalTime = Maths.RoundUp(basicTimeValue + totalTime, -2);
 
-                        return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time, args.RequiredUnit,
+                        return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Hours, args.RequiredUnit,
                                                  roundedTotalTime);
                     });
 
@@ -1621,11 +1621,11 @@ namespace RalnoTo.Questor.Domain.Component
                 delegate
                     {
                         double materialStructure =
-                            _costValueHandler.GetQuantityFromCostSheet(CostValue.MatStructure, QUnitID.WeightMetricTonne);
+                            _costValueHandler.GetQuantityFromCostSheet(CostValue.MatStructure, QUnitID.Mass_Tonnes);
 
                         return TechnicalDatabase.GetItemFromTable<tblSemiNewDesignProjMan>(
                             tblSemiNewDesignProjMan.tableNumber, materialStructure, 
-                            tblSemiNewDesignProjMan.topsidesWeightColumn, QUnitID.WeightMetricTonne, 
+                            tblSemiNewDesignProjMan.topsidesWeightColumn, QUnitID.Mass_Tonnes, 
                             tblSemiNewDesignProjMan.projManTimeColumn, args.RequiredUnit);
                     },
                 delegate
@@ -1634,9 +1634,9 @@ namespace RalnoTo.Questor.Domain.Component
                                                                            0,
                                                                            tabSEProjManTime.projmanTimeColumn, args.RequiredUnit);
 
-                        double timePerWeight = TechnicalDatabase.GetItem(TechnicalDataItems.SemisubConvertProjManTimePerTeBuoyancy, QUnitID.DayRate);
+                        double timePerWeight = TechnicalDatabase.GetItem(TechnicalDataItems.SemisubConvertProjManTimePerTeBuoyancy, QUnitID.Time_Days);
 
-                        double buoyancyWeight = _costValueHandler.GetQuantityFromCostSheet(CostValue.MatBuoyancy, QUnitID.WeightMetricTonne);
+                        double buoyancyWeight = _costValueHandler.GetQuantityFromCostSheet(CostValue.MatBuoyancy, QUnitID.Mass_Tonnes);
                         
                         // As in design time, the buoyancy aid weight is truncated to whole tonnes
                         // before it scales the per-tonne project management time.
@@ -1644,7 +1644,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                         double roundedTotalTime = Maths.RoundUp(basicTimeValue + totalTime, -2);
 
-                        return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time, args.RequiredUnit,
+                        return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Hours, args.RequiredUnit,
                                   roundedTotalTime);
                     });
 
@@ -1652,16 +1652,16 @@ namespace RalnoTo.Questor.Domain.Component
 
         double CalculateCostPercentageMaterialsFreight(Offshore.CostCalculationArgs args)
         {
-            return CostDatabase.GetItem(CostDataItems.MaterialFreightPercentageForMaterialsSplit, QUnitID.Nondimensional);
+            return CostDatabase.GetItem(CostDataItems.MaterialFreightPercentageForMaterialsSplit, QUnitID.Dimensionless_Dimensionless);
         }
 
         double CalculateCostPercentageCertification(Offshore.CostCalculationArgs args)
         {
-            return CostDatabase.GetItem(CostDataItems.CertificationPercentage, QUnitID.Nondimensional);
+            return CostDatabase.GetItem(CostDataItems.CertificationPercentage, QUnitID.Dimensionless_Dimensionless);
         }
         double CalculateCostPercentageInsurance(Offshore.CostCalculationArgs args)
         {
-            return CostDatabase.GetItem(CostDataItems.InsurancePercentage, QUnitID.Nondimensional);
+            return CostDatabase.GetItem(CostDataItems.InsurancePercentage, QUnitID.Dimensionless_Dimensionless);
         }
 
         double CalculateCostPercentageContingency(Offshore.CostCalculationArgs args)
@@ -1783,7 +1783,7 @@ namespace RalnoTo.Questor.Domain.Component
             // man-hours/te = 36000 man-hours.
             costValue.ManHours = costValue.Quantity * costValue.ManHoursPerUnit;
             // The labour rate is always read in the per-tonne unit, whatever unit is requested.
-            costValue.UnitRatePerManHour = CostDatabase.GetItem(labourRateDataItem, QUnitID.UnitRateWeightMetricTonne);
+            costValue.UnitRatePerManHour = CostDatabase.GetItem(labourRateDataItem, QUnitID.Mass_Tonnes);
             return ((IComponentHasManHoursSubCostSheetsGeneral)this).CalculateUnitRate(name);
         }
 
@@ -1985,7 +1985,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IComponentSubstructure.WaterDepthM()
         {
-            return ((IQTechnicalEngine)this).Properties.Items(PropertyName.WaterDepth).ToDouble(QUnitID.DistanceMetre);
+            return ((IQTechnicalEngine)this).Properties.Items(PropertyName.WaterDepth).ToDouble(QUnitID.Length_Metres);
         }
 
         bool IComponentSubstructure.IsFixed()
@@ -2301,22 +2301,22 @@ namespace RalnoTo.Questor.Domain.Component
                 lag = SchedulingGetTime((int) newBuildLookupKey);
             return lag;
         }
-        const CoreUnitCategoryID ScheduleUnitCategory = CoreUnitCategoryID.DayRate;
-        const QUnitID ScheduleOutputUnit = QUnitID.DayRate;
-        const QUnitID ScheduleInputUnit = QUnitID.TimeMinute;
+        const CoreUnitCategoryID ScheduleUnitCategory = CoreUnitCategoryID.Time;
+        const QUnitID ScheduleOutputUnit = QUnitID.Time_Days;
+        const QUnitID ScheduleInputUnit = QUnitID.Time_Minutes;
 
         private double SchedulingGetTime(int dataItem)
         {
             double time = Type.Choose(delegate
                                    {
                                        double enteredWeight =
-                                           _costValueHandler.GetQuantityFromCostSheet(CostValue.MatStructure, QUnitID.WeightMetricTonne);
+                                           _costValueHandler.GetQuantityFromCostSheet(CostValue.MatStructure, QUnitID.Mass_Tonnes);
 
                                        // For a new build, the schedule time is looked up by the
                                        // hull structure weight held on the cost sheet. Changing
                                        // that quantity on the sheet therefore also moves the
                                        // schedule.
-                                       return TechnicalGlobalDatabase.GetItemFromTable<int>(123400, enteredWeight, 123400, QUnitID.WeightMetricTonne, dataItem, ScheduleInputUnit);
+                                       return TechnicalGlobalDatabase.GetItemFromTable<int>(123400, enteredWeight, 123400, QUnitID.Mass_Tonnes, dataItem, ScheduleInputUnit);
 
                                    },
                                    delegate
@@ -2324,7 +2324,7 @@ namespace RalnoTo.Questor.Domain.Component
                                            int generation = (int) Generation;
                                            // For a conversion, the schedule time is looked up by
                                            // generation, not by weight.
-                                           return TechnicalGlobalDatabase.GetItemFromTable<int>(123600, generation, 123600, QUnitID.Nondimensional, dataItem, ScheduleInputUnit);
+                                           return TechnicalGlobalDatabase.GetItemFromTable<int>(123600, generation, 123600, QUnitID.Dimensionless_Dimensionless, dataItem, ScheduleInputUnit);
                                        });
             // The table values are read in minutes (ScheduleInputUnit) and returned in the DayRate
             // unit used for schedule durations and lags.

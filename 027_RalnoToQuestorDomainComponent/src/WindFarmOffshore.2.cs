@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Inspection;
 using RalnoTo.Questor.Core.Technical.Calculations;
 using RalnoTo.Questor.Domain.Asset;
 using RalnoTo.Questor.Domain.Common;
@@ -127,31 +126,31 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public static class WindFarmOffshoreInstallationVesselPropertyName
     {
-        [QValueDefinition(Surveying, "Surveying duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(Surveying, "Surveying duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string Surveying = nameof(Surveying);
-        [QValueDefinition(AnchorInstallation, "Anchor installation duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(AnchorInstallation, "Anchor installation duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string AnchorInstallation = nameof(AnchorInstallation);
-        [QValueDefinition(HullPreparation, "Hull preparation duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(HullPreparation, "Hull preparation duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string HullPreparation = nameof(HullPreparation);
-        [QValueDefinition(TurbineMating, "Turbine mating duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(TurbineMating, "Turbine mating duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string TurbineMating = nameof(TurbineMating);
-        [QValueDefinition(TransportToSite, "Transport to site duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(TransportToSite, "Transport to site duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string TransportToSite = nameof(TransportToSite);
-        [QValueDefinition(MooringAttachment, "Mooring attachment duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(MooringAttachment, "Mooring attachment duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string MooringAttachment = nameof(MooringAttachment);
-        [QValueDefinition(ArrayCableLaying, "Array cable laying duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(ArrayCableLaying, "Array cable laying duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string ArrayCableLaying = nameof(ArrayCableLaying);
-        [QValueDefinition(Trenching, "Trenching duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(Trenching, "Trenching duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string Trenching = nameof(Trenching);
-        [QValueDefinition(RockInstallation, "Rock installation duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(RockInstallation, "Rock installation duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string RockInstallation = nameof(RockInstallation);
-        [QValueDefinition(TransitLoadout, "Transit loadout duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(TransitLoadout, "Transit loadout duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string TransitLoadout = nameof(TransitLoadout);
-        [QValueDefinition(WeatherDowntime, "Weather downtime duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(WeatherDowntime, "Weather downtime duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string WeatherDowntime = nameof(WeatherDowntime);
-        [QValueDefinition(MobDemob, "Mobilization / demobilization duration", QValueType.Real, QUnitCategoryID.Duration), QValueValidatorVesselDuration]
+        [QValueDefinition(MobDemob, "Mobilization / demobilization duration", QValueType.Real, QUnitCategoryID.DurationDays), QValueValidatorVesselDuration]
         public const string MobDemob = nameof(MobDemob);
-        [QValueDefinition(Total, "Total installation duration", QValueType.Real, QUnitCategoryID.Duration)]
+        [QValueDefinition(Total, "Total installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         public const string Total = nameof(Total);
     }
 }

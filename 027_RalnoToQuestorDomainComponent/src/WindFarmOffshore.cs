@@ -249,7 +249,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static bool IsValidOption(QValue voltage)
         {
-            return IsValidOption(voltage.ToDouble(QUnitID.Voltage_kV));
+            return IsValidOption(voltage.ToDouble(QUnitID.Voltage_kiloVolts));
         }
 
         public static bool IsValidOption(double voltage_kV)
@@ -270,7 +270,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static T SelectDataColumn<T>(QValue voltage, T vcol33kV, T vcol66kV)
         {
-            return SelectDataColumn<T>(voltage.ToDouble(QUnitID.Voltage_kV), vcol33kV, vcol66kV);
+            return SelectDataColumn<T>(voltage.ToDouble(QUnitID.Voltage_kiloVolts), vcol33kV, vcol66kV);
         }
 
         public static T SelectDataColumn<T>(double voltage_kV, T vcol33kV, T vcol66kV)
@@ -312,7 +312,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private static void AddToList(ListDictionary list, double voltage_kV, QUnitCategory voltageCategory, QUnitID displayUnit)
         {
-            var converted = voltageCategory.Convert(QUnitID.Voltage_kV, displayUnit, voltage_kV);
+            var converted = voltageCategory.Convert(QUnitID.Voltage_kiloVolts, displayUnit, voltage_kV);
             // ListDictionary.Add throws on duplicate keys, so two options that convert to the same
             // display value would fail here.
             list.Add(converted, converted);
@@ -340,10 +340,10 @@ namespace RalnoTo.Questor.Domain.Component
                 var distanceSubstToOps = WindFarmTe.Properties["TransportSubstructureDistance"];
                 // The check applies only when towing is selected. A distance of exactly 300 km is
                 // still accepted.
-                if (distanceSubstToOps.ToDouble(QUnitID.Distance_km) > MaxTowDistance_km)
+                if (distanceSubstToOps.ToDouble(QUnitID.Length_Kilometres) > MaxTowDistance_km)
                 {
                     e.StatusLevel = QValueStatusLevel.Critical;
-                    e.StatusText = StaticRangeQValueValidator.CreateMessage("Towing not suitable for distances over #limit#.", distanceSubstToOps, QUnitID.Distance_km, MaxTowDistance_km);
+                    e.StatusText = StaticRangeQValueValidator.CreateMessage("Towing not suitable for distances over #limit#.", distanceSubstToOps, QUnitID.Length_Kilometres, MaxTowDistance_km);
                 }
             }
         }
@@ -408,8 +408,8 @@ namespace RalnoTo.Questor.Domain.Component
             scrapT.RemoveLineItem("Scrap");
 
             // Different scrap line items used for component
-            scrapT.AddLineItem("ScrapSteel", "Scrap steel", QCostValue.QCostValueType.Money, QUnitCategoryID.Currency);
-            scrapT.AddLineItem("ScrapPowerCable", "Scrap power cable", QCostValue.QCostValueType.Money, QUnitCategoryID.Currency);
+            scrapT.AddLineItem("ScrapSteel", "Scrap steel", QCostValue.QCostValueType.Money, QUnitCategoryID.Dimensionless);
+            scrapT.AddLineItem("ScrapPowerCable", "Scrap power cable", QCostValue.QCostValueType.Money, QUnitCategoryID.Dimensionless);
         }
     }
 
@@ -430,16 +430,16 @@ namespace RalnoTo.Questor.Domain.Component
         bool IWindFarmOffshoreInstallationAdapter.IsBurial => WindFarmTe.Properties["CableBurial"].ToBoolean();
         bool IWindFarmOffshoreInstallationAdapter.IsRockInstallation => WindFarmTe.Properties["CableRockInstallation"].ToBoolean();
         IEnumerable<ArrayCable> IWindFarmOffshoreInstallationAdapter.ArrayCableList => WindFarm.ArrayCableList;
-        double IWindFarmOffshoreInstallationAdapter.WaterDepth_m => WindFarmTe.Properties["WaterDepth"].ToDoubleWithinLimits(QUnitID.WaterDepth_m);
+        double IWindFarmOffshoreInstallationAdapter.WaterDepth_m => WindFarmTe.Properties["WaterDepth"].ToDoubleWithinLimits(QUnitID.Length_Metres);
         int IWindFarmOffshoreInstallationAdapter.MooringTotalLineCount => WindFarm.MooringTotalLineCount;
         /// <summary>
         /// Length per turbine is chain plus wire plus rope, times the turbine count. Example: 10
         /// turbines with 400+200+300 m gives 9000 m.
         /// </summary>
         double IWindFarmOffshoreInstallationAdapter.MooringTotalLineLength_m => WindFarmTe.Properties["TurbineCount"].ToIntWithinLimits() *
-            (WindFarmTe.Properties["MooringChainLength"].ToDoubleWithinLimits(QUnitID.WaterDepth_m) +
-             WindFarmTe.Properties["MooringWireLength"].ToDoubleWithinLimits(QUnitID.WaterDepth_m) +
-             WindFarmTe.Properties["MooringRopeLength"].ToDoubleWithinLimits(QUnitID.WaterDepth_m));
+            (WindFarmTe.Properties["MooringChainLength"].ToDoubleWithinLimits(QUnitID.Length_Metres) +
+             WindFarmTe.Properties["MooringWireLength"].ToDoubleWithinLimits(QUnitID.Length_Metres) +
+             WindFarmTe.Properties["MooringRopeLength"].ToDoubleWithinLimits(QUnitID.Length_Metres));
         MooringCalc.AnchorType IWindFarmOffshoreInstallationAdapter.MooringAnchorType => 
             MooringCalc.AnchorTypeID(WindFarmTe.Properties["MooringAnchorType"].ToString());
     }
@@ -462,15 +462,15 @@ namespace RalnoTo.Questor.Domain.Component
             InitTechnicalCalculations<IWindFarmOffshoreInstallationVesselAdapter>(typeof(WindFarmOffshoreInstallationVessel), () => Adapter);
         }
 
-        private double ActivityTimeSurveying_days => _qPropTE["Surveying"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double ActivityTimeAnchorInstallation_days => _qPropTE["AnchorInstallation"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double ActivityTimeHullPreparation_days => _qPropTE["HullPreparation"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double ActivityTimeTurbineMating_days => _qPropTE["TurbineMating"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double ActivityTimeTransportToSite_days => _qPropTE["TransportToSite"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double ActivityTimeMooringAttachment_days => _qPropTE["MooringAttachment"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double ActivityTimeArrayCableLaying_days => _qPropTE["ArrayCableLaying"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double ActivityTimeTrenching_days => _qPropTE["Trenching"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double ActivityTimeRockInstallation_days => _qPropTE["RockInstallation"].ToDoubleWithinLimits(QUnitID.Time_day);
+        private double ActivityTimeSurveying_days => _qPropTE["Surveying"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double ActivityTimeAnchorInstallation_days => _qPropTE["AnchorInstallation"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double ActivityTimeHullPreparation_days => _qPropTE["HullPreparation"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double ActivityTimeTurbineMating_days => _qPropTE["TurbineMating"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double ActivityTimeTransportToSite_days => _qPropTE["TransportToSite"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double ActivityTimeMooringAttachment_days => _qPropTE["MooringAttachment"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double ActivityTimeArrayCableLaying_days => _qPropTE["ArrayCableLaying"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double ActivityTimeTrenching_days => _qPropTE["Trenching"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double ActivityTimeRockInstallation_days => _qPropTE["RockInstallation"].ToDoubleWithinLimits(QUnitID.Time_Days);
         protected double ActivityTime_days => 
               ActivityTimeSurveying_days
             + ActivityTimeAnchorInstallation_days
@@ -481,10 +481,10 @@ namespace RalnoTo.Questor.Domain.Component
             + ActivityTimeArrayCableLaying_days
             + ActivityTimeTrenching_days
             + ActivityTimeRockInstallation_days;
-        private double TransitLoadout_days => _qPropTE["TransitLoadout"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double WeatherDowntime_days => _qPropTE["WeatherDowntime"].ToDoubleWithinLimits(QUnitID.Time_day);
-        private double ModDemob_days => _qPropTE["MobDemob"].ToDoubleWithinLimits(QUnitID.Time_day);
-        public double Total_days => _qPropTE["Total"].ToDouble(QUnitID.Time_day);
+        private double TransitLoadout_days => _qPropTE["TransitLoadout"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double WeatherDowntime_days => _qPropTE["WeatherDowntime"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        private double ModDemob_days => _qPropTE["MobDemob"].ToDoubleWithinLimits(QUnitID.Time_Days);
+        public double Total_days => _qPropTE["Total"].ToDouble(QUnitID.Time_Days);
 
         protected virtual double GetSurveying_days => 0;
         protected virtual double GetAnchorInstallation_days => 0;
@@ -502,7 +502,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Each activity is rounded up to one decimal, so 2.01 days becomes 2.1.
             var activity = Maths.RoundUp(duration_days, 1);
-            property.ParseWithinLimits(activity, QUnitID.Time_day);
+            property.ParseWithinLimits(activity, QUnitID.Time_Days);
         }
 
         [QValueCalculation("Surveying")]
@@ -578,11 +578,11 @@ namespace RalnoTo.Questor.Domain.Component
             if (ActivityTime_days > 0)
             {
                 var days = Maths.RoundUp(GetTransitLoadout_days, 1);
-                result.ParseWithinLimits(days, QUnitID.Time_day);
+                result.ParseWithinLimits(days, QUnitID.Time_Days);
             }
             else
             {
-                result.Parse(0, QUnitID.Time_day);
+                result.Parse(0, QUnitID.Time_Days);
             }
         }
 
@@ -603,7 +603,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Downtime is a percentage of working time, including transit. Example: 20 + 4 days at
             // 10% gives 2.4 days.
             var days = Maths.Round((ActivityTime_days + TransitLoadout_days) * (Adapter.WeatherDowntime_pct / 100.0), 1);
-            args.Result.ParseWithinLimits(days, QUnitID.Time_day);
+            args.Result.ParseWithinLimits(days, QUnitID.Time_Days);
         }
 
         [QValueCalculation(
@@ -625,12 +625,12 @@ namespace RalnoTo.Questor.Domain.Component
             // of the subclass duration.
             if (Maths.Equal(ActivityTime_days + TransitLoadout_days, 0))
             {
-                result.Parse(0, QUnitID.Time_day);
+                result.Parse(0, QUnitID.Time_Days);
             }
             else
             {
                 var days = Maths.Round(MobDemobDuration_days, 1);
-                result.ParseWithinLimits(days, QUnitID.Time_day);
+                result.ParseWithinLimits(days, QUnitID.Time_Days);
             }
         }
 
@@ -653,7 +653,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Reads the stored, already rounded property values, so this depends on the
             // calculations listed above running first.
             var value = Maths.Round(ActivityTime_days + TransitLoadout_days + WeatherDowntime_days + ModDemob_days, 1);
-            args.Result.Parse(value, QUnitID.Time_day);
+            args.Result.Parse(value, QUnitID.Time_Days);
         }
 
         /// <summary>

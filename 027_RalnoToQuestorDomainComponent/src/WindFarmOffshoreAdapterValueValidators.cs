@@ -18,14 +18,14 @@ namespace RalnoTo.Questor.Domain.Component
             // warning, and that case is a warning rather than an error.
             bool isBurial = e.QValueToValidate.ToBoolean();
             QValue qPropWaterDepth = WindFarmTe.Properties["WaterDepth"];
-            double waterDepth = qPropWaterDepth.ToDouble(QUnitID.m);
+            double waterDepth = qPropWaterDepth.ToDouble(QUnitID.Length_Metres);
             if (isBurial && !ArrayCableConfiguration.IsOnSeabed(waterDepth))
             {
                 e.StatusLevel = QValueStatusLevel.Warning;
                 // The 200 m limit in this message is written here separately from
                 // ArrayCableConfiguration.IsOnSeabed, so the two must be kept in step.
                 e.StatusText = StaticRangeQValueValidator.CreateMessage("For water depths > #limit# cable will not be laid on the seabed.",
-                                                                        qPropWaterDepth, QUnitID.m, 200d);
+                                                                        qPropWaterDepth, QUnitID.Length_Metres, 200d);
             }
         }
     }
@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (count < MinTurbineCountPerRow)
             {
                 e.StatusLevel = QValueStatusLevel.Critical;
-                e.StatusText = StaticRangeQValueValidator.CreateMessage("Must be at least #limit#.", e.QValueToValidate, QUnitID.None, MinTurbineCountPerRow);
+                e.StatusText = StaticRangeQValueValidator.CreateMessage("Must be at least #limit#.", e.QValueToValidate, QUnitID.Dimensionless_Dimensionless, MinTurbineCountPerRow);
                 return;
             }
 
@@ -94,22 +94,22 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         void IQValueValidator.Validate(QValueValidatorOptions e)
         {
-            var turbineSpacing_m = e.QValueToValidate.ToDouble(QUnitID.m);
+            var turbineSpacing_m = e.QValueToValidate.ToDouble(QUnitID.Length_Metres);
             if (turbineSpacing_m < MinTurbineSpacing_m)
             {
                 e.StatusLevel = QValueStatusLevel.Critical;
-                e.StatusText = StaticRangeQValueValidator.CreateMessage("Must be at least #limit#.", e.QValueToValidate, QUnitID.m, MinTurbineSpacing_m);
+                e.StatusText = StaticRangeQValueValidator.CreateMessage("Must be at least #limit#.", e.QValueToValidate, QUnitID.Length_Metres, MinTurbineSpacing_m);
                 return;
             }
 
-            double rotorDiameter_m = WindFarmOffshore.TurbineSize.SelectRotorDiameter_unit(WindFarmTe.Properties["TurbineSize"], QUnitID.m);
+            double rotorDiameter_m = WindFarmOffshore.TurbineSize.SelectRotorDiameter_unit(WindFarmTe.Properties["TurbineSize"], QUnitID.Length_Metres);
             double recommendedMinimumTurbineSpacing_m = RotorDiameterMultipleForWakeEffects * rotorDiameter_m;
 
             if (turbineSpacing_m < recommendedMinimumTurbineSpacing_m)
             {
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = StaticRangeQValueValidator.CreateMessage("Should be at least #limit# to reduce wake losses for your selected turbine size.",
-                                                                        e.QValueToValidate, QUnitID.m, recommendedMinimumTurbineSpacing_m);
+                                                                        e.QValueToValidate, QUnitID.Length_Metres, recommendedMinimumTurbineSpacing_m);
             }
         }
     }

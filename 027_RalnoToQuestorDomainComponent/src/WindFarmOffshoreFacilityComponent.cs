@@ -1,11 +1,8 @@
 using System;
 using System.Diagnostics;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.DataAccess;
-using RalnoTo.Questor.Core.Inspection;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Core.Technical.Calculations;
-using RalnoTo.Questor.Core.Validation;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Asset;
 using RalnoTo.Questor.Offshore;

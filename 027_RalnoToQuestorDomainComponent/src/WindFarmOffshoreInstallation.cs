@@ -25,7 +25,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Unlike the vessel adapter, this reads the stored distance without clamping it to the
         /// property limits.
         /// </summary>
-        internal double DistanceToOperationsBaseKm => _qPropTE["DistanceToOperationsBase"].ToDouble((QUnitID.km));
+        internal double DistanceToOperationsBaseKm => _qPropTE["DistanceToOperationsBase"].ToDouble((QUnitID.Length_Kilometres));
 
         public QFieldDevComponent GetVessel(WindFarmOffshoreInstallationSubComponent vesselType)
         {
@@ -50,7 +50,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateDistanceToOperationsBase()
         {
             QValue qProp = _qPropTE["DistanceToOperationsBase"];
-            qProp.ParseWithinLimits(Adapter.DistanceToOperationsBase_km, (QUnitID.km));
+            qProp.ParseWithinLimits(Adapter.DistanceToOperationsBase_km, (QUnitID.Length_Kilometres));
             var values = new QValueList(qProp);
             // This must run after the property is parsed, because vessels read the distance back
             // through their adapter.
@@ -77,8 +77,8 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateWeatherDowntimePercentage()
         {
             QValue qProp = _qPropTE["WeatherDowntimePercentage"];
-            double defaultValue = TechnicalDatabase.GetItem(DataItem.WindFarmOffshore_InstlnVsl_DefaultWthrDwntm_Pcnt, QUnitID.None);
-            qProp.ParseWithinLimits(defaultValue, QUnitID.None);
+            double defaultValue = TechnicalDatabase.GetItem(DataItem.WindFarmOffshore_InstlnVsl_DefaultWthrDwntm_Pcnt, QUnitID.Dimensionless_Dimensionless);
+            qProp.ParseWithinLimits(defaultValue, QUnitID.Dimensionless_Dimensionless);
             var values = new QValueList(qProp);
             values.Append(CalculateWeatherDowntimeForVessels());
             return values;
@@ -264,8 +264,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static class PropertyName
         {
-            [QValueDefinition(nameof(DistanceToOperationsBase), "Distance to operations base", QValueType.Real, QUnitCategoryID.Distance)]
-            [QValueStaticRangeValidator(QUnitID.km, 0, "Must be #limit# or above.")]
+            [QValueDefinition(nameof(DistanceToOperationsBase), "Distance to operations base", QValueType.Real, QUnitCategoryID.LengthLong)]
+            [QValueStaticRangeValidator(QUnitID.Length_Kilometres, 0, "Must be #limit# or above.")]
             public const string DistanceToOperationsBase = nameof(DistanceToOperationsBase);
 
             public const string WeatherDowntimePercentage = nameof(WeatherDowntimePercentage);

@@ -27,8 +27,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// to their limits, while the remaining members pass the farm adapter's values through
         /// unchanged.
         /// </summary>
-        double IWindFarmOffshoreInstallationVesselAdapter.WeatherDowntime_pct => InstallationTe.Properties["WeatherDowntimePercentage"].ToDoubleWithinLimits(QUnitID.None);
-        double IWindFarmOffshoreInstallationVesselAdapter.DistanceToOperationsBase_km => InstallationTe.Properties["DistanceToOperationsBase"].ToDoubleWithinLimits(QUnitID.km);
+        double IWindFarmOffshoreInstallationVesselAdapter.WeatherDowntime_pct => InstallationTe.Properties["WeatherDowntimePercentage"].ToDoubleWithinLimits(QUnitID.Dimensionless_Dimensionless);
+        double IWindFarmOffshoreInstallationVesselAdapter.DistanceToOperationsBase_km => InstallationTe.Properties["DistanceToOperationsBase"].ToDoubleWithinLimits(QUnitID.Length_Kilometres);
 
         /// <summary>
         /// These members forward to the installation's adapter on every read, so vessels see

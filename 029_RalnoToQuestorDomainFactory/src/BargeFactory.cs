@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Domain.Factory
 			/// </summary>
 			double IBargeAdapter.WaterDepth_m
 			{
-				get { return _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.M); }
+				get { return _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres); }
 			}
 			
 			/// <summary>
@@ -332,7 +332,7 @@ namespace RalnoTo.Questor.Domain.Factory
 			{
 				get
 				{
-					return _Barge.CostDatabase.GetItem(DataAccess.DataItem.BargeMaterialCost, QUnitID.USD_tonne_);
+					return _Barge.CostDatabase.GetItem(DataAccess.DataItem.BargeMaterialCost, QUnitID.Mass_Tonnes);
 				}
 			}
 

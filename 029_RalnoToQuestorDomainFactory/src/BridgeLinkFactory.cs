@@ -382,7 +382,7 @@ namespace RalnoTo.Questor.Domain.Factory
 			{
 				get
 				{
-					return this._bridgeLink.CostDatabase.GetItem(DataItem.CostCBSStructuralSteelForTopsides, QUnitID.dol_per_te);
+					return this._bridgeLink.CostDatabase.GetItem(DataItem.CostCBSStructuralSteelForTopsides, QUnitID.Mass_Tonnes);
 				}
 			}
 		}

@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// </summary>
             double ICylindricalHullAdapter.WaterDepth_m
             {
-                get { return this._project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.m); }
+                get { return this._project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres); }
             }
 
             /// <summary>
@@ -47,7 +47,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     QFieldDevComponent topside = this._hull.Topside();
                     if (topside != null)
                     {
-                        return ((IQTechnicalEngine)topside).Properties["OilProcCapacity"].ToDouble(QUnitID.mbbld);
+                        return ((IQTechnicalEngine)topside).Properties["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                     }
                     return 85.5;
                 }
@@ -73,7 +73,7 @@ namespace RalnoTo.Questor.Domain.Factory
                             QValue flowRateQ = topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.MeteringCapacity, "MeteringCapacity");
                             if (flowRateQ != null)
                             {
-                                flowRate = flowRateQ.ToDouble(QUnitID.mbbld);
+                                flowRate = flowRateQ.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                             }
                         }
                     }

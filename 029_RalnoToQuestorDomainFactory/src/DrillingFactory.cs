@@ -199,7 +199,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // The scrap rate is the carbon-steel material price in dollars from the
                 // component's cost database, the same price used on the capex side.
-                get { return _Drilling.CostDatabase.GetItem((DataItem)DataBase.MaterialSteelcs, QUnitID.Dollar); }
+                get { return _Drilling.CostDatabase.GetItem((DataItem)DataBase.MaterialSteelcs, QUnitID.Mass_Tonnes); }
             }
         }
     }

@@ -229,7 +229,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 // The scrap rate comes from the onshore cost database's carbon-steel item in
                 // dollars, not from the offshore database used by the offshore drilling and GBS
                 // adapters.
-                get { return _DrillingOnshore.CostOnshoreDatabase.GetItem(RalnoTo.Questor.DataAccess.DataBaseOnshore.MaterialSteelcsOnshore, QUnitID.Dollar); }
+                get { return _DrillingOnshore.CostOnshoreDatabase.GetItem(RalnoTo.Questor.DataAccess.DataBaseOnshore.MaterialSteelcsOnshore, QUnitID.Mass_Tonnes); }
             }
         }
     }

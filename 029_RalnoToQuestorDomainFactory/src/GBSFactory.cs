@@ -98,7 +98,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 {
                     // Water depth is converted to metres on each read, so the profile may store it
                     // in any unit the property supports.
-                    return _Profile.Properties.Items("WaterDepth").ToDouble(QUnitID.Metre);
+                    return _Profile.Properties.Items("WaterDepth").ToDouble(QUnitID.Length_Metres);
                 }
             }
 
@@ -302,7 +302,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // GBS scrap is priced with the GBS-specific steel item, not the general
                 // carbon-steel item used by offshore drilling.
-                get { return _GBS.CostDatabase.GetItem((DataItem)DataBase.MaterialSteelcsGBS, QUnitID.Dollar); }
+                get { return _GBS.CostDatabase.GetItem((DataItem)DataBase.MaterialSteelcsGBS, QUnitID.Mass_Tonnes); }
             }
         }
     }

@@ -61,30 +61,30 @@ namespace RalnoTo.Questor.Domain.Factory
 
 				QValue val;
 
-				val = _Defaults.CreateProperty("DistancePFToTF", QValueType.Real, QUnitCategoryID.Length);
-				val.Parse(0.0, QUnitID.km);
+				val = _Defaults.CreateProperty("DistancePFToTF", QValueType.Real, QUnitCategoryID.LengthMedium);
+				val.Parse(0.0, QUnitID.Length_Kilometres);
 
-				val = _Defaults.CreateProperty("DistancePFToWG", QValueType.Real, QUnitCategoryID.Length);
-				val.Parse(0.0, QUnitID.km);
+				val = _Defaults.CreateProperty("DistancePFToWG", QValueType.Real, QUnitCategoryID.LengthMedium);
+				val.Parse(0.0, QUnitID.Length_Kilometres);
 
-				val = _Defaults.CreateProperty("PowerFromGridRequired", QValueType.Boolean, QUnitCategoryID.None);
+				val = _Defaults.CreateProperty("PowerFromGridRequired", QValueType.Boolean, QUnitCategoryID.Dimensionless);
 				val.Parse(false);
 
-                val = _Defaults.CreateProperty("LinesPF", QValueType.Real, QUnitCategoryID.Length);
-                val.Parse(0.0, QUnitID.km);
+                val = _Defaults.CreateProperty("LinesPF", QValueType.Real, QUnitCategoryID.LengthMedium);
+                val.Parse(0.0, QUnitID.Length_Kilometres);
 
-				val = _Defaults.CreateProperty("ProductionFacilityManhours", QValueType.Real, QUnitCategoryID.TechnicalOffshoreManhours);
+				val = _Defaults.CreateProperty("ProductionFacilityManhours", QValueType.Real, QUnitCategoryID.ManHours);
 				val.Parse(0.0);
 
-				val = _Defaults.CreateProperty("TerminalFacilityManhours", QValueType.Real, QUnitCategoryID.TechnicalOffshoreManhours);
+				val = _Defaults.CreateProperty("TerminalFacilityManhours", QValueType.Real, QUnitCategoryID.ManHours);
 				val.Parse(0.0);
 
-				val = _Defaults.CreateProperty("RegasificationFacilityManhours", QValueType.Real, QUnitCategoryID.TechnicalOffshoreManhours);
+				val = _Defaults.CreateProperty("RegasificationFacilityManhours", QValueType.Real, QUnitCategoryID.ManHours);
 				val.Parse(0.0);
 
 				// WellManhours is created without an initial value. It is only set when
 				// WellManhours is read.
-				val = _Defaults.CreateProperty("WellManhours", QValueType.Real, QUnitCategoryID.TechnicalOffshoreManhours);
+				val = _Defaults.CreateProperty("WellManhours", QValueType.Real, QUnitCategoryID.ManHours);
 			}
 
 			private bool IsInboundLinkOfType(QFieldDevComponent qfdc, ComponentType CompType)
@@ -219,7 +219,7 @@ namespace RalnoTo.Questor.Domain.Factory
 							if ((IsInboundLinkOfType(qfdc, ComponentType.ProductionFacility) && IsOutboundLinkOfType(qfdc, ComponentType.Terminal)) ||
 								(IsInboundLinkOfType(qfdc, ComponentType.Terminal) && IsOutboundLinkOfType(qfdc, ComponentType.ProductionFacility)))
 							{
-								double dLength = ((IQTechnicalEngine)qfdc).Properties["Length"].ToDouble(QUnitID.km);
+								double dLength = ((IQTechnicalEngine)qfdc).Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
 								if (dLength > d)
 								{
 									d = dLength;
@@ -232,10 +232,10 @@ namespace RalnoTo.Questor.Domain.Factory
 					if (!bTermFacilityExists)
 					{
 						// This comes from the technical onshore database value, already in km.
-						d = DataAccess.JetDBReader.TechnicalOnshore.GetItem(DataAccess.DataItem.TF, QUnitID.km);
+						d = DataAccess.JetDBReader.TechnicalOnshore.GetItem(DataAccess.DataItem.TF, QUnitID.Length_Kilometres);
 					}
 
-					val.Parse(d, QUnitID.km);
+					val.Parse(d, QUnitID.Length_Kilometres);
 
 					return val;
 				}
@@ -250,7 +250,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					double d = 0.0;
                     d = PFToWG_RoadLength_km();
 
-					val.Parse(d, QUnitID.km);
+					val.Parse(d, QUnitID.Length_Kilometres);
 					return val;
 				}
 			}
@@ -267,9 +267,9 @@ namespace RalnoTo.Questor.Domain.Factory
 
             private double PFToWG_RoadLength_Estimate_km()
             {
-                QPrecision precision = new QPrecision(QPrecisionType.Decimals, 3);
-                double L = _Project.FieldDevProfile.Properties["ResLength"].ToDouble(precision, QUnitID.km);
-                double W = _Project.FieldDevProfile.Properties["ResWidth"].ToDouble(precision, QUnitID.km);
+                QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
+                double L = _Project.FieldDevProfile.Properties["ResLength"].ToDouble(precision, QUnitID.Length_Kilometres);
+                double W = _Project.FieldDevProfile.Properties["ResWidth"].ToDouble(precision, QUnitID.Length_Kilometres);
                 // Swap so L is the longer side. The L/W ratio used below is then always at least
                 // 1.
                 if (L < W)
@@ -350,7 +350,7 @@ namespace RalnoTo.Questor.Domain.Factory
                                         // facilities.
                                         if (iD == props.Items("Connection_PF_Guid").ToString())
                                         {
-                                            double L = ((IQTechnicalEngine)(pfdsc as Wellpad).AssociatedFlowlineBundle).Properties.Items("Length").ToDouble(QUnitID.km);
+                                            double L = ((IQTechnicalEngine)(pfdsc as Wellpad).AssociatedFlowlineBundle).Properties.Items("Length").ToDouble(QUnitID.Length_Kilometres);
                                             sum += L;
                                         }
 
@@ -407,7 +407,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     double d = PFPowerLineLengthKm();
 
 					QValue val = _Defaults["LinesPF"];
-					val.Parse(d, QUnitID.km);
+					val.Parse(d, QUnitID.Length_Kilometres);
 					return val;
 				}
 			}
@@ -576,7 +576,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					}
 
 					QValue val = _Defaults["ProductionFacilityManhours"];
-					val.Parse(d, QUnitID.TechnicalOffshoreManhours_mh);
+					val.Parse(d, QUnitID.Man_time_Man_hours);
 					return val;
 				}
 			}
@@ -595,7 +595,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					}
 
 					QValue val = _Defaults["TerminalFacilityManhours"];
-					val.Parse(d, QUnitID.TechnicalOffshoreManhours_mh);
+					val.Parse(d, QUnitID.Man_time_Man_hours);
 					return val;
 				}
 			}
@@ -661,7 +661,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					}
 
 					QValue val = _Defaults["RegasificationFacilityManhours"];
-					val.Parse(d, QUnitID.TechnicalOffshoreManhours_mh);
+					val.Parse(d, QUnitID.Man_time_Man_hours);
 					return val;
 				}
 			}
@@ -680,7 +680,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					}
 
 					QValue val = _Defaults["WellManhours"];
-					val.Parse(d, QUnitID.TechnicalOffshoreManhours_mh);
+					val.Parse(d, QUnitID.Man_time_Man_hours);
 					return val;
 				}
 			}

@@ -120,7 +120,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // Reads the profile's water depth converted to metres, whatever unit it was
                 // entered in.
-                get { return _project.FieldDevProfile.Properties.Items("WaterDepth").ToDouble(QUnitID.Metres); }
+                get { return _project.FieldDevProfile.Properties.Items("WaterDepth").ToDouble(QUnitID.Length_Metres); }
             }
 
             bool IJacketAdapter.HasLinkedTopsides
@@ -239,7 +239,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _project.FieldDevProfile.Properties.Items("PrimaryDistanceToDP").ToDouble(QUnitID.Kilometres);
+                    return _project.FieldDevProfile.Properties.Items("PrimaryDistanceToDP").ToDouble(QUnitID.Length_Kilometres);
                 }
             }
         }
@@ -402,7 +402,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // Scrap is valued at the offshore steel rate in euros per tonne, taken from the
                 // jacket's own cost database.
-                get { return _Jacket.CostDatabase.GetItem(DataItem.SteelOffshoreCost, QUnitID.Euro_per_tonne); }
+                get { return _Jacket.CostDatabase.GetItem(DataItem.SteelOffshoreCost, QUnitID.Mass_Tonnes); }
             }
             #endregion ICompDecommValuesAdapter Members - Local Definitions
         }

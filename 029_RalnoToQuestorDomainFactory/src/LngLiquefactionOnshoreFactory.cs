@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Factory
               QValue elevationQ = this._Project.FieldDevProfile.Properties.Items("Elevation");
               if (!elevationQ.IsNull)
               {
-                elevation = elevationQ.ToDouble(QUnitID.m);
+                elevation = elevationQ.ToDouble(QUnitID.Length_Metres);
               }
               return  elevation; }
       }
@@ -85,7 +85,7 @@ namespace RalnoTo.Questor.Domain.Factory
               }
               else
               {
-                temp = tempQ.ToDouble(QUnitID.dC);
+                temp = tempQ.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
               }
               return temp; }
       }
@@ -100,7 +100,7 @@ namespace RalnoTo.Questor.Domain.Factory
               }
               else
               {
-                temp = tempQ.ToDouble(QUnitID.dC);
+                temp = tempQ.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
               }
               return temp; }
       }

@@ -111,7 +111,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     QValue qelevation = _Project.FieldDevProfile.Properties.Items("Elevation");
                     if (!qelevation.IsNull)
                     {
-                        elevation = qelevation.ToDouble(QUnitID.Metres);
+                        elevation = qelevation.ToDouble(QUnitID.Length_Metres);
                     }
                     return elevation;
                 }
@@ -140,7 +140,7 @@ namespace RalnoTo.Questor.Domain.Factory
                         if (qAssociatedGasflowRate.IsNull)
                             GasDesignFlow = 0.0;
                         else
-                            GasDesignFlow = 1.0e6 * qAssociatedGasflowRate.ToDouble(QUnitID.Million_Cubic_Feet_per_Day);
+                            GasDesignFlow = 1.0e6 * qAssociatedGasflowRate.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                     else
                     {
@@ -148,7 +148,7 @@ namespace RalnoTo.Questor.Domain.Factory
                         if (qGasProductionDesignRate.IsNull)
                             GasDesignFlow = 0.0;
                         else
-                            GasDesignFlow = 1.0e6 * qGasProductionDesignRate.ToDouble(QUnitID.Million_Cubic_Feet_per_Day);
+                            GasDesignFlow = 1.0e6 * qGasProductionDesignRate.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                     return GasDesignFlow;
                 }
@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     if (qReservoirPressure.IsNull)
                         ReservoirPressureBar = 0.0;
                     else
-                        ReservoirPressureBar = qReservoirPressure.ToDouble(QUnitID.Bara);
+                        ReservoirPressureBar = qReservoirPressure.ToDouble(QUnitID.Pressure_Bars_absolute);
                     return ReservoirPressureBar;
                 }
             }
@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     if (qDensityAPI.IsNull)
                         DensityAPI = 0.0;
                     else
-                        DensityAPI = qDensityAPI.ToDouble(QUnitID.Api);
+                        DensityAPI = qDensityAPI.ToDouble(QUnitID.Liquid_density_Degrees_API);
 
                     return DensityAPI;
                 }
@@ -209,7 +209,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     if (qDistanceToDPKm.IsNull)
                         DistanceToDPKm = 0.0;
                     else
-                        DistanceToDPKm = qDistanceToDPKm.ToDouble(QUnitID.Kilometres);
+                        DistanceToDPKm = qDistanceToDPKm.ToDouble(QUnitID.Length_Kilometres);
 
                     return DistanceToDPKm;
                 }
@@ -229,7 +229,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     if (propertyValue.IsNull)
                         return 0;
                     else
-                        return propertyValue.ToDouble(QUnitID.Celsius);
+                        return propertyValue.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                 }
             }
 
@@ -244,7 +244,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     if (propertyValue.IsNull)
                         return 0;
                     else
-                        return propertyValue.ToDouble(QUnitID.Celsius);
+                        return propertyValue.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                 }
             }
 
@@ -402,7 +402,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // Scrap is valued at the onshore steel rate from the component's onshore cost
                 // database, whereas jackets use the offshore rate.
-                get { return _LngRegasOnshore.CostOnshoreDatabase.GetItem(DataItem.SteelOnshoreCost, QUnitID.Euro_per_tonne); }
+                get { return _LngRegasOnshore.CostOnshoreDatabase.GetItem(DataItem.SteelOnshoreCost, QUnitID.Mass_Tonnes); }
             }
             #endregion ICompDecommValuesAdapter Members - Local Definitions
         }

@@ -90,7 +90,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     switch (status)
                     {
                         case linkStatus.NotLinked:
-                            result = _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Depth_m);
+                            result = _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                             break;
                         case linkStatus.TopsidesLink:
                             // This case takes the topsides from index 0, but LinkStatus finds it
@@ -99,7 +99,7 @@ namespace RalnoTo.Questor.Domain.Factory
                             Topside topsides = _offshoreLoading.InboundLinks[0] as Topside;
                             if (topsides != null) //this should always happen
                             {
-                                result = topsides.Properties["WaterDepth"].ToDouble(QUnitID.Depth_m);
+                                result = topsides.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                             }
                             break;
                         case linkStatus.PipelineLink:
@@ -115,7 +115,7 @@ namespace RalnoTo.Questor.Domain.Factory
                                     QProperties props = pipeline.Properties;
                                     if (props["FlowType"].ToInt() == (int)Component.Pipeline.pipelineType.infield)
                                     {
-                                        result = props["ReceivingEndRiserWaterDepth"].ToDouble(QUnitID.Depth_m); //in metres
+                                        result = props["ReceivingEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres); //in metres
                                         break;
                                     }
                                 }
@@ -138,7 +138,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     switch (status)
                     {
                         case linkStatus.NotLinked:
-                            result = _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Depth_m);
+                            result = _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                             break;
                         case linkStatus.TopsidesLink:
                             // This reads the topsides from index 0, the same as WaterDepth_m, so a
@@ -146,14 +146,14 @@ namespace RalnoTo.Questor.Domain.Factory
                             Topside topsides = _offshoreLoading.InboundLinks[0] as Topside;
                             if (topsides != null) //this should always happen
                             {
-                                result = topsides.Properties["WaterDepth"].ToDouble(QUnitID.Depth_m);
+                                result = topsides.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                             }
                             break;
                         // Water depth at the platform always comes from the project profile here,
                         // even though WaterDepth_m uses the pipeline's riser depth for the same
                         // status.
                         case linkStatus.PipelineLink: //platform is at the end of a pipeline - probably a pointless case
-                            result = _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Depth_m);
+                            result = _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                             break;
                         default:
                             throw new System.ArgumentOutOfRangeException("LinkStatus", status, "Unknown link status in OffshoreLoadingFactory.IOffshoreLoadingAdapter.WaterDepth_m");
@@ -199,11 +199,11 @@ namespace RalnoTo.Questor.Domain.Factory
                                 // rate is used instead.
                                 if (_project.FieldDevProfile.Properties.Items("MainProduct").ToBoolean()) //main product is oil
                                 {
-                                    result = profile["OilProductionDesignRate"].ToDouble(QUnitID.Flow_bbl_per_day);
+                                    result = profile["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                                 }
                                 else //main product is gas
                                 {
-                                    result = profile["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Flow_bbl_per_day);
+                                    result = profile["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                                 }
                             }
                             break;
@@ -221,11 +221,11 @@ namespace RalnoTo.Questor.Domain.Factory
                                     OilExport export = (OilExport)topsides.GetSubComponent(Topside.TopsidesSubComponent.OilExport);
                                     if (export != null) //topsides has a dedicated oil export
                                     {
-                                        result = export.Properties["MeteringCapacity"].ToDouble(QUnitID.Flow_bbl_per_day); //in bpd
+                                        result = export.Properties["MeteringCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); //in bpd
                                     }
                                     else //no oil export (same thing: assumes oil export is made up of a single pump?)
                                     {
-                                        result = topsides.Properties["OilProcCapacity"].ToDouble(QUnitID.Flow_bbl_per_day);
+                                        result = topsides.Properties["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                                     }
                                 }
                             }
@@ -244,7 +244,7 @@ namespace RalnoTo.Questor.Domain.Factory
                                     QProperties props = pipeline.Properties;
                                     if (props["FlowType"].ToInt() == (int)Component.Pipeline.pipelineType.infield)
                                     {
-                                        result += props["HCLiquidFlow"].ToDouble(QUnitID.Flow_bbl_per_day); //in bpd
+                                        result += props["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); //in bpd
                                     }
                                 }
                             }
@@ -270,11 +270,11 @@ namespace RalnoTo.Questor.Domain.Factory
                                 // The distance property is chosen by main product, as in
                                 // OilProdDesignRate_Mbbl_per_day. A true MainProduct means oil and
                                 // selects the primary distance; false selects the secondary one.
-                                result = _project.FieldDevProfile.Properties.Items("PrimaryDistanceToDP").ToDouble(QUnitID.LongLength_km); //in km
+                                result = _project.FieldDevProfile.Properties.Items("PrimaryDistanceToDP").ToDouble(QUnitID.Length_Kilometres); //in km
                             }
                             else
                             {
-                                result = _project.FieldDevProfile.Properties.Items("SecondaryDistanceToDP").ToDouble(QUnitID.LongLength_km); //in km
+                                result = _project.FieldDevProfile.Properties.Items("SecondaryDistanceToDP").ToDouble(QUnitID.Length_Kilometres); //in km
                             }
                             break;
                         case linkStatus.PipelineLink:
@@ -287,7 +287,7 @@ namespace RalnoTo.Questor.Domain.Factory
                                 Pipeline pipeline = _offshoreLoading.InboundLinks[i] as Pipeline;
                                 if (pipeline != null)
                                 {
-                                    result = pipeline.Properties["Length"].ToDouble(QUnitID.LongLength_km); //in km
+                                    result = pipeline.Properties["Length"].ToDouble(QUnitID.Length_Kilometres); //in km
                                     break;
                                 }
                             }
@@ -551,7 +551,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // The scrap rate is the latest steel price from the component's cost database, in
                 // USD per tonne. It pairs with ScrapSteelWeightTe in ScrapMaterialWeight_te.
-                get { return _OffshoreLoading.CostDatabase.GetItem(RalnoTo.Questor.DataAccess.DataItem.SteelPriceLatest, QUnitID.Price_USD_per_Te); }
+                get { return _OffshoreLoading.CostDatabase.GetItem(RalnoTo.Questor.DataAccess.DataItem.SteelPriceLatest, QUnitID.Mass_Tonnes); }
             }
         }
     }

@@ -324,7 +324,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {                
                 get 
                 {                    
-                    QUnitID qUnitId = QUnitID.USLengFExEC;
+                    QUnitID qUnitId = QUnitID.Mass_Tonnes;
                     // The "Material" property is stored as an integer and cast to the Material
                     // enum. It must hold a valid enum value for ChooseOffshore to pick the right
                     // item.

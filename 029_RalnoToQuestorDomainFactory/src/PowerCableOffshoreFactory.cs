@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.LengthM);
+                    return _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                 }
             }
 
@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 {
                     // The DistanceToOperationsBase_km value is taken from the
                     // "DistanceToInfrastructure" property.
-                    return _project.FieldDevProfile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.DistanceKilometres);
+                    return _project.FieldDevProfile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.Length_Kilometres);
                 }
             }
         }

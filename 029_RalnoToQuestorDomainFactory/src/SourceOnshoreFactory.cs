@@ -69,7 +69,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// Needs an "Elevation" entry in the profile properties. The value is converted to
             /// metres on each read.
             /// </summary>
-            public double Elevation_m => this._Project.FieldDevProfile.Properties["Elevation"].ToDouble(QUnitID.M);
+            public double Elevation_m => this._Project.FieldDevProfile.Properties["Elevation"].ToDouble(QUnitID.Length_Metres);
 
 			public OnshoreSourceTypes OnshoreSourceType
             {

@@ -85,7 +85,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
             #region ISparBuoyAdapter Members
 
-            public double WaterDepth_m => this._project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.M);
+            public double WaterDepth_m => this._project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
 
             /// <summary>
             /// With no linked topside the weight is 0.0, not null.
@@ -274,11 +274,11 @@ namespace RalnoTo.Questor.Domain.Factory
             }
 
             /// <summary>
-            /// The rate is requested from the buoy's own cost database in tonnes (QUnitID.TE), so
+            /// The rate is requested from the buoy's own cost database in tonnes (QUnitID.Mass_Tonnes), so
             /// it pairs with ScrapMaterialWeight_te.
             /// </summary>
             double ICompDecommValuesAdapter.ScrapMaterialRate_per_te
-            { get { return _SparBuoy.CostDatabase.GetItem((DataItem)DatabaseEconomic.ScrapSteelStd, QUnitID.TE); } }
+            { get { return _SparBuoy.CostDatabase.GetItem((DataItem)DatabaseEconomic.ScrapSteelStd, QUnitID.Mass_Tonnes); } }
         } //class
 
         #endregion Decommission Adapter

@@ -94,10 +94,10 @@ namespace RalnoTo.Questor.Domain.Factory
             props["StandardPowerCablesSelected"].Parse(true);
             props["PowerCable"].Parse(false);
 
-            props["GasLiftRatio"].Parse(600, QUnitID.scf_per_stb);
+            props["GasLiftRatio"].Parse(600, QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
 
             //Adjustments
-            double dWaterDepth = props["WaterDepth"].ToDouble(QUnitID.m);
+            double dWaterDepth = props["WaterDepth"].ToDouble(QUnitID.Length_Metres);
             // Design pressure in psi steps with water depth: 3000 up to 1000 m, 5000 for depths
             // above 1000 m up to 1500 m, and 10000 above 1500 m. Depths of exactly 1000 or 1500
             // fall into the lower band.
@@ -134,7 +134,7 @@ namespace RalnoTo.Questor.Domain.Factory
             }
 
             //Period --- legacy status (not part of UOM file!)
-            props["DesignPressure"].Parse(dDPTScoperating, QUnitID.psi);
+            props["DesignPressure"].Parse(dDPTScoperating, QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
 
             // Flows, Tieback Costs, Power Cables
             int dProdWells = props["ProductionWells"].ToInt();
@@ -146,31 +146,31 @@ namespace RalnoTo.Questor.Domain.Factory
             // rate of the main product and the associated rate of the other product then fill the
             // two flows.
             bool isMainProductOil = profileProperties.Items("MainProduct").ToBoolean();
-            double flowFactor = profileProperties["FlowFactor"].ToDouble(QUnitID.Unitless);
+            double flowFactor = profileProperties["FlowFactor"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
             var oilProd = 0.0;
             var gasProd = 0.0;
 
             if (isMainProductOil)
             {
-                oilProd = profileProperties["OilProductionDesignRate"].ToDouble(QUnitID.Mstb_per_d);
+                oilProd = profileProperties["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
             else
             {
-                gasProd = profileProperties["GasProductionDesignRate"].ToDouble(QUnitID.MMscf_per_d);
+                gasProd = profileProperties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
 
             if (isMainProductOil)
             {
-                gasProd = profileProperties["AssociatedGasDesignRate"].ToDouble(QUnitID.MMscf_per_d);
+                gasProd = profileProperties["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
             else
             {
-                oilProd = profileProperties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Mstb_per_d);
+                oilProd = profileProperties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
 
-            double gasInjRate = profileProperties["GasInjectionRate"].ToDouble(QUnitID.MMscf_per_d);
-            double watInjRate = profileProperties["WaterInjectionRate"].ToDouble(QUnitID.Mstb_per_d);
+            double gasInjRate = profileProperties["GasInjectionRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            double watInjRate = profileProperties["WaterInjectionRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
             int prodWells = profileProperties["NumberProducingWells"].ToInt();
             int gasInjWells = profileProperties["NumberGasInjectors"].ToInt();
@@ -210,15 +210,15 @@ namespace RalnoTo.Questor.Domain.Factory
             double iPGas = Maths.Round(tieBackPerGasInjWell * gasInjRate, 2); 
 
             // Total HC fluid rate
-            props["ProductionHCLiquidFlow"].Parse(oilProd, QUnitID.Mstb_per_d);
+            props["ProductionHCLiquidFlow"].Parse(oilProd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
             // Total water flowrate
             double oilMinusLiquidRate = profile.ConvertOilToGrossLiquidsFlowrate(oilProd) - oilProd;
-            props["ProductionWaterFlow"].Parse(oilMinusLiquidRate, QUnitID.Mstb_per_d);
+            props["ProductionWaterFlow"].Parse(oilMinusLiquidRate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
-            props["ProductionGasFlow"].Parse(gasProd, QUnitID.MMscf_per_d);
-            props["WaterInjectionFlow"].Parse(iPWater, QUnitID.Mstb_per_d);
-            props["GasInjectionFlow"].Parse(iPGas, QUnitID.MMscf_per_d);
+            props["ProductionGasFlow"].Parse(gasProd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            props["WaterInjectionFlow"].Parse(iPWater, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            props["GasInjectionFlow"].Parse(iPGas, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
         }
 
         /// <summary>
@@ -250,12 +250,12 @@ namespace RalnoTo.Questor.Domain.Factory
 
             public double Co2Content_pct
             {
-                get { return _project.FieldDevProfile.Properties["CO2Content"].ToDouble(QUnitID.pct); }
+                get { return _project.FieldDevProfile.Properties["CO2Content"].ToDouble(QUnitID.Gas_concentration_Percentage); }
             }
 
             public double H2sContent_pct
             {
-                get { return _project.FieldDevProfile.Properties["H2SContent"].ToDouble(QUnitID.pct); }
+                get { return _project.FieldDevProfile.Properties["H2SContent"].ToDouble(QUnitID.Gas_concentration_Percentage); }
             }
         }
 
@@ -284,7 +284,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
             public override double AverageEnvironmentTempDegC()
             {
-                return _fieldLevelProperties["AverageSeawaterTemperature"].ToDouble(QUnitID.C);
+                return _fieldLevelProperties["AverageSeawaterTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
 
             /// <summary>
@@ -513,7 +513,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 get
                 {
                     // The subsea uses scrap rate item 2. The tanker uses item 1.
-                    return _Subsea.CostDatabase.GetItem(DataItem.ConstructionRateSteelScrap2, QUnitID.USD_per_te);
+                    return _Subsea.CostDatabase.GetItem(DataItem.ConstructionRateSteelScrap2, QUnitID.Mass_Tonnes);
                 }
             }            
         }

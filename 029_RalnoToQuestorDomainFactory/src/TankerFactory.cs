@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
             double ITankerAdapter.WaterDepth_m
             {
-                get { return _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.m); }
+                get { return _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres); }
             }
 
             /// <summary>
@@ -175,7 +175,7 @@ namespace RalnoTo.Questor.Domain.Factory
                                 // rate stays 0.
                                 if (tempHoses != null)
                                 {
-                                    hoses = tempHoses.ToDouble(QUnitID.Mstb_per_d);
+                                    hoses = tempHoses.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                                 }
                             }
                         }
@@ -428,7 +428,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 get
                 {
                     // The tanker uses scrap rate item 1, which differs from the subsea.
-                    return _Tanker.CostDatabase.GetItem(DataItem.ConstructionRateSteelScrap1, QUnitID.USD_per_te);
+                    return _Tanker.CostDatabase.GetItem(DataItem.ConstructionRateSteelScrap1, QUnitID.Mass_Tonnes);
                 }
             }
         }

@@ -94,21 +94,21 @@ namespace RalnoTo.Questor.Domain.Factory
                 // Fixed rates of 20 in their given units; they are never overwritten from project
                 // data, so every terminal reports the same production rates.
                 _Defaults.CreateProperty("OilProductionRate", QValueType.Real,
-                    QUnitCategoryID.eUCVolumeRate).Parse(20,
-                    QUnitID.eUMMeterCubePerDay);
+                    QUnitCategoryID.OilFlow).Parse(20,
+                    QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 _Defaults.CreateProperty("GasProductionRate", QValueType.Real,
-                    QUnitCategoryID.eUCGasVolumeRate).Parse(20,
-                    QUnitID.eUMMMSCMD); //this is on-line with what is to be processed by TF
+                    QUnitCategoryID.GasStandardFlow).Parse(20,
+                    QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day); //this is on-line with what is to be processed by TF
                 // Created without a value; the inlet capacity getters set it to zero before
                 // summing linked exports.
                 _Defaults.CreateProperty("InletCapacity_Oil", QValueType.Real,
-                    QUnitCategoryID.eUCOilFlow);
+                    QUnitCategoryID.OilFlow);
                 _Defaults.CreateProperty("InletCapacity_NGL", QValueType.Real,
-                    QUnitCategoryID.eUCOilFlow);
+                    QUnitCategoryID.OilFlow);
                 _Defaults.CreateProperty("InletCapacity_LPG", QValueType.Real,
-                    QUnitCategoryID.eUCOilFlow);
+                    QUnitCategoryID.OilFlow);
                 _Defaults.CreateProperty("InletCapacity_Gasoline", QValueType.Real,
-                    QUnitCategoryID.eUCOilFlow);
+                    QUnitCategoryID.OilFlow);
             } //TerminalAdapter
 
             //----------------------------------------------------------
@@ -167,7 +167,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     QValue capacity = _Defaults["InletCapacity_Oil"];
                     // Reset to zero first, so with no exporting inbound link the capacity is zero
                     // and not a stale total from an earlier read.
-                    capacity.Parse(0, QUnitID.eUMMeterCubePerDay);
+                    capacity.Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
                     GetInletCapacity(ProductType.eProductOil, capacity);
 
@@ -180,7 +180,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 get
                 {
                     QValue capacity = _Defaults["InletCapacity_NGL"];
-                    capacity.Parse(0, QUnitID.eUMMeterCubePerDay);
+                    capacity.Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
                     GetInletCapacity(ProductType.eProductNGL, capacity);
 
@@ -193,7 +193,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 get
                 {
                     QValue capacity = _Defaults["InletCapacity_LPG"];
-                    capacity.Parse(0, QUnitID.eUMMeterCubePerDay);
+                    capacity.Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
                     GetInletCapacity(ProductType.eProductLPG, capacity);
 
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 get
                 {
                     QValue capacity = _Defaults["InletCapacity_Gasoline"];
-                    capacity.Parse(0, QUnitID.eUMMeterCubePerDay);
+                    capacity.Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
                     GetInletCapacity(ProductType.eProductGasoline, capacity);
 
@@ -267,7 +267,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 {
                     // The sum is stored with the unit cubic metre per day, so the flow value is
                     // taken as already in that unit.
-                    Capacity.Parse(cumProductExport, QUnitID.eUMMeterCubePerDay);
+                    Capacity.Parse(cumProductExport, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 }
             }
 
@@ -334,7 +334,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     }
                     else
                     {
-                        minMonthlyTemp = val.ToDouble(QUnitID.eUMDegreeCelsius);
+                        minMonthlyTemp = val.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                     }
 
                     return minMonthlyTemp;
@@ -357,7 +357,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     }
                     else
                     {
-                        maxMonthlyTemp = val.ToDouble(QUnitID.eUMDegreeCelsius);
+                        maxMonthlyTemp = val.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                     }
 
                     return maxMonthlyTemp;
@@ -587,7 +587,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     // here.
                     return _TerminalFacility
                         .CostOnshoreDatabase
-                        .GetItem(DataAccess.DataItem.TerminalFacCost_LiquefactionPlantExportTerminal_kPERone_per_te, QUnitID.eUMkPERone);
+                        .GetItem(DataAccess.DataItem.TerminalFacCost_LiquefactionPlantExportTerminal_kPERone_per_te, QUnitID.Mass_Tonnes);
                 }
             }
 

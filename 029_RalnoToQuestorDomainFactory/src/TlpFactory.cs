@@ -133,7 +133,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 get
                 {
                     // Water depth is read in metres from the field profile on every access.
-                    return _project.FieldDevProfile.Properties.Items("WaterDepth").ToDouble(QUnitID.eUMMeter);
+                    return _project.FieldDevProfile.Properties.Items("WaterDepth").ToDouble(QUnitID.Length_Metres);
                 }
             }
 
@@ -407,7 +407,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     // unit given here.
                     return _TLP
                         .CostDatabase
-                        .GetItem(DataAccess.DataItem.TLPFacCost_ProdPlatRegasPlatformOffshore_ServiceandUtilityRack_PlatformProcess_TLPTemplateConstuctedHull_kPEtwo_per_te, QUnitID.eUMkPERone);
+                        .GetItem(DataAccess.DataItem.TLPFacCost_ProdPlatRegasPlatformOffshore_ServiceandUtilityRack_PlatformProcess_TLPTemplateConstuctedHull_kPEtwo_per_te, QUnitID.Mass_Tonnes);
                 }
             }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Core.Technical.Services;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
@@ -205,7 +204,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
             double ITopsideAdapter.MercuryConcentration_ug_nm3 => _project.FieldDevProfile.MercuryConcentration_ug_nm3;
 
-            double ITopsideAdapter.Onstream_day_yr => _project.FieldDevProfile.Properties["OnstreamDays"].ToDouble(QUnitID.TimeOperation_day);
+            double ITopsideAdapter.Onstream_day_yr => _project.FieldDevProfile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days);
 
             bool ITopsideAdapter.HasWindFarmConnected
             {
@@ -246,7 +245,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     {
                         var powerConsumption = asTopsides.Power;
                         // The demand is read with the QUnitID that this call passes.
-                        double topsidesPwrDemand = powerConsumption.Properties["RequirementTotalDemand"].ToDouble(QUnitID.TransportRate_te_hr);
+                        double topsidesPwrDemand = powerConsumption.Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mass_flow_Tonnes_per_hour);
                         var txCables = asTopsides.InboundLinks.OfType<PowerCableOffshore>();
                         // Each inbound cable is paired with every wind farm on its inbound side.
                         // Each pair adds the wind farm's share, bounded by the topside demand and
@@ -277,7 +276,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// </summary>
             public override double PressureForJtCoefficientMpa => this.IsOilCase ? 3 : 8;
 
-            public override double AverageEnvironmentTempDegC() => _fieldLevelProperties["AverageSeawaterTemperature"].ToDouble(QUnitID.TemperatureHigh_degC);
+            public override double AverageEnvironmentTempDegC() => _fieldLevelProperties["AverageSeawaterTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
             /// <summary>
             /// The reservoir temperature is worked out for this topside from the field-level
@@ -373,7 +372,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// <summary>
             /// The scrap rate is read from the topside's cost database as cost per tonne.
             /// </summary>
-            double ICompDecommValuesAdapter.ScrapMaterialRate_per_te => _Topsides.CostDatabase.GetItem(DataItem.ScrapSteelRateWeight, QUnitID.CostWeight_USDperte);
+            double ICompDecommValuesAdapter.ScrapMaterialRate_per_te => _Topsides.CostDatabase.GetItem(DataItem.ScrapSteelRateWeight, QUnitID.Mass_Tonnes);
             #endregion ICompDecommAdapter
         }
         #endregion Inner class: TopsidesDecommAdapter

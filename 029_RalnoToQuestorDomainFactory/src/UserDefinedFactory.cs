@@ -264,7 +264,7 @@ namespace RalnoTo.Questor.Domain.Factory
 			/// </summary>
 			double ICompDecommValuesAdapter.ScrapMaterialRate_per_te
 			{
-				get { return _UserDefined.CostDatabase.GetItem( DataItem.TransportationCost_ConstantPerMass, QUnitID.Tons); }
+				get { return _UserDefined.CostDatabase.GetItem( DataItem.TransportationCost_ConstantPerMass, QUnitID.Mass_Tonnes); }
 			}
 
 

@@ -273,7 +273,7 @@ namespace RalnoTo.Questor.Domain.Factory
 			/// </summary>
 			double ICompDecommValuesAdapter.ScrapMaterialRate_per_te
 			{
-				get { return _UserDefinedOnshore.CostOnshoreDatabase.GetItem( DataItem.Tons_TotalMaterialScrapRate, QUnitID.Tons); }
+				get { return _UserDefinedOnshore.CostOnshoreDatabase.GetItem( DataItem.Tons_TotalMaterialScrapRate, QUnitID.Mass_Tonnes); }
 			}
 
 

@@ -73,19 +73,19 @@ namespace RalnoTo.Questor.Domain.Factory
                 _WellpadGroup = wellpadGroup;
 
                 _Properties = new QProperties();
-                _Properties.CreateProperty("WellFlow_LiquidProductionNatural", QValueType.Real, QUnitCategoryID.VolumeRate);
-                _Properties.CreateProperty("WellFlow_LiquidProductionPumped", QValueType.Real, QUnitCategoryID.VolumeRate);
-                _Properties.CreateProperty("WellFlow_LiquidProductionGasLift", QValueType.Real, QUnitCategoryID.VolumeRate);
+                _Properties.CreateProperty("WellFlow_LiquidProductionNatural", QValueType.Real, QUnitCategoryID.OilFlow);
+                _Properties.CreateProperty("WellFlow_LiquidProductionPumped", QValueType.Real, QUnitCategoryID.OilFlow);
+                _Properties.CreateProperty("WellFlow_LiquidProductionGasLift", QValueType.Real, QUnitCategoryID.OilFlow);
 
-                _Properties.CreateProperty("WellFlow_GasProductionNatural", QValueType.Real, QUnitCategoryID.GasVolumeRate);
-                _Properties.CreateProperty("WellFlow_GasProductionPumped", QValueType.Real, QUnitCategoryID.GasVolumeRate);
-                _Properties.CreateProperty("WellFlow_GasProductionGasLift", QValueType.Real, QUnitCategoryID.GasVolumeRate);
+                _Properties.CreateProperty("WellFlow_GasProductionNatural", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+                _Properties.CreateProperty("WellFlow_GasProductionPumped", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+                _Properties.CreateProperty("WellFlow_GasProductionGasLift", QValueType.Real, QUnitCategoryID.GasStandardFlow);
 
-                _Properties.CreateProperty("WellFlow_WaterInjection", QValueType.Real, QUnitCategoryID.WaterVolumeRate);
-                _Properties.CreateProperty("WellFlow_GasInjection", QValueType.Real, QUnitCategoryID.GasVolumeRate);
+                _Properties.CreateProperty("WellFlow_WaterInjection", QValueType.Real, QUnitCategoryID.OilFlow);
+                _Properties.CreateProperty("WellFlow_GasInjection", QValueType.Real, QUnitCategoryID.GasStandardFlow);
 
-                _Properties.CreateProperty("Pump_PowerPerWell", QValueType.Real, QUnitCategoryID.Power);
-                _Properties.CreateProperty("Pump_AreaPerWell", QValueType.Real, QUnitCategoryID.Area);
+                _Properties.CreateProperty("Pump_PowerPerWell", QValueType.Real, QUnitCategoryID.PowerLarge);
+                _Properties.CreateProperty("Pump_AreaPerWell", QValueType.Real, QUnitCategoryID.AreaMedium);
 
                 FluidTemperatureInfo = new WellpadGroupFluidTemperatureAdapter(wellpadGroup, Project.FieldDevProfile.Properties);
             }
@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 {
                     double gasLiftflowRate_MMscfd = 0;
                     QProperties wellpadProperties = (_WellpadGroup as IQTechnicalEngine).Properties;
-                    double fieldGasLiftFlowRate = _Project.FieldDevProfile.Properties["GasLiftFlowRate"].ToDouble(QUnitID.GasVolumeRate_MMscfd);
+                    double fieldGasLiftFlowRate = _Project.FieldDevProfile.Properties["GasLiftFlowRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     int numberProducingWells = _Project.FieldDevProfile.Properties["NumberProducingWells"].ToInt();
                     // The gas-lift well count is read back through this component's own
                     // technical-engine properties, not counted here from the inbound drilling
@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["ResLength"].ToDouble(QUnitID.Kilometer);
+                    return _Project.FieldDevProfile.Properties["ResLength"].ToDouble(QUnitID.Length_Kilometres);
                 }
             }
 
@@ -189,7 +189,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["ResWidth"].ToDouble(QUnitID.Kilometer);
+                    return _Project.FieldDevProfile.Properties["ResWidth"].ToDouble(QUnitID.Length_Kilometres);
                 }
             }
 
@@ -198,7 +198,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["ResDepthTop"].ToDouble(QUnitID.Meter);
+                    return _Project.FieldDevProfile.Properties["ResDepthTop"].ToDouble(QUnitID.Length_Metres);
                 }
             }
 
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["CO2Content"].ToDouble(QUnitID.PercentDry);
+                    return _Project.FieldDevProfile.Properties["CO2Content"].ToDouble(QUnitID.Gas_concentration_Percentage);
                 }
             }
 
@@ -214,7 +214,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["H2SContent"].ToDouble(QUnitID.PartPerMillionDry);
+                    return _Project.FieldDevProfile.Properties["H2SContent"].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
                 }
             }
 
@@ -237,7 +237,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["FlowingWellheadPressure"].ToDouble(QUnitID.PressurePa);
+                    return _Project.FieldDevProfile.Properties["FlowingWellheadPressure"].ToDouble(QUnitID.Pressure_Newtons_per_square_metre);
                 }
             }
 
@@ -287,7 +287,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
                     // The field reservoir pressure is the starting value, so the result is never
                     // lower than it even when no drilling component is linked.
-                    reservoirPressure_bara = _Project.FieldDevProfile.Properties["ResPressure"].ToDouble(QUnitID.PressureBara);
+                    reservoirPressure_bara = _Project.FieldDevProfile.Properties["ResPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
 
                     // Only drilling components are looked at; any other inbound link is skipped.
                     // The highest pressure among them wins, e.g. field 250 bara with wells at 240
@@ -435,7 +435,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["LgrCalculated"].ToDouble(QUnitID.ReciprocalPressurePico_MMscfd_OVER_bbl);
+                    return _Project.FieldDevProfile.Properties["LgrCalculated"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet);
                 }
             }
 
@@ -443,7 +443,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["GorCalculated"].ToDouble(QUnitID.GasOilRatio);
+                    return _Project.FieldDevProfile.Properties["GorCalculated"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
                 }
             }
 
@@ -523,8 +523,8 @@ namespace RalnoTo.Questor.Domain.Factory
                 /// </remarks>
                 public override double AverageEnvironmentTempDegC()
                 {
-                    double maxMonthlyTempDeg_C = _fieldLevelProperties["MaxMonthlyAmbientTemperature"].ToDouble(QUnitID.TemperatureDegC);
-                    double minMonthlyTempDeg_C = _fieldLevelProperties["MinMonthlyAmbientTemperature"].ToDouble(QUnitID.TemperatureDegC);
+                    double maxMonthlyTempDeg_C = _fieldLevelProperties["MaxMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                    double minMonthlyTempDeg_C = _fieldLevelProperties["MinMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                     // Plain midpoint of the monthly extremes, e.g. max 35 °C and min 5 °C give 20
                     // °C.
                     return ((maxMonthlyTempDeg_C + minMonthlyTempDeg_C) / 2);
@@ -548,7 +548,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["ResPressure"].ToDouble(QUnitID.PressureBara);
+                    return _Project.FieldDevProfile.Properties["ResPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
                 }
             }
             public QValue Pressure_DesignWellhead
@@ -604,8 +604,8 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    double minTempC = _Project.FieldDevProfile.Properties["MinMonthlyAmbientTemperature"].ToDouble(QUnitID.TemperatureDegC);
-                    double maxTempC = _Project.FieldDevProfile.Properties["MaxMonthlyAmbientTemperature"].ToDouble(QUnitID.TemperatureDegC);
+                    double minTempC = _Project.FieldDevProfile.Properties["MinMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                    double maxTempC = _Project.FieldDevProfile.Properties["MaxMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
                     // Midpoint of the yearly monthly minimum and maximum, e.g. -10 °C and 30 °C
                     // give 10 °C.
@@ -621,7 +621,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["MaxMonthlyAmbientTemperature"].ToDouble(QUnitID.TemperatureDegC);
+                    return _Project.FieldDevProfile.Properties["MaxMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
                 }
             }
@@ -634,7 +634,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["OilDensity"].ToDouble(QUnitID.DegApi);
+                    return _Project.FieldDevProfile.Properties["OilDensity"].ToDouble(QUnitID.Liquid_density_Degrees_API);
                 }
             }
 
@@ -645,7 +645,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["GasMW"].ToDouble(QUnitID.Unknown);
+                    return _Project.FieldDevProfile.Properties["GasMW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 }
             }
 
@@ -749,14 +749,14 @@ namespace RalnoTo.Questor.Domain.Factory
                     case DrillingValue.LiquidProductionPumpedWells:
                     case DrillingValue.LiquidProductionGasLiftWells:
                     case DrillingValue.WaterInjectionWells:
-                        qval.Parse(liquid_bblperday, QUnitID.VolumeRate_bbl_per_day);
+                        qval.Parse(liquid_bblperday, QUnitID.Liquid_volume_flow_Barrels_per_day);
                         break;
 
                     case DrillingValue.GasProductionNaturalWells:
                     case DrillingValue.GasProductionPumpedWells:
                     case DrillingValue.GasProductionGasLiftWells:
                     case DrillingValue.GasInjectionWells:
-                        qval.Parse(gas_MMscfd, QUnitID.GasVolumeRate_MMscfd);
+                        qval.Parse(gas_MMscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                         break;
 
                     case DrillingValue.PumpPowerPerPumpedWell:
@@ -767,7 +767,7 @@ namespace RalnoTo.Questor.Domain.Factory
                         {
                             pumpPowerPerPumpedWell_megawattsPerWell = pumpTotalPower_megawatts / numberOfPumpedWells;
                         }
-                        qval.Parse(pumpPowerPerPumpedWell_megawattsPerWell, QUnitID.Power_megawatt);
+                        qval.Parse(pumpPowerPerPumpedWell_megawattsPerWell, QUnitID.Mechanical_power_Megawatts);
                         break;
 
                     case DrillingValue.PumpFoundationAreaPerPumpedWell:
@@ -776,7 +776,7 @@ namespace RalnoTo.Questor.Domain.Factory
                         {
                             pumpFoundationAreaPerPumpedWell_m2 = pumpTotalArea_m2 / numberOfPumpedWells;
                         }
-                        qval.Parse(pumpFoundationAreaPerPumpedWell_m2, QUnitID.Area_m2);
+                        qval.Parse(pumpFoundationAreaPerPumpedWell_m2, QUnitID.Area_Square_metre);
                         break;
 
                 }
@@ -790,7 +790,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 // result: exactly zero means vertical.
                 if (_WellpadGroup.InboundLinks.Count == 0)
                 {
-                    allwellsVertical = _Project.FieldDevProfile.Properties["MaximumWellDeviation"].ToDouble(QUnitID.Unknown) == 0 ? true : false;
+                    allwellsVertical = _Project.FieldDevProfile.Properties["MaximumWellDeviation"].ToDouble(QUnitID.Dimensionless_Dimensionless) == 0 ? true : false;
                 }
                 else
                 {
@@ -1030,7 +1030,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _WellpadGroup.CostOnshoreDatabase.GetItem((DataItem)OnshoreDatabaseDataItems.ScrapSteelRate, QUnitID.MoneyPerWeight_per_te);
+                    return _WellpadGroup.CostOnshoreDatabase.GetItem((DataItem)OnshoreDatabaseDataItems.ScrapSteelRate, QUnitID.Mass_Tonnes);
                 }
             }
         }

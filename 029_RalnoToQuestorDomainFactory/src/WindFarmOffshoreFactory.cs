@@ -67,7 +67,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // Read from the project on every access, so later changes to the profile's water
                 // depth are picked up without recreating the component.
-                get { return Project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Meter); }
+                get { return Project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres); }
             }
 
             /// <summary>
@@ -114,7 +114,7 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // The distance to the operations base comes from the project's
                 // distance-to-infrastructure property.
-                get { return Project.FieldDevProfile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.Kilometer); }
+                get { return Project.FieldDevProfile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.Length_Kilometres); }
             }
         }
 

@@ -60,7 +60,7 @@ namespace RalnoTo.Questor.Onshore
 			// Site preparation is added before the Civils heading and carries no indent, so it
 			// stays a sibling of the heading rather than a civils row.
 			var sitePrep = constructionTitle.AddLineItem(sitePrepId,
-				sitePrepDescription, QCostValue.QCostValueType.number, QUnitCategoryID.Prices_Normal);
+				sitePrepDescription, QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
 			sitePrep.RoundToDP = sitePrepDp;
 
 			// The Civils heading is a section with no unit or rounding; its return value is not
@@ -72,22 +72,22 @@ namespace RalnoTo.Questor.Onshore
 			// heading; only IndentLevel 1 makes them appear grouped below it, so the add order
 			// decides the display order.
 			var civilsGeneral = constructionTitle.AddLineItem(civilsGeneralId,
-				"General", QCostValue.QCostValueType.number, QUnitCategoryID.Prices_Normal);
+				"General", QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
 			civilsGeneral.IndentLevel = 1;
 			civilsGeneral.RoundToDP = civilsGeneralDp;
 
 			var civilsFoundation = constructionTitle.AddLineItem(civilsFoundationId,
-				"Foundations", QCostValue.QCostValueType.number, QUnitCategoryID.Prices_Normal);
+				"Foundations", QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
 			civilsFoundation.IndentLevel = 1;
 			civilsFoundation.RoundToDP = civilsFoundationDp;
 
 			var civilsRoad = constructionTitle.AddLineItem(civilsRoadId,
-				"Roads", QCostValue.QCostValueType.number, QUnitCategoryID.Prices_Normal);
+				"Roads", QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
 			civilsRoad.IndentLevel = 1;
 			civilsRoad.RoundToDP = civilsRoadDp;
 
 			var civilsBuilding = constructionTitle.AddLineItem(civilsBuildingId,
-				"Buildings", QCostValue.QCostValueType.number, QUnitCategoryID.Prices_Normal);
+				"Buildings", QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
 			civilsBuilding.IndentLevel = 1;
 			civilsBuilding.RoundToDP = civilsBuildingDp;
 

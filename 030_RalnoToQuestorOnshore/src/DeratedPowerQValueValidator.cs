@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Onshore
                 QUnitID unitID = qOperPower.QUnit.ID;
                 double qTurbineRating = _qvalTurbineRating.ToDouble(unitID);
 
-                double qSparing = _sparing.ToDouble(QUnitID.UnitLess);
+                double qSparing = _sparing.ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // A sparing of zero skips the check entirely rather than giving a derated power of
                 // zero.
                 if (qSparing != 0)

@@ -51,7 +51,7 @@ namespace RalnoTo.Questor.Onshore
             double ConstructionLabourFactor;
 
             // Reads the item in USD per man-hour, so the result is also USD per man-hour.
-            ManHourRate = CostOnshoreDatabase.GetItem(CivilCost, QUnitID.USDPerManHour);
+            ManHourRate = CostOnshoreDatabase.GetItem(CivilCost, QUnitID.Man_time_Man_hours);
             // get constructFactor for the exact terrain
             ConstructionCostValue.ManHourCostTerrainFactor =
                 GetConstructionLabourFactor(CostOnshoreDatabase, Terrain);
@@ -85,7 +85,7 @@ namespace RalnoTo.Questor.Onshore
             if (Diameter > 0)
             {
                 double BuildingRate =
-                    CostOnshoreDatabase.GetItem(CivilCost, QUnitID.USDPerManHour);
+                    CostOnshoreDatabase.GetItem(CivilCost, QUnitID.Man_time_Man_hours);
                 double Foundation = FoundationArea.ToDouble(Unit);
                 double Road = RoadArea.ToDouble(Unit);
                 double Building = BuildingArea.ToDouble(Unit);

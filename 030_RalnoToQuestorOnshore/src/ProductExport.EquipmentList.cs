@@ -75,7 +75,7 @@ namespace RalnoTo.Questor.Onshore
                 weight.IsLocked = false;
                 weight += weightDriver;
 
-                if (weight.ToDouble(QUnitID.KilogramKg) > 0)
+                if (weight.ToDouble(QUnitID.Mass_Kilograms) > 0)
                 {
                     EquipmentItem item = subSystem.CreateEquipmentItem();
                     item.AddData(EquipmentListColumn.Description, description);
@@ -141,7 +141,7 @@ namespace RalnoTo.Questor.Onshore
                     EquipmentItem item = subSystem.CreateEquipmentItem();
                     item.AddData(EquipmentListColumn.Description, "Loading arms - Road");
                     item.AddData(EquipmentListColumn.Number, loadingArmsRoad);
-                    item.AddData(EquipmentListColumn.WeightTotal, QUnitCategoryID.Mass, QUnitID.KilogramKg, export.TotalLoadingArmWeight(ProductTransportType.Road, loadingArmsRoad, QUnitID.KilogramKg));
+                    item.AddData(EquipmentListColumn.WeightTotal, QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms, export.TotalLoadingArmWeight(ProductTransportType.Road, loadingArmsRoad, QUnitID.Mass_Kilograms));
                 }
             }
         }

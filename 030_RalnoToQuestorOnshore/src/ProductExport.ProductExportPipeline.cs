@@ -57,8 +57,8 @@ namespace RalnoTo.Questor.Onshore
                 // PipelineSizing.Calculate runs. Renaming any of them breaks the sizing lookup by
                 // name.
                 _Properties = new QProperties();
-                _qvalDiameter = _Properties.CreateProperty("Diameter", QValueType.Real, QUnitCategoryID.Diameter);
-                _qvalLength = _Properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.Length);
+                _qvalDiameter = _Properties.CreateProperty("Diameter", QValueType.Real, QUnitCategoryID.PipelineDiameter);
+                _qvalLength = _Properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.LengthMedium);
 				_qvalHCLiquidFlowrate = _Properties.CreateProperty("HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
 				_qvalWaterFlowrate = _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
                 QValueEnumOption[] PipelineMaterials = PipelineMaterialList.EnumOptionArray(PipelineMaterialList.Onshore());
@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Onshore
                 _qvalTemperature = _Properties.CreateProperty("PipelineTemperature", QValueType.Real, QUnitCategoryID.Temperature);
                 // The temperature starts at the adapter's minimum monthly ambient in °C.
                 // SetDefaults can later replace it with the stored per-product temperature.
-                _qvalTemperature.Parse(_ProductExport._Adapter.MinMonthlyAmbientTemperature_DegC, QUnitID.DegreeCelsiusDegC);
+                _qvalTemperature.Parse(_ProductExport._Adapter.MinMonthlyAmbientTemperature_DegC, QUnitID.Temperature_Degrees_Centigrade);
                 _qvalPressureIn = _Properties.CreateProperty("PressureIn", QValueType.Real, QUnitCategoryID.Pressure);
                 _qvalPressureOut = _Properties.CreateProperty("PressureOut", QValueType.Real, QUnitCategoryID.Pressure);
                 QValueEnumOption[] lockedPressureOptions = new QValueEnumOption[]
@@ -76,16 +76,16 @@ namespace RalnoTo.Questor.Onshore
                 };
                 _qvalLockedPressure = _Properties.CreateProperty("PipelinePressureLocked", lockedPressureOptions);
                 _qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
-				_qvalCorrosionAllowance = _Properties.CreateProperty("CorrosionAllowance", QValueType.Real, QUnitCategoryID.Mm);
-                _qvalWallThickness = _Properties.CreateProperty("WallThickness", QValueType.Real, QUnitCategoryID.Mm);
-				_qvalCladdingThickness = _Properties.CreateProperty("CladdingThickness", QValueType.Real, QUnitCategoryID.Mm);
-                _qvalLiquidDensity = _Properties.CreateProperty("API", QValueType.Real, QUnitCategoryID.DimentionlessStd);
+				_qvalCorrosionAllowance = _Properties.CreateProperty("CorrosionAllowance", QValueType.Real, QUnitCategoryID.PipelineWalls);
+                _qvalWallThickness = _Properties.CreateProperty("WallThickness", QValueType.Real, QUnitCategoryID.PipelineWalls);
+				_qvalCladdingThickness = _Properties.CreateProperty("CladdingThickness", QValueType.Real, QUnitCategoryID.PipelineWalls);
+                _qvalLiquidDensity = _Properties.CreateProperty("API", QValueType.Real, QUnitCategoryID.Dimensionless);
                 // The liquid density property holds an API gravity taken from the adapter for this
                 // product. Oil and oil-and-water share the oil API value.
-                _qvalLiquidDensity.Parse(GetLiquidDensity_API(_ProductExport._Adapter, Product), QUnitID.ApiAPI);
+                _qvalLiquidDensity.Parse(GetLiquidDensity_API(_ProductExport._Adapter, Product), QUnitID.Liquid_density_Degrees_API);
 
                 // Fake parameters
-                _Properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.None).Parse(false);
+                _Properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(false);
 
                 // Each option's integer value is its position in this list, and the list is handed
                 // to the sizing code as is. Reordering or renumbering these entries changes what
@@ -114,24 +114,24 @@ namespace RalnoTo.Questor.Onshore
 				// whatever the product.
 				_Properties.CreateProperty("FlowType", fluidTypeList).Parse((int)FlowType.OilWatergasOther);
                 // Gas flow and water depth are fixed at 0 because these are onshore liquid lines.
-                _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(0, QUnitID.Nm3Per1000CubicNmPer1000);
-                _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.Depth).Parse(0, QUnitID.MetreM);
-                _Properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.Diameter);
-                _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.Depth);
-                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.Velocity);
-                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.Velocity);
-                _Properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.Density);
-                _Properties.CreateProperty("LiquidDensity", QValueType.Real, QUnitCategoryID.LiquidSpecificGravity);
-                _Properties.CreateProperty("GasViscosity", QValueType.Real, QUnitCategoryID.KinematicViscosity);
-                _Properties.CreateProperty("LiquidViscosity", QValueType.Real, QUnitCategoryID.KinematicViscosity);
+                _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(0, QUnitID.Gas_volume_flow_Cubic_metres_per_day);
+                _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(0, QUnitID.Length_Metres);
+                _Properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.PipelineDiameter);
+                _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthMedium);
+                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid);
+                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid);
+                _Properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.DensityGas);
+                _Properties.CreateProperty("LiquidDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+                _Properties.CreateProperty("GasViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid);
+                _Properties.CreateProperty("LiquidViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid);
                 _Properties.CreateProperty("StartPressure", QValueType.Real, QUnitCategoryID.Pressure);
-                _qvalInletElevation = _Properties.CreateProperty("InletElevationm", QValueType.Real, QUnitCategoryID.Depth);
-                _qvalOutletElevation = _Properties.CreateProperty("OutletElevationm", QValueType.Real, QUnitCategoryID.Depth);
-                _Properties.CreateProperty("BBInputPipelength", QValueType.Real, QUnitCategoryID.Length);
-                _Properties.CreateProperty("InclinationAngle", QValueType.Real, QUnitCategoryID.None);
+                _qvalInletElevation = _Properties.CreateProperty("InletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium);
+                _qvalOutletElevation = _Properties.CreateProperty("OutletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium);
+                _Properties.CreateProperty("BBInputPipelength", QValueType.Real, QUnitCategoryID.LengthMedium);
+                _Properties.CreateProperty("InclinationAngle", QValueType.Real, QUnitCategoryID.Dimensionless);
                 // No values are parsed into the remaining properties here. They are created so
                 // PipelineSizing can find them by name and write its results into them.
-                _Properties.CreateProperty("CalculateInlet", QValueType.Boolean, QUnitCategoryID.None);
+                _Properties.CreateProperty("CalculateInlet", QValueType.Boolean, QUnitCategoryID.Dimensionless);
                 
                 // SetDefaults(false) loads the stored per-product values into this working set.
                 // Those stored values can replace the defaults parsed above, including temperature
@@ -369,7 +369,7 @@ namespace RalnoTo.Questor.Onshore
                 // Unlike the other getters, this one writes to the engine's density property,
                 // setting it to the adapter's API value every time it is read. The shared engine
                 // value is refreshed on each read.
-                qval.Parse(GetLiquidDensity_API(_ProductExport._Adapter, Product), QUnitID.ApiAPI);
+                qval.Parse(GetLiquidDensity_API(_ProductExport._Adapter, Product), QUnitID.Liquid_density_Degrees_API);
                 return qval;
             }
 
@@ -424,8 +424,8 @@ namespace RalnoTo.Questor.Onshore
 						// Water has no hydrocarbon flow. A throwaway property set to 0 bbl/d is
 						// used so that TransferValue has a source and a destination and does not
 						// reach into another product's property.
-						qval = new QProperties().CreateProperty("HCLiquidFlowDummy", QValueType.Real, QUnitCategoryID.VolumeFlow);
-						qval.Parse(0.0, QUnitID.BblPerDayBblPerDay); // Never used.
+						qval = new QProperties().CreateProperty("HCLiquidFlowDummy", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
+						qval.Parse(0.0, QUnitID.Liquid_volume_flow_Barrels_per_day); // Never used.
 						break;
                 }
                 return qval;
@@ -442,8 +442,8 @@ namespace RalnoTo.Questor.Onshore
 				    case ProductType.Gasoline:
 				        // Single-phase hydrocarbon products carry no water, so a 0 bbl/d dummy is
 				        // used here as well. Values saved into it are discarded.
-				        qval = new QProperties().CreateProperty("WaterFlowDummy", QValueType.Real, QUnitCategoryID.VolumeFlow);
-                        qval.Parse(0.0, QUnitID.BblPerDayBblPerDay); // Never used.
+				        qval = new QProperties().CreateProperty("WaterFlowDummy", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
+                        qval.Parse(0.0, QUnitID.Liquid_volume_flow_Barrels_per_day); // Never used.
                         break;
                     case ProductType.OilAndWater:
                         qval = _ProductExportTE.Properties["OilAndWaterExportPipeline_WaterFlowrate"];
@@ -742,7 +742,7 @@ namespace RalnoTo.Questor.Onshore
                     Dst.IsLocked = false;
                 }
 
-                if (Src.QUnitCategory.ID == QUnitCategoryID.None)
+                if (Src.QUnitCategory.ID == QUnitCategoryID.Dimensionless)
                 {
                     Dst.Assign(Src);
                 }

@@ -173,19 +173,19 @@ namespace RalnoTo.Questor.Onshore
             double exportRate = 0.0;
             if (OilExportMethod == ExportMethod)
             {
-                exportRate = exportRate + _qPropTE["Oil_ExportRate"].ToDouble(QUnitID.MbblPerDayMbblPerDay);
+                exportRate = exportRate + _qPropTE["Oil_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
             if (NGLExportMethod == ExportMethod)
             {
-                exportRate = exportRate + _qPropTE["NGL_ExportRate"].ToDouble(QUnitID.MbblPerDayMbblPerDay);
+                exportRate = exportRate + _qPropTE["NGL_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
             if (LPGExportMethod == ExportMethod)
             {
-                exportRate = exportRate + _qPropTE["LPG_ExportRate"].ToDouble(QUnitID.MbblPerDayMbblPerDay);
+                exportRate = exportRate + _qPropTE["LPG_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
             if (GasolineExportMethod == ExportMethod)
             {
-                exportRate = exportRate + _qPropTE["Gasoline_ExportRate"].ToDouble(QUnitID.MbblPerDayMbblPerDay);
+                exportRate = exportRate + _qPropTE["Gasoline_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
             return exportRate;
         }
@@ -258,11 +258,11 @@ namespace RalnoTo.Questor.Onshore
                     // CalculateExportRate overwrites it. A zero combined import rate gives a
                     // division by zero, and the NaN lasts only until the zero-rate reset a few
                     // lines below.
-                    double dblLiquidfractultORATE = _qPropTE["OilAndWaterExportPipeline_LiquidFlowrate"].ToDouble(QUnitID.MbblPerDayMbblPerDay) / dblImportRate_Mbbld;
+                    double dblLiquidfractultORATE = _qPropTE["OilAndWaterExportPipeline_LiquidFlowrate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) / dblImportRate_Mbbld;
                     double dblHCLiquidFlowrate = _Adapter.ImportRateOil_Mbbld * dblLiquidfractultORATE;
                     double dblWaterFlowrate = _Adapter.ImportRateWater_Mbbld * dblLiquidfractultORATE;
-                    _qPropTE["OilAndWaterExportPipeline_LiquidFlowrate"].Parse(dblHCLiquidFlowrate, QUnitID.MbblPerDayMbblPerDay);
-                    _qPropTE["OilAndWaterExportPipeline_WaterFlowrate"].Parse(dblWaterFlowrate, QUnitID.MbblPerDayMbblPerDay);
+                    _qPropTE["OilAndWaterExportPipeline_LiquidFlowrate"].Parse(dblHCLiquidFlowrate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                    _qPropTE["OilAndWaterExportPipeline_WaterFlowrate"].Parse(dblWaterFlowrate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                     _qvalueManager.ResetProductQValuesToNull(ProductType.Oil);
                     _qvalueManager.ResetProductQValuesToNull(ProductType.Water);
                     break;
@@ -398,16 +398,16 @@ namespace RalnoTo.Questor.Onshore
                 switch (ProductExportMethod)
                 {
                     case ProductTransportType.Road:
-                        kgPerM3 = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportPipelineProperties_24100301, QUnitID.NoneNone);
-                        hrsFilledPerYear = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportRoadProperties_24100601, QUnitID.HourHr);
+                        kgPerM3 = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportPipelineProperties_24100301, QUnitID.Dimensionless_Dimensionless);
+                        hrsFilledPerYear = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportRoadProperties_24100601, QUnitID.Time_Hours);
                         break;
                     case ProductTransportType.Rail:
-                        kgPerM3 = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportPipelineProperties_24100201, QUnitID.NoneNone);
-                        hrsFilledPerYear = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportRailProperties_24100501, QUnitID.HourHr);
+                        kgPerM3 = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportPipelineProperties_24100201, QUnitID.Dimensionless_Dimensionless);
+                        hrsFilledPerYear = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportRailProperties_24100501, QUnitID.Time_Hours);
                         break;
                     case ProductTransportType.Marine:
-                        kgPerM3 = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportPipelineProperties_24100401, QUnitID.NoneNone);
-                        hrsFilledPerYear = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportMarineProperties_24100701, QUnitID.HourHr);
+                        kgPerM3 = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportPipelineProperties_24100401, QUnitID.Dimensionless_Dimensionless);
+                        hrsFilledPerYear = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportMarineProperties_24100701, QUnitID.Time_Hours);
                         break;
                     case ProductTransportType.Pipeline:
                         kgPerM3 = 1;
@@ -415,7 +415,7 @@ namespace RalnoTo.Questor.Onshore
                         break;
                 }
                 // Export rate calc.
-                ProductExportRate.Parse(importRate_bbld / (kgPerM3 * hrsFilledPerYear), QUnitID.M3PerDayM3PerDay);
+                ProductExportRate.Parse(importRate_bbld / (kgPerM3 * hrsFilledPerYear), QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             }
             else
             {
@@ -451,7 +451,7 @@ namespace RalnoTo.Questor.Onshore
                     material = 0;
                     break;
                 case ProductTransportType.Pipeline:
-                    length_km = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportPipelineProperties_24101801, QUnitID.KilometreKm);
+                    length_km = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOpersProductExportPipelineProperties_24101801, QUnitID.Length_Kilometres);
                     material = 0;
                     double pipelineLength_km = 0.0;
                     int pipelineMaterial = 0;
@@ -509,19 +509,19 @@ namespace RalnoTo.Questor.Onshore
                     break;
             }
 
-            pipeline.Length.Parse(length_km, QUnitID.KilometreKm);
+            pipeline.Length.Parse(length_km, QUnitID.Length_Kilometres);
             pipeline.Material.Parse(material);
-            pipeline.InletElevation.Parse(inletElevation_m, QUnitID.MetreM);
-            pipeline.OutletElevation.Parse(outletElevation_m, QUnitID.MetreM);
+            pipeline.InletElevation.Parse(inletElevation_m, QUnitID.Length_Metres);
+            pipeline.OutletElevation.Parse(outletElevation_m, QUnitID.Length_Metres);
             double temperature_DegC = _Adapter.MinMonthlyAmbientTemperature_DegC;
-            pipeline.Temperature.Parse(temperature_DegC, QUnitID.DegreeCelsiusDegC);
+            pipeline.Temperature.Parse(temperature_DegC, QUnitID.Temperature_Degrees_Centigrade);
 
-            if (pipeline.Length.ToDouble(QUnitID.KilometreKm) > 0)
+            if (pipeline.Length.ToDouble(QUnitID.Length_Kilometres) > 0)
             {
                 // The outlet pressure is the product's delivery pressure, which matches the outlet
                 // pressure being fixed in SetDefaults.
                 double deliveryPressure_bara = CalculateDeliveryPressure_bara(Product);
-                pipeline.PressureOut.Parse(deliveryPressure_bara, QUnitID.BarBar);
+                pipeline.PressureOut.Parse(deliveryPressure_bara, QUnitID.Pressure_Bars_absolute);
                 pipeline.Calculate();
             }
 
@@ -571,20 +571,20 @@ namespace RalnoTo.Questor.Onshore
             {
                 // Pump only required to increase pressure on product exports from surge drums.
 
-                double dblDistance_km = PipelineDistance.ToDouble(QUnitID.KilometreKm);
+                double dblDistance_km = PipelineDistance.ToDouble(QUnitID.Length_Kilometres);
 
                 // If there is no loading arm the pipeline has 0 dp.
                 double dblLoadingArm_bara = 0.0;
                 if (LoadingArmPresent)
                 {
-                    dblLoadingArm_bara = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperLoadingArmPressureDrop_616820, QUnitID.BarBar);
+                    dblLoadingArm_bara = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperLoadingArmPressureDrop_616820, QUnitID.Pressure_Bars_absolute);
                 }
 
                 // Exemptions from DP required.
                 double dblMeteringStation;
                 if (_qvalueManager.IsMeteringSelectedQValue(Product).ToBoolean())
                 {
-                    dblMeteringStation = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperMeteringStationDifferentialPressure_616840, QUnitID.BarBar);
+                    dblMeteringStation = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperMeteringStationDifferentialPressure_616840, QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
@@ -602,7 +602,7 @@ namespace RalnoTo.Questor.Onshore
                     ProductExportPipeline pipeline = new ProductExportPipeline(this, Product);
                     pipeline.Calculate();
                     pipeline.Save(); // pipeline calc updates QValues
-                    dblPressureIn_bara = pipeline.PressureIn.ToDouble(QUnitID.BarBar);
+                    dblPressureIn_bara = pipeline.PressureIn.ToDouble(QUnitID.Pressure_Bars_absolute);
                     // Feed = execution + pipeline - fixed delivery pressure (may be -ve).
                     dblProductPumpDifferentialPressure_bar = dblLoadingArm_bara + dblMeteringStation + dblPressureIn_bara - CalculateLoadingPressure_bar(Product);
                 }
@@ -611,11 +611,11 @@ namespace RalnoTo.Questor.Onshore
                     dblProductPumpDifferentialPressure_bar = dblLoadingArm_bara + dblMeteringStation;
                 }
 
-                ProductPumpDifferentialPressure.Parse(dblProductPumpDifferentialPressure_bar, QUnitID.BarDBar);
+                ProductPumpDifferentialPressure.Parse(dblProductPumpDifferentialPressure_bar, QUnitID.Pressure_change_bar);
             }
             else
             {
-                ProductPumpDifferentialPressure.Parse(_Adapter.DifferentialPressure_bar, QUnitID.BarDBar);
+                ProductPumpDifferentialPressure.Parse(_Adapter.DifferentialPressure_bar, QUnitID.Pressure_change_bar);
             }
             return new QValueList(ProductPumpDifferentialPressure);
         }
@@ -631,18 +631,18 @@ namespace RalnoTo.Questor.Onshore
             {
                 case ProductType.NGL:
                 case ProductType.LPG:
-                    pressure = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnTFOpersProductExportPressures_20102101, QUnitID.BarBar);
+                    pressure = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnTFOpersProductExportPressures_20102101, QUnitID.Pressure_Bars_absolute);
                     break;
                 case ProductType.Oil:
                 case ProductType.OilAndWater:
                 case ProductType.Water:
-                    pressure = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperOilExportDeliveryPressure_616880, QUnitID.BarBar);
+                    pressure = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperOilExportDeliveryPressure_616880, QUnitID.Pressure_Bars_absolute);
                     break;
                 case ProductType.Gasoline:
-                    pressure = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperGasolineExportDeliveryPressure_616910, QUnitID.BarBar);
+                    pressure = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperGasolineExportDeliveryPressure_616910, QUnitID.Pressure_Bars_absolute);
                     break;
                 default:
-                    pressure = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnTFOpersProductExportPressures_20102001, QUnitID.BarBar);
+                    pressure = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnTFOpersProductExportPressures_20102001, QUnitID.Pressure_Bars_absolute);
                     break;
             }
             return pressure;
@@ -659,10 +659,10 @@ namespace RalnoTo.Questor.Onshore
             {
                 case ProductType.NGL:
                 case ProductType.LPG:
-                    pressure = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnTFOpersProductExportPressures_20102101, QUnitID.BarBar);
+                    pressure = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnTFOpersProductExportPressures_20102101, QUnitID.Pressure_Bars_absolute);
                     break;
                 default:
-                    pressure = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnTFOpersProductExportPressures_20102001, QUnitID.BarBar);
+                    pressure = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.OnTFOpersProductExportPressures_20102001, QUnitID.Pressure_Bars_absolute);
                     break;
             }
             return pressure;
@@ -675,12 +675,12 @@ namespace RalnoTo.Questor.Onshore
         private QValueList CalculateProductPumpingPower(QValue ExportRate, QValue ProductPumpDifferentialPressure, QValue PumpingPower)
         {
             // Duty variables.
-            double dblExportRate_m3PerHr = ExportRate.ToDouble(QUnitID.M3PerHrM3PerHr);
-            double dblPumpEfficiency = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperPumpEfficiency_616850, QUnitID.NoneNone);
-            double dblPressureChange_bar = ProductPumpDifferentialPressure.ToDouble(QUnitID.BarDBar);
+            double dblExportRate_m3PerHr = ExportRate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+            double dblPumpEfficiency = TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.TabTFOperPumpEfficiency_616850, QUnitID.Dimensionless_Dimensionless);
+            double dblPressureChange_bar = ProductPumpDifferentialPressure.ToDouble(QUnitID.Pressure_change_bar);
             // Duty calc.
             double dblTotalPumpingPower_kW = dblExportRate_m3PerHr * dblPressureChange_bar / (36 * dblPumpEfficiency);
-            PumpingPower.Parse(dblTotalPumpingPower_kW, QUnitID.KwKw);
+            PumpingPower.Parse(dblTotalPumpingPower_kW, QUnitID.Mechanical_power_Kilowatts);
             return new QValueList(PumpingPower);
         }
 
@@ -694,7 +694,7 @@ namespace RalnoTo.Questor.Onshore
             }
             else
             {
-                double duty_MW = ProductTotalPumpPower.ToDouble(QUnitID.KwKw) / 1000.0;
+                double duty_MW = ProductTotalPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts) / 1000.0;
                 double utilisation_MW;
                 DriverType driverType = (DriverType)qvalDriverType.ToInt();
                 switch (driverType)
@@ -736,26 +736,26 @@ namespace RalnoTo.Questor.Onshore
         private QValueList CalculateProductPumpWeightAndArea(QValue ProductTotalPumpPower, QValue ProductNumTrains, QValue ProductSparing, QValue ProductDriverType, QValue ProductTurbineType, QValue ProductTotalPumpWeight, QValue ProductTotalPumpArea)
         {
             // Duty variables.
-            double dblNoStandbyPower_MW = ProductTotalPumpPower.ToDouble(QUnitID.KwKw) / 1000.0;
+            double dblNoStandbyPower_MW = ProductTotalPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts) / 1000.0;
             double dblProductSparing = ProductSparing.ToDouble();
             int dblProductTraining = ProductNumTrains.ToInt();
             double dblStandbyPower_MW = dblNoStandbyPower_MW * dblProductSparing / 100.0;
-            double dblNoStandbyWeight_kg = dblProductTraining * TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperElectricPumpPowerAndWeight_2230, dblStandbyPower_MW, DataAccess.tblPumpPowerWeight.Power_2235, QUnitID.MwMw, DataAccess.tblPumpPowerWeight.Weight_2237, QUnitID.KilogramKg);
+            double dblNoStandbyWeight_kg = dblProductTraining * TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperElectricPumpPowerAndWeight_2230, dblStandbyPower_MW, DataAccess.tblPumpPowerWeight.Power_2235, QUnitID.Mechanical_power_Megawatts, DataAccess.tblPumpPowerWeight.Weight_2237, QUnitID.Mass_Kilograms);
 
             // Duty calc.
-            ProductTotalPumpWeight.Parse(dblNoStandbyWeight_kg, QUnitID.KilogramKg);
+            ProductTotalPumpWeight.Parse(dblNoStandbyWeight_kg, QUnitID.Mass_Kilograms);
 
-            double dblNoStandbyArea = TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperPumpData_601010, dblStandbyPower_MW, DataAccess.TabTFPumpPowerMotor.Power_601011, QUnitID.MwMw, DataAccess.TabTFPumpPowerMotor.Area_601013, QUnitID.M2M2);
+            double dblNoStandbyArea = TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperPumpData_601010, dblStandbyPower_MW, DataAccess.TabTFPumpPowerMotor.Power_601011, QUnitID.Mechanical_power_Megawatts, DataAccess.TabTFPumpPowerMotor.Area_601013, QUnitID.Area_Square_metre);
 
             if (ProductDriverType.ToInt() == (int)DriverType.GasTurbine)
             {
                 // Add on the driver for the turbines.
                 int tbl1Row = ProductTurbineType.ToInt();
-                double driverArea = Turbine.GetTurbineArea(tbl1Row, QUnitID.M2M2);
+                double driverArea = Turbine.GetTurbineArea(tbl1Row, QUnitID.Area_Square_metre);
                 dblNoStandbyArea = dblNoStandbyArea + driverArea;
             }
 
-            ProductTotalPumpArea.Parse(dblNoStandbyArea * dblProductTraining, QUnitID.M2M2);
+            ProductTotalPumpArea.Parse(dblNoStandbyArea * dblProductTraining, QUnitID.Area_Square_metre);
 
             QValueList arlQVal = new QValueList(ProductTotalPumpWeight);
             arlQVal.Append(ProductTotalPumpArea);
@@ -774,14 +774,14 @@ namespace RalnoTo.Questor.Onshore
             {
                 // The capacity is parsed and read back so that the table lookups use the value as
                 // the stored QValue holds it.
-                double dblMeteringCapacity = ProductExportRate.ToDouble(QUnitID.M3PerDayM3PerDay);
-                ProductMeteringCapacity.Parse(dblMeteringCapacity, QUnitID.M3PerDayM3PerDay);
-                dblMeteringCapacity = ProductMeteringCapacity.ToDouble(QUnitID.M3PerDayM3PerDay);
+                double dblMeteringCapacity = ProductExportRate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                ProductMeteringCapacity.Parse(dblMeteringCapacity, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                dblMeteringCapacity = ProductMeteringCapacity.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 // metering
-                double dblMeteringWeight_kg = TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperProductExportMeteringWeight_601040, dblMeteringCapacity, DataAccess.TabTFMetering.Capacity_601041, QUnitID.M3PerDayM3PerDay, DataAccess.TabTFMetering.Weight_601042, QUnitID.KilogramKg);
-                ProductMeteringWeight.Parse(dblMeteringWeight_kg, QUnitID.KilogramKg);
-                double dblMeteringArea_m2 = TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperProductExportMeteringWeight_601040, dblMeteringCapacity, DataAccess.TabTFMetering.Capacity_601041, QUnitID.M3PerDayM3PerDay, DataAccess.TabTFMetering.Area_601043, QUnitID.M2M2);
-                ProductMeteringArea.Parse(dblMeteringArea_m2, QUnitID.M2M2);
+                double dblMeteringWeight_kg = TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperProductExportMeteringWeight_601040, dblMeteringCapacity, DataAccess.TabTFMetering.Capacity_601041, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, DataAccess.TabTFMetering.Weight_601042, QUnitID.Mass_Kilograms);
+                ProductMeteringWeight.Parse(dblMeteringWeight_kg, QUnitID.Mass_Kilograms);
+                double dblMeteringArea_m2 = TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperProductExportMeteringWeight_601040, dblMeteringCapacity, DataAccess.TabTFMetering.Capacity_601041, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, DataAccess.TabTFMetering.Area_601043, QUnitID.Area_Square_metre);
+                ProductMeteringArea.Parse(dblMeteringArea_m2, QUnitID.Area_Square_metre);
             }
             return new QValueList(new QValue[] { ProductMeteringWeight, ProductMeteringCapacity, ProductMeteringArea });
         }
@@ -790,7 +790,7 @@ namespace RalnoTo.Questor.Onshore
         {
             // Starts from 0 kg so that the sum of the three weights is kept in kg. Null parts are
             // left to the QValue += handling.
-            ProductTotalWeight.Parse(0.0, QUnitID.KilogramKg);
+            ProductTotalWeight.Parse(0.0, QUnitID.Mass_Kilograms);
             ProductTotalWeight += ProductPumpWeight;
             ProductTotalWeight += ProductMeteringWeight;
             ProductTotalWeight += ProductPumpDriverWeight;
@@ -826,11 +826,11 @@ namespace RalnoTo.Questor.Onshore
                         prodLoadingCapacity = DataAccess.DataItem.TabTFOperProductLoadingCapacityPerArm_616990;
                         break;
                 }
-                double capacityPerArm_m3PerDay = TechnicalGlobalDatabase.GetItem(prodLoadingCapacity, QUnitID.M3PerDayM3PerDay); //row lookup
+                double capacityPerArm_m3PerDay = TechnicalGlobalDatabase.GetItem(prodLoadingCapacity, QUnitID.Liquid_volume_flow_Cubic_metres_per_day); //row lookup
 
                 // Arms = rate ÷ capacity per arm, rounded up. Example: 2500 m³/d at 1000 m³/d per
                 // arm gives 3 arms.
-                int nosLoadingArms = Maths.RoundUp(ExportRate.ToDouble(QUnitID.M3PerDayM3PerDay) / capacityPerArm_m3PerDay);
+                int nosLoadingArms = Maths.RoundUp(ExportRate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) / capacityPerArm_m3PerDay);
                 ProductLoadingArmCount.Parse(nosLoadingArms); return new QValueList(ProductLoadingArmCount);
             }
         }
@@ -850,7 +850,7 @@ namespace RalnoTo.Questor.Onshore
 
         private QValueList CalculateDriverType(QValue ProductDriverType, QValue ProductTotalPumpPower)
         {
-            double totalPumpPower_MW = ProductTotalPumpPower.ToDouble(QUnitID.KwKw) / 1000.0;
+            double totalPumpPower_MW = ProductTotalPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts) / 1000.0;
             // Over 4 MW of total power the driver is a gas turbine, otherwise electric. Example:
             // 4.0 MW gives electric and 4.1 MW gives gas turbine. Gas engine is never selected
             // here.
@@ -874,8 +874,8 @@ namespace RalnoTo.Questor.Onshore
             QValue valElevation = _qPropTE[PropertyName.Elevation];
             // Ambient temperature and elevation are always written, even when no turbine uses
             // them, so the displayed derating basis stays current.
-            valDeratingBasedOn.Parse(dblAmbientTemperature, QUnitID.DegreeCelsiusDegC);
-            valElevation.Parse(dblElevation, QUnitID.MetreM);
+            valDeratingBasedOn.Parse(dblAmbientTemperature, QUnitID.Temperature_Degrees_Centigrade);
+            valElevation.Parse(dblElevation, QUnitID.Length_Metres);
             //*** ASSUMES FOAM INLET***, which is all code supports at time of writing. 17-Aug-2010
             if (ProductDriverType.ToInt() == (int)DriverType.GasTurbine)
             {
@@ -899,11 +899,11 @@ namespace RalnoTo.Questor.Onshore
             if (ProductDriverType.ToInt() == (int)DriverType.GasTurbine)
             {
                 double dblDeratingFactor = ProductDeratingFactor.ToDouble();
-                double dblTotalPumpPower_MW = ProductTotalPumpPower.ToDouble(QUnitID.KwKw) / 1000.0;
+                double dblTotalPumpPower_MW = ProductTotalPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts) / 1000.0;
                 // Derated power = pump power ÷ derating factor. Example: 10 MW at a factor of 0.8
                 // needs 12.5 MW of turbine rating.
                 double dblDeratedPower = dblTotalPumpPower_MW / dblDeratingFactor;
-                ProductDeratedPower.Parse(dblDeratedPower, QUnitID.MwMw);
+                ProductDeratedPower.Parse(dblDeratedPower, QUnitID.Mechanical_power_Megawatts);
             }
             else // not gas driven
             {
@@ -916,19 +916,19 @@ namespace RalnoTo.Questor.Onshore
         {
             if (ProductDriverType.ToInt() == (int)DriverType.GasTurbine)
             {
-                double drivePowerPerTrain_MW = ProductDeratedPower.ToDouble(QUnitID.MwMw);
+                double drivePowerPerTrain_MW = ProductDeratedPower.ToDouble(QUnitID.Mechanical_power_Megawatts);
                 double sparing = ProductSparing.ToDouble();
                 // The turbine model is chosen for the derated power times the sparing fraction.
                 // Example: 12.5 MW at 50 % gives 6.25 MW per turbine.
                 double maxTurbineRatingForASingleTurbine_MW = drivePowerPerTrain_MW * sparing / 100;
                 // Run TA sizing function
-                int mechanicalDriveTurbineModel = Turbine.SelectModel(maxTurbineRatingForASingleTurbine_MW, QUnitID.MwMw);
+                int mechanicalDriveTurbineModel = Turbine.SelectModel(maxTurbineRatingForASingleTurbine_MW, QUnitID.Mechanical_power_Megawatts);
                 ProductDriverTurbineType.Parse(mechanicalDriveTurbineModel);
                 // Reads the model back after parsing, so the rating is taken for the value the
                 // QValue actually accepted.
                 mechanicalDriveTurbineModel = ProductDriverTurbineType.ToInt();
-                double turbineRating = Turbine.GetPower(mechanicalDriveTurbineModel, QUnitID.MwMw);
-                ProductDriverRating.Parse(turbineRating, QUnitID.MwMw);
+                double turbineRating = Turbine.GetPower(mechanicalDriveTurbineModel, QUnitID.Mechanical_power_Megawatts);
+                ProductDriverRating.Parse(turbineRating, QUnitID.Mechanical_power_Megawatts);
             }
             else
             {
@@ -947,7 +947,7 @@ namespace RalnoTo.Questor.Onshore
         /// </summary>
         private QValueList CalculatePumpDriverWeight(QValue ProductPumpDriverWeight, QValue ProductDriverType, QValue ProductSparing, QValue ProductTraining, QValue ProductTotalPumpPower, QValue ProductDriverTurbineType)
         {
-            double dblPowerPerTrain_MW = ProductTotalPumpPower.ToDouble(QUnitID.KwKw) / 1000.0;
+            double dblPowerPerTrain_MW = ProductTotalPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts) / 1000.0;
             double dblProductSparing = ProductSparing.ToDouble();
             double dblProductTraining = ProductTraining.ToDouble();
             double standby_MW;
@@ -960,15 +960,15 @@ namespace RalnoTo.Questor.Onshore
                     // For gas engines, 0.001 of the sparing fraction is subtracted so a duty that
                     // lands exactly on a table power picks that row rather than the next one up.
                     standby_MW = dblPowerPerTrain_MW * ((dblProductSparing / 100) - .001); // subtract for sub-interval becuase gas engines rated exactly onto maximum duty size
-                    dblTotalPumpPower_kg = CostOnshoreDatabase.GetItemFromTable(DataAccess.DataItem.OnQsOfWeightOfGasEngines_9605261, standby_MW, DataAccess.tblOnGasEngines.Power_9605561, QUnitID.MwMw, DataAccess.tblOnGasEngines.Weight_9605661, QUnitID.KilogramKg);
+                    dblTotalPumpPower_kg = CostOnshoreDatabase.GetItemFromTable(DataAccess.DataItem.OnQsOfWeightOfGasEngines_9605261, standby_MW, DataAccess.tblOnGasEngines.Power_9605561, QUnitID.Mechanical_power_Megawatts, DataAccess.tblOnGasEngines.Weight_9605661, QUnitID.Mass_Kilograms);
                     break;
                 case DriverType.Electric:
                     standby_MW = dblPowerPerTrain_MW * (dblProductSparing / 100);
-                    dblTotalPumpPower_kg = TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperPumpDriverEstimates_2260, standby_MW, DataAccess.tblPumpElectricDriverPowerWeight.Power_2265, QUnitID.MwMw, DataAccess.tblPumpElectricDriverPowerWeight.Weight_2267, QUnitID.KilogramKg);
+                    dblTotalPumpPower_kg = TechnicalGlobalDatabase.GetItemFromTable(DataAccess.DataItem.TabTFOperPumpDriverEstimates_2260, standby_MW, DataAccess.tblPumpElectricDriverPowerWeight.Power_2265, QUnitID.Mechanical_power_Megawatts, DataAccess.tblPumpElectricDriverPowerWeight.Weight_2267, QUnitID.Mass_Kilograms);
                     break;
                 case DriverType.GasTurbine:
                     int tbl1Row = ProductDriverTurbineType.ToInt();
-                    dblTotalPumpPower_kg = Turbine.GetTurbineWeight(tbl1Row, QUnitID.KilogramKg);
+                    dblTotalPumpPower_kg = Turbine.GetTurbineWeight(tbl1Row, QUnitID.Mass_Kilograms);
                     break;
                 default:
                     throw new System.ApplicationException("Unknown driver type");
@@ -977,7 +977,7 @@ namespace RalnoTo.Questor.Onshore
             // assume n drivers, 2 pumps per drive (1 spare)
             dblTotalPumpPower_kg *= dblProductTraining;
 
-            ProductPumpDriverWeight.Parse(dblTotalPumpPower_kg, QUnitID.KilogramKg);
+            ProductPumpDriverWeight.Parse(dblTotalPumpPower_kg, QUnitID.Mass_Kilograms);
             return new QValueList(ProductPumpDriverWeight);
         }
 
@@ -1126,17 +1126,17 @@ namespace RalnoTo.Questor.Onshore
 
         public double LoadingArmCost_Road()
         {
-            return CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOperCapitalCostItem_6502221, QUnitID.NoneNone);
+            return CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOperCapitalCostItem_6502221, QUnitID.Dimensionless_Dimensionless);
         }
 
         public double LoadingArmCost_Rail()
         {
-            return CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOperCapitalCostItem_6502231, QUnitID.NoneNone);
+            return CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOperCapitalCostItem_6502231, QUnitID.Dimensionless_Dimensionless);
         }
 
         public double LoadingArmCost_Marine()
         {
-            return CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOperCapitalCostItem_6502241, QUnitID.NoneNone);
+            return CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOperCapitalCostItem_6502241, QUnitID.Dimensionless_Dimensionless);
         }
 
         public bool IsProductPresent(ProductType productType)
@@ -1500,7 +1500,7 @@ namespace RalnoTo.Questor.Onshore
 
         private double GetTurbineDriverCost(ProductType productType)
         {
-            double pumpDriverWeight_kg = _qvalueManager.PumpDriverWeightQValue(productType).ToDouble(QUnitID.KilogramKg);
+            double pumpDriverWeight_kg = _qvalueManager.PumpDriverWeightQValue(productType).ToDouble(QUnitID.Mass_Kilograms);
             int pumpDriverTurbineType = _qvalueManager.DriverTurbineTypeQValue(productType).ToInt();
             double turbineCost;
             // With no driver weight, the turbine cost is 0 and no turbine model is looked up.
@@ -1520,15 +1520,15 @@ namespace RalnoTo.Questor.Onshore
 
         private double GetElectricDriverCost(ProductType productType)
         {
-            double electricalDriverCostPerKg = CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOfCostPerKgOfElectricalDriver_9605461, QUnitID.KilogramKg);
-            double pumpDriverWeight_kg = _qvalueManager.PumpDriverWeightQValue(productType).ToDouble(QUnitID.KilogramKg);
+            double electricalDriverCostPerKg = CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOfCostPerKgOfElectricalDriver_9605461, QUnitID.Mass_Kilograms);
+            double pumpDriverWeight_kg = _qvalueManager.PumpDriverWeightQValue(productType).ToDouble(QUnitID.Mass_Kilograms);
             return electricalDriverCostPerKg * pumpDriverWeight_kg;
         }
 
         private double GetGasEngineDriverCost(ProductType productType)
         {
-            double duty_MW = _qvalueManager.TotalPumpPowerQValue(productType).ToDouble(QUnitID.KwKw) / 1000.0;
-            double sparingPercentage = _qvalueManager.SparingQValue(productType).ToDouble(QUnitID.NoneNone);
+            double duty_MW = _qvalueManager.TotalPumpPowerQValue(productType).ToDouble(QUnitID.Mechanical_power_Kilowatts) / 1000.0;
+            double sparingPercentage = _qvalueManager.SparingQValue(productType).ToDouble(QUnitID.Dimensionless_Dimensionless);
             double standby_MW;
             // A sparing of 0 gives 0 MW, so the cost comes from the table's zero-power row.
             if (sparingPercentage == 0.0)
@@ -1539,15 +1539,15 @@ namespace RalnoTo.Questor.Onshore
             {
                 standby_MW = (duty_MW * sparingPercentage / 100.0);
             }
-            double gasEngineCost = CostOnshoreDatabase.GetItemFromTable(DataAccess.DataItem.OnQsOfWeightOfGasEngines_9605261, standby_MW, DataAccess.tblOnGasEngines.Power_9605561, QUnitID.MwMw, DataAccess.tblOnGasEngines.Cost_9605761, QUnitID.NoneNone);
+            double gasEngineCost = CostOnshoreDatabase.GetItemFromTable(DataAccess.DataItem.OnQsOfWeightOfGasEngines_9605261, standby_MW, DataAccess.tblOnGasEngines.Power_9605561, QUnitID.Mechanical_power_Megawatts, DataAccess.tblOnGasEngines.Cost_9605761, QUnitID.Dimensionless_Dimensionless);
             int trainingPercentage = _qvalueManager.TrainingQValue(productType).ToInt();
             return gasEngineCost * trainingPercentage;
         }
 
         private double GetPumpCost(ProductType productType)
         {
-            double pumpWeight_kg = _qvalueManager.PumpWeightQValue(productType).ToDouble(QUnitID.KilogramKg);
-            double pumpCostPerKg = CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOfCapitalCostOfPumps_9605431, QUnitID.KilogramKg);
+            double pumpWeight_kg = _qvalueManager.PumpWeightQValue(productType).ToDouble(QUnitID.Mass_Kilograms);
+            double pumpCostPerKg = CostOnshoreDatabase.GetItem(DataAccess.DataItem.OnQsOfCapitalCostOfPumps_9605431, QUnitID.Mass_Kilograms);
             return pumpWeight_kg * pumpCostPerKg;
         }
         #endregion
@@ -1586,7 +1586,7 @@ namespace RalnoTo.Questor.Onshore
 
         private double GetProductPumpingArea_m2(ProductType productType)
         {
-            return _qvalueManager.PumpAreaQValue(productType).ToDouble(QUnitID.M2M2);
+            return _qvalueManager.PumpAreaQValue(productType).ToDouble(QUnitID.Area_Square_metre);
         }
         #endregion
 
@@ -1624,7 +1624,7 @@ namespace RalnoTo.Questor.Onshore
 
         private double GetProductMeteringArea_m2(ProductType productType)
         {
-            return _qvalueManager.MeteringAreaQValue(productType).ToDouble(QUnitID.M2M2);
+            return _qvalueManager.MeteringAreaQValue(productType).ToDouble(QUnitID.Area_Square_metre);
         }
         #endregion
 
@@ -1678,10 +1678,10 @@ namespace RalnoTo.Questor.Onshore
                         break;
                     case DriverType.Electric:
                         int productTrainingValue = productTraining.ToInt();
-                        double productSparingValue = productSparing.ToDouble(QUnitID.NoneNone);
+                        double productSparingValue = productSparing.ToDouble(QUnitID.Dimensionless_Dimensionless);
                         // Only electric drivers draw electrical power, passed in as pump kW with
                         // the train count and sparing, then converted to MW.
-                        electricalRequirement_MW = PowerRequirementsCalculations.GetElectricalPowerRequirement(totalPumpPower.ToDouble(QUnitID.KwKw), productTrainingValue, productSparingValue) / 1000;
+                        electricalRequirement_MW = PowerRequirementsCalculations.GetElectricalPowerRequirement(totalPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts), productTrainingValue, productSparingValue) / 1000;
                         break;
                     default:
                         throw new System.ArgumentOutOfRangeException("driverType", productDriverType, "Unknown driver type in oil export");
@@ -1715,7 +1715,7 @@ namespace RalnoTo.Questor.Onshore
         {
             int count = 0;
             int driverType = qValDriverType.ToInt();
-            double dutyPercent = qValDutyPercent.ToDouble(QUnitID.NoneNone);
+            double dutyPercent = qValDutyPercent.ToDouble(QUnitID.Dimensionless_Dimensionless);
             if (driverType == (int)DriverType.GasTurbine)
             {
                 count = Core.Technical.Calculations.CountOnlineMachines.Calculate(dutyPercent);
@@ -1748,7 +1748,7 @@ namespace RalnoTo.Questor.Onshore
             {
                 //then get the total pump power  
                 //returns max power in Mw that the product needs to export
-                dblTotElecPumpPower_MW = QValueManager.TotalPumpPowerQValue(productType).ToDouble(QUnitID.KwKw) / 1000.0;
+                dblTotElecPumpPower_MW = QValueManager.TotalPumpPowerQValue(productType).ToDouble(QUnitID.Mechanical_power_Kilowatts) / 1000.0;
             }
 
             return dblTotElecPumpPower_MW;

@@ -141,7 +141,7 @@ namespace RalnoTo.Questor.Onshore
 			CalculateStorageTime(waterImportRateBBLD > 0,       _Adapter.ExportMethodWater,    _qPropTE[PropertyName.WaterStorageTime]);
 
 			//Reset Oil + Water storage time to zero. The value of storage time is overwritten when copying QProperties from questor to piping.dll
-			_qPropTE[PropertyName.OilAndWaterStorageTime].Parse(0.0,QUnitID.day);
+			_qPropTE[PropertyName.OilAndWaterStorageTime].Parse(0.0,QUnitID.Time_Days);
 
 			CalculateStorageCapacity(oilImportRateBBLD,            _qPropTE[PropertyName.OilStorageTime],        _qPropTE[PropertyName.OilStorageCapacity]);
 			CalculateStorageCapacity(oilAndWaterImportRateBBLD,    _qPropTE[PropertyName.OilAndWaterStorageTime],_qPropTE[PropertyName.OilAndWaterStorageCapacity]);
@@ -205,9 +205,9 @@ namespace RalnoTo.Questor.Onshore
 				// Capacity is rate times days. The result is parsed in m3pd while the tank and
 				// vessel steps read it back as m3, so those later conversions depend on how
 				// QUnitID relates the two units.
-				double productStorageCapacity_m3 = ProductImportRate_Mbbld * ProductStorageTime.ToDouble(QUnitID.day);
+				double productStorageCapacity_m3 = ProductImportRate_Mbbld * ProductStorageTime.ToDouble(QUnitID.Time_Days);
 
-				ProductStorageCapacity.Parse(productStorageCapacity_m3, QUnitID.m3pd);
+				ProductStorageCapacity.Parse(productStorageCapacity_m3, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 			}
 			else
 			{
@@ -313,7 +313,7 @@ namespace RalnoTo.Questor.Onshore
 			else
 			{
 				//74 Conversion Calculations
-				double storageAtmosphericProductVolume_m3total = ProductStorageVolume.ToDouble(QUnitID.m3);
+				double storageAtmosphericProductVolume_m3total = ProductStorageVolume.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 			
 				if (storageAtmosphericProductVolume_m3total <= 0)
 				{
@@ -373,11 +373,11 @@ namespace RalnoTo.Questor.Onshore
 				else
 				{
 					//74 Conversion Calculations					
-					double storageAtmosphericProductVolume_m3total = ProductStorageVolume.ToDouble(QUnitID.m3);
+					double storageAtmosphericProductVolume_m3total = ProductStorageVolume.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 									
 					double storageAtmosphericTankVolume = storageAtmosphericProductVolume_m3total / numTanks_tanks;
 
-					TankVolume.Parse(storageAtmosphericTankVolume, QUnitID.m3);
+					TankVolume.Parse(storageAtmosphericTankVolume, QUnitID.Liquid_volume_Cubic_metre);
 				}
 			}
 
@@ -395,7 +395,7 @@ namespace RalnoTo.Questor.Onshore
 			else
 			{
 				//74 Conversion Calculations			
-				double storageAtmosphericTankVolume = TankVolume.ToDouble(QUnitID.m3_74);
+				double storageAtmosphericTankVolume = TankVolume.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 				
 				//Assume height/diameter ratio of 0.75
 				double tankHeightDiameterRatio = 0.75;
@@ -409,7 +409,7 @@ namespace RalnoTo.Questor.Onshore
 				storageAtmosphericTankDiameter = ConditionalRound(storageAtmosphericTankDiameter);
 													
 				// Final output conversion calculations  
-				TankDiameter.Parse(storageAtmosphericTankDiameter,QUnitID.mm_74);
+				TankDiameter.Parse(storageAtmosphericTankDiameter,QUnitID.Length_Millimetres);
 			}
 
 			return new QValueList(TankDiameter);
@@ -428,8 +428,8 @@ namespace RalnoTo.Questor.Onshore
 			{
 				//74 Conversion Calculations
 				
-				double storageAtmosphericTankVolume = TankVolume.ToDouble(QUnitID.m3_74);
-				double storageAtmosphericTankDiameter = TankDiameter.ToDouble(QUnitID.mm_74);
+				double storageAtmosphericTankVolume = TankVolume.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+				double storageAtmosphericTankDiameter = TankDiameter.ToDouble(QUnitID.Length_Millimetres);
 														
 				//2. Assume freeboard 
 				double freeBoard = 0.5;
@@ -448,7 +448,7 @@ namespace RalnoTo.Questor.Onshore
 				storageAtmosphericTankHeight = ConditionalRound(storageAtmosphericTankHeight);
 															
 				//4. Check that Height /Diameter ratio is satisfied. 
-				double tankHeightDiameterRatio = TechnicalGlobalDatabase.GetItem(DataItem.OnshoreTankHeightDiameterRatioMaxValue, QUnitID.mm_74);
+				double tankHeightDiameterRatio = TechnicalGlobalDatabase.GetItem(DataItem.OnshoreTankHeightDiameterRatioMaxValue, QUnitID.Dimensionless_Dimensionless);
 				//If not then increase the diameter to get correct ratio and recalculate the tank height.
 				if(storageAtmosphericTankHeight > tankHeightDiameterRatio)
 				{
@@ -457,7 +457,7 @@ namespace RalnoTo.Questor.Onshore
 					// less the freeboard, then rounded up to a whole unit. This writes back into
 					// TankDiameter and overrides the value set by the diameter step.
 					double newTankDiameter = Maths.RoundUp(System.Math.Pow((storageAtmosphericTankVolume / (tankHeightDiameterRatio - freeBoard)) * 4 / System.Math.PI,0.5));
-					TankDiameter.Parse(newTankDiameter, QUnitID.mm_74);
+					TankDiameter.Parse(newTankDiameter, QUnitID.Length_Millimetres);
 
 					double calcedTankCrossSectionalArea = (System.Math.PI * System.Math.Pow(newTankDiameter,2))/4.0;
 					double roundedUpheightForVolume = (storageAtmosphericTankVolume / calcedTankCrossSectionalArea) + freeBoard;
@@ -466,7 +466,7 @@ namespace RalnoTo.Questor.Onshore
 					storageAtmosphericTankHeight = Maths.RoundUp(roundedUpheightForVolume * 2) / 2.0;
 										
 				}
-				TankHeight.Parse(storageAtmosphericTankHeight, QUnitID.mm_74);
+				TankHeight.Parse(storageAtmosphericTankHeight, QUnitID.Length_Millimetres);
 
 			}
 
@@ -549,14 +549,14 @@ namespace RalnoTo.Questor.Onshore
 			else
 			{
 				PressurisedStorageVesselType vesselType;
-				double productStorageVolume_m3 = ProductStorageVolume.ToDouble(QUnitID.m3);
+				double productStorageVolume_m3 = ProductStorageVolume.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 				if (productStorageVolume_m3 <= 0)
 				{
 					VesselType.ResetToNull();
 				}
 				else
 				{	//74 Conversion Calculations
-					double maxBulletVesselCapacity = TechnicalGlobalDatabase.GetItem(DataItem.MaxBulletVesselCapacity, QUnitID.m3_capacity);
+					double maxBulletVesselCapacity = TechnicalGlobalDatabase.GetItem(DataItem.MaxBulletVesselCapacity, QUnitID.Liquid_volume_Cubic_metre);
 					int MaxNumBulletVessels = (int)TechnicalGlobalDatabase.GetItem(DataItem.MaxNumBulletVessels);
 				
 					// A sphere is chosen only when bullets at their maximum capacity would need
@@ -597,20 +597,20 @@ namespace RalnoTo.Questor.Onshore
 				int vesselType = VesselType.ToInt();			
 				
 				int numVessels_vessels;
-				double productStorageVolume_m3 = ProductStorageVolume.ToDouble(QUnitID.m3);
+				double productStorageVolume_m3 = ProductStorageVolume.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
 				// Compares against the literal 1 for bullet, as in the vapour-space step. Any
 				// other stored type, including an edited one, is sized as a sphere.
 				if (vesselType == 1) //Bullet
 				{																
 					
-					double maxBulletVesselCapacity_m3= TechnicalGlobalDatabase.GetItem(DataItem.MaxBulletVesselCapacity, QUnitID.m3_capacity);
+					double maxBulletVesselCapacity_m3= TechnicalGlobalDatabase.GetItem(DataItem.MaxBulletVesselCapacity, QUnitID.Liquid_volume_Cubic_metre);
 					numVessels_vessels = Maths.RoundUp(productStorageVolume_m3 / maxBulletVesselCapacity_m3); 
 
 				}
 				else
 				{
-					double maxSphereVesselCapacity_m3= TechnicalGlobalDatabase.GetItem(DataItem.MaxSphereVesselCapacity, QUnitID.m3_capacity);
+					double maxSphereVesselCapacity_m3= TechnicalGlobalDatabase.GetItem(DataItem.MaxSphereVesselCapacity, QUnitID.Liquid_volume_Cubic_metre);
 					// Count is the volume divided by the per-type maximum capacity, rounded up, so
 					// each vessel is at or below that maximum. A zero volume gives 0 vessels
 					// rather than null.
@@ -648,7 +648,7 @@ namespace RalnoTo.Questor.Onshore
 				{
 					vapourSpace = TechnicalGlobalDatabase.GetItem(DataItem.SphereVesselVapourSpace);
 				}
-				VapourSpace.Parse(vapourSpace, QUnitID.None);
+				VapourSpace.Parse(vapourSpace, QUnitID.Dimensionless_Dimensionless);
 			}
 			return new QValueList(VapourSpace);
 
@@ -669,7 +669,7 @@ namespace RalnoTo.Questor.Onshore
 			}
 			else
 			{	//74 Conversion Calculations
-				double productStorageVolume_m3 = ProductStorageVolume.ToDouble(QUnitID.m3);
+				double productStorageVolume_m3 = ProductStorageVolume.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 				int vesselCount = VesselCount.ToInt();
 				
 				double vesselVolume = 0;
@@ -683,7 +683,7 @@ namespace RalnoTo.Questor.Onshore
 				
 				double pressurisedVesselVolume_m3 = vesselVolume;
 				
-				VesselVolume.Parse(pressurisedVesselVolume_m3, QUnitID.m3);
+				VesselVolume.Parse(pressurisedVesselVolume_m3, QUnitID.Liquid_volume_Cubic_metre);
 			}
 			return new QValueList(VesselVolume);
 
@@ -706,12 +706,12 @@ namespace RalnoTo.Questor.Onshore
 			else
 			{	//74 Conversion Calculations
 				double pressurisedVesselDiameter;
-				double vapourSpace = VapourSpace.ToDouble(QUnitID.None);
+				double vapourSpace = VapourSpace.ToDouble(QUnitID.Dimensionless_Dimensionless);
 				
 				// Grosses the liquid volume up so the vapour space is left empty, treating vapour
 				// space as a percentage of the vessel. Example: 900 m3 with 10 vapour space gives
 				// 900·100/90 = 1,000 m3. A vapour space of 100 would divide by zero.
-				double designCapacityPerVessel_m3 = DesignCapacityPerVessel.ToDouble(QUnitID.m3_74) * 100 / (100 - vapourSpace);
+				double designCapacityPerVessel_m3 = DesignCapacityPerVessel.ToDouble(QUnitID.Liquid_volume_Cubic_metre) * 100 / (100 - vapourSpace);
 				
 				if (VesselType == PressurisedStorageVesselType.Bullet)
 				{
@@ -733,7 +733,7 @@ namespace RalnoTo.Questor.Onshore
 				
 				}
 
-				VesselDiameter.Parse(pressurisedVesselDiameter,QUnitID.mm_74);
+				VesselDiameter.Parse(pressurisedVesselDiameter,QUnitID.Length_Millimetres);
 			}
 			return new QValueList(VesselDiameter);
 		}
@@ -759,17 +759,17 @@ namespace RalnoTo.Questor.Onshore
 					//74 Conversion Calculations
 					double pressurisedVesselLength;
 			
-					double vapourSpace = VapourSpace.ToDouble(QUnitID.None);
+					double vapourSpace = VapourSpace.ToDouble(QUnitID.Dimensionless_Dimensionless);
 				
 					// This repeats the gross-up and L/D ratio from the diameter step so that the
 					// length uses the same ratio the diameter was sized with. Changing one formula
 					// without the other breaks L = ratio·D.
-					double designCapacityPerVessel_m3 = DesignCapacityPerVessel.ToDouble(QUnitID.m3_74) * 100 / (100 - vapourSpace);
+					double designCapacityPerVessel_m3 = DesignCapacityPerVessel.ToDouble(QUnitID.Liquid_volume_Cubic_metre) * 100 / (100 - vapourSpace);
 					double vesselLDRatio = CalculateStoragePressurisedVesselLDRatio(designCapacityPerVessel_m3);
 				
-					pressurisedVesselLength = VesselDiameter.ToDouble(QUnitID.mm_74) * vesselLDRatio;
+					pressurisedVesselLength = VesselDiameter.ToDouble(QUnitID.Dimensionless_Dimensionless) * vesselLDRatio;
 
-					VesselLength.Parse(pressurisedVesselLength,QUnitID.mm_74);
+					VesselLength.Parse(pressurisedVesselLength,QUnitID.Length_Millimetres);
 				}
 				else
 				{
@@ -808,7 +808,7 @@ namespace RalnoTo.Questor.Onshore
 			{	//74 Conversion Calculations
 				double productWeight_kg;
 				
-				double designCapacityPerVessel_m3 = DesignCapacityPerVessel.ToDouble(QUnitID.m3_74);
+				double designCapacityPerVessel_m3 = DesignCapacityPerVessel.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 				int vesselCount = VesselCount.ToInt();
 				
 				if (VesselType == PressurisedStorageVesselType.Bullet)
@@ -823,7 +823,7 @@ namespace RalnoTo.Questor.Onshore
 					productWeight_kg = designCapacityPerVessel_m3 * 0.24; 
 				}
 
-				Weight.Parse(productWeight_kg * vesselCount, QUnitID.kg);
+				Weight.Parse(productWeight_kg * vesselCount, QUnitID.Mass_Kilograms);
 			}
 			return new QValueList(Weight);
 
@@ -1190,7 +1190,7 @@ namespace RalnoTo.Questor.Onshore
 			{
 				// Vessels are listed only when the total weight is positive, which means a
 				// positive count and volume.
-				if (weight.ToDouble(QUnitID.kg) > 0)
+				if (weight.ToDouble(QUnitID.Mass_Kilograms) > 0)
 				{
 					EquipmentItem eqip = subSystem.CreateEquipmentItem();
 					eqip.AddData(EquipmentListColumn.EquipmentList_Description, description);

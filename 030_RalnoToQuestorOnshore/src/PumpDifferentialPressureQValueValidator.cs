@@ -1,6 +1,5 @@
 using System;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Productization;
 using RalnoTo.Questor.QuestorShared;
 using PipelineSizing;
 
@@ -63,12 +62,12 @@ namespace RalnoTo.Questor.Onshore
             // A null value is left unflagged, so an empty field raises neither warning nor error.
             if (!e.QValueToValidate.IsNull)
             {
-                QPrecision formattedPrecision = new QPrecision(QPrecisionType.DecGreaterThanOne, 3);
+                QPrecision formattedPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
                 QValue qValue = (QValue)e.QValueToValidate;
-                double valueDoublePSI = e.QValueToValidate.ToDouble(QUnitID.PSI);
+                double valueDoublePSI = e.QValueToValidate.ToDouble(QUnitID.Pressure_Pounds_per_square_inch_absolute);
                 // The limit is converted back into the unit the user entered so the warning text
                 // matches what was typed, e.g. 1000 psi is shown as about 6.895 MPa.
-                double recMaxPressureSI = CoreUnitDatabase.Convert(ProductizationUnitDatabase.PressureID, QUnitID.PSI, qValue.UnitID, REC_PUMP_MAX_PRESSURE_PSI);
+                double recMaxPressureSI = CoreUnitDatabase.Convert(ProductizationUnitDatabase.PressureID, QUnitID.Pressure_Pounds_per_square_inch_absolute, qValue.UnitID, REC_PUMP_MAX_PRESSURE_PSI);
                 // The comparison itself stays in psi, so the message unit never affects which
                 // branch is taken.
                 if (valueDoublePSI > REC_PUMP_MAX_PRESSURE_PSI)

@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Productization;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Onshore
@@ -15,7 +14,7 @@ namespace RalnoTo.Questor.Onshore
             // accepted.
             if (!e.QValueToValidate.IsNull)
             {
-                if (e.QValueToValidate.ToDouble(QUnitID.Watts) < 0)
+                if (e.QValueToValidate.ToDouble(QUnitID.Mechanical_power_Watts) < 0)
                 {
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Cannot be negative.";

@@ -31,7 +31,7 @@ namespace RalnoTo.Questor.Onshore
                 // Negative counts are caught first, and the capacity branch after it divides by
                 // this count.
                 int nNumberOfTrains = train.ToInt();
-                double qExportRateBPD = _qvalExportRate.ToDouble(QUnitID.Bbl_PerDay);
+                double qExportRateBPD = _qvalExportRate.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 //Export rate will be divided by number of trains to get the pump capacity.
                 double MAXPUMPCAPACITY = 250;
@@ -49,11 +49,11 @@ namespace RalnoTo.Questor.Onshore
                     //The Maximum Cost Model pump capacity is 250 Mbbl/day.  The required throughput/number of trains
                     //  must be returns the Cost Model with a total pump capacity <= MAXPUMPCAPACITY.
                     //  The total suggested trains would be Export Rate/MAXPUMPCAPACITY.
-                    QUnit unit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(CoreUnitCategoryID.MassFlowRate).DefaultQUnit;
+                    QUnit unit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(CoreUnitCategoryID.MassFlow).DefaultQUnit;
                     // The 250 limit is converted into the default unit of the mass flow rate
                     // category so the message uses that unit.
-                    double qPumpCapacity = CoreUnitDatabase.Convert(CoreUnitCategoryID.MassFlowRate, QUnitID.Bbl_PerDay, unit.ID, MAXPUMPCAPACITY);
-                    string recommendTrainString = new QPrecision(QPrecisionType.DecGreaterThanOne, 3).Round(qPumpCapacity).ToString();
+                    double qPumpCapacity = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Barrels_per_day, unit.ID, MAXPUMPCAPACITY);
+                    string recommendTrainString = new QPrecision(QPrecisionType.DecimalPlaces, 3).Round(qPumpCapacity).ToString();
 
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = string.Format("Pump capacity should be {0}{1} per train or less.", recommendTrainString, unit.Abbr);

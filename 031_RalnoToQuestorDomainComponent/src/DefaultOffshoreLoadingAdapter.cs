@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.UnitSystem;
 using RalnoTo.Questor.Data;
 using RalnoTo.Questor.Data.EffectProviders;
 using RalnoTo.Questor.Domain;

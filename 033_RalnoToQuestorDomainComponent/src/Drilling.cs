@@ -139,7 +139,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public double DefaultWaterDepth_m
         {
-            get { return _projectProfile.Properties.Items(ProductionProfileProperties.WaterDepth).ToDouble(QUnitID.Meter); }
+            get { return _projectProfile.Properties.Items(ProductionProfileProperties.WaterDepth).ToDouble(QUnitID.Length_Metres); }
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace RalnoTo.Questor.Domain.Component
             for (int i = 0; i < CurveDrillingDepth_m.Length; i++)
             {
                 var DrillingDepth = Maths.Round(
-                    CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Meter, QUnitLengthId,
+                    CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, QUnitLengthId,
                         CurveDrillingDepth_m[i]), -1);
                 DrillingDepths.Add(DrillingDepth);
             }
@@ -265,7 +265,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             var cost = ((IScheduleComponent)this).ComponentCost();
 
-            var lengthUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).DefaultQUnit;
+            var lengthUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).DefaultQUnit;
             string qUnitLengthName = lengthUnit.Name;
             string qUnitLengthAbbreviation = lengthUnit.Abbr;
             QUnitID qUnitLengthId = lengthUnit.ID;
@@ -530,12 +530,12 @@ namespace RalnoTo.Questor.Domain.Component
             if (dwt == DrillingWellType.Host)
             {
                 properties[DrillProperties.WellType].IsLocked = true;
-                properties[DrillProperties.HorizontalDisplacement].Parse(this._hostHorizDisp_m, QUnitID.Meter);
-                properties[DrillProperties.HostsDepth].Parse(this._hostsDepth_m, QUnitID.Meter);
+                properties[DrillProperties.HorizontalDisplacement].Parse(this._hostHorizDisp_m, QUnitID.Length_Metres);
+                properties[DrillProperties.HostsDepth].Parse(this._hostsDepth_m, QUnitID.Length_Metres);
             }
             properties[DrillProperties.AllWells].Parse(allWells);
             properties[DrillProperties.Tranches].Parse(_qPropTE[DrillProperties.Tranches].ToInt());
-            properties[DrillProperties.WaterDepth].Parse(_qPropTE[DrillProperties.WaterDepth].ToDouble(QUnitID.Meter), QUnitID.Meter);
+            properties[DrillProperties.WaterDepth].Parse(_qPropTE[DrillProperties.WaterDepth].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
             properties[DrillProperties.ReservoirDepth].Assign(_qPropTE[DrillProperties.ReservoirDepth]);
             properties[DrillProperties.LongestStepout].Assign(_qPropTE[DrillProperties.LongestStepout]);
 
@@ -558,8 +558,8 @@ namespace RalnoTo.Questor.Domain.Component
                 SetExplorationWellsQValuesToNull();
             }
 
-            _qPropTE[DrillProperties.ReservoirDepth].ToDouble(QUnitID.Meter);
-            _qPropTE[DrillProperties.WaterDepth].ToDouble(QUnitID.Meter);
+            _qPropTE[DrillProperties.ReservoirDepth].ToDouble(QUnitID.Length_Metres);
+            _qPropTE[DrillProperties.WaterDepth].ToDouble(QUnitID.Length_Metres);
 
             DrillingProfileType drillingProfileType = DrillingProfileType.Normal;
             // The first well and exploration wells accept only Custom or Normal. Any other profile
@@ -616,15 +616,15 @@ namespace RalnoTo.Questor.Domain.Component
             properties[DrillProperties.CompletionType].Parse((int)drillingCompletionType);
             properties[DrillProperties.OriginalCompletionType].Parse((int)drillingCompletionType);
 
-            properties[DrillProperties.TripSpeed].Parse(_qPropTE[DrillProperties.TripSpeed].ToDouble(QUnitID.MeterPerHour), QUnitID.MeterPerHour);
+            properties[DrillProperties.TripSpeed].Parse(_qPropTE[DrillProperties.TripSpeed].ToDouble(QUnitID.Speed_Metres_per_hour), QUnitID.Speed_Metres_per_hour);
 
             // Geometry values start at zero. They are filled when the well is calculated on the
             // next line.
-            properties[DrillProperties.HorizontalDisplacement].Parse(0, QUnitID.Meter);
-            properties[DrillProperties.HorizontalSection].Parse(0, QUnitID.Meter);
-            properties[DrillProperties.MaximumDeviation].Parse(0, QUnitID.Decimal);
-            properties[DrillProperties.MeasuredDepth].Parse(0, QUnitID.Meter);
-            properties[DrillProperties.TotalMeasuredDepth].Parse(0, QUnitID.Meter);
+            properties[DrillProperties.HorizontalDisplacement].Parse(0, QUnitID.Length_Metres);
+            properties[DrillProperties.HorizontalSection].Parse(0, QUnitID.Length_Metres);
+            properties[DrillProperties.MaximumDeviation].Parse(0, QUnitID.Dimensionless_Dimensionless);
+            properties[DrillProperties.MeasuredDepth].Parse(0, QUnitID.Length_Metres);
+            properties[DrillProperties.TotalMeasuredDepth].Parse(0, QUnitID.Length_Metres);
 
             // adding the new component and calculating it / No well profile template file is available
             drillingPerWell.CalculationOn();
@@ -712,10 +712,10 @@ namespace RalnoTo.Questor.Domain.Component
                             else
                             {
                                 // Steel jacket or Steel platform "and" no drilling facilities
-                                var maxDepth = base.TechnicalDatabase.GetItem(Constants_Drilling.ConstIDDepthRigLimit, QUnitID.Meter);
+                                var maxDepth = base.TechnicalDatabase.GetItem(Constants_Drilling.ConstIDDepthRigLimit, QUnitID.Length_Metres);
                                 // Water depth equal to the rig depth limit still counts as within
                                 // reach.
-                                if (_qPropTE[DrillProperties.WaterDepth].ToDouble(QUnitID.Meter) <= maxDepth)
+                                if (_qPropTE[DrillProperties.WaterDepth].ToDouble(QUnitID.Length_Metres) <= maxDepth)
                                 {
                                     _qPropTE[DrillProperties.RigSpecific2].Parse(2);       // TSV Fixed Platform
                                 }
@@ -732,10 +732,10 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     else if (obl.ComponentType == ComponentType.SubseaWell)
                     {
-                        var tmpMaxDepth = base.TechnicalDatabase.GetItem(Constants_Drilling.ConstIDDepthRigLimit, QUnitID.Meter);
+                        var tmpMaxDepth = base.TechnicalDatabase.GetItem(Constants_Drilling.ConstIDDepthRigLimit, QUnitID.Length_Metres);
                         // Only water deeper than the limit needs a floater. At exactly the limit a
                         // jack-up is used.
-                        if (_qPropTE[DrillProperties.WaterDepth].ToDouble(QUnitID.Meter) > tmpMaxDepth)
+                        if (_qPropTE[DrillProperties.WaterDepth].ToDouble(QUnitID.Length_Metres) > tmpMaxDepth)
                         {
                             _qPropTE[DrillProperties.RigSpecific2].Parse(3);               // Floater
                             return;
@@ -757,7 +757,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         void IQTechnicalEngine.Calculate()
         {
-            _qPropTE[DrillProperties.WaterDepth].Parse(DefaultWaterDepth_m, QUnitID.Meter);
+            _qPropTE[DrillProperties.WaterDepth].Parse(DefaultWaterDepth_m, QUnitID.Length_Metres);
 
             // Migration 8.8 => 9.1
             MigrateRigSpecific();
@@ -875,11 +875,11 @@ namespace RalnoTo.Questor.Domain.Component
             var cntDownholeEsps = useEsps ? wellCountProduction : 0;
 
             _qPropTE[DrillProperties.ProductionWellsXmasTree]
-                .Parse(cntProductionXmasTreeTopsides, QUnitID.Decimal);
-            _qPropTE[DrillProperties.ProductionWellsWellhead].Parse(cntProductionWellhead, QUnitID.Decimal);
-            _qPropTE[DrillProperties.ProductionWellsCompletion].Parse(cntProductionCompletion, QUnitID.Decimal);
-            _qPropTE[DrillProperties.ProductionWellsDhptg].Parse(cntDhptg, QUnitID.Decimal);
-            _qPropTE[DrillProperties.ProductionWellsDownholeESP].Parse(cntDownholeEsps, QUnitID.Decimal);
+                .Parse(cntProductionXmasTreeTopsides, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.ProductionWellsWellhead].Parse(cntProductionWellhead, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.ProductionWellsCompletion].Parse(cntProductionCompletion, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.ProductionWellsDhptg].Parse(cntDhptg, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.ProductionWellsDownholeESP].Parse(cntDownholeEsps, QUnitID.Dimensionless_Dimensionless);
 
             // expApp starts with updating the values of QPropTE[DrillProperties.ExpAppWellheadCount]
             int expApp = 0;
@@ -901,7 +901,7 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
             }
 
-            _qPropTE[DrillProperties.ExpAppWellheadCount].Parse(expApp, QUnitID.Decimal);
+            _qPropTE[DrillProperties.ExpAppWellheadCount].Parse(expApp, QUnitID.Dimensionless_Dimensionless);
 
             var cntHostFourWellTrees = isSubsea ? 0 : _hostFourMulti.Count;
             var cntHostFourWellheads = _hostFourMulti.Count;
@@ -913,11 +913,11 @@ namespace RalnoTo.Questor.Domain.Component
             var cntDhptgHFour = requiresDhptg ? cntHostFourWellheads : 0;
             var cntDownholeEspsHFour = useEsps ? cntHostFourCompletion : 0;
 
-            _qPropTE[DrillProperties.HostFourWellsXmasTree].Parse(cntHostFourWellTrees, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostFourWellsWellhead].Parse(cntHostFourWellheads, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostFourWellsCompletion].Parse(cntHostFourCompletion, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostFourWellsDhptg].Parse(cntDhptgHFour, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostFourWellsDownholeESP].Parse(cntDownholeEspsHFour, QUnitID.Decimal);
+            _qPropTE[DrillProperties.HostFourWellsXmasTree].Parse(cntHostFourWellTrees, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostFourWellsWellhead].Parse(cntHostFourWellheads, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostFourWellsCompletion].Parse(cntHostFourCompletion, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostFourWellsDhptg].Parse(cntDhptgHFour, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostFourWellsDownholeESP].Parse(cntDownholeEspsHFour, QUnitID.Dimensionless_Dimensionless);
 
             var cntHostThreeXmasTree = isSubsea ? 0 : _hostThreeMulti.Count;
             var cntHostThreeWellheads = _hostThreeMulti.Count;
@@ -925,11 +925,11 @@ namespace RalnoTo.Questor.Domain.Component
             var cntDhptgHThree = requiresDhptg ? cntHostThreeWellheads : 0;
             var cntDownholeEspsHThree = useEsps ? cntHostThreeCompletions : 0;
 
-            _qPropTE[DrillProperties.HostThreeWellsXmasTree].Parse(cntHostThreeXmasTree, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostThreeWellsWellhead].Parse(cntHostThreeWellheads, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostThreeWellsCompletion].Parse(cntHostThreeCompletions, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostThreeWellsDhptg].Parse(cntDhptgHThree, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostThreeWellsDownholeESP].Parse(cntDownholeEspsHThree, QUnitID.Decimal);
+            _qPropTE[DrillProperties.HostThreeWellsXmasTree].Parse(cntHostThreeXmasTree, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostThreeWellsWellhead].Parse(cntHostThreeWellheads, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostThreeWellsCompletion].Parse(cntHostThreeCompletions, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostThreeWellsDhptg].Parse(cntDhptgHThree, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostThreeWellsDownholeESP].Parse(cntDownholeEspsHThree, QUnitID.Dimensionless_Dimensionless);
 
             var cntHostTwoWellTrees = isSubsea ? 0 : _hostTwoMulti.Count;
             var cntHostTwoWellheads = _hostTwoMulti.Count;
@@ -937,11 +937,11 @@ namespace RalnoTo.Questor.Domain.Component
             var cntDhptgHTwo = requiresDhptg ? cntHostTwoWellheads : 0;
             var cntDownholeEspsHTwo = useEsps ? cntHostTwoCompletions : 0;
 
-            _qPropTE[DrillProperties.HostTwoWellsXmasTree].Parse(cntHostTwoWellTrees, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostTwoWellsWellhead].Parse(cntHostTwoWellheads, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostTwoWellsCompletion].Parse(cntHostTwoCompletions, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostTwoWellsDhptg].Parse(cntDhptgHTwo, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostTwoWellsDownholeESP].Parse(cntDownholeEspsHTwo, QUnitID.Decimal);
+            _qPropTE[DrillProperties.HostTwoWellsXmasTree].Parse(cntHostTwoWellTrees, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostTwoWellsWellhead].Parse(cntHostTwoWellheads, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostTwoWellsCompletion].Parse(cntHostTwoCompletions, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostTwoWellsDhptg].Parse(cntDhptgHTwo, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostTwoWellsDownholeESP].Parse(cntDownholeEspsHTwo, QUnitID.Dimensionless_Dimensionless);
 
             var cntHostOneWellTrees = isSubsea ? 0 : _hostOneMulti.Count;
             var cntHostOneWellheads = _hostOneMulti.Count;
@@ -949,11 +949,11 @@ namespace RalnoTo.Questor.Domain.Component
             var cntDhptgHOne = requiresDhptg ? cntHostOneWellheads : 0;
             var cntDownholeEspsHOne = useEsps ? cntHostOneCompletions : 0;
 
-            _qPropTE[DrillProperties.HostOneWellsXmasTree].Parse(cntHostOneWellTrees, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostOneWellsWellhead].Parse(cntHostOneWellheads, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostOneWellsCompletion].Parse(cntHostOneCompletions, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostOneWellsDhptg].Parse(cntDhptgHOne, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostOneWellsDownholeESP].Parse(cntDownholeEspsHOne, QUnitID.Decimal);
+            _qPropTE[DrillProperties.HostOneWellsXmasTree].Parse(cntHostOneWellTrees, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostOneWellsWellhead].Parse(cntHostOneWellheads, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostOneWellsCompletion].Parse(cntHostOneCompletions, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostOneWellsDhptg].Parse(cntDhptgHOne, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostOneWellsDownholeESP].Parse(cntDownholeEspsHOne, QUnitID.Dimensionless_Dimensionless);
 
             var cntHostNoneWellTrees = isSubsea ? 0 : _hostNoneMulti.Count;
             var cntHostNoneWellheads = _hostNoneMulti.Count;
@@ -961,29 +961,29 @@ namespace RalnoTo.Questor.Domain.Component
             var cntDhptgHNone = requiresDhptg ? cntHostNoneWellheads : 0;
             var cntDownholeEspsHNone = useEsps ? cntHostNoneCompletions : 0;
 
-            _qPropTE[DrillProperties.HostNoneWellsXmasTree].Parse(cntHostNoneWellTrees, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostNoneWellsWellhead].Parse(cntHostNoneWellheads, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostNoneWellsCompletion].Parse(cntHostNoneCompletions, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostNoneWellsDhptg].Parse(cntDhptgHNone, QUnitID.Decimal);
-            _qPropTE[DrillProperties.HostNoneWellsDownholeESP].Parse(cntDownholeEspsHNone, QUnitID.Decimal);
+            _qPropTE[DrillProperties.HostNoneWellsXmasTree].Parse(cntHostNoneWellTrees, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostNoneWellsWellhead].Parse(cntHostNoneWellheads, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostNoneWellsCompletion].Parse(cntHostNoneCompletions, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostNoneWellsDhptg].Parse(cntDhptgHNone, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.HostNoneWellsDownholeESP].Parse(cntDownholeEspsHNone, QUnitID.Dimensionless_Dimensionless);
 
-            _qPropTE[DrillProperties.GasInjectionWellsXmasTree].Parse(isSubsea ? 0 : wellCountGasInjection, QUnitID.Decimal);
-            _qPropTE[DrillProperties.GasInjectionWellsWellhead].Parse(wellCountGasInjection, QUnitID.Decimal);
-            _qPropTE[DrillProperties.GasInjectionWellsCompletion].Parse(wellCountGasInjection, QUnitID.Decimal);
+            _qPropTE[DrillProperties.GasInjectionWellsXmasTree].Parse(isSubsea ? 0 : wellCountGasInjection, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.GasInjectionWellsWellhead].Parse(wellCountGasInjection, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.GasInjectionWellsCompletion].Parse(wellCountGasInjection, QUnitID.Dimensionless_Dimensionless);
 
-            _qPropTE[DrillProperties.WaterInjectionWellsXmasTree].Parse(isSubsea ? 0 : wellCountWaterInjection, QUnitID.Decimal);
-            _qPropTE[DrillProperties.WaterInjectionWellsWellhead].Parse(wellCountWaterInjection, QUnitID.Decimal);
-            _qPropTE[DrillProperties.WaterInjectionWellsCompletion].Parse(wellCountWaterInjection, QUnitID.Decimal);
+            _qPropTE[DrillProperties.WaterInjectionWellsXmasTree].Parse(isSubsea ? 0 : wellCountWaterInjection, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.WaterInjectionWellsWellhead].Parse(wellCountWaterInjection, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.WaterInjectionWellsCompletion].Parse(wellCountWaterInjection, QUnitID.Dimensionless_Dimensionless);
 
             var wellCountExpApp = _qPropTE[DrillProperties.ExplorationAppraisalWells].ToInt();
             var wellCountTotal = CountOfWells();
 
             // Logging, testing and coring are charged per exploration/appraisal well. Cementing is
             // charged on every well.
-            _qPropTE[DrillProperties.SpecialistServicesLogging].Parse(wellCountExpApp, QUnitID.Decimal);
-            _qPropTE[DrillProperties.SpecialistServicesCementing].Parse(wellCountTotal, QUnitID.Decimal);
-            _qPropTE[DrillProperties.SpecialistServicesTesting].Parse(wellCountExpApp, QUnitID.Decimal);
-            _qPropTE[DrillProperties.WellCoringServices].Parse(wellCountExpApp, QUnitID.Decimal);
+            _qPropTE[DrillProperties.SpecialistServicesLogging].Parse(wellCountExpApp, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.SpecialistServicesCementing].Parse(wellCountTotal, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.SpecialistServicesTesting].Parse(wellCountExpApp, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[DrillProperties.WellCoringServices].Parse(wellCountExpApp, QUnitID.Dimensionless_Dimensionless);
 
 
 

@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Sums one duration property over every well in the campaign, converted to days. An
             // empty well list gives 0.
-            return _drilling.AllWells.Sum(w => w.Properties[wellPropertyName].ToDouble(QUnitID.Days));
+            return _drilling.AllWells.Sum(w => w.Properties[wellPropertyName].ToDouble(QUnitID.Time_Days));
         }
 
         private void CalculateDrillingAndCompletionCosts()

@@ -59,9 +59,9 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void ResetQValues()
         {
-            var multiLatLength = TechnicalGlobalDatabase.GetItem(DataItem.DefaultMaxDist, QUnitID.Length_m);
+            var multiLatLength = TechnicalGlobalDatabase.GetItem(DataItem.DefaultMaxDist, QUnitID.Length_Metres);
 
-            _qPropTE[PropertyName.MultilateralsLength].Parse(multiLatLength, QUnitID.Length_m);
+            _qPropTE[PropertyName.MultilateralsLength].Parse(multiLatLength, QUnitID.Length_Metres);
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace RalnoTo.Questor.Domain.Component
             reqWells = Maths.RoundUp(reqWells, 0);
 
             _tranches = _qPropTE[PropertyName.Tranches].ToInt();
-            _horizontalDisplacement_m = _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_m);
+            _horizontalDisplacement_m = _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_Metres);
             var trancheWells = reqWells / _tranches;
 
             // With 3 wells and 3 tranches the step-out stays equal to LongestStepout. Calculate
@@ -190,7 +190,7 @@ namespace RalnoTo.Questor.Domain.Component
             b = 89;
             // These two passes put the geometry fields at the bounds of the search. Only the loop
             // below decides the result.
-            _qPropTE[PropertyName.InclinationAngle].Parse(b, QUnitID.Angle_deg);
+            _qPropTE[PropertyName.InclinationAngle].Parse(b, QUnitID.Dimensionless_Dimensionless);
 
             switch (_wellProfile)
             {
@@ -205,7 +205,7 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
             }
 
-            _qPropTE[PropertyName.InclinationAngle].Parse(a, QUnitID.Angle_deg);
+            _qPropTE[PropertyName.InclinationAngle].Parse(a, QUnitID.Dimensionless_Dimensionless);
 
             switch (_wellProfile)
             {
@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 iter++;
                 mid = (a + b) / 2;
-                _qPropTE[PropertyName.InclinationAngle].Parse(mid, QUnitID.Angle_deg);
+                _qPropTE[PropertyName.InclinationAngle].Parse(mid, QUnitID.Dimensionless_Dimensionless);
 
                 switch (_wellProfile)
                 {
@@ -293,7 +293,7 @@ namespace RalnoTo.Questor.Domain.Component
             _returnSectionMeasuredLength_m = _radiusOfCurvature * 2 * (_returnSectionInclinationAngle / 360) * Math.PI;
 
             // Hold Section
-            var kickOffDepth = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.DistInterval_m);
+            var kickOffDepth = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Metres);
             // Whatever vertical depth is left below the seabed, the kick-off and both curves
             // becomes the straight hold section. It turns negative when the curves alone pass the
             // reservoir depth, and Calculate then warns.
@@ -316,10 +316,10 @@ namespace RalnoTo.Questor.Domain.Component
 
             // A zero horizontal section is replaced by 300 m so that an HTVD well always ends in a
             // horizontal leg.
-            if (_qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.DistInterval_m) == 0)
-                _qPropTE[PropertyName.HorizontalSection].Parse(300, QUnitID.DistInterval_m);
+            if (_qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.Length_Metres) == 0)
+                _qPropTE[PropertyName.HorizontalSection].Parse(300, QUnitID.Length_Metres);
 
-            _horizontalSection_m = _qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.DistInterval_m);
+            _horizontalSection_m = _qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.Length_Metres);
 
             // Total length counts water depth and kick-off as vertical, plus the measured length
             // of each curved or held section. The horizontal section is added separately to give
@@ -357,7 +357,7 @@ namespace RalnoTo.Questor.Domain.Component
             var optC = _buildSectionMeasuredLength_m + doglegPercent;
 
             // Hold Section of build and drop
-            var kickOffDepth = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.DistInterval_m);
+            var kickOffDepth = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Metres);
             // The build vertical depth is subtracted twice, once for the build and once as optB
             // for the mirrored drop.
             _holdSectionVerticalDepth_m = _reservoirDepth_m - _waterDepth_m - kickOffDepth -
@@ -387,7 +387,7 @@ namespace RalnoTo.Questor.Domain.Component
             _buildSectionMeasuredLength_m = _radiusOfCurvature * 2 * angle / 360 * Math.PI;
 
             // Hold Section of build and hold
-            var kickOffDepth = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.DistInterval_m);
+            var kickOffDepth = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Metres);
             // Hold section takes the vertical depth left below the seabed after kick-off and
             // build. A negative value means the build alone overshoots and triggers the warning.
             _holdSectionVerticalDepth_m = _reservoirDepth_m - _waterDepth_m - kickOffDepth - _buildSectionVerticalDepth_m;
@@ -416,7 +416,7 @@ namespace RalnoTo.Questor.Domain.Component
             // that field is set.
             double kickOffVal = _qPropTE[PropertyName.WellProfile].ToInt() == (int)DrillingProfileType.Vertical ? 0 : 300;
 
-            kick.Parse(kickOffVal, QUnitID.DistInterval_m);
+            kick.Parse(kickOffVal, QUnitID.Length_Metres);
 
             return new QValueList(kick);
         }
@@ -475,8 +475,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             CalculateKickOff();
 
-            _waterDepth_m = _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.DistInterval_m);
-            _reservoirDepth_m = _qPropTE[PropertyName.ReservoirDepth].ToDouble(QUnitID.DistInterval_m);
+            _waterDepth_m = _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.Length_Metres);
+            _reservoirDepth_m = _qPropTE[PropertyName.ReservoirDepth].ToDouble(QUnitID.Length_Metres);
 
             var defaultHorizSection = 300.0;
 
@@ -485,11 +485,11 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Resets HorizontalSection each run to 300 m for HTVD and 0 otherwise, before CalcHTVD
             // reads it.
-            _qPropTE[PropertyName.HorizontalSection].Parse(defaultHorizSection, QUnitID.DistInterval_m);
+            _qPropTE[PropertyName.HorizontalSection].Parse(defaultHorizSection, QUnitID.Length_Metres);
 
             var tranche = GetTrancheAndCalcHorizDisplacement();
 
-            _qPropTE[PropertyName.Tranche].Parse(tranche, QUnitID.Integer_);
+            _qPropTE[PropertyName.Tranche].Parse(tranche, QUnitID.Dimensionless_Dimensionless);
 
             // A locked HorizontalDisplacement wins over the tranche-based step-out. Otherwise the
             // computed value is written back.
@@ -497,7 +497,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // An exact match with LongestStepout copies the property as is, keeping its own
                 // unit and value, instead of a rounded metre value.
-                if (_horizontalDisplacement_m == _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_m))
+                if (_horizontalDisplacement_m == _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_Metres))
                 {
                     _qPropTE[PropertyName.HorizontalDisplacement].Assign(_qPropTE[PropertyName.LongestStepout]);
                 }
@@ -505,13 +505,13 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     _qPropTE[PropertyName.HorizontalDisplacement].Parse(
                         Maths.Round(_horizontalDisplacement_m, -1),
-                        QUnitID.DistInterval_m);
+                        QUnitID.Length_Metres);
                 }
             }
             else
             {
                 _horizontalDisplacement_m =
-                    _qPropTE[PropertyName.HorizontalDisplacement].ToDouble(QUnitID.DistInterval_m);
+                    _qPropTE[PropertyName.HorizontalDisplacement].ToDouble(QUnitID.Length_Metres);
             }
 
             if (_wellProfile != DrillingProfileType.HTVD)
@@ -525,7 +525,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.DistInterval_m);
+                _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.Length_Metres);
             }
 
             _maximumDeviation = CalcMaxDeviation();
@@ -555,19 +555,19 @@ namespace RalnoTo.Questor.Domain.Component
 
             _qPropTE[PropertyName.HorizontalSection].Parse(
                 Maths.Round(_horizontalSection_m, -1),
-                QUnitID.DistInterval_m);
+                QUnitID.Length_Metres);
 
-            _qPropTE[PropertyName.TotalMeasuredDepth].Parse(Maths.Round(_totalLength_m, -1), QUnitID.DistInterval_m);
+            _qPropTE[PropertyName.TotalMeasuredDepth].Parse(Maths.Round(_totalLength_m, -1), QUnitID.Length_Metres);
             _qPropTE[PropertyName.MeasuredDepth].Parse(
                 Maths.Round(_totalLength_m + _horizontalSection_m, -1),
-                QUnitID.DistInterval_m);
+                QUnitID.Length_Metres);
 
             // Multilateral branches take their measured depth from MultilateralsLength, not from
             // the geometry.
             if (_wellType == DrillingWellType.PilotMulti)
                 _qPropTE[PropertyName.MeasuredDepth].Parse(
-                    _qPropTE[PropertyName.MultilateralsLength].ToDouble(QUnitID.DistInterval_m),
-                    QUnitID.DistInterval_m);
+                    _qPropTE[PropertyName.MultilateralsLength].ToDouble(QUnitID.Length_Metres),
+                    QUnitID.Length_Metres);
 
             DrillingAndCompletion();
             // Runs after the final pass, so it checks the hold section of the reported geometry.
@@ -593,17 +593,17 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void DrillingAndCompletion()
         {
-            _qPropTE[PropertyName.JackUpDrillingDays].Parse(0, QUnitID.Days);
-            _qPropTE[PropertyName.JackUpCompletionDays].Parse(0, QUnitID.Days);
-            _qPropTE[PropertyName.PlatformDrillingDays].Parse(0, QUnitID.Days);
-            _qPropTE[PropertyName.PlatformCompletionDays].Parse(0, QUnitID.Days);
-            _qPropTE[PropertyName.SemiSubDrillingDays].Parse(0, QUnitID.Days);
-            _qPropTE[PropertyName.SemiSubCompletionDays].Parse(0, QUnitID.Days);
+            _qPropTE[PropertyName.JackUpDrillingDays].Parse(0, QUnitID.Time_Days);
+            _qPropTE[PropertyName.JackUpCompletionDays].Parse(0, QUnitID.Time_Days);
+            _qPropTE[PropertyName.PlatformDrillingDays].Parse(0, QUnitID.Time_Days);
+            _qPropTE[PropertyName.PlatformCompletionDays].Parse(0, QUnitID.Time_Days);
+            _qPropTE[PropertyName.SemiSubDrillingDays].Parse(0, QUnitID.Time_Days);
+            _qPropTE[PropertyName.SemiSubCompletionDays].Parse(0, QUnitID.Time_Days);
 
-            var xlMeasuredDepth = _qPropTE[PropertyName.MeasuredDepth].ToDouble(QUnitID.DistInterval_m);
-            var xlWaterDepth = _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.DistInterval_m);
+            var xlMeasuredDepth = _qPropTE[PropertyName.MeasuredDepth].ToDouble(QUnitID.Length_Metres);
+            var xlWaterDepth = _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.Length_Metres);
             var xlHostsDepth = 0.0;
-            var xlMultilateralSurfaceMill = TechnicalDatabase.GetItem(DataItem.PilotMultilateralSurfaceMill, QUnitID.Days);
+            var xlMultilateralSurfaceMill = TechnicalDatabase.GetItem(DataItem.PilotMultilateralSurfaceMill, QUnitID.Time_Days);
 
             if (_wellType != DrillingWellType.PilotMulti)
             {
@@ -613,21 +613,21 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                xlHostsDepth = _qPropTE[PropertyName.HostsDepth].ToDouble(QUnitID.DistInterval_m);
+                xlHostsDepth = _qPropTE[PropertyName.HostsDepth].ToDouble(QUnitID.Length_Metres);
                 xlHostsDepth -= xlWaterDepth;
             }
 
             var xlRigTypeDrilling = (DrillingRigType)_qPropTE[PropertyName.DrillingRig].ToInt();
             var xlRigTypeCompletion = (DrillingRigType)_qPropTE[PropertyName.CompletionRig].ToInt();
             var xlDrillingCompletionType = (ProductionProfile.DrillingCompletionType)_qPropTE[PropertyName.CompletionType].ToInt();
-            var xlTripSpeed = _qPropTE[PropertyName.TripSpeed].ToDouble(QUnitID.Speed_m_s);
+            var xlTripSpeed = _qPropTE[PropertyName.TripSpeed].ToDouble(QUnitID.Speed_Metres_per_second);
 
             // Trip speed is held at 1 or more, which keeps the divisions below finite.
             if (xlTripSpeed < 1.0)
                 xlTripSpeed = 1.0;
 
             var xlAraTime =
-                TechnicalGlobalDatabase.GetItem(DataItem.DefaultARA, QUnitID.DurationCourse_hr) /
+                TechnicalGlobalDatabase.GetItem(DataItem.DefaultARA, QUnitID.Time_Hours) /
                 60.0;
             // 3.281 is feet per metre. At a speed of 1 this gives 15 / 3.281 * 60 = 274.3.
             var xlTripOut = 15.0 / xlTripSpeed / 3.281 * 60.0;
@@ -640,9 +640,9 @@ namespace RalnoTo.Questor.Domain.Component
                     DataItem.DefaultTAPPAccess,
                     xlMeasuredDepth,
                     TabDRDWAdd.InterpolateValue,
-                    QUnitID.Length_m,
+                    QUnitID.Length_Metres,
                     TabDRDWAdd.LowerBoundaryFlatExtrapolation,
-                    QUnitID.Integer_);
+                    QUnitID.Dimensionless_Dimensionless);
             // Connection time and temperature logging use the same expression, so the two always
             // come out equal.
             var connectionTime = xlTAPPA * 2 * _waterDepth_m * tripInTime / 39500.152392563235;
@@ -719,7 +719,7 @@ namespace RalnoTo.Questor.Domain.Component
                 xlDrillingDays += xlMultilateralSurfaceMill;
             }
 
-            _qPropTE[drillingDaysPropertyName].Parse(xlDrillingDays, QUnitID.Days);
+            _qPropTE[drillingDaysPropertyName].Parse(xlDrillingDays, QUnitID.Time_Days);
 
             // If the completion rig matches none of the cases, completion days land in the
             // drilling rig's property.
@@ -803,7 +803,7 @@ namespace RalnoTo.Questor.Domain.Component
                         break;
                 }
 
-                xlCompTime += TechnicalDatabase.GetItem(xlCompletionCostItem, QUnitID.Days);
+                xlCompTime += TechnicalDatabase.GetItem(xlCompletionCostItem, QUnitID.Time_Days);
 
                 // Pump installation time is added only for producing well types. Injectors never
                 // get it.
@@ -816,14 +816,14 @@ namespace RalnoTo.Questor.Domain.Component
                         case DrillingWellType.PilotMulti:
                             {
                                 xlCompTime += TechnicalDatabase.GetItem(DataItem.ElectricSubmersiblePumpsInstallationTime,
-                                    QUnitID.Days);
+                                    QUnitID.Time_Days);
                             }
                             break;
                     }
                 }
             }
 
-            _qPropTE[completionDaysPropertyName].Parse(xlCompTime, QUnitID.Days);
+            _qPropTE[completionDaysPropertyName].Parse(xlCompTime, QUnitID.Time_Days);
         }
 
         /// <summary>
@@ -871,12 +871,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double TVD
         {
-            get { return _qPropTE[PropertyName.TVD].ToDouble(QUnitID.DistInterval_m); }
+            get { return _qPropTE[PropertyName.TVD].ToDouble(QUnitID.Length_Metres); }
         }
 
         public double MeasuredDepth_m
         {
-            get { return _qPropTE[PropertyName.MeasuredDepth].ToDouble(QUnitID.DistInterval_m); }
+            get { return _qPropTE[PropertyName.MeasuredDepth].ToDouble(QUnitID.Length_Metres); }
         }
 
         internal DrillingWellType DrillWellType
@@ -909,56 +909,56 @@ namespace RalnoTo.Questor.Domain.Component
                 "HorizontalDisplacement",
                 "Horizontal displacement",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string HorizontalDisplacement = "HorizontalDisplacement";
 
             [QValueDefinition(
                 "HorizontalSection",
                 "Horizontal section",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string HorizontalSection = "HorizontalSection";
 
             [QValueDefinition(
                 "HostsDepth",
                 "Hosts depth",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string HostsDepth = "HostsDepth";
 
             [QValueDefinition(
                 "InclinationAngle",
                 "Inclination angle",
                 QValueType.Real,
-                QUnitCategoryID.AngleOnly)]
+                QUnitCategoryID.Dimensionless)]
             public const string InclinationAngle = "InclinationAngle";
 
             [QValueDefinition(
                 "JackUpCompletionDays",
                 "Jackup completion days",
                 QValueType.Real,
-                QUnitCategoryID.DaysNominator)]
+                QUnitCategoryID.DurationDays)]
             public const string JackUpCompletionDays = "JackUpCompletionDays";
 
             [QValueDefinition(
                 "JackUpDrillingDays",
                 "Jackup drilling days",
                 QValueType.Real,
-                QUnitCategoryID.DaysNominator)]
+                QUnitCategoryID.DurationDays)]
             public const string JackUpDrillingDays = "JackUpDrillingDays";
 
             [QValueDefinition(
                 "KickOff",
                 "Kick off",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string KickOff = "KickOff";
 
             [QValueDefinition(
                 "LongestStepout",
                 "Longest stepout",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string LongestStepout = "LongestStepout";
 
 
@@ -966,14 +966,14 @@ namespace RalnoTo.Questor.Domain.Component
                 "MaximumDeviation",
                 "Maximum deviation",
                 QValueType.Real,
-                QUnitCategoryID.AngleOnly)]
+                QUnitCategoryID.Dimensionless)]
             public const string MaximumDeviation = "MaximumDeviation";
 
             [QValueDefinition(
                 "MeasuredDepth",
                 "Measured depth",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string MeasuredDepth = "MeasuredDepth";
 
             [QValueDefinition("MultiLateral", "Multilateral", QValueType.Integer)]
@@ -983,7 +983,7 @@ namespace RalnoTo.Questor.Domain.Component
                 "MultiLateralLength",
                 "Multilateral length",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string MultilateralsLength = "MultiLateralLength";
 
             [QValueDefinition("OriginalCompletionRig", "Original completion rig", typeof (DrillingRigType))]
@@ -1014,42 +1014,42 @@ namespace RalnoTo.Questor.Domain.Component
                 "PlatformCompletionDays",
                 "Platform completion days",
                 QValueType.Real,
-                QUnitCategoryID.DaysNominator)]
+                QUnitCategoryID.DurationDays)]
             public const string PlatformCompletionDays = "PlatformCompletionDays";
 
             [QValueDefinition(
                 "PlatformDrillingDays",
                 "Platform drilling days",
                 QValueType.Real,
-                QUnitCategoryID.DaysNominator)]
+                QUnitCategoryID.DurationDays)]
             public const string PlatformDrillingDays = "PlatformDrillingDays";
 
             [QValueDefinition(
                 "ReservoirDepth",
                 "Reservoir depth",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string ReservoirDepth = "ReservoirDepth";
 
             [QValueDefinition(
                 "SemiSubCompletionDays",
                 "Floater completion days",
                 QValueType.Real,
-                QUnitCategoryID.DaysNominator)]
+                QUnitCategoryID.DurationDays)]
             public const string SemiSubCompletionDays = "SemiSubCompletionDays";
 
             [QValueDefinition(
                 "SemiSubDrillingDays",
                 "Floater drilling days",
                 QValueType.Real,
-                QUnitCategoryID.DaysNominator)]
+                QUnitCategoryID.DurationDays)]
             public const string SemiSubDrillingDays = "SemiSubDrillingDays";
 
             [QValueDefinition(
                 "TotalMeasuredDepth",
                 "Total measured depth",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string TotalMeasuredDepth = "TotalMeasuredDepth";
 
             [QValueDefinition("Tranche", "Tranche", QValueType.Integer)]
@@ -1062,17 +1062,17 @@ namespace RalnoTo.Questor.Domain.Component
                 "TripSpeed",
                 "Trip speed",
                 QValueType.Real,
-                QUnitCategoryID.Speed_)]
+                QUnitCategoryID.SpeedFluid)]
             public const string TripSpeed = "TripSpeed";
 
-            [QValueDefinition("TVD", "TVD", QValueType.Real, QUnitCategoryID.LengthInterval)]
+            [QValueDefinition("TVD", "TVD", QValueType.Real, QUnitCategoryID.LengthMedium)]
             public const string TVD = "TVD";
 
             [QValueDefinition(
                 "WaterDepth",
                 "Water depth",
                 QValueType.Real,
-                QUnitCategoryID.LengthInterval)]
+                QUnitCategoryID.LengthMedium)]
             public const string WaterDepth = "WaterDepth";
 
             [QValueDefinition("WellNo", "Well number", QValueType.Integer)]

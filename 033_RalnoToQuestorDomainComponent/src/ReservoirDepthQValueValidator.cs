@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
     internal class ReservoirDepthQValueValidator : IQValueValidator
     {
         private QValue _waterDepthQValue;
-        QPrecision precision = new QPrecision(QPrecisionType.DP, 3);
+        QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         public ReservoirDepthQValueValidator(QValue waterDepthQValue)
         {
@@ -22,10 +22,10 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue val = e.QValueToValidate;
             QUnit unit = val.QUnit;
-            double depthMetres = val.ToDouble(QUnitID.Metre);
+            double depthMetres = val.ToDouble(QUnitID.Length_Metres);
             // Both depths are converted to metres so the comparisons hold whatever units each
             // value was entered in.
-            double waterDepthMetres = _waterDepthQValue.ToDouble(QUnitID.Metre);
+            double waterDepthMetres = _waterDepthQValue.ToDouble(QUnitID.Length_Metres);
             double reservoirDepthMax = RalnoTo.Questor.Domain.Component.ProductionProfile.ReservoirDepthMaximumMetres;
 
             if (depthMetres < 0.0)
@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.Domain.Component
                 e.StatusText = RalnoTo.Questor.Core.StaticRangeQValueValidator.CreateMessage(
                     "Must be #limit# or greater",
                     e.QValueToValidate,
-                    QUnitID.Metre,
+                    QUnitID.Length_Metres,
                     0.0);
             }
             else if (depthMetres <= waterDepthMetres)
@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.Domain.Component
                 e.StatusText = RalnoTo.Questor.Core.StaticRangeQValueValidator.CreateMessage(
                     "Should be #limit# or less",
                     e.QValueToValidate,
-                    QUnitID.Metre,
+                    QUnitID.Length_Metres,
                     reservoirDepthMax);
             }
         }

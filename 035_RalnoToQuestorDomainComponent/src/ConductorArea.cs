@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
-using RalnoTo.Questor.Core.CoreUnitDatabase;
 using RalnoTo.Questor.Core.Technical.Calculations;
 using RalnoTo.Questor.Core;
 using PowerCableOffshore;
@@ -67,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component {
 		};
 
 		public bool IsValidOption(QValue conductorSize) {
-			var area_mm2 = conductorSize.ToDouble(QUnitID.Meter_Square_Small);
+			var area_mm2 = conductorSize.ToDouble(QUnitID.Area_Square_metre);
 
 			return IsValidOption(area_mm2);
 		}
@@ -143,10 +142,10 @@ namespace RalnoTo.Questor.Domain.Component {
 		/// </summary>
 		public ListDictionary GetDisplayList(QUnitID displayUnit) {
 			var list = new ListDictionary();
-			var temp = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Area);
+			var temp = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.AreaMedium);
 
 			foreach (var mm2 in Size_mm2) {
-				var display = temp.Convert(QUnitID.Meter_Square_Small, displayUnit, mm2);
+				var display = temp.Convert(QUnitID.Area_Square_metre, displayUnit, mm2);
 				AddToList(list, display);
 			}
 

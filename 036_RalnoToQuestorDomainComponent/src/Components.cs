@@ -23,7 +23,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Send-out throughput is the gas equivalent of the component, read in MMscfd.
         /// </summary>
-        public double LngThroughputMMscfd { get { return _RegasOnshore_TE.Properties["GasEquivalent"].ToDouble(Core.QUnitID.mmscfd); } }
+        public double LngThroughputMMscfd { get { return _RegasOnshore_TE.Properties["GasEquivalent"].ToDouble(Core.QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); } }
 
         public double VapourisationHeatingMediumKW
         {
@@ -32,7 +32,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double returnVal = 0;
                 if (_RegasOnshore.Vapourisation != null)
                 {
-                    returnVal = ((QTECH.IQTechnicalEngine)(_RegasOnshore.Vapourisation)).Properties["HeatingMediumRequirementDuty"].ToDouble(Core.QUnitID.kW);
+                    returnVal = ((QTECH.IQTechnicalEngine)(_RegasOnshore.Vapourisation)).Properties["HeatingMediumRequirementDuty"].ToDouble(Core.QUnitID.Heat_duty_Kilowatts);
                 }
                 return returnVal;
             }
@@ -75,7 +75,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // the property is not read and the result stays zero.
                     if (VapourisationTE.Properties["SubmergedCombustionRequired"].ToBoolean())
                     {
-                        returnVal = VapourisationTE.Properties["SubmergedCombustionFuelGasRequirement"].ToDouble(Core.QUnitID.mmscfd);
+                        returnVal = VapourisationTE.Properties["SubmergedCombustionFuelGasRequirement"].ToDouble(Core.QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                 }
                 return returnVal;
@@ -108,7 +108,7 @@ namespace RalnoTo.Questor.Domain.Component
                             {
                                 var driverSizeKW = GasCompTe.Properties["ExportGasDriverRating"];
                                 if (!driverSizeKW.IsNull)
-                                    nippower = GasCompTe.Properties["ExportGasDriverRating"].ToDouble(Core.QUnitID.kW) * (uptimeCompressors - 1);
+                                    nippower = GasCompTe.Properties["ExportGasDriverRating"].ToDouble(Core.QUnitID.Mechanical_power_Kilowatts) * (uptimeCompressors - 1);
                             }
                         }
                     }
@@ -157,7 +157,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double LngMeteringWt = 0.0;
                 if (_RegasOnshore.MarineInfrastructure != null)
                 {
-                    LngMeteringWt = ((QTECH.IQTechnicalEngine)_RegasOnshore.MarineInfrastructure).Properties["MeteringWeight"].ToDouble(Core.QUnitID.te);
+                    LngMeteringWt = ((QTECH.IQTechnicalEngine)_RegasOnshore.MarineInfrastructure).Properties["MeteringWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return LngMeteringWt;
             }
@@ -174,7 +174,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Storage capacity read in mcm units and scaled by 1000. For example, a
                     // reading of 160 gives 160,000. The vapour handling adapter reads the same
                     // property directly in m3.
-                    volume = ((double)1000) * storageCapacityValue.ToDouble(Core.QUnitID.mcm);
+                    volume = ((double)1000) * storageCapacityValue.ToDouble(Core.QUnitID.Liquid_volume_Thousands_of_cubic_metres);
                 }
                 return volume;
             }
@@ -189,7 +189,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     if (_RegasOnshore.LngVapourHandling.GasCompression != null)
                     {
-                        weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling.GasCompression).Properties["TurbineWeight"].ToDouble(Core.QUnitID.te);
+                        weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling.GasCompression).Properties["TurbineWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                     }
                 }
                 return weight;
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     if (_RegasOnshore.LngVapourHandling.GasCompression != null)
                     {
-                        weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling.GasCompression).Properties["ElectricWeight"].ToDouble(Core.QUnitID.te);
+                        weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling.GasCompression).Properties["ElectricWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                     }
                 }
                 return weight;
@@ -223,7 +223,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     if (_RegasOnshore.LngVapourHandling.GasCompression != null)
                     {
-                        weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling.GasCompression).Properties["ScrubbersWeight"].ToDouble(Core.QUnitID.te);
+                        weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling.GasCompression).Properties["ScrubbersWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                     }
                 }
                 return weight;
@@ -240,7 +240,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     if (_RegasOnshore.LngVapourHandling.GasCompression != null)
                     {
-                        weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling.GasCompression).Properties["CoolersWeight"].ToDouble(Core.QUnitID.te);
+                        weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling.GasCompression).Properties["CoolersWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                     }
                 }
                 return weight;
@@ -257,7 +257,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // Recondenser weight is read from the vapour handling subcomponent itself, not
                     // from its gas compression stage.
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling).Properties["RecondenserWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LngVapourHandling).Properties["RecondenserWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Domain.Component
                         var gc = (blower as GasCompression).LiftGas();
                         if (gc != null)
                         {
-                            weight = ((QTECH.IQTechnicalEngine)gc).Properties["CompressorWeight"].ToDouble(Core.QUnitID.te);
+                            weight = ((QTECH.IQTechnicalEngine)gc).Properties["CompressorWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                         }
                     }
                 }
@@ -298,7 +298,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var LngPumping = _RegasOnshore.LngPumping;
                 if (LngPumping != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)LngPumping).Properties["InTank_PumpWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)LngPumping).Properties["InTank_PumpWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -312,7 +312,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var LngPumping = _RegasOnshore.LngPumping;
                 if (LngPumping != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)LngPumping).Properties["LngProcessingFeed_PumpWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)LngPumping).Properties["LngProcessingFeed_PumpWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -326,7 +326,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var LngPumping = _RegasOnshore.LngPumping;
                 if (LngPumping != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)LngPumping).Properties["SendOut_PumpWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)LngPumping).Properties["SendOut_PumpWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -399,7 +399,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.LiquidStorage != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidStorage).Properties["NGLStorageWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidStorage).Properties["NGLStorageWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.LiquidStorage != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidStorage).Properties["GasolineStorageWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidStorage).Properties["GasolineStorageWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -427,7 +427,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.LiquidExport != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidExport).Properties["NGL_TotalWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidExport).Properties["NGL_TotalWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -441,7 +441,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.LiquidExport != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidExport).Properties["LPG_TotalWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidExport).Properties["LPG_TotalWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -455,7 +455,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.LiquidExport != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidExport).Properties["Gasoline_TotalWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.LiquidExport).Properties["Gasoline_TotalWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -473,7 +473,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var LngRegasSubComp = _RegasOnshore.GetSubcomponentFromType(LngRegasOnshore.LngRegasOnshoreSubcomponent.LiquidsExport);
                 if (LngRegasSubComp != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)LngRegasSubComp).Properties["Oil_MeteringWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)LngRegasSubComp).Properties["Oil_MeteringWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -486,7 +486,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.Vapourisation != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["SubmergedCombustionWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["SubmergedCombustionWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -500,7 +500,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.Vapourisation != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["AirBlowersWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["AirBlowersWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -514,7 +514,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.Vapourisation != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["SeawaterPumpWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["SeawaterPumpWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -528,7 +528,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.Vapourisation != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["OpenRackWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["OpenRackWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -542,7 +542,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.Vapourisation != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["IntakeStationFilterWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["IntakeStationFilterWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -556,7 +556,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.Vapourisation != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["HeatExchangerWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["HeatExchangerWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -570,7 +570,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weight = 0.0;
                 if (_RegasOnshore.Vapourisation != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["GasMeteringWeight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)_RegasOnshore.Vapourisation).Properties["GasMeteringWeight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -588,7 +588,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var LngRegasSubComp = _RegasOnshore.GetSubcomponentFromType(LngRegasOnshore.LngRegasOnshoreSubcomponent.Odourisation);
                 if (LngRegasSubComp != null)
                 {
-                    weight = ((QTECH.IQTechnicalEngine)LngRegasSubComp).Properties["Weight"].ToDouble(Core.QUnitID.te);
+                    weight = ((QTECH.IQTechnicalEngine)LngRegasSubComp).Properties["Weight"].ToDouble(Core.QUnitID.Mass_Tonnes);
                 }
                 return weight;
             }
@@ -694,7 +694,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _RegasOnshore_TE.Properties.Items("TemperatureAir").ToDouble(Core.QUnitID.C);
+                return _RegasOnshore_TE.Properties.Items("TemperatureAir").ToDouble(Core.QUnitID.Temperature_Degrees_Centigrade);
             }
         }
         public PipelineOnshore GasExportPipeline
@@ -725,8 +725,8 @@ namespace RalnoTo.Questor.Domain.Component
         }
         public SpecificType SpecificComponentType { get { return _RegasOnshore.SpecificType; } }
 
-        public double ReservoirPressureBara { get { return _RegasOnshore_TE.Properties.Items("ReservoirPressure").ToDouble(Core.QUnitID.barA); } }
-        public double GasSendoutCapacityMMScfD { get { return _RegasOnshore_TE.Properties.Items("GasEquivalent").ToDouble(Core.QUnitID.mmscf_d); } }
+        public double ReservoirPressureBara { get { return _RegasOnshore_TE.Properties.Items("ReservoirPressure").ToDouble(Core.QUnitID.Pressure_Bars_absolute); } }
+        public double GasSendoutCapacityMMScfD { get { return _RegasOnshore_TE.Properties.Items("GasEquivalent").ToDouble(Core.QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); } }
 
         /// <summary>
         /// Suction pressure is the LNG storage pressure. It is zero when there is no storage.
@@ -796,7 +796,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (storage != null)
                 {
                     // Read directly in m3, unlike LngStorageVol_m3 in the utilities adapter.
-                    tankCapacity = ((QTECH.IQTechnicalEngine)storage).Properties["StorageCapacity"].ToDouble(Core.QUnitID.m3);
+                    tankCapacity = ((QTECH.IQTechnicalEngine)storage).Properties["StorageCapacity"].ToDouble(Core.QUnitID.Liquid_volume_Cubic_metre);
                 }
                 return tankCapacity;
             }
@@ -809,7 +809,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // because its properties are read without a null check.
                 if (_RegasOnshore.MarineInfrastructure != null)
                 {
-                    return ((QTECH.IQTechnicalEngine)_RegasOnshore.MarineInfrastructure.Flowline).Properties["Diameter"].ToDouble(Core.QUnitID.inch);
+                    return ((QTECH.IQTechnicalEngine)_RegasOnshore.MarineInfrastructure.Flowline).Properties["Diameter"].ToDouble(Core.QUnitID.Length_Inches);
                 }
                 else
                 {
@@ -823,7 +823,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (_RegasOnshore.MarineInfrastructure != null)
                 {
-                    return ((QTECH.IQTechnicalEngine)_RegasOnshore.MarineInfrastructure).Properties["FlowlineLength"].ToDouble(Core.QUnitID.m);
+                    return ((QTECH.IQTechnicalEngine)_RegasOnshore.MarineInfrastructure).Properties["FlowlineLength"].ToDouble(Core.QUnitID.Length_Metres);
                 }
                 else
                 {
@@ -840,7 +840,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (_RegasOnshore.MarineInfrastructure != null)
                 {
-                    return ((QTECH.IQTechnicalEngine)_RegasOnshore.MarineInfrastructure).Properties["UnloadingRate"].ToDouble(Core.QUnitID.m3_hr);
+                    return ((QTECH.IQTechnicalEngine)_RegasOnshore.MarineInfrastructure).Properties["UnloadingRate"].ToDouble(Core.QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
                 }
                 else
                 {
@@ -915,7 +915,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var LngPumping = _RegasOnshore.LngPumping;
                 if (LngPumping != null)
                 {
-                    return ((QTECH.IQTechnicalEngine)LngPumping).Properties["LngSendOutCapacity"].ToDouble(Core.QUnitID.m3_d);
+                    return ((QTECH.IQTechnicalEngine)LngPumping).Properties["LngSendOutCapacity"].ToDouble(Core.QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 }
                 else
                 {
@@ -1081,7 +1081,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _RegasOnshore_TE.Properties.Items("ReservoirPressure").ToDouble(Core.QUnitID.barA);
+                return _RegasOnshore_TE.Properties.Items("ReservoirPressure").ToDouble(Core.QUnitID.Pressure_Bars_absolute);
             }
         }
         double Lng.IVapourisationAdapter.ExportPumpOutletPressureBara
@@ -1090,7 +1090,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The pumping subcomponent must exist and be an LngPumping. Otherwise the cast
                 // yields null and this getter throws.
-                return ((_RegasOnshore.GetSubcomponentFromType(LngRegasOnshore.LngRegasOnshoreSubcomponent.LngPumping)) as Lng.LngPumping).FinalPumpingStageExitPressure.ToDouble(Core.QUnitID.barA);
+                return ((_RegasOnshore.GetSubcomponentFromType(LngRegasOnshore.LngRegasOnshoreSubcomponent.LngPumping)) as Lng.LngPumping).FinalPumpingStageExitPressure.ToDouble(Core.QUnitID.Pressure_Bars_absolute);
             }
         }
         Onshore.TerrainType Lng.IVapourisationAdapter.Terrain

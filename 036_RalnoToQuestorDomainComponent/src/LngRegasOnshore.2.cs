@@ -1,7 +1,6 @@
 using ComponentCore;
 using Comp = RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Operator;
 using RalnoTo.Questor.Data;
 using RalnoTo.Questor.Diagnostics;
 using RalnoTo.Questor.Domain.Generic;
@@ -70,7 +69,7 @@ namespace RalnoTo.Questor.Domain.Component
 					// The "as" cast does not check the type; a subcomponent that is not an
 					// IQTechnicalEngine gives a null reference on the next line, not 0.
 					IQTechnicalEngine _TE = _JettySub as IQTechnicalEngine;
-					double _Area = _TE.Properties["JettyArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["JettyArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -89,7 +88,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_JettySub != null)
 				{
 					IQTechnicalEngine _TE = _JettySub as IQTechnicalEngine;
-					double _Area = _TE.Properties["SlipwayArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["SlipwayArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -108,7 +107,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_JettySub != null)
 				{
 					IQTechnicalEngine _TE = _JettySub as IQTechnicalEngine;
-					double _Area = _TE.Properties["BreakwaterArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["BreakwaterArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -125,7 +124,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_JettySub != null)
 				{
 					IQTechnicalEngine _TE = _JettySub as IQTechnicalEngine;
-					double _Area = _TE.Properties["MeteringArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["MeteringArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -144,7 +143,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["GasMeteringArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["GasMeteringArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -163,7 +162,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["Gasoline_MeteringArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["Gasoline_MeteringArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -203,7 +202,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["LngProcessingFeed_PumpArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["LngProcessingFeed_PumpArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -223,7 +222,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["SendOut_PumpArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["SendOut_PumpArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -242,7 +241,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["LngStorageArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["LngStorageArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -261,7 +260,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["LPG_MeteringArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["LPG_MeteringArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -299,7 +298,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["NGL_MeteringArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["NGL_MeteringArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -430,7 +429,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["OpenRackArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["OpenRackArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -448,7 +447,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["AirBlowersArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["AirBlowersArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -468,7 +467,7 @@ namespace RalnoTo.Questor.Domain.Component
 				LngRegasOnshorePower _Power = _RegasOnshore.Power;
 				if (_Power != null)
 				{
-					double _Area = ((IQTechnicalEngine)_Power.PowerGenerationAndDistribution).Properties["PowerDistributionArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = ((IQTechnicalEngine)_Power.PowerGenerationAndDistribution).Properties["PowerDistributionArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -486,7 +485,7 @@ namespace RalnoTo.Questor.Domain.Component
 				LngRegasOnshorePower _Power = _RegasOnshore.Power;
 				if (_Power != null)
 				{
-					double _Area = ((IQTechnicalEngine)_Power.PowerGenerationAndDistribution).Properties["PowerGenerationArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = ((IQTechnicalEngine)_Power.PowerGenerationAndDistribution).Properties["PowerGenerationArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -505,7 +504,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_Power != null)
 				{
 
-					double _Area = _Power.PowerGenerationAndDistribution.UpsSystem.AreaQValue.ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _Power.PowerGenerationAndDistribution.UpsSystem.AreaQValue.ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -524,7 +523,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["SeawaterPumpArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["SeawaterPumpArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -543,7 +542,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["IntermediateFluidArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["IntermediateFluidArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -562,7 +561,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["SubmergedCombustionArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["SubmergedCombustionArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -581,7 +580,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["TotalArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["TotalArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -607,7 +606,7 @@ namespace RalnoTo.Questor.Domain.Component
 					if (_Sub != null)
 					{
 						IQTechnicalEngine _TE = _Sub as IQTechnicalEngine;
-						double _Area = _TE.Properties["Area"].ToDouble(QUnitID.AreaSquareMetre);
+						double _Area = _TE.Properties["Area"].ToDouble(QUnitID.Area_Square_metre);
 						return _Area;
 					}
 					else
@@ -635,7 +634,7 @@ namespace RalnoTo.Questor.Domain.Component
 					if (_Sub != null)
 					{
 						IQTechnicalEngine _TE = _Sub as IQTechnicalEngine;
-						double _Area = _TE.Properties["Area"].ToDouble(QUnitID.AreaSquareMetre);
+						double _Area = _TE.Properties["Area"].ToDouble(QUnitID.Area_Square_metre);
 						return _Area;
 					}
 					else
@@ -659,7 +658,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if (_SubCom != null)
 				{
 					IQTechnicalEngine _TE = _SubCom as IQTechnicalEngine;
-					double _Area = _TE.Properties["RecondenserArea"].ToDouble(QUnitID.AreaSquareMetre);
+					double _Area = _TE.Properties["RecondenserArea"].ToDouble(QUnitID.Area_Square_metre);
 					return _Area;
 				}
 				else
@@ -697,7 +696,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetStorageValue("LPGVesselDiameter", QUnitID.LengthMetre);
+				return GetStorageValue("LPGVesselDiameter", QUnitID.Length_Metres);
 			}
 		}
 
@@ -706,7 +705,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetStorageValue("LPGVesselLength", QUnitID.LengthMetre);
+				return GetStorageValue("LPGVesselLength", QUnitID.Length_Metres);
 			}
 		}
 
@@ -751,7 +750,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetStorageValue("NGLVesselDiameter", QUnitID.LengthMetre);
+				return GetStorageValue("NGLVesselDiameter", QUnitID.Length_Metres);
 			}
 		}
 
@@ -760,7 +759,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetStorageValue("NGLVesselLength", QUnitID.LengthMetre);
+				return GetStorageValue("NGLVesselLength", QUnitID.Length_Metres);
 			}
 		}
 
@@ -787,7 +786,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetStorageValue("GasolineTankDiameter", QUnitID.LengthMetre);
+				return GetStorageValue("GasolineTankDiameter", QUnitID.Length_Metres);
 
 			}
 		}
@@ -847,7 +846,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return (_RegasOnshore as IQTechnicalEngine).Properties.Items("InletCapacityLng").ToDouble(QUnitID.FlowrateMbblPerDay);
+				return (_RegasOnshore as IQTechnicalEngine).Properties.Items("InletCapacityLng").ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 			}
 		}
 		public SpecificType SpecificComponentType
@@ -868,7 +867,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 				if (_VapSub != null)
 				{
-					return (_VapSub as IQTechnicalEngine).Properties["GasExportFlowrate"].ToDouble(QUnitID.FlowrateMMscfd);
+					return (_VapSub as IQTechnicalEngine).Properties["GasExportFlowrate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 				}
 				else
 				{
@@ -1437,7 +1436,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return _RegasOnshore_TE.Properties["Elevation"].ToDouble(QUnitID.LengthMetre);
+				return _RegasOnshore_TE.Properties["Elevation"].ToDouble(QUnitID.Length_Metres);
 			}
 		}
 		/// <summary>

@@ -657,11 +657,11 @@ namespace RalnoTo.Questor.Domain.Component
                 // the default QUnitID value.
                 if (LineItem == "EqpLiquidsStorageGasoline" || LineItem == "EqpLngStorage")
                 {
-                    unitId = QUnitID.TonnePer100CubicMetre;
+                    unitId = QUnitID.Bulk_factor_tankage_density_tonne_per_hundred_cubic_metre;
                 }
                 else if (LineItem == "EqpMarineLoadingArm" || LineItem == "EqpMarineVapourReturnArm")
                 {
-                    unitId = QUnitID.Tonne;
+                    unitId = QUnitID.Mass_Tonnes;
                 }
 
                 // Regional factors are read at call time, so the result reflects whichever
@@ -691,95 +691,95 @@ namespace RalnoTo.Questor.Domain.Component
             bulk += (this.GetVapouriserLoadingArms(lngRegas) * factor);
 
             factor = this.GetBulkFactor("EqpLngMeter", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLngMeter", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLngMeter", QUnitID.Mass_Tonnes) * factor);
 
             // Storage volume is expressed in hundreds of cubic metres to match the
             // per-100-cubic-metre factor; for example 180,000 m3 becomes 1,800 and with a factor
             // of 0.5 adds 900.
-            double quantity = lngRegas.GetCostValueQuantity("EqpLngStorage", QUnitID.CubicMetre) / 100.0;
+            double quantity = lngRegas.GetCostValueQuantity("EqpLngStorage", QUnitID.Liquid_volume_Cubic_metre) / 100.0;
             factor = this.GetBulkFactor("EqpLngStorage", Bulk);
             bulk += (quantity * factor);
 
             factor = this.GetBulkFactor("EqpLngProcessingAirSepUnit", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLngProcessingAirSepUnit", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLngProcessingAirSepUnit", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLngProcessingDemethaniser", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLngProcessingDemethaniser", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLngProcessingDemethaniser", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLngProcessingDeethaniser", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLngProcessingDeethaniser", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLngProcessingDeethaniser", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLngProcessingStabiliser", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLngProcessingStabiliser", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLngProcessingStabiliser", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLngPumpInTank", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLngPumpInTank", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLngPumpInTank", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLngPumpLngProcessingFeed", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLngPumpLngProcessingFeed", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLngPumpLngProcessingFeed", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLngPumpSendOut", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLngPumpSendOut", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLngPumpSendOut", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLiquidsStoragePressurised", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsStoragePressurised", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsStoragePressurised", QUnitID.Mass_Tonnes) * factor);
 
             // Same per-100-cubic-metre scaling as LNG storage; 20,000 m3 gives 200 units before
             // the factor is applied.
-            quantity = lngRegas.GetCostValueQuantity("EqpLiquidsStorageGasoline", QUnitID.CubicMetre) / 100.0;
+            quantity = lngRegas.GetCostValueQuantity("EqpLiquidsStorageGasoline", QUnitID.Liquid_volume_Cubic_metre) / 100.0;
             factor = this.GetBulkFactor("EqpLiquidsStorageGasoline", Bulk);
             bulk += (quantity * factor);
 
             factor = this.GetBulkFactor("EqpLiquidsExportNgl", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsExportNgl", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsExportNgl", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLiquidsExportLpg", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsExportLpg", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsExportLpg", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLiquidsExportGasoline", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsExportGasoline", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsExportGasoline", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpLiquidsMeter", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsMeter", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsMeter", QUnitID.Mass_Tonnes) * factor);
 
             // The compressor and driver weight uses a factor chosen by the reboiler compression
             // system's driver type rather than a fixed line item, so it contributes zero when
             // vapour handling, gas compression or that system is absent.
             factor = this.GetGasCompressionDriverBulkFactor(lngRegas, GasCompression.GasCompressionSubType.Reboiler, Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourHandlingGCCompressorsAndDrivers", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourHandlingGCCompressorsAndDrivers", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourHandlingGCScrubbers", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourHandlingGCScrubbers", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourHandlingGCScrubbers", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourHandlingRecondenser", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourHandlingRecondenser", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourHandlingRecondenser", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourHandlingBlowers", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourHandlingBlowers", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourHandlingBlowers", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourisationSubmergedCombustionChamber", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationSubmergedCombustionChamber", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationSubmergedCombustionChamber", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourisationSubmergedCombustionAirBlowers", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationSubmergedCombustionAirBlowers", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationSubmergedCombustionAirBlowers", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourisationORWaterPump", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationORWaterPump", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationORWaterPump", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourisationORHeatEx", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationORHeatEx", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationORHeatEx", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourisationORIntake", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationORIntake", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationORIntake", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourisationIfvExchangers", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationIfvExchangers", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpVapourisationIfvExchangers", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpGasMeter", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpGasMeter", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpGasMeter", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpOdourisation", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpOdourisation", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpOdourisation", QUnitID.Mass_Tonnes) * factor);
 
             // Utility systems are skipped entirely when the terminal has no utilities component,
             // so they then contribute nothing.
@@ -791,43 +791,43 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevComponent utilities = components;
 
                 factor = this.GetBulkFactor("Process utilities", "HeatingMedium", Bulk);
-                bulk += (utilities.GetCostValueQuantity("HeatingMedium", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("HeatingMedium", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "CoolingMedium", Bulk);
-                bulk += (utilities.GetCostValueQuantity("CoolingMedium", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("CoolingMedium", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "FlareAndVent", Bulk);
-                bulk += (utilities.GetCostValueQuantity("FlareAndVent", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("FlareAndVent", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "FuelGas", Bulk);
-                bulk += (utilities.GetCostValueQuantity("FuelGas", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("FuelGas", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "ChemicalInjectionAndStorage", Bulk);
-                bulk += (utilities.GetCostValueQuantity("ChemicalInjectionAndStorage", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("ChemicalInjectionAndStorage", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "ClosedDrains", Bulk);
-                bulk += (utilities.GetCostValueQuantity("ClosedDrains", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("ClosedDrains", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "OpenDrains", Bulk);
-                bulk += (utilities.GetCostValueQuantity("OpenDrains", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("OpenDrains", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "DieselStorage", Bulk);
-                bulk += (utilities.GetCostValueQuantity("DieselStorage", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("DieselStorage", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "InstrumentAndPlantAir", Bulk);
-                bulk += (utilities.GetCostValueQuantity("InstrumentAndPlantAir", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("InstrumentAndPlantAir", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "InertGas", Bulk);
-                bulk += (utilities.GetCostValueQuantity("InertGas", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("InertGas", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "PlantWater", Bulk);
-                bulk += (utilities.GetCostValueQuantity("PlantWater", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("PlantWater", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "Firefighting", Bulk);
-                bulk += (utilities.GetCostValueQuantity("Firefighting", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("Firefighting", QUnitID.Mass_Tonnes) * factor);
 
                 factor = this.GetBulkFactor("Process utilities", "Other", Bulk);
-                bulk += (utilities.GetCostValueQuantity("Other", QUnitID.Tonne) * factor);
+                bulk += (utilities.GetCostValueQuantity("Other", QUnitID.Mass_Tonnes) * factor);
             }
 
             factor = this.GetBulkFactor("EqpConComm", Bulk);
@@ -836,19 +836,19 @@ namespace RalnoTo.Questor.Domain.Component
             bulk += (this.GetControlAndCommunicationsWeight((LngRegasOnshoreControlAndCommunications)lngRegas.GetSubcomponentFromType(LngRegasOnshore.LngRegasOnshoreSubcomponent.ControlAndCommunications)) * factor);
 
             factor = this.GetBulkFactor("EqpPowerGeneration", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpPowerGeneration", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpPowerGeneration", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpPowerDistribution", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpPowerDistribution", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpPowerDistribution", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpPowerEmergency", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpPowerEmergency", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpPowerEmergency", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpPowerUps", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpPowerUps", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpPowerUps", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpPowerBattery", Bulk);
-            bulk += (lngRegas.GetCostValueQuantity("EqpPowerBattery", QUnitID.Tonne) * factor);
+            bulk += (lngRegas.GetCostValueQuantity("EqpPowerBattery", QUnitID.Mass_Tonnes) * factor);
 
             return bulk;
         }

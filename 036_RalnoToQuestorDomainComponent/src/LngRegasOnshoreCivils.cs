@@ -146,34 +146,34 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private void RefreshAdapterValues()
 		{
-			_qPropTE[PropertyName.SlipwayArea].Parse(_Adapter.SlipwayAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.InletLngArea].Parse(_Adapter.InletLngAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.LngStorageArea].Parse(_Adapter.LngStorageAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.LngAirSepUnitArea].Parse(_Adapter.LngAirSepUnitAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.LngDemethaniserArea].Parse(_Adapter.LngDemethaniserAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.LngDeethaniserArea].Parse(_Adapter.LngDeethaniserAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.LngStabiliserArea].Parse(_Adapter.LngStabiliserAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.NglPumpsArea].Parse(_Adapter.NglPumpsAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.LpgPumpsArea].Parse(_Adapter.LpgPumpsAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.GasolinePumpsArea].Parse(_Adapter.GasolinePumpsAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.ExportMeteringNglArea].Parse(_Adapter.NglExportMeteringAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.ExportMeteringLpgArea].Parse(_Adapter.LpgExportMeteringAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.ExportMeteringGasolineArea].Parse(_Adapter.GasolineExportMeteringAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.VapourHandlingBogCompressionArea].Parse(_Adapter.VapourHandlingBogCompressionAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.VapourHandlingRecondenserArea].Parse(_Adapter.VapourHandlingRecondenserAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.VapourHandlingVapourReturnBlowerArea].Parse(_Adapter.VapourHandlingVapourReturnBlowerAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.OpenRackArea].Parse(_Adapter.OpenRackAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.SeawaterLiftPumpsArea].Parse(_Adapter.SeawaterLiftPumpsAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.SubmergedCombustionArea].Parse(_Adapter.SubmergedCombustionAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.IntermediateFluidArea].Parse(_Adapter.IntermediateFluidAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.AirBlowersArea].Parse(_Adapter.AirBlowersAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.ExportMeteringGasArea].Parse(_Adapter.GasExportMeteringAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.LngProcessingFeedArea].Parse(_Adapter.LngProcessingFeedAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.LngSendOutArea].Parse(_Adapter.LngSendOutAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.UtilitiesArea].Parse(_Adapter.UtilitiesAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.PowerGenerationArea].Parse(_Adapter.PowerGenerationAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.PowerDistributionArea].Parse(_Adapter.PowerDistributionAreaSqM, QUnitID.Meters_2);
-			_qPropTE[PropertyName.PowerUpsSystemArea].Parse(_Adapter.PowerUpsSystemAreaSqM, QUnitID.Meters_2);
+			_qPropTE[PropertyName.SlipwayArea].Parse(_Adapter.SlipwayAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.InletLngArea].Parse(_Adapter.InletLngAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.LngStorageArea].Parse(_Adapter.LngStorageAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.LngAirSepUnitArea].Parse(_Adapter.LngAirSepUnitAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.LngDemethaniserArea].Parse(_Adapter.LngDemethaniserAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.LngDeethaniserArea].Parse(_Adapter.LngDeethaniserAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.LngStabiliserArea].Parse(_Adapter.LngStabiliserAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.NglPumpsArea].Parse(_Adapter.NglPumpsAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.LpgPumpsArea].Parse(_Adapter.LpgPumpsAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.GasolinePumpsArea].Parse(_Adapter.GasolinePumpsAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.ExportMeteringNglArea].Parse(_Adapter.NglExportMeteringAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.ExportMeteringLpgArea].Parse(_Adapter.LpgExportMeteringAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.ExportMeteringGasolineArea].Parse(_Adapter.GasolineExportMeteringAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.VapourHandlingBogCompressionArea].Parse(_Adapter.VapourHandlingBogCompressionAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.VapourHandlingRecondenserArea].Parse(_Adapter.VapourHandlingRecondenserAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.VapourHandlingVapourReturnBlowerArea].Parse(_Adapter.VapourHandlingVapourReturnBlowerAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.OpenRackArea].Parse(_Adapter.OpenRackAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.SeawaterLiftPumpsArea].Parse(_Adapter.SeawaterLiftPumpsAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.SubmergedCombustionArea].Parse(_Adapter.SubmergedCombustionAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.IntermediateFluidArea].Parse(_Adapter.IntermediateFluidAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.AirBlowersArea].Parse(_Adapter.AirBlowersAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.ExportMeteringGasArea].Parse(_Adapter.GasExportMeteringAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.LngProcessingFeedArea].Parse(_Adapter.LngProcessingFeedAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.LngSendOutArea].Parse(_Adapter.LngSendOutAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.UtilitiesArea].Parse(_Adapter.UtilitiesAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.PowerGenerationArea].Parse(_Adapter.PowerGenerationAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.PowerDistributionArea].Parse(_Adapter.PowerDistributionAreaSqM, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.PowerUpsSystemArea].Parse(_Adapter.PowerUpsSystemAreaSqM, QUnitID.Area_Square_metre);
 		}
 
 		private DBReader CostRegional
@@ -200,38 +200,38 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			double area = 0;
 
-			area += _qPropTE[PropertyName.InletLngArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.LngStorageArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.LngAirSepUnitArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.LngDemethaniserArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.LngDeethaniserArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.LngStabiliserArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.NglStorageArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.LpgStorageArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.GasolineStorageArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.NglPumpsArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.LpgPumpsArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.GasolinePumpsArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.ExportMeteringNglArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.ExportMeteringLpgArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.ExportMeteringGasolineArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.VapourHandlingBogCompressionArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.VapourHandlingRecondenserArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.VapourHandlingVapourReturnBlowerArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.OpenRackArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.SeawaterLiftPumpsArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.SubmergedCombustionArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.AirBlowersArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.IntermediateFluidArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.ExportMeteringGasArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.LngProcessingFeedArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.LngSendOutArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.PowerGenerationArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.PowerDistributionArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.PowerUpsSystemArea].ToDouble(QUnitID.Meters_2);
-			area += _qPropTE[PropertyName.UtilitiesArea].ToDouble(QUnitID.Meters_2);
+			area += _qPropTE[PropertyName.InletLngArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.LngStorageArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.LngAirSepUnitArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.LngDemethaniserArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.LngDeethaniserArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.LngStabiliserArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.NglStorageArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.LpgStorageArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.GasolineStorageArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.NglPumpsArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.LpgPumpsArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.GasolinePumpsArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.ExportMeteringNglArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.ExportMeteringLpgArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.ExportMeteringGasolineArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.VapourHandlingBogCompressionArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.VapourHandlingRecondenserArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.VapourHandlingVapourReturnBlowerArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.OpenRackArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.SeawaterLiftPumpsArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.SubmergedCombustionArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.AirBlowersArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.IntermediateFluidArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.ExportMeteringGasArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.LngProcessingFeedArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.LngSendOutArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.PowerGenerationArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.PowerDistributionArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.PowerUpsSystemArea].ToDouble(QUnitID.Area_Square_metre);
+			area += _qPropTE[PropertyName.UtilitiesArea].ToDouble(QUnitID.Area_Square_metre);
 
-			_qPropTE[PropertyName.TotalFoundationsArea].Parse(area, QUnitID.Meters_2);
+			_qPropTE[PropertyName.TotalFoundationsArea].Parse(area, QUnitID.Area_Square_metre);
 		}
 
 		/// <summary>
@@ -241,27 +241,27 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private void CalculateTotalPlotArea()
 		{
-			double totalFoundationsArea = _qPropTE[PropertyName.TotalFoundationsArea].ToDouble(QUnitID.Meters_2);
-			double storageArea = _qPropTE[PropertyName.LngStorageArea].ToDouble(QUnitID.Meters_2);
+			double totalFoundationsArea = _qPropTE[PropertyName.TotalFoundationsArea].ToDouble(QUnitID.Area_Square_metre);
+			double storageArea = _qPropTE[PropertyName.LngStorageArea].ToDouble(QUnitID.Area_Square_metre);
 			double unfenced = totalFoundationsArea - storageArea;
 
-			double fencedMultiplier = TechRegional.GetItem(TechRegionalItem.PlantCivilFencedInventoryStorage, QUnitID.Value);
-			double unfencedMultiplier = TechRegional.GetItem(TechRegionalItem.PlantCivilUnfencedFacilitiesArea, QUnitID.Value);
+			double fencedMultiplier = TechRegional.GetItem(TechRegionalItem.PlantCivilFencedInventoryStorage, QUnitID.Dimensionless_Dimensionless);
+			double unfencedMultiplier = TechRegional.GetItem(TechRegionalItem.PlantCivilUnfencedFacilitiesArea, QUnitID.Dimensionless_Dimensionless);
 
 			double storageAreas_m2 = storageArea * fencedMultiplier + unfenced * unfencedMultiplier;
 
-			double slipwayArea = _qPropTE[PropertyName.SlipwayArea].ToDouble(QUnitID.Meters_2);
+			double slipwayArea = _qPropTE[PropertyName.SlipwayArea].ToDouble(QUnitID.Area_Square_metre);
 
 			double totalPlotArea = storageAreas_m2 + slipwayArea;
 
 			// Access and buildings are read as stored, so they must be calculated before this or
 			// the total uses stale values.
-			double vehicularAccessArea = _qPropTE[PropertyName.VehicularAccessArea].ToDouble(QUnitID.Meters_2);
-			double buildingsArea = _qPropTE[PropertyName.BuildingsArea].ToDouble(QUnitID.Meters_2);
+			double vehicularAccessArea = _qPropTE[PropertyName.VehicularAccessArea].ToDouble(QUnitID.Area_Square_metre);
+			double buildingsArea = _qPropTE[PropertyName.BuildingsArea].ToDouble(QUnitID.Area_Square_metre);
 
 			totalPlotArea += vehicularAccessArea + buildingsArea;
 
-			_qPropTE[PropertyName.TotalPlotArea].Parse(totalPlotArea, QUnitID.Meters_2);
+			_qPropTE[PropertyName.TotalPlotArea].Parse(totalPlotArea, QUnitID.Area_Square_metre);
 		}
 
 		/// <summary>
@@ -269,20 +269,20 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private void CalculateVehicularAccessArea()
 		{
-			double totalFoundationsArea = _qPropTE[PropertyName.TotalFoundationsArea].ToDouble(QUnitID.Meters_2);
-			double vehicularAccessMultiplier = TechRegional.GetItem(TechRegionalItem.PlantCivilVehicularAccessArea, QUnitID.Value);
+			double totalFoundationsArea = _qPropTE[PropertyName.TotalFoundationsArea].ToDouble(QUnitID.Area_Square_metre);
+			double vehicularAccessMultiplier = TechRegional.GetItem(TechRegionalItem.PlantCivilVehicularAccessArea, QUnitID.Dimensionless_Dimensionless);
 			double vehicularAccessArea = totalFoundationsArea * vehicularAccessMultiplier;
 
-			_qPropTE[PropertyName.VehicularAccessArea].Parse(vehicularAccessArea, QUnitID.Meters_2);
+			_qPropTE[PropertyName.VehicularAccessArea].Parse(vehicularAccessArea, QUnitID.Area_Square_metre);
 		}
 
 		private void CalculateBuildingsArea()
 		{
-			double totalFoundationsArea = _qPropTE[PropertyName.TotalFoundationsArea].ToDouble(QUnitID.Meters_2);
-			double buildingsMultiplier = TechRegional.GetItem(TechRegionalItem.PlantCivilBuildingsArea, QUnitID.Value);
+			double totalFoundationsArea = _qPropTE[PropertyName.TotalFoundationsArea].ToDouble(QUnitID.Area_Square_metre);
+			double buildingsMultiplier = TechRegional.GetItem(TechRegionalItem.PlantCivilBuildingsArea, QUnitID.Dimensionless_Dimensionless);
 			double buildingsArea = totalFoundationsArea * buildingsMultiplier;
 
-			_qPropTE[PropertyName.BuildingsArea].Parse(buildingsArea, QUnitID.Meters_2);
+			_qPropTE[PropertyName.BuildingsArea].Parse(buildingsArea, QUnitID.Area_Square_metre);
 		}
 
 		private void CalculateLPGStorageArea()
@@ -300,7 +300,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			double totalArea_m2 = vesselArea_m2 * _Adapter.StorageLPGNumVessels;
 
-			_qPropTE[PropertyName.LpgStorageArea].Parse(totalArea_m2, QUnitID.Meters_2);
+			_qPropTE[PropertyName.LpgStorageArea].Parse(totalArea_m2, QUnitID.Area_Square_metre);
 		}
 
 		private void CalculateNGLStorageArea()
@@ -318,7 +318,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			double totalArea_m2 = vesselArea_m2 * _Adapter.StorageNGLNumVessels;
 
-			_qPropTE[PropertyName.NglStorageArea].Parse(totalArea_m2, QUnitID.Meters_2);
+			_qPropTE[PropertyName.NglStorageArea].Parse(totalArea_m2, QUnitID.Area_Square_metre);
 		}
 
 		/// <summary>
@@ -347,7 +347,7 @@ namespace RalnoTo.Questor.Domain.Component
 				Math.PI * Math.Pow(_Adapter.StorageGasolineTankDiameter_m + 2, 2) / 4 *
 				_Adapter.StorageGasolineNumTanks;
 
-			_qPropTE[PropertyName.GasolineStorageArea].Parse(area_m2, QUnitID.Meters_2);
+			_qPropTE[PropertyName.GasolineStorageArea].Parse(area_m2, QUnitID.Area_Square_metre);
 		}
 
 		/// <summary>

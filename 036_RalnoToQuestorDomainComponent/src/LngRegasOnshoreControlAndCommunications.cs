@@ -121,14 +121,14 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return this._qPropTE[QN.ControlWeight].ToDouble(QUnitID.Metric_largewt);
+                return this._qPropTE[QN.ControlWeight].ToDouble(QUnitID.Mass_Tonnes);
             }
         }
         public double CommunicationsWeightTe
         {
             get
             {
-                return this._qPropTE[QN.CommunicationsWeight].ToDouble(QUnitID.Metric_largewt);
+                return this._qPropTE[QN.CommunicationsWeight].ToDouble(QUnitID.Mass_Tonnes);
             }
         }
         #endregion
@@ -209,15 +209,15 @@ namespace RalnoTo.Questor.Domain.Component
                     // interpolation table. The result is written in installed-power units to
                     // PowerDemand, with a count in PowerDemandCount.
                     WeightLookupCalculations.SkidWeightCalculation(reader, DataItem.RegDemandInterpTableIndependentVar, regasExportFlowrate_mmscfd,
-                        TabPRControlCommPowerDemand.PRTableIndependentVariableUnit, QUnitID.Metric_mmscfd, TabPRControlCommPowerDemand.RegDemandInterpTableDependentVarCCS, QUnitID.Metric_instpwr, PowerDemand, _qPropTE[QN.PowerDemandCount]);
+                        TabPRControlCommPowerDemand.PRTableIndependentVariableUnit, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, TabPRControlCommPowerDemand.RegDemandInterpTableDependentVarCCS, QUnitID.Mechanical_power_Kilowatts, PowerDemand, _qPropTE[QN.PowerDemandCount]);
                     break;
                 case ControlType.Dcs:
                     WeightLookupCalculations.SkidWeightCalculation(reader, DataItem.RegDemandInterpTableIndependentVar, regasExportFlowrate_mmscfd,
-                        TabPRControlCommPowerDemand.PRTableIndependentVariableUnit, QUnitID.Metric_mmscfd, TabPRControlCommPowerDemand.RegDemandInterpTableDependentVarDCS, QUnitID.Metric_instpwr, PowerDemand, _qPropTE[QN.PowerDemandCount]);
+                        TabPRControlCommPowerDemand.PRTableIndependentVariableUnit, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, TabPRControlCommPowerDemand.RegDemandInterpTableDependentVarDCS, QUnitID.Mechanical_power_Kilowatts, PowerDemand, _qPropTE[QN.PowerDemandCount]);
                     break;
                 case ControlType.Telemetry:
                     WeightLookupCalculations.SkidWeightCalculation(reader, DataItem.RegDemandInterpTableIndependentVar, regasExportFlowrate_mmscfd,
-                        TabPRControlCommPowerDemand.PRTableIndependentVariableUnit, QUnitID.Metric_mmscfd, TabPRControlCommPowerDemand.RegDemandInterpTableDependentVarTelemetry, QUnitID.Metric_instpwr, PowerDemand, _qPropTE[QN.PowerDemandCount]);
+                        TabPRControlCommPowerDemand.PRTableIndependentVariableUnit, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, TabPRControlCommPowerDemand.RegDemandInterpTableDependentVarTelemetry, QUnitID.Mechanical_power_Kilowatts, PowerDemand, _qPropTE[QN.PowerDemandCount]);
                     break;
                 default:
                     // This branch is reached only if the stored control value is outside the three
@@ -243,25 +243,25 @@ namespace RalnoTo.Questor.Domain.Component
                     weight = WeightLookupCalculations.SkidWeightCalculation(
                         this.TechRegional, DataItem.tblRtfOnMassBLC,
                         capacity,
-                        tblRtfOnMassBLC.IndependentVariableName, QUnitID.Metric_Capacity_Flow,
+                        tblRtfOnMassBLC.IndependentVariableName, QUnitID.LNG_flowrate_thousand_barrel_per_day,
                         tblRtfOnMassBLC.DependentVariableUnit,
-                        QUnitID.Metric_largewt, _qPropTE[QN.ControlWeightCount]);
+                        QUnitID.Mass_Tonnes, _qPropTE[QN.ControlWeightCount]);
                     break;
                 case ControlType.Telemetry:
                     weight = WeightLookupCalculations.SkidWeightCalculation(
                         this.TechRegional, DataItem.tblRtfOnMassDCS,
                         capacity,
-                        tblRtfOnMassDCS.IndependentVariableName, QUnitID.Metric_Capacity_Flow,
+                        tblRtfOnMassDCS.IndependentVariableName, QUnitID.LNG_flowrate_thousand_barrel_per_day,
                         tblRtfOnMassDCS.DependentVariableUnit,
-                        QUnitID.Metric_largewt, _qPropTE[QN.ControlWeightCount]);
+                        QUnitID.Mass_Tonnes, _qPropTE[QN.ControlWeightCount]);
                     break;
                 case ControlType.Dcs:
                     weight = WeightLookupCalculations.SkidWeightCalculation(
                         this.TechRegional, DataItem.tblRtfOnMassCCS,
                         capacity,
-                        tblRtfOnMassCCS.IndependentVariableName, QUnitID.Metric_Capacity_Flow,
+                        tblRtfOnMassCCS.IndependentVariableName, QUnitID.LNG_flowrate_thousand_barrel_per_day,
                         tblRtfOnMassCCS.DependentVariableUnit,
-                        QUnitID.Metric_largewt, _qPropTE[QN.ControlWeightCount]);
+                        QUnitID.Mass_Tonnes, _qPropTE[QN.ControlWeightCount]);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("ControlMethod",
@@ -272,7 +272,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Every switch branch either assigns weight or throws, so weight is always set when it
             // reaches this line.
-            ControlWeight.Parse(weight, QUnitID.Metric_largewt);
+            ControlWeight.Parse(weight, QUnitID.Mass_Tonnes);
         }
 
         /// <summary>

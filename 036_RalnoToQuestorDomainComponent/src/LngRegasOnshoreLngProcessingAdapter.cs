@@ -35,19 +35,19 @@ namespace RalnoTo.Questor.Domain.Component
         /// The Wobbe Number Specification for Sales Gas (Btu/scf)
         /// </summary>
         double ILngProcessingAdapter.SalesGasSpecWobbeNumber_BtuScf =>
-            _RegasOnshore_TE.Properties["WobbeNumber"].ToDouble(QUnitID.BtuPerCubicFoot);
+            _RegasOnshore_TE.Properties["WobbeNumber"].ToDouble(QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot);
 
         /// <summary>
         /// The Higher Heating Value (HHV) Specification for Sales Gas (Btu/scf)
         /// </summary>
         double ILngProcessingAdapter.SalesGasSpecHHV_BtuScf =>
-            _RegasOnshore_TE.Properties["HigherHeatingValue"].ToDouble(QUnitID.BtuPerCubicFoot);
+            _RegasOnshore_TE.Properties["HigherHeatingValue"].ToDouble(QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot);
 
         /// <summary>
         /// The Maximum Nitrogen content for Sales Gas (mol%)
         /// </summary>
         double ILngProcessingAdapter.MaximumNitrogenContent =>
-            _RegasOnshore_TE.Properties["MaximumNitrogenContent"].ToDouble(QUnitID.None);
+            _RegasOnshore_TE.Properties["MaximumNitrogenContent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         /// <summary>
         /// The liquid feed stream to LNG processing (liquid).

@@ -62,11 +62,11 @@ namespace RalnoTo.Questor.Domain.Component
                     // Convert million bbl/d to m³/d, multiply by the ethane molecular weight
                     // divided by 1000, then by 365.25, then by 134. Divide the result by 1e6.
                     double lngFlowRate_MbblPerDay = LngProcessing.OutputLngStreamLiquidFlowrateMbblPerDay;
-                    double ethaneMolecularWeight = JetDBReader.TechnicalGlobal.GetItem(DataItem.EthaneMolecularWeight, QUnitID.MolarMass);
+                    double ethaneMolecularWeight = JetDBReader.TechnicalGlobal.GetItem(DataItem.EthaneMolecularWeight, QUnitID.Dimensionless_Dimensionless);
                     // The unit is MillionBarrelsPerDay, but the capacity properties in these
                     // adapters are named and documented as thousand bbl/d.
                     double lngFlowRate_m3PerDay =
-                        CoreUnitDatabase.Convert(QUnitCategoryID.LiquidFlowrate, QUnitID.MillionBarrelsPerDay, QUnitID.CubicMetresPerDay, lngFlowRate_MbblPerDay);
+                        CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Million_barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, lngFlowRate_MbblPerDay);
                     double volumeFlowRate_m3PerDay = ethaneMolecularWeight / 1000.0 * lngFlowRate_m3PerDay * 365.25;
                     double salesFactorGasInNglPhase = 134.0;
                     double salesGas = salesFactorGasInNglPhase * volumeFlowRate_m3PerDay;

@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The unit is read as MillionBarrelsPerDay, although the member name says Mbbl per
                 // day.
-                return _RegasOnshore_TE.Properties["InletCapacityLng"].ToDouble(QUnitID.MillionBarrelsPerDay);
+                return _RegasOnshore_TE.Properties["InletCapacityLng"].ToDouble(QUnitID.Liquid_volume_flow_Million_barrels_per_day);
             }
         }
 
@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Domain.Component
                 MarineInfrastructure MarineInfrastructure = _RegasOnshore.MarineInfrastructure;
                 if (MarineInfrastructure != null)
                 {
-                    return (MarineInfrastructure as IQTechnicalEngine).Properties["LngTankerSize"].ToDouble(QUnitID.ThousandCubicMetres);
+                    return (MarineInfrastructure as IQTechnicalEngine).Properties["LngTankerSize"].ToDouble(QUnitID.Liquid_volume_Thousands_of_cubic_metres);
                 }
                 return 0.0;
             }

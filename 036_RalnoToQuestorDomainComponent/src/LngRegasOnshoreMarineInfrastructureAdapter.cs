@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// The Inlet Capcity of LNG in thousand barrels per day
         /// </summary>
-        public double InletCapacityLngMbblPerDay => _RegasOnshore_TE.Properties["InletCapacityLng"].ToDouble(QUnitID.MillionBarrelsPerDay);
+        public double InletCapacityLngMbblPerDay => _RegasOnshore_TE.Properties["InletCapacityLng"].ToDouble(QUnitID.Liquid_volume_flow_Million_barrels_per_day);
 
         /// <summary>
         /// The elevation above sea level of the onshore regasification facility (m)

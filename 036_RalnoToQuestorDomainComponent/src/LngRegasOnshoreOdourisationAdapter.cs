@@ -29,8 +29,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// This reads the same "InletCapacityLng" property as the storage and marine adapters, so
         /// all three use one capacity figure.
         /// </summary>
-        double ILngRegasOdourisationAdapter.DesignCapacityLngMbblPerDay => _RegasOnshore_TE.Properties.Items("InletCapacityLng").ToDouble(QUnitID.MillionBarrelsPerDay);
-        double ILngRegasOdourisationAdapter.CapacityGasMMscfd => _RegasOnshore_TE.Properties.Items("GasEquivalent").ToDouble(QUnitID.MillionStandardCubicFeetPerDay);
+        double ILngRegasOdourisationAdapter.DesignCapacityLngMbblPerDay => _RegasOnshore_TE.Properties.Items("InletCapacityLng").ToDouble(QUnitID.Liquid_volume_flow_Million_barrels_per_day);
+        double ILngRegasOdourisationAdapter.CapacityGasMMscfd => _RegasOnshore_TE.Properties.Items("GasEquivalent").ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
         #endregion ILngRegasOdourisationAdapter Member
 

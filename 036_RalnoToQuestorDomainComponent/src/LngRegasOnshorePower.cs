@@ -186,7 +186,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void SetPowerFromAdapter(string QPropertyID, double AdapterValueKw)
         {
-            (this as IQTechnicalEngine).Properties.Items(QPropertyID).Parse(AdapterValueKw, QUnitID.Metric_instpwr);
+            (this as IQTechnicalEngine).Properties.Items(QPropertyID).Parse(AdapterValueKw, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace RalnoTo.Questor.Domain.Component
             // included, so repeated calls do not compound.
             for (int i = 0; i < powerUsers.Length; i++)
             {
-                double demandKw = powerUsers[i].ToDouble(QUnitID.Metric_instpwr);
+                double demandKw = powerUsers[i].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 totalDemand += demandKw;
             }
 
@@ -233,17 +233,17 @@ namespace RalnoTo.Questor.Domain.Component
             // calculate base load
             double newBaseLoad = Math.Min(500, totalDemand * 0.1);
             QValue baseLoadQValue = _qPropTE[QN.BaseLoad];
-            baseLoadQValue.Parse(newBaseLoad, QUnitID.Metric_instpwr);
+            baseLoadQValue.Parse(newBaseLoad, QUnitID.Mechanical_power_Kilowatts);
             // The stored value is read back so the total uses the base load exactly as the QValue
             // holds it after parsing and unit conversion.
-            newBaseLoad = baseLoadQValue.ToDouble(QUnitID.Metric_instpwr);
+            newBaseLoad = baseLoadQValue.ToDouble(QUnitID.Mechanical_power_Kilowatts);
             // Example: users totalling 3,000 kW give a base load of min(500, 300) = 300 and a
             // total of 3,300. Users totalling 8,000 kW hit the cap: base load 500, total 8,500.
             totalDemand += newBaseLoad;
 
             // calculate total demand
             QValue totalDemandQValue = _qPropTE[QN.RequirementTotalDemand];
-            totalDemandQValue.Parse(totalDemand, QUnitID.Metric_instpwr);
+            totalDemandQValue.Parse(totalDemand, QUnitID.Mechanical_power_Kilowatts);
 
             var powerChangedList = new QValueList(new QValue[] { baseLoadQValue, totalDemandQValue });
             PowerShared powerSharedSubComponent = this.PowerGenerationAndDistribution;
@@ -282,9 +282,9 @@ namespace RalnoTo.Questor.Domain.Component
             // the full control and communications load. For example, a multiplier of 1.5 with 111
             // kW of utilities and 109 kW of control load gives 275.5 kW.
             double cooldown = (double)base.TechnicalGlobalDatabase.GetItem(DataAccess.DataItem.EmergencyGenSizingCooldownMultiplier);
-            double emergencyKw = cooldown * _qPropTE[QN.RequirementUtilities].ToDouble(QUnitID.Metric_instpwr);
-            emergencyKw += _qPropTE[QN.RequirementControlAndComms].ToDouble(QUnitID.Metric_instpwr);
-            emergencyPower.Parse(emergencyKw, QUnitID.Metric_instpwr);
+            double emergencyKw = cooldown * _qPropTE[QN.RequirementUtilities].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            emergencyKw += _qPropTE[QN.RequirementControlAndComms].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            emergencyPower.Parse(emergencyKw, QUnitID.Mechanical_power_Kilowatts);
 
             var updatedQValueList = new QValueList(emergencyPower);
             PowerShared powerSharedSubComponent = this.PowerGenerationAndDistribution;

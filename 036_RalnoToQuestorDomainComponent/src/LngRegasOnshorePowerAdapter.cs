@@ -145,7 +145,7 @@ namespace RalnoTo.Questor.Domain.Component
                         {
                             QProperties gasCompGeneralProperties = (exportGasCompGeneral as IQTechnicalEngine).Properties;
 
-                            electricalPower = gasCompSubCompProperties["ExportElectricPower"].ToDouble(QUnitID.kW);
+                            electricalPower = gasCompSubCompProperties["ExportElectricPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                         }
                     }
                 }
@@ -179,7 +179,7 @@ namespace RalnoTo.Questor.Domain.Component
                         {
                             // The power comes from the lift gas subcomponent's LiftElectricPower,
                             // and only when a LiftGas object exists.
-                            electricalPower = (liftGasSubComp as IQTechnicalEngine).Properties["LiftElectricPower"].ToDouble(QUnitID.kW);
+                            electricalPower = (liftGasSubComp as IQTechnicalEngine).Properties["LiftElectricPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                         }
                     }
                 }
@@ -198,7 +198,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent vapourisationSubComp = _RegasOnshore.Vapourisation;
                 if (vapourisationSubComp != null)
                 {
-                    return (vapourisationSubComp as IQTechnicalEngine).Properties["SeawaterTotalPumpPower"].ToDouble(QUnitID.kW);
+                    return (vapourisationSubComp as IQTechnicalEngine).Properties["SeawaterTotalPumpPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 }
                 return 0.0;
             }
@@ -330,9 +330,9 @@ namespace RalnoTo.Questor.Domain.Component
             QValue pumpCountQProperty=  pumpingSubComptProperties[pumpTrains];
             QValue pumpCapacityQProperty=  pumpingSubComptProperties[pumpCapacity];
 
-            double powerPerPump = pumpPowerQProperty.ToDouble(QUnitID.kW);
+            double powerPerPump = pumpPowerQProperty.ToDouble(QUnitID.Mechanical_power_Kilowatts);
             int numPumps = pumpCountQProperty.ToInt();
-            double pumpCapacityPerPump = pumpCapacityQProperty.ToDouble(QUnitID.None);
+            double pumpCapacityPerPump = pumpCapacityQProperty.ToDouble(QUnitID.Dimensionless_Dimensionless);
 
             return PowerRequirementsCalculations.GetElectricalPowerRequirement(powerPerPump, numPumps, pumpCapacityPerPump);
         }
@@ -348,7 +348,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (controlCommsSubComp != null)
                 {
-                    return (controlCommsSubComp as IQTechnicalEngine).Properties["PowerDemand"].ToDouble(QUnitID.kW);
+                    return (controlCommsSubComp as IQTechnicalEngine).Properties["PowerDemand"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 }
 
                 return 0.0;
@@ -366,7 +366,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (utilitiesSubComp != null)
                 {
-                    return (utilitiesSubComp as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.kW);
+                    return (utilitiesSubComp as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 }
 
                 return 0.0;
@@ -380,7 +380,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _RegasOnshore_TE.Properties["Elevation"].ToDouble(QUnitID.Metres);
+                return _RegasOnshore_TE.Properties["Elevation"].ToDouble(QUnitID.Length_Metres);
             }
         }
 
@@ -391,7 +391,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _RegasOnshore_TE.Properties.Items("TemperatureAir").ToDouble(QUnitID.DegreesCelsius);
+                return _RegasOnshore_TE.Properties.Items("TemperatureAir").ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
         }
 
@@ -415,7 +415,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (lngStorageSubComp != null)
                 {
-                    totalStorage = lngStorageSubComp.Properties["StorageCapacity"].ToDouble(QUnitID.CubicMetres);
+                    totalStorage = lngStorageSubComp.Properties["StorageCapacity"].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
                 }
 
                 return totalStorage;

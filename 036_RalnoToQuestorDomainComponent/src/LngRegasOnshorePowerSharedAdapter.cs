@@ -39,12 +39,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double EmergencyPowerDemand_kW
         {
-            get { return this._PowerGen_TE.Properties[PowerPropertyName.EmergencyPower].ToDouble(QUnitID.Metric_instpwr); }
+            get { return this._PowerGen_TE.Properties[PowerPropertyName.EmergencyPower].ToDouble(QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public double TotalPowerDemand_kW
         {
-            get { return this._PowerGen_TE.Properties[PowerPropertyName.RequirementTotalDemand].ToDouble(QUnitID.Metric_instpwr); }
+            get { return this._PowerGen_TE.Properties[PowerPropertyName.RequirementTotalDemand].ToDouble(QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public PowerGenerationType PowerType
@@ -78,7 +78,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Base load is stored in kW but exposed here in the large installed-power unit
                 // that the MW name implies.
-                return this._PowerGen_TE.Properties[PowerPropertyName.BaseLoad].ToDouble(QUnitID.Metric_instpwr_large);
+                return this._PowerGen_TE.Properties[PowerPropertyName.BaseLoad].ToDouble(QUnitID.Mechanical_power_Megawatts);
             }
         }
 

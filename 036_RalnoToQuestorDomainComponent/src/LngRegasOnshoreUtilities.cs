@@ -134,7 +134,7 @@ namespace RalnoTo.Questor.Domain.Component
         // Aliases used for accessing all these properties...
         [XmlIgnore]
         public double FuelGasRequirements_MMscfd
-        { get { return _qPropTE[PropertyName.FuelGasRate].ToDouble(QUnitID.VolFlowStdMMscf_day); } }
+        { get { return _qPropTE[PropertyName.FuelGasRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); } }
 
         #endregion
 
@@ -266,7 +266,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // first off, calculate rate from all the various things
             double FuelGasRate_MMscfd = GetFuelGasRate_MMscfd(); 
-            FuelGasRate.Parse(FuelGasRate_MMscfd, QUnitID.VolFlowStdMMscf_day);
+            FuelGasRate.Parse(FuelGasRate_MMscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             // Need to do this before the resetting...
             double FuelGasPercentage = CalculateFuelGasPercentageFromRate();
@@ -284,7 +284,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // ... then overwrite (just for display purposes) the rate
                     FuelGasRate_MMscfd = CalculateFuelGasRateFromPercentage_MMscfd();
                     FuelGasRate.ResetToNull();
-                    FuelGasRate.Parse(FuelGasRate_MMscfd, QUnitID.VolFlowStdMMscf_day);
+                    FuelGasRate.Parse(FuelGasRate_MMscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     break;
                 default:
                     // The result is discarded here, so for an unrecognised type both values are
@@ -315,7 +315,7 @@ namespace RalnoTo.Questor.Domain.Component
             // example, a rate of 5 MMscfd on 250 MMscfd of throughput gives 5 × 100 / 250 = 2 %.
             if (lngthroughput != 0)
             {
-                FuelGasPercent = (FuelGasRate.ToDouble(QUnitID.VolFlowStdMMscf_day) * 100) / lngthroughput;
+                FuelGasPercent = (FuelGasRate.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * 100) / lngthroughput;
             }
             return FuelGasPercent;
         }
@@ -344,7 +344,7 @@ namespace RalnoTo.Questor.Domain.Component
             double rate = 0;
 
             if (_qPropTE[PropertyName.HeatingMediumPresent].ToBoolean())
-                rate += 0.1017 * _qPropTE[PropertyName.HeatingMedium].ToDouble(QUnitID.HeatDuty_MW);
+                rate += 0.1017 * _qPropTE[PropertyName.HeatingMedium].ToDouble(QUnitID.Heat_duty_Megawatts);
 
             rate += _Adapter.VapourisationSubCombFuelGas_MMScfd;
             rate += _Adapter.VapourHandlingCompressionTurbinePower_MW * 0.23;
@@ -372,7 +372,7 @@ namespace RalnoTo.Questor.Domain.Component
             HeatingMEdium_kW += _Adapter.VapourisationHeatingMediumKW;
 
 
-            HeatingMedium.Parse(HeatingMEdium_kW, QUnitID.HeatDuty_kW);
+            HeatingMedium.Parse(HeatingMEdium_kW, QUnitID.Heat_duty_Kilowatts);
 
             // Fuel gas rates are dependant on heating medium, hence there
             // changes needs to be applied to the fuelgas rate
@@ -437,9 +437,9 @@ namespace RalnoTo.Questor.Domain.Component
                 var inputsList = new QProperties();
                 QValue NoTrains = inputsList.CreateProperty("NoTrains", QValueType.Integer);
 
-                double FuelGasRate_MMscfd = _qPropTE[PropertyName.FuelGasRate].ToDouble(QUnitID.VolFlowStdMMscf_day);
+                double FuelGasRate_MMscfd = _qPropTE[PropertyName.FuelGasRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 WeightLookupCalculations.SkidWeightCalculation<tblRtfOnUtilFG>(LocalProps, DataItem.RtfOnUtilFG_VarRange, FuelGasRate_MMscfd, tblRtfOnUtilFG.Slope1,
-                    QUnitID.VolFlowStdMMscf_day, tblRtfOnUtilFG.Intercept2, QUnitID.Mass_te, FuelGasWeight, NoTrains);
+                    QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, tblRtfOnUtilFG.Intercept2, QUnitID.Mass_Tonnes, FuelGasWeight, NoTrains);
 
                 // The trim enforces the minimum weight from the utility data, so a computed weight
                 // of zero still ends up at that minimum.
@@ -507,7 +507,7 @@ namespace RalnoTo.Questor.Domain.Component
                 weight += 0.055 * EstimatedPowerGenerationWt_Te;                        // estimated power gen
                 weight += 0.055 * EstimatedPowerEmergencyWt_Te;                         // estimated power emergency
 
-                ReliefFlareWeight.Parse(weight, QUnitID.Mass_te);
+                ReliefFlareWeight.Parse(weight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(ReliefFlareWeight);
             }
             else
@@ -569,7 +569,7 @@ namespace RalnoTo.Questor.Domain.Component
                 weight += 0.033 * EstimatedPowerGenerationWt_Te;                        // estimated power gen
                 weight += 0.033 * EstimatedPowerEmergencyWt_Te;                         // estimated power emergency
 
-                ClosedDrainsWeight.Parse(weight, QUnitID.Mass_te);
+                ClosedDrainsWeight.Parse(weight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(ClosedDrainsWeight);
             }
             else
@@ -600,7 +600,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // distribution masses to the adapter's equipment weight. Open drains are 0.88 % of
                 // that, so 1000 te of equipment gives 8.8 te.
                 double weight = 0.0088 * TotalEquipmentWeight_te;
-                OpenDrainsWeight.Parse(weight, QUnitID.Mass_te);
+                OpenDrainsWeight.Parse(weight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(OpenDrainsWeight);
             }
             else
@@ -629,7 +629,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // This is 1.1 % of the total equipment weight, so 1000 te gives 11 te.
                 double weight = 0.011 * TotalEquipmentWeight_te;
-                InstrumentPlantAirWeight.Parse(weight, QUnitID.Mass_te);
+                InstrumentPlantAirWeight.Parse(weight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(InstrumentPlantAirWeight);
             }
             else
@@ -658,7 +658,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // This is 2.75 % of the total equipment weight, so 1000 te gives 27.5 te.
                 double weight = 0.0275 * TotalEquipmentWeight_te;
-                InertGasWeight.Parse(weight, QUnitID.Mass_te);
+                InertGasWeight.Parse(weight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(InertGasWeight);
             }
             else
@@ -688,7 +688,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // This is 1.32 % of the total equipment weight, so 1000 te gives 13.2 te.
                 double weight = 0.0132 * TotalEquipmentWeight_te;
-                PlantWaterWeight.Parse(weight, QUnitID.Mass_te);
+                PlantWaterWeight.Parse(weight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(PlantWaterWeight);
             }
             else
@@ -726,7 +726,7 @@ namespace RalnoTo.Questor.Domain.Component
                 weight += 0.022 * EstimatedPowerGenerationWt_Te;                        // estimated power gen
                 weight += 0.022 * EstimatedPowerEmergencyWt_Te;                         // estimated power emergency
 
-                CoolingMediumWeight.Parse(weight, QUnitID.Mass_te);
+                CoolingMediumWeight.Parse(weight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(CoolingMediumWeight);
             }
             else
@@ -754,16 +754,16 @@ namespace RalnoTo.Questor.Domain.Component
             if (HeatingMediumPresent.ToBoolean())
             {
                 // The value is read in MW despite the _kW name, and the skid lookup below is given
-                // QUnitID.Power_MW to match.
-                double HeatingMedium_kW = _qPropTE[PropertyName.HeatingMedium].ToDouble(QUnitID.HeatDuty_MW);
+                // QUnitID.Heat_duty_Megawatts to match.
+                double HeatingMedium_kW = _qPropTE[PropertyName.HeatingMedium].ToDouble(QUnitID.Heat_duty_Megawatts);
 
                 JetDBReader localDB = JetDBReader.TechnicalGlobal;
 
                 var inputsList = new QProperties();
                 QValue NoTrains = inputsList.CreateProperty("NoTrains", QValueType.Integer);
                 //Query local db on what a skid will weigh
-                WeightLookupCalculations.SkidWeightCalculation<tblRtfOnUtilHM>(localDB, DataItem.RtfOnUtilHM_VarLimit, HeatingMedium_kW, tblRtfOnUtilHM.Slope1, QUnitID.Power_MW,
-                                tblRtfOnUtilHM.Intercept2, QUnitID.Mass_te, HeatingMediumWeight, NoTrains);
+                WeightLookupCalculations.SkidWeightCalculation<tblRtfOnUtilHM>(localDB, DataItem.RtfOnUtilHM_VarLimit, HeatingMedium_kW, tblRtfOnUtilHM.Slope1, QUnitID.Heat_duty_Megawatts,
+                                tblRtfOnUtilHM.Intercept2, QUnitID.Mass_Tonnes, HeatingMediumWeight, NoTrains);
                
                 WeightQValueTrim(HeatingMediumWeight);
             }
@@ -797,7 +797,7 @@ namespace RalnoTo.Questor.Domain.Component
                 weight += 0.033 * _Adapter.VapourisationORIntAndTreatStationWt_Te;      // vapourisation
                 weight += 0.044 * _Adapter.OdourisationUnitWt_Te;                       // odourisation
 
-                ChemInjStorageWeight.Parse(weight, QUnitID.Mass_te);
+                ChemInjStorageWeight.Parse(weight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(ChemInjStorageWeight);
             }
             else
@@ -834,18 +834,18 @@ namespace RalnoTo.Questor.Domain.Component
                 for (int i = 0; (System.Math.Abs(TmpWeight - TmpWeightOld) > 0.01) && (i < 11); i++)
 				{
 					// store the old weight
-					TmpWeight = DieselFuelStorageWeight.ToDouble(QUnitID.Mass_te);
+					TmpWeight = DieselFuelStorageWeight.ToDouble(QUnitID.Mass_Tonnes);
 					double weight = 0;
 					// This reads the firefighting weight already stored, so
 					// CalculateFirefightingWeight must run first. CalculateUtilityWeights calls it
 					// first for that reason, and CalculateFirefightingWeight itself re-runs this
 					// method afterwards.
-					weight += 0.055 * _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_te);			// firefighting
+					weight += 0.055 * _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);			// firefighting
 					weight += 0.055 * EstimatedPowerEmergencyWt_Te;                                                 // estimated power emergency                    
-					DieselFuelStorageWeight.Parse(weight, QUnitID.Mass_te);
+					DieselFuelStorageWeight.Parse(weight, QUnitID.Mass_Tonnes);
 					WeightQValueTrim(DieselFuelStorageWeight);
 
-					TmpWeightOld = DieselFuelStorageWeight.ToDouble(QUnitID.Mass_te);
+					TmpWeightOld = DieselFuelStorageWeight.ToDouble(QUnitID.Mass_Tonnes);
 				}
             }
             else
@@ -875,7 +875,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The firefighting weight is looked up from the LNG storage volume in m3, not
                 // scaled from other equipment weights.
                 double weight = GetFirefightingWeight_te(_Adapter.LngStorageVol_m3);
-                FirefightingWeight.Parse(weight, QUnitID.Mass_te);
+                FirefightingWeight.Parse(weight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(FirefightingWeight);
             }
             else
@@ -900,7 +900,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue tempItems = inputsList.CreateProperty("tempItems", QValueType.Integer);
             //Query local db on what a skid will weigh
             return WeightLookupCalculations.SkidWeightCalculation<tblRtfOnSafety>(LocalProps, DataItem.RtfOnSafety_VarRange, LngVolumeStored_m3, tblRtfOnSafety.Slope1,
-                              QUnitID.Volume_m3, tblRtfOnSafety.MaximumWtKg, QUnitID.Mass_te, tempItems);
+                              QUnitID.Liquid_volume_Cubic_metre, tblRtfOnSafety.MaximumWtKg, QUnitID.Mass_Tonnes, tempItems);
 
         }
 
@@ -919,14 +919,14 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (OtherPresent.ToBoolean())
             {
-                OtherWeight.Parse(0.0, QUnitID.Mass_te);
+                OtherWeight.Parse(0.0, QUnitID.Mass_Tonnes);
             }
 
             if (!OtherPresent.ToBoolean())
             {
                 OtherWeight.ResetToNull();
             }
-            else if (OtherWeight.ToDouble(QUnitID.Mass_te) == 0)
+            else if (OtherWeight.ToDouble(QUnitID.Mass_Tonnes) == 0)
             {
                 OtherPresent.Parse(false);
             }
@@ -959,12 +959,12 @@ namespace RalnoTo.Questor.Domain.Component
             double weight = 0;
             for (int i = 0; i < SummedWeights.Length; i++)
             { 
-                weight += SummedWeights[i].ToDouble(QUnitID.Mass_te);
+                weight += SummedWeights[i].ToDouble(QUnitID.Mass_Tonnes);
             }
 
             // Stick it in there
             QValue TotalWeight = _qPropTE[PropertyName.TotalWeight];
-            TotalWeight.Parse(weight, QUnitID.Mass_te);
+            TotalWeight.Parse(weight, QUnitID.Mass_Tonnes);
 
             var values = new QValueList(TotalWeight);
             // Area and power are derived from the stored weights, so they are refreshed every time
@@ -1013,7 +1013,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // For example, 10 te of closed drains contributes 10 × 5 = 50 m2. Despite its
                     // name, totalWeight_te holds an area.
-                    totalWeight_te += _qPropTE[d.Key + "Weight"].ToDouble(QUnitID.Mass_te) * ((double)d.Value);
+                    totalWeight_te += _qPropTE[d.Key + "Weight"].ToDouble(QUnitID.Mass_Tonnes) * ((double)d.Value);
                 }
             }
 
@@ -1023,7 +1023,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Stick it in there
             QValue TotalWeight = _qPropTE[PropertyName.TotalArea];
-            TotalWeight.Parse(totalWeight_te, QUnitID.Area_m2);
+            TotalWeight.Parse(totalWeight_te, QUnitID.Area_Square_metre);
 
             return new QValueList(TotalWeight);
         }
@@ -1044,10 +1044,10 @@ namespace RalnoTo.Questor.Domain.Component
                 QValue tempItems = inputsList.CreateProperty("tempItems", QValueType.Integer);
                 //Query local db on what a skid will weigh
                 Area_m2 = WeightLookupCalculations.SkidWeightCalculation<tblRtfOnSafety>(LocalProps, DataItem.RtfOnSafety_VarRange, LngVolumeStored_m3, tblRtfOnSafety.Slope1,
-                                    QUnitID.Volume_m3, tblRtfOnSafety.MaximumWtKg2, QUnitID.Area_m2, tempItems);
+                                    QUnitID.Liquid_volume_Cubic_metre, tblRtfOnSafety.MaximumWtKg2, QUnitID.Area_Square_metre, tempItems);
 
                 double weight = GetFirefightingWeight_te(LngVolumeStored_m3);
-                double userweight = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_te);
+                double userweight = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);
 
                 // The looked-up area is scaled by the stored firefighting weight over the weight
                 // looked up for the same volume. This way a weight the user edits moves the area
@@ -1092,7 +1092,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (_qPropTE[d.Key + "Present"].ToBoolean())
                 {
-                    TechPower_kW += _qPropTE[d.Key + "Weight"].ToDouble(QUnitID.Mass_te) * ((double)d.Value);
+                    TechPower_kW += _qPropTE[d.Key + "Weight"].ToDouble(QUnitID.Mass_Tonnes) * ((double)d.Value);
                 }
             }
 
@@ -1100,7 +1100,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Stick it in there
             QValue TotalPower = _qPropTE[PropertyName.TotalPower];
-            TotalPower.Parse(TechPower_kW, QUnitID.Power_kW);
+            TotalPower.Parse(TechPower_kW, QUnitID.Mechanical_power_Kilowatts);
 
             return new QValueList(TotalPower);
         }
@@ -1123,9 +1123,9 @@ namespace RalnoTo.Questor.Domain.Component
                 
                 // The last two parameters are QProperty column reference, and unit column. The core element...
                 power_kW = WeightLookupCalculations.SkidWeightCalculation<tblRtfOnSafety>(LocalProps, DataItem.RtfOnSafety_VarRange, LngVolumeStored_m3, tblRtfOnSafety.Slope1,
-                                    QUnitID.Volume_m3, tblRtfOnSafety.MaximumWtKg5, QUnitID.Power_kW, tempItems);
+                                    QUnitID.Liquid_volume_Cubic_metre, tblRtfOnSafety.MaximumWtKg5, QUnitID.Mechanical_power_Kilowatts, tempItems);
                 double weight = GetFirefightingWeight_te(LngVolumeStored_m3);
-                double userWeight = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_te);
+                double userWeight = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);
 
                 // Power is scaled in the same way as the firefighting area. For example, a lookup
                 // of 200 kW at 40 te with 50 te stored gives 250 kW.
@@ -1160,9 +1160,9 @@ namespace RalnoTo.Questor.Domain.Component
                     // Turbine case...
                     TurbineGeneratorDriveData noGasTurbineData = new TurbineGeneratorDriveData(QuestorShared.DevelopmentLocation.Offshore);
                     int noTurbines = PowerGenerationCommon.NumberOfTurbineDrivers(powerDemandPowerGenerationMW, noGasTurbineData);
-                    int gasTurbineIndex = noGasTurbineData.SelectModel(powerDemandPowerGenerationMW, QUnitID.Power_MW);
+                    int gasTurbineIndex = noGasTurbineData.SelectModel(powerDemandPowerGenerationMW, QUnitID.Mechanical_power_Megawatts);
                     double massGenSet =
-                        noGasTurbineData.GetGeneratorSetWeight(gasTurbineIndex, QUnitID.Mass_te);
+                        noGasTurbineData.GetGeneratorSetWeight(gasTurbineIndex, QUnitID.Mass_Tonnes);
                     powerGenerationMass_te = noTurbines * massGenSet;
 
                 }
@@ -1171,8 +1171,8 @@ namespace RalnoTo.Questor.Domain.Component
                     // Gas engine case...
                     int noGasEngines = PowerGenerationCommon.NumberOfGasEngineDrivers(powerDemandPowerGenerationMW, false, CostRegional);
                     double massGasEngine = CostRegional.GetItemFromTable(
-                     DataItem.Power_MechanicalRating, powerDemandPowerGenerationMW, (int)DataItem.Power_MechanicalRating, QUnitID.Power_MW,
-                     (int)DataItem.Power_OffshoreConstructionMass, QUnitID.Mass_te);
+                     DataItem.Power_MechanicalRating, powerDemandPowerGenerationMW, (int)DataItem.Power_MechanicalRating, QUnitID.Mechanical_power_Megawatts,
+                     (int)DataItem.Power_OffshoreConstructionMass, QUnitID.Mass_Tonnes);
                     powerGenerationMass_te = noGasEngines * massGasEngine;
                 }
                 return powerGenerationMass_te;
@@ -1215,8 +1215,8 @@ namespace RalnoTo.Questor.Domain.Component
                 double PDpowerDemandMW = EstimatedPowerDemandForDistribution_MW;
                 return base.TechnicalGlobalDatabase.GetItemFromTable(
                 DataItem.Power_OffshoreTransformerElectricPropulsion,
-                PDpowerDemandMW, (int)DataItem.Power_OffshoreTransformerElectricPropulsion, QUnitID.Power_MW,
-                (int)DataItem.Power_OffshoreTransformerElectricPropulsionMass, QUnitID.Mass_te);
+                PDpowerDemandMW, (int)DataItem.Power_OffshoreTransformerElectricPropulsion, QUnitID.Mechanical_power_Megawatts,
+                (int)DataItem.Power_OffshoreTransformerElectricPropulsionMass, QUnitID.Mass_Tonnes);
             }
         }
 
@@ -1336,7 +1336,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // calculations have already run.
                 CalculateTotalPower();
                 
-                return _qPropTE[PropertyName.TotalPower].ToDouble(QUnitID.Power_kW);
+                return _qPropTE[PropertyName.TotalPower].ToDouble(QUnitID.Mechanical_power_Kilowatts);
             }
         }
         #endregion // Estimated Power
@@ -1428,54 +1428,54 @@ namespace RalnoTo.Questor.Domain.Component
             
             // The parent line is named Main but is displayed as the process support utilities. It
             // has the SubEntries type, so it carries no quantity of its own.
-            qcvalParent = _qcvalRoot.AddLineItem(_lineItems[0], "Process support utilities", QCostValue.QCostValueType.SubEntries, QUnitCategoryID.Mass);
+            qcvalParent = _qcvalRoot.AddLineItem(_lineItems[0], "Process support utilities", QCostValue.QCostValueType.SubEntries, QUnitCategoryID.MassLarge);
             {
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[2], "Heating medium", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[2], "Heating medium", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
                 // Every child line item is a Calculated mass entry rounded to one decimal place
                 // and registered in the indexed cost list, so GetWeightFromCostSheet can find it
                 // by name.
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[3], "Cooling medium", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[3], "Cooling medium", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[4], "Flare and vent", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[4], "Flare and vent", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[5], "Fuel gas", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[5], "Fuel gas", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[6], "Chemical injection and storage", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[6], "Chemical injection and storage", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
             }
 
 
 
-            qcvalParent = _qcvalRoot.AddLineItem(_lineItems[7], "General utilities", QCostValue.QCostValueType.SubEntries, QUnitCategoryID.Mass);
+            qcvalParent = _qcvalRoot.AddLineItem(_lineItems[7], "General utilities", QCostValue.QCostValueType.SubEntries, QUnitCategoryID.MassLarge);
             {
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[8], "Closed drains", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[8], "Closed drains", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[9], "Open drains", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[9], "Open drains", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[10], "Diesel storage", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[10], "Diesel storage", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[11], "Instrument and plant air", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[11], "Instrument and plant air", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[12], "Inert gas", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[12], "Inert gas", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[13], "Plant water", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[13], "Plant water", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[14], "Firefighting", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[14], "Firefighting", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[15], "Other", QCostValue.QCostValueType.Calculated, QUnitCategoryID.Mass);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[15], "Other", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
             }
@@ -1520,10 +1520,10 @@ namespace RalnoTo.Questor.Domain.Component
             double TotalWeight_te = 0;
             // Only line items measured by mass add to the total. The method recurses into every
             // child, so parent quantities are added as well as those of their children.
-            if (LineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.Mass))
+            if (LineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.MassLarge))
             {
                 double qty = LineItem.Quantity;
-                double quantity_te = CoreUnitDatabase.Convert(QUnitCategoryID.Mass, LineItem.QuantityUnit.ID, QUnitID.Mass_te, qty);
+                double quantity_te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, LineItem.QuantityUnit.ID, QUnitID.Mass_Tonnes, qty);
                 TotalWeight_te += quantity_te;
             }
             foreach (QCostValue qcvalChild in LineItem.LineItems.Values)
@@ -1593,7 +1593,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns>line item mass in Te</returns>
         internal double GetWeightFromCostSheet(string costValue)
         {
-            return GetCostValueQuantity(costValue, QUnitID.Mass_te);
+            return GetCostValueQuantity(costValue, QUnitID.Mass_Tonnes);
         }    
         #endregion
 
@@ -1690,8 +1690,8 @@ namespace RalnoTo.Questor.Domain.Component
                 default:
                     {
                         var tempProps = new QProperties();
-                        QValue tmpQvalue = tempProps.CreateProperty("test", QValueType.Real, QUnitCategoryID.Mass);
-                        tmpQvalue.Parse(0, QUnitID.Mass_te);
+                        QValue tmpQvalue = tempProps.CreateProperty("test", QValueType.Real, QUnitCategoryID.MassLarge);
+                        tmpQvalue.Parse(0, QUnitID.Mass_Tonnes);
                         Quantity = tmpQvalue;
                     }
                     break;
@@ -1708,7 +1708,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The dummy mass property only supplies the unit in which the rate is read from the
             // database.
-            QValue UnitRate = new QProperties().CreateProperty("DummyRate", QValueType.Real, QUnitCategoryID.Mass);
+            QValue UnitRate = new QProperties().CreateProperty("DummyRate", QValueType.Real, QUnitCategoryID.MassLarge);
             double retValue = 0;
             switch (name)
             {

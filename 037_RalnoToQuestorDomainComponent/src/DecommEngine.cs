@@ -60,15 +60,15 @@ namespace RalnoTo.Questor.Domain.Component
 			qPropertiesToSave.Items("NumberOfCrossings").Assign(qPropertiesOriginal.Items("NumberOfPipelineCrossings"));
 
 			QValue buriedLengthQValue = qPropertiesToSave["BuriedLength"];
-			double buriedLength = qPropertiesOriginal["BuriedLength"].ToDouble(QUnitID.km);
-			double pipelineLength = qPropertiesToSave["PipelineLength"].ToDouble(QUnitID.km);
+			double buriedLength = qPropertiesOriginal["BuriedLength"].ToDouble(QUnitID.Length_Kilometres);
+			double pipelineLength = qPropertiesToSave["PipelineLength"].ToDouble(QUnitID.Length_Kilometres);
 			// The buried length can never exceed the pipeline length, so any excess is cut back to
 			// the full length.
 			if (buriedLength > pipelineLength)
 			{
 				buriedLength = pipelineLength;
 			}
-			buriedLengthQValue.Parse(buriedLength, QUnitID.km);
+			buriedLengthQValue.Parse(buriedLength, QUnitID.Length_Kilometres);
 
 			CalculateInsulationHeatTransferCoefficient();
 			CalculateInsulationSpecificType();
@@ -160,7 +160,7 @@ namespace RalnoTo.Questor.Domain.Component
 				wallThicknessQValue.Assign(qPropertiesOriginal["WallThickness"]);
 
 				double cladThicknessMm = MaterialProperties.GetCladdingThicknessMm(materialToSave);
-				cladThicknessQValue.Parse(cladThicknessMm, QUnitID.inch);
+				cladThicknessQValue.Parse(cladThicknessMm, QUnitID.Length_Inches);
 
 				buckleArrestorQValue.Assign(qPropertiesOriginal["BuckleArrestors"]);
 				insulationGeneralTypeQValue.Assign(qPropertiesOriginal["InsulationGeneralType"]);
@@ -249,8 +249,8 @@ namespace RalnoTo.Questor.Domain.Component
 
 				// The disposal distance defaults to the field's primary distance to DP taken from
 				// the production profile.
-				double fieldDistanceToDP = pipeline._ProductionProfile.Properties.Items("FieldLevelPrimaryDistanceToDP").ToDouble(QUnitID.km);
-				qProperties.Items("DisposalDistance").Parse(fieldDistanceToDP, QUnitID.km);
+				double fieldDistanceToDP = pipeline._ProductionProfile.Properties.Items("FieldLevelPrimaryDistanceToDP").ToDouble(QUnitID.Length_Kilometres);
+				qProperties.Items("DisposalDistance").Parse(fieldDistanceToDP, QUnitID.Length_Kilometres);
 			}
 			else
 			{
@@ -263,10 +263,10 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			QProperties qProperties = ((IQDecommTechnicalEngine)pipeline).Properties;
 
-			double outerDiameterMm = qProperties.Items("OuterDiameter").ToDouble(QUnitID.mm);
-			double wallThicknessMm = qProperties.Items("WallThickness").ToDouble(QUnitID.mm);
-			double cladThicknessMm = qProperties.Items("CladdingThickness").ToDouble(QUnitID.mm);
-			double depthM = qProperties.Items("PipelineLength").ToDouble(QUnitID.km);
+			double outerDiameterMm = qProperties.Items("OuterDiameter").ToDouble(QUnitID.Length_Millimetres);
+			double wallThicknessMm = qProperties.Items("WallThickness").ToDouble(QUnitID.Length_Millimetres);
+			double cladThicknessMm = qProperties.Items("CladdingThickness").ToDouble(QUnitID.Length_Millimetres);
+			double depthM = qProperties.Items("PipelineLength").ToDouble(QUnitID.Length_Kilometres);
 			bool buckleArrestors = qProperties.Items("BuckleArrestors").ToBoolean();
 			Material materialType = (Material)qProperties.Items("Material").ToInt();
 
@@ -358,13 +358,13 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private double GetCurrentHeatTransferCoefficientWPerM2K(QValue decommissioningInsulationHeatTransferCoefficient)
 		{
-			double decommissioningInsulationHeatTransferCoefficientWPerM2K = decommissioningInsulationHeatTransferCoefficient.ToDouble(QUnitID.W_per_m2K);
+			double decommissioningInsulationHeatTransferCoefficientWPerM2K = decommissioningInsulationHeatTransferCoefficient.ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
 			return InsulationHandler.GetCurrentHeatTransferCoefficientWPerM2K(pipeline.IsDecommisioningInsulationGeneralTypeChanging, decommissioningInsulationHeatTransferCoefficientWPerM2K);
 		}
 
 		private bool IsForceParseRequiredForHeatTransferCoefficientQValue(QValue decommissioningInsulationHeatTransferCoefficientQValue, InsulationGeneralType decommissioningInsulationGeneralType)
 		{
-			double decommissioningInsulationHeatTransferCoefficientWPerM2K = decommissioningInsulationHeatTransferCoefficientQValue.ToDouble(QUnitID.W_per_m2K);
+			double decommissioningInsulationHeatTransferCoefficientWPerM2K = decommissioningInsulationHeatTransferCoefficientQValue.ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
 			return InsulationHandler.IsForceParseRequiredForHeatTransferCoefficientQValue(pipeline.IsDecommisioningInsulationGeneralTypeChanging, decommissioningInsulationHeatTransferCoefficientWPerM2K, decommissioningInsulationGeneralType, decommissioningInsulationHeatTransferCoefficientQValue.IsLocked);
 		}
 
@@ -372,11 +372,11 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			if (isForceParseRequiredForHeatTransferCoefficientQValue)
 			{
-				decommissioningInsulationHeatTransferCoefficientQValue.ForceParse(heatTransferCoefficientWPerM2K, QUnitID.W_per_m2K);
+				decommissioningInsulationHeatTransferCoefficientQValue.ForceParse(heatTransferCoefficientWPerM2K, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
 			}
 			else
 			{
-				decommissioningInsulationHeatTransferCoefficientQValue.Parse(heatTransferCoefficientWPerM2K, QUnitID.W_per_m2K);
+				decommissioningInsulationHeatTransferCoefficientQValue.Parse(heatTransferCoefficientWPerM2K, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
 			}
 		}
 
@@ -397,7 +397,7 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 
 			InsulationGeneralType insulationGeneralType = (InsulationGeneralType)qProperties["InsulationGeneralType"].ToInt();
-			double heatTransferCoefficientWPerM2K = qProperties["InsulationHeatTransferCoefficient"].ToDouble(QUnitID.W_per_m2K);
+			double heatTransferCoefficientWPerM2K = qProperties["InsulationHeatTransferCoefficient"].ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
 
             InsulationSpecificType calculatedInsulationSpecificType = InsulationHandler.CalculateInsulationSpecificType(insulationGeneralType, heatTransferCoefficientWPerM2K);
 			insulationSpecificTypeQValue.Parse((int)calculatedInsulationSpecificType);
@@ -429,20 +429,20 @@ namespace RalnoTo.Questor.Domain.Component
 			// DC_Flushing is added before DC_TankerSpread on purpose: the tanker quantity reads
 			// the flushing quantity already stored on its line item, so the flushing line has to
 			// be costed first.
-			decommSubTotal.AddLineItem("DC_DSV", string.Empty, QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.Duration);
-			decommSubTotal.AddLineItem("DC_PiggingPumping", "Pigging and pumping", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.Duration);
-			decommSubTotal.AddLineItem("DC_Flushing", "Flushing and chemicals", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.Duration);
-			decommSubTotal.AddLineItem("DC_Jetting", "Jetting", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.Duration);
-			decommSubTotal.AddLineItem("DC_PipelaySpread", "Pipelay", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.Duration);
-			decommSubTotal.AddLineItem("DC_TankerSpread", "Tanker", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.Duration);
-			decommSubTotal.AddLineItem("DC_Surveys", "Surveys", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.Duration);
-			decommSubTotal.AddLineItem("DC_WasteDisposal", "Waste disposal", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.Duration);
+			decommSubTotal.AddLineItem("DC_DSV", string.Empty, QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_PiggingPumping", "Pigging and pumping", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_Flushing", "Flushing and chemicals", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_Jetting", "Jetting", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_PipelaySpread", "Pipelay", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_TankerSpread", "Tanker", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_Surveys", "Surveys", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_WasteDisposal", "Waste disposal", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
 			decommSubTotal.AddLineItem("DC_ShoreApproach", "Shore approach", QCostValue.QCostValueType.FixedPriceItem);
 
 
 			QCostValue designProjQCostValue = rootQCostValue.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.SummaryItem);
-			designProjQCostValue.AddLineItem("Design", "Design", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.RatePerKm);
-			designProjQCostValue.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.RatePerKm);
+			designProjQCostValue.AddLineItem("Design", "Design", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.LengthLong);
+			designProjQCostValue.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.LengthLong);
 
 
 			// The position of this subtotal matters: it is filled by SubOrdinateCostsUpTo with the
@@ -462,7 +462,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// Contingency must stay after TotalExcludingCg; moving it earlier would make its
 			// reference total cost only what comes before it.
 			rootQCostValue.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.SummaryItem).AddLineItem("CG_Contingency", "Contingency", QCostValue.QCostValueType.PercentageItemWithReference).PercentageOf = "TotalExcludingCg";
-			rootQCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.SummaryItem).AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.Weight);
+			rootQCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.SummaryItem).AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.MassLarge);
 		}
 
 		internal void CostEngineCalculate()
@@ -648,10 +648,10 @@ namespace RalnoTo.Questor.Domain.Component
                     unitRate = pipeline.CostDatabase.GetItem(DataItem.CostDecommWasteDisposalRatePerDay, qunid);
                     break;
                 case "Design":
-                    unitRate = pipeline.CostDatabase.GetItem(DataItem.CostDesignRatePerKm, QUnitID.DollarPerkm);
+                    unitRate = pipeline.CostDatabase.GetItem(DataItem.CostDesignRatePerKm, QUnitID.Length_Kilometres);
                     break;
                 case "ProjMan":
-                    unitRate = pipeline.CostDatabase.GetItem(DataItem.CostProjectManagementRatePerKm, QUnitID.DollarPerkm);
+                    unitRate = pipeline.CostDatabase.GetItem(DataItem.CostProjectManagementRatePerKm, QUnitID.Length_Kilometres);
                     break;
                 case "Scrap":
                     DataItem scrapRateDataItem = PipelineMaterialExtensions.ChooseOffshore(
@@ -753,17 +753,17 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // When the internal envelope diameter is locked by the user, the carrier is sized
                 // from its actual outside diameter instead of the standard outside diameter.
-                double nominalDiameterMm = qProperties["OuterDiameter"].ToDouble(QUnitID.mm);
+                double nominalDiameterMm = qProperties["OuterDiameter"].ToDouble(QUnitID.Length_Millimetres);
                 QValue internalEnvelopeDiameterQValue = qProperties["Diameter"];
                 if (internalEnvelopeDiameterQValue.IsLocked)
                 {
-                    double internalEnvelopeDiameterMm = internalEnvelopeDiameterQValue.ToDouble(QUnitID.mm);
-                    nominalDiameterMm = PipelineSizing.GetActualODFromNominal(internalEnvelopeDiameterMm, QUnitID.mm);
+                    double internalEnvelopeDiameterMm = internalEnvelopeDiameterQValue.ToDouble(QUnitID.Length_Millimetres);
+                    nominalDiameterMm = PipelineSizing.GetActualODFromNominal(internalEnvelopeDiameterMm, QUnitID.Length_Millimetres);
                 }
 
-                double wallThicknessMm = qProperties["WallThickness"].ToDouble(QUnitID.mm);
+                double wallThicknessMm = qProperties["WallThickness"].ToDouble(QUnitID.Length_Millimetres);
 
-                double depthM = qProperties["WaterDepth"].ToDouble(QUnitID.m);
+                double depthM = qProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
 
                 bool buckleArrestors = qProperties["BuckleArrestors"].ToBoolean();
 
@@ -795,20 +795,20 @@ namespace RalnoTo.Questor.Domain.Component
                 DataItem survInspDataItem = (isDecommByDsv ? DataItem.DecommDSVSurveyInspectionTime : DataItem.DecommCSVSurveyInspectionTime);
 
                 int numberOfCrossings = qProperties["NumberOfCrossings"].ToInt();
-                double startupTravelTimeDays = pipeline.TechnicalDatabase.GetItem(startupTravelDataItem, QUnitID.days);
-                double travelTimeDays = pipeline.TechnicalDatabase.GetItem(travelDataItem, QUnitID.days);
+                double startupTravelTimeDays = pipeline.TechnicalDatabase.GetItem(startupTravelDataItem, QUnitID.Time_Days);
+                double travelTimeDays = pipeline.TechnicalDatabase.GetItem(travelDataItem, QUnitID.Time_Days);
 
                 double shoreApproachTimeDays = 0.0;
                 if (qProperties["ShoreApproach"].ToBoolean())
                 {
                     DataItem shoreApproachDataItem = (isDecommByDsv ? DataItem.DecommDSVShoreApproachTime : DataItem.DecommCSVShoreApproachTime);
-                    shoreApproachTimeDays = pipeline.TechnicalDatabase.GetItem(shoreApproachDataItem, QUnitID.days);
+                    shoreApproachTimeDays = pipeline.TechnicalDatabase.GetItem(shoreApproachDataItem, QUnitID.Time_Days);
                     // The shore approach time is charged once per shore approach end, so it is 0,
                     // 1 or 2 times the database value.
                     shoreApproachTimeDays *= _NumberOfShoreApproaches;
                 }
 
-                double survInspTimeDays = pipeline.TechnicalDatabase.GetItem(survInspDataItem, QUnitID.days);
+                double survInspTimeDays = pipeline.TechnicalDatabase.GetItem(survInspDataItem, QUnitID.Time_Days);
 
                 // Only the startup travel time scales with the number of crossings. Example: 3
                 // crossings at 1.5 days, 2 travel days, 1 shore approach at 4 days and 2
@@ -833,7 +833,7 @@ namespace RalnoTo.Questor.Domain.Component
 				case Pipeline.PipelineDecommRemoval.Partial:
 					// A partial removal of exactly zero km counts as leaving the pipeline in
 					// place, so vessel and pipelay times drop to zero.
-					if (qProperties["RemovalPartialLength"].ToDouble(QUnitID.km) == 0)
+					if (qProperties["RemovalPartialLength"].ToDouble(QUnitID.Length_Kilometres) == 0)
 					{
 						isPipelineLeftInPlace = true;
 					}
@@ -862,11 +862,11 @@ namespace RalnoTo.Questor.Domain.Component
 
 			if (qProperties["CleaningPiggingSelected"].ToBoolean())
 			{
-                double diameterInch = qProperties["Diameter"].ToDouble(QUnitID.inch);
-                double isoValue = pipeline.TechnicalDatabase.GetItemFromTable<int>(DataItem.DecommMrtIsoValues, diameterInch, (int)DataItem.DecommMrtIsoValues, QUnitID.inch, (int)DataItem.DecommMrtCleanPiggingFactor, QUnitID.d_per_km);
-                double pipelineLengthKm = qProperties["PipelineLength"].ToDouble(QUnitID.km);
+                double diameterInch = qProperties["Diameter"].ToDouble(QUnitID.Length_Inches);
+                double isoValue = pipeline.TechnicalDatabase.GetItemFromTable<int>(DataItem.DecommMrtIsoValues, diameterInch, (int)DataItem.DecommMrtIsoValues, QUnitID.Length_Inches, (int)DataItem.DecommMrtCleanPiggingFactor, QUnitID.Lay_rate_Days_per_kilometre);
+                double pipelineLengthKm = qProperties["PipelineLength"].ToDouble(QUnitID.Length_Kilometres);
                 double flowFactor = GetFlowFactor();
-                double customerMinimumMobDemobDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMobilisationTimeFixedCost, QUnitID.days);
+                double customerMinimumMobDemobDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMobilisationTimeFixedCost, QUnitID.Time_Days);
 
 				// Example: 0.2 d/km over 10 km gives 2 days; a flow factor of 1.5 gives 3 days,
 				// plus 2 mobilisation days gives 5, and a 4-day minimum leaves 5.
@@ -877,7 +877,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // result is not rounded.
                 manDays += customerMinimumMobDemobDays;
 
-                double minimumMobDemobDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumCleanDays, QUnitID.days);
+                double minimumMobDemobDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumCleanDays, QUnitID.Time_Days);
 				manDays = EnsureMinimumDays(manDays, minimumMobDemobDays);
             }
 
@@ -889,13 +889,13 @@ namespace RalnoTo.Questor.Domain.Component
 			QProperties qProperties = ((IQDecommTechnicalEngine)pipeline).Properties;
 			double manDays = 0.0;
 
-			double diameterInch = qProperties["Diameter"].ToDouble(QUnitID.inch);
+			double diameterInch = qProperties["Diameter"].ToDouble(QUnitID.Length_Inches);
 			double isoValue = 0.0;
 
             bool flushingSelected = qProperties["CleaningFlushingSelected"].ToBoolean();
             if (flushingSelected)
 			{
-                double isoValueForFlushingCleaning = pipeline.TechnicalDatabase.GetItemFromTable<int>(DataItem.DecommMrtIsoValues, diameterInch, (int)DataItem.DecommMrtIsoValues, QUnitID.inch, (int)DataItem.DecommMrtCleanFlushingFactor, QUnitID.d_per_km);
+                double isoValueForFlushingCleaning = pipeline.TechnicalDatabase.GetItemFromTable<int>(DataItem.DecommMrtIsoValues, diameterInch, (int)DataItem.DecommMrtIsoValues, QUnitID.Length_Inches, (int)DataItem.DecommMrtCleanFlushingFactor, QUnitID.Lay_rate_Days_per_kilometre);
                 // The per-km factors for flushing and chemical cleaning are summed so that both
                 // share one length, flow factor, minimum and mobilisation allowance.
                 isoValue += isoValueForFlushingCleaning;
@@ -904,13 +904,13 @@ namespace RalnoTo.Questor.Domain.Component
             bool chemicalSelected = qProperties["CleaningChemicalSelected"].ToBoolean();
             if (chemicalSelected)
             {
-                double isoValueForChemicalCleaning = pipeline.TechnicalDatabase.GetItemFromTable<int>(DataItem.DecommMrtIsoValues, diameterInch, (int)DataItem.DecommMrtIsoValues, QUnitID.inch, (int)DataItem.DecommMrtCleanChemicalFactor, QUnitID.d_per_km);
+                double isoValueForChemicalCleaning = pipeline.TechnicalDatabase.GetItemFromTable<int>(DataItem.DecommMrtIsoValues, diameterInch, (int)DataItem.DecommMrtIsoValues, QUnitID.Length_Inches, (int)DataItem.DecommMrtCleanChemicalFactor, QUnitID.Lay_rate_Days_per_kilometre);
                 isoValue += isoValueForChemicalCleaning;
             }
 
 			if (flushingSelected || chemicalSelected)
 			{
-				double pipelineLengthKm = qProperties["PipelineLength"].ToDouble(QUnitID.km);
+				double pipelineLengthKm = qProperties["PipelineLength"].ToDouble(QUnitID.Length_Kilometres);
 				// Example: flushing 0.5 d/km plus chemical 0.3 d/km over 10 km with a flow factor
 				// of 1.2 gives 9.6 days. With a 5-day minimum that stays 9.6, adding 2
 				// mobilisation days gives 11.6, and rounding up gives 12.
@@ -918,13 +918,13 @@ namespace RalnoTo.Questor.Domain.Component
 			    double flowFactor = GetFlowFactor();
 				manDays *= flowFactor;
 
-                double minimumCleanDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumCleanDays, QUnitID.days);
+                double minimumCleanDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumCleanDays, QUnitID.Time_Days);
                 // Here the minimum is applied before the mobilisation days are added, so the
                 // mobilisation time always comes on top of the minimum; pigging does this in the
                 // opposite order.
                 manDays = EnsureMinimumDays(manDays, minimumCleanDays);
 				
-                double customerMinimumMobDemobDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMobilisationTimeFixedCost, QUnitID.days);
+                double customerMinimumMobDemobDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMobilisationTimeFixedCost, QUnitID.Time_Days);
 				manDays += customerMinimumMobDemobDays;
 				manDays = Maths.RoundUp(manDays);
 			}
@@ -939,7 +939,7 @@ namespace RalnoTo.Questor.Domain.Component
 			double pipelineRemovalLengthKm = GetPipelineRemovalLengthKm();
 
 			QProperties qProperties = ((IQDecommTechnicalEngine)pipeline).Properties;
-			double buriedLengthKm = qProperties["BuriedLength"].ToDouble(QUnitID.km);
+			double buriedLengthKm = qProperties["BuriedLength"].ToDouble(QUnitID.Length_Kilometres);
 			// ensure jetting option does not exceed pipeline length
 			if (buriedLengthKm > pipelineRemovalLengthKm)
 			{
@@ -952,9 +952,9 @@ namespace RalnoTo.Questor.Domain.Component
 			{
                 double nominalPipeDiameterInMm = GetOuterMostPipeNominalDiameterMm();
 
-                double isoValue = pipeline.TechnicalDatabase.GetItemFromTable<int>(DataItem.DecommMrtJettingIsoValues, nominalPipeDiameterInMm, (int)DataItem.DecommMrtJettingIsoValues, QUnitID.inch, (int)DataItem.DecommMrtJettingFactor, QUnitID.d_per_km);
-                double descentAscentDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommRemotelyOperatedHandlingTool2DescentAscent, QUnitID.days);
-                double minimumJettingDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommRemotelyOperatedHandlingTool2MinimumJettingDays, QUnitID.days);
+                double isoValue = pipeline.TechnicalDatabase.GetItemFromTable<int>(DataItem.DecommMrtJettingIsoValues, nominalPipeDiameterInMm, (int)DataItem.DecommMrtJettingIsoValues, QUnitID.Length_Inches, (int)DataItem.DecommMrtJettingFactor, QUnitID.Lay_rate_Days_per_kilometre);
+                double descentAscentDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommRemotelyOperatedHandlingTool2DescentAscent, QUnitID.Time_Days);
+                double minimumJettingDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommRemotelyOperatedHandlingTool2MinimumJettingDays, QUnitID.Time_Days);
 
 				// Jetting time is set by the buried length only, limited to the length actually
 				// being removed. The minimum is applied before the descent and ascent time is
@@ -984,10 +984,10 @@ namespace RalnoTo.Questor.Domain.Component
 
                 double nominalDiameterMm = GetOuterMostPipeNominalDiameterMm();
 
-                double minimumPipeDiameterInch = pipeline.TechnicalDatabase.GetItem(DataItem.DecommSlopeInterceptPipelayMinimumDiameter, QUnitID.inch);
-                double maximumPipeDiameterInch = pipeline.TechnicalDatabase.GetItem(DataItem.DecommSlopeInterceptPipelayMaximumDiameter, QUnitID.inch);
-                double minimumPipelayDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumPipelayDays, QUnitID.days);
-                double maximumPipelayDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMaximumPipelayDays, QUnitID.days);
+                double minimumPipeDiameterInch = pipeline.TechnicalDatabase.GetItem(DataItem.DecommSlopeInterceptPipelayMinimumDiameter, QUnitID.Length_Inches);
+                double maximumPipeDiameterInch = pipeline.TechnicalDatabase.GetItem(DataItem.DecommSlopeInterceptPipelayMaximumDiameter, QUnitID.Length_Inches);
+                double minimumPipelayDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumPipelayDays, QUnitID.Time_Days);
+                double maximumPipelayDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMaximumPipelayDays, QUnitID.Time_Days);
 
                 double slope = 0.0;
                 double intercept = 0.0;
@@ -1005,8 +1005,8 @@ namespace RalnoTo.Questor.Domain.Component
                 rawSpreadTimeInDaysForPipelineCrossing = EnsureMinimumDays(rawSpreadTimeInDaysForPipelineCrossing, minimumPipelayDays);
                 rawSpreadTimeInDaysForPipelineCrossing = EnsureMaximumDays(rawSpreadTimeInDaysForPipelineCrossing, maximumPipelayDays);
 
-                double minimumPipelayDaysPerKm = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumDailyPipelayLength, QUnitID.d_per_km);
-                double maximumPipelayDaysPerKm = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMaximumDailyPipelayLength, QUnitID.d_per_km);
+                double minimumPipelayDaysPerKm = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumDailyPipelayLength, QUnitID.Lay_rate_Days_per_kilometre);
+                double maximumPipelayDaysPerKm = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMaximumDailyPipelayLength, QUnitID.Lay_rate_Days_per_kilometre);
                 double spreadTimeInDaysForPipelineLength = 0.0;
                 double maximumPipelengthSlope = 0.0;
                 double maximumPipelengthIntercept = 0.0;
@@ -1025,13 +1025,13 @@ namespace RalnoTo.Questor.Domain.Component
                 // pull-in time is then added once for each shore approach.
                 spreadTimeInDays = rawSpreadTimeInDaysForPipelineCrossing + spreadTimeInDaysForPipelineLength;
 
-                double customerMinimumMobilisationDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommCustomerDefaultSpareDays2, QUnitID.days);
+                double customerMinimumMobilisationDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommCustomerDefaultSpareDays2, QUnitID.Time_Days);
                 spreadTimeInDays += customerMinimumMobilisationDays;
 
                 if (qProperties["ShoreApproach"].ToBoolean())
                 {
-                    double minimumPipelayPullInDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumPipelayPullIn, QUnitID.days);
-                    double maximumPipelayPullInDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMaximumPipelayPullIn, QUnitID.days);
+                    double minimumPipelayPullInDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumPipelayPullIn, QUnitID.Time_Days);
+                    double maximumPipelayPullInDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMaximumPipelayPullIn, QUnitID.Time_Days);
 
                     double pipelayShoreApproachSlope = 0.0;
                     double pipelayShoreApproachIntercept = 0.0;
@@ -1050,7 +1050,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (IsPipeInPipeInsulationSelected)
             {
-                double mobDemobDaysUsedForPipeInPipeInsulation = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMrtJettingFactor, QUnitID.DIMENSIONLESS);
+                double mobDemobDaysUsedForPipeInPipeInsulation = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMrtJettingFactor, QUnitID.Dimensionless_Dimensionless);
                 spreadTimeInDays *= mobDemobDaysUsedForPipeInPipeInsulation;
             }
 			
@@ -1064,18 +1064,18 @@ namespace RalnoTo.Questor.Domain.Component
             // The tanker quantity reuses the flushing days already costed rather than
             // recalculating them, so it depends on DC_Flushing being costed earlier in the same
             // run.
-            double flushingDays = GetDecommCostValueQuantity("DC_Flushing", QUnitID.days);
+            double flushingDays = GetDecommCostValueQuantity("DC_Flushing", QUnitID.Time_Days);
             // With no flushing or chemical cleaning the tanker time stays zero, and in that case
             // the tanker minimum is not added either.
             if (flushingDays > 0.0)
             {
-                double spareDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMobilisationTimeFixedCost, QUnitID.days);
+                double spareDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMobilisationTimeFixedCost, QUnitID.Time_Days);
                 // The mobilisation days that Calculate_DC_Flushing added are taken off again,
                 // floored at zero, before the tanker minimum is added. Example: 12 flushing days,
                 // 2 mobilisation days and a 3-day tanker minimum give 12 - 2 + 3 = 13 days.
                 tankerSpreadDays = Math.Max(flushingDays - spareDays, 0.0);
 
-                double customerMinimumTankerDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumCustomerTankerDays, QUnitID.days);
+                double customerMinimumTankerDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommMinimumCustomerTankerDays, QUnitID.Time_Days);
                 tankerSpreadDays += customerMinimumTankerDays;
             }
 
@@ -1092,8 +1092,8 @@ namespace RalnoTo.Questor.Domain.Component
 			// rate.
 			if (pipelineRemovalLengthKm > 0.0)
 			{
-                double surveyRateKmsPerDay = pipeline.TechnicalDatabase.GetItem(DataItem.DecommDeployMrtsAndRovsSurveyRate, QUnitID.kms_per_day);
-                double minimumSurveyDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommDeployMrtsAndRovsMinimumSurveyDays, QUnitID.days);
+                double surveyRateKmsPerDay = pipeline.TechnicalDatabase.GetItem(DataItem.DecommDeployMrtsAndRovsSurveyRate, QUnitID.Speed_Kilometres_per_day);
+                double minimumSurveyDays = pipeline.TechnicalDatabase.GetItem(DataItem.DecommDeployMrtsAndRovsMinimumSurveyDays, QUnitID.Time_Days);
 
                 // Example: 25 km at 10 km per day gives 2.5 days, plus a 1-day minimum gives 3.5,
                 // and rounding up gives 4. The minimum is added to the time rather than used as a
@@ -1112,8 +1112,8 @@ namespace RalnoTo.Questor.Domain.Component
 
 			double designCost = 0.0;
 
-            double kDesignFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommDesignProjectMgmtCostFactor, QUnitID.USD_per_km);
-			double pipelineLengthKm = qProperties.Items("PipelineLength").ToDouble(QUnitID.km);
+            double kDesignFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommDesignProjectMgmtCostFactor, QUnitID.Length_Kilometres);
+			double pipelineLengthKm = qProperties.Items("PipelineLength").ToDouble(QUnitID.Length_Kilometres);
             designCost = kDesignFactor * pipelineLengthKm;
             if (IsPipeInPipeInsulationSelected)
             {
@@ -1133,8 +1133,8 @@ namespace RalnoTo.Questor.Domain.Component
 
 			double projMgmtCost = 0.0;
 
-            double kPmFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommProjectMgmtCostFactor, QUnitID.USD_per_km);
-            double pipelineLengthKm = qProperties.Items("PipelineLength").ToDouble(QUnitID.km);
+            double kPmFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommProjectMgmtCostFactor, QUnitID.Length_Kilometres);
+            double pipelineLengthKm = qProperties.Items("PipelineLength").ToDouble(QUnitID.Length_Kilometres);
             projMgmtCost = kPmFactor * pipelineLengthKm;
             if (IsPipeInPipeInsulationSelected)
             {
@@ -1175,7 +1175,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private double CalculateFlexiblePipeScrapWeight(QUnitID weightUnitId)
 		{
-			double diameterMm = ((IQDecommTechnicalEngine)pipeline).Properties["Diameter"].ToDouble(QUnitID.mm);
+			double diameterMm = ((IQDecommTechnicalEngine)pipeline).Properties["Diameter"].ToDouble(QUnitID.Length_Millimetres);
 			double fibreReinforcedThermoplasticLBsPerM = (23.3 * diameterMm) - 28.0;
             double percentageOfAboveWeightAppliedForFlexiblePipeline = 0.7;
             // Only 0.7 of the per-metre figure from the linear fit on diameter is applied. For
@@ -1184,7 +1184,7 @@ namespace RalnoTo.Questor.Domain.Component
 			double pipelineRemovalLengthKm = GetPipelineRemovalLengthKm();	
 			double totalFibreReinforcedThermoplasticLBs = totalFibreReinforcedThermoplasticLBsPerM * pipelineRemovalLengthKm;
 
-			return Core.CoreUnitDatabase.Convert(CoreUnitCategoryID.Weight, QUnitID.Te, weightUnitId, totalFibreReinforcedThermoplasticLBs);
+			return Core.CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, QUnitID.Mass_Tonnes, weightUnitId, totalFibreReinforcedThermoplasticLBs);
 		}
 
 		private double CalculateSteelPipeScrapWeight(QUnitID weightUnitId)
@@ -1192,7 +1192,7 @@ namespace RalnoTo.Questor.Domain.Component
 			QProperties qProperties = ((IQDecommTechnicalEngine)pipeline).Properties;
 			double pipelineWeightTe = CalculatePipelineWeightTe();
 			double pipelineRemovalLengthKm = GetPipelineRemovalLengthKm();
-			double pipelineLengthKm = qProperties.Items("PipelineLength").ToDouble(QUnitID.km);
+			double pipelineLengthKm = qProperties.Items("PipelineLength").ToDouble(QUnitID.Length_Kilometres);
 
             double percentageOfAboveWeightAppliedForPipelineRemoval;
 			// A zero pipeline length would make the ratio divide by zero, so the whole weight is
@@ -1209,7 +1209,7 @@ namespace RalnoTo.Questor.Domain.Component
 			}
             double totalPipelineWeightTe = pipelineWeightTe * percentageOfAboveWeightAppliedForPipelineRemoval;
 
-			return Core.CoreUnitDatabase.Convert(QUnitCategoryID.Weight, QUnitID.Te, weightUnitId, totalPipelineWeightTe);
+			return Core.CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, weightUnitId, totalPipelineWeightTe);
 		}
 
 		private double GetPipelineRemovalLengthKm()
@@ -1219,11 +1219,11 @@ namespace RalnoTo.Questor.Domain.Component
 
 			if (qProperties["RemovalOption"].ToInt() == (int)Pipeline.PipelineDecommRemoval.Partial)
 			{
-				pipelineRemovalLengthKm = qProperties["RemovalPartialLength"].ToDouble(QUnitID.km);
+				pipelineRemovalLengthKm = qProperties["RemovalPartialLength"].ToDouble(QUnitID.Length_Kilometres);
 			}
 			else
 			{
-				pipelineRemovalLengthKm = qProperties["PipelineLength"].ToDouble(QUnitID.km);
+				pipelineRemovalLengthKm = qProperties["PipelineLength"].ToDouble(QUnitID.Length_Kilometres);
 			}
 
 			return pipelineRemovalLengthKm;
@@ -1239,15 +1239,15 @@ namespace RalnoTo.Questor.Domain.Component
 			// takes the gas factor.
 			if (decommFlowType == Pipeline.PipelineDecommFlowType.Liquid)
 			{
-                flowFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommFlowRateLiquid, QUnitID.DIMENSIONLESS);
+                flowFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommFlowRateLiquid, QUnitID.Dimensionless_Dimensionless);
 			}
 			else if (decommFlowType == Pipeline.PipelineDecommFlowType.Water)
 			{
-                flowFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommFlowRateWater, QUnitID.DIMENSIONLESS);
+                flowFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommFlowRateWater, QUnitID.Dimensionless_Dimensionless);
 			}
 			else
 			{
-                flowFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommFlowRateGas, QUnitID.DIMENSIONLESS);
+                flowFactor = pipeline.TechnicalDatabase.GetItem(DataItem.DecommFlowRateGas, QUnitID.Dimensionless_Dimensionless);
 			}
 
 			return flowFactor;
@@ -1255,14 +1255,14 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double GetOuterMostPipeNominalDiameterMm()
         {
-            double nominalDiameterMm = ((IQDecommTechnicalEngine)pipeline).Properties["Diameter"].ToDouble(QUnitID.inch);
+            double nominalDiameterMm = ((IQDecommTechnicalEngine)pipeline).Properties["Diameter"].ToDouble(QUnitID.Length_Inches);
 
             // With pipe-in-pipe insulation the diameter used for jetting and pipelay is the
             // carrier pipe's, because that is the outermost pipe.
             if (IsPipeInPipeInsulationSelected)
             {
                 double diameterIn = _carrierPipeAndPackingDimensions.NominalDiameterIn;
-                nominalDiameterMm = Core.CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.mm, QUnitID.inch, diameterIn);
+                nominalDiameterMm = Core.CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Millimetres, QUnitID.Length_Inches, diameterIn);
             }
 
             return nominalDiameterMm;

@@ -110,7 +110,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 // Water depth is taken at the export-end riser.
-                return _pipelineProperties["ExEndRiserWaterDepth"].ToDouble(QUnitID.eLength);
+                return _pipelineProperties["ExEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres);
             }
         }
 
@@ -177,7 +177,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _pipelineProperties["PressureIn"].ToDouble(QUnitID.ePL_Pressure_bara);
+                return _pipelineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
             }
         }
 

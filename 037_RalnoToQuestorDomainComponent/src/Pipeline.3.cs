@@ -26,7 +26,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void UpdateSlwrDistributedBuoyancyModuleCostSheetDescription(string costSheetLineItemId, QValue outsideDiameter)
 		{
-			string displayName = TerminationQuantityCalculator.GetBuoyancyModuleDisplayName(outsideDiameter.ToDouble(QUnitID.Meter));
+			string displayName = TerminationQuantityCalculator.GetBuoyancyModuleDisplayName(outsideDiameter.ToDouble(QUnitID.Length_Metres));
 			_costValueHandler.SetDisplayName(costSheetLineItemId, displayName);
 		}
 
@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private double CalculateCostQuantityExportEndStrakes(CostCalculationArgs args)
 		{
 			int terminationTypeSpecific = _qPropTE["ExportEndTerminationTypeSpecific"].ToInt();
-			double riserWaterDepthM = _qPropTE["ExEndRiserWaterDepth"].ToDouble(QUnitID.Meter);
+			double riserWaterDepthM = _qPropTE["ExEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres);
 
 			return TerminationQuantityCalculator.CalculateRiserStrakeLengthM((TerminationTypeSpecific)terminationTypeSpecific, riserWaterDepthM);
 		}
@@ -70,22 +70,22 @@ namespace RalnoTo.Questor.Domain.Component
 			// The length comes from the "ExpEndRiser" cost-sheet line rather than from the
 			// geometry, so this result depends on whatever quantity that line currently holds.
 			// That line must be calculated first.
-			double exportRiserLengthM = _costValueHandler.GetQuantityFromCostSheet("ExpEndRiser", QUnitID.Meter);
+			double exportRiserLengthM = _costValueHandler.GetQuantityFromCostSheet("ExpEndRiser", QUnitID.Length_Metres);
 			// The buoyancy can calculator takes the riser length in sea-water metres, so the plain
 			// metre value is converted here.
-			double exportRiserLengthSeaWater_m = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Meter,
-																		  QUnitID.Meter_SeaWater, exportRiserLengthM);
+			double exportRiserLengthSeaWater_m = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres,
+																		  QUnitID.Length_Metres, exportRiserLengthM);
 			Material riserMaterial = (Material)_qPropTE["Material"].ToInt();
-			double riserOutsideDiameter_m = _exportEndRiserProperties["StandardOD"].ToDouble(QUnitID.Millimeter);
-			double riserWallThickness_mm = _exportEndRiserProperties["WallThickness"].ToDouble(QUnitID.Millimeter);
-			double exportRiserCladdingThickness_mm = _exportEndRiserProperties["CladdingThickness"].ToDouble(QUnitID.Millimeter);
+			double riserOutsideDiameter_m = _exportEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Millimetres);
+			double riserWallThickness_mm = _exportEndRiserProperties["WallThickness"].ToDouble(QUnitID.Length_Millimetres);
+			double exportRiserCladdingThickness_mm = _exportEndRiserProperties["CladdingThickness"].ToDouble(QUnitID.Length_Millimetres);
 			double cost_Te = TerminationQuantityCalculator.CalculateRiserBuoyancyCanWeightTe(
 				(TerminationTypeSpecific)_qPropTE["ExportEndTerminationTypeSpecific"].ToInt(), riserMaterial, riserOutsideDiameter_m, riserWallThickness_mm,
 				exportRiserCladdingThickness_mm, exportRiserLengthSeaWater_m);
 
 			// The calculator returns tonnes, which are treated as ton-force. The value is
 			// converted within the Force category to the unit the cost sheet asks for.
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Force, QUnitID.Ton_Force, args.RequiredUnit, cost_Te);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, cost_Te);
 		}
 
 		private double CalculateCostQuantityExportEndLowerAssembly(CostCalculationArgs args)
@@ -99,7 +99,7 @@ namespace RalnoTo.Questor.Domain.Component
 				TerminationQuantityCalculator.CalculateRiserFoundationWeightTe((TerminationTypeSpecific)_qPropTE["ExportEndTerminationTypeSpecific"].ToInt());
 			// The foundation weight is returned in tonnes and converted as a force to the required
 			// unit.
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Force, QUnitID.Ton_Force, args.RequiredUnit, cost_Te);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, cost_Te);
 		}
 
 		private double CalculateCostQuantityExportEndSpoolsFlangesAndFittings(CostCalculationArgs args)
@@ -127,7 +127,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			// The calculator works in metres, and the result is converted to the unit the cost
 			// sheet line requires.
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Meter, args.RequiredUnit, length_m);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, args.RequiredUnit, length_m);
 		}
 
 		private double CalculateCostQuantityExportEndBendRestrictor(CostCalculationArgs args)
@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// pipeline before unit conversion.
 			double length_m = TerminationQuantityCalculator.CalculateCostQuantityBendRestrictorLengthM();
 
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Meter, args.RequiredUnit, length_m);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, args.RequiredUnit, length_m);
 		}
 
 		private double CalculateCostQuantityExportEndSubseaEmergencyShutdownValveSystem(CostCalculationArgs args)
@@ -218,11 +218,11 @@ namespace RalnoTo.Questor.Domain.Component
 			// The cathodic protection flag is passed to the anode calculator, which decides the
 			// weight from it together with the riser length and diameter.
 			bool applyCathodicProtection = _qPropTE["CathodicProtection"].ToBoolean();
-			double riserOuterDiameter_m = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Millimeter);
+			double riserOuterDiameter_m = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Millimetres);
 			double weight_kg = TerminationQuantityCalculator.CalculateRiserAnodeWeightKg(applyCathodicProtection, riserLength_m, riserOuterDiameter_m);
 
 			// The anode weight is worked out in kilograms and converted within the Mass category.
-			return CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, QUnitID.Kilogram, args.RequiredUnit, weight_kg);
+			return CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, QUnitID.Mass_Kilograms, args.RequiredUnit, weight_kg);
 		}
 
 		private double CalculateCostQuantityReceivingEndDistributedBuoyancyModules(CostCalculationArgs args)
@@ -268,7 +268,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private double CalculateCostQuantityReceivingEndStrakes(CostCalculationArgs args)
 		{
 			int terminationTypeSpecific = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
-			double riserWaterDepthM = _qPropTE["ExEndRiserWaterDepth"].ToDouble(QUnitID.Meter);
+			double riserWaterDepthM = _qPropTE["ExEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres);
 
 			return TerminationQuantityCalculator.CalculateRiserStrakeLengthM((TerminationTypeSpecific)terminationTypeSpecific, riserWaterDepthM);
 		}
@@ -292,21 +292,21 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			// The length is read from the "RecEndRiser" cost-sheet line, so this line depends on
 			// that line's current quantity.
-			double receivingRiserLengthM = _costValueHandler.GetQuantityFromCostSheet("RecEndRiser", QUnitID.Meter);
+			double receivingRiserLengthM = _costValueHandler.GetQuantityFromCostSheet("RecEndRiser", QUnitID.Length_Metres);
 			// The length is converted to sea-water metres, which is the unit the buoyancy can
 			// calculator takes.
-			double receivingRiserLengthSeaWater_m = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Meter,
-																			 QUnitID.Meter_SeaWater, receivingRiserLengthM);
+			double receivingRiserLengthSeaWater_m = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres,
+																			 QUnitID.Length_Metres, receivingRiserLengthM);
 			Material riserMaterial = (Material)_qPropTE["Material"].ToInt();
-			double riserOutsideDiameter_m = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Millimeter);
-			double riserWallThickness_mm = _receivingEndRiserProperties["WallThickness"].ToDouble(QUnitID.Millimeter);
-			double receivingRiserCladdingThickness_mm = _receivingEndRiserProperties["CladdingThickness"].ToDouble(QUnitID.Millimeter);
+			double riserOutsideDiameter_m = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Millimetres);
+			double riserWallThickness_mm = _receivingEndRiserProperties["WallThickness"].ToDouble(QUnitID.Length_Millimetres);
+			double receivingRiserCladdingThickness_mm = _receivingEndRiserProperties["CladdingThickness"].ToDouble(QUnitID.Length_Millimetres);
 			double cost_Te = TerminationQuantityCalculator.CalculateRiserBuoyancyCanWeightTe(
 				(TerminationTypeSpecific)_qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt(), riserMaterial, riserOutsideDiameter_m, riserWallThickness_mm,
 				receivingRiserCladdingThickness_mm, receivingRiserLengthSeaWater_m);
 
 			// The weight in ton-force is converted to the cost sheet's required unit.
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Force, QUnitID.Ton_Force, args.RequiredUnit, cost_Te);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, cost_Te);
 		}
 
 		private double CalculateCostQuantityReceivingEndLowerAssembly(CostCalculationArgs args)
@@ -321,7 +321,7 @@ namespace RalnoTo.Questor.Domain.Component
 				TerminationQuantityCalculator.CalculateRiserFoundationWeightTe((TerminationTypeSpecific)_qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt());
 			// The foundation weight is converted from ton-force to the required unit, as at the
 			// export end.
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Force, QUnitID.Ton_Force, args.RequiredUnit, cost_Te);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, cost_Te);
 		}
 
 		private double CalculateCostQuantityReceivingEndSpoolsFlangesAndFittings(CostCalculationArgs args)
@@ -361,14 +361,14 @@ namespace RalnoTo.Questor.Domain.Component
 			TerminationTypeGeneral isBundle = (TerminationTypeGeneral)_qPropTE["ReceivingEndTerminationTypeGeneral"].ToInt();
 			double length_m = TerminationQuantityCalculator.CalculateCostQuantityBendStiffenerLengthM((TerminationTypeSpecific)specificType, isBundle);
 
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Meter, args.RequiredUnit, length_m);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, args.RequiredUnit, length_m);
 		}
 
 		private double CalculateCostQuantitReceivingEndBendRestrictor(CostCalculationArgs args)
 		{
 			double length_m = TerminationQuantityCalculator.CalculateCostQuantityBendRestrictorLengthM();
 
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Meter, args.RequiredUnit, length_m);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, args.RequiredUnit, length_m);
 		}
 
 		private double CalculateCostQuantityReceivingEndRiserSystems(CostCalculationArgs args)
@@ -389,7 +389,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private static double CalculateRiserLengthInRequiredUnit(double riserLength_m, QUnitID requiredUnit)
 		{
-			return CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Meter, requiredUnit, riserLength_m);
+			return CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, requiredUnit, riserLength_m);
 		}
 
 		private double CalculateCostQuantityReelLayDuration(CostCalculationArgs args)
@@ -440,7 +440,7 @@ namespace RalnoTo.Questor.Domain.Component
 			if (dsvTe != null)
 			{
 				// 12 days are added for testing and commissioning on top of the vessel's own testing and commissioning duration
-				return (dsvTe.Properties["TestingCommissioning"].ToDouble(QUnitID.DayCalendar)) + 12;
+				return (dsvTe.Properties["TestingCommissioning"].ToDouble(QUnitID.Time_Days)) + 12;
 			}
 			else return 0;
 		}
@@ -494,14 +494,14 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private double CalculateDesignDurationWithoutPletsMhs()
 		{
-			double baseDesignDuration = RegionalTechnicalGetItem(DataItem.PipelineDurBaseDesignMHs, QUnitID.HourDay);
-			double lengthM = _qPropTE["Length"].ToDouble(QUnitID.Meter_SeaWater);
+			double baseDesignDuration = RegionalTechnicalGetItem(DataItem.PipelineDurBaseDesignMHs, QUnitID.Man_time_Man_hours);
+			double lengthM = _qPropTE["Length"].ToDouble(QUnitID.Length_Metres);
 			// The rate is fetched per thousand metres and multiplied by the length in sea-water
 			// metres. The unit requested for the rate and the unit read for the length must stay
 			// paired, or the product is off by the conversion factor.
-			double lengthComplexityDesignDuration = RegionalTechnicalGetItem(DataItem.PipelineDesignMhsLinePipe, QUnitID.Hour_Day_ThousandMeter) * lengthM;
+			double lengthComplexityDesignDuration = RegionalTechnicalGetItem(DataItem.PipelineDesignMhsLinePipe, QUnitID.Man_time_per_length_Man_hours_per_metre) * lengthM;
 			double numberOfPipelineCrossings = _qPropTE["NumberOfPipelineCrossings"].ToDouble();
-			double pipelineCrossingsDesignDuration = RegionalTechnicalGetItem(DataItem.PipelineDesignMhsCrossings, QUnitID.HourDay) * numberOfPipelineCrossings;
+			double pipelineCrossingsDesignDuration = RegionalTechnicalGetItem(DataItem.PipelineDesignMhsCrossings, QUnitID.Man_time_Man_hours) * numberOfPipelineCrossings;
 
 			double exportEndTerminationDesignDuration = CalculateExportEndTerminationDesignDurationMhrs();
 			double receivingEndTerminationDesignDuration = CalculateReceivingEndTerminationDesignDurationMhrs();

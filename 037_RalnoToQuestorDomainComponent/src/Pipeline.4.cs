@@ -23,8 +23,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (exportEndInsulationSpecificType != InsulationSpecificType.NoInsulation)
             {
                 double riserDiameterNominalSteelInches = _exportEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
-                double standardOD = _exportEndRiserProperties["StandardOD"].ToDouble(QUnitID.Inch);
-                double riserLength = _exportEndRiserProperties["Length"].ToDouble(QUnitID.Meter);
+                double standardOD = _exportEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Inches);
+                double riserLength = _exportEndRiserProperties["Length"].ToDouble(QUnitID.Length_Metres);
 
                 // The insulation rate is worked out per metre, and riser length is passed in
                 // metres to match, so the unit conversion below always starts from metres.
@@ -35,13 +35,13 @@ namespace RalnoTo.Questor.Domain.Component
                     riserDiameterNominalSteelInches,
                     standardOD,
                     riserLength,
-                    QUnitID.Meter);
+                    QUnitID.Length_Metres);
 
                 // Converts the per-metre rate into the unit the caller asked for. For example, a
                 // rate of 100 per metre asked for per kilometre becomes 100000.
                 result = CoreUnitDatabase.ConvertUnitRate(
-                    CoreUnitCategoryID.Offshore,
-                    QUnitID.Meter,
+                    CoreUnitCategoryID.Length,
+                    QUnitID.Length_Metres,
                     args.RequiredUnit,
                     exportEndMainInsulationUnitRate);
 
@@ -76,17 +76,17 @@ namespace RalnoTo.Questor.Domain.Component
                     CostDatabase,
                     exportEndInsulationSpecificType,
                     riserDiameterNominalSteelInches,
-                    QUnitID.Meter);
+                    QUnitID.Length_Metres);
 
                 // The packing rate is worked out per metre and converted to the requested unit,
                 // the same way as the main insulation rate.
                 result = CoreUnitDatabase.ConvertUnitRate(
-                    CoreUnitCategoryID.Offshore,
-                    QUnitID.Meter,
+                    CoreUnitCategoryID.Length,
+                    QUnitID.Length_Metres,
                     args.RequiredUnit,
                     exportEndInsulationPackingUnitRate);
 
-                double standardOD = _exportEndRiserProperties["StandardOD"].ToDouble(QUnitID.Inch);
+                double standardOD = _exportEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Inches);
 
                 // The label describes the pipe-in-pipe build from the insulation type, the
                 // standard OD in inches and the carrier and packing dimensions.
@@ -350,9 +350,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Standard OD is read through the three-significant-figure rounding setting. Wall and
             // cladding thickness are read unrounded.
-            double receivingEndPipeStandardOD = _receivingEndRiserProperties["StandardOD"].ToDouble(_prc3SF, QUnitID.Inch);
-            double receivingEndPipeWallThickness = _receivingEndRiserProperties["WallThickness"].ToDouble(QUnitID.Inch);
-            double receivingEndPipeCladdingThickness = _receivingEndRiserProperties["CladdingThickness"].ToDouble(QUnitID.Inch);
+            double receivingEndPipeStandardOD = _receivingEndRiserProperties["StandardOD"].ToDouble(_prc3SF, QUnitID.Length_Inches);
+            double receivingEndPipeWallThickness = _receivingEndRiserProperties["WallThickness"].ToDouble(QUnitID.Length_Inches);
+            double receivingEndPipeCladdingThickness = _receivingEndRiserProperties["CladdingThickness"].ToDouble(QUnitID.Length_Inches);
 
             double designPressureRatingPsig = CalculateDesignPressureRatingPsig();
 
@@ -404,8 +404,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (receivingEndInsulationSpecificType != InsulationSpecificType.NoInsulation)
             {
                 double riserDiameterNominalSteelInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
-                double standardOD = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Inch);
-                double riserLength = _receivingEndRiserProperties["Length"].ToDouble(QUnitID.Meter);
+                double standardOD = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Inches);
+                double riserLength = _receivingEndRiserProperties["Length"].ToDouble(QUnitID.Length_Metres);
 
                 double receivingEndMainInsulationUnitRate = InsulationHandler.CalculateOffshoreInsulationUnitRate(
                     CostDatabase,
@@ -414,13 +414,13 @@ namespace RalnoTo.Questor.Domain.Component
                     riserDiameterNominalSteelInches,
                     standardOD,
                     riserLength,
-                    QUnitID.Meter);
+                    QUnitID.Length_Metres);
 
                 // Converts from per metre to the requested unit, the same way as at the export
                 // end.
                 result = CoreUnitDatabase.ConvertUnitRate(
-                    CoreUnitCategoryID.Offshore,
-                    QUnitID.Meter,
+                    CoreUnitCategoryID.Length,
+                    QUnitID.Length_Metres,
                     args.RequiredUnit,
                     receivingEndMainInsulationUnitRate);
 
@@ -449,15 +449,15 @@ namespace RalnoTo.Questor.Domain.Component
                     CostDatabase,
                     receivingEndInsulationSpecificType,
                     riserDiameterNominalSteelInches,
-                    QUnitID.Meter);
+                    QUnitID.Length_Metres);
 
                 result = CoreUnitDatabase.ConvertUnitRate(
-                    CoreUnitCategoryID.Offshore,
-                    QUnitID.Meter,
+                    CoreUnitCategoryID.Length,
+                    QUnitID.Length_Metres,
                     args.RequiredUnit,
                     receivingEndInsulationPackingUnitRate);
 
-                double standardOD = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Inch);
+                double standardOD = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Inches);
 
                 string costValueDisplayName = InsulationHandler.CostSheetInsulationDisplayString(
                     receivingEndInsulationSpecificType,
@@ -713,7 +713,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             return CostDatabase.GetItem(
                 DataItem.TestingCommissioningEquipment,
-                QUnitID.Item);
+                QUnitID.Dimensionless_Dimensionless);
         }
 
         /// <summary>
@@ -724,21 +724,21 @@ namespace RalnoTo.Questor.Domain.Component
         {
             return CostDatabase.GetItem(
                 DataItem.DredgeMobDemob,
-                QUnitID.Item);
+                QUnitID.Dimensionless_Dimensionless);
         }
 
         private double CalculateCostUnitRateRockInstallVesselDuration(Offshore.CostCalculationArgs args)
         {
             return CostDatabase.GetItem(
                 DataItem.RockInstallVslMobDemob,
-                QUnitID.Item);
+                QUnitID.Dimensionless_Dimensionless);
         }
 
         private double CalculateCostUnitRateSurveyDuration(Offshore.CostCalculationArgs args)
         {
             return CostDatabase.GetItem(
                 DataItem.SurveyMobDemob,
-                QUnitID.Item);
+                QUnitID.Dimensionless_Dimensionless);
         }
     }
 }

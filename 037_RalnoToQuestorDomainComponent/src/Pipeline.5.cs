@@ -49,7 +49,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The rate is taken from the largest barge, then converted from a per-day rate into
             // the unit requested by the caller.
             double result = new OffshoreInstallation(CostDatabase).GetDayRateForLargest(InstallVesselType.Barge); // per day in Euro
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Currency, args.RequiredUnit, QUnitID.Days, result);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, args.RequiredUnit, QUnitID.Time_Days, result);
         }
 
         private double CalculateCostUnitRateMediumAhtsDuration(CostCalculationArgs args)
@@ -206,9 +206,9 @@ namespace RalnoTo.Questor.Domain.Component
                 // MMscfd of gas with 0 m3/d of water and 0 m3/d of liquid gives false, and adding
                 // 10 m3/d of water gives true.
                 case FlowType.CustomOtherCondensate: // Synthetic Crude (-cond -oil -wat) Premix
-                    double hydroCarbonFlow = waterFlow.ToDouble(QUnitID.CubicMeterPerDay);
-                    hydroCarbonFlow += HCLiquidFlow.ToDouble(QUnitID.CubicMeterPerDay);
-                    if ((gasFlow.ToDouble(QUnitID.MMscfd) != 0) && (hydroCarbonFlow != 0))
+                    double hydroCarbonFlow = waterFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                    hydroCarbonFlow += HCLiquidFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                    if ((gasFlow.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) != 0) && (hydroCarbonFlow != 0))
                     {
                         return true;
                     }
@@ -252,7 +252,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // This type counts as all-liquid only when gas flow is exactly zero. If all three
                 // flows are zero, IsAllGas also returns true and IsMultiphase returns false.
                 case FlowType.CustomOtherCondensate:  // Custom other 
-                    if (_qPropTE["GasFlow"].ToDouble(QUnitID.MMscfd) == 0d)
+                    if (_qPropTE["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) == 0d)
                         return true;
 
                     return false;
@@ -279,8 +279,8 @@ namespace RalnoTo.Questor.Domain.Component
                 // zero. The check is exact equality on doubles, so a tiny residual liquid flow
                 // makes this false.
                 case FlowType.CustomOtherCondensate:  // Custom Other
-                    double xHCFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.CubicMeterPerDay);
-                    double waterFlow = _qPropTE["WaterFlow"].ToDouble(QUnitID.CubicMeterPerDay);
+                    double xHCFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                    double waterFlow = _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
                     if ((xHCFlow + waterFlow) == 0d)
                         return true;
@@ -350,10 +350,10 @@ namespace RalnoTo.Questor.Domain.Component
             #region Cost
             //-----------------------------------------------------------------------------
             // Calculate Cost per BOE/day and Cost per Length x Diameter
-            QUnitCategory lengthQUnitCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length);
+            QUnitCategory lengthQUnitCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium);
             string defaultLengthQUnitName = lengthQUnitCat.DefaultQUnit.Name;
             string defaultLengthQUnitSymbol = lengthQUnitCat.DefaultQUnit.Abbr;
-            QUnitCategory diameterQUnitCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Diameter);
+            QUnitCategory diameterQUnitCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PipelineDiameter);
             string defaultDiameterQUnitName = diameterQUnitCat.DefaultQUnit.Name;
             string defaultDiameterQUnitSymbol = diameterQUnitCat.DefaultQUnit.Abbr;
 
@@ -362,7 +362,7 @@ namespace RalnoTo.Questor.Domain.Component
             // metrics section.
             double totalCostInBaseCurrency = (double)((IQCostEngine)this).RootCostValue.CostValue;
             IComponentPipeline cPipe = this;
-            double lengthInKm = CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Kilometers, cPipe.LengthKm());
+            double lengthInKm = CoreUnitDatabase.Convert(QUnitCategoryID.LengthLong, QUnitID.Length_Kilometres, cPipe.LengthKm());
             double diameterNominalLocal = cPipe.DiameterNominal();
             // Diameter comes from DiameterNominal, which depends on material as well as diameter.
             // For example, a total cost of 10,000,000 with length 50 and diameter 20 gives
@@ -382,7 +382,7 @@ namespace RalnoTo.Questor.Domain.Component
             double totalThroughput = 0;   // includes oil (stock tank oil) + condensate converted to BOE
             // Liquid flow is read in standard cubic metres per day, so the BOE factors from args
             // must be per standard cubic metre.
-            double oilOrCondensateFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.StandardCubicMeterPerDay); // convert to BOE later
+            double oilOrCondensateFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day); // convert to BOE later
             FlowType flowType = (FlowType)((IComponentPipeline)this).FlowType();
             switch (flowType)
             {
@@ -409,7 +409,7 @@ namespace RalnoTo.Questor.Domain.Component
                 default: break; // ignore all other flow types
             }
 
-            double gasFlowMMscfd = _qPropTE["GasFlow"].ToDouble(QUnitID.MMscfd);
+            double gasFlowMMscfd = _qPropTE["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             // Gas is always added, whatever the flow type. For example, 2 MMscfd becomes 2000
             // Mscfd, which is then multiplied by args.BoeGas, so that factor must be per Mscf.
             double gasFlowBOE = gasFlowMMscfd * 1000 * args.BoeGas; // convert MMscfd to Mscfd for BOE conversion
@@ -440,19 +440,19 @@ namespace RalnoTo.Questor.Domain.Component
         }
         double IComponentPipeline.FlowHCLiquidm3pers()
         {
-            return (double)(((IQTechnicalEngine)this).Properties.Items("HCLiquidFlow").ToDouble(QUnitID.CubicMeterPerSecond));
+            return (double)(((IQTechnicalEngine)this).Properties.Items("HCLiquidFlow").ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second));
         }
         double IComponentPipeline.FlowWaterm3pers()
         {
-            return (double)(((IQTechnicalEngine)this).Properties.Items("WaterFlow").ToDouble(QUnitID.CubicMeterPerSecond));
+            return (double)(((IQTechnicalEngine)this).Properties.Items("WaterFlow").ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second));
         }
         double IComponentPipeline.FlowGasMMscfd()
         {
-            return (double)(((IQTechnicalEngine)this).Properties.Items("GasFlow").ToDouble(QUnitID.MMscfd));
+            return (double)(((IQTechnicalEngine)this).Properties.Items("GasFlow").ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
         }
         double IComponentPipeline.DiameterOuterInch()
         {
-            return ((IQTechnicalEngine)this).Properties.Items("StandardOD").ToDouble(QUnitID.Inches);
+            return ((IQTechnicalEngine)this).Properties.Items("StandardOD").ToDouble(QUnitID.Length_Inches);
         }
         double IComponentPipeline.DiameterNominal()
         {
@@ -462,18 +462,18 @@ namespace RalnoTo.Questor.Domain.Component
         }
         double IComponentPipeline.PressureOutBara()
         {
-            return ((IQTechnicalEngine)this).Properties.Items("PressureOut").ToDouble(QUnitID.Bara);
+            return ((IQTechnicalEngine)this).Properties.Items("PressureOut").ToDouble(QUnitID.Pressure_Bars_absolute);
         }
         /// <summary>
         /// Retrieves Temperature in degrees Celcius (for cost engine)
         /// </summary>
         double IComponentPipeline.TemperatureOut_degC
         {
-            get { return _qPropTE["PipelineTemperature"].ToDouble(QUnitID.DegreeCelsius); }
+            get { return _qPropTE["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade); }
         }
         double IComponentPipeline.LengthKm()
         {
-            return ((IQTechnicalEngine)this).Properties.Items("Length").ToDouble(QUnitID.Kilometers);
+            return ((IQTechnicalEngine)this).Properties.Items("Length").ToDouble(QUnitID.Length_Kilometres);
         }
         /// <summary>
         /// Retrieves the material of the pipeline
@@ -708,11 +708,11 @@ namespace RalnoTo.Questor.Domain.Component
             // and the requested column is read in months. The result is then converted back to
             // days. Despite its name, daysforWall holds months.
             double tmpDays = SchedulingInstallTimeDays();
-            double tmpDaysInCategoryUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Days, QUnitID.Months, tmpDays);
+            double tmpDaysInCategoryUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, tmpDays);
             double daysforWall = (double)TechnicalGlobalDatabase.GetItemFromTable<int>((BRILENOR.DataItem)BRILENOR.tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT, tmpDaysInCategoryUnit,
                                                                                      (int)BRILENOR.tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT,
-                                                                                     QUnitID.Months, (int)dataItem, QUnitID.Months);
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Months, QUnitID.Days, daysforWall);
+                                                                                     QUnitID.Time_Months, (int)dataItem, QUnitID.Time_Months);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, daysforWall);
         }
 
         /// <summary>
@@ -722,12 +722,12 @@ namespace RalnoTo.Questor.Domain.Component
         private double SchedulingInstallTimeDays()
         {
             double tmpInstallTimeDays = CalculateInstallationDurationDays();
-            double tmpInstallTimeDaysInCategoryUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Days, QUnitID.Months, tmpInstallTimeDays);
+            double tmpInstallTimeDaysInCategoryUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, tmpInstallTimeDays);
             // Installation time is rounded up to whole months before use. For example, 45 days,
             // about 1.5 months, becomes 2 months and is then converted back to days. Every
             // schedule duration and lag that depends on it therefore moves in whole-month steps.
             tmpInstallTimeDaysInCategoryUnit = Maths.RoundUp(tmpInstallTimeDaysInCategoryUnit, 0);  //Round-up as in Catalyst.
-            tmpInstallTimeDays = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Months, QUnitID.Days, tmpInstallTimeDaysInCategoryUnit);
+            tmpInstallTimeDays = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, tmpInstallTimeDaysInCategoryUnit);
             return tmpInstallTimeDays;
         }
 
@@ -741,17 +741,17 @@ namespace RalnoTo.Questor.Domain.Component
             // This is the sum of eleven vessel and activity durations taken from the cost sheet in
             // days. A new installation activity must be added here, or it will not lengthen the
             // schedule.
-            return ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("ReelLayTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("SLayWithoutDpTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("SLayWithDpTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("JLayTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("SolitaireTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("DsvTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("CsvTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("SurveyTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("TrenchTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("DredgeVesselTotalDuration", QUnitID.Days) +
-                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("RockInstallVesselTotalDuration", QUnitID.Days);
+            return ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("ReelLayTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("SLayWithoutDpTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("SLayWithDpTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("JLayTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("SolitaireTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("DsvTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("CsvTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("SurveyTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("TrenchTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("DredgeVesselTotalDuration", QUnitID.Time_Days) +
+                   ((CostValueHandler)_costValueHandler).GetQuantityFromCostSheet("RockInstallVesselTotalDuration", QUnitID.Time_Days);
         }
 
         ComponentType IScheduleComponent.ComponentType()

@@ -1,4 +1,3 @@
-using Enums = RalnoTo.Questor.Core.Enums;
 using RalnoTo.Questor.Admiralty;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
@@ -9,7 +8,6 @@ using RalnoTo.Questor.GasCompression;
 using RalnoTo.Questor.Offshore;
 using QSystem = RalnoTo.Questor.Admiralty.QSystem;
 using RalnoTo.Questor.Useful;
-using RalnoTo.Questor.Core.Serializers;
 
 namespace RalnoTo.Questor.Domain.Component
 {

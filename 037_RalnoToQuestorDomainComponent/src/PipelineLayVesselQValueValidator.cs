@@ -22,7 +22,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public void Validate(QValueValidatorOptions e)
         {
-            QPrecision precision = new QPrecision(QPrecisionType.Decimals, 3);
+            QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
             if (!e.QValueToValidate.IsNull)
             {
                 //Check that we have a valid value for the variable shown
@@ -40,8 +40,8 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         e.StatusLevel = QValueStatusLevel.Warning;
                         e.StatusText = StaticRangeQValueValidator.CreateMessage("The diameter of the pipeline or carrier pipe exceeds the maximum for a reel-lay (#limit#)",
-                            QUnitCategoryID.qePipeDimension, diameterUnit.ID,
-                            QUnitID.ePipeDiameter_in, diameterin, QUnitID.ePipeDiameter_in, 16);
+                            QUnitCategoryID.PipelineDiameter, diameterUnit.ID,
+                            QUnitID.Length_Inches, diameterin, QUnitID.Length_Inches, 16);
                     }
                     else if (_pipelineComponent.IsWeightCoatSelected)
                     {

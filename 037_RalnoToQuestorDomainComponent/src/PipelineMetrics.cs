@@ -20,10 +20,10 @@ namespace RalnoTo.Questor.Domain.Component
 			// Holds one child section per pipeline, and a total cost-per-length-diameter item when
 			// more than one pipeline is present.
 			MetricsSection metricsSection = new MetricsSection("Offshore pipelines");
-			QUnitCategory lengthCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.qeLength);
+			QUnitCategory lengthCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium);
 			string lengthUnitName = lengthCategory.DefaultQUnit.Name;
 			string lengthUnitAbbr = lengthCategory.DefaultQUnit.Abbr;
-			QUnitCategory diameterCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.qePipeDimension);
+			QUnitCategory diameterCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PipelineDiameter);
 			string diameterUnitName = diameterCategory.DefaultQUnit.Name;
 			string diameterUnitAbbr = diameterCategory.DefaultQUnit.Abbr;
 			double totalCost = 0;
@@ -36,7 +36,7 @@ namespace RalnoTo.Questor.Domain.Component
 				totalCost += ((IQCostEngine)pipeline).RootCostValue.CostValue;
 				// Length is taken in km and converted to the default length unit, so the ratio
 				// matches the unit names in the metric label.
-				double pipelineLength = CoreUnitDatabase.Convert(QUnitCategoryID.qeLength, QUnitID.eLength_km, flowline.LengthKm());
+				double pipelineLength = CoreUnitDatabase.Convert(QUnitCategoryID.LengthLong, QUnitID.Length_Kilometres, flowline.LengthKm());
 				double pipelineDiameter = flowline.DiameterNominal();
 				// Example: pipelines of 10 km at 12 in and 5 km at 8 in give 120 + 40 = 160 km.in.
 				totalLengthTimesDiameter += (pipelineLength * pipelineDiameter);

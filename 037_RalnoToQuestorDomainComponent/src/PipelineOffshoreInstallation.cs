@@ -58,12 +58,12 @@ namespace RalnoTo.Questor.Domain.Component
     internal double DistanceToSupplyBase_miles
     {
       // Stored in whatever unit the property holds and converted to miles on read.
-      get { return _qPropTE[PropertyName.DistanceToSupplyBase].ToDouble(QUnitID.mi); }
+      get { return _qPropTE[PropertyName.DistanceToSupplyBase].ToDouble(QUnitID.Length_Miles); }
     }
 
     internal double DistanceToSpoolbase_miles
     {
-      get { return _qPropTE[PropertyName.DistanceToSpoolbase].ToDouble(QUnitID.mi); }
+      get { return _qPropTE[PropertyName.DistanceToSpoolbase].ToDouble(QUnitID.Length_Miles); }
     }
 
     internal double WeatherDowntimePercentageSmallVessel
@@ -143,7 +143,7 @@ namespace RalnoTo.Questor.Domain.Component
       // The distance is overwritten with the adapter's value on every calculation. It is set
       // before the vessels' transit/loadout values are recalculated. The returned list holds this
       // value followed by every recalculated vessel value.
-      valObj.Parse(Adapter.DistanceToOperationsBase_miles, QUnitID.mi);
+      valObj.Parse(Adapter.DistanceToOperationsBase_miles, QUnitID.Length_Miles);
       var retVal = new QValueList(valObj);
       retVal.Append(CalculateTransitLoadoutDays());
       return retVal;
@@ -152,7 +152,7 @@ namespace RalnoTo.Questor.Domain.Component
     private QValueList CalculateDistanceToSpoolbase()
     {
       QValue valObj = _qPropTE[PropertyName.DistanceToSpoolbase];
-      valObj.Parse(Adapter.DistanceToSpoolbase_miles, QUnitID.mi);
+      valObj.Parse(Adapter.DistanceToSpoolbase_miles, QUnitID.Length_Miles);
       var retVal = new QValueList(valObj);
       retVal.Append(CalculateTransitLoadoutDays());
       return retVal;
@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue valObj = _qPropTE[PropertyName.WeatherDowntimePercentageSmallVessel];
       // The percentage is reset to the technical database default on each calculation. Any value
       // previously held in the property is replaced.
-      var defaultValue = TechnicalDatabase.GetItem((int)DataItem.OffshorePipelineInstallation_WeatherDowntimePercentageSmallVessel, QUnitID.None);
+      var defaultValue = TechnicalDatabase.GetItem((int)DataItem.OffshorePipelineInstallation_WeatherDowntimePercentageSmallVessel, QUnitID.Dimensionless_Dimensionless);
       valObj.Parse(defaultValue);
       var retVal = new QValueList(valObj);
       // Only vessels whose WeatherDowntimeVesselSize is Small receive the recalculation. Large
@@ -175,7 +175,7 @@ namespace RalnoTo.Questor.Domain.Component
     private QValueList CalculateWeatherDowntimePercentageLargeVessel()
     {
       QValue valObj = _qPropTE[PropertyName.WeatherDowntimePercentageLargeVessel];
-      var defaultValue = TechnicalDatabase.GetItem((int)DataItem.OffshorePipelineInstallation_WeatherDowntimePercentageLargeVessel, QUnitID.None);
+      var defaultValue = TechnicalDatabase.GetItem((int)DataItem.OffshorePipelineInstallation_WeatherDowntimePercentageLargeVessel, QUnitID.Dimensionless_Dimensionless);
       valObj.Parse(defaultValue);
       var retVal = new QValueList(valObj);
       retVal.Append(CalculateWeatherDowntimePercentagesForVessels(PipelineOffshoreInstallationVessel.VesselSize.Large));

@@ -57,47 +57,47 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double ActivityTimePipelineLaying_days
         {
-            get { return _qPropTE["PipelineLaying"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["PipelineLaying"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double ActivityTimePipelineTieIns_days
         {
-            get { return _qPropTE["PipelineTieIns"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["PipelineTieIns"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double ActivityTimePLET_days
         {
-            get { return _qPropTE["PLET"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["PLET"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double ActivityTimeTestingCommissioning_days
         {
-            get { return _qPropTE["TestingCommissioning"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["TestingCommissioning"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double ActivityTimeTrenching_days
         {
-            get { return _qPropTE["Trenching"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["Trenching"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double ActivityTimeSurveying_days
         {
-            get { return _qPropTE["Surveying"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["Surveying"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double ActivityTimeDredging_days
         {
-            get { return _qPropTE["Dredging"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["Dredging"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double ActivityTimeRockInstallation_days
         {
-            get { return _qPropTE["RockInstallation"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["RockInstallation"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double ActivityTimeShoreApproach_days
         {
-            get { return _qPropTE["ShoreApproach"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["ShoreApproach"].ToDouble(QUnitID.Time_Days); }
         }
 
         /// <summary>
@@ -118,22 +118,22 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double TransitLoadout_days
         {
-            get { return _qPropTE["TransitLoadout"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["TransitLoadout"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double WeatherDowntime_days
         {
-            get { return _qPropTE["WeatherDowntime"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["WeatherDowntime"].ToDouble(QUnitID.Time_Days); }
         }
 
         private double ModDemob_days
         {
-            get { return _qPropTE["MobDemob"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["MobDemob"].ToDouble(QUnitID.Time_Days); }
         }
 
         public double Total_days
         {
-            get { return _qPropTE["Total"].ToDouble(QUnitID.Day); }
+            get { return _qPropTE["Total"].ToDouble(QUnitID.Time_Days); }
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateActivity(QValue property, double duration_days)
         {
             var transitLoadout_days = Maths.RoundUp(duration_days, 1);
-            property.Parse(transitLoadout_days, QUnitID.Day);
+            property.Parse(transitLoadout_days, QUnitID.Time_Days);
             QValueList result = new QValueList(property);
             // During a full calculation the cascade is skipped here because Calculate runs
             // CalculateTransitLoadout once at the end; cascading per activity would repeat that
@@ -234,7 +234,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue qval = _qPropTE["TransitLoadout"];
             var transitLoadout_days = Maths.RoundUp(GetTransitLoadout_days, 1);
-            qval.Parse(transitLoadout_days, QUnitID.Day);
+            qval.Parse(transitLoadout_days, QUnitID.Time_Days);
             QValueList result = new QValueList(qval);
             // Weather downtime and mob/demob each append a Total recalculation. The second Total
             // is the one that counts, since only then are both of its inputs updated.
@@ -269,7 +269,7 @@ namespace RalnoTo.Questor.Domain.Component
                     );
             }
             var weatherDowntime = Maths.Round(activityTime_days*(weatherDowntimePercentage/100), 1);
-            property.Parse(weatherDowntime, QUnitID.Day);
+            property.Parse(weatherDowntime, QUnitID.Time_Days);
             QValueList result = new QValueList(property);
             result.Append(CalculateTotal());
             return result;
@@ -283,12 +283,12 @@ namespace RalnoTo.Questor.Domain.Component
             if(Maths.Equal(ActivityTime_days+TransitLoadout_days,0))
             {
                 // no activity is performed so total mobdemob time is 0
-                property.Parse(0, QUnitID.Day);
+                property.Parse(0, QUnitID.Time_Days);
             }
             else
             {
                 var mobDemob = Maths.Round(MobDemobDuration_days, 1);
-                property.Parse(mobDemob, QUnitID.Day);    
+                property.Parse(mobDemob, QUnitID.Time_Days);    
             }
             
             QValueList result = new QValueList(property);
@@ -304,7 +304,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue property = _qPropTE["Total"];
             var total = Maths.Round(ActivityTime_days + TransitLoadout_days + WeatherDowntime_days + ModDemob_days, 1);
-            property.Parse(total, QUnitID.Day);
+            property.Parse(total, QUnitID.Time_Days);
             return new QValueList(property);
         }
 

@@ -68,19 +68,19 @@ namespace RalnoTo.Questor.Domain.Component
                     vesselShoreApproach_days = TechnicalDatabase.GetItemFromTable(
                                DataItem.tblShoreApproachBeachVesselDurationTItem,
                                pipelineNominalDiameter_in, tblShoreApproachBeachVesselDuration.Nominal_in,
-                               QUnitID.Inch, ShoreApproachColumnBeach, QUnitID.Day);
+                               QUnitID.Length_Inches, ShoreApproachColumnBeach, QUnitID.Time_Days);
                     break;
                 case TerminationTypeSpecific.ShoreApproachCliff:
                     vesselShoreApproach_days = TechnicalDatabase.GetItemFromTable(
                                DataItem.tblShoreApproachCliffVesselDurationTItem,
                                pipelineNominalDiameter_in, tblShoreApproachCliffVesselDuration.Nominal_in,
-                               QUnitID.Inch, ShoreApproachColumnCliff, QUnitID.Day);
+                               QUnitID.Length_Inches, ShoreApproachColumnCliff, QUnitID.Time_Days);
                     break;
                 case TerminationTypeSpecific.ShoreApproachFjord:
                     vesselShoreApproach_days = TechnicalDatabase.GetItemFromTable(
                                DataItem.tblShoreApproachFjordVesselDurationTItem,
                                pipelineNominalDiameter_in, tblShoreApproachFjordVesselDuration.Nominal_in,
-                               QUnitID.Inch, ShoreApproachColumnFjord, QUnitID.Day);
+                               QUnitID.Length_Inches, ShoreApproachColumnFjord, QUnitID.Time_Days);
                     break;
                 // Only beach, cliff and fjord subtypes have duration tables; any other subtype on
                 // a shore-approach end fails here rather than counting zero days.

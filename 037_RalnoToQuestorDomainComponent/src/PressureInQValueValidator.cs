@@ -27,12 +27,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public void Validate(QValueValidatorOptions e)
         {
-            QPrecision precision = new QPrecision(QPrecisionType.Decimals, 3);
+            QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
             // A null value gets no status, so it is neither flagged nor cleared here.
             if (!e.QValueToValidate.IsNull)
             {
                 // Must account for Barg and Bara
-                double pressureBara = e.QValueToValidate.ToDouble(QUnitID.ePL_Pressure_bara);
+                double pressureBara = e.QValueToValidate.ToDouble(QUnitID.Pressure_Bars_absolute);
                 QUnit qUnit = e.QValueToValidate.QUnit;
 
                 // Value cannot be below atmospheric now even if unit is BarG
@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                     // The limit is shown in the user's unit. For example, in barg the minimum
                     // displays as about 0 barg.
-                    double minPipelinePressureInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.ePressure, QUnitID.ePL_Pressure_bara, qUnit.ID, minPipelinePressure);
+                    double minPipelinePressureInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, qUnit.ID, minPipelinePressure);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Pipeline is choked. Value should be atmospheric pressure " +
                                     "(" + Maths.Round(minPipelinePressureInCurrentUnit, precision).ToString() +
@@ -57,7 +57,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // 700bara. Will be adjusted for BarG
                     // Cap to 700. The only examples where what went above this that made sense were mistakes. Capped to
                     // aid the consultants
-                    double max_min_in_current_unit = CoreUnitDatabase.Convert(CoreUnitCategoryID.ePressure, QUnitID.ePL_Pressure_bara, qUnit.ID, 700);
+                    double max_min_in_current_unit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, qUnit.ID, 700);
                     // Above the cap is a warning, not an error, so the value is still accepted.
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Value should be " + Maths.Round(max_min_in_current_unit, precision).ToString() + " " + qUnit.Abbr + " or less";

@@ -81,7 +81,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return this._pipelineProperties["ReceivingEndRiserWaterDepth"].ToDouble(QUnitID.Metre);
+                return this._pipelineProperties["ReceivingEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres);
             }
         }
         bool IPletAdapter.IsHighLevelTrawlerProtectionAvailable
@@ -139,7 +139,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return this._pipelineProperties["PressureIn"].ToDouble(QUnitID.BarAbsolute);
+                return this._pipelineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
             }
         }
         JumperType IPletAdapter.PreferredJumperType

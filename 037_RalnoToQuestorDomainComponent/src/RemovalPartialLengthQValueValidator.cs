@@ -21,14 +21,14 @@ namespace RalnoTo.Questor.Domain.Component
 
         public void Validate(QValueValidatorOptions e)
         {
-            QPrecision precision = new QPrecision(QPrecisionType.Decimals, 3);
+            QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
             if (!e.QValueToValidate.IsNull)
             {
                 //Check that we have a valid value for the variable shown
-                double lengthkm = e.QValueToValidate.ToDouble(QUnitID.eLength_km);
+                double lengthkm = e.QValueToValidate.ToDouble(QUnitID.Length_Kilometres);
                 // Read on each validation, so later changes to the pipeline length are taken into
                 // account.
-                double lengthOfPipelinekm = _pipelineLength.ToDouble(QUnitID.eLength_km);
+                double lengthOfPipelinekm = _pipelineLength.ToDouble(QUnitID.Length_Kilometres);
                 QUnit qUnit = e.QValueToValidate.QUnit;
 
                 if (lengthkm < 0)

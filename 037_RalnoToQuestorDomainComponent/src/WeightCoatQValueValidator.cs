@@ -25,7 +25,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (!e.QValueToValidate.IsNull)
             {
                 //Check that we have a valid value for the variable shown
-                double diameterin = _Diameter.ToDouble(QUnitID.ePipeDiameter_in);
+                double diameterin = _Diameter.ToDouble(QUnitID.Length_Inches);
                 QUnit qUnit = _Diameter.QUnit;
 
                 if (e.QValueToValidate.ToBoolean())
@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         // The 6 in threshold is shown in the diameter's own unit, for example
                         // about 152.4 for millimetres.
-                        double SelectedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.eLength, QUnitID.ePipeDiameter_in, qUnit.ID, 6);
+                        double SelectedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Inches, qUnit.ID, 6);
 
                         e.StatusLevel = QValueStatusLevel.Warning;
                         e.StatusText = "Typically a weight coat is not required for diameters below " + SelectedValue + " " + qUnit.Abbr;

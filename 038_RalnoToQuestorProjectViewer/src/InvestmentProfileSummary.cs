@@ -129,12 +129,12 @@ namespace RalnoTo.Questor.ProjectViewer
                 QUnit qUnit;
                 if (productionValue.IsLiquid)
                 {
-                    qUnitCategoryID = QUnitCategoryID.VolumeLiquid;
+                    qUnitCategoryID = QUnitCategoryID.OilVolume;
                     qUnit = _liquidProductionUnit;
                 }
                 else
                 {
-                    qUnitCategoryID = QUnitCategoryID.VolumeGas;
+                    qUnitCategoryID = QUnitCategoryID.GasStandardFlow;
                     qUnit = _gasProductionUnit;
                 }
                 QUnit defaultQUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(qUnitCategoryID).DefaultQUnit;
@@ -151,7 +151,7 @@ namespace RalnoTo.Questor.ProjectViewer
                 // even though they are not production.
                 foreach (var CO2EmittedValue in this["CO2 emitted"].Values.OfType<InvestmentProfileProductionValue>())
                 {
-                    QUnitCategoryID qUnitCategoryID = QUnitCategoryID.MassCO2;
+                    QUnitCategoryID qUnitCategoryID = QUnitCategoryID.MassLarge;
                     QUnit qUnit = _CO2QuantityUnit;
 
                     QUnit defaultQUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(qUnitCategoryID).DefaultQUnit;
@@ -186,12 +186,12 @@ namespace RalnoTo.Questor.ProjectViewer
                 case "Oil":
                 case "Condensate":
                     isLiquid = true;
-                    qUnitCategoryID = QUnitCategoryID.VolumeLiquid;
+                    qUnitCategoryID = QUnitCategoryID.OilVolume;
                     qUnit = ippSummary._liquidProductionUnit;
                     break;
                 case "Gas":
                     qUnit = ippSummary._gasProductionUnit;
-                    qUnitCategoryID = QUnitCategoryID.VolumeGas;
+                    qUnitCategoryID = QUnitCategoryID.GasStandardFlow;
                     break;
                 default:
                     throw new ApplicationException("Unexpected production value name!");
@@ -242,7 +242,7 @@ namespace RalnoTo.Questor.ProjectViewer
             bool isLiquid = false;
             QUnitCategoryID qUnitCategoryID;
             QUnit qUnit;
-            qUnitCategoryID = QUnitCategoryID.MassCO2;
+            qUnitCategoryID = QUnitCategoryID.MassLarge;
             qUnit = ippSummary._CO2QuantityUnit;
             QUnit defaultQUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(qUnitCategoryID).DefaultQUnit;
             var defaultValuesPerYear = valuePerYear.Select(value => CoreUnitDatabase.Convert(qUnitCategoryID, qUnit.ID, defaultQUnit.ID, value)).ToList();

@@ -308,10 +308,10 @@ namespace RalnoTo.Questor.ProjectViewer
                 }
             }
 
-            // This also runs for a custom unit set, so BuiltInUnitSet is never left Undefined.
-            if (DefaultUnitSetInfo.BuiltInUnitSet == BuiltInUnitSet.Undefined)
+            // This also runs for a custom unit set, so BuiltInUnitSet is never left NotSet.
+            if (DefaultUnitSetInfo.BuiltInUnitSet == BuiltInUnitSet.NotSet)
             {
-                DefaultUnitSetInfo.BuiltInUnitSet = BuiltInUnitSet.MetricField;
+                DefaultUnitSetInfo.BuiltInUnitSet = BuiltInUnitSet.Metric;
             }
         }
 

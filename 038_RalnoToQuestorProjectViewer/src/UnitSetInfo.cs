@@ -24,11 +24,11 @@ namespace RalnoTo.Questor.ProjectViewer {
         #region Constructors
 
         /// <summary>
-        /// The default is the built-in MetricEuropean set.
+        /// The default is the built-in Metric set.
         /// </summary>
         public UnitSetInfo() {
             IsDefaultBuiltIn = true;
-            BuiltInUnitSet = BuiltInUnitSet.MetricEuropean;
+            BuiltInUnitSet = BuiltInUnitSet.Metric;
             PathToCustomUnitSet = string.Empty;
         }
 

@@ -13,12 +13,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double ReservoirDepthM
         {
-            get { return _fieldLevelProperties["ResDepthTop"].ToDouble(QUnitID.M); }
+            get { return _fieldLevelProperties["ResDepthTop"].ToDouble(QUnitID.Length_Metres); }
         }
 
         public double ReservoirPressureBara
         {
-            get { return _fieldLevelProperties["ResPressure"].ToDouble(QUnitID.BarA); }
+            get { return _fieldLevelProperties["ResPressure"].ToDouble(QUnitID.Pressure_Bars_absolute); }
         }
 
         public abstract double AverageEnvironmentTempDegC();
@@ -36,8 +36,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Oil cases take the oil production rate, gas cases the associated liquid rate.
                 return IsOilCase ?
-                   _fieldLevelProperties["OilProductionDesignRate"].ToDouble(QUnitID.BblPerDay) :
-                    _fieldLevelProperties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.BblPerDay);
+                   _fieldLevelProperties["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) :
+                    _fieldLevelProperties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
         }
 
@@ -47,9 +47,9 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double gasFlowrate;
                 if (IsOilCase)
-                    gasFlowrate = _fieldLevelProperties["AssociatedGasDesignRate"].ToDouble(QUnitID.BaseLengthPower3PerUnitTime);
+                    gasFlowrate = _fieldLevelProperties["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
                 else
-                    gasFlowrate = _fieldLevelProperties["GasProductionDesignRate"].ToDouble(QUnitID.BaseLengthPower3PerUnitTime);
+                    gasFlowrate = _fieldLevelProperties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
 
                 // The design rate is read in base volume per unit time and multiplied by 1000 to
                 // give the Scf per day value; for example a stored 2.5 becomes 2500.

@@ -130,7 +130,7 @@ namespace RalnoTo.Questor.Domain.Component
       foreach (QValue qv in _qProp)
       {
         QUnitCategory qucTypeDefault = qv.QUnitCategory;
-        if (qucTypeDefault != null && qucTypeDefault.ID != QUnitCategoryID.NoQUC)
+        if (qucTypeDefault != null && qucTypeDefault.ID != QUnitCategoryID.Dimensionless)
         {
           QUnitCategory quc = qud.GetQUnitCategory(qucTypeDefault.ID);
           qv.ChangeUnitCategory(quc);
@@ -140,22 +140,22 @@ namespace RalnoTo.Questor.Domain.Component
     #endregion
 
     private int _BasinID = -1;
-    private QUnitID _qUnitOilPrimaryProduct = QUnitID.MMbbl;
-    private QUnitID _qUnitGasPrimaryProduct = QUnitID.BillionStandardCubicFeet;
-    private QUnitID _qUnitOilProductivity = QUnitID.MMbblPerWell;
-    private QUnitID _qUnitGasProductivity = QUnitID.BscfPerWell;
-    private QUnitID _qUnitOilPeakWellFlow = QUnitID.MbblPerDayPerWell;
-    private QUnitID _qUnitGasPeakWellFlow = QUnitID.MMscfPerDayPerWell;
-    private QUnitID _qUnitOilPlateauRate = QUnitID.MbblDtoThousandBblPerDayPlus;
-    private QUnitID _qUnitGasPlateauRate = QUnitID.MMScf_per_day_X1000;
-    private QUnitID _qUnitGOR = QUnitID.scfbbl;
-    private QUnitID _qUnitLGR = QUnitID.bblperMMscf;
-    private QUnitID _qUnitGasProductionDesignRate = QUnitID.MMScf_per_day_X1000;
-    private QUnitID _qUnitAssociatedGasDesignRate = QUnitID.MMScf_per_day_X1000;
-    private QUnitID _qUnitGasDrainageFactor = QUnitID.BscfPerSquareKilometre;
-    private QUnitID _qUnitOilDrainageFactor = QUnitID.MMbblPerSquareKilometre;
-    private QUnitID _qUnitGasInjectionRate = QUnitID.MMScf_per_day_X1000;
-    private QUnitID _qUnitWaterInjectionRate = QUnitID.MbblDtoThousandBblPerDayPlus;
+    private QUnitID _qUnitOilPrimaryProduct = QUnitID.Liquid_volume_Millions_of_barrels;
+    private QUnitID _qUnitGasPrimaryProduct = QUnitID.Gas_standard_volume_Billions_standard_cubic_feet;
+    private QUnitID _qUnitOilProductivity = QUnitID.Oil_well_productivity_Millions_of_barrel_per_well;
+    private QUnitID _qUnitGasProductivity = QUnitID.Gas_well_productivity_Billions_of_standard_cubic_feet_per_well;
+    private QUnitID _qUnitOilPeakWellFlow = QUnitID.Oil_well_peak_flow_Thousands_of_barrels_per_day;
+    private QUnitID _qUnitGasPeakWellFlow = QUnitID.Gas_well_peak_flow_Millions_of_standard_cubic_feet_per_day;
+    private QUnitID _qUnitOilPlateauRate = QUnitID.Liquid_volume_flow_Thousand_barrels_per_day;
+    private QUnitID _qUnitGasPlateauRate = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+    private QUnitID _qUnitGOR = QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel;
+    private QUnitID _qUnitLGR = QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet;
+    private QUnitID _qUnitGasProductionDesignRate = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+    private QUnitID _qUnitAssociatedGasDesignRate = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+    private QUnitID _qUnitGasDrainageFactor = QUnitID.Gas_reservoir_drainage_factor_Billions_of_standard_cubic_feet_per_square_kilometre;
+    private QUnitID _qUnitOilDrainageFactor = QUnitID.Oil_reservoir_drainage_factor_Millions_of_barrels_per_square_kilometre;
+    private QUnitID _qUnitGasInjectionRate = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+    private QUnitID _qUnitWaterInjectionRate = QUnitID.Liquid_volume_flow_Thousand_barrels_per_day;
     private string _version = VERSION;
 
 
@@ -481,12 +481,12 @@ namespace RalnoTo.Questor.Domain.Component
       _qProp["GasInjection"].Parse( false );
       _qProp["WaterInjection"].Parse( true );
       _qProp["TimePeriod"].Parse( 1 );
-      _qProp["WaterInjectionFactor"].Parse( 20.0, QUnitID.MbblDtoThousandBblPerDayPlus );
-      _qProp["GasInjectionFactor"].Parse( 30.0, QUnitID.MMScf_per_day_X1000 );
+      _qProp["WaterInjectionFactor"].Parse( 20.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
+      _qProp["GasInjectionFactor"].Parse( 30.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
       _qProp["AutoCheck"].Parse( false );
-      _qProp["MaximumFieldLife"].Parse( 48.0, QUnitID.Years );
-      _qProp["OilDrainFactor"].Parse( 10.0, QUnitID.MMbblPerSquareKilometre );
-      _qProp["GasDrainFactor"].Parse( 20.0, QUnitID.BscfPerSquareKilometre );
+      _qProp["MaximumFieldLife"].Parse( 48.0, QUnitID.Time_Years );
+      _qProp["OilDrainFactor"].Parse( 10.0, QUnitID.Oil_reservoir_drainage_factor_Millions_of_barrels_per_square_kilometre );
+      _qProp["GasDrainFactor"].Parse( 20.0, QUnitID.Gas_reservoir_drainage_factor_Billions_of_standard_cubic_feet_per_square_kilometre );
       _qProp["DrillingCentres"].Parse( 1 );
       _qProp["ConceptID"].Parse( 1 );
       _qProp["PrimaryExportMethodID"].Parse( 2 );
@@ -504,22 +504,22 @@ namespace RalnoTo.Questor.Domain.Component
     {
       // Oil Reserves
       QValue qValueFromDB = _qProp["DefaultUnlockedOilReserves"];
-      GetDefaultValueOrMinimumIfZero( qValueFromDB, basinID, BasinDefaultItem.OilReserves, 0.001, QUnitID.Bbl_x_10_6 );
+      GetDefaultValueOrMinimumIfZero( qValueFromDB, basinID, BasinDefaultItem.OilReserves, 0.001, QUnitID.Liquid_volume_Millions_of_barrels );
 
 
       // Gas Reserves
       qValueFromDB = _qProp["DefaultUnlockedGasReserves"];
-      GetDefaultValueOrMinimumIfZero( qValueFromDB, basinID, BasinDefaultItem.GasReserves, 0.001, QUnitID.MMScf_x_10_9 );
+      GetDefaultValueOrMinimumIfZero( qValueFromDB, basinID, BasinDefaultItem.GasReserves, 0.001, QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
 
 
       // Gas-Oil Ratio
       qValueFromDB = _qProp["DefaultUnlockedGOR"];
-      GetDefaultValueOrMinimumIfZero( qValueFromDB, basinID, BasinDefaultItem.GORijs, 0.001, QUnitID.scfbbl );
+      GetDefaultValueOrMinimumIfZero( qValueFromDB, basinID, BasinDefaultItem.GORijs, 0.001, QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel );
 
 
       // Liquid-Gas Ratio
       qValueFromDB = _qProp["DefaultUnlockedLGR"];
-      GetDefaultValueOrMinimumIfZero( qValueFromDB, basinID, BasinDefaultItem.LGR, 0.001, QUnitID.bblperMMscf );
+      GetDefaultValueOrMinimumIfZero( qValueFromDB, basinID, BasinDefaultItem.LGR, 0.001, QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet );
 
       // Res Pressure
       GetDefaultValue( _qProp["DefaultUnlockedResDepthTop"], basinID, BasinDefaultItem.ResDepthTop );
@@ -532,7 +532,7 @@ namespace RalnoTo.Questor.Domain.Component
       if ( !MainProduct() )
       {
         // Only want non-zero min value if not main product - 0.0 is legitimate for oil case.
-        GetDefaultValueOrMinimum( _qProp["DefaultUnlockedOilDensity"], basinID, BasinDefaultItem.OilDensity, 50, QUnitID.APIdeg );
+        GetDefaultValueOrMinimum( _qProp["DefaultUnlockedOilDensity"], basinID, BasinDefaultItem.OilDensity, 50, QUnitID.Liquid_density_Degrees_API );
       }
       else
       {
@@ -606,7 +606,7 @@ namespace RalnoTo.Questor.Domain.Component
       if ( !MainProduct() )
       {
         // Only want non-zero min value if not main product - 0.0 is legitimate for oil case (gas fields).
-        GetBackupValueOrMinimumFromProjectOrDatabase( "DefaultUnlockedOilDensity", "OilDensity", BasinDefaultItem.OilDensity, basinID, 50, QUnitID.APIdeg );
+        GetBackupValueOrMinimumFromProjectOrDatabase( "DefaultUnlockedOilDensity", "OilDensity", BasinDefaultItem.OilDensity, basinID, 50, QUnitID.Liquid_density_Degrees_API );
       }
       else
       {
@@ -951,9 +951,9 @@ namespace RalnoTo.Questor.Domain.Component
       if ( !gotEquivalents ) // These will be required, regardless of offshore/onshore.
       {
         // Fallback BOE factors for when neither technical database is available.
-        _qProp["BoeOilEquivalent"].Parse( 1.0, QUnitID.QUnitGeneric );
-          _qProp["BoeCondensateEquivalent"].Parse( 0.935, QUnitID.QUnitGeneric );
-        _qProp["BoeGasEquivalent"].Parse( 0.1667, QUnitID.QUnitGeneric );
+        _qProp["BoeOilEquivalent"].Parse( 1.0, QUnitID.Dimensionless_Dimensionless );
+          _qProp["BoeCondensateEquivalent"].Parse( 0.935, QUnitID.Dimensionless_Dimensionless );
+        _qProp["BoeGasEquivalent"].Parse( 0.1667, QUnitID.Dimensionless_Dimensionless );
       }
 
 
@@ -962,20 +962,20 @@ namespace RalnoTo.Questor.Domain.Component
       {
         _qProp["OilReserves"].Assign( _qProp["DefaultUnlockedOilReserves"] );
         _qProp["GOR"].Assign( _qProp["DefaultUnlockedGOR"] );
-        double gor = ( _qProp["GOR"].ToDouble( QUnitID.scfbbl ) );
+        double gor = ( _qProp["GOR"].ToDouble( QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel ) );
         // Gas = oil MMbbl × 1e6 × GOR scf/bbl in scf, then /1e6 for MMscf. 100 MMbbl at 800 gives
         // 80000 MMscf.
-        double dgasreserves = _qProp["OilReserves"].ToDouble( QUnitID.MMbbl ) * Math.Pow( 10, 6 ) * gor;
-        _qProp["GasReserves"].Parse( (dgasreserves / Math.Pow( 10, 6 )), QUnitID.MMscf );
+        double dgasreserves = _qProp["OilReserves"].ToDouble( QUnitID.Liquid_volume_Millions_of_barrels ) * Math.Pow( 10, 6 ) * gor;
+        _qProp["GasReserves"].Parse( (dgasreserves / Math.Pow( 10, 6 )), QUnitID.Gas_standard_volume_Millions_standard_cubic_feet );
       }
       else
       {
         _qProp["GasReserves"].Assign( _qProp["DefaultUnlockedGasReserves"] );
         _qProp["LGR"].Assign( _qProp["DefaultUnlockedLGR"] );
-        double lgr = _qProp["LGR"].ToDouble( QUnitID.bblperMMscf );
+        double lgr = _qProp["LGR"].ToDouble( QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet );
         // Oil = gas MMscf × LGR bbl/MMscf, then /1e6 for MMbbl.
-        double doilreserves = _qProp["GasReserves"].ToDouble( QUnitID.MMscf ) * lgr;
-        _qProp["OilReserves"].Parse( doilreserves / Math.Pow( 10, 6 ), QUnitID.MMbbl );
+        double doilreserves = _qProp["GasReserves"].ToDouble( QUnitID.Gas_standard_volume_Millions_standard_cubic_feet ) * lgr;
+        _qProp["OilReserves"].Parse( doilreserves / Math.Pow( 10, 6 ), QUnitID.Liquid_volume_Millions_of_barrels );
       }
       _qProp["ResDepthTop"].Assign( _qProp["DefaultUnlockedResDepthTop"] );
       GetDefaultValue( _qProp["NetThick"], basinID, BasinDefaultItem.NetThick );
@@ -994,7 +994,7 @@ namespace RalnoTo.Questor.Domain.Component
       _qProp["GasPeakWellFlowSetting"].Parse( (int) ProductionAndPeakFlowSettings.Medium );
       // GasMW is cleared before the step-out and distance defaults. CalculateMolWeight then sets
       // it at the end from CO2 and H2S.
-      _qProp["GasMW"].Parse( 0, QUnitID.QUnitGeneric );
+      _qProp["GasMW"].Parse( 0, QUnitID.Dimensionless_Dimensionless );
       _qProp["OilDensity"].Assign( _qProp["DefaultUnlockedOilDensity"] );
       _qProp["CO2Content"].Assign( _qProp["DefaultUnlockedCO2Content"] );
       _qProp["H2SContent"].Assign( _qProp["DefaultUnlockedH2SContent"] );
@@ -1033,21 +1033,21 @@ namespace RalnoTo.Questor.Domain.Component
         }
         else
         {
-          _qProp["MaximumDrillingStepout"].Parse( 3.0, QUnitID.Kilometre );
-          _qProp["DistanceToInfrastructure"].Parse( 120.0, QUnitID.Kilometre );
+          _qProp["MaximumDrillingStepout"].Parse( 3.0, QUnitID.Length_Kilometres );
+          _qProp["DistanceToInfrastructure"].Parse( 120.0, QUnitID.Length_Kilometres );
         }
       }
       else
       {
         if ( JetDBReader.TechnicalOnshoreIsSet )
         {
-          _qProp["MaximumDrillingStepout"].Parse( 3.0, QUnitID.Kilometre );
+          _qProp["MaximumDrillingStepout"].Parse( 3.0, QUnitID.Length_Kilometres );
           JetDBReader.TechnicalOnshore.GetItem( DataItem.OnshoreDistanceProCtoInfrastructure, _qProp["DistanceToInfrastructure"] );
         }
         else
         {
-          _qProp["MaximumDrillingStepout"].Parse( 2.0, QUnitID.Kilometre );
-          _qProp["DistanceToInfrastructure"].Parse( 100.0, QUnitID.Kilometre );
+          _qProp["MaximumDrillingStepout"].Parse( 2.0, QUnitID.Length_Kilometres );
+          _qProp["DistanceToInfrastructure"].Parse( 100.0, QUnitID.Length_Kilometres );
         }
       }
 
@@ -1174,18 +1174,18 @@ namespace RalnoTo.Questor.Domain.Component
     #region Costing
     public void CalculateDefaults ()
     {
-      double dLength = _qProp[ "ResLength" ].ToDouble( QUnitID.Kilometre );
-      double dWidth = _qProp[ "ResWidth" ].ToDouble( QUnitID.Kilometre );
+      double dLength = _qProp[ "ResLength" ].ToDouble( QUnitID.Length_Kilometres );
+      double dWidth = _qProp[ "ResWidth" ].ToDouble( QUnitID.Length_Kilometres );
       double distToWH = Math.Max( dLength, dWidth ) / 2.0;
 
-      _qProp[ "DistanceToWellhead" ].Parse( distToWH, QUnitID.Kilometre );
+      _qProp[ "DistanceToWellhead" ].Parse( distToWH, QUnitID.Length_Kilometres );
 
       // In all scenarios, what is the ratio of hydrostatic pressure with reservoir depth?
-      double dReservoirDepthMetres = _qProp[ "DefaultUnlockedResDepthTop" ].ToDouble( QUnitID.Metre );
-      double dReservoirPressureBara = _qProp[ "DefaultUnlockedResPressure" ].ToDouble( QUnitID.BarAbsolute );
+      double dReservoirDepthMetres = _qProp[ "DefaultUnlockedResDepthTop" ].ToDouble( QUnitID.Length_Metres );
+      double dReservoirPressureBara = _qProp[ "DefaultUnlockedResPressure" ].ToDouble( QUnitID.Pressure_Bars_absolute );
       // Pressure/depth ratio in bar per metre. CalculateReservoirPressure multiplies it by a new
       // depth to get the pressure.
-      _qProp[ "ReservoirPressureDepthRatio" ].Parse( dReservoirPressureBara / dReservoirDepthMetres, QUnitID.QUnitGeneric );
+      _qProp[ "ReservoirPressureDepthRatio" ].Parse( dReservoirPressureBara / dReservoirDepthMetres, QUnitID.Dimensionless_Dimensionless );
     }
 
     private static int NumberOfProductionWells ( double dReserves, double dProductivity )
@@ -1231,7 +1231,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         if ( DbOffshore == null )
         {
-          _qProp[ "OnstreamDays" ].Parse( 350.0, QUnitID.DaysPerYear );
+          _qProp[ "OnstreamDays" ].Parse( 350.0, QUnitID.Time_Days );
         }
         else
         {
@@ -1242,7 +1242,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         if ( DbOnshore == null )
         {
-          _qProp[ "OnstreamDays" ].Parse( 350.0, QUnitID.DaysPerYear );
+          _qProp[ "OnstreamDays" ].Parse( 350.0, QUnitID.Time_Days );
         }
         else
         {
@@ -1307,7 +1307,7 @@ namespace RalnoTo.Questor.Domain.Component
       }
       else
       {
-        double dGasInjectionFactor = _qProp[ "GasInjectionFactor" ].ToDouble( QUnitID.MMScf_per_day_X1000 );
+        double dGasInjectionFactor = _qProp[ "GasInjectionFactor" ].ToDouble( QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
         _qProp[ "NumberGasInjectors" ].Parse( NumberOfGasInjectionWells( dGasInjectionRate, dGasInjectionFactor ) );
       }
 
@@ -1336,8 +1336,8 @@ namespace RalnoTo.Questor.Domain.Component
     public void CalculateWellheadConditions ()
     {
       //Calculate the reservoir depth that the DPWHP function is based off
-      double resDepthM = _qProp[ "ResDepthTop" ].ToDouble( QUnitID.Metre );
-      double resPressureAbsolute = _qProp[ "ResPressure" ].ToDouble( QUnitID.BarAbsolute );
+      double resDepthM = _qProp[ "ResDepthTop" ].ToDouble( QUnitID.Length_Metres );
+      double resPressureAbsolute = _qProp[ "ResPressure" ].ToDouble( QUnitID.Pressure_Bars_absolute );
       double resPressureBarg = Pressure.ConvertBaraToBarg( resPressureAbsolute );
 
       // Flowing pressure reads DesignWellheadPressure back from the properties, so the design step
@@ -1361,8 +1361,8 @@ namespace RalnoTo.Questor.Domain.Component
       double designWellheadPressure = 0.0;
       if ( MainProduct() )
       {
-        double stockTankOilDensity = _qProp[ "OilDensity" ].ToDouble( QUnitID.APIdeg );
-        double gasOilRatioScfStb = _qProp[ "GorCalculated" ].ToDouble( QUnitID.scfbbl );
+        double stockTankOilDensity = _qProp[ "OilDensity" ].ToDouble( QUnitID.Liquid_density_Degrees_API );
+        double gasOilRatioScfStb = _qProp[ "GorCalculated" ].ToDouble( QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel );
         // Static bottom-hole pressure gradient in psi/m, as an empirical function of depth.
         double HStatic = (182.4 * resDepthM / (2393.0 + (0.1185 * resDepthM))); //Static BHP Gradient (psi/m)
 
@@ -1380,7 +1380,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         // The 1.05 margin on (reservoir pressure − column pressure) gives the design pressure
         // before it is converted to the design unit.
-        designWellheadPressure = Pressure.ConvertAbsoluteToDesign( 1.05 * ( resPressureBarg - Psol ), QUnitID.BarAbsolute, QUnitID.BarDesign );
+        designWellheadPressure = Pressure.ConvertAbsoluteToDesign( 1.05 * ( resPressureBarg - Psol ), QUnitID.Pressure_Bars_absolute, QUnitID.Design_pressure_Bar_gauge );
       }
       else
       {
@@ -1392,7 +1392,7 @@ namespace RalnoTo.Questor.Domain.Component
       // wellhead rating.
       designWellheadPressure = Math.Max( designWellheadPressure, 15.0 );
       designWellheadPressure = Maths.Round( designWellheadPressure, 0 );
-      _qProp[ "DesignWellheadPressure" ].Parse( designWellheadPressure, QUnitID.BarDesign );
+      _qProp[ "DesignWellheadPressure" ].Parse( designWellheadPressure, QUnitID.Design_pressure_Bar_gauge );
     }
 
     private void CalculateFlowingWellheadPressure ( double resDepthM )
@@ -1400,8 +1400,8 @@ namespace RalnoTo.Questor.Domain.Component
       double flowingWellheadPressure = 0.0;
       if ( MainProduct() )
       {
-        double productionRateMbbl = _qProp[ "OilProductionDesignRate" ].ToDouble( QUnitID.MbblDtoThousandBblPerDayPlus );
-        double designWellheadPressure = _qProp[ "DesignWellheadPressure" ].ToDouble( QUnitID.BarDesign );
+        double productionRateMbbl = _qProp[ "OilProductionDesignRate" ].ToDouble( QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
+        double designWellheadPressure = _qProp[ "DesignWellheadPressure" ].ToDouble( QUnitID.Design_pressure_Bar_gauge );
         int numberOfProductionWells = _qProp[ "NumberProducingWells" ].ToInt();
         double flowingFriction = 0;
         // bIgnoreDeeperWells is always false here, so the −10 bar adjustment below never runs.
@@ -1432,24 +1432,24 @@ namespace RalnoTo.Questor.Domain.Component
       }
       else
       {
-        double gasToMarketRateMms = _qProp[ "GasPlateauRate" ].ToDouble( QUnitID.MMScf_per_day_X1000 );
+        double gasToMarketRateMms = _qProp[ "GasPlateauRate" ].ToDouble( QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
         int numberOfProductionWells = _qProp[ "NumberProducingWells" ].ToInt();
         // Wells are clamped to at least one so this can never divide by zero.
         double flowingFriction = ( gasToMarketRateMms * 0.2 / Math.Max( numberOfProductionWells, 1 ) );
-        flowingWellheadPressure = _qProp[ "DesignWellheadPressure" ].ToDouble( QUnitID.BarDesign ) -
+        flowingWellheadPressure = _qProp[ "DesignWellheadPressure" ].ToDouble( QUnitID.Design_pressure_Bar_gauge ) -
           ( 0.016 * resDepthM + 0.002 * resDepthM + flowingFriction );
         flowingWellheadPressure = Maths.Round( flowingWellheadPressure, 0 );
       }
       // Both the oil and gas results have a floor of 10 bar.
       flowingWellheadPressure = Math.Max( flowingWellheadPressure, 10 );
-      _qProp[ "FlowingWellheadPressure" ].Parse( flowingWellheadPressure, QUnitID.BarDesign );
+      _qProp[ "FlowingWellheadPressure" ].Parse( flowingWellheadPressure, QUnitID.Design_pressure_Bar_gauge );
     }
 
     private void CalculateFlowingWellheadTemperature ()
     {
       double mudlineTemperature = FlowingMudlineTemperature.Calculate( _FluidTemperatureInfo );
       double wellheadTemperature = ChokeHeatLoss.Calculate( _FluidTemperatureInfo, mudlineTemperature );
-      _qProp["FlowingWellheadTemperature"].Parse( wellheadTemperature, QUnitID.DegC );
+      _qProp["FlowingWellheadTemperature"].Parse( wellheadTemperature, QUnitID.Temperature_Degrees_Centigrade );
     }
 
     private void CalculateGasLiftPressure ()
@@ -1458,20 +1458,20 @@ namespace RalnoTo.Questor.Domain.Component
       {
         double gasInjectionPressureBarg = GasLiftPressureDefaultBarg( this );
 
-        _qProp["GasLiftPressure"].Parse( gasInjectionPressureBarg, QUnitID.BarDesign );
+        _qProp["GasLiftPressure"].Parse( gasInjectionPressureBarg, QUnitID.Design_pressure_Bar_gauge );
       }
     }
 
     private void CalculateWaterInjectionPressure ( double resPressureBara )
     {
       double waterInjectionPressureBarg = Pressure.ConvertBaraToBarg( WaterInjectionPressure.DefaultPressureBara( resPressureBara ) );
-      _qProp["WaterInjectionPressure"].Parse( waterInjectionPressureBarg, QUnitID.BarDesign );
+      _qProp["WaterInjectionPressure"].Parse( waterInjectionPressureBarg, QUnitID.Design_pressure_Bar_gauge );
     }
 
     private void CalculateGasInjectionPressure ()
     {
       double gasInjectionPressureBarg = GasInjectionPressureDefaultBarg( this );
-      _qProp["GasInjectionPressure"].Parse( gasInjectionPressureBarg, QUnitID.BarDesign );
+      _qProp["GasInjectionPressure"].Parse( gasInjectionPressureBarg, QUnitID.Design_pressure_Bar_gauge );
     }
 
     #region Need to move these three functions to a Technical class, e.g. Pressure, or Equipment somewhere somehow.
@@ -1480,21 +1480,21 @@ namespace RalnoTo.Questor.Domain.Component
     {
       QProperties props = profile.Properties;
       bool oil = props[ "MainProduct" ].ToBoolean();
-      double resDepth_m = props.Items( "ResDepthTop" ).ToDouble( QUnitID.Metre );
-      double resPressure_ = props.Items( "ResPressure" ).ToDouble( QUnitID.BarAbsolute );
+      double resDepth_m = props.Items( "ResDepthTop" ).ToDouble( QUnitID.Length_Metres );
+      double resPressure_ = props.Items( "ResPressure" ).ToDouble( QUnitID.Pressure_Bars_absolute );
       double MW_gInj = GetLeanGasMW();
       JetDBReader technicalGlobal = JetDBReader.TechnicalGlobal;
       // Both lookups ask for BarAbsolute even though the variable names suggest °C and psi/m. The
       // numbers are passed through exactly as the reader returns them.
-      double AvgSeabedTemperature_DegC = technicalGlobal.GetItem( DataItem.AverageSeabedTemperature, QUnitID.BarAbsolute );
-      double GaMaGd_psi_per_m = technicalGlobal.GetItem( DataItem.GaMaGd, QUnitID.BarAbsolute );
+      double AvgSeabedTemperature_DegC = technicalGlobal.GetItem( DataItem.AverageSeabedTemperature, QUnitID.Pressure_Bars_absolute );
+      double GaMaGd_psi_per_m = technicalGlobal.GetItem( DataItem.GaMaGd, QUnitID.Pressure_Bars_absolute );
 
       return
         Pressure.ConvertAbsoluteToDesign
         (
           GasInjectionPressure.DefaultPressureBara
             ( oil, resPressure_, resDepth_m, MW_gInj, AvgSeabedTemperature_DegC, GaMaGd_psi_per_m ),
-          QUnitID.BarAbsolute, QUnitID.BarDesign
+          QUnitID.Pressure_Bars_absolute, QUnitID.Design_pressure_Bar_gauge
         );
     }
 
@@ -1502,19 +1502,19 @@ namespace RalnoTo.Questor.Domain.Component
     {
       QProperties props = profile.Properties;
       bool oil = props[ "MainProduct" ].ToBoolean();
-      double resDepth_m = props.Items( "ResDepthTop" ).ToDouble( QUnitID.Metre );
-      double resPressure_ = props.Items( "ResPressure" ).ToDouble( QUnitID.BarAbsolute );
+      double resDepth_m = props.Items( "ResDepthTop" ).ToDouble( QUnitID.Length_Metres );
+      double resPressure_ = props.Items( "ResPressure" ).ToDouble( QUnitID.Pressure_Bars_absolute );
       double MW_gInj = GetLeanGasMW();
       JetDBReader technicalGlobal = JetDBReader.TechnicalGlobal;
-      double AvgSeabedTemperature_DegC = technicalGlobal.GetItem( DataItem.AverageSeabedTemperature, QUnitID.BarAbsolute );
-      double GaMaGd_psi_per_m = technicalGlobal.GetItem( DataItem.GaMaGd, QUnitID.BarAbsolute );
+      double AvgSeabedTemperature_DegC = technicalGlobal.GetItem( DataItem.AverageSeabedTemperature, QUnitID.Pressure_Bars_absolute );
+      double GaMaGd_psi_per_m = technicalGlobal.GetItem( DataItem.GaMaGd, QUnitID.Pressure_Bars_absolute );
 
       return
         Pressure.ConvertAbsoluteToDesign
         (
           GasLiftPressure.DefaultPressureBara
             ( oil, resPressure_, resDepth_m, MW_gInj, AvgSeabedTemperature_DegC, GaMaGd_psi_per_m ),
-          QUnitID.BarAbsolute, QUnitID.BarDesign
+          QUnitID.Pressure_Bars_absolute, QUnitID.Design_pressure_Bar_gauge
         );
     }
 
@@ -1537,11 +1537,11 @@ namespace RalnoTo.Questor.Domain.Component
         dbToUse = JetDBReader.Technical;
         if ( oil )
         {
-          tempMW = dbToUse.GetItem( DataItem.OffshoreLeanGasMolecularWeightForOilCases, QUnitID.QUnitGeneric );
+          tempMW = dbToUse.GetItem( DataItem.OffshoreLeanGasMolecularWeightForOilCases, QUnitID.Dimensionless_Dimensionless );
         }
         else
         {
-          tempMW = dbToUse.GetItem( DataItem.OffshoreLeanGasMolecularWeightForGasCases, QUnitID.QUnitGeneric );
+          tempMW = dbToUse.GetItem( DataItem.OffshoreLeanGasMolecularWeightForGasCases, QUnitID.Dimensionless_Dimensionless );
         }
       }
       else
@@ -1549,18 +1549,18 @@ namespace RalnoTo.Questor.Domain.Component
         dbToUse = JetDBReader.TechnicalOnshore;
         if ( oil )
         {
-          tempMW = dbToUse.GetItem( DataItem.OnshoreLeanGasMolecularWeightForOilCases, QUnitID.QUnitGeneric );
+          tempMW = dbToUse.GetItem( DataItem.OnshoreLeanGasMolecularWeightForOilCases, QUnitID.Dimensionless_Dimensionless );
         } 
         else
         {
-          tempMW = dbToUse.GetItem( DataItem.OnshoreLeanGasMolecularWeightForGasCases, QUnitID.QUnitGeneric );
+          tempMW = dbToUse.GetItem( DataItem.OnshoreLeanGasMolecularWeightForGasCases, QUnitID.Dimensionless_Dimensionless );
         }
       }
 
 
       // Additional rule:  The gas MW entered by the user CANNOT exceed that of the injection gas.
       // It would not make sense for the reservoir gas MW to be greater than the injection gas.
-      double dGasMW = Properties[ "GasMW" ].ToDouble( QUnitID.QUnitGeneric );
+      double dGasMW = Properties[ "GasMW" ].ToDouble( QUnitID.Dimensionless_Dimensionless );
       // The injection gas molecular weight is capped at the reservoir GasMW, so it never goes
       // above the user's value. If GasMW is 0, as RetrieveFieldLevelDefaults sets it before
       // CalculateMolWeight runs, the result here is 0.
@@ -1578,7 +1578,7 @@ namespace RalnoTo.Questor.Domain.Component
       double dReserves, dProductivity, dPeakWellFlow, dPlateauRate, dRateFactor;
 
       // Onstream days are truncated to a whole number, so 350.7 is treated as 350.
-      int onstreamDays = (int) _qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear );
+      int onstreamDays = (int) _qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days );
       if ( MainProduct() )
       {
         dReserves = _qProp[ "OilReserves" ].ToDouble( _qUnitOilPrimaryProduct );
@@ -1685,7 +1685,7 @@ namespace RalnoTo.Questor.Domain.Component
       /* Response time (duration that production ramps up to the plateau)
        * Calculate the response time in years
        */
-      int iResponseTime = (int)_qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Years );
+      int iResponseTime = (int)_qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Time_Years );
       double dRate;
 
       if ( MainProduct() == true )
@@ -1699,10 +1699,10 @@ namespace RalnoTo.Questor.Domain.Component
       // Plateau rates are stored per day in thousands, so multiplying by onstream days and
       // dividing by 1000 gives a yearly volume. For example, 50 Mbbl/d × 350 days / 1000 = 17.5
       // MMbbl/y.
-      dRate = dRate * _qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear ) / 1000.0;		//dRate is now in MMbbls/y or bscf/y
+      dRate = dRate * _qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days ) / 1000.0;		//dRate is now in MMbbls/y or bscf/y
 
 
-      int iPlateauDuration = (int)_qProp[ "PlateauDuration" ].ToDouble( QUnitID.Years );
+      int iPlateauDuration = (int)_qProp[ "PlateauDuration" ].ToDouble( QUnitID.Time_Years );
 
       int iTimePeriod = _qProp[ "TimePeriod" ].ToInt();
 
@@ -1730,19 +1730,19 @@ namespace RalnoTo.Questor.Domain.Component
 
     private void CalculateRecoveryDuringDecline ( double dTotal )
     {
-      int iResponseTime = (int)_qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Years );
+      int iResponseTime = (int)_qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Time_Years );
       double dRate, dReserves;
       if ( MainProduct() == true )
       {
-        dRate = _qProp[ "OilPlateauRate" ].ToDouble( _qUnitOilPlateauRate ) * _qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear ) / 1000.0;
+        dRate = _qProp[ "OilPlateauRate" ].ToDouble( _qUnitOilPlateauRate ) * _qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days ) / 1000.0;
         dReserves = _qProp[ "OilReserves" ].ToDouble( _qUnitOilPrimaryProduct );
       }
       else
       {
-        dRate = _qProp[ "GasPlateauRate" ].ToDouble( _qUnitGasPlateauRate ) * _qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear ) / 1000.0;
+        dRate = _qProp[ "GasPlateauRate" ].ToDouble( _qUnitGasPlateauRate ) * _qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days ) / 1000.0;
         dReserves = _qProp[ "GasReserves" ].ToDouble( _qUnitGasPrimaryProduct );
       }
-      int iPlateauDuration = (int)_qProp[ "PlateauDuration" ].ToDouble( QUnitID.Years );
+      int iPlateauDuration = (int)_qProp[ "PlateauDuration" ].ToDouble( QUnitID.Time_Years );
 
       // The decline is always worked out per year, whatever TimePeriod holds.
       int iTimePeriod = 1; //This is originally in the model but never used
@@ -1757,7 +1757,7 @@ namespace RalnoTo.Questor.Domain.Component
       }
       // Number of decline periods is field life minus ramp-up minus plateau. If this is zero or
       // negative the loop below does nothing, and the profile ends at the plateau.
-      double dieQyears = ( _qProp[ "FieldLife" ].ToDouble( QUnitID.Years ) - iResponseTime - iPlateauDuration ) * iTimePeriod;
+      double dieQyears = ( _qProp[ "FieldLife" ].ToDouble( QUnitID.Time_Years ) - iResponseTime - iPlateauDuration ) * iTimePeriod;
       double dA = ( dRate / iTimePeriod ) / dRemaining;
       // Finds the exponential decline constant a that satisfies a = q0/N·(1 − e^(−a·T)), which
       // makes the decline volume over T years add up to the remaining reserves N.
@@ -1841,8 +1841,8 @@ namespace RalnoTo.Questor.Domain.Component
       iNumRigs = Math.Max( 1, iNumRigs );
 
       double deepestDepth;
-      double resDepthTop = _qProp[ "ResDepthTop" ].ToDouble( QUnitID.Metre );
-      double waterDepthMetres = _qProp[ "WaterDepth" ].ToDouble( QUnitID.Metre );
+      double resDepthTop = _qProp[ "ResDepthTop" ].ToDouble( QUnitID.Length_Metres );
+      double waterDepthMetres = _qProp[ "WaterDepth" ].ToDouble( QUnitID.Length_Metres );
       if ( Offshore() )
       {
         // Offshore, water depth is taken off the reservoir depth to give drilled depth below the
@@ -1872,7 +1872,7 @@ namespace RalnoTo.Questor.Domain.Component
       }
 
       // Wells per rig-year = onstream days / days per well, rounded down to one decimal.
-      return Maths.RoundDown( _qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear ) / durationPerRigPerWell, 1 );
+      return Maths.RoundDown( _qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days ) / durationPerRigPerWell, 1 );
     }
 
     private double CalculateLearningFactor ( int wellsDrilledPerRig )
@@ -1884,7 +1884,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         // Water depth below 200 m uses the platform tables, and deeper water uses the
         // semi-submersible tables.
-        if ( _qProp[ "WaterDepth" ].ToDouble( QUnitID.Metre ) < _platformFloaterTransitionDepth_m )
+        if ( _qProp[ "WaterDepth" ].ToDouble( QUnitID.Length_Metres ) < _platformFloaterTransitionDepth_m )
         {
           di = DataItem.Op_PlatDevLearningPP;
           learn = (int)TabPPDRPlatDevDrill.Learn;
@@ -1913,12 +1913,12 @@ namespace RalnoTo.Questor.Domain.Component
         if ( Offshore() )
         {
           totalLearning += _OffshoreRegionalTechnical.GetItemFromTable<int>
-            ( di, wellsDrilled, learn, QUnitID.QUnitGeneric, number, QUnitID.QUnitGeneric );
+            ( di, wellsDrilled, learn, QUnitID.Dimensionless_Dimensionless, number, QUnitID.Dimensionless_Dimensionless );
         }
         else
         {
           totalLearning += _OnshoreRegionalTechnical.GetItemFromTable<int>
-            ( di, wellsDrilled, learn, QUnitID.QUnitGeneric, number, QUnitID.QUnitGeneric );
+            ( di, wellsDrilled, learn, QUnitID.Dimensionless_Dimensionless, number, QUnitID.Dimensionless_Dimensionless );
         }
       }
       // Average learning factor across the wells each rig drills. wellsDrilledPerRig is at least
@@ -1934,7 +1934,7 @@ namespace RalnoTo.Questor.Domain.Component
         DataItem di;
         IConvertible depthColumn;
         IConvertible daysColumn;
-        if ( _qProp[ "WaterDepth" ].ToDouble( QUnitID.Metre ) < _platformFloaterTransitionDepth_m )
+        if ( _qProp[ "WaterDepth" ].ToDouble( QUnitID.Length_Metres ) < _platformFloaterTransitionDepth_m )
         {
           di = DataItem.Op_PlatDevDrilPP;
           depthColumn = TabPPDRPlatDevDrill.Depth;
@@ -1947,12 +1947,12 @@ namespace RalnoTo.Questor.Domain.Component
           daysColumn = TabPPDRSemiDevDrill.EstimatedDays;
         }
         retVal = _OffshoreRegionalTechnical.GetItemFromTable<IConvertible>
-          ( di, measuredDepth_m, depthColumn, QUnitID.Metre, daysColumn, QUnitID.DaysPerYear );
+          ( di, measuredDepth_m, depthColumn, QUnitID.Length_Metres, daysColumn, QUnitID.Time_Days );
       }
       else
       {
         retVal = _OnshoreRegionalTechnical.GetItemFromTable<tblDROnPPDrillDev>
-          ( DataItem.OnshorePPDrillDev, measuredDepth_m, tblDROnPPDrillDev.Depth, QUnitID.Metre, tblDROnPPDrillDev.EstimatedDaysPerWell, QUnitID.DaysPerYear );
+          ( DataItem.OnshorePPDrillDev, measuredDepth_m, tblDROnPPDrillDev.Depth, QUnitID.Length_Metres, tblDROnPPDrillDev.EstimatedDaysPerWell, QUnitID.Time_Days );
       }
 
       return retVal;
@@ -1965,7 +1965,7 @@ namespace RalnoTo.Questor.Domain.Component
       int duration;
       if ( Offshore() )
       {
-        if ( _qProp[ "WaterDepth" ].ToDouble( QUnitID.Metre ) < _platformFloaterTransitionDepth_m )
+        if ( _qProp[ "WaterDepth" ].ToDouble( QUnitID.Length_Metres ) < _platformFloaterTransitionDepth_m )
         {
           di = DataItem.Op_PlatDevCompPP;
           depth = (int)TabPPDRPlatDevComplete.Depth;
@@ -1989,12 +1989,12 @@ namespace RalnoTo.Questor.Domain.Component
       if ( Offshore() )
       {
         retVal = _OffshoreRegionalTechnical.GetItemFromTable<int>
-          ( di, measuredDepth_m, depth, QUnitID.Metre, duration, QUnitID.DaysPerYear );
+          ( di, measuredDepth_m, depth, QUnitID.Length_Metres, duration, QUnitID.Time_Days );
       }
       else
       {
         retVal = _OnshoreRegionalTechnical.GetItemFromTable<int>
-          ( di, measuredDepth_m, depth, QUnitID.Metre, duration, QUnitID.DaysPerYear );
+          ( di, measuredDepth_m, depth, QUnitID.Length_Metres, duration, QUnitID.Time_Days );
       }
       return retVal;
     }
@@ -2012,10 +2012,10 @@ namespace RalnoTo.Questor.Domain.Component
         dReserves = _qProp[ "GasReserves" ].ToDouble( _qUnitGasPrimaryProduct );
         dPlateauRate = _qProp[ "GasPlateauRate" ].ToDouble( _qUnitGasPlateauRate );
       }
-      double dYearsToPlateau = _qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Years );
+      double dYearsToPlateau = _qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Time_Years );
       int iOilFieldTypicalLife =
-          (int)_qProp[ "MaximumFieldLife" ].ToDouble( QUnitID.Years );
-      double iOnstreamDays = _qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear );
+          (int)_qProp[ "MaximumFieldLife" ].ToDouble( QUnitID.Time_Years );
+      double iOnstreamDays = _qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days );
       double dRate = dPlateauRate * iOnstreamDays / 1000.0;
       // The plateau may recover at most 55% of reserves, less half a year of rate for each ramp-up
       // year. Example: 100 reserves, 10/y rate, 2 years ramp → (55 − 10)/10 = 4.5 → 4.
@@ -2045,9 +2045,9 @@ namespace RalnoTo.Questor.Domain.Component
     private int CalculateFieldLife ()
     {
       int iYearsToPlateau =
-          (int)_qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Years );
+          (int)_qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Time_Years );
       int PlateauDuration =
-          (int)_qProp[ "PlateauDuration" ].ToDouble( QUnitID.Years );
+          (int)_qProp[ "PlateauDuration" ].ToDouble( QUnitID.Time_Years );
       // The lower bound on field life is 2.5 × ramp years plus 2 × plateau years.
       int ia = (int)( iYearsToPlateau * 2.5 ) + PlateauDuration * 2;
       double dReserves, dPlateauRate;
@@ -2062,7 +2062,7 @@ namespace RalnoTo.Questor.Domain.Component
         dReserves = _qProp[ "GasReserves" ].ToDouble( _qUnitGasPrimaryProduct );
         dPlateauRate = _qProp[ "GasPlateauRate" ].ToDouble( _qUnitGasPlateauRate );
       }
-      double dIteration = _qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear );
+      double dIteration = _qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days );
       double dRate = dPlateauRate * dIteration / 1000.0;
       // Fraction of reserves left after the plateau and the half-weighted ramp.
       double dRemaining = 1 - ( ( dRate * PlateauDuration ) + ( dRate * iYearsToPlateau / 2.0 ) ) / dReserves;
@@ -2155,7 +2155,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValueList resultList = new QValueList();
 
       // calculate the peak rate and year to plateau from the oil and gas profile
-      int iOnstreamDays = (int)_qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear );
+      int iOnstreamDays = (int)_qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days );
       // Starts below zero so that an all-zero profile still sets a maximum and a peak index.
       double dMax = -1; // might get some -ve numbers...?
       QValue profileQValue;
@@ -2163,12 +2163,12 @@ namespace RalnoTo.Questor.Domain.Component
       if ( MainProduct() )
       {
         profileQValue = _qProp[ "OilProfile" ];
-        displayUnitID = QUnitID.Mbr;
+        displayUnitID = QUnitID.Liquid_volume_Thousands_of_barrels;
       }
       else
       {
         profileQValue = _qProp[ "GasProfile" ];
-        displayUnitID = QUnitID.bscf;
+        displayUnitID = QUnitID.Gas_standard_volume_Billions_standard_cubic_feet;
       }
       // A locked user-entered profile takes the place of the computed one before the peak and
       // plateau are read.
@@ -2237,15 +2237,15 @@ namespace RalnoTo.Questor.Domain.Component
       }
 
 
-      uiQYearsToPlateau.Parse( iYearsToPlateau, QUnitID.Years );
-      uiQPlateauDuration.Parse( iCountSame, QUnitID.Years );
+      uiQYearsToPlateau.Parse( iYearsToPlateau, QUnitID.Time_Years );
+      uiQPlateauDuration.Parse( iCountSame, QUnitID.Time_Years );
 
       resultList.Append( uiQYearsToPlateau );
       resultList.Append( uiQPlateauDuration );
 
       // Cannot just test for locked-ness of user input here, because of the case where the user is modifying the behind-the-scenes
       // fields while inputting an oil field. In that case, it is OK to change the wells etc.
-      double flowFactor = _qProp[ "FlowFactor" ].ToDouble ( QUnitID.QUnitGeneric );
+      double flowFactor = _qProp[ "FlowFactor" ].ToDouble ( QUnitID.Dimensionless_Dimensionless );
       if ( MainProduct() == true )
       {
         QValue uiQ = _qProp[ "OilPeakRate" ];
@@ -2261,14 +2261,14 @@ namespace RalnoTo.Questor.Domain.Component
         }
         // The peak yearly volume becomes a daily rate in thousands. Example: a peak of 17.5
         // MMbbl/y × 1000 / 350 days = 50 Mbbl/d.
-        uiQ.Parse( ( dMax * 1000) / iOnstreamDays, QUnitID.MbblPerDayPerWell );
+        uiQ.Parse( ( dMax * 1000) / iOnstreamDays, QUnitID.Oil_well_peak_flow_Thousands_of_barrels_per_day );
         _qProp[ "OilProductionDesignRate" ].Parse( ( dMax * 1000 ) / iOnstreamDays * flowFactor
-          , QUnitID.MbblDtoThousandBblPerDayPlus );
+          , QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
 
         resultList.Append( uiQ );
         resultList.Append( _qProp[ "OilProductionDesignRate" ] );
 
-        log.Debug("Oil Production Rate: " + _qProp[ "OilProductionDesignRate" ].ToDouble( QUnitID.MbblDtoThousandBblPerDayPlus ) + " Mbbl/d");
+        log.Debug("Oil Production Rate: " + _qProp[ "OilProductionDesignRate" ].ToDouble( QUnitID.Liquid_volume_flow_Thousand_barrels_per_day ) + " Mbbl/d");
       }
       else
       {
@@ -2283,13 +2283,13 @@ namespace RalnoTo.Questor.Domain.Component
         {
           uiComment.UserComment = ( (IUserComment) _qProp[ "GasPlateauRate" ] ).UserComment;
         }
-        uiQ.Parse( dMax * 1000 / iOnstreamDays, QUnitID.MMscfPerDayPerWell );
-        _qProp[ "GasProductionDesignRate" ].Parse( ( dMax * 1000 ) / iOnstreamDays * flowFactor, QUnitID.MMScf_per_day_X1000 );
+        uiQ.Parse( dMax * 1000 / iOnstreamDays, QUnitID.Gas_well_peak_flow_Millions_of_standard_cubic_feet_per_day );
+        _qProp[ "GasProductionDesignRate" ].Parse( ( dMax * 1000 ) / iOnstreamDays * flowFactor, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
 
         resultList.Append( uiQ );
         resultList.Append( _qProp[ "GasProductionDesignRate" ] );
 
-        log.Debug( "Gas Production Rate: " + _qProp[ "GasProductionDesignRate" ].ToDouble( QUnitID.MMScf_per_day_X1000 ) + " MMScf/d" );
+        log.Debug( "Gas Production Rate: " + _qProp[ "GasProductionDesignRate" ].ToDouble( QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day ) + " MMScf/d" );
 
       }
 
@@ -2306,8 +2306,8 @@ namespace RalnoTo.Questor.Domain.Component
 
     public void CalculateReservoirPressure()
     {
-      _qProp["ResPressure"].Parse( _qProp["ResDepthTop"].ToDouble( QUnitID.Metre ) * 
-        _qProp["ReservoirPressureDepthRatio"].ToDouble( QUnitID.QUnitGeneric ), QUnitID.BarAbsolute );
+      _qProp["ResPressure"].Parse( _qProp["ResDepthTop"].ToDouble( QUnitID.Length_Metres ) * 
+        _qProp["ReservoirPressureDepthRatio"].ToDouble( QUnitID.Dimensionless_Dimensionless ), QUnitID.Pressure_Bars_absolute );
     }
 
     private QValueList CalculateGrossLiquidsDesignRate ()
@@ -2317,15 +2317,15 @@ namespace RalnoTo.Questor.Domain.Component
       double oilDesignRate = 0.0;
       if ( _qProp[ "MainProduct" ].ToBoolean() == true )
       {
-        oilDesignRate = _qProp[ "OilProductionDesignRate" ].ToDouble( QUnitID.MbblDtoThousandBblPerDayPlus );
+        oilDesignRate = _qProp[ "OilProductionDesignRate" ].ToDouble( QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
       }
       else
       {
-        oilDesignRate = _qProp[ "AssociatedLiquidDesignRate" ].ToDouble( QUnitID.MbblDtoThousandBblPerDayPlus );
+        oilDesignRate = _qProp[ "AssociatedLiquidDesignRate" ].ToDouble( QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
       }
 
       double grossLiquidsFlowrate = ConvertOilToGrossLiquidsFlowrate( oilDesignRate );
-      _qProp[ "GrossLiquidsDesignRate" ].Parse( grossLiquidsFlowrate, QUnitID.MbblDtoThousandBblPerDayPlus );
+      _qProp[ "GrossLiquidsDesignRate" ].Parse( grossLiquidsFlowrate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
       
       // Union of output QValues
       QValueList resultList = new QValueList();
@@ -2344,8 +2344,8 @@ namespace RalnoTo.Questor.Domain.Component
       QValueList resultList = new QValueList();
       if (MainProduct())
       {
-        double oilDesignRate = _qProp["OilProductionDesignRate"].ToDouble(QUnitID.MbblDtoThousandBblPerDayPlus);
-        double assocGasDesignRate = _qProp["AssociatedGasDesignRate"].ToDouble(QUnitID.MMScf_per_day_X1000);
+        double oilDesignRate = _qProp["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+        double assocGasDesignRate = _qProp["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
         double gasLiftRatio = 0;
         if (oilDesignRate != 0)
@@ -2356,19 +2356,19 @@ namespace RalnoTo.Questor.Domain.Component
           gasLiftRatio = 1000 * assocGasDesignRate / oilDesignRate;
         }
 
-        _qProp["GorCalculated"].Parse(gasLiftRatio, QUnitID.scfbbl);
+        _qProp["GorCalculated"].Parse(gasLiftRatio, QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
         resultList.Append(_qProp["GorCalculated"]);
       }
       else
       {
-        double oilDesignRate = _qProp["AssociatedLiquidDesignRate"].ToDouble(QUnitID.MbblDtoThousandBblPerDayPlus);
-        double gasProductDesignRate = _qProp["GasProductionDesignRate"].ToDouble(QUnitID.MMScf_per_day_X1000);
+        double oilDesignRate = _qProp["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+        double gasProductDesignRate = _qProp["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
         double lgrCalc = 0;
         if (gasProductDesignRate != 0)
         {
           lgrCalc = 1000 * oilDesignRate / gasProductDesignRate;
         }
-        _qProp["LgrCalculated"].Parse(lgrCalc, QUnitID.bblperMMscf);
+        _qProp["LgrCalculated"].Parse(lgrCalc, QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet);
         resultList.Append(_qProp["LgrCalculated"]);
       }
 
@@ -2402,16 +2402,16 @@ namespace RalnoTo.Questor.Domain.Component
       // is the main design rate × GOR or LGR / 1000.
       if ( profileQValueMain.IsLocked == true )
       {
-        double OnStreamDays = _qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear );
+        double OnStreamDays = _qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days );
         
         QUnitID unitID;
         if ( bMainProduct)
         {
-          unitID = QUnitID.bscf;
+          unitID = QUnitID.Gas_standard_volume_Billions_standard_cubic_feet;
         }
         else
         {
-          unitID = QUnitID.Mbr;
+          unitID = QUnitID.Liquid_volume_Thousands_of_barrels;
         }
   
         double[] profileArray = (double[]) profileQValueMain.ToArray( unitID );
@@ -2425,19 +2425,19 @@ namespace RalnoTo.Questor.Domain.Component
           }
         }
 
-        double flowFactor = _qProp["FlowFactor"].ToDouble( QUnitID.QUnitGeneric );
+        double flowFactor = _qProp["FlowFactor"].ToDouble( QUnitID.Dimensionless_Dimensionless );
 
         double numerator = dMax * flowFactor;
         
         if ( bMainProduct)
         {
           double associatedRateCs_MMscfpd = ( numerator * 1000 ) / OnStreamDays;
-          profileQValueAssoc.Parse( associatedRateCs_MMscfpd, QUnitID.MMScf_per_day_X1000 );
+          profileQValueAssoc.Parse( associatedRateCs_MMscfpd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
         }
         else
         {
           double associatedRateKBpd = ( numerator * 1000 ) / OnStreamDays;
-          profileQValueAssoc.Parse( associatedRateKBpd, QUnitID.MbblDtoThousandBblPerDayPlus );
+          profileQValueAssoc.Parse( associatedRateKBpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
         }
       }
       else
@@ -2447,16 +2447,16 @@ namespace RalnoTo.Questor.Domain.Component
           double gorV;
           double assocOilDesignRateV;
 
-          gorV = _qProp[ "GOR" ].ToDouble( QUnitID.scfbbl );
+          gorV = _qProp[ "GOR" ].ToDouble( QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel );
           // Oil Mbbl/d × GOR scf/bbl / 1000 gives MMscf/d. Example: 50 × 800 / 1000 = 40.
-          assocOilDesignRateV = (_qProp["OilProductionDesignRate"].ToDouble(QUnitID.MbblDtoThousandBblPerDayPlus) * gorV) / 1000;
-          profileQValueAssoc.Parse( assocOilDesignRateV, QUnitID.MMScf_per_day_X1000 );
+          assocOilDesignRateV = (_qProp["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) * gorV) / 1000;
+          profileQValueAssoc.Parse( assocOilDesignRateV, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
         }
         else
         {
-          double lgrV = _qProp[ "LGR" ].ToDouble( QUnitID.bblperMMscf );
-          double assocGasDesignRate = ( _qProp[ "GasProductionDesignRate" ].ToDouble( QUnitID.MMScf_per_day_X1000 ) * lgrV ) / 1000.0;
-          profileQValueAssoc.Parse( assocGasDesignRate, QUnitID.MbblDtoThousandBblPerDayPlus );
+          double lgrV = _qProp[ "LGR" ].ToDouble( QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet );
+          double assocGasDesignRate = ( _qProp[ "GasProductionDesignRate" ].ToDouble( QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day ) * lgrV ) / 1000.0;
+          profileQValueAssoc.Parse( assocGasDesignRate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
         }
       }
 
@@ -2468,11 +2468,11 @@ namespace RalnoTo.Questor.Domain.Component
 
       if ( bMainProduct )
       {
-        log.Debug("Associated gas design rate: " + profileQValueAssoc.ToDouble( QUnitID.MMScf_per_day_X1000 ) + " MMScf/d" );
+        log.Debug("Associated gas design rate: " + profileQValueAssoc.ToDouble( QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day ) + " MMScf/d" );
       }
       else
       {
-        log.Debug("Associated liquid design rate: " + profileQValueAssoc.ToDouble( QUnitID.MbblDtoThousandBblPerDayPlus ) + " Mbbl/d" );
+        log.Debug("Associated liquid design rate: " + profileQValueAssoc.ToDouble( QUnitID.Liquid_volume_flow_Thousand_barrels_per_day ) + " Mbbl/d" );
       }
 
       // GasLift needs to be set.  It's not independent even though it seems like it should be.
@@ -2492,9 +2492,9 @@ namespace RalnoTo.Questor.Domain.Component
       if ( !MainProduct() )
       {
         QValue assocLiquidDesignRateQv = _qProp["AssociatedLiquidDesignRate"];
-        if ( assocLiquidDesignRateQv.ToDouble( QUnitID.MbblDtoThousandBblPerDayPlus ) < MinimumAssociatedOilFlowRate_Mbblpd )
+        if ( assocLiquidDesignRateQv.ToDouble( QUnitID.Liquid_volume_flow_Thousand_barrels_per_day ) < MinimumAssociatedOilFlowRate_Mbblpd )
         {
-          assocLiquidDesignRateQv.ForceParse( MinimumAssociatedOilFlowRate_Mbblpd, QUnitID.MbblDtoThousandBblPerDayPlus );
+          assocLiquidDesignRateQv.ForceParse( MinimumAssociatedOilFlowRate_Mbblpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
         }
       }
     }
@@ -2512,12 +2512,12 @@ namespace RalnoTo.Questor.Domain.Component
         if ( MainProduct() == true )
         {
           double assocGasDsgnRate = _qProp["AssociatedGasDesignRate"].ToDouble( _qUnitAssociatedGasDesignRate );
-          _qProp["GasInjectionRate"].Parse( assocGasDsgnRate, QUnitID.MMScf_per_day_X1000 );
+          _qProp["GasInjectionRate"].Parse( assocGasDsgnRate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
         }
         else
         {
           double gasProdDsgnRate = _qProp["GasProductionDesignRate"].ToDouble( _qUnitGasProductionDesignRate );
-          _qProp["GasInjectionRate"].Parse( gasProdDsgnRate, QUnitID.MMScf_per_day_X1000 );
+          _qProp["GasInjectionRate"].Parse( gasProdDsgnRate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
         }
       }
       else
@@ -2543,16 +2543,16 @@ namespace RalnoTo.Questor.Domain.Component
       if ( _qProp["WaterInjection"].ToBoolean() == true )
       {
         // Get capacity from global table, write it in our qProperty for EstimateInjectionFromCapacityFactorQVal to recalculate with
-        double waterInjCapFac = _projTechnicalGlobal.GetItem( DataItem.WaterInjectionCapacityFactor, QUnitID.QUnitGeneric );
-        _qProp["WaterInjectionCapacityFactor"].Parse( waterInjCapFac, QUnitID.QUnitGeneric );
+        double waterInjCapFac = _projTechnicalGlobal.GetItem( DataItem.WaterInjectionCapacityFactor, QUnitID.Dimensionless_Dimensionless );
+        _qProp["WaterInjectionCapacityFactor"].Parse( waterInjCapFac, QUnitID.Dimensionless_Dimensionless );
 
         // This value is used to reset WaterInjectionRate in the method EstimateInjectionFromCapacityFactorQVal
-        waterInjCapFac = _qProp["WaterInjectionCapacityFactor"].ToDouble( QUnitID.QUnitGeneric );
+        waterInjCapFac = _qProp["WaterInjectionCapacityFactor"].ToDouble( QUnitID.Dimensionless_Dimensionless );
         // Water injection = gross liquids rate × the capacity factor from the global technical
         // table.
-        double grossLiqDesignRate = _qProp["GrossLiquidsDesignRate"].ToDouble( QUnitID.MbblDtoThousandBblPerDayPlus ) * waterInjCapFac;
+        double grossLiqDesignRate = _qProp["GrossLiquidsDesignRate"].ToDouble( QUnitID.Liquid_volume_flow_Thousand_barrels_per_day ) * waterInjCapFac;
 
-        _qProp["WaterInjectionRate"].Parse( grossLiqDesignRate, QUnitID.MbblDtoThousandBblPerDayPlus );
+        _qProp["WaterInjectionRate"].Parse( grossLiqDesignRate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
       }
       else
       {
@@ -2631,10 +2631,10 @@ namespace RalnoTo.Questor.Domain.Component
       double dRate;
       double dReserves;
 
-      iYearsToPlateau = (int)_qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Years );
-      iCountSame = (int)_qProp[ "PlateauDuration" ].ToDouble( QUnitID.Years );
-      iFieldLife = (int)_qProp[ "FieldLife" ].ToDouble( QUnitID.Years );
-      dOnstreamDays = _qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear );
+      iYearsToPlateau = (int)_qProp[ "YearsToPlateau" ].ToDouble( QUnitID.Time_Years );
+      iCountSame = (int)_qProp[ "PlateauDuration" ].ToDouble( QUnitID.Time_Years );
+      iFieldLife = (int)_qProp[ "FieldLife" ].ToDouble( QUnitID.Time_Years );
+      dOnstreamDays = _qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days );
       iTimePeriod = _qProp[ "TimePeriod" ].ToInt();
       if ( MainProduct() == true )
       {
@@ -2741,7 +2741,7 @@ namespace RalnoTo.Questor.Domain.Component
         dProductivity = _qProp[ "GasWellProd" ].ToDouble( _qUnitGasProductivity );
         dPermeability = _qProp[ "GasPeakWellFlow" ].ToDouble( _qUnitGasPeakWellFlow );
       }
-      int iOnstreamDays = (int)_qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear );
+      int iOnstreamDays = (int)_qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days );
 
       iErrorNum = 0;
       sError = "";
@@ -2790,10 +2790,10 @@ namespace RalnoTo.Questor.Domain.Component
         dPlateauRate = _qProp[ "GasPlateauRate" ].ToDouble( _qUnitGasPlateauRate );
         dPermeability = _qProp[ "GasPeakWellFlow" ].ToDouble( _qUnitGasPeakWellFlow );
       }
-      int iOnstreamDays = (int)_qProp[ "OnstreamDays" ].ToDouble( QUnitID.DaysPerYear );
-      double dGasInjectionFactor = _qProp[ "GasInjectionFactor" ].ToDouble( QUnitID.MMScf_per_day_X1000 );
+      int iOnstreamDays = (int)_qProp[ "OnstreamDays" ].ToDouble( QUnitID.Time_Days );
+      double dGasInjectionFactor = _qProp[ "GasInjectionFactor" ].ToDouble( QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
       double dGasInjectionRate = _qProp[ "GasInjectionRate" ].ToDouble( this._qUnitGasInjectionRate );
-      double dWaterInjectionFactor = _qProp[ "WaterInjectionFactor" ].ToDouble( QUnitID.MbblDtoThousandBblPerDayPlus );
+      double dWaterInjectionFactor = _qProp[ "WaterInjectionFactor" ].ToDouble( QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
       double dWaterInjectionRate = _qProp[ "WaterInjectionRate" ].ToDouble( this._qUnitWaterInjectionRate );
 
       // check user input screen.
@@ -2865,12 +2865,12 @@ namespace RalnoTo.Questor.Domain.Component
     {
       get
       {
-        double resPressure_psia = _qProp["ResPressure"].ToDouble( QUnitID.psia );
-        double resTemperature_degF = _qProp["ResTemperature"].ToDouble( QUnitID.DegF );
+        double resPressure_psia = _qProp["ResPressure"].ToDouble( QUnitID.Pressure_Pounds_per_square_inch_absolute );
+        double resTemperature_degF = _qProp["ResTemperature"].ToDouble( QUnitID.Temperature_Degrees_Fahrenheit );
         // Both thresholds have to be met, ≥ 10000 psia and ≥ 300 °F, and H2S must be present
         // before a mercury concentration is looked up.
         bool highPressureAndTemperature = resPressure_psia >= 10000 && resTemperature_degF >= 300;
-        double h2sContent = _qProp["H2SContent"].ToDouble( QUnitID.PartsPerMillion );
+        double h2sContent = _qProp["H2SContent"].ToDouble( QUnitID.Gas_concentration_Parts_per_million );
         return highPressureAndTemperature && h2sContent > 0;
       }
     }
@@ -2918,18 +2918,18 @@ namespace RalnoTo.Questor.Domain.Component
       {
         // Reserves in 10^6 bbl × 1000 give thousands of barrels. The final /1e6 sets the result's
         // scale.
-        oilBbl = 1000 * _qProp["ActualOilReserves"].ToDouble( QUnitID.Bbl_x_10_6 );
+        oilBbl = 1000 * _qProp["ActualOilReserves"].ToDouble( QUnitID.Liquid_volume_Millions_of_barrels );
       }
       else
       {
-        condensateBbl = 1000 * _qProp["ActualOilReserves"].ToDouble( QUnitID.Bbl_x_10_6 );
+        condensateBbl = 1000 * _qProp["ActualOilReserves"].ToDouble( QUnitID.Liquid_volume_Millions_of_barrels );
       }
-      double gas = _qProp["ActualGasReserves"].ToDouble( QUnitID.MMScf_x_10_9 );
+      double gas = _qProp["ActualGasReserves"].ToDouble( QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
       double salesGasFactor = SalesGasFactor.Calculate( this );
 
-      return ( oilBbl * _qProp["BoeOilEquivalent"].ToDouble( QUnitID.QUnitGeneric )
-        + condensateBbl * _qProp["BoeCondensateEquivalent"].ToDouble( QUnitID.QUnitGeneric )
-        + salesGasFactor * gas * _qProp["BoeGasEquivalent"].ToDouble( QUnitID.QUnitGeneric ) ) / 1e6;
+      return ( oilBbl * _qProp["BoeOilEquivalent"].ToDouble( QUnitID.Dimensionless_Dimensionless )
+        + condensateBbl * _qProp["BoeCondensateEquivalent"].ToDouble( QUnitID.Dimensionless_Dimensionless )
+        + salesGasFactor * gas * _qProp["BoeGasEquivalent"].ToDouble( QUnitID.Dimensionless_Dimensionless ) ) / 1e6;
     }
 
     public double MercuryConcentration_ug_nm3
@@ -2941,11 +2941,11 @@ namespace RalnoTo.Questor.Domain.Component
         {
           if ( Offshore() && DbOffshoreIsSet )
           {
-            retVal = DbOffshore.GetItem( DataItem.OffshoreMercuryConcentration, QUnitID.MicrogramsPerNormalCubicMetre );
+            retVal = DbOffshore.GetItem( DataItem.OffshoreMercuryConcentration, QUnitID.Mercury_concentration_in_gas_microgram_per_normal_cubic_metre );
           }
           else if ( DbOnshoreIsSet )
           {
-            retVal = DbOnshore.GetItem( DataItem.OnshoreMercuryConcentration, QUnitID.MicrogramsPerNormalCubicMetre );
+            retVal = DbOnshore.GetItem( DataItem.OnshoreMercuryConcentration, QUnitID.Mercury_concentration_in_gas_microgram_per_normal_cubic_metre );
           }
         }
         return retVal;
@@ -2964,7 +2964,7 @@ namespace RalnoTo.Questor.Domain.Component
         startingMW = 19;
       }
       double molWeight = CaseMolWeight( startingMW );
-      _qProp["GasMW"].Parse( molWeight, QUnitID.QUnitGeneric );
+      _qProp["GasMW"].Parse( molWeight, QUnitID.Dimensionless_Dimensionless );
     }
 
     public double MinMolWeight ()
@@ -2975,8 +2975,8 @@ namespace RalnoTo.Questor.Domain.Component
 
     private double CaseMolWeight ( double startingMW )
     {
-      double co2Percent = _qProp["CO2Content"].ToDouble( QUnitID.MolePercent );
-      double h2sPpm = _qProp["H2SContent"].ToDouble( QUnitID.PartsPerMillion );
+      double co2Percent = _qProp["CO2Content"].ToDouble( QUnitID.Gas_concentration_Percentage );
+      double h2sPpm = _qProp["H2SContent"].ToDouble( QUnitID.Gas_concentration_Parts_per_million );
       // The base molecular weight is diluted by the CO2 and H2S mole fractions, and their weights
       // (44.01, 34.076) are added back in. ppm/10000 converts H2S to mol%. With 30 and 5% CO2 the
       // result is 30·0.95 + 2.2 = 30.7.
@@ -2991,7 +2991,7 @@ namespace RalnoTo.Questor.Domain.Component
     private QValueList CalculateAverageSeawaterTemperature ()
     {
       QValue averageSeawaterTemperature = _qProp["AverageSeawaterTemperature"];
-      averageSeawaterTemperature.Parse( 10.0, QUnitID.DegC );
+      averageSeawaterTemperature.Parse( 10.0, QUnitID.Temperature_Degrees_Centigrade );
 
       QValueList resultList = new QValueList( averageSeawaterTemperature );
       resultList.Append( CalculateReservoirTemperature() );
@@ -3001,20 +3001,20 @@ namespace RalnoTo.Questor.Domain.Component
     private QValueList CalculateReservoirTemperature ()
     {
       QValue resTemperature = _qProp["ResTemperature"];
-      double geothermalGradient = _projTechnicalGlobal.GetItem( DataItem.GeothermalGradient, QUnitID.DegCPer100Metres );
-      double resDepth_m = _qProp["ResDepthTop"].ToDouble( QUnitID.Metre );
+      double geothermalGradient = _projTechnicalGlobal.GetItem( DataItem.GeothermalGradient, QUnitID.Temperature_gradient_degree_Centigrage_per_100_metre );
+      double resDepth_m = _qProp["ResDepthTop"].ToDouble( QUnitID.Length_Metres );
       double surfaceTemperature;
       double depthBelowSurface_m;
       if ( Offshore() )
       {
-        surfaceTemperature = _qProp["AverageSeawaterTemperature"].ToDouble( QUnitID.DegC );
-        double waterDepth_m = _qProp["WaterDepth"].ToDouble( QUnitID.Metre );
+        surfaceTemperature = _qProp["AverageSeawaterTemperature"].ToDouble( QUnitID.Temperature_Degrees_Centigrade );
+        double waterDepth_m = _qProp["WaterDepth"].ToDouble( QUnitID.Length_Metres );
         depthBelowSurface_m = resDepth_m - waterDepth_m;
       }
       else
       {
-        double minAmbient = _qProp["MinMonthlyAmbientTemperature"].ToDouble( QUnitID.DegC );
-        double maxAmbient = _qProp["MaxMonthlyAmbientTemperature"].ToDouble( QUnitID.DegC );
+        double minAmbient = _qProp["MinMonthlyAmbientTemperature"].ToDouble( QUnitID.Temperature_Degrees_Centigrade );
+        double maxAmbient = _qProp["MaxMonthlyAmbientTemperature"].ToDouble( QUnitID.Temperature_Degrees_Centigrade );
         surfaceTemperature = ( minAmbient + maxAmbient ) / 2;
         depthBelowSurface_m = resDepth_m;
       }
@@ -3025,16 +3025,16 @@ namespace RalnoTo.Questor.Domain.Component
       double temperature = surfaceTemperature + depthBelowSurface_m * geothermalGradient / 100;
       temperature = Math.Max( 40, temperature );
       temperature = Math.Min( 600, temperature );
-      resTemperature.Parse( temperature, QUnitID.DegC );
+      resTemperature.Parse( temperature, QUnitID.Temperature_Degrees_Centigrade );
 
       return new QValueList( resTemperature );
     }
 
     private void CalculateNumberOfDrillingCentres ()
     {
-      double resLength = _qProp["ResLength"].ToDouble( QUnitID.Kilometre );
-      double resWidth = _qProp["ResWidth"].ToDouble( QUnitID.Kilometre );
-      double maxStepout = _qProp["MaximumDrillingStepout"].ToDouble( QUnitID.Kilometre );
+      double resLength = _qProp["ResLength"].ToDouble( QUnitID.Length_Kilometres );
+      double resWidth = _qProp["ResWidth"].ToDouble( QUnitID.Length_Kilometres );
+      double maxStepout = _qProp["MaximumDrillingStepout"].ToDouble( QUnitID.Length_Kilometres );
       double producers = _qProp["NumberProducingWells"].ToInt();
       double gasInjectors = _qProp["NumberGasInjectors"].ToInt();
       double waterInjectors = _qProp["NumberWaterInjectors"].ToInt();
@@ -3095,14 +3095,14 @@ namespace RalnoTo.Questor.Domain.Component
         {
           // Onshore step-out is limited by the deviation angle over the hole below the first 300
           // m.
-          double deviatedLength_m = _qProp["ResDepthTop"].ToDouble( QUnitID.Metre ) - 300;
-          double reachableStepout = Math.Tan( _qProp["MaximumWellDeviation"].ToDouble( QUnitID.QUnitGeneric ) * Math.PI / 180 ) * deviatedLength_m / 1000;
+          double deviatedLength_m = _qProp["ResDepthTop"].ToDouble( QUnitID.Length_Metres ) - 300;
+          double reachableStepout = Math.Tan( _qProp["MaximumWellDeviation"].ToDouble( QUnitID.Dimensionless_Dimensionless ) * Math.PI / 180 ) * deviatedLength_m / 1000;
           longestStepout = Math.Min( longestStepout, reachableStepout );
         }
         longestStepout = Math.Max( longestStepout, 0 );
-        longestStepout = Math.Min( _qProp["MaximumDrillingStepout"].ToDouble( QUnitID.Kilometre ), longestStepout );
+        longestStepout = Math.Min( _qProp["MaximumDrillingStepout"].ToDouble( QUnitID.Length_Kilometres ), longestStepout );
 
-        _qProp["LongestDrillingStepout"].Parse( longestStepout, QUnitID.Kilometre );
+        _qProp["LongestDrillingStepout"].Parse( longestStepout, QUnitID.Length_Kilometres );
         _qProp["DrillingCentresCols"].Parse( cols );
         _qProp["DrillingCentresRows"].Parse( rows );
         drillingCentres = cols * rows;
@@ -3120,7 +3120,7 @@ namespace RalnoTo.Questor.Domain.Component
       CalculateGasInjectionRequired();
       // InitialWaterCut has to be set before CalculateProfile, because the produced-water profile
       // is built from it.
-      _qProp["InitialWaterCut"].Parse( DefaultInitialWaterCut(), QUnitID.QUnitGeneric );
+      _qProp["InitialWaterCut"].Parse( DefaultInitialWaterCut(), QUnitID.Dimensionless_Dimensionless );
       CalculateProfile();
       // Wells are counted after the profile is done, because CalculateProdWells reads the peak
       // rates it has just written.
@@ -3129,18 +3129,18 @@ namespace RalnoTo.Questor.Domain.Component
 
       if ( MainProduct() )
       {
-        _qProp["OilProfile"].Parse( _a_dMainProfile, QUnitID.Mbr );
-        _qProp["GasProfile"].Parse( _a_dAssociatedProfiles, QUnitID.bscf );
+        _qProp["OilProfile"].Parse( _a_dMainProfile, QUnitID.Liquid_volume_Thousands_of_barrels );
+        _qProp["GasProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
       }
       else
       {
-        _qProp["GasProfile"].Parse( _a_dMainProfile, QUnitID.bscf );
-        _qProp["OilProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Mbr );
+        _qProp["GasProfile"].Parse( _a_dMainProfile, QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
+        _qProp["OilProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Liquid_volume_Thousands_of_barrels );
       }
-      _qProp["ProducedWaterProfile"].Parse( _a_dProducedWater, QUnitID.Mbr );
+      _qProp["ProducedWaterProfile"].Parse( _a_dProducedWater, QUnitID.Liquid_volume_Thousands_of_barrels );
 
-      CalculateActualReservesValue( _qProp["ActualOilReserves"], _qProp["OilProfile"], QUnitID.MbblPerYear, _qProp["OilReserves"], QUnitID.Mbbl );
-      CalculateActualReservesValue( _qProp["ActualGasReserves"], _qProp["GasProfile"], QUnitID.MscfPerYear, _qProp["GasReserves"], QUnitID.Mscf );
+      CalculateActualReservesValue( _qProp["ActualOilReserves"], _qProp["OilProfile"], QUnitID.Liquid_volume_Thousands_of_barrels, _qProp["OilReserves"], QUnitID.Liquid_volume_Thousands_of_barrels );
+      CalculateActualReservesValue( _qProp["ActualGasReserves"], _qProp["GasProfile"], QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet, _qProp["GasReserves"], QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet );
 
       CalculateNumberOfDrillingCentres();
       CalculateDrillingCompletionType();
@@ -3219,15 +3219,15 @@ namespace RalnoTo.Questor.Domain.Component
     {
       if ( MainProduct() )
       {
-        _a_dMainProfile = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Mbr );
+        _a_dMainProfile = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
         CalculateAssociatedProfiles();
-        _qProp["GasProfile"].Parse( _a_dAssociatedProfiles, QUnitID.bscf );
+        _qProp["GasProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
       }
       else
       {
-        _a_dMainProfile = (double[]) _qProp["GasProfile"].ToArray( QUnitID.bscf );
+        _a_dMainProfile = (double[]) _qProp["GasProfile"].ToArray( QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
         CalculateAssociatedProfiles();
-        _qProp["OilProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Mbr );
+        _qProp["OilProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Liquid_volume_Thousands_of_barrels );
       }
     }
 
@@ -3240,14 +3240,14 @@ namespace RalnoTo.Questor.Domain.Component
     {
       if ( MainProduct() )
       {
-        _a_dMainProfile = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Mbr );
+        _a_dMainProfile = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
       }
       else
       {
-        _a_dAssociatedProfiles = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Mbr );
+        _a_dAssociatedProfiles = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
       }
       CalculateProducedWaterProfile();
-      _qProp["ProducedWaterProfile"].Parse( _a_dProducedWater, QUnitID.Mbr );
+      _qProp["ProducedWaterProfile"].Parse( _a_dProducedWater, QUnitID.Liquid_volume_Thousands_of_barrels );
     }
 
     public void Reserves_Modified ()
@@ -3273,7 +3273,7 @@ namespace RalnoTo.Questor.Domain.Component
       double dTotal = 0.0;
       string profileName;
       int iTimePeriod = _qProp["TimePeriod"].ToInt();
-      int iFieldLife = (int) _qProp["FieldLife"].ToDouble( QUnitID.Years );
+      int iFieldLife = (int) _qProp["FieldLife"].ToDouble( QUnitID.Time_Years );
 
       try
       {
@@ -3296,11 +3296,11 @@ namespace RalnoTo.Questor.Domain.Component
         }
         else if ( MainProduct() )
         {
-          _a_dMainProfile = (double[]) _qProp[profileName].ToArray( QUnitID.Mbr );
+          _a_dMainProfile = (double[]) _qProp[profileName].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
         }
         else
         {
-          _a_dMainProfile = (double[]) _qProp[profileName].ToArray( QUnitID.bscf );
+          _a_dMainProfile = (double[]) _qProp[profileName].ToArray( QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
         }
 
         CalculateAssociatedProfiles();
@@ -3326,9 +3326,9 @@ namespace RalnoTo.Questor.Domain.Component
       // Cut as a percentage becomes a water-to-oil ratio: 10% gives 10/90 ≈ 0.111.
       double waterOilRatio = initialWaterCut / ( 100 - initialWaterCut );
       bool oil = MainProduct();
-      int fieldLife = (int) _qProp["FieldLife"].ToDouble( QUnitID.Years );
-      int yearsToPlateau = (int) _qProp["YearsToPlateau"].ToDouble( QUnitID.Years );
-      int plateauDuration = (int) _qProp["PlateauDuration"].ToDouble( QUnitID.Years );
+      int fieldLife = (int) _qProp["FieldLife"].ToDouble( QUnitID.Time_Years );
+      int yearsToPlateau = (int) _qProp["YearsToPlateau"].ToDouble( QUnitID.Time_Years );
+      int plateauDuration = (int) _qProp["PlateauDuration"].ToDouble( QUnitID.Time_Years );
       double[] oilProfile = oil ? _a_dMainProfile : _a_dAssociatedProfiles;
 
       // The water array is sized to field life in years, while the main profile is fieldLife ×
@@ -3336,7 +3336,7 @@ namespace RalnoTo.Questor.Domain.Component
       _a_dProducedWater = new double[fieldLife];
       if ( _qProp["ProducedWaterProfile"].IsLocked )
       {
-        _a_dProducedWater = (double[]) _qProp["ProducedWaterProfile"].ToArray( QUnitID.Mbr );
+        _a_dProducedWater = (double[]) _qProp["ProducedWaterProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
       }
       else
       {
@@ -3385,7 +3385,7 @@ namespace RalnoTo.Questor.Domain.Component
       }
 
       QValue designOilWaterPercentage = _qProp["DesignOilWaterPercentage"];
-      designOilWaterPercentage.Parse( designPercentage, QUnitID.QUnitGeneric );
+      designOilWaterPercentage.Parse( designPercentage, QUnitID.Dimensionless_Dimensionless );
 
       QValueList resultList = new QValueList( designOilWaterPercentage );
       resultList.Append( CalculateGrossLiquidsDesignRate() );
@@ -3415,7 +3415,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         maxPercentage = 100 * maxWater / maxOil;
       }
-      _qProp["MaximumProducedWaterPercentage"].Parse( maxPercentage, QUnitID.QUnitGeneric );
+      _qProp["MaximumProducedWaterPercentage"].Parse( maxPercentage, QUnitID.Dimensionless_Dimensionless );
     }
 
     internal void CalculateAssociatedProfiles ()
@@ -3429,7 +3429,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         ratio = _qProp["LGR"].ToDouble( _qUnitLGR );
       }
-      int fieldLife = (int) _qProp["FieldLife"].ToDouble( QUnitID.Years );
+      int fieldLife = (int) _qProp["FieldLife"].ToDouble( QUnitID.Time_Years );
 
       // An empty main profile gives a null associated profile. Later Max calls on it would then
       // fail.
@@ -3446,13 +3446,13 @@ namespace RalnoTo.Questor.Domain.Component
         if ( _qProp["GasProfile"].IsLocked )
         {
           isLocked = true;
-          _a_dAssociatedProfiles = (double[]) _qProp["GasProfile"].ToArray( QUnitID.bscf );
+          _a_dAssociatedProfiles = (double[]) _qProp["GasProfile"].ToArray( QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
         }
       }
       else if ( _qProp["OilProfile"].IsLocked )
       {
         isLocked = true;
-        _a_dAssociatedProfiles = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Mbr );
+        _a_dAssociatedProfiles = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
       }
 
       if ( !isLocked )
@@ -3504,26 +3504,26 @@ namespace RalnoTo.Questor.Domain.Component
       if ( MainProduct() )
       {
         QValue oilPlateauRate = _qProp["OilPlateauRate"];
-        oilPlateauRate.Parse( dPlateauRate, QUnitID.MbblDtoThousandBblPerDayPlus );
-        dStoredPlateauRate = oilPlateauRate.ToDouble( QUnitID.MbblDtoThousandBblPerDayPlus );
+        oilPlateauRate.Parse( dPlateauRate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
+        dStoredPlateauRate = oilPlateauRate.ToDouble( QUnitID.Liquid_volume_flow_Thousand_barrels_per_day );
       }
       else
       {
         QValue gasPlateauRate = _qProp["GasPlateauRate"];
-        gasPlateauRate.Parse( dPlateauRate, QUnitID.MMScf_per_day_X1000 );
-        dStoredPlateauRate = gasPlateauRate.ToDouble( QUnitID.MMScf_per_day_X1000 );
+        gasPlateauRate.Parse( dPlateauRate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
+        dStoredPlateauRate = gasPlateauRate.ToDouble( QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
       }
 
       // Wells needed for the plateau rate as stored
       int iWellsForPlateau = Maths.RoundUp( dStoredPlateauRate * iNumProductionWells / dPlateauRate );
       int iAdjustedYearsToPlateau = CalculateYearsUntilPlateau( iWellsForPlateau );
-      _qProp["YearsToPlateau"].Parse( iAdjustedYearsToPlateau, QUnitID.Years );
+      _qProp["YearsToPlateau"].Parse( iAdjustedYearsToPlateau, QUnitID.Time_Years );
 
       int iPlateauDuration = CalculatePlateauDuration();
-      _qProp["PlateauDuration"].Parse( iPlateauDuration, QUnitID.Years );
+      _qProp["PlateauDuration"].Parse( iPlateauDuration, QUnitID.Time_Years );
 
       int iFieldLife = CalculateFieldLife();
-      _qProp["FieldLife"].Parse( iFieldLife, QUnitID.Years );
+      _qProp["FieldLife"].Parse( iFieldLife, QUnitID.Time_Years );
 
       CalculateResevoirExtents();
       CalculateReservoirPressure();
@@ -3532,15 +3532,15 @@ namespace RalnoTo.Questor.Domain.Component
     public bool CheckForConsitentLifeTimes ()
     {
       int fieldLife = _qProp["FieldLife"].ToInt();
-      if ( !CheckProfileLifeTime( _qProp["OilProfile"], QUnitID.Mbr, fieldLife ) )
+      if ( !CheckProfileLifeTime( _qProp["OilProfile"], QUnitID.Liquid_volume_Thousands_of_barrels, fieldLife ) )
       {
         return false;
       }
-      if ( !CheckProfileLifeTime( _qProp["GasProfile"], QUnitID.bscf, fieldLife ) )
+      if ( !CheckProfileLifeTime( _qProp["GasProfile"], QUnitID.Gas_standard_volume_Billions_standard_cubic_feet, fieldLife ) )
       {
         return false;
       }
-      if ( !CheckProfileLifeTime( _qProp["ProducedWaterProfile"], QUnitID.Mbr, fieldLife ) )
+      if ( !CheckProfileLifeTime( _qProp["ProducedWaterProfile"], QUnitID.Liquid_volume_Thousands_of_barrels, fieldLife ) )
       {
         return false;
       }
@@ -3556,7 +3556,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
           // A locked profile's length wins: field life is forced to it and locked, and the caller
           // is told the lengths disagreed.
-          _qProp["FieldLife"].ForceParse( profileLength, QUnitID.Years );
+          _qProp["FieldLife"].ForceParse( profileLength, QUnitID.Time_Years );
           _qProp["FieldLife"].IsLocked = true;
           return false;
         }
@@ -3581,8 +3581,8 @@ namespace RalnoTo.Questor.Domain.Component
 
       // Length = √(2·reserves/drainFactor), at least 2 km. Width is half the length, so the area
       // is reserves/drainFactor. 100 MMbbl at 10/km² gives about 4.47 × 2.24 km.
-      _qProp["ResLength"].Parse( Math.Max( Math.Sqrt( dReserves * 2 / drainFactor ), 2 ), QUnitID.Kilometre );
-      _qProp["ResWidth"].Parse( _qProp["ResLength"].ToDouble( QUnitID.Kilometre ) / 2, QUnitID.Kilometre );
+      _qProp["ResLength"].Parse( Math.Max( Math.Sqrt( dReserves * 2 / drainFactor ), 2 ), QUnitID.Length_Kilometres );
+      _qProp["ResWidth"].Parse( _qProp["ResLength"].ToDouble( QUnitID.Length_Kilometres ) / 2, QUnitID.Length_Kilometres );
     }
 
     public void CalculateLiftTypes ()
@@ -3620,8 +3620,8 @@ namespace RalnoTo.Questor.Domain.Component
           else
           {
             _qProp.Items( "GasLiftFlowRate" ).ResetToNull();
-            double reservoirDepth_m = _qProp.Items( "ResDepthTop" ).ToDouble( QUnitID.Metre );
-            double averageFlowPerWell_bpd = _qProp.Items( "OilPeakWellFlow" ).ToDouble( QUnitID.MbblPerDayPerWell ) * 1000;
+            double reservoirDepth_m = _qProp.Items( "ResDepthTop" ).ToDouble( QUnitID.Length_Metres );
+            double averageFlowPerWell_bpd = _qProp.Items( "OilPeakWellFlow" ).ToDouble( QUnitID.Oil_well_peak_flow_Thousands_of_barrels_per_day ) * 1000;
             DrillingOnshorePumpType pumpType = GetDefaultPumpedWellType( reservoirDepth_m, averageFlowPerWell_bpd );
             _qProp.Items( "WellLiftPumpType" ).Parse( (int) pumpType );
           }
@@ -3645,10 +3645,10 @@ namespace RalnoTo.Questor.Domain.Component
 
     public QValueList CalculateGasLiftFlowRate ()
     {
-      double oilDesignRate = _qProp.Items( "OilProductionDesignRate" ).ToDouble( QUnitID.MMbblPerDay );
+      double oilDesignRate = _qProp.Items( "OilProductionDesignRate" ).ToDouble( QUnitID.Liquid_volume_flow_Million_barrels_per_day );
       // Gas lift = 600 × oil design rate in MMbbl/d, stored in MMscf/d.
       double gasLiftFlowRate = 600 * oilDesignRate;
-      _qProp.Items( "GasLiftFlowRate" ).Parse( gasLiftFlowRate, QUnitID.MMScf_per_day_X1000 );
+      _qProp.Items( "GasLiftFlowRate" ).Parse( gasLiftFlowRate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
       return new QValueList( _qProp["GasLiftFlowRate"] );
     }
 
@@ -3672,7 +3672,7 @@ namespace RalnoTo.Questor.Domain.Component
       // flow. Beyond those limits the choice falls back to hydraulic or electric.
       if ( pumpType == DrillingOnshorePumpType.Beam || pumpType == DrillingOnshorePumpType.DownholeElectric )
       {
-        double maximumDepth_m = _projTechnicalGlobal.GetItem( DataItem.MaximumBeamOrElectricPumpDepth, QUnitID.Metre );
+        double maximumDepth_m = _projTechnicalGlobal.GetItem( DataItem.MaximumBeamOrElectricPumpDepth, QUnitID.Length_Metres );
         if ( reservoirDepth_m > maximumDepth_m )
         {
           pumpType = DrillingOnshorePumpType.DownholeHydraulic;
@@ -3681,7 +3681,7 @@ namespace RalnoTo.Questor.Domain.Component
 
       if ( pumpType == DrillingOnshorePumpType.Beam )
       {
-        double maximumFlow_bpd = _projTechnicalGlobal.GetItem( DataItem.MaximumBeamPumpFlowrate, QUnitID.BblPerDay );
+        double maximumFlow_bpd = _projTechnicalGlobal.GetItem( DataItem.MaximumBeamPumpFlowrate, QUnitID.Liquid_volume_flow_Barrels_per_day );
         if ( averageFlowPerWell_bpd > maximumFlow_bpd )
         {
           pumpType = DrillingOnshorePumpType.DownholeElectric;
@@ -3710,7 +3710,7 @@ namespace RalnoTo.Questor.Domain.Component
       bool gasInjectionByDefault = false;
       if ( Offshore() && MainProduct() )
       {
-        double assocGasDesignRate = _qProp["AssociatedGasDesignRate"].ToDouble( QUnitID.MMScf_per_day_X1000 );
+        double assocGasDesignRate = _qProp["AssociatedGasDesignRate"].ToDouble( QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day );
         // Offshore oil fields inject gas by default only when the associated gas rate is strictly
         // between 5 and 200 MMscf/d.
         if ( assocGasDesignRate > 5 && assocGasDesignRate < 200 )
@@ -4015,8 +4015,8 @@ namespace RalnoTo.Questor.Domain.Component
 
       public override double AverageEnvironmentTempDegC ()
       {
-        double max = _fieldLevelProperties["MaxMonthlyAmbientTemperature"].ToDouble( QUnitID.DegC );
-        double min = _fieldLevelProperties["MinMonthlyAmbientTemperature"].ToDouble( QUnitID.DegC );
+        double max = _fieldLevelProperties["MaxMonthlyAmbientTemperature"].ToDouble( QUnitID.Temperature_Degrees_Centigrade );
+        double min = _fieldLevelProperties["MinMonthlyAmbientTemperature"].ToDouble( QUnitID.Temperature_Degrees_Centigrade );
         return ( max + min ) / 2.0;
       }
 

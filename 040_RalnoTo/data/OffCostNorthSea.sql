@@ -11,10 +11,10 @@ INSERT INTO CostData VALUES
 (21, 'AttachmentMaterialCost', 1, 0, 0, NULL, 0, 0),
 (22, 'AttachmentMaterialCostFabricationData', 1, 0, 0, NULL, 0, 0),
 (23, 'AttachmentMaterialCostLabourData', 1, 0, 0, NULL, 0, 0),
-(166, 'BargeMaterialCost', 1, 0, 0, NULL, 0, 0),
+(166, 'BargeMaterialCost', 1, 13000, 4010, NULL, 0, 0),
 (189, 'CardUserDefineCertificationCostPercent', 1, 0, 0, NULL, 0, 0),
 (190, 'CardUserDefineCertificationCostPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0),
-(191, 'CardUserDefineDesignCostsCurrencyPerHour', 1, 0, 0, NULL, 0, 0),
+(191, 'CardUserDefineDesignCostsCurrencyPerHour', 1, 27000, 12020, NULL, 0, 0),
 (192, 'CardUserDefineEquipmentCostFreightPercent', 1, 0, 0, NULL, 0, 0),
 (193, 'CardUserDefineEquipmentCostFreightPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0),
 (194, 'CardUserDefineInsuranceCostPercent', 1, 0, 0, NULL, 0, 0),
@@ -22,13 +22,13 @@ INSERT INTO CostData VALUES
 (196, 'CardUserDefineMaterialCostFreightPercent', 1, 0, 0, NULL, 0, 0),
 (197, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0),
 (198, 'CardUserDefineProjectContingencyPercent', 1, 0, 0, NULL, 0, 0),
-(199, 'CardUserDefineProjectManagementRateCurrencyPerHour', 1, 0, 0, NULL, 0, 0),
+(199, 'CardUserDefineProjectManagementRateCurrencyPerHour', 1, 27000, 12020, NULL, 0, 0),
 (203, 'CertificationCost', 1, 0, 0, NULL, 0, 0),
 (204, 'ChemicalDosageTopsideOilProcessing', 1, 0, 0, NULL, 0, 0),
 (205, 'ChemicalDosageTopsideOther', 1, 0, 0, NULL, 0, 0),
 (206, 'ChemicalDosageTopsideSubsea', 1, 0, 0, NULL, 0, 0),
 (207, 'ChemicalDosageTopsideWaterInjection', 1, 0, 0, NULL, 0, 0),
-(241, 'ConnectorCost', NULL, 0, 0, NULL, 0, 0),
+(241, 'ConnectorCost', NULL, 0, 0, 'TabConnectorsCost', 0, 0),
 (242, 'ConstructionDaysTank36Ni', 1, 0, 0, NULL, 0, 0),
 (243, 'ConstructionDaysTank3GMembranePrestressed', 1, 0, 0, NULL, 0, 0),
 (244, 'ConstructionDaysTank3GMembraneSelfSupporting', 1, 0, 0, NULL, 0, 0),
@@ -40,12 +40,12 @@ INSERT INTO CostData VALUES
 (250, 'ConstructionFactorOnshore', 1, 0, 0, NULL, 0, 0),
 (251, 'ConstructionFactorRugged', 1, 0, 0, NULL, 0, 0),
 (252, 'ConstructionFactorTransition', 1, 0, 0, NULL, 0, 0),
-(253, 'ConstructionLabourUnitRateBerth', 1, 0, 0, NULL, 0, 0),
+(253, 'ConstructionLabourUnitRateBerth', 1, 22000, 6030, NULL, 0, 0),
 (254, 'ConstructionLabourUnitRateBreakwater', 1, 0, 0, NULL, 0, 0),
 (255, 'ConstructionLabourUnitRateElectrical', 1, 0, 0, NULL, 0, 0),
 (256, 'ConstructionLabourUnitRateEquipInstallation', 1, 0, 0, NULL, 0, 0),
 (257, 'ConstructionLabourUnitRateInstruments', 1, 0, 0, NULL, 0, 0),
-(258, 'ConstructionLabourUnitRateJetty', 1, 0, 0, NULL, 0, 0),
+(258, 'ConstructionLabourUnitRateJetty', 1, 22000, 6030, NULL, 0, 0),
 (259, 'ConstructionLabourUnitRateOthers', 1, 0, 0, NULL, 0, 0),
 (260, 'ConstructionLabourUnitRatePiping', 1, 0, 0, NULL, 0, 0),
 (261, 'ConstructionLabourUnitRatePipingCryogenic', 1, 0, 0, NULL, 0, 0),
@@ -55,10 +55,10 @@ INSERT INTO CostData VALUES
 (265, 'ConstructionLabourUnitRateSteelwork', 1, 0, 0, NULL, 0, 0),
 (266, 'ConstructionLabourUnitRateTankExcavation', 1, 0, 0, NULL, 0, 0),
 (267, 'ConstructionLabourUnitRateTankInstallation', 1, 0, 0, NULL, 0, 0),
-(268, 'ConstructionManhourUnitsCivilsBuildings', 1, 0, 0, NULL, 0, 0),
-(269, 'ConstructionManhourUnitsCivilsFoundations', 1, 0, 0, NULL, 0, 0),
-(270, 'ConstructionManhourUnitsCivilsRoads', 1, 0, 0, NULL, 0, 0),
-(271, 'ConstructionManhourUnitsCivilsVehicleAccess', 1, 0, 0, NULL, 0, 0),
+(268, 'ConstructionManhourUnitsCivilsBuildings', 1, 85000, 55000, NULL, 0, 0),
+(269, 'ConstructionManhourUnitsCivilsFoundations', 1, 85000, 55000, NULL, 0, 0),
+(270, 'ConstructionManhourUnitsCivilsRoads', 1, 85000, 55000, NULL, 0, 0),
+(271, 'ConstructionManhourUnitsCivilsVehicleAccess', 1, 85000, 55000, NULL, 0, 0),
 (272, 'ConstructionManhourUnitsFactorArctic', 1, 0, 0, NULL, 0, 0),
 (273, 'ConstructionManhourUnitsFactorInPolarIce', 1, 0, 0, NULL, 0, 0),
 (274, 'ConstructionManhourUnitsFactorMangrove', 1, 0, 0, NULL, 0, 0),
@@ -73,28 +73,28 @@ INSERT INTO CostData VALUES
 (283, 'ConstructionManhourUnitsLngFlowlineOnshore', 1, 0, 0, NULL, 0, 0),
 (284, 'ConstructionManhourUnitsLngFlowlineRugged', 1, 0, 0, NULL, 0, 0),
 (285, 'ConstructionManhourUnitsLngFlowlineTransition', 1, 0, 0, NULL, 0, 0),
-(286, 'ConstructionManhourUnitsSitePrep', 1, 0, 0, NULL, 0, 0),
+(286, 'ConstructionManhourUnitsSitePrep', 1, 85000, 55000, NULL, 0, 0),
 (287, 'ConstructionManhourUnitsTankExcavation', 1, 0, 0, NULL, 0, 0),
-(288, 'ConstructionManhourUnitsTankInstallation', 1, 0, 0, NULL, 0, 0),
-(289, 'ConstructionManhoursBerth', 1, 0, 0, NULL, 0, 0),
+(288, 'ConstructionManhourUnitsTankInstallation', 1, 86000, 56000, NULL, 0, 0),
+(289, 'ConstructionManhoursBerth', 1, 29000, 14010, NULL, 0, 0),
 (290, 'ConstructionManhoursBreakwater', 1, 0, 0, NULL, 0, 0),
-(291, 'ConstructionManhoursElectrical', 1, 0, 0, NULL, 0, 0),
-(292, 'ConstructionManhoursEquipInstallation', 1, 0, 0, NULL, 0, 0),
-(293, 'ConstructionManhoursInstruments', 1, 0, 0, NULL, 0, 0),
-(294, 'ConstructionManhoursJetty', 1, 0, 0, NULL, 0, 0),
-(295, 'ConstructionManhoursOthers', 1, 0, 0, NULL, 0, 0),
-(296, 'ConstructionManhoursPiping', 1, 0, 0, NULL, 0, 0),
+(291, 'ConstructionManhoursElectrical', 1, 31000, 13020, NULL, 0, 0),
+(292, 'ConstructionManhoursEquipInstallation', 1, 31000, 13020, NULL, 0, 0),
+(293, 'ConstructionManhoursInstruments', 1, 31000, 13020, NULL, 0, 0),
+(294, 'ConstructionManhoursJetty', 1, 29000, 14010, NULL, 0, 0),
+(295, 'ConstructionManhoursOthers', 1, 31000, 13020, NULL, 0, 0),
+(296, 'ConstructionManhoursPiping', 1, 31000, 13020, NULL, 0, 0),
 (297, 'ConstructionManhoursPipingCryogenic', 1, 0, 0, NULL, 0, 0),
-(298, 'ConstructionManhoursSkid', 1, 0, 0, NULL, 0, 0),
+(298, 'ConstructionManhoursSkid', 1, 31000, 13020, NULL, 0, 0),
 (299, 'ConstructionManhoursSlipway', 1, 0, 0, NULL, 0, 0),
-(300, 'ConstructionManhoursSteelwork', 1, 0, 0, NULL, 0, 0),
+(300, 'ConstructionManhoursSteelwork', 1, 31000, 13020, NULL, 0, 0),
 (301, 'ConstructionMarineDredgeLocal', 1, 0, 0, NULL, 0, 0),
 (302, 'ConstructionMarineDredgeRemote', 1, 0, 0, NULL, 0, 0),
-(303, 'ConstructionRateSteelScrap1', 1, 0, 0, NULL, 0, 0),
-(304, 'ConstructionRateSteelScrap2', 1, 0, 0, NULL, 0, 0),
+(303, 'ConstructionRateSteelScrap1', 1, 13000, 4010, NULL, 0, 0),
+(304, 'ConstructionRateSteelScrap2', 1, 13000, 4010, NULL, 0, 0),
 (305, 'ConstructionSupportVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
 (307, 'Contingency', 1, 0, 0, NULL, 0, 0),
-(310, 'CostCBSStructuralSteelForTopsides', 1, 0, 0, NULL, 0, 0),
+(310, 'CostCBSStructuralSteelForTopsides', 1, 13000, 4010, NULL, 0, 0),
 (311, 'CostCertificationAsPercentage', 1, 0, 0, NULL, 0, 0),
 (312, 'CostCivilUnitBuildings', 1, 0, 0, NULL, 0, 0),
 (313, 'CostCivilUnitFoundations', 1, 0, 0, NULL, 0, 0),
@@ -139,7 +139,7 @@ INSERT INTO CostData VALUES
 (352, 'CostDecommSurveysRatePerDay', 1, 0, 0, NULL, 0, 0),
 (353, 'CostDecommTankerRatePerDay', 1, 0, 0, NULL, 0, 0),
 (354, 'CostDecommWasteDisposalRatePerDay', 1, 0, 0, NULL, 0, 0),
-(355, 'CostDesignRatePerKm', 1, 0, 0, NULL, 0, 0),
+(355, 'CostDesignRatePerKm', 1, 1000, 1010, NULL, 0, 0),
 (356, 'CostFlowlinesMaterialCost', NULL, 0, 0, 'tblRtfOnLoadFlowLineMinMax', 0, 0),
 (357, 'CostInsuranceAsPercentage', 1, 0, 0, NULL, 0, 0),
 (358, 'CostJ5AccessFact', 1, 0, 0, NULL, 0, 0),
@@ -178,7 +178,7 @@ INSERT INTO CostData VALUES
 (391, 'CostMarineUnitRates', NULL, 0, 0, 'tblRtfOnLoadVapourArms', 0, 0),
 (392, 'CostMercuryRemovalBedWt', 1, 0, 0, NULL, 0, 0),
 (393, 'CostMercuryRemovalVesselWt', 1, 0, 0, NULL, 0, 0),
-(394, 'CostProjectManagementRatePerKm', 1, 0, 0, NULL, 0, 0),
+(394, 'CostProjectManagementRatePerKm', 1, 1000, 1010, NULL, 0, 0),
 (395, 'CostScrapCRA20Inch', 1, 0, 0, NULL, 0, 0),
 (396, 'CostScrapCarbonSteel20Inch', 1, 0, 0, NULL, 0, 0),
 (397, 'CostScrapFibreGlassRatePerKg', 1, 0, 0, NULL, 0, 0),
@@ -198,9 +198,9 @@ INSERT INTO CostData VALUES
 (411, 'CostSheetItem_OpenDrains', 1, 0, 0, NULL, 0, 0),
 (412, 'CostSheetItem_Other', 1, 0, 0, NULL, 0, 0),
 (413, 'CostSheetItem_PlantWater', 1, 0, 0, NULL, 0, 0),
-(414, 'Cost_BendStrengthUsefulRange', NULL, 0, 0, NULL, 0, 0),
-(415, 'Cost_FlexibleRiserAssemblyLoadingArmInstallAssemblies', NULL, 0, 0, NULL, 0, 0),
-(416, 'Cost_pipRiserBuoyancyModulesDistributedCost', NULL, 0, 0, NULL, 0, 0),
+(414, 'Cost_BendStrengthUsefulRange', NULL, 0, 0, 'TabLpBendRestrictor', 0, 0),
+(415, 'Cost_FlexibleRiserAssemblyLoadingArmInstallAssemblies', NULL, 0, 0, 'TabLpBendStiffener', 0, 0),
+(416, 'Cost_pipRiserBuoyancyModulesDistributedCost', NULL, 0, 0, 'TabRiserBuoyancyModules', 0, 0),
 (417, 'Cost_pipRiserFlexibleJointUnitRateAluminium', 1, 0, 0, NULL, 0, 0),
 (418, 'Cost_pipRiserFlexibleJointUnitRateCRA_Ti', 1, 0, 0, NULL, 0, 0),
 (419, 'Cost_pipRiserFlexibleJointUnitRateCompositePipe', 1, 0, 0, NULL, 0, 0),
@@ -267,10 +267,10 @@ INSERT INTO CostData VALUES
 (485, 'DecomCylHullInstOffshore', 1, 0, 0, NULL, 0, 0),
 (486, 'DecomCylHullMatOffshore', 1, 0, 0, NULL, 0, 0),
 (487, 'DecomCylHullScrapOffshore', 1, 0, 0, NULL, 0, 0),
-(488, 'DecomDelayLNGLiq', 1, 0, 0, NULL, 0, 0),
-(489, 'DecomDelayLNGRegas', 1, 0, 0, NULL, 0, 0),
-(490, 'DecomDelayOffshore', 1, 0, 0, NULL, 0, 0),
-(491, 'DecomDelayOnshore', 1, 0, 0, NULL, 0, 0),
+(488, 'DecomDelayLNGLiq', 1, 22000, 6050, NULL, 0, 0),
+(489, 'DecomDelayLNGRegas', 1, 22000, 6050, NULL, 0, 0),
+(490, 'DecomDelayOffshore', 1, 22000, 6050, NULL, 0, 0),
+(491, 'DecomDelayOnshore', 1, 22000, 6050, NULL, 0, 0),
 (492, 'DecomDrillSiteConstOnshore', 1, 0, 0, NULL, 0, 0),
 (493, 'DecomDrillSiteContTotOnshore', 1, 0, 0, NULL, 0, 0),
 (494, 'DecomDrillSiteDPMOnshore', 1, 0, 0, NULL, 0, 0),
@@ -278,10 +278,10 @@ INSERT INTO CostData VALUES
 (496, 'DecomDrillSiteICOnshore', 1, 0, 0, NULL, 0, 0),
 (497, 'DecomDrillSiteMatOnshore', 1, 0, 0, NULL, 0, 0),
 (498, 'DecomDrillSiteScrapOnshore', 1, 0, 0, NULL, 0, 0),
-(499, 'DecomDurationLNGLiq', 1, 0, 0, NULL, 0, 0),
-(500, 'DecomDurationLNGRegas', 1, 0, 0, NULL, 0, 0),
-(501, 'DecomDurationOffshore', 1, 0, 0, NULL, 0, 0),
-(502, 'DecomDurationOnshore', 1, 0, 0, NULL, 0, 0),
+(499, 'DecomDurationLNGLiq', 1, 22000, 6050, NULL, 0, 0),
+(500, 'DecomDurationLNGRegas', 1, 22000, 6050, NULL, 0, 0),
+(501, 'DecomDurationOffshore', 1, 22000, 6050, NULL, 0, 0),
+(502, 'DecomDurationOnshore', 1, 22000, 6050, NULL, 0, 0),
 (503, 'DecomFPSOContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (504, 'DecomFPSODPMOffshore', 1, 0, 0, NULL, 0, 0),
 (505, 'DecomFPSOEquipOffshore', 1, 0, 0, NULL, 0, 0),
@@ -462,7 +462,7 @@ INSERT INTO CostData VALUES
 (696, 'DecommMrtCleanFlushingFactor', 1, 0, 0, NULL, 0, 0),
 (697, 'DecommMrtCleanPiggingFactor', 1, 0, 0, NULL, 0, 0),
 (721, 'Design', 1, 0, 0, NULL, 0, 0),
-(722, 'DesignUnitRate', 1, 0, 0, NULL, 0, 0),
+(722, 'DesignUnitRate', 1, 27000, 12020, NULL, 0, 0),
 (727, 'DiverSupportVesselTieInCostUnitRate', 1, 0, 0, NULL, 0, 0),
 (730, 'DredgeMobDemob', 1, 0, 0, NULL, 0, 0),
 (731, 'DredgeVesselCost', 1, 0, 0, NULL, 0, 0),
@@ -473,28 +473,28 @@ INSERT INTO CostData VALUES
 (740, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 1, 0, 0, NULL, 0, 0),
 (741, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 1, 0, 0, NULL, 0, 0),
 (742, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 1, 0, 0, NULL, 0, 0),
-(743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 0, 0, NULL, 0, 0),
-(744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 0, 0, NULL, 0, 0),
-(745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 0, 0, NULL, 0, 0),
-(746, 'DrillingFloaterFuelConsumption_PetroCategory5000', 1, 0, 0, NULL, 0, 0),
-(747, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000', 1, 0, 0, NULL, 0, 0),
-(748, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater', 1, 0, 0, NULL, 0, 0),
-(749, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG', 1, 0, 0, NULL, 0, 0),
-(751, 'DrillingUltraDeepwaterFuelConsumption', 1, 0, 0, NULL, 0, 0),
+(743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 32000, 15050, NULL, 0, 0),
+(744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 32000, 15050, NULL, 0, 0),
+(745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 32000, 15050, NULL, 0, 0),
+(746, 'DrillingFloaterFuelConsumption_PetroCategory5000', 1, 32000, 15050, NULL, 0, 0),
+(747, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000', 1, 32000, 15050, NULL, 0, 0),
+(748, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater', 1, 32000, 15050, NULL, 0, 0),
+(749, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG', 1, 32000, 15050, NULL, 0, 0),
+(751, 'DrillingUltraDeepwaterFuelConsumption', 1, 32000, 15050, NULL, 0, 0),
 (753, 'DsvMobDemob', 1, 0, 0, NULL, 0, 0),
 (760, 'ElectricalFabMhPerTon', 1, 0, 0, NULL, 0, 0),
-(761, 'ElectricalFabMhRate', 1, 0, 0, NULL, 0, 0),
+(761, 'ElectricalFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (762, 'ElectricalHeatingEhtfPowerControlUnitConstant', 1, 0, 0, NULL, 0, 0),
 (763, 'ElectricalHeatingEhtfSwitchPanelConstant', 1, 0, 0, NULL, 0, 0),
-(764, 'ElectricalHeatingEhtfTransformerCost', 1, 0, 0, NULL, 0, 0),
+(764, 'ElectricalHeatingEhtfTransformerCost', 1, 15000, 7010, NULL, 0, 0),
 (765, 'ElectricalHeatingElectricDehPowerControlUnitConstant', 1, 0, 0, NULL, 0, 0),
-(766, 'ElectricalHeatingTransformerCost', 1, 0, 0, NULL, 0, 0),
+(766, 'ElectricalHeatingTransformerCost', 1, 15000, 7010, NULL, 0, 0),
 (767, 'ElectricalMaterial', 1, 0, 0, NULL, 0, 0),
 (768, 'ElectricalMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (770, 'EquipCertification', 1, 0, 0, NULL, 0, 0),
 (771, 'EquipFreight', 1, 0, 0, NULL, 0, 0),
 (772, 'EquipmentFabMhPerTon', 1, 0, 0, NULL, 0, 0),
-(773, 'EquipmentFabMhRate', 1, 0, 0, NULL, 0, 0),
+(773, 'EquipmentFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (780, 'FabricationData_Mhr', 1, 0, 0, NULL, 0, 0),
 (799, 'FloaterHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0),
 (800, 'FloaterHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
@@ -508,8 +508,8 @@ INSERT INTO CostData VALUES
 (810, 'FreightEquipmentLocal', 1, 0, 0, NULL, 0, 0),
 (811, 'FreightFabYardNonUk', 1, 0, 0, NULL, 0, 0),
 (812, 'FreightFabYardUk', 1, 0, 0, NULL, 0, 0),
-(820, 'FullRigWithDieselEngine_250T_put', 1, 0, 0, NULL, 0, 0),
-(821, 'FullRig_250T_put', 1, 0, 0, NULL, 0, 0),
+(820, 'FullRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0),
+(821, 'FullRig_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (822, 'GBSIntegratedAtShore', 1, 0, 0, NULL, 0, 0),
 (823, 'GBSIntegratedInShore', 1, 0, 0, NULL, 0, 0),
 (824, 'GBSIntegratedOffshore', 1, 0, 0, NULL, 0, 0),
@@ -536,14 +536,14 @@ INSERT INTO CostData VALUES
 (876, 'HUCRateFlotel', 1, 0, 0, NULL, 0, 0),
 (877, 'HUCRateInShore', 1, 0, 0, NULL, 0, 0),
 (878, 'HUCRateOffshore', 1, 0, 0, NULL, 0, 0),
-(897, 'InsSSCV', NULL, 0, 0, NULL, 0, 0),
+(897, 'InsSSCV', NULL, 0, 0, 'tblInsSSCV', 0, 0),
 (898, 'InsSSDV', 1, 0, 0, NULL, 0, 0),
 (899, 'InstallMatCost_Div', 1, 0, 0, NULL, 0, 0),
 (900, 'InstallMatCost_NoDiv', 1, 0, 0, NULL, 0, 0),
 (901, 'InstallationMaterialCost_Divers', 1, 0, 0, NULL, 0, 0),
 (902, 'InstallationMaterialCost_NoDivers', 1, 0, 0, NULL, 0, 0),
 (905, 'InstrumentsFabMhPerTon', 1, 0, 0, NULL, 0, 0),
-(906, 'InstrumentsFabMhRate', 1, 0, 0, NULL, 0, 0),
+(906, 'InstrumentsFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (907, 'InstrumentsMaterial', 1, 0, 0, NULL, 0, 0),
 (908, 'InstrumentsMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (909, 'InsulationPiPAerogelAPI5LCSCarbonSteelLayRateFactor', 1, 0, 0, NULL, 0, 0),
@@ -575,7 +575,7 @@ INSERT INTO CostData VALUES
 (936, 'IntegratedDeckHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0),
 (937, 'IntegratedDeckHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
 (963, 'InterventionToolCost', NULL, 0, 0, 'tblInterventionTool', 0, 0),
-(964, 'JONLINEPIPEHDPE_OD', NULL, 0, 0, NULL, 0, 0),
+(964, 'JONLINEPIPEHDPE_OD', NULL, 0, 0, 'tblLinePipeHdpe', 0, 0),
 (978, 'JacketCompactAtShore', 1, 0, 0, NULL, 0, 0),
 (979, 'JacketCompactInShore', 1, 0, 0, NULL, 0, 0),
 (980, 'JacketCompactOffshore', 1, 0, 0, NULL, 0, 0),
@@ -601,15 +601,15 @@ INSERT INTO CostData VALUES
 (1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 0, 0, NULL, 0, 0),
 (1002, 'JetPCOSP_ProdFacUtilitiesJob_SteamGeneration', 1, 0, 0, NULL, 0, 0),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0),
-(1011, 'LNGDensity', 1, 0, 0, NULL, 0, 0),
-(1016, 'LNGSeaWaterDensity', 1, 0, 0, NULL, 0, 0),
+(1011, 'LNGDensity', 1, 38000, 21000, NULL, 0, 0),
+(1016, 'LNGSeaWaterDensity', 1, 38000, 21000, NULL, 0, 0),
 (1018, 'LNGVaporizerExcessAirFactor', 1, 0, 0, NULL, 0, 0),
 (1019, 'LNGVaporizerFudgeFactorSeaWaterRate', 1, 0, 0, NULL, 0, 0),
 (1020, 'LNGVaporizerHeatDuty', 1, 0, 0, NULL, 0, 0),
 (1021, 'LNGVaporizerPumpDifferential', 1, 0, 0, NULL, 0, 0),
 (1022, 'LNGVaporizerSeaChestPressure', 1, 0, 0, NULL, 0, 0),
-(1023, 'LNGVaporizerSeawaterRateForDuty', 1, 0, 0, NULL, 0, 0),
-(1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 0, 0, NULL, 0, 0),
+(1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0, 0),
+(1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0, 0),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0, 0),
 (1033, 'LabourData_Cost', 1, 0, 0, NULL, 0, 0),
 (1035, 'LargeAhtsVesselUnitRate', 1, 0, 0, NULL, 0, 0),
@@ -676,7 +676,7 @@ INSERT INTO CostData VALUES
 (1237, 'OffshoreInsulationWetFoamTwentyFiveMm', 1, 0, 0, NULL, 0, 0),
 (1238, 'OffshoreLeanGasMolecularWeightForGasCases', 1, 0, 0, NULL, 0, 0),
 (1239, 'OffshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0, 0),
-(1241, 'OffshoreMercuryConcentration', 1, 0, 0, NULL, 0, 0),
+(1241, 'OffshoreMercuryConcentration', 1, 104000, 72000, NULL, 0, 0),
 (1243, 'OffshoreOnstreamDays', 1, 0, 0, NULL, 0, 0),
 (1247, 'OffshorePipelinesCarbonSteelPipeDiameter', 1, 0, 0, NULL, 0, 0),
 (1248, 'OffshorePipelinesCarbonSteelPipePricePerTons', 1, 0, 0, NULL, 0, 0),
@@ -694,7 +694,7 @@ INSERT INTO CostData VALUES
 (1311, 'OnshoreInsulationWetFoamTwentyFiveMm', 1, 0, 0, NULL, 0, 0),
 (1312, 'OnshoreLeanGasMolecularWeightForGasCases', 1, 0, 0, NULL, 0, 0),
 (1313, 'OnshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0, 0),
-(1315, 'OnshoreMercuryConcentration', 1, 0, 0, NULL, 0, 0),
+(1315, 'OnshoreMercuryConcentration', 1, 104000, 72000, NULL, 0, 0),
 (1317, 'OnshoreOnstreamDays', 1, 0, 0, NULL, 0, 0),
 (1319, 'OnshorePPDrillComp', 1, 0, 0, NULL, 0, 0),
 (1342, 'Op_PlatDevCompPP', 1, 0, 0, NULL, 0, 0),
@@ -705,12 +705,12 @@ INSERT INTO CostData VALUES
 (1351, 'OtherMaterial', 1, 0, 0, NULL, 0, 0),
 (1352, 'OtherMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (1353, 'OthersFabMhPerTon', 1, 0, 0, NULL, 0, 0),
-(1354, 'OthersFabMhRate', 1, 0, 0, NULL, 0, 0),
-(1372, 'PIPELINESIZING_MATERIALPROPERTIES', NULL, 0, 0, NULL, 0, 0),
-(1373, 'PIPELINING_PROCESSING_COST_LNG_DEETHANISER_tonne', 1, 0, 0, NULL, 0, 0),
-(1374, 'PIPELINING_PROCESSING_COST_LNG_DEMETHANISER_tonne', 1, 0, 0, NULL, 0, 0),
-(1375, 'PIPELINING_PROCESSING_COST_LNG_STABILISER_tonne', 1, 0, 0, NULL, 0, 0),
-(1376, 'PLETValveCost', NULL, 0, 0, NULL, 0, 0),
+(1354, 'OthersFabMhRate', 1, 27000, 12020, NULL, 0, 0),
+(1372, 'PIPELINESIZING_MATERIALPROPERTIES', NULL, 0, 0, 'TabPLMaterialProperties', 0, 0),
+(1373, 'PIPELINING_PROCESSING_COST_LNG_DEETHANISER_tonne', 1, 13000, 4010, NULL, 0, 0),
+(1374, 'PIPELINING_PROCESSING_COST_LNG_DEMETHANISER_tonne', 1, 13000, 4010, NULL, 0, 0),
+(1375, 'PIPELINING_PROCESSING_COST_LNG_STABILISER_tonne', 1, 13000, 4010, NULL, 0, 0),
+(1376, 'PLETValveCost', NULL, 0, 0, 'TabPLETValveCost', 0, 0),
 (1392, 'PPDrillDev', 1, 0, 0, NULL, 0, 0),
 (1409, 'Percent', 1, 0, 0, NULL, 0, 0),
 (1417, 'PhysicalProperties', NULL, 0, 0, 'TabTFCOMPONENTS', 0, 0),
@@ -754,7 +754,7 @@ INSERT INTO CostData VALUES
 (1469, 'PipelineTerrainFactorNormalUseSandySandstoneUnstableRock', 1, 0, 0, NULL, 0, 0),
 (1470, 'PipelineTerrainFactorVeryMushySwampyCultivated', 1, 0, 0, NULL, 0, 0),
 (1491, 'PipingFabMhPerTon', 1, 0, 0, NULL, 0, 0),
-(1492, 'PipingFabMhRate', 1, 0, 0, NULL, 0, 0),
+(1492, 'PipingFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (1493, 'PipingMaterial', 1, 0, 0, NULL, 0, 0),
 (1494, 'PipingMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (1496, 'PlantCostAutoHighIntegration', 1, 0, 0, NULL, 0, 0),
@@ -772,7 +772,7 @@ INSERT INTO CostData VALUES
 (1515, 'PmPipSpoolPr', 1, 0, 0, NULL, 0, 0),
 (1516, 'PmStlWrkPr', 1, 0, 0, NULL, 0, 0),
 (1518, 'PowerCostDistribution', 1, 0, 0, NULL, 0, 0),
-(1519, 'PowerCostEmergency', 1, 0, 0, NULL, 0, 0),
+(1519, 'PowerCostEmergency', 1, 15000, 7010, NULL, 0, 0),
 (1555, 'Power_MechanicalRating', NULL, 0, 0, 'Power_MechanicalRating', 0, 0),
 (1556, 'Power_OffshoreConstructionMass', 1, 0, 0, NULL, 0, 0),
 (1558, 'Power_OffshoreTransformerElectricPropulsionMass', 1, 0, 0, NULL, 0, 0),
@@ -784,15 +784,15 @@ INSERT INTO CostData VALUES
 (1566, 'PrefabricationLabourRatePerManHourPipingCryogenic', 1, 0, 0, NULL, 0, 0),
 (1567, 'PrefabricationLabourRatePerManHourSteel', 1, 0, 0, NULL, 0, 0),
 (1568, 'PrefabricationLoadOut', 1, 0, 0, NULL, 0, 0),
-(1569, 'PrefabricationManHourPerTonneElectrical', 1, 0, 0, NULL, 0, 0),
-(1570, 'PrefabricationManHourPerTonneEquipment', 1, 0, 0, NULL, 0, 0),
-(1571, 'PrefabricationManHourPerTonneInstruments', 1, 0, 0, NULL, 0, 0),
-(1572, 'PrefabricationManHourPerTonneOthers', 1, 0, 0, NULL, 0, 0),
-(1573, 'PrefabricationManHourPerTonnePiping', 1, 0, 0, NULL, 0, 0),
-(1574, 'PrefabricationManHourPerTonneSteel', 1, 0, 0, NULL, 0, 0),
+(1569, 'PrefabricationManHourPerTonneElectrical', 1, 31000, 13020, NULL, 0, 0),
+(1570, 'PrefabricationManHourPerTonneEquipment', 1, 31000, 13020, NULL, 0, 0),
+(1571, 'PrefabricationManHourPerTonneInstruments', 1, 31000, 13020, NULL, 0, 0),
+(1572, 'PrefabricationManHourPerTonneOthers', 1, 31000, 13020, NULL, 0, 0),
+(1573, 'PrefabricationManHourPerTonnePiping', 1, 31000, 13020, NULL, 0, 0),
+(1574, 'PrefabricationManHourPerTonneSteel', 1, 31000, 13020, NULL, 0, 0),
 (1575, 'PrefabricationManhourPerUserTonnePipingCryogenic', 1, 0, 0, NULL, 0, 0),
 (1576, 'PrimarySteelFabMhPerTon', 1, 0, 0, NULL, 0, 0),
-(1577, 'PrimarySteelFabMhRate', 1, 0, 0, NULL, 0, 0),
+(1577, 'PrimarySteelFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (1578, 'PrimarySteelMaterial', 1, 0, 0, NULL, 0, 0),
 (1579, 'PrimarySteelMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (1996, 'ProductionDeck_WHRCost_GreaterEqual8MW', 1, 0, 0, NULL, 0, 0),
@@ -803,13 +803,13 @@ INSERT INTO CostData VALUES
 (2003, 'ProductionFacilityChemInjectWellpads', 1, 0, 0, NULL, 0, 0),
 (2005, 'ProjectContingency', 1, 0, 0, NULL, 0, 0),
 (2006, 'ProjectManagement', 1, 0, 0, NULL, 0, 0),
-(2007, 'ProjectManagementUnitRate', 1, 0, 0, NULL, 0, 0),
+(2007, 'ProjectManagementUnitRate', 1, 27000, 12020, NULL, 0, 0),
 (2010, 'PufThermalConductivities', 1, 0, 0, NULL, 0, 0),
 (2012, 'PumpCentrifugal2_Area', 1, 0, 0, NULL, 0, 0),
 (2013, 'PumpCentrifugal2_InputPower_kW', 1, 0, 0, NULL, 0, 0),
 (2014, 'PumpCentrifugal2_Weight', 1, 0, 0, NULL, 0, 0),
 (2024, 'QCapexProjectContingencyRate', 1, 0, 0, NULL, 0, 0),
-(2025, 'QCoolingSeawaterTemperature', 1, 0, 0, NULL, 0, 0),
+(2025, 'QCoolingSeawaterTemperature', 1, 17000, 8010, NULL, 0, 0),
 (2026, 'QPipe_PipelineAlum', 1, 0, 0, NULL, 0, 0),
 (2027, 'QPipe_PipelineCopper', 1, 0, 0, NULL, 0, 0),
 (2028, 'QPipe_PipelineSS', 1, 0, 0, NULL, 0, 0),
@@ -826,13 +826,13 @@ INSERT INTO CostData VALUES
 (2081, 'RtfOnUtilHM_VarLimit', 1, 0, 0, NULL, 0, 0),
 (2115, 'SKIDTYPEP2MWF', 1, 0, 0, NULL, 0, 0),
 (2116, 'SKIDTYPEP2MWVD', 1, 0, 0, NULL, 0, 0),
-(2134, 'ScrapSteelRateWeight', 1, 0, 0, NULL, 0, 0),
+(2134, 'ScrapSteelRateWeight', 1, 13000, 4010, NULL, 0, 0),
 (2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0, 0),
 (2137, 'SecondarySteelFabMhPerTon', 1, 0, 0, NULL, 0, 0),
-(2138, 'SecondarySteelFabMhRate', 1, 0, 0, NULL, 0, 0),
+(2138, 'SecondarySteelFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (2139, 'SecondarySteelMaterial', 1, 0, 0, NULL, 0, 0),
 (2140, 'SecondarySteelMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
-(2156, 'ShoreApproachMaterials', NULL, 0, 0, NULL, 0, 0),
+(2156, 'ShoreApproachMaterials', NULL, 0, 0, 'tblMatShoreApproach', 0, 0),
 (2157, 'ShoreApproachOnshoreConstructionBeach', 1, 0, 0, NULL, 0, 0),
 (2158, 'ShoreApproachOnshoreConstructionCliffSeawall', 1, 0, 0, NULL, 0, 0),
 (2159, 'ShoreApproachOnshoreConstructionFjord', 1, 0, 0, NULL, 0, 0),
@@ -898,23 +898,23 @@ INSERT INTO CostData VALUES
 (2240, 'SteelConstruction_TerrainFactorMountains', 1, 0, 0, NULL, 0, 0),
 (2241, 'SteelConstruction_TerrainFactorSwamp', 1, 0, 0, NULL, 0, 0),
 (2242, 'SteelConstruction_TerrainFactorUrban', 1, 0, 0, NULL, 0, 0),
-(2243, 'SteelOffshoreCost', 1, 0, 0, NULL, 0, 0),
-(2245, 'SteelPriceLatest', 1, 0, 0, NULL, 0, 0),
+(2243, 'SteelOffshoreCost', 1, 13000, 4010, NULL, 0, 0),
+(2245, 'SteelPriceLatest', 1, 13000, 4010, NULL, 0, 0),
 (2251, 'StructTopsidesCurrencyMultiplier', 1, 0, 0, NULL, 0, 0),
 (2254, 'SubseaWellHippsDiverlessInspectionMaintenanceTime', 1, 0, 0, NULL, 0, 0),
 (2255, 'SubseaWellHippsInspectionMaintenanceTime', 1, 0, 0, NULL, 0, 0),
 (2258, 'SupplyVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
 (2259, 'SurveyMobDemob', 1, 0, 0, NULL, 0, 0),
 (2260, 'SurveyVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
-(2271, 'TGD_10004601_VesselWeight', 1, 0, 0, NULL, 0, 0),
-(2272, 'TGD_10004701_CoolerWeight', 1, 0, 0, NULL, 0, 0),
-(2273, 'TGD_10004801_PumpWeight', 1, 0, 0, NULL, 0, 0),
-(2274, 'TGD_10004901_ReactorWeight', 1, 0, 0, NULL, 0, 0),
-(2275, 'TGD_10005001_TowerWeight', 1, 0, 0, NULL, 0, 0),
+(2271, 'TGD_10004601_VesselWeight', 1, 13000, 4010, NULL, 0, 0),
+(2272, 'TGD_10004701_CoolerWeight', 1, 13000, 4010, NULL, 0, 0),
+(2273, 'TGD_10004801_PumpWeight', 1, 13000, 4010, NULL, 0, 0),
+(2274, 'TGD_10004901_ReactorWeight', 1, 13000, 4010, NULL, 0, 0),
+(2275, 'TGD_10005001_TowerWeight', 1, 13000, 4010, NULL, 0, 0),
 (2277, 'TGD_601011_Power', 1, 0, 0, NULL, 0, 0),
 (2278, 'TGD_601012_Weight', 1, 0, 0, NULL, 0, 0),
 (2279, 'TGD_601013_Area', 1, 0, 0, NULL, 0, 0),
-(2283, 'TLPFacCost_ProdPlatRegasPlatformOffshore_ServiceandUtilityRack_PlatformProcess_TLPTemplateConstuctedHull_kPEtwo_per_te', 1, 0, 0, NULL, 0, 0),
+(2283, 'TLPFacCost_ProdPlatRegasPlatformOffshore_ServiceandUtilityRack_PlatformProcess_TLPTemplateConstuctedHull_kPEtwo_per_te', 1, 13000, 4010, NULL, 0, 0),
 (2284, 'TLPIntegratedAtShore', 1, 0, 0, NULL, 0, 0),
 (2285, 'TLPIntegratedInShore', 1, 0, 0, NULL, 0, 0),
 (2286, 'TLPIntegratedOffshore', 1, 0, 0, NULL, 0, 0),
@@ -1010,8 +1010,8 @@ INSERT INTO CostData VALUES
 (2399, 'TabPRUtilities_ReliefFlare_ZincTreatWeight_te_per_te', 1, 0, 0, NULL, 0, 0),
 (2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0, 0),
 (2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0, 0),
-(2425, 'TenderAssistedRigWithDieselEngine_250T_put', 1, 0, 0, NULL, 0, 0),
-(2426, 'TenderAssistedRig_250T_put', 1, 0, 0, NULL, 0, 0),
+(2425, 'TenderAssistedRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0),
+(2426, 'TenderAssistedRig_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (2440, 'TestingAndCommissioningEquipmentCost', 1, 0, 0, NULL, 0, 0),
 (2441, 'TestingCommissioningEquipment', 1, 0, 0, NULL, 0, 0),
 (2443, 'TimeFactorArctic', 1, 0, 0, NULL, 0, 0),
@@ -1040,28 +1040,28 @@ INSERT INTO CostData VALUES
 (2467, 'TopCost_Factor_UProducedWater', 1, 0, 0, NULL, 0, 0),
 (2468, 'TopCost_Factor_USeawaterLift', 1, 0, 0, NULL, 0, 0),
 (2469, 'TopCost_Factor_USevT', 1, 0, 0, NULL, 0, 0),
-(2470, 'TransportationCost_ConstantPerMass', 1, 0, 0, NULL, 0, 0),
+(2470, 'TransportationCost_ConstantPerMass', 1, 13000, 4010, NULL, 0, 0),
 (2472, 'TurbineGeneratorDriveFaultTolerant', 1, 0, 0, NULL, 0, 0),
 (2473, 'TurbineMechanicalDriveFaultTolerant', 1, 0, 0, NULL, 0, 0),
-(2474, 'UnitRate_Contingency', 1, 0, 0, NULL, 0, 0),
-(2475, 'UnitRate_ContractorMargin', 1, 0, 0, NULL, 0, 0),
-(2476, 'UnitRate_Engineering', 1, 0, 0, NULL, 0, 0),
-(2477, 'UnitRate_Labour', 1, 0, 0, NULL, 0, 0),
-(2478, 'UnitRate_Materials', 1, 0, 0, NULL, 0, 0),
-(2493, 'VapourisationExportLNGFootprintConversionRatio', 1, 0, 0, NULL, 0, 0),
+(2474, 'UnitRate_Contingency', 1, 13000, 4010, NULL, 0, 0),
+(2475, 'UnitRate_ContractorMargin', 1, 13000, 4010, NULL, 0, 0),
+(2476, 'UnitRate_Engineering', 1, 13000, 4010, NULL, 0, 0),
+(2477, 'UnitRate_Labour', 1, 13000, 4010, NULL, 0, 0),
+(2478, 'UnitRate_Materials', 1, 13000, 4010, NULL, 0, 0),
+(2493, 'VapourisationExportLNGFootprintConversionRatio', 1, 95000, 63010, NULL, 0, 0),
 (2510, 'WasteHeatRecovery_Onshore_HeatRecCost_GE8MW', 1, 0, 0, NULL, 0, 0),
 (2511, 'WasteHeatRecovery_Onshore_HeatRecCost_LT8MW', 1, 0, 0, NULL, 0, 0),
 (2515, 'WellHeadHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0),
 (2516, 'WellHeadHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
-(2529, 'WorkoverRigWithDieselEngine_250T_put', 1, 0, 0, NULL, 0, 0),
-(2530, 'WorkoverRig_250T_put', 1, 0, 0, NULL, 0, 0),
+(2529, 'WorkoverRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0),
+(2530, 'WorkoverRig_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (2531, '_COST_REGIONAL_HEAT_EXCHANGER', 1, 0, 0, NULL, 0, 0),
 (2532, '_COST_REGIONAL_HORIZONTAL_VESSEL', 1, 0, 0, NULL, 0, 0),
 (2533, '_COST_REGIONAL_PUMP', 1, 0, 0, NULL, 0, 0),
 (2534, '_COST_REGIONAL_REBOILER', 1, 0, 0, NULL, 0, 0),
 (2535, '_COST_REGIONAL_TOWER_VESSEL', 1, 0, 0, NULL, 0, 0),
 (2536, '_Cost_Shell_Steel_Cost_Factor', 1, 0, 0, NULL, 0, 0),
-(2537, '_Cost_Supply_Fabrication_Steel_Material_Weight', 1, 0, 0, NULL, 0, 0),
+(2537, '_Cost_Supply_Fabrication_Steel_Material_Weight', 1, 13000, 4010, NULL, 0, 0),
 (2540, '_ELLETT_PUMPS_REFLUX_AREAM2', 1, 0, 0, NULL, 0, 0),
 (2541, '_ELLETT_PUMPS_REFLUX_POWERKW', 1, 0, 0, NULL, 0, 0),
 (2542, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 1, 0, 0, NULL, 0, 0),
@@ -1082,7 +1082,137 @@ INSERT INTO CostData VALUES
 (100894, 'TabGengInput.UseConventionalControlMethod', 0, 0, 0, NULL, 0, 0),
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0, 0),
 (100896, 'TabGengInput.UseMicrowaveCommunication', 0, 0, 0, NULL, 0, 0),
-(100995, 'tblSSTXMPPEquipment.tblTransformerCP', 1, 0, 0, NULL, 0, 0);
+(100995, 'tblSSTXMPPEquipment.tblTransformerCP', 1, 15000, 7020, NULL, 0, 0),
+(101001, 'TechDb.TransportDistanceRegional', 1, 0, 0, NULL, 0, 0),
+(101006, 'DataBase.MaterialSteelcsGBS', 1, 13000, 4010, NULL, 0, 0),
+(101007, 'DataBase.MaterialSteelcs', 1, 13000, 4010, NULL, 0, 0),
+(101009, 'DatabaseEconomic.ScrapSteelStd', 1, 13000, 4010, NULL, 0, 0),
+(101011, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0),
+(101012, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0),
+(101013, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 1, 17000, 8010, NULL, 0, 0),
+(101014, 'QuestorCostData.Cost.D_Weight_coat_rates', NULL, 0, 0, NULL, 0, 0),
+(101015, 'QuestorCostData.Cost.D_Weight_coat_rates_diameter', 1, 0, 0, NULL, 0, 0),
+(101016, 'QuestorCostData.Cost.D_Weight_coat_rates_rate', 1, 0, 0, NULL, 0, 0),
+(101017, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation', NULL, 0, 0, NULL, 0, 0),
+(101018, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation_power', 1, 0, 0, NULL, 0, 0),
+(101019, 'QuestorCostData.Cost.D_Power_generation_record_of_cost_estimates_from_previous_projects', NULL, 0, 0, NULL, 0, 0),
+(101020, 'QuestorCostData.Cost.D_Power_generation_rate_per_k_power', 1, 0, 0, NULL, 0, 0),
+(101021, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation', NULL, 0, 0, NULL, 0, 0),
+(101022, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation_power', 1, 0, 0, NULL, 0, 0),
+(101023, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_power', NULL, 0, 0, NULL, 0, 0),
+(101024, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_area', 1, 0, 0, NULL, 0, 0),
+(101025, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_weight', 1, 0, 0, NULL, 0, 0),
+(101026, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_costs', 1, 0, 0, NULL, 0, 0),
+(101028, 'QuestorCostData.Tech.W_Emer_power_area_size_power_power', 1, 0, 0, NULL, 0, 0),
+(101029, 'QuestorCostData.Tech.W_Emer_power_area_size_Plot_plan_area_Plot_plan_area_m2', 1, 0, 0, NULL, 0, 0),
+(101030, 'QuestorCostData.Tech.W_Emer_power_area_size_Weight_te_Weight_te', 1, 0, 0, NULL, 0, 0),
+(101031, 'GlobalDataItem.SchFixed', 1, 0, 0, NULL, 0, 0),
+(101032, 'GlobalDataItem.FinistToStartBoolean', 1, 0, 0, NULL, 0, 0),
+(101033, 'GlobalDataItem.ActTextName', 1, 0, 0, NULL, 0, 0),
+(101034, 'DataItems.PnPowerGeneratorModelMass', NULL, 0, 0, NULL, 0, 0),
+(101035, 'DataItems.iPnPowerGeneratorModel', 1, 0, 0, NULL, 0, 0),
+(101036, 'DataItems.iPnPowerGeneratorWeights', 1, 0, 0, NULL, 0, 0),
+(101040, 'DataItems.iPnPowerSwitchBoardModel', 1, 0, 0, NULL, 0, 0),
+(101041, 'DataItems.iPnPowerSwitchBoardWeights', 1, 0, 0, NULL, 0, 0),
+(101042, 'DataItems.PCostOffUtilitiesHM', 1, 0, 0, NULL, 0, 0),
+(101043, 'DataItems.PCostOffUtilitiesCM', 1, 0, 0, NULL, 0, 0),
+(101044, 'DataItems.PCostOffUtilitiesFAV', 1, 0, 0, NULL, 0, 0),
+(101045, 'DataItems.PCostOffUtilitiesFG', 1, 0, 0, NULL, 0, 0),
+(101046, 'DataItems.PCostOffUtilitiesCIS', 1, 0, 0, NULL, 0, 0),
+(101047, 'DataItems.PCostOffUtilitiesCD', 1, 0, 0, NULL, 0, 0),
+(101048, 'DataItems.PCostOffUtilitiesOD', 1, 0, 0, NULL, 0, 0),
+(101049, 'DataItems.PCostOffUtilitiesDS', 1, 0, 0, NULL, 0, 0),
+(101050, 'DataItems.PCostOffUtilitiesIPA', 1, 0, 0, NULL, 0, 0),
+(101051, 'DataItems.PCostOffUtilitiesInG', 1, 0, 0, NULL, 0, 0),
+(101052, 'DataItems.PCostOffUtilitiesPW', 1, 0, 0, NULL, 0, 0),
+(101053, 'DataItems.PCostOffUtilitiesFF', 1, 0, 0, NULL, 0, 0),
+(101054, 'DataItems.PCostOffUtilitiesO', 1, 0, 0, NULL, 0, 0),
+(101071, 'DataItemId.ItemId_TblPLOnStationSafety_658700', 1, 0, 0, NULL, 0, 0),
+(101073, 'DataItemId.SolarPauxBatteryAutonomy', 1, 22000, 6030, NULL, 0, 0),
+(101074, 'DataItemId.SolarPauxDischargeCapacity', 1, 0, 0, NULL, 0, 0),
+(101075, 'DataItemId.SolarPauxSolarIrradianceNOCT', 1, 49000, 29000, NULL, 0, 0),
+(101076, 'DataItemId.SolarPauxDeratingFactor', 1, 0, 0, NULL, 0, 0),
+(101077, 'DataItemId.SolarPauxPmax', 1, 15000, 7000, NULL, 0, 0),
+(101078, 'DataItemId.SolarPauxPanelSurfaceShape', 1, 6000, 2000, NULL, 0, 0),
+(101079, 'DataItemId.SolarPauxOperationTime', 1, 0, 0, NULL, 0, 0),
+(101080, 'DataItemId.SolarPauxInverterEfficiency', 1, 0, 0, NULL, 0, 0),
+(101090, 'TechnicalDataID.J5CutLegsLong', 1, 0, 0, NULL, 0, 0),
+(101092, 'TechnicalDataID.J5CutConLong', 1, 0, 0, NULL, 0, 0),
+(101094, 'TechnicalDataID.J5CutRisLong', 1, 0, 0, NULL, 0, 0),
+(101096, 'TechnicalDataID.J5CutTubLong', 1, 0, 0, NULL, 0, 0),
+(101098, 'TechnicalDataID.J5CutLftLong', 1, 0, 0, NULL, 0, 0),
+(101101, 'TechnicalDataID.J5FrameSplitLong', 1, 0, 0, NULL, 0, 0),
+(101104, 'TechnicalDataID.J5DaysDSVSupportLong', 1, 0, 0, NULL, 0, 0),
+(101105, 'TechnicalDataID.J5DaysCSVSupportLong', 1, 0, 0, NULL, 0, 0),
+(101114, 'TechnicalDataID.J5FrameCutLong', 1, 0, 0, NULL, 0, 0),
+(101116, 'TechnicalDataID.J5FrameCutDeepLong', 1, 0, 0, NULL, 0, 0),
+(101131, 'TopsideTechnicalSettings.ExtraMobDemobDaysDSV', 1, 0, 0, NULL, 0, 0),
+(101132, 'TopsideTechnicalSettings.ExtraMobDemobDaysSV', 1, 0, 0, NULL, 0, 0),
+(101143, 'TopsideCostSettings.MaterialCostPadeye', 1, 0, 0, NULL, 0, 0),
+(101144, 'TopsideCostSettings.MaterialCostPiping', 1, 0, 0, NULL, 0, 0),
+(101145, 'TopsideCostSettings.MaterialCostBraceLift', 1, 0, 0, NULL, 0, 0),
+(101146, 'TopsideCostSettings.MaterialCostSeafastening', 1, 0, 0, NULL, 0, 0),
+(101147, 'TopsideCostSettings.FabricationMarkup', 1, 0, 0, NULL, 0, 0),
+(101148, 'TopsideCostSettings.FabricationTempPiping', 1, 0, 0, NULL, 0, 0),
+(101149, 'TopsideCostSettings.FabricationCostBraceLift', 1, 0, 0, NULL, 0, 0),
+(101150, 'TopsideCostSettings.FabricationCostSeafastening', 1, 0, 0, NULL, 0, 0),
+(101151, 'TopsideCostSettings.DecomCostUnitTotalLabourCost', 1, 0, 0, NULL, 0, 0),
+(101152, 'TopsideCostSettings.CostMobDemobFlush', 1, 0, 0, NULL, 0, 0),
+(101153, 'TopsideCostSettings.CostMobDemobInert', 1, 0, 0, NULL, 0, 0),
+(101154, 'TopsideCostSettings.CostExtraMobDemobDSV', 1, 0, 0, NULL, 0, 0),
+(101155, 'TopsideCostSettings.CostExtraMobDemobSV', 1, 0, 0, NULL, 0, 0),
+(101156, 'TopsideCostSettings.CostExtraMobDemobTanker', 1, 0, 0, NULL, 0, 0),
+(101157, 'TopsideCostSettings.CostCraneVessel', NULL, 0, 0, NULL, 0, 0),
+(101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0, 0),
+(101159, 'TopsideCostSettings.CostTransportVessel', NULL, 0, 0, NULL, 0, 0),
+(101160, 'TopsideCostSettings.CostTransportDayRate', 1, 0, 0, NULL, 0, 0),
+(101161, 'TopsideCostSettings.CostExtraLandDumpPerUnit', 1, 0, 0, NULL, 0, 0),
+(101162, 'TopsideCostSettings.CostExtraWasteDisposal', 1, 0, 0, NULL, 0, 0),
+(101163, 'TopsideCostSettings.MaterialCostScrap', 1, 0, 0, NULL, 0, 0),
+(101164, 'TopsideCostSettings.MaterialCostFreight', 1, 0, 0, NULL, 0, 0),
+(101165, 'TopsideCostSettings.FabricationFreight', 1, 0, 0, NULL, 0, 0),
+(101166, 'TopsideCostSettings.ICInsurance', 1, 0, 0, NULL, 0, 0),
+(101167, 'TopsideCostSettings.ICCertification', 1, 0, 0, NULL, 0, 0),
+(101168, 'TopsideCostSettings.Contingency', 1, 0, 0, NULL, 0, 0),
+(101169, 'TopsideCostSettings.MachineryTypicalManHour', 1, 27000, 12020, NULL, 0, 0),
+(101183, 'CostDataItems.MaterialFreightPercentageForMaterialsSplit', 1, 0, 0, NULL, 0, 0),
+(101184, 'CostDataItems.CertificationPercentage', 1, 0, 0, NULL, 0, 0),
+(101185, 'CostDataItems.InsurancePercentage', 1, 0, 0, NULL, 0, 0),
+(101186, 'CostDataItems.Contingency', 1, 0, 0, NULL, 0, 0),
+(101187, 'CostDataItems.MaterialUnitRateStructure', 1, 0, 0, NULL, 0, 0),
+(101188, 'CostDataItems.MatUnitRateOutfitting', 1, 0, 0, NULL, 0, 0),
+(101189, 'CostDataItems.MatGeneralUpgradeUnitRate', 1, 0, 0, NULL, 0, 0),
+(101190, 'CostDataItems.MaterialUnitRateMarineUpgrade', 1, 0, 0, NULL, 0, 0),
+(101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0, 0),
+(101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0, 0),
+(101193, 'CostDataItems.MaterialUnitRateBuoyancyAid', 1, 0, 0, NULL, 0, 0),
+(101194, 'CostDataItems.ManTimeStructure', 1, 0, 0, NULL, 0, 0),
+(101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 0, 0, NULL, 0, 0),
+(101196, 'CostDataItems.ManTimeOutfitting', 1, 0, 0, NULL, 0, 0),
+(101197, 'CostDataItems.ManTimeFabrSemisubStripout', 1, 0, 0, NULL, 0, 0),
+(101198, 'CostDataItems.LabourRateFabricationAll', 1, 0, 0, NULL, 0, 0),
+(101199, 'CostDataItems.ManTimeFabrSemisubGenUpgrade', 1, 0, 0, NULL, 0, 0),
+(101200, 'CostDataItems.ManTimeFabrSemisubMarUpgrade', 1, 0, 0, NULL, 0, 0),
+(101201, 'CostDataItems.ManTimeFabrSemisubDrillUpgrade', 1, 0, 0, NULL, 0, 0),
+(101202, 'CostDataItems.ManTimeSemisubBuoyancy', 1, 0, 0, NULL, 0, 0),
+(101203, 'CostDataItems.UnitRateSemisubAhtsPerDay', 1, 0, 0, NULL, 0, 0),
+(101204, 'CostDataItems.UnitRateAllCrewMembers', 1, 0, 0, NULL, 0, 0),
+(101205, 'CostDataItems.UnitRateOsvRateTow', 1, 0, 0, NULL, 0, 0),
+(101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0, 0),
+(101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0, 0),
+(101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0, 0),
+(101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0, 0),
+(101210, 'CostDataItems.MatMooringUpgrade', 1, 0, 0, NULL, 0, 0),
+(101211, 'CostDataItems.FabMooringUpgrade', 1, 0, 0, NULL, 0, 0),
+(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0, 0),
+(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0, 0),
+(101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 0, 0, NULL, 0, 0),
+(101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 0, 0, NULL, 0, 0),
+(101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 0, 0, NULL, 0, 0),
+(101226, 'PipelineStationCivilsDataItems.UtilityOpenDrainItem', 1, 0, 0, NULL, 0, 0),
+(101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 0, 0, NULL, 0, 0),
+(101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 0, 0, NULL, 0, 0),
+(102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0, 0);
 CREATE TABLE CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleMeta VALUES
 (322, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 0, 0, 3, 0),
@@ -1093,40 +1223,40 @@ INSERT INTO CostDatabaseLookupTableSubseaDistributionUnitConnectorScale VALUES
 (2, 1000000, 1);
 CREATE TABLE CostJ5BargeSpreadStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostJ5BargeSpreadStdMeta VALUES
-(362, 'CostJ5BargeSpreadLong', 'CostJ5BargeSpreadLong', 0, 0, 3, 0),
-(363, 'CostJ5BargeSpreadStd', 'CostJ5BargeSpreadStd', 0, 0, 3, 0);
+(362, 'CostJ5BargeSpreadLong', 'CostJ5BargeSpreadLong', 22000, 6030, 3, 0),
+(363, 'CostJ5BargeSpreadStd', 'CostJ5BargeSpreadStd', 13000, 4010, 3, 0);
 CREATE TABLE CostJ5BargeSpreadStd (LookUpRowID INT, [CostJ5BargeSpreadLong] DOUBLE, [CostJ5BargeSpreadStd] DOUBLE);
 INSERT INTO CostJ5BargeSpreadStd VALUES
 (1, 1, 0),
 (2, 1, 1000000);
 CREATE TABLE CostJ5BargeTransSpreadTowingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostJ5BargeTransSpreadTowingMeta VALUES
-(366, 'CostJ5BargeTransSpreadTow', 'CostJ5BargeTransSpreadTow', 0, 0, 3, 0),
-(367, 'CostJ5BargeTransSpreadTowing', 'CostJ5BargeTransSpreadTowing', 0, 0, 3, 0);
+(366, 'CostJ5BargeTransSpreadTow', 'CostJ5BargeTransSpreadTow', 22000, 6030, 3, 0),
+(367, 'CostJ5BargeTransSpreadTowing', 'CostJ5BargeTransSpreadTowing', 13000, 4010, 3, 0);
 CREATE TABLE CostJ5BargeTransSpreadTowing (LookUpRowID INT, [CostJ5BargeTransSpreadTow] DOUBLE, [CostJ5BargeTransSpreadTowing] DOUBLE);
 INSERT INTO CostJ5BargeTransSpreadTowing VALUES
 (1, 1, 0),
 (2, 1, 1000000);
 CREATE TABLE CostJ5RigCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostJ5RigCostMeta VALUES
-(382, 'CostJ5RigCost', 'CostJ5RigCost', 0, 0, 3, 0),
-(383, 'CostJ5RigCostRate', 'CostJ5RigCostRate', 0, 0, 3, 0);
+(382, 'CostJ5RigCost', 'CostJ5RigCost', 13000, 4010, 3, 0),
+(383, 'CostJ5RigCostRate', 'CostJ5RigCostRate', 22000, 6030, 3, 0);
 CREATE TABLE CostJ5RigCost (LookUpRowID INT, [CostJ5RigCost] DOUBLE, [CostJ5RigCostRate] DOUBLE);
 INSERT INTO CostJ5RigCost VALUES
 (1, 0, 1),
 (2, 1000000, 1);
 CREATE TABLE OffshorePipelinesPriceMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO OffshorePipelinesPriceMeta VALUES
-(1247, 'OffshorePipelinesCarbonSteelPipeDiameter', 'OffshorePipelinesCarbonSteelPipeDiameter', 0, 0, 3, 0),
-(1248, 'OffshorePipelinesCarbonSteelPipePricePerTons', 'OffshorePipelinesCarbonSteelPipePricePerTons', 0, 0, 3, 0);
+(1247, 'OffshorePipelinesCarbonSteelPipeDiameter', 'OffshorePipelinesCarbonSteelPipeDiameter', 1000, 1070, 3, 0),
+(1248, 'OffshorePipelinesCarbonSteelPipePricePerTons', 'OffshorePipelinesCarbonSteelPipePricePerTons', 13000, 4010, 3, 0);
 CREATE TABLE OffshorePipelinesPrice (LookUpRowID INT, [OffshorePipelinesCarbonSteelPipeDiameter] DOUBLE, [OffshorePipelinesCarbonSteelPipePricePerTons] DOUBLE);
 INSERT INTO OffshorePipelinesPrice VALUES
 (1, 0, 1),
 (2, 1000000, 1);
 CREATE TABLE Power_MechanicalRatingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Power_MechanicalRatingMeta VALUES
-(1555, 'Power_MechanicalRating', 'Power_MechanicalRating', 0, 0, 3, 0),
-(1556, 'Power_OffshoreConstructionMass', 'Power_OffshoreConstructionMass', 0, 0, 3, 0);
+(1555, 'Power_MechanicalRating', 'Power_MechanicalRating', 15000, 7020, 3, 0),
+(1556, 'Power_OffshoreConstructionMass', 'Power_OffshoreConstructionMass', 13000, 4010, 3, 0);
 CREATE TABLE Power_MechanicalRating (LookUpRowID INT, [Power_MechanicalRating] DOUBLE, [Power_OffshoreConstructionMass] DOUBLE);
 INSERT INTO Power_MechanicalRating VALUES
 (1, 0, 1),
@@ -1139,25 +1269,78 @@ CREATE TABLE RiserSystemCostUnitRateCostVsRisersX (LookUpRowID INT, [RiserSystem
 INSERT INTO RiserSystemCostUnitRateCostVsRisersX VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE TabConnectorsCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabConnectorsCostMeta VALUES
+(521532, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0);
+CREATE TABLE TabConnectorsCost (LookUpRowID INT, [PipelineSize] DOUBLE);
+INSERT INTO TabConnectorsCost VALUES
+(1, 0),
+(2, 1000000);
+CREATE TABLE TabLpBendRestrictorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabLpBendRestrictorMeta VALUES
+(312095, 'Diameter', 'Diameter', 1000, 1070, 3, 0),
+(313095, 'Cost', 'Cost', 0, 0, 3, 0);
+CREATE TABLE TabLpBendRestrictor (LookUpRowID INT, [Diameter] DOUBLE, [Cost] DOUBLE);
+INSERT INTO TabLpBendRestrictor VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabLpBendStiffenerMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabLpBendStiffenerMeta VALUES
+(312064, 'Diameter', 'Diameter', 1000, 1070, 3, 0),
+(313064, 'Cost', 'Cost', 0, 0, 3, 0);
+CREATE TABLE TabLpBendStiffener (LookUpRowID INT, [Diameter] DOUBLE, [Cost] DOUBLE);
+INSERT INTO TabLpBendStiffener VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabPLETValveCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPLETValveCostMeta VALUES
+(520032, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0);
+CREATE TABLE TabPLETValveCost (LookUpRowID INT, [PipelineSize] DOUBLE);
+INSERT INTO TabPLETValveCost VALUES
+(1, 0),
+(2, 1000000);
+CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPLMaterialPropertiesMeta VALUES
+(5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0);
+CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE);
+INSERT INTO TabPLMaterialProperties VALUES
+(1, 0),
+(2, 1000000);
+CREATE TABLE TabRiserBuoyancyModulesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabRiserBuoyancyModulesMeta VALUES
+(1622331, 'OuterDiameter', 'OuterDiameter', 1000, 1070, 3, 0),
+(1623331, 'UnitRate', 'UnitRate', 0, 0, 3, 0);
+CREATE TABLE TabRiserBuoyancyModules (LookUpRowID INT, [OuterDiameter] DOUBLE, [UnitRate] DOUBLE);
+INSERT INTO TabRiserBuoyancyModules VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE TabTFCOMPONENTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFCOMPONENTSMeta VALUES
 (100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
 (100736, 'MwNumber', 'MwNumber', 0, 0, 3, 0),
-(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 0, 0, 3, 0),
-(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 0, 0, 3, 0),
-(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 0, 0, 3, 0),
-(100740, 'EnthalpyHc', 'EnthalpyHc', 0, 0, 3, 0);
+(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 87000, 57010, 3, 0),
+(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 87000, 57010, 3, 0),
+(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 87000, 57010, 3, 0),
+(100740, 'EnthalpyHc', 'EnthalpyHc', 87000, 57010, 3, 0);
 CREATE TABLE TabTFCOMPONENTS (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber] DOUBLE, [WatHeatOfVapourisation] DOUBLE, [LngAverageEnthalpy] DOUBLE, [LngFlameTempN2600F] DOUBLE, [EnthalpyHc] DOUBLE);
 INSERT INTO TabTFCOMPONENTS VALUES
 (1, 0, 1, 1, 1, 1, 1),
 (2, 1000000, 1, 1, 1, 1, 1);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
-(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 0, 0, 3, 0);
+(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTS (LookUpRowID INT, [OTBLTRACKCAPACITYM3D] DOUBLE);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTS VALUES
 (1, 1),
 (2, 1);
+CREATE TABLE tblInsSSCVMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblInsSSCVMeta VALUES
+(102122, 'PRICINGYEAR', 'PRICINGYEAR', 0, 0, 3, 0),
+(900096, 'OPERCOSTRATEHIRE', 'OPERCOSTRATEHIRE', 22000, 6030, 3, 0);
+CREATE TABLE tblInsSSCV (LookUpRowID INT, [PRICINGYEAR] DOUBLE, [OPERCOSTRATEHIRE] DOUBLE);
+INSERT INTO tblInsSSCV VALUES
+(1, 1, 0),
+(2, 1, 1000000);
 CREATE TABLE tblInterventionToolMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblInterventionToolMeta VALUES
 (100985, 'ColumnWells', 'ColumnWells', 0, 0, 3, 0),
@@ -1166,27 +1349,41 @@ CREATE TABLE tblInterventionTool (LookUpRowID INT, [ColumnWells] DOUBLE, [Index]
 INSERT INTO tblInterventionTool VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE tblLinePipeHdpeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblLinePipeHdpeMeta VALUES
+(7100051, 'JONLINEPIPEHDPE_SDR', 'JONLINEPIPEHDPE_SDR', 0, 0, 3, 0);
+CREATE TABLE tblLinePipeHdpe (LookUpRowID INT, [JONLINEPIPEHDPE_SDR] DOUBLE);
+INSERT INTO tblLinePipeHdpe VALUES
+(1, 0),
+(2, 1000000);
+CREATE TABLE tblMatShoreApproachMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblMatShoreApproachMeta VALUES
+(1612312, 'ShoreApproachMaterialsEightInchLine', 'ShoreApproachMaterialsEightInchLine', 1000, 1070, 3, 0);
+CREATE TABLE tblMatShoreApproach (LookUpRowID INT, [ShoreApproachMaterialsEightInchLine] DOUBLE);
+INSERT INTO tblMatShoreApproach VALUES
+(1, 0),
+(2, 1000000);
 CREATE TABLE tblRtfOnLoadFlowLineMinMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadFlowLineMinMaxMeta VALUES
-(100876, 'Material01_MinInchesDiameter', 'Material01_MinInchesDiameter', 0, 0, 3, 0),
-(100877, 'Material31_MaxInchDiameter', 'Material31_MaxInchDiameter', 0, 0, 3, 0),
-(100878, 'LengthCostRate16_CostPerMeter', 'LengthCostRate16_CostPerMeter', 0, 0, 3, 0);
+(100876, 'Material01_MinInchesDiameter', 'Material01_MinInchesDiameter', 1000, 1070, 3, 0),
+(100877, 'Material31_MaxInchDiameter', 'Material31_MaxInchDiameter', 13000, 4010, 3, 0),
+(100878, 'LengthCostRate16_CostPerMeter', 'LengthCostRate16_CostPerMeter', 1000, 1010, 3, 0);
 CREATE TABLE tblRtfOnLoadFlowLineMinMax (LookUpRowID INT, [Material01_MinInchesDiameter] DOUBLE, [Material31_MaxInchDiameter] DOUBLE, [LengthCostRate16_CostPerMeter] DOUBLE);
 INSERT INTO tblRtfOnLoadFlowLineMinMax VALUES
 (1, 0, 1, 1),
 (2, 1000000, 1, 1);
 CREATE TABLE tblRtfOnLoadVapourArmsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadVapourArmsMeta VALUES
-(100909, 'SizeInches01_Min', 'SizeInches01_Min', 0, 0, 3, 0);
+(100909, 'SizeInches01_Min', 'SizeInches01_Min', 1000, 1070, 3, 0);
 CREATE TABLE tblRtfOnLoadVapourArms (LookUpRowID INT, [SizeInches01_Min] DOUBLE);
 INSERT INTO tblRtfOnLoadVapourArms VALUES
 (1, 0),
 (2, 1000000);
 CREATE TABLE tblTXGasEnginesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblTXGasEnginesMeta VALUES
-(100754, 'Power', 'Power', 0, 0, 3, 0),
+(100754, 'Power', 'Power', 15000, 7010, 3, 0),
 (100755, 'CostImp_US_per_kW', 'CostImp_US_per_kW', 0, 0, 3, 0),
-(100756, 'Weight', 'Weight', 0, 0, 3, 0);
+(100756, 'Weight', 'Weight', 13000, 4010, 3, 0);
 CREATE TABLE tblTXGasEngines (LookUpRowID INT, [Power] DOUBLE, [CostImp_US_per_kW] DOUBLE, [Weight] DOUBLE);
 INSERT INTO tblTXGasEngines VALUES
 (1, 0, 1, 1),

@@ -5,15 +5,15 @@
 
 CREATE TABLE TechnicalData (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT);
 INSERT INTO TechnicalData VALUES
-(14, 'AcidicByCO2', 1, 0, 0, NULL, 0),
+(14, 'AcidicByCO2', 1, 68000, 46000, NULL, 0),
 (16, 'AerogelThermalConductivities', 1, 0, 0, NULL, 0),
-(19, 'AmbientReferenceTemperature', 1, 0, 0, NULL, 0),
+(19, 'AmbientReferenceTemperature', 1, 17000, 8010, NULL, 0),
 (20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0),
 (21, 'AttachmentMaterialCost', 1, 0, 0, NULL, 0),
 (22, 'AttachmentMaterialCostFabricationData', 1, 0, 0, NULL, 0),
 (23, 'AttachmentMaterialCostLabourData', 1, 0, 0, NULL, 0),
-(24, 'AverageSeabedTemperature', 1, 0, 0, NULL, 0),
-(25, 'Aviation_RatioPersons_UAvFueR', 1, 0, 0, NULL, 0),
+(24, 'AverageSeabedTemperature', 1, 18000, 9060, NULL, 0),
+(25, 'Aviation_RatioPersons_UAvFueR', 1, 13000, 4010, NULL, 0),
 (175, 'BulletVesselVapourSpace', 1, 0, 0, NULL, 0),
 (176, 'CDSWellCompletionRateAutoMultiLateralSatellite', 1, 0, 0, NULL, 0),
 (177, 'CDSWellCompletionRateCaseHole', 1, 0, 0, NULL, 0),
@@ -147,38 +147,38 @@ INSERT INTO TechnicalData VALUES
 (411, 'CostSheetItem_OpenDrains', 1, 0, 0, NULL, 0),
 (412, 'CostSheetItem_Other', 1, 0, 0, NULL, 0),
 (413, 'CostSheetItem_PlantWater', 1, 0, 0, NULL, 0),
-(457, 'Crusoe_pipelineTemer', 1, 0, 0, NULL, 0),
+(457, 'Crusoe_pipelineTemer', 1, 17000, 8010, NULL, 0),
 (459, 'Currency', 1, 0, 0, NULL, 0),
 (460, 'CurrencyForMaterialFreight', 1, 0, 0, NULL, 0),
-(706, 'DefaultARA', 1, 0, 0, NULL, 0),
-(707, 'DefaultAvgAmbientTemperature', 1, 0, 0, NULL, 0),
+(706, 'DefaultARA', 1, 22000, 6020, NULL, 0),
+(707, 'DefaultAvgAmbientTemperature', 1, 17000, 8010, NULL, 0),
 (708, 'DefaultCompTimeDualCellsAlt', 1, 0, 0, NULL, 0),
 (709, 'DefaultCompTimeDualParallelString', 1, 0, 0, NULL, 0),
 (710, 'DefaultCompTimeMonoboreDualAlt', 1, 0, 0, NULL, 0),
 (711, 'DefaultCompTimeSingleScrSwitchToAlt', 1, 0, 0, NULL, 0),
 (712, 'DefaultCompTimeTieback', 1, 0, 0, NULL, 0),
-(713, 'DefaultFlowlineLength', 1, 0, 0, NULL, 0),
-(714, 'DefaultLiquidDensity', 1, 0, 0, NULL, 0),
-(715, 'DefaultMaxDist', 1, 0, 0, NULL, 0),
-(716, 'DefaultMonoethyleneGlycolInjectionPerforationLossBara', 1, 0, 0, NULL, 0),
-(717, 'DefaultMonoethyleneGlycolInjectionTubingLossBara', 1, 0, 0, NULL, 0),
-(719, 'DefaultTAPPAccess', NULL, 0, 0, NULL, 0),
+(713, 'DefaultFlowlineLength', 1, 1000, 1000, NULL, 0),
+(714, 'DefaultLiquidDensity', 1, 38000, 21000, NULL, 0),
+(715, 'DefaultMaxDist', 1, 1000, 1000, NULL, 0),
+(716, 'DefaultMonoethyleneGlycolInjectionPerforationLossBara', 1, 18000, 9060, NULL, 0),
+(717, 'DefaultMonoethyleneGlycolInjectionTubingLossBara', 1, 18000, 9060, NULL, 0),
+(719, 'DefaultTAPPAccess', NULL, 0, 0, 'TabDRDWAdd', 0),
 (723, 'Design_Adjustment', 1, 0, 0, NULL, 0),
 (724, 'DieselFuel_GeneratorSetPercent', 1, 0, 0, NULL, 0),
 (725, 'Diesel_Factor_UDiesel_IntPow', 1, 0, 0, NULL, 0),
 (726, 'Diesel_Factor_UDiesel_IntPowDri', 1, 0, 0, NULL, 0),
 (729, 'DownloadLinePipeSize', NULL, 0, 0, NULL, 0),
 (732, 'DrillingCurrency', 1, 0, 0, NULL, 0),
-(743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 0, 0, NULL, 0),
-(744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 0, 0, NULL, 0),
-(745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 0, 0, NULL, 0),
-(746, 'DrillingFloaterFuelConsumption_PetroCategory5000', 1, 0, 0, NULL, 0),
-(747, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000', 1, 0, 0, NULL, 0),
-(748, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater', 1, 0, 0, NULL, 0),
-(749, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG', 1, 0, 0, NULL, 0),
-(751, 'DrillingUltraDeepwaterFuelConsumption', 1, 0, 0, NULL, 0),
+(743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 32000, 15050, NULL, 0),
+(744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 32000, 15050, NULL, 0),
+(745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 32000, 15050, NULL, 0),
+(746, 'DrillingFloaterFuelConsumption_PetroCategory5000', 1, 32000, 15050, NULL, 0),
+(747, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000', 1, 32000, 15050, NULL, 0),
+(748, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater', 1, 32000, 15050, NULL, 0),
+(749, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG', 1, 32000, 15050, NULL, 0),
+(751, 'DrillingUltraDeepwaterFuelConsumption', 1, 32000, 15050, NULL, 0),
 (752, 'DriverTurbineLimit', 1, 0, 0, NULL, 0),
-(754, 'ELECTRICDRIVERPOWERWEIGHT', NULL, 0, 0, NULL, 0),
+(754, 'ELECTRICDRIVERPOWERWEIGHT', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0),
 (755, 'EMDriverMaxPowerKW', 1, 0, 0, NULL, 0),
 (756, 'EMERGENCY_DEMAND_FACTOR', 1, 0, 0, NULL, 0),
 (769, 'EmergencyGenSizingCooldownMultiplier', 1, 0, 0, NULL, 0),
@@ -199,7 +199,7 @@ INSERT INTO TechnicalData VALUES
 (792, 'Fire_Factor_UFireF_Quar', 1, 0, 0, NULL, 0),
 (793, 'Fire_Factor_UFireF_WatInj', 1, 0, 0, NULL, 0),
 (794, 'Fire_Factor_UFireF_WellH', 1, 0, 0, NULL, 0),
-(797, 'FlareWeights', NULL, 0, 0, NULL, 0),
+(797, 'FlareWeights', NULL, 0, 0, 'TabTXFlareWeights', 0),
 (798, 'Flare_Factor_UFlare', NULL, 0, 0, NULL, 0),
 (807, 'FlwStr', 1, 0, 0, NULL, 0),
 (809, 'FreightEquipmentImported', 1, 0, 0, NULL, 0),
@@ -207,30 +207,30 @@ INSERT INTO TechnicalData VALUES
 (811, 'FreightFabYardNonUk', 1, 0, 0, NULL, 0),
 (812, 'FreightFabYardUk', 1, 0, 0, NULL, 0),
 (813, 'FuelGasCalorificValueReference', 1, 0, 0, NULL, 0),
-(814, 'FuelGasCalorificValueReferenceExponent', 1, 0, 0, NULL, 0),
+(814, 'FuelGasCalorificValueReferenceExponent', 1, 88000, 58020, NULL, 0),
 (815, 'Fuel_GasModuleStrength', 1, 0, 0, NULL, 0),
 (816, 'Fuel_RatioGas_UGasRF_Gas', 1, 0, 0, NULL, 0),
 (817, 'Fuel_RatioGas_UGasRF_GasExp', 1, 0, 0, NULL, 0),
 (818, 'Fuel_RatioGas_UGasRF_PowerGen', 1, 0, 0, NULL, 0),
 (819, 'Fuel_RatioGas_UGasRF_WatInjP', 1, 0, 0, NULL, 0),
-(830, 'GaMaGd', 1, 0, 0, NULL, 0),
+(830, 'GaMaGd', 1, 18000, 9060, NULL, 0),
 (845, 'GasENGCostData', 1, 0, 0, NULL, 0),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0),
 (848, 'GasInjectPressCurveLower', 1, 0, 0, NULL, 0),
 (849, 'GasInjectPressCurveUpper', 1, 0, 0, NULL, 0),
 (851, 'GasMeteringWeights', 1, 0, 0, NULL, 0),
-(852, 'GasPressureAtPlant', 1, 0, 0, NULL, 0),
-(855, 'GasRiser_Pres', 1, 0, 0, NULL, 0),
+(852, 'GasPressureAtPlant', 1, 18000, 9060, NULL, 0),
+(855, 'GasRiser_Pres', 1, 18000, 9060, NULL, 0),
 (856, 'Gas_Processing', 1, 0, 0, NULL, 0),
-(857, 'GeothermalGradient', 1, 0, 0, NULL, 0),
-(858, 'GlobalMaterial_LinearMassPerSize_Chain', 1, 0, 0, NULL, 0),
-(859, 'GlobalMaterial_LinearMassPerSize_PET', 1, 0, 0, NULL, 0),
-(860, 'GlobalMaterial_LinearMassPerSize_Wire', 1, 0, 0, NULL, 0),
-(861, 'GlobalMooringAnchorDEA_WaterDepthLimit', 1, 0, 0, NULL, 0),
-(862, 'GlobalMooringChain_WaterDepthLimit', 1, 0, 0, NULL, 0),
+(857, 'GeothermalGradient', 1, 91000, 59010, NULL, 0),
+(858, 'GlobalMaterial_LinearMassPerSize_Chain', 1, 1000, 1000, NULL, 0),
+(859, 'GlobalMaterial_LinearMassPerSize_PET', 1, 1000, 1000, NULL, 0),
+(860, 'GlobalMaterial_LinearMassPerSize_Wire', 1, 1000, 1000, NULL, 0),
+(861, 'GlobalMooringAnchorDEA_WaterDepthLimit', 1, 1000, 1000, NULL, 0),
+(862, 'GlobalMooringChain_WaterDepthLimit', 1, 1000, 1000, NULL, 0),
 (863, 'GlobalMooring_CurrentFactor', NULL, 0, 0, NULL, 0),
 (864, 'GlobalMooring_NoOfAnchors', NULL, 0, 0, NULL, 0),
-(865, 'GlobalMooring_SoilConditionType', NULL, 0, 0, NULL, 0),
+(865, 'GlobalMooring_SoilConditionType', NULL, 0, 0, 'TabMooringSoilCondition', 0),
 (866, 'GlobalMooring_WaveFactor', NULL, 0, 0, NULL, 0),
 (867, 'GlobalMooring_WindSpeedFactor', NULL, 0, 0, NULL, 0),
 (879, 'HVAC_FactForComm_UHVAC_Comm', 1, 0, 0, NULL, 0),
@@ -305,28 +305,28 @@ INSERT INTO TechnicalData VALUES
 (1008, 'LFShallowWaterF313', 1, 0, 0, NULL, 0),
 (1009, 'LFSwampF313', 1, 0, 0, NULL, 0),
 (1010, 'LFTrivialF313', 1, 0, 0, NULL, 0),
-(1011, 'LNGDensity', 1, 0, 0, NULL, 0),
+(1011, 'LNGDensity', 1, 38000, 21000, NULL, 0),
 (1012, 'LNGInternalHeatExchangerPressureDropChange', 1, 0, 0, NULL, 0),
 (1013, 'LNGInternalHeatExchangerWaterInletTemp', 1, 0, 0, NULL, 0),
 (1014, 'LNGInternalHeatExchangerWaterOutletTemp', 1, 0, 0, NULL, 0),
 (1015, 'LNGSeaWaterCp', 1, 0, 0, NULL, 0),
-(1016, 'LNGSeaWaterDensity', 1, 0, 0, NULL, 0),
+(1016, 'LNGSeaWaterDensity', 1, 38000, 21000, NULL, 0),
 (1017, 'LNGSeaWaterViscosity', 1, 0, 0, NULL, 0),
 (1018, 'LNGVaporizerExcessAirFactor', 1, 0, 0, NULL, 0),
 (1019, 'LNGVaporizerFudgeFactorSeaWaterRate', 1, 0, 0, NULL, 0),
 (1020, 'LNGVaporizerHeatDuty', 1, 0, 0, NULL, 0),
 (1021, 'LNGVaporizerPumpDifferential', 1, 0, 0, NULL, 0),
 (1022, 'LNGVaporizerSeaChestPressure', 1, 0, 0, NULL, 0),
-(1023, 'LNGVaporizerSeawaterRateForDuty', 1, 0, 0, NULL, 0),
-(1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 0, 0, NULL, 0),
+(1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0),
+(1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0),
 (1033, 'LabourData_Cost', 1, 0, 0, NULL, 0),
-(1036, 'LayVesselJLayMaxDiameterInches', 1, 0, 0, NULL, 0),
-(1037, 'LayVesselJLayMaxDiameterInches2', 1, 0, 0, NULL, 0),
-(1038, 'LayVesselJLayMaxDiameterInches3', 1, 0, 0, NULL, 0),
-(1039, 'LayVesselJLayMaxWaterDepthM', 1, 0, 0, NULL, 0),
-(1040, 'LayVesselJLayMaxWaterDepthM2', 1, 0, 0, NULL, 0),
-(1041, 'LayVesselJLayMaxWaterDepthM3', 1, 0, 0, NULL, 0),
+(1036, 'LayVesselJLayMaxDiameterInches', 1, 1000, 1070, NULL, 0),
+(1037, 'LayVesselJLayMaxDiameterInches2', 1, 1000, 1070, NULL, 0),
+(1038, 'LayVesselJLayMaxDiameterInches3', 1, 1000, 1070, NULL, 0),
+(1039, 'LayVesselJLayMaxWaterDepthM', 1, 1000, 1000, NULL, 0),
+(1040, 'LayVesselJLayMaxWaterDepthM2', 1, 1000, 1000, NULL, 0),
+(1041, 'LayVesselJLayMaxWaterDepthM3', 1, 1000, 1000, NULL, 0),
 (1042, 'LayVesselReelShipMaxDiameterInches', 1, 0, 0, NULL, 0),
 (1043, 'LayVesselReelShipMaxDiameterInches2', 1, 0, 0, NULL, 0),
 (1044, 'LayVesselReelShipMaxDiameterInches3', 1, 0, 0, NULL, 0),
@@ -339,47 +339,47 @@ INSERT INTO TechnicalData VALUES
 (1051, 'LayVesselReelShipMaxLengthKm4', 1, 0, 0, NULL, 0),
 (1052, 'LayVesselReelShipMaxLengthKm5', 1, 0, 0, NULL, 0),
 (1053, 'LayVesselReelShipMaxLengthKm6', 1, 0, 0, NULL, 0),
-(1054, 'LayVesselSLayDPMaxDiameterInches', 1, 0, 0, NULL, 0),
-(1055, 'LayVesselSLayDPMaxDiameterInches2', 1, 0, 0, NULL, 0),
-(1056, 'LayVesselSLayDPMaxDiameterInches3', 1, 0, 0, NULL, 0),
-(1057, 'LayVesselSLayDPMaxWaterDepthM', 1, 0, 0, NULL, 0),
-(1058, 'LayVesselSLayDPMaxWaterDepthM2', 1, 0, 0, NULL, 0),
-(1059, 'LayVesselSLayDPMaxWaterDepthM3', 1, 0, 0, NULL, 0),
-(1060, 'LayVesselSLayMaxDiameterInches', 1, 0, 0, NULL, 0),
-(1061, 'LayVesselSLayMaxWaterDepthM', 1, 0, 0, NULL, 0),
-(1062, 'LayVesselSolitaireMaxDiameterInches', 1, 0, 0, NULL, 0),
-(1063, 'LayVesselSolitaireMaxDiameterInches2', 1, 0, 0, NULL, 0),
-(1064, 'LayVesselSolitaireMaxWaterDepthM', 1, 0, 0, NULL, 0),
-(1065, 'LayVesselSolitaireMaxWaterDepthM2', 1, 0, 0, NULL, 0),
+(1054, 'LayVesselSLayDPMaxDiameterInches', 1, 1000, 1070, NULL, 0),
+(1055, 'LayVesselSLayDPMaxDiameterInches2', 1, 1000, 1070, NULL, 0),
+(1056, 'LayVesselSLayDPMaxDiameterInches3', 1, 1000, 1070, NULL, 0),
+(1057, 'LayVesselSLayDPMaxWaterDepthM', 1, 1000, 1000, NULL, 0),
+(1058, 'LayVesselSLayDPMaxWaterDepthM2', 1, 1000, 1000, NULL, 0),
+(1059, 'LayVesselSLayDPMaxWaterDepthM3', 1, 1000, 1000, NULL, 0),
+(1060, 'LayVesselSLayMaxDiameterInches', 1, 1000, 1070, NULL, 0),
+(1061, 'LayVesselSLayMaxWaterDepthM', 1, 1000, 1000, NULL, 0),
+(1062, 'LayVesselSolitaireMaxDiameterInches', 1, 1000, 1070, NULL, 0),
+(1063, 'LayVesselSolitaireMaxDiameterInches2', 1, 1000, 1070, NULL, 0),
+(1064, 'LayVesselSolitaireMaxWaterDepthM', 1, 1000, 1000, NULL, 0),
+(1065, 'LayVesselSolitaireMaxWaterDepthM2', 1, 1000, 1000, NULL, 0),
 (1066, 'LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipe', NULL, 0, 0, 'LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipe', 0),
 (1067, 'Liquefaction_robustnessfactor', 1, 0, 0, NULL, 0),
-(1068, 'LiquidPressureAtPlant', 1, 0, 0, NULL, 0),
-(1069, 'LiquidPressureAtPlantAlternative10', 1, 0, 0, NULL, 0),
-(1070, 'LiquidPressureAtPlantAlternative5', 1, 0, 0, NULL, 0),
+(1068, 'LiquidPressureAtPlant', 1, 18000, 9060, NULL, 0),
+(1069, 'LiquidPressureAtPlantAlternative10', 1, 18000, 9060, NULL, 0),
+(1070, 'LiquidPressureAtPlantAlternative5', 1, 18000, 9060, NULL, 0),
 (1071, 'LngBblsPerCubicMetre', 1, 0, 0, NULL, 0),
-(1073, 'LngMarineInfrastructureBerthOperatingDuration', 1, 0, 0, NULL, 0),
+(1073, 'LngMarineInfrastructureBerthOperatingDuration', 1, 22000, 6020, NULL, 0),
 (1074, 'LngMarineInfrastructureBreakwaterLengthFactor', 1, 0, 0, NULL, 0),
-(1075, 'LngMarineInfrastructureBreakwaterLengthSlipway', 1, 0, 0, NULL, 0),
+(1075, 'LngMarineInfrastructureBreakwaterLengthSlipway', 1, 1000, 1000, NULL, 0),
 (1076, 'LngMarineInfrastructureDredgingDepth', 1, 0, 0, NULL, 0),
-(1078, 'LngMarineInfrastructureFlowlineOnshoreLength', 1, 0, 0, NULL, 0),
+(1078, 'LngMarineInfrastructureFlowlineOnshoreLength', 1, 1000, 1000, NULL, 0),
 (1079, 'LngMarineInfrastructureLngMeteringParameters', 1, 0, 0, NULL, 0),
 (1081, 'LngMarineInfrastructureMaxBerthsPerJetty', 1, 0, 0, NULL, 0),
 (1082, 'LngMarineInfrastructureMinimumBerthOccupancy', 1, 0, 0, NULL, 0),
 (1083, 'LngMarineInfrastructureNumberOfFlowlinesPerBerth', 1, 0, 0, NULL, 0),
-(1084, 'LngMarineInfrastructureUnloadingArmDiameterLarge', 1, 0, 0, NULL, 0),
-(1085, 'LngMarineInfrastructureUnloadingArmDiameterSmall', 1, 0, 0, NULL, 0),
-(1086, 'LngMarineInfrastructureUnloadingRateLimitSmallArm', 1, 0, 0, NULL, 0),
-(1087, 'LngMarineInfrastructureUnloadingTime', 1, 0, 0, NULL, 0),
+(1084, 'LngMarineInfrastructureUnloadingArmDiameterLarge', 1, 1000, 1070, NULL, 0),
+(1085, 'LngMarineInfrastructureUnloadingArmDiameterSmall', 1, 1000, 1070, NULL, 0),
+(1086, 'LngMarineInfrastructureUnloadingRateLimitSmallArm', 1, 99000, 67010, NULL, 0),
+(1087, 'LngMarineInfrastructureUnloadingTime', 1, 22000, 6020, NULL, 0),
 (1088, 'LngPumpSizeRange2Area100', 1, 0, 0, NULL, 0),
 (1089, 'LngPumpSizeRange2Gpm100', NULL, 0, 0, 'LngPumpSizeRange2Gpm100', 0),
 (1090, 'LngPumpSizeRange2Kwe100', 1, 0, 0, NULL, 0),
 (1091, 'LngPumpSizeRange2Weight100', 1, 0, 0, NULL, 0),
-(1092, 'LngPumpingDifferentialPipelineUpHill', 1, 0, 0, NULL, 0),
-(1093, 'LngPumpingExportPipelinePressure', 1, 0, 0, NULL, 0),
-(1094, 'LngPumpingMaxUnitCapacity', 1, 0, 0, NULL, 0),
-(1095, 'LngPumpingPressureLngProcessingFeed', 1, 0, 0, NULL, 0),
-(1096, 'LngPumpingPressureSendOut', 1, 0, 0, NULL, 0),
-(1097, 'LngPumpingTankPressure', 1, 0, 0, NULL, 0),
+(1092, 'LngPumpingDifferentialPipelineUpHill', 1, 18000, 9060, NULL, 0),
+(1093, 'LngPumpingExportPipelinePressure', 1, 18000, 9060, NULL, 0),
+(1094, 'LngPumpingMaxUnitCapacity', 1, 35000, 17150, NULL, 0),
+(1095, 'LngPumpingPressureLngProcessingFeed', 1, 18000, 9060, NULL, 0),
+(1096, 'LngPumpingPressureSendOut', 1, 18000, 9060, NULL, 0),
+(1097, 'LngPumpingTankPressure', 1, 18000, 9060, NULL, 0),
 (1098, 'LngUnloadingMooringDataFromLngShipSize', 1, 0, 0, NULL, 0),
 (1099, 'LngUnloadingRate', NULL, 0, 0, 'tblRtfOnLngUnloadingRate', 0),
 (1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0),
@@ -403,14 +403,14 @@ INSERT INTO TechnicalData VALUES
 (1142, 'MaterialCost_ScUns32760', 1, 0, 0, NULL, 0),
 (1143, 'MaterialCost_SsAisi304', 1, 0, 0, NULL, 0),
 (1144, 'MaterialCost_SsAisi316', 1, 0, 0, NULL, 0),
-(1160, 'MaxBulletVesselCapacity', 1, 0, 0, NULL, 0),
+(1160, 'MaxBulletVesselCapacity', 1, 9000, 16000, NULL, 0),
 (1161, 'MaxNumBulletVessels', 1, 0, 0, NULL, 0),
-(1165, 'MaxSphereVesselCapacity', 1, 0, 0, NULL, 0),
-(1166, 'MaximumBeamOrElectricPumpDepth', 1, 0, 0, NULL, 0),
-(1167, 'MaximumBeamPumpFlowrate', 1, 0, 0, NULL, 0),
-(1168, 'Mech_FactPF_UMechH_UMaxSWL', 1, 0, 0, NULL, 0),
+(1165, 'MaxSphereVesselCapacity', 1, 9000, 16000, NULL, 0),
+(1166, 'MaximumBeamOrElectricPumpDepth', 1, 1000, 1000, NULL, 0),
+(1167, 'MaximumBeamPumpFlowrate', 1, 35000, 17150, NULL, 0),
+(1168, 'Mech_FactPF_UMechH_UMaxSWL', 1, 13000, 4010, NULL, 0),
 (1169, 'Mech_FuncInt_FuncInt', 1, 0, 0, NULL, 0),
-(1170, 'Mech_Majore_UMechH', 1, 0, 0, NULL, 0),
+(1170, 'Mech_Majore_UMechH', 1, 13000, 4010, NULL, 0),
 (1174, 'MeteringSkidClosedDrainsFactor', 1, 0, 0, NULL, 0),
 (1175, 'MeteringSkidDieselStorageFactor', 1, 0, 0, NULL, 0),
 (1176, 'MeteringSkidFlareAndVentFactor', 1, 0, 0, NULL, 0),
@@ -421,7 +421,7 @@ INSERT INTO TechnicalData VALUES
 (1194, 'NaturalGasConstant', 1, 0, 0, NULL, 0),
 (1196, 'NominalBoreExternalDiameter', 1, 0, 0, NULL, 0),
 (1197, 'NominalBoreInternalDiameter', 1, 0, 0, NULL, 0),
-(1198, 'NominalReferenceCNGExportStorageCapacity', 1, 0, 0, NULL, 0),
+(1198, 'NominalReferenceCNGExportStorageCapacity', 1, 9000, 16000, NULL, 0),
 (1199, 'NominalReferenceCNGExportStorageCapacityExponent', 1, 0, 0, NULL, 0),
 (1200, 'NonElec_FactForW_Duty_UNonElecD', 1, 0, 0, NULL, 0),
 (1203, 'ONSHRegasVapourisationRegasProcessType', 1, 0, 0, NULL, 0),
@@ -450,14 +450,14 @@ INSERT INTO TechnicalData VALUES
 (1237, 'OffshoreInsulationWetFoamTwentyFiveMm', 1, 0, 0, NULL, 0),
 (1238, 'OffshoreLeanGasMolecularWeightForGasCases', 1, 0, 0, NULL, 0),
 (1239, 'OffshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0),
-(1241, 'OffshoreMercuryConcentration', 1, 0, 0, NULL, 0),
+(1241, 'OffshoreMercuryConcentration', 1, 104000, 72000, NULL, 0),
 (1243, 'OffshoreOnstreamDays', 1, 0, 0, NULL, 0),
 (1247, 'OffshorePipelinesCarbonSteelPipeDiameter', 1, 0, 0, NULL, 0),
 (1248, 'OffshorePipelinesCarbonSteelPipePricePerTons', 1, 0, 0, NULL, 0),
 (1268, 'OilExport_LiquidMeters_Weights', 1, 0, 0, NULL, 0),
-(1270, 'OilExport_PumpElectricDriverPowerWeight', NULL, 0, 0, NULL, 0),
-(1271, 'OilExport_PumpPowerWeight', NULL, 0, 0, NULL, 0),
-(1274, 'OilRiser_Pres', 1, 0, 0, NULL, 0),
+(1270, 'OilExport_PumpElectricDriverPowerWeight', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0),
+(1271, 'OilExport_PumpPowerWeight', NULL, 0, 0, 'tblPumpPowerWeight', 0),
+(1274, 'OilRiser_Pres', 1, 18000, 9060, NULL, 0),
 (1288, 'OnTFOpersLoadingArmWeight_20104101', 1, 0, 0, NULL, 0),
 (1289, 'OnTFOpersLoadingArmWeight_20104111', 1, 0, 0, NULL, 0),
 (1290, 'OnTFOpersLoadingArmWeight_20104121', 1, 0, 0, NULL, 0),
@@ -471,7 +471,7 @@ INSERT INTO TechnicalData VALUES
 (1311, 'OnshoreInsulationWetFoamTwentyFiveMm', 1, 0, 0, NULL, 0),
 (1312, 'OnshoreLeanGasMolecularWeightForGasCases', 1, 0, 0, NULL, 0),
 (1313, 'OnshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0),
-(1315, 'OnshoreMercuryConcentration', 1, 0, 0, NULL, 0),
+(1315, 'OnshoreMercuryConcentration', 1, 104000, 72000, NULL, 0),
 (1317, 'OnshoreOnstreamDays', 1, 0, 0, NULL, 0),
 (1319, 'OnshorePPDrillComp', 1, 0, 0, NULL, 0),
 (1325, 'OnshoreTankHeightDiameterRatioMaxValue', 1, 0, 0, NULL, 0),
@@ -489,14 +489,14 @@ INSERT INTO TechnicalData VALUES
 (1360, 'OverallFuelGasFactor', 1, 0, 0, NULL, 0),
 (1361, 'OverallInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0),
 (1362, 'OverallOpenDrainsFactor', 1, 0, 0, NULL, 0),
-(1372, 'PIPELINESIZING_MATERIALPROPERTIES', NULL, 0, 0, NULL, 0),
+(1372, 'PIPELINESIZING_MATERIALPROPERTIES', NULL, 0, 0, 'TabPLMaterialProperties', 0),
 (1377, 'PLOnStationPowerStandbyPowerSetpoint', 1, 0, 0, NULL, 0),
-(1378, 'PLOnStationPowerWeightEfficiencyClosedDrains', 1, 0, 0, NULL, 0),
-(1379, 'PLOnStationPowerWeightEfficiencyDieselStorage', 1, 0, 0, NULL, 0),
-(1380, 'PLOnStationPowerWeightEfficiencyFlareAndVent', 1, 0, 0, NULL, 0),
-(1381, 'PLOnStationPowerWeightEfficiencyFuelGas', 1, 0, 0, NULL, 0),
-(1382, 'PLOnStationPowerWeightEfficiencyInstrumentAndPlantAir', 1, 0, 0, NULL, 0),
-(1383, 'PLOnStationPowerWeightEfficiencyOpenDrains', 1, 0, 0, NULL, 0),
+(1378, 'PLOnStationPowerWeightEfficiencyClosedDrains', 1, 72000, 49000, NULL, 0),
+(1379, 'PLOnStationPowerWeightEfficiencyDieselStorage', 1, 72000, 49000, NULL, 0),
+(1380, 'PLOnStationPowerWeightEfficiencyFlareAndVent', 1, 72000, 49000, NULL, 0),
+(1381, 'PLOnStationPowerWeightEfficiencyFuelGas', 1, 72000, 49000, NULL, 0),
+(1382, 'PLOnStationPowerWeightEfficiencyInstrumentAndPlantAir', 1, 72000, 49000, NULL, 0),
+(1383, 'PLOnStationPowerWeightEfficiencyOpenDrains', 1, 72000, 49000, NULL, 0),
 (1384, 'PLOnStationSafety', 1, 0, 0, NULL, 0),
 (1392, 'PPDrillDev', 1, 0, 0, NULL, 0),
 (1394, 'PRDepuraterArea', 1, 0, 0, NULL, 0),
@@ -510,7 +510,7 @@ INSERT INTO TechnicalData VALUES
 (1402, 'PRTiltedPlateSeparatorArea', 1, 0, 0, NULL, 0),
 (1403, 'PRTiltedPlateSeparatorNoOfTrains', NULL, 0, 0, 'tblPRTPSNoOfTrains', 0),
 (1404, 'PRTiltedPlateSeparatorWeight', 1, 0, 0, NULL, 0),
-(1405, 'PUMPPOWERWEIGHT', NULL, 0, 0, NULL, 0),
+(1405, 'PUMPPOWERWEIGHT', NULL, 0, 0, 'tblPumpPowerWeight', 0),
 (1409, 'Percent', 1, 0, 0, NULL, 0),
 (1410, 'PeriodOneCost', 1, 0, 0, NULL, 0),
 (1411, 'PeriodOneTime', 1, 0, 0, NULL, 0),
@@ -581,11 +581,11 @@ INSERT INTO TechnicalData VALUES
 (1503, 'PlantWater_CoefficientTables', 1, 0, 0, NULL, 0),
 (1510, 'PlatformDrilling', 1, 0, 0, NULL, 0),
 (1512, 'PlatformWorkover', 1, 0, 0, NULL, 0),
-(1513, 'PletValveWeight', NULL, 0, 0, NULL, 0),
+(1513, 'PletValveWeight', NULL, 0, 0, 'TabPletWeight', 0),
 (1514, 'PmMduPrXBak', 1, 0, 0, NULL, 0),
 (1515, 'PmPipSpoolPr', 1, 0, 0, NULL, 0),
 (1516, 'PmStlWrkPr', 1, 0, 0, NULL, 0),
-(1517, 'Potable_RatioManning_UPotableF_UPotableFM', 1, 0, 0, NULL, 0),
+(1517, 'Potable_RatioManning_UPotableF_UPotableFM', 1, 13000, 4010, NULL, 0),
 (1521, 'PowerDistributionClosedDrainsFactor', 1, 0, 0, NULL, 0),
 (1522, 'PowerDistributionDieselStorageFactor', 1, 0, 0, NULL, 0),
 (1523, 'PowerDistributionFlareAndVentFactor', 1, 0, 0, NULL, 0),
@@ -634,8 +634,8 @@ INSERT INTO TechnicalData VALUES
 (1995, 'Produce_Factor_UPWater', NULL, 0, 0, NULL, 0),
 (1996, 'ProductionDeck_WHRCost_GreaterEqual8MW', 1, 0, 0, NULL, 0),
 (1997, 'ProductionDeck_WHRCost_LessThan8MW', 1, 0, 0, NULL, 0),
-(1998, 'ProductionDefaultTopOfRiserGasCasePressure', 1, 0, 0, NULL, 0),
-(1999, 'ProductionDefaultTopOfRiserOilCasePressure', 1, 0, 0, NULL, 0),
+(1998, 'ProductionDefaultTopOfRiserGasCasePressure', 1, 18000, 9060, NULL, 0),
+(1999, 'ProductionDefaultTopOfRiserOilCasePressure', 1, 18000, 9060, NULL, 0),
 (2000, 'ProductionFacilityChemInjectOilProcessing', 1, 0, 0, NULL, 0),
 (2001, 'ProductionFacilityChemInjectOther', 1, 0, 0, NULL, 0),
 (2002, 'ProductionFacilityChemInjectWaterInjection', 1, 0, 0, NULL, 0),
@@ -646,7 +646,7 @@ INSERT INTO TechnicalData VALUES
 (2013, 'PumpCentrifugal2_InputPower_kW', 1, 0, 0, NULL, 0),
 (2014, 'PumpCentrifugal2_Weight', 1, 0, 0, NULL, 0),
 (2015, 'PumpEFF', 1, 0, 0, NULL, 0),
-(2016, 'PumpPowerMotorFactorEvaluated', NULL, 0, 0, NULL, 0),
+(2016, 'PumpPowerMotorFactorEvaluated', NULL, 0, 0, 'TabTFPumpPowerMotor', 0),
 (2018, 'PumpingEquipmentClosedDrainsFactor', 1, 0, 0, NULL, 0),
 (2019, 'PumpingEquipmentDieselStorageFactor', 1, 0, 0, NULL, 0),
 (2020, 'PumpingEquipmentFlareAndVentFactor', 1, 0, 0, NULL, 0),
@@ -654,8 +654,8 @@ INSERT INTO TechnicalData VALUES
 (2022, 'PumpingEquipmentInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0),
 (2023, 'PumpingEquipmentOpenDrainsFactor', 1, 0, 0, NULL, 0),
 (2024, 'QCapexProjectContingencyRate', 1, 0, 0, NULL, 0),
-(2025, 'QCoolingSeawaterTemperature', 1, 0, 0, NULL, 0),
-(2035, 'QUENUMB_SteelDensity', 1, 0, 0, NULL, 0),
+(2025, 'QCoolingSeawaterTemperature', 1, 17000, 8010, NULL, 0),
+(2035, 'QUENUMB_SteelDensity', 1, 41000, 22000, NULL, 0),
 (2043, 'ReboilerShellSpecificHeat', 1, 0, 0, NULL, 0),
 (2044, 'ReboilerShellViscosity', 1, 0, 0, NULL, 0),
 (2047, 'ReducerSkidClosedDrainsFactor', 1, 0, 0, NULL, 0),
@@ -676,17 +676,22 @@ INSERT INTO TechnicalData VALUES
 (2064, 'ReliefFlare_OilExportPumpingPercent', 1, 0, 0, NULL, 0),
 (2065, 'ReliefFlare_PressurisedStoragePercent', 1, 0, 0, NULL, 0),
 (2073, 'RiserSystemMaximumTotalSizeIn', 1, 0, 0, NULL, 0),
-(2078, 'RtfOnAirSeparationUnitSize', NULL, 0, 0, NULL, 0),
+(2078, 'RtfOnAirSeparationUnitSize', NULL, 0, 0, 'tblRtfOnAirSeparationUnitSize', 0),
 (2079, 'RtfOnSafety_VarRange', 1, 0, 0, NULL, 0),
 (2080, 'RtfOnUtilFG_VarRange', 1, 0, 0, NULL, 0),
 (2081, 'RtfOnUtilHM_VarLimit', 1, 0, 0, NULL, 0),
 (2082, 'SCAlloyCostB312', 1, 0, 0, NULL, 0),
 (2083, 'SCCRACostperTM_B311B', 1, 0, 0, NULL, 0),
 (2084, 'SCCSCostperTM_B311B', 1, 0, 0, NULL, 0),
+(2085, 'SCCivilsB312_rec_sections', 1, 0, 0, NULL, 0),
 (2086, 'SCCivilsConstP313', 1, 0, 0, NULL, 0),
 (2087, 'SCElecConst_3P313', 1, 0, 0, NULL, 0),
+(2088, 'SCElectricalB311', 1, 0, 0, NULL, 0),
+(2089, 'SCElectricalB312', 1, 0, 0, NULL, 0),
 (2090, 'SCEqConstP313', 1, 0, 0, NULL, 0),
 (2091, 'SCFingerSpacing', 1, 0, 0, NULL, 0),
+(2092, 'SCInstrumentsB311', 1, 0, 0, NULL, 0),
+(2093, 'SCInstrumentsB312', 1, 0, 0, NULL, 0),
 (2094, 'SCL80CostperTM_B311B', 1, 0, 0, NULL, 0),
 (2095, 'SCL80PipingB312', 1, 0, 0, NULL, 0),
 (2096, 'SCMhrCivilsP313_Checked', 1, 0, 0, NULL, 0),
@@ -698,10 +703,15 @@ INSERT INTO TechnicalData VALUES
 (2102, 'SCMinFingersNO', 1, 0, 0, NULL, 0),
 (2103, 'SCMiscInstrConst1P313', 1, 0, 0, NULL, 0),
 (2104, 'SCMiscOthrConst1P313', 1, 0, 0, NULL, 0),
+(2105, 'SCOthersB311', 1, 0, 0, NULL, 0),
+(2106, 'SCOthersB312', 1, 0, 0, NULL, 0),
 (2107, 'SCPipConstP313', 1, 0, 0, NULL, 0),
+(2108, 'SCPipingB311', 1, 0, 0, NULL, 0),
 (2109, 'SCPipingB312', 1, 0, 0, NULL, 0),
 (2110, 'SCSSCostperTM_B311B', 1, 0, 0, NULL, 0),
 (2111, 'SCSpareCapacity', 1, 0, 0, NULL, 0),
+(2112, 'SCSteelworkB311', 1, 0, 0, NULL, 0),
+(2113, 'SCSteelworkB312', 1, 0, 0, NULL, 0),
 (2114, 'SCStructuralConstP313', 1, 0, 0, NULL, 0),
 (2115, 'SKIDTYPEP2MWF', 1, 0, 0, NULL, 0),
 (2116, 'SKIDTYPEP2MWVD', 1, 0, 0, NULL, 0),
@@ -737,7 +747,7 @@ INSERT INTO TechnicalData VALUES
 (2166, 'Skid_UPW_HydC_UdropIn', 1, 0, 0, NULL, 0),
 (2167, 'Skid_USL_SeaS_ESeaR', 1, 0, 0, NULL, 0),
 (2178, 'SphereVesselVapourSpace', 1, 0, 0, NULL, 0),
-(2179, 'StdDen30', NULL, 0, 0, NULL, 0),
+(2179, 'StdDen30', 1, 0, 0, NULL, 0),
 (2180, 'SteelConstructionCost_BuriedArcticTundra', 1, 0, 0, NULL, 0),
 (2181, 'SteelConstructionCost_BuriedDesert', 1, 0, 0, NULL, 0),
 (2182, 'SteelConstructionCost_BuriedGrassland', 1, 0, 0, NULL, 0),
@@ -787,20 +797,20 @@ INSERT INTO TechnicalData VALUES
 (2240, 'SteelConstruction_TerrainFactorMountains', 1, 0, 0, NULL, 0),
 (2241, 'SteelConstruction_TerrainFactorSwamp', 1, 0, 0, NULL, 0),
 (2242, 'SteelConstruction_TerrainFactorUrban', 1, 0, 0, NULL, 0),
-(2247, 'StorageConeDepthMetres', 1, 0, 0, NULL, 0),
-(2248, 'StorageMaxTankHeightMetres', 1, 0, 0, NULL, 0),
+(2247, 'StorageConeDepthMetres', 1, 1000, 1000, NULL, 0),
+(2248, 'StorageMaxTankHeightMetres', 1, 1000, 1000, NULL, 0),
 (2249, 'StorageTankConeDepthCoefficient', 1, 0, 0, NULL, 0),
-(2250, 'StorageTime', 1, 0, 0, NULL, 0),
+(2250, 'StorageTime', 1, 22000, 6030, NULL, 0),
 (2251, 'StructTopsidesCurrencyMultiplier', 1, 0, 0, NULL, 0),
 (2252, 'SubseaDrilling', 1, 0, 0, NULL, 0),
 (2256, 'SubseaWorkover', 1, 0, 0, NULL, 0),
-(2265, 'TDMaximumOffsetThreshold', 1, 0, 0, NULL, 0),
+(2265, 'TDMaximumOffsetThreshold', 1, 1000, 1010, NULL, 0),
 (2276, 'TGD_601010_Pump', NULL, 0, 0, 'TGD_601010_Pump', 0),
 (2277, 'TGD_601011_Power', 1, 0, 0, NULL, 0),
 (2278, 'TGD_601012_Weight', 1, 0, 0, NULL, 0),
 (2279, 'TGD_601013_Area', 1, 0, 0, NULL, 0),
-(2303, 'TabElectroCoalescers', NULL, 0, 0, NULL, 0),
-(2304, 'TabHeaterTreaters', NULL, 0, 0, NULL, 0),
+(2303, 'TabElectroCoalescers', NULL, 0, 0, 'TabElectroCoalescers', 0),
+(2304, 'TabHeaterTreaters', NULL, 0, 0, 'TabHeaterTreaters', 0),
 (2305, 'TabPRChemicalInjection_OilStorageChemicalGroup', 1, 0, 0, NULL, 0),
 (2306, 'TabPRChemicalInjection_OtherStorageChemicalGroup', 1, 0, 0, NULL, 0),
 (2307, 'TabPRChemicalInjection_WaterStorageChemicalGroup', 1, 0, 0, NULL, 0),
@@ -903,21 +913,21 @@ INSERT INTO TechnicalData VALUES
 (2405, 'TabPRUtilities_WeightFactorGasProcessingMoleculeSeive_te_per_te', 1, 0, 0, NULL, 0),
 (2406, 'TabPRUtilities_WeightFactorGasProcessingSulphur_te_per_te', 1, 0, 0, NULL, 0),
 (2407, 'TabPRUtilities_WeightFactorGasProcessingTailGas_te_per_te', 1, 0, 0, NULL, 0),
-(2408, 'TabTFOperElectricPumpPowerAndWeight_2230', NULL, 0, 0, NULL, 0),
-(2409, 'TabTFOperGasolineExportDeliveryPressure_616910', 1, 0, 0, NULL, 0),
-(2410, 'TabTFOperLoadingArmPressureDrop_616820', 1, 0, 0, NULL, 0),
-(2411, 'TabTFOperMeteringStationDifferentialPressure_616840', 1, 0, 0, NULL, 0),
-(2412, 'TabTFOperOilExportDeliveryPressure_616880', 1, 0, 0, NULL, 0),
-(2413, 'TabTFOperProductExportMeteringWeight_601040', NULL, 0, 0, NULL, 0),
+(2408, 'TabTFOperElectricPumpPowerAndWeight_2230', NULL, 0, 0, 'tblPumpPowerWeight', 0),
+(2409, 'TabTFOperGasolineExportDeliveryPressure_616910', 1, 18000, 9060, NULL, 0),
+(2410, 'TabTFOperLoadingArmPressureDrop_616820', 1, 18000, 9060, NULL, 0),
+(2411, 'TabTFOperMeteringStationDifferentialPressure_616840', 1, 18000, 9060, NULL, 0),
+(2412, 'TabTFOperOilExportDeliveryPressure_616880', 1, 18000, 9060, NULL, 0),
+(2413, 'TabTFOperProductExportMeteringWeight_601040', NULL, 0, 0, 'TabTFMetering', 0),
 (2414, 'TabTFOperProductLoadingCapacityPerArm_616990', 1, 0, 0, NULL, 0),
 (2415, 'TabTFOperProductLoadingCapacityPerArm_617010', 1, 0, 0, NULL, 0),
 (2416, 'TabTFOperProductLoadingCapacityPerArm_617030', 1, 0, 0, NULL, 0),
-(2417, 'TabTFOperPumpData_601010', NULL, 0, 0, NULL, 0),
-(2418, 'TabTFOperPumpDriverEstimates_2260', NULL, 0, 0, NULL, 0),
+(2417, 'TabTFOperPumpData_601010', NULL, 0, 0, 'TabTFPumpPowerMotor', 0),
+(2418, 'TabTFOperPumpDriverEstimates_2260', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0),
 (2419, 'TabTFOperPumpEfficiency_616850', 1, 0, 0, NULL, 0),
-(2420, 'TabTanksDiamTreatArea', NULL, 0, 0, NULL, 0),
-(2421, 'TabTanksResidenceTimes', NULL, 0, 0, NULL, 0),
-(2422, 'TechGlobalTabCompressors', NULL, 0, 0, NULL, 0),
+(2420, 'TabTanksDiamTreatArea', NULL, 0, 0, 'TabTanksDiamTreatArea', 0),
+(2421, 'TabTanksResidenceTimes', NULL, 0, 0, 'TabTanksResidenceTimes', 0),
+(2422, 'TechGlobalTabCompressors', NULL, 0, 0, 'TabCompressors', 0),
 (2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0),
 (2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0),
 (2428, 'Terminal_ChemicalStorageAndInjection', 1, 0, 0, NULL, 0),
@@ -968,8 +978,8 @@ INSERT INTO TechnicalData VALUES
 (2486, 'UserDefinedSchedule_Table', NULL, 0, 0, 'UserDefinedSchedule_Table', 0),
 (2487, 'UtilCool_MethDesign_UCooling_UCS', 1, 0, 0, NULL, 0),
 (2488, 'UtilCool_SparF_UCooling_UCS', 1, 0, 0, NULL, 0),
-(2493, 'VapourisationExportLNGFootprintConversionRatio', 1, 0, 0, NULL, 0),
-(2495, 'ViscosityOfLNG', 1, 0, 0, NULL, 0),
+(2493, 'VapourisationExportLNGFootprintConversionRatio', 1, 95000, 63010, NULL, 0),
+(2495, 'ViscosityOfLNG', 1, 55000, 35020, NULL, 0),
 (2507, 'WIfileFilterArea_A0', 1, 0, 0, NULL, 0),
 (2508, 'WIfileFilterArea_A1', 1, 0, 0, NULL, 0),
 (2509, 'WIvacuumDeaeratorArea_D0', 1, 0, 0, NULL, 0),
@@ -982,9 +992,9 @@ INSERT INTO TechnicalData VALUES
 (2542, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 1, 0, 0, NULL, 0),
 (2601, 'mpPumpPressure', 1, 0, 0, NULL, 0),
 (2603, 'tblGDSSSchdActLinkTypeAAF50', NULL, 0, 0, NULL, 0),
-(2606, 'tblPROilTransferPump', NULL, 0, 0, NULL, 0),
-(2607, 'tblPumpElectDrive', NULL, 0, 0, NULL, 0),
-(2608, 'tblPumpPower', NULL, 0, 0, NULL, 0),
+(2606, 'tblPROilTransferPump', NULL, 0, 0, 'TabPROilTransferPumping', 0),
+(2607, 'tblPumpElectDrive', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0),
+(2608, 'tblPumpPower', NULL, 0, 0, 'tblPumpPowerWeight', 0),
 (2612, 'tblSSScheduleFixedAAF50', 1, 0, 0, NULL, 0),
 (2613, 'tblSSScheduleFloatAAF50', 1, 0, 0, NULL, 0),
 (2617, 'tblTXScheduleCExtra', 1, 0, 0, NULL, 0),
@@ -1001,14 +1011,14 @@ INSERT INTO TechnicalData VALUES
 (100546, 'TabOSOnshore.Capital_Equipment_Report.E_Multiphase_Meter_selected', 1, 0, 0, NULL, 0),
 (100547, 'TabOSOnshore.Capital_Equipment_Report.E_Multi_phase_meter_is_selected', 1, 0, 0, NULL, 0),
 (100741, 'tblWE.Test_Facilities_Oil', NULL, 0, 0, 'tblWE', 0),
-(100743, 'tblWE.Test_Facilities_gas_Factor', NULL, 0, 0, NULL, 0),
-(100744, 'tblWE.Test_Facilities_gas', NULL, 0, 0, NULL, 0),
-(100745, 'tblWE.Test_Facilities_Oil_Area', NULL, 0, 0, NULL, 0),
+(100743, 'tblWE.Test_Facilities_gas_Factor', NULL, 0, 0, 'TabWETestFacilitiesGasFactor', 0),
+(100744, 'tblWE.Test_Facilities_gas', NULL, 0, 0, 'TabWETestFacilitiesGasWeight', 0),
+(100745, 'tblWE.Test_Facilities_Oil_Area', NULL, 0, 0, 'TabWETestFacilitiesOilArea', 0),
 (100797, 'TabGEGlobal.Operating_Constants.E_Min_Wells_for_Test_Separation', 1, 0, 0, NULL, 0),
 (100798, 'TabGEGlobal.Oil_Manifold_Sizing.E_Flowrate', 1, 0, 0, NULL, 0),
 (100799, 'TabGEGlobal.Gas_Manifold_Sizing.E_Flowrate', 1, 0, 0, NULL, 0),
 (100800, 'TabGEGlobal.Oil_Flowrate_Constants.E_Test_Separator_Sizing_ratio', 1, 0, 0, NULL, 0),
-(100801, 'TabGEGlobal.Power_Constants.E_Power_requirement_if_not_pumped', 1, 0, 0, NULL, 0),
+(100801, 'TabGEGlobal.Power_Constants.E_Power_requirement_if_not_pumped', 1, 15000, 7010, NULL, 0),
 (100802, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', 1, 0, 0, NULL, 0),
 (100813, 'TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic', 1, 0, 0, NULL, 0),
 (100826, 'tblPL_Global.VehicularPercentOfFoundation', 1, 0, 0, NULL, 0),
@@ -1022,76 +1032,305 @@ INSERT INTO TechnicalData VALUES
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0),
 (100896, 'TabGengInput.UseMicrowaveCommunication', 0, 0, 0, NULL, 0),
 (100987, 'tblGlobalTechnical.TrueNorth_EmergencyPower_AdjustmentFactor', 1, 0, 0, NULL, 0),
-(100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', 1, 0, 0, NULL, 0);
+(100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', 1, 0, 0, NULL, 0),
+(101001, 'TechDb.TransportDistanceRegional', 1, 0, 0, NULL, 0),
+(101004, 'TechDb.hp_oil', 1, 0, 0, NULL, 0),
+(101005, 'TechDb.hp_gas', 1, 0, 0, NULL, 0),
+(101011, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 1, 19000, 10010, NULL, 0),
+(101012, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 1, 19000, 10010, NULL, 0),
+(101013, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 1, 17000, 8010, NULL, 0),
+(101018, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation_power', 1, 0, 0, NULL, 0),
+(101020, 'QuestorCostData.Cost.D_Power_generation_rate_per_k_power', 1, 0, 0, NULL, 0),
+(101022, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation_power', 1, 0, 0, NULL, 0),
+(101024, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_area', 1, 0, 0, NULL, 0),
+(101025, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_weight', 1, 0, 0, NULL, 0),
+(101026, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_costs', 1, 0, 0, NULL, 0),
+(101027, 'QuestorCostData.Tech.W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets', NULL, 0, 0, NULL, 0),
+(101028, 'QuestorCostData.Tech.W_Emer_power_area_size_power_power', 1, 0, 0, NULL, 0),
+(101029, 'QuestorCostData.Tech.W_Emer_power_area_size_Plot_plan_area_Plot_plan_area_m2', 1, 0, 0, NULL, 0),
+(101030, 'QuestorCostData.Tech.W_Emer_power_area_size_Weight_te_Weight_te', 1, 0, 0, NULL, 0),
+(101031, 'GlobalDataItem.SchFixed', 1, 0, 0, NULL, 0),
+(101032, 'GlobalDataItem.FinistToStartBoolean', 1, 0, 0, NULL, 0),
+(101033, 'GlobalDataItem.ActTextName', 1, 0, 0, NULL, 0),
+(101035, 'DataItems.iPnPowerGeneratorModel', 1, 0, 0, NULL, 0),
+(101036, 'DataItems.iPnPowerGeneratorWeights', 1, 0, 0, NULL, 0),
+(101037, 'DataItems.PmRtfpEmerGeneratorHelideck', 1, 0, 0, NULL, 0),
+(101038, 'DataItems.PmRtfpEmerGeneratorLevel', 1, 0, 0, NULL, 0),
+(101039, 'DataItems.PnPowerSwitchBoardMass', NULL, 0, 0, NULL, 0),
+(101040, 'DataItems.iPnPowerSwitchBoardModel', 1, 0, 0, NULL, 0),
+(101041, 'DataItems.iPnPowerSwitchBoardWeights', 1, 0, 0, NULL, 0),
+(101042, 'DataItems.PCostOffUtilitiesHM', 1, 0, 0, NULL, 0),
+(101043, 'DataItems.PCostOffUtilitiesCM', 1, 0, 0, NULL, 0),
+(101044, 'DataItems.PCostOffUtilitiesFAV', 1, 0, 0, NULL, 0),
+(101045, 'DataItems.PCostOffUtilitiesFG', 1, 0, 0, NULL, 0),
+(101046, 'DataItems.PCostOffUtilitiesCIS', 1, 0, 0, NULL, 0),
+(101047, 'DataItems.PCostOffUtilitiesCD', 1, 0, 0, NULL, 0),
+(101048, 'DataItems.PCostOffUtilitiesOD', 1, 0, 0, NULL, 0),
+(101049, 'DataItems.PCostOffUtilitiesDS', 1, 0, 0, NULL, 0),
+(101050, 'DataItems.PCostOffUtilitiesIPA', 1, 0, 0, NULL, 0),
+(101051, 'DataItems.PCostOffUtilitiesInG', 1, 0, 0, NULL, 0),
+(101052, 'DataItems.PCostOffUtilitiesPW', 1, 0, 0, NULL, 0),
+(101053, 'DataItems.PCostOffUtilitiesFF', 1, 0, 0, NULL, 0),
+(101054, 'DataItems.PCostOffUtilitiesO', 1, 0, 0, NULL, 0),
+(101070, 'DataItems.Kdet.MaxFlowlineLengthBeforeManifolding', 1, 1000, 1010, NULL, 0),
+(101071, 'DataItemId.ItemId_TblPLOnStationSafety_658700', 1, 0, 0, NULL, 0),
+(101073, 'DataItemId.SolarPauxBatteryAutonomy', 1, 22000, 6030, NULL, 0),
+(101074, 'DataItemId.SolarPauxDischargeCapacity', 1, 0, 0, NULL, 0),
+(101075, 'DataItemId.SolarPauxSolarIrradianceNOCT', 1, 49000, 29000, NULL, 0),
+(101076, 'DataItemId.SolarPauxDeratingFactor', 1, 0, 0, NULL, 0),
+(101077, 'DataItemId.SolarPauxPmax', 1, 15000, 7000, NULL, 0),
+(101078, 'DataItemId.SolarPauxPanelSurfaceShape', 1, 6000, 2000, NULL, 0),
+(101079, 'DataItemId.SolarPauxOperationTime', 1, 0, 0, NULL, 0),
+(101080, 'DataItemId.SolarPauxInverterEfficiency', 1, 0, 0, NULL, 0),
+(101170, 'DataIndices.TechGlobalParaId_PF_Gas_Comp_Temp_After_Cooling', 1, 17000, 8010, NULL, 0),
+(101171, 'DataIndices.TechGlobalParaId_PF_Gas_Comp_Temp_After_Cooling_with_Dewpoint', 1, 17000, 8010, NULL, 0),
+(101172, 'DataIndices.TechGlobalParaId_PF_Scrubber_Liquid_Density', 1, 38000, 21030, NULL, 0),
+(101173, 'DataIndices.TechGlobalParaId_PF_Corrosion_Allowance', 1, 1000, 1070, NULL, 0),
+(101174, 'DataIndices.TechGlobalParaId_PF_Design_Pressure_Factor', 1, 0, 0, NULL, 0),
+(101175, 'DataIndices.TechGlobalParaId_PF_Minimum_Design_Pressure', 1, 19000, 10020, NULL, 0),
+(101176, 'DataIndices.TechGlobalParaId_PF_Scrubber_Minimum_Diameter', 1, 1000, 1040, NULL, 0),
+(101177, 'DataIndices.TechGlobalParaId_PF_Scrubber_Minimum_Length', 1, 1000, 1040, NULL, 0),
+(101178, 'DataIndices.TechGlobalParaId_PF_Allowable_Stress', 1, 19000, 10020, NULL, 0),
+(101179, 'DataIndices.TechGlobalParaId_PF_Joint_Efficiency', 1, 0, 0, NULL, 0),
+(101180, 'DataIndices.TechGlobalParaId_PF_Steel_Density', 1, 38000, 21030, NULL, 0),
+(101181, 'DataIndices.TechGlobalParaId_PF_Vessel_Weight_Factor', 1, 0, 0, NULL, 0),
+(101182, 'DataIndices.TechGlobalParaId_PF_Scrubber_Length_Diameter_Ratio', 1, 0, 0, NULL, 0),
+(101186, 'CostDataItems.Contingency', 1, 0, 0, NULL, 0),
+(101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0),
+(101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0),
+(101194, 'CostDataItems.ManTimeStructure', 1, 0, 0, NULL, 0),
+(101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 0, 0, NULL, 0),
+(101196, 'CostDataItems.ManTimeOutfitting', 1, 0, 0, NULL, 0),
+(101197, 'CostDataItems.ManTimeFabrSemisubStripout', 1, 0, 0, NULL, 0),
+(101198, 'CostDataItems.LabourRateFabricationAll', 1, 0, 0, NULL, 0),
+(101199, 'CostDataItems.ManTimeFabrSemisubGenUpgrade', 1, 0, 0, NULL, 0),
+(101200, 'CostDataItems.ManTimeFabrSemisubMarUpgrade', 1, 0, 0, NULL, 0),
+(101201, 'CostDataItems.ManTimeFabrSemisubDrillUpgrade', 1, 0, 0, NULL, 0),
+(101202, 'CostDataItems.ManTimeSemisubBuoyancy', 1, 0, 0, NULL, 0),
+(101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0),
+(101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0),
+(101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0),
+(101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0),
+(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0),
+(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0),
+(101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 0, 0, NULL, 0),
+(101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 0, 0, NULL, 0),
+(101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 0, 0, NULL, 0),
+(101226, 'PipelineStationCivilsDataItems.UtilityOpenDrainItem', 1, 0, 0, NULL, 0),
+(101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 0, 0, NULL, 0),
+(101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 0, 0, NULL, 0),
+(101234, 'Tables.PROJECTSCHEDULING', NULL, 0, 0, NULL, 0),
+(102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0);
 CREATE TABLE LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipeMeta VALUES
-(1196, 'NominalBoreExternalDiameter', 'NominalBoreExternalDiameter', 0, 0, 3, 0),
-(1197, 'NominalBoreInternalDiameter', 'NominalBoreInternalDiameter', 0, 0, 3, 0);
+(1196, 'NominalBoreExternalDiameter', 'NominalBoreExternalDiameter', 1000, 1070, 3, 0),
+(1197, 'NominalBoreInternalDiameter', 'NominalBoreInternalDiameter', 1000, 1070, 3, 0);
 CREATE TABLE LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipe (LookUpRowID INT, [NominalBoreExternalDiameter] DOUBLE, [NominalBoreInternalDiameter] DOUBLE);
 INSERT INTO LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipe VALUES
 (1, 1, 0),
 (2, 1, 1000000);
 CREATE TABLE LngPumpSizeRange2Gpm100Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO LngPumpSizeRange2Gpm100Meta VALUES
-(1088, 'LngPumpSizeRange2Area100', 'LngPumpSizeRange2Area100', 0, 0, 3, 0),
-(1090, 'LngPumpSizeRange2Kwe100', 'LngPumpSizeRange2Kwe100', 0, 0, 3, 0),
-(1091, 'LngPumpSizeRange2Weight100', 'LngPumpSizeRange2Weight100', 0, 0, 3, 0);
+(1088, 'LngPumpSizeRange2Area100', 'LngPumpSizeRange2Area100', 6000, 2000, 3, 0),
+(1090, 'LngPumpSizeRange2Kwe100', 'LngPumpSizeRange2Kwe100', 15000, 7010, 3, 0),
+(1091, 'LngPumpSizeRange2Weight100', 'LngPumpSizeRange2Weight100', 13000, 4010, 3, 0);
 CREATE TABLE LngPumpSizeRange2Gpm100 (LookUpRowID INT, [LngPumpSizeRange2Area100] DOUBLE, [LngPumpSizeRange2Kwe100] DOUBLE, [LngPumpSizeRange2Weight100] DOUBLE);
 INSERT INTO LngPumpSizeRange2Gpm100 VALUES
 (1, 1, 0, 1),
 (2, 1, 1000000, 1);
 CREATE TABLE Power_OffshoreTransformerElectricPropulsionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Power_OffshoreTransformerElectricPropulsionMeta VALUES
-(1557, 'Power_OffshoreTransformerElectricPropulsion', 'Power_OffshoreTransformerElectricPropulsion', 0, 0, 3, 0),
-(1558, 'Power_OffshoreTransformerElectricPropulsionMass', 'Power_OffshoreTransformerElectricPropulsionMass', 0, 0, 3, 0);
+(1557, 'Power_OffshoreTransformerElectricPropulsion', 'Power_OffshoreTransformerElectricPropulsion', 15000, 7020, 3, 0),
+(1558, 'Power_OffshoreTransformerElectricPropulsionMass', 'Power_OffshoreTransformerElectricPropulsionMass', 13000, 4010, 3, 0);
 CREATE TABLE Power_OffshoreTransformerElectricPropulsion (LookUpRowID INT, [Power_OffshoreTransformerElectricPropulsion] DOUBLE, [Power_OffshoreTransformerElectricPropulsionMass] DOUBLE);
 INSERT INTO Power_OffshoreTransformerElectricPropulsion VALUES
 (1, 0, 1),
 (2, 1000000, 1);
 CREATE TABLE PumpCentrifugal2Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO PumpCentrifugal2Meta VALUES
-(2012, 'PumpCentrifugal2_Area', 'PumpCentrifugal2_Area', 0, 0, 3, 0),
-(2013, 'PumpCentrifugal2_InputPower_kW', 'PumpCentrifugal2_InputPower_kW', 0, 0, 3, 0),
-(2014, 'PumpCentrifugal2_Weight', 'PumpCentrifugal2_Weight', 0, 0, 3, 0);
+(2012, 'PumpCentrifugal2_Area', 'PumpCentrifugal2_Area', 6000, 2000, 3, 0),
+(2013, 'PumpCentrifugal2_InputPower_kW', 'PumpCentrifugal2_InputPower_kW', 15000, 7010, 3, 0),
+(2014, 'PumpCentrifugal2_Weight', 'PumpCentrifugal2_Weight', 13000, 4010, 3, 0);
 CREATE TABLE PumpCentrifugal2 (LookUpRowID INT, [PumpCentrifugal2_Area] DOUBLE, [PumpCentrifugal2_InputPower_kW] DOUBLE, [PumpCentrifugal2_Weight] DOUBLE);
 INSERT INTO PumpCentrifugal2 VALUES
 (1, 1, 0, 1),
 (2, 1, 1000000, 1);
 CREATE TABLE ScheduleItemMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO ScheduleItemMeta VALUES
-(2130, 'ScheduleItem', 'ScheduleItem', 0, 0, 3, 0);
+(2130, 'ScheduleItem', 'ScheduleItem', 13000, 4010, 3, 0);
 CREATE TABLE ScheduleItem (LookUpRowID INT, [ScheduleItem] DOUBLE);
 INSERT INTO ScheduleItem VALUES
 (1, 0),
 (2, 1000000);
 CREATE TABLE TGD_601010_PumpMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TGD_601010_PumpMeta VALUES
-(2277, 'TGD_601011_Power', 'TGD_601011_Power', 0, 0, 3, 0),
-(2278, 'TGD_601012_Weight', 'TGD_601012_Weight', 0, 0, 3, 0),
-(2279, 'TGD_601013_Area', 'TGD_601013_Area', 0, 0, 3, 0);
+(2277, 'TGD_601011_Power', 'TGD_601011_Power', 15000, 7010, 3, 0),
+(2278, 'TGD_601012_Weight', 'TGD_601012_Weight', 13000, 4010, 3, 0),
+(2279, 'TGD_601013_Area', 'TGD_601013_Area', 6000, 2000, 3, 0);
 CREATE TABLE TGD_601010_Pump (LookUpRowID INT, [TGD_601011_Power] DOUBLE, [TGD_601012_Weight] DOUBLE, [TGD_601013_Area] DOUBLE);
 INSERT INTO TGD_601010_Pump VALUES
 (1, 0, 1, 1),
 (2, 1000000, 1, 1);
+CREATE TABLE TabCompressorsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabCompressorsMeta VALUES
+(5020101, 'q_m3s', 'q_m3s', 34000, 18000, 3, 0),
+(5020102, 'PolytropicEfficiency_percent', 'PolytropicEfficiency_percent', 0, 0, 3, 0);
+CREATE TABLE TabCompressors (LookUpRowID INT, [q_m3s] DOUBLE, [PolytropicEfficiency_percent] DOUBLE);
+INSERT INTO TabCompressors VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabDRDWAddMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabDRDWAddMeta VALUES
+(102005, 'InterpolateValue', 'InterpolateValue', 1000, 1000, 3, 0),
+(102006, 'LowerBoundaryFlatExtrapolation', 'LowerBoundaryFlatExtrapolation', 0, 0, 3, 0);
+CREATE TABLE TabDRDWAdd (LookUpRowID INT, [InterpolateValue] DOUBLE, [LowerBoundaryFlatExtrapolation] DOUBLE);
+INSERT INTO TabDRDWAdd VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabElectroCoalescersMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabElectroCoalescersMeta VALUES
+(300401, 'InternalDiam', 'InternalDiam', 1000, 1020, 3, 0),
+(300402, 'VesselHeight', 'VesselHeight', 1000, 1020, 3, 0),
+(300403, 'OilTreatArea', 'OilTreatArea', 6000, 2000, 3, 0),
+(300404, 'Duty', 'Duty', 70000, 47010, 3, 0),
+(300405, 'NoOfTransformers', 'NoOfTransformers', 0, 0, 3, 0);
+CREATE TABLE TabElectroCoalescers (LookUpRowID INT, [InternalDiam] DOUBLE, [VesselHeight] DOUBLE, [OilTreatArea] DOUBLE, [Duty] DOUBLE, [NoOfTransformers] DOUBLE);
+INSERT INTO TabElectroCoalescers VALUES
+(1, 1, 1, 0, 1, 1),
+(2, 1, 1, 1000000, 1, 1);
+CREATE TABLE TabHeaterTreatersMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabHeaterTreatersMeta VALUES
+(300501, 'InternalDiam', 'InternalDiam', 1000, 1020, 3, 0),
+(300502, 'VesselLengthSS', 'VesselLengthSS', 1000, 1020, 3, 0),
+(300503, 'ResidenceTreatArea', 'ResidenceTreatArea', 6000, 2000, 3, 0);
+CREATE TABLE TabHeaterTreaters (LookUpRowID INT, [InternalDiam] DOUBLE, [VesselLengthSS] DOUBLE, [ResidenceTreatArea] DOUBLE);
+INSERT INTO TabHeaterTreaters VALUES
+(1, 1, 1, 0),
+(2, 1, 1, 1000000);
+CREATE TABLE TabMooringSoilConditionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabMooringSoilConditionMeta VALUES
+(102007, 'Soft', 'Soft', 0, 0, 3, 0);
+CREATE TABLE TabMooringSoilCondition (LookUpRowID INT, [Soft] DOUBLE);
+INSERT INTO TabMooringSoilCondition VALUES
+(1, 1),
+(2, 1);
+CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPLMaterialPropertiesMeta VALUES
+(5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0);
+CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE);
+INSERT INTO TabPLMaterialProperties VALUES
+(1, 0),
+(2, 1000000);
+CREATE TABLE TabPLStdPipeSizesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPLStdPipeSizesMeta VALUES
+(102014, 'WallGrade', 'WallGrade', 1000, 1070, 3, 0),
+(5030161, 'OD', 'OD', 1000, 1070, 3, 0);
+CREATE TABLE TabPLStdPipeSizes (LookUpRowID INT, [WallGrade] DOUBLE, [OD] DOUBLE);
+INSERT INTO TabPLStdPipeSizes VALUES
+(1, 1, 0),
+(2, 1, 1000000);
+CREATE TABLE TabPROilTransferPumpingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPROilTransferPumpingMeta VALUES
+(622450, 'kW', 'kW', 0, 0, 3, 0),
+(622452, 'm2', 'm2', 0, 0, 3, 0);
+CREATE TABLE TabPROilTransferPumping (LookUpRowID INT, [kW] DOUBLE, [m2] DOUBLE);
+INSERT INTO TabPROilTransferPumping VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabPletWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPletWeightMeta VALUES
+(5040101, 'PipelineInDiam', 'PipelineInDiam', 1000, 1070, 3, 0),
+(5040102, 'PletStructureWeight', 'PletStructureWeight', 0, 0, 3, 0);
+CREATE TABLE TabPletWeight (LookUpRowID INT, [PipelineInDiam] DOUBLE, [PletStructureWeight] DOUBLE);
+INSERT INTO TabPletWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE TabTFCOMPONENTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFCOMPONENTSMeta VALUES
 (100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
 (100736, 'MwNumber', 'MwNumber', 0, 0, 3, 0),
-(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 0, 0, 3, 0),
-(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 0, 0, 3, 0),
-(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 0, 0, 3, 0),
-(100740, 'EnthalpyHc', 'EnthalpyHc', 0, 0, 3, 0);
+(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 87000, 57010, 3, 0),
+(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 87000, 57010, 3, 0),
+(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 87000, 57010, 3, 0),
+(100740, 'EnthalpyHc', 'EnthalpyHc', 87000, 57010, 3, 0);
 CREATE TABLE TabTFCOMPONENTS (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber] DOUBLE, [WatHeatOfVapourisation] DOUBLE, [LngAverageEnthalpy] DOUBLE, [LngFlameTempN2600F] DOUBLE, [EnthalpyHc] DOUBLE);
 INSERT INTO TabTFCOMPONENTS VALUES
 (1, 0, 1, 1, 1, 1, 1),
 (2, 1000000, 1, 1, 1, 1, 1);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
-(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 0, 0, 3, 0);
+(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTS (LookUpRowID INT, [OTBLTRACKCAPACITYM3D] DOUBLE);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTS VALUES
 (1, 1),
 (2, 1);
+CREATE TABLE TabTFMeteringMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFMeteringMeta VALUES
+(601041, 'Capacity_601041', 'Capacity_601041', 35000, 17030, 3, 0),
+(601042, 'Weight_601042', 'Weight_601042', 13000, 4000, 3, 0),
+(601043, 'Area_601043', 'Area_601043', 6000, 2000, 3, 0);
+CREATE TABLE TabTFMetering (LookUpRowID INT, [Capacity_601041] DOUBLE, [Weight_601042] DOUBLE, [Area_601043] DOUBLE);
+INSERT INTO TabTFMetering VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TabTFPumpPowerMotorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFPumpPowerMotorMeta VALUES
+(601011, 'Power_601011', 'Power_601011', 15000, 7020, 3, 0),
+(601012, 'OTBLPumpWeightKg', 'OTBLPumpWeightKg', 13000, 4000, 3, 0),
+(601013, 'Area_601013', 'Area_601013', 6000, 2000, 3, 0);
+CREATE TABLE TabTFPumpPowerMotor (LookUpRowID INT, [Power_601011] DOUBLE, [OTBLPumpWeightKg] DOUBLE, [Area_601013] DOUBLE);
+INSERT INTO TabTFPumpPowerMotor VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXFlareWeightsMeta VALUES
+(5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0),
+(5030162, 'TOWER', 'TOWER', 0, 0, 3, 0),
+(5030163, 'BOOM', 'BOOM', 0, 0, 3, 0);
+CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE);
+INSERT INTO TabTXFlareWeights VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TabTanksDiamTreatAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTanksDiamTreatAreaMeta VALUES
+(300501, 'Diameter', 'Diameter', 1000, 1020, 3, 0),
+(300502, 'TotPlantTreatArea', 'TotPlantTreatArea', 6000, 2000, 3, 0);
+CREATE TABLE TabTanksDiamTreatArea (LookUpRowID INT, [Diameter] DOUBLE, [TotPlantTreatArea] DOUBLE);
+INSERT INTO TabTanksDiamTreatArea VALUES
+(1, 0, 0),
+(2, 1000000, 1000000);
+CREATE TABLE TabTanksResidenceTimesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTanksResidenceTimesMeta VALUES
+(300501, 'RelativeDensity', 'RelativeDensity', 38000, 21000, 3, 0),
+(300502, 'TimeInMins', 'TimeInMins', 22000, 6010, 3, 0);
+CREATE TABLE TabTanksResidenceTimes (LookUpRowID INT, [RelativeDensity] DOUBLE, [TimeInMins] DOUBLE);
+INSERT INTO TabTanksResidenceTimes VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabWETestFacilitiesGasFactorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWETestFacilitiesGasFactorMeta VALUES
+(620200, 'Production_pressure', 'Production_pressure', 19000, 10010, 3, 0),
+(620201, 'Gas_factor', 'Gas_factor', 0, 0, 3, 0);
+CREATE TABLE TabWETestFacilitiesGasFactor (LookUpRowID INT, [Production_pressure] DOUBLE, [Gas_factor] DOUBLE);
+INSERT INTO TabWETestFacilitiesGasFactor VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabWETestFacilitiesGasWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWETestFacilitiesGasWeightMeta VALUES
+(620300, 'Flow_Rates', 'Flow_Rates', 37000, 20130, 3, 0),
+(620301, 'Test_Facilities_gas_weight', 'Test_Facilities_gas_weight', 13000, 4010, 3, 0);
+CREATE TABLE TabWETestFacilitiesGasWeight (LookUpRowID INT, [Flow_Rates] DOUBLE, [Test_Facilities_gas_weight] DOUBLE);
+INSERT INTO TabWETestFacilitiesGasWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabWETestFacilitiesOilAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWETestFacilitiesOilAreaMeta VALUES
+(620100, 'Flow_rate', 'Flow_rate', 35000, 17160, 3, 0),
+(620101, 'Area', 'Area', 6000, 2000, 3, 0);
+CREATE TABLE TabWETestFacilitiesOilArea (LookUpRowID INT, [Flow_rate] DOUBLE, [Area] DOUBLE);
+INSERT INTO TabWETestFacilitiesOilArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE UserDefinedSchedule_TableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO UserDefinedSchedule_TableMeta VALUES
 (2486, 'UserDefinedSchedule_Table', 'UserDefinedSchedule_Table', 0, 0, 3, 0);
@@ -1110,39 +1349,62 @@ INSERT INTO _ELLETT_PUMPS_REFLUX VALUES
 (2, 1, 1000000, 1);
 CREATE TABLE tblPRDepuraterNoOfTrainsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPRDepuraterNoOfTrainsMeta VALUES
-(100983, 'Mbpd', 'Mbpd', 0, 0, 3, 0),
-(100984, 'NoOfTrains', 'NoOfTrains', 0, 0, 3, 0);
+(100983, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(100984, 'NoOfTrains', 'NoOfTrains', 35000, 17160, 3, 0);
 CREATE TABLE tblPRDepuraterNoOfTrains (LookUpRowID INT, [Mbpd] DOUBLE, [NoOfTrains] DOUBLE);
 INSERT INTO tblPRDepuraterNoOfTrains VALUES
 (1, 1, 1),
 (2, 1, 1);
 CREATE TABLE tblPRFlashDrumNoOfTrainsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPRFlashDrumNoOfTrainsMeta VALUES
-(100981, 'Mbpd', 'Mbpd', 0, 0, 3, 0),
-(100982, 'NoOfTrains', 'NoOfTrains', 0, 0, 3, 0);
+(100981, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(100982, 'NoOfTrains', 'NoOfTrains', 35000, 17160, 3, 0);
 CREATE TABLE tblPRFlashDrumNoOfTrains (LookUpRowID INT, [Mbpd] DOUBLE, [NoOfTrains] DOUBLE);
 INSERT INTO tblPRFlashDrumNoOfTrains VALUES
 (1, 1, 1),
 (2, 1, 1);
 CREATE TABLE tblPRTPSNoOfTrainsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPRTPSNoOfTrainsMeta VALUES
-(100979, 'Mbpd', 'Mbpd', 0, 0, 3, 0),
-(100980, 'NoOfTrains', 'NoOfTrains', 0, 0, 3, 0);
+(100979, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(100980, 'NoOfTrains', 'NoOfTrains', 35000, 17160, 3, 0);
 CREATE TABLE tblPRTPSNoOfTrains (LookUpRowID INT, [Mbpd] DOUBLE, [NoOfTrains] DOUBLE);
 INSERT INTO tblPRTPSNoOfTrains VALUES
 (1, 1, 1),
 (2, 1, 1);
+CREATE TABLE tblPumpElectricDriverPowerWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPumpElectricDriverPowerWeightMeta VALUES
+(2265, 'Power_2265', 'Power_2265', 15000, 7020, 3, 0),
+(2267, 'Weight_2267', 'Weight_2267', 13000, 4000, 3, 0);
+CREATE TABLE tblPumpElectricDriverPowerWeight (LookUpRowID INT, [Power_2265] DOUBLE, [Weight_2267] DOUBLE);
+INSERT INTO tblPumpElectricDriverPowerWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPumpPowerWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPumpPowerWeightMeta VALUES
+(2235, 'Power_2235', 'Power_2235', 15000, 7020, 3, 0),
+(2237, 'Weight_2237', 'Weight_2237', 13000, 4000, 3, 0);
+CREATE TABLE tblPumpPowerWeight (LookUpRowID INT, [Power_2235] DOUBLE, [Weight_2237] DOUBLE);
+INSERT INTO tblPumpPowerWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnAirSeparationUnitSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnAirSeparationUnitSizeMeta VALUES
+(30103434, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 0, 0, 3, 0);
+CREATE TABLE tblRtfOnAirSeparationUnitSize (LookUpRowID INT, [RtfOnAirSeparationUnitSizeMaximumMMscfd] DOUBLE);
+INSERT INTO tblRtfOnAirSeparationUnitSize VALUES
+(1, 0),
+(2, 1000000);
 CREATE TABLE tblRtfOnLngUnloadingRateMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLngUnloadingRateMeta VALUES
-(100977, 'UnloadingSpeedLimited', 'UnloadingSpeedLimited', 0, 0, 3, 0),
-(100978, 'Speed_m3perHr1Arms', 'Speed_m3perHr1Arms', 0, 0, 3, 0);
+(100977, 'UnloadingSpeedLimited', 'UnloadingSpeedLimited', 1000, 1070, 3, 0),
+(100978, 'Speed_m3perHr1Arms', 'Speed_m3perHr1Arms', 99000, 67010, 3, 0);
 CREATE TABLE tblRtfOnLngUnloadingRate (LookUpRowID INT, [UnloadingSpeedLimited] DOUBLE, [Speed_m3perHr1Arms] DOUBLE);
 INSERT INTO tblRtfOnLngUnloadingRate VALUES
 (1, 0, 1),
 (2, 1000000, 1);
 CREATE TABLE tblRtfOnLoadCommonSchedulingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadCommonSchedulingMeta VALUES
-(100838, 'Operation01_OperationBeginning', 'Operation01_OperationBeginning', 0, 0, 3, 0),
+(100838, 'Operation01_OperationBeginning', 'Operation01_OperationBeginning', 27000, 12020, 3, 0),
 (100839, 'Prefabrication09_IsParallelTask', 'Prefabrication09_IsParallelTask', 0, 0, 3, 0),
 (100840, 'Prefabrication05_PreviousOperation', 'Prefabrication05_PreviousOperation', 0, 0, 3, 0);
 CREATE TABLE tblRtfOnLoadCommonScheduling (LookUpRowID INT, [Operation01_OperationBeginning] TEXT, [Prefabrication09_IsParallelTask] BIT, [Prefabrication05_PreviousOperation] TEXT);
@@ -1172,8 +1434,8 @@ INSERT INTO tblScheduleCostDistributionTypes VALUES
 (2, 1000000, 1, 1, 1, 1, 1, 1);
 CREATE TABLE tblWEMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblWEMeta VALUES
-(100741, 'Test_Facilities_Oil', 'Test_Facilities_Oil', 0, 0, 3, 0),
-(100742, 'Test_Facilities_Oil_weight', 'Test_Facilities_Oil_weight', 0, 0, 3, 0);
+(100741, 'Test_Facilities_Oil', 'Test_Facilities_Oil', 19000, 10010, 3, 0),
+(100742, 'Test_Facilities_Oil_weight', 'Test_Facilities_Oil_weight', 13000, 4010, 3, 0);
 CREATE TABLE tblWE (LookUpRowID INT, [Test_Facilities_Oil] DOUBLE, [Test_Facilities_Oil_weight] DOUBLE);
 INSERT INTO tblWE VALUES
 (1, 0, 1),

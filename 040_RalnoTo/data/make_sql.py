@@ -28,13 +28,20 @@ for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs'):
             vals[mm.group(1)]=v; nxt=v+1
         enums[m.group(1)]=vals
 enums['DataItem']=di
-# data items named by the id classes of TableIds.cs (DataItem constants, nested enums, members cast to DataItem)
+# data items named by the id classes of TableIds.cs and ItemIds.cs (DataItem constants, nested enums)
 extra={}
-t=read(SRC+'/040_RalnoTo/src/Questor/DataAccess/TableIds.cs')
-for m in re.finditer(r'public static class (\w+)\s*\{(.*?)\n    \}',t,re.S):
-    for c in re.finditer(r'public const DataItem (\w+) = \(DataItem\)(\d+);',m.group(2)): extra[m.group(1)+'.'+c.group(1)]=int(c.group(2))
-    for e in re.finditer(r'public enum (\w+)\s*\{(.*?)\}',m.group(2),re.S):
-        for c in re.finditer(r'(\w+) = (\d+),',e.group(2)): extra[m.group(1)+'.'+e.group(1)+'.'+c.group(1)]=int(c.group(2))
+for idfile in ('TableIds.cs','ItemIds.cs'):
+    stack=[]
+    for line in read(SRC+'/040_RalnoTo/src/Questor/DataAccess/'+idfile).splitlines():
+        ind=len(line)-len(line.lstrip())
+        m=re.match(r'\s*public (?:static class|enum) (\w+)',line)
+        if m:
+            stack=[x for x in stack if x[0]<ind]+[(ind,m.group(1))]; continue
+        path='.'.join(n for i,n in stack if i<ind)
+        m=re.match(r'\s*public const (?:RalnoTo\.Questor\.DataAccess\.)?DataItem (\w+) = (?:\(DataItem\)(\d+)|RalnoTo\.Questor\.DataAccess\.DataItem\.(\w+));',line)
+        if m: extra[path+'.'+m.group(1)]=int(m.group(2)) if m.group(2) else di[m.group(3)]; continue
+        m=re.match(r'\s*(\w+) = (\d+),$',line)
+        if m and len(stack)>1: extra[path+'.'+m.group(1)]=int(m.group(2))
 for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
     for m in re.finditer(r'\(DataItem\)\s*(\w+)\.(\w+)\b(?!\.)',read(f)):
         if m.group(1) in enums and m.group(2) in enums[m.group(1)]: extra[m.group(1)+'.'+m.group(2)]=enums[m.group(1)][m.group(2)]
@@ -147,9 +154,10 @@ for n in di:
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
 def main_table(tn,db,currency):
     out=['CREATE TABLE %s (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT%s);' % (tn,', CostCentreID INT' if currency else '')]
-    rows=[]
-    for n,e in sorted(items.items(),key=lambda x:di[x[0]]):
-        if db not in e['dbs']: continue
+    rows=[]; done=set()
+    for n,e in sorted(items.items(),key=lambda x:(di[x[0]],len(x[0]))):
+        if db not in e['dbs'] or di[n] in done: continue
+        done.add(di[n])
         c,u=e['unit'] or (0,0)
         val='NULL' if e['kind']=='table' else '0' if e['kind']=='bool' else '1'
         rows.append('(%d, %s, %s, %d, %d, %s, 0%s)' % (di[n],q(n),val,c,u,q(e.get('table')),', 0' if currency else ''))

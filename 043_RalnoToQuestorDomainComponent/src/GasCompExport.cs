@@ -3,9 +3,7 @@ using System.Collections.Generic;
 
 using RalnoTo.Common.Code;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Components;
 using RalnoTo.Questor.Core.Exceptions;
-using RalnoTo.Questor.Core.Conversion.Converters;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.PipeSize;

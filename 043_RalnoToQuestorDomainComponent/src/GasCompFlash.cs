@@ -40,17 +40,17 @@ namespace RalnoTo.Questor.Domain.Component
         CalculateCoolersWeight();
 
         // Must run before the area calculation, which reads the ScrubberArea set here.
-        _qPropTE["ScrubbersWeight"].Parse(CalculateScrubbersSizeTe(), QUnitID.MassKg);
+        _qPropTE["ScrubbersWeight"].Parse(CalculateScrubbersSizeTe(), QUnitID.Mass_Kilograms);
         _qPropTE["TotalWeight"].Parse(CalculateTotalWeight(_WeightCalculationUnit), _WeightCalculationUnit);
-        _qPropTE["TurbineCost"].Parse(TurbineCost * NumberOfTrains, QUnitID.None);
+        _qPropTE["TurbineCost"].Parse(TurbineCost * NumberOfTrains, QUnitID.Dimensionless_Dimensionless);
         // Plot area uses the turbine chosen, power in unit 7020, the train count and the scrubber
         // area.
         var area = CalculateArea(CompressorDriverType, _qPropTE["TurbineID"].ToInt(),
           _qPropTE["Power"].ToDouble((QUnitID)7020), NumberOfTrains, _qPropTE["ScrubberArea"].ToDouble((QUnitID)2000));
 
         // Add foundation area to the main area
-        area += _qPropTE["CoolersFoundationArea"].ToDouble(QUnitID.AreaM2);
-        _qPropTE["Area"].Parse(area, QUnitID.AreaM2);
+        area += _qPropTE["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
+        _qPropTE["Area"].Parse(area, QUnitID.Area_Square_metre);
         SetQValueRanges();
         SetCustomDeratedPowerValidator();
       }
@@ -149,10 +149,10 @@ namespace RalnoTo.Questor.Domain.Component
 
       _qPropTE["Power"].Parse(0.0);
       _qPropTE["DeratedPower"].Parse(0.0);
-      _qPropTE["DeratingFactor"].Parse(0.0, QUnitID.None);
-      _qPropTE["CompressorWeight"].Parse(0.0, QUnitID.MassKg);
-      _qPropTE["ScrubbersWeight"].Parse(0.0, QUnitID.MassKg);
-      _qPropTE["CoolerType"].Parse((int)GetDefaultHeatExchangerType(), QUnitID.None);
+      _qPropTE["DeratingFactor"].Parse(0.0, QUnitID.Dimensionless_Dimensionless);
+      _qPropTE["CompressorWeight"].Parse(0.0, QUnitID.Mass_Kilograms);
+      _qPropTE["ScrubbersWeight"].Parse(0.0, QUnitID.Mass_Kilograms);
+      _qPropTE["CoolerType"].Parse((int)GetDefaultHeatExchangerType(), QUnitID.Dimensionless_Dimensionless);
       _qPropTE["CoolersWeight"].Parse(0.0, _WeightCalculationUnit);
       _qPropTE["CoolersACHEWeight"].Parse(0.0, _WeightCalculationUnit);
       _qPropTE["CoolersElectricalLoad"].Parse(0.0, _PowerCalculationUnit);
@@ -181,11 +181,11 @@ namespace RalnoTo.Questor.Domain.Component
       _qPropTE["OPStage3Pressure"].Parse(0.0, _PressureCalculationUnit);
       _qPropTE["OPStage2Temperature"].Parse(0.0, _TemperatureCalculationUnit);
       _qPropTE["OPStage3Temperature"].Parse(0.0, _TemperatureCalculationUnit);
-      _qPropTE["OPStage2MW"].Parse(0.0, QUnitID.None);
-      _qPropTE["OPStage3MW"].Parse(0.0, QUnitID.None);
+      _qPropTE["OPStage2MW"].Parse(0.0, QUnitID.Dimensionless_Dimensionless);
+      _qPropTE["OPStage3MW"].Parse(0.0, QUnitID.Dimensionless_Dimensionless);
       _qPropTE["OPStage2FlowRate"].Parse(0.0, _GasFlowCalculationUnit);
       _qPropTE["OPStage3FlowRate"].Parse(0.0, _GasFlowCalculationUnit);
-      _qPropTE["NumberOfSeparationStages"].Parse(1, QUnitID.None);
+      _qPropTE["NumberOfSeparationStages"].Parse(1, QUnitID.Dimensionless_Dimensionless);
       _qPropTE["AmbiantTemperature"].Parse(0.0, _TemperatureCalculationUnit);
       _qPropTE["Elevation"].Parse(0.0, (QUnitID)1000);
       _qPropTE["OilField"].Parse(true);
@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.Domain.Component
       _qPropTE["GasInjectionCapacity"].Parse(0.0, _GasFlowCalculationUnit);
       _qPropTE["GasLiftCapacity"].Parse(0.0, _GasFlowCalculationUnit);
       _qPropTE["PipelineInputPressure"].Parse(0.0, _PressureCalculationUnit);
-      _qPropTE["NumberOfCompressionStages"].Parse(1, QUnitID.None);
+      _qPropTE["NumberOfCompressionStages"].Parse(1, QUnitID.Dimensionless_Dimensionless);
       SetQValueRanges();
       SetCustomDeratedPowerValidator();
     }
@@ -277,7 +277,7 @@ namespace RalnoTo.Questor.Domain.Component
 
       if (_NumFGStages == 1)
       {
-        _Stage1Temperature = TechnicalGlobalDatabase.GetItem(DataItem.Crusoe_pipelineTemer, QUnitID.TemperatureC);
+        _Stage1Temperature = TechnicalGlobalDatabase.GetItem(DataItem.Crusoe_pipelineTemer, QUnitID.Temperature_Degrees_Centigrade);
         // The compressor discharges 0.5 above the receiving separator's pressure, in
         // _PressureCalculationUnit. The enthalpy drop below is then taken from that discharge
         // pressure down to the separator pressure.
@@ -299,7 +299,7 @@ namespace RalnoTo.Questor.Domain.Component
       }
       else if (_NumFGStages == 2)
       {
-        _Stage1Temperature = TechnicalGlobalDatabase.GetItem(DataItem.Crusoe_pipelineTemer, QUnitID.TemperatureC);
+        _Stage1Temperature = TechnicalGlobalDatabase.GetItem(DataItem.Crusoe_pipelineTemer, QUnitID.Temperature_Degrees_Centigrade);
         var stage1Pressure = OPStage2Pressure + 0.5;
 
         GasCompressor(OPStage3FlowRate, OPStage3Pressure, stage1Pressure, OPStage3MW,
@@ -424,11 +424,11 @@ namespace RalnoTo.Questor.Domain.Component
         double stage2TotalFeedbackFluidInletRateInchid =
           _qPropTE["OPStage2FlowRate"].ToDouble(_GasFlowCalculationUnit) / (100.0 / TrainPercentage);
         double stage2TotalFeedbackFluidInletTemperatureCinchid =
-          _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.TemperatureC);
+          _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
         double stage2TotalFeedbackFluidInletPressureKpaginchid =
           _qPropTE["OPStage2Pressure"].ToDouble(_PressureCalculationUnit);
         double stage2FeedMolecularWeightInchid =
-          _qPropTE["OPStage2MW"].ToDouble(QUnitID.None);
+          _qPropTE["OPStage2MW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         double scrubberDiameter;
         double costCalculationArea = ScrubberSizeTe(stage2TotalFeedbackFluidInletRateInchid,
@@ -439,7 +439,7 @@ namespace RalnoTo.Questor.Domain.Component
         // stages. The returned weight is scaled the same way.
         double costArea = scrubberDiameter * NumberOfTrains * NumberOfCompressionStages;
 
-        _qPropTE["ScrubberArea"].Parse(costArea, QUnitID.AreaM2);
+        _qPropTE["ScrubberArea"].Parse(costArea, QUnitID.Area_Square_metre);
        
         return costCalculationArea * NumberOfTrains * NumberOfCompressionStages;
       }
@@ -448,9 +448,9 @@ namespace RalnoTo.Questor.Domain.Component
         // Scrubber size for first stage.
         double diameter1;
         double stage1TotalFeedbackFluidInletRateInchid = _qPropTE["OPStage3FlowRate"].ToDouble(_GasFlowCalculationUnit) / (100.0 / TrainPercentage);
-        double stage1TotalFeedbackFluidInletTemperatureCinchid = _qPropTE["OPStage3Temperature"].ToDouble(QUnitID.TemperatureC);
+        double stage1TotalFeedbackFluidInletTemperatureCinchid = _qPropTE["OPStage3Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
         double stage1TotalFeedbackFluidInletPressureKpaginchid = _qPropTE["OPStage3Pressure"].ToDouble(_PressureCalculationUnit);
-        double stage1FeedMolecularWeightInchid = _qPropTE["OPStage3MW"].ToDouble(QUnitID.None);
+        double stage1FeedMolecularWeightInchid = _qPropTE["OPStage3MW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         // The first flash gas stage takes only the OP stage 3 gas.
         double totalCost1 = ScrubberSizeTe(stage1TotalFeedbackFluidInletRateInchid, stage1TotalFeedbackFluidInletTemperatureCinchid,
@@ -462,16 +462,16 @@ namespace RalnoTo.Questor.Domain.Component
         // molecular weight are those of OP stage 2.
         double stage2TotalFeedbackFluidInletRateInchid = (_qPropTE["OPStage2FlowRate"].ToDouble(_GasFlowCalculationUnit) +
                                                   _qPropTE["OPStage3FlowRate"].ToDouble(_GasFlowCalculationUnit)) / (100.0 / TrainPercentage);
-        double stage2TotalFeedbackFluidInletTemperatureCinchid = _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.TemperatureC);
+        double stage2TotalFeedbackFluidInletTemperatureCinchid = _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
         double stage2TotalFeedbackFluidInletPressureKpaginchid = _qPropTE["OPStage2Pressure"].ToDouble(_PressureCalculationUnit);
-        double stage2FeedMolecularWeightInchid = _qPropTE["OPStage2MW"].ToDouble(QUnitID.None);
+        double stage2FeedMolecularWeightInchid = _qPropTE["OPStage2MW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         double totalCost2 = ScrubberSizeTe(stage2TotalFeedbackFluidInletRateInchid, stage2TotalFeedbackFluidInletTemperatureCinchid,
           stage2TotalFeedbackFluidInletPressureKpaginchid, stage2FeedMolecularWeightInchid, out diameter2) * NumberOfTrains * NumberOfCompressionStages;
 
         // In the two-stage case, only the second scrubber's diameter feeds ScrubberArea.
         double area = diameter2 * NumberOfTrains * NumberOfCompressionStages;
-        _qPropTE["ScrubberArea"].Parse(area, QUnitID.AreaM2);
+        _qPropTE["ScrubberArea"].Parse(area, QUnitID.Area_Square_metre);
 
         return totalCost1 + totalCost2;  // 1 x Stage 1 (OP Stage 3) & 1 x Stage 2 (OP Stage 2)
       }
@@ -513,49 +513,49 @@ namespace RalnoTo.Questor.Domain.Component
       {
         CalculateCoolerWeight("Flash gas 1/1", _qPropTE["CoolerType"],
           GetDefaultHeatExchangerType(),
-          Adapter.AmbiantTemperature.ToDouble(QUnitID.TemperatureC),
+          Adapter.AmbiantTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           Adapter.CoolantInletTemperature_C, isSourcGas: false,
           _qPropTE["OPStage1Pressure"], _qPropTE["OPStage2Pressure"],
-          _qPropTE["OPStage2FlowRate"], _qPropTE["OPStage2MW"], _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.TemperatureC),
+          _qPropTE["OPStage2FlowRate"], _qPropTE["OPStage2MW"], _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           qAttr["CoolersWeight"], qAttr["CoolersACHEWeight"], qAttr["AftercoolerHeatDuty"],
           qAttr["CoolersElectricalLoad"], qAttr["CoolersFoundationArea"]);
-        coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.MassKg);
-        coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.MassKg);
+        coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Kilograms);
+        coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Kilograms);
         totalAftercoolerHeatDuty = qAttr["AftercoolerHeatDuty"].ToDouble((QUnitID)31020);
         coolersTotalElectricalLoad = qAttr["CoolersElectricalLoad"].ToDouble((QUnitID)7020);
-        coolersTotalFoundationArea = qAttr["CoolersFoundationArea"].ToDouble(QUnitID.AreaM2);
+        coolersTotalFoundationArea = qAttr["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
       }
       else if (_NumFGStages == 2)    // 1 Inter Coolers + 1 Aftercooler
       {
         CalculateCoolerWeight("Flash gas 1/2", _qPropTE["CoolerType"],
           GetDefaultHeatExchangerType(),
-          Adapter.AmbiantTemperature.ToDouble(QUnitID.TemperatureC),
+          Adapter.AmbiantTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           Adapter.CoolantInletTemperature_C, isSourcGas: false,
           _qPropTE["OPStage2Pressure"], _qPropTE["OPStage3Pressure"],
-          _qPropTE["OPStage3FlowRate"], _qPropTE["OPStage3MW"], _qPropTE["OPStage3Temperature"].ToDouble(QUnitID.TemperatureC),
+          _qPropTE["OPStage3FlowRate"], _qPropTE["OPStage3MW"], _qPropTE["OPStage3Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           qAttr["CoolersWeight"], qAttr["CoolersACHEWeight"], qAttr["AftercoolerHeatDuty"],
           qAttr["CoolersElectricalLoad"], qAttr["CoolersFoundationArea"]);
-        coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.MassKg);
-        coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.MassKg);
+        coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Kilograms);
+        coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Kilograms);
         totalAftercoolerHeatDuty = qAttr["AftercoolerHeatDuty"].ToDouble((QUnitID)31020);
         coolersTotalElectricalLoad = qAttr["CoolersElectricalLoad"].ToDouble((QUnitID)7020);
-        coolersTotalFoundationArea = qAttr["CoolersFoundationArea"].ToDouble(QUnitID.AreaM2);
+        coolersTotalFoundationArea = qAttr["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
 
         // The aftercooler duty and results are added to the intercooler's, so the published values
         // are totals for both coolers.
         CalculateCoolerWeight("Flash gas 2/2", _qPropTE["CoolerType"],
           GetDefaultHeatExchangerType(),
-          Adapter.AmbiantTemperature.ToDouble(QUnitID.TemperatureC),
+          Adapter.AmbiantTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           Adapter.CoolantInletTemperature_C, isSourcGas: false,
           _qPropTE["OPStage1Pressure"], _qPropTE["OPStage2Pressure"],
-          _qPropTE["OPStage2FlowRate"], _qPropTE["OPStage2MW"], _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.TemperatureC),
+          _qPropTE["OPStage2FlowRate"], _qPropTE["OPStage2MW"], _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           qAttr["CoolersWeight"], qAttr["CoolersACHEWeight"], qAttr["AftercoolerHeatDuty"],
           qAttr["CoolersElectricalLoad"], qAttr["CoolersFoundationArea"]);
-        coolersTotalWeight += qAttr["CoolersWeight"].ToDouble(QUnitID.MassKg);
-        coolersTotalACHEWeight += qAttr["CoolersACHEWeight"].ToDouble(QUnitID.MassKg);
+        coolersTotalWeight += qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Kilograms);
+        coolersTotalACHEWeight += qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Kilograms);
         totalAftercoolerHeatDuty += qAttr["AftercoolerHeatDuty"].ToDouble((QUnitID)31020);
         coolersTotalElectricalLoad += qAttr["CoolersElectricalLoad"].ToDouble((QUnitID)7020);
-        coolersTotalFoundationArea += qAttr["CoolersFoundationArea"].ToDouble(QUnitID.AreaM2);
+        coolersTotalFoundationArea += qAttr["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
       }
 
       // A CoolerType of 0 is taken as fin fan. Only one of the two weight properties stays filled;

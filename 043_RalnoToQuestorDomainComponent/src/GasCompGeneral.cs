@@ -73,13 +73,13 @@ namespace RalnoTo.Questor.Domain.Component
 
 // Constants to convert units from QEnvironment to Questor.Core:
 #pragma warning disable SA1401, SA1649
-        protected QUnitID _PressureCalculationUnit = QUnitID.bara;
-        protected QUnitID _GasFlowCalculationUnit = QUnitID.MMscfd_15;
-        protected QUnitID _TemperatureCalculationUnit = QUnitID.C;
-        protected QUnitID _PowerCalculationUnit = QUnitID.MW;
-        protected QUnitID _WeightCalculationUnit = QUnitID.tonne;
-        protected QUnitID _DensityCalculationUnit = QUnitID.kgmm3;
-        protected QUnitID _LengthCalculationUnit = QUnitID.m;
+        protected QUnitID _PressureCalculationUnit = QUnitID.Pressure_Bars_absolute;
+        protected QUnitID _GasFlowCalculationUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+        protected QUnitID _TemperatureCalculationUnit = QUnitID.Temperature_Degrees_Centigrade;
+        protected QUnitID _PowerCalculationUnit = QUnitID.Mechanical_power_Megawatts;
+        protected QUnitID _WeightCalculationUnit = QUnitID.Mass_Tonnes;
+        protected QUnitID _DensityCalculationUnit = QUnitID.Liquid_density_Kilograms_per_cubic_metre;
+        protected QUnitID _LengthCalculationUnit = QUnitID.Length_Metres;
 #pragma warning restore SA1401, SA1649
 
         #region Compressor Type
@@ -200,9 +200,9 @@ namespace RalnoTo.Questor.Domain.Component
                 DataItem.TechGlobalTabCompressors,
                 actualFlowRate_m3ps,
                 TabCompressors.q_m3s,
-                QUnitID.m3s,
+                QUnitID.Gas_volume_flow_Cubic_metres_per_second,
                 TabCompressors.PolytropicEfficiency_percent,
-                QUnitID.Unknown);
+                QUnitID.Dimensionless_Dimensionless);
 
             // Determine the polytropic exponent from the adiabatic coefficient and the polytropic efficiency,
             // then compute the Temperature out. Iterate till convergence.
@@ -363,7 +363,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // isentropic power in figure 7-23.
                 powerPerUnitFlow_Wm3hr = ReciprocatingCompressorUnitPower.LookupPower_Wperm3perHour(Rp, adiabaticIndex);
 
-                var millionCubicFeetPerHour = Calculations.SecondsInHour * CoreUnitDatabase.Convert(QUnitCategoryID.QUnitCategory_volflowUS, QUnitID.MMacfd, QUnitID.MMscfh_15, inputs.GasFlow_MMsm3day);
+                var millionCubicFeetPerHour = Calculations.SecondsInHour * CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.MMacfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_hour, inputs.GasFlow_MMsm3day);
                 // Shaft power is the unit power scaled by the suction temperature over 288.73 K,
                 // by the mean Z, and by the flow in millions of cubic feet per hour.
                 shaftPower_MW = powerPerUnitFlow_Wm3hr * inTemp / 288.73 * avgCompressibility * millionCubicFeetPerHour / 1000.0;
@@ -498,7 +498,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double MMscfdFlow = FlowRate;
 
                 // Estimate the gas flow through the stage.
-                var actualFlowRate_Accf = CoreUnitDatabase.Convert(QUnitCategoryID.QUnitCategory_volflowUS, QUnitID.MMscfd_15, QUnitID.MMacfd, MMscfdFlow);
+                var actualFlowRate_Accf = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.MMacfd, MMscfdFlow);
 
                 var inputs = new CompressorInputs
                 {
@@ -622,13 +622,13 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 temperature = TechnicalGlobalDatabase.GetItem(
                     DataIndices.TechGlobalParaId_PF_Gas_Comp_Temp_After_Cooling_with_Dewpoint,
-                    QUnitID.C);
+                    QUnitID.Temperature_Degrees_Centigrade);
             }
             else
             {
                 temperature = TechnicalGlobalDatabase.GetItem(
                     DataIndices.TechGlobalParaId_PF_Gas_Comp_Temp_After_Cooling,
-                    QUnitID.C);
+                    QUnitID.Temperature_Degrees_Centigrade);
             }
 
             oneScrubberArea_m2 = 0;
@@ -655,19 +655,19 @@ namespace RalnoTo.Questor.Domain.Component
                 return 0;
             }
 
-            double LiquidDensity_lbft3 = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Scrubber_Liquid_Density, QUnitID.lbft3);
-            double CorrosionAllowance_in = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Corrosion_Allowance, QUnitID.inch);
-            double DesignPressureFactor = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Design_Pressure_Factor, QUnitID.Unknown);
-            double MinimumDesignPressure_psig = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Minimum_Design_Pressure, QUnitID.psig);
-            double MinimumDiameter_ft = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Scrubber_Minimum_Diameter, QUnitID.ft);
-            double MinimumLength_ft = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Scrubber_Minimum_Length, QUnitID.ft);
-            double AllowableStress_psig = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Allowable_Stress, QUnitID.psig);
-            double JointEfficiency = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Joint_Efficiency, QUnitID.Unknown);
-            double SteelDensity_lbft3 = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Steel_Density, QUnitID.lbcuft);
-            double WeightFactor = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Vessel_Weight_Factor, QUnitID.Unknown);
-            double LengthDiameterRatio = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Scrubber_Length_Diameter_Ratio, QUnitID.Unknown);
+            double LiquidDensity_lbft3 = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Scrubber_Liquid_Density, QUnitID.Liquid_density_Pounds_per_cubic_foot);
+            double CorrosionAllowance_in = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Corrosion_Allowance, QUnitID.Length_Inches);
+            double DesignPressureFactor = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Design_Pressure_Factor, QUnitID.Dimensionless_Dimensionless);
+            double MinimumDesignPressure_psig = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Minimum_Design_Pressure, QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
+            double MinimumDiameter_ft = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Scrubber_Minimum_Diameter, QUnitID.Length_Feet);
+            double MinimumLength_ft = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Scrubber_Minimum_Length, QUnitID.Length_Feet);
+            double AllowableStress_psig = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Allowable_Stress, QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
+            double JointEfficiency = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Joint_Efficiency, QUnitID.Dimensionless_Dimensionless);
+            double SteelDensity_lbft3 = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Steel_Density, QUnitID.Liquid_density_Pounds_per_cubic_foot);
+            double WeightFactor = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Vessel_Weight_Factor, QUnitID.Dimensionless_Dimensionless);
+            double LengthDiameterRatio = TechnicalGlobalDatabase.GetItem(DataIndices.TechGlobalParaId_PF_Scrubber_Length_Diameter_Ratio, QUnitID.Dimensionless_Dimensionless);
 
-            double psiPerBar = CoreUnitDatabase.Convert(QUnitCategoryID.QUnitCategory_pressure, QUnitID.bara, QUnitID.psia, 1.0);
+            double psiPerBar = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, QUnitID.Pressure_Pounds_per_square_inch_absolute, 1.0);
             double Pressure_psig = Pressure.ConvertBaraToBarg(Pressure_bara) * psiPerBar;
             double Pressure_psia = Pressure_bara * psiPerBar;
             double CorrosionAllowance_ft = CorrosionAllowance_in / 12.0;
@@ -678,7 +678,7 @@ namespace RalnoTo.Questor.Domain.Component
             double GasDensity_lbft3 = GasDensity_kgm3 / 16.018;
 
             DataItem designFactorItem = _dataDiff.GasCompDataItem(DataDifferentiation.GasCompItem.K_Scrubber_design_factor);
-            double DesignFactorK_fts = _dataDiff.TechReader.GetItem(designFactorItem, QUnitID.fts);
+            double DesignFactorK_fts = _dataDiff.TechReader.GetItem(designFactorItem, QUnitID.Length_Feet);
             // Pressure correction on the K factor, as a quadratic in psia. At 1000 psia: (20 - 50
             // + 100) / 100 = 0.70.
             double PressureCorrection = (2e-05 * Math.Pow(Pressure_psia, 2) - 0.05 * Pressure_psia + 100) / 100;
@@ -715,8 +715,8 @@ namespace RalnoTo.Questor.Domain.Component
             double ShellArea_ft2 = Math.PI * ScrubberDiameter_ft * (ScrubberLength_ft + 0.8 * ScrubberDiameter_ft);
             // The weight is in short tons (2000 lb) for all vessels, and is then converted to kg.
             double Weight_ton = WeightFactor * ShellArea_ft2 * WallThickness_ft * SteelDensity_lbft3 / 2000 * NumberOfScrubbers;
-            double Weight_Te = CoreUnitDatabase.Convert(QUnitCategoryID.QUnitCategory_weight, QUnitID.tonShort, QUnitID.kgMetric, Weight_ton);
-            double ScrubberDiameter_m = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.ft, QUnitID.m, ScrubberDiameter_ft);
+            double Weight_Te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_US_Tons, QUnitID.Mass_Kilograms, Weight_ton);
+            double ScrubberDiameter_m = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, QUnitID.Length_Metres, ScrubberDiameter_ft);
 
             // Plot area per vessel is a square of side D + 2 m. At D = 1 m that is 9 m2.
             ScrubberArea_m2 = Math.Pow(ScrubberDiameter_m + 2, 2) * NumberOfScrubbers;
@@ -767,7 +767,7 @@ namespace RalnoTo.Questor.Domain.Component
                         tableToSelect,
                         powerMWPerDriver,
                         TabElectricComp.Power,
-                        QUnitID.MW,
+                        QUnitID.Mechanical_power_Megawatts,
                         TabElectricComp.Weight,
                         _WeightCalculationUnit);
                     break;
@@ -787,7 +787,7 @@ namespace RalnoTo.Questor.Domain.Component
                             genSetDataItem,
                             powerPerTrain,   // X-axis: Value to lookup in power vs generating-set weight table.
                             powerColumn,     // X-axis column reference.
-                            QUnitID.MW,      // X-axis units.
+                            QUnitID.Mechanical_power_Megawatts,      // X-axis units.
                             weightColumn,    // Y-axis column reference.
                             _WeightCalculationUnit);
                     break;
@@ -860,14 +860,14 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case GasCompression.DriverType.Turbine:
-                    NumberOfTrains = GetTrainCount(Turbine.GetMaximumPower(QUnitID.MW), 5);
+                    NumberOfTrains = GetTrainCount(Turbine.GetMaximumPower(QUnitID.Mechanical_power_Megawatts), 5);
                     break;
             }
             NumberOfTrains += NumberOfSpares;
 
             _qPropTE["NumberOfCompressors"].Parse(
                 NumberOfTrains,
-                QUnitID.Unknown);
+                QUnitID.Dimensionless_Dimensionless);
 
             // The count is read back from the property, so any change that Parse makes to it is
             // what the duty split uses.
@@ -886,7 +886,7 @@ namespace RalnoTo.Questor.Domain.Component
                 per = (int)(100.0 / numberOfDrivers);
             }
 
-            _qPropTE["DutyPerCompressor"].Parse(per, QUnitID.Unknown);
+            _qPropTE["DutyPerCompressor"].Parse(per, QUnitID.Dimensionless_Dimensionless);
             // TrainPercentage reads the DutyPerCompressor value just written, so this call has to
             // stay after that Parse.
             SetCompressorTrainingTimesDuty(
@@ -913,16 +913,16 @@ namespace RalnoTo.Questor.Domain.Component
         {
             int numberOfTrainsAndSpares = NumberOfTrains;
             double trainPercentage = TrainPercentage;
-            SetQValueRange("DesignQuantity", 0, 500, trainPercentage, QUnitID.MMscfd_15, "design quantity");
-            SetQValueRange("SuctionPressure", 0, 300, QUnitID.bara, "suction pressure");
-            SetQValueRange("DischargePressure", 0, 700, QUnitID.bara, "discharge pressure");
-            SetQValueRange("Power", 0, null, QUnitID.MW, "power");
-            SetQValueRange("NumberOfCompressors", 0, null, QUnitID.Unknown, "number of compressors");
-            SetQValueRange("CompressorWeight", 0, 750, Math.Max(numberOfTrainsAndSpares, 1), QUnitID.kgMetric, "compressor weight");
-            SetQValueRange("ScrubbersWeight", 0, 100, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.kgMetric, "scrubber weight");
-            SetQValueRange("CoolersWeight", 0, 100, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.kgMetric, "shell and tube cooler weight");
-            SetQValueRange("CoolersACHEWeight", 0, 300, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.kgMetric, "fin fan cooler weight");
-            SetQValueRange("DutyPerCompressor", 0, 200, QUnitID.Unknown, "duty per compressor");
+            SetQValueRange("DesignQuantity", 0, 500, trainPercentage, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, "design quantity");
+            SetQValueRange("SuctionPressure", 0, 300, QUnitID.Pressure_Bars_absolute, "suction pressure");
+            SetQValueRange("DischargePressure", 0, 700, QUnitID.Pressure_Bars_absolute, "discharge pressure");
+            SetQValueRange("Power", 0, null, QUnitID.Mechanical_power_Megawatts, "power");
+            SetQValueRange("NumberOfCompressors", 0, null, QUnitID.Dimensionless_Dimensionless, "number of compressors");
+            SetQValueRange("CompressorWeight", 0, 750, Math.Max(numberOfTrainsAndSpares, 1), QUnitID.Mass_Kilograms, "compressor weight");
+            SetQValueRange("ScrubbersWeight", 0, 100, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.Mass_Kilograms, "scrubber weight");
+            SetQValueRange("CoolersWeight", 0, 100, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.Mass_Kilograms, "shell and tube cooler weight");
+            SetQValueRange("CoolersACHEWeight", 0, 300, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.Mass_Kilograms, "fin fan cooler weight");
+            SetQValueRange("DutyPerCompressor", 0, 200, QUnitID.Dimensionless_Dimensionless, "duty per compressor");
         }
 
         /// <summary>
@@ -1103,7 +1103,7 @@ namespace RalnoTo.Questor.Domain.Component
             switch (DriverType)
             {
                 case GasCompression.DriverType.Turbine:
-                    OnePackageArea = Turbine.GetCompressorSetArea(TurbineId, QUnitID.m2);
+                    OnePackageArea = Turbine.GetCompressorSetArea(TurbineId, QUnitID.Area_Square_metre);
                     break;
                 case GasCompression.DriverType.Electric:
                     DataItem tableToSelect = GetElectricCompressorGlobalTechTable();
@@ -1111,9 +1111,9 @@ namespace RalnoTo.Questor.Domain.Component
                         tableToSelect,
                         ElectricCompressorPower_MW,
                         TabElectricComp.Power,
-                        QUnitID.MW,
+                        QUnitID.Mechanical_power_Megawatts,
                         TabElectricComp.Area,
-                        QUnitID.m2);
+                        QUnitID.Area_Square_metre);
                     break;
                 case GasCompression.DriverType.GasEngine:
                     var genSetDataItem = _dataDiff.GasCompDataItem(DataDifferentiation.GasCompItem.GasEngines);
@@ -1123,9 +1123,9 @@ namespace RalnoTo.Questor.Domain.Component
                             genSetDataItem,
                             PowerRequired,   // X-axis: Value to lookup in power vs generating-set area table.
                             powerColumn,     // X-axis column reference.
-                            QUnitID.MW,      // X-axis units.
+                            QUnitID.Mechanical_power_Megawatts,      // X-axis units.
                             areaColumn,      // Y-axis column reference.
-                            QUnitID.m2);
+                            QUnitID.Area_Square_metre);
                     break;
 
                 default:
@@ -1172,12 +1172,12 @@ namespace RalnoTo.Questor.Domain.Component
             double DryWeightTeAllTrains = 0;
             double AcheDryWeightTeAllTrains = 0;
 
-            double discharge = DischargePressure.ToDouble(QUnitID.psia);
-            double suction = SuctionPressure.ToDouble(QUnitID.psia);
+            double discharge = DischargePressure.ToDouble(QUnitID.Pressure_Pounds_per_square_inch_absolute);
+            double suction = SuctionPressure.ToDouble(QUnitID.Pressure_Pounds_per_square_inch_absolute);
 
             // No flow or no pressure rise leaves every total at 0. The outputs below are still
             // written, so a switch of cooler type is still applied.
-            if (Flowrate.ToDouble(QUnitID.MMscfd_15) == 0)
+            if (Flowrate.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) == 0)
             {
                 DryWeightTeAllTrains = 0.0;
             }
@@ -1222,13 +1222,13 @@ namespace RalnoTo.Questor.Domain.Component
                 double heToutput;
                 if (ExchangerType.ToInt() == (int)HeatExchanger.HeatExchangerType.ACHE_FinFan)
                 {
-                    _heACHETin.Parse(AcheInletTemp_C, QUnitID.C);
+                    _heACHETin.Parse(AcheInletTemp_C, QUnitID.Temperature_Degrees_Centigrade);
                     _heACHETin.IsLocked = true;
 
-                    heTinput = _heACHETin.ToDouble(QUnitID.C);
+                    heTinput = _heACHETin.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
                     //NormalGasACHEApproach
-                    _heACHETout.Parse(heTinput + 30.00, QUnitID.C);
+                    _heACHETout.Parse(heTinput + 30.00, QUnitID.Temperature_Degrees_Centigrade);
                     _heACHETout.IsLocked = true;
 
                     // The gas outlet is 10 degrees above the air inlet, but never below 45 C.
@@ -1236,12 +1236,12 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    _heSATTinput.Parse(SatInletTemp_C, QUnitID.C);
+                    _heSATTinput.Parse(SatInletTemp_C, QUnitID.Temperature_Degrees_Centigrade);
                     _heSATTinput.IsLocked = true;
 
-                    heTinput = _heSATTinput.ToDouble(QUnitID.C);
+                    heTinput = _heSATTinput.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
-                    _heSATToutput.Parse(heTinput + 10.00, QUnitID.C);
+                    _heSATToutput.Parse(heTinput + 10.00, QUnitID.Temperature_Degrees_Centigrade);
                     _heSATToutput.IsLocked = true;
 
                     heToutput = 45.00;
@@ -1251,31 +1251,31 @@ namespace RalnoTo.Questor.Domain.Component
 
                 _heMultipleFluidMass.IsLocked = false;
 
-                double gasMw = GasMw.ToDouble(QUnitID.Unknown);
+                double gasMw = GasMw.ToDouble(QUnitID.Dimensionless_Dimensionless);
                 double temperature = GasTempIn_C;
-                double dischargePressure = DischargePressure.ToDouble(QUnitID.bara);
+                double dischargePressure = DischargePressure.ToDouble(QUnitID.Pressure_Bars_absolute);
                 double compressibility = GasHCCompressibility.Calculate(gasMw, temperature, dischargePressure, CompressibilityCalculationType.MolarVolume);
                 double density = GasDensity.Calculate(gasMw, temperature, dischargePressure, compressibility);
 
                 // 379.48 scf per lb-mol and 2204.62 lb per tonne give tonnes per day. At 1 MMscfd
                 // and MW 20: 1e6 / 379.48 * 20 / 2204.62 = 23.9 te/d.
-                var massFlow = Flowrate.ToDouble(QUnitID.MMscfd_15) * 1000000.0 / 379.48 * gasMw / 2204.62; // te/day
+                var massFlow = Flowrate.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * 1000000.0 / 379.48 * gasMw / 2204.62; // te/day
 
                 var massFlowPerTrain = massFlow * TrainPercentage / 100;
-                _heMultipleFluidMass.Parse(massFlowPerTrain, QUnitID.tpd);
+                _heMultipleFluidMass.Parse(massFlowPerTrain, QUnitID.Mass_flow_Tonnes_per_day);
                 _heMultipleFluidMass.IsLocked = true;
 
-                _heMultipleFluidTin.Parse(temperature, QUnitID.C);
+                _heMultipleFluidTin.Parse(temperature, QUnitID.Temperature_Degrees_Centigrade);
                 _heMultipleFluidTin.IsLocked = true;
 
-                _heMultipleFluidTout.Parse(heToutput, QUnitID.C);
+                _heMultipleFluidTout.Parse(heToutput, QUnitID.Temperature_Degrees_Centigrade);
                 _heMultipleFluidTout.IsLocked = true;
 
-                _heMultipleFluidDensity.Parse(density, QUnitID.kgmm3);
+                _heMultipleFluidDensity.Parse(density, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
                 _heMultipleFluidDensity.IsLocked = true;
 
                 double viscosity = GasViscosity.Calculate(density, temperature, gasMw);
-                _heMultipleFluidViscosity.Parse(viscosity, QUnitID.cP);
+                _heMultipleFluidViscosity.Parse(viscosity, QUnitID.Viscosity_Centipoise);
                 _heMultipleFluidViscosity.IsLocked = true;
 
                 double specificHeat = GasHCSpecificHeat.Calculate(gasMw, temperature, dischargePressure) / gasMw;
@@ -1285,22 +1285,22 @@ namespace RalnoTo.Questor.Domain.Component
                 var kgPerSecond = massFlowPerTrain * 1000.0 / Calculations.SecondsInDay;
                 double CoolingDuty_MW = kgPerSecond * specificHeat * (temperature - heToutput) / 1000000.0;
                 _heseawaterheatload.IsLocked = false;
-                _heseawaterheatload.Parse(CoolingDuty_MW, QUnitID.MWth);
+                _heseawaterheatload.Parse(CoolingDuty_MW, QUnitID.Heat_duty_Megawatts);
                 _heseawaterheatload.IsLocked = true;
 
                 _heMultipleFluidPressure.IsLocked = false;
-                var dischargePres = DischargePressure.ToDouble(QUnitID.bara);
+                var dischargePres = DischargePressure.ToDouble(QUnitID.Pressure_Bars_absolute);
                 // Design pressure is 1.1 times the discharge bara, converted to barg.
                 double coolerDesignPressure_barg = Pressure.ConvertBaraToBarg(dischargePres * 1.1);
-                _heMultipleFluidPressure.Parse(coolerDesignPressure_barg, QUnitID.barg);
+                _heMultipleFluidPressure.Parse(coolerDesignPressure_barg, QUnitID.Design_pressure_Bar_gauge);
                 _heMultipleFluidPressure.IsLocked = true;
 
-                _hePressDropChange.Parse(1.00, QUnitID.bar);
+                _hePressDropChange.Parse(1.00, QUnitID.Pressure_change_bar);
                 _hePressDropChange.IsLocked = true;
 
                 // beacuse the pressure drop guess is 1 bar in heat
                 _hePressureIn.IsLocked = false;
-                _hePressureIn.Parse(dischargePres, QUnitID.bara);
+                _hePressureIn.Parse(dischargePres, QUnitID.Pressure_Bars_absolute);
                 _hePressureIn.IsLocked = true;
                 heat.Calculate();
 
@@ -1309,12 +1309,12 @@ namespace RalnoTo.Questor.Domain.Component
                 if (_qPropTE["CoolerType"].ToInt() == (int)HeatExchanger.HeatExchangerType.ACHE_FinFan)
                 {
                     CoolingDutyAllTrains = 0;
-                    PowerWatts = _heCoolingPower.ToDouble(QUnitID.W) * NumberOfTrains * NumberOfCompressionStages;
+                    PowerWatts = _heCoolingPower.ToDouble(QUnitID.Mechanical_power_Watts) * NumberOfTrains * NumberOfCompressionStages;
                     AcheDryWeightTeAllTrains = heat.DryWeightTeAllTrains * NumberOfTrains * NumberOfCompressionStages;
                 }
                 else
                 {
-                    CoolingDutyAllTrains = _heseawaterheatload.ToDouble(QUnitID.MWth) * NumberOfTrains * NumberOfCompressionStages;
+                    CoolingDutyAllTrains = _heseawaterheatload.ToDouble(QUnitID.Heat_duty_Megawatts) * NumberOfTrains * NumberOfCompressionStages;
                     PowerWatts = 0;
                     DryWeightTeAllTrains = heat.DryWeightTeAllTrains * NumberOfTrains * NumberOfCompressionStages;
                 }
@@ -1326,7 +1326,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CoolingDuty.ResetToNull();
 
                 //Electrical load for ACHE has to be calculated
-                ElectricalLoad.Parse(PowerWatts / 1000000, QUnitID.MW);
+                ElectricalLoad.Parse(PowerWatts / 1000000, QUnitID.Mechanical_power_Megawatts);
 
                 //Weight
                 if (SATWeight.IsLocked)
@@ -1336,13 +1336,13 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    ACHEWeight.Parse(AcheDryWeightTeAllTrains, QUnitID.kgMetric);
+                    ACHEWeight.Parse(AcheDryWeightTeAllTrains, QUnitID.Mass_Kilograms);
                 }
                 SATWeight.ResetToNull();
             }
             else
             {
-                CoolingDuty.Parse(CoolingDutyAllTrains, QUnitID.MWth);
+                CoolingDuty.Parse(CoolingDutyAllTrains, QUnitID.Heat_duty_Megawatts);
 
                 //Electrical load for SAT has to be cleared
                 ElectricalLoad.ResetToNull();
@@ -1355,11 +1355,11 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    SATWeight.Parse(DryWeightTeAllTrains, QUnitID.kgMetric);
+                    SATWeight.Parse(DryWeightTeAllTrains, QUnitID.Mass_Kilograms);
                 }
                 ACHEWeight.ResetToNull();
             }
-            FoundationArea.Parse(FoundationArea_m2, QUnitID.m2);
+            FoundationArea.Parse(FoundationArea_m2, QUnitID.Area_Square_metre);
         }
         #endregion
 
@@ -1372,9 +1372,9 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE["CoolersWeight"].Parse(0, _WeightCalculationUnit);
             _qPropTE["CoolersACHEWeight"].Parse(0, _WeightCalculationUnit);
             _qPropTE["ScrubbersWeight"].Parse(0, _WeightCalculationUnit);
-            _qPropTE["TotalWeight"].Parse(0, QUnitID.kgMetric);
+            _qPropTE["TotalWeight"].Parse(0, QUnitID.Mass_Kilograms);
 
-            _qPropTE["TurbineCost"].Parse(0, QUnitID.Unknown);
+            _qPropTE["TurbineCost"].Parse(0, QUnitID.Dimensionless_Dimensionless);
             _qPropTE["DriverType"].Parse((int)GasCompression.DriverType.Electric);
             _qPropTE["DriverTypeReciprocating"].Parse((int)GasCompression.DriverType.Electric);
         }
@@ -1401,7 +1401,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double GetTurbinePower_MW()
         {
             return CompressorDriverType == GasCompression.DriverType.Turbine
-                ? Turbine.GetPower(_qPropTE["TurbineID"].ToInt(), QUnitID.MW)
+                ? Turbine.GetPower(_qPropTE["TurbineID"].ToInt(), QUnitID.Mechanical_power_Megawatts)
                 : 0;
         }
 
@@ -1415,7 +1415,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (CompressorDriverType == GasCompression.DriverType.Turbine)
                 {
                     double power = _qPropTE["Power"].ToDouble(_PowerCalculationUnit);
-                    double derating1 = _qPropTE["DeratingFactor"].ToDouble(QUnitID.Unknown);
+                    double derating1 = _qPropTE["DeratingFactor"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                     // Turbine power is grossed up by the derating factor. 10 MW at 0.9 gives 11.1
                     // MW.
@@ -1436,12 +1436,12 @@ namespace RalnoTo.Questor.Domain.Component
                 case GasCompression.DriverType.Electric:
                     // Electric drive takes 1.02 times the compressor power. Turbine and gas engine
                     // drives take 0.02 times. The cooler load for one train is added on top.
-                    powerToElectricMotorPerCooler_MW = 1.02 * _qPropTE["Power"].ToDouble(QUnitID.MW);
+                    powerToElectricMotorPerCooler_MW = 1.02 * _qPropTE["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                     break;
 
                 case GasCompression.DriverType.Turbine:
                 case GasCompression.DriverType.GasEngine:
-                    powerToElectricMotorPerCooler_MW = 0.02 * _qPropTE["Power"].ToDouble(QUnitID.MW);
+                    powerToElectricMotorPerCooler_MW = 0.02 * _qPropTE["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                     break;
 
                 default:
@@ -1452,7 +1452,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             int numberOfTrains = _qPropTE["NumberOfCompressors"].ToInt();
-            double trainPercentage = _qPropTE["DutyPerCompressor"].ToDouble(QUnitID.Unknown);
+            double trainPercentage = _qPropTE["DutyPerCompressor"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
             var coolersElectricalLoad = _qPropTE["CoolersElectricalLoad"];
             var coolerElectricalLoadPerTrain_kW = 0.0;
@@ -1460,7 +1460,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Otherwise it adds nothing.
             if (numberOfTrains >= 1)
             {
-                coolerElectricalLoadPerTrain_kW = coolersElectricalLoad.ToDouble(QUnitID.kW) / numberOfTrains;
+                coolerElectricalLoadPerTrain_kW = coolersElectricalLoad.ToDouble(QUnitID.Mechanical_power_Kilowatts) / numberOfTrains;
             }
 
             powerToElectricMotorPerCooler_MW = powerToElectricMotorPerCooler_MW + coolerElectricalLoadPerTrain_kW / 1000.0;
@@ -1473,7 +1473,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public int NumberOfTrains => _qPropTE["NumberOfCompressors"].ToInt();
 
-        protected double TrainPercentage => _qPropTE["DutyPerCompressor"].ToDouble(QUnitID.Unknown);
+        protected double TrainPercentage => _qPropTE["DutyPerCompressor"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         public double TurbineCost
         {
@@ -1499,9 +1499,9 @@ namespace RalnoTo.Questor.Domain.Component
                             genSetDataItem,
                             powerPerTrain,    // X-axis: Value to lookup in power vs generating-set cost table.
                             powerColumn,      // X-axis column reference.
-                            QUnitID.MW,       // X-axis units.
+                            QUnitID.Mechanical_power_Megawatts,       // X-axis units.
                             costColumn,       // Y-axis column reference.
-                            QUnitID.Unknown);
+                            QUnitID.Dimensionless_Dimensionless);
                     // Cost is looked up on power per train and multiplied by all trains, spares
                     // included.
                     return totalCost * NumberOfTrains;
@@ -1513,7 +1513,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Gets the flare rate in MMscfd.
         /// </summary>
-        protected internal double FlareRate_MMscfd => _qPropTE["DesignQuantity"].ToDouble(QUnitID.MMscfd_15) * TrainPercentage / 100.0;
+        protected internal double FlareRate_MMscfd => _qPropTE["DesignQuantity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * TrainPercentage / 100.0;
 
         public int NumberOfCompressionStages => _qPropTE["NumberOfCompressionStages"].ToInt();
 

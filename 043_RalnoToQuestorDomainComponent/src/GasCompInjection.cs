@@ -1,7 +1,6 @@
 using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Exceptions;
-using RalnoTo.Questor.Core.EngineeringAdapter;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.DataAccess;
@@ -39,16 +38,16 @@ namespace RalnoTo.Questor.Domain.Component
                 // below.
                 CalculateCoolersWeight();
 
-                _qPropTE["ScrubbersWeight"].Parse(CalculateScrubbersSizeTe(), QUnitID.GENERAL_WEIGHT_LB);
+                _qPropTE["ScrubbersWeight"].Parse(CalculateScrubbersSizeTe(), QUnitID.Mass_Pounds);
 
                 _qPropTE["TotalWeight"].Parse(CalculateTotalWeight(_WeightCalculationUnit), _WeightCalculationUnit);
 
                 // Turbine cost is per train, so it is multiplied by the number of trains.
-                _qPropTE["TurbineCost"].Parse(TurbineCost * NumberOfTrains, QUnitID.GENERAL_NONE);
-                double sizedArea = CalculateArea(CompressorDriverType, _qPropTE["TurbineID"].ToInt(), _qPropTE["Power"].ToDouble(QUnitID.GENERAL_POWER_HP), NumberOfTrains,
-                    _qPropTE["ScrubberArea"].ToDouble(QUnitID.GENERAL_AREA_M2));
-                sizedArea += _qPropTE["CoolersFoundationArea"].ToDouble(QUnitID.GENERAL_AREA_M2);
-                _qPropTE["Area"].Parse(sizedArea, QUnitID.GENERAL_AREA_M2);
+                _qPropTE["TurbineCost"].Parse(TurbineCost * NumberOfTrains, QUnitID.Dimensionless_Dimensionless);
+                double sizedArea = CalculateArea(CompressorDriverType, _qPropTE["TurbineID"].ToInt(), _qPropTE["Power"].ToDouble(QUnitID.Mechanical_power_Horse_power_Imperial_550_ft_lbs), NumberOfTrains,
+                    _qPropTE["ScrubberArea"].ToDouble(QUnitID.Area_Square_metre));
+                sizedArea += _qPropTE["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
+                _qPropTE["Area"].Parse(sizedArea, QUnitID.Area_Square_metre);
 
                 // Ranges and the derated power validator are applied again after the outputs
                 // change, so that validation reflects the new duty per compressor.
@@ -90,64 +89,64 @@ namespace RalnoTo.Questor.Domain.Component
         }
         private void ResetProperties()
         {
-            _qPropTE.CreateProperty("DesignQuantity", QValueType.Real, QUnitCategoryID.GENERAL_FLOW_GAS);
-            _qPropTE.CreateProperty("SuctionPressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("DischargePressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
+            _qPropTE.CreateProperty("DesignQuantity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _qPropTE.CreateProperty("SuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("DischargePressure", QValueType.Real, QUnitCategoryID.Pressure);
             _qPropTE.CreateProperty("CompressorType", GasCompGeneral._enumOptionListCompressorType);
-            _qPropTE.CreateProperty("Power", QValueType.Real, QUnitCategoryID.GENERAL_POWER);
-            _qPropTE.CreateProperty("DeratedPower", QValueType.Real, QUnitCategoryID.GENERAL_POWER).DisplayName = "Derated power";
-            _qPropTE.CreateProperty("DeratingFactor", QValueType.Real, QUnitCategoryID.GENERAL_NONE);
+            _qPropTE.CreateProperty("Power", QValueType.Real, QUnitCategoryID.PowerSmall);
+            _qPropTE.CreateProperty("DeratedPower", QValueType.Real, QUnitCategoryID.PowerSmall).DisplayName = "Derated power";
+            _qPropTE.CreateProperty("DeratingFactor", QValueType.Real, QUnitCategoryID.Dimensionless);
             _qPropTE.CreateProperty("DriverType", GasCompGeneral._enumOptionListDriverTypeCentrifugal);
             _qPropTE.CreateProperty("DriverTypeReciprocating", GasCompGeneral._enumOptionListDriverTypeReciprocating);
             // The turbine model options come from the turbine data, so TurbineID holds a model
             // index taken from that list.
             QValueEnumOption[] turbineEnumOptions = ((TurbineData)(Turbine)).GetTurbineEnumOptionsList(); //TurbineID Changed to comply with questorpro standards
             _qPropTE.CreateProperty("TurbineID" , turbineEnumOptions);
-            _qPropTE.CreateProperty("CompressorWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
-            _qPropTE.CreateProperty("ScrubbersWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
+            _qPropTE.CreateProperty("CompressorWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            _qPropTE.CreateProperty("ScrubbersWeight", QValueType.Real, QUnitCategoryID.MassLarge);
             QValueEnumOption[] coolerTypeOptions = new QValueEnumOption[] {
                 new QValueEnumOption(0, "Fin fan"),
                 new QValueEnumOption(1, "Shell & tube")
             };
             _qPropTE.CreateProperty("CoolerType", coolerTypeOptions);
-            _qPropTE.CreateProperty("CoolersWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
+            _qPropTE.CreateProperty("CoolersWeight", QValueType.Real, QUnitCategoryID.MassLarge);
             _qPropTE["CoolersWeight"].DisplayName = "Shell & tube cooler weight";
-            _qPropTE.CreateProperty("CoolersACHEWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
+            _qPropTE.CreateProperty("CoolersACHEWeight", QValueType.Real, QUnitCategoryID.MassLarge);
             _qPropTE["CoolersACHEWeight"].DisplayName = "Fin fan cooler weight";
-            _qPropTE.CreateProperty("CoolersElectricalLoad", QValueType.Real, QUnitCategoryID.GENERAL_POWER);
-            _qPropTE.CreateProperty("CoolersFoundationArea", QValueType.Real, QUnitCategoryID.GENERAL_AREA);
-            _qPropTE.CreateProperty("TotalWeight", QValueType.Real, QUnitCategoryID.GENERAL_WEIGHT);
-            _qPropTE.CreateProperty("TurbineCost", QValueType.Real, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("NumberOfCompressors", QValueType.Integer, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("DutyPerCompressor", QValueType.Real, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("OPStage1Pressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("OPStage1Temperature", QValueType.Real, QUnitCategoryID.GENERAL_TEMPERATURE);
-            _qPropTE.CreateProperty("Wellhead", QValueType.Boolean, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("GasInjectionCapacity", QValueType.Real, QUnitCategoryID.GENERAL_FLOW_GAS);
-            _qPropTE.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("PreviousPressureOut", QValueType.Real, QUnitCategoryID.GENERAL_PRESSURE);
-            _qPropTE.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.GENERAL_TEMPERATURE);
-            _qPropTE.CreateProperty("Elevation", QValueType.Real, QUnitCategoryID.GENERAL_LENGTH);
-            _qPropTE.CreateProperty("CompressorsXCapPerCompressor", QValueType.Text, QUnitCategoryID.GENERAL_NONE);
-            _qPropTE.CreateProperty("Area", QValueType.Real, QUnitCategoryID.GENERAL_AREA);
-            _qPropTE.CreateProperty("ScrubberArea", QValueType.Real, QUnitCategoryID.GENERAL_AREA);
-            _qPropTE.CreateProperty("NumberOfCompressionStages", QValueType.Integer, QUnitCategoryID.GENERAL_NONE).DisplayName = "Number of stages";
+            _qPropTE.CreateProperty("CoolersElectricalLoad", QValueType.Real, QUnitCategoryID.PowerSmall);
+            _qPropTE.CreateProperty("CoolersFoundationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            _qPropTE.CreateProperty("TotalWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            _qPropTE.CreateProperty("TurbineCost", QValueType.Real, QUnitCategoryID.Dimensionless);
+            _qPropTE.CreateProperty("NumberOfCompressors", QValueType.Integer, QUnitCategoryID.Dimensionless);
+            _qPropTE.CreateProperty("DutyPerCompressor", QValueType.Real, QUnitCategoryID.Dimensionless);
+            _qPropTE.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("OPStage1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("OPStage1Temperature", QValueType.Real, QUnitCategoryID.Temperature);
+            _qPropTE.CreateProperty("Wellhead", QValueType.Boolean, QUnitCategoryID.Dimensionless);
+            _qPropTE.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("GasInjectionCapacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _qPropTE.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("PreviousPressureOut", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+            _qPropTE.CreateProperty("Elevation", QValueType.Real, QUnitCategoryID.LengthMedium);
+            _qPropTE.CreateProperty("CompressorsXCapPerCompressor", QValueType.Text, QUnitCategoryID.Dimensionless);
+            _qPropTE.CreateProperty("Area", QValueType.Real, QUnitCategoryID.AreaMedium);
+            _qPropTE.CreateProperty("ScrubberArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            _qPropTE.CreateProperty("NumberOfCompressionStages", QValueType.Integer, QUnitCategoryID.Dimensionless).DisplayName = "Number of stages";
 
             // Set default values to the quantity values
             _qPropTE["DesignQuantity"].Parse((double)0);
-            _qPropTE["SuctionPressure"].Parse((double)0, QUnitID.GENERAL_PRESSURE_PSI);
-            _qPropTE["DischargePressure"].Parse((double)0, QUnitID.GENERAL_PRESSURE_PSI);
+            _qPropTE["SuctionPressure"].Parse((double)0, QUnitID.Pressure_Pounds_per_square_inch_absolute);
+            _qPropTE["DischargePressure"].Parse((double)0, QUnitID.Pressure_Pounds_per_square_inch_absolute);
             _qPropTE["DeratedPower"].Parse((double)0);
             _qPropTE["Power"].Parse((double)0);
-            _qPropTE["DeratingFactor"].Parse((double)0, QUnitID.GENERAL_NONE);
-            _qPropTE["CompressorWeight"].Parse((double)0, QUnitID.GENERAL_WEIGHT_LB);
-            _qPropTE["ScrubbersWeight"].Parse((double)0, QUnitID.GENERAL_WEIGHT_LB);
+            _qPropTE["DeratingFactor"].Parse((double)0, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE["CompressorWeight"].Parse((double)0, QUnitID.Mass_Pounds);
+            _qPropTE["ScrubbersWeight"].Parse((double)0, QUnitID.Mass_Pounds);
             // The default cooler type follows the adapter's air cooler flag, with fin fan when the
             // flag is true and shell and tube otherwise.
-            _qPropTE["CoolerType"].Parse((int)GetDefaultHeatExchangerType(), QUnitID.GENERAL_NONE);
+            _qPropTE["CoolerType"].Parse((int)GetDefaultHeatExchangerType(), QUnitID.Dimensionless_Dimensionless);
             _qPropTE["CoolersWeight"].Parse((double)0, _WeightCalculationUnit);
             _qPropTE["CoolersACHEWeight"].Parse((double)0, _WeightCalculationUnit);
             _qPropTE["CoolersElectricalLoad"].Parse((double)0, _PowerCalculationUnit);
@@ -165,12 +164,12 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE["ExportGasSuctionPressure"].Parse((double)0, _PressureCalculationUnit);
             _qPropTE["PreviousPressureOut"].Parse((double)0, _PressureCalculationUnit);
             _qPropTE["AmbiantTemperature"].Parse((double)0, _TemperatureCalculationUnit);
-            _qPropTE["Elevation"].Parse((double)0, QUnitID.GENERAL_LENGTH_M);
-            _qPropTE["Area"].Parse((int)0, QUnitID.GENERAL_AREA_M2);
-            _qPropTE["ScrubberArea"].Parse((int)0, QUnitID.GENERAL_AREA_M2);
+            _qPropTE["Elevation"].Parse((double)0, QUnitID.Length_Metres);
+            _qPropTE["Area"].Parse((int)0, QUnitID.Area_Square_metre);
+            _qPropTE["ScrubberArea"].Parse((int)0, QUnitID.Area_Square_metre);
             // The stage count starts at 1, so scrubber totals are never multiplied by zero stages
             // unless the count is changed.
-            _qPropTE["NumberOfCompressionStages"].Parse((int)1, QUnitID.GENERAL_NONE);
+            _qPropTE["NumberOfCompressionStages"].Parse((int)1, QUnitID.Dimensionless_Dimensionless);
 
             // In the public constructor the base constructor runs first and _adapter is assigned
             // only after that, so at this point _adapter is still null on both construction paths.
@@ -181,7 +180,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // AftercoolerHeatDuty is created after the other properties and after the adapter
             // check, and it is filled by the cooler calculation.
-            _qPropTE.CreateProperty("AftercoolerHeatDuty", QValueType.Real, QUnitCategoryID.GENERAL_HEATDUTY);
+            _qPropTE.CreateProperty("AftercoolerHeatDuty", QValueType.Real, QUnitCategoryID.HeatDuty);
             _qPropTE["AftercoolerHeatDuty"].Parse((int)0);
 
             SetQValueRanges();
@@ -218,7 +217,7 @@ namespace RalnoTo.Questor.Domain.Component
             // last step, so the early return skips nothing.
             if (_adapter.Elevation == null || _adapter.Elevation.IsNull)
             {
-                _qPropTE["Elevation"].Parse((double)0, QUnitID.GENERAL_LENGTH_M);
+                _qPropTE["Elevation"].Parse((double)0, QUnitID.Length_Metres);
                 return;
             }
             _qPropTE["Elevation"].Assign(_adapter.Elevation);
@@ -244,7 +243,7 @@ namespace RalnoTo.Questor.Domain.Component
             double Opstg1 = _qPropTE["PreviousPressureOut"].ToDouble(PressureUnit);
             double ambiant_term = _qPropTE["AmbiantTemperature"].ToDouble(_TemperatureCalculationUnit);
 
-            double Gas_MW_for_cap_to_vol = _adapter.GasMW.ToDouble(QUnitID.GENERAL_NONE);
+            double Gas_MW_for_cap_to_vol = _adapter.GasMW.ToDouble(QUnitID.Dimensionless_Dimensionless);
             double gasden = GasHCDensity.Calculate(Gas_MW_for_cap_to_vol, st1temp, paout, CompressibilityCalculationType.CZRK);
             double GVF = GasVolumetricFlow.ConvertStandardToActual(0, st1temp, paout, Gas_MW_for_cap_to_vol, CompressibilityCalculationType.CZRK);
 
@@ -287,7 +286,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _qPropTE["DischargePressure"].Parse(_qPropTE["SuctionPressure"].ToDouble(_PressureCalculationUnit), _PressureCalculationUnit);
 
             double smw = _qPropTE["DesignQuantity"].ToDouble(_GasFlowCalculationUnit);
-            GasCompressor(dew_p, smw, _adapter.GasMW.ToDouble(QUnitID.GENERAL_NONE), _qPropTE["SuctionPressure"].ToDouble(_PressureCalculationUnit), _qPropTE["DischargePressure"].ToDouble(_PressureCalculationUnit),
+            GasCompressor(dew_p, smw, _adapter.GasMW.ToDouble(QUnitID.Dimensionless_Dimensionless), _qPropTE["SuctionPressure"].ToDouble(_PressureCalculationUnit), _qPropTE["DischargePressure"].ToDouble(_PressureCalculationUnit),
                 ambiant_term, out StagePower, out StageDischargeTemperature);
 
             _qPropTE["Power"].Parse(StagePower, _PowerCalculationUnit);
@@ -297,11 +296,11 @@ namespace RalnoTo.Questor.Domain.Component
             // Derated power is shaft power divided by the derating factor, so 4000 hp at a factor
             // of 0.8 gives 5000 hp. A derating factor of zero yields an infinite or NaN value
             // rather than an exception.
-            _qPropTE["DeratedPower"].Parse((double)(StagePower / nDeratingFactor), QUnitID.GENERAL_POWER_HP); //HARDCODED UNIT
+            _qPropTE["DeratedPower"].Parse((double)(StagePower / nDeratingFactor), QUnitID.Mechanical_power_Horse_power_Imperial_550_ft_lbs); //HARDCODED UNIT
             _TemperatureOut = StageDischargeTemperature;
 
             int pow_alloc_me = (int)this.TechnicalGlobalDatabase.GetItem(DataItem.COMPS_PER_TRAIN);
-            double sm_wds = _qPropTE["DesignQuantity"].ToDouble(QUnitID.TECHNICAL_COEFF_SPEC_VOLUME_INVERSE__KGMOL_PER_M3);
+            double sm_wds = _qPropTE["DesignQuantity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day);
             SetNumberOfTrainsAndSparing(PowerRequired, sm_wds, pow_alloc_me);
 
             //flexible in my selection of compressor types.
@@ -374,18 +373,18 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double CalculateScrubbersSizeTe()
         {
-            double gas_inj_capacity = _qPropTE["DesignQuantity"].ToDouble(QUnitID.TECHNICAL_COEFF_SPEC_VOLUME_INVERSE__KGMOL_PER_M3);
+            double gas_inj_capacity = _qPropTE["DesignQuantity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day);
             double capacityPercentage = gas_inj_capacity / (100.0d / TrainPercentage);
 
             double SuctionPressure = _qPropTE["SuctionPressure"].ToDouble(_PressureCalculationUnit);
             double Pdischarge = _qPropTE["DischargePressure"].ToDouble(_PressureCalculationUnit);
             double NoOfStages = NumberOfCompressionStages;
-            double gas_mw = _adapter.GasMW.ToDouble(QUnitID.GENERAL_NONE);
+            double gas_mw = _adapter.GasMW.ToDouble(QUnitID.Dimensionless_Dimensionless);
             double areaPerScrubberTe;
             double oneScrubberArea = CalculateOneScrubberWeightAndArea(_adapter.gas_dewpointing, capacityPercentage, SuctionPressure, Pdischarge, NoOfStages, gas_mw, out areaPerScrubberTe);
             // The area is stored in m2 because CalculateArea reads ScrubberArea in m2.
             double totalScrubberArea = (areaPerScrubberTe * NumberOfTrains * NoOfStages);
-            _qPropTE["ScrubberArea"].Parse(totalScrubberArea, QUnitID.GENERAL_AREA_M2);
+            _qPropTE["ScrubberArea"].Parse(totalScrubberArea, QUnitID.Area_Square_metre);
             return (oneScrubberArea * NumberOfTrains * NoOfStages);
         }
 
@@ -394,7 +393,7 @@ namespace RalnoTo.Questor.Domain.Component
             CalculateCoolerWeight("Gas injection",
                 _qPropTE["CoolerType"],
                 GetDefaultHeatExchangerType(),
-                Adapter.AmbiantTemperature.ToDouble(QUnitID.GENERAL_TEMPERATURE_F),
+                Adapter.AmbiantTemperature.ToDouble(QUnitID.Temperature_Degrees_Fahrenheit),
                 Adapter.CoolantInletTemperature_C,
                 false,
                 _qPropTE["DischargePressure"],

@@ -1,7 +1,6 @@
 using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Exceptions;
-using RalnoTo.Questor.Core.Validators;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.HeatExchanger;
@@ -31,23 +30,23 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // This also writes ScrubberArea, which CalculateArea reads below, so the call must
                 // come first.
-                _qPropTE[nameof(ScrubbersWeight)].Parse(CalculateScrubbersSizeTe(), QUnitID.WeightTonne);
+                _qPropTE[nameof(ScrubbersWeight)].Parse(CalculateScrubbersSizeTe(), QUnitID.Mass_Tonnes);
 
                 _qPropTE[nameof(TotalWeight)].Parse(CalculateTotalWeight(_WeightCalculationUnit), _WeightCalculationUnit);
 
                 // The turbine cost is per train, so it is multiplied by the number of trains for
                 // the package.
-                _qPropTE[nameof(TurbineCost)].Parse(TurbineCost * NumberOfTrains, QUnitID.None);
+                _qPropTE[nameof(TurbineCost)].Parse(TurbineCost * NumberOfTrains, QUnitID.Dimensionless_Dimensionless);
 
                 double surface = CalculateArea(CompressorDriverType,
                     _qPropTE["TurbineID"].ToInt(),
-                    _qPropTE["Power"].ToDouble(QUnitID.PowerKw),
+                    _qPropTE["Power"].ToDouble(QUnitID.Mechanical_power_Kilowatts),
                     NumberOfTrains,
-                    _qPropTE[nameof(ScrubberArea)].ToDouble(QUnitID.Length2m));
+                    _qPropTE[nameof(ScrubberArea)].ToDouble(QUnitID.Area_Square_metre));
                 // The cooler foundation area is added on top of the footprint from driver, turbine
                 // and scrubbers.
-                surface += _qPropTE[nameof(CoolersFoundationArea)].ToDouble(QUnitID.Length2m);
-                _qPropTE[nameof(Area)].Parse(surface, QUnitID.Length2m);
+                surface += _qPropTE[nameof(CoolersFoundationArea)].ToDouble(QUnitID.Area_Square_metre);
+                _qPropTE[nameof(Area)].Parse(surface, QUnitID.Area_Square_metre);
                 SetQValueRanges();
 
                 // The validator is rebuilt after each calculation so that it checks the current
@@ -80,52 +79,52 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void ResetProperties()
         {
-            _qPropTE.CreateProperty<double>(nameof(DesignQuantity), QValueType.Real, QUnitCategoryID.Mass);
+            _qPropTE.CreateProperty<double>(nameof(DesignQuantity), QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _qPropTE.CreateProperty<double>(nameof(SuctionPressure), QValueType.Real, QUnitCategoryID.Pressure);
             _qPropTE.CreateProperty<double>(nameof(DischargePressure), QValueType.Real, QUnitCategoryID.Pressure);
             _qPropTE.CreateProperty<int>(nameof(CompressorType), _enumOptionListCompressorType);
-            _qPropTE.CreateProperty<double>(nameof(Power), QValueType.Real, QUnitCategoryID.Power);
-            _qPropTE.CreateProperty<double>(nameof(DeratedPower), QValueType.Real, QUnitCategoryID.Power).DisplayName = "Derated power";
-            _qPropTE.CreateProperty<double>(nameof(DeratingFactor), QValueType.Real, QUnitCategoryID.None);
+            _qPropTE.CreateProperty<double>(nameof(Power), QValueType.Real, QUnitCategoryID.PowerLarge);
+            _qPropTE.CreateProperty<double>(nameof(DeratedPower), QValueType.Real, QUnitCategoryID.PowerLarge).DisplayName = "Derated power";
+            _qPropTE.CreateProperty<double>(nameof(DeratingFactor), QValueType.Real, QUnitCategoryID.Dimensionless);
             _qPropTE.CreateProperty<int>(nameof(DriverType), _enumOptionListDriverTypeCentrifugal);
             _qPropTE.CreateProperty<int>(nameof(DriverTypeReciprocating), _enumOptionListDriverTypeReciprocating);
             var turbines = ((TurbineData)Turbine).GetTurbineEnumOptionsList();
             _qPropTE.CreateProperty<int>("TurbineID", turbines);
-            _qPropTE.CreateProperty<double>(nameof(CompressorWeight), QValueType.Real, QUnitCategoryID.Weight);
-            _qPropTE.CreateProperty<double>(nameof(ScrubbersWeight), QValueType.Real, QUnitCategoryID.Weight);
+            _qPropTE.CreateProperty<double>(nameof(CompressorWeight), QValueType.Real, QUnitCategoryID.MassLarge);
+            _qPropTE.CreateProperty<double>(nameof(ScrubbersWeight), QValueType.Real, QUnitCategoryID.MassLarge);
             QValueEnumOption[] coolerTypes = { new QValueEnumOption(0, "Fin fan"), new QValueEnumOption(1, "Shell & tube") };
             _qPropTE.CreateProperty<int>(nameof(CoolerType), coolerTypes);
-            _qPropTE.CreateProperty<double>(nameof(CoolersWeight), QValueType.Real, QUnitCategoryID.Weight);
+            _qPropTE.CreateProperty<double>(nameof(CoolersWeight), QValueType.Real, QUnitCategoryID.MassLarge);
             _qPropTE[nameof(CoolersWeight)].DisplayName = "Shell & tube cooler weight";
-            _qPropTE.CreateProperty<double>(nameof(CoolersACHEWeight), QValueType.Real, QUnitCategoryID.Weight);
+            _qPropTE.CreateProperty<double>(nameof(CoolersACHEWeight), QValueType.Real, QUnitCategoryID.MassLarge);
             _qPropTE[nameof(CoolersACHEWeight)].DisplayName = "Fin fan cooler weight";
-            _qPropTE.CreateProperty<double>(nameof(CoolersElectricalLoad), QValueType.Real, QUnitCategoryID.Power);
-            _qPropTE.CreateProperty<double>(nameof(CoolersFoundationArea), QValueType.Real, QUnitCategoryID.Area);
-            _qPropTE.CreateProperty<double>(nameof(TotalWeight), QValueType.Real, QUnitCategoryID.Weight);
-            _qPropTE.CreateProperty<double>(nameof(TurbineCost), QValueType.Real, QUnitCategoryID.None);
+            _qPropTE.CreateProperty<double>(nameof(CoolersElectricalLoad), QValueType.Real, QUnitCategoryID.PowerLarge);
+            _qPropTE.CreateProperty<double>(nameof(CoolersFoundationArea), QValueType.Real, QUnitCategoryID.AreaMedium);
+            _qPropTE.CreateProperty<double>(nameof(TotalWeight), QValueType.Real, QUnitCategoryID.MassLarge);
+            _qPropTE.CreateProperty<double>(nameof(TurbineCost), QValueType.Real, QUnitCategoryID.Dimensionless);
             _qPropTE.CreateProperty<int>(nameof(NumberOfCompressors), QValueType.Integer);
             _qPropTE.CreateProperty<int>(nameof(DutyPerCompressor), QValueType.Real);
             _qPropTE.CreateProperty<string>(nameof(CompressorsXCapPerCompressor), QValueType.Text);
             _qPropTE.CreateProperty<double>(nameof(OPStage1Temperature), QValueType.Real, QUnitCategoryID.Temperature);
             _qPropTE.CreateProperty<bool>(nameof(Wellhead), QValueType.Boolean);
             _qPropTE.CreateProperty<double>(nameof(ManifoldingOPPressureGasInjection), QValueType.Real, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<double>(nameof(GasInjectionCapacity), QValueType.Real, QUnitCategoryID.Mass);
+            _qPropTE.CreateProperty<double>(nameof(GasInjectionCapacity), QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _qPropTE.CreateProperty<double>(nameof(GasInjectionPressure), QValueType.Real, QUnitCategoryID.Pressure);
             _qPropTE.CreateProperty<double>(nameof(ExportGasSuctionPressure), QValueType.Real, QUnitCategoryID.Pressure);
             _qPropTE.CreateProperty<double>(nameof(AmbiantTemperature), QValueType.Real, QUnitCategoryID.Temperature);
-            _qPropTE.CreateProperty<double>(nameof(Area), QValueType.Real, QUnitCategoryID.Area);
-            _qPropTE.CreateProperty<double>(nameof(ScrubberArea), QValueType.Real, QUnitCategoryID.Area);
+            _qPropTE.CreateProperty<double>(nameof(Area), QValueType.Real, QUnitCategoryID.AreaMedium);
+            _qPropTE.CreateProperty<double>(nameof(ScrubberArea), QValueType.Real, QUnitCategoryID.AreaMedium);
             _qPropTE.CreateProperty<int>(nameof(NumberOfCompressionStages), QValueType.Integer).DisplayName = "Number of stages";
 
             _qPropTE[nameof(DesignQuantity)].Parse(0.0);
-            _qPropTE[nameof(SuctionPressure)].Parse(0.0, QUnitID.PressureBar);
-            _qPropTE[nameof(DischargePressure)].Parse(0, QUnitID.PressureBar);
+            _qPropTE[nameof(SuctionPressure)].Parse(0.0, QUnitID.Pressure_Bars_absolute);
+            _qPropTE[nameof(DischargePressure)].Parse(0, QUnitID.Pressure_Bars_absolute);
             _qPropTE[nameof(DeratedPower)].Parse(0);
             _qPropTE[nameof(Power)].Parse(0);
-            _qPropTE[nameof(DeratingFactor)].Parse(0.0, QUnitID.None);
-            _qPropTE[nameof(CompressorWeight)].Parse(0.0, QUnitID.WeightTonne);
-            _qPropTE[nameof(ScrubbersWeight)].Parse(0.0, QUnitID.WeightTonne);
-            _qPropTE[nameof(CoolerType)].Parse((int)GetDefaultHeatExchangerType(), QUnitID.None);
+            _qPropTE[nameof(DeratingFactor)].Parse(0.0, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[nameof(CompressorWeight)].Parse(0.0, QUnitID.Mass_Tonnes);
+            _qPropTE[nameof(ScrubbersWeight)].Parse(0.0, QUnitID.Mass_Tonnes);
+            _qPropTE[nameof(CoolerType)].Parse((int)GetDefaultHeatExchangerType(), QUnitID.Dimensionless_Dimensionless);
             _qPropTE[nameof(CoolersWeight)].Parse(0.0, _WeightCalculationUnit);
             _qPropTE[nameof(CoolersACHEWeight)].Parse(0.0, _WeightCalculationUnit);
             _qPropTE[nameof(CoolersElectricalLoad)].Parse(0.0, _PowerCalculationUnit);
@@ -141,13 +140,13 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[nameof(GasInjectionPressure)].Parse(0.0, _PressureCalculationUnit);
             _qPropTE[nameof(ExportGasSuctionPressure)].Parse(0.0, _PressureCalculationUnit);
             _qPropTE[nameof(AmbiantTemperature)].Parse(0.0, _TemperatureCalculationUnit);
-            _qPropTE[nameof(Area)].Parse(0, QUnitID.Length2m);
-            _qPropTE[nameof(ScrubberArea)].Parse(0, QUnitID.Length2m);
-            _qPropTE[nameof(NumberOfCompressionStages)].Parse(1, QUnitID.None);
+            _qPropTE[nameof(Area)].Parse(0, QUnitID.Area_Square_metre);
+            _qPropTE[nameof(ScrubberArea)].Parse(0, QUnitID.Area_Square_metre);
+            _qPropTE[nameof(NumberOfCompressionStages)].Parse(1, QUnitID.Dimensionless_Dimensionless);
             // The derating factor is shared by reference with the adapter, so edits on either side
             // show on both.
             if (_adapter != null) _qPropTE.AddQValueByRef(_adapter.DeratingFactor);
-            _qPropTE.CreateProperty<int>(nameof(AftercoolerHeatDuty), QValueType.Real, QUnitCategoryID.HeatCapacity);
+            _qPropTE.CreateProperty<int>(nameof(AftercoolerHeatDuty), QValueType.Real, QUnitCategoryID.HeatDuty);
             _qPropTE[nameof(AftercoolerHeatDuty)].Parse(0);
             SetQValueRanges();
 
@@ -202,7 +201,7 @@ namespace RalnoTo.Questor.Domain.Component
             double power;
             GasCompressor(_adapter.gas_dewpointing,
                 _qPropTE["DesignQuantity"].ToDouble(_GasFlowCalculationUnit),
-                _adapter.GasMW.ToDouble(QUnitID.None),
+                _adapter.GasMW.ToDouble(QUnitID.Dimensionless_Dimensionless),
                 _qPropTE["SuctionPressure"].ToDouble(_PressureCalculationUnit),
                 _qPropTE["DischargePressure"].ToDouble(_PressureCalculationUnit),
                 AmbiantTemperature, out power, out tempOut);
@@ -212,7 +211,7 @@ namespace RalnoTo.Questor.Domain.Component
             power = _qPropTE["Power"].ToDouble(_PowerCalculationUnit);
             // Derated power is the shaft power divided by the derating factor, for example 9000 kW
             // at a factor of 0.9 gives 10000 kW. A zero factor makes this infinite or NaN.
-            _qPropTE[nameof(DeratedPower)].Parse((power / _qPropTE["DeratingFactor"].ToDouble()), QUnitID.PowerKw);
+            _qPropTE[nameof(DeratedPower)].Parse((power / _qPropTE["DeratingFactor"].ToDouble()), QUnitID.Mechanical_power_Kilowatts);
             _TemperatureOut = tempOut;
             int CompressorSparing = (int)TechnicalGlobalDatabase.GetItem(DataItem.PowerSparingFactor);
             
@@ -282,21 +281,21 @@ namespace RalnoTo.Questor.Domain.Component
             double suctionPressure = _qPropTE["SuctionPressure"].ToDouble(_PressureCalculationUnit);
             double dischargePressure = _qPropTE["DischargePressure"].ToDouble(_PressureCalculationUnit);
             double numberOfCompressorStages = NumberOfCompressionStages;
-            double mW = _adapter.GasMW.ToDouble(QUnitID.None);
+            double mW = _adapter.GasMW.ToDouble(QUnitID.Dimensionless_Dimensionless);
             double area;
             double weight = CalculateOneScrubberWeightAndArea(_adapter.gas_dewpointing, designQuantity, suctionPressure, dischargePressure, numberOfCompressorStages, mW, out area);
 
             // Area and weight come back for one scrubber. They are multiplied by trains and
             // stages, so 2 trains of 3 stages give 6 scrubbers.
             double totalArea = area * NumberOfTrains * numberOfCompressorStages;
-            _qPropTE["ScrubberArea"].Parse(totalArea, QUnitID.Length2m);
+            _qPropTE["ScrubberArea"].Parse(totalArea, QUnitID.Area_Square_metre);
 
             return weight * NumberOfTrains * numberOfCompressorStages;
         }
 
         public void CalculateCoolersWeight()
         {
-            CalculateCoolerWeight("Gas lift", _qPropTE[nameof(CoolerType)], GetDefaultHeatExchangerType(), _adapter.AmbientTemperature.ToDouble(QUnitID.TemperatureC), _adapter.CoolantInletTemperature_C, false, _qPropTE["DischargePressure"], _qPropTE["SuctionPressure"], _qPropTE["DesignQuantity"], _adapter.GasMW, _TemperatureOut, _qPropTE[nameof(CoolersWeight)], _qPropTE[nameof(CoolersACHEWeight)], _qPropTE[nameof(AftercoolerHeatDuty)], _qPropTE[nameof(CoolersElectricalLoad)], _qPropTE[nameof(CoolersFoundationArea)]);
+            CalculateCoolerWeight("Gas lift", _qPropTE[nameof(CoolerType)], GetDefaultHeatExchangerType(), _adapter.AmbientTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade), _adapter.CoolantInletTemperature_C, false, _qPropTE["DischargePressure"], _qPropTE["SuctionPressure"], _qPropTE["DesignQuantity"], _adapter.GasMW, _TemperatureOut, _qPropTE[nameof(CoolersWeight)], _qPropTE[nameof(CoolersACHEWeight)], _qPropTE[nameof(AftercoolerHeatDuty)], _qPropTE[nameof(CoolersElectricalLoad)], _qPropTE[nameof(CoolersFoundationArea)]);
         }
 
         private HeatExchangerType GetDefaultHeatExchangerType()

@@ -79,47 +79,47 @@ namespace RalnoTo.Questor.Domain.Component
 			#region Create local properties (not to be localized)
 
 			QProperties props = ( this as IQTechnicalEngine ).Properties;
-			props.CreateProperty( "IsOffshore", QValueType.Boolean, CoreUnitCategoryID.General );
-			props.CreateProperty( "IsLNGPlant", QValueType.Boolean, CoreUnitCategoryID.General );
-			props.CreateProperty( "TurbineWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "ScrubbersWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "ElectricWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "CoolerRequired", QValueType.Boolean, CoreUnitCategoryID.General );
-			props.CreateProperty( "CoolersWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "CoolersACHEWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "IsOffshore", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
+			props.CreateProperty( "IsLNGPlant", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
+			props.CreateProperty( "TurbineWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "ScrubbersWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "ElectricWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "CoolerRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
+			props.CreateProperty( "CoolersWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "CoolersACHEWeight", QValueType.Real, CoreUnitCategoryID.Mass );
 			props.CreateProperty( "CoolersElectricalLoad", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "CoolersFoundationArea", QValueType.Real, CoreUnitCategoryID.BuildingArea );
-			props.CreateProperty( "LiftInjTurbineWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjScrubbersWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjElectricWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjCoolersWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjCoolersACHEWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "ExpFlashTurbineRate", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftInjTurbineRate", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "DeratingFactor", QValueType.Real, CoreUnitCategoryID.General );
+			props.CreateProperty( "CoolersFoundationArea", QValueType.Real, CoreUnitCategoryID.Area );
+			props.CreateProperty( "LiftInjTurbineWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "LiftInjScrubbersWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "LiftInjElectricWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "LiftInjCoolersWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "LiftInjCoolersACHEWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "ExpFlashTurbineRate", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "LiftInjTurbineRate", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "DeratingFactor", QValueType.Real, CoreUnitCategoryID.Dimensionless );
 			props.CreateProperty( "FlashPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "ExportPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "InjectionLiftPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "DeratingFactorTemp", QValueType.Real, CoreUnitCategoryID.Temperature );
-			props.CreateProperty( "Elevation", QValueType.Real, CoreUnitCategoryID.PipelineLength );
+			props.CreateProperty( "Elevation", QValueType.Real, CoreUnitCategoryID.Length );
 			props.CreateProperty( "AftercoolerHeatDuty", QValueType.Real, CoreUnitCategoryID.HeatDuty );
 			props.CreateProperty( "AftercoolerElectricalLoad", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "FlashRequired", QValueType.Boolean, CoreUnitCategoryID.General );
-			props.CreateProperty( "ExportRequired", QValueType.Boolean, CoreUnitCategoryID.General );
-			props.CreateProperty( "InjectionRequired", QValueType.Boolean, CoreUnitCategoryID.General );
-			props.CreateProperty( "LiftRequired", QValueType.Boolean, CoreUnitCategoryID.General );
-			props.CreateProperty( "FlashWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "InjectionWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "LiftWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "ExportWeight", QValueType.Real, CoreUnitCategoryID.Weight );
-			props.CreateProperty( "TotalWeight", QValueType.Real, CoreUnitCategoryID.Weight );
+			props.CreateProperty( "FlashRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
+			props.CreateProperty( "ExportRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
+			props.CreateProperty( "InjectionRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
+			props.CreateProperty( "LiftRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
+			props.CreateProperty( "FlashWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "InjectionWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "LiftWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "ExportWeight", QValueType.Real, CoreUnitCategoryID.Mass );
+			props.CreateProperty( "TotalWeight", QValueType.Real, CoreUnitCategoryID.Mass );
 			props.CreateProperty( "ElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "FlashElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "ExportElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "LiftInjElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "InjectionElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "LiftElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "Area", QValueType.Real, CoreUnitCategoryID.BuildingArea );
+			props.CreateProperty( "Area", QValueType.Real, CoreUnitCategoryID.Area );
 			props.CreateProperty( "FlashGasDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "ExportGasDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
 			props.CreateProperty( "GasLiftDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
@@ -128,25 +128,25 @@ namespace RalnoTo.Questor.Domain.Component
 			QValueEnumOption[] pipelineMaterials = PipelineMaterialList.EnumOptionArray( PipelineMaterialList.All() );
 			props.CreateProperty( PropertyName.Pipeline_Material, pipelineMaterials );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_GasFlowrate, QValueType.Real,
-				CoreUnitCategoryID.VolumeFlow30 );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_HCLiquidFlowrate, QValueType.Real, CoreUnitCategoryID.ThroughputVolumePerDay );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_WaterFlowrate, QValueType.Real, CoreUnitCategoryID.ThroughputVolumePerDay );
+				CoreUnitCategoryID.LiquidVolumeFlow );
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_HCLiquidFlowrate, QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_WaterFlowrate, QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_Length, QValueType.Real,
-				CoreUnitCategoryID.Distance );
+				CoreUnitCategoryID.Length );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_PressureIn, QValueType.Real,
-				CoreUnitCategoryID.UnitPressure );
+				CoreUnitCategoryID.Pressure );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_PressureOut, QValueType.Real,
-				CoreUnitCategoryID.UnitPressure );
+				CoreUnitCategoryID.Pressure );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_Temperature, QValueType.Real,
 				CoreUnitCategoryID.Temperature );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_NominalDiameter, QValueType.Real,
-				CoreUnitCategoryID.NominalPipeSize );
+				CoreUnitCategoryID.Length );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_CorrosionAllowance, QValueType.Real,
-				CoreUnitCategoryID.Thickness );
+				CoreUnitCategoryID.Length );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_CladdingThickness, QValueType.Real,
-				CoreUnitCategoryID.Thickness );
+				CoreUnitCategoryID.Length );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_WallThickness, QValueType.Real,
-				CoreUnitCategoryID.Thickness );
+				CoreUnitCategoryID.Length );
 
 			QValueEnumOption[] lockedPressureColumns = new QValueEnumOption[] 
  			{ 
@@ -156,11 +156,11 @@ namespace RalnoTo.Questor.Domain.Component
   			QValue lockedPressure = props.CreateProperty( PropertyName.Pipeline_PressureLocked, lockedPressureColumns );
   			lockedPressure.DisplayName = "Fixed pressure when sizing";
 
-			props.CreateProperty( PropertyName.Pipeline_GasMW, QValueType.Real, CoreUnitCategoryID.General).Assign( 
+			props.CreateProperty( PropertyName.Pipeline_GasMW, QValueType.Real, CoreUnitCategoryID.Dimensionless).Assign( 
 				this.Adapter.GasMW );
-			props.CreateProperty( Common.API, QValueType.Real, CoreUnitCategoryID.Density).
+			props.CreateProperty( Common.API, QValueType.Real, CoreUnitCategoryID.LiquidDensity).
 				Parse( 0, CoreUnitID.APIGravity );
-			props.CreateProperty( Common.BuckleArrestors, QValueType.Boolean, CoreUnitCategoryID.General).
+			props.CreateProperty( Common.BuckleArrestors, QValueType.Boolean, CoreUnitCategoryID.Dimensionless).
 				Parse( false );
 
 			QValueEnumOption[] quxQValueEnumOption = 
@@ -184,17 +184,17 @@ namespace RalnoTo.Questor.Domain.Component
 					new QValueEnumOption((Int32)FlowType.LNG, "LNG")
 			};
 			props.CreateProperty( Common.FlowType, quxQValueEnumOption ).Parse( (Int32)FlowType.Gas );
-			props.CreateProperty(Common.GasFlow, QValueType.Real, CoreUnitCategoryID.VolumeFlow30 );
-			props.CreateProperty( Common.WaterDepth, QValueType.Real, CoreUnitCategoryID.PipelineLength).
+			props.CreateProperty(Common.GasFlow, QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
+			props.CreateProperty( Common.WaterDepth, QValueType.Real, CoreUnitCategoryID.Length).
 				Parse( 0.0, CoreUnitID.Metres );
 			props.CreateProperty( Common.StandardOD, QValueType.Real,
-				CoreUnitCategoryID.NominalPipeSize );
+				CoreUnitCategoryID.Length );
 			props.CreateProperty( Common.PLIDinMetres, QValueType.Real,
-				CoreUnitCategoryID.PipelineLength );
+				CoreUnitCategoryID.Length );
 			props.CreateProperty( Common.SuperficialGasVelocity, QValueType.Real,
-				CoreUnitCategoryID.SuperFicialVelocity );
+				CoreUnitCategoryID.Speed );
 			props.CreateProperty( Common.SuperficialLiquidVelocity, QValueType.Real,
-				CoreUnitCategoryID.SuperFicialVelocity );
+				CoreUnitCategoryID.Speed );
 			props.CreateProperty( Common.GasDensity, QValueType.Real,
 				CoreUnitCategoryID.GasDensity );
 			props.CreateProperty( Common.LiquidDensity, QValueType.Real,
@@ -204,17 +204,17 @@ namespace RalnoTo.Questor.Domain.Component
 			props.CreateProperty( Common.LiquidViscosity, QValueType.Real,
 				CoreUnitCategoryID.Viscosity );
 			props.CreateProperty( Common.StartPressure, QValueType.Real,
-				CoreUnitCategoryID.UnitPressure );
+				CoreUnitCategoryID.Pressure );
 			props.CreateProperty( Common.InletElevationm, QValueType.Real,
-				CoreUnitCategoryID.PipelineLength );
+				CoreUnitCategoryID.Length );
 			props.CreateProperty( Common.OutletElevationm, QValueType.Real,
-				CoreUnitCategoryID.PipelineLength );
+				CoreUnitCategoryID.Length );
 			props.CreateProperty( Common.BBInputPipelength, QValueType.Real,
-				CoreUnitCategoryID.Distance );
+				CoreUnitCategoryID.Length );
 			props.CreateProperty( Common.InclinationAngle, QValueType.Real,
-				CoreUnitCategoryID.General );
+				CoreUnitCategoryID.Dimensionless );
 			props.CreateProperty( Common.CalculateInlet, QValueType.Boolean,
-				CoreUnitCategoryID.General );
+				CoreUnitCategoryID.Dimensionless );
 
 			#endregion Create local properties (not to be localized)
 			#region set properties
@@ -2026,11 +2026,11 @@ namespace RalnoTo.Questor.Domain.Component
 				_GasCompressionTE = gasComp;
 				_GasCompression = gasComp;
 				_qPropTEerties = new QProperties();
-				_qvalDiameter = _qPropTEerties.CreateProperty( "Diameter", QValueType.Real, CoreUnitCategoryID.NominalPipeSize );
-				_qvalLength = _qPropTEerties.CreateProperty( "Length", QValueType.Real, CoreUnitCategoryID.Distance );
+				_qvalDiameter = _qPropTEerties.CreateProperty( "Diameter", QValueType.Real, CoreUnitCategoryID.Length );
+				_qvalLength = _qPropTEerties.CreateProperty( "Length", QValueType.Real, CoreUnitCategoryID.Length );
 				_qvalHCLiquidFlowrate = _qPropTEerties.CreateProperty( "HCLiquidFlow", QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
 				_qvalWaterFlowrate = _qPropTEerties.CreateProperty( "WaterFlow", QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
-				_qvalGasFlowrate = _qPropTEerties.CreateProperty( "GasFlow", QValueType.Real, CoreUnitCategoryID.VolumeFlow30 );
+				_qvalGasFlowrate = _qPropTEerties.CreateProperty( "GasFlow", QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
 				QValueEnumOption[] pipelineMaterials = PipelineMaterialList.EnumOptionArray( PipelineMaterialList.All() );
 				_qvalMaterial = _qPropTEerties.CreateProperty( "Material", pipelineMaterials );
 				_qvalTemperature = _qPropTEerties.CreateProperty( "PipelineTemperature", QValueType.Real, CoreUnitCategoryID.Temperature );
@@ -2050,8 +2050,8 @@ namespace RalnoTo.Questor.Domain.Component
 				}
 				_qvalTemperature.Parse( temperature, CoreUnitID.Celsius );
 
-				_qvalPressureIn = _qPropTEerties.CreateProperty( "PressureIn", QValueType.Real, CoreUnitCategoryID.UnitPressure );
-				_qvalPressureOut = _qPropTEerties.CreateProperty( "PressureOut", QValueType.Real, CoreUnitCategoryID.UnitPressure );
+				_qvalPressureIn = _qPropTEerties.CreateProperty( "PressureIn", QValueType.Real, CoreUnitCategoryID.Pressure );
+				_qvalPressureOut = _qPropTEerties.CreateProperty( "PressureOut", QValueType.Real, CoreUnitCategoryID.Pressure );
 				QValueEnumOption[] lockedPressureColumns = new QValueEnumOption[]
 				{
 					new QValueEnumOption( (Int32)PipelineSizing.LockedPressure.UpstreamPressureBara, "Inlet pressure" ),
@@ -2059,15 +2059,15 @@ namespace RalnoTo.Questor.Domain.Component
 				};
 				_qvalLockedPressure = _qPropTEerties.CreateProperty( PropertyName.LockedPressure, lockedPressureColumns );
 				_qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
-				_qvalCorrosionAllowance = _qPropTEerties.CreateProperty( "CorrosionAllowance", QValueType.Real, CoreUnitCategoryID.Thickness );
-				_qvalCladdingThickness = _qPropTEerties.CreateProperty( "CladdingThickness", QValueType.Real, CoreUnitCategoryID.Thickness );
-				_qvalWallThickness = _qPropTEerties.CreateProperty( "WallThickness", QValueType.Real, CoreUnitCategoryID.Thickness );
-				_qvalGasMW = _qPropTEerties.CreateProperty( "GasMW", QValueType.Real, CoreUnitCategoryID.General );
+				_qvalCorrosionAllowance = _qPropTEerties.CreateProperty( "CorrosionAllowance", QValueType.Real, CoreUnitCategoryID.Length );
+				_qvalCladdingThickness = _qPropTEerties.CreateProperty( "CladdingThickness", QValueType.Real, CoreUnitCategoryID.Length );
+				_qvalWallThickness = _qPropTEerties.CreateProperty( "WallThickness", QValueType.Real, CoreUnitCategoryID.Length );
+				_qvalGasMW = _qPropTEerties.CreateProperty( "GasMW", QValueType.Real, CoreUnitCategoryID.Dimensionless );
 				_qvalGasMW.DisplayName = "Gas molecular weight";
 				_qvalGasMW.Assign( _GasCompression.Adapter.GasMW );
-				_qPropTEerties.CreateProperty( "API", QValueType.Real, CoreUnitCategoryID.Density ).
+				_qPropTEerties.CreateProperty( "API", QValueType.Real, CoreUnitCategoryID.LiquidDensity ).
 					Parse( GetLiquidDensity_API( gasComp.Adapter ), CoreUnitID.APIGravity );
-				_qPropTEerties.CreateProperty( "BuckleArrestors", QValueType.Boolean, CoreUnitCategoryID.General ).
+				_qPropTEerties.CreateProperty( "BuckleArrestors", QValueType.Boolean, CoreUnitCategoryID.Dimensionless ).
 					Parse( false );
 
 				QValueEnumOption[] flowTypeOptions =
@@ -2091,22 +2091,22 @@ namespace RalnoTo.Questor.Domain.Component
 					new QValueEnumOption((Int32)FlowType.LNG, "LNG")
 				};
 				_qPropTEerties.CreateProperty( "FlowType", flowTypeOptions ).Parse( (Int32)FlowType.Gas );
-				_qPropTEerties.CreateProperty( "WaterDepth", QValueType.Real, CoreUnitCategoryID.PipelineLength ).
+				_qPropTEerties.CreateProperty( "WaterDepth", QValueType.Real, CoreUnitCategoryID.Length ).
 					Parse( _GasCompression.Adapter.WaterDepth_m, CoreUnitID.Metres );
-				_qPropTEerties.CreateProperty( "StandardOD", QValueType.Real, CoreUnitCategoryID.NominalPipeSize );
-				_qPropTEerties.CreateProperty( "PLIDinMetres", QValueType.Real, CoreUnitCategoryID.PipelineLength );
-				_qPropTEerties.CreateProperty( "SuperficialGasVelocity", QValueType.Real, CoreUnitCategoryID.SuperFicialVelocity );
-				_qPropTEerties.CreateProperty( "SuperficialLiquidVelocity", QValueType.Real, CoreUnitCategoryID.SuperFicialVelocity );
+				_qPropTEerties.CreateProperty( "StandardOD", QValueType.Real, CoreUnitCategoryID.Length );
+				_qPropTEerties.CreateProperty( "PLIDinMetres", QValueType.Real, CoreUnitCategoryID.Length );
+				_qPropTEerties.CreateProperty( "SuperficialGasVelocity", QValueType.Real, CoreUnitCategoryID.Speed );
+				_qPropTEerties.CreateProperty( "SuperficialLiquidVelocity", QValueType.Real, CoreUnitCategoryID.Speed );
 				_qPropTEerties.CreateProperty( "GasDensity", QValueType.Real, CoreUnitCategoryID.GasDensity );
 				_qPropTEerties.CreateProperty( "LiquidDensity", QValueType.Real, CoreUnitCategoryID.LiquidDensity );
 				_qPropTEerties.CreateProperty( "GasViscosity", QValueType.Real, CoreUnitCategoryID.Viscosity );
 				_qPropTEerties.CreateProperty( "LiquidViscosity", QValueType.Real, CoreUnitCategoryID.Viscosity );
-				_qPropTEerties.CreateProperty( "StartPressure", QValueType.Real, CoreUnitCategoryID.UnitPressure );
-				_qPropTEerties.CreateProperty( "InletElevationm", QValueType.Real, CoreUnitCategoryID.PipelineLength );
-				_qPropTEerties.CreateProperty( "OutletElevationm", QValueType.Real, CoreUnitCategoryID.PipelineLength );
-				_qPropTEerties.CreateProperty( "BBInputPipelength", QValueType.Real, CoreUnitCategoryID.Distance );
-				_qPropTEerties.CreateProperty( "InclinationAngle", QValueType.Real, CoreUnitCategoryID.General );
-				_qPropTEerties.CreateProperty( "CalculateInlet", QValueType.Boolean, CoreUnitCategoryID.General );
+				_qPropTEerties.CreateProperty( "StartPressure", QValueType.Real, CoreUnitCategoryID.Pressure );
+				_qPropTEerties.CreateProperty( "InletElevationm", QValueType.Real, CoreUnitCategoryID.Length );
+				_qPropTEerties.CreateProperty( "OutletElevationm", QValueType.Real, CoreUnitCategoryID.Length );
+				_qPropTEerties.CreateProperty( "BBInputPipelength", QValueType.Real, CoreUnitCategoryID.Length );
+				_qPropTEerties.CreateProperty( "InclinationAngle", QValueType.Real, CoreUnitCategoryID.Dimensionless );
+				_qPropTEerties.CreateProperty( "CalculateInlet", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
 
 				// The constructor writes the default gas delivery pressure into the parent's
 				// Pipeline_PressureOut before SetDefaults copies the parent values in. Creating a
@@ -2338,7 +2338,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// are copied and take the source unit. Values whose categories share a core
 				// category are converted into the destination unit. Any other pair is left
 				// unchanged.
-				if ( Src.QUnitCategory.ID == CoreUnitCategoryID.General )
+				if ( Src.QUnitCategory.ID == CoreUnitCategoryID.Dimensionless )
 				{
 					Dst.Assign( Src );
 				}
@@ -2630,7 +2630,7 @@ namespace RalnoTo.Questor.Domain.Component
 					total += compression.CoolersQuantityProperty.ToDouble( CoreUnitID.Tonnes );
 
 					// update the total row
-					subsystem.SetTotal( EquipmentListColumn.Weight, CoreUnitCategoryID.Weight,
+					subsystem.SetTotal( EquipmentListColumn.Weight, CoreUnitCategoryID.Mass,
 										CoreUnitID.Tonnes, total );
 				}
 				return subsystem;

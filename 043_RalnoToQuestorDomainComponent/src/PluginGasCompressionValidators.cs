@@ -48,14 +48,14 @@ namespace RalnoTo.Questor.Domain.Component
                     Double dMaxPwrPerComp = (dMaxTotalCompPwr / dDesignDuty) * 100;
                     Double dMinPwrPerComp = (0);
                     Double dPwrPerComp = e.QValueToValidate.ToDouble(CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD);
-                    QPrecision oCommonPrecision = new QPrecision(QPrecisionType.PERCENTAGE, 1);
+                    QPrecision oCommonPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 1);
 
                     // The warning reports both limits converted back to the user's unit, rounded
                     // as a percentage at 1 place.
                     if (dPwrPerComp > dMaxPwrPerComp)
                     {
-                        Double dPower = CoreUnitDatabase.Convert(CoreUnitCategoryID.GENERIC_POWER_PER_MASS_FLOW, CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD, e.QValueToValidate.UnitID, dMaxPwrPerComp);
-                        Double derate = CoreUnitDatabase.Convert(CoreUnitCategoryID.GENERIC_POWER_PER_MASS_FLOW, CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD, e.QValueToValidate.UnitID, dMaxTotalCompPwr);
+                        Double dPower = CoreUnitDatabase.Convert(CoreUnitCategoryID.PowerPerMass, CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD, e.QValueToValidate.UnitID, dMaxPwrPerComp);
+                        Double derate = CoreUnitDatabase.Convert(CoreUnitCategoryID.PowerPerMass, CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD, e.QValueToValidate.UnitID, dMaxTotalCompPwr);
 
                         e.StatusLevel = QValueStatusLevel.Warning;
                         e.StatusText = "The Derated power should be less than " +
@@ -84,7 +84,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Shared by all instances; rounding applies only to the message, never to the check.
         /// </summary>
-        static QPrecision GasFlowPrecision = new QPrecision(QPrecisionType.EQUIPMENT_SALES_PRECISION, 3);
+        static QPrecision GasFlowPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         /// <summary>
         /// Constructor
@@ -108,13 +108,13 @@ namespace RalnoTo.Questor.Domain.Component
                 if (flow < 0.0)
                 {
                     // Converted so the message states the bound in the user's unit.
-                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.GAS_FLOW_RATE, CoreUnitID.GAS_FLOW_RATE, user.ID, 0.0);
+                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, CoreUnitID.GAS_FLOW_RATE, user.ID, 0.0);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Gas flow must be greater than " + Maths.Round(min, GasFlowPrecision).ToString() + " " + user.Abbr;
                 }
                 else if (flow > 5000.0)
                 {
-                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.GAS_FLOW_RATE, CoreUnitID.GAS_FLOW_RATE, user.ID, 5000.0);
+                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, CoreUnitID.GAS_FLOW_RATE, user.ID, 5000.0);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Gas flow should be less than " + Maths.Round(max, GasFlowPrecision).ToString() + " " + user.Abbr;
                 }
@@ -129,7 +129,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     class LengthQValueValidator : IQValueValidator
     {
-        static QPrecision LengthPrecision = new QPrecision(QPrecisionType.EQUIPMENT_SALES_PRECISION, 3);
+        static QPrecision LengthPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         /// <summary>
         /// Constructor
@@ -153,13 +153,13 @@ namespace RalnoTo.Questor.Domain.Component
                 QUnit user = e.QValueToValidate.QUnit;
                 if (length < 0.1)
                 {
-                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, CoreUnitID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, user.ID, 0.1);
+                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, CoreUnitID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, user.ID, 0.1);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Length must be greater than " + Maths.Round(min, LengthPrecision).ToString() + " " + user.Abbr;
                 }
                 else if (length > 1000)
                 {
-                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, CoreUnitID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, user.ID, 1000);
+                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, CoreUnitID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, user.ID, 1000);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Length should be less than " + Maths.Round(max, LengthPrecision).ToString() + " " + user.Abbr;
                 }
@@ -175,7 +175,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     class WallThicknessQValueValidator : IQValueValidator
     {
-        static QPrecision WallThicknessPrecision = new QPrecision(QPrecisionType.EQUIPMENT_SALES_PRECISION, 3);
+        static QPrecision WallThicknessPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         /// <summary>
         /// Constructor
@@ -202,13 +202,13 @@ namespace RalnoTo.Questor.Domain.Component
                     // The conversion category is horizontal distance while the unit IDs are
                     // wall-thickness IDs; this category must stay matched to those units for the
                     // shown limits to be right.
-                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, CoreUnitID.OFFSHORE_CONCEPTUAL_PIPELINE_WALL_THICKNESS, user.ID, 0.216);
+                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, CoreUnitID.OFFSHORE_CONCEPTUAL_PIPELINE_WALL_THICKNESS, user.ID, 0.216);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be greater than " + Maths.Round(min, WallThicknessPrecision).ToString() + " " + user.Abbr;
                 }
                 else if (thickness > 6)
                 {
-                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, CoreUnitID.OFFSHORE_CONCEPTUAL_PIPELINE_WALL_THICKNESS, user.ID, 6);
+                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, CoreUnitID.OFFSHORE_CONCEPTUAL_PIPELINE_WALL_THICKNESS, user.ID, 6);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be less than " + Maths.Round(max, WallThicknessPrecision).ToString() + " " + user.Abbr;
                 }
@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     class FluidTemperatureQValueValidator : IQValueValidator
     {
-        private readonly QPrecision _precision = new QPrecision(QPrecisionType.EQUIPMENT_SALES_PRECISION, 3);
+        private readonly QPrecision _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         /// <summary>
         /// Constructor
@@ -248,13 +248,13 @@ namespace RalnoTo.Questor.Domain.Component
                 QUnit user = e.QValueToValidate.QUnit;
                 if (temperature < -60.0)
                 {
-                    Double min = CoreUnitDatabase.Convert(QUnitCategoryID.TEMPERATURE, CoreUnitID.TEMPERATURE___C, user.ID, -60.0);
+                    Double min = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, CoreUnitID.TEMPERATURE___C, user.ID, -60.0);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = String.Format("Pipeline temperature must be {0} {1} or greater", Maths.Round(min, _precision), user.Abbr);
                 }
                 else if (temperature > 60.0)
                 {
-                    Double max = CoreUnitDatabase.Convert(QUnitCategoryID.TEMPERATURE, CoreUnitID.TEMPERATURE___C, user.ID, 60.0);
+                    Double max = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, CoreUnitID.TEMPERATURE___C, user.ID, 60.0);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = String.Format("Pipeline temperature should be {0} {1} or less", Maths.Round(max, _precision), user.Abbr);
                 }
@@ -271,7 +271,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     class PressureQValueValidator : IQValueValidator
     {
-        private readonly QPrecision _precision = new QPrecision(QPrecisionType.EQUIPMENT_SALES_PRECISION, 3);
+        private readonly QPrecision _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         /// <summary>
         /// Constructor
@@ -301,13 +301,13 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else if (pressure < 1)
                 {
-                    Double min = CoreUnitDatabase.Convert(QUnitCategoryID.PRESSURE, CoreUnitID.PRESSURE___BAR_G, user.ID, 1.0);
+                    Double min = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, CoreUnitID.PRESSURE___BAR_G, user.ID, 1.0);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = String.Format("Pressure should be greater than {0} {1}", Maths.Round(min, _precision), user.Abbr);
                 }
                 else if (pressure > 700.0)
                 {
-                    Double max = CoreUnitDatabase.Convert(QUnitCategoryID.PRESSURE, CoreUnitID.PRESSURE___BAR_G, user.ID, 700.0);
+                    Double max = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, CoreUnitID.PRESSURE___BAR_G, user.ID, 700.0);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = String.Format("Pressure should be {0} {1} or less", Maths.Round(max, _precision), user.Abbr);
                 }

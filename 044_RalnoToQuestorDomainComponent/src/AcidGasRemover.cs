@@ -227,10 +227,10 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QProperties properties = ((IQTechnicalEngine)this).Properties;
 
-            properties.CreateProperty(PropertyName.CO2LeftPercent, QValueType.Real, QUnitCategoryID.calcFracYield);
-            properties.CreateProperty(PropertyName.H2SLeftppm, QValueType.Real, QUnitCategoryID.H2SYield);
-            properties.CreateProperty(PropertyName.NumberOfTrains, QValueType.Integer, QUnitCategoryID.none);
-            properties.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Real, QUnitCategoryID.none);
+            properties.CreateProperty(PropertyName.CO2LeftPercent, QValueType.Real, QUnitCategoryID.GasConcentrationCO2);
+            properties.CreateProperty(PropertyName.H2SLeftppm, QValueType.Real, QUnitCategoryID.GasConcentrationH2S);
+            properties.CreateProperty(PropertyName.NumberOfTrains, QValueType.Integer, QUnitCategoryID.Dimensionless);
+            properties.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Real, QUnitCategoryID.Dimensionless);
             properties.CreateProperty(PropertyName.Process, new QValueEnumOption[]{
                     new QValueEnumOption((int)AcidGasRemovalProcess.None, "None"),
                     new QValueEnumOption((int)AcidGasRemovalProcess.AmineMEA, "Amine MEA"),
@@ -241,31 +241,31 @@ namespace RalnoTo.Questor.Domain.Component
                     new QValueEnumOption((int)AcidGasRemovalProcess.ZincOxide, "Zinc oxide"),
                 });
 
-            properties.CreateProperty(PropertyName.Offshore, QValueType.Boolean, QUnitCategoryID.none);
+            properties.CreateProperty(PropertyName.Offshore, QValueType.Boolean, QUnitCategoryID.Dimensionless);
 
-            properties.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.gasFlowRateGEM);
-            properties.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.temperature);
-            properties.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.pressure);
-            properties.CreateProperty("CO2", QValueType.Real, QUnitCategoryID.calcFracYield);
-            properties.CreateProperty("H2S", QValueType.Real, QUnitCategoryID.H2SYield);
-            properties.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.none);
-            properties.CreateProperty("SG", QValueType.Real, QUnitCategoryID.liquidDensity);
+            properties.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            properties.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.Temperature);
+            properties.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            properties.CreateProperty("CO2", QValueType.Real, QUnitCategoryID.GasConcentrationCO2);
+            properties.CreateProperty("H2S", QValueType.Real, QUnitCategoryID.GasConcentrationH2S);
+            properties.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.Dimensionless);
+            properties.CreateProperty("SG", QValueType.Real, QUnitCategoryID.DensityLiquid);
 
             //AGR - CO2 Membrane
-            properties.CreateProperty(PropertyName.CO2MembranePreTreatCount, QValueType.Integer, QUnitCategoryID.none);
-            properties.CreateProperty(PropertyName.CO2MembranePreTreatWeight, QValueType.Real, QUnitCategoryID.mass);
-            properties.CreateProperty(PropertyName.CO2MembraneWeight, QValueType.Real, QUnitCategoryID.mass);
-            properties.CreateProperty(PropertyName.CO2MembraneArea, QValueType.Real, QUnitCategoryID.area);
+            properties.CreateProperty(PropertyName.CO2MembranePreTreatCount, QValueType.Integer, QUnitCategoryID.Dimensionless);
+            properties.CreateProperty(PropertyName.CO2MembranePreTreatWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            properties.CreateProperty(PropertyName.CO2MembraneWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            properties.CreateProperty(PropertyName.CO2MembraneArea, QValueType.Real, QUnitCategoryID.AreaMedium);
 
             //AGR - conventional
-            properties.CreateProperty(PropertyName.AmineWeight, QValueType.Real, QUnitCategoryID.mass);
-            properties.CreateProperty(PropertyName.ZincOxideBedWeight, QValueType.Real, QUnitCategoryID.mass);
-            properties.CreateProperty(PropertyName.ZincOxideVesselWeight, QValueType.Real, QUnitCategoryID.mass);            
-            properties.CreateProperty(PropertyName.SweeteningInletScrubberArea, QValueType.Real, QUnitCategoryID.area);
-            properties.CreateProperty(PropertyName.SweeteningContactorArea, QValueType.Real, QUnitCategoryID.area);
-            properties.CreateProperty(PropertyName.SweeteningRegenerationArea, QValueType.Real, QUnitCategoryID.area);
-            properties.CreateProperty(PropertyName.ZincOxideVesselArea, QValueType.Real, QUnitCategoryID.area);
-            properties.CreateProperty(PropertyName.ZincOxideOutletArea, QValueType.Real, QUnitCategoryID.area);
+            properties.CreateProperty(PropertyName.AmineWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            properties.CreateProperty(PropertyName.ZincOxideBedWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            properties.CreateProperty(PropertyName.ZincOxideVesselWeight, QValueType.Real, QUnitCategoryID.MassLarge);            
+            properties.CreateProperty(PropertyName.SweeteningInletScrubberArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            properties.CreateProperty(PropertyName.SweeteningContactorArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            properties.CreateProperty(PropertyName.SweeteningRegenerationArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            properties.CreateProperty(PropertyName.ZincOxideVesselArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            properties.CreateProperty(PropertyName.ZincOxideOutletArea, QValueType.Real, QUnitCategoryID.AreaMedium);
 
             properties.CreateProperty(PropertyName.Spec, new QValueEnumOption[] {
                    new QValueEnumOption((int)GasProcessingConcepts.Pipeline, "Pipeline"),
@@ -276,33 +276,33 @@ namespace RalnoTo.Questor.Domain.Component
                    new QValueEnumOption((int)GasProcessingConcepts.LNG, "LNG"),
                    new QValueEnumOption((int)GasProcessingConcepts.Industrial, "Industrial"),
             });
-            properties.CreateProperty(PropertyName.Power, QValueType.Real, QUnitCategoryID.power);
+            properties.CreateProperty(PropertyName.Power, QValueType.Real, QUnitCategoryID.PowerLarge);
 
 
-            properties[PropertyName.CO2LeftPercent].Parse(0.5, QUnitID.percentMassPareCO2);
-            properties[PropertyName.H2SLeftppm].Parse(5, QUnitID.percentMassPareH2S);
-            properties[PropertyName.NumberOfTrains].Parse(1, QUnitID.none);
-            properties[PropertyName.DesignCapPerTrain].Parse(100.0, QUnitID.none);
-            properties["Flow"].Parse(20, QUnitID.MMScfd);
-            properties["Temperature"].Parse(20, QUnitID.celcius);
-            properties["CO2"].Parse(5, QUnitID.percentMassPareCO2);
-            properties["H2S"].Parse(100, QUnitID.percentMassPareH2S);
-            properties["MolWeight"].Parse(24, QUnitID.none);
-            properties["Pressure"].Parse(80, QUnitID.bara);
-            properties[PropertyName.Process].Parse((int)AcidGasRemovalProcess.None, QUnitID.none);
+            properties[PropertyName.CO2LeftPercent].Parse(0.5, QUnitID.Gas_concentration_Percentage);
+            properties[PropertyName.H2SLeftppm].Parse(5, QUnitID.Gas_concentration_Parts_per_million);
+            properties[PropertyName.NumberOfTrains].Parse(1, QUnitID.Dimensionless_Dimensionless);
+            properties[PropertyName.DesignCapPerTrain].Parse(100.0, QUnitID.Dimensionless_Dimensionless);
+            properties["Flow"].Parse(20, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            properties["Temperature"].Parse(20, QUnitID.Temperature_Degrees_Centigrade);
+            properties["CO2"].Parse(5, QUnitID.Gas_concentration_Percentage);
+            properties["H2S"].Parse(100, QUnitID.Gas_concentration_Parts_per_million);
+            properties["MolWeight"].Parse(24, QUnitID.Dimensionless_Dimensionless);
+            properties["Pressure"].Parse(80, QUnitID.Pressure_Bars_absolute);
+            properties[PropertyName.Process].Parse((int)AcidGasRemovalProcess.None, QUnitID.Dimensionless_Dimensionless);
             properties[PropertyName.Process].Description = "AmineMEA = 1\r\nAmineDEA = 2\r\nAmineMDEA = 3\r\nSelexol = 4\r\nSulfinol = 5\r\nZincOxide = 6";
             properties[PropertyName.Spec].Parse((int)GasProcessingConcepts.Pipeline);
             properties[PropertyName.Spec].Description = "Pipeline = 1\r\nGasGrid = 2\r\nGasReinjection = 3\r\nCombinedGasAndCondensate = 4\r\nFlareFuel = 5";
-            properties[PropertyName.AmineWeight].Parse(0.0, QUnitID.ton);
-            properties[PropertyName.ZincOxideBedWeight].Parse(0.0, QUnitID.ton);
-            properties[PropertyName.ZincOxideVesselWeight].Parse(0.0, QUnitID.ton);
+            properties[PropertyName.AmineWeight].Parse(0.0, QUnitID.Mass_Tonnes);
+            properties[PropertyName.ZincOxideBedWeight].Parse(0.0, QUnitID.Mass_Tonnes);
+            properties[PropertyName.ZincOxideVesselWeight].Parse(0.0, QUnitID.Mass_Tonnes);
             properties[PropertyName.Offshore].Parse(true);
-            properties[PropertyName.Power].Parse(0.0, QUnitID.MW);
-            properties[PropertyName.SweeteningInletScrubberArea].Parse(0.0, QUnitID.square_meter);
-            properties[PropertyName.SweeteningContactorArea].Parse(0.0, QUnitID.square_meter);
-            properties[PropertyName.SweeteningRegenerationArea].Parse(0.0, QUnitID.square_meter);
-            properties[PropertyName.ZincOxideVesselArea].Parse(0.0, QUnitID.square_meter);
-            properties[PropertyName.ZincOxideOutletArea].Parse(0.0, QUnitID.square_meter);
+            properties[PropertyName.Power].Parse(0.0, QUnitID.Mechanical_power_Megawatts);
+            properties[PropertyName.SweeteningInletScrubberArea].Parse(0.0, QUnitID.Area_Square_metre);
+            properties[PropertyName.SweeteningContactorArea].Parse(0.0, QUnitID.Area_Square_metre);
+            properties[PropertyName.SweeteningRegenerationArea].Parse(0.0, QUnitID.Area_Square_metre);
+            properties[PropertyName.ZincOxideVesselArea].Parse(0.0, QUnitID.Area_Square_metre);
+            properties[PropertyName.ZincOxideOutletArea].Parse(0.0, QUnitID.Area_Square_metre);
         }
 
         #endregion initial constructor and various get & sets
@@ -436,20 +436,20 @@ namespace RalnoTo.Questor.Domain.Component
             _contactorWeight = 0.0;
             _scrubberWeight = 0.0;
 
-            _qPropTE[PropertyName.AmineWeight].Parse(0.0, QUnitID.ton);
-            _qPropTE[PropertyName.ZincOxideBedWeight].Parse(0.0, QUnitID.ton);
-            _qPropTE[PropertyName.ZincOxideVesselWeight].Parse(0.0, QUnitID.ton);
+            _qPropTE[PropertyName.AmineWeight].Parse(0.0, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.ZincOxideBedWeight].Parse(0.0, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.ZincOxideVesselWeight].Parse(0.0, QUnitID.Mass_Tonnes);
         }
 
         private void CopyAdapterValues()
         {
-            _qPropTE["Flow"].Parse(ConventionalInputStream.GasEquivalentFlowMMScfperDay, QUnitID.MMScfd);
-            _qPropTE["Pressure"].Parse(ConventionalInputStream.Pressure, QUnitID.bara);
-            _qPropTE["Temperature"].Parse(ConventionalInputStream.Temperature, QUnitID.celcius);
+            _qPropTE["Flow"].Parse(ConventionalInputStream.GasEquivalentFlowMMScfperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            _qPropTE["Pressure"].Parse(ConventionalInputStream.Pressure, QUnitID.Pressure_Bars_absolute);
+            _qPropTE["Temperature"].Parse(ConventionalInputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
             _qPropTE["MolWeight"].Parse(ConventionalInputStream.TotalMW);
-            _qPropTE["H2S"].Parse(ConventionalInputStream.H2Sppm, QUnitID.percentMassPareH2S);
-            _qPropTE["CO2"].Parse(ConventionalInputStream.CO2Percentage, QUnitID.percentMassPareCO2);
-            _qPropTE["SG"].Parse(ConventionalInputStream.LiquidDensity, QUnitID.kiloGramPerCubicMeter);
+            _qPropTE["H2S"].Parse(ConventionalInputStream.H2Sppm, QUnitID.Gas_concentration_Parts_per_million);
+            _qPropTE["CO2"].Parse(ConventionalInputStream.CO2Percentage, QUnitID.Gas_concentration_Percentage);
+            _qPropTE["SG"].Parse(ConventionalInputStream.LiquidDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             _qPropTE[PropertyName.Offshore].Parse(_adapter.Offshore);
 
             // This is a display string such as "2 x 50%".
@@ -457,30 +457,30 @@ namespace RalnoTo.Questor.Domain.Component
 
             // When the concept does not remove CO2 in this unit, the CO2 target is lowered to the
             // inlet content so that no CO2 removal is demanded.
-            if (!GasProcessingConceptSelector.IsCO2RemovedInAgrByConcept(_adapter.Concept) && _adapter.CO2Left.ToDouble(QUnitID.percentMassPareCO2) > ConventionalInputStream.CO2Percentage)
+            if (!GasProcessingConceptSelector.IsCO2RemovedInAgrByConcept(_adapter.Concept) && _adapter.CO2Left.ToDouble(QUnitID.Gas_concentration_Percentage) > ConventionalInputStream.CO2Percentage)
             {
-                _adapter.CO2Left.Parse(ConventionalInputStream.CO2Percentage, QUnitID.percentMassPareCO2);
+                _adapter.CO2Left.Parse(ConventionalInputStream.CO2Percentage, QUnitID.Gas_concentration_Percentage);
             }          
         }
 
         private void RetreiveQValues()
         {
-            _flow = _qPropTE["Flow"].ToDouble(QUnitID.MMScfd); // Convert from MMscf/day to MMscfd
-            _temperature = _qPropTE["Temperature"].ToDouble(QUnitID.celcius);
-            _pressure = _qPropTE["Pressure"].ToDouble(QUnitID.bara);
-            _CO2Content = _qPropTE["CO2"].ToDouble(QUnitID.percentMassPareCO2);
-            _H2SContent = _qPropTE["H2S"].ToDouble(QUnitID.percentMassPareH2S);
+            _flow = _qPropTE["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); // Convert from MMscf/day to MMscfd
+            _temperature = _qPropTE["Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            _pressure = _qPropTE["Pressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
+            _CO2Content = _qPropTE["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
+            _H2SContent = _qPropTE["H2S"].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
             _molWeight = _qPropTE["MolWeight"].ToDouble();
             _offshore = _qPropTE[PropertyName.Offshore].ToBoolean();
-            _CO2Left = _qPropTE[PropertyName.CO2LeftPercent].ToDouble(QUnitID.percentMassPareCO2);
-            _H2SLeft = _qPropTE[PropertyName.H2SLeftppm].ToDouble(QUnitID.percentMassPareH2S);
+            _CO2Left = _qPropTE[PropertyName.CO2LeftPercent].ToDouble(QUnitID.Gas_concentration_Percentage);
+            _H2SLeft = _qPropTE[PropertyName.H2SLeftppm].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
             _process = (AcidGasRemovalProcess)_qPropTE[PropertyName.Process].ToInt();
             // The train count uses the process held before SetDefaultProcess runs, so in one
             // calculation it can reflect the previous selection.
             _qPropTE[PropertyName.NumberOfTrains].Parse(CalculateNumberOfTrains(_flow, _pressure, _process));
             int designCapPerTrain = GasProcessing.DesignCapacityPerTraining(_qPropTE[PropertyName.NumberOfTrains].ToInt());
             _qPropTE[PropertyName.DesignCapPerTrain].Parse(designCapPerTrain);
-            _trains = _qPropTE[PropertyName.NumberOfTrains].ToDouble(QUnitID.none);
+            _trains = _qPropTE[PropertyName.NumberOfTrains].ToDouble(QUnitID.Dimensionless_Dimensionless);
             _spec = (GasProcessingConcepts)_qPropTE[PropertyName.Spec].ToInt();
 
             int designCapacityPerTrain = _qPropTE[PropertyName.DesignCapPerTrain].ToInt();
@@ -649,9 +649,9 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 CalculateZincOxideWeight(_flow, actualFlow, gasDensity, _pressure, lowPressure,
                                           out zincOxideBedArea, out zincOxideOutletArea);
-                _qPropTE[PropertyName.ZincOxideBedWeight].Parse(_zincOxideBedWeight, QUnitID.ton);
+                _qPropTE[PropertyName.ZincOxideBedWeight].Parse(_zincOxideBedWeight, QUnitID.Mass_Tonnes);
                 // The scrubber weight is included in the zinc oxide vessel weight.
-                _qPropTE[PropertyName.ZincOxideVesselWeight].Parse(_zincOxideVesselWeight + _scrubberWeight, QUnitID.ton);
+                _qPropTE[PropertyName.ZincOxideVesselWeight].Parse(_zincOxideVesselWeight + _scrubberWeight, QUnitID.Mass_Tonnes);
             }           
             else
             {
@@ -668,18 +668,18 @@ namespace RalnoTo.Questor.Domain.Component
                                                             _contactorDiameter, out sweetRegenerationArea);
                 // The amine weight sums regenerator, contactor and scrubber weights. The contactor
                 // must run first because the regenerator uses its height and diameter.
-                _qPropTE[PropertyName.AmineWeight].Parse(_AGRegenWeight + _contactorWeight + _scrubberWeight, QUnitID.ton);
+                _qPropTE[PropertyName.AmineWeight].Parse(_AGRegenWeight + _contactorWeight + _scrubberWeight, QUnitID.Mass_Tonnes);
             }
 
             // The power requirement is accumulated in kW and reported in MW.
-            double PowerRequirement_MW = CoreUnitDatabase.Convert(CoreUnitCategoryID.POWER, QUnitID.kW, QUnitID.MW, _powerRequirement);
+            double PowerRequirement_MW = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Kilowatts, QUnitID.Mechanical_power_Megawatts, _powerRequirement);
 
-            _qPropTE[PropertyName.Power].Parse(PowerRequirement_MW, QUnitID.MW);
-            _qPropTE[PropertyName.SweeteningInletScrubberArea].Parse(zincOxideVesselVolume, QUnitID.square_meter);
-            _qPropTE[PropertyName.SweeteningContactorArea].Parse(sweetContactorArea, QUnitID.square_meter);
-            _qPropTE[PropertyName.SweeteningRegenerationArea].Parse(sweetRegenerationArea, QUnitID.square_meter);
-            _qPropTE[PropertyName.ZincOxideVesselArea].Parse(zincOxideBedArea, QUnitID.square_meter);
-            _qPropTE[PropertyName.ZincOxideOutletArea].Parse(zincOxideOutletArea, QUnitID.square_meter);
+            _qPropTE[PropertyName.Power].Parse(PowerRequirement_MW, QUnitID.Mechanical_power_Megawatts);
+            _qPropTE[PropertyName.SweeteningInletScrubberArea].Parse(zincOxideVesselVolume, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.SweeteningContactorArea].Parse(sweetContactorArea, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.SweeteningRegenerationArea].Parse(sweetRegenerationArea, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.ZincOxideVesselArea].Parse(zincOxideBedArea, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.ZincOxideOutletArea].Parse(zincOxideOutletArea, QUnitID.Area_Square_metre);
         }
 
         private double CalculateTotalReboilerDuty_kW(double ReboilerDutyPerTrain_kW, int NumberOfTrains, double DesignCapacityPerTrainPercent)
@@ -698,7 +698,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The electric reboiler limit is zero onshore, so any positive duty there gets a
             // direct heater. Offshore duties up to the database limit become electric.
-            var electricReboilerLimit_MW = IsOffshore ? TechnicalDatabase.GetItem(DataAccess.DataItem.GPH_ElectricReboilerLimit, QUnitID.MWth) : 0.0;
+            var electricReboilerLimit_MW = IsOffshore ? TechnicalDatabase.GetItem(DataAccess.DataItem.GPH_ElectricReboilerLimit, QUnitID.Heat_duty_Megawatts) : 0.0;
             var electricReboilerLimit_kW = electricReboilerLimit_MW * 1000;
 
             if (TotalReboilerDuty_kW > electricReboilerLimit_kW)
@@ -1377,8 +1377,8 @@ namespace RalnoTo.Questor.Domain.Component
                 throw new Exception("There is no gas flow into the Acid Gas unit. This component's weights will be set to zero.");
             }
 
-            var co2Left = _qPropTE[PropertyName.CO2LeftPercent].ToDouble(QUnitID.percentMassPareCO2) / 100.0;
-            var h2sLeft = _qPropTE[PropertyName.H2SLeftppm].ToDouble(QUnitID.percentMassPareH2S) / 1000000.0;
+            var co2Left = _qPropTE[PropertyName.CO2LeftPercent].ToDouble(QUnitID.Gas_concentration_Percentage) / 100.0;
+            var h2sLeft = _qPropTE[PropertyName.H2SLeftppm].ToDouble(QUnitID.Gas_concentration_Parts_per_million) / 1000000.0;
             var acidGasStream = ConventionalInputStream;
 
             // The treated stream keeps only the target CO2 fraction and target H2S fraction. Both
@@ -1408,12 +1408,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             var propConventionalSelection = _qPropTE[PropertyName.ConventionalSelection];
 
-            var maxCO2 = _qPropTE[PropertyName.CO2LeftPercent].ToDouble(QUnitID.percentMassPareCO2);
+            var maxCO2 = _qPropTE[PropertyName.CO2LeftPercent].ToDouble(QUnitID.Gas_concentration_Percentage);
             // Conventional treatment is selected when the inlet exceeds either the CO2 target or
             // the H2S target. A membrane upstream can therefore switch it off.
             var co2SelectionLimit = ConventionalInputStream.CO2Percentage > maxCO2;
 
-            var maxH2S = _qPropTE[PropertyName.H2SLeftppm].ToDouble(QUnitID.percentMassPareH2S);
+            var maxH2S = _qPropTE[PropertyName.H2SLeftppm].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
             var h2sSelectionLimit = ConventionalInputStream.H2Sppm > maxH2S;
 
             propConventionalSelection.Parse(co2SelectionLimit || h2sSelectionLimit);
@@ -1488,7 +1488,7 @@ namespace RalnoTo.Questor.Domain.Component
         private void ZeroThisComponent()
         {
             ResetWeights();
-            _qPropTE[PropertyName.Power].Parse(0.0, QUnitID.MW);
+            _qPropTE[PropertyName.Power].Parse(0.0, QUnitID.Mechanical_power_Megawatts);
             _conventionalOutputStream = new QStream();
 
             if (Adapter != null)
@@ -1518,7 +1518,7 @@ namespace RalnoTo.Questor.Domain.Component
                     return 0.0;
                 }
 
-                var flow = _qPropTE["Flow"].ToDouble(QUnitID.MMScfd);
+                var flow = _qPropTE["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 var designCapPerTrain = _qPropTE[PropertyName.DesignCapPerTrain].ToDouble();
                 // The result is the per-train share of total inlet flow. With 20 MMscfd at 50%, it
                 // gives 10.
@@ -1601,7 +1601,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.CO2MembranePreTreatWeight].ToDouble(QUnitID.ton);
+                return _qPropTE[PropertyName.CO2MembranePreTreatWeight].ToDouble(QUnitID.Mass_Tonnes);
             }
         }
 
@@ -1609,7 +1609,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.CO2MembraneWeight].ToDouble(QUnitID.ton);
+                return _qPropTE[PropertyName.CO2MembraneWeight].ToDouble(QUnitID.Mass_Tonnes);
             }
         }
 
@@ -1620,7 +1620,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var compWeight = 0.0;
                 if (CO2MembraneTwoStageCompressionSystem != null)
                 {
-                    compWeight = ((IQTechnicalEngine)CO2MembraneTwoStageCompressionSystem).Properties["TotalWeight"].ToDouble(QUnitID.ton);
+                    compWeight = ((IQTechnicalEngine)CO2MembraneTwoStageCompressionSystem).Properties["TotalWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CO2PreTreatmentSystemWeight_te + CO2MembraneSystemWeight_te + compWeight;
             }

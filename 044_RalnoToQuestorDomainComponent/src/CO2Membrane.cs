@@ -47,7 +47,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return this.Adapter.SpecProperty.ToDouble(QUnitID.CO2Content);
+                return this.Adapter.SpecProperty.ToDouble(QUnitID.Gas_concentration_Percentage);
             }
         }
 
@@ -98,12 +98,12 @@ namespace RalnoTo.Questor.Domain.Component
             }
             // A spec below 2% is never set.
             targetCO2_pct = Math.Max(2, targetCO2_pct);
-            targetProperty.Parse(targetCO2_pct, QUnitID.CO2Content);
+            targetProperty.Parse(targetCO2_pct, QUnitID.Gas_concentration_Percentage);
             // Checked again after parsing, in case the stored value reads back below 2. ForceParse
             // then sets exactly 2.
-            if (targetProperty.ToDouble(QUnitID.CO2Content) < 2)
+            if (targetProperty.ToDouble(QUnitID.Gas_concentration_Percentage) < 2)
             {
-                targetProperty.ForceParse(2, QUnitID.CO2Content);
+                targetProperty.ForceParse(2, QUnitID.Gas_concentration_Percentage);
             }
 
             this.CalculateSelection();
@@ -137,7 +137,7 @@ namespace RalnoTo.Questor.Domain.Component
                 bool relativeCO2Removal = ((feedCO2_pct - this.CO2Spec_pct) * 100.0) / feedCO2_pct > 50;
                 bool isFeedCO2Adequate = feedCO2_pct > 10;
                 // Feed CO2 must be less than 7 times the spec.
-                bool isCO2ContentTargetRatioSatisfactory = (feedCO2_pct / this.Adapter.SpecProperty.ToDouble(QUnitID.CO2Content) < 7);
+                bool isCO2ContentTargetRatioSatisfactory = (feedCO2_pct / this.Adapter.SpecProperty.ToDouble(QUnitID.Gas_concentration_Percentage) < 7);
                 bool isFeedPressureSatisfactory = inputStream.Pressure < 40;
                 bool isFeedFlowrateSatisfactory = inputStream.GasEquivalentFlowMMScfperDay < 100;
 
@@ -191,7 +191,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double flowratePerSystem_MMscfd = this.Adapter.InputStream.GasEquivalentFlowMMScfperDay / preTreatmentCount;
                 double systemWeight_te = PreTreatmentWeight.LookupWeight_te(this.Adapter.InputStream.Pressure, flowratePerSystem_MMscfd);
                 double totalWeight_te = preTreatmentCount * systemWeight_te;
-                targetProperty.Parse(totalWeight_te, QUnitID.Mass);
+                targetProperty.Parse(totalWeight_te, QUnitID.Mass_Tonnes);
                 // Heater sizing runs only for a selected unit. Otherwise weight and duty are
                 // zeroed, not left from an earlier run.
                 this.CalculateHeaterWeightAndDuty();
@@ -230,7 +230,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double co2Removal_pct = co2Removal_frac * 100;
                 double systemWeight_te = MembraneWeight.LookupWeight_te(this.Process, co2Removal_pct, inputPressure_bara, flowratePerSystem);
                 double weight_te = systemWeight_te * systemCount;
-                targetProperty.Parse(weight_te, QUnitID.Mass);
+                targetProperty.Parse(weight_te, QUnitID.Mass_Tonnes);
             }
             else
             {
@@ -390,14 +390,14 @@ namespace RalnoTo.Questor.Domain.Component
             heaterProperties["HeatExchangerSubType"].Parse((int)HeatExchangerSubType.ElectricDirectHeater);
 
             // Heating-side inlet and outlet are fixed at 175 and 135.
-            heaterProperties["SATTin_s"].Parse(175, QUnitID.Temperature);
-            heaterProperties["SATTout_s"].Parse(135, QUnitID.Temperature);
+            heaterProperties["SATTin_s"].Parse(175, QUnitID.Temperature_Degrees_Centigrade);
+            heaterProperties["SATTout_s"].Parse(135, QUnitID.Temperature_Degrees_Centigrade);
             double operatingTemperature_degC = this.CalculateOperatingTemperatureDegC();
-            heaterProperties["Tout_t"].Parse(operatingTemperature_degC, QUnitID.Temperature);
+            heaterProperties["Tout_t"].Parse(operatingTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
 
             heater.CalculateMeOnly();
-            this.HeaterWeightTe = heaterProperties["Wt_d"].ToDouble(QUnitID.Mass);
-            this.HeaterDutyMw = heaterProperties["Q_s"].ToDouble(QUnitID.Power);
+            this.HeaterWeightTe = heaterProperties["Wt_d"].ToDouble(QUnitID.Mass_Tonnes);
+            this.HeaterDutyMw = heaterProperties["Q_s"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
         }
 
         private HeatExchanger CreateHeatExchanger()
@@ -409,7 +409,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateOperatingTemperatureDegC()
         {
             const double temperatureRise_degK = 20;
-            double temperatureRise_degC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.DegK, QUnitID.DegC, temperatureRise_degK);
+            double temperatureRise_degC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Kelvin, QUnitID.Temperature_Degrees_Centigrade, temperatureRise_degK);
             return this.Adapter.InputStream.Temperature + temperatureRise_degC;
         }
 
@@ -447,8 +447,8 @@ namespace RalnoTo.Questor.Domain.Component
             QValue targetProperty = this.Adapter.TotalSystemAreaProperty;
             if (this.IsSelected && this.IsProcessRequired)
             {
-                double preTreatmentWeight_te = this.Adapter.PreTreatmentWeightProperty.ToDouble(QUnitID.Mass);
-                double membraneWeight_te = this.Adapter.MembraneWeightProperty.ToDouble(QUnitID.Mass);
+                double preTreatmentWeight_te = this.Adapter.PreTreatmentWeightProperty.ToDouble(QUnitID.Mass_Tonnes);
+                double membraneWeight_te = this.Adapter.MembraneWeightProperty.ToDouble(QUnitID.Mass_Tonnes);
 
                 // Squares with equipment layout between and a service area both sides due to stack group maintenance.
                 double squareMetersPerTonne = 2;
@@ -456,7 +456,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // 2 m2 per tonne of pre-treatment and membrane weight. For example, 100 te plus 60
                 // te gives 320 m2.
                 double required_m2 = totalWeight_te * squareMetersPerTonne;
-                targetProperty.Parse(required_m2, QUnitID.Area);
+                targetProperty.Parse(required_m2, QUnitID.Area_Square_metre);
             }
             else
             {

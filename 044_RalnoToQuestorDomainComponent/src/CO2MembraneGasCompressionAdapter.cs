@@ -26,16 +26,16 @@ namespace RalnoTo.Questor.Domain.Component
             _inputStream = compressorInput;
             QProperties _properties = new QProperties();
             _temperature = _properties.CreateProperty("Temperature", QValueType.Real,
-                QUnitCategoryID.TemperatureLevel);
-            _gasFlow = _properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.VolumetricFlowRate);
+                QUnitCategoryID.Temperature);
+            _gasFlow = _properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _ambientTemperature = _properties.CreateProperty("AmbientTemperature", QValueType.Real,
-                QUnitCategoryID.TemperatureLevel);
+                QUnitCategoryID.Temperature);
             _suctionPressure = _properties.CreateProperty("SuctionPressure", QValueType.Real,
-                QUnitCategoryID.PressureLevel);
+                QUnitCategoryID.Pressure);
             _dischargePressure = _properties.CreateProperty("DischargePressure", QValueType.Real,
-                QUnitCategoryID.PressureLevel);
-            _deratingFactor = _properties.CreateProperty("DeratingFactor", QValueType.Real, QUnitCategoryID.None);
-            _gasMW = _properties.CreateProperty("GasMW", QValueType.Real, QUnitCategoryID.None);
+                QUnitCategoryID.Pressure);
+            _deratingFactor = _properties.CreateProperty("DeratingFactor", QValueType.Real, QUnitCategoryID.Dimensionless);
+            _gasMW = _properties.CreateProperty("GasMW", QValueType.Real, QUnitCategoryID.Dimensionless);
         }
 
         #region ILiftGasCompressionAdapter Members
@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The input stream temperature is taken as degC; the stream fields carry no unit
                 // of their own.
-                _temperature.Parse(_inputStream.Temperature, QUnitID.degC);
+                _temperature.Parse(_inputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
                 return _temperature;
             }
         }
@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                _gasFlow.Parse(_inputStream.GasEquivalentFlowMMScfperDay, QUnitID.MMscfd_60F);
+                _gasFlow.Parse(_inputStream.GasEquivalentFlowMMScfperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 return _gasFlow;
             }
         }
@@ -65,7 +65,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 var ambientTemerature_degC = _membrane.Adapter.AmbientTemperature_degC;
-                _ambientTemperature.Parse(ambientTemerature_degC, QUnitID.degC);
+                _ambientTemperature.Parse(ambientTemerature_degC, QUnitID.Temperature_Degrees_Centigrade);
                 return _ambientTemperature;
             }
         }
@@ -80,7 +80,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 // Suction is the compressor input stream pressure, read as absolute bar.
-                _suctionPressure.Parse(_inputStream.Pressure, QUnitID.bara);
+                _suctionPressure.Parse(_inputStream.Pressure, QUnitID.Pressure_Bars_absolute);
                 return _suctionPressure;
             }
         }
@@ -96,7 +96,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var strimInPressure_bara = _membrane.Adapter.InputStream.Pressure;
                 const double strimOutPressureDiffPast_bar = 2;
 
-                _dischargePressure.Parse(strimInPressure_bara + strimOutPressureDiffPast_bar, QUnitID.bara);
+                _dischargePressure.Parse(strimInPressure_bara + strimOutPressureDiffPast_bar, QUnitID.Pressure_Bars_absolute);
                 return _dischargePressure;
             }
         }
@@ -106,7 +106,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 // Fixed at 1, so no derating is applied.
-                _deratingFactor.Parse(1, QUnitID.None);
+                _deratingFactor.Parse(1, QUnitID.Dimensionless_Dimensionless);
                 return _deratingFactor;
             }
         }
@@ -115,7 +115,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                _gasMW.Parse(_inputStream.GasMW, QUnitID.None);
+                _gasMW.Parse(_inputStream.GasMW, QUnitID.Dimensionless_Dimensionless);
                 return _gasMW;
             }
         }
@@ -158,10 +158,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Each read re-parses the shared QValue from the current stream.
         /// </summary>
-        private double PressureIn_bara => (this as ILiftGasCompressionAdapter).SuctionPressure.ToDouble(QUnitID.bara);
+        private double PressureIn_bara => (this as ILiftGasCompressionAdapter).SuctionPressure.ToDouble(QUnitID.Pressure_Bars_absolute);
 
 
-        private double PressureOut_bara => (this as ILiftGasCompressionAdapter).DischargePressure.ToDouble(QUnitID.bara);
+        private double PressureOut_bara => (this as ILiftGasCompressionAdapter).DischargePressure.ToDouble(QUnitID.Pressure_Bars_absolute);
 
 
         bool ILiftGasCompressionAdapter.PreferElectricDriver => _membrane.Adapter.PreferElectricDriver;

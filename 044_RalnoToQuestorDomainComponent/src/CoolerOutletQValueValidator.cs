@@ -43,8 +43,8 @@ namespace RalnoTo.Questor.Domain.Component
                 }
 
                 var coolantInlet_deg = item.Properties[propName];
-                var coolantInlet = coolantInlet_deg.ToDouble(QUnitID.Celsius);
-                var testInletTemp = temperatureTest.ToDouble(QUnitID.Celsius);
+                var coolantInlet = coolantInlet_deg.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                var testInletTemp = temperatureTest.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
                 // Both temperatures are compared in Celsius, so the 8 K margin holds whatever unit
                 // was entered.
@@ -52,25 +52,25 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     var unitChange = temperatureTest.QUnit;
                     var unitAbbr = unitChange.Abbr;
-                    var unitPrecision = new QPrecision(QPrecisionType.Decimals, 3);
+                    var unitPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
-                    QValue delta8K = new QProperties().CreateProperty("Delta8", QValueType.Real, QUnitCategoryID.Delta);
-                    delta8K.Parse(8, QUnitID.DeltaKelvin);
-                    var refUnit = QUnitID.DeltaKelvin;
+                    QValue delta8K = new QProperties().CreateProperty("Delta8", QValueType.Real, QUnitCategoryID.TemperatureDelta);
+                    delta8K.Parse(8, QUnitID.Temperature_delta_Degrees_Centigrade);
+                    var refUnit = QUnitID.Temperature_delta_Degrees_Centigrade;
 
                     // The margin is a temperature difference, so it is shown in delta units:
                     // Fahrenheit and Rankine get 8 K as 14.4 delta Rankine, not an absolute
                     // conversion.
                     switch (unitChange.ID)
                     {
-                        case QUnitID.Celsius:
-                        case QUnitID.Kelvin:
-                            refUnit = QUnitID.DeltaKelvin;
+                        case QUnitID.Temperature_Degrees_Centigrade:
+                        case QUnitID.Temperature_Kelvin:
+                            refUnit = QUnitID.Temperature_delta_Degrees_Centigrade;
                             break;
 
-                        case QUnitID.Fahrenheit:
-                        case QUnitID.Rankine:
-                            refUnit = QUnitID.DeltaRankine;
+                        case QUnitID.Temperature_Degrees_Fahrenheit:
+                        case QUnitID.Temperature_Rankine:
+                            refUnit = QUnitID.Temperature_delta_Degrees_Fahrenheit;
                             break;
                     }
 

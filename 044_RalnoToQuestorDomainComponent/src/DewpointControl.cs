@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Nodal;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component;
 
@@ -145,9 +144,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QProperties q = ((IQTechnicalEngine)this).Properties;
 
-            q.CreateProperty(PropertyName.NumberOfTrains, QValueType.Integer, QUnitCategoryID.QC_MISC);
-            q.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Real, QUnitCategoryID.QC_MISC);
-            q.CreateProperty(PropertyName.DewpointTemperature, QValueType.Real, QUnitCategoryID.QC_TEMPERATURE);
+            q.CreateProperty(PropertyName.NumberOfTrains, QValueType.Integer, QUnitCategoryID.Dimensionless);
+            q.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Real, QUnitCategoryID.Dimensionless);
+            q.CreateProperty(PropertyName.DewpointTemperature, QValueType.Real, QUnitCategoryID.Temperature);
             QValueEnumOption[] qOptions = new QValueEnumOption[]
             {
                 new QValueEnumOption((int)DewpointProcess.Refrigeration, "Refrigeration"),
@@ -156,24 +155,24 @@ namespace RalnoTo.Questor.Domain.Component
             };
             q.CreateProperty(PropertyName.Process, qOptions);
 
-            q.CreateProperty(PropertyName.TurboExpanderWeight, QValueType.Real, QUnitCategoryID.QC_MASS);
-            q.CreateProperty(PropertyName.TurboExpanderArea, QValueType.Real, QUnitCategoryID.QC_AREA);
+            q.CreateProperty(PropertyName.TurboExpanderWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            q.CreateProperty(PropertyName.TurboExpanderArea, QValueType.Real, QUnitCategoryID.AreaMedium);
 
-            q.CreateProperty(PropertyName.RefrigeratorWeight, QValueType.Real, QUnitCategoryID.QC_MASS);
-            q.CreateProperty(PropertyName.RefrigeratorArea, QValueType.Real, QUnitCategoryID.QC_AREA);
+            q.CreateProperty(PropertyName.RefrigeratorWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            q.CreateProperty(PropertyName.RefrigeratorArea, QValueType.Real, QUnitCategoryID.AreaMedium);
 
-            q.CreateProperty(PropertyName.LTS_ExchangersWeight, QValueType.Real, QUnitCategoryID.QC_MASS);
-            q.CreateProperty(PropertyName.LTS1_Area, QValueType.Real, QUnitCategoryID.QC_AREA);
-            q.CreateProperty(PropertyName.LTS2_Area, QValueType.Real, QUnitCategoryID.QC_AREA);
-            q.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.QC_PRESSURE);
-            q.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.QC_TEMPERATURE);
+            q.CreateProperty(PropertyName.LTS_ExchangersWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            q.CreateProperty(PropertyName.LTS1_Area, QValueType.Real, QUnitCategoryID.AreaMedium);
+            q.CreateProperty(PropertyName.LTS2_Area, QValueType.Real, QUnitCategoryID.AreaMedium);
+            q.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+            q.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.Temperature);
 
-            q.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.QC_MISC);
-            q.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.QC_FLOW);
-            q.CreateProperty("H2S", QValueType.Real, QUnitCategoryID.QC_PPM);
-            q.CreateProperty("CO2", QValueType.Real, QUnitCategoryID.QC_PERCENTAGE);
-            q.CreateProperty("SG", QValueType.Real, QUnitCategoryID.QC_LIQUID_DENSITY);
-            q.CreateProperty(PropertyName.InputGasCompressability, QValueType.Real, QUnitCategoryID.QC_MISC);
+            q.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.Dimensionless);
+            q.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            q.CreateProperty("H2S", QValueType.Real, QUnitCategoryID.GasConcentrationH2S);
+            q.CreateProperty("CO2", QValueType.Real, QUnitCategoryID.GasConcentrationCO2);
+            q.CreateProperty("SG", QValueType.Real, QUnitCategoryID.DensityLiquid);
+            q.CreateProperty(PropertyName.InputGasCompressability, QValueType.Real, QUnitCategoryID.Dimensionless);
 
             // Gas Processing Concept
             QValueEnumOption[] pOptions = new QValueEnumOption[]
@@ -189,9 +188,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             q.CreateProperty(PropertyName.GasProcessingConcept, pOptions);
             q.CreateProperty(PropertyName.OilCase, QValueType.Boolean);
-            q.CreateProperty(PropertyName.Power, QValueType.Real, QUnitCategoryID.QC_POWER);
-            q.CreateProperty(PropertyName.LiquidOutTemperature, QValueType.Real, QUnitCategoryID.QC_TEMPERATURE);
-            q.CreateProperty(PropertyName.LiquidOutPressure, QValueType.Real, QUnitCategoryID.QC_PRESSURE);            
+            q.CreateProperty(PropertyName.Power, QValueType.Real, QUnitCategoryID.PowerSmall);
+            q.CreateProperty(PropertyName.LiquidOutTemperature, QValueType.Real, QUnitCategoryID.Temperature);
+            q.CreateProperty(PropertyName.LiquidOutPressure, QValueType.Real, QUnitCategoryID.Pressure);            
             
             // Defaults hold until the adapter is read. Weight, area and power start at zero.
             q[PropertyName.NumberOfTrains].Parse(1);
@@ -493,8 +492,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             TempDeethaniser = InputTemperatureC - PressureReductionBarG;
 
-            LiquidRecoveredPerTrain_m3PerS = CoreUnitDatabase.Convert(QUnitCategoryID.QC_MOLE,
-                QUnitID.U_KGMPERS, QUnitID.U_KGHR, pDewpointDataA.TotalLiquidFlow);
+            LiquidRecoveredPerTrain_m3PerS = CoreUnitDatabase.Convert(QUnitCategoryID.MolarFlow,
+                QUnitID.Molar_flow_Kilogram_moles_per_second, QUnitID.Mass_flow_Kilograms_per_hour, pDewpointDataA.TotalLiquidFlow);
 
             GasOutPerTrain_MMScfd = pDewpointDataA.TotalGas;
         }
@@ -595,8 +594,8 @@ namespace RalnoTo.Questor.Domain.Component
                 double CpGas = 2.96 - 1.34 * pSGDeethaniser + (pInletT_deg_C + pDewpointTemp) / 2 * (0.0062 - .00234 * pSGDeethaniser);
                 double DensityGas = 1.2 * (1.945 + 1.386 / (1 + Math.Pow(pMWFromDP / 19.933, 37.081)));
                 double Tsite12_2 = DensityGas / 1.2;
-                double pLiqFromGasM3PerS = CoreUnitDatabase.Convert(QUnitCategoryID.QC_MOLE, QUnitID.U_KGHR,
-                    QUnitID.U_KGMPERS, pLiquidRecoveredPerTrain_m3PerS);
+                double pLiqFromGasM3PerS = CoreUnitDatabase.Convert(QUnitCategoryID.MolarFlow, QUnitID.Mass_flow_Kilograms_per_hour,
+                    QUnitID.Molar_flow_Kilogram_moles_per_second, pLiquidRecoveredPerTrain_m3PerS);
                 double pHeavyExchWeight = 0.8 * (pLiqFromGasM3PerS / 543456.0) * pSGDeethaniser * 1000.0 * CpGas * (pInletT_deg_C - pChillerT - pDewpointTemp);
                 double pHeavyExchArea = 0.8 * pHeavyExchWeight / (DensityGas * pGasStdFlow * 1.0E6 * pInletMW / 7.22612016E7);
                 double TempToDewpoint_C = pInletT_deg_C - pHeavyExchArea;

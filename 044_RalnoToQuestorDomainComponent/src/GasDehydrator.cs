@@ -122,14 +122,14 @@ namespace RalnoTo.Questor.Domain.Component
         public void RecalcSpec()
         {
             // calc spec water rate as well as Dehydration dew point
-            double Pbara = _qPropTE[PropertyName.PressureSpec].ToDouble(QUnitID.bara);
+            double Pbara = _qPropTE[PropertyName.PressureSpec].ToDouble(QUnitID.Pressure_Bars_absolute);
             // Spec is forced to 1 before the switch, so the dewpoint branch runs. The water rate
             // is derived from the dewpoint temperature and the spec pressure.
             _qPropTE[PropertyName.Spec].Parse(1);
             switch (_qPropTE[PropertyName.Spec].ToInt())
             {
                 case 1:
-                    double Tdew = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.C);
+                    double Tdew = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                     double WaterContent = CalculateWaterContent(Pbara, Tdew); // kg H2O/kg gas
                     // The water content has already been multiplied by 2.205 inside
                     // CalculateWaterContent. It is stored in kg/h per MMscfd.
@@ -140,7 +140,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // scaling of the dewpoint branch.
                     double h2oContent = _qPropTE[PropertyName.WaterRate].ToDouble(QUnitID.kgh_per_MMscfd);
                     double WaterDewTemp = CalculateWaterDewTemp(Pbara, h2oContent);
-                    _qPropTE[PropertyName.Temperature].Parse(WaterDewTemp, QUnitID.C);
+                    _qPropTE[PropertyName.Temperature].Parse(WaterDewTemp, QUnitID.Temperature_Degrees_Centigrade);
                     break;
             }
         }
@@ -148,8 +148,8 @@ namespace RalnoTo.Questor.Domain.Component
         private void ResetProperties()
         {
             QProperties qp = ((IQTechnicalEngine)this).Properties;
-            qp.CreateProperty(PropertyName.NumberOfTrains, QValueType.Integer, (QUnitCategoryID.None));
-            qp.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Real, QUnitCategoryID.None);
+            qp.CreateProperty(PropertyName.NumberOfTrains, QValueType.Integer, (QUnitCategoryID.Dimensionless));
+            qp.CreateProperty(PropertyName.DesignCapPerTrain, QValueType.Real, QUnitCategoryID.Dimensionless);
             qp.CreateProperty(PropertyName.Process, new QValueEnumOption[] {
                 new QValueEnumOption(1, "Molecular sieve"),
                 new QValueEnumOption(2, "Conventional"),
@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(2, "Water")
             });
             qp.CreateProperty(PropertyName.Temperature, QValueType.Real, QUnitCategoryID.Temperature);
-            qp.CreateProperty(PropertyName.WaterRate, QValueType.Real, QUnitCategoryID.WaterContent);
+            qp.CreateProperty(PropertyName.WaterRate, QValueType.Real, QUnitCategoryID.WaterContentOfGas);
             qp.CreateProperty(PropertyName.SelectedConcept, new QValueEnumOption[] {
                 new QValueEnumOption(1, "Pipeline"),
                 new QValueEnumOption(2, "Gas grid"),
@@ -173,53 +173,53 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(6, "LNG"),
                 new QValueEnumOption(7, "Industrial"),
             });
-            qp.CreateProperty(PropertyName.Offshore, QValueType.Boolean, QUnitCategoryID.None);
-            qp.CreateProperty(PropertyName.SystemWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.RegenerationWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.RegenerationArea, QValueType.Real, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.ContactorArea, QValueType.Real, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.AdsorberArea, QValueType.Real, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.ScrubberWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.ScrubberArea, QValueType.Real, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.MolSieveBedWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.MolSieveVesselWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.MolSieveRegenerationArea, QValueType.Real, QUnitCategoryID.Area);
-            qp.CreateProperty(PropertyName.GlycolWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qp.CreateProperty(PropertyName.Power, QValueType.Real, QUnitCategoryID.Power);
-            qp.CreateProperty("Density", QValueType.Real, QUnitCategoryID.Density);
-            qp.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.Density);
-            qp.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.None);
+            qp.CreateProperty(PropertyName.Offshore, QValueType.Boolean, QUnitCategoryID.Dimensionless);
+            qp.CreateProperty(PropertyName.SystemWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qp.CreateProperty(PropertyName.RegenerationWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qp.CreateProperty(PropertyName.RegenerationArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qp.CreateProperty(PropertyName.ContactorArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qp.CreateProperty(PropertyName.AdsorberArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qp.CreateProperty(PropertyName.ScrubberWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qp.CreateProperty(PropertyName.ScrubberArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qp.CreateProperty(PropertyName.MolSieveBedWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qp.CreateProperty(PropertyName.MolSieveVesselWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qp.CreateProperty(PropertyName.MolSieveRegenerationArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qp.CreateProperty(PropertyName.GlycolWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qp.CreateProperty(PropertyName.Power, QValueType.Real, QUnitCategoryID.PowerLarge);
+            qp.CreateProperty("Density", QValueType.Real, QUnitCategoryID.DensityLiquid);
+            qp.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.DensityGas);
+            qp.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.Dimensionless);
             qp.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.Pressure);
             qp.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.Temperature);
-            qp.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.FlowStd);
+            qp.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.GasStandardFlow);
 
-            qp[PropertyName.NumberOfTrains].Parse(1, QUnitID.None);
-            qp[PropertyName.DesignCapPerTrain].Parse(100d, QUnitID.None);
-            qp[PropertyName.Process].Parse(1, QUnitID.None);
-            qp[PropertyName.Temperature].Parse(0, QUnitID.C);
+            qp[PropertyName.NumberOfTrains].Parse(1, QUnitID.Dimensionless_Dimensionless);
+            qp[PropertyName.DesignCapPerTrain].Parse(100d, QUnitID.Dimensionless_Dimensionless);
+            qp[PropertyName.Process].Parse(1, QUnitID.Dimensionless_Dimensionless);
+            qp[PropertyName.Temperature].Parse(0, QUnitID.Temperature_Degrees_Centigrade);
             qp[PropertyName.WaterRate].Parse(1, QUnitID.kgh_per_MMscfd);
-            qp[PropertyName.SelectedConcept].Parse(1, QUnitID.None);
+            qp[PropertyName.SelectedConcept].Parse(1, QUnitID.Dimensionless_Dimensionless);
             qp[PropertyName.Offshore].Parse(true);
-            qp[PropertyName.SystemWeight].Parse(0, QUnitID.kg);
-            qp[PropertyName.RegenerationWeight].Parse(0, QUnitID.kg);
-            qp[PropertyName.RegenerationArea].Parse(0, QUnitID.m2);
-            qp[PropertyName.AdsorberArea].Parse(0, QUnitID.m2);
-            qp[PropertyName.ContactorArea].Parse(0, QUnitID.m2);
-            qp[PropertyName.ScrubberWeight].Parse(0, QUnitID.kg);
-            qp[PropertyName.ScrubberArea].Parse(0, QUnitID.m2);
-            qp[PropertyName.MolSieveVesselWeight].Parse(0, QUnitID.kg);
-            qp[PropertyName.MolSieveBedWeight].Parse(0, QUnitID.kg);
-            qp[PropertyName.MolSieveRegenerationArea].Parse(0, QUnitID.m2);
-            qp[PropertyName.GlycolWeight].Parse(0, QUnitID.kg);
+            qp[PropertyName.SystemWeight].Parse(0, QUnitID.Mass_Kilograms);
+            qp[PropertyName.RegenerationWeight].Parse(0, QUnitID.Mass_Kilograms);
+            qp[PropertyName.RegenerationArea].Parse(0, QUnitID.Area_Square_metre);
+            qp[PropertyName.AdsorberArea].Parse(0, QUnitID.Area_Square_metre);
+            qp[PropertyName.ContactorArea].Parse(0, QUnitID.Area_Square_metre);
+            qp[PropertyName.ScrubberWeight].Parse(0, QUnitID.Mass_Kilograms);
+            qp[PropertyName.ScrubberArea].Parse(0, QUnitID.Area_Square_metre);
+            qp[PropertyName.MolSieveVesselWeight].Parse(0, QUnitID.Mass_Kilograms);
+            qp[PropertyName.MolSieveBedWeight].Parse(0, QUnitID.Mass_Kilograms);
+            qp[PropertyName.MolSieveRegenerationArea].Parse(0, QUnitID.Area_Square_metre);
+            qp[PropertyName.GlycolWeight].Parse(0, QUnitID.Mass_Kilograms);
             qp[PropertyName.Spec].Parse(1);
-            qp[PropertyName.PressureSpec].Parse(70, QUnitID.bara);
-            qp[PropertyName.Power].Parse(0, QUnitID.kW);
-            qp["Density"].Parse(2, QUnitID.kgperM3);
-            qp["GasDensity"].Parse(2, QUnitID.kgperM3);
-            qp["Pressure"].Parse(0, QUnitID.bara);
-            qp["Temperature"].Parse(0, QUnitID.C);
-            qp["Flow"].Parse(0, QUnitID.Sm3perS);
-            qp["MolWeight"].Parse(0, QUnitID.None);
+            qp[PropertyName.PressureSpec].Parse(70, QUnitID.Pressure_Bars_absolute);
+            qp[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Kilowatts);
+            qp["Density"].Parse(2, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            qp["GasDensity"].Parse(2, QUnitID.Gas_density_Kilograms_per_cubic_metre);
+            qp["Pressure"].Parse(0, QUnitID.Pressure_Bars_absolute);
+            qp["Temperature"].Parse(0, QUnitID.Temperature_Degrees_Centigrade);
+            qp["Flow"].Parse(0, QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
+            qp["MolWeight"].Parse(0, QUnitID.Dimensionless_Dimensionless);
         }
 
         #region The Maths Methods
@@ -418,13 +418,13 @@ namespace RalnoTo.Questor.Domain.Component
             powerKW = regenerationPower;
             // Weights and areas are scaled by the train count. GlycolWeight below is the sum for
             // one train.
-            _qPropTE[PropertyName.SystemWeight].Parse(contactorWeight * NumberOfTrains, QUnitID.kg);
-            _qPropTE[PropertyName.ScrubberWeight].Parse(scrubberWeight * NumberOfTrains, QUnitID.kg);
-            _qPropTE[PropertyName.RegenerationWeight].Parse(regenerationWeight * NumberOfTrains, QUnitID.kg);
-            _qPropTE[PropertyName.GlycolWeight].Parse(regenerationWeight + contactorWeight + scrubberWeight, QUnitID.kg);
+            _qPropTE[PropertyName.SystemWeight].Parse(contactorWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.ScrubberWeight].Parse(scrubberWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.RegenerationWeight].Parse(regenerationWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.GlycolWeight].Parse(regenerationWeight + contactorWeight + scrubberWeight, QUnitID.Mass_Kilograms);
             // The contactor area takes the column diameter times the train count.
-            _qPropTE[PropertyName.ContactorArea].Parse(columnDiameter * NumberOfTrains, QUnitID.m2);
-            _qPropTE[PropertyName.RegenerationArea].Parse(regenerationArea * NumberOfTrains, QUnitID.m2);
+            _qPropTE[PropertyName.ContactorArea].Parse(columnDiameter * NumberOfTrains, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.RegenerationArea].Parse(regenerationArea * NumberOfTrains, QUnitID.Area_Square_metre);
         }
 
         private void SizeMolSieve(GasProcessingConcepts SelectedConcept, int NumberOfTrains, double percentPerTrain,
@@ -451,20 +451,20 @@ namespace RalnoTo.Questor.Domain.Component
             double scrubberHeight = scrubberDiameter * 2.4;
             scrubberWeight = GasProcessing.VesselWeightTe(designPressure, scrubberDiameter, scrubberHeight, 15.0);
             double systemWeight, bedWeight, regenerationWeight, power, absorberArea, regenerationArea;
-            double trainFlowMMscfd = CoreUnitDatabase.Convert(QUnitCategoryID.FlowStd, QUnitID.Sm3perS, QUnitID.MMscfd, StandardVolFlowM3perS) / (100.0 / percentPerTrain);
+            double trainFlowMMscfd = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, StandardVolFlowM3perS) / (100.0 / percentPerTrain);
             ADDehy(trainFlowMMscfd, trainFlow, adsorptionTime, regenerationTime, InputPressureBar, InputTemperatureC, coolerType, heaterType,
                 out systemWeight, out bedWeight, out regenerationWeight, out power, out absorberArea, out regenerationArea);
             powerKW = power;
-            _qPropTE[PropertyName.RegenerationWeight].Parse(regenerationWeight * NumberOfTrains, QUnitID.kg);
-            _qPropTE[PropertyName.SystemWeight].Parse(systemWeight * NumberOfTrains, QUnitID.kg);
-            _qPropTE[PropertyName.ScrubberWeight].Parse(scrubberWeight * NumberOfTrains, QUnitID.kg);
+            _qPropTE[PropertyName.RegenerationWeight].Parse(regenerationWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.SystemWeight].Parse(systemWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.ScrubberWeight].Parse(scrubberWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
             // The footprint is the diameter plus a 3 m access margin, squared.
-            _qPropTE[PropertyName.ScrubberArea].Parse(Math.Pow(scrubberDiameter + 3, 2) * NumberOfTrains, QUnitID.m2);
-            _qPropTE[PropertyName.MolSieveRegenerationArea].Parse(regenerationArea * NumberOfTrains, QUnitID.m2);
-            _qPropTE[PropertyName.AdsorberArea].Parse(absorberArea * NumberOfTrains, QUnitID.m2);
+            _qPropTE[PropertyName.ScrubberArea].Parse(Math.Pow(scrubberDiameter + 3, 2) * NumberOfTrains, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.MolSieveRegenerationArea].Parse(regenerationArea * NumberOfTrains, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.AdsorberArea].Parse(absorberArea * NumberOfTrains, QUnitID.Area_Square_metre);
             // The bed weight is for a single train and is not multiplied by the train count.
-            _qPropTE[PropertyName.MolSieveBedWeight].Parse(bedWeight, QUnitID.kg);
-            _qPropTE[PropertyName.MolSieveVesselWeight].Parse(regenerationWeight + systemWeight + scrubberWeight, QUnitID.kg);
+            _qPropTE[PropertyName.MolSieveBedWeight].Parse(bedWeight, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.MolSieveVesselWeight].Parse(regenerationWeight + systemWeight + scrubberWeight, QUnitID.Mass_Kilograms);
         }
 
         private void ADDehy(double TotalFlowMMSCFperDay, double FlowrateM3perS, double AD_Time, double RegenTime,
@@ -542,21 +542,21 @@ namespace RalnoTo.Questor.Domain.Component
             RegenArea = Math.Pow(regenerationLength + 3, 2);
             // The bed weight becomes kg only at this point. The volume and heat terms above use
             // the figure before conversion.
-            MolSieveBedsWeight = CoreUnitDatabase.Convert(QUnitCategoryID.Weight, QUnitID.g, QUnitID.kg, MolSieveBedsWeight);
+            MolSieveBedsWeight = CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall, QUnitID.Mass_Grammes, QUnitID.Mass_Kilograms, MolSieveBedsWeight);
         }
 
         private void ReadInAdapterValues()
         {
             if (_adapter == null)
                 return;
-            _qPropTE[PropertyName.SelectedConcept].Parse((int)_adapter.SelectedConcept, QUnitID.None);
-            _qPropTE["Pressure"].Parse(_adapter.InputStream.Pressure, QUnitID.bara);
-            _qPropTE["Temperature"].Parse(_adapter.InputStream.Temperature, QUnitID.C);
-            _qPropTE["Flow"].Parse(_adapter.InputStream.GasEquivalentFlowMMScfperDay, QUnitID.MMscfd);
+            _qPropTE[PropertyName.SelectedConcept].Parse((int)_adapter.SelectedConcept, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE["Pressure"].Parse(_adapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
+            _qPropTE["Temperature"].Parse(_adapter.InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
+            _qPropTE["Flow"].Parse(_adapter.InputStream.GasEquivalentFlowMMScfperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             // The "Density" property holds the stream's water density.
-            _qPropTE["Density"].Parse(_adapter.InputStream.WaterDensity, QUnitID.kgperM3);
-            _qPropTE["GasDensity"].Parse(_adapter.InputStream.GasDensity, QUnitID.kgperM3);
-            _qPropTE["MolWeight"].Parse(_adapter.InputStream.TotalMW, QUnitID.None);
+            _qPropTE["Density"].Parse(_adapter.InputStream.WaterDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _qPropTE["GasDensity"].Parse(_adapter.InputStream.GasDensity, QUnitID.Gas_density_Kilograms_per_cubic_metre);
+            _qPropTE["MolWeight"].Parse(_adapter.InputStream.TotalMW, QUnitID.Dimensionless_Dimensionless);
             // These values are added by reference, so edits here and in the adapter share one
             // instance.
             _qPropTE.AddQValueByRef(_adapter.Spec);
@@ -675,11 +675,11 @@ namespace RalnoTo.Questor.Domain.Component
                 // RecalcSpec runs after the adapter values are read by reference, so it works on
                 // the current spec pressure and dewpoint.
                 RecalcSpec();
-                double H2OTemperatureC = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.C);
+                double H2OTemperatureC = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                 // special logic according to product spec analysis
                 if (H2OTemperatureC < -100)
                 {
-                    _qPropTE[PropertyName.Temperature].Parse(-100, QUnitID.C);
+                    _qPropTE[PropertyName.Temperature].Parse(-100, QUnitID.Temperature_Degrees_Centigrade);
                     H2OTemperatureC = -100;
                 }
                 // The process is always picked from the dewpoint here. Any process value read from
@@ -693,19 +693,19 @@ namespace RalnoTo.Questor.Domain.Component
                     // do the flash stream computing of the any corresponding properties
                     this.Flash();
                 }
-                double PBara = _qPropTE["Pressure"].ToDouble(QUnitID.bara);
-                double Temp = _qPropTE["Temperature"].ToDouble(QUnitID.C);
-                double FlowStd = _qPropTE["Flow"].ToDouble(QUnitID.Sm3perS);
-                double Density = _qPropTE["Density"].ToDouble(QUnitID.kgperM3);
-                double GasDensity = _qPropTE["GasDensity"].ToDouble(QUnitID.kgperM3);
-                double MolWeight = _qPropTE["MolWeight"].ToDouble(QUnitID.None);
+                double PBara = _qPropTE["Pressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
+                double Temp = _qPropTE["Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                double FlowStd = _qPropTE["Flow"].ToDouble(QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
+                double Density = _qPropTE["Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+                double GasDensity = _qPropTE["GasDensity"].ToDouble(QUnitID.Gas_density_Kilograms_per_cubic_metre);
+                double MolWeight = _qPropTE["MolWeight"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 double LiquidDensity = 1125;
                 double powerKW = 0;
                 GasDehydrationProcess SelectedProcess = (GasDehydrationProcess)_qPropTE["DehydrationProcess"].ToInt();
                 GasProcessingConcepts SelectedConcept = (GasProcessingConcepts)_qPropTE["SelectedMainConcept"].ToInt();
                 // ft3/s times 86400 seconds per day divided by 1e6 gives MMscfd. For example, 10
                 // ft3/s gives 0.864 MMscfd.
-                double FlowMMSCFperDay = CoreUnitDatabase.Convert(QUnitCategoryID.Flow, QUnitID.m3perS, QUnitID.ft3perS, FlowStd) * 86400.0 / 1e6;
+                double FlowMMSCFperDay = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second, QUnitID.Gas_standard_flow_Standard_cubic_feet_per_second, FlowStd) * 86400.0 / 1e6;
 
                 // Contactor and vessel sizing need the actual flow at line conditions. Train
                 // counting uses the standard flow.
@@ -717,7 +717,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _qPropTE[PropertyName.NumberOfTrains].Parse(
                     GetGasDehydrationNumberOfTrains(SelectedProcess,
                     FlowMMSCFperDay,
-                    PBara), QUnitID.None);
+                    PBara), QUnitID.Dimensionless_Dimensionless);
                 // The per-train capacity percentage comes from the train count. It is written and
                 // read back so that the integer stored in the property is what drives sizing.
                 int designCapPerTrain = GasProcessing.DesignCapacityPerTraining(_qPropTE[PropertyName.NumberOfTrains].ToInt());
@@ -726,17 +726,17 @@ namespace RalnoTo.Questor.Domain.Component
                 int numberOfTrains = _qPropTE[PropertyName.NumberOfTrains].ToInt();
 
                 // reset
-                _qPropTE[PropertyName.SystemWeight].Parse(0d, QUnitID.kg);
-                _qPropTE[PropertyName.ScrubberWeight].Parse(0d, QUnitID.kg);
-                _qPropTE[PropertyName.RegenerationWeight].Parse(0d, QUnitID.kg);
-                _qPropTE[PropertyName.GlycolWeight].Parse(0d, QUnitID.kg);
-                _qPropTE[PropertyName.ContactorArea].Parse(0d, QUnitID.m2);
-                _qPropTE[PropertyName.RegenerationArea].Parse(0d, QUnitID.m2);
-                _qPropTE[PropertyName.ScrubberArea].Parse(0d, QUnitID.m2);
-                _qPropTE[PropertyName.MolSieveRegenerationArea].Parse(0d, QUnitID.m2);
-                _qPropTE[PropertyName.AdsorberArea].Parse(0d, QUnitID.m2);
-                _qPropTE[PropertyName.MolSieveBedWeight].Parse(0d, QUnitID.kg);
-                _qPropTE[PropertyName.MolSieveVesselWeight].Parse(0d, QUnitID.kg);
+                _qPropTE[PropertyName.SystemWeight].Parse(0d, QUnitID.Mass_Kilograms);
+                _qPropTE[PropertyName.ScrubberWeight].Parse(0d, QUnitID.Mass_Kilograms);
+                _qPropTE[PropertyName.RegenerationWeight].Parse(0d, QUnitID.Mass_Kilograms);
+                _qPropTE[PropertyName.GlycolWeight].Parse(0d, QUnitID.Mass_Kilograms);
+                _qPropTE[PropertyName.ContactorArea].Parse(0d, QUnitID.Area_Square_metre);
+                _qPropTE[PropertyName.RegenerationArea].Parse(0d, QUnitID.Area_Square_metre);
+                _qPropTE[PropertyName.ScrubberArea].Parse(0d, QUnitID.Area_Square_metre);
+                _qPropTE[PropertyName.MolSieveRegenerationArea].Parse(0d, QUnitID.Area_Square_metre);
+                _qPropTE[PropertyName.AdsorberArea].Parse(0d, QUnitID.Area_Square_metre);
+                _qPropTE[PropertyName.MolSieveBedWeight].Parse(0d, QUnitID.Mass_Kilograms);
+                _qPropTE[PropertyName.MolSieveVesselWeight].Parse(0d, QUnitID.Mass_Kilograms);
                 if (SelectedProcess == GasDehydrationProcess.MolecularSieve)
                 {
                     // expected pressure is bar a
@@ -757,36 +757,36 @@ namespace RalnoTo.Questor.Domain.Component
                     SizeTEG(SelectedConcept, numberOfTrains, designCapPerTrain, PBara, Temp, MolWeight, FlowrateM3perS, GasDensity, LiquidDensity, SelectedProcess, out powerKW);
                 }
                 // SI is consistenet with metric set up  kw
-                double kw = CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, QUnitID.KW, QUnitID.kW, powerKW);
-                _qPropTE[PropertyName.Power].Parse(kw, QUnitID.kW);
+                double kw = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Kilowatts, QUnitID.Mechanical_power_Kilowatts, powerKW);
+                _qPropTE[PropertyName.Power].Parse(kw, QUnitID.Mechanical_power_Kilowatts);
                 // a couple of checks here
-                if (Double.IsNaN(_qPropTE[PropertyName.Power].ToDouble(QUnitID.kW)))
+                if (Double.IsNaN(_qPropTE[PropertyName.Power].ToDouble(QUnitID.Mechanical_power_Kilowatts)))
                 {
-                    _qPropTE[PropertyName.Power].Parse(0, QUnitID.kW);
+                    _qPropTE[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Kilowatts);
                 }
-                if (Double.IsNaN(_qPropTE[PropertyName.GlycolWeight].ToDouble(QUnitID.kg)))
+                if (Double.IsNaN(_qPropTE[PropertyName.GlycolWeight].ToDouble(QUnitID.Mass_Kilograms)))
                 {
-                    _qPropTE[PropertyName.GlycolWeight].Parse(0, QUnitID.kg);
+                    _qPropTE[PropertyName.GlycolWeight].Parse(0, QUnitID.Mass_Kilograms);
                 }
-                if (Double.IsNaN(_qPropTE[PropertyName.MolSieveBedWeight].ToDouble(QUnitID.kg)))
+                if (Double.IsNaN(_qPropTE[PropertyName.MolSieveBedWeight].ToDouble(QUnitID.Mass_Kilograms)))
                 {
-                    _qPropTE[PropertyName.MolSieveBedWeight].Parse(0, QUnitID.kg);
+                    _qPropTE[PropertyName.MolSieveBedWeight].Parse(0, QUnitID.Mass_Kilograms);
                 }
-                if (Double.IsNaN(_qPropTE[PropertyName.MolSieveVesselWeight].ToDouble(QUnitID.kg)))
+                if (Double.IsNaN(_qPropTE[PropertyName.MolSieveVesselWeight].ToDouble(QUnitID.Mass_Kilograms)))
                 {
-                    _qPropTE[PropertyName.MolSieveVesselWeight].Parse(0, QUnitID.kg);
+                    _qPropTE[PropertyName.MolSieveVesselWeight].Parse(0, QUnitID.Mass_Kilograms);
                 }
-                if (Double.IsNaN(_qPropTE[PropertyName.RegenerationWeight].ToDouble(QUnitID.kg)))
+                if (Double.IsNaN(_qPropTE[PropertyName.RegenerationWeight].ToDouble(QUnitID.Mass_Kilograms)))
                 {
-                    _qPropTE[PropertyName.RegenerationWeight].Parse(0, QUnitID.kg);
+                    _qPropTE[PropertyName.RegenerationWeight].Parse(0, QUnitID.Mass_Kilograms);
                 }
-                if (Double.IsNaN(_qPropTE[PropertyName.ScrubberWeight].ToDouble(QUnitID.kg)))
+                if (Double.IsNaN(_qPropTE[PropertyName.ScrubberWeight].ToDouble(QUnitID.Mass_Kilograms)))
                 {
-                    _qPropTE[PropertyName.ScrubberWeight].Parse(0, QUnitID.kg);
+                    _qPropTE[PropertyName.ScrubberWeight].Parse(0, QUnitID.Mass_Kilograms);
                 }
-                if (Double.IsNaN(_qPropTE[PropertyName.SystemWeight].ToDouble(QUnitID.kg)))
+                if (Double.IsNaN(_qPropTE[PropertyName.SystemWeight].ToDouble(QUnitID.Mass_Kilograms)))
                 {
-                    _qPropTE[PropertyName.SystemWeight].Parse(0, QUnitID.kg);
+                    _qPropTE[PropertyName.SystemWeight].Parse(0, QUnitID.Mass_Kilograms);
                 }
             }
             catch (Exception ex)
@@ -799,15 +799,15 @@ namespace RalnoTo.Questor.Domain.Component
         }
         private void ZeroThisComponent()
         {
-            _qPropTE[PropertyName.NumberOfTrains].Parse(0, QUnitID.None);
-            _qPropTE[PropertyName.Power].Parse(0, QUnitID.kW);
-            _qPropTE[PropertyName.SystemWeight].Parse(0, QUnitID.kg);
-            _qPropTE[PropertyName.ScrubberWeight].Parse(0, QUnitID.kg);
-            _qPropTE[PropertyName.ScrubberArea].Parse(0, QUnitID.m2);
-            _qPropTE[PropertyName.RegenerationWeight].Parse(0, QUnitID.kg);
-            _qPropTE[PropertyName.GlycolWeight].Parse(0, QUnitID.kg);
-            _qPropTE[PropertyName.MolSieveBedWeight].Parse(0, QUnitID.kg);
-            _qPropTE[PropertyName.MolSieveVesselWeight].Parse(0, QUnitID.kg);
+            _qPropTE[PropertyName.NumberOfTrains].Parse(0, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Kilowatts);
+            _qPropTE[PropertyName.SystemWeight].Parse(0, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.ScrubberWeight].Parse(0, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.ScrubberArea].Parse(0, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.RegenerationWeight].Parse(0, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.GlycolWeight].Parse(0, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.MolSieveBedWeight].Parse(0, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.MolSieveVesselWeight].Parse(0, QUnitID.Mass_Kilograms);
             // The output is rebuilt as a copy of the inlet, or left empty when there is no
             // adapter.
             _outputStream = new QStream();
@@ -833,8 +833,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double TotalGasFlow = _qPropTE["Flow"].ToDouble(QUnitID.MMscfd);
-                double designCapPerTrain = _qPropTE[PropertyName.DesignCapPerTrain].ToDouble(QUnitID.None); // NB: this is integer already
+                double TotalGasFlow = _qPropTE["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double designCapPerTrain = _qPropTE[PropertyName.DesignCapPerTrain].ToDouble(QUnitID.Dimensionless_Dimensionless); // NB: this is integer already
                 // The flow of one train at its design capacity. For example, 100 MMscfd at 50 %
                 // gives 50.
                 return TotalGasFlow * designCapPerTrain / 100;

@@ -83,50 +83,50 @@ namespace RalnoTo.Questor.Domain.Component
             QProperties qPropTE = this._qPropTE;            
 
             // New properties
-            qPropTE.CreateProperty(PropertyName.AirCoolerWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.AirCoolerArea, QValueType.Real, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.WaterCoolerWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.WaterCoolerArea, QValueType.Real, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.CoolingPower, QValueType.Real, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.GasCoolerTrainsXCapPerTrain, QValueType.Text, QUnitCategoryID.None);
-            qPropTE.CreateProperty(PropertyName.AcidGasAminePhysicalSolvWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.AcidGasZincOxideVesselWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.AcidGasZincOxideBedWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.AcidGasRemovalArea, QValueType.Real, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.AcidGasRemovalPower, QValueType.Real, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.DehyGlycolWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DehyMolecularSieveBedWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DehydrationArea, QValueType.Real, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DehydrationPower, QValueType.Real, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.DehyMolecularSieveVesselWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DewpointLTSExchangerWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DewpointLTSExchangerArea, QValueType.Real, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DewpointRefrigerationWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DewpointRefrigerationArea, QValueType.Real, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DewpointTurboExpanderWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DewpointTurboExpanderArea, QValueType.Real, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DewpointControlPower, QValueType.Real, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.DeethaniserWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.DeethaniserArea, QValueType.Real, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.DeethaniserPower, QValueType.Real, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.StabiliserWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.StabiliserArea, QValueType.Real, QUnitCategoryID.Area);
-            qPropTE.CreateProperty(PropertyName.StabiliserPower, QValueType.Real, QUnitCategoryID.Power);
-            qPropTE.CreateProperty(PropertyName.SulphurRemovalWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.TailGasUnitWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.IncinerationWeight, QValueType.Real, QUnitCategoryID.Weight);
-            qPropTE.CreateProperty(PropertyName.MeteringWeight, QValueType.Real, QUnitCategoryID.Weight);
+            qPropTE.CreateProperty(PropertyName.AirCoolerWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.AirCoolerArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qPropTE.CreateProperty(PropertyName.WaterCoolerWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.WaterCoolerArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qPropTE.CreateProperty(PropertyName.CoolingPower, QValueType.Real, QUnitCategoryID.PowerLarge);
+            qPropTE.CreateProperty(PropertyName.GasCoolerTrainsXCapPerTrain, QValueType.Text, QUnitCategoryID.Dimensionless);
+            qPropTE.CreateProperty(PropertyName.AcidGasAminePhysicalSolvWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.AcidGasZincOxideVesselWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.AcidGasZincOxideBedWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.AcidGasRemovalArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qPropTE.CreateProperty(PropertyName.AcidGasRemovalPower, QValueType.Real, QUnitCategoryID.PowerLarge);
+            qPropTE.CreateProperty(PropertyName.DehyGlycolWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.DehyMolecularSieveBedWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.DehydrationArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qPropTE.CreateProperty(PropertyName.DehydrationPower, QValueType.Real, QUnitCategoryID.PowerLarge);
+            qPropTE.CreateProperty(PropertyName.DehyMolecularSieveVesselWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.DewpointLTSExchangerWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.DewpointLTSExchangerArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qPropTE.CreateProperty(PropertyName.DewpointRefrigerationWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.DewpointRefrigerationArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qPropTE.CreateProperty(PropertyName.DewpointTurboExpanderWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.DewpointTurboExpanderArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qPropTE.CreateProperty(PropertyName.DewpointControlPower, QValueType.Real, QUnitCategoryID.PowerLarge);
+            qPropTE.CreateProperty(PropertyName.DeethaniserWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.DeethaniserArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qPropTE.CreateProperty(PropertyName.DeethaniserPower, QValueType.Real, QUnitCategoryID.PowerLarge);
+            qPropTE.CreateProperty(PropertyName.StabiliserWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.StabiliserArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            qPropTE.CreateProperty(PropertyName.StabiliserPower, QValueType.Real, QUnitCategoryID.PowerLarge);
+            qPropTE.CreateProperty(PropertyName.SulphurRemovalWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.TailGasUnitWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.IncinerationWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            qPropTE.CreateProperty(PropertyName.MeteringWeight, QValueType.Real, QUnitCategoryID.MassLarge);
             qPropTE.CreateProperty(PropertyName.MeteringWeightCount, QValueType.Integer);
-            qPropTE.CreateProperty(PropertyName.MeteringArea, QValueType.Real, QUnitCategoryID.Area);
+            qPropTE.CreateProperty(PropertyName.MeteringArea, QValueType.Real, QUnitCategoryID.AreaMedium);
             qPropTE.CreateProperty(PropertyName.MeteringAreaCount, QValueType.Integer);
             qPropTE.CreateProperty("OutputGasFlow", QValueType.Real, QUnitCategoryID.MassFlow);
             qPropTE.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.MolarFlow);
             qPropTE.CreateProperty(PropertyName.IsOilCase, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.IsOffshore, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.IsLngPlant, QValueType.Boolean);            
-            qPropTE.CreateProperty(PropertyName.TotalPower, QValueType.Real, QUnitCategoryID.Power);
+            qPropTE.CreateProperty(PropertyName.TotalPower, QValueType.Real, QUnitCategoryID.PowerLarge);
             qPropTE.CreateProperty(PropertyName.GasOutStreamPressure, QValueType.Real, QUnitCategoryID.Pressure);
-            qPropTE.CreateProperty(PropertyName.GasOutStreamMW, QValueType.Real, QUnitCategoryID.Unknown);
+            qPropTE.CreateProperty(PropertyName.GasOutStreamMW, QValueType.Real, QUnitCategoryID.Dimensionless);
 
             // Option lists are tied to enum values. Changing the enum order changes what saved
             // integers mean.
@@ -154,13 +154,13 @@ namespace RalnoTo.Questor.Domain.Component
             };
             qPropTE.CreateProperty(PropertyName.OilExportMethod, oilExportMethods);
 
-            qPropTE.CreateProperty(PropertyName.WaterCoolerDuty, QValueType.Real, QUnitCategoryID.HeatFlux);
+            qPropTE.CreateProperty(PropertyName.WaterCoolerDuty, QValueType.Real, QUnitCategoryID.HeatDuty);
             qPropTE.CreateProperty(PropertyName.NGLExported, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.LPGExported, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.GasolineExported, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.SpikeGasoline, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.IsProductionFacility, QValueType.Boolean);
-            qPropTE.CreateProperty(PropertyName.UtilityHeatingMediumDuty, QValueType.Real, QUnitCategoryID.HeatFlux);
+            qPropTE.CreateProperty(PropertyName.UtilityHeatingMediumDuty, QValueType.Real, QUnitCategoryID.HeatDuty);
 
             // Reset properties
             qPropTE[PropertyName.IsOilCase].Parse(true);
@@ -172,23 +172,23 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE[PropertyName.LPGExported].Parse(!IsOffshore);
             qPropTE[PropertyName.GasolineExported].Parse(!IsOffshore);
 
-            QUnitID baseWeightUnitID = QUnitID.Tonne;
+            QUnitID baseWeightUnitID = QUnitID.Mass_Tonnes;
             qPropTE["AirCoolerWeight"].Parse(0, baseWeightUnitID);
 
             qPropTE["WaterCoolerWeight"].Parse(0, baseWeightUnitID);
 
-            qPropTE["CoolingPower"].Parse(0, QUnitID.MW);
+            qPropTE["CoolingPower"].Parse(0, QUnitID.Mechanical_power_Megawatts);
 
             qPropTE["AcidGasAminePhysicalSolvWeight"].Parse(0, baseWeightUnitID);
             qPropTE["AcidGasZincOxideVesselWeight"].Parse(0, baseWeightUnitID);
             qPropTE["AcidGasZincOxideBedWeight"].Parse(0, baseWeightUnitID);
-            qPropTE["AcidGasRemovalArea"].Parse(0, QUnitID.M2);
-            qPropTE["AcidGasRemovalPower"].Parse(0, QUnitID.MW);
+            qPropTE["AcidGasRemovalArea"].Parse(0, QUnitID.Area_Square_metre);
+            qPropTE["AcidGasRemovalPower"].Parse(0, QUnitID.Mechanical_power_Megawatts);
 
             qPropTE["DehyGlycolWeight"].Parse(0, baseWeightUnitID);
             qPropTE["DehyMolecularSieveBedWeight"].Parse(0, baseWeightUnitID);
-            qPropTE["DehydrationArea"].Parse(0, QUnitID.M2);
-            qPropTE["DehydrationPower"].Parse(0, QUnitID.MW);
+            qPropTE["DehydrationArea"].Parse(0, QUnitID.Area_Square_metre);
+            qPropTE["DehydrationPower"].Parse(0, QUnitID.Mechanical_power_Megawatts);
             qPropTE["DehyMolecularSieveVesselWeight"].Parse(0, baseWeightUnitID);
 
             qPropTE["DewpointLTSExchangerWeight"].Parse(0, baseWeightUnitID);
@@ -196,27 +196,27 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE["DewpointTurboExpanderWeight"].Parse(0, baseWeightUnitID);
 
             qPropTE["DeethaniserWeight"].Parse(0, baseWeightUnitID);
-            qPropTE["DeethaniserArea"].Parse(0, QUnitID.M2);
-            qPropTE["DeethaniserPower"].Parse(0, QUnitID.MW);
+            qPropTE["DeethaniserArea"].Parse(0, QUnitID.Area_Square_metre);
+            qPropTE["DeethaniserPower"].Parse(0, QUnitID.Mechanical_power_Megawatts);
             qPropTE["StabiliserWeight"].Parse(0, baseWeightUnitID);
-            qPropTE["StabiliserArea"].Parse(0, QUnitID.M2);
-            qPropTE["Stabiliserpower"].Parse(0, QUnitID.MW);
+            qPropTE["StabiliserArea"].Parse(0, QUnitID.Area_Square_metre);
+            qPropTE["Stabiliserpower"].Parse(0, QUnitID.Mechanical_power_Megawatts);
             qPropTE["SulphurRemoverWeight"].Parse(0, baseWeightUnitID);
             qPropTE["TailGasUnitWeight"].Parse(0, baseWeightUnitID);
             qPropTE["IncinerationWeight"].Parse(0, baseWeightUnitID);
 
             qPropTE["MeteringWeight"].Parse(0, baseWeightUnitID);
-            qPropTE["MeteringArea"].Parse(0, QUnitID.M2);
+            qPropTE["MeteringArea"].Parse(0, QUnitID.Area_Square_metre);
 
-            qPropTE["OutputGasFlow"].Parse(0, QUnitID.MMscf_per_d);
+            qPropTE["OutputGasFlow"].Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
-            qPropTE["Flow"].Parse(0, QUnitID.Mol_per_s);
+            qPropTE["Flow"].Parse(0, QUnitID.Molar_flow_Kilogram_moles_per_second);
 
-            qPropTE["TotalPower"].Parse(0, QUnitID.MW);
-            qPropTE["GasOutStreamPressure"].Parse(0, QUnitID.barA);
+            qPropTE["TotalPower"].Parse(0, QUnitID.Mechanical_power_Megawatts);
+            qPropTE["GasOutStreamPressure"].Parse(0, QUnitID.Pressure_Bars_absolute);
 
             // 19kg/kmol
-            qPropTE["GasOutStreamMW"].Parse(19, QUnitID.Unknown);
+            qPropTE["GasOutStreamMW"].Parse(19, QUnitID.Dimensionless_Dimensionless);
             qPropTE["GasExportMethod"].Parse((int)SelectedGasExportMethod.FlareFuelTwoPhase);
             qPropTE["OilExportMethod"].Parse((int)SelectedOilExportMethod.PipelineToShore);
 
@@ -233,7 +233,7 @@ namespace RalnoTo.Questor.Domain.Component
             // acid gas removal
             qPropTE.CreateProperty("CO2MembraneSelection", QValueType.Boolean);
             qPropTE["CO2MembraneSelection"].DisplayName = "Process membrane AGR";
-            qPropTE.CreateProperty("CO2MembraneSpec", QValueType.Real, QUnitCategoryID.VolumePercent);
+            qPropTE.CreateProperty("CO2MembraneSpec", QValueType.Real, QUnitCategoryID.GasConcentrationCO2);
             qPropTE["CO2MembraneSpec"].DisplayName = "Membrane AGR CO2 specification";
             QValueEnumOption[] co2membranProcesses =
             {
@@ -244,9 +244,9 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE["CO2MembraneProcess"].DisplayName = "Membrane AGR CO2 process";
             qPropTE.CreateProperty("ConventionalSelection", QValueType.Boolean);
             qPropTE["ConventionalSelection"].DisplayName = "Process conventional AGR";
-            qPropTE.CreateProperty("H2SLeftppm", QValueType.Real, QUnitCategoryID.VolumePpm);
+            qPropTE.CreateProperty("H2SLeftppm", QValueType.Real, QUnitCategoryID.GasConcentrationH2S);
             qPropTE["H2SLeftppm"].DisplayName = "Conventional AGR H2S specification";
-            qPropTE.CreateProperty("CO2LeftPercent", QValueType.Real, QUnitCategoryID.VolumePercent);
+            qPropTE.CreateProperty("CO2LeftPercent", QValueType.Real, QUnitCategoryID.GasConcentrationCO2);
             qPropTE["CO2LeftPercent"].DisplayName = "Conventional AGR CO2 specification";
             QValueEnumOption[] acidGasRemovalProcessOptions =
             {
@@ -269,7 +269,7 @@ namespace RalnoTo.Questor.Domain.Component
             // dehydration
             qPropTE.CreateProperty("DehydrationTemperature", QValueType.Real, QUnitCategoryID.Temperature);
             qPropTE.CreateProperty("DewpointPressure", QValueType.Real, QUnitCategoryID.Pressure);
-            qPropTE.CreateProperty("WaterRate", QValueType.Real, QUnitCategoryID.VolumekgPerMMscf);
+            qPropTE.CreateProperty("WaterRate", QValueType.Real, QUnitCategoryID.WaterContentOfGas);
             QValueEnumOption[] gasDehydrationOptions =
             {
                 // By convention, zero denotes that the property has no defined value.
@@ -320,35 +320,35 @@ namespace RalnoTo.Questor.Domain.Component
 
             // default value
             qPropTE["HeatExchangerSubType"].Parse((int)HeatExchanger.HeatExchangerType.FinFan);
-            qPropTE["GasCoolingSpec"].Parse(38.0, QUnitID.C);
-            qPropTE["AmbientTemperature"].Parse(30.0, QUnitID.C);
-            qPropTE["Tout_t"].Parse(38.0, QUnitID.C);
+            qPropTE["GasCoolingSpec"].Parse(38.0, QUnitID.Temperature_Degrees_Centigrade);
+            qPropTE["AmbientTemperature"].Parse(30.0, QUnitID.Temperature_Degrees_Centigrade);
+            qPropTE["Tout_t"].Parse(38.0, QUnitID.Temperature_Degrees_Centigrade);
             qPropTE["NumberOfTrains"].Parse(1);
             qPropTE["CapacityPerTrain"].Parse(100);
 
-            qPropTE["H2SLeftppm"].Parse(0.0, QUnitID.ppm);
-            qPropTE["CO2LeftPercent"].Parse(0.0, QUnitID.Percent);
+            qPropTE["H2SLeftppm"].Parse(0.0, QUnitID.Gas_concentration_Parts_per_million);
+            qPropTE["CO2LeftPercent"].Parse(0.0, QUnitID.Gas_concentration_Percentage);
             qPropTE["AcidGasRemovalProcess"].Parse((int)AcidGasRemovalProcess.Selexol);
             qPropTE["AcidGasRemovalTrains"].Parse(1);
             qPropTE["AcidGasDesignCapPerTrain"].Parse(100);
 
-            qPropTE["DehydrationTemperature"].Parse(-21.7, QUnitID.C);
-            qPropTE["PressureSpec"].Parse(70.0, QUnitID.barA);
-            qPropTE["WaterRate"].Parse(1.5, QUnitID.kgMMscf);
+            qPropTE["DehydrationTemperature"].Parse(-21.7, QUnitID.Temperature_Degrees_Centigrade);
+            qPropTE["PressureSpec"].Parse(70.0, QUnitID.Pressure_Bars_absolute);
+            qPropTE["WaterRate"].Parse(1.5, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 
             qPropTE["DehydrationProcess"].Parse((int)GasDehydrationProcess.TEGColdFinger);
             qPropTE["DehydrationTrains"].Parse(5);
             qPropTE["DehydrationDesignCapPerTrain"].Parse(100);
             qPropTE["GasDehydrationSpec"].Parse((int)DehydrationSpecUnit.DewpointTemperature);
 
-            qPropTE["DewpointTemperature"].Parse(-20, QUnitID.C);
+            qPropTE["DewpointTemperature"].Parse(-20, QUnitID.Temperature_Degrees_Centigrade);
             qPropTE["DewpointProcess"].Parse((int)DewpointProcess.Expander);
             qPropTE["DewpointControlTrains"].Parse(5);
             qPropTE["DewpointDesignCapPerTrain"].Parse(100);           
 
-            qPropTE["ACHETin_s"].Parse(33.0, QUnitID.C);
-            qPropTE["SATTin_s"].Parse(20.0, QUnitID.C);
-            qPropTE["Tout_t"].Parse(41.0, QUnitID.C);
+            qPropTE["ACHETin_s"].Parse(33.0, QUnitID.Temperature_Degrees_Centigrade);
+            qPropTE["SATTin_s"].Parse(20.0, QUnitID.Temperature_Degrees_Centigrade);
+            qPropTE["Tout_t"].Parse(41.0, QUnitID.Temperature_Degrees_Centigrade);
 
             qPropTE.CreateProperty("ProcessCooling", QValueType.Boolean);
             qPropTE.CreateProperty("ProcessMercuryRemoval", QValueType.Boolean);
@@ -387,14 +387,14 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE.CreateProperty("CapacityAcidGasRemoval", QValueType.Real, QUnitCategoryID.MassFlow);
             qPropTE.CreateProperty("CapacityDehydration", QValueType.Real, QUnitCategoryID.MassFlow);
             qPropTE.CreateProperty("CapacityDewpointControl", QValueType.Real, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityDeethaniser", QValueType.Real, QUnitCategoryID.VolumeFlow);
-            qPropTE.CreateProperty("CapacityStabiliser", QValueType.Real, QUnitCategoryID.VolumeFlow);
+            qPropTE.CreateProperty("CapacityDeethaniser", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
+            qPropTE.CreateProperty("CapacityStabiliser", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
             qPropTE["CapacityCooling"].Parse(0, QUnitID.Sm3_per_d);
             qPropTE["CapacityAcidGasRemoval"].Parse(0, QUnitID.Sm3_per_d);
             qPropTE["CapacityDehydration"].Parse(0, QUnitID.Sm3_per_d);
             qPropTE["CapacityDewpointControl"].Parse(0, QUnitID.Sm3_per_d);
-            qPropTE["CapacityDeethaniser"].Parse(0, QUnitID.bpd);
-            qPropTE["CapacityStabiliser"].Parse(0, QUnitID.bpd);
+            qPropTE["CapacityDeethaniser"].Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            qPropTE["CapacityStabiliser"].Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
             // sulphur removal
             QValueEnumOption[] sulpurRemovalOptions =
@@ -409,7 +409,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             qPropTE["SpikeGasoline"].Parse(false);
             qPropTE["IsProductionFacility"].Parse(false);
-            qPropTE["UtilityHeatingMediumDuty"].Parse(0.0, QUnitID.MW_HeatFlux);
+            qPropTE["UtilityHeatingMediumDuty"].Parse(0.0, QUnitID.Heat_duty_Megawatts);
 
             CreateValidators();
         }
@@ -420,8 +420,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (Adapter == null)
                 return;
 
-            _qPropTE["ACHETin_s"].Parse(Adapter.AirTemperature.ToDouble(QUnitID.C), QUnitID.C);
-            _qPropTE["SATTin_s"].Parse(Adapter.CoolantInletTemperature.ToDouble(QUnitID.C), QUnitID.C);
+            _qPropTE["ACHETin_s"].Parse(Adapter.AirTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade);
+            _qPropTE["SATTin_s"].Parse(Adapter.CoolantInletTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade);
             _qPropTE["OilCase"].Parse(Adapter.IsOilCase);
             _qPropTE["GasExportMethod"].Parse((int)Adapter.GasExportMethod);
             _qPropTE["OilExportMethod"].Parse((int)Adapter.OilExportMethod);
@@ -486,10 +486,10 @@ namespace RalnoTo.Questor.Domain.Component
                 switch ((HeatExchanger.HeatExchangerType)heatExchanger.Properties["HeatExchangerSubType"].ToInt())
                 {
                     case HeatExchanger.HeatExchangerType.FinFan:
-                        inletMediumTemperature = heatExchanger.Properties["ACHETin_s"].ToDouble(QUnitID.C);
+                        inletMediumTemperature = heatExchanger.Properties["ACHETin_s"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                         break;
                     case HeatExchanger.HeatExchangerType.ShellAndTube:
-                        inletMediumTemperature = heatExchanger.Properties["SATTin_s"].ToDouble(QUnitID.C);
+                        inletMediumTemperature = heatExchanger.Properties["SATTin_s"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                         break;
                     default:
                         break;
@@ -499,7 +499,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // medium inlet. A 30 °C medium gives 40 °C and a 35 °C medium gives 43 °C. An
                 // unknown exchanger type leaves the medium at 0 °C, so the 40 °C floor applies.
                 Double toutSpec = Math.Max(40.0, inletMediumTemperature + 8.0);
-                heatExchanger.Properties["Tout_t"].Parse(toutSpec, QUnitID.C);
+                heatExchanger.Properties["Tout_t"].Parse(toutSpec, QUnitID.Temperature_Degrees_Centigrade);
                 heatExchanger.Calculate();
             }
             else
@@ -556,12 +556,12 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                double InletH2S = ((IQTechnicalEngine)Stream2).Properties["H2S"].ToDouble(QUnitID.ppm);
-                double InletCO2 = ((IQTechnicalEngine)Stream2).Properties["CO2"].ToDouble(QUnitID.Percent);
+                double InletH2S = ((IQTechnicalEngine)Stream2).Properties["H2S"].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
+                double InletCO2 = ((IQTechnicalEngine)Stream2).Properties["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
 
-                double H2SLeftppm = _qPropTE["H2SLeftppm"].ToDouble(QUnitID.ppm);
-                double CO2LeftPercent = _qPropTE["CO2LeftPercent"].ToDouble(QUnitID.Percent);
-                double specCO2MembraneInPercent = _qPropTE["CO2MembraneSpec"].ToDouble(QUnitID.Percent);
+                double H2SLeftppm = _qPropTE["H2SLeftppm"].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
+                double CO2LeftPercent = _qPropTE["CO2LeftPercent"].ToDouble(QUnitID.Gas_concentration_Percentage);
+                double specCO2MembraneInPercent = _qPropTE["CO2MembraneSpec"].ToDouble(QUnitID.Gas_concentration_Percentage);
                 bool conductAgrDueToH2Sslip = InletH2S > H2SLeftppm;
                 // CO2 alone triggers acid gas removal only for concepts that take CO2 out in this
                 // unit. It fires when the inlet exceeds either the conventional or the membrane
@@ -610,10 +610,10 @@ namespace RalnoTo.Questor.Domain.Component
                     ToggleDehydrator();
 
                 _qPropTE["WaterRate"].Assign(_qPropTE["WaterRate"]);
-                _qPropTE["PressureSpec"].Parse(70, QUnitID.barA);
+                _qPropTE["PressureSpec"].Parse(70, QUnitID.Pressure_Bars_absolute);
                 // The dehydration target is recomputed from the product concept at every
                 // configuration, so a user-entered dehydration temperature does not survive.
-                _qPropTE["DehydrationTemperature"].Parse(DehyDewpointRequiredTemperatureC, QUnitID.C);
+                _qPropTE["DehydrationTemperature"].Parse(DehyDewpointRequiredTemperatureC, QUnitID.Temperature_Degrees_Centigrade);
 
                 ((IQTechnicalEngine)_dehydrator).Calculate();
             }
@@ -864,9 +864,9 @@ namespace RalnoTo.Questor.Domain.Component
                     DataItem.Gas_Processing,
                     outputGasMMScfD,
                     tblMeteringWeights.MMSCFDField,
-                    QUnitID.MMscf_per_d,
+                    QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day,
                     tblMeteringWeights.WeightTeField,
-                    QUnitID.Tonne,
+                    QUnitID.Mass_Tonnes,
                     _qPropTE["MeteringWeightCount"]
                     );
                 // Metering footprint is looked up only onshore. Offshore it stays zero while the
@@ -879,15 +879,15 @@ namespace RalnoTo.Questor.Domain.Component
                         DataItem.Gas_Processing,
                         outputGasMMScfD,
                         tblMeteringWeights.MMSCFDField,
-                        QUnitID.MMscf_per_d,
+                        QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day,
                         tblMeteringWeights.AreaM2Field,
-                        QUnitID.M2,
+                        QUnitID.Area_Square_metre,
                         _qPropTE["MeteringAreaCount"]
                        );
                 }
             }
-            _qPropTE[PropertyName.MeteringWeight].Parse(skidWeight, QUnitID.Tonne);
-            _qPropTE[PropertyName.MeteringArea].Parse(skidArea, QUnitID.M2);
+            _qPropTE[PropertyName.MeteringWeight].Parse(skidWeight, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.MeteringArea].Parse(skidArea, QUnitID.Area_Square_metre);
         }
 
         private Boolean IsGasMeteringActive()
@@ -935,25 +935,25 @@ namespace RalnoTo.Questor.Domain.Component
                 if (((IQTechnicalEngine)_cooler).Properties["HeatExchangerSubType"].ToInt() == (int)HeatExchanger.HeatExchangerType.FinFan)
                 {
                     Double weightTe = _cooler.DryWeightTeAllTrains;
-                    _qPropTE[PropertyName.AirCoolerWeight].Parse(weightTe, QUnitID.Tonne);
+                    _qPropTE[PropertyName.AirCoolerWeight].Parse(weightTe, QUnitID.Mass_Tonnes);
 
                     // Air cooler footprint is estimated at 3.2 m² per tonne of dry weight. A 10 t
                     // cooler gives 32 m².
                     Double footprintAreaMSqr = weightTe * 3.2;
-                    _qPropTE[PropertyName.AirCoolerArea].Parse(footprintAreaMSqr, QUnitID.M2);
+                    _qPropTE[PropertyName.AirCoolerArea].Parse(footprintAreaMSqr, QUnitID.Area_Square_metre);
 
                     Double powerMw = _cooler.ElectricalPowerMWAllTrains;
-                    _qPropTE[PropertyName.CoolingPower].Parse(powerMw, QUnitID.MW);
+                    _qPropTE[PropertyName.CoolingPower].Parse(powerMw, QUnitID.Mechanical_power_Megawatts);
                 }
                 else
                 {
                     Double weightTe = _cooler.DryWeightTeAllTrains;
-                    _qPropTE[PropertyName.WaterCoolerWeight].Parse(weightTe, QUnitID.Tonne);
+                    _qPropTE[PropertyName.WaterCoolerWeight].Parse(weightTe, QUnitID.Mass_Tonnes);
 
                     // Shell-and-tube coolers get a fixed 90 m² whatever their size, and their
                     // power is left at zero.
                     Double footprintAreaMSqr = 90.0;
-                    _qPropTE[PropertyName.WaterCoolerArea].Parse(footprintAreaMSqr, QUnitID.M2);
+                    _qPropTE[PropertyName.WaterCoolerArea].Parse(footprintAreaMSqr, QUnitID.Area_Square_metre);
                 }
             }
 
@@ -967,25 +967,25 @@ namespace RalnoTo.Questor.Domain.Component
             if (_acidGas != null)
             {
                 QProperties acidGasProperties = ((IQTechnicalEngine)_acidGas).Properties;
-                Double membraneAreaM2 = acidGasProperties["CO2MembraneArea"].ToDouble(QUnitID.M2);
+                Double membraneAreaM2 = acidGasProperties["CO2MembraneArea"].ToDouble(QUnitID.Area_Square_metre);
 
-                Double AminePerVesselWeightTe = acidGasProperties["AmineWeight"].ToDouble(QUnitID.Tonne);
+                Double AminePerVesselWeightTe = acidGasProperties["AmineWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 Int32 numberOfTrains = acidGasProperties["AcidGasRemovalTrains"].ToInt();
-                _qPropTE["AcidGasAminePhysicalSolvWeight"].Parse(numberOfTrains * AminePerVesselWeightTe, QUnitID.Tonne);
+                _qPropTE["AcidGasAminePhysicalSolvWeight"].Parse(numberOfTrains * AminePerVesselWeightTe, QUnitID.Mass_Tonnes);
 
-                Double SingleVesselWeightTe = acidGasProperties["ZincOxideVesselWeight"].ToDouble(QUnitID.Tonne);
+                Double SingleVesselWeightTe = acidGasProperties["ZincOxideVesselWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 numberOfTrains = acidGasProperties["AcidGasRemovalTrains"].ToInt();
-                _qPropTE["AcidGasZincOxideVesselWeight"].Parse(numberOfTrains * SingleVesselWeightTe, QUnitID.Tonne);
+                _qPropTE["AcidGasZincOxideVesselWeight"].Parse(numberOfTrains * SingleVesselWeightTe, QUnitID.Mass_Tonnes);
 
-                Double OuterBedWeightTe = acidGasProperties["ZincOxideBedWeight"].ToDouble(QUnitID.Tonne);
+                Double OuterBedWeightTe = acidGasProperties["ZincOxideBedWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 numberOfTrains = acidGasProperties["AcidGasRemovalTrains"].ToInt();
-                _qPropTE["AcidGasZincOxideBedWeight"].Parse(numberOfTrains * OuterBedWeightTe, QUnitID.Tonne);
+                _qPropTE["AcidGasZincOxideBedWeight"].Parse(numberOfTrains * OuterBedWeightTe, QUnitID.Mass_Tonnes);
 
-                Double SweeteningContactorArea = acidGasProperties["SweeteningContactorArea"].ToDouble(QUnitID.M2);
-                Double SweeteningRegenerationArea = acidGasProperties["SweeteningRegenerationArea"].ToDouble(QUnitID.M2);
-                Double ZincOxideVesselArea = acidGasProperties["ZincOxideVesselArea"].ToDouble(QUnitID.M2);
-                Double ZincOxideOutletArea = acidGasProperties["ZincOxideOutletArea"].ToDouble(QUnitID.M2);
-                Double SweeteningInletScrubberArea = acidGasProperties["SweeteningInletScrubberArea"].ToDouble(QUnitID.M2);
+                Double SweeteningContactorArea = acidGasProperties["SweeteningContactorArea"].ToDouble(QUnitID.Area_Square_metre);
+                Double SweeteningRegenerationArea = acidGasProperties["SweeteningRegenerationArea"].ToDouble(QUnitID.Area_Square_metre);
+                Double ZincOxideVesselArea = acidGasProperties["ZincOxideVesselArea"].ToDouble(QUnitID.Area_Square_metre);
+                Double ZincOxideOutletArea = acidGasProperties["ZincOxideOutletArea"].ToDouble(QUnitID.Area_Square_metre);
+                Double SweeteningInletScrubberArea = acidGasProperties["SweeteningInletScrubberArea"].ToDouble(QUnitID.Area_Square_metre);
                 Int32 trains = acidGasProperties["AcidGasRemovalTrains"].ToInt();
                 // Sweetening and zinc oxide areas are per train and are multiplied by the train
                 // count. The membrane and sulphur areas added below are totals.
@@ -999,9 +999,9 @@ namespace RalnoTo.Questor.Domain.Component
                 if (SulphurRemoverPresent())
                 {
                     QProperties srProperties = ((IQTechnicalEngine)_sulphurRemover).Properties;
-                    Double sulRemArea = srProperties["SulphurRemovalArea"].ToDouble(QUnitID.M2);
-                    Double tgArea = srProperties["TailGasUnitArea"].ToDouble(QUnitID.M2);
-                    Double incArea = srProperties["IncineratorUnitArea"].ToDouble(QUnitID.M2);
+                    Double sulRemArea = srProperties["SulphurRemovalArea"].ToDouble(QUnitID.Area_Square_metre);
+                    Double tgArea = srProperties["TailGasUnitArea"].ToDouble(QUnitID.Area_Square_metre);
+                    Double incArea = srProperties["IncineratorUnitArea"].ToDouble(QUnitID.Area_Square_metre);
                     Double slqArea = SulphurRemoverUnit()?.Plant?.TotalFootprintArea_m2 ?? 0;
 
                     areaSRM = sulRemArea + tgArea + incArea + slqArea; 
@@ -1011,14 +1011,14 @@ namespace RalnoTo.Questor.Domain.Component
 
                 GasCompGeneral compression = _acidGas.CO2MembraneTwoStageCompressionSystem;
                 if (compression != null)
-                    acidGasRemovalAreaM2 += ((IQTechnicalEngine)compression).Properties["Area"].ToDouble(QUnitID.M2);
+                    acidGasRemovalAreaM2 += ((IQTechnicalEngine)compression).Properties["Area"].ToDouble(QUnitID.Area_Square_metre);
 
-                _qPropTE["AcidGasRemovalArea"].Parse(acidGasRemovalAreaM2, QUnitID.M2);
+                _qPropTE["AcidGasRemovalArea"].Parse(acidGasRemovalAreaM2, QUnitID.Area_Square_metre);
 
                 Double sulphurPowerMW = 0.0;
                 if (SulphurRemoverPresent())
                 {
-                    double sulRemPowerMW = ((IQTechnicalEngine)_sulphurRemover).Properties["SulphurRemovalTotalPower"].ToDouble(QUnitID.MW);
+                    double sulRemPowerMW = ((IQTechnicalEngine)_sulphurRemover).Properties["SulphurRemovalTotalPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                     // The sulphur plant reports kW, which is divided by 1000 to add to MW.
                     double slqPowerMW = (SulphurRemoverUnit()?.Plant?.TotalPower_kW ?? 0) / 1000;
                     sulphurPowerMW = sulRemPowerMW + slqPowerMW;
@@ -1028,10 +1028,10 @@ namespace RalnoTo.Questor.Domain.Component
                 if (compression != null)
                     acidGasPowerMW += compression.ElectricPowerRequired_MW();
 
-                _qPropTE["AcidGasRemovalPower"].Parse(acidGasPowerMW + sulphurPowerMW, QUnitID.MW);
+                _qPropTE["AcidGasRemovalPower"].Parse(acidGasPowerMW + sulphurPowerMW, QUnitID.Mechanical_power_Megawatts);
                 // The heating medium duty is zeroed above and is set only while acid gas removal
                 // exists.
-                _qPropTE["UtilityHeatingMediumDuty"].Parse(_acidGas.HeatingMediumDutyMw, QUnitID.MW_HeatFlux);
+                _qPropTE["UtilityHeatingMediumDuty"].Parse(_acidGas.HeatingMediumDutyMw, QUnitID.Heat_duty_Megawatts);
             }
             else
             {
@@ -1047,29 +1047,29 @@ namespace RalnoTo.Questor.Domain.Component
             if (_dehydrator != null)
             {
                 QProperties gasDehydratorProperties = ((IQTechnicalEngine)_dehydrator).Properties;
-                Double GlycolPerTrainVesselWeightTe = gasDehydratorProperties["GlycolWeight"].ToDouble(QUnitID.Tonne);
+                Double GlycolPerTrainVesselWeightTe = gasDehydratorProperties["GlycolWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 Int32 numberOfTrains = gasDehydratorProperties["DehydrationTrains"].ToInt();
-                _qPropTE["DehyGlycolWeight"].Parse(numberOfTrains * GlycolPerTrainVesselWeightTe, QUnitID.Tonne);
+                _qPropTE["DehyGlycolWeight"].Parse(numberOfTrains * GlycolPerTrainVesselWeightTe, QUnitID.Mass_Tonnes);
                 
-                Double MolSieveBedWeightTe = gasDehydratorProperties["MolSieveBedWeight"].ToDouble(QUnitID.Tonne);
+                Double MolSieveBedWeightTe = gasDehydratorProperties["MolSieveBedWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 numberOfTrains = gasDehydratorProperties["DehydrationTrains"].ToInt();
-                _qPropTE["DehyMolecularSieveBedWeight"].Parse(numberOfTrains * MolSieveBedWeightTe, QUnitID.Tonne);
+                _qPropTE["DehyMolecularSieveBedWeight"].Parse(numberOfTrains * MolSieveBedWeightTe, QUnitID.Mass_Tonnes);
 
-                Double MolSieveVesselWeightTe = gasDehydratorProperties["MolSieveVesselWeight"].ToDouble(QUnitID.Tonne);
+                Double MolSieveVesselWeightTe = gasDehydratorProperties["MolSieveVesselWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 numberOfTrains = gasDehydratorProperties["DehydrationTrains"].ToInt();
-                _qPropTE["DehyMolecularSieveVesselWeight"].Parse(numberOfTrains * MolSieveVesselWeightTe, QUnitID.Tonne);
+                _qPropTE["DehyMolecularSieveVesselWeight"].Parse(numberOfTrains * MolSieveVesselWeightTe, QUnitID.Mass_Tonnes);
 
 
                 Double dehydrationAreaM2 = 0.0;
-                dehydrationAreaM2 += gasDehydratorProperties["ContactorArea"].ToDouble(QUnitID.M2);
-                dehydrationAreaM2 += gasDehydratorProperties["RegenerationArea"].ToDouble(QUnitID.M2);
-                dehydrationAreaM2 += gasDehydratorProperties["ScrubberArea"].ToDouble(QUnitID.M2);
-                dehydrationAreaM2 += gasDehydratorProperties["MolSieveRegenerationArea"].ToDouble(QUnitID.M2);
-                dehydrationAreaM2 += gasDehydratorProperties["AdsorberArea"].ToDouble(QUnitID.M2);
-                _qPropTE["DehydrationArea"].Parse(dehydrationAreaM2, QUnitID.M2);
+                dehydrationAreaM2 += gasDehydratorProperties["ContactorArea"].ToDouble(QUnitID.Area_Square_metre);
+                dehydrationAreaM2 += gasDehydratorProperties["RegenerationArea"].ToDouble(QUnitID.Area_Square_metre);
+                dehydrationAreaM2 += gasDehydratorProperties["ScrubberArea"].ToDouble(QUnitID.Area_Square_metre);
+                dehydrationAreaM2 += gasDehydratorProperties["MolSieveRegenerationArea"].ToDouble(QUnitID.Area_Square_metre);
+                dehydrationAreaM2 += gasDehydratorProperties["AdsorberArea"].ToDouble(QUnitID.Area_Square_metre);
+                _qPropTE["DehydrationArea"].Parse(dehydrationAreaM2, QUnitID.Area_Square_metre);
 
                 Double dehydrationPowerMW = CalculatePowerOfUnitOperationMW(gasDehydratorProperties["Power"], gasDehydratorProperties["DehydrationTrains"], gasDehydratorProperties["DehydrationDesignCapPerTrain"]);
-                _qPropTE["DehydrationPower"].Parse(dehydrationPowerMW, QUnitID.MW);
+                _qPropTE["DehydrationPower"].Parse(dehydrationPowerMW, QUnitID.Mechanical_power_Megawatts);
             }
 
             // Dewpoint
@@ -1084,27 +1084,27 @@ namespace RalnoTo.Questor.Domain.Component
             if (_dewpoint != null)
             {
                 QProperties dewpointControlProperties = ((IQTechnicalEngine)_dewpoint).Properties;
-                Double LTSWt = dewpointControlProperties["LTS_ExchangersWeight"].ToDouble(QUnitID.Tonne);
-                Double LTS1Area = dewpointControlProperties["LTS1_Area"].ToDouble(QUnitID.M2);
-                Double LTS2Area = dewpointControlProperties["LTS2_Area"].ToDouble(QUnitID.M2);
+                Double LTSWt = dewpointControlProperties["LTS_ExchangersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                Double LTS1Area = dewpointControlProperties["LTS1_Area"].ToDouble(QUnitID.Area_Square_metre);
+                Double LTS2Area = dewpointControlProperties["LTS2_Area"].ToDouble(QUnitID.Area_Square_metre);
                 Int32 trains = dewpointControlProperties["DewpointControlTrains"].ToInt();
-                _qPropTE["DewpointLTSExchangerWeight"].Parse(trains * LTSWt, QUnitID.Tonne);
-                _qPropTE["DewpointLTSExchangerArea"].Parse(trains * (LTS1Area + LTS2Area), QUnitID.M2);
+                _qPropTE["DewpointLTSExchangerWeight"].Parse(trains * LTSWt, QUnitID.Mass_Tonnes);
+                _qPropTE["DewpointLTSExchangerArea"].Parse(trains * (LTS1Area + LTS2Area), QUnitID.Area_Square_metre);
 
-                Double RefrigeratorWt = dewpointControlProperties["RefrigeratorWeight"].ToDouble(QUnitID.Tonne);
-                Double RefrigeratorArea = dewpointControlProperties["RefrigeratorArea"].ToDouble(QUnitID.M2);
+                Double RefrigeratorWt = dewpointControlProperties["RefrigeratorWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                Double RefrigeratorArea = dewpointControlProperties["RefrigeratorArea"].ToDouble(QUnitID.Area_Square_metre);
                 trains = dewpointControlProperties["DewpointControlTrains"].ToInt();
-                _qPropTE["DewpointRefrigerationWeight"].Parse(trains * RefrigeratorWt, QUnitID.Tonne);
-                _qPropTE["DewpointRefrigerationArea"].Parse(trains * RefrigeratorArea, QUnitID.M2);
+                _qPropTE["DewpointRefrigerationWeight"].Parse(trains * RefrigeratorWt, QUnitID.Mass_Tonnes);
+                _qPropTE["DewpointRefrigerationArea"].Parse(trains * RefrigeratorArea, QUnitID.Area_Square_metre);
 
-                Double TurboExpanderWt = dewpointControlProperties["TurboExpanderWeight"].ToDouble(QUnitID.Tonne);
-                Double TurboExpanderArea = dewpointControlProperties["TurboExpanderArea"].ToDouble(QUnitID.M2);
+                Double TurboExpanderWt = dewpointControlProperties["TurboExpanderWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                Double TurboExpanderArea = dewpointControlProperties["TurboExpanderArea"].ToDouble(QUnitID.Area_Square_metre);
                 trains = dewpointControlProperties["DewpointControlTrains"].ToInt();
-                _qPropTE["DewpointTurboExpanderWeight"].Parse(trains * TurboExpanderWt, QUnitID.Tonne);
-                _qPropTE["DewpointTurboExpanderArea"].Parse(trains * TurboExpanderArea, QUnitID.M2);
+                _qPropTE["DewpointTurboExpanderWeight"].Parse(trains * TurboExpanderWt, QUnitID.Mass_Tonnes);
+                _qPropTE["DewpointTurboExpanderArea"].Parse(trains * TurboExpanderArea, QUnitID.Area_Square_metre);
 
                 Double dewpointPowerMW = CalculatePowerOfUnitOperationMW(dewpointControlProperties["Power"], dewpointControlProperties["DewpointControlTrains"], dewpointControlProperties["DewpointDesignCapPerTrain"]);
-                _qPropTE["DewpointControlPower"].Parse(dewpointPowerMW, QUnitID.MW);
+                _qPropTE["DewpointControlPower"].Parse(dewpointPowerMW, QUnitID.Mechanical_power_Megawatts);
             }
             // Deethaniser
             ZeroQValue(_qPropTE["DeethaniserWeight"]);
@@ -1154,8 +1154,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private Double CalculatePowerOfUnitOperationMW(QValue PowerPerTrain, QValue NumberOfTrains, QValue DesignCapacityPerTrain)
         {       
-            Double powerPerTraining = PowerPerTrain.ToDouble(QUnitID.MW);
-            Double designCapacityPerTraining = DesignCapacityPerTrain.ToDouble( QUnitID.Unknown);
+            Double powerPerTraining = PowerPerTrain.ToDouble(QUnitID.Mechanical_power_Megawatts);
+            Double designCapacityPerTraining = DesignCapacityPerTrain.ToDouble( QUnitID.Dimensionless_Dimensionless);
             Int32 numberOfTraining = NumberOfTrains.ToInt();
 
             Int32 numberOfRunningTraining;
@@ -1194,45 +1194,45 @@ namespace RalnoTo.Questor.Domain.Component
                     // Cooler power is stored in kW and converted to MW. Only fin-fan coolers add
                     // power. Shell-and-tube coolers report their duty as water cooler duty
                     // instead.
-                    power += CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, QUnitID.kW, QUnitID.MW, coolerProperties["Power"].ToDouble(QUnitID.kW));
-                    _qPropTE[PropertyName.WaterCoolerDuty].Parse(0.0, QUnitID.MW_HeatFlux);
+                    power += CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Kilowatts, QUnitID.Mechanical_power_Megawatts, coolerProperties["Power"].ToDouble(QUnitID.Mechanical_power_Kilowatts));
+                    _qPropTE[PropertyName.WaterCoolerDuty].Parse(0.0, QUnitID.Heat_duty_Megawatts);
                 }               
                 else
                     _qPropTE[PropertyName.WaterCoolerDuty].Assign(coolerProperties["Q_s"]);
             }
             else
             {
-                _qPropTE[PropertyName.WaterCoolerDuty].Parse(0.0, QUnitID.MW_HeatFlux);
+                _qPropTE[PropertyName.WaterCoolerDuty].Parse(0.0, QUnitID.Heat_duty_Megawatts);
             }
             // Acid Gas
             if (_acidGas != null)
             {
                 QProperties acidGasProperties = ((IQTechnicalEngine)_acidGas).Properties;
-                power += acidGasProperties["Power"].ToDouble(QUnitID.MW);
+                power += acidGasProperties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
             }
 
             // Dehydration
             if (_dehydrator != null)
             {
                 QProperties gasDehydratorProperties = ((IQTechnicalEngine)_dehydrator).Properties;
-                power += gasDehydratorProperties["Power"].ToDouble(QUnitID.MW);
+                power += gasDehydratorProperties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
             }
 
             // Dewpoint
             if (_dewpoint != null)
             {
                 QProperties dewpointControlProperties = ((IQTechnicalEngine)_dewpoint).Properties;
-                power += dewpointControlProperties["Power"].ToDouble(QUnitID.MW);
+                power += dewpointControlProperties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
             }
 
             // Sulphur Removal
             if (_sulphurRemover != null)
             {
                 QProperties srProperties = ((IQTechnicalEngine)_sulphurRemover).Properties;
-                power += srProperties["SulphurRemovalTotalPower"].ToDouble(QUnitID.MW);
+                power += srProperties["SulphurRemovalTotalPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
             }
 
-            _qPropTE["TotalPower"].Parse(power, QUnitID.MW);
+            _qPropTE["TotalPower"].Parse(power, QUnitID.Mechanical_power_Megawatts);
         }
 
         private void RetrieveCapacities()
@@ -1248,89 +1248,89 @@ namespace RalnoTo.Questor.Domain.Component
                 // non-stream inbound link gives zero.
                 GasProcessingStream inStream = CoolerUnit().InboundLinks[0] as GasProcessingStream;
                 if (inStream != null)
-                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.MMscf_per_d);
+                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 else
                     flow = 0;
             }
             else
                 flow = 0;
             
-            _qPropTE["CapacityCooling"].Parse(flow, QUnitID.MMscf_per_d);
+            _qPropTE["CapacityCooling"].Parse(flow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             if (DehydratorPresent())
             {
                 GasProcessingStream inStream = DehydratorUnit().InboundLinks[0] as GasProcessingStream;
                 if (inStream != null)
-                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.MMscf_per_d);
+                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 else
                     flow = 0;
             }
             else
                 flow = 0;
             
-            _qPropTE["CapacityDehydration"].Parse(flow, QUnitID.MMscf_per_d);
+            _qPropTE["CapacityDehydration"].Parse(flow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             if (AcidGasPresent())
             {
                 GasProcessingStream inStream = AcidGasUnit().InboundLinks[0] as GasProcessingStream;
                 if (inStream != null)
-                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.MMscf_per_d);
+                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 else
                     flow = 0;  
             }
             else
                 flow = 0;
             
-            _qPropTE["CapacityAcidGasRemoval"].Parse(flow, QUnitID.MMscf_per_d);
+            _qPropTE["CapacityAcidGasRemoval"].Parse(flow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
 
             if (DewpointPresent())
             {
                 GasProcessingStream inStream = DewpointUnit().InboundLinks[0] as GasProcessingStream;
                 if (inStream != null)
-                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.MMscf_per_d);
+                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 else
                     flow = 0;
             }
             else
                 flow = 0;
             
-            _qPropTE["CapacityDewpointControl"].Parse(flow, QUnitID.MMscf_per_d);
+            _qPropTE["CapacityDewpointControl"].Parse(flow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             if (DeethaniserPresent())
             {
                 GasProcessingStream inStream = DeethaniserUnit().InboundLinks[0] as GasProcessingStream;
                 if (inStream != null)
-                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.bpd);
+                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                 else
                     flow = 0;
             }
             else
                 flow = 0;
             
-            _qPropTE["CapacityDeethaniser"].Parse(flow, QUnitID.bpd);
+            _qPropTE["CapacityDeethaniser"].Parse(flow, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
 
             if (StabiliserPresent())
             {
                 GasProcessingStream inStream = StabiliserUnit().InboundLinks[0] as GasProcessingStream;
                 if (inStream != null)
-                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.bpd);
+                    flow = ((IQTechnicalEngine)inStream).Properties["Flow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                 else
                     flow = 0;
             }
             else
                 flow = 0;
             
-            _qPropTE["CapacityStabiliser"].Parse(flow, QUnitID.bpd);
+            _qPropTE["CapacityStabiliser"].Parse(flow, QUnitID.Liquid_volume_flow_Barrels_per_day);
         }
 
         // outpressure and nw 
         private void RetrieveOthers()
         {
             // Output gas stream pressure and MW
-            _qPropTE[PropertyName.GasOutStreamPressure].Parse(Stream10.OutputStream().Pressure, QUnitID.barA);
-            _qPropTE[PropertyName.GasOutStreamMW].Parse(Stream10.OutputStream().GasMW, QUnitID.Unknown);
+            _qPropTE[PropertyName.GasOutStreamPressure].Parse(Stream10.OutputStream().Pressure, QUnitID.Pressure_Bars_absolute);
+            _qPropTE[PropertyName.GasOutStreamMW].Parse(Stream10.OutputStream().GasMW, QUnitID.Dimensionless_Dimensionless);
         }
 
         #endregion
@@ -1560,7 +1560,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // get the stream component for querying the outlet temperature                
             HeatExchanger gasCooling = (HeatExchanger)subProject.FindComponentByType(typeof(HeatExchanger));
-            return gasCooling != null ? ((IQTechnicalEngine)gasCooling).Properties["Tout_t"].ToDouble(QUnitID.C) : 0;
+            return gasCooling != null ? ((IQTechnicalEngine)gasCooling).Properties["Tout_t"].ToDouble(QUnitID.Temperature_Degrees_Centigrade) : 0;
         }
 
         // condensate stream 
@@ -2128,9 +2128,9 @@ namespace RalnoTo.Questor.Domain.Component
                 // The message shows 35 bara in the user's default pressure unit, rounded to 3
                 // decimals.
                 String pressureString = (Maths.Round(CoreUnitDatabase.Convert(pressureCategory,
-                                                                         QUnitID.barA,
+                                                                         QUnitID.Pressure_Bars_absolute,
                                                                          pressureUnitId,
-                                                                         35.0), new QPrecision(QPrecisionType.Decimals, 3)))
+                                                                         35.0), new QPrecision(QPrecisionType.DecimalPlaces, 3)))
                                                                          + " " + pressureUnitAbbr;
                                                  
                 String message = String.Format("The gas inlet stream from oil processing is less than {0}. This will be increased to {1}, and booster compression will be added.", pressureString, pressureString);
@@ -2458,14 +2458,14 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Train counts must be at least 1. Capacity per train only has to be non-negative, and
             // 0 means all trains run, as in CalculatePowerOfUnitOperationMW.
-            StaticRangeQValueValidator trainsValidator = new StaticRangeQValueValidator(QUnitID.Unknown);
+            StaticRangeQValueValidator trainsValidator = new StaticRangeQValueValidator(QUnitID.Dimensionless_Dimensionless);
             trainsValidator.AddLimit(StaticRangeQValueValidator.LimitType.Min,
                                        QValueStatusLevel.Critical,
                                        StaticRangeQValueValidator.ComparisonType.LessThan,
                                        1, "Cannot be less than #limit#.");
 
             // Cap at minimum of zero trains.
-            StaticRangeQValueValidator trainsCapacityValidator = new StaticRangeQValueValidator(QUnitID.Unknown);
+            StaticRangeQValueValidator trainsCapacityValidator = new StaticRangeQValueValidator(QUnitID.Dimensionless_Dimensionless);
             trainsCapacityValidator.AddLimit(StaticRangeQValueValidator.LimitType.Min,
                                        QValueStatusLevel.Critical,
                                        StaticRangeQValueValidator.ComparisonType.LessThan,
@@ -2664,10 +2664,10 @@ namespace RalnoTo.Questor.Domain.Component
                 // AGR
                 if (SubProject.FindComponentByType(typeof(AcidGasRemover)) != null)
                 {
-                    double inFlow = ((IQTechnicalEngine)Stream2).Properties["Flow"].ToDouble(QUnitID.MMscf_per_d);
-                    double inCO2 = ((IQTechnicalEngine)Stream2).Properties["CO2"].ToDouble(QUnitID.Percent);
-                    double outFlow = ((IQTechnicalEngine)Stream4).Properties["Flow"].ToDouble(QUnitID.MMscf_per_d);
-                    double outCO2 = ((IQTechnicalEngine)Stream4).Properties["CO2"].ToDouble(QUnitID.Percent);
+                    double inFlow = ((IQTechnicalEngine)Stream2).Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                    double inCO2 = ((IQTechnicalEngine)Stream2).Properties["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
+                    double outFlow = ((IQTechnicalEngine)Stream4).Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                    double outCO2 = ((IQTechnicalEngine)Stream4).Properties["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
 
                     // CO2 taken out equals the CO2 in minus the CO2 out. For example, 100 MMscf/d
                     // at 5% in and 95 at 2% out gives 5 - 1.9 = 3.1 MMscf/d.
@@ -2735,10 +2735,10 @@ namespace RalnoTo.Questor.Domain.Component
                 switch (system.CompressorDriverType)
                 {
                     case GasCompression.DriverType.GasTurbine:
-                        return properties["Power"].ToDouble(QUnitID.MW);
+                        return properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
                     case GasCompression.DriverType.SteamTurbine:
-                            return properties["DeratedPower"].ToDouble(QUnitID.MW);
+                            return properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
                     case GasCompression.DriverType.Electric:
                         return 0.0;
@@ -2765,7 +2765,7 @@ namespace RalnoTo.Questor.Domain.Component
                         return 0.0;
 
                     case GasCompression.DriverType.Electric:
-                        return properties["Power"].ToDouble(QUnitID.MW);
+                        return properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
                     default:
                         throw new InvalidOperationException($"Unknown compressor driver type {system.CompressorDriverType}");
@@ -2968,11 +2968,11 @@ namespace RalnoTo.Questor.Domain.Component
                             case AcidGasRemovalProcess.AmineMDEA:
                             case AcidGasRemovalProcess.Sulfinol:
                             case AcidGasRemovalProcess.Selexol:
-                                vesselWeight = props["AmineWeight"].ToDouble(QUnitID.Tonne);
+                                vesselWeight = props["AmineWeight"].ToDouble(QUnitID.Mass_Tonnes);
                                 break;
                             case AcidGasRemovalProcess.ZincOxide:
-                                vesselWeight = props["ZincOxideBedWeight"].ToDouble(QUnitID.Tonne)
-                                               + props["ZincOxideVesselWeight"].ToDouble(QUnitID.Tonne);
+                                vesselWeight = props["ZincOxideBedWeight"].ToDouble(QUnitID.Mass_Tonnes)
+                                               + props["ZincOxideVesselWeight"].ToDouble(QUnitID.Mass_Tonnes);
                                 break;
                         }
 
@@ -2982,7 +2982,7 @@ namespace RalnoTo.Questor.Domain.Component
                         weight += vesselWeight * numberOfTrains;
                     }
 
-                    subSystem.SetTotal(EquipmentListColumn.Weight, QUnitCategoryID.Weight, QUnitID.Tonne, weight);
+                    subSystem.SetTotal(EquipmentListColumn.Weight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, weight);
                   
                     QProperties gasPropProps = ((IQTechnicalEngine)gaspro).Properties;
                     subSystem.SetTotal(EquipmentListColumn.Power, gasPropProps[PropertyName.AcidGasRemovalPower]);
@@ -3123,7 +3123,7 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         case SulphurRemovalProcess.Incineration:
                             AddSulphurRemovalIncineration(subSystem);
-                            OutputSulphur_te = props["IncineratorUnitWeight"].ToDouble(QUnitID.Tonne);
+                            OutputSulphur_te = props["IncineratorUnitWeight"].ToDouble(QUnitID.Mass_Tonnes);
                             break;
                         case SulphurRemovalProcess.Claus:
                             EquipmentItem item = subSystem.CreateEquipmentItem();
@@ -3131,7 +3131,7 @@ namespace RalnoTo.Questor.Domain.Component
                             item.Emphasized = true;
                             subSystem.CreateEquipmentItem().AddData(EquipmentListColumn.Description, "Inlet scrubber");
                             AddSulphurRemovalClausUnit(subSystem);
-                            OutputSulphur_te = props["ClausUnitWeight"].ToDouble(QUnitID.Tonne);
+                            OutputSulphur_te = props["ClausUnitWeight"].ToDouble(QUnitID.Mass_Tonnes);
                             break;
                         case SulphurRemovalProcess.ClausAndTailGas:
                             EquipmentItem item2 = subSystem.CreateEquipmentItem();
@@ -3139,15 +3139,15 @@ namespace RalnoTo.Questor.Domain.Component
                             item2.Emphasized = true;
                             AddSulphurRemovalClausUnit(subSystem);
                             AddSulphurRemovalTailGasCleanupUnit(subSystem);
-                            OutputSulphur_te = props["ClausUnitWeight"].ToDouble(QUnitID.Tonne);
-                            OutputSulphur_te += props["TailGasUnitWeight"].ToDouble(QUnitID.Tonne);
+                            OutputSulphur_te = props["ClausUnitWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                            OutputSulphur_te += props["TailGasUnitWeight"].ToDouble(QUnitID.Mass_Tonnes);
                             break;
                         case SulphurRemovalProcess.TailGasUnitOnly:
                             EquipmentItem item3 = subSystem.CreateEquipmentItem();
                             item3.AddData(EquipmentListColumn.Description, "Tail gas clean up unit");
                             item3.Emphasized = true;
                             AddSulphurRemovalTailGasCleanupUnit(subSystem);
-                            OutputSulphur_te = props["TailGasUnitWeight"].ToDouble(QUnitID.Tonne);
+                            OutputSulphur_te = props["TailGasUnitWeight"].ToDouble(QUnitID.Mass_Tonnes);
                             break;
                     }
 
@@ -3160,7 +3160,7 @@ namespace RalnoTo.Questor.Domain.Component
                         OutputSulphur_te += sulphurPlant.Solidification.Weight_te + sulphurPlant.StorageAndHandlingWeight_te;
                     }
 
-                    subSystem.SetTotal(EquipmentListColumn.Weight,QUnitCategoryID.Weight, QUnitID.Tonne, OutputSulphur_te);
+                    subSystem.SetTotal(EquipmentListColumn.Weight,QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, OutputSulphur_te);
            
                     system.AddEquipmentSubSystem(subSystem);
                 }
@@ -3239,20 +3239,20 @@ namespace RalnoTo.Questor.Domain.Component
                     {
 
                         case GasDehydrationProcess.MolecularSieve:
-                            weight = props["MolSieveBedWeight"].ToDouble(QUnitID.Tonne) + props["MolSieveVesselWeight"].ToDouble(QUnitID.Tonne);
+                            weight = props["MolSieveBedWeight"].ToDouble(QUnitID.Mass_Tonnes) + props["MolSieveVesselWeight"].ToDouble(QUnitID.Mass_Tonnes);
                             break;
                         case GasDehydrationProcess.TEGColdFinger:
                         case GasDehydrationProcess.TEGConventional:
                         case GasDehydrationProcess.TEGDrizo:
                         case GasDehydrationProcess.TEGStrippingGas:
-                            weight = props["GlycolWeight"].ToDouble(QUnitID.Tonne);
+                            weight = props["GlycolWeight"].ToDouble(QUnitID.Mass_Tonnes);
                             break;
                     }
 
                     Int32 numberOfTrains = props["DehydrationTrains"].ToInt();
                     // Per-train weight times the train count. The molecular sieve total is bed
                     // plus vessel. TEG variants use glycol weight.
-                    subSystem.SetTotal(EquipmentListColumn.Weight, props["GlycolWeight"].UnitCategoryID, QUnitID.Tonne, weight * numberOfTrains);
+                    subSystem.SetTotal(EquipmentListColumn.Weight, props["GlycolWeight"].UnitCategoryID, QUnitID.Mass_Tonnes, weight * numberOfTrains);
 
                     QProperties gasProps = ((IQTechnicalEngine)gaspro).Properties;
                     subSystem.SetTotal(EquipmentListColumn.Power, gasProps[PropertyName.DehydrationPower]);
@@ -3405,12 +3405,12 @@ namespace RalnoTo.Questor.Domain.Component
                             break;
                     }
 
-                    Double weight = props["LTS_ExchangersWeight"].ToDouble(QUnitID.Tonne) +
-                                    props["RefrigeratorWeight"].ToDouble(QUnitID.Tonne) +
-                                    props["TurboExpanderWeight"].ToDouble(QUnitID.Tonne);
+                    Double weight = props["LTS_ExchangersWeight"].ToDouble(QUnitID.Mass_Tonnes) +
+                                    props["RefrigeratorWeight"].ToDouble(QUnitID.Mass_Tonnes) +
+                                    props["TurboExpanderWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
                     Int32 numberOfTrains = props["DewpointControlTrains"].ToInt();
-                    subSystem.SetTotal(EquipmentListColumn.Weight, props["LTS_ExchangersWeight"].UnitCategoryID, QUnitID.Tonne, weight * numberOfTrains);
+                    subSystem.SetTotal(EquipmentListColumn.Weight, props["LTS_ExchangersWeight"].UnitCategoryID, QUnitID.Mass_Tonnes, weight * numberOfTrains);
 
                     QProperties gasProps = ((IQTechnicalEngine)gaspro).Properties;
                     subSystem.SetTotal(EquipmentListColumn.Power, gasProps[PropertyName.DewpointControlPower]);
@@ -3445,7 +3445,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QValue refrigeratorWeight = props["RefrigeratorWeight"];
                 // A positive refrigerator weight marks a JT valve with refrigeration. That adds
                 // the refrigeration package and changes the heading.
-                Boolean valveWithRefrigeration = refrigeratorWeight.ToDouble(QUnitID.Tonne) > 0.0;
+                Boolean valveWithRefrigeration = refrigeratorWeight.ToDouble(QUnitID.Mass_Tonnes) > 0.0;
 
                 interim = subSystem.CreateEquipmentItem();
                 if (valveWithRefrigeration)
@@ -3491,7 +3491,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Expander / recompressor (turbo)", numberOfTrains, capacityPerTrain, subSystem);
 
                 QValue refrigerator = props["RefrigeratorWeight"];
-                if (refrigerator.ToDouble(QUnitID.Tonne) > 0)
+                if (refrigerator.ToDouble(QUnitID.Mass_Tonnes) > 0)
                 {
                     CreateItem("Propane refrigeration package", numberOfTrains, capacityPerTrain, subSystem).
                         AddData(EquipmentListColumn.Weight, refrigerator);
@@ -3563,7 +3563,7 @@ namespace RalnoTo.Questor.Domain.Component
                     item.AddData(EquipmentListColumn.Weight, props["MeteringWeight"]);
                     QStream input = gaspro.GasMeteringInputStream();
 
-                    item.AddCapacityData(QUnitCategoryID.MassFlow, QUnitID.MMscf_per_d, input.GasEquivalentFlowMMScfperDay);
+                    item.AddCapacityData(QUnitCategoryID.MassFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, input.GasEquivalentFlowMMScfperDay);
                     system.AddEquipmentSubSystem(subSystem);
                 }
             }

@@ -125,7 +125,7 @@ namespace RalnoTo.Questor.Domain.Component
 		double IAcidGasAdapter.AmbientTemperature_degC
 		{
 			// Converted to Celsius here so the remover receives a plain number in one fixed unit.
-			get { return _gasProcessing.Adapter.AirTemperature.ToDouble(QUnitID.Temperature_C); }
+			get { return _gasProcessing.Adapter.AirTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade); }
 		}
 
 		HeatExchangerType IAcidGasAdapter.GasCompressionCoolerType

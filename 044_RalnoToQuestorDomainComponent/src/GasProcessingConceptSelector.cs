@@ -185,7 +185,7 @@ namespace RalnoTo.Questor.Domain.Component
 			QProperties gasProcessingProp = _gasProcessing.Properties;
 			// default is to switch on refrigeration for any one above a certain temperature
 			bool aboveRefrigerationTemperature =
-					(_gasProcessing.GetStream1.Properties["Temperature"].ToDouble(QUnitID.Temperature_C) > 50);
+					(_gasProcessing.GetStream1.Properties["Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade) > 50);
 			// A locked subtype on an existing cooler unit wins. Otherwise the plant adapter's air
 			// cooler flag picks air or water.
 			HeatExchangerType defaultCoolerType;
@@ -230,7 +230,7 @@ namespace RalnoTo.Questor.Domain.Component
 			bool acidGasAvailable = IsAcidGasRemovalInConcept(CurrentConcept);
 			// The CO2 limit is written for every concept before the switch, including FlareFuel.
 			// For example, LNG gets 0.005 %.
-			gasProcessingProp["CO2LeftPercent"].Parse(GetCO2Spec_pct(CurrentConcept), QUnitID.RatioPercent);
+			gasProcessingProp["CO2LeftPercent"].Parse(GetCO2Spec_pct(CurrentConcept), QUnitID.Gas_concentration_Percentage);
 
 			switch (CurrentConcept)
 			{
@@ -240,9 +240,9 @@ namespace RalnoTo.Questor.Domain.Component
 					gasProcessingProp["ProcessCooling"].Parse(aboveRefrigerationTemperature);
 					gasProcessingProp["HeatExchangerSubType"].Parse((int)defaultCoolerType);
 					gasProcessingProp["ProcessAcidGasRemoval"].Parse(acidGasAvailable);
-					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.MFract_ppm);
+					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.Gas_concentration_Parts_per_million);
 					gasProcessingProp["ProcessDehydration"].Parse(true);
-					gasProcessingProp["WaterRate"].Parse(3, QUnitID.ConcMass_lt);
+					gasProcessingProp["WaterRate"].Parse(3, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 					gasProcessingProp["ProcessDewpointControl"].Parse(false);
 					gasProcessingProp["ProcessGasMetering"].Parse(true);
 					gasProcessingProp["ProcessSulphurRemoval"].Parse(_isProductionFacility);
@@ -285,11 +285,11 @@ namespace RalnoTo.Questor.Domain.Component
 					gasProcessingProp["ProcessCooling"].Parse(aboveRefrigerationTemperature);
 					gasProcessingProp["HeatExchangerSubType"].Parse((int)defaultCoolerType);
 					gasProcessingProp["ProcessAcidGasRemoval"].Parse(acidGasAvailable);
-					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.MFract_ppm);
+					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.Gas_concentration_Parts_per_million);
 					gasProcessingProp["ProcessDehydration"].Parse(true);
-					gasProcessingProp["WaterRate"].Parse(1.5, QUnitID.ConcMass_lt);
+					gasProcessingProp["WaterRate"].Parse(1.5, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 					gasProcessingProp["ProcessDewpointControl"].Parse(true);
-					gasProcessingProp["DewpointTemperature"].Parse(-20, QUnitID.Temperature_C);
+					gasProcessingProp["DewpointTemperature"].Parse(-20, QUnitID.Temperature_Degrees_Centigrade);
 					gasProcessingProp["ProcessGasMetering"].Parse(true);
 					gasProcessingProp["ProcessSulphurRemoval"].Parse(_isProductionFacility);
 					gasProcessingProp["ProcessDeethaniser"].Parse(false);
@@ -321,9 +321,9 @@ namespace RalnoTo.Questor.Domain.Component
 					gasProcessingProp["ProcessCooling"].Parse(aboveRefrigerationTemperature);
 					gasProcessingProp["HeatExchangerSubType"].Parse((int)defaultCoolerType);
 					gasProcessingProp["ProcessAcidGasRemoval"].Parse(acidGasAvailable);
-					gasProcessingProp["H2SLeftppm"].Parse(100, QUnitID.MFract_ppm);
+					gasProcessingProp["H2SLeftppm"].Parse(100, QUnitID.Gas_concentration_Parts_per_million);
 					gasProcessingProp["ProcessDehydration"].Parse(true);
-					gasProcessingProp["WaterRate"].Parse(3, QUnitID.ConcMass_lt);
+					gasProcessingProp["WaterRate"].Parse(3, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 					gasProcessingProp["ProcessDewpointControl"].Parse(false);
 					gasProcessingProp["ProcessGasMetering"].Parse(false);
 					gasProcessingProp["ProcessSulphurRemoval"].Parse(_isProductionFacility);
@@ -349,11 +349,11 @@ namespace RalnoTo.Questor.Domain.Component
 					gasProcessingProp["ProcessCooling"].Parse(aboveRefrigerationTemperature);
 					gasProcessingProp["HeatExchangerSubType"].Parse((int)defaultCoolerType);
 					gasProcessingProp["ProcessAcidGasRemoval"].Parse(acidGasAvailable);
-					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.MFract_ppm);
+					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.Gas_concentration_Parts_per_million);
 					gasProcessingProp["ProcessDehydration"].Parse(true);
-					gasProcessingProp["WaterRate"].Parse(3, QUnitID.ConcMass_lt);
+					gasProcessingProp["WaterRate"].Parse(3, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 					gasProcessingProp["ProcessDewpointControl"].Parse(true);
-					gasProcessingProp["DewpointTemperature"].Parse(-5, QUnitID.Temperature_C);
+					gasProcessingProp["DewpointTemperature"].Parse(-5, QUnitID.Temperature_Degrees_Centigrade);
 					gasProcessingProp["ProcessGasMetering"].Parse(true);
 					gasProcessingProp["ProcessSulphurRemoval"].Parse(_isProductionFacility);
 					gasProcessingProp["ProcessDeethaniser"].Parse(false);
@@ -381,13 +381,13 @@ namespace RalnoTo.Questor.Domain.Component
 					gasProcessingProp["ProcessCooling"].Parse(aboveRefrigerationTemperature);
 					gasProcessingProp["HeatExchangerSubType"].Parse((int)defaultCoolerType);
 					gasProcessingProp["ProcessAcidGasRemoval"].Parse(acidGasAvailable);
-					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.MFract_ppm);
+					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.Gas_concentration_Parts_per_million);
 					gasProcessingProp["ProcessDehydration"].Parse(true);
-					gasProcessingProp["WaterRate"].Parse(0.03, QUnitID.ConcMass_lt);
+					gasProcessingProp["WaterRate"].Parse(0.03, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 					gasProcessingProp["ProcessDewpointControl"].Parse(true);
 
 					// No data... maybe system comparability or SUMR2 is below 4mg/m3 under these conditions?
-					gasProcessingProp["DewpointTemperature"].Parse(-60, QUnitID.Temperature_C);
+					gasProcessingProp["DewpointTemperature"].Parse(-60, QUnitID.Temperature_Degrees_Centigrade);
 					gasProcessingProp["ProcessSulphurRemoval"].Parse(_isProductionFacility);
 					gasProcessingProp["ProcessGasMetering"].Parse(true);
 					gasProcessingProp["ProcessDeethaniser"].Parse(false);
@@ -415,12 +415,12 @@ namespace RalnoTo.Questor.Domain.Component
 					gasProcessingProp["ProcessCooling"].Parse(aboveRefrigerationTemperature);
 					gasProcessingProp["HeatExchangerSubType"].Parse((int)defaultCoolerType);
 					gasProcessingProp["ProcessAcidGasRemoval"].Parse(acidGasAvailable);
-					gasProcessingProp["H2SLeftppm"].Parse(50, QUnitID.MFract_ppm);
+					gasProcessingProp["H2SLeftppm"].Parse(50, QUnitID.Gas_concentration_Parts_per_million);
 					gasProcessingProp["ProcessSulphurRemoval"].Parse(_isProductionFacility);
 					gasProcessingProp["ProcessDehydration"].Parse(true);
-					gasProcessingProp["WaterRate"].Parse(5, QUnitID.ConcMass_lt);
+					gasProcessingProp["WaterRate"].Parse(5, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 					gasProcessingProp["ProcessDewpointControl"].Parse(true);
-					gasProcessingProp["DewpointTemperature"].Parse(5, QUnitID.Temperature_C);
+					gasProcessingProp["DewpointTemperature"].Parse(5, QUnitID.Temperature_Degrees_Centigrade);
 					gasProcessingProp["ProcessDeethaniser"].Parse(false);
 					gasProcessingProp["ProcessStabiliser"].Parse(false);
 					if (_isProductionFacility)
@@ -457,43 +457,43 @@ namespace RalnoTo.Questor.Domain.Component
 			// unchanged, and FlareFuel gets only its CO2 limit.
 			QProperties gasProcessingProp = _gasProcessing.Properties;
 
-			gasProcessingProp["CO2LeftPercent"].Parse(GetCO2Spec_pct(CurrentConcept), QUnitID.RatioPercent);
+			gasProcessingProp["CO2LeftPercent"].Parse(GetCO2Spec_pct(CurrentConcept), QUnitID.Gas_concentration_Percentage);
 			switch (CurrentConcept)
 			{
 				case GasProcessingConcepts.CombinedGasAndCondensate:
-					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.MFract_ppm);
-					gasProcessingProp["WaterRate"].Parse(3, QUnitID.ConcMass_lt);
+					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.Gas_concentration_Parts_per_million);
+					gasProcessingProp["WaterRate"].Parse(3, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 					break;
 
 				case GasProcessingConcepts.GasGrid:
-					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.MFract_ppm);
-					gasProcessingProp["WaterRate"].Parse(1.5, QUnitID.ConcMass_lt);
-					gasProcessingProp["DewpointTemperature"].Parse(-20, QUnitID.Temperature_C);
+					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.Gas_concentration_Parts_per_million);
+					gasProcessingProp["WaterRate"].Parse(1.5, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
+					gasProcessingProp["DewpointTemperature"].Parse(-20, QUnitID.Temperature_Degrees_Centigrade);
 					break;
 
 				case GasProcessingConcepts.GasReinjection:
-					gasProcessingProp["H2SLeftppm"].Parse(100, QUnitID.MFract_ppm);
-					gasProcessingProp["WaterRate"].Parse(3, QUnitID.ConcMass_lt);
+					gasProcessingProp["H2SLeftppm"].Parse(100, QUnitID.Gas_concentration_Parts_per_million);
+					gasProcessingProp["WaterRate"].Parse(3, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 					break;
 
 				case GasProcessingConcepts.Pipeline:
-					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.MFract_ppm);
-					gasProcessingProp["WaterRate"].Parse(3, QUnitID.ConcMass_lt);
-					gasProcessingProp["DewpointTemperature"].Parse(-5, QUnitID.Temperature_C);
+					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.Gas_concentration_Parts_per_million);
+					gasProcessingProp["WaterRate"].Parse(3, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
+					gasProcessingProp["DewpointTemperature"].Parse(-5, QUnitID.Temperature_Degrees_Centigrade);
 					break;
 
 				case GasProcessingConcepts.Industrial:
-					gasProcessingProp["H2SLeftppm"].Parse(50, QUnitID.MFract_ppm);
-					gasProcessingProp["WaterRate"].Parse(5, QUnitID.ConcMass_lt);
-					gasProcessingProp["DewpointTemperature"].Parse(5, QUnitID.Temperature_C);
+					gasProcessingProp["H2SLeftppm"].Parse(50, QUnitID.Gas_concentration_Parts_per_million);
+					gasProcessingProp["WaterRate"].Parse(5, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
+					gasProcessingProp["DewpointTemperature"].Parse(5, QUnitID.Temperature_Degrees_Centigrade);
 					break;
 
 				case GasProcessingConcepts.LNG:
-					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.MFract_ppm);
-					gasProcessingProp["WaterRate"].Parse(0.03, QUnitID.ConcMass_lt);
+					gasProcessingProp["H2SLeftppm"].Parse(4, QUnitID.Gas_concentration_Parts_per_million);
+					gasProcessingProp["WaterRate"].Parse(0.03, QUnitID.Water_content_of_gas_Kilogram_per_million_standard_cubic_foot);
 
 					// No data...max system comparability?
-					gasProcessingProp["DewpointTemperature"].Parse(-60, QUnitID.Temperature_C);
+					gasProcessingProp["DewpointTemperature"].Parse(-60, QUnitID.Temperature_Degrees_Centigrade);
 					
 					break;
 

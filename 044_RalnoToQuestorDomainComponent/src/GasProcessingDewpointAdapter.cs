@@ -125,7 +125,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		double IDewpointAdapter.MaxAmbientAirTemperatureC
 		{
-			get { return _gasProcessing.Adapter.AirTemperature.ToDouble(QUnitID.Temperature_C); }
+			get { return _gasProcessing.Adapter.AirTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade); }
 		}
 
 		double IDewpointAdapter.Elevation_m

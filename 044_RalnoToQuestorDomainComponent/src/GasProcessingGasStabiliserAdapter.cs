@@ -143,7 +143,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return
                 (
                     (IQTechnicalEngine)(containerComponent as GasProcessing).CondensateStream())
-                        .Properties[GasProcessingStream.PropertyName.Temperature].ToDouble(QUnitID.TemperatureDegC);
+                        .Properties[GasProcessingStream.PropertyName.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
         }
 
@@ -155,7 +155,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return
                 (
                     (IQTechnicalEngine)(containerComponent as GasProcessing).CondensateStream())
-                        .Properties[GasProcessingStream.PropertyName.Flow].ToDouble(QUnitID.bbls_per_stream_day);
+                        .Properties[GasProcessingStream.PropertyName.Flow].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
         }
 
@@ -166,7 +166,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return
                 (
                     (IQTechnicalEngine)((IQTechnicalEngine)(containerComponent as GasProcessing).DeethaniserStream()))
-                        .Properties[GasProcessingStream.PropertyName.Temperature].ToDouble(QUnitID.TemperatureDegC);
+                        .Properties[GasProcessingStream.PropertyName.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
         }
 
@@ -177,7 +177,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return
                 (
                     (IQTechnicalEngine)((IQTechnicalEngine)(containerComponent as GasProcessing).DeethaniserStream()))
-                        .Properties[GasProcessingStream.PropertyName.Flow].ToDouble(QUnitID.bbls_per_stream_day);
+                        .Properties[GasProcessingStream.PropertyName.Flow].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
         }
         #endregion IGasStabiliserAdapter Members

@@ -76,12 +76,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double MaxAmbientAirTemperature_degC
         {
-            get { return (_container as GasProcessing).Adapter.AirTemperature.ToDouble(QUnitID.TemperatureDegC); }
+            get { return (_container as GasProcessing).Adapter.AirTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade); }
         }
 
         public double CoolantInletTemperature_degC
         {
-            get { return (_container as GasProcessing).Adapter.CoolantInletTemperature.ToDouble(QUnitID.TemperatureDegC); }
+            get { return (_container as GasProcessing).Adapter.CoolantInletTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade); }
         }
 
         public bool UseSpecificDesignPressure
@@ -106,12 +106,12 @@ namespace RalnoTo.Questor.Domain.Component
                 if (IsProductionFacility == false)
                 {
                     id = DataItem.ONSPEC_MAXFLOW_GPHEAT1;
-                    return JetDBReader.Technical.GetItem(id, QUnitID.MMScfperDay);
+                    return JetDBReader.Technical.GetItem(id, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
                 else
                 {
                     id = DataItem.ONSPECONSHORE_MAXFLOW_GPHEAT1;
-                    return JetDBReader.TechnicalOnshore.GetItem(id, QUnitID.MMScfperDay);
+                    return JetDBReader.TechnicalOnshore.GetItem(id, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
             }
         }
@@ -126,12 +126,12 @@ namespace RalnoTo.Questor.Domain.Component
                 if (IsProductionFacility == false)
                 {
                     id = DataItem.ONSPEC_MAXFLOW_GPHEAT2;
-                    return JetDBReader.Technical.GetItem(id, QUnitID.MMScfperDay);
+                    return JetDBReader.Technical.GetItem(id, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
                 else
                 {
                     id = DataItem.ONSPECONSHORE_MAXFLOW_GPHEAT2;
-                    return JetDBReader.TechnicalOnshore.GetItem(id, QUnitID.MMScfperDay);
+                    return JetDBReader.TechnicalOnshore.GetItem(id, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
             }
         }

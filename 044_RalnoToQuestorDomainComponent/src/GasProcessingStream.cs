@@ -79,32 +79,32 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                _qPropTE.CreateProperty(PropertyName.Flow, QValueType.Real, QUnitCategoryID.GasEquivalentVolumeFlow);
+                _qPropTE.CreateProperty(PropertyName.Flow, QValueType.Real, QUnitCategoryID.GasStandardFlow);
             }
             _qPropTE.CreateProperty(PropertyName.Temperature, QValueType.Real, QUnitCategoryID.Temperature);
             _qPropTE.CreateProperty(PropertyName.Pressure, QValueType.Real, QUnitCategoryID.Pressure);
             _qPropTE.CreateProperty(PropertyName.MolWeight, QValueType.Real);
-            _qPropTE.CreateProperty(PropertyName.H2S, QValueType.Real, QUnitCategoryID.H2SContent);
-            _qPropTE.CreateProperty(PropertyName.CO2, QValueType.Real, QUnitCategoryID.CO2ConcentrationMolePercent);
-            _qPropTE.CreateProperty(PropertyName.SG, QValueType.Real, QUnitCategoryID.SpecificGravity);
+            _qPropTE.CreateProperty(PropertyName.H2S, QValueType.Real, QUnitCategoryID.GasConcentrationH2S);
+            _qPropTE.CreateProperty(PropertyName.CO2, QValueType.Real, QUnitCategoryID.GasConcentrationCO2);
+            _qPropTE.CreateProperty(PropertyName.SG, QValueType.Real, QUnitCategoryID.DensityLiquid);
             _qPropTE.CreateProperty(PropertyName.Compressibility, QValueType.Real);
             // These values are placeholder starting values until the first Calculate. The density
             // is stored in the property named SG.
             if (_isLiquid)
             {
-                _qPropTE[PropertyName.Flow].Parse(0.1, QUnitID.LVolPerDay);
+                _qPropTE[PropertyName.Flow].Parse(0.1, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             }
             else
             {
-                _qPropTE[PropertyName.Flow].Parse(0.1, QUnitID.StdM3PerSec);
+                _qPropTE[PropertyName.Flow].Parse(0.1, QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
             }
-            _qPropTE[PropertyName.Temperature].Parse(70, QUnitID.TemperatureDegC);
-            _qPropTE[PropertyName.Pressure].Parse(40, QUnitID.BAbs);
-            _qPropTE[PropertyName.MolWeight].Parse(21, QUnitID.none);
-            _qPropTE[PropertyName.H2S].Parse(0.0, QUnitID.PartsPerMillion);
-            _qPropTE[PropertyName.CO2].Parse(0.0, QUnitID.MolePercent);
-            _qPropTE[PropertyName.SG].Parse(600, QUnitID.kgPerm3);
-            _qPropTE[PropertyName.Compressibility].Parse(0.8, QUnitID.none);
+            _qPropTE[PropertyName.Temperature].Parse(70, QUnitID.Temperature_Degrees_Centigrade);
+            _qPropTE[PropertyName.Pressure].Parse(40, QUnitID.Pressure_Bars_absolute);
+            _qPropTE[PropertyName.MolWeight].Parse(21, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[PropertyName.H2S].Parse(0.0, QUnitID.Gas_concentration_Parts_per_million);
+            _qPropTE[PropertyName.CO2].Parse(0.0, QUnitID.Gas_concentration_Percentage);
+            _qPropTE[PropertyName.SG].Parse(600, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _qPropTE[PropertyName.Compressibility].Parse(0.8, QUnitID.Dimensionless_Dimensionless);
         }
 
         private void InitialiseCustomValidators()
@@ -154,19 +154,19 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (_isLiquid)
                 {
-                    _qPropTE[PropertyName.Flow].Parse(0, QUnitID.LVolPerDay);
+                    _qPropTE[PropertyName.Flow].Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 }
                 else
                 {
-                    _qPropTE[PropertyName.Flow].Parse(0, QUnitID.StdM3PerSec);
+                    _qPropTE[PropertyName.Flow].Parse(0, QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
                 }
-                _qPropTE[PropertyName.Temperature].Parse(0, QUnitID.TemperatureDegC);
-                _qPropTE[PropertyName.Pressure].Parse(0, QUnitID.BAbs);
-                _qPropTE[PropertyName.MolWeight].Parse(0, QUnitID.none);
-                _qPropTE[PropertyName.H2S].Parse(0.0, QUnitID.PartsPerMillion);
-                _qPropTE[PropertyName.CO2].Parse(0.0, QUnitID.MolePercent);
-                _qPropTE[PropertyName.SG].Parse(0, QUnitID.kgPerm3);
-                _qPropTE[PropertyName.Compressibility].Parse(0, QUnitID.none);
+                _qPropTE[PropertyName.Temperature].Parse(0, QUnitID.Temperature_Degrees_Centigrade);
+                _qPropTE[PropertyName.Pressure].Parse(0, QUnitID.Pressure_Bars_absolute);
+                _qPropTE[PropertyName.MolWeight].Parse(0, QUnitID.Dimensionless_Dimensionless);
+                _qPropTE[PropertyName.H2S].Parse(0.0, QUnitID.Gas_concentration_Parts_per_million);
+                _qPropTE[PropertyName.CO2].Parse(0.0, QUnitID.Gas_concentration_Percentage);
+                _qPropTE[PropertyName.SG].Parse(0, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+                _qPropTE[PropertyName.Compressibility].Parse(0, QUnitID.Dimensionless_Dimensionless);
                 _inputGasMW = 0.0;
                 _inputVolumeFlowStM3perS = 0.0;
                 return;
@@ -175,28 +175,28 @@ namespace RalnoTo.Questor.Domain.Component
             double volumeFlow;
             if (_isLiquid)
             {
-                _qPropTE[PropertyName.Flow].Parse(stream.LiquidVolumeFlow, QUnitID.LVolPerDay);
+                _qPropTE[PropertyName.Flow].Parse(stream.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 volumeFlow = stream.LiquidVolumeFlow;
                 // Mole fraction is turned into ppm by multiplying by 1e6, so 0.002 becomes 2000
                 // ppm. Below, ×100 turns a fraction into mol%.
-                _qPropTE[PropertyName.H2S].Parse(stream.ChemicalLiquidMolFraction(ChemicalComponents.H2S) * 1.0e6, QUnitID.PartsPerMillion);
-                _qPropTE[PropertyName.CO2].Parse(stream.ChemicalLiquidMolFraction(ChemicalComponents.CO2) * 100.0, QUnitID.MolePercent);
+                _qPropTE[PropertyName.H2S].Parse(stream.ChemicalLiquidMolFraction(ChemicalComponents.H2S) * 1.0e6, QUnitID.Gas_concentration_Parts_per_million);
+                _qPropTE[PropertyName.CO2].Parse(stream.ChemicalLiquidMolFraction(ChemicalComponents.CO2) * 100.0, QUnitID.Gas_concentration_Percentage);
             }
             else
             {
                 // The flow is shown in MMscf/d but kept in Sm3/s for the later comparison in
                 // SetUpOutputStream. As a rough guide, 1 MMscf/d is about 0.328 Sm3/s.
                 volumeFlow = stream.GasEquivalentFlowMMScfperDay;
-                _qPropTE[PropertyName.Flow].Parse(volumeFlow, QUnitID.MMScf_std_gas_day);
-                volumeFlow = CoreUnitDatabase.Convert(QUnitCategoryID.GasEquivalentVolumeFlow, QUnitID.MMScf_std_gas_day, QUnitID.StdM3PerSec, volumeFlow); // MMScfD -> SI
-                _qPropTE[PropertyName.H2S].Parse(stream.ChemicalGasMolFraction(ChemicalComponents.H2S) * 1.0e6, QUnitID.PartsPerMillion);  // mol fractions -> ppmH2S
-                _qPropTE[PropertyName.CO2].Parse(stream.ChemicalGasMolFraction(ChemicalComponents.CO2) * 100.0, QUnitID.MolePercent);  // mol fractions -> mol%CO2
+                _qPropTE[PropertyName.Flow].Parse(volumeFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                volumeFlow = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second, volumeFlow); // MMScfD -> SI
+                _qPropTE[PropertyName.H2S].Parse(stream.ChemicalGasMolFraction(ChemicalComponents.H2S) * 1.0e6, QUnitID.Gas_concentration_Parts_per_million);  // mol fractions -> ppmH2S
+                _qPropTE[PropertyName.CO2].Parse(stream.ChemicalGasMolFraction(ChemicalComponents.CO2) * 100.0, QUnitID.Gas_concentration_Percentage);  // mol fractions -> mol%CO2
             }
-            _qPropTE[PropertyName.Temperature].Parse(stream.Temperature, QUnitID.TemperatureDegC);
-            _qPropTE[PropertyName.Pressure].Parse(stream.Pressure, QUnitID.BAbs);
-            _qPropTE[PropertyName.MolWeight].Parse(stream.TotalMW, QUnitID.none);
-            _qPropTE[PropertyName.SG].Parse(stream.LiquidDensity, QUnitID.kgPerm3);
-            _qPropTE[PropertyName.Compressibility].Parse(stream.GasCompressibility, QUnitID.none);
+            _qPropTE[PropertyName.Temperature].Parse(stream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
+            _qPropTE[PropertyName.Pressure].Parse(stream.Pressure, QUnitID.Pressure_Bars_absolute);
+            _qPropTE[PropertyName.MolWeight].Parse(stream.TotalMW, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE[PropertyName.SG].Parse(stream.LiquidDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _qPropTE[PropertyName.Compressibility].Parse(stream.GasCompressibility, QUnitID.Dimensionless_Dimensionless);
             // Keeps the values read from upstream, so SetUpOutputStream can tell whether the user
             // has edited the properties.
             _inputGasMW = stream.TotalMW;
@@ -211,7 +211,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void WriteDebugInfoLine(QValue qval, double internalValue)
         {
-            System.Diagnostics.Trace.WriteLine(qval.Name + ": \t" + qval.ToString(new QPrecision(QPrecisionType.Variable, 5)) + "\t: \t" + internalValue);
+            System.Diagnostics.Trace.WriteLine(qval.Name + ": \t" + qval.ToString(new QPrecision(QPrecisionType.SignificantFigures, 5)) + "\t: \t" + internalValue);
         }
 
         #endregion Input Calculations
@@ -238,18 +238,18 @@ namespace RalnoTo.Questor.Domain.Component
             double volumeFlow;
             if (_isLiquid)
             {
-                volumeFlow = _qPropTE[PropertyName.Flow].ToDouble(QUnitID.LVolPerDay);
+                volumeFlow = _qPropTE[PropertyName.Flow].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             }
             else
             {
-                volumeFlow = _qPropTE[PropertyName.Flow].ToDouble(QUnitID.StdM3PerSec);
+                volumeFlow = _qPropTE[PropertyName.Flow].ToDouble(QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
             }
 
-            double t = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.TemperatureDegC);
-            double p = _qPropTE[PropertyName.Pressure].ToDouble(QUnitID.BAbs);
-            double mw = _qPropTE[PropertyName.MolWeight].ToDouble(QUnitID.none);
-            double h2S = _qPropTE[PropertyName.H2S].ToDouble(QUnitID.PartsPerMillion);
-            double cO2 = _qPropTE[PropertyName.CO2].ToDouble(QUnitID.MolePercent);
+            double t = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            double p = _qPropTE[PropertyName.Pressure].ToDouble(QUnitID.Pressure_Bars_absolute);
+            double mw = _qPropTE[PropertyName.MolWeight].ToDouble(QUnitID.Dimensionless_Dimensionless);
+            double h2S = _qPropTE[PropertyName.H2S].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
+            double cO2 = _qPropTE[PropertyName.CO2].ToDouble(QUnitID.Gas_concentration_Percentage);
 
             if (_isLiquid)
             {
@@ -271,9 +271,9 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    double sg = _qPropTE[PropertyName.SG].ToDouble(QUnitID.kgPerm3);
-                    double h2SPC = _qPropTE[PropertyName.H2S].ToDouble(QUnitID.PartsPerMillion);
-                    double cO2Pc = _qPropTE[PropertyName.CO2].ToDouble(QUnitID.MolePercent);
+                    double sg = _qPropTE[PropertyName.SG].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+                    double h2SPC = _qPropTE[PropertyName.H2S].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
+                    double cO2Pc = _qPropTE[PropertyName.CO2].ToDouble(QUnitID.Gas_concentration_Percentage);
                     if (volumeFlow == 0.0)
                     {
                         _outputStream = _adapter.InputStream.Clone();
@@ -311,9 +311,9 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    double gpH2SPpmMol = _qPropTE[PropertyName.H2S].ToDouble(QUnitID.PartsPerMillion);
-                    double gpCO2PpmMol = _qPropTE[PropertyName.CO2].ToDouble(QUnitID.MolePercent);
-                    double z = _qPropTE[PropertyName.Compressibility].ToDouble(QUnitID.none);
+                    double gpH2SPpmMol = _qPropTE[PropertyName.H2S].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
+                    double gpCO2PpmMol = _qPropTE[PropertyName.CO2].ToDouble(QUnitID.Gas_concentration_Percentage);
+                    double z = _qPropTE[PropertyName.Compressibility].ToDouble(QUnitID.Dimensionless_Dimensionless);
                     // A compressibility of zero or less means none was given, so it is calculated.
                     // If that calculation fails, the value of 0 or less is kept.
                     if (z <= 0.0)
@@ -321,7 +321,7 @@ namespace RalnoTo.Questor.Domain.Component
                         try
                         {
                             z = GasHCCompressibility.Calculate(mw, t, p, CompressibilityCalculationType.Default);
-                            _qPropTE[PropertyName.Compressibility].Parse(z, QUnitID.none);
+                            _qPropTE[PropertyName.Compressibility].Parse(z, QUnitID.Dimensionless_Dimensionless);
                         }
                         catch (GasCompressibilityException)
                         {

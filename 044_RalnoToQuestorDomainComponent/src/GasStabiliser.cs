@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             QProperties p = ((IQTechnicalEngine)this).Properties;
 
-            p.CreateProperty("NumberOfTrains", QValueType.Integer, QUnitCategoryID.PositiveNumberUnit);
+            p.CreateProperty("NumberOfTrains", QValueType.Integer, QUnitCategoryID.Dimensionless);
             QValueEnumOption[] opOption = new QValueEnumOption[]
             {
                 new QValueEnumOption(1, "Stabiliser"),
@@ -422,49 +422,49 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(4, "Deethaniser")
             };
             p.CreateProperty("StabilisationProcess", opOption);
-            p.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.VolumetricFlow);
+            p.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
             p.CreateProperty("Temperature", QValueType.Real, QUnitCategoryID.Temperature);
             p.CreateProperty("Pressure", QValueType.Real, QUnitCategoryID.Pressure);
-            p.CreateProperty("CO2", QValueType.Real, QUnitCategoryID.Percentage);
-            p.CreateProperty("H2S", QValueType.Real, QUnitCategoryID.ConcentrationRatio);
-            p.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.PositiveNumberUnit);
-            p.CreateProperty("SG", QValueType.Real, QUnitCategoryID.LiquidDensity);
-            p.CreateProperty("Weight", QValueType.Real, QUnitCategoryID.Weight);
-            p.CreateProperty("Power", QValueType.Real, QUnitCategoryID.Power);
-            p.CreateProperty(PropertyName.DeEthaniserColumnArea, QValueType.Real, QUnitCategoryID.Area);
-            p.CreateProperty(PropertyName.DeEthaniserRefluxReboilerArea, QValueType.Real, QUnitCategoryID.Area);
-            p.CreateProperty(PropertyName.StabiliserColumnArea, QValueType.Real, QUnitCategoryID.Area);
-            p.CreateProperty(PropertyName.StabiliserRefulxReboilerArea, QValueType.Real, QUnitCategoryID.Area);
-            p.CreateProperty(PropertyName.TotalArea, QValueType.Real, QUnitCategoryID.Area);
+            p.CreateProperty("CO2", QValueType.Real, QUnitCategoryID.GasConcentrationCO2);
+            p.CreateProperty("H2S", QValueType.Real, QUnitCategoryID.GasConcentrationH2S);
+            p.CreateProperty("MolWeight", QValueType.Real, QUnitCategoryID.Dimensionless);
+            p.CreateProperty("SG", QValueType.Real, QUnitCategoryID.DensityLiquid);
+            p.CreateProperty("Weight", QValueType.Real, QUnitCategoryID.MassLarge);
+            p.CreateProperty("Power", QValueType.Real, QUnitCategoryID.PowerLarge);
+            p.CreateProperty(PropertyName.DeEthaniserColumnArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            p.CreateProperty(PropertyName.DeEthaniserRefluxReboilerArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            p.CreateProperty(PropertyName.StabiliserColumnArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            p.CreateProperty(PropertyName.StabiliserRefulxReboilerArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            p.CreateProperty(PropertyName.TotalArea, QValueType.Real, QUnitCategoryID.AreaMedium);
 
-            p[PropertyName.NumberOfTrains].Parse(1, QUnitID.Count);
+            p[PropertyName.NumberOfTrains].Parse(1, QUnitID.Dimensionless_Dimensionless);
             // The option values 1 to 4 are cast back to StabiliserProcess, so enum values must
             // match these options.
-            p[PropertyName.Process].Parse((int)stabiliserProcess, QUnitID.Count);
-            p["Flow"].Parse(21000, QUnitID.CubicMetersPerDay);
-            p["Temperature"].Parse(20, QUnitID.DegreesC);
-            p["Pressure"].Parse(8, QUnitID.Bara);
-            p["CO2"].Parse(0, QUnitID.PercentMolarAsPercentage);
-            p["H2S"].Parse(0, QUnitID.PartsPerMillion);
-            p["SG"].Parse(0.61, QUnitID.SpecificGravity);
-            p["MolWeight"].Parse(0, QUnitID.Count);
-            p[PropertyName.Weight].Parse(0, QUnitID.Tonnes);
-            p[PropertyName.Power].Parse(0, QUnitID.KiloWatt);
-            p[PropertyName.DeEthaniserColumnArea].Parse(0, QUnitID.SquareMetre);
-            p[PropertyName.DeEthaniserRefluxReboilerArea].Parse(0, QUnitID.SquareMetre);
-            p[PropertyName.StabiliserColumnArea].Parse(0, QUnitID.SquareMetre);
-            p[PropertyName.StabiliserRefulxReboilerArea].Parse(0, QUnitID.SquareMetre);
-            p[PropertyName.TotalArea].Parse(0, QUnitID.SquareMetre);
+            p[PropertyName.Process].Parse((int)stabiliserProcess, QUnitID.Dimensionless_Dimensionless);
+            p["Flow"].Parse(21000, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            p["Temperature"].Parse(20, QUnitID.Temperature_Degrees_Centigrade);
+            p["Pressure"].Parse(8, QUnitID.Pressure_Bars_absolute);
+            p["CO2"].Parse(0, QUnitID.Gas_concentration_Percentage);
+            p["H2S"].Parse(0, QUnitID.Gas_concentration_Parts_per_million);
+            p["SG"].Parse(0.61, QUnitID.Liquid_density_Specific_gravity_w_r_t__water);
+            p["MolWeight"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+            p[PropertyName.Weight].Parse(0, QUnitID.Mass_Tonnes);
+            p[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Kilowatts);
+            p[PropertyName.DeEthaniserColumnArea].Parse(0, QUnitID.Area_Square_metre);
+            p[PropertyName.DeEthaniserRefluxReboilerArea].Parse(0, QUnitID.Area_Square_metre);
+            p[PropertyName.StabiliserColumnArea].Parse(0, QUnitID.Area_Square_metre);
+            p[PropertyName.StabiliserRefulxReboilerArea].Parse(0, QUnitID.Area_Square_metre);
+            p[PropertyName.TotalArea].Parse(0, QUnitID.Area_Square_metre);
         }
 
         private void RetrieveQValues()
         {
             QProperties p = _qPropTE;
 
-            _flow = p["Flow"].ToDouble(QUnitID.CubicMetersPerDay);
-            _temperature = p["Temperature"].ToDouble(QUnitID.DegreesC);
-            _pressure = p["Pressure"].ToDouble(QUnitID.Bara);
-            _trains = p["NumberOfTrains"].ToDouble(QUnitID.Count);
+            _flow = p["Flow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            _temperature = p["Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            _pressure = p["Pressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
+            _trains = p["NumberOfTrains"].ToDouble(QUnitID.Dimensionless_Dimensionless);
             _process = (StabiliserProcess)p["StabilisationProcess"].ToInt();
 
             // Flow is taken per train; zero or negative trains leave the total flow unsplit rather
@@ -481,13 +481,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Stream flow is stored in m³/s and read back in m³/d by RetrieveQValues, so the unit
             // system does the conversion.
-            p["Flow"].Parse(_adapter.InputStream.LiquidVolumeFlow, QUnitID.CubicMetersPerSecond);
-            p["Pressure"].Parse(_adapter.InputStream.Pressure, QUnitID.Bara);
-            p["Temperature"].Parse(_adapter.InputStream.Temperature, QUnitID.DegreesC);
-            p["MolWeight"].Parse(_adapter.InputStream.TotalMW, QUnitID.Count);
-            p["H2S"].Parse(_adapter.InputStream.H2Sppm, QUnitID.PartsPerMillion);
-            p["CO2"].Parse(_adapter.InputStream.CO2Percentage, QUnitID.PercentMolarAsPercentage);
-            p["SG"].Parse(_adapter.InputStream.LiquidDensity, QUnitID.KgPerCubicMeter);
+            p["Flow"].Parse(_adapter.InputStream.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
+            p["Pressure"].Parse(_adapter.InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
+            p["Temperature"].Parse(_adapter.InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
+            p["MolWeight"].Parse(_adapter.InputStream.TotalMW, QUnitID.Dimensionless_Dimensionless);
+            p["H2S"].Parse(_adapter.InputStream.H2Sppm, QUnitID.Gas_concentration_Parts_per_million);
+            p["CO2"].Parse(_adapter.InputStream.CO2Percentage, QUnitID.Gas_concentration_Percentage);
+            p["SG"].Parse(_adapter.InputStream.LiquidDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
         }
 
         private void CalculateWeights()
@@ -618,11 +618,11 @@ namespace RalnoTo.Questor.Domain.Component
             double totWt = columnWeight + plumWeight + aircoolweight + boilerweight + powTe;
 
             QProperties p = _qPropTE;
-            p[PropertyName.Weight].Parse(totWt, QUnitID.Tonnes);
+            p[PropertyName.Weight].Parse(totWt, QUnitID.Mass_Tonnes);
 
             // power:--
-            double powerKw = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, QUnitID.Watt, QUnitID.KiloWatt, vol1kpascal);
-            p[PropertyName.Power].Parse(powerKw, QUnitID.KiloWatt);
+            double powerKw = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Watts, QUnitID.Mechanical_power_Kilowatts, vol1kpascal);
+            p[PropertyName.Power].Parse(powerKw, QUnitID.Mechanical_power_Kilowatts);
 
             // Newtwork parameters - required for Exchanger Network
             double colArea = Math.Pow(diam + 3, 2.0);
@@ -635,20 +635,20 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case StabiliserProcess.Stabiliser:
                 case StabiliserProcess.StabiliserPostDeethaniser:
-                    p[PropertyName.StabiliserColumnArea].Parse(colArea, QUnitID.SquareMetre);
-                    p[PropertyName.StabiliserRefulxReboilerArea].Parse(refArea, QUnitID.SquareMetre);
+                    p[PropertyName.StabiliserColumnArea].Parse(colArea, QUnitID.Area_Square_metre);
+                    p[PropertyName.StabiliserRefulxReboilerArea].Parse(refArea, QUnitID.Area_Square_metre);
                     totArea += colArea;
                     totArea += refArea;
                     break;
                 case StabiliserProcess.DeethaniserWithStabiliser:
                 case StabiliserProcess.Deethaniser:
-                    p[PropertyName.DeEthaniserColumnArea].Parse(colArea, QUnitID.SquareMetre);
-                    p[PropertyName.DeEthaniserRefluxReboilerArea].Parse(refArea, QUnitID.SquareMetre);
+                    p[PropertyName.DeEthaniserColumnArea].Parse(colArea, QUnitID.Area_Square_metre);
+                    p[PropertyName.DeEthaniserRefluxReboilerArea].Parse(refArea, QUnitID.Area_Square_metre);
                     totArea += colArea;
                     totArea += refArea;
                     break;
             }
-            p[PropertyName.TotalArea].Parse(totArea, QUnitID.SquareMetre);
+            p[PropertyName.TotalArea].Parse(totArea, QUnitID.Area_Square_metre);
             
         }
 
@@ -660,9 +660,9 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void ZeroThisComponent()
         {
-            _qPropTE["NumberOfTrains"].Parse(0, QUnitID.Count);
-            _qPropTE["Weight"].Parse(0, QUnitID.Tonnes);
-            _qPropTE["Power"].Parse(0, QUnitID.KiloWatt);
+            _qPropTE["NumberOfTrains"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE["Weight"].Parse(0, QUnitID.Mass_Tonnes);
+            _qPropTE["Power"].Parse(0, QUnitID.Mechanical_power_Kilowatts);
             _outputStream = new QStream();
             if (Adapter != null && Adapter.InputStream != null)
                 _outputStream.CopyStreamData(Adapter.InputStream);

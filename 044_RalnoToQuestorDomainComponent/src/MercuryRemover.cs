@@ -61,10 +61,10 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition("NumberOfTrains", "Number of trains", QValueType.Integer)]
             public const string NumberOfTrains = "NumberOfTrains";
 
-            [QValueDefinition("DesignCapacityPerTrain", "Design cap/train", QValueType.Real, QUnitCategoryID.Percentage)]
+            [QValueDefinition("DesignCapacityPerTrain", "Design cap/train", QValueType.Real, QUnitCategoryID.Dimensionless)]
             public const string DesignCapacityPerTrain = "DesignCapacityPerTrain";
 
-            [QValueDefinition("InletFlow", "Inlet flow", QValueType.Real, QUnitCategoryID.FlowWeight)]
+            [QValueDefinition("InletFlow", "Inlet flow", QValueType.Real, QUnitCategoryID.MassFlow)]
             public const string InletFlow = "InletFlow";
 
             [QValueDefinition("ProcessDescription", "Process", QValueType.Text, default(QUnitCategoryID))]
@@ -107,12 +107,12 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Calculated inlet mercury in μg/nm3.
         /// </summary>
-        public double InletHg_ug_nm3 => _qPropTE[PropertyName.InletHg].ToDouble(QUnitID.MercuryMicroGramM3);
+        public double InletHg_ug_nm3 => _qPropTE[PropertyName.InletHg].ToDouble(QUnitID.Mercury_concentration_in_gas_microgram_per_normal_cubic_metre);
 
         /// <summary>
         /// Specified mercury in μg/nm3.
         /// </summary>
-        public double Spec_ug_nm3 => _qPropTE[PropertyName.Spec].ToDouble(QUnitID.MercuryMicroGramM3);
+        public double Spec_ug_nm3 => _qPropTE[PropertyName.Spec].ToDouble(QUnitID.Mercury_concentration_in_gas_microgram_per_normal_cubic_metre);
 
         /// <summary>
         /// Number of absorption trains.
@@ -122,7 +122,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Design capacity per train in percentage.
         /// </summary>
-        public double DesignCapacityPerTrain_pct => _qPropTE[PropertyName.DesignCapacityPerTrain].ToDouble(QUnitID.Fraction);
+        public double DesignCapacityPerTrain_pct => _qPropTE[PropertyName.DesignCapacityPerTrain].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         /// <summary>
         /// Lifecycle duration of the adsorbent in years.
@@ -137,7 +137,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double FlowPerTrain_MMscfd => Adapter.InputStream.GasEquivalentFlowMMScfperDay * (DesignCapacityPerTrain_pct / 100);
 
-        private double FlowPerTrain_sm3_day => CoreUnitDatabase.Convert(CoreUnitCategoryID.Flowrate, QUnitID.MMScf, QUnitID.SM3, FlowPerTrain_MMscfd) * 1000000;
+        private double FlowPerTrain_sm3_day => CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardVolume, QUnitID.Gas_standard_volume_Millions_standard_cubic_feet, QUnitID.Gas_standard_volume_Standard_cubic_metres, FlowPerTrain_MMscfd) * 1000000;
 
         /// <summary>
         /// Converts standard (15 °C) to normal (0 °C) volume by the absolute temperature ratio
@@ -166,7 +166,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateInletHg()
         {
             var inletHg = _qPropTE[PropertyName.InletHg];
-            inletHg.Parse(Adapter.InletHg_ug_nm3, QUnitID.MercuryMicroGramM3);
+            inletHg.Parse(Adapter.InletHg_ug_nm3, QUnitID.Mercury_concentration_in_gas_microgram_per_normal_cubic_metre);
             var output = new QValueList(inletHg);
             output.Append(CalculateNumberOfTrains());
             return output;
@@ -175,7 +175,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateSpec()
         {
             var specHg = _qPropTE[PropertyName.Spec];
-            specHg.Parse(Adapter.Spec_ug_nm3, QUnitID.MercuryMicroGramM3);
+            specHg.Parse(Adapter.Spec_ug_nm3, QUnitID.Mercury_concentration_in_gas_microgram_per_normal_cubic_metre);
             var output = new QValueList(specHg);
             output.Append(CalculateNumberOfTrains());
             return output;
@@ -223,7 +223,7 @@ namespace RalnoTo.Questor.Domain.Component
             else
                 designCapacity = 0;
 
-            qv.Parse(designCapacity, QUnitID.Fraction);
+            qv.Parse(designCapacity, QUnitID.Dimensionless_Dimensionless);
             return new QValueList(qv);
         }
 
@@ -237,7 +237,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateInletFlow()
         {
             var inletFlow = _qPropTE[PropertyName.InletFlow];
-            inletFlow.Parse(Adapter.InputStream.GasEquivalentFlowMMScfperDay, QUnitID.MMScf);
+            inletFlow.Parse(Adapter.InputStream.GasEquivalentFlowMMScfperDay, QUnitID.Gas_standard_volume_Millions_standard_cubic_feet);
             return new QValueList(inletFlow);
         }
 
@@ -299,13 +299,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             equipmentItem.AddCapacityData(_qPropTE[PropertyName.InletFlow]);
 
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.OperatingPressure, QUnitCategoryID.Pressure, QUnitID.BarA, Adapter.InputStream.Pressure);
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.DesignPressure, QUnitCategoryID.PressureGauge, QUnitID.BarG, Vessel.DesignPressure_barg);
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.OperatingTemperature, QUnitCategoryID.Temperature, QUnitID.Celsius, Adapter.InputStream.Temperature);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.OperatingPressure, QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, Adapter.InputStream.Pressure);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.DesignPressure, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, Vessel.DesignPressure_barg);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.OperatingTemperature, QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, Adapter.InputStream.Temperature);
 
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.VesselDiameter, QUnitCategoryID.Distance, QUnitID.Metres, Vessel.Diameter_m);
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.VesselHeight, QUnitCategoryID.Distance, QUnitID.Metres, Vessel.Height_m);
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.Weight, QUnitCategoryID.Weight, QUnitID.Tonne, Weight_te);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.VesselDiameter, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, Vessel.Diameter_m);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.VesselHeight, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, Vessel.Height_m);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.Weight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, Weight_te);
 
             equipmentItem.AddData(EquipmentList.EquipmentListColumn.Description2, _qPropTE[PropertyName.ProcessDescription]);
 

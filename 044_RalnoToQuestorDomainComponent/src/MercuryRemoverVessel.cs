@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Gas temperature in Kelvin at normal conditions.
         /// </summary>
-        private double NormalGasTemperature_K => CoreUnitDatabase.Convert(CoreUnitCategoryID.Temperature, QUnitID.Celsius, QUnitID.Kelvin, NormalGasTemperature_degC);
+        private double NormalGasTemperature_K => CoreUnitDatabase.Convert(CoreUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, QUnitID.Temperature_Kelvin, NormalGasTemperature_degC);
 
         /// <summary>
         /// The compressibility of the gas at normal conditions.
@@ -152,7 +152,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Temperature of the gas that is being treated in Kelvin.
         /// </summary>
-        private double OperatingGasTemperature_K => CoreUnitDatabase.Convert(CoreUnitCategoryID.Temperature, QUnitID.Celsius, QUnitID.Kelvin, OperatingGasTemperature_degC);
+        private double OperatingGasTemperature_K => CoreUnitDatabase.Convert(CoreUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, QUnitID.Temperature_Kelvin, OperatingGasTemperature_degC);
 
         /// <summary>
         /// The compressibility of the fed gas.

@@ -9,7 +9,7 @@ namespace RalnoTo.Questor.Domain.Component
     internal class StreamCO2QValueValidator : IQValueValidator
     {
         private readonly IGasProcessingStreamAdapter _adapter;
-        private readonly QPrecision _precision = new QPrecision(QPrecisionType.Decimal, 3);
+        private readonly QPrecision _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         public StreamCO2QValueValidator(IGasProcessingStreamAdapter adapter)
         {
@@ -22,7 +22,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return;
 
             QUnit qValueUnit = e.QValueToValidate.QUnit;
-            double val = e.QValueToValidate.ToDouble(QUnitID.PercentMolarAsPercentage);
+            double val = e.QValueToValidate.ToDouble(QUnitID.Gas_concentration_Percentage);
             if (val < 0)
             {
                 e.StatusLevel = QValueStatusLevel.Warning;
@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else if (val > 100)
             {
-                double max = CoreUnitDatabase.Convert(QUnitCategoryID.Percentage, QUnitID.PercentMolarAsPercentage, qValueUnit.ID, 100);
+                double max = CoreUnitDatabase.Convert(QUnitCategoryID.GasConcentrationCO2, QUnitID.Gas_concentration_Percentage, qValueUnit.ID, 100);
 
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format("Should be {0} {1} or less", Maths.Round(max, _precision),

@@ -9,7 +9,7 @@ namespace RalnoTo.Questor.Domain.Component
     internal class StreamH2SQValueValidator : IQValueValidator
     {
         private readonly IGasProcessingStreamAdapter _adapter;
-        private readonly QPrecision _precision = new QPrecision(QPrecisionType.Decimal, 3);
+        private readonly QPrecision _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         public StreamH2SQValueValidator(IGasProcessingStreamAdapter adapter)
         {
@@ -22,7 +22,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return;
 
             QUnit qValueUnit = e.QValueToValidate.QUnit;
-            double val = e.QValueToValidate.ToDouble(QUnitID.PartsPerMillion);
+            double val = e.QValueToValidate.ToDouble(QUnitID.Gas_concentration_Parts_per_million);
             if (val < 0)
             {
                 e.StatusLevel = QValueStatusLevel.Warning;
@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else if (val > 1000000)
             {
-                double max = CoreUnitDatabase.Convert(QUnitCategoryID.ConcentrationRatio, QUnitID.PartsPerMillion, qValueUnit.ID, 1000000);
+                double max = CoreUnitDatabase.Convert(QUnitCategoryID.GasConcentrationH2S, QUnitID.Gas_concentration_Parts_per_million, qValueUnit.ID, 1000000);
 
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format("Should be {0} {1} or less", Maths.Round(max, _precision),

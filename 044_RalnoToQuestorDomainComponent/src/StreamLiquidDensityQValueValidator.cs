@@ -9,7 +9,7 @@ namespace RalnoTo.Questor.Domain.Component
     internal class StreamLiquidDensityQValueValidator : IQValueValidator
     {
         private readonly IGasProcessingStreamAdapter _adapter;
-        private readonly QPrecision _precision = new QPrecision(QPrecisionType.Decimals, 3);
+        private readonly QPrecision _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         public StreamLiquidDensityQValueValidator(IGasProcessingStreamAdapter adapter)
         {
@@ -21,13 +21,13 @@ namespace RalnoTo.Questor.Domain.Component
             if (_adapter.IsActiveStream)
             {
                 QUnit outputUnit = e.QValueToValidate.QUnit;
-                var output = e.QValueToValidate.ToDouble(QUnitID.DensityKgM3);
+                var output = e.QValueToValidate.ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
                 var lessMoreText = "or greater";
                 var moreLessText = "or less";
 
                 // The CgDensityKgM3 unit runs opposite to the base unit, so the "greater"/"less"
                 // wording is swapped for it.
-                if (outputUnit.ID == QUnitID.CgDensityKgM3)
+                if (outputUnit.ID == QUnitID.Gas_density_Kilograms_per_cubic_metre)
                 {
                     lessMoreText = "or less";
                     moreLessText = "or greater";
@@ -37,14 +37,14 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // The 0.5 bound is converted back into the user's own unit so the warning
                     // reads in the units that were entered.
-                    var value = CoreUnitDatabase.Convert(QUnitCategoryID.Density, QUnitID.DensityKgM3, outputUnit.ID, 0.5);
+                    var value = CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, outputUnit.ID, 0.5);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = string.Format("Should be {0} {1} {2}", Maths.Round(value, _precision), outputUnit.Abbr, lessMoreText);
                     return;
                 }
                 if (output > 1.5)
                 {
-                    var value = CoreUnitDatabase.Convert(QUnitCategoryID.Density, QUnitID.DensityKgM3, outputUnit.ID, 1.5);
+                    var value = CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, outputUnit.ID, 1.5);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = string.Format("Should be {0} {1} {2}", Maths.Round(value, _precision), outputUnit.Abbr, moreLessText);
                     return;

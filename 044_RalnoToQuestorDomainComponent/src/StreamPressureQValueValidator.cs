@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
         private readonly string _streamName;
         private readonly IGasProcessingStreamAdapter _adapter;
-        private readonly QPrecision _precision = new QPrecision(QPrecisionType.Decimal, 3);
+        private readonly QPrecision _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         public StreamPressureQValueValidator(string streamName, IGasProcessingStreamAdapter adapter)
         {
@@ -26,14 +26,14 @@ namespace RalnoTo.Questor.Domain.Component
 
             QValue qValue = e.QValueToValidate;
             QUnit qValueUnit = qValue.QUnit;
-            double pConv = qValue.ToDouble(QUnitID.Bara);
+            double pConv = qValue.ToDouble(QUnitID.Pressure_Bars_absolute);
             double atmosConv = Pressure.AtmospheresToBara.Calculate(1);
 
             // This check comes first, so on Stream 1 any value under 3.5 bara, including zero or
             // negative, gets this message.
             if (pConv < 3.5 && _streamName == "Stream 1")
             {
-                double min = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Bara, qValueUnit.ID, 3.50000);
+                double min = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, qValueUnit.ID, 3.50000);
 
                 e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = string.Format("Must be {0} {1} or greater", Maths.Round(min, _precision),
@@ -43,17 +43,17 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 e.StatusLevel = QValueStatusLevel.Critical;
                 e.StatusText = StaticRangeQValueValidator.CreateMessage(
-                    "Must be greater than 0 " + qValueUnit.Abbr, qValue, QUnitID.Bara, atmosConv);
+                    "Must be greater than 0 " + qValueUnit.Abbr, qValue, QUnitID.Pressure_Bars_absolute, atmosConv);
             }
             else if (pConv < atmosConv)
             {
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = StaticRangeQValueValidator.CreateMessage(
-                    "Should be atmospheric pressure (#limit#) or greater", qValue, QUnitID.Bara, atmosConv);
+                    "Should be atmospheric pressure (#limit#) or greater", qValue, QUnitID.Pressure_Bars_absolute, atmosConv);
             }
             else if (pConv > 200) // Approximate 3000psig as per Questor validation
             {
-                double max = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Bara, qValueUnit.ID, 200);
+                double max = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, qValueUnit.ID, 200);
 
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format("Should be {0} {1} or less", Maths.Round(max, _precision), qValueUnit.Abbr);

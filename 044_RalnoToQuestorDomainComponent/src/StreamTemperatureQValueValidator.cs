@@ -9,7 +9,7 @@ namespace RalnoTo.Questor.Domain.Component
     internal class StreamTemperatureQValueValidator : IQValueValidator
     {
         private readonly IGasProcessingStreamAdapter _adapter;
-        private readonly QPrecision _precision = new QPrecision(QPrecisionType.Decimal, 3);
+        private readonly QPrecision _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         public StreamTemperatureQValueValidator(IGasProcessingStreamAdapter adapter)
         {
@@ -23,12 +23,12 @@ namespace RalnoTo.Questor.Domain.Component
 
             QValue qValue = e.QValueToValidate;
             QUnit qValueUnit = qValue.QUnit;
-            double val = qValue.ToDouble(QUnitID.DegreesC);
+            double val = qValue.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             if (val < 0)
             {
                 // The limit is converted from °C into the value's own unit so the message matches
                 // what the user typed.
-                double min = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.DegreesC, qValueUnit.ID, 0);
+                double min = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, qValueUnit.ID, 0);
 
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format("Should be {0} {1} or greater", Maths.Round(min, _precision),
@@ -36,7 +36,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else if (val > 150)
             {
-                double max = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.DegreesC, qValueUnit.ID, 150);
+                double max = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, qValueUnit.ID, 150);
 
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = string.Format("Should be {0} {1} or less", Maths.Round(max, _precision),

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Data.SQLClient;
-using RalnoTo.Questor.Core.Data;
 using RalnoTo.Questor.Core.Technical;
 using DataBucket = RalnoTo.Questor.Core.DataBucket;
 using RalnoTo.Questor.Application.Excel;
@@ -50,42 +48,42 @@ namespace RalnoTo.Questor.Domain.Component
             QValueEnumOption[] sulphurRemovalSpecValues = { new QValueEnumOption(1, "Pipeline"), new QValueEnumOption(2, "Gas grid"), new QValueEnumOption(3, "Gas reinjection"), new QValueEnumOption(4, "Combined gas and condensate"), new QValueEnumOption(5, "Flare fuel"), new QValueEnumOption(6, "LNG"), new QValueEnumOption(7, "Industrial") };
             quantities.CreateProperty(PropertyName.Spec, sulphurRemovalSpecValues);
             quantities[PropertyName.Spec].Description = "Pipeline = 1\r\nGasGrid = 2\r\nGasReinjection = 3\r\nCombinedGasAndCondensate = 4\r\nFlareFuel = 5";
-            quantities.CreateProperty(PropertyName.ClausInletScrubberWeight, QValueType.Real,QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.ClausInletScrubberArea, QValueType.Real,QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.ClausUnitWeight, QValueType.Real, QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.ClausUnitArea, QValueType.Real, QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.TailGasUnitWeight, QValueType.Real, QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.TailGasUnitArea, QValueType.Real, QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.IncineratorUnitWeight, QValueType.Real, QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.IncineratorUnitArea, QValueType.Real, QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.SulphurRemovalWeight, QValueType.Real, QUnitCategoryID.Weight);
-            quantities.CreateProperty(PropertyName.SulphurRemovalArea, QValueType.Real, QUnitCategoryID.Area);
-            quantities.CreateProperty(PropertyName.SulphurRemovalTotalPower, QValueType.Real, QUnitCategoryID.Power);
+            quantities.CreateProperty(PropertyName.ClausInletScrubberWeight, QValueType.Real,QUnitCategoryID.MassLarge);
+            quantities.CreateProperty(PropertyName.ClausInletScrubberArea, QValueType.Real,QUnitCategoryID.AreaMedium);
+            quantities.CreateProperty(PropertyName.ClausUnitWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            quantities.CreateProperty(PropertyName.ClausUnitArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            quantities.CreateProperty(PropertyName.TailGasUnitWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            quantities.CreateProperty(PropertyName.TailGasUnitArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            quantities.CreateProperty(PropertyName.IncineratorUnitWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            quantities.CreateProperty(PropertyName.IncineratorUnitArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            quantities.CreateProperty(PropertyName.SulphurRemovalWeight, QValueType.Real, QUnitCategoryID.MassLarge);
+            quantities.CreateProperty(PropertyName.SulphurRemovalArea, QValueType.Real, QUnitCategoryID.AreaMedium);
+            quantities.CreateProperty(PropertyName.SulphurRemovalTotalPower, QValueType.Real, QUnitCategoryID.PowerLarge);
             // Starting values only. Calculate overwrites Process with the selected default every
             // time it runs.
             quantities[PropertyName.Process].Parse((int)SulphurRemovalProcess.None);
             quantities[PropertyName.Spec].Parse((int)SulphurRemovalSpec.Pipeline);
             quantities[PropertyName.Offshore].Parse(false);
                         
-            quantities.CreateProperty(FeedPropertyNames.Flow, QValueType.Real, QUnitCategoryID.GasFlow);
+            quantities.CreateProperty(FeedPropertyNames.Flow, QValueType.Real, QUnitCategoryID.GasStandardFlow);
             quantities.CreateProperty(FeedPropertyNames.Pressure, QValueType.Real, QUnitCategoryID.Pressure);
             quantities.CreateProperty(FeedPropertyNames.Temperature, QValueType.Real, QUnitCategoryID.Temperature);
             quantities.CreateProperty(FeedPropertyNames.MolWeight, QValueType.Real);
-            quantities.CreateProperty(FeedPropertyNames.H2S, QValueType.Real, QUnitCategoryID.LightElementPpm);
-            quantities.CreateProperty(FeedPropertyNames.CO2, QValueType.Real, QUnitCategoryID.ConcentrationPercentage);
-            quantities.CreateProperty(FeedPropertyNames.SG, QValueType.Real, QUnitCategoryID.LiquidDensity);
-            QValue sulphurNameplateQuantity = quantities.CreateProperty(PropertyName.SulphurProductionQuantity, QValueType.Real, QUnitCategoryID.MassRate);
+            quantities.CreateProperty(FeedPropertyNames.H2S, QValueType.Real, QUnitCategoryID.GasConcentrationH2S);
+            quantities.CreateProperty(FeedPropertyNames.CO2, QValueType.Real, QUnitCategoryID.GasConcentrationCO2);
+            quantities.CreateProperty(FeedPropertyNames.SG, QValueType.Real, QUnitCategoryID.DensityLiquid);
+            QValue sulphurNameplateQuantity = quantities.CreateProperty(PropertyName.SulphurProductionQuantity, QValueType.Real, QUnitCategoryID.MassLargePerTime);
             sulphurNameplateQuantity.DisplayName = "Sulphur quantity";
             // Only a lower bound is set here. The computed quantity is never negative, because
             // every factor in it is clamped or non-negative.
-            StaticRangeQValueValidator validator = new StaticRangeQValueValidator(QUnitID.tePerDay);
+            StaticRangeQValueValidator validator = new StaticRangeQValueValidator(QUnitID.Mass_flow_Tonnes_per_day);
             validator.AddLimit(StaticRangeQValueValidator.LimitType.Min, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqual, 0, "Cannot be negative.");
             sulphurNameplateQuantity.Validator = validator;
             
             
             quantities.CreateProperty(PropertyName.SulphurPlantSelection, QValueType.Boolean).DisplayName = "Sulphur plant";
             quantities.CreateProperty(PropertyName.SulphurPlantProcessText, QValueType.Text);
-            quantities.CreateProperty(PropertyName.Capacity, QValueType.Real, QUnitCategoryID.GasFlow);
+            quantities.CreateProperty(PropertyName.Capacity, QValueType.Real, QUnitCategoryID.GasStandardFlow);
             quantities.CreateProperty(PropertyName.TrainsXCapPerTrain, QValueType.Text);
             quantities.CreateProperty(PropertyName.SulphurRemovalPercentage, QValueType.Real);
             ResetSizes();
@@ -143,17 +141,17 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         private void ResetSizes() {
-            _qPropTE[PropertyName.ClausInletScrubberWeight].Parse(0.0, QUnitID.lb);
-            _qPropTE[PropertyName.ClausInletScrubberArea].Parse(0.0, QUnitID.ft_2);
-            _qPropTE[PropertyName.ClausUnitWeight].Parse(0.0, QUnitID.lb);
-            _qPropTE[PropertyName.ClausUnitArea].Parse(0.0, QUnitID.ft_2);
-            _qPropTE[PropertyName.TailGasUnitWeight].Parse(0.0, QUnitID.lb);
-            _qPropTE[PropertyName.TailGasUnitArea].Parse(0.0, QUnitID.ft_2);
-            _qPropTE[PropertyName.IncineratorUnitWeight].Parse(0.0, QUnitID.lb);
-            _qPropTE[PropertyName.IncineratorUnitArea].Parse(0.0, QUnitID.ft_2);
-            _qPropTE[PropertyName.SulphurRemovalWeight].Parse(0.0, QUnitID.lb);
-            _qPropTE[PropertyName.SulphurRemovalArea].Parse(0.0,QUnitID.ft_2);
-            _qPropTE[PropertyName.SulphurRemovalTotalPower].Parse(0, QUnitID.kW);
+            _qPropTE[PropertyName.ClausInletScrubberWeight].Parse(0.0, QUnitID.Mass_Pounds);
+            _qPropTE[PropertyName.ClausInletScrubberArea].Parse(0.0, QUnitID.Area_Square_foot);
+            _qPropTE[PropertyName.ClausUnitWeight].Parse(0.0, QUnitID.Mass_Pounds);
+            _qPropTE[PropertyName.ClausUnitArea].Parse(0.0, QUnitID.Area_Square_foot);
+            _qPropTE[PropertyName.TailGasUnitWeight].Parse(0.0, QUnitID.Mass_Pounds);
+            _qPropTE[PropertyName.TailGasUnitArea].Parse(0.0, QUnitID.Area_Square_foot);
+            _qPropTE[PropertyName.IncineratorUnitWeight].Parse(0.0, QUnitID.Mass_Pounds);
+            _qPropTE[PropertyName.IncineratorUnitArea].Parse(0.0, QUnitID.Area_Square_foot);
+            _qPropTE[PropertyName.SulphurRemovalWeight].Parse(0.0, QUnitID.Mass_Pounds);
+            _qPropTE[PropertyName.SulphurRemovalArea].Parse(0.0,QUnitID.Area_Square_foot);
+            _qPropTE[PropertyName.SulphurRemovalTotalPower].Parse(0, QUnitID.Mechanical_power_Kilowatts);
         }
 
         private ISulphurRemovalAdapter Adapter {
@@ -163,13 +161,13 @@ namespace RalnoTo.Questor.Domain.Component
         private void CopyAdapterValues() {
             QStream inputStream = Adapter.InputStream;
             if (null != inputStream) {
-                _qPropTE[FeedPropertyNames.Flow].Parse(inputStream.GasEquivalentFlowMMScfperDay, QUnitID.MMSCFperday);
-                _qPropTE[FeedPropertyNames.Pressure].Parse(inputStream.Pressure, QUnitID.barA);
-                _qPropTE[FeedPropertyNames.Temperature].Parse(inputStream.Temperature, QUnitID.degC);
-                _qPropTE[FeedPropertyNames.MolWeight].Parse(inputStream.TotalMW, QUnitID.NoUnit);
-                _qPropTE[FeedPropertyNames.H2S].Parse(inputStream.H2Sppm, QUnitID.ppm);
-                _qPropTE[FeedPropertyNames.CO2].Parse(inputStream.CO2Percentage, QUnitID.PERCENT);
-                _qPropTE[FeedPropertyNames.SG].Parse(inputStream.LiquidDensity, QUnitID.kg_m3);
+                _qPropTE[FeedPropertyNames.Flow].Parse(inputStream.GasEquivalentFlowMMScfperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                _qPropTE[FeedPropertyNames.Pressure].Parse(inputStream.Pressure, QUnitID.Pressure_Bars_absolute);
+                _qPropTE[FeedPropertyNames.Temperature].Parse(inputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
+                _qPropTE[FeedPropertyNames.MolWeight].Parse(inputStream.TotalMW, QUnitID.Dimensionless_Dimensionless);
+                _qPropTE[FeedPropertyNames.H2S].Parse(inputStream.H2Sppm, QUnitID.Gas_concentration_Parts_per_million);
+                _qPropTE[FeedPropertyNames.CO2].Parse(inputStream.CO2Percentage, QUnitID.Gas_concentration_Percentage);
+                _qPropTE[FeedPropertyNames.SG].Parse(inputStream.LiquidDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             }
             _qPropTE.AddQValueByRef(Adapter.Process);
         }
@@ -179,13 +177,13 @@ namespace RalnoTo.Questor.Domain.Component
         /// throws.
         /// </summary>
         private void RetreiveQValues() {
-            double? flow = _qPropTE[FeedPropertyNames.Flow].ToDouble(QUnitID.MMSCFperday);
+            double? flow = _qPropTE[FeedPropertyNames.Flow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             _flow = double.IsNaN(flow.Value) ? 0 : flow.Value;
-            _temperature = (double)_qPropTE[FeedPropertyNames.Temperature].ToDouble(QUnitID.degC);
-            _pressure = (double)_qPropTE[FeedPropertyNames.Pressure].ToDouble(QUnitID.barA);
-            _CO2Content = (double)_qPropTE[FeedPropertyNames.CO2].ToDouble(QUnitID.PERCENT);
-            _H2SContent = (double)_qPropTE[FeedPropertyNames.H2S].ToDouble(QUnitID.ppm);
-            _molWeight = (double)_qPropTE[FeedPropertyNames.MolWeight].ToDouble(QUnitID.NoUnit);
+            _temperature = (double)_qPropTE[FeedPropertyNames.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            _pressure = (double)_qPropTE[FeedPropertyNames.Pressure].ToDouble(QUnitID.Pressure_Bars_absolute);
+            _CO2Content = (double)_qPropTE[FeedPropertyNames.CO2].ToDouble(QUnitID.Gas_concentration_Percentage);
+            _H2SContent = (double)_qPropTE[FeedPropertyNames.H2S].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
+            _molWeight = (double)_qPropTE[FeedPropertyNames.MolWeight].ToDouble(QUnitID.Dimensionless_Dimensionless);
             _process = (SulphurRemovalProcess)_qPropTE[PropertyName.Process].ToInt();
             Normalize(ref _CO2Content, ref _H2SContent);
         }
@@ -284,14 +282,14 @@ namespace RalnoTo.Questor.Domain.Component
             // stored.
             SumSulphurRemovalItems();
             // Total power is always reported as zero here.
-            _qPropTE.Items(PropertyName.SulphurRemovalTotalPower).Parse(0.0, QUnitID.kW);
+            _qPropTE.Items(PropertyName.SulphurRemovalTotalPower).Parse(0.0, QUnitID.Mechanical_power_Kilowatts);
             double overallRecovery = GetRemovalPercentage(_process);
             // H2S percent is clamped to 0–100 and turned into a fraction. For example, 1 MMscf/d
             // at 20% gives about 7.67 te/d before the recovery percentage is applied.
             double pcnt = Math.Max(0.0, Math.Min(100.0, h2sPcnt)) / 100.0;
             double SulphurProductionQuantity = SulphurMassFlowrate_teday(_flow, pcnt) * overallRecovery / 100;
-            _qPropTE[PropertyName.SulphurProductionQuantity].Parse(SulphurProductionQuantity, QUnitID.tePerDay);
-            double sulphurProduction = _qPropTE[PropertyName.SulphurProductionQuantity].ToDouble(QUnitID.tePerDay);
+            _qPropTE[PropertyName.SulphurProductionQuantity].Parse(SulphurProductionQuantity, QUnitID.Mass_per_time_tonne_per_day);
+            double sulphurProduction = _qPropTE[PropertyName.SulphurProductionQuantity].ToDouble(QUnitID.Mass_per_time_tonne_per_day);
             // A sulphur plant is selected when recovered sulphur exceeds 5 te/d. Incineration
             // recovers 0%, so it never selects a plant.
             _qPropTE[PropertyName.SulphurPlantSelection].Parse(sulphurProduction > 5);
@@ -303,9 +301,9 @@ namespace RalnoTo.Questor.Domain.Component
             else {
                 process.ResetToNull();
             }
-            _qPropTE[PropertyName.Capacity].Parse(_flow, QUnitID.MMSCFperday);
+            _qPropTE[PropertyName.Capacity].Parse(_flow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             _qPropTE[PropertyName.TrainsXCapPerTrain].Parse("1 x 100%");
-            _qPropTE[PropertyName.SulphurRemovalPercentage].Parse(overallRecovery, QUnitID.NoUnit);
+            _qPropTE[PropertyName.SulphurRemovalPercentage].Parse(overallRecovery, QUnitID.Dimensionless_Dimensionless);
         }
         /// <summary>
         /// Multiplies the H2S fraction by the gas flow and by 1e6, then divides by 379.48
@@ -349,8 +347,8 @@ namespace RalnoTo.Questor.Domain.Component
                 double MaxPractical;
                 weight = GasProcessing.VesselWeight(actualFlowm3PerS, liquidDensitykgPerm3, gasDensitykgPerM3, designPressureBar, out MinPractical, out MaxPractical, out area);                
             }
-            _qPropTE.Items(PropertyName.ClausInletScrubberWeight).Parse(weight, QUnitID.lb);
-            _qPropTE.Items(PropertyName.ClausInletScrubberArea).Parse(area, QUnitID.ft_2);
+            _qPropTE.Items(PropertyName.ClausInletScrubberWeight).Parse(weight, QUnitID.Mass_Pounds);
+            _qPropTE.Items(PropertyName.ClausInletScrubberArea).Parse(area, QUnitID.Area_Square_foot);
         }
         
         private void SizeIncinerator(double sulphurTePerDay, double sulphurConcentrationFactor) {
@@ -363,15 +361,15 @@ namespace RalnoTo.Questor.Domain.Component
                 weight = Math.Max(weight, 5.0); //incinerator minimum weight is 5 Te
                 area = CalculateClausAreaM2(sulphurTePerDay, sulphurConcentrationFactor) * 0.2;
             }
-            _qPropTE.Items(PropertyName.IncineratorUnitWeight).Parse(weight, QUnitID.lb);
-            _qPropTE.Items(PropertyName.IncineratorUnitArea).Parse(area, QUnitID.ft_2);
+            _qPropTE.Items(PropertyName.IncineratorUnitWeight).Parse(weight, QUnitID.Mass_Pounds);
+            _qPropTE.Items(PropertyName.IncineratorUnitArea).Parse(area, QUnitID.Area_Square_foot);
         }
 
         private void SizeClaus(double sulphurTePerDay, double sulphurConcentrationFactor) {
             double weight = CalculateClausWeightTe(sulphurTePerDay, sulphurConcentrationFactor);
             double area = CalculateClausAreaM2(sulphurTePerDay, sulphurConcentrationFactor);
-            _qPropTE.Items(PropertyName.ClausUnitWeight).Parse(weight, QUnitID.lb);
-            _qPropTE.Items(PropertyName.ClausUnitArea).Parse(area, QUnitID.ft_2);
+            _qPropTE.Items(PropertyName.ClausUnitWeight).Parse(weight, QUnitID.Mass_Pounds);
+            _qPropTE.Items(PropertyName.ClausUnitArea).Parse(area, QUnitID.Area_Square_foot);
         }
         
         /// <summary>
@@ -383,8 +381,8 @@ namespace RalnoTo.Questor.Domain.Component
             double clausArea = CalculateClausAreaM2(sulphurTePerDay, sulphurConcentrationFactor); 
             double weight = clausWeight * 0.7; 
             double area = clausArea * 0.6; 
-            _qPropTE.Items(PropertyName.TailGasUnitWeight).Parse(weight, QUnitID.lb);
-            _qPropTE.Items(PropertyName.TailGasUnitArea).Parse(area, QUnitID.ft_2);
+            _qPropTE.Items(PropertyName.TailGasUnitWeight).Parse(weight, QUnitID.Mass_Pounds);
+            _qPropTE.Items(PropertyName.TailGasUnitArea).Parse(area, QUnitID.Area_Square_foot);
         }
         /// <summary>
         /// The weight grows with sulphur rate to the power 0.572. For example, 10 te/d with a
@@ -409,8 +407,8 @@ namespace RalnoTo.Questor.Domain.Component
             // counts zero.
             if (IsScrubberRequired(_process))
             {
-                scrubberWeight = _qPropTE.Items(PropertyName.ClausInletScrubberWeight).ToDouble(QUnitID.lb);
-                scrubberArea = _qPropTE.Items(PropertyName.ClausInletScrubberArea).ToDouble(QUnitID.ft_2);
+                scrubberWeight = _qPropTE.Items(PropertyName.ClausInletScrubberWeight).ToDouble(QUnitID.Mass_Pounds);
+                scrubberArea = _qPropTE.Items(PropertyName.ClausInletScrubberArea).ToDouble(QUnitID.Area_Square_foot);
             }
             switch (_process)
             {
@@ -422,8 +420,8 @@ namespace RalnoTo.Questor.Domain.Component
                 // Totals include the Claus unit and the scrubber only. The tail gas and
                 // incinerator sizes are stored but not added to the totals.
                 case SulphurRemovalProcess.ClausAndTailGas:
-                    double clausWeight=_qPropTE.Items(PropertyName.ClausUnitWeight).ToDouble(QUnitID.lb);
-                    double clausArea=_qPropTE.Items(PropertyName.ClausUnitArea).ToDouble(QUnitID.ft_2);
+                    double clausWeight=_qPropTE.Items(PropertyName.ClausUnitWeight).ToDouble(QUnitID.Mass_Pounds);
+                    double clausArea=_qPropTE.Items(PropertyName.ClausUnitArea).ToDouble(QUnitID.Area_Square_foot);
                     weight =  clausWeight + scrubberWeight; 
                     area =  clausArea + scrubberArea;
                     break;
@@ -433,8 +431,8 @@ namespace RalnoTo.Questor.Domain.Component
                 default:
                     throw new ApplicationException("Unknown sulphur removal process for summing weights.");
             }
-            _qPropTE.Items(PropertyName.SulphurRemovalWeight).Parse(weight, QUnitID.lb);
-            _qPropTE.Items(PropertyName.SulphurRemovalArea).Parse(area, QUnitID.ft_2);
+            _qPropTE.Items(PropertyName.SulphurRemovalWeight).Parse(weight, QUnitID.Mass_Pounds);
+            _qPropTE.Items(PropertyName.SulphurRemovalArea).Parse(area, QUnitID.Area_Square_foot);
         }
 
         /// <summary>
@@ -466,7 +464,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (!_qPropTE[PropertyName.SulphurPlantSelection].ToBoolean()) {
                     return null;
                 }
-                return new RalnoTo.Questor.Domain.Component.SulphurHandling.SulphurPlant((double)_qPropTE[PropertyName.SulphurProductionQuantity].ToDouble(QUnitID.tePerDay));
+                return new RalnoTo.Questor.Domain.Component.SulphurHandling.SulphurPlant((double)_qPropTE[PropertyName.SulphurProductionQuantity].ToDouble(QUnitID.Mass_per_time_tonne_per_day));
             }
         }
 

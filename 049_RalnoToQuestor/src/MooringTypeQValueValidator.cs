@@ -30,7 +30,7 @@ namespace RalnoTo.Questor
                 MooringCalc.MooringLine mooringLineType = MooringCalc.MooringTypeLineId(e.QValueToValidate.ToString());
                 // Limits below are in metres, so the depth is converted to metres before
                 // comparing.
-                double waterDepth_m = this._waterDepth.ToDouble(QUnitID.Meter);
+                double waterDepth_m = this._waterDepth.ToDouble(QUnitID.Length_Metres);
                 switch (mooringLineType)
                 {
                     case MooringCalc.MooringLine.SingleCatEnvLine:
@@ -75,7 +75,7 @@ namespace RalnoTo.Questor
             /// </summary>
             private string FormatForUserWaterDepthMetres(double WaterDepth_m)
             {
-                return Maths.Round(this._waterDepth.QUnitCategory.Convert(QUnitID.Meter, this._waterDepth.QUnit.ID, WaterDepth_m), new QPrecision(QPrecisionType.DecimalPlaces, 4)).ToString(System.Threading.Thread.CurrentThread.CurrentUICulture) + " " + this._waterDepth.QUnit.Abbr;
+                return Maths.Round(this._waterDepth.QUnitCategory.Convert(QUnitID.Length_Metres, this._waterDepth.QUnit.ID, WaterDepth_m), new QPrecision(QPrecisionType.DecimalPlaces, 4)).ToString(System.Threading.Thread.CurrentThread.CurrentUICulture) + " " + this._waterDepth.QUnit.Abbr;
             }
             #endregion
         }

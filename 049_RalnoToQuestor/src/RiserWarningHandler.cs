@@ -38,11 +38,11 @@ namespace RalnoTo.Questor
                     string lessThanMessage =
                         StaticRangeQValueValidator.CreateMessage(
                         $"{limitIdString} the largest flexible diameter currently available (#limit#)",
-                        QUnitCategoryID.Length_MinorFlowEl,
-                        CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length_MinorFlowEl).DefaultQUnit.ID,
-                        QUnitID.Inch,
+                        QUnitCategoryID.LengthShort,
+                        CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthShort).DefaultQUnit.ID,
+                        QUnitID.Length_Inches,
                         riserNominalDiameter_in,
-                        QUnitID.Inch,
+                        QUnitID.Length_Inches,
                         16);
 
                     component.RaiseMessage(new QMessageEventArgs(QMessageType.Warning,

@@ -201,7 +201,7 @@ namespace RalnoTo.Questor
             private static double CalculateReturnTripTimeHrs(double distanceToSupplyBase_miles, double numberOfTransits)
             {
                 // Speed is read from the technical database on every call.
-                var transitSpeed_knots = JetDBReader.Technical.GetItem(DataItem.VesselTransitSpeed, QUnitID.KnotPerHour);
+                var transitSpeed_knots = JetDBReader.Technical.GetItem(DataItem.VesselTransitSpeed, QUnitID.Speed_Knots);
                 var returnTripTime_hrs = 0.0;
 
                 // A zero or negative speed gives zero travel time instead of a division by zero or

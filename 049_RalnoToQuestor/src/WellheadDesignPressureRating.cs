@@ -18,7 +18,7 @@ namespace RalnoTo.Questor
                 // Margin is the larger of 10% and 35 bar, rounded up to a whole bar: 10% governs
                 // above 350 bar, e.g. 200 bar gives 235, 500 bar gives 550.
                 double designPressureRating_barg = Maths.RoundUp(System.Math.Max(wellheadShutInPressure_bara * 1.1, wellheadShutInPressure_bara + 35), 0);
-                double designPressureRating_psig = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Bar, QUnitID.Psi, designPressureRating_barg);
+                double designPressureRating_psig = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, QUnitID.Pressure_Pounds_per_square_inch_absolute, designPressureRating_barg);
                 // Snaps to the next standard class of 3000, 5000, 10000 or 15000 psig; anything at
                 // or below 3000, including negatives, stays 3000, and anything above 10000 becomes
                 // 15000.

@@ -5,7 +5,6 @@ using RalnoTo.Common.CommonInfrastructure;
 using RalnoTo.Common.DataAccess;
 using RalnoTo.Common.Logging;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Pipeline;
 using RalnoTo.Questor.AdapterExtension;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
@@ -27,8 +26,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         private readonly QProperties _prop = new QProperties();
 
-        private static readonly QUnitID _GasFlowCalculationUnit = QUnitID.MMscfd;
-        private static readonly QUnitID _PressureCalculationUnit = QUnitID.barg;
+        private static readonly QUnitID _GasFlowCalculationUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+        private static readonly QUnitID _PressureCalculationUnit = QUnitID.Design_pressure_Bar_gauge;
         /// <summary>
         /// Every property read by a getter below must be created here first, because getters index
         /// _prop by name and a missing entry would fail at read time.
@@ -39,11 +38,11 @@ namespace RalnoTo.Questor.Domain.Component
             Station = station;
 
 
-            _prop.CreateProperty(PropertyName.Stg2Q, QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.Stg3Q, QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.Elevation, QValueType.Real, QUnitCategoryID.Depth);
+            _prop.CreateProperty(PropertyName.Stg2Q, QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty(PropertyName.Stg3Q, QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty(PropertyName.Elevation, QValueType.Real, QUnitCategoryID.LengthMedium);
             _prop.CreateProperty("ReservoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.Gas_export_capacity, QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty(PropertyName.Gas_export_capacity, QValueType.Real, QUnitCategoryID.GasStandardFlow);
 
             var gasExportMethodOptions = new[]
             {
@@ -58,9 +57,9 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty(PropertyName.Gas_export_method, gasExportMethodOptions);
 
 
-            _prop.CreateProperty(PropertyName.Gas_lift_capacity, QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.Gas_inj_capacity, QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.compression, QValueType.Boolean, QUnitCategoryID.Undefined);
+            _prop.CreateProperty(PropertyName.Gas_lift_capacity, QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty(PropertyName.Gas_inj_capacity, QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty(PropertyName.compression, QValueType.Boolean, QUnitCategoryID.Dimensionless);
             _prop.CreateProperty(PropertyName.BoosterCompressionFlag, QValueType.Boolean);
             _prop.CreateProperty(PropertyName.OPStg1Pressure, QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty(PropertyName.Stg1Temp, QValueType.Real, QUnitCategoryID.Temperature);
@@ -69,11 +68,11 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty(PropertyName.AmbiantTemperature, QValueType.Real, QUnitCategoryID.Temperature);
             _prop.CreateProperty(PropertyName.GPOutletPressure, QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty(PropertyName.ExportGasSuctionPressure, QValueType.Real, QUnitCategoryID.Pressure);
-            _prop.CreateProperty(PropertyName.gas_metering, QValueType.Boolean, QUnitCategoryID.Undefined);
-            _prop.CreateProperty(PropertyName.DevelopmentTypeOil, QValueType.Boolean, QUnitCategoryID.Undefined);
+            _prop.CreateProperty(PropertyName.gas_metering, QValueType.Boolean, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty(PropertyName.DevelopmentTypeOil, QValueType.Boolean, QUnitCategoryID.Dimensionless);
 
-            _prop.CreateProperty(PropertyName.Gas_pipeline_capacity, QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty(PropertyName.Stg1Q, QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty(PropertyName.Gas_pipeline_capacity, QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty(PropertyName.Stg1Q, QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _prop.CreateProperty(PropertyName.Stg2Mwt, QValueType.Real);
             _prop.CreateProperty(PropertyName.OPStg2Pressure, QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty(PropertyName.Stg2Temp, QValueType.Real, QUnitCategoryID.Temperature);
@@ -87,10 +86,10 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty(PropertyName.FunctionWellhead, QValueType.Boolean);
             _prop.CreateProperty(PropertyName.ManifoldingOPPressureGasLift, QValueType.Real, QUnitCategoryID.Pressure);//Pipeline Riser New
 
-            _prop.CreateProperty(PropertyName.GasMW, QValueType.Real, QUnitCategoryID.Undefined);
+            _prop.CreateProperty(PropertyName.GasMW, QValueType.Real, QUnitCategoryID.Dimensionless);
             _prop[PropertyName.GasMW].DisplayName = "Gas molecular weight";
-            _prop.CreateProperty(PropertyName.PrimaryDistanceToDP, QValueType.Real, QUnitCategoryID.Length);
-            _prop.CreateProperty(PropertyName.DistanceToGasExport, QValueType.Real, QUnitCategoryID.Length);
+            _prop.CreateProperty(PropertyName.PrimaryDistanceToDP, QValueType.Real, QUnitCategoryID.LengthMedium);
+            _prop.CreateProperty(PropertyName.DistanceToGasExport, QValueType.Real, QUnitCategoryID.LengthMedium);
 
 
             // Seeded defaults for inputs the station does not derive; getters that recompute a
@@ -117,10 +116,10 @@ namespace RalnoTo.Questor.Domain.Component
             // 35 barg sits just above the 34.999 threshold used by BoosterCompressionFlag, so with
             // this default the flag reads false.
             _prop[PropertyName.OPStg1Pressure].Parse(35, _PressureCalculationUnit);
-            _prop[PropertyName.Stg1Temp].Parse(70, QUnitID.DegreeCelsius);
+            _prop[PropertyName.Stg1Temp].Parse(70, QUnitID.Temperature_Degrees_Centigrade);
 
-            _prop[PropertyName.dPipeline_input_pressure].Parse(135, QUnitID.barg);
-            _prop[PropertyName.dPipeline_output_pressure].Parse(135, QUnitID.barg);
+            _prop[PropertyName.dPipeline_input_pressure].Parse(135, QUnitID.Design_pressure_Bar_gauge);
+            _prop[PropertyName.dPipeline_output_pressure].Parse(135, QUnitID.Design_pressure_Bar_gauge);
             _prop[PropertyName.GPOutletPressure].Parse(70, _PressureCalculationUnit);
             _prop[PropertyName.ExportGasSuctionPressure].Parse(70, _PressureCalculationUnit);
             _prop[PropertyName.gas_metering].Parse(true);
@@ -129,14 +128,14 @@ namespace RalnoTo.Questor.Domain.Component
             _prop[PropertyName.Stg1Q].Parse(355, _GasFlowCalculationUnit);
             _prop[PropertyName.Stg2Mwt].Parse(33);
             _prop[PropertyName.OPStg2Pressure].Parse(7.25, _PressureCalculationUnit);
-            _prop[PropertyName.Stg2Temp].Parse(70, QUnitID.DegreeCelsius);
+            _prop[PropertyName.Stg2Temp].Parse(70, QUnitID.Temperature_Degrees_Centigrade);
             _prop[PropertyName.Stg3Mwt].Parse(46.58);
             _prop[PropertyName.OPStg3Pressure].Parse(1.5, _PressureCalculationUnit);
-            _prop[PropertyName.Stg3Temp].Parse(70, QUnitID.DegreeCelsius);
+            _prop[PropertyName.Stg3Temp].Parse(70, QUnitID.Temperature_Degrees_Centigrade);
             _prop[PropertyName.No_stg_sep].Parse(3);
             _prop[PropertyName.PreviousPressureOut].Parse(0, _PressureCalculationUnit);
             _prop[PropertyName.ManifoldingOPPressureGasInjection].Parse(0, _PressureCalculationUnit);
-            _prop[PropertyName.GasMW].Parse(19, QUnitID.Undefined);
+            _prop[PropertyName.GasMW].Parse(19, QUnitID.Dimensionless_Dimensionless);
         }
 
         private bool ExportGasPipelineExists()
@@ -226,7 +225,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 var value = _prop["AmbiantTemperature"];
-                value.Parse(Station.Adapter.MaxAmbientAirTemperature_degC, QUnitID.DegreeCelsius);
+                value.Parse(Station.Adapter.MaxAmbientAirTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
                 return value;
             }
         }
@@ -242,7 +241,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 var value = _prop["Elevation"];
-                value.Parse(Station.Elevation_m, QUnitID.Metre);
+                value.Parse(Station.Elevation_m, QUnitID.Length_Metres);
                 return value;
             }
         }
@@ -256,7 +255,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Booster compression is flagged when stage one outlet pressure is below 35 barg;
                 // the 34.999 limit keeps an exact 35 from counting as below.
-                if (OPStg1Pressure.ToDouble(QUnitID.barg) < 34.999)
+                if (OPStg1Pressure.ToDouble(QUnitID.Design_pressure_Bar_gauge) < 34.999)
                 {
                     _prop["BoosterCompressionFlag"].Parse(true);
                 }
@@ -277,7 +276,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // missing PressureIn property falls back to 80 barg.
                 var temp = ((IQTechnicalEngine)Station.DownstreamSection).Properties[PropertyName.PressureIn];
                 if (temp == null)
-                    _prop[PropertyName.dPipeline_input_pressure].Parse(80, QUnitID.barg);
+                    _prop[PropertyName.dPipeline_input_pressure].Parse(80, QUnitID.Design_pressure_Bar_gauge);
                 else
                     _prop[PropertyName.dPipeline_input_pressure].Assign(temp);
 
@@ -293,7 +292,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // an 80 barg fallback.
                 var temp = ((IQTechnicalEngine)Station.DownstreamSection).Properties[PropertyName.PressureOut];
                 if (temp == null)
-                    _prop[PropertyName.dPipeline_output_pressure].Parse(80, QUnitID.barg);
+                    _prop[PropertyName.dPipeline_output_pressure].Parse(80, QUnitID.Design_pressure_Bar_gauge);
                 else
                     _prop[PropertyName.dPipeline_output_pressure].Assign(temp);
 
@@ -310,7 +309,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // The pipeline is calculated first so that its Length property is current
                     // before it is read.
                     ExportGasPipeline.CalculateMeOnly();//To get all properties
-                    return ((IQTechnicalEngine)ExportGasPipeline).Properties[PropertyName.Length].ToDouble(QUnitID.km);
+                    return ((IQTechnicalEngine)ExportGasPipeline).Properties[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);
                 }
 
                 return 0.0;
@@ -334,7 +333,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // that property is missing.
                 var temp = ((IQTechnicalEngine)Station.UpstreamSection).Properties[PropertyName.PressureOut];
                 if (temp == null)
-                    _prop[PropertyName.ExportGasSuctionPressure].Parse(80, QUnitID.barg);
+                    _prop[PropertyName.ExportGasSuctionPressure].Parse(80, QUnitID.Design_pressure_Bar_gauge);
                 else
                     _prop[PropertyName.ExportGasSuctionPressure].Assign(temp);
 
@@ -414,7 +413,7 @@ namespace RalnoTo.Questor.Domain.Component
                 else
                 {
                     // With no export pipeline, molecular weight reads as zero.
-                    _prop[PropertyName.GasMW].Parse(0, QUnitID.barg);
+                    _prop[PropertyName.GasMW].Parse(0, QUnitID.Design_pressure_Bar_gauge);
                     return _prop[PropertyName.GasMW];
                 }
             }
@@ -427,7 +426,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 var value = _prop["PrimaryDistanceToDP"];
-                value.Parse(0, QUnitID.km);
+                value.Parse(0, QUnitID.Length_Kilometres);
                 return value;
             }
         }
@@ -437,7 +436,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 var value = _prop["DistanceToGasExport"];
-                value.Parse(0, QUnitID.km);
+                value.Parse(0, QUnitID.Length_Kilometres);
                 return value;
             }
         }

@@ -103,14 +103,14 @@ namespace RalnoTo.Questor.Domain.Component
         double HCLiquidFlow_Mbbld
         {
             // Read from the downstream section in thousands of barrels per stream day.
-            get { return DownstreamSectionTE.Properties[PropertyName.HCLiquidFlow].ToDouble(QUnitID.Mbblstreamday); }
+            get { return DownstreamSectionTE.Properties[PropertyName.HCLiquidFlow].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         /// <summary>Water Flow (QProperties: WatFlow; Dimension - barrel per steam day; Mbbl/stream day)</summary>
         /// <remarks>Used to calculate import rate</remarks>
         double WaterFlow_Mbbld
         {
-            get { return DownstreamSectionTE.Properties[PropertyName.WaterFlow].ToDouble(QUnitID.Mbblstreamday); }
+            get { return DownstreamSectionTE.Properties[PropertyName.WaterFlow].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
         #endregion
 
@@ -150,7 +150,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Every product type reads the same downstream API value, because one section
                 // carries one fluid.
-                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.APIDegree);
+                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.Liquid_density_Degrees_API);
             }
         }
 
@@ -159,7 +159,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.APIDegree);
+                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.Liquid_density_Degrees_API);
             }
         }
 
@@ -168,7 +168,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.APIDegree);
+                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.Liquid_density_Degrees_API);
             }
         }
 
@@ -177,7 +177,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.APIDegree);
+                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.Liquid_density_Degrees_API);
             }
         }
 
@@ -186,7 +186,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.APIDegree);
+                return DownstreamSectionTE.Properties[PropertyName.API].ToDouble(QUnitID.Liquid_density_Degrees_API);
             }
         }
         #endregion
@@ -300,8 +300,8 @@ namespace RalnoTo.Questor.Domain.Component
                 // throws here.
                 var pipeline_A = Station.UpstreamSection as IQTechnicalEngine;//feed pipeline
                 var pipeline_B = Station.DownstreamSection as IQTechnicalEngine;//downstream pipeline 
-                var P_A = pipeline_A.Properties[PropertyName.PressureOut].ToDouble(QUnitID.barg);
-                var P_B = pipeline_B.Properties[PropertyName.PressureIn].ToDouble(QUnitID.barg);
+                var P_A = pipeline_A.Properties[PropertyName.PressureOut].ToDouble(QUnitID.Design_pressure_Bar_gauge);
+                var P_B = pipeline_B.Properties[PropertyName.PressureIn].ToDouble(QUnitID.Design_pressure_Bar_gauge);
                 // Pressure rise across the booster, clamped at zero, e.g. 60 barg out of the feed
                 // and 90 barg into the downstream section gives 30 bar, while the reverse gives 0.
                 var temp = P_B - P_A;

@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // below-ground construction adds to buried totals.
                 if (_qPropTE[PropertyName.ConstructionType].ToInt() == (int)TerrainConstructionType.BelowGround)
                 {
-                    return _qPropTE[PropertyName.Length].ToDouble(QUnitID.Kilometre);
+                    return _qPropTE[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);
                 }
 
                 return 0;
@@ -53,7 +53,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Gets the lay pipe duration days.
         /// </summary>
-        internal double LayPipeDurationDays => _qPropTE[PropertyName.LayPipeDuration].ToDouble(QUnitID.Day);
+        internal double LayPipeDurationDays => _qPropTE[PropertyName.LayPipeDuration].ToDouble(QUnitID.Time_Days);
 
         /// <summary>
         /// Gets the steel construction cost data arguments.
@@ -106,7 +106,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Gets the crossing duration days.
         /// </summary>
-        internal double CrossingDurationDays => _qPropTE[PropertyName.CrossingDuration].ToDouble(QUnitID.Day);
+        internal double CrossingDurationDays => _qPropTE[PropertyName.CrossingDuration].ToDouble(QUnitID.Time_Days);
 
         /// <summary>
         /// Gets the type of the terrain.
@@ -302,7 +302,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _Adapter.PipelineMaterial, _Adapter.DiameterInStandardUnit, _qPropTE[PropertyName.Length],
                 terrainType, constructionType));
 
-            _qPropTE[PropertyName.LayPipeDuration].Parse(layPipeDuration, QUnitID.Day);
+            _qPropTE[PropertyName.LayPipeDuration].Parse(layPipeDuration, QUnitID.Time_Days);
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace RalnoTo.Questor.Domain.Component
                 numberOfEstuary, numberOfMajorRiver, numberOfMinorRiver, numberOfMajorRoad, numberOfMinorRoad,
                 numberOfRailway, numberOfPipeline, terrainType));
 
-            _qPropTE[PropertyName.CrossingDuration].Parse(crossingDuration, QUnitID.Day);
+            _qPropTE[PropertyName.CrossingDuration].Parse(crossingDuration, QUnitID.Time_Days);
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Length is converted to kilometres here, so unitLengthDesign_mhrs must be given per
             // kilometre.
-            var unitDesignManHours = _qPropTE[PropertyName.Length].ToDouble(QUnitID.Kilometre) * unitLengthDesign_mhrs;
+            var unitDesignManHours = _qPropTE[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres) * unitLengthDesign_mhrs;
 
             var terrainType = _qPropTE[PropertyName.TerrainType].ToInt();
             var constructionType = (TerrainConstructionType)_qPropTE[PropertyName.ConstructionType].ToInt();
@@ -501,7 +501,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The unit cost is looked up by diameter in inches and priced per lengthUnit, so the
             // same unit is used below when reading the length to keep the product consistent.
             var civilsUnitCost = this.CostOnshoreDatabase.GetItemFromTable(DataItem.CivilsCost, diameter,
-                (int)DataItem.CivilsCost, QUnitID.Inch, dataArgs.CivilsDataEnum, lengthUnit.ID);
+                (int)DataItem.CivilsCost, QUnitID.Length_Inches, dataArgs.CivilsDataEnum, lengthUnit.ID);
 
             var length = GetTerrainLength(lengthUnit);
 

@@ -39,38 +39,38 @@ namespace RalnoTo.Questor.Domain.Component
         {
             #region Q Values
 
-            [QValueDefinition("FoundationArea_Pumping", "Foundation area liquid pumping", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_Pumping", "Foundation area liquid pumping", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_Pumping = "FoundationArea_Pumping";
-            [QValueDefinition("FoundationArea_Compression", "Foundation area gas compression", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_Compression", "Foundation area gas compression", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_Compression = "FoundationArea_Compression";
-            [QValueDefinition("FoundationArea_ReducerSkid", "Foundation area reducer skid", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_ReducerSkid", "Foundation area reducer skid", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_ReducerSkid = "FoundationArea_ReducerSkid";
-            [QValueDefinition("FoundationArea_MeteringSkid", "Foundation area metering skid", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_MeteringSkid", "Foundation area metering skid", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_MeteringSkid = "FoundationArea_MeteringSkid";
-            [QValueDefinition("FoundationArea_PigLauncherSkid", "Foundation area pig launcher skid", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_PigLauncherSkid", "Foundation area pig launcher skid", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_PigLauncherSkid = "FoundationArea_PigLauncherSkid";
-            [QValueDefinition("FoundationArea_PigReceiverSkid", "Foundation area pig receiver skid", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_PigReceiverSkid", "Foundation area pig receiver skid", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_PigReceiverSkid = "FoundationArea_PigReceiverSkid";
-            [QValueDefinition("FoundationArea_SectioningSkid", "Foundation area sectioning skid", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_SectioningSkid", "Foundation area sectioning skid", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_SectioningSkid = "FoundationArea_SectioningSkid";
-            [QValueDefinition("FoundationArea_PowerGeneration", "Foundation area power generation", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_PowerGeneration", "Foundation area power generation", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_PowerGeneration = "FoundationArea_PowerGeneration";
-            [QValueDefinition("FoundationArea_PowerDistribution", "Foundation area power distribution", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_PowerDistribution", "Foundation area power distribution", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_PowerDistribution = "FoundationArea_PowerDistribution";
-            [QValueDefinition("FoundationArea_PowerUpsSystem", "Foundation area UPS system", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_PowerUpsSystem", "Foundation area UPS system", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_PowerUpsSystem = "FoundationArea_PowerUpsSystem";
-            [QValueDefinition("FoundationArea_Utilities", "Foundation area utilities", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_Utilities", "Foundation area utilities", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_Utilities = "FoundationArea_Utilities";
-            [QValueDefinition("FoundationArea_Safety", "Foundation area safety", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_Safety", "Foundation area safety", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_Safety = "FoundationArea_Safety";
-            [QValueDefinition("FoundationArea_Total", "Total foundation area", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("FoundationArea_Total", "Total foundation area", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string FoundationArea_Total = "FoundationArea_Total";
 
-            [QValueDefinition("PlotArea_VehicularAccess", "Plot area vehicular access", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("PlotArea_VehicularAccess", "Plot area vehicular access", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string PlotArea_VehicularAccess = "PlotArea_VehicularAccess";
-            [QValueDefinition("PlotArea_Buildings", "Plot area buildings", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("PlotArea_Buildings", "Plot area buildings", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string PlotArea_Buildings = "PlotArea_Buildings";
-            [QValueDefinition("PlotArea_Total", "Total plot area", QValueType.Real, QUnitCategoryID.Area), NonNegativeCivils]
+            [QValueDefinition("PlotArea_Total", "Total plot area", QValueType.Real, QUnitCategoryID.AreaMedium), NonNegativeCivils]
             public const string PlotArea_Total = "PlotArea_Total";
 
             #endregion Q Values

@@ -32,7 +32,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// zero area.
         /// </summary>
         double? IPipelineOnshoreStationCivilsAdapter.CompressionArea_m2
-            => Compression_TE?.Properties["Area"].ToDouble(QUnitID.m2);
+            => Compression_TE?.Properties["Area"].ToDouble(QUnitID.Area_Square_metre);
 
         double IPipelineOnshoreStationCivilsAdapter.NominalDiameter_in
             => Station.DownstreamSection.DiameterInches;
@@ -59,10 +59,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// Both power areas are null when Power or its generation engine is absent.
         /// </summary>
         double? IPipelineOnshoreStationCivilsAdapter.PowerGenerationArea_m2
-            => PowerGenTE?.Properties["PowerGenerationArea"].ToDouble(QUnitID.m2);
+            => PowerGenTE?.Properties["PowerGenerationArea"].ToDouble(QUnitID.Area_Square_metre);
 
         double? IPipelineOnshoreStationCivilsAdapter.PowerDistributionArea_m2
-            => PowerGenTE?.Properties["PowerDistributionArea"].ToDouble(QUnitID.m2);
+            => PowerGenTE?.Properties["PowerDistributionArea"].ToDouble(QUnitID.Area_Square_metre);
 
         /// <summary>
         /// Unlike the other power areas, this one returns 0.0 instead of null when Power is absent.
@@ -75,7 +75,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (Station.Power != null)
                 {
-                    return Station.Power.GenerationAndDistribution.UpsSystem.AreaQValue.ToDouble(QUnitID.m2);
+                    return Station.Power.GenerationAndDistribution.UpsSystem.AreaQValue.ToDouble(QUnitID.Area_Square_metre);
                 }
 
                 return 0.0;
@@ -87,22 +87,22 @@ namespace RalnoTo.Questor.Domain.Component
         /// reads.
         /// </summary>
         double IPipelineOnshoreStationCivilsAdapter.UtilityFuelGasWeight_te
-            => Utilities_TE.Properties["FuelGasWeight"].ToDouble(QUnitID.te);
+            => Utilities_TE.Properties["FuelGasWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationCivilsAdapter.UtilityReliefFlareWeight_te
-            => Utilities_TE.Properties["FlareAndVentWeight"].ToDouble(QUnitID.te);
+            => Utilities_TE.Properties["FlareAndVentWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationCivilsAdapter.UtilityClosedDrainsWeight_te
-            => Utilities_TE.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.te);
+            => Utilities_TE.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationCivilsAdapter.UtilityOpenDrainsWeight_te
-            => Utilities_TE.Properties["OpenDrainsWeight"].ToDouble(QUnitID.te);
+            => Utilities_TE.Properties["OpenDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationCivilsAdapter.UtilityInstrumentAndPlantAirWeight_te
-            => Utilities_TE.Properties["InstrumentAndPlantAirWeight"].ToDouble(QUnitID.te);
+            => Utilities_TE.Properties["InstrumentAndPlantAirWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationCivilsAdapter.UtilityDieselStorageWeight_te
-            => Utilities_TE.Properties["DieselStorageWeight"].ToDouble(QUnitID.te);
+            => Utilities_TE.Properties["DieselStorageWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         bool IPipelineOnshoreStationCivilsAdapter.IncreasedFoundations 
             => Station.IncreasedFoundation;

@@ -91,7 +91,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                args.Result.Parse(power.Value, QUnitID.Kilowatt);
+                args.Result.Parse(power.Value, QUnitID.Mechanical_power_Kilowatts);
             }
         }
 
@@ -111,7 +111,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                args.Result.Parse(power.Value, QUnitID.Kilowatt);
+                args.Result.Parse(power.Value, QUnitID.Mechanical_power_Kilowatts);
             }
         }
 
@@ -125,29 +125,29 @@ namespace RalnoTo.Questor.Domain.Component
             // Each utility's power is its weight in tonnes multiplied by a per-item database
             // coefficient stored in te/kW units. The variable is reused for all six lookups, so
             // each product must be taken before the next assignment.
-            var sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyFlareAndVent, QUnitID.Te_per_KW);
+            var sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyFlareAndVent, QUnitID.Mass_per_power_Kilograms_per_Watt);
             var flarePower = args.Adapter.UtilityWeightFlareAndVent_te * sizeCoefficient;
 
-            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyFuelGas, QUnitID.Te_per_KW);
+            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyFuelGas, QUnitID.Mass_per_power_Kilograms_per_Watt);
             var fuelGasCompSuctionPower = args.Adapter.UtilityWeightFuelGas_te * sizeCoefficient;
 
-            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyClosedDrains, QUnitID.Te_per_KW);
+            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyClosedDrains, QUnitID.Mass_per_power_Kilograms_per_Watt);
             var dwellerDrainPower = args.Adapter.UtilityWeightClosedDrains_te * sizeCoefficient;
 
-            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyOpenDrains, QUnitID.Te_per_KW);
+            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyOpenDrains, QUnitID.Mass_per_power_Kilograms_per_Watt);
             var openDrainPower = args.Adapter.UtilityWeightOpenDrains_te * sizeCoefficient;
 
-            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyInstrumentAndPlantAir, QUnitID.Te_per_KW);
+            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyInstrumentAndPlantAir, QUnitID.Mass_per_power_Kilograms_per_Watt);
             var plantAirPower = args.Adapter.UtilityWeightInstrumentAndPlantAir_te * sizeCoefficient;
 
-            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyDieselStorage, QUnitID.Te_per_KW);
+            sizeCoefficient = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerWeightEfficiencyDieselStorage, QUnitID.Mass_per_power_Kilograms_per_Watt);
             var dieselFuelStoragePower = args.Adapter.UtilityWeightDieselStorage_te * sizeCoefficient;
 
             // The utilities total is the sum of the six weight-based terms. Any zero weight
             // contributes nothing.
             var utilitiesPower = flarePower + fuelGasCompSuctionPower + dwellerDrainPower + openDrainPower + plantAirPower + dieselFuelStoragePower;
 
-            args.Result.Parse(utilitiesPower, QUnitID.Kilowatt);
+            args.Result.Parse(utilitiesPower, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace RalnoTo.Questor.Domain.Component
                 controlAndCommunications_w = 20;
             }
 
-            args.Result.Parse(controlAndCommunications_w, QUnitID.Kilowatt);
+            args.Result.Parse(controlAndCommunications_w, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -184,10 +184,10 @@ namespace RalnoTo.Questor.Domain.Component
             // in square metres. The matched row's Power_kW becomes the result, and the additional
             // out value is ignored.
             var safetyPower = WeightLookupCalculations.SkidWeightCalculation
-                    <tblPLOnStationSafety>(TechnicalGlobalDatabase, DataItem.PLOnStationSafety, safetyArea_m2, tblPLOnStationSafety.AreaFrom_m2, QUnitID.Sqm,
-                        tblPLOnStationSafety.Power_kW, QUnitID.Kilowatt, out _);
+                    <tblPLOnStationSafety>(TechnicalGlobalDatabase, DataItem.PLOnStationSafety, safetyArea_m2, tblPLOnStationSafety.AreaFrom_m2, QUnitID.Area_Square_metre,
+                        tblPLOnStationSafety.Power_kW, QUnitID.Mechanical_power_Kilowatts, out _);
 
-            args.Result.Parse(safetyPower, QUnitID.Kilowatt);
+            args.Result.Parse(safetyPower, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -200,17 +200,17 @@ namespace RalnoTo.Questor.Domain.Component
             // The total of the five demands is recomputed here from local inputs instead of
             // reading Total, because Total itself depends on BaseLoad.
             var total = 0.0;
-            total += args.LocalInputs[PropertyName.LiquidPumping].ToDouble(QUnitID.Kilowatt);
-            total += args.LocalInputs[PropertyName.GasCompression].ToDouble(QUnitID.Kilowatt);
-            total += args.LocalInputs[PropertyName.Utilities].ToDouble(QUnitID.Kilowatt);
-            total += args.LocalInputs[PropertyName.ControlAndCommunications].ToDouble(QUnitID.Kilowatt);
-            total += args.LocalInputs[PropertyName.Safety].ToDouble(QUnitID.Kilowatt);
+            total += args.LocalInputs[PropertyName.LiquidPumping].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            total += args.LocalInputs[PropertyName.GasCompression].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            total += args.LocalInputs[PropertyName.Utilities].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            total += args.LocalInputs[PropertyName.ControlAndCommunications].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            total += args.LocalInputs[PropertyName.Safety].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
             // Base load is 10% of the summed demand, capped at 500 kW. For example, 3,000 kW gives
             // 300 kW and 8,000 kW gives 500 kW. A zero or null input sum gives 0.
             var baseLoadDemand_kW = Math.Min(500, total * 0.1);
 
-            args.Result.Parse(baseLoadDemand_kW, QUnitID.Kilowatt);
+            args.Result.Parse(baseLoadDemand_kW, QUnitID.Mechanical_power_Kilowatts);
 
             // The sub-component's design capacity depends on base load, so it is recalculated
             // here, after this result is parsed. If the order is changed, the sub-component reads
@@ -230,16 +230,16 @@ namespace RalnoTo.Questor.Domain.Component
         private void CalculateTotalPower(IQValueCalculationArgs<IPipelineOnshoreStationPowerAdapter> args)
         {
             var total_kW = 0.0;
-            total_kW += args.LocalInputs[PropertyName.LiquidPumping].ToDouble(QUnitID.Kilowatt);
-            total_kW += args.LocalInputs[PropertyName.GasCompression].ToDouble(QUnitID.Kilowatt);
-            total_kW += args.LocalInputs[PropertyName.Utilities].ToDouble(QUnitID.Kilowatt);
-            total_kW += args.LocalInputs[PropertyName.ControlAndCommunications].ToDouble(QUnitID.Kilowatt);
-            total_kW += args.LocalInputs[PropertyName.Safety].ToDouble(QUnitID.Kilowatt);
+            total_kW += args.LocalInputs[PropertyName.LiquidPumping].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            total_kW += args.LocalInputs[PropertyName.GasCompression].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            total_kW += args.LocalInputs[PropertyName.Utilities].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            total_kW += args.LocalInputs[PropertyName.ControlAndCommunications].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            total_kW += args.LocalInputs[PropertyName.Safety].ToDouble(QUnitID.Mechanical_power_Kilowatts);
             // Total adds base load on top of the five demands, so it is about 110% of their sum
             // below the 500 kW cap.
-            total_kW += args.LocalInputs[PropertyName.BaseLoad].ToDouble(QUnitID.Kilowatt);
+            total_kW += args.LocalInputs[PropertyName.BaseLoad].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
-            args.Result.Parse(total_kW, QUnitID.Kilowatt);
+            args.Result.Parse(total_kW, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -251,18 +251,18 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The standby setpoint is read unitless, so it acts as a multiplier on utilities power
             // despite the kW suffix on the name.
-            var turbineRating_kW = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerStandbyPowerSetpoint, QUnitID.None);
+            var turbineRating_kW = TechnicalGlobalDatabase.GetItem(DataItem.PLOnStationPowerStandbyPowerSetpoint, QUnitID.Dimensionless_Dimensionless);
 
-            var utilitiesPower_kW = args.LocalInputs[PropertyName.Utilities].ToDouble(QUnitID.Kilowatt);
-            var controlAndCommunicationsPower_kW = args.LocalInputs[PropertyName.ControlAndCommunications].ToDouble(QUnitID.Kilowatt);
-            var safetyPower_kW = args.LocalInputs[PropertyName.Safety].ToDouble(QUnitID.Kilowatt);
+            var utilitiesPower_kW = args.LocalInputs[PropertyName.Utilities].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            var controlAndCommunicationsPower_kW = args.LocalInputs[PropertyName.ControlAndCommunications].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            var safetyPower_kW = args.LocalInputs[PropertyName.Safety].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
             // Only utilities are scaled by the standby setpoint, which is read with no unit.
             // Control and safety loads are added in full. For example, 200 kW utilities × 0.5 + 20
             // + 30 gives 150 kW.
             var emergencyPower_kW = (utilitiesPower_kW * turbineRating_kW) + controlAndCommunicationsPower_kW + safetyPower_kW;
 
-            args.Result.Parse(emergencyPower_kW, QUnitID.Kilowatt);
+            args.Result.Parse(emergencyPower_kW, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace RalnoTo.Questor.Domain.Component
             /// warning.
             /// </summary>
             public PowerValidatorAttribute(double upperWarningLimit_kW)
-                : base(QUnitID.Kilowatt, 0.0D, "Cannot be negative", upperWarningLimit_kW, "Value should be #limit# or less")
+                : base(QUnitID.Mechanical_power_Kilowatts, 0.0D, "Cannot be negative", upperWarningLimit_kW, "Value should be #limit# or less")
             {
             }
         }
@@ -464,49 +464,49 @@ namespace RalnoTo.Questor.Domain.Component
             /// <summary>
             /// The gas compression
             /// </summary>
-            [QValueDefinition(nameof(GasCompression), "Gas compression", QValueType.Real, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(GasCompression), "Gas compression", QValueType.Real, QUnitCategoryID.PowerLarge)]
             [PowerValidator(50000.0)]
             public const string GasCompression = "GasCompression";
 
             /// <summary>
             /// The utilities
             /// </summary>
-            [QValueDefinition(nameof(Utilities), "Utilities", QValueType.Real, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(Utilities), "Utilities", QValueType.Real, QUnitCategoryID.PowerLarge)]
             [PowerValidator(10000.0)]
             public const string Utilities = "Utilities";
 
             /// <summary>
             /// The control and communications
             /// </summary>
-            [QValueDefinition(nameof(ControlAndCommunications), "Control and communications", QValueType.Real, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(ControlAndCommunications), "Control and communications", QValueType.Real, QUnitCategoryID.PowerLarge)]
             [PowerValidator(10000.0)]
             public const string ControlAndCommunications = "ControlAndCommunications";
 
             /// <summary>
             /// The safety
             /// </summary>
-            [QValueDefinition(nameof(Safety), "Safety", QValueType.Real, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(Safety), "Safety", QValueType.Real, QUnitCategoryID.PowerLarge)]
             [PowerValidator(10000.0)]
             public const string Safety = "Safety";
 
             /// <summary>
             /// The base load demand
             /// </summary>
-            [QValueDefinition(nameof(BaseLoad), "Base load", QValueType.Real, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(BaseLoad), "Base load", QValueType.Real, QUnitCategoryID.PowerLarge)]
             [PowerValidator(10000.0)]
             public const string BaseLoad = "BaseLoad";
 
             /// <summary>
             /// The total
             /// </summary>
-            [QValueDefinition(nameof(Total), "Total demand", QValueType.Real, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(Total), "Total demand", QValueType.Real, QUnitCategoryID.PowerLarge)]
             [PowerValidator(100000.0)]
             public const string Total = "Total";
 
             /// <summary>
             /// The emergency power generation
             /// </summary>
-            [QValueDefinition(nameof(Emergency), "Emergency power", QValueType.Real, QUnitCategoryID.Power)]
+            [QValueDefinition(nameof(Emergency), "Emergency power", QValueType.Real, QUnitCategoryID.PowerLarge)]
             [PowerValidator(100000.0)]
             public const string Emergency = "Emergency";
 

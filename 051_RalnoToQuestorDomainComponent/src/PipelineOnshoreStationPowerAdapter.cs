@@ -72,22 +72,22 @@ namespace RalnoTo.Questor.Domain.Component
             => Station.ControlAndCommunications.Control;
 
         public double UtilityWeightFlareAndVent_te
-            => UtilityProperties["FlareAndVentWeight"].ToDouble(QUnitID.te);
+            => UtilityProperties["FlareAndVentWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         public double UtilityWeightFuelGas_te
-            => UtilityProperties["FuelGasWeight"].ToDouble(QUnitID.te);
+            => UtilityProperties["FuelGasWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         public double UtilityWeightClosedDrains_te
-            => UtilityProperties["ClosedDrainsWeight"].ToDouble(QUnitID.te);
+            => UtilityProperties["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         public double UtilityWeightOpenDrains_te
-            => UtilityProperties["OpenDrainsWeight"].ToDouble(QUnitID.te);
+            => UtilityProperties["OpenDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         public double UtilityWeightDieselStorage_te
-            => UtilityProperties["DieselStorageWeight"].ToDouble(QUnitID.te);
+            => UtilityProperties["DieselStorageWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         public double UtilityWeightInstrumentAndPlantAir_te
-            => UtilityProperties["InstrumentAndPlantAirWeight"].ToDouble(QUnitID.te);
+            => UtilityProperties["InstrumentAndPlantAirWeight"].ToDouble(QUnitID.Mass_Tonnes);
         
         /// <summary>
         /// This is 0 when the station has no civils, so the area is never null.

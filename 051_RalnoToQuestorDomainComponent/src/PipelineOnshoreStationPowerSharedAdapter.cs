@@ -27,9 +27,9 @@ namespace RalnoTo.Questor.Domain.Component
         /// Demands are read back from the power component's technical properties by name and
         /// converted to kilowatts. A renamed property would break this lookup.
         /// </summary>
-        public double EmergencyPowerDemand_kW => _powerTE.Properties["Emergency"].ToDouble(QUnitID.kiloWatt);
+        public double EmergencyPowerDemand_kW => _powerTE.Properties["Emergency"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
-        public double TotalPowerDemand_kW => _powerTE.Properties["Total"].ToDouble(QUnitID.kiloWatt);
+        public double TotalPowerDemand_kW => _powerTE.Properties["Total"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
         public PowerGenerationType PowerType => _power.Type;
 
@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// UPS base load is reported in megawatts, while the demands above are in kilowatts.
         /// </summary>
-        public double UpsBaseLoad_MW => _powerTE.Properties["BaseLoad"].ToDouble(QUnitID.megaWatt);
+        public double UpsBaseLoad_MW => _powerTE.Properties["BaseLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
         public bool IsWhruSupported => false;
         

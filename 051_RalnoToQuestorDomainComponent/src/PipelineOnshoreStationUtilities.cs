@@ -28,49 +28,49 @@ namespace RalnoTo.Questor.Domain.Component
             /// Weights are validated in tonnes: a negative value is an error, and a value above 100
             /// raises a warning.
             /// </summary>
-            [QValueDefinition("CoolingMediumWeight", "Cooling medium weight", QValueType.Real, QUnitCategoryID.Mass)]
+            [QValueDefinition("CoolingMediumWeight", "Cooling medium weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [UtilityValidation(100)]
             public const string CoolingMediumWeight = "CoolingMediumWeight";
 
             [QValueDefinition("FlareAndVentPresent", "Flare and vent present", QValueType.Boolean)]
             public const string FlareAndVentPresent = "FlareAndVentPresent";
 
-            [QValueDefinition("FlareAndVentWeight", "Flare and vent weight", QValueType.Real, QUnitCategoryID.Mass)]
+            [QValueDefinition("FlareAndVentWeight", "Flare and vent weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [UtilityValidation(100)]
             public const string FlareAndVentWeight = "FlareAndVentWeight";
 
             [QValueDefinition("FuelGasPresent", "Fuel gas present", QValueType.Boolean)]
             public const string FuelGasPresent = "FuelGasPresent";
 
-            [QValueDefinition("FuelGasWeight", "Fuel gas weight", QValueType.Real, QUnitCategoryID.Mass)]
+            [QValueDefinition("FuelGasWeight", "Fuel gas weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [UtilityValidation(100)]
             public const string FuelGasWeight = "FuelGasWeight";
 
             [QValueDefinition("ClosedDrainsPresent", "Closed drains present", QValueType.Boolean)]
             public const string ClosedDrainsPresent = "ClosedDrainsPresent";
 
-            [QValueDefinition("ClosedDrainsWeight", "Closed drains weight", QValueType.Real, QUnitCategoryID.Mass)]
+            [QValueDefinition("ClosedDrainsWeight", "Closed drains weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [UtilityValidation(100)]
             public const string ClosedDrainsWeight = "ClosedDrainsWeight";
 
             [QValueDefinition("OpenDrainsPresent", "Open drains present", QValueType.Boolean)]
             public const string OpenDrainsPresent = "OpenDrainsPresent";
 
-            [QValueDefinition("OpenDrainsWeight", "Open drains weight", QValueType.Real, QUnitCategoryID.Mass)]
+            [QValueDefinition("OpenDrainsWeight", "Open drains weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [UtilityValidation(100)]
             public const string OpenDrainsWeight = "OpenDrainsWeight";
 
             [QValueDefinition("DieselStoragePresent", "Diesel storage present", QValueType.Boolean)]
             public const string DieselStoragePresent = "DieselStoragePresent";
 
-            [QValueDefinition("DieselStorageWeight", "Diesel storage weight", QValueType.Real, QUnitCategoryID.Mass)]
+            [QValueDefinition("DieselStorageWeight", "Diesel storage weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [UtilityValidation(100)]
             public const string DieselStorageWeight = "DieselStorageWeight";
 
             [QValueDefinition("InstrumentAndPlantAirPresent", "Instrument and plant air present", QValueType.Boolean)]
             public const string InstrumentAndPlantAirPresent = "InstrumentAndPlantAirPresent";
 
-            [QValueDefinition("InstrumentAndPlantAirWeight", "Instrument and plant air weight", QValueType.Real, QUnitCategoryID.Mass)]
+            [QValueDefinition("InstrumentAndPlantAirWeight", "Instrument and plant air weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [UtilityValidation(100)]
             public const string InstrumentAndPlantAirWeight = "InstrumentAndPlantAirWeight";
 
@@ -80,7 +80,7 @@ namespace RalnoTo.Questor.Domain.Component
             /// <summary>
             /// Other weight has no upper warning limit, only the rule that it cannot be negative.
             /// </summary>
-            [QValueDefinition("OtherWeight", "Other weight", QValueType.Real, QUnitCategoryID.Mass)]
+            [QValueDefinition("OtherWeight", "Other weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [UtilityValidation]
             public const string OtherWeight = "OtherWeight";
         }
@@ -92,7 +92,7 @@ namespace RalnoTo.Questor.Domain.Component
         private class UtilityValidationAttribute : QValueStaticRangeValidatorAttribute
         {
             public UtilityValidationAttribute()
-                : base(QUnitID.t, 0, "Cannot be negative")
+                : base(QUnitID.Mass_Tonnes, 0, "Cannot be negative")
             {
             }
 
@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.Domain.Component
             /// the message is passed through as it stands.
             /// </summary>
             public UtilityValidationAttribute(double upperWarningLimit_te)
-                : base(QUnitID.t, 0, "Cannot be negative", upperWarningLimit_te, "Value should be #limit# or less")
+                : base(QUnitID.Mass_Tonnes, 0, "Cannot be negative", upperWarningLimit_te, "Value should be #limit# or less")
             {
             }
         }
@@ -387,7 +387,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (present.ToBoolean())
             {
                 double defaultWeight_te = getDefaultWeight_te();
-                weight.Parse(defaultWeight_te, QUnitID.t);
+                weight.Parse(defaultWeight_te, QUnitID.Mass_Tonnes);
             }
             else
             {

@@ -43,39 +43,39 @@ namespace RalnoTo.Questor.Domain.Component
             => PowerGenTE != null && PowerGenTE.Properties["DriverType"].ToInt() == 3;
 
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightLiquidPumping_te
-            => Station.GetQuantity("BEQ_LiquidPumping", QUnitID.te);
+            => Station.GetQuantity("BEQ_LiquidPumping", QUnitID.Mass_Tonnes);
 
         /// <summary>
         /// Gas compression weight is the sum of three parts: compressors and drivers, scrubbers and
         /// coolers. For example, 40 + 5 + 3 te gives 48 te.
         /// </summary>
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightGasCompression_te
-            => Station.GetQuantity("BEQ_GCCompressorsAndDrivers", QUnitID.te) +
-               Station.GetQuantity("BEQ_GCScrubbers", QUnitID.te) +
-               Station.GetQuantity("BEQ_GCCoolers", QUnitID.te);
+            => Station.GetQuantity("BEQ_GCCompressorsAndDrivers", QUnitID.Mass_Tonnes) +
+               Station.GetQuantity("BEQ_GCScrubbers", QUnitID.Mass_Tonnes) +
+               Station.GetQuantity("BEQ_GCCoolers", QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightReducerSkid_te
-            => Station.GetQuantity("BEQ_ReducerSkid", QUnitID.te);
+            => Station.GetQuantity("BEQ_ReducerSkid", QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightMeteringSkid_te
-            => Station.GetQuantity("BEQ_MeteringSkid", QUnitID.te);
+            => Station.GetQuantity("BEQ_MeteringSkid", QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightPigLauncherSkid_te
-            => Station.GetQuantity("BEQ_PigLauncherSkid", QUnitID.te);
+            => Station.GetQuantity("BEQ_PigLauncherSkid", QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightPigReceiverSkid_te
-            => Station.GetQuantity("BEQ_PigReceiverSkid", QUnitID.te);
+            => Station.GetQuantity("BEQ_PigReceiverSkid", QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightSectioningSkid_te
-            => Station.GetQuantity("BEQ_SectioningSkid", QUnitID.te);
+            => Station.GetQuantity("BEQ_SectioningSkid", QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightSafety_te
-            => Station.GetQuantity("BEQ_Safety", QUnitID.te);
+            => Station.GetQuantity("BEQ_Safety", QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightPowerGeneration_te
-            => Station.GetQuantity("BEQ_PowerGeneration", QUnitID.te);
+            => Station.GetQuantity("BEQ_PowerGeneration", QUnitID.Mass_Tonnes);
 
         double IPipelineOnshoreStationUtilitiesAdapter.EquipmentWeightPowerDistribution_te
-            => Station.GetQuantity("BEQ_PowerDistribution", QUnitID.te);
+            => Station.GetQuantity("BEQ_PowerDistribution", QUnitID.Mass_Tonnes);
     }
 }

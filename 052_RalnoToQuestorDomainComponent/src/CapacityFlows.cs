@@ -29,8 +29,8 @@ namespace RalnoTo.Questor.Domain.Component
             _productionFacility = productionFacility;
             _projectProfile = projectProfile;
 
-            _hcDensity_kg_per_m3 = _projectProfile.Properties["OilDensity"].ToDouble(QUnitID.Kilogram_per_m3);
-            _gasMw = _projectProfile.Properties["GasMW"].ToDouble(QUnitID.Undefined);
+            _hcDensity_kg_per_m3 = _projectProfile.Properties["OilDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _gasMw = _projectProfile.Properties["GasMW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
         }
 
         internal void CalculateCapacityFlows(
@@ -155,9 +155,9 @@ namespace RalnoTo.Questor.Domain.Component
                 double HighArrivalTemperature_K = HighPressureWeightedTemperature_K_kg_per_sec / HighPressureMassflow_kg_per_sec;
 
                 HighArrivalTemperature_degC = CoreUnitDatabase.Convert(
-                    QUnitCategoryID.ProductionFacilityUnit, 
-                    QUnitID.Deg_kelvin,
-                    QUnitID.Deg_celsius,
+                    QUnitCategoryID.Temperature, 
+                    QUnitID.Temperature_Kelvin,
+                    QUnitID.Temperature_Degrees_Centigrade,
                     HighArrivalTemperature_K);
 
             }
@@ -175,9 +175,9 @@ namespace RalnoTo.Questor.Domain.Component
                 double MediumArrivalTemperature_K = MediumPressureWeightedTemperature_K_kg_per_sec / MediumPressureMassflow_kg_per_sec;
 
                 MediumArrivalTemperature_degC = CoreUnitDatabase.Convert(
-                    QUnitCategoryID.ProductionFacilityUnit, 
-                    QUnitID.Deg_kelvin,
-                    QUnitID.Deg_celsius,
+                    QUnitCategoryID.Temperature, 
+                    QUnitID.Temperature_Kelvin,
+                    QUnitID.Temperature_Degrees_Centigrade,
                     MediumArrivalTemperature_K);
             }
             else
@@ -300,11 +300,11 @@ namespace RalnoTo.Questor.Domain.Component
                 double temperature_degC = onshorePipeline.TemperatureOut_degC;
                 double density_kg_per_m3 = WaterDensity_kg_per_m3(temperature_degC);
                 double flowHC_m3_per_sec = onshorePipeline.FlowHCLiquidm3pers();
-                double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidvolumeFlow, QUnitID.Meter3_per_second, QUnitID.Mbbl_per_day, flowHC_m3_per_sec);
+                double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowHC_m3_per_sec);
                 double flowWater_m3_per_sec = onshorePipeline.FlowWaterm3pers();
-                CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidvolumeFlow, QUnitID.Meter3_per_second, QUnitID.Mbbl_per_day, flowWater_m3_per_sec);
+                CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowWater_m3_per_sec);
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
-                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasvolumeFlow, QUnitID.MegaStd_Meter3_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
+                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
 
                 double outlet_pressure_bara = onshorePipeline.PressureOutBara();
 
@@ -410,7 +410,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // pressure down or dilute the averaged temperature.
                 if (isCarryingProductionFluid && totalMassflow_kg_per_sec > 0.0)
                 {
-                    double temperature_K = CoreUnitDatabase.Convert(QUnitCategoryID.ProductionFacilityUnit, QUnitID.Deg_celsius, QUnitID.Deg_kelvin, temperature_degC);
+                    double temperature_K = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, QUnitID.Temperature_Kelvin, temperature_degC);
 
                     if (isWellstreamFluid)
                     {
@@ -456,11 +456,11 @@ namespace RalnoTo.Questor.Domain.Component
                 double temperature_degC = onshorePipeline.TemperatureOut_degC;
                 double density_kg_per_m3 = WaterDensity_kg_per_m3(temperature_degC);
                 double flowHC_m3_per_sec = onshorePipeline.FlowHCLiquidm3pers();
-                double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidvolumeFlow, QUnitID.Meter3_per_second, QUnitID.Mbbl_per_day, flowHC_m3_per_sec);
+                double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowHC_m3_per_sec);
                 double flowWater_m3_per_sec = onshorePipeline.FlowWaterm3pers();
-                CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidvolumeFlow, QUnitID.Meter3_per_second, QUnitID.Mbbl_per_day, flowWater_m3_per_sec);
+                CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowWater_m3_per_sec);
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
-                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasvolumeFlow, QUnitID.MegaStd_Meter3_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
+                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
 
                 double outlet_pressure_bara = onshorePipeline.PressureOutBara();
 
@@ -507,7 +507,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // high-pressure arrival. There is no medium-pressure branch.
                 if (isFluidNotWater == true && totalMassflow_kg_per_sec > 0.0)
                 {
-                    double temperature_K = CoreUnitDatabase.Convert(QUnitCategoryID.ProductionFacilityUnit, QUnitID.Deg_celsius, QUnitID.Deg_kelvin, temperature_degC);
+                    double temperature_K = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, QUnitID.Temperature_Kelvin, temperature_degC);
 
                     HighPressureWeightedTemperature_K_kg_per_sec += temperature_K* totalMassflow_kg_per_sec;
                     HighPressureMassflow_kg_per_sec += totalMassflow_kg_per_sec;
@@ -560,11 +560,11 @@ namespace RalnoTo.Questor.Domain.Component
                 double hcDensity_kg_per_m3 = GasDensity.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, hcComp);
 
                 double flowHC_m3_per_sec = onshorePipeline.FlowHCLiquidm3pers();
-                double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidvolumeFlow, QUnitID.Meter3_per_second, QUnitID.Mbbl_per_day, flowHC_m3_per_sec);
+                double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowHC_m3_per_sec);
                 double flowWater_m3_per_sec = onshorePipeline.FlowWaterm3pers();
-                CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidvolumeFlow, QUnitID.Meter3_per_second, QUnitID.Mbbl_per_day, flowWater_m3_per_sec);
+                CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowWater_m3_per_sec);
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
-                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasvolumeFlow, QUnitID.MegaStd_Meter3_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
+                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
 
                 double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * hcDensity_kg_per_m3;
 
@@ -669,7 +669,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (isCarryingProductionFluid && totalMassflow_kg_per_sec > 0.0)
                 {
-                    double temperature_K = CoreUnitDatabase.Convert(QUnitCategoryID.ProductionFacilityUnit, QUnitID.Deg_celsius, QUnitID.Deg_kelvin, temperature_degC);
+                    double temperature_K = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, QUnitID.Temperature_Kelvin, temperature_degC);
 
                     // Wellstream and one-stage fluids set the high-pressure arrival. Multi-stage
                     // fluids set the medium one.
@@ -724,11 +724,11 @@ namespace RalnoTo.Questor.Domain.Component
                 double hcDensity_kg_per_m3 = GasDensity.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, hcComp);
 
                 double flowHC_m3_per_sec = onshorePipeline.FlowHCLiquidm3pers();
-                double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidvolumeFlow, QUnitID.Meter3_per_second, QUnitID.Mbbl_per_day, flowHC_m3_per_sec);
+                double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowHC_m3_per_sec);
                 double flowWater_m3_per_sec = onshorePipeline.FlowWaterm3pers();
-                CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidvolumeFlow, QUnitID.Meter3_per_second, QUnitID.Mbbl_per_day, flowWater_m3_per_sec);
+                CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowWater_m3_per_sec);
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
-                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasvolumeFlow, QUnitID.MegaStd_Meter3_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
+                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
 
                 double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * hcDensity_kg_per_m3;
 
@@ -771,7 +771,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // wellpads, facilities and platforms.
                     HighArrivalPressure_bara = MinimumArrivalPressure_bara(HighArrivalPressure_bara, outlet_pressure_bara);
 
-                    double temperature_K = CoreUnitDatabase.Convert(QUnitCategoryID.ProductionFacilityUnit, QUnitID.Deg_celsius, QUnitID.Deg_kelvin, temperature_degC);
+                    double temperature_K = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, QUnitID.Temperature_Kelvin, temperature_degC);
                     HighPressureWeightedTemperature_K_kg_per_sec += temperature_K* totalMassflow_kg_per_sec;
                     HighPressureMassflow_kg_per_sec += totalMassflow_kg_per_sec;
 
@@ -809,7 +809,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 IComponentPipeline offshorePipeline = (IComponentPipeline)OffshorePipeline;
                 double flowWater_m3_per_sec = offshorePipeline.FlowWaterm3pers();
-                double flowWater_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidvolumeFlow, QUnitID.Meter3_per_second, QUnitID.Mbbl_per_day, flowWater_m3_per_sec);
+                double flowWater_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowWater_m3_per_sec);
                 double flowGas_MMscf_per_day = offshorePipeline.FlowGasMMscfd();
 
                 // Sum up injection streams

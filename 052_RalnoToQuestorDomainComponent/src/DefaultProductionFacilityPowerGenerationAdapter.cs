@@ -39,19 +39,19 @@ namespace RalnoTo.Questor.Domain.Component
             _Defaults = new QProperties();
             // The value is 0, so the watt unit leaves the magnitude unchanged in any power unit it
             // is converted to.
-            _Defaults.CreateProperty(PropertyName.Wellsites, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.OilProcessing, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.GasDehydration, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.GasCooling, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.LPGProduction, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.NGLProduction, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.DewpointControl, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.AcidGasRemoval, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.WaterTreatment, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.ControlsAndComms, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.Utilities, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.GasCompressionDeratingFactor, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
-            _Defaults.CreateProperty(PropertyName.AmbientTemperature, QValueType.Real, QUnitCategoryID.Power_eng).Parse((Double)0, QUnitID.W__power_eng);
+            _Defaults.CreateProperty(PropertyName.Wellsites, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.OilProcessing, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.GasDehydration, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.GasCooling, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.LPGProduction, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.NGLProduction, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.DewpointControl, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.AcidGasRemoval, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.WaterTreatment, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.ControlsAndComms, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.Utilities, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.GasCompressionDeratingFactor, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.AmbientTemperature, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
         }
 
         #endregion

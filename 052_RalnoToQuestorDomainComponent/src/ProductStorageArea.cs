@@ -123,7 +123,7 @@ namespace RalnoTo.Questor.Domain.Component
         #region Properties
         private double StorageOil_TankDiameter_m
         {
-            get { return GetStorageValue("OilTankDiameter", QUnitID.Length_m); }
+            get { return GetStorageValue("OilTankDiameter", QUnitID.Length_Metres); }
         }
         private int StorageOil_NumTanks
         {
@@ -131,7 +131,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
         private double StorageOilAndWater_TankDiameter_m
         {
-            get { return GetStorageValue("OilAndWaterTankDiameter", QUnitID.Length_m); }
+            get { return GetStorageValue("OilAndWaterTankDiameter", QUnitID.Length_Metres); }
         }
         private int StorageOilAndWater_NumTanks
         {
@@ -139,7 +139,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
         private double StorageGasoline_TankDiameter_m
         {
-            get { return GetStorageValue("GasolineTankDiameter", QUnitID.Length_m); }
+            get { return GetStorageValue("GasolineTankDiameter", QUnitID.Length_Metres); }
         }
         private int StorageGasoline_NumTanks
         {
@@ -147,7 +147,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
         private double StorageWater_TankDiameter_m
         {
-            get { return GetStorageValue("WaterTankDiameter", QUnitID.Length_m); }
+            get { return GetStorageValue("WaterTankDiameter", QUnitID.Length_Metres); }
         }
         private int StorageWater_NumTanks
         {
@@ -172,11 +172,11 @@ namespace RalnoTo.Questor.Domain.Component
         }
         private double StorageNGL_Diameter_m
         {
-            get { return GetStorageValue("NGLVesselDiameter", QUnitID.Length_m); }
+            get { return GetStorageValue("NGLVesselDiameter", QUnitID.Length_Metres); }
         }
         private double StorageNGL_Length_m
         {
-            get { return GetStorageValue("NGLVesselLength", QUnitID.Length_m); }
+            get { return GetStorageValue("NGLVesselLength", QUnitID.Length_Metres); }
         }
         private int StorageNGL_NumVessels
         {
@@ -197,11 +197,11 @@ namespace RalnoTo.Questor.Domain.Component
         }
         private double StorageLPG_Diameter_m
         {
-            get { return GetStorageValue("LPGVesselDiameter", QUnitID.Length_m); }
+            get { return GetStorageValue("LPGVesselDiameter", QUnitID.Length_Metres); }
         }
         private double StorageLPG_Length_m
         {
-            get { return GetStorageValue("LPGVesselLength", QUnitID.Length_m); }
+            get { return GetStorageValue("LPGVesselLength", QUnitID.Length_Metres); }
         }
         private int StorageLPG_NumVessels
         {

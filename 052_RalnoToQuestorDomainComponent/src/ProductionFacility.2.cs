@@ -50,7 +50,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         static private readonly ILog log = log4net.LogManager.GetLogger(typeof(RalnoTo.Questor.Domain.Component.ProductionFacility));
 
-        readonly QUnitCategory _qucMassLarge = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.qucMassLarge);
+        readonly QUnitCategory _qucMassLarge = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge);
 
         private const string ShellAndTubeHeatingCostValueDisplayName = "Shell & tube heating";
 
@@ -262,8 +262,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Going through metres keeps the copied elevation correct whatever unit the profile
             // holds it in.
-            double elevation = _projectProfile.Properties.Items(Core.QProject.PropertyName.Elevation).ToDouble(QUnitID.length_m);
-            _qPropTE.Items(PropertyName.Elevation).Parse(elevation, QUnitID.length_m);
+            double elevation = _projectProfile.Properties.Items(Core.QProject.PropertyName.Elevation).ToDouble(QUnitID.Length_Metres);
+            _qPropTE.Items(PropertyName.Elevation).Parse(elevation, QUnitID.Length_Metres);
         }
 
         #region conceptual design
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (gasProcessing != null)
                 {
                     var gpCO2Rate = ((GasProcessing)gasProcessing).CO2Emission_mmscfd;
-                    var onStreamDays = _projectProfile.Properties[Core.QProject.PropertyName.OnstreamDays].ToDouble(QUnitID.TimeDayPerYear);
+                    var onStreamDays = _projectProfile.Properties[Core.QProject.PropertyName.OnstreamDays].ToDouble(QUnitID.Time_Days);
                     var designFactor = ProfileDesignFactor;
                     co2Emission = gpCO2Rate * onStreamDays / designFactor;
                 }
@@ -550,12 +550,12 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    operatingPressure_bara = defaultPressure.ToDouble(QUnitID.pressure_bara);
+                    operatingPressure_bara = defaultPressure.ToDouble(QUnitID.Pressure_Bars_absolute);
                 }
             }
             else
             {
-                operatingPressure_bara = defaultPressure.ToDouble(QUnitID.pressure_bara);
+                operatingPressure_bara = defaultPressure.ToDouble(QUnitID.Pressure_Bars_absolute);
             }
 
             return SelectMaterial(operatingPressure_bara);
@@ -577,7 +577,7 @@ namespace RalnoTo.Questor.Domain.Component
                 manifoldPressure = defaultPressure;
             }
 
-            return SelectMaterial(manifoldPressure.ToDouble(QUnitID.pressure_bara));
+            return SelectMaterial(manifoldPressure.ToDouble(QUnitID.Pressure_Bars_absolute));
         }
 
         // Uses the water-injection manifold's operating pressure when one exists, otherwise the
@@ -588,7 +588,7 @@ namespace RalnoTo.Questor.Domain.Component
             var manifolding = (Manifolding)GetSubComponent(ProductionFacilitySubComponent.Manifolding);
             if (manifolding != null && manifolding.HasWaterInjection)
             {
-                manifoldPressure = manifolding.ManifoldProperty(Manifolding.ManifoldingSubType.WaterInjection, "OperatingPressure").ToDouble(QUnitID.pressure_bara);
+                manifoldPressure = manifolding.ManifoldProperty(Manifolding.ManifoldingSubType.WaterInjection, "OperatingPressure").ToDouble(QUnitID.Pressure_Bars_absolute);
             }
 
             if (manifoldPressure == null)
@@ -608,7 +608,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (waterInjectionModule != null)
             {
                 var wiProperties = ((IQTechnicalEngine)waterInjectionModule).Properties;
-                waterInjectionPressure = wiProperties[ProductionFacilityWaterInjection.PropertyName.Pressure].ToDouble(QUnitID.pressure_bara);
+                waterInjectionPressure = wiProperties[ProductionFacilityWaterInjection.PropertyName.Pressure].ToDouble(QUnitID.Pressure_Bars_absolute);
             }
 
             if (waterInjectionPressure == null)
@@ -635,13 +635,13 @@ namespace RalnoTo.Questor.Domain.Component
 
         private MetricsItem DryWeightMetricsItem(ComponentMetricsSectionArgs args, double totalCapexCost)
         {
-            var equipmentWeight = GetTotalEquipmentWeight(QUnitID.mass_MMT);
-            var materialWeight = GetTotalMaterialWeight(QUnitID.mass_MMT);
+            var equipmentWeight = GetTotalEquipmentWeight(QUnitID.Mass_Tonnes);
+            var materialWeight = GetTotalMaterialWeight(QUnitID.Mass_Tonnes);
             // Both weights are taken in the same unit before adding. The metric label uses the
             // default unit of the large-mass category.
             var totalWeight = equipmentWeight + materialWeight;
             var convertedTotalWeight = CoreUnitDatabase.Convert(
-                QUnitCategoryID.qucMassLarge, QUnitID.mass_MMT, totalWeight);
+                QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, totalWeight);
             var costPerRatio = 0.0;
             // Zero total weight gives a ratio of 0 instead of a division by zero.
             if (convertedTotalWeight != 0.0)
@@ -676,7 +676,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var condensate = _qPropTE[PropertyName.TotalOilCond].ToDouble(QUnitID.mass_flow_kpph) * args.BoeCondensate;
                 boe = condensate;
             }
-            var gas = _qPropTE[PropertyName.TotalGas].ToDouble(QUnitID.volume_flow_mmSm3pd) * args.BoeGas;
+            var gas = _qPropTE[PropertyName.TotalGas].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day) * args.BoeGas;
             var oilAndGas = boe + gas;
             var costPerRatio = 0.0;
             // Zero throughput gives a ratio of 0 instead of a division by zero.
@@ -787,7 +787,7 @@ namespace RalnoTo.Questor.Domain.Component
             double totalElectricalLoad = 0.0;
             if (IsWaterInjectionElectricallyWithoutVFDDriven)
             {
-                var designElectricalLoad = ((IQTechnicalEngine)WaterInjection).Properties[ProductionFacilityWaterInjection.PropertyName.PumpDuty].ToDouble(QUnitID.Power_kW);
+                var designElectricalLoad = ((IQTechnicalEngine)WaterInjection).Properties[ProductionFacilityWaterInjection.PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 totalElectricalLoad = CalculateTotalElectricalPowerLoad_MW(designElectricalLoad);
             }
             return totalElectricalLoad;
@@ -798,7 +798,7 @@ namespace RalnoTo.Questor.Domain.Component
             double totalElectricalLoad = 0.0;
             if (IsWaterInjectionElectricallyVFDDriven)
             {
-                var designElectricalLoad = ((IQTechnicalEngine)WaterInjection).Properties[ProductionFacilityWaterInjection.PropertyName.PumpDuty].ToDouble(QUnitID.Power_kW);
+                var designElectricalLoad = ((IQTechnicalEngine)WaterInjection).Properties[ProductionFacilityWaterInjection.PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 totalElectricalLoad = CalculateTotalElectricalPowerLoad_MW(designElectricalLoad);
             }
             return totalElectricalLoad;
@@ -828,8 +828,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (PowerGeneration != null)
             {
                 var powerProperties = ((IQTechnicalEngine)PowerGeneration.PowerGenerationAndDistribution).Properties;
-                var powerFactor = powerProperties[PowerShared.PropertyName.PowerFactor].ToDouble(QUnitID.unitless);
-                var deratingFactor = powerProperties[PowerShared.PropertyName.DeratingFactor].ToDouble(QUnitID.unitless);
+                var powerFactor = powerProperties[PowerShared.PropertyName.PowerFactor].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                var deratingFactor = powerProperties[PowerShared.PropertyName.DeratingFactor].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // A derating factor of zero is treated as 1, meaning no derating, instead of
                 // producing a zero divisor.
                 if (deratingFactor == 0.0)

@@ -12,8 +12,6 @@ using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.Benchmarking;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Core.Database;
-using RalnoTo.Questor.Core.PersistenceEngine;
 using System;
 
 
@@ -128,8 +126,8 @@ namespace RalnoTo.Questor.Domain.Component
                             //Submitted Cost weights always reflect up-to-dated values independent of calculation state.
                             double dCostWeight_te = ((subComponent as ProductionFacilityUtilities).GetCostWeights_te());
 
-                            double dCostWeightQuantity = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(RalnoTo.Questor.Core.QUnitCategoryID.ALL,
-                                                                                            RalnoTo.Questor.Core.QUnitID.Tonne_Metric_ME,
+                            double dCostWeightQuantity = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(RalnoTo.Questor.Core.QUnitCategoryID.MassLarge,
+                                                                                            RalnoTo.Questor.Core.QUnitID.Mass_Tonnes,
                                                                                             qcvalChild.QuantityUnit.ID,
                                                                                             dCostWeight_te);
                             // The cost weight in tonnes is converted into the line item's own

@@ -1,11 +1,6 @@
 #region Using Directives
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Financial.ComponentModel;
-using RalnoTo.Questor.Core.Model;
-using RalnoTo.Questor.Core.Scenario;
-using RalnoTo.Questor.Core.Scenario.ScenarioImport.EmissionsKeyMap;
-using RalnoTo.Questor.Core.Simulation;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.Export;
 using RalnoTo.Questor.Domain.Component.ProducedWater;
@@ -114,7 +109,7 @@ namespace RalnoTo.Questor.Domain.Component
                 get
                 {
                     // Logs on every read of the rate, not only when it changes.
-                    log.Debug("Oil Rate: " + (_parentComponent as IQTechnicalEngine).Properties["TotalOilCond"].ToDouble(QUnitID.kBBLD).ToString() + " Mbbl/d");
+                    log.Debug("Oil Rate: " + (_parentComponent as IQTechnicalEngine).Properties["TotalOilCond"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day).ToString() + " Mbbl/d");
                     return (_parentComponent as IQTechnicalEngine).Properties["TotalOilCond"];
                 }
             }
@@ -130,11 +125,11 @@ namespace RalnoTo.Questor.Domain.Component
                     // Water is a user percentage of total oil/condensate. Both values stay in
                     // Mbbl/d despite the variable name. Example: 50 Mbbl/d at 20 % gives 10
                     // Mbbl/d.
-                    double waterRateM3ph = (_parentComponent as IQTechnicalEngine).Properties["TotalOilCond"].ToDouble(QUnitID.kBBLD) * waterRatioPercent / 100;
+                    double waterRateM3ph = (_parentComponent as IQTechnicalEngine).Properties["TotalOilCond"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) * waterRatioPercent / 100;
                     // A new standalone QValue is built on every read, so callers never share or
                     // change a property of the parent.
-                    QValue waterRate = new QProperties().CreateProperty("WaterRate", QValueType.Real, QUnitCategoryID.LiquidRate);
-                    waterRate.Parse(waterRateM3ph, QUnitID.kBBLD);
+                    QValue waterRate = new QProperties().CreateProperty("WaterRate", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
+                    waterRate.Parse(waterRateM3ph, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                     return waterRate;
                 }
             }
@@ -163,10 +158,10 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 get
                 {
-                    double highPressureTemperature_degC = (_parentComponent as IQTechnicalEngine).Properties["HighArrivalTemperature"].ToDouble(QUnitID.degC);
-                    double wellStreamOilCond_Mbbld = (_parentComponent as IQTechnicalEngine).Properties["WellStreamOilCond"].ToDouble(QUnitID.kBBLD);
-                    double mediumPressureTemperature_degC = (_parentComponent as IQTechnicalEngine).Properties["MediumArrivalTemperature"].ToDouble(QUnitID.degC);
-                    double partialStreamOilCond_Mbbld = (_parentComponent as IQTechnicalEngine).Properties["PartialStreamOilCond"].ToDouble(QUnitID.kBBLD);
+                    double highPressureTemperature_degC = (_parentComponent as IQTechnicalEngine).Properties["HighArrivalTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                    double wellStreamOilCond_Mbbld = (_parentComponent as IQTechnicalEngine).Properties["WellStreamOilCond"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                    double mediumPressureTemperature_degC = (_parentComponent as IQTechnicalEngine).Properties["MediumArrivalTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                    double partialStreamOilCond_Mbbld = (_parentComponent as IQTechnicalEngine).Properties["PartialStreamOilCond"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
                     double result = 0;
                     // Weights each arrival temperature by its oil/condensate rate. With no flow on
@@ -194,8 +189,8 @@ namespace RalnoTo.Questor.Domain.Component
                 get
                 {
                     QProperties parentProperties = (_parentComponent as IQTechnicalEngine).Properties;
-                    double HighArrivalPressure_barg = parentProperties["HighArrivalPressure"].ToDouble(QUnitID.barg);
-                    double MediumArrivalPressure_barg = parentProperties["MediumArrivalPressure"].ToDouble(QUnitID.barg);
+                    double HighArrivalPressure_barg = parentProperties["HighArrivalPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
+                    double MediumArrivalPressure_barg = parentProperties["MediumArrivalPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
 
                     /*
                      * Due to mass balance convergence the medium pressure may reach 0.
@@ -223,11 +218,11 @@ namespace RalnoTo.Questor.Domain.Component
                     // manifold exists. It is also the fallback whenever the result is 0.
                     if (OilCase)
                     {
-                        designPressure = ((DBReader)JetDBReader.TechnicalGlobal).GetItem((DataItem)TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg, QUnitID.barg);
+                        designPressure = ((DBReader)JetDBReader.TechnicalGlobal).GetItem((DataItem)TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg, QUnitID.Design_pressure_Bar_gauge);
                     }
                     else
                     {
-                        designPressure = ((DBReader)JetDBReader.TechnicalGlobal).GetItem((DataItem)TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg, QUnitID.barg);
+                        designPressure = ((DBReader)JetDBReader.TechnicalGlobal).GetItem((DataItem)TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg, QUnitID.Design_pressure_Bar_gauge);
                     }
 
                     // Use manifold operating pressure if available
@@ -239,7 +234,7 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         if ((manifoldTotalStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.TotalStream, "Selected").ToBoolean())
                         {
-                            double manifoldPressure = (manifoldTotalStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.TotalStream, "OperatingPressure").ToDouble(QUnitID.barg);
+                            double manifoldPressure = (manifoldTotalStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.TotalStream, "OperatingPressure").ToDouble(QUnitID.Design_pressure_Bar_gauge);
                             // Example: 20 barg arrival with a 15 barg manifold gives 15 barg.
                             arrivalPressure_barg = Math.Min(arrivalPressure_barg, manifoldPressure);
                         }
@@ -296,7 +291,7 @@ namespace RalnoTo.Questor.Domain.Component
                 get
                 {
                     // Water Inlet Temp is Onshore only parameter. so refer technical onshore.
-                    return ((DBReader)JetDBReader.TechnicalOnshore).GetItem((DataItem)TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC, QUnitID.degC);
+                    return ((DBReader)JetDBReader.TechnicalOnshore).GetItem((DataItem)TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC, QUnitID.Temperature_Degrees_Centigrade);
                 }
             }
 
@@ -309,7 +304,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // Coolant inlet is the maximum ambient less a fixed 2 degree approach.
                     // Example: 40 degC ambient gives 38 degC.
-                    return (_parentComponent as IQTechnicalEngine).Properties["MaxAmbientTemp"].ToDouble(QUnitID.degC) - 2;
+                    return (_parentComponent as IQTechnicalEngine).Properties["MaxAmbientTemp"].ToDouble(QUnitID.Temperature_Degrees_Centigrade) - 2;
                 }
             }
 
@@ -360,7 +355,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                     // An oil main product uses the oil design rate. Otherwise the associated
                     // liquid design rate is used.
-                    return isMainProduct ? profile["OilProductionDesignRate"].ToDouble(QUnitID.kBBLD) : profile["AssociatedLiquidDesignRate"].ToDouble(QUnitID.kBBLD);
+                    return isMainProduct ? profile["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) : profile["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 }
             }
 
@@ -377,7 +372,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                     // This is the reverse of the oil rate choice: an oil main product uses the
                     // associated gas rate, otherwise the gas production rate.
-                    return isMainProduct ? profile["AssociatedGasDesignRate"].ToDouble(QUnitID.MMscfd) : profile["GasProductionDesignRate"].ToDouble(QUnitID.MMscfd);
+                    return isMainProduct ? profile["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) : profile["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
             }
 
@@ -388,7 +383,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 get
                 {
-                    var totalLiquidRate = _projectProfile.Properties["GrossLiquidsDesignRate"].ToDouble(QUnitID.kBBLD);
+                    var totalLiquidRate = _projectProfile.Properties["GrossLiquidsDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
                     // Water is what is left of gross liquids after the test separator oil rate, so
                     // it follows the same main/associated choice. Example: 80 - 50 = 30 Mbbl/d.
@@ -449,13 +444,13 @@ namespace RalnoTo.Questor.Domain.Component
                 get
                 {
                     QProperties prop = (containerComponent as IQTechnicalEngine).Properties;
-                    double GasLift = prop["CapacityGasLift"].ToDouble(QUnitID.MMscfd);
-                    double GasInj = prop["CapacityGasInj"].ToDouble(QUnitID.MMscfd);
+                    double GasLift = prop["CapacityGasLift"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                    double GasInj = prop["CapacityGasInj"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     // Lift and injection demands are taken off well stream gas with no floor at
                     // zero. Example: 100 - 10 - 5 = 85 MMscf/d.
-                    double WellstreamGas = prop["WellStreamGas"].ToDouble(QUnitID.MMscfd) - GasLift - GasInj;
-                    QValue gasExportRate = new QProperties().CreateProperty("GasExportRate", QValueType.Real, QUnitCategoryID.GasRate);
-                    gasExportRate.Parse(WellstreamGas, QUnitID.MMscfd);
+                    double WellstreamGas = prop["WellStreamGas"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) - GasLift - GasInj;
+                    QValue gasExportRate = new QProperties().CreateProperty("GasExportRate", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+                    gasExportRate.Parse(WellstreamGas, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     return gasExportRate;
                 }
             }
@@ -559,7 +554,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 get
                 {
-                    return _ProductionFacility_TE.Properties["Elevation"].ToDouble(QUnitID.M);
+                    return _ProductionFacility_TE.Properties["Elevation"].ToDouble(QUnitID.Length_Metres);
                 }
             }
 
@@ -583,7 +578,7 @@ namespace RalnoTo.Questor.Domain.Component
                         }
                     }
                     QValue qv = new QProperties().CreateProperty("WellpadPower", QValueType.Real, QUnitCategoryID.Energy);
-                    qv.Parse(Wellpads, QUnitID.MW);
+                    qv.Parse(Wellpads, QUnitID.Mechanical_power_Megawatts);
                     return qv;
                 }
             }
@@ -750,7 +745,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // flash gas duty. The export, injection and lift loads follow the same rule.
                     if (GC != null && GC.FlashGas() != null)
                     {
-                        elecPowerReqForFlashGaCompressor_MW = (GC as IQTechnicalEngine).Properties["FlashElectricPower"].ToDouble(QUnitID.MW);
+                        elecPowerReqForFlashGaCompressor_MW = (GC as IQTechnicalEngine).Properties["FlashElectricPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                     }
                     return elecPowerReqForFlashGaCompressor_MW;
                 }
@@ -767,7 +762,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    electricalPower = CoolerElectricalPower.ToDouble(QUnitID.MW) / NumberOfTrains;
+                    electricalPower = CoolerElectricalPower.ToDouble(QUnitID.Mechanical_power_Megawatts) / NumberOfTrains;
                 }
                 return electricalPower;
             }
@@ -783,7 +778,7 @@ namespace RalnoTo.Questor.Domain.Component
                     GasCompression GC = (GasCompression)_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasCompression);
                     if (GC != null && GC.ExportGas() != null)
                     {
-                        exportCompressorPower_MW = (GC as IQTechnicalEngine).Properties["ExportElectricPower"].ToDouble(QUnitID.MW);
+                        exportCompressorPower_MW = (GC as IQTechnicalEngine).Properties["ExportElectricPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                     }
                     return exportCompressorPower_MW;
                 }
@@ -800,7 +795,7 @@ namespace RalnoTo.Questor.Domain.Component
                     GasCompression GC = (GasCompression)_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasCompression);
                     if (GC != null && GC.InjectionGas() != null)
                     {
-                        gasInjCompressorPower_MW = (GC as IQTechnicalEngine).Properties["InjectionElectricPower"].ToDouble(QUnitID.MW);
+                        gasInjCompressorPower_MW = (GC as IQTechnicalEngine).Properties["InjectionElectricPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                     }
                     return gasInjCompressorPower_MW;
                 }
@@ -817,7 +812,7 @@ namespace RalnoTo.Questor.Domain.Component
                     GasCompression GC = (GasCompression)_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasCompression);
                     if (GC != null && GC.LiftGas() != null)
                     {
-                        gasLiftCompressorPower_MW = (GC as IQTechnicalEngine).Properties["LiftElectricPower"].ToDouble(QUnitID.MW);
+                        gasLiftCompressorPower_MW = (GC as IQTechnicalEngine).Properties["LiftElectricPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                     }
                     return gasLiftCompressorPower_MW;
                 }
@@ -831,7 +826,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QProperties qp = (Compression as IQTechnicalEngine).Properties;
 
                 var WorkingCompressors = qp["NumberOfCompressors"].ToInt();
-                var DutyPerCompressor_kW = qp["DutyPerCompressor"].ToDouble(QUnitID.None);
+                var DutyPerCompressor_kW = qp["DutyPerCompressor"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                 return PowerRequirementsCalculations.GetElectricalPowerRequirement(electricPower_MW, WorkingCompressors, DutyPerCompressor_kW);
             }
@@ -895,8 +890,8 @@ namespace RalnoTo.Questor.Domain.Component
                         prodWaterTreatmentInKw = ((IProductionFacilityProducedWater)((ProductionFacilityProducedWater)_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProducedWater))).TotalEquipmentPowerKw;
                     }
                     // The subcomponent reports kW. Example: 1500 kW becomes 1.5 MW.
-                    double waterTreatment_MW = CoreUnitDatabase.Convert(CoreUnitCategoryID.Energy, QUnitID.kW, QUnitID.MW, prodWaterTreatmentInKw);
-                    waterTreatmentPowerKw.Parse(waterTreatment_MW, QUnitID.MW);
+                    double waterTreatment_MW = CoreUnitDatabase.Convert(CoreUnitCategoryID.Energy, QUnitID.Mechanical_power_Kilowatts, QUnitID.Mechanical_power_Megawatts, prodWaterTreatmentInKw);
+                    waterTreatmentPowerKw.Parse(waterTreatment_MW, QUnitID.Mechanical_power_Megawatts);
                     return waterTreatmentPowerKw;
                 }
             }
@@ -917,14 +912,14 @@ namespace RalnoTo.Questor.Domain.Component
                         // Pump duty is an electrical load only for an electric driver.
                         if (ProductionFacilityWaterInjection.IsElectricDriver(qp["DriverType"]))
                         {
-                            waterInjectionElectricalPower_MW = qp["PumpDuty"].ToDouble(QUnitID.MW);
+                            waterInjectionElectricalPower_MW = qp["PumpDuty"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         }
 
                         // Check if water injection has removal
                         if (qp["SulphateRemoval"].ToBoolean())
                         {
                             // Add removal electricity requirement
-                            waterInjectionElectricalPower_MW += qp["SulphateRemovalElectLoad"].ToDouble(QUnitID.MW);
+                            waterInjectionElectricalPower_MW += qp["SulphateRemovalElectLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         }
                     }
 
@@ -971,8 +966,8 @@ namespace RalnoTo.Questor.Domain.Component
                     // Utilities total power is read in kW and returned in MW. Example: 2500 kW
                     // gives 2.5 MW.
                     QValue utilitiesPower_kW = _ProductionFacility.GetQuantityFromSubComponent(ProductionFacility.ProductionFacilitySubComponent.Utilities, "TotalPower", QValueNoPower);
-                    double utilTotalPow_MW = CoreUnitDatabase.Convert(CoreUnitCategoryID.Energy, QUnitID.kW, QUnitID.MW, utilitiesPower_kW.ToDouble(QUnitID.kW));
-                    utilitiesPower_MW.Parse(utilTotalPow_MW, QUnitID.MW);
+                    double utilTotalPow_MW = CoreUnitDatabase.Convert(CoreUnitCategoryID.Energy, QUnitID.Mechanical_power_Kilowatts, QUnitID.Mechanical_power_Megawatts, utilitiesPower_kW.ToDouble(QUnitID.Mechanical_power_Kilowatts));
+                    utilitiesPower_MW.Parse(utilTotalPow_MW, QUnitID.Mechanical_power_Megawatts);
                     return utilitiesPower_MW;
                 }
             }
@@ -986,8 +981,8 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // Without gas compression the factor is 0. The same zero value is also the
                     // default if the compression subcomponent lacks the property.
-                    QValue value = new QProperties().CreateProperty("Dummy", QValueType.Real, QUnitCategoryID.None);
-                    value.Parse(0, QUnitID.None);
+                    QValue value = new QProperties().CreateProperty("Dummy", QValueType.Real, QUnitCategoryID.Dimensionless);
+                    value.Parse(0, QUnitID.Dimensionless_Dimensionless);
 
                     if (this.HasGasCompression)
                     {
@@ -1054,7 +1049,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 get
                 {
-                    double prodWater = _ProductionFacility_TE.Properties["TotalProducedWater"].ToDouble(QUnitID.kBBLD);
+                    double prodWater = _ProductionFacility_TE.Properties["TotalProducedWater"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                     var POP = _ProductionFacility.ProductionFacilityOilProcessing;
                     var result = prodWater;
 

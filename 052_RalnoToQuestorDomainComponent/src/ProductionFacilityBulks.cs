@@ -938,7 +938,7 @@ namespace RalnoTo.Questor.Domain.Component
 				double lia = prodFac.GetCostValueQuantity(liName);
 				// The factor is applied to the total arm weight in tonnes. For example, 8 t times
 				// 0.25 gives 2.
-				bulkWeight = productExport.TotalLoadingArmWeight(ProductTransportType.OilTransport, lia, QUnitID.t) * bf;
+				bulkWeight = productExport.TotalLoadingArmWeight(ProductTransportType.OilTransport, lia, QUnitID.Mass_Tonnes) * bf;
 			}
 
 			return bulkWeight;
@@ -999,15 +999,15 @@ namespace RalnoTo.Questor.Domain.Component
 			BulkData bd = _Data[LineItem + SubItem + Bulk.ToString()];
 			QUnitID unitID;
 			// Only the two tankage line items read their factor in the tankage unit. All the
-			// others ask for QUnitID.Unknown. CalculateBulks scales these same two items by a
+			// others ask for QUnitID.Dimensionless_Dimensionless. CalculateBulks scales these same two items by a
 			// count divided by 100 rather than by a weight in tonnes.
 			if (LineItem == "EqpStorageAtmos" || LineItem == "EqpOPDehydrationTankage")
 			{
-				unitID = QUnitID.ThProdFacTankage;
+				unitID = QUnitID.Bulk_factor_tankage_density_tonne_per_hundred_cubic_metre;
 			}
 			else
 			{
-				unitID = QUnitID.Unknown;
+				unitID = QUnitID.Dimensionless_Dimensionless;
 			}
 			return _RegionalTechnicalDatabase.GetItem(bd.BulkFactor, unitID);
 		}
@@ -1026,18 +1026,18 @@ namespace RalnoTo.Questor.Domain.Component
 			// get the number used with the tankage factor. For example, 250 gives 2.5, which gives
 			// 2.5 times the factor. Change this divisor and the tankage unit in GetBulkFactor
 			// together.
-			double numberOfAtmosTanks = prodFac.GetCostValueQuantity("EqpStorageAtmos", QUnitID.Persistent) / 100.0;
+			double numberOfAtmosTanks = prodFac.GetCostValueQuantity("EqpStorageAtmos", QUnitID.Dimensionless_Dimensionless) / 100.0;
 			double bulkFactor = GetBulkFactor("EqpStorageAtmos", Bulk);
 			bulks += numberOfAtmosTanks * bulkFactor;
 
 			bulkFactor = GetBulkFactor("EqpStoragePress", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpStoragePress", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpStoragePress", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			bulkFactor = GetBulkFactor("EqpManifolds", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpManifolds", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpManifolds", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			bulkFactor = GetBulkFactor("EqpAccessories", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpAccessories", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpAccessories", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpMultiphaseMetering", Bulk);
 			// This item is scaled by a meter count, not by a weight in tonnes, so its factor is
@@ -1045,175 +1045,175 @@ namespace RalnoTo.Questor.Domain.Component
 			bulks += prodFac.MultiphaseMeterCount() * bulkFactor;
 
 			bulkFactor = GetBulkFactor("EqpOPSeparation", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpOPSeparation", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpOPSeparation", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			bulkFactor = GetBulkFactor("EqpOPDehydration", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpOPDehydration", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpOPDehydration", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// This uses the same divide-by-100 rule as atmospheric storage. A stored value of 300
 			// counts as 3 tanks for the tankage factor.
-			double numberOfTanks = prodFac.GetCostValueQuantity("EqpOPDehydrationTankage", QUnitID.Persistent) / 100.0;	
+			double numberOfTanks = prodFac.GetCostValueQuantity("EqpOPDehydrationTankage", QUnitID.Dimensionless_Dimensionless) / 100.0;	
 			bulkFactor = GetBulkFactor("EqpOPDehydrationTankage", Bulk);
 			bulks += numberOfTanks * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpOPHeating", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpOPHeating", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpOPHeating", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpOPFFCooling", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpOPFFCooling", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpOPFFCooling", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpOPSATCooling", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpOPSATCooling", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpOPSATCooling", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpOPPheHeating", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpOPPheHeating", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpOPPheHeating", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpOPPheCooling", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpOPPheCooling", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpOPPheCooling", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpOPDesalting", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpOPDesalting", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpOPDesalting", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPGasCoolAir", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPGasCoolAir", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPGasCoolAir", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPGasCoolWater", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPGasCoolWater", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPGasCoolWater", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPMercuryRemoval", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPMercuryRemoval", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPMercuryRemoval", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPAGRMemPre", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemPre", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemPre", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// The membrane factor does not come from the registered "EqpGPAGRMemMembrane" entry.
 			// It depends on the number of CO2 membrane stages on the gas processing sub-component.
 			bulkFactor = GetCO2MembraneBulkFactor(prodFac, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemMembrane", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemMembrane", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// The membrane compressors take the factor of their interstage compression driver
 			// type, not the registered "EqpGPAGRMemCompressorsAndDrivers" entry. The result is
 			// zero when there is no interstage compression.
 			bulkFactor = GetGasCompressionDriverCO2MembraneBulkFactor(prodFac, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemCompressorsAndDrivers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemCompressorsAndDrivers", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// All scrubbers share the single "Scrubber" factor, whatever compression system they
 			// belong to.
 			bulkFactor = GetBulkFactor(GasCompressionBulks.Scrubber, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemScrubbers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemScrubbers", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// The membrane coolers use the interstage compression cooler type. The factor is zero
 			// when there is no cooler or no interstage compression.
 			bulkFactor = GetGasCompressionCoolerCO2MembraneBulkFactor(prodFac, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemCoolers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRMemCoolers", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			bulkFactor = GetBulkFactor("EqpGPAGRAmine", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRAmine", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRAmine", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPAGRZnOVessel", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRZnOVessel", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRZnOVessel", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPAGRZnOBed", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRZnOBed", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRZnOBed", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPAGRSulphurRemoval", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRSulphurRemoval", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRSulphurRemoval", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPAGRSulphurTailUnit", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRSulphurTailUnit", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRSulphurTailUnit", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPAGRIncineration", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRIncineration", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRIncineration", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPAGRSulphurSolidification", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRSulphurSolidification", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRSulphurSolidification", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPAGRSulphurStorageAndHandling", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPAGRSulphurStorageAndHandling", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPAGRSulphurStorageAndHandling", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPDehyGlycol", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPDehyGlycol", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPDehyGlycol", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPDehyMolSieveVessel", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPDehyMolSieveVessel", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPDehyMolSieveVessel", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPDehyMolSieveBed", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPDehyMolSieveBed", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPDehyMolSieveBed", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPLTS", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPLTS", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPLTS", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPDewRefrig", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPDewRefrig", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPDewRefrig", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPDewTurbo", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPDewTurbo", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPDewTurbo", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPNGL", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPNGL", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPNGL", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPLPG", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPLPG", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPLPG", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpGPMeter", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGPMeter", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGPMeter", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPumpOilCond", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPumpOilCond", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPumpOilCond", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPumpOilAndWater", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPumpOilAndWater", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPumpOilAndWater", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPumpLPG", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPumpLPG", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPumpLPG", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			bulkFactor = GetBulkFactor("EqpPumpNGL", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPumpNGL", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPumpNGL", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPumpGasoline", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPumpGasoline", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPumpGasoline", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPumpWater", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPumpWater", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPumpWater", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			// The driver factor depends on the driver type chosen for each compression sub-type.
 			// It is zero when the facility has no gas compression.
 			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.Flash, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGCFlashCompressorsAndDrivers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCFlashCompressorsAndDrivers", QUnitID.Mass_Tonnes) * bulkFactor;
 									
 			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.Export, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGCExportCompressorsAndDrivers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCExportCompressorsAndDrivers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.GasLift, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGCGLiftCompressorsAndDrivers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCGLiftCompressorsAndDrivers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.GasInjection, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGCGInjCompressorsAndDrivers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCGInjCompressorsAndDrivers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			// One scrubber factor is read once and applied to all four compression scrubber
 			// quantities.
 			bulkFactor = GetBulkFactor(GasCompressionBulks.Scrubber, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGCFlashScrubbers", QUnitID.t) * bulkFactor;
-			bulks += prodFac.GetCostValueQuantity("EqpGCExportScrubbers", QUnitID.t) * bulkFactor;
-			bulks += prodFac.GetCostValueQuantity("EqpGCGLiftScrubbers", QUnitID.t) * bulkFactor;
-			bulks += prodFac.GetCostValueQuantity("EqpGCGInjScrubbers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCFlashScrubbers", QUnitID.Mass_Tonnes) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCExportScrubbers", QUnitID.Mass_Tonnes) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCGLiftScrubbers", QUnitID.Mass_Tonnes) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCGInjScrubbers", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// The cooler factor follows each system's cooler type, and a system with no cooler
 			// adds nothing.
 			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.Flash, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGCFlashCoolers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCFlashCoolers", QUnitID.Mass_Tonnes) * bulkFactor;
 									
 			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.Export, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGCExportCoolers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCExportCoolers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.GasLift, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGCGLiftCoolers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCGLiftCoolers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.GasInjection, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpGCGInjCoolers", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpGCGInjCoolers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpLiquidMeter", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpLiquidMeter", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpLiquidMeter", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// The loading arm weight is worked out by the product export sub-component rather than
 			// read as a plain cost value quantity. It adds zero when there is no export
@@ -1221,34 +1221,34 @@ namespace RalnoTo.Questor.Domain.Component
 			bulks += TotalLoadingArmBulkWeightTe(prodFac, Bulk);
 			
 			bulkFactor = GetBulkFactor("EqpWaterInjFineFilters", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpWaterInjFineFilters", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpWaterInjFineFilters", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpWaterInjDeaerator", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpWaterInjDeaerator", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpWaterInjDeaerator", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpWaterInjSulphateRemoval", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpWaterInjSulphateRemoval", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpWaterInjSulphateRemoval", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// The filtration factor depends on the sulphate removal settings of the water
 			// injection sub-component. It is zero when that sub-component is absent or sulphate
 			// removal is off.
 			bulkFactor = GetWaterInjSulphateRemovalFilterFactor(prodFac, Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpWaterInjFiltration", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpWaterInjFiltration", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpWaterInjTurbine", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpWaterInjTurbine", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpWaterInjTurbine", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpWaterInjElectric", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpWaterInjElectric", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpWaterInjElectric", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpWaterInjAirCooledVFD", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpWaterInjAirCooledVFD", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpWaterInjAirCooledVFD", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			bulkFactor = GetBulkFactor("EqpWaterInjWaterCooledVFD", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpWaterInjWaterCooledVFD", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpWaterInjWaterCooledVFD", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpProdWater", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpProdWater", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpProdWater", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// The utilities quantities are read from the utilities sub-component itself, not from
 			// the facility. The whole block is skipped when that sub-component is missing.
@@ -1256,83 +1256,83 @@ namespace RalnoTo.Questor.Domain.Component
 			if (puc != null)
 			{
 				bulkFactor = GetBulkFactor("Process utilities", "HeatingMedium", Bulk);
-				bulks += puc.GetCostValueQuantity("HeatingMedium", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("HeatingMedium", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "CoolingMedium", Bulk);
-				bulks += puc.GetCostValueQuantity("CoolingMedium", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("CoolingMedium", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "FlareAndVent", Bulk);
-				bulks += puc.GetCostValueQuantity("FlareAndVent", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("FlareAndVent", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "SteamGeneration", Bulk);
-				bulks += puc.GetCostValueQuantity("SteamGeneration", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("SteamGeneration", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "FuelGas", Bulk);
-				bulks += puc.GetCostValueQuantity("FuelGas", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("FuelGas", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "ChemicalInjectionAndStorage", Bulk);
-				bulks += puc.GetCostValueQuantity("ChemicalInjectionAndStorage", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("ChemicalInjectionAndStorage", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "ClosedDrains", Bulk);
-				bulks += puc.GetCostValueQuantity("ClosedDrains", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("ClosedDrains", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "OpenDrains", Bulk);
-				bulks += puc.GetCostValueQuantity("OpenDrains", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("OpenDrains", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "DieselStorage", Bulk);
-				bulks += puc.GetCostValueQuantity("DieselStorage", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("DieselStorage", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "InstrumentAndPlantAir", Bulk);
-				bulks += puc.GetCostValueQuantity("InstrumentAndPlantAir", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("InstrumentAndPlantAir", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "InertGas", Bulk);
-				bulks += puc.GetCostValueQuantity("InertGas", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("InertGas", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "PlantWater", Bulk);
-				bulks += puc.GetCostValueQuantity("PlantWater", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("PlantWater", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "PlantSteam", Bulk);
-				bulks += puc.GetCostValueQuantity("PlantSteam", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("PlantSteam", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "Firefighting", Bulk);
-				bulks += puc.GetCostValueQuantity("Firefighting", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("Firefighting", QUnitID.Mass_Tonnes) * bulkFactor;
 
 				bulkFactor = GetBulkFactor("Process utilities", "Other", Bulk);
-				bulks += puc.GetCostValueQuantity("Other", QUnitID.t) * bulkFactor;
+				bulks += puc.GetCostValueQuantity("Other", QUnitID.Mass_Tonnes) * bulkFactor;
 			}			
 
 			// The communications weight comes from the "TotalWeight" value of the control and
 			// comms sub-component and is converted to tonnes before it is scaled.
 			QValue comWeight = prodFac.GetQValueFromSubComponent(ProductionFacility.ProductionFacilitySubComponent.ControlComms, "TotalWeight");
 			bulkFactor = GetBulkFactor("EqpConComm", Bulk);
-			bulks += comWeight.ToDouble(QUnitID.t) * bulkFactor;
+			bulks += comWeight.ToDouble(QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPowerGeneration", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPowerGeneration", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPowerGeneration", QUnitID.Mass_Tonnes) * bulkFactor;
 							
 			bulkFactor = GetBulkFactor("EqpPowerDistribution", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPowerDistribution", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPowerDistribution", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPowerEmergency", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPowerEmergency", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPowerEmergency", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPowerUps", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPowerUps", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPowerUps", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPowerBatterySystem", Bulk);
-			bulks +=prodFac.GetCostValueQuantity("EqpPowerBatterySystem", QUnitID.t) * bulkFactor;
+			bulks +=prodFac.GetCostValueQuantity("EqpPowerBatterySystem", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPowerWasteHeatRecovery", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPowerWasteHeatRecovery", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPowerWasteHeatRecovery", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPowerOtsgUnit", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPowerOtsgUnit", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPowerOtsgUnit", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPowerOtsgPlant", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPowerOtsgPlant", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPowerOtsgPlant", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpPowerSteamTurbine", Bulk);
-			bulks += prodFac.GetCostValueQuantity("EqpPowerSteamTurbine", QUnitID.t) * bulkFactor;
+			bulks += prodFac.GetCostValueQuantity("EqpPowerSteamTurbine", QUnitID.Mass_Tonnes) * bulkFactor;
 
 			// The sub component for custom equipment is a list of items, each item with an assigned treat as
 			// so we need to iterate through the items, get their item assigned 'TreatAs' and the corresponding
@@ -1349,7 +1349,7 @@ namespace RalnoTo.Questor.Domain.Component
 					// option maps to. The quantity is looked up by the item's own ID, so two items
 					// with the same TreatAs option still add separately.
 					bulkFactor = GetBulkFactor(ProductionFacilityCustomEquipmentBulks.GetByEnumOption((ProductionFacilityCustomEquipmentType)item.TreatAsId).LineItem, Bulk);
-					double cstEqpWeight = prodFac.GetCostValueQuantity(item.ID, QUnitID.t);
+					double cstEqpWeight = prodFac.GetCostValueQuantity(item.ID, QUnitID.Mass_Tonnes);
 					bulks += cstEqpWeight*bulkFactor;
 				}
 			}

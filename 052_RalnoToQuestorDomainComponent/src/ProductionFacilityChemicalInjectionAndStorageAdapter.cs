@@ -117,7 +117,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The facility-wide oil and condensate total is the fallback when no oil
                 // processing input stream is present.
                 double flow = ((IQTechnicalEngine)fac).Properties["TotalOilCond"]
-                    .ToDouble(CoreUnitDatabase.Unit.VolumeFlowbbld);
+                    .ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 // The oil processing inlet flow replaces the facility total only when production
                 // is selected and that inlet stream exists.
@@ -135,8 +135,8 @@ namespace RalnoTo.Questor.Domain.Component
                         // HCVolumeFlow is converted from SI volume flow to bbl/d, the same unit
                         // the facility total is read in, so either path returns the same unit.
                         flow = CoreUnitDatabase.Convert(
-                            CoreUnitDatabase.UnitCat.VolumeFlow, CoreUnitDatabase.Unit.VolumeFlowSI,
-                            CoreUnitDatabase.Unit.VolumeFlowbbld,
+                            QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second,
+                            QUnitID.Liquid_volume_flow_Barrels_per_day,
                             qhc);
                     }
 
@@ -157,7 +157,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The facility total gas is used unless gas processing exists and has a first
                 // stream.
                 double flow = ((IQTechnicalEngine)fac).Properties["TotalGas"]
-                    .ToDouble(CoreUnitDatabase.Unit.GasFlowMMscfd);
+                    .ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
                 GasProcessing gp = fac.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing) as GasProcessing;
 
@@ -168,7 +168,7 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         // The flow of the first gas processing stream replaces the facility total,
                         // read in the same MMscf/d unit.
-                        flow = ((IQTechnicalEngine)stream1).Properties["Flow"].ToDouble(CoreUnitDatabase.Unit.GasFlowMMscfd);
+                        flow = ((IQTechnicalEngine)stream1).Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                 }
 
@@ -193,7 +193,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // The injection capacity is used as the flow, so a positive capacity alone
                     // counts as water injection being selected.
-                    flow = ((IQTechnicalEngine)pwi).Properties["Capacity"].ToDouble(CoreUnitDatabase.Unit.VolumeFlowbbld);
+                    flow = ((IQTechnicalEngine)pwi).Properties["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                 }
 
                 return flow;
@@ -211,7 +211,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The facility total produced water is the fallback when there is no produced
                 // water sub-component.
                 double flow = ((IQTechnicalEngine)fac).Properties["TotalProducedWater"]
-                    .ToDouble(CoreUnitDatabase.Unit.VolumeFlowbbld);
+                    .ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 ProductionFacilityProducedWater ppw = fac.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProducedWater) as ProductionFacilityProducedWater;
                 if(ppw != null)
@@ -219,7 +219,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // The design capacity of the produced water sub-component replaces the
                     // facility total, so HasProducedWater follows that capacity when the
                     // sub-component is present.
-                    flow = ((IQTechnicalEngine)ppw).Properties["DesignCapacity"].ToDouble(CoreUnitDatabase.Unit.VolumeFlowbbld);
+                    flow = ((IQTechnicalEngine)ppw).Properties["DesignCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                 }
 
                 return flow;

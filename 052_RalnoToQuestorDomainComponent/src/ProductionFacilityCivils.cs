@@ -111,7 +111,7 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[PropertyName.CoolingGasArea].Assign(_Adapter.CoolingGasArea);
             // The adapter member names do not match the property names here. This one maps
             // MercuryRemovalArea_m2 to MercuryRemovalArea.
-            _qPropTE[PropertyName.MercuryRemovalArea].Parse(_Adapter.MercuryRemovalArea_m2, QUnitID.m2);
+            _qPropTE[PropertyName.MercuryRemovalArea].Parse(_Adapter.MercuryRemovalArea_m2, QUnitID.Area_Square_metre);
             _qPropTE[PropertyName.LPGProductionArea].Assign(_Adapter.LPGProductionArea);
             _qPropTE[PropertyName.NGLProductionArea].Assign(_Adapter.NGLProductionArea);
             _qPropTE[PropertyName.GasMeteringArea].Assign(_Adapter.GasMeteringArea);
@@ -125,22 +125,22 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[PropertyName.PowerWhruTotalCivilsArea].Assign(_Adapter.PowerWhruTotalCivilsArea);
             _qPropTE[PropertyName.PowerOtsgTotalCivilsArea].Assign(_Adapter.PowerOtsgTotalCivilsArea);
             // AtmosphericStorageArea_m2 fills AtmosphericArea.
-            _qPropTE[PropertyName.AtmosphericArea].Parse(_Adapter.AtmosphericStorageArea_m2, QUnitID.m2);
-            _qPropTE[PropertyName.PressurisedStorageArea].Parse(_Adapter.PressurisedStorageArea_m2, QUnitID.m2);
-            _qPropTE[PropertyName.CustomEquipmentArea].Parse(_Adapter.CustomEquipmentArea_m2, QUnitID.m2);
-            _qPropTE[PropertyName.GasolineMeteringArea].Parse(_Adapter.GasolineMeteringArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.LPGMeteringArea].Parse(_Adapter.LpgMeteringArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.NGLMeteringArea].Parse(_Adapter.NglMeteringArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.OilMeteringArea].Parse(_Adapter.OilMeteringArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.OilAndWaterMeteringArea].Parse(_Adapter.OilAndWaterMeteringArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.WaterMeteringArea].Parse(_Adapter.WaterMeteringArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.GasolinePumpsArea].Parse(_Adapter.GasolinePumpsArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.LPGPumpsArea].Parse(_Adapter.LpgPumpsArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.NGLPumpsArea].Parse(_Adapter.NglPumpsArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.OilPumpsArea].Parse(_Adapter.OilPumpsArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.OilAndWaterPumpsArea].Parse(_Adapter.OilAndWaterPumpsArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.WaterPumpsArea].Parse(_Adapter.WaterPumpsArea_SqM, QUnitID.m2);
-            _qPropTE[PropertyName.ProductLoadingAreaRoad].Parse(_Adapter.ProductLoadingAreaRoadM2, QUnitID.m2);
+            _qPropTE[PropertyName.AtmosphericArea].Parse(_Adapter.AtmosphericStorageArea_m2, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.PressurisedStorageArea].Parse(_Adapter.PressurisedStorageArea_m2, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.CustomEquipmentArea].Parse(_Adapter.CustomEquipmentArea_m2, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.GasolineMeteringArea].Parse(_Adapter.GasolineMeteringArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.LPGMeteringArea].Parse(_Adapter.LpgMeteringArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.NGLMeteringArea].Parse(_Adapter.NglMeteringArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.OilMeteringArea].Parse(_Adapter.OilMeteringArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.OilAndWaterMeteringArea].Parse(_Adapter.OilAndWaterMeteringArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.WaterMeteringArea].Parse(_Adapter.WaterMeteringArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.GasolinePumpsArea].Parse(_Adapter.GasolinePumpsArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.LPGPumpsArea].Parse(_Adapter.LpgPumpsArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.NGLPumpsArea].Parse(_Adapter.NglPumpsArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.OilPumpsArea].Parse(_Adapter.OilPumpsArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.OilAndWaterPumpsArea].Parse(_Adapter.OilAndWaterPumpsArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.WaterPumpsArea].Parse(_Adapter.WaterPumpsArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE[PropertyName.ProductLoadingAreaRoad].Parse(_Adapter.ProductLoadingAreaRoadM2, QUnitID.Area_Square_metre);
         }
         /// <summary>
         /// Order matters: the adapter values are copied in first, then the foundation total is
@@ -159,58 +159,58 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double mySum = 0;
 
-            mySum += _qPropTE[PropertyName.FlowlineManifoldingArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.DehydrationArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.CoolingArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.HeatingArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.SeparationStabArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.DesaltingArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.DehydrationTankArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.DewpointControlArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.AcidGasRemovalArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.GasDehydrationArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.CoolingGasArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.MercuryRemovalArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.LPGProductionArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.NGLProductionArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.AtmosphericArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.PressurisedStorageArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.GasolineMeteringArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.LPGMeteringArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.NGLMeteringArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.OilMeteringArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.OilAndWaterMeteringArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.WaterMeteringArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.GasolinePumpsArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.LPGPumpsArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.NGLPumpsArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.OilPumpsArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.OilAndWaterPumpsArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.WaterPumpsArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.GasMeteringArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.GasCompressionArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.ProducedWaterArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.WaterInjectionArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.CustomEquipmentArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.UtilitiesArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.PowerDistributionArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.PowerGenerationArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.PowerUpsSystemArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.PowerWhruTotalCivilsArea].ToDouble(QUnitID.m2);
-            mySum += _qPropTE[PropertyName.PowerOtsgTotalCivilsArea].ToDouble(QUnitID.m2);
+            mySum += _qPropTE[PropertyName.FlowlineManifoldingArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.DehydrationArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.CoolingArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.HeatingArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.SeparationStabArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.DesaltingArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.DehydrationTankArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.DewpointControlArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.AcidGasRemovalArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.GasDehydrationArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.CoolingGasArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.MercuryRemovalArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.LPGProductionArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.NGLProductionArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.AtmosphericArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.PressurisedStorageArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.GasolineMeteringArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.LPGMeteringArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.NGLMeteringArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.OilMeteringArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.OilAndWaterMeteringArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.WaterMeteringArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.GasolinePumpsArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.LPGPumpsArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.NGLPumpsArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.OilPumpsArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.OilAndWaterPumpsArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.WaterPumpsArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.GasMeteringArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.GasCompressionArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.ProducedWaterArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.WaterInjectionArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.CustomEquipmentArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.UtilitiesArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.PowerDistributionArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.PowerGenerationArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.PowerUpsSystemArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.PowerWhruTotalCivilsArea].ToDouble(QUnitID.Area_Square_metre);
+            mySum += _qPropTE[PropertyName.PowerOtsgTotalCivilsArea].ToDouble(QUnitID.Area_Square_metre);
             // The road loading area counts as foundation area, so it is also scaled by the
             // vehicular and buildings factors.
-            mySum += _qPropTE[PropertyName.ProductLoadingAreaRoad].ToDouble(QUnitID.m2);
+            mySum += _qPropTE[PropertyName.ProductLoadingAreaRoad].ToDouble(QUnitID.Area_Square_metre);
 
             // This total is the single input to the access, buildings and plot area steps.
-            _qPropTE[PropertyName.TotalFoundationArea].Parse(mySum, QUnitID.m2);
+            _qPropTE[PropertyName.TotalFoundationArea].Parse(mySum, QUnitID.Area_Square_metre);
         }
         private void CalculateTotalPlotArea()
         {
-            double myTotalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationArea).ToDouble(QUnitID.m2);
-            double myDehydrationTankArea = _qPropTE.Items(PropertyName.DehydrationTankArea).ToDouble(QUnitID.m2);
-            double myAtmosphericArea = _qPropTE.Items(PropertyName.AtmosphericArea).ToDouble(QUnitID.m2);
-            double myPressurisedStorageArea = _qPropTE.Items(PropertyName.PressurisedStorageArea).ToDouble(QUnitID.m2);
+            double myTotalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationArea).ToDouble(QUnitID.Area_Square_metre);
+            double myDehydrationTankArea = _qPropTE.Items(PropertyName.DehydrationTankArea).ToDouble(QUnitID.Area_Square_metre);
+            double myAtmosphericArea = _qPropTE.Items(PropertyName.AtmosphericArea).ToDouble(QUnitID.Area_Square_metre);
+            double myPressurisedStorageArea = _qPropTE.Items(PropertyName.PressurisedStorageArea).ToDouble(QUnitID.Area_Square_metre);
 
             // The surrounding factor is read from the technical database on every call, so a
             // database change takes effect at the next calculation.
@@ -222,15 +222,15 @@ namespace RalnoTo.Questor.Domain.Component
             double myTotalPlotArea = (myTotalFoundationArea - myDehydrationTankArea - myAtmosphericArea - myPressurisedStorageArea) * (myTechnicalDatabaseSizingFactor);
             myTotalPlotArea += (myDehydrationTankArea + myAtmosphericArea + myPressurisedStorageArea) * myTechnicalDatabaseSizingFactor;
             
-            double myVehicularAccessArea = _qPropTE.Items(PropertyName.VehicularAccessArea).ToDouble(QUnitID.m2);
-            double myBuildingsArea = _qPropTE.Items(PropertyName.BuildingsArea).ToDouble(QUnitID.m2);
+            double myVehicularAccessArea = _qPropTE.Items(PropertyName.VehicularAccessArea).ToDouble(QUnitID.Area_Square_metre);
+            double myBuildingsArea = _qPropTE.Items(PropertyName.BuildingsArea).ToDouble(QUnitID.Area_Square_metre);
 
             // Access and buildings are added unscaled. They must already be current, so callers
             // that change them recalculate them before this method. Continuing the example with
             // access 100 m2 and buildings 50 m2, the plot area is 2150 m2.
             myTotalPlotArea += myVehicularAccessArea + myBuildingsArea;
 
-            _qPropTE.Items(PropertyName.TotalPlotArea).Parse(myTotalPlotArea, QUnitID.m2);
+            _qPropTE.Items(PropertyName.TotalPlotArea).Parse(myTotalPlotArea, QUnitID.Area_Square_metre);
         }
         /// <summary>
         /// Vehicular access is a fixed share of the foundation total. Example: 1000 m2 with a
@@ -239,13 +239,13 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CalculateVehicularAccessArea()
         {
-            double myTotalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationArea).ToDouble(QUnitID.m2);
+            double myTotalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationArea).ToDouble(QUnitID.Area_Square_metre);
 
             double myTechnicalDatabaseVehicularSizingFactor = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.Civil_VehicularSizingFactor);
 
             double myVehicularAccessArea = myTotalFoundationArea * myTechnicalDatabaseVehicularSizingFactor;
 
-            _qPropTE.Items(PropertyName.VehicularAccessArea).Parse(myVehicularAccessArea, QUnitID.m2);
+            _qPropTE.Items(PropertyName.VehicularAccessArea).Parse(myVehicularAccessArea, QUnitID.Area_Square_metre);
         }
         /// <summary>
         /// Buildings area is a fixed share of the foundation total. Example: 1000 m2 with a factor
@@ -254,14 +254,14 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CalculateBuildingsArea()
         {
-            double myTotalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationArea).ToDouble(QUnitID.m2);
+            double myTotalFoundationArea = _qPropTE.Items(PropertyName.TotalFoundationArea).ToDouble(QUnitID.Area_Square_metre);
             
             // Civil_BuildingSizindFactor is used as the data item name exactly as it stands.
             double myTechnicalDatabaseBuildingsSizingFactor = TechnicalOnshoreDatabase.GetItem(DataAccess.DataItem.Civil_BuildingSizindFactor);
 
             double myBuildingsArea = myTotalFoundationArea * myTechnicalDatabaseBuildingsSizingFactor;
 
-            _qPropTE.Items(PropertyName.BuildingsArea).Parse(myBuildingsArea, QUnitID.m2);
+            _qPropTE.Items(PropertyName.BuildingsArea).Parse(myBuildingsArea, QUnitID.Area_Square_metre);
         }
         #region IQTechnicalEngine Members
         void IQTechnicalEngine.Calculate()

@@ -23,7 +23,7 @@ namespace RalnoTo.Questor.Domain.Component
             var qprop = new QProperties();
             // The value is created with only an Area category. Getters that sum areas clone it and
             // set it to 0 m2 before adding to it.
-            _qvalNoArea = qprop.CreateProperty("NoArea", QValueType.Real, QUnitCategoryID.Area);
+            _qvalNoArea = qprop.CreateProperty("NoArea", QValueType.Real, QUnitCategoryID.AreaMedium);
         }
 
         public ProductionFacility ParentProductionFacility { get { return _ProductionFacility; } }
@@ -80,7 +80,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Starts from a clone set to 0 m2, so the sum has a unit and the shared fallback
                 // is never altered.
                 QValue CoolingGasArea = (QValue)_qvalNoArea.Clone();
-                CoolingGasArea.Parse(0, QUnitID.Area_m2);
+                CoolingGasArea.Parse(0, QUnitID.Area_Square_metre);
 
                 QValue AirCooler = _ProductionFacility.GetQuantityFromSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "AirCoolerArea", _qvalNoArea);
                 QValue WaterCooler = _ProductionFacility.GetQuantityFromSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "WaterCoolerArea", _qvalNoArea);
@@ -109,7 +109,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Starts from a clone set to 0 m2, the same way as CoolingGasArea.
                 QValue DewpointControlArea = (QValue)_qvalNoArea.Clone();
-                DewpointControlArea.Parse(0, QUnitID.Area_m2);
+                DewpointControlArea.Parse(0, QUnitID.Area_Square_metre);
 
                 QValue LTS = _ProductionFacility.GetQuantityFromSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "DewpointLTSExchangerArea", _qvalNoArea);
                 QValue Refrigeration = _ProductionFacility.GetQuantityFromSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "DewpointRefrigerationArea", _qvalNoArea);

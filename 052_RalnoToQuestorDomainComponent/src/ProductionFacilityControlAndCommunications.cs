@@ -120,19 +120,19 @@ namespace RalnoTo.Questor.Domain.Component
             if (_Adapter.IsManifoldStation)
             {
                 DesignRate = 0;
-                rateUnit = QUnitID.BblPerDay;
+                rateUnit = QUnitID.Liquid_volume_flow_Barrels_per_day;
                 powerDemandAdj = TabPRControlCommPowerDemand.ProdStationOilPowerDemadAdjustement;
             }
             else if (OilCase)
             {
                 DesignRate = _Adapter.OilDesignRateBBlPerDay;
-                rateUnit = QUnitID.BblPerDay;
+                rateUnit = QUnitID.Liquid_volume_flow_Barrels_per_day;
                 powerDemandAdj = TabPRControlCommPowerDemand.ProdStationOilPowerDemadAdjustement;
             }
             else
             {
                 DesignRate = _Adapter.GasDesignRateMMScfd;
-                rateUnit = QUnitID.MMScfd;
+                rateUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
                 powerDemandAdj = TabPRControlCommPowerDemand.ProdStationGasPowerDemadAdjustement;
             }
 
@@ -174,7 +174,7 @@ namespace RalnoTo.Questor.Domain.Component
                 powerDemandAdj,
                 rateUnit,
                 ctRef,
-                QUnitID.kW,
+                QUnitID.Mechanical_power_Kilowatts,
                 PowerDemand,
                 _qPropTE["PowerDemandCount"]);
         }
@@ -198,12 +198,12 @@ namespace RalnoTo.Questor.Domain.Component
             // stations. The rate unit follows only the oil or gas case.
             if (OilCase)
             {
-                rateUnit = QUnitID.BblPerDay;
+                rateUnit = QUnitID.Liquid_volume_flow_Barrels_per_day;
                 rate = _Adapter.OilDesignRateBBlPerDay;
             }
             else
             {
-                rateUnit = QUnitID.MMScfd;
+                rateUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
                 rate = _Adapter.GasDesignRateMMScfd;
             }
 
@@ -227,7 +227,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 selCase,
                                 rateUnit,
                                 tblPFManifoldMassBLC.MassAdjustementPerWell_kgWL,
-                                QUnitID.kg,
+                                QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
                         else
@@ -245,7 +245,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 selCase,
                                 rateUnit,
                                 tblPFProdStationMassBLC.MassAdjustementPerWell_kgWL,
-                                QUnitID.kg,
+                                QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
                     }
@@ -266,7 +266,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 selCase,
                                 rateUnit,
                                 tblPFManifoldMassCCS.MassAdjustementPerWell_kgWL,
-                                QUnitID.kg,
+                                QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
                         else
@@ -282,7 +282,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 selCase,
                                 rateUnit,
                                 tblPFProdStationMassCCS.MassAdjustementPerWell_kgWL,
-                                QUnitID.kg,
+                                QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
 
@@ -304,7 +304,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 selCase,
                                 rateUnit,
                                 tblPFManifoldMassDCS.MassAdjustementPerWell_kgWL,
-                                QUnitID.kg,
+                                QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
                         else
@@ -320,7 +320,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 selCase,
                                 rateUnit,
                                 tblPFProdStationMassDCS.MassAdjustementPerWell_kgWL,
-                                QUnitID.kg,
+                                QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
                     }
@@ -379,13 +379,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The communication unit weight is read in kg, so it can be added directly to the kg
             // result of the skid calculation.
-            double UnitWeight = TechnicalOnshoreDatabase.GetItem(UnitWeightToUse, QUnitID.kg);
+            double UnitWeight = TechnicalOnshoreDatabase.GetItem(UnitWeightToUse, QUnitID.Mass_Kilograms);
 
             // Example: a skid weight of 1200 kg plus a unit weight of 150 kg gives a total weight
             // of 1350 kg.
             double CalculatedTotalWeight = TotWeight + UnitWeight;
 
-            _qPropTE.Items("TotalWeight").Parse(CalculatedTotalWeight, QUnitID.kg);
+            _qPropTE.Items("TotalWeight").Parse(CalculatedTotalWeight, QUnitID.Mass_Kilograms);
         }
 
         #region IQTechnicalEngine Members

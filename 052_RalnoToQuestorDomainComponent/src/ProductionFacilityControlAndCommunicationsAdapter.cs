@@ -26,11 +26,11 @@ namespace RalnoTo.Questor.Domain.Component
         public double OilDesignRateBBlPerDay
         {
             // TotalOilCond is read in barrels per day and TotalGas in MMscf per day.
-            get { return _ProductionFacility_TE.Properties["TotalOilCond"].ToDouble(QUnitID.Flow_BBlPerDay); }
+            get { return _ProductionFacility_TE.Properties["TotalOilCond"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); }
         }
         public double GasDesignRateMMScfd
         {
-            get { return _ProductionFacility_TE.Properties["TotalGas"].ToDouble(QUnitID.Flow_MMScfPerDay); }
+            get { return _ProductionFacility_TE.Properties["TotalGas"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); }
         }
         public bool IsManifoldStation
         {

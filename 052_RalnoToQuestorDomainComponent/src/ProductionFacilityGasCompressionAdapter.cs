@@ -19,8 +19,8 @@ namespace RalnoTo.Questor.Domain.Component
         QProperties _prop = new QProperties();
         ProductionFacility _ProductionFacility;
 
-        QUnitID _GasFlowCalculationUnit = QUnitID.StandardGasFlow_MMSCFd;
-        QUnitID _PressureCalculationUnit = QUnitID.Pressure_Bara;
+        QUnitID _GasFlowCalculationUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+        QUnitID _PressureCalculationUnit = QUnitID.Pressure_Bars_absolute;
         bool _exportPipelineCalculated;
 
         public ProductionFacilityGasCompressionAdapter(IContainerComponent c) : base(c)
@@ -31,9 +31,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             // These local properties hold constructor defaults. Most getters overwrite them from
             // the separation stages or return container properties instead.
-            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             QValueEnumOption[] Gas_export_method_Options = new QValueEnumOption[]
             {
                 new QValueEnumOption(1, "Flare / fuel / two phase"),
@@ -45,8 +45,8 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(7, "Industrial")
             };
             _prop.CreateProperty("Gas_export_method", Gas_export_method_Options);
-            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _prop.CreateProperty("compression", QValueType.Boolean);
             _prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean);
             _prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
@@ -59,8 +59,8 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty("gas_metering", QValueType.Boolean);
             _prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean);
-            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.StandardGasFlow);
-            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.StandardGasFlow);
+            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _prop.CreateProperty("Stg2Mwt", QValueType.Real);
             _prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);
@@ -75,7 +75,7 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("GasMW", QValueType.Real);
             _prop["GasMW"].DisplayName = "Gas molecular weight";
-            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.Length);
+            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.LengthMedium);
 
             _prop["Stg2Q"].Parse(0, _GasFlowCalculationUnit);
             _prop["Stg3Q"].Parse(0, _GasFlowCalculationUnit);
@@ -102,8 +102,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             _prop["BoosterCompressionFlag"].Parse(false);
             _prop["OPStg1Pressure"].Parse(35.0, _PressureCalculationUnit);
-            _prop["Stg1Temp"].Parse(70, QUnitID.Temperature_degF);
-            _prop["dPipeline_input_pressure"].Parse(135.0, QUnitID.Pressure_Bara);
+            _prop["Stg1Temp"].Parse(70, QUnitID.Temperature_Degrees_Fahrenheit);
+            _prop["dPipeline_input_pressure"].Parse(135.0, QUnitID.Pressure_Bars_absolute);
             _prop["AmbiantTemperature"].Assign(_propContainer.Items("MaxAmbientTemp"));
             _prop["GPOutletPressure"].Parse(70, _PressureCalculationUnit);
             _prop["ExportGasSuctionPressure"].Parse(70, _PressureCalculationUnit);
@@ -119,10 +119,10 @@ namespace RalnoTo.Questor.Domain.Component
             _prop["Stg1Q"].Parse(355.0, _GasFlowCalculationUnit);
             _prop["Stg2Mwt"].Parse(33);
             _prop["OPStg2Pressure"].Parse(7.25, _PressureCalculationUnit);
-            _prop["Stg2Temp"].Parse(70.0, QUnitID.Temperature_degF);
+            _prop["Stg2Temp"].Parse(70.0, QUnitID.Temperature_Degrees_Fahrenheit);
             _prop["Stg3Mwt"].Parse(46.58);
             _prop["OPStg3Pressure"].Parse(1.5, _PressureCalculationUnit);
-            _prop["Stg3Temp"].Parse(70.0, QUnitID.Temperature_degF);
+            _prop["Stg3Temp"].Parse(70.0, QUnitID.Temperature_Degrees_Fahrenheit);
             _prop["No_stg_sep"].Parse(3);
             // PreviousPressureOut is only ever this stored value, 0 bara, unless it is assigned
             // elsewhere through the returned QValue.
@@ -194,12 +194,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (separationStage == null)
             {
-                gasFlowrate.Parse(0.0, QUnitID.StandardGasFlow_MMSCFd);
+                gasFlowrate.Parse(0.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
             else
             {
                 gasFlowrate.Parse(
-                    separationStage.GasOut.GasStandardVolumeFlowMMSCFperDay, QUnitID.StandardGasFlow_MMSCFd);
+                    separationStage.GasOut.GasStandardVolumeFlowMMSCFperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
         }
 
@@ -216,7 +216,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    val.Parse(0.0, QUnitID.StandardGasFlow_MMSCFd);
+                    val.Parse(0.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
 
                 return val;
@@ -248,12 +248,12 @@ namespace RalnoTo.Questor.Domain.Component
                             oilProcessing.ThirdSeparationStage().GasOut.GasStandardVolumeFlowMMSCFperDay +
                             oilProcessing.FourthSeparationStage().GasOut.GasStandardVolumeFlowMMSCFperDay;
 
-                        val.Parse(flowrate, QUnitID.StandardGasFlow_MMSCFd);
+                        val.Parse(flowrate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                 }
                 else
                 {
-                    val.Parse(0.0, QUnitID.StandardGasFlow_MMSCFd);
+                    val.Parse(0.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
 
                 return val;
@@ -331,11 +331,11 @@ namespace RalnoTo.Questor.Domain.Component
                     IOilProcessingStageOfSeparation separationStage = oilProcessing.FirstSeparationStage();
                     if (separationStage != null)
                     {
-                        _prop["OPStg1Pressure"].Parse(separationStage.GasOut.Pressure, QUnitID.Pressure_Bara);
+                        _prop["OPStg1Pressure"].Parse(separationStage.GasOut.Pressure, QUnitID.Pressure_Bars_absolute);
                     }
                     else
                     {
-                        _prop["OPStg1Pressure"].Parse(0, QUnitID.Pressure_Bara);
+                        _prop["OPStg1Pressure"].Parse(0, QUnitID.Pressure_Bars_absolute);
                     }
                 }
                 return _prop["OPStg1Pressure"];
@@ -355,7 +355,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    val.Parse(0.0, QUnitID.StandardGasFlow_MMSCFd);
+                    val.Parse(0.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
 
                 return val;
@@ -373,11 +373,11 @@ namespace RalnoTo.Questor.Domain.Component
                     IOilProcessingStageOfSeparation separationStage = oilProcessing.FirstSeparationStage();
                     if (separationStage == null)
                     {
-                        _prop["Stg1Temp"].Parse(0, QUnitID.Temperature_degF);
+                        _prop["Stg1Temp"].Parse(0, QUnitID.Temperature_Degrees_Fahrenheit);
                     }
                     else
                     {
-                        _prop["Stg1Temp"].Parse(separationStage.GasOut.Temperature, QUnitID.Temperature_degF);
+                        _prop["Stg1Temp"].Parse(separationStage.GasOut.Temperature, QUnitID.Temperature_Degrees_Fahrenheit);
                     }
                 }
                 return _prop["Stg1Temp"];
@@ -417,11 +417,11 @@ namespace RalnoTo.Questor.Domain.Component
                     IOilProcessingStageOfSeparation separationStage = oilProcessing.SecondSeparationStage();
                     if (separationStage == null)
                     {
-                        _prop["OPStg2Pressure"].Parse(0, QUnitID.Pressure_Bara);
+                        _prop["OPStg2Pressure"].Parse(0, QUnitID.Pressure_Bars_absolute);
                     }
                     else
                     {
-                        _prop["OPStg2Pressure"].Parse(separationStage.GasOut.Pressure, QUnitID.Pressure_Bara);
+                        _prop["OPStg2Pressure"].Parse(separationStage.GasOut.Pressure, QUnitID.Pressure_Bars_absolute);
                     }
                 }
                 return _prop["OPStg2Pressure"];
@@ -439,11 +439,11 @@ namespace RalnoTo.Questor.Domain.Component
                     IOilProcessingStageOfSeparation separationStage = oilProcessing.SecondSeparationStage();
                     if (separationStage == null)
                     {
-                        _prop["Stg2Temp"].Parse(0, QUnitID.Temperature_degF);
+                        _prop["Stg2Temp"].Parse(0, QUnitID.Temperature_Degrees_Fahrenheit);
                     }
                     else
                     {
-                        _prop["Stg2Temp"].Parse(separationStage.GasOut.Temperature, QUnitID.Temperature_degF);
+                        _prop["Stg2Temp"].Parse(separationStage.GasOut.Temperature, QUnitID.Temperature_Degrees_Fahrenheit);
                     }
                 }
                 return _prop["Stg2Temp"];
@@ -533,7 +533,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                 }
                 QValue val = _prop["OPStg3Pressure"];
-                val.Parse(pressure, QUnitID.Pressure_Bara);
+                val.Parse(pressure, QUnitID.Pressure_Bars_absolute);
                 return val;
             }
         }
@@ -585,7 +585,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
 
                 QValue val = _prop["Stg3Temp"];
-                val.Parse(temperature, QUnitID.Temperature_degF);
+                val.Parse(temperature, QUnitID.Temperature_Degrees_Fahrenheit);
                 return val;
             }
         }
@@ -635,7 +635,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 return
-                    _propContainer["MaxAmbientTemp"].ToDouble(QUnitID.Temperature_degF) - 2.0;
+                    _propContainer["MaxAmbientTemp"].ToDouble(QUnitID.Temperature_Degrees_Fahrenheit) - 2.0;
             }
         }
 
@@ -664,12 +664,12 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // OPStg1Pressure is a getter that re-reads the separation stage each time it is
                 // called, so this debug line does that work once more.
-                log.Debug("OPStg1Pressure.ToDouble(QUnitID.Pressure_Bars_absolute) : " + OPStg1Pressure.ToDouble(QUnitID.Pressure_Bara));
+                log.Debug("OPStg1Pressure.ToDouble(QUnitID.Pressure_Bars_absolute) : " + OPStg1Pressure.ToDouble(QUnitID.Pressure_Bars_absolute));
 
                 // The threshold is just under 35 bara, so a stage-1 pressure of exactly 35 does
                 // not switch booster compression on. The default of 35.0 set in the constructor
                 // therefore gives false.
-                if (OPStg1Pressure.ToDouble(QUnitID.Pressure_Bara) < 34.999)
+                if (OPStg1Pressure.ToDouble(QUnitID.Pressure_Bars_absolute) < 34.999)
                 {
                     log.Debug("<= 35");
                     _prop["BoosterCompressionFlag"].Parse(true);
@@ -694,7 +694,7 @@ namespace RalnoTo.Questor.Domain.Component
                     ExportGasPipeline.CalculateMeOnly();
                     return (ExportGasPipeline as IQTechnicalEngine).Properties.Items("PressureIn");
                 }
-                _prop["dPipeline_input_pressure"].Parse(0, QUnitID.Pressure_Bara);
+                _prop["dPipeline_input_pressure"].Parse(0, QUnitID.Pressure_Bars_absolute);
                 return
                     _prop["dPipeline_input_pressure"];
             }
@@ -709,10 +709,10 @@ namespace RalnoTo.Questor.Domain.Component
                     // The outlet pressure comes from the facility's gas export stream, not from
                     // the pipeline's own properties.
                     double output_p = (_ProductionFacility as IComponentExport).GasExportStream().Pressure_bara;
-                    _prop["dPipeline_output_pressure"].Parse(output_p, QUnitID.Pressure_Bara);
+                    _prop["dPipeline_output_pressure"].Parse(output_p, QUnitID.Pressure_Bars_absolute);
                     return _prop["dPipeline_output_pressure"];
                 }
-                _prop["dPipeline_output_pressure"].Parse(0, QUnitID.Pressure_Bara);
+                _prop["dPipeline_output_pressure"].Parse(0, QUnitID.Pressure_Bars_absolute);
                 return _prop["dPipeline_output_pressure"];
             }
         }
@@ -726,7 +726,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // The pipeline is recalculated before its Length is read, and the value is
                     // returned in kilometres.
                     ExportGasPipeline.CalculateMeOnly();
-                    return (ExportGasPipeline as IQTechnicalEngine).Properties["Length"].ToDouble(QUnitID.Misc_km);
+                    return (ExportGasPipeline as IQTechnicalEngine).Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
                 }
                 return 0;
             }
@@ -776,7 +776,7 @@ namespace RalnoTo.Questor.Domain.Component
                         GasProcessingStream gpc_stream = gpc.GetStream10;
                         if (gpc_stream != null)
                         {
-                            p_from_gp10 = (gpc_stream as IQTechnicalEngine).Properties.Items("Pressure").ToDouble(QUnitID.Pressure_Bara);
+                            p_from_gp10 = (gpc_stream as IQTechnicalEngine).Properties.Items("Pressure").ToDouble(QUnitID.Pressure_Bars_absolute);
                         }
                     }
 
@@ -789,15 +789,15 @@ namespace RalnoTo.Questor.Domain.Component
                         resultP = p_from_oil;
                     }
 
-                    _prop["ExportGasSuctionPressure"].Parse(resultP, QUnitID.Pressure_Bara);
+                    _prop["ExportGasSuctionPressure"].Parse(resultP, QUnitID.Pressure_Bars_absolute);
                 }
                 else if (_propContainer["OilCase"].ToBoolean())
                 {
-                    _prop["ExportGasSuctionPressure"].Parse(35, QUnitID.Pressure_Bara);
+                    _prop["ExportGasSuctionPressure"].Parse(35, QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
-                    _prop["ExportGasSuctionPressure"].Parse(80, QUnitID.Pressure_Bara);
+                    _prop["ExportGasSuctionPressure"].Parse(80, QUnitID.Pressure_Bars_absolute);
                 }
                 return _prop["ExportGasSuctionPressure"];
             }
@@ -861,15 +861,15 @@ namespace RalnoTo.Questor.Domain.Component
                 // is not null on this path.
                 if (selected)
                 {
-                    manifolding_op_gaslift = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasLiftInlet, "OperatingPressure").ToDouble(QUnitID.Pressure_Bara);
+                    manifolding_op_gaslift = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasLiftInlet, "OperatingPressure").ToDouble(QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
                     // Without a selected gas lift manifold, the project's gas lift design pressure
                     // in barg is converted to bara.
                     manifolding_op_gaslift = Pressure.ConvertDesignToAbsolute(
-                        _ProductionFacility._projectProfile.Properties.Items("GasLiftPressure").ToDouble(QUnitID.Pressure_Bard),
-                        QUnitID.Pressure_Bard, QUnitID.Pressure_Bara);
+                        _ProductionFacility._projectProfile.Properties.Items("GasLiftPressure").ToDouble(QUnitID.Pressure_change_bar),
+                        QUnitID.Pressure_change_bar, QUnitID.Pressure_Bars_absolute);
 
                     // A wellhead feeding the facility, with a maximum gas lift inlet pressure
                     // above zero, overrides the project value.
@@ -886,7 +886,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // The result is written back to _prop and that shared QValue is returned, so each
                 // read overwrites what callers already hold.
-                _prop["ManifoldingOPPressureGasLift"].Parse(manifolding_op_gaslift, QUnitID.Pressure_Bara);
+                _prop["ManifoldingOPPressureGasLift"].Parse(manifolding_op_gaslift, QUnitID.Pressure_Bars_absolute);
                 return _prop["ManifoldingOPPressureGasLift"];
             }
         }
@@ -962,7 +962,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (selected)
                 {
-                    manifolding_op_gasinj = ManifoldingOPPressureGasInjection.ToDouble(QUnitID.Pressure_Bara);
+                    manifolding_op_gasinj = ManifoldingOPPressureGasInjection.ToDouble(QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
@@ -970,9 +970,9 @@ namespace RalnoTo.Questor.Domain.Component
                     // project design pressure converted from barg to bara, then the wellhead
                     // maximum if it is above zero.
                     manifolding_op_gasinj = Pressure.ConvertDesignToAbsolute(
-                        _ProductionFacility._projectProfile.Properties.Items("GasInjectionPressure").ToDouble(QUnitID.Pressure_Bard),
-                        QUnitID.Pressure_Bard,
-                        QUnitID.Pressure_Bara);
+                        _ProductionFacility._projectProfile.Properties.Items("GasInjectionPressure").ToDouble(QUnitID.Pressure_Bars_absolute),
+                        QUnitID.Pressure_change_bar,
+                        QUnitID.Pressure_Bars_absolute);
 
                     if (WellHead.ToBoolean())
                     {
@@ -985,7 +985,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                 }
 
-                _prop["GasInjectionPressure"].Parse(manifolding_op_gasinj, QUnitID.Pressure_Bara);
+                _prop["GasInjectionPressure"].Parse(manifolding_op_gasinj, QUnitID.Pressure_Bars_absolute);
 
                 return _prop["GasInjectionPressure"];
             }
@@ -998,13 +998,13 @@ namespace RalnoTo.Questor.Domain.Component
                 QProperties prodprops = ((_ProductionFacility as IQTechnicalEngine).Properties);
                 // The facility's GasMW is the base value. A gas processing outlet MW above zero
                 // replaces it.
-                _prop["GasMW"].Parse(prodprops.Items("GasMW").ToDouble(QUnitID.DoNotConvert));
+                _prop["GasMW"].Parse(prodprops.Items("GasMW").ToDouble(QUnitID.Dimensionless_Dimensionless));
 
                 GasProcessing gp = (GasProcessing)_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
 
                 if (gp != null)
                 {
-                    double gp_gasmw = (gp as IQTechnicalEngine).Properties.Items("GasOutStreamMW").ToDouble(QUnitID.DoNotConvert);
+                    double gp_gasmw = (gp as IQTechnicalEngine).Properties.Items("GasOutStreamMW").ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                     if (gp_gasmw > 0)
                     {

@@ -29,12 +29,12 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Every component is cast to ProductionFacility; any other component type in
                 // args.Components throws InvalidCastException.
-                double componentWeight = ((ProductionFacility) component).GetTotalEquipmentWeight(QUnitID.MassLargeKg) +
-                                         ((ProductionFacility) component).GetTotalMaterialWeight(QUnitID.MassLargeKg);
+                double componentWeight = ((ProductionFacility) component).GetTotalEquipmentWeight(QUnitID.Mass_Kilograms) +
+                                         ((ProductionFacility) component).GetTotalMaterialWeight(QUnitID.Mass_Kilograms);
 
                 // Weight is summed as equipment plus material, both asked for in kg; the total
                 // then goes through Convert so it ends up in the MassLarge unit the ratio uses.
-                totalWeight += CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.MassLargeKg, componentWeight);
+                totalWeight += CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Kilograms, componentWeight);
 
                 MetricsSection fullComponentMetrics = ((ProductionFacility) component).GetMetrics(args);
                 section.AddMetricsSection(fullComponentMetrics);

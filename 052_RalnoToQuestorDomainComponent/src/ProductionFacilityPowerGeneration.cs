@@ -236,12 +236,12 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void CalculateDemandPumpPowers()
 		{
-			_qPropTE["OilPumps"].Parse(_Adapter.OilPumps_MW, QUnitID.MW);
-			_qPropTE["OilAndWaterPumps"].Parse(_Adapter.OilAndWaterPumps_MW, QUnitID.MW);
-			_qPropTE["WaterPumps"].Parse(_Adapter.WaterPumps_MW, QUnitID.MW);
-			_qPropTE["NGLPumps"].Parse(_Adapter.NglPumps_MW, QUnitID.MW);
-			_qPropTE["LPGPumps"].Parse(_Adapter.LpgPumps_MW, QUnitID.MW);
-			_qPropTE["GasolinePumps"].Parse(_Adapter.GasolinePumps_MW, QUnitID.MW);
+			_qPropTE["OilPumps"].Parse(_Adapter.OilPumps_MW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE["OilAndWaterPumps"].Parse(_Adapter.OilAndWaterPumps_MW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE["WaterPumps"].Parse(_Adapter.WaterPumps_MW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE["NGLPumps"].Parse(_Adapter.NglPumps_MW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE["LPGPumps"].Parse(_Adapter.LpgPumps_MW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE["GasolinePumps"].Parse(_Adapter.GasolinePumps_MW, QUnitID.Mechanical_power_Megawatts);
 		}
 
 		private void CalculateDemandGasProcessing()
@@ -256,16 +256,16 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void CalculateDemandGasCompression()
 		{
-			_qPropTE.Items("FlashGasCompressors").Parse(_Adapter.FlashGasCompressors_MW, QUnitID.MW);
-			_qPropTE.Items("ExportCompressors").Parse(_Adapter.ExportCompressors_MW, QUnitID.MW);
-			_qPropTE.Items("GasLiftCompressors").Parse(_Adapter.GasLiftCompressors_MW, QUnitID.MW);
-			_qPropTE.Items("GasInjCompressors").Parse(_Adapter.GasInjCompressors_MW, QUnitID.MW);
+			_qPropTE.Items("FlashGasCompressors").Parse(_Adapter.FlashGasCompressors_MW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE.Items("ExportCompressors").Parse(_Adapter.ExportCompressors_MW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE.Items("GasLiftCompressors").Parse(_Adapter.GasLiftCompressors_MW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE.Items("GasInjCompressors").Parse(_Adapter.GasInjCompressors_MW, QUnitID.Mechanical_power_Megawatts);
 		}
 
 		private void CalculateDemandOther()
 		{
-			_qPropTE.Items("WaterInjection").Parse(_Adapter.WaterInjectionElectricalPower_MW, QUnitID.MW);
-			_qPropTE.Items("CustomEquipment").Parse(_Adapter.CustomEquipment_MW, QUnitID.MW);
+			_qPropTE.Items("WaterInjection").Parse(_Adapter.WaterInjectionElectricalPower_MW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE.Items("CustomEquipment").Parse(_Adapter.CustomEquipment_MW, QUnitID.Mechanical_power_Megawatts);
 			_qPropTE.Items("WaterTreatment").Assign(_Adapter.WaterTreatment);
 			_qPropTE.Items("Utilities").Assign(_Adapter.Utilities);
 			_qPropTE.Items("ControlsAndComms").Assign(_Adapter.ControlsAndComms);
@@ -278,29 +278,29 @@ namespace RalnoTo.Questor.Domain.Component
 			// the Recalculate switch.
 			double totalMW = 0;
 
-			totalMW += _qPropTE.Items("Wellsites").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("OilProcessing").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("OilPumps").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("OilAndWaterPumps").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("WaterPumps").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("NGLPumps").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("LPGPumps").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("GasolinePumps").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("GasCooling").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("GasDehydration").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("AcidGasRemoval").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("DewpointControl").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("NGLProduction").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("LPGProduction").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("FlashGasCompressors").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("ExportCompressors").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("GasLiftCompressors").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("GasInjCompressors").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("WaterInjection").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("CustomEquipment").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("WaterTreatment").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("Utilities").ToDouble(QUnitID.MW);
-			totalMW += _qPropTE.Items("ControlsAndComms").ToDouble(QUnitID.MW);
+			totalMW += _qPropTE.Items("Wellsites").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("OilProcessing").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("OilPumps").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("OilAndWaterPumps").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("WaterPumps").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("NGLPumps").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("LPGPumps").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("GasolinePumps").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("GasCooling").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("GasDehydration").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("AcidGasRemoval").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("DewpointControl").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("NGLProduction").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("LPGProduction").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("FlashGasCompressors").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("ExportCompressors").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("GasLiftCompressors").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("GasInjCompressors").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("WaterInjection").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("CustomEquipment").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("WaterTreatment").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("Utilities").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			totalMW += _qPropTE.Items("ControlsAndComms").ToDouble(QUnitID.Mechanical_power_Megawatts);
 
 			if (totalMW < 0)
 			{
@@ -311,11 +311,11 @@ namespace RalnoTo.Questor.Domain.Component
 			// 0.3 MW and 8 MW gives 0.5 MW. A negative sum is clamped to 0 first, so the base load
 			// is never negative.
 			double baseLoad = Math.Min(.5, totalMW * .1);
-			_qPropTE["BaseLoad"].Parse(baseLoad, QUnitID.MW);
+			_qPropTE["BaseLoad"].Parse(baseLoad, QUnitID.Mechanical_power_Megawatts);
 			// The base load is added after it is computed from the sum, so the total demand
 			// includes it. For example, 3 MW plus 0.3 MW gives 3.3 MW.
-			totalMW += _qPropTE.Items("BaseLoad").ToDouble(QUnitID.MW);
-			_qPropTE["RequirementTotalDemand"].Parse(totalMW, QUnitID.MW);
+			totalMW += _qPropTE.Items("BaseLoad").ToDouble(QUnitID.Mechanical_power_Megawatts);
+			_qPropTE["RequirementTotalDemand"].Parse(totalMW, QUnitID.Mechanical_power_Megawatts);
 		}
 
 		private QValueList CalculateDemandEmergency()
@@ -323,15 +323,15 @@ namespace RalnoTo.Questor.Domain.Component
 			double emergencyDemandFactor = base.TechnicalGlobalDatabase.GetItem(DataItem.EMERGENCY_DEMAND_FACTOR);
 
 			double controlsAndCommsDemandWatts =
-				ConvertPowerUnits(_qPropTE.Items("ControlsAndComms"), QUnitID.Watt);
+				ConvertPowerUnits(_qPropTE.Items("ControlsAndComms"), QUnitID.Mechanical_power_Watts);
 			double utilitiesDemandWatts =
-				ConvertPowerUnits(_qPropTE.Items("Utilities"), QUnitID.Watt);
+				ConvertPowerUnits(_qPropTE.Items("Utilities"), QUnitID.Mechanical_power_Watts);
 
 			// Only utilities are scaled by the emergency demand factor, while controls and comms
 			// count in full. The Watt sum is divided by 1000 and then stored as MW.
 			double emergencyDemandMW = (controlsAndCommsDemandWatts + utilitiesDemandWatts * emergencyDemandFactor) / 1000;
 
-			_qPropTE["EmergencyPower"].Parse(emergencyDemandMW, QUnitID.MW);
+			_qPropTE["EmergencyPower"].Parse(emergencyDemandMW, QUnitID.Mechanical_power_Megawatts);
 
 			QValueList calculatedValues = new QValueList(_qPropTE["EmergencyPower"]);
 
@@ -350,7 +350,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private double ConvertPowerUnits(QValue sourceQValue, QUnitID dest)
 		{
 			QUnitID src = sourceQValue.UnitID;
-			return CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, src, dest, sourceQValue.ToDouble(src));
+			return CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, src, dest, sourceQValue.ToDouble(src));
 		}
 		#endregion
 

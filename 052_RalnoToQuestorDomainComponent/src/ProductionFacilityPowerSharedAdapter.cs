@@ -46,17 +46,17 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double MaxMonthlyAmbientTemperature_degC
         {
-            get { return _PowerGen.Adapter.AmbientTemperature.ToDouble ( Core.QUnitID.DegreesCelsius ); }
+            get { return _PowerGen.Adapter.AmbientTemperature.ToDouble ( Core.QUnitID.Temperature_Degrees_Centigrade ); }
         }
 
         public double EmergencyPowerDemand_kW
         {
-            get { return _PowerGen_TE.Properties["EmergencyPower"].ToDouble ( Core.QUnitID.KiloWatts ); }
+            get { return _PowerGen_TE.Properties["EmergencyPower"].ToDouble ( Core.QUnitID.Mechanical_power_Kilowatts ); }
         }
 
 	    public double TotalPowerDemand_kW
 	    {
-		    get { return _PowerGen_TE.Properties["RequirementTotalDemand"].ToDouble ( Core.QUnitID.KiloWatts ); }
+		    get { return _PowerGen_TE.Properties["RequirementTotalDemand"].ToDouble ( Core.QUnitID.Mechanical_power_Kilowatts ); }
 	    }
 
 	    public PowerGenerationType PowerType
@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double UpsBaseLoad_MW
         {
             // The base load is read in megawatts, while the other demands are given in kilowatts.
-            get { return _PowerGen_TE.Properties["BaseLoad"].ToDouble ( Core.QUnitID.MegaWatts ); }
+            get { return _PowerGen_TE.Properties["BaseLoad"].ToDouble ( Core.QUnitID.Mechanical_power_Megawatts ); }
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The design capacity is overwritten from the adapter default, so any value already
             // held is replaced on a full calculation.
-            DesignCapacity.Parse(_Adapter.DesignCapacityMbpd, QUnitID.Rate);
+            DesignCapacity.Parse(_Adapter.DesignCapacityMbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
             // first value will be refreshed automatically (see above) 
             QValueList valuesRecalculated = new QValueList(DesignCapacity);
@@ -159,8 +159,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Both concentrations are compared in the same unit, so the result does not depend on
             // the units the user entered.
-            double dischargeConcentration = _qPropTE["DischargeConcentration"].ToDouble(QUnitID.Concentration2);
-            double specificationConcentration = _qPropTE["SpecificationConcentration"].ToDouble(QUnitID.Concentration2);
+            double dischargeConcentration = _qPropTE["DischargeConcentration"].ToDouble(QUnitID.Liquid_concentration_parts_per_million);
+            double specificationConcentration = _qPropTE["SpecificationConcentration"].ToDouble(QUnitID.Liquid_concentration_parts_per_million);
 
             bool isGasFlotationUnitSelected = false;
 
@@ -180,7 +180,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CalculateEquipmentSizes()
         {
-            double designCapacity = _qPropTE.Items("DesignCapacity").ToDouble(QUnitID.Rate);
+            double designCapacity = _qPropTE.Items("DesignCapacity").ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             CalculateTiltedPlateSeparator(designCapacity);
 
             bool isGasFlotationUnitSelected =  _qPropTE["IsGasFlotationUnitSelected"].ToBoolean();
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (TotalCapacityMbpd > 0)
             {
                 //Set Number of trains
-                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable<int>(DataItem.PRTiltedPlateSeparatorNoOfTrains, tblPRTPSNoOfTrains.Mbpd, tblPRTPSNoOfTrains.NoOfTrains, QUnitID.Rate);
+                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable<int>(DataItem.PRTiltedPlateSeparatorNoOfTrains, tblPRTPSNoOfTrains.Mbpd, tblPRTPSNoOfTrains.NoOfTrains, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 // The train count is the capacity divided by the largest capacity in the trains
                 // table, rounded up. For example, 25 mbpd against a maximum of 10 mbpd gives 2.5,
                 // which rounds up to 3 trains.
@@ -229,18 +229,18 @@ namespace RalnoTo.Questor.Domain.Component
 
                 //Set Weight per train
                 double weightPerTrainValue = WeightLookupCalculations.SkidWeightCalculation<tblPRTPSWeight>(TechnicalGlobalDatabase, DataItem.PRTiltedPlateSeparatorWeight, newTotalCapacityMbpd,
-                    tblPRTPSWeight.Mbpd, QUnitID.Rate,  tblPRTPSWeight.WeightTe, QUnitID.Weight, numberOfSkids);
+                    tblPRTPSWeight.Mbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day,  tblPRTPSWeight.WeightTe, QUnitID.Mass_Tonnes, numberOfSkids);
 
-                weightPerTrain.Parse(weightPerTrainValue, QUnitID.Weight);
+                weightPerTrain.Parse(weightPerTrainValue, QUnitID.Mass_Tonnes);
 
                 //Set Area per train
                 double areaPerTrainValue = WeightLookupCalculations.SkidWeightCalculation<tblPRTPSArea>(TechnicalGlobalDatabase, DataItem.PRTiltedPlateSeparatorArea, newTotalCapacityMbpd,
-                    tblPRTPSArea.Mbpd, QUnitID.Rate, tblPRTPSArea.AreaSqM, QUnitID.Area, numberOfSkids);
-                areaPerTrain.Parse(areaPerTrainValue, QUnitID.Area);
+                    tblPRTPSArea.Mbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, tblPRTPSArea.AreaSqM, QUnitID.Area_Square_metre, numberOfSkids);
+                areaPerTrain.Parse(areaPerTrainValue, QUnitID.Area_Square_metre);
 
                 //Set Power per train - Currently always zero
                 double powerPerTrainValue = 0;
-                powerPerTrain.Parse(powerPerTrainValue, QUnitID.Power);
+                powerPerTrain.Parse(powerPerTrainValue, QUnitID.Mechanical_power_Kilowatts);
                 return;
             }
 
@@ -248,9 +248,9 @@ namespace RalnoTo.Questor.Domain.Component
             // values from an earlier calculation.
             numberOfTrains.Parse(0);
             numberOfSkids.Parse(0);
-            weightPerTrain.Parse(0, QUnitID.Weight);
-            areaPerTrain.Parse(0, QUnitID.Area);
-            powerPerTrain.Parse(0, QUnitID.Power);
+            weightPerTrain.Parse(0, QUnitID.Mass_Tonnes);
+            areaPerTrain.Parse(0, QUnitID.Area_Square_metre);
+            powerPerTrain.Parse(0, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (IsGasFlotationUnitSelected && TotalCapacityMbpd > 0)
             {
                 //Set number of trains
-                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable<int>(DataItem.PRDepuraterNoOfTrains, tblPRDepuraterNoOfTrains.Mbpd, tblPRDepuraterNoOfTrains.NoOfTrains, QUnitID.Rate);
+                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable<int>(DataItem.PRDepuraterNoOfTrains, tblPRDepuraterNoOfTrains.Mbpd, tblPRDepuraterNoOfTrains.NoOfTrains, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 // The gas flotation unit uses the same sizing as the tilted plate separator, but
                 // with the depurater tables.
                 int trainCount = Maths.RoundUp(TotalCapacityMbpd / maxCapacity);
@@ -285,27 +285,27 @@ namespace RalnoTo.Questor.Domain.Component
 
                 //Set Weight per train
                 double weightPerTrainValue = WeightLookupCalculations.SkidWeightCalculation<tblPRDepuraterWeight>(TechnicalGlobalDatabase, DataItem.PRDepuraterWeight, newTotalCapacityMbpd,
-                    tblPRDepuraterWeight.Mbpd, QUnitID.Rate, tblPRDepuraterWeight.WeightTe, QUnitID.Weight, numberOfSkids);
-                weightPerTrain.Parse(weightPerTrainValue, QUnitID.Weight);
+                    tblPRDepuraterWeight.Mbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, tblPRDepuraterWeight.WeightTe, QUnitID.Mass_Tonnes, numberOfSkids);
+                weightPerTrain.Parse(weightPerTrainValue, QUnitID.Mass_Tonnes);
 
                 //Set Area per train
                 double areaPerTrainValue = WeightLookupCalculations.SkidWeightCalculation<tblPRDepuraterArea>(TechnicalGlobalDatabase, DataItem.PRDepuraterArea, newTotalCapacityMbpd,
-                    tblPRDepuraterArea.Mbpd, QUnitID.Rate, tblPRDepuraterArea.AreaSqM, QUnitID.Area, numberOfSkids);
-                areaPerTrain.Parse(areaPerTrainValue, QUnitID.Area);
+                    tblPRDepuraterArea.Mbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, tblPRDepuraterArea.AreaSqM, QUnitID.Area_Square_metre, numberOfSkids);
+                areaPerTrain.Parse(areaPerTrainValue, QUnitID.Area_Square_metre);
 
                 //Set Power per train
                 double powerPerTrainValue = WeightLookupCalculations.SkidWeightCalculation<tblPRDepuraterPower>(TechnicalGlobalDatabase, DataItem.PRDepuraterPower, newTotalCapacityMbpd,
-                    tblPRDepuraterPower.Mbpd, QUnitID.Rate, tblPRDepuraterPower.PowerKw, QUnitID.Power, numberOfSkids);
-                powerPerTrain.Parse(powerPerTrainValue, QUnitID.Power);
+                    tblPRDepuraterPower.Mbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, tblPRDepuraterPower.PowerKw, QUnitID.Mechanical_power_Kilowatts, numberOfSkids);
+                powerPerTrain.Parse(powerPerTrainValue, QUnitID.Mechanical_power_Kilowatts);
                 return;
             }
             // Zeroing these values lets the totals sum all three units without checking the
             // flotation flag.
             numberOfTrains.Parse(0);
             numberOfSkids.Parse(0);
-            weightPerTrain.Parse(0, QUnitID.Weight);
-            areaPerTrain.Parse(0, QUnitID.Area);
-            powerPerTrain.Parse(0, QUnitID.Power);
+            weightPerTrain.Parse(0, QUnitID.Mass_Tonnes);
+            areaPerTrain.Parse(0, QUnitID.Area_Square_metre);
+            powerPerTrain.Parse(0, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (TotalCapacityMbpd > 0)
             {
                 //Set number of trains
-                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable<int>(DataItem.PRFlashDrumNoOfTrains, tblPRFlashDrumNoOfTrains.Mbpd, tblPRFlashDrumNoOfTrains.NoOfTrains, QUnitID.Rate);
+                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable<int>(DataItem.PRFlashDrumNoOfTrains, tblPRFlashDrumNoOfTrains.Mbpd, tblPRFlashDrumNoOfTrains.NoOfTrains, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 int trainCount = Maths.RoundUp(TotalCapacityMbpd / maxCapacity);
                 // Unlike the other two units, the floor of 1 is applied here before parsing, so
                 // the stored flash drum train count is never below 1 when the capacity is
@@ -338,26 +338,26 @@ namespace RalnoTo.Questor.Domain.Component
 
                 //Set Weight per train
                 double weightPerTrainValue = WeightLookupCalculations.SkidWeightCalculation<tblPRFlashDrumWeight>(TechnicalGlobalDatabase, DataItem.PRFlashDrumWeight, newTotalCapacityMbpd,
-                    tblPRFlashDrumWeight.Mbpd, QUnitID.Rate, tblPRFlashDrumWeight.WeightTe, QUnitID.Weight, numberOfSkids);
-                weightPerTrain.Parse(weightPerTrainValue, QUnitID.Weight);
+                    tblPRFlashDrumWeight.Mbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, tblPRFlashDrumWeight.WeightTe, QUnitID.Mass_Tonnes, numberOfSkids);
+                weightPerTrain.Parse(weightPerTrainValue, QUnitID.Mass_Tonnes);
 
                 //Set Area per train
                 double areaPerTrainValue = WeightLookupCalculations.SkidWeightCalculation<tblPRFlashDrumArea>(TechnicalGlobalDatabase, DataItem.PRFlashDrumArea, newTotalCapacityMbpd,
-                    tblPRFlashDrumArea.Mbpd, QUnitID.Rate, tblPRFlashDrumArea.AreaSqM, QUnitID.Area, numberOfSkids);
-                areaPerTrain.Parse(areaPerTrainValue, QUnitID.Area);
+                    tblPRFlashDrumArea.Mbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, tblPRFlashDrumArea.AreaSqM, QUnitID.Area_Square_metre, numberOfSkids);
+                areaPerTrain.Parse(areaPerTrainValue, QUnitID.Area_Square_metre);
 
                 //Set Power per train - Currently always zero
                 double powerPerTrainValue = 0;
-                powerPerTrain.Parse(powerPerTrainValue, QUnitID.Power);
+                powerPerTrain.Parse(powerPerTrainValue, QUnitID.Mechanical_power_Kilowatts);
 
                 return;
             }
 
             numberOfTrains.Parse(0);
             numberOfSkids.Parse(0);
-            weightPerTrain.Parse(0, QUnitID.Weight);
-            areaPerTrain.Parse(0, QUnitID.Area);
-            powerPerTrain.Parse(0, QUnitID.Power);
+            weightPerTrain.Parse(0, QUnitID.Mass_Tonnes);
+            areaPerTrain.Parse(0, QUnitID.Area_Square_metre);
+            powerPerTrain.Parse(0, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -385,9 +385,9 @@ namespace RalnoTo.Questor.Domain.Component
             double totalArea = tiltedPlateTotalAreaSqM + gasFlotationUnitTotalAreaSqM + flashDrumTotalAreaSqM;
             double totalPower = tiltedPlateTotalPowerKw + gasFlotationUnitTotalPowerKw + flashDrumTotalPowerKw;
 
-            _qPropTE["TotalWeight"].Parse(totalWeight, QUnitID.Weight);
-            _qPropTE["TotalArea"].Parse(totalArea, QUnitID.Area);
-            _qPropTE["TotalPower"].Parse(totalPower, QUnitID.Power);
+            _qPropTE["TotalWeight"].Parse(totalWeight, QUnitID.Mass_Tonnes);
+            _qPropTE["TotalArea"].Parse(totalArea, QUnitID.Area_Square_metre);
+            _qPropTE["TotalPower"].Parse(totalPower, QUnitID.Mechanical_power_Kilowatts);
         }
 
         /// <summary>
@@ -397,9 +397,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             int numberOfTrains = NumberOfTrains.ToInt();
             int numberOfSkids = NumberOfSkids.ToInt();
-            double weightPerTrain = WeightPerTrain.ToDouble(QUnitID.Weight);
-            double areaPerTrain = AreaPerTrain.ToDouble(QUnitID.Area);
-            double powerPerTrain = PowerPerTrain.ToDouble(QUnitID.Power);
+            double weightPerTrain = WeightPerTrain.ToDouble(QUnitID.Mass_Tonnes);
+            double areaPerTrain = AreaPerTrain.ToDouble(QUnitID.Area_Square_metre);
+            double powerPerTrain = PowerPerTrain.ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
             // Each total is trains times skids times the per-train value. For example, 3 trains
             // with 2 skids at 5 te gives 30 te. A count of zero for either trains or skids gives
@@ -474,7 +474,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IProductionFacilityProducedWater.TotalEquipmentWeightTe 
         {
-            get { return _qPropTE["TotalWeight"].ToDouble(QUnitID.Weight); }
+            get { return _qPropTE["TotalWeight"].ToDouble(QUnitID.Mass_Tonnes); }
         }
 
         QValue IProductionFacilityProducedWater.TotalEquipmentArea
@@ -485,7 +485,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IProductionFacilityProducedWater.TotalEquipmentPowerKw
         {
-            get { return _qPropTE["TotalPower"].ToDouble(QUnitID.Power); }
+            get { return _qPropTE["TotalPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts); }
         }
         
         #endregion
@@ -530,7 +530,7 @@ namespace RalnoTo.Questor.Domain.Component
             EquipmentSubSystem subSystem = new EquipmentSubSystem("Produced water");
 
             //Flash drum
-            if (_qPropTE["FlashDrumWeightPerTrain"].ToDouble(QUnitID.Weight) > 0)
+            if (_qPropTE["FlashDrumWeightPerTrain"].ToDouble(QUnitID.Mass_Tonnes) > 0)
             {
                 int quantity = _qPropTE["FlashDrumNumberOfTrains"].ToInt();
                 EquipmentItem flashDrum = CreateItem("Flash drum", quantity, _qPropTE["FlashDrumWeightPerTrain"], subSystem);
@@ -538,7 +538,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             //Tilted Plate separator
-            if (_qPropTE["TiltedPlateWeightPerTrain"].ToDouble(QUnitID.Weight) > 0)
+            if (_qPropTE["TiltedPlateWeightPerTrain"].ToDouble(QUnitID.Mass_Tonnes) > 0)
             {
                 int quantity = _qPropTE["TiltedPlateNumberOfTrains"].ToInt();
                 EquipmentItem tiltedPlateSeparator = CreateItem("Tilted plate separator", quantity, _qPropTE["TiltedPlateWeightPerTrain"], subSystem);
@@ -546,7 +546,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             //Gas flotation unit
-            if (_qPropTE["GasFlotationUnitWeightPerTrain"].ToDouble(QUnitID.Weight) > 0)
+            if (_qPropTE["GasFlotationUnitWeightPerTrain"].ToDouble(QUnitID.Mass_Tonnes) > 0)
             {
                 int quantity = _qPropTE["GasFlotationUnitNumberOfTrains"].ToInt();
                 EquipmentItem gasFlotationUnit = CreateItem("Induced gas flotation unit", quantity, _qPropTE["GasFlotationUnitWeightPerTrain"], subSystem);

@@ -43,16 +43,16 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         public double ImportRateNGL_Mbbld
-        { get { return _ProductionFacility.LiquidNGLFlow.ToDouble(QUnitID.bbl_stb_day); } }
+        { get { return _ProductionFacility.LiquidNGLFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
 
         public double ImportRateLPG_Mbbld
-        { get { return _ProductionFacility.LiquidLPGFlow.ToDouble(QUnitID.bbl_stb_day); } }
+        { get { return _ProductionFacility.LiquidLPGFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
 
         public double ImportRateGasoline_Mbbld
-        { get { return _ProductionFacility.LiquidGasolineFlow.ToDouble(QUnitID.bbl_stb_day); } }
+        { get { return _ProductionFacility.LiquidGasolineFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
 
         public double ImportRateWater_Mbbld
-        { get { return _ProductionFacility.LiquidWaterFlow.ToDouble(QUnitID.bbl_stb_day); } }
+        { get { return _ProductionFacility.LiquidWaterFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
 
         /// <summary>
         /// Returns the flow in bbl/day only when the facility has an outbound onshore pipeline of
@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
             bool doesProductionFacilityExportOilViaComponentExportMethod = flowType == PipeSize.FlowType.ONBLoilLine && ExportMethodOil == ProductTransportType.Pipeline;
 
             if (existsOutboundPipelineWithRequiredFlowType || doesProductionFacilityExportOilViaComponentExportMethod)
-                return importRate.ToDouble(QUnitID.bbl_stb_day);
+                return importRate.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
             return 0;
         }
@@ -89,19 +89,19 @@ namespace RalnoTo.Questor.Domain.Component
         { get { return ProductTransportType.Blocked; } }
 
         public double LiquidDensityOil_API
-        { get { return _ProductionFacility.LiquidDensityOil.ToDouble(QUnitID.APIGravity); } }
+        { get { return _ProductionFacility.LiquidDensityOil.ToDouble(QUnitID.Liquid_density_Degrees_API); } }
 
         public double LiquidDensityNGL_API
-        { get { return _ProductionFacility.LiquidDensityNGL.ToDouble(QUnitID.APIGravity); } }
+        { get { return _ProductionFacility.LiquidDensityNGL.ToDouble(QUnitID.Liquid_density_Degrees_API); } }
 
         public double LiquidDensityLPG_API
-        { get { return _ProductionFacility.LiquidDensityLPG.ToDouble(QUnitID.APIGravity); } }
+        { get { return _ProductionFacility.LiquidDensityLPG.ToDouble(QUnitID.Liquid_density_Degrees_API); } }
 
         public double LiquidDensityGasoline_API
-        { get { return _ProductionFacility.LiquidDensityGasoline.ToDouble(QUnitID.APIGravity); } }
+        { get { return _ProductionFacility.LiquidDensityGasoline.ToDouble(QUnitID.Liquid_density_Degrees_API); } }
 
         public double LiquidDensityWater_API
-        { get { return _ProductionFacility.LiquidDensityWater.ToDouble(QUnitID.APIGravity); } }
+        { get { return _ProductionFacility.LiquidDensityWater.ToDouble(QUnitID.Liquid_density_Degrees_API); } }
 
         public MarineTransportMooringType MarineMooring
         { get { return MarineTransportMooringType.Unknown; } }
@@ -120,7 +120,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (qvMinMonthlyAmbientTemperatureDegC.IsNull)
                     minAmbientTemp_C = 0.000;
                 else
-                    minAmbientTemp_C = qvMinMonthlyAmbientTemperatureDegC.ToDouble(QUnitID.degC);
+                    minAmbientTemp_C = qvMinMonthlyAmbientTemperatureDegC.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
                 // Water-only export always raises the minimum to 2 °C. Oil-and-water export raises
                 // it only when it is below 2 °C. For example, -5 °C becomes 2 °C, and 10 °C with
@@ -139,7 +139,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Unlike the minimum, this reads the facility's own properties, not the project
                 // profile, and has no null fallback.
-                return _ProductionFacility_TE.Properties["MaxAmbientTemp"].ToDouble(QUnitID.degC);
+                return _ProductionFacility_TE.Properties["MaxAmbientTemp"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
         }//degC
 
@@ -296,7 +296,7 @@ namespace RalnoTo.Questor.Domain.Component
             //return the Elevation from the component, not from the pipeline, because the destination of the pipeline
             //should be defined as this component.  Therefore the Elevation of the pipeline at the outlet is
             //irrelevent, because this component is the inlet.
-            return _Profile.Properties["Elevation"].ToDouble(QUnitID.m);
+            return _Profile.Properties["Elevation"].ToDouble(QUnitID.Length_Metres);
         }
 
         public bool DifferentialPressureSpecified
@@ -339,7 +339,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// component's Elevation_m instead.
         /// </summary>
         public double Elevation_m
-        { get { return _ProductionFacility_TE.Properties["Elevation"].ToDouble(QUnitID.m); } }
+        { get { return _ProductionFacility_TE.Properties["Elevation"].ToDouble(QUnitID.Length_Metres); } }
 
         /// <summary>
         /// Maps the product to its pipeline flow type and harmonizes material on the longest

@@ -47,16 +47,16 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         public double ImportRateNGL_Mbbld
-        { get { return _ProductionFacility.LiquidNGLFlow.ToDouble(QUnitID.bbl_stb_day); } }
+        { get { return _ProductionFacility.LiquidNGLFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
 
         public double ImportRateLPG_Mbbld
-        { get { return _ProductionFacility.LiquidLPGFlow.ToDouble(QUnitID.bbl_stb_day); } }
+        { get { return _ProductionFacility.LiquidLPGFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
 
         public double ImportRateGasoline_Mbbld
-        { get { return _ProductionFacility.LiquidGasolineFlow.ToDouble(QUnitID.bbl_stb_day); } }
+        { get { return _ProductionFacility.LiquidGasolineFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
 
         public double ImportRateWater_Mbbld
-        { get { return _ProductionFacility.LiquidWaterFlow.ToDouble(QUnitID.bbl_stb_day); } }
+        { get { return _ProductionFacility.LiquidWaterFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
 
         /// <summary>
         /// Returns the flow in bbl/day only when a matching outbound onshore pipeline exists. An
@@ -69,7 +69,7 @@ namespace RalnoTo.Questor.Domain.Component
             bool doesProductionFacilityExportOilViaComponentExportMethod = flowType == PipeSize.FlowType.ONBLoilLine && ExportMethodOil == ProductTransportType.Pipeline;
 
             if (existsOutboundPipelineWithRequiredFlowType || doesProductionFacilityExportOilViaComponentExportMethod)
-                return importRate.ToDouble(QUnitID.bbl_stb_day);
+                return importRate.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
             return 0;
         }

@@ -197,7 +197,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double SteamGenerationWeight_te
         {
-            get { return _qPropTE[PropertyName.SteamGenerationWeight].ToDouble(QUnitID.Tonne_US); }
+            get { return _qPropTE[PropertyName.SteamGenerationWeight].ToDouble(QUnitID.Mass_Tonnes); }
         }
 
         public double SteamGenerationArea_m2
@@ -268,85 +268,85 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue qcval;
 
             // MAIN
-            qcvalLineItem = _qcvalRoot.AddLineItem("Main", "Process support utilities", QCostValue.QCostValueType.GroupHeader1, (int)QUnitCategoryID.Mass_CalcOnly); // Unit values specific to this component
+            qcvalLineItem = _qcvalRoot.AddLineItem("Main", "Process support utilities", QCostValue.QCostValueType.GroupHeader1, (int)QUnitCategoryID.MassLarge); // Unit values specific to this component
 
             // HEATING MEDIUM
-            qcval = qcvalLineItem.AddLineItem("HeatingMedium", "Heating medium", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("HeatingMedium", "Heating medium", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // COOLING MEDIUM
-            qcval = qcvalLineItem.AddLineItem("CoolingMedium", "Cooling medium", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("CoolingMedium", "Cooling medium", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // FLARE AND VENT
-            qcval = qcvalLineItem.AddLineItem("FlareAndVent", "Flare and vent", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("FlareAndVent", "Flare and vent", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // STEAM GENERATION
-            qcval = qcvalLineItem.AddLineItem("SteamGeneration", "Steam generation", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("SteamGeneration", "Steam generation", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // FUEL GAS
-            qcval = qcvalLineItem.AddLineItem("FuelGas", "Fuel gas", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("FuelGas", "Fuel gas", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // CHEMICAL INJECTION AND STORAGE
-            qcval = qcvalLineItem.AddLineItem("ChemicalInjectionAndStorage", "Chemical injection and storage", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("ChemicalInjectionAndStorage", "Chemical injection and storage", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             #region Utilities
 
             // UTILITIES
-            qcvalLineItem = _qcvalRoot.AddLineItem("Utilities", "General utilities", QCostValue.QCostValueType.GroupHeader1, (int)QUnitCategoryID.Mass_CalcOnly); // Unit values specific to this component
+            qcvalLineItem = _qcvalRoot.AddLineItem("Utilities", "General utilities", QCostValue.QCostValueType.GroupHeader1, (int)QUnitCategoryID.MassLarge); // Unit values specific to this component
 
             // CLOSED DRAINS
-            qcval = qcvalLineItem.AddLineItem("ClosedDrains", "Closed drains", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("ClosedDrains", "Closed drains", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // OPEN DRAINS
-            qcval = qcvalLineItem.AddLineItem("OpenDrains", "Open drains", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("OpenDrains", "Open drains", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // DIESEL STORAGE
-            qcval = qcvalLineItem.AddLineItem("DieselStorage", "Diesel storage", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("DieselStorage", "Diesel storage", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // INSTRUMENT AND PLANT AIR
-            qcval = qcvalLineItem.AddLineItem("InstrumentAndPlantAir", "Instrument and plant air", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("InstrumentAndPlantAir", "Instrument and plant air", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // INERT GAS
-            qcval = qcvalLineItem.AddLineItem("InertGas", "Inert gas", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("InertGas", "Inert gas", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // PLANT WATER
-            qcval = qcvalLineItem.AddLineItem("PlantWater", "Plant water", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("PlantWater", "Plant water", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // PLANT STEAM
-            qcval = qcvalLineItem.AddLineItem("PlantSteam", "Plant steam", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("PlantSteam", "Plant steam", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // FIREFIGHTING
-            qcval = qcvalLineItem.AddLineItem("Firefighting", "Firefighting", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("Firefighting", "Firefighting", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // OTHER
-            qcval = qcvalLineItem.AddLineItem("Other", "Other", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.Mass_CalcOnly);
+            qcval = qcvalLineItem.AddLineItem("Other", "Other", QCostValue.QCostValueType.LineItem, (int)QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
             #endregion
@@ -378,61 +378,61 @@ namespace RalnoTo.Questor.Domain.Component
 			if (_qPropTE[PropertyName.FuelGasPresent].ToBoolean())
             {
                 totalPower += PowerFuelGas_kW;
-                totalWeight += _qPropTE[PropertyName.FuelGasWeight].ToDouble(QUnitID.Tonne_US) * 1.0;
+                totalWeight += _qPropTE[PropertyName.FuelGasWeight].ToDouble(QUnitID.Mass_Tonnes) * 1.0;
             }
             
 			if (_qPropTE[PropertyName.ReliefFlarePresent].ToBoolean())
             {
                 totalPower += PowerReliefFlare_kW;
-                totalWeight += _qPropTE[PropertyName.ReliefFlareWeight].ToDouble(QUnitID.Tonne_US) * 2.0;
+                totalWeight += _qPropTE[PropertyName.ReliefFlareWeight].ToDouble(QUnitID.Mass_Tonnes) * 2.0;
             }
             
 			if (_qPropTE[PropertyName.ClosedDrainsPresent].ToBoolean())
             {
                 totalPower += PowerClosedDrains_kW;
-                totalWeight += _qPropTE[PropertyName.ClosedDrainsWeight].ToDouble(QUnitID.Tonne_US) * 5.0;
+                totalWeight += _qPropTE[PropertyName.ClosedDrainsWeight].ToDouble(QUnitID.Mass_Tonnes) * 5.0;
             }
 
             if (_qPropTE[PropertyName.OpenDrainsPresent].ToBoolean())
             {
                 totalPower += PowerOpenDrains_kW;
-                totalWeight += _qPropTE[PropertyName.OpenDrainsWeight].ToDouble(QUnitID.Tonne_US) * 5.0;
+                totalWeight += _qPropTE[PropertyName.OpenDrainsWeight].ToDouble(QUnitID.Mass_Tonnes) * 5.0;
             }
             		
 			if (_qPropTE[PropertyName.InertGasPresent].ToBoolean())
             {
                 totalPower += PowerInertGas_kW;
-                totalWeight += _qPropTE[PropertyName.InertGasWeight].ToDouble(QUnitID.Tonne_US) * 2.0;
+                totalWeight += _qPropTE[PropertyName.InertGasWeight].ToDouble(QUnitID.Mass_Tonnes) * 2.0;
             }
             		
 			if (_qPropTE[PropertyName.InstrumentPlantAirPresent].ToBoolean())
             {
                 totalPower += PowerInstrumentPlantAir_kW;
-                totalWeight += _qPropTE[PropertyName.InstrumentPlantAirWeight].ToDouble(QUnitID.Tonne_US) * 3.0;
+                totalWeight += _qPropTE[PropertyName.InstrumentPlantAirWeight].ToDouble(QUnitID.Mass_Tonnes) * 3.0;
             }
             		
 			if (_qPropTE[PropertyName.PlantWaterPresent].ToBoolean())
             {
                 totalPower += PowerPlantWater_kW;
-                totalWeight += _qPropTE[PropertyName.PlantWaterWeight].ToDouble(QUnitID.Tonne_US) * 5.0;
+                totalWeight += _qPropTE[PropertyName.PlantWaterWeight].ToDouble(QUnitID.Mass_Tonnes) * 5.0;
             }
             		
 			if (_qPropTE[PropertyName.PlantSteamPresent].ToBoolean())
             {
                 totalPower += PowerPlantSteam_kW;
-                totalWeight += _qPropTE[PropertyName.PlantSteamWeight].ToDouble(QUnitID.Tonne_US) * 3.0;
+                totalWeight += _qPropTE[PropertyName.PlantSteamWeight].ToDouble(QUnitID.Mass_Tonnes) * 3.0;
             }
             
 			if (_qPropTE[PropertyName.HeatingMediumPresent].ToBoolean())
             {
                 totalPower += PowerHeatingMedium_kW;
-                totalWeight += _qPropTE[PropertyName.HeatingMediumWeight].ToDouble(QUnitID.Tonne_US) * 3.0;
+                totalWeight += _qPropTE[PropertyName.HeatingMediumWeight].ToDouble(QUnitID.Mass_Tonnes) * 3.0;
             }
             
 			if (_qPropTE[PropertyName.CoolingMediumPresent].ToBoolean())
             {
                 totalPower += PowerCoolingMedium_kW;
-                totalWeight += _qPropTE[PropertyName.CoolingMediumWeight].ToDouble(QUnitID.Tonne_US) * 1.0;
+                totalWeight += _qPropTE[PropertyName.CoolingMediumWeight].ToDouble(QUnitID.Mass_Tonnes) * 1.0;
             }
             
 			if (_qPropTE[PropertyName.SteamGenerationPresent].ToBoolean())
@@ -444,13 +444,13 @@ namespace RalnoTo.Questor.Domain.Component
 			if (_qPropTE[PropertyName.ChemicalStorageAndDistributionPresent].ToBoolean())
             {
                 totalPower += PowerChemicalStorageAndDistribution_kW;
-                totalWeight += _qPropTE[PropertyName.ChemicalStorageAndDistributionWeight].ToDouble(QUnitID.Tonne_US) * 3.0;
+                totalWeight += _qPropTE[PropertyName.ChemicalStorageAndDistributionWeight].ToDouble(QUnitID.Mass_Tonnes) * 3.0;
             }
             
 			if (_qPropTE[PropertyName.DieselFuelStorageAndDistributionPresent].ToBoolean())
             {
                 totalPower += PowerDieselFuelStorageAndDistribution_kW;
-                totalWeight += _qPropTE[PropertyName.DieselFuelStorageAndDistributionWeight].ToDouble(QUnitID.Tonne_US) * 5.0;
+                totalWeight += _qPropTE[PropertyName.DieselFuelStorageAndDistributionWeight].ToDouble(QUnitID.Mass_Tonnes) * 5.0;
             }
             
 			if (_qPropTE[PropertyName.FirefightingPresent].ToBoolean())
@@ -460,47 +460,47 @@ namespace RalnoTo.Questor.Domain.Component
                 totalWeight += GetFirefightingArea_m2(footprintAreaSqM);
             } 
             
-			_qPropTE[PropertyName.TotalArea].Parse(totalWeight, QUnitID.SquareMetre);
-			_qPropTE[PropertyName.TotalPower].Parse(totalPower, QUnitID.Power_kW);
+			_qPropTE[PropertyName.TotalArea].Parse(totalWeight, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.TotalPower].Parse(totalPower, QUnitID.Mechanical_power_Kilowatts);
         }
         
 		public double PowerFuelGas_kW
         {
-            get { return _qPropTE[PropertyName.FuelGasWeight].ToDouble(QUnitID.Tonne_US) * 10.0; }
+            get { return _qPropTE[PropertyName.FuelGasWeight].ToDouble(QUnitID.Mass_Tonnes) * 10.0; }
         }
 
         public double PowerReliefFlare_kW
         {
-            get { return _qPropTE[PropertyName.ReliefFlareWeight].ToDouble(QUnitID.Tonne_US) * 0.7; }
+            get { return _qPropTE[PropertyName.ReliefFlareWeight].ToDouble(QUnitID.Mass_Tonnes) * 0.7; }
         }
 
         public double PowerClosedDrains_kW
         {
-            get { return _qPropTE[PropertyName.ClosedDrainsWeight].ToDouble(QUnitID.Tonne_US) * 2.0; }
+            get { return _qPropTE[PropertyName.ClosedDrainsWeight].ToDouble(QUnitID.Mass_Tonnes) * 2.0; }
         }
 
         public double PowerOpenDrains_kW
         {
-            get { return _qPropTE[PropertyName.OpenDrainsWeight].ToDouble(QUnitID.Tonne_US) * 2.0; }
+            get { return _qPropTE[PropertyName.OpenDrainsWeight].ToDouble(QUnitID.Mass_Tonnes) * 2.0; }
         }
 
         public double PowerInertGas_kW
         {
-            get { return _qPropTE[PropertyName.InertGasWeight].ToDouble(QUnitID.Tonne_US) * 1.0; }
+            get { return _qPropTE[PropertyName.InertGasWeight].ToDouble(QUnitID.Mass_Tonnes) * 1.0; }
         }
 
         public double PowerInstrumentPlantAir_kW
         {
-            get { return _qPropTE[PropertyName.InstrumentPlantAirWeight].ToDouble(QUnitID.Tonne_US) * 9.0; }
+            get { return _qPropTE[PropertyName.InstrumentPlantAirWeight].ToDouble(QUnitID.Mass_Tonnes) * 9.0; }
         }
 
         public double PowerPlantWater_kW
         {
-            get { return _qPropTE[PropertyName.PlantWaterWeight].ToDouble(QUnitID.Tonne_US) * 1.0; }
+            get { return _qPropTE[PropertyName.PlantWaterWeight].ToDouble(QUnitID.Mass_Tonnes) * 1.0; }
         }
         public double PowerPlantSteam_kW
         {
-            get { return _qPropTE[PropertyName.PlantSteamWeight].ToDouble(QUnitID.Tonne_US) * 1.0; }
+            get { return _qPropTE[PropertyName.PlantSteamWeight].ToDouble(QUnitID.Mass_Tonnes) * 1.0; }
         }
 
         public double PowerHeatingMedium_kW
@@ -510,7 +510,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double parm = base.TechnicalGlobalDatabase.GetItem(DataItem.TabPRUtilities_HeatingMedium_kw_per_te);
                 // The database factor is scaled by 1000. Example: 2 te with a factor of 0.05 gives
                 // 2 × 0.05 × 1000 = 100 kW.
-                return _qPropTE[PropertyName.HeatingMediumWeight].ToDouble(QUnitID.Tonne_US) * parm * 1000; 
+                return _qPropTE[PropertyName.HeatingMediumWeight].ToDouble(QUnitID.Mass_Tonnes) * parm * 1000; 
             }
         }
 
@@ -519,7 +519,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 double parm = base.TechnicalGlobalDatabase.GetItem(DataItem.TabPRUtilities_CoolingMedium_kw_per_te);
-                return _qPropTE[PropertyName.CoolingMediumWeight].ToDouble(QUnitID.Tonne_US) * parm * 1000; 
+                return _qPropTE[PropertyName.CoolingMediumWeight].ToDouble(QUnitID.Mass_Tonnes) * parm * 1000; 
             }
         }
 
@@ -543,7 +543,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double PowerDieselFuelStorageAndDistribution_kW
         {
-            get { return _qPropTE[PropertyName.DieselFuelStorageAndDistributionWeight].ToDouble(QUnitID.Tonne_US) * 2.0; }
+            get { return _qPropTE[PropertyName.DieselFuelStorageAndDistributionWeight].ToDouble(QUnitID.Mass_Tonnes) * 2.0; }
         }
         
         public double PowerFirefighting_kW
@@ -629,7 +629,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The duty is only set while heating medium is present, otherwise it is null. The
                 // weight lookup in CalculateUtilitiesWeightHeatingMedium reads this stored value.
-                qvHeatingMediumDuty.Parse(DefaultHeatingMediumCapacity_MW, QUnitID.MegaWatt_UK);
+                qvHeatingMediumDuty.Parse(DefaultHeatingMediumCapacity_MW, QUnitID.Heat_duty_Megawatts);
             }
             else
             {
@@ -673,7 +673,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			if (_qPropTE[PropertyName.CoolingMediumPresent].ToBoolean())
             {
-                qvCoolingMediumDuty.Parse(DefaultCoolingMediumCapacity_MW, QUnitID.MegaWatt_UK);
+                qvCoolingMediumDuty.Parse(DefaultCoolingMediumCapacity_MW, QUnitID.Heat_duty_Megawatts);
             }
             else
             {
@@ -938,7 +938,7 @@ namespace RalnoTo.Questor.Domain.Component
 					// the trim.
 					totalCalc = Math.Max(totalCalc, 1);
 				}
-                Weight.Parse(totalCalc, QUnitID.Tonne_US);
+                Weight.Parse(totalCalc, QUnitID.Mass_Tonnes);
                 
 				// Ensure weight is greater than 0 but not less than 1
                 WeightQValueTrim(Weight);
@@ -1156,7 +1156,7 @@ namespace RalnoTo.Questor.Domain.Component
                 localCalc = _Adapter.WaterDisposalWeightTe;
                 totalCalc = MaxWithCheckForNaN(totalCalc, localCalc, multiplier);
                 
-                weight.Parse(totalCalc, QUnitID.Tonne_US);     
+                weight.Parse(totalCalc, QUnitID.Mass_Tonnes);     
 				WeightQValueTrim(weight);
             }
             else
@@ -1378,7 +1378,7 @@ namespace RalnoTo.Questor.Domain.Component
                 localCalc = _Adapter.WaterDisposalWeightTe;
                 totalCalc = Math.Max(totalCalc, localCalc * multiplier);
 
-                weight.Parse(totalCalc, QUnitID.Tonne_US);    
+                weight.Parse(totalCalc, QUnitID.Mass_Tonnes);    
 				WeightQValueTrim(weight);
             }
             else
@@ -1408,7 +1408,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // (400 + 30) = 8.6 te.
                 double externalUtilities = (this.SteamGenerationWeight_te * 0.5);
 
-                weight.Parse(multiplier * (totalSystemWeight + externalUtilities), QUnitID.Tonne_US);       
+                weight.Parse(multiplier * (totalSystemWeight + externalUtilities), QUnitID.Mass_Tonnes);       
                 WeightQValueTrim(weight);
             }
             else
@@ -1434,7 +1434,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double multiplier = JetDBReader.TechnicalGlobal.GetItem(DataItem.TabPRUtilities_AirWeightFactor);
 
-                weight.Parse(multiplier * totalSystemWeightWOPowerGen, QUnitID.Tonne_US); 
+                weight.Parse(multiplier * totalSystemWeightWOPowerGen, QUnitID.Mass_Tonnes); 
                 WeightQValueTrim(weight);
             }
             else
@@ -1459,7 +1459,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (inertGasPresent.ToBoolean())
             {
                 double multiplier = JetDBReader.TechnicalGlobal.GetItem(DataItem.TabPRUtilities_InertGasWeightFactor);
-                weight.Parse(multiplier * totalSystemWeightWOPowerGen, QUnitID.Tonne_US);      
+                weight.Parse(multiplier * totalSystemWeightWOPowerGen, QUnitID.Mass_Tonnes);      
                 WeightQValueTrim(weight);
             }
             else
@@ -1485,7 +1485,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double multiplier = JetDBReader.TechnicalGlobal.GetItem(DataItem.TabPRUtilities_PlantWaterWeightFactor);
                 
-                weight.Parse(multiplier * totalSystemWeightWOPowerGen, QUnitID.Tonne_US);
+                weight.Parse(multiplier * totalSystemWeightWOPowerGen, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(weight);
             }
             else
@@ -1511,7 +1511,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double multiplier = JetDBReader.TechnicalGlobal.GetItem(DataItem.TabPRUtilities_PlantSteamWeightFactor);
 
-                weight.Parse(multiplier * totalSystemWeightWOPowerGen, QUnitID.Tonne_US);
+                weight.Parse(multiplier * totalSystemWeightWOPowerGen, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(weight);
             }
             else
@@ -1535,7 +1535,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (firefightingPresent.ToBoolean())
             {                              
-                weight.Parse(DefaultFirefightingWeight_te(FootprintAreaSqM), QUnitID.Tonne_US);
+                weight.Parse(DefaultFirefightingWeight_te(FootprintAreaSqM), QUnitID.Mass_Tonnes);
                 WeightQValueTrim(weight);
             }
             else
@@ -1557,7 +1557,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue qvCount = new QProperties().CreateProperty("WeightCount", QValueType.Integer);
 
             return WeightLookupCalculations.SkidWeightCalculation<TabPRSafety>(this.TechnicalGlobalDatabase, DataItem.TabPRUtilities_FirefightingWt, newValue,
-                TabPRSafety.FirefightingSystemArea_m2, QUnitID.Area, TabPRSafety.HighPressure_sys_wt_te, QUnitID.Tonne_US,
+                TabPRSafety.FirefightingSystemArea_m2, QUnitID.Area_Square_metre, TabPRSafety.HighPressure_sys_wt_te, QUnitID.Mass_Tonnes,
                 qvCount);
         }
 
@@ -1569,14 +1569,14 @@ namespace RalnoTo.Questor.Domain.Component
             QValue qvCount = new QProperties().CreateProperty("AreaCount", QValueType.Integer);
 
             double calcValue = WeightLookupCalculations.SkidWeightCalculation<TabPRSafety>(this.TechnicalGlobalDatabase, DataItem.TabPRUtilities_FirefightingWt, newValue,
-                TabPRSafety.FirefightingSystemArea_m2, QUnitID.Area, TabPRSafety.Fire_pump_pwr_kw, QUnitID.Power_kW,
+                TabPRSafety.FirefightingSystemArea_m2, QUnitID.Area_Square_metre, TabPRSafety.Fire_pump_pwr_kw, QUnitID.Mechanical_power_Kilowatts,
                 qvCount);
 
             double defaultFirefightingWeightt_te = DefaultFirefightingWeight_te(FootprintAreaSqM);
             // The firefighting power and area are scaled by the ratio of the stored firefighting
             // weight to the default weight from the area lookup. The stored weight has been
             // through WeightQValueTrim, so it can differ from the default.
-            double assignedFirefightingWeight_te = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Tonne_US);
+            double assignedFirefightingWeight_te = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);
 
 			// normalize power to weight
             if (defaultFirefightingWeightt_te == 0)
@@ -1599,11 +1599,11 @@ namespace RalnoTo.Questor.Domain.Component
             QValue qvCount = new QProperties().CreateProperty("AreaCount", QValueType.Integer);
 
             double calcValue = WeightLookupCalculations.SkidWeightCalculation<TabPRSafety>(this.TechnicalGlobalDatabase, DataItem.TabPRUtilities_FirefightingWt, newValue,
-                TabPRSafety.FirefightingSystemArea_m2, QUnitID.Area, TabPRSafety.ModularArea_m2, QUnitID.SquareMetre,
+                TabPRSafety.FirefightingSystemArea_m2, QUnitID.Area_Square_metre, TabPRSafety.ModularArea_m2, QUnitID.Area_Square_metre,
                 qvCount);
 
             double defaultFirefightingWeightt_te = DefaultFirefightingWeight_te(FootprintAreaSqM);
-            double assignedFirefightingWeight_te = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Tonne_US);
+            double assignedFirefightingWeight_te = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);
 
 			// normalize area to weight
             if (defaultFirefightingWeightt_te == 0)
@@ -1631,12 +1631,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (otherPresent.ToBoolean())
             {
-                weight.Parse(0, QUnitID.Tonne_US);                
+                weight.Parse(0, QUnitID.Mass_Tonnes);                
             }
 
             // Other is never sized. When present its weight is set to 0, and a zero weight clears
             // the flag, so SetWeight then resets the weight to null.
-            if (weight.ToDouble(QUnitID.Tonne_US) == 0)
+            if (weight.ToDouble(QUnitID.Mass_Tonnes) == 0)
             {
                 otherPresent.Parse(false);
             }
@@ -1657,7 +1657,7 @@ namespace RalnoTo.Questor.Domain.Component
             // other utility keeps its flag when its weight is 0.
             if (used.ToBoolean())
             {
-                if (weight.ToDouble(QUnitID.Tonne_US) == 0)
+                if (weight.ToDouble(QUnitID.Mass_Tonnes) == 0)
                 {
                     switch (used.Name)
                     {
@@ -1694,7 +1694,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Looks up skid count and weight from the table by the stored duty in MW, writing
                 // both into the properties. SetWeight then applies the minimum-weight trim.
                 WeightLookupCalculations.SkidWeightCalculation<tblUtilitiesHeatingMedium>(this.TechnicalGlobalDatabase, DataItem.tblUtilities_to_TabProjeSite_when_HeatingMedium, qvLVal,
-					tblUtilitiesHeatingMedium.MaxCapacity_MW, QUnitID.MegaWatt_UK, tblUtilitiesHeatingMedium.Weight_te, QUnitID.Tonne_US,
+					tblUtilitiesHeatingMedium.MaxCapacity_MW, QUnitID.Heat_duty_Megawatts, tblUtilitiesHeatingMedium.Weight_te, QUnitID.Mass_Tonnes,
                     qvWeight, qvSkids);
 
                 SetWeight(heatingMediumPresent, qvWeight, qvSkids);
@@ -1748,7 +1748,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Looks up skid count and weight from the table by the stored cooling duty in MW,
                 // writing both into the properties.
                 WeightLookupCalculations.SkidWeightCalculation<tblUtilitiesCoolingMedium>(this.TechnicalGlobalDatabase, DataItem.tblUtilities_to_TabProjSite_when_CoolingMedium, qvLVal,
-					tblUtilitiesCoolingMedium.MaxCapacity_MW, QUnitID.MegaWatt_UK, tblUtilitiesCoolingMedium.Weight_te, QUnitID.Tonne_US,
+					tblUtilitiesCoolingMedium.MaxCapacity_MW, QUnitID.Heat_duty_Megawatts, tblUtilitiesCoolingMedium.Weight_te, QUnitID.Mass_Tonnes,
                     qvWeight, qvSkids);
 
                 SetWeight(coolingMediumPresent, qvWeight, qvSkids);
@@ -1793,7 +1793,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // The weight is taken after CalculateMeOnly so that it reflects the current
                 // adapter inputs.
-                weight.Parse(subComponent.TotalWeight_te, QUnitID.Tonne_US);   
+                weight.Parse(subComponent.TotalWeight_te, QUnitID.Mass_Tonnes);   
             }
             else
             {
@@ -1832,7 +1832,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // recalculate the chemical injection and storage to correctly set weight, location and filter duty.
                 subComponent.CalculateMeOnly();
 
-                weight.Parse(subComponent.TotalWeight_te, QUnitID.Tonne_US);  
+                weight.Parse(subComponent.TotalWeight_te, QUnitID.Mass_Tonnes);  
             }
             else
             {
@@ -1868,9 +1868,9 @@ namespace RalnoTo.Questor.Domain.Component
                 multiplier = db.GetItem(DataItem.TabPRUtilities_DieselFuelStorage_Firefighting_te_per_te);
                 // Reads the firefighting weight already stored in the properties, so
                 // CalculateUtilitiesWeightFirefighting must run before this method.
-                totalCalc += multiplier * _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Tonne_US);
+                totalCalc += multiplier * _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);
 
-                weight.Parse(totalCalc, QUnitID.Tonne_US);
+                weight.Parse(totalCalc, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(weight);
             }
             else
@@ -2124,10 +2124,10 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double r = 0.0;
 
-            if (LineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.Mass_CalcOnly))
+            if (LineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.MassLarge))
             {
                 double x = (double)LineItem.Quantity;
-                double d = CoreUnitDatabase.Convert(QUnitCategoryID.Mass_CalcOnly, LineItem.QuantityUnit.ID, QUnitID.Tonne_US, x);
+                double d = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, LineItem.QuantityUnit.ID, QUnitID.Mass_Tonnes, x);
                 r = r + d;
             }
 
@@ -2241,8 +2241,8 @@ namespace RalnoTo.Questor.Domain.Component
                     // Return weight of zero.
                     // This is needed when set by process utilities and reset after user clicks to use the default cost
                     // sheet (so a subsequent click will not rebuild the heirarchy).
-                    QValue qvDummy = new QProperties().CreateProperty("test", QValueType.Real, QUnitCategoryID.Mass_CalcOnly);
-                    qvDummy.Parse(0, QUnitID.Tonne_US);
+                    QValue qvDummy = new QProperties().CreateProperty("test", QValueType.Real, QUnitCategoryID.MassLarge);
+                    qvDummy.Parse(0, QUnitID.Mass_Tonnes);
                     qVal = qvDummy;
                     break;
             }
@@ -2252,7 +2252,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double GetUnitRate(string name)
         {
             // The rate is requested in the unit of this mass-category property.
-            QValue qVal = new QProperties().CreateProperty("DummyRate", QValueType.Real, QUnitCategoryID.Mass_CalcOnly);
+            QValue qVal = new QProperties().CreateProperty("DummyRate", QValueType.Real, QUnitCategoryID.MassLarge);
             double rVal = 0;
 
             switch (name)

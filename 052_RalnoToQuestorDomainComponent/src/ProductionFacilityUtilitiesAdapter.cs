@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double AreaTryToDouble_m2(QFieldDevSubComponent Subcomponent, string PropertyName)
         {
             // Need the ' as IQTechnicalEngine' because down casting to QFieldDevSubComponent does not give access to the .Properties property - only IQTechnicalEngine gets that.
-            double result = (Subcomponent as IQTechnicalEngine).Properties[PropertyName].ToDouble(QUnitID.Area_m2);
+            double result = (Subcomponent as IQTechnicalEngine).Properties[PropertyName].ToDouble(QUnitID.Area_Square_metre);
             // An unevaluated area comes back as NaN and would poison the footprint sum. Mapping it
             // to zero keeps the total finite.
             if (Double.IsNaN(result))
@@ -91,7 +91,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>Returns AfterCooler Duty in MW based on GasCompression duty</summary>
         public double AfterCoolerDuty_MW
         {
-            get { return GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasCompression, "AftercoolerHeatDuty", QUnitID.HeatingRate_MW); }
+            get { return GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasCompression, "AftercoolerHeatDuty", QUnitID.Heat_duty_Megawatts); }
         }
 
         /// <summary>Atmospheric tank capacity (m3)</summary>
@@ -212,7 +212,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double CrudeDutyCooling_MW
         {
             // Cooler duty may be stored as a negative heat flow, so its magnitude is reported.
-            get { return Math.Abs(GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "CoolerDuty", QUnitID.HeatingRate_MW)); }
+            get { return Math.Abs(GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "CoolerDuty", QUnitID.Heat_duty_Megawatts)); }
         }
         /// <summary>Returns the heat duty resulting from the cooling medium demand of the custom equipment. Returns 0 if there is no custom equipment container on the facility.</summary>
         public double CustomEquipmentCoolingMediumDuty_MW
@@ -250,9 +250,9 @@ namespace RalnoTo.Questor.Domain.Component
                         // power stays zero for them.
                         if (powerGeneration.PowerGenerationAndDistribution.IsMicroturbine == false)
                         {
-                            double TotalDemand = properties["RequirementTotalDemand"].ToDouble(QUnitID.ElectricalPower_MW);
-                            double UtilityDemand = properties["Utilities"].ToDouble(QUnitID.ElectricalPower_MW);
-                            double BaseLoad = properties["BaseLoad"].ToDouble(QUnitID.ElectricalPower_MW);
+                            double TotalDemand = properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                            double UtilityDemand = properties["Utilities"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                            double BaseLoad = properties["BaseLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                             // Worked example: TotalDemand 10, Utilities 2 and BaseLoad 3 give 10 -
                             // 2 - 3 + 0.5 = 5.5 MW, and the margin below raises this to 8.25 MW.
                             power = TotalDemand - UtilityDemand - BaseLoad + 0.5; // 0.5 is defined in code to increase the margin over the rounded up integer application of base load.
@@ -273,7 +273,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double result = 0;
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["Gasoline_PumpWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["Gasoline_PumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -288,7 +288,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double result = 0;
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["LPG_PumpWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["LPG_PumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -303,7 +303,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double result = 0;
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["NGL_PumpWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["NGL_PumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -318,7 +318,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double weightOil = 0;
                 if (sc != null)
                 {
-                    weightOil = (sc as IQTechnicalEngine).Properties["Oil_PumpWeight"].ToDouble(QUnitID.Weight_te);
+                    weightOil = (sc as IQTechnicalEngine).Properties["Oil_PumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 // Add the pump weight from custom equipment
                 double weightFromCustomEquipment = GetCustomEquipmentWeight_te(ProductionFacilityCustomEquipmentBulks.GetByEnumOption(ProductionFacilityCustomEquipmentType.Pumps));
@@ -338,7 +338,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double result = 0;
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["OilAndWater_PumpWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["OilAndWater_PumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -353,7 +353,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double result = 0;
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["Water_PumpWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["Water_PumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -390,8 +390,8 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["AcidGasZincOxideBedWeight"].ToDouble(QUnitID.Weight_te);
-                    result += (sc as IQTechnicalEngine).Properties["AcidGasZincOxideVesselWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["AcidGasZincOxideBedWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                    result += (sc as IQTechnicalEngine).Properties["AcidGasZincOxideVesselWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -400,7 +400,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary> Returns MW electric power required for compression</summary>
         public double GasCompressionPowerElectric_MW
         {
-            get { return GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasCompression, "ElectricPower", QUnitID.ElectricalPower_MW); }
+            get { return GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasCompression, "ElectricPower", QUnitID.Mechanical_power_Megawatts); }
         }
 
         /// <summary>Returns weight of Compression equipment</summary>
@@ -415,7 +415,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // equipment, not with gas processing.
                     IQTechnicalEngine co2MembraneInterstageCompression = _ProductionFacility.GasProcessing.CO2MembraneInterstageCompression as IQTechnicalEngine;
                     if (co2MembraneInterstageCompression != null)
-                        result += co2MembraneInterstageCompression.Properties["TotalWeight"].ToDouble(QUnitID.Weight_te);
+                        result += co2MembraneInterstageCompression.Properties["TotalWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
 
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasCompression);
@@ -423,7 +423,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // getters in this class index properties without such a check.
                 if (sc != null && (sc as IQTechnicalEngine).Properties["TotalWeight"] != null)
                 {
-                    result += (sc as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Weight_te);
+                    result += (sc as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 // Add any weight from custom equipment
                 double weightFromCustomEquipment = GetCustomEquipmentWeight_te(ProductionFacilityCustomEquipmentBulks.GetByEnumOption(ProductionFacilityCustomEquipmentType.Compressors));
@@ -476,10 +476,10 @@ namespace RalnoTo.Questor.Domain.Component
                     case (GasCompression.DriverType.Gasengine):
                         // Gas engines are charged at their derated power, while steam turbines
                         // below are charged at their nominal power.
-                        result = properties["DeratedPower"].ToDouble(QUnitID.ElectricalPower_MW);
+                        result = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         break;
                     case (GasCompression.DriverType.SteamTurbine):
-                        result = properties["Power"].ToDouble(QUnitID.ElectricalPower_MW);
+                        result = properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         break;
                     case (GasCompression.DriverType.Electric):
                         // Electric drivers are counted in the electric generation demand, and
@@ -502,7 +502,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["MeteringWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["MeteringWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -511,7 +511,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary> Returns MW power resulting from the gas processings demand(not weight (to resulting from coal fired systems))</summary>
         public double GasProcessingPower_MW
         {
-            get { return GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "TotalPower", QUnitID.ElectricalPower_MW); }
+            get { return GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "TotalPower", QUnitID.Mechanical_power_Megawatts); }
 
         }
 
@@ -520,7 +520,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Abs is applied for the same reason as for CrudeDutyCooling_MW, giving a positive
             // duty.
-            get { return Math.Abs(GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "WaterCoolerDuty", QUnitID.HeatingRate_MW)); }
+            get { return Math.Abs(GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "WaterCoolerDuty", QUnitID.Heat_duty_Megawatts)); }
         }
 
         /// <summary> Cooling medium demand in MW</summary>
@@ -538,7 +538,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["AcidGasAminePhysicalSolvWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["AcidGasAminePhysicalSolvWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -553,7 +553,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["WaterCoolerWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["WaterCoolerWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -592,8 +592,8 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result += (sc as IQTechnicalEngine).Properties["DehyMolecularSieveBedWeight"].ToDouble(QUnitID.Weight_te);
-                    result += (sc as IQTechnicalEngine).Properties["DehyMolecularSieveVesselWeight"].ToDouble(QUnitID.Weight_te);
+                    result += (sc as IQTechnicalEngine).Properties["DehyMolecularSieveBedWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                    result += (sc as IQTechnicalEngine).Properties["DehyMolecularSieveVesselWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -608,7 +608,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DehyGlycolWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DehyGlycolWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -623,7 +623,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["StabiliserWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["StabiliserWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 // Add stabilisers weight from custom equipment
                 double weightFromCustomEquipment = GetCustomEquipmentWeight_te(ProductionFacilityCustomEquipmentBulks.GetByEnumOption(ProductionFacilityCustomEquipmentType.Columns));
@@ -642,7 +642,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DewpointLTSExchangerWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DewpointLTSExchangerWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -657,8 +657,8 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DehyMolecularSieveVesselWeight"].ToDouble(QUnitID.Weight_te);
-                    result += (sc as IQTechnicalEngine).Properties["DehyMolecularSieveBedWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DehyMolecularSieveVesselWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                    result += (sc as IQTechnicalEngine).Properties["DehyMolecularSieveBedWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -673,7 +673,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DeethaniserWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DeethaniserWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -688,7 +688,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DewpointRefrigerationWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DewpointRefrigerationWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -711,8 +711,8 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["SulphurRemoverWeight"].ToDouble(QUnitID.Weight_te);
-                    result1 = (sc as IQTechnicalEngine).Properties["IncinerationWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["SulphurRemoverWeight"].ToDouble(QUnitID.Mass_Tonnes);
+                    result1 = (sc as IQTechnicalEngine).Properties["IncinerationWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 // Each part is NaN-checked separately, so an unevaluated incinerator does not hide
                 // the sulphur remover weight.
@@ -729,7 +729,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["TailGasUnitWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["TailGasUnitWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -753,7 +753,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DewpointTurboExpanderWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DewpointTurboExpanderWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -765,9 +765,9 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 double result = 0;
-                result += GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "HeaterDuty", QUnitID.HeatingRate_MW);
-                result += GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "StabiliserDuty", QUnitID.HeatingRate_MW);
-                result += GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "UtilityHeatingMediumDuty", QUnitID.HeatingRate_MW);
+                result += GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "HeaterDuty", QUnitID.Heat_duty_Megawatts);
+                result += GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "StabiliserDuty", QUnitID.Heat_duty_Megawatts);
+                result += GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.GasProcessing, "UtilityHeatingMediumDuty", QUnitID.Heat_duty_Megawatts);
 
                 // Add heating medium demands from custom equipment
                 var customEquipmentContainer = (CustomEquipmentContainer)_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.CustomEquipmentContainer);
@@ -827,8 +827,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (productExport.QValueManager.DriverTypeQValue(productType).ToInt() != (int)ProductExport.DriverTypes.ElectricMotor)
                 {
-                    double TotalPumpPower = productExport.QValueManager.TotalPumpPowerQValue(productType).ToDouble(QUnitID.ElectricalPower_kW);
-                    double DeratedPower = productExport.QValueManager.DeratedPowerQValue(productType).ToDouble(QUnitID.ElectricalPower_kW);
+                    double TotalPumpPower = productExport.QValueManager.TotalPumpPowerQValue(productType).ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                    double DeratedPower = productExport.QValueManager.DeratedPowerQValue(productType).ToDouble(QUnitID.Mechanical_power_Kilowatts);
                     // The larger of the two values is taken so that the demand is never
                     // understated. For example, 800 kW total against 900 kW derated gives 900 kW.
                     result = Math.Max(TotalPumpPower, DeratedPower);
@@ -846,7 +846,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["FFCoolerWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["FFCoolerWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 // Add HEX-FinFan weights from custom equipment
                 double weightFromCustomEquipment = GetCustomEquipmentWeight_te(ProductionFacilityCustomEquipmentBulks.GetByEnumOption(ProductionFacilityCustomEquipmentType.HeatExchangersFinFan));
@@ -865,7 +865,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["SATCoolerWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["SATCoolerWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 // Add HEX-SAT weights from custom equipment
                 double weightFromCustomEquipment = GetCustomEquipmentWeight_te(ProductionFacilityCustomEquipmentBulks.GetByEnumOption(ProductionFacilityCustomEquipmentType.HeatExchangersShellAndTube));
@@ -880,7 +880,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get 
             {
-                double result = GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "PHECoolerWeight", QUnitID.Weight_te);
+                double result = GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "PHECoolerWeight", QUnitID.Mass_Tonnes);
                 return CheckForNaN(result);
             }
         }
@@ -894,7 +894,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DehydrationWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DehydrationWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -909,7 +909,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DehydrationWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DehydrationWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -924,7 +924,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DesalterWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DesalterWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -939,7 +939,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["DesalterWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["DesalterWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -954,7 +954,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["SATHeaterWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["SATHeaterWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -964,7 +964,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double result = GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "PHEHeaterWeight", QUnitID.Weight_te);
+                double result = GetSubComponentValue(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, "PHEHeaterWeight", QUnitID.Mass_Tonnes);
                 return CheckForNaN(result);
             }
         }
@@ -978,7 +978,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent sc = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["SeparationWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["SeparationWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
 
                 // Add any weight from custom equipment
@@ -997,7 +997,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double result = 0;
                 ProductionFacilityPowerGeneration powerGeneration = this._ProductionFacility.PowerGeneration;
                 if (powerGeneration != null)
-                    result = (powerGeneration.PowerGenerationAndDistribution as IQTechnicalEngine).Properties["WeightGeneratorSet"].ToDouble(QUnitID.Weight_te);
+                    result = (powerGeneration.PowerGenerationAndDistribution as IQTechnicalEngine).Properties["WeightGeneratorSet"].ToDouble(QUnitID.Mass_Tonnes);
 
                 return CheckForNaN(result);
             }
@@ -1011,10 +1011,10 @@ namespace RalnoTo.Questor.Domain.Component
                 IQTechnicalEngine productStorage = (IQTechnicalEngine)this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductStorage);
                 if (productStorage != null)
                 {
-                    double lpgWeight = productStorage.Properties["NGLStorageWeight"].ToDouble(QUnitID.Weight_te);
+                    double lpgWeight = productStorage.Properties["NGLStorageWeight"].ToDouble(QUnitID.Mass_Tonnes);
                     // The two reads are summed, so the swapped labels do not change the returned
                     // weight. The sum is not NaN-checked, though.
-                    double nglWeight = productStorage.Properties["LPGStorageWeight"].ToDouble(QUnitID.Weight_te);
+                    double nglWeight = productStorage.Properties["LPGStorageWeight"].ToDouble(QUnitID.Mass_Tonnes);
                     return lpgWeight + nglWeight;
                 }
                 else
@@ -1059,7 +1059,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // The electric-driver test is delegated to the water injection class, so all
                     // electric driver variants are excluded from non-electric power.
                     if (!ProductionFacilityWaterInjection.IsElectricDriver(driverType))
-                        result = prop["PumpDuty"].ToDouble(QUnitID.ElectricalPower_MW);
+                        result = prop["PumpDuty"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 }
                 return result;
             }
@@ -1074,7 +1074,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double result = 0;
                 if (sc != null)
                 {
-                    result = (sc as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Weight_te);
+                    result = (sc as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Mass_Tonnes);
                 }
                 return CheckForNaN(result);
             }
@@ -1239,7 +1239,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double ReservoirPressure_bara
         {
-            get { return _ProductionFacility_TE.Properties["ReservoirPressure"].ToDouble(QUnitID.Pressure_bara); }
+            get { return _ProductionFacility_TE.Properties["ReservoirPressure"].ToDouble(QUnitID.Pressure_Bars_absolute); }
         }
 
         /// <summary>Highest steam injection target pressure of the attached wellpad groups, zero if there are none.</summary>

@@ -82,7 +82,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // individual items carry no weight or power.
                 closedDrains.SetTotal(EquipmentListColumn.OperatingWeight, props["ClosedDrainsWeight"]);
                 // Power duty is always recorded in kW, which matches the _kW property it reads.
-                closedDrains.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerClosedDrains_kW);
+                closedDrains.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerClosedDrains_kW);
 
                 system.AddEquipmentSubSystem(closedDrains);
             }
@@ -109,7 +109,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Like closed drains, this takes its weight from a property and its power from a
                 // kW member of utilities.
                 openDrains.SetTotal(EquipmentListColumn.OperatingWeight, props["OpenDrainsWeight"]);
-                openDrains.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerOpenDrains_kW);
+                openDrains.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerOpenDrains_kW);
 
                 system.AddEquipmentSubSystem(openDrains);
 
@@ -133,7 +133,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Diesel transfer pump", 2, 100, dieselSystem);
                 CreateItem("Diesel filter", 1, 100, dieselSystem);
                 dieselSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["DieselFuelStorageAndDistributionWeight"]);
-                dieselSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerDieselFuelStorageAndDistribution_kW);
+                dieselSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerDieselFuelStorageAndDistribution_kW);
 
                 system.AddEquipmentSubSystem(dieselSystem);
             }
@@ -157,7 +157,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Filter", 2, 100, plantAirSystem);
                 CreateItem("Instrument air receiver", 1, 100, plantAirSystem);
                 plantAirSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["InstrumentPlantAirWeight"]);
-                plantAirSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerInstrumentPlantAir_kW);
+                plantAirSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerInstrumentPlantAir_kW);
 
                 system.AddEquipmentSubSystem(plantAirSystem);
             }
@@ -177,7 +177,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Inert gas storage vessel", 1, 100, inertGasSystem);
                 CreateItem("Inert gas distribution system", 1, 100, inertGasSystem);
                 inertGasSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["InertGasWeight"]);
-                inertGasSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerInertGas_kW);
+                inertGasSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerInertGas_kW);
 
                 system.AddEquipmentSubSystem(inertGasSystem);
             }
@@ -197,7 +197,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Water treatment system", 1, 100, plantWaterSystem);
                 CreateItem("Water distribution system", 1, 100, plantWaterSystem);
                 plantWaterSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["PlantWaterWeight"]);
-                plantWaterSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerPlantWater_kW);
+                plantWaterSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerPlantWater_kW);
 
                 system.AddEquipmentSubSystem(plantWaterSystem);
             }
@@ -217,7 +217,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Steam generation system", 1, 100, plantSteamSystem);
                 CreateItem("Steam distribution system", 1, 100, plantSteamSystem);
                 plantSteamSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["PlantSteamWeight"]);
-                plantSteamSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerPlantSteam_kW);
+                plantSteamSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerPlantSteam_kW);
 
                 system.AddEquipmentSubSystem(plantSteamSystem);
             }
@@ -246,7 +246,7 @@ namespace RalnoTo.Questor.Domain.Component
                 firefighting.CreateEquipmentItem().AddData(EquipmentListColumn.Description, "Cabinets, fire extinguishers, fire outfits");
                 // The totals are still set here even though the items have no per-item data.
                 firefighting.SetTotal(EquipmentListColumn.OperatingWeight, props["FirefightingWeight"]);
-                firefighting.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerFirefighting_kW);
+                firefighting.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerFirefighting_kW);
 
                 system.AddEquipmentSubSystem(firefighting);
             }

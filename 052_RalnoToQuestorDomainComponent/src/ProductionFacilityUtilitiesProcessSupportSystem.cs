@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Heating medium filter", skids, 1, 100, heatingMedium);
                 CreateItem("Heating medium circulation pump", skids, 2, 100, heatingMedium);
                 heatingMedium.SetTotal(EquipmentListColumn.OperatingWeight, props["HeatingMediumWeight"]);
-                heatingMedium.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerHeatingMedium_kW);
+                heatingMedium.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerHeatingMedium_kW);
 
                 system.AddEquipmentSubSystem(heatingMedium);
             }
@@ -130,7 +130,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("CCCW circulation pump", skids, 2, 100, coolingMedium);
                 CreateItem("Cooling medium filter", skids, 1, 100, coolingMedium);
                 coolingMedium.SetTotal(EquipmentListColumn.OperatingWeight, props["CoolingMediumWeight"]);
-                coolingMedium.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerCoolingMedium_kW);
+                coolingMedium.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerCoolingMedium_kW);
 
                 system.AddEquipmentSubSystem(coolingMedium);
             }
@@ -158,7 +158,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Vent KO drum", 1, 100, reliefFlare);
                 CreateItem("Halon snuffing system", 1, 100, reliefFlare);
                 reliefFlare.SetTotal(EquipmentListColumn.OperatingWeight, props["ReliefFlareWeight"]);
-                reliefFlare.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerReliefFlare_kW);
+                reliefFlare.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerReliefFlare_kW);
 
                 system.AddEquipmentSubSystem(reliefFlare);
             }
@@ -182,7 +182,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Totals are set on the equipment that SteamGeneration provides, replacing any
                     // total it already carried for these columns.
                     equipment.SetTotal(EquipmentListColumn.OperatingWeight, props["SteamGenerationWeight"]);
-                    equipment.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerSteamGeneration_kW);
+                    equipment.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerSteamGeneration_kW);
 
                     system.AddEquipmentSubSystem(equipment);
                 }
@@ -204,7 +204,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("KO drum", 1, 100, fuelGas);
                 CreateItem("Fuel gas filter", 1, 100, fuelGas);
                 fuelGas.SetTotal(EquipmentListColumn.OperatingWeight, props["FuelGasWeight"]);
-                fuelGas.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerFuelGas_kW);
+                fuelGas.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerFuelGas_kW);
                 system.AddEquipmentSubSystem(fuelGas);
             }
         }
@@ -226,7 +226,7 @@ namespace RalnoTo.Questor.Domain.Component
                 chemicalInjection.CreateEquipmentItem().AddData(EquipmentListColumn.Description, "Chemical injection pump suction filters");
                 chemicalInjection.CreateEquipmentItem().AddData(EquipmentListColumn.Description, "Chemical storage tanks");
                 chemicalInjection.SetTotal(EquipmentListColumn.OperatingWeight, props["ChemicalStorageAndDistributionWeight"]);
-                chemicalInjection.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.EnergyRate, QUnitID.KW, utilities.PowerChemicalStorageAndDistribution_kW);
+                chemicalInjection.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerChemicalStorageAndDistribution_kW);
                 system.AddEquipmentSubSystem(chemicalInjection);
             }
         }

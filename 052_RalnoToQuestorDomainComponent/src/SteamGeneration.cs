@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Guid;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Core.Technical.Calculations;
 using RalnoTo.Questor.DataAccess;
@@ -43,7 +42,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				double fractionRecycled = TechnicalOnshoreDatabase.GetItem(DataItemDefinition.InjectionWaterRecycledPercentage, QUnitID.Percentage) / 100.0;	// Zero if top-up water, 1.00 if recycled process water 
+				double fractionRecycled = TechnicalOnshoreDatabase.GetItem(DataItemDefinition.InjectionWaterRecycledPercentage, QUnitID.Dimensionless_Dimensionless) / 100.0;	// Zero if top-up water, 1.00 if recycled process water 
 				double temperature = Adapter.RecycledWaterTemperature_degC * fractionRecycled + Adapter.TopUpWaterTemperature_degC * (1.0 - fractionRecycled);
 				const double minimumAllowedTemperature_degC = 4.0;
 				return System.Math.Max (minimumAllowedTemperature_degC, temperature);
@@ -64,9 +63,9 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				double fractionRecycled = TechnicalOnshoreDatabase.GetItem(DataItemDefinition.InjectionWaterRecycledPercentage, QUnitID.Percentage) / 100.0;	// Zero if top-up water, 1.00 if recycled process water 
-				double convversionWaterFlow_m3_m3 = _qPropTE["SteamFlowrate"].ToDouble(QUnitID.SteamFlowrate_kg_day) / WaterDensity_kgm3;
-				double result_Mbbld = CoreUnitDatabase.Convert (QUnitCategoryID.Flowrate, QUnitID.Flowrate_m3day, QUnitID.Flowrate_Mbbld, convversionWaterFlow_m3_m3);
+				double fractionRecycled = TechnicalOnshoreDatabase.GetItem(DataItemDefinition.InjectionWaterRecycledPercentage, QUnitID.Dimensionless_Dimensionless) / 100.0;	// Zero if top-up water, 1.00 if recycled process water 
+				double convversionWaterFlow_m3_m3 = _qPropTE["SteamFlowrate"].ToDouble(QUnitID.Mass_flow_Kilograms_per_day) / WaterDensity_kgm3;
+				double result_Mbbld = CoreUnitDatabase.Convert (QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, convversionWaterFlow_m3_m3);
 				return result_Mbbld * (1.0 - fractionRecycled);
 			}
 		}
@@ -89,8 +88,8 @@ namespace RalnoTo.Questor.Domain.Component
 				// +---------------+
 
 				// Get inputs
-				double steamFlowrate_te_day = _qPropTE["SteamFlowrate"].ToDouble( QUnitID.MassPerDay_te_day);
-				double designCapacityPerTrain_Pct = _qPropTE["DesignCapacityPerTrain"].ToDouble( QUnitID.Percentage);
+				double steamFlowrate_te_day = _qPropTE["SteamFlowrate"].ToDouble( QUnitID.Mass_flow_Tonnes_per_day);
+				double designCapacityPerTrain_Pct = _qPropTE["DesignCapacityPerTrain"].ToDouble( QUnitID.Dimensionless_Dimensionless);
 				// For example, 300 te/day at 33.33% per train gives a design capacity of 100
 				// te/day.
 				double designCapacity_te_day = steamFlowrate_te_day * designCapacityPerTrain_Pct / 100.0;
@@ -98,9 +97,9 @@ namespace RalnoTo.Questor.Domain.Component
 				if (designCapacity_te_day > 0.0)
 				{
 					// Get inputs
-					double steamPressure_bara = _qPropTE["SteamPressure"].ToDouble( QUnitID.Pressure_bara);
+					double steamPressure_bara = _qPropTE["SteamPressure"].ToDouble( QUnitID.Pressure_Bars_absolute);
 					double waterFlowrate_kgh = (designCapacity_te_day) * 1000.0 / WaterDensity_kgm3;
-					double waterFlowrate_m3h = CoreUnitDatabase.Convert(QUnitCategoryID.Flowrate,QUnitID.Flowrate_m3day, QUnitID.Flowrate_Mbbld, waterFlowrate_kgh);
+					double waterFlowrate_m3h = CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolumeFlow,QUnitID.Liquid_volume_flow_Cubic_metres_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, waterFlowrate_kgh);
 					int numberOfTrains = _qPropTE["NumberOfTrains"].ToInt();
 
 					// Weight taking
@@ -187,16 +186,16 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				// Get inputs
-				double steamFlowrate_te_day = _qPropTE["SteamFlowrate"].ToDouble( QUnitID.MassPerDay_te_day);
-				double designCapacityPerTrain_Pct = _qPropTE["DesignCapacityPerTrain"].ToDouble( QUnitID.Percentage);
+				double steamFlowrate_te_day = _qPropTE["SteamFlowrate"].ToDouble( QUnitID.Mass_flow_Tonnes_per_day);
+				double designCapacityPerTrain_Pct = _qPropTE["DesignCapacityPerTrain"].ToDouble( QUnitID.Dimensionless_Dimensionless);
 				double designCapacity_te_day = steamFlowrate_te_day * designCapacityPerTrain_Pct / 100.0;
 
 				if (designCapacity_te_day > 0.0)
 				{
 					// Get inputs
-					double steamPressure_bara = _qPropTE["SteamPressure"].ToDouble( QUnitID.Pressure_bara);
+					double steamPressure_bara = _qPropTE["SteamPressure"].ToDouble( QUnitID.Pressure_Bars_absolute);
 					double waterFlowrate_kgh = (designCapacity_te_day) * 1000.0 / WaterDensity_kgm3;
-					double waterFlowrate_m3h = CoreUnitDatabase.Convert(QUnitCategoryID.Flowrate,QUnitID.Flowrate_m3day, QUnitID.Flowrate_Mbbld, waterFlowrate_kgh);
+					double waterFlowrate_m3h = CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolumeFlow,QUnitID.Liquid_volume_flow_Cubic_metres_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, waterFlowrate_kgh);
 					int numberOfTrains = _qPropTE["NumberOfTrains"].ToInt();
 
 					// Area taking
@@ -277,17 +276,17 @@ namespace RalnoTo.Questor.Domain.Component
 				// +---------------+
 
 				// Get inputs
-				double steamFlowrate_te_day = _qPropTE["SteamFlowrate"].ToDouble( QUnitID.MassPerDay_te_day);
+				double steamFlowrate_te_day = _qPropTE["SteamFlowrate"].ToDouble( QUnitID.Mass_flow_Tonnes_per_day);
 
-				double designCapacityPerTrain_Pct = _qPropTE["DesignCapacityPerTrain"].ToDouble( QUnitID.Percentage);
+				double designCapacityPerTrain_Pct = _qPropTE["DesignCapacityPerTrain"].ToDouble( QUnitID.Dimensionless_Dimensionless);
 				double designCapacity_te_day = steamFlowrate_te_day * designCapacityPerTrain_Pct / 100.0;
 
 				if (designCapacity_te_day > 0.0)
 				{
 					// Get inputs
-					double steamPressure_bara = _qPropTE["SteamPressure"].ToDouble( QUnitID.Pressure_bara);
+					double steamPressure_bara = _qPropTE["SteamPressure"].ToDouble( QUnitID.Pressure_Bars_absolute);
 					double waterFlowrate_kgh = (designCapacity_te_day) * 1000.0 / WaterDensity_kgm3;
-					double waterFlowrate_m3h = CoreUnitDatabase.Convert(QUnitCategoryID.Flowrate,QUnitID.Flowrate_m3day, QUnitID.Flowrate_Mbbld, waterFlowrate_kgh);
+					double waterFlowrate_m3h = CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolumeFlow,QUnitID.Liquid_volume_flow_Cubic_metres_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, waterFlowrate_kgh);
 					int numberOfTrains = _qPropTE["NumberOfTrains"].ToInt();
 
 					double Instruments_Electrical = 1.3159999999999998 * waterFlowrate_m3h;
@@ -325,9 +324,9 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				// We are generating two types of power for heating:
-				double steamFlowrate_te_day = _qPropTE["SteamFlowrate"].ToDouble( QUnitID.SteamFlowrate_kg_day);
-				double steamPressure_bara = _qPropTE["SteamPressure"].ToDouble( QUnitID.Pressure_bara);
-				double steamTemperature_degC = _qPropTE["SteamTemperature"].ToDouble( QUnitID.Temperature_degC);
+				double steamFlowrate_te_day = _qPropTE["SteamFlowrate"].ToDouble( QUnitID.Mass_flow_Kilograms_per_day);
+				double steamPressure_bara = _qPropTE["SteamPressure"].ToDouble( QUnitID.Pressure_Bars_absolute);
+				double steamTemperature_degC = _qPropTE["SteamTemperature"].ToDouble( QUnitID.Temperature_Degrees_Centigrade);
 				// 1. Specific heat capacity of water from waterStart to steam temperature
 				double wateStartHeatCapacity_J_kgK = 4.4325 * steamPressure_bara + 4170.3;	// Linear fit against pressure: http://www.engineeringtoolbox.com/specific-heat-fluids-d_151.html
 				// A steam temperature below the water start temperature makes this term negative.
@@ -354,7 +353,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int numberOfTrains = _qPropTE["NumberOfTrains"].ToInt();
-				double designCapacityPerTrain_pct = _qPropTE["DesignCapacityPerTrain"].ToDouble( QUnitID.Percentage);
+				double designCapacityPerTrain_pct = _qPropTE["DesignCapacityPerTrain"].ToDouble( QUnitID.Dimensionless_Dimensionless);
 
 				// Operators based on: https://en.wikipedia.org/wiki/Boiler_operator
 				return BoilerOperators.Calculate_men( DesignPowerHeating_MW * designCapacityPerTrain_pct/100.0 * 1000.0 ) * numberOfTrains;
@@ -374,11 +373,11 @@ namespace RalnoTo.Questor.Domain.Component
 			QValue value = _qPropTE[PropertyName.SteamFlowrate];
 
 		    // TOTAL WATER NEEDED 
-			double waterInjectionChnageConversion = TechnicalOnshoreDatabase.GetItem(DataItemDefinition.WaterInjectionChangePerProductionFluidRatio, QUnitID.QFromString);
+			double waterInjectionChnageConversion = TechnicalOnshoreDatabase.GetItem(DataItemDefinition.WaterInjectionChangePerProductionFluidRatio, QUnitID.Dimensionless_Dimensionless);
 			const double wagRatio = 0.5;
 			double totalSteamInjection = Adapter.OilCapacityForSteamGeneration_m3day * waterInjectionChnageConversion * wagRatio * 2.0 * WaterDensity_kgm3;	// Double: entry flowrate + exit flowrate - storage
 
-			value.Parse(totalSteamInjection, QUnitID.SteamFlowrate_kg_day);
+			value.Parse(totalSteamInjection, QUnitID.Mass_flow_Kilograms_per_day);
 			
 
 			QValueList valueList = new QValueList(value);
@@ -398,7 +397,7 @@ namespace RalnoTo.Questor.Domain.Component
 			if (targetPressure_psia<=0.0) {
 				targetPressure_psia = Adapter.ReservoirPressure_bara + 5.0;	// Assumed default
 			}
-			value.Parse(targetPressure_psia, QUnitID.Pressure_bara);
+			value.Parse(targetPressure_psia, QUnitID.Pressure_Bars_absolute);
 
 			QValueList valueList = new QValueList(value);
 			valueList.Append(CalculateSteamTemperature());
@@ -409,8 +408,8 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			QValue value = _qPropTE[PropertyName.SteamTemperature];
 			// Steam is taken as saturated, at the boiling point for the current steam pressure.
-			double boilingPoint_degC = RalnoTo.Questor.Core.Technical.WaterBoilingPoint.Calculate_degC( _qPropTE[PropertyName.SteamPressure].ToDouble (QUnitID.Pressure_bara) ) ;
-			value.Parse(boilingPoint_degC, QUnitID.Temperature_degC);
+			double boilingPoint_degC = RalnoTo.Questor.Core.Technical.WaterBoilingPoint.Calculate_degC( _qPropTE[PropertyName.SteamPressure].ToDouble (QUnitID.Pressure_Bars_absolute) ) ;
+			value.Parse(boilingPoint_degC, QUnitID.Temperature_Degrees_Centigrade);
 			return new QValueList(value);
 		}
 
@@ -419,8 +418,8 @@ namespace RalnoTo.Questor.Domain.Component
 			QValue value = _qPropTE[PropertyName.NumberOfTrains];
 			// Trains are sized at 100 te/day of steam each. Max keeps at least one train even for
 			// zero flow.
-			int numberOfTrains = Maths.RoundUp( _qPropTE[PropertyName.SteamFlowrate].ToDouble (QUnitID.SteamFlowrate_te_day) / 100.0 );
-			value.Parse(System.Math.Max(1, numberOfTrains), QUnitID.QFromString);
+			int numberOfTrains = Maths.RoundUp( _qPropTE[PropertyName.SteamFlowrate].ToDouble (QUnitID.Mass_flow_Tonnes_per_day) / 100.0 );
+			value.Parse(System.Math.Max(1, numberOfTrains), QUnitID.Dimensionless_Dimensionless);
 			QValueList valueList = new QValueList(value);
 			valueList.Append(CalculateDesignCapacityPerTrain());
 			return valueList;
@@ -432,7 +431,7 @@ namespace RalnoTo.Questor.Domain.Component
 			int numberOfTrains = _qPropTE[PropertyName.NumberOfTrains].ToInt();
 			// Trains share the load equally, so 3 trains give 33.33% each. This reads
 			// NumberOfTrains back and relies on it having been set first.
-			value.Parse((1.0/numberOfTrains)*100.0, QUnitID.Percentage);
+			value.Parse((1.0/numberOfTrains)*100.0, QUnitID.Dimensionless_Dimensionless);
 			return new QValueList(value);
 		}
 
@@ -513,13 +512,13 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			var subSystem = new EquipmentSubSystem("Steam generation system");
 			int numberOfTrains = _qPropTE[PropertyName.NumberOfTrains].ToInt();
-			double capacityPerTrain_pct = _qPropTE[PropertyName.DesignCapacityPerTrain].ToDouble(QUnitID.Percentage);
+			double capacityPerTrain_pct = _qPropTE[PropertyName.DesignCapacityPerTrain].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
 			{
 				// Boiler
 				var equipmentItem = CreateEquipmentItemInSubSystem(subSystem, "Boiler", numberOfTrains, capacityPerTrain_pct);
 				equipmentItem.AddCapacityData(_qPropTE[PropertyName.SteamFlowrate]);
-				equipmentItem.AddData(EquipmentListColumn.DesignDriverQuantity, QUnitCategoryID.Power, QUnitID.Power_MW, DesignPowerHeating_MW);
+				equipmentItem.AddData(EquipmentListColumn.DesignDriverQuantity, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, DesignPowerHeating_MW);
 				equipmentItem.AddData(EquipmentListColumn.TapPressure, _qPropTE[PropertyName.SteamPressure]);
 				equipmentItem.AddData(EquipmentListColumn.DesignOutputTemperature, _qPropTE[PropertyName.SteamTemperature]);
 			}

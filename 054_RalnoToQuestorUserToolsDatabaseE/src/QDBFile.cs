@@ -583,7 +583,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 
             OleDbConnection connection = QDBConnection.GetConnection(_tempPath, _fileDetails.Type, _fileDetails.Location);
 
-            QUnitDatabase unitsDB = new QUnitDatabase(BuiltInUnitSet.QGasMetric);
+            QUnitDatabase unitsDB = new QUnitDatabase(BuiltInUnitSet.Metric);
 
             try
             {

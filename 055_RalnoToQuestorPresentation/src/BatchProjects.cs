@@ -13,7 +13,6 @@ using RalnoTo.Questor.Core.Application;
 using RalnoTo.Questor.Presentation;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Presentation.Controls;
-using RalnoTo.Questor.Core.Units;
 using RalnoTo.Questor.Domain;
 
 namespace RalnoTo.Questor.Presentation {

@@ -23,7 +23,6 @@ using RalnoTo.Questor.Domain.Emissions;
 using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Economics;
-using RalnoTo.Questor.Core.Expressions;
 using RalnoTo.Questor.QuestorShared.ProductionProfile;
 using RalnoTo.Questor.CoreUI.ChartUtility.ChartExport;
 using RalnoTo.Questor.CoreUI.UserNotes;
@@ -725,7 +724,7 @@ namespace RalnoTo.Questor.Presentation
             int colSpan = GetColumnsToSpan(cell, bmp.Width);
             cell.ColumnSpan = colSpan;
 
-            cell.CellType = new ImageCellType(RenderStyle.Normal);
+            cell.CellType = new ImageCellType(FarPoint.Win.RenderStyle.Normal);
 
             cell.Value = bmp;
             

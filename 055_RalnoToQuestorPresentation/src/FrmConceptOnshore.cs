@@ -1216,7 +1216,7 @@ namespace RalnoTo.Questor.Presentation
 			///////////////////////////////////////////////////////
 
             QValue flowlineLength = previousValues.CreateProperty("PrevFlowLength",
-                QValueType.Real, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.LengthMedium);
             // The unit is changed before the value is assigned, so the copy is shown in the same
             // unit as the stored value.
             flowlineLength.ChangeUnit(_profile.Properties["FlowlineLengthBeforeManifolding"].QUnit);
@@ -1224,12 +1224,12 @@ namespace RalnoTo.Questor.Presentation
             qvaltxtPreviousFlowlineLength.QValue = flowlineLength;
 
             QValue wellpadGroups = previousValues.CreateProperty("PrevWPGroups",
-                QValueType.Integer, QUnitCategoryID.None);
+                QValueType.Integer, QUnitCategoryID.Dimensionless);
             wellpadGroups.Assign(_profile.Properties["NumberWellpadGroups"]);
             qvaltxtPreviousWellpadGroups.QValue = wellpadGroups;
 
             QValue manifolds = previousValues.CreateProperty("PrevManifolds",
-                QValueType.Integer, QUnitCategoryID.None);
+                QValueType.Integer, QUnitCategoryID.Dimensionless);
             manifolds.Assign(_profile.Properties["NumberManifolds"]);
             qvaltxtPreviousManifolds.QValue = manifolds;
 
@@ -1256,7 +1256,7 @@ namespace RalnoTo.Questor.Presentation
             txtPreviousGasolineExport.Text = _profile.Properties["GasolineExportMethodText"].ToString();
 
 			QValue waterDisposalDistance = previousValues.CreateProperty("PrevWaterDisposal",
-                QValueType.Real, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.LengthMedium);
             waterDisposalDistance.ChangeUnit(_profile.Properties["DistanceToWaterDisposal"].QUnit);
 			waterDisposalDistance.Assign(_profile.Properties["DistanceToWaterDisposal"]);
             qvaltxtPreviousWaterDisposal.QValue = waterDisposalDistance;
@@ -1264,7 +1264,7 @@ namespace RalnoTo.Questor.Presentation
 			txtPreviousWaterDisposal.Text = _profile.Properties["WaterDisposalMethodText"].ToString();
 
 			QValue waterImportDistance = previousValues.CreateProperty("PrevWaterImport",
-                QValueType.Real, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.LengthMedium);
             waterImportDistance.ChangeUnit(_profile.Properties["DistanceToWaterSource"].QUnit);
 			waterImportDistance.Assign(_profile.Properties["DistanceToWaterSource"]);
             qvaltxtPreviousWaterImport.QValue = waterImportDistance;
@@ -1276,36 +1276,36 @@ namespace RalnoTo.Questor.Presentation
 			///////////////////////////////////////////////////////
 
 			QValue infrastructure = previousValues.CreateProperty("PrevInfrastructure",
-                QValueType.Boolean, QUnitCategoryID.None);
+                QValueType.Boolean, QUnitCategoryID.Dimensionless);
 			infrastructure.Assign(_profile.Properties["Infrastructure"]);
 			qvalchkPreviousInfrastructure.QValue = infrastructure;
 
 			QValue distanceToProductionFacility = previousValues.CreateProperty("PrevExistingFacility",
-                QValueType.Real, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.LengthMedium);
             distanceToProductionFacility.ChangeUnit(_profile.Properties["DistanceFieldCentreToExistingProductionStation"].QUnit);
 			distanceToProductionFacility.Assign(_profile.Properties["DistanceFieldCentreToExistingProductionStation"]);
 			qvaltxtPrevDistanceExisting.QValue = distanceToProductionFacility;
 
 			QValue distanceToInlandTerminal = previousValues.CreateProperty("PrevInlandTerminal",
-                QValueType.Real, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.LengthMedium);
             distanceToInlandTerminal.ChangeUnit(_profile.Properties["DistanceToTerminalInland"].QUnit);
 			distanceToInlandTerminal.Assign(_profile.Properties["DistanceToTerminalInland"]);
 			qvaltxtPrevDistanceInland.QValue = distanceToInlandTerminal;
 
 			QValue distanceToCoastalTerminal = previousValues.CreateProperty("PrevCoastalTerminal",
-                QValueType.Real, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.LengthMedium);
             distanceToCoastalTerminal.ChangeUnit(_profile.Properties["DistanceToTerminalCoastal"].QUnit);
 			distanceToCoastalTerminal.Assign(_profile.Properties["DistanceToTerminalCoastal"]);
 			qvaltxtPrevDistanceCoastal.QValue = distanceToCoastalTerminal;
 
 			QValue distanceToGasExport = previousValues.CreateProperty("PrevGasExport",
-                QValueType.Real, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.LengthMedium);
             distanceToGasExport.ChangeUnit(_profile.Properties["DistanceToGasExport"].QUnit);
 			distanceToGasExport.Assign(_profile.Properties["DistanceToGasExport"]);
 			qvaltxtPreviousGasExport.QValue = distanceToGasExport;
 
 			QValue distanceToPipelineTieIn = previousValues.CreateProperty("PrevPipelineTieIn",
-                QValueType.Real, QUnitCategoryID.GenericLength);
+                QValueType.Real, QUnitCategoryID.LengthMedium);
             distanceToPipelineTieIn.ChangeUnit(_profile.Properties["DistanceToPipelineTieIn"].QUnit);
 			distanceToPipelineTieIn.Assign(_profile.Properties["DistanceToPipelineTieIn"]);
             qvaltxtPrevDistancePipelineTieIn.QValue = distanceToPipelineTieIn;
@@ -1533,7 +1533,7 @@ namespace RalnoTo.Questor.Presentation
             if (waterImportID == offID)
                 qvaltxtDistanceWaterSourceToPF.QValue.ResetToNull();
             else
-                qvaltxtDistanceWaterSourceToPF.QValue.Parse(1, QUnitID.meter); // setting this non_zero tells the  Engine that we are importing water.
+                qvaltxtDistanceWaterSourceToPF.QValue.Parse(1, QUnitID.Length_Metres); // setting this non_zero tells the  Engine that we are importing water.
             qvaltxtDistanceWaterSourceToPF.RefreshControl();
         }
         #endregion
@@ -1552,7 +1552,7 @@ namespace RalnoTo.Questor.Presentation
             if (waterDisposalID == offID)
                 qvaltxtDistancePFToWaterDisposal.QValue.ResetToNull();
             else
-                qvaltxtDistancePFToWaterDisposal.QValue.Parse(1, QUnitID.meter); // setting this non_zero tells the  Engine that we are disposing water.
+                qvaltxtDistancePFToWaterDisposal.QValue.Parse(1, QUnitID.Length_Metres); // setting this non_zero tells the  Engine that we are disposing water.
             qvaltxtDistancePFToWaterDisposal.RefreshControl();
         }
         #endregion
@@ -1671,7 +1671,7 @@ namespace RalnoTo.Questor.Presentation
             // combo box, so until this point they see the previous concept.
             RefreshDistances();
             selectedConcept.CalculateDetails(_profile);
-            _profile.Properties["ConceptID"].Parse(selectedConcept.Number, QUnitID.None);
+            _profile.Properties["ConceptID"].Parse(selectedConcept.Number, QUnitID.Dimensionless_Dimensionless);
             SetDefaultNumberOfWellpadGroups();
 
             bool wellpadGroupsEnabled = false;
@@ -1694,7 +1694,7 @@ namespace RalnoTo.Questor.Presentation
                 int wellpadGroups = _profile.Properties["NumberWellpadGroups"].ToInt();
                 if (!wellpadGroupsEnabled)
                     qvaltxtNumberOfWellpadGroups.QValue.IsLocked = false;
-                qvaltxtNumberOfWellpadGroups.QValue.Parse(wellpadGroups, QUnitID.None);
+                qvaltxtNumberOfWellpadGroups.QValue.Parse(wellpadGroups, QUnitID.Dimensionless_Dimensionless);
                 qvaltxtNumberOfWellpadGroups.RefreshControl();
             }
             qvaltxtNumberOfWellpadGroups.Enabled = wellpadGroupsEnabled;
@@ -1707,10 +1707,10 @@ namespace RalnoTo.Questor.Presentation
                     // replace a value the user had entered for a concept where manifolds do not
                     // apply.
                     qvaltxtNumberOfManifolds.QValue.IsLocked = false;
-                    qvaltxtNumberOfManifolds.QValue.Parse(0, QUnitID.None);
+                    qvaltxtNumberOfManifolds.QValue.Parse(0, QUnitID.Dimensionless_Dimensionless);
                 }
                 else if (qvaltxtNumberOfManifolds.QValue.ToInt() < 1)
-                    qvaltxtNumberOfManifolds.QValue.Parse(1, QUnitID.None);
+                    qvaltxtNumberOfManifolds.QValue.Parse(1, QUnitID.Dimensionless_Dimensionless);
                 qvaltxtNumberOfManifolds.RefreshControl();
             }
 
@@ -1764,7 +1764,7 @@ namespace RalnoTo.Questor.Presentation
 
             // This writes straight to the profile property, not to the form's QValue. Callers that
             // show the count must refresh or re-parse the control afterwards.
-            _profile.Properties["NumberWellpadGroups"].Parse(wellpadGroups, QUnitID.None);
+            _profile.Properties["NumberWellpadGroups"].Parse(wellpadGroups, QUnitID.Dimensionless_Dimensionless);
         }
 
         /// <summary>
@@ -1784,11 +1784,11 @@ namespace RalnoTo.Questor.Presentation
                 // Same situation for MP1 4b and 6b
                 {
                     _distanceToInlandTerminal.Parse(JetDBReader.TechnicalOnshore.GetItem
-                              (DataItem.ANewOnshoreConceptDistanceToInlandTerminal, QUnitID.meter), QUnitID.meter);
+                              (DataItem.ANewOnshoreConceptDistanceToInlandTerminal, QUnitID.Length_Metres), QUnitID.Length_Metres);
                     _distanceToCoastalTerminal.Parse(JetDBReader.TechnicalOnshore.GetItem
-                              (DataItem.ANewOnshoreConceptDistanceToCoastalTerminal, QUnitID.meter), QUnitID.meter);
+                              (DataItem.ANewOnshoreConceptDistanceToCoastalTerminal, QUnitID.Length_Metres), QUnitID.Length_Metres);
                     _distanceToPipelineTieIn.Parse(JetDBReader.TechnicalOnshore.GetItem
-                               (DataItem.ANewOnshoreConceptDistanceToLiquidExportLocation, QUnitID.meter), QUnitID.meter);
+                               (DataItem.ANewOnshoreConceptDistanceToLiquidExportLocation, QUnitID.Length_Metres), QUnitID.Length_Metres);
                     // SelectedItemKey is cast to int. An oil route with none of the listed keys
                     // leaves all three distances at their defaults.
                     switch ((int)qvalcboOil.SelectedItemKey)
@@ -1809,7 +1809,7 @@ namespace RalnoTo.Questor.Presentation
                 }
                 else if (_oil == false && !_enableExports)
                 {
-                    _distanceToGasExport.Parse(JetDBReader.TechnicalOnshore.GetItem(DataItem.ANewOnshoreConceptDistanceToGasExportSite, QUnitID.meter), QUnitID.meter);
+                    _distanceToGasExport.Parse(JetDBReader.TechnicalOnshore.GetItem(DataItem.ANewOnshoreConceptDistanceToGasExportSite, QUnitID.Length_Metres), QUnitID.Length_Metres);
                     if ((int)qvalcboGas.SelectedItemKey == (int)OnshoreSelector.OnshoreGasExportMethods.Export)
                     {
                         _distanceToGasExport.Assign(selectionType);

@@ -64,7 +64,7 @@ namespace RalnoTo.Questor.Presentation
             qvalcboPressureRating.QValue         = pResQValue;
             // Three decimal places, matching the designer setting; reapplied after the item list
             // is replaced.
-            qvalcboPressureRating.Precision      = new QValueControls.Precision(QPrecisionType.Decimals, 3);
+            qvalcboPressureRating.Precision      = new QValueControls.Precision(QPrecisionType.DecimalPlaces, 3);
 
             qvalchkTrawlerProtection.QValue        = properties["TrawlerProtection"];
 
@@ -147,7 +147,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvalcboPressureRating.Margin1 = 115;
             this.qvalcboPressureRating.Margin2 = 220;
             this.qvalcboPressureRating.Name = "qvalcboPressureRating";
-            this.qvalcboPressureRating.Precision = new Precision(QPrecisionType.Decimals, 3);
+            this.qvalcboPressureRating.Precision = new Precision(QPrecisionType.DecimalPlaces, 3);
             this.qvalcboPressureRating.QValue = null;
             this.qvalcboPressureRating.Size = new System.Drawing.Size(270, 24);
             this.qvalcboPressureRating.TabIndex = 3;

@@ -1218,7 +1218,7 @@ namespace RalnoTo.Questor.Presentation
          qvalcboPressure.UseEnumeration = true;
          // The pressure rating list comes from the current unit in SetUpDesignPressureComboBox;
          // here only enumeration mode and 3 significant digits are fixed.
-         qvalcboPressure.Precision = new Precision(QPrecisionType.SignificantDigits, 3);
+         qvalcboPressure.Precision = new Precision(QPrecisionType.SignificantFigures, 3);
 
          InitialiseQValueControls();
 

@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvalcboLayout.Margin1 = 145;
             this.qvalcboLayout.Margin2 = 235;
             this.qvalcboLayout.Name = "qvalcboLayout";
-            this.qvalcboLayout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Max, 3);
+            this.qvalcboLayout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 3);
             this.qvalcboLayout.Size = new System.Drawing.Size(288, 24);
             this.qvalcboLayout.TabIndex = 10;
             this.qvalcboLayout.UseEnumeration = false;
@@ -293,7 +293,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvalcboTurbineSize.Margin1 = 145;
             this.qvalcboTurbineSize.Margin2 = 235;
             this.qvalcboTurbineSize.Name = "qvalcboTurbineSize";
-            this.qvalcboTurbineSize.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Max, 3);
+            this.qvalcboTurbineSize.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 3);
             this.qvalcboTurbineSize.Size = new System.Drawing.Size(288, 24);
             this.qvalcboTurbineSize.TabIndex = 7;
             this.qvalcboTurbineSize.UseEnumeration = false;
@@ -387,7 +387,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvalcboSubstructureType.Margin1 = 145;
             this.qvalcboSubstructureType.Margin2 = 275;
             this.qvalcboSubstructureType.Name = "qvalcboSubstructureType";
-            this.qvalcboSubstructureType.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Max, 3);
+            this.qvalcboSubstructureType.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 3);
             this.qvalcboSubstructureType.Size = new System.Drawing.Size(288, 24);
             this.qvalcboSubstructureType.TabIndex = 1;
             this.qvalcboSubstructureType.UseEnumeration = false;
@@ -652,7 +652,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvalcboCableVoltage.Margin1 = 145;
             this.qvalcboCableVoltage.Margin2 = 235;
             this.qvalcboCableVoltage.Name = "qvalcboCableVoltage";
-            this.qvalcboCableVoltage.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Max, 3);
+            this.qvalcboCableVoltage.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 3);
             this.qvalcboCableVoltage.Size = new System.Drawing.Size(288, 24);
             this.qvalcboCableVoltage.TabIndex = 0;
             this.qvalcboCableVoltage.UseEnumeration = false;
@@ -683,7 +683,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvalcboCableConductorSize.Margin1 = 145;
             this.qvalcboCableConductorSize.Margin2 = 235;
             this.qvalcboCableConductorSize.Name = "qvalcboCableConductorSize";
-            this.qvalcboCableConductorSize.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Max, 3);
+            this.qvalcboCableConductorSize.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 3);
             this.qvalcboCableConductorSize.Size = new System.Drawing.Size(288, 24);
             this.qvalcboCableConductorSize.TabIndex = 1;
             this.qvalcboCableConductorSize.UseEnumeration = false;

@@ -340,7 +340,7 @@ namespace RalnoTo.Questor.Presentation
             this.qValTxtMooringLineRopeLength.Margin2 = 220;
             this.qValTxtMooringLineRopeLength.Name = "qValTxtMooringLineRopeLength";
             precisionRopeLength.Digits = 0;
-            precisionRopeLength.Type = QPrecisionType.Floating;
+            precisionRopeLength.Type = QPrecisionType.None;
             this.qValTxtMooringLineRopeLength.Precision = precisionRopeLength;
             this.qValTxtMooringLineRopeLength.QValue = null;
             this.qValTxtMooringLineRopeLength.Size = new System.Drawing.Size(280, 24);
@@ -366,7 +366,7 @@ namespace RalnoTo.Questor.Presentation
             this.qValCboMooringChainSize.MaxDropDownItems = 16;
             this.qValCboMooringChainSize.Name = "qValCboMooringChainSize";
             precisionChainSize.Digits = 3;
-            precisionChainSize.Type = QPrecisionType.Fixed;
+            precisionChainSize.Type = QPrecisionType.DecimalPlaces;
             this.qValCboMooringChainSize.Precision = precisionChainSize;
             this.qValCboMooringChainSize.QValue = null;
             this.qValCboMooringChainSize.Size = new System.Drawing.Size(280, 24);
@@ -381,7 +381,7 @@ namespace RalnoTo.Questor.Presentation
             this.qValTxtMooringLineChainLength.Margin2 = 220;
             this.qValTxtMooringLineChainLength.Name = "qValTxtMooringLineChainLength";
             precisionChainLength.Digits = 0;
-            precisionChainLength.Type = QPrecisionType.Floating;
+            precisionChainLength.Type = QPrecisionType.None;
             this.qValTxtMooringLineChainLength.Precision = precisionChainLength;
             this.qValTxtMooringLineChainLength.QValue = null;
             this.qValTxtMooringLineChainLength.Size = new System.Drawing.Size(280, 24);
@@ -395,7 +395,7 @@ namespace RalnoTo.Questor.Presentation
             this.qValTxtMooringLineWireLength.Margin2 = 220;
             this.qValTxtMooringLineWireLength.Name = "qValTxtMooringLineWireLength";
             precisionWireLength.Digits = 0;
-            precisionWireLength.Type = QPrecisionType.Floating;
+            precisionWireLength.Type = QPrecisionType.None;
             this.qValTxtMooringLineWireLength.Precision = precisionWireLength;
             this.qValTxtMooringLineWireLength.QValue = null;
             this.qValTxtMooringLineWireLength.Size = new System.Drawing.Size(280, 24);

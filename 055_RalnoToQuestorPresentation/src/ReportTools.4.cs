@@ -383,7 +383,7 @@ namespace RalnoTo.Questor.Presentation
             bool gas = wellpadGroup.Adapter.MainProduct;
 
             // show production details
-            var precision = new QPrecision(QPrecisionType.SignificantDigits, 3);
+            var precision = new QPrecision(QPrecisionType.SignificantFigures, 3);
             int productionRow = 0;
             int productionCol = 0;
             // The production block is located by searching for its caption. The values are written

@@ -177,10 +177,10 @@ namespace RalnoTo.Questor.Presentation
 								// A line pipe cell reads as "<value> <unit> x <diameter> <unit>",
 								// each rounded to 3 places. The Diameter lookup reuses the note's
 								// component path on the same component.
-								string diamString = v.ToDouble(new QPrecision(QPrecisionType.Absolute, 3)).ToString() + " " + v.QUnit.Abbr + " x ";
+								string diamString = v.ToDouble(new QPrecision(QPrecisionType.DecimalPlaces, 3)).ToString() + " " + v.QUnit.Abbr + " x ";
 								cmt.QValue = "Diameter";
 								v = FindQValue(cmt.GetComponent(), (QFieldDevComponent)component, cmt.QValue);
-								diamString += v.ToDouble(new QPrecision(QPrecisionType.Absolute, 3)).ToString() + " " + v.QUnit.Abbr;
+								diamString += v.ToDouble(new QPrecision(QPrecisionType.DecimalPlaces, 3)).ToString() + " " + v.QUnit.Abbr;
 
 								cell.Value = diamString;
 							}
@@ -222,7 +222,7 @@ namespace RalnoTo.Questor.Presentation
 								{
 									if (cmt.SignificantFigures > 0)
 									{
-										value = v.ToDouble(new QPrecision(QPrecisionType.Absolute, cmt.SignificantFigures));
+										value = v.ToDouble(new QPrecision(QPrecisionType.SignificantFigures, cmt.SignificantFigures));
 									}
                                     else if (component is Drilling || component is DrillingOnshore)
                                     {
@@ -233,7 +233,7 @@ namespace RalnoTo.Questor.Presentation
                                     }
 									else
 									{
-										value = v.ToDouble(new QPrecision(QPrecisionType.RelativeDecimals, cmt.DecimalPlaces));
+										value = v.ToDouble(new QPrecision(QPrecisionType.DecimalPlaces, cmt.DecimalPlaces));
 									}
 								}
 								else
@@ -253,7 +253,7 @@ namespace RalnoTo.Questor.Presentation
 								// The number cell type is set only when no unit text will be
 								// written. With a unit the cell gets a plain string such as "12.5
 								// m", which does not use the group separator.
-								if (v.QUnit.ID == QUnitID.undefined || !cmt.ShowUnit)
+								if (v.QUnit.ID == QUnitID.Dimensionless_Dimensionless || !cmt.ShowUnit)
 								{
 									var numType = new NumberCellType();
 									if (!customDP) 
@@ -277,7 +277,7 @@ namespace RalnoTo.Questor.Presentation
 									cell.CellType = numType;
 								}
 
-								if (cmt.ShowUnit && v.QUnit.ID != QUnitID.undefined)
+								if (cmt.ShowUnit && v.QUnit.ID != QUnitID.Dimensionless_Dimensionless)
 								{
 									valueString = value.ToString() + " " + v.QUnit.Abbr;
 								}

@@ -1332,7 +1332,7 @@ namespace RalnoTo.Questor.Presentation
                         {
                           // A new text property is made to carry the direction, so the result is
                           // not attached to any component.
-                          ReturnQ = new QProperties().CreateProperty("FlowDirection", QValueType.Text, QUnitCategoryID.None);
+                          ReturnQ = new QProperties().CreateProperty("FlowDirection", QValueType.Text, QUnitCategoryID.Dimensionless);
                           ReturnQ.Parse(FlowDirection);
                         }
                       }

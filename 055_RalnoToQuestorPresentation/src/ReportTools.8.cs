@@ -20,7 +20,7 @@ namespace RalnoTo.Questor.Presentation
   
     internal static partial class ReportTools
     {
-        private static readonly QPrecision _integerPrecision = new QPrecision(QPrecisionType.Integer, 0);
+        private static readonly QPrecision _integerPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 0);
         private static QFieldDevSubComponent _subComponent = null;
 
         #region FindValue

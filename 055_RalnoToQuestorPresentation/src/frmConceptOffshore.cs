@@ -109,19 +109,19 @@ namespace RalnoTo.Questor.Presentation
 
 			if ( ! _qPropProfile.ItemExists( "PrimaryExportMethodIndex" ) )
 			{
-				_qPropProfile.CreateProperty( "PrimaryExportMethodIndex", QValueType.Integer, QUnitCategoryID.Undefined );
+				_qPropProfile.CreateProperty( "PrimaryExportMethodIndex", QValueType.Integer, QUnitCategoryID.Dimensionless );
 			}
 			// The stored method ID is one-based and the combo works on a zero-based index, so ID 3
 			// becomes index 2; the secondary index below gets no such shift.
-			_qPropProfile[ "PrimaryExportMethodIndex" ].Parse( _qPropProfile[ "PrimaryExportMethodID" ].ToInt() - 1, QUnitID.Undefined ); //To convert it to an index
+			_qPropProfile[ "PrimaryExportMethodIndex" ].Parse( _qPropProfile[ "PrimaryExportMethodID" ].ToInt() - 1, QUnitID.Dimensionless_Dimensionless ); //To convert it to an index
 
 			if ( ! _qPropProfile.ItemExists( "SecondaryExportMethodIndex" ) )
 			{
-				_qPropProfile.CreateProperty( "SecondaryExportMethodIndex", QValueType.Integer, QUnitCategoryID.Undefined );
+				_qPropProfile.CreateProperty( "SecondaryExportMethodIndex", QValueType.Integer, QUnitCategoryID.Dimensionless );
 			}
 			// Unlike the primary value, the secondary ID is passed through unchanged, so the
 			// disposal combo's index equals the stored ID.
-			_qPropProfile[ "SecondaryExportMethodIndex" ].Parse( _qPropProfile[ "SecondaryExportMethodID" ].ToInt(), QUnitID.Undefined );
+			_qPropProfile[ "SecondaryExportMethodIndex" ].Parse( _qPropProfile[ "SecondaryExportMethodID" ].ToInt(), QUnitID.Dimensionless_Dimensionless );
 
 			// This must run after PopulateConceptCombo and after both index properties exist,
 			// because it reads the selected concept and binds the combos to those indexes.
@@ -360,10 +360,10 @@ namespace RalnoTo.Questor.Presentation
 				// unlocked one is replaced by the tie-back distance from the technical data.
 				if ( IsCurrentConceptSubseaTieback && ! distanceToDeliveryPoint.IsLocked )
 				{
-					return ( (double) JetDBReader.Technical.GetItem( DataItem.SubseaTieBackOrTQRTieBackDistance, QUnitID.DistanceKm ) ); 
+					return ( (double) JetDBReader.Technical.GetItem( DataItem.SubseaTieBackOrTQRTieBackDistance, QUnitID.Length_Kilometres ) ); 
 				}
 				
-				return( (double) distanceToDeliveryPoint.ToDouble( QUnitID.DistanceKm ) );
+				return( (double) distanceToDeliveryPoint.ToDouble( QUnitID.Length_Kilometres ) );
 			}
 		}
 

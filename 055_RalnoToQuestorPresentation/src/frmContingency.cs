@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Presentation
             // The 3 pixel offset lines the % label up with the text inside the value box.
             lblUnit.Top = qvtbContingency.Top + 3;
             qvtbContingency.Controls.Find("lblCaption", false);
-            qvtbContingency.Precision = new Precision(QPrecisionType.SignificantDigits, 2);
+            qvtbContingency.Precision = new Precision(QPrecisionType.SignificantFigures, 2);
             qvtbContingency.QValue = _contingency.Properties["Contingency"];
             qvContainer.ComponentForSynchronisation = _contingency;
         }

@@ -148,7 +148,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtOperatingWtFactor.Margin2 = 274;
       this.qvaltxtOperatingWtFactor.Name = "qvaltxtOperatingWtFactor";
       Precision8.Digits = 2;
-      Precision8.Type = RalnoTo.Questor.Core.QPrecisionType.MaximumPrecision;
+      Precision8.Type = RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces;
       this.qvaltxtOperatingWtFactor.Precision = Precision8;
       this.qvaltxtOperatingWtFactor.QValue = null;
       this.qvaltxtOperatingWtFactor.Size = new System.Drawing.Size(304, 24);

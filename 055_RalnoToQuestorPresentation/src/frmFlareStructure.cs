@@ -144,7 +144,7 @@ namespace RalnoTo.Questor.Presentation
             qTxtWeight.Margin2 = 220;
             qTxtWeight.Name = "qTxtWeight";
             precision1.Digits = 4;
-            precision1.Type = RalnoTo.Questor.Core.QPrecisionType.DesignSignificant;
+            precision1.Type = RalnoTo.Questor.Core.QPrecisionType.SignificantFigures;
             qTxtWeight.Precision = precision1;
             qTxtWeight.QValue = null;
             qTxtWeight.Size = new System.Drawing.Size(280, 24);

@@ -2148,8 +2148,8 @@ namespace RalnoTo.Questor.Presentation
 				// while the inlet and outlet defaults below are given explicitly in bara.
 				compressionPipeline.DefaultLockedPressure.Parse(2);
 			
-				compressionPipeline.DefaultPressureIn.Parse(_GasCompression.DefaultInletPressure_bara, QUnitID.BARA);
-				compressionPipeline.DefaultPressureOut.Parse(_GasCompression.DefaultOutletPressure_bara, QUnitID.BARA);
+				compressionPipeline.DefaultPressureIn.Parse(_GasCompression.DefaultInletPressure_bara, QUnitID.Pressure_Bars_absolute);
+				compressionPipeline.DefaultPressureOut.Parse(_GasCompression.DefaultOutletPressure_bara, QUnitID.Pressure_Bars_absolute);
 			
 				// The form is built inside the try so that the wait cursor covers the pipeline
 				// setup. The cursor is reset in the finally before the dialog is shown modally.

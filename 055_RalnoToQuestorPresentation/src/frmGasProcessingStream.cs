@@ -75,7 +75,7 @@ public class frmGasProcessingStream : RalnoTo.Questor.CoreUI.frmQValueSubCompone
 		qvaltxtTemperature.Margin1 = 90;
 		qvaltxtTemperature.Margin2 = 165;
 		qvaltxtTemperature.Name = "qtxtTemperature";
-		qvaltxtTemperature.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.FracDigits, 1);
+		qvaltxtTemperature.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 		qvaltxtTemperature.QValue = null;
 		qvaltxtTemperature.Size = new System.Drawing.Size(236, 20);
 		qvaltxtTemperature.TabIndex = 2;

@@ -266,7 +266,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMarineGrowth.Margin2 = 225;
 			this.qvaltxtMarineGrowth.Name = "qvaltxtMarineGrowth";
 			precision1.Digits = 4;
-			precision1.Type = RalnoTo.Questor.Core.QPrecisionType.Significant;
+			precision1.Type = RalnoTo.Questor.Core.QPrecisionType.SignificantFigures;
 			this.qvaltxtMarineGrowth.Precision = precision1;
 			this.qvaltxtMarineGrowth.QValue = null;
 			this.qvaltxtMarineGrowth.Size = new System.Drawing.Size(280, 24);
@@ -302,7 +302,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtPiles.Margin2 = 225;
 			this.qvaltxtPiles.Name = "qvaltxtPiles";
 			precision2.Digits = 4;
-			precision2.Type = RalnoTo.Questor.Core.QPrecisionType.Significant;
+			precision2.Type = RalnoTo.Questor.Core.QPrecisionType.SignificantFigures;
 			this.qvaltxtPiles.Precision = precision2;
 			this.qvaltxtPiles.QValue = null;
 			this.qvaltxtPiles.Size = new System.Drawing.Size(280, 24);
@@ -316,7 +316,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtJacketSteelWeight.Margin2 = 225;
 			this.qvaltxtJacketSteelWeight.Name = "qvaltxtJacketSteelWeight";
 			precision3.Digits = 4;
-			precision3.Type = RalnoTo.Questor.Core.QPrecisionType.Significant;
+			precision3.Type = RalnoTo.Questor.Core.QPrecisionType.SignificantFigures;
 			this.qvaltxtJacketSteelWeight.Precision = precision3;
 			this.qvaltxtJacketSteelWeight.QValue = null;
 			this.qvaltxtJacketSteelWeight.Size = new System.Drawing.Size(280, 24);
@@ -330,7 +330,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtConductors.Margin2 = 225;
 			this.qvaltxtConductors.Name = "qvaltxtConductors";
 			precision4.Digits = 4;
-			precision4.Type = RalnoTo.Questor.Core.QPrecisionType.Significant;
+			precision4.Type = RalnoTo.Questor.Core.QPrecisionType.SignificantFigures;
 			this.qvaltxtConductors.Precision = precision4;
 			this.qvaltxtConductors.QValue = null;
 			this.qvaltxtConductors.Size = new System.Drawing.Size(280, 24);

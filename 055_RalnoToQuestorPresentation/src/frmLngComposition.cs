@@ -347,7 +347,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtWobbeNumber.Margin1 = 155;
             this.qvaltxtWobbeNumber.Margin2 = 215;
             this.qvaltxtWobbeNumber.Name = "qvaltxtWobbeNumber";
-            this.qvaltxtWobbeNumber.Precision = new Precision(QPrecisionType.GeneralDecimalPoint, 4);
+            this.qvaltxtWobbeNumber.Precision = new Precision(QPrecisionType.DecimalPlaces, 4);
             this.qvaltxtWobbeNumber.QValue = null;
             this.qvaltxtWobbeNumber.ReadOnly = true;
             this.qvaltxtWobbeNumber.Size = new Size(268, 24);
@@ -358,7 +358,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtHigherHeatingValue.Margin1 = 155;
             this.qvaltxtHigherHeatingValue.Margin2 = 215;
             this.qvaltxtHigherHeatingValue.Name = "qvaltxtHigherHeatingValue";
-            this.qvaltxtHigherHeatingValue.Precision = new Precision(QPrecisionType.GeneralDecimalPoint, 4);
+            this.qvaltxtHigherHeatingValue.Precision = new Precision(QPrecisionType.DecimalPlaces, 4);
             this.qvaltxtHigherHeatingValue.QValue = null;
             this.qvaltxtHigherHeatingValue.ReadOnly = true;
             this.qvaltxtHigherHeatingValue.Size = new Size(268, 24);

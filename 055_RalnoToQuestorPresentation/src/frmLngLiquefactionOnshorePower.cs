@@ -7,7 +7,6 @@ using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Presentation.QValueControls;
 using System.Collections.Specialized;
-using RalnoTo.Questor.Core.Services;
 using RalnoTo.Questor.Presentation;
 
 namespace RalnoTo.Questor.Presentation

@@ -4,15 +4,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Utils;
 
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.Construct;
 
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Presentation.QValueControls.Core;
-using RalnoTo.Questor.Presentation.QValueControls.Interfaces;
 using RalnoTo.Questor.Outils;
 using RalnoTo.Questor.Presentation.Subsea;
 using RalnoTo.Questor.Presentation.Subsea.QValueControls;

@@ -9,7 +9,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Presentation.QValueControls.QValueEvent;
 using RalnoTo.Questor.Lng;
 
 namespace RalnoTo.Questor.Presentation

@@ -216,7 +216,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtWobbeNumber.Margin1 = 150;
 			this.qvaltxtWobbeNumber.Margin2 = 225;
 			this.qvaltxtWobbeNumber.Name = "qvaltxtWobbeNumber";
-			this.qvaltxtWobbeNumber.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 5);
+			this.qvaltxtWobbeNumber.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 5);
 			this.qvaltxtWobbeNumber.QValue = null;
 			this.qvaltxtWobbeNumber.ReadOnly = true;
 			this.qvaltxtWobbeNumber.Size = new System.Drawing.Size(304, 24);
@@ -230,7 +230,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtHigherHeatingValue.Margin1 = 150;
 			this.qvaltxtHigherHeatingValue.Margin2 = 225;
 			this.qvaltxtHigherHeatingValue.Name = "qvaltxtHigherHeatingValue";
-			this.qvaltxtHigherHeatingValue.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 5);
+			this.qvaltxtHigherHeatingValue.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 5);
 			this.qvaltxtHigherHeatingValue.QValue = null;
 			this.qvaltxtHigherHeatingValue.ReadOnly = true;
 			this.qvaltxtHigherHeatingValue.Size = new System.Drawing.Size(304, 24);

@@ -212,7 +212,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvatxtWellBayCount.Margin1 = 165;
             this.qvatxtWellBayCount.Margin2 = 220;
             this.qvatxtWellBayCount.Name = "qvatxtWellBayCount";
-            this.qvatxtWellBayCount.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Auto, 4);
+            this.qvatxtWellBayCount.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.SignificantFigures, 4);
             this.qvatxtWellBayCount.Size = new System.Drawing.Size(230, 24);
             this.qvatxtWellBayCount.TabIndex = 5;
             //

@@ -102,7 +102,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtBaseCrewDay.Margin1 = 150;
                   this.qtxtBaseCrewDay.Margin2 = 200;
                   this.qtxtBaseCrewDay.Name = "qtxtBaseCrewDay";
-                  this.qtxtBaseCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtBaseCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtBaseCrewDay.QValue = null;
                   this.qtxtBaseCrewDay.Size = new System.Drawing.Size(208, 24);
                   this.qtxtBaseCrewDay.TabIndex = 3;
@@ -115,7 +115,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtDrillingCrewNight.Margin1 = 20;
                   this.qtxtDrillingCrewNight.Margin2 = 70;
                   this.qtxtDrillingCrewNight.Name = "qtxtDrillingCrewNight";
-                  this.qtxtDrillingCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtDrillingCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtDrillingCrewNight.QValue = null;
                   this.qtxtDrillingCrewNight.Size = new System.Drawing.Size(80, 24);
                   this.qtxtDrillingCrewNight.TabIndex = 10;
@@ -128,7 +128,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtMarineCrewDay.Margin1 = 150;
                   this.qtxtMarineCrewDay.Margin2 = 200;
                   this.qtxtMarineCrewDay.Name = "qtxtMarineCrewDay";
-                  this.qtxtMarineCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtMarineCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtMarineCrewDay.QValue = null;
                   this.qtxtMarineCrewDay.Size = new System.Drawing.Size(208, 24);
                   this.qtxtMarineCrewDay.TabIndex = 11;
@@ -141,7 +141,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtDrillingCrewDay.Margin1 = 150;
                   this.qtxtDrillingCrewDay.Margin2 = 200;
                   this.qtxtDrillingCrewDay.Name = "qtxtDrillingCrewDay";
-                  this.qtxtDrillingCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtDrillingCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtDrillingCrewDay.QValue = null;
                   this.qtxtDrillingCrewDay.Size = new System.Drawing.Size(208, 24);
                   this.qtxtDrillingCrewDay.TabIndex = 9;
@@ -154,7 +154,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtMarineCrewNight.Margin1 = 20;
                   this.qtxtMarineCrewNight.Margin2 = 70;
                   this.qtxtMarineCrewNight.Name = "qtxtMarineCrewNight";
-                  this.qtxtMarineCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtMarineCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtMarineCrewNight.QValue = null;
                   this.qtxtMarineCrewNight.Size = new System.Drawing.Size(80, 24);
                   this.qtxtMarineCrewNight.TabIndex = 12;
@@ -167,7 +167,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtMaintenanceCrewNight.Margin1 = 20;
                   this.qtxtMaintenanceCrewNight.Margin2 = 70;
                   this.qtxtMaintenanceCrewNight.Name = "qtxtMaintenanceCrewNight";
-                  this.qtxtMaintenanceCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtMaintenanceCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtMaintenanceCrewNight.QValue = null;
                   this.qtxtMaintenanceCrewNight.Size = new System.Drawing.Size(80, 24);
                   this.qtxtMaintenanceCrewNight.TabIndex = 8;
@@ -180,7 +180,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtCateringCrewDay.Margin1 = 150;
                   this.qtxtCateringCrewDay.Margin2 = 200;
                   this.qtxtCateringCrewDay.Name = "qtxtCateringCrewDay";
-                  this.qtxtCateringCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtCateringCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtCateringCrewDay.QValue = null;
                   this.qtxtCateringCrewDay.Size = new System.Drawing.Size(208, 24);
                   this.qtxtCateringCrewDay.TabIndex = 13;
@@ -193,7 +193,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtMaintenanceCrewDay.Margin1 = 150;
                   this.qtxtMaintenanceCrewDay.Margin2 = 200;
                   this.qtxtMaintenanceCrewDay.Name = "qtxtMaintenanceCrewDay";
-                  this.qtxtMaintenanceCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtMaintenanceCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtMaintenanceCrewDay.QValue = null;
                   this.qtxtMaintenanceCrewDay.Size = new System.Drawing.Size(208, 24);
                   this.qtxtMaintenanceCrewDay.TabIndex = 7;
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtCateringCrewNight.Margin1 = 20;
                   this.qtxtCateringCrewNight.Margin2 = 70;
                   this.qtxtCateringCrewNight.Name = "qtxtCateringCrewNight";
-                  this.qtxtCateringCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtCateringCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtCateringCrewNight.QValue = null;
                   this.qtxtCateringCrewNight.Size = new System.Drawing.Size(80, 24);
                   this.qtxtCateringCrewNight.TabIndex = 14;
@@ -219,7 +219,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtOperatingCrewNight.Margin1 = 20;
                   this.qtxtOperatingCrewNight.Margin2 = 70;
                   this.qtxtOperatingCrewNight.Name = "qtxtOperatingCrewNight";
-                  this.qtxtOperatingCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtOperatingCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtOperatingCrewNight.QValue = null;
                   this.qtxtOperatingCrewNight.Size = new System.Drawing.Size(80, 24);
                   this.qtxtOperatingCrewNight.TabIndex = 6;
@@ -232,7 +232,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtBaseCrewNight.Margin1 = 20;
                   this.qtxtBaseCrewNight.Margin2 = 70;
                   this.qtxtBaseCrewNight.Name = "qtxtBaseCrewNight";
-                  this.qtxtBaseCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtBaseCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtBaseCrewNight.QValue = null;
                   this.qtxtBaseCrewNight.Size = new System.Drawing.Size(80, 24);
                   this.qtxtBaseCrewNight.TabIndex = 4;
@@ -269,7 +269,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtSpareBeds.Margin1 = 150;
                   this.qtxtSpareBeds.Margin2 = 200;
                   this.qtxtSpareBeds.Name = "qtxtSpareBeds";
-                  this.qtxtSpareBeds.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtSpareBeds.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtSpareBeds.QValue = null;
                   this.qtxtSpareBeds.Size = new System.Drawing.Size(232, 24);
                   this.qtxtSpareBeds.TabIndex = 17;
@@ -282,7 +282,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtOperatingCrewDay.Margin1 = 150;
                   this.qtxtOperatingCrewDay.Margin2 = 200;
                   this.qtxtOperatingCrewDay.Name = "qtxtOperatingCrewDay";
-                  this.qtxtOperatingCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtOperatingCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtOperatingCrewDay.QValue = null;
                   this.qtxtOperatingCrewDay.Size = new System.Drawing.Size(208, 24);
                   this.qtxtOperatingCrewDay.TabIndex = 5;
@@ -307,7 +307,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtTotalCrewDay.Margin1 = 62;
                   this.qtxtTotalCrewDay.Margin2 = 110;
                   this.qtxtTotalCrewDay.Name = "qtxtTotalCrewDay";
-                  this.qtxtTotalCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtTotalCrewDay.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtTotalCrewDay.QValue = null;
                   this.qtxtTotalCrewDay.ReadOnly = true;
                   this.qtxtTotalCrewDay.Size = new System.Drawing.Size(120, 24);
@@ -321,7 +321,7 @@ namespace RalnoTo.Questor.Presentation
                   this.qtxtTotalCrewNight.Margin1 = 20;
                   this.qtxtTotalCrewNight.Margin2 = 70;
                   this.qtxtTotalCrewNight.Name = "qtxtTotalCrewNight";
-                  this.qtxtTotalCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.AbsolutePrecision, 0);
+                  this.qtxtTotalCrewNight.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
                   this.qtxtTotalCrewNight.QValue = null;
                   this.qtxtTotalCrewNight.ReadOnly = true;
                   this.qtxtTotalCrewNight.Size = new System.Drawing.Size(80, 24);

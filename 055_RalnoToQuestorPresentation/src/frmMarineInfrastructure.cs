@@ -146,7 +146,7 @@ namespace RalnoTo.Questor.Presentation
         qvalcboUnloadArmDiam.Items = _MarineInfrastructure.UIUnloadingArmDiameter();
       // Precision is set before QValue so the first value shown is already rounded to one
       // significant digit.
-      qvalcboUnloadArmDiam.Precision = new Precision(QPrecisionType.SignificantDigits, 1);
+      qvalcboUnloadArmDiam.Precision = new Precision(QPrecisionType.SignificantFigures, 1);
 			qvalcboUnloadArmDiam.QValue = props.Items("UnloadingArmDiameter");
 			// Redraws the selection after the items, precision and value are all in place.
 			qvalcboUnloadArmDiam.RefreshValue();

@@ -497,8 +497,8 @@ namespace RalnoTo.Questor.Presentation
             // link has no pipelines and the defaults and validators below are applied.
             bool isFirstPipeline = true;
             QProperties properties = new QProperties();
-            properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.Length);
-            properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.Depth);
+            properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.LengthMedium);
+            properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium);
 
             SetupPipelineDetailsGrid();
 
@@ -559,7 +559,7 @@ namespace RalnoTo.Questor.Presentation
                 if (_end.ComponentType == ComponentType.SATELLITE && !useSecondaryValue)
                 {
                     double distToSecond = _project.FieldDevProfile.Properties["SecondaryDistanceToDP"]
-                        .ToDouble(QUnitID.Distance);
+                        .ToDouble(QUnitID.Length_Metres);
                     // A zero secondary distance falls back to 0.1. A negative one is used as it
                     // is, unlike the Math.Max path below.
                     if (distToSecond == 0d)
@@ -570,28 +570,28 @@ namespace RalnoTo.Questor.Presentation
                 else
                 {
                     double distToMain = _project.FieldDevProfile.Properties["PrimaryDistanceToDP"]
-                        .ToDouble(QUnitID.Distance);
+                        .ToDouble(QUnitID.Length_Metres);
                     // Zero or negative primary distances become 0.1. For example, 0 gives 0.1 and
                     // 12.5 stays 12.5.
                     lengthValue = Math.Max(DefaultLength, distToMain);
                 }
 
-                qvLength.Parse(lengthValue, QUnitID.Distance);
-                qvWD.Parse(_project.FieldDevProfile.Properties.Items("WaterDepth").ToDouble(QUnitID.Depth), QUnitID.Depth);
+                qvLength.Parse(lengthValue, QUnitID.Length_Metres);
+                qvWD.Parse(_project.FieldDevProfile.Properties.Items("WaterDepth").ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
 
                 const string LowerErrMsg = "Value must be greater than #limit#";
                 const string LowerWarnMsg = "Value must #limit# or greater";
                 const string UpperWarnMsg = "Value should be greater than #limit#";
                 const string UpperErrMsg = "Value should be #limit# or less";
 
-                StaticRangeQValueValidator lengthValidator = new StaticRangeQValueValidator(QUnitID.Distance);
+                StaticRangeQValueValidator lengthValidator = new StaticRangeQValueValidator(QUnitID.Length_Metres);
                 // Length must be above 0, which is an error otherwise, and gets a warning above
                 // 1000 in distance units.
                 lengthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Exclusive, 0, LowerErrMsg);
                 lengthValidator.AddLimit(StaticRangeQValueValidator.LimitType.UpperLimit, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 1000, UpperErrMsg);
                 qvLength.Validator = lengthValidator;
 
-                StaticRangeQValueValidator depthValidator = new StaticRangeQValueValidator(QUnitID.Depth);
+                StaticRangeQValueValidator depthValidator = new StaticRangeQValueValidator(QUnitID.Length_Metres);
                 // Depth below 0 is an error, below 1 is a warning, and above 4000 is a warning,
                 // all in depth units.
                 depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Inclusive, 0, LowerWarnMsg);
@@ -808,8 +808,8 @@ namespace RalnoTo.Questor.Presentation
             // no pipelines. Otherwise the pipeline values loaded earlier stay bound.
             bool isFirstPowerCable = _linkContent.Pipeline.Count == 0;
             QProperties properties = new QProperties();
-            properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.Length);
-            properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.Depth);
+            properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.LengthMedium);
+            properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium);
 
             SetupPowerCableDetailsGrid();
 
@@ -1299,8 +1299,8 @@ namespace RalnoTo.Questor.Presentation
             bool isError = false;
             double u_length = 0;
             double u_depth = 0;
-            QUnitID lengthUnit = QUnitID.Distance;
-            QUnitID depthUnit = QUnitID.Depth;
+            QUnitID lengthUnit = QUnitID.Length_Metres;
+            QUnitID depthUnit = QUnitID.Length_Metres;
 
             // The wait cursor is reset on both the circular-dependency path and the normal path
             // below.
@@ -1471,12 +1471,12 @@ namespace RalnoTo.Questor.Presentation
                     // The first pipeline's DefaultLength is used when there are pipelines.
                     // Otherwise the profile's primary distance is used. Power cables are not
                     // consulted.
-                    qv.Parse(properties["DefaultLength"].ToDouble(QUnitID.Distance), QUnitID.Distance);
+                    qv.Parse(properties["DefaultLength"].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
                 }
                 else
                 {
                     qv.Parse(this._project.FieldDevProfile.Properties["PrimaryDistanceToDP"]
-                        .ToDouble(QUnitID.Distance), QUnitID.Distance);
+                        .ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
                 }
                 qvaltxtLength.RefreshControl();
             }
@@ -1488,7 +1488,7 @@ namespace RalnoTo.Questor.Presentation
             if (!qv.IsLocked)
             {
                 // Unlocking the depth always resets it to the profile water depth.
-                qv.Parse(_project.FieldDevProfile.Properties.Items("WaterDepth").ToDouble(QUnitID.Depth), QUnitID.Depth);
+                qv.Parse(_project.FieldDevProfile.Properties.Items("WaterDepth").ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
                 qvaltxtWaterDepth.RefreshControl();
             }
         }

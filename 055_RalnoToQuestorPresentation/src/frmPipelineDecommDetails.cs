@@ -244,7 +244,7 @@ namespace RalnoTo.Questor.Presentation
                 = InsulationHandler.UiInsulationHeatTransferCoefficientValues(
                     generalInsulationType,
                     heatTransferCoefficient.QUnit.ID);
-            this.qvalcboInsulationHeatTransferCoefficient.Precision = new Precision(QPrecisionType.Decimal, 2);
+            this.qvalcboInsulationHeatTransferCoefficient.Precision = new Precision(QPrecisionType.DecimalPlaces, 2);
             // The value is assigned after Items and Precision so the combo can match it against
             // the new list with two decimals shown.
             this.qvalcboInsulationHeatTransferCoefficient.QValue = properties["InsulationHeatTransferCoefficient"];

@@ -315,7 +315,7 @@ namespace RalnoTo.Questor.Presentation
             // This throwaway property supplies a Length value only for the case where the link has
             // no pipelines yet.
             QProperties properties = new QProperties();
-            properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.Length);
+            properties.CreateProperty("Length", QValueType.Real, QUnitCategoryID.LengthMedium);
 
             SetupPipelineOnshoreDetailsGrid();
 
@@ -372,7 +372,7 @@ namespace RalnoTo.Questor.Presentation
             // project's primary distance to DP, in miles.
             if (first)
             {
-                qvLength.Parse(_project.FieldDevProfile.Properties["PrimaryDistanceToDP"].ToDouble(QUnitID.Miles), QUnitID.Miles);
+                qvLength.Parse(_project.FieldDevProfile.Properties["PrimaryDistanceToDP"].ToDouble(QUnitID.Length_Miles), QUnitID.Length_Miles);
             }
 
             // The range check is attached only to the stand-alone property used when there are no
@@ -381,7 +381,7 @@ namespace RalnoTo.Questor.Presentation
             {
                 string minMsg = "Value must be greater than #limit#";
                 string maxMsg = "Value should be #limit# or less";
-                StaticRangeQValueValidator v = new StaticRangeQValueValidator(QUnitID.Miles);
+                StaticRangeQValueValidator v = new StaticRangeQValueValidator(QUnitID.Length_Miles);
                 v.AddLimit(StaticRangeQValueValidator.LimitType.Min, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.GreaterThan, 0, minMsg);
                 v.AddLimit(StaticRangeQValueValidator.LimitType.Max, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.LessThanOrEqualTo, 1000, maxMsg);
                 qvLength.Validator = v;
@@ -691,7 +691,7 @@ namespace RalnoTo.Questor.Presentation
             bool circular = false;
             double theLength = 0.0;
 
-            QUnitID mileUnitId = QUnitID.Miles;
+            QUnitID mileUnitId = QUnitID.Length_Miles;
 
             bool lengthNotLocked = false;
             bool initialCheckOnLengthCompleted = true;
@@ -968,11 +968,11 @@ namespace RalnoTo.Questor.Presentation
                     // The default comes from the first row only, so the pipelines are assumed to
                     // share one default.
                     QProperties properties = ((Domain.Component.PipelineOnshore)this.fpPipelineOnshoreDetails.Rows[0].Tag).Properties;
-                    length.Parse(properties["DefaultLength"].ToDouble(QUnitID.Miles), QUnitID.Miles);
+                    length.Parse(properties["DefaultLength"].ToDouble(QUnitID.Length_Miles), QUnitID.Length_Miles);
                 }
                 else
                 {
-                    length.Parse(_project.FieldDevProfile.Properties["PrimaryDistanceToDP"].ToDouble(QUnitID.Miles), QUnitID.Miles);
+                    length.Parse(_project.FieldDevProfile.Properties["PrimaryDistanceToDP"].ToDouble(QUnitID.Length_Miles), QUnitID.Length_Miles);
                 }
 
                 this.qvaltxtLength.RefreshControl();

@@ -316,7 +316,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtCableLaySpreadMobDemob.Margin1 = 25;
 			this.qvaltxtCableLaySpreadMobDemob.Margin2 = 75;
 			this.qvaltxtCableLaySpreadMobDemob.Name = "qvaltxtCableLaySpreadMobDemob";
-			this.qvaltxtCableLaySpreadMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCableLaySpreadMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCableLaySpreadMobDemob.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtCableLaySpreadMobDemob.TabIndex = 15;
 			this.qvaltxtCableLaySpreadMobDemob.TabStop = false;
@@ -328,7 +328,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtCableLaySpreadRockInstallation.Margin1 = 25;
 			this.qvaltxtCableLaySpreadRockInstallation.Margin2 = 75;
 			this.qvaltxtCableLaySpreadRockInstallation.Name = "qvaltxtCableLaySpreadRockInstallation";
-			this.qvaltxtCableLaySpreadRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCableLaySpreadRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCableLaySpreadRockInstallation.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtCableLaySpreadRockInstallation.TabIndex = 11;
 			this.qvaltxtCableLaySpreadRockInstallation.TabStop = false;
@@ -340,7 +340,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtCableLaySpreadSurveying.Margin1 = 25;
 			this.qvaltxtCableLaySpreadSurveying.Margin2 = 75;
 			this.qvaltxtCableLaySpreadSurveying.Name = "qvaltxtCableLaySpreadSurveying";
-			this.qvaltxtCableLaySpreadSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCableLaySpreadSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCableLaySpreadSurveying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtCableLaySpreadSurveying.TabIndex = 10;
 			this.qvaltxtCableLaySpreadSurveying.TabStop = false;
@@ -352,7 +352,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtCableLaySpreadTestComm.Margin1 = 25;
 			this.qvaltxtCableLaySpreadTestComm.Margin2 = 75;
 			this.qvaltxtCableLaySpreadTestComm.Name = "qvaltxtCableLaySpreadTestComm";
-			this.qvaltxtCableLaySpreadTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCableLaySpreadTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCableLaySpreadTestComm.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtCableLaySpreadTestComm.TabIndex = 9;
 			this.qvaltxtCableLaySpreadTestComm.TabStop = false;
@@ -364,7 +364,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtCableLaySpreadCableLaying.Margin1 = 25;
 			this.qvaltxtCableLaySpreadCableLaying.Margin2 = 75;
 			this.qvaltxtCableLaySpreadCableLaying.Name = "qvaltxtCableLaySpreadCableLaying";
-			this.qvaltxtCableLaySpreadCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCableLaySpreadCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCableLaySpreadCableLaying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtCableLaySpreadCableLaying.TabIndex = 8;
 			this.qvaltxtCableLaySpreadCableLaying.TabStop = false;
@@ -376,7 +376,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtCableLaySpreadTotal.Margin1 = 25;
 			this.qvaltxtCableLaySpreadTotal.Margin2 = 75;
 			this.qvaltxtCableLaySpreadTotal.Name = "qvaltxtCableLaySpreadTotal";
-			this.qvaltxtCableLaySpreadTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCableLaySpreadTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCableLaySpreadTotal.ReadOnly = true;
 			this.qvaltxtCableLaySpreadTotal.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtCableLaySpreadTotal.TabIndex = 16;
@@ -389,7 +389,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtSurveyVesselMobDemob.Margin1 = 25;
 			this.qvaltxtSurveyVesselMobDemob.Margin2 = 75;
 			this.qvaltxtSurveyVesselMobDemob.Name = "qvaltxtSurveyVesselMobDemob";
-			this.qvaltxtSurveyVesselMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtSurveyVesselMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtSurveyVesselMobDemob.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtSurveyVesselMobDemob.TabIndex = 42;
 			this.qvaltxtSurveyVesselMobDemob.TabStop = false;
@@ -401,7 +401,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtSurveyVesselRockInstallation.Margin1 = 25;
 			this.qvaltxtSurveyVesselRockInstallation.Margin2 = 75;
 			this.qvaltxtSurveyVesselRockInstallation.Name = "qvaltxtSurveyVesselRockInstallation";
-			this.qvaltxtSurveyVesselRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtSurveyVesselRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtSurveyVesselRockInstallation.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtSurveyVesselRockInstallation.TabIndex = 38;
 			this.qvaltxtSurveyVesselRockInstallation.TabStop = false;
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtSurveyVesselSurveying.Margin1 = 25;
 			this.qvaltxtSurveyVesselSurveying.Margin2 = 75;
 			this.qvaltxtSurveyVesselSurveying.Name = "qvaltxtSurveyVesselSurveying";
-			this.qvaltxtSurveyVesselSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtSurveyVesselSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtSurveyVesselSurveying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtSurveyVesselSurveying.TabIndex = 37;
 			this.qvaltxtSurveyVesselSurveying.TabStop = false;
@@ -425,7 +425,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtSurveyVesselTestComm.Margin1 = 25;
 			this.qvaltxtSurveyVesselTestComm.Margin2 = 75;
 			this.qvaltxtSurveyVesselTestComm.Name = "qvaltxtSurveyVesselTestComm";
-			this.qvaltxtSurveyVesselTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtSurveyVesselTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtSurveyVesselTestComm.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtSurveyVesselTestComm.TabIndex = 36;
 			this.qvaltxtSurveyVesselTestComm.TabStop = false;
@@ -437,7 +437,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtSurveyVesselCableLaying.Margin1 = 25;
 			this.qvaltxtSurveyVesselCableLaying.Margin2 = 75;
 			this.qvaltxtSurveyVesselCableLaying.Name = "qvaltxtSurveyVesselCableLaying";
-			this.qvaltxtSurveyVesselCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtSurveyVesselCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtSurveyVesselCableLaying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtSurveyVesselCableLaying.TabIndex = 35;
 			this.qvaltxtSurveyVesselCableLaying.TabStop = false;
@@ -449,7 +449,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtSurveyVesselTotal.Margin1 = 25;
 			this.qvaltxtSurveyVesselTotal.Margin2 = 75;
 			this.qvaltxtSurveyVesselTotal.Name = "qvaltxtSurveyVesselTotal";
-			this.qvaltxtSurveyVesselTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtSurveyVesselTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtSurveyVesselTotal.ReadOnly = true;
 			this.qvaltxtSurveyVesselTotal.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtSurveyVesselTotal.TabIndex = 43;
@@ -462,7 +462,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtRockInstallVesselMobDemob.Margin1 = 25;
 			this.qvaltxtRockInstallVesselMobDemob.Margin2 = 75;
 			this.qvaltxtRockInstallVesselMobDemob.Name = "qvaltxtRockInstallVesselMobDemob";
-			this.qvaltxtRockInstallVesselMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtRockInstallVesselMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtRockInstallVesselMobDemob.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtRockInstallVesselMobDemob.TabIndex = 51;
 			this.qvaltxtRockInstallVesselMobDemob.TabStop = false;
@@ -474,7 +474,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtRockInstallVesselRockInstallation.Margin1 = 25;
 			this.qvaltxtRockInstallVesselRockInstallation.Margin2 = 75;
 			this.qvaltxtRockInstallVesselRockInstallation.Name = "qvaltxtRockInstallVesselRockInstallation";
-			this.qvaltxtRockInstallVesselRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtRockInstallVesselRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtRockInstallVesselRockInstallation.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtRockInstallVesselRockInstallation.TabIndex = 47;
 			this.qvaltxtRockInstallVesselRockInstallation.TabStop = false;
@@ -486,7 +486,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtRockInstallVesselSurveying.Margin1 = 25;
 			this.qvaltxtRockInstallVesselSurveying.Margin2 = 75;
 			this.qvaltxtRockInstallVesselSurveying.Name = "qvaltxtRockInstallVesselSurveying";
-			this.qvaltxtRockInstallVesselSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtRockInstallVesselSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtRockInstallVesselSurveying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtRockInstallVesselSurveying.TabIndex = 46;
 			this.qvaltxtRockInstallVesselSurveying.TabStop = false;
@@ -498,7 +498,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtRockInstallVesselTestComm.Margin1 = 25;
 			this.qvaltxtRockInstallVesselTestComm.Margin2 = 75;
 			this.qvaltxtRockInstallVesselTestComm.Name = "qvaltxtRockInstallVesselTestComm";
-			this.qvaltxtRockInstallVesselTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtRockInstallVesselTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtRockInstallVesselTestComm.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtRockInstallVesselTestComm.TabIndex = 45;
 			this.qvaltxtRockInstallVesselTestComm.TabStop = false;
@@ -510,7 +510,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtRockInstallVesselCableLaying.Margin1 = 25;
 			this.qvaltxtRockInstallVesselCableLaying.Margin2 = 75;
 			this.qvaltxtRockInstallVesselCableLaying.Name = "qvaltxtRockInstallVesselCableLaying";
-			this.qvaltxtRockInstallVesselCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtRockInstallVesselCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtRockInstallVesselCableLaying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtRockInstallVesselCableLaying.TabIndex = 44;
 			this.qvaltxtRockInstallVesselCableLaying.TabStop = false;
@@ -522,7 +522,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtRockInstallVesselTotal.Margin1 = 25;
 			this.qvaltxtRockInstallVesselTotal.Margin2 = 75;
 			this.qvaltxtRockInstallVesselTotal.Name = "qvaltxtRockInstallVesselTotal";
-			this.qvaltxtRockInstallVesselTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtRockInstallVesselTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtRockInstallVesselTotal.ReadOnly = true;
 			this.qvaltxtRockInstallVesselTotal.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtRockInstallVesselTotal.TabIndex = 52;
@@ -535,7 +535,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtSurveyVesselShoreApproach.Margin1 = 25;
 			this.qvaltxtSurveyVesselShoreApproach.Margin2 = 75;
 			this.qvaltxtSurveyVesselShoreApproach.Name = "qvaltxtSurveyVesselShoreApproach";
-			this.qvaltxtSurveyVesselShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtSurveyVesselShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtSurveyVesselShoreApproach.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtSurveyVesselShoreApproach.TabIndex = 39;
 			this.qvaltxtSurveyVesselShoreApproach.TabStop = false;
@@ -547,7 +547,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtBargeShoreApproach.Margin1 = 25;
 			this.qvaltxtBargeShoreApproach.Margin2 = 75;
 			this.qvaltxtBargeShoreApproach.Name = "qvaltxtBargeShoreApproach";
-			this.qvaltxtBargeShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtBargeShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtBargeShoreApproach.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtBargeShoreApproach.TabIndex = 21;
 			this.qvaltxtBargeShoreApproach.TabStop = false;
@@ -559,7 +559,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtCableLaySpreadShoreApproach.Margin1 = 25;
 			this.qvaltxtCableLaySpreadShoreApproach.Margin2 = 75;
 			this.qvaltxtCableLaySpreadShoreApproach.Name = "qvaltxtCableLaySpreadShoreApproach";
-			this.qvaltxtCableLaySpreadShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCableLaySpreadShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCableLaySpreadShoreApproach.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtCableLaySpreadShoreApproach.TabIndex = 12;
 			this.qvaltxtCableLaySpreadShoreApproach.TabStop = false;
@@ -571,7 +571,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMediumAhtsShoreApproach.Margin1 = 25;
 			this.qvaltxtMediumAhtsShoreApproach.Margin2 = 75;
 			this.qvaltxtMediumAhtsShoreApproach.Name = "qvaltxtMediumAhtsShoreApproach";
-			this.qvaltxtMediumAhtsShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtMediumAhtsShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtMediumAhtsShoreApproach.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtMediumAhtsShoreApproach.TabIndex = 30;
 			this.qvaltxtMediumAhtsShoreApproach.TabStop = false;
@@ -583,7 +583,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtRockInstallVesselShoreApproach.Margin1 = 25;
 			this.qvaltxtRockInstallVesselShoreApproach.Margin2 = 75;
 			this.qvaltxtRockInstallVesselShoreApproach.Name = "qvaltxtRockInstallVesselShoreApproach";
-			this.qvaltxtRockInstallVesselShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtRockInstallVesselShoreApproach.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtRockInstallVesselShoreApproach.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtRockInstallVesselShoreApproach.TabIndex = 48;
 			this.qvaltxtRockInstallVesselShoreApproach.TabStop = false;
@@ -683,7 +683,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtBargeCableLaying.Margin1 = 25;
 			this.qvaltxtBargeCableLaying.Margin2 = 75;
 			this.qvaltxtBargeCableLaying.Name = "qvaltxtBargeCableLaying";
-			this.qvaltxtBargeCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtBargeCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtBargeCableLaying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtBargeCableLaying.TabIndex = 17;
 			this.qvaltxtBargeCableLaying.TabStop = false;
@@ -695,7 +695,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtBargeTestComm.Margin1 = 25;
 			this.qvaltxtBargeTestComm.Margin2 = 75;
 			this.qvaltxtBargeTestComm.Name = "qvaltxtBargeTestComm";
-			this.qvaltxtBargeTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtBargeTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtBargeTestComm.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtBargeTestComm.TabIndex = 18;
 			this.qvaltxtBargeTestComm.TabStop = false;
@@ -707,7 +707,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMediumAhtsCableLaying.Margin1 = 25;
 			this.qvaltxtMediumAhtsCableLaying.Margin2 = 75;
 			this.qvaltxtMediumAhtsCableLaying.Name = "qvaltxtMediumAhtsCableLaying";
-			this.qvaltxtMediumAhtsCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtMediumAhtsCableLaying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtMediumAhtsCableLaying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtMediumAhtsCableLaying.TabIndex = 26;
 			this.qvaltxtMediumAhtsCableLaying.TabStop = false;
@@ -719,7 +719,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMediumAhtsTestComm.Margin1 = 25;
 			this.qvaltxtMediumAhtsTestComm.Margin2 = 75;
 			this.qvaltxtMediumAhtsTestComm.Name = "qvaltxtMediumAhtsTestComm";
-			this.qvaltxtMediumAhtsTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtMediumAhtsTestComm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtMediumAhtsTestComm.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtMediumAhtsTestComm.TabIndex = 27;
 			this.qvaltxtMediumAhtsTestComm.TabStop = false;
@@ -731,7 +731,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtBargeSurveying.Margin1 = 25;
 			this.qvaltxtBargeSurveying.Margin2 = 75;
 			this.qvaltxtBargeSurveying.Name = "qvaltxtBargeSurveying";
-			this.qvaltxtBargeSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtBargeSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtBargeSurveying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtBargeSurveying.TabIndex = 19;
 			this.qvaltxtBargeSurveying.TabStop = false;
@@ -743,7 +743,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtBargeRockInstallation.Margin1 = 25;
 			this.qvaltxtBargeRockInstallation.Margin2 = 75;
 			this.qvaltxtBargeRockInstallation.Name = "qvaltxtBargeRockInstallation";
-			this.qvaltxtBargeRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtBargeRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtBargeRockInstallation.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtBargeRockInstallation.TabIndex = 20;
 			this.qvaltxtBargeRockInstallation.TabStop = false;
@@ -755,7 +755,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtBargeMobDemob.Margin1 = 25;
 			this.qvaltxtBargeMobDemob.Margin2 = 75;
 			this.qvaltxtBargeMobDemob.Name = "qvaltxtBargeMobDemob";
-			this.qvaltxtBargeMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtBargeMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtBargeMobDemob.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtBargeMobDemob.TabIndex = 24;
 			this.qvaltxtBargeMobDemob.TabStop = false;
@@ -767,7 +767,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtBargeTotal.Margin1 = 25;
 			this.qvaltxtBargeTotal.Margin2 = 75;
 			this.qvaltxtBargeTotal.Name = "qvaltxtBargeTotal";
-			this.qvaltxtBargeTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtBargeTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtBargeTotal.ReadOnly = true;
 			this.qvaltxtBargeTotal.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtBargeTotal.TabIndex = 25;
@@ -780,7 +780,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMediumAhtsSurveying.Margin1 = 25;
 			this.qvaltxtMediumAhtsSurveying.Margin2 = 75;
 			this.qvaltxtMediumAhtsSurveying.Name = "qvaltxtMediumAhtsSurveying";
-			this.qvaltxtMediumAhtsSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtMediumAhtsSurveying.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtMediumAhtsSurveying.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtMediumAhtsSurveying.TabIndex = 28;
 			this.qvaltxtMediumAhtsSurveying.TabStop = false;
@@ -792,7 +792,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMediumAhtsRockInstallation.Margin1 = 25;
 			this.qvaltxtMediumAhtsRockInstallation.Margin2 = 75;
 			this.qvaltxtMediumAhtsRockInstallation.Name = "qvaltxtMediumAhtsRockInstallation";
-			this.qvaltxtMediumAhtsRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtMediumAhtsRockInstallation.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtMediumAhtsRockInstallation.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtMediumAhtsRockInstallation.TabIndex = 29;
 			this.qvaltxtMediumAhtsRockInstallation.TabStop = false;
@@ -804,7 +804,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMediumAhtsMobDemob.Margin1 = 25;
 			this.qvaltxtMediumAhtsMobDemob.Margin2 = 75;
 			this.qvaltxtMediumAhtsMobDemob.Name = "qvaltxtMediumAhtsMobDemob";
-			this.qvaltxtMediumAhtsMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtMediumAhtsMobDemob.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtMediumAhtsMobDemob.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtMediumAhtsMobDemob.TabIndex = 33;
 			this.qvaltxtMediumAhtsMobDemob.TabStop = false;
@@ -816,7 +816,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMediumAhtsTotal.Margin1 = 25;
 			this.qvaltxtMediumAhtsTotal.Margin2 = 75;
 			this.qvaltxtMediumAhtsTotal.Name = "qvaltxtMediumAhtsTotal";
-			this.qvaltxtMediumAhtsTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtMediumAhtsTotal.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtMediumAhtsTotal.ReadOnly = true;
 			this.qvaltxtMediumAhtsTotal.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtMediumAhtsTotal.TabIndex = 34;
@@ -898,7 +898,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtRockInstallVesselWeatherDowntime.Margin1 = 25;
 			this.qvaltxtRockInstallVesselWeatherDowntime.Margin2 = 75;
 			this.qvaltxtRockInstallVesselWeatherDowntime.Name = "qvaltxtRockInstallVesselWeatherDowntime";
-			this.qvaltxtRockInstallVesselWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtRockInstallVesselWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtRockInstallVesselWeatherDowntime.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtRockInstallVesselWeatherDowntime.TabIndex = 50;
 			this.qvaltxtRockInstallVesselWeatherDowntime.TabStop = false;
@@ -910,7 +910,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtSurveyVesselWeatherDowntime.Margin1 = 25;
 			this.qvaltxtSurveyVesselWeatherDowntime.Margin2 = 75;
 			this.qvaltxtSurveyVesselWeatherDowntime.Name = "qvaltxtSurveyVesselWeatherDowntime";
-			this.qvaltxtSurveyVesselWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtSurveyVesselWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtSurveyVesselWeatherDowntime.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtSurveyVesselWeatherDowntime.TabIndex = 41;
 			this.qvaltxtSurveyVesselWeatherDowntime.TabStop = false;
@@ -922,7 +922,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMediumAhtsWeatherDowntime.Margin1 = 25;
 			this.qvaltxtMediumAhtsWeatherDowntime.Margin2 = 75;
 			this.qvaltxtMediumAhtsWeatherDowntime.Name = "qvaltxtMediumAhtsWeatherDowntime";
-			this.qvaltxtMediumAhtsWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtMediumAhtsWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtMediumAhtsWeatherDowntime.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtMediumAhtsWeatherDowntime.TabIndex = 32;
 			this.qvaltxtMediumAhtsWeatherDowntime.TabStop = false;
@@ -934,7 +934,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtBargeWeatherDowntime.Margin1 = 25;
 			this.qvaltxtBargeWeatherDowntime.Margin2 = 75;
 			this.qvaltxtBargeWeatherDowntime.Name = "qvaltxtBargeWeatherDowntime";
-			this.qvaltxtBargeWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtBargeWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtBargeWeatherDowntime.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtBargeWeatherDowntime.TabIndex = 23;
 			this.qvaltxtBargeWeatherDowntime.TabStop = false;
@@ -946,7 +946,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtCableLaySpreadWeatherDowntime.Margin1 = 25;
 			this.qvaltxtCableLaySpreadWeatherDowntime.Margin2 = 75;
 			this.qvaltxtCableLaySpreadWeatherDowntime.Name = "qvaltxtCableLaySpreadWeatherDowntime";
-			this.qvaltxtCableLaySpreadWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCableLaySpreadWeatherDowntime.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCableLaySpreadWeatherDowntime.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtCableLaySpreadWeatherDowntime.TabIndex = 14;
 			this.qvaltxtCableLaySpreadWeatherDowntime.TabStop = false;
@@ -958,7 +958,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtRockInstallVesselTransitLoadout.Margin1 = 25;
 			this.qvaltxtRockInstallVesselTransitLoadout.Margin2 = 75;
 			this.qvaltxtRockInstallVesselTransitLoadout.Name = "qvaltxtRockInstallVesselTransitLoadout";
-			this.qvaltxtRockInstallVesselTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtRockInstallVesselTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtRockInstallVesselTransitLoadout.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtRockInstallVesselTransitLoadout.TabIndex = 49;
 			this.qvaltxtRockInstallVesselTransitLoadout.TabStop = false;
@@ -970,7 +970,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtSurveyVesselTransitLoadout.Margin1 = 25;
 			this.qvaltxtSurveyVesselTransitLoadout.Margin2 = 75;
 			this.qvaltxtSurveyVesselTransitLoadout.Name = "qvaltxtSurveyVesselTransitLoadout";
-			this.qvaltxtSurveyVesselTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtSurveyVesselTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtSurveyVesselTransitLoadout.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtSurveyVesselTransitLoadout.TabIndex = 40;
 			this.qvaltxtSurveyVesselTransitLoadout.TabStop = false;
@@ -982,7 +982,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtMediumAhtsTransitLoadout.Margin1 = 25;
 			this.qvaltxtMediumAhtsTransitLoadout.Margin2 = 75;
 			this.qvaltxtMediumAhtsTransitLoadout.Name = "qvaltxtMediumAhtsTransitLoadout";
-			this.qvaltxtMediumAhtsTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtMediumAhtsTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtMediumAhtsTransitLoadout.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtMediumAhtsTransitLoadout.TabIndex = 31;
 			this.qvaltxtMediumAhtsTransitLoadout.TabStop = false;
@@ -994,7 +994,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtBargeTransitLoadout.Margin1 = 25;
 			this.qvaltxtBargeTransitLoadout.Margin2 = 75;
 			this.qvaltxtBargeTransitLoadout.Name = "qvaltxtBargeTransitLoadout";
-			this.qvaltxtBargeTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtBargeTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtBargeTransitLoadout.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtBargeTransitLoadout.TabIndex = 22;
 			this.qvaltxtBargeTransitLoadout.TabStop = false;
@@ -1006,7 +1006,7 @@ namespace RalnoTo.Questor.Presentation
 			this.qvaltxtCableLaySpreadTransitLoadout.Margin1 = 25;
 			this.qvaltxtCableLaySpreadTransitLoadout.Margin2 = 75;
 			this.qvaltxtCableLaySpreadTransitLoadout.Name = "qvaltxtCableLaySpreadTransitLoadout";
-			this.qvaltxtCableLaySpreadTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCableLaySpreadTransitLoadout.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCableLaySpreadTransitLoadout.Size = new System.Drawing.Size(75, 25);
 			this.qvaltxtCableLaySpreadTransitLoadout.TabIndex = 13;
 			this.qvaltxtCableLaySpreadTransitLoadout.TabStop = false;

@@ -295,7 +295,7 @@ namespace RalnoTo.Questor.Presentation
             qvaltxtTotalFoundationArea.Margin1 = 175;
             qvaltxtTotalFoundationArea.Margin2 = 250;
             qvaltxtTotalFoundationArea.Name = "qvaltxtTotalFoundationArea";
-            qvaltxtTotalFoundationArea.Precision = new QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.ABSOLUTE, 0);
+            qvaltxtTotalFoundationArea.Precision = new QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
             qvaltxtTotalFoundationArea.Size = new System.Drawing.Size(280, 24);
             qvaltxtTotalFoundationArea.TabIndex = 0;
             qvaltxtTotalFoundationArea.TabStop = false;
@@ -307,7 +307,7 @@ namespace RalnoTo.Questor.Presentation
             qvaltxtTotalPlotArea.Margin1 = 175;
             qvaltxtTotalPlotArea.Margin2 = 250;
             qvaltxtTotalPlotArea.Name = "qvaltxtTotalPlotArea";
-            qvaltxtTotalPlotArea.Precision = new QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.ABSOLUTE, 0);
+            qvaltxtTotalPlotArea.Precision = new QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
             qvaltxtTotalPlotArea.Size = new System.Drawing.Size(280, 24);
             qvaltxtTotalPlotArea.TabIndex = 3;
             qvaltxtTotalPlotArea.TabStop = false;
@@ -319,7 +319,7 @@ namespace RalnoTo.Questor.Presentation
             qvaltxtBuildings.Margin1 = 175;
             qvaltxtBuildings.Margin2 = 250;
             qvaltxtBuildings.Name = "qvaltxtBuildings";
-            qvaltxtBuildings.Precision = new QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.ABSOLUTE, 0);
+            qvaltxtBuildings.Precision = new QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
             qvaltxtBuildings.Size = new System.Drawing.Size(280, 24);
             qvaltxtBuildings.TabIndex = 2;
             qvaltxtBuildings.TabStop = false;
@@ -331,7 +331,7 @@ namespace RalnoTo.Questor.Presentation
             qvaltxtVehicularAccess.Margin1 = 175;
             qvaltxtVehicularAccess.Margin2 = 250;
             qvaltxtVehicularAccess.Name = "qvaltxtVehicularAccess";
-            qvaltxtVehicularAccess.Precision = new QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.ABSOLUTE, 0);
+            qvaltxtVehicularAccess.Precision = new QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
             qvaltxtVehicularAccess.Size = new System.Drawing.Size(280, 24);
             qvaltxtVehicularAccess.TabIndex = 1;
             qvaltxtVehicularAccess.TabStop = false;

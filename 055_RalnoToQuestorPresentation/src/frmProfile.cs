@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Reporting;
-using RalnoTo.Questor.Core.Units;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
@@ -1268,7 +1267,7 @@ namespace RalnoTo.Questor.Presentation
 			// get the required data out of the field dev level properties to display...
 			//
 			_oil                    = _qpropFieldDevLevel.Items("MainProduct").ToBoolean();
-			_daysInYear				= _qpropFieldDevLevel.Items("OnstreamDays").ToDouble(QUnitID.Days);
+			_daysInYear				= _qpropFieldDevLevel.Items("OnstreamDays").ToDouble(QUnitID.Time_Days);
 			_oilUnitDaily			= _qpropFieldDevLevel.Items("OilPeakRate").QUnit;
 			_oilUnitAnnual			= _qpropFieldDevLevel.Items("OilProfile").QUnit;
 			_gasUnitDaily			= _qpropFieldDevLevel.Items("GasPeakRate").QUnit;
@@ -1909,7 +1908,7 @@ namespace RalnoTo.Questor.Presentation
 			if(dlgProfileEdit.ShowDialog(this) == DialogResult.OK)
 			{
 				//recalculate the cumulative columns (once the user edited profile is recalculated).
-				_daysInYear = _qpropFieldDevLevel.Items("OnstreamDays").ToDouble(QUnitID.Days);
+				_daysInYear = _qpropFieldDevLevel.Items("OnstreamDays").ToDouble(QUnitID.Time_Days);
 				SetAToDConversions();
 				//refresh the contents of the labels.
 				// 31-March-08 v3.34 SCR.00014 - Work-Request-000467
@@ -1964,19 +1963,19 @@ namespace RalnoTo.Questor.Presentation
 				totalProductionInFieldConverted = CoreUnitDatabase.Convert(
 					_qpropFieldDevLevel.Items("OilProfile").QUnitCategory.ID,
 					_qpropFieldDevLevel.Items("OilProfile").QUnit.ID,
-					QUnitID.HydrocarbonLiquidVolumeRateBarrelsPerAnnum,
+					QUnitID.Liquid_volume_Oil_barrels,
 					totalProductionInField);
 
 				// This converted value is used only in the message text. The 1% check itself
 				// compares base-unit values.
 				totalProductionInFieldInReservesUnits = CoreUnitDatabase.Convert(
 					_qpropFieldDevLevel.Items("OilReserves").QUnitCategory.ID,
-					QUnitID.VolumeBarrels,
+					QUnitID.Liquid_volume_Oil_barrels,
 					_qpropFieldDevLevel.Items("OilReserves").QUnit.ID,
 					totalProductionInFieldConverted);
 
 				fieldReservesValue = _qpropFieldDevLevel.Items("OilReserves").ToDouble(_qpropFieldDevLevel.Items("OilReserves").QUnit.ID);
-				fieldReservesValueInReservesUnit = _qpropFieldDevLevel.Items("OilReserves").ToDouble(QUnitID.VolumeBarrels);
+				fieldReservesValueInReservesUnit = _qpropFieldDevLevel.Items("OilReserves").ToDouble(QUnitID.Liquid_volume_Oil_barrels);
 				fieldReservesUnit = _qpropFieldDevLevel.Items("OilReserves").QUnit.Abbr;
 			}
 			else
@@ -1987,17 +1986,17 @@ namespace RalnoTo.Questor.Presentation
 				totalProductionInFieldConverted = CoreUnitDatabase.Convert(
 					_qpropFieldDevLevel.Items("GasProfile").QUnitCategory.ID,
 					_qpropFieldDevLevel.Items("GasProfile").QUnit.ID,
-					QUnitID.GasVolumeRateStandardCubicFeetPerAnnum,
+					QUnitID.Gas_standard_volume_Standard_cubic_feet,
 					totalProductionInField);
 
 				totalProductionInFieldInReservesUnits = CoreUnitDatabase.Convert(
 					_qpropFieldDevLevel.Items("GasReserves").QUnitCategory.ID,
-					QUnitID.GasVolumeStandardCubicFeet,
+					QUnitID.Gas_standard_volume_Standard_cubic_feet,
 					_qpropFieldDevLevel.Items("GasReserves").QUnit.ID,
 					totalProductionInFieldConverted);
 
 				fieldReservesValue = _qpropFieldDevLevel.Items("GasReserves").ToDouble(_qpropFieldDevLevel.Items("GasReserves").QUnit.ID);
-				fieldReservesValueInReservesUnit = _qpropFieldDevLevel.Items("GasReserves").ToDouble(QUnitID.GasVolumeStandardCubicFeet);
+				fieldReservesValueInReservesUnit = _qpropFieldDevLevel.Items("GasReserves").ToDouble(QUnitID.Gas_standard_volume_Standard_cubic_feet);
 				fieldReservesUnit = _qpropFieldDevLevel.Items("GasReserves").QUnit.Abbr;
 			}
 
@@ -2033,13 +2032,13 @@ namespace RalnoTo.Questor.Presentation
 			{
 				// The actual reserves are written whichever button the user picks, including
 				// Cancel. The product that is not the main one is set to zero.
-				_qpropFieldDevLevel.Items("ActualOilReserves").Parse(totalProductionInFieldConverted, QUnitID.VolumeBarrels);
-				_qpropFieldDevLevel.Items("ActualGasReserves").Parse(0,QUnitID.GasVolumeStandardCubicFeet);
+				_qpropFieldDevLevel.Items("ActualOilReserves").Parse(totalProductionInFieldConverted, QUnitID.Liquid_volume_Oil_barrels);
+				_qpropFieldDevLevel.Items("ActualGasReserves").Parse(0,QUnitID.Gas_standard_volume_Standard_cubic_feet);
 			}
 			else
 			{
-				_qpropFieldDevLevel.Items("ActualOilReserves").Parse(0,QUnitID.VolumeBarrels);
-				_qpropFieldDevLevel.Items("ActualGasReserves").Parse(totalProductionInFieldConverted, QUnitID.GasVolumeStandardCubicFeet);
+				_qpropFieldDevLevel.Items("ActualOilReserves").Parse(0,QUnitID.Liquid_volume_Oil_barrels);
+				_qpropFieldDevLevel.Items("ActualGasReserves").Parse(totalProductionInFieldConverted, QUnitID.Gas_standard_volume_Standard_cubic_feet);
 			}
 
 			// Both actual reserves are switched to the units of the declared reserves, so both
@@ -2211,12 +2210,12 @@ namespace RalnoTo.Questor.Presentation
 			double oilDailyPeakRateConverted = CoreUnitDatabase.Convert(
 				_qpropFieldDevLevel.Items("OilPeakRate").QUnitCategory.ID,
 				_qpropFieldDevLevel.Items("OilPeakRate").QUnit.ID,
-				QUnitID.HydrocarbonLiquidVolumeRateBarrelsPerDay,
+				QUnitID.Liquid_volume_flow_Barrels_per_day,
 				1);
 			double oilAnnualProductionConverted = CoreUnitDatabase.Convert(
 				_qpropFieldDevLevel.Items("OilProfile").QUnitCategory.ID,
 				_qpropFieldDevLevel.Items("OilProfile").QUnit.ID,
-				QUnitID.HydrocarbonLiquidVolumeAnnualBarrelsPerAnnum,
+				QUnitID.Liquid_volume_Oil_barrels,
 				1);
 			// This gives the number of annual units in one daily unit over a year of onstream
 			// days. For example, with both units in barrels, 1 bbl/d * 365 days / 1 bbl/yr = 365,
@@ -2242,7 +2241,7 @@ namespace RalnoTo.Questor.Presentation
 			double gasAnnualProductionConverted = CoreUnitDatabase.Convert(
 				_qpropFieldDevLevel.Items("GasProfile").QUnitCategory.ID,
 				_qpropFieldDevLevel.Items("GasProfile").QUnit.ID,
-				QUnitID.GasVolumeAnnualStandardCubicFeet,
+				QUnitID.Gas_standard_volume_Standard_cubic_feet,
 				1);
 
 			_gasAToDConversion = gasDailyPeakRateConverted * _daysInYear / gasAnnualProductionConverted;
@@ -2254,13 +2253,13 @@ namespace RalnoTo.Questor.Presentation
 			double waterDailyPeakRateConverted = CoreUnitDatabase.Convert(
 				_waterUnitCategoryDaily.ID,
 				_waterUnitDaily.ID,
-				QUnitID.HydrocarbonLiquidVolumeRateBarrelsPerDay,
+				QUnitID.Liquid_volume_flow_Barrels_per_day,
 				1);
 
 			double waterAnnualProductionConverted = CoreUnitDatabase.Convert(
 				_waterUnitCategoryAnnual.ID,
 				_waterUnitAnnual.ID,
-				QUnitID.HydrocarbonLiquidVolumeAnnualBarrelsPerAnnum,
+				QUnitID.Liquid_volume_Oil_barrels,
 				1);
 			// Water uses the oil barrel rate and annual units as its reference, because its daily
 			// unit category is copied from OilPeakRate in init.
@@ -2273,13 +2272,13 @@ namespace RalnoTo.Questor.Presentation
 			double grossLiquidsDailyPeakRateConverted = CoreUnitDatabase.Convert(
 				_grossLiquidsUnitCategoryDaily.ID,
 				_grossLiquidsUnitDaily.ID,
-				QUnitID.HydrocarbonLiquidVolumeRateBarrelsPerDay,
+				QUnitID.Liquid_volume_flow_Barrels_per_day,
 				1);
 
 			double grossLiquidsAnnualProductionConverted = CoreUnitDatabase.Convert(
 				_grossLiquidsUnitCategoryAnnual.ID,
 				_grossLiquidsUnitAnnual.ID,
-				QUnitID.HydrocarbonLiquidVolumeAnnualBarrelsPerAnnum,
+				QUnitID.Liquid_volume_Oil_barrels,
 				1);
 
 			// Gross liquids use the same liquid barrel references as water, since both are built

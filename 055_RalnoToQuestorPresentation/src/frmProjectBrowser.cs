@@ -394,7 +394,7 @@ namespace RalnoTo.Questor.Presentation
 					if (!qv.IsNull)
 					{
 						strValue = qv.ToString();
-						if (qv.QUnit.ID != QUnitID.QuestorUnitNone)
+						if (qv.QUnit.ID != QUnitID.Dimensionless_Dimensionless)
 							strValue = strValue + " " + qv.QUnit.Abbr;
                         if (qv.IsEnum)
                             strValue += " (" + qv.ToInt().ToString() + ")";

@@ -58,7 +58,7 @@ namespace RalnoTo.Questor.Presentation
             // dialog opens.
             _projectCost.Calculate();
 
-            var prec = new Precision( QPrecisionType.Custom, 3 );
+            var prec = new Precision( QPrecisionType.DecimalPlaces, 3 );
 
             qvtbCapex.Precision = prec;
             qvtbDecom.Precision = prec;

@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.Presentation
       this.qtxtNumberOfMen.Margin2 = 165;
       this.qtxtNumberOfMen.Name = "qtxtNumberOfMen";
       precision1.Digits = 1;
-      precision1.Type = RalnoTo.Questor.Core.QPrecisionType.Integer;
+      precision1.Type = RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces;
       this.qtxtNumberOfMen.Precision = precision1;
       this.qtxtNumberOfMen.QValue = null;
       this.qtxtNumberOfMen.Size = new System.Drawing.Size(200, 24);

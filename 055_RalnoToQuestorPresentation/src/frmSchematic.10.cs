@@ -7,8 +7,6 @@ namespace RalnoTo.Questor.Presentation
     using System.Linq;
     using System.Windows.Forms;
     using Core;
-    using Core.SystemIO;
-    using Core.WindowsForms;
     using Core.Application;
     using CoreUI;
     using Domain.Component;

@@ -6,7 +6,6 @@ using DevExpress.XtraTreeList.Nodes;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Translation;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;

@@ -12,7 +12,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Reporting;
-using RalnoTo.Questor.Core.Systems;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.CoreUI.Controls;
 using RalnoTo.Questor.CoreUI.FaultHandling;
@@ -56,7 +55,7 @@ namespace RalnoTo.Questor.Presentation {
 		#region Fields
 
 		private static readonly ILog log = LogManager.GetLogger(typeof(frmSchematic));
-		private static readonly QPrecision _linkLabelLengthPrecision = new QPrecision(QPrecisionType.FixedDecimalPlaces, 3);
+		private static readonly QPrecision _linkLabelLengthPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
 		#endregion
 

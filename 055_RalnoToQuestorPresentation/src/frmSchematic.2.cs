@@ -15,7 +15,6 @@ using RalnoTo.Questor.Presentation.Schematic;
 using RalnoTo.Questor.Profile;
 using RalnoTo.Questor.Licensing;
 using RalnoTo.Questor.Core.Reporting;
-using RalnoTo.Questor.Core.Settings;
 using RalnoTo.Questor.Infrastructure.Contractor;
 using RalnoTo.Questor.Infrastructure.Drilling;
 using RalnoTo.Questor.CoreUI;

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using RalnoTo.Questor.Essentials;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Collections;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.Domain;

@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Presentation
 
 		private static string GetLengthText(double length_km, RalnoTo.Questor.Core.QPrecision precision)
 		{
-			return $"{System.Environment.NewLine}Length: {RoundAndUnitise(length_km, RalnoTo.Questor.Core.QUnitID.km, RalnoTo.Questor.Core.QUnitCategoryID.Length, precision)}";
+			return $"{System.Environment.NewLine}Length: {RoundAndUnitise(length_km, RalnoTo.Questor.Core.QUnitID.Length_Kilometres, RalnoTo.Questor.Core.QUnitCategoryID.LengthLong, precision)}";
 		}
 
 		private static string GetFlowrateText(
@@ -738,14 +738,14 @@ namespace RalnoTo.Questor.Presentation
 					// The property's value is used as the label, so the liquid line's caption
 					// follows the component.
 					var flowName = (component as RalnoTo.Questor.Domain.Component.IQTechnicalEngine).Properties["HCLiquidFlowName"]; // can vary between dense or diluted oil
-					linkCaption.Append(GetFlowrateText(flowName.ToString(), pipeline.FlowHCLiquidm3pers(), RalnoTo.Questor.Core.QUnitCategoryID.VolumeFlowrate, RalnoTo.Questor.Core.QUnitID.m3ps, precision));
-					linkCaption.Append(GetFlowrateText("Gas flowrate", pipeline.FlowGasMMscfd(), RalnoTo.Questor.Core.QUnitCategoryID.MassFlowrate, RalnoTo.Questor.Core.QUnitID.MMscfd, precision));
-					linkCaption.Append(GetFlowrateText("Water flowrate", pipeline.FlowWaterm3pers(), RalnoTo.Questor.Core.QUnitCategoryID.VolumeFlowrate, RalnoTo.Questor.Core.QUnitID.m3ps, precision));
+					linkCaption.Append(GetFlowrateText(flowName.ToString(), pipeline.FlowHCLiquidm3pers(), RalnoTo.Questor.Core.QUnitCategoryID.LiquidVolumeFlow, RalnoTo.Questor.Core.QUnitID.Liquid_volume_flow_Cubic_metres_per_second, precision));
+					linkCaption.Append(GetFlowrateText("Gas flowrate", pipeline.FlowGasMMscfd(), RalnoTo.Questor.Core.QUnitCategoryID.GasStandardFlow, RalnoTo.Questor.Core.QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, precision));
+					linkCaption.Append(GetFlowrateText("Water flowrate", pipeline.FlowWaterm3pers(), RalnoTo.Questor.Core.QUnitCategoryID.LiquidVolumeFlow, RalnoTo.Questor.Core.QUnitID.Liquid_volume_flow_Cubic_metres_per_second, precision));
 
 					linkCaption.AppendFormat("{0}Nominal diameter: {1} {2}",
 						System.Environment.NewLine,
 						precision.Round(pipeline.DiameterNominal()),
-						RalnoTo.Questor.QuestorShared.UnitHandler.DefaultUnitAbbreviation(RalnoTo.Questor.Core.QUnitCategoryID.DiameterSmall));
+						RalnoTo.Questor.QuestorShared.UnitHandler.DefaultUnitAbbreviation(RalnoTo.Questor.Core.QUnitCategoryID.PipelineDiameter));
 				}
 				else
 				{

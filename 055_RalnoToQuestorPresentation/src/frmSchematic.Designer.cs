@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using RalnoTo.Questor.Core.Application;
-using RalnoTo.Questor.Core.DataAccess;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;

@@ -19,7 +19,6 @@ using DevExpress.XtraTreeList;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Application;
-using RalnoTo.Questor.Core.Forms;
 using RalnoTo.Questor.CoreUI.Dialogs;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
@@ -140,7 +139,7 @@ namespace RalnoTo.Questor.Presentation
 
             // We need to ensure that the core unit database is properly
             // initialised before we can do any equipment cost evaluation
-            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.QuestorDatabase);
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
 
             //Initializes the toolbar on component tab pages
             InitComponentToolbar();

@@ -345,7 +345,7 @@ namespace RalnoTo.Questor.Presentation
 			var uValueUnitId = uValueQValue.QUnit.ID;
 			// Validity is checked in W/m²K whatever unit is shown, so the valid-value table only
 			// needs one unit.
-			var uValueInWatts = uValueQValue.ToDouble(QUnitID.W_per_m2degK);
+			var uValueInWatts = uValueQValue.ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
 			var insulationGeneralType = (InsulationGeneralType)insulationGeneralTypeQValue.ToInt();
 			var isHeatTransferCoeffifientValid = QuestorShared.InsulationHandler.IsHeatTransferCoefficientValidForInsulationGeneralType(insulationGeneralType,
 				uValueInWatts, uValueQValue.IsLocked);
@@ -353,7 +353,7 @@ namespace RalnoTo.Questor.Presentation
 			// If the valid value list changed, or the user changed the units while the value was invalid
 			if ((uValueComboBox.Tag == null) || !uValueComboBox.Tag.Equals(uValueUnitId) || !isHeatTransferCoeffifientValid)
 			{
-				uValueComboBox.Precision = new Precision(QPrecisionType.Decimals, 2);
+				uValueComboBox.Precision = new Precision(QPrecisionType.DecimalPlaces, 2);
 				uValueComboBox.Tag = uValueUnitId;
 			}
 

@@ -337,7 +337,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtFacForSubseaInert.Margin1 = 15;
             this.qvaltxtFacForSubseaInert.Margin2 = 90;
             this.qvaltxtFacForSubseaInert.Name = "qvaltxtFacForSubseaInert";
-            this.qvaltxtFacForSubseaInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtFacForSubseaInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtFacForSubseaInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtFacForSubseaInert.TabIndex = 29;
             this.qvaltxtFacForSubseaInert.TabStop = false;
@@ -349,7 +349,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtFacForSubseaFlush.Margin1 = 200;
             this.qvaltxtFacForSubseaFlush.Margin2 = 275;
             this.qvaltxtFacForSubseaFlush.Name = "qvaltxtFacForSubseaFlush";
-            this.qvaltxtFacForSubseaFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtFacForSubseaFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtFacForSubseaFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtFacForSubseaFlush.TabIndex = 28;
             this.qvaltxtFacForSubseaFlush.TabStop = false;
@@ -361,7 +361,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtElecBuildingsInert.Margin1 = 15;
             this.qvaltxtElecBuildingsInert.Margin2 = 90;
             this.qvaltxtElecBuildingsInert.Name = "qvaltxtElecBuildingsInert";
-            this.qvaltxtElecBuildingsInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtElecBuildingsInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtElecBuildingsInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtElecBuildingsInert.TabIndex = 31;
             this.qvaltxtElecBuildingsInert.TabStop = false;
@@ -373,7 +373,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtElecBuildingsFlush.Margin1 = 200;
             this.qvaltxtElecBuildingsFlush.Margin2 = 275;
             this.qvaltxtElecBuildingsFlush.Name = "qvaltxtElecBuildingsFlush";
-            this.qvaltxtElecBuildingsFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtElecBuildingsFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtElecBuildingsFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtElecBuildingsFlush.TabIndex = 30;
             this.qvaltxtElecBuildingsFlush.TabStop = false;
@@ -385,7 +385,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtBlastWallInert.Margin1 = 15;
             this.qvaltxtBlastWallInert.Margin2 = 90;
             this.qvaltxtBlastWallInert.Name = "qvaltxtBlastWallInert";
-            this.qvaltxtBlastWallInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtBlastWallInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtBlastWallInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtBlastWallInert.TabIndex = 21;
             this.qvaltxtBlastWallInert.TabStop = false;
@@ -397,7 +397,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtBlastWallFlush.Margin1 = 200;
             this.qvaltxtBlastWallFlush.Margin2 = 275;
             this.qvaltxtBlastWallFlush.Name = "qvaltxtBlastWallFlush";
-            this.qvaltxtBlastWallFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtBlastWallFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtBlastWallFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtBlastWallFlush.TabIndex = 20;
             this.qvaltxtBlastWallFlush.TabStop = false;
@@ -409,7 +409,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtFlareInert.Margin1 = 15;
             this.qvaltxtFlareInert.Margin2 = 90;
             this.qvaltxtFlareInert.Name = "qvaltxtFlareInert";
-            this.qvaltxtFlareInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtFlareInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtFlareInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtFlareInert.TabIndex = 25;
             this.qvaltxtFlareInert.TabStop = false;
@@ -421,7 +421,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtFlareFlush.Margin1 = 200;
             this.qvaltxtFlareFlush.Margin2 = 275;
             this.qvaltxtFlareFlush.Name = "qvaltxtFlareFlush";
-            this.qvaltxtFlareFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtFlareFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtFlareFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtFlareFlush.TabIndex = 24;
             this.qvaltxtFlareFlush.TabStop = false;
@@ -449,7 +449,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtPowerInert.Margin1 = 15;
             this.qvaltxtPowerInert.Margin2 = 90;
             this.qvaltxtPowerInert.Name = "qvaltxtPowerInert";
-            this.qvaltxtPowerInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtPowerInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtPowerInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtPowerInert.TabIndex = 27;
             this.qvaltxtPowerInert.TabStop = false;
@@ -461,7 +461,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtPowerFlush.Margin1 = 200;
             this.qvaltxtPowerFlush.Margin2 = 275;
             this.qvaltxtPowerFlush.Name = "qvaltxtPowerFlush";
-            this.qvaltxtPowerFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtPowerFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtPowerFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtPowerFlush.TabIndex = 26;
             this.qvaltxtPowerFlush.TabStop = false;
@@ -473,7 +473,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtUtilitiesInert.Margin1 = 15;
             this.qvaltxtUtilitiesInert.Margin2 = 90;
             this.qvaltxtUtilitiesInert.Name = "qvaltxtUtilitiesInert";
-            this.qvaltxtUtilitiesInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtUtilitiesInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtUtilitiesInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtUtilitiesInert.TabIndex = 23;
             this.qvaltxtUtilitiesInert.TabStop = false;
@@ -485,7 +485,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtQuartersInert.Margin1 = 15;
             this.qvaltxtQuartersInert.Margin2 = 90;
             this.qvaltxtQuartersInert.Name = "qvaltxtQuartersInert";
-            this.qvaltxtQuartersInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtQuartersInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtQuartersInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtQuartersInert.TabIndex = 19;
             this.qvaltxtQuartersInert.TabStop = false;
@@ -497,7 +497,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtDrillingInert.Margin1 = 15;
             this.qvaltxtDrillingInert.Margin2 = 90;
             this.qvaltxtDrillingInert.Name = "qvaltxtDrillingInert";
-            this.qvaltxtDrillingInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtDrillingInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtDrillingInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtDrillingInert.TabIndex = 17;
             this.qvaltxtDrillingInert.TabStop = false;
@@ -509,7 +509,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtCommsControlInert.Margin1 = 15;
             this.qvaltxtCommsControlInert.Margin2 = 90;
             this.qvaltxtCommsControlInert.Name = "qvaltxtCommsControlInert";
-            this.qvaltxtCommsControlInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtCommsControlInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtCommsControlInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtCommsControlInert.TabIndex = 15;
             this.qvaltxtCommsControlInert.TabStop = false;
@@ -521,7 +521,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtWaterInjectionInert.Margin1 = 15;
             this.qvaltxtWaterInjectionInert.Margin2 = 90;
             this.qvaltxtWaterInjectionInert.Name = "qvaltxtWaterInjectionInert";
-            this.qvaltxtWaterInjectionInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtWaterInjectionInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtWaterInjectionInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtWaterInjectionInert.TabIndex = 13;
             this.qvaltxtWaterInjectionInert.TabStop = false;
@@ -533,7 +533,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtGasCompressionInjLiftInert.Margin1 = 15;
             this.qvaltxtGasCompressionInjLiftInert.Margin2 = 90;
             this.qvaltxtGasCompressionInjLiftInert.Name = "qvaltxtGasCompressionInjLiftInert";
-            this.qvaltxtGasCompressionInjLiftInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtGasCompressionInjLiftInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtGasCompressionInjLiftInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtGasCompressionInjLiftInert.TabIndex = 11;
             this.qvaltxtGasCompressionInjLiftInert.TabStop = false;
@@ -545,7 +545,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtGasCompressionInert.Margin1 = 15;
             this.qvaltxtGasCompressionInert.Margin2 = 90;
             this.qvaltxtGasCompressionInert.Name = "qvaltxtGasCompressionInert";
-            this.qvaltxtGasCompressionInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtGasCompressionInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtGasCompressionInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtGasCompressionInert.TabIndex = 9;
             this.qvaltxtGasCompressionInert.TabStop = false;
@@ -557,7 +557,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtGasProcessingInert.Margin1 = 15;
             this.qvaltxtGasProcessingInert.Margin2 = 90;
             this.qvaltxtGasProcessingInert.Name = "qvaltxtGasProcessingInert";
-            this.qvaltxtGasProcessingInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtGasProcessingInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtGasProcessingInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtGasProcessingInert.TabIndex = 7;
             this.qvaltxtGasProcessingInert.TabStop = false;
@@ -569,7 +569,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtOilExportInert.Margin1 = 15;
             this.qvaltxtOilExportInert.Margin2 = 90;
             this.qvaltxtOilExportInert.Name = "qvaltxtOilExportInert";
-            this.qvaltxtOilExportInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtOilExportInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtOilExportInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtOilExportInert.TabIndex = 5;
             this.qvaltxtOilExportInert.TabStop = false;
@@ -581,7 +581,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtOilProcessingInert.Margin1 = 15;
             this.qvaltxtOilProcessingInert.Margin2 = 90;
             this.qvaltxtOilProcessingInert.Name = "qvaltxtOilProcessingInert";
-            this.qvaltxtOilProcessingInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtOilProcessingInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtOilProcessingInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtOilProcessingInert.TabIndex = 3;
             this.qvaltxtOilProcessingInert.TabStop = false;
@@ -593,7 +593,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtWellheadInert.Margin1 = 15;
             this.qvaltxtWellheadInert.Margin2 = 90;
             this.qvaltxtWellheadInert.Name = "qvaltxtWellheadInert";
-            this.qvaltxtWellheadInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtWellheadInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtWellheadInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtWellheadInert.TabIndex = 1;
             this.qvaltxtWellheadInert.TabStop = false;
@@ -605,7 +605,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtUtilitiesFlush.Margin1 = 200;
             this.qvaltxtUtilitiesFlush.Margin2 = 275;
             this.qvaltxtUtilitiesFlush.Name = "qvaltxtUtilitiesFlush";
-            this.qvaltxtUtilitiesFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtUtilitiesFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtUtilitiesFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtUtilitiesFlush.TabIndex = 22;
             this.qvaltxtUtilitiesFlush.TabStop = false;
@@ -617,7 +617,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtQuartersFlush.Margin1 = 200;
             this.qvaltxtQuartersFlush.Margin2 = 275;
             this.qvaltxtQuartersFlush.Name = "qvaltxtQuartersFlush";
-            this.qvaltxtQuartersFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtQuartersFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtQuartersFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtQuartersFlush.TabIndex = 18;
             this.qvaltxtQuartersFlush.TabStop = false;
@@ -629,7 +629,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtDrillingFlush.Margin1 = 200;
             this.qvaltxtDrillingFlush.Margin2 = 275;
             this.qvaltxtDrillingFlush.Name = "qvaltxtDrillingFlush";
-            this.qvaltxtDrillingFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtDrillingFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtDrillingFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtDrillingFlush.TabIndex = 16;
             this.qvaltxtDrillingFlush.TabStop = false;
@@ -641,7 +641,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtCommsControlFlush.Margin1 = 200;
             this.qvaltxtCommsControlFlush.Margin2 = 275;
             this.qvaltxtCommsControlFlush.Name = "qvaltxtCommsControlFlush";
-            this.qvaltxtCommsControlFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtCommsControlFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtCommsControlFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtCommsControlFlush.TabIndex = 14;
             this.qvaltxtCommsControlFlush.TabStop = false;
@@ -653,7 +653,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtWaterInjectionFlush.Margin1 = 200;
             this.qvaltxtWaterInjectionFlush.Margin2 = 275;
             this.qvaltxtWaterInjectionFlush.Name = "qvaltxtWaterInjectionFlush";
-            this.qvaltxtWaterInjectionFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtWaterInjectionFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtWaterInjectionFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtWaterInjectionFlush.TabIndex = 12;
             this.qvaltxtWaterInjectionFlush.TabStop = false;
@@ -665,7 +665,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtGasCompressionInjLiftFlush.Margin1 = 200;
             this.qvaltxtGasCompressionInjLiftFlush.Margin2 = 275;
             this.qvaltxtGasCompressionInjLiftFlush.Name = "qvaltxtGasCompressionInjLiftFlush";
-            this.qvaltxtGasCompressionInjLiftFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtGasCompressionInjLiftFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtGasCompressionInjLiftFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtGasCompressionInjLiftFlush.TabIndex = 10;
             this.qvaltxtGasCompressionInjLiftFlush.TabStop = false;
@@ -677,7 +677,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtGasCompressionFlush.Margin1 = 200;
             this.qvaltxtGasCompressionFlush.Margin2 = 275;
             this.qvaltxtGasCompressionFlush.Name = "qvaltxtGasCompressionFlush";
-            this.qvaltxtGasCompressionFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtGasCompressionFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtGasCompressionFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtGasCompressionFlush.TabIndex = 8;
             this.qvaltxtGasCompressionFlush.TabStop = false;
@@ -689,7 +689,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtGasProcessingFlush.Margin1 = 200;
             this.qvaltxtGasProcessingFlush.Margin2 = 275;
             this.qvaltxtGasProcessingFlush.Name = "qvaltxtGasProcessingFlush";
-            this.qvaltxtGasProcessingFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtGasProcessingFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtGasProcessingFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtGasProcessingFlush.TabIndex = 6;
             this.qvaltxtGasProcessingFlush.TabStop = false;
@@ -701,7 +701,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtOilExportFlush.Margin1 = 200;
             this.qvaltxtOilExportFlush.Margin2 = 275;
             this.qvaltxtOilExportFlush.Name = "qvaltxtOilExportFlush";
-            this.qvaltxtOilExportFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtOilExportFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtOilExportFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtOilExportFlush.TabIndex = 4;
             this.qvaltxtOilExportFlush.TabStop = false;
@@ -713,7 +713,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtOilProcessingFlush.Margin1 = 200;
             this.qvaltxtOilProcessingFlush.Margin2 = 275;
             this.qvaltxtOilProcessingFlush.Name = "qvaltxtOilProcessingFlush";
-            this.qvaltxtOilProcessingFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtOilProcessingFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtOilProcessingFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtOilProcessingFlush.TabIndex = 2;
             this.qvaltxtOilProcessingFlush.TabStop = false;
@@ -725,7 +725,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtWellheadFlush.Margin1 = 200;
             this.qvaltxtWellheadFlush.Margin2 = 275;
             this.qvaltxtWellheadFlush.Name = "qvaltxtWellheadFlush";
-            this.qvaltxtWellheadFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtWellheadFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtWellheadFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtWellheadFlush.TabIndex = 0;
             this.qvaltxtWellheadFlush.TabStop = false;
@@ -775,7 +775,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtOthersInert.Margin1 = 15;
             this.qvaltxtOthersInert.Margin2 = 90;
             this.qvaltxtOthersInert.Name = "qvaltxtOthersInert";
-            this.qvaltxtOthersInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtOthersInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtOthersInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtOthersInert.TabIndex = 9;
             this.qvaltxtOthersInert.TabStop = false;
@@ -787,7 +787,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtInstrumentsInert.Margin1 = 15;
             this.qvaltxtInstrumentsInert.Margin2 = 90;
             this.qvaltxtInstrumentsInert.Name = "qvaltxtInstrumentsInert";
-            this.qvaltxtInstrumentsInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtInstrumentsInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtInstrumentsInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtInstrumentsInert.TabIndex = 7;
             this.qvaltxtInstrumentsInert.TabStop = false;
@@ -799,7 +799,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtElectricalsInert.Margin1 = 15;
             this.qvaltxtElectricalsInert.Margin2 = 90;
             this.qvaltxtElectricalsInert.Name = "qvaltxtElectricalsInert";
-            this.qvaltxtElectricalsInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtElectricalsInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtElectricalsInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtElectricalsInert.TabIndex = 5;
             this.qvaltxtElectricalsInert.TabStop = false;
@@ -811,7 +811,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtPipingInert.Margin1 = 15;
             this.qvaltxtPipingInert.Margin2 = 90;
             this.qvaltxtPipingInert.Name = "qvaltxtPipingInert";
-            this.qvaltxtPipingInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtPipingInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtPipingInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtPipingInert.TabIndex = 3;
             this.qvaltxtPipingInert.TabStop = false;
@@ -823,7 +823,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtSteelInert.Margin1 = 15;
             this.qvaltxtSteelInert.Margin2 = 90;
             this.qvaltxtSteelInert.Name = "qvaltxtSteelInert";
-            this.qvaltxtSteelInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtSteelInert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtSteelInert.Size = new System.Drawing.Size(90, 24);
             this.qvaltxtSteelInert.TabIndex = 1;
             this.qvaltxtSteelInert.TabStop = false;
@@ -835,7 +835,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtInstrumentsFlush.Margin1 = 200;
             this.qvaltxtInstrumentsFlush.Margin2 = 275;
             this.qvaltxtInstrumentsFlush.Name = "qvaltxtInstrumentsFlush";
-            this.qvaltxtInstrumentsFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtInstrumentsFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtInstrumentsFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtInstrumentsFlush.TabIndex = 6;
             this.qvaltxtInstrumentsFlush.TabStop = false;
@@ -847,7 +847,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtPipingFlush.Margin1 = 200;
             this.qvaltxtPipingFlush.Margin2 = 275;
             this.qvaltxtPipingFlush.Name = "qvaltxtPipingFlush";
-            this.qvaltxtPipingFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtPipingFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtPipingFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtPipingFlush.TabIndex = 2;
             this.qvaltxtPipingFlush.TabStop = false;
@@ -859,7 +859,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtOthersFlush.Margin1 = 200;
             this.qvaltxtOthersFlush.Margin2 = 275;
             this.qvaltxtOthersFlush.Name = "qvaltxtOthersFlush";
-            this.qvaltxtOthersFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtOthersFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtOthersFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtOthersFlush.TabIndex = 8;
             this.qvaltxtOthersFlush.TabStop = false;
@@ -871,7 +871,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtElectricalsFlush.Margin1 = 200;
             this.qvaltxtElectricalsFlush.Margin2 = 275;
             this.qvaltxtElectricalsFlush.Name = "qvaltxtElectricalsFlush";
-            this.qvaltxtElectricalsFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtElectricalsFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtElectricalsFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtElectricalsFlush.TabIndex = 4;
             this.qvaltxtElectricalsFlush.TabStop = false;
@@ -883,7 +883,7 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtSteelFlush.Margin1 = 200;
             this.qvaltxtSteelFlush.Margin2 = 275;
             this.qvaltxtSteelFlush.Name = "qvaltxtSteelFlush";
-            this.qvaltxtSteelFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.Accounting, 1);
+            this.qvaltxtSteelFlush.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtSteelFlush.Size = new System.Drawing.Size(275, 24);
             this.qvaltxtSteelFlush.TabIndex = 0;
             this.qvaltxtSteelFlush.TabStop = false;

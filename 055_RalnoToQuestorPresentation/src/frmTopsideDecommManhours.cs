@@ -323,7 +323,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtFacForSubseaRemoval.Margin1 = 15;
       this.qvaltxtFacForSubseaRemoval.Margin2 = 90;
       this.qvaltxtFacForSubseaRemoval.Name = "qvaltxtFacForSubseaRemoval";
-      this.qvaltxtFacForSubseaRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtFacForSubseaRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtFacForSubseaRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtFacForSubseaRemoval.TabIndex = 29;
       this.qvaltxtFacForSubseaRemoval.TabStop = false;
@@ -335,7 +335,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtFacForSubseaDecomm.Margin1 = 200;
       this.qvaltxtFacForSubseaDecomm.Margin2 = 275;
       this.qvaltxtFacForSubseaDecomm.Name = "qvaltxtFacForSubseaDecomm";
-      this.qvaltxtFacForSubseaDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtFacForSubseaDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtFacForSubseaDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtFacForSubseaDecomm.TabIndex = 28;
       this.qvaltxtFacForSubseaDecomm.TabStop = false;
@@ -347,7 +347,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtElecBuildingsRemoval.Margin1 = 15;
       this.qvaltxtElecBuildingsRemoval.Margin2 = 90;
       this.qvaltxtElecBuildingsRemoval.Name = "qvaltxtElecBuildingsRemoval";
-      this.qvaltxtElecBuildingsRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtElecBuildingsRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtElecBuildingsRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtElecBuildingsRemoval.TabIndex = 31;
       this.qvaltxtElecBuildingsRemoval.TabStop = false;
@@ -359,7 +359,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtElecBuildingsDecomm.Margin1 = 200;
       this.qvaltxtElecBuildingsDecomm.Margin2 = 275;
       this.qvaltxtElecBuildingsDecomm.Name = "qvaltxtElecBuildingsDecomm";
-      this.qvaltxtElecBuildingsDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtElecBuildingsDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtElecBuildingsDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtElecBuildingsDecomm.TabIndex = 30;
       this.qvaltxtElecBuildingsDecomm.TabStop = false;
@@ -371,7 +371,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtBlastWallRemoval.Margin1 = 15;
       this.qvaltxtBlastWallRemoval.Margin2 = 90;
       this.qvaltxtBlastWallRemoval.Name = "qvaltxtBlastWallRemoval";
-      this.qvaltxtBlastWallRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtBlastWallRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtBlastWallRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtBlastWallRemoval.TabIndex = 21;
       this.qvaltxtBlastWallRemoval.TabStop = false;
@@ -383,7 +383,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtBlastWallDecomm.Margin1 = 200;
       this.qvaltxtBlastWallDecomm.Margin2 = 275;
       this.qvaltxtBlastWallDecomm.Name = "qvaltxtBlastWallDecomm";
-      this.qvaltxtBlastWallDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtBlastWallDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtBlastWallDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtBlastWallDecomm.TabIndex = 20;
       this.qvaltxtBlastWallDecomm.TabStop = false;
@@ -395,7 +395,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtFlareRemoval.Margin1 = 15;
       this.qvaltxtFlareRemoval.Margin2 = 90;
       this.qvaltxtFlareRemoval.Name = "qvaltxtFlareRemoval";
-      this.qvaltxtFlareRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtFlareRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtFlareRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtFlareRemoval.TabIndex = 25;
       this.qvaltxtFlareRemoval.TabStop = false;
@@ -407,7 +407,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtFlareDecomm.Margin1 = 200;
       this.qvaltxtFlareDecomm.Margin2 = 275;
       this.qvaltxtFlareDecomm.Name = "qvaltxtFlareDecomm";
-      this.qvaltxtFlareDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtFlareDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtFlareDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtFlareDecomm.TabIndex = 24;
       this.qvaltxtFlareDecomm.TabStop = false;
@@ -435,7 +435,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtPowerRemoval.Margin1 = 15;
       this.qvaltxtPowerRemoval.Margin2 = 90;
       this.qvaltxtPowerRemoval.Name = "qvaltxtPowerRemoval";
-      this.qvaltxtPowerRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtPowerRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtPowerRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtPowerRemoval.TabIndex = 27;
       this.qvaltxtPowerRemoval.TabStop = false;
@@ -447,7 +447,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtPowerDecomm.Margin1 = 200;
       this.qvaltxtPowerDecomm.Margin2 = 275;
       this.qvaltxtPowerDecomm.Name = "qvaltxtPowerDecomm";
-      this.qvaltxtPowerDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtPowerDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtPowerDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtPowerDecomm.TabIndex = 26;
       this.qvaltxtPowerDecomm.TabStop = false;
@@ -459,7 +459,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtUtilitiesRemoval.Margin1 = 15;
       this.qvaltxtUtilitiesRemoval.Margin2 = 90;
       this.qvaltxtUtilitiesRemoval.Name = "qvaltxtUtilitiesRemoval";
-      this.qvaltxtUtilitiesRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtUtilitiesRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtUtilitiesRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtUtilitiesRemoval.TabIndex = 23;
       this.qvaltxtUtilitiesRemoval.TabStop = false;
@@ -471,7 +471,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtQuartersRemoval.Margin1 = 15;
       this.qvaltxtQuartersRemoval.Margin2 = 90;
       this.qvaltxtQuartersRemoval.Name = "qvaltxtQuartersRemoval";
-      this.qvaltxtQuartersRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtQuartersRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtQuartersRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtQuartersRemoval.TabIndex = 19;
       this.qvaltxtQuartersRemoval.TabStop = false;
@@ -483,7 +483,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtDrillingRemoval.Margin1 = 15;
       this.qvaltxtDrillingRemoval.Margin2 = 90;
       this.qvaltxtDrillingRemoval.Name = "qvaltxtDrillingRemoval";
-      this.qvaltxtDrillingRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtDrillingRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtDrillingRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtDrillingRemoval.TabIndex = 17;
       this.qvaltxtDrillingRemoval.TabStop = false;
@@ -495,7 +495,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtCommsControlRemoval.Margin1 = 15;
       this.qvaltxtCommsControlRemoval.Margin2 = 90;
       this.qvaltxtCommsControlRemoval.Name = "qvaltxtCommsControlRemoval";
-      this.qvaltxtCommsControlRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtCommsControlRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtCommsControlRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtCommsControlRemoval.TabIndex = 15;
       this.qvaltxtCommsControlRemoval.TabStop = false;
@@ -507,7 +507,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtWaterInjectionRemoval.Margin1 = 15;
       this.qvaltxtWaterInjectionRemoval.Margin2 = 90;
       this.qvaltxtWaterInjectionRemoval.Name = "qvaltxtWaterInjectionRemoval";
-      this.qvaltxtWaterInjectionRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtWaterInjectionRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtWaterInjectionRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtWaterInjectionRemoval.TabIndex = 13;
       this.qvaltxtWaterInjectionRemoval.TabStop = false;
@@ -519,7 +519,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtGasCompressionInjLiftRemoval.Margin1 = 15;
       this.qvaltxtGasCompressionInjLiftRemoval.Margin2 = 90;
       this.qvaltxtGasCompressionInjLiftRemoval.Name = "qvaltxtGasCompressionInjLiftRemoval";
-      this.qvaltxtGasCompressionInjLiftRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtGasCompressionInjLiftRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtGasCompressionInjLiftRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtGasCompressionInjLiftRemoval.TabIndex = 11;
       this.qvaltxtGasCompressionInjLiftRemoval.TabStop = false;
@@ -531,7 +531,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtGasCompressionRemoval.Margin1 = 15;
       this.qvaltxtGasCompressionRemoval.Margin2 = 90;
       this.qvaltxtGasCompressionRemoval.Name = "qvaltxtGasCompressionRemoval";
-      this.qvaltxtGasCompressionRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtGasCompressionRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtGasCompressionRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtGasCompressionRemoval.TabIndex = 9;
       this.qvaltxtGasCompressionRemoval.TabStop = false;
@@ -543,7 +543,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtGasProcessingRemoval.Margin1 = 15;
       this.qvaltxtGasProcessingRemoval.Margin2 = 90;
       this.qvaltxtGasProcessingRemoval.Name = "qvaltxtGasProcessingRemoval";
-      this.qvaltxtGasProcessingRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtGasProcessingRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtGasProcessingRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtGasProcessingRemoval.TabIndex = 7;
       this.qvaltxtGasProcessingRemoval.TabStop = false;
@@ -555,7 +555,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtOilExportRemoval.Margin1 = 15;
       this.qvaltxtOilExportRemoval.Margin2 = 90;
       this.qvaltxtOilExportRemoval.Name = "qvaltxtOilExportRemoval";
-      this.qvaltxtOilExportRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtOilExportRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtOilExportRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtOilExportRemoval.TabIndex = 5;
       this.qvaltxtOilExportRemoval.TabStop = false;
@@ -567,7 +567,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtOilProcessingRemoval.Margin1 = 15;
       this.qvaltxtOilProcessingRemoval.Margin2 = 90;
       this.qvaltxtOilProcessingRemoval.Name = "qvaltxtOilProcessingRemoval";
-      this.qvaltxtOilProcessingRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtOilProcessingRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtOilProcessingRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtOilProcessingRemoval.TabIndex = 3;
       this.qvaltxtOilProcessingRemoval.TabStop = false;
@@ -579,7 +579,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtWellheadRemoval.Margin1 = 15;
       this.qvaltxtWellheadRemoval.Margin2 = 90;
       this.qvaltxtWellheadRemoval.Name = "qvaltxtWellheadRemoval";
-      this.qvaltxtWellheadRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtWellheadRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtWellheadRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtWellheadRemoval.TabIndex = 1;
       this.qvaltxtWellheadRemoval.TabStop = false;
@@ -591,7 +591,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtUtilitiesDecomm.Margin1 = 200;
       this.qvaltxtUtilitiesDecomm.Margin2 = 275;
       this.qvaltxtUtilitiesDecomm.Name = "qvaltxtUtilitiesDecomm";
-      this.qvaltxtUtilitiesDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtUtilitiesDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtUtilitiesDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtUtilitiesDecomm.TabIndex = 22;
       this.qvaltxtUtilitiesDecomm.TabStop = false;
@@ -603,7 +603,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtQuartersDecomm.Margin1 = 200;
       this.qvaltxtQuartersDecomm.Margin2 = 275;
       this.qvaltxtQuartersDecomm.Name = "qvaltxtQuartersDecomm";
-      this.qvaltxtQuartersDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtQuartersDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtQuartersDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtQuartersDecomm.TabIndex = 18;
       this.qvaltxtQuartersDecomm.TabStop = false;
@@ -615,7 +615,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtDrillingDecomm.Margin1 = 200;
       this.qvaltxtDrillingDecomm.Margin2 = 275;
       this.qvaltxtDrillingDecomm.Name = "qvaltxtDrillingDecomm";
-      this.qvaltxtDrillingDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtDrillingDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtDrillingDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtDrillingDecomm.TabIndex = 16;
       this.qvaltxtDrillingDecomm.TabStop = false;
@@ -627,7 +627,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtCommsControlDecomm.Margin1 = 200;
       this.qvaltxtCommsControlDecomm.Margin2 = 275;
       this.qvaltxtCommsControlDecomm.Name = "qvaltxtCommsControlDecomm";
-      this.qvaltxtCommsControlDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtCommsControlDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtCommsControlDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtCommsControlDecomm.TabIndex = 14;
       this.qvaltxtCommsControlDecomm.TabStop = false;
@@ -639,7 +639,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtWaterInjectionDecomm.Margin1 = 200;
       this.qvaltxtWaterInjectionDecomm.Margin2 = 275;
       this.qvaltxtWaterInjectionDecomm.Name = "qvaltxtWaterInjectionDecomm";
-      this.qvaltxtWaterInjectionDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtWaterInjectionDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtWaterInjectionDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtWaterInjectionDecomm.TabIndex = 12;
       this.qvaltxtWaterInjectionDecomm.TabStop = false;
@@ -651,7 +651,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtGasCompressionInjLiftDecomm.Margin1 = 200;
       this.qvaltxtGasCompressionInjLiftDecomm.Margin2 = 275;
       this.qvaltxtGasCompressionInjLiftDecomm.Name = "qvaltxtGasCompressionInjLiftDecomm";
-      this.qvaltxtGasCompressionInjLiftDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtGasCompressionInjLiftDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtGasCompressionInjLiftDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtGasCompressionInjLiftDecomm.TabIndex = 10;
       this.qvaltxtGasCompressionInjLiftDecomm.TabStop = false;
@@ -663,7 +663,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtGasCompressionDecomm.Margin1 = 200;
       this.qvaltxtGasCompressionDecomm.Margin2 = 275;
       this.qvaltxtGasCompressionDecomm.Name = "qvaltxtGasCompressionDecomm";
-      this.qvaltxtGasCompressionDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtGasCompressionDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtGasCompressionDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtGasCompressionDecomm.TabIndex = 8;
       this.qvaltxtGasCompressionDecomm.TabStop = false;
@@ -675,7 +675,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtGasProcessingDecomm.Margin1 = 200;
       this.qvaltxtGasProcessingDecomm.Margin2 = 275;
       this.qvaltxtGasProcessingDecomm.Name = "qvaltxtGasProcessingDecomm";
-      this.qvaltxtGasProcessingDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtGasProcessingDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtGasProcessingDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtGasProcessingDecomm.TabIndex = 6;
       this.qvaltxtGasProcessingDecomm.TabStop = false;
@@ -687,7 +687,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtOilExportDecomm.Margin1 = 200;
       this.qvaltxtOilExportDecomm.Margin2 = 275;
       this.qvaltxtOilExportDecomm.Name = "qvaltxtOilExportDecomm";
-      this.qvaltxtOilExportDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtOilExportDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtOilExportDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtOilExportDecomm.TabIndex = 4;
       this.qvaltxtOilExportDecomm.TabStop = false;
@@ -699,7 +699,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtOilProcessingDecomm.Margin1 = 200;
       this.qvaltxtOilProcessingDecomm.Margin2 = 275;
       this.qvaltxtOilProcessingDecomm.Name = "qvaltxtOilProcessingDecomm";
-      this.qvaltxtOilProcessingDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtOilProcessingDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtOilProcessingDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtOilProcessingDecomm.TabIndex = 2;
       this.qvaltxtOilProcessingDecomm.TabStop = false;
@@ -711,7 +711,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtWellheadDecomm.Margin1 = 200;
       this.qvaltxtWellheadDecomm.Margin2 = 275;
       this.qvaltxtWellheadDecomm.Name = "qvaltxtWellheadDecomm";
-      this.qvaltxtWellheadDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtWellheadDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtWellheadDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtWellheadDecomm.TabIndex = 0;
       this.qvaltxtWellheadDecomm.TabStop = false;
@@ -749,7 +749,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtPadeyesRemoval.Margin1 = 15;
       this.qvaltxtPadeyesRemoval.Margin2 = 90;
       this.qvaltxtPadeyesRemoval.Name = "qvaltxtPadeyesRemoval";
-      this.qvaltxtPadeyesRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtPadeyesRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtPadeyesRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtPadeyesRemoval.TabIndex = 32;
       this.qvaltxtPadeyesRemoval.TabStop = false;
@@ -761,7 +761,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtTempPipeRemoval.Margin1 = 15;
       this.qvaltxtTempPipeRemoval.Margin2 = 90;
       this.qvaltxtTempPipeRemoval.Name = "qvaltxtTempPipeRemoval";
-      this.qvaltxtTempPipeRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtTempPipeRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtTempPipeRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtTempPipeRemoval.TabIndex = 30;
       this.qvaltxtTempPipeRemoval.TabStop = false;
@@ -773,7 +773,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtTempPipeDecomm.Margin1 = 200;
       this.qvaltxtTempPipeDecomm.Margin2 = 275;
       this.qvaltxtTempPipeDecomm.Name = "qvaltxtTempPipeDecomm";
-      this.qvaltxtTempPipeDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtTempPipeDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtTempPipeDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtTempPipeDecomm.TabIndex = 29;
       this.qvaltxtTempPipeDecomm.TabStop = false;
@@ -785,7 +785,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtPadeyesDecomm.Margin1 = 200;
       this.qvaltxtPadeyesDecomm.Margin2 = 275;
       this.qvaltxtPadeyesDecomm.Name = "qvaltxtPadeyesDecomm";
-      this.qvaltxtPadeyesDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtPadeyesDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtPadeyesDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtPadeyesDecomm.TabIndex = 31;
       this.qvaltxtPadeyesDecomm.TabStop = false;
@@ -813,7 +813,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtOthersRemoval.Margin1 = 15;
       this.qvaltxtOthersRemoval.Margin2 = 90;
       this.qvaltxtOthersRemoval.Name = "qvaltxtOthersRemoval";
-      this.qvaltxtOthersRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtOthersRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtOthersRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtOthersRemoval.TabIndex = 9;
       this.qvaltxtOthersRemoval.TabStop = false;
@@ -825,7 +825,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtInstrumentsRemoval.Margin1 = 15;
       this.qvaltxtInstrumentsRemoval.Margin2 = 90;
       this.qvaltxtInstrumentsRemoval.Name = "qvaltxtInstrumentsRemoval";
-      this.qvaltxtInstrumentsRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtInstrumentsRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtInstrumentsRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtInstrumentsRemoval.TabIndex = 7;
       this.qvaltxtInstrumentsRemoval.TabStop = false;
@@ -837,7 +837,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtElectricalsRemoval.Margin1 = 15;
       this.qvaltxtElectricalsRemoval.Margin2 = 90;
       this.qvaltxtElectricalsRemoval.Name = "qvaltxtElectricalsRemoval";
-      this.qvaltxtElectricalsRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtElectricalsRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtElectricalsRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtElectricalsRemoval.TabIndex = 5;
       this.qvaltxtElectricalsRemoval.TabStop = false;
@@ -849,7 +849,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtPipingRemoval.Margin1 = 15;
       this.qvaltxtPipingRemoval.Margin2 = 90;
       this.qvaltxtPipingRemoval.Name = "qvaltxtPipingRemoval";
-      this.qvaltxtPipingRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtPipingRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtPipingRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtPipingRemoval.TabIndex = 3;
       this.qvaltxtPipingRemoval.TabStop = false;
@@ -861,7 +861,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtSteelRemoval.Margin1 = 15;
       this.qvaltxtSteelRemoval.Margin2 = 90;
       this.qvaltxtSteelRemoval.Name = "qvaltxtSteelRemoval";
-      this.qvaltxtSteelRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtSteelRemoval.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtSteelRemoval.Size = new System.Drawing.Size(90, 24);
       this.qvaltxtSteelRemoval.TabIndex = 1;
       this.qvaltxtSteelRemoval.TabStop = false;
@@ -873,7 +873,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtInstrumentsDecomm.Margin1 = 200;
       this.qvaltxtInstrumentsDecomm.Margin2 = 275;
       this.qvaltxtInstrumentsDecomm.Name = "qvaltxtInstrumentsDecomm";
-      this.qvaltxtInstrumentsDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtInstrumentsDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtInstrumentsDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtInstrumentsDecomm.TabIndex = 6;
       this.qvaltxtInstrumentsDecomm.TabStop = false;
@@ -885,7 +885,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtPipingDecomm.Margin1 = 200;
       this.qvaltxtPipingDecomm.Margin2 = 275;
       this.qvaltxtPipingDecomm.Name = "qvaltxtPipingDecomm";
-      this.qvaltxtPipingDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtPipingDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtPipingDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtPipingDecomm.TabIndex = 2;
       this.qvaltxtPipingDecomm.TabStop = false;
@@ -897,7 +897,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtOthersDecomm.Margin1 = 200;
       this.qvaltxtOthersDecomm.Margin2 = 275;
       this.qvaltxtOthersDecomm.Name = "qvaltxtOthersDecomm";
-      this.qvaltxtOthersDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtOthersDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtOthersDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtOthersDecomm.TabIndex = 8;
       this.qvaltxtOthersDecomm.TabStop = false;
@@ -909,7 +909,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtElectricalsDecomm.Margin1 = 200;
       this.qvaltxtElectricalsDecomm.Margin2 = 275;
       this.qvaltxtElectricalsDecomm.Name = "qvaltxtElectricalsDecomm";
-      this.qvaltxtElectricalsDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtElectricalsDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtElectricalsDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtElectricalsDecomm.TabIndex = 4;
       this.qvaltxtElectricalsDecomm.TabStop = false;
@@ -921,7 +921,7 @@ namespace RalnoTo.Questor.Presentation
       this.qvaltxtSteelDecomm.Margin1 = 200;
       this.qvaltxtSteelDecomm.Margin2 = 275;
       this.qvaltxtSteelDecomm.Name = "qvaltxtSteelDecomm";
-      this.qvaltxtSteelDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimal, 0);
+      this.qvaltxtSteelDecomm.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
       this.qvaltxtSteelDecomm.Size = new System.Drawing.Size(275, 24);
       this.qvaltxtSteelDecomm.TabIndex = 0;
       this.qvaltxtSteelDecomm.TabStop = false;

@@ -236,7 +236,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtFireFightingWT.Margin1 = 266;
 			this.txtFireFightingWT.Margin2 = 341;
 			this.txtFireFightingWT.Name = "txtFireFightingWT";
-			this.txtFireFightingWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtFireFightingWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtFireFightingWT.QValue = null;
 			this.txtFireFightingWT.Size = new System.Drawing.Size(367, 18);
 			this.txtFireFightingWT.TabIndex = 17;
@@ -257,7 +257,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtOtherWt.Margin1 = 266;
 			this.txtOtherWt.Margin2 = 341;
 			this.txtOtherWt.Name = "txtOtherWt";
-			this.txtOtherWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtOtherWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtOtherWt.QValue = null;
 			this.txtOtherWt.Size = new System.Drawing.Size(367, 18);
 			this.txtOtherWt.TabIndex = 19;
@@ -278,7 +278,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtSewageTreatmentWt.Margin1 = 266;
 			this.txtSewageTreatmentWt.Margin2 = 341;
 			this.txtSewageTreatmentWt.Name = "txtSewageTreatmentWt";
-			this.txtSewageTreatmentWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtSewageTreatmentWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtSewageTreatmentWt.QValue = null;
 			this.txtSewageTreatmentWt.Size = new System.Drawing.Size(367, 18);
 			this.txtSewageTreatmentWt.TabIndex = 15;
@@ -299,7 +299,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtPotableWaterWt.Margin1 = 266;
 			this.txtPotableWaterWt.Margin2 = 341;
 			this.txtPotableWaterWt.Name = "txtPotableWaterWt";
-			this.txtPotableWaterWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtPotableWaterWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtPotableWaterWt.QValue = null;
 			this.txtPotableWaterWt.Size = new System.Drawing.Size(367, 18);
 			this.txtPotableWaterWt.TabIndex = 13;
@@ -320,7 +320,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtInertGasWt.Margin1 = 266;
 			this.txtInertGasWt.Margin2 = 341;
 			this.txtInertGasWt.Name = "txtInertGasWt";
-			this.txtInertGasWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtInertGasWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtInertGasWt.QValue = null;
 			this.txtInertGasWt.Size = new System.Drawing.Size(367, 18);
 			this.txtInertGasWt.TabIndex = 11;
@@ -341,7 +341,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtInstrumentAndPlantAirWt.Margin1 = 266;
 			this.txtInstrumentAndPlantAirWt.Margin2 = 341;
 			this.txtInstrumentAndPlantAirWt.Name = "txtInstrumentAndPlantAirWt";
-			this.txtInstrumentAndPlantAirWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtInstrumentAndPlantAirWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtInstrumentAndPlantAirWt.QValue = null;
 			this.txtInstrumentAndPlantAirWt.Size = new System.Drawing.Size(367, 18);
 			this.txtInstrumentAndPlantAirWt.TabIndex = 9;
@@ -362,7 +362,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtAviationFuelWt.Margin1 = 266;
 			this.txtAviationFuelWt.Margin2 = 341;
 			this.txtAviationFuelWt.Name = "txtAviationFuelWt";
-			this.txtAviationFuelWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtAviationFuelWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtAviationFuelWt.QValue = null;
 			this.txtAviationFuelWt.Size = new System.Drawing.Size(367, 18);
 			this.txtAviationFuelWt.TabIndex = 7;
@@ -383,7 +383,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtDieselStorageWt.Margin1 = 266;
 			this.txtDieselStorageWt.Margin2 = 341;
 			this.txtDieselStorageWt.Name = "txtDieselStorageWt";
-			this.txtDieselStorageWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtDieselStorageWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtDieselStorageWt.QValue = null;
 			this.txtDieselStorageWt.Size = new System.Drawing.Size(367, 18);
 			this.txtDieselStorageWt.TabIndex = 5;
@@ -404,7 +404,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtOpenDrainsWT.Margin1 = 266;
 			this.txtOpenDrainsWT.Margin2 = 341;
 			this.txtOpenDrainsWT.Name = "txtOpenDrainsWT";
-			this.txtOpenDrainsWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtOpenDrainsWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtOpenDrainsWT.QValue = null;
 			this.txtOpenDrainsWT.Size = new System.Drawing.Size(367, 18);
 			this.txtOpenDrainsWT.TabIndex = 3;
@@ -425,7 +425,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtClosedDrainsWt.Margin1 = 266;
 			this.txtClosedDrainsWt.Margin2 = 341;
 			this.txtClosedDrainsWt.Name = "txtClosedDrainsWt";
-			this.txtClosedDrainsWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtClosedDrainsWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtClosedDrainsWt.QValue = null;
 			this.txtClosedDrainsWt.Size = new System.Drawing.Size(367, 18);
 			this.txtClosedDrainsWt.TabIndex = 1;
@@ -463,7 +463,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtMechanicalHandlingWt.Margin1 = 266;
 			this.txtMechanicalHandlingWt.Margin2 = 341;
 			this.txtMechanicalHandlingWt.Name = "txtMechanicalHandlingWt";
-			this.txtMechanicalHandlingWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtMechanicalHandlingWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtMechanicalHandlingWt.QValue = null;
 			this.txtMechanicalHandlingWt.Size = new System.Drawing.Size(367, 18);
 			this.txtMechanicalHandlingWt.TabIndex = 1;
@@ -484,7 +484,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtHVACWT.Margin1 = 266;
 			this.txtHVACWT.Margin2 = 341;
 			this.txtHVACWT.Name = "txtHVACWT";
-			this.txtHVACWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtHVACWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtHVACWT.QValue = null;
 			this.txtHVACWT.Size = new System.Drawing.Size(367, 18);
 			this.txtHVACWT.TabIndex = 3;
@@ -505,7 +505,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtLifeboatsWt.Margin1 = 266;
 			this.txtLifeboatsWt.Margin2 = 341;
 			this.txtLifeboatsWt.Name = "txtLifeboatsWt";
-			this.txtLifeboatsWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtLifeboatsWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtLifeboatsWt.QValue = null;
 			this.txtLifeboatsWt.Size = new System.Drawing.Size(367, 18);
 			this.txtLifeboatsWt.TabIndex = 5;
@@ -587,7 +587,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtChemInjAndStorageWt.Margin1 = 266;
 			this.txtChemInjAndStorageWt.Margin2 = 341;
 			this.txtChemInjAndStorageWt.Name = "txtChemInjAndStorageWt";
-			this.txtChemInjAndStorageWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtChemInjAndStorageWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtChemInjAndStorageWt.QValue = null;
 			this.txtChemInjAndStorageWt.Size = new System.Drawing.Size(367, 18);
 			this.txtChemInjAndStorageWt.TabIndex = 20;
@@ -608,7 +608,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtFuelGasWT.Margin1 = 266;
 			this.txtFuelGasWT.Margin2 = 341;
 			this.txtFuelGasWT.Name = "txtFuelGasWT";
-			this.txtFuelGasWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtFuelGasWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtFuelGasWT.QValue = null;
 			this.txtFuelGasWT.Size = new System.Drawing.Size(367, 18);
 			this.txtFuelGasWT.TabIndex = 19;
@@ -629,7 +629,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtSeawaterLiftWt.Margin1 = 12;
 			this.txtSeawaterLiftWt.Margin2 = 87;
 			this.txtSeawaterLiftWt.Name = "txtSeawaterLiftWt";
-			this.txtSeawaterLiftWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtSeawaterLiftWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtSeawaterLiftWt.QValue = null;
 			this.txtSeawaterLiftWt.Size = new System.Drawing.Size(114, 18);
 			this.txtSeawaterLiftWt.TabIndex = 16;
@@ -650,7 +650,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtFlareAndVentWt.Margin1 = 12;
 			this.txtFlareAndVentWt.Margin2 = 87;
 			this.txtFlareAndVentWt.Name = "txtFlareAndVentWt";
-			this.txtFlareAndVentWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtFlareAndVentWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtFlareAndVentWt.QValue = null;
 			this.txtFlareAndVentWt.Size = new System.Drawing.Size(114, 18);
 			this.txtFlareAndVentWt.TabIndex = 13;
@@ -671,7 +671,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtCoolingMediumWT.Margin1 = 12;
 			this.txtCoolingMediumWT.Margin2 = 87;
 			this.txtCoolingMediumWT.Name = "txtCoolingMediumWT";
-			this.txtCoolingMediumWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtCoolingMediumWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtCoolingMediumWT.QValue = null;
 			this.txtCoolingMediumWT.Size = new System.Drawing.Size(114, 18);
 			this.txtCoolingMediumWT.TabIndex = 10;
@@ -692,7 +692,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtHeatingMediumWT.Margin1 = 12;
 			this.txtHeatingMediumWT.Margin2 = 87;
 			this.txtHeatingMediumWT.Name = "txtHeatingMediumWT";
-			this.txtHeatingMediumWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtHeatingMediumWT.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtHeatingMediumWT.QValue = null;
 			this.txtHeatingMediumWT.Size = new System.Drawing.Size(114, 18);
 			this.txtHeatingMediumWT.TabIndex = 7;
@@ -713,7 +713,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtProducedWaterWt.Margin1 = 12;
 			this.txtProducedWaterWt.Margin2 = 87;
 			this.txtProducedWaterWt.Name = "txtProducedWaterWt";
-			this.txtProducedWaterWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtProducedWaterWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtProducedWaterWt.QValue = null;
 			this.txtProducedWaterWt.Size = new System.Drawing.Size(114, 18);
 			this.txtProducedWaterWt.TabIndex = 4;
@@ -780,7 +780,7 @@ namespace RalnoTo.Questor.Presentation
 			this.txtFastRescueCraftWt.Margin1 = 266;
 			this.txtFastRescueCraftWt.Margin2 = 341;
 			this.txtFastRescueCraftWt.Name = "txtFastRescueCraftWt";
-			this.txtFastRescueCraftWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.FixedDecimalPlaces, 1);
+			this.txtFastRescueCraftWt.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 1);
 			this.txtFastRescueCraftWt.Size = new System.Drawing.Size(367, 18);
 			this.txtFastRescueCraftWt.TabIndex = 7;
 			// 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using RalnoTo.Questor.Core.Application;
-using RalnoTo.Questor.Core.Interfaces;
 using RalnoTo.Questor.CoreUI;
 
 namespace RalnoTo.Questor.Presentation {

@@ -15,7 +15,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// </summary>
 		public static bool IsAcidicByCO2Percent(double CO2_Percentage, RalnoTo.Questor.DataAccess.DBReader TechGlobal)
 		{
-			double CO2CriticalVal = TechGlobal.GetItem(DataItem.AcidicByCO2, Core.QUnitID.CO2InAcidCheck);
+			double CO2CriticalVal = TechGlobal.GetItem(DataItem.AcidicByCO2, Core.QUnitID.Gas_concentration_Percentage);
 			bool IsAcid = false;
 			
 			if (CO2_Percentage > CO2CriticalVal) {
@@ -35,7 +35,7 @@ namespace RalnoTo.Questor.QuestorShared
 		{
 			// Converts to the same unit the threshold is read in, so the two values compare like
 			// for like.
-			return IsAcidicByCO2Percent(CO2Content.ToDouble(Core.QUnitID.CO2InAcidCheck), TechGlobal);
+			return IsAcidicByCO2Percent(CO2Content.ToDouble(Core.QUnitID.Gas_concentration_Percentage), TechGlobal);
 		}
 		#endregion
 	}

@@ -26,13 +26,13 @@ namespace RalnoTo.Questor.QuestorShared
                 dataTable: (DataItem) 311701,
                 value: nominalDiameterIn,
                 lookupColumnKey: 300102,
-                lookupQUnitId: (QUnitID) QUnitID.inch,
+                lookupQUnitId: (QUnitID) QUnitID.Length_Inches,
                 returnColumnKey: 301102,
-                returnQUnitId: (QUnitID) QUnitID.USDperm2);
+                returnQUnitId: (QUnitID) QUnitID.Area_Square_metre);
             var coatingCostSheetUnitRate = CoreUnitDatabase.Convert(
-                (CoreUnitCategoryID) QUnitCategoryID.USDCost,
+                (CoreUnitCategoryID) CoreUnitCategoryID.Area,
                 coatingCostSheetQuantityUnitId,
-                (QUnitID) QUnitID.USDperm2,
+                (QUnitID) QUnitID.Area_Square_metre,
                 coatingModelUnitRate);
 
             return coatingCostSheetUnitRate;
@@ -47,7 +47,7 @@ namespace RalnoTo.Questor.QuestorShared
                 dataTable: (DataItem) 7100401,
                 value: lineDiameterIn,
                 lookupColumnKey: 7100401,
-                lookupQUnitId: (QUnitID) QUnitID.inch,
+                lookupQUnitId: (QUnitID) QUnitID.Length_Inches,
                 returnColumnKey: 7100431,
                 returnQUnitId: coatingCostSheetQuantityUnitId);
         }

@@ -88,7 +88,7 @@ namespace RalnoTo.Questor.QuestorShared
 			if (this._HaveScrapValue) {
 				// Scrap is the only quantity-based item, with a mass unit; the others are CAPEX
 				// lines.
-				this.DecommCosts.AddLineItem("ScrapT", _scrapMaterialDisplayName, QCostValue.QCostValueType.Collection).AddLineItem("Scrap", _scrapMaterialDisplayName, QCostValue.QCostValueType.InputD, QUnitCategoryID.Mass);
+				this.DecommCosts.AddLineItem("ScrapT", _scrapMaterialDisplayName, QCostValue.QCostValueType.Collection).AddLineItem("Scrap", _scrapMaterialDisplayName, QCostValue.QCostValueType.InputD, QUnitCategoryID.MassLarge);
 			}
 			// Hook for subclasses to add or alter line items after the standard tree is built.
 			OnPostResetQCostValues();
@@ -166,7 +166,7 @@ namespace RalnoTo.Questor.QuestorShared
 			if (name == "Scrap") {
 				if (Adapter.IsMaterialScrapped) {
 					double temp = Adapter.ScrapMaterialWeight_te;
-					quantity = Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Mass).Convert(QUnitID.Tonne, qunid, temp);
+					quantity = Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).Convert(QUnitID.Mass_Tonnes, qunid, temp);
 				}
 			} else {
 				throw new ArgumentOutOfRangeException("name", name, "Unknown decommissioning quantity name.");
@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.QuestorShared
 				double temp = Adapter.ScrapMaterialRate_per_te;
 				// A rate per tonne converts the opposite way to a quantity in tonnes, hence the
 				// swapped units.
-				rate = Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Mass).Convert(qunid, QUnitID.Tonne, temp);
+				rate = Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).Convert(qunid, QUnitID.Mass_Tonnes, temp);
 			} else {
 				throw new ArgumentOutOfRangeException("Name", Name, "Unknown decommissioning unit rate name.");
 			}

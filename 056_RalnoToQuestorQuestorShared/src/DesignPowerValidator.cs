@@ -23,7 +23,7 @@ namespace RalnoTo.Questor.QuestorShared
             // is picked up without building a new validator.
             PowerDriverType type = (PowerDriverType)_driverType.ToInt();
 
-            var power = e.QValueToValidate.ToDouble(QUnitID.Megawatt);
+            var power = e.QValueToValidate.ToDouble(QUnitID.Mechanical_power_Megawatts);
             // Negative power is an error and stops validation before the microturbine warning is
             // checked.
             if (power < 0)

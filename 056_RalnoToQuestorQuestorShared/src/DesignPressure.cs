@@ -54,7 +54,7 @@ namespace RalnoTo.Questor.QuestorShared
             // Subtracts the atmospheric 1.01325 bar to get a gauge value, then adds a 15% margin.
             // For example, 101.325 bara gives 100 barg, which becomes 115 barg.
             double designPressureBarg = (reservoirPressureBara - 1.01325) * 1.15;
-            double designPressure_psig = CoreUnitDatabase.Convert(QUnitCategoryID.UnitCategory_Pressure, QUnitID.UnitID_bara, QUnitID.UnitID_psig, designPressureBarg);
+            double designPressure_psig = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, QUnitID.Design_pressure_Pounds_per_square_inch_gauge, designPressureBarg);
             // The result is always one of the four standard ratings, so it can be passed to
             // ChoosePsig.
             return CalculatePressureRatingFromDesignPressure_psig(designPressure_psig);
@@ -78,14 +78,14 @@ namespace RalnoTo.Questor.QuestorShared
         public static ListDictionary UIDesignPressureTypes(QUnitID currentDesignPressureUnitID)
         {
             ListDictionary designPressureTypes = new ListDictionary();
-            QUnitCategory designPressureQUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.UnitCategory_Pressure);
+            QUnitCategory designPressureQUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.DesignPressure);
 
             // The ratings are fixed in psig and converted into the caller's unit, so listed values
             // need not be round numbers.
-            double designPressure1 = designPressureQUnitCategory.Convert(QUnitID.UnitID_psig, currentDesignPressureUnitID, 3000);
-            double designPressure2 = designPressureQUnitCategory.Convert(QUnitID.UnitID_psig, currentDesignPressureUnitID, 5000);
-            double designPressure3 = designPressureQUnitCategory.Convert(QUnitID.UnitID_psig, currentDesignPressureUnitID, 10000);
-            double designPressure4 = designPressureQUnitCategory.Convert(QUnitID.UnitID_psig, currentDesignPressureUnitID, 15000);
+            double designPressure1 = designPressureQUnitCategory.Convert(QUnitID.Design_pressure_Pounds_per_square_inch_gauge, currentDesignPressureUnitID, 3000);
+            double designPressure2 = designPressureQUnitCategory.Convert(QUnitID.Design_pressure_Pounds_per_square_inch_gauge, currentDesignPressureUnitID, 5000);
+            double designPressure3 = designPressureQUnitCategory.Convert(QUnitID.Design_pressure_Pounds_per_square_inch_gauge, currentDesignPressureUnitID, 10000);
+            double designPressure4 = designPressureQUnitCategory.Convert(QUnitID.Design_pressure_Pounds_per_square_inch_gauge, currentDesignPressureUnitID, 15000);
 
             // Each value is its own key, and insertion keeps the list in ascending rating order
             // for display. ListDictionary.Add throws on a duplicate key.
@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.QuestorShared
         {
             // The value is converted to psig before matching, so it must come back as one of the
             // four ratings or ChoosePsig throws.
-            double designPressure_psig = designPressure.ToDouble(QUnitID.UnitID_psig);
+            double designPressure_psig = designPressure.ToDouble(QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
             return SelectDesignPressureDataColumn<T>(designPressure_psig, columnId3000psig, columnId5000psig, columnId10000psig, columnId15000psig);
         }
 

@@ -26,7 +26,7 @@ namespace RalnoTo.Questor.QuestorShared
 		private static readonly Dictionary<Domain.EquipmentListColumn, EquipmentListSheetColumnInfo> _columns =
 			new Dictionary<Domain.EquipmentListColumn, EquipmentListSheetColumnInfo>();
 
-		private static readonly Core.QPrecision _3sf = new Core.QPrecision(Core.QPrecisionType.SigFig, 3);
+		private static readonly Core.QPrecision _3sf = new Core.QPrecision(Core.QPrecisionType.SignificantFigures, 3);
 
 		#endregion
 

@@ -32,7 +32,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             int NumberOfInlets = this._qPropTE["NumberOfInlets"].ToInt();
 
-            double GasFlow_sm3_s = this._qPropTE["GasFlow"].ToDouble(QUnitID.GasVolumetricFlow_SmcSec);
+            double GasFlow_sm3_s = this._qPropTE["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
 
             if (NumberOfInlets > 1 && GasFlow_sm3_s > 0)
             {
@@ -56,9 +56,9 @@ namespace RalnoTo.Questor.QuestorShared
             if (this._qPropTE["Selected"].ToBoolean())
             {
                 int NumberOfInlets = this._qPropTE["NumberOfInlets"].ToInt();
-                double GasFlow_sm3_s = this._qPropTE["GasFlow"].ToDouble(QUnitID.GasStandardVolumetricFlow_m3_s);
-                double OperatingPressure_bara = this._qPropTE["OperatingPressure"].ToDouble(QUnitID.Pressure_bara);
-                double DesignPressure_barg = this._qPropTE["DesignPressure"].ToDouble(QUnitID.Pressure_barg);
+                double GasFlow_sm3_s = this._qPropTE["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
+                double OperatingPressure_bara = this._qPropTE["OperatingPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
+                double DesignPressure_barg = this._qPropTE["DesignPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
                 int NumberOfManifolds = this._qPropTE["NumberOfManifolds"].ToInt();
 
                 totalManifoldWeight_te = this.CalculateGasManifoldWeight_te(GasFlow_sm3_s, OperatingPressure_bara, DesignPressure_barg, NumberOfInlets, NumberOfManifolds);
@@ -105,7 +105,7 @@ namespace RalnoTo.Questor.QuestorShared
 
         private double CalculateGasManifoldWeight_te(double GasFlow_sm3_s, double OperatingPressure_bara, double DesignPressure_barg, int numberOfInlets, int HeaderCount)
         {
-            double DesignPressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, ConversionFromGauge: QUnitID.Pressure_barg, ResultUnit: QUnitID.Pressure_bara);
+            double DesignPressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, ConversionFromGauge: QUnitID.Design_pressure_Bar_gauge, ResultUnit: QUnitID.Pressure_Bars_absolute);
             if (numberOfInlets <= 1)
             {
                 return 0.0;
@@ -130,7 +130,7 @@ namespace RalnoTo.Questor.QuestorShared
             double ca = ManifoldCalculations.CorrosionAllowance(Manifolding.ManifoldingSubType.GasInjection);
 
             Flowline.GetDimensions(DesignPressure_bara, ID_fl_inch, ca, out OD_m, out WT_m, out NDiam_inch);
-            this._qPropTE["NominalDiameter"].Parse(NDiam_inch, QUnitID.LengthInch);
+            this._qPropTE["NominalDiameter"].Parse(NDiam_inch, QUnitID.Length_Inches);
 
             // Calculate the weight of manifold in te
             double ManifoldOD_m = 0.0;

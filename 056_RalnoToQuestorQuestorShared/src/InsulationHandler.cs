@@ -285,7 +285,7 @@ namespace RalnoTo.Questor.QuestorShared
 
         private static double CalculateHeatTransferCoefficientCurrentUnit(double heatTransferCoefficientWPerM2K, QUnitID currentHeatTransferCoefficientUnitId)
         {
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.HeatTransferCoefficient, QUnitID.WattsM2kelvin,
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.HeatTransferCoefficient, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin,
                 currentHeatTransferCoefficientUnitId, heatTransferCoefficientWPerM2K);
         }
 
@@ -362,9 +362,9 @@ namespace RalnoTo.Questor.QuestorShared
         public static string CostSheetCarrierPipeDisplayString(CarrierPipeAndPackingDimensions carrierPipeAndPackingDimensions)
         {
             var diameterDisplayString = UnitHandler.ValueInDefaultUnitDisplayString(carrierPipeAndPackingDimensions.NominalDiameterIn,
-                QUnitID.Inch, QUnitCategoryID.LineSize);
+                QUnitID.Length_Inches, QUnitCategoryID.PipelineDiameter);
             var thicknessDisplayString =  UnitHandler.ValueInDefaultUnitDisplayString(
-                    carrierPipeAndPackingDimensions.WallThicknessIn, QUnitID.Inch, QUnitCategoryID.WallThickness);
+                    carrierPipeAndPackingDimensions.WallThicknessIn, QUnitID.Length_Inches, QUnitCategoryID.PipelineWalls);
             var numberOfLines = carrierPipeAndPackingDimensions.NumberOfCarrierPipes;
             return string.Format("Carrier pipe - {0} x (D = {1}, t = {2}, CS)", numberOfLines, diameterDisplayString,
                 thicknessDisplayString);
@@ -388,7 +388,7 @@ namespace RalnoTo.Questor.QuestorShared
             // Two decimal places are used for the gap despite the variable name.
             var threeDecimalPlaceDisplayPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 2);
             var minimumGapDisplayString = UnitHandler.ValueInDefaultUnitDisplayString(carrierPipeAndPackingDimensions.MinimumAnnularGapIn,
-                QUnitID.Inch, QUnitCategoryID.InsulationThickness,
+                QUnitID.Length_Inches, QUnitCategoryID.PipelineWalls,
                 threeDecimalPlaceDisplayPrecision);
             
             return string.Format("Insulation + fabrication (min. annular gap = {0})", minimumGapDisplayString);
@@ -442,7 +442,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // Example: 1.5 prints as 1.5 and 8 as 8.
                 var twoDecimalPlaceDisplayPrecision = new QPrecision(QPrecisionType.SignificantFigures, 2);
                 valueString = UnitHandler.ValueInDefaultUnitDisplayString(heatTransferCoefficientWpermk,
-                    QUnitID.WattsM2kelvin,
+                    QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin,
                     QUnitCategoryID.HeatTransferCoefficient, twoDecimalPlaceDisplayPrecision);
             }
             else
@@ -451,7 +451,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // significant figures. It is then formatted with the current culture.
                 valueString =
                     Maths.RoundSigFig(UnitHandler.ConvertToDefaultUnit(heatTransferCoefficientWpermk,
-                        QUnitID.WattsM2kelvin,
+                        QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin,
                         QUnitCategoryID.HeatTransferCoefficient), 2).ToString();
             }
 
@@ -540,7 +540,7 @@ namespace RalnoTo.Questor.QuestorShared
                     InsulationPolyurethaneFoamDisplayStringType.PolyurethaneFoamSentenceCase);
             var insulationThicknessDisplayIn = UnitHandler.ValueInDefaultUnitDisplayString(
                 CalculateInsulationThicknessIn(insulationSpecificType, fluidLineOuterDiameterIn),
-                QUnitID.Inch, QUnitCategoryID.InsulationThickness);
+                QUnitID.Length_Inches, QUnitCategoryID.PipelineWalls);
             // The foam label has a trailing space, giving "Polyurethane foam  (t = …)".
             return string.Format("{0} (t = {1})", polyurethaneFoamDisplayString, insulationThicknessDisplayIn);
         }
@@ -811,7 +811,7 @@ namespace RalnoTo.Questor.QuestorShared
             var diameterDatabaseColumn = GetPipeInPipeInsulationDatabaseDiameterColumn(insulationSpecificType);
             var costDatabaseColumn = GetPipeInPipeInsulationDatabaseCostColumn(insulationSpecificType);
             return offshoreCostDatabase.GetItemFromTable(tableDataItem, fluidLineNominalDiameterIn, diameterDatabaseColumn,
-                QUnitID.Inch, costDatabaseColumn, relevantLengthUnitFromCostSheetUnitId);
+                QUnitID.Length_Inches, costDatabaseColumn, relevantLengthUnitFromCostSheetUnitId);
         }
 
         
@@ -823,7 +823,7 @@ namespace RalnoTo.Questor.QuestorShared
             var diameterDatabaseColumn = (int)DataItem.OffshoreInsulationWetFoam;
             var costDatabaseColumn = GetOffshoreWetInsulationDatabaseCostColumn(insulationSpecificType);
             return offshoreCostDatabase.GetItemFromTable(tableDataItem, fluidLineNominalDiameterIn, diameterDatabaseColumn,
-                QUnitID.Inch, costDatabaseColumn, relevantLengthUnitFromCostSheetUnitId);
+                QUnitID.Length_Inches, costDatabaseColumn, relevantLengthUnitFromCostSheetUnitId);
         }
         
         private static int GetOffshoreWetInsulationDatabaseCostColumn(InsulationSpecificType insulationSpecificType)
@@ -852,7 +852,7 @@ namespace RalnoTo.Questor.QuestorShared
             var diameterDatabaseColumn = (int)DataItem.OnshoreInsulationWetFoam;
             var costDatabaseColumn = GetOnshoreWetInsulationDatabaseCostColumn(insulationSpecificType);
             return onshoreCostDatabase.GetItemFromTable(tableDataItem, fluidLineNominalDiameterIn, diameterDatabaseColumn,
-                QUnitID.Inch, costDatabaseColumn, relevantLengthUnitFromCostSheetUnitId);
+                QUnitID.Length_Inches, costDatabaseColumn, relevantLengthUnitFromCostSheetUnitId);
         }
         
         private static int GetOnshoreWetInsulationDatabaseCostColumn(InsulationSpecificType insulationSpecificType)
@@ -884,15 +884,15 @@ namespace RalnoTo.Questor.QuestorShared
             // in price per ton. It is then multiplied by the total tonnage for the whole line
             // length.
             var costInDefaultUnit = offshoreCostDatabase.GetItemFromTable(DataItem.OffshorePipelinesPrice, carrierPipeAndPackingDimensions.WallThicknessIn,
-                                                (int)DataItem.OffshorePipelinesCarbonSteelPipeDiameter, QUnitID.Inch,
-                                                (int)DataItem.OffshorePipelinesCarbonSteelPipePricePerTons, QUnitID.Tons) * tonsForCarrierPipe;
+                                                (int)DataItem.OffshorePipelinesCarbonSteelPipeDiameter, QUnitID.Length_Inches,
+                                                (int)DataItem.OffshorePipelinesCarbonSteelPipePricePerTons, QUnitID.Mass_Tonnes) * tonsForCarrierPipe;
             // The cost is spread over the line length to give a rate per km, converted to the cost
             // sheet's length unit. A zero or negative length returns 0 instead of dividing by
             // zero.
             if (fluidLineLengthKm > 0)
             {
                 var costCalculation = costInDefaultUnit / fluidLineLengthKm;
-                return CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, relevantLengthUnitFromCostSheetUnitId, QUnitID.Km, costCalculation);
+                return CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, relevantLengthUnitFromCostSheetUnitId, QUnitID.Length_Kilometres, costCalculation);
             }
             return 0;
         }
@@ -1130,8 +1130,8 @@ namespace RalnoTo.Questor.QuestorShared
                 JetDBReader.TechnicalGlobal.GetItemFromTable(
                     DataItem.LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipe,
                     carrierPipeMinimumInternalDiameterIn,
-                    (int) DataItem.NominalBoreInternalDiameter, QUnitID.Inch,
-                    (int) DataItem.NominalBoreInternalDiameter, QUnitID.Inch);
+                    (int) DataItem.NominalBoreInternalDiameter, QUnitID.Length_Inches,
+                    (int) DataItem.NominalBoreInternalDiameter, QUnitID.Length_Inches);
 
             double carrierPipeOuterDiameterIn;
             double carrierPipeInternalDiameterIn;
@@ -1157,8 +1157,8 @@ namespace RalnoTo.Questor.QuestorShared
                     JetDBReader.TechnicalGlobal.GetItemFromTable(
                         DataItem.LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipe,
                         carrierPipeNominalDiameterIn,
-                        (int)DataItem.NominalBoreInternalDiameter, QUnitID.Inch,
-                        (int)DataItem.NominalBoreExternalDiameter, QUnitID.Inch);
+                        (int)DataItem.NominalBoreInternalDiameter, QUnitID.Length_Inches,
+                        (int)DataItem.NominalBoreExternalDiameter, QUnitID.Length_Inches);
 
                 // Inner bore is the table outer diameter less both walls and both claddings.
                 // Example: OD 12.75 with wall 0.5 and clad 0 gives an ID of 11.75.
@@ -1172,8 +1172,8 @@ namespace RalnoTo.Questor.QuestorShared
                     JetDBReader.TechnicalGlobal.GetItemFromTable(
                         DataItem.LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipe,
                         carrierPipeNominalDiameterIn + 0.5,
-                        (int)DataItem.NominalBoreInternalDiameter, QUnitID.Inch,
-                        (int)DataItem.NominalBoreInternalDiameter, QUnitID.Inch);
+                        (int)DataItem.NominalBoreInternalDiameter, QUnitID.Length_Inches,
+                        (int)DataItem.NominalBoreInternalDiameter, QUnitID.Length_Inches);
             } while (IsSuitableCarrierPipeStillObtainable(carrierPipeInternalDiameterIn,
                 carrierPipeMinimumInternalDiameterIn, carrierPipeNominalDiameterIn,
                 nextAvailablePipelineDiameterIn));
@@ -1221,7 +1221,7 @@ namespace RalnoTo.Questor.QuestorShared
                                                                                              "InsulationHandler.GetItpPipeInPipeAnnularGapIn()");
             }
 
-            return JetDBReader.TechnicalGlobal.GetItem(databaseRecordValue, QUnitID.Inch);
+            return JetDBReader.TechnicalGlobal.GetItem(databaseRecordValue, QUnitID.Length_Inches);
         }
         
         public static double CalculateInsulationThicknessIn(InsulationSpecificType insulationSpecificType, double fluidLineOuterDiameterIn)
@@ -1252,7 +1252,7 @@ namespace RalnoTo.Questor.QuestorShared
                 var secondEquation = 1 / (Math.PI * fluidLineOuterDiameterIn * (1d / 12d) * firstEquation);
                 heatTransferCoefficientFromInsulationThicknessWmk =
                     CoreUnitDatabase.Convert(QUnitCategoryID.HeatTransferCoefficient,
-                        QUnitID.BtuPerFtSqHrF, QUnitID.WattsM2kelvin, secondEquation);
+                        QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin, secondEquation);
             } while (heatTransferCoefficientFromInsulationThicknessWmk > heatTransferCoefficientWmk);
             return insulationThicknessIn;
         }
@@ -1267,7 +1267,7 @@ namespace RalnoTo.Questor.QuestorShared
             else if (IsPipeInPipeInsulation(insulationSpecificType))
                 insulationThermalConductivityDataRecord = DataItem.PipPufThermalConductivities;
 
-            return JetDBReader.TechnicalGlobal.GetItem(insulationThermalConductivityDataRecord, QUnitID.BtuPerHrFtF);
+            return JetDBReader.TechnicalGlobal.GetItem(insulationThermalConductivityDataRecord, QUnitID.Thermal_conductivity_British_thermal_units_per_hour_per_foot_per_degree_Fahrenheit);
         }
 
         /// <summary>
@@ -1293,61 +1293,61 @@ namespace RalnoTo.Questor.QuestorShared
             private void CreateProperties()
             {
                 _properties = new QProperties();
-                _properties.CreateProperty("Diameter", QValueType.Real, QUnitCategoryID.LineSize);
-                _properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.None);
+                _properties.CreateProperty("Diameter", QValueType.Real, QUnitCategoryID.PipelineDiameter);
+                _properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless);
                 _properties.CreateProperty("WaterDepth", QValueType.Real,
-                    QUnitCategoryID.VerticalLineSegmentLength);
-                _properties.CreateProperty("Material", QValueType.Integer, QUnitCategoryID.None);
-                _properties.CreateProperty("WallThickness", QValueType.Real, QUnitCategoryID.WallThickness);
+                    QUnitCategoryID.LengthMedium);
+                _properties.CreateProperty("Material", QValueType.Integer, QUnitCategoryID.Dimensionless);
+                _properties.CreateProperty("WallThickness", QValueType.Real, QUnitCategoryID.PipelineWalls);
                 _properties.CreateProperty("CladdingThickness", QValueType.Real,
-                    QUnitCategoryID.WallThickness);
+                    QUnitCategoryID.PipelineWalls);
                 _properties.CreateProperty("CorrosionAllowance", QValueType.Real,
-                    QUnitCategoryID.WallThickness);
+                    QUnitCategoryID.PipelineWalls);
                 _properties.CreateProperty("Length", QValueType.Real,
-                    QUnitCategoryID.LineSegmentLength);
+                    QUnitCategoryID.LengthMedium);
                 _properties.CreateProperty("HCLiquidFlow", QValueType.Real,
-                    QUnitCategoryID.VolumeFlowRate);
-                _properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.VolumeFlowRate);
+                    QUnitCategoryID.LiquidVolumeFlow);
+                _properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
                 _properties.CreateProperty("GasFlow", QValueType.Real,
-                    QUnitCategoryID.VolumeFlowRateForGas);
+                    QUnitCategoryID.GasStandardFlow);
                 _properties.CreateProperty("PipelineTemperature", QValueType.Real,
                     QUnitCategoryID.Temperature);
                 _properties.CreateProperty("PressureIn", QValueType.Real, QUnitCategoryID.Pressure);
                 _properties.CreateProperty("PressureOut", QValueType.Real, QUnitCategoryID.Pressure);
                 _properties.CreateProperty("PipelinePressureLocked", QValueType.Integer,
-                    QUnitCategoryID.None);
-                _properties.CreateProperty("API", QValueType.Real, QUnitCategoryID.LiquidDensityAsApi);
-                _properties.CreateProperty("FlowType", QValueType.Integer, QUnitCategoryID.None);
-                _properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.LineSize);
+                    QUnitCategoryID.Dimensionless);
+                _properties.CreateProperty("API", QValueType.Real, QUnitCategoryID.DensityLiquid);
+                _properties.CreateProperty("FlowType", QValueType.Integer, QUnitCategoryID.Dimensionless);
+                _properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.PipelineDiameter);
                 _properties.CreateProperty("PLIDinMetres", QValueType.Real,
-                    QUnitCategoryID.VerticalLineSegmentLength);
+                    QUnitCategoryID.LengthMedium);
                 _properties.CreateProperty("SuperficialGasVelocity", QValueType.Real,
-                    QUnitCategoryID.Velocity);
+                    QUnitCategoryID.SpeedFluid);
                 _properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real,
-                    QUnitCategoryID.Velocity);
-                _properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.GasDensity);
+                    QUnitCategoryID.SpeedFluid);
+                _properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.DensityGas);
                 _properties.CreateProperty("LiquidDensity", QValueType.Real,
-                    QUnitCategoryID.LiquidDensity);
+                    QUnitCategoryID.DensityLiquid);
                 _properties.CreateProperty("GasViscosity", QValueType.Real,
-                    QUnitCategoryID.DynamicViscosity);
+                    QUnitCategoryID.ViscosityLiquid);
                 _properties.CreateProperty("LiquidViscosity", QValueType.Real,
-                    QUnitCategoryID.DynamicViscosity);
+                    QUnitCategoryID.ViscosityLiquid);
                 _properties.CreateProperty("StartPressure", QValueType.Real, QUnitCategoryID.Pressure);
                 _properties.CreateProperty("InletElevationm", QValueType.Real,
-                    QUnitCategoryID.VerticalLineSegmentLength);
+                    QUnitCategoryID.LengthMedium);
                 _properties.CreateProperty("OutletElevationm", QValueType.Real,
-                    QUnitCategoryID.VerticalLineSegmentLength);
+                    QUnitCategoryID.LengthMedium);
                 _properties.CreateProperty("BBInputPipelength", QValueType.Real,
-                    QUnitCategoryID.LineSegmentLength);
+                    QUnitCategoryID.LengthMedium);
                 _properties.CreateProperty("InclinationAngle", QValueType.Real,
-                    QUnitCategoryID.None);
+                    QUnitCategoryID.Dimensionless);
                 _properties.CreateProperty("CalculateInlet", QValueType.Boolean,
-                    QUnitCategoryID.None);
+                    QUnitCategoryID.Dimensionless);
             }
 
             private void SetDefaults(double nominalDiameterIn, double waterDepthM, bool isFluidLineBuckleArrested, bool isItpIzoflexInsulation)
             {
-                _properties["Diameter"].ForceParse(nominalDiameterIn, QUnitID.Inch);
+                _properties["Diameter"].ForceParse(nominalDiameterIn, QUnitID.Length_Inches);
                 _properties["Diameter"].IsLocked = true;
                 // For ITP Izoflex the buckle arrestor flag is not forced, so the sizing uses its
                 // own default.
@@ -1356,7 +1356,7 @@ namespace RalnoTo.Questor.QuestorShared
                     _properties["BuckleArrestors"].ForceParse(isFluidLineBuckleArrested);
                     _properties["BuckleArrestors"].IsLocked = true;
                 }
-                _properties["WaterDepth"].Parse(waterDepthM, QUnitID.Metre);
+                _properties["WaterDepth"].Parse(waterDepthM, QUnitID.Length_Metres);
                 // Option index 0 is carbon steel. This must match the Material returned by
                 // CalculateCarrierPipeAndPackingDimensions.
                 _properties["Material"].Parse(0); // CS Default
@@ -1364,12 +1364,12 @@ namespace RalnoTo.Questor.QuestorShared
 
             internal double WallThicknessIn
             {
-                get { return _properties["WallThickness"].ToDouble(QUnitID.Inch); }
+                get { return _properties["WallThickness"].ToDouble(QUnitID.Length_Inches); }
             }
 
             internal double CladdingThicknessIn
             {
-                get { return _properties["CladdingThickness"].ToDouble(QUnitID.Inch); }
+                get { return _properties["CladdingThickness"].ToDouble(QUnitID.Length_Inches); }
             }
         }
 

@@ -23,40 +23,40 @@ namespace RalnoTo.Questor.QuestorShared
         public static double CalculateManHoursPerUnit(DBReader CostDatabase, QCostValue CostValue, DataItem TimePerUnit, QUnitID qunid, ManHoursPerUnitType manHoursPerUnitType)
         {
             // These defaults are always overwritten by the switch, or the switch throws.
-            QUnitID targetUnitId = QUnitID.man_hour_per_square_meter;
-            QUnitID ManHourseUnitId = QUnitID.square_meter;
-            QUnitCategoryID ManHoursUnitCatergoryId = QUnitCategoryID.Area;
+            QUnitID targetUnitId = QUnitID.Man_time_per_area_Man_time_per_square_metre;
+            QUnitID ManHourseUnitId = QUnitID.Area_Square_metre;
+            QUnitCategoryID ManHoursUnitCatergoryId = QUnitCategoryID.AreaMedium;
 
             switch (manHoursPerUnitType)
             {
                 case ManHoursPerUnitType.Area:
-                    targetUnitId = QUnitID.man_hour_per_square_meter;
-                    ManHourseUnitId = QUnitID.square_meter;
-                    ManHoursUnitCatergoryId = QUnitCategoryID.Area;
+                    targetUnitId = QUnitID.Man_time_per_area_Man_time_per_square_metre;
+                    ManHourseUnitId = QUnitID.Area_Square_metre;
+                    ManHoursUnitCatergoryId = QUnitCategoryID.AreaMedium;
                     break;
 
                 case ManHoursPerUnitType.Weight:
-                    targetUnitId = QUnitID.man_hour_per_tonne;
-                    ManHourseUnitId = QUnitID.meter_tonne;
-                    ManHoursUnitCatergoryId = QUnitCategoryID.Mass;
+                    targetUnitId = QUnitID.Man_time_per_mass_Man_hours_per_tonne;
+                    ManHourseUnitId = QUnitID.Mass_Tonnes;
+                    ManHoursUnitCatergoryId = QUnitCategoryID.MassLarge;
                     break;
 
                 case ManHoursPerUnitType.Volume:
-                    targetUnitId = QUnitID.man_hour_per_cubic_meter;
-                    ManHourseUnitId = QUnitID.cubic_meter;
-                    ManHoursUnitCatergoryId = QUnitCategoryID.Volume;
+                    targetUnitId = QUnitID.Man_time_per_volume_Man_time_per_cubic_metre;
+                    ManHourseUnitId = QUnitID.Liquid_volume_Cubic_metre;
+                    ManHoursUnitCatergoryId = QUnitCategoryID.LiquidVolume;
                     break;
 
                 case ManHoursPerUnitType.Length:
-                    targetUnitId = QUnitID.man_hour_per_meter;
-                    ManHourseUnitId = QUnitID.meter;
-                    ManHoursUnitCatergoryId = QUnitCategoryID.Length;
+                    targetUnitId = QUnitID.Man_time_per_length_Man_hours_per_metre;
+                    ManHourseUnitId = QUnitID.Length_Metres;
+                    ManHoursUnitCatergoryId = QUnitCategoryID.LengthMedium;
                     break;
 
                 // Only the target unit is set here, and the category stays Area. That is harmless
                 // because no conversion happens on this path.
                 case ManHoursPerUnitType.Dimensionless:                    
-                    targetUnitId = QUnitID.man_hour;                    
+                    targetUnitId = QUnitID.Man_time_Man_hours;                    
                     break;
                     
                 default: 

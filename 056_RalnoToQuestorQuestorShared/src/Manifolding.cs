@@ -140,7 +140,7 @@ namespace RalnoTo.Questor.QuestorShared
             // Sums WeightTe over every IManifold sub-component, whether selected or not. Any
             // zeroing for unselected items must come from the sub-components themselves.
             double totManifoldsWeight = SubProject.SubComponents.OfType<IManifold>().Sum(m => m.WeightTe);
-            _qPropTE[PropertyName.ManifoldsWeight].Parse(totManifoldsWeight, QUnitID.MASS_TE);
+            _qPropTE[PropertyName.ManifoldsWeight].Parse(totManifoldsWeight, QUnitID.Mass_Tonnes);
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace RalnoTo.Questor.QuestorShared
         private void CalculateTotalAccessoriesWeight()
         {
             double totAccessoriesWeightTe = SubProject.SubComponents.OfType<IManifoldingAccessory>().Sum(a => a.WeightTe);
-            _qPropTE[PropertyName.AccessoriesWeight].Parse(totAccessoriesWeightTe, QUnitID.MASS_TE);
+            _qPropTE[PropertyName.AccessoriesWeight].Parse(totAccessoriesWeightTe, QUnitID.Mass_Tonnes);
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace RalnoTo.Questor.QuestorShared
             // Area is summed over IManifoldingEquipment, which covers both manifolds and
             // accessories.
             double totAreaM2 = SubProject.SubComponents.OfType<IManifoldingEquipment>().Sum(me => me.AreaM2);
-            _qPropTE[PropertyName.Area].Parse(totAreaM2, QUnitID.SURFACE_M2);
+            _qPropTE[PropertyName.Area].Parse(totAreaM2, QUnitID.Area_Square_metre);
         }
 
         /// <summary>
@@ -414,8 +414,8 @@ namespace RalnoTo.Questor.QuestorShared
                 var multiphaseMeterData = new MultiPhaseMeterData
                 {
                     Flow_Mbblpd = multiphaseMetering.MultiphaseMeterLiquidFlow_Mbblpd,
-                    OperatingPressure_bara = ManifoldProperty(ManifoldingSubType.Production, "OperatingPressure").ToDouble(QUnitID.PRESSURE_BARA),
-                    DesignPressure_barg = ManifoldProperty(ManifoldingSubType.Production, "DesignPressure").ToDouble(QUnitID.PRESSURE_BARG)
+                    OperatingPressure_bara = ManifoldProperty(ManifoldingSubType.Production, "OperatingPressure").ToDouble(QUnitID.Pressure_Bars_absolute),
+                    DesignPressure_barg = ManifoldProperty(ManifoldingSubType.Production, "DesignPressure").ToDouble(QUnitID.Design_pressure_Bar_gauge)
                 };
 
                 multiPhaseMeterDataList.Add(multiphaseMeterData);
@@ -437,8 +437,8 @@ namespace RalnoTo.Questor.QuestorShared
                 var multiphaseMeterData = new MultiPhaseMeterData
                 {
                     Flow_Mbblpd = multiphaseMetering.MultiphaseMeterLiquidFlow_Mbblpd,
-                    OperatingPressure_bara = ManifoldProperty(ManifoldingSubType.Test, "OperatingPressure").ToDouble(QUnitID.PRESSURE_BARA),
-                    DesignPressure_barg = ManifoldProperty(ManifoldingSubType.Test, "DesignPressure").ToDouble(QUnitID.PRESSURE_BARG)
+                    OperatingPressure_bara = ManifoldProperty(ManifoldingSubType.Test, "OperatingPressure").ToDouble(QUnitID.Pressure_Bars_absolute),
+                    DesignPressure_barg = ManifoldProperty(ManifoldingSubType.Test, "DesignPressure").ToDouble(QUnitID.Design_pressure_Bar_gauge)
                 };
 
                 multiPhaseMeterDataList.Add(multiphaseMeterData);
@@ -647,7 +647,7 @@ namespace RalnoTo.Questor.QuestorShared
                     var subSystem = new EquipmentSubSystem("Platform xmas trees and spools");
                     var equipmentItem = new EquipmentItem();
                     equipmentItem.AddData(EquipmentListColumn.Description, "Platform xmas trees and spools");
-                    equipmentItem.AddData(EquipmentListColumn.Weight, QUnitCategoryID.MASS, QUnitID.MASS_TE, platformXmasTreesAndSpoolsWeightTe);
+                    equipmentItem.AddData(EquipmentListColumn.Weight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, platformXmasTreesAndSpoolsWeightTe);
                     subSystem.AddEquipmentItem(equipmentItem);
                     system.AddEquipmentSubSystem(subSystem);
                 }
@@ -674,8 +674,8 @@ namespace RalnoTo.Questor.QuestorShared
                         equipmentItem.AddData(EquipmentListColumn.Quantity, 1);
                         // Each meter is listed as one unit at full duty.
                         equipmentItem.AddData(EquipmentListColumn.Duty, 100);
-                        equipmentItem.AddData(EquipmentListColumn.DesignPressure, QUnitCategoryID.PRESSURE_GAUGE, QUnitID.PRESSURE_BARG, productionMeterData.DesignPressure_barg);
-                        equipmentItem.AddData(EquipmentListColumn.OperatingPressure, QUnitCategoryID.PRESSURE, QUnitID.PRESSURE_BARA, productionMeterData.OperatingPressure_bara);
+                        equipmentItem.AddData(EquipmentListColumn.DesignPressure, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, productionMeterData.DesignPressure_barg);
+                        equipmentItem.AddData(EquipmentListColumn.OperatingPressure, QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, productionMeterData.OperatingPressure_bara);
                         multiphaseMeteringSubsystem.AddEquipmentItem(equipmentItem);
                     }
 
@@ -686,8 +686,8 @@ namespace RalnoTo.Questor.QuestorShared
                         equipmentItem.AddData(EquipmentListColumn.Description, "Test meter " + multiphaseMeterHelper.GetMultiPhaseMeterRangeText(testMeterData.Flow_Mbblpd));
                         equipmentItem.AddData(EquipmentListColumn.Quantity, 1);
                         equipmentItem.AddData(EquipmentListColumn.Duty, 100);
-                        equipmentItem.AddData(EquipmentListColumn.DesignPressure, QUnitCategoryID.PRESSURE_GAUGE, QUnitID.PRESSURE_BARG, testMeterData.DesignPressure_barg);
-                        equipmentItem.AddData(EquipmentListColumn.OperatingPressure, QUnitCategoryID.PRESSURE, QUnitID.PRESSURE_BARA, testMeterData.OperatingPressure_bara);
+                        equipmentItem.AddData(EquipmentListColumn.DesignPressure, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, testMeterData.DesignPressure_barg);
+                        equipmentItem.AddData(EquipmentListColumn.OperatingPressure, QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, testMeterData.OperatingPressure_bara);
                         multiphaseMeteringSubsystem.AddEquipmentItem(equipmentItem);
                     }
                     // The metering subsystem is added only when at least one meter is listed.
@@ -752,7 +752,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // instead of the manifold property.
                 if (HasProduction)
                 {
-                    productionOpPressure = ManifoldProperty(ManifoldingSubType.Production, "OperatingPressure").ToDouble(QUnitID.PRESSURE_BARA);
+                    productionOpPressure = ManifoldProperty(ManifoldingSubType.Production, "OperatingPressure").ToDouble(QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
@@ -769,11 +769,11 @@ namespace RalnoTo.Questor.QuestorShared
 
         public bool HasWaterInjection => ManifoldProperty(ManifoldingSubType.WaterInjection, "Selected").ToBoolean();
 
-        public double WaterInjectionOperatingPressure_bara => ManifoldProperty(ManifoldingSubType.WaterInjection, "OperatingPressure").ToDouble(QUnitID.PRESSURE_BARA);
+        public double WaterInjectionOperatingPressure_bara => ManifoldProperty(ManifoldingSubType.WaterInjection, "OperatingPressure").ToDouble(QUnitID.Pressure_Bars_absolute);
 
         public bool HasGasInjection => ManifoldProperty(ManifoldingSubType.GasInjection, "Selected").ToBoolean();
 
-        public double GasInjectionOperatingPressure_bara => ManifoldProperty(ManifoldingSubType.GasInjection, "OperatingPressure").ToDouble(QUnitID.PRESSURE_BARA);
+        public double GasInjectionOperatingPressure_bara => ManifoldProperty(ManifoldingSubType.GasInjection, "OperatingPressure").ToDouble(QUnitID.Pressure_Bars_absolute);
 
         public bool HasGasLift => ManifoldProperty(ManifoldingSubType.GasLift, "Selected").ToBoolean();
 
@@ -828,9 +828,9 @@ namespace RalnoTo.Questor.QuestorShared
 
         public QValue GasLiftPressure => ManifoldProperty(ManifoldingSubType.GasLift, "OperatingPressure");
 
-        public double ManifoldsWeightTe => _qPropTE[PropertyName.ManifoldsWeight].ToDouble(QUnitID.MASS_TE);
+        public double ManifoldsWeightTe => _qPropTE[PropertyName.ManifoldsWeight].ToDouble(QUnitID.Mass_Tonnes);
 
-        public double AccessoriesWeightTe => _qPropTE[PropertyName.AccessoriesWeight].ToDouble(QUnitID.MASS_TE);
+        public double AccessoriesWeightTe => _qPropTE[PropertyName.AccessoriesWeight].ToDouble(QUnitID.Mass_Tonnes);
 
         public double ProductionPlusTestWeight_te
         {
@@ -839,8 +839,8 @@ namespace RalnoTo.Questor.QuestorShared
                 double totManfldsWeightTe = 0.0;
 
                 // Both weights are added whether or not the manifolds are selected.
-                totManfldsWeightTe += ManifoldProperty(ManifoldingSubType.Production, "Weight").ToDouble(QUnitID.MASS_TE);
-                totManfldsWeightTe += ManifoldProperty(ManifoldingSubType.Test, "Weight").ToDouble(QUnitID.MASS_TE);
+                totManfldsWeightTe += ManifoldProperty(ManifoldingSubType.Production, "Weight").ToDouble(QUnitID.Mass_Tonnes);
+                totManfldsWeightTe += ManifoldProperty(ManifoldingSubType.Test, "Weight").ToDouble(QUnitID.Mass_Tonnes);
 
                 return totManfldsWeightTe;
             }
@@ -851,13 +851,13 @@ namespace RalnoTo.Questor.QuestorShared
         /// </summary>
         public double HippsWeight_te => ((IManifoldingAccessory)HippsSubComponent)?.WeightTe ?? 0;
 
-        public double PiggingWeight_te => PiggingSubComponent?.PiggingWeight.ToDouble(QUnitID.MASS_TE) ?? 0;
+        public double PiggingWeight_te => PiggingSubComponent?.PiggingWeight.ToDouble(QUnitID.Mass_Tonnes) ?? 0;
 
-        public double TotalArea_m2 => _qPropTE[PropertyName.Area].ToDouble(QUnitID.SURFACE_M2);
+        public double TotalArea_m2 => _qPropTE[PropertyName.Area].ToDouble(QUnitID.Area_Square_metre);
 
         public bool IsManifoldHippsProtected => ((IManifoldingAccessory)HippsSubComponent)?.Selected ?? false;
 
-        public double ProductionManifoldDesignPressure_barg => ManifoldProperty(ManifoldingSubType.Production, "DesignPressure").ToDouble(QUnitID.PRESSURE_BARG);
+        public double ProductionManifoldDesignPressure_barg => ManifoldProperty(ManifoldingSubType.Production, "DesignPressure").ToDouble(QUnitID.Design_pressure_Bar_gauge);
 
         /// <summary>
         /// Called while an older file is loaded, for a property name this version no longer stores.

@@ -3,7 +3,6 @@ using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Exceptions;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Core.Technical.Conversion;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.Calculation;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
@@ -33,8 +32,8 @@ namespace RalnoTo.Questor.QuestorShared
 
         private IControlPackageAdapter Adapter { get; }
 
-        double IManifoldingEquipment.WeightTe => this._qPropTE[PropertyName.Weight].ToDouble(QUnitID.Tons);
-        double IManifoldingEquipment.AreaM2 => this._qPropTE["Area"].ToDouble(QUnitID.SquareMeters);
+        double IManifoldingEquipment.WeightTe => this._qPropTE[PropertyName.Weight].ToDouble(QUnitID.Mass_Tonnes);
+        double IManifoldingEquipment.AreaM2 => this._qPropTE["Area"].ToDouble(QUnitID.Area_Square_metre);
         bool IManifoldingEquipment.Selected => this._qPropTE[PropertyName.Selected].ToBoolean();
 
         public EquipmentItem GetEquipmentItem()
@@ -79,7 +78,7 @@ namespace RalnoTo.Questor.QuestorShared
                     // the division fractional before rounding.
                     var Weight = Math.Max(1d, (double)Maths.RoundUp((double)args.Adapter.NumberOfFlowlines / 6));
 
-                    args.Result.Parse(Weight, QUnitID.Tons);
+                    args.Result.Parse(Weight, QUnitID.Mass_Tonnes);
                 }
                 else
                 {
@@ -97,7 +96,7 @@ namespace RalnoTo.Questor.QuestorShared
                     // example, 7 flowlines give 2 × 0.5 = 1 m², and 0 flowlines give 0 m².
                     var Area = (Maths.RoundUp((double)args.Adapter.NumberOfFlowlines / 6) * 0.5);
 
-                    args.Result.Parse(Area, QUnitID.SquareMeters);
+                    args.Result.Parse(Area, QUnitID.Area_Square_metre);
                 }
                 else
                 {
@@ -138,8 +137,8 @@ namespace RalnoTo.Questor.QuestorShared
 
         private IHydraulicPowerAdapter Adapter { get; }
 
-        double IManifoldingEquipment.WeightTe => this._qPropTE[PropertyName.Weight].ToDouble(QUnitID.Tons);
-        double IManifoldingEquipment.AreaM2 => this._qPropTE[PropertyName.Area].ToDouble(QUnitID.SquareMeters);
+        double IManifoldingEquipment.WeightTe => this._qPropTE[PropertyName.Weight].ToDouble(QUnitID.Mass_Tonnes);
+        double IManifoldingEquipment.AreaM2 => this._qPropTE[PropertyName.Area].ToDouble(QUnitID.Area_Square_metre);
         bool IManifoldingEquipment.Selected => this._qPropTE[PropertyName.Selected].ToBoolean();
 
         public EquipmentItem GetEquipmentItem()
@@ -180,7 +179,7 @@ namespace RalnoTo.Questor.QuestorShared
 					var weight = 0.2 * numberOfFlowlines;
 					weight = Math.Max(weight, 0.6);
 
-					args.Result.Parse(weight, QUnitID.Tons);
+					args.Result.Parse(weight, QUnitID.Mass_Tonnes);
 				}
 				else
 				{
@@ -197,7 +196,7 @@ namespace RalnoTo.Questor.QuestorShared
                     // flowlines give 3 × 0.5 = 1.5 m².
                     var Area = Math.Ceiling((double)args.Adapter.NumberOfFlowlines / 6) * 0.5;
 
-                    args.Result.Parse(Area, QUnitID.SquareMeters);
+                    args.Result.Parse(Area, QUnitID.Area_Square_metre);
                 }
                 else
                 {
@@ -241,7 +240,7 @@ namespace RalnoTo.Questor.QuestorShared
         /// <summary>
         /// Reads the weight in tons whatever unit it was parsed in.
         /// </summary>
-        double IManifoldingEquipment.WeightTe => this._qPropTE[PropertyName.Weight].ToDouble(QUnitID.Tons);
+        double IManifoldingEquipment.WeightTe => this._qPropTE[PropertyName.Weight].ToDouble(QUnitID.Mass_Tonnes);
         double IManifoldingEquipment.AreaM2 => 0;
         bool IManifoldingEquipment.Selected => this._qPropTE[PropertyName.Selected].ToBoolean();
 
@@ -292,7 +291,7 @@ namespace RalnoTo.Questor.QuestorShared
 					{
                         // Design pressure is given as gauge and is converted to absolute before
                         // the ANSI rating lookup.
-                        var ansiRating = DesignPressure.GetAnsiRating(Pressure.ConvertDesignToAbsolute(d.ManifoldDesignPressureBarg, QUnitID.BarG, QUnitID.Bar));
+                        var ansiRating = DesignPressure.GetAnsiRating(Pressure.ConvertDesignToAbsolute(d.ManifoldDesignPressureBarg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute));
 
                         var ansiFactor = args.Adapter.BallValveAnsiFactor(ansiRating);
                         var nominalDiameter = d.ManifoldNominalDiameterIn;
@@ -306,7 +305,7 @@ namespace RalnoTo.Questor.QuestorShared
                         weight += d.NumberOfManifolds * (pipingWeight + instrumentationWeight);
 
 					}
-					args.Result.Parse(weight, QUnitID.Tons);
+					args.Result.Parse(weight, QUnitID.Mass_Tonnes);
 				}
 				else
 				{

@@ -96,9 +96,9 @@ namespace RalnoTo.Questor.QuestorShared
 
             bool mainProductIsOil = project.FieldDevProfile.Properties["MainProduct"].ToBoolean();
             string currencySymbol = project.CurrencySymbol;
-            double boeOilEquivFactor = project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble(QUnitID.Undefined);
-            double boeGasEquivFactor = project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble(QUnitID.Undefined);
-            double boeCondensateEquivFactor = project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble(QUnitID.Undefined);
+            double boeOilEquivFactor = project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
+            double boeGasEquivFactor = project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
+            double boeCondensateEquivFactor = project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
             // Sections are added in the order their types were first met in the ordered list,
             // which relies on the dictionary giving back entries in insertion order when nothing
@@ -125,13 +125,13 @@ namespace RalnoTo.Questor.QuestorShared
             if (fieldDevProperties["MainProduct"].ToBoolean())
             {
                 // Reserves are held in thousands of barrels; for example 500 becomes 500,000 bbl.
-                double oilReserves = fieldDevProperties["OilReserves"].ToDouble(QUnitID.Bbl) * 1000; // mbbls -> bbls
-                double boeOilEquiv = fieldDevProperties["BoeOilEquivalent"].ToDouble(QUnitID.Undefined);
+                double oilReserves = fieldDevProperties["OilReserves"].ToDouble(QUnitID.Liquid_volume_Oil_barrels) * 1000; // mbbls -> bbls
+                double boeOilEquiv = fieldDevProperties["BoeOilEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // Dividing by 1000 turns scf/bbl into mscf/bbl, so gas per barrel scales the gas
                 // BOE factor; with GOR 2000 and gas factor 0.17, each barrel adds 2 * 0.17 = 0.34
                 // BOE.
-                double gor = fieldDevProperties["GOR"].ToDouble(QUnitID.Gor) / 1000; // scf/bbl -> mscf/bbl
-                double boeGasEquiv = fieldDevProperties["BoeGasEquivalent"].ToDouble(QUnitID.Undefined);
+                double gor = fieldDevProperties["GOR"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel) / 1000; // scf/bbl -> mscf/bbl
+                double boeGasEquiv = fieldDevProperties["BoeGasEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // Oil case: 500,000 bbl * (1 + 0.34) = 670,000 BOE.
                 boeEstimatedReserves
                     = oilReserves
@@ -139,12 +139,12 @@ namespace RalnoTo.Questor.QuestorShared
             }
             else
             {
-                double gasReserves = fieldDevProperties["GasReserves"].ToDouble(QUnitID.Mmscf);
-                double boeGasEquiv = fieldDevProperties["BoeGasEquivalent"].ToDouble(QUnitID.Undefined);
-                double boeCondensateEquiv = fieldDevProperties["BoeCondensateEquivalent"].ToDouble(QUnitID.Undefined);
+                double gasReserves = fieldDevProperties["GasReserves"].ToDouble(QUnitID.Gas_standard_volume_Millions_standard_cubic_feet);
+                double boeGasEquiv = fieldDevProperties["BoeGasEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                double boeCondensateEquiv = fieldDevProperties["BoeCondensateEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // Dividing by 1000 gives bbl of condensate per mscf, matching the gas factor's
                 // per-mscf basis.
-                double lgr = fieldDevProperties["LGR"].ToDouble(QUnitID.Lgr) / 1000; // bbl/mmscf -> bbl/mscf
+                double lgr = fieldDevProperties["LGR"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet) / 1000; // bbl/mmscf -> bbl/mscf
                 // Gas reserves are not multiplied by 1000 here, unlike oil reserves, so the result
                 // stays in the scale of the Mmscf value read.
                 boeEstimatedReserves

@@ -75,18 +75,18 @@ namespace RalnoTo.Questor.QuestorShared
             // inlet pressure from the outlet pressure and this differential.
             if (inletPressureYardstick.IsLocked)
             {
-                var inletPressure_bara = _qPropTE[PropertyName.InletPressure].ToDouble(QUnitID.Pressure_bara);
+                var inletPressure_bara = _qPropTE[PropertyName.InletPressure].ToDouble(QUnitID.Pressure_Bars_absolute);
 
                 inletPressureYardstick.IsLocked = false;
                 var diff = _qPropTE[PropertyName.OutletPressure]
-                    .ToDouble(QUnitID.Pressure_bara) - inletPressure_bara;
+                    .ToDouble(QUnitID.Pressure_Bars_absolute) - inletPressure_bara;
 
                 // The outlet minus inlet difference is clamped to the range 0 to 200 before it is
                 // stored. A difference of -3 is stored as 0 and 250 as 200.
                 var differential_psi = Math.Min(200.0, Math.Max(0.0, diff));
 
                 var pumpDiffPressure = _qPropTE[PropertyName.PumpDifferentialPressure];
-                pumpDiffPressure.Parse(differential_psi, QUnitID.DifferentialPressure_psi);
+                pumpDiffPressure.Parse(differential_psi, QUnitID.Pressure_change_pound_per_square_inch);
                 // Locking marks the differential as specified, in place of the inlet pressure that
                 // was just unlocked.
                 pumpDiffPressure.IsLocked = true;
@@ -214,7 +214,7 @@ namespace RalnoTo.Questor.QuestorShared
             [QValueCalculation(PropertyName.OilFlowrate)]
             private static void CalculateOilFlowrate(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
-                args.Result.Parse(args.Adapter.OilFlowrate_Mbbld, QUnitID.VolumeFlowOil_Mbbld);
+                args.Result.Parse(args.Adapter.OilFlowrate_Mbbld, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
 
             [QValueCalculation(PropertyName.WaterFlowrate)]
@@ -222,19 +222,19 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 // Water uses the same unit as oil, so LiquidFlowrate can add the two streams
                 // directly.
-                args.Result.Parse(args.Adapter.WaterFlowrate_Mbbld, QUnitID.VolumeFlowOil_Mbbld);
+                args.Result.Parse(args.Adapter.WaterFlowrate_Mbbld, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
 
             [QValueCalculation(PropertyName.GasFlowrate)]
             private static void CalculateGasFlowrate(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
-                args.Result.Parse(args.Adapter.GasFlowrate_MMscfd, QUnitID.VolumeFlowGas_MMscfd);
+                args.Result.Parse(args.Adapter.GasFlowrate_MMscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
 
             [QValueCalculation(PropertyName.InletTemperature)]
             private static void CalculateInletTemperature(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
-                args.Result.Parse(args.Adapter.SuctionTemperature_degC, QUnitID.Temperature_degC);
+                args.Result.Parse(args.Adapter.SuctionTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
             }
 
             [QValueCalculation(PropertyName.InletPressure,
@@ -243,13 +243,13 @@ namespace RalnoTo.Questor.QuestorShared
             private static void CalculateInletPressure(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
                 var pumpDeltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure]
-                    .ToDouble(QUnitID.DifferentialPressure_psi);
+                    .ToDouble(QUnitID.Pressure_change_pound_per_square_inch);
                 // The inlet pressure is floored at 5.0. An outlet of 30 with a differential of 20
                 // gives 10, while an outlet of 20 with a differential of 20 gives 5.
                 var inletPress_barg = Math.Max(
                             args.LocalInputs[PropertyName.OutletPressure]
-                            .ToDouble(QUnitID.Pressure_bara) - pumpDeltaP_psi, 5.0);
-                args.Result.Parse(inletPress_barg, QUnitID.Pressure_bara);
+                            .ToDouble(QUnitID.Pressure_Bars_absolute) - pumpDeltaP_psi, 5.0);
+                args.Result.Parse(inletPress_barg, QUnitID.Pressure_Bars_absolute);
             }
 
             [QValueCalculation(PropertyName.LiquidFlowrate,
@@ -258,11 +258,11 @@ namespace RalnoTo.Questor.QuestorShared
             private static void CalculateLiquidFlowrate(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
                 var totalFlowrate_mbbld = args.LocalInputs[PropertyName.OilFlowrate]
-                    .ToDouble(QUnitID.VolumeFlowOil_Mbbld)
+                    .ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day)
                     + args.LocalInputs[PropertyName.WaterFlowrate]
-                    .ToDouble(QUnitID.VolumeFlowOil_Mbbld);
+                    .ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
-                args.Result.Parse(totalFlowrate_mbbld, QUnitID.VolumeFlowOil_Mbbld);
+                args.Result.Parse(totalFlowrate_mbbld, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
 
             /// <summary>
@@ -278,15 +278,15 @@ namespace RalnoTo.Questor.QuestorShared
             private static void CalculateGasVolumeFraction(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
                 var oilVolumeFlowRate = args.LocalInputs[PropertyName.OilFlowrate]
-                    .ToDouble(QUnitID.VolumeFlowOil_Mbbld);
+                    .ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 var waterVolumeFlowRate = args.LocalInputs[PropertyName.WaterFlowrate]
-                    .ToDouble(QUnitID.VolumeFlowOil_Mbbld);
+                    .ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 var gasVolumeFlowRate = args.LocalInputs[PropertyName.GasFlowrate]
-                    .ToDouble(QUnitID.VolumeFlowGas_MMscfd);
+                    .ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 var sampleTemp = args.LocalInputs[PropertyName.InletTemperature]
-                    .ToDouble(QUnitID.Temperature_degC);
+                    .ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                 var samplePress = args.LocalInputs[PropertyName.InletPressure]
-                    .ToDouble(QUnitID.Pressure_bara);
+                    .ToDouble(QUnitID.Pressure_Bars_absolute);
 
                 var gasVolFrac =
                     GasVolumeFraction.Calculate_pct(oilVolumeFlowRate,  // Mbbld
@@ -299,13 +299,13 @@ namespace RalnoTo.Questor.QuestorShared
                         sampleTemp,
                         samplePress);
 
-                args.Result.Parse(gasVolFrac, QUnitID.Number);
+                args.Result.Parse(gasVolFrac, QUnitID.Dimensionless_Dimensionless);
             }
 
             [QValueCalculation(PropertyName.OutletPressure)]
             private static void CalculateOutletPressure(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
-                args.Result.Parse(args.Adapter.DischargePressure_bara, QUnitID.Pressure_bara);
+                args.Result.Parse(args.Adapter.DischargePressure_bara, QUnitID.Pressure_Bars_absolute);
             }
 
             [QValueCalculation(PropertyName.PumpDifferentialPressure)]
@@ -317,7 +317,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // PumpsPerTrainCount and TrainCount.
                 // As such, set the PumpDifferentialPressure to a constant
                 // at the start to initiate the calcs.
-                args.Result.Parse(20.0, QUnitID.DifferentialPressure_psi);
+                args.Result.Parse(20.0, QUnitID.Pressure_change_pound_per_square_inch);
             }
 
             [QValueCalculation(PropertyName.TotalPumpPower,
@@ -326,10 +326,10 @@ namespace RalnoTo.Questor.QuestorShared
                                PropertyName.PumpDifferentialPressure})]
             private static void CalculateTotalPumpPower(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
-                var liquidFlowRate_Mbbld = args.LocalInputs[PropertyName.LiquidFlowrate].ToDouble(QUnitID.VolumeFlowOil_Mbbld);
-                double prelimLiquidFlowrate_M3perD = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidFlowrate, QUnitID.VolumeFlowOil_Mbbld, QUnitID.LiquidFlowrate_m3Perd, liquidFlowRate_Mbbld);
-                var pumpDeltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.DifferentialPressure_psi);
-                var gvf_pct = args.LocalInputs[PropertyName.GasVolumeFraction].ToDouble(QUnitID.Number);
+                var liquidFlowRate_Mbbld = args.LocalInputs[PropertyName.LiquidFlowrate].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                double prelimLiquidFlowrate_M3perD = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, liquidFlowRate_Mbbld);
+                var pumpDeltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_pound_per_square_inch);
+                var gvf_pct = args.LocalInputs[PropertyName.GasVolumeFraction].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                 // Follow the common equation for calculating liquid pump delta P in MW.
                 var pumpEff_frac = args.Adapter.GetPumpEfficiency(gvf_pct);
@@ -344,7 +344,7 @@ namespace RalnoTo.Questor.QuestorShared
                     * pumpDeltaP_psi / 36 / pumpEff_frac
                     * legacyInflationFactor
                     * legacyEqPower;
-                args.Result.Parse(shaftPower_MW, QUnitID.Power_kW);
+                args.Result.Parse(shaftPower_MW, QUnitID.Mechanical_power_Kilowatts);
             }
 
             [QValueCalculation(PropertyName.PumpsPerTrainCount,
@@ -352,8 +352,8 @@ namespace RalnoTo.Questor.QuestorShared
                                PropertyName.PumpDifferentialPressure})]
             private static void CalculatePumpsPerTrainCount(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
-                var gvf_pct = args.LocalInputs[PropertyName.GasVolumeFraction].ToDouble(QUnitID.Number);
-                var deltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.DifferentialPressure_bara);
+                var gvf_pct = args.LocalInputs[PropertyName.GasVolumeFraction].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                var deltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_bar);
 
                 // Round the result up to an integer as it's not feasible to have a partial pump.
                 var numPumpsPerTrain = Maths.RoundUp(deltaP_psi / PumpCurve.MaxDeltaPAtMinFlow_psi(gvf_pct));
@@ -375,7 +375,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // also keeps both divisions by pumpsPerTrain below from dividing by zero.
                 if (pumpsPerTrain > 0 && maxAllowedPowerPerPump_MW > 0)
                 {
-                    var totalPumpPower_MW = args.LocalInputs[PropertyName.TotalPumpPower].ToDouble(QUnitID.Power_MW);
+                    var totalPumpPower_MW = args.LocalInputs[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
                     // Evaluate what the minimum train count should be based
                     // on the overall required power divided by the max allowable power per pump.
@@ -383,12 +383,12 @@ namespace RalnoTo.Questor.QuestorShared
                     var minNumber = Maths.RoundUp(totalPumpPower_MW / pumpsPerTrain / maxAllowedPowerPerPump_MW);
 
                     // Consider now the flow envelope over the entire pump.
-                    var liquidFlowRate_bbld = args.LocalInputs[PropertyName.LiquidFlowrate].ToDouble(QUnitID.LiquidFlowrate_bbld);
-                    var deltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.DifferentialPressure_bara);
+                    var liquidFlowRate_bbld = args.LocalInputs[PropertyName.LiquidFlowrate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                    var deltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_bar);
                     // The train's total differential is shared evenly among its pumps. For
                     // example, 40 over 2 pumps gives 20 per pump.
                     var deltaPPerPump_psi = deltaP_psi / pumpsPerTrain;
-                    var gvf_pct = args.LocalInputs[PropertyName.GasVolumeFraction].ToDouble(QUnitID.Number);
+                    var gvf_pct = args.LocalInputs[PropertyName.GasVolumeFraction].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                     var maxFlowPerPump_bbld = PumpCurve.FlowEnvelopeMax_bbld(gvf_pct, deltaPPerPump_psi);
 
@@ -403,7 +403,7 @@ namespace RalnoTo.Questor.QuestorShared
                     num = 0;
                 }
 
-                args.Result.Parse(num, QUnitID.Number);
+                args.Result.Parse(num, QUnitID.Dimensionless_Dimensionless);
             }
 
             [QValueCalculation(PropertyName.SparePumpCount,
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // One spare is provided for the whole station, not per train, whenever trains have
                 // at least one pump.
                 var spareCount = args.LocalInputs[PropertyName.PumpsPerTrainCount].ToInt() > 0 ? 1 : 0;
-                args.Result.Parse(spareCount, QUnitID.Number);
+                args.Result.Parse(spareCount, QUnitID.Dimensionless_Dimensionless);
             }
 
             [QValueCalculation(PropertyName.TotalPumpCount,
@@ -427,7 +427,7 @@ namespace RalnoTo.Questor.QuestorShared
                     * args.LocalInputs[PropertyName.TrainCount].ToInt();
                 // Total pumps are the duty pumps plus the spare. For example, 2 per train times 3
                 // trains plus 1 spare gives 7.
-                args.Result.Parse(nonSpareCount + spareCount, QUnitID.Number);
+                args.Result.Parse(nonSpareCount + spareCount, QUnitID.Dimensionless_Dimensionless);
             }
 
             [QValueCalculation(PropertyName.DesignDutyPerPump,
@@ -451,7 +451,7 @@ namespace RalnoTo.Questor.QuestorShared
                     dutyPerPump_Pct = 100.0;
                 }
 
-                args.Result.Parse(dutyPerPump_Pct, QUnitID.Number);
+                args.Result.Parse(dutyPerPump_Pct, QUnitID.Dimensionless_Dimensionless);
             }
         }
 
@@ -480,7 +480,7 @@ namespace RalnoTo.Questor.QuestorShared
                 if (totalPumpCount > 0)
                 {
                     // This string must match PropertyName.TotalPumpPower.
-                    return _qPropTE["TotalPumpPower"].ToDouble(QUnitID.Power_MW) / totalPumpCount;
+                    return _qPropTE["TotalPumpPower"].ToDouble(QUnitID.Mechanical_power_Megawatts) / totalPumpCount;
                 }
                 else
                 {
@@ -522,7 +522,7 @@ namespace RalnoTo.Questor.QuestorShared
         /// <value>The total pump power MW.</value>
         public double TotalPumpPower_MW
         {
-            get { return _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Power_MW); }
+            get { return _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Megawatts); }
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // This string must match PropertyName.InletPressure. The value reflects the last
                 // Calculate, either user-set or derived from the outlet pressure and differential.
                 return _qPropTE["InletPressure"]
-                    .ToDouble(QUnitID.Pressure_bara);
+                    .ToDouble(QUnitID.Pressure_Bars_absolute);
             }
         }
         #endregion

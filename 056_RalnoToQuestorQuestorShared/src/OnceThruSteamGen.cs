@@ -32,7 +32,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             // The recovered power is back-calculated to generator MW, because the weight tables
             // are keyed on gas turbine power, not recovered power.
-            var powerRecovered = _qPropTE[OnceThruSteamGen.PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Power_MegaWatt);
+            var powerRecovered = _qPropTE[OnceThruSteamGen.PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Mechanical_power_Megawatts);
             var backCalculatedActualPowerGen = GetBackCalculatedActualPowerGenFromGen(powerRecovered);
 
             double Qtty_te;
@@ -40,11 +40,11 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 case DataItem.OtsgUnitWeight:
                     var lookupOnshoreWeightPerUnit_te = OtsgLookups.LookupOnshoreOtsgWeightPerUnit_te(backCalculatedActualPowerGen);
-                    Qtty_te = CoreUnitDatabase.Convert(QUnitCategoryID.Weight, QUnitID.Te, Qunid, lookupOnshoreWeightPerUnit_te);
+                    Qtty_te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, Qunid, lookupOnshoreWeightPerUnit_te);
             
                     // The cost table is keyed on recovered power, while the weight uses
                     // back-calculated power, so both axes must stay in these units.
-                    unitCost= base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgUnit>(dataItem, powerRecovered, tblOnOtsgUnit.Power, QUnitID.Power_MegaWatt, tblOnOtsgUnit.Cost, QUnitID.Cost_UsMillionDollar);
+                    unitCost= base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgUnit>(dataItem, powerRecovered, tblOnOtsgUnit.Power, QUnitID.Mechanical_power_Megawatts, tblOnOtsgUnit.Cost, QUnitID.Cost_UsMillionDollar);
                     // A zero or NaN weight returns 0 rather than dividing. The negated test also
                     // catches NaN.
                     if (!(Qtty_te > 0))
@@ -56,8 +56,8 @@ namespace RalnoTo.Questor.QuestorShared
                     // Dividing by the duty fraction scales to full generator rating. Example: at
                     // 50% duty, 10 MW becomes 20 MW. A zero duty percent gives infinity here.
                     var lookupOnshorePlantWeightPerUnit_te = OtsgLookups.LookupOnshorePlantWeightPerUnit_Te(backCalculatedActualPowerGen / ( percentageDesignDuty/ 100.0));
-                    Qtty_te = CoreUnitDatabase.Convert(QUnitCategoryID.Weight, QUnitID.Te, Qunid, lookupOnshorePlantWeightPerUnit_te);            
-                    unitCost = base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgPlant>(dataItem, powerRecovered, tblOnOtsgPlant.Power, QUnitID.Power_MegaWatt, tblOnOtsgPlant.Cost, QUnitID.Cost_UsMillionDollar);
+                    Qtty_te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, Qunid, lookupOnshorePlantWeightPerUnit_te);            
+                    unitCost = base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgPlant>(dataItem, powerRecovered, tblOnOtsgPlant.Power, QUnitID.Mechanical_power_Megawatts, tblOnOtsgPlant.Cost, QUnitID.Cost_UsMillionDollar);
                     if (!(Qtty_te > 0))
                         return 0;
 
@@ -76,12 +76,12 @@ namespace RalnoTo.Questor.QuestorShared
                     // turbine for the cost lookup.
                     var totalDesignPowerGenerationPerSteamTurbine = powerRecovered / (numberOfSteamTurbines / defaultNumberOfSteamTurbines);
 
-                    unitCost = base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgTurbine>(dataItem, totalDesignPowerGenerationPerSteamTurbine, tblOnOtsgTurbine.Power, QUnitID.Power_MegaWatt, tblOnOtsgTurbine.Cost, QUnitID.Cost_UsMillionDollar);
+                    unitCost = base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgTurbine>(dataItem, totalDesignPowerGenerationPerSteamTurbine, tblOnOtsgTurbine.Power, QUnitID.Mechanical_power_Megawatts, tblOnOtsgTurbine.Cost, QUnitID.Cost_UsMillionDollar);
 
                     // The weight uses generator power per turbine at full duty, unlike the cost
                     // key above, which uses recovered power.
                     var lookupOnshoreSteamTurbineWeightPerUnit_te = OtsgLookups.LookupOnshoreSteamTPerUnit_te(backCalculatedActualPowerGen / (Adapter.DesignDutyPerGenerator_Percent / 100.0) / numberOfSteamTurbines);
-                    var steamGenWeight_te = CoreUnitDatabase.Convert(QUnitCategoryID.Weight, QUnitID.Te, Qunid, lookupOnshoreSteamTurbineWeightPerUnit_te);
+                    var steamGenWeight_te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, Qunid, lookupOnshoreSteamTurbineWeightPerUnit_te);
                     if (!(steamGenWeight_te > 0))
                         return 0;
 
@@ -143,7 +143,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // * 0.2958 = 5.493 MW.
                 var designElectricalPowerRecovered_MW = (designPowerGen_MW / GasTurbineEfficiency - designPowerGen_MW) * OtsgEfficiency * SteamTurbineEfficiency;
 
-                args.Result.Parse(designElectricalPowerRecovered_MW, QUnitID.Power_MegaWatt);
+                args.Result.Parse(designElectricalPowerRecovered_MW, QUnitID.Mechanical_power_Megawatts);
             }
             else
             {
@@ -158,10 +158,10 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 // This divides by the duty fraction to scale to full rating. Example: 5 MW at 80%
                 // gives 6.25 MW.
-                var designPowerRecoveredPerUnit_MW = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Power_MegaWatt) /
+                var designPowerRecoveredPerUnit_MW = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Mechanical_power_Megawatts) /
                                                      (args.Adapter.DesignDutyPerGenerator_Percent / 100);
 
-                args.Result.Parse(designPowerRecoveredPerUnit_MW, QUnitID.Power_MegaWatt);
+                args.Result.Parse(designPowerRecoveredPerUnit_MW, QUnitID.Mechanical_power_Megawatts);
             }
             else
             {
@@ -174,7 +174,7 @@ namespace RalnoTo.Questor.QuestorShared
         {
             if (args.LocalInputs[PropertyName.Selected].ToBoolean())
             {
-                var designPowerRecoveredPerUnit = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Power_MegaWatt);
+                var designPowerRecoveredPerUnit = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 double totalOtsgWeight;
                 if (designPowerRecoveredPerUnit == 0)
                 {
@@ -198,7 +198,7 @@ namespace RalnoTo.Questor.QuestorShared
                     // below is not multiplied in this way.
                     totalOtsgWeight = otsgWeightPerUnit * NumberOfUnits;
                 }
-                args.Result.Parse(totalOtsgWeight, QUnitID.Te);
+                args.Result.Parse(totalOtsgWeight, QUnitID.Mass_Tonnes);
             }
             else
             {
@@ -220,7 +220,7 @@ namespace RalnoTo.Questor.QuestorShared
         {
             if(args.LocalInputs[PropertyName.Selected].ToBoolean())
             {
-                var designPowerRecoveredPerUnit_MW = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Power_MegaWatt);
+                var designPowerRecoveredPerUnit_MW = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 double totalOtsgPlantWeight;
                 if (designPowerRecoveredPerUnit_MW == 0)
                 {
@@ -253,7 +253,7 @@ namespace RalnoTo.Questor.QuestorShared
                     }
                 }
                 
-                args.Result.Parse(totalOtsgPlantWeight, QUnitID.Te);
+                args.Result.Parse(totalOtsgPlantWeight, QUnitID.Mass_Tonnes);
             }
             else
             {
@@ -290,7 +290,7 @@ namespace RalnoTo.Questor.QuestorShared
         {
             if (args.LocalInputs[PropertyName.Selected].ToBoolean())
             {
-                var designPowerRecoveredPerUnit = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Power_MegaWatt);
+                var designPowerRecoveredPerUnit = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 var numberOfSteamTurbines = args.LocalInputs[PropertyName.NumberOfSteamTurbine].ToInt();
 
                 double singleSteamTurbineWeight;
@@ -316,7 +316,7 @@ namespace RalnoTo.Questor.QuestorShared
                     }
                 }
                 var totalSteamTurbineWeight = numberOfSteamTurbines * singleSteamTurbineWeight;
-                args.Result.Parse(totalSteamTurbineWeight, QUnitID.Te);
+                args.Result.Parse(totalSteamTurbineWeight, QUnitID.Mass_Tonnes);
             }
             else
             {
@@ -332,7 +332,7 @@ namespace RalnoTo.Questor.QuestorShared
             // selected, gives null.
             if (Location == DevelopmentLocation.Onshore & selected)
             {
-                var designPowerRecoveredPerUnit = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Power_MegaWatt);
+                var designPowerRecoveredPerUnit = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
                 //[((OtsgUnitN x MW) + (OtsgPlantN x MW) + (SteamGenerationN x MW))]
                 var unitAreaSum = OtsgLookups.LookupOnshoreCivilsAreaPerUnit_m2(designPowerRecoveredPerUnit / NumberOfUnits) * NumberOfUnits;
@@ -340,7 +340,7 @@ namespace RalnoTo.Questor.QuestorShared
                 var steamTurbineAreaSum = OtsgLookups.LookupOnshoreCivilsAreaPerSteamTurbine_m2(designPowerRecoveredPerUnit);
 
                 double civilsArea = unitAreaSum + plantAreaSum + steamTurbineAreaSum;
-                args.Result.Parse(civilsArea, QUnitID.Area_SquareMetres);
+                args.Result.Parse(civilsArea, QUnitID.Area_Square_metre);
             }
             else
             {
@@ -446,7 +446,7 @@ namespace RalnoTo.Questor.QuestorShared
         /// </summary>
         internal int NumberOfUnits => Adapter.NumberOfGenerators;
 
-        public double TotalRecoverableElectricalPower_MW => _qPropTE[PropertyName.TotalElectricalPowerRecovered].ToDouble(QUnitID.Power_MegaWatt);
+        public double TotalRecoverableElectricalPower_MW => _qPropTE[PropertyName.TotalElectricalPowerRecovered].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
         public QValue TotalCivilsAreaQValue => _qPropTE[PropertyName.TotalCivilsArea];
 

@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             var materialDensity_KgM3 = MaterialProperties.GetMaterialDensityKgPerM3(Material.Steel);
             var weightKg = barrelSteelVolumeM3 * materialDensity_KgM3;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Weight, QUnitID.Kg, QUnitID.Te, weightKg);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms, QUnitID.Mass_Tonnes, weightKg);
         }
 
         private static LengthDetails GetLengthDetails(PigBarrelType barrelType, bool isFlowOil)
@@ -125,8 +125,8 @@ namespace RalnoTo.Questor.QuestorShared
 
         private static double BarrelSteelVolumeM3(double barrelDiameterInch, double barrelWallThicknessInch, double barrelLength_mm)
         {
-            var barrelDiameterMm = CoreUnitDatabase.Convert(QUnitCategoryID.Diameter, QUnitID.Inch, QUnitID.Millimetre, barrelDiameterInch);
-            var barrelWallThicknessMm = CoreUnitDatabase.Convert(QUnitCategoryID.Distance, QUnitID.Inch, QUnitID.Millimetre, barrelWallThicknessInch);
+            var barrelDiameterMm = CoreUnitDatabase.Convert(QUnitCategoryID.PipelineDiameter, QUnitID.Length_Inches, QUnitID.Length_Millimetres, barrelDiameterInch);
+            var barrelWallThicknessMm = CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Inches, QUnitID.Length_Millimetres, barrelWallThicknessInch);
 
             // The annulus area is outer circle minus bore, times length. mm³ divided by 10^9 gives
             // m³. A wall thicker than the radius still squares to a positive bore.

@@ -54,10 +54,10 @@ namespace RalnoTo.Questor.QuestorShared
 
         private static double CalculateDoorOpeningWeightTe(double lineDiameterInch, double barrelDiameterInch, double barrelWallThicknessInch, double ansiFactor)
         {
-            var barrelWallThicknessMm = CoreUnitDatabase.Convert(QUnitCategoryID.Distance, QUnitID.Inch, QUnitID.Millimetre, barrelWallThicknessInch);
+            var barrelWallThicknessMm = CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Inches, QUnitID.Length_Millimetres, barrelWallThicknessInch);
 
             var barrelRadiusInch = barrelDiameterInch / 2;
-            var barrelRadiusMm = CoreUnitDatabase.Convert(QUnitCategoryID.Distance, QUnitID.Inch, QUnitID.Millimetre, barrelRadiusInch);
+            var barrelRadiusMm = CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Inches, QUnitID.Length_Millimetres, barrelRadiusInch);
 
             
             // This is a steel disc of barrel bore area times wall thickness. mm³ divided by 10^9
@@ -65,7 +65,7 @@ namespace RalnoTo.Questor.QuestorShared
             // 0.000927 m³.
             var additionalDoorOpeningAreaSquareM = Math.PI * Math.Pow(barrelRadiusMm, 2) * barrelWallThicknessMm / Math.Pow(10, 9);
             var materialDensity_KgM3 = MaterialProperties.GetMaterialDensityKgPerM3(Material.Steel);            
-            var materialDensity_TeM3 = CoreUnitDatabase.Convert(QUnitCategoryID.Density, QUnitID.Kilograms_M3, QUnitID.Te_PerM3, materialDensity_KgM3);
+            var materialDensity_TeM3 = CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Tonnes_per_cubic_metre, materialDensity_KgM3);
 
             var doorOpeningWeight_Te = additionalDoorOpeningAreaSquareM * materialDensity_TeM3;
             // The disc weight is scaled by a line-size multiplier. A barrel-size flange is then

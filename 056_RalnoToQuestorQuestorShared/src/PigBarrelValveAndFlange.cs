@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.QuestorShared
         private static double ConvertKgToTonnes(double weightKg)
         {
             // The result is in metric tonnes, the unit every caller of this class sums in.
-            return  CoreUnitDatabase.Convert(QUnitCategoryID.Mass, QUnitID.Kilogram, QUnitID.MetricTonne, weightKg);
+            return  CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms, QUnitID.Mass_Tonnes, weightKg);
         }
     }
 
@@ -193,7 +193,7 @@ namespace RalnoTo.Questor.QuestorShared
             // Same log-log form as the ball valve but with exponent 1.800. Example: 10 inch with
             // ansiFactor 1 gives 10^(1.8+1) ≈ 631 kg.
             var flangeWeightKg = Math.Pow(10, Math.Log(inletPipeDiameterInch, 10) * 1.800 + ansiFactor);
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Mass, QUnitID.Kilogram, QUnitID.MetricTonne, flangeWeightKg);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms, QUnitID.Mass_Tonnes, flangeWeightKg);
         }
     }
 }

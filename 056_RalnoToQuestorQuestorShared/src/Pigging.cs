@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.QuestorShared
 
                 // The total is stored in tonnes. When pigging is not selected, the weight is
                 // nulled instead of set to 0.
-                weight.Parse(totalWeightTe, RalnoTo.Questor.Core.QUnitID.t);
+                weight.Parse(totalWeightTe, RalnoTo.Questor.Core.QUnitID.Mass_Tonnes);
             }
             else
                 weight.ResetToNull();
@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // One launcher/receiver set is counted per line diameter.
                 eqItem.AddData(EquipmentListColumn.QuantityRunning, _adapter.LineDiametersInch.Count());
                 eqItem.AddData(EquipmentListColumn.UtilizationMax, 100d);
-                eqItem.AddData(EquipmentListColumn.DesignVesselPressure, QUnitCategoryID.Pressure_Barg, QUnitID.Barg, _adapter.DesignPressureBarg);
+                eqItem.AddData(EquipmentListColumn.DesignVesselPressure, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, _adapter.DesignPressureBarg);
                 eqItem.AddData(EquipmentListColumn.Weight, _qPropTE[PropertyName.PiggingWeight]);
                 eqItem.AddData(EquipmentListColumn.Remarks, _adapter.EquipmentListRemarks);
 

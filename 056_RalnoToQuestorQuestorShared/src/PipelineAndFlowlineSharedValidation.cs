@@ -31,7 +31,7 @@ namespace RalnoTo.Questor.QuestorShared
 
                 // Rounds to whole inches before comparing, so the limits below apply to the
                 // rounded value.
-                _precision = new QPrecision(QPrecisionType.Decimals, 0);
+                _precision = new QPrecision(QPrecisionType.DecimalPlaces, 0);
             }
 
             public void Validate(QValueValidatorOptions e)
@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // A null value is left with whatever status it already has.
                 if (!e.QValueToValidate.IsNull)
                 {
-                    double diameter = e.QValueToValidate.ToDouble(_precision, QUnitID.inch);
+                    double diameter = e.QValueToValidate.ToDouble(_precision, QUnitID.Length_Inches);
                     var unit = e.QValueToValidate.QUnit;
 
                     if (_isPipeInPipeInsulationSelected)
@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.QuestorShared
                         // never reaches the upper-limit checks.
                         if (diameter < 450.0 / 75.0)
                         {
-                            double minDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.inch, unit.ID, 450.0 / 75.0); // Minimum suggested inner pipe diameter for pipe-in-pipe insulation in inches
+                            double minDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Inches, unit.ID, 450.0 / 75.0); // Minimum suggested inner pipe diameter for pipe-in-pipe insulation in inches
 
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = $"Typical minimum diameter for pipe-in-pipe insulation is {minDiameter} {unit.Abbr}";
@@ -56,17 +56,17 @@ namespace RalnoTo.Questor.QuestorShared
                         else if (diameter > 24.0 && !_isRequiredCarrierPipeDiameterTooLarge &&
                                  diameter < _maximumDiameterIn)
                         {
-                            double maxDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.inch, unit.ID, 24); // Maximum suggested inner pipe diameter for pipe-in-pipe insulation in inches
+                            double maxDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Inches, unit.ID, 24); // Maximum suggested inner pipe diameter for pipe-in-pipe insulation in inches
 
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = $"Typical maximum diameter for pipe-in-pipe insulation is {maxDiameter} {unit.Abbr}";
                         }
                         else if (_isRequiredCarrierPipeDiameterTooLarge && diameter <= _maximumDiameterIn)
                         {
-                            double maxDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.inch,
+                            double maxDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Inches,
                                 unit.ID, 24); // Maximum suggested inner pipe diameter for pipe-in-pipe insulation in inches.
                             double requiredMaxDiameter = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length,
-                                QUnitID.inch, unit.ID, 72); // Required inner pipe diameter for QUE$TOR in inches.
+                                QUnitID.Length_Inches, unit.ID, 72); // Required inner pipe diameter for QUE$TOR in inches.
 
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText =
@@ -122,7 +122,7 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 _material = FlowlineMaterial;
                 _wallThicknessQValue = wallThicknessQValue;
-                _precision = new QPrecision(QPrecisionType.FixedDecimals, 3);
+                _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
             }
 
 
@@ -134,9 +134,9 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 if (!e.QValueToValidate.IsNull)
                 {
-                    var corrAllowance = e.QValueToValidate.ToDouble(QUnitID.mm);
+                    var corrAllowance = e.QValueToValidate.ToDouble(QUnitID.Length_Millimetres);
                     var CorrAllowanceUnits = e.QValueToValidate.QUnit;
-                    var wallThickness = _wallThicknessQValue.ToDouble(QUnitID.mm);
+                    var wallThickness = _wallThicknessQValue.ToDouble(QUnitID.Length_Millimetres);
                     var material = (Material)_material.ToInt();
 
                     if (corrAllowance < 0)
@@ -162,13 +162,13 @@ namespace RalnoTo.Questor.QuestorShared
                             // example, 12 mm gives the "should be 10 mm or less" warning.
                             if (corrAllowance > 100)
                             {
-                                var MaxCorrTEC = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.mm, CorrAllowanceUnits.ID, 100.0);
+                                var MaxCorrTEC = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Millimetres, CorrAllowanceUnits.ID, 100.0);
                                 e.StatusLevel = QValueStatusLevel.Critical;
                                 e.StatusText = "Corrosion allowance must be " + RalnoTo.Questor.Core.Maths.Round(MaxCorrTEC, _precision) + " " + CorrAllowanceUnits.Abbr + " or less";
                             }
                             else if (corrAllowance > 10)
                             {
-                                var maxCorrTEC = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.mm, CorrAllowanceUnits.ID, 10.0);
+                                var maxCorrTEC = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Millimetres, CorrAllowanceUnits.ID, 10.0);
                                 e.StatusLevel = QValueStatusLevel.Warning;
                                 e.StatusText = "Corrosion allowance should be " + RalnoTo.Questor.Core.Maths.Round(maxCorrTEC, _precision) + " " + CorrAllowanceUnits.Abbr + " or less";
                             }
@@ -201,14 +201,14 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 _materialQValue = materialQValue;
                 _flowTypeQValue = flowTypeQValue;
-                _precision = new QPrecision(QPrecisionType.FixedDecimals, 3);
+                _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
             }
 
             public void Validate(QValueValidatorOptions e)
             {
                 if (!e.QValueToValidate.IsNull)
                 {
-                    var lineTemp = e.QValueToValidate.ToDouble(QUnitID.degreeCentigrade);
+                    var lineTemp = e.QValueToValidate.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                     var lineTempUnits = e.QValueToValidate.QUnit;
 
                     var material = (Material)_materialQValue.ToInt();
@@ -217,13 +217,13 @@ namespace RalnoTo.Questor.QuestorShared
                     // an error, not the -20 warning.
                     if (lineTemp < minimumTemp)
                     {
-                        var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, minimumTemp);
+                        var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, lineTempUnits.ID, minimumTemp);
                         e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = string.Format("Fluid temperature must be {0} {1} or greater", (Maths.Round(MinTempTEC, _precision)), (lineTempUnits.Abbr));
                     }
                     else if (IsWaterTransported && lineTemp < 2)
                     {
-                        var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, 2);
+                        var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, lineTempUnits.ID, 2);
                         e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = string.Format("As this pipeline transports water the temperature must be at least {0} {1}", (Maths.Round(MinTempTEC, _precision)), (lineTempUnits.Abbr));
                     }
@@ -232,25 +232,25 @@ namespace RalnoTo.Questor.QuestorShared
                         const double maximumTemp = 200.0; //degC
                         if (lineTemp > maximumTemp)
                         {
-                            var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, maximumTemp);
+                            var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, lineTempUnits.ID, maximumTemp);
                             e.StatusLevel = QValueStatusLevel.Critical;
                             e.StatusText = string.Format("Fluid temperature must be {0} {1} or less", (Maths.Round(MaxTempTEC, _precision)), (lineTempUnits.Abbr));
                         }
                         else if ((lineTemp > 70) && (material == Material.Grp220E))
                         {
-                            var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, 70);
+                            var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, lineTempUnits.ID, 70);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("GRP linepipe is not suitable for fluid temperatures greater than {0} {1}", (Maths.Round(MaxTempTEC, _precision)), (lineTempUnits.Abbr));
                         }
                         else if ((lineTemp < -20) && (material == Material.Hdpe))
                         {
-                            var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, -20);
+                            var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, lineTempUnits.ID, -20);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("HDPE linepipe is not suitable for fluid temperatures lower than {0} {1}", (Maths.Round(MinTempTEC, _precision)), (lineTempUnits.Abbr));
                         }
                         else if ((lineTemp > 60) && (material == Material.Hdpe))
                         {
-                            var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Temperature_C, QUnitID.degreeCentigrade, lineTempUnits.ID, 60);
+                            var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, lineTempUnits.ID, 60);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("HDPE linepipe is not suitable for fluid temperatures greater than {0} {1}", (Maths.Round(MaxTempTEC, _precision)), (lineTempUnits.Abbr));
                         }
@@ -293,7 +293,7 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 if (!e.QValueToValidate.IsNull)
                 {
-                    var linePressure = e.QValueToValidate.ToDouble(QUnitID.bar_G);
+                    var linePressure = e.QValueToValidate.ToDouble(QUnitID.Design_pressure_Bar_gauge);
                     var linePressureUnits = e.QValueToValidate.QUnit;
                     var material = (Material)_material.ToInt();
 
@@ -302,7 +302,7 @@ namespace RalnoTo.Questor.QuestorShared
                     const double MINIMUM_PRESSURE = 1.01325;
                     if (linePressure < MINIMUM_PRESSURE)
                     {
-                        var MinPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Pressure_bara, QUnitID.bar_G, linePressureUnits.ID, MINIMUM_PRESSURE);
+                        var MinPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, MINIMUM_PRESSURE);
                         e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = string.Format("Line is choked. Value should be atmospheric pressure {0} {1} or greater", (Maths.Round(MinPressureTEC, _precision)), (linePressureUnits.Abbr));
                     }
@@ -313,19 +313,19 @@ namespace RalnoTo.Questor.QuestorShared
                         // above 700 gets the material warning instead.
                         if ((linePressure > 30) && (material == Material.Grp220E))
                         {
-                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Pressure_bara, QUnitID.bar_G, linePressureUnits.ID, 30.0);
+                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, 30.0);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("GRP linepipe is not suitable for operating pressures greater than {0} {1}, equivalent to a design pressure of 32 barg (465 psig)", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
                         }
                         else if ((linePressure > 16.0) && (material == Material.Hdpe))
                         {
-                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Pressure_bara, QUnitID.bar_G, linePressureUnits.ID, 16.0);
+                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, 16.0);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("HDPE linepipe is not suitable for operating pressures greater than {0} {1}, equivalent to a design pressure of 19 barg (276 psig)", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
                         }
                         else if (linePressure > maximumPressure)
                         {
-                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID._Pressure_bara, QUnitID.bar_G, linePressureUnits.ID, maximumPressure);
+                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, maximumPressure);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("Value should be {0} {1} or less", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
                         }
@@ -334,7 +334,7 @@ namespace RalnoTo.Questor.QuestorShared
             }
 
             private readonly QValue _material;
-            private readonly QPrecision _precision = new QPrecision(QPrecisionType.FixedDecimals, 3);
+            private readonly QPrecision _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
         }
     }
 }

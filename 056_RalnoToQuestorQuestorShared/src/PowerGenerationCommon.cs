@@ -35,7 +35,7 @@ namespace RalnoTo.Questor.QuestorShared
 
         public static int NumberOfTurbineDrivers(double PowerRequiredMW, TurbineGeneratorDriveData turbineData)
         {
-            double maxPowerMW = turbineData.GetMaximumPower(QUnitID.MW);
+            double maxPowerMW = turbineData.GetMaximumPower(QUnitID.Mechanical_power_Megawatts);
 
             return NumberOfDrivers(PowerRequiredMW, maxPowerMW, Usage.Continuous);
         }
@@ -45,11 +45,11 @@ namespace RalnoTo.Questor.QuestorShared
             double maxPowerMW = 0.0;
             if (offshore)
             {
-                maxPowerMW = costDatabase.GetMaxFromTable(QuestorCostData.Cost.D_Microturbines_offshore_Power_generation, QuestorCostData.Cost.D_Microturbines_offshore_Power_generation_power, QuestorCostData.Cost.D_Microturbines_offshore_Power_generation_power, QUnitID.MW);
+                maxPowerMW = costDatabase.GetMaxFromTable(QuestorCostData.Cost.D_Microturbines_offshore_Power_generation, QuestorCostData.Cost.D_Microturbines_offshore_Power_generation_power, QuestorCostData.Cost.D_Microturbines_offshore_Power_generation_power, QUnitID.Mechanical_power_Megawatts);
             }
             else
             {
-                maxPowerMW = costDatabase.GetMaxFromTable(QuestorCostData.Cost.D_Power_generation_record_of_cost_estimates_from_previous_projects, QuestorCostData.Cost.D_Power_generation_rate_per_k_power, QuestorCostData.Cost.D_Power_generation_rate_per_k_power, QUnitID.MW);
+                maxPowerMW = costDatabase.GetMaxFromTable(QuestorCostData.Cost.D_Power_generation_record_of_cost_estimates_from_previous_projects, QuestorCostData.Cost.D_Power_generation_rate_per_k_power, QuestorCostData.Cost.D_Power_generation_rate_per_k_power, QUnitID.Mechanical_power_Megawatts);
             }
 
             return NumberOfDrivers(powerRequiredMW, maxPowerMW, Usage.Continuous);
@@ -61,13 +61,13 @@ namespace RalnoTo.Questor.QuestorShared
 
             if (offshore)
             {
-                maxPowerMW = costDatabase.GetMaxFromTable(QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation, QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation_power, QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation_power, QUnitID.MW);
+                maxPowerMW = costDatabase.GetMaxFromTable(QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation, QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation_power, QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation_power, QUnitID.Mechanical_power_Megawatts);
             }
             else
             {
                 // Onshore gas engines take their maximum from the same column used as the table,
                 // which matches the wellpad lookups below.
-                maxPowerMW = costDatabase.GetMaxFromTable((DataItem)QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QUnitID.MW);
+                maxPowerMW = costDatabase.GetMaxFromTable((DataItem)QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QUnitID.Mechanical_power_Megawatts);
             }
 
             return NumberOfDrivers(powerRequiredMW, maxPowerMW, Usage.Continuous);
@@ -76,7 +76,7 @@ namespace RalnoTo.Questor.QuestorShared
         private static int NumberOfEmergencyDieselDrivers(double PowerRequiredMW, DBReader techGlobal)
         {
             // The table is held in watts, so the maximum is divided by 1,000,000 to give MW.
-            double maxPowerMW = techGlobal.GetMaxFromTable(QuestorCostData.Tech.W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets, QuestorCostData.Tech.W_Emer_power_area_size_power_power, QuestorCostData.Tech.W_Emer_power_area_size_power_power, QUnitID.W) / 1000000.0;
+            double maxPowerMW = techGlobal.GetMaxFromTable(QuestorCostData.Tech.W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets, QuestorCostData.Tech.W_Emer_power_area_size_power_power, QuestorCostData.Tech.W_Emer_power_area_size_power_power, QUnitID.Mechanical_power_Watts) / 1000000.0;
 
             return NumberOfDrivers(PowerRequiredMW, maxPowerMW, Usage.Emergency);
         }
@@ -116,7 +116,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // MW on 2 drivers gives 1,500,000 W each.
                 double powerPerGenerator = emergencyPowerMW * (PowerFraction / 100) * 1000000.0;
 
-                double areaPerGenerator = techGlobal.GetItemFromTable(QuestorCostData.Tech.W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets, powerPerGenerator, QuestorCostData.Tech.W_Emer_power_area_size_power_power, QUnitID.W, QuestorCostData.Tech.W_Emer_power_area_size_Plot_plan_area_Plot_plan_area_m2, QUnitID.square_meter);
+                double areaPerGenerator = techGlobal.GetItemFromTable(QuestorCostData.Tech.W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets, powerPerGenerator, QuestorCostData.Tech.W_Emer_power_area_size_power_power, QUnitID.Mechanical_power_Watts, QuestorCostData.Tech.W_Emer_power_area_size_Plot_plan_area_Plot_plan_area_m2, QUnitID.Area_Square_metre);
 
                 areaM2 = NumberOfDrivers * areaPerGenerator;
             }
@@ -137,7 +137,7 @@ namespace RalnoTo.Questor.QuestorShared
 
                 double powerPerGenerator = emergencyPowerMW * (PowerFraction / 100) * 1000000.0;
 
-                double massPerGeneratorTe = techGlobal.GetItemFromTable(QuestorCostData.Tech.W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets, powerPerGenerator, QuestorCostData.Tech.W_Emer_power_area_size_power_power, QUnitID.W, QuestorCostData.Tech.W_Emer_power_area_size_Weight_te_Weight_te, QUnitID.meter_tonne);
+                double massPerGeneratorTe = techGlobal.GetItemFromTable(QuestorCostData.Tech.W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets, powerPerGenerator, QuestorCostData.Tech.W_Emer_power_area_size_power_power, QUnitID.Mechanical_power_Watts, QuestorCostData.Tech.W_Emer_power_area_size_Weight_te_Weight_te, QUnitID.Mass_Tonnes);
 
                 massTe = NumberOfDrivers * massPerGeneratorTe;
             }
@@ -148,21 +148,21 @@ namespace RalnoTo.Questor.QuestorShared
         public static double WellpadPowerGenAreaM2(double PowerMW, DBReader CostDatabase)
         {
             double power_MW = PowerMW;
-            double areaM2 = CostDatabase.GetItemFromTable((DataItem)QuestorCostData.Cost.D_Power_generation_rate_per_l_power, power_MW, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QUnitID.MW, QuestorCostData.Cost.D_Power_generation_rate_per_l_area, QUnitID.square_meter);
+            double areaM2 = CostDatabase.GetItemFromTable((DataItem)QuestorCostData.Cost.D_Power_generation_rate_per_l_power, power_MW, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QUnitID.Mechanical_power_Megawatts, QuestorCostData.Cost.D_Power_generation_rate_per_l_area, QUnitID.Area_Square_metre);
             return areaM2;
         }
 
         public static double WellpadPowerGenMassTe(double PowerMW, DBReader CostDatabase)
         {
             double power_MW = PowerMW;
-            double massTe = CostDatabase.GetItemFromTable((DataItem)QuestorCostData.Cost.D_Power_generation_rate_per_l_power, power_MW, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QUnitID.MW, QuestorCostData.Cost.D_Power_generation_rate_per_l_weight, QUnitID.meter_tonne);
+            double massTe = CostDatabase.GetItemFromTable((DataItem)QuestorCostData.Cost.D_Power_generation_rate_per_l_power, power_MW, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QUnitID.Mechanical_power_Megawatts, QuestorCostData.Cost.D_Power_generation_rate_per_l_weight, QUnitID.Mass_Tonnes);
             return massTe;
         }
 
         public static double WellpadPowerGenCost(double PowerMW, DBReader CostDatabase)
         {
             double power_MW = PowerMW;
-            double cost = CostDatabase.GetItemFromTable((DataItem)QuestorCostData.Cost.D_Power_generation_rate_per_l_power, power_MW, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QUnitID.MW, QuestorCostData.Cost.D_Power_generation_rate_per_l_costs, QUnitID.None);
+            double cost = CostDatabase.GetItemFromTable((DataItem)QuestorCostData.Cost.D_Power_generation_rate_per_l_power, power_MW, QuestorCostData.Cost.D_Power_generation_rate_per_l_power, QUnitID.Mechanical_power_Megawatts, QuestorCostData.Cost.D_Power_generation_rate_per_l_costs, QUnitID.Dimensionless_Dimensionless);
             return cost;
         }
     }

@@ -120,7 +120,7 @@ namespace RalnoTo.Questor.QuestorShared
     {
       if (GenType == PowerGenerationType.LocalGeneration)
       {
-        AmbientTemperature.Parse(_Adapter.MaxMonthlyAmbientTemperature_degC, QUnitID.Temperature__deg_C);
+        AmbientTemperature.Parse(_Adapter.MaxMonthlyAmbientTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
       }
       else
       {
@@ -144,7 +144,7 @@ namespace RalnoTo.Questor.QuestorShared
         if (driverType == PowerDriverType.Turbine ||
             driverType == PowerDriverType.Microturbine)
         {
-          double ambientTemperature = _qPropTE[PropertyName.DeratingAmbientTemperature].ToDouble(QUnitID.Temperature__deg_C);
+          double ambientTemperature = _qPropTE[PropertyName.DeratingAmbientTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
           double elevation = _Adapter.Elevation_m;
           double derating = Core.Technical.TurbineDerating.Calculate(ambientTemperature, elevation);
           DeratingFactor.Parse(derating);
@@ -172,7 +172,7 @@ namespace RalnoTo.Questor.QuestorShared
       // The demand comes in kW and is converted to MW. For example, 12000 kW with a derating
       // factor of 0.8 gives 12 / 0.8 = 15 MW derated capacity.
       double powerUnFactor = power_kW / 1000;
-      double deratePower = _qPropTE[PropertyName.DeratingFactor].ToDouble(QUnitID.NonDimensional);
+      double deratePower = _qPropTE[PropertyName.DeratingFactor].ToDouble(QUnitID.Dimensionless_Dimensionless);
       // A null, zero or negative derating factor is treated as no derating. This happens when the
       // plant is not local generation or the driver is an engine, and in that case derated power
       // equals the raw demand.
@@ -183,7 +183,7 @@ namespace RalnoTo.Questor.QuestorShared
 
       double powerDeratedFactor = powerUnFactor / deratePower;
 
-      Power.Parse(powerDeratedFactor, QUnitID.Power__MW);
+      Power.Parse(powerDeratedFactor, QUnitID.Mechanical_power_Megawatts);
 
       QValueList Updates = new QValueList(Power);
 
@@ -207,14 +207,14 @@ namespace RalnoTo.Questor.QuestorShared
 
     private QValueList CalculateDesignPower(PowerGenerationType GenType, QValue DesignPower)
     {
-      double powerUnFactor = _qPropTE[PropertyName.CapacityTotalPowerDerated].ToDouble(QUnitID.Power__MW);
-      double powerFactor = _qPropTE[PropertyName.PowerFactor].ToDouble(QUnitID.NonDimensional);
+      double powerUnFactor = _qPropTE[PropertyName.CapacityTotalPowerDerated].ToDouble(QUnitID.Mechanical_power_Megawatts);
+      double powerFactor = _qPropTE[PropertyName.PowerFactor].ToDouble(QUnitID.Dimensionless_Dimensionless);
       // With a non-positive power factor, design power keeps whatever value it already held
       // instead of dividing by zero. For example, 15 MW / 0.83 is about 18.07 MW.
       if (powerFactor > 0)
       {
         double designPower = powerUnFactor / powerFactor;
-        DesignPower.Parse(designPower, QUnitID.Power__MW);
+        DesignPower.Parse(designPower, QUnitID.Mechanical_power_Megawatts);
       }
 
       QValueList Updates = new QValueList(DesignPower);
@@ -236,7 +236,7 @@ namespace RalnoTo.Questor.QuestorShared
 
     private QValueList CalculateTraining(PowerGenerationType GenType, QValue DesignPower, QValue Training)
     {
-      double designPowerMW = DesignPower.ToDouble(QUnitID.Power__MW);
+      double designPowerMW = DesignPower.ToDouble(QUnitID.Mechanical_power_Megawatts);
       // A train count is produced only for local generation with positive design power. Otherwise
       // it is reset to null, and the sparing step sees a driver count of zero or less.
       if (GenType == PowerGenerationType.LocalGeneration &&
@@ -314,7 +314,7 @@ namespace RalnoTo.Questor.QuestorShared
     }
     private QValueList CalculateDriverType(PowerGenerationType GenType, QValue DriverType)
     {
-      double designPowerMW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Power__MW);
+      double designPowerMW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
       var oldDriverType = (PowerDriverType)DriverType.ToInt();
 
@@ -399,7 +399,7 @@ namespace RalnoTo.Questor.QuestorShared
       }
       else if (DriverType.ToInt() == (int)PowerDriverType.Microturbine)
       {
-        double designPower_MW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Power__MW);
+        double designPower_MW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
         double spareFactor = _qPropTE[PropertyName.CapacitySparing].ToDouble();
         // This is the duty of one microturbine at the current sparing. For example, 18 MW at 50%
         // gives 9 MW, and the model is picked from the table by this value.
@@ -411,26 +411,26 @@ namespace RalnoTo.Questor.QuestorShared
           microTurbineMaxPower_MW = CostDatabase.GetMaxFromTable(tblTXMicroturbines.Equipment_Description,
               tblTXMicroturbines.Power__MW,
               tblTXMicroturbines.Power__MW,
-              QUnitID.Power__MW);
+              QUnitID.Mechanical_power_Megawatts);
 
           selectedMicroType = (int)CostDatabase.GetItemFromTable(tblTXMicroturbines.Equipment_Description, designDutyPower_MW,
               tblTXMicroturbines.Power__MW,
-              QUnitID.Power__MW,
+              QUnitID.Mechanical_power_Megawatts,
               tblTXMicroturbines.EquipmentID,
-              QUnitID.NonDimensional);
+              QUnitID.Dimensionless_Dimensionless);
         }
         else if (_Adapter.Location == DevelopmentLocation.Onshore)
         {
           microTurbineMaxPower_MW = CostOnshoreDatabase.GetMaxFromTable(tblOnMicroturbines.Description,
               tblOnMicroturbines.Power__MW,
               tblOnMicroturbines.Power__MW,
-              QUnitID.Power__MW);
+              QUnitID.Mechanical_power_Megawatts);
 
           selectedMicroType = (int)CostOnshoreDatabase.GetItemFromTable(tblOnMicroturbines.Description, designDutyPower_MW,
               tblOnMicroturbines.Power__MW,
-              QUnitID.Power__MW,
+              QUnitID.Mechanical_power_Megawatts,
               tblOnMicroturbines.EquipmentID,
-              QUnitID.NonDimensional);
+              QUnitID.Dimensionless_Dimensionless);
         }
         else
         {
@@ -468,13 +468,13 @@ namespace RalnoTo.Questor.QuestorShared
       }
       else if (DriverType.ToInt() == (int)PowerDriverType.Turbine)
       {
-        double designPower = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Power__MW);
+        double designPower = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
         double spareFactor = _qPropTE[PropertyName.CapacitySparing].ToDouble();
         // This is the same per-driver duty as for microturbines: design power times sparing
         // percent divided by 100.
         double designDutyPower = designPower * spareFactor / 100.0;
-        double turbineMaxPower_MW = Turbine.GetMaximumPower(QUnitID.Power__MW);
-        int id = Turbine.SelectModel(designDutyPower, QUnitID.Power__MW);
+        double turbineMaxPower_MW = Turbine.GetMaximumPower(QUnitID.Mechanical_power_Megawatts);
+        int id = Turbine.SelectModel(designDutyPower, QUnitID.Mechanical_power_Megawatts);
 
         // As with microturbines, an oversized duty gives a warning, but a model ID is still
         // stored.
@@ -554,19 +554,19 @@ namespace RalnoTo.Questor.QuestorShared
         double rating_MW;
         if (_Adapter.Location == DevelopmentLocation.Offshore)
           rating_MW = CostDatabase.GetItemFromTable(tblTXMicroturbines.Equipment_Description, index,
-              tblTXMicroturbines.EquipmentID, QUnitID.NonDimensional,
-              tblTXMicroturbines.Power__MW, QUnitID.Power__MW);
+              tblTXMicroturbines.EquipmentID, QUnitID.Dimensionless_Dimensionless,
+              tblTXMicroturbines.Power__MW, QUnitID.Mechanical_power_Megawatts);
         else if (_Adapter.Location == DevelopmentLocation.Onshore)
           rating_MW = CostOnshoreDatabase.GetItemFromTable(tblOnMicroturbines.Description, index,
-              tblOnMicroturbines.EquipmentID, QUnitID.NonDimensional,
-              tblOnMicroturbines.Power__MW, QUnitID.Power__MW);
+              tblOnMicroturbines.EquipmentID, QUnitID.Dimensionless_Dimensionless,
+              tblOnMicroturbines.Power__MW, QUnitID.Mechanical_power_Megawatts);
         else
         {
           throw new ArgumentOutOfRangeException("Development location", _Adapter.Location,
                                                 "Unknown location for shared power component.");
         }
 
-        MicroturbineRating.Parse(rating_MW, QUnitID.Power__MW);
+        MicroturbineRating.Parse(rating_MW, QUnitID.Mechanical_power_Megawatts);
       }
 
       var updates = new QValueList(MicroturbineRating);
@@ -591,8 +591,8 @@ namespace RalnoTo.Questor.QuestorShared
       else if (driverType == PowerDriverType.Turbine)
       {
         int Index = TurbineDriver.ToInt();
-        double Rating = Turbine.GetPower(Index, QUnitID.Power__MW);
-        TurbineRating.Parse(Rating, QUnitID.Power__MW);
+        double Rating = Turbine.GetPower(Index, QUnitID.Mechanical_power_Megawatts);
+        TurbineRating.Parse(Rating, QUnitID.Mechanical_power_Megawatts);
       }
 
       QValueList Updates = new QValueList(TurbineRating);
@@ -615,7 +615,7 @@ namespace RalnoTo.Questor.QuestorShared
 
       double emergencyWeight_te = PowerGenerationCommon.EmergencyPowerMassTe(emergPower_MW, TechnicalGlobalDatabase);
 
-      EmergencyWeight.Parse(emergencyWeight_te, QUnitID.Mass__te);
+      EmergencyWeight.Parse(emergencyWeight_te, QUnitID.Mass_Tonnes);
 
       QValueList updates = new QValueList(EmergencyWeight);
 
@@ -630,7 +630,7 @@ namespace RalnoTo.Questor.QuestorShared
       // therefore stay numeric.
       if (DriverType.IsNull)
       {
-        GeneratorWeight.Parse(0.0, QUnitID.Mass__te);
+        GeneratorWeight.Parse(0.0, QUnitID.Mass_Tonnes);
       }
       else
       {
@@ -655,7 +655,7 @@ namespace RalnoTo.Questor.QuestorShared
             throw new ArgumentOutOfRangeException("DriverType", driverType, "Unknown driver type in CalculateGeneratorSetWeight");
         }
 
-        GeneratorWeight.Parse(weight_te, QUnitID.Mass__te);
+        GeneratorWeight.Parse(weight_te, QUnitID.Mass_Tonnes);
       }
 
       QValueList updates = new QValueList(GeneratorWeight);
@@ -667,7 +667,7 @@ namespace RalnoTo.Questor.QuestorShared
     {
       // This is the package weight of one unit of the selected turbine model multiplied by the
       // train count.
-      double Te = Turbine.GetGeneratorSetWeight(_qPropTE[PropertyName.DriverTurbineType].ToInt(), QUnitID.Mass__te) * NumberOfTrains;
+      double Te = Turbine.GetGeneratorSetWeight(_qPropTE[PropertyName.DriverTurbineType].ToInt(), QUnitID.Mass_Tonnes) * NumberOfTrains;
       return Te;
     }
 
@@ -679,18 +679,18 @@ namespace RalnoTo.Questor.QuestorShared
         Te = CostDatabase.GetItemFromTable(tblTXMicroturbines.Equipment_Description,
             _qPropTE[PropertyName.DriverMicroturbineType].ToInt(),
             tblTXMicroturbines.EquipmentID,
-            QUnitID.NonDimensional,
+            QUnitID.Dimensionless_Dimensionless,
             tblTXMicroturbines.MandatoryWeight__te,
-            QUnitID.Mass__te);
+            QUnitID.Mass_Tonnes);
       }
       else if (Location == DevelopmentLocation.Onshore)
       {
         Te = CostOnshoreDatabase.GetItemFromTable(tblOnMicroturbines.Description,
             _qPropTE[PropertyName.DriverMicroturbineType].ToInt(),
             tblOnMicroturbines.EquipmentID,
-            QUnitID.NonDimensional,
+            QUnitID.Dimensionless_Dimensionless,
             tblOnMicroturbines.Weight__te,
-            QUnitID.Mass__te);
+            QUnitID.Mass_Tonnes);
       }
       else
       {
@@ -707,7 +707,7 @@ namespace RalnoTo.Questor.QuestorShared
 
     private double CalculateGeneratorSetWeightGasEngines_Te(int NumberOfTrains, RalnoTo.Questor.Core.Technical.Enumerations.DevelopmentLocation Location)
     {
-      return CalculateGeneratorSetWeightGasEnginesValue(NumberOfTrains, Location, GasEngineValues.Weight, QUnitID.Mass__te);
+      return CalculateGeneratorSetWeightGasEnginesValue(NumberOfTrains, Location, GasEngineValues.Weight, QUnitID.Mass_Tonnes);
     }
 
     private enum GasEngineValues
@@ -724,7 +724,7 @@ namespace RalnoTo.Questor.QuestorShared
     /// </summary>
     private double CalculateGeneratorSetWeightGasEnginesValue(int NumberOfTrains, DevelopmentLocation Location, GasEngineValues gasEngineValue, QUnitID returnUnits)
     {
-      double designPowerMW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Power__MW);
+      double designPowerMW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
       double Weight_te;
       double spareFactor = _qPropTE[PropertyName.CapacitySparing].ToDouble();
       // The lookup is keyed on the duty of one engine, not on total design power.
@@ -754,7 +754,7 @@ namespace RalnoTo.Questor.QuestorShared
         Weight_te = CostDatabase.GetItemFromTable(tblTXGasEngines.Equipment_Description,
             designDutyPower,
             tblTXGasEngines.Power__MW,
-            QUnitID.Power__MW,
+            QUnitID.Mechanical_power_Megawatts,
             column,
             returnUnits);
       }
@@ -783,7 +783,7 @@ namespace RalnoTo.Questor.QuestorShared
         Weight_te = CostOnshoreDatabase.GetItemFromTable(tblOnGasEngines.Power__MW,
             designDutyPower,
             tblOnGasEngines.Power__MW,
-            QUnitID.Power__MW,
+            QUnitID.Mechanical_power_Megawatts,
             column,
             returnUnits);
       }
@@ -800,16 +800,16 @@ namespace RalnoTo.Questor.QuestorShared
 
     private QValueList CalculateDistributionWeight(IReadOnlyQValue DesignPower, IReadOnlyQValue DeratedPower, QValue DistributionWeight)
     {
-      double designPower = DesignPower.ToDouble(QUnitID.Power__MW);
+      double designPower = DesignPower.ToDouble(QUnitID.Mechanical_power_Megawatts);
       double distributionWeight = TechnicalGlobalDatabase.GetItemFromTable(TabPRPowerDistribution.PowerRatings__MW, designPower,
         TabPRPowerDistribution.PowerRatings__MW,
-          QUnitID.Power__MW,
+          QUnitID.Mechanical_power_Megawatts,
         TabPRPowerDistribution.Weight__te,
-          QUnitID.Mass__te);
-      double designConvertersToStatorPower = DeratedPower.ToDouble(QUnitID.Power__MW);
+          QUnitID.Mass_Tonnes);
+      double designConvertersToStatorPower = DeratedPower.ToDouble(QUnitID.Mechanical_power_Megawatts);
       // Converters are sized on derated power, not on design power.
       double converterWeight = Adapter.ReceiverConverterWeight_te(designConvertersToStatorPower);
-      DistributionWeight.Parse(distributionWeight + converterWeight, QUnitID.Mass__te);
+      DistributionWeight.Parse(distributionWeight + converterWeight, QUnitID.Mass_Tonnes);
 
       QValueList updates = new QValueList(DistributionWeight);
       return updates;
@@ -820,13 +820,13 @@ namespace RalnoTo.Questor.QuestorShared
       var powerDistributionArea = _qPropTE[PropertyName.PowerDistributionArea];
       var powerGenerationArea = _qPropTE[PropertyName.PowerGenerationArea];
 
-      double designPower_MW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Power__MW);
+      double designPower_MW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
       double area = TechnicalGlobalDatabase.GetItemFromTable(TabPRPowerDistribution.PowerRatings__MW, designPower_MW,
           TabPRPowerDistribution.PowerRatings__MW,
-          QUnitID.Power__MW,
+          QUnitID.Mechanical_power_Megawatts,
           TabPRPowerDistribution.SpaceRequirements_Area__m2,
-          QUnitID.Distance__m2M2);
-      powerDistributionArea.Parse(area, QUnitID.Distance__m2M2);
+          QUnitID.Area_Square_metre);
+      powerDistributionArea.Parse(area, QUnitID.Area_Square_metre);
 
       // A non-local plant needs floor area only for emergency generation. A local plant with no
       // driver type leaves the generation area unchanged.
@@ -843,7 +843,7 @@ namespace RalnoTo.Questor.QuestorShared
           switch (driverType)
           {
             case PowerDriverType.Turbine:
-              generatorArea = Turbine.GetGeneratorSetArea(_qPropTE[PropertyName.DriverTurbineType].ToInt(), QUnitID.Distance__m2M2) * numberOfTrains;
+              generatorArea = Turbine.GetGeneratorSetArea(_qPropTE[PropertyName.DriverTurbineType].ToInt(), QUnitID.Area_Square_metre) * numberOfTrains;
               break;
 
             // Microturbines and the zero enum value take their floor area from the gas engine
@@ -852,7 +852,7 @@ namespace RalnoTo.Questor.QuestorShared
             case PowerDriverType.Microturbine:
             case PowerDriverType.DieselOrGas:
               generatorArea = CalculateGeneratorSetWeightGasEnginesValue(numberOfTrains,
-                  _Adapter.Location, GasEngineValues.Area, QUnitID.Distance__m2M2);
+                  _Adapter.Location, GasEngineValues.Area, QUnitID.Area_Square_metre);
               break;
 
             default:
@@ -862,13 +862,13 @@ namespace RalnoTo.Questor.QuestorShared
           // The emergency set area is always added on top of the generator area.
           double emergencyArea = EmergencyPowerArea_m2(_Adapter.EmergencyPowerDemand_kW);
           double PowerGenArea = generatorArea + emergencyArea;
-          powerGenerationArea.Parse(PowerGenArea, QUnitID.Distance__m2M2);
+          powerGenerationArea.Parse(PowerGenArea, QUnitID.Area_Square_metre);
         }
       }
       else
       {
         double emergencyArea = EmergencyPowerArea_m2(_Adapter.EmergencyPowerDemand_kW);
-        powerGenerationArea.Parse(emergencyArea, QUnitID.Distance__m2M2);
+        powerGenerationArea.Parse(emergencyArea, QUnitID.Area_Square_metre);
       }
 
       return new QValueList(powerDistributionArea, powerGenerationArea);
@@ -1083,7 +1083,7 @@ namespace RalnoTo.Questor.QuestorShared
                                                                   _qPropTE[PropertyName.DriverMicroturbineType].ToInt(),
                                                                   tblOnMicroturbines.EquipmentID,
                                                                   tblOnMicroturbines.Mandatory_USD_1999,
-                                                                  QUnitID.NonDimensional);
+                                                                  QUnitID.Dimensionless_Dimensionless);
                 unitRate = TurbineUnitRate(driverCost, qUnitId);
                 break;
               case DevelopmentLocation.Offshore:
@@ -1091,7 +1091,7 @@ namespace RalnoTo.Questor.QuestorShared
                                                            _qPropTE[PropertyName.DriverMicroturbineType].ToInt(),
                                                            tblTXMicroturbines.EquipmentID,
                                                            tblTXMicroturbines.Mandatory_USD_1999,
-                                                           QUnitID.NonDimensional);
+                                                           QUnitID.Dimensionless_Dimensionless);
                 unitRate = TurbineUnitRate(driverCost, qUnitId);
                 break;
               default:
@@ -1127,7 +1127,7 @@ namespace RalnoTo.Questor.QuestorShared
     {
       // The gas engine rate uses one engine's cost divided by one engine's weight. The train count
       // cancels out, so 1 is passed for both.
-      double enginesCost = CalculateGeneratorSetWeightGasEnginesValue(1, Location, GasEngineValues.Cost, QUnitID.NonDimensional);
+      double enginesCost = CalculateGeneratorSetWeightGasEnginesValue(1, Location, GasEngineValues.Cost, QUnitID.Dimensionless_Dimensionless);
       double engineWeight = CalculateGeneratorSetWeightGasEnginesValue(1, Location, GasEngineValues.Weight, qUnitId);
 
       return DriverUnitRate(1, engineWeight, enginesCost);
@@ -1186,7 +1186,7 @@ namespace RalnoTo.Questor.QuestorShared
 
         if (PowerFactorProperty.IsLocked)
         {
-          double oldPowerFactor = PowerFactorProperty.ToDouble(QUnitID.NonDimensional);
+          double oldPowerFactor = PowerFactorProperty.ToDouble(QUnitID.Dimensionless_Dimensionless);
           if (oldPowerFactor > 0.0)
           {
             // ForceParse is used so that the locked value can be rewritten.
@@ -1465,7 +1465,7 @@ namespace RalnoTo.Questor.QuestorShared
     {
       DefaultRecoveryType defaultType = DefaultRecoveryType.None;
 
-      double designDemand_MW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Power__MW);
+      double designDemand_MW = _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
       // The waste heat recovery band starts at 4 MW onshore and 7 MW offshore, and in both cases
       // ends below 30 MW.
       bool isWhrConditions_Onshore = designDemand_MW >= 4.0 && designDemand_MW < 30.0;
@@ -1514,7 +1514,7 @@ namespace RalnoTo.Questor.QuestorShared
     {
       get
       {
-        return _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Power__MW) * DesignDutyPerGeneratorPercent / 100.0;
+        return _qPropTE[PropertyName.CapacityDesignPower].ToDouble(QUnitID.Mechanical_power_Megawatts) * DesignDutyPerGeneratorPercent / 100.0;
       }
     }
 

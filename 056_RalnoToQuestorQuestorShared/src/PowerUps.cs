@@ -77,7 +77,7 @@ namespace RalnoTo.Questor.QuestorShared
 
 				// The kVA rating is stored under the kilowatt unit, so readers must use the same
 				// unit to get the kVA figure back.
-				args.Result.Parse(upsRating_kVA, QUnitID.Kilowatt);
+				args.Result.Parse(upsRating_kVA, QUnitID.Mechanical_power_Kilowatts);
 			}
 			else
 				args.Result.ResetToNull();
@@ -91,12 +91,12 @@ namespace RalnoTo.Questor.QuestorShared
 			{
 				double upsWeight_kg;
 
-				double upsRating_kVA = args.LocalInputs[PropertyName.UpsRating].ToDouble(QUnitID.Kilowatt);
+				double upsRating_kVA = args.LocalInputs[PropertyName.UpsRating].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 				// Linear fit in kg; for example 100 kVA gives 13.54 * 100 + 1226 = 2580 kg, stored
 				// as 2.58 t.
 				upsWeight_kg = 13.54 * upsRating_kVA + 1226;
 
-				args.Result.Parse(upsWeight_kg / 1000, QUnitID.Tonne);
+				args.Result.Parse(upsWeight_kg / 1000, QUnitID.Mass_Tonnes);
 			}
 			else
 				args.Result.ResetToNull();
@@ -110,12 +110,12 @@ namespace RalnoTo.Questor.QuestorShared
 			{
 				double upsWeight_kg;
 
-				double upsRating_kVA = args.LocalInputs[PropertyName.UpsRating].ToDouble(QUnitID.Kilowatt);
+				double upsRating_kVA = args.LocalInputs[PropertyName.UpsRating].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 				// Linear fit in kg; for example 100 kVA gives 62.0 * 100 + 170 = 6370 kg, stored
 				// as 6.37 t.
 				upsWeight_kg = 62.0 * upsRating_kVA + 170;
 
-				args.Result.Parse(upsWeight_kg / 1000, QUnitID.Tonne);
+				args.Result.Parse(upsWeight_kg / 1000, QUnitID.Mass_Tonnes);
 			}
 			else
 				args.Result.ResetToNull();
@@ -131,8 +131,8 @@ namespace RalnoTo.Questor.QuestorShared
 			bool isSelected = args.LocalInputs[PropertyName.Selected].ToBoolean();
 			if (isSelected)
 			{
-				double upsWeight_te = args.LocalInputs[PropertyName.UpsWeight].ToDouble(QUnitID.Tonne);
-				double batterySystemWeight_te = args.LocalInputs[PropertyName.BatterySystemWeight].ToDouble(QUnitID.Tonne);
+				double upsWeight_te = args.LocalInputs[PropertyName.UpsWeight].ToDouble(QUnitID.Mass_Tonnes);
+				double batterySystemWeight_te = args.LocalInputs[PropertyName.BatterySystemWeight].ToDouble(QUnitID.Mass_Tonnes);
 				double totalWeight_te = upsWeight_te + batterySystemWeight_te;
 
 				// Natural log of the combined weight in tonnes; for example 8.95 t gives about 15
@@ -143,7 +143,7 @@ namespace RalnoTo.Questor.QuestorShared
 				// infinity, so the area is clamped at zero.
 				double upsArea_m2 = Math.Max(dInput, 0.0);
 
-				args.Result.Parse(upsArea_m2, QUnitID.SquareMetre);
+				args.Result.Parse(upsArea_m2, QUnitID.Area_Square_metre);
 			}
 			else
 				args.Result.ResetToNull();
@@ -159,10 +159,10 @@ namespace RalnoTo.Questor.QuestorShared
 		internal bool IsSelected { get { return _qPropTE[PropertyName.Selected].ToBoolean(); } }
 
 		public QValue UpsWeightQValue { get { return _qPropTE[PropertyName.UpsWeight]; } }
-		public double UpsWeight_te { get { return _qPropTE[PropertyName.UpsWeight].ToDouble(QUnitID.Tonne); } }
+		public double UpsWeight_te { get { return _qPropTE[PropertyName.UpsWeight].ToDouble(QUnitID.Mass_Tonnes); } }
 
 		public QValue BatterySystemWeightQValue { get { return _qPropTE[PropertyName.BatterySystemWeight]; } }
-		public double BatterySystemWeight_te { get { return _qPropTE[PropertyName.BatterySystemWeight].ToDouble(QUnitID.Tonne); } }
+		public double BatterySystemWeight_te { get { return _qPropTE[PropertyName.BatterySystemWeight].ToDouble(QUnitID.Mass_Tonnes); } }
 
 		public QValue UpsRatingQValue { get { return _qPropTE[PropertyName.UpsRating]; } }
 

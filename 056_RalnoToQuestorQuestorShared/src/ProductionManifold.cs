@@ -46,9 +46,9 @@ namespace RalnoTo.Questor.QuestorShared
             bool ProcessRequired = false;
 
             int NumberOfInlets = _qPropTE["NumberOfInlets"].ToInt();
-            double HCLiqFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.bpdOil);
-            double GasFlow = _qPropTE["GasFlow"].ToDouble(QUnitID.mm3Gas_day);
-            double WaterFlow = _qPropTE["WaterFlow"].ToDouble(QUnitID.bpdOil);
+            double HCLiqFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+            double GasFlow = _qPropTE["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            double WaterFlow = _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             double TotalFlow = HCLiqFlow + GasFlow + WaterFlow;
             // The flows are in mixed units, so the total only serves as a non-zero test. A single
             // inlet, or no flow at all, means no manifold.
@@ -87,13 +87,13 @@ namespace RalnoTo.Questor.QuestorShared
             if (_qPropTE["Selected"].ToBoolean() == true)
             {
                 int NumberOfInlets = _qPropTE["NumberOfInlets"].ToInt();
-                double OilFlow_MBbl_day = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.bpdOil);
-                double GasFlow_MMscf_day = _qPropTE["GasFlow"].ToDouble(QUnitID.mm3Gas_day);
+                double OilFlow_MBbl_day = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                double GasFlow_MMscf_day = _qPropTE["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 double OilDensity_sg = ManifoldAdapter.OilDensity_sg;
                 double GasMW = ManifoldAdapter.GasMW;
                 double GasLiftFlow_MMscf_day = ManifoldAdapter.GasLiftFlow_MMscf_day;
-                double OperatingPressure_bara = _qPropTE["OperatingPressure"].ToDouble(QUnitID.Bara);
-                double DesignPressure_barg = _qPropTE["DesignPressure"].ToDouble(QUnitID.Barg);
+                double OperatingPressure_bara = _qPropTE["OperatingPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
+                double DesignPressure_barg = _qPropTE["DesignPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
                 int HeaderCount = _qPropTE["NumberOfManifolds"].ToInt();
 
                 // Besides returning the weight, this call caches _manifoldArea_m2 for
@@ -124,7 +124,7 @@ namespace RalnoTo.Questor.QuestorShared
                 if (_qPropTE["MultiphaseMeterSelected"].ToBoolean() == true)
                 {
                     Area += TechnicalOnshoreDatabase.GetItem((int)TechnicalOnshoreDataOilProcessing.MultiphaseMeterArea,
-                                                QUnitID.m2);
+                                                QUnitID.Area_Square_metre);
                 }
             }
 
@@ -174,7 +174,7 @@ namespace RalnoTo.Questor.QuestorShared
             int HeaderCount
             )
         {
-            double Pressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, QUnitID.Barg, QUnitID.Bara);
+            double Pressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute);
 
             if (numberOfInlets <= 1)
             {
@@ -276,7 +276,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             Flowline.GetDimensions2ph(Pressure_bara, Diameter_in_Calculated, CorrosionAllowance,out housing, out nominalDiameter, out schedule);
 
-            _qPropTE["NominalDiameter"].Parse(schedule, QUnitID.Inch);
+            _qPropTE["NominalDiameter"].Parse(schedule, QUnitID.Length_Inches);
             
             double _manifoldWidth_m = 0.0;
             double ManifoldWeight = ManifoldCalculations.WeightManifold(FlowlineCount, numberOfInlets,
@@ -320,8 +320,8 @@ namespace RalnoTo.Questor.QuestorShared
             get
             {
                 // The meter liquid is hydrocarbon liquid plus water, with gas left out.
-                return _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.bpdOil) +
-                       _qPropTE["WaterFlow"].ToDouble(QUnitID.bpdOil);
+                return _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) +
+                       _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
         }
     } 

@@ -115,19 +115,19 @@ namespace RalnoTo.Questor.QuestorShared
 
         private QValueList CalculateHCLiquidFlow(QValue hcFlow)
         {
-            hcFlow.Parse(_Adapter.LiquidFlow_mbpd, QUnitID.m3_d);
+            hcFlow.Parse(_Adapter.LiquidFlow_mbpd, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             return new QValueList(hcFlow);
         }
         
         private QValueList CalculateGasFlow(QValue gasFlow)
         {
-            gasFlow.Parse(_Adapter.GasFlow_mmscfd, QUnitID.Msm3_d);
+            gasFlow.Parse(_Adapter.GasFlow_mmscfd, QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day);
             return new QValueList(gasFlow);
         }
         
         private QValueList CalculateWaterFlow(QValue waterFlow)
         {
-            waterFlow.Parse(_Adapter.WaterFlow_mbpd, QUnitID.m3_d);
+            waterFlow.Parse(_Adapter.WaterFlow_mbpd, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             return new QValueList(waterFlow);
         }
 
@@ -290,7 +290,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // skips its pressure check.
                 if (HasOperatingPressure)
                 {
-                    _qPropTE[PropertyName.OperatingPressure].Parse(_Adapter.OpPressure_bara, QUnitID.bara);
+                    _qPropTE[PropertyName.OperatingPressure].Parse(_Adapter.OpPressure_bara, QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
@@ -322,7 +322,7 @@ namespace RalnoTo.Questor.QuestorShared
                 if (HasDesignPressure)
                 {
                     double designPressure_barg = GetSpecificDesignPressure_barg();
-                    ManifoldDesignPressure.Parse(designPressure_barg, QUnitID.barg);
+                    ManifoldDesignPressure.Parse(designPressure_barg, QUnitID.Design_pressure_Bar_gauge);
                 }
                 else
                 {
@@ -353,18 +353,18 @@ namespace RalnoTo.Questor.QuestorShared
             else
             {
                 // The value is read in bara although the variable name says barg.
-                double OpPressure_barg = _qPropTE[PropertyName.OperatingPressure].ToDouble(QUnitID.bara);
+                double OpPressure_barg = _qPropTE[PropertyName.OperatingPressure].ToDouble(QUnitID.Pressure_Bars_absolute);
                 // Weight is 0 when there are no headers or when the operating pressure is below 1,
                 // so the subclass weight formula is skipped in both cases.
                 if (_qPropTE[PropertyName.NumberOfManifolds].ToInt() < 1 ||
                     (HasOperatingPressure && OpPressure_barg < 1))
                 {
-                    Weight.Parse(0, QUnitID.te);
+                    Weight.Parse(0, QUnitID.Mass_Tonnes);
                 }
                 else
                 {
                     double weight_te = GetSpecificWeight_te();
-                    Weight.Parse(weight_te, QUnitID.te);
+                    Weight.Parse(weight_te, QUnitID.Mass_Tonnes);
                 }
             }
             return new QValueList(Weight);
@@ -378,7 +378,7 @@ namespace RalnoTo.Questor.QuestorShared
         /// </summary>
         protected double CalculateSafetyDesignPressureBarg()
         {
-            double operatingPressure = _qPropTE[PropertyName.OperatingPressure].ToDouble(QUnitID.bara);
+            double operatingPressure = _qPropTE[PropertyName.OperatingPressure].ToDouble(QUnitID.Pressure_Bars_absolute);
             var designPressureSafetyFactor = DesignPressure.DesignPressureSafetyFactor(operatingPressure);
             return DesignPressure.CalculateProductionDesignPressure_barg(operatingPressure * designPressureSafetyFactor);
         }
@@ -419,7 +419,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // for IManifoldMultiphaseMetering, so the cast is not null here.
                 double flowrate = (this as IManifoldMultiphaseMetering).MultiphaseMeterLiquidFlow_Mbblpd;
                 var flowrateDatabase = CostOnshoreDatabase.GetList<tblOnMfmUnitCost>(
-                    (DataItem)tblOnMfmUnitCost._typ, tblOnMfmUnitCost.LIQUIDRATE, QUnitID.m3_d);
+                    (DataItem)tblOnMfmUnitCost._typ, tblOnMfmUnitCost.LIQUIDRATE, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 massFlowrateSeparationIndex = 0;
                 foreach (double mfmLimit in flowrateDatabase)
                 {
@@ -448,17 +448,17 @@ namespace RalnoTo.Questor.QuestorShared
         
         internal double NominalDiameterIn
         {
-            get { return _qPropTE[PropertyName.NominalDiameter].ToDouble(QUnitID.In); }
+            get { return _qPropTE[PropertyName.NominalDiameter].ToDouble(QUnitID.Length_Inches); }
         }
         
         internal double DesignPressureBarg
         {
-            get { return _qPropTE[PropertyName.DesignPressure].ToDouble(QUnitID.barg); }
+            get { return _qPropTE[PropertyName.DesignPressure].ToDouble(QUnitID.Design_pressure_Bar_gauge); }
         }
 
         public double WeightTe
         {
-            get { return _qPropTE[PropertyName.Weight].ToDouble(QUnitID.te); }
+            get { return _qPropTE[PropertyName.Weight].ToDouble(QUnitID.Mass_Tonnes); }
         }
 
         public double AreaM2

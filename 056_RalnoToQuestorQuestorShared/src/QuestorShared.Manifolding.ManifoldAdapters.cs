@@ -144,7 +144,7 @@ namespace RalnoTo.Questor.QuestorShared
                 }
                 else
                 {
-                    OperatingPressure_barg = OperatingPressure.ToDouble(QUnitID.bara);
+                    OperatingPressure_barg = OperatingPressure.ToDouble(QUnitID.Pressure_Bars_absolute);
                 }
                 return OperatingPressure_barg;
             }

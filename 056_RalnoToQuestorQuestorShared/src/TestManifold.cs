@@ -83,18 +83,18 @@ namespace RalnoTo.Questor.QuestorShared
             if (_qPropTE["Selected"].ToBoolean() == true)
             {
                 int NumberOfInlets = _qPropTE["NumberOfInlets"].ToInt();
-                double OilFlow_MBbl_day = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.bpdOil);
+                double OilFlow_MBbl_day = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
                 // The test manifold handles one well at a time. Oil, gas and lift gas are
                 // therefore taken per inlet. For example, 8000 over 4 inlets gives 2000.
                 OilFlow_MBbl_day /= NumberOfInlets;
-                double GasFlow_MMscf_day = _qPropTE["GasFlow"].ToDouble(QUnitID.mm3Gas_day);
+                double GasFlow_MMscf_day = _qPropTE["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 GasFlow_MMscf_day /= NumberOfInlets;
                 double OilDensity_sg = ManifoldAdapter.OilDensity_sg;
                 double GasMW = ManifoldAdapter.GasMW;
                 double GasLiftFlow_MMscf_day = ManifoldAdapter.GasLiftFlow_MMscf_day;
                 GasLiftFlow_MMscf_day /= NumberOfInlets;
-                double OperatingPressure_bara = _qPropTE["OperatingPressure"].ToDouble(QUnitID.Bara);
-                double DesignPressure_brag = _qPropTE["DesignPressure"].ToDouble(QUnitID.Barg);
+                double OperatingPressure_bara = _qPropTE["OperatingPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
+                double DesignPressure_brag = _qPropTE["DesignPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
                 // Headers follow the well bays here rather than NumberOfManifolds.
                 int HeaderCount = ManifoldAdapter.WellBayCount;
 
@@ -122,7 +122,7 @@ namespace RalnoTo.Questor.QuestorShared
                 if (_qPropTE["MultiphaseMeterSelected"].ToBoolean() == true)
                 {
                     Area += TechnicalOnshoreDatabase.GetItem((int)TechnicalOnshoreDataOilProcessing.MultiphaseMeterArea,
-                                                QUnitID.m2);
+                                                QUnitID.Area_Square_metre);
 
                 }
             }
@@ -166,8 +166,8 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 // The meter handles one well's liquid: hydrocarbon liquid plus water, shared over
                 // all wells.
-                double HCLiquidFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.bpdOil);
-                HCLiquidFlow += _qPropTE["WaterFlow"].ToDouble(QUnitID.bpdOil);
+                double HCLiquidFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                HCLiquidFlow += _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 int PlatformWellCount = _qPropTE["PlatformWellCount"].ToInt();
                 int RemoteWellCount = _qPropTE["RemoteWellCount"].ToInt();
@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.QuestorShared
             double OperatingPressure_bara, double DesignPressure_barg, int numberOfInlets,
             int HeaderCount)
         {
-            double Pressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, QUnitID.Barg, QUnitID.Bara);
+            double Pressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute);
 
             if (numberOfInlets <= 1)
             {
@@ -294,7 +294,7 @@ namespace RalnoTo.Questor.QuestorShared
                                           out housing,
                                           out nominalDiameter, out schedule);
 
-            _qPropTE["NominalDiameter"].Parse(schedule, QUnitID.Inch);
+            _qPropTE["NominalDiameter"].Parse(schedule, QUnitID.Length_Inches);
 
             double _manifoldLength_m = 0.0;
             double ManifoldWeight = ManifoldCalculations.WeightManifold(FlowlineCount, numberOfInlets,

@@ -81,13 +81,13 @@ namespace RalnoTo.Questor.QuestorShared
 
 		public double GetPower(int turbineId, QUnitID resultUnit)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, PowerColumn, resultUnit);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, PowerColumn, resultUnit);
 		}
 
 		public int SelectModel(double power, QUnitID powerUnit)
 		{
 			// Finds a model by power and casts the id column value to an int.
-			return (int)CostDatabase.GetItemFromTable<int>(Table, power, PowerColumn, powerUnit, IdColumn, QUnitID.Undefined);
+			return (int)CostDatabase.GetItemFromTable<int>(Table, power, PowerColumn, powerUnit, IdColumn, QUnitID.Dimensionless_Dimensionless);
 		}
 
 		#endregion
@@ -144,7 +144,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <returns>The generator set area in the specified unit.</returns>
 		public double GetGeneratorSetArea(int turbineId, QUnitID resultUnit)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, GeneratorSetAreaColumn, resultUnit);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, GeneratorSetAreaColumn, resultUnit);
 		}
 
 		/// <summary>Get the generator set cost in generic/customer specific (pseudo-)currency.</summary>
@@ -152,7 +152,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <returns>The generator set cost in the (pseudo accounting.)currency of the cost database.</returns>
 		public double GetGeneratorSetCost(int turbineId)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, GeneratorSetCostColumn, QUnitID.Undefined);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, GeneratorSetCostColumn, QUnitID.Dimensionless_Dimensionless);
 		}
 
 		/// <summary>Get the generator set weight in generic/customer specific (non area system) units.</summary>
@@ -161,7 +161,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <returns>The generator set weight in the specified unit.</returns>
 		public double GetGeneratorSetWeight(int turbineId, QUnitID resultUnit)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, GeneratorSetWeightColumn, resultUnit);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, GeneratorSetWeightColumn, resultUnit);
 		}
 
 		#endregion
@@ -235,7 +235,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <returns>The turbine skid area in the specified unit.</returns>
 		public double GetTurbineArea(int turbineId, QUnitID resultUnit)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, TurbineAreaColumn, resultUnit);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, TurbineAreaColumn, resultUnit);
 		}
 
 		/// <summary>Get the turbine skid cost in generic/customer specific (pseudo-)currency.</summary>
@@ -243,7 +243,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <returns>The turbine skid cost in the (pseudo-)currency of the cost database.</returns>
 		public double GetTurbineCost(int turbineId)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, TurbineCostColumn, QUnitID.Undefined);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, TurbineCostColumn, QUnitID.Dimensionless_Dimensionless);
 		}
 
 		/// <summary>Get the turbine skid weight in generic/customer specific (non area system) units.</summary>
@@ -252,7 +252,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <returns>The turbine skid weight in the specified unit.</returns>
 		public double GetTurbineWeight(int turbineId, QUnitID resultUnit)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, TurbineWeightColumn, resultUnit);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, TurbineWeightColumn, resultUnit);
 		}
 
 		/// <summary>Get the compressor set area in generic/customer specific (non area system) units.</summary>
@@ -261,7 +261,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <returns>The compressor set area in the specified unit.</returns>
 		public double GetCompressorSetArea(int turbineId, QUnitID resultUnit)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, CompressorSetAreaColumn, resultUnit);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, CompressorSetAreaColumn, resultUnit);
 		}
 
 		/// <summary>Get the compressor set cost in generic/customer specific (pseudo-)currency.</summary>
@@ -269,7 +269,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <returns>The compressor set cost in the (pseudo-)currency of the cost database.</returns>
 		public double GetCompressorSetCost(int turbineId)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, CompressorSetCostColumn, QUnitID.Undefined);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, CompressorSetCostColumn, QUnitID.Dimensionless_Dimensionless);
 		}
 
 		/// <summary>Get the compressor set weight in generic/customer specific (non area system) units.</summary>
@@ -278,7 +278,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <returns>The compressor set weight in the specified unit.</returns>
 		public double GetCompressorSetWeight(int turbineId, QUnitID resultUnit)
 		{
-			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Undefined, CompressorSetWeightColumn, resultUnit);
+			return CostDatabase.GetItemFromTable<int>(Table, turbineId, IdColumn, QUnitID.Dimensionless_Dimensionless, CompressorSetWeightColumn, resultUnit);
 		}
 
 		#endregion

@@ -18,11 +18,11 @@ namespace RalnoTo.Questor.QuestorShared
 		{
 			if (WeightQValue != null && !WeightQValue.IsNull)
 			{
-				double weight_te = WeightQValue.ToDouble(QUnitID.Tonne);
+				double weight_te = WeightQValue.ToDouble(QUnitID.Mass_Tonnes);
 				// Zero and negative weights become exactly 0, and positive weights are raised to
 				// at least 1 t; for example 0.3 t becomes 1 t.
 				double zeroOrAtLeastMinimumWeight_te = (weight_te <= 0.0) ? 0.0 : Math.Max(MinimumWeightPerSkid_te, weight_te);
-				WeightQValue.Parse(zeroOrAtLeastMinimumWeight_te, QUnitID.Tonne);
+				WeightQValue.Parse(zeroOrAtLeastMinimumWeight_te, QUnitID.Mass_Tonnes);
 			}
 		}
 

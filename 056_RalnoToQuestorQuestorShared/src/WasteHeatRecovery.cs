@@ -2,7 +2,6 @@ using System;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.QValueShared;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component.Calculation;
 
@@ -100,7 +99,7 @@ namespace RalnoTo.Questor.QuestorShared
 				// gives zero weight.
 				totalWeight_te *= numGenerators;
 
-				args.Result.Parse(totalWeight_te, QUnitID.Tonne);
+				args.Result.Parse(totalWeight_te, QUnitID.Mass_Tonnes);
 			}
 			else
 				args.Result.ResetToNull();

@@ -29,7 +29,7 @@ namespace RalnoTo.Questor.QuestorShared
             bool result = false;
 
             int NrInlets = _qPropTE["NumberOfInlets"].ToInt();
-            double WInjFlow = _qPropTE["WaterFlow"].ToDouble(QUnitID.Volume_Flow_m3_Pers);
+            double WInjFlow = _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 
             // The manifold is only selected with more than one inlet and a positive water flow.
             if (NrInlets > 1 && WInjFlow > 0)    // safety net for Water Injection, extend as required
@@ -51,8 +51,8 @@ namespace RalnoTo.Questor.QuestorShared
             if (_qPropTE["Selected"].ToBoolean())
             {
                 int nrInlets = _qPropTE["NumberOfInlets"].ToInt();
-                double flow_m3_s = _qPropTE["WaterFlow"].ToDouble(QUnitID.Volume_Flow_MMsft3_d);
-                double designPressure_bar = _qPropTE["DesignPressure"].ToDouble(QUnitID.Pressure_Design_BarG);
+                double flow_m3_s = _qPropTE["WaterFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double designPressure_bar = _qPropTE["DesignPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
 
                 int numberOfManifolds = _qPropTE["NumberOfManifolds"].ToInt();
 
@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.QuestorShared
         private double CalculateWaterInjectionWeight_te(double WInjFlow_m3_s, double DesignPressure_barg, int numberOfInlets, int HeaderCount)
         {
             // Calculate absolute design pressure, which is needed for some calculations.
-            double DesignPressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, QUnitID.Pressure_Design_BarG, QUnitID.Pressure_Operating_BarA);
+            double DesignPressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute);
 
             // One inlet or fewer returns early, so NominalDiameter and the stored area keep
             // whatever values they had before.
@@ -133,7 +133,7 @@ namespace RalnoTo.Questor.QuestorShared
             Flowline.GetDimensions(DesignPressure_bara, DiameterWIM_Inch, injCorrAllowance, out wallThicknessWIM_Inch, out schedWIM, out DIM);
 
             // save diameter for SDS
-            _qPropTE["NominalDiameter"].Parse(DIM, QUnitID.Length_Distance_Inch);
+            _qPropTE["NominalDiameter"].Parse(DIM, QUnitID.Length_Inches);
             double HeaderL_m;
 
             double WIM_Weight_te = ManifoldCalculations.WeightManifold(flowlines, numberOfInlets, HeaderCount, wallThicknessWIM_Inch, schedWIM, DIM, DesignPressure_bara, out HeaderL_m);

@@ -82,11 +82,11 @@ namespace RalnoTo.Questor.QuestorShared
             // Weight Coat
             double unitRateSqM = offshoreCostDatabase.GetItemFromTable(QuestorCostData.Cost.D_Weight_coat_rates, 
                 lineDiameterIn, 
-                QuestorCostData.Cost.D_Weight_coat_rates_diameter, QUnitID.inch,  
-                QuestorCostData.Cost.D_Weight_coat_rates_rate, QUnitID.meter);
+                QuestorCostData.Cost.D_Weight_coat_rates_diameter, QUnitID.Length_Inches,  
+                QuestorCostData.Cost.D_Weight_coat_rates_rate, QUnitID.Length_Metres);
 
             // Length is the category passed in, so the quantity unit must be a length unit.
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, weightCoatCostSheetQuantityUnitId, QUnitID.meter, unitRateSqM);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, weightCoatCostSheetQuantityUnitId, QUnitID.Length_Metres, unitRateSqM);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace RalnoTo.Questor.QuestorShared
     /// </summary>
     class WeightValidatorAttribute : QValueStaticRangeValidatorAttribute
     {
-        public WeightValidatorAttribute() : base(QUnitID.Weight, 0, "Must be greater than #limit#.", 10000, "Should be #limit# or less.")
+        public WeightValidatorAttribute() : base(QUnitID.Mass_Tonnes, 0, "Must be greater than #limit#.", 10000, "Should be #limit# or less.")
         {
 
         }

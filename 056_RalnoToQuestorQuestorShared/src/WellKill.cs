@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.QuestorShared
             // absent.
             if (args.LocalInputs[PropertyName.Selected].ToBoolean())
             {
-                args.Result.Parse(args.Adapter.OperatingPressureBara, QUnitID.Bara);
+                args.Result.Parse(args.Adapter.OperatingPressureBara, QUnitID.Pressure_Bars_absolute);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace RalnoTo.Questor.QuestorShared
         {
             if (args.LocalInputs[PropertyName.Selected].ToBoolean())
             {
-                double OperatingPressure_barg = args.LocalInputs[PropertyName.OperatingPressure].ToDouble(QUnitID.Bara);
+                double OperatingPressure_barg = args.LocalInputs[PropertyName.OperatingPressure].ToDouble(QUnitID.Pressure_Bars_absolute);
 
                 double DesignPressureSafetyFactor = Core.Technical.DesignPressure.DesignPressureSafetyFactor(OperatingPressure_barg);
                 double WellheadDesignPressure_barg = args.Adapter.DesignWellheadPressureBara;
@@ -69,7 +69,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // the wellhead design pressure, before the production design rule is applied.
                 double DesignPressure_barg = Core.Technical.DesignPressure.CalculateProductionDesignPressure_barg(
                     Math.Max(OperatingPressure_barg * DesignPressureSafetyFactor,WellheadDesignPressure_barg));
-                args.Result.Parse(DesignPressure_barg, QUnitID.Barg);
+                args.Result.Parse(DesignPressure_barg, QUnitID.Design_pressure_Bar_gauge);
             }
             else
             {
@@ -85,12 +85,12 @@ namespace RalnoTo.Questor.QuestorShared
             if (args.LocalInputs[PropertyName.Selected].ToBoolean())
             {
                 int PlatformWellCount = args.Adapter.PlatformWellCount;
-                double DesignPressure_barg = args.LocalInputs[PropertyName.DesignPressure].ToDouble(QUnitID.Barg);
+                double DesignPressure_barg = args.LocalInputs[PropertyName.DesignPressure].ToDouble(QUnitID.Design_pressure_Bar_gauge);
 
                 int WellBayCount = args.Adapter.WellBayCount;
                 // The design pressure, turned to absolute, is the basis for sizing the pipe.
                 double OperatingPressure_bara = Core.Technical.Pressure.
-                    ConvertDesignToAbsolute(DesignPressure_barg, QUnitID.Barg, QUnitID.Bara);
+                    ConvertDesignToAbsolute(DesignPressure_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute);
 
                 // A negative well count is taken as no wells, and a bay count of zero or less
                 // counts as one bay.
@@ -133,7 +133,7 @@ namespace RalnoTo.Questor.QuestorShared
 
                 double TotalWeight = ManifoldWeight + FlowlineAccessoriesWeight;
 
-                args.Result.Parse(TotalWeight, QUnitID.kg);
+                args.Result.Parse(TotalWeight, QUnitID.Mass_Kilograms);
             }
             else
             {
@@ -157,7 +157,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // = 15 m2.
                 double WellKillArea = (_manifoldLength_m + 1) * (_manifoldWidth_m + 1) * WellBayCount;
 
-                args.Result.Parse(WellKillArea,QUnitID.m2);
+                args.Result.Parse(WellKillArea,QUnitID.Area_Square_metre);
             }
             else
             {
@@ -187,7 +187,7 @@ namespace RalnoTo.Questor.QuestorShared
         {
             get
             {
-                return _qPropTE[PropertyName.Weight].ToDouble(QUnitID.kg);
+                return _qPropTE[PropertyName.Weight].ToDouble(QUnitID.Mass_Kilograms);
             }
         }
 
@@ -195,7 +195,7 @@ namespace RalnoTo.Questor.QuestorShared
         {
             get
             {
-                return _qPropTE[PropertyName.Area].ToDouble(QUnitID.m2);
+                return _qPropTE[PropertyName.Area].ToDouble(QUnitID.Area_Square_metre);
             }
         }
 

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Core.API;
-using RalnoTo.Questor.Core.SqlClient;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -193,21 +191,21 @@ namespace RalnoTo.Questor.Domain.Component
 				// initial setup
 				_prop["SeparatorType"].Parse(adapter.SeparatorType);
 				// This depends on SeparatorType, so it must follow the Parse above.
-				_prop["WaterContentInOil"].Parse(CalculateMaxWaterPercentOfHCLeftAfterSeparation(), QUnitID.Unitless);
+				_prop["WaterContentInOil"].Parse(CalculateMaxWaterPercentOfHCLeftAfterSeparation(), QUnitID.Dimensionless_Dimensionless);
 				// The surge allowance is always forced to zero here, so the max flows in
 				// CalculateWeight equal the per-train flows.
-				_prop["Allowance_SurgeFactor"].Parse(0, QUnitID.Unitless);
+				_prop["Allowance_SurgeFactor"].Parse(0, QUnitID.Dimensionless_Dimensionless);
 
 				// save volflow values
-				double gasVolFlow = _prop["Gas_VolumeFlow"].ToDouble(QUnitID.GasVolumeFlow_m3_s);
+				double gasVolFlow = _prop["Gas_VolumeFlow"].ToDouble(QUnitID.Gas_volume_flow_Cubic_metres_per_second);
 				bool useHC = _prop["HC_Used"].ToBoolean();
 				double hcVolFlow = 0;
 				if(useHC)
-					hcVolFlow = _prop["HC_VolumeFlow"].ToDouble(QUnitID.VolumeFlow_m3_s);
+					hcVolFlow = _prop["HC_VolumeFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 				bool useWater = _prop["Water_Used"].ToBoolean();
 				double waterVolFlow = 0;
 				if(useWater)
-					waterVolFlow = _prop["Water_VolumeFlow"].ToDouble(QUnitID.VolumeFlow_m3_s);
+					waterVolFlow = _prop["Water_VolumeFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 
 				double noTrains = 1.0;
 				bool locked = false;
@@ -236,13 +234,13 @@ namespace RalnoTo.Questor.Domain.Component
 				if(!peakLocked)
 					peakFactor = 1.0/noTrains;
 
-				_prop["Gas_VolumeFlow"].Parse(gasVolFlow * peakFactor, QUnitID.GasVolumeFlow_m3_s);
+				_prop["Gas_VolumeFlow"].Parse(gasVolFlow * peakFactor, QUnitID.Gas_volume_flow_Cubic_metres_per_second);
 				if(useHC)
-					_prop["HC_VolumeFlow"].Parse(hcVolFlow * peakFactor, QUnitID.VolumeFlow_m3_s);
+					_prop["HC_VolumeFlow"].Parse(hcVolFlow * peakFactor, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 				else
 					_prop["HC_VolumeFlow"].ResetToNull();
 				if(useWater)
-					_prop["Water_VolumeFlow"].Parse(waterVolFlow * peakFactor, QUnitID.VolumeFlow_m3_s);
+					_prop["Water_VolumeFlow"].Parse(waterVolFlow * peakFactor, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 				else
 					_prop["Water_VolumeFlow"].ResetToNull();
 
@@ -261,7 +259,7 @@ namespace RalnoTo.Questor.Domain.Component
 					{
 						CalculateWeight();
 
-						bool addTrain = (_prop["Col_ShellThickness"].ToDouble(QUnitID.Length_mm) > 100
+						bool addTrain = (_prop["Col_ShellThickness"].ToDouble(QUnitID.Length_Millimetres) > 100
 							|| isANozzleTooBig() || _tooBig)
 							&& noTrains < 10;
 						if(addTrain)
@@ -270,13 +268,13 @@ namespace RalnoTo.Questor.Domain.Component
 							// Auto-added trains always split the flow evenly. For example, 4
 							// trains give a peak factor of 0.25, stored as 25 %.
 							peakFactor = 1.0/noTrains;
-							_prop["Gas_VolumeFlow"].Parse(gasVolFlow * peakFactor, QUnitID.GasVolumeFlow_m3_s);
+							_prop["Gas_VolumeFlow"].Parse(gasVolFlow * peakFactor, QUnitID.Gas_volume_flow_Cubic_metres_per_second);
 							if(useHC)
-								_prop["HC_VolumeFlow"].Parse(hcVolFlow * peakFactor, QUnitID.VolumeFlow_m3_s);
+								_prop["HC_VolumeFlow"].Parse(hcVolFlow * peakFactor, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 							else
 								_prop["HC_VolumeFlow"].ResetToNull();
 							if(useWater)
-								_prop["Water_VolumeFlow"].Parse(waterVolFlow * peakFactor, QUnitID.VolumeFlow_m3_s);
+								_prop["Water_VolumeFlow"].Parse(waterVolFlow * peakFactor, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 							else
 								_prop["Water_VolumeFlow"].ResetToNull();
 							recalc = true;
@@ -293,7 +291,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// same per-train factor.
 				double sm3pd = Adapter.InputStream.GasStandardVolumeFlowMMSCFperDay;
 				double peakSM3pd = sm3pd * peakFactor;
-				_prop["Gas_StandardFlow"].Parse(peakSM3pd, QUnitID.StdVolumeFlow_MMSCFD);
+				_prop["Gas_StandardFlow"].Parse(peakSM3pd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
 				CalculateFoundationArea();
 			}
@@ -347,9 +345,9 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		void ZeroThisComponent()
 		{
-			_prop["NumberOfTrains"].Parse(0, QUnitID.Unitless);
-			_prop["OpWeight"].Parse(0, QUnitID.Mass_tonne);
-			_prop["TestWeight"].Parse(0, QUnitID.Mass_tonne);
+			_prop["NumberOfTrains"].Parse(0, QUnitID.Dimensionless_Dimensionless);
+			_prop["OpWeight"].Parse(0, QUnitID.Mass_Tonnes);
+			_prop["TestWeight"].Parse(0, QUnitID.Mass_Tonnes);
 
 			QStream stream = new QStream();
 			OutputOilStream.CopyStreamData(adapter.InputStream);
@@ -413,27 +411,27 @@ namespace RalnoTo.Questor.Domain.Component
 			_prop["Col_WeldEfficiency"].Parse(_prop["WeldPercent"].ToDouble() / 100);
 			_prop["Col_Internals"].Parse(_prop["MassPercent"].ToDouble() / 100);
 
-			_maxGasVolFlow			= this._prop["Gas_VolumeFlow"].ToDouble(QUnitID.GasVolumeFlow_m3_s)	* (1 + this._prop["Allowance_SurgeFactor"].ToDouble() / 100);
-			_maxHCVolFlow			= this._prop["HC_VolumeFlow"].ToDouble(QUnitID.VolumeFlow_m3_s)		* (1 + this._prop["Allowance_SurgeFactor"].ToDouble() / 100);
-			_maxWaterVolFlow		= this._prop["Water_VolumeFlow"].ToDouble(QUnitID.VolumeFlow_m3_s)	* (1 + this._prop["Allowance_SurgeFactor"].ToDouble() / 100);
+			_maxGasVolFlow			= this._prop["Gas_VolumeFlow"].ToDouble(QUnitID.Gas_volume_flow_Cubic_metres_per_second)	* (1 + this._prop["Allowance_SurgeFactor"].ToDouble() / 100);
+			_maxHCVolFlow			= this._prop["HC_VolumeFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second)		* (1 + this._prop["Allowance_SurgeFactor"].ToDouble() / 100);
+			_maxWaterVolFlow		= this._prop["Water_VolumeFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second)	* (1 + this._prop["Allowance_SurgeFactor"].ToDouble() / 100);
 
 			// With no oil flow, the liquid properties fall back to water. Note that the water
 			// viscosity is read in a different unit from the oil viscosity.
 			if(_maxHCVolFlow > 1E-16)
 			{
-				this._lpDensity = this._prop["HC_Density"].ToDouble(QUnitID.Density_kg_m3);
-				this._lpViscosity = this._prop["HC_Viscosity"].ToDouble(QUnitID.Viscosity_CentiPoise);
+				this._lpDensity = this._prop["HC_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+				this._lpViscosity = this._prop["HC_Viscosity"].ToDouble(QUnitID.Viscosity_Centipoise);
 			}
 			else
 			{
-				this._lpDensity		= this._prop["Water_Density"].ToDouble(QUnitID.Density_kg_m3);
-				this._lpViscosity	= this._prop["Water_Viscosity"].ToDouble(QUnitID.Viscosity_pSec);
+				this._lpDensity		= this._prop["Water_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+				this._lpViscosity	= this._prop["Water_Viscosity"].ToDouble(QUnitID.Viscosity_Newton_second_per_square_metre);
 			}
 
-			_prop["LiquidPhase_VolumeFlow"].Parse(_maxHCVolFlow + _maxWaterVolFlow, QUnitID.VolumeFlow_m3_s);
+			_prop["LiquidPhase_VolumeFlow"].Parse(_maxHCVolFlow + _maxWaterVolFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 			// This is a volume-weighted density. With zero total liquid flow it divides by zero.
-			_prop["LiquidPhase_AverageDensity"].Parse((_maxHCVolFlow * _prop["HC_Density"].ToDouble(QUnitID.Density_kg_m3)
-				+ _maxWaterVolFlow * _prop["Water_Density"].ToDouble(QUnitID.Density_kg_m3))/ _prop["LiquidPhase_VolumeFlow"].ToDouble(QUnitID.VolumeFlow_m3_s), QUnitID.Density_kg_m3);
+			_prop["LiquidPhase_AverageDensity"].Parse((_maxHCVolFlow * _prop["HC_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre)
+				+ _maxWaterVolFlow * _prop["Water_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre))/ _prop["LiquidPhase_VolumeFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second), QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
 			string material = this._prop["Col_Material"].ToString();
 			string type = this._prop["InternalsType"].ToString();
@@ -442,7 +440,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// set above.
 			this.ChangeMaterial(material);
         
-			_prop["KValue"].Parse(SeparatorGeneralCalcs.CalculateKValue(SeparatorChecks.SeparatorIsHorizontal(sepType), type), QUnitID.KValue_m_s);
+			_prop["KValue"].Parse(SeparatorGeneralCalcs.CalculateKValue(SeparatorChecks.SeparatorIsHorizontal(sepType), type), QUnitID.Speed_Metres_per_second);
 			// This overrides the MassPercent-based value set a few lines earlier. MassPercent is
 			// then rewritten to match.
 			_prop["Col_Internals"].Parse(SeparatorGeneralCalcs.CalculateInternalsPercent(SeparatorChecks.SeparatorIsHorizontal(sepType), type) / 100);
@@ -460,19 +458,19 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				if(!_prop["HC_Used"].ToBoolean())
 				{
-					_prop["Allowance_TimeHC"].Parse(0, QUnitID.Time_s);
-					_prop["Nozzle_HC_Diameter"].Parse(0, QUnitID.Length_m);
+					_prop["Allowance_TimeHC"].Parse(0, QUnitID.Time_Seconds);
+					_prop["Nozzle_HC_Diameter"].Parse(0, QUnitID.Length_Metres);
 				}
 				else
 				{
-					_prop["Allowance_TimeWater"].Parse(0, QUnitID.Time_s);
-					_prop["Nozzle_Water_Diameter"].Parse(0, QUnitID.Length_m);
+					_prop["Allowance_TimeWater"].Parse(0, QUnitID.Time_Seconds);
+					_prop["Nozzle_Water_Diameter"].Parse(0, QUnitID.Length_Metres);
 				}
 			}
 			if(!SeparatorChecks.SeparatorWithWeir(this._prop["SeparatorType"].ToInt()))
 			{
-				_prop["Horizontal_WeirHeight"].Parse(0, QUnitID.Length_m);
-				_prop["Horizontal_HoldUpL"].Parse(0, QUnitID.Length_m);
+				_prop["Horizontal_WeirHeight"].Parse(0, QUnitID.Length_Metres);
+				_prop["Horizontal_HoldUpL"].Parse(0, QUnitID.Length_Metres);
 			}			
 		} // Calculate()
 
@@ -490,8 +488,8 @@ namespace RalnoTo.Questor.Domain.Component
 					// Thresholds are in specific gravity. For example, an sg of 0.88 gives 10 %,
 					// and an sg of 0.92 gives 20 %. A separator that is not the main product gets
 					// 0.2 %.
-					double designDensity = CoreUnitDatabase.Convert(QUnitCategoryID.Density,
-						QUnitID.Density_kg_m3, QUnitID.Density_sg60F60F, adapter.InputStream.HCDensity);
+					double designDensity = CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid,
+						QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Specific_gravity_w_r_t__water, adapter.InputStream.HCDensity);
 					if(designDensity > 0.9)
 						maxWaterPercent = 20;
 					else if(designDensity > 0.85)
@@ -505,13 +503,13 @@ namespace RalnoTo.Questor.Domain.Component
 			else
 				maxWaterPercent = 100;
 
-			_prop["WaterContentInOil"].Parse(maxWaterPercent, QUnitID.Unitless);
+			_prop["WaterContentInOil"].Parse(maxWaterPercent, QUnitID.Dimensionless_Dimensionless);
 			return maxWaterPercent;
 		}
 
 		public double MaxWaterPercentOfHCLeftAfterSeparation
 		{
-			get { return this._prop["WaterContentInOil"].ToDouble(QUnitID.Unitless); }
+			get { return this._prop["WaterContentInOil"].ToDouble(QUnitID.Dimensionless_Dimensionless); }
 		}
 
 		public bool IsThreePhase
@@ -527,7 +525,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get 
 			{ 
-				double footprint_m2 = this._prop["FoundationArea"].ToDouble(QUnitID.Area_m2);
+				double footprint_m2 = this._prop["FoundationArea"].ToDouble(QUnitID.Area_Square_metre);
 				if(Double.IsNaN(footprint_m2))
 					footprint_m2 = 0;
 				int noTrains	 = this._prop["NumberOfTrains"].ToInt();
@@ -572,7 +570,7 @@ namespace RalnoTo.Questor.Domain.Component
 			if(inputStream.TotalMassFlow == 0)
 				throw new Exception(ERROR_NO_FLOW_IN);
 
-			double flashPressure = this._prop["Design_OpPressure"].ToDouble(QUnitID.PressureAbsolute_Bar);
+			double flashPressure = this._prop["Design_OpPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
 
 			// The comparison is rounded to 9 places so that tiny floating-point differences do not
 			// raise the warning.
@@ -627,7 +625,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		QStream IOilProcessingStageOfSeparation.GasOut { get { return this.GasStream; } }
 		int IOilProcessingStageOfSeparation.NumberOfTrains { get { return _prop["NumberOfTrains"].ToInt(); } }
-		double IOilProcessingStageOfSeparation.CapacityPerTrain { get { return _prop["CapacityPerTrain"].ToDouble(QUnitID.Unitless); } }
+		double IOilProcessingStageOfSeparation.CapacityPerTrain { get { return _prop["CapacityPerTrain"].ToDouble(QUnitID.Dimensionless_Dimensionless); } }
 
 
 		#endregion
@@ -655,13 +653,13 @@ namespace RalnoTo.Questor.Domain.Component
 			double length = 0.0;
 			if(SeparatorChecks.SeparatorIsHorizontal(sepType))
 			{
-				diameter = this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m);
-				length = this._prop["Col_Height"].ToDouble(QUnitID.Length_m);
+				diameter = this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres);
+				length = this._prop["Col_Height"].ToDouble(QUnitID.Length_Metres);
 			}
 			else
 			{
-				diameter = this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m);
-				length = this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m);
+				diameter = this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres);
+				length = this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres);
 			}
 
 			double area = 0.0;
@@ -677,7 +675,7 @@ namespace RalnoTo.Questor.Domain.Component
 					area = (diameter + 2) * (length + 2 + (diameter));
 			}
 
-			this._prop["FoundationArea"].Parse(area, QUnitID.Area_m2);
+			this._prop["FoundationArea"].Parse(area, QUnitID.Area_Square_metre);
 		}
 
 		/// <summary>
@@ -688,13 +686,13 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			#region Declare Q-Values + Validations
 			
-            this._prop.CreateProperty("CapacityPerTrain", QValueType.Real, QUnitCategoryID.Unitless).DisplayName = "Design capacity per train";
-            this._prop.CreateProperty("NumberOfTrains", QValueType.Integer, QUnitCategoryID.Unitless).DisplayName = "Number of trains";
+            this._prop.CreateProperty("CapacityPerTrain", QValueType.Real, QUnitCategoryID.Dimensionless).DisplayName = "Design capacity per train";
+            this._prop.CreateProperty("NumberOfTrains", QValueType.Integer, QUnitCategoryID.Dimensionless).DisplayName = "Number of trains";
 			this._prop.CreateProperty("InternalsType", QValueType.Text);
-			this._prop.CreateProperty("KValue", QValueType.Real, QUnitCategoryID.KValue);
-            this._prop.CreateProperty("LOverD", QValueType.Real, QUnitCategoryID.Unitless).DisplayName = "L/D ratio";
-			this._prop.CreateProperty("MassPercent", QValueType.Real, QUnitCategoryID.Unitless);
-			this._prop.CreateProperty("OpWeight", QValueType.Real, QUnitCategoryID.Mass);
+			this._prop.CreateProperty("KValue", QValueType.Real, QUnitCategoryID.SpeedFluid);
+            this._prop.CreateProperty("LOverD", QValueType.Real, QUnitCategoryID.Dimensionless).DisplayName = "L/D ratio";
+			this._prop.CreateProperty("MassPercent", QValueType.Real, QUnitCategoryID.Dimensionless);
+			this._prop.CreateProperty("OpWeight", QValueType.Real, QUnitCategoryID.MassLarge);
 			QValueEnumOption[] enOp = new QValueEnumOption[]
 			{
 				new QValueEnumOption((int)SeparatorTypes.Horizontal_2Phase_1Feed, "2 Phase (Horizontal)"),
@@ -711,79 +709,79 @@ namespace RalnoTo.Questor.Domain.Component
 			@"5-Horiz 3ph 2 feed weir" + "\r\n" +
 			@"6-Vertical";
 			value.DisplayName = "Separator type";
-			this._prop.CreateProperty("TestWeight", QValueType.Real, QUnitCategoryID.Mass);
-			this._prop.CreateProperty("Volume", QValueType.Real, QUnitCategoryID.Length2DM3);
-			this._prop.CreateProperty("WeldPercent", QValueType.Real, QUnitCategoryID.Unitless);
-			this._prop.CreateProperty("Allowance_SlugVolume",QValueType.Real, QUnitCategoryID.Length2DM3).DisplayName = "Slug volume";
-            this._prop.CreateProperty("Allowance_SurgeFactor", QValueType.Real, QUnitCategoryID.Unitless).DisplayName = "Surge factor";
-            this._prop.CreateProperty("Allowance_TimeAboveNLL", QValueType.Real, QUnitCategoryID.Time);
-            this._prop.CreateProperty("Allowance_TimeBelowNLL", QValueType.Real, QUnitCategoryID.Time);
-            this._prop.CreateProperty("Allowance_TimeHC", QValueType.Real, QUnitCategoryID.Time).DisplayName = "Oil / condensate residence time";
-            this._prop.CreateProperty("Allowance_TimeWater", QValueType.Real, QUnitCategoryID.Time).DisplayName = "Water residence time";
-			this._prop.CreateProperty("Col_Corrosion", QValueType.Real, QUnitCategoryID.Length);
+			this._prop.CreateProperty("TestWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+			this._prop.CreateProperty("Volume", QValueType.Real, QUnitCategoryID.VolumeTank);
+			this._prop.CreateProperty("WeldPercent", QValueType.Real, QUnitCategoryID.Dimensionless);
+			this._prop.CreateProperty("Allowance_SlugVolume",QValueType.Real, QUnitCategoryID.VolumeTank).DisplayName = "Slug volume";
+            this._prop.CreateProperty("Allowance_SurgeFactor", QValueType.Real, QUnitCategoryID.Dimensionless).DisplayName = "Surge factor";
+            this._prop.CreateProperty("Allowance_TimeAboveNLL", QValueType.Real, QUnitCategoryID.DurationDays);
+            this._prop.CreateProperty("Allowance_TimeBelowNLL", QValueType.Real, QUnitCategoryID.DurationDays);
+            this._prop.CreateProperty("Allowance_TimeHC", QValueType.Real, QUnitCategoryID.DurationDays).DisplayName = "Oil / condensate residence time";
+            this._prop.CreateProperty("Allowance_TimeWater", QValueType.Real, QUnitCategoryID.DurationDays).DisplayName = "Water residence time";
+			this._prop.CreateProperty("Col_Corrosion", QValueType.Real, QUnitCategoryID.LengthMedium);
 			this._prop.CreateProperty("Col_DesignStress", QValueType.Real, QUnitCategoryID.Pressure);
-			this._prop.CreateProperty("Col_Diameter", QValueType.Real, QUnitCategoryID.Length2DM);
-			this._prop.CreateProperty("Col_HeadThickness", QValueType.Real, QUnitCategoryID.Length);
+			this._prop.CreateProperty("Col_Diameter", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Col_HeadThickness", QValueType.Real, QUnitCategoryID.LengthMedium);
 			this._prop.CreateProperty("Col_HeadType", QValueType.Text);
-			this._prop.CreateProperty("Col_Height", QValueType.Real, QUnitCategoryID.Length2DM);
-			this._prop.CreateProperty("Col_Internals", QValueType.Real, QUnitCategoryID.Unitless);
+			this._prop.CreateProperty("Col_Height", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Col_Internals", QValueType.Real, QUnitCategoryID.Dimensionless);
 			this._prop.CreateProperty("Col_Material", QValueType.Text);
 			this._prop.CreateProperty("Col_Method", QValueType.Text);
-			this._prop.CreateProperty("Col_ShellThickness", QValueType.Real, QUnitCategoryID.Length);
-			this._prop.CreateProperty("Col_WallDensity", QValueType.Real, QUnitCategoryID.MaterialDensity);
-			this._prop.CreateProperty("Col_Weight", QValueType.Real, QUnitCategoryID.Mass);
-			this._prop.CreateProperty("Col_WeldEfficiency", QValueType.Real, QUnitCategoryID.Unitless);
+			this._prop.CreateProperty("Col_ShellThickness", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Col_WallDensity", QValueType.Real, QUnitCategoryID.DensitySolid);
+			this._prop.CreateProperty("Col_Weight", QValueType.Real, QUnitCategoryID.MassLarge);
+			this._prop.CreateProperty("Col_WeldEfficiency", QValueType.Real, QUnitCategoryID.Dimensionless);
 			this._prop.CreateProperty("Design_MaxTemperature", QValueType.Real, QUnitCategoryID.Temperature);
-            this._prop.CreateProperty("Design_OpPressure", QValueType.Real, QUnitCategoryID.PressureAbsolute_Bar).DisplayName = "Operating pressure";
+            this._prop.CreateProperty("Design_OpPressure", QValueType.Real, QUnitCategoryID.Pressure).DisplayName = "Operating pressure";
 			this._prop.CreateProperty("Design_OpTemperature", QValueType.Real, QUnitCategoryID.Temperature);
-            this._prop.CreateProperty("Design_Pressure", QValueType.Real, QUnitCategoryID.PressureDesign_Bar).DisplayName = "Design pressure";
-			this._prop.CreateProperty("Gas_Density", QValueType.Real, QUnitCategoryID.GasDensity);
-			this._prop.CreateProperty("Gas_MW", QValueType.Real, QUnitCategoryID.Unitless);
-			this._prop.CreateProperty("Gas_StandardFlow", QValueType.Real, QUnitCategoryID.StdVolumeFlow);
+            this._prop.CreateProperty("Design_Pressure", QValueType.Real, QUnitCategoryID.DesignPressure).DisplayName = "Design pressure";
+			this._prop.CreateProperty("Gas_Density", QValueType.Real, QUnitCategoryID.DensityGas);
+			this._prop.CreateProperty("Gas_MW", QValueType.Real, QUnitCategoryID.Dimensionless);
+			this._prop.CreateProperty("Gas_StandardFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow);
 			this._prop.CreateProperty("Gas_VolumeFlow", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-			this._prop.CreateProperty("Gas_Z", QValueType.Real, QUnitCategoryID.Unitless);
+			this._prop.CreateProperty("Gas_Z", QValueType.Real, QUnitCategoryID.Dimensionless);
 			this._prop.CreateProperty("Gas_ZUsed", QValueType.Boolean);
-			this._prop.CreateProperty("HC_Density", QValueType.Real, QUnitCategoryID.Density);
+			this._prop.CreateProperty("HC_Density", QValueType.Real, QUnitCategoryID.DensityLiquid);
 			this._prop.CreateProperty("HC_Name", QValueType.Text);
 			this._prop.CreateProperty("HC_Used", QValueType.Boolean);
-			this._prop.CreateProperty("HC_Viscosity", QValueType.Real, QUnitCategoryID.Kinematic_Viscosity);
-			this._prop.CreateProperty("HC_VolumeFlow", QValueType.Real, QUnitCategoryID.VolumeFlow);
-			this._prop.CreateProperty("Horizontal_FoamDeadSpace", QValueType.Real, QUnitCategoryID.Unitless);
+			this._prop.CreateProperty("HC_Viscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid);
+			this._prop.CreateProperty("HC_VolumeFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
+			this._prop.CreateProperty("Horizontal_FoamDeadSpace", QValueType.Real, QUnitCategoryID.Dimensionless);
 			this._prop.CreateProperty("Horizontal_FoamDescription", QValueType.Text);
-			this._prop.CreateProperty("Horizontal_HoldUpL", QValueType.Real, QUnitCategoryID.Length);
-			this._prop.CreateProperty("Horizontal_WeirHeight", QValueType.Real, QUnitCategoryID.Length);
-			this._prop.CreateProperty("LiquidPhase_AverageDensity", QValueType.Real, QUnitCategoryID.Density);
-			this._prop.CreateProperty("LiquidPhase_VolumeFlow", QValueType.Real, QUnitCategoryID.VolumeFlow);
-			this._prop.CreateProperty("Nozzle_Feed_Diameter", QValueType.Real, QUnitCategoryID.Length);
-			this._prop.CreateProperty("Nozzle_Gas_Diameter", QValueType.Real, QUnitCategoryID.Length);
-			this._prop.CreateProperty("Nozzle_HC_Diameter", QValueType.Real, QUnitCategoryID.Length);
-			this._prop.CreateProperty("Nozzle_Water_Diameter", QValueType.Real, QUnitCategoryID.Length);
-			this._prop.CreateProperty("Water_Density", QValueType.Real, QUnitCategoryID.Density);
+			this._prop.CreateProperty("Horizontal_HoldUpL", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Horizontal_WeirHeight", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("LiquidPhase_AverageDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+			this._prop.CreateProperty("LiquidPhase_VolumeFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
+			this._prop.CreateProperty("Nozzle_Feed_Diameter", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Nozzle_Gas_Diameter", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Nozzle_HC_Diameter", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Nozzle_Water_Diameter", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Water_Density", QValueType.Real, QUnitCategoryID.DensityLiquid);
 			this._prop.CreateProperty("Water_Name", QValueType.Text);
 			this._prop.CreateProperty("Water_Used", QValueType.Boolean);
-			this._prop.CreateProperty("Water_Viscosity", QValueType.Real, QUnitCategoryID.Kinematic_Viscosity);
-			this._prop.CreateProperty("Water_VolumeFlow", QValueType.Real, QUnitCategoryID.VolumeFlow);
-			this._prop.CreateProperty("Vertical_HighLiquidLevel", QValueType.Real, QUnitCategoryID.Length2DM);
+			this._prop.CreateProperty("Water_Viscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid);
+			this._prop.CreateProperty("Water_VolumeFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
+			this._prop.CreateProperty("Vertical_HighLiquidLevel", QValueType.Real, QUnitCategoryID.LengthMedium);
 			this._prop.CreateProperty("Vertical_Limiting", QValueType.Text);
-			this._prop.CreateProperty("Vertical_LowLiquidLevel", QValueType.Real, QUnitCategoryID.Length2DM);
-			this._prop.CreateProperty("Vertical_MaxHeight", QValueType.Real, QUnitCategoryID.Length2DM);
-			this._prop.CreateProperty("Vertical_NormalLiquidLevel", QValueType.Real, QUnitCategoryID.Length2DM);
-			this._prop.CreateProperty("WaterContentInOil", QValueType.Real, QUnitCategoryID.Unitless);
-			this._prop.CreateProperty("FoundationArea", QValueType.Real, QUnitCategoryID.Area);
+			this._prop.CreateProperty("Vertical_LowLiquidLevel", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Vertical_MaxHeight", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("Vertical_NormalLiquidLevel", QValueType.Real, QUnitCategoryID.LengthMedium);
+			this._prop.CreateProperty("WaterContentInOil", QValueType.Real, QUnitCategoryID.Dimensionless);
+			this._prop.CreateProperty("FoundationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
 			this._prop.CreateProperty("ComponentLocked", QValueType.Boolean).Parse(true);
 			// SeparatorType must be set before the call below, which reads it.
 			this._prop["SeparatorType"].Parse((int)Separator.SeparatorTypes.Horizontal_2Phase_1Feed);
 			this.CalculateMaxWaterPercentOfHCLeftAfterSeparation();
-			this._prop["Allowance_SurgeFactor"].Parse(0, QUnitID.Unitless);
+			this._prop["Allowance_SurgeFactor"].Parse(0, QUnitID.Dimensionless_Dimensionless);
 			this._prop["Horizontal_FoamDescription"].Parse(Separator.FOAMING_TENDENCY_MODERATE);
 			this._prop["Horizontal_FoamDeadSpace"].Parse(0.05);
 			this._prop["WeldPercent"].Parse(95);
 			this._prop["Col_Method"].Parse(Separator.ASME);
-			this._prop["Col_ShellThickness"].Parse(0, QUnitID.Length_m);
+			this._prop["Col_ShellThickness"].Parse(0, QUnitID.Length_Metres);
 			this._prop["InternalsType"].Parse(Separator.MIST);
 			this._prop["NumberOfTrains"].Parse(1);
 			this._prop["CapacityPerTrain"].Parse(100);
-			this._prop["Vertical_MaxHeight"].Parse(10, QUnitID.Length_m);
+			this._prop["Vertical_MaxHeight"].Parse(10, QUnitID.Length_Metres);
 
 			// initialise linked values
 			this._linked.desPressure	= true;
@@ -802,7 +800,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private void GetAdapterValues()
 		{
-			this._prop["Design_OpPressure"].Parse(adapter.OperatingPressureBar, QUnitID.PressureAbsolute_Bar);
+			this._prop["Design_OpPressure"].Parse(adapter.OperatingPressureBar, QUnitID.Pressure_Bars_absolute);
 			this.Flash();
 			if(this.OutputGasStream != null)
 			{
@@ -817,9 +815,9 @@ namespace RalnoTo.Questor.Domain.Component
 					// before the nitrogen-based value below.
 					this.ChangeMaterial(Separator.MATERIAL_CS);
 					if(this.OutputGasStream.ChemicalGasMolFraction(ChemicalComponents.Nitrogen) <= 1)
-						this._prop["Col_Corrosion"].Parse(3, QUnitID.Length_mm);
+						this._prop["Col_Corrosion"].Parse(3, QUnitID.Length_Millimetres);
 					else
-						this._prop["Col_Corrosion"].Parse(6, QUnitID.Length_mm);
+						this._prop["Col_Corrosion"].Parse(6, QUnitID.Length_Millimetres);
 				}
 				else
 				{
@@ -836,17 +834,17 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				QStream inputStream = this.adapter.InputStream;
 
-				this._prop["Allowance_SlugVolume"].Parse(this.adapter.Allowance_SlugVolume, QUnitID.Volume_m3);
-				this._prop["Gas_MW"].Parse(this.OutputGasStream.GasMW, QUnitID.Unitless);
-				this._prop["Gas_Z"].Parse(GasHCCompressibility.Calculate(this.GasStream.GasMW, this.GasStream.Temperature, this.OutputGasStream.Pressure, CompressibilityCalculationType.SRK), QUnitID.Unitless);
-				this._prop["Gas_VolumeFlow"].Parse(this.OutputGasStream.GasVolumeFlow, QUnitID.GasVolumeFlow_m3_s);
+				this._prop["Allowance_SlugVolume"].Parse(this.adapter.Allowance_SlugVolume, QUnitID.Volume_Cubic_metre);
+				this._prop["Gas_MW"].Parse(this.OutputGasStream.GasMW, QUnitID.Dimensionless_Dimensionless);
+				this._prop["Gas_Z"].Parse(GasHCCompressibility.Calculate(this.GasStream.GasMW, this.GasStream.Temperature, this.OutputGasStream.Pressure, CompressibilityCalculationType.SRK), QUnitID.Dimensionless_Dimensionless);
+				this._prop["Gas_VolumeFlow"].Parse(this.OutputGasStream.GasVolumeFlow, QUnitID.Gas_volume_flow_Cubic_metres_per_second);
 				this._prop["Gas_Density"].Parse(GasDensity.Calculate(this.OutputGasStream.GasMW, 
-					this.OutputGasStream.Temperature, this.OutputGasStream.Pressure, this._prop["Gas_Z"].ToDouble()), QUnitID.GasDensity_kg_m3);
+					this.OutputGasStream.Temperature, this.OutputGasStream.Pressure, this._prop["Gas_Z"].ToDouble()), QUnitID.Gas_density_Kilograms_per_cubic_metre);
 
-				this._prop["Design_OpTemperature"].Parse(inputStream.Temperature, QUnitID.Temperature_C);
+				this._prop["Design_OpTemperature"].Parse(inputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
 
 				if(inputStream.WaterVolumeFlow > 0)
-					this._prop["Water_VolumeFlow"].Parse(inputStream.WaterVolumeFlow, QUnitID.VolumeFlow_m3_s);
+					this._prop["Water_VolumeFlow"].Parse(inputStream.WaterVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 				else
 					this._prop["Water_VolumeFlow"].ResetToNull();
 
@@ -854,9 +852,9 @@ namespace RalnoTo.Questor.Domain.Component
 
 				if(this._prop["Water_Used"].ToBoolean())
 				{
-					this._prop["Water_Density"].Parse(inputStream.WaterDensity, QUnitID.Density_kg_m3);
-					this._prop["Water_Viscosity"].Parse(WaterViscosity.Calculate(inputStream.Temperature), QUnitID.Viscosity_pSec);
-					this._prop["Water_VolumeFlow"].Parse(inputStream.WaterVolumeFlow, QUnitID.VolumeFlow_m3_s);
+					this._prop["Water_Density"].Parse(inputStream.WaterDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+					this._prop["Water_Viscosity"].Parse(WaterViscosity.Calculate(inputStream.Temperature), QUnitID.Viscosity_Newton_second_per_square_metre);
+					this._prop["Water_VolumeFlow"].Parse(inputStream.WaterVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 				}
 				else
 				{
@@ -870,10 +868,10 @@ namespace RalnoTo.Questor.Domain.Component
 
 				if(this._prop["HC_Used"].ToBoolean())
 				{
-					this._prop["HC_Density"].Parse(inputStream.HCDensity, QUnitID.Density_kg_m3);
+					this._prop["HC_Density"].Parse(inputStream.HCDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 					this._prop["HC_Viscosity"].Parse(OilViscosity.Calculate(
-						this._prop["HC_Density"].ToDouble(QUnitID.Density_sg60F60F), inputStream.Temperature), QUnitID.Viscosity_pSec);
-					this._prop["HC_VolumeFlow"].Parse(inputStream.HCVolumeFlow, QUnitID.VolumeFlow_m3_s);
+						this._prop["HC_Density"].ToDouble(QUnitID.Liquid_density_Specific_gravity_w_r_t__water), inputStream.Temperature), QUnitID.Viscosity_Newton_second_per_square_metre);
+					this._prop["HC_VolumeFlow"].Parse(inputStream.HCVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
 				}
 				else
 				{
@@ -882,7 +880,7 @@ namespace RalnoTo.Questor.Domain.Component
 					this._prop["HC_VolumeFlow"].ResetToNull();
 				}
 
-				this._prop["Design_OpPressure"].Parse(this.adapter.OperatingPressureBar, QUnitID.PressureAbsolute_Bar);
+				this._prop["Design_OpPressure"].Parse(this.adapter.OperatingPressureBar, QUnitID.Pressure_Bars_absolute);
 			}
 		}
 
@@ -893,7 +891,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private void SetResTimes()
         {
             double resTime;
-            double sg60F = this._prop["HC_Density"].ToDouble(QUnitID.Density_kg_m3) / 1000;
+            double sg60F = this._prop["HC_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre) / 1000;
             if(SeparatorChecks.Separator2Phase(this._prop["SeparatorType"].ToInt()))
             {
 
@@ -918,7 +916,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                 // adjust according to temp.
-                double opTemp = this._prop["Design_OpTemperature"].ToDouble(QUnitID.Temperature_C);
+                double opTemp = this._prop["Design_OpTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
                 // Below 37.8 °C, the time is multiplied by (4.4 − 0.09 × T). For example, 20 °C
                 // gives a factor of 2.6.
@@ -931,18 +929,18 @@ namespace RalnoTo.Questor.Domain.Component
 
             if(SeparatorChecks.Separator3Phase(this._prop["SeparatorType"].ToInt()))
             {
-                this._prop["Allowance_TimeWater"].Parse(resTime, QUnitID.Time_s);
-                this._prop["Allowance_TimeHC"].Parse(resTime, QUnitID.Time_s);
+                this._prop["Allowance_TimeWater"].Parse(resTime, QUnitID.Time_Seconds);
+                this._prop["Allowance_TimeHC"].Parse(resTime, QUnitID.Time_Seconds);
             }
 			else if(SeparatorChecks.SeparatorIsVertical(this._prop["SeparatorType"].ToInt()))
 			{
-				this._prop["Allowance_TimeAboveNLL"].Parse(resTime, QUnitID.Time_s);
-				this._prop["Allowance_TimeBelowNLL"].Parse(resTime, QUnitID.Time_s);
+				this._prop["Allowance_TimeAboveNLL"].Parse(resTime, QUnitID.Time_Seconds);
+				this._prop["Allowance_TimeBelowNLL"].Parse(resTime, QUnitID.Time_Seconds);
 			}
             else
             {
-                this._prop["Allowance_TimeWater"].Parse(resTime, QUnitID.Time_s);
-                this._prop["Allowance_TimeHC"].Parse(resTime, QUnitID.Time_s);
+                this._prop["Allowance_TimeWater"].Parse(resTime, QUnitID.Time_Seconds);
+                this._prop["Allowance_TimeHC"].Parse(resTime, QUnitID.Time_Seconds);
             }
         }
 
@@ -954,8 +952,8 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			// Design pressure
 			double pDesign = Pressure.ConvertAbsoluteToDesign(
-				this._prop["Design_OpPressure"].ToDouble(QUnitID.PressureAbsolute_Bar),
-				QUnitID.PressureAbsolute_Bar, QUnitID.PressureDesign_Bar);
+				this._prop["Design_OpPressure"].ToDouble(QUnitID.Pressure_Bars_absolute),
+				QUnitID.Pressure_Bars_absolute, QUnitID.Design_pressure_Bar_gauge);
 
 			if(this._linked.desPressure)
 			{
@@ -975,7 +973,7 @@ namespace RalnoTo.Questor.Domain.Component
 				else
 					dP = pDesign*1.05;
 
-				this._prop["Design_Pressure"].Parse(dP, QUnitID.PressureDesign_Bar);
+				this._prop["Design_Pressure"].Parse(dP, QUnitID.Design_pressure_Bar_gauge);
 			}
 
 			// headType
@@ -983,7 +981,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			if(this._linked.maxTemp)
 				this._prop["Design_MaxTemperature"].Parse(g_f_MAX_DESIGN_TEMP_ADD 
-					+ this._prop["Design_OpTemperature"].ToDouble(QUnitID.Temperature_C), QUnitID.Temperature_C);
+					+ this._prop["Design_OpTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade);
 
 			if(this._linked.LOverD)
 				this._prop["LOverD"].Parse(this.DefaultLD());
@@ -998,8 +996,8 @@ namespace RalnoTo.Questor.Domain.Component
 			if(this._linked.headType)
 			{
 				if(Pressure.ConvertDesignToAbsolute(
-							this._prop["Design_Pressure"].ToDouble(QUnitID.PressureDesign_Bar),
-							QUnitID.PressureDesign_Bar, QUnitID.PressureAbsolute_Bar) < 54.2)
+							this._prop["Design_Pressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge),
+							QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute) < 54.2)
 					return Separator.ELLI;
 				else
 					return Separator.HEMI;
@@ -1014,8 +1012,8 @@ namespace RalnoTo.Questor.Domain.Component
 		private int DefaultLD()
 		{
 			double pDesign = Pressure.ConvertAbsoluteToDesign(
-				this._prop["Design_OpPressure"].ToDouble(QUnitID.PressureAbsolute_Bar),
-				QUnitID.PressureAbsolute_Bar, QUnitID.PressureDesign_Bar);
+				this._prop["Design_OpPressure"].ToDouble(QUnitID.Pressure_Bars_absolute),
+				QUnitID.Pressure_Bars_absolute, QUnitID.Design_pressure_Bar_gauge);
 
 			if(pDesign <= 17.3)
 				return 3;
@@ -1050,7 +1048,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// This overrides any flag set by CheckWallThickness. A horizontal vessel counts as too
 			// big only when its diameter is over 4 m.
 			_tooBig = false;
-			if(this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m) > 4.0)
+			if(this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres) > 4.0)
 				_tooBig = true;
 		}
 
@@ -1059,13 +1057,13 @@ namespace RalnoTo.Questor.Domain.Component
 			this.CalculateVessel();
 
 			// opweight etc
-			double opWeight = vLh * this._prop["LiquidPhase_AverageDensity"].ToDouble(QUnitID.Density_kg_m3)
-					+ vHCo * this._lpDensity	+ this._prop["Col_Weight"].ToDouble(QUnitID.Mass_kg);
-			double testWeight = this._prop["Volume"].ToDouble(QUnitID.Volume_m3) * 1000
-				+ this._prop["Col_Weight"].ToDouble(QUnitID.Mass_kg);
+			double opWeight = vLh * this._prop["LiquidPhase_AverageDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre)
+					+ vHCo * this._lpDensity	+ this._prop["Col_Weight"].ToDouble(QUnitID.Mass_Kilograms);
+			double testWeight = this._prop["Volume"].ToDouble(QUnitID.Volume_Cubic_metre) * 1000
+				+ this._prop["Col_Weight"].ToDouble(QUnitID.Mass_Kilograms);
 
-			_prop["OpWeight"].Parse(opWeight, QUnitID.Mass_kg);
-			_prop["TestWeight"].Parse(testWeight, QUnitID.Mass_kg);
+			_prop["OpWeight"].Parse(opWeight, QUnitID.Mass_Kilograms);
+			_prop["TestWeight"].Parse(testWeight, QUnitID.Mass_Kilograms);
 		}
 
 		/// <summary>
@@ -1078,23 +1076,23 @@ namespace RalnoTo.Questor.Domain.Component
 			
 			this._tooBig = false;
 			// checks that the columns and head thicknesses are greater than a minimum
-			if(_prop["Col_ShellThickness"].ToDouble(QUnitID.Length_m) < MIN_WALL_THICK_M)
+			if(_prop["Col_ShellThickness"].ToDouble(QUnitID.Length_Metres) < MIN_WALL_THICK_M)
 			{
-				this._prop["Col_ShellThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_m);
+				this._prop["Col_ShellThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_Metres);
 				retVal = true;
 			}
-			else if(_prop["Col_ShellThickness"].ToDouble(QUnitID.Length_m) > 0.100)
+			else if(_prop["Col_ShellThickness"].ToDouble(QUnitID.Length_Metres) > 0.100)
 			{
 				retVal = true;
 				this._tooBig = true;
 			}
 
-			if(_prop["Col_HeadThickness"].ToDouble(QUnitID.Length_m) < MIN_WALL_THICK_M)
+			if(_prop["Col_HeadThickness"].ToDouble(QUnitID.Length_Metres) < MIN_WALL_THICK_M)
 			{
-				this._prop["Col_HeadThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_m);
+				this._prop["Col_HeadThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_Metres);
 				retVal = true;
 			}
-			else if(_prop["Col_HeadThickness"].ToDouble(QUnitID.Length_m) > 0.100)
+			else if(_prop["Col_HeadThickness"].ToDouble(QUnitID.Length_Metres) > 0.100)
 			{
 				this._tooBig = true;
 			}
@@ -1118,21 +1116,21 @@ namespace RalnoTo.Questor.Domain.Component
 			if(_prop["Col_HeadType"].ToString().Equals(""))
 				_prop["Col_HeadType"].Parse(HEMI);
 
-			pDesign = _prop["Design_Pressure"].ToDouble(QUnitID.PressureDesign_Bar);
-			colStress = _prop["Col_DesignStress"].ToDouble(QUnitID.Pressure_MPa);
+			pDesign = _prop["Design_Pressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
+			colStress = _prop["Col_DesignStress"].ToDouble(QUnitID.Pressure_Newtons_per_square_millimetre);
 
 			if(_prop["Col_Method"].ToString().ToUpper().Equals(ASME.ToUpper()))
 			{
-				double colDia = _prop["Col_Diameter"].ToDouble(QUnitID.Length_m);
+				double colDia = _prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres);
 				double weldEff = _prop["Col_WeldEfficiency"].ToDouble();
-				double corrosion = _prop["Col_Corrosion"].ToDouble(QUnitID.Length_m);
+				double corrosion = _prop["Col_Corrosion"].ToDouble(QUnitID.Length_Metres);
 
 				double thinnerWall = (pDesign * colDia
 					/ ((g_f_MAX_DESIGN_TEMP_ADD * colStress * weldEff) - (1.2 * pDesign))) + corrosion;
 
-				_prop["Col_ShellThickness"].Parse(thinnerWall, QUnitID.Length_m);
-				if(this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_m) < MIN_WALL_THICK_M)
-					_prop["Col_ShellThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_m);
+				_prop["Col_ShellThickness"].Parse(thinnerWall, QUnitID.Length_Metres);
+				if(this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_Metres) < MIN_WALL_THICK_M)
+					_prop["Col_ShellThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_Metres);
 
 				if(!this._prop["Col_HeadType"].ToString().Equals(HEMI)
 					&& !this._prop["Col_HeadType"].ToString().Equals(ELLI))
@@ -1144,28 +1142,28 @@ namespace RalnoTo.Questor.Domain.Component
 					this._prop["Col_HeadType"].ForceParse(HEMI.ToUpper());
 				}
 				
-				_prop["Col_HeadThickness"].Parse(pDesign * this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m)/
-					(40 * colStress * _prop["Col_WeldEfficiency"].ToDouble() - 0.4 * pDesign) + this._prop["Col_Corrosion"].ToDouble(QUnitID.Length_m), QUnitID.Length_m);
+				_prop["Col_HeadThickness"].Parse(pDesign * this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres)/
+					(40 * colStress * _prop["Col_WeldEfficiency"].ToDouble() - 0.4 * pDesign) + this._prop["Col_Corrosion"].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
 
-				if(this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_m) < MIN_WALL_THICK_M)
-					_prop["Col_HeadThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_m);
+				if(this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_Metres) < MIN_WALL_THICK_M)
+					_prop["Col_HeadThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_Metres);
 
 				wall = CalculateVesselWeight(this._prop["Col_HeadType"].ToString(),
 					this._prop["Col_Material"].ToString(),
-					this._prop["Col_WallDensity"].ToDouble(QUnitID.WallDensity_kg_m3),
-					this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m),
-					this._prop["Col_Height"].ToDouble(QUnitID.Length_m),
-					this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_m),
-					this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_m),
+					this._prop["Col_WallDensity"].ToDouble(QUnitID.Solid_density_Kilograms_per_cubic_metre),
+					this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres),
+					this._prop["Col_Height"].ToDouble(QUnitID.Length_Metres),
+					this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_Metres),
+					this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_Metres),
 					this._prop["Col_Internals"].ToDouble());
 			}
 			else if(this._prop["Col_Method"].ToString().ToUpper().Equals(BS55.ToUpper()))
 			{
-				_prop["Col_ShellThickness"].Parse(pDesign * this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m)/
-					(g_f_MAX_DESIGN_TEMP_ADD * colStress * this._prop["Col_WeldEfficiency"].ToDouble() - pDesign) + this._prop["Col_Corrosion"].ToDouble(QUnitID.Length_m), QUnitID.Length_m);
+				_prop["Col_ShellThickness"].Parse(pDesign * this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres)/
+					(g_f_MAX_DESIGN_TEMP_ADD * colStress * this._prop["Col_WeldEfficiency"].ToDouble() - pDesign) + this._prop["Col_Corrosion"].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
 
-				if(this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_m) < MIN_WALL_THICK_M)
-					_prop["Col_ShellThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_m);
+				if(this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_Metres) < MIN_WALL_THICK_M)
+					_prop["Col_ShellThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_Metres);
 
 				if(!this._prop["Col_HeadType"].ToString().Equals(Separator.HEMI)
 					&& !this._prop["Col_HeadType"].ToString().Equals(Separator.ELLI))
@@ -1177,43 +1175,43 @@ namespace RalnoTo.Questor.Domain.Component
 
 				if(this._prop["Col_HeadType"].ToString().Equals(Separator.HEMI))
 				{
-					double thinnerWall = 0.6 * pDesign * _prop["Col_Diameter"].ToDouble(QUnitID.Length_m) /
+					double thinnerWall = 0.6 * pDesign * _prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres) /
 						(g_f_MAX_DESIGN_TEMP_ADD * colStress * _prop["Col_WeldEfficiency"].ToDouble() - pDesign)  
-						+ this._prop["Col_Corrosion"].ToDouble(QUnitID.Length_m);
+						+ this._prop["Col_Corrosion"].ToDouble(QUnitID.Length_Metres);
 
-					_prop["Col_HeadThickness"].Parse(thinnerWall, QUnitID.Length_m);
+					_prop["Col_HeadThickness"].Parse(thinnerWall, QUnitID.Length_Metres);
 
-					if(this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_m) < MIN_WALL_THICK_M)
-						_prop["Col_HeadThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_m);
+					if(this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_Metres) < MIN_WALL_THICK_M)
+						_prop["Col_HeadThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_Metres);
 
 					wall = CalculateVesselWeight(this._prop["Col_HeadType"].ToString(),
 						this._prop["Col_Material"].ToString(),
-						this._prop["Col_WallDensity"].ToDouble(QUnitID.WallDensity_kg_m3),
-						this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m),
-						this._prop["Col_Height"].ToDouble(QUnitID.Length_m),
-						this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_m),
-						this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_m),
+						this._prop["Col_WallDensity"].ToDouble(QUnitID.Solid_density_Kilograms_per_cubic_metre),
+						this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres),
+						this._prop["Col_Height"].ToDouble(QUnitID.Length_Metres),
+						this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_Metres),
+						this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_Metres),
 						this._prop["Col_Internals"].ToDouble());
 
 				}
 				else if(this._prop["Col_HeadType"].ToString().Equals(Separator.ELLI))
 				{
-					double thinnerWall = pDesign * this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m)/
+					double thinnerWall = pDesign * this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres)/
  						(g_f_MAX_DESIGN_TEMP_ADD * colStress * this._prop["Col_WeldEfficiency"].ToDouble()
- 							- 0.2 * pDesign)  + this._prop["Col_Corrosion"].ToDouble(QUnitID.Length_m);
+ 							- 0.2 * pDesign)  + this._prop["Col_Corrosion"].ToDouble(QUnitID.Length_Metres);
 
-					_prop["Col_HeadThickness"].Parse(thinnerWall, QUnitID.Length_m);
+					_prop["Col_HeadThickness"].Parse(thinnerWall, QUnitID.Length_Metres);
 
-					if(this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_m) < MIN_WALL_THICK_M)
-						_prop["Col_HeadThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_m);
+					if(this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_Metres) < MIN_WALL_THICK_M)
+						_prop["Col_HeadThickness"].Parse(Separator.MIN_WALL_THICK_M, QUnitID.Length_Metres);
 
 					wall = CalculateVesselWeight(this._prop["Col_HeadType"].ToString(),
 						this._prop["Col_Material"].ToString(),
-						this._prop["Col_WallDensity"].ToDouble(QUnitID.WallDensity_kg_m3),
-						this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m),
-						this._prop["Col_Height"].ToDouble(QUnitID.Length_m),
-						this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_m),
-						this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_m),
+						this._prop["Col_WallDensity"].ToDouble(QUnitID.Solid_density_Kilograms_per_cubic_metre),
+						this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres),
+						this._prop["Col_Height"].ToDouble(QUnitID.Length_Metres),
+						this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_Metres),
+						this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_Metres),
 						this._prop["Col_Internals"].ToDouble());
 				}
 			}
@@ -1227,7 +1225,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// Col_Weight is written only when a weight was computed. An unmatched BS head type
 			// keeps the previous weight.
 			if(wall > -1)
-				this._prop["Col_Weight"].Parse( wall, QUnitID.Mass_kg );
+				this._prop["Col_Weight"].Parse( wall, QUnitID.Mass_Kilograms );
 		}
 
 		/// <summary>
@@ -1291,29 +1289,29 @@ namespace RalnoTo.Questor.Domain.Component
 			else
 				noInternals = true;
 
-			this.CalculateShell(_prop["KValue"].ToDouble(QUnitID.KValue_m_s), _prop["Gas_Density"].ToDouble(QUnitID.GasDensity_kg_m3), _lpDensity,
-				_maxGasVolFlow, _prop["LiquidPhase_VolumeFlow"].ToDouble(QUnitID.VolumeFlow_m3_s),
+			this.CalculateShell(_prop["KValue"].ToDouble(QUnitID.Speed_Metres_per_second), _prop["Gas_Density"].ToDouble(QUnitID.Gas_density_Kilograms_per_cubic_metre), _lpDensity,
+				_maxGasVolFlow, _prop["LiquidPhase_VolumeFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second),
 				_lpViscosity, noInternals);
 
 			this.CalculateNozzlesDiameter(_prop["Col_Internals"].ToString());
 
-			heightVal = _prop["Col_Diameter"].ToDouble(QUnitID.Length_m);
+			heightVal = _prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres);
 
 			while(!error && !_tooBig)
 			{
 				SeparatorHeightCalcs.CalculateHeights(ref this._heights,
 					_prop["InternalsType"].ToString(),
 					ref heightVal,
-					_prop["Allowance_TimeAboveNLL"].ToDouble(QUnitID.Time_s),
-					_prop["LiquidPhase_VolumeFlow"].ToDouble(QUnitID.VolumeFlow_m3_s),
-					_prop["Allowance_SlugVolume"].ToDouble(QUnitID.Volume_m3),
-					_prop["Allowance_TimeBelowNLL"].ToDouble(QUnitID.Time_s),
+					_prop["Allowance_TimeAboveNLL"].ToDouble(QUnitID.Time_Seconds),
+					_prop["LiquidPhase_VolumeFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second),
+					_prop["Allowance_SlugVolume"].ToDouble(QUnitID.Volume_Cubic_metre),
+					_prop["Allowance_TimeBelowNLL"].ToDouble(QUnitID.Time_Seconds),
 					_verticalGasDiameter,
 					this.nozzles[(int)Nozzle.NozzleType.FEED].diameter);
 
 				recalc++;
 
-				SeparatorHeightCalcs.CheckTotalHeight(ref this._heights, ref heightVal, ref error, this._prop["Vertical_MaxHeight"].ToDouble(QUnitID.Length_m));
+				SeparatorHeightCalcs.CheckTotalHeight(ref this._heights, ref heightVal, ref error, this._prop["Vertical_MaxHeight"].ToDouble(QUnitID.Length_Metres));
 				if(heightVal > 4.0)
 					_tooBig = true;
 
@@ -1329,10 +1327,10 @@ namespace RalnoTo.Questor.Domain.Component
 					SeparatorHeightCalcs.CalculateHeights(ref this._heights,
 											  _prop["InternalsType"].ToString(),
 											  ref heightVal,
-											  _prop["Allowance_TimeAboveNLL"].ToDouble(QUnitID.Time_s),
-											  _prop["LiquidPhase_VolumeFlow"].ToDouble(QUnitID.VolumeFlow_m3_s),
-											  _prop["Allowance_SlugVolume"].ToDouble(QUnitID.Volume_m3),
-											  _prop["Allowance_TimeBelowNLL"].ToDouble(QUnitID.Time_s),
+											  _prop["Allowance_TimeAboveNLL"].ToDouble(QUnitID.Time_Seconds),
+											  _prop["LiquidPhase_VolumeFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second),
+											  _prop["Allowance_SlugVolume"].ToDouble(QUnitID.Volume_Cubic_metre),
+											  _prop["Allowance_TimeBelowNLL"].ToDouble(QUnitID.Time_Seconds),
 											  _verticalGasDiameter,
 											  this.nozzles[(int)Nozzle.NozzleType.FEED].diameter);
 					recalc++;
@@ -1344,28 +1342,28 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 			// heightVal carries the diameter through both loops. It is written back as the
 			// diameter here.
-			_prop["Col_Diameter"].Parse(heightVal, QUnitID.Length_m);
-			_prop["Vertical_Limiting"].Parse(SeparatorGeneralCalcs.LimitingPhase(_prop["Col_Diameter"].ToDouble(QUnitID.Length_m), this._verticalGasDiameter, this._verticalLiquidDiameter));
-			_prop["Col_Height"].Parse(SeparatorHeightCalcs.CalculateSeparatorHeight(_heights), QUnitID.Length_m);
+			_prop["Col_Diameter"].Parse(heightVal, QUnitID.Length_Metres);
+			_prop["Vertical_Limiting"].Parse(SeparatorGeneralCalcs.LimitingPhase(_prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres), this._verticalGasDiameter, this._verticalLiquidDiameter));
+			_prop["Col_Height"].Parse(SeparatorHeightCalcs.CalculateSeparatorHeight(_heights), QUnitID.Length_Metres);
             this.CalculateWeights();
 
 			if(CheckWallThickness())
 			{
 				_prop["Col_Weight"].Parse(this.CalculateVesselWeight(this._prop["Col_HeadType"].ToString(),
 					this._prop["Col_Material"].ToString(),
-					this._prop["Col_WallDensity"].ToDouble(QUnitID.WallDensity_kg_m3),
-					this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m),
-					this._prop["Col_Height"].ToDouble(QUnitID.Length_m),
-					this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_m),
-					this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_m),
-					this._prop["Col_Internals"].ToDouble()), QUnitID.Mass_kg);
+					this._prop["Col_WallDensity"].ToDouble(QUnitID.Solid_density_Kilograms_per_cubic_metre),
+					this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres),
+					this._prop["Col_Height"].ToDouble(QUnitID.Length_Metres),
+					this._prop["Col_ShellThickness"].ToDouble(QUnitID.Length_Metres),
+					this._prop["Col_HeadThickness"].ToDouble(QUnitID.Length_Metres),
+					this._prop["Col_Internals"].ToDouble()), QUnitID.Mass_Kilograms);
 
 				// recalc op + test weights
 				this.CalculateOpTestWeights();
 			}
 			// L/D for a vertical vessel is derived from the result, not used as an input.
-			this._prop["LOverD"].Parse(_prop["Col_Height"].ToDouble(QUnitID.Length_m)/
-				_prop["Col_Diameter"].ToDouble(QUnitID.Length_m));
+			this._prop["LOverD"].Parse(_prop["Col_Height"].ToDouble(QUnitID.Length_Metres)/
+				_prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres));
 
 			this.CalculateLiquidLevels();
 		}
@@ -1375,10 +1373,10 @@ namespace RalnoTo.Questor.Domain.Component
 			// Zones 5 to 7 are the liquid zones, counted down from the high level. Zone 7 alone is
 			// the low level.
 			_prop["Vertical_HighLiquidLevel"].Parse(_heights[5]
-				+ _heights[6] + _heights[7], QUnitID.Length_m);
+				+ _heights[6] + _heights[7], QUnitID.Length_Metres);
 			_prop["Vertical_NormalLiquidLevel"].Parse(_heights[6]
-				+ _heights[7], QUnitID.Length_m);
-			_prop["Vertical_LowLiquidLevel"].Parse(_heights[7], QUnitID.Length_m);
+				+ _heights[7], QUnitID.Length_Metres);
+			_prop["Vertical_LowLiquidLevel"].Parse(_heights[7], QUnitID.Length_Metres);
 		}
 
 		/// <summary>
@@ -1411,12 +1409,12 @@ namespace RalnoTo.Questor.Domain.Component
 			
 			if(this._verticalLiquidDiameter > this._verticalGasDiameter)
 			{
-				this._prop["Col_Diameter"].Parse(this._verticalLiquidDiameter, QUnitID.Length_m);
+				this._prop["Col_Diameter"].Parse(this._verticalLiquidDiameter, QUnitID.Length_Metres);
 				this._prop["Vertical_Limiting"].Parse("Liquid Phase");
 			}
 			else
 			{
-				this._prop["Col_Diameter"].Parse(this._verticalGasDiameter, QUnitID.Length_m);
+				this._prop["Col_Diameter"].Parse(this._verticalGasDiameter, QUnitID.Length_Metres);
 				this._prop["Vertical_Limiting"].Parse("Gas Phase");
 			}
 		}
@@ -1424,8 +1422,8 @@ namespace RalnoTo.Questor.Domain.Component
 		private void CalculateWeights()
 		{
 			this.CalculateVessel();
-			this._prop["Volume"].Parse(SeparatorGeneralCalcs.CalculateShellVolume(this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m),
-				this._prop["Col_HeadType"].ToString(), this._prop["Col_Height"].ToDouble(QUnitID.Length_m)), QUnitID.Volume_m3);
+			this._prop["Volume"].Parse(SeparatorGeneralCalcs.CalculateShellVolume(this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres),
+				this._prop["Col_HeadType"].ToString(), this._prop["Col_Height"].ToDouble(QUnitID.Length_Metres)), QUnitID.Liquid_volume_Cubic_metre);
 			this.CalculateOpTestWeights();
 		}
 
@@ -1436,23 +1434,23 @@ namespace RalnoTo.Questor.Domain.Component
 		private void CalculateOpTestWeights()
 		{
 			double liquidVol = CalculateLiquidVolume();
-			double opWeight = this._prop["Col_Weight"].ToDouble(QUnitID.Mass_kg) 
-				+ liquidVol * this._prop["LiquidPhase_AverageDensity"].ToDouble(QUnitID.Density_kg_m3)
-				+ (this._prop["Volume"].ToDouble(QUnitID.Volume_m3) - liquidVol)* this._prop["Gas_Density"].ToDouble(QUnitID.GasDensity_kg_m3);
+			double opWeight = this._prop["Col_Weight"].ToDouble(QUnitID.Mass_Kilograms) 
+				+ liquidVol * this._prop["LiquidPhase_AverageDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre)
+				+ (this._prop["Volume"].ToDouble(QUnitID.Volume_Cubic_metre) - liquidVol)* this._prop["Gas_Density"].ToDouble(QUnitID.Gas_density_Kilograms_per_cubic_metre);
 
-			double testWeight = this._prop["Col_Weight"].ToDouble(QUnitID.Mass_kg)
-				+ this._prop["Volume"].ToDouble(QUnitID.Volume_m3) * 1000.0;
+			double testWeight = this._prop["Col_Weight"].ToDouble(QUnitID.Mass_Kilograms)
+				+ this._prop["Volume"].ToDouble(QUnitID.Volume_Cubic_metre) * 1000.0;
 
-			this._prop["OpWeight"].Parse( opWeight, QUnitID.Mass_kg );
-			this._prop["TestWeight"].Parse( testWeight, QUnitID.Mass_kg );
+			this._prop["OpWeight"].Parse( opWeight, QUnitID.Mass_Kilograms );
+			this._prop["TestWeight"].Parse( testWeight, QUnitID.Mass_Kilograms );
 		}
 
 		private double CalculateLiquidVolume()
 		{
-			double headVol = SeparatorGeneralCalcs.CalculateHeadVolume(this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m),
+			double headVol = SeparatorGeneralCalcs.CalculateHeadVolume(this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres),
 				this._prop["Col_HeadType"].ToString());
 
-			double crossSec = Math.PI * Math.Pow(this._prop["Col_Diameter"].ToDouble(QUnitID.Length_m), 2);
+			double crossSec = Math.PI * Math.Pow(this._prop["Col_Diameter"].ToDouble(QUnitID.Length_Metres), 2);
 
 			// The liquid fills the lower zones of the shell plus one head. crossSec is πD², so it
 			// is divided by 4 here.
@@ -1470,10 +1468,10 @@ namespace RalnoTo.Questor.Domain.Component
 					this._maxGasVolFlow, this._maxHCVolFlow, this._maxWaterVolFlow);
 			}
 			//this setting of properties is somewhat odd, but want to get all vals back before setting them
-			this._prop["Nozzle_Feed_Diameter"].Parse(this.nozzles[(int) Nozzle.NozzleType.FEED].diameter, QUnitID.Length_m);
-			this._prop["Nozzle_Gas_Diameter"].Parse(this.nozzles[(int) Nozzle.NozzleType.GAS].diameter, QUnitID.Length_m);
-			this._prop["Nozzle_HC_Diameter"].Parse(this.nozzles[(int) Nozzle.NozzleType.HYDROCARBON].diameter, QUnitID.Length_m);
-			this._prop["Nozzle_Water_Diameter"].Parse(this.nozzles[(int) Nozzle.NozzleType.WATER].diameter, QUnitID.Length_m);
+			this._prop["Nozzle_Feed_Diameter"].Parse(this.nozzles[(int) Nozzle.NozzleType.FEED].diameter, QUnitID.Length_Metres);
+			this._prop["Nozzle_Gas_Diameter"].Parse(this.nozzles[(int) Nozzle.NozzleType.GAS].diameter, QUnitID.Length_Metres);
+			this._prop["Nozzle_HC_Diameter"].Parse(this.nozzles[(int) Nozzle.NozzleType.HYDROCARBON].diameter, QUnitID.Length_Metres);
+			this._prop["Nozzle_Water_Diameter"].Parse(this.nozzles[(int) Nozzle.NozzleType.WATER].diameter, QUnitID.Length_Metres);
 		}
 
 		/// <summary>
@@ -1595,11 +1593,11 @@ namespace RalnoTo.Questor.Domain.Component
 
 			// The volume is a cylinder of length D·L/D plus two heads.
 			_prop["Volume"].Parse(Math.PI*(guessWD * _prop["LOverD"].ToDouble())* Math.Pow(guessWD, 2)/4 + 2 * SeparatorGeneralCalcs.CalculateHeadVolume(
-				guessWD, this._prop["Col_HeadType"].ToString()), QUnitID.Volume_m3);
-			_prop["Col_Height"].Parse(guessWD * _prop["LOverD"].ToDouble(), QUnitID.Length_m);
-			_prop["Col_Diameter"].Parse(guessWD, QUnitID.Length_m);
-			_prop["Horizontal_HoldUpL"].Parse(guessLength, QUnitID.Length_m);
-			_prop["Horizontal_WeirHeight"].Parse(guessWeirHeight, QUnitID.Length_m);
+				guessWD, this._prop["Col_HeadType"].ToString()), QUnitID.Volume_Cubic_metre);
+			_prop["Col_Height"].Parse(guessWD * _prop["LOverD"].ToDouble(), QUnitID.Length_Metres);
+			_prop["Col_Diameter"].Parse(guessWD, QUnitID.Length_Metres);
+			_prop["Horizontal_HoldUpL"].Parse(guessLength, QUnitID.Length_Metres);
+			_prop["Horizontal_WeirHeight"].Parse(guessWeirHeight, QUnitID.Length_Metres);
 		}
 
 		/// <summary>
@@ -1615,8 +1613,8 @@ namespace RalnoTo.Questor.Domain.Component
 			double loverd = this._prop["LOverD"].ToDouble();
 
 			bool hcUsed = this._prop["HC_Used"].ToBoolean();
-			double hcDensity = this._prop["HC_Density"].ToDouble(QUnitID.Density_kg_m3);
-			double waterDensity = this._prop["Water_Density"].ToDouble(QUnitID.Density_kg_m3);
+			double hcDensity = this._prop["HC_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+			double waterDensity = this._prop["Water_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
 			double dLiq = d * loverd;
 
@@ -1681,13 +1679,13 @@ namespace RalnoTo.Questor.Domain.Component
 		private double CalculateMinGasArea(double d, double xSectionalArea, double rhoL)
 		{
 			double minGasAreaMetBaseDiameter;
-			double rhoG = this._prop["Gas_Density"].ToDouble(QUnitID.GasDensity_kg_m3);
+			double rhoG = this._prop["Gas_Density"].ToDouble(QUnitID.Gas_density_Kilograms_per_cubic_metre);
 			double gasArea, foamDeadSpace;
 
 			// When the liquid is not denser than the gas, no settling area is required.
 			if(rhoL - rhoG > 0)
 			{
-				double gasVelocity = this._prop["KValue"].ToDouble(QUnitID.KValue_m_s) * Math.Pow((rhoL-rhoG)/(rhoG), 0.5);
+				double gasVelocity = this._prop["KValue"].ToDouble(QUnitID.Speed_Metres_per_second) * Math.Pow((rhoL-rhoG)/(rhoG), 0.5);
 				gasArea = this._maxGasVolFlow/gasVelocity;
 			}
 			else
@@ -1728,7 +1726,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if(wVolume < (this._maxHCVolFlow + this._maxWaterVolFlow)*60)
 					wVolume = (this._maxHCVolFlow + this._maxWaterVolFlow)*60;
 
-				lvol = (this._maxHCVolFlow + this._maxWaterVolFlow) * this._prop["Allowance_TimeHC"].ToDouble(QUnitID.Time_s) + wVolume;
+				lvol = (this._maxHCVolFlow + this._maxWaterVolFlow) * this._prop["Allowance_TimeHC"].ToDouble(QUnitID.Time_Seconds) + wVolume;
 			}
 			else
 			{
@@ -1736,12 +1734,12 @@ namespace RalnoTo.Questor.Domain.Component
 				if(wVolume < this._maxWaterVolFlow*60)
 					wVolume = this._maxWaterVolFlow*60;
 
-				double wVol = (this._maxWaterVolFlow) * this._prop["Allowance_TimeWater"].ToDouble(QUnitID.Time_s) + wVolume;
-				double hcVol = (this._maxHCVolFlow) * this._prop["Allowance_TimeHC"].ToDouble(QUnitID.Time_s);
+				double wVol = (this._maxWaterVolFlow) * this._prop["Allowance_TimeWater"].ToDouble(QUnitID.Time_Seconds) + wVolume;
+				double hcVol = (this._maxHCVolFlow) * this._prop["Allowance_TimeHC"].ToDouble(QUnitID.Time_Seconds);
 
 				lvol = wVol + hcVol;
 			}
-			lvol = lvol + this._prop["Allowance_SlugVolume"].ToDouble(QUnitID.Volume_m3);
+			lvol = lvol + this._prop["Allowance_SlugVolume"].ToDouble(QUnitID.Volume_Cubic_metre);
 			return lvol;
 		}
 
@@ -1799,7 +1797,7 @@ namespace RalnoTo.Questor.Domain.Component
 			else if(material.Equals(Separator.MATERIAL_SS.ToUpper()))
 				vals = SSStress;
 
-			val = this._prop["Design_MaxTemperature"].ToDouble(QUnitID.Temperature_C);
+			val = this._prop["Design_MaxTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
 			if(Temperatures[0] >= val)
 				output = vals[0]/1E6;
@@ -1837,25 +1835,25 @@ namespace RalnoTo.Questor.Domain.Component
 			material = material.ToUpper();
 			if(material.Equals(Separator.MATERIAL_CS.ToUpper()))
 			{
-				this._prop["Col_Corrosion"].Parse(0.003, QUnitID.Length_m);
-				this._prop["Col_WallDensity"].Parse(7860, QUnitID.WallDensity_kg_m3);
+				this._prop["Col_Corrosion"].Parse(0.003, QUnitID.Length_Metres);
+				this._prop["Col_WallDensity"].Parse(7860, QUnitID.Solid_density_Kilograms_per_cubic_metre);
 			}
 			else if(material.Equals(Separator.MATERIAL_LS.ToUpper()))
 			{
-				this._prop["Col_Corrosion"].Parse(0.003, QUnitID.Length_m);
-				this._prop["Col_WallDensity"].Parse(7700, QUnitID.WallDensity_kg_m3);
+				this._prop["Col_Corrosion"].Parse(0.003, QUnitID.Length_Metres);
+				this._prop["Col_WallDensity"].Parse(7700, QUnitID.Solid_density_Kilograms_per_cubic_metre);
 			}
 			if(material.Equals(Separator.MATERIAL_SSCS.ToUpper()))
 			{
-				this._prop["Col_Corrosion"].Parse(0, QUnitID.Length_m);
-				this._prop["Col_WallDensity"].Parse(7860, QUnitID.WallDensity_kg_m3);
+				this._prop["Col_Corrosion"].Parse(0, QUnitID.Length_Metres);
+				this._prop["Col_WallDensity"].Parse(7860, QUnitID.Solid_density_Kilograms_per_cubic_metre);
 			}
 			if(material.Equals(Separator.MATERIAL_SS.ToUpper()))
 			{
-				this._prop["Col_Corrosion"].Parse(0, QUnitID.Length_m);
-				this._prop["Col_WallDensity"].Parse(7950, QUnitID.WallDensity_kg_m3);
+				this._prop["Col_Corrosion"].Parse(0, QUnitID.Length_Metres);
+				this._prop["Col_WallDensity"].Parse(7950, QUnitID.Solid_density_Kilograms_per_cubic_metre);
 			}
-			this._prop["Col_DesignStress"].Parse(this.RecalculateStress(material), QUnitID.Pressure_MPa);
+			this._prop["Col_DesignStress"].Parse(this.RecalculateStress(material), QUnitID.Pressure_Newtons_per_square_millimetre);
 		}
 
 		#region Nested Types

@@ -153,17 +153,17 @@ namespace RalnoTo.Questor.Domain.Component
                     _liqFlowVol = 0;
                     _liqDensity = 0;
                     _gasFlowVol = _maxGasFlow;
-                    _gasDensity = _prop["Gas_Density"].ToDouble(QUnitID.GasDensity_kg_per_m3);
+                    _gasDensity = _prop["Gas_Density"].ToDouble(QUnitID.Gas_density_Kilograms_per_cubic_metre);
                     break;
                 case LHC_PHASE:
                     _liqFlowVol = _maxHCFlow;
-                    _liqDensity = _prop["HC_Density"].ToDouble(QUnitID.kg_per_m3);
+                    _liqDensity = _prop["HC_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
                     _gasFlowVol = 0;
                     _gasDensity = 0;
                     break;
                 case LH20_PHASE:
                     _liqFlowVol = _maxWaterFlow;
-                    _liqDensity = _prop["Water_Density"].ToDouble(QUnitID.kg_per_m3);
+                    _liqDensity = _prop["Water_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
                     _gasFlowVol = 0;
                     _gasDensity = 0;
                     break;
@@ -180,10 +180,10 @@ namespace RalnoTo.Questor.Domain.Component
                     // Volume-weighted liquid density. When both liquid flows are zero this divides
                     // 0 by 0 and gives NaN, which then sits unused because
                     // NozzleDiameterCalculation falls back to _gasDensity when _liqFlowVol is 0.
-                    _liqDensity = (_maxHCFlow * _prop["HC_Density"].ToDouble(QUnitID.kg_per_m3) +
-                        _maxWaterFlow * _prop["Water_Density"].ToDouble(QUnitID.kg_per_m3)) / _liqFlowVol;
+                    _liqDensity = (_maxHCFlow * _prop["HC_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre) +
+                        _maxWaterFlow * _prop["Water_Density"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre)) / _liqFlowVol;
                     _gasFlowVol = _maxGasFlow;
-                    _gasDensity = _prop["Gas_Density"].ToDouble(QUnitID.GasDensity_kg_per_m3);
+                    _gasDensity = _prop["Gas_Density"].ToDouble(QUnitID.Gas_density_Kilograms_per_cubic_metre);
                     break;
             }
         }
@@ -465,7 +465,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public void Validate(QValueValidatorOptions e)
         {
-            double WaterContent = _qProp["WaterContentInOil"].ToDouble(QUnitID.Percentage);
+            double WaterContent = _qProp["WaterContentInOil"].ToDouble(QUnitID.Dimensionless_Dimensionless);
             // The range 0 to 100 is inclusive at both ends, so exactly 0% and 100% pass.
             if (WaterContent < 0.0)
             {

@@ -3,7 +3,6 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Offshore.MooringCalc;
-using RalnoTo.Questor.Core.CoreUnitDatabase;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -32,7 +31,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Converts the stored value to kilometres whatever unit it was entered in.
         /// </summary>
-        double ISparBuoyInstallationAdapter.DistanceToSite_km => SparTE.Properties["DistInstallSite"].ToDouble(QUnitID.km);
+        double ISparBuoyInstallationAdapter.DistanceToSite_km => SparTE.Properties["DistInstallSite"].ToDouble(QUnitID.Length_Kilometres);
 
         double ISparBuoyInstallationAdapter.MooringInstallationDuration_days => SparBuoy.MooringInstallationDuration_days;
 	}

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Core.CoreUnitDatabase;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -43,8 +42,8 @@ namespace RalnoTo.Questor.Domain.Component
 
 				// Weights and lengths are summed in the category default units so the ratio label
 				// matches the numbers, e.g. 600 currency over 300 tonnes gives 2 per tonne.
-				QUnit weightUnit = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight).DefaultQUnit;
-				QUnit lengthUnit = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).DefaultQUnit;
+				QUnit weightUnit = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).DefaultQUnit;
+				QUnit lengthUnit = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).DefaultQUnit;
 
 				foreach (SparBuoy sparBuoy in args.Components)
 				{

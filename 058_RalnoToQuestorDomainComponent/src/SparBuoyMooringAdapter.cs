@@ -2,7 +2,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Offshore.MooringCalc;
-using RalnoTo.Questor.Core.CoreUnitDatabase;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -49,7 +48,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// High = 3
 				// Extreme = 4
 
-				double topSideWeight = _Properties["TopsidesWeight"].ToDouble(QUnitID.tonne);
+				double topSideWeight = _Properties["TopsidesWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
 				// Size class comes from topsides weight in tonnes; each bound is exclusive, so
 				// exactly 10000 t is Medium and 20000 t or more is Extreme.

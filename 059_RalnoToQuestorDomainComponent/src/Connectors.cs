@@ -124,12 +124,12 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         internal static string CostItemDisplayName(double connectorSize_in)
         {
-            return $"{UnitHandler.ValueInDefaultUnitDisplayString(connectorSize_in, QUnitID.LengthInch, QUnitCategoryID.DIMENSION)} connectors";
+            return $"{UnitHandler.ValueInDefaultUnitDisplayString(connectorSize_in, QUnitID.Length_Inches, QUnitCategoryID.LengthShort)} connectors";
         }
 
         internal static string HubOnlyCostItemDisplayName(double connectorSize_in)
         {
-            return $"{UnitHandler.ValueInDefaultUnitDisplayString(connectorSize_in, QUnitID.LengthInch, QUnitCategoryID.DIMENSION)} hub-only connectors";
+            return $"{UnitHandler.ValueInDefaultUnitDisplayString(connectorSize_in, QUnitID.Length_Inches, QUnitCategoryID.LengthShort)} hub-only connectors";
         }
     }
 }

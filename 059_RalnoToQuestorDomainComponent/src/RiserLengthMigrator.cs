@@ -22,7 +22,7 @@ namespace RalnoTo.Questor.Domain.Component
             TieBack = tieBack;
 
             var properties = new QProperties();
-            RiserLengthProperty = properties.CreateProperty("RiserLength", QValueType.Real, QUnitCategoryID.PhysicalLength);
+            RiserLengthProperty = properties.CreateProperty("RiserLength", QValueType.Real, QUnitCategoryID.LengthMedium);
         }
 
         /// <summary>

@@ -73,15 +73,15 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case TerminationTypeSpecific.TopsidesevelvelshoreApproachBeach:
                     basicDays = TechnicalDatabase.GetItemFromTable<tblShoreApproachBeachVesselDuration>(DataItem.ShoreApproachBeachVesselDurationsFlatDecreasingDiameter, maxDiameter_in,
-                        tblShoreApproachBeachVesselDuration.Inch, QUnitID.inch, ShoreApproachColumnBeach, QUnitID.day);
+                        tblShoreApproachBeachVesselDuration.Inch, QUnitID.Length_Inches, ShoreApproachColumnBeach, QUnitID.Time_Days);
                     break;
                 case TerminationTypeSpecific.TopsideshoreApproachVvelCliff:
                     basicDays = TechnicalDatabase.GetItemFromTable<tblShoreApproachCliffVesselDuration>(DataItem.ShoreApproachCliffVesselDurationsVTradeOffTallInverse, maxDiameter_in,
-                        tblShoreApproachCliffVesselDuration.Inch, QUnitID.inch, ShoreApproachColumnCliff, QUnitID.day);
+                        tblShoreApproachCliffVesselDuration.Inch, QUnitID.Length_Inches, ShoreApproachColumnCliff, QUnitID.Time_Days);
                     break;
                 case TerminationTypeSpecific.TopsideshoreApproachFvelFjord:
                     basicDays = TechnicalDatabase.GetItemFromTable<tblShoreApproachFjordVesselDuration>(DataItem.ShoreApproachFjordVesselDurationsFshapedInverse, maxDiameter_in,
-                        tblShoreApproachFjordVesselDuration.Inch, QUnitID.inch, ShoreApproachColumnFjord, QUnitID.day);
+                        tblShoreApproachFjordVesselDuration.Inch, QUnitID.Length_Inches, ShoreApproachColumnFjord, QUnitID.Time_Days);
                     break;
                 default:
                     // Only beach, cliff and fjord types have tables. Any other type throws.

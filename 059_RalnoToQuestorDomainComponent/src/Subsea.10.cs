@@ -127,7 +127,7 @@ namespace RalnoTo.Questor.Domain.Component
 				{
 					hippsTestAndCommTimeDataItem = DataItem.SubseaWellHippsDiverlessInspectionMaintenanceTime;
 				}
-				var hippsTestAndCommTimeHours = TechnicalDatabase.GetItem(hippsTestAndCommTimeDataItem, QUnitID.SubseaWellHippsInspectionMaintenanceTime);
+				var hippsTestAndCommTimeHours = TechnicalDatabase.GetItem(hippsTestAndCommTimeDataItem, QUnitID.Time_Hours);
 				// Hours per HIPPS are converted to vessel days. Example: 4 HIPPS * 12 h / 24 = 2
 				// days.
 				return TotalNumberOfHipps * hippsTestAndCommTimeHours / 24.0;
@@ -410,9 +410,9 @@ namespace RalnoTo.Questor.Domain.Component
 				{
 					IComponentSubsea component = this;
 					double powerDemand_MW = component.ElectricalHeatingContinuousPowerDemand_MW + component.ElectricalHeatingIntermittentPowerDemand_MW;
-					double powerDemand_kW = CoreUnitDatabase.Convert(QUnitCategoryID.Power, CoreUnitDatabase.QUnitID_MW, CoreUnitDatabase.QUnitID_kW, powerDemand_MW);
+					double powerDemand_kW = CoreUnitDatabase.Convert(QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, QUnitID.Mechanical_power_Kilowatts, powerDemand_MW);
 
-					double costPerElectricTransformer_kW = CostDatabase.GetItem(DataItem.ElectricalHeatingTransformerCost, CoreUnitDatabase.QUnitID_kW);
+					double costPerElectricTransformer_kW = CostDatabase.GetItem(DataItem.ElectricalHeatingTransformerCost, QUnitID.Mechanical_power_Kilowatts);
 					double controlUnitConstant_GBP = CostDatabase.GetItem(DataItem.ElectricalHeatingElectricDehPowerControlUnitConstant, default(QUnitID));
 					// Transformer cost scales with power, the control unit is a fixed cost, and
 					// the sum is spread over the unit weight. Example: 2 MW is 2000 kW. 2000 * 100
@@ -441,9 +441,9 @@ namespace RalnoTo.Questor.Domain.Component
 				{
 					IComponentSubsea component = this;
 					double powerDemand_MW = component.ElectricalHeatingContinuousPowerDemand_MW + component.ElectricalHeatingIntermittentPowerDemand_MW;
-					double powerDemand_kW = CoreUnitDatabase.Convert(QUnitCategoryID.Power, CoreUnitDatabase.QUnitID_MW, CoreUnitDatabase.QUnitID_kW, powerDemand_MW);
+					double powerDemand_kW = CoreUnitDatabase.Convert(QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, QUnitID.Mechanical_power_Kilowatts, powerDemand_MW);
 
-					double costPerConditioningTransformer_kW = CostDatabase.GetItem(DataItem.ElectricalHeatingEhtfTransformerCost, CoreUnitDatabase.QUnitID_kW);
+					double costPerConditioningTransformer_kW = CostDatabase.GetItem(DataItem.ElectricalHeatingEhtfTransformerCost, QUnitID.Mechanical_power_Kilowatts);
 					double controlUnitConstant_GBP = CostDatabase.GetItem(DataItem.ElectricalHeatingEhtfPowerControlUnitConstant, default(QUnitID));
 					double switchPanelTransformerConstant_GBP = CostDatabase.GetItem(DataItem.ElectricalHeatingEhtfSwitchPanelConstant, default(QUnitID));
 					// Same as the DEH rate, plus two switch panel constants.
@@ -592,7 +592,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// <returns>The cost quantity.</returns>
 		private double CalculateCostUnitRateSemiSubmersibleCraneVessel(CostCalculationArgs args)
 		{
-			return CostDatabase.GetItemFromTable<tblInsSSCV>(DataItem.InsSSCV, 2500.0, tblInsSSCV.OPERCOSTRATEHIRE, QUnitID.OperatingCostRateHire, tblInsSSCV.PRICINGYEAR, args.RequiredUnit);
+			return CostDatabase.GetItemFromTable<tblInsSSCV>(DataItem.InsSSCV, 2500.0, tblInsSSCV.OPERCOSTRATEHIRE, QUnitID.Time_Days, tblInsSSCV.PRICINGYEAR, args.RequiredUnit);
 		}
 
 		private double CalculateCostUnitRateSemiSubmersibleDrillingVessel(CostCalculationArgs args)
@@ -779,7 +779,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private double CalculateCostUnitRateBarge(CostCalculationArgs args)
 		{
 			var dayRate = new Cost(CostDatabase).GetDayRateForLargest(InstallVesselType.Barge);
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Currency, args.RequiredUnit, QUnitID.InsSSDV, dayRate);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.Dimensionless, args.RequiredUnit, QUnitID.InsSSDV, dayRate);
 		}
 
 		/// <summary>

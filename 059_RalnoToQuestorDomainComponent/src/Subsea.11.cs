@@ -49,7 +49,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The table row is selected by the largest flowline diameter to this approach type, in
             // inches. The column depends on the approach type.
-            return CostDatabase.GetItemFromTable(DataItem.ShoreApproachMaterials, dmmt, tblMatShoreApproach.ShoreApproachMaterialsEightInchLine, QUnitID.in_, dataItem, QUnitID.Undefined);
+            return CostDatabase.GetItemFromTable(DataItem.ShoreApproachMaterials, dmmt, tblMatShoreApproach.ShoreApproachMaterialsEightInchLine, QUnitID.Length_Inches, dataItem, QUnitID.Dimensionless_Dimensionless);
         }
 
         private double CalculateCostOnlyShoreApproachOnConstrShelvingBeach(CostCalculationArgs args)
@@ -91,7 +91,7 @@ namespace RalnoTo.Questor.Domain.Component
                 TerminationTypeSpecific.ShorApprchFjrd => DataItem.ShoreApproachOnshoreConstructionFjord,
                 _ => throw new ArgumentOutOfRangeException(nameof(terminationTypeSpecific), terminationTypeSpecific, "Unhandled shore approach termination type."),
             };
-            return CostDatabase.GetItem(dataItem, QUnitID.Undefined);
+            return CostDatabase.GetItem(dataItem, QUnitID.Dimensionless_Dimensionless);
         }
         #endregion
 
@@ -387,7 +387,7 @@ namespace RalnoTo.Questor.Domain.Component
         double IComponentSubsea.WaterDepthM()
         {
             // Water depth is always reported in metres, whatever unit the property was entered in.
-            return (this as IQTechnicalEngine).Properties["WaterDepth"].ToDouble(QUnitID.m);
+            return (this as IQTechnicalEngine).Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
         }
 
         QValue IComponentSubsea.QWellsProduction()
@@ -481,7 +481,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                var lgr = _qPropTE["LGR"].ToDouble(QUnitID.bblperMMscfd);
+                var lgr = _qPropTE["LGR"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet);
                 flow = terminations.Sum(ft => ft.TotalGasFlowMMScfPerDay) * lgr;
             }
 
@@ -502,7 +502,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_qPropTE["MainProduct"].ToBoolean())
             {
-                var gor = _qPropTE["GOR"].ToDouble(QUnitID.mscfdperbbl);
+                var gor = _qPropTE["GOR"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
                 // The liquid rate times GOR is divided by 1e6. For example, 10,000 bbl/d at a GOR
                 // of 800 gives 8.
                 flow = terminations.Sum(ft => ft.TotalHcLiquidFlowBblPerDay) * gor / 1e6;
@@ -577,7 +577,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IComponentSubsea.ProductionFluidTieInPointTemperatureDegC()
         {
-            return _qPropTE["ProductionTieInPointTemperature"].ToDouble(QUnitID.degC);
+            return _qPropTE["ProductionTieInPointTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
         }
 
         int IComponentSubsea.Satellites()
@@ -672,7 +672,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (comp is SubseaLink)
                 {
                     var l = (comp as IQTechnicalEngine).Properties["Length"];
-                    var length = l.ToDouble(QUnitID.ft);
+                    var length = l.ToDouble(QUnitID.Length_Feet);
                     totalLength += length;
                 }
             }
@@ -682,27 +682,27 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IComponentSubsea.TopOfRiserProductionPressureBara()
         {
-            return _qPropTE["ProductionTopOfRiserPressure"].ToDouble(QUnitID.bara);
+            return _qPropTE["ProductionTopOfRiserPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
         }
 
         double IComponentSubsea.TopOfRiserTestPressureBara()
         {
-            return _qPropTE["TestServiceTopOfRiserPressure"].ToDouble(QUnitID.bara);
+            return _qPropTE["TestServiceTopOfRiserPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
         }
 
         double IComponentSubsea.TopOfRiserWaterInjectionPressureBara()
         {
-            return _qPropTE["WaterInjectionTopOfRiserPressure"].ToDouble(QUnitID.bara);
+            return _qPropTE["WaterInjectionTopOfRiserPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
         }
 
         double IComponentSubsea.TopOfRiserGasInjectionPressureBara()
         {
-            return _qPropTE["GasInjectionTopOfRiserPressure"].ToDouble(QUnitID.bara);
+            return _qPropTE["GasInjectionTopOfRiserPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
         }
 
         double IComponentSubsea.ProdTestTieInPointDesignPressureBarg()
         {
-            return _qPropTE["ProdTsTieInPointDesignPressure"].ToDouble(QUnitID.barg);
+            return _qPropTE["ProdTsTieInPointDesignPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
         }
 
         void IComponentSubsea.SetIsNewConfigurationRequiredFlag(bool isNewConfigurationRequired)
@@ -746,26 +746,26 @@ namespace RalnoTo.Questor.Domain.Component
             }
         }
 
-        double IComponentSubsea.ElectricalHeatingContinuousPowerDemand_MW => _qPropTE["ElectricalHeatingPowerContinuous"].ToDouble(QUnitID.mw);
+        double IComponentSubsea.ElectricalHeatingContinuousPowerDemand_MW => _qPropTE["ElectricalHeatingPowerContinuous"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
-        double IComponentSubsea.ElectricalHeatingIntermittentPowerDemand_MW => _qPropTE["ElectricalHeatingPowerIntermittent"].ToDouble(QUnitID.mw);
+        double IComponentSubsea.ElectricalHeatingIntermittentPowerDemand_MW => _qPropTE["ElectricalHeatingPowerIntermittent"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
-        double IComponentSubsea.MultiphasePumpingPowerDemand_MW => _qPropTE["MultiphasePumpingPower"].ToDouble(QUnitID.mw);
+        double IComponentSubsea.MultiphasePumpingPowerDemand_MW => _qPropTE["MultiphasePumpingPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
         double IComponentSubsea.OpexTotalCostOfReconditionItems =>
-            GetSubseaMultiphasePumps().Sum(mpp => mpp.PumpAndMotorUnitRate_perpump(QUnitID.Undefined) * mpp.NonSparePumpCount + mpp.SubseaControlModuleUnitRate_permodule(QUnitID.Undefined));
+            GetSubseaMultiphasePumps().Sum(mpp => mpp.PumpAndMotorUnitRate_perpump(QUnitID.Dimensionless_Dimensionless) * mpp.NonSparePumpCount + mpp.SubseaControlModuleUnitRate_permodule(QUnitID.Dimensionless_Dimensionless));
 
         double IComponentSubsea.OpexMultiphasePumpingSupportVesselRepairDuration_hrs =>
             GetSubseaMultiphasePumps().Sum(mpp => (mpp.PumpAndMotorSupportVesselInstallationDuration_hrs + mpp.SubseaControlModuleSupportVesselInstallationDuration_hrs)) * 2;
 
         double IComponentSubsea.TopsidesEquipmentDehWeight_te =>
-            _costValueHandler.GetQuantityFromCostSheet("TopsidesEquipmentDehPowerControlUnit", QUnitID.te);
+            _costValueHandler.GetQuantityFromCostSheet("TopsidesEquipmentDehPowerControlUnit", QUnitID.Mass_Tonnes);
 
         double IComponentSubsea.TopsidesEquipmentEhtfWeight_te =>
-            _costValueHandler.GetQuantityFromCostSheet("TopsidesEquipmentEhtfPowerControlUnit", QUnitID.te);
+            _costValueHandler.GetQuantityFromCostSheet("TopsidesEquipmentEhtfPowerControlUnit", QUnitID.Mass_Tonnes);
 
         double IComponentSubsea.TopsidesEquipmentMppWeight_te =>
-            _costValueHandler.GetQuantityFromCostSheet("TopsidesEquipmentMppProcessControlModule", QUnitID.te);
+            _costValueHandler.GetQuantityFromCostSheet("TopsidesEquipmentMppProcessControlModule", QUnitID.Mass_Tonnes);
 
         #endregion IComponentSubsea
 

@@ -158,22 +158,22 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double installationDuration = SupportVesselInstallation_frac * GetSupportVesselInstallationDuration_days;
 
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("SSCV", QUnitID.Days);
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("SSDV", QUnitID.Days);
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("ReelLay", QUnitID.Days);
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("SLay", QUnitID.Days);
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("SLayWithDp", QUnitID.Days);
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("JLay", QUnitID.Days);
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("UltraDeep", QUnitID.Days);
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("DredgeVessel", QUnitID.Days);
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("RockDumpVessel", QUnitID.Days);
-            installationDuration += _costValueHandler.GetQuantityFromCostSheet("Trench", QUnitID.Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("SSCV", QUnitID.Time_Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("SSDV", QUnitID.Time_Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("ReelLay", QUnitID.Time_Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("SLay", QUnitID.Time_Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("SLayWithDp", QUnitID.Time_Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("JLay", QUnitID.Time_Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("UltraDeep", QUnitID.Time_Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("DredgeVessel", QUnitID.Time_Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("RockDumpVessel", QUnitID.Time_Days);
+            installationDuration += _costValueHandler.GetQuantityFromCostSheet("Trench", QUnitID.Time_Days);
 
             // From here until the conversion back, the value is in months; RoundUp to zero
             // decimals makes the schedule move in whole months.
-            double installationDurationDays = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Days, QUnitID.Months, installationDuration);
+            double installationDurationDays = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, installationDuration);
             installationDurationDays = Maths.RoundUp(installationDurationDays, 0);
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Months, QUnitID.Days, installationDurationDays);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, installationDurationDays);
         }
 
         /// <summary>
@@ -184,19 +184,19 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double tieInDuration = SupportVesselTieIn_frac * GetSupportVesselInstallationDuration_days;
 
-            tieInDuration += _costValueHandler.GetQuantityFromCostSheet("Surveying", QUnitID.Days);
+            tieInDuration += _costValueHandler.GetQuantityFromCostSheet("Surveying", QUnitID.Time_Days);
 
-            double tieInDurationMonths = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Days, QUnitID.Months, tieInDuration);
+            double tieInDurationMonths = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, tieInDuration);
             tieInDurationMonths = Maths.RoundUp(tieInDurationMonths, 0);
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Months, QUnitID.Days, tieInDurationMonths);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, tieInDurationMonths);
         }
 
         /// <summary>
         /// CSV and DSVTieIns days are shared between install and tie-in. Each caller scales them by
         /// its own fraction, SupportVesselInstallation_frac or SupportVesselTieIn_frac.
         /// </summary>
-        private double GetSupportVesselInstallationDuration_days => _costValueHandler.GetQuantityFromCostSheet("DSVTieIns", QUnitID.Days)
-                                                                    + _costValueHandler.GetQuantityFromCostSheet("CSV", QUnitID.Days);
+        private double GetSupportVesselInstallationDuration_days => _costValueHandler.GetQuantityFromCostSheet("DSVTieIns", QUnitID.Time_Days)
+                                                                    + _costValueHandler.GetQuantityFromCostSheet("CSV", QUnitID.Time_Days);
         
         /// <summary>
         /// Lag in days before an activity, from the fixed or floating schedule table. All five
@@ -278,9 +278,9 @@ namespace RalnoTo.Questor.Domain.Component
                 secondaryKey = (int)tblSSScheduleTXFloat.NInstall_FloatSub;
             }
 
-            double returnValue = TechnicalGlobalDatabase.GetItemFromTable(dataTable, n_wells, secondaryKey, QUnitID.Number, dataItem, QUnitID.Months);
+            double returnValue = TechnicalGlobalDatabase.GetItemFromTable(dataTable, n_wells, secondaryKey, QUnitID.Dimensionless_Dimensionless, dataItem, QUnitID.Time_Months);
 
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Months, QUnitID.Days, returnValue);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, returnValue);
         }
 
         ComponentType IScheduleComponent.ComponentType()
@@ -760,32 +760,32 @@ namespace RalnoTo.Questor.Domain.Component
                 case "DSV":
                     {
                         
-                        qValue = _qPropTE.CreateProperty("DSV", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("DSV", QValueType.Real, QUnitCategoryID.Dimensionless);
                         break;
                     }
                 case "SSCV":
                     {
-                        qValue = _qPropTE.CreateProperty("SSCV", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("SSCV", QValueType.Real, QUnitCategoryID.Dimensionless);
                         break;
                     }
                 case "SSDV":
                     {
-                        qValue = _qPropTE.CreateProperty("SSDV", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("SSDV", QValueType.Real, QUnitCategoryID.Dimensionless);
                         break;
                     }
                 case "Laybarge":
                     {
-                        qValue = _qPropTE.CreateProperty("Laybarge", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("Laybarge", QValueType.Real, QUnitCategoryID.Dimensionless);
                         break;
                     }
                 case "Trench":
                     {
-                        qValue = _qPropTE.CreateProperty("Trench", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("Trench", QValueType.Real, QUnitCategoryID.Dimensionless);
                         break;
                     }
                 case "Surveying":
                     {
-                        qValue = _qPropTE.CreateProperty("Surveying", QValueType.Real, QUnitCategoryID.PipelinePP_LaySpread_QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty("Surveying", QValueType.Real, QUnitCategoryID.Dimensionless);
                         break;
                     }
                 case "Waterdepth":
@@ -856,7 +856,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case "CathodicProtection":
                     {
                         _loadingPre9_4Case = true;
-                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Boolean, QUnitCategoryID.QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Boolean, QUnitCategoryID.Dimensionless);
                         _legacyFlowlineUserSettings.Add(qValue.Name, qValue);
                         break;
                     }
@@ -882,13 +882,13 @@ namespace RalnoTo.Questor.Domain.Component
                 case "WaterInjectionFlowlineWeightCoating":
                 case "GasLiftFlowlineWeightCoating":
                     {
-                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Boolean, QUnitCategoryID.QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Boolean, QUnitCategoryID.Dimensionless);
                         _legacyFlowlineUserSettings.Add(qValue.Name, qValue);
                         break;
                     }
                 case "FlowlineType":
                     {
-                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Integer, QUnitCategoryID.QUnitCategory_NONE);
+                        qValue = _qPropTE.CreateProperty(QValueName, QValueType.Integer, QUnitCategoryID.Dimensionless);
                         break;
                     }
                 // Per-flowline insulation uses the same five blank options as the old
@@ -928,9 +928,9 @@ namespace RalnoTo.Questor.Domain.Component
             QValue qValue = null;
 
             if (qValueName.Contains("AnnotationText"))
-                qValue = _qPropTE.CreateProperty(qValueName, QValueType.Text, QUnitCategoryID.QUnitCategory_NONE);
+                qValue = _qPropTE.CreateProperty(qValueName, QValueType.Text, QUnitCategoryID.Dimensionless);
             else if (qValueName.Contains("AnnotationXPosition") || qValueName.Contains("AnnotationYPosition"))
-                qValue = _qPropTE.CreateProperty(qValueName, QValueType.Integer, QUnitCategoryID.QUnitCategory_NONE);
+                qValue = _qPropTE.CreateProperty(qValueName, QValueType.Integer, QUnitCategoryID.Dimensionless);
             
             return qValue;
         }

@@ -31,27 +31,20 @@ using RalnoTo.Questor.Infrastructure.Services.Notifications;
 using RalnoTo.Questor.QFields;
 using RalnoTo.Questor.ViewModel.Grids;
 using RalnoTo.Questor.ViewModel.Grids.ErrorDrilldownGrid;
-using RalnoTo.Questor.Core.LogEvents;
 using RalnoTo.Questor.Data.Enum.QConstants;
 using RalnoTo.Questor.Domain.Exception;
 using RalnoTo.Questor.Infrastructure.Services.Aoa;
 
-using RalnoTo.Questor.Core.HelperClasses.Aoa;
 
 using RalnoTo.Questor.Domain.Qvalue.QValues;
-using RalnoTo.Questor.Core.ModelProfile;
 using RalnoTo.Questor.Domain.Deepwater;
 using RalnoTo.Questor.ViewModel.Grids.OffshoreGrid;
 
-using RalnoTo.Questor.Core.RebuildMode;
 
-using RalnoTo.Questor.Core.Alerts;
 
 using RalnoTo.Questor.Domain.Qvalue.AoA;
 using RalnoTo.Questor.Domain.Qvalue.Interpolators;
 
-using RalnoTo.Questor.Core.License;
-using RalnoTo.Questor.Core.Security;
 using RalnoTo.Questor.Domain.Component.Metrics.Metric.Subsea;
 using RalnoTo.Questor.Domain.Cost;
 using RalnoTo.Questor.Domain.Infrastructure;

@@ -92,11 +92,11 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (subseaEquipment.Any())
             {
-                qcvalNode_subSeaEquip.AddLineItem("SubseaEquipment", "Equipment", QCostValue.QCostValueType.subheader, QUnitCategoryID.Currency);
+                qcvalNode_subSeaEquip.AddLineItem("SubseaEquipment", "Equipment", QCostValue.QCostValueType.subheader, QUnitCategoryID.Dimensionless);
 
                 foreach (SubseaEquipment equipment in subseaEquipment)
                 {
-                    qcvalNode_subSeaEquip.AddLineItem(equipment.Name, equipment.Alias, QCostValue.QCostValueType.value, QUnitCategoryID.Currency).IndentLevel = 1;
+                    qcvalNode_subSeaEquip.AddLineItem(equipment.Name, equipment.Alias, QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless).IndentLevel = 1;
                     equipmentItemCount++;
                 }
             }
@@ -112,13 +112,13 @@ namespace RalnoTo.Questor.Domain.Component
                 qcvalNode_subSeaEquip.AddLineItem("InterventionTools", "Intervention tools", QCostValue.QCostValueType.usercost);
             }
 
-            qcvalNode_subSeaEquip.AddLineItem("PlatformControlsMain", MainControlDisplayString, QCostValue.QCostValueType.value, QUnitCategoryID.Currency);
-            qcvalNode_subSeaEquip.AddLineItem("PlatformControlsAdditional", AdditionalControlDisplayString, QCostValue.QCostValueType.value, QUnitCategoryID.Currency);
+            qcvalNode_subSeaEquip.AddLineItem("PlatformControlsMain", MainControlDisplayString, QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
+            qcvalNode_subSeaEquip.AddLineItem("PlatformControlsAdditional", AdditionalControlDisplayString, QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
 
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipment", "Topsides equipment", QCostValue.QCostValueType.subheader, QUnitCategoryID.TopsidesProcessEquipment);
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentDehPowerControlUnit", "DEH power control unit", QCostValue.QCostValueType.value, QUnitCategoryID.TopsidesProcessEquipment).IndentLevel = 1;
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentEhtfPowerControlUnit", "EHTF power control unit", QCostValue.QCostValueType.value, QUnitCategoryID.TopsidesProcessEquipment).IndentLevel = 1;
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentMppProcessControlModule", "Multiphase pumping process control module", QCostValue.QCostValueType.value, QUnitCategoryID.TopsidesProcessEquipment).IndentLevel = 1;
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipment", "Topsides equipment", QCostValue.QCostValueType.subheader, QUnitCategoryID.Dimensionless);
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentDehPowerControlUnit", "DEH power control unit", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless).IndentLevel = 1;
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentEhtfPowerControlUnit", "EHTF power control unit", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless).IndentLevel = 1;
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentMppProcessControlModule", "Multiphase pumping process control module", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless).IndentLevel = 1;
             
             // The node variable is reused for the freight line. Freight is a percentage of the
             // equipment subtotal, looked up by the key "SubTotalEquipment".
@@ -154,7 +154,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             // This row is always added and always counted, whether or not a riser exists.
-            qcvalNode_subSeaEquip.AddLineItem("RiserSystems", "Riser systems ( arch/buoy )", QCostValue.QCostValueType.value, QUnitCategoryID.Currency);
+            qcvalNode_subSeaEquip.AddLineItem("RiserSystems", "Riser systems ( arch/buoy )", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
             materialsItemCount++;
 
             //Shore approach materials
@@ -186,21 +186,21 @@ namespace RalnoTo.Questor.Domain.Component
             // key's enum gives the English label.
             foreach (var layVesselCostValue in LayVesselCostValues)
             {
-                qcvalEqualNode.AddLineItem(layVesselCostValue.Value, OffshoreInstallation.LayVesselTypeStringEn(layVesselCostValue.Key), QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
+                qcvalEqualNode.AddLineItem(layVesselCostValue.Value, OffshoreInstallation.LayVesselTypeStringEn(layVesselCostValue.Key), QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
             }
 
-            qcvalEqualNode.AddLineItem("DSVTieIns", "Diving support vessel", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("CSV", "Construction support vessel", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("SSCV", "Semi-submersible crane vessel", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("SSDV", "Semi-submersible drilling vessel", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("SupplyVessel", "Supply vessel", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("Barge", "Barge", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("MediumAhts", "Medium AHTS", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("Trench", "Trench vessel", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("Surveying", "Survey vessel", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("DredgeVessel", "Dredge vessel", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("RockDumpVessel", "Rock install vessel", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
-            qcvalEqualNode.AddLineItem("TestCommEquip", "Testing & commissioning equipment", QCostValue.QCostValueType.value, QUnitCategoryID.MarineServices);
+            qcvalEqualNode.AddLineItem("DSVTieIns", "Diving support vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("CSV", "Construction support vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("SSCV", "Semi-submersible crane vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("SSDV", "Semi-submersible drilling vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("SupplyVessel", "Supply vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("Barge", "Barge", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("MediumAhts", "Medium AHTS", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("Trench", "Trench vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("Surveying", "Survey vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("DredgeVessel", "Dredge vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("RockDumpVessel", "Rock install vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("TestCommEquip", "Testing & commissioning equipment", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
 
             //Shore approach installation
             AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachOnConstrShelvingBeach", TerminationTypeSpecific.ShelvingBeach);
@@ -209,8 +209,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             //DESIGN & PM
             qcvalEqualNode = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.header);
-            qcvalEqualNode.AddLineItem("Design", "Design", QCostValue.QCostValueType.value, QUnitCategoryID.DesignDrawings);
-            qcvalEqualNode.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.value, QUnitCategoryID.DesignDrawings);
+            qcvalEqualNode.AddLineItem("Design", "Design", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
+            qcvalEqualNode.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
 
             // This subtotal must come after design and project management and before Insurance &
             // Certification, because both of those lines are percentages of it.
@@ -253,7 +253,7 @@ namespace RalnoTo.Questor.Domain.Component
                     costValue,
                     "Shore approach " + materialOrConstruction + " (" + shoreApproachTypeString + ")",
                     QCostValue.QCostValueType.usercost,
-                    QUnitCategoryID.Currency);
+                    QUnitCategoryID.Dimensionless);
                 return 1;
             }
 
@@ -439,7 +439,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double WellGasLiftFlowRatePerWellMMScfPerDay
         {
-            get { return _qPropTE["WellGasLiftFlowratePerWell"].ToDouble(QUnitID.MMscfgas_d); }
+            get { return _qPropTE["WellGasLiftFlowratePerWell"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); }
         }
 
         /// <summary>
@@ -566,8 +566,8 @@ namespace RalnoTo.Questor.Domain.Component
                     var link = (SubseaLink)subComponent;
                     double diameter = link.GetMaximumFlowlineOrCarrierPipeDiameterIn();
                     QProperties linkProperty = ((IQTechnicalEngine)link).Properties;
-                    double seaDepth = linkProperty["WaterDepth"].ToDouble(QUnitID.m);
-                    double length = linkProperty["Length"].ToDouble(QUnitID.km);
+                    double seaDepth = linkProperty["WaterDepth"].ToDouble(QUnitID.Length_Metres);
+                    double length = linkProperty["Length"].ToDouble(QUnitID.Length_Kilometres);
                     LinePipeLayVessel linkLayVessel = OffshoreInstallationTechnical.DefaultLayVessel(diameter, seaDepth, length, weightCoatIsSelected, pipeInPipeInsulationIsSelected);
                     layVessel = Math.Max(layVessel, (int)linkLayVessel);
                 }
@@ -630,7 +630,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (_ProductionProfile != null)
                 {
-                    return _ProductionProfile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.miles);
+                    return _ProductionProfile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.Length_Miles);
                 }
                 return 0;
             }
@@ -658,7 +658,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             Dictionary<Int32, double> umbilicalDiamLengths = new Dictionary<int, double>();
             double umbRiserLengthKm = GetRootComponent().UmbilicalRiserLengthM;
-            double umbRiserLengthM = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.m, QUnitID.km, umbRiserLengthKm);
+            double umbRiserLengthM = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, QUnitID.Length_Kilometres, umbRiserLengthKm);
 
             foreach (var link in SubProject.SubComponents.OfType<SubseaLink>())
             {
@@ -795,7 +795,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE["WellheadTemperature"].ToDouble(QUnitID.degC);
+                return _qPropTE["WellheadTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
         }
 
@@ -803,7 +803,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _ProductionProfileProperties["AverageSeawaterTemperature"].ToDouble(QUnitID.degC);
+                return _ProductionProfileProperties["AverageSeawaterTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
         }
 

@@ -36,7 +36,7 @@ namespace RalnoTo.Questor.Domain.Component {
 
 				// otherwise use what could be primary res info.
 				else {
-					result = _ProductionProfile.Properties["ResPressure"].ToDouble(QUnitID.bar); 
+					result = _ProductionProfile.Properties["ResPressure"].ToDouble(QUnitID.Pressure_Bars_absolute); 
 				}
 
 				return result;
@@ -57,7 +57,7 @@ namespace RalnoTo.Questor.Domain.Component {
 
 				// otherwise use what could be primary res info.
 				else {
-					result = _ProductionProfile.Properties["ResTemperature"].ToDouble(QUnitID.DegC);
+					result = _ProductionProfile.Properties["ResTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 				}
 
 				return result;
@@ -77,7 +77,7 @@ namespace RalnoTo.Questor.Domain.Component {
 
 				// otherwise use what could be primary res info.
 				else {
-					result = _ProductionProfile.Properties["ResDepthTop"].ToDouble(QUnitID.m);
+					result = _ProductionProfile.Properties["ResDepthTop"].ToDouble(QUnitID.Length_Metres);
 				}
 
 				return result;
@@ -118,7 +118,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			return (from QFieldDevSubComponent subComponent in SubProject.SubComponents
 			        let manifold = subComponent as SubseaManifold
 			        where manifold != null && !IsTieBack(subComponent) && subComponent.SpecificType != SpecificType.Generic
-			        let calcArgs = new CostCalculationArgs(QUnitID.kTON, string.Empty)
+			        let calcArgs = new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty)
 			        let constructionSteel = manifold.CalculateCostQuantityMainStructure(calcArgs)
 			        let protectionSteel = manifold.CalculateCostQuantityMainProtectionStructure(calcArgs)
 			        let pileSteel = manifold.CalculateCostQuantityMainPiles(calcArgs)
@@ -138,7 +138,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			       (from QFieldDevSubComponent subComponent in SubProject.SubComponents
 			        let item = subComponent as SubseaItem
 			        where item != null
-			        let calcArgs = new CostCalculationArgs(QUnitID.kTON, string.Empty)
+			        let calcArgs = new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty)
 			        let constructionSteel = item.CalculateCostQuantityMainStructure(calcArgs)
 			        let protectionSteel = item.CalculateCostQuantityMainProtectionStructure(calcArgs)
 			        let pileSteel = item.CalculateCostQuantityMainPiles(calcArgs)
@@ -184,7 +184,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			{
 				// The link holds a nominal size; the weight uses the actual outer diameter looked
 				// up from it.
-				double flowlineDiameterIn = PipelineSizing.GetActualODFromNominal(link.GetFlowlineNominalDiameterIn(flowlineFluidType), QUnitID.inch);
+				double flowlineDiameterIn = PipelineSizing.GetActualODFromNominal(link.GetFlowlineNominalDiameterIn(flowlineFluidType), QUnitID.Length_Inches);
 				double flowlineWallThicknessIn = link.GetFlowlineWallThicknessIn(flowlineFluidType);
 				double flowlineCladdingThicknessIn = link.GetFlowlineCladdingThicknessIn(flowlineFluidType);
 				double linkLengthKm = link.FlowlineLengthKm;
@@ -254,7 +254,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			get {
 				double umbilicalRiserLengthM = this.GetRootComponent()?.UmbilicalRiserLengthM ?? 0;
 				// Metres to kilometres, e.g. 1500 m gives 1.5 km.
-				return CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.m, QUnitID.km, umbilicalRiserLengthM);
+				return CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, QUnitID.Length_Kilometres, umbilicalRiserLengthM);
 			}
 		}
 
@@ -316,9 +316,9 @@ namespace RalnoTo.Questor.Domain.Component {
 				// A locked water depth on the root overrides this component's own value.
 				var depthProperty = ((IQTechnicalEngine) GetRootComponent()).Properties["WaterDepth"];
 				if (depthProperty.IsLocked) {
-					return depthProperty.ToDouble(QUnitID.m);
+					return depthProperty.ToDouble(QUnitID.Length_Metres);
 				}
-				return this._qPropTE["WaterDepth"].ToDouble(QUnitID.m);
+				return this._qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres);
 			}
 		}
 
@@ -638,16 +638,16 @@ namespace RalnoTo.Questor.Domain.Component {
 			QValue tieBackLengthProperty = _qPropTE["TieBackLength"];
 			if (_qPropTE["IsTieBackConfiguration"].ToBoolean()) {
 				bool isTiedbackToSinkOrLandfall = IsTiedbackToSink || IsTiedbackToLandfall;
-				double PrimaryDistanceToDP = _qPropTE["PrimaryDistanceToDP"].ToDouble(QUnitID.km);
+				double PrimaryDistanceToDP = _qPropTE["PrimaryDistanceToDP"].ToDouble(QUnitID.Length_Kilometres);
 				double lengthResultInKm;
 				if (isTiedbackToSinkOrLandfall && (PrimaryDistanceToDP > 0)) {
 					lengthResultInKm = PrimaryDistanceToDP;
 				}
 				else {
-					lengthResultInKm = _qPropTE["InfieldFlowlineLength"].ToDouble(QUnitID.km);
+					lengthResultInKm = _qPropTE["InfieldFlowlineLength"].ToDouble(QUnitID.Length_Kilometres);
 
 				}
-				tieBackLengthProperty.Parse(lengthResultInKm, QUnitID.km);
+				tieBackLengthProperty.Parse(lengthResultInKm, QUnitID.Length_Kilometres);
 			}
 			else {
 				tieBackLengthProperty.ResetToNull();

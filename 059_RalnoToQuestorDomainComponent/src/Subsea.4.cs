@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Economics;
-using RalnoTo.Questor.Core.Engineering;
-using RalnoTo.Questor.Core.Project;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.ActivityDatabase;
 using RalnoTo.Questor.Domain.Component.Expenditures;
@@ -18,8 +15,6 @@ using RalnoTo.Questor.Domain.WellPlan;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Offshore.Common;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Core.Components.TechnicalController;
-using RalnoTo.Questor.Core.ProjectData;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.ActivityDatabase.Parameters;
 using RalnoTo.Questor.Domain.OffshoreUnits;
@@ -428,7 +423,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private double CalculateCombinedFlowTemperatureDegC(QFieldDevComponent itemOrManifold,
 			FlowlineFluidType flowlineFluidType)
 		{
-			double oilDensityAtStp_kg_per_m3 = _qPropTE["OilDensity"].ToDouble(QUnitID.Kilogram_per_Meter3);
+			double oilDensityAtStp_kg_per_m3 = _qPropTE["OilDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 			double waterCut = _ProductionProfileProperties["InitialWaterCut"].ToDouble();
 			double gasWaterRatio = 1.0 / waterCut;
 			double oilWaterDensityAtStp_kg_per_m3 =
@@ -456,7 +451,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// Daily volume times density gives kg per day, converted to tonnes so it matches
 				// the item's stream.
 				double totalFlowlineMassFlowRatePerDay_tonnes =
-					CoreUnitDatabase.Convert(QUnitCategoryID.Weight, QUnitID.Kilogram, QUnitID.Tonne,
+					CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms, QUnitID.Mass_Tonnes,
 						linkMassFlowrate);
 				flowlineMassFlowRate_te_per_day += totalFlowlineMassFlowRatePerDay_tonnes;
 				flowlineMassFlowRate_te_per_degC_per_day +=
@@ -485,8 +480,8 @@ namespace RalnoTo.Questor.Domain.Component
 					double gasMassFlowratePerDay =
 						item.GasFlowPerWellM3PerDay * numberOfWells * gasDensityAtStp_kg_per_m3;
 					double totalMassFlowratePerDay = liquidMassFlowratePerDay + gasMassFlowratePerDay;
-					itemMassFlowRatePerDayTonnes = CoreUnitDatabase.Convert(QUnitCategoryID.Weight,
-						QUnitID.Kilogram, QUnitID.Tonne,
+					itemMassFlowRatePerDayTonnes = CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall,
+						QUnitID.Mass_Kilograms, QUnitID.Mass_Tonnes,
 						totalMassFlowratePerDay);
 				}
 			}
@@ -683,7 +678,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// The inbound link's own test-service flowline also counts toward the maximum.
 				double valueOfLink =
 					((IQTechnicalEngine) upstreamLink.SubProject.FindComponentByName("TestServiceFlowline"))
-					.Properties["HCLiquidFlow"].ToDouble(QUnitID.Barrel_per_Day);
+					.Properties["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 				if (valueOfLink > maxUpstreamTestServiceFlowrate)
 					maxUpstreamTestServiceFlowrate = valueOfLink;
 
@@ -711,7 +706,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 				double valueOfLink = ((IQTechnicalEngine) upstreamLink.SubProject
 						.FindComponentByName("TestServiceFlowline")).Properties["WaterFlow"]
-					.ToDouble(QUnitID.Barrel_per_Day);
+					.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 				if (valueOfLink > maxUpstreamTestServiceFlowrate)
 					maxUpstreamTestServiceFlowrate = valueOfLink;
 

@@ -787,7 +787,7 @@ namespace RalnoTo.Questor.Domain.Component
 						throw new ArgumentOutOfRangeException(flowlineFluidType.ToString(), "Unhandled flowline fluid type in Subsea CalculateLiquidFlowPerWellMbblPerDay()");
 				}
 			}
-			return CoreUnitDatabase.Convert(CoreUnitCategoryID.volumeFlowBarrelDaySmall, CoreUnitID.volumeFlowBarrelPerDayThousands, CoreUnitID.volumeFlowBarrelPerDaySmall, totalInboundLiquidFlowratePerDay);
+			return CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, CoreUnitID.volumeFlowBarrelPerDayThousands, CoreUnitID.volumeFlowBarrelPerDaySmall, totalInboundLiquidFlowratePerDay);
 		}
 
 		/// <summary>

@@ -329,11 +329,11 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double diameter = DiameterHandler.GetNominalSteelDiameterInches(terminationProperties["Diameter"]);
                 int numberOfFlowlines = terminationProperties["NumberOfFlowlines"].ToInt();
-                double od = terminationProperties["StandardOD"].ToDouble(QUnitID.Millimeters);
+                double od = terminationProperties["StandardOD"].ToDouble(QUnitID.Length_Millimetres);
                 Material material = (Material)terminationProperties["Material"].ToInt();
-                double length = terminationProperties["Length"].ToDouble(QUnitID.Meters);
-                double wallThickness = terminationProperties["WallThickness"].ToDouble(QUnitID.Millimeters);
-                double claddingThickness = terminationProperties["CladdingThickness"].ToDouble(QUnitID.Millimeters);
+                double length = terminationProperties["Length"].ToDouble(QUnitID.Length_Metres);
+                double wallThickness = terminationProperties["WallThickness"].ToDouble(QUnitID.Length_Millimetres);
+                double claddingThickness = terminationProperties["CladdingThickness"].ToDouble(QUnitID.Length_Millimetres);
                 bool cathodicProtection = terminationProperties["CathodicProtection"].ToBoolean();
                 bool coatingYN = terminationProperties["CoatingYN"].ToBoolean();
                 InsulationSpecificType insulationSpecificType = (InsulationSpecificType)terminationProperties["InsulationSpecificType"].ToInt();
@@ -355,9 +355,9 @@ namespace RalnoTo.Questor.Domain.Component
                 QProperties linkProperties = link.Properties;
 
                 int controlTubeNum = linkProperties["ControlTubeNumber"].ToInt();
-                double controlTubeSize = linkProperties["ControlTubeSize"].ToDouble(_prc3SF, QUnitID.Millimeters);
+                double controlTubeSize = linkProperties["ControlTubeSize"].ToDouble(_prc3SF, QUnitID.Length_Millimetres);
                 int controlTubeNum2 = linkProperties["ControlTubeNumber2"].ToInt();
-                double controlTubeSize2 = linkProperties["ControlTubeSize2"].ToDouble(_prc3SF, QUnitID.Millimeters);
+                double controlTubeSize2 = linkProperties["ControlTubeSize2"].ToDouble(_prc3SF, QUnitID.Length_Millimetres);
 
                 // Both tube sizes are added per link. A zero count is still passed to the
                 // collection.
@@ -377,9 +377,9 @@ namespace RalnoTo.Questor.Domain.Component
                 QProperties linkProperties = link.Properties;
 
                 int chemicalTubeNum = linkProperties["InhibitorChemicalTubeNumber"].ToInt();
-                double chemicalTubeSize = linkProperties["InhibitorChemicalTubeSize"].ToDouble(_prc3SF, QUnitID.Millimeters);
+                double chemicalTubeSize = linkProperties["InhibitorChemicalTubeSize"].ToDouble(_prc3SF, QUnitID.Length_Millimetres);
                 int chemicalTubeNum2 = linkProperties["InhibitorChemicalTubeNumber2"].ToInt();
-                double chemicalTubeSize2 = linkProperties["InhibitorChemicalTubeSize2"].ToDouble(_prc3SF, QUnitID.Millimeters);
+                double chemicalTubeSize2 = linkProperties["InhibitorChemicalTubeSize2"].ToDouble(_prc3SF, QUnitID.Length_Millimetres);
 
                 result.Add(chemicalTubeSize, chemicalTubeNum);
                 result.Add(chemicalTubeSize2, chemicalTubeNum2);
@@ -558,8 +558,8 @@ namespace RalnoTo.Questor.Domain.Component
                     _SubseaFlowlineProperties[PropOutput].IsLocked = false;
                     // Input and output both get the same termination end pressure. When no
                     // termination matched, _dPressure stays at 0 bara and 0 is written to both.
-                    _SubseaFlowlineProperties[PropInput].Parse(_dPressure, QUnitID.BarA);
-                    _SubseaFlowlineProperties[PropOutput].Parse(_dPressure, QUnitID.BarA);
+                    _SubseaFlowlineProperties[PropInput].Parse(_dPressure, QUnitID.Pressure_Bars_absolute);
+                    _SubseaFlowlineProperties[PropOutput].Parse(_dPressure, QUnitID.Pressure_Bars_absolute);
 
                     int iNumberOfFlowlines = 0;
 
@@ -794,7 +794,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void LockInstallationDurationToValue(QValue qval, double duration_days)
         {
-            qval.Parse(duration_days, QUnitID.OffshoreShip_Days_);
+            qval.Parse(duration_days, QUnitID.Time_Days);
             qval.IsLocked = true;
         }
 
@@ -832,7 +832,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // quantity stays locked.
                 if (newCostValue.LockQuantity)
                 {
-                    var oldDuration = _qPropTE[legacyVesselTotalDurationName].ToDouble(QUnitID.OffshoreShip_Days_);
+                    var oldDuration = _qPropTE[legacyVesselTotalDurationName].ToDouble(QUnitID.Time_Days);
                     var newDuration = newCostValue.Quantity;
                     if (Maths.Equal(oldDuration, newDuration))
                     {

@@ -36,11 +36,11 @@ namespace RalnoTo.Questor.Domain.Component
       if (_qPropTE["ElectricalHeatingTechnology"].ToInt() == (int)HeatedFlowlineTechnology.Dehs)
       {
         // Continuous and intermittent loads are added in kW before looking up a voltage.
-        double power = _qPropTE["ElectricalHeatingPowerContinuous"].ToDouble(QUnitID.kW)
-          + _qPropTE["ElectricalHeatingPowerIntermittent"].ToDouble(QUnitID.kW);
+        double power = _qPropTE["ElectricalHeatingPowerContinuous"].ToDouble(QUnitID.Mechanical_power_Kilowatts)
+          + _qPropTE["ElectricalHeatingPowerIntermittent"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
         double v = DehVoltage.GetVoltageForPower_kV(power);
         // The computed voltage is snapped to the closest selectable value.
-        qValue.Parse(DehVoltage.SelectClosestVoltage_kV(v), QUnitID.kV);
+        qValue.Parse(DehVoltage.SelectClosestVoltage_kV(v), QUnitID.Voltage_kiloVolts);
       }
       else
       {
@@ -74,7 +74,7 @@ namespace RalnoTo.Questor.Domain.Component
       // An empty pump list sums to 0.
       double sumOfMppPower = GetMultiphasePumps().Sum(mpp => mpp.TotalPumpPower_MW);
 
-      qValue.Parse(sumOfMppPower, QUnitID.kW);
+      qValue.Parse(sumOfMppPower, QUnitID.Mechanical_power_Kilowatts);
 
       return new QValueList(qValue);
     }
@@ -88,7 +88,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         // If the main screen value is locked then just round to the nearest selectable value
         var roundedVoltage = SubseaMultiphasePump.MppVoltage_kV.SelectClosest(qValueMPPVoltage);
-        qValueMPPVoltage.ForceParse(roundedVoltage, QUnitID.kV);
+        qValueMPPVoltage.ForceParse(roundedVoltage, QUnitID.Voltage_kiloVolts);
       }
       else
       {
@@ -98,7 +98,7 @@ namespace RalnoTo.Questor.Domain.Component
           ? GetSubseaMultiphasePumps().Max(mpp => mpp.Voltage_kV)
           : SubseaMultiphasePump.MppVoltage_kV[SubseaMultiphasePumpVoltage.v006_6];
 
-        qValueMPPVoltage.Parse(maxMppVoltage, QUnitID.kV);
+        qValueMPPVoltage.Parse(maxMppVoltage, QUnitID.Voltage_kiloVolts);
       }
       return new QValueList(qValueMPPVoltage);
     }
@@ -345,8 +345,8 @@ namespace RalnoTo.Questor.Domain.Component
       // The minimum length only applies while HIPPS is selected. Otherwise it is null.
       if (_qPropTE["Hipps"].ToBoolean())
       {
-        double minimumLength = TechnicalDatabase.GetItem(DataItem.HippsMinimumFlowlineLength, QUnitID.km);
-        _qPropTE["HippsMinimumFlowlineLength"].Parse(minimumLength, QUnitID.km);
+        double minimumLength = TechnicalDatabase.GetItem(DataItem.HippsMinimumFlowlineLength, QUnitID.Length_Kilometres);
+        _qPropTE["HippsMinimumFlowlineLength"].Parse(minimumLength, QUnitID.Length_Kilometres);
       }
       else
       {
@@ -390,21 +390,21 @@ namespace RalnoTo.Questor.Domain.Component
     private void CalculateDefaultTopOfRiserPressures()
     {
       bool isOilCase = _qPropTE["MainProduct"].ToBoolean();
-      double reservoirDepth_m = _ProductionProfileProperties["ResDepthTop"].ToDouble(QUnitID.m);
-      double reservoirPressure_bara = _ProductionProfileProperties["ResPressure"].ToDouble(QUnitID.bara);
+      double reservoirDepth_m = _ProductionProfileProperties["ResDepthTop"].ToDouble(QUnitID.Length_Metres);
+      double reservoirPressure_bara = _ProductionProfileProperties["ResPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
       double leanGasMW = _ProductionProfile.GetLeanGasMW();
 
-      double tubingLoss_bara = TechnicalGlobalDatabase.GetItem(DataItem.DefaultMonoethyleneGlycolInjectionTubingLossBara, QUnitID.bara);
-      double perforationLoss_bara = TechnicalGlobalDatabase.GetItem(DataItem.DefaultMonoethyleneGlycolInjectionPerforationLossBara, QUnitID.bara);
+      double tubingLoss_bara = TechnicalGlobalDatabase.GetItem(DataItem.DefaultMonoethyleneGlycolInjectionTubingLossBara, QUnitID.Pressure_Bars_absolute);
+      double perforationLoss_bara = TechnicalGlobalDatabase.GetItem(DataItem.DefaultMonoethyleneGlycolInjectionPerforationLossBara, QUnitID.Pressure_Bars_absolute);
 
       double productionDefaultTopOfRiserPressure_bara;
       if (isOilCase)
       {
-        productionDefaultTopOfRiserPressure_bara = TechnicalGlobalDatabase.GetItem(DataItem.ProductionDefaultTopOfRiserOilCasePressure, QUnitID.bara);
+        productionDefaultTopOfRiserPressure_bara = TechnicalGlobalDatabase.GetItem(DataItem.ProductionDefaultTopOfRiserOilCasePressure, QUnitID.Pressure_Bars_absolute);
       }
       else
       {
-        productionDefaultTopOfRiserPressure_bara = TechnicalGlobalDatabase.GetItem(DataItem.ProductionDefaultTopOfRiserGasCasePressure, QUnitID.bara);
+        productionDefaultTopOfRiserPressure_bara = TechnicalGlobalDatabase.GetItem(DataItem.ProductionDefaultTopOfRiserGasCasePressure, QUnitID.Pressure_Bars_absolute);
       }
 
       double waterInjectionPressure_bara = WaterInjectionPressure.DefaultPressureBara(reservoirPressure_bara);
@@ -417,14 +417,14 @@ namespace RalnoTo.Questor.Domain.Component
       QValue gasInjectionTopOfRiserPressure_bara = _qPropTE["GasInjectionTopOfRiserPressure"];
       QValue testServiceTopOfRiserPressure_bara = _qPropTE["TestServiceTopOfRiserPressure"];
 
-      productionTopOfRiserPressure_bara.Parse(productionDefaultTopOfRiserPressure_bara, QUnitID.bara);
-      waterInjectionTopOfRiserPressure_bara.Parse(waterInjectionPressure_bara, QUnitID.bara);
-      gasInjectionTopOfRiserPressure_bara.Parse(gasInjectionPressure_bara, QUnitID.bara);
-      testServiceTopOfRiserPressure_bara.Parse(testServiceDefaultTopOfRiserPressure_bara, QUnitID.bara);
+      productionTopOfRiserPressure_bara.Parse(productionDefaultTopOfRiserPressure_bara, QUnitID.Pressure_Bars_absolute);
+      waterInjectionTopOfRiserPressure_bara.Parse(waterInjectionPressure_bara, QUnitID.Pressure_Bars_absolute);
+      gasInjectionTopOfRiserPressure_bara.Parse(gasInjectionPressure_bara, QUnitID.Pressure_Bars_absolute);
+      testServiceTopOfRiserPressure_bara.Parse(testServiceDefaultTopOfRiserPressure_bara, QUnitID.Pressure_Bars_absolute);
 
-      double waterDepth_m = _qPropTE["WaterDepth"].ToDouble(QUnitID.m);
+      double waterDepth_m = _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres);
       bool wellGasLift = _qPropTE["GasLiftService"].ToBoolean();
-      double prodTieInPointPressure_bara = productionTopOfRiserPressure_bara.ToDouble(QUnitID.bara);
+      double prodTieInPointPressure_bara = productionTopOfRiserPressure_bara.ToDouble(QUnitID.Pressure_Bars_absolute);
 
       // Uses the production pressure just parsed, read back in bara, rather than the database
       // default directly.
@@ -432,7 +432,7 @@ namespace RalnoTo.Questor.Domain.Component
         reservoirPressure_bara, reservoirDepth_m, leanGasMW, tubingLoss_bara, perforationLoss_bara,
         waterDepth_m, prodTieInPointPressure_bara);
 
-      _qPropTE["GasLiftTopOfRiserPressure"].Parse(gasLiftTieInPointPressureBara, QUnitID.bara);
+      _qPropTE["GasLiftTopOfRiserPressure"].Parse(gasLiftTieInPointPressureBara, QUnitID.Pressure_Bars_absolute);
     }
 
     private static double CalculateGasLiftTieInPointPressureBara(bool isOilCase, bool wellGasLift, double reservoirPressure_bara, double reservoirDepth_m, double leanGasMW, double tubingLoss_bara, double perforationLoss_bara, double waterDepth_m, double prodTieInPointPressure_bara)
@@ -462,7 +462,7 @@ namespace RalnoTo.Questor.Domain.Component
       // Hydrostatic head of the water column at 9810 Pa per metre of depth. Example: 100 m gives
       // 981000 Pa, which is 9.81 bar.
       double nonWellGasLiftPressure_Pa = 9810.0 * waterDepth_m;
-      double nonWellGasLiftPressure_bara = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pa, QUnitID.bar, nonWellGasLiftPressure_Pa);
+      double nonWellGasLiftPressure_bara = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Newtons_per_square_metre, QUnitID.Pressure_Bars_absolute, nonWellGasLiftPressure_Pa);
       double tubingLoss_bara = 1.3 * waterDepth_m;
       // Depth-based loss is 1.3 × depth scaled by 0.0075, all summed and marked up by 1.5.
       // Example: 100 m depth and 20 bara production tie-in give 1.5 × (9.81 + 20 + 0.975) = 46.18
@@ -531,12 +531,12 @@ namespace RalnoTo.Questor.Domain.Component
       double shutInPressure = wells.Any() 
         ? wells.Max(drilling => drilling.WellheadShutInPressureBara)
         : WellheadShutInPressure.CalculateBara(true, 
-          _ProductionProfile.Properties["ResDepthTop"].ToDouble(QUnitID.m), 
-          _qPropTE["WaterDepth"].ToDouble(QUnitID.m), 
-          _ProductionProfile.Properties["GasMW"].ToDouble(QUnitID.UnknownUnit), 
-          _ProductionProfile.Properties["ResPressure"].ToDouble(QUnitID.bara));
+          _ProductionProfile.Properties["ResDepthTop"].ToDouble(QUnitID.Length_Metres), 
+          _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres), 
+          _ProductionProfile.Properties["GasMW"].ToDouble(QUnitID.Dimensionless_Dimensionless), 
+          _ProductionProfile.Properties["ResPressure"].ToDouble(QUnitID.Pressure_Bars_absolute));
 
-      _qPropTE["WellheadShutInPressure"].Parse(shutInPressure, QUnitID.bara);
+      _qPropTE["WellheadShutInPressure"].Parse(shutInPressure, QUnitID.Pressure_Bars_absolute);
     }
 
     private void CalculateDesignPressure()
@@ -551,11 +551,11 @@ namespace RalnoTo.Questor.Domain.Component
       else
       {
         // Shut-in pressure is read in bara, but the resulting rating is stored in psig.
-        var shutinPressue = _qPropTE["WellheadShutInPressure"].ToDouble(QUnitID.bara);
+        var shutinPressue = _qPropTE["WellheadShutInPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
         designPressure = WellheadDesignPressureRating.CalculatePsig(shutinPressue);
       }
       
-      _qPropTE["DesignPressure"].Parse(designPressure, QUnitID.psig);
+      _qPropTE["DesignPressure"].Parse(designPressure, QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
     }
 
     private void CalculateDiverlessConnection()
@@ -563,7 +563,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue waterDepth = _qPropTE["WaterDepth"];
       QValue connection = _qPropTE["Diverless"];
 
-      double depthInM = waterDepth.ToDouble(QUnitID.m);
+      double depthInM = waterDepth.ToDouble(QUnitID.Length_Metres);
 
       OffshoreInstallation.DiverConnections conn = new OffshoreInstallation.DiverConnections(TechnicalDatabase);
 

@@ -56,7 +56,7 @@ namespace RalnoTo.Questor.Domain.Component
             else
             {
                 double gasInjectionWells = _qPropTE["GasInjectionWells"].ToInt();
-                double gasInjectionRateScfPerDay = _ProductionProfileProperties["GasInjectionRate"].ToDouble(QUnitID.MmscfPerDay);
+                double gasInjectionRateScfPerDay = _ProductionProfileProperties["GasInjectionRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 double numberGasInjectors = _ProductionProfileProperties["NumberGasInjectors"].ToInt();
                 double gasInjectionRateScfPerDayPerWell = 0;
 
@@ -71,11 +71,11 @@ namespace RalnoTo.Questor.Domain.Component
                 gasInjectionFlowrateMmScfPerDay = gasInjectionRateScfPerDayPerWell * gasInjectionRateScfPerDay;
             }
 
-            _qPropTE["GasInjectionFlow"].Parse(gasInjectionFlowrateMmScfPerDay, QUnitID.MmscfPerDay);
+            _qPropTE["GasInjectionFlow"].Parse(gasInjectionFlowrateMmScfPerDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             // Reading the value back makes the zero test below use what the property holds after
             // parsing rather than the local result.
-            gasInjectionFlowrateMmScfPerDay = _qPropTE["GasInjectionFlow"].ToDouble(QUnitID.MmscfPerDay);
+            gasInjectionFlowrateMmScfPerDay = _qPropTE["GasInjectionFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             // With no injection flow the well count is forced to 0 so wells and flow stay
             // consistent.
@@ -141,7 +141,7 @@ namespace RalnoTo.Questor.Domain.Component
                     ratioUnderlyingValue = totalGasLiftFlowratesSum / totalInflowOil_bblPerDay;
                 }
 
-                gasLiftRatio.Parse(ratioUnderlyingValue, QUnitID.ScfPerStb);
+                gasLiftRatio.Parse(ratioUnderlyingValue, QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
             }
             else
             {
@@ -171,8 +171,8 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (noOfWells > 0)
                 {
-                    double gasliftRatio = _qPropTE["GasLiftRatio"].ToDouble(QUnitID.ScfPerStb);
-                    double oilFlowrate = _qPropTE["ProductionHCLiquidFlow"].ToDouble(QUnitID.BblPerDay);
+                    double gasliftRatio = _qPropTE["GasLiftRatio"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
+                    double oilFlowrate = _qPropTE["ProductionHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                     //must converted to gross liquid flowrate
                     double grossLiquidFlowrate = this.GrossLiquidsFlowrateFromHCLiquidFlowrate(oilFlowrate);
@@ -182,7 +182,7 @@ namespace RalnoTo.Questor.Domain.Component
                     wellGlFlowratePerWell = grossLiquidFlowrate * gasliftRatio / noOfWells / 1000000;
                 }
 
-                wellGasLiftRatePerWell.Parse(wellGlFlowratePerWell, QUnitID.MmscfPerDay);
+                wellGasLiftRatePerWell.Parse(wellGlFlowratePerWell, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
             else
             {
@@ -197,9 +197,9 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CalculateGasOilRatio()
         {
-            double gor = _ProductionProfileProperties["GorCalculated"].ToDouble(QUnitID.ScfPerStb);
+            double gor = _ProductionProfileProperties["GorCalculated"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
 
-            _qPropTE["GOR"].Parse(gor, QUnitID.ScfPerStb);
+            _qPropTE["GOR"].Parse(gor, QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue inFieldFlowlineLength = _qPropTE["InfieldFlowlineLength"];
 
             int colNumber = numberOfColumns.ToInt();
-            double resLength = overallReservoirLength.ToDouble(QUnitID.Kilometre);
+            double resLength = overallReservoirLength.ToDouble(QUnitID.Length_Kilometres);
             double inFflLength = 1.0;
             if (colNumber > 0)
             {
@@ -220,7 +220,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // length stays at 1 km.
                 inFflLength = resLength / colNumber / 3;
             }
-            inFieldFlowlineLength.Parse(inFflLength, QUnitID.Kilometre);
+            inFieldFlowlineLength.Parse(inFflLength, QUnitID.Length_Kilometres);
 
         }
 
@@ -317,9 +317,9 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CalculateLiquidGasRatio()
         {
-            double lgr = _ProductionProfileProperties["LgrCalculated"].ToDouble(QUnitID.MbblPerMmscf);
+            double lgr = _ProductionProfileProperties["LgrCalculated"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet);
 
-            _qPropTE["LGR"].Parse(lgr, QUnitID.MbblPerMmscf);
+            _qPropTE["LGR"].Parse(lgr, QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet);
         }
 
         /// <summary>
@@ -390,20 +390,20 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    double OverallProductionOilFlowrate_bblPerDay = _ProductionProfileProperties["OilProductionDesignRate"].ToDouble(QUnitID.MbblPerDay);
+                    double OverallProductionOilFlowrate_bblPerDay = _ProductionProfileProperties["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                     // The field design rate is read in Mbbl/d, so 0.25 × 80 Mbbl/d gives 20 Mbbl/d
                     // for this component.
                     ProductionLiquidFlowrateMbblPerDay = overallWellsProportion * OverallProductionOilFlowrate_bblPerDay;  // nb 17160 = mbpd
                 }
-                _qPropTE["ProductionHCLiquidFlow"].Parse(ProductionLiquidFlowrateMbblPerDay, QUnitID.MbblPerDay);  // nb 17160 = mbpd
+                _qPropTE["ProductionHCLiquidFlow"].Parse(ProductionLiquidFlowrateMbblPerDay, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);  // nb 17160 = mbpd
                 // Later gas and water flows are derived from the stored liquid flow, not the local
                 // result.
-                ProductionLiquidFlowrateMbblPerDay = _qPropTE["ProductionHCLiquidFlow"].ToDouble(QUnitID.MbblPerDay);
+                ProductionLiquidFlowrateMbblPerDay = _qPropTE["ProductionHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
                 // Gas flowrate
-                ProductionGasFlowrateMmScfPerDay = ProductionLiquidFlowrateMbblPerDay * _ProductionProfile.Properties["GorCalculated"].ToDouble(QUnitID.ScfPerStb) / 1000;
+                ProductionGasFlowrateMmScfPerDay = ProductionLiquidFlowrateMbblPerDay * _ProductionProfile.Properties["GorCalculated"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel) / 1000;
 
-                _qPropTE["ProductionGasFlow"].Parse(ProductionGasFlowrateMmScfPerDay, QUnitID.MmscfPerDay); //nb 20130 = mmscfd
+                _qPropTE["ProductionGasFlow"].Parse(ProductionGasFlowrateMmScfPerDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); //nb 20130 = mmscfd
                 // Water is gross liquids minus hydrocarbon liquid, e.g. 25 Mbbl/d gross less 20
                 // Mbbl/d oil gives 5 Mbbl/d.
                 ActualGrOfAssignedProductionLiquidsMbblPerDay = this._ProductionProfile.ConvertOilToGrossLiquidsFlowrate(ProductionLiquidFlowrateMbblPerDay) - ProductionLiquidFlowrateMbblPerDay;
@@ -417,19 +417,19 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    double OverallProductionGasFlowrate_MscfPerDay = _ProductionProfileProperties["GasProductionDesignRate"].ToDouble(QUnitID.MmscfPerDay);
+                    double OverallProductionGasFlowrate_MscfPerDay = _ProductionProfileProperties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     ProductionGasFlowrateMmScfPerDay = overallWellsProportion * OverallProductionGasFlowrate_MscfPerDay;
                 }
-                _qPropTE["ProductionGasFlow"].Parse(ProductionGasFlowrateMmScfPerDay, QUnitID.MmscfPerDay);
-                ProductionGasFlowrateMmScfPerDay = _qPropTE["ProductionGasFlow"].ToDouble(QUnitID.MmscfPerDay);  //nb 20130 = mmscfd
+                _qPropTE["ProductionGasFlow"].Parse(ProductionGasFlowrateMmScfPerDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                ProductionGasFlowrateMmScfPerDay = _qPropTE["ProductionGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);  //nb 20130 = mmscfd
 
                 // Calculate assigned proportion of total production HC liquid flowrate
-                ProductionLiquidFlowrateMbblPerDay = ProductionGasFlowrateMmScfPerDay * _ProductionProfile.Properties["LgrCalculated"].ToDouble(QUnitID.MbblPerMmscf) / 1000;  //nb 43050 = Mbbl/MMscf
-                _qPropTE["ProductionHCLiquidFlow"].Parse(ProductionLiquidFlowrateMbblPerDay, QUnitID.MbblPerDay);
-                ProductionLiquidFlowrateMbblPerDay = _qPropTE["ProductionHCLiquidFlow"].ToDouble(QUnitID.MbblPerDay);
+                ProductionLiquidFlowrateMbblPerDay = ProductionGasFlowrateMmScfPerDay * _ProductionProfile.Properties["LgrCalculated"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet) / 1000;  //nb 43050 = Mbbl/MMscf
+                _qPropTE["ProductionHCLiquidFlow"].Parse(ProductionLiquidFlowrateMbblPerDay, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                ProductionLiquidFlowrateMbblPerDay = _qPropTE["ProductionHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 ActualGrOfAssignedProductionLiquidsMbblPerDay = this._ProductionProfile.ConvertOilToGrossLiquidsFlowrate(ProductionLiquidFlowrateMbblPerDay) - ProductionLiquidFlowrateMbblPerDay;
             }
-            _qPropTE["ProductionWaterFlow"].Parse(ActualGrOfAssignedProductionLiquidsMbblPerDay, QUnitID.MbblPerDay); // water
+            _qPropTE["ProductionWaterFlow"].Parse(ActualGrOfAssignedProductionLiquidsMbblPerDay, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); // water
 
             // calculate well number if no flowrates
             if (ProductionLiquidFlowrateMbblPerDay == 0 && ProductionGasFlowrateMmScfPerDay == 0)
@@ -550,8 +550,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue trawlerProtection = _qPropTE["Trawlprot"];
             QValue waterDepth = _qPropTE["WaterDepth"];
-            double defaultMaximumWaterDepth = TechnicalDatabase.GetItem(DataItem.defaultTrawlProtectionDepthM, QUnitID.Metre);
-            double wtrDepth = waterDepth.ToDouble(QUnitID.Metre);
+            double defaultMaximumWaterDepth = TechnicalDatabase.GetItem(DataItem.defaultTrawlProtectionDepthM, QUnitID.Length_Metres);
+            double wtrDepth = waterDepth.ToDouble(QUnitID.Length_Metres);
             bool trawlPloughProtection = true;
             // Protection is kept at depths up to and including the technical database limit and
             // dropped only when deeper.
@@ -567,7 +567,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue waterDepth = _qPropTE["WaterDepth"];
             double defaultWaterDepthM = CalculateDefaultWaterDepthM();
-            double wtrDepth = waterDepth.ToDouble(QUnitID.Metre);
+            double wtrDepth = waterDepth.ToDouble(QUnitID.Length_Metres);
 
             // A locked depth is never overwritten; a changed unlocked depth is replaced by the
             // default and flags the pressure profile for another iteration, while an unchanged one
@@ -575,7 +575,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (!waterDepth.IsLocked && wtrDepth != defaultWaterDepthM)
             {
                 _isPressureProfileReiterationRequired = true;
-                waterDepth.Parse(defaultWaterDepthM, QUnitID.Metre);
+                waterDepth.Parse(defaultWaterDepthM, QUnitID.Length_Metres);
             }
         }
 
@@ -590,7 +590,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                result = _ProductionProfileProperties["WaterDepth"].ToDouble(QUnitID.Metre);
+                result = _ProductionProfileProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
             }
             return result;
         }
@@ -605,7 +605,7 @@ namespace RalnoTo.Questor.Domain.Component
             else
             {
                 double waterInjectionWells = _qPropTE["WaterInjectionWells"].ToInt();
-                double waterInjectionRateMbblPerDay = _ProductionProfileProperties["WaterInjectionRate"].ToDouble(QUnitID.MbblPerDay);
+                double waterInjectionRateMbblPerDay = _ProductionProfileProperties["WaterInjectionRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 double numberWaterInjectors = _ProductionProfileProperties["NumberWaterInjectors"].ToInt();
 
                 double waterInjectionRateMbblPerDayPerWell = 0;
@@ -617,9 +617,9 @@ namespace RalnoTo.Questor.Domain.Component
                 waterInjectionFlowrateMbblPerDay = waterInjectionRateMbblPerDayPerWell * waterInjectionRateMbblPerDay;  // nb 17160 = mbpd
             }
 
-            _qPropTE["WaterInjectionFlow"].Parse(waterInjectionFlowrateMbblPerDay, QUnitID.MbblPerDay);
+            _qPropTE["WaterInjectionFlow"].Parse(waterInjectionFlowrateMbblPerDay, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
-            waterInjectionFlowrateMbblPerDay = _qPropTE["WaterInjectionFlow"].ToDouble(QUnitID.MbblPerDay);
+            waterInjectionFlowrateMbblPerDay = _qPropTE["WaterInjectionFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
             if (waterInjectionFlowrateMbblPerDay == 0)
             {
@@ -640,7 +640,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             //Calculation of Wellhead Temperature
             double wellheadTemperature = Math.Max(chokeHeatLoss, AverageWaterTemperatureDegC);
-            _qPropTE["WellheadTemperature"].Parse(wellheadTemperature, QUnitID.DegC);
+            _qPropTE["WellheadTemperature"].Parse(wellheadTemperature, QUnitID.Temperature_Degrees_Centigrade);
             return new QValueList(_qPropTE["WellheadTemperature"]);
         }
 

@@ -146,12 +146,12 @@ namespace RalnoTo.Questor.Domain.Component
                     insulationGeneralType_TestService.Parse((int) newInsulationGeneralType);
                     insulationGeneralType_ChemicalInjection.Parse((int)newInsulationGeneralType);
 
-                    insulationHeatTransferCoefficient_Production.Parse(newUValue, QUnitID.HeatTransferCoefficient);
-                    insulationHeatTransferCoefficient_WaterInjection.Parse(newUValue, QUnitID.HeatTransferCoefficient);
-                    insulationHeatTransferCoefficient_GasInjection.Parse(newUValue, QUnitID.HeatTransferCoefficient);
-                    insulationHeatTransferCoefficient_GasLift.Parse(newUValue, QUnitID.HeatTransferCoefficient);
-                    insulationHeatTransferCoefficient_TestService.Parse(newUValue, QUnitID.HeatTransferCoefficient);
-                    insulationHeatTransferCoefficient_ChemicalInjection.Parse(newUValue, QUnitID.HeatTransferCoefficient);
+                    insulationHeatTransferCoefficient_Production.Parse(newUValue, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
+                    insulationHeatTransferCoefficient_WaterInjection.Parse(newUValue, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
+                    insulationHeatTransferCoefficient_GasInjection.Parse(newUValue, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
+                    insulationHeatTransferCoefficient_GasLift.Parse(newUValue, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
+                    insulationHeatTransferCoefficient_TestService.Parse(newUValue, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
+                    insulationHeatTransferCoefficient_ChemicalInjection.Parse(newUValue, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
 
                     insulationGeneralType_Production.IsLocked = true;
                     insulationGeneralType_WaterInjection.IsLocked = true;
@@ -446,7 +446,7 @@ namespace RalnoTo.Questor.Domain.Component
             // None. Moving the reset above this would feed a null U value into
             // CalculateInsulationSpecificType.
             int insulationGeneralTypeInt = insulationGeneralTypeQValue.ToInt();
-            double insulationHeatTransferCoefficientWPerM2K = insulationHeatTransferCoefficientQValue.ToDouble(QUnitID.HeatTransferCoefficient);
+            double insulationHeatTransferCoefficientWPerM2K = insulationHeatTransferCoefficientQValue.ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
             InsulationSpecificType insulationSpecificType =
                 InsulationHandler.CalculateInsulationSpecificType((InsulationGeneralType)insulationGeneralTypeInt, insulationHeatTransferCoefficientWPerM2K);
             if (insulationGeneralTypeInt == (int)InsulationGeneralType.None)
@@ -459,7 +459,7 @@ namespace RalnoTo.Questor.Domain.Component
         private static double GetCurrentHeatTransferCoefficientWPerM2K(QValue insulationHeatTransferCoefficientQValue
                                                                        , bool isInsulationGeneralTypeChanging)
         {
-            double currentHeatTransferCoefficientWPerM2K = insulationHeatTransferCoefficientQValue.ToDouble(QUnitID.HeatTransferCoefficient);
+            double currentHeatTransferCoefficientWPerM2K = insulationHeatTransferCoefficientQValue.ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
             return InsulationHandler.GetCurrentHeatTransferCoefficientWPerM2K(isInsulationGeneralTypeChanging, currentHeatTransferCoefficientWPerM2K);
         }
         
@@ -467,7 +467,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                  QValue insulationHeatTransferCoefficientQValue,
                                                                                  bool isInsulationGeneralTypeChanging)
         {
-            double currentHeatTransferCoefficientWPerM2K = insulationHeatTransferCoefficientQValue.ToDouble(QUnitID.HeatTransferCoefficient);
+            double currentHeatTransferCoefficientWPerM2K = insulationHeatTransferCoefficientQValue.ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
             var insulationGeneralType = (InsulationGeneralType)insulationGeneralTypeQValue.ToInt();
             return InsulationHandler.IsForceParseRequiredForHeatTransferCoefficientQValue(isInsulationGeneralTypeChanging,
                                                                                           currentHeatTransferCoefficientWPerM2K,
@@ -484,9 +484,9 @@ namespace RalnoTo.Questor.Domain.Component
                                                        double heatTransferCoefficientWPerM2K)
         {
             if (isForceParseRequiredForHeatTransferCoefficientQValue)
-                insulationHeatTransferCoefficientQValue.ForceParse(heatTransferCoefficientWPerM2K, QUnitID.HeatTransferCoefficient);
+                insulationHeatTransferCoefficientQValue.ForceParse(heatTransferCoefficientWPerM2K, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
             else
-                insulationHeatTransferCoefficientQValue.Parse(heatTransferCoefficientWPerM2K, QUnitID.HeatTransferCoefficient);
+                insulationHeatTransferCoefficientQValue.Parse(heatTransferCoefficientWPerM2K, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
         }
         
         private void CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients()
@@ -531,7 +531,7 @@ namespace RalnoTo.Questor.Domain.Component
                 InsulationGeneralType newInsulationGeneralType = InsulationHandler.MapLegacyInsulationGeneralType((LegacyInsulationSpecificType) lkt);
                 double newUValue = InsulationHandler.MapLegacyInsulationHeatTransferCoefficientWPerM2K((LegacyInsulationSpecificType) lkt);
                 _qPropTE[newInsulationGeneralTypeString].Parse((int) newInsulationGeneralType);
-                _qPropTE[newInsulationHeatTransferCoefficientString].Parse(newUValue, QUnitID.HeatTransferCoefficient);
+                _qPropTE[newInsulationHeatTransferCoefficientString].Parse(newUValue, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
                 _qPropTE[newInsulationGeneralTypeString].IsLocked = _qPropTE[legacyInsulationSizeString].IsLocked;
                 _qPropTE[newInsulationHeatTransferCoefficientString].IsLocked = _qPropTE[legacyInsulationSizeString].IsLocked;
                 _qPropTE.RemoveProperty(legacyInsulationSizeString);
@@ -561,7 +561,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         internal double CalculateHCLiquidFlowPerLinkMbblPerDay(SubseaLink Link, FlowlineFluidType flowlineFluidType)
         {
-            double ProductionHCLiquidFlowMBPD = _qPropTE[Constant.ProductionHCLiquidFlow].ToDouble(QUnitID.MBPD);
+            double ProductionHCLiquidFlowMBPD = _qPropTE[Constant.ProductionHCLiquidFlow].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             double ProductionWells = _qPropTE[Constant.ProductionWells].ToDouble();
             double flowPerLink = 0;
 
@@ -631,7 +631,7 @@ namespace RalnoTo.Questor.Domain.Component
         internal double CalculateGasFlowPerLinkMMScfPerDay(SubseaLink Link, FlowlineFluidType flowlineFluidType)
         {
             int ProductionWellsInt = _qPropTE[Constant.ProductionWells].ToInt();
-            double ProductionGasFlowMMSCFD = _qPropTE[Constant.ProductionGasFlow].ToDouble(QUnitID.MMSCFD);
+            double ProductionGasFlowMMSCFD = _qPropTE[Constant.ProductionGasFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             double flowPerLink = 0;
 
             // Test service carries the average gas per production well times the factor, plus gas
@@ -677,7 +677,7 @@ namespace RalnoTo.Questor.Domain.Component
                             // Gas injection shares the field injection rate by upstream GIWells
                             // over this component's GasInjectionWells. With zero injection wells
                             // the result is 0.
-                            double injectionGasFlowMMSCFD = _qPropTE[Constant.GasInjectionFlow].ToDouble(QUnitID.MMSCFD);
+                            double injectionGasFlowMMSCFD = _qPropTE[Constant.GasInjectionFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                             int injectionGasWells = _qPropTE[Constant.GasInjectionWells].ToInt();
                             int UpStreamInjectionGasWells = upstreamProps[Constant.GIWells].ToInt();
 

@@ -272,7 +272,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// <summary>
 		/// Three significant figures, so a value such as 12345 shows as 12300.
 		/// </summary>
-		private static readonly QPrecision _prc3SF = new QPrecision(QPrecisionType.SF, 3);
+		private static readonly QPrecision _prc3SF = new QPrecision(QPrecisionType.SignificantFigures, 3);
 		/// <summary>
 		/// Splits support vessel effort into installation and tie in shares; 0.8 plus 0.2 covers
 		/// the whole, so 10 vessel days gives 8 for installation and 2 for tie in.

@@ -110,22 +110,22 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IHeatedFlowlineAdapter.PipelineLength_km => Flowline.Length_km;
         double IHeatedFlowlineAdapter.PipelineNominalDiameter_in
-            => FlowlineProperties["Diameter"].ToDouble(QUnitID.inch);
+            => FlowlineProperties["Diameter"].ToDouble(QUnitID.Length_Inches);
         bool IHeatedFlowlineAdapter.PipelineIsBuried => FlowlineProperties["IsBuried"].ToBoolean();
         double IHeatedFlowlineAdapter.PipelineInsulationHeatTransferCoefficient_Btu_per_hr_per_ft2F
             => FlowlineProperties["InsulationHeatTransferCoefficient"].ToDouble(
-                    QUnitID.W_per_m2C_FloatingOffshore);
-        double IHeatedFlowlineAdapter.PipelineInletTemperature_degC => FlowlineProperties["InletTemperature"].ToDouble(QUnitID.degreeCelcius);
-        double IHeatedFlowlineAdapter.PipelineInletPressure_bara => FlowlineProperties["PressureIn"].ToDouble(QUnitID.bara);
-        double IHeatedFlowlineAdapter.PipelineOilFlowrate_bbl_per_day => FlowlineProperties["TotalHCLiquidFlow"].ToDouble(QUnitID.barrel_per_day);
-        double IHeatedFlowlineAdapter.PipelineWaterFlowrate_bbl_per_day => FlowlineProperties["TotalWaterFlow"].ToDouble(QUnitID.barrel_per_day);
+                    QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_degree_Centigrade);
+        double IHeatedFlowlineAdapter.PipelineInletTemperature_degC => FlowlineProperties["InletTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+        double IHeatedFlowlineAdapter.PipelineInletPressure_bara => FlowlineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
+        double IHeatedFlowlineAdapter.PipelineOilFlowrate_bbl_per_day => FlowlineProperties["TotalHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+        double IHeatedFlowlineAdapter.PipelineWaterFlowrate_bbl_per_day => FlowlineProperties["TotalWaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
         /// <summary>
         /// Read in MSm3 per day and multiplied by 1000, so 2.5 becomes 2500.
         /// </summary>
-        double IHeatedFlowlineAdapter.PipelineGasFlowrate_scf_per_day => FlowlineProperties["TotalGasFlow"].ToDouble(QUnitID.MSm3_per_day) * 1000d;
-        double IHeatedFlowlineAdapter.PipelineOilDensity_kg_per_m3 => FlowlineProperties["API"].ToDouble(QUnitID.kg_per_m3);
+        double IHeatedFlowlineAdapter.PipelineGasFlowrate_scf_per_day => FlowlineProperties["TotalGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day) * 1000d;
+        double IHeatedFlowlineAdapter.PipelineOilDensity_kg_per_m3 => FlowlineProperties["API"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
         double IHeatedFlowlineAdapter.PipelineGasMolecularWeight => FlowlineProperties["GasMW"].ToDouble();
         double IHeatedFlowlineAdapter.PipelineWallThickness_mm
-            => FlowlineProperties["WallThickness"].ToDouble(QUnitID.mm);
+            => FlowlineProperties["WallThickness"].ToDouble(QUnitID.Length_Millimetres);
     }
 }

@@ -37,7 +37,7 @@ namespace RalnoTo.Questor.Domain.Component
             Length_km = flowline.Length_km;
             FlowlineLayVessel = flowline.Adapter.FlowlineLayVessel;
 
-            WaterDepth_m = properties["WaterDepth"].ToDouble(QUnitID.meter);
+            WaterDepth_m = properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
 
             // With pipe-in-pipe insulation, the carrier pipe dimensions are used instead of the
             // flowline's own diameter, wall and cladding values.

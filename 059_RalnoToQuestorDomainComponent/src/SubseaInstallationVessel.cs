@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void CalculateActivity(QValue property, double duration_days)
 		{
-			const QUnitID unit = QUnitID.Day;
+			const QUnitID unit = QUnitID.Time_Days;
 
 			// Activity times are rounded up, while weather downtime, mobilisation and the total
 			// use Maths.Round.
@@ -58,34 +58,34 @@ namespace RalnoTo.Questor.Domain.Component
 
 		protected ISubseaInstallationVesselAdapter Adapter { get; }
 
-		private double ActivityTimeTemplate_days { get { return _qPropTE["Template"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeTemplate_days { get { return _qPropTE["Template"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeSatellite_days { get { return _qPropTE["Satellite"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeSatellite_days { get { return _qPropTE["Satellite"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeCluster_days { get { return _qPropTE["Cluster"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeCluster_days { get { return _qPropTE["Cluster"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeManifold_days { get { return _qPropTE["Manifold"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeManifold_days { get { return _qPropTE["Manifold"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeEquipment_days { get { return _qPropTE["Equipment"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeEquipment_days { get { return _qPropTE["Equipment"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeRiser_days { get { return _qPropTE["Riser"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeRiser_days { get { return _qPropTE["Riser"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeFlowline_days { get { return _qPropTE["Flowline"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeFlowline_days { get { return _qPropTE["Flowline"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimePLET_days { get { return _qPropTE["PLET"].ToDouble(QUnitID.Day); } }
-		public double ActivityTimeTestingAndCommissioning_days { get { return _qPropTE["TestingAndCommissioning"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimePLET_days { get { return _qPropTE["PLET"].ToDouble(QUnitID.Time_Days); } }
+		public double ActivityTimeTestingAndCommissioning_days { get { return _qPropTE["TestingAndCommissioning"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeUmbilical_days { get { return _qPropTE["Umbilical"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeUmbilical_days { get { return _qPropTE["Umbilical"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeTrenching_days { get { return _qPropTE["Trenching"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeTrenching_days { get { return _qPropTE["Trenching"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeSurveying_days { get { return _qPropTE["Surveying"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeSurveying_days { get { return _qPropTE["Surveying"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeDredging_days { get { return _qPropTE["Dredging"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeDredging_days { get { return _qPropTE["Dredging"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeRockInstallation_days { get { return _qPropTE["RockInstallation"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeRockInstallation_days { get { return _qPropTE["RockInstallation"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ActivityTimeShoreApproach_days { get { return _qPropTE["ShoreApproach"].ToDouble(QUnitID.Day); } }
+		private double ActivityTimeShoreApproach_days { get { return _qPropTE["ShoreApproach"].ToDouble(QUnitID.Time_Days); } }
 
 		/// <summary>
 		/// The stored, already rounded values of all fifteen activities, in days. The derived steps
@@ -99,13 +99,13 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 		}
 
-		private double TransitLoadout_days { get { return _qPropTE["TransitLoadout"].ToDouble(QUnitID.Day); } }
+		private double TransitLoadout_days { get { return _qPropTE["TransitLoadout"].ToDouble(QUnitID.Time_Days); } }
 
-		private double WeatherDowntime_days { get { return _qPropTE["WeatherDowntime"].ToDouble(QUnitID.Day); } }
+		private double WeatherDowntime_days { get { return _qPropTE["WeatherDowntime"].ToDouble(QUnitID.Time_Days); } }
 
-		private double ModDemob_days { get { return _qPropTE["MobDemob"].ToDouble(QUnitID.Day); } }
+		private double ModDemob_days { get { return _qPropTE["MobDemob"].ToDouble(QUnitID.Time_Days); } }
 
-		public double Total_days { get { return _qPropTE["Total"].ToDouble(QUnitID.Day); } }
+		public double Total_days { get { return _qPropTE["Total"].ToDouble(QUnitID.Time_Days); } }
 
 		/// <summary>
 		/// Each subclass overrides only the activities its vessel performs. Any that stay at 0 add
@@ -245,7 +245,7 @@ namespace RalnoTo.Questor.Domain.Component
 			"ShoreApproach")]
 		private void CalculateTransitLoadout(IQValueCalculationArgs<ISubseaInstallationVesselAdapter> args)
 		{
-			const QUnitID unit = QUnitID.Day;
+			const QUnitID unit = QUnitID.Time_Days;
 			var transit_loadout_days = Maths.RoundUp(GetTransitLoadout_days, 1);
 			args.Result.Parse(transit_loadout_days, unit);
 		}
@@ -290,7 +290,7 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 
 			var weatherDowntime_days = Maths.Round(SubseaInstallationCalculations.CalculateVesselWeatherDowntimeDays(totalTime_days, downtimePercentage), 1);
-			args.Result.Parse(weatherDowntime_days, QUnitID.Day);
+			args.Result.Parse(weatherDowntime_days, QUnitID.Time_Days);
 		}
 
 		[QValueCalculation("MobDemob",
@@ -319,14 +319,14 @@ namespace RalnoTo.Questor.Domain.Component
 			// counts as no work, and a vessel with no work then gets no mobilisation either.
 			if (Maths.Equal(totalTime_days, 0.0))
 			{
-				result.Parse(0.0, QUnitID.Day);
+				result.Parse(0.0, QUnitID.Time_Days);
 				return;
 			}
 
 			// The data item is used as given, rounded, and does not scale with how long the work
 			// takes.
 			var mobDemobDays = Maths.Round(MobDemobDataItem_days, 1);
-			result.Parse(mobDemobDays, QUnitID.Day);
+			result.Parse(mobDemobDays, QUnitID.Time_Days);
 		}
 
 		/// <summary>
@@ -355,7 +355,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private void CalculateTotal(IQValueCalculationArgs<ISubseaInstallationVesselAdapter> args)
 		{
 			var totalDuration = Maths.Round(ActivityTime_days + TransitLoadout_days + WeatherDowntime_days + ModDemob_days, 1);
-			args.Result.Parse(totalDuration, QUnitID.Day);
+			args.Result.Parse(totalDuration, QUnitID.Time_Days);
 		}
 		#endregion
 
@@ -365,14 +365,14 @@ namespace RalnoTo.Questor.Domain.Component
 		/// The database holds these speeds in m/h, and dividing by 3600 gives m/s. For example, 360
 		/// m/h becomes 0.1 m/s.
 		/// </summary>
-		protected double SupportVesselSpeedOfLoweringSubseaItemOntoSeabedMPerS => TechnicalDatabase.GetItem(DataItem.SpeedOfLoweringSubseaItemOntoSeabed, QUnitID.MPerHour) / 3600.0;
-		protected double SupportVesselSpeedOfCraneRetrievalFromSeabedLoadedMPerS => TechnicalDatabase.GetItem(DataItem.SpeedOfCraneRetrievalFromSeabedLoaded, QUnitID.MPerHour) / 3600.0;
-		protected double SupportVesselSpeedOfCraneRetrievalFromSeabedEmptyMPerS => TechnicalDatabase.GetItem(DataItem.SpeedOfCraneRetrievalFromSeabedEmpty, QUnitID.MPerHour) / 3600.0;
-		protected double SupportVesselSpeedOfLoweringSpoolPieceToSeabedMPerS => TechnicalDatabase.GetItem(DataItem.SpeedOfLoweringSpoolPieceToSeabed, QUnitID.MPerHour) / 3600.0;
-		protected double SupportVesselProductivityFactor => TechnicalDatabase.GetItem(DataItem.ProductivityFactor, QUnitID.None);
+		protected double SupportVesselSpeedOfLoweringSubseaItemOntoSeabedMPerS => TechnicalDatabase.GetItem(DataItem.SpeedOfLoweringSubseaItemOntoSeabed, QUnitID.Speed_Metres_per_hour) / 3600.0;
+		protected double SupportVesselSpeedOfCraneRetrievalFromSeabedLoadedMPerS => TechnicalDatabase.GetItem(DataItem.SpeedOfCraneRetrievalFromSeabedLoaded, QUnitID.Speed_Metres_per_hour) / 3600.0;
+		protected double SupportVesselSpeedOfCraneRetrievalFromSeabedEmptyMPerS => TechnicalDatabase.GetItem(DataItem.SpeedOfCraneRetrievalFromSeabedEmpty, QUnitID.Speed_Metres_per_hour) / 3600.0;
+		protected double SupportVesselSpeedOfLoweringSpoolPieceToSeabedMPerS => TechnicalDatabase.GetItem(DataItem.SpeedOfLoweringSpoolPieceToSeabed, QUnitID.Speed_Metres_per_hour) / 3600.0;
+		protected double SupportVesselProductivityFactor => TechnicalDatabase.GetItem(DataItem.ProductivityFactor, QUnitID.Dimensionless_Dimensionless);
 
-		protected double DpaToSpaTransitionM => TechnicalDatabase.GetItem(DataItem.DPAToSPATransition, QUnitID.Metre);
-		protected double RemoteOperatedVehicleUptimeFactor => TechnicalDatabase.GetItem(DataItem.ROVUptimeFactor, QUnitID.None);
+		protected double DpaToSpaTransitionM => TechnicalDatabase.GetItem(DataItem.DPAToSPATransition, QUnitID.Length_Metres);
+		protected double RemoteOperatedVehicleUptimeFactor => TechnicalDatabase.GetItem(DataItem.ROVUptimeFactor, QUnitID.Dimensionless_Dimensionless);
 
 		protected int GetTotalNumberOfRisingFlowlines()
 		{
@@ -416,7 +416,7 @@ namespace RalnoTo.Questor.Domain.Component
 					var diameter = Convert.ToInt32(riserFlowlineDetails.LineDiameterIn);
 					// Riser lengths are held in metres and converted to km to match the flowline
 					// and umbilical values. For example, 2 lines of 1500 m add 3 km.
-					double length = CoreUnitDatabase.Convert(CoreUnitCategoryID.CoreLength, QUnitID.Metre, QUnitID.KiloMetre, riserFlowlineDetails.LengthM) * riserFlowlineDetails.NumberOfLines;
+					double length = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, QUnitID.Length_Kilometres, riserFlowlineDetails.LengthM) * riserFlowlineDetails.NumberOfLines;
 					if (diameterLineLengthDictionary.ContainsKey(diameter))
 					{
 						diameterLineLengthDictionary[diameter] = diameterLineLengthDictionary[diameter] + length;
@@ -457,7 +457,7 @@ namespace RalnoTo.Questor.Domain.Component
 			var riserFlowlines = Adapter.RiserFlowlineDetailsCollection.OfType<RiserFlowlineDetails>();
 
 			var totalLengthM = riserFlowlines.Sum(rf => rf.LengthM * rf.NumberOfLines);
-			var totalLengthKm = CoreUnitDatabase.Convert(CoreUnitCategoryID.CoreLength, QUnitID.Metre, QUnitID.KiloMetre, totalLengthM);
+			var totalLengthKm = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, QUnitID.Length_Kilometres, totalLengthM);
 
 			var totalLines = riserFlowlines.Sum(rf => rf.NumberOfLines);
 

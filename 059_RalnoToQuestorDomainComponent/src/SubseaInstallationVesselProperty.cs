@@ -11,85 +11,85 @@ namespace RalnoTo.Questor.Domain.Component
     {
         ///Subsea Installations
 
-        [QValueDefinition("Template", "Template installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Template", "Template installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Template = "Template";
 
-        [QValueDefinition("Satellite", "Satellite installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Satellite", "Satellite installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Satellite = "Satellite";
 
-        [QValueDefinition("Cluster", "Cluster installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Cluster", "Cluster installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Cluster = "Cluster";
 
-        [QValueDefinition("Manifold", "Manifold installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Manifold", "Manifold installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Manifold = "Manifold";
 
-        [QValueDefinition("Equipment", "Equipment installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Equipment", "Equipment installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Equipment = "Equipment";
 
         /// <summary>
         /// The label reads "Risers" (plural), while the key and the constant stay "Riser".
         /// </summary>
-        [QValueDefinition("Riser", "Risers installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Riser", "Risers installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Riser = "Riser";
 
-        [QValueDefinition("Flowline", "Flowline links installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Flowline", "Flowline links installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Flowline = "Flowline";
 
-        [QValueDefinition("PLET", "PLET installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("PLET", "PLET installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string PLET = "PLET";
 
-        [QValueDefinition("TestingAndCommissioning", "Testing & commissioning duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("TestingAndCommissioning", "Testing & commissioning duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string TestingAndCommissioning = "TestingAndCommissioning";
 
-        [QValueDefinition("Umbilical", "Umbilical links installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Umbilical", "Umbilical links installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Umbilical = "Umbilical";
 
-        [QValueDefinition("Trenching", "Trenching installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Trenching", "Trenching installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Trenching = "Trenching";
 
-        [QValueDefinition("Surveying", "Surveying installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Surveying", "Surveying installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Surveying = "Surveying";
 
-        [QValueDefinition("Dredging", "Dredging duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Dredging", "Dredging duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string Dredging = "Dredging";
 
-        [QValueDefinition("RockInstallation", "Rock installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("RockInstallation", "Rock installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string RockInstallation = "RockInstallation";
 
-        [QValueDefinition("ShoreApproach", "Shore approach duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("ShoreApproach", "Shore approach duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string ShoreApproach = "ShoreApproach";
 
-        [QValueDefinition("TransitLoadout", "Transit loadout duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("TransitLoadout", "Transit loadout duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string TransitLoadout = "TransitLoadout";
 
-        [QValueDefinition("WeatherDowntime", "Weather downtime duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("WeatherDowntime", "Weather downtime duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string WeatherDowntime = "WeatherDowntime";
 
-        [QValueDefinition("MobDemob", "Mobilization / demobilization duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("MobDemob", "Mobilization / demobilization duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         [QValueValidatorVesselDurationAttribute]
         public const string MobDemob = "MobDemob";
 
         /// <summary>
         /// Total Installation Duration
         /// </summary>
-        [QValueDefinition("Total", "Installation duration", QValueType.Real, QUnitCategoryID.Time)]
+        [QValueDefinition("Total", "Installation duration", QValueType.Real, QUnitCategoryID.DurationDays)]
         public const string Total = "Total";
     }
 

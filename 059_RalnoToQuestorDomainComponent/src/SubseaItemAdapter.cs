@@ -59,7 +59,7 @@ namespace RalnoTo.Questor.Domain.Component
             => PipingAndValveMaterialCostFactor(
                 (PipeSize.Material)_subseaProperties["GasLiftFlowlineMaterial"].ToInt());
 
-        double ISubseaItemAdapter.DesignPressurePsig => _subseaProperties["DesignPressure"].ToDouble(QUnitID.Psig);
+        double ISubseaItemAdapter.DesignPressurePsig => _subseaProperties["DesignPressure"].ToDouble(QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
 
         /// <summary>
         /// This evaluates the conversion for 1.0 barrel of hydrocarbon liquid. The value is the
@@ -77,11 +77,11 @@ namespace RalnoTo.Questor.Domain.Component
                 // gives positive infinity.
                 if (!_subseaProperties["MainProduct"].ToBoolean())
                 {
-                    var lgr = _subseaProperties["LGR"].ToDouble(QUnitID.scf_per_Mbbl);
+                    var lgr = _subseaProperties["LGR"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet);
                     return 1e6 / lgr;
                 }
 
-                return _subseaProperties["GOR"].ToDouble(QUnitID.scf_per_bbl);
+                return _subseaProperties["GOR"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
             }
         }
 
@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
         }
 
-        double ISubseaItemAdapter.WaterDepthM => _subseaProperties["WaterDepth"].ToDouble(QUnitID.Meters);
+        double ISubseaItemAdapter.WaterDepthM => _subseaProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
 
         /// <summary>
         /// The per-well getters each refresh the component's cached well counts and totals before
@@ -143,11 +143,11 @@ namespace RalnoTo.Questor.Domain.Component
 
         // Assumed units of km here
         double ISubseaItemAdapter.HippsMinimumFlowlineLengthKm =>
-            _subseaProperties["HippsMinimumFlowlineLength"].ToDouble(QUnitID.Km);
+            _subseaProperties["HippsMinimumFlowlineLength"].ToDouble(QUnitID.Length_Kilometres);
 
         // Assumed units of Bara here
         double ISubseaItemAdapter.WellheadShutInPressureBara =>
-            _subseaProperties["WellheadShutInPressure"].ToDouble(QUnitID.bara);
+            _subseaProperties["WellheadShutInPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
 
         bool ISubseaItemAdapter.IsLoopToRiserThroughPiggingPossible(QFieldDevComponent thisItem)
             => _subseaComponent.IsLoopToRiserThroughPiggingPossible(thisItem);
@@ -171,9 +171,9 @@ namespace RalnoTo.Questor.Domain.Component
         bool ISubseaItemAdapter.SubseaMultiphaseMeteringSelected =>
             _subseaProperties["MultiphaseMetering"].ToBoolean();
 
-        double ISubseaItemAdapter.OilDensity_API => _subseaProperties["OilDensity"].ToDouble(QUnitID.API);
+        double ISubseaItemAdapter.OilDensity_API => _subseaProperties["OilDensity"].ToDouble(QUnitID.Liquid_density_Degrees_API);
 
-        double ISubseaItemAdapter.GasMolecularWeight => _subseaProperties["GasMW"].ToDouble(QUnitID.Default);
+        double ISubseaItemAdapter.GasMolecularWeight => _subseaProperties["GasMW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         double ISubseaItemAdapter.Co2Content_pct => _subseaComponent.Adapter.Co2Content_pct;
 
@@ -249,7 +249,7 @@ namespace RalnoTo.Questor.Domain.Component
             // These reads must come after the recalculation above, so that the counts and totals
             // are the refreshed ones.
             var totalWellCount = _subseaProperties[wellsBasePropertyName].ToInt();
-            var totalLiquidFlow_bbl_per_day = _subseaProperties[flowBasePropertyName].ToDouble(QUnitID.bbl_per_day);
+            var totalLiquidFlow_bbl_per_day = _subseaProperties[flowBasePropertyName].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
             var liquidFlowPerWell_bbl_per_day = 0.0;
             // A well count of zero or less returns 0.0 instead of dividing. Otherwise the total is
@@ -288,7 +288,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             var totalWellCount = _subseaProperties[wellsBasePropertyName].ToInt();
-            var totalGasFlow_MMscf_per_day = _subseaProperties[flowBasePropertyName].ToDouble(QUnitID.MScfd);
+            var totalGasFlow_MMscf_per_day = _subseaProperties[flowBasePropertyName].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
 
             var gasFlowPerWell_MMscf_per_day = 0.0;
             // As with liquids, zero wells gives 0.0. Otherwise 30 MMscf/d over 6 wells gives 5 per

@@ -245,7 +245,7 @@ namespace RalnoTo.Questor.Domain.Component
                 GeneralTerminationType == TerminationTypeGeneral.RiserBase ||
                 GeneralTerminationType == TerminationTypeGeneral.TieIn)
             {
-                property.Parse(_Adapter.WaterDepthM, QUnitID.m);
+                property.Parse(_Adapter.WaterDepthM, QUnitID.Length_Metres);
             }
             else
             {
@@ -263,7 +263,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue property = _qPropTE["UmbilicalRiserLength"];
             if (NumberOfUmbilicalRisers > 0)
             {
-                property.Parse(RiserLength.CalculateRiserLengthM(TerminationTypeSpecific.DynamicBuoyancyModuleslesser50m, WaterDepthM, 0), QUnitID.m);
+                property.Parse(RiserLength.CalculateRiserLengthM(TerminationTypeSpecific.DynamicBuoyancyModuleslesser50m, WaterDepthM, 0), QUnitID.Length_Metres);
             }
             else
             {
@@ -401,7 +401,7 @@ namespace RalnoTo.Questor.Domain.Component
             // counted, for example in shallow water. It is null only when there is neither.
             if (numberOfRiserSystems > 0 || NumberOfUmbilicalRisers > 0)
             {
-                riserSystems.Parse(numberOfRiserSystems, QUnitID.Number);
+                riserSystems.Parse(numberOfRiserSystems, QUnitID.Dimensionless_Dimensionless);
             }
             else
             {
@@ -500,7 +500,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue property = _qPropTE["GasLiftRatio"];
             if (_qPropTE["GasLiftService"].ToBoolean())
             {
-                property.Parse(DefaultGasLiftRatioCUKPerBbl, QUnitID.CUKPerBbl);
+                property.Parse(DefaultGasLiftRatioCUKPerBbl, QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
             }
             else
             {
@@ -520,8 +520,8 @@ namespace RalnoTo.Questor.Domain.Component
                 // Flowrate is the gas lift ratio times the gross liquid flow, divided by one
                 // million. For example, a ratio of 600 with 50,000 bbl/d gives 600 × 50,000 /
                 // 1,000,000 = 30 mmscf/d.
-                double flowrate = _qPropTE["GasLiftRatio"].ToDouble(QUnitID.CUKPerBbl) * _Adapter.GrossLiquidFlowBblPerDay / 1000000.0; // Need mmscf/d
-                property.Parse(flowrate, QUnitID.mmscfPerDay);
+                double flowrate = _qPropTE["GasLiftRatio"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel) * _Adapter.GrossLiquidFlowBblPerDay / 1000000.0; // Need mmscf/d
+                property.Parse(flowrate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
             else
             {
@@ -560,7 +560,7 @@ namespace RalnoTo.Questor.Domain.Component
             double weightForInboundLines = TechnicalDatabase.GetItemFromTable(DataItem.LookupTableMainStructureWeight,
                                                                               TotalInboundFlowlineConnections,
                                                                               (int)DataItem.LookupTableNumberOfTerminationsColumn,
-                                                                              QUnitID.Number,
+                                                                              QUnitID.Dimensionless_Dimensionless,
                                                                               (int)DataItem.LookupTableWeightColumn,
                                                                               args.RequiredUnit);
             double additionalWeightForHippsLines = 0;
@@ -585,7 +585,7 @@ namespace RalnoTo.Questor.Domain.Component
                 weight = TechnicalDatabase.GetItemFromTable(DataItem.LookupTableMainStructureWeight,
                                                             TotalInboundFlowlineConnections,
                                                             (int)DataItem.LookupTableNumberOfTerminationsColumn,
-                                                            QUnitID.Number,
+                                                            QUnitID.Dimensionless_Dimensionless,
                                                             (int)DataItem.LookupTableFrameTrawlPilesWeightColumn,
                                                             args.RequiredUnit);
             }
@@ -621,7 +621,7 @@ namespace RalnoTo.Questor.Domain.Component
             double weight = TechnicalDatabase.GetItemFromTable(DataItem.LookupTableMainStructureWeight,
                                                                TotalInboundFlowlineConnections,
                                                                (int)DataItem.LookupTableNumberOfTerminationsColumn,
-                                                               QUnitID.Number,
+                                                               QUnitID.Dimensionless_Dimensionless,
                                                                whichPilesItem,
                                                                args.RequiredUnit);
 
@@ -660,7 +660,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                                         designPressure),
                     0
                 );
-                return CoreUnitDatabase.Convert(QUnitCategoryID.Structure, QUnitID.te, args.RequiredUnit, quantity);
+                return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, quantity);
             }
 
             return 0;
@@ -696,7 +696,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                                         designPressure),
                     0
                 );
-                return CoreUnitDatabase.Convert(QUnitCategoryID.Structure, QUnitID.te, args.RequiredUnit, quantity);
+                return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, quantity);
             }
 
             return 0;
@@ -730,7 +730,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                                         designPressure),
                     0
                 );
-                return CoreUnitDatabase.Convert(QUnitCategoryID.Structure, QUnitID.te, args.RequiredUnit, quantity);
+                return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, quantity);
             }
 
             return 0;
@@ -765,7 +765,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                                         designPressure),
                     0
                 );
-                return CoreUnitDatabase.Convert(QUnitCategoryID.Structure, QUnitID.te, args.RequiredUnit, quantity);
+                return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, quantity);
             }
 
             return 0;
@@ -802,7 +802,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                                         gasOilRatio,
                                                                         designPressure),
                     0);
-                return CoreUnitDatabase.Convert(QUnitCategoryID.Structure, QUnitID.te, args.RequiredUnit, quantity);
+                return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, quantity);
             }
 
             return 0;
@@ -829,25 +829,25 @@ namespace RalnoTo.Questor.Domain.Component
         double CalculateCostQuantityMppPiles(CostCalculationArgs args)
         {
             double weight = SubseaMultiphasePump?.PilesWeight_te ?? 0;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Structure, QUnitID.te, args.RequiredUnit, weight);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, weight);
         }
 
         double CalculateCostQuantityMppProtectionStructure(CostCalculationArgs args)
         {
             double weight = SubseaMultiphasePump?.ProtectionStructureWeight_te ?? 0;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Structure, QUnitID.te, args.RequiredUnit, weight);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, weight);
         }
 
         double CalculateCostQuantityMppPumpStationFrame(CostCalculationArgs args)
         {
             double weight = SubseaMultiphasePump?.FrameWeight_te ?? 0;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Structure, QUnitID.te, args.RequiredUnit, weight);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, weight);
         }
 
         double CalculateCostQuantityMppPumpStationPipingAndValves(CostCalculationArgs args)
         {
             double weight = SubseaMultiphasePump?.PipingAndValvesWeight_te ?? 0;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Structure, QUnitID.te, args.RequiredUnit, weight);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, weight);
         }
 
         double CalculateCostQuantityMppPumpsAndMotors(CostCalculationArgs args)
@@ -1133,10 +1133,10 @@ namespace RalnoTo.Questor.Domain.Component
             // Tie-ins have no main structure, protection or piles section.
             if (!IsSubseaTieIn)
             {
-                qCostValue = _qcvalRoot.AddLineItem("MainStructureTotal", "Main structure", QCostValue.QCostValueType.SectionNode, QUnitCategoryID.Structure);
-                qCostValue.AddLineItem("MainStructure", "Structure", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
-                qCostValue.AddLineItem("MainProtectionStructure", "Protection structure", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
-                qCostValue.AddLineItem("MainPiles", "Piles", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
+                qCostValue = _qcvalRoot.AddLineItem("MainStructureTotal", "Main structure", QCostValue.QCostValueType.SectionNode, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MainStructure", "Structure", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MainProtectionStructure", "Protection structure", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MainPiles", "Piles", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
             }
 
             if (IncludePipingAndValvesCostSheetSection())
@@ -1156,38 +1156,38 @@ namespace RalnoTo.Questor.Domain.Component
                     "ManifoldPipeValves", 
                     title, 
                     QCostValue.QCostValueType.SectionNode, 
-                    QUnitCategoryID.Structure);
+                    QUnitCategoryID.MassLarge);
 
                 // Each piping and valves line is added only when its tonnage is above zero. The
                 // tonnages are recomputed from the flowline counts each time they are read.
                 if (PipeValvesProductionWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesProduction", "Production", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
+                    qCostValue.AddLineItem("ManifoldPipeValvesProduction", "Production", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesWaterInjectionWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesWaterInjection", "Water injection", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
+                    qCostValue.AddLineItem("ManifoldPipeValvesWaterInjection", "Water injection", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesGasInjectionWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesGasInjection", "Gas injection", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
+                    qCostValue.AddLineItem("ManifoldPipeValvesGasInjection", "Gas injection", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesTestWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesTest", "Test", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
+                    qCostValue.AddLineItem("ManifoldPipeValvesTest", "Test", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesWellGasLiftWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesGasLift", "Well gas lift", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
+                    qCostValue.AddLineItem("ManifoldPipeValvesGasLift", "Well gas lift", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesRiserBaseGasLiftWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesRiserBaseGasLift", "Riser base gas lift", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
+                    qCostValue.AddLineItem("ManifoldPipeValvesRiserBaseGasLift", "Riser base gas lift", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
                 }
             }
 
@@ -1196,16 +1196,16 @@ namespace RalnoTo.Questor.Domain.Component
             // when the pump is absent.
             if (Type == SubseaConfigItemType.ComminglingManifold && SubseaMultiphasePump != null)
             {
-                qCostValue = _qcvalRoot.AddLineItem("MppSection", "Multiphase pumping", QCostValue.QCostValueType.SectionNode, QUnitCategoryID.Structure);
-                qCostValue.AddLineItem("MppPiles", "Piles", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
-                qCostValue.AddLineItem("MppProtectionStructure", "Protection structure", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
-                qCostValue.AddLineItem("MppPumpStationFrame", "Pump station steel frame", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
-                qCostValue.AddLineItem("MppPumpStationPipingAndValves", "Pump station steel piping and valves", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Structure);
-                qCostValue.AddLineItem("MppPumpsAndMotors", "Pumps and motors including spares", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
-                qCostValue.AddLineItem("MppSubseaControlModule", "Subsea control module including spare", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
-                qCostValue.AddLineItem("MppSubseaStepDownTransformer", "Subsea step-down transformer", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
-                qCostValue.AddLineItem("MppSubseaVariableSpeedDrive", "Subsea variable speed drive", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
-                qCostValue.AddLineItem("MppDesignAndQa", "Design and QA", QCostValue.QCostValueType.CostOnlyDataNode, QUnitCategoryID.Number);
+                qCostValue = _qcvalRoot.AddLineItem("MppSection", "Multiphase pumping", QCostValue.QCostValueType.SectionNode, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppPiles", "Piles", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppProtectionStructure", "Protection structure", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppPumpStationFrame", "Pump station steel frame", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppPumpStationPipingAndValves", "Pump station steel piping and valves", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppPumpsAndMotors", "Pumps and motors including spares", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                qCostValue.AddLineItem("MppSubseaControlModule", "Subsea control module including spare", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                qCostValue.AddLineItem("MppSubseaStepDownTransformer", "Subsea step-down transformer", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                qCostValue.AddLineItem("MppSubseaVariableSpeedDrive", "Subsea variable speed drive", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                qCostValue.AddLineItem("MppDesignAndQa", "Design and QA", QCostValue.QCostValueType.CostOnlyDataNode, QUnitCategoryID.Dimensionless);
             }
 
             if (IncludeConnectorsCostSheetSection())
@@ -1214,88 +1214,88 @@ namespace RalnoTo.Questor.Domain.Component
                     "FlowlineConnectors", 
                     "Connectors / hubs", 
                     QCostValue.QCostValueType.SectionNode, 
-                    QUnitCategoryID.Number);
+                    QUnitCategoryID.Dimensionless);
 
                 // Where possible, avoid adding empty sections on the cost sheet
                 if (FlowConnTwoinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwoin", Connectors.CostItemDisplayName(2), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnTwoin", Connectors.CostItemDisplayName(2), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThreeinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThreein", Connectors.CostItemDisplayName(3), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnThreein", Connectors.CostItemDisplayName(3), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnFourinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnFourin", Connectors.CostItemDisplayName(4), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnFourin", Connectors.CostItemDisplayName(4), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnSixinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnSixin", Connectors.CostItemDisplayName(6), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnSixin", Connectors.CostItemDisplayName(6), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnEightinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnEightin", Connectors.CostItemDisplayName(8), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnEightin", Connectors.CostItemDisplayName(8), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTeninCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTenin", Connectors.CostItemDisplayName(10), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnTenin", Connectors.CostItemDisplayName(10), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwelveinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwelvein", Connectors.CostItemDisplayName(12), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnTwelvein", Connectors.CostItemDisplayName(12), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnFourteeninCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnFourteenin", Connectors.CostItemDisplayName(14), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnFourteenin", Connectors.CostItemDisplayName(14), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnSixteeninCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnSixteenin", Connectors.CostItemDisplayName(16), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnSixteenin", Connectors.CostItemDisplayName(16), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnEighteeninCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnEighteenin", Connectors.CostItemDisplayName(18), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnEighteenin", Connectors.CostItemDisplayName(18), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentyinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentyin", Connectors.CostItemDisplayName(20), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnTwentyin", Connectors.CostItemDisplayName(20), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentyTwoinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentyTwoin", Connectors.CostItemDisplayName(22), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnTwentyTwoin", Connectors.CostItemDisplayName(22), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentyFourinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentyFourin", Connectors.CostItemDisplayName(24), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnTwentyFourin", Connectors.CostItemDisplayName(24), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentySixinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentySixin", Connectors.CostItemDisplayName(26), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnTwentySixin", Connectors.CostItemDisplayName(26), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentyEightinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentyEightin", Connectors.CostItemDisplayName(28), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnTwentyEightin", Connectors.CostItemDisplayName(28), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThirtyinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThirtyin", Connectors.CostItemDisplayName(30), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnThirtyin", Connectors.CostItemDisplayName(30), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThirtyTwoinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThirtyTwoin", Connectors.CostItemDisplayName(32), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnThirtyTwoin", Connectors.CostItemDisplayName(32), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThirtyFourinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThirtyFourin", Connectors.CostItemDisplayName(34), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnThirtyFourin", Connectors.CostItemDisplayName(34), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThirtySixinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThirtySixin", Connectors.CostItemDisplayName(36), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnThirtySixin", Connectors.CostItemDisplayName(36), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnUmbilicalConnectorsCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnUmbilicalConnectors", "Umbilical connectors", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("FlowConnUmbilicalConnectors", "Umbilical connectors", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
             }
 
@@ -1303,14 +1303,14 @@ namespace RalnoTo.Questor.Domain.Component
             // Do not include control or manifold HIPPS in tie-in manifolds
             if (!IsSubseaTieIn)
             {
-                qCostValue = _qcvalRoot.AddLineItem("ControlTesting", "Control", QCostValue.QCostValueType.SectionNode, QUnitCategoryID.Number);
+                qCostValue = _qcvalRoot.AddLineItem("ControlTesting", "Control", QCostValue.QCostValueType.SectionNode, QUnitCategoryID.Dimensionless);
                 if (IsSubseaDistributionUnitSelected)
                 {
-                    qCostValue.AddLineItem("SubseaDistributionUnit", "Subsea distribution unit", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Number);
+                    qCostValue.AddLineItem("SubseaDistributionUnit", "Subsea distribution unit", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
                 }
                 // Subsea controls is a cost-only node. Its value comes from
                 // CalculateCostOnlySubseaControls, not from a quantity times a unit rate.
-                qCostValue.AddLineItem("SubseaControls", "Subsea controls", QCostValue.QCostValueType.CostOnlyDataNode, QUnitCategoryID.Number);
+                qCostValue.AddLineItem("SubseaControls", "Subsea controls", QCostValue.QCostValueType.CostOnlyDataNode, QUnitCategoryID.Dimensionless);
 
                 _hippsHandler.AddHippsCostSection(IsHippsSelected);
             }
@@ -1370,7 +1370,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityProductionPipingAndValves(new CostCalculationArgs(QUnitID.te, string.Empty));
+                double quantity = CalculateCostQuantityProductionPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
                 return quantity;
             }
         }
@@ -1379,7 +1379,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityTestServicePipingAndValves(new CostCalculationArgs(QUnitID.te, string.Empty));
+                double quantity = CalculateCostQuantityTestServicePipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
                 return quantity;
             }
         }
@@ -1388,7 +1388,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityWellGasLiftPipingAndValves(new CostCalculationArgs(QUnitID.te, string.Empty));
+                double quantity = CalculateCostQuantityWellGasLiftPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
                 return quantity;
             }
         }
@@ -1397,7 +1397,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityRiserBaseGasLiftPipingAndValves(new CostCalculationArgs(QUnitID.te, string.Empty));
+                double quantity = CalculateCostQuantityRiserBaseGasLiftPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
                 return quantity;
             }
         }
@@ -1406,7 +1406,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityGasInjectionPipingAndValves(new CostCalculationArgs(QUnitID.te, string.Empty));
+                double quantity = CalculateCostQuantityGasInjectionPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
                 return quantity;
             }
         }
@@ -1415,7 +1415,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityWaterInjectionPipingAndValves(new CostCalculationArgs(QUnitID.te, string.Empty));
+                double quantity = CalculateCostQuantityWaterInjectionPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
                 return quantity;
             }
         }
@@ -1756,10 +1756,10 @@ namespace RalnoTo.Questor.Domain.Component
             QUnitID requiredUnit)
         {
             double materialRate = CostDatabase.GetItem(materialUnitRateDataItem, requiredUnit);
-            double labourRate = CostDatabase.GetItem(labourRateDataItem, QUnitID.ManHourPerDay);
-            double fabricationRateMetric = CostDatabase.GetItem(fabricationRateDataItem, QUnitID.PerTe) ;
+            double labourRate = CostDatabase.GetItem(labourRateDataItem, QUnitID.Man_time_Man_hours);
+            double fabricationRateMetric = CostDatabase.GetItem(fabricationRateDataItem, QUnitID.Mass_Tonnes) ;
             double hoursPerHundred = fabricationRateMetric * labourRate;
-            double preferenceValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, requiredUnit, QUnitID.te, hoursPerHundred);
+            double preferenceValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, requiredUnit, QUnitID.Mass_Tonnes, hoursPerHundred);
             double result = materialRate + preferenceValue;
             return result;
         }
@@ -1855,9 +1855,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             materialRate *= materialCostFactor;
 
-            double labourRate = CostDatabase.GetItem(labourRateDataItem, QUnitID.ManHourPerDay);
-            double fabricationRateMetric = CostDatabase.GetItem(fabricationRateDataItem, QUnitID.PerTe);
-            double normalisationFactor = CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, QUnitID.te, requiredUnit, 1.0);
+            double labourRate = CostDatabase.GetItem(labourRateDataItem, QUnitID.Man_time_Man_hours);
+            double fabricationRateMetric = CostDatabase.GetItem(fabricationRateDataItem, QUnitID.Mass_Tonnes);
+            double normalisationFactor = CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, QUnitID.Mass_Tonnes, requiredUnit, 1.0);
             double hoursPerTonne = fabricationRateMetric * labourRate / normalisationFactor;
             return materialRate + hoursPerTonne;
         }
@@ -2432,15 +2432,15 @@ namespace RalnoTo.Questor.Domain.Component
                 ((IQTechnicalEngine)gasLiftLineSubComponent).Calculate();
 
                 // Set up a pseudo flowline for the gas-lift service:
-                qPropGasLiftLine["PipelineTemperature"].Parse(DefaultGasLiftTemperatureC, QUnitID.C);
+                qPropGasLiftLine["PipelineTemperature"].Parse(DefaultGasLiftTemperatureC, QUnitID.Temperature_Degrees_Centigrade);
 
                 // Gas flow and total gas flow both take the manifold's gas lift flowrate, so the
                 // service must have been calculated first.
-                double gasLiftFlowrate = _qPropTE["GasLiftFlowrate"].ToDouble(QUnitID.mmscfPerDay);
-                qPropGasLiftLine["GasFlow"].Parse(gasLiftFlowrate, QUnitID.mmscfPerDay);
-                qPropGasLiftLine["TotalGasFlow"].Parse(gasLiftFlowrate, QUnitID.mmscfPerDay);
+                double gasLiftFlowrate = _qPropTE["GasLiftFlowrate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                qPropGasLiftLine["GasFlow"].Parse(gasLiftFlowrate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                qPropGasLiftLine["TotalGasFlow"].Parse(gasLiftFlowrate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 
-                qPropGasLiftLine["PressureIn"].Parse(DefaultGasLiftMaximumPressureBara, QUnitID.Barg);
+                qPropGasLiftLine["PressureIn"].Parse(DefaultGasLiftMaximumPressureBara, QUnitID.Design_pressure_Bar_gauge);
                 
                 ((SubseaFlowline)gasLiftLineSubComponent).CalculateNonHippsMaximumPressureForDesignBara();
                 
@@ -2564,12 +2564,12 @@ namespace RalnoTo.Questor.Domain.Component
         
         internal double UmbilicalRiserLengthM
         {
-            get { return _qPropTE["UmbilicalRiserLength"].ToDouble(QUnitID.m); }
+            get { return _qPropTE["UmbilicalRiserLength"].ToDouble(QUnitID.Length_Metres); }
         }
 
         internal double WaterDepthM
         {
-            get { return _qPropTE["WaterDepth"].ToDouble(QUnitID.m); }
+            get { return _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres); }
         }
 
         internal bool IsHippsSelected
@@ -2732,7 +2732,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         double ILinkEndNode.WaterDepthM
         {
-            get { return _qPropTE["WaterDepth"].ToDouble(QUnitID.m); }
+            get { return _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres); }
         }
 
         #endregion

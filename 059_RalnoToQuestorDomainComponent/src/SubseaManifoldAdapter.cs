@@ -40,10 +40,10 @@ namespace RalnoTo.Questor.Domain.Component
         bool ISubseaManifoldAdapter.IsHippsSelected => _subseaProperties["Hipps"].ToBoolean();
 
         // Assumed units of km here
-        double ISubseaManifoldAdapter.HippsMinimumFlowlineLengthKm => _subseaProperties["HippsMinimumFlowlineLength"].ToDouble(QUnitID.Km);
+        double ISubseaManifoldAdapter.HippsMinimumFlowlineLengthKm => _subseaProperties["HippsMinimumFlowlineLength"].ToDouble(QUnitID.Length_Kilometres);
 
         // Assumed units of Bara here
-        double ISubseaManifoldAdapter.WellheadShutInPressureBara => _subseaProperties["WellheadShutInPressure"].ToDouble(QUnitID.bara);
+        double ISubseaManifoldAdapter.WellheadShutInPressureBara => _subseaProperties["WellheadShutInPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
 
         bool ISubseaManifoldAdapter.RetrievableModules => _subseaProperties["RetrievableModules"].ToBoolean();
 
@@ -75,7 +75,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         SoilCondition ISubseaManifoldAdapter.SoilCondition => (SoilCondition)_subseaProperties["SoilCondition"].ToInt();
 
-        double ISubseaManifoldAdapter.DesignPressurePsig => _subseaProperties["DesignPressure"].ToDouble(QUnitID.Psig);
+        double ISubseaManifoldAdapter.DesignPressurePsig => _subseaProperties["DesignPressure"].ToDouble(QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
 
         double ISubseaManifoldAdapter.GasOilRatioScfPerBbl
         {
@@ -86,15 +86,15 @@ namespace RalnoTo.Questor.Domain.Component
                 // double division does not throw.
                 if (!_subseaProperties["MainProduct"].ToBoolean())
                 {
-                    var lgr = _subseaProperties["LGR"].ToDouble(QUnitID.scf_per_Mbbl);
+                    var lgr = _subseaProperties["LGR"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet);
                     return 1e6 / lgr;
                 }
 
-                return _subseaProperties["GOR"].ToDouble(QUnitID.scf_per_bbl);
+                return _subseaProperties["GOR"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
             }
         }
 
-        double ISubseaManifoldAdapter.WaterDepthM => _subseaProperties["WaterDepth"].ToDouble(QUnitID.Meters);
+        double ISubseaManifoldAdapter.WaterDepthM => _subseaProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
 
         TerminationTypeSpecific ISubseaManifoldAdapter.DefaultTerminationSpecificType
            => (TerminationTypeSpecific)_subseaProperties["SubseaTerminationTypeSpecific"].ToInt();
@@ -117,15 +117,15 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         double ISubseaManifoldAdapter.GrossLiquidFlowBblPerDay
             => _subseaComponent.GrossLiquidsFlowrateFromHCLiquidFlowrate(
-                _subseaProperties["ProductionHCLiquidFlow"].ToDouble(QUnitID.bbl_per_day));
+                _subseaProperties["ProductionHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day));
 
         double ISubseaManifoldAdapter.GasLiftPressureAtTieInPointBara
-            => _subseaProperties["GasLiftTopOfRiserPressure"].ToDouble(QUnitID.bara);
+            => _subseaProperties["GasLiftTopOfRiserPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
 
         PipeSize.Material ISubseaManifoldAdapter.DefaultGasLiftMaterial
             => (PipeSize.Material)_subseaProperties["GasLiftFlowlineMaterial"].ToInt();
 
-        double ISubseaManifoldAdapter.OilDensity_API => _subseaProperties["OilDensity"].ToDouble(QUnitID.API);
+        double ISubseaManifoldAdapter.OilDensity_API => _subseaProperties["OilDensity"].ToDouble(QUnitID.Liquid_density_Degrees_API);
 
         /// <summary>
         /// The acid-gas contents come from the component's own Adapter rather than from the
@@ -169,7 +169,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         bool ISubseaManifoldAdapter.WellGasLift => _subseaProperties["GasLiftService"].ToBoolean();
 
-        double ISubseaManifoldAdapter.GasMolecularWeight => _subseaProperties["GasMW"].ToDouble(QUnitID.Default);
+        double ISubseaManifoldAdapter.GasMolecularWeight => _subseaProperties["GasMW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         double ISubseaManifoldAdapter.GetUmbilicalDistanceToTieBack_km(SubseaManifold manifold) =>
             _subseaComponent.GetUmbilicalDistanceToTieBack_km(manifold);

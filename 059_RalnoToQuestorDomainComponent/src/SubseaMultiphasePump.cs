@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Core.Technical.Process.SeaWater;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
 
@@ -42,7 +41,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         internal class MppVoltageList_kV : ValueOptionList<SubseaMultiphasePumpVoltage>
         {
-            public MppVoltageList_kV() : base(QUnitCategoryID.Voltage, QUnitID.volt_Volt, _voltage_kV){}
+            public MppVoltageList_kV() : base(QUnitCategoryID.Voltage, QUnitID.Voltage_kiloVolts, _voltage_kV){}
             private static readonly IReadOnlyDictionary<SubseaMultiphasePumpVoltage, double> _voltage_kV = new Dictionary<SubseaMultiphasePumpVoltage, double>
             {
                 {SubseaMultiphasePumpVoltage.v006_6, 6.6},
@@ -99,9 +98,9 @@ namespace RalnoTo.Questor.Domain.Component
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
                         QCol.StationPower,
-                        QUnitID.megawatt_MW,
+                        QUnitID.Mechanical_power_Megawatts,
                         QCol.StationPumpWeight,
-                        QUnitID.tonne_metric);
+                        QUnitID.Mass_Tonnes);
                 }
                 return 0.0;
             }
@@ -119,9 +118,9 @@ namespace RalnoTo.Questor.Domain.Component
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
                         QCol.StationPower,
-                        QUnitID.megawatt_MW,
+                        QUnitID.Mechanical_power_Megawatts,
                         QCol.StationMotorWeight,
-                            QUnitID.tonne_metric);
+                            QUnitID.Mass_Tonnes);
                 }
                 return 0.0;
             }
@@ -139,9 +138,9 @@ namespace RalnoTo.Questor.Domain.Component
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
                         QCol.StationPower,
-                        QUnitID.megawatt_MW,
+                        QUnitID.Mechanical_power_Megawatts,
                         QCol.StationPumpModuleFrameWeight,
-                        QUnitID.tonne_metric);
+                        QUnitID.Mass_Tonnes);
                 }
                 return 0.0;
             }
@@ -159,9 +158,9 @@ namespace RalnoTo.Questor.Domain.Component
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
                         QCol.StationPower,
-                        QUnitID.megawatt_MW,
+                        QUnitID.Mechanical_power_Megawatts,
                         QCol.StationFrameWeight,
-                        QUnitID.tonne_metric);
+                        QUnitID.Mass_Tonnes);
 
                     // A factor of 1.0 means each extra pump in a train adds one full frame weight.
                     double DBFrameWeightPerPumpTrain_te = DBFrameWeight_te * 1.0;
@@ -187,9 +186,9 @@ namespace RalnoTo.Questor.Domain.Component
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
                         QCol.StationPower,
-                        QUnitID.megawatt_MW,
+                        QUnitID.Mechanical_power_Megawatts,
                         QCol.StationPipingAndValvesWeight,
-                        QUnitID.tonne_metric);
+                        QUnitID.Mass_Tonnes);
                 }
                 return 0.0;
             }
@@ -207,7 +206,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Weight of a single module, a fixed table value that does not depend on pump power or
         /// count.
         /// </summary>
-        public double SubseaControlModuleWeight_te => TechnicalDatabase.GetItem(TabSSMPPStation.tblSubseaControlModuleWeight, QUnitID.tonne_metric);
+        public double SubseaControlModuleWeight_te => TechnicalDatabase.GetItem(TabSSMPPStation.tblSubseaControlModuleWeight, QUnitID.Mass_Tonnes);
 
         /// <summary>
         /// Strictly above 20 km, so an umbilical of exactly 20 km gets no transformers.
@@ -259,9 +258,9 @@ namespace RalnoTo.Questor.Domain.Component
                     TabSSMPPStructure.tblPilesWeight,
                     PumpStationWeight_te,
                     QCol.StationWeight,
-                    QUnitID.tonne_metric,
+                    QUnitID.Mass_Tonnes,
                     dataItem,
-                    QUnitID.tonne_metric);
+                    QUnitID.Mass_Tonnes);
             }
         }
 
@@ -277,9 +276,9 @@ namespace RalnoTo.Questor.Domain.Component
                         TabSSMPPStructure.tblPilesWeight,
                         PumpStationWeight_te,
                         QCol.StationWeight,
-                        QUnitID.tonne_metric,
+                        QUnitID.Mass_Tonnes,
                         TabSSMPPStructure.tblProtectionFrameWeight,
-                        QUnitID.tonne_metric);
+                        QUnitID.Mass_Tonnes);
                 }
                 return 0.0;
             }
@@ -339,9 +338,9 @@ namespace RalnoTo.Questor.Domain.Component
                     TabSSMPPDesProjMan.tblDesProjMan,
                     NonSparePumpCount,
                     QCol.Wells,
-                    QUnitID.Unitless,
+                    QUnitID.Dimensionless_Dimensionless,
                     tableDefinition,
-                    QUnitID.personhour_person_hr);
+                    QUnitID.Man_time_Man_hours);
             }
         } 
 
@@ -349,9 +348,9 @@ namespace RalnoTo.Questor.Domain.Component
             TabSSMPPDesProjMan.tblDesProjMan,
             NonSparePumpCount,
             QCol.Wells,
-            QUnitID.Unitless,
+            QUnitID.Dimensionless_Dimensionless,
             TabSSMPPDesProjMan.tblProjectManagement,
-            QUnitID.personhour_person_hr);
+            QUnitID.Man_time_Man_hours);
 
         #endregion Q-Engineering
 
@@ -374,7 +373,7 @@ namespace RalnoTo.Questor.Domain.Component
                 TabSSMPPPumpMotor.tblPumpMotorUnitRate,
                 PowerPerPump_MW,
                 QCol.SEAP,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 QCol.PumpMotorUnitCost,
                 requiredUnit);
 
@@ -396,7 +395,7 @@ namespace RalnoTo.Questor.Domain.Component
                 TabSSMPPPumpTransformer.tblStepDownTransformerUnitRate,
                 PowerPerPump_MW,
                 QCol.SEAP,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 QCol.StepDownTransformerUnitCost,
                 requiredUnit);
 
@@ -405,7 +404,7 @@ namespace RalnoTo.Questor.Domain.Component
                 TabSSMPPDrive.tblVariableSpeedDriveUnitRate,
                 PowerPerPump_MW,
                 QCol.SEAP,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 QCol.VariableSpeedDriveUnitCost,
                 requiredUnit);
 
@@ -417,7 +416,7 @@ namespace RalnoTo.Questor.Domain.Component
                 TabSSTXMPPControl.tblMasterControlStationWeightList,
                 totalMultiphasePumpingPower_MW,
                 QCol.MasterControlStationPower,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 QCol.MasterControlStationWeight,
                 unit);
 
@@ -429,9 +428,9 @@ namespace RalnoTo.Questor.Domain.Component
                 tblSSTXMPPControl.MSCInvCostList,
                 totalMultiphasePumpingPower_MW,
                 QCol.MasterControlStationPower,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 QCol.MasterControlStationCost,
-                QUnitID.Unitless);
+                QUnitID.Dimensionless_Dimensionless);
 
         /// <summary>
         /// Hydraulic power unit and umbilical termination values come from the master control
@@ -442,7 +441,7 @@ namespace RalnoTo.Questor.Domain.Component
                 TabSSTXMPPControl.tblMasterControlStationWeightList,
                 TotalPumpPower_MW,
                 QCol.MasterControlStationPower,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 QCol.HydraulicPowerUnitWeight,
                 unit);
 
@@ -451,16 +450,16 @@ namespace RalnoTo.Questor.Domain.Component
                 tblSSTXMPPControl.MSCInvCostList,
                 TotalPumpPower_MW,
                 QCol.MasterControlStationPower,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 QCol.HydraulicPowerUnitCost,
-                QUnitID.Unitless);
+                QUnitID.Dimensionless_Dimensionless);
 
         public double TopsidesUmbilicalTerminationUnitWeight_unit(QUnitID unit) =>
             JetDBReader.Technical.GetItemFromTable<TabSSTXMPPControl>(
                 TabSSTXMPPControl.tblMasterControlStationWeightList,
                 TotalPumpPower_MW,
                 QCol.MasterControlStationPower,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 QCol.UmbilicalTerminationUnitWeight,
                 unit);
 
@@ -469,9 +468,9 @@ namespace RalnoTo.Questor.Domain.Component
                 tblSSTXMPPControl.MSCInvCostList,
                 TotalPumpPower_MW,
                 QCol.MasterControlStationPower,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 QCol.UmbilicalTerminationUnitCost,
-                QUnitID.Unitless);
+                QUnitID.Dimensionless_Dimensionless);
 
         //Topsides Cost - Equipment - Processing
         public double TopsidesStepUpTransformerWeight_unit(QUnitID unit) =>
@@ -479,7 +478,7 @@ namespace RalnoTo.Questor.Domain.Component
                 TabSSTXMPPPowerSupply.tblSuppliesWeightList,
                 PowerPerPump_MW,
                 QCol.SEAP,
-                QUnitID.megawatt_MW,
+                QUnitID.Mechanical_power_Megawatts,
                 TabSSTXMPPPowerSupply.tblStepUpTransformerWeightList,
                 unit) * TransformerCount;
 
@@ -487,7 +486,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Rate per MW × power per pump × transformer count. Example: 2.0 per MW, 5 MW, 3
         /// transformers gives 30. Zero when no transformers are required.
         /// </summary>
-        public double TopsidesStepUpTransformerCost => CostDatabase.GetItem(tblSSTXMPPEquipment.tblTransformerCP, QUnitID.megawatt_MW) * PowerPerPump_MW * TransformerCount;
+        public double TopsidesStepUpTransformerCost => CostDatabase.GetItem(tblSSTXMPPEquipment.tblTransformerCP, QUnitID.Mechanical_power_Megawatts) * PowerPerPump_MW * TransformerCount;
 
         public double TopsidesVariableSpeedDriveWeight_unit(QUnitID unit)
         {
@@ -499,7 +498,7 @@ namespace RalnoTo.Questor.Domain.Component
                     TabSSTXMPPPowerSupply.tblSuppliesWeightList,
                     PowerPerPump_MW,
                     QCol.SEAP,
-                    QUnitID.megawatt_MW,
+                    QUnitID.Mechanical_power_Megawatts,
                     TabSSTXMPPPowerSupply.tblVariableSpeedDriveWeightList,
                     unit) * VariableSpeedDriveCount;
             }
@@ -516,9 +515,9 @@ namespace RalnoTo.Questor.Domain.Component
                         tblSSTXMPPDrive.InvCostList,
                         PowerPerPump_MW,
                         QCol.SEAP,
-                        QUnitID.megawatt_MW,
+                        QUnitID.Mechanical_power_Megawatts,
                         tblSSTXMPPDrive.DriveCost,
-                        QUnitID.Unitless) * VariableSpeedDriveCount;
+                        QUnitID.Dimensionless_Dimensionless) * VariableSpeedDriveCount;
                 }
                 return 0.0;
             }

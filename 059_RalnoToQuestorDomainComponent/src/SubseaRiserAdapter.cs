@@ -53,14 +53,14 @@ namespace RalnoTo.Questor.Domain.Component
 
         int ISubseaRiserAdapter.RiserOpticalSignalCableNumber => _subseaComponent.CalculateRiserOpticalSignalCableNumber();
 
-        double ISubseaRiserAdapter.DesignPressurePsig => _subseaProperties["DesignPressure"].ToDouble(QUnitID.Psig);
+        double ISubseaRiserAdapter.DesignPressurePsig => _subseaProperties["DesignPressure"].ToDouble(QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
 
         TerminationTypeSpecific ISubseaRiserAdapter.SubseaTerminationTypeSpecific => _subseaComponent.SubseaTerminationTypeSpecific;
 
         int ISubseaRiserAdapter.ElectricalHeatingDehCableCount => _subseaComponent.GetElectricalHeatingDehCableCount();
 
         double ISubseaRiserAdapter.ElectricalHeatingDehVoltage_kV =>
-            _subseaProperties["ElectricalHeatingVoltageDeh"].ToDouble(QUnitID.kV);
+            _subseaProperties["ElectricalHeatingVoltageDeh"].ToDouble(QUnitID.Voltage_kiloVolts);
 
         double ISubseaRiserAdapter.ElectricalHeatingDehXsa_mm2
         {

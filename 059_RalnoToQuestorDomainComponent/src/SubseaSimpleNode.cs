@@ -47,7 +47,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Water depth is always taken from the adapter in meters, overwriting any stored
                 // value.
-                args.Result.Parse(args.Adapter.WaterDepthM, QUnitID.meter);
+                args.Result.Parse(args.Adapter.WaterDepthM, QUnitID.Length_Metres);
             }
 
             [QValueCalculation(PropertyName.IsUiLabelVisible)]
@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Gets water depth in meters.
         /// </summary>
-        double ILinkEndNode.WaterDepthM => _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.meter);
+        double ILinkEndNode.WaterDepthM => _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.Length_Metres);
 
         #endregion
 

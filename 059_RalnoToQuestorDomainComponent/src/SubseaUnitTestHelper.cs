@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Cladding comes from the material, not from the test inputs, so it must be set after
             // the material is assigned.
             var claddingThicknessMm = MaterialProperties.GetCladdingThicknessMm((Material)material.ToInt());
-            claddingThickness.Parse(claddingThicknessMm, QUnitID.LengthMillimeter);
+            claddingThickness.Parse(claddingThicknessMm, QUnitID.Length_Millimetres);
 
             // The weight is computed and parsed back in the same unit, so no conversion happens
             // between them.

@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Top-of-riser gas lift pressure, returned in bara.
         /// </summary>
         double IComponentGasLift.RequiredPressureBara =>
-		  _qPropTE["GasLiftTopOfRiserPressure"].ToDouble( QUnitID.Bara );
+		  _qPropTE["GasLiftTopOfRiserPressure"].ToDouble( QUnitID.Pressure_Bars_absolute );
 
 		/// <summary>
 		/// Gets the subsea reporting metrics.
@@ -299,10 +299,10 @@ namespace RalnoTo.Questor.Domain.Component
 		internal double GetTotalFlowBPD(ComponentMetricsSectionArgs args)
 		{
 			double hcLiquidFlowrateMbblDay =
-				_qPropTE[PropertyName.ProductionHCLiquidFlow].ToDouble(QUnitID.MbblPerDay);
-			double gasFlowrateMMscfDay = _qPropTE[PropertyName.ProductionGasFlow].ToDouble(QUnitID.MMscfPerDay);
-			double gasInjFlowrateMMscfDay = _qPropTE[PropertyName.GasInjectionFlow].ToDouble(QUnitID.MMscfPerDay);
-			double waterInjFlowrateMbblDay = _qPropTE[PropertyName.WaterInjectionFlow].ToDouble(QUnitID.MbblPerDay);
+				_qPropTE[PropertyName.ProductionHCLiquidFlow].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+			double gasFlowrateMMscfDay = _qPropTE[PropertyName.ProductionGasFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+			double gasInjFlowrateMMscfDay = _qPropTE[PropertyName.GasInjectionFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+			double waterInjFlowrateMbblDay = _qPropTE[PropertyName.WaterInjectionFlow].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 			double gasLiftFlowrateMMscfDay = 0;
 			// With gas lift service off, the gas lift term stays at zero.
 			if (_qPropTE[PropertyName.Inputs.GasLiftService].ToBoolean())
@@ -311,8 +311,8 @@ namespace RalnoTo.Questor.Domain.Component
 				// The per-well gas lift rate is taken as Mscf/day and scaled to MMscf/day to match
 				// the other gas terms. So 1,000 Mscf/day becomes 1 MMscf/day, and four producers
 				// then add 4 MMscf/day.
-				double gasPerWell = CoreUnitDatabase.Convert(QUnitCategoryID.StdGasVolumeFlowRate, QUnitID.MscfPerDay,
-					QUnitID.MMscfPerDay, WellGasLiftFlowRatePerWellMMScfPerDay);
+				double gasPerWell = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day,
+					QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, WellGasLiftFlowRatePerWellMMScfPerDay);
 				gasLiftFlowrateMMscfDay = numProdWells * gasPerWell;
 			}
 
@@ -362,7 +362,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				maxWaterDepth = Math.Max( maxWaterDepth, upstreamEnd.WaterDepthM );
 			}
-			double result = CoreUnitDatabase.Convert( QUnitCategoryID.WaterDepth, QUnitID.Meter, waterDepthDefaultUnitId,
+			double result = CoreUnitDatabase.Convert( QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, waterDepthDefaultUnitId,
 				maxWaterDepth );
 			return result;
 		}
@@ -380,7 +380,7 @@ namespace RalnoTo.Questor.Domain.Component
 					maxLinkLength = Math.Max( maxLinkLength, link.FlowlineLengthKm );
 				}
 			}
-			double result = CoreUnitDatabase.Convert( QUnitCategoryID.FieldLength, QUnitID.Kilometre,
+			double result = CoreUnitDatabase.Convert( QUnitCategoryID.LengthLong, QUnitID.Length_Kilometres,
 				linkLengthDefaultUnitId, maxLinkLength );
 			return result;
 		}
@@ -407,7 +407,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				double wellheadShutinPressurePsi =
-					_qPropTE[PropertyName.Inputs.WellheadShutInPressure].ToDouble( QUnitID.psig );
+					_qPropTE[PropertyName.Inputs.WellheadShutInPressure].ToDouble( QUnitID.Design_pressure_Pounds_per_square_inch_gauge );
 
 				// The threshold is inclusive, so a shut-in pressure of exactly 5,000 psig
 				// qualifies.

@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Domain.Component
                 materialInfo.MaterialTable,
                 tubeDiameter_in,
                 materialInfo.DiameterColumn,
-                QUnitID.inch_in,
+                QUnitID.Length_Inches,
                 materialInfo.UmbilicalCostColumn,
                 requiredUnit);
         }
@@ -62,7 +62,7 @@ namespace RalnoTo.Questor.Domain.Component
                 materialInfo.MaterialTable,
                 tubeDiameter_in,
                 materialInfo.DiameterColumn,
-                QUnitID.inch_in,
+                QUnitID.Length_Inches,
                 materialInfo.RiserCostColumn,
                 requiredUnit);
         }

@@ -274,7 +274,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The "00" format gives two-digit names: 1 becomes "Equipment01". These must match
                 // the strings in _lineItems exactly.
-                qcvalSubTotal.AddLineItem("Equipment" + i.ToString("00"), "Equipment " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.None);
+                qcvalSubTotal.AddLineItem("Equipment" + i.ToString("00"), "Equipment " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
             }
             qcvalSubTotal = qcvalBase.AddLineItem("FreightEquipment", "Freight", QCostValue.QCostValueType.Percent);
             // SubTotalEquipment is a child of Equipment, not of the root, so CostLineItem finds it
@@ -286,7 +286,7 @@ namespace RalnoTo.Questor.Domain.Component
             qcvalSubTotal = qcvalBase.AddLineItem("SubTotalMaterial", "Sub Total", QCostValue.QCostValueType.Total);
             for (int i = 1; i < (LineItemCountMaterial + 1); i++)
             {
-                qcvalSubTotal.AddLineItem("Material" + i.ToString("00"), "Material " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.None);
+                qcvalSubTotal.AddLineItem("Material" + i.ToString("00"), "Material " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
             }
             qcvalSubTotal = qcvalBase.AddLineItem("FreightMaterial", "Freight", QCostValue.QCostValueType.Percent);
             qcvalSubTotal.PercentageOf = "SubTotalMaterial";
@@ -294,19 +294,19 @@ namespace RalnoTo.Questor.Domain.Component
             qcvalBase = _qcvalRoot.AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.Total);
             for (int i = 1; i < (LineItemCountFabrication + 1); i++)
             {
-                qcvalBase.AddLineItem("Fabrication" + i.ToString("00"), "Fabrication " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.None);
+                qcvalBase.AddLineItem("Fabrication" + i.ToString("00"), "Fabrication " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
             }
 
             qcvalBase = _qcvalRoot.AddLineItem("Installation", "Installation", QCostValue.QCostValueType.Total);
             for (int i = 1; i < (LineItemCountInstallation + 1); i++)
             {
-                qcvalBase.AddLineItem("Installation" + i.ToString("00"), "Installation " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.None);
+                qcvalBase.AddLineItem("Installation" + i.ToString("00"), "Installation " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
             }
 
             // "DesignProjMan" is not in _lineItems. As a Total line, its index is never used.
             qcvalBase = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.Total);
-            qcvalBase.AddLineItem("Design", "Design", QCostValue.QCostValueType.Value, QUnitCategoryID.CostCategory);
-            qcvalBase.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Value, QUnitCategoryID.CostCategory);
+            qcvalBase.AddLineItem("Design", "Design", QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
+            qcvalBase.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
 
             // Must stay after the four cost groups and Design & Project management, and before
             // Insurance & Certification, since Cert and Insurance are percentages of it.
@@ -395,7 +395,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static class PropertyName
         {
-            [QValueDefinition(CreatedInVersion, "Created in version", QDefSet)]
+            [QValueDefinition(CreatedInVersion, "Created in version", QValueType.Text)]
             public const string CreatedInVersion = "CreatedInVersion";
         }
         #endregion
@@ -484,10 +484,10 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Design
             _lineitemUnitRate[(int)UserDefinedLineItems.Design] = CostDatabase.GetItem(
-                DataItem.CardUserDefineDesignCostsCurrencyPerHour, QUnitID.CurrencyPerHour);
+                DataItem.CardUserDefineDesignCostsCurrencyPerHour, QUnitID.Man_time_Man_hours);
             // Project management
             _lineitemUnitRate[(int)UserDefinedLineItems.ProjMan] = CostDatabase.GetItem(
-                DataItem.CardUserDefineProjectManagementRateCurrencyPerHour, QUnitID.CurrencyPerHour);
+                DataItem.CardUserDefineProjectManagementRateCurrencyPerHour, QUnitID.Man_time_Man_hours);
 
             // Certification
             double certification = ReadPercentFromCostDb(DataItem.CardUserDefineCertificationCostPercent,
@@ -516,7 +516,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double GetContingency()
         {
             DataItem contingencyItemId = DataItem.CardUserDefineProjectContingencyPercent;
-            if (!CostDatabase.IsDataItemPresent(contingencyItemId, QUnitID.None))
+            if (!CostDatabase.IsDataItemPresent(contingencyItemId, QUnitID.Dimensionless_Dimensionless))
             {
                 contingencyItemId = DataItem.QCapexProjectContingencyRate;
             }
@@ -526,18 +526,18 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>
         /// Returns the item's value when the cost database holds it; otherwise returns the value of
-        /// the default item. Both are read with QUnitID.None, so the value is the raw percentage
+        /// the default item. Both are read with QUnitID.Dimensionless_Dimensionless, so the value is the raw percentage
         /// number.
         /// </summary>
         private double ReadPercentFromCostDb(DataItem item, DataItem defaultItem)
         {
             DataItem uploadItemId = item;
 
-            if (!CostDatabase.IsDataItemPresent(uploadItemId, QUnitID.None))
+            if (!CostDatabase.IsDataItemPresent(uploadItemId, QUnitID.Dimensionless_Dimensionless))
             {
                 uploadItemId = defaultItem;
             }
-            return CostDatabase.GetItem(uploadItemId, QUnitID.None);
+            return CostDatabase.GetItem(uploadItemId, QUnitID.Dimensionless_Dimensionless);
         }
 
         QCostValue IQCostEngine.RootCostValue
@@ -816,8 +816,8 @@ namespace RalnoTo.Questor.Domain.Component
             var defaultResult = 0.0;
             // Reads the table value in working days, with 0.0 as the default, and converts it to
             // calendar days for the schedule.
-            var result = TechnicalGlobalDatabase.GetItemFromTable(DataItem.UserDefinedSchedule_Table, defaultResult, (int)DataItem.UserDefinedSchedule_Table, QUnitID.Number, (int)dataItem, QUnitID.WorkingDays);
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.WorkingDays, QUnitID.Day, result);
+            var result = TechnicalGlobalDatabase.GetItemFromTable(DataItem.UserDefinedSchedule_Table, defaultResult, (int)DataItem.UserDefinedSchedule_Table, QUnitID.Dimensionless_Dimensionless, (int)dataItem, QUnitID.Time_Days);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Days, result);
         }
 
         ComponentType IScheduleComponent.ComponentType()

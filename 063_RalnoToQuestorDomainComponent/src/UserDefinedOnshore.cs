@@ -448,7 +448,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // to 24 and match LineItemCountEquipment. The loop bound, the enum and the count
                 // constant must change together.
                 qcvalL1.AddLineItem("Equipment" + i.ToString("00"), "Equipment " + i.ToString("00"),
-                    QCostValue.QCostValueType.Unit, QUnitCategoryID.None);
+                    QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
             }
             // Freight is added after the Sub Total so that the Sub Total is costed before freight
             // reads it.
@@ -466,7 +466,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // i from 1 to 6 gives Material01 to Material06, which are enum slots 28 to 33.
                 qcvalL1.AddLineItem("Material" + i.ToString("00"), "Material " + i.ToString("00"),
-                    QCostValue.QCostValueType.Unit, QUnitCategoryID.None);
+                    QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
             }
             qcvalL1 = qcval.AddLineItem("FreightMaterial", "Freight", QCostValue.QCostValueType.Percentage);///< Freight line as a % of SubTotalMaterial
             qcvalL1.PercentageOf = "SubTotalMaterial";
@@ -480,7 +480,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // i from 1 to 6 gives Prefabrication01 to Prefabrication06, which are enum slots
                 // 37 to 42.
                 qcval.AddLineItem("Prefabrication" + i.ToString("00"), "Prefabrication " + i.ToString("00"),
-                    QCostValue.QCostValueType.Unit, QUnitCategoryID.None);
+                    QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
             }
             // No sub-total for Prefab as there's no vendor quote 
 
@@ -491,15 +491,15 @@ namespace RalnoTo.Questor.Domain.Component
             for (int i = 1; i < 13; i++)
             {
                 qcval.AddLineItem("Construction" + i.ToString("00"), "Construction " + i.ToString("00"),
-                    QCostValue.QCostValueType.Unit, QUnitCategoryID.None);
+                    QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
             }
             // No sub-total for Construction as there's no vendor quote
 
             //5
             qcval = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.Total);
 
-            qcval.AddLineItem("Design", "Design", QCostValue.QCostValueType.Unit, QUnitCategoryID.Dollar);
-            qcval.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Unit, QUnitCategoryID.Dollar);
+            qcval.AddLineItem("Design", "Design", QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
+            qcval.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
 
             //6
             qcval = _qcvalRoot.AddLineItem("SubTotalMinusContingCert", "", QCostValue.QCostValueType.Hidden);
@@ -618,7 +618,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (args.Result.IsNull)
             {
                 DBReader db = args.Databases[QValueCalculationDatabase.CostOnshore];
-                args.Result.Parse(db.CSInfo.CurrencyConversionFactor, QUnitID.None);
+                args.Result.Parse(db.CSInfo.CurrencyConversionFactor, QUnitID.Dimensionless_Dimensionless);
             }
         }
 
@@ -753,7 +753,7 @@ namespace RalnoTo.Questor.Domain.Component
                 tblCurrency = DataItem.DrillingCurrency;
             }
 
-            double currMultiplier = CostOnshoreDatabase.GetItem(tblCurrency, QUnitID.None);
+            double currMultiplier = CostOnshoreDatabase.GetItem(tblCurrency, QUnitID.Dimensionless_Dimensionless);
             _lineitemUnitRate[(int)UserDefinedLineItems.FreightEquipment] = currMultiplier;
 
             //currency for freight in materials
@@ -770,9 +770,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             //design and project management rates
             _lineitemUnitRate[(int)UserDefinedLineItems.Design] =
-                CostOnshoreDatabase.GetItem(DataItem.ManHrRateDesign, QUnitID.Dollar);
+                CostOnshoreDatabase.GetItem(DataItem.ManHrRateDesign, QUnitID.Mass_Tonnes);
             _lineitemUnitRate[(int)UserDefinedLineItems.ProjMan] =
-                CostOnshoreDatabase.GetItem(DataItem.ManHrRateProjMgmt, QUnitID.Dollar);
+                CostOnshoreDatabase.GetItem(DataItem.ManHrRateProjMgmt, QUnitID.Mass_Tonnes);
 
             //certification
             double certPerc = CostOnshoreDatabase.GetItem(DataItem.Cert);
@@ -1061,11 +1061,11 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The table value is in years and is converted to days. For example, 0.5 years becomes
             // 182.5 days at 365 days a year. The multiplier is 0 on both branches above.
-            double time = TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.ScheduleItem, multiplier, (int)DataItem.ScheduleItem, QUnitID.Dollar,
-                (int)dataItem, QUnitID.CommonYears);
+            double time = TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.ScheduleItem, multiplier, (int)DataItem.ScheduleItem, QUnitID.Mass_Tonnes,
+                (int)dataItem, QUnitID.Time_Years);
 
             // Eg. 1 Year = (365 days)
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.CommonTime, QUnitID.CommonYears, QUnitID.CommonDays, time);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Years, QUnitID.Time_Days, time);
         }
         
         ComponentType IScheduleComponent.ComponentType()

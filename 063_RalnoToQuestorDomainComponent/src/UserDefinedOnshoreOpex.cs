@@ -53,45 +53,45 @@ namespace RalnoTo.Questor.Domain.Component
 	{
 		public static class PropertyName
 		{
-			[QValueDefinition("PersonnelCost", "Personnel costs per year", QValueType.Real, QUnitCategoryID.dimensionless)]
-			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
+			[QValueDefinition("PersonnelCost", "Personnel costs per year", QValueType.Real, QUnitCategoryID.Dimensionless)]
+			[QValueStaticRangeValidator(QUnitID.Dimensionless_Dimensionless, 0, "Cannot be negative.")]
 			public const String PersonnelCost = "PersonnelCost";
 
-			[QValueDefinition("InspectionMaintenanceCost", "Inspection and maintenance costs per year", QValueType.Real, QUnitCategoryID.dimensionless)]
-			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
+			[QValueDefinition("InspectionMaintenanceCost", "Inspection and maintenance costs per year", QValueType.Real, QUnitCategoryID.Dimensionless)]
+			[QValueStaticRangeValidator(QUnitID.Dimensionless_Dimensionless, 0, "Cannot be negative.")]
 			public const String InspectionMaintenanceCost = "InspectionMaintenanceCost";
 
-			[QValueDefinition("ConsumableCost", "Consumables costs per year at peak", QValueType.Real, QUnitCategoryID.dimensionless)]
-			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
+			[QValueDefinition("ConsumableCost", "Consumables costs per year at peak", QValueType.Real, QUnitCategoryID.Dimensionless)]
+			[QValueStaticRangeValidator(QUnitID.Dimensionless_Dimensionless, 0, "Cannot be negative.")]
 			public const String ConsumableCost = "ConsumableCost";
 
-			[QValueDefinition("LogisticVehicleCost", "Logistics and vehicles costs per year", QValueType.Real, QUnitCategoryID.dimensionless)]
-			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
+			[QValueDefinition("LogisticVehicleCost", "Logistics and vehicles costs per year", QValueType.Real, QUnitCategoryID.Dimensionless)]
+			[QValueStaticRangeValidator(QUnitID.Dimensionless_Dimensionless, 0, "Cannot be negative.")]
 			public const String LogisticVehicleCost = "LogisticVehicleCost";
 			
-			[QValueDefinition("WellWorkoverCost", "Well/workover costs per event", QValueType.Real, QUnitCategoryID.dimensionless)]
-			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
+			[QValueDefinition("WellWorkoverCost", "Well/workover costs per event", QValueType.Real, QUnitCategoryID.Dimensionless)]
+			[QValueStaticRangeValidator(QUnitID.Dimensionless_Dimensionless, 0, "Cannot be negative.")]
 			public const String WellWorkoverCost = "WellWorkoverCost";
 
-			[QValueDefinition("WorkoverInterval", "Workover interval", QValueType.Integer, QUnitCategoryID.dimensionless)]
-			[QValueStaticRangeValidator(QUnitID.dimensionless, 1, "Cannot be less than #limit#.")]
+			[QValueDefinition("WorkoverInterval", "Workover interval", QValueType.Integer, QUnitCategoryID.Dimensionless)]
+			[QValueStaticRangeValidator(QUnitID.Dimensionless_Dimensionless, 1, "Cannot be less than #limit#.")]
 			public const String WorkoverInterval = "WorkoverInterval";
 
 			[QValueDefinition("InsuranceCost", "Insurance costs", QValueType.Boolean)]
 			public const String InsuranceCost = "InsuranceCost";
 
-			[QValueDefinition("FieldProjectCost", "Field/project costs per year", QValueType.Real, QUnitCategoryID.dimensionless)]
-			[QValueStaticRangeValidator(QUnitID.dimensionless, 0, "Cannot be negative.")]
+			[QValueDefinition("FieldProjectCost", "Field/project costs per year", QValueType.Real, QUnitCategoryID.Dimensionless)]
+			[QValueStaticRangeValidator(QUnitID.Dimensionless_Dimensionless, 0, "Cannot be negative.")]
 			public const String FieldProjectCost = "FieldProjectCost";
 
-			[QValueDefinition("FieldProjectCostLandArea", "Field/project costs - land area", QValueType.Real, QUnitCategoryID.area)]
-			[QValueStaticRangeValidator(QUnitID.squareMeter, 0, "Cannot be negative.")]
+			[QValueDefinition("FieldProjectCostLandArea", "Field/project costs - land area", QValueType.Real, QUnitCategoryID.AreaMedium)]
+			[QValueStaticRangeValidator(QUnitID.Area_Square_metre, 0, "Cannot be negative.")]
 			public const String FieldProjectCostLandArea = "FieldProjectCostLandArea";
 
 			[QValueDefinition("CurrencyAbbreviation", "Currency abbreviation", QValueType.Text)]
 			public const String CurrencyAbbreviation = "CurrencyAbbreviation";
 
-			[QValueDefinition("CurrencyExchangeRate", "Exchange rate", QValueType.Real, QUnitCategoryID.dimensionless)]
+			[QValueDefinition("CurrencyExchangeRate", "Exchange rate", QValueType.Real, QUnitCategoryID.Dimensionless)]
 			public const String CurrencyExchangeRate = "CurrencyExchangeRate";
 		}
 
@@ -112,33 +112,33 @@ namespace RalnoTo.Questor.Domain.Component
 
 		internal double PersonnelCost
 		{
-			get { return _qPropTE[PropertyName.PersonnelCost].ToDouble(QUnitID.dimensionless); }
+			get { return _qPropTE[PropertyName.PersonnelCost].ToDouble(QUnitID.Dimensionless_Dimensionless); }
 		}
 
 		internal double InspectionMaintenanceCost
 		{
-			get { return _qPropTE[PropertyName.InspectionMaintenanceCost].ToDouble(QUnitID.dimensionless); }
+			get { return _qPropTE[PropertyName.InspectionMaintenanceCost].ToDouble(QUnitID.Dimensionless_Dimensionless); }
 		}
 
 		internal double ConsumableCost
 		{
-			get { return _qPropTE[PropertyName.ConsumableCost].ToDouble(QUnitID.dimensionless); }
+			get { return _qPropTE[PropertyName.ConsumableCost].ToDouble(QUnitID.Dimensionless_Dimensionless); }
 		}
 
 		internal double LogisticVehicleCost
 		{
-			get { return _qPropTE[PropertyName.LogisticVehicleCost].ToDouble(QUnitID.dimensionless); }
+			get { return _qPropTE[PropertyName.LogisticVehicleCost].ToDouble(QUnitID.Dimensionless_Dimensionless); }
 		}
 
 		internal double WellWorkoverCost
 		{
-			get { return _qPropTE[PropertyName.WellWorkoverCost].ToDouble(QUnitID.dimensionless); }
+			get { return _qPropTE[PropertyName.WellWorkoverCost].ToDouble(QUnitID.Dimensionless_Dimensionless); }
 		}
 
 		internal double WorkoverInterval
 		{
 			// WorkoverInterval is defined as an integer but is returned here as a double.
-			get { return _qPropTE[PropertyName.WorkoverInterval].ToDouble(QUnitID.dimensionless); }
+			get { return _qPropTE[PropertyName.WorkoverInterval].ToDouble(QUnitID.Dimensionless_Dimensionless); }
 		}
 
 		internal bool InsuranceCost
@@ -148,12 +148,12 @@ namespace RalnoTo.Questor.Domain.Component
 
 		internal double FieldProjectCost
 		{
-			get { return _qPropTE[PropertyName.FieldProjectCost].ToDouble(QUnitID.dimensionless); }
+			get { return _qPropTE[PropertyName.FieldProjectCost].ToDouble(QUnitID.Dimensionless_Dimensionless); }
 		}
 
 		internal double FieldProjectCostLandArea_m2
 		{
-			get { return _qPropTE[PropertyName.FieldProjectCostLandArea].ToDouble(QUnitID.squareMeter); }
+			get { return _qPropTE[PropertyName.FieldProjectCostLandArea].ToDouble(QUnitID.Area_Square_metre); }
 		}
 
 		#region QValue calculation methods
@@ -173,7 +173,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private void CalculateCurrencyExchangeRate(IQValueCalculationArgs<IUserDefinedOnshoreOpexAdapter> args)
 		{
 			if (args.Adapter.IncludeOpex)
-				args.Result.Parse(args.Adapter.CurrencyExchangeRate, QUnitID.dimensionless);
+				args.Result.Parse(args.Adapter.CurrencyExchangeRate, QUnitID.Dimensionless_Dimensionless);
 			else
 				args.Result.ResetToNull();
 		}
@@ -191,7 +191,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// The default comes from the adapter's PersonnelCost, which the adapter shown here
 				// always returns as 0. ParseWithinLimits applies the range from the attributes,
 				// where the lower bound is 0.
-				args.Result.ParseWithinLimits(args.Adapter.PersonnelCost, QUnitID.dimensionless);
+				args.Result.ParseWithinLimits(args.Adapter.PersonnelCost, QUnitID.Dimensionless_Dimensionless);
 				args.Result.DisplayName = "Personnel costs per year (" + args.Adapter.CurrencyAbbreviation + ")";
 			}
 			else
@@ -205,7 +205,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				// This default is a literal 0, which is the lowest value the validator allows.
 				// Unlike personnel costs, it is not read from the adapter.
-				args.Result.ParseWithinLimits(0, QUnitID.dimensionless);
+				args.Result.ParseWithinLimits(0, QUnitID.Dimensionless_Dimensionless);
 				args.Result.DisplayName = "Inspection and maintenance costs per year (" + args.Adapter.CurrencyAbbreviation + ")";
 			}
 			else
@@ -217,7 +217,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			if (args.Adapter.IncludeOpex)
 			{
-				args.Result.ParseWithinLimits(0, QUnitID.dimensionless);
+				args.Result.ParseWithinLimits(0, QUnitID.Dimensionless_Dimensionless);
 				args.Result.DisplayName = "Consumables costs per year at peak (" + args.Adapter.CurrencyAbbreviation + ")";
 			}
 			else
@@ -229,7 +229,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			if (args.Adapter.IncludeOpex)
 			{
-				args.Result.ParseWithinLimits(0, QUnitID.dimensionless);
+				args.Result.ParseWithinLimits(0, QUnitID.Dimensionless_Dimensionless);
 				args.Result.DisplayName = "Logistics and vehicles costs per year (" + args.Adapter.CurrencyAbbreviation + ")";
 			}
 			else
@@ -241,7 +241,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			if (args.Adapter.IncludeOpex)
 			{
-				args.Result.ParseWithinLimits(0, QUnitID.dimensionless);
+				args.Result.ParseWithinLimits(0, QUnitID.Dimensionless_Dimensionless);
 				args.Result.DisplayName = "Well/workover costs per event (" + args.Adapter.CurrencyAbbreviation + ")";
 			}
 			else
@@ -255,7 +255,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				// A default of 1 matches the validator's lower limit of 1. The display name labels
 				// the unit as years, even though the value is stored as dimensionless.
-				args.Result.ParseWithinLimits(1, QUnitID.dimensionless);
+				args.Result.ParseWithinLimits(1, QUnitID.Dimensionless_Dimensionless);
 				args.Result.DisplayName = "Workover interval (year)";
 			}
 			else
@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			if (args.Adapter.IncludeOpex)
 			{
-				args.Result.ParseWithinLimits(0, QUnitID.dimensionless);
+				args.Result.ParseWithinLimits(0, QUnitID.Dimensionless_Dimensionless);
 				args.Result.DisplayName = "Field/project costs per year (" + args.Adapter.CurrencyAbbreviation + ")";
 			}
 			else
@@ -295,7 +295,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				// Land area is the only input measured in a physical unit, so it is stored in
 				// square meters and not labelled with a currency.
-				args.Result.ParseWithinLimits(0, QUnitID.squareMeter);
+				args.Result.ParseWithinLimits(0, QUnitID.Area_Square_metre);
 				args.Result.DisplayName = "Field/project costs - land area";
 			}
 			else

@@ -42,17 +42,17 @@ namespace FarPoint.Win.Spread.Model
 namespace FarPoint.CalcEngine
 {
 	/// <summary>A parsed custom name.</summary>
-	public abstract class Expression { }
+	public abstract class Expression { internal Expression() { } }
 
 	/// <summary>A custom name that refers to a block of cells.</summary>
 	public class ReferenceExpression : Expression
 	{
 		public int Row { get; }
 		public int Column { get; }
-		public int RowCount { get; }
-		public int ColumnCount { get; }
+		internal int RowCount { get; }
+		internal int ColumnCount { get; }
 
-		public ReferenceExpression(int row, int column, int rowCount, int columnCount)
+		internal ReferenceExpression(int row, int column, int rowCount, int columnCount)
 		{
 			Row = row; Column = column; RowCount = rowCount; ColumnCount = columnCount;
 		}
@@ -61,7 +61,7 @@ namespace FarPoint.CalcEngine
 	/// <summary>A custom name that refers to one cell.</summary>
 	public class CellExpression : ReferenceExpression
 	{
-		public CellExpression(int row, int column) : base(row, column, 1, 1) { }
+		internal CellExpression(int row, int column) : base(row, column, 1, 1) { }
 	}
 
 	/// <summary>Turns cell values (formula results, numbers, numeric text, bools) into doubles.</summary>
@@ -77,10 +77,10 @@ namespace FarPoint.CalcEngine
 	}
 
 	/// <summary>A custom name that stands for a formula or constant.</summary>
-	public class FormulaExpression : Expression
+	internal class FormulaExpression : Expression
 	{
-		public string Formula { get; }
-		public FormulaExpression(string formula) { Formula = formula; }
+		internal string Formula { get; }
+		internal FormulaExpression(string formula) { Formula = formula; }
 	}
 }
 

@@ -69,7 +69,6 @@ namespace FarPoint.Win.Spread.CellType
 		public TextOrientation TextOrientation { get; set; }
 		public bool Multiline { get; set; }
 		public int MaxLength { get; set; } = 255;
-		public bool ReadOnly { get; set; }
 		public System.Windows.Forms.CharacterCasing CharacterCasing { get; set; }
 		public override object Parse(string text) { return text ?? ""; }
 	}
@@ -190,14 +189,13 @@ namespace FarPoint.Win.Spread.CellType
 	/// <summary>Shows an image value, as it is or stretched over the cell.</summary>
 	public class ImageCellType : BaseCellType
 	{
-		public ImageCellType() { }
-		public ImageCellType(RenderStyle style) { Style = style; }
-		public RenderStyle Style { get; set; }
+		public ImageCellType(RenderStyle style) { this.style = style; }
+		readonly RenderStyle style;
 		public override string Format(object value) { return value is Image ? "" : base.Format(value); }
 
 		public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
 		{
-			if (value is Image img) new Picture(img) { Style = Style }.Draw(g, r);
+			if (value is Image img) new Picture(img) { Style = style }.Draw(g, r);
 			else base.PaintCell(g, r, appearance, value, isSelected, isLocked, zoomFactor);
 		}
 	}
@@ -208,7 +206,6 @@ namespace FarPoint.Win.Spread.CellType
 		public string Text { get; set; }
 		public string Link { get; set; }
 		public Color LinkColor { get; set; } = Color.Blue;
-		public Color VisitedLinkColor { get; set; } = Color.Purple;
 		public System.Windows.Forms.LinkArea LinkArea { get; set; }
 
 		public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)

@@ -10,9 +10,9 @@ namespace FarPoint.Win.Spread
 	public enum ScrollBarTrackPolicy { Off, Both }
 	public enum TabStripPolicy { AsNeeded, Never, Always }
 	public enum TextTipPolicy { Off, Fixed, Floating }
-	[Flags] public enum SelectionBlockOptions { None = 0, Cells = 1, Rows = 2, Columns = 4, Sheet = 8 }
+	public enum SelectionBlockOptions { None, Cells }
 	public enum BorderCollapse { Separate, Collapse }
-	public enum InputMapMode { WhenFocused, WhenAncestorOfFocused }
+	public enum InputMapMode { WhenAncestorOfFocused }
 
 	/// <summary>The view an event comes from: names the sheet it shows.</summary>
 	public class SpreadView
@@ -20,23 +20,21 @@ namespace FarPoint.Win.Spread
 		readonly FpSpread spread;
 		internal SpreadView(FpSpread spread) { this.spread = spread; }
 		public SheetView GetSheetView() { return spread.ActiveSheet; }
-		public FpSpread Owner { get { return spread; } }
 	}
 
 	public class CellClickEventArgs : EventArgs
 	{
-		public CellClickEventArgs(SpreadView view, int row, int column, int x, int y, MouseButtons button, bool columnHeader, bool rowHeader)
+		internal CellClickEventArgs(SpreadView view, int row, int column, int x, int y, MouseButtons button)
 		{
-			View = view; Row = row; Column = column; X = x; Y = y; Button = button; ColumnHeader = columnHeader; RowHeader = rowHeader;
+			View = view; Row = row; Column = column; X = x; Y = y; Button = button;
 		}
 		public SpreadView View { get; }
 		public int Row { get; }
 		public int Column { get; }
+		/// <summary>The mouse position in the control.</summary>
 		public int X { get; }
 		public int Y { get; }
 		public MouseButtons Button { get; }
-		public bool ColumnHeader { get; }
-		public bool RowHeader { get; }
 		public bool Cancel { get; set; }
 	}
 
@@ -50,11 +48,10 @@ namespace FarPoint.Win.Spread
 
 	public class EditorNotifyEventArgs : EventArgs
 	{
-		public EditorNotifyEventArgs(SpreadView view, Control editingControl, int row, int column)
+		internal EditorNotifyEventArgs(Control editingControl, int row, int column)
 		{
-			View = view; EditingControl = editingControl; Row = row; Column = column;
+			EditingControl = editingControl; Row = row; Column = column;
 		}
-		public SpreadView View { get; }
 		public Control EditingControl { get; }
 		public int Row { get; }
 		public int Column { get; }
@@ -62,84 +59,69 @@ namespace FarPoint.Win.Spread
 
 	public class EnterCellEventArgs : EventArgs
 	{
-		public EnterCellEventArgs(SpreadView view, int row, int column) { View = view; Row = row; Column = column; }
-		public SpreadView View { get; }
+		internal EnterCellEventArgs(int row, int column) { Row = row; Column = column; }
 		public int Row { get; }
 		public int Column { get; }
 	}
 
 	public class TextTipFetchEventArgs : EventArgs
 	{
-		public TextTipFetchEventArgs(SpreadView view, int row, int column, bool columnHeader, bool rowHeader)
-		{
-			View = view; Row = row; Column = column; ColumnHeader = columnHeader; RowHeader = rowHeader;
-		}
-		public SpreadView View { get; }
+		internal TextTipFetchEventArgs(int row, int column) { Row = row; Column = column; }
 		public int Row { get; }
 		public int Column { get; }
-		public bool ColumnHeader { get; }
-		public bool RowHeader { get; }
 		public bool ShowTip { get; set; }
 		public string TipText { get; set; }
 	}
 
 	public class EditModeStartingEventArgs : EventArgs
 	{
-		public EditModeStartingEventArgs(int row, int column) { Row = row; Column = column; }
-		public int Row { get; }
-		public int Column { get; }
-		public bool Cancel { get; set; }
+		internal EditModeStartingEventArgs() { }
 	}
 
 	public enum EditError { ValidationFailed, UserRejected }
 
 	public class EditErrorEventArgs : EventArgs
 	{
-		public EditErrorEventArgs(SpreadView view, int row, int column, EditError error) { View = view; Row = row; Column = column; EditError = error; }
-		public SpreadView View { get; }
-		public int Row { get; }
-		public int Column { get; }
+		internal EditErrorEventArgs(EditError error) { EditError = error; }
 		public EditError EditError { get; }
 	}
 
 	public class TopChangeEventArgs : EventArgs
 	{
-		public TopChangeEventArgs(int rowViewportIndex) { RowViewportIndex = rowViewportIndex; }
+		internal TopChangeEventArgs(int rowViewportIndex) { RowViewportIndex = rowViewportIndex; }
 		public int RowViewportIndex { get; }
 	}
 
 	public class SheetTabClickEventArgs : EventArgs
 	{
-		public SheetTabClickEventArgs(int sheetTabIndex) { SheetTabIndex = sheetTabIndex; }
+		internal SheetTabClickEventArgs(int sheetTabIndex) { SheetTabIndex = sheetTabIndex; }
 		public int SheetTabIndex { get; }
-		public bool Cancel { get; set; }
 	}
 
 	public class SelectionChangedEventArgs : EventArgs
 	{
-		public SelectionChangedEventArgs(SpreadView view, Model.CellRange range) { View = view; Range = range; }
-		public SpreadView View { get; }
-		public Model.CellRange Range { get; }
+		internal SelectionChangedEventArgs() { }
 	}
 
 	public class SheetViewEventArgs : EventArgs
 	{
-		public SheetViewEventArgs(SheetView sheetView) { SheetView = sheetView; }
-		public SheetView SheetView { get; }
+		internal SheetViewEventArgs() { }
 	}
 
 	/// <summary>Names a column the user sorted by clicking its header.</summary>
 	public class AutoSortedColumnEventArgs : EventArgs
 	{
+		internal AutoSortedColumnEventArgs() { }
 	}
 
 	public class ClipboardPastingEventArgs : EventArgs
 	{
+		internal ClipboardPastingEventArgs() { }
 	}
 
 	public class ClipboardPastedEventArgs : EventArgs
 	{
-		public ClipboardPastedEventArgs(SheetView sheetView, Model.CellRange range) { SheetView = sheetView; CellRange = range; }
+		internal ClipboardPastedEventArgs(SheetView sheetView, Model.CellRange range) { SheetView = sheetView; CellRange = range; }
 		public SheetView SheetView { get; }
 		public Model.CellRange CellRange { get; }
 	}
@@ -166,10 +148,10 @@ namespace FarPoint.Win.Spread
 	public enum TabStripButtonPolicy { AsNeeded, Always }
 
 	/// <summary>The settings of the sheet tab strip.</summary>
-	public class TabStrip { public TabStripButtonPolicy ButtonPolicy { get; set; } }
-	public enum SearchFoundFlags { None, CellText, CellNote, CellTag }
+	public class TabStrip { internal TabStrip() { } public TabStripButtonPolicy ButtonPolicy { get; set; } }
+	public enum SearchFoundFlags { None, CellText }
 	public class FpScrollBarButtonCollection { public FpScrollBarButtonCollection(string buttons) { } }
-	public sealed class SpreadSkin { }
+	public sealed class SpreadSkin { internal SpreadSkin() { } }
 	public static class DefaultSpreadSkins { public static readonly SpreadSkin Classic = new SpreadSkin(); }
 
 	/// <summary>The control's scroll bars, with the settings the designer code gives them.</summary>

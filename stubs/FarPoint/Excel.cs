@@ -4,6 +4,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Text.RegularExpressions;
 using ClosedXML.Excel;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
@@ -21,7 +22,7 @@ namespace FarPoint.Excel
 
 	public class ExcelException : Exception
 	{
-		public ExcelException(string message, ExcelExceptionCode code, Exception inner) : base(message, inner) { Code = code; }
+		internal ExcelException(string message, ExcelExceptionCode code, Exception inner) : base(message, inner) { Code = code; }
 		public ExcelExceptionCode Code { get; }
 	}
 }
@@ -65,6 +66,9 @@ namespace FarPoint.Win.Spread
 				if (line != null && !line.Visible) ws.Row(r + 1).Hide();
 				for (int c = 0; c < cols; c++) WriteCell(ws.Cell(r + 1, c + 1), s, r, c);
 			}
+			foreach (var custom in s.CustomNames)
+				if (custom.Value is FarPoint.CalcEngine.ReferenceExpression re && IsExcelName(custom.Key))
+					ws.NamedRanges.Add(custom.Key, ws.Range(re.Row + 1, re.Column + 1, re.Row + re.RowCount, re.Column + re.ColumnCount));
 			foreach (var kv in s.CellMap)
 			{
 				var d = kv.Value;
@@ -78,8 +82,13 @@ namespace FarPoint.Win.Spread
 		{
 			var d = s.Find(r, c);
 			var value = s.ValueAt(r, c);
-			if (d?.Formula != null && s.ReferenceStyle == Model.ReferenceStyle.A1) cell.FormulaA1 = d.Formula;
-			else if (d?.Formula != null) cell.FormulaR1C1 = d.Formula;
+			// A formula that uses a name standing for a formula (not a cell block) goes out as its value.
+			if (d?.Formula != null && !UsesFormulaName(s, d.Formula))
+			{
+				if (s.ReferenceStyle == Model.ReferenceStyle.A1) cell.FormulaA1 = d.Formula;
+				else cell.FormulaR1C1 = d.Formula;
+			}
+			else if (value is Evaluator.Error) cell.Value = value.ToString();
 			else if (value is bool b) cell.Value = b;
 			else if (Evaluator.IsNumber(value)) cell.Value = Convert.ToDouble(value);
 			else if (value is DateTime dt) cell.Value = dt;
@@ -121,6 +130,18 @@ namespace FarPoint.Win.Spread
 				SetSide(cb.Right != null, cb.Right?.Color ?? Color.Black, x => style.Border.RightBorder = x, x => style.Border.RightBorderColor = x);
 				SetSide(cb.Bottom != null, cb.Bottom?.Color ?? Color.Black, x => style.Border.BottomBorder = x, x => style.Border.BottomBorderColor = x);
 			}
+		}
+
+		static bool IsExcelName(string name)
+		{
+			return Regex.IsMatch(name, @"^[A-Za-z_\\][A-Za-z0-9_.]*$") && !Regex.IsMatch(name, @"^([A-Za-z]{1,3}\d+|[Rr]\d*[Cc]\d*)$");
+		}
+
+		static bool UsesFormulaName(SheetView s, string formula)
+		{
+			foreach (Match m in Regex.Matches(formula, @"[A-Za-z_][A-Za-z0-9_.]*"))
+				if (s.CustomNames.TryGetValue(m.Value, out var e) && !(e is FarPoint.CalcEngine.ReferenceExpression)) return true;
+			return false;
 		}
 
 		static void SetSide(bool on, Color color, Action<XLBorderStyleValues> setStyle, Action<XLColor> setColor)

@@ -61,7 +61,6 @@ namespace FarPoint.Win.Spread
 		public bool RetainSelectionBlock { get; set; } = true;
 		public bool AllowCellOverflow { get; set; }
 		public bool AllowEditOverflow { get; set; }
-		public bool AllowNoteEdit { get; set; }
 		public bool CellNoteIndicatorVisible { get; set; } = true;
 		public bool EnableCrossSheetReference { get; set; } = true;
 		public bool TabStripInsertTab { get; set; } = true;
@@ -93,12 +92,12 @@ namespace FarPoint.Win.Spread
 		public TabStrip TabStrip { get; } = new TabStrip();
 		public TabStripPolicy TabStripPolicy { get; set; }
 		public TextTipPolicy TextTipPolicy { get; set; }
-		public SelectionBlockOptions SelectionBlockOptions { get; set; } = SelectionBlockOptions.Cells | SelectionBlockOptions.Rows | SelectionBlockOptions.Columns | SelectionBlockOptions.Sheet;
+		public SelectionBlockOptions SelectionBlockOptions { get; set; } = SelectionBlockOptions.Cells;
 		public DefaultFocusIndicatorRenderer FocusRenderer { get; set; }
 		public SpreadSkin Skin { get; set; }
 
-		readonly InputMap ancestorMap = new InputMap(), focusedMap = new InputMap();
-		public InputMap GetInputMap(InputMapMode mode) { return mode == InputMapMode.WhenFocused ? focusedMap : ancestorMap; }
+		readonly InputMap inputMap = new InputMap();
+		public InputMap GetInputMap(InputMapMode mode) { return inputMap; }
 
 		public void BeginInit() { }
 		public void EndInit() { SheetsChanged(); }
@@ -136,11 +135,7 @@ namespace FarPoint.Win.Spread
 		public event ClipboardPastingEventHandler ClipboardPasting;
 		public event ClipboardPastedEventHandler ClipboardPasted;
 
-		internal void RaiseSelectionChanged(SheetView sheet)
-		{
-			var r = sheet.GetSelection(sheet.Selections.Count - 1);
-			SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(new SpreadView(this), r));
-		}
+		internal void RaiseSelectionChanged() { SelectionChanged?.Invoke(this, new SelectionChangedEventArgs()); }
 		#endregion
 
 		#region Viewport
@@ -326,17 +321,16 @@ namespace FarPoint.Win.Spread
 			foreach (var t in tabRects)
 				if (TabStripShown && t.Value.Contains(e.Location) && t.Key < Sheets.Count)
 				{
-					var args = new SheetTabClickEventArgs(t.Key);
-					SheetTabClick?.Invoke(this, args);
-					if (!args.Cancel) ActiveSheetIndex = t.Key;
+					SheetTabClick?.Invoke(this, new SheetTabClickEventArgs(t.Key));
+					ActiveSheetIndex = t.Key;
 					return;
 				}
 			var hit = HitTest(e.Location, out bool ch, out bool rh);
-			if (hit == null) return;
+			if (hit == null || ch || rh) return;
 			var s = ActiveSheet;
-			var click = new CellClickEventArgs(new SpreadView(this), ch ? -1 : hit.Value.Y, rh ? -1 : hit.Value.X, e.X, e.Y, e.Button, ch, rh);
+			var click = new CellClickEventArgs(new SpreadView(this), hit.Value.Y, hit.Value.X, e.X, e.Y, e.Button);
 			CellClick?.Invoke(this, click);
-			if (click.Cancel || ch || rh) return;
+			if (click.Cancel) return;
 			MoveTo(hit.Value.Y, hit.Value.X);
 			if (e.Button == MouseButtons.Left && !IsLocked(s, hit.Value.Y, hit.Value.X))
 			{
@@ -346,7 +340,7 @@ namespace FarPoint.Win.Spread
 					check.SetEditorValue(s.GetValue(hit.Value.Y, hit.Value.X));
 					check.ToggleEditor();
 					s.SetValue(hit.Value.Y, hit.Value.X, check.GetEditorValue());
-					ButtonClicked?.Invoke(this, new EditorNotifyEventArgs(new SpreadView(this), null, hit.Value.Y, hit.Value.X));
+					ButtonClicked?.Invoke(this, new EditorNotifyEventArgs(null, hit.Value.Y, hit.Value.X));
 					RaiseChange(hit.Value.Y, hit.Value.X);
 				}
 				else if (ct is ComboBoxCellType) StartEditing(null);
@@ -357,10 +351,10 @@ namespace FarPoint.Win.Spread
 		{
 			base.OnMouseDoubleClick(e);
 			var hit = HitTest(e.Location, out bool ch, out bool rh);
-			if (hit == null) return;
-			var args = new CellClickEventArgs(new SpreadView(this), ch ? -1 : hit.Value.Y, rh ? -1 : hit.Value.X, e.X, e.Y, e.Button, ch, rh);
+			if (hit == null || ch || rh) return;
+			var args = new CellClickEventArgs(new SpreadView(this), hit.Value.Y, hit.Value.X, e.X, e.Y, e.Button);
 			CellDoubleClick?.Invoke(this, args);
-			if (!args.Cancel && !ch && !rh) StartEditing(null);
+			if (!args.Cancel) StartEditing(null);
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)
@@ -368,12 +362,12 @@ namespace FarPoint.Win.Spread
 			base.OnMouseMove(e);
 			if (TextTipPolicy == TextTipPolicy.Off || TextTipFetch == null) return;
 			var hit = HitTest(e.Location, out bool ch, out bool rh);
-			var cell = hit ?? new Point(-1, -1);
+			var cell = hit == null || ch || rh ? new Point(-1, -1) : hit.Value;
 			if (cell == lastTipCell) return;
 			lastTipCell = cell;
 			tip.Hide(this);
-			if (hit == null) return;
-			var args = new TextTipFetchEventArgs(new SpreadView(this), ch ? -1 : cell.Y, rh ? -1 : cell.X, ch, rh);
+			if (cell.X < 0) return;
+			var args = new TextTipFetchEventArgs(cell.Y, cell.X);
 			TextTipFetch(this, args);
 			if (args.ShowTip && !string.IsNullOrEmpty(args.TipText)) tip.Show(args.TipText, this, e.X + 12, e.Y + 12);
 		}
@@ -392,7 +386,7 @@ namespace FarPoint.Win.Spread
 			base.OnKeyDown(e);
 			var s = ActiveSheet;
 			if (e.Handled || s == null) return;
-			if ((focusedMap.Map.TryGetValue(e.KeyData, out var action) || ancestorMap.Map.TryGetValue(e.KeyData, out action)) && action == SpreadActions.None)
+			if (inputMap.Map.TryGetValue(e.KeyData, out var action) && action == SpreadActions.None)
 			{
 				e.Handled = true;
 				return;
@@ -442,12 +436,12 @@ namespace FarPoint.Win.Spread
 			s.AddSelection(row, column, 1, 1);
 			if (s.Selections.Count > 1) s.Selections.RemoveAt(0);
 			if (row >= s.FrozenRowCount && row < topRow) SetViewportTopRow(0, row);
-			EnterCell?.Invoke(this, new EnterCellEventArgs(new SpreadView(this), row, column));
+			EnterCell?.Invoke(this, new EnterCellEventArgs(row, column));
 		}
 
 		static bool IsLocked(SheetView s, int row, int column)
 		{
-			return s.OperationMode == OperationMode.ReadOnly || s.OperationMode == OperationMode.RowMode || s.Protect && s.LockedAt(row, column);
+			return s.OperationMode == OperationMode.RowMode || s.Protect && s.LockedAt(row, column);
 		}
 
 		void RaiseChange(int row, int column) { Change?.Invoke(this, new ChangeEventArgs(new SpreadView(this), row, column)); }
@@ -470,9 +464,7 @@ namespace FarPoint.Win.Spread
 			if (r < 0 || c < 0 || IsLocked(s, r, c)) return;
 			var ct = s.CellTypeAt(r, c);
 			if (ct is CheckBoxCellType) return;
-			var starting = new EditModeStartingEventArgs(r, c);
-			EditModeStarting?.Invoke(this, starting);
-			if (starting.Cancel) return;
+			EditModeStarting?.Invoke(this, new EditModeStartingEventArgs());
 			var bounds = CellBounds(s, r, c);
 			if (bounds.IsEmpty) return;
 			editRow = r; editColumn = c;
@@ -482,14 +474,14 @@ namespace FarPoint.Win.Spread
 				var box = new ComboEditor { DropDownStyle = combo.Editable ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList, Font = font, Bounds = bounds };
 				box.Items.AddRange(combo.Items);
 				box.SelectedItem = s.TextAt(r, c);
-				box.DropDownClosed += (o, e) => { var ed = box; BeginInvoke((Action)(() => { if (editor == ed) { Commit(); ComboCloseUp?.Invoke(this, new EditorNotifyEventArgs(new SpreadView(this), ed, editRow, editColumn)); } })); };
-				box.TextChanged += (o, e) => EditChange?.Invoke(this, new EditorNotifyEventArgs(new SpreadView(this), box, editRow, editColumn));
+				box.DropDownClosed += (o, e) => { var ed = box; BeginInvoke((Action)(() => { if (editor == ed) { Commit(); ComboCloseUp?.Invoke(this, new EditorNotifyEventArgs(ed, editRow, editColumn)); } })); };
+				box.TextChanged += (o, e) => EditChange?.Invoke(this, new EditorNotifyEventArgs(box, editRow, editColumn));
 				editor = box;
 			}
 			else
 			{
-				var box = new TextEditor { BorderStyle = BorderStyle.None, Font = font, Bounds = bounds, Text = typed ?? (EditModeReplace ? "" : EditText(s, r, c)) };
-				box.TextChanged += (o, e) => EditChange?.Invoke(this, new EditorNotifyEventArgs(new SpreadView(this), box, editRow, editColumn));
+				var box = new TextEditor { BorderStyle = BorderStyle.None, Font = font, Bounds = bounds, Text = typed ?? EditText(s, r, c) };
+				box.TextChanged += (o, e) => EditChange?.Invoke(this, new EditorNotifyEventArgs(box, editRow, editColumn));
 				editor = box;
 			}
 			editor.KeyDown += EditorKeyDown;
@@ -497,7 +489,12 @@ namespace FarPoint.Win.Spread
 			Controls.Add(editor);
 			editor.BringToFront();
 			editor.Focus();
-			if (editor is TextBox tb) tb.SelectionStart = tb.Text.Length;
+			if (editor is TextBox tb)
+			{
+				// Replace mode and a SelectAll focus position start with the old text selected, so typing replaces it.
+				if (typed == null && (EditModeReplace || (ct as EditBaseCellType)?.FocusPosition == EditorFocusCursorPosition.SelectAll)) tb.SelectAll();
+				else tb.SelectionStart = tb.Text.Length;
+			}
 			if (editor is ComboBox cb && typed == null) cb.DroppedDown = true;
 			EditModeOn?.Invoke(this, EventArgs.Empty);
 		}
@@ -563,7 +560,7 @@ namespace FarPoint.Win.Spread
 				var ct = s.CellTypeAt(editRow, editColumn);
 				if (ct is NumberCellType && !string.IsNullOrWhiteSpace(text) && ct.Parse(text) == null)
 				{
-					EditError?.Invoke(this, new EditErrorEventArgs(new SpreadView(this), editRow, editColumn, FarPoint.Win.Spread.EditError.ValidationFailed));
+					EditError?.Invoke(this, new EditErrorEventArgs(FarPoint.Win.Spread.EditError.ValidationFailed));
 					return;
 				}
 				s.SetText(editRow, editColumn, text);
@@ -608,13 +605,9 @@ namespace FarPoint.Win.Spread
 				{
 					var d = s.Find(r, c);
 					if (d == null) continue;
-					SearchFoundFlags found = match(s.TextAt(r, c)) ? SearchFoundFlags.CellText
-						: searchNotes && match(d.Note) ? SearchFoundFlags.CellNote
-						: searchTags && match(d.Tag?.ToString()) ? SearchFoundFlags.CellTag
-						: searchFormulas && match(d.Formula) ? SearchFoundFlags.CellText : SearchFoundFlags.None;
-					if (found == SearchFoundFlags.None) continue;
+					if (!match(s.TextAt(r, c)) && !(searchNotes && match(d.Note)) && !(searchTags && match(d.Tag?.ToString())) && !(searchFormulas && match(d.Formula))) continue;
 					foundRow = r; foundColumn = c;
-					return found;
+					return SearchFoundFlags.CellText;
 				}
 			foundRow = foundColumn = -1;
 			return SearchFoundFlags.None;

@@ -2,14 +2,13 @@
 // named styles), written from the project's callers. Only the members the project calls are here.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using FarPoint.Win.Spread.CellType;
 
 namespace FarPoint.Win.Spread
 {
 	public enum CellHorizontalAlignment { General, Left, Center, Right }
-	public enum CellVerticalAlignment { General, Top, Center, Bottom }
+	public enum CellVerticalAlignment { General, Center, Bottom }
 	public enum HeaderAutoText { Blank, Numbers, Letters }
 	public enum NoteStyle { Hidden, Floating }
 
@@ -27,7 +26,8 @@ namespace FarPoint.Win.Spread
 		internal Border Border;
 		internal int ColumnSpan = 1, RowSpan = 1;
 		internal float? Size;
-		internal bool Visible = true, PageBreak;
+		internal bool Visible = true, PageBreak, Resizable = true;
+		internal VisualStyles VisualStyles;
 		internal bool? CanFocus, TabStop;
 		internal NoteStyle? NoteStyle;
 		internal int? TextIndent;
@@ -49,12 +49,14 @@ namespace FarPoint.Win.Spread
 		internal int rowCount, columnCount;
 		internal float defaultRowHeight = 20, defaultColumnWidth = 60;
 
+		internal SheetArea() { }
 		internal abstract SheetView Sheet { get; }
 
-		public virtual int RowCount { get { return rowCount; } set { SetCount(ref rowCount, value, RowMap, true); } }
-		public virtual int ColumnCount { get { return columnCount; } set { SetCount(ref columnCount, value, ColumnMap, false); } }
+		public virtual int RowCount { get { return rowCount; } set { SetCount(ref rowCount, value, true); } }
+		public virtual int ColumnCount { get { return columnCount; } set { SetCount(ref columnCount, value, false); } }
 
-		void SetCount(ref int count, int value, Dictionary<int, CellData> map, bool rows)
+		/// <summary>A smaller count drops the cells past the new end.</summary>
+		void SetCount(ref int count, int value, bool rows)
 		{
 			int old = count;
 			count = Math.Max(0, value);
@@ -147,16 +149,14 @@ namespace FarPoint.Win.Spread
 			}
 			yield return DefaultData;
 			foreach (var s in StyleChain(defaultStyle.Parent)) yield return s;
-			var sheet = Sheet;
-			if (sheet != null && sheet != this) yield return sheet.DefaultData;
 		}
 
 		IEnumerable<CellData> StyleChain(string name)
 		{
-			var styles = Sheet?.NamedStylesOrNull;
-			for (int depth = 0; name != null && styles != null && depth < 10; depth++)
+			var sheet = Sheet;
+			for (int depth = 0; name != null && sheet != null && depth < 10; depth++)
 			{
-				var s = styles.Find(name);
+				var s = sheet.FindStyle(name);
 				if (s == null) yield break;
 				yield return s.Data;
 				name = s.Parent;
@@ -338,7 +338,7 @@ namespace FarPoint.Win.Spread
 		public string StyleName { get { return Own.StyleName; } set { Each(d => d.StyleName = value); } }
 		public string ParentStyleName { get { return Own.ParentStyleName; } set { Each(d => d.ParentStyleName = value); } }
 		public bool PageBreak { get { return Own.PageBreak; } set { Each(d => d.PageBreak = value); } }
-		public VisualStyles VisualStyles { get; set; }
+		public VisualStyles VisualStyles { get { return Own.VisualStyles; } set { Each(d => d.VisualStyles = value); } }
 
 		/// <summary>The widest (row) or tallest (column) text of the line, in pixels.</summary>
 		internal float Preferred()
@@ -358,7 +358,6 @@ namespace FarPoint.Win.Spread
 	{
 		internal Row(SheetArea area, int index, int index2) : base(area, index, index2, true) { }
 		public float Height { get { return area.Size(true, index); } set { Each(d => d.Size = value); } }
-		public string Label { get { return Own.Label; } set { Each(d => d.Label = value); } }
 		public float GetPreferredHeight() { return Preferred(); }
 		public void Remove() { area.RemoveRange(index, index2 - index + 1, true); }
 	}
@@ -369,8 +368,7 @@ namespace FarPoint.Win.Spread
 		public float Width { get { return area.Size(false, index); } set { Each(d => d.Size = value); } }
 		public string Label { get { return Own.Label; } set { Each(d => d.Label = value); } }
 		public float GetPreferredWidth() { return Preferred(); }
-		public void Remove() { area.RemoveRange(index, index2 - index + 1, false); }
-		public bool Resizable { get; set; } = true;
+		public bool Resizable { get { return Own.Resizable; } set { Each(d => d.Resizable = value); } }
 	}
 
 	public class Rows : IEnumerable<Row>
@@ -438,8 +436,6 @@ namespace FarPoint.Win.Spread
 		{
 			var v = base.ValueAt(r, c);
 			if (v != null || c != columnCount - 1) return v;
-			var label = FindLine(true, r)?.Label ?? sheet.FindLine(true, r)?.Label;
-			if (label != null) return label;
 			return AutoText == HeaderAutoText.Blank ? null : (object)(r + 1).ToString();
 		}
 	}
@@ -456,11 +452,12 @@ namespace FarPoint.Win.Spread
 		public string Name { get; set; }
 		/// <summary>The name of the style this one inherits unset settings from.</summary>
 		public string Parent { get; set; }
-		public Color BackColor { get { return Data.BackColor ?? Color.Empty; } set { Data.BackColor = value; } }
-		public Color ForeColor { get { return Data.ForeColor ?? Color.Empty; } set { Data.ForeColor = value; } }
+		/// <summary>An empty colour or a General alignment leaves the setting to the parent style.</summary>
+		public Color BackColor { get { return Data.BackColor ?? Color.Empty; } set { Data.BackColor = value.IsEmpty ? (Color?)null : value; } }
+		public Color ForeColor { get { return Data.ForeColor ?? Color.Empty; } set { Data.ForeColor = value.IsEmpty ? (Color?)null : value; } }
 		public Font Font { get { return Data.Font; } set { Data.Font = value; } }
-		public CellHorizontalAlignment HorizontalAlignment { get { return Data.HAlign ?? CellHorizontalAlignment.General; } set { Data.HAlign = value; } }
-		public CellVerticalAlignment VerticalAlignment { get { return Data.VAlign ?? CellVerticalAlignment.General; } set { Data.VAlign = value; } }
+		public CellHorizontalAlignment HorizontalAlignment { get { return Data.HAlign ?? CellHorizontalAlignment.General; } set { Data.HAlign = value == CellHorizontalAlignment.General ? (CellHorizontalAlignment?)null : value; } }
+		public CellVerticalAlignment VerticalAlignment { get { return Data.VAlign ?? CellVerticalAlignment.General; } set { Data.VAlign = value == CellVerticalAlignment.General ? (CellVerticalAlignment?)null : value; } }
 		public bool Locked { get { return Data.Locked ?? false; } set { Data.Locked = value; } }
 		public ICellType CellType { get { return Data.CellType; } set { Data.CellType = value; } }
 		public Border Border { get { return Data.Border; } set { Data.Border = value; } }
@@ -475,14 +472,11 @@ namespace FarPoint.Win.Spread
 		public VisualStyles VisualStyles { get; set; }
 
 		public void CopyFrom(NamedStyle style) { Data = style.Data.Clone(); Parent = style.Parent; }
-		public object Clone() { var s = (NamedStyle)MemberwiseClone(); s.Data = Data.Clone(); return s; }
 	}
 
 	public class NamedStyleCollection : IEnumerable<NamedStyle>
 	{
 		readonly List<NamedStyle> list = new List<NamedStyle>();
-		public int Count { get { return list.Count; } }
-		public NamedStyle this[int index] { get { return list[index]; } }
 		public NamedStyle this[string name] { get { return Find(name); } }
 		public NamedStyle Find(string name) { return list.Find(s => s.Name == name); }
 
@@ -497,7 +491,6 @@ namespace FarPoint.Win.Spread
 
 		public void AddRange(NamedStyle[] styles) { foreach (var s in styles) Add(s); }
 		public void Clear() { list.Clear(); }
-		public void Remove(NamedStyle style) { list.Remove(style); }
 		public IEnumerator<NamedStyle> GetEnumerator() { return list.GetEnumerator(); }
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
 	}

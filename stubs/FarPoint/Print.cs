@@ -17,17 +17,15 @@ namespace FarPoint.Win.Spread
 	/// <summary>Page margins in hundredths of an inch.</summary>
 	public class PrintMargin
 	{
-		public PrintMargin() { }
+		/// <summary>The header and footer margins are not kept (nothing reads them).</summary>
 		public PrintMargin(int top, int left, int right, int bottom, int header, int footer)
 		{
-			Top = top; Left = left; Right = right; Bottom = bottom; Header = header; Footer = footer;
+			Top = top; Left = left; Right = right; Bottom = bottom;
 		}
 		public int Top { get; set; }
 		public int Left { get; set; }
 		public int Right { get; set; }
 		public int Bottom { get; set; }
-		public int Header { get; set; }
-		public int Footer { get; set; }
 	}
 
 	/// <summary>How a sheet prints: which block, at what zoom, with which parts.</summary>
@@ -39,7 +37,7 @@ namespace FarPoint.Win.Spread
 		public string AbortMessage { get; set; }
 		public string Printer { get; set; }
 		public string PdfFileName { get; set; }
-		public PrintMargin Margin { get; set; } = new PrintMargin();
+		public PrintMargin Margin { get; set; } = new PrintMargin(0, 0, 0, 0, 0, 0);
 		public PrintOrientation Orientation { get; set; }
 		public PrintPageOrder PageOrder { get; set; }
 		public PrintType PrintType { get; set; }
@@ -72,14 +70,14 @@ namespace FarPoint.Win.Spread
 	/// <summary>How a cell's content is drawn: colour, font and alignment after inheritance.</summary>
 	public class Appearance
 	{
-		public Appearance(Color foreColor, Font font, CellHorizontalAlignment horizontalAlignment, CellVerticalAlignment verticalAlignment)
+		internal Appearance(Color foreColor, Font font, CellHorizontalAlignment horizontalAlignment, CellVerticalAlignment verticalAlignment)
 		{
 			ForeColor = foreColor; Font = font; HorizontalAlignment = horizontalAlignment; VerticalAlignment = verticalAlignment;
 		}
-		public Color ForeColor { get; }
-		public Font Font { get; }
-		public CellHorizontalAlignment HorizontalAlignment { get; }
-		public CellVerticalAlignment VerticalAlignment { get; }
+		internal Color ForeColor { get; }
+		internal Font Font { get; }
+		internal CellHorizontalAlignment HorizontalAlignment { get; }
+		internal CellVerticalAlignment VerticalAlignment { get; }
 	}
 
 	/// <summary>Draws a sheet's cells and headers, on screen or on a printed page.</summary>
@@ -185,7 +183,7 @@ namespace FarPoint.Win.Spread
 			var flags = TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis | (wrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
 			if (look.HorizontalAlignment == CellHorizontalAlignment.Center) flags |= TextFormatFlags.HorizontalCenter;
 			else if (look.HorizontalAlignment == CellHorizontalAlignment.Right) flags |= TextFormatFlags.Right;
-			flags |= look.VerticalAlignment == CellVerticalAlignment.Top ? TextFormatFlags.Top : look.VerticalAlignment == CellVerticalAlignment.Bottom ? TextFormatFlags.Bottom : TextFormatFlags.VerticalCenter;
+			flags |= look.VerticalAlignment == CellVerticalAlignment.Bottom ? TextFormatFlags.Bottom : TextFormatFlags.VerticalCenter;
 			TextRenderer.DrawText(g, text, look.Font ?? Control.DefaultFont, r, look.ForeColor, flags);
 		}
 

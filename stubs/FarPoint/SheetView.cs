@@ -10,17 +10,17 @@ using FarPoint.Win.Spread.Model;
 
 namespace FarPoint.Win.Spread
 {
-	public enum OperationMode { Normal, ReadOnly, RowMode, SingleSelect }
+	public enum OperationMode { Normal, RowMode, SingleSelect }
 	public enum GridLineType { None, Flat }
-	public enum ClipboardCopyOptions { None, All }
-	public enum NonEmptyItemFlag { Data, Style, Tag }
-	public enum FillDirection { Left, Right, Up, Down }
+	public enum ClipboardCopyOptions { None }
+	public enum NonEmptyItemFlag { Data, Style }
+	public enum FillDirection { Right }
 
 	/// <summary>How the lines between cells are drawn.</summary>
 	public class GridLine
 	{
-		public GridLineType Type { get; }
-		public Color Color { get; } = Color.LightGray;
+		internal GridLineType Type { get; }
+		internal Color Color { get; } = Color.LightGray;
 		public GridLine(GridLineType type) { Type = type; }
 		public GridLine(GridLineType type, Color color) { Type = type; Color = color; }
 	}
@@ -50,8 +50,14 @@ namespace FarPoint.Win.Spread
 		NamedStyleCollection ownStyles;
 
 		/// <summary>The named styles cells take by name: the sheet's own set if given one, else its spread's.</summary>
-		internal NamedStyleCollection NamedStylesOrNull { get { return ownStyles ?? owner?.NamedStyles ?? (ownStyles = new NamedStyleCollection()); } }
-		public NamedStyleCollection NamedStyles { get { return NamedStylesOrNull; } set { ownStyles = value; Changed(); } }
+		public NamedStyleCollection NamedStyles
+		{
+			get { return ownStyles ?? owner?.NamedStyles ?? (ownStyles = new NamedStyleCollection()); }
+			set { ownStyles = value; Changed(); }
+		}
+
+		/// <summary>A named style from the sheet's own set, else from its spread's.</summary>
+		internal NamedStyle FindStyle(string name) { return ownStyles?.Find(name) ?? owner?.NamedStyles.Find(name); }
 		public bool AllowNoteEdit { get; set; }
 		public bool AllowGroup { get; set; }
 		public object Tag { get; set; }
@@ -90,10 +96,8 @@ namespace FarPoint.Win.Spread
 				DefaultStyle.Parent = value.DataAreaStyle;
 				SheetCornerStyle.Parent = value.CornerStyle;
 				RowHeader.Visible = value.ShowRowHeader;
-				var h = (value.GridLines & GridLines.Horizontal) != 0 ? GridLineType.Flat : GridLineType.None;
-				var v = (value.GridLines & GridLines.Vertical) != 0 ? GridLineType.Flat : GridLineType.None;
-				HorizontalGridLine = new GridLine(h, value.GridLineColor.IsEmpty ? Color.LightGray : value.GridLineColor);
-				VerticalGridLine = new GridLine(v, value.GridLineColor.IsEmpty ? Color.LightGray : value.GridLineColor);
+				var lines = new GridLine(value.GridLines == GridLines.Both ? GridLineType.Flat : GridLineType.None, value.GridLineColor.IsEmpty ? Color.LightGray : value.GridLineColor);
+				HorizontalGridLine = VerticalGridLine = lines;
 			}
 		}
 		public VisualStyles VisualStyles { get; set; }
@@ -188,7 +192,7 @@ namespace FarPoint.Win.Spread
 			foreach (var kv in CellMap)
 			{
 				var d = kv.Value;
-				bool has = flag == NonEmptyItemFlag.Data ? d.Value != null || d.Formula != null : flag == NonEmptyItemFlag.Tag ? d.Tag != null : true;
+				bool has = flag == NonEmptyItemFlag.Style || d.Value != null || d.Formula != null;
 				if (has) last = Math.Max(last, rows ? (int)(kv.Key >> 32) : (int)(uint)kv.Key);
 			}
 			return last;
@@ -208,22 +212,20 @@ namespace FarPoint.Win.Spread
 
 		/// <summary>
 		/// Repeats a block (its values, formulas with relative references moved along, and styles)
-		/// count times next to itself in the given direction.
+		/// count times to its right.
 		/// </summary>
 		public void FillRange(int row, int column, int rowCount, int columnCount, int count, FillDirection direction)
 		{
 			for (int k = 1; k <= count; k++)
-				for (int r = 0; r < rowCount; r++)
-					for (int c = 0; c < columnCount; c++)
+				for (int r = row; r < row + rowCount; r++)
+					for (int c = column; c < column + columnCount; c++)
 					{
-						int dr = direction == FillDirection.Down ? k * rowCount : direction == FillDirection.Up ? -k * rowCount : 0;
-						int dc = direction == FillDirection.Right ? k * columnCount : direction == FillDirection.Left ? -k * columnCount : 0;
-						var from = Find(row + r, column + c);
-						if (from == null || row + r + dr < 0 || column + c + dc < 0) continue;
+						var from = Find(r, c);
+						if (from == null) continue;
 						var to = from.Clone();
 						to.ColumnSpan = to.RowSpan = 1;
-						if (to.Formula != null) to.Formula = Evaluator.Move(to.Formula, dr, dc);
-						CellMap[((long)(row + r + dr) << 32) | (uint)(column + c + dc)] = to;
+						if (to.Formula != null) to.Formula = Evaluator.Move(to.Formula, 0, k * columnCount);
+						CellMap[((long)r << 32) | (uint)(c + k * columnCount)] = to;
 					}
 			Changed();
 		}
@@ -272,13 +274,13 @@ namespace FarPoint.Win.Spread
 		#region Selection
 		public CellRange GetSelection(int index) { return index >= 0 && index < Selections.Count ? Selections[index] : null; }
 		public CellRange[] GetSelections() { return Selections.ToArray(); }
-		public void AddSelection(int row, int column, int rowCount, int columnCount) { Selections.Add(new CellRange(row, column, rowCount, columnCount)); Owner?.RaiseSelectionChanged(this); Changed(); }
+		public void AddSelection(int row, int column, int rowCount, int columnCount) { Selections.Add(new CellRange(row, column, rowCount, columnCount)); Owner?.RaiseSelectionChanged(); Changed(); }
 		public void ClearSelection() { Selections.Clear(); Changed(); }
 		#endregion
 
 		#region Clipboard
 		/// <summary>Copies the selection (or the active cell) as tab-separated text.</summary>
-		public void ClipboardCopy() { ClipboardCopy(ClipboardCopyOptions.All); }
+		public void ClipboardCopy() { ClipboardCopy(ClipboardCopyOptions.None); }
 
 		public void ClipboardCopy(ClipboardCopyOptions options)
 		{
@@ -457,18 +459,19 @@ namespace FarPoint.Win.Spread
 
 	public class StyleInfo
 	{
+		internal StyleInfo() { }
 		public Border Border { get; set; }
 	}
 
 	/// <summary>A sort key for <see cref="SheetView.SortColumns"/>: a row index and direction.</summary>
 	public class SortInfo
 	{
-		public int Index { get; }
-		public bool Ascending { get; }
+		internal int Index { get; }
+		internal bool Ascending { get; }
 		public SortInfo(int index, bool ascending) { Index = index; Ascending = ascending; }
 	}
 
-	[Flags] public enum GridLines { None = 0, Horizontal = 1, Vertical = 2, Both = 3 }
+	public enum GridLines { None, Both }
 
 	/// <summary>
 	/// A sheet's look: grid lines, whether the row header shows, and the named styles of its
@@ -483,11 +486,10 @@ namespace FarPoint.Win.Spread
 			bool flag1, bool flag2, bool flag3, bool appendColorNameToStyleName, bool showRowHeader,
 			string columnHeaderStyle, string rowHeaderStyle, string dataAreaStyle, string cornerStyle)
 		{
-			Name = name; GridLineColor = gridLineColor; GridLines = gridLines; ShowRowHeader = showRowHeader;
+			GridLineColor = gridLineColor; GridLines = gridLines; ShowRowHeader = showRowHeader;
 			ColumnHeaderStyle = columnHeaderStyle; RowHeaderStyle = rowHeaderStyle; DataAreaStyle = dataAreaStyle; CornerStyle = cornerStyle;
 		}
 
-		public string Name { get; }
 		internal Color GridLineColor;
 		internal GridLines GridLines;
 		internal bool ShowRowHeader;
@@ -502,15 +504,12 @@ namespace FarPoint.Win.Spread
 		readonly List<SheetView> list = new List<SheetView>();
 		internal SheetViewCollection(FpSpread owner) { this.owner = owner; }
 
-		public int Count { get { return list.Count; } set { while (list.Count < value) Add(new SheetView("Sheet" + (list.Count + 1))); while (list.Count > value) RemoveAt(list.Count - 1); } }
+		public int Count { get { return list.Count; } }
 		public SheetView this[int index] { get { return list[index]; } }
-		public SheetView this[string name] { get { return list.Find(s => s.SheetName == name); } }
 
 		public int Add(SheetView sheet) { sheet.Owner = owner; list.Add(sheet); owner.SheetsChanged(); return list.Count - 1; }
 		public void AddRange(SheetView[] sheets) { foreach (var s in sheets) Add(s); }
-		public void Insert(int index, SheetView sheet) { sheet.Owner = owner; list.Insert(index, sheet); owner.SheetsChanged(); }
 		public void Remove(SheetView sheet) { list.Remove(sheet); sheet.Owner = null; owner.SheetsChanged(); }
-		public void RemoveAt(int index) { Remove(list[index]); }
 		public void Clear() { foreach (var s in list) s.Owner = null; list.Clear(); owner.SheetsChanged(); }
 		public int IndexOf(SheetView sheet) { return list.IndexOf(sheet); }
 		public IEnumerator<SheetView> GetEnumerator() { return list.GetEnumerator(); }

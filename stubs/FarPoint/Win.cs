@@ -7,8 +7,8 @@ namespace FarPoint.Win
 	/// <summary>Whether a part of the grid takes the system's visual styles (kept, not drawn).</summary>
 	public enum VisualStyles { Auto, On, Off }
 
-	/// <summary>Horizontal placement of a cell's background picture.</summary>
-	public enum HorizontalAlignment { Left, Center, Right }
+	/// <summary>Horizontal placement of a cell's background picture (centred unless Right).</summary>
+	public enum HorizontalAlignment { Center, Right }
 
 	public enum TextOrientation { TextHorizontal, TextVerticalFlipped }
 
@@ -17,47 +17,48 @@ namespace FarPoint.Win
 	/// <summary>A cell border: draws itself inside a cell's rectangle.</summary>
 	public abstract class Border
 	{
+		internal Border() { }
 		internal abstract void Draw(Graphics g, Rectangle r);
 	}
 
 	/// <summary>A single-colour border on any of the four sides (left, top, right, bottom).</summary>
 	public class LineBorder : Border
 	{
-		public Color Color;
-		public int Thickness = 1;
-		public bool Left = true, Top = true, Right = true, Bottom = true;
+		public LineBorder(Color color) : this(color, 1) { }
+		public LineBorder(Color color, int thickness) : this(color, thickness, true, true, true, true) { }
 
-		public LineBorder(Color color) { Color = color; }
-
-		public LineBorder(Color color, int thickness) : this(color) { Thickness = thickness; }
-
-		public LineBorder(Color color, int thickness, bool left, bool top, bool right, bool bottom) : this(color, thickness)
+		public LineBorder(Color color, int thickness, bool left, bool top, bool right, bool bottom)
 		{
-			Left = left; Top = top; Right = right; Bottom = bottom;
+			Color = color; Thickness = thickness; Left = left; Top = top; Right = right; Bottom = bottom;
 		}
+
+		public Color Color { get; }
+		public int Thickness { get; }
+		public bool Left { get; }
+		public bool Top { get; }
+		public bool Right { get; }
+		public bool Bottom { get; }
 
 		internal override void Draw(Graphics g, Rectangle r)
 		{
-			ComplexBorder.DrawSides(g, r, Left ? new ComplexBorderSide(Color, Thickness) : null, Top ? new ComplexBorderSide(Color, Thickness) : null,
-				Right ? new ComplexBorderSide(Color, Thickness) : null, Bottom ? new ComplexBorderSide(Color, Thickness) : null);
+			var side = new ComplexBorderSide(Color) { Width = Thickness };
+			ComplexBorder.DrawSides(g, r, Left ? side : null, Top ? side : null, Right ? side : null, Bottom ? side : null);
 		}
 	}
 
-	public enum ComplexBorderSideStyle { None, ThinLine, MediumLine, ThickLine, DoubleLine }
+	public enum ComplexBorderSideStyle { None, ThinLine, DoubleLine }
 
 	/// <summary>One side of a <see cref="ComplexBorder"/>.</summary>
 	public class ComplexBorderSide
 	{
-		public Color Color { get; }
-		public int Width { get; } = 1;
+		public ComplexBorderSide(Color color) { Color = color; }
+		public ComplexBorderSide(ComplexBorderSideStyle style, Color color) { Style = style; Color = color; }
+
+		internal Color Color { get; }
+		internal int Width { get; set; } = 1;
 		public ComplexBorderSideStyle Style { get; } = ComplexBorderSideStyle.ThinLine;
 		/// <summary>Whether the side is drawn at all.</summary>
 		public bool Draw { get; } = true;
-
-		public ComplexBorderSide(Color color) { Color = color; }
-		public ComplexBorderSide(Color color, int width) { Color = color; Width = width; }
-		public ComplexBorderSide(ComplexBorderSideStyle style) { Style = style; Color = Color.Black; }
-		public ComplexBorderSide(ComplexBorderSideStyle style, Color color) { Style = style; Color = color; }
 	}
 
 	/// <summary>A border whose four sides (left, top, right, bottom; null = none) differ.</summary>
@@ -73,8 +74,6 @@ namespace FarPoint.Win
 			Left = left; Top = top; Right = right; Bottom = bottom;
 		}
 
-		public ComplexBorder(ComplexBorderSide all) : this(all, all, all, all) { }
-
 		internal override void Draw(Graphics g, Rectangle r) { DrawSides(g, r, Left, Top, Right, Bottom); }
 
 		internal static void DrawSides(Graphics g, Rectangle r, ComplexBorderSide left, ComplexBorderSide top, ComplexBorderSide right, ComplexBorderSide bottom)
@@ -85,38 +84,35 @@ namespace FarPoint.Win
 			DrawSide(g, bottom, r.Left, r.Bottom - 1, r.Right - 1, r.Bottom - 1, 0, -1);
 		}
 
+		/// <summary>Draws a side as lines stepping inwards: one per pixel of width, or two apart for a double line.</summary>
 		static void DrawSide(Graphics g, ComplexBorderSide s, int x1, int y1, int x2, int y2, int dx, int dy)
 		{
 			if (s == null || !s.Draw || s.Style == ComplexBorderSideStyle.None) return;
-			int lines = s.Style == ComplexBorderSideStyle.DoubleLine ? 2 : 1;
-			int width = s.Style == ComplexBorderSideStyle.ThickLine ? 3 : s.Style == ComplexBorderSideStyle.MediumLine ? 2 : s.Width;
+			bool twice = s.Style == ComplexBorderSideStyle.DoubleLine;
 			using (var pen = new Pen(s.Color))
-			{
-				for (int i = 0; i < lines * width; i++)
+				for (int i = 0; i < (twice ? 2 : s.Width); i++)
 				{
-					int o = lines == 2 ? i * 2 : i;
+					int o = twice ? i * 2 : i;
 					g.DrawLine(pen, x1 + dx * o, y1 + dy * o, x2 + dx * o, y2 + dy * o);
 				}
-			}
 		}
 	}
 
 	/// <summary>An image drawn in a cell's background.</summary>
 	public class Picture
 	{
-		public Image Image { get; }
-		public HorizontalAlignment AlignHorz { get; set; } = HorizontalAlignment.Center;
-		public RenderStyle Style { get; set; }
-
 		public Picture(Image image) { Image = image; }
+
+		public Image Image { get; }
+		public HorizontalAlignment AlignHorz { get; set; }
+		internal RenderStyle Style { get; set; }
 
 		internal void Draw(Graphics g, Rectangle r)
 		{
 			if (Image == null) return;
 			if (Style == RenderStyle.Stretch) { g.DrawImage(Image, r); return; }
-			int x = AlignHorz == HorizontalAlignment.Left ? r.Left : AlignHorz == HorizontalAlignment.Right ? r.Right - Image.Width : r.Left + (r.Width - Image.Width) / 2;
-			int y = r.Top + (r.Height - Image.Height) / 2;
-			g.DrawImage(Image, x, y, Image.Width, Image.Height);
+			int x = AlignHorz == HorizontalAlignment.Right ? r.Right - Image.Width : r.Left + (r.Width - Image.Width) / 2;
+			g.DrawImage(Image, x, r.Top + (r.Height - Image.Height) / 2, Image.Width, Image.Height);
 		}
 	}
 

@@ -353,7 +353,7 @@ namespace OleDb
 	/// </summary>
 	internal static class JetSql
 	{
-		private static readonly Regex _external = new Regex(@"\[MS Access;\s*database=([^;\]]+);[^\]]*\]\.", RegexOptions.IgnoreCase);
+		private static readonly Regex _external = new Regex(@"\[MS Access;\s*database=([^;\]]+);.*?\]\.(?=\[?\w+\]?(?:\s|\(|$))", RegexOptions.IgnoreCase);
 		private static readonly Regex _deleteAll = new Regex(@"^\s*DELETE\s+\*\s+FROM\b", RegexOptions.IgnoreCase);
 		private static readonly Regex _top = new Regex(@"^\s*SELECT\s+TOP\s+(\d+)\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 

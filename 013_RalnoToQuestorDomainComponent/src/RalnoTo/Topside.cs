@@ -310,8 +310,8 @@ namespace RalnoTo
                         _qPropTE["Configuration"].Parse(1);
                         _qPropTE["IntegrateExistingSystems"].ResetToNull();
 
-                        _qPropTE["WICapacity"].Parse(102.96, QUnitID.CalculationBoePerDay);
-                        _qPropTE["GasExportDisposeCapacity"].Parse(52, QUnitID.UserCalcMMSCFD);
+                        _qPropTE["WICapacity"].Parse(102.96, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                        _qPropTE["GasExportDisposeCapacity"].Parse(52, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                         _qPropTE["GICapacity"].Parse(0);
                         _qPropTE["GLCapacity"].Parse(0);
 
@@ -321,10 +321,10 @@ namespace RalnoTo
                         _qPropTE["HUCAutoCalculate"].Parse(0);
 
                         _qPropTE["OilExportDisposal"].Parse(3);
-                        _qPropTE["OilDeliveryDistance"].Parse(120, QUnitID.UserDetailedMiles);
+                        _qPropTE["OilDeliveryDistance"].Parse(120, QUnitID.Length_Miles);
 
                         _qPropTE["GasExportDisposal"].Parse(1);
-                        _qPropTE["GasDeliveryDistance"].Parse(0, QUnitID.UserDetailedMiles);
+                        _qPropTE["GasDeliveryDistance"].Parse(0, QUnitID.Length_Miles);
 
                         _qPropTE["Co2ExportDisposal"].Parse(1);
 
@@ -337,8 +337,8 @@ namespace RalnoTo
 
                         _qPropTE["OilCase"].Parse(_projectProfile.Properties["MainProduct"].ToBoolean());
 
-                        _qPropTE["DefaultWHP"].Parse(0.0, QUnitID.CalculationBar);
-                        _qPropTE["DesignWHP"].Parse(0.0, QUnitID.CalculationBar);
+                        _qPropTE["DefaultWHP"].Parse(0.0, QUnitID.Pressure_Bars_absolute);
+                        _qPropTE["DesignWHP"].Parse(0.0, QUnitID.Pressure_Bars_absolute);
 
                         _qPropTE["WellsPlatProd"].Parse(13);
                         _qPropTE["WellsRemProd"].Parse(0);
@@ -356,20 +356,20 @@ namespace RalnoTo
                         _qPropTE["WellsRemGL"].Parse(0);
                         _qPropTE["WellsRiserGL"].Parse(0);
 
-                        _qPropTE["PrimarySteelMaterials"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["SecondarySteelMaterials"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["PipingMaterials"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["ElectricalMaterials"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["InstrumentMaterials"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["OtherMaterials"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
+                        _qPropTE["PrimarySteelMaterials"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["SecondarySteelMaterials"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["PipingMaterials"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["ElectricalMaterials"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["InstrumentMaterials"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["OtherMaterials"].Parse(0.0, QUnitID.Mass_Tonnes);
 
-                        _qPropTE["PrimarySteelFabrication"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["SecondarySteelFabrication"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["EquipmentFabrication"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["PipingFabrication"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["ElectricalFabrication"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["InstrumentFabrication"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
-                        _qPropTE["OtherFabrication"].Parse(0.0, QUnitID.UserDetailedMetricTonne);
+                        _qPropTE["PrimarySteelFabrication"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["SecondarySteelFabrication"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["EquipmentFabrication"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["PipingFabrication"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["ElectricalFabrication"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["InstrumentFabrication"].Parse(0.0, QUnitID.Mass_Tonnes);
+                        _qPropTE["OtherFabrication"].Parse(0.0, QUnitID.Mass_Tonnes);
 
                         _qPropTE["DrillingTenderAssisted"].Parse(false);   
                         // _qTE must be set before GetLinkedValues, which writes
@@ -435,17 +435,17 @@ namespace RalnoTo
                             _qPropTE.Items("GasOilRatio").Assign(_projectProfile.Properties.Items("GorCalculated"));
 
                             // water rate from the gross liquids flowrate
-                            double oilProcCapacity = _qPropTE.Items("OilProcCapacity").ToDouble(QUnitID.CalculationM3PerDay);
+                            double oilProcCapacity = _qPropTE.Items("OilProcCapacity").ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                             // The water rate is gross liquids minus oil, both in m3/day. Example:
                             // oil 1000 and gross liquids 1500 give a water rate of 500.
                             double liquidsProdRate = _projectProfile.ConvertOilToGrossLiquidsFlowrate(oilProcCapacity);
-                            _qPropTE.Items("WaterRate").Parse(liquidsProdRate - oilProcCapacity, QUnitID.CalculationM3PerDay);
+                            _qPropTE.Items("WaterRate").Parse(liquidsProdRate - oilProcCapacity, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                         }
                         else
                         {
-                            double oilProcCapacity = _qPropTE.Items("OilProcCapacity").ToDouble(QUnitID.CalculationM3PerDay);
+                            double oilProcCapacity = _qPropTE.Items("OilProcCapacity").ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                             double liquidsProdRate = _projectProfile.ConvertOilToGrossLiquidsFlowrate(oilProcCapacity);
-                            _qPropTE.Items("WaterRate").Parse(liquidsProdRate - oilProcCapacity, QUnitID.CalculationM3PerDay);
+                            _qPropTE.Items("WaterRate").Parse(liquidsProdRate - oilProcCapacity, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                         }
 
                         bool tenderAssisted = false;
@@ -663,7 +663,7 @@ namespace RalnoTo
                             // Water depth comes from the linked substructure when there is one.
                             // Otherwise it is taken from the production profile.
                             double substructureWaterDepth = ((IComponentSubstructure)substructure).WaterDepthM();
-                            waterDepthValue.Parse(substructureWaterDepth, QUnitID.FieldM);
+                            waterDepthValue.Parse(substructureWaterDepth, QUnitID.Length_Metres);
                         }
                         else
                         {

@@ -113,7 +113,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                             QCostValue categoryCostItem = new QCostValue();
                             // The category uses the same unit category as the line items so that
                             // its totals use the same units.
-                            categoryCostItem.Init("Custom equipment", "Custom equipment", QCostValue.QCostValueType.Category, QUnitCategoryID.Mass_div_time);
+                            categoryCostItem.Init("Custom equipment", "Custom equipment", QCostValue.QCostValueType.Category, QUnitCategoryID.MassLarge);
                             // Add the item.
                             newDictionary.Add(categoryCostItem.Name, categoryCostItem);
                             // Iterate through the custom equipment cost items.
@@ -167,7 +167,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                 if (costItem == null)
                 {
                     // Create a new cost item.
-                    QCostValue newCostItem = category.AddLineItem(id, customEquipmentItem.Alias, QCostValue.QCostValueType.Standard, QUnitCategoryID.Mass_div_time);
+                    QCostValue newCostItem = category.AddLineItem(id, customEquipmentItem.Alias, QCostValue.QCostValueType.Standard, QUnitCategoryID.MassLarge);
                     // Store the new cost item.
                     resultList.Add(newCostItem);
                 }
@@ -225,7 +225,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
             {
                 // Items not yet in the section come back as fresh cost items, so with no cost data
                 // this total is zero.
-                weight_te += weightItem.ToDoubleQuantity(QUnitID.Mass_te);
+                weight_te += weightItem.ToDoubleQuantity(QUnitID.Mass_Tonnes);
             }
 
             return weight_te;
@@ -254,7 +254,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
 
                     // There should be only one.
                     if (weightCostItems.Any())
-                        weight_te += weightCostItems.First().ToDoubleQuantity(QUnitID.Mass_te);
+                        weight_te += weightCostItems.First().ToDoubleQuantity(QUnitID.Mass_Tonnes);
                 }
             }
 
@@ -318,7 +318,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                 double returnValue = 0.0;
                 foreach (IQTechnicalEngine itemTE in this)
                 {
-                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.HeatingMedium].ToDouble(QUnitID.MW);
+                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.HeatingMedium].ToDouble(QUnitID.Heat_duty_Megawatts);
                 }
                 return returnValue;
             }
@@ -331,7 +331,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                 double returnValue = 0.0;
                 foreach (IQTechnicalEngine itemTE in this)
                 {
-                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.CoolingMedium].ToDouble(QUnitID.MW);
+                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.CoolingMedium].ToDouble(QUnitID.Heat_duty_Megawatts);
                 }
                 return returnValue;
             }
@@ -345,7 +345,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                 foreach (IQTechnicalEngine itemTE in this)
                 {
                     // Adds up in kW, although the name of this property says MW.
-                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.PowerRequirement].ToDouble(QUnitID.kW);
+                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.PowerRequirement].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 }
                 return returnValue;
             }
@@ -358,7 +358,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                 double returnValue = 0.0;
                 foreach (IQTechnicalEngine itemTE in this)
                 {
-                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.FoundationsArea].ToDouble(QUnitID.m2);
+                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.FoundationsArea].ToDouble(QUnitID.Area_Square_metre);
                 }
                 return returnValue;
             }

@@ -103,7 +103,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
             if (Adapter.IncludeHeatingMedium)
             {
                 // Set the default unit to MBtu/hr.
-                qVal.Parse(0.0, QUnitID.MBtu_div_hr);
+                qVal.Parse(0.0, QUnitID.Heat_duty_Thousands_British_thermal_units_per_hour);
             }
             else
             {
@@ -120,7 +120,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
             if (Adapter.IncludeCoolingMedium)
             {
                 // Set the default unit to MBtu/hr.
-                qVal.Parse(0.0, QUnitID.MBtu_div_hr);
+                qVal.Parse(0.0, QUnitID.Heat_duty_Thousands_British_thermal_units_per_hour);
             }
             else
             {

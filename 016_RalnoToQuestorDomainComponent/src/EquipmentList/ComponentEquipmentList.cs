@@ -56,26 +56,26 @@ namespace RalnoTo.Questor.Domain.Component.EquipmentList
             // Dictionary.Add throws on a duplicate key, so clearing first keeps a repeat call from
             // failing.
             _columns.Clear();
-            DefineColumn(EquipmentListColumn.HeadingSystem,         QUnitCategoryID.None);
-            DefineColumn(EquipmentListColumn.HeadingSubsystem,      QUnitCategoryID.None);
-            DefineColumn(EquipmentListColumn.Description,           QUnitCategoryID.None);
-            DefineColumn(EquipmentListColumn.ItemCount,             QUnitCategoryID.None);
-            DefineColumn(EquipmentListColumn.CapacityPerItem_pct,   QUnitCategoryID.None);
-            DefineColumn(EquipmentListColumn.Capacity,              QUnitCategoryID.None);
-            DefineColumn(EquipmentListColumn.CapacityUnit,          QUnitCategoryID.None);
+            DefineColumn(EquipmentListColumn.HeadingSystem,         QUnitCategoryID.Dimensionless);
+            DefineColumn(EquipmentListColumn.HeadingSubsystem,      QUnitCategoryID.Dimensionless);
+            DefineColumn(EquipmentListColumn.Description,           QUnitCategoryID.Dimensionless);
+            DefineColumn(EquipmentListColumn.ItemCount,             QUnitCategoryID.Dimensionless);
+            DefineColumn(EquipmentListColumn.CapacityPerItem_pct,   QUnitCategoryID.Dimensionless);
+            DefineColumn(EquipmentListColumn.Capacity,              QUnitCategoryID.Dimensionless);
+            DefineColumn(EquipmentListColumn.CapacityUnit,          QUnitCategoryID.Dimensionless);
             DefineColumn(EquipmentListColumn.Duty,                  QUnitCategoryID.Energy);
-            DefineColumn(EquipmentListColumn.Power,                 QUnitCategoryID.PowerUsage);
+            DefineColumn(EquipmentListColumn.Power,                 QUnitCategoryID.PowerLarge);
             DefineColumn(EquipmentListColumn.PressureOperating,     QUnitCategoryID.Pressure);
-            DefineColumn(EquipmentListColumn.PressureDesign,        QUnitCategoryID.PressureGauge);
+            DefineColumn(EquipmentListColumn.PressureDesign,        QUnitCategoryID.DesignPressure);
             DefineColumn(EquipmentListColumn.TemperatureOperating,  QUnitCategoryID.Temperature);
             DefineColumn(EquipmentListColumn.TemperatureDesign,     QUnitCategoryID.Temperature);
-            DefineColumn(EquipmentListColumn.Length,                QUnitCategoryID.Length);
-            DefineColumn(EquipmentListColumn.Width,                 QUnitCategoryID.Length);
-            DefineColumn(EquipmentListColumn.Height,                QUnitCategoryID.Length);
+            DefineColumn(EquipmentListColumn.Length,                QUnitCategoryID.LengthMedium);
+            DefineColumn(EquipmentListColumn.Width,                 QUnitCategoryID.LengthMedium);
+            DefineColumn(EquipmentListColumn.Height,                QUnitCategoryID.LengthMedium);
             // Every column must be listed here exactly once; GetColumn uses the indexer and throws
             // KeyNotFoundException for any column left out.
-            DefineColumn(EquipmentListColumn.DryWeight,             QUnitCategoryID.Mass_div_time);
-            DefineColumn(EquipmentListColumn.Remarks,               QUnitCategoryID.None);
+            DefineColumn(EquipmentListColumn.DryWeight,             QUnitCategoryID.MassLarge);
+            DefineColumn(EquipmentListColumn.Remarks,               QUnitCategoryID.Dimensionless);
         }
 
         /// <summary>

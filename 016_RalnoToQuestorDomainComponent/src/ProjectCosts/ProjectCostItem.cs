@@ -326,29 +326,29 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts {
                     (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
                         strScheduleDistribution,
                         DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodOneCost,
-                        QUnitID.Undefined);
+                        QUnitID.Dimensionless_Dimensionless);
                 periodTwoCost =
                     (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
                         strScheduleDistribution,
                         DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodTwoCost,
-                        QUnitID.Undefined);
+                        QUnitID.Dimensionless_Dimensionless);
                 i = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
                     strScheduleDistribution,
-                    DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodThreeCost, QUnitID.Undefined);
+                    DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodThreeCost, QUnitID.Dimensionless_Dimensionless);
 
                 periodOneTime =
                     (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
                         strScheduleDistribution,
                         DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodOneTime,
-                        QUnitID.Undefined);
+                        QUnitID.Dimensionless_Dimensionless);
                 periodTwoTime =
                     (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
                         strScheduleDistribution,
                         DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodTwoTime,
-                        QUnitID.Undefined);
+                        QUnitID.Dimensionless_Dimensionless);
                 i = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
                     strScheduleDistribution,
-                    DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodThreeTime, QUnitID.Undefined);
+                    DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodThreeTime, QUnitID.Dimensionless_Dimensionless);
             }
             else {
                 periodOneCost = defaults.PeriodOneCost;
@@ -374,8 +374,8 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts {
         /// Returns the share left over after the first two percentages, floored at 0.
         /// </summary>
         private double RemainderPercent(QValue qvalPercentageOne, QValue qvalPercentageTwo) {
-            var dblPercentageOne = qvalPercentageOne.ToDouble(QUnitID.Undefined);
-            var dblPercentageTwo = qvalPercentageTwo.ToDouble(QUnitID.Undefined);
+            var dblPercentageOne = qvalPercentageOne.ToDouble(QUnitID.Dimensionless_Dimensionless);
+            var dblPercentageTwo = qvalPercentageTwo.ToDouble(QUnitID.Dimensionless_Dimensionless);
             return Math.Max(0, 100 - dblPercentageOne - dblPercentageTwo);
         }
 

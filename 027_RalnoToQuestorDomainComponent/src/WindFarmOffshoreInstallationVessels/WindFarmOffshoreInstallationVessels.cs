@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
     class Survey : WindFarmOffshoreInstallationVessel
     {
         public Survey(string name, IWindFarmOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_SURVEYING__MobDemob_days, QUnitID.Day);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_SURVEYING__MobDemob_days, QUnitID.Time_Days);
         protected override double GetSurveying_days
         {
             get
@@ -38,7 +38,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
     {
         public RockInstall(string name, IWindFarmOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
 
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_ROCKINSTALL__MobDemob_days, QUnitID.Day);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_ROCKINSTALL__MobDemob_days, QUnitID.Time_Days);
 
         protected override double GetRockInstallation_days
         {
@@ -70,13 +70,13 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
     class Trench : WindFarmOffshoreInstallationVessel
     {
         public Trench(string name, IWindFarmOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_TRENCH__MobDemob_days, QUnitID.Day);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_TRENCH__MobDemob_days, QUnitID.Time_Days);
     }
 
     class CableLay : WindFarmOffshoreInstallationVessel
     {
         public CableLay(string name, IWindFarmOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_CABLELAYINGVESSEL__MobDemob_days, QUnitID.Day);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_CABLELAYINGVESSEL__MobDemob_days, QUnitID.Time_Days);
 
         protected override double GetArrayCableLaying_days
         {
@@ -130,7 +130,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
     class HeavyLiftVessel : WindFarmOffshoreInstallationVessel
     {
         public HeavyLiftVessel(string name, IWindFarmOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_HEAVYLIFTVESSEL__MobDemob_days, QUnitID.Day);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_HEAVYLIFTVESSEL__MobDemob_days, QUnitID.Time_Days);
         protected override double GetTurbineMating_days
         {
             get
@@ -151,7 +151,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
     class LightCsv : WindFarmOffshoreInstallationVessel
     {
         public LightCsv(string name, IWindFarmOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_LightCSV__MobDemob_days, QUnitID.Day);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_LightCSV__MobDemob_days, QUnitID.Time_Days);
         protected override double GetAnchorInstallation_days
         {
             get
@@ -211,7 +211,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
     {
         public MediumAhts(string name, IWindFarmOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
 
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_MEDIUMAHTS__MobDemob_days, QUnitID.Day);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_MEDIUMAHTS__MobDemob_days, QUnitID.Time_Days);
         protected override double GetHullPreparation_days
         {
             get
@@ -251,7 +251,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
     class LargeAhts : WindFarmOffshoreInstallationVessel
     {
         public LargeAhts(string name, IWindFarmOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_LARGEAHTS__MobDemob_days, QUnitID.Day);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_LARGEAHTS__MobDemob_days, QUnitID.Time_Days);
         protected override double GetTransportToSite_days
         {
             get
@@ -273,6 +273,6 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
     class Barge : WindFarmOffshoreInstallationVessel
     {
         public Barge(string name, IWindFarmOffshoreInstallationVesselAdapter adapter) : base(name, adapter) { }
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_COMMON_GEN01__Barge___MobDemob__Days_, QUnitID.Day);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.WFO_COMMON_GEN01__Barge___MobDemob__Days_, QUnitID.Time_Days);
     }
 }

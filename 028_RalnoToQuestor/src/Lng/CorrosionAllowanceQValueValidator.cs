@@ -17,10 +17,10 @@ namespace RalnoTo.Questor.Lng
 
         public void Validate(QValueValidatorOptions e)
         {
-            QPrecision precision = new QPrecision(QPrecisionType.FullPrecision, 3);
+            QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
             if (!e.QValueToValidate.IsNull)
             {
-                double value = e.QValueToValidate.ToDouble(QUnitID.mm);
+                double value = e.QValueToValidate.ToDouble(QUnitID.Length_Millimetres);
                 QUnit enteredUnit = e.QValueToValidate.QUnit;
 
                 // Only negative values fail, so an allowance of exactly 0 mm is accepted despite
@@ -35,13 +35,13 @@ namespace RalnoTo.Questor.Lng
                 else if (value > 100)
                 {
                     //Error
-                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.mm, enteredUnit.ID, 100);
+                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Millimetres, enteredUnit.ID, 100);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Corrosion allowance must be less than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }
                 else if (value > 10)
                 {
-                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.mm, enteredUnit.ID, 10);
+                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Millimetres, enteredUnit.ID, 10);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Corrosion allowance should be less than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }

@@ -12,9 +12,9 @@ namespace RalnoTo.Questor.Lng
 		public DesignCapacityPerTankQValueValidator(QValue containmentType)
 		{
 		    _containmentType = containmentType;
-			_rangeProp.CreateProperty("minCritical", QValueType.Real, QUnitCategoryID.CubicMeter).Parse(0, QUnitID.CubicMeter);
-			_rangeProp.CreateProperty("maxCritical", QValueType.Real, QUnitCategoryID.CubicMeter).Parse(500000, QUnitID.CubicMeter);
-            _rangeProp.CreateProperty("maxWarning", QValueType.Real, QUnitCategoryID.CubicMeter);
+			_rangeProp.CreateProperty("minCritical", QValueType.Real, QUnitCategoryID.VolumeTank).Parse(0, QUnitID.Volume_Cubic_metre);
+			_rangeProp.CreateProperty("maxCritical", QValueType.Real, QUnitCategoryID.VolumeTank).Parse(500000, QUnitID.Volume_Cubic_metre);
+            _rangeProp.CreateProperty("maxWarning", QValueType.Real, QUnitCategoryID.VolumeTank);
         }
 
 	    public void Validate(QValueValidatorOptions e)
@@ -32,16 +32,16 @@ namespace RalnoTo.Questor.Lng
             switch (_containmentType.ToInt())
             {
                 case (int)LngStorage.LngContainmentTankType.Double:
-                    dMaxWarning.Parse(160000, QUnitID.CubicMeter);
+                    dMaxWarning.Parse(160000, QUnitID.Liquid_volume_Cubic_metre);
                     break;
                 case (int)LngStorage.LngContainmentTankType.Full:
-	                dMaxWarning.Parse(270000, QUnitID.CubicMeter);
+	                dMaxWarning.Parse(270000, QUnitID.Liquid_volume_Cubic_metre);
                     break;
                 case (int)LngStorage.LngContainmentTankType.Membrane:
-                    dMaxWarning.Parse(200000, QUnitID.CubicMeter);
+                    dMaxWarning.Parse(200000, QUnitID.Liquid_volume_Cubic_metre);
                     break;
                 case (int)LngStorage.LngContainmentTankType.Single:
-                    dMaxWarning.Parse(140000, QUnitID.CubicMeter);
+                    dMaxWarning.Parse(140000, QUnitID.Liquid_volume_Cubic_metre);
                     break;
             }
            

@@ -15,7 +15,7 @@ namespace RalnoTo.Questor.Lng
     class DutyPerPumpQValueValidator : IQValueValidator
     {
         private QValue _TotalPumpPower;
-        QPrecision precision = new QPrecision(QPrecisionType.FullPrecision, 3);
+        QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
 
         /// <summary>
         /// The private constructor forces callers to supply the total pump power.
@@ -37,8 +37,8 @@ namespace RalnoTo.Questor.Lng
             {
                 // _TotalPumpPower must be non-null here; its own null state is not checked before
                 // conversion.
-                double totalPumpPower = _TotalPumpPower.ToDouble(QUnitID.kW);
-                double dutyPerPumpVal = dutyPerPump.ToDouble(QUnitID.Dimensionless);
+                double totalPumpPower = _TotalPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                double dutyPerPumpVal = dutyPerPump.ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // Duty is a percentage of total power; for example, 200 kW at 10 % gives 20 kW per
                 // pump, which exceeds the 5 kW limit.
                 double requiredPowerPerPump = totalPumpPower * (dutyPerPumpVal / 100);
@@ -61,7 +61,7 @@ namespace RalnoTo.Questor.Lng
                     QUnit totalPowerUnit = _TotalPumpPower.QUnit;
                     // The limit is shown in the unit of the total power, not the unit of the duty
                     // value.
-                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Power, QUnitID.kW, totalPowerUnit.ID, maxPumpSize);
+                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Kilowatts, totalPowerUnit.ID, maxPumpSize);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Value must be decreased because power per pump should not exceed " + Maths.Round(convertedValue, precision) + " " + totalPowerUnit.Abbr;
                 }

@@ -25,14 +25,14 @@ namespace RalnoTo.Questor.Lng
             capacity = 1000;
             if (!e.QValueToValidate.IsNull)
             {
-                QPrecision precision = new QPrecision(QPrecisionType.FullPrecision, 3);
-                QUnitID i1 = QUnitID.kgmPerSec;
+                QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
+                QUnitID i1 = QUnitID.Mass_flow_Kilograms_per_second;
 
                 QValue originalValue = e.QValueToValidate;
                 double value = e.QValueToValidate.ToDouble(i1);
                 // Converts the 1000 kgm/s cap into the entered unit so the message shows the limit
                 // as the user typed it.
-                var convertedVal = CoreUnitDatabase.Convert(CoreUnitCategoryID.MassFlowRate, i1, originalValue.UnitID, capacity);
+                var convertedVal = CoreUnitDatabase.Convert(CoreUnitCategoryID.MassFlow, i1, originalValue.UnitID, capacity);
 
                 // The upper-bound check comes first, so a value can only reach the negative check
                 // if it is at or below 1000.

@@ -20,22 +20,22 @@ namespace RalnoTo.Questor.Lng
 
         public void Validate(QValueValidatorOptions e)
         {
-            QPrecision precision = new QPrecision(QPrecisionType.FullPrecision, 3);
+            QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
             if (!e.QValueToValidate.IsNull)
             {
-                double totalFlow = e.QValueToValidate.ToDouble(QUnitID.m);
+                double totalFlow = e.QValueToValidate.ToDouble(QUnitID.Length_Metres);
                 QUnit enteredUnit = e.QValueToValidate.QUnit;
 
                 // Zero and anything below 0.1 m count as errors, so zero length is never accepted.
                 if (totalFlow < 0.1) //example - try to decrease the length
                 {
-                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.m, enteredUnit.ID, 0.1);
+                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, enteredUnit.ID, 0.1);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Length must be greater than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }
                 else if (totalFlow > 1000) //example - try to increase the length 
                 {
-                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.m, enteredUnit.ID, 1000);
+                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, enteredUnit.ID, 1000);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Length should be less than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }

@@ -168,7 +168,7 @@ namespace RalnoTo.Questor.Lng
             {
                 if (!compositionArray[i].IsLocked)
                 {
-                    compositionPercent = compositionArray[i].ToDouble(QUnitID.Default);
+                    compositionPercent = compositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
                     totalOfNonLocked += compositionPercent;
                 }
             }
@@ -188,7 +188,7 @@ namespace RalnoTo.Questor.Lng
                 {
                     if (!compositionArray[i].IsLocked)
                     {
-                        compositionPercent = compositionArray[i].ToDouble(QUnitID.Default);
+                        compositionPercent = compositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                         // Zero entries are left at zero so that normalising never brings in a
                         // component that was absent.
@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.Lng
                         {
                             compositionPercent *= normFactor;
                             compositionPercent = Math.Max(compositionPercent, 0.0);
-                            compositionArray[i].Parse(compositionPercent, QUnitID.Default);
+                            compositionArray[i].Parse(compositionPercent, QUnitID.Dimensionless_Dimensionless);
                             actualTotal += compositionPercent;
                         }
                     }
@@ -209,7 +209,7 @@ namespace RalnoTo.Questor.Lng
                     {
                         if (!compositionArray[i].IsLocked)
                         {
-                            compositionPercent = compositionArray[i].ToDouble(QUnitID.Default);
+                            compositionPercent = compositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                             if (compositionPercent == 0.0)
                             {
@@ -217,7 +217,7 @@ namespace RalnoTo.Questor.Lng
                                 // 100, is clamped so that no component is written as negative.
                                 targetTotal = Math.Max(targetTotal, 0.0);
                                 compositionPercent = targetTotal;
-                                compositionArray[i].Parse(compositionPercent, QUnitID.Default);
+                                compositionArray[i].Parse(compositionPercent, QUnitID.Dimensionless_Dimensionless);
                                 actualTotal += compositionPercent;
                                 break;
                             }
@@ -256,7 +256,7 @@ namespace RalnoTo.Questor.Lng
 
             for (int i = 0; i < CompositionArray.Length; i++)
             {
-                double PercentOfCurrentCarbon = (double)CompositionArray[i].ToDouble(QUnitID.Default);
+                double PercentOfCurrentCarbon = (double)CompositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 MoleFraction = MolecularWeights[i];
                 Component = PercentOfCurrentCarbon / 100.0 * MoleFraction;
                 MMWgas += Component;
@@ -286,7 +286,7 @@ namespace RalnoTo.Questor.Lng
 
             for (int i = 0; i < CompositionArray.Length; i++)
             {
-                double PercentOfCurrentCarbon = (double)CompositionArray[i].ToDouble(QUnitID.Default);
+                double PercentOfCurrentCarbon = (double)CompositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 MoleFraction = GrossESLGasHeatingValue[i];
                 HeatingValuePercentCarbon = PercentOfCurrentCarbon / 100.0 * MoleFraction;
                 HeatingValueGas += HeatingValuePercentCarbon;
@@ -466,7 +466,7 @@ namespace RalnoTo.Questor.Lng
             {
                 if (compositionArray[i].IsLocked)
                 {
-                    inertsPercent = compositionArray[i].ToDouble(QUnitID.Default);
+                    inertsPercent = compositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
                     inertsPercent = Math.Max(inertsPercent, 0.0);
                     currentCarbonTotal += inertsPercent;
                 }
@@ -500,7 +500,7 @@ namespace RalnoTo.Questor.Lng
             tblRtfInComposition wobbeNumber = tblRtfInComposition.WobbeNumber;
 
             double percentCn = TechRegional.GetItemFromTable(
-                tblRtf.MwC1c2c3c4c5, molecularWeight, (int)wobbeNumber, QUnitID.Default, (int)compositionToReturn, QUnitID.Default);
+                tblRtf.MwC1c2c3c4c5, molecularWeight, (int)wobbeNumber, QUnitID.Dimensionless_Dimensionless, (int)compositionToReturn, QUnitID.Dimensionless_Dimensionless);
 
             // if no data found, do not return a negative value
             return Math.Max(percentCn, 0.0);
@@ -542,14 +542,14 @@ namespace RalnoTo.Questor.Lng
         private QValueList CalculateMolecularWeightFromCompositions()
         {
             double molecularWeight = CalculateMolecularWeight(_SpecifiedCompositionList.ToArray());
-            _qPropTE[PropertyName.CalculatedMW].Parse(molecularWeight, QUnitID.Default);
+            _qPropTE[PropertyName.CalculatedMW].Parse(molecularWeight, QUnitID.Dimensionless_Dimensionless);
             return new QValueList(_qPropTE[PropertyName.CalculatedMW]);
         }
 
         private QValueList CalculateHigherHeatingValue()
         {
             double higherHeatingValue = CalculateHigherHeatingValue_BtuScf(_CalculatedCompositionList.ToArray());
-            _qPropTE[PropertyName.HigherHeatingValue].Parse(higherHeatingValue, QUnitID.BtuScf);
+            _qPropTE[PropertyName.HigherHeatingValue].Parse(higherHeatingValue, QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot);
             return new QValueList(_qPropTE[PropertyName.HigherHeatingValue]);
         }
 
@@ -559,7 +559,7 @@ namespace RalnoTo.Questor.Lng
             // composition step.
             double molecularWeight = _qPropTE[PropertyName.CalculatedMW].ToDouble();
             double wobbeNumber = CalculateWobbeNumber_BtuScf(_CalculatedCompositionList.ToArray(), molecularWeight);
-            _qPropTE[PropertyName.WobbeNumber].Parse(wobbeNumber, QUnitID.BtuScf);
+            _qPropTE[PropertyName.WobbeNumber].Parse(wobbeNumber, QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot);
             return new QValueList(_qPropTE[PropertyName.WobbeNumber]);
         }
         #endregion Calculate composition

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Technical.Pressure;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
@@ -113,7 +112,7 @@ namespace RalnoTo.Questor.Lng
             // The per-line value is parsed with the MetricBarrelsPerDay unit even though the
             // adapter property is named in m3/day, so no conversion from cubic metres is applied
             // here.
-            LngFlowrate.Parse(FlowrateSingle, QUnitID.MetricBarrelsPerDay);
+            LngFlowrate.Parse(FlowrateSingle, QUnitID.Liquid_volume_flow_Barrels_per_day);
    
             return new QValueList(LngFlowrate);
         }
@@ -136,35 +135,35 @@ namespace RalnoTo.Questor.Lng
             // gives the rise to the regasification facility.
             double OutletElevation_m = _Adapter.RegasFacilityElevation_m;
 
-            Flowline.InletElevation.Parse(InletElevation_m, QUnitID.Meter);
-            Flowline.OutletElevation.Parse(OutletElevation_m, QUnitID.Meter);
+            Flowline.InletElevation.Parse(InletElevation_m, QUnitID.Length_Metres);
+            Flowline.OutletElevation.Parse(OutletElevation_m, QUnitID.Length_Metres);
 
             // A non-positive length is replaced by the database default length, and the material
             // is forced back to carbon steel at the same time.
             if (Length_km <= 0)
             {
-                Length_km = base.TechnicalGlobalDatabase.GetItem(DataItem.DefaultFlowlineLength, QUnitID.Meter) / 1000;
+                Length_km = base.TechnicalGlobalDatabase.GetItem(DataItem.DefaultFlowlineLength, QUnitID.Length_Metres) / 1000;
                 Material = (int)Domain.Component.PipeSize.Material.CarbonSteel;
             }
 
-            Flowline.Length.Parse(Length_km, QUnitID.Kilometer);
+            Flowline.Length.Parse(Length_km, QUnitID.Length_Kilometres);
             Flowline.Material.Parse(Material);
 
             // Settings
-            double Temperature = base.TechnicalGlobalDatabase.GetItem(DataItem.DefaultAvgAmbientTemperature, QUnitID.Celsius);
-            double Density = base.TechnicalGlobalDatabase.GetItem(DataItem.DefaultLiquidDensity, QUnitID.KilogramPerCubicMeter);
+            double Temperature = base.TechnicalGlobalDatabase.GetItem(DataItem.DefaultAvgAmbientTemperature, QUnitID.Temperature_Degrees_Centigrade);
+            double Density = base.TechnicalGlobalDatabase.GetItem(DataItem.DefaultLiquidDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
-            Flowline.Temperature.Parse(Temperature, QUnitID.Celsius);
-            Flowline.Density.Parse(Density, QUnitID.KilogramPerCubicMeter);
+            Flowline.Temperature.Parse(Temperature, QUnitID.Temperature_Degrees_Centigrade);
+            Flowline.Density.Parse(Density, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
             // Sizing runs only for a positive length. Otherwise the inputs are still saved, but no
             // diameter or pressure is calculated.
-            if (Flowline.Length.ToDouble(QUnitID.Kilometer) > 0.0)
+            if (Flowline.Length.ToDouble(QUnitID.Length_Kilometres) > 0.0)
             {
                 // The outlet is held at one atmosphere expressed in bara, and the outlet pressure
                 // is locked, so sizing works back to the inlet pressure.
                 double FacilityOutletPressure_bara = AtmosphericPressureBara();
-                Flowline.PressureOut.Parse(FacilityOutletPressure_bara, QUnitID.BarA);
+                Flowline.PressureOut.Parse(FacilityOutletPressure_bara, QUnitID.Pressure_Bars_absolute);
                 Flowline.LockedPressure.Parse((int)PipelinePressureLocked.OutletPressure);
                 Flowline.Calculate();
             }
@@ -274,17 +273,17 @@ namespace RalnoTo.Questor.Lng
                 DataAccess.DBReader TechDBReader = DataAccess.JetDBReader.TechnicalGlobal;
 
                 _qvalDiameter = _Properties.CreateProperty(
-                    "Diameter", QValueType.Real, QUnitCategoryID.Diameter);
+                    "Diameter", QValueType.Real, QUnitCategoryID.PipelineDiameter);
                 _qvalLength = _Properties.CreateProperty(
-                    "Length", QValueType.Real, QUnitCategoryID.Length);
+                    "Length", QValueType.Real, QUnitCategoryID.LengthMedium);
                 _qvalFlowrate = _Properties.CreateProperty(
-                    "HCLiquidFlow", QValueType.Real, QUnitCategoryID.VolumeRateLiquid);
+                    "HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
 
                 QValueEnumOption[] MaterialOptions = { Domain.Component.PipeSize.Material.CarbonSteel.EnumOption() };
                 _qvalMaterial = _Properties.CreateProperty("Material", MaterialOptions);
 
                 _qvalTemperature = _Properties.CreateProperty(
-                    "PipelineTemperature", QValueType.Real, QUnitCategoryID.TemperatureUser2);
+                    "PipelineTemperature", QValueType.Real, QUnitCategoryID.Temperature);
 
                 _qvalPressureIn = _Properties.CreateProperty(
                     "PressureIn", QValueType.Real, QUnitCategoryID.Pressure);
@@ -299,36 +298,36 @@ namespace RalnoTo.Questor.Lng
                 _qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
 
                 _qvalCorrosionAllowance = _Properties.CreateProperty(
-                    "CorrosionAllowance", QValueType.Real, QUnitCategoryID.SmallLength);
+                    "CorrosionAllowance", QValueType.Real, QUnitCategoryID.PipelineWalls);
                 _qvalWallThickness = _Properties.CreateProperty(
-                    "WallThickness", QValueType.Real, QUnitCategoryID.SmallLength);
+                    "WallThickness", QValueType.Real, QUnitCategoryID.PipelineWalls);
 
                 // The density is stored under the name "API" because the owning component keeps
                 // the liquid density under that name. Save copies it back through
                 // GetLngFlowrateValueAPI.
                 _qvalDensity = _Properties.CreateProperty(
-                    "API", QValueType.Real, QUnitCategoryID.Density);
+                    "API", QValueType.Real, QUnitCategoryID.DensityLiquid);
 
                 _qvalOuterDiameter = _Properties.CreateProperty(
-                    "StandardOD", QValueType.Real, QUnitCategoryID.Diameter);
+                    "StandardOD", QValueType.Real, QUnitCategoryID.PipelineDiameter);
 
                 // AsetDefaults
-                double DefaultTemperature = TechDBReader.GetItem(DataItem.DefaultAvgAmbientTemperature, QUnitID.Celsius);
-                _qvalTemperature.Parse(DefaultTemperature, QUnitID.Celsius);
-                double DensitityDefault = TechDBReader.GetItem(DataItem.DefaultLiquidDensity, QUnitID.KilogramPerCubicMeter);
-                _qvalDensity.Parse(DensitityDefault, QUnitID.KilogramPerCubicMeter);
+                double DefaultTemperature = TechDBReader.GetItem(DataItem.DefaultAvgAmbientTemperature, QUnitID.Temperature_Degrees_Centigrade);
+                _qvalTemperature.Parse(DefaultTemperature, QUnitID.Temperature_Degrees_Centigrade);
+                double DensitityDefault = TechDBReader.GetItem(DataItem.DefaultLiquidDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+                _qvalDensity.Parse(DensitityDefault, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
                 _qvalInletElevation = _Properties.CreateProperty(
-                    "InletElevationm", QValueType.Real, QUnitCategoryID.LengthShort1);
-                _qvalInletElevation.Parse(0, QUnitID.Meter);
+                    "InletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium);
+                _qvalInletElevation.Parse(0, QUnitID.Length_Metres);
 
                 _qvalOutletElevation = _Properties.CreateProperty(
-                    "OutletElevationm", QValueType.Real, QUnitCategoryID.LengthShort1);
+                    "OutletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium);
                 // This reads OutletElevationm from the owner's properties during construction, so
                 // the owner's property set must already contain that name.
                 _qvalOutletElevation.Assign(this._MarineInfrastructureFlowlineTE.Properties["OutletElevationm"]);
 
-                _Properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.None).Parse(false);
+                _Properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(false);
 
                 QValueEnumOption[] FlowTypeOptions = { 
                         new QValueEnumOption((int)FlowLineType.Oil, "Oil"), 
@@ -354,21 +353,21 @@ namespace RalnoTo.Questor.Lng
 
                 // Gas flow and water flow are set to zero, so sizing treats the line as carrying
                 // liquid only.
-                _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.VolumeRateMmscf).Parse(0, QUnitID.MetricStandardCubicFeetPerDay);
-                _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.VolumeRateLiquid).Parse(0, QUnitID.NormalLitersPerDay);
-                _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthShort1).Parse(0.0, QUnitID.Meter);
-                _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthShort1);
-                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.SuperficialVelocity);
-                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.SuperficialVelocity);
+                _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow).Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(0, QUnitID.NormalLitersPerDay);
+                _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(0.0, QUnitID.Length_Metres);
+                _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthMedium);
+                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid);
+                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid);
                 _Properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.DensityGas);
                 _Properties.CreateProperty("LiquidDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
-                _Properties.CreateProperty("GasViscosity", QValueType.Real, QUnitCategoryID.Viscosity);
-                _Properties.CreateProperty("LiquidViscosity", QValueType.Real, QUnitCategoryID.Viscosity);
+                _Properties.CreateProperty("GasViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid);
+                _Properties.CreateProperty("LiquidViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid);
                 _Properties.CreateProperty("StartPressure", QValueType.Real, QUnitCategoryID.Pressure);
-                _Properties.CreateProperty("BBInputPipelength", QValueType.Real, QUnitCategoryID.Length);
-                _Properties.CreateProperty("InclinationAngle", QValueType.Real, QUnitCategoryID.None);
+                _Properties.CreateProperty("BBInputPipelength", QValueType.Real, QUnitCategoryID.LengthMedium);
+                _Properties.CreateProperty("InclinationAngle", QValueType.Real, QUnitCategoryID.Dimensionless);
 
-                _Properties.CreateProperty("CalculateInlet", QValueType.Boolean, QUnitCategoryID.None);
+                _Properties.CreateProperty("CalculateInlet", QValueType.Boolean, QUnitCategoryID.Dimensionless);
 
                 // Owner values are copied in while respecting locks, and then the locked-pressure
                 // choice is reset to the outlet pressure.
@@ -552,7 +551,7 @@ namespace RalnoTo.Questor.Lng
                 if (!IgnoreLock)
                     Dst.IsLocked = false;
 
-                if (Src.QUnitCategory.ID == QUnitCategoryID.None)
+                if (Src.QUnitCategory.ID == QUnitCategoryID.Dimensionless)
                 {
                     Dst.Assign(Src);
                 }
@@ -719,7 +718,7 @@ namespace RalnoTo.Questor.Lng
             {
                 // The value is read in bara, even though the variable name suggests a gauge
                 // pressure.
-                double Pin_barg = e.QValueToValidate.ToDouble(QUnitID.BarA);
+                double Pin_barg = e.QValueToValidate.ToDouble(QUnitID.Pressure_Bars_absolute);
                 QUnit CurrentUnit = e.QValueToValidate.QUnit;
             
                 // Validate zero pressure
@@ -727,19 +726,19 @@ namespace RalnoTo.Questor.Lng
                 {
                     // Converts the limit of 0 bara into the current unit through the gauge
                     // category, so the message matches the unit the user is seeing.
-                    double Pin_psig = CoreUnitDatabase.Convert(CoreUnitCategoryID.Gauge, QUnitID.BarA, CurrentUnit.ID, 0);
+                    double Pin_psig = CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, CurrentUnit.ID, 0);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Inlet pressure must be greater than " + Maths.Round(Pin_psig, MinPrecision).ToString() + " " + CurrentUnit.Abbr;
                 }
                 else if (Pin_barg < 1)
                 {
-                    double Pin_psig = CoreUnitDatabase.Convert(CoreUnitCategoryID.Gauge, QUnitID.BarA, CurrentUnit.ID, 1);
+                    double Pin_psig = CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, CurrentUnit.ID, 1);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Inlet pressure should be more than " + Maths.Round(Pin_psig, MinPrecision).ToString() + " " + CurrentUnit.Abbr;
                 }
                 else if (Pin_barg > 700)
                 {
-                    double Pin_psig = CoreUnitDatabase.Convert(CoreUnitCategoryID.Gauge, QUnitID.BarA, CurrentUnit.ID, 700);
+                    double Pin_psig = CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, CurrentUnit.ID, 700);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Inlet pressure should be less than " + Maths.Round(Pin_psig, MinPrecision).ToString() + " " + CurrentUnit.Abbr;
                 }

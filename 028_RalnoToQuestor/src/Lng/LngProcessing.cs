@@ -418,7 +418,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         QValue qval = GetNitrogenInjectionValue("AirSepDesignNitrogenFlowratePerUnit");
         if (qval != null)
-          ret = qval.ToDouble(QUnitID.StdAreaVolume);
+          ret = qval.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
         return ret;
       }
@@ -432,7 +432,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         QValue qval = GetNitrogenInjectionValue("AirSepWeightPerUnit");
         if (qval != null)
-          ret = qval.ToDouble(QUnitID.Weight);
+          ret = qval.ToDouble(QUnitID.Mass_Tonnes);
 
         return ret;
       }
@@ -446,7 +446,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         QValue qval = GetNitrogenInjectionValue("AirSepAreaPerUnit");
         if (qval != null)
-          ret = qval.ToDouble(QUnitID.Area);
+          ret = qval.ToDouble(QUnitID.Area_Square_metre);
 
         return ret;
       }
@@ -460,7 +460,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         QValue qval = GetNitrogenInjectionValue("AirSepPowerPerUnit");
         if (qval != null)
-          ret = qval.ToDouble(QUnitID.Power);
+          ret = qval.ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
         return ret;
       }
@@ -490,7 +490,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingDemethaniser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDemethaniser) as LngProcessingDemethaniser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Weight);
+          ret = (component as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         return ret;
       }
@@ -503,7 +503,7 @@ namespace RalnoTo.Questor.Lng
       {
         // The regional cost per tonne is the fallback; a demethaniser that exists overrides it
         // with its own rate. The deethaniser and stabiliser rates follow the same rule.
-        double ret = this.CostRegional.GetItem(DataItem.PIPELINING_PROCESSING_COST_LNG_DEMETHANISER_tonne, QUnitID.Weight);
+        double ret = this.CostRegional.GetItem(DataItem.PIPELINING_PROCESSING_COST_LNG_DEMETHANISER_tonne, QUnitID.Mass_Tonnes);
 
         if (((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDemethaniser) != null)
           ret = this.Demethaniser.UnitRatePerTe;
@@ -520,7 +520,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingDemethaniser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDemethaniser) as LngProcessingDemethaniser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["TotalArea"].ToDouble(QUnitID.Area);
+          ret = (component as IQTechnicalEngine).Properties["TotalArea"].ToDouble(QUnitID.Area_Square_metre);
 
         return ret;
       }
@@ -534,7 +534,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingDemethaniser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDemethaniser) as LngProcessingDemethaniser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.PowerMillions) * 1000;
+          ret = (component as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.Mechanical_power_Megawatts) * 1000;
 
         return ret;
       }
@@ -548,7 +548,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingDemethaniser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDemethaniser) as LngProcessingDemethaniser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["ReboilerDuty"].ToDouble(QUnitID.EnergyMillions);
+          ret = (component as IQTechnicalEngine).Properties["ReboilerDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
 
         return ret;
       }
@@ -564,7 +564,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingDeethaniser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDeethaniser) as LngProcessingDeethaniser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Weight);
+          ret = (component as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         return ret;
       }
@@ -575,7 +575,7 @@ namespace RalnoTo.Questor.Lng
     {
       get
       {
-        double ret = this.CostRegional.GetItem(DataItem.PIPELINING_PROCESSING_COST_LNG_DEETHANISER_tonne, QUnitID.Weight);
+        double ret = this.CostRegional.GetItem(DataItem.PIPELINING_PROCESSING_COST_LNG_DEETHANISER_tonne, QUnitID.Mass_Tonnes);
 
         if (((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDeethaniser) != null)
           ret = this.Deethaniser.UnitRatePerTe;
@@ -592,7 +592,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingDeethaniser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDeethaniser) as LngProcessingDeethaniser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["TotalArea"].ToDouble(QUnitID.Area);
+          ret = (component as IQTechnicalEngine).Properties["TotalArea"].ToDouble(QUnitID.Area_Square_metre);
 
         return ret;
       }
@@ -606,7 +606,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingDeethaniser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDeethaniser) as LngProcessingDeethaniser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.PowerMillions) * 1000;
+          ret = (component as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.Mechanical_power_Megawatts) * 1000;
 
         return ret;
       }
@@ -620,7 +620,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingDeethaniser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessDeethaniser) as LngProcessingDeethaniser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["ReboilerDuty"].ToDouble(QUnitID.EnergyMillions);
+          ret = (component as IQTechnicalEngine).Properties["ReboilerDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
 
         return ret;
       }
@@ -636,7 +636,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingStabiliser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessStabiliser) as LngProcessingStabiliser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Weight);
+          ret = (component as IQTechnicalEngine).Properties["TotalWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
         return ret;
       }
@@ -647,7 +647,7 @@ namespace RalnoTo.Questor.Lng
     {
       get
       {
-        double ret = this.CostRegional.GetItem(DataItem.PIPELINING_PROCESSING_COST_LNG_STABILISER_tonne, QUnitID.Weight);
+        double ret = this.CostRegional.GetItem(DataItem.PIPELINING_PROCESSING_COST_LNG_STABILISER_tonne, QUnitID.Mass_Tonnes);
 
         if (((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessStabiliser) != null)
           ret = this.Stabiliser.UnitRatePerTe;
@@ -664,7 +664,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingStabiliser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessStabiliser) as LngProcessingStabiliser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["TotalArea"].ToDouble(QUnitID.Area);
+          ret = (component as IQTechnicalEngine).Properties["TotalArea"].ToDouble(QUnitID.Area_Square_metre);
 
         return ret;
       }
@@ -678,7 +678,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingStabiliser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessStabiliser) as LngProcessingStabiliser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.PowerMillions) * 1000;
+          ret = (component as IQTechnicalEngine).Properties["TotalPower"].ToDouble(QUnitID.Mechanical_power_Megawatts) * 1000;
 
         return ret;
       }
@@ -692,7 +692,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         LngProcessingStabiliser component = ((ILngProcessContainer)this).GetProcess(LngProcessingSubComponent.ProcessStabiliser) as LngProcessingStabiliser;
         if (component != null)
-          ret = (component as IQTechnicalEngine).Properties["ReboilerDuty"].ToDouble(QUnitID.EnergyMillions);
+          ret = (component as IQTechnicalEngine).Properties["ReboilerDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
 
         return ret;
       }
@@ -893,7 +893,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
         QValue qval = GetNitrogenInjectionValue("NitrogenFlowrate");
         if (qval != null)
-          ret = qval.ToDouble(QUnitID.StdAreaVolume);
+          ret = qval.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
         return ret;
       }
@@ -909,7 +909,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
 
         if (streamLiquid != null)
-          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC1Percent"].ToDouble(QUnitID.None);
+          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC1Percent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         return ret;
       }
@@ -925,7 +925,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
 
         if (streamLiquid != null)
-          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC2Percent"].ToDouble(QUnitID.None);
+          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC2Percent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         return ret;
       }
@@ -941,7 +941,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
 
         if (streamLiquid != null)
-          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC3Percent"].ToDouble(QUnitID.None);
+          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC3Percent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         return ret;
       }
@@ -957,7 +957,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
 
         if (streamLiquid != null)
-          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC4Percent"].ToDouble(QUnitID.None);
+          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC4Percent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         return ret;
       }
@@ -973,7 +973,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
 
         if (streamLiquid != null)
-          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC5Percent"].ToDouble(QUnitID.None);
+          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionCarbonC5Percent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         return ret;
       }
@@ -989,7 +989,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
 
         if (streamLiquid != null)
-          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionInertsPercent"].ToDouble(QUnitID.None);
+          ret = (streamLiquid as IQTechnicalEngine).Properties["CompositionInertsPercent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         return ret;
       }
@@ -1042,7 +1042,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
 
         if (streamLiquid != null)
-          ret = (streamLiquid as IQTechnicalEngine).Properties["FlowrateLiquid"].ToDouble(QUnitID.LiquidFlowBblPerDay);
+          ret = (streamLiquid as IQTechnicalEngine).Properties["FlowrateLiquid"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
         return ret;
       }
@@ -1058,7 +1058,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
 
         if (streamLiquid != null)
-          ret = (streamLiquid as IQTechnicalEngine).Properties["FlowrateGas"].ToDouble(QUnitID.StdAreaVolume);
+          ret = (streamLiquid as IQTechnicalEngine).Properties["FlowrateGas"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
         return ret;
       }

@@ -302,7 +302,7 @@ namespace RalnoTo.Questor.Lng
                 // of 2 gives 12 + 6 = 18.
                 dHeight += 3 * dTrayDiameter;
 
-                ColumnHeight.Parse(dHeight, QUnitID.Millimeter);
+                ColumnHeight.Parse(dHeight, QUnitID.Length_Millimetres);
             }
             else
             {
@@ -326,7 +326,7 @@ namespace RalnoTo.Questor.Lng
                 if (dTrayDiameter > 0)
                     dDiameter = dTrayDiameter + 2 * dTrayDistance;
 
-                ColumnDiameter.Parse(dDiameter, QUnitID.Millimeter);
+                ColumnDiameter.Parse(dDiameter, QUnitID.Length_Millimetres);
             }
             else
             {
@@ -361,23 +361,23 @@ namespace RalnoTo.Questor.Lng
 
             // Height was set just before in the chain. A null height reads as 0 and resets both
             // outputs.
-            double dHeight = _qPropTE[PropertyName.ColumnHeight].ToDouble(QUnitID.Millimeter);
+            double dHeight = _qPropTE[PropertyName.ColumnHeight].ToDouble(QUnitID.Length_Millimetres);
 
             if (dHeight > 0 && enabled)
             {
                 double dDesignPressureBarg = CalculateColumnDesignPressureBarg();
-                double dDiameter = _qPropTE[PropertyName.ColumnDiameter].ToDouble(QUnitID.Millimeter);
+                double dDiameter = _qPropTE[PropertyName.ColumnDiameter].ToDouble(QUnitID.Length_Millimetres);
 
                 double dWeightKg = Vessel.CalculateVesselWeightKg(dDiameter, dHeight, dDesignPressureBarg);
                 double dWeightTe = dWeightKg / 1000.0;
-                ColumnWeight.Parse(dWeightTe, QUnitID.Te);
+                ColumnWeight.Parse(dWeightTe, QUnitID.Mass_Tonnes);
 
                 double dSkirtSpace_m = 2.0;
                 double dArea = 0.0;
                 if (dDiameter > 0)
                     dArea = Math.Pow(dDiameter + dSkirtSpace_m, 2) * Math.PI / 4;
 
-                ColumnArea.Parse(dArea, QUnitID.SquareMeter);
+                ColumnArea.Parse(dArea, QUnitID.Area_Square_metre);
             }
             else
             {
@@ -437,11 +437,11 @@ namespace RalnoTo.Questor.Lng
                 if (multiplier2 > 0 || multiplier1 > 0) 
                     dArea = (multiplier2 + 2) * (2 * multiplier1 + 2);
 
-                CondenserArea.Parse(dArea, QUnitID.SquareMeter);
+                CondenserArea.Parse(dArea, QUnitID.Area_Square_metre);
 
                 // Linear in flow. For example, 15,095 bpd gives 0.9572 + 6.216 = 7.17 te.
                 double dWeight = 0.9572 + 0.00041178 * dTopsFlowrate_bpd;
-                CondenserWeight.Parse(dWeight, QUnitID.Te);
+                CondenserWeight.Parse(dWeight, QUnitID.Mass_Tonnes);
             }
             else
             {
@@ -479,21 +479,21 @@ namespace RalnoTo.Questor.Lng
                 // a length of three diameters the drum volume is 3 x pi x D cubed / 4, so D is the
                 // cube root of V x 4 / (3 x pi). For example, 360 m3/h gives 24 m3 and D = 2.17.
                 double dRefluxDrumDiameter_mm = Math.Pow(dVapourFlowratePerDrum_m3PerHr / 3600.0 * (RefluxDrumLiquidHoldTime_mins * 60.0) / (LiquidLevelPercent / 100) * 4 / (Math.PI * 3), 1.0 / 3.0);
-                RefluxDrumDiameter.Parse(dRefluxDrumDiameter_mm, QUnitID.Millimeter);
+                RefluxDrumDiameter.Parse(dRefluxDrumDiameter_mm, QUnitID.Length_Millimetres);
 
                 // Read back from the stored value, so the length and weight use the diameter as
                 // parsed into its unit.
-                dRefluxDrumDiameter_mm = RefluxDrumDiameter.ToDouble(QUnitID.Millimeter);
+                dRefluxDrumDiameter_mm = RefluxDrumDiameter.ToDouble(QUnitID.Length_Millimetres);
                 // Length is three times the diameter.
                 double drum_LD = dRefluxDrumDiameter_mm * 3;
-                RefluxDrumLength.Parse(drum_LD, QUnitID.Millimeter);
+                RefluxDrumLength.Parse(drum_LD, QUnitID.Length_Millimetres);
 
-                double RefluxDrumLength_mm = RefluxDrumLength.ToDouble(QUnitID.Millimeter);
+                double RefluxDrumLength_mm = RefluxDrumLength.ToDouble(QUnitID.Length_Millimetres);
                 double dDesignPressureBarg = CalculateColumnDesignPressureBarg();
                 // Uses the same design pressure as the column.
                 double dWeightKg = Vessel.CalculateVesselWeightKg(dRefluxDrumDiameter_mm, RefluxDrumLength_mm, dDesignPressureBarg);
                 double dWeightTe = dWeightKg / 1000.0;
-                RefluxDrumWeight.Parse(dWeightTe, QUnitID.Te);
+                RefluxDrumWeight.Parse(dWeightTe, QUnitID.Mass_Tonnes);
 
 
                 // Assume 1m to allow for outlet pipes etc.
@@ -502,7 +502,7 @@ namespace RalnoTo.Questor.Lng
                 if (dRefluxDrumDiameter_mm > 0)
                     dArea = Math.Pow(dRefluxDrumDiameter_mm + RefluxDrumSkirtSpace_m, 2) * Math.PI / 4;
 
-                RefluxDrumArea.Parse(dArea, QUnitID.SquareMeter);
+                RefluxDrumArea.Parse(dArea, QUnitID.Area_Square_metre);
             }
             else
             {
@@ -530,7 +530,7 @@ namespace RalnoTo.Questor.Lng
 
                 double Flow_m3PerHr = dColumnTops_m3PerHr + dRefluxFlow_m3PerHr;
 
-                double dHeight = _qPropTE[PropertyName.ColumnHeight].ToDouble(QUnitID.Millimeter);
+                double dHeight = _qPropTE[PropertyName.ColumnHeight].ToDouble(QUnitID.Length_Millimetres);
 
                 // density should be the liquid density
                 double dDensity = Overheads.LiquidDensity_kgm3;
@@ -552,18 +552,18 @@ namespace RalnoTo.Questor.Lng
                 }
 
                 double dPower_kW = dPowerPerPump_KJ / 1000;
-                RefluxPumpPower.Parse(dPower_kW, QUnitID.KW);
+                RefluxPumpPower.Parse(dPower_kW, QUnitID.Mechanical_power_Kilowatts);
 
                 // The table lookup uses the stored power per pump, so the weight and area match
                 // the reported power.
-                dPowerPerPump_KJ = RefluxPumpPower.ToDouble(QUnitID.KW) * 1000;
+                dPowerPerPump_KJ = RefluxPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts) * 1000;
 
                 // Search for weight & Area from pump table
-                double dWeight = TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.TGD_601010_Pump, dPowerPerPump_KJ, (int)DataItem.TGD_601011_Power, QUnitID.Kilowatt, (int)DataItem.TGD_601012_Weight, QUnitID.Te);
-                RefluxPumpWeight.Parse(dWeight, QUnitID.Te);
+                double dWeight = TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.TGD_601010_Pump, dPowerPerPump_KJ, (int)DataItem.TGD_601011_Power, QUnitID.Mechanical_power_Kilowatts, (int)DataItem.TGD_601012_Weight, QUnitID.Mass_Tonnes);
+                RefluxPumpWeight.Parse(dWeight, QUnitID.Mass_Tonnes);
 
-                double dArea = TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.TGD_601010_Pump, dPowerPerPump_KJ, (int)DataItem.TGD_601011_Power, QUnitID.Kilowatt, (int)DataItem.TGD_601013_Area, QUnitID.SquareMeter);
-                RefluxPumpArea.Parse(dArea, QUnitID.SquareMeter);
+                double dArea = TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.TGD_601010_Pump, dPowerPerPump_KJ, (int)DataItem.TGD_601011_Power, QUnitID.Mechanical_power_Kilowatts, (int)DataItem.TGD_601013_Area, QUnitID.Area_Square_metre);
+                RefluxPumpArea.Parse(dArea, QUnitID.Area_Square_metre);
             }
             else
             {
@@ -592,10 +592,10 @@ namespace RalnoTo.Questor.Lng
                 if (multiplier2 > 0 || multiplier1 > 0)
                     dArea = (multiplier2 + 2) * (2 * multiplier1);
 
-                ReboilerArea.Parse(dArea, QUnitID.SquareMeter);
+                ReboilerArea.Parse(dArea, QUnitID.Area_Square_metre);
 
                 double dWeight = 0.5077 + 0.0002161 * TopsFlowrate_bpd * ((0.2 * Override / 100 + 1) * 1.25);
-                ReboilerWeight.Parse(dWeight, QUnitID.Te);
+                ReboilerWeight.Parse(dWeight, QUnitID.Mass_Tonnes);
 
 
                 // Duty follows the molar flow of the NGL bottoms stream, split evenly across the
@@ -611,7 +611,7 @@ namespace RalnoTo.Questor.Lng
 
                 // For example, 342 kgmol/h per unit gives 3.6.
                 double dDuty_kW = 3.6 * ReboilerFlow_kgmolhr / 342; // = .. * Kj per mole unit / time 
-                ReboilerDuty.Parse(dDuty_kW, QUnitID.KJPerSec);
+                ReboilerDuty.Parse(dDuty_kW, QUnitID.Heat_duty_Kilowatts);
             }
             else
             {
@@ -637,8 +637,8 @@ namespace RalnoTo.Questor.Lng
 
 
                 // use weight and area from column for total calculation
-                double dColumnWeight = _qPropTE[PropertyName.ColumnWeight].ToDouble(QUnitID.Te);
-                double dColumnArea = _qPropTE[PropertyName.ColumnArea].ToDouble(QUnitID.SquareMeter);
+                double dColumnWeight = _qPropTE[PropertyName.ColumnWeight].ToDouble(QUnitID.Mass_Tonnes);
+                double dColumnArea = _qPropTE[PropertyName.ColumnArea].ToDouble(QUnitID.Area_Square_metre);
 
                 // Null item values read as zero, so an item that was reset adds nothing to the
                 // totals.
@@ -647,25 +647,25 @@ namespace RalnoTo.Questor.Lng
 
 
                 //... condenser
-                double dCondenserWeight = _qPropTE[PropertyName.CondenserWeight].ToDouble(QUnitID.Te);
-                double dCondenserArea = _qPropTE[PropertyName.CondenserArea].ToDouble(QUnitID.SquareMeter);
+                double dCondenserWeight = _qPropTE[PropertyName.CondenserWeight].ToDouble(QUnitID.Mass_Tonnes);
+                double dCondenserArea = _qPropTE[PropertyName.CondenserArea].ToDouble(QUnitID.Area_Square_metre);
 
                 double dCondensersTotalWeight = iNum * dCondenserWeight;
                 double dCondensersTotalArea = iNum * dCondenserArea;
 
 
                 //... reflux drum
-                double dRefluxDrumWeight = _qPropTE[PropertyName.RefluxDrumWeight].ToDouble(QUnitID.Te);
-                double dRefluxDrumArea = _qPropTE[PropertyName.RefluxDrumArea].ToDouble(QUnitID.SquareMeter);
+                double dRefluxDrumWeight = _qPropTE[PropertyName.RefluxDrumWeight].ToDouble(QUnitID.Mass_Tonnes);
+                double dRefluxDrumArea = _qPropTE[PropertyName.RefluxDrumArea].ToDouble(QUnitID.Area_Square_metre);
 
                 double dRefluxDrumsTotalWeight = iNum * dRefluxDrumWeight;
                 double dRefluxDrumsTotalArea = iNum * dRefluxDrumArea;
 
                 //... reflux pump
                 int iRefluxPumps = _qPropTE[PropertyName.RefluxPumpPerColumn].ToInt();
-                double dRefluxPumpWeight = _qPropTE[PropertyName.RefluxPumpWeight].ToDouble(QUnitID.Te);
-                double dRefluxPumpArea = _qPropTE[PropertyName.RefluxPumpArea].ToDouble(QUnitID.SquareMeter);
-                double dRefluxPumpPower = _qPropTE[PropertyName.RefluxPumpPower].ToDouble(QUnitID.KW);
+                double dRefluxPumpWeight = _qPropTE[PropertyName.RefluxPumpWeight].ToDouble(QUnitID.Mass_Tonnes);
+                double dRefluxPumpArea = _qPropTE[PropertyName.RefluxPumpArea].ToDouble(QUnitID.Area_Square_metre);
+                double dRefluxPumpPower = _qPropTE[PropertyName.RefluxPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
                 double dRefluxPumpsTotalWeight = iNum * iRefluxPumps * dRefluxPumpWeight;
                 double dRefluxPumpsTotalArea = iNum * iRefluxPumps * dRefluxPumpArea;
@@ -673,9 +673,9 @@ namespace RalnoTo.Questor.Lng
 
 
                 //... reboiler 
-                double dReboilerWeight = _qPropTE[PropertyName.ReboilerWeight].ToDouble(QUnitID.Te);
-                double dReboilerArea = _qPropTE[PropertyName.ReboilerArea].ToDouble(QUnitID.SquareMeter);
-                double dReboilerDuty = _qPropTE[PropertyName.ReboilerDuty].ToDouble(QUnitID.KJPerSec);
+                double dReboilerWeight = _qPropTE[PropertyName.ReboilerWeight].ToDouble(QUnitID.Mass_Tonnes);
+                double dReboilerArea = _qPropTE[PropertyName.ReboilerArea].ToDouble(QUnitID.Area_Square_metre);
+                double dReboilerDuty = _qPropTE[PropertyName.ReboilerDuty].ToDouble(QUnitID.Heat_duty_Kilowatts);
 
                 double dReboilerTotalWeight = iNum * dReboilerWeight;
                 double dReboilerTotalArea = iNum * dReboilerArea;
@@ -686,10 +686,10 @@ namespace RalnoTo.Questor.Lng
 
 
 
-                _qPropTE[PropertyName.TotalWeight].Parse(dTotalWeight, QUnitID.Te);
-                _qPropTE[PropertyName.TotalArea].Parse(dTotalArea, QUnitID.SquareMeter);
-                _qPropTE[PropertyName.TotalPower].Parse(dRefluxPumpsTotalPower, QUnitID.KW);
-                _qPropTE[PropertyName.TotalReboilerDuty].Parse(dReboilerTotalDuty, QUnitID.KJPerSec);
+                _qPropTE[PropertyName.TotalWeight].Parse(dTotalWeight, QUnitID.Mass_Tonnes);
+                _qPropTE[PropertyName.TotalArea].Parse(dTotalArea, QUnitID.Area_Square_metre);
+                _qPropTE[PropertyName.TotalPower].Parse(dRefluxPumpsTotalPower, QUnitID.Mechanical_power_Kilowatts);
+                _qPropTE[PropertyName.TotalReboilerDuty].Parse(dReboilerTotalDuty, QUnitID.Heat_duty_Kilowatts);
             }
             else
             {
@@ -790,35 +790,35 @@ namespace RalnoTo.Questor.Lng
         {
             get
             {
-                double RefluxDrumUnitCost = CostRegional.GetItem(DataItem.TGD_10004601_VesselWeight, QUnitID.Te);
-                double CondenserUnitCost = CostRegional.GetItem(DataItem.TGD_10004701_CoolerWeight, QUnitID.Te);
-                double RefluxPumpsUnitCost = CostRegional.GetItem(DataItem.TGD_10004801_PumpWeight, QUnitID.Te);
-                double ReboilerUnitCost = CostRegional.GetItem(DataItem.TGD_10004901_ReactorWeight, QUnitID.Te);
-                double ColumnUnitCost = CostRegional.GetItem(DataItem.TGD_10005001_TowerWeight, QUnitID.Te);
+                double RefluxDrumUnitCost = CostRegional.GetItem(DataItem.TGD_10004601_VesselWeight, QUnitID.Mass_Tonnes);
+                double CondenserUnitCost = CostRegional.GetItem(DataItem.TGD_10004701_CoolerWeight, QUnitID.Mass_Tonnes);
+                double RefluxPumpsUnitCost = CostRegional.GetItem(DataItem.TGD_10004801_PumpWeight, QUnitID.Mass_Tonnes);
+                double ReboilerUnitCost = CostRegional.GetItem(DataItem.TGD_10004901_ReactorWeight, QUnitID.Mass_Tonnes);
+                double ColumnUnitCost = CostRegional.GetItem(DataItem.TGD_10005001_TowerWeight, QUnitID.Mass_Tonnes);
 
                 // Use parameter as default
                 double UnitCostPerTe = RefluxDrumUnitCost;
 
-                double TotalWeight_Te = _qPropTE.Items(PropertyName.TotalWeight).ToDouble(QUnitID.Te);
+                double TotalWeight_Te = _qPropTE.Items(PropertyName.TotalWeight).ToDouble(QUnitID.Mass_Tonnes);
 
                 if (TotalWeight_Te > 0)
                 {
                     int iNum = _qPropTE[PropertyName.NumberOfUnits].ToInt();
 
-                    double ColumnWeight_Te = _qPropTE[PropertyName.ColumnWeight].ToDouble(QUnitID.Te);
+                    double ColumnWeight_Te = _qPropTE[PropertyName.ColumnWeight].ToDouble(QUnitID.Mass_Tonnes);
                     double ColumnsTotalWeight = iNum * ColumnWeight_Te;
 
-                    double CondenserWeight_Te = _qPropTE[PropertyName.CondenserWeight].ToDouble(QUnitID.Te);
+                    double CondenserWeight_Te = _qPropTE[PropertyName.CondenserWeight].ToDouble(QUnitID.Mass_Tonnes);
                     double CondensersTotalWeight = iNum * CondenserWeight_Te;
 
-                    double RefluxDrumWeight_Te = _qPropTE[PropertyName.RefluxDrumWeight].ToDouble(QUnitID.Te);
+                    double RefluxDrumWeight_Te = _qPropTE[PropertyName.RefluxDrumWeight].ToDouble(QUnitID.Mass_Tonnes);
                     double RefluxDrumsTotalWeight = iNum * RefluxDrumWeight_Te;
 
                     int iRefluxPumps = _qPropTE[PropertyName.RefluxPumpPerColumn].ToInt();
-                    double RefluxPumpWeight_Te = _qPropTE[PropertyName.RefluxPumpWeight].ToDouble(QUnitID.Te);
+                    double RefluxPumpWeight_Te = _qPropTE[PropertyName.RefluxPumpWeight].ToDouble(QUnitID.Mass_Tonnes);
                     double RefluxPumpsTotalWeight = iNum * iRefluxPumps * RefluxPumpWeight_Te;
 
-                    double ReboilerWeight_Te = _qPropTE[PropertyName.ReboilerWeight].ToDouble(QUnitID.Te);
+                    double ReboilerWeight_Te = _qPropTE[PropertyName.ReboilerWeight].ToDouble(QUnitID.Mass_Tonnes);
                     double ReboilerTotalWeight = iNum * ReboilerWeight_Te;
 
                     UnitCostPerTe = (ColumnsTotalWeight * RefluxDrumUnitCost

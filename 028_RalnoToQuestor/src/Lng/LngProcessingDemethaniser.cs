@@ -111,7 +111,7 @@ namespace RalnoTo.Questor.Lng
 
       // FeedToColumnPct must be written before CalculateEnabled, because the sales and NGL streams
       // read it back from the properties.
-      FeedPct.Parse(feedPctRequired, QUnitID.Empty);
+      FeedPct.Parse(feedPctRequired, QUnitID.Dimensionless_Dimensionless);
 
       QValueList calculatedValues = new QValueList(FeedPct);
 
@@ -176,12 +176,12 @@ namespace RalnoTo.Questor.Lng
           if (SalesGasSpecType == SalesGasSpecification.WobbeNumber)
           {
             calcPropertyValue =
-              ((IQTechnicalEngine)salesGasCalc).Properties["WobbeNumber"].ToDouble(QUnitID.WobbeNumber);
+              ((IQTechnicalEngine)salesGasCalc).Properties["WobbeNumber"].ToDouble(QUnitID.Heating_value_standard_volume_gas_megajoules_per_standard_cubic_metre);
           }
           else
           {
             calcPropertyValue =
-              ((IQTechnicalEngine)salesGasCalc).Properties["HigherHeatingValue"].ToDouble(QUnitID.WobbeNumber);
+              ((IQTechnicalEngine)salesGasCalc).Properties["HigherHeatingValue"].ToDouble(QUnitID.Heating_value_standard_volume_gas_megajoules_per_standard_cubic_metre);
           }
 
           // If the mixed sales gas is still above target, more feed is needed, so the lower bound
@@ -282,7 +282,7 @@ namespace RalnoTo.Questor.Lng
       // determine flow of component into demethaniser
       double feedCompFlowrate_kgmolhr =
         InletFlowrate_kgmolhr *
-          InletStreamProperties[InletPropertyName].ToDouble(QUnitID.Empty) /
+          InletStreamProperties[InletPropertyName].ToDouble(QUnitID.Dimensionless_Dimensionless) /
           100.0;
 
       return (FeedPct / 100.0) *
@@ -298,7 +298,7 @@ namespace RalnoTo.Questor.Lng
       // determine flow of component into demethaniser
       double feedCompFlowrate_kgmolhr =
         InletFlowrate_kgmolhr *
-          InletStreamProperties[InletPropertyName].ToDouble(QUnitID.Empty) /
+          InletStreamProperties[InletPropertyName].ToDouble(QUnitID.Dimensionless_Dimensionless) /
           100.0;
 
       return (RecoveryFactor / 100.0) * FeedPct / 100.0 *
@@ -327,7 +327,7 @@ namespace RalnoTo.Questor.Lng
       {
         LngProcessingStreamLiquid inletStream = _Adapter.InletStream;
 
-        double feedPct = _qPropTE["FeedToColumnPct"].ToDouble(QUnitID.Empty);
+        double feedPct = _qPropTE["FeedToColumnPct"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
         LngProcessingStreamLiquid polarityCalc =
           new LngProcessingStreamLiquid("Demethaniser bypass temp");
@@ -361,7 +361,7 @@ namespace RalnoTo.Questor.Lng
         _qPropTE["Enabled"].ToBoolean();
 
       double feedToCondition =
-        _qPropTE["FeedToColumnPct"].ToDouble(QUnitID.Empty);
+        _qPropTE["FeedToColumnPct"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
 
       // When the unit is disabled or takes no feed, the NGL stream is reset to null. Everything
@@ -446,7 +446,7 @@ namespace RalnoTo.Questor.Lng
         double newColumnDiameter_m = Math.Sqrt((totalInlet_Mscfd / numberUnits) / maxFlowPerTrain_MMscfd) *
                                      maxDiameterPerTrain_m;
 
-        ColumnDiameter.Parse(newColumnDiameter_m, QUnitID.DistanceSmall);
+        ColumnDiameter.Parse(newColumnDiameter_m, QUnitID.Length_Metres);
       }
       else
       {
@@ -486,14 +486,14 @@ namespace RalnoTo.Questor.Lng
       }
       else
       {
-        double columnDia_m = columnDiameter.ToDouble(QUnitID.DistanceSmall);
+        double columnDia_m = columnDiameter.ToDouble(QUnitID.Length_Metres);
         trayHeight_m = (numberOfAstmTrays * traySpacing_m);
 
         // Column diameter adds 2.75 diameters of extra height. Example: a 2 m column is 4.8 + 5.5
         // = 10.3 m tall.
         trayHeight_m += (0.75 * columnDia_m) + 2.0 * columnDia_m;
 
-        ColumnHeight.Parse(trayHeight_m, QUnitID.DistanceSmall);
+        ColumnHeight.Parse(trayHeight_m, QUnitID.Length_Metres);
       }
 
       QValueList calculatedValues = new QValueList(ColumnHeight);
@@ -519,14 +519,14 @@ namespace RalnoTo.Questor.Lng
       {
         double colDesignPressure_barg = CalculateColumnDesignPressureBarg();
 
-        double colHeight_m = _qPropTE["ColumnHeight"].ToDouble(QUnitID.DistanceSmall);
-        double colDia_m = columnDiameter.ToDouble(QUnitID.DistanceSmall);
+        double colHeight_m = _qPropTE["ColumnHeight"].ToDouble(QUnitID.Length_Metres);
+        double colDia_m = columnDiameter.ToDouble(QUnitID.Length_Metres);
 
         double colWeight_te = Vessel.CalculateVesselWeightKg(colDia_m,
                                                              colHeight_m,
                                                              colDesignPressure_barg) / 1000.0;
 
-        ColumnWeight.Parse(colWeight_te, QUnitID.Weight);
+        ColumnWeight.Parse(colWeight_te, QUnitID.Mass_Tonnes);
 
         double insulationThickness_m = 2.0;
         double columnArea_m2 = 0.0;
@@ -538,7 +538,7 @@ namespace RalnoTo.Questor.Lng
           columnArea_m2 = Math.Pow((colDia_m + insulationThickness_m), 2.0) * Math.PI / 4.0;
         }
 
-        ColumnArea.Parse(columnArea_m2, QUnitID.Area);
+        ColumnArea.Parse(columnArea_m2, QUnitID.Area_Square_metre);
       }
 
       QValueList calculatedValues =
@@ -587,7 +587,7 @@ namespace RalnoTo.Questor.Lng
         // kg/h the area is 3.55 × 2.75 ≈ 9.76 m² and the weight is 2.72 te.
         double condenserArea_m2 = ((1.55 * (totalInlet_m3 / 180700.0)) + 2.0) *
                                   ((0.75 * (totalInlet_m3 / 180700.0)) + 2.0);
-        CondenserArea.Parse(condenserArea_m2, QUnitID.Area);
+        CondenserArea.Parse(condenserArea_m2, QUnitID.Area_Square_metre);
 
         double capacity_kgChr = 180700.0;
         double weight_te = 2.72;
@@ -595,7 +595,7 @@ namespace RalnoTo.Questor.Lng
         double units = totalInlet_m3 / capacity_kgChr;
 
         double condenserWeight_te = weight_te * units;
-        CondenserWeight.Parse(condenserWeight_te, QUnitID.Weight);
+        CondenserWeight.Parse(condenserWeight_te, QUnitID.Mass_Tonnes);
       }
       else
       {
@@ -636,19 +636,19 @@ namespace RalnoTo.Questor.Lng
                    1.0 / 3.0
                   );
 
-        RefluxDrumDiameter.Parse(refluxDrumDiameter_m, QUnitID.DistanceSmall);
+        RefluxDrumDiameter.Parse(refluxDrumDiameter_m, QUnitID.Length_Metres);
 
         double lod = 3.0;
 
         // Values are read back after parsing so that later steps use the stored and possibly
         // rounded figures. The same pattern is used in the pump and reboiler code.
-        refluxDrumDiameter_m = RefluxDrumDiameter.ToDouble(QUnitID.DistanceSmall);
+        refluxDrumDiameter_m = RefluxDrumDiameter.ToDouble(QUnitID.Length_Metres);
 
         double refluxDrumLength_m = refluxDrumDiameter_m * lod;
 
-        RefluxDrumLength.Parse(refluxDrumLength_m, QUnitID.DistanceSmall);
+        RefluxDrumLength.Parse(refluxDrumLength_m, QUnitID.Length_Metres);
 
-        refluxDrumLength_m = RefluxDrumLength.ToDouble(QUnitID.DistanceSmall);
+        refluxDrumLength_m = RefluxDrumLength.ToDouble(QUnitID.Length_Metres);
 
         // calculate the weight and area for the reflux drum
         double colDesignPressure_barg = CalculateColumnDesignPressureBarg();
@@ -658,7 +658,7 @@ namespace RalnoTo.Questor.Lng
                                          refluxDrumLength_m,
                                          colDesignPressure_barg) / 1000.0;
 
-        RefluxDrumWeight.Parse(refluxDrumWeight_te, QUnitID.Weight);
+        RefluxDrumWeight.Parse(refluxDrumWeight_te, QUnitID.Mass_Tonnes);
 
         double insulationThickness_m = 2.0;
         double refluxDrumArea_m2 = 0.0;
@@ -669,7 +669,7 @@ namespace RalnoTo.Questor.Lng
             Math.Pow((refluxDrumDiameter_m + insulationThickness_m), 2.0) * Math.PI / 4.0;
         }
 
-        RefluxDrumArea.Parse(refluxDrumArea_m2, QUnitID.Area);
+        RefluxDrumArea.Parse(refluxDrumArea_m2, QUnitID.Area_Square_metre);
       }
       else
       {
@@ -698,7 +698,7 @@ namespace RalnoTo.Questor.Lng
         // times the overheads.
         double totalFlowrate = overheadsFlowrate + overheadsFlowrateForReflux;
 
-        double columnHeight = _qPropTE["ColumnHeight"].ToDouble(QUnitID.DistanceSmall);
+        double columnHeight = _qPropTE["ColumnHeight"].ToDouble(QUnitID.Length_Metres);
         double density = Overheads.LiquidDensity_kgm3;
 
         // method: (Flow x 9.81 x Head x density)/(2.52x10^6)
@@ -722,29 +722,29 @@ namespace RalnoTo.Questor.Lng
         // is keyed on the value converted back.
         double refluxPumpPowerPerUnit_kW = refluxPumpPowerPerPump_hP / 1000.0;
 
-        RefluxPumpPower.Parse(refluxPumpPowerPerUnit_kW, QUnitID.Power);
+        RefluxPumpPower.Parse(refluxPumpPowerPerUnit_kW, QUnitID.Mechanical_power_Kilowatts);
 
-        refluxPumpPowerPerPump_hP = RefluxPumpPower.ToDouble(QUnitID.Power) * 1000.0;
+        refluxPumpPowerPerPump_hP = RefluxPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts) * 1000.0;
 
         // get a weight from the catalogue
         double refluxPumpWeight_te =
           base.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.PumpCentrifugal2,
                                                              refluxPumpPowerPerPump_hP,
                                                              (int) DataItem.PumpCentrifugal2_InputPower_kW,
-                                                             QUnitID.PumpCentrifugal2_Output,
+                                                             QUnitID.Mechanical_power_Kilowatts,
                                                              (int) DataItem.PumpCentrifugal2_Weight,
-                                                             QUnitID.Weight);
+                                                             QUnitID.Mass_Tonnes);
 
-        RefluxPumpWeight.Parse(refluxPumpWeight_te, QUnitID.Weight);
+        RefluxPumpWeight.Parse(refluxPumpWeight_te, QUnitID.Mass_Tonnes);
 
         // get an area from the catalogue
         double refluxPumpArea_m2 = base.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.PumpCentrifugal2,
                                                                                       refluxPumpPowerPerPump_hP,
                                                                                       (int) DataItem.PumpCentrifugal2_InputPower_kW,
-                                                                                      QUnitID.PumpCentrifugal2_Output,
+                                                                                      QUnitID.Mechanical_power_Kilowatts,
                                                                                       (int) DataItem.PumpCentrifugal2_Area,
-                                                                                      QUnitID.Area);
-        RefluxPumpArea.Parse(refluxPumpArea_m2, QUnitID.Area);
+                                                                                      QUnitID.Area_Square_metre);
+        RefluxPumpArea.Parse(refluxPumpArea_m2, QUnitID.Area_Square_metre);
       }
       else
       {
@@ -811,8 +811,8 @@ namespace RalnoTo.Questor.Lng
                                    out reboilerWeight_te,
                                    out reboilerArea_m2);
 
-        ReboilerWeight.Parse(reboilerWeight_te, QUnitID.Weight);
-        ReboilerArea.Parse(reboilerArea_m2, QUnitID.Area);
+        ReboilerWeight.Parse(reboilerWeight_te, QUnitID.Mass_Tonnes);
+        ReboilerArea.Parse(reboilerArea_m2, QUnitID.Area_Square_metre);
       }
       else
       {
@@ -833,35 +833,35 @@ namespace RalnoTo.Questor.Lng
 
       if ((numberUnits > 0) && isEnabled)
       {
-        double colWeight_te = _qPropTE["ColumnWeight"].ToDouble(QUnitID.Weight);
-        double colArea_m2 = _qPropTE["ColumnArea"].ToDouble(QUnitID.Area);
+        double colWeight_te = _qPropTE["ColumnWeight"].ToDouble(QUnitID.Mass_Tonnes);
+        double colArea_m2 = _qPropTE["ColumnArea"].ToDouble(QUnitID.Area_Square_metre);
 
         double totalColWeight_te = numberUnits * colWeight_te;
         double totalColArea_m2 = numberUnits * colArea_m2;
 
-        double condenserWeight_te = _qPropTE["CondenserWeight"].ToDouble(QUnitID.Weight);
-        double condenserArea_m2 = _qPropTE["CondenserArea"].ToDouble(QUnitID.Area);
+        double condenserWeight_te = _qPropTE["CondenserWeight"].ToDouble(QUnitID.Mass_Tonnes);
+        double condenserArea_m2 = _qPropTE["CondenserArea"].ToDouble(QUnitID.Area_Square_metre);
 
         double totalCondenserWeight_te = numberUnits * condenserWeight_te;
         double totalCondenserArea_m2 = numberUnits * condenserArea_m2;
 
-        double drumWeight_te = _qPropTE["RefluxDrumWeight"].ToDouble(QUnitID.Weight);
-        double drumArea_m2 = _qPropTE["RefluxDrumArea"].ToDouble(QUnitID.Area);
+        double drumWeight_te = _qPropTE["RefluxDrumWeight"].ToDouble(QUnitID.Mass_Tonnes);
+        double drumArea_m2 = _qPropTE["RefluxDrumArea"].ToDouble(QUnitID.Area_Square_metre);
 
         double totalDrumWeight_te = numberUnits * drumWeight_te;
         double totalDrumArea_m2 = numberUnits * drumArea_m2;
 
         int pumpsPerColumn = _qPropTE["RefluxPumpPerColumn"].ToInt();
-        double pumpWeight_te = _qPropTE["RefluxPumpWeight"].ToDouble(QUnitID.Weight);
-        double pumpArea_m2 = _qPropTE["RefluxPumpArea"].ToDouble(QUnitID.Area);
-        double pumpPower_kW = _qPropTE["RefluxPumpPower"].ToDouble(QUnitID.Power);
+        double pumpWeight_te = _qPropTE["RefluxPumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
+        double pumpArea_m2 = _qPropTE["RefluxPumpArea"].ToDouble(QUnitID.Area_Square_metre);
+        double pumpPower_kW = _qPropTE["RefluxPumpPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
         double totalPumpWeight_te = numberUnits * pumpsPerColumn * pumpWeight_te;
         double totalPumpArea_m2 = numberUnits * pumpsPerColumn * pumpArea_m2;
         double totalPumpPower_kW = numberUnits * pumpsPerColumn * pumpPower_kW;
 
-        double reboilerWeight_te = _qPropTE["ReboilerWeight"].ToDouble(QUnitID.Weight);
-        double reboilerArea_m2 = _qPropTE["ReboilerArea"].ToDouble(QUnitID.Area);
+        double reboilerWeight_te = _qPropTE["ReboilerWeight"].ToDouble(QUnitID.Mass_Tonnes);
+        double reboilerArea_m2 = _qPropTE["ReboilerArea"].ToDouble(QUnitID.Area_Square_metre);
         double reboilerHeatDuty_MJPerHr = _qPropTE["ReboilerDuty"].ToDouble(QUnitID.HeatDuty);
 
         double totalReboilerWeight_te = numberUnits * reboilerWeight_te;
@@ -880,9 +880,9 @@ namespace RalnoTo.Questor.Lng
                               totalPumpArea_m2 +
                               totalReboilerArea_m2;
 
-        _qPropTE["TotalWeight"].Parse(totalWeight_te, QUnitID.Weight);
-        _qPropTE["TotalArea"].Parse(totalArea_m2, QUnitID.Area);
-        _qPropTE["TotalPower"].Parse(totalPumpPower_kW, QUnitID.Power);
+        _qPropTE["TotalWeight"].Parse(totalWeight_te, QUnitID.Mass_Tonnes);
+        _qPropTE["TotalArea"].Parse(totalArea_m2, QUnitID.Area_Square_metre);
+        _qPropTE["TotalPower"].Parse(totalPumpPower_kW, QUnitID.Mechanical_power_Kilowatts);
         _qPropTE["TotalReboilerDuty"].Parse(totalReboilerHeatDuty_MJPerHr, QUnitID.HeatDuty);
       }
       else
@@ -908,21 +908,21 @@ namespace RalnoTo.Questor.Lng
     /// </summary>
     private double GetInletFlowrate_m3PerHr()
     {
-      double feedPct = ((IQTechnicalEngine)this).Properties["FeedToColumnPct"].ToDouble(QUnitID.Empty);
+      double feedPct = ((IQTechnicalEngine)this).Properties["FeedToColumnPct"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
       return InletStream.FlowrateLiquid_m3hr * feedPct / 100.0;
     }
 
     private double GetInletFlowrate_kgmolPerHr()
     {
-      double feedPct = ((IQTechnicalEngine)this).Properties["FeedToColumnPct"].ToDouble(QUnitID.Empty);
+      double feedPct = ((IQTechnicalEngine)this).Properties["FeedToColumnPct"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
       return InletStream.Flowrate_kgmolhr * feedPct / 100.0;
     }
 
     private double GetInletFlowrate_kgPerHr()
     {
-      double feedPct = ((IQTechnicalEngine)this).Properties["FeedToColumnPct"].ToDouble(QUnitID.Empty);
+      double feedPct = ((IQTechnicalEngine)this).Properties["FeedToColumnPct"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
       return InletStream.Flowrate_kghr * feedPct / 100.0;
     }
@@ -1001,19 +1001,19 @@ namespace RalnoTo.Questor.Lng
       get
       {
         double unitRate_materialsFieldUsPerTe =
-          CostRegional.GetItem(DataItem.UnitRate_Materials, QUnitID.Weight);
+          CostRegional.GetItem(DataItem.UnitRate_Materials, QUnitID.Mass_Tonnes);
 
         double unitRate_labourFieldUsPerTe =
-          CostRegional.GetItem(DataItem.UnitRate_Labour, QUnitID.Weight);
+          CostRegional.GetItem(DataItem.UnitRate_Labour, QUnitID.Mass_Tonnes);
 
         double unitRate_engineeringFieldUsPerTe =
-          CostRegional.GetItem(DataItem.UnitRate_Engineering, QUnitID.Weight);
+          CostRegional.GetItem(DataItem.UnitRate_Engineering, QUnitID.Mass_Tonnes);
 
         double unitRate_contractorMarginFieldUsPerTe =
-          CostRegional.GetItem(DataItem.UnitRate_ContractorMargin, QUnitID.Weight);
+          CostRegional.GetItem(DataItem.UnitRate_ContractorMargin, QUnitID.Mass_Tonnes);
 
         double unitRate_contingencyUsPerTe =
-          CostRegional.GetItem(DataItem.UnitRate_Contingency, QUnitID.Weight);
+          CostRegional.GetItem(DataItem.UnitRate_Contingency, QUnitID.Mass_Tonnes);
 
         // combine overall unit rate from components
         double unitRateUsPerTe = unitRate_materialsFieldUsPerTe;
@@ -1021,26 +1021,26 @@ namespace RalnoTo.Questor.Lng
         // The unit rate is an average weighted by equipment weight. Each equipment group takes a
         // different cost item from the regional table. With no weight, the rate is the materials
         // rate alone.
-        double totalWeight_te = _qPropTE.Items(PropertyName.TotalWeight).ToDouble(QUnitID.Weight);
+        double totalWeight_te = _qPropTE.Items(PropertyName.TotalWeight).ToDouble(QUnitID.Mass_Tonnes);
 
         if (totalWeight_te > 0.0)
         {
           int numberUnits = _qPropTE[PropertyName.NumberOfUnits].ToInt();
 
-          double columnWeight_te = _qPropTE[PropertyName.ColumnWeight].ToDouble(QUnitID.Weight);
+          double columnWeight_te = _qPropTE[PropertyName.ColumnWeight].ToDouble(QUnitID.Mass_Tonnes);
           double totalColumnWeight_te = numberUnits * columnWeight_te;
 
-          double condenserWeight_te = _qPropTE[PropertyName.CondenserWeight].ToDouble(QUnitID.Weight);
+          double condenserWeight_te = _qPropTE[PropertyName.CondenserWeight].ToDouble(QUnitID.Mass_Tonnes);
           double totalCondenserWeight_te = numberUnits * condenserWeight_te;
 
-          double drumWeight_te = _qPropTE[PropertyName.RefluxDrumWeight].ToDouble(QUnitID.Weight);
+          double drumWeight_te = _qPropTE[PropertyName.RefluxDrumWeight].ToDouble(QUnitID.Mass_Tonnes);
           double totalDrumWeight_te = numberUnits * drumWeight_te;
 
           int pumpsPerColumn = _qPropTE[PropertyName.RefluxPumpPerColumn].ToInt();
-          double pumpWeight_te = _qPropTE[PropertyName.RefluxPumpWeight].ToDouble(QUnitID.Weight);
+          double pumpWeight_te = _qPropTE[PropertyName.RefluxPumpWeight].ToDouble(QUnitID.Mass_Tonnes);
           double totalPumpWeight_te = ((double)numberUnits * (double)pumpsPerColumn) * pumpWeight_te;
 
-          double reboilerWeight_te = _qPropTE[PropertyName.ReboilerWeight].ToDouble(QUnitID.Weight);
+          double reboilerWeight_te = _qPropTE[PropertyName.ReboilerWeight].ToDouble(QUnitID.Mass_Tonnes);
           double totalReboilerWeight_te = numberUnits * reboilerWeight_te;
 
           unitRateUsPerTe =

@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Lng
             // Applies only when the sales gas specification is heating value; the value is
             // compared in Btu per standard cubic foot to match the limit.
             if (_Adapter.SalesGasSpecificationType == SalesGasSpecification.HigherHeatingValue
-            && e.QValueToValidate.ToDouble(QUnitID.Btu_UsPersCuft) > _Adapter.SalesGasSpecHHV_BtuScf)
+            && e.QValueToValidate.ToDouble(QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot) > _Adapter.SalesGasSpecHHV_BtuScf)
             {
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = "Does not meet sales gas specification for higher heating value.";
@@ -64,7 +64,7 @@ namespace RalnoTo.Questor.Lng
             // Applies only under the Wobbe number specification, using the same Btu per standard
             // cubic foot units as the limit.
             if (_Adapter.SalesGasSpecificationType == SalesGasSpecification.WobbeNumber
-            && e.QValueToValidate.ToDouble(QUnitID.Btu_UsPersCuft) > _Adapter.SalesGasSpecWobbeNumber_BtuScf)
+            && e.QValueToValidate.ToDouble(QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot) > _Adapter.SalesGasSpecWobbeNumber_BtuScf)
             {
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = "Does not meet sales gas specification for Wobbe number.";

@@ -37,7 +37,7 @@ namespace RalnoTo.Questor.Lng
             JetDBReader.TechnicalGlobal.GetItem(DataItem.ReboilerShellSpecificHeat, mtSolid);
             mtSolid.IsLocked = true;
             // A 60 degC temperature difference, locked so the model does not change it.
-            satu.Parse(60, QUnitID.deltaDegC);
+            satu.Parse(60, QUnitID.Temperature_delta_Degrees_Centigrade);
             satu.IsLocked = true;
         }
         #endregion
@@ -58,27 +58,27 @@ namespace RalnoTo.Questor.Lng
             QValue designPressurePhaseA = reboilerProps["P_t"];
 
             // ForceParse is used for these inputs, while density and design pressure use Parse.
-            inletTemperatureProcessStream.ForceParse(LngTemperatureInC, QUnitID.DegC);
+            inletTemperatureProcessStream.ForceParse(LngTemperatureInC, QUnitID.Temperature_Degrees_Centigrade);
             inletTemperatureProcessStream.IsLocked = true;
-            outletTemperatureProcessStream.ForceParse(LngTemperatureOutC, QUnitID.DegC);
+            outletTemperatureProcessStream.ForceParse(LngTemperatureOutC, QUnitID.Temperature_Degrees_Centigrade);
             outletTemperatureProcessStream.IsLocked = true;
             // The medium inlet and outlet temperatures are left unlocked, unlike the process
             // stream values.
-            inletTemperatureColdFluid.ForceParse(MediumTemperatureInC, QUnitID.DegC);
+            inletTemperatureColdFluid.ForceParse(MediumTemperatureInC, QUnitID.Temperature_Degrees_Centigrade);
             inletTemperatureColdFluid.IsLocked = false;
             // The outlet temperature is always 20 degC whatever MediumTemperatureInC is passed.
             double outletTemperatureColdFluidCalc = 20.0;// fixed
-            outletTemperatureColdFluid.ForceParse(outletTemperatureColdFluidCalc, QUnitID.DegC);
+            outletTemperatureColdFluid.ForceParse(outletTemperatureColdFluidCalc, QUnitID.Temperature_Degrees_Centigrade);
             outletTemperatureColdFluid.IsLocked = false;
             // Duty is given in MW and flow in tonnes per year, with units attached so the model
             // converts them itself.
-            duty.ForceParse(DutyMW, QUnitID.MW);
+            duty.ForceParse(DutyMW, QUnitID.Heat_duty_Megawatts);
             duty.IsLocked = true;
             matFlowRateProcessStream.ForceParse(Flowrate_MtePerYe, QUnitID.TePerY);
             matFlowRateProcessStream.IsLocked = true; ;
-            densityProcessStream.Parse(LngDensity_kgm3, QUnitID.kgPerm3);
+            densityProcessStream.Parse(LngDensity_kgm3, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             // The value is parsed in bar although the parameter is named in barg.
-            designPressurePhaseA.Parse(DesignPressure_barg, QUnitID.bar);
+            designPressurePhaseA.Parse(DesignPressure_barg, QUnitID.Design_pressure_Bar_gauge);
 
             // Only this exchanger is recalculated, and the results below are read after it.
             _Reboiler.CalculateMeOnly();

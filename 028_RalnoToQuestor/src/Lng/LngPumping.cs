@@ -1,7 +1,6 @@
 using System;
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Technical.Pressure;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
@@ -264,7 +263,7 @@ namespace RalnoTo.Questor.Lng
 		private QValueList CalculateDesignCapacity(QValue DesignLngFlowrate, QValue LngSendOutCapacity)
 		{
 
-			DesignLngFlowrate.Parse(_Adapter.CapacityLngMbblPerDay, QUnitID.MbblPerD);
+			DesignLngFlowrate.Parse(_Adapter.CapacityLngMbblPerDay, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 			// Send-out capacity always equals the design flowrate.
 			LngSendOutCapacity.Assign(DesignLngFlowrate);
 
@@ -278,7 +277,7 @@ namespace RalnoTo.Questor.Lng
 		/// </summary>
 		private QValueList CalculateGasSendOutRate(QValue GasSendOutRate)
 		{
-			GasSendOutRate.Parse(_Adapter.GasSendOutRateMMScfDay, QUnitID.MMscfD);
+			GasSendOutRate.Parse(_Adapter.GasSendOutRateMMScfDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 			return new QValueList(GasSendOutRate);
 		}
 
@@ -287,7 +286,7 @@ namespace RalnoTo.Questor.Lng
 		/// </summary>
 		private QValueList CalculateLiquidDensity(QValue LngLiquidDensity)
 		{
-			LngLiquidDensity.Parse(_Adapter.DensityAPI, QUnitID.API);
+			LngLiquidDensity.Parse(_Adapter.DensityAPI, QUnitID.Liquid_density_Degrees_API);
 			return new QValueList(LngLiquidDensity);
 		}
 
@@ -296,7 +295,7 @@ namespace RalnoTo.Questor.Lng
 		/// </summary>
 		private QValueList ExportPipeline(QValue GasExportPipelineLength, QValue GasExportPipelineMaterial)
 		{
-			GasExportPipelineLength.Parse(_Adapter.GasExportPipelineLengthKm, QUnitID.km);
+			GasExportPipelineLength.Parse(_Adapter.GasExportPipelineLengthKm, QUnitID.Length_Kilometres);
 
 			var results = new QValueList(GasExportPipelineLength);
 			// The material value is returned unchanged; only the length is set from the adapter.
@@ -322,18 +321,18 @@ namespace RalnoTo.Questor.Lng
 		{
 			double LiquidPressureInTank =
 				TechnicalGlobalDatabase.GetItem(
-				DataItem.LngPumpingTankPressure, QUnitID.bara);
+				DataItem.LngPumpingTankPressure, QUnitID.Pressure_Bars_absolute);
 			double LiquidPressureLngProcessingFeed =
 				TechnicalGlobalDatabase.GetItem(
-				DataItem.LngPumpingPressureLngProcessingFeed, QUnitID.bara);
+				DataItem.LngPumpingPressureLngProcessingFeed, QUnitID.Pressure_Bars_absolute);
 			double LiquidPressureSendOut =
 				TechnicalGlobalDatabase.GetItem(
-				DataItem.LngPumpingPressureSendOut, QUnitID.bara);
+				DataItem.LngPumpingPressureSendOut, QUnitID.Pressure_Bars_absolute);
 			// The processing-feed pressure is taken from the export subcomponent's inlet pressure,
 			// so LngProductExport must already exist; CalculateLngPumping creates it before this
 			// runs.
 			double PressureLngProcessingFeed =
-				LngProductExport.GasExportPipelinePressureIn.ToDouble(QUnitID.bara);  //Same pressure as Gas Export Pipeline
+				LngProductExport.GasExportPipelinePressureIn.ToDouble(QUnitID.Pressure_Bars_absolute);  //Same pressure as Gas Export Pipeline
 
 			// Pump #1 Differential = LNG processing feed pressure - tank pressure
 			double MinimumPumpDifferentialPressureInTank =
@@ -341,8 +340,8 @@ namespace RalnoTo.Questor.Lng
 
 			// Each differential is written to its property and then read back, so the value
 			// actually stored (after unit handling) is the one carried into the next stage.
-			PumpDiffPressureInTank.Parse(MinimumPumpDifferentialPressureInTank, QUnitID.Pressure);
-			MinimumPumpDifferentialPressureInTank = PumpDiffPressureInTank.ToDouble(QUnitID.Pressure);
+			PumpDiffPressureInTank.Parse(MinimumPumpDifferentialPressureInTank, QUnitID.Pressure_Bars_absolute);
+			MinimumPumpDifferentialPressureInTank = PumpDiffPressureInTank.ToDouble(QUnitID.Pressure_Bars_absolute);
 
 			double TotalPressureLngProcessingFeed =
 				MinimumPumpDifferentialPressureInTank + LiquidPressureInTank;
@@ -350,9 +349,9 @@ namespace RalnoTo.Questor.Lng
 			// Pump #2 Differential = send out pressure - TotalPressureLngProcessingFeed
 			double PumpDiffPressureLng1 =
 				LiquidPressureSendOut - TotalPressureLngProcessingFeed;
-			PumpDiffPressureLngProcessingFeed.Parse(PumpDiffPressureLng1, QUnitID.Pressure);
+			PumpDiffPressureLngProcessingFeed.Parse(PumpDiffPressureLng1, QUnitID.Pressure_Bars_absolute);
 			PumpDiffPressureLng1 =
-				PumpDiffPressureLngProcessingFeed.ToDouble(QUnitID.Pressure);
+				PumpDiffPressureLngProcessingFeed.ToDouble(QUnitID.Pressure_Bars_absolute);
 
 			double Stage2Pressure = PumpDiffPressureLng1 + TotalPressureLngProcessingFeed;
 			double PumpDiffPressureLng2 = 0.0;
@@ -370,19 +369,19 @@ namespace RalnoTo.Questor.Lng
 			}
 
 			double PumpDiffPressureSendOutConstant = TechnicalGlobalDatabase.GetItem(
-				DataItem.LngPumpingDifferentialPipelineUpHill, QUnitID.bara);
+				DataItem.LngPumpingDifferentialPipelineUpHill, QUnitID.Pressure_Bars_absolute);
 
 			double Export80Mbar = TechnicalGlobalDatabase.GetItem(
-				DataItem.LngPumpingExportPipelinePressure, QUnitID.bara);
+				DataItem.LngPumpingExportPipelinePressure, QUnitID.Pressure_Bars_absolute);
 
 			// Send-out differential is the export inlet pressure minus the incoming stage pressure
 			// plus two database allowances; for example 70 − 40 + 5 + 0.08 gives 35.08 bar.
 			double pumpDiffPressureSendOut = PressureLngProcessingFeed - PumpDiffPressureLng2;
 			pumpDiffPressureSendOut += PumpDiffPressureSendOutConstant;
 			pumpDiffPressureSendOut += Export80Mbar;
-			PumpDiffPressureSendOut.Parse(pumpDiffPressureSendOut, QUnitID.Pressure);
+			PumpDiffPressureSendOut.Parse(pumpDiffPressureSendOut, QUnitID.Pressure_Bars_absolute);
 			pumpDiffPressureSendOut =
-				PumpDiffPressureSendOut.ToDouble(QUnitID.Pressure);
+				PumpDiffPressureSendOut.ToDouble(QUnitID.Pressure_Bars_absolute);
 
 			var results = new QValueList(PumpDiffPressureInTank,
 				PumpDiffPressureLngProcessingFeed,
@@ -392,7 +391,7 @@ namespace RalnoTo.Questor.Lng
 			// The exit pressure is the send-out differential added back onto the pressure at its
 			// inlet.
 			double FinalPumpingStageExitPressureValue = pumpDiffPressureSendOut + PumpDiffPressureLng2;
-			FinalPumpingStageExitPressure.Parse(FinalPumpingStageExitPressureValue, QUnitID.bara);
+			FinalPumpingStageExitPressure.Parse(FinalPumpingStageExitPressureValue, QUnitID.Pressure_Bars_absolute);
 			results.Append(FinalPumpingStageExitPressure);
 			return results;
 		}
@@ -410,13 +409,13 @@ namespace RalnoTo.Questor.Lng
 			QValue PumpingPowerSendOut,
 			bool demethaniser)
 		{
-			double exportRate = ExportRate.ToDouble(QUnitID.bblPerD);
+			double exportRate = ExportRate.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 			double exportRatePerHour = exportRate / 24.0d;
 			double bblPerd = TechnicalGlobalDatabase.
-				GetItem(DataItem.LngBblsPerCubicMetre, QUnitID.dimensionless);
-			var inTankFieldDiffPressure = InTankPumpDifferentialPressure.ToDouble(QUnitID.Pressure);
-			var processingFieldDiffPressure = LngProcessingFeedPumpDifferentialPressure.ToDouble(QUnitID.Pressure);
-			var sendOutPressure = SendOutPumpDifferentialPressure.ToDouble(QUnitID.Pressure);
+				GetItem(DataItem.LngBblsPerCubicMetre, QUnitID.Dimensionless_Dimensionless);
+			var inTankFieldDiffPressure = InTankPumpDifferentialPressure.ToDouble(QUnitID.Pressure_Bars_absolute);
+			var processingFieldDiffPressure = LngProcessingFeedPumpDifferentialPressure.ToDouble(QUnitID.Pressure_Bars_absolute);
+			var sendOutPressure = SendOutPumpDifferentialPressure.ToDouble(QUnitID.Pressure_Bars_absolute);
 
 			// The in-tank result uses a fixed divisor of 36 and a 0.7 factor, while the other two
 			// stages use the bbl-per-cubic-metre item; for example 100 bbl/d at 10 bar gives
@@ -433,16 +432,16 @@ namespace RalnoTo.Questor.Lng
 										(36.0d * bblPerd);
 			double resultSendOut = ratioBblToCubicMetre;
 
-			PumpingPowerInTank.Parse(resultInTank, QUnitID.kW);
+			PumpingPowerInTank.Parse(resultInTank, QUnitID.Mechanical_power_Kilowatts);
 			if (demethaniser)
 			{
-				PumpingPowerLngProcessingFeed.Parse(resultLngProcessingFeed, QUnitID.kW);
+				PumpingPowerLngProcessingFeed.Parse(resultLngProcessingFeed, QUnitID.Mechanical_power_Kilowatts);
 			}
 			else
 			{
 				PumpingPowerLngProcessingFeed.ResetToNull();
 			}
-			PumpingPowerSendOut.Parse(resultSendOut, QUnitID.kW);
+			PumpingPowerSendOut.Parse(resultSendOut, QUnitID.Mechanical_power_Kilowatts);
 			return new QValueList(PumpingPowerInTank,
 				PumpingPowerLngProcessingFeed,
 				PumpingPowerSendOut);
@@ -465,14 +464,14 @@ namespace RalnoTo.Questor.Lng
 		{
 			// Powers are turned into MW so that one pump is added per 5 MW above the two-pump
 			// minimum.
-			var powerLngProcessingFeed = PumpingPowerLngProcessingFeed.ToDouble(QUnitID.kW) / 1000; // Convert to MW
-			var powerSendOut = PumpingPowerSendOut.ToDouble(QUnitID.kW) / 1000;  // Convert to MW
+			var powerLngProcessingFeed = PumpingPowerLngProcessingFeed.ToDouble(QUnitID.Mechanical_power_Kilowatts) / 1000; // Convert to MW
+			var powerSendOut = PumpingPowerSendOut.ToDouble(QUnitID.Mechanical_power_Kilowatts) / 1000;  // Convert to MW
 
 			double maxCapacity =
-				TechnicalGlobalDatabase.GetItem(DataItem.LngPumpingMaxUnitCapacity, QUnitID.bblPerD);
+				TechnicalGlobalDatabase.GetItem(DataItem.LngPumpingMaxUnitCapacity, QUnitID.Liquid_volume_flow_Barrels_per_day);
 			// In-tank count is the number of max-capacity units needed plus one spare; for example
 			// 250 with a max of 100 rounds up to 3, giving 4 pumps.
-			int n1 = (int)Maths.RoundUp(ExportRate.ToDouble(QUnitID.bblPerD) / maxCapacity, 0) + 1;
+			int n1 = (int)Maths.RoundUp(ExportRate.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / maxCapacity, 0) + 1;
 			// The int cast truncates, so there are at least two pumps and one more per full 5 MW;
 			// for example 12 MW gives 2.4 + 2 = 4.4, which becomes 4.
 			int n2 = (int)System.Math.Max(powerLngProcessingFeed / 5.0 + 2.0, 2.0);
@@ -539,9 +538,9 @@ namespace RalnoTo.Questor.Lng
 				DataItem.LngPumpSizeRange2Gpm100,
 				PowerKW,
 				(int)DataItem.LngPumpSizeRange2Kwe100,
-				QUnitID.kW,
+				QUnitID.Mechanical_power_Kilowatts,
 				(int)DataItem.LngPumpSizeRange2Weight100,
-				QUnitID.tonne);
+				QUnitID.Mass_Tonnes);
 		}
 
 		/// <summary>
@@ -553,9 +552,9 @@ namespace RalnoTo.Questor.Lng
 				DataItem.LngPumpSizeRange2Gpm100,
 				powerKW,
 				(int)DataItem.LngPumpSizeRange2Kwe100,
-				QUnitID.kW,
+				QUnitID.Mechanical_power_Kilowatts,
 				(int)DataItem.LngPumpSizeRange2Area100,
-				QUnitID.m2);
+				QUnitID.Area_Square_metre);
 		}
 
 		/// <summary>
@@ -587,31 +586,31 @@ namespace RalnoTo.Questor.Lng
 		{
 			double total, number, duty, oneUnitPowerInKw, area, oneUnitWeight;
 
-			oneUnitPowerInKw = PumpingPowerInTank.ToDouble(QUnitID.kW);
-			number = NumberOfPumpsInTank.ToDouble(QUnitID.Number);
-			duty = DutyPerPumpInTank.ToDouble(QUnitID.Number);
+			oneUnitPowerInKw = PumpingPowerInTank.ToDouble(QUnitID.Mechanical_power_Kilowatts);
+			number = NumberOfPumpsInTank.ToDouble(QUnitID.Dimensionless_Dimensionless);
+			duty = DutyPerPumpInTank.ToDouble(QUnitID.Dimensionless_Dimensionless);
 			// Per-pump power is the group total times duty percent; for example 1000 kW at 34%
 			// gives 340 kW per unit, which is then looked up and multiplied by the count.
 			total = oneUnitPowerInKw * duty / 100.0d;
 			double pumpWeightInTank = total;
 
 			double result = PumpWeightTe(pumpWeightInTank) * number;
-			PumpWeightInTank.Parse(result, QUnitID.tonne);
+			PumpWeightInTank.Parse(result, QUnitID.Mass_Tonnes);
 
 			if (demethaniser)
 			{
-				oneUnitPowerInKw = PumpingPowerLngProcessingFeed.ToDouble(QUnitID.kW);
-				number = NumberOfPumpsLngProcessingFeed.ToDouble(QUnitID.Number);
-				duty = DutyPerPumpLngProcessingFeed.ToDouble(QUnitID.Number);
+				oneUnitPowerInKw = PumpingPowerLngProcessingFeed.ToDouble(QUnitID.Mechanical_power_Kilowatts);
+				number = NumberOfPumpsLngProcessingFeed.ToDouble(QUnitID.Dimensionless_Dimensionless);
+				duty = DutyPerPumpLngProcessingFeed.ToDouble(QUnitID.Dimensionless_Dimensionless);
 				total = oneUnitPowerInKw * duty / 100.0d;
 
 				oneUnitWeight = PumpWeightTe(total);
-				PumpWeightLngProcessingFeed.Parse(oneUnitWeight * number, QUnitID.tonne);
+				PumpWeightLngProcessingFeed.Parse(oneUnitWeight * number, QUnitID.Mass_Tonnes);
 
 				// Area is the area of one unit times the number of pumps, the same as for
 				// send-out.
 				area = oneUnitWeight = PumpAreaM2(total) * number;
-				PumpAreaLngProcessingFeed.Parse(area, QUnitID.m2);
+				PumpAreaLngProcessingFeed.Parse(area, QUnitID.Area_Square_metre);
 			}
 			else
 			{
@@ -619,16 +618,16 @@ namespace RalnoTo.Questor.Lng
 				PumpAreaLngProcessingFeed.ResetToNull();
 			}
 
-			oneUnitPowerInKw = PumpingPowerSendOut.ToDouble(QUnitID.kW);
-			number = NumberOfPumpsSendOut.ToDouble(QUnitID.Number);
-			duty = DutyPerPumpSendOut.ToDouble(QUnitID.Number);
+			oneUnitPowerInKw = PumpingPowerSendOut.ToDouble(QUnitID.Mechanical_power_Kilowatts);
+			number = NumberOfPumpsSendOut.ToDouble(QUnitID.Dimensionless_Dimensionless);
+			duty = DutyPerPumpSendOut.ToDouble(QUnitID.Dimensionless_Dimensionless);
 			total = oneUnitPowerInKw * duty / 100.0d;
 
 			oneUnitWeight = PumpWeightTe(total);
-			PumpWeightSendOut.Parse(oneUnitWeight * number, QUnitID.tonne);
+			PumpWeightSendOut.Parse(oneUnitWeight * number, QUnitID.Mass_Tonnes);
 
 			area = PumpAreaM2(total) * number;
-			PumpAreaSendOut.Parse(area, QUnitID.m2);
+			PumpAreaSendOut.Parse(area, QUnitID.Area_Square_metre);
 
 			return new QValueList(PumpWeightInTank,
 				PumpWeightLngProcessingFeed,
@@ -798,7 +797,7 @@ namespace RalnoTo.Questor.Lng
 				{
 					// Returns zero when no export subcomponent has been created yet, that is,
 					// before the first calculation.
-					return ((IQTechnicalEngine)subPump).Properties["GasFlow"].ToDouble(QUnitID.MMscfD);
+					return ((IQTechnicalEngine)subPump).Properties["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 				}
 				return 0;
 			}

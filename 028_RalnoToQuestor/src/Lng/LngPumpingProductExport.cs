@@ -96,7 +96,7 @@ namespace RalnoTo.Questor.Lng
         private double GetExportRateForExportMethod()
         {
             double ExportRate = 0;
-            return ExportRate + _qPropTE[PropertyName.GasExportPipeline_Flowrate].ToDouble(QUnitID.MMsft3_d);
+            return ExportRate + _qPropTE[PropertyName.GasExportPipeline_Flowrate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
         }
 
         private void CalculateProductExport()
@@ -146,7 +146,7 @@ namespace RalnoTo.Questor.Lng
         private QValueList CalculateExportRate(double ProductImportRateLngMbblPerDay, QValue GasExportPipelineFlowrate)
         {
             double GasSendOutRate = _Adapter.GasSendOutRate_MMScfDay;
-            GasExportPipelineFlowrate.Parse(GasSendOutRate, QUnitID.MMsft3_d);
+            GasExportPipelineFlowrate.Parse(GasSendOutRate, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             return new QValueList(GasExportPipelineFlowrate);            
         }
 
@@ -167,22 +167,22 @@ namespace RalnoTo.Questor.Lng
             }
             else
             {
-                gasPipelineLength_Km = TechnicalOnshoreDatabase.GetItem(DataItem.DefaultPipelineLength, QUnitID.km);
+                gasPipelineLength_Km = TechnicalOnshoreDatabase.GetItem(DataItem.DefaultPipelineLength, QUnitID.Length_Kilometres);
                 gasPipelineMatlIndex = 0;
             }
-            GasExportPipeline.Length.Parse(gasPipelineLength_Km, QUnitID.km);
+            GasExportPipeline.Length.Parse(gasPipelineLength_Km, QUnitID.Length_Kilometres);
             GasExportPipeline.Material.Parse(gasPipelineMatlIndex);
             
-            double productExportTemp = TechnicalOnshoreDatabase.GetItem(DataItem.ReceivingTerminalOperatingTemperature, QUnitID.DegC);
-            GasExportPipeline.Temperature.Parse(productExportTemp, QUnitID.DegC);
+            double productExportTemp = TechnicalOnshoreDatabase.GetItem(DataItem.ReceivingTerminalOperatingTemperature, QUnitID.Temperature_Degrees_Centigrade);
+            GasExportPipeline.Temperature.Parse(productExportTemp, QUnitID.Temperature_Degrees_Centigrade);
 
             // Sizing runs only for a positive length; with zero length the pipeline is still
             // saved, so length, material and temperature reach the engine while diameter and
             // pressures keep their seeded values.
-            if (GasExportPipeline.Length.ToDouble(QUnitID.km) > 0)
+            if (GasExportPipeline.Length.ToDouble(QUnitID.Length_Kilometres) > 0)
             {
-                double terminalPressureOut = TechnicalOnshoreDatabase.GetItem(DataItem.ReceivingTerminalPressure, QUnitID.bar);
-                GasExportPipeline.PressureOut.Parse(terminalPressureOut, QUnitID.bar);
+                double terminalPressureOut = TechnicalOnshoreDatabase.GetItem(DataItem.ReceivingTerminalPressure, QUnitID.Pressure_Bars_absolute);
+                GasExportPipeline.PressureOut.Parse(terminalPressureOut, QUnitID.Pressure_Bars_absolute);
                 // The outlet is fixed at the terminal pressure and the sizing solves for the inlet
                 // pressure and diameter.
                 GasExportPipeline.LockedPressure.Parse((int)PipelinePressureLocked.Outlet);
@@ -275,9 +275,9 @@ namespace RalnoTo.Questor.Lng
                 _Properties = new QProperties();
 
                 // create export pipeline properties list. all properties consumed here, no outputs captured
-                _qvalDiameter = _Properties.CreateProperty(PropertyName.GasExportPipeline_NominalDiameter, QValueType.Real, QUnitCategoryID.Diameter);
-                _qvalLength = _Properties.CreateProperty(PropertyName.GasExportPipeline_Length, QValueType.Real, QUnitCategoryID.Distance);
-                _qvalFlowrate = _Properties.CreateProperty(PropertyName.GasExportPipeline_Flowrate, QValueType.Real, QUnitCategoryID.GasFlowVolume);
+                _qvalDiameter = _Properties.CreateProperty(PropertyName.GasExportPipeline_NominalDiameter, QValueType.Real, QUnitCategoryID.PipelineDiameter);
+                _qvalLength = _Properties.CreateProperty(PropertyName.GasExportPipeline_Length, QValueType.Real, QUnitCategoryID.LengthLong);
+                _qvalFlowrate = _Properties.CreateProperty(PropertyName.GasExportPipeline_Flowrate, QValueType.Real, QUnitCategoryID.GasStandardFlow);
                
                 QValueEnumOption[] materialOptions = PipelineMaterialList.EnumOptionArray(PipelineMaterialList.Onshore());                
                 _qvalMaterial = _Properties.CreateProperty(PropertyName.GasExportPipeline_Material, materialOptions);
@@ -285,8 +285,8 @@ namespace RalnoTo.Questor.Lng
                 _qvalTemperature = _Properties.CreateProperty(PropertyName.GasExportPipeline_Temperature, QValueType.Real, QUnitCategoryID.Temperature);
                 // Seeds temperature from the terminal operating temperature; SetDefaults below
                 // then overwrites it from the engine, and CalculatePipeline parses it again.
-                double op = DataAccess.JetDBReader.TechnicalOnshore.GetItem(DataAccess.DataItem.ReceivingTerminalOperatingTemperature, QUnitID.DegC);
-                _qvalTemperature.Parse(op, QUnitID.DegC);
+                double op = DataAccess.JetDBReader.TechnicalOnshore.GetItem(DataAccess.DataItem.ReceivingTerminalOperatingTemperature, QUnitID.Temperature_Degrees_Centigrade);
+                _qvalTemperature.Parse(op, QUnitID.Temperature_Degrees_Centigrade);
 
                 _qvalPressureIn = _Properties.CreateProperty(PropertyName.GasExportPipeline_PressureIn, QValueType.Real, QUnitCategoryID.Pressure);
                 _qvalPressureOut = _Properties.CreateProperty(PropertyName.GasExportPipeline_PressureOut, QValueType.Real, QUnitCategoryID.Pressure);
@@ -294,45 +294,45 @@ namespace RalnoTo.Questor.Lng
                 _qvalLockedPressure = _Properties.CreateProperty(PropertyName.GasExportPipeline_PressureLocked, pressureLockedOptions);
                 _qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
 
-                _qvalCladdingThickness = _Properties.CreateProperty(PropertyName.GasExportPipeline_CladdingThickness, QValueType.Real, QUnitCategoryID.PipeThickness);
-                _qvalCorrosionAllowance = _Properties.CreateProperty(PropertyName.GasExportPipeline_CorrosionAllowance, QValueType.Real, QUnitCategoryID.PipeThickness);
-                _qvalWallThickness = _Properties.CreateProperty(PropertyName.GasExportPipeline_WallThickness, QValueType.Real, QUnitCategoryID.PipeThickness);
+                _qvalCladdingThickness = _Properties.CreateProperty(PropertyName.GasExportPipeline_CladdingThickness, QValueType.Real, QUnitCategoryID.PipelineWalls);
+                _qvalCorrosionAllowance = _Properties.CreateProperty(PropertyName.GasExportPipeline_CorrosionAllowance, QValueType.Real, QUnitCategoryID.PipelineWalls);
+                _qvalWallThickness = _Properties.CreateProperty(PropertyName.GasExportPipeline_WallThickness, QValueType.Real, QUnitCategoryID.PipelineWalls);
 
-                _qvalAPI = _Properties.CreateProperty(PropertyName.GasExportPipeline_API, QValueType.Real, QUnitCategoryID.API);
+                _qvalAPI = _Properties.CreateProperty(PropertyName.GasExportPipeline_API, QValueType.Real, QUnitCategoryID.DensityLiquid);
                 // The API gravity is parsed in ppm units, and the adapter value is taken as given
                 // in that unit.
-                _qvalAPI.Parse(LngPumpingProductExport._Adapter.Density_API, QUnitID.ppm);
+                _qvalAPI.Parse(LngPumpingProductExport._Adapter.Density_API, QUnitID.Gas_concentration_Parts_per_million);
 
                 _qvalGasMW = _Properties.CreateProperty(PropertyName.GasExportPipeline_GasMW, QValueType.Real, QUnitCategoryID.Dimensionless);
                 _qvalGasMW.DisplayName = "Gas molecular weight";
-                _qvalGasMW.Parse(LngPumpingProductExport._Adapter.GasMolecularWeight, QUnitID.None);
+                _qvalGasMW.Parse(LngPumpingProductExport._Adapter.GasMolecularWeight, QUnitID.Dimensionless_Dimensionless);
 
-                _qvalInletElevation = _Properties.CreateProperty(PropertyName.GasExportPipeline_InletElevation, QValueType.Real, QUnitCategoryID.DistanceShort);
-                _qvalInletElevation.Parse(LngPumpingProductExport._Adapter.ElevationM, QUnitID.m);
+                _qvalInletElevation = _Properties.CreateProperty(PropertyName.GasExportPipeline_InletElevation, QValueType.Real, QUnitCategoryID.LengthMedium);
+                _qvalInletElevation.Parse(LngPumpingProductExport._Adapter.ElevationM, QUnitID.Length_Metres);
 
-                _qvalOutletElevation = _Properties.CreateProperty(PropertyName.GasExportPipeline_OutletElevation, QValueType.Real, QUnitCategoryID.DistanceShort);
-                _qvalOutletElevation.Parse(LngPumpingProductExport._Adapter.ExportPipelineOutletElevationM, QUnitID.m);
+                _qvalOutletElevation = _Properties.CreateProperty(PropertyName.GasExportPipeline_OutletElevation, QValueType.Real, QUnitCategoryID.LengthMedium);
+                _qvalOutletElevation.Parse(LngPumpingProductExport._Adapter.ExportPipelineOutletElevationM, QUnitID.Length_Metres);
 
                 // piecemeal wall thickness calc parameters
                 // recreate onshore integrity fluid and bb parameters                
                 _Properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(false);
                 QValueEnumOption[] flowTypeOptions = new QValueEnumOption[] { new QValueEnumOption((int)FluidType.Oil, "Oil"), new QValueEnumOption((int)FluidType.Liquid, "Liquid"), new QValueEnumOption((int)FluidType.Water_injection, "Water injection"), new QValueEnumOption((int)FluidType.Gas_injection, "Gas injection"), new QValueEnumOption((int)FluidType.Methanol, "Methanol"), new QValueEnumOption((int)FluidType.Gas, "Gas"), new QValueEnumOption((int)FluidType.Two_phase, "Two phase"), new QValueEnumOption((int)FluidType.Gas_lift, "Gas lift"), new QValueEnumOption((int)FluidType.NGL, "NGL"), new QValueEnumOption((int)FluidType.LPG, "LPG"), new QValueEnumOption((int)FluidType.Gasoline, "Gasoline"), new QValueEnumOption((int)FluidType.Water, "Water"), new QValueEnumOption((int)FluidType.Oil_and_gas, "Oil and gas"), new QValueEnumOption((int)FluidType.Oil_and_water, "Oil and water"), new QValueEnumOption((int)FluidType.Other, "Other"), new QValueEnumOption((int)FluidType.Condensate, "Condensate"), new QValueEnumOption((int)FluidType.LNG, "LNG") };
                 _Properties.CreateProperty("FlowType", flowTypeOptions).Parse((int)FluidType.Gas);
-                _Properties.CreateProperty("HCLiquidFlow", QValueType.Real, QUnitCategoryID.VolumeLiquidFlow).Parse(0, QUnitID.m3_hour);
-                _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.VolumeLiquidFlow).Parse(0, QUnitID.m3_hour);
-                _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.DistanceShort).Parse(0, QUnitID.m);
-                _Properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.Diameter);
+                _Properties.CreateProperty("HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+                _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+                _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(0, QUnitID.Length_Metres);
+                _Properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.PipelineDiameter);
                 // undocumented results
-                _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.DistanceShort);
-                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.VelocityLiquid);
-                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.VelocityLiquid);
-                _Properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.Density);
-                _Properties.CreateProperty("LiquidDensity", QValueType.Real, QUnitCategoryID.MassDensity);
-                _Properties.CreateProperty("GasViscosity", QValueType.Real, QUnitCategoryID.DynamicViscosity);
-                _Properties.CreateProperty("LiquidViscosity", QValueType.Real, QUnitCategoryID.DynamicViscosity);
+                _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthMedium);
+                _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid);
+                _Properties.CreateProperty("SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid);
+                _Properties.CreateProperty("GasDensity", QValueType.Real, QUnitCategoryID.DensityGas);
+                _Properties.CreateProperty("LiquidDensity", QValueType.Real, QUnitCategoryID.DensityLiquid);
+                _Properties.CreateProperty("GasViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid);
+                _Properties.CreateProperty("LiquidViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid);
                 _Properties.CreateProperty("StartPressure", QValueType.Real, QUnitCategoryID.Pressure);
                 // subsea hydraulic dp
-                _Properties.CreateProperty("BBInputPipelength", QValueType.Real, QUnitCategoryID.Distance);
+                _Properties.CreateProperty("BBInputPipelength", QValueType.Real, QUnitCategoryID.LengthLong);
                 _Properties.CreateProperty("InclinationAngle", QValueType.Real, QUnitCategoryID.Dimensionless);
                 _Properties.CreateProperty("CalculateInlet", QValueType.Boolean, QUnitCategoryID.Dimensionless);
 
@@ -644,10 +644,10 @@ namespace RalnoTo.Questor.Lng
                 QPrecision precision = new QPrecision(QPrecisionType.SignificantFigures, 3);
                 //Pump Differential Pressure
                 QValue qvalue = e.QValueToValidate;
-                double qValueBar = e.QValueToValidate.ToDouble(QUnitID.bar); 
+                double qValueBar = e.QValueToValidate.ToDouble(QUnitID.Pressure_Bars_absolute); 
                 // The 200 bar limit is converted to the value's own unit for the message; for
                 // example 200 bar becomes about 2900 psi, shown to three significant figures.
-                double qValueMax = CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.bar, qvalue.UnitID, maxValue);
+                double qValueMax = CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, qvalue.UnitID, maxValue);
 
                 // The comparison is always made in bar, so it is independent of the unit the user
                 // entered.

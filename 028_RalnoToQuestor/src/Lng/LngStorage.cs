@@ -155,7 +155,7 @@ namespace RalnoTo.Questor.Lng
 
         private QValueList CalculateDesignCapacity(QValue DesignLngFlowrate)
         {
-            DesignLngFlowrate.Parse(_Adapter.InletCapacityLngMbblPerDay, QUnitID.ThousandBarrelLngPerDay);
+            DesignLngFlowrate.Parse(_Adapter.InletCapacityLngMbblPerDay, QUnitID.LNG_flowrate_thousand_barrel_per_day);
             QValueList results = new QValueList(DesignLngFlowrate);
             results.Append(CalculateMinimumStorageCapacity((_qPropTE.Items(PropertyName.MinimumStorageCapacity))));
             return results;
@@ -163,8 +163,8 @@ namespace RalnoTo.Questor.Lng
 
         private QValueList CalculateStorageTime(QValue StorageTime)
         {
-            double aItem = TechnicalGlobalDatabase.GetItem(DataItem.StorageTime, QUnitID.Day);
-            StorageTime.Parse(aItem, QUnitID.Day);
+            double aItem = TechnicalGlobalDatabase.GetItem(DataItem.StorageTime, QUnitID.Time_Days);
+            StorageTime.Parse(aItem, QUnitID.Time_Days);
             QValueList results = new QValueList(StorageTime);
             results.Append(CalculateDesignCapacity(_qPropTE.Items(PropertyName.CapacityLng)));
             return results;
@@ -172,15 +172,15 @@ namespace RalnoTo.Questor.Lng
 
         private QValueList CalculateMinimumStorageCapacity(QValue minStorageCapacity)
         {
-            double StorageTime = _qPropTE.Items(PropertyName.StorageTime).ToDouble(QUnitID.Day);
-            double CapacityLng = _qPropTE.Items(PropertyName.CapacityLng).ToDouble(QUnitID.CubicMetreLngPerDay);
+            double StorageTime = _qPropTE.Items(PropertyName.StorageTime).ToDouble(QUnitID.Time_Days);
+            double CapacityLng = _qPropTE.Items(PropertyName.CapacityLng).ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day);
             // Takes the larger of one full tanker load and the export held for StorageTime days.
             // CapacityLng is read per day, divided by 365 and scaled by 1e6, and TankerSizeMm3 by
             // 1e3, so the inputs are taken as yearly and tanker-size figures. Example: 5 per year
             // over 10 days gives 5/365*10*1e6 ≈ 136,986 m3, and a tanker of 170 gives 170,000 m3,
             // so 170,000 m3 is kept.
             double mCal = Math.Max(_Adapter.TankerSizeMm3 * 1000, CapacityLng / 365 * StorageTime * 1000000);
-            minStorageCapacity.Parse(mCal, QUnitID.CubicMeter);
+            minStorageCapacity.Parse(mCal, QUnitID.Liquid_volume_Cubic_metre);
             QValueList results = new QValueList(minStorageCapacity);
             results.Append(CalculateNumberOfTanks(_qPropTE.Items(PropertyName.NumberOfTanks)));
             return results;
@@ -188,8 +188,8 @@ namespace RalnoTo.Questor.Lng
 
         private QValueList CalculateTotalStorageCapacity(QValue TotalStorageCapacity)
         {
-            double Storagecapacity = _qPropTE[PropertyName.CapacityPerTank].ToDouble(QUnitID.CubicMeter) * _qPropTE[PropertyName.NumberOfTanks].ToDouble();
-            TotalStorageCapacity.Parse(Storagecapacity, QUnitID.CubicMeter);
+            double Storagecapacity = _qPropTE[PropertyName.CapacityPerTank].ToDouble(QUnitID.Liquid_volume_Cubic_metre) * _qPropTE[PropertyName.NumberOfTanks].ToDouble();
+            TotalStorageCapacity.Parse(Storagecapacity, QUnitID.Liquid_volume_Cubic_metre);
             QValueList results = new QValueList(TotalStorageCapacity);
             results.Append(CalculateTankDimensions(_qPropTE.Items(PropertyName.TankHeight), _qPropTE.Items(PropertyName.TankDiameter), _qPropTE.Items(PropertyName.TankXSArea), _qPropTE.Items(PropertyName.TankVolume)));
             return results;
@@ -218,7 +218,7 @@ namespace RalnoTo.Questor.Lng
                     break;
             }
 
-            double minimumStorageCapacity = _qPropTE[PropertyName.MinimumStorageCapacity].ToDouble(QUnitID.CubicMeter);
+            double minimumStorageCapacity = _qPropTE[PropertyName.MinimumStorageCapacity].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
             // The +1 adds one tank on top of those needed at the reference size. Example: 170,000
             // m3 against a Full tank of 180,000 rounds up to 1, giving 2 tanks. The result is
@@ -240,7 +240,7 @@ namespace RalnoTo.Questor.Lng
         private QValueList CalculateStorageCapacityPerTank(QValue StorageCapacityPerTank)
         {
 
-            double MinStorageCapacity = _qPropTE.Items(PropertyName.MinimumStorageCapacity).ToDouble(QUnitID.CubicMetreLiquidEquivalent);
+            double MinStorageCapacity = _qPropTE.Items(PropertyName.MinimumStorageCapacity).ToDouble(QUnitID.Liquid_volume_Cubic_metre);
             int NumberOfTanks = _qPropTE[PropertyName.NumberOfTanks].ToInt();
             double PerTankCapacity;
             // A count of 0 or 1, which includes a null count read as an int, puts the whole
@@ -257,7 +257,7 @@ namespace RalnoTo.Questor.Lng
                 PerTankCapacity = MinStorageCapacity;
             }
             
-            StorageCapacityPerTank.Parse(PerTankCapacity, QUnitID.CubicMetreLiquidEquivalent);
+            StorageCapacityPerTank.Parse(PerTankCapacity, QUnitID.Liquid_volume_Cubic_metre);
             QValueList results = new QValueList(StorageCapacityPerTank);
             results.Append(CalculateTotalStorageCapacity(_qPropTE[PropertyName.StorageCapacity]));
             return results;
@@ -267,7 +267,7 @@ namespace RalnoTo.Questor.Lng
         /// </summary>
         private QValueList CalculateTankDimensions(QValue TankHeight, QValue TankDiameter, QValue TankXSArea, QValue TankVolume)
         {
-            double VolumeMetres = _qPropTE.Items(PropertyName.CapacityPerTank).ToDouble(QUnitID.CubicMeter);
+            double VolumeMetres = _qPropTE.Items(PropertyName.CapacityPerTank).ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
             // With no capacity per tank, the outputs are nulled rather than set to zero.
             // TankXSArea keeps its previous value.
@@ -279,19 +279,19 @@ namespace RalnoTo.Questor.Lng
             }
             else
             {
-                double cdc = TechnicalGlobalDatabase.GetItem(DataItem.StorageTankConeDepthCoefficient, QUnitID.Dimensionless); // Ratio of Height to Tank Diameter
-                double coneDepthMetres = TechnicalGlobalDatabase.GetItem(DataItem.StorageConeDepthMetres, QUnitID.Metre);
-                double maxTankHeightMetres = TechnicalGlobalDatabase.GetItem(DataItem.StorageMaxTankHeightMetres, QUnitID.Metre);
+                double cdc = TechnicalGlobalDatabase.GetItem(DataItem.StorageTankConeDepthCoefficient, QUnitID.Dimensionless_Dimensionless); // Ratio of Height to Tank Diameter
+                double coneDepthMetres = TechnicalGlobalDatabase.GetItem(DataItem.StorageConeDepthMetres, QUnitID.Length_Metres);
+                double maxTankHeightMetres = TechnicalGlobalDatabase.GetItem(DataItem.StorageMaxTankHeightMetres, QUnitID.Length_Metres);
                 // Diameter comes from V = (pi/4)*D^2*(cdc*D), with cdc taken as height over
                 // diameter. Example: V=180,000 and cdc=1 give D ≈ 61.2 m.
                 double Diameter = Math.Pow((VolumeMetres * 4) / (Math.PI * cdc), (1.0d / 3.0d));
-                TankDiameter.Parse(Diameter, QUnitID.Metre);
+                TankDiameter.Parse(Diameter, QUnitID.Length_Metres);
                 // Each value is read back after Parse so that the following steps use the stored,
                 // unit-converted figure.
-                Diameter = TankDiameter.ToDouble(QUnitID.Metre);
+                Diameter = TankDiameter.ToDouble(QUnitID.Length_Metres);
                 double XSArea = (Math.PI * Math.Pow(Diameter, 2)) / 4;
-                TankXSArea.Parse(XSArea, QUnitID.SqMetre);
-                XSArea = TankXSArea.ToDouble(QUnitID.SqMetre);
+                TankXSArea.Parse(XSArea, QUnitID.Area_Square_metre);
+                XSArea = TankXSArea.ToDouble(QUnitID.Area_Square_metre);
                 double Height;
                 if (XSArea > 0)
                 {
@@ -302,8 +302,8 @@ namespace RalnoTo.Questor.Lng
                 {
                     Height = 0;
                 }
-                TankHeight.Parse(Height, QUnitID.Metre);
-                Height = TankHeight.ToDouble(QUnitID.Metre);
+                TankHeight.Parse(Height, QUnitID.Length_Metres);
+                Height = TankHeight.ToDouble(QUnitID.Length_Metres);
 
                 // When the tank is taller than the limit, the height is fixed at max and D is
                 // solved from V = (pi/4)*D^2*(max - cone). Example: V=180,000, max=50, cone=5 give
@@ -312,24 +312,24 @@ namespace RalnoTo.Questor.Lng
                 {
                     //We have a tall, skinny tank. Recalculate the diameter to fit the max height.
                     Diameter = Math.Pow((VolumeMetres / (maxTankHeightMetres - coneDepthMetres)) * 4 / Math.PI, 0.5);
-                    TankDiameter.Parse(Diameter, QUnitID.Metre); //Output the 'new' diameter.
-                    Diameter = TankDiameter.ToDouble(QUnitID.Metre);
+                    TankDiameter.Parse(Diameter, QUnitID.Length_Metres); //Output the 'new' diameter.
+                    Diameter = TankDiameter.ToDouble(QUnitID.Length_Metres);
 
                     //recal cross sectional area
                     XSArea = (Math.PI * Math.Pow(Diameter, 2)) / 4;
-                    TankXSArea.Parse(XSArea, QUnitID.SqMetre);
-                    XSArea = TankXSArea.ToDouble(QUnitID.SqMetre);
+                    TankXSArea.Parse(XSArea, QUnitID.Area_Square_metre);
+                    XSArea = TankXSArea.ToDouble(QUnitID.Area_Square_metre);
 
                     //recal height.
                     Height = VolumeMetres / XSArea + coneDepthMetres;
-                    TankHeight.Parse(Height, QUnitID.Metre);
-                    Height = TankHeight.ToDouble(QUnitID.Metre);
+                    TankHeight.Parse(Height, QUnitID.Length_Metres);
+                    Height = TankHeight.ToDouble(QUnitID.Length_Metres);
                 }
 
                 // This is the gross shell volume including the cone depth, so it is larger than
                 // CapacityPerTank.
                 double Volume = XSArea* Height;
-                TankVolume.Parse(Volume, QUnitID.CubicMetre);
+                TankVolume.Parse(Volume, QUnitID.Liquid_volume_Cubic_metre);
             }
             // TankXSArea is updated above but is not listed in the returned changes.
             QValueList results = new QValueList(new[] { TankHeight, TankDiameter, TankVolume });
@@ -365,7 +365,7 @@ namespace RalnoTo.Questor.Lng
                 // Each tank takes a circle at its outer wall radius. Gaps between tanks are not
                 // counted.
                 totalArea = Math.PI * Math.Pow(outerWallRadiusMetres, 2) * numTankStorage;
-                LngStorageArea.Parse(totalArea, QUnitID.SqMetre);
+                LngStorageArea.Parse(totalArea, QUnitID.Area_Square_metre);
 
             QValueList results = new QValueList(LngStorageArea);
             results.Append(CalculateExcavationVolume(_qPropTE.Items(PropertyName.TankExcavationVolume)));
@@ -385,7 +385,7 @@ namespace RalnoTo.Questor.Lng
                     break;
                 case LngContainmentTankType.Membrane:
                     //If we have a membrane container, totalExcVol = tankHeight + 3(footingHeight) * ((ConcDomeRadius + FoundationRadius) ^ 2) *pi* number of tanks
-                    double tankHeight = _qPropTE[PropertyName.TankHeight].ToDouble(QUnitID.Metre) + 3;
+                    double tankHeight = _qPropTE[PropertyName.TankHeight].ToDouble(QUnitID.Length_Metres) + 3;
                     double concreteTankRadius = CalculateOuterWallRadiusMetres();
                     double foundationRadius = 3; //3m wide - meaning 3m radius.
                     // Example for one tank: height 53 m, outer radius 30 m and a 3 m foundation
@@ -393,7 +393,7 @@ namespace RalnoTo.Questor.Lng
                     double circularArea = Math.PI * Math.Pow((concreteTankRadius + foundationRadius), 2) * tankHeight;
                     int numberOfTanks = _qPropTE[PropertyName.NumberOfTanks].ToInt();
                     double volume = circularArea * numberOfTanks;
-                    LngStorageExcavationVolume.Parse(volume, QUnitID.CubicMetre);
+                    LngStorageExcavationVolume.Parse(volume, QUnitID.Liquid_volume_Cubic_metre);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("containmentType", containmentType, "Unknown containment type in CalculateExcavationVolume.");
@@ -407,7 +407,7 @@ namespace RalnoTo.Questor.Lng
             LngContainmentTankType containmentType = ContainmentType();
             // This adds 4 m to the diameter, which is 2 m per side, before the wall allowance for
             // each type.
-            double tankDiameterMetres = _qPropTE[PropertyName.TankDiameter].ToDouble(QUnitID.Metre) + 4; //Inner concrete tank is 2m larger radius; adds to either side - 4m.
+            double tankDiameterMetres = _qPropTE[PropertyName.TankDiameter].ToDouble(QUnitID.Length_Metres) + 4; //Inner concrete tank is 2m larger radius; adds to either side - 4m.
 
             switch (containmentType)
             {
@@ -472,7 +472,7 @@ namespace RalnoTo.Questor.Lng
         {
             // Tank pressure is fixed at 1 atm and is not an input.
             double aPressureVal = 1.0d; // Tanks are held at 1 atm
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.Atm, QUnitID.BarAbs, aPressureVal);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Pressure, QUnitID.Pressure_Atmospheres, QUnitID.Pressure_Bars_absolute, aPressureVal);
         }
 
         #region TechRegional

@@ -3,10 +3,7 @@
 using System;
 using System.Collections.Specialized;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Logging;
-using RalnoTo.Questor.Core.Serialisation;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Core.Util;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
@@ -260,8 +257,8 @@ namespace RalnoTo.Questor.Lng
             QValue designQuantity = _qPropTE.Items(PropertyName.DesignQuantity);
 
             //parse values from cache
-            ambientTemp.Parse(_Adapter.AmbientTemperatureDegC, QUnitID.Celcius);
-            elevation.Parse(_Adapter.ElevationMetres, QUnitID.Metres);
+            ambientTemp.Parse(_Adapter.AmbientTemperatureDegC, QUnitID.Temperature_Degrees_Centigrade);
+            elevation.Parse(_Adapter.ElevationMetres, QUnitID.Length_Metres);
 
             //create value list and return
             QValueList valueList = new QValueList();
@@ -283,15 +280,15 @@ namespace RalnoTo.Questor.Lng
             double tankCapacity = _Adapter.TankCapacityM3;
 
             double FuelGasConstant = TechnicalGlobalDatabase.GetItem(DataItem.NaturalGasConstant, QUnitID.SCFD);
-            double GICConversionConstant = TechnicalGlobalDatabase.GetItem(DataItem.vNLGConversionFactor, QUnitID.Dimensionless);
-            double GICConversionExponent = TechnicalGlobalDatabase.GetItem(DataItem.vNLGConversionExponent, QUnitID.Dimensionless);
+            double GICConversionConstant = TechnicalGlobalDatabase.GetItem(DataItem.vNLGConversionFactor, QUnitID.Dimensionless_Dimensionless);
+            double GICConversionExponent = TechnicalGlobalDatabase.GetItem(DataItem.vNLGConversionExponent, QUnitID.Dimensionless_Dimensionless);
             double CNGExportStorageReferenceNominalCapacity = TechnicalGlobalDatabase.GetItem(
-                DataItem.NominalReferenceCNGExportStorageCapacity, QUnitID.CubicMetres);
-            double FuelGasCalorificValueReference = TechnicalGlobalDatabase.GetItem(DataItem.FuelGasCalorificValueReference, QUnitID.Dimensionless);
+                DataItem.NominalReferenceCNGExportStorageCapacity, QUnitID.Liquid_volume_Cubic_metre);
+            double FuelGasCalorificValueReference = TechnicalGlobalDatabase.GetItem(DataItem.FuelGasCalorificValueReference, QUnitID.Dimensionless_Dimensionless);
             double FuelGasCalorificValueReferenceExponent = TechnicalGlobalDatabase.GetItem(
-                DataItem.FuelGasCalorificValueReferenceExponent, QUnitID.MegajoulesPerStdCubicMetre);
+                DataItem.FuelGasCalorificValueReferenceExponent, QUnitID.Heating_value_standard_volume_gas_megajoules_per_standard_cubic_metre);
             double NominalReferenceCNGExportStorageCapacityExponent = TechnicalGlobalDatabase.GetItem(
-                DataItem.NominalReferenceCNGExportStorageCapacityExponent, QUnitID.Dimensionless);
+                DataItem.NominalReferenceCNGExportStorageCapacityExponent, QUnitID.Dimensionless_Dimensionless);
 
             // Converts the daily unloading rate to an hourly figure. For example, an unloading
             // rate of 12 gives 12 * 1000 / 24 = 500.
@@ -320,7 +317,7 @@ namespace RalnoTo.Questor.Lng
             QValue surfaceLevelHydrostaticHeadBarg = _qPropTE[PropertyName.SuctionPressure];
             // The adapter value is named in bara but parsed as barg here, so the number is stored
             // unchanged under the gauge unit.
-            surfaceLevelHydrostaticHeadBarg.Parse(_Adapter.SuctionPressureBara, QUnitID.Pressure_barg);
+            surfaceLevelHydrostaticHeadBarg.Parse(_Adapter.SuctionPressureBara, QUnitID.Design_pressure_Bar_gauge);
             return new QValueList(surfaceLevelHydrostaticHeadBarg);
         }
 
@@ -333,7 +330,7 @@ namespace RalnoTo.Questor.Lng
         private QValueList CalculateGasCompression(QValue updatedQValue)
         {
             GasCompression compression = subProject.FindSubComponentByName(GAS_COMPRESSION) as GasCompression;
-            _qPropTE[PropertyName.ReservoirPressure].Parse(_Adapter.ReservoirPressureBara, QUnitID.Pressure_barg);
+            _qPropTE[PropertyName.ReservoirPressure].Parse(_Adapter.ReservoirPressureBara, QUnitID.Design_pressure_Bar_gauge);
             _qPropTE[PropertyName.GasMW].Parse(_Adapter.GasMW);
 
             (compression as IContainerComponent).CreateConfiguration();
@@ -459,19 +456,19 @@ namespace RalnoTo.Questor.Lng
                 // instead.
                 if (NumberCells == 0) { vLoadPercentage = 0; }
 
-                double vlaPressure = DesignPressure.CalculateDesignPressure_barg(((GasCompression.ExportGas() as IQTechnicalEngine).Properties[ProcessPropertyName.DischargePressure].ToDouble(QUnitID.Pressure_barg)));
+                double vlaPressure = DesignPressure.CalculateDesignPressure_barg(((GasCompression.ExportGas() as IQTechnicalEngine).Properties[ProcessPropertyName.DischargePressure].ToDouble(QUnitID.Design_pressure_Bar_gauge)));
 
                 double vesselDesignMass = Vessel.CalculateVesselWeightKg(VesselDiameter, VesselLength, vlaPressure);
 
 
 
                 TotalRecondenserGasFlow.Parse(gasFlow, QUnitID.SCFD);
-                vDutyPer.Parse(vLoadPercentage, QUnitID.Dimensionless);
+                vDutyPer.Parse(vLoadPercentage, QUnitID.Dimensionless_Dimensionless);
                 // Total weight is the weight of a single vessel multiplied by the number of cells.
-                Weight.Parse(vesselDesignMass * Number.ToDouble(QUnitID.Dimensionless), QUnitID.Kilograms);
+                Weight.Parse(vesselDesignMass * Number.ToDouble(QUnitID.Dimensionless_Dimensionless), QUnitID.Mass_Kilograms);
                 // Area is based on the diameter plus a 2-unit margin. A diameter of 1.88 gives pi
                 // * 0.25 * 3.88^2 ≈ 11.82.
-                VesselArea.Parse(Math.PI * 0.25 * Math.Pow((VesselDiameter) + 2.0, 2.0), QUnitID.SquareMetre);
+                VesselArea.Parse(Math.PI * 0.25 * Math.Pow((VesselDiameter) + 2.0, 2.0), QUnitID.Area_Square_metre);
 
                 return new QValueList(TotalRecondenserGasFlow, Number, vDutyPer, Weight, VesselArea);
             }
@@ -490,7 +487,7 @@ namespace RalnoTo.Questor.Lng
             QValueList valueList = new QValueList();
             if (_Adapter.MarineInfrastructurePresent)
             {
-                double ambientTemperature = TechnicalGlobalDatabase.GetItem(DataItem.AmbientReferenceTemperature, QUnitID.Celcius);
+                double ambientTemperature = TechnicalGlobalDatabase.GetItem(DataItem.AmbientReferenceTemperature, QUnitID.Temperature_Degrees_Centigrade);
                 const double WORST_CASE_STANDARD_CONDITIONS = 288.71; //Kelvins
 
                 double vLngLoadRatem3 = _Adapter.UnloadingRateMm3;
@@ -508,7 +505,7 @@ namespace RalnoTo.Questor.Lng
                     QFieldDevComponent blowersExport = (blowers as GasCompression).LiftGas();
                     if (blowersExport != null)
                     {
-                        _qPropTE[PropertyName.BlowerSuctionPressure].Parse(_Adapter.SuctionPressureBara, QUnitID.Pressure_barg);
+                        _qPropTE[PropertyName.BlowerSuctionPressure].Parse(_Adapter.SuctionPressureBara, QUnitID.Design_pressure_Bar_gauge);
                         
                         QProperties blowersExportPropTE = (blowersExport as IQTechnicalEngine).Properties;
 
@@ -550,7 +547,7 @@ namespace RalnoTo.Questor.Lng
                         blowersExportPropTE[ProcessPropertyName.NumberOfCompressors].Parse(_Adapter.VapourReturnArms);
 
                         double blowerDutyPercPerArm = 100.0 / _Adapter.VapourReturnArms;
-                        blowersExportPropTE[ProcessPropertyName.DutyPerCompressor].Parse(blowerDutyPercPerArm, QUnitID.Dimensionless);
+                        blowersExportPropTE[ProcessPropertyName.DutyPerCompressor].Parse(blowerDutyPercPerArm, QUnitID.Dimensionless_Dimensionless);
 
                         (blowers as QFieldDevComponent).CalculateMeOnly();
 
@@ -904,7 +901,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue = this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.VapourReturnBlowerDesignQuantity,
                         QValueType.Real,
-                        QUnitCategoryID.VolumetricFlow);
+                        QUnitCategoryID.GasStandardFlow);
                     break;
 
                 case CompatibilityPropertyNames.VapourReturnBlowerSuctionPressure:
@@ -941,7 +938,7 @@ namespace RalnoTo.Questor.Lng
                     missingValue = this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.VapourReturnBlowerPower,
                         QValueType.Real,
-                        QUnitCategoryID.Power);
+                        QUnitCategoryID.PowerLarge);
                     break;
 
                 case CompatibilityPropertyNames.VapourReturnBlowerWeight:
@@ -949,7 +946,7 @@ namespace RalnoTo.Questor.Lng
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.VapourReturnBlowerWeight,
                         QValueType.Real,
-                        QUnitCategoryID.Mass);
+                        QUnitCategoryID.MassLarge);
                     break;
 
                 case CompatibilityPropertyNames.DeratedPower:
@@ -957,7 +954,7 @@ namespace RalnoTo.Questor.Lng
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.DeratedPower,
                         QValueType.Real,
-                        QUnitCategoryID.Power);
+                        QUnitCategoryID.PowerLarge);
                     break;
 
                 case CompatibilityPropertyNames.DischargePressure:
@@ -1001,7 +998,7 @@ namespace RalnoTo.Questor.Lng
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.Power,
                         QValueType.Real,
-                        QUnitCategoryID.Power);
+                        QUnitCategoryID.PowerLarge);
                     break;
 
                 case CompatibilityPropertyNames.TurbineModelId:                    
@@ -1018,7 +1015,7 @@ namespace RalnoTo.Questor.Lng
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.TurbineRating,
                         QValueType.Real,
-                        QUnitCategoryID.Power);
+                        QUnitCategoryID.PowerLarge);
                     break;
 
                 case CompatibilityPropertyNames.WeightCompressors:
@@ -1026,7 +1023,7 @@ namespace RalnoTo.Questor.Lng
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.WeightCompressors,
                         QValueType.Real,
-                        QUnitCategoryID.Mass);
+                        QUnitCategoryID.MassLarge);
                     break;
 
                 case CompatibilityPropertyNames.WeightScrubbers:
@@ -1034,7 +1031,7 @@ namespace RalnoTo.Questor.Lng
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.WeightScrubbers,
                         QValueType.Real,
-                        QUnitCategoryID.Mass);
+                        QUnitCategoryID.MassLarge);
                     break;
 
                 case CompatibilityPropertyNames.DeratingFactor:
@@ -1050,7 +1047,7 @@ namespace RalnoTo.Questor.Lng
                         this._compatibilityProps.CreateProperty(
                         CompatibilityPropertyNames.GasCompressionDesignQuantity,
                         QValueType.Real,
-                        QUnitCategoryID.VolumetricFlow);
+                        QUnitCategoryID.GasStandardFlow);
                     break;
 
                 case CompatibilityPropertyNames.GasCompressionSuctionPressure:

@@ -96,8 +96,8 @@ namespace RalnoTo.Questor.Lng
 			QValue diameter = _qPropTE[PropertyName.UnloadingArmDiameter];
 			QUnitCategory unitCategory = diameter.QUnitCategory;
 			QUnitID unitID = diameter.UnitID;
-			uiitems.Add(LngUnloadingArmDiameter.SixteenInch, unitCategory.Convert(QUnitID.inch, unitID, 16));
-			uiitems.Add(LngUnloadingArmDiameter.TwentyInch, unitCategory.Convert(QUnitID.inch, unitID, 20));
+			uiitems.Add(LngUnloadingArmDiameter.SixteenInch, unitCategory.Convert(QUnitID.Length_Inches, unitID, 16));
+			uiitems.Add(LngUnloadingArmDiameter.TwentyInch, unitCategory.Convert(QUnitID.Length_Inches, unitID, 20));
 			return uiitems;
 		}
 
@@ -172,8 +172,8 @@ namespace RalnoTo.Questor.Lng
 
 		private QValueList CalculateShipSize(QValue ShipSize)
 		{
-			double rtfShipSize = TechRegional.GetItem(DataItem.LngMarineInfrastructureLngTankerSize, QUnitID.LNGm3);
-			ShipSize.Parse(rtfShipSize, QUnitID.LNGm3);
+			double rtfShipSize = TechRegional.GetItem(DataItem.LngMarineInfrastructureLngTankerSize, QUnitID.Liquid_volume_Cubic_metre);
+			ShipSize.Parse(rtfShipSize, QUnitID.Liquid_volume_Cubic_metre);
 
 			var cascade = new QValueList(ShipSize);
 			cascade.Append(CalculateUnloading(_qPropTE[PropertyName.UnloadingRate], _qPropTE[PropertyName.UnloadingTime]));
@@ -182,14 +182,14 @@ namespace RalnoTo.Questor.Lng
 
 		private QValueList CalculateUnloading(QValue UnloadingRate, QValue UnloadingTime)
 		{
-			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.LNGm3);
-			double inaData = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureUnloadingTime, QUnitID.h);
-			UnloadingTime.Parse(inaData, QUnitID.h);
-			double unloadingTime = UnloadingTime.ToDouble(QUnitID.h);
+			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+			double inaData = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureUnloadingTime, QUnitID.Time_Hours);
+			UnloadingTime.Parse(inaData, QUnitID.Time_Hours);
+			double unloadingTime = UnloadingTime.ToDouble(QUnitID.Time_Hours);
 			// Converts ship volume per hour of unloading into a daily rate. For example, 160000 m3
 			// unloaded over 16 h gives 160000 / 16 * 24 = 240000 m3/d.
 			double rata= shipSize / unloadingTime * 24;
-			UnloadingRate.Parse(rata, QUnitID.LNGmPerD);
+			UnloadingRate.Parse(rata, QUnitID.LNG_flowrate_cubic_metre_per_day);
 
 			var cascade = new QValueList(UnloadingRate);
 			cascade.Append(CalculateUnloadingArmDiameter(_qPropTE[PropertyName.UnloadingArmDiameter]));
@@ -199,18 +199,18 @@ namespace RalnoTo.Questor.Lng
 
 		private QValueList CalculateUnloadingArmDiameter(QValue UnloadingArmDiameter)
 		{
-			double rataInLngMperDay = _qPropTE[PropertyName.UnloadingRate].ToDouble(QUnitID.LNGmPerD);
-			double limitRata16inch = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureUnloadingRateLimitSmallArm, QUnitID.LNGmPerD);
-			double size16inch = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureUnloadingArmDiameterSmall, QUnitID.inch);
+			double rataInLngMperDay = _qPropTE[PropertyName.UnloadingRate].ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day);
+			double limitRata16inch = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureUnloadingRateLimitSmallArm, QUnitID.LNG_flowrate_cubic_metre_per_day);
+			double size16inch = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureUnloadingArmDiameterSmall, QUnitID.Length_Inches);
 
 			// The larger arm diameter is used only when the rate is strictly above the small-arm
 			// limit. A rate equal to the limit keeps the small arm.
 			if (rataInLngMperDay > limitRata16inch)
 			{
-				size16inch = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureUnloadingArmDiameterLarge, QUnitID.inch);
+				size16inch = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureUnloadingArmDiameterLarge, QUnitID.Length_Inches);
 			}
 
-			UnloadingArmDiameter.Parse(size16inch, QUnitID.inch);
+			UnloadingArmDiameter.Parse(size16inch, QUnitID.Length_Inches);
 
 			var cascade = new QValueList(UnloadingArmDiameter);
 			cascade.Append(CalculateNumberOfBerths(_qPropTE.Items(PropertyName.NumberOfBerths)));
@@ -220,17 +220,17 @@ namespace RalnoTo.Questor.Lng
 		private QValueList CalculateNumberOfBerths(QValue NumberOfBerths)
 		{
 			double InletCapacityLng = _Adapter.InletCapacityLngMbblPerDay;
-			_qPropTE[PropertyName.InletCapacityLng].Parse(InletCapacityLng, QUnitID.MMBblDay);
+			_qPropTE[PropertyName.InletCapacityLng].Parse(InletCapacityLng, QUnitID.Liquid_volume_flow_Million_barrels_per_day);
 
 			// The adapter gives the inlet capacity in MMBbl/d. It is stored in that unit and read
 			// back as LNG m3/d, so the property handles the conversion.
-			double _inletCapacityLng = _qPropTE[PropertyName.InletCapacityLng].ToDouble(QUnitID.LNGmPerD);
-			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.LNGm3);
-			double rataHarian = _qPropTE[PropertyName.UnloadingRate].ToDouble(QUnitID.LNGmPerD);
+			double _inletCapacityLng = _qPropTE[PropertyName.InletCapacityLng].ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day);
+			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+			double rataHarian = _qPropTE[PropertyName.UnloadingRate].ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day);
 
 			double unloadingRatePerHour = rataHarian / 24;  //m3/h
 
-			double BerthOperatingDuration = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureBerthOperatingDuration, QUnitID.h);
+			double BerthOperatingDuration = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureBerthOperatingDuration, QUnitID.Time_Hours);
 
 			//calculate BerthOperatingTime
 			double BerthOperatingTime = BerthOperatingDuration;
@@ -243,7 +243,7 @@ namespace RalnoTo.Questor.Lng
 			// count.
 			BerthOperatingTime = Maths.RoundUp(BerthOperatingTime, 0);
 
-			double MinimumBerthOccupancy = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureMinimumBerthOccupancy, QUnitID.Pct);
+			double MinimumBerthOccupancy = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureMinimumBerthOccupancy, QUnitID.Dimensionless_Dimensionless);
 
 			// Converts the daily capacity to a yearly one using a 365-day year.
 			double InletCapacityLngPerYear = _inletCapacityLng * Convert.ToDouble(365);
@@ -264,17 +264,17 @@ namespace RalnoTo.Questor.Lng
 		private QValueList CalculateTotalBerthLength(QValue TotalBerthLength)
 		{
 			int numberOfBerths = _qPropTE[PropertyName.NumberOfBerths].ToInt();
-			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.LNGm3);
+			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 			DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;  //lkp table: 30101300
 			int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;  //30104001;
 			int inaDockOperatingCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;  //30104002
 			double JettyOperatingWidth = TechnicalGlobalDatabase.GetItemFromTable<int>(
-				rtfCriteria, shipSize, inaShipSizeCriteria, QUnitID.mCubed,
-				inaDockOperatingCriteria, QUnitID.m
+				rtfCriteria, shipSize, inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
+				inaDockOperatingCriteria, QUnitID.Length_Metres
 			);
 
 			double calculatedTotalBerthLength = JettyOperatingWidth * numberOfBerths;
-			TotalBerthLength.Parse(calculatedTotalBerthLength, QUnitID.m);
+			TotalBerthLength.Parse(calculatedTotalBerthLength, QUnitID.Length_Metres);
 			return new QValueList(TotalBerthLength);
 		}
 
@@ -285,16 +285,16 @@ namespace RalnoTo.Questor.Lng
 			QValue unloadingArmDiameter16inch = _qPropTE.Items(PropertyName.UnloadingArmDiameter);  //in inch
 			QValue unloadingRateHarian = _qPropTE.Items(PropertyName.UnloadingRate);
 
-			double unloadingArmDiameter = unloadingArmDiameter16inch.ToDouble(QUnitID.inch);  //equal to 16 or 20
+			double unloadingArmDiameter = unloadingArmDiameter16inch.ToDouble(QUnitID.Length_Inches);  //equal to 16 or 20
 
 			double flowRates = TechnicalGlobalDatabase.GetItemFromTable<tblRtfOnLngUnloadingRate>(
 				DataItem.LngUnloadingRate, unloadingArmDiameter,
-				tblRtfOnLngUnloadingRate.UnloadingSpeedLimited, QUnitID.inch,
-				tblRtfOnLngUnloadingRate.Speed_m3perHr1Arms, QUnitID.LNGmPerD
+				tblRtfOnLngUnloadingRate.UnloadingSpeedLimited, QUnitID.Length_Inches,
+				tblRtfOnLngUnloadingRate.Speed_m3perHr1Arms, QUnitID.LNG_flowrate_cubic_metre_per_day
 			);
 
 			//(Unloading Rate / Flow Rates Limited) + 1
-			double sumLoadingArms = unloadingRateHarian.ToDouble(QUnitID.LNGmPerD) / flowRates + 1;
+			double sumLoadingArms = unloadingRateHarian.ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day) / flowRates + 1;
 			int calculatedLoadingArms = Maths.RoundUp(sumLoadingArms);
 			loadingArmsPerBerth.Parse(calculatedLoadingArms);
 
@@ -348,7 +348,7 @@ namespace RalnoTo.Questor.Lng
 			if (berthType.ToInt() == (int)LngMarineInfrastructureBerthType.Jetty)
 			{
 				int numberOfBerths = _qPropTE[PropertyName.NumberOfBerths].ToInt();
-				int maxJetiesInitValue = (int)TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureMaxBerthsPerJetty, QUnitID.none);
+				int maxJetiesInitValue = (int)TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureMaxBerthsPerJetty, QUnitID.Dimensionless_Dimensionless);
 				double calculatedJettiesResult = 0;
 				if (maxJetiesInitValue > 0)
 				{
@@ -361,36 +361,36 @@ namespace RalnoTo.Questor.Lng
 				calculatedJetties = numberOfJetties.ToInt();
 
 				double lengthPerJettyInM = CalculateLengthPerJettyM();
-				lengthPerJetty.Parse(lengthPerJettyInM, QUnitID.m);
-				lengthPerJettyInM = lengthPerJetty.ToDouble(QUnitID.m);
+				lengthPerJetty.Parse(lengthPerJettyInM, QUnitID.Length_Metres);
+				lengthPerJettyInM = lengthPerJetty.ToDouble(QUnitID.Length_Metres);
 
 				double calculatedTotalJettyLength = lengthPerJettyInM * calculatedJetties;
-				totalJettyLength.Parse(calculatedTotalJettyLength, QUnitID.m);
+				totalJettyLength.Parse(calculatedTotalJettyLength, QUnitID.Length_Metres);
 
 				// Jetty area takes a fixed width of 10 times the total jetty length.
 				double calculatedJettyArea = 10 * calculatedTotalJettyLength;
-				jettyArea.Parse(calculatedJettyArea, QUnitID.mSquared);
+				jettyArea.Parse(calculatedJettyArea, QUnitID.Area_Square_metre);
 			}
 			else
 			{
 				numberOfJetties.ResetToNull();
 				lengthPerJetty.ResetToNull();
 				totalJettyLength.ResetToNull();
-				jettyArea.Parse(0, QUnitID.mSquared);
+				jettyArea.Parse(0, QUnitID.Area_Square_metre);
 			}
 			return new QValueList(numberOfJetties, lengthPerJetty, totalJettyLength, jettyArea);
 		}
 
 		private double CalculateLengthPerJettyM()
 		{
-			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.LNGm3);
+			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 			DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;
 			int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
 			int inaDockOperatingCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
 			double jettyOperatingWidth = TechnicalGlobalDatabase.GetItemFromTable<int>(
 					rtfCriteria, shipSize,
-					inaShipSizeCriteria, QUnitID.mCubed,
-					inaDockOperatingCriteria, QUnitID.m
+					inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
+					inaDockOperatingCriteria, QUnitID.Length_Metres
 			);
 			// This reads NumberOfJetties as stored, so CalculateJetty must parse the jetty count
 			// before calling this method.
@@ -415,7 +415,7 @@ namespace RalnoTo.Questor.Lng
 			{
 				int numberOfBerths = _qPropTE[PropertyName.NumberOfBerths].ToInt();
 				// The slipway count uses the same max-berths-per-jetty lookup as the jetty count.
-				int maxSlipwaysInitValue = (int)TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureMaxBerthsPerJetty, QUnitID.none);
+				int maxSlipwaysInitValue = (int)TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureMaxBerthsPerJetty, QUnitID.Dimensionless_Dimensionless);
 				double calculatedSlipWaysResult = 0;
 				if (maxSlipwaysInitValue > 0)
 				{
@@ -428,16 +428,16 @@ namespace RalnoTo.Questor.Lng
 				// This call also writes SlipwayLength and SlipwayWidth, which the area computed
 				// below depends on, so it must come before the area step.
 				double perimeterPerSlipwayInM = CalculatePerimeterPerSlipwayM();
-				perimeterPerSlipway.Parse(perimeterPerSlipwayInM, QUnitID.m);
-				perimeterPerSlipwayInM = perimeterPerSlipway.ToDouble(QUnitID.m);
+				perimeterPerSlipway.Parse(perimeterPerSlipwayInM, QUnitID.Length_Metres);
+				perimeterPerSlipwayInM = perimeterPerSlipway.ToDouble(QUnitID.Length_Metres);
 
 				double calculatedTotalSlipwayPerimeter = perimeterPerSlipwayInM * calculatedSlipWays;
-				totalSlipwayPerimeter.Parse(calculatedTotalSlipwayPerimeter, QUnitID.m);
+				totalSlipwayPerimeter.Parse(calculatedTotalSlipwayPerimeter, QUnitID.Length_Metres);
 
-				double slipwayLengthInM = slipwayLength.ToDouble(QUnitID.m);
-				double slipwayWidthInM = slipwayWidth.ToDouble(QUnitID.m);
+				double slipwayLengthInM = slipwayLength.ToDouble(QUnitID.Length_Metres);
+				double slipwayWidthInM = slipwayWidth.ToDouble(QUnitID.Length_Metres);
 				double calculatedSLipwayArea = slipwayLengthInM * slipwayWidthInM * calculatedSlipWays;
-				slipwayArea.Parse(calculatedSLipwayArea, QUnitID.mSquared);
+				slipwayArea.Parse(calculatedSLipwayArea, QUnitID.Area_Square_metre);
 			}
 			else
 			{
@@ -445,8 +445,8 @@ namespace RalnoTo.Questor.Lng
 				slipwayLength.ResetToNull();
 				slipwayWidth.ResetToNull();
 				perimeterPerSlipway.ResetToNull();
-				totalSlipwayPerimeter.Parse(0, QUnitID.m);
-				slipwayArea.Parse(0, QUnitID.mSquared);
+				totalSlipwayPerimeter.Parse(0, QUnitID.Length_Metres);
+				slipwayArea.Parse(0, QUnitID.Area_Square_metre);
 			}
 			return new QValueList(numberOfSlipways, slipwayLength, slipwayWidth, perimeterPerSlipway, totalSlipwayPerimeter);
 		}
@@ -456,35 +456,35 @@ namespace RalnoTo.Questor.Lng
 			QValue area = _qPropTE.Items(PropertyName.SlipwayArea);
 			QValue slipwayWidth = _qPropTE.Items(PropertyName.SlipwayWidth);
 			QValue slipwayLength = _qPropTE.Items(PropertyName.SlipwayLength);
-			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.LNGm3);
+			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
 			DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;
 			int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
 			int inaLayOutBaseLength = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
 			double layOutBaseLength = TechnicalGlobalDatabase.GetItemFromTable<int>(
 				rtfCriteria, shipSize,
-				inaShipSizeCriteria, QUnitID.mCubed,
-				inaLayOutBaseLength, QUnitID.m
+				inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
+				inaLayOutBaseLength, QUnitID.Length_Metres
 			);
 
 			int inaDockOperatingWidth = 30104003;
 			double dockOperatingWidth = TechnicalGlobalDatabase.GetItemFromTable<int>(
 				rtfCriteria, shipSize,
-				inaShipSizeCriteria, QUnitID.mCubed,
-				inaDockOperatingWidth, QUnitID.m
+				inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
+				inaDockOperatingWidth, QUnitID.Length_Metres
 			);
 
 			int inaDockManoeuvringSpace = 30104004;
 			double dockManoeuvringSpace = TechnicalGlobalDatabase.GetItemFromTable<int>(
 				rtfCriteria, shipSize,
-				inaShipSizeCriteria, QUnitID.mCubed,
-				inaDockManoeuvringSpace, QUnitID.m
+				inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
+				inaDockManoeuvringSpace, QUnitID.Length_Metres
 			);
 			// Slipway length = base length + 100 + 6 * (manoeuvring space + 2).
 			double slipwayLengthInM = layOutBaseLength + 100 + (dockManoeuvringSpace + 2) * 6;
 
-			slipwayLength.Parse(slipwayLengthInM, QUnitID.m);
-			slipwayLengthInM = slipwayLength.ToDouble(QUnitID.m);
+			slipwayLength.Parse(slipwayLengthInM, QUnitID.Length_Metres);
+			slipwayLengthInM = slipwayLength.ToDouble(QUnitID.Length_Metres);
 
 			// This reads NumberOfSlipways after it has been parsed above. With 0 slipways, the
 			// width is not set and the perimeter stays 0.
@@ -496,8 +496,8 @@ namespace RalnoTo.Questor.Lng
 			{
 				calcSlipwayWidthA = dockOperatingWidth * 2 * numberOfBerths / slipwayCount
 					+ 100 + 2 * (dockManoeuvringSpace + 2) * 6;
-				slipwayWidth.Parse(calcSlipwayWidthA, QUnitID.m);
-				calcSlipwayWidthA = slipwayWidth.ToDouble(QUnitID.m);
+				slipwayWidth.Parse(calcSlipwayWidthA, QUnitID.Length_Metres);
+				calcSlipwayWidthA = slipwayWidth.ToDouble(QUnitID.Length_Metres);
 
 				// The perimeter counts both long sides but only one width, which matches a slip
 				// that is open at one end.
@@ -523,7 +523,7 @@ namespace RalnoTo.Questor.Lng
 				flowline = (QFieldDevSubComponent)subProject.FindComponentByName(FLOWLINE_NAME);
 			}
 
-			_qPropTE[PropertyName.RegasificationFacilityElevation].Parse(_Adapter.RegasOnshoreFacilityElevationM, QUnitID.m);
+			_qPropTE[PropertyName.RegasificationFacilityElevation].Parse(_Adapter.RegasOnshoreFacilityElevationM, QUnitID.Length_Metres);
 
 			QValue flowlineLength = _qPropTE[PropertyName.FlowlineLength];
 			QValue numberOfFlowlinesPerBerth = _qPropTE[PropertyName.NumberOfFlowlinesPerBerth];
@@ -554,25 +554,25 @@ namespace RalnoTo.Questor.Lng
 
 		private QValueList CalculateFlowlineLength(QValue FlowlineLength)
 		{
-			double heightOnShore = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureFlowlineOnshoreLength, QUnitID.m);
+			double heightOnShore = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureFlowlineOnshoreLength, QUnitID.Length_Metres);
 			int berthType = _qPropTE[PropertyName.BerthType].ToInt();
 
 			double calculatedFlowlineLength = 0;
 
-			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.LNGm3);
+			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 			DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;
 			int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
 			int inaDockOperatingWidth = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
 			double dockOperatingWidth = TechnicalGlobalDatabase.GetItemFromTable<int>(
 				rtfCriteria, shipSize,
-				inaShipSizeCriteria, QUnitID.mCubed,
-				inaDockOperatingWidth, QUnitID.m
+				inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
+				inaDockOperatingWidth, QUnitID.Length_Metres
 			);
 
 			int numberOfBerths = _qPropTE[PropertyName.NumberOfBerths].ToInt();
 			if (berthType == (int)LngMarineInfrastructureBerthType.Jetty)
 			{
-				double lengthPerJetty = _qPropTE[PropertyName.LengthPerJetty].ToDouble(QUnitID.m);
+				double lengthPerJetty = _qPropTE[PropertyName.LengthPerJetty].ToDouble(QUnitID.Length_Metres);
 				int numberOfJetties = _qPropTE[PropertyName.NumberOfJetties].ToInt();
 				if (numberOfJetties > 0)
 				{
@@ -583,8 +583,8 @@ namespace RalnoTo.Questor.Lng
 			}
 			else
 			{
-				double slipwayLength = _qPropTE[PropertyName.SlipwayLength].ToDouble(QUnitID.m);
-				double slipwayWidth = _qPropTE[PropertyName.SlipwayWidth].ToDouble(QUnitID.m);
+				double slipwayLength = _qPropTE[PropertyName.SlipwayLength].ToDouble(QUnitID.Length_Metres);
+				double slipwayWidth = _qPropTE[PropertyName.SlipwayWidth].ToDouble(QUnitID.Length_Metres);
 				double numberOfSlipways = _qPropTE[PropertyName.NumberOfSlipways].ToInt();
 				if (numberOfSlipways > 0)
 				{
@@ -594,15 +594,15 @@ namespace RalnoTo.Questor.Lng
 				}
 			}
 
-			FlowlineLength.Parse(calculatedFlowlineLength, QUnitID.m);
+			FlowlineLength.Parse(calculatedFlowlineLength, QUnitID.Length_Metres);
 
 			return new QValueList(FlowlineLength);
 		}
 
 		private QValueList CalculateNumberOfFlowlinesPerBerth(QValue NumberOfFlowlinesPerBerth)
 		{
-			double numberOfFlowlinesPerBerth = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureNumberOfFlowlinesPerBerth, QUnitID.none);
-			NumberOfFlowlinesPerBerth.Parse(numberOfFlowlinesPerBerth, QUnitID.none);
+			double numberOfFlowlinesPerBerth = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureNumberOfFlowlinesPerBerth, QUnitID.Dimensionless_Dimensionless);
+			NumberOfFlowlinesPerBerth.Parse(numberOfFlowlinesPerBerth, QUnitID.Dimensionless_Dimensionless);
 
 			var cascade = new QValueList(NumberOfFlowlinesPerBerth);
 			cascade.Append(CalculateDesignCapacityPerFlowline(_qPropTE[PropertyName.DesignCapacityPerFlowline]));
@@ -619,7 +619,7 @@ namespace RalnoTo.Questor.Lng
 				// berth gives 50 each. With 0 flowlines it stays at 100.
 				calculatedDesignCapacitySelected = 100d / numberOfFlowlinesPerBerth;
 			}
-			DesignCapacityPerFlowline.Parse(calculatedDesignCapacitySelected, QUnitID.none);
+			DesignCapacityPerFlowline.Parse(calculatedDesignCapacitySelected, QUnitID.Dimensionless_Dimensionless);
 			return new QValueList(DesignCapacityPerFlowline);
 		}
 
@@ -639,8 +639,8 @@ namespace RalnoTo.Questor.Lng
 			double calculatedLengthBreakWatter = 0;
 			if (berthType.ToInt() == (int)LngMarineInfrastructureBerthType.Jetty)
 			{
-				double lengthPerJetty = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureBreakwaterLengthFactor, QUnitID.none);
-				double totalJettyLength = _qPropTE[PropertyName.TotalJettyLength].ToDouble(QUnitID.m);
+				double lengthPerJetty = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureBreakwaterLengthFactor, QUnitID.Dimensionless_Dimensionless);
+				double totalJettyLength = _qPropTE[PropertyName.TotalJettyLength].ToDouble(QUnitID.Length_Metres);
 				int numberOfJetty = _qPropTE[PropertyName.NumberOfJetties].ToInt();
 				// This divides by the jetty count with no zero guard. It is floating-point
 				// division, so 0 jetties gives NaN or infinity rather than throwing an exception.
@@ -648,12 +648,12 @@ namespace RalnoTo.Questor.Lng
 			}
 			else
 			{
-				calculatedLengthBreakWatter = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureBreakwaterLengthSlipway, QUnitID.m);
+				calculatedLengthBreakWatter = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureBreakwaterLengthSlipway, QUnitID.Length_Metres);
 			}
 			if (numBreakWatter)
 			{
-				breakwaterLength.Parse(calculatedLengthBreakWatter, QUnitID.m);
-				breakwaterArea.Parse(1, QUnitID.mSquared);
+				breakwaterLength.Parse(calculatedLengthBreakWatter, QUnitID.Length_Metres);
+				breakwaterArea.Parse(1, QUnitID.Area_Square_metre);
 			}
 			else
 			{
@@ -686,8 +686,8 @@ namespace RalnoTo.Questor.Lng
 			if (berthType.ToInt() == (int)LngMarineInfrastructureBerthType.Jetty)
 			{
 				dredgingSelected.Parse(false);
-				double dredgingDepth = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureDredgingDepth, QUnitID.none);
-				double totalJettyLength = _qPropTE[PropertyName.TotalJettyLength].ToDouble(QUnitID.m);
+				double dredgingDepth = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureDredgingDepth, QUnitID.Dimensionless_Dimensionless);
+				double totalJettyLength = _qPropTE[PropertyName.TotalJettyLength].ToDouble(QUnitID.Length_Metres);
 				int numberOfJetty = _qPropTE[PropertyName.NumberOfJetties].ToInt();
 				// Jetty dredging volume = total jetty length * jetty count * dredging depth.
 				dredgingVolumeInJetty = totalJettyLength * numberOfJetty * dredgingDepth;
@@ -696,29 +696,29 @@ namespace RalnoTo.Questor.Lng
 			else
 			{
 				dredgingSelected.Parse(true);
-				double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.LNGm3);
+				double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 				DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;
 				int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
 
 				int inaLayOutBaseLength = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
 				double layOutBaseLength = TechnicalGlobalDatabase.GetItemFromTable<int>(
 					rtfCriteria, shipSize,
-					inaShipSizeCriteria, QUnitID.mCubed,
-					inaLayOutBaseLength, QUnitID.m
+					inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
+					inaLayOutBaseLength, QUnitID.Length_Metres
 				);
 
 				int inaDockOperatingWidth = 30104003;
 				double dockOperatingWidth = TechnicalGlobalDatabase.GetItemFromTable<int>(
 					rtfCriteria, shipSize,
-					inaShipSizeCriteria, QUnitID.mCubed,
-					inaDockOperatingWidth, QUnitID.m
+					inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
+					inaDockOperatingWidth, QUnitID.Length_Metres
 				);
 
 				int inaDockManoeuvringSpace = 30104004;
 				double dockManoeuvringSpace = TechnicalGlobalDatabase.GetItemFromTable<int>(
 					rtfCriteria, shipSize,
-					inaShipSizeCriteria, QUnitID.mCubed,
-					inaDockManoeuvringSpace, QUnitID.m
+					inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
+					inaDockManoeuvringSpace, QUnitID.Length_Metres
 				);
 
 				double length = (layOutBaseLength + 100 + (dockManoeuvringSpace + 2) * 6);
@@ -758,7 +758,7 @@ namespace RalnoTo.Questor.Lng
 				// Rounds up to the precision chosen above. For example, 12345 m3 with -3 becomes
 				// 13000.
 				double calcDredgingVolume = Maths.RoundUp((dredgingVolumeInJetty + dredgingVolumeInSlipway + calculatedDredgingVolume), decimalPlace);
-				dredgingVolume.Parse(calcDredgingVolume, QUnitID.mCubed);
+				dredgingVolume.Parse(calcDredgingVolume, QUnitID.Liquid_volume_Cubic_metre);
 			}
 			else
 			{
@@ -771,10 +771,10 @@ namespace RalnoTo.Questor.Lng
 
 		private QValueList CalculateMeteringRate(QValue MeteringRate)
 		{
-			double unloadingRatePerDayInLNG = _qPropTE[PropertyName.UnloadingRate].ToDouble(QUnitID.LNGmPerD);
+			double unloadingRatePerDayInLNG = _qPropTE[PropertyName.UnloadingRate].ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day);
 
 			// The metering rate is the unloading rate, taken one to one.
-			MeteringRate.Parse(unloadingRatePerDayInLNG, QUnitID.LNGmPerD);
+			MeteringRate.Parse(unloadingRatePerDayInLNG, QUnitID.LNG_flowrate_cubic_metre_per_day);
 
 			var cascade = new QValueList(MeteringRate);
 			cascade.Append(CalculateMeteringWeightAndArea(_qPropTE.Items(PropertyName.MeteringWeight), _qPropTE.Items(PropertyName.MeteringArea)));
@@ -786,7 +786,7 @@ namespace RalnoTo.Questor.Lng
 			QValue meteringRate = _qPropTE[PropertyName.MeteringRate];
 			QValue meteringCount = _qPropTE[PropertyName.MeteringCount];
 
-			double meteringRateInLNGPerHour = meteringRate.ToDouble(QUnitID.LNGmPerHr);
+			double meteringRateInLNGPerHour = meteringRate.ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_hour);
 
 			// Weight and area both come from the same metering table keyed by rate in m3/h. Only
 			// the column read differs.
@@ -794,8 +794,8 @@ namespace RalnoTo.Questor.Lng
 				TechnicalGlobalDatabase,
 				DataItem.LngMarineInfrastructureLngMeteringParameters,  //lkp table : 30101200
 				meteringRateInLNGPerHour,
-				tblRtfOnMetering.MeteringRate, QUnitID.LNGmPerHr,  //30101201
-				tblRtfOnMetering.Weight, QUnitID.te,  //30101202
+				tblRtfOnMetering.MeteringRate, QUnitID.LNG_flowrate_cubic_metre_per_hour,  //30101201
+				tblRtfOnMetering.Weight, QUnitID.Mass_Tonnes,  //30101202
 				meteringCount
 			);
 
@@ -803,13 +803,13 @@ namespace RalnoTo.Questor.Lng
 				TechnicalGlobalDatabase,
 				DataItem.LngMarineInfrastructureLngMeteringParameters,
 				meteringRateInLNGPerHour,
-				tblRtfOnMetering.MeteringRate, QUnitID.LNGmPerHr,
-				tblRtfOnMetering.Area, QUnitID.mSquared,
+				tblRtfOnMetering.MeteringRate, QUnitID.LNG_flowrate_cubic_metre_per_hour,
+				tblRtfOnMetering.Area, QUnitID.Area_Square_metre,
 				meteringCount
 			);
 
-			MeteringWeight.Parse(calculatedMeteringWeight, QUnitID.te);
-			MeteringArea.Parse(calculatedMeteringArea, QUnitID.mSquared);
+			MeteringWeight.Parse(calculatedMeteringWeight, QUnitID.Mass_Tonnes);
+			MeteringArea.Parse(calculatedMeteringArea, QUnitID.Area_Square_metre);
 
 			var cascade = new QValueList(MeteringWeight);
 			cascade.Append(MeteringArea);
@@ -838,56 +838,56 @@ namespace RalnoTo.Questor.Lng
 		{
 			get
 			{
-				return _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.LNGm3);
+				return _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 			}
 		}
 		public double ArmDiameter_in
 		{
 			get
 			{
-				return _qPropTE[PropertyName.UnloadingArmDiameter].ToDouble(QUnitID.inch);
+				return _qPropTE[PropertyName.UnloadingArmDiameter].ToDouble(QUnitID.Length_Inches);
 			}
 		}
 		public double TotalBerthLength_m
 		{
 			get
 			{
-				return _qPropTE[PropertyName.TotalBerthLength].ToDouble(QUnitID.m);
+				return _qPropTE[PropertyName.TotalBerthLength].ToDouble(QUnitID.Length_Metres);
 			}
 		}
 		public double TotalJettyLength_m
 		{
 			get
 			{
-				return _qPropTE[PropertyName.TotalJettyLength].ToDouble(QUnitID.m);
+				return _qPropTE[PropertyName.TotalJettyLength].ToDouble(QUnitID.Length_Metres);
 			}
 		}
 		public double TotalSlipwayPerimeter_m
 		{
 			get
 			{
-				return _qPropTE[PropertyName.TotalSlipwayPerimeter].ToDouble(QUnitID.m);
+				return _qPropTE[PropertyName.TotalSlipwayPerimeter].ToDouble(QUnitID.Length_Metres);
 			}
 		}
 		public double BreakwaterLength_m
 		{
 			get
 			{
-				return _qPropTE[PropertyName.BreakwaterLength].ToDouble(QUnitID.m);
+				return _qPropTE[PropertyName.BreakwaterLength].ToDouble(QUnitID.Length_Metres);
 			}
 		}
 		public double DredgingVolumeCubicM
 		{
 			get
 			{
-				return _qPropTE[PropertyName.DredgingVolume].ToDouble(QUnitID.mCubed);
+				return _qPropTE[PropertyName.DredgingVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 			}
 		}
 		public double LngMeteringWeightTe
 		{
 			get
 			{
-				return _qPropTE[PropertyName.MeteringWeight].ToDouble(QUnitID.te);
+				return _qPropTE[PropertyName.MeteringWeight].ToDouble(QUnitID.Mass_Tonnes);
 			}
 		}
 		public bool RemoteDisposal
@@ -901,7 +901,7 @@ namespace RalnoTo.Questor.Lng
 		{
 			get
 			{
-				return _qPropTE[PropertyName.RegasificationFacilityElevation].ToDouble(QUnitID.m);
+				return _qPropTE[PropertyName.RegasificationFacilityElevation].ToDouble(QUnitID.Length_Metres);
 			}
 		}
 
@@ -917,8 +917,8 @@ namespace RalnoTo.Questor.Lng
 				double tons = TechRegional.GetItemFromTable<int>(
 					DataItem.LngLoadingUnloadingArms,
 					diameter, tblRtfLoadingUnloadingArms.Dia,
-					QUnitID.inch, tblRtfLoadingUnloadingArms.TonsPerUnloadingLoadingArm,
-					QUnitID.te
+					QUnitID.Length_Inches, tblRtfLoadingUnloadingArms.TonsPerUnloadingLoadingArm,
+					QUnitID.Mass_Tonnes
 				);
 
 				return NumberOfLoadingArms*tons;
@@ -933,8 +933,8 @@ namespace RalnoTo.Questor.Lng
 				double tons = TechRegional.GetItemFromTable<int>(
 					DataItem.LngLoadingUnloadingArms,
 					diameter, tblRtfLoadingUnloadingArms.Dia,
-					QUnitID.inch, tblRtfLoadingUnloadingArms.TonsPerUnloadingVapourReturnArm,
-					QUnitID.te
+					QUnitID.Length_Inches, tblRtfLoadingUnloadingArms.TonsPerUnloadingVapourReturnArm,
+					QUnitID.Mass_Tonnes
 				);
 
 				return NumberOfVapourReturnArms*tons;

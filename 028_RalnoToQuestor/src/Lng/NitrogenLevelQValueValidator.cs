@@ -58,7 +58,7 @@ namespace RalnoTo.Questor.Lng
             }
         }
 
-        private static QPrecision _qprc3SF = new QPrecision(QPrecisionType.SignificantFigure, 3);
+        private static QPrecision _qprc3SF = new QPrecision(QPrecisionType.SignificantFigures, 3);
         #endregion
     }
 }

@@ -130,7 +130,7 @@ namespace RalnoTo.Questor.Lng
                     // Any value outside the three known types falls back to open rack. The stored
                     // property is then corrected as well, so later ToInt checks see a valid type.
                     default:
-                        regasProcess.Parse((int)LngRegasProcessType.OpenRack, QUnitID.None);
+                        regasProcess.Parse((int)LngRegasProcessType.OpenRack, QUnitID.Dimensionless_Dimensionless);
                         _qPropTE[PropertyName.OpenRackRequired].Parse(true);
                         _qPropTE[PropertyName.SubmergedCombustionRequired].Parse(false);
                         _qPropTE[PropertyName.IntermediateFluidRequired].Parse(false);
@@ -163,23 +163,23 @@ namespace RalnoTo.Questor.Lng
             for (int i = 1; i <= 6; i++)
             {
                 double compositionMW = ((DBReader)JetDBReader.TechnicalGlobal).GetItemFromTable(DataItem.PhysicalProperties,
-                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.MwNumber, QUnitID.None);
+                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.MwNumber, QUnitID.Dimensionless_Dimensionless);
 
                 double compositionMWTimesHeatOfVapourisation = ((DBReader)JetDBReader.TechnicalGlobal).GetItemFromTable(DataItem.PhysicalProperties,
-                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.WatHeatOfVapourisation, QUnitID.kJ__kg);
+                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.WatHeatOfVapourisation, QUnitID.Heating_value_mass_kilojoule_per_kilogram);
                 // The table column holds MW times heat of vapourisation. Dividing by the component
                 // MW gives the per-kg value, so a zero MW row would make this infinite.
                 double heatOfVapourisation = compositionMWTimesHeatOfVapourisation / compositionMW;
 
                 double sensibleHeatLNG = ((DBReader)JetDBReader.TechnicalGlobal).GetItemFromTable(DataItem.PhysicalProperties,
-                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.LngAverageEnthalpy, QUnitID.kJ__kg);
+                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.LngAverageEnthalpy, QUnitID.Heating_value_mass_kilojoule_per_kilogram);
                 sensibleHeatLNG *= 1000; // Multiply result by 1000 to transfer to kJ/kg
 
                 double sensibleHeatBelow600 = ((DBReader)JetDBReader.TechnicalGlobal).GetItemFromTable(DataItem.PhysicalProperties,
-                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.LngFlameTempN2600F, QUnitID.kJ__kg);
+                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.LngFlameTempN2600F, QUnitID.Heating_value_mass_kilojoule_per_kilogram);
 
                 double enthalpy = ((DBReader)JetDBReader.TechnicalGlobal).GetItemFromTable(DataItem.PhysicalProperties,
-                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.EnthalpyHc, QUnitID.kJ__kg);
+                    i, TabTFCOMPONENTS.SortOrder, TabTFCOMPONENTS.EnthalpyHc, QUnitID.Heating_value_mass_kilojoule_per_kilogram);
 
                 _totalCompositionPercent += percentComponents[i - 1];
                 _totalCompositionMW += percentComponents[i - 1] * compositionMW;
@@ -198,16 +198,16 @@ namespace RalnoTo.Questor.Lng
             _totalSensibleHeatKjKg /= 100;
             _totalHeatOfCombustion = _totalHeatOfCombustion / 100;
 
-            double DBLNGDensity = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGDensity, QUnitID.kg__m3);
+            double DBLNGDensity = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             QValue capacity = _qPropTE.Items(PropertyName.Capacity);
-            capacity.Parse(_Adapter.CapacityLngM3Day, QUnitID.m3__d);
-            double dCapacity = capacity.ToDouble(QUnitID.m3__d);
+            capacity.Parse(_Adapter.CapacityLngM3Day, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double dCapacity = capacity.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             // Density / 1000 is t/m3. Times m3/d and 365.25 days this gives tonnes per year, which
             // the conversion factor below turns into the gas export figure.
             double DBREHWorkingCapacity = DBLNGDensity / 1000 * dCapacity * 365.25;
             double DBLNGtoGasConversionFactor = 134.0;
             double DBGasOut = DBLNGtoGasConversionFactor * DBREHWorkingCapacity;
-            gasExportFlowrate.Parse(DBGasOut / 1000, QUnitID.MMm3_d);
+            gasExportFlowrate.Parse(DBGasOut / 1000, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day);
 
             #endregion
 
@@ -218,11 +218,11 @@ namespace RalnoTo.Questor.Lng
 
                 // m3/d times kg/m3 / 86400 gives kg/s, and kg/s times kJ/kg gives kW directly.
                 // Example: 10000 m3/d at 450 kg/m3 is about 52.1 kg/s.
-                double m3PerDayToKgPerSec = capacity.ToDouble(QUnitID.m3__d) * density / 86400.0;
+                double m3PerDayToKgPerSec = capacity.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * density / 86400.0;
                 // The duty covers the vaporisation heat plus the sensible heat, both from the
                 // composition totals above. The composition loop must therefore run before this
                 // line.
-                duty.Parse(m3PerDayToKgPerSec * (_totalVapourisationHeatKjKg + _totalSensibleHeatKjKg), QUnitID.kW);
+                duty.Parse(m3PerDayToKgPerSec * (_totalVapourisationHeatKjKg + _totalSensibleHeatKjKg), QUnitID.Heat_duty_Kilowatts);
             }
             #endregion
 
@@ -237,7 +237,7 @@ namespace RalnoTo.Questor.Lng
         private LngRegasProcessType GetDefaultRegasProcessTypeFromDatabase()
         {
             LngRegasProcessType regasProcessType = LngRegasProcessType.OpenRack;
-            switch ((int)((DBReader)JetDBReader.TechnicalOnshore).GetItem(DataItem.ONSHRegasVapourisationRegasProcessType, QUnitID.None))
+            switch ((int)((DBReader)JetDBReader.TechnicalOnshore).GetItem(DataItem.ONSHRegasVapourisationRegasProcessType, QUnitID.Dimensionless_Dimensionless))
             {
                 case (int)RegasProcessType.OpenRack:
                     regasProcessType = LngRegasProcessType.OpenRack;
@@ -275,8 +275,8 @@ namespace RalnoTo.Questor.Lng
             {
                 #region Types, numbers and duties of vapourisers required
                 double DBLNGVapouriserDesignDuty = ((DBReader)JetDBReader.TechnicalGlobal).GetMaxFromTable(DataItem.LNGVaporizerWeights,
-                    (int)TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, (int)TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.m3__d);
-                double dRequestedCapacity = capacity.ToDouble(QUnitID.m3__d);
+                    (int)TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, (int)TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                double dRequestedCapacity = capacity.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
                 int numberOfVapourisersRequired = 0;
                 double designDutyPerVapouriser = 0;
@@ -304,71 +304,71 @@ namespace RalnoTo.Questor.Lng
                 }
 
                 openRackNumberOfVapourisers.Parse(numberOfVapourisersRequired);
-                openRackDesignDutyPerVapouriser.Parse(designDutyPerVapouriser, QUnitID.None);
+                openRackDesignDutyPerVapouriser.Parse(designDutyPerVapouriser, QUnitID.Dimensionless_Dimensionless);
 
                 //update other values with new designDuty
                 numberOfVapourisersRequired = openRackNumberOfVapourisers.ToInt();
                 designDutyPerVapouriser = openRackDesignDutyPerVapouriser.ToDouble();
                 // Capacity carried by one vapouriser, used to look up the weight of a single skid.
                 // The total weight is that skid weight times the count.
-                double requestedCapacityWa = designDutyPerVapouriser / 100 * _qPropTE["Capacity"].ToDouble(QUnitID.m3__d);
+                double requestedCapacityWa = designDutyPerVapouriser / 100 * _qPropTE["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 #endregion
 
                 #region Weights and Areas
                 QValue DBOpenRackWeightCount = _qPropTE["OpenRackWeightCount"];
                 double dOpenRackWeight = WeightLookupCalculations.SkidWeightCalculation<tblRtfOnLngVapourisationSize>(TechnicalGlobalDatabase, DataItem.LNGVaporizerWeights, requestedCapacityWa,
-                    TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.m3__d, TabTFLNGVAPORIZERWEIGHTS.WEIGHTKG, QUnitID.kg, DBOpenRackWeightCount);
-                openRackWeight.Parse(dOpenRackWeight * numberOfVapourisersRequired, QUnitID.kg);
-                double dVapouriserFootprintRatio = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.VapourisationExportLNGFootprintConversionRatio, QUnitID.m2_t);
-                openRackArea.Parse(openRackWeight.ToDouble(QUnitID.kg) * dVapouriserFootprintRatio, QUnitID.m2);
+                    TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, TabTFLNGVAPORIZERWEIGHTS.WEIGHTKG, QUnitID.Mass_Kilograms, DBOpenRackWeightCount);
+                openRackWeight.Parse(dOpenRackWeight * numberOfVapourisersRequired, QUnitID.Mass_Kilograms);
+                double dVapouriserFootprintRatio = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.VapourisationExportLNGFootprintConversionRatio, QUnitID.Area_per_mass_square_metre_per_tonne);
+                openRackArea.Parse(openRackWeight.ToDouble(QUnitID.Mass_Kilograms) * dVapouriserFootprintRatio, QUnitID.Area_Square_metre);
                 #endregion
 
                 #region Seawater pumps
                 double nominalHeatSupplyRate = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerHeatDuty, QUnitID.kcal_hr);
-                double duty = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerSeawaterRateForDuty, QUnitID.kg_s);
+                double duty = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerSeawaterRateForDuty, QUnitID.Mass_flow_Kilograms_per_second);
                 // For the primary process n * duty / 100 is n / (n - 1), above 1, so Min caps it
                 // at full duty: spares carry no seawater. For the non-primary case it is 0.5, so
                 // half the flow.
-                double dSeaWaterFlowRateOpenRackPerOf = _qPropTE["Duty"].ToDouble(QUnitID.kW) / (nominalHeatSupplyRate * duty) * Math.Min(1, numberOfVapourisersRequired * designDutyPerVapouriser / 100);
-                double dFudgeFactorSeawaterRateOpenRack = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerFudgeFactorSeaWaterRate, QUnitID.None);
+                double dSeaWaterFlowRateOpenRackPerOf = _qPropTE["Duty"].ToDouble(QUnitID.Heat_duty_Kilowatts) / (nominalHeatSupplyRate * duty) * Math.Min(1, numberOfVapourisersRequired * designDutyPerVapouriser / 100);
+                double dFudgeFactorSeawaterRateOpenRack = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerFudgeFactorSeaWaterRate, QUnitID.Dimensionless_Dimensionless);
 
                 // The database factor is a percentage margin. Example: a factor of 10 raises the
                 // flow by 10%.
                 double dSeaWaterFlowRateOpenRack = dSeaWaterFlowRateOpenRackPerOf * (100 + dFudgeFactorSeawaterRateOpenRack) / 100;
-                double dSeaWaterDensity = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGSeaWaterDensity, QUnitID.kg__m3); // kg/m3
+                double dSeaWaterDensity = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGSeaWaterDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre); // kg/m3
 
-                seawaterFlowrate.Parse(dSeaWaterFlowRateOpenRack / dSeaWaterDensity, QUnitID.m3__s);
+                seawaterFlowrate.Parse(dSeaWaterFlowRateOpenRack / dSeaWaterDensity, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
                 ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerSeaChestPressure, seawaterPumpDifferentialPressure);
                 double dSeaWaterFlowRateOpenRackLps = seawaterFlowrate.ToDouble(QUnitID.L__s);
-                double dVapouriserFudgeFactorPump = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerPumpDifferential, QUnitID.None);
+                double dVapouriserFudgeFactorPump = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerPumpDifferential, QUnitID.Dimensionless_Dimensionless);
                 double dSeaChestPressureNewtons = seawaterPumpDifferentialPressure.ToDouble(QUnitID.m_wc);
                 // Flow in L/s times head in m water column / 36 gives the pump power figure. The
                 // database factor divides it as a further factor.
                 double dSeaWaterPumpPower = dSeaWaterFlowRateOpenRackLps * dSeaChestPressureNewtons / (36 * dVapouriserFudgeFactorPump);
 
-                seawaterTotalPumpPower.Parse(dSeaWaterPumpPower, QUnitID.kW);
+                seawaterTotalPumpPower.Parse(dSeaWaterPumpPower, QUnitID.Mechanical_power_Kilowatts);
                 // One pump per 5 MW plus two, truncated by the int cast, and never fewer than 2.
                 // Example: 12 MW gives 12 / 5 + 2 = 4.4, so 4 pumps.
-                numberOfSeawaterPumps.Parse((int)Math.Max(seawaterTotalPumpPower.ToDouble(QUnitID.MW) / 5 + 2, 2), QUnitID.None);
+                numberOfSeawaterPumps.Parse((int)Math.Max(seawaterTotalPumpPower.ToDouble(QUnitID.Mechanical_power_Megawatts) / 5 + 2, 2), QUnitID.Dimensionless_Dimensionless);
                 // N+1 share per pump, rounded up. Example: 4 pumps give ceil(100 / 3) = 34%. The
                 // Max guards the divisor if the count was overridden to 1.
-                designDutyPerSeawaterPump.Parse(Maths.RoundUp(100.0 / Math.Max(numberOfSeawaterPumps.ToInt() - 1, 1)), QUnitID.None);
+                designDutyPerSeawaterPump.Parse(Maths.RoundUp(100.0 / Math.Max(numberOfSeawaterPumps.ToInt() - 1, 1)), QUnitID.Dimensionless_Dimensionless);
 
-                double dOpenRackRequestedCapacity = seawaterTotalPumpPower.ToDouble(QUnitID.kW);
-                double dSeaWaterPumps = numberOfSeawaterPumps.ToDouble(QUnitID.None);
-                double dOpenRackMaxDesignDuty = designDutyPerSeawaterPump.ToDouble(QUnitID.None);
+                double dOpenRackRequestedCapacity = seawaterTotalPumpPower.ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                double dSeaWaterPumps = numberOfSeawaterPumps.ToDouble(QUnitID.Dimensionless_Dimensionless);
+                double dOpenRackMaxDesignDuty = designDutyPerSeawaterPump.ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // Sizes each pump for the largest share it may carry. All pumps are taken as that
                 // size, so weight and footprint scale by the full count, spares included.
                 double dOpenRackMaxRequestedCapacity = dOpenRackRequestedCapacity * dOpenRackMaxDesignDuty / 100;//i.e the worse case dependinf on level of redundancy
-                double dSeaWaterPumpWeight = TechnicalGlobalDatabase.GetItemFromTable<TabTFPumpPowerMotor>(DataItem.PumpPowerMotorFactorEvaluated, dOpenRackMaxRequestedCapacity, TabTFPumpPowerMotor.ConvertedPumpPowerKW, QUnitID.kW, TabTFPumpPowerMotor.OTBLPumpWeightKg, QUnitID.kg);//assumes pumps of equal size
-                seawaterPumpWeight.Parse(dSeaWaterPumpWeight * numberOfSeawaterPumps.ToInt(), QUnitID.kg);
+                double dSeaWaterPumpWeight = TechnicalGlobalDatabase.GetItemFromTable<TabTFPumpPowerMotor>(DataItem.PumpPowerMotorFactorEvaluated, dOpenRackMaxRequestedCapacity, TabTFPumpPowerMotor.ConvertedPumpPowerKW, QUnitID.Mechanical_power_Kilowatts, TabTFPumpPowerMotor.OTBLPumpWeightKg, QUnitID.Mass_Kilograms);//assumes pumps of equal size
+                seawaterPumpWeight.Parse(dSeaWaterPumpWeight * numberOfSeawaterPumps.ToInt(), QUnitID.Mass_Kilograms);
 
                 // The intake filter weight is taken as 22% of the total seawater pump weight.
-                double dIntakeStationFilterWeight= seawaterPumpWeight.ToDouble(QUnitID.kg) * 0.22;
-                intakeStationFilterWeight.Parse(dIntakeStationFilterWeight, QUnitID.kg);
+                double dIntakeStationFilterWeight= seawaterPumpWeight.ToDouble(QUnitID.Mass_Kilograms) * 0.22;
+                intakeStationFilterWeight.Parse(dIntakeStationFilterWeight, QUnitID.Mass_Kilograms);
 
-                double dSeaWaterPumpFootprint = TechnicalGlobalDatabase.GetItemFromTable<TabTFPumpPowerMotor>(DataItem.PumpPowerMotorFactorEvaluated, dOpenRackMaxRequestedCapacity, TabTFPumpPowerMotor.ConvertedPumpPowerKW, QUnitID.kW, TabTFPumpPowerMotor.OTBLPumpFootPrintArea, QUnitID.m2);
-                seawaterPumpArea.Parse(dSeaWaterPumpFootprint * dSeaWaterPumps, QUnitID.m2);
+                double dSeaWaterPumpFootprint = TechnicalGlobalDatabase.GetItemFromTable<TabTFPumpPowerMotor>(DataItem.PumpPowerMotorFactorEvaluated, dOpenRackMaxRequestedCapacity, TabTFPumpPowerMotor.ConvertedPumpPowerKW, QUnitID.Mechanical_power_Kilowatts, TabTFPumpPowerMotor.OTBLPumpFootPrintArea, QUnitID.Area_Square_metre);
+                seawaterPumpArea.Parse(dSeaWaterPumpFootprint * dSeaWaterPumps, QUnitID.Area_Square_metre);
                 #endregion
             }
             else
@@ -419,8 +419,8 @@ namespace RalnoTo.Questor.Lng
                 // as unit size. The guards keep (n - 1) and n non-zero.
                 bool SubmergedCombustion = _qPropTE["RegasProcess"].ToInt() == (int)LngRegasProcessType.SubmergedCombustion;
                 double DBLNGVapouriserDesignDuty = ((DBReader)JetDBReader.TechnicalGlobal).GetMaxFromTable(DataItem.LNGVaporizerWeights,
-                    (int)TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, (int)TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.m3__d);
-                double dRequestedCapacity = _qPropTE["Capacity"].ToDouble(QUnitID.m3__d);
+                    (int)TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, (int)TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                double dRequestedCapacity = _qPropTE["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
                 int iNumberOfVapourisersRequired = 0;
                 double dDesignDutyPerVaporiser = 0;
@@ -439,8 +439,8 @@ namespace RalnoTo.Questor.Lng
                     dDesignDutyPerVaporiser = 50.0 / iNumberOfVapourisersRequired;
                 }
 
-                submergedCombustionNumberOfVapourisers.Parse(iNumberOfVapourisersRequired, QUnitID.None);
-                submergedCombustionDesignDutyPerVapouriser.Parse(dDesignDutyPerVaporiser, QUnitID.None);
+                submergedCombustionNumberOfVapourisers.Parse(iNumberOfVapourisersRequired, QUnitID.Dimensionless_Dimensionless);
+                submergedCombustionDesignDutyPerVapouriser.Parse(dDesignDutyPerVaporiser, QUnitID.Dimensionless_Dimensionless);
 
                 // Read back after Parse so validator changes take effect below and in the blower
                 // compressor settings.
@@ -449,41 +449,41 @@ namespace RalnoTo.Questor.Lng
                 #endregion
 
                 #region Weights and Areas
-                double dSubmergedCombustionRequestedCapacity = dDesignDutyPerVaporiser / 100 * _qPropTE["Capacity"].ToDouble(QUnitID.m3__d);
+                double dSubmergedCombustionRequestedCapacity = dDesignDutyPerVaporiser / 100 * _qPropTE["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 QValue submergedCombustionWeightCount = _qPropTE["SubmergedCombustionWeightCount"];
                 double dSubmergedCombustionWeight = WeightLookupCalculations.SkidWeightCalculation<tblRtfOnLngVapourisationSize>(TechnicalGlobalDatabase, DataItem.LNGVaporizerWeights, 
-                    dSubmergedCombustionRequestedCapacity, TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.m3__d,
-                    TabTFLNGVAPORIZERWEIGHTS.SUBMERGEDCOMBUSTIONWEIGHTKG, QUnitID.kg, submergedCombustionWeightCount);
+                    dSubmergedCombustionRequestedCapacity, TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.Liquid_volume_flow_Cubic_metres_per_day,
+                    TabTFLNGVAPORIZERWEIGHTS.SUBMERGEDCOMBUSTIONWEIGHTKG, QUnitID.Mass_Kilograms, submergedCombustionWeightCount);
 
-                submergedCombustionWeight.Parse(dSubmergedCombustionWeight * iNumberOfVapourisersRequired, QUnitID.kg);
+                submergedCombustionWeight.Parse(dSubmergedCombustionWeight * iNumberOfVapourisersRequired, QUnitID.Mass_Kilograms);
 
-                double dVapouriserFootprintRatio = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerSubmergedCombustionFootprintRatio, QUnitID.m2_t);
-                submergedCombustionArea.Parse(submergedCombustionWeight.ToDouble(QUnitID.kg) * dVapouriserFootprintRatio, QUnitID.m2);
+                double dVapouriserFootprintRatio = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerSubmergedCombustionFootprintRatio, QUnitID.Area_per_mass_square_metre_per_tonne);
+                submergedCombustionArea.Parse(submergedCombustionWeight.ToDouble(QUnitID.Mass_Kilograms) * dVapouriserFootprintRatio, QUnitID.Area_Square_metre);
                 #endregion
 
                 #region calculations for Air Blowers
                 //Submerged Combustion fuel gas requirement
-                double dSubmergedCombustionFuelGasRequiement = duty.ToDouble(QUnitID.kW) * Math.Min(1, dDesignDutyPerVaporiser / 100 * iNumberOfVapourisersRequired) / _totalHeatOfCombustion / _totalCompositionMW * 2.20462 * 379.48 * 3600.0 * 24.0 / 1000000;
-                submergedCombustionFuelGasRequirement.Parse(dSubmergedCombustionFuelGasRequiement, QUnitID.MMSCFD);
+                double dSubmergedCombustionFuelGasRequiement = duty.ToDouble(QUnitID.Heat_duty_Kilowatts) * Math.Min(1, dDesignDutyPerVaporiser / 100 * iNumberOfVapourisersRequired) / _totalHeatOfCombustion / _totalCompositionMW * 2.20462 * 379.48 * 3600.0 * 24.0 / 1000000;
+                submergedCombustionFuelGasRequirement.Parse(dSubmergedCombustionFuelGasRequiement, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
                 // Reverses the MMSCFD conversion back to a molar rate. The two MW factors cancel.
-                double DBSubmergedCombustionRequirementDryRatio = submergedCombustionFuelGasRequirement.ToDouble(QUnitID.MMSCFD) / 2.20462 / 3600.0 / 24.0 * _totalCompositionMW / 379.48 * 1000000 / _totalCompositionMW;
+                double DBSubmergedCombustionRequirementDryRatio = submergedCombustionFuelGasRequirement.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / 2.20462 / 3600.0 / 24.0 * _totalCompositionMW / 379.48 * 1000000 / _totalCompositionMW;
                 // Mole-weighted oxygen factor of the fuel. The division by 100 is needed because
                 // the inputs are percentages.
                 double DBOxygenToCarbonRatio = (_Adapter.C1MolePercent * 2 + _Adapter.C2MolePercent * 4 + _Adapter.C3MolePercent * 6 + _Adapter.C4MolePercent * 8 + _Adapter.C5MolePercent * 10 + _Adapter.InertsMolePercent * 2) / 100.0;
                 // Divides by the 21% oxygen content of air to get the air rate from the oxygen
                 // demand.
                 double DBAirRequirementDryRatio = DBSubmergedCombustionRequirementDryRatio * DBOxygenToCarbonRatio * 100.0 / 21.0;
-                double DBExcessFactorSubmergedCombustion = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerExcessAirFactor, QUnitID.None);
+                double DBExcessFactorSubmergedCombustion = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerExcessAirFactor, QUnitID.Dimensionless_Dimensionless);
                 // Dividing by the Min factor and multiplying by n * duty / 100 undoes the load
                 // cap. The blowers are sized for installed capacity. Example: 4 units at 33.3%
                 // scale the air by 4 / 3.
                 double dFlueGasExitFraction = DBAirRequirementDryRatio * (100.0 + DBExcessFactorSubmergedCombustion) / 100.0 / Math.Min(1, dDesignDutyPerVaporiser / 100 * iNumberOfVapourisersRequired) * dDesignDutyPerVaporiser / 100 * iNumberOfVapourisersRequired;
                 // A molar air rate times 28.84 gives a mass rate.
-                airBlowersDesignQuantity.Parse(dFlueGasExitFraction * 28.84, QUnitID.kg__hr);
+                airBlowersDesignQuantity.Parse(dFlueGasExitFraction * 28.84, QUnitID.Mass_flow_Kilograms_per_hour);
 
                 //set default suction and discharge pressure for Air Blower
-                QUnitID unitVariable = QUnitID.bara;
+                QUnitID unitVariable = QUnitID.Pressure_Bars_absolute;
                 // Blower suction is 1 atm, 1.01325 bara, and discharge is set 0.5 bar higher.
                 double dSuctionPressure = Pressure.AtmospheresToBara.Calculate(1);//atm to bara
                 airBlowersSuctionPressure.Parse(dSuctionPressure, unitVariable);
@@ -539,7 +539,7 @@ namespace RalnoTo.Questor.Lng
             {
                 #region Types, numbers and duties of heat exchangers required
                 bool IntermediateFluid = _qPropTE["RegasProcess"].ToInt() == (int)LngRegasProcessType.IntermediateFluid;
-                double dRequestedCapacity = _qPropTE["Capacity"].ToDouble(QUnitID.m3__d);
+                double dRequestedCapacity = _qPropTE["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 // The heat exchanger count uses a fixed 16000 m3/d per unit, not the vaporiser
                 // table maximum. The sparing rule matches the vaporisers: N+1 when primary, half
                 // capacity otherwise.
@@ -571,20 +571,20 @@ namespace RalnoTo.Questor.Lng
 
                 //update values
                 numberOfHeatExchangers.Parse(totalHeatExchangersRequired);
-                designDutyPerHeatExchanger.Parse(dutyPerHeatExchanger, QUnitID.None);
+                designDutyPerHeatExchanger.Parse(dutyPerHeatExchanger, QUnitID.Dimensionless_Dimensionless);
                 #endregion
 
                 #region Weight and Area
                 // The area is zeroed before the exchanger runs and then replaced with its
                 // foundation area for all trains. When disabled it stays 0 rather than null.
-                intermediateFluidArea.Parse(0, QUnitID.m2);
+                intermediateFluidArea.Parse(0, QUnitID.Area_Square_metre);
                 // Must run after NumberOfHeatExchangers and DesignDutyPerHeatExchanger are set,
                 // because CalculateHeatExchanger reads both from _qPropTE.
                 values = CalculateHeatExchanger(totalDesignDuty);
 
                 //calculate footprint
                 double newArea = _heatExchanger.FoundationAream2AllTrains;
-                intermediateFluidArea.Parse(newArea, QUnitID.m2);
+                intermediateFluidArea.Parse(newArea, QUnitID.Area_Square_metre);
                 #endregion
             }
             else
@@ -598,7 +598,7 @@ namespace RalnoTo.Questor.Lng
                 heatExchangerMediumInletTemperature.ResetToNull();
                 heatExchangerMediumOutletTemperature.ResetToNull();
                 heatExchangerWeight.ResetToNull();
-                intermediateFluidArea.Parse(0, QUnitID.m2);
+                intermediateFluidArea.Parse(0, QUnitID.Area_Square_metre);
                 heatingMediumRequirementDuty.ResetToNull();
             }
             
@@ -623,13 +623,13 @@ namespace RalnoTo.Questor.Lng
                 // for the weight and footprint tables.
                 gasMeteringCapacity.Assign(_qPropTE["GasExportFlowrate"]);
 
-                double dGasMeteringWeight = WeightLookupCalculations.SkidWeightCalculation<tblMeteringWeights>(TechnicalGlobalDatabase, DataItem.GasMeteringWeights, gasMeteringCapacity.ToDouble(QUnitID.MMSCFD), 
-                    TabTFMETERINGWEIGHTS.OTBLMETERINGTRACKCAPACITY, QUnitID.MMSCFD, TabTFMETERINGWEIGHTS.WEIGHT, QUnitID.kg, gasMeteringWeightCount);
-                gasMeteringWeight.Parse(dGasMeteringWeight, QUnitID.kg);
+                double dGasMeteringWeight = WeightLookupCalculations.SkidWeightCalculation<tblMeteringWeights>(TechnicalGlobalDatabase, DataItem.GasMeteringWeights, gasMeteringCapacity.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 
+                    TabTFMETERINGWEIGHTS.OTBLMETERINGTRACKCAPACITY, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, TabTFMETERINGWEIGHTS.WEIGHT, QUnitID.Mass_Kilograms, gasMeteringWeightCount);
+                gasMeteringWeight.Parse(dGasMeteringWeight, QUnitID.Mass_Kilograms);
 
-                double dGasMeteringArea = WeightLookupCalculations.SkidWeightCalculation<tblMeteringWeights>(TechnicalGlobalDatabase, DataItem.GasMeteringWeights, gasMeteringCapacity.ToDouble(QUnitID.MMSCFD),
-                    TabTFMETERINGWEIGHTS.OTBLMETERINGTRACKCAPACITY, QUnitID.MMSCFD, TabTFMETERINGWEIGHTS.FOOTPRINT, QUnitID.m2, gasMeteringAreaCount);
-                gasMeteringArea.Parse(dGasMeteringArea, QUnitID.m2);
+                double dGasMeteringArea = WeightLookupCalculations.SkidWeightCalculation<tblMeteringWeights>(TechnicalGlobalDatabase, DataItem.GasMeteringWeights, gasMeteringCapacity.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day),
+                    TabTFMETERINGWEIGHTS.OTBLMETERINGTRACKCAPACITY, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, TabTFMETERINGWEIGHTS.FOOTPRINT, QUnitID.Area_Square_metre, gasMeteringAreaCount);
+                gasMeteringArea.Parse(dGasMeteringArea, QUnitID.Area_Square_metre);
             }
             else
             {
@@ -646,7 +646,7 @@ namespace RalnoTo.Questor.Lng
         /// </summary>
         private QValueList CalculateGasCompression()
         {
-            _qPropTE["ReservoirPressure"].Parse(_Adapter.ReservoirPressureBara, QUnitID.bara);
+            _qPropTE["ReservoirPressure"].Parse(_Adapter.ReservoirPressureBara, QUnitID.Pressure_Bars_absolute);
             _qPropTE["GasMW"].Parse(_Adapter.GasMW);
 
             if (_gasCompression == null)
@@ -731,14 +731,14 @@ namespace RalnoTo.Questor.Lng
             QVHeatExchangerType.Parse(1);
 
             QVMediumFlowRate.IsLocked = false;
-            double tcrw = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGDensity, QUnitID.kg__m3);
-            double capacity = _qPropTE["Capacity"].ToDouble(QUnitID.m3__d);
+            double tcrw = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            double capacity = _qPropTE["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             // Density / 1000 times m3/d gives the mass rate, then it is scaled by the per-unit
             // duty share.
             double flowRate = tcrw / 1000 * capacity;
-            double dutyPerUnit = _qPropTE["DesignDutyPerHeatExchanger"].ToDouble(QUnitID.None);
+            double dutyPerUnit = _qPropTE["DesignDutyPerHeatExchanger"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
-            QVMediumFlowRate.Parse(flowRate * dutyPerUnit / 100, QUnitID.m3__h);
+            QVMediumFlowRate.Parse(flowRate * dutyPerUnit / 100, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
             QVMediumFlowRate.IsLocked = true;
 
             TechnicalGlobalDatabase.GetItem(DataItem.LNGInternalHeatExchangerWaterInletTemp, QVMediumInletPressure);
@@ -749,8 +749,8 @@ namespace RalnoTo.Questor.Lng
 
             // The exchanger duty is this unit's share of the whole gas duty. Example: 33.3% of
             // 30000 kW is 10000 kW.
-            double designDuty = _qPropTE["DesignDutyPerHeatExchanger"].ToDouble(QUnitID.None) / 100 * _qPropTE["Duty"].ToDouble(QUnitID.kW); //use gas duty
-            QVDuty.Parse(designDuty, QUnitID.kW);
+            double designDuty = _qPropTE["DesignDutyPerHeatExchanger"].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100 * _qPropTE["Duty"].ToDouble(QUnitID.Heat_duty_Kilowatts); //use gas duty
+            QVDuty.Parse(designDuty, QUnitID.Heat_duty_Kilowatts);
             QVDuty.IsLocked = true;
 
             TechnicalGlobalDatabase.GetItem(DataItem.LNGDensity, QVMediumDensity);
@@ -761,14 +761,14 @@ namespace RalnoTo.Questor.Lng
             QVMediumSpecificHeat.IsLocked = true;
 
             QVLNGInletPressure.IsLocked = false;
-            QVLNGInletPressure.Parse(_Adapter.ReservoirPressureBara, QUnitID.barg);
+            QVLNGInletPressure.Parse(_Adapter.ReservoirPressureBara, QUnitID.Design_pressure_Bar_gauge);
             QVLNGInletPressure.IsLocked = true;
 
             TechnicalGlobalDatabase.GetItem(DataItem.LNGInternalHeatExchangerPressureDropChange, QVPressureDropChange);
             QVPressureDropChange.IsLocked = true;
             QVInputStreamPressure.IsLocked = false;
 
-            QVInputStreamPressure.Parse(_Adapter.ExportPumpOutletPressureBara, QUnitID.bara);
+            QVInputStreamPressure.Parse(_Adapter.ExportPumpOutletPressureBara, QUnitID.Pressure_Bars_absolute);
             QVInputStreamPressure.IsLocked = true;
 
             // The exchanger calculates only after all locked inputs are set, so the copies below
@@ -777,16 +777,16 @@ namespace RalnoTo.Questor.Lng
             _qPropTE["HeatExchangerDuty"].Assign(QVDuty);
             _qPropTE["HeatExchangerMediumInletTemperature"].Assign(QVMediumInletTemp);
             _qPropTE["HeatExchangerMediumOutletTemperature"].Assign(QVMediumOutletTemp);
-            _qPropTE["HeatExchangerWeight"].Parse(QVWeight.ToDouble(QUnitID.kg) * _qPropTE["NumberOfHeatExchangers"].ToDouble(QUnitID.None), QUnitID.kg);
+            _qPropTE["HeatExchangerWeight"].Parse(QVWeight.ToDouble(QUnitID.Mass_Kilograms) * _qPropTE["NumberOfHeatExchangers"].ToDouble(QUnitID.Dimensionless_Dimensionless), QUnitID.Mass_Kilograms);
 
-            double designedDuty = QVDuty.ToDouble(QUnitID.kW);
+            double designedDuty = QVDuty.ToDouble(QUnitID.Heat_duty_Kilowatts);
             int nNumberOfOffered = _qPropTE["NumberOfHeatExchangers"].ToInt();
             // The heating medium duty counts only the trains needed for the required percentage,
             // not the spares.
             int nNumberOfActiveTrans = NumberOfActiveTrains.Calculate(dutyPerUnit, nNumberOfOffered, totalRequiredDutyPc);
 
             QValue heatingMedRequiredDuty = _qPropTE["HeatingMediumRequirementDuty"];
-            heatingMedRequiredDuty.Parse(designedDuty * nNumberOfActiveTrans, QUnitID.kW);
+            heatingMedRequiredDuty.Parse(designedDuty * nNumberOfActiveTrans, QUnitID.Heat_duty_Kilowatts);
 
             return new QValueList(QVDuty,QVMediumInletTemp, QVMediumOutletTemp, QVWeight, heatingMedRequiredDuty);
         }

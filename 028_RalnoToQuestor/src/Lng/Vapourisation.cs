@@ -38,17 +38,17 @@ namespace RalnoTo.Questor.Lng
         public static double LngToLiquidFlowRate(QUnitID SourceLngFlowUnit, QUnitID DestinationLiquidFlowUnit, double ValueToConvert)
         {
             //convert LNG flow value to kg/s
-            double ValueInKgPerSecond = CoreUnitDatabase.Convert(QUnitCategoryID.LngFlowRate,
+            double ValueInKgPerSecond = CoreUnitDatabase.Convert(QUnitCategoryID.MassFlow,
                                                                  SourceLngFlowUnit,
-                                                                 QUnitID.KilogramPerSecond,
+                                                                 QUnitID.Mass_flow_Kilograms_per_second,
                                                                  ValueToConvert);
 
             //divide by the number of seconds in a day
             double ValueInKgPerDay = ValueInKgPerSecond / (24.0 * 60.0 * 60.0);
 
             //convert kg to the destination liquid flow unit
-            double ValueInDestinationUnit = CoreUnitDatabase.Convert(QUnitCategoryID.Mass,
-                                                                     QUnitID.kg,
+            double ValueInDestinationUnit = CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall,
+                                                                     QUnitID.Mass_Kilograms,
                                                                      DestinationLiquidFlowUnit,
                                                                      ValueInKgPerDay);
             return ValueInDestinationUnit;

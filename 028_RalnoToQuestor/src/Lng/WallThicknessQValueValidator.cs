@@ -20,24 +20,24 @@ namespace RalnoTo.Questor.Lng
 
         public void Validate(QValueValidatorOptions e)
         {
-            QPrecision precision = new QPrecision(QPrecisionType.FullPrecision, 3);
+            QPrecision precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
             if (!e.QValueToValidate.IsNull)
             {
-                double value = e.QValueToValidate.ToDouble(QUnitID.in_);
+                double value = e.QValueToValidate.ToDouble(QUnitID.Length_Inches);
                 QUnit enteredUnit = e.QValueToValidate.QUnit;
 
                 if (value < 0.216) //example - try to decrease the wall thickness
                 {
                     // Converting 0.216 in to millimetres would show 5.486, rounded to three
                     // places.
-                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.in_, enteredUnit.ID, 0.216);
+                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Inches, enteredUnit.ID, 0.216);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be greater than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }
                 else if (value > 6) //example - try to increase the wall thickness 
                 {
                     //Error
-                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.in_, enteredUnit.ID, 6);
+                    double convertedValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Inches, enteredUnit.ID, 6);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be less than " + Maths.Round(convertedValue, precision) + " " + enteredUnit.Abbr;
                 }

@@ -210,10 +210,10 @@ namespace RalnoTo.Questor.Core
         /// Conversions to and from rate units MUST be specified in the same terms.  For example, the
         /// following command:
         /// 
-        /// Convert(QUnitCategoryID.Volume_Per_Time, QUnitID.Volume_Cubic_Meter_Per_Second, QUnitID.Liquid_Velocity_Gallons_US_Per_Second, dRate);
+        /// Convert(QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_U_S__gallons_per_second, dRate);
         /// 
-        /// Would correctly convert an m^3/s quantity to a gal/s quantity because the <see cref="QUnitCategoryID.Volume_Per_Time"/>.  This allows a
-        /// designer to produce intuitive units such as "Liquid_Velocity_Gallons_US_Per_Second" or "Liquid_Velocity_Cubic_Meter_Per_Second".</remarks>
+        /// Would correctly convert an m^3/s quantity to a gal/s quantity because the <see cref="QUnitCategoryID.LiquidVolumeFlow"/>.  This allows a
+        /// designer to produce intuitive units such as "Liquid_volume_flow_U_S__gallons_per_second" or "Liquid_volume_flow_Cubic_metres_per_second".</remarks>
         public static double Convert(QUnitCategoryID qucid, QUnitID qunidSrc, QUnitID qunidDst, double dValueSrc)
         {
             // Uses the unit set loaded most recently, so results change whenever LoadUnitSet is
@@ -232,10 +232,10 @@ namespace RalnoTo.Questor.Core
         /// Conversions to and from rate units MUST be specified in the same terms.  For example, the
         /// following command:
         /// 
-        /// Convert(QUnitCategoryID.Volume_Per_Time, QUnitID.Volume_Cubic_Meter_Per_Second, QUnitID.Liquid_Velocity_Gallons_US_Per_Second, dRate);
+        /// Convert(QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_U_S__gallons_per_second, dRate);
         /// 
-        /// Would correctly convert an m^3/s quantity to a gal/s quantity because the <see cref="QUnitCategoryID.Volume_Per_Time"/>.  This allows a
-        /// designer to produce intuitive units such as "Liquid_Velocity_Gallons_US_Per_Second" or "Liquid_Velocity_Cubic_Meter_Per_Second".</remarks>
+        /// Would correctly convert an m^3/s quantity to a gal/s quantity because the <see cref="QUnitCategoryID.LiquidVolumeFlow"/>.  This allows a
+        /// designer to produce intuitive units such as "Liquid_volume_flow_U_S__gallons_per_second" or "Liquid_volume_flow_Cubic_metres_per_second".</remarks>
         public static double Convert(QUnitCategoryID qucid, QUnitID qunidSrc, double dValueSrc)
         {
             QUnitCategory qunitcat = _qud.GetQUnitCategory(qucid);
@@ -254,10 +254,10 @@ namespace RalnoTo.Questor.Core
         /// Conversions to and from rate units MUST be specified in the same terms.  For example, the
         /// following command:
         /// 
-        /// Convert(QUnitCategoryID.Volume_Per_Time, QUnitID.Volume_Cubic_Meter_Per_Second, QUnitID.Liquid_Velocity_Gallons_US_Per_Second, dRate);
+        /// Convert(QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_U_S__gallons_per_second, dRate);
         /// 
-        /// Would correctly convert an m^3/s quantity to a gal/s quantity because the <see cref="QUnitCategoryID.Volume_Per_Time"/>.  This allows a
-        /// designer to produce intuitive units such as "Liquid_Velocity_Gallons_US_Per_Second" or "Liquid_Velocity_Cubic_Meter_Per_Second".</remarks>
+        /// Would correctly convert an m^3/s quantity to a gal/s quantity because the <see cref="QUnitCategoryID.LiquidVolumeFlow"/>.  This allows a
+        /// designer to produce intuitive units such as "Liquid_volume_flow_U_S__gallons_per_second" or "Liquid_volume_flow_Cubic_metres_per_second".</remarks>
         public static double Convert(CoreUnitCategoryID cucid, QUnitID qunidSrc, QUnitID qunidDst, double dValueSrc)
         {
             // This overload goes straight to the core category, so it works without any loaded

@@ -24,7 +24,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         public override VesselSize WeatherDowntimeVesselSize => VesselSize.Large;
 
         protected override double MobDemobDuration_days 
-            => TechnicalDatabase.GetItem(DataItem.layMobDemobTimeShortRangeAnchor, QUnitID.hour);
+            => TechnicalDatabase.GetItem(DataItem.layMobDemobTimeShortRangeAnchor, QUnitID.Time_Hours);
 
         protected override tblShoreApproachBeachVesselDuration ShoreApproachColumnBeach
             => tblShoreApproachBeachVesselDuration.LayVessel;
@@ -58,10 +58,10 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                     // intercept. With breakpoints of 10 and 30 in and times of 2 and 6 h, the span
                     // is 20, the slope 0.2 and the intercept 0, so a 20 in pipe gets 4. The two
                     // breakpoints must differ, or the slope divides by zero.
-                    var diameterBreakpoint50_in = TechnicalDatabase.GetItem(DataItem.layAdditionalPipeSplitDiameter50, QUnitID.In);
-                    var diameterBreakpoint300_in = TechnicalDatabase.GetItem(DataItem.layAdditionalPipeSplitDiameter300, QUnitID.In) - diameterBreakpoint50_in;
-                    var stingerAdditional50 = TechnicalDatabase.GetItem(DataItem.layAdditionalStingerPassesDiameter50, QUnitID.hour);
-                    var stingerAdditional300 = (TechnicalDatabase.GetItem(DataItem.layAdditionalStingerPassesDiameter300, QUnitID.hour) - stingerAdditional50) / diameterBreakpoint300_in;
+                    var diameterBreakpoint50_in = TechnicalDatabase.GetItem(DataItem.layAdditionalPipeSplitDiameter50, QUnitID.Length_Inches);
+                    var diameterBreakpoint300_in = TechnicalDatabase.GetItem(DataItem.layAdditionalPipeSplitDiameter300, QUnitID.Length_Inches) - diameterBreakpoint50_in;
+                    var stingerAdditional50 = TechnicalDatabase.GetItem(DataItem.layAdditionalStingerPassesDiameter50, QUnitID.Time_Hours);
+                    var stingerAdditional300 = (TechnicalDatabase.GetItem(DataItem.layAdditionalStingerPassesDiameter300, QUnitID.Time_Hours) - stingerAdditional50) / diameterBreakpoint300_in;
                     var stingerAdditionalIntercept = stingerAdditional50 - diameterBreakpoint50_in * stingerAdditional300;
                     // Diameters outside the breakpoints are extrapolated along the same line, not
                     // clamped.

@@ -21,7 +21,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
       /// Read on each access from the technical database in days, so a change to the database item
       /// changes the cost without recompiling.
       /// </summary>
-      protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.MedAHTSMobDemob, QUnitID.Days);
+      protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.MedAHTSMobDemob, QUnitID.Time_Days);
       /// <summary>
       /// The beach, cliff and fjord columns must all name the same vessel, or one landfall type is
       /// costed with another vessel's handling times.

@@ -21,7 +21,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
       /// Read on each access from the technical database, converted to days, so edits to the
       /// database item flow straight into the cost.
       /// </summary>
-      protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.RockInstallationMobDemob, QUnitID.Days);
+      protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.RockInstallationMobDemob, QUnitID.Time_Days);
       /// <summary>
       /// The three landfall columns must all name rock installation, or one landfall type takes
       /// another vessel's handling duration.

@@ -19,8 +19,8 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         {
             // Both bounds are read in inches so that the adapter's nominal diameter, also in
             // inches, sits on the same scale.
-            _minimumPipelineDiameterIn = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselDiameterMin, QUnitID.IN);
-            var maximumPipelineDiameterIn = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselDiameterMax, QUnitID.IN);
+            _minimumPipelineDiameterIn = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselDiameterMin, QUnitID.Length_Inches);
+            var maximumPipelineDiameterIn = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselDiameterMax, QUnitID.Length_Inches);
             // This difference divides every slope and diameter interpolation in this class, so the
             // two database diameters must differ. With doubles, an equal pair gives infinity or
             // NaN rather than an exception.
@@ -82,7 +82,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
             var numHotTaps = GetNumberOfHotTaps();
             // Mob/demob days are charged once per hot-tap end. With no hot taps the result is 0,
             // but the database item is still read.
-            return TechnicalDatabase.GetItem(mobDemobDataItem, QUnitID.DAY) * numHotTaps; 
+            return TechnicalDatabase.GetItem(mobDemobDataItem, QUnitID.Time_Days) * numHotTaps; 
         }
 
         private double GetTieInDuration_days(TerminationLocation location, PipelineInstallationTerminationData terminationData)
@@ -129,7 +129,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 
         private double ReadTechnicalDataDuration_days(Func<DataItem> dataSelector)
         {           
-            return TechnicalDatabase.GetItem(dataSelector(), QUnitID.DAY);
+            return TechnicalDatabase.GetItem(dataSelector(), QUnitID.Time_Days);
         }
 
         //Get Pipeline tie-in minimum duration in export end (DataItem)
@@ -264,8 +264,8 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 
             if (esdvQtyTotal > 0)
             {
-                var minimumTieInDurationDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationEsdvMin, QUnitID.DAY);
-                var maximumTieInDurationDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationEsdvMax, QUnitID.DAY);
+                var minimumTieInDurationDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationEsdvMin, QUnitID.Time_Days);
+                var maximumTieInDurationDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationEsdvMax, QUnitID.Time_Days);
 
                 // A single diverless flag covers all valve systems: if either end is diverless,
                 // the factor applies to every one of them.
@@ -482,10 +482,10 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         {
             var nominalDiameterInches = Adapter.NominalDiameter_in;
 
-            var minimumTestAndCommissioningDurationDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimeTestCommissionTieInMin, QUnitID.DAY);
-            var maximumTestAndCommissioningDurationDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimeTestCommissionTieInMax, QUnitID.DAY);
-            var minimumTestAndCommissioningDurationIncPletDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimeTestCommissionTieInIncPletMin, QUnitID.DAY);
-            var maximumTestAndCommissioningDurationIncPletDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimeTestCommissionTieInIncPletMax, QUnitID.DAY);
+            var minimumTestAndCommissioningDurationDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimeTestCommissionTieInMin, QUnitID.Time_Days);
+            var maximumTestAndCommissioningDurationDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimeTestCommissionTieInMax, QUnitID.Time_Days);
+            var minimumTestAndCommissioningDurationIncPletDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimeTestCommissionTieInIncPletMin, QUnitID.Time_Days);
+            var maximumTestAndCommissioningDurationIncPletDays = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimeTestCommissionTieInIncPletMax, QUnitID.Time_Days);
 
             // Each length bound is first interpolated in diameter, from the plain tie-in value at
             // the minimum diameter to the IncPlet value at the maximum. Example: with diameters 4

@@ -222,7 +222,7 @@ namespace RalnoTo.Questor.Domain.Component.SulphurHandling
 				item.AddData(EquipmentListColumn.Name, "Liquid sulphur storage tank");
 				item.AddData(EquipmentListColumn.NumberOnStream, DesignFlow_teday > 0.0d ? 1 : 0);
 				item.AddData(EquipmentListColumn.CapacityPercentage, DesignFlow_teday > 0.0d ? 100.0d : 0.0d);
-				item.AddCapacityData(QUnitCategoryID.VolumeLiquid, QUnitID.Meter3, DesignVolume_m3);
+				item.AddCapacityData(QUnitCategoryID.OilVolume, QUnitID.Liquid_volume_Cubic_metre, DesignVolume_m3);
 				return item;
 			}
 		}

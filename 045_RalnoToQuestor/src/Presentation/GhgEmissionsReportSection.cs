@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using RalnoTo.Questor.Core.Reporting;
-using RalnoTo.Questor.Core.UomFramework;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Emissions;
 using RalnoTo.Questor.Domain.Opex;

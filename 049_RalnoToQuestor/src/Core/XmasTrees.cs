@@ -68,14 +68,14 @@ namespace RalnoTo.Questor.Core
 
                 // The gas-lift rate is returned per tree in its own unit option, which is separate
                 // from the option used without gas lift.
-                rateUnitOption = CoreUnitDatabase.Option_OilSubseaXmasTreeGasLiftUnitCost_perXmas;
+                rateUnitOption = QUnitID.Dimensionless_Dimensionless;
 
 
                 return _dbCostReader.GetItemFromTable<int>(
                     JetDBReader.Costs.TreeOilSubseaGasLift,
                     flowPerWell,
                     JetDBReader.Costs.TabOffSkOiGlRateUnit.Flow_bpd,
-                    CoreUnitDatabase.Option_OilSubseaXmasTreeFlowUnit,
+                    QUnitID.Liquid_volume_flow_Barrels_per_day,
                     (int) designPressureItem,
                     rateUnitOption);
             }
@@ -103,13 +103,13 @@ namespace RalnoTo.Questor.Core
                         throw new InvalidOperationException(String.Format(UnknownDesignPressureOptionFound, designPressurePsig));
                 }
 
-                rateUnitOption = CoreUnitDatabase.Option_OilSubseaXmasTreeUnitCost_perXmas;
+                rateUnitOption = QUnitID.Dimensionless_Dimensionless;
 
                 return _dbCostReader.GetItemFromTable<int>(
                     JetDBReader.Costs.TabOffSkOiRateUnit.Flow,
                     flowPerWell,
                     JetDBReader.Costs.TabOffSkOiRateUnit.Flow,
-                    CoreUnitDatabase.Option_OilSubseaXmasTreeFlowUnit,
+                    QUnitID.Liquid_volume_flow_Barrels_per_day,
                     (int) designPressureItem,
                     rateUnitOption);
             }
@@ -121,7 +121,7 @@ namespace RalnoTo.Questor.Core
         /// </summary>
         public double CalculateGasSubseaXmasTreeUnitRate(double flowPerWell, DesignPressure.Option designPressurePsig)
         {
-            const QUnitID rateUnitOption = CoreUnitDatabase.Option_GasSubSeaXmasTreeUnitCost_perXmas;
+            const QUnitID rateUnitOption = QUnitID.Dimensionless_Dimensionless;
             DataItem designPressureItem;
 
 
@@ -152,7 +152,7 @@ namespace RalnoTo.Questor.Core
                 JetDBReader.Costs.TabGsSubseaXmas.SubseaExportGas,
                 flowPerWell,
                 JetDBReader.Costs.TabGsSubseaXmas.Flow_MMscfd,
-                CoreUnitDatabase.Option_GasSubSeaXmasTreeFlowUnit,
+                QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day,
                 (int) designPressureItem,
                 rateUnitOption);
         }
@@ -170,7 +170,7 @@ namespace RalnoTo.Questor.Core
                 JetDBReader.Costs.TabWiSubseaTreeRate.InjectedFlow,
                 flowPerWell,
                 JetDBReader.Costs.TabWiSubseaTreeRate.InjectedFlow,
-                CoreUnitDatabase.Option_WISubseaXmasTreeFlowUnit,
+                QUnitID.Liquid_volume_flow_Barrels_per_day,
                 JetDBReader.Costs.TabWiSubseaTreeRate.RatePart_1_,
                 rateUnitOption);
 
@@ -184,9 +184,9 @@ namespace RalnoTo.Questor.Core
         /// </summary>
         public double CalculateGISubseaXmasTreeUnitRate(double flowPerWell)
         {
-            const QUnitID rateUnitOption = CoreUnitDatabase.Option_GISubseaXmasTreeUnitCost_perXmas;
+            const QUnitID rateUnitOption = QUnitID.Dimensionless_Dimensionless;
 
-            const QUnitID flowUnit = CoreUnitDatabase.Option_GISubseaXmasTreeMaxGasLiftFlowUnit;
+            const QUnitID flowUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
 
             // The variable name says maximum gas lift flow, but the value returned is the
             // RatePart_1 column.
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Core
         /// </summary>
         public double CalculateGasPlatXmasTreeUnitRate(double flowPerWell, DesignPressure.Option designPressurePsig)
         {
-            const QUnitID rateUnitOption = CoreUnitDatabase.Option_GasPlatXmasTreeUnitCost_perXmas;
+            const QUnitID rateUnitOption = QUnitID.Dimensionless_Dimensionless;
 
             DataItem designPressureItem;
 
@@ -238,7 +238,7 @@ namespace RalnoTo.Questor.Core
                 JetDBReader.Costs.TableId.TabGsPlatformXmas,
                 flowPerWell,
                 JetDBReader.Costs.TabGsPlatformXmas.Flow_MMscfd,
-                CoreUnitDatabase.Option_GasPlatXmasTreeFlowUnit,
+                QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day,
                 (int) designPressureItem,
                 rateUnitOption);
         }
@@ -248,7 +248,7 @@ namespace RalnoTo.Questor.Core
         /// </summary>
         public double CalculateOilPlatXmasTreeUnitRate(double flowPerWell, DesignPressure.Option designPressurePsig)
         {
-            const QUnitID rateUnitOption = CoreUnitDatabase.Option_OilPlatXmasTreeUnitCost_perXmas;
+            const QUnitID rateUnitOption = QUnitID.Dimensionless_Dimensionless;
 
             DataItem designPressureItem;
 
@@ -280,7 +280,7 @@ namespace RalnoTo.Questor.Core
                 JetDBReader.Costs.TableId.TabOilPlatformXmas,
                 flowPerWell,
                 JetDBReader.Costs.TabOilPlatformXmas.Flow,
-                CoreUnitDatabase.Option_OilPlatXmasTreeFlowUnit,
+                QUnitID.Liquid_volume_flow_Barrels_per_day,
                 (int) designPressureItem,
                 rateUnitOption);
         }
@@ -291,13 +291,13 @@ namespace RalnoTo.Questor.Core
         /// </summary>
         public double CalculateWIPlatXmasTreeUnitRate(double flowPerWell)
         {
-            const QUnitID rateUnitOption = CoreUnitDatabase.Option_WIPlatXmasTreeUnitCost_perXmas;
+            const QUnitID rateUnitOption = QUnitID.Dimensionless_Dimensionless;
 
             var injectedFlowUnitRate = _dbCostReader.GetItemFromTable<int>(
                 JetDBReader.Costs.TableId.TabWiPlatformTreeRate,
                 flowPerWell,
                 JetDBReader.Costs.TabWiPlatformTreeRate.Flow,
-                CoreUnitDatabase.Option_WIPlatXmasTreeFlowUnit,
+                QUnitID.Liquid_volume_flow_Barrels_per_day,
                 JetDBReader.Costs.TabWiPlatformTreeRate.RatePart_1_,
                 rateUnitOption);
 
@@ -311,9 +311,9 @@ namespace RalnoTo.Questor.Core
         /// </summary>
         public double CalculateGIPlatXmasTreeUnitRate(double flowPerWell)
         {
-            const QUnitID rateUnitOption = CoreUnitDatabase.Option_GIPlatXmasTreeUnitCost_perXmas;
+            const QUnitID rateUnitOption = QUnitID.Dimensionless_Dimensionless;
 
-            const QUnitID flowUnit = CoreUnitDatabase.Option_GiPlatXmasTreeMaxGasLiftFlowUnit;
+            const QUnitID flowUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
 
             var maxGasLiftFlowPerWell = _dbCostReader.GetItemFromTable<int>(
                 JetDBReader.Costs.TabGasLiftRateUnit.Flow,

@@ -54,14 +54,14 @@ namespace RalnoTo.Questor.Offshore
                 // All four lookups are keyed by the semi generation type and read from the semi
                 // conversion table as integers.
                 existingChainNumberOfLines = (int)_dbTechGlobal.GetItemFromTable<int>(Master._CT_SEMI_CONVERSION_LOOKUP, _nSemiGenerationType, QMA_OE_MOORING.MOORING_TYPE, default(QUnitID), QMA_OE_MOORING.NUM_OF_LINES, default(QUnitID));
-                existingChainLinkLength = _dbTechGlobal.GetItemFromTable<int>(Master._CT_SEMI_CONVERSION_LOOKUP, _nSemiGenerationType, QMA_OE_MOORING.MOORING_TYPE, default(QUnitID), QMA_OE_MOORING.CHAIN_LENGTH, QUnitID.SI_Millimetre);
-                existingWireStretchingAllowance = _dbTechGlobal.GetItemFromTable<int>(Master._CT_SEMI_CONVERSION_LOOKUP, _nSemiGenerationType, QMA_OE_MOORING.MOORING_TYPE, default(QUnitID), QMA_OE_MOORING.WIRE_LENGTH, QUnitID.SI_Millimetre);
-                _existingChainSize_inches = _dbTechGlobal.GetItemFromTable<int>(Master._CT_SEMI_CONVERSION_LOOKUP, _nSemiGenerationType, QMA_OE_MOORING.MOORING_TYPE, default(QUnitID), QMA_OE_MOORING.MAX_CHAIN_SIZE, QUnitID.SI_Inch);
+                existingChainLinkLength = _dbTechGlobal.GetItemFromTable<int>(Master._CT_SEMI_CONVERSION_LOOKUP, _nSemiGenerationType, QMA_OE_MOORING.MOORING_TYPE, default(QUnitID), QMA_OE_MOORING.CHAIN_LENGTH, QUnitID.Length_Millimetres);
+                existingWireStretchingAllowance = _dbTechGlobal.GetItemFromTable<int>(Master._CT_SEMI_CONVERSION_LOOKUP, _nSemiGenerationType, QMA_OE_MOORING.MOORING_TYPE, default(QUnitID), QMA_OE_MOORING.WIRE_LENGTH, QUnitID.Length_Millimetres);
+                _existingChainSize_inches = _dbTechGlobal.GetItemFromTable<int>(Master._CT_SEMI_CONVERSION_LOOKUP, _nSemiGenerationType, QMA_OE_MOORING.MOORING_TYPE, default(QUnitID), QMA_OE_MOORING.MAX_CHAIN_SIZE, QUnitID.Length_Inches);
             }
 
-            double userChainLength = _mooringAdapter.MooringLine_ChainLength.ToDouble(QUnitID.SI_Millimetre);
-            double userWireLength = _mooringAdapter.MooringLine_WireLength.ToDouble(QUnitID.SI_Millimetre);
-            double userPolyLength = _mooringAdapter.MooringLine_RopeLength.ToDouble(QUnitID.SI_Millimetre);
+            double userChainLength = _mooringAdapter.MooringLine_ChainLength.ToDouble(QUnitID.Length_Millimetres);
+            double userWireLength = _mooringAdapter.MooringLine_WireLength.ToDouble(QUnitID.Length_Millimetres);
+            double userPolyLength = _mooringAdapter.MooringLine_RopeLength.ToDouble(QUnitID.Length_Millimetres);
             // Lengths are split evenly per line so that new-line quantities scale with the number
             // of lines that are not reused, e.g. 8000 over 8 lines gives 1000 per line.
             double userChainLength_oneLine = userChainLength / numberOfLines;
@@ -73,7 +73,7 @@ namespace RalnoTo.Questor.Offshore
             // Existing lines are reused only for a semi conversion whose requested chain size is
             // no larger than the largest chain size listed for its generation; otherwise the
             // user's full chain and wire lengths are costed.
-            if (_bSemiConversion && _mooringAdapter.SizeOfChain.ToDouble(QUnitID.SI_Inch) <= _existingChainSize_inches)
+            if (_bSemiConversion && _mooringAdapter.SizeOfChain.ToDouble(QUnitID.Length_Inches) <= _existingChainSize_inches)
             {
                 _existingTotalChainLength_metres = existingChainNumberOfLines * existingChainLinkLength;
                 _existingTotalWireLength_metres = existingChainNumberOfLines * existingWireStretchingAllowance;

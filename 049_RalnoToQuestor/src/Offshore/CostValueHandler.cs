@@ -200,7 +200,7 @@ namespace RalnoTo.Questor.Offshore
 		{
 			if (costValue.QuantityUnit == null)
 			{
-				return new CostCalculationArgs(QUnitID.Unit, costValue.Name);
+				return new CostCalculationArgs(QUnitID.Dimensionless_Dimensionless, costValue.Name);
 			}
 			return new CostCalculationArgs(costValue.QuantityUnit.ID, costValue.Name);
 		}

@@ -96,15 +96,15 @@ namespace RalnoTo.Questor.Offshore
             string conditionsType_str = ConditionsTypeStringEn(conditionsType);
 
             double waveHeight_m = GetWaveHeight_m(conditionsType_str);
-            WaveHeight.Parse(waveHeight_m, Questor.Core.CoreUnitDatabase.Option_LocalCoordinates_m);
+            WaveHeight.Parse(waveHeight_m, Questor.Core.QUnitID.Length_Metres);
 
 
             double windSpeed_m_per_s = GetWindSpeed_m_per_s(conditionsType_str);
-            WindSpeed.Parse(windSpeed_m_per_s, Questor.Core.CoreUnitDatabase.Option_SpeedMetrePerSecond);
+            WindSpeed.Parse(windSpeed_m_per_s, Questor.Core.QUnitID.Speed_Metres_per_second);
 
 
             double waterSpeed_m_per_s = GetTidalCurrent_m_per_s(conditionsType_str);
-            TidalCurrent.Parse(waterSpeed_m_per_s, Questor.Core.CoreUnitDatabase.Option_SpeedMetrePerSecond);
+            TidalCurrent.Parse(waterSpeed_m_per_s, Questor.Core.QUnitID.Speed_Metres_per_second);
         }
 
 
@@ -115,7 +115,7 @@ namespace RalnoTo.Questor.Offshore
                 conditionsType,
                 JetDBReader.Technical.TabJKEnvConditions.Type,
                 JetDBReader.Technical.TabJKEnvConditions.Option_Env_Cond___530,
-                Questor.Core.CoreUnitDatabase.Option_LocalCoordinates_m);
+                Questor.Core.QUnitID.Length_Metres);
         }
 
 
@@ -126,7 +126,7 @@ namespace RalnoTo.Questor.Offshore
                 conditionsType,
                 JetDBReader.Technical.TabJKEnvConditions.Type,
                 JetDBReader.Technical.TabJKEnvConditions.Option_Env_Cond___548,
-                Questor.Core.CoreUnitDatabase.Option_SpeedMetrePerSecond);
+                Questor.Core.QUnitID.Speed_Metres_per_second);
         }
 
 
@@ -137,7 +137,7 @@ namespace RalnoTo.Questor.Offshore
                 conditionsType,
                 JetDBReader.Technical.TabJKEnvConditions.Type,
                 JetDBReader.Technical.TabJKEnvConditions.Option_Env_Cond___722,
-                Questor.Core.CoreUnitDatabase.Option_SpeedMetrePerSecond);
+                Questor.Core.QUnitID.Speed_Metres_per_second);
         }
     }
 
@@ -164,13 +164,13 @@ namespace RalnoTo.Questor.Offshore
                 e.StatusLevel = QValueStatusLevel.Warning;
                 // The weight category is used only to supply IDs for the message. The limit and
                 // the value are formatted as outer diameters.
-                var category = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID) CoreUnitCategoryID.Weight);
+                var category = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID) CoreUnitCategoryID.Mass);
                 e.StatusText = StaticRangeQValueValidator.CreateMessage(
                     "Flexible jumpers are not available above #limit#.", 
                     category.ID, category.DefaultQUnit.ID, 
-                    Core.CoreUnitDatabase.Option_UI_Component_OuterDiameter,
+                    Core.QUnitID.Length_Inches,
                     pipelineDiameter, 
-                    Core.CoreUnitDatabase.Option_UI_Component_OuterDiameter,
+                    Core.QUnitID.Length_Inches,
                     16);
             }
 		}

@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Offshore
         public static double FlexibleFlowlineUnitRate(DBReader CostDatabase, double DesignPressure_psig, double FlowlineDiameter_in, QUnitID UnitRateUnits)
         {
             var dataItems = GetFlowlineCostDataItems(DesignPressure_psig);
-            return CostDatabase.GetItemFromTable(dataItems.Table, FlowlineDiameter_in, dataItems.FlowlineDiameter, CoreUnitDatabase.Option_UI_Component_OuterDiameter, dataItems.FlexibleFlowlineUnitRate, UnitRateUnits);
+            return CostDatabase.GetItemFromTable(dataItems.Table, FlowlineDiameter_in, dataItems.FlowlineDiameter, QUnitID.Length_Inches, dataItems.FlexibleFlowlineUnitRate, UnitRateUnits);
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Offshore
         public static double FlexibleRiserUnitRate(DBReader CostDatabase, double DesignPressure_psig, double RiserDiameter_in, QUnitID UnitRateUnits)
         {
             var dataItems = GetFlowlineCostDataItems(DesignPressure_psig);
-            return CostDatabase.GetItemFromTable(dataItems.Table, RiserDiameter_in, dataItems.FlowlineDiameter, CoreUnitDatabase.Option_UI_Component_OuterDiameter, dataItems.FlexibleRiserUnitRate, UnitRateUnits);
+            return CostDatabase.GetItemFromTable(dataItems.Table, RiserDiameter_in, dataItems.FlowlineDiameter, QUnitID.Length_Inches, dataItems.FlexibleRiserUnitRate, UnitRateUnits);
         }
 
 

@@ -14,7 +14,7 @@ namespace RalnoTo.Questor.Offshore
         /// </summary>
         public static double UnitRate(DBReader OffshoreCostData, Core.QValue qvalDesignPressure, double Diameter_Inch, Core.QUnitID UnitRatePerLengthUnitID)
         {
-            var DesignPressure_psig = qvalDesignPressure.ToDouble(Core.CoreUnitDatabase.Option_WI_FL_PL_TEMP_PressSetup_Pressure);
+            var DesignPressure_psig = qvalDesignPressure.ToDouble(Core.QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
 
             return UnitRate(OffshoreCostData, DesignPressure_psig, Diameter_Inch, UnitRatePerLengthUnitID);
         }
@@ -40,7 +40,7 @@ namespace RalnoTo.Questor.Offshore
                 table,
                 Diameter_Inch,
                 JetDBReader.Costs.TabSSPletJumperFlex.OptionPriceFlexPIP,
-                Core.CoreUnitDatabase.Option_UI_Component_OuterDiameter,
+                Core.QUnitID.Length_Inches,
                 designPressureDataColumn,
                 UnitRatePerLengthUnitID);
         }

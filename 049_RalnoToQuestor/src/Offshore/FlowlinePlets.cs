@@ -160,7 +160,7 @@ namespace RalnoTo.Questor.Offshore
                 // Pull vessel technical database items
                 double transitLoadout_hrs = CalculateTransitTimeHrs() * 2 + 12;
                 double prepTimeAndConnectionSuctionPileLift_hrs = GetPletTechnicalGlobalInstallationDurationInHours(DataItem.JTI30104105);
-                double productivityFactor = TechnicalDatabase.GetItem(DataItem.JTI60600, QUnitID.None);     // unitless factor
+                double productivityFactor = TechnicalDatabase.GetItem(DataItem.JTI60600, QUnitID.Dimensionless_Dimensionless);     // unitless factor
                 double speedOfLowering_m_per_s = GetTechnicalDatabaseSpeedInMetresPerSecond(DataItem.JTI60200);
                 double seabedApproach_hrs = GetPletTechnicalGlobalInstallationDurationInHours(DataItem.JTI30104104);
                 double speedOfRetrievalEmpty_m_per_s = GetTechnicalDatabaseSpeedInMetresPerSecond(DataItem.JTI60400);
@@ -228,7 +228,7 @@ namespace RalnoTo.Questor.Offshore
             var hrsWaterDepthRigidOrFlexible = 0.0;
             if (plet.Jumper == Plet.JumperType.Rigid)
             {
-                double rigidJumperUnderDeckRetrieval_hrs = TechnicalDatabase.GetItem(DataItem.JTI60700, QUnitID.Hours);
+                double rigidJumperUnderDeckRetrieval_hrs = TechnicalDatabase.GetItem(DataItem.JTI60700, QUnitID.Time_Hours);
                 hrsWaterDepthRigidOrFlexible = hookUpJumperToCraneHooks_hrs +
                                         waterDepth / speedOfLowering_m_per_s / 3600 +
                                         seabedApproach_hrs / waterDepthFactor + tagAndPingLine_hrs / waterDepthFactor +
@@ -249,7 +249,7 @@ namespace RalnoTo.Questor.Offshore
             // infinity.
             if (diverlessSystem)
             {
-                double divingSupportVesselProductivity = TechnicalDatabase.GetItem(DataItem.JTI60500, QUnitID.None);
+                double divingSupportVesselProductivity = TechnicalDatabase.GetItem(DataItem.JTI60500, QUnitID.Dimensionless_Dimensionless);
                 hrsLoweringAndSeabedApproachAndRetrievalAndScaleByProductivty /= divingSupportVesselProductivity;
                 hrsWaterDepthRigidOrFlexible /= divingSupportVesselProductivity;
             }
@@ -320,7 +320,7 @@ namespace RalnoTo.Questor.Offshore
             double installTimeHrs;
             if (plet.Adapter.Diverless == true)
             {
-                double divingSupportVesselProductivity = TechnicalDatabase.GetItem(DataItem.JTI60500, QUnitID.None);     // unitless factor
+                double divingSupportVesselProductivity = TechnicalDatabase.GetItem(DataItem.JTI60500, QUnitID.Dimensionless_Dimensionless);     // unitless factor
 
                 installTimeHrs = installTimeBeforeProductivityFactor / divingSupportVesselProductivity;
             }
@@ -365,19 +365,19 @@ namespace RalnoTo.Questor.Offshore
         {
             // The database stores this speed in km/h and it is converted to m/s, e.g. 1.8 km/h
             // becomes 0.5 m/s.
-            double speedDb = JetDBReader.Technical.GetItem(dataItem, QUnitID.KilometresPerHour);
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Speed, QUnitID.KilometresPerHour, QUnitID.MetresPerSecond, speedDb);
+            double speedDb = JetDBReader.Technical.GetItem(dataItem, QUnitID.Speed_Kilometres_per_hour);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Speed, QUnitID.Speed_Kilometres_per_hour, QUnitID.Speed_Metres_per_second, speedDb);
         }
 
         private static double GetPletTechnicalGlobalInstallationDurationInHours(DataItem dataItem)
         {
-            return JetDBReader.TechnicalGlobal.GetItem(dataItem, QUnitID.Hours);
+            return JetDBReader.TechnicalGlobal.GetItem(dataItem, QUnitID.Time_Hours);
         }
 
         private double CalculateTransitTimeHrs()
         {
             double distanceToOpsBase = _adapter.DistanceToOperationsBase_miles;  //miles
-            double speed = JetDBReader.Technical.GetItem(DataItem.JTI60100, QUnitID.MilesPerHour);   //mph
+            double speed = JetDBReader.Technical.GetItem(DataItem.JTI60100, QUnitID.Speed_Miles_per_hour);   //mph
             // A zero or negative vessel speed yields no transit time rather than a division error.
             if (speed > 0)
             {
@@ -447,9 +447,9 @@ namespace RalnoTo.Questor.Offshore
         {
             if (cv.Type == QCostValue.QCostValueType.Simple)
             {
-                if (cv.QuantityUnitCategoryID == CoreUnitCategoryID.Weight)
+                if (cv.QuantityUnitCategoryID == CoreUnitCategoryID.Mass)
                 {
-                    return cv.ToDoubleQuantity(QUnitID.Tonnes);
+                    return cv.ToDoubleQuantity(QUnitID.Mass_Tonnes);
                 }
                 return 0;
             }

@@ -1,6 +1,5 @@
 namespace RalnoTo.Questor.Offshore {
     using RalnoTo.Questor.Core;
-    using RalnoTo.Questor.Core.CoreUnitDatabase;
     using RalnoTo.Questor.DataAccess;
     using RalnoTo.Questor.Domain.Component;
     using RalnoTo.Questor.PipelineSizing.TablesAdapter;
@@ -272,10 +271,10 @@ namespace RalnoTo.Questor.Offshore {
             ListDictionary ChainSizeListdict = new ListDictionary();
 
             //conversion from existing stored chainsize unit
-            QUnitCategory QUCatDiameter = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.ChainSize);
+            QUnitCategory QUCatDiameter = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthShort);
             // spin through list
             foreach (double SizeCurrent in AllowableChainSizesInches()) {
-                double CurConvsize = QUCatDiameter.Convert(QUnitID.inch, RequiredDiameterUnit, SizeCurrent);
+                double CurConvsize = QUCatDiameter.Convert(QUnitID.Length_Inches, RequiredDiameterUnit, SizeCurrent);
                 double RoundSize = Maths.Round(CurConvsize, 1);
                 // The key is the unrounded converted size and the display is rounded to one
                 // decimal. Two sizes that round to the same value still have distinct keys.
@@ -518,7 +517,7 @@ namespace RalnoTo.Questor.Offshore {
                 max = 4000.0;
             }
 
-            rangeUnitID = QUnitID.metre;
+            rangeUnitID = QUnitID.Length_Metres;
         }
 
         /// <summary> Gets the installation duration.
@@ -532,20 +531,20 @@ namespace RalnoTo.Questor.Offshore {
         public int GetInstallationDuration_days {
             get {
                 double singleInstallationTime_days;
-                double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.metre);
+                double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.Length_Metres);
                 // Any anchor value other than the drag string, including null, takes the
                 // suction-pile branch with its extra stab-mat time.
                 if (_adapter.AnchorType.ToString() == AnchorType_DEA) {
-                    double FabricationTime_hours = TechnicalDatabase.GetItem(DataItem.MooringAnchorDEA_FabricationTime, QUnitID.hour);
-                    double AnchorInstallationTime_hours = TechnicalDatabase.GetItem(DataItem.MooringAnchorDEA_IntsallationTime, QUnitID.hour);
-                    double WinchSpeed_m_min = TechnicalDatabase.GetItem(DataItem.MooringLinesDEA_WinchSpeed, QUnitID.metre);
+                    double FabricationTime_hours = TechnicalDatabase.GetItem(DataItem.MooringAnchorDEA_FabricationTime, QUnitID.Time_Hours);
+                    double AnchorInstallationTime_hours = TechnicalDatabase.GetItem(DataItem.MooringAnchorDEA_IntsallationTime, QUnitID.Time_Hours);
+                    double WinchSpeed_m_min = TechnicalDatabase.GetItem(DataItem.MooringLinesDEA_WinchSpeed, QUnitID.Length_Metres);
                     singleInstallationTime_days = FabricationTime_hours + AnchorInstallationTime_hours + 2 * waterDepth_m / WinchSpeed_m_min;
                 }
                 else {
-                    double FabricationTime_hours = TechnicalDatabase.GetItem(DataItem.MooringAnchorSPA_FabricationTime, QUnitID.hour);
-                    double AnchorInstallationTime_hours = TechnicalDatabase.GetItem(DataItem.MooringAnchorSPA_IntsallationTime, QUnitID.hour);
-                    double WinchSpeed_m_min = TechnicalDatabase.GetItem(DataItem.MooringLinesSPA_WinchSpeed, QUnitID.metre);
-                    double StabMatTime_hours = TechnicalDatabase.GetItem(DataItem.MooringSPAStabMatTime, QUnitID.hour);
+                    double FabricationTime_hours = TechnicalDatabase.GetItem(DataItem.MooringAnchorSPA_FabricationTime, QUnitID.Time_Hours);
+                    double AnchorInstallationTime_hours = TechnicalDatabase.GetItem(DataItem.MooringAnchorSPA_IntsallationTime, QUnitID.Time_Hours);
+                    double WinchSpeed_m_min = TechnicalDatabase.GetItem(DataItem.MooringLinesSPA_WinchSpeed, QUnitID.Length_Metres);
+                    double StabMatTime_hours = TechnicalDatabase.GetItem(DataItem.MooringSPAStabMatTime, QUnitID.Time_Hours);
                     singleInstallationTime_days = FabricationTime_hours + AnchorInstallationTime_hours + 2 * waterDepth_m / WinchSpeed_m_min + StabMatTime_hours;
                 }
 
@@ -566,7 +565,7 @@ namespace RalnoTo.Questor.Offshore {
 
         private void CalculateChainOnlyLengths(out double singleChainLength_m, out double singleWirePETLength_m) {
             string anchorType = _adapter.AnchorType.ToString();
-            double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.metre);
+            double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.Length_Metres);
             if (IsWindStructure) {
                 singleChainLength_m = ChainOnlyLengthWindFarm_m(waterDepth_m, anchorType);
             }
@@ -632,7 +631,7 @@ namespace RalnoTo.Questor.Offshore {
 
         private void CalculateChainAndWireLengths(out double singleChainLength_m, out double singleWirePETLength_m) {
             string anchorType = _adapter.AnchorType.ToString();
-            double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.metre);
+            double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.Length_Metres);
             if (IsWindStructure) {
                 singleChainLength_m = ChainPortionForWireLengthWindFarm_m(waterDepth_m, anchorType);
                 singleWirePETLength_m = WireLengthWindFarm_m(waterDepth_m);
@@ -706,7 +705,7 @@ namespace RalnoTo.Questor.Offshore {
 
         private void CalculateChainAndRopeLengths(out double singleChainLength_m, out double singleWirePETLength_m) {
             string anchorType = _adapter.AnchorType.ToString();
-            double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.metre);
+            double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.Length_Metres);
             if (IsWindStructure) {
                 singleChainLength_m = ChainPortionForRopeLengthWindFarm_m(waterDepth_m, anchorType);
                 singleWirePETLength_m = RopeLengthWindFarm_m(waterDepth_m);
@@ -779,15 +778,15 @@ namespace RalnoTo.Questor.Offshore {
                 _adapter.AnchorType.Parse(AnchorType_SPA);
             }
             else {
-                double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.metre);
-                double dEaWaterDepthLimit_m = TechnicalGlobalDatabase.GetItem(DataItem.GlobalMooringAnchorDEA_WaterDepthLimit, QUnitID.metre);
+                double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.Length_Metres);
+                double dEaWaterDepthLimit_m = TechnicalGlobalDatabase.GetItem(DataItem.GlobalMooringAnchorDEA_WaterDepthLimit, QUnitID.Length_Metres);
                 if (waterDepth_m <= dEaWaterDepthLimit_m) {
                     _adapter.AnchorType.Parse(AnchorType_DEA);
                 }
                 else {
                     // Beyond the drag-anchor depth limit, a drag anchor is kept only for
                     // installation vessel type 2.
-                    int nInstallVesselType = (int)TechnicalDatabase.GetItem(DataItem.InstallationVesselType, QUnitID.dimensionless);
+                    int nInstallVesselType = (int)TechnicalDatabase.GetItem(DataItem.InstallationVesselType, QUnitID.Dimensionless_Dimensionless);
                     if (nInstallVesselType == 2) // MooringInstallationVesselTypes.DynamicallyPositionedBargeDCM
                         _adapter.AnchorType.Parse(AnchorType_DEA);
                     else
@@ -813,8 +812,8 @@ namespace RalnoTo.Questor.Offshore {
 
             HandleLegacyChainSize();
 
-            double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.metre);
-            double dWaterDepthLimit_m = TechnicalGlobalDatabase.GetItem(DataItem.GlobalMooringChain_WaterDepthLimit, QUnitID.metre);
+            double waterDepth_m = _adapter.WaterDepth.ToDouble(QUnitID.Length_Metres);
+            double dWaterDepthLimit_m = TechnicalGlobalDatabase.GetItem(DataItem.GlobalMooringChain_WaterDepthLimit, QUnitID.Length_Metres);
             // The line type is reset on every calculation from the depth limit, so a previously
             // stored type is overwritten. This means the rope branch and the rope-with-DEA error
             // below can only be reached if Parse leaves a locked value unchanged.
@@ -839,9 +838,9 @@ namespace RalnoTo.Questor.Offshore {
 
             //These numbers are the row headings in the TMooringSizeType table.
             TabMooringSizeType Size = 0;
-            double WaveHeight = _adapter.WaveHeight.ToDouble(QUnitID.metre);
-            double WindSpeed = _adapter.WindSpeed.ToDouble(QUnitID.kilometre_per_hour);
-            double Current = _adapter.TidalCurrent.ToDouble(QUnitID.kilometre_per_hour);
+            double WaveHeight = _adapter.WaveHeight.ToDouble(QUnitID.Length_Metres);
+            double WindSpeed = _adapter.WindSpeed.ToDouble(QUnitID.Speed_Kilometres_per_hour);
+            double Current = _adapter.TidalCurrent.ToDouble(QUnitID.Speed_Kilometres_per_hour);
             string SoilCondition = _adapter.SoilCondition.ToString();
 
             int Unit = 0;
@@ -899,9 +898,9 @@ namespace RalnoTo.Questor.Offshore {
             // factors. Each is looked up in the column given by Unit, which is the vessel group (1
             // to 7) plus the size type (1 to 4). For example, a semi-sub (3) with TypeTwo (2)
             // reads column 5. Different group and size pairs can therefore share a column.
-            double WaveFactor = this.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.GlobalMooring_WaveFactor, WaveHeight, EnvironmentalLookupCol, QUnitID.metre, Unit, QUnitID.inch);
-            WaveFactor = Math.Max(this.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.GlobalMooring_WindSpeedFactor, WindSpeed, EnvironmentalLookupCol, QUnitID.kilometre_per_hour, Unit, QUnitID.inch), WaveFactor);
-            WaveFactor = Math.Max(this.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.GlobalMooring_CurrentFactor, Current, EnvironmentalLookupCol, QUnitID.kilometre_per_hour, Unit, QUnitID.inch), WaveFactor);
+            double WaveFactor = this.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.GlobalMooring_WaveFactor, WaveHeight, EnvironmentalLookupCol, QUnitID.Length_Metres, Unit, QUnitID.Length_Inches);
+            WaveFactor = Math.Max(this.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.GlobalMooring_WindSpeedFactor, WindSpeed, EnvironmentalLookupCol, QUnitID.Speed_Kilometres_per_hour, Unit, QUnitID.Length_Inches), WaveFactor);
+            WaveFactor = Math.Max(this.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.GlobalMooring_CurrentFactor, Current, EnvironmentalLookupCol, QUnitID.Speed_Kilometres_per_hour, Unit, QUnitID.Length_Inches), WaveFactor);
 
             Double chainLength_m = 0.0;
             Double wirePETLength_m = 0.0;
@@ -931,7 +930,7 @@ namespace RalnoTo.Questor.Offshore {
             // apply.
             if (_adapter.IsNoMoorLinesLocked && _adapter.IsSizeOfChainLocked) {
                 //Both locked
-                refiledChainSize_inch = _adapter.SizeOfChain.ToDouble(QUnitID.inch);
+                refiledChainSize_inch = _adapter.SizeOfChain.ToDouble(QUnitID.Length_Inches);
                 refiledNoLines = _adapter.NumberOfLines.ToInt();
 
             }
@@ -949,7 +948,7 @@ namespace RalnoTo.Questor.Offshore {
             }
             else if (_adapter.IsSizeOfChainLocked) {
                 //ChainSize locked
-                refiledChainSize_inch = _adapter.SizeOfChain.ToDouble(QUnitID.inch);
+                refiledChainSize_inch = _adapter.SizeOfChain.ToDouble(QUnitID.Length_Inches);
                 // With the chain size fixed, the line count scales with the square of WaveFactor
                 // over the chain size and is rounded down. For example, 8 anchors, WaveFactor 4
                 // and a 5 inch chain give 8*0.64=5.12, so 5 lines. A result below the minimum is
@@ -1009,15 +1008,15 @@ namespace RalnoTo.Questor.Offshore {
             // The outputs are written and then read back so that the mass below uses the values as
             // the adapter stores them. The final outputs are written again further down.
             _adapter.NumberOfLines.Parse(refiledNoLines);
-            _adapter.MooringLine_ChainLength.Parse(vChainMooringLength_m, QUnitID.metre);
-            _adapter.MooringLine_WireLength.Parse(wireMooringLength_m, QUnitID.metre);
-            _adapter.MooringLine_RopeLength.Parse(polyesterMooringLength_m, QUnitID.metre);
-            _adapter.SizeOfChain.Parse(refiledChainSize_inch, QUnitID.inch);
+            _adapter.MooringLine_ChainLength.Parse(vChainMooringLength_m, QUnitID.Length_Metres);
+            _adapter.MooringLine_WireLength.Parse(wireMooringLength_m, QUnitID.Length_Metres);
+            _adapter.MooringLine_RopeLength.Parse(polyesterMooringLength_m, QUnitID.Length_Metres);
+            _adapter.SizeOfChain.Parse(refiledChainSize_inch, QUnitID.Length_Inches);
 
             // recalc everything
-            vChainMooringLength_m = _adapter.MooringLine_ChainLength.ToDouble(QUnitID.metre);
-            polyesterMooringLength_m = _adapter.MooringLine_RopeLength.ToDouble(QUnitID.metre);
-            wireMooringLength_m = _adapter.MooringLine_WireLength.ToDouble(QUnitID.metre);
+            vChainMooringLength_m = _adapter.MooringLine_ChainLength.ToDouble(QUnitID.Length_Metres);
+            polyesterMooringLength_m = _adapter.MooringLine_RopeLength.ToDouble(QUnitID.Length_Metres);
+            wireMooringLength_m = _adapter.MooringLine_WireLength.ToDouble(QUnitID.Length_Metres);
 
             double dLineWeight_tonnes = 0;
 
@@ -1030,10 +1029,10 @@ namespace RalnoTo.Questor.Offshore {
                 wireMooringLength_m = conversionObj.WireQuantity_metres;
                 polyesterMooringLength_m = conversionObj.PolyQuantity_metres;
 
-                dLineWeight_tonnes = TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_Chain, QUnitID.metre) *
+                dLineWeight_tonnes = TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_Chain, QUnitID.Length_Metres) *
                                     Math.Pow(conversionObj.ExistingChainSize_inches, 2) * 0.001 * conversionObj.ExistingTotalChainLength_metres;
                 if (mooringType == MoorLine_ChainWire) {
-                    dLineWeight_tonnes += TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_Wire, QUnitID.metre)
+                    dLineWeight_tonnes += TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_Wire, QUnitID.Length_Metres)
                                          * Math.Pow(conversionObj.ExistingChainSize_inches, 2) * 0.001 * conversionObj.ExistingTotalWireLength_metres;
                 }
             }
@@ -1055,14 +1054,14 @@ namespace RalnoTo.Questor.Offshore {
             // The linear mass per size from the table is multiplied by the diameter squared (or by
             // the rope diameter to the power 1.935) and by 0.001, which gives tonnes. For wire,
             // the chain diameter is used.
-            double dMaterialMass_tonnes = TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_Chain, QUnitID.metre) *
+            double dMaterialMass_tonnes = TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_Chain, QUnitID.Length_Metres) *
                                     Math.Pow(refiledChainSize_inch, 2) * 0.001 * vChainMooringLength_m;
             if (mooringType == MoorLine_ChainWire) {
-                dMaterialMass_tonnes += TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_Wire, QUnitID.metre) *
+                dMaterialMass_tonnes += TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_Wire, QUnitID.Length_Metres) *
                                     Math.Pow(refiledChainSize_inch, 2) * 0.001 * wireMooringLength_m;
             } 
             else {
-                dMaterialMass_tonnes += TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_PET, QUnitID.metre) *
+                dMaterialMass_tonnes += TechnicalGlobalDatabase.GetItem(DataItem.GlobalMaterial_LinearMassPerSize_PET, QUnitID.Length_Metres) *
                                     Math.Pow(sizeOfWirePET, 1.935) * 0.001 * polyesterMooringLength_m;
             }
 
@@ -1070,16 +1069,16 @@ namespace RalnoTo.Questor.Offshore {
             dLineWeight_tonnes += dMaterialMass_tonnes;
 
             // return the calculated values
-            _adapter.AnchorQuantity.Parse(dAnchorQuantity_klb, QUnitID.kilopound);
-            _adapter.SizeOfChain.Parse(refiledChainSize_inch, QUnitID.inch);
-            _adapter.SizeOfWirePET.Parse(sizeOfWirePET, QUnitID.inch);
+            _adapter.AnchorQuantity.Parse(dAnchorQuantity_klb, QUnitID.Mass_Kilopounds);
+            _adapter.SizeOfChain.Parse(refiledChainSize_inch, QUnitID.Length_Inches);
+            _adapter.SizeOfWirePET.Parse(sizeOfWirePET, QUnitID.Length_Inches);
             _adapter.NumberOfLines.Parse(refiledNoLines);
 
             SetMooringLineLengthOutputValues(vChainMooringLength_m, polyesterMooringLength_m, wireMooringLength_m);
 
 
             if (mooringType == MoorLine_Chain) {
-                _adapter.MooringTermination.Parse(0, QUnitID.dimensionless);
+                _adapter.MooringTermination.Parse(0, QUnitID.Dimensionless_Dimensionless);
             } else {
                 double mooringTermination = 0.0;
                 // Each line with a non-zero wire or rope section gets two terminations. Chain-only
@@ -1087,7 +1086,7 @@ namespace RalnoTo.Questor.Offshore {
                 if ((mooringType == MoorLine_ChainPoly && polyesterMooringLength_m > 0.0) || (mooringType == MoorLine_ChainWire && wireMooringLength_m > 0.0)) {
                     mooringTermination = refiledNoLines * 2;
                 }
-                _adapter.MooringTermination.Parse(mooringTermination, QUnitID.dimensionless);
+                _adapter.MooringTermination.Parse(mooringTermination, QUnitID.Dimensionless_Dimensionless);
             }
 
             _adapter.MooringWeight_tonnes = dMooringWeight_tonnes;
@@ -1097,7 +1096,7 @@ namespace RalnoTo.Questor.Offshore {
 
 
         private void SetMooringLineLengthOutputValues(double chainLength_m, double polyesterLength_m, double wireLength_m) {
-            _adapter.MooringLine_ChainLength.Parse(chainLength_m, QUnitID.metre);
+            _adapter.MooringLine_ChainLength.Parse(chainLength_m, QUnitID.Length_Metres);
             // Only the length field for the active line type keeps a value. The others are reset
             // to null, so that stale lengths are not shown.
             string MoorType = _adapter.MooringType.ToString().ToUpper();
@@ -1106,12 +1105,12 @@ namespace RalnoTo.Questor.Offshore {
                 _adapter.MooringLine_WireLength.ResetToNull();
             }
             else if (MoorType == MoorLine_ChainPoly.ToUpper()) {
-                _adapter.MooringLine_RopeLength.Parse(polyesterLength_m, QUnitID.metre);
+                _adapter.MooringLine_RopeLength.Parse(polyesterLength_m, QUnitID.Length_Metres);
                 _adapter.MooringLine_WireLength.ResetToNull();
             } 
             else if (MoorType == MoorLine_ChainWire.ToUpper()) {
                 _adapter.MooringLine_RopeLength.ResetToNull();
-                _adapter.MooringLine_WireLength.Parse(wireLength_m, QUnitID.metre);
+                _adapter.MooringLine_WireLength.Parse(wireLength_m, QUnitID.Length_Metres);
             }
         }
 
@@ -1127,8 +1126,8 @@ namespace RalnoTo.Questor.Offshore {
             QValue chainSizeValue = _adapter.SizeOfChain;
             // A locked chain size below the minimum of 2.5 inches is raised to it, so that it
             // stays within the allowable sizes.
-            if (chainSizeValue.IsLocked && chainSizeValue.ToDouble(QUnitID.inch) < 2.5) {
-                chainSizeValue.ForceParse(2.5, QUnitID.inch);
+            if (chainSizeValue.IsLocked && chainSizeValue.ToDouble(QUnitID.Length_Inches) < 2.5) {
+                chainSizeValue.ForceParse(2.5, QUnitID.Length_Inches);
             }
         }
         #endregion Implementation of IQTechnicalEngine

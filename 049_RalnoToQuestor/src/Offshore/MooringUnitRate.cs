@@ -18,7 +18,7 @@ namespace RalnoTo.Questor.Offshore
         /// </summary>
         public static double Chain(IMooringAdapter adapter, QUnitID unit, DBReader costDatabase)
         {
-            double diameter_in = adapter.SizeOfChain.ToDouble(CoreUnitDatabase.Option_UI_Component_OuterDiameter);
+            double diameter_in = adapter.SizeOfChain.ToDouble(QUnitID.Length_Inches);
             return GetMooringUnitRate(costDatabase, diameter_in, JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Diameter_Chain, JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Cost_Chain, unit);
         }
 
@@ -39,14 +39,14 @@ namespace RalnoTo.Questor.Offshore
             // would route every case to the else branch.
             if (adapter.MooringType.ToString() == "Chain & wire")
             {
-                diameter_in = adapter.SizeOfChain.ToDouble(CoreUnitDatabase.Option_UI_Component_OuterDiameter);
+                diameter_in = adapter.SizeOfChain.ToDouble(QUnitID.Length_Inches);
                 tableId_For_Diameter = JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Diameter_WireSwivel;
                 tableId_For_Cost = JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Cost_Wire_Inc_Swivel;
             }
 
             else
             {
-                diameter_in = adapter.SizeOfWirePET.ToDouble(CoreUnitDatabase.Option_UI_Component_OuterDiameter);
+                diameter_in = adapter.SizeOfWirePET.ToDouble(QUnitID.Length_Inches);
                 tableId_For_Diameter = JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Diameter_Wire;
                 tableId_For_Cost = JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Cost_Wire_Exc_Swivel;
             }
@@ -63,7 +63,7 @@ namespace RalnoTo.Questor.Offshore
         /// </summary>
         public static double Termination(IMooringAdapter adapter, DBReader costDatabase)
         {
-            double diameter_in = adapter.SizeOfChain.ToDouble(CoreUnitDatabase.Option_UI_Component_OuterDiameter);
+            double diameter_in = adapter.SizeOfChain.ToDouble(QUnitID.Length_Inches);
             return GetMooringUnitRate(costDatabase, diameter_in, JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Diameter_Chain, JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Cost_Termination, CoreUnitID.Unitless);
         }
 
@@ -78,7 +78,7 @@ namespace RalnoTo.Questor.Offshore
                 JetDBReader.Costs.TableId.TabMooringChainsMeta,
                 Diameter_in,
                 DiameterDataId,
-                CoreUnitDatabase.Option_UI_Component_OuterDiameter,
+                QUnitID.Length_Inches,
                 CostDataId,
                 PerUnitId);
         }
@@ -124,7 +124,7 @@ namespace RalnoTo.Questor.Offshore
                 double unitCost_perPiece = costDatabase.GetItem(dataItem, CoreUnitID.Unitless);
                 // Tonnes in one perMassUnit. For example, if perMassUnit is kg this is 1000, and a
                 // per-piece cost of 5000 becomes 5 per kg.
-                double conversionFactor_te_per_piece = CoreUnitDatabase.Convert(CoreUnitCategoryID.Weight, CoreUnitID.Weight__Te, perMassUnit, 1);
+                double conversionFactor_te_per_piece = CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, CoreUnitID.Weight__Te, perMassUnit, 1);
 
                 unitCost = unitCost_perPiece / conversionFactor_te_per_piece;
 

@@ -97,22 +97,22 @@ namespace RalnoTo.Questor.Offshore
             _costValueHandler.ResetQCostValues(this, () =>
             {
                 _qcvalRoot.Init(GetCostValueName("Total"), Alias, QCostValue.QCostValueType.Main);
-                _qcvalRoot.AddLineItem(GetCostValueName("Structure"), "Structure", QCostValue.QCostValueType.LineItem, QUnitCategoryID.QWeight);
-                _qcvalRoot.AddLineItem(GetCostValueName("Valve"), "Valve", QCostValue.QCostValueType.LineItem, QUnitCategoryID.Count);
-                _qcvalRoot.AddLineItem(GetCostValueName("ProtectionStructure"), "Protection structure", QCostValue.QCostValueType.LineItem, QUnitCategoryID.QWeight);
-                _qcvalRoot.AddLineItem(GetCostValueName("Mudmat"), "Mudmat", QCostValue.QCostValueType.LineItem, QUnitCategoryID.QWeight);
+                _qcvalRoot.AddLineItem(GetCostValueName("Structure"), "Structure", QCostValue.QCostValueType.LineItem, QUnitCategoryID.MassLarge);
+                _qcvalRoot.AddLineItem(GetCostValueName("Valve"), "Valve", QCostValue.QCostValueType.LineItem, QUnitCategoryID.Dimensionless);
+                _qcvalRoot.AddLineItem(GetCostValueName("ProtectionStructure"), "Protection structure", QCostValue.QCostValueType.LineItem, QUnitCategoryID.MassLarge);
+                _qcvalRoot.AddLineItem(GetCostValueName("Mudmat"), "Mudmat", QCostValue.QCostValueType.LineItem, QUnitCategoryID.MassLarge);
                 // The title is a placeholder; SetJumperTypeCostItemTitle replaces it with the
                 // jumper type.
-                _qcvalRoot.AddLineItem(GetCostValueName("JumperLength"), "[placeholder]", QCostValue.QCostValueType.LineItem, QUnitCategoryID.Length);
-                _qcvalRoot.AddLineItem(GetCostValueName("JumperConnectorCount"), "Jumper connectors", QCostValue.QCostValueType.LineItem, QUnitCategoryID.Count);
-                _qcvalRoot.AddLineItem(GetCostValueName("BendRestrictors"), "Bend restrictors", QCostValue.QCostValueType.LineItem, QUnitCategoryID.Length);
+                _qcvalRoot.AddLineItem(GetCostValueName("JumperLength"), "[placeholder]", QCostValue.QCostValueType.LineItem, QUnitCategoryID.LengthMedium);
+                _qcvalRoot.AddLineItem(GetCostValueName("JumperConnectorCount"), "Jumper connectors", QCostValue.QCostValueType.LineItem, QUnitCategoryID.Dimensionless);
+                _qcvalRoot.AddLineItem(GetCostValueName("BendRestrictors"), "Bend restrictors", QCostValue.QCostValueType.LineItem, QUnitCategoryID.LengthMedium);
 
                 // The EHTF item exists only when the adapter includes EHTF costs. Its calculations
                 // still stay registered, and each of them returns zero when the costs are
                 // excluded.
                 if (Adapter.IncludeEhtfCosts)
                 {
-                    _qcvalRoot.AddLineItem(GetCostValueName("EhtfActiveAccessories"), "EHTF active PLET accessories", QCostValue.QCostValueType.LineItem, QUnitCategoryID.QWeight).RoundToDP = 1;
+                    _qcvalRoot.AddLineItem(GetCostValueName("EhtfActiveAccessories"), "EHTF active PLET accessories", QCostValue.QCostValueType.LineItem, QUnitCategoryID.MassLarge).RoundToDP = 1;
                 }
             });
         }
@@ -187,13 +187,13 @@ namespace RalnoTo.Questor.Offshore
         /// </summary>
         private double GetMassUnitRate(DataItem fabricationDataMhrPerMass, DataItem labourDataCostPerMhr, DataItem materialDataCostPerMass, QUnitID resultUnit)
         {
-            double fabricationMhrPerKg = CostDatabase.GetItem(fabricationDataMhrPerMass, QUnitID.MhrPerKg);
-            double fabricationCostPerKg_ = CostDatabase.GetItem(labourDataCostPerMhr, QUnitID.UsdPerMhr);
+            double fabricationMhrPerKg = CostDatabase.GetItem(fabricationDataMhrPerMass, QUnitID.Man_time_per_mass_Man_hours_per_kilogram);
+            double fabricationCostPerKg_ = CostDatabase.GetItem(labourDataCostPerMhr, QUnitID.Man_time_Man_hours);
 
             double fabricationCostPerKg = fabricationMhrPerKg * fabricationCostPerKg_;
             // The product is in USD per kg; it is converted to a rate per resultUnit so it can be
             // added to the material rate, which is already fetched in that unit.
-            fabricationCostPerKg = CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.UnitRate_UsdPerKg, QUnitID.Kg, resultUnit, fabricationCostPerKg);
+            fabricationCostPerKg = CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Mass, QUnitID.Mass_Kilograms, resultUnit, fabricationCostPerKg);
 
             double matrialCostPerKg = CostDatabase.GetItem(materialDataCostPerMass, resultUnit);
 
@@ -218,10 +218,10 @@ namespace RalnoTo.Questor.Offshore
             // The pressure rating picks the 150, 300, 600 or 900 class column of the weight table.
             // The diameter in inches selects the row.
             TabPletWeight pressureRatingColumn = _qPropTE[PropertyName.PressureRating].SelectDesignPressureDataColumn(TabPletWeight.P150Mawp, TabPletWeight.P300Mawp, TabPletWeight.P600Mawp, TabPletWeight.P900Mawp);
-            double valveWeight = TechnicalGlobalDatabase.GetItemFromTable(DataItem.PletValveWeight, Adapter.PipelineDiameter_in, TabPletWeight.PipelineInDiam, QUnitID.InD, pressureRatingColumn, resultUnit);
+            double valveWeight = TechnicalGlobalDatabase.GetItemFromTable(DataItem.PletValveWeight, Adapter.PipelineDiameter_in, TabPletWeight.PipelineInDiam, QUnitID.Length_Inches, pressureRatingColumn, resultUnit);
             // The valve weight is per valve and is multiplied by the Valve line item quantity,
             // which is Count when a valve is selected and zero otherwise.
-            double valveCount = QCostValue.ReturnQCostValue(_qcvalRoot, GetCostValueName(CostValue.Valve)).ToDoubleQuantity(QUnitID.None);
+            double valveCount = QCostValue.ReturnQCostValue(_qcvalRoot, GetCostValueName(CostValue.Valve)).ToDoubleQuantity(QUnitID.Dimensionless_Dimensionless);
             return valveWeight * valveCount;
         }
 
@@ -377,12 +377,12 @@ namespace RalnoTo.Questor.Offshore
                 // both cases.
                 if (Adapter.UseSpecificDesignPressure)
                 {
-                    pressureRatingProp.Parse(Adapter.DesignPressure_psig, QUnitID.Psig);
+                    pressureRatingProp.Parse(Adapter.DesignPressure_psig, QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
                 }
                 else
                 {
                     double designPressurePsi = DesignPressure.CalculateDesignPressurePsig(Adapter.MaximumPipelinePressure_bara);
-                    pressureRatingProp.Parse(designPressurePsi, QUnitID.Psig);
+                    pressureRatingProp.Parse(designPressurePsi, QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
                 }
             }
             else
@@ -409,7 +409,7 @@ namespace RalnoTo.Questor.Offshore
                 }
                 else
                 {
-                    double waterDepthLimit_m = TechnicalDatabase.GetItem(DataItem.ThresholdWaterDepthForTrawlerProtection, QUnitID.M);
+                    double waterDepthLimit_m = TechnicalDatabase.GetItem(DataItem.ThresholdWaterDepthForTrawlerProtection, QUnitID.Length_Metres);
                     trawlerProtectionNeeded = Adapter.WaterDepth_m <= waterDepthLimit_m;
                 }
                 trawlerProtectionProp.Parse(trawlerProtectionNeeded);
@@ -454,7 +454,7 @@ namespace RalnoTo.Questor.Offshore
 
             // The structure weight is read from the PletValveWeight table using its
             // structure-weight column, then multiplied by Count.
-            return TechnicalGlobalDatabase.GetItemFromTable(DataItem.PletValveWeight, Adapter.PipelineDiameter_in, TabPletWeight.PipelineInDiam, QUnitID.InD, TabPletWeight.PletStructureWeight, args.RequiredUnit) * Count;
+            return TechnicalGlobalDatabase.GetItemFromTable(DataItem.PletValveWeight, Adapter.PipelineDiameter_in, TabPletWeight.PipelineInDiam, QUnitID.Length_Inches, TabPletWeight.PletStructureWeight, args.RequiredUnit) * Count;
         }
 
         private double CostQuantityValve(CostCalculationArgs args)
@@ -525,7 +525,7 @@ namespace RalnoTo.Questor.Offshore
 
             // A fixed 80 m jumper per PLET, converted to the required length unit.
             double jumperLength_m = 80.0;
-            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Length).Convert(QUnitID.M, args.RequiredUnit, jumperLength_m) * Count;
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).Convert(QUnitID.Length_Metres, args.RequiredUnit, jumperLength_m) * Count;
         }
 
         private double CostQuantityJumperConnectorCount(CostCalculationArgs args)
@@ -547,7 +547,7 @@ namespace RalnoTo.Questor.Offshore
             double bendRestrictionLength_mm = 0.0;
             if (Jumper == JumperType.Flexible)
             {
-                bendRestrictionLength_mm = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.M, args.RequiredUnit, 10.0);
+                bendRestrictionLength_mm = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, args.RequiredUnit, 10.0);
             }
 
             return bendRestrictionLength_mm;
@@ -567,11 +567,11 @@ namespace RalnoTo.Questor.Offshore
             // The structure quantity comes from the cost sheet, not from the table, so edits made
             // on the sheet feed into the EHTF quantity.
             double structureQuantity = _costValueHandler.GetQuantityFromCostSheet(GetCostValueName(CostValue.Structure), args.RequiredUnit);
-            double unitsPerKg = CoreUnitDatabase.Convert(QUnitCategoryID.QWeight, QUnitID.Kg, args.RequiredUnit, 4.0);
+            double unitsPerKg = CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms, args.RequiredUnit, 4.0);
             // The valve count is rounded and turned into a weight at 4 kg per valve. For example,
             // 2 PLETs with valves give 2 × 4 = 8 kg, which is added to the structure weight before
             // the 10% factor.
-            double valveQuantity = Maths.Round(_costValueHandler.GetQuantityFromCostSheet(GetCostValueName(CostValue.Valve), QUnitID.None)) * unitsPerKg;
+            double valveQuantity = Maths.Round(_costValueHandler.GetQuantityFromCostSheet(GetCostValueName(CostValue.Valve), QUnitID.Dimensionless_Dimensionless)) * unitsPerKg;
             double netQuantity = structureQuantity + valveQuantity;
             return 0.1 * netQuantity;
         }
@@ -609,7 +609,7 @@ namespace RalnoTo.Questor.Offshore
             
             TabPLETValveCost pressureRating = _qPropTE[PropertyName.PressureRating].SelectDesignPressureDataColumn<TabPLETValveCost>(TabPLETValveCost.P150MaxOpPressure, TabPLETValveCost.P300MaxOpPressure, TabPLETValveCost.P600MaxOpPressure, TabPLETValveCost.P900MaxOpPressure);
 
-            double valveCost = CostDatabase.GetItemFromTable(DataItem.PLETValveCost, Adapter.PipelineDiameter_in, TabPLETValveCost.PipelineSize, QUnitID.InD, pressureRating, args.RequiredUnit);
+            double valveCost = CostDatabase.GetItemFromTable(DataItem.PLETValveCost, Adapter.PipelineDiameter_in, TabPLETValveCost.PipelineSize, QUnitID.Length_Inches, pressureRating, args.RequiredUnit);
             double materialCost = GetMaterialCostFactor(Adapter.PipelineMaterial);
             return valveCost * materialCost;
         }
@@ -677,7 +677,7 @@ namespace RalnoTo.Questor.Offshore
             }
 
             TabConnectorsCost pressureRating = _qPropTE[PropertyName.PressureRating].SelectDesignPressureDataColumn(TabConnectorsCost.P150MaxOpPressure, TabConnectorsCost.P300MaxOpPressure, TabConnectorsCost.P600MaxOpPressure, TabConnectorsCost.P900MaxOpPressure);
-            return CostDatabase.GetItemFromTable(DataItem.ConnectorCost, Adapter.PipelineDiameter_in, TabConnectorsCost.PipelineSize, QUnitID.InD, pressureRating, args.RequiredUnit);
+            return CostDatabase.GetItemFromTable(DataItem.ConnectorCost, Adapter.PipelineDiameter_in, TabConnectorsCost.PipelineSize, QUnitID.Length_Inches, pressureRating, args.RequiredUnit);
         }
 
         private double CostUnitRateBendRestrictor(CostCalculationArgs args)

@@ -15,7 +15,7 @@ namespace RalnoTo.Questor.Offshore
         /// </summary>
         public static double UnitRate(DBReader offshoreCostData, Core.QValue qvalDesignPressure, double diameterInch, Core.QUnitID unitRatePerLengthUnitId)
         {
-            var designPressurePsig = qvalDesignPressure.ToDouble(Core.CoreUnitDatabase.Option_WI_FL_PL_TEMP_PressSetup_Pressure);
+            var designPressurePsig = qvalDesignPressure.ToDouble(Core.QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
 
             return UnitRate(offshoreCostData, designPressurePsig, diameterInch, unitRatePerLengthUnitId);
         }
@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Offshore
                 table,
                 diameterInch,
                 JetDBReader.Costs.TabSSPletJumperRigid.OptionPriceRigidPIP,
-                Core.CoreUnitDatabase.Option_UI_Component_OuterDiameter,
+                Core.QUnitID.Length_Inches,
                 designPressureDataColumn,
                 unitRatePerLengthUnitId);
         }

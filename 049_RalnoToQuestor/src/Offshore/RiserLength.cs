@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Offshore
 		{
 			// The allowance is read from the technical data store in metres on every call. Steel
 			// fixed, retrofit and top tension risers all get the same allowance.
-			double requiredAdditionalRiserLength_m = DataAccess.JetDBReader.Technical.GetItem(DataAccess.DataItem.RiserLengthAdditional, Core.QUnitID.Metre);
+			double requiredAdditionalRiserLength_m = DataAccess.JetDBReader.Technical.GetItem(DataAccess.DataItem.RiserLengthAdditional, Core.QUnitID.Length_Metres);
 
 			return waterDepth_m + requiredAdditionalRiserLength_m;
 		}

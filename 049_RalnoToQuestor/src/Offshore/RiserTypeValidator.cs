@@ -29,7 +29,7 @@ namespace RalnoTo.Questor.Offshore
       {
         if (IsSteelCatenaryRiser(e.QValueToValidate))
         {
-          double waterDepth = _waterDepthQValue.ToDouble(QUnitID.Feet);
+          double waterDepth = _waterDepthQValue.ToDouble(QUnitID.Length_Feet);
           QUnit qUnit = _waterDepthQValue.QUnit;
           // Depth is read in feet so the fixed limits below apply whatever unit the user entered.
           // The branch order matters: an error bound is tested before the warning bound on the
@@ -38,58 +38,58 @@ namespace RalnoTo.Questor.Offshore
           {
             // The limit is converted back to the user's unit only for the message. In metres, 40
             // ft shows as 12.192 m.
-            double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 40.0);
+            double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, qUnit.ID, 40.0);
             e.StatusLevel = QValueStatusLevel.Critical;
             e.StatusText = string.Format("Water depth must be deeper than {0} {1} for a steel catenary riser",
               Maths.Round(minWaterDepth, precision), qUnit.Abbr);
           }
           else if (waterDepth < 400)
           {
-            double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 400.0);
+            double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, qUnit.ID, 400.0);
             e.StatusLevel = QValueStatusLevel.Warning;
             e.StatusText = string.Format("Steel catenary risers are typically not used in water depths less than {0} {1}", Maths.Round(minWaterDepth, precision), qUnit.Abbr);
           }
           else if (waterDepth >= 6000)
           {
-            double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 6000.0);
+            double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, qUnit.ID, 6000.0);
             e.StatusLevel = QValueStatusLevel.Critical;
             e.StatusText = string.Format("Water depth must be less than {0} {1} for a steel catenary riser",
               Maths.Round(maxWaterDepth, precision), qUnit.Abbr);
           }
           else if (waterDepth > 2500)
           {
-            double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 2500.0);
+            double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, qUnit.ID, 2500.0);
             e.StatusLevel = QValueStatusLevel.Warning;
             e.StatusText = string.Format("Steel catenary risers are typically not used in water depths greater than {0} {1}", Maths.Round(maxWaterDepth, precision), qUnit.Abbr);
           }
         }
         else if (IsSteelLazyWaveRiser(e.QValueToValidate))
         {
-          double waterDepth = _waterDepthQValue.ToDouble(QUnitID.Feet);
+          double waterDepth = _waterDepthQValue.ToDouble(QUnitID.Length_Feet);
           QUnit qUnit = _waterDepthQValue.QUnit;
           if (waterDepth <= 40)
           {
-            double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 40.0);
+            double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, qUnit.ID, 40.0);
             e.StatusLevel = QValueStatusLevel.Critical;
             e.StatusText = string.Format("Water depth must be deeper than {0} {1} for a steel lazy wave riser",
               Maths.Round(minWaterDepth, precision), qUnit.Abbr);
           }
           else if (waterDepth < 400)
           {
-            double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 400.0);
+            double minWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, qUnit.ID, 400.0);
             e.StatusLevel = QValueStatusLevel.Warning;
             e.StatusText = string.Format("Steel lazy wave risers are typically not used in water depths less than {0} {1}", Maths.Round(minWaterDepth, precision), qUnit.Abbr);
           }
           else if (waterDepth >= 6000)
           {
-            double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 6000.0);
+            double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, qUnit.ID, 6000.0);
             e.StatusLevel = QValueStatusLevel.Critical;
             e.StatusText = string.Format("Water depth must be less than {0} {1} for a steel lazy wave riser",
               Maths.Round(maxWaterDepth, precision), qUnit.Abbr);
           }
           else if (waterDepth > 2500)
           {
-            double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Feet, qUnit.ID, 2500.0);
+            double maxWaterDepth = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, qUnit.ID, 2500.0);
             e.StatusLevel = QValueStatusLevel.Warning;
             e.StatusText = string.Format("Steel lazy wave risers are typically not used in water depths greater than {0} {1}", Maths.Round(maxWaterDepth, precision), qUnit.Abbr);
           }

@@ -85,9 +85,9 @@ namespace RalnoTo.Questor.Offshore
             }
             else
             {
-                var dRegionalDistance_miles = JetDBReader.Technical.GetItem(Adapter.RegionalDistance, QUnitID.miles);
+                var dRegionalDistance_miles = JetDBReader.Technical.GetItem(Adapter.RegionalDistance, QUnitID.Length_Miles);
 
-                value.Parse(dRegionalDistance_miles, QUnitID.miles);
+                value.Parse(dRegionalDistance_miles, QUnitID.Length_Miles);
             }
             return new QValueList(value);
         }
@@ -142,7 +142,7 @@ namespace RalnoTo.Questor.Offshore
                         string.Format("Unknown substructure transport method: Method - {0}", Method));
             }
 
-            double transportDistance_miles = Adapter.TransportDistanceProperty.ToDouble(QUnitID.miles);
+            double transportDistance_miles = Adapter.TransportDistanceProperty.ToDouble(QUnitID.Length_Miles);
             if (transportDistance_miles > 0 && transportTimePerKnot_dayPerKnot > 0)
             {
                 double transportTimePerKnot_days = transportDistance_miles / transportTimePerKnot_dayPerKnot;
@@ -264,23 +264,23 @@ namespace RalnoTo.Questor.Offshore
                     break;
                 case SubstructureTransportMethod.CargoBargeTow:
                     transportTimeMobDemob_days = JetDBReader.Technical
-                    .GetItem(DataItem.CargoBargeTransportTimeMobDemob_day, QUnitID.cost_day);
+                    .GetItem(DataItem.CargoBargeTransportTimeMobDemob_day, QUnitID.Time_Days);
                     break;
                 case SubstructureTransportMethod.OceanBargeTow:
                     transportTimeMobDemob_days = JetDBReader.Technical
-                    .GetItem(DataItem.BargeTowTransportTimeMobDemob_day, QUnitID.cost_day);
+                    .GetItem(DataItem.BargeTowTransportTimeMobDemob_day, QUnitID.Time_Days);
                     break;
                 case SubstructureTransportMethod.SemiSubHTV:
                     transportTimeMobDemob_days = JetDBReader.Technical
-                    .GetItem(DataItem.SemiSubHTVTransportTimeMobDemob_day, QUnitID.cost_day);
+                    .GetItem(DataItem.SemiSubHTVTransportTimeMobDemob_day, QUnitID.Time_Days);
                     break;
                 case SubstructureTransportMethod.SelfPropelled:
                     transportTimeMobDemob_days = JetDBReader.Technical
-                    .GetItem(DataItem.SelfPropelledTransportTimeMobDemob_day, QUnitID.cost_day);
+                    .GetItem(DataItem.SelfPropelledTransportTimeMobDemob_day, QUnitID.Time_Days);
                     break;
                 case SubstructureTransportMethod.WetTow:
                     transportTimeMobDemob_days = JetDBReader.Technical
-                    .GetItem(DataItem.WetTowTransportTimeMobDemob_day, QUnitID.cost_day);
+                    .GetItem(DataItem.WetTowTransportTimeMobDemob_day, QUnitID.Time_Days);
                     break;
                 default:
                     throw new InvalidOperationException(

@@ -124,38 +124,38 @@ namespace RalnoTo.Questor.Offshore
 			{
 				defaultLayVessel = LinePipeLayVessel.ReelShipSteel;
 			}
-			else if ((diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayMaxDiameterInches, QUnitID.Inch) &&
-				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayMaxWaterDepthM, QUnitID.Metre))
+			else if ((diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayMaxDiameterInches, QUnitID.Length_Inches) &&
+				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayMaxWaterDepthM, QUnitID.Length_Metres))
 				||
-				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxDiameterInches, QUnitID.Inch) &&
-				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxWaterDepthM, QUnitID.Metre))
+				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxDiameterInches, QUnitID.Length_Inches) &&
+				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxWaterDepthM, QUnitID.Length_Metres))
 				||
-				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxDiameterInches, QUnitID.Inch) &&
-				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxWaterDepthM, QUnitID.Metre)))
+				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxDiameterInches, QUnitID.Length_Inches) &&
+				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxWaterDepthM, QUnitID.Length_Metres)))
 			{
 				defaultLayVessel = LinePipeLayVessel.SLay;
 			}
-			else if ((diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxDiameterInches2, QUnitID.Inch) &&
-				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxWaterDepthM2, QUnitID.Metre))
+			else if ((diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxDiameterInches2, QUnitID.Length_Inches) &&
+				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxWaterDepthM2, QUnitID.Length_Metres))
 				||
-				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxDiameterInches2, QUnitID.Inch) &&
-				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxWaterDepthM2, QUnitID.Metre)))
+				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxDiameterInches2, QUnitID.Length_Inches) &&
+				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxWaterDepthM2, QUnitID.Length_Metres)))
 			{
 				defaultLayVessel = LinePipeLayVessel.SLayDP;
 			}
-			else if ((diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxDiameterInches3, QUnitID.Inch) &&
-				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxWaterDepthM3, QUnitID.Metre))
+			else if ((diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxDiameterInches3, QUnitID.Length_Inches) &&
+				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSLayDPMaxWaterDepthM3, QUnitID.Length_Metres))
 				||
-				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxDiameterInches3, QUnitID.Inch) &&
-				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxWaterDepthM3, QUnitID.Metre)))
+				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxDiameterInches3, QUnitID.Length_Inches) &&
+				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselJLayMaxWaterDepthM3, QUnitID.Length_Metres)))
 			{
 				defaultLayVessel = LinePipeLayVessel.JLay;
 			}
-			else if ((diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSolitaireMaxDiameterInches, QUnitID.Inch) &&
-				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSolitaireMaxWaterDepthM, QUnitID.Metre))
+			else if ((diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSolitaireMaxDiameterInches, QUnitID.Length_Inches) &&
+				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSolitaireMaxWaterDepthM, QUnitID.Length_Metres))
 				||
-				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSolitaireMaxDiameterInches2, QUnitID.Inch) &&
-				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSolitaireMaxWaterDepthM2, QUnitID.Metre)))
+				(diameterInches <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSolitaireMaxDiameterInches2, QUnitID.Length_Inches) &&
+				waterDepthM <= _technicalGlobalDatabase.GetItem(DataItem.LayVesselSolitaireMaxWaterDepthM2, QUnitID.Length_Metres)))
 			{
 				defaultLayVessel = LinePipeLayVessel.Solitaire;
 			}
@@ -207,8 +207,8 @@ namespace RalnoTo.Questor.Offshore
 						break;
 				}
 
-				var reelShipMaxDiameterInches = _technicalGlobalDatabase.GetItem(diameterInchesMax, QUnitID.Inch);
-				var reelShipMaxLengthKm = _technicalGlobalDatabase.GetItem(lengthKmMax, QUnitID.Kilometre);
+				var reelShipMaxDiameterInches = _technicalGlobalDatabase.GetItem(diameterInchesMax, QUnitID.Length_Inches);
+				var reelShipMaxLengthKm = _technicalGlobalDatabase.GetItem(lengthKmMax, QUnitID.Length_Kilometres);
 
 				// Once a diameter fits, the result depends only on that pair's length limit; later
 				// pairs with longer limits are never consulted. Example: if pair one allows 12 in

@@ -48,14 +48,14 @@ namespace RalnoTo.Questor.Offshore
                 // The length is converted to km because the inch-to-mm factor on the diameter
                 // needs km to give m2: 1 in x 25.4 mm/in x 1 km = 25.4 m2.
                 double riserInLength_km = CoreUnitDatabase.Convert(
-                    CoreUnitCategoryID.Distance_Km,
-                    QUnitID.m,
-                    QUnitID.km,
+                    CoreUnitCategoryID.Length,
+                    QUnitID.Length_Metres,
+                    QUnitID.Length_Kilometres,
                     riserLength_m);
                 // Lateral surface area pi x OD x length; a 10 in riser 2 km long gives pi x 254 x
                 // 2, about 1596 m2.
                 double riserSurfaceArea_m2 = PI * (outerDiameter_in * 25.4 * riserInLength_km);
-                double massOfAnode_kg_m2 = Technical.GetItem(DataItem.RiserAnodeMassPerSqM_kg_m2, QUnitID.kg_m2);
+                double massOfAnode_kg_m2 = Technical.GetItem(DataItem.RiserAnodeMassPerSqM_kg_m2, QUnitID.Weight_per_area_Kilograms_per_square_metre);
                 // The stored item is divided into the area, so a zero table value gives infinity.
                 weightOfAnode_Kg = riserSurfaceArea_m2 / massOfAnode_kg_m2;
             }
@@ -300,7 +300,7 @@ namespace RalnoTo.Questor.Offshore
             double pipCarrierPipeOutsideDiameter_m = isPipCarrierInsulation
                 ? PipelineSizing.GetActualODFromNominal(
                     pipCarrierPipeNominalDiameter_in,
-                    QUnitID.in_) * 0.0254
+                    QUnitID.Length_Inches) * 0.0254
                 : 0;
 
             double wetPUFoamThickness_m = isRiserPuFoamInsulation
@@ -384,12 +384,12 @@ namespace RalnoTo.Questor.Offshore
             double hodLength_m = RiserLength.CalculateBuoyancyModuleLengthM();
             string odString = UnitHandler.ValueInDefaultUnitDisplayString(
                 Round(buoyancyModuleOutsideDiameter_m, 2),
-                QUnitID.m,
-                QUnitCategoryID.Distance_Long);
+                QUnitID.Length_Metres,
+                QUnitCategoryID.LengthMedium);
             string lengthString = UnitHandler.ValueInDefaultUnitDisplayString(
                 Round(hodLength_m, 2),
-                QUnitID.m,
-                QUnitCategoryID.Distance_Long);
+                QUnitID.Length_Metres,
+                QUnitCategoryID.LengthMedium);
             return $"Distributed buoyancy modules (OD = {odString} x L = {lengthString})";
         }
 

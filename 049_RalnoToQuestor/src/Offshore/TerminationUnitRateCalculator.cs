@@ -53,8 +53,8 @@ namespace RalnoTo.Questor.Offshore
             // The nominal diameter string is formatted with the Currency category, while the wall
             // thickness below uses LinePipeDiameter. Any change of category changes the displayed
             // unit text.
-            string nominalRiserDiameterString = UnitHandler.ValueInDefaultUnitDisplayString(nominalRiserDiameter_in, QUnitID.in_, QUnitCategoryID.Currency);
-            string wallThicknessString = UnitHandler.ValueInDefaultUnitDisplayString(wallThickness_in, QUnitID.in_, QUnitCategoryID.LinePipeDiameter);
+            string nominalRiserDiameterString = UnitHandler.ValueInDefaultUnitDisplayString(nominalRiserDiameter_in, QUnitID.Length_Inches, QUnitCategoryID.LengthShort);
+            string wallThicknessString = UnitHandler.ValueInDefaultUnitDisplayString(wallThickness_in, QUnitID.Length_Inches, QUnitCategoryID.PipelineDiameter);
             string materialDescription = MaterialTypeStringEn(riserMaterial);
             string displayName = GenerateRigidLinePipeDisplayString(terminationTypeSpecific, nominalRiserDiameterString, wallThicknessString, materialDescription);
             costValueHandler.SetDisplayName(costValueName, displayName);
@@ -87,10 +87,10 @@ namespace RalnoTo.Questor.Offshore
                 // The database rate is fetched per metre and then converted to the requested
                 // length unit, so the conversion must run before rounding.
                 double flexibleRiserLinePipeUnitRate = FlexibleFlowlineCosts.FlexibleRiserUnitRate(JetDBReader.Cost, designPressure_psig,
-                                                                                                   nominalRiserDiameter_in, QUnitID.mtr);
+                                                                                                   nominalRiserDiameter_in, QUnitID.Length_Metres);
 
-                double flexiblePipeRateInDisplayUnits = CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Rate, QUnitID.mtr, riserLinePipeLengthUnitId, flexibleRiserLinePipeUnitRate);
-                string nominalRiserDiameterString = UnitHandler.ValueInDefaultUnitDisplayString(nominalRiserDiameter_in, QUnitID.in_, QUnitCategoryID.Currency);
+                double flexiblePipeRateInDisplayUnits = CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Length, QUnitID.Length_Metres, riserLinePipeLengthUnitId, flexibleRiserLinePipeUnitRate);
+                string nominalRiserDiameterString = UnitHandler.ValueInDefaultUnitDisplayString(nominalRiserDiameter_in, QUnitID.Length_Inches, QUnitCategoryID.LengthShort);
                 string displayString = GenerateFlexibleLinePipeDisplayString(terminationTypeSpecific, nominalRiserDiameterString);
                 costValueHandler.SetDisplayName(costValueName, displayString);
 
@@ -140,7 +140,7 @@ namespace RalnoTo.Questor.Offshore
                 // The table is keyed on module outer diameter, but the riser nominal diameter is
                 // passed as the key. The result is rounded to whole units.
                 return Maths.Round(JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pipRiserBuoyancyModulesDistributedCost, riserNominalDiameter_in,
-                                                                     TabRiserBuoyancyModules.OuterDiameter, QUnitID.in_,
+                                                                     TabRiserBuoyancyModules.OuterDiameter, QUnitID.Length_Inches,
                                                                      TabRiserBuoyancyModules.UnitRate, requiredUnitId), 0);
             }
             return 0.0;
@@ -164,7 +164,7 @@ namespace RalnoTo.Questor.Offshore
             // Nominal size is mapped to the actual outside diameter first, then turned into metres
             // with 0.0254 m per inch, so all areas below come out in square metres. For example,
             // an actual OD of 10.75 in gives 0.27305 m.
-            double riserODinMeters = PipelineSizing.GetActualODFromNominal(riserNominalDiameter_in, QUnitID.in_) * 0.0254;
+            double riserODinMeters = PipelineSizing.GetActualODFromNominal(riserNominalDiameter_in, QUnitID.Length_Inches) * 0.0254;
             double riserCrossSectionalArea = Math.PI * Math.Pow(riserODinMeters / 2.0, 2.0);
             double bmODinMeters = buoyancyModuleOutsideDiameter_in * 0.0254;
 
@@ -185,7 +185,7 @@ namespace RalnoTo.Questor.Offshore
 
             double pipCarrierPipeWallThicknessMeters = pipSelected ? pipCarrierPipeWallThickness_mm / 1000.0 : 0;
 
-            double pipCarrierPipeODinMeters = pipSelected ? PipelineSizing.GetActualODFromNominal(pipCarrierPipeNominalDiameter_in, QUnitID.in_) * 0.0254 : 0;
+            double pipCarrierPipeODinMeters = pipSelected ? PipelineSizing.GetActualODFromNominal(pipCarrierPipeNominalDiameter_in, QUnitID.Length_Inches) * 0.0254 : 0;
 
             // When the carrier pipe is not selected, both terms here are zero, so the inner
             // diameter is 0 and adds no area.
@@ -292,7 +292,7 @@ namespace RalnoTo.Questor.Offshore
                 // arguments are table column identifiers, and the strake lookup below shares the
                 // same key column.
                 return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameter, riserNominalDiameter_in, 312361,
-                                                         QUnitID.in_, 313361, clampLengthUnitId);
+                                                         QUnitID.Length_Inches, 313361, clampLengthUnitId);
             }
             return 0.0;
         }
@@ -300,7 +300,7 @@ namespace RalnoTo.Questor.Offshore
         public static double CalculateRiserStrakesUnitRate(double riserNominalDiameter_in, QUnitID strakeLengthUnitId)
         {
             return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameter, riserNominalDiameter_in, 312361, 
-                                                     QUnitID.in_, 314361, strakeLengthUnitId);
+                                                     QUnitID.Length_Inches, 314361, strakeLengthUnitId);
         }
 
         public static double CalculateRiserBuoyancyUnitRate()
@@ -346,9 +346,9 @@ namespace RalnoTo.Questor.Offshore
             double sizeingFactor = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                                      riserNominalDiameter_in,
                                                                      311961,
-                                                                     QUnitID.in_,
+                                                                     QUnitID.Length_Inches,
                                                                      307137,
-                                                                     QUnitID.Undefined);
+                                                                     QUnitID.Dimensionless_Dimensionless);
 
             // Base cost times size factor. For example, a base of 100000 with a factor of 1.5
             // gives 150000.
@@ -362,9 +362,9 @@ namespace RalnoTo.Questor.Offshore
             return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                      riserNominalDiameter_in,
                                                      311961,
-                                                     QUnitID.in_,
+                                                     QUnitID.Length_Inches,
                                                      307167,
-                                                     QUnitID.Undefined);
+                                                     QUnitID.Dimensionless_Dimensionless);
         }
 
         public static double CalculateRiserUpperAssemblyUnitRate(Material riserMaterial, double riserNominalDiameter_in)
@@ -400,9 +400,9 @@ namespace RalnoTo.Questor.Offshore
             double sizeingFactor = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                                      riserNominalDiameter_in,
                                                                      311961,
-                                                                     QUnitID.in_,
+                                                                     QUnitID.Length_Inches,
                                                                      307287,
-                                                                     QUnitID.Undefined);
+                                                                     QUnitID.Dimensionless_Dimensionless);
 
             return riserUpperAssemblyBaseCost * sizeingFactor;
         }
@@ -462,9 +462,9 @@ namespace RalnoTo.Questor.Offshore
             double sizeingFactor = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                                      riserNominalDiameter_in,
                                                                      311961,
-                                                                     QUnitID.in_,
+                                                                     QUnitID.Length_Inches,
                                                                      307197,
-                                                                     QUnitID.Undefined);
+                                                                     QUnitID.Dimensionless_Dimensionless);
 
             return lowerAssemblyBaseCost * sizeingFactor;
         }
@@ -504,9 +504,9 @@ namespace RalnoTo.Questor.Offshore
             double sizeingFactor = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                                      riserNominalDiameter_in,
                                                                      311961,
-                                                                     QUnitID.in_,
+                                                                     QUnitID.Length_Inches,
                                                                      307317,
-                                                                     QUnitID.Undefined);
+                                                                     QUnitID.Dimensionless_Dimensionless);
 
             return lowerAssemblyBaseCost * sizeingFactor;
         }
@@ -536,9 +536,9 @@ namespace RalnoTo.Questor.Offshore
                 return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                          riserNominalDiameter_in,
                                                          311961,
-                                                         QUnitID.in_,
+                                                         QUnitID.Length_Inches,
                                                          costDataItemTablePhrase,
-                                                         QUnitID.Undefined);
+                                                         QUnitID.Dimensionless_Dimensionless);
             }
             return 0;
         }
@@ -546,7 +546,7 @@ namespace RalnoTo.Questor.Offshore
         public static double CalculateRiserSystemsUnitRate(TerminationTypeSpecific terminationTypeSpecific, double nominalRiserDiameter_in)
         {
             return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivCost_pipRiserDiameter, nominalRiserDiameter_in, 308108,
-                                                     QUnitID.in_, 310108, QUnitID.Undefined);
+                                                     QUnitID.Length_Inches, 310108, QUnitID.Dimensionless_Dimensionless);
         }
 
         public static double CalculateSpoolsFlangesAndFittingsUnitRate(TerminationTypeGeneral terminationTypeGeneral, double riserNominalDiameter_in,
@@ -598,9 +598,9 @@ namespace RalnoTo.Questor.Offshore
             // database.
             double spoolsFlangesAndFittingsUnitRate = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivSpoolsFlangesAndFittingsDiameterTable,
                                                                                         riserNominalDiameter_in,
-                                                                                        dataItemFieldToLookupForSpoolFlangeAndFittingsMaterialCost, QUnitID.in_,
+                                                                                        dataItemFieldToLookupForSpoolFlangeAndFittingsMaterialCost, QUnitID.Length_Inches,
                                                                                         dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate,
-                                                                                        QUnitID.Undefined);
+                                                                                        QUnitID.Dimensionless_Dimensionless);
 
             double spoolsFlangesAndFittingsMaterialFactor;
 
@@ -657,9 +657,9 @@ namespace RalnoTo.Questor.Offshore
             double spoolsFlangesAndFittingsUnitRate = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivSpoolsFlangesAndFittingsDiameterTable,
                                                                                         riserNominalDiameter_in,
                                                                                         dataItemFieldToLookupForEmergencyShutDownValueMaterialCost,
-                                                                                        QUnitID.in_,
+                                                                                        QUnitID.Length_Inches,
                                                                                         dataItemFieldToLookupForEmergencyShutDownValueUnitRate,
-                                                                                        QUnitID.Undefined);
+                                                                                        QUnitID.Dimensionless_Dimensionless);
 
             double materialFactor;
             switch (riserMaterial)
@@ -699,7 +699,7 @@ namespace RalnoTo.Questor.Offshore
             // rounded.
             double bendStiffenerUnitRate = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_FlexibleRiserAssemblyLoadingArmInstallAssemblies,
                                                                              lookupValue, TabLpBendStiffener.Diameter,
-                                                                             QUnitID.in_, TabLpBendStiffener.Cost,
+                                                                             QUnitID.Length_Inches, TabLpBendStiffener.Cost,
                                                                              bendStiffenerLengthUnitID);
             return bendStiffenerUnitRate;
         }
@@ -711,7 +711,7 @@ namespace RalnoTo.Questor.Offshore
             // restrictor table.
             double bendRestrictorUnitRate = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_BendStrengthUsefulRange,
                                                                               lookupValue, TabLpBendRestrictor.Diameter,
-                                                                              QUnitID.in_, TabLpBendRestrictor.Cost,
+                                                                              QUnitID.Length_Inches, TabLpBendRestrictor.Cost,
                                                                               bendRestrictorLengthUnitID);
             return bendRestrictorUnitRate;
         }

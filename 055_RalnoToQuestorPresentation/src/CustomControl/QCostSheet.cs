@@ -646,7 +646,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							_sections[section].CostValuesLocked.Add(qcv.LockTotal);
 						_sections[section].CostValues.Add(qcv.CostValue);
 						_sections[section].CostValueTypes.Add(qcv.Type);
-						if (qcv.QuantityUnitCategoryID != QUnitCategoryID.None)
+						if (qcv.QuantityUnitCategoryID != QUnitCategoryID.Dimensionless)
 							_sections[section].Units.Add(qcv.QuantityUnitOfMeasure);
 						else
 							_sections[section].Units.Add("");
@@ -1258,7 +1258,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             CostSheet.Cells[6, 1].ParentStyleName = "MainBackground";
 			CostSheet.Cells[6, 1].Font = Font;
 			CostSheet.Cells[6, 1].HorizontalAlignment = CellHorizontalAlignment.Left;
-			string strTonnes = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight).DefaultQUnit.Abbr;
+			string strTonnes = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).DefaultQUnit.Abbr;
 			var cellDryWeight = "Total dry weight";
 			string cellTotalDryWeight = Maths.Round(DryWeight, 0).ToString("#,##0") + " " + strTonnes;
 			string cellTotalOperatingWeight = "(" + Maths.Round(OperatingWeight, 0).ToString("#,##0") + " " + strTonnes + " Op.)";

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Interface;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.DataAccess;
@@ -816,7 +815,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                     _sections[section].CostValues.Add(qcvChild.CostValue);
                                     _sections[section].CostValueTypes.Add(qcvChild.Type);
 
-                                    if (qcvChild.QuantityUnitCategoryID != QUnitCategoryID.Unknown)
+                                    if (qcvChild.QuantityUnitCategoryID != QUnitCategoryID.Dimensionless)
                                     {
                                         _sections[section].Units.Add(qcvChild.QuantityUnitOfMeasure);
                                     }

@@ -328,7 +328,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvaltxtNumberOfLifts.Margin1 = 150;
             this.qvaltxtNumberOfLifts.Margin2 = 225;
             this.qvaltxtNumberOfLifts.Name = "qvaltxtNumberOfLifts";
-            this.qvaltxtNumberOfLifts.Precision = new Precision(RalnoTo.Questor.Core.QPrecisionType.Fixed, 4);
+            this.qvaltxtNumberOfLifts.Precision = new Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 4);
             this.qvaltxtNumberOfLifts.QValue = null;
             this.qvaltxtNumberOfLifts.Size = new System.Drawing.Size(280, 24);
             this.qvaltxtNumberOfLifts.TabIndex = 5;

@@ -896,7 +896,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvaltxtFloaterWow.Caption = "Floater rig";
             this.qvaltxtFloaterWow.Location = new System.Drawing.Point(10, 90);
             this.qvaltxtFloaterWow.Name = "qvaltxtFloaterWow";
-            this.qvaltxtFloaterWow.Precision = new Precision(QPrecisionType.FractionDigits, 1);
+            this.qvaltxtFloaterWow.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtFloaterWow.Size = new System.Drawing.Size(288, 24);
             this.qvaltxtFloaterWow.TabIndex = 3;
             // 
@@ -905,7 +905,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvaltxtJackupWow.Caption = "Jackup rig";
             this.qvaltxtJackupWow.Location = new System.Drawing.Point(10, 60);
             this.qvaltxtJackupWow.Name = "qvaltxtJackupWow";
-            this.qvaltxtJackupWow.Precision = new Precision(QPrecisionType.FractionDigits, 1);
+            this.qvaltxtJackupWow.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtJackupWow.Size = new System.Drawing.Size(288, 24);
             this.qvaltxtJackupWow.TabIndex = 2;
             // 
@@ -914,7 +914,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvaltxtPlatformWow.Caption = "Platform rig";
             this.qvaltxtPlatformWow.Location = new System.Drawing.Point(10, 30);
             this.qvaltxtPlatformWow.Name = "qvaltxtPlatformWow";
-            this.qvaltxtPlatformWow.Precision = new Precision(QPrecisionType.FractionDigits, 1);
+            this.qvaltxtPlatformWow.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtPlatformWow.Size = new System.Drawing.Size(288, 24);
             this.qvaltxtPlatformWow.TabIndex = 1;
             // 

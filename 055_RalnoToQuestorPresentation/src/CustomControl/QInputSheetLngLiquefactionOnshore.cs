@@ -508,7 +508,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			this.qvaltxtCoolingWaterTemp.Margin1 = 150;
 			this.qvaltxtCoolingWaterTemp.Margin2 = 225;
 			this.qvaltxtCoolingWaterTemp.Name = "qvaltxtCoolingWaterTemp";
-			this.qvaltxtCoolingWaterTemp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtCoolingWaterTemp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtCoolingWaterTemp.QValue = null;
 			this.qvaltxtCoolingWaterTemp.Size = new System.Drawing.Size(280, 24);
 			this.qvaltxtCoolingWaterTemp.TabIndex = 2;
@@ -521,7 +521,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			this.qvaltxtTemperatureAir.Margin1 = 150;
 			this.qvaltxtTemperatureAir.Margin2 = 225;
 			this.qvaltxtTemperatureAir.Name = "qvaltxtTemperatureAir";
-			this.qvaltxtTemperatureAir.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Decimals, 1);
+			this.qvaltxtTemperatureAir.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 1);
 			this.qvaltxtTemperatureAir.QValue = null;
 			this.qvaltxtTemperatureAir.Size = new System.Drawing.Size(280, 24);
 			this.qvaltxtTemperatureAir.TabIndex = 1;

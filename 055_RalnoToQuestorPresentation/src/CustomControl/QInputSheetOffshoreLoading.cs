@@ -366,7 +366,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			this.qValCboFlexPipelineDia.Margin1 = 130;
 			this.qValCboFlexPipelineDia.Margin2 = 230;
 			this.qValCboFlexPipelineDia.Name = "qValCboFlexPipelineDia";
-			this.qValCboFlexPipelineDia.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.TYPE_F, 3);
+			this.qValCboFlexPipelineDia.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 3);
 			this.qValCboFlexPipelineDia.QValue = null;
 			this.qValCboFlexPipelineDia.Size = new System.Drawing.Size(288, 24);
 			this.qValCboFlexPipelineDia.TabIndex = 2;

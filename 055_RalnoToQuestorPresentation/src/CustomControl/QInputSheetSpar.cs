@@ -13,7 +13,7 @@ using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Presentation.CustomControl
 {
-	public class QInputSheetSpar : RalnoTo.Questor.Presentation.QValueInputSheetBase
+	public class QInputSheetSpar : QValueInputSheetBase
 	{
 		#region Local properties and fields
 

@@ -1159,7 +1159,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					//------------------
 					// Drill Duration
 					DrillSheet.Cells[_FirstDataRow + Row, cPCDays].Value 
-						= drp["CompletionDays"].ToDouble(QUnitID.WeekDuration);
+						= drp["CompletionDays"].ToDouble(QUnitID.Time_Weeks);
 					DrillSheet.Cells[_FirstDataRow + Row, cPCDays].CellType 
 						= drp["CompletionDays"].IsLocked ? _ct1DpLocked : _ct1DpUnlocked;
 					DrillSheet.Cells[_FirstDataRow + Row, cPCDays].ParentStyleName 
@@ -1169,7 +1169,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					DrillSheet.Cells[_FirstDataRow + Row, cPCDays].Border = _lbTopRight;
 					
 					DrillSheet.Cells[_FirstDataRow + Row, cPDDays].Value 
-						= drp["DrillingDays"].ToDouble(QUnitID.WeekDuration);
+						= drp["DrillingDays"].ToDouble(QUnitID.Time_Weeks);
 					DrillSheet.Cells[_FirstDataRow + Row, cPDDays].CellType 
 						= drp["DrillingDays"].IsLocked ? _ct1DpLocked : _ct1DpUnlocked;
 					DrillSheet.Cells[_FirstDataRow + Row, cPDDays].ParentStyleName 
@@ -1356,15 +1356,15 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					PrName = "MeasuredDepth";
 					break;
 				case cMaxDeviation :
-					qun = QUnitID.none;
+					qun = QUnitID.Dimensionless_Dimensionless;
 					PrName = "MaximumDeviation";
 					break;
 				case cPDDays :
-					qun = QUnitID.WeekDuration;
+					qun = QUnitID.Time_Weeks;
 					PrName = "DrillingDays";
 					break;
 				case cPCDays :
-					qun = QUnitID.WeekDuration;
+					qun = QUnitID.Time_Weeks;
 					PrName = "CompletionDays";
 					break;
 				default :
@@ -1414,7 +1414,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 				CompareValues(p["HorizontalSection"], _qvalHS.QUnit.ID, Row - _FirstDataRow, cHorizSection);
 				CompareValues(p["MeasuredDepth"], _qvalMDep.QUnit.ID, Row - _FirstDataRow, cMeasuredDepth);
 				
-				CompareValues(p["MaximumDeviation"], QUnitID.none, Row - _FirstDataRow, cMaxDeviation);
+				CompareValues(p["MaximumDeviation"], QUnitID.Dimensionless_Dimensionless, Row - _FirstDataRow, cMaxDeviation);
 				
 				p["DrillingRig"].Parse(Convert.ToInt32(
 					RigClassEnum(DrillSheet.Cells[Row, cDrillRig].Value != null ? 
@@ -1428,8 +1428,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					CompletionTypeEnum(DrillSheet.Cells[Row, cCompType].Value != null ? 
 						DrillSheet.Cells[Row, cCompType].Value.ToString() : "")));
 
-				CompareValues(p["DrillingDays"], QUnitID.WeekDuration, Row - _FirstDataRow, cPDDays);
-				CompareValues(p["CompletionDays"], QUnitID.WeekDuration, Row - _FirstDataRow, cPCDays);
+				CompareValues(p["DrillingDays"], QUnitID.Time_Weeks, Row - _FirstDataRow, cPDDays);
+				CompareValues(p["CompletionDays"], QUnitID.Time_Weeks, Row - _FirstDataRow, cPCDays);
 			}
 		}
 		#endregion
@@ -2334,8 +2334,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							QFieldDevSubComponent drillHost = (QFieldDevSubComponent)fpDrill.ActiveSheet.Cells[Row, Col].Tag;
 							drillHost.Properties["MultiLateral"].Parse(tobe);
 							//Parent values
-							_HostHorizDisp_m = drillHost.Properties["HorizontalDisplacement"].ToDouble(QUnitID.Length);
-							_HostsDepth_m = drillHost.Properties["MeasuredDepth"].ToDouble(QUnitID.Length);
+							_HostHorizDisp_m = drillHost.Properties["HorizontalDisplacement"].ToDouble(QUnitID.Length_Metres);
+							_HostsDepth_m = drillHost.Properties["MeasuredDepth"].ToDouble(QUnitID.Length_Metres);
 							
 							int initialWellNo = 0;
 							int addMuls = _DrillingOnshore.CountHostsMultilaterals((DrillingPerWellOnshore)drillHost);
@@ -2408,14 +2408,14 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 							// Get parent's depth 
 							QFieldDevSubComponent drillHost = (QFieldDevSubComponent)fpDrill.ActiveSheet.Cells[Row, cWellType].Tag;
-							_HostsDepth_m = drillHost.Properties["MeasuredDepth"].ToDouble(QUnitID.Length);
+							_HostsDepth_m = drillHost.Properties["MeasuredDepth"].ToDouble(QUnitID.Length_Metres);
 
 							do 
 							{
 								if (fpDrill.ActiveSheet.Cells[rrow, cWellType].Value.ToString() == WellTypeStringEn(DrillingWellType.ProductionMultilateral)) 
 								{
 									QFieldDevComponent drillMultilateral = (QFieldDevComponent)fpDrill.ActiveSheet.Cells[rrow, cWellType].Tag;
-									drillMultilateral.Properties["HostsDepth"].Parse(_HostsDepth_m, QUnitID.Length);
+									drillMultilateral.Properties["HostsDepth"].Parse(_HostsDepth_m, QUnitID.Length_Metres);
 									drillMultilateral.CalculateMeOnly();
 									rrow = rrow + 1;
 									
@@ -2768,8 +2768,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 				drillHost.Properties["WellType"].Parse((int)DrillingWellType.ProductionMultilateral);
 				// Locked so that recalculation keeps the multilateral type.
 				drillHost.Properties["WellType"].IsLocked = true;
-				drillHost.Properties["HorizontalDisplacement"].Parse(_HostHorizDisp_m, QUnitID.Length);
-				drillHost.Properties["HostsDepth"].Parse(_HostsDepth_m, QUnitID.Length);
+				drillHost.Properties["HorizontalDisplacement"].Parse(_HostHorizDisp_m, QUnitID.Length_Metres);
+				drillHost.Properties["HostsDepth"].Parse(_HostsDepth_m, QUnitID.Length_Metres);
 			}
 				// Do new entry if not needed for multilateral or no gap available
 			else
@@ -3115,7 +3115,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		int _Col;
 
 		/// <summary>
-		/// Host values in meters (QUnitID.Length), set in ChangeCell and used by AddWell for new or
+		/// Host values in meters (QUnitID.Length_Metres), set in ChangeCell and used by AddWell for new or
 		/// converted multilaterals.
 		/// </summary>
 		private double _HostHorizDisp_m = 0.0;

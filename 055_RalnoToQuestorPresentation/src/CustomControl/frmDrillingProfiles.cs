@@ -11,7 +11,6 @@ using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
 using System.Text.RegularExpressions;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Presentation.QValueControls.Controller;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 using FarPoint.Win;
@@ -1047,7 +1046,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 bool LegacyProject = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)_Drilling).Properties["MainProduct"].ToBoolean();
                 // Unlocked values are shown rounded to 3 relative digits of precision. Locked
                 // values are shown unrounded so the user sees exactly what was fixed.
-                RalnoTo.Questor.Core.QPrecision Precision1 = new QPrecision(QPrecisionType.Relative, 3);
+                RalnoTo.Questor.Core.QPrecision Precision1 = new QPrecision(QPrecisionType.SignificantFigures, 3);
 
                 System.Collections.ArrayList al = OrderList();
                 foreach (RalnoTo.Questor.Domain.Component.QFieldDevSubComponent child in al)
@@ -1241,7 +1240,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     DrillSheet.Cells[_FirstDataRow + x, cCompType].Border = _lbTopOnly;
             
                     //PlatformCompletionDays
-                    DrillSheet.Cells[_FirstDataRow + x, cPCDays].Value = q["PlatformCompletionDays"].ToDouble(QUnitID.Days);
+                    DrillSheet.Cells[_FirstDataRow + x, cPCDays].Value = q["PlatformCompletionDays"].ToDouble(QUnitID.Time_Days);
                     DrillSheet.Cells[_FirstDataRow + x, cPCDays].CellType = q["PlatformCompletionDays"].IsLocked ? _ct1DpLocked : _ct1DpUnlocked;
                     DrillSheet.Cells[_FirstDataRow + x, cPCDays].ParentStyleName = q["PlatformCompletionDays"].IsLocked ? "Locked" : "Unlocked";
                     DrillSheet.Cells[_FirstDataRow + x, cPCDays].ForeColor = Color.Blue;
@@ -1249,7 +1248,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     DrillSheet.Cells[_FirstDataRow + x, cPCDays].Border = _lbTopRight;
 
                     //JackUpCompletionDays
-                    DrillSheet.Cells[_FirstDataRow + x, cJCDays].Value = q["JackUpCompletionDays"].ToDouble(QUnitID.Days);
+                    DrillSheet.Cells[_FirstDataRow + x, cJCDays].Value = q["JackUpCompletionDays"].ToDouble(QUnitID.Time_Days);
                     DrillSheet.Cells[_FirstDataRow + x, cJCDays].CellType = q["JackUpCompletionDays"].IsLocked ? _ct1DpLocked : _ct1DpUnlocked;
                     DrillSheet.Cells[_FirstDataRow + x, cJCDays].ParentStyleName = q["JackUpCompletionDays"].IsLocked ? "Locked" : "Unlocked";
                     DrillSheet.Cells[_FirstDataRow + x, cJCDays].ForeColor = Color.Blue;
@@ -1257,7 +1256,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     DrillSheet.Cells[_FirstDataRow + x, cJCDays].Border = _lbTopRight;
 
                     //SemiSubCompletionDays
-                    DrillSheet.Cells[_FirstDataRow + x, cSCDays].Value = q["SemiSubCompletionDays"].ToDouble(QUnitID.Days);
+                    DrillSheet.Cells[_FirstDataRow + x, cSCDays].Value = q["SemiSubCompletionDays"].ToDouble(QUnitID.Time_Days);
                     DrillSheet.Cells[_FirstDataRow + x, cSCDays].CellType = q["SemiSubCompletionDays"].IsLocked ? _ct1DpLocked : _ct1DpUnlocked;
                     DrillSheet.Cells[_FirstDataRow + x, cSCDays].ParentStyleName = q["SemiSubCompletionDays"].IsLocked ? "Locked" : "Unlocked";
                     DrillSheet.Cells[_FirstDataRow + x, cSCDays].ForeColor = Color.Blue;
@@ -1265,7 +1264,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     DrillSheet.Cells[_FirstDataRow + x, cSCDays].Border = _lbTopRight;
 
                     //PlatformDrillingDays
-                    DrillSheet.Cells[_FirstDataRow + x, cPDDays].Value = q["PlatformDrillingDays"].ToDouble(QUnitID.Days);
+                    DrillSheet.Cells[_FirstDataRow + x, cPDDays].Value = q["PlatformDrillingDays"].ToDouble(QUnitID.Time_Days);
                     DrillSheet.Cells[_FirstDataRow + x, cPDDays].CellType = q["PlatformDrillingDays"].IsLocked ? _ct1DpLocked : _ct1DpUnlocked;
                     DrillSheet.Cells[_FirstDataRow + x, cPDDays].ParentStyleName = q["PlatformDrillingDays"].IsLocked ? "Locked" : "Unlocked";
                     DrillSheet.Cells[_FirstDataRow + x, cPDDays].ForeColor = Color.Blue;
@@ -1273,7 +1272,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     DrillSheet.Cells[_FirstDataRow + x, cPDDays].Border = _lbTopRight;
 
                     //JackUpDrillingDays
-                    DrillSheet.Cells[_FirstDataRow + x, cJDDays].Value = q["JackUpDrillingDays"].ToDouble(QUnitID.Days);
+                    DrillSheet.Cells[_FirstDataRow + x, cJDDays].Value = q["JackUpDrillingDays"].ToDouble(QUnitID.Time_Days);
                     DrillSheet.Cells[_FirstDataRow + x, cJDDays].CellType = q["JackUpDrillingDays"].IsLocked ? _ct1DpLocked : _ct1DpUnlocked;
                     DrillSheet.Cells[_FirstDataRow + x, cJDDays].ParentStyleName = q["JackUpDrillingDays"].IsLocked ? "Locked" : "Unlocked";
                     DrillSheet.Cells[_FirstDataRow + x, cJDDays].ForeColor = Color.Blue;
@@ -1281,7 +1280,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     DrillSheet.Cells[_FirstDataRow + x, cJDDays].Border = _lbTopRight;
 
                     //SemiSubDrillingDays
-                    DrillSheet.Cells[_FirstDataRow + x, cSDDays].Value = q["SemiSubDrillingDays"].ToDouble(QUnitID.Days);
+                    DrillSheet.Cells[_FirstDataRow + x, cSDDays].Value = q["SemiSubDrillingDays"].ToDouble(QUnitID.Time_Days);
                     DrillSheet.Cells[_FirstDataRow + x, cSDDays].CellType = q["SemiSubDrillingDays"].IsLocked ? _ct1DpLocked : _ct1DpUnlocked;
                     DrillSheet.Cells[_FirstDataRow + x, cSDDays].ParentStyleName = q["SemiSubDrillingDays"].IsLocked ? "Locked" : "Unlocked";
                     DrillSheet.Cells[_FirstDataRow + x, cSDDays].ForeColor = Color.Blue;
@@ -1411,7 +1410,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         /// <param name="Col">data sheet column number</param>
         private void CompareValues(QValue qval, RalnoTo.Questor.Core.QUnitID qun, int Row, int Col)
         {
-            RalnoTo.Questor.Core.QPrecision Precision1 = new QPrecision(QPrecisionType.Relative, 3);
+            RalnoTo.Questor.Core.QPrecision Precision1 = new QPrecision(QPrecisionType.SignificantFigures, 3);
             double sheetval = qval.ToDouble(Precision1, qun);
             double subProjectval = System.Convert.ToDouble(DrillSheet.Cells[_FirstDataRow + Row, Col].Value);
             if (sheetval != subProjectval)
@@ -1453,31 +1452,31 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     depComp = "MeasuredDepth";
                     break;
                 case cMaxDeviation:
-                    qun = QUnitID.None;
+                    qun = QUnitID.Dimensionless_Dimensionless;
                     depComp = "MaximumDeviation";
                     break;
                 case cPDDays:
-                    qun = QUnitID.Days;
+                    qun = QUnitID.Time_Days;
                     depComp = "PlatformDrillingDays";
                     break;
                 case cPCDays:
-                    qun = QUnitID.Days;
+                    qun = QUnitID.Time_Days;
                     depComp = "PlatformCompletionDays";
                     break;
                 case cJDDays:
-                    qun = QUnitID.Days;
+                    qun = QUnitID.Time_Days;
                     depComp = "JackUpDrillingDays";
                     break;
                 case cJCDays:
-                    qun = QUnitID.Days;
+                    qun = QUnitID.Time_Days;
                     depComp = "JackUpCompletionDays";
                     break;
                 case cSDDays:
-                    qun = QUnitID.Days;
+                    qun = QUnitID.Time_Days;
                     depComp = "SemiSubDrillingDays";
                     break;
                 case cSCDays:
-                    qun = QUnitID.Days;
+                    qun = QUnitID.Time_Days;
                     depComp = "SemiSubCompletionDays";
                     break;
                 default:
@@ -1489,7 +1488,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 if (x == Row)
                 {
                     RalnoTo.Questor.Core.QProperties QP = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)q).Properties;
-                    RalnoTo.Questor.Core.QPrecision Precision1 = new QPrecision(QPrecisionType.Relative, 3);
+                    RalnoTo.Questor.Core.QPrecision Precision1 = new QPrecision(QPrecisionType.SignificantFigures, 3);
                     double sheetval = QP[depComp].ToDouble(Precision1, qun);
                     double subprojectval = System.Convert.ToDouble(DrillSheet.Cells[Row, Col].Value);
                     if (sheetval != subprojectval)
@@ -1524,18 +1523,18 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 drillingQP["WellProfile"].Parse(ProfileTypeEnum(DrillSheet.Cells[Row, cProfileType].Value.ToString()));  //Profile type
                 CompareValues(drillingQP["HorizontalSection"], _qvalHS.QUnit.ID, Row - _FirstDataRow, cHorizSection); //HS
                 CompareValues(drillingQP["MeasuredDepth"], _qvalMDep.QUnit.ID, Row - _FirstDataRow, cMeasuredDepth);  //MDep
-                CompareValues(drillingQP["MaximumDeviation"], QUnitID.None, Row - _FirstDataRow, cMaxDeviation);  //MaxDeviation
+                CompareValues(drillingQP["MaximumDeviation"], QUnitID.Dimensionless_Dimensionless, Row - _FirstDataRow, cMaxDeviation);  //MaxDeviation
                 // An empty combo cell maps to the first enum value through the default branch, for
                 // example Platform for the rigs.
                 drillingQP["DrillingRig"].Parse(System.Convert.ToInt32(RigTypeEnum(DrillSheet.Cells[Row, cDrillRig].Value != null ? DrillSheet.Cells[Row, cDrillRig].Value.ToString() : "")));  //Rig type
                 drillingQP["CompletionRig"].Parse(System.Convert.ToInt32(RigTypeEnum(DrillSheet.Cells[Row, cCompRig].Value != null ? DrillSheet.Cells[Row, cCompRig].Value.ToString() : "")));  //Comp rig
                 drillingQP["CompletionType"].Parse(System.Convert.ToInt32(CompletionTypeEnum(DrillSheet.Cells[Row, cCompType].Value != null ? DrillSheet.Cells[Row, cCompType].Value.ToString() : "")));  //Comp type
-                CompareValues(drillingQP["PlatformDrillingDays"], QUnitID.Days, Row - _FirstDataRow, cPDDays);
-                CompareValues(drillingQP["PlatformCompletionDays"], QUnitID.Days, Row - _FirstDataRow, cPCDays);
-                CompareValues(drillingQP["JackUpDrillingDays"], QUnitID.Days, Row - _FirstDataRow, cJDDays);
-                CompareValues(drillingQP["JackUpCompletionDays"], QUnitID.Days, Row - _FirstDataRow, cJCDays);
-                CompareValues(drillingQP["SemiSubDrillingDays"], QUnitID.Days, Row - _FirstDataRow, cSDDays);
-                CompareValues(drillingQP["SemiSubCompletionDays"], QUnitID.Days, Row - _FirstDataRow, cSCDays);
+                CompareValues(drillingQP["PlatformDrillingDays"], QUnitID.Time_Days, Row - _FirstDataRow, cPDDays);
+                CompareValues(drillingQP["PlatformCompletionDays"], QUnitID.Time_Days, Row - _FirstDataRow, cPCDays);
+                CompareValues(drillingQP["JackUpDrillingDays"], QUnitID.Time_Days, Row - _FirstDataRow, cJDDays);
+                CompareValues(drillingQP["JackUpCompletionDays"], QUnitID.Time_Days, Row - _FirstDataRow, cJCDays);
+                CompareValues(drillingQP["SemiSubDrillingDays"], QUnitID.Time_Days, Row - _FirstDataRow, cSDDays);
+                CompareValues(drillingQP["SemiSubCompletionDays"], QUnitID.Time_Days, Row - _FirstDataRow, cSCDays);
             }
         }
 
@@ -2582,8 +2581,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                             ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dpw).Properties["MultiLateral"].Parse(iMulti);
                             // Host geometry is kept in metres in fields so AddWell can seed each
                             // new multilateral with it.
-                            _HostHorizDisp_m = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dpw).Properties["HorizontalDisplacement"].ToDouble(RalnoTo.Questor.Core.QUnitID.Distance);
-                            _HostsDepth_m = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dpw).Properties["MeasuredDepth"].ToDouble(RalnoTo.Questor.Core.QUnitID.Distance);
+                            _HostHorizDisp_m = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dpw).Properties["HorizontalDisplacement"].ToDouble(RalnoTo.Questor.Core.QUnitID.Length_Metres);
+                            _HostsDepth_m = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dpw).Properties["MeasuredDepth"].ToDouble(RalnoTo.Questor.Core.QUnitID.Length_Metres);
                             int iRemaining = 0;
                             int iExistingMultilaterals = _Drilling.CountHostsMultilaterals(dpw);
                             // Only the shortfall is added. Example: 3 per host with 1 existing
@@ -2669,12 +2668,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                         { //update host depth of all following multilaterals
                             int firstMulti = Row + 1;
                             RalnoTo.Questor.Domain.Component.QFieldDevSubComponent dp = (RalnoTo.Questor.Domain.Component.QFieldDevSubComponent)fpDrill.ActiveSheet.Cells[Row, cWellType].Tag;
-                            _HostsDepth_m = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dp).Properties["MeasuredDepth"].ToDouble(RalnoTo.Questor.Core.QUnitID.Distance);
+                            _HostsDepth_m = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dp).Properties["MeasuredDepth"].ToDouble(RalnoTo.Questor.Core.QUnitID.Length_Metres);
                             // Stops at the first row below the host that is not a multilateral.
                             while (fpDrill.ActiveSheet.Cells[firstMulti, cWellType].Value.ToString() == WellTypeStringEn(DrillingWellType.ProductionMultiLateral))
                             {
                                 RalnoTo.Questor.Domain.Component.QFieldDevComponent dpm = (RalnoTo.Questor.Domain.Component.QFieldDevComponent)(RalnoTo.Questor.Domain.Component.QFieldDevSubComponent)fpDrill.ActiveSheet.Cells[firstMulti, cWellType].Tag;
-                                ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dpm).Properties["HostsDepth"].Parse(_HostsDepth_m, RalnoTo.Questor.Core.QUnitID.Distance);
+                                ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dpm).Properties["HostsDepth"].Parse(_HostsDepth_m, RalnoTo.Questor.Core.QUnitID.Length_Metres);
                                 dpm.CalculateMeOnly();
                                 firstMulti++;
                                 // Stops at the last data row so the walk never reads past the well
@@ -2873,8 +2872,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 RalnoTo.Questor.Domain.Component.QFieldDevComponent cf = _Drilling.SubProject.FindComponentByName("Well " + wellNo.ToString());
                 ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)cf).Properties["WellType"].Parse(5);
                 ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)cf).Properties["WellType"].IsLocked = true;
-                ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)cf).Properties["HorizontalDisplacement"].Parse(_HostHorizDisp_m, RalnoTo.Questor.Core.QUnitID.Distance);
-                ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)cf).Properties["HostsDepth"].Parse(_HostsDepth_m, RalnoTo.Questor.Core.QUnitID.Distance);
+                ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)cf).Properties["HorizontalDisplacement"].Parse(_HostHorizDisp_m, RalnoTo.Questor.Core.QUnitID.Length_Metres);
+                ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)cf).Properties["HostsDepth"].Parse(_HostsDepth_m, RalnoTo.Questor.Core.QUnitID.Length_Metres);
             }
             else
             {

@@ -295,7 +295,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtCrossDur_Total.Margin1 = 15;
             this.qvtxtCrossDur_Total.Margin2 = 65;
             this.qvtxtCrossDur_Total.Name = "qvtxtCrossDur_Total";
-            this.qvtxtCrossDur_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtCrossDur_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtCrossDur_Total.QValue = null;
             this.qvtxtCrossDur_Total.ReadOnly = true;
             this.qvtxtCrossDur_Total.Size = new System.Drawing.Size(65, 24);
@@ -309,7 +309,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtCrossDur_Arctic.Margin1 = 15;
             this.qvtxtCrossDur_Arctic.Margin2 = 65;
             this.qvtxtCrossDur_Arctic.Name = "qvtxtCrossDur_Arctic";
-            this.qvtxtCrossDur_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtCrossDur_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtCrossDur_Arctic.QValue = null;
             this.qvtxtCrossDur_Arctic.ReadOnly = true;
             this.qvtxtCrossDur_Arctic.Size = new System.Drawing.Size(65, 24);
@@ -323,7 +323,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtCrossDur_Mountains.Margin1 = 15;
             this.qvtxtCrossDur_Mountains.Margin2 = 65;
             this.qvtxtCrossDur_Mountains.Name = "qvtxtCrossDur_Mountains";
-            this.qvtxtCrossDur_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtCrossDur_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtCrossDur_Mountains.QValue = null;
             this.qvtxtCrossDur_Mountains.ReadOnly = true;
             this.qvtxtCrossDur_Mountains.Size = new System.Drawing.Size(65, 24);
@@ -337,7 +337,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtCrossDur_Jungle.Margin1 = 15;
             this.qvtxtCrossDur_Jungle.Margin2 = 65;
             this.qvtxtCrossDur_Jungle.Name = "qvtxtCrossDur_Jungle";
-            this.qvtxtCrossDur_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtCrossDur_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtCrossDur_Jungle.QValue = null;
             this.qvtxtCrossDur_Jungle.ReadOnly = true;
             this.qvtxtCrossDur_Jungle.Size = new System.Drawing.Size(65, 24);
@@ -351,7 +351,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtCrossDur_Swamp.Margin1 = 15;
             this.qvtxtCrossDur_Swamp.Margin2 = 65;
             this.qvtxtCrossDur_Swamp.Name = "qvtxtCrossDur_Swamp";
-            this.qvtxtCrossDur_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtCrossDur_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtCrossDur_Swamp.QValue = null;
             this.qvtxtCrossDur_Swamp.ReadOnly = true;
             this.qvtxtCrossDur_Swamp.Size = new System.Drawing.Size(65, 24);
@@ -365,7 +365,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtCrossDur_Desert.Margin1 = 15;
             this.qvtxtCrossDur_Desert.Margin2 = 65;
             this.qvtxtCrossDur_Desert.Name = "qvtxtCrossDur_Desert";
-            this.qvtxtCrossDur_Desert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtCrossDur_Desert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtCrossDur_Desert.QValue = null;
             this.qvtxtCrossDur_Desert.ReadOnly = true;
             this.qvtxtCrossDur_Desert.Size = new System.Drawing.Size(65, 24);
@@ -379,7 +379,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtCrossDur_Urban.Margin1 = 15;
             this.qvtxtCrossDur_Urban.Margin2 = 65;
             this.qvtxtCrossDur_Urban.Name = "qvtxtCrossDur_Urban";
-            this.qvtxtCrossDur_Urban.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtCrossDur_Urban.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtCrossDur_Urban.QValue = null;
             this.qvtxtCrossDur_Urban.ReadOnly = true;
             this.qvtxtCrossDur_Urban.Size = new System.Drawing.Size(65, 24);
@@ -393,7 +393,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtCrossDur_Grass.Margin1 = 15;
             this.qvtxtCrossDur_Grass.Margin2 = 65;
             this.qvtxtCrossDur_Grass.Name = "qvtxtCrossDur_Grass";
-            this.qvtxtCrossDur_Grass.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtCrossDur_Grass.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtCrossDur_Grass.QValue = null;
             this.qvtxtCrossDur_Grass.ReadOnly = true;
             this.qvtxtCrossDur_Grass.Size = new System.Drawing.Size(65, 24);
@@ -453,7 +453,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtLayPipeDur_Total.Margin1 = 15;
             this.qvtxtLayPipeDur_Total.Margin2 = 65;
             this.qvtxtLayPipeDur_Total.Name = "qvtxtLayPipeDur_Total";
-            this.qvtxtLayPipeDur_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtLayPipeDur_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtLayPipeDur_Total.QValue = null;
             this.qvtxtLayPipeDur_Total.ReadOnly = true;
             this.qvtxtLayPipeDur_Total.Size = new System.Drawing.Size(65, 24);
@@ -467,7 +467,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtTotDur_Total.Margin1 = 15;
             this.qvtxtTotDur_Total.Margin2 = 65;
             this.qvtxtTotDur_Total.Name = "qvtxtTotDur_Total";
-            this.qvtxtTotDur_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtTotDur_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtTotDur_Total.QValue = null;
             this.qvtxtTotDur_Total.ReadOnly = true;
             this.qvtxtTotDur_Total.Size = new System.Drawing.Size(65, 24);
@@ -481,7 +481,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtMob_Total.Margin1 = 15;
             this.qvtxtMob_Total.Margin2 = 65;
             this.qvtxtMob_Total.Name = "qvtxtMob_Total";
-            this.qvtxtMob_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtMob_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtMob_Total.QValue = null;
             this.qvtxtMob_Total.ReadOnly = true;
             this.qvtxtMob_Total.Size = new System.Drawing.Size(65, 24);
@@ -495,7 +495,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtNoRigs_Total.Margin1 = 15;
             this.qvtxtNoRigs_Total.Margin2 = 65;
             this.qvtxtNoRigs_Total.Name = "qvtxtNoRigs_Total";
-            this.qvtxtNoRigs_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtNoRigs_Total.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtNoRigs_Total.QValue = null;
             this.qvtxtNoRigs_Total.ReadOnly = true;
             this.qvtxtNoRigs_Total.Size = new System.Drawing.Size(65, 24);
@@ -519,7 +519,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtLayPipeDur_Arctic.Margin1 = 15;
             this.qvtxtLayPipeDur_Arctic.Margin2 = 65;
             this.qvtxtLayPipeDur_Arctic.Name = "qvtxtLayPipeDur_Arctic";
-            this.qvtxtLayPipeDur_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtLayPipeDur_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtLayPipeDur_Arctic.QValue = null;
             this.qvtxtLayPipeDur_Arctic.ReadOnly = true;
             this.qvtxtLayPipeDur_Arctic.Size = new System.Drawing.Size(65, 24);
@@ -533,7 +533,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtTotDur_Arctic.Margin1 = 15;
             this.qvtxtTotDur_Arctic.Margin2 = 65;
             this.qvtxtTotDur_Arctic.Name = "qvtxtTotDur_Arctic";
-            this.qvtxtTotDur_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtTotDur_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtTotDur_Arctic.QValue = null;
             this.qvtxtTotDur_Arctic.ReadOnly = true;
             this.qvtxtTotDur_Arctic.Size = new System.Drawing.Size(65, 24);
@@ -547,7 +547,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtMob_Arctic.Margin1 = 15;
             this.qvtxtMob_Arctic.Margin2 = 65;
             this.qvtxtMob_Arctic.Name = "qvtxtMob_Arctic";
-            this.qvtxtMob_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtMob_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtMob_Arctic.QValue = null;
             this.qvtxtMob_Arctic.Size = new System.Drawing.Size(65, 24);
             this.qvtxtMob_Arctic.TabIndex = 39;
@@ -560,7 +560,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtNoRigs_Arctic.Margin1 = 15;
             this.qvtxtNoRigs_Arctic.Margin2 = 65;
             this.qvtxtNoRigs_Arctic.Name = "qvtxtNoRigs_Arctic";
-            this.qvtxtNoRigs_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtNoRigs_Arctic.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtNoRigs_Arctic.QValue = null;
             this.qvtxtNoRigs_Arctic.Size = new System.Drawing.Size(65, 24);
             this.qvtxtNoRigs_Arctic.TabIndex = 38;
@@ -583,7 +583,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtLayPipeDur_Mountains.Margin1 = 15;
             this.qvtxtLayPipeDur_Mountains.Margin2 = 65;
             this.qvtxtLayPipeDur_Mountains.Name = "qvtxtLayPipeDur_Mountains";
-            this.qvtxtLayPipeDur_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtLayPipeDur_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtLayPipeDur_Mountains.QValue = null;
             this.qvtxtLayPipeDur_Mountains.ReadOnly = true;
             this.qvtxtLayPipeDur_Mountains.Size = new System.Drawing.Size(65, 24);
@@ -597,7 +597,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtTotDur_Mountains.Margin1 = 15;
             this.qvtxtTotDur_Mountains.Margin2 = 65;
             this.qvtxtTotDur_Mountains.Name = "qvtxtTotDur_Mountains";
-            this.qvtxtTotDur_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtTotDur_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtTotDur_Mountains.QValue = null;
             this.qvtxtTotDur_Mountains.ReadOnly = true;
             this.qvtxtTotDur_Mountains.Size = new System.Drawing.Size(65, 24);
@@ -611,7 +611,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtMob_Mountains.Margin1 = 15;
             this.qvtxtMob_Mountains.Margin2 = 65;
             this.qvtxtMob_Mountains.Name = "qvtxtMob_Mountains";
-            this.qvtxtMob_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtMob_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtMob_Mountains.QValue = null;
             this.qvtxtMob_Mountains.Size = new System.Drawing.Size(65, 24);
             this.qvtxtMob_Mountains.TabIndex = 33;
@@ -624,7 +624,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtNoRigs_Mountains.Margin1 = 15;
             this.qvtxtNoRigs_Mountains.Margin2 = 65;
             this.qvtxtNoRigs_Mountains.Name = "qvtxtNoRigs_Mountains";
-            this.qvtxtNoRigs_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtNoRigs_Mountains.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtNoRigs_Mountains.QValue = null;
             this.qvtxtNoRigs_Mountains.Size = new System.Drawing.Size(65, 24);
             this.qvtxtNoRigs_Mountains.TabIndex = 32;
@@ -647,7 +647,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtLayPipeDur_Jungle.Margin1 = 15;
             this.qvtxtLayPipeDur_Jungle.Margin2 = 65;
             this.qvtxtLayPipeDur_Jungle.Name = "qvtxtLayPipeDur_Jungle";
-            this.qvtxtLayPipeDur_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtLayPipeDur_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtLayPipeDur_Jungle.QValue = null;
             this.qvtxtLayPipeDur_Jungle.ReadOnly = true;
             this.qvtxtLayPipeDur_Jungle.Size = new System.Drawing.Size(65, 24);
@@ -661,7 +661,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtTotDur_Jungle.Margin1 = 15;
             this.qvtxtTotDur_Jungle.Margin2 = 65;
             this.qvtxtTotDur_Jungle.Name = "qvtxtTotDur_Jungle";
-            this.qvtxtTotDur_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtTotDur_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtTotDur_Jungle.QValue = null;
             this.qvtxtTotDur_Jungle.ReadOnly = true;
             this.qvtxtTotDur_Jungle.Size = new System.Drawing.Size(65, 24);
@@ -675,7 +675,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtMob_Jungle.Margin1 = 15;
             this.qvtxtMob_Jungle.Margin2 = 65;
             this.qvtxtMob_Jungle.Name = "qvtxtMob_Jungle";
-            this.qvtxtMob_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtMob_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtMob_Jungle.QValue = null;
             this.qvtxtMob_Jungle.Size = new System.Drawing.Size(65, 24);
             this.qvtxtMob_Jungle.TabIndex = 27;
@@ -688,7 +688,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtNoRigs_Jungle.Margin1 = 15;
             this.qvtxtNoRigs_Jungle.Margin2 = 65;
             this.qvtxtNoRigs_Jungle.Name = "qvtxtNoRigs_Jungle";
-            this.qvtxtNoRigs_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtNoRigs_Jungle.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtNoRigs_Jungle.QValue = null;
             this.qvtxtNoRigs_Jungle.Size = new System.Drawing.Size(65, 24);
             this.qvtxtNoRigs_Jungle.TabIndex = 26;
@@ -711,7 +711,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtLayPipeDur_Swamp.Margin1 = 15;
             this.qvtxtLayPipeDur_Swamp.Margin2 = 65;
             this.qvtxtLayPipeDur_Swamp.Name = "qvtxtLayPipeDur_Swamp";
-            this.qvtxtLayPipeDur_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtLayPipeDur_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtLayPipeDur_Swamp.QValue = null;
             this.qvtxtLayPipeDur_Swamp.ReadOnly = true;
             this.qvtxtLayPipeDur_Swamp.Size = new System.Drawing.Size(65, 24);
@@ -725,7 +725,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtTotDur_Swamp.Margin1 = 15;
             this.qvtxtTotDur_Swamp.Margin2 = 65;
             this.qvtxtTotDur_Swamp.Name = "qvtxtTotDur_Swamp";
-            this.qvtxtTotDur_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtTotDur_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtTotDur_Swamp.QValue = null;
             this.qvtxtTotDur_Swamp.ReadOnly = true;
             this.qvtxtTotDur_Swamp.Size = new System.Drawing.Size(65, 24);
@@ -739,7 +739,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtMob_Swamp.Margin1 = 15;
             this.qvtxtMob_Swamp.Margin2 = 65;
             this.qvtxtMob_Swamp.Name = "qvtxtMob_Swamp";
-            this.qvtxtMob_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtMob_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtMob_Swamp.QValue = null;
             this.qvtxtMob_Swamp.Size = new System.Drawing.Size(65, 24);
             this.qvtxtMob_Swamp.TabIndex = 21;
@@ -752,7 +752,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtNoRigs_Swamp.Margin1 = 15;
             this.qvtxtNoRigs_Swamp.Margin2 = 65;
             this.qvtxtNoRigs_Swamp.Name = "qvtxtNoRigs_Swamp";
-            this.qvtxtNoRigs_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtNoRigs_Swamp.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtNoRigs_Swamp.QValue = null;
             this.qvtxtNoRigs_Swamp.Size = new System.Drawing.Size(65, 24);
             this.qvtxtNoRigs_Swamp.TabIndex = 20;
@@ -765,7 +765,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtLayPipeDur_Desert.Margin1 = 15;
             this.qvtxtLayPipeDur_Desert.Margin2 = 65;
             this.qvtxtLayPipeDur_Desert.Name = "qvtxtLayPipeDur_Desert";
-            this.qvtxtLayPipeDur_Desert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtLayPipeDur_Desert.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtLayPipeDur_Desert.QValue = null;
             this.qvtxtLayPipeDur_Desert.ReadOnly = true;
             this.qvtxtLayPipeDur_Desert.Size = new System.Drawing.Size(65, 24);
@@ -779,7 +779,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtLayPipeDur_Urban.Margin1 = 15;
             this.qvtxtLayPipeDur_Urban.Margin2 = 65;
             this.qvtxtLayPipeDur_Urban.Name = "qvtxtLayPipeDur_Urban";
-            this.qvtxtLayPipeDur_Urban.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtLayPipeDur_Urban.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtLayPipeDur_Urban.QValue = null;
             this.qvtxtLayPipeDur_Urban.ReadOnly = true;
             this.qvtxtLayPipeDur_Urban.Size = new System.Drawing.Size(65, 24);
@@ -823,7 +823,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtTotDur_GDU.Margin1 = 15;
             this.qvtxtTotDur_GDU.Margin2 = 65;
             this.qvtxtTotDur_GDU.Name = "qvtxtTotDur_GDU";
-            this.qvtxtTotDur_GDU.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtTotDur_GDU.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtTotDur_GDU.QValue = null;
             this.qvtxtTotDur_GDU.ReadOnly = true;
             this.qvtxtTotDur_GDU.Size = new System.Drawing.Size(65, 24);
@@ -837,7 +837,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtMob_GDU.Margin1 = 15;
             this.qvtxtMob_GDU.Margin2 = 65;
             this.qvtxtMob_GDU.Name = "qvtxtMob_GDU";
-            this.qvtxtMob_GDU.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtMob_GDU.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtMob_GDU.QValue = null;
             this.qvtxtMob_GDU.Size = new System.Drawing.Size(65, 24);
             this.qvtxtMob_GDU.TabIndex = 15;
@@ -850,7 +850,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtLayPipeDur_Grass.Margin1 = 15;
             this.qvtxtLayPipeDur_Grass.Margin2 = 65;
             this.qvtxtLayPipeDur_Grass.Name = "qvtxtLayPipeDur_Grass";
-            this.qvtxtLayPipeDur_Grass.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtLayPipeDur_Grass.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtLayPipeDur_Grass.QValue = null;
             this.qvtxtLayPipeDur_Grass.ReadOnly = true;
             this.qvtxtLayPipeDur_Grass.Size = new System.Drawing.Size(65, 24);
@@ -864,7 +864,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvtxtNoRigs_GDU.Margin1 = 15;
             this.qvtxtNoRigs_GDU.Margin2 = 65;
             this.qvtxtNoRigs_GDU.Name = "qvtxtNoRigs_GDU";
-            this.qvtxtNoRigs_GDU.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.GenericDouble, 0);
+            this.qvtxtNoRigs_GDU.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.None, 0);
             this.qvtxtNoRigs_GDU.QValue = null;
             this.qvtxtNoRigs_GDU.Size = new System.Drawing.Size(65, 24);
             this.qvtxtNoRigs_GDU.TabIndex = 14;

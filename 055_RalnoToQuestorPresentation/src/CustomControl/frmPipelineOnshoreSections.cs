@@ -484,7 +484,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 lblUnitCorrAllowOrCladThick.Text = _qvalCorrAllowOrCladThick.QUnit.Abbr;
                 lblUnitCorrAllowOrCladThick.Tag = _qvalCorrAllowOrCladThick.QUnit;
 
-                lblUnitIN.Text = UnitHandler.DefaultUnitAbbreviation(QUnitCategoryID.Thickness);
+                lblUnitIN.Text = UnitHandler.DefaultUnitAbbreviation(QUnitCategoryID.PipelineWalls);
                 // The insulation unit label is centred under its header at y = 36, the row the
                 // other unit labels use.
                 lblUnitIN.Location = new Point(lblInsulation.Left + ((lblInsulation.Width / 2) - (lblUnitIN.Width / 2)), 36);

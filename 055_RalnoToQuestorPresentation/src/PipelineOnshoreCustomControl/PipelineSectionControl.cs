@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Technical.Pressure;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
@@ -245,9 +244,9 @@ namespace RalnoTo.Questor.Presentation.PipelineOnshoreCustomControl
                 // Each pressure is unlocked before it is given a new value, and the section is
                 // then resized a second time with these values.
                 Properties["PressureIn"].IsLocked = false;
-                Properties["PressureIn"].Parse(1, QUnitID.AtmG);
+                Properties["PressureIn"].Parse(1, QUnitID.Pressure_Atmospheres);
                 Properties["PressureOut"].IsLocked = false;
-                Properties["PressureOut"].Parse(Atmospheric, QUnitID.AtmG);
+                Properties["PressureOut"].Parse(Atmospheric, QUnitID.Pressure_Atmospheres);
 
                 Warning = "Pipeline is choked. Outlet pressure is below atmospheric pressure." + Environment.NewLine +
                     "QUE$TOR has set pipeline outlet pressure to atmospheric and resized the line.";

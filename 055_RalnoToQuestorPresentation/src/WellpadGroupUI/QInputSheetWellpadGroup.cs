@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Databases;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.Onshore.Presentation;

@@ -67,7 +67,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
 
     public double TotalWeight_te
     {
-      get { return _qPropTE[PropertyName.TotalWeight].ToDouble(QUnitID.Mass_te); }
+      get { return _qPropTE[PropertyName.TotalWeight].ToDouble(QUnitID.Mass_Tonnes); }
     }
 
     public double PowerRequirement_kW
@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
       QValue prop = _qPropTE[PropertyName.TotalWeight];
       // An empty sub-project gives a total of 0.
       double totalWeight = Groups.Sum(g => g.TotalWeight_te);
-      prop.Parse(totalWeight, QUnitID.Mass_te);
+      prop.Parse(totalWeight, QUnitID.Mass_Tonnes);
 
       return new QValueList(prop);
     }    

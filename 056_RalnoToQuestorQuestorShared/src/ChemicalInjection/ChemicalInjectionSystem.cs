@@ -65,7 +65,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
 
     public double DosageRate_ppm
     {
-      get { return _qPropTE[PropertyName.DosageRate].ToDouble(QUnitID.MassRatio_ppm); }
+      get { return _qPropTE[PropertyName.DosageRate].ToDouble(QUnitID.Chemical_injection_dosage_rate_parts_per_million); }
     }
 
     // Mackay Redmond equation calculates weight only as a function of storage capacity e.g. tank volume
@@ -74,12 +74,12 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
 
     public double Weight_te
     {
-      get { return _qPropTE[PropertyName.SystemWeight].ToDouble(QUnitID.Mass_te); }
+      get { return _qPropTE[PropertyName.SystemWeight].ToDouble(QUnitID.Mass_Tonnes); }
     }
 
     public double PowerRequirement_kW
     {
-      get { return _qPropTE[PropertyName.PowerRequirement].ToDouble(QUnitID.Power_kW); }
+      get { return _qPropTE[PropertyName.PowerRequirement].ToDouble(QUnitID.Mechanical_power_Kilowatts); }
     }
 
     public ChemicalInjectionStream AppliesToStream { get; private set; }
@@ -132,10 +132,10 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
         }
 
         dosageRate = TechnicalDatabase.GetItemFromTable(Adapter.TechnicalDatabaseTable,
-          ChemicalId, tblUtilitiesChemicalInjection.ChemicalDBID, fieldId, QUnitID.MassRatio_ppm);
+          ChemicalId, tblUtilitiesChemicalInjection.ChemicalDBID, fieldId, QUnitID.Chemical_injection_dosage_rate_parts_per_million);
       }
 
-      qPropDosageRate.Parse(dosageRate, QUnitID.MassRatio_ppm);
+      qPropDosageRate.Parse(dosageRate, QUnitID.Chemical_injection_dosage_rate_parts_per_million);
 
       var props = new QValueList(qPropDosageRate);
       props.Append(CalculateStorageCapacity());
@@ -151,7 +151,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
       double storageCapacity = ChemicalFlow_bbld * (Adapter.ResupplyPeriod_day 
                                                  + Adapter.BufferPeriod_day) * 1.15;
 
-      qPropStorageCapacity.Parse(storageCapacity, QUnitID.Volume_bbl);
+      qPropStorageCapacity.Parse(storageCapacity, QUnitID.Liquid_volume_Oil_barrels);
 
       var props = new QValueList(qPropStorageCapacity);
       props.Append(CalculateTankCount());
@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
     { 
       QValue qPropTankCount = _qPropTE[PropertyName.TankCount];
 
-      double totalStorageCapacity = _qPropTE[PropertyName.StorageCapacity].ToDouble(QUnitID.Volume_bbl);
+      double totalStorageCapacity = _qPropTE[PropertyName.StorageCapacity].ToDouble(QUnitID.Liquid_volume_Oil_barrels);
 
       int tankCount;
       // Zero storage means zero tanks, which in turn gives zero pumps, weight and power. Any
@@ -221,12 +221,12 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
       QValue qPropWeight = _qPropTE[PropertyName.SystemWeight];
 
       double systemWeight;
-      double chemicalInjectionDosageRate = _qPropTE[PropertyName.DosageRate].ToDouble(QUnitID.MassRatio_ppm);
+      double chemicalInjectionDosageRate = _qPropTE[PropertyName.DosageRate].ToDouble(QUnitID.Chemical_injection_dosage_rate_parts_per_million);
       // A zero dosage rate gives zero weight even if tanks exist, which can happen when this step
       // is reached straight from Recalculate.
       if (chemicalInjectionDosageRate > 0)
       {
-        double totalStorageCapacity = _qPropTE[PropertyName.StorageCapacity].ToDouble(QUnitID.Volume_bbl);
+        double totalStorageCapacity = _qPropTE[PropertyName.StorageCapacity].ToDouble(QUnitID.Liquid_volume_Oil_barrels);
         int tankCount = _qPropTE[PropertyName.TankCount].ToInt();
 
         if (tankCount > 0)
@@ -275,7 +275,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
         systemWeight = 0;
       }
         
-		  qPropWeight.Parse(systemWeight, QUnitID.Mass_te);
+		  qPropWeight.Parse(systemWeight, QUnitID.Mass_Tonnes);
       
       return new QValueList(qPropWeight);
     }
@@ -300,7 +300,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
           powerRequirement = 0;
         } 
 
-      qPropPowerRequirement.Parse(powerRequirement, QUnitID.Power_kW);
+      qPropPowerRequirement.Parse(powerRequirement, QUnitID.Mechanical_power_Kilowatts);
 
       return new QValueList(qPropPowerRequirement);
     }
@@ -311,7 +311,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
       {
         double chemicalFlow;
 
-        double chemicalInjectionDosageRate = _qPropTE[PropertyName.DosageRate].ToDouble(QUnitID.MassRatio_ppm);
+        double chemicalInjectionDosageRate = _qPropTE[PropertyName.DosageRate].ToDouble(QUnitID.Chemical_injection_dosage_rate_parts_per_million);
   
         if (IsFlowLiquid)
         {

@@ -13,7 +13,7 @@ namespace RalnoTo.Questor.CoreUI.CustomEquipment
 		private const string _columnNameDescription = "Description";
 		private const string _columnNameQuantity = "Quantity";
 		private const string _columnNameUnitRate = "UnitRate";
-		private static readonly Core.QPrecision _3sf = new Core.QPrecision(Core.QPrecisionType.SignificantDigits, 3);
+		private static readonly Core.QPrecision _3sf = new Core.QPrecision(Core.QPrecisionType.SignificantFigures, 3);
 
 		private frmCustomEquipmentManager()
 		{
@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.CoreUI.CustomEquipment
 			tlcDescription.VisibleIndex = 0;
 
 			// Get hold of the unit to use for results.
-			_defaultMassUnit = Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(Core.QUnitCategoryID.Mass).DefaultQUnit;
+			_defaultMassUnit = Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(Core.QUnitCategoryID.MassLarge).DefaultQUnit;
 
 			var tlcQuantity = xtlCustomEquipment.Columns.Add();
 			tlcQuantity.Name = _columnNameQuantity;

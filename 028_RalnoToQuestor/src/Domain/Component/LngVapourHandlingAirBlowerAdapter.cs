@@ -20,7 +20,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QProperties _prop = new QProperties();
         private QUnitID _GasFlowCalculationUnit = QUnitID.StandardCubicMetresPerDay;
-        private QUnitID _PressureCalculationUnit = QUnitID.BarA;
+        private QUnitID _PressureCalculationUnit = QUnitID.Pressure_Bars_absolute;
 
         /// <summary>
         /// Creates new LngVapourHandlingAirBlowerAdapter instance
@@ -37,12 +37,12 @@ namespace RalnoTo.Questor.Domain.Component
             _ContainerComponent = c as QFieldDevComponent;
             _propContainer = (_ContainerComponent as IQTechnicalEngine).Properties;
             _LngVapourHandling = _ContainerComponent as LngVapourHandling;
-            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasFlowRate);
-            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasFlowRate);
-            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasFlowRate);
+            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
             _prop.CreateProperty("Gas_export_method", new QValueEnumOption[] { new QValueEnumOption((int)ExportRoute.Flare, "Flare / fuel / two phase"), new QValueEnumOption((int)ExportRoute.ReservoirInjection, "Inject into reservoir"), new QValueEnumOption((int)ExportRoute.Shore, "Shore"), new QValueEnumOption((int)ExportRoute.Platform, "Existing platform"), new QValueEnumOption((int)ExportRoute.Tie_in, "Pipeline tie-in"), new QValueEnumOption((int)ExportRoute.LNG, "LNG"), new QValueEnumOption((int)ExportRoute.Industrial, "Industrial") });
-            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasFlowRate);
-            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasFlowRate);
+            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
             _prop.CreateProperty("compression", QValueType.Boolean);
             _prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean);
             _prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
@@ -55,8 +55,8 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty("gas_metering", QValueType.Boolean);
             _prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean);
-            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasFlowRate);
-            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasFlowRate);
+            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
             _prop.CreateProperty("Stg2Mwt", QValueType.Real);
             _prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);
@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("GasMW", QValueType.Real);
             _prop["GasMW"].DisplayName = "Gas molecular weight";
-            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.FlowlineLength);
+            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.LengthLong);
             //Value Assignment
             _prop["Stg2Q"].Parse(0, _GasFlowCalculationUnit);
             _prop["Stg3Q"].Parse(0, _GasFlowCalculationUnit);
@@ -94,9 +94,9 @@ namespace RalnoTo.Questor.Domain.Component
             }
             _prop["BoosterCompressionFlag"].Parse(false);
             _prop["OPStg1Pressure"].Parse(35, _PressureCalculationUnit);
-            _prop["Stg1Temp"].Parse(70, QUnitID.DegreesCelsius);
-            _prop["dPipeline_input_pressure"].Parse(1.5, QUnitID.BarA);
-            _prop["dPipeline_output_pressure"].Parse(1.5, QUnitID.BarA);
+            _prop["Stg1Temp"].Parse(70, QUnitID.Temperature_Degrees_Centigrade);
+            _prop["dPipeline_input_pressure"].Parse(1.5, QUnitID.Pressure_Bars_absolute);
+            _prop["dPipeline_output_pressure"].Parse(1.5, QUnitID.Pressure_Bars_absolute);
             _prop["GPOutletPressure"].Parse(70, _PressureCalculationUnit);
             _prop["ExportGasSuctionPressure"].Parse(70, _PressureCalculationUnit);
             _prop["gas_metering"].Parse(false);
@@ -105,16 +105,16 @@ namespace RalnoTo.Questor.Domain.Component
             _prop["Stg1Q"].Parse(355, _GasFlowCalculationUnit);
             _prop["Stg2Mwt"].Parse(33);
             _prop["OPStg2Pressure"].Parse(7.25, _PressureCalculationUnit);
-            _prop["Stg2Temp"].Parse(70,QUnitID.DegreesCelsius);
+            _prop["Stg2Temp"].Parse(70,QUnitID.Temperature_Degrees_Centigrade);
             _prop["Stg3Mwt"].Parse(46.58);
             _prop["OPStg3Pressure"].Parse(1.5, _PressureCalculationUnit);
-            _prop["Stg3Temp"].Parse(70, QUnitID.DegreesCelsius);
+            _prop["Stg3Temp"].Parse(70, QUnitID.Temperature_Degrees_Centigrade);
             _prop["No_stg_sep"].Parse(3);
             _prop["PreviousPressureOut"].Parse(0, _PressureCalculationUnit);
             _prop["ManifoldingOPPressureGasInjection"].Parse(0, _PressureCalculationUnit);
             _prop["GasMW"].Parse(19);
-            _prop["PrimaryDistanceToDP"].Parse(1, QUnitID.Kilometres);
-            _prop["ManifoldingOPPressureGasLift"].Parse(1.5, QUnitID.BarA);
+            _prop["PrimaryDistanceToDP"].Parse(1, QUnitID.Length_Kilometres);
+            _prop["ManifoldingOPPressureGasLift"].Parse(1.5, QUnitID.Pressure_Bars_absolute);
         }
         #region Private methods .......................................
         private bool ExportGasPipelineExists()
@@ -190,7 +190,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // A new property is built on every call, so callers never share or change one
                 // instance.
-                QValue txt = new QProperties().CreateProperty("CompressionRequired", QValueType.Boolean, QUnitCategoryID.None);
+                QValue txt = new QProperties().CreateProperty("CompressionRequired", QValueType.Boolean, QUnitCategoryID.Dimensionless);
                 txt.Parse(true);
                 return txt;
             }
@@ -251,7 +251,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The coolant inlet is taken as 2 °C below the derating ambient temperature, e.g. 30
             // °C gives 28 °C.
-            get { return _propContainer["DeratingAmbientTemperature"].ToDouble(QUnitID.DegreesCelsius) - 2; }
+            get { return _propContainer["DeratingAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade) - 2; }
         }
         public QValue Elevation
         {
@@ -267,7 +267,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Booster compression is flagged when the stage 1 outlet pressure is below 35
                 // bara; the small margin stops an exact 35 bara from counting as below.
-                if (this.OPStg1Pressure.ToDouble(QUnitID.BarA) < 34.999)
+                if (this.OPStg1Pressure.ToDouble(QUnitID.Pressure_Bars_absolute) < 34.999)
                 {
                     _prop["BoosterCompressionFlag"].Parse(true);
                 }
@@ -288,7 +288,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The output pressure is reset to 80 bara on every read, so any value stored
                 // earlier is overwritten.
-                _prop["dPipeline_output_pressure"].Parse(80, QUnitID.BarA);
+                _prop["dPipeline_output_pressure"].Parse(80, QUnitID.Pressure_Bars_absolute);
 
                 return _prop["dPipeline_output_pressure"];
             }
@@ -302,7 +302,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // This always recalculates the pipeline, unlike CalculateExportPipeline, which
                     // runs once.
                     ExportGasPipeline.CalculateMeOnly();
-                    return (ExportGasPipeline as IQTechnicalEngine).Properties["Length"].ToDouble(QUnitID.Kilometres);
+                    return (ExportGasPipeline as IQTechnicalEngine).Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
                 }
                 return 0;
             }
@@ -327,7 +327,7 @@ namespace RalnoTo.Questor.Domain.Component
                 wStreamOutletPres.Assign((_LngVapourHandling as IQTechnicalEngine).Properties["BlowerSuctionPressure"]);   
                 if (wStreamOutletPres.IsNull)
                 {
-                    wStreamOutletPres.Parse(1, QUnitID.BarA);
+                    wStreamOutletPres.Parse(1, QUnitID.Pressure_Bars_absolute);
                 }
                 return wStreamOutletPres;
             }

@@ -22,7 +22,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QProperties _prop = new QProperties();
         private QFieldDevComponent _ContainerComponent;
         private QUnitID _GasFlowCalculationUnit = QUnitID.scf_per_day;
-        private QUnitID _PressureCalculationUnit = QUnitID.bar_g;
+        private QUnitID _PressureCalculationUnit = QUnitID.Design_pressure_Bar_gauge;
         private QProperties _propContainer;
         private LngVapourHandling _LngVapourHandling;
        bool _exportPipelineCalculated;
@@ -37,9 +37,9 @@ namespace RalnoTo.Questor.Domain.Component
             _propContainer = (_ContainerComponent as IQTechnicalEngine).Properties;
             _LngVapourHandling = _ContainerComponent as LngVapourHandling;
 
-            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasFlow);
+            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _prop.CreateProperty("Gas_export_method", new QValueEnumOption[] {
                 new QValueEnumOption(1, "Flare / fuel / two phase"),
                 new QValueEnumOption(2, "Inject into reservoir"),
@@ -49,38 +49,38 @@ namespace RalnoTo.Questor.Domain.Component
                 new QValueEnumOption(6, "LNG"),
                 new QValueEnumOption(7, "Industrial") });
 
-            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("compression", QValueType.Boolean, QUnitCategoryID.unused);
-            _prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean, QUnitCategoryID.unused);
-            _prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("compression", QValueType.Boolean, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.DesignPressure);
             _prop.CreateProperty("Stg1Temp", QValueType.Real, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("dPipeline_input_pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("dPipeline_output_pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("dPipeline_input_pressure", QValueType.Real, QUnitCategoryID.DesignPressure);
+            _prop.CreateProperty("dPipeline_output_pressure", QValueType.Real, QUnitCategoryID.DesignPressure);
             _prop.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("GPOutletPressure", QValueType.Real, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("gas_metering", QValueType.Boolean, QUnitCategoryID.unused);
-            _prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean, QUnitCategoryID.unused);
-            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasFlow);
-            _prop.CreateProperty("Stg2Mwt", QValueType.Real, QUnitCategoryID.unused);
-            _prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("GPOutletPressure", QValueType.Real, QUnitCategoryID.DesignPressure);
+            _prop.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.DesignPressure);
+            _prop.CreateProperty("gas_metering", QValueType.Boolean, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.DesignPressure);
+            _prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Stg2Mwt", QValueType.Real, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.DesignPressure);
             _prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("Stg3Mwt", QValueType.Real, QUnitCategoryID.unused);
-            _prop.CreateProperty("OPStg3Pressure", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("Stg3Mwt", QValueType.Real, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("OPStg3Pressure", QValueType.Real, QUnitCategoryID.DesignPressure);
             _prop.CreateProperty("Stg3Temp", QValueType.Real, QUnitCategoryID.Temperature);
-            _prop.CreateProperty("No_stg_sep", QValueType.Integer, QUnitCategoryID.unused);
-            _prop.CreateProperty("PreviousPressureOut", QValueType.Real, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.GaugePressure);
-            _prop.CreateProperty("FunctionWellhead", QValueType.Boolean, QUnitCategoryID.unused);
-            _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.GaugePressure);
+            _prop.CreateProperty("No_stg_sep", QValueType.Integer, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("PreviousPressureOut", QValueType.Real, QUnitCategoryID.DesignPressure);
+            _prop.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.DesignPressure);
+            _prop.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.DesignPressure);
+            _prop.CreateProperty("FunctionWellhead", QValueType.Boolean, QUnitCategoryID.Dimensionless);
+            _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.DesignPressure);
 
-            _prop.CreateProperty("GasMW", QValueType.Real, QUnitCategoryID.unused);
+            _prop.CreateProperty("GasMW", QValueType.Real, QUnitCategoryID.Dimensionless);
             _prop["GasMW"].DisplayName = "Gas molecular weight";
-            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.Length); 
+            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.LengthMedium); 
 
             // Defaults are parsed in fixed units: gas flows in scf/day and pressures in bar g. A
             // bare number such as 200.0 is therefore 200 scf/day.
@@ -115,9 +115,9 @@ namespace RalnoTo.Questor.Domain.Component
             // The default of 35 bar g sits just above the 34.999 threshold in
             // BoosterCompressionFlag. With this default no booster is flagged.
             _prop["OPStg1Pressure"].Parse(35.0, _PressureCalculationUnit);   //  supply gas should be ~ 30bar as default (and could be up to 40bar)
-            _prop["Stg1Temp"].Parse(70, QUnitID.degc);
-            _prop["dPipeline_input_pressure"].Parse(135.0, QUnitID.bar_g); 
-            _prop["dPipeline_output_pressure"].Parse(135.0, QUnitID.bar_g);
+            _prop["Stg1Temp"].Parse(70, QUnitID.Temperature_Degrees_Centigrade);
+            _prop["dPipeline_input_pressure"].Parse(135.0, QUnitID.Design_pressure_Bar_gauge); 
+            _prop["dPipeline_output_pressure"].Parse(135.0, QUnitID.Design_pressure_Bar_gauge);
 
             _prop["GPOutletPressure"].Parse(70, _PressureCalculationUnit);
             _prop["ExportGasSuctionPressure"].Parse(70, _PressureCalculationUnit); 
@@ -127,16 +127,16 @@ namespace RalnoTo.Questor.Domain.Component
             _prop["Stg1Q"].Parse(355.0, _GasFlowCalculationUnit);         // should be equal to boil off + loading rate
             _prop["Stg2Mwt"].Parse(33);                                 // MW of Q02 (33.9)
             _prop["OPStg2Pressure"].Parse(7.25, _PressureCalculationUnit);
-            _prop["Stg2Temp"].Parse(70.0, QUnitID.degc);
+            _prop["Stg2Temp"].Parse(70.0, QUnitID.Temperature_Degrees_Centigrade);
             _prop["Stg3Mwt"].Parse(46.58);                              // MW of Q18 (46.58 measured experimentally)
             _prop["OPStg3Pressure"].Parse(1.5, _PressureCalculationUnit);
-            _prop["Stg3Temp"].Parse(70.0, QUnitID.degc);
+            _prop["Stg3Temp"].Parse(70.0, QUnitID.Temperature_Degrees_Centigrade);
             _prop["No_stg_sep"].Parse(3);
             _prop["PreviousPressureOut"].Parse(0, _PressureCalculationUnit);
             _prop["ManifoldingOPPressureGasInjection"].Parse(0, _PressureCalculationUnit);
 
-            _prop["GasMW"].Parse(19,QUnitID.unused);
-            _prop["PrimaryDistanceToDP"].Parse(1, QUnitID.km); 
+            _prop["GasMW"].Parse(19,QUnitID.Dimensionless_Dimensionless);
+            _prop["PrimaryDistanceToDP"].Parse(1, QUnitID.Length_Kilometres); 
         }
 
         private bool ExportGasPipelineExists()
@@ -190,7 +190,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                QValue compression = new QProperties().CreateProperty("CompressionRequired", QValueType.Boolean, QUnitCategoryID.unused);
+                QValue compression = new QProperties().CreateProperty("CompressionRequired", QValueType.Boolean, QUnitCategoryID.Dimensionless);
                 compression.Parse(true);
                 return compression;
             }
@@ -234,7 +234,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// ambient gives 23 °C.
         /// </summary>
         public double CoolantInletTemperature_C
-        { get { return _propContainer["DeratingAmbientTemperature"].ToDouble(QUnitID.degc) - 2; } }
+        { get { return _propContainer["DeratingAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade) - 2; } }
 
         public QValue Elevation
         { get { return _propContainer["Elevation"]; } }
@@ -249,7 +249,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                if (OPStg1Pressure.ToDouble(QUnitID.bar_g) < 34.999)
+                if (OPStg1Pressure.ToDouble(QUnitID.Design_pressure_Bar_gauge) < 34.999)
                 {
                     _prop["BoosterCompressionFlag"].Parse(true);
                 }
@@ -267,7 +267,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Every read resets the value to 11 bar g, which replaces the 135 bar g seeded in
                 // the constructor. Any value assigned from outside is lost.
-                _prop["dPipeline_input_pressure"].Parse(11, QUnitID.bar_g); // already taken into account pipeline loss in the user enter max pressure
+                _prop["dPipeline_input_pressure"].Parse(11, QUnitID.Design_pressure_Bar_gauge); // already taken into account pipeline loss in the user enter max pressure
                 return _prop["dPipeline_input_pressure"];
             }
         }
@@ -277,7 +277,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 // Same rule as the input pressure: the value is fixed at 11 bar g on each read.
-                _prop["dPipeline_output_pressure"].Parse(11, QUnitID.bar_g);   // already taken into account pipeline loss in the user enter min pressure
+                _prop["dPipeline_output_pressure"].Parse(11, QUnitID.Design_pressure_Bar_gauge);   // already taken into account pipeline loss in the user enter min pressure
                 return _prop["dPipeline_output_pressure"];
             }
         }
@@ -294,7 +294,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     ExportGasPipeline.CalculateMeOnly();
                     // Change to 10^3 m
-                    return (ExportGasPipeline as IQTechnicalEngine).Properties["Length"].ToDouble(QUnitID.km);
+                    return (ExportGasPipeline as IQTechnicalEngine).Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
                 }
                 else
                 {

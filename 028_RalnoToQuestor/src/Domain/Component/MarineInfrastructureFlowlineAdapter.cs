@@ -24,7 +24,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _MarineInfrastructure.UnloadingRate.ToDouble(QUnitID.m3PerDay);
+                return _MarineInfrastructure.UnloadingRate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             }
         }
 
@@ -32,7 +32,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _MarineInfrastructure.FlowlineLength.ToDouble(QUnitID.m);
+                return _MarineInfrastructure.FlowlineLength.ToDouble(QUnitID.Length_Metres);
             }
         }
 
@@ -40,7 +40,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _MarineInfrastructure.RegasFacilityElevation.ToDouble(QUnitID.m);
+                return _MarineInfrastructure.RegasFacilityElevation.ToDouble(QUnitID.Length_Metres);
             }
         }
 

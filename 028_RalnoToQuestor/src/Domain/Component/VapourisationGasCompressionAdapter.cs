@@ -37,8 +37,8 @@ namespace RalnoTo.Questor.Domain.Component
         //The next Flow rate calculation units are defined for use with GASCOMP
         //The calculation units are for Standard volumetric flow of EGAS NOT Volumetric Flow at compressor suction of EGAS
         //which can be in different units
-        private QUnitID _GasFlowCalculationUnit = QUnitID.MMSCFD;
-        private QUnitID _PressureCalculationUnit = QUnitID.BarG;
+        private QUnitID _GasFlowCalculationUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+        private QUnitID _PressureCalculationUnit = QUnitID.Design_pressure_Bar_gauge;
 
 
         #endregion
@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty("ManifoldingOPPressureGasLift", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("GasMW", QValueType.Real);
             _prop["GasMW"].DisplayName = "Gas molecular weight";
-            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.Distance);
+            _prop.CreateProperty("PrimaryDistanceToDP", QValueType.Real, QUnitCategoryID.LengthLong);
 
             // All flow defaults are in MMSCFD, the standard flow unit the compression calculation
             // expects, not suction volumetric flow.
@@ -128,10 +128,10 @@ namespace RalnoTo.Questor.Domain.Component
             // 35 barg matches the booster threshold in BoosterCompressionFlag, so the default
             // gives no booster compression.
             _prop["OPStg1Pressure"].Parse(35.0, _PressureCalculationUnit);
-            _prop["Stg1Temp"].Parse(70, QUnitID.Fahrenheit);
+            _prop["Stg1Temp"].Parse(70, QUnitID.Temperature_Degrees_Fahrenheit);
             // This default is not what callers see, because the dPipeline_input_pressure getter
             // returns the vapouriser's AirBlowersSuctionPressure instead.
-            _prop["dPipeline_input_pressure"].Parse(135.0, QUnitID.BarG); //This is pressure of gas leaving the top and the bottom of the vapouriser
+            _prop["dPipeline_input_pressure"].Parse(135.0, QUnitID.Design_pressure_Bar_gauge); //This is pressure of gas leaving the top and the bottom of the vapouriser
             _prop["GPOutletPressure"].Parse(70.0, _PressureCalculationUnit);
             _prop["ExportGasSuctionPressure"].Parse(70.0, _PressureCalculationUnit);
             _prop["gas_metering"].Parse(true);
@@ -140,19 +140,19 @@ namespace RalnoTo.Questor.Domain.Component
             _prop["Stg1Q"].Parse(355.0, _GasFlowCalculationUnit);
             _prop["Stg2Mwt"].Parse(33);
             _prop["OPStg2Pressure"].Parse(7.25, _PressureCalculationUnit);
-            _prop["Stg2Temp"].Parse(70.0, QUnitID.Fahrenheit);
+            _prop["Stg2Temp"].Parse(70.0, QUnitID.Temperature_Degrees_Fahrenheit);
             _prop["Stg3Mwt"].Parse(46.58);
             _prop["OPStg3Pressure"].Parse(1.50, _PressureCalculationUnit);
-            _prop["Stg3Temp"].Parse(70.0, QUnitID.Fahrenheit);
+            _prop["Stg3Temp"].Parse(70.0, QUnitID.Temperature_Degrees_Fahrenheit);
             // The default is 3, but the No_stg_sep getter always returns 0, so this value is only
             // visible through _prop.
             _prop["No_stg_sep"].Parse(3);
             //Manifolding Specific
             _prop["PreviousPressureOut"].Parse(0.0, _PressureCalculationUnit);
             _prop["ManifoldingOPPressureGasInjection"].Parse(0.0, _PressureCalculationUnit);
-            _prop["GasMW"].Parse(19.0, QUnitID.Dimensionless);
+            _prop["GasMW"].Parse(19.0, QUnitID.Dimensionless_Dimensionless);
 
-            _prop["PrimaryDistanceToDP"].Parse(1.0, QUnitID.Kilometre);
+            _prop["PrimaryDistanceToDP"].Parse(1.0, QUnitID.Length_Kilometres);
         }
         #endregion
 
@@ -364,7 +364,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Converts to Fahrenheit before subtracting 2, even though the name ends in _C.
                 // For example, 20 °C becomes 68 °F, and the method returns 66.
-                return _propContainer["DeratingAmbientTemperature"].ToDouble(QUnitID.Fahrenheit)-2.0;
+                return _propContainer["DeratingAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Fahrenheit)-2.0;
             }
         }
 
@@ -395,7 +395,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // The 0.001 tolerance keeps a value parsed as exactly 35 barg from setting the
                 // flag through floating-point noise. Anything strictly below about 34.999 barg
                 // sets it to true.
-                if (OPStg1Pressure.ToDouble(QUnitID.BarG) < 35 - 0.001)
+                if (OPStg1Pressure.ToDouble(QUnitID.Design_pressure_Bar_gauge) < 35 - 0.001)
                 {
 
                     // Each read rewrites the stored flag, so _prop always reflects the current
@@ -428,7 +428,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 //Output pressure is hardcoded to 80 barg
                 //required for some of the calculation units however has no effect on WHP
-                _prop["dPipeline_output_pressure"].Parse(80, QUnitID.BarG);
+                _prop["dPipeline_output_pressure"].Parse(80, QUnitID.Design_pressure_Bar_gauge);
                 return _prop["dPipeline_output_pressure"];
             }
         }
@@ -443,7 +443,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Recalculates on every read, bypassing the once-only guard in
                     // CalculateExportPipeline.
                     ExportGasPipeline.CalculateMeOnly();
-                    return (ExportGasPipeline as IQTechnicalEngine).Properties["Length"].ToDouble(QUnitID.Kilometre);
+                    return (ExportGasPipeline as IQTechnicalEngine).Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
                 }
                 return 0.0;
             }

@@ -32,10 +32,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public void Validate(QValueValidatorOptions e)
         {
-            QPrecision Precision = new QPrecision(QPrecisionType.Exact, 0);
+            QPrecision Precision = new QPrecision(QPrecisionType.None, 0);
 
             #region récupéré le debit max par bras
-            double iArmDiameter = _UnloadingArmDiameter.ToDouble(QUnitID.Millimetres);
+            double iArmDiameter = _UnloadingArmDiameter.ToDouble(QUnitID.Length_Millimetres);
             int boundary1 = 30101101;
             int boundary2 = 30101102;
 
@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The arm diameter is the lookup key into the arm flow rate table, and the result
             // comes back in the unit the unloading rate was entered in, so it can be compared with
             // fr directly.
-            double _maxFlowRate = ((QDB.DBReader)QDB.JetDBReader.TechnicalGlobal).GetItemFromTable<int>(item1, iArmDiameter, boundary1, QUnitID.Millimetres, boundary2, q.ID);
+            double _maxFlowRate = ((QDB.DBReader)QDB.JetDBReader.TechnicalGlobal).GetItemFromTable<int>(item1, iArmDiameter, boundary1, QUnitID.Length_Millimetres, boundary2, q.ID);
             // The value being validated is the number of arms; ToInt drops any fraction before the
             // per-arm division.
             double UnloadingRate_indm = e.QValueToValidate.ToInt();
@@ -100,8 +100,8 @@ namespace RalnoTo.Questor.Domain.Component
             _tankerSize = tankerSize;
             // Both limits are stored in cubic metres per day and converted to the rate's own unit
             // when compared.
-            _rangeProp.CreateProperty("MinCritical", QValueType.Real, QUnitCategoryID.VolumeFlowRate).Parse(0, QUnitID.CubicMetresPerDay);
-            _rangeProp.CreateProperty("MaxWarning", QValueType.Real, QUnitCategoryID.VolumeFlowRate).Parse(576, QUnitID.CubicMetresPerDay);
+            _rangeProp.CreateProperty("MinCritical", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            _rangeProp.CreateProperty("MaxWarning", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(576, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
         }
 
         /// <summary>
@@ -112,8 +112,8 @@ namespace RalnoTo.Questor.Domain.Component
             QValue Rate = e.QValueToValidate;
             // Rate per day and tanker volume in cubic metres compare directly as hours: a tanker
             // larger than one day's flow needs more than 24 hours.
-            double Fr = Rate.ToDouble(QUnitID.CubicMetresPerDay);
-            double Ts = _tankerSize.ToDouble(QUnitID.CubedMetres);
+            double Fr = Rate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double Ts = _tankerSize.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
             QValue MinProp = _rangeProp["MinCritical"];
             QValue MaxProp = _rangeProp["MaxWarning"];
             QUnitID UnitID = Rate.QUnit.ID;
@@ -305,8 +305,8 @@ namespace RalnoTo.Questor.Domain.Component
             _berthType = berthType;
             // Limits are held in metres and converted to the length's unit at validation; below 50
             // m is critical, above 5000 m a warning.
-            _rangeProp.CreateProperty("MinCritical", QValueType.Real, QUnitCategoryID.Distance).Parse(50, QUnitID.Metres);
-            _rangeProp.CreateProperty("MaxWarning", QValueType.Real, QUnitCategoryID.Distance).Parse(5000, QUnitID.Metres);
+            _rangeProp.CreateProperty("MinCritical", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(50, QUnitID.Length_Metres);
+            _rangeProp.CreateProperty("MaxWarning", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(5000, QUnitID.Length_Metres);
         }
         /// <summary>
         /// Validates the flowline length
@@ -368,7 +368,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double LngImportRate_MbblPerDay
         {
             // The value is returned in cubic metres per hour, whatever the property name says.
-            get { return _LngPumping.LngLiquidFlow.ToDouble(QUnitID.CubicMetresPerHour); }
+            get { return _LngPumping.LngLiquidFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour); }
         }
 
         public double GasSendOutRate_MMScfDay
@@ -380,12 +380,12 @@ namespace RalnoTo.Questor.Domain.Component
         public double Density_API
         {
             // The value is returned as density in kilograms per cubic metre.
-            get { return _LngPumping.Density.ToDouble(QUnitID.KilogrammesPerCubicMetre); }
+            get { return _LngPumping.Density.ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre); }
         }
 
         public double GasExportPipeline_LengthKm
         {
-            get { return _LngPumping.GasExportPipelineLength.ToDouble(QUnitID.Kilometres); }
+            get { return _LngPumping.GasExportPipelineLength.ToDouble(QUnitID.Length_Kilometres); }
         }
 
         public int GasExportPipeline_Material
@@ -396,7 +396,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double GasExportPipeline_PressureIn_Bara
         {
             // The export pipeline inlet pressure is the exit pressure of the final pumping stage.
-            get { return _LngPumping.FinalPumpingStageExitPressure.ToDouble(QUnitID.BarA); }
+            get { return _LngPumping.FinalPumpingStageExitPressure.ToDouble(QUnitID.Pressure_Bars_absolute); }
         }
 
         public double GasMolecularWeight

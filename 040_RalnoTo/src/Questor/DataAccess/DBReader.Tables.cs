@@ -11,26 +11,37 @@ namespace RalnoTo.Questor.DataAccess
 {
     /// <summary>
     /// Table lookups of <see cref="DBReader"/>: a data item's row names its lookup table in the
-    /// pointer column, and the columns are given by their ids in the table's meta table. Written
-    /// from the callers; the reading itself is done by ReadTable, ReadTableText and ReadTableBool.
+    /// pointer column, and the columns are given by their ids in the table's meta table. Callers
+    /// name the data item by a DataItem, by a member of another id enumeration or by its number.
+    /// Written from the callers; the reading itself is done by ReadTable, ReadTableText and
+    /// ReadTableBool.
     /// </summary>
     public abstract partial class DBReader
     {
         #region Public table lookups
 
         /// <summary>
-        /// Reads a value from the data item's table by matching a number, with no unit conversion.
+        /// Gets the value of a data item named by its number or by a member of another id enumeration,
+        /// in the return unit.
         /// </summary>
-        public double GetItemFromTable<TTableColumn>(DataItem qDataItem, double dValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID)
-            where TTableColumn : IConvertible
+        public double GetItem(IConvertible nDataItemID, QUnitID returnUnit)
         {
-            return this.ReadTable(this.LookupTableName(qDataItem), dValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID));
+            return this.GetItem(ItemID(nDataItemID), returnUnit);
         }
 
         /// <summary>
         /// Reads a value from the data item's table by matching a number, with no unit conversion.
         /// </summary>
-        public double GetItemFromTable(DataItem qDataItem, double dValueToMatch, IConvertible nColumnToMatchID, IConvertible nColumnToReturnID)
+        public double GetItemFromTable<TTableColumn>(IConvertible qDataItem, double dValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID)
+            where TTableColumn : IConvertible
+        {
+            return this.ReadTable(this.LookupTableName(ItemID(qDataItem)), dValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID));
+        }
+
+        /// <summary>
+        /// Reads a value from the data item's table by matching a number, with no unit conversion.
+        /// </summary>
+        public double GetItemFromTable(IConvertible qDataItem, double dValueToMatch, IConvertible nColumnToMatchID, IConvertible nColumnToReturnID)
         {
             return this.GetItemFromTable<IConvertible>(qDataItem, dValueToMatch, nColumnToMatchID, nColumnToReturnID);
         }
@@ -38,16 +49,16 @@ namespace RalnoTo.Questor.DataAccess
         /// <summary>
         /// Reads a value from the data item's table by matching a number, converted to the return unit.
         /// </summary>
-        public double GetItemFromTable<TTableColumn>(DataItem qDataItem, double dValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID, QUnitID returnUnit)
+        public double GetItemFromTable<TTableColumn>(IConvertible qDataItem, double dValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID, QUnitID returnUnit)
             where TTableColumn : IConvertible
         {
-            return this.ReadTable(this.LookupTableName(qDataItem), dValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID), returnUnit);
+            return this.ReadTable(this.LookupTableName(ItemID(qDataItem)), dValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID), returnUnit);
         }
 
         /// <summary>
         /// Reads a value from the data item's table by matching a number, converted to the return unit.
         /// </summary>
-        public double GetItemFromTable(DataItem qDataItem, double dValueToMatch, IConvertible nColumnToMatchID, IConvertible nColumnToReturnID, QUnitID returnUnit)
+        public double GetItemFromTable(IConvertible qDataItem, double dValueToMatch, IConvertible nColumnToMatchID, IConvertible nColumnToReturnID, QUnitID returnUnit)
         {
             return this.GetItemFromTable<IConvertible>(qDataItem, dValueToMatch, nColumnToMatchID, nColumnToReturnID, returnUnit);
         }
@@ -55,27 +66,27 @@ namespace RalnoTo.Questor.DataAccess
         /// <summary>
         /// Reads a value from the data item's table by matching a string, converted to the return unit.
         /// </summary>
-        public double GetItemFromTable<TTableColumn>(DataItem qDataItem, string sValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID, QUnitID returnUnit)
+        public double GetItemFromTable<TTableColumn>(IConvertible qDataItem, string sValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID, QUnitID returnUnit)
             where TTableColumn : IConvertible
         {
-            return this.ReadTable(this.LookupTableName(qDataItem), sValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID), returnUnit);
+            return this.ReadTable(this.LookupTableName(ItemID(qDataItem)), sValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID), returnUnit);
         }
 
         /// <summary>
         /// Reads a value from the data item's table by matching a number given in the source unit,
         /// converted to the return unit.
         /// </summary>
-        public double GetItemFromTable<TTableColumn>(DataItem qDataItem, double dValueToMatch, TTableColumn nColumnToMatchID, QUnitID sourceUnit, TTableColumn nColumnToReturnID, QUnitID returnUnit)
+        public double GetItemFromTable<TTableColumn>(IConvertible qDataItem, double dValueToMatch, TTableColumn nColumnToMatchID, QUnitID sourceUnit, TTableColumn nColumnToReturnID, QUnitID returnUnit)
             where TTableColumn : IConvertible
         {
-            return this.ReadTable(this.LookupTableName(qDataItem), dValueToMatch, ColumnID(nColumnToMatchID), sourceUnit, ColumnID(nColumnToReturnID), returnUnit);
+            return this.ReadTable(this.LookupTableName(ItemID(qDataItem)), dValueToMatch, ColumnID(nColumnToMatchID), sourceUnit, ColumnID(nColumnToReturnID), returnUnit);
         }
 
         /// <summary>
         /// Reads a value from the data item's table by matching a number given in the source unit,
         /// converted to the return unit.
         /// </summary>
-        public double GetItemFromTable(DataItem qDataItem, double dValueToMatch, IConvertible nColumnToMatchID, QUnitID sourceUnit, IConvertible nColumnToReturnID, QUnitID returnUnit)
+        public double GetItemFromTable(IConvertible qDataItem, double dValueToMatch, IConvertible nColumnToMatchID, QUnitID sourceUnit, IConvertible nColumnToReturnID, QUnitID returnUnit)
         {
             return this.GetItemFromTable<IConvertible>(qDataItem, dValueToMatch, nColumnToMatchID, sourceUnit, nColumnToReturnID, returnUnit);
         }
@@ -83,28 +94,28 @@ namespace RalnoTo.Questor.DataAccess
         /// <summary>
         /// Reads a text value from the data item's table by matching a string.
         /// </summary>
-        public string GetItemTextFromTable<TTableColumn>(DataItem qDataItem, string sValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID)
+        public string GetItemTextFromTable<TTableColumn>(IConvertible qDataItem, string sValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID)
             where TTableColumn : IConvertible
         {
-            return this.ReadTableText(this.LookupTableName(qDataItem), sValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID));
+            return this.ReadTableText(this.LookupTableName(ItemID(qDataItem)), sValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID));
         }
 
         /// <summary>
         /// Reads a boolean value from the data item's table by matching a string.
         /// </summary>
-        public bool GetItemAsBooleanFromTable<TTableColumn>(DataItem qDataItem, string sValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID)
+        public bool GetItemAsBooleanFromTable<TTableColumn>(IConvertible qDataItem, string sValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID)
             where TTableColumn : IConvertible
         {
-            return this.ReadTableBool(this.LookupTableName(qDataItem), sValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID));
+            return this.ReadTableBool(this.LookupTableName(ItemID(qDataItem)), sValueToMatch, ColumnID(nColumnToMatchID), ColumnID(nColumnToReturnID));
         }
 
         /// <summary>
         /// Reads every value of a column of the data item's table, smallest first, in the given unit.
         /// </summary>
-        public List<double> GetList<TTableColumn>(DataItem qDataItem, TTableColumn nColumnID, QUnitID returnUnit)
+        public List<double> GetList<TTableColumn>(IConvertible qDataItem, TTableColumn nColumnID, QUnitID returnUnit)
             where TTableColumn : IConvertible
         {
-            string tableName = this.LookupTableName(qDataItem);
+            string tableName = this.LookupTableName(ItemID(qDataItem));
             DBReader.MetaData metaData = new DBReader.MetaData(this.qDataSets[DB.MetaTableName(tableName)], ColumnID(nColumnID));
             QUnitCategory unitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID)metaData.UnitType);
 
@@ -119,10 +130,10 @@ namespace RalnoTo.Questor.DataAccess
         /// <summary>
         /// Reads the distinct ids held in a column of the data item's table, smallest first.
         /// </summary>
-        public int[] GetIdList<TTableColumn>(DataItem qDataItem, TTableColumn nColumnID)
+        public int[] GetIdList<TTableColumn>(IConvertible qDataItem, TTableColumn nColumnID)
             where TTableColumn : IConvertible
         {
-            string tableName = this.LookupTableName(qDataItem);
+            string tableName = this.LookupTableName(ItemID(qDataItem));
             string column = new DBReader.MetaData(this.qDataSets[DB.MetaTableName(tableName)], ColumnID(nColumnID)).ColumnName;
 
             SortedSet<int> ids = new SortedSet<int>();
@@ -201,6 +212,14 @@ namespace RalnoTo.Questor.DataAccess
             }
 
             return this.mainCostView[i][DB.ColumnPointer].ToString();
+        }
+
+        /// <summary>
+        /// The data item of an item id: a DataItem, a member of another id enumeration or a number.
+        /// </summary>
+        private static DataItem ItemID(IConvertible item)
+        {
+            return (DataItem)ColumnID(item);
         }
 
         /// <summary>

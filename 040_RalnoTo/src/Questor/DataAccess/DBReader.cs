@@ -122,9 +122,9 @@ namespace RalnoTo.Questor.DataAccess
         /// <returns>The value read from DB in unit requested. If not found a DataNotFoundException is thown. </returns>
         public double GetItem(DataItem qDataItem)
         {
-            // QUnitID.Unknown is passed as the return unit; what conversion to Unknown yields is
+            // QUnitID.Dimensionless_Dimensionless is passed as the return unit; what conversion to Unknown yields is
             // decided by the unit category.
-            return this.GetItem(qDataItem, QUnitID.Unknown);
+            return this.GetItem(qDataItem, QUnitID.Dimensionless_Dimensionless);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace RalnoTo.Questor.DataAccess
         {
             try
             {
-                double dValue = this.GetItem(qDataItem, QUnitID.Unknown);
+                double dValue = this.GetItem(qDataItem, QUnitID.Dimensionless_Dimensionless);
                 // Booleans are stored as numbers: 0 is false and -1 is true, with a tolerance of
                 // 1e-10. Any other value is rejected.
                 if (this.ApproxEquals(dValue, 0))
@@ -350,7 +350,7 @@ namespace RalnoTo.Questor.DataAccess
         /// <returns>The nearest matched/interpolated item from the table, else string.Empty.</returns>
         private string ReadTableText(string tableName, double dValueToMatch, int nColumnToMatchID, int nColumnToReturnID)
         {
-            return this.ReadTableText(tableName, dValueToMatch, QUnitID.Unknown, nColumnToMatchID, nColumnToReturnID);
+            return this.ReadTableText(tableName, dValueToMatch, QUnitID.Dimensionless_Dimensionless, nColumnToMatchID, nColumnToReturnID);
         }
 
         /// <summary>
@@ -1435,8 +1435,8 @@ namespace RalnoTo.Questor.DataAccess
 
             // Water depth is compared in metres and distance in kilometres, so the table's bounds
             // must be stored in those units.
-            double waterDepthMetres = waterDepth.ToDouble(QUnitID.Metres);
-            double distanceToInfrastructureMetres = distToInfrastructure.ToDouble(QUnitID.Kilometres);
+            double waterDepthMetres = waterDepth.ToDouble(QUnitID.Length_Metres);
+            double distanceToInfrastructureMetres = distToInfrastructure.ToDouble(QUnitID.Length_Kilometres);
 
 
             // Each band is inclusive at its lower bound and exclusive at its upper bound, so a
@@ -1663,7 +1663,7 @@ namespace RalnoTo.Questor.DataAccess
         {
             // With both units Unknown, the input and the result are passed to the unit category as
             // Unknown.
-            return this.ReadTable(tableName, dValueToMatch, nColumnToMatchID, QUnitID.Unknown, nColumnToReturnID, QUnitID.Unknown);
+            return this.ReadTable(tableName, dValueToMatch, nColumnToMatchID, QUnitID.Dimensionless_Dimensionless, nColumnToReturnID, QUnitID.Dimensionless_Dimensionless);
         }
 
         /// <summary>
@@ -1677,7 +1677,7 @@ namespace RalnoTo.Questor.DataAccess
         /// <returns>The matched value in the return unit.</returns>
         private double ReadTable(string tableName, double dValueToMatch, int nColumnToMatchID, int nColumnToReturnID, QUnitID returnUnit)
         {
-            return this.ReadTable(tableName, dValueToMatch, nColumnToMatchID, QUnitID.Unknown, nColumnToReturnID, returnUnit);
+            return this.ReadTable(tableName, dValueToMatch, nColumnToMatchID, QUnitID.Dimensionless_Dimensionless, nColumnToReturnID, returnUnit);
         }
 
         /// <summary>

@@ -12,6 +12,19 @@ namespace RalnoTo.Questor.DataAccess
         TECHGLOBAL,
         TECHNICAL_ONSHORE,
         COST_ONSHORE,
+
+        // The same kinds under the names that the presentation and project editor callers use
+        // (a cost database is a procurement strategy).
+        OffshoreTechnical = TECHNICAL_OFFSHORE,
+        OnshoreTechnical = TECHNICAL_ONSHORE,
+        OffshoreCost = COST_OFFSHORE,
+        OffshoreCostDb = COST_OFFSHORE,
+        OffshoreProcurement = COST_OFFSHORE,
+        ProcurementStrategyOffshore = COST_OFFSHORE,
+        OnshoreCost = COST_ONSHORE,
+        OnshoreCostDb = COST_ONSHORE,
+        OnshoreProcurement = COST_ONSHORE,
+        ProcurementStrategyOnshore = COST_ONSHORE,
     }
 
     public enum DatabaseVersionComparison
@@ -91,13 +104,29 @@ namespace RalnoTo.Questor.DataAccess
         TX_CommCtrlPABX,
         TX_CommCtrlCable,
         TX_CommCtrlMicrowave,
-        TX_CommCtrlSatellite
+        TX_CommCtrlSatellite,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        t10000 = TX_CommCtrlCategory,
+        t10001 = TX_CommCtrlBasic,
+        t10002 = TX_CommCtrltConv,
+        t10003 = TX_CommCtrlDist,
+        t10004 = TX_CommCtrlMonTele,
+        t10005 = TX_CommCtrlMonCtrlTele,
+        t10006 = TX_CommCtrlVoiceRadio,
+        t10007 = TX_CommCtrlEntertainment,
+        t10008 = TX_CommCtrlPABX,
+        t10009 = TX_CommCtrlCable,
+        t10010 = TX_CommCtrlMicrowave,
+        t10011 = TX_CommCtrlSatellite,
     };
 
     public enum TabCompressors
     {
         CompressorGasVolumeFlow = 5020101,
         CompressorEfficiency,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        PolytropicEfficiency_percent = CompressorEfficiency,
+        q_m3s = CompressorGasVolumeFlow,
     }
 
     public enum TabConnectorsCost
@@ -111,6 +140,12 @@ namespace RalnoTo.Questor.DataAccess
         ConnDiver5000 = 521712,
         ConnDiver10000 = 521742,
         ConnDiver15000 = 521772,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        P150MaxOpPressure = 102001,
+        P300MaxOpPressure = 102002,
+        P600MaxOpPressure = 102003,
+        P900MaxOpPressure = 102004,
+        PipelineSize = LineDiam,
     }
 
     public enum TabCylHullWeight
@@ -132,6 +167,9 @@ namespace RalnoTo.Questor.DataAccess
     {
         DWAddDepth = 5400201,
         DWAddNumTrips,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        InterpolateValue = 102005,
+        LowerBoundaryFlatExtrapolation = 102006,
     }
 
     public enum TabDREspCosts2
@@ -436,7 +474,13 @@ namespace RalnoTo.Questor.DataAccess
         EC_Dehy_Length,
         EC_Dehy_Area,
         EC_Dehy_TransRate,
-        EC_Dehy_NumTrans
+        EC_Dehy_NumTrans,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Duty = EC_Dehy_TransRate,
+        InternalDiam = EC_Dehy_Diameter,
+        NoOfTransformers = EC_Dehy_NumTrans,
+        OilTreatArea = EC_Dehy_Area,
+        VesselHeight = EC_Dehy_Length,
     }
 
     /// <summary>
@@ -499,7 +543,11 @@ namespace RalnoTo.Questor.DataAccess
     {
         HT_Dehy_Diameter = 300501,
         HT_Dehy_Length,
-        HT_Dehy_Area
+        HT_Dehy_Area,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        InternalDiam = HT_Dehy_Diameter,
+        ResidenceTreatArea = HT_Dehy_Area,
+        VesselLengthSS = HT_Dehy_Length,
     }
 
     public enum TabHipps2SystemCost
@@ -541,12 +589,18 @@ namespace RalnoTo.Questor.DataAccess
     {
         Diam = 312095,
         BendRestrictorCost = 313095,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Cost = BendRestrictorCost,
+        Diameter = Diam,
     }
 
     public enum TabLpBendStiffener
     {
         Diam = 312064,
         BendStiffenerCost = 313064,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Cost = BendStiffenerCost,
+        Diameter = Diam,
     }
 
     public enum TabMooringChainsMeta
@@ -570,12 +624,19 @@ namespace RalnoTo.Questor.DataAccess
         TabSizeType2 = 5000200,
         TabSizeType3 = 5000300,
         TabSizeType4 = 5000400,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        TypeFour = TabSizeType4,
+        TypeOne = TabSizeType1,
+        TypeThree = TabSizeType3,
+        TypeTwo = TabSizeType2,
     }
 
     public enum TabMooringSoilCondition
     {
         MOOR_SoilCondition = 5000000,
-        MOOR_Multiplier = 5000001
+        MOOR_Multiplier = 5000001,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Soft = 102007,
     }
 
     public enum TabOLFlexPipelineMeta
@@ -613,7 +674,17 @@ namespace RalnoTo.Questor.DataAccess
         Clad825Alloy = 30104631,
         Duplex = 30104641,
         CRA = 30104651,
-        Flexible = 30104661
+        Flexible = 30104661,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        ClassDMetalPipe = 102008,
+        GradeX65MetalPipe = CarbonSteelX65,
+        GradeX70MetalPipe = CarbonSteelX70,
+        GradeX80MetalPipe = CarbonSteelX80,
+        Lined6316SMetalPipe = Clad316Stainless,
+        Lined825AlloyMetalPipe = Clad825Alloy,
+        LinedCRAMetalPipe = CRA,
+        LinedDuplexMetalPipe = Duplex,
+        LinedSuperDuplexMetalPipe = 102009,
     };
 
     public enum TabPLETValveCost
@@ -623,6 +694,12 @@ namespace RalnoTo.Questor.DataAccess
         Valve5000Cost = 520092,
         Valve10000Cost = 520122,
         Valve15000Cost = 520152,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        P150MaxOpPressure = 102010,
+        P300MaxOpPressure = 102011,
+        P600MaxOpPressure = 102012,
+        P900MaxOpPressure = 102013,
+        PipelineSize = LineDiam,
     }
 
     public enum TabPLFittings
@@ -678,6 +755,11 @@ namespace RalnoTo.Questor.DataAccess
         PL_Density = 5030151,
         PL_CorrosionAllowance = 5030153,
         PL_YieldStress = 5030155,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        KEY_Mat_CA_COL = PL_CorrosionAllowance,
+        KEY_Mat_Density_COL = PL_Density,
+        KEY_Mat_Desc_COL = PL_MaterialName,
+        KEY_Mat_YieldStress_COL = PL_YieldStress,
     }
 
     public enum TabPLPipAeroCost
@@ -777,7 +859,10 @@ namespace RalnoTo.Questor.DataAccess
         PL_StandardSizeOD,
         PL_StandardSizeMinWT = 5030169,
         PL_StandardSizeRecWT,
-        PL_StandardSizeMaxWT
+        PL_StandardSizeMaxWT,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        OD = PL_StandardSizeOD,
+        WallGrade = 102014,
     }
 
     public enum TabPLSteelGrades
@@ -791,6 +876,16 @@ namespace RalnoTo.Questor.DataAccess
         PL_CraCost = 311105,
         PL_Clad316Cost = 312105,
         PL_Clad825Cost = 313105,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        NameQuestor_ComponentMaterials_SuperDuplex = 102015,
+        NameQuestor_ComponentMaterials___28358 = 102016,
+        NameQuestor_ComponentMaterials___6270 = 102017,
+        NameQuestor_ComponentMaterials___6271 = 102018,
+        NameQuestor_ComponentMaterials___6275 = 102019,
+        NameQuestor_ComponentMaterials___6280 = 102020,
+        NameQuestor_ComponentMaterials___6285 = 102021,
+        NameQuestor_ComponentMaterials___6290 = 102022,
+        NominalDiameter_in_02_Up_X_42_inch = 102023,
     }
 
     public enum TabPLSteelRiser
@@ -822,6 +917,11 @@ namespace RalnoTo.Questor.DataAccess
     {
         DR_DrillDepth = 600622,
         DR_DrillTime = 600632,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Depth = DR_DrillDepth,
+        EstimatedDays = DR_DrillTime,
+        Learn = 102024,
+        NumberOfWellsPerRig = 102025,
     }
 
     /// <summary>
@@ -831,6 +931,10 @@ namespace RalnoTo.Questor.DataAccess
     {
         DR_DrillDepth = 601022,
         DR_DrillTime = 601032,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Depth = DR_DrillDepth,
+        EstimatedDays = DR_DrillTime,
+        NumberOfWellsPerRig = 102026,
     }
 
     public enum TabPRControlCommPowerDemand
@@ -840,7 +944,18 @@ namespace RalnoTo.Questor.DataAccess
         PR_GasProduction = 622443,
         PR_DistributedPower = 622454,
         PR_ConventionalPower = 622465,
-        PR_BasicLocalPower = 622476
+        PR_BasicLocalPower = 622476,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        BasicControlPowerDemandAdjustement_kW = 102027,
+        BasicResidual_kW = 102028,
+        ConventionalControlPowerDemandAdjustement_kW = 102029,
+        DistributedControlPowerDemandAdjustement_kW = 102030,
+        PRTableIndependentVariableUnit = 102031,
+        ProdStationGasPowerDemadAdjustement = 102032,
+        ProdStationOilPowerDemadAdjustement = 102033,
+        RegDemandInterpTableDependentVarCCS = 102034,
+        RegDemandInterpTableDependentVarDCS = 102035,
+        RegDemandInterpTableDependentVarTelemetry = 102036,
     }
 
     /// <summary>
@@ -851,14 +966,21 @@ namespace RalnoTo.Questor.DataAccess
     {
         PR_Power = 622450,
         PR_Weight,
-        PR_Area
+        PR_Area,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        kW = PR_Power,
+        m2 = PR_Area,
     }
 
     public enum TabPRPowerDistribution
     {
         PR_Power = 622450,
         PR_Weight,
-        PR_Area
+        PR_Area,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        PowerRatings__MW = PR_Power,
+        SpaceRequirements_Area__m2 = PR_Area,
+        Weight__te = PR_Weight,
     }
 
     /// <summary>
@@ -870,7 +992,12 @@ namespace RalnoTo.Questor.DataAccess
         PR_VolumeStored = 622445,
         PR_EquipmentWeight,
         PR_EquipmentArea,
-        PR_EquipmentPower
+        PR_EquipmentPower,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Fire_pump_pwr_kw = PR_EquipmentPower,
+        FirefightingSystemArea_m2 = 102037,
+        HighPressure_sys_wt_te = PR_EquipmentWeight,
+        ModularArea_m2 = PR_EquipmentArea,
     }
 
     public enum TabPersonnelStore
@@ -887,12 +1014,22 @@ namespace RalnoTo.Questor.DataAccess
         Plet_WtValve5000psig = 5040104,
         Plet_WtValve10000psig = 5040105,
         Plet_WtValve15000psig = 5040106,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        P150Mawp = 102038,
+        P300Mawp = 102039,
+        P600Mawp = 102040,
+        P900Mawp = 102041,
+        PipelineInDiam = Plet_Diameter,
+        PletStructureWeight = Plet_WtStructure,
     }
 
     public enum TabRiserBuoyancyModules
     {
         PL_RiserDiam = 1622331,
-        PL_ModuleCost = 1623331
+        PL_ModuleCost = 1623331,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        OuterDiameter = PL_RiserDiam,
+        UnitRate = PL_ModuleCost,
     }
 
     public enum TabRiserFlex
@@ -918,13 +1055,21 @@ namespace RalnoTo.Questor.DataAccess
     public enum TabSENewBuildExtremeSeaExtraWeight
     {
         TopsidesOperatingWeight = 5056131,
-        HullExtraWeight = 5056141
+        HullExtraWeight = 5056141,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        extraWeightColumn = HullExtraWeight,
+        tableNumber = 102042,
+        topsidesWeightColumn = TopsidesOperatingWeight,
     }
 
     public enum TabSENewBuildHullWeight
     {
         SupportedLoadWt = 5056111,
-        HullSteelWt = 5056121
+        HullSteelWt = 5056121,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        basicWeightColumn = HullSteelWt,
+        supportedLoadColumn = SupportedLoadWt,
+        tableNumber = 102043,
     }
 
     public enum TabSSClusterWeights
@@ -1110,13 +1255,20 @@ namespace RalnoTo.Questor.DataAccess
         MppPumpCount = 62531,
         FrameDesDiver = 62561,
         FrameDesDiverless = 62591,
-        FrameProjMan = 62621
+        FrameProjMan = 62621,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        tblDesProjMan = 102044,
+        tblDesign = 102045,
+        tblDesignKeito = 102046,
+        tblProjectManagement = 102047,
     }
 
     public enum TabSSMPPDrive
     {
         PowerPerPump = 521931,
-        PumpDriveCost = 521961
+        PumpDriveCost = 521961,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        tblVariableSpeedDriveUnitRate = 102048,
     }
 
     public enum TabSSMPPEfficiency
@@ -1128,13 +1280,17 @@ namespace RalnoTo.Questor.DataAccess
     public enum TabSSMPPPumpMotor
     {
         PowerPerPump = 521831,
-        PumpMotorCost = 521861
+        PumpMotorCost = 521861,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        tblPumpMotorUnitRate = 102049,
     }
 
     public enum TabSSMPPPumpTransformer
     {
         PowerPerPump = 521791,
-        PumpTransformerCost = 521821
+        PumpTransformerCost = 521821,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        tblStepDownTransformerUnitRate = 102050,
     }
 
     public enum TabSSMPPStation
@@ -1144,7 +1300,13 @@ namespace RalnoTo.Questor.DataAccess
         MotorWeight = 62091,
         ModuleFrameWeight = 62121,
         StationFrameWeight = 62151,
-        StationPipingValvesWeight = 62181
+        StationPipingValvesWeight = 62181,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        tblFrameCost = 102051,
+        tblPipingCost = 102052,
+        tblSSMPPStationWeightList = 102053,
+        tblSubseaControlModuleCost = 102054,
+        tblSubseaControlModuleWeight = 102055,
     }
 
     public enum TabSSMPPStructure
@@ -1153,7 +1315,13 @@ namespace RalnoTo.Questor.DataAccess
         ProtectStructure = 62261,
         PilesGood = 62291,
         PilesAverage = 62321,
-        PilesPoor = 62351
+        PilesPoor = 62351,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        tblAverageSoilCondition = 102056,
+        tblGoodSoilCondition = 102057,
+        tblPilesWeight = 102058,
+        tblPoorSoilCondition = 102059,
+        tblProtectionFrameWeight = 102060,
     }
 
     public enum TabSSManifoldWeights
@@ -1209,6 +1377,8 @@ namespace RalnoTo.Questor.DataAccess
         Power = 440711,
         MasterControlStationWeight = 440741,
         HpuWeight = 440831,
-        TutuWeight = 440861
+        TutuWeight = 440861,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        tblMasterControlStationWeightList = 102061,
     };
 }

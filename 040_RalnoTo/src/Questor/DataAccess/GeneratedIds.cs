@@ -9,6 +9,10 @@ namespace RalnoTo.Questor.DataAccess
         PowerPerPump = 440811,
         TransformerWeight = 450031,
         DriveWeight = 450051,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        tblStepUpTransformerWeightList = 102062,
+        tblSuppliesWeightList = 102063,
+        tblVariableSpeedDriveWeightList = 102064,
     }
     /// <summary>
     /// Well counts and weights sit in the 5050100 block. That block is wider than the six-digit
@@ -66,18 +70,34 @@ namespace RalnoTo.Questor.DataAccess
         TF_DistributedPower = 614004,
         TF_ConventionalPower = 614005,
         TF_BasicLocalPower = 614006,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        firstAvailablePositionControlAndCommunicationsDemandTableOption = 102065,
+        secondAvailablePositionControlAndCommunicationsDemandTableOption = 102066,
+        secondItemControlAndCommunicationsDemandTableThroughput = 102067,
+        thirdAvailablePositionControlAndCommunicationsDemandTableOption = 102068,
+        thirdItemControlAndCommunicationsDemandTableThroughput = 102069,
     }
     public enum TabTFMetering
     {
         TF_ExportRate = 601041,
         TF_EquipmentWeight = 601042,
         TF_EquipmentArea = 601043,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Area_601043 = TF_EquipmentArea,
+        Capacity_601041 = TF_ExportRate,
+        Weight_601042 = TF_EquipmentWeight,
     }
     public enum TabTFPumpPowerMotor
     {
         TF_RatedPower = 601011,
         TF_Weight = 601012,
         TF_Area = 601013,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Area_601013 = TF_Area,
+        ConvertedPumpPowerKW = TF_RatedPower,
+        OTBLPumpFootPrintArea = TF_Area,
+        OTBLPumpWeightKg = TF_Weight,
+        Power_601011 = TF_RatedPower,
     }
     public enum TabTFSafety
     {
@@ -85,6 +105,11 @@ namespace RalnoTo.Questor.DataAccess
         TF_EquipmentWeight = 601052,
         TF_EquipmentArea = 601053,
         TF_EquipmentPower = 601054,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        AFW = TF_VolumeStored,
+        Area = TF_EquipmentArea,
+        InducedWeight = TF_EquipmentWeight,
+        Power = TF_EquipmentPower,
     }
     public enum TabTXFlareWeightsMeta
     {
@@ -92,11 +117,19 @@ namespace RalnoTo.Questor.DataAccess
         Tab_FlareVentWeight = 5030161,
         Tab_FlareTowerWeight = 5030162,
         Tab_FlareBoomWeight = 5030163,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        BOOM = Tab_FlareBoomWeight,
+        MIN_FLOW = Tab_FlareGasFlow,
+        TOWER = Tab_FlareTowerWeight,
+        VENT = Tab_FlareVentWeight,
     }
     public enum TabTXLiquidMeter
     {
         TX_LiquidFlow = 440098,
         TX_SkidWeight = 440099,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Flow_m3_d = TX_LiquidFlow,
+        Weight = TX_SkidWeight,
     }
     /// <summary>
     /// The integrated, modular and lightweight variants differ by 100 per block (454766, 454866,
@@ -115,6 +148,16 @@ namespace RalnoTo.Questor.DataAccess
     {
         TX_EquipEtcWeight = 454966,
         TX_Steel1WeightJacket = 454967,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        JacketLiteTopMetaJacketLiteTopG_te = 102070,
+        JacketLiteTopMetaJacketLiteTopTotalG_te = 102071,
+        MetaGbswithTripodStdTop_te = 102072,
+        MetaGbswithoutTripodStdTop_te = 102073,
+        MetaIntegratedG_te = 102074,
+        MetaIntegratedTotalG_te = 102075,
+        MetaJacketLiteTop_te = 102076,
+        MetaJacket_te = 102077,
+        MetaTLPsparStdTop_te = 102078,
     }
     public enum TabTXPrimaryModular
     {
@@ -123,6 +166,13 @@ namespace RalnoTo.Questor.DataAccess
         TX_Steel1WeightGBSA = 454768,
         TX_Steel1WeightGBSB = 454769,
         TX_Steel1WeightTLPSpar = 454770,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        FloatingFacilitiesTLPsparH_te = 102079,
+        GbsnotripodmFixedPlatformG_te = 102080,
+        GbstripodmFixedPlatformG_te = 102081,
+        JacketmFixedPlatformG_te = 102082,
+        ModularTotalG_k = 102083,
+        ModularTotalG_te = 102084,
     }
     public enum TabTXPrimaryPau
     {
@@ -134,11 +184,25 @@ namespace RalnoTo.Questor.DataAccess
         TX_Steel1WeightFpsoCustom = 460681,
         TX_Steel1WeightBarge = 460691,
         TX_Steel1WeightCHull = 460701,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        BargeH_te = 102085,
+        ModularCHfixedpipebridges_te = 102086,
+        ModuleFrameH_te = 102087,
+        ModuleFrameTotalH_te = 102088,
+        Semisub_LA_Conversions_te = 102089,
+        Semisub_LA_newbuilds_te = 102090,
+        TankerLAConversionsshipshapeaft_te = 102091,
+        TankerLAnewbuildscustomaft_te = 102092,
+        TankerLAnewbuildsshipshESP_te = 102093,
     }
     public enum TabTXPrimarySteelHpHtFactors
     {
         TX_TopsidesDryWeightMinusPrimarySteel = 450247,
         TX_PrimarySteelHpHtFactor = 450257,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        TotalEbAndSEcB = 102094,
+        TotalEbAndSEcBkFactorFunction = 102095,
+        TotalEbAndSEcBkteAndFactor = 102096,
     }
     /// <summary>
     /// Declaration order here is not numeric order: EquipWeight is 454477 and Steel2Weight is
@@ -148,16 +212,28 @@ namespace RalnoTo.Questor.DataAccess
     {
         TX_EquipWeight = 454477,
         TX_Steel2Weight = 454468,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Eocwkge = 102097,
+        Eocwkgecatgo_k = 102098,
+        Eocwkgecatgo_te = 102099,
     }
     public enum TabTXSecondaryModular
     {
         TX_EquipWeight = 454466,
         TX_Steel2Weight = 454467,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Eocwkge = 102100,
+        Eocwkgecatgo_k = 102101,
+        Eocwkgecatgo_te = 102102,
     }
     public enum TabTXSecondaryPau
     {
         TX_EquipWeight = 460256,
         TX_Steel2Weight = 460266,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        EocwkgeModuleFrame = 102103,
+        ModuleFrameG_k = 102104,
+        ModuleFrameG_te = 102105,
     }
     public enum TabTXWellheadXmas
     {
@@ -179,11 +255,17 @@ namespace RalnoTo.Questor.DataAccess
     {
         TA_Dehy_Diameter = 300501,
         TA_Dehy_TreatArea = 300502,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Diameter = TA_Dehy_Diameter,
+        TotPlantTreatArea = TA_Dehy_TreatArea,
     }
     public enum TabTanksResidenceTimes
     {
         TA_Dehy_OilDensity = 300501,
         TA_Dehy_ResidenceTime = 300502,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        RelativeDensity = TA_Dehy_OilDensity,
+        TimeInMins = TA_Dehy_ResidenceTime,
     }
     public enum TabTopsideDrillRigPower
     {
@@ -244,6 +326,12 @@ namespace RalnoTo.Questor.DataAccess
         WE_ManifoldRating600lb = 620602,
         WE_ManifoldRating900lb = 620603,
         WE_ManifoldRating1500lb = 620604,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        E_1500_ANSI = WE_ManifoldRating1500lb,
+        E_300_ANSI = WE_ManifoldRating300lb,
+        E_600_ANSI = WE_ManifoldRating600lb,
+        E_900_ANSI = WE_ManifoldRating900lb,
+        Flowrate = WE_Flowrate,
     }
     public enum TabWEManifoldLiquidWeight
     {
@@ -252,27 +340,46 @@ namespace RalnoTo.Questor.DataAccess
         WE_ManifoldRating600lb = 620602,
         WE_ManifoldRating900lb = 620603,
         WE_ManifoldRating1500lb = 620604,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        E_1500_ANSI = WE_ManifoldRating1500lb,
+        E_300_ANSI = WE_ManifoldRating300lb,
+        E_600_ANSI = WE_ManifoldRating600lb,
+        E_900_ANSI = WE_ManifoldRating900lb,
+        Flowrate = WE_Flowrate,
     }
     public enum TabWEPowerDistribution
     {
         WE_Power = 620400,
         WE_Weight = 620401,
         WE_Area = 620402,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Distribution_equipment_area = WE_Area,
+        Power_distribution_weight = WE_Weight,
+        Power_requirements = WE_Power,
     }
     public enum TabWETestFacilitiesGasFactor
     {
         WE_TestFacilitiesPressure = 620200,
         WE_TestFacilitiesFactor = 620201,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Gas_factor = WE_TestFacilitiesFactor,
+        Production_pressure = WE_TestFacilitiesPressure,
     }
     public enum TabWETestFacilitiesGasWeight
     {
         WE_TestFacilitiesFlowrate = 620300,
         WE_TestFacilitiesWeight = 620301,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Flow_Rates = WE_TestFacilitiesFlowrate,
+        Test_Facilities_gas_weight = WE_TestFacilitiesWeight,
     }
     public enum TabWETestFacilitiesOilArea
     {
         WE_TestFacilitiesFlowrate = 620100,
         WE_TestFacilitiesArea = 620101,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Area = WE_TestFacilitiesArea,
+        Flow_rate = WE_TestFacilitiesFlowrate,
     }
     public enum TabWETestFacilitiesOilWeight
     {

@@ -61,16 +61,34 @@ namespace RalnoTo.Questor.DataAccess
         SE_WireLength = 300311,
         SE_GeneralUpgrade = 300312,
         SE_MaxBuoyancy = 300313,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        dictTypeColumn = 102106,
+        generalUpgradeColumn = SE_GeneralUpgrade,
+        maxBuoyancyAidWeightColumn = 102107,
+        maxBuoyancyFactorColumn = SE_MaxBuoyancy,
+        maxSupportedLoadWithoutBuoyancyColumn = 102108,
+        mooringLoadAllowanceColumn = 102109,
+        riserLoadAllowanceColumn = 102110,
+        tableNumber = 102111,
+        topsidesWeightColumn = 102112,
     }
     public enum tabSEDesignMgmt
     {
         TabGeneration = 100107,
         TabDesignManTimeConversion = 100108,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        designTimeColumn = TabDesignManTimeConversion,
+        dictTypeColumn = TabGeneration,
+        tableNumber = 102113,
     }
     public enum tabSEProjManTime
     {
         TabGeneration = 100207,
         TabProjManTimeConversion = 100208,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        dictTypeColumn = TabGeneration,
+        projmanTimeColumn = TabProjManTimeConversion,
+        tableNumber = 102114,
     }
     public enum tabSEPurchaseCost
     {
@@ -78,6 +96,10 @@ namespace RalnoTo.Questor.DataAccess
         Semi_DeckLoad = 112001,
         Semi_ConversionCost = 113001,
         Semi_BuildCycleText = 115001,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        dictTypeColumn = Semi_Generation,
+        purchaseCostColumn = Semi_ConversionCost,
+        tableNumber = 102115,
     }
     public enum tabSEScrapWeights
     {
@@ -85,6 +107,10 @@ namespace RalnoTo.Questor.DataAccess
         SE_GrossWeightTonnage = 123450,
         SE_DrillModuleWeight = 123470,
         SE_LightWeightTonnage = 123490,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        dictTypeColumn = SE_Generation,
+        scrapWeightColumn = 102116,
+        tableNumber = 102117,
     }
     public enum tabTAScrapWeights
     {
@@ -328,6 +354,11 @@ namespace RalnoTo.Questor.DataAccess
     {
         DROn_DrillDepth = 22100601,
         DROn_DrillTime = 22100631,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Depth = DROn_DrillDepth,
+        EstimatedDaysPerWell = DROn_DrillTime,
+        Learn = 102118,
+        Number = 102119,
     }
     public enum tblDROnScheduleLinks
     {
@@ -441,6 +472,9 @@ namespace RalnoTo.Questor.DataAccess
         IF_CCamp_Manhours = 26102001,
         IF_CCamp_Months = 26102002,
         IF_CCamp_Beds = 26102003,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        SizeM = 102120,
+        Workforce = 102121,
     }
     public enum tblIFRoadConstructionCost
     {
@@ -477,6 +511,9 @@ namespace RalnoTo.Questor.DataAccess
     {
         InsHeavyLiftCapacityWeight = 900095,
         InsHeavyLiftRate = 900096,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        OPERCOSTRATEHIRE = InsHeavyLiftRate,
+        PRICINGYEAR = 102122,
     }
     public enum tblInsTug
     {
@@ -629,6 +666,17 @@ namespace RalnoTo.Questor.DataAccess
         SDR_21 = 7100172,
         SDR_26 = 7100192,
         SDR_32_5 = 7100212,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        JONLINEPIPEHDPE_SDR = HdpeDiam,
+        JONLINEPIPEHDPE_SDR_11 = SDR_11,
+        JONLINEPIPEHDPE_SDR_13_6 = SDR_13_5,
+        JONLINEPIPEHDPE_SDR_17_6 = SDR_17,
+        JONLINEPIPEHDPE_SDR_21 = SDR_21,
+        JONLINEPIPEHDPE_SDR_26 = SDR_26,
+        JONLINEPIPEHDPE_SDR_33 = SDR_32_5,
+        JONLINEPIPEHDPE_SDR_6_7 = 102123,
+        JONLINEPIPEHDPE_SDR_7_3 = SDR_7,
+        JONLINEPIPEHDPE_SDR_9 = SDR_9,
     }
     public enum tblLiqOnBlc
     {
@@ -676,6 +724,11 @@ namespace RalnoTo.Questor.DataAccess
         CostBeach = 1612322,
         CostCliff = 1612332,
         CostFjord = 1612342,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        ShoreApproachMaterialsBeachApproach = CostBeach,
+        ShoreApproachMaterialsEightInchLine = LineDiameter,
+        ShoreApproachMaterialsFjordApproach = CostFjord,
+        ShoreApproachMaterialsHighCliffSeawallApproach = CostCliff,
     }
     public enum tblMechDrive
     {
@@ -694,6 +747,10 @@ namespace RalnoTo.Questor.DataAccess
         DewpointGasFlow = 132001,
         MeteringWeight = 132002,
         MeteringArea = 132003,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        AreaM2Field = MeteringArea,
+        MMSCFDField = DewpointGasFlow,
+        WeightTeField = MeteringWeight,
     }
     public enum tblOLSchedule
     {

@@ -373,7 +373,15 @@ namespace RalnoTo.Questor.DataAccess
 		MechCost = 9605761,
 		CompressorWeight = 9605861,
 		CompressorCost = 9605961,
-		CivilsArea = 9606061
+		CivilsArea = 9606061,
+		// The same ids under the names that other callers use; new ids where no member matches.
+		Area__m2 = CivilsArea,
+		Cost_9605761 = MechCost,
+		MandatoryWeight__te = PowerGenWeight,
+		Mandatory_USD_1999 = PowerGenCost,
+		Power_9605561 = MechPower,
+		Power__MW = PowerGenIso,
+		Weight_9605661 = MechWeight,
 	}
 
     /// <summary>
@@ -383,7 +391,10 @@ namespace RalnoTo.Questor.DataAccess
 	{
 		LiquidFlowrate = 9605931,
 		MfmUnitCostLowP = 9605951,
-		MfmUnitCostHighP = 9605971
+		MfmUnitCostHighP = 9605971,
+		// The same ids under the names that other callers use; new ids where no member matches.
+		LIQUIDRATE = LiquidFlowrate,
+		_typ = 102124,
 	}
 
     /// <summary>
@@ -395,7 +406,13 @@ namespace RalnoTo.Questor.DataAccess
 		Cost = 9605251,
 		Power = 9605271,
 		Weight = 9605291,
-		MicroturbineID = 9605311
+		MicroturbineID = 9605311,
+		// The same ids under the names that other callers use; new ids where no member matches.
+		Description = Name,
+		EquipmentID = MicroturbineID,
+		Mandatory_USD_1999 = Cost,
+		Power__MW = Power,
+		Weight__te = Weight,
 	}
 
     /// <summary>
@@ -404,13 +421,19 @@ namespace RalnoTo.Questor.DataAccess
     public enum tblOnOtsgPlant
 	{
 		OtsgPower = 9606131,
-		OtsgPlantCost = 9606231
+		OtsgPlantCost = 9606231,
+		// The same ids under the names that other callers use; new ids where no member matches.
+		Cost = OtsgPlantCost,
+		Power = OtsgPower,
 	}
 
     public enum tblOnOtsgTurbine
 	{
 		OtsgPower = 10001031,
-		OtsgTurbineCost = 10001131
+		OtsgTurbineCost = 10001131,
+		// The same ids under the names that other callers use; new ids where no member matches.
+		Cost = OtsgTurbineCost,
+		Power = OtsgPower,
 	}
 
     /// <summary>
@@ -420,7 +443,10 @@ namespace RalnoTo.Questor.DataAccess
     public enum tblOnOtsgUnit
 	{
 		OtsgPower = 9606031,
-		OtsgUnitCost = 9606131
+		OtsgUnitCost = 9606131,
+		// The same ids under the names that other callers use; new ids where no member matches.
+		Cost = OtsgUnitCost,
+		Power = OtsgPower,
 	}
 
     public enum tblOnVfdCostAir
@@ -442,14 +468,22 @@ namespace RalnoTo.Questor.DataAccess
 	{
 		AirVfdPower = 23500231,
 		AirVfdWeight = 23500261,
-		AirVfdArea = 23500291
+		AirVfdArea = 23500291,
+		// The same ids under the names that other callers use; new ids where no member matches.
+		area = AirVfdArea,
+		power = AirVfdPower,
+		weight = AirVfdWeight,
 	}
 
     public enum tblOnVfdTechWater
 	{
 		WaterVfdPower = 23500333,
 		WaterVfdWeight = 23500363,
-		WaterVfdArea = 23500393
+		WaterVfdArea = 23500393,
+		// The same ids under the names that other callers use; new ids where no member matches.
+		area = WaterVfdArea,
+		power = WaterVfdPower,
+		weight = WaterVfdWeight,
 	}
 
     /// <summary>
@@ -459,13 +493,31 @@ namespace RalnoTo.Questor.DataAccess
     public enum tblPumpPowerWeight
     {
         PumpPower = 2235,
-        PumpWeight = 2237
+        PumpWeight = 2237,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        DUTY = PumpPower,
+        DriverTotalWeight = PumpWeight,
+        Power_2235 = PumpPower,
+        TotalPower = PumpPower,
+        WEIGHT = PumpWeight,
+        Weight_2237 = PumpWeight,
+        power = PumpPower,
+        weight = PumpWeight,
     }
 
     public enum tblPumpElectricDriverPowerWeight
     {
         DriverPower = 2265,
-        DriverWeight = 2267
+        DriverWeight = 2267,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        DUTY = DriverPower,
+        DriverTotalWeight = DriverWeight,
+        Power_2265 = DriverPower,
+        TotalPower = DriverPower,
+        WEIGHT = DriverWeight,
+        Weight_2267 = DriverWeight,
+        power = DriverPower,
+        weight = DriverWeight,
     }
 
     public enum tblRtfOnAirSepUnit
@@ -688,43 +740,64 @@ namespace RalnoTo.Questor.DataAccess
     public enum tblPRDepuraterArea
     {
         PR_Flow = 621150,
-        PR_Area = 621151
+        PR_Area = 621151,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        AreaSqM = PR_Area,
+        Mbpd = PR_Flow,
     }
 
     public enum tblPRDepuraterPower
     {
         PR_Flow = 621160,
-        PR_Power = 621161
+        PR_Power = 621161,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Mbpd = PR_Flow,
+        PowerKw = PR_Power,
     }
 
     public enum tblPRDepuraterWeight
     {
         PR_Flow = 621140,
-        PR_Weight = 621141
+        PR_Weight = 621141,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Mbpd = PR_Flow,
+        WeightTe = PR_Weight,
     }
 
     public enum tblPRFlashDrumArea
     {
         PR_Flow = 621110,
-        PR_Area = 621111
+        PR_Area = 621111,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        AreaSqM = PR_Area,
+        Mbpd = PR_Flow,
     }
 
     public enum tblPRFlashDrumWeight
     {
         PR_Flow = 621100,
-        PR_Weight = 621101
+        PR_Weight = 621101,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Mbpd = PR_Flow,
+        WeightTe = PR_Weight,
     }
 
     public enum tblPRTPSArea
     {
         PR_Flow = 621130,
-        PR_Area = 621131
+        PR_Area = 621131,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        AreaSqM = PR_Area,
+        Mbpd = PR_Flow,
     }
 
     public enum tblPRTPSWeight
     {
         PR_Flow = 621120,
-        PR_Weight = 621121
+        PR_Weight = 621121,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        Mbpd = PR_Flow,
+        WeightTe = PR_Weight,
     }
 
     /// <summary>
@@ -1119,7 +1192,12 @@ namespace RalnoTo.Questor.DataAccess
         PLOnSafeRelatedArea = 658730,
         PLOnSafeWeight = 658830,
         PLOnSafeArea = 658930,
-        PLOnSafePower = 659030
+        PLOnSafePower = 659030,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        AddWorstCasePerKm2 = 102149,
+        AreaFrom_m2 = PLOnSafeRelatedArea,
+        MultiplierUpperLimit_m2 = 102150,
+        Power_kW = PLOnSafePower,
     }
 
     /// <summary>
@@ -1146,7 +1224,12 @@ namespace RalnoTo.Questor.DataAccess
         RtfOn_AirSepUnitCapacity = 30103434,
         RtfOn_AirSepUnitWeight = 30103464,
         RtfOn_AirSepUnitArea = 30103494,
-        RtfOn_AirSepUnitPower = 30103524
+        RtfOn_AirSepUnitPower = 30103524,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        RequiredAirPowerkW = RtfOn_AirSepUnitPower,
+        RtfOnAirSeparationUnitSizeMaximumMMscfd = RtfOn_AirSepUnitCapacity,
+        Weight_lb = RtfOn_AirSepUnitWeight,
+        Width_ft = 102156,
     }
 
     /// <summary>
@@ -1158,7 +1241,12 @@ namespace RalnoTo.Questor.DataAccess
         RtfOnCompositionC1 = 30100761,
         RtfOnCompositionC2 = 30100791,
         RtfOnCompositionC3 = 30100821,
-        RtfOnCompositionC4 = 30100851
+        RtfOnCompositionC4 = 30100851,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        CompositionC1Percent = RtfOnCompositionC1,
+        CompositionC2Percent = RtfOnCompositionC2,
+        CompositionC3Percent = RtfOnCompositionC3,
+        CompositionC4Percent = RtfOnCompositionC4,
     }
 
     /// <summary>
@@ -1255,7 +1343,18 @@ namespace RalnoTo.Questor.DataAccess
         DesignDur = 503215,
         MaterialsLag = 503225,
         MaterialsDur = 503235,
-        InstallLag = 503245
+        InstallLag = 503245,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        PLNbrDaysConstructionXLayVersusInstallWT = 102151,
+        PLScheduleDurationofDetailedDesignPhase = DesignDur,
+        PLScheduleDurationofMaterialsPhase = MaterialsDur,
+        PLScheduleLagOfConstruction = InstallLag,
+        PLScheduleLagOfDetailedDesign = DesignLag,
+        PLScheduleLagOfMaterials = MaterialsLag,
+        PLScheduleLinkStartToFinish = 102152,
+        PLSchedulePhase = 102153,
+        PLSchedulePhaseActivity = 102154,
+        PLScheduleStartsAfterPhase = 102155,
     }
 
     /// <summary>
@@ -1324,42 +1423,72 @@ namespace RalnoTo.Questor.DataAccess
     {
         PFConBLCOilFlow = 23101631,
         PFConBLCGasFlow = 23101661,
-        PFConBLCMass = 23101691
+        PFConBLCMass = 23101691,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        BasicResidual_kg = 102125,
+        GasStationMass_kg = 102126,
+        MassAdjustementPerWell_kgWL = 102127,
+        OilStationMass_kg = 102128,
     }
 
     public enum tblPFManifoldMassCCS
     {
         PFConCCSOilFlow = 23101431,
         PFConCCSGasFlow = 23101461,
-        PFConCCSMass = 23101491
+        PFConCCSMass = 23101491,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        BasicResidual_kg = 102129,
+        GasStationMass_kg = 102130,
+        MassAdjustementPerWell_kgWL = 102131,
+        OilStationMass_kg = 102132,
     }
 
     public enum tblPFManifoldMassDCS
     {
         PFConDCSOilFlow = 23101231,
         PFConDCSGasFlow = 23101261,
-        PFConDCSMass = 23101291
+        PFConDCSMass = 23101291,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        BasicResidual_kg = 102133,
+        GasStationMass_kg = 102134,
+        MassAdjustementPerWell_kgWL = 102135,
+        OilStationMass_kg = 102136,
     }
 
     public enum tblPFProdStationMassBLC
     {
         PFConBLCOilFlow = 23101531,
         PFConBLCGasFlow = 23101561,
-        PFConBLCMass = 23101591
+        PFConBLCMass = 23101591,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        BasicResidual_kg = 102137,
+        GasStationMass_kg = 102138,
+        MassAdjustementPerWell_kgWL = 102139,
+        OilStationMass_kg = 102140,
     }
 
     public enum tblPFProdStationMassCCS
     {
         PFConCCSOilFlow = 23101331,
         PFConCCSGasFlow = 23101361,
-        PFConCCSMass = 23101391
+        PFConCCSMass = 23101391,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        BasicResidual_kg = 102141,
+        GasStationMass_kg = 102142,
+        MassAdjustementPerWell_kgWL = 102143,
+        OilStationMass_kg = 102144,
     }
 
     public enum tblPFProdStationMassDCS
     {
         PFConDCSOilFlow = 23101131,
         PFConDCSGasFlow = 23101161,
-        PFConDCSMass = 23101191
+        PFConDCSMass = 23101191,
+        // The same ids under the names that other callers use; new ids where no member matches.
+        BasicResidual_kg = 102145,
+        GasStationMass_kg = 102146,
+        MassAdjustementPerWell_kgWL = 102147,
+        OilStationMass_kg = 102148,
     }
 
     public enum tblPFDesignMgmtCivils

@@ -40,6 +40,12 @@ namespace RalnoTo.Questor.DataAccess
         /// The trailing note gives this item's unit as kWh/MJ.
         /// </summary>
         ElectricalGenerationEmissions = 43, // kWh/MJ
+		// The same ids under the names that other callers use; new ids where no member matches.
+		GORijs = GOR,
+		GasPeakWellFlowMedium = GasPeakWellFlowMed,
+		GasWellProdMedium = GasWellProdMed,
+		OilPeakWellFlowMedium = OilPeakWellFlowMed,
+		OilWellProdMedium = OilWellProdMed,
 	}
 
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using RalnoTo.Questor.Core.PluggableCalculator;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Reporting;
 

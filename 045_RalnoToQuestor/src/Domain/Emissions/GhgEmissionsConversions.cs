@@ -1,4 +1,3 @@
-using RalnoTo.Questor.Core.UomFramework;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 

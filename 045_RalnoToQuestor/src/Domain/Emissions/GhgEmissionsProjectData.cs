@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.UomFramework;
 using RalnoTo.Questor.DataAccess;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,34 +48,34 @@ namespace RalnoTo.Questor.Domain.Emissions
             switch (category)
             {
                 case DrillingFloaterPetroCategory.PetroCategory5000:
-                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategory5000, QUnitID.te_day);
+                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategory5000, QUnitID.Mass_flow_Tonnes_per_day);
                     break;
 
                 case DrillingFloaterPetroCategory.PetroCategory10000:
-                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategory10000, QUnitID.te_day);
+                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategory10000, QUnitID.Mass_flow_Tonnes_per_day);
                     break;
 
                 case DrillingFloaterPetroCategory.PetroCategory20000:
-                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategory20000, QUnitID.te_day);
+                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategory20000, QUnitID.Mass_flow_Tonnes_per_day);
                     break;
 
                 case DrillingFloaterPetroCategory.PetroCategory30000:
-                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategory30000, QUnitID.te_day);
+                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategory30000, QUnitID.Mass_flow_Tonnes_per_day);
                     break;
 
                 case DrillingFloaterPetroCategory.PetroCategoryCrgt30000:
-                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategoryCrgt30000, QUnitID.te_day);
+                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategoryCrgt30000, QUnitID.Mass_flow_Tonnes_per_day);
                     break;
 
                 case DrillingFloaterPetroCategory.PetroCategoryCrgt30000deepwater:
-                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater, QUnitID.te_day);
+                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater, QUnitID.Mass_flow_Tonnes_per_day);
                     break;
 
                 case DrillingFloaterPetroCategory.PetroCategoryCrgt30000deepwaterNG:
-                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG, QUnitID.te_day);
+                    consumption = dbReader.GetItem(DataItem.DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG, QUnitID.Mass_flow_Tonnes_per_day);
                     break;
                 default:
-                    consumption = isDeepwater ? dbReader.GetItem(DataItem.DrillingUltraDeepwaterFuelConsumption, QUnitID.te_day) : 0;
+                    consumption = isDeepwater ? dbReader.GetItem(DataItem.DrillingUltraDeepwaterFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day) : 0;
                     break;
             }
 

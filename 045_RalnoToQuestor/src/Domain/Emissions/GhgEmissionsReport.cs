@@ -1462,9 +1462,9 @@ namespace RalnoTo.Questor.Domain.Emissions
             OpexNode offshoreNode;
             row = AddItemHeadingAndCheckBox(row, "Subsea", true, parentNode, "Subsea", out offshoreNode);
             row = AddItemDuration(row, "Diving support vessel duration", ExternalData.Opex.Offshore.TotalSubseaDSVDays().ToString(CultureInfo.InvariantCulture), offshoreNode, "SubseaDSVDurations");
-            row = AddItemConsumption(row, "Diving support vessel fuel consumption", "te/day", JetDBReader.Technical.GetItem(DataItem.DivingSupportVesselFuelConsumption, QUnitID.te_By_day).ToString(CultureInfo.InvariantCulture), offshoreNode, "SubseaDSVConsumption");
+            row = AddItemConsumption(row, "Diving support vessel fuel consumption", "te/day", JetDBReader.Technical.GetItem(DataItem.DivingSupportVesselFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day).ToString(CultureInfo.InvariantCulture), offshoreNode, "SubseaDSVConsumption");
             row = AddItemDuration(row, "Construction support vessel  duration", ExternalData.Opex.Offshore.TotalSubseaCSVDays().ToString(CultureInfo.InvariantCulture), offshoreNode, "SubseaCSVDurations");
-            row = AddItemConsumption(row, "Construction support vessel fuel consumption", "te/day", JetDBReader.Technical.GetItem(DataItem.ConstructionSupportVesselFuelConsumption, QUnitID.te_By_day).ToString(CultureInfo.InvariantCulture), offshoreNode, "SubseaCSVConsumption");
+            row = AddItemConsumption(row, "Construction support vessel fuel consumption", "te/day", JetDBReader.Technical.GetItem(DataItem.ConstructionSupportVesselFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day).ToString(CultureInfo.InvariantCulture), offshoreNode, "SubseaCSVConsumption");
             // If ticked: (DSV days * DSV fuel + CSV days * CSV fuel) * CO2 per tonne of diesel * GWP of CO2
             row = AddItemEmissions(row, $"IF({ColLetter_ColUnits}{row - 3}=true,({ColLetter_ColTotals}{row - 2}*{ColLetter_ColTotals}{row - 1}+{ColLetter_ColTotals}{row}*{ColLetter_ColTotals}{row + 1}),0)*{CustomNames.EmissionsFactors.Common.Offshore.DieselFuel_te_te}*{CustomNames.EmissionsFactors.Common.Offshore.GwpFromCO2}");
             return row;
@@ -1604,7 +1604,7 @@ namespace RalnoTo.Questor.Domain.Emissions
                 // The imported power is multiplied by 24 hours and by onstream days before
                 // conversion.
                 double offshorePower_kW = ExternalData.Opex.Offshore.ThirdPartyPowerImported_MW() * 24.0 * ExternalData.Onstream_days;
-                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Power, QUnitID.kiloW_Hr, offshorePower_kW);
+                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Kilowatt_hour, offshorePower_kW);
                 string powerImportedString = powerImported_kWh.ToString(CultureInfo.InvariantCulture);
 
                 // If ticked: generation factor * power imported / 1000 * GWP of CO2
@@ -1618,7 +1618,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             if (ExternalData.Opex.IncludesOnshore)
             {
                 double onshorePower_kW = ExternalData.Opex.Onshore.ThirdPartyPowerImported_MW() * 24.0 * ExternalData.Onstream_days;
-                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Power, QUnitID.kiloW_Hr, onshorePower_kW);
+                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Kilowatt_hour, onshorePower_kW);
                 string powerImportedString = powerImported_kWh.ToString(CultureInfo.InvariantCulture);
 
                 // If ticked: generation factor * power imported / 1000 * GWP of CO2
@@ -1650,7 +1650,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             button.StyleName = "labelBoxedRight";
 
             var unitCell = _reportSheet.Cells[row, ColUnits];
-            QUnit powerImportedUnits = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Power).DefaultQUnit;
+            QUnit powerImportedUnits = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PowerLarge).DefaultQUnit;
             unitCell.Text = powerImportedUnits.Abbr;
             unitCell.StyleName = "labelBoxed";
 
@@ -1807,15 +1807,15 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             StringBuilder totalFormula = new StringBuilder("0");
 
-            row = AddTableFourRowItem(row, climateChangeMaintenance, "Platforms", true, "Diving support vessel", "Diving support vessel", ExternalData.Opex.Offshore.TotalPlatformsDSVDays(), JetDBReader.Technical.GetItem(DataItem.DivingSupportVesselFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
+            row = AddTableFourRowItem(row, climateChangeMaintenance, "Platforms", true, "Diving support vessel", "Diving support vessel", ExternalData.Opex.Offshore.TotalPlatformsDSVDays(), JetDBReader.Technical.GetItem(DataItem.DivingSupportVesselFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
             totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-            row = AddTableFourRowItem(row, climateChangeMaintenance, "Pipelines", true, "Survey vessel", "Survey", ExternalData.Opex.Offshore.TotalPipelinesSurveyDays(), JetDBReader.Technical.GetItem(DataItem.SurveyVesselFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
+            row = AddTableFourRowItem(row, climateChangeMaintenance, "Pipelines", true, "Survey vessel", "Survey", ExternalData.Opex.Offshore.TotalPipelinesSurveyDays(), JetDBReader.Technical.GetItem(DataItem.SurveyVesselFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
             totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-            row = AddTableFourRowItem(row, climateChangeMaintenance, "Power cables", true, "Multipurpose service vessel", "MSV", ExternalData.Opex.Offshore.TotalPowerCablesSurveyDays(), JetDBReader.Technical.GetItem(DataItem.MultipurposeServiceVesselFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
+            row = AddTableFourRowItem(row, climateChangeMaintenance, "Power cables", true, "Multipurpose service vessel", "MSV", ExternalData.Opex.Offshore.TotalPowerCablesSurveyDays(), JetDBReader.Technical.GetItem(DataItem.MultipurposeServiceVesselFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
             totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
             row = AddInspAndMaintSubseaItem(row, climateChangeMaintenance);
             totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-            row = AddTableFourRowItem(row, climateChangeMaintenance, "Wind farms", true, "Service operation vessel", "SOV", ExternalData.Opex.Offshore.TotalWindFarmServiceOperationVesselDays(), JetDBReader.Technical.GetItem(DataItem.ServiceOperationVesselFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
+            row = AddTableFourRowItem(row, climateChangeMaintenance, "Wind farms", true, "Service operation vessel", "SOV", ExternalData.Opex.Offshore.TotalWindFarmServiceOperationVesselDays(), JetDBReader.Technical.GetItem(DataItem.ServiceOperationVesselFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
             totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
 
             // Only the Totals column is filled. The empty target leaves the CH4 column and its
@@ -1857,21 +1857,21 @@ namespace RalnoTo.Questor.Domain.Emissions
             {
                 OpexNode climateChangeMaintenance = OpexNode.Create(logisticsAndConsumablesNode, "Offshore", "Offshore");
 
-                row = AddTableFourRowItem(row, climateChangeMaintenance, "Helicopter", ExternalData.Opex.Offshore.HelicopterSelected(), "Helicopter", "Helicopter", ExternalData.Opex.Offshore.HelicopterDurationDays(), JetDBReader.Technical.GetItem(DataItem.HelicopterFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOffshoreAviationFuel_te_te", "GwpFromOffshoreCO2");
+                row = AddTableFourRowItem(row, climateChangeMaintenance, "Helicopter", ExternalData.Opex.Offshore.HelicopterSelected(), "Helicopter", "Helicopter", ExternalData.Opex.Offshore.HelicopterDurationDays(), JetDBReader.Technical.GetItem(DataItem.HelicopterFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOffshoreAviationFuel_te_te", "GwpFromOffshoreCO2");
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-                row = AddTableFourRowItem(row, climateChangeMaintenance, "Helicopter (small)", ExternalData.Opex.Offshore.HelicopterSmallSelected(), "Helicopter (small)", "HelicopterSmall", ExternalData.Opex.Offshore.HelicopterSmallDurationDays(), JetDBReader.Technical.GetItem(DataItem.HelicopterSmallFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOffshoreAviationFuel_te_te", "GwpFromOffshoreCO2");
+                row = AddTableFourRowItem(row, climateChangeMaintenance, "Helicopter (small)", ExternalData.Opex.Offshore.HelicopterSmallSelected(), "Helicopter (small)", "HelicopterSmall", ExternalData.Opex.Offshore.HelicopterSmallDurationDays(), JetDBReader.Technical.GetItem(DataItem.HelicopterSmallFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOffshoreAviationFuel_te_te", "GwpFromOffshoreCO2");
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-                double personnelTransportBoatDurationFuelCons_te = JetDBReader.Technical.GetItem(DataItem.PersonnelTransportBoatFuelConsumption, QUnitID.te_By_day);
+                double personnelTransportBoatDurationFuelCons_te = JetDBReader.Technical.GetItem(DataItem.PersonnelTransportBoatFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day);
                 row = AddTableFourRowItem(row, climateChangeMaintenance, "Personnel transport boat", ExternalData.Opex.Offshore.PersonnelTransportBoatSelected(), "Vessel", "Vessel", ExternalData.Opex.Offshore.PersonnelTransportBoatDurationDays(), personnelTransportBoatDurationFuelCons_te, "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-                row = AddTableFourRowItem(row, climateChangeMaintenance, "Crew transfer vessel", ExternalData.Opex.Offshore.CrewTransferVesselSelected(), "Vessel", "CrewTransferVessel", ExternalData.Opex.Offshore.CrewTransferVesselDurationDays(), JetDBReader.Technical.GetItem(DataItem.CrewTransferVesselFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
+                row = AddTableFourRowItem(row, climateChangeMaintenance, "Crew transfer vessel", ExternalData.Opex.Offshore.CrewTransferVesselSelected(), "Vessel", "CrewTransferVessel", ExternalData.Opex.Offshore.CrewTransferVesselDurationDays(), JetDBReader.Technical.GetItem(DataItem.CrewTransferVesselFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-                double supplyBoatDurationFuelCons_te = JetDBReader.Technical.GetItem(DataItem.SupplyBoatFuelConsumption, QUnitID.te_By_day);
+                double supplyBoatDurationFuelCons_te = JetDBReader.Technical.GetItem(DataItem.SupplyBoatFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day);
                 // The supply boat is always ticked. The other transport lines start from the
                 // user's opex selections.
                 row = AddTableFourRowItem(row, climateChangeMaintenance, "Supply boat", true, "Vessel", "Vessel", ExternalData.Opex.Offshore.SupplyBoatDurationDays(), supplyBoatDurationFuelCons_te, "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-                double rescueAndRecoveryBoatDurationFuelCons_te = JetDBReader.Technical.GetItem(DataItem.RescueAndRecoveryBoatFuelConsumption, QUnitID.te_By_day);
+                double rescueAndRecoveryBoatDurationFuelCons_te = JetDBReader.Technical.GetItem(DataItem.RescueAndRecoveryBoatFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day);
                 row = AddTableFourRowItem(row, climateChangeMaintenance, "Rescue and recovery boat", ExternalData.Opex.Offshore.RescueAndRecoveryBoatSelected(), "Vessel", "Vessel", ExternalData.Opex.Offshore.RescueAndRecoveryBoatDurationDays(), rescueAndRecoveryBoatDurationFuelCons_te, "CO2EmissionsFromOffshoreDieselFuel_te_te", "GwpFromOffshoreCO2");
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
             }
@@ -1900,13 +1900,13 @@ namespace RalnoTo.Questor.Domain.Emissions
                 int vehicleCheckRow = row;
                 // All three vehicle types are gated by this one checkbox, not by their own pick
                 // cells.
-                row = AddVehicleRows(row, vehicleNode, vehicleCheckRow, "car", "Car", "Cars", "Cars", OpexOnshore.VehicleType.Car, 5000.0, JetDBReader.TechnicalOnshore.GetItem(DataItem.CarFuelConsumption, QUnitID.l_Per_100_km));
+                row = AddVehicleRows(row, vehicleNode, vehicleCheckRow, "car", "Car", "Cars", "Cars", OpexOnshore.VehicleType.Car, 5000.0, JetDBReader.TechnicalOnshore.GetItem(DataItem.CarFuelConsumption, QUnitID.Fuel_consumption_volume_in_litres_per_100_kilometres));
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
 
-                row = AddVehicleRows(row, vehicleNode, vehicleCheckRow, "pick-up / 4WD", "Pick-up / 4WD", "Pickup4WDs", "Pick-ups / 4WDs", OpexOnshore.VehicleType.Pickup4WD, 10000.0, JetDBReader.TechnicalOnshore.GetItem(DataItem.Pickup4WDFuelConsumption, QUnitID.l_Per_100_km));
+                row = AddVehicleRows(row, vehicleNode, vehicleCheckRow, "pick-up / 4WD", "Pick-up / 4WD", "Pickup4WDs", "Pick-ups / 4WDs", OpexOnshore.VehicleType.Pickup4WD, 10000.0, JetDBReader.TechnicalOnshore.GetItem(DataItem.Pickup4WDFuelConsumption, QUnitID.Fuel_consumption_volume_in_litres_per_100_kilometres));
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
 
-                row = AddVehicleRows(row, vehicleNode, vehicleCheckRow, "truck", "Truck", "Trucks", "Trucks", OpexOnshore.VehicleType.Truck, 20000.0, JetDBReader.TechnicalOnshore.GetItem(DataItem.TruckFuelConsumption, QUnitID.l_Per_100_km));
+                row = AddVehicleRows(row, vehicleNode, vehicleCheckRow, "truck", "Truck", "Trucks", "Trucks", OpexOnshore.VehicleType.Truck, 20000.0, JetDBReader.TechnicalOnshore.GetItem(DataItem.TruckFuelConsumption, QUnitID.Fuel_consumption_volume_in_litres_per_100_kilometres));
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
             }
 
@@ -1936,7 +1936,7 @@ namespace RalnoTo.Questor.Domain.Emissions
                 case OpexOnshore.PersonnelTransportMethod.Road:
                     transportMethodDescription = "Road";
                     transportMethodConsumptionUnits = "l/100km";
-                    transportMethodConsumptionValue = JetDBReader.TechnicalOnshore.GetItem(DataItem.RoadFuelConsumption, QUnitID.l_Per_100_km);
+                    transportMethodConsumptionValue = JetDBReader.TechnicalOnshore.GetItem(DataItem.RoadFuelConsumption, QUnitID.Fuel_consumption_volume_in_litres_per_100_kilometres);
                     transportMethodCo2EmissionsFormulaCustomName = $"{CustomNames.EmissionsFactors.Common.Onshore.DieselFuel_te_te}";
                     // Road consumption is in litres, so convert to mass of diesel using the diesel density.
                     transportMethodDensityCorrectionDivisorCustomName = $"{CustomNames.EmissionsFactors.Common.Onshore.DieselFuelDensity_kg_m3}/1000";
@@ -1944,7 +1944,7 @@ namespace RalnoTo.Questor.Domain.Emissions
                 case OpexOnshore.PersonnelTransportMethod.Rail:
                     transportMethodDescription = "Rail";
                     transportMethodConsumptionUnits = "kg/100km";
-                    transportMethodConsumptionValue = JetDBReader.TechnicalOnshore.GetItem(DataItem.RailFuelConsumption, QUnitID.kg_Per_100_km);
+                    transportMethodConsumptionValue = JetDBReader.TechnicalOnshore.GetItem(DataItem.RailFuelConsumption, QUnitID.Fuel_consumption_mass_in_kilograms_per_100_kilometres);
                     transportMethodCo2EmissionsFormulaCustomName = $"{CustomNames.EmissionsFactors.Common.Onshore.DieselFuel_te_te}";
                     // Fuel consumption is already in kilograms, so no conversion needed.
                     transportMethodDensityCorrectionDivisorCustomName = $"1";
@@ -1952,7 +1952,7 @@ namespace RalnoTo.Questor.Domain.Emissions
                 case OpexOnshore.PersonnelTransportMethod.Air:
                     transportMethodDescription = "Air";
                     transportMethodConsumptionUnits = "kg/100km";
-                    transportMethodConsumptionValue = JetDBReader.TechnicalOnshore.GetItem(DataItem.AirFuelConsumption, QUnitID.kg_Per_100_km);
+                    transportMethodConsumptionValue = JetDBReader.TechnicalOnshore.GetItem(DataItem.AirFuelConsumption, QUnitID.Fuel_consumption_mass_in_kilograms_per_100_kilometres);
                     transportMethodCo2EmissionsFormulaCustomName = $"{CustomNames.EmissionsFactors.Common.Onshore.AviationFuel_te_te}";
                     // Fuel consumption is already in kilograms, so no conversion needed.
                     transportMethodDensityCorrectionDivisorCustomName = $"1";
@@ -2360,11 +2360,11 @@ namespace RalnoTo.Questor.Domain.Emissions
             {
                 OpexNode climateChangeMaintenanceWellMaintenanceOnshore = OpexNode.Create(climateChangeMaintenanceWellMaintenance, "Onshore", "Onshore");
 
-                row = AddTableFourRowItem(row, climateChangeMaintenanceWellMaintenanceOnshore, "Production wells onshore", true, "Rig", "Rig", ExternalData.Opex.Onshore.WellMaintenanceDuration_days(OpexOnshore.OnshoreWellType.OilProduction), JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintenanceRigFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOnshoreDieselFuel_te_te", "GwpFromOnshoreCO2");
+                row = AddTableFourRowItem(row, climateChangeMaintenanceWellMaintenanceOnshore, "Production wells onshore", true, "Rig", "Rig", ExternalData.Opex.Onshore.WellMaintenanceDuration_days(OpexOnshore.OnshoreWellType.OilProduction), JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintenanceRigFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOnshoreDieselFuel_te_te", "GwpFromOnshoreCO2");
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-                row = AddTableFourRowItem(row, climateChangeMaintenanceWellMaintenanceOnshore, "Water injection wells onshore", true, "Rig", "Rig", ExternalData.Opex.Onshore.WellMaintenanceDuration_days(OpexOnshore.OnshoreWellType.WaterInjection), JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintenanceRigFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOnshoreDieselFuel_te_te", "GwpFromOnshoreCO2");
+                row = AddTableFourRowItem(row, climateChangeMaintenanceWellMaintenanceOnshore, "Water injection wells onshore", true, "Rig", "Rig", ExternalData.Opex.Onshore.WellMaintenanceDuration_days(OpexOnshore.OnshoreWellType.WaterInjection), JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintenanceRigFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOnshoreDieselFuel_te_te", "GwpFromOnshoreCO2");
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
-                row = AddTableFourRowItem(row, climateChangeMaintenanceWellMaintenanceOnshore, "Gas injection wells onshore", true, "Rig", "Rig", ExternalData.Opex.Onshore.WellMaintenanceDuration_days(OpexOnshore.OnshoreWellType.GasInjection), JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintenanceRigFuelConsumption, QUnitID.te_By_day), "CO2EmissionsFromOnshoreDieselFuel_te_te", "GwpFromOnshoreCO2");
+                row = AddTableFourRowItem(row, climateChangeMaintenanceWellMaintenanceOnshore, "Gas injection wells onshore", true, "Rig", "Rig", ExternalData.Opex.Onshore.WellMaintenanceDuration_days(OpexOnshore.OnshoreWellType.GasInjection), JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintenanceRigFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day), "CO2EmissionsFromOnshoreDieselFuel_te_te", "GwpFromOnshoreCO2");
                 totalFormula.Append($"+{ColLetter_ColTotals}{row + 1}");
 
             }
@@ -2391,7 +2391,7 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             // Platform rig: duration * fuel consumption
             int platformRigDuration_days = ExternalData.Opex.Offshore.PlatformRigDuration_days(opexWellType);
-            double platformRigFuelConsumption_te_day = JetDBReader.Technical.GetItem(DataItem.PlatformRigFuelConsumption, QUnitID.te_By_day);
+            double platformRigFuelConsumption_te_day = JetDBReader.Technical.GetItem(DataItem.PlatformRigFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day);
             row = AddItemDuration(row, "Platform rig duration", platformRigDuration_days.ToString(CultureInfo.InvariantCulture), offshoreTableCheckRowNode, "PlatDura");
             row = AddItemConsumption(row, "Platform rig fuel consumption", "te/day", platformRigFuelConsumption_te_day.ToString(CultureInfo.InvariantCulture), offshoreTableCheckRowNode, "PlatCons");
             // Each pair refers to the duration row and the consumption row just written: row is
@@ -2400,7 +2400,7 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             // Jackup / TSV rig: duration * fuel consumption
             int jackupRigDuration_days = ExternalData.Opex.Offshore.JackupRigDuration_days(opexWellType);
-            double jackupRigFuelConsumption_te_day = JetDBReader.Technical.GetItem(DataItem.JackupRigFuelConsumption, QUnitID.te_By_day);
+            double jackupRigFuelConsumption_te_day = JetDBReader.Technical.GetItem(DataItem.JackupRigFuelConsumption, QUnitID.Mass_flow_Tonnes_per_day);
             row = AddItemDuration(row, "Jackup / TSV rig duration", jackupRigDuration_days.ToString(CultureInfo.InvariantCulture), offshoreTableCheckRowNode, "JackupDura");
             row = AddItemConsumption(row, "Jackup / TSV rig fuel consumption", "te/day", jackupRigFuelConsumption_te_day.ToString(CultureInfo.InvariantCulture), offshoreTableCheckRowNode, "JackupCons");
             fuelTotalFormula.Append($"+{ColLetter_ColTotals}{row}*{ColLetter_ColTotals}{row + 1}");
@@ -2661,13 +2661,13 @@ namespace RalnoTo.Questor.Domain.Emissions
             cell.StyleName = "labelBoxed";
             cell.ColumnSpan = 2;
 
-            row = AddEmissionsFactor(row, offshoreNode, $"CO2 emissions from diesel fuel", "te/te", JetDBReader.Technical.GetItem(DataItem.CO2EmissionsFromOffshoreDieselFuel, QUnitID.None),
+            row = AddEmissionsFactor(row, offshoreNode, $"CO2 emissions from diesel fuel", "te/te", JetDBReader.Technical.GetItem(DataItem.CO2EmissionsFromOffshoreDieselFuel, QUnitID.Dimensionless_Dimensionless),
                 CustomNames.EmissionsFactors.Common.Offshore.DieselFuel_te_te);
-            row = AddEmissionsFactor(row, offshoreNode, "CO2 emissions from aviation fuel", "te/te", JetDBReader.Technical.GetItem(DataItem.CO2EmissionsFromOffshoreAviationFuel, QUnitID.None),
+            row = AddEmissionsFactor(row, offshoreNode, "CO2 emissions from aviation fuel", "te/te", JetDBReader.Technical.GetItem(DataItem.CO2EmissionsFromOffshoreAviationFuel, QUnitID.Dimensionless_Dimensionless),
                 CustomNames.EmissionsFactors.Common.Offshore.AviationFuel_te_te);
-            row = AddEmissionsFactor(row, offshoreNode, "GWP of CO2 (100 year)", "", JetDBReader.Technical.GetItem(DataItem.GwpFromOffshoreCO2, QUnitID.None),
+            row = AddEmissionsFactor(row, offshoreNode, "GWP of CO2 (100 year)", "", JetDBReader.Technical.GetItem(DataItem.GwpFromOffshoreCO2, QUnitID.Dimensionless_Dimensionless),
                 CustomNames.EmissionsFactors.Common.Offshore.GwpFromCO2);
-            row = AddEmissionsFactor(row, offshoreNode, "GWP of CH4 (100 year)", "", JetDBReader.Technical.GetItem(DataItem.GwpFromOffshoreCH4, QUnitID.None),
+            row = AddEmissionsFactor(row, offshoreNode, "GWP of CH4 (100 year)", "", JetDBReader.Technical.GetItem(DataItem.GwpFromOffshoreCH4, QUnitID.Dimensionless_Dimensionless),
                 CustomNames.EmissionsFactors.Common.Offshore.GwpFromCH4);
             row = AddEmissionsFactor(row, offshoreNode, "Electricity generation (CO2)", "g/kW.hr", ExternalData.GhgEnergyEmissions_g_kWhr,
                 CustomNames.EmissionsFactors.Common.Offshore.ElectricityGeneration_g_per_kWh, "EdtValue10KMax2dp");
@@ -2694,15 +2694,15 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             OpexNode dehydrationVentingNode = OpexNode.Create(ventingNode, "Dehydration", "Dehydration");
 
-            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Molecular sieve", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingMoleSieve, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Molecular sieve", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingMoleSieve, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Offshore.MoleSieve_g_MMscf);
-            row = AddEmissionsFactor(row, dehydrationVentingNode,AddIndenting(1) + "Cold finger", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingColdFinger, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode,AddIndenting(1) + "Cold finger", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingColdFinger, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Offshore.ColdFinger_g_MMscf);
-            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Conventional", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingConventional, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Conventional", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingConventional, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Offshore.Conventional_g_MMscf);
-            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Drizo", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingDrizo, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Drizo", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingDrizo, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Offshore.Drizo_g_MMscf);
-            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Stripping gas", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingStrippingGas, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Stripping gas", VentingGasEmissionUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreVentingStrippingGas, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Offshore.StrippingGas_g_MMscf);
 
             // Turbines and compressors
@@ -2714,9 +2714,9 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             OpexNode turbinesCompressorsNode = OpexNode.Create(ventingNode, "TurbinesCompressors", "Turbines and compressors");
 
-            row = AddEmissionsFactor(row, turbinesCompressorsNode, AddIndenting(1) + "Startups", TurbineCompressorVentingUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreTurbineCompressorStart, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, turbinesCompressorsNode, AddIndenting(1) + "Startups", TurbineCompressorVentingUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreTurbineCompressorStart, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Offshore.TurbineCompressor_Start_g_event, "EdtValue0dp");
-            row = AddEmissionsFactor(row, turbinesCompressorsNode, AddIndenting(1) + "Blowdowns", TurbineCompressorVentingUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreTurbineCompressorBlowdown, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, turbinesCompressorsNode, AddIndenting(1) + "Blowdowns", TurbineCompressorVentingUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreTurbineCompressorBlowdown, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Offshore.TurbineCompressor_Blowdown_g_event, "EdtValue0dp");
 
             ++row;
@@ -2728,9 +2728,9 @@ namespace RalnoTo.Questor.Domain.Emissions
             // Gas pipelines
             OpexNode gasPipelinesNode = OpexNode.Create(ventingNode, "GasPipelines", "Gas pipelines");
 
-            row = AddEmissionsFactor(row, gasPipelinesNode, AddIndenting(1) + "Repair", GasPipelineRepairUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreGasPipeRepair, QUnitID.g_Per_km_Per_year),
+            row = AddEmissionsFactor(row, gasPipelinesNode, AddIndenting(1) + "Repair", GasPipelineRepairUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreGasPipeRepair, QUnitID.Emissions_per_length_per_year_grams_per_kilometre_per_year),
                 CustomNames.EmissionsFactors.Venting.Offshore.GasPipeRepair_g_km_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, gasPipelinesNode, AddIndenting(1) + "Pigging", GasPipelinePiggingUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreGasPipePigging, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, gasPipelinesNode, AddIndenting(1) + "Pigging", GasPipelinePiggingUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreGasPipePigging, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Offshore.GasPipePigging_g_event, "EdtLargeValue0dp");
 
             // Well maintenance
@@ -2742,9 +2742,9 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             OpexNode wellMaintenanceNode = OpexNode.Create(ventingNode, "WellMaintenance", "Well maintenance");
 
-            row = AddEmissionsFactor(row, wellMaintenanceNode, AddIndenting(1) + "Oil well", WellMaintenanceUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellMaintOil, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, wellMaintenanceNode, AddIndenting(1) + "Oil well", WellMaintenanceUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellMaintOil, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Offshore.WellMaint_Oil_g_event, "EdtValue0dp");
-            row = AddEmissionsFactor(row, wellMaintenanceNode, AddIndenting(1) + "Gas well", WellMaintenanceUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellMaintGas, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, wellMaintenanceNode, AddIndenting(1) + "Gas well", WellMaintenanceUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellMaintGas, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Offshore.WellMaint_Gas_g_event, "EdtValue0dp");
 
             // Fugitives
@@ -2760,9 +2760,9 @@ namespace RalnoTo.Questor.Domain.Emissions
             fugitiveCell3.Text = "CH4";
             fugitiveCell3.StyleName = "labelBoxedCentered";
 
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Gas turbines", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreGasTurbinesFugitives, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Gas turbines", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreGasTurbinesFugitives, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.GasTurbines_g_unit_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Compressors", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreCompressorsFugitives, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Compressors", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreCompressorsFugitives, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.Compressors_g_unit_year, "EdtLargeValue0dp");
 
             // Wellheads - dry trees
@@ -2774,11 +2774,11 @@ namespace RalnoTo.Questor.Domain.Emissions
             wellheads.StyleName = "labelBoxed";
             wellheads.ColumnSpan = 2;
 
-            row = AddEmissionsFactor(row, wellHeadsDryTreesNode, AddIndenting(2) + "Heavy oil (API<20)", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellheadsOilHeavy, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, wellHeadsDryTreesNode, AddIndenting(2) + "Heavy oil (API<20)", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellheadsOilHeavy, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.WellheadsOilHeavy_g_unit_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, wellHeadsDryTreesNode, AddIndenting(2) + "Light oil (API>20)", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellheadsOilLight, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, wellHeadsDryTreesNode, AddIndenting(2) + "Light oil (API>20)", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellheadsOilLight, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.WellheadsOilLight_g_unit_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, wellHeadsDryTreesNode, AddIndenting(2) + "Gas", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellheadsGas, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, wellHeadsDryTreesNode, AddIndenting(2) + "Gas", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreWellheadsGas, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.WellheadsGas_g_unit_year, "EdtLargeValue0dp");
 
             // Separators
@@ -2790,21 +2790,21 @@ namespace RalnoTo.Questor.Domain.Emissions
             separators.StyleName = "labelBoxed";
             separators.ColumnSpan = 2;
 
-            row = AddEmissionsFactor(row, separatorsNode, AddIndenting(2) + "Oil", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreSeparatorsOil, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, separatorsNode, AddIndenting(2) + "Oil", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreSeparatorsOil, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.SeparatorsOil_g_unit_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, separatorsNode, AddIndenting(2) + "Gas", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreSeparatorsGas, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, separatorsNode, AddIndenting(2) + "Gas", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreSeparatorsGas, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.SeparatorsGas_g_unit_year, "EdtLargeValue0dp");
 
             // Gas Dehydration
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Gas dehydration", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreGasDehydration, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Gas dehydration", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreGasDehydration, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.GasDehydration_g_unit_year, "EdtLargeValue0dp");
 
             // Oil Dehydration
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Oil dehydration", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreOilDehydration, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Oil dehydration", FugitivesGasEmissionsUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreOilDehydration, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.OilDehydration_g_unit_year, "EdtLargeValue0dp");
 
             // Others (valves, connectors, flanges):
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Others (valves, connectors, flanges)", FugitivesGasOthersUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreOthersEtc, QUnitID.g_Per_Year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Others (valves, connectors, flanges)", FugitivesGasOthersUnits, JetDBReader.Technical.GetItem(DataItem.OffshoreOthersEtc, QUnitID.Emissions_per_year_grams_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Offshore.OthersEtc_g_year, "EdtLargeValue0dp");
 
             return row;
@@ -2826,15 +2826,15 @@ namespace RalnoTo.Questor.Domain.Emissions
             cell.StyleName = "labelBoxed";
             cell.ColumnSpan = 2;
 
-            row = AddEmissionsFactor(row, onshoreNode, $"CO2 emissions from diesel fuel", "te/te", JetDBReader.TechnicalOnshore.GetItem(DataItem.CO2EmissionsFromOnshoreDieselFuel, QUnitID.None),
+            row = AddEmissionsFactor(row, onshoreNode, $"CO2 emissions from diesel fuel", "te/te", JetDBReader.TechnicalOnshore.GetItem(DataItem.CO2EmissionsFromOnshoreDieselFuel, QUnitID.Dimensionless_Dimensionless),
                 CustomNames.EmissionsFactors.Common.Onshore.DieselFuel_te_te);
-            row = AddEmissionsFactor(row, onshoreNode, "CO2 emissions from aviation fuel", "te/te", JetDBReader.TechnicalOnshore.GetItem(DataItem.CO2EmissionsFromOnshoreAviationFuel, QUnitID.None),
+            row = AddEmissionsFactor(row, onshoreNode, "CO2 emissions from aviation fuel", "te/te", JetDBReader.TechnicalOnshore.GetItem(DataItem.CO2EmissionsFromOnshoreAviationFuel, QUnitID.Dimensionless_Dimensionless),
                 CustomNames.EmissionsFactors.Common.Onshore.AviationFuel_te_te);
-            row = AddEmissionsFactor(row, onshoreNode, "GWP of CO2 (100 year)", "", JetDBReader.TechnicalOnshore.GetItem(DataItem.GwpFromOnshoreCO2, QUnitID.None),
+            row = AddEmissionsFactor(row, onshoreNode, "GWP of CO2 (100 year)", "", JetDBReader.TechnicalOnshore.GetItem(DataItem.GwpFromOnshoreCO2, QUnitID.Dimensionless_Dimensionless),
                 CustomNames.EmissionsFactors.Common.Onshore.GwpFromCO2);
-            row = AddEmissionsFactor(row, onshoreNode, "GWP of CH4 (100 year)", "", JetDBReader.TechnicalOnshore.GetItem(DataItem.GwpFromOnshoreCH4, QUnitID.None),
+            row = AddEmissionsFactor(row, onshoreNode, "GWP of CH4 (100 year)", "", JetDBReader.TechnicalOnshore.GetItem(DataItem.GwpFromOnshoreCH4, QUnitID.Dimensionless_Dimensionless),
                 CustomNames.EmissionsFactors.Common.Onshore.GwpFromCH4);
-            row = AddEmissionsFactor(row, onshoreNode, "Diesel density", "kg/m³", JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreDieselDensity, QUnitID.kg_m3),
+            row = AddEmissionsFactor(row, onshoreNode, "Diesel density", "kg/m³", JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreDieselDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre),
                 CustomNames.EmissionsFactors.Common.Onshore.DieselFuelDensity_kg_m3);
             row = AddEmissionsFactor(row, onshoreNode, "Electricity generation (CO2)", "g/kW.hr", ExternalData.GhgEnergyEmissions_g_kWhr,
                 CustomNames.EmissionsFactors.Common.Onshore.ElectricityGeneration_g_per_kWh, "EdtValue10KMax2dp");
@@ -2861,15 +2861,15 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             OpexNode dehydrationVentingNode = OpexNode.Create(ventingNode, "Dehydration", "Dehydration");
 
-            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Molecular sieve", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingMoleSieve, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Molecular sieve", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingMoleSieve, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Onshore.MoleSieve_g_MMscf);
-            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Cold finger", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingColdFinger, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Cold finger", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingColdFinger, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Onshore.ColdFinger_g_MMscf);
-            row = AddEmissionsFactor(row, dehydrationVentingNode,AddIndenting(1) + "Conventional", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingConventional, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode,AddIndenting(1) + "Conventional", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingConventional, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Onshore.Conventional_g_MMscf);
-            row = AddEmissionsFactor(row, dehydrationVentingNode,AddIndenting(1) + "Drizo", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingDrizo, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode,AddIndenting(1) + "Drizo", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingDrizo, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Onshore.Drizo_g_MMscf);
-            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Stripping gas", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingStrippingGas, QUnitID.g_Per_MMscf),
+            row = AddEmissionsFactor(row, dehydrationVentingNode, AddIndenting(1) + "Stripping gas", VentingGasEmissionUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreVentingStrippingGas, QUnitID.Emissions_per_gas_volume_in_grams_per_million_standard_cubic_feet),
                 CustomNames.EmissionsFactors.Venting.Onshore.StrippingGas_g_MMscf);
 
             // Turbines and compressors
@@ -2881,9 +2881,9 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             OpexNode turbinesCompressorsNode = OpexNode.Create(ventingNode, "TurbinesCompressors", "Turbines and compressors");
 
-            row = AddEmissionsFactor(row, turbinesCompressorsNode, AddIndenting(1) + "Startups", TurbineCompressorVentingUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreTurbineCompressorStart, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, turbinesCompressorsNode, AddIndenting(1) + "Startups", TurbineCompressorVentingUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreTurbineCompressorStart, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Onshore.TurbineCompressor_Start_g_event, "EdtValue0dp");
-            row = AddEmissionsFactor(row, turbinesCompressorsNode, AddIndenting(1) + "Blowdowns", TurbineCompressorVentingUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreTurbineCompressorBlowdown, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, turbinesCompressorsNode, AddIndenting(1) + "Blowdowns", TurbineCompressorVentingUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreTurbineCompressorBlowdown, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Onshore.TurbineCompressor_Blowdown_g_event, "EdtValue0dp");
 
             ++row;
@@ -2895,9 +2895,9 @@ namespace RalnoTo.Questor.Domain.Emissions
             // Gas pipelines
             OpexNode gasPipelinesNode = OpexNode.Create(ventingNode, "GasPipelines", "Gas pipelines");
 
-            row = AddEmissionsFactor(row, gasPipelinesNode, AddIndenting(1) + "Repair", GasPipelineRepairUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreGasPipeRepair, QUnitID.g_Per_km_Per_year),
+            row = AddEmissionsFactor(row, gasPipelinesNode, AddIndenting(1) + "Repair", GasPipelineRepairUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreGasPipeRepair, QUnitID.Emissions_per_length_per_year_grams_per_kilometre_per_year),
                 CustomNames.EmissionsFactors.Venting.Onshore.GasPipeRepair_g_km_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, gasPipelinesNode, AddIndenting(1) + "Pigging", GasPipelinePiggingUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreGasPipePigging, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, gasPipelinesNode, AddIndenting(1) + "Pigging", GasPipelinePiggingUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreGasPipePigging, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Onshore.GasPipePigging_g_event, "EdtLargeValue0dp");
 
             // Well maintenance
@@ -2909,9 +2909,9 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             OpexNode wellMaintenanceNode = OpexNode.Create(ventingNode, "WellMaintenance", "Well maintenance");
 
-            row = AddEmissionsFactor(row, wellMaintenanceNode, AddIndenting(1) + "Oil well", WellMaintenanceUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintOil, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, wellMaintenanceNode, AddIndenting(1) + "Oil well", WellMaintenanceUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintOil, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Onshore.WellMaint_Oil_g_event, "EdtValue0dp");
-            row = AddEmissionsFactor(row, wellMaintenanceNode, AddIndenting(1) + "Gas well", WellMaintenanceUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintGas, QUnitID.g_Per_event),
+            row = AddEmissionsFactor(row, wellMaintenanceNode, AddIndenting(1) + "Gas well", WellMaintenanceUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellMaintGas, QUnitID.Emissions_per_event_gram_per_event),
                 CustomNames.EmissionsFactors.Venting.Onshore.WellMaint_Gas_g_event, "EdtValue0dp");
 
             // Fugitives
@@ -2927,9 +2927,9 @@ namespace RalnoTo.Questor.Domain.Emissions
             fugitiveCell3.Text = "CH4";
             fugitiveCell3.StyleName = "labelBoxedCentered";
 
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Gas turbines", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreGasTurbinesFugitives, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Gas turbines", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreGasTurbinesFugitives, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.GasTurbines_g_unit_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Compressors", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreCompressorsFugitives, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Compressors", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreCompressorsFugitives, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.Compressors_g_unit_year, "EdtLargeValue0dp");
 
             // Wellheads
@@ -2941,11 +2941,11 @@ namespace RalnoTo.Questor.Domain.Emissions
             wellheads.StyleName = "labelBoxed";
             wellheads.ColumnSpan = 2;
 
-            row = AddEmissionsFactor(row, wellHeadsNode, AddIndenting(2) + "Heavy oil (API<20)", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellheadsOilHeavy, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, wellHeadsNode, AddIndenting(2) + "Heavy oil (API<20)", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellheadsOilHeavy, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.WellheadsOilHeavy_g_unit_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, wellHeadsNode, AddIndenting(2) + "Light oil (API>20)", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellheadsOilLight, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, wellHeadsNode, AddIndenting(2) + "Light oil (API>20)", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellheadsOilLight, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.WellheadsOilLight_g_unit_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, wellHeadsNode, AddIndenting(2) + "Gas", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellheadsGas, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, wellHeadsNode, AddIndenting(2) + "Gas", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreWellheadsGas, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.WellheadsGas_g_unit_year, "EdtLargeValue0dp");
 
             // Separators
@@ -2957,21 +2957,21 @@ namespace RalnoTo.Questor.Domain.Emissions
             separators.StyleName = "labelBoxed";
             separators.ColumnSpan = 2;
 
-            row = AddEmissionsFactor(row, separatorsNode, AddIndenting(2) + "Oil", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreSeparatorsOil, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, separatorsNode, AddIndenting(2) + "Oil", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreSeparatorsOil, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.SeparatorsOil_g_unit_year, "EdtLargeValue0dp");
-            row = AddEmissionsFactor(row, separatorsNode, AddIndenting(2) + "Gas", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreSeparatorsGas, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, separatorsNode, AddIndenting(2) + "Gas", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreSeparatorsGas, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.SeparatorsGas_g_unit_year, "EdtLargeValue0dp");
 
             // Gas Dehydration
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Gas dehydration", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreGasDehydration, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Gas dehydration", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreGasDehydration, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.GasDehydration_g_unit_year, "EdtLargeValue0dp");
 
             // Oil Dehydration
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Oil dehydration", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreOilDehydration, QUnitID.g_Per_unit_Per_year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Oil dehydration", FugitivesGasEmissionsUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreOilDehydration, QUnitID.Emissions_per_unit_per_year_grams_per_unit_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.OilDehydration_g_unit_year, "EdtLargeValue0dp");
 
             // Others (valves, connectors, flanges):
-            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Others (valves, connectors, flanges)", FugitivesGasOthersUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreOthersEtc, QUnitID.g_Per_Year),
+            row = AddEmissionsFactor(row, fugitivesNode, AddIndenting(1) + "Others (valves, connectors, flanges)", FugitivesGasOthersUnits, JetDBReader.TechnicalOnshore.GetItem(DataItem.OnshoreOthersEtc, QUnitID.Emissions_per_year_grams_per_year),
                 CustomNames.EmissionsFactors.Fugitives.Onshore.OthersEtc_g_year, "EdtLargeValue0dp");
 
             return row;

@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.Domain.Emissions
                 // The rate is read in bbl/d although the name says Mbbl/d; it goes unscaled into
                 // the flash loss formula.
                 var productionFlowRate_Mbbl_d =
-                    component.Properties["ProductionRate"].ToDouble(QUnitID.bbl_d);
+                    component.Properties["ProductionRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 AddFlashTankLossesToVentingData(
                     ventingData,
@@ -114,9 +114,9 @@ namespace RalnoTo.Questor.Domain.Emissions
                 // No storage means no flash losses, so the buoy adds no row.
                 if (properties["StorageRequired"].ToBoolean())
                 {
-                    var daysStorage = properties["DaysStorage"].ToDouble(QUnitID.ddl);
+                    var daysStorage = properties["DaysStorage"].ToDouble(QUnitID.Time_Days);
                     var storageCapacity = properties["StorageCapacity"]
-                        .ToDouble(QUnitID.bbl);
+                        .ToDouble(QUnitID.Liquid_volume_Oil_barrels);
                     var productionFlowRate = 0.0;
 
                     // A zero or negative storage time would divide by zero or give a negative
@@ -150,12 +150,12 @@ namespace RalnoTo.Questor.Domain.Emissions
                 var componentID = component.ID;
                 var componentAlias = component.Alias;
                 var properties = component.Properties;
-                var storageCapacity = properties["StorageCapacity"].ToDouble(QUnitID.bbl);
+                var storageCapacity = properties["StorageCapacity"].ToDouble(QUnitID.Liquid_volume_Oil_barrels);
 
                 // A hull without storage capacity adds no row, even when it has a production rate.
                 if (storageCapacity > 0.0)
                 {
-                    var productionFlowRate = properties["ProductionRate"].ToDouble(QUnitID.bbl_d);
+                    var productionFlowRate = properties["ProductionRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                     AddFlashTankLossesToVentingData(
                         ventingData,
@@ -182,7 +182,7 @@ namespace RalnoTo.Questor.Domain.Emissions
 
                 if (properties["StorageRequired"].ToBoolean())
                 {
-                    var productionFlowRate = properties["ProductionRate"].ToDouble(QUnitID.bbl_d);
+                    var productionFlowRate = properties["ProductionRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                     AddFlashTankLossesToVentingData(
                         ventingData,
@@ -209,7 +209,7 @@ namespace RalnoTo.Questor.Domain.Emissions
                 // The rate comes from the oil export system on the topsides this GBS carries. With
                 // no capacity, no topsides or no export system, nothing is added and no error is
                 // raised.
-                if (component.Properties["StorageCapacity"].ToDouble(QUnitID.bbl) > 0.0)
+                if (component.Properties["StorageCapacity"].ToDouble(QUnitID.Liquid_volume_Oil_barrels) > 0.0)
                 {
                     var topsides = component.GetSuperStructure() as Topside;
 
@@ -219,7 +219,7 @@ namespace RalnoTo.Questor.Domain.Emissions
 
                         if (oilExport != null)
                         {
-                            var productionFlowRate = oilExport.Properties["ExportRate"].ToDouble(QUnitID.bbl_d);
+                            var productionFlowRate = oilExport.Properties["ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                             AddFlashTankLossesToVentingData(
                                 ventingData,
@@ -373,9 +373,9 @@ namespace RalnoTo.Questor.Domain.Emissions
             }
 
             var stream3Properties = gasProcessing.GetStream3.Properties;
-            var flow_kmol_h = stream3Properties["Flow"].ToDouble(QUnitID.kmol_h);
-            var co2_pct = stream3Properties["CO2"].ToDouble(QUnitID.pctMo);
-            var h2s_pct = stream3Properties["H2S"].ToDouble(QUnitID.pctMo);
+            var flow_kmol_h = stream3Properties["Flow"].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+            var co2_pct = stream3Properties["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
+            var h2s_pct = stream3Properties["H2S"].ToDouble(QUnitID.Gas_concentration_Percentage);
 
             // Convert mol % to fractions, e.g. 5 % becomes 0.05.
             var co2_fracMo = co2_pct / 100.0;
@@ -446,8 +446,8 @@ namespace RalnoTo.Questor.Domain.Emissions
         {
             var process = "Dehydration";
             var stream4Properties = gasProcessing.GetStream4.Properties;
-            var flow_kmol_h = stream4Properties["Flow"].ToDouble(QUnitID.kmol_h);
-            var co2_pct = stream4Properties["CO2"].ToDouble(QUnitID.pctMo);
+            var flow_kmol_h = stream4Properties["Flow"].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+            var co2_pct = stream4Properties["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
 
             // The stored integer is cast to the enum. Values with no factor name make
             // GetDehydrationEmissionProperty throw.
@@ -551,8 +551,8 @@ namespace RalnoTo.Questor.Domain.Emissions
             // A null volume property marks a product that isn't stored, so its rate stays zero.
             if (!properties[volumePropertyName].IsNull)
             {
-                var storageCapacity = properties[storageCapacityPropertyName].ToDouble(QUnitID.bbl);
-                var storageTime = properties[storageTimePropertyName].ToDouble(QUnitID.ddl);
+                var storageCapacity = properties[storageCapacityPropertyName].ToDouble(QUnitID.Liquid_volume_Oil_barrels);
+                var storageTime = properties[storageTimePropertyName].ToDouble(QUnitID.Time_Days);
 
                 if (storageTime > 0.0)
                 {
@@ -583,7 +583,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             if (properties["DryOilTankSelected"].ToBoolean())
             {
                 var storageCapacity = properties["DryOilTankStorageCapacity"]
-                    .ToDouble(QUnitID.m3);
+                    .ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
                 if (storageCapacity > 0.0)
                 {

@@ -42,9 +42,9 @@ namespace RalnoTo.Questor.Domain.Emissions
             HasOnshoreComponents = project.HasOnshoreComponents;
             GhgEmissionsLockedValues = project.GhgEmissions;
             TotalBoe_MMbbl = project.FieldDevProfile.GetBoe();
-            FieldLevel_Api = properties["OilDensity"].ToDouble(QUnitID.Api);
+            FieldLevel_Api = properties["OilDensity"].ToDouble(QUnitID.Liquid_density_Degrees_API);
             GhgEnergyEmissions_g_kWhr =
-                properties["ElectricalGenerationEmissions"].ToDouble(QUnitID.gCO2e_kWhr);
+                properties["ElectricalGenerationEmissions"].ToDouble(QUnitID.Emissions_per_unit_of_energy_grams_per_kilowatt_hour);
         }
 
         internal Opex.Opex Opex

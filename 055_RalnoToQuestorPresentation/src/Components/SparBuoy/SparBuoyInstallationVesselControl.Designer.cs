@@ -76,7 +76,7 @@ namespace RalnoTo.Questor.Presentation.Components.SparBuoy
             this.qvaltxtTotal.Location = new Point(2, 200);
             this.qvaltxtTotal.Margin2 = 210;
             this.qvaltxtTotal.Name = "qvaltxtTotal";
-            this.qvaltxtTotal.Precision = new Precision(QPrecisionType.DigitsAfterDecimal, 1);
+            this.qvaltxtTotal.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtTotal.ReadOnly = true;
             this.qvaltxtTotal.Size = new Size(212, 24);
             this.qvaltxtTotal.TabIndex = 8;
@@ -89,7 +89,7 @@ namespace RalnoTo.Questor.Presentation.Components.SparBuoy
             this.qvaltxtMobDemob.Location = new Point(2, 168);
             this.qvaltxtMobDemob.Margin2 = 210;
             this.qvaltxtMobDemob.Name = "qvaltxtMobDemob";
-            this.qvaltxtMobDemob.Precision = new Precision(QPrecisionType.DigitsAfterDecimal, 1);
+            this.qvaltxtMobDemob.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtMobDemob.Size = new Size(212, 24);
             this.qvaltxtMobDemob.TabIndex = 7;
             // 
@@ -100,7 +100,7 @@ namespace RalnoTo.Questor.Presentation.Components.SparBuoy
             this.qvaltxtWeatherDowntime.Location = new Point(2, 144);
             this.qvaltxtWeatherDowntime.Margin2 = 210;
             this.qvaltxtWeatherDowntime.Name = "qvaltxtWeatherDowntime";
-            this.qvaltxtWeatherDowntime.Precision = new Precision(QPrecisionType.DigitsAfterDecimal, 1);
+            this.qvaltxtWeatherDowntime.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtWeatherDowntime.Size = new Size(212, 24);
             this.qvaltxtWeatherDowntime.TabIndex = 6;
             // 
@@ -111,7 +111,7 @@ namespace RalnoTo.Questor.Presentation.Components.SparBuoy
             this.qvaltxtMooringAttachment.Location = new Point(2, 112);
             this.qvaltxtMooringAttachment.Margin2 = 210;
             this.qvaltxtMooringAttachment.Name = "qvaltxtMooringAttachment";
-            this.qvaltxtMooringAttachment.Precision = new Precision(QPrecisionType.DigitsAfterDecimal, 1);
+            this.qvaltxtMooringAttachment.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtMooringAttachment.Size = new Size(212, 24);
             this.qvaltxtMooringAttachment.TabIndex = 5;
             // 
@@ -122,7 +122,7 @@ namespace RalnoTo.Questor.Presentation.Components.SparBuoy
             this.qvaltxtHullInstallation.Location = new Point(2, 88);
             this.qvaltxtHullInstallation.Margin2 = 210;
             this.qvaltxtHullInstallation.Name = "qvaltxtHullInstallation";
-            this.qvaltxtHullInstallation.Precision = new Precision(QPrecisionType.DigitsAfterDecimal, 1);
+            this.qvaltxtHullInstallation.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtHullInstallation.Size = new Size(212, 24);
             this.qvaltxtHullInstallation.TabIndex = 4;
             // 
@@ -133,7 +133,7 @@ namespace RalnoTo.Questor.Presentation.Components.SparBuoy
             this.qvaltxtHullTransportToSite.Location = new Point(2, 64);
             this.qvaltxtHullTransportToSite.Margin2 = 210;
             this.qvaltxtHullTransportToSite.Name = "qvaltxtHullTransportToSite";
-            this.qvaltxtHullTransportToSite.Precision = new Precision(QPrecisionType.DigitsAfterDecimal, 1);
+            this.qvaltxtHullTransportToSite.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtHullTransportToSite.Size = new Size(212, 24);
             this.qvaltxtHullTransportToSite.TabIndex = 3;
             // 
@@ -144,7 +144,7 @@ namespace RalnoTo.Questor.Presentation.Components.SparBuoy
             this.qvaltxtAnchorInstallation.Location = new Point(2, 40);
             this.qvaltxtAnchorInstallation.Margin2 = 210;
             this.qvaltxtAnchorInstallation.Name = "qvaltxtAnchorInstallation";
-            this.qvaltxtAnchorInstallation.Precision = new Precision(QPrecisionType.DigitsAfterDecimal, 1);
+            this.qvaltxtAnchorInstallation.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtAnchorInstallation.Size = new Size(212, 24);
             this.qvaltxtAnchorInstallation.TabIndex = 2;
             // 

@@ -50,9 +50,9 @@ namespace RalnoTo.Questor.Presentation.ProjectCosts.ProjectCostsCustomControls
         public CalculationMethodControl()
         {
             InitializeComponent();
-            // The fixed amount box allows 3 characters and the percentage box allows 2.
-            var precision2 = new Presentation.QValueControls.Precision(QPrecisionType.CHARACTERS, 3);
-            var precision = new Presentation.QValueControls.Precision(QPrecisionType.CHARACTERS, 2);
+            // The fixed amount box shows 3 decimal places and the percentage box 2.
+            var precision2 = new Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 3);
+            var precision = new Presentation.QValueControls.Precision(QPrecisionType.DecimalPlaces, 2);
             qValueTextBox1.Precision = precision;
             qValueTextBox2.Precision = precision2;
             // Without cost data the label keeps its designer text.

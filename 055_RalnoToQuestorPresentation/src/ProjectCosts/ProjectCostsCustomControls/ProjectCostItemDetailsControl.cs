@@ -213,7 +213,7 @@ namespace RalnoTo.Questor.Presentation.ProjectCosts.ProjectCostsCustomControls
             this.qvtbName.Margin1 = 150;
             this.qvtbName.Margin2 = 280;
             this.qvtbName.Name = "qvtbName";
-            this.qvtbName.Precision = new Precision(QPrecisionType.NumberOfDecimalPlaces, 3);
+            this.qvtbName.Precision = new Precision(QPrecisionType.DecimalPlaces, 3);
             this.qvtbName.QValue = null;
             this.qvtbName.Size = new System.Drawing.Size(324, 24);
             this.qvtbName.TabIndex = 2;

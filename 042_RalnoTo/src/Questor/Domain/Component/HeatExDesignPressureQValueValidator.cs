@@ -17,10 +17,10 @@ namespace RalnoTo.Questor.Domain.Component
         public void Validate(QValueValidatorOptions e)
         {
             if (_heatExchangerType.ToInt() == (int)HeatExchanger.HeatExchangerType.PlateAndFrame &&
-                e.QValueToValidate.ToDouble(QUnitID.Pressure_barG) > 20)
+                e.QValueToValidate.ToDouble(QUnitID.Design_pressure_Bar_gauge) > 20)
             {
                 e.StatusLevel = QValueStatusLevel.Critical;
-                e.StatusText = StaticRangeQValueValidator.CreateMessage("A plate and frame exchanger is not suitable for a design pressure above #limit#.", e.QValueToValidate, QUnitID.Pressure_barG, 20);
+                e.StatusText = StaticRangeQValueValidator.CreateMessage("A plate and frame exchanger is not suitable for a design pressure above #limit#.", e.QValueToValidate, QUnitID.Design_pressure_Bar_gauge, 20);
             }
         }
     }

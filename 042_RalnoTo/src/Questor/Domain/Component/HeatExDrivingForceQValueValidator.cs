@@ -69,10 +69,10 @@ namespace RalnoTo.Questor.Domain.Component
             // An outlet hotter than the process inlet means heating, so the medium must be hotter
             // than the outlet; otherwise (including equal temperatures) it is treated as cooling.
             // E.g. heater with medium 100 degC, outlet 97 degC on plate-and-frame: 3 < 5, error.
-            if (temperatureOut.ToDouble(QUnitID.Temperature_degC) > _processFluidTempIn.ToDouble(QUnitID.Temperature_degC))
+            if (temperatureOut.ToDouble(QUnitID.Temperature_Degrees_Centigrade) > _processFluidTempIn.ToDouble(QUnitID.Temperature_Degrees_Centigrade))
             {
                 // heater
-                if (mediumTemperatureIn.ToDouble(QUnitID.Temperature_degC) - temperatureOut.ToDouble(QUnitID.Temperature_degC) < temperatureDeltaProperties)
+                if (mediumTemperatureIn.ToDouble(QUnitID.Temperature_Degrees_Centigrade) - temperatureOut.ToDouble(QUnitID.Temperature_Degrees_Centigrade) < temperatureDeltaProperties)
                 {
                     e.StatusLevel = QValueStatusLevel.Critical;
                     var displayString = CreateTemperatureDeltaDisplayString(temperatureDeltaProperties);
@@ -84,7 +84,7 @@ namespace RalnoTo.Questor.Domain.Component
             else
             {
                 // cooler
-                if (temperatureOut.ToDouble(QUnitID.Temperature_degC) - mediumTemperatureIn.ToDouble(QUnitID.Temperature_degC) < temperatureDeltaProperties)
+                if (temperatureOut.ToDouble(QUnitID.Temperature_Degrees_Centigrade) - mediumTemperatureIn.ToDouble(QUnitID.Temperature_Degrees_Centigrade) < temperatureDeltaProperties)
                 {
                     e.StatusLevel = QValueStatusLevel.Critical;
                     var displayString = CreateTemperatureDeltaDisplayString(temperatureDeltaProperties);
@@ -101,9 +101,9 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private static string CreateTemperatureDeltaDisplayString(double temperatureDeltaC)
         {
-            var displayUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Temperature_Delta).DefaultQUnit;
-            var temperatureDelta = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature_Delta, QUnitID.Temperature_degreeC_Delta, displayUnit.ID, temperatureDeltaC);
-            var temperatureDeltaRounded = new QPrecision(QPrecisionType.Decimal, 1).Round(temperatureDelta);
+            var displayUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.TemperatureDelta).DefaultQUnit;
+            var temperatureDelta = CoreUnitDatabase.Convert(QUnitCategoryID.TemperatureDelta, QUnitID.Temperature_delta_Degrees_Centigrade, displayUnit.ID, temperatureDeltaC);
+            var temperatureDeltaRounded = new QPrecision(QPrecisionType.DecimalPlaces, 1).Round(temperatureDelta);
             var unitAbbr = displayUnit.Abbr;
             return $"{temperatureDeltaRounded} {unitAbbr}";
         }

@@ -34,9 +34,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             string result = string.Empty;
             if (heatExchangerType.ToInt() == (int)HeatExchanger.HeatExchangerType.PlateAndFrame &&
-                temperature.ToDouble(QUnitID.Temperature_degC) > 200)
+                temperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade) > 200)
             {
-                result = StaticRangeQValueValidator.CreateMessage("A plate and frame exchanger is not suitable for a temperature above #limit#.", temperature, QUnitID.Temperature_degC, 200);
+                result = StaticRangeQValueValidator.CreateMessage("A plate and frame exchanger is not suitable for a temperature above #limit#.", temperature, QUnitID.Temperature_Degrees_Centigrade, 200);
             }
             return result;
         }

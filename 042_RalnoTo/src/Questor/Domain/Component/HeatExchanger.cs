@@ -173,15 +173,15 @@ namespace RalnoTo.Questor.Domain.Component
             // Shell-and-tube is the starting type, so the first UpdateType builds a
             // SATHeatExchanger.
             _prop[PropertyName.SubType].Parse((int)HeatExchangerType.ShellAndTube);
-            _prop[PropertyName.PressureDropChange].Parse(0.5, QUnitID.Pressure_bar);
-            _prop[PropertyName.FluidTempIn].Parse(343.15, QUnitID.Temperature_K);
-            _prop[PropertyName.FluidTempOut].Parse(303.15, QUnitID.Temperature_K);
-            _prop[PropertyName.DesignPressure].Parse(1910295, QUnitID.Pressure_Pa);
-            _prop[PropertyName.CrudeFlowRate].Parse(40, QUnitID.MassFlow_kg_s);
-            _prop[PropertyName.FluidViscosity].Parse(0.0005, QUnitID.AbsoluteViscosity_cP);
-            _prop[PropertyName.FluidDensity].Parse(980, QUnitID.Density_kg_m3);
-            _prop[PropertyName.ShellDuty].Parse(4900380, QUnitID.Power_W);
-            _prop[PropertyName.FluidSpecificHeatCapacity].Parse(2300, QUnitID.SpecificHeatCapacity_J_kg_K);
+            _prop[PropertyName.PressureDropChange].Parse(0.5, QUnitID.Pressure_change_bar);
+            _prop[PropertyName.FluidTempIn].Parse(343.15, QUnitID.Temperature_Kelvin);
+            _prop[PropertyName.FluidTempOut].Parse(303.15, QUnitID.Temperature_Kelvin);
+            _prop[PropertyName.DesignPressure].Parse(1910295, QUnitID.Pressure_Newtons_per_square_metre);
+            _prop[PropertyName.CrudeFlowRate].Parse(40, QUnitID.Mass_flow_Kilograms_per_second);
+            _prop[PropertyName.FluidViscosity].Parse(0.0005, QUnitID.Viscosity_Centipoise);
+            _prop[PropertyName.FluidDensity].Parse(980, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop[PropertyName.ShellDuty].Parse(4900380, QUnitID.Mechanical_power_Watts);
+            _prop[PropertyName.FluidSpecificHeatCapacity].Parse(2300, QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin);
             _prop[PropertyName.ComponentLocked].Parse(true);
         }
 
@@ -193,38 +193,38 @@ namespace RalnoTo.Questor.Domain.Component
         private void ResetProperties()
         {
             _prop[PropertyName.NumberOfTrains].Parse(1);
-            _prop[PropertyName.CapacityPerTrain].Parse(100.0, QUnitID.None);
-            _prop[PropertyName.SATMediumTempIn].Parse(291.15, QUnitID.Temperature_K);
-            _prop[PropertyName.SATMediumTempOut].Parse(301.15, QUnitID.Temperature_K);
-            _prop[PropertyName.SATHeatTransferCoeff].Parse(471, QUnitID.HeatTransferCoefficient_W_m2_C);
+            _prop[PropertyName.CapacityPerTrain].Parse(100.0, QUnitID.Dimensionless_Dimensionless);
+            _prop[PropertyName.SATMediumTempIn].Parse(291.15, QUnitID.Temperature_Kelvin);
+            _prop[PropertyName.SATMediumTempOut].Parse(301.15, QUnitID.Temperature_Kelvin);
+            _prop[PropertyName.SATHeatTransferCoeff].Parse(471, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_degree_Centigrade);
             _prop[PropertyName.SATShellsidePasses].Parse(1);
             _prop[PropertyName.SATTubesidePasses].Parse(2);
-            _prop[PropertyName.SATTubeLength].Parse(4.88, QUnitID.Distance_m);
-            _prop[PropertyName.SATTubeOuterDiameter].Parse(0.0191, QUnitID.Distance_m);
-            _prop[PropertyName.SATTubePitch].Parse(0.0254, QUnitID.Distance_m);
-            _prop[PropertyName.SATShellWorkingStress].Parse(1.55e8, QUnitID.Stress);
-            _prop[PropertyName.SATTubeWorkingStress].Parse(1.37895146e8, QUnitID.Stress);
-            _prop[PropertyName.SATShellDesignPressure].Parse(2066300, QUnitID.Pressure_Pa);
-            _prop[PropertyName.SATShellMediumFlowRate].Parse(30, QUnitID.MassFlow_kg_s);
-            _prop[PropertyName.SATShellMediumDensity].Parse(1000, QUnitID.Density_kg_m3);
-            _prop[PropertyName.SATShellMediumHeatCapacity].Parse(4200, QUnitID.SpecificHeatCapacity_J_kg_K);
-            _prop[PropertyName.SATShellMediumViscosity].Parse(1, QUnitID.AbsoluteViscosity_cP);
+            _prop[PropertyName.SATTubeLength].Parse(4.88, QUnitID.Length_Metres);
+            _prop[PropertyName.SATTubeOuterDiameter].Parse(0.0191, QUnitID.Length_Metres);
+            _prop[PropertyName.SATTubePitch].Parse(0.0254, QUnitID.Length_Metres);
+            _prop[PropertyName.SATShellWorkingStress].Parse(1.55e8, QUnitID.Stress_Newtons_per_square_metre);
+            _prop[PropertyName.SATTubeWorkingStress].Parse(1.37895146e8, QUnitID.Stress_Newtons_per_square_metre);
+            _prop[PropertyName.SATShellDesignPressure].Parse(2066300, QUnitID.Pressure_Newtons_per_square_metre);
+            _prop[PropertyName.SATShellMediumFlowRate].Parse(30, QUnitID.Mass_flow_Kilograms_per_second);
+            _prop[PropertyName.SATShellMediumDensity].Parse(1000, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop[PropertyName.SATShellMediumHeatCapacity].Parse(4200, QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin);
+            _prop[PropertyName.SATShellMediumViscosity].Parse(1, QUnitID.Viscosity_Centipoise);
             // The fin-fan air inlet follows the adapter's maximum ambient air temperature rather
             // than a fixed default.
-            _prop[PropertyName.ACHEMediumTempIn].Parse(_adapter.MaxAmbientAirTemperature_degC, QUnitID.Temperature_degC);
-            _prop[PropertyName.ACHEMediumTempOut].Parse(333.15, QUnitID.Temperature_K);
-            _prop[PropertyName.ACHEHeatTransferCoeff].Parse(14, QUnitID.HeatTransferCoefficient_W_m2_C);
+            _prop[PropertyName.ACHEMediumTempIn].Parse(_adapter.MaxAmbientAirTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
+            _prop[PropertyName.ACHEMediumTempOut].Parse(333.15, QUnitID.Temperature_Kelvin);
+            _prop[PropertyName.ACHEHeatTransferCoeff].Parse(14, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_degree_Centigrade);
             _prop[PropertyName.ACHETubesidePasses].Parse(1);
-            _prop[PropertyName.ACHETubeLength].Parse(7.3152, QUnitID.Distance_m);
-            _prop[PropertyName.ACHETubeOuterDiameter].Parse(0.0254, QUnitID.Distance_m);
-            _prop[PropertyName.ACHETubePitch].Parse(0.0572, QUnitID.Distance_m);
-            _prop[PropertyName.PhePlateThickness].Parse(0.0, QUnitID.Distance_mm);
-            _prop[PropertyName.PheAreaPerPlate].Parse(0.0, QUnitID.Area);
-            _prop[PropertyName.PheNumberOfPlates].Parse(0, QUnitID.None);
-            _prop[PropertyName.PheSurfaceArea].Parse(0.0, QUnitID.Area);
-            _prop[PropertyName.PheLength].Parse(0.0, QUnitID.Distance_m);
-            _prop[PropertyName.PheWidth].Parse(0.0, QUnitID.Distance_m);
-            _prop[PropertyName.PheHeight].Parse(0.0, QUnitID.Distance_m);
+            _prop[PropertyName.ACHETubeLength].Parse(7.3152, QUnitID.Length_Metres);
+            _prop[PropertyName.ACHETubeOuterDiameter].Parse(0.0254, QUnitID.Length_Metres);
+            _prop[PropertyName.ACHETubePitch].Parse(0.0572, QUnitID.Length_Metres);
+            _prop[PropertyName.PhePlateThickness].Parse(0.0, QUnitID.Length_Millimetres);
+            _prop[PropertyName.PheAreaPerPlate].Parse(0.0, QUnitID.Area_Square_metre);
+            _prop[PropertyName.PheNumberOfPlates].Parse(0, QUnitID.Dimensionless_Dimensionless);
+            _prop[PropertyName.PheSurfaceArea].Parse(0.0, QUnitID.Area_Square_metre);
+            _prop[PropertyName.PheLength].Parse(0.0, QUnitID.Length_Metres);
+            _prop[PropertyName.PheWidth].Parse(0.0, QUnitID.Length_Metres);
+            _prop[PropertyName.PheHeight].Parse(0.0, QUnitID.Length_Metres);
         }
 
         /// <summary>
@@ -236,38 +236,38 @@ namespace RalnoTo.Questor.Domain.Component
             switch (heatExchanger)
             {
                 case ACHeatExchanger achex:
-                    _prop[PropertyName.ACHETubePitch].Parse(achex.TubesidePitch, QUnitID.Distance_m);
-                    _prop[PropertyName.ACHETubeLength].Parse(achex.TubesideLength, QUnitID.Distance_m);
-                    _prop[PropertyName.ACHETubeOuterDiameter].Parse(achex.TubesideOuterDiameter, QUnitID.Distance_m);
+                    _prop[PropertyName.ACHETubePitch].Parse(achex.TubesidePitch, QUnitID.Length_Metres);
+                    _prop[PropertyName.ACHETubeLength].Parse(achex.TubesideLength, QUnitID.Length_Metres);
+                    _prop[PropertyName.ACHETubeOuterDiameter].Parse(achex.TubesideOuterDiameter, QUnitID.Length_Metres);
                     _prop[PropertyName.NumberOfUnits].Parse(achex.NoACHEUnits);
-                    _prop[PropertyName.Power].Parse(achex.Power, QUnitID.ElectricalPower_W);
+                    _prop[PropertyName.Power].Parse(achex.Power, QUnitID.Mechanical_power_Watts);
                     break;
                 case SATHeatExchanger sathex:
-                    _prop[PropertyName.SATShellMediumFlowRate].Parse(sathex.MediumFlowRate, QUnitID.MassFlow_kg_s);
-                    _prop[PropertyName.SATShellMediumDensity].Parse(sathex.MediumDensity, QUnitID.Density_kg_m3);
-                    _prop[PropertyName.SATShellMediumViscosity].Parse(sathex.MediumViscosity, QUnitID.AbsoluteViscosity_Pa_s);
-                    _prop[PropertyName.SATShellMediumHeatCapacity].Parse(sathex.MediumSpecificHeatCapacity, QUnitID.SpecificHeatCapacity_J_kg_K);
-                    _prop[PropertyName.DesignPressure].Parse(sathex.DesignPressure, QUnitID.Pressure_Pa);
-                    _prop[PropertyName.SATHeatTransferCoeff].Parse(sathex.HeatTransferCoeff, QUnitID.HeatTransferCoefficient_W_m2_K);
-                    _prop[PropertyName.InsideDiameter].Parse(sathex.ShellInsideDiameter, QUnitID.Distance_m);
-                    _prop[PropertyName.Area].Parse(sathex.SurfaceArea, QUnitID.Area);
+                    _prop[PropertyName.SATShellMediumFlowRate].Parse(sathex.MediumFlowRate, QUnitID.Mass_flow_Kilograms_per_second);
+                    _prop[PropertyName.SATShellMediumDensity].Parse(sathex.MediumDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+                    _prop[PropertyName.SATShellMediumViscosity].Parse(sathex.MediumViscosity, QUnitID.Viscosity_Newton_second_per_square_metre);
+                    _prop[PropertyName.SATShellMediumHeatCapacity].Parse(sathex.MediumSpecificHeatCapacity, QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin);
+                    _prop[PropertyName.DesignPressure].Parse(sathex.DesignPressure, QUnitID.Pressure_Newtons_per_square_metre);
+                    _prop[PropertyName.SATHeatTransferCoeff].Parse(sathex.HeatTransferCoeff, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
+                    _prop[PropertyName.InsideDiameter].Parse(sathex.ShellInsideDiameter, QUnitID.Length_Metres);
+                    _prop[PropertyName.Area].Parse(sathex.SurfaceArea, QUnitID.Area_Square_metre);
                     break;
                 case PheHeatExchanger plehex:
-                    _prop[PropertyName.PhePlateThickness].Parse(plehex.PlateThickness_mm, QUnitID.Distance_mm);
-                    _prop[PropertyName.PheAreaPerPlate].Parse(plehex.AreaPerPlate_m2, QUnitID.Area);
-                    _prop[PropertyName.PheNumberOfPlates].Parse(plehex.PlatesPerUnit, QUnitID.None);
-                    _prop[PropertyName.PheSurfaceArea].Parse(plehex.SurfaceArea_m2, QUnitID.Area);
-                    _prop[PropertyName.PheLength].Parse(plehex.Length_m, QUnitID.Distance_m);
-                    _prop[PropertyName.PheWidth].Parse(plehex.Width_m, QUnitID.Distance_m);
-                    _prop[PropertyName.PheHeight].Parse(plehex.Height_m, QUnitID.Distance_m);
+                    _prop[PropertyName.PhePlateThickness].Parse(plehex.PlateThickness_mm, QUnitID.Length_Millimetres);
+                    _prop[PropertyName.PheAreaPerPlate].Parse(plehex.AreaPerPlate_m2, QUnitID.Area_Square_metre);
+                    _prop[PropertyName.PheNumberOfPlates].Parse(plehex.PlatesPerUnit, QUnitID.Dimensionless_Dimensionless);
+                    _prop[PropertyName.PheSurfaceArea].Parse(plehex.SurfaceArea_m2, QUnitID.Area_Square_metre);
+                    _prop[PropertyName.PheLength].Parse(plehex.Length_m, QUnitID.Length_Metres);
+                    _prop[PropertyName.PheWidth].Parse(plehex.Width_m, QUnitID.Length_Metres);
+                    _prop[PropertyName.PheHeight].Parse(plehex.Height_m, QUnitID.Length_Metres);
                     break;
                 default:
                     throw new System.ArgumentOutOfRangeException(nameof(heatExchanger), heatExchanger, "Unknown heat exchanger type.");
             }
 
-            _prop[PropertyName.FluidSpecificHeatCapacity].Parse(heatExchanger.FluidHeatCapacity, QUnitID.SpecificHeatCapacity_J_kg_K);
-            _prop[PropertyName.FoundationArea].Parse(heatExchanger.FoundationArea, QUnitID.Area);
-            _prop[PropertyName.DryWeight].Parse(heatExchanger.DryWeight, QUnitID.Weight_kg);
+            _prop[PropertyName.FluidSpecificHeatCapacity].Parse(heatExchanger.FluidHeatCapacity, QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin);
+            _prop[PropertyName.FoundationArea].Parse(heatExchanger.FoundationArea, QUnitID.Area_Square_metre);
+            _prop[PropertyName.DryWeight].Parse(heatExchanger.DryWeight, QUnitID.Mass_Kilograms);
         }
 
         /// <summary>
@@ -280,32 +280,32 @@ namespace RalnoTo.Questor.Domain.Component
             switch (heatExchanger)
             {
                 case ACHeatExchanger _:
-                    _prop[PropertyName.ACHETubeLength].Parse(0, QUnitID.Distance_m);
-                    _prop[PropertyName.ACHETubeOuterDiameter].Parse(0, QUnitID.Distance_m);
+                    _prop[PropertyName.ACHETubeLength].Parse(0, QUnitID.Length_Metres);
+                    _prop[PropertyName.ACHETubeOuterDiameter].Parse(0, QUnitID.Length_Metres);
                     _prop[PropertyName.NumberOfUnits].Parse(0);
-                    _prop[PropertyName.Power].Parse(0, QUnitID.ElectricalPower_W);
-                    _prop[PropertyName.ShellDuty].Parse(0, QUnitID.Heat_W);
+                    _prop[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Watts);
+                    _prop[PropertyName.ShellDuty].Parse(0, QUnitID.Heat_duty_Watts);
                     break;
                 case SATHeatExchanger _:
-                    _prop[PropertyName.Area].Parse(0, QUnitID.Area);
+                    _prop[PropertyName.Area].Parse(0, QUnitID.Area_Square_metre);
                     _prop[PropertyName.NumberOfUnits].Parse(0);
-                    _prop[PropertyName.Power].Parse(0, QUnitID.ElectricalPower_W);
-                    _prop[PropertyName.ShellDuty].Parse(0, QUnitID.Heat_W);
-                    _prop[PropertyName.InsideDiameter].Parse(0, QUnitID.Distance_mm);
-                    _prop[PropertyName.SATTubeLength].Parse(0, QUnitID.Distance_m);
+                    _prop[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Watts);
+                    _prop[PropertyName.ShellDuty].Parse(0, QUnitID.Heat_duty_Watts);
+                    _prop[PropertyName.InsideDiameter].Parse(0, QUnitID.Length_Millimetres);
+                    _prop[PropertyName.SATTubeLength].Parse(0, QUnitID.Length_Metres);
                     break;
                 case PheHeatExchanger _:
-                    _prop[PropertyName.Area].Parse(0, QUnitID.Area);
-                    _prop[PropertyName.NumberOfUnits].Parse(0, QUnitID.None);
-                    _prop[PropertyName.Power].Parse(0, QUnitID.ElectricalPower_W);
-                    _prop[PropertyName.ShellDuty].Parse(0.0, QUnitID.Heat_W);
+                    _prop[PropertyName.Area].Parse(0, QUnitID.Area_Square_metre);
+                    _prop[PropertyName.NumberOfUnits].Parse(0, QUnitID.Dimensionless_Dimensionless);
+                    _prop[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Watts);
+                    _prop[PropertyName.ShellDuty].Parse(0.0, QUnitID.Heat_duty_Watts);
                     break;
                 default:
                     throw new System.ArgumentOutOfRangeException(nameof(heatExchanger), heatExchanger, "Unknown heat exchanger type.");
             }
 
-            _prop[PropertyName.FoundationArea].Parse(0, QUnitID.Area);
-            _prop[PropertyName.DryWeight].Parse(0, QUnitID.Weight_kg);
+            _prop[PropertyName.FoundationArea].Parse(0, QUnitID.Area_Square_metre);
+            _prop[PropertyName.DryWeight].Parse(0, QUnitID.Mass_Kilograms);
 
             if (Adapter != null)
             {
@@ -319,46 +319,46 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CopyQValuesOut()
         {
-            double capPerTrain = _prop[PropertyName.CapacityPerTrain].ToDouble(QUnitID.None) / 100.0;
-            heatExchanger.CrudeFlowRate = _prop[PropertyName.CrudeFlowRate].ToDouble(QUnitID.MassFlow_kg_s) * capPerTrain;
-            heatExchanger.FluidTempIn = _prop[PropertyName.FluidTempIn].ToDouble(QUnitID.Temperature_K);
-            heatExchanger.FluidTempOut = _prop[PropertyName.FluidTempOut].ToDouble(QUnitID.Temperature_K);
-            heatExchanger.ShellDuty = _prop[PropertyName.ShellDuty].ToDouble(QUnitID.Power_W) * capPerTrain;
-            heatExchanger.FluidViscosity = _prop[PropertyName.FluidViscosity].ToDouble(QUnitID.AbsoluteViscosity_Pa_s);
-            heatExchanger.FluidDensity = _prop[PropertyName.FluidDensity].ToDouble(QUnitID.Density_kg_m3);  
-            heatExchanger.FluidHeatCapacity = _prop[PropertyName.FluidSpecificHeatCapacity].ToDouble(QUnitID.SpecificHeatCapacity_J_kg_K);
+            double capPerTrain = _prop[PropertyName.CapacityPerTrain].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100.0;
+            heatExchanger.CrudeFlowRate = _prop[PropertyName.CrudeFlowRate].ToDouble(QUnitID.Mass_flow_Kilograms_per_second) * capPerTrain;
+            heatExchanger.FluidTempIn = _prop[PropertyName.FluidTempIn].ToDouble(QUnitID.Temperature_Kelvin);
+            heatExchanger.FluidTempOut = _prop[PropertyName.FluidTempOut].ToDouble(QUnitID.Temperature_Kelvin);
+            heatExchanger.ShellDuty = _prop[PropertyName.ShellDuty].ToDouble(QUnitID.Mechanical_power_Watts) * capPerTrain;
+            heatExchanger.FluidViscosity = _prop[PropertyName.FluidViscosity].ToDouble(QUnitID.Viscosity_Newton_second_per_square_metre);
+            heatExchanger.FluidDensity = _prop[PropertyName.FluidDensity].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);  
+            heatExchanger.FluidHeatCapacity = _prop[PropertyName.FluidSpecificHeatCapacity].ToDouble(QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin);
 
             switch (heatExchanger)
             {
                 case ACHeatExchanger achex:
-                    heatExchanger.MediumTempIn = _prop[PropertyName.ACHEMediumTempIn].ToDouble(QUnitID.Temperature_K);
-                    heatExchanger.MediumTempOut = _prop[PropertyName.ACHEMediumTempOut].ToDouble(QUnitID.Temperature_K);
+                    heatExchanger.MediumTempIn = _prop[PropertyName.ACHEMediumTempIn].ToDouble(QUnitID.Temperature_Kelvin);
+                    heatExchanger.MediumTempOut = _prop[PropertyName.ACHEMediumTempOut].ToDouble(QUnitID.Temperature_Kelvin);
                     heatExchanger.TubesidePasses = _prop[PropertyName.ACHETubesidePasses].ToInt();
-                    achex.TubesidePitch = _prop[PropertyName.ACHETubePitch].ToDouble(QUnitID.Distance_m);
-                    achex.TubesideLength = _prop[PropertyName.ACHETubeLength].ToDouble(QUnitID.Distance_m);
-                    achex.TubesideOuterDiameter = _prop[PropertyName.ACHETubeOuterDiameter].ToDouble(QUnitID.Distance_m);
+                    achex.TubesidePitch = _prop[PropertyName.ACHETubePitch].ToDouble(QUnitID.Length_Metres);
+                    achex.TubesideLength = _prop[PropertyName.ACHETubeLength].ToDouble(QUnitID.Length_Metres);
+                    achex.TubesideOuterDiameter = _prop[PropertyName.ACHETubeOuterDiameter].ToDouble(QUnitID.Length_Metres);
                     break;
                 case SATHeatExchanger sathex:
-                    heatExchanger.MediumTempIn = _prop[PropertyName.SATMediumTempIn].ToDouble(QUnitID.Temperature_K);
-                    heatExchanger.MediumTempOut = _prop[PropertyName.SATMediumTempOut].ToDouble(QUnitID.Temperature_K);
+                    heatExchanger.MediumTempIn = _prop[PropertyName.SATMediumTempIn].ToDouble(QUnitID.Temperature_Kelvin);
+                    heatExchanger.MediumTempOut = _prop[PropertyName.SATMediumTempOut].ToDouble(QUnitID.Temperature_Kelvin);
                     heatExchanger.ShellidePasses = _prop[PropertyName.SATShellsidePasses].ToInt();
                     heatExchanger.TubesidePasses = _prop[PropertyName.SATTubesidePasses].ToInt();
-                    sathex.MediumFlowRate = _prop[PropertyName.SATShellMediumFlowRate].ToDouble(QUnitID.MassFlow_kg_s);
-                    sathex.MediumDensity = _prop[PropertyName.SATShellMediumDensity].ToDouble(QUnitID.Density_kg_m3);
-                    sathex.MediumViscosity = _prop[PropertyName.SATShellMediumViscosity].ToDouble(QUnitID.AbsoluteViscosity_Pa_s);
-                    sathex.MediumSpecificHeatCapacity = _prop[PropertyName.SATShellMediumHeatCapacity].ToDouble(QUnitID.SpecificHeatCapacity_J_kg_K);
-                    sathex.DesignPressure = _prop[PropertyName.DesignPressure].ToDouble(QUnitID.Pressure_Pa);
-                    sathex.HeatTransferCoeff = _prop[PropertyName.SATHeatTransferCoeff].ToDouble(QUnitID.HeatTransferCoefficient_W_m2_K);
-                    sathex.ShellWorkingStress = _prop[PropertyName.SATShellWorkingStress].ToDouble(QUnitID.Stress);
-                    sathex.TubeWorkingStress = _prop[PropertyName.SATTubeWorkingStress].ToDouble(QUnitID.Stress);
-                    sathex.DesignPressureShell = _prop[PropertyName.SATShellDesignPressure].ToDouble(QUnitID.Pressure_Pa);
+                    sathex.MediumFlowRate = _prop[PropertyName.SATShellMediumFlowRate].ToDouble(QUnitID.Mass_flow_Kilograms_per_second);
+                    sathex.MediumDensity = _prop[PropertyName.SATShellMediumDensity].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+                    sathex.MediumViscosity = _prop[PropertyName.SATShellMediumViscosity].ToDouble(QUnitID.Viscosity_Newton_second_per_square_metre);
+                    sathex.MediumSpecificHeatCapacity = _prop[PropertyName.SATShellMediumHeatCapacity].ToDouble(QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin);
+                    sathex.DesignPressure = _prop[PropertyName.DesignPressure].ToDouble(QUnitID.Pressure_Newtons_per_square_metre);
+                    sathex.HeatTransferCoeff = _prop[PropertyName.SATHeatTransferCoeff].ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
+                    sathex.ShellWorkingStress = _prop[PropertyName.SATShellWorkingStress].ToDouble(QUnitID.Stress_Newtons_per_square_metre);
+                    sathex.TubeWorkingStress = _prop[PropertyName.SATTubeWorkingStress].ToDouble(QUnitID.Stress_Newtons_per_square_metre);
+                    sathex.DesignPressureShell = _prop[PropertyName.SATShellDesignPressure].ToDouble(QUnitID.Pressure_Newtons_per_square_metre);
                     sathex.IsKettle = _prop[PropertyName.SATKettle].ToBoolean();
                     break;
                 // The plate exchanger reuses the shell-and-tube medium temperatures and also takes
                 // its flows, density and acid-gas flag directly from the adapter's inlet stream.
                 case PheHeatExchanger plehex:
-                    heatExchanger.MediumTempIn = _prop[PropertyName.SATMediumTempIn].ToDouble(QUnitID.Temperature_K);
-                    heatExchanger.MediumTempOut = _prop[PropertyName.SATMediumTempOut].ToDouble(QUnitID.Temperature_K);
+                    heatExchanger.MediumTempIn = _prop[PropertyName.SATMediumTempIn].ToDouble(QUnitID.Temperature_Kelvin);
+                    heatExchanger.MediumTempOut = _prop[PropertyName.SATMediumTempOut].ToDouble(QUnitID.Temperature_Kelvin);
                     plehex.DesignCapacityPerTrain = _prop[PropertyName.CapacityPerTrain].ToDouble();
                     plehex.TotalGasMassFlowKgPerS = _adapter.streamIn.GasMassFlow;
                     plehex.TotalOilMassFlowKgPerS = _adapter.streamIn.HCMassFlow;
@@ -409,21 +409,21 @@ namespace RalnoTo.Questor.Domain.Component
             QStream leanOilStream = Adapter.streamIn;
             
             _ = leanOilStream.TotalMassFlow;
-            double capPerTrain = _prop[PropertyName.CapacityPerTrain].ToDouble(QUnitID.None) / 100.0;
+            double capPerTrain = _prop[PropertyName.CapacityPerTrain].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100.0;
 
-            _prop[PropertyName.FluidTempIn].Parse(leanOilStream.Temperature, QUnitID.Temperature_degC);            
+            _prop[PropertyName.FluidTempIn].Parse(leanOilStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);            
             // The duty uses the outlet stream left from the previous run; Flash then replaces it
             // with the freshly flashed outlet minus the inlet.
-            _prop[PropertyName.ShellDuty].Parse((leanOilStream.TotalHeatDuty - OutputOilStream.TotalHeatDuty) * capPerTrain, QUnitID.Power_W);
-            _prop[PropertyName.FluidDensity].Parse(leanOilStream.TotalDensity, QUnitID.Density_kg_m3);
-            _prop[PropertyName.CrudeFlowRate].Parse(leanOilStream.TotalMassFlow * capPerTrain, QUnitID.MassFlow_kg_s);
-            _prop[PropertyName.InputStreamPressure].Parse(leanOilStream.Pressure, QUnitID.StreamPressure_barg);
+            _prop[PropertyName.ShellDuty].Parse((leanOilStream.TotalHeatDuty - OutputOilStream.TotalHeatDuty) * capPerTrain, QUnitID.Mechanical_power_Watts);
+            _prop[PropertyName.FluidDensity].Parse(leanOilStream.TotalDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _prop[PropertyName.CrudeFlowRate].Parse(leanOilStream.TotalMassFlow * capPerTrain, QUnitID.Mass_flow_Kilograms_per_second);
+            _prop[PropertyName.InputStreamPressure].Parse(leanOilStream.Pressure, QUnitID.Design_pressure_Bar_gauge);
 
             // When a mix stream is present its temperature sets the target outlet temperature;
             // otherwise the current value is kept.
             if (_adapter.MixStreamIn != null)
             {
-                _prop[PropertyName.FluidTempOut].Parse(_adapter.MixStreamIn.Temperature, QUnitID.Temperature_degC);
+                _prop[PropertyName.FluidTempOut].Parse(_adapter.MixStreamIn.Temperature, QUnitID.Temperature_Degrees_Centigrade);
             }
 
             log.Debug("HEAT EXCHANGER LOGGING: NAME=" + Name.ToString());
@@ -512,11 +512,11 @@ namespace RalnoTo.Questor.Domain.Component
                 switch (type)
                 {
                     case HeatExchangerType.FinFan:
-                        _prop[PropertyName.ACHEMediumTempIn].Parse(_adapter.MaxAmbientAirTemperature_degC, QUnitID.Temperature_degC);
+                        _prop[PropertyName.ACHEMediumTempIn].Parse(_adapter.MaxAmbientAirTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
                         // The fin-fan air outlet is set 30 °C above the maximum ambient air
                         // temperature.
-                        _prop[PropertyName.ACHEMediumTempOut].Parse(_adapter.MaxAmbientAirTemperature_degC + 30, QUnitID.Temperature_degC);
-                        _prop[PropertyName.SATMediumTempIn].Parse(_adapter.CoolantInletTemperature_degC, QUnitID.Temperature_degC);
+                        _prop[PropertyName.ACHEMediumTempOut].Parse(_adapter.MaxAmbientAirTemperature_degC + 30, QUnitID.Temperature_Degrees_Centigrade);
+                        _prop[PropertyName.SATMediumTempIn].Parse(_adapter.CoolantInletTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
                         break;
 
                     case HeatExchangerType.ShellAndTube:
@@ -525,15 +525,15 @@ namespace RalnoTo.Questor.Domain.Component
                         // 175 °C medium that cools by 40 K, so 448.15 K in and 408.15 K out.
                         if (IsCooler)
                         {
-                            _prop[PropertyName.SATMediumTempIn].Parse(_adapter.CoolantInletTemperature_degC, QUnitID.Temperature_degC);
-                            double tIn = _prop[PropertyName.SATMediumTempIn].ToDouble(QUnitID.Temperature_K);
-                            _prop[PropertyName.SATMediumTempOut].Parse(tIn + 10.0, QUnitID.Temperature_K);
+                            _prop[PropertyName.SATMediumTempIn].Parse(_adapter.CoolantInletTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
+                            double tIn = _prop[PropertyName.SATMediumTempIn].ToDouble(QUnitID.Temperature_Kelvin);
+                            _prop[PropertyName.SATMediumTempOut].Parse(tIn + 10.0, QUnitID.Temperature_Kelvin);
                         }
                         else
                         {
-                            _prop[PropertyName.SATMediumTempIn].Parse(175.0 + 273.15, QUnitID.Temperature_K);
-                            double tIn = _prop[PropertyName.SATMediumTempIn].ToDouble(QUnitID.Temperature_K);
-                            _prop[PropertyName.SATMediumTempOut].Parse(tIn - 40.0, QUnitID.Temperature_K);
+                            _prop[PropertyName.SATMediumTempIn].Parse(175.0 + 273.15, QUnitID.Temperature_Kelvin);
+                            double tIn = _prop[PropertyName.SATMediumTempIn].ToDouble(QUnitID.Temperature_Kelvin);
+                            _prop[PropertyName.SATMediumTempOut].Parse(tIn - 40.0, QUnitID.Temperature_Kelvin);
                         }
                         break;
 
@@ -583,7 +583,7 @@ namespace RalnoTo.Questor.Domain.Component
                 designPressure_barg = Math.Max(designPressure_barg, Adapter.SpecificDesignPressure_barg);
             }
 
-            _prop[PropertyName.DesignPressure].Parse(designPressure_barg, QUnitID.Pressure_barg);
+            _prop[PropertyName.DesignPressure].Parse(designPressure_barg, QUnitID.Design_pressure_Bar_gauge);
         }
 
         /// <summary>
@@ -612,11 +612,11 @@ namespace RalnoTo.Questor.Domain.Component
                 double hCLiquidVolFlow = Adapter.streamIn.LiquidVolumeFlow;
                 // Convert m3/day to m3/h, then divide by 15000, rounding up to the nearest whole value
                 numericTrains = Maths.RoundUp(CoreUnitDatabase.Convert(
-                                                  QUnitCategoryID.VolumeFlow, QUnitID.MeterCubedPerDay, QUnitID.MeterCubedPerHour,
+                                                  QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour,
                                                   hCLiquidVolFlow) / 15000);
             }
 
-            _prop[PropertyName.NumberOfTrains].Parse(numericTrains, QUnitID.None);
+            _prop[PropertyName.NumberOfTrains].Parse(numericTrains, QUnitID.Dimensionless_Dimensionless);
         }
 
         /// <summary>
@@ -632,13 +632,13 @@ namespace RalnoTo.Questor.Domain.Component
                 capacityPerTrain = 100.0 / numTrains;
             }
 
-            _prop[PropertyName.CapacityPerTrain].Parse(capacityPerTrain, QUnitID.None);
+            _prop[PropertyName.CapacityPerTrain].Parse(capacityPerTrain, QUnitID.Dimensionless_Dimensionless);
         }
 
         private void CalculateTemperatureIn()
         {
             QStream leanOilStream = Adapter.streamIn;
-            _prop[PropertyName.FluidTempIn].Parse(leanOilStream.Temperature, QUnitID.Temperature_degC);
+            _prop[PropertyName.FluidTempIn].Parse(leanOilStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
         }
 
         private void CalculateTemperatureOut()
@@ -700,7 +700,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
             }
 
-            _prop[PropertyName.PressureDropChange].Parse(actualPressureDropFromUpstreamUnit_barg, QUnitID.Pressure_bar);
+            _prop[PropertyName.PressureDropChange].Parse(actualPressureDropFromUpstreamUnit_barg, QUnitID.Pressure_change_bar);
         }
 
         #endregion
@@ -731,8 +731,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             QStream streamIn = _adapter.streamIn;
 
-            tOut = _prop[PropertyName.FluidTempOut].ToDouble(QUnitID.Temperature_degC);
-            double fluidTempIn = _prop[PropertyName.FluidTempIn].ToDouble(QUnitID.Temperature_degC);
+            tOut = _prop[PropertyName.FluidTempOut].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            double fluidTempIn = _prop[PropertyName.FluidTempIn].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             // Make sure Tout is at least 5C different from input temperature.
             if (Math.Abs(fluidTempIn - tOut) < 5)
             {
@@ -754,12 +754,12 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             // Set the pressure drop to max with 1.0bara pressure floor.
-            pres = streamIn.Pressure - _prop[PropertyName.PressureDropChange].ToDouble(QUnitID.Pressure_bar);
+            pres = streamIn.Pressure - _prop[PropertyName.PressureDropChange].ToDouble(QUnitID.Pressure_change_bar);
             QStream streamOut = streamIn.Flash(tOut, pres);
 
             OutputOilStream.CopyStreamData(streamOut);
 
-            _prop[PropertyName.ShellDuty].Parse(OutputOilStream.TotalHeatDuty - streamIn.TotalHeatDuty, QUnitID.Power_W);
+            _prop[PropertyName.ShellDuty].Parse(OutputOilStream.TotalHeatDuty - streamIn.TotalHeatDuty, QUnitID.Mechanical_power_Watts);
         }
 
         #region IEquipmentItem Members & Helper functions
@@ -776,8 +776,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double fluidTempIn = _prop[PropertyName.FluidTempIn].ToDouble(QUnitID.Temperature_degC);
-                double fluidTempOut = _prop[PropertyName.FluidTempOut].ToDouble(QUnitID.Temperature_degC);
+                double fluidTempIn = _prop[PropertyName.FluidTempIn].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                double fluidTempOut = _prop[PropertyName.FluidTempOut].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                 return fluidTempOut < fluidTempIn;
             }
         }
@@ -874,7 +874,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 int numberOfTrains = _qPropTE[PropertyName.NumberOfTrains].ToInt();
-                const QUnitID weightUnitId = QUnitID.Weight_t;
+                const QUnitID weightUnitId = QUnitID.Mass_Tonnes;
 
                 double val;
                 HeatExchangerType heatExchangerType = HxType;
@@ -906,7 +906,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                const QUnitID powerUnitId = QUnitID.ElectricalPower_kW;
+                const QUnitID powerUnitId = QUnitID.Mechanical_power_Kilowatts;
 
                 double hcTotalPowerW;
                 HeatExchangerType heatExchangerType = HxType;
@@ -917,7 +917,7 @@ namespace RalnoTo.Questor.Domain.Component
                             int unitsInEachTrain = _qPropTE[PropertyName.NumberOfUnits].ToInt();
                             double powerPerTrainEach_W = _qPropTE[PropertyName.Power].ToDouble(powerUnitId);
                             double numberOfTrains = unitsInEachTrain * powerPerTrainEach_W;
-                            double capacityPerTrain = _qPropTE[PropertyName.CapacityPerTrain].ToDouble(QUnitID.None);
+                            double capacityPerTrain = _qPropTE[PropertyName.CapacityPerTrain].ToDouble(QUnitID.Dimensionless_Dimensionless);
                             // A zero or negative capacity per train gives zero power rather than
                             // dividing by zero.
                             if (capacityPerTrain > 0)
@@ -952,7 +952,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                const QUnitID areaUnitId = QUnitID.Area;
+                const QUnitID areaUnitId = QUnitID.Area_Square_metre;
                 int numberOfTrains = _qPropTE[PropertyName.NumberOfTrains].ToInt();
 
                 double val;
@@ -988,7 +988,7 @@ namespace RalnoTo.Questor.Domain.Component
         public EquipmentItem GetEquipmentItem()
         {
             int numTrains = _qPropTE[PropertyName.NumberOfTrains].ToInt();
-            double capacityPerTrain = _qPropTE[PropertyName.CapacityPerTrain].ToDouble(QUnitID.None);
+            double capacityPerTrain = _qPropTE[PropertyName.CapacityPerTrain].ToDouble(QUnitID.Dimensionless_Dimensionless);
             double factor = 0.0;
             if (capacityPerTrain != 0)
             {

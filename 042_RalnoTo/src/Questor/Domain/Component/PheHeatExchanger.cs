@@ -118,7 +118,7 @@ namespace RalnoTo.Questor.Domain.Component
             PlateWidth_mm = 100 + Math.Pow(4 / Math.PI * oilVolumeM3TimesS / (oilDensityKgPerM3 * 3.53), 0.5) * 1000 * 3.5;
             PlateHeight_mm = PlateWidth_mm * 2.5;
             var areaMm2 = PlateWidth_mm * PlateHeight_mm;
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Area, QUnitID.Area_mm2, QUnitID.Area_m2, areaMm2);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Area, QUnitID.Area_Square_millimetre, QUnitID.Area_Square_metre, areaMm2);
         }
 
         private double GetFluidDensityKgPerM3()
@@ -134,7 +134,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateSurfaceArea_m2()
         {
             double temperatureAvgC = (Tout_t + Tin_t) / 2;
-            double temperatureAvgF = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_degF, QUnitID.Temperature_degC, temperatureAvgC);
+            double temperatureAvgF = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Fahrenheit, QUnitID.Temperature_Degrees_Centigrade, temperatureAvgC);
             double temperatureDelta = Tout_t - Tin_t;
             // Q_s is divided by the capacity factor here and the area is multiplied by it again
             // below.
@@ -150,7 +150,7 @@ namespace RalnoTo.Questor.Domain.Component
             double processFluidHeatTransCoeffBtuPerHrFt2DegF = CalculateProcFluidHeatTransCoeffBtuPerHrFt2DegF(averageProcessFluidTemperature_deg_C, deltaProcessFluidTemperature_deg_C);
             double mediumHeatTransCoeffBtuPerHrFt2DegF = CalculateMediumHeatTransCoeffBtuPerHrFt2DegF();
             double plateMaterialThermalConductivityBtuPerHrFtDegF = GetPlateMaterialThermalConductivityBtuPerHrFtDegF();
-            double plateThicknessFt = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_mm, QUnitID.Length_ft, PlateThickness_mm);
+            double plateThicknessFt = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Millimetres, QUnitID.Length_Feet, PlateThickness_mm);
             // Series resistances: process film, plate wall (thickness over conductivity) and
             // medium film, summed and inverted. All terms must be in Btu/hr-ft2-degF units before
             // summing.
@@ -161,7 +161,7 @@ namespace RalnoTo.Questor.Domain.Component
                         + (1d / (mediumHeatTransCoeffBtuPerHrFt2DegF))
                 );
 
-            double heatTransWmK = CoreUnitDatabase.Convert(QUnitCategoryID.HeatTransferCoefficient, QUnitID.HeatTransCoeff_BTU_HR_ft2_degF, QUnitID.HeatTransCoeff_W_m2_K, overallHeatTransCoeff);
+            double heatTransWmK = CoreUnitDatabase.Convert(QUnitCategoryID.HeatTransferCoefficient, QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin, overallHeatTransCoeff);
             return heatTransWmK;
         }
         private double CalculateProcFluidHeatTransCoeffBtuPerHrFt2DegF(double averageProcessFluidTemperature_deg_C, double deltaProcessFluidTemperature_deg_C)
@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Component
                 oilHeatTransCoeffWPerM2K = HeatTransferCoefficient.GetOilHeatTransCoeffWPerM2K(numberOfTransferUnits, oilViscosity_cp);
             }
 
-            return CoreUnitDatabase.Convert(QUnitCategoryID.HeatTransferCoefficient, QUnitID.HeatTransCoeff_W_m2_K, QUnitID.HeatTransCoeff_BTU_HR_ft2_degF, oilHeatTransCoeffWPerM2K);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.HeatTransferCoefficient, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin, QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit, oilHeatTransCoeffWPerM2K);
         }
 
         private double CalculateProcFluidViscosityCp(double averageProcessFluidTemperature_deg_C)
@@ -198,7 +198,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The medium NTU uses the medium temperature change over the same LMTD.
             double mediumHeatTransCoeffWPerM2K = HeatTransferCoefficient.GetMediumHeatTransCoeffWPerM2K(Math.Abs(MediumTempOut - MediumTempIn) / lmtd, mediumViscosity_cp);
 
-            return CoreUnitDatabase.Convert(QUnitCategoryID.HeatTransferCoefficient, QUnitID.HeatTransCoeff_W_m2_K, QUnitID.HeatTransCoeff_BTU_HR_ft2_degF, mediumHeatTransCoeffWPerM2K);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.HeatTransferCoefficient, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin, QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit, mediumHeatTransCoeffWPerM2K);
         }
 
         private double CalculateMediumViscosityCp()
@@ -237,39 +237,39 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // 18 mm per plate plus 100 mm, e.g. 179 plates gives 3.322 m.
             var lengthMm = PlatesPerUnit * 18d + 100;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Length_mm, QUnitID.Length_m, lengthMm);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Millimetres, QUnitID.Length_Metres, lengthMm);
         }
 
         private double CalculateWidth_m()
         {
             var widthMm = PlateWidth_mm + 20;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Length_mm, QUnitID.Length_m, widthMm);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Millimetres, QUnitID.Length_Metres, widthMm);
         }
 
         private double CalculateHeight_m()
         {
             var heightMm = PlateHeight_mm + 50;
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Length_mm, QUnitID.Length_m, heightMm);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Millimetres, QUnitID.Length_Metres, heightMm);
         }
 
         private double CalculateWeightPerTrain_kg()
         {
-            var stainlessSteelDensity = _dbTechGlobal.GetItem(DataItem.QUENUMB_SteelDensity, QUnitID.Density_kg_m3);
+            var stainlessSteelDensity = _dbTechGlobal.GetItem(DataItem.QUENUMB_SteelDensity, QUnitID.Solid_density_Kilograms_per_cubic_metre);
              
             // Acid-gas service uses a plate density of 4430 kg/m3 instead of the steel density;
             // the frame always uses steel.
             var plateDensity = IsAcidGas ? 4430 : stainlessSteelDensity;
 
-            var plateThicknessM = CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Length_mm, QUnitID.Length_m, PlateThickness_mm);
+            var plateThicknessM = CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Millimetres, QUnitID.Length_Metres, PlateThickness_mm);
             // Despite the name this is already mass per plate (density times area times
             // thickness).
             var plateVolume_m3 = plateDensity * AreaPerPlate_m2 * plateThicknessM;
             var plateMass_kg = plateVolume_m3 * PlatesPerUnit;
 
-            var widthM = CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Length_mm, QUnitID.Length_m, PlateWidth_mm);
+            var widthM = CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Millimetres, QUnitID.Length_Metres, PlateWidth_mm);
             var frameLength_m = Math.Pow(0.12 * widthM, 2) * Length_m * 3;
 
-            var heightM = CoreUnitDatabase.Convert(QUnitCategoryID.Length, QUnitID.Length_mm, QUnitID.Length_m, PlateHeight_mm);
+            var heightM = CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Millimetres, QUnitID.Length_Metres, PlateHeight_mm);
             const double wedgeFactor = 0.65;
             var frameWedgeVolume_m3 = heightM * widthM * 0.18 * widthM * wedgeFactor;
 

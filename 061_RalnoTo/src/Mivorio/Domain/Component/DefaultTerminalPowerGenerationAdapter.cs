@@ -22,10 +22,10 @@ namespace RalnoTo.Questor.Domain.Component
 			// travels with the value and callers can convert it.
 			_Defaults = new QProperties();
 			// Oil is tagged in m3/d, so its 20 means 20 m3 per day and not 20 thousand.
-			_Defaults.CreateProperty("OilProductionRate", QValueType.Real, QUnitCategoryID.Volume).Parse(20.0, QUnitID.M3_PER_DAY);
+			_Defaults.CreateProperty("OilProductionRate", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(20.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 			// Gas uses the same number but in MSm3/d, so the two defaults describe very different
 			// quantities despite both reading 20.
-			_Defaults.CreateProperty("GasProductionRate", QValueType.Real, QUnitCategoryID.VaporVolume).Parse(20.0, QUnitID.MSM3_PER_DAY);
+			_Defaults.CreateProperty("GasProductionRate", QValueType.Real, QUnitCategoryID.GasStandardFlow).Parse(20.0, QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day);
 		}
 		#endregion
 

@@ -25,47 +25,47 @@ namespace RalnoTo.Questor.Domain.Component
       MainProductValue.Parse(true);
 
       QValue OilProductionRateValue = this._Defaults.CreateProperty("OilProductionRate",
-                                     QValueType.Real, QUnitCategoryID.VolumetricFlowRate);
+                                     QValueType.Real, QUnitCategoryID.GasStandardFlow);
 
-      OilProductionRateValue.Parse(20, QUnitID.BBLPerDay);
+      OilProductionRateValue.Parse(20, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
       QValue GasProductionRateValue = this._Defaults.CreateProperty("GasProductionRate",
-                                      QValueType.Real, QUnitCategoryID.GasVolumetricFlowRate);
+                                      QValueType.Real, QUnitCategoryID.GasStandardFlow);
 
-      GasProductionRateValue.Parse(20, QUnitID.MillionStandardCubicFeetDay);
+      GasProductionRateValue.Parse(20, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
       QValue ElevationValue = this._Defaults.CreateProperty("Elevation",
-                              QValueType.Real, QUnitCategoryID.Distance);
+                              QValueType.Real, QUnitCategoryID.LengthLong);
 
-      ElevationValue.Parse(100, QUnitID.m);
+      ElevationValue.Parse(100, QUnitID.Length_Metres);
 
       // The inlet capacities are created in a mass-flow category but parsed in barrels per day, so
       // readers depend on how QValue converts between these units.
       QValue InletCapacity_OilValue = this._Defaults.CreateProperty("InletCapacity_Oil",
-                                      QValueType.Real, QUnitCategoryID.MassFlowRate);
+                                      QValueType.Real, QUnitCategoryID.MassFlow);
       // With MainProduct true the oil inlet defaults to 25 barrels per day; otherwise it defaults
       // to 0, so no oil capacity is assumed.
       if (this.MainProduct)
-        InletCapacity_OilValue.Parse(25, QUnitID.BBLPerDay);
+        InletCapacity_OilValue.Parse(25, QUnitID.Liquid_volume_flow_Barrels_per_day);
       else
-        InletCapacity_OilValue.Parse(0, QUnitID.BBLPerDay);
+        InletCapacity_OilValue.Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
       QValue InletCapacity_NGLValue = this._Defaults.CreateProperty("InletCapacity_NGL",
-                                      QValueType.Real, QUnitCategoryID.MassFlowRate);
+                                      QValueType.Real, QUnitCategoryID.MassFlow);
 
-      InletCapacity_NGLValue.Parse(20, QUnitID.BBLPerDay);
+      InletCapacity_NGLValue.Parse(20, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
       QValue InletCapacity_LPGValue = this._Defaults.CreateProperty("InletCapacity_LPG",
-                                      QValueType.Real, QUnitCategoryID.MassFlowRate);
+                                      QValueType.Real, QUnitCategoryID.MassFlow);
 
       // LPG defaults to zero inlet capacity, while NGL gets 20 and gasoline gets 8 barrels per
       // day.
-      InletCapacity_LPGValue.Parse(0, QUnitID.BBLPerDay);
+      InletCapacity_LPGValue.Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
       QValue InletCapacity_GasolineValue = this._Defaults.CreateProperty("InletCapacity_Gasoline",
-                                           QValueType.Real, QUnitCategoryID.MassFlowRate);
+                                           QValueType.Real, QUnitCategoryID.MassFlow);
 
-      InletCapacity_GasolineValue.Parse(8, QUnitID.BBLPerDay);
+      InletCapacity_GasolineValue.Parse(8, QUnitID.Liquid_volume_flow_Barrels_per_day);
     }
 
     #region ITerminalAdapter Members

@@ -34,22 +34,22 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Property names must match the terminal's property keys exactly. Values are converted
             // to the liquid per-day transport unit before they are returned.
-            get { return _Terminal_TE.Properties["Liquid_CapacityOil"].ToDouble(QUnitID.TranspPerDay_Liquid); }
+            get { return _Terminal_TE.Properties["Liquid_CapacityOil"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double ImportRateNGL_Mbbld
         {
-            get { return _Terminal_TE.Properties["Liquid_CapacityNGL"].ToDouble(QUnitID.TranspPerDay_Liquid); }
+            get { return _Terminal_TE.Properties["Liquid_CapacityNGL"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double ImportRateLPG_Mbbld
         {
-            get { return _Terminal_TE.Properties["Liquid_CapacityLPG"].ToDouble(QUnitID.TranspPerDay_Liquid); }
+            get { return _Terminal_TE.Properties["Liquid_CapacityLPG"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double ImportRateGasoline_Mbbld
         {
-            get { return _Terminal_TE.Properties["Liquid_CapacityGasoline"].ToDouble(QUnitID.TranspPerDay_Liquid); }
+            get { return _Terminal_TE.Properties["Liquid_CapacityGasoline"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double ImportRateWater_Mbbld
@@ -128,7 +128,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double MooringDistance_km
         {
             // The value is converted to kilometres whatever unit it was entered in.
-            get { return _Terminal_TE.Properties["MarineTransport_Distance"].ToDouble(QUnitID.Distance_Km); }
+            get { return _Terminal_TE.Properties["MarineTransport_Distance"].ToDouble(QUnitID.Length_Kilometres); }
         }
 
         public double MinMonthlyAmbientTemperature_DegC
@@ -301,7 +301,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         double GetOutletElevationM(PipeSize.FlowType requiredFlowType)
         {
-            return _Terminal.Adapter.Elevation.ToDouble(QUnitID.Distance);
+            return _Terminal.Adapter.Elevation.ToDouble(QUnitID.Length_Metres);
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double Elevation_m
         {
             // Elevation is read from the property and converted to the base distance unit.
-            get { return _Terminal_TE.Properties["Elevation"].ToDouble(QUnitID.Distance); }
+            get { return _Terminal_TE.Properties["Elevation"].ToDouble(QUnitID.Length_Metres); }
         }
 
         /// <summary>
@@ -428,22 +428,22 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public double ImportRateOil_Mbbld
         {
-            get { return _Terminal_TE.Properties["Liquid_CapacityOil"].ToDouble(QUnitID.TranspPerDay_Liquid); }
+            get { return _Terminal_TE.Properties["Liquid_CapacityOil"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double ImportRateNGL_Mbbld
         {
-            get { return _Terminal_TE.Properties["Liquid_CapacityNGL"].ToDouble(QUnitID.TranspPerDay_Liquid); }
+            get { return _Terminal_TE.Properties["Liquid_CapacityNGL"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double ImportRateLPG_Mbbld
         {
-            get { return _Terminal_TE.Properties["Liquid_CapacityLPG"].ToDouble(QUnitID.TranspPerDay_Liquid); }
+            get { return _Terminal_TE.Properties["Liquid_CapacityLPG"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double ImportRateGasoline_Mbbld
         {
-            get { return _Terminal_TE.Properties["Liquid_CapacityGasoline"].ToDouble(QUnitID.TranspPerDay_Liquid); }
+            get { return _Terminal_TE.Properties["Liquid_CapacityGasoline"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
         }
 
         public double ImportRateWater_Mbbld

@@ -240,8 +240,8 @@ namespace RalnoTo.Questor.Domain.Component
                     .Where(prodTransType => prodTransType != ProductTransportType._Unknown)
                     .Select(prodTransType => new { prodTransType, costValueName = terminal.LoadingArmCostValueName[prodTransType] })
                     .Select(x => new { x.prodTransType, x.costValueName, bulkFactor = GetBulkFactor(x.costValueName, bulkType) })
-                    .Select(x => new { x, numberOfLoadingArms = terminal.GetCostValueQuantity(x.costValueName, QUnitID.NoMeasure) })
-                    .Sum(x => prodEx.TotalLoadingArmWeight(x.x.prodTransType, x.numberOfLoadingArms, QUnitID.Te) * x.x.bulkFactor);
+                    .Select(x => new { x, numberOfLoadingArms = terminal.GetCostValueQuantity(x.costValueName, QUnitID.Dimensionless_Dimensionless) })
+                    .Sum(x => prodEx.TotalLoadingArmWeight(x.x.prodTransType, x.numberOfLoadingArms, QUnitID.Mass_Tonnes) * x.x.bulkFactor);
             }
             return prodExpWeight;
         }
@@ -260,7 +260,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double GetBulkFactor(string LineItem, string SubItem, BulkType Bulk)
         {
             BulkData data = _Data[LineItem + SubItem + Bulk.ToString()];
-            QUnitID quantityUnitID = QUnitID.NoMeasure;
+            QUnitID quantityUnitID = QUnitID.Dimensionless_Dimensionless;
             // Only atmospheric storage factors are read in AtmosphericStorageBulkFactorUnit, to
             // match the per-volume quantity used for that item in CalculateBulks. Every other
             // factor is read as NoMeasure. The test is on LineItem alone, so SubItem does not
@@ -287,7 +287,7 @@ namespace RalnoTo.Questor.Domain.Component
             double BulkFactor;
 
             // EQ_Storage_Atmospheric
-            double VesselsWeight = (TF.GetCostValueQuantity("EQ_Storage_Atmospheric", QUnitID.m3) / 100);
+            double VesselsWeight = (TF.GetCostValueQuantity("EQ_Storage_Atmospheric", QUnitID.Liquid_volume_Cubic_metre) / 100);
             BulkFactor = GetBulkFactor("EQ_Storage_Atmospheric", Bulk);
             SumBulks = SumBulks + (VesselsWeight * BulkFactor);
 
@@ -295,29 +295,29 @@ namespace RalnoTo.Questor.Domain.Component
             BulkFactor = GetBulkFactor("EQ_Storage_Pressurised", Bulk);
             // The remaining equipment line items are weights in tonnes multiplied directly by
             // their factor.
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Storage_Pressurised", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Storage_Pressurised", QUnitID.Mass_Tonnes) * BulkFactor);
 
             // EQ_Pumping_Oil
             BulkFactor = GetBulkFactor("EQ_Pumping_Oil", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Pumping_Oil", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Pumping_Oil", QUnitID.Mass_Tonnes) * BulkFactor);
 
             // EQ_Pumping_NGL
             BulkFactor = GetBulkFactor("EQ_Pumping_NGL", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Pumping_NGL", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Pumping_NGL", QUnitID.Mass_Tonnes) * BulkFactor);
 
             // EQ_Pumping_LPG
             BulkFactor = GetBulkFactor("EQ_Pumping_LPG", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Pumping_LPG", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Pumping_LPG", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
             //EQ_Pumping_Gasoline
             BulkFactor = GetBulkFactor("EQ_Pumping_Gasoline", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Pumping_Gasoline", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_Pumping_Gasoline", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
             //EQ_LiquidMetering
             BulkFactor = GetBulkFactor("EQ_LiquidMetering", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_LiquidMetering", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_LiquidMetering", QUnitID.Mass_Tonnes) * BulkFactor);
 
             //Loading arms (separate from LiquidMetering)
             SumBulks = SumBulks + (TotalLoadingArmBulkWeightTe(TF, Bulk));
@@ -341,82 +341,82 @@ namespace RalnoTo.Questor.Domain.Component
                 // Each utility sub-item quantity is read from the utilities sub-component, not the
                 // terminal, by sub-item name. It is multiplied by the factor registered under
                 // "Process utilities" with that sub-item.
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("FlareAndVent", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("FlareAndVent", QUnitID.Mass_Tonnes) * BulkFactor);
 
                 //FuelGas
                 BulkFactor = GetBulkFactor("Process utilities", "FuelGas", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("FuelGas", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("FuelGas", QUnitID.Mass_Tonnes) * BulkFactor);
 
                 //ChemicalInjectionAndStorage
                 BulkFactor = GetBulkFactor("Process utilities", "ChemicalInjectionAndStorage", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("ChemicalInjectionAndStorage", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("ChemicalInjectionAndStorage", QUnitID.Mass_Tonnes) * BulkFactor);
 
                 //ClosedDrains
                 BulkFactor = GetBulkFactor("Process utilities", "ClosedDrains", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("ClosedDrains", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("ClosedDrains", QUnitID.Mass_Tonnes) * BulkFactor);
 
                 //OpenDrains
                 BulkFactor = GetBulkFactor("Process utilities", "OpenDrains", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("OpenDrains", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("OpenDrains", QUnitID.Mass_Tonnes) * BulkFactor);
 
                 //DieselStorage
                 BulkFactor = GetBulkFactor("Process utilities", "DieselStorage", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("DieselStorage", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("DieselStorage", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
                 //InstrumentAndPlantAir
                 BulkFactor = GetBulkFactor("Process utilities", "InstrumentAndPlantAir", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("InstrumentAndPlantAir", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("InstrumentAndPlantAir", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
                 //InertGas
                 BulkFactor = GetBulkFactor("Process utilities", "InertGas", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("InertGas", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("InertGas", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
                 //PlantWater
                 BulkFactor = GetBulkFactor("Process utilities", "PlantWater", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("PlantWater", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("PlantWater", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
                 //PlantSteam
                 BulkFactor = GetBulkFactor("Process utilities", "PlantSteam", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("PlantSteam", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("PlantSteam", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
                 //Firefighting
                 BulkFactor = GetBulkFactor("Process utilities", "Firefighting", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("Firefighting", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("Firefighting", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
                 //Other
                 BulkFactor = GetBulkFactor("Process utilities", "Other", Bulk);
-                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("Other", QUnitID.Te) * BulkFactor);
+                SumBulks = SumBulks + (procUtilities.GetCostValueQuantity("Other", QUnitID.Mass_Tonnes) * BulkFactor);
             }
 
             //EQ_PowerGeneration
             BulkFactor = GetBulkFactor("EQ_PowerGeneration", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerGeneration", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerGeneration", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
             //EQ_PowerDistribution
             BulkFactor = GetBulkFactor("EQ_PowerDistribution", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerDistribution", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerDistribution", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
             //EQ_PowerEmergency
             BulkFactor = GetBulkFactor("EQ_PowerEmergency", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerEmergency", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerEmergency", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
             //EQ_PowerUps
             BulkFactor = GetBulkFactor("EQ_PowerUps", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerUps", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerUps", QUnitID.Mass_Tonnes) * BulkFactor);
 
 
             //EQ_PowerBatterySystem
             BulkFactor = GetBulkFactor("EQ_PowerBatterySystem", Bulk);
-            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerBatterySystem", QUnitID.Te) * BulkFactor);
+            SumBulks = SumBulks + (TF.GetCostValueQuantity("EQ_PowerBatterySystem", QUnitID.Mass_Tonnes) * BulkFactor);
 
             return SumBulks;
         }

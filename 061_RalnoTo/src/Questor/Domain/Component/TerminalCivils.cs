@@ -93,15 +93,15 @@ namespace RalnoTo.Questor.Domain.Component
             // Metering and pump areas are taken directly from the adapter in square metres, with
             // no scaling. Recalculate repeats the same parse for each of these properties, so the
             // two places must stay in step.
-            _qPropTE.Items(PropertyName.MeteringGasoline).Parse(_Adapter.GasolineMeteringArea_SqM, QUnitID.m2);
-            _qPropTE.Items(PropertyName.MeteringLPG).Parse(_Adapter.LpgMeteringArea_SqM, QUnitID.m2);
-            _qPropTE.Items(PropertyName.MeteringNGL).Parse(_Adapter.NglMeteringArea_SqM, QUnitID.m2);
-            _qPropTE.Items(PropertyName.MeteringOil).Parse(_Adapter.OilMeteringArea_SqM, QUnitID.m2);
+            _qPropTE.Items(PropertyName.MeteringGasoline).Parse(_Adapter.GasolineMeteringArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE.Items(PropertyName.MeteringLPG).Parse(_Adapter.LpgMeteringArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE.Items(PropertyName.MeteringNGL).Parse(_Adapter.NglMeteringArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE.Items(PropertyName.MeteringOil).Parse(_Adapter.OilMeteringArea_SqM, QUnitID.Area_Square_metre);
 
-            _qPropTE.Items(PropertyName.PumpingGasoline).Parse(_Adapter.GasolinePumpsArea_SqM, QUnitID.m2);
-            _qPropTE.Items(PropertyName.PumpingLPG).Parse(_Adapter.LpgPumpsArea_SqM, QUnitID.m2);
-            _qPropTE.Items(PropertyName.PumpingNGL).Parse(_Adapter.NglPumpsArea_SqM, QUnitID.m2);
-            _qPropTE.Items(PropertyName.PumpingOil).Parse(_Adapter.OilPumpsArea_SqM, QUnitID.m2);
+            _qPropTE.Items(PropertyName.PumpingGasoline).Parse(_Adapter.GasolinePumpsArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE.Items(PropertyName.PumpingLPG).Parse(_Adapter.LpgPumpsArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE.Items(PropertyName.PumpingNGL).Parse(_Adapter.NglPumpsArea_SqM, QUnitID.Area_Square_metre);
+            _qPropTE.Items(PropertyName.PumpingOil).Parse(_Adapter.OilPumpsArea_SqM, QUnitID.Area_Square_metre);
 
             CalculateProductLoadingRoad();
             CalculateProductLoadingRail();
@@ -130,7 +130,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The total is zeroed first so that repeated calculations never add onto a previous
             // total.
-            TotalFoundationArea.Parse(0, QUnitID.m2);
+            TotalFoundationArea.Parse(0, QUnitID.Area_Square_metre);
 
             TotalFoundationArea = TotalFoundationArea + _qPropTE[PropertyName.StorageAtmospheric];
             TotalFoundationArea = TotalFoundationArea + _qPropTE[PropertyName.StoragePressurised];
@@ -154,15 +154,15 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The foundation area passed to the plot calculations is read back from the property
             // list rather than taken from the local sum.
-            double FoundationArea_m2 = _qPropTE[PropertyName.TotalFoundations].ToDouble(QUnitID.m2);
+            double FoundationArea_m2 = _qPropTE[PropertyName.TotalFoundations].ToDouble(QUnitID.Area_Square_metre);
 
             // Vehicular access and buildings must be computed before the total plot area, because
             // the plot total reads their stored values. Reversing the order would add the previous
             // run's areas into the plot.
             AppendValues.Append(CalculateVehicularAccess(FoundationArea_m2, _qPropTE[PropertyName.PlotArea_VehicularAccess]));
             AppendValues.Append(CalculateBuildings(FoundationArea_m2, _qPropTE[PropertyName.PlotArea_Buildings]));
-            AppendValues.Append(CalculateTotalPlotArea(FoundationArea_m2, _qPropTE[PropertyName.StorageAtmospheric].ToDouble(QUnitID.m2),
-                                                       _qPropTE[PropertyName.PlotArea_VehicularAccess].ToDouble(QUnitID.m2), _qPropTE[PropertyName.PlotArea_Buildings].ToDouble(QUnitID.m2),
+            AppendValues.Append(CalculateTotalPlotArea(FoundationArea_m2, _qPropTE[PropertyName.StorageAtmospheric].ToDouble(QUnitID.Area_Square_metre),
+                                                       _qPropTE[PropertyName.PlotArea_VehicularAccess].ToDouble(QUnitID.Area_Square_metre), _qPropTE[PropertyName.PlotArea_Buildings].ToDouble(QUnitID.Area_Square_metre),
                                                        _qPropTE[PropertyName.PlotArea_Total]));
             return AppendValues;
         }
@@ -181,11 +181,11 @@ namespace RalnoTo.Questor.Domain.Component
             // power and utilities.
             double NonAtmsphericArea_m2 = TotalFoundationArea_m2 - AtmosphericStorageArea_m2;
 
-            double TKScalingFactor = TechnicalOnshoreDatabase.GetItem(DataItem.InletSc_AtmosphericFactor_Item, QUnitID.dimensionless);
-            double OtherScalingFactor = TechnicalOnshoreDatabase.GetItem(DataItem.InletSc_OtherFactor_Item, QUnitID.dimensionless);
+            double TKScalingFactor = TechnicalOnshoreDatabase.GetItem(DataItem.InletSc_AtmosphericFactor_Item, QUnitID.Dimensionless_Dimensionless);
+            double OtherScalingFactor = TechnicalOnshoreDatabase.GetItem(DataItem.InletSc_OtherFactor_Item, QUnitID.Dimensionless_Dimensionless);
 
             TotalPlotArea.Parse((AtmosphericStorageArea_m2 * TKScalingFactor) + (NonAtmsphericArea_m2 * OtherScalingFactor) +
-                                VehicularAccessArea_m2 + BuildingsArea_m2, QUnitID.m2);
+                                VehicularAccessArea_m2 + BuildingsArea_m2, QUnitID.Area_Square_metre);
 
             return new QValueList(TotalPlotArea);
         }
@@ -202,7 +202,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The result is written to the StorageAtmospheric property directly. The StorageArea
             // argument is only returned, so callers must pass that same property.
-            _qPropTE[PropertyName.StorageAtmospheric].Parse(StorageOilArea_m2 + StorageGasolineArea_m2, QUnitID.m2);
+            _qPropTE[PropertyName.StorageAtmospheric].Parse(StorageOilArea_m2 + StorageGasolineArea_m2, QUnitID.Area_Square_metre);
 
             return new QValueList(StorageArea);
         }
@@ -230,7 +230,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             double TotalLpgArea_m2 = (LpgArea_m2 * _Adapter.StorageLPG_NumVessels);
 
-            StorageArea.Parse(TotalNglArea_m2 + TotalLpgArea_m2, QUnitID.m2);
+            StorageArea.Parse(TotalNglArea_m2 + TotalLpgArea_m2, QUnitID.Area_Square_metre);
 
             return new QValueList(StorageArea);
         }
@@ -262,7 +262,7 @@ namespace RalnoTo.Questor.Domain.Component
             double RoadLoadingArmArea_m2 = _Adapter.LoadingArmAreaM2(Onshore.ProductTransportType.Road);
             double RoadLoadingArmArea = _Adapter.LoadingArmCount_Road * RoadLoadingArmArea_m2;
 
-            _qPropTE[PropertyName.ProductLoadingRoad].Parse(RoadLoadingArmArea, QUnitID.m2);
+            _qPropTE[PropertyName.ProductLoadingRoad].Parse(RoadLoadingArmArea, QUnitID.Area_Square_metre);
 
             return new QValueList(_qPropTE[PropertyName.ProductLoadingRoad]);
         }
@@ -272,7 +272,7 @@ namespace RalnoTo.Questor.Domain.Component
             double RailLoadingArmArea_m2 = _Adapter.LoadingArmAreaM2(Onshore.ProductTransportType.Rail);
             double RailLoadingArmArea = _Adapter.LoadingArmCount_Rail * RailLoadingArmArea_m2;
 
-            _qPropTE[PropertyName.ProductLoadingRail].Parse(RailLoadingArmArea, QUnitID.m2);
+            _qPropTE[PropertyName.ProductLoadingRail].Parse(RailLoadingArmArea, QUnitID.Area_Square_metre);
 
             return new QValueList(_qPropTE[PropertyName.ProductLoadingRail]);
         }
@@ -282,28 +282,28 @@ namespace RalnoTo.Questor.Domain.Component
             double MarineLoadingArmArea_m2 = _Adapter.LoadingArmAreaM2(Onshore.ProductTransportType.Marine);
             double MarineLoadingArmArea = _Adapter.LoadingArmCount_Marine * MarineLoadingArmArea_m2;
 
-            _qPropTE[PropertyName.ProductLoadingMarine].Parse(MarineLoadingArmArea, QUnitID.m2);
+            _qPropTE[PropertyName.ProductLoadingMarine].Parse(MarineLoadingArmArea, QUnitID.Area_Square_metre);
 
             return new QValueList(_qPropTE[PropertyName.ProductLoadingMarine]);
         }
 
         private QValueList CalculatePowerGeneration(QValue PowerGenerationArea)
         {
-            PowerGenerationArea.Parse(_Adapter.PowerGenerationAreaM2, QUnitID.m2);
+            PowerGenerationArea.Parse(_Adapter.PowerGenerationAreaM2, QUnitID.Area_Square_metre);
 
             return new QValueList(PowerGenerationArea);
         }
 
         private QValueList CalculatePowerDistribution(QValue DistributionArea)
         {
-            DistributionArea.Parse(_Adapter.PowerDistributionAreaM2, QUnitID.m2);
+            DistributionArea.Parse(_Adapter.PowerDistributionAreaM2, QUnitID.Area_Square_metre);
 
             return new QValueList(DistributionArea);
         }
 
         private QValueList CalculatePowerUpsSystem(QValue powerUpsSystem)
         {
-            powerUpsSystem.Parse(_Adapter.PowerUpsSystemAreaM2, QUnitID.m2);
+            powerUpsSystem.Parse(_Adapter.PowerUpsSystemAreaM2, QUnitID.Area_Square_metre);
 
             return new QValueList(powerUpsSystem);
         }
@@ -351,7 +351,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             UtilityArea = UtilityArea + _Adapter.UtilityFirefightingArea_m2;
 
-            UtilitiesArea.Parse(UtilityArea, QUnitID.m2);
+            UtilitiesArea.Parse(UtilityArea, QUnitID.Area_Square_metre);
 
             return new QValueList(UtilitiesArea);
         }
@@ -362,8 +362,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private QValueList CalculateVehicularAccess(double FoundationArea_m2, QValue VehicularAccessArea)
         {
-            double ScalingFactor = TechnicalOnshoreDatabase.GetItem(DataItem.InletSc_VehicularArea_Item, QUnitID.dimensionless);
-            VehicularAccessArea.Parse(FoundationArea_m2 * ScalingFactor, QUnitID.m2);
+            double ScalingFactor = TechnicalOnshoreDatabase.GetItem(DataItem.InletSc_VehicularArea_Item, QUnitID.Dimensionless_Dimensionless);
+            VehicularAccessArea.Parse(FoundationArea_m2 * ScalingFactor, QUnitID.Area_Square_metre);
 
             return new QValueList(VehicularAccessArea);
         }
@@ -374,8 +374,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private QValueList CalculateBuildings(double FoundationArea_m2, QValue BuildingsArea)
         {
-            double ScalingFactor = TechnicalOnshoreDatabase.GetItem(DataItem.InletSc_BuildingsArea_Item, QUnitID.dimensionless);
-            BuildingsArea.Parse(FoundationArea_m2 * ScalingFactor, QUnitID.m2);
+            double ScalingFactor = TechnicalOnshoreDatabase.GetItem(DataItem.InletSc_BuildingsArea_Item, QUnitID.Dimensionless_Dimensionless);
+            BuildingsArea.Parse(FoundationArea_m2 * ScalingFactor, QUnitID.Area_Square_metre);
 
             return new QValueList(BuildingsArea);
         }
@@ -432,7 +432,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.PumpingOil:
 
-                    _qPropTE.Items(PropertyName.PumpingOil).Parse(_Adapter.OilPumpsArea_SqM, QUnitID.m2);
+                    _qPropTE.Items(PropertyName.PumpingOil).Parse(_Adapter.OilPumpsArea_SqM, QUnitID.Area_Square_metre);
 
                     RecalculatedValues = new QValueList(_qPropTE.Items(PropertyName.PumpingOil));
 
@@ -440,7 +440,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.PumpingNGL:
 
-                    _qPropTE.Items(PropertyName.PumpingNGL).Parse(_Adapter.NglPumpsArea_SqM, QUnitID.m2);
+                    _qPropTE.Items(PropertyName.PumpingNGL).Parse(_Adapter.NglPumpsArea_SqM, QUnitID.Area_Square_metre);
 
                     RecalculatedValues = new QValueList(_qPropTE.Items(PropertyName.PumpingNGL));
 
@@ -448,7 +448,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.PumpingLPG:
 
-                    _qPropTE.Items(PropertyName.PumpingLPG).Parse(_Adapter.LpgPumpsArea_SqM, QUnitID.m2);
+                    _qPropTE.Items(PropertyName.PumpingLPG).Parse(_Adapter.LpgPumpsArea_SqM, QUnitID.Area_Square_metre);
 
                     RecalculatedValues = new QValueList(_qPropTE.Items(PropertyName.PumpingLPG));
 
@@ -456,7 +456,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.PumpingGasoline:
 
-                    _qPropTE.Items(PropertyName.PumpingGasoline).Parse(_Adapter.GasolinePumpsArea_SqM, QUnitID.m2);
+                    _qPropTE.Items(PropertyName.PumpingGasoline).Parse(_Adapter.GasolinePumpsArea_SqM, QUnitID.Area_Square_metre);
 
                     RecalculatedValues = new QValueList(_qPropTE.Items(PropertyName.PumpingGasoline));
 
@@ -464,7 +464,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.MeteringOil:
 
-                    _qPropTE.Items(PropertyName.MeteringOil).Parse(_Adapter.OilMeteringArea_SqM, QUnitID.m2);
+                    _qPropTE.Items(PropertyName.MeteringOil).Parse(_Adapter.OilMeteringArea_SqM, QUnitID.Area_Square_metre);
 
                     RecalculatedValues = new QValueList(_qPropTE.Items(PropertyName.MeteringOil));
 
@@ -472,7 +472,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.MeteringNGL:
 
-                    _qPropTE.Items(PropertyName.MeteringNGL).Parse(_Adapter.NglMeteringArea_SqM, QUnitID.m2);
+                    _qPropTE.Items(PropertyName.MeteringNGL).Parse(_Adapter.NglMeteringArea_SqM, QUnitID.Area_Square_metre);
 
                     RecalculatedValues = new QValueList(_qPropTE.Items(PropertyName.MeteringNGL));
 
@@ -480,7 +480,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.MeteringLPG:
 
-                    _qPropTE.Items(PropertyName.MeteringLPG).Parse(_Adapter.LpgMeteringArea_SqM, QUnitID.m2);
+                    _qPropTE.Items(PropertyName.MeteringLPG).Parse(_Adapter.LpgMeteringArea_SqM, QUnitID.Area_Square_metre);
 
                     RecalculatedValues = new QValueList(_qPropTE.Items(PropertyName.MeteringLPG));
 
@@ -488,7 +488,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.MeteringGasoline:
 
-                    _qPropTE.Items(PropertyName.MeteringGasoline).Parse(_Adapter.GasolineMeteringArea_SqM, QUnitID.m2);
+                    _qPropTE.Items(PropertyName.MeteringGasoline).Parse(_Adapter.GasolineMeteringArea_SqM, QUnitID.Area_Square_metre);
 
                     RecalculatedValues = new QValueList(_qPropTE.Items(PropertyName.MeteringGasoline));
 
@@ -546,7 +546,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.PlotArea_VehicularAccess:
 
-                    double FoundationArea_m2_1 = _qPropTE[PropertyName.TotalFoundations].ToDouble(QUnitID.m2);
+                    double FoundationArea_m2_1 = _qPropTE[PropertyName.TotalFoundations].ToDouble(QUnitID.Area_Square_metre);
 
                     RecalculatedValues = CalculateVehicularAccess(FoundationArea_m2_1, _qPropTE[PropertyName.PlotArea_VehicularAccess]);
 
@@ -554,7 +554,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.PlotArea_Buildings:
 
-                    double FoundationArea_m2_2 = _qPropTE[PropertyName.TotalFoundations].ToDouble(QUnitID.m2);
+                    double FoundationArea_m2_2 = _qPropTE[PropertyName.TotalFoundations].ToDouble(QUnitID.Area_Square_metre);
 
                     RecalculatedValues = CalculateBuildings(FoundationArea_m2_2, _qPropTE[PropertyName.PlotArea_Buildings]);
 
@@ -562,10 +562,10 @@ namespace RalnoTo.Questor.Domain.Component
 
                 case PropertyName.PlotArea_Total:
 
-                    double FoundationArea_m2_3 = _qPropTE[PropertyName.TotalFoundations].ToDouble(QUnitID.m2);
+                    double FoundationArea_m2_3 = _qPropTE[PropertyName.TotalFoundations].ToDouble(QUnitID.Area_Square_metre);
 
-                    RecalculatedValues = CalculateTotalPlotArea(FoundationArea_m2_3, _qPropTE[PropertyName.StorageAtmospheric].ToDouble(QUnitID.m2),
-                                                                _qPropTE[PropertyName.PlotArea_VehicularAccess].ToDouble(QUnitID.m2), _qPropTE[PropertyName.PlotArea_Buildings].ToDouble(QUnitID.m2),
+                    RecalculatedValues = CalculateTotalPlotArea(FoundationArea_m2_3, _qPropTE[PropertyName.StorageAtmospheric].ToDouble(QUnitID.Area_Square_metre),
+                                                                _qPropTE[PropertyName.PlotArea_VehicularAccess].ToDouble(QUnitID.Area_Square_metre), _qPropTE[PropertyName.PlotArea_Buildings].ToDouble(QUnitID.Area_Square_metre),
                                                                 _qPropTE[PropertyName.PlotArea_Total]);
 
                     break;

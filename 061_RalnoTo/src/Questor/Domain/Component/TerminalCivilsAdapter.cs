@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine powerGeneration = this._Terminal.PowerGeneration.PowerGenerationAndDistribution;
         if (powerGeneration != null)
         {
-          result = powerGeneration.Properties["PowerDistributionArea"].ToDouble(QUnitID.m2);
+          result = powerGeneration.Properties["PowerDistributionArea"].ToDouble(QUnitID.Area_Square_metre);
         }
         return result;
       }
@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine powerGeneration = this._Terminal.PowerGeneration.PowerGenerationAndDistribution;
         if (powerGeneration != null)
         {
-          result = powerGeneration.Properties["PowerGenerationArea"].ToDouble(QUnitID.m2);
+          result = powerGeneration.Properties["PowerGenerationArea"].ToDouble(QUnitID.Area_Square_metre);
         }
         return result;
       }
@@ -57,7 +57,7 @@ namespace RalnoTo.Questor.Domain.Component
         var powerGeneration = this._Terminal.PowerGeneration;
         if (powerGeneration != null)
         {
-          result = powerGeneration.PowerGenerationAndDistribution.UpsSystem.AreaQValue.ToDouble(QUnitID.m2);
+          result = powerGeneration.PowerGenerationAndDistribution.UpsSystem.AreaQValue.ToDouble(QUnitID.Area_Square_metre);
         }
         return result;
       }
@@ -65,7 +65,7 @@ namespace RalnoTo.Questor.Domain.Component
 
     public double StorageOil_TankDiameter_m
     {
-      get { return this.GetStorageValue("OilTankDiameter", QUnitID.m); }
+      get { return this.GetStorageValue("OilTankDiameter", QUnitID.Length_Metres); }
     }
 
     public int StorageOil_NumTanks
@@ -75,7 +75,7 @@ namespace RalnoTo.Questor.Domain.Component
 
     public double StorageGasoline_TankDiameter_m
     {
-      get { return this.GetStorageValue("GasolineTankDiameter", QUnitID.m); }
+      get { return this.GetStorageValue("GasolineTankDiameter", QUnitID.Length_Metres); }
     }
 
     public int StorageGasoline_NumTanks
@@ -101,12 +101,12 @@ namespace RalnoTo.Questor.Domain.Component
 
     public double StorageNGL_Diameter_m
     {
-      get { return this.GetStorageValue("NGLVesselDiameter", QUnitID.m); }
+      get { return this.GetStorageValue("NGLVesselDiameter", QUnitID.Length_Metres); }
     }
 
     public double StorageNGL_Length_m
     {
-      get { return this.GetStorageValue("NGLVesselLength", QUnitID.m); }
+      get { return this.GetStorageValue("NGLVesselLength", QUnitID.Length_Metres); }
     }
 
     public int StorageNGL_NumVessels
@@ -130,12 +130,12 @@ namespace RalnoTo.Questor.Domain.Component
 
     public double StorageLPG_Diameter_m
     {
-      get { return this.GetStorageValue("LPGVesselDiameter", QUnitID.m); }
+      get { return this.GetStorageValue("LPGVesselDiameter", QUnitID.Length_Metres); }
     }
 
     public double StorageLPG_Length_m
     {
-      get { return this.GetStorageValue("LPGVesselLength", QUnitID.m); }
+      get { return this.GetStorageValue("LPGVesselLength", QUnitID.Length_Metres); }
     }
 
     public int StorageLPG_NumVessels
@@ -183,7 +183,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
           // All utility weights are read in pounds per hour, and each getter returns 0.0 when the
           // terminal has no utilities.
-          result = utilities.Properties["FuelGasWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["FuelGasWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -197,7 +197,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["FlareWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["FlareWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -211,7 +211,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -225,7 +225,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["OpenDrainsWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["OpenDrainsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -239,7 +239,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantAirWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["PlantAirWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -253,7 +253,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["InertGasWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["InertGasWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -267,7 +267,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantWaterWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["PlantWaterWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantSteamWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["PlantSteamWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -295,7 +295,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["ChemicalsWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["ChemicalsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -309,7 +309,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["DieselFuelWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["DieselFuelWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }

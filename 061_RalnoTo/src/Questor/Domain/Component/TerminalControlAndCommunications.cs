@@ -114,12 +114,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double ControlWeight_te
         {
-            get { return _qPropTE[PropertyName.ControlWeight].ToDouble(QUnitID.te); }
+            get { return _qPropTE[PropertyName.ControlWeight].ToDouble(QUnitID.Mass_Tonnes); }
         }
 
         public double CommunicationsWeight_te
         {
-            get { return _qPropTE[PropertyName.CommunicationsWeight].ToDouble(QUnitID.te); }
+            get { return _qPropTE[PropertyName.CommunicationsWeight].ToDouble(QUnitID.Mass_Tonnes); }
         }
 
         #endregion Public Properties
@@ -176,9 +176,9 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                      DataItem.DCS_Size_te_Item,
                                                                                      _Adapter.TotalInletRate_Mbbld,
                                                                                      tblTFMassDCS.Interval_m3h,
-                                                                                     QUnitID.m3ph,
+                                                                                     QUnitID.Liquid_volume_flow_Cubic_metres_per_hour,
                                                                                      tblTFMassDCS.SkidWeight_te,
-                                                                                     QUnitID.te,
+                                                                                     QUnitID.Mass_Tonnes,
                                                                                      _qPropTE[PropertyName.ControlWeightCount]);
                     break;
 
@@ -189,9 +189,9 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                      DataItem.RemoteControl_Size_te_Item,
                                                                                      _Adapter.TotalInletRate_Mbbld,
                                                                                      tblTFMassBLC.Interval_m3h,
-                                                                                     QUnitID.m3ph,
+                                                                                     QUnitID.Liquid_volume_flow_Cubic_metres_per_hour,
                                                                                      tblTFMassBLC.SkidWeight_te,
-                                                                                     QUnitID.te,
+                                                                                     QUnitID.Mass_Tonnes,
                                                                                      _qPropTE[PropertyName.ControlWeightCount]);
                     break;
 
@@ -202,14 +202,14 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                      DataItem.ControlCentre_Size_te_Item,
                                                                                      _Adapter.TotalInletRate_Mbbld,
                                                                                      tblTFMassCCS.Interval_m3h,
-                                                                                     QUnitID.m3ph,
+                                                                                     QUnitID.Liquid_volume_flow_Cubic_metres_per_hour,
                                                                                      tblTFMassCCS.SkidWeight_te,
-                                                                                     QUnitID.te,
+                                                                                     QUnitID.Mass_Tonnes,
                                                                                      _qPropTE[PropertyName.ControlWeightCount]);
                     break;
             }
 
-            ControlWeight.Parse(FinalControlWeight, QUnitID.te);
+            ControlWeight.Parse(FinalControlWeight, QUnitID.Mass_Tonnes);
         }
 
         /// <summary>

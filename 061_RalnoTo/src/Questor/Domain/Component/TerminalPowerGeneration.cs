@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.Utilities;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.PowerGeneration;
 using RalnoTo.Questor.Domain.Project;
@@ -140,10 +139,10 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			#region Pump Power
 
-			_qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingOil].Parse(_Adapter.PumpPowerOil_kW, QUnitID.kW);
-			_qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingNGL].Parse(_Adapter.PumpPowerNgl_kW, QUnitID.kW);
-			_qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingLPG].Parse(_Adapter.PumpPowerLpg_kW, QUnitID.kW);
-			_qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingGasoline].Parse(_Adapter.PumpPowerGasoline_kW, QUnitID.kW);
+			_qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingOil].Parse(_Adapter.PumpPowerOil_kW, QUnitID.Mechanical_power_Kilowatts);
+			_qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingNGL].Parse(_Adapter.PumpPowerNgl_kW, QUnitID.Mechanical_power_Kilowatts);
+			_qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingLPG].Parse(_Adapter.PumpPowerLpg_kW, QUnitID.Mechanical_power_Kilowatts);
+			_qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingGasoline].Parse(_Adapter.PumpPowerGasoline_kW, QUnitID.Mechanical_power_Kilowatts);
 
 			#endregion
 		}
@@ -190,7 +189,7 @@ namespace RalnoTo.Questor.Domain.Component
 			
 			result += this._Adapter.UtilityPower_Firefighting_kW;
 
-			UtilitiesPower.Parse(result, QUnitID.kW);
+			UtilitiesPower.Parse(result, QUnitID.Mechanical_power_Kilowatts);
 
 			#endregion
 		}
@@ -222,21 +221,21 @@ namespace RalnoTo.Questor.Domain.Component
 			// throughput column. Otherwise it uses the oil rate in BPD and the oil column.
 			if (!this._Adapter.MainProduct)
 			{
-				unitId = QUnitID.MSCFD;
+				unitId = QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day;
 				dbThroughput = this._Adapter.GasProductionRate.ToDouble(unitId);
 				throughput = TabTFControlCommPowerDemand.thirdItemControlAndCommunicationsDemandTableThroughput;
 			}
 			else
 			{
-				unitId = QUnitID.BPD;
+				unitId = QUnitID.Liquid_volume_flow_Barrels_per_day;
 				dbThroughput = this._Adapter.OilProductionRate.ToDouble(unitId);
 				throughput = TabTFControlCommPowerDemand.secondItemControlAndCommunicationsDemandTableThroughput;
 			}
 
 			// ControlAndCommunicationsPowerCount is passed in so the lookup can set the count next
 			// to the power value.
-			double totalPower = WeightLookupCalculations.SkidWeightCalculation(this.TechnicalGlobalDatabase, (DataItem)614000, dbThroughput, throughput, unitId, controlType, QUnitID.kW, ControlAndCommunicationsPowerCount);
-			ControlAndCommunicationsPower.Parse(totalPower, QUnitID.kW);
+			double totalPower = WeightLookupCalculations.SkidWeightCalculation(this.TechnicalGlobalDatabase, (DataItem)614000, dbThroughput, throughput, unitId, controlType, QUnitID.Mechanical_power_Kilowatts, ControlAndCommunicationsPowerCount);
+			ControlAndCommunicationsPower.Parse(totalPower, QUnitID.Mechanical_power_Kilowatts);
 
 			#endregion
 
@@ -253,25 +252,25 @@ namespace RalnoTo.Questor.Domain.Component
 			// These sums read the stored property values, so CalculatePumpPowers,
 			// CalculateUtilitiesPower and CalculateControlAndCommunicationsPower must run before
 			// this method or stale values are summed.
-			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingOil].ToDouble(QUnitID.kW);
-			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingNGL].ToDouble(QUnitID.kW);
-			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingLPG].ToDouble(QUnitID.kW);
-			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingGasoline].ToDouble(QUnitID.kW);
-			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementUtilities].ToDouble(QUnitID.kW);
-			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementControlAndComms].ToDouble(QUnitID.kW);
+			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingOil].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingNGL].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingLPG].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementPumpingGasoline].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementUtilities].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+			powerConsumptiuon += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementControlAndComms].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
 			// Base load is 10% of the summed consumption, capped at 500 kW. Example: 3,000 kW
 			// gives 300 kW, while 8,000 kW would give 800 kW and is capped to 500 kW.
 			result = Math.Min(500.0, powerConsumptiuon * 0.1);
 
-			BaseLoadPower.Parse(result, QUnitID.kW);
+			BaseLoadPower.Parse(result, QUnitID.Mechanical_power_Kilowatts);
 
 			// Reading the value back from BaseLoadPower means the total uses the kW value as
 			// stored, not the local result.
-			baseLoad = BaseLoadPower.ToDouble(QUnitID.kW);
+			baseLoad = BaseLoadPower.ToDouble(QUnitID.Mechanical_power_Kilowatts);
 
 			// Total demand is consumption plus base load. Example: 3,000 kW + 300 kW = 3,300 kW.
-			TotalDemand.Parse(powerConsumptiuon + baseLoad, QUnitID.kW);
+			TotalDemand.Parse(powerConsumptiuon + baseLoad, QUnitID.Mechanical_power_Kilowatts);
 
 			#endregion
 		}
@@ -286,11 +285,11 @@ namespace RalnoTo.Questor.Domain.Component
 			// kW, comms 20 kW, firefighting 50 kW gives 30 + 20 + 35 = 85 kW.
 			double fEmergencyRatio = TechnicalGlobalDatabase.GetItem((DataItem)617180);
 
-			result += fEmergencyRatio * this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementUtilities].ToDouble(QUnitID.kW);
-			result += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementControlAndComms].ToDouble(QUnitID.kW);
+			result += fEmergencyRatio * this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementUtilities].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+			result += this._qPropTE[TerminalPowerGeneration.PropertyName.RequirementControlAndComms].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 			result += (1.0 - fEmergencyRatio) * this._Adapter.UtilityPower_Firefighting_kW;
 
-			EmergencyPower.Parse(result, QUnitID.kW);
+			EmergencyPower.Parse(result, QUnitID.Mechanical_power_Kilowatts);
 
 			QValueList calcs = new QValueList(EmergencyPower);
 			PowerShared powerShared = this.PowerGenerationAndDistribution;

@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       // Elevation is read from the terminal's own properties rather than from Adapter, so it
       // reflects any value set on the terminal.
-      get { return this._Terminal_TE.Properties["Elevation"].ToDouble(QUnitID.m); }
+      get { return this._Terminal_TE.Properties["Elevation"].ToDouble(QUnitID.Length_Metres); }
     }
 
     public double MaxMonthlyAmbientTemperature_DegC
@@ -122,7 +122,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["FuelGasWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["FuelGasWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["FlareWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["FlareWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -150,7 +150,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -164,7 +164,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["OpenDrainsWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["OpenDrainsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -178,7 +178,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantAirWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["PlantAirWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["InertGasWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["InertGasWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantWaterWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["PlantWaterWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -220,7 +220,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantSteamWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["PlantSteamWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -234,7 +234,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["ChemicalsWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["ChemicalsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -248,7 +248,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["DieselFuelWeight"].ToDouble(QUnitID.MassFlowRateLb_Per_Hr);
+          result = utilities.Properties["DieselFuelWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
         }
         return result;
       }
@@ -280,10 +280,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         if (productStorage != null)
         {
-          result = productStorage.Properties["OilStorageCapacity"].ToDouble(QUnitID.m3);
-          result += productStorage.Properties["NGLStorageCapacity"].ToDouble(QUnitID.m3);
-          result += productStorage.Properties["LPGStorageCapacity"].ToDouble(QUnitID.m3);
-          result += productStorage.Properties["GasolineStorageCapacity"].ToDouble(QUnitID.m3);
+          result = productStorage.Properties["OilStorageCapacity"].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+          result += productStorage.Properties["NGLStorageCapacity"].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+          result += productStorage.Properties["LPGStorageCapacity"].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
+          result += productStorage.Properties["GasolineStorageCapacity"].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
         }
 
         return result;

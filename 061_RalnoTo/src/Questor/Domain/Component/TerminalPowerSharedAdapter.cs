@@ -24,8 +24,8 @@ namespace RalnoTo.Questor.Domain.Component
         public DevelopmentLocation Location => DevelopmentLocation.Onshore;
         public double Elevation_m => _PowerGen.Adapter.Elevation_m;
         public double MaxMonthlyAmbientTemperature_degC => _PowerGen.Adapter.MaxMonthlyAmbientTemperature_DegC;
-        public double EmergencyPowerDemand_kW => _PowerGen_TE.Properties["EmergencyPower"].ToDouble(QUnitID.Power_kW);
-        public double TotalPowerDemand_kW => _PowerGen_TE.Properties["RequirementTotalDemand"].ToDouble(QUnitID.Power_kW);
+        public double EmergencyPowerDemand_kW => _PowerGen_TE.Properties["EmergencyPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+        public double TotalPowerDemand_kW => _PowerGen_TE.Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
         /// <summary>
         /// The stored integer is cast straight to the enum, so it must hold a value the enum
         /// defines.
@@ -38,7 +38,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Read in MW, unlike the other demands, which are read in kW.
         /// </summary>
-        public double UpsBaseLoad_MW => _PowerGen_TE.Properties["RequirementBaseLoad"].ToDouble((QUnitID.Power_MW));
+        public double UpsBaseLoad_MW => _PowerGen_TE.Properties["RequirementBaseLoad"].ToDouble((QUnitID.Mechanical_power_Megawatts));
         public bool IsWhruSupported => false;
         public bool IsOtsgSupported => false;
     }

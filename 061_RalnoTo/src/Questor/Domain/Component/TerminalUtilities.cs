@@ -213,7 +213,7 @@ namespace RalnoTo.Questor.Domain.Component
         private void CalculateUtilitiesWeight()
         {
             var weightProperty = _qPropTE[PropertyName.TotalWeight];
-            weightProperty.Parse(0, QUnitID.Tonnes);
+            weightProperty.Parse(0, QUnitID.Mass_Tonnes);
 
             double StorageVolume = _Adapter.TotalStorageVolume_m3;
 
@@ -226,7 +226,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue tempWeight = weightProperty + FFWeightProperty;
 
             double FirefightingWeightProperty_te =
-                _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Tonnes);
+                _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);
 
             // This is the sum of pressurised storage plus the export pump and metering weights.
             // Open drains, plant air, inert gas, plant water and plant steam are each this total
@@ -299,10 +299,10 @@ namespace RalnoTo.Questor.Domain.Component
             if (FuelGasPresent.ToBoolean())
             {
                 double WeightStrengthT2 =
-                    JetDBReader.TechnicalGlobal.GetItem(DataItem.Fuel_GasModuleStrength, QUnitID.none);
+                    JetDBReader.TechnicalGlobal.GetItem(DataItem.Fuel_GasModuleStrength, QUnitID.Dimensionless_Dimensionless);
                 double WeightGenSet = _Adapter.GeneratorSetWeight_te;
 
-                Weight.Parse(WeightGenSet * WeightStrengthT2, QUnitID.Tonnes);
+                Weight.Parse(WeightGenSet * WeightStrengthT2, QUnitID.Mass_Tonnes);
                 // Every present utility passes through this floor, so a computed zero or a tiny
                 // weight still comes out as at least the configured minimum.
                 WeightQValueTrim(Weight);
@@ -330,7 +330,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double CalculatedWeight = 0.0;
                 // Storage system total weight - submodule 604000
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_AtmosphericStoragePercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_AtmosphericStoragePercent, QUnitID.Dimensionless_Dimensionless);
                 // Atmospheric storage comes in m3 while every other candidate is in tonnes, so
                 // this coefficient must be a tonnes-per-m3 factor for the max comparison to be
                 // fair.
@@ -339,69 +339,69 @@ namespace RalnoTo.Questor.Domain.Component
                                             (Candidate) * WeightCoefficient);
                 // Submodule 605000
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_PressurisedStoragePercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_PressurisedStoragePercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.PressurisedStorage_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 606000 - Oil Export Pumping
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_OilExportPumpingPercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_OilExportPumpingPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.OilExportPumpWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 606400 - Oil Export Metering
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_OilExportMeteringPercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_OilExportMeteringPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.OilExportMeteringWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 610100 - NGL Export Pumping
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_NGLExportPumpingPercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_NGLExportPumpingPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.NGLExportPumpWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 610300 - NGL Export Metering
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_NGLExportMeteringPercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_NGLExportMeteringPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.NGLExportMeteringWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 610400 - LPG Export Pumping
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_LPGExportPumpingPercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_LPGExportPumpingPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.LPGExportPumpWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 610600 - LPG Export Metering
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_LPGExportMeteringPercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_LPGExportMeteringPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.LPGExportMeteringWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 610700 - Gasoline Export Pumping
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_GasolineExportPumpingPercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_GasolineExportPumpingPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.GasolineExportPumpWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 610900 - Gasoline Export Metering
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ReliefFlare_GasolineExportMeteringPercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ReliefFlare_GasolineExportMeteringPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.GasolineExportMeteringWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 612100 - Emergency Power
                 WeightCoefficient =
                     TechGlobal.GetItem(DataItem.ReliefFlare_EmergencyPowerPercentTables,
-                                       QUnitID.none);
+                                       QUnitID.Dimensionless_Dimensionless);
                 // Emergency power counts the generator set plus the emergency power weight
                 // together as one candidate.
                 Candidate = _Adapter.GeneratorSetWeight_te + _Adapter.EmergencyPowerWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
 
-                Weight.Parse(CalculatedWeight, QUnitID.Tonnes);
+                Weight.Parse(CalculatedWeight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(Weight);
             }
             else
@@ -425,7 +425,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Storage system total weight - submodule 604100
                 WeightCoefficient =
                     JetDBReader.TechnicalGlobal.GetItem(
-                        DataItem.ClosedDrains_AtmosphericStoragePercent, QUnitID.none);
+                        DataItem.ClosedDrains_AtmosphericStoragePercent, QUnitID.Dimensionless_Dimensionless);
                 // As with the flare, this candidate is a volume in m3 compared directly against
                 // weights in tonnes.
                 Candidate = _Adapter.AtmosphericStorage_m3;
@@ -434,53 +434,53 @@ namespace RalnoTo.Questor.Domain.Component
                 // Submodule 605100
                 WeightCoefficient =
                     JetDBReader.TechnicalGlobal.GetItem(
-                        DataItem.ClosedDrains_PressurisedStoragePercent, QUnitID.none);
+                        DataItem.ClosedDrains_PressurisedStoragePercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.PressurisedStorage_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 606100 - Oil Export Pumping
                 WeightCoefficient =
                     TechGlobal.GetItem(
-                        DataItem.ClosedDrains_OilExportPumpingPercent, QUnitID.none);
+                        DataItem.ClosedDrains_OilExportPumpingPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.OilExportPumpWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 606500 - Oil Export Metering
                 WeightCoefficient =
-                    TechGlobal.GetItem(DataItem.ClosedDrains_OilExportMeteringPercent, QUnitID.none);
+                    TechGlobal.GetItem(DataItem.ClosedDrains_OilExportMeteringPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.OilExportMeteringWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 610200 - NGL Export Pumping
                 WeightCoefficient =
                     TechGlobal.GetItem(
-                        DataItem.ClosedDrains_NGLExportPumpingPercent, QUnitID.none);
+                        DataItem.ClosedDrains_NGLExportPumpingPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.NGLExportPumpWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 610500 - LPG Export Pumping
                 WeightCoefficient =
                     TechGlobal.GetItem(
-                        DataItem.ClosedDrains_LPGExportPumpingPercent, QUnitID.none);
+                        DataItem.ClosedDrains_LPGExportPumpingPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.LPGExportPumpWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 610800 - Gasoline Export Pumping
                 WeightCoefficient =
                     TechGlobal.GetItem(
-                        DataItem.ClosedDrains_GasolineExportPumpingPercent, QUnitID.none);
+                        DataItem.ClosedDrains_GasolineExportPumpingPercent, QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.GasolineExportPumpWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
                 // Submodule 612200 - Emergency Power
                 WeightCoefficient =
                     TechGlobal.GetItem(DataItem.ClosedDrains_EmergencyPowerPercentTables,
-                                       QUnitID.none);
+                                       QUnitID.Dimensionless_Dimensionless);
                 Candidate = _Adapter.GeneratorSetWeight_te + _Adapter.EmergencyPowerWeight_te;
                 CalculatedWeight = Math.Max(CalculatedWeight,
                                             (Candidate) * WeightCoefficient);
 
-                Weight.Parse(CalculatedWeight, QUnitID.Tonnes);
+                Weight.Parse(CalculatedWeight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(Weight);
             }
             else
@@ -497,8 +497,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double WeightCoefficient =
                     JetDBReader.TechnicalGlobal.GetItem(DataItem.OpenDrains_CoefficientTables,
-                                                        QUnitID.none);
-                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Tonnes);
+                                                        QUnitID.Dimensionless_Dimensionless);
+                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(Weight);
             }
             else
@@ -515,8 +515,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double WeightCoefficient =
                     JetDBReader.TechnicalGlobal.GetItem(DataItem.PlantAir_CoefficientTables,
-                                                        QUnitID.none);
-                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Tonnes);
+                                                        QUnitID.Dimensionless_Dimensionless);
+                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(Weight);
             }
             else
@@ -533,8 +533,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double WeightCoefficient =
                     JetDBReader.TechnicalGlobal.GetItem(DataItem.InertGas_CoefficientTables,
-                                                        QUnitID.none);
-                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Tonnes);
+                                                        QUnitID.Dimensionless_Dimensionless);
+                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(Weight);
             }
             else
@@ -551,8 +551,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double WeightCoefficient =
                     JetDBReader.TechnicalGlobal.GetItem(DataItem.PlantWater_CoefficientTables,
-                                                        QUnitID.none);
-                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Tonnes);
+                                                        QUnitID.Dimensionless_Dimensionless);
+                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(Weight);
             }
             else
@@ -569,8 +569,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double WeightCoefficient =
                     JetDBReader.TechnicalGlobal.GetItem(DataItem.PlantSteam_CoefficientTables,
-                                                        QUnitID.none);
-                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Tonnes);
+                                                        QUnitID.Dimensionless_Dimensionless);
+                Weight.Parse(TotalSystemWeight_te * WeightCoefficient, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(Weight);
             }
             else
@@ -590,8 +590,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double WeightCoefficient =
                     JetDBReader.TechnicalGlobal.GetItem(DataItem.ChemicalInjection_Percent,
-                                                        QUnitID.none);
-                Weight.Parse(FirefightingWeight_te * WeightCoefficient, QUnitID.Tonnes);
+                                                        QUnitID.Dimensionless_Dimensionless);
+                Weight.Parse(FirefightingWeight_te * WeightCoefficient, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(Weight);
             }
             else
@@ -613,14 +613,14 @@ namespace RalnoTo.Questor.Domain.Component
                 double WeightCoefficient;
                 double CalculatedWeight = 0.0;
                 // Firefighting
-                WeightCoefficient = TechGlobal.GetItem(DataItem.ChemicalInjection_Percent, QUnitID.none);
+                WeightCoefficient = TechGlobal.GetItem(DataItem.ChemicalInjection_Percent, QUnitID.Dimensionless_Dimensionless);
                 CalculatedWeight = FirefightingWeight_te * WeightCoefficient;
                 // Gen set
                 double Candidate = _Adapter.GeneratorSetWeight_te;
-                WeightCoefficient = TechGlobal.GetItem(DataItem.DieselFuel_GeneratorSetPercent, QUnitID.none);
+                WeightCoefficient = TechGlobal.GetItem(DataItem.DieselFuel_GeneratorSetPercent, QUnitID.Dimensionless_Dimensionless);
                 CalculatedWeight += (Candidate) * WeightCoefficient;
 
-                Weight.Parse(CalculatedWeight, QUnitID.Tonnes);
+                Weight.Parse(CalculatedWeight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(Weight);
             }
             else
@@ -641,7 +641,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double FirefightingStorageWeight = GetDefaultFirefightingWeight();
 
-                weight.Parse(FirefightingStorageWeight, QUnitID.Tonnes);
+                weight.Parse(FirefightingStorageWeight, QUnitID.Mass_Tonnes);
                 WeightQValueTrim(weight);
             }
             else
@@ -652,10 +652,10 @@ namespace RalnoTo.Questor.Domain.Component
             // Chemicals and diesel are refreshed here so that they always track the firefighting
             // weight just set, even when only firefighting changes.
             CalculateUtilitiesWeightChemicals(_qPropTE[PropertyName.ChemicalsPresent],
-                                              weight.ToDouble(QUnitID.Tonnes),
+                                              weight.ToDouble(QUnitID.Mass_Tonnes),
                                               _qPropTE[PropertyName.ChemicalsWeight]);
             CalculateUtilitiesWeightDieselFuel(_qPropTE[PropertyName.DieselFuelPresent],
-                                               weight.ToDouble(QUnitID.Tonnes),
+                                               weight.ToDouble(QUnitID.Mass_Tonnes),
                                                _qPropTE[PropertyName.DieselFuelWeight]);
 
             return weight;
@@ -669,14 +669,14 @@ namespace RalnoTo.Questor.Domain.Component
         {
             JetDBReader TechGlobal = JetDBReader.TechnicalGlobal;
             var tempItems = new QProperties().CreateProperty("tempItems", QValueType.Integer,
-                                                             QUnitCategoryID.none);
+                                                             QUnitCategoryID.Dimensionless);
             return WeightLookupCalculations.SkidWeightCalculation(TechGlobal,
                                                                   DataItem.ChemicalInjection_StorageTables,
                                                                   _Adapter.TotalStorageVolume_m3,
                                                                   TabTFSafety.AFW,
-                                                                  QUnitID.Metres_Cubed,
+                                                                  QUnitID.Liquid_volume_Cubic_metre,
                                                                   TabTFSafety.InducedWeight,
-                                                                  QUnitID.Tonnes,
+                                                                  QUnitID.Mass_Tonnes,
                                                                   tempItems);
         }
 
@@ -689,14 +689,14 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (otherPresent.ToBoolean())
             {
-                weight.Parse(0.0, QUnitID.Tonnes);
+                weight.Parse(0.0, QUnitID.Mass_Tonnes);
             }
             else
             {
                 weight.ResetToNull();
             }
 
-            if (weight.ToDouble(QUnitID.Tonnes) == 0)
+            if (weight.ToDouble(QUnitID.Mass_Tonnes) == 0)
             {
                 otherPresent.Parse(false);
             }
@@ -746,7 +746,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double FirefightingAreaCount = FirefightingArea_m2(_Adapter.TotalStorageVolume_m3);
             double FirefightingStorageWeight = GetDefaultFirefightingWeight();
-            double WeightFF = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Tonnes);
+            double WeightFF = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);
             if (FirefightingStorageWeight == 0)
             {
                 FirefightingAreaCount = 0.0;
@@ -765,15 +765,15 @@ namespace RalnoTo.Questor.Domain.Component
         private double FirefightingArea_m2(double TotalStorageVolume_m3)
         {
             var AreaCount = new QProperties().CreateProperty("AreaCount",
-                QValueType.Integer, QUnitCategoryID.none);
+                QValueType.Integer, QUnitCategoryID.Dimensionless);
 
             return WeightLookupCalculations.SkidWeightCalculation(TechnicalGlobalDatabase,
                                                                   DataItem.ChemicalInjection_StorageTables,
                                                                   TotalStorageVolume_m3,
                                                                   TabTFSafety.AFW,
-                                                                  QUnitID.Metres_Cubed,
+                                                                  QUnitID.Liquid_volume_Cubic_metre,
                                                                   TabTFSafety.Area,
-                                                                  QUnitID.Metres_Squared,
+                                                                  QUnitID.Area_Square_metre,
                                                                   AreaCount);
         }
 
@@ -785,7 +785,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double FirefightingPower = FirefightingPower_kW(_Adapter.TotalStorageVolume_m3);
             double FirefightingStorageWeight = GetDefaultFirefightingWeight();
-            double WeightFF = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Tonnes);
+            double WeightFF = _qPropTE[PropertyName.FirefightingWeight].ToDouble(QUnitID.Mass_Tonnes);
             if (FirefightingStorageWeight == 0)
             {
                 FirefightingPower = 0.0;
@@ -803,14 +803,14 @@ namespace RalnoTo.Questor.Domain.Component
         private double FirefightingPower_kW(double TotalStorageVolume_m3)
         {
             var tempItems = new QProperties().CreateProperty("tempItems", QValueType.Integer,
-                                                             QUnitCategoryID.none);
+                                                             QUnitCategoryID.Dimensionless);
             return WeightLookupCalculations.SkidWeightCalculation(TechnicalGlobalDatabase,
                                                                   DataItem.ChemicalInjection_StorageTables,
                                                                   TotalStorageVolume_m3,
                                                                   TabTFSafety.AFW,
-                                                                  QUnitID.Metres_Cubed,
+                                                                  QUnitID.Liquid_volume_Cubic_metre,
                                                                   TabTFSafety.Power,
-                                                                  QUnitID.Watts,
+                                                                  QUnitID.Mechanical_power_Watts,
                                                                   tempItems);
         }
 
@@ -899,8 +899,8 @@ namespace RalnoTo.Questor.Domain.Component
                     qVal = _qPropTE[PropertyName.OtherWeight];
                     break;
                 default:
-                    var TempVal = new QProperties().CreateProperty("test", QValueType.Real, QUnitCategoryID.Weight);
-                    TempVal.Parse(0, QUnitID.Tonnes);
+                    var TempVal = new QProperties().CreateProperty("test", QValueType.Real, QUnitCategoryID.MassLarge);
+                    TempVal.Parse(0, QUnitID.Mass_Tonnes);
                     qVal = TempVal;
                     break;
             }
@@ -912,7 +912,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // This placeholder exists only to supply a weight unit for the cost database lookup,
             // so the rate is per unit of that unit's ID.
-            var value = new QProperties().CreateProperty("DummyRate", QValueType.Real, QUnitCategoryID.Weight);
+            var value = new QProperties().CreateProperty("DummyRate", QValueType.Real, QUnitCategoryID.MassLarge);
 
             double dRate = 0;
             switch (name)
@@ -1014,85 +1014,85 @@ namespace RalnoTo.Questor.Domain.Component
 
             qcvalParent1 = _qcvalRoot.AddLineItem(_lineItems[(int)TFULineItems.Main], "Process support utilities",
                                                   QCostValue.QCostValueType.LineItem,
-                                                  QUnitCategoryID.Weight);
+                                                  QUnitCategoryID.MassLarge);
 
             //''Level 2 - costlineitem & quantity
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.FlareAndVent], "Flare and vent",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.FuelGas], "Fuel gas",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.ChemicalInjectionAndStorage],
                                                    "Chemical injection and storage",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
 
             qcvalParent1 = _qcvalRoot.AddLineItem(_lineItems[(int)TFULineItems.Utilities], "General utilities",
                                                   QCostValue.QCostValueType.LineItem,
-                                                  QUnitCategoryID.Weight);
+                                                  QUnitCategoryID.MassLarge);
 
             //''Level 2 - costlineitem & quantity
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.ClosedDrains], "Closed drains",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.OpenDrains], "Open drains",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.DieselStorage], "Diesel storage",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.InstrumentAndPlantAir],
                                                    "Instrument and plant air", QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.InertGas], "Inert gas",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.PlantWater], "Plant water",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.PlantSteam], "Plant steam",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.Firefighting], "Firefighting",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.Other], "Other",
                                                    QCostValue.QCostValueType.Quantity,
-                                                   QUnitCategoryID.Weight);
+                                                   QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
         }
@@ -1107,7 +1107,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         internal double GetWeightFromCostSheet(string costValue)
         {
-            return GetCostValueQuantity(costValue, QUnitID.Tonnes);
+            return GetCostValueQuantity(costValue, QUnitID.Mass_Tonnes);
         }
 
         /// <summary>
@@ -1117,10 +1117,10 @@ namespace RalnoTo.Questor.Domain.Component
         private double GetSubCostWeights_te(QCostValue LineItem)
         {
             double totalWeightCost = 0;
-            if (LineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.Weight))
+            if (LineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.MassLarge))
             {
                 double qty = LineItem.Quantity;
-                double qtyTe = CoreUnitDatabase.Convert(QUnitCategoryID.Weight, LineItem.QuantityUnit.ID, QUnitID.Tonnes,
+                double qtyTe = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, LineItem.QuantityUnit.ID, QUnitID.Mass_Tonnes,
                                                         qty);
                 totalWeightCost += qtyTe;
             }
@@ -1323,29 +1323,29 @@ namespace RalnoTo.Questor.Domain.Component
 
             _qPropTE[PropertyName.OtherPresent].Parse(true);
 
-            _qPropTE[PropertyName.FuelGasWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.FuelGasWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.FlareWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.FlareWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.ClosedDrainsWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.ClosedDrainsWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.OpenDrainsWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.OpenDrainsWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.PlantAirWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.PlantAirWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.InertGasWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.InertGasWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.PlantWaterWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.PlantWaterWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.PlantSteamWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.PlantSteamWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.ChemicalsWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.ChemicalsWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.DieselFuelWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.DieselFuelWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.FirefightingWeight].Parse(10, QUnitID.Tonnes);
+            _qPropTE[PropertyName.FirefightingWeight].Parse(10, QUnitID.Mass_Tonnes);
 
-            _qPropTE[PropertyName.OtherWeight].Parse(0.0, QUnitID.Tonnes);
+            _qPropTE[PropertyName.OtherWeight].Parse(0.0, QUnitID.Mass_Tonnes);
         }
 
         public static class PropertyName

@@ -633,8 +633,8 @@ internal static class BeggsBrillCorrelation {
 
         return CoreUnitDatabase.Convert(
             QUnitCategoryID.Pressure,
-            QUnitID.psia,
-            QUnitID.bara,
+            QUnitID.Pressure_Pounds_per_square_inch_absolute,
+            QUnitID.Pressure_Bars_absolute,
             endPressurePsia
         );
     }
@@ -708,9 +708,9 @@ internal static class BeggsBrillCorrelation {
             (outletElevation - inletElevation) / numberOfIterations;
 
         return CoreUnitDatabase.Convert(
-            QUnitCategoryID.LengthSm,
-            QUnitID.m,
-            QUnitID.ft,
+            QUnitCategoryID.LengthMedium,
+            QUnitID.Length_Metres,
+            QUnitID.Length_Feet,
             elevationChangePerIterationM
         );
     }
@@ -731,8 +731,8 @@ internal static class BeggsBrillCorrelation {
 
         return CoreUnitDatabase.Convert(
             CoreUnitCategoryID.Length,
-            QUnitID.km,
-            QUnitID.ft,
+            QUnitID.Length_Kilometres,
+            QUnitID.Length_Feet,
             iterationLengthKm
         );
     }

@@ -98,8 +98,8 @@ public static class DiameterHandler {
     public static double GetNominalSteelDiameterInches(QValue diameterQValue) {
         // A value already in in_ca is returned as it is, without snapping it to a listed steel
         // size.
-        return diameterQValue.QUnit.ID == QUnitID.in_ca
-            ? diameterQValue.ToDouble(QUnitID.in_ca)
+        return diameterQValue.QUnit.ID == QUnitID.Length_Inches
+            ? diameterQValue.ToDouble(QUnitID.Length_Inches)
             : Api5LDiameterList.GetNominalDiameterInches(diameterQValue);
     }
 

@@ -81,7 +81,7 @@ public abstract class DiameterList {
     // For cost sheet, this object will be give calculated value. Mustn't changed.
     internal double GetDiameterForCostSheet(QValue diameterQValue) {
         QUnitID unitID =
-            CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.AllLinepipeDiameter).DefaultQUnit.ID;
+            CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PipelineDiameter).DefaultQUnit.ID;
 
         return GetDiameter(diameterQValue, unitID);
     }

@@ -38,7 +38,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
             var diameterQValue = properties["Diameter"];
             // The diameter is rounded to whole inches first, so a fractional excess below 0.5 inch
             // does not trigger a resize.
-            var diameterInch = Maths.Round(diameterQValue.ToDouble(QUnitID.Inch), 0);
+            var diameterInch = Maths.Round(diameterQValue.ToDouble(QUnitID.Length_Inches), 0);
             var maximumDiameterInch = GetMaximumDiameterInch(properties, diameterList, isDiameterLocked: diameterQValue.IsLocked);
             var isResized = diameterInch > maximumDiameterInch;
 
@@ -47,7 +47,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
 
             // The diameter is set to the cap and locked so the sizing re-run keeps it instead of
             // choosing a larger size again.
-            diameterQValue.Parse(maximumDiameterInch, QUnitID.Inch);
+            diameterQValue.Parse(maximumDiameterInch, QUnitID.Length_Inches);
             diameterQValue.IsLocked = true;
             PipelineSizing.Calculate(
                 properties,
@@ -79,11 +79,11 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
                 // The pipeline code may calculate a representative local flowline, for example production
                 // from one subsea manifold, inside a larger network with MNF. Only limit this local
                 // flowline to water depth if the user has not locked the diameter.
-                var waterDepthMetres = properties["WaterDepth"].ToDouble(QUnitID.m);
+                var waterDepthMetres = properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                 maximumSubseaFlowlineDiameterInch = MaximumFlexibleDiameterInch(waterDepthMetres);
             }
             else
-                maximumSubseaFlowlineDiameterInch = diameterList.GetList(QUnitID.Inch).Values.Max();
+                maximumSubseaFlowlineDiameterInch = diameterList.GetList(QUnitID.Length_Inches).Values.Max();
             return maximumSubseaFlowlineDiameterInch;
         }
     }

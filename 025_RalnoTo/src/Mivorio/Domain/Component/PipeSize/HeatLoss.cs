@@ -13,8 +13,8 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         private static readonly double _externalConvectionCoefficientAir_Btu_per_hr_ft2_degF =
             CoreUnitDatabase.Convert(
                 QUnitCategoryID.HeatTransferCoefficient,
-                QUnitID.W_per_m2_K,
-                QUnitID.Btu_per_hr_ft2_degF,
+                QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin,
+                QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit,
                 _externalConvectionCoefficientAir_W_per_m2_K);
 
         /// <summary>
@@ -24,36 +24,36 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         internal static void Calculate(QProperties lineProperties, LineUsage lineUsage)
         {
             // A zero or negative length leaves the temperature untouched.
-            var isPipelength = 0 < lineProperties["BBInputPipelength"].ToDouble(QUnitID.km);
+            var isPipelength = 0 < lineProperties["BBInputPipelength"].ToDouble(QUnitID.Length_Kilometres);
             if (isPipelength)
             {
-                var pipelineExitTemperature_degC = lineProperties["PipelineTemperature"].ToDouble(QUnitID.Celsius);
+                var pipelineExitTemperature_degC = lineProperties["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                 var heatLossFactor = GetHeatLossFactor(lineProperties, lineUsage);
-                var averageEnvironmentTemperature_degC = lineProperties["AverageEnvironmentTemperature"].ToDouble(QUnitID.Celsius);
+                var averageEnvironmentTemperature_degC = lineProperties["AverageEnvironmentTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                 // The outlet temperature decays exponentially toward the environment temperature.
                 // For example, with an environment of 10, an inlet of 60 and a factor of 0.5, the
                 // result is 10 + 50 × 0.5 = 35 °C.
                 var calculatedOutletTemperature_degC = averageEnvironmentTemperature_degC + (pipelineExitTemperature_degC - averageEnvironmentTemperature_degC) * heatLossFactor;
-                lineProperties["PipelineTemperature"].Parse(calculatedOutletTemperature_degC, QUnitID.Celsius);
+                lineProperties["PipelineTemperature"].Parse(calculatedOutletTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
             }
         }
 
         private static double GetHeatLossFactor(QProperties lineProperties, LineUsage lineUsage)
         {
-            var length_mile = lineProperties["BBInputPipelength"].ToDouble(QUnitID.mile);
-            var nominalDiameter_in = lineProperties["Diameter"].ToDouble(QUnitID.Inch);
-            var oilFlowrate_bbl_per_day = lineProperties["HCLiquidFlow"].ToDouble(QUnitID.Bbl_per_day);
-            var waterFlowrate_bbl_per_day = lineProperties["WaterFlow"].ToDouble(QUnitID.Bbl_per_day);
+            var length_mile = lineProperties["BBInputPipelength"].ToDouble(QUnitID.Length_Miles);
+            var nominalDiameter_in = lineProperties["Diameter"].ToDouble(QUnitID.Length_Inches);
+            var oilFlowrate_bbl_per_day = lineProperties["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+            var waterFlowrate_bbl_per_day = lineProperties["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             // The gas flow is converted to MMscf/day and then multiplied by 1000, so the value is
             // in thousands of scf per day, not scf per day.
-            var gasFlowrate_scf_per_day = lineProperties["GasFlow"].ToDouble(QUnitID.MMscf_Day) * 1000;
+            var gasFlowrate_scf_per_day = lineProperties["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * 1000;
             var gasMolecularWeight = lineProperties["GasMW"].ToDouble();
-            var oilDensity_kg_per_m3 = lineProperties["API"].ToDouble(QUnitID.kg_per_m3);
+            var oilDensity_kg_per_m3 = lineProperties["API"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             // Despite the _degC name, this value is read in kelvin.
-            var temperature_degC = lineProperties["PipelineTemperature"].ToDouble(QUnitID.kelvin);
-            var inletPressure_bara = lineProperties["PressureIn"].ToDouble(QUnitID.bara);
+            var temperature_degC = lineProperties["PipelineTemperature"].ToDouble(QUnitID.Temperature_Kelvin);
+            var inletPressure_bara = lineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
             // A null insulation coefficient means no insulation resistance is added.
-            var heatTransferCoefficient_Btu_hr_ft2_F = lineProperties["InsulationHeatTransferCoefficient"].IsNull ? (double?)null : lineProperties["InsulationHeatTransferCoefficient"].ToDouble(QUnitID.Btu_per_hr_ft2_degF);
+            var heatTransferCoefficient_Btu_hr_ft2_F = lineProperties["InsulationHeatTransferCoefficient"].IsNull ? (double?)null : lineProperties["InsulationHeatTransferCoefficient"].ToDouble(QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit);
             var isBuried = false;
             var soilThermalConductivity_W_per_m_K = 0.0;
             // Burial data is only read when the IsBuried property exists. Otherwise the line is
@@ -61,7 +61,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
             if (lineProperties["IsBuried"] != null)
             {
                 isBuried = lineProperties["IsBuried"].ToBoolean();
-                soilThermalConductivity_W_per_m_K = lineProperties["SoilThermalConductivity"].ToDouble(QUnitID.W_per_m_K);
+                soilThermalConductivity_W_per_m_K = lineProperties["SoilThermalConductivity"].ToDouble(QUnitID.Thermal_conductivity_Watts_per_metre_per_Kelvin);
             }
 
             return GetHeatLossFactor(
@@ -297,7 +297,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
             var gasCompressibilityAtSTP = GasHCCompressibility.Calculate(gasMolecularWeight, 15.6667, 1.01325, CompressibilityCalculationType.AGA);
             var gasDensityAtSTP_kg_per_m3 =
                 GasDensity.Calculate(gasMolecularWeight, 15.6667, 1.01325, gasCompressibilityAtSTP);
-            return CoreUnitDatabase.Convert(QUnitCategoryID.Density, QUnitID.Kg_per_m3, QUnitID.lb_per_ft3, gasDensityAtSTP_kg_per_m3);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Pounds_per_cubic_foot, gasDensityAtSTP_kg_per_m3);
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         /// <param name="oilDensity_kg_per_m3">Density in kg/m3</param>
         private static double GetOilDensityAtStpLbPerBbl(double oilDensity_kg_per_m3)
         {
-            var oilDensity_API = CoreUnitDatabase.Convert(QUnitCategoryID.APIGravity, QUnitID.kg_per_m3, QUnitID.API, oilDensity_kg_per_m3);
+            var oilDensity_API = CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Degrees_API, oilDensity_kg_per_m3);
 
             // Density of oil at STP = specific gravity x density of water(350 lb / bbl)
             var oilDensityAtStpLbPerBbl = 141.5 / (131.5 + oilDensity_API) * 350;
@@ -324,7 +324,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
             var oilSpecificHeatCapacity_J_per_kg = OilSpecificHeatCapacity.Calculate(oilDensity_kg_per_m3, temperature_degC);
             // The conversion source unit is kJ/kg, while the gas path below uses J/kg. The two
             // must match whatever the calculation functions actually return.
-            return CoreUnitDatabase.Convert(QUnitCategoryID.SpecificHeatCapacity, QUnitID.kJ_per_kg, QUnitID.BTU_per_lb, oilSpecificHeatCapacity_J_per_kg);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.SpecificHeatCapacity, QUnitID.Specific_heat_capacity_Kilojoules_per_kilogram_per_Kelvin, QUnitID.Specific_heat_capacity_British_thermal_units_per_pound_per_degree_Fahrenheit, oilSpecificHeatCapacity_J_per_kg);
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         private static double GetGasSpecificHeatCapacityBtuPerLbF(double gasMolecularWeight, double temperature_degC, double pressure_bara)
         {
             var gasSpecificHeatCapacity_J_per_kg = GasHCSpecificHeat.SpecificHeatCapacityCalculate(gasMolecularWeight, temperature_degC, pressure_bara);
-            return CoreUnitDatabase.Convert(QUnitCategoryID.SpecificHeatCapacity, QUnitID.J_per_kg, QUnitID.BTU_per_lb, gasSpecificHeatCapacity_J_per_kg);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.SpecificHeatCapacity, QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin, QUnitID.Specific_heat_capacity_British_thermal_units_per_pound_per_degree_Fahrenheit, gasSpecificHeatCapacity_J_per_kg);
         }
 
         private static class Buried
@@ -369,10 +369,10 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
 
                 // This value is converted from metres to feet, so the depths above are metres
                 // despite the _ft name. For example, 1 m becomes about 3.28 ft.
-                var burialDepth_ft_t_in = CoreUnitDatabase.Convert(RalnoTo.Questor.Core.CoreUnitCategoryID.Length, QUnitID.m, QUnitID.ft, burialDepth_ft);
+                var burialDepth_ft_t_in = CoreUnitDatabase.Convert(RalnoTo.Questor.Core.CoreUnitCategoryID.Length, QUnitID.Length_Metres, QUnitID.Length_Feet, burialDepth_ft);
 
                 var pipelineOD_ft = pipelineOD_in / 12;
-                var soilThermalConductivity_BTU_per_hr_ft_degF = CoreUnitDatabase.Convert(QUnitCategoryID.ThermalConductivity, QUnitID.W_per_m_K, QUnitID.Btu_per_hr_ft_degF, soilThermalConductivity_W_per_m_K);
+                var soilThermalConductivity_BTU_per_hr_ft_degF = CoreUnitDatabase.Convert(QUnitCategoryID.ThermalConductivity, QUnitID.Thermal_conductivity_Watts_per_metre_per_Kelvin, QUnitID.Thermal_conductivity_British_thermal_units_per_hour_per_foot_per_degree_Fahrenheit, soilThermalConductivity_W_per_m_K);
                 var pipeCenterDepth_ft = burialDepth_ft_t_in + pipelineOD_ft / 2;
 
                 // The buried-cylinder shape factor is R = acosh(2z/D) / (2πk), with z as the depth

@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         /// <param name="lineMaterial">The line material.</param>
         public static double GetMaterialDensityKgPerM3(Material lineMaterial)
         {
-            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_Density_COL, QUnitID.MaterialKg_per_m3);
+            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_Density_COL, QUnitID.Solid_density_Kilograms_per_cubic_metre);
         }
 
         /// <summary>
@@ -20,12 +20,12 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         /// <param name="lineMaterial">The line material.</param>
         public static double GetCorrosionAllowanceMm(Material lineMaterial)
         {
-            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_CA_COL, QUnitID.mm);
+            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_CA_COL, QUnitID.Length_Millimetres);
         }
 
         public static double GetCorrosionAllowanceIn(Material lineMaterial)
         {
-            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_CA_COL, QUnitID.Inch);
+            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_CA_COL, QUnitID.Length_Inches);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         /// <param name="lineMaterial">The line material.</param>
         public static double GetYieldStressPsi(Material lineMaterial)
         {
-            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_YieldStress_COL, QUnitID.psi);
+            return GetMaterialProperty(lineMaterial, TabPLMaterialProperties.KEY_Mat_YieldStress_COL, QUnitID.Stress_Pounds_per_square_inch);
         }
 
         /// <summary>
@@ -45,8 +45,8 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
             var claddingThickness_mm = GetCladdingThicknessMm(lineMaterial);
             return CoreUnitDatabase.Convert(
                 CoreUnitCategoryID.Length,
-                QUnitID.mm,
-                QUnitID.Inch,
+                QUnitID.Length_Millimetres,
+                QUnitID.Length_Inches,
                 claddingThickness_mm);
         }
 

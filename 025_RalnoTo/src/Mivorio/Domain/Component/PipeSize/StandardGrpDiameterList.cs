@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         private static readonly Dictionary<QUnitID, Dictionary<int, double>> Lists = new Dictionary<QUnitID, Dictionary<int, double>>()
         {
             {
-                QUnitID.mm, new Dictionary<int, double>()
+                QUnitID.Length_Millimetres, new Dictionary<int, double>()
                 {
                     {      50,    50 },
                     {      75,    75 },
@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
                 }
             },
             {
-                QUnitID.Inch, new Dictionary<int, double>()
+                QUnitID.Length_Inches, new Dictionary<int, double>()
                 {
                     {      50,     2 },
                     {      75,     3 },
@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
                 }
             },
             {
-                QUnitID.DiameterOption, new Dictionary<int, double>()
+                QUnitID.Length_Centimetres, new Dictionary<int, double>()
                 {
                     {      50,   5.0 },
                     {      75,   7.5 },
@@ -112,12 +112,12 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         /// <param name="minimumRequiredInnerDiameter_mm">The minimum required inner diameter mm.</param>
         internal void SetNominalDiameter(QValue diameterQValue, double minimumRequiredInnerDiameter_mm)
         {
-            var values = GetList(QUnitID.mm).Values;
+            var values = GetList(QUnitID.Length_Millimetres).Values;
             // This picks the first table size at or above the required inner diameter. When no
             // size is large enough, DefaultIfEmpty falls back to the largest size, so the result
             // can be smaller than required. It relies on ascending enumeration order.
             var diameterInMM = values.SkipWhile(d => d < minimumRequiredInnerDiameter_mm).DefaultIfEmpty(values.Max()).First();
-            diameterQValue.Parse(diameterInMM, QUnitID.mm);
+            diameterQValue.Parse(diameterInMM, QUnitID.Length_Millimetres);
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         /// <param name="diameterQValue">The diameter q value.</param>
         internal double GetNominalDiameterMm(QValue diameterQValue)
         {
-            return GetDiameter(diameterQValue, QUnitID.mm);
+            return GetDiameter(diameterQValue, QUnitID.Length_Millimetres);
         }
     }
 }

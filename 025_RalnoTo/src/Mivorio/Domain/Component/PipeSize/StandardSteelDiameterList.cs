@@ -15,7 +15,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         private static readonly Dictionary<QUnitID, Dictionary<int, double>> Lists = new Dictionary<QUnitID, Dictionary<int, double>>()
         {
             {
-                QUnitID.Inch, new Dictionary<int, double>()
+                QUnitID.Length_Inches, new Dictionary<int, double>()
                 { 
                     {  2,     2 },
                     {  3,     3 },
@@ -57,7 +57,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
                 }
             },
             {
-                QUnitID.mm, new Dictionary<int, double>()
+                QUnitID.Length_Millimetres, new Dictionary<int, double>()
                 { 
                     {  2,  50.8 },
                     {  3,  76.2 },
@@ -99,7 +99,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
                 }
             },
             {
-                QUnitID.DiameterOption, new Dictionary<int, double>()
+                QUnitID.Length_Centimetres, new Dictionary<int, double>()
                 { 
                     {  2,    5.08 },
                     {  3,    7.62 },
@@ -155,7 +155,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         /// <param name="diameterQValue">The diameter q value.</param>
         internal double GetNominalDiameterInches(QValue diameterQValue)
         {
-            return GetDiameter(diameterQValue, QUnitID.Inch);
+            return GetDiameter(diameterQValue, QUnitID.Length_Inches);
         }
     }
 }

@@ -3,8 +3,6 @@ using System.Collections.Specialized;
 using System.Linq;
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Core.CoreUnitDatabase;
-using RalnoTo.Questor.Core.Technical.Pressure;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
 
@@ -29,7 +27,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         private const string FLOWTYPE_EN_CONDENSATE = "Condensate";
         private const string FLOWTYPE_EN_LNG = "LNG";
 
-        private static QPrecision precisionZeroDP = new QPrecision(QPrecisionType.dp, 0);
+        private static QPrecision precisionZeroDP = new QPrecision(QPrecisionType.DecimalPlaces, 0);
 
         private const string DEFAULT_VALUE_TO_MATCH = "InputEnumValue";
         private const string DEFAULT_VALUE_TO_RETURN = "DefaultValue";
@@ -416,12 +414,12 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             bool calculateTemperatureProfile) {
             lineProperties["PressureIn"].IsLocked = false;
 
-            var startPressure_bara = lineProperties["PressureOut"].ToDouble(QUnitID.bara);
+            var startPressure_bara = lineProperties["PressureOut"].ToDouble(QUnitID.Pressure_Bars_absolute);
             // The inlet is solved by marching from the known outlet pressure, so the Beggs-Brill
             // start pressure here is the outlet value.
             var endPressure_bara = startPressure_bara;
             var lastPressure_bara = endPressure_bara;
-            var originalTemperature = lineProperties["PipelineTemperature"].ToDouble(QUnitID.oC);
+            var originalTemperature = lineProperties["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             var designInternalPressure_psig = CalculateDesignInletPressurePsig(startPressure_bara);
             var previousDesignInternalPressure_psig = 0.0;
             var repeatCount = 10;
@@ -435,7 +433,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 if (calculateTemperatureProfile) {
                     lineProperties["PipelineTemperature"].Parse(
                         originalTemperature,
-                        QUnitID.oC
+                        QUnitID.Temperature_Degrees_Centigrade
                     );
                 }
 
@@ -470,7 +468,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                     iterationStartPressure_bara = endPressure_bara;
                 }
 
-                lineProperties["PressureIn"].Parse(endPressure_bara, QUnitID.bara);
+                lineProperties["PressureIn"].Parse(endPressure_bara, QUnitID.Pressure_Bars_absolute);
                 // When no standard size fits, the pressure is still stored but the design-pressure
                 // loop is abandoned.
                 if (!linedimensionsOK) {
@@ -545,9 +543,9 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
 
             // A subsea flowline uses a fixed design pressure taken from MaximumPressureForDesign,
             // so there is no convergence loop. It marches once from the outlet.
-            var startPressure_bara = lineProperties["PressureOut"].ToDouble(QUnitID.bara);
+            var startPressure_bara = lineProperties["PressureOut"].ToDouble(QUnitID.Pressure_Bars_absolute);
             var maximumPressureForDesign_bara =
-                lineProperties["MaximumPressureForDesign"].ToDouble(QUnitID.bara);
+                lineProperties["MaximumPressureForDesign"].ToDouble(QUnitID.Pressure_Bars_absolute);
             var designPressure_psig =
                 CalculateDesignInletPressurePsig(maximumPressureForDesign_bara);
 
@@ -576,7 +574,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 iterationStartPressure_bara = endPressure_bara;
             }
 
-            lineProperties["PressureIn"].Parse(endPressure_bara, QUnitID.bara);
+            lineProperties["PressureIn"].Parse(endPressure_bara, QUnitID.Pressure_Bars_absolute);
         }
 
         private static void CalculateOutletPressure(QProperties lineProperties,
@@ -592,13 +590,13 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                                                     bool calculateTemperatureProfile) {
             lineProperties["PressureOut"].IsLocked = false;
 
-            var inletPressure_bara = lineProperties["PressureIn"].ToDouble(QUnitID.bara);
+            var inletPressure_bara = lineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
             double calculationPressureBasis;
             // A subsea flowline sizes its walls from MaximumPressureForDesign; other lines use the
             // given inlet pressure.
             if (isSubseaFlowline) {
                 calculationPressureBasis =
-                    lineProperties["MaximumPressureForDesign"].ToDouble(QUnitID.bara);
+                    lineProperties["MaximumPressureForDesign"].ToDouble(QUnitID.Pressure_Bars_absolute);
             }
             else {
                 calculationPressureBasis = inletPressure_bara;
@@ -638,7 +636,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                     iterationStartPressure_bara = outletPressure_bara;
                 }
 
-                lineProperties["PressureOut"].Parse(outletPressure_bara, QUnitID.bara);
+                lineProperties["PressureOut"].Parse(outletPressure_bara, QUnitID.Pressure_Bars_absolute);
             } while (!IsCalculatedPressureAcceptable(
                          lineProperties,
                          isMaximumInletPressureCheckToBeSkipped,
@@ -879,8 +877,8 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             var lockedManually = false;
             lockedManually = Diameter.IsLocked;
 
-            var maxDiameterInchForSteelPipeline = Diameter.ToDouble(QUnitID.in_diam);
-            var waterDepthInMeter = WaterDepth.ToDouble(QUnitID.m);
+            var maxDiameterInchForSteelPipeline = Diameter.ToDouble(QUnitID.Length_Inches);
+            var waterDepthInMeter = WaterDepth.ToDouble(QUnitID.Length_Metres);
             var material = FlowlineMaterial.ToInt();
             var isFlowline = false;
             // Only the flexible material is reported as a flexible flowline; every other material
@@ -897,7 +895,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             // Check maximum diameter
             if (maxDiameterInchForSteelPipeline > maxNominalDiameter) {
                 Diameter.IsLocked = false;
-                Diameter.Parse(maxNominalDiameter, QUnitID.in_diam);
+                Diameter.Parse(maxNominalDiameter, QUnitID.Length_Inches);
                 Diameter.IsLocked = lockedManually;
                 var unit = Diameter.QUnit;
                 var value = Diameter.ToDouble(unit);
@@ -1007,35 +1005,35 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 case FlowType.Condensate:
                     return technicalGlobal.GetItem(
                         DataItem.LiquidPressureAtPlant,
-                        QUnitID.bara
+                        QUnitID.Pressure_Bars_absolute
                     );
                 case FlowType.Water:
                     return technicalGlobal.GetItem(
                         DataItem.LiquidPressureAtPlant,
-                        QUnitID.bara
+                        QUnitID.Pressure_Bars_absolute
                     );
                 case FlowType.Gas:
                     if (salesGasFromLNG) {
                         return technicalOnshore.GetItem(
                             DataItem.MinPressureAtInlet_bar90F_barg,
-                            QUnitID.bara
+                            QUnitID.Pressure_Bars_absolute
                         );
                     }
 
                     return technicalGlobal.GetItem(
                         DataItem.GasPressureAtPlant,
-                        QUnitID.bara
+                        QUnitID.Pressure_Bars_absolute
                     );
                 case FlowType.Gasoline:
                     return technicalGlobal.GetItem(
                         DataItem.LiquidPressureAtPlantAlternative5,
-                        QUnitID.bara
+                        QUnitID.Pressure_Bars_absolute
                     );
                 case FlowType.TwoPhase:
                 case FlowType.OilAndGas:
                     return technicalGlobal.GetItem(
                         DataItem.LiquidPressureAtPlantAlternative10,
-                        QUnitID.bara
+                        QUnitID.Pressure_Bars_absolute
                     );
                 case FlowType.NGL:
                 case FlowType.LPG:
@@ -1046,7 +1044,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                         // it has the same value as MinSalesGasPressure_NGL_LPG
                         return technicalOnshore.GetItem(
                             DataItem.MinSalesGasPressure_NGL_LPG,
-                            QUnitID.bara
+                            QUnitID.Pressure_Bars_absolute
                         );
                     }
 
@@ -1073,7 +1071,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
 
         public static double GetActualODFromNominal(double NominalDiameter, QUnitID Unit) {
             var diaConstant = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PipelineDiameter)
-                                           .Convert(QUnitID.in_diam, Unit, 0.5);
+                                           .Convert(QUnitID.Length_Inches, Unit, 0.5);
 
             var equationId1 = 5030160; // equationid for OD...
             var equationId2 = 5030161; // equationid to convert between cunits...
@@ -1283,8 +1281,8 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             // The step count depends only on gas flow and length, so CalculateBeggsBrillInputs
             // recomputes the same value to split the length per step; both must stay in step with
             // each other.
-            if (lineProperties[PropertyName.Inputs.GasFlow].ToDouble(QUnitID.MMscf_per_day) > 0.0) {
-                var length_km = lineProperties[PropertyName.Inputs.Length].ToDouble(QUnitID.km);
+            if (lineProperties[PropertyName.Inputs.GasFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) > 0.0) {
+                var length_km = lineProperties[PropertyName.Inputs.Length].ToDouble(QUnitID.Length_Kilometres);
                 // One Beggs-Brill step per 2 km of line, clamped to 1..50 and rounded up; e.g. 7
                 // km gives 3.5, rounded up to 4 steps, and 150 km gives 50. Without gas flow the
                 // whole line is taken in a single step.
@@ -1304,11 +1302,11 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         ) {
             var technicalAccessor = JetDBReader.TechnicalGlobal;
             var pass = false;
-            var pressureIn = PipelineProperties["PressureIn"].ToDouble(QUnitID.bara);
-            var pressureOut = PipelineProperties["PressureOut"].ToDouble(QUnitID.bara);
+            var pressureIn = PipelineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
+            var pressureOut = PipelineProperties["PressureOut"].ToDouble(QUnitID.Pressure_Bars_absolute);
             var diameter = PipelineProperties["Diameter"].ToDouble(
                 precisionZeroDP,
-                QUnitID.in_diam
+                QUnitID.Length_Inches
             );
             var diamSearch = 72;
 
@@ -1324,19 +1322,19 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
 
             var maxLiquidPressure = technicalAccessor.GetItem(
                 DataItem.MaxPressure_Liquid,
-                QUnitID.bara
+                QUnitID.Pressure_Bars_absolute
             );
             var maxNglLpgLngPressure = technicalAccessor.GetItem(
                 DataItem.MaxPressure_NGL_LPG_LNG,
-                QUnitID.bara
+                QUnitID.Pressure_Bars_absolute
             );
             var minNglLpgLngPressure = technicalAccessor.GetItem(
                 DataItem.MinPressure_NGL_LPG_LNG,
-                QUnitID.bara
+                QUnitID.Pressure_Bars_absolute
             );
             var maxGasPressureInOffshore = technicalAccessor.GetItem(
                 DataItem.MaxPressureInOffshoreGasLine,
-                QUnitID.bara
+                QUnitID.Pressure_Bars_absolute
             );
 
             var flowType = (FlowType)PipelineProperties[
@@ -1390,7 +1388,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 PipelineProperties[PropertyName.Inputs.Diameter].IsLocked = false;
                 PipelineProperties[PropertyName.Inputs.Diameter].Parse(
                     diameter,
-                    QUnitID.in_diam
+                    QUnitID.Length_Inches
                 );
             }
 
@@ -1400,34 +1398,34 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         private static void EnsureNoNanFlows(QProperties lineProperties) {
             if (double.IsNaN(
                     lineProperties[PropertyName.Inputs.HCLiquidFlow].ToDouble(
-                        QUnitID.bbl_per_day
+                        QUnitID.Liquid_volume_flow_Barrels_per_day
                     )
                 )) {
                 lineProperties[PropertyName.Inputs.HCLiquidFlow].ForceParse(
                     0.0,
-                    QUnitID.bbl_per_day
+                    QUnitID.Liquid_volume_flow_Barrels_per_day
                 );
             }
 
             if (double.IsNaN(
                     lineProperties[PropertyName.Inputs.WaterFlow].ToDouble(
-                        QUnitID.bbl_per_day
+                        QUnitID.Liquid_volume_flow_Barrels_per_day
                     )
                 )) {
                 lineProperties[PropertyName.Inputs.WaterFlow].ForceParse(
                     0.0,
-                    QUnitID.bbl_per_day
+                    QUnitID.Liquid_volume_flow_Barrels_per_day
                 );
             }
 
             if (double.IsNaN(
                     lineProperties[PropertyName.Inputs.GasFlow].ToDouble(
-                        QUnitID.MMscf_per_day
+                        QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day
                     )
                 )) {
                 lineProperties[PropertyName.Inputs.GasFlow].ForceParse(
                     0.0,
-                    QUnitID.MMscf_per_day
+                    QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day
                 );
             }
         }
@@ -1440,13 +1438,13 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
 
             var pressureIn = PipelineProperties[
                 PropertyName.Inputs.PressureIn
-            ].ToDouble(QUnitID.bara);
+            ].ToDouble(QUnitID.Pressure_Bars_absolute);
             var pressureOut = PipelineProperties[
                 PropertyName.Inputs.PressureOut
-            ].ToDouble(QUnitID.bara);
+            ].ToDouble(QUnitID.Pressure_Bars_absolute);
             var diameter = PipelineProperties[
                 PropertyName.Inputs.Diameter
-            ].ToDouble(QUnitID.in_diam);
+            ].ToDouble(QUnitID.Length_Inches);
 
             var salesGasFromLNG = false;
             if (PipelineProperties.ItemExists("SalesGasFromLNG")) {
@@ -1493,7 +1491,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 PipelineProperties[PropertyName.Inputs.Diameter].IsLocked = false;
                 PipelineProperties[PropertyName.Inputs.Diameter].Parse(
                     diameter,
-                    QUnitID.in_diam
+                    QUnitID.Length_Inches
                 );
                 return false;
             }
@@ -1507,14 +1505,14 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             LineUsage lineUsage
         ) {
             // Set a default API if not set (to avoid dividing by zero)
-            if (PipelineProperties[PropertyName.Inputs.API].ToDouble(QUnitID.api)
+            if (PipelineProperties[PropertyName.Inputs.API].ToDouble(QUnitID.Liquid_density_Degrees_API)
                 == 0) {
-                PipelineProperties[PropertyName.Inputs.API].Parse(40, QUnitID.api);
+                PipelineProperties[PropertyName.Inputs.API].Parse(40, QUnitID.Liquid_density_Degrees_API);
             }
 
             // API gravity
             var gamma1 = PipelineProperties[PropertyName.Inputs.API].ToDouble(
-                QUnitID.sg
+                QUnitID.Liquid_density_Specific_gravity_w_r_t__water
             );
             // Flow type
             var FlowStatus = PipelineProperties[PropertyName.Inputs.FlowType].ToInt();
@@ -1522,35 +1520,35 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             // Liquid
             var qOil = PipelineProperties[
                 PropertyName.Inputs.HCLiquidFlow
-            ].ToDouble(QUnitID.bbl_per_day);
+            ].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             if (double.IsNaN(qOil)) {
-                PipelineProperties[PropertyName.Inputs.HCLiquidFlow].Parse(0, QUnitID.bbl_per_day);
+                PipelineProperties[PropertyName.Inputs.HCLiquidFlow].Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
                 qOil = PipelineProperties[
                     PropertyName.Inputs.HCLiquidFlow
-                ].ToDouble(QUnitID.bbl_per_day);
+                ].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
 
             // Water
             var qWater = PipelineProperties[
                 PropertyName.Inputs.WaterFlow
-            ].ToDouble(QUnitID.bbl_per_day);
+            ].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             if (double.IsNaN(qWater)) {
-                PipelineProperties[PropertyName.Inputs.WaterFlow].Parse(0, QUnitID.bbl_per_day);
+                PipelineProperties[PropertyName.Inputs.WaterFlow].Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
                 qWater = PipelineProperties[
                     PropertyName.Inputs.WaterFlow
-                ].ToDouble(QUnitID.bbl_per_day);
+                ].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
 
             // Gas
             var gamma2 = 1d;
             var qGas = PipelineProperties[
                 PropertyName.Inputs.GasFlow
-            ].ToDouble(QUnitID.MMscf_per_day);
+            ].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             if (double.IsNaN(qGas)) {
-                PipelineProperties[PropertyName.Inputs.GasFlow].Parse(0, QUnitID.MMscf_per_day);
+                PipelineProperties[PropertyName.Inputs.GasFlow].Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 qGas = PipelineProperties[
                     PropertyName.Inputs.GasFlow
-                ].ToDouble(QUnitID.MMscf_per_day);
+                ].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
 
             // Mixture
@@ -1573,11 +1571,11 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             var gasMW = 20.0;
             // GasMW defaults to 20 when the property is absent.
             if (PipelineProperties["GasMW"] != null) {
-                gasMW = PipelineProperties["GasMW"].ToDouble(QUnitID.None);
+                gasMW = PipelineProperties["GasMW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
             }
             var pipeTemp = PipelineProperties[
                 PropertyName.Inputs.PipeTemp
-            ].ToDouble(QUnitID.oC);
+            ].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             var Z = GasHCCompressibility.Calculate(
                 gasMW,
                 pipeTemp,
@@ -1629,8 +1627,8 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             // Change to desired units
             var dpInch = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(
                 CoreUnitCategoryID.Area,
-                QUnitID.m2,
-                QUnitID.in2,
+                QUnitID.Area_Square_metre,
+                QUnitID.Area_Square_inch,
                 dp
             );
 
@@ -1663,7 +1661,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 case LineUsage.Riser:
                     targetErosionalVelocityConstant = JetDBReader.Technical.GetItem(
                         DataItem.ErosionalVelocity_Ce2,
-                        QUnitID.None
+                        QUnitID.Dimensionless_Dimensionless
                     );
                     break;
 
@@ -1671,7 +1669,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                     targetErosionalVelocityConstant =
                         JetDBReader.TechnicalOnshore.GetItem(
                             DataItem.ErosionalVelocity_Ce2_Onshore,
-                            QUnitID.None
+                            QUnitID.Dimensionless_Dimensionless
                         );
                     break;
 
@@ -1858,7 +1856,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             wallThickness.IsLocked = false;
             // A flexible line takes no steel wall thickness and no buckle arrestors, so both are
             // reset.
-            wallThickness.Parse(0.0, QUnitID.mm);
+            wallThickness.Parse(0.0, QUnitID.Length_Millimetres);
             buckleArrestors.IsLocked = false;
             buckleArrestors.Parse(false);
         }
@@ -1869,8 +1867,8 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         ) {
             var toDiameter_mm = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(
                 QUnitCategoryID.PipelineDiameter,
-                QUnitID.in_diam,
-                QUnitID.mm,
+                QUnitID.Length_Inches,
+                QUnitID.Length_Millimetres,
                 minimumRequiredInnerDiameter_in
             );
             DiameterHandler.SetNominalGrpDiameter(lineProperties["Diameter"], toDiameter_mm);
@@ -1884,8 +1882,8 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         ) {
             var toDiameter_mm = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(
                 QUnitCategoryID.PipelineDiameter,
-                QUnitID.in_diam,
-                QUnitID.mm,
+                QUnitID.Length_Inches,
+                QUnitID.Length_Millimetres,
                 minimumRequiredInnerDiameter_in
             );
             DiameterHandler.SetNominalHdpeDiameter(lineProperties["Diameter"], toDiameter_mm);
@@ -1902,11 +1900,11 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 case Material.Flexible:
                 case Material.Grp:
                 case Material.HDPE:
-                    plidIn = lineProperties[PropertyName.Inputs.Diameter].ToDouble(QUnitID.in_diam);
+                    plidIn = lineProperties[PropertyName.Inputs.Diameter].ToDouble(QUnitID.Length_Inches);
                     break;
                 default:
-                    var od_in = lineProperties["StandardOD"].ToDouble(QUnitID.in_diam);
-                    var wallThickness_in = lineProperties["WallThickness"].ToDouble(QUnitID.in_diam);
+                    var od_in = lineProperties["StandardOD"].ToDouble(QUnitID.Length_Inches);
+                    var wallThickness_in = lineProperties["WallThickness"].ToDouble(QUnitID.Length_Inches);
                     var claddingThickness_in = GetCladdingThicknessIn(lineProperties);
                     // For steel lines the bore is the standard OD less the wall and cladding on
                     // both sides. Flexible, GRP and HDPE take their bore directly from the
@@ -1917,12 +1915,12 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
 
             var plidM = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(
                 CoreUnitCategoryID.Length,
-                QUnitID.in_diam,
-                QUnitID.m_diam,
+                QUnitID.Length_Inches,
+                QUnitID.Length_Metres,
                 plidIn
             );
 
-            lineProperties["PLIDinMetres"].Parse(plidM, QUnitID.m_diam);
+            lineProperties["PLIDinMetres"].Parse(plidM, QUnitID.Length_Metres);
         }
 
         private static double GetCladdingThicknessIn(QProperties pipelineProperties) {
@@ -1930,7 +1928,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             var material = (Material)pipelineProperties[PropertyName.Inputs.Material].ToInt();
             if (material.IsClad()) {
                 claddingThickness_in = pipelineProperties["CladdingThickness"].ToDouble(
-                    QUnitID.in_diam
+                    QUnitID.Length_Inches
                 );
             }
 
@@ -1943,9 +1941,9 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             var maximumIntPressure_barg = DesignPressure
                 .CalculateProductionDesignPressure_barg(maximumInternalPressure_bara);
             var maximumIntPressure_psig = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(
-                QUnitCategoryID.GaugePressure,
-                QUnitID.barg,
-                QUnitID.psig,
+                QUnitCategoryID.DesignPressure,
+                QUnitID.Design_pressure_Bar_gauge,
+                QUnitID.Design_pressure_Pounds_per_square_inch_gauge,
                 maximumIntPressure_barg
             );
 
@@ -1962,7 +1960,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 minimumRequiredInnerDiameter_in
             );
             var diameter = PipelineProperties["Diameter"];
-            diameter.Parse(nominalDiameter_in, QUnitID.in_diam);
+            diameter.Parse(nominalDiameter_in, QUnitID.Length_Inches);
 
             // Returns the nominal size as stored back in the property, which may differ from the
             // lookup result if the property rounds or converts it.
@@ -1980,7 +1978,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                     diameterToMatch_in
                 );
 
-                lineProperties["Diameter"].ForceParse(nominalDiameter_in, QUnitID.in_diam);
+                lineProperties["Diameter"].ForceParse(nominalDiameter_in, QUnitID.Length_Inches);
             }
         }
 
@@ -1991,7 +1989,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             var outerDiameter_in = PipelineStandardSizes.GetOuterDiameterFromNominalInch(
                 nominalDiameter_in
             );
-            PipelineProperties["StandardOD"].Parse(outerDiameter_in, QUnitID.in_diam);
+            PipelineProperties["StandardOD"].Parse(outerDiameter_in, QUnitID.Length_Inches);
 
             return outerDiameter_in;
         }
@@ -2019,7 +2017,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 var wallThickness_in = outerDiameter_in * designInternalPressure_psig
                                        / (2 * materialYieldStress_psi * usageFactor);
                 var corrosionAllowance_in = lineProperties["CorrosionAllowance"].ToDouble(
-                    QUnitID.in_diam
+                    QUnitID.Length_Inches
                 );
 
                 return wallThickness_in + corrosionAllowance_in;
@@ -2044,12 +2042,12 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 == IncludeWallThicknessCalculatedForExternalPressure.Yes) {
                 var material = lineProperties["Material"].ToInt();
                 var hydrostaticPressure_barg = GetExternalHydrostaticPressure_barg(
-                    lineProperties["WaterDepth"].ToDouble(QUnitID.m)
+                    lineProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres)
                 );
                 var hydrostaticPressure_atm = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(
                     QUnitCategoryID.Pressure,
-                    QUnitID.bara,
-                    QUnitID.atm,
+                    QUnitID.Pressure_Bars_absolute,
+                    QUnitID.Pressure_Atmospheres,
                     hydrostaticPressure_barg
                 );
                 var materialYieldStress_psi = MaterialProperties.GetYieldStressPsi(
@@ -2064,7 +2062,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                                            1 / 2.46
                                        );
                 var corrosionAllowance_in = lineProperties["CorrosionAllowance"].ToDouble(
-                    QUnitID.in_diam
+                    QUnitID.Length_Inches
                 );
 
                 return wallThickness_in + corrosionAllowance_in;
@@ -2084,7 +2082,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             // forces arrestors off, so the propagation criterion governs.
             if (lineUsage != LineUsage.Riser
                 && includeBuckleStress == IncludeBuckleStress.Yes) {
-                var waterDepthInMeters = lineProperties["WaterDepth"].ToDouble(QUnitID.m);
+                var waterDepthInMeters = lineProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                 // Choose maps each Material in declaration order to a column of the
                 // collapse-factor table. Adding a material needs a matching entry here.
                 var collapseFactorID = ((Material)lineProperties[
@@ -2113,13 +2111,13 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                         DataItem.CollapseFactorPerMaterial,
                         hydrostaticPressure_barg,
                         equationId,
-                        QUnitID.barg,
+                        QUnitID.Design_pressure_Bar_gauge,
                         (int)collapseFactorID,
-                        QUnitID.None
+                        QUnitID.Dimensionless_Dimensionless
                     );
                 var wallThickness_in = collapseSaftey * outerDiameter_in * collapseFactor;
                 var corrosionAllowance_in = lineProperties["CorrosionAllowance"].ToDouble(
-                    QUnitID.in_diam
+                    QUnitID.Length_Inches
                 );
 
                 return wallThickness_in + corrosionAllowance_in;
@@ -2197,11 +2195,11 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 3
             );
             var wallThickness = lineProperties["WallThickness"];
-            wallThickness.Parse(wallThickness_in, QUnitID.in_diam);
+            wallThickness.Parse(wallThickness_in, QUnitID.Length_Inches);
 
             // The value is read back from the property so the caller uses the same stored
             // precision as the saved wall thickness.
-            return wallThickness.ToDouble(QUnitID.in_diam);
+            return wallThickness.ToDouble(QUnitID.Length_Inches);
         }
 
         private static void CalculateCorrosionAllowance(QProperties lineProperties) {
@@ -2216,7 +2214,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 else {
                     var corr = MaterialProperties.GetCorrosionAllowanceMm(material);
 
-                    ca.Parse(corr, QUnitID.mm);
+                    ca.Parse(corr, QUnitID.Length_Millimetres);
                 }
             }
         }
@@ -2228,7 +2226,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 if (material.IsClad()) {
                     var claddingThickness_mm = MaterialProperties.GetCladdingThicknessMm(material);
 
-                    claddingThickness.Parse(claddingThickness_mm, QUnitID.mm);
+                    claddingThickness.Parse(claddingThickness_mm, QUnitID.Length_Millimetres);
                 }
                 else {
                     claddingThickness.ResetToNull();
@@ -2270,14 +2268,14 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             // Ensure cladding thickness is up to date
             CalculateCladdingThickness(lineProperties);
 
-            double Diameter = diameter.ToDouble(QUnitID.in_diam);
+            double Diameter = diameter.ToDouble(QUnitID.Length_Inches);
             var recommendedWallThickness = PipelineStandardSizes.GetRecommendedWallThicknessInch(Diameter);
-            var corrosionAllowance = lineProperties["CorrosionAllowance"].ToDouble(QUnitID.in_diam);
+            var corrosionAllowance = lineProperties["CorrosionAllowance"].ToDouble(QUnitID.Length_Inches);
             // Here the wall is only the recommended thickness plus corrosion allowance; no
             // pressure or buckling criteria are applied.
             var wallThickness = recommendedWallThickness + corrosionAllowance;
 
-            lineProperties["WallThickness"].Parse(wallThickness, QUnitID.in_diam);
+            lineProperties["WallThickness"].Parse(wallThickness, QUnitID.Length_Inches);
         }
 
         private static void CalculateBeggsBrillInputs(
@@ -2289,43 +2287,43 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             var technicalAccessor = JetDBReader.TechnicalGlobal;
 
             // These values are required input to the Beggs & Brill Correlation.
-            var plidM = PipelineProperties["PLIDinMetres"].ToDouble(QUnitID.m);
+            var plidM = PipelineProperties["PLIDinMetres"].ToDouble(QUnitID.Length_Metres);
 
             // Flow rates: convert to bbl/day and MMscf/day
             var qWater = PipelineProperties[
                 PropertyName.Inputs.WaterFlow
-            ].ToDouble(QUnitID.bbl_per_day);
+            ].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             // 1 bwpd = 1 bbl/day, so SG of water = 1 is used
             var gamma2 = 1d;
             var qOil = PipelineProperties[
                 PropertyName.Inputs.HCLiquidFlow
-            ].ToDouble(QUnitID.bbl_per_day);
+            ].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             var gamma1 = PipelineProperties[
                 PropertyName.Inputs.API
-            ].ToDouble(QUnitID.sg);
+            ].ToDouble(QUnitID.Liquid_density_Specific_gravity_w_r_t__water);
             var qGas = PipelineProperties[
                 PropertyName.Inputs.GasFlow
-            ].ToDouble(QUnitID.MMscf_per_day);
+            ].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             // Pipeline temperature OC
             var pipeTemp_oC = PipelineProperties[
                 PropertyName.Inputs.PipeTemp
-            ].ToDouble(QUnitID.oC);
+            ].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
             var flowType = (FlowType)PipelineProperties[PropertyName.Inputs.FlowType].ToInt();
 
             if (double.IsNaN(qWater)) {
-                PipelineProperties[PropertyName.Inputs.WaterFlow].Parse(0, QUnitID.bbl_per_day);
+                PipelineProperties[PropertyName.Inputs.WaterFlow].Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
                 qWater = PipelineProperties[
                     PropertyName.Inputs.WaterFlow
-                ].ToDouble(QUnitID.bbl_per_day);
+                ].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
 
             if (double.IsNaN(qOil)) {
-                PipelineProperties[PropertyName.Inputs.HCLiquidFlow].Parse(0, QUnitID.bbl_per_day);
+                PipelineProperties[PropertyName.Inputs.HCLiquidFlow].Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
                 qOil = PipelineProperties[
                     PropertyName.Inputs.HCLiquidFlow
-                ].ToDouble(QUnitID.bbl_per_day);
+                ].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             }
             // Changed from=1e-11. 10^-11 was not processed properly and
             // "Oil Input Flow rate error" message was observed in B&B correlation
@@ -2333,10 +2331,10 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 qOil = 0.0001;
             }
             if (double.IsNaN(qGas)) {
-                PipelineProperties[PropertyName.Inputs.GasFlow].Parse(0, QUnitID.MMscf_per_day);
+                PipelineProperties[PropertyName.Inputs.GasFlow].Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 qGas = PipelineProperties[
                     PropertyName.Inputs.GasFlow
-                ].ToDouble(QUnitID.MMscf_per_day);
+                ].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
 
             var liquidDensity = 0.0;
@@ -2355,7 +2353,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                 case FlowType.LNG:
                     liquidDensity = technicalAccessor.GetItem(
                         DataItem.DensityOfLNG,
-                        QUnitID.kg_per_m3
+                        QUnitID.Liquid_density_Kilograms_per_cubic_metre
                     );
                     break;
                 case FlowType.WaterInjection:
@@ -2380,7 +2378,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
 
             var gasMW = 20.0;
             if (PipelineProperties["GasMW"] != null) {
-                gasMW = PipelineProperties["GasMW"].ToDouble(QUnitID.None);
+                gasMW = PipelineProperties["GasMW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
             }
 
             var Z = GasHCCompressibility.Calculate(
@@ -2410,7 +2408,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             // Superficial gas velocity to QValue and to the datastore...
             PipelineProperties[PropertyName.BeggsBrill.Input.SuperficialGasV].Parse(
                 Vsg,
-                QUnitID.m_per_s
+                QUnitID.Speed_Metres_per_second
             );
 
             // Superficial liquid velocity
@@ -2418,16 +2416,16 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             // Superficial liquid velocity to QValue and to the datastore...
             PipelineProperties[PropertyName.BeggsBrill.Input.SuperficialLiquidV].Parse(
                 Vsl,
-                QUnitID.m_per_s
+                QUnitID.Speed_Metres_per_second
             );
 
             PipelineProperties[PropertyName.BeggsBrill.Input.GasDensity].Parse(
                 rhoGas,
-                QUnitID.kg_per_m3_gas
+                QUnitID.Gas_density_Kilograms_per_cubic_metre
             );
             PipelineProperties[PropertyName.BeggsBrill.Input.LiquidDensity].Parse(
                 liquidDensity,
-                QUnitID.kg_per_m3
+                QUnitID.Liquid_density_Kilograms_per_cubic_metre
             );
 
             var qmCP = CalculateLiquidViscosityCp(
@@ -2440,22 +2438,22 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
 
             PipelineProperties[PropertyName.BeggsBrill.Input.LiquidViscosity].Parse(
                 qmCP,
-                QUnitID.mPa_s
+                QUnitID.Viscosity_Millipascal_seconds
             );
 
             var Vgas = GasViscosity.Calculate(rhoGas, pipeTemp_oC, gasMW);
             PipelineProperties[PropertyName.BeggsBrill.Input.GasViscosity].Parse(
                 Vgas,
-                QUnitID.mPa_s
+                QUnitID.Viscosity_Millipascal_seconds
             );
 
             PipelineProperties[PropertyName.BeggsBrill.Input.StartPressure].Parse(
                 StartPressure_bara,
-                QUnitID.bara
+                QUnitID.Pressure_Bars_absolute
             );
 
             var hLengthInKm = PipelineProperties[PropertyName.Inputs.Length].ToDouble(
-                QUnitID.km
+                QUnitID.Length_Kilometres
             );
             var numIterations = CalculateNumberOfIterationsForPressureGradient(
                 PipelineProperties
@@ -2465,10 +2463,10 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             var pipeLengthInKmPerIteration = hLengthInKm / numIterations;
             var pipeLengthInMeterPerIteration = pipeLengthInKmPerIteration * 1000;
             PipelineProperties[PropertyName.BeggsBrill.Input.PipeLength]
-                             .Parse(pipeLengthInKmPerIteration, QUnitID.km);
+                             .Parse(pipeLengthInKmPerIteration, QUnitID.Length_Kilometres);
 
-            var inletElevation = PipelineProperties["InletElevationm"].ToDouble(QUnitID.m);
-            var outletElevation = PipelineProperties["OutletElevationm"].ToDouble(QUnitID.m);
+            var inletElevation = PipelineProperties["InletElevationm"].ToDouble(QUnitID.Length_Metres);
+            var outletElevation = PipelineProperties["OutletElevationm"].ToDouble(QUnitID.Length_Metres);
             var inclinationAngle = 0.0;
             // Guards the division for a zero-length line. Asin needs its argument in [-1, 1], so
             // an elevation change larger than the segment length gives NaN.
@@ -2480,7 +2478,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
                                    / Math.PI;
             }
             PipelineProperties[PropertyName.BeggsBrill.Input.InclinationAngle]
-                             .Parse(inclinationAngle, QUnitID.None);
+                             .Parse(inclinationAngle, QUnitID.Dimensionless_Dimensionless);
         }
 
         private static double CalculateLiquidViscosityCp(
@@ -2498,7 +2496,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
             else if (flowType == FlowType.LNG) {
                 liquidViscosity_cp = JetDBReader.TechnicalGlobal.GetItem(
                     DataItem.ViscosityOfLNG,
-                    QUnitID.mPa_s
+                    QUnitID.Viscosity_Millipascal_seconds
                 );
             }
             else {

@@ -437,7 +437,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			InitializeGraph();
 
 			//calculate the number of bars
-			double startDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Months, QUnitID.Days, _startMonth - 1);
+			double startDay = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, _startMonth - 1);
 			double numberOfDaysToDisplay = _numberOfDays;
 			if (_isCalendarView)
 			{
@@ -449,8 +449,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
 			// Days are rounded to whole months, and months to whole years. The yearly point count
 			// therefore rounds to the nearest year: 30 months gives 3 points, and 29 gives 2.
-			double numberOfMonthsToDisplay = Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Days, QUnitID.Months, numberOfDaysToDisplay), 0);
-			int numberOfYearsToDisplay = (int)Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Months, QUnitID.Years, numberOfMonthsToDisplay), 0);
+			double numberOfMonthsToDisplay = Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, numberOfDaysToDisplay), 0);
+			int numberOfYearsToDisplay = (int)Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Years, numberOfMonthsToDisplay), 0);
 
 			int numberOfSkipYears = 1;
 			if (numberOfYearsToDisplay > 10)
@@ -466,13 +466,13 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			switch (gsIndex)
 			{
 				case 0:
-					daysInPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Years, QUnitID.Days, 1);
+					daysInPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Years, QUnitID.Time_Days, 1);
 					_numberOfPoints = numberOfYearsToDisplay;//includes points where no production
 					cfxCapex.AxisX.Title.Text = "Years";
 					cfxCapex.AxisX.Step = numberOfSkipYears;
 					break;
 				case 1:
-					daysInPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Months, QUnitID.Days, 1) * 3;
+					daysInPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1) * 3;
 					// Truncating drops a trailing partial quarter. For example, 14 months gives 4
 					// quarters.
 					_numberOfPoints = (int)(numberOfMonthsToDisplay / 3);
@@ -480,7 +480,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 					cfxCapex.AxisX.Step = 4 * numberOfSkipYears;//interval between years = 4
 					break;
 				case 2:
-					daysInPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Months, QUnitID.Days, 1);
+					daysInPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
 					_numberOfPoints = (int)numberOfMonthsToDisplay;
 					cfxCapex.AxisX.Title.Text = "Months";
 					cfxCapex.AxisX.Step = 12 * numberOfSkipYears;//interval between years = 12

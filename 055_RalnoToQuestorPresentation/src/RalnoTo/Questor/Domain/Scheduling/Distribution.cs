@@ -65,13 +65,13 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
 			// Create a new QProperties collection and construct new QValues.  We do this so that we can validate before saving.
 			QProperties qProperties = new QProperties();
-			this.qValCostOne   = qProperties.CreateProperty( PERIODONECOST,   QValueType.Integer, QUnitCategoryID.eNone);
-			this.qValCostTwo   = qProperties.CreateProperty( PERIODTWOCOST,   QValueType.Integer, QUnitCategoryID.eNone);
-			this.qValCostThree = qProperties.CreateProperty( PERIODTHREECOST, QValueType.Integer, QUnitCategoryID.eNone);
-			this.qValTimeOne   = qProperties.CreateProperty( PERIODONETIME,   QValueType.Integer, QUnitCategoryID.eNone);
-			this.qValTimeTwo   = qProperties.CreateProperty( PERIODTWOTIME,   QValueType.Integer, QUnitCategoryID.eNone);
-			this.qValTimeThree = qProperties.CreateProperty( PERIODTHREETIME, QValueType.Integer, QUnitCategoryID.eNone);
-			this.qValDistType  = qProperties.CreateProperty( DISTRIBUTIONTYPE, QValueType.Integer, QUnitCategoryID.eNone);
+			this.qValCostOne   = qProperties.CreateProperty( PERIODONECOST,   QValueType.Integer, QUnitCategoryID.Dimensionless);
+			this.qValCostTwo   = qProperties.CreateProperty( PERIODTWOCOST,   QValueType.Integer, QUnitCategoryID.Dimensionless);
+			this.qValCostThree = qProperties.CreateProperty( PERIODTHREECOST, QValueType.Integer, QUnitCategoryID.Dimensionless);
+			this.qValTimeOne   = qProperties.CreateProperty( PERIODONETIME,   QValueType.Integer, QUnitCategoryID.Dimensionless);
+			this.qValTimeTwo   = qProperties.CreateProperty( PERIODTWOTIME,   QValueType.Integer, QUnitCategoryID.Dimensionless);
+			this.qValTimeThree = qProperties.CreateProperty( PERIODTHREETIME, QValueType.Integer, QUnitCategoryID.Dimensionless);
+			this.qValDistType  = qProperties.CreateProperty( DISTRIBUTIONTYPE, QValueType.Integer, QUnitCategoryID.Dimensionless);
 
 			qValCostOne.Parse(   _activty.Properties[PERIODONECOST].ToInt() );
 			qValCostTwo.Parse(   _activty.Properties[PERIODTWOCOST].ToInt() );
@@ -326,7 +326,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			this.qvaltxtCostOne.Margin1 = 15;
 			this.qvaltxtCostOne.Margin2 = 80;
 			this.qvaltxtCostOne.Name = "qvaltxtCostOne";
-			this.qvaltxtCostOne.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Integer, 0);
+			this.qvaltxtCostOne.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
 			this.qvaltxtCostOne.QValue = null;
 			this.qvaltxtCostOne.Size = new System.Drawing.Size(96, 24);
 			this.qvaltxtCostOne.TabIndex = 3;
@@ -340,7 +340,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			this.qvaltxtCostTwo.Margin1 = 15;
 			this.qvaltxtCostTwo.Margin2 = 80;
 			this.qvaltxtCostTwo.Name = "qvaltxtCostTwo";
-			this.qvaltxtCostTwo.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Integer, 0);
+			this.qvaltxtCostTwo.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
 			this.qvaltxtCostTwo.QValue = null;
 			this.qvaltxtCostTwo.Size = new System.Drawing.Size(96, 24);
 			this.qvaltxtCostTwo.TabIndex = 4;
@@ -354,7 +354,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			this.qvaltxtCostThree.Margin1 = 15;
 			this.qvaltxtCostThree.Margin2 = 80;
 			this.qvaltxtCostThree.Name = "qvaltxtCostThree";
-			this.qvaltxtCostThree.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Integer, 0);
+			this.qvaltxtCostThree.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
 			this.qvaltxtCostThree.QValue = null;
 			this.qvaltxtCostThree.ReadOnly = true;
 			this.qvaltxtCostThree.Size = new System.Drawing.Size(96, 24);
@@ -368,7 +368,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			this.qvaltxtTimeOne.Margin1 = 15;
 			this.qvaltxtTimeOne.Margin2 = 80;
 			this.qvaltxtTimeOne.Name = "qvaltxtTimeOne";
-			this.qvaltxtTimeOne.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Integer, 0);
+			this.qvaltxtTimeOne.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
 			this.qvaltxtTimeOne.QValue = null;
 			this.qvaltxtTimeOne.Size = new System.Drawing.Size(96, 24);
 			this.qvaltxtTimeOne.TabIndex = 0;
@@ -382,7 +382,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			this.qvaltxtTimeTwo.Margin1 = 15;
 			this.qvaltxtTimeTwo.Margin2 = 80;
 			this.qvaltxtTimeTwo.Name = "qvaltxtTimeTwo";
-			this.qvaltxtTimeTwo.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Integer, 0);
+			this.qvaltxtTimeTwo.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
 			this.qvaltxtTimeTwo.QValue = null;
 			this.qvaltxtTimeTwo.Size = new System.Drawing.Size(96, 24);
 			this.qvaltxtTimeTwo.TabIndex = 1;
@@ -396,7 +396,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			this.qvaltxtTimeThree.Margin1 = 15;
 			this.qvaltxtTimeThree.Margin2 = 80;
 			this.qvaltxtTimeThree.Name = "qvaltxtTimeThree";
-			this.qvaltxtTimeThree.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.Integer, 0);
+			this.qvaltxtTimeThree.Precision = new RalnoTo.Questor.Presentation.QValueControls.Precision(RalnoTo.Questor.Core.QPrecisionType.DecimalPlaces, 0);
 			this.qvaltxtTimeThree.QValue = null;
 			this.qvaltxtTimeThree.ReadOnly = true;
 			this.qvaltxtTimeThree.Size = new System.Drawing.Size(96, 24);
@@ -537,12 +537,12 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			if ((Activity.DistributionType)qValDistType.ToInt() != Activity.DistributionType.eDPD)
 			{
 				string addToEnum = Activity.DistributionString((Activity.DistributionType)qValDistType.ToInt());
-				int iDistCostOne = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_ONECOST, QUnitID.eUnitTypeNotDefined);
-				int iDistCostTwo = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_TWOCOST, QUnitID.eUnitTypeNotDefined);
-				int iDistCostThree = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_THREECOST, QUnitID.eUnitTypeNotDefined);
-				int iDistTimeOne = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_ONETIME, QUnitID.eUnitTypeNotDefined);
-				int iDistTimeTwo = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_TWOTIME, QUnitID.eUnitTypeNotDefined);
-				int iDistTimeThree = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_THREETIME, QUnitID.eUnitTypeNotDefined);
+				int iDistCostOne = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_ONECOST, QUnitID.Dimensionless_Dimensionless);
+				int iDistCostTwo = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_TWOCOST, QUnitID.Dimensionless_Dimensionless);
+				int iDistCostThree = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_THREECOST, QUnitID.Dimensionless_Dimensionless);
+				int iDistTimeOne = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_ONETIME, QUnitID.Dimensionless_Dimensionless);
+				int iDistTimeTwo = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_TWOTIME, QUnitID.Dimensionless_Dimensionless);
+				int iDistTimeThree = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_THREETIME, QUnitID.Dimensionless_Dimensionless);
 
 				// The locks must be cleared before the Parse calls below, in the same
 				// unlock-then-write order that OnOK uses.
@@ -553,12 +553,12 @@ namespace RalnoTo.Questor.Domain.Scheduling
 				qvaltxtTimeTwo.QValue.IsLocked = false;
 				qvaltxtTimeThree.QValue.IsLocked = false;
 				
-				qvaltxtCostOne.QValue.Parse(iDistCostOne, QUnitID.eUnitTypeNotDefined);
-				qvaltxtCostTwo.QValue.Parse(iDistCostTwo, QUnitID.eUnitTypeNotDefined);
-				qvaltxtCostThree.QValue.Parse(iDistCostThree, QUnitID.eUnitTypeNotDefined);
-				qvaltxtTimeOne.QValue.Parse(iDistTimeOne, QUnitID.eUnitTypeNotDefined);
-				qvaltxtTimeTwo.QValue.Parse(iDistTimeTwo, QUnitID.eUnitTypeNotDefined);
-				qvaltxtTimeThree.QValue.Parse(iDistTimeThree, QUnitID.eUnitTypeNotDefined);
+				qvaltxtCostOne.QValue.Parse(iDistCostOne, QUnitID.Dimensionless_Dimensionless);
+				qvaltxtCostTwo.QValue.Parse(iDistCostTwo, QUnitID.Dimensionless_Dimensionless);
+				qvaltxtCostThree.QValue.Parse(iDistCostThree, QUnitID.Dimensionless_Dimensionless);
+				qvaltxtTimeOne.QValue.Parse(iDistTimeOne, QUnitID.Dimensionless_Dimensionless);
+				qvaltxtTimeTwo.QValue.Parse(iDistTimeTwo, QUnitID.Dimensionless_Dimensionless);
+				qvaltxtTimeThree.QValue.Parse(iDistTimeThree, QUnitID.Dimensionless_Dimensionless);
 			}
 
 			// Both remainders are recomputed afterwards, so the period-three values read from the

@@ -21,9 +21,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
             ProjectCosts = projectCost;
             _expanded = false;
             Properties = new QProperties();
-            Duration = Properties.CreateProperty("Duration", QValueType.Real, QUnitCategoryID.Time);
-            Start = Properties.CreateProperty("Start", QValueType.Real, QUnitCategoryID.Time);
-            End = Properties.CreateProperty("End", QValueType.Real, QUnitCategoryID.Time);
+            Duration = Properties.CreateProperty("Duration", QValueType.Real, QUnitCategoryID.DurationDays);
+            Start = Properties.CreateProperty("Start", QValueType.Real, QUnitCategoryID.DurationDays);
+            End = Properties.CreateProperty("End", QValueType.Real, QUnitCategoryID.DurationDays);
         }
 
         private bool _expanded;
@@ -159,7 +159,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             Start.IsLocked = ItemBars.All(i => i.BarActivity.Start.IsLocked);
             // Span is in hours, shown as whole days; for example 60 hours converts to 2.5 days and
             // is rounded before the cast to int.
-            Duration.ForceParse((int)Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Hours, QUnitID.Days, max - min),0));
+            Duration.ForceParse((int)Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Hours, QUnitID.Time_Days, max - min),0));
         }
 
         internal void SetNewStart(double start)
@@ -205,7 +205,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     else if (!force && item.BarActivity.Start.IsLocked)
                         itemEnd = item.BarActivity.End.ToDouble();
                     else
-                        itemEnd = itemStart + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Days, QUnitID.Hours, item.BarActivity.Duration.ToDouble());
+                        itemEnd = itemStart + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Hours, item.BarActivity.Duration.ToDouble());
                 }
                 else
                     itemEnd = start + item.BarActivity.End.ToDouble() - oldStart;

@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             _componentBar = componentBar;
             _minStart = defaultStart;
             // Held in base units and restored by Calculate for non-5 distributions.
-            _defaultDuration = activity.Duration.ToDouble(QUnitID.Base);
+            _defaultDuration = activity.Duration.ToDouble(QUnitID.Time_Days);
             _defaultDist = activity.Distribution.ToInt();
             _maxEnd = defaultEnd;
             _costOne = activity.Properties[PERIODONECOST].ToInt();
@@ -82,7 +82,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             _activity.Start.Parse(_minStart(_phase));
             if (5 == _activity.Distribution.ToInt())
             {
-                _activity.Start.Parse(_minStart(_phase), QUnitID.Base);
+                _activity.Start.Parse(_minStart(_phase), QUnitID.Time_Days);
                 double end = _maxEnd(_phase);
                 // With an unlocked duration, the end is the phase end, but never earlier than the
                 // start.
@@ -90,19 +90,19 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 {
                     if (_activity.Start.ToDouble() > end)
                         end = _activity.Start.ToDouble();
-                    _activity.End.Parse(end,QUnitID.Base);
+                    _activity.End.Parse(end,QUnitID.Time_Days);
                 }
                 // Duration is the phase span from hours to days, set even when the end was not
                 // changed.
-                _activity.Duration.Parse(Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Hours, QUnitID.Days,
+                _activity.Duration.Parse(Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Hours, QUnitID.Time_Days,
                   _maxEnd(_phase) - _minStart(_phase))));
             }
             else
             {
                 // End is the start plus the current duration in days converted to hours; only
                 // after that is the default duration restored.
-                _activity.End.Parse(_activity.Start.ToDouble(QUnitID.Base) + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Days, QUnitID.Hours, _activity.Duration.ToDouble()));
-                _activity.Duration.Parse(_defaultDuration, QUnitID.Base);
+                _activity.End.Parse(_activity.Start.ToDouble(QUnitID.Time_Days) + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Hours, _activity.Duration.ToDouble()));
+                _activity.Duration.Parse(_defaultDuration, QUnitID.Time_Days);
             }
         }
 

@@ -1006,7 +1006,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
         private double ConvertToDays(double months)
         {
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.months, QUnitID.day, months);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, months);
         }
 
         /// <summary>
@@ -1019,7 +1019,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             // Rounds to the nearest whole month. The table, the chart and the axis all work in
             // integer months, so any part of a month in a stored day value is lost when it is
             // shown.
-            return (int)Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.day, QUnitID.months, days), 0);
+            return (int)Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, days), 0);
         }
 
         /// <summary>

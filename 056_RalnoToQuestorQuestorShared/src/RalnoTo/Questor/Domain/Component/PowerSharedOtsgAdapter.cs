@@ -42,7 +42,7 @@ namespace RalnoTo.Questor.Domain.Component
 		public double DesignPower_MW { get {
 			// Read through the property bag and converted to megawatts, whatever unit it is stored
 			// in.
-			return this.PowerSharedTE.Properties["CapacityDesignPower"].ToDouble(Core.QUnitID.Megawatt);
+			return this.PowerSharedTE.Properties["CapacityDesignPower"].ToDouble(Core.QUnitID.Mechanical_power_Megawatts);
 		} }
 
 		/// <summary>

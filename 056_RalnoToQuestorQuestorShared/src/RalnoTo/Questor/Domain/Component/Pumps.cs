@@ -3,8 +3,6 @@ using FarPoint.Win.Spread;
 using RalnoTo.Questor.Core;
 using System.Windows.Forms;
 using RalnoTo.Questor.UtilsCommon;
-using RalnoTo.Questor.Core.Spreads;
-using RalnoTo.Questor.Core.MessageBus;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
 using Core = RalnoTo.Questor.Core;
@@ -124,7 +122,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private double CalcPumpPower_megawatts(double pumpDifferentialPressure_bar)
 		{
-			return Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidFlowRate).Convert(QUnitID.BarrelsPerDay, QUnitID.CubicMetresPerSecond, this._capacity_barrels_per_day) * pumpDifferentialPressure_bar / 10 / this._pumpEfficiency;
+			return Core.CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolumeFlow).Convert(QUnitID.Liquid_volume_flow_Barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, this._capacity_barrels_per_day) * pumpDifferentialPressure_bar / 10 / this._pumpEfficiency;
 		}
 	}
 }

@@ -1,0 +1,14 @@
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Onshore;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// The values the component reads from its owner; implemented by DefaultInfrastructureRoadAdapter.
+    /// </summary>
+    public interface IInfrastructureRoadAdapter : ICompAdapter
+    {
+
+    }
+}

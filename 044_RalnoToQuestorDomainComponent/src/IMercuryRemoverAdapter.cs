@@ -1,0 +1,13 @@
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// The values the component reads from its owner; implemented by GasProcessingMercuryAdapter.
+    /// </summary>
+    public interface IMercuryRemoverAdapter : ICompAdapter
+    {
+
+    }
+}

@@ -1,0 +1,19 @@
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// How a heated flowline is heated: direct electrical heating of the pipe, or electrical heat tracing.
+    /// </summary>
+    public enum HeatedFlowlineTechnology
+    {
+        Deh,
+        Ehtf,
+
+        Dehs = Deh,
+        DirectHeating = Deh,
+        DehElectrical = Deh,
+        Eht = Ehtf,
+        EHTF = Ehtf,
+        HeatTracing = Ehtf,
+        EhtfElectrical = Ehtf
+    }
+}

@@ -1,0 +1,111 @@
+using System.Linq;
+using System.Windows.Forms;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Presentation.QValueControls;
+using Xunit;
+
+namespace Questor.Tests.Controls
+{
+    /// <summary>
+    /// A QValueTextBox bound to a length, as the component dialogs use it: the user types into
+    /// the edit box and the value behind it follows.
+    /// </summary>
+    public class QValueTextBoxTests
+    {
+        private const string _NegativeLengthText = "Length must not be negative.";
+
+        /// <summary>Refuses negative lengths with its own message, as the domain validators do.</summary>
+        private class NonNegativeLengthValidator : IQValueValidator
+        {
+            public void Validate(QValueValidatorOptions e)
+            {
+                if (e.QValueToValidate.ToDouble(QUnitID.Length_Metres) < 0)
+                {
+                    e.StatusLevel = QValueStatusLevel.Critical;
+                    e.StatusText = _NegativeLengthText;
+                }
+            }
+        }
+
+        static QValueTextBoxTests()
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+        }
+
+        private static QValue CreateLength(double metres)
+        {
+            QValue length = new QProperties().CreateProperty("Length", QValueType.Real, QUnitCategoryID.LengthLong);
+            length.ChangeUnit(QUnitID.Length_Metres);
+            length.Parse(metres, QUnitID.Length_Metres);
+            length.Validator = new NonNegativeLengthValidator();
+            return length;
+        }
+
+        private static void Type(QValueTextBox control, string text)
+        {
+            control.Controls.OfType<TextBox>().Single().Text = text;
+        }
+
+        [Fact]
+        public void TypingInTheUnitShownStoresTheValueConverted()
+        {
+            QValue length = CreateLength(500);
+            using (QValueTextBox control = new QValueTextBox())
+            {
+                control.QValue = length;
+                // The user picks kilometres: the value is shown in them from then on.
+                length.ChangeUnit(QUnitID.Length_Kilometres);
+                control.RefreshControl();
+
+                Type(control, "2");
+
+                Assert.Equal(2000.0, length.ToDouble(QUnitID.Length_Metres), 6);
+                Assert.True(control.IsValid);
+                Assert.True(control.IsModified);
+            }
+        }
+
+        [Fact]
+        public void AnEntryTheValueRefusesMakesTheControlInvalidWithTheValuesMessage()
+        {
+            QValue length = CreateLength(10);
+            using (QValueTextBox control = new QValueTextBox())
+            {
+                control.QValue = length;
+
+                Type(control, "-5");
+
+                Assert.False(control.IsValid);
+                Assert.Equal(QValueStatusLevel.Critical, control.Status.Level);
+                Assert.Equal(_NegativeLengthText, control.Status.Text);
+
+                // Text that is no number leaves the value as it was.
+                Type(control, "abc");
+                Assert.False(control.IsValid);
+                Assert.Equal(-5.0, length.ToDouble(QUnitID.Length_Metres), 6);
+            }
+        }
+
+        [Fact]
+        public void ATypedValueIsLockedSoARecalculationCannotChangeIt()
+        {
+            QValue length = CreateLength(10);
+            using (QValueTextBox control = new QValueTextBox())
+            {
+                control.QValue = length;
+                int lockChanges = 0;
+                control.LockStatusChanged += (sender, e) => lockChanges++;
+
+                Type(control, "7");
+                // A recalculation writes through Parse, which a locked value ignores.
+                length.Parse(3.0, QUnitID.Length_Metres);
+                control.RefreshControl();
+
+                Assert.True(length.IsLocked);
+                Assert.Equal(1, lockChanges);
+                Assert.Equal(7.0, length.ToDouble(QUnitID.Length_Metres), 6);
+                Assert.Equal("7", control.Controls.OfType<TextBox>().Single().Text);
+            }
+        }
+    }
+}
