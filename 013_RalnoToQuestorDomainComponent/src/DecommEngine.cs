@@ -249,73 +249,73 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue CscFabSubTtl = new QCostValue();
             QCostValue CscDecSubTtl = new QCostValue();
 
-            rootCostValue.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.Heading);
+            rootCostValue.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 
             ((IQDecommCostEngine)this.topside).RootCostValue = rootCostValue;
 
             // Materials
-            QCostValue csMat = rootCostValue.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.Heading);
-            QCostValue csMatSubTtl = csMat.AddLineItem("MatSubTotal", "Sub-total", QCostValue.QCostValueType.Heading);
-            csMatSubTtl.AddLineItem("MatPadEyes", "Padeyes", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
-            csMatSubTtl.AddLineItem("MatTempPiping", "Temporary piping", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
-            csMatSubTtl.AddLineItem("MatBraceLift", "Bracing / lifting frames", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
-            csMatSubTtl.AddLineItem("MatSeafasten", "Seafastenings", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
-            QCostValue csMatFreight = csMat.AddLineItem("MatFreight", "Freight", QCostValue.QCostValueType.Percentage);
+            QCostValue csMat = rootCostValue.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
+            QCostValue csMatSubTtl = csMat.AddLineItem("MatSubTotal", "Sub-total", QCostValue.QCostValueType.GroupTotal);
+            csMatSubTtl.AddLineItem("MatPadEyes", "Padeyes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            csMatSubTtl.AddLineItem("MatTempPiping", "Temporary piping", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            csMatSubTtl.AddLineItem("MatBraceLift", "Bracing / lifting frames", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            csMatSubTtl.AddLineItem("MatSeafasten", "Seafastenings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            QCostValue csMatFreight = csMat.AddLineItem("MatFreight", "Freight", QCostValue.QCostValueType.Percent);
             csMatFreight.PercentageOf = "MatSubTotal";
 
             // Fabrication
-            QCostValue csFab = rootCostValue.AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.Heading);
-            QCostValue csFabSubTtl = csFab.AddLineItem("FabSubTotal", "Sub-total", QCostValue.QCostValueType.Heading);
-            csFabSubTtl.AddLineItem("FabPadEyes", "Padeyes", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
-            csFabSubTtl.AddLineItem("FabTempPiping", "Temporary piping", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
-            csFabSubTtl.AddLineItem("FabBraceLift", "Bracing / lifting frames", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
-            csFabSubTtl.AddLineItem("FabSeafasten", "Seafastenings", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
-            QCostValue csFabFreight = csFab.AddLineItem("FabFreight", "Freight", QCostValue.QCostValueType.Percentage);
+            QCostValue csFab = rootCostValue.AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.GroupTotal);
+            QCostValue csFabSubTtl = csFab.AddLineItem("FabSubTotal", "Sub-total", QCostValue.QCostValueType.GroupTotal);
+            csFabSubTtl.AddLineItem("FabPadEyes", "Padeyes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            csFabSubTtl.AddLineItem("FabTempPiping", "Temporary piping", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            csFabSubTtl.AddLineItem("FabBraceLift", "Bracing / lifting frames", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            csFabSubTtl.AddLineItem("FabSeafasten", "Seafastenings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            QCostValue csFabFreight = csFab.AddLineItem("FabFreight", "Freight", QCostValue.QCostValueType.Percent);
             csFabFreight.PercentageOf = "FabSubTotal";
 
             // Decommissioning
             QCostValue csDec =
-                rootCostValue.AddLineItem("Decommissioning / removal", "Decommissioning / removal", QCostValue.QCostValueType.Heading);
-            QCostValue csDecSubTtl = csDec.AddLineItem("DC_SubTotal", "Sub-total", QCostValue.QCostValueType.Heading);
-            csDecSubTtl.AddLineItem("DC_Labour", "Labour", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.ManHours);
-            csDecSubTtl.AddLineItem("DC_PumpFlush", "Pumping / flushing", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
-            csDecSubTtl.AddLineItem("DC_Inert", "Inerting", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
+                rootCostValue.AddLineItem("Decommissioning / removal", "Decommissioning / removal", QCostValue.QCostValueType.GroupTotal);
+            QCostValue csDecSubTtl = csDec.AddLineItem("DC_SubTotal", "Sub-total", QCostValue.QCostValueType.GroupTotal);
+            csDecSubTtl.AddLineItem("DC_Labour", "Labour", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.ManHours);
+            csDecSubTtl.AddLineItem("DC_PumpFlush", "Pumping / flushing", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_Inert", "Inerting", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
             // Its display name is left empty here and set at costing time from the water depth,
             // because the support vessel type is known only then.
-            csDecSubTtl.AddLineItem("DC_MultiServiceDSV", string.Empty, QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
-            csDecSubTtl.AddLineItem("DC_Tanker", "Tanker", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
-            csDecSubTtl.AddLineItem("DC_HeavyLiftSpread", "Crane spread", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
-            csDecSubTtl.AddLineItem("DC_TransportSpread", "Transport spread", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
-            csDecSubTtl.AddLineItem("DC_LandDump", "Landing / dumping", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
-            csDecSubTtl.AddLineItem("DC_WasteDisposal", "Waste disposal", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_MultiServiceDSV", string.Empty, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_Tanker", "Tanker", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_HeavyLiftSpread", "Crane spread", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_TransportSpread", "Transport spread", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_LandDump", "Landing / dumping", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            csDecSubTtl.AddLineItem("DC_WasteDisposal", "Waste disposal", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
 
             // Design & Project management
-            QCostValue csDPM = rootCostValue.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.Heading);
-            csDPM.AddLineItem("Design", "Design", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.ManHours);
-            csDPM.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.ManHours);
+            QCostValue csDPM = rootCostValue.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.GroupTotal);
+            csDPM.AddLineItem("Design", "Design", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.ManHours);
+            csDPM.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.ManHours);
 
             // Total excluding IC and CG
-            rootCostValue.AddLineItem("TotalExcludingIcCg", string.Empty, QCostValue.QCostValueType.Total);
+            rootCostValue.AddLineItem("TotalExcludingIcCg", string.Empty, QCostValue.QCostValueType.CostOnlyInvisible);
 
             // Insurance & certification
-            QCostValue csCert = rootCostValue.AddLineItem("InsCert", "Insurance & certification", QCostValue.QCostValueType.Heading);
-            QCostValue csCertCost = csCert.AddLineItem("IC_Certification", "Certification", QCostValue.QCostValueType.Percentage);
+            QCostValue csCert = rootCostValue.AddLineItem("InsCert", "Insurance & certification", QCostValue.QCostValueType.GroupTotal);
+            QCostValue csCertCost = csCert.AddLineItem("IC_Certification", "Certification", QCostValue.QCostValueType.Percent);
             csCertCost.PercentageOf = "TotalExcludingIcCg";
 
-            QCostValue csInsCost = csCert.AddLineItem("IC_Insurance", "Insurance", QCostValue.QCostValueType.Percentage);
+            QCostValue csInsCost = csCert.AddLineItem("IC_Insurance", "Insurance", QCostValue.QCostValueType.Percent);
             csInsCost.PercentageOf = "TotalExcludingIcCg";
 
             // Total excluding CG
-            rootCostValue.AddLineItem("TotalExcludingCg", string.Empty, QCostValue.QCostValueType.Total);
+            rootCostValue.AddLineItem("TotalExcludingCg", string.Empty, QCostValue.QCostValueType.CostOnlyInvisible);
 
             // Contingency
-            QCostValue csContingTot = rootCostValue.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.Heading);
-            QCostValue contingency = csContingTot.AddLineItem("CG_Contingency", "Contingency", QCostValue.QCostValueType.Percentage);
+            QCostValue csContingTot = rootCostValue.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal);
+            QCostValue contingency = csContingTot.AddLineItem("CG_Contingency", "Contingency", QCostValue.QCostValueType.Percent);
             contingency.PercentageOf = "TotalExcludingCg";
 
             // Scrap
-            QCostValue csScrapTot = rootCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.Heading);
-            csScrapTot.AddLineItem("ScrapItem", "Scrap", QCostValue.QCostValueType.UnitRate, QUnitCategoryID.MassLarge);
+            QCostValue csScrapTot = rootCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.GroupTotal);
+            csScrapTot.AddLineItem("ScrapItem", "Scrap", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (qcvalChild.Type)
             {
-                case QCostValue.QCostValueType.Heading:
+                case QCostValue.QCostValueType.GroupTotal:
 
                     foreach (QCostValue child in qcvalChild.LineItems.Values)
                     {
@@ -372,7 +372,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     break;
 
-                case QCostValue.QCostValueType.UnitRate:
+                case QCostValue.QCostValueType.UnitRateQuantity:
 
                     // The quantity and rate are read in the line's own quantity unit, so their
                     // product is the cost whatever unit is displayed.
@@ -381,7 +381,7 @@ namespace RalnoTo.Questor.Domain.Component
                     qcvalChild.CostValue = qcvalChild.Quantity * qcvalChild.UnitRate;
                     break;
 
-                case QCostValue.QCostValueType.Percentage:
+                case QCostValue.QCostValueType.Percent:
 
                     qcvalChild.Percentage = GetPercentage(Name);
                     qcvalChildTemp = null;
@@ -415,7 +415,7 @@ namespace RalnoTo.Questor.Domain.Component
                     qcvalChild.CostValue = GetCostOnly(Name);
                     break;
 
-                case QCostValue.QCostValueType.Total:
+                case QCostValue.QCostValueType.CostOnlyInvisible:
 
                     // A total sums the costs of its parent's line items up to its own name, so it
                     // depends on every earlier sibling already being costed. TotalExcludingIcCg

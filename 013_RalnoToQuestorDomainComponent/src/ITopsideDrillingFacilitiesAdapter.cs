@@ -10,6 +10,13 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface ITopsideDrillingFacilitiesAdapter : ICompAdapter
     {
-
+        bool Drilling { get; }
+        double MaximumMeasuredDepth_m { get; }
+        double MaximumTrueVerticalDepth_m { get; }
+        bool Quarters { get; }
+        double ReservoirDepth_m { get; }
+        double ReservoirPressure_bara { get; }
+        bool TenderAssisted { get; }
+        int Wells { get; }
     }
 }

@@ -59,5 +59,16 @@ namespace RalnoTo.Questor.Domain.Component
         double DesignProducedWater_Mbbld { get; }
         bool WaterInjectionSulphateRemovalSelected { get; }
         double VfdAdditionalCoolingMedium_MW { get; }
+        bool GasProcAgrConventionalSelected { get; }
+        int GasProcAgrConventionalTrains { get; }
+        bool GasProcAgrMembraneSelected { get; }
+        bool GasProcAgrSelected { get; }
+        bool GasProcDewpointRefrigSelected { get; }
+        bool GasProcMercuryRemovalSelected { get; }
+        bool HasBlastWallSelected { get; }
+        bool HasElectricalBuildingsSelected { get; }
+        bool IsSubseaConnected { get; }
+        Topside Topsides { get; }
+        double VfdAdditionalHvac_Te { get; }
     }
 }

@@ -64,7 +64,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The discharge pressure, which is absolute, goes through DesignPressure to give a
             // design pressure in barg.
-            get { return DesignPressure.CalculateDesignPressure_barg(_oilExport.DischargePressureBara); }
+            get { return QuestorShared.DesignPressure.CalculateDesignPressure_barg(_oilExport.DischargePressureBara); }
         }
 
         IEnumerable<double> IPiggingAdapter.LineDiametersInch

@@ -18,7 +18,7 @@ namespace RalnoTo.Questor.Domain.Component
             durationValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
                 QValueStatusLevel.Critical,
-                StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqualTo,
+                StaticRangeQValueValidator.ComparisonType.Inclusive,
                 0,
                 "Cannot be negative.");
 
@@ -44,7 +44,7 @@ namespace RalnoTo.Questor.Domain.Component
             manTimeValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
                 QValueStatusLevel.Critical,
-                StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqualTo,
+                StaticRangeQValueValidator.ComparisonType.Inclusive,
                 0,
                 "Cannot be negative.");
 
@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Domain.Component
             volumeValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
                 QValueStatusLevel.Critical,
-                StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqualTo,
+                StaticRangeQValueValidator.ComparisonType.Inclusive,
                 0,
                 "Cannot be negative.");
 
@@ -96,7 +96,7 @@ namespace RalnoTo.Questor.Domain.Component
             massValidator.AddLimit(
                 StaticRangeQValueValidator.LimitType.Minimum,
                 QValueStatusLevel.Critical,
-                StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqualTo,
+                StaticRangeQValueValidator.ComparisonType.Inclusive,
                 0,
                 "Cannot be negative.");
 

@@ -677,13 +677,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (qcvalChild.Type)
             {
-                case QCostValue.QCostValueType.Parent:
+                case QCostValue.QCostValueType.GroupTotal:
                     foreach (QCostValue qCostValue in qcvalChild.LineItems.Values)
                     {
                         CostLineItem(qCostValue, ref qcvalChild);
                     }
                     break;
-                case QCostValue.QCostValueType.Item:
+                case QCostValue.QCostValueType.UnitRateQuantity:
                 {
                     RalnoTo.Questor.Core.QValue quantity = GetQuantity(name);
                     int decimalPlaceRounding = qcvalChild.RoundToDP;
@@ -706,7 +706,7 @@ namespace RalnoTo.Questor.Domain.Component
                     qcvalChild.CostValue = Maths.Round(qcvalChild.Quantity * qcvalChild.UnitRate, -3);
                     break;
                 }
-                case QCostValue.QCostValueType.Percentage:
+                case QCostValue.QCostValueType.Percent:
                     // For Percentage items the unit-rate lookup returns the percentage itself, for
                     // example 15 meaning 15 %.
                     qcvalChild.Percentage = GetUnitRate(name);
@@ -732,13 +732,13 @@ namespace RalnoTo.Questor.Domain.Component
                     // A percentage line whose target is not on the sheet is an error, so the whole
                     // cost calculation fails rather than silently costing zero.
                     throw new ApplicationException("Cost Value " + qcvalChild.PercentageOf.ToString() + " does not exist");
-                case QCostValue.QCostValueType.SubTotal:
+                case QCostValue.QCostValueType.CostOnlyInvisible:
                     // Subtotal sums the parent's entries up to this named line, so it depends on
                     // the order of LineItems. Entries above it must already be costed, which the
                     // parent loop's order provides.
                     qcvalChild.CostValue = qcvalParent.SubOrdinateCostsUpTo(qcvalChild.Name);
                     break;
-                case QCostValue.QCostValueType.ThirdPartyFacility:
+                case QCostValue.QCostValueType.QuantityAndCostOnlySubComponent:
                     // Quantity and cost start at zero, so a name that matches no costed
                     // subcomponent leaves a zero line rather than stale values.
                     qcvalChild.Quantity = 0.0;

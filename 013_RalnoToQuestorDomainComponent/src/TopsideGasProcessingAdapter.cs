@@ -204,10 +204,10 @@ namespace RalnoTo.Questor.Domain.Component
             get { return 0; }
         }
 
-        HeatExchangerType IGasProcessingAdapter.GasCompressionCoolerType
+        HeatExchanger.HeatExchangerType IGasProcessingAdapter.GasCompressionCoolerType
         {
-            // If the air cooler flag is not set, the cooler type falls back to Water.
-            get { if (_topsides.TechnicalDatabase.GetItemAsBool(DataItems.GasCompressionCoolerTypeAir)) return HeatExchangerType.Air; else return HeatExchangerType.Water; }
+            // An air cooler is a fin-fan exchanger; without the flag the cooler is a water-cooled shell and tube.
+            get { if (_topsides.TechnicalDatabase.GetItemAsBool(DataItems.GasCompressionCoolerTypeAir)) return HeatExchanger.HeatExchangerType.FinFan; else return HeatExchanger.HeatExchangerType.ShellAndTube; }
         }
 
         double IGasProcessingAdapter.MercuryConcentration_ug_nm3

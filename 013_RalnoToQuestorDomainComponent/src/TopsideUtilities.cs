@@ -270,81 +270,81 @@ namespace RalnoTo.Questor.Domain.Component
 
             #region Main
             _qcvalRoot.Init(
-                "TotalCost", "TOTAL COST", QCostValueType.Main);
+                "TotalCost", "TOTAL COST", QCostValueType.GroupTotal);
             #endregion
             #region Process support
             // The process support group row carries the name "Main", not "ProcessSupport".
-            lineItem = _qcvalRoot.AddLineItem(_lineItems[0], "Process support utilities", QCostValueType.Main, QUnitCategoryID.MassLarge);
+            lineItem = _qcvalRoot.AddLineItem(_lineItems[0], "Process support utilities", QCostValueType.GroupTotal, QUnitCategoryID.MassLarge);
 
-            lineItemChild = lineItem.AddLineItem(_lineItems[2], "Produced water", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[2], "Produced water", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[3], "Heating medium", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[3], "Heating medium", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[4], "Cooling medium", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[4], "Cooling medium", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[5], "Flare and vent", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[5], "Flare and vent", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[6], "Seawater lift", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[6], "Seawater lift", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[7], "Fuel gas", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[7], "Fuel gas", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[8], "Chemical injection and storage", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[8], "Chemical injection and storage", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
             #endregion
             #region Utilities
-            lineItem = _qcvalRoot.AddLineItem(_lineItems[9], "General utilities", QCostValueType.Main, QUnitCategoryID.MassLarge);
+            lineItem = _qcvalRoot.AddLineItem(_lineItems[9], "General utilities", QCostValueType.GroupTotal, QUnitCategoryID.MassLarge);
 
-            lineItemChild = lineItem.AddLineItem(_lineItems[10], "Closed drains", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[10], "Closed drains", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[11], "Open drains", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[11], "Open drains", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[12], "Diesel storage", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[12], "Diesel storage", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[13], "Aviation fuel", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[13], "Aviation fuel", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[14], "Instrument and plant air", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[14], "Instrument and plant air", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[15], "Inert gas", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[15], "Inert gas", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[16], "Potable water", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[16], "Potable water", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[17], "Sewage treatment", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[17], "Sewage treatment", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[18], "Firefighting", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[18], "Firefighting", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[19], "Other", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[19], "Other", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
             #endregion
             #region Ancillaries
-            lineItem = _qcvalRoot.AddLineItem(_lineItems[20], "Ancillaries", QCostValueType.Main, QUnitCategoryID.MassLarge);
+            lineItem = _qcvalRoot.AddLineItem(_lineItems[20], "Ancillaries", QCostValueType.GroupTotal, QUnitCategoryID.MassLarge);
 
-            lineItemChild = lineItem.AddLineItem(_lineItems[21], "Mechanical handling", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[21], "Mechanical handling", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[22], "HVAC", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[22], "HVAC", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[23], "Lifeboats", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[23], "Lifeboats", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
-            lineItemChild = lineItem.AddLineItem(_lineItems[24], "Fast rescue craft", QCostValueType.ChildWeightLineItem, QUnitCategoryID.MassLarge);
+            lineItemChild = lineItem.AddLineItem(_lineItems[24], "Fast rescue craft", QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             lineItemChild.RoundToDP = 1;
             CostValueIndexedListAdd(lineItemChild);
             #endregion
@@ -2058,14 +2058,14 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 var validator = new StaticRangeQValueValidator(unitID);
                 string lowerLimitMessage = "Cannot be less than #limit#.";
-                validator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit,
+                validator.AddLimit(StaticRangeQValueValidator.LimitType.Minimum,
                     QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     rangeMinimum,
                     lowerLimitMessage);
             
                 string upperLimitMessage = "Should be #limit# or less.";
-                validator.AddLimit(StaticRangeQValueValidator.LimitType.UpperLimit,
+                validator.AddLimit(StaticRangeQValueValidator.LimitType.Maximum,
                     QValueStatusLevel.Warning,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     rangeMaximum,
@@ -2525,12 +2525,12 @@ namespace RalnoTo.Questor.Domain.Component
             QValue Qty;
             switch (qcvalChild.Type)
             {
-                case QCostValueType.Main:
+                case QCostValueType.GroupTotal:
                     //for the children run the code again
                     foreach (QCostValue qcv in qcvalChild.LineItems.Values)
                         CostLineItem(qcv, ref qcvalChild);
                     break;
-                case QCostValueType.ChildWeightLineItem:
+                case QCostValueType.UnitRateQuantity:
                     Qty = GetQuantity(name);
                     // Quantity is rounded to QuantityDP and the rate to a whole number. The cost
                     // is rounded to the nearest thousand. For example, 12.34 te becomes 12.3,

@@ -5,10 +5,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Core.Technical.HydraulicSystem;
 using RalnoTo.Questor.Core.Technical.HydraulicSystem.Metrics;
-using RalnoTo.Questor.Core.Technical.HydraulicSystem.Pipe;
-using RalnoTo.Questor.Core.Technical.HydraulicSystem.Reservoir;
-using RalnoTo.Questor.ExceptionUtils;
-using RalnoTo.Questor.Domain.Chemical;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RalnoTo.Questor.Presentation.States;
 
 namespace RalnoTo.Questor.Presentation
 {
@@ -970,7 +969,7 @@ namespace RalnoTo.Questor.Presentation
 				{
 					if(NodesToMove.Contains(nod.ID))
 					{
-						nod.ConnectionPointsVisible = ConnectionType.None;
+						nod.ConnectionPointsVisible = (int)ConnectionType.None;
 					}
 					else
 					{
@@ -995,7 +994,7 @@ namespace RalnoTo.Questor.Presentation
 								}
 							}
 
-							nod.ConnectionPointsVisible = ConnectionType.Dock;
+							nod.ConnectionPointsVisible = (int)ConnectionType.Dock;
 						}
 					}
 				}
@@ -1124,7 +1123,7 @@ namespace RalnoTo.Questor.Presentation
 			// remove this node type from list of those displaying dock points if any
 			foreach(Node nod in _NodeList)
 			{
-				nod.ConnectionPointsVisible = ConnectionType.None;
+				nod.ConnectionPointsVisible = (int)ConnectionType.None;
 			}
 
 			RefreshAreas();
@@ -1293,7 +1292,7 @@ namespace RalnoTo.Questor.Presentation
 							cp.Active = false;
 						}
 					}
-					nod.ConnectionPointsVisible = ConnectionType.Dock;
+					nod.ConnectionPointsVisible = (int)ConnectionType.Dock;
 				}
 			}
 
@@ -1351,7 +1350,7 @@ namespace RalnoTo.Questor.Presentation
 			// remove this node type from list of those displaying dock points if any
 			foreach(Node nod in _NodeList)
 			{
-				nod.ConnectionPointsVisible = ConnectionType.None;
+				nod.ConnectionPointsVisible = (int)ConnectionType.None;
 			}
 
 			_Schematic.Invalidate();

@@ -95,7 +95,7 @@ namespace RalnoTo.Questor.Presentation
                     _SchematicData.SchematicControl.Invalidate();
 
                     // Add the info box
-                    _SchematicData.AddCanvasInfoBox(_InfoBoxToAdd, _InfoBoxToAdd.Offset);
+                    _SchematicData.AddCanvasInfoBox(_InfoBoxToAdd, (Point)_InfoBoxToAdd.Offset);
                     e.CanvasInfoBoxAdded = _InfoBoxToAdd;
                 }
             }

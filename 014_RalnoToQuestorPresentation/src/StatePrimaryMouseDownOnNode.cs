@@ -73,7 +73,7 @@ namespace RalnoTo.Questor.Presentation
                     if (!_Node.Selected) _SchematicData.SelectNode(_Node, false); // Make sure the node is selected first
                     
                     // AllNodesToMove is read but not passed on.
-                    NodeList AllNodesToMove = _SchematicData.SelectedNodeArea;
+                    Rectangle AllNodesToMove = _SchematicData.SelectedNodeArea;
 
                     StateMoveNodes NextState = StateMoveNodes.GetInstance(_SchematicData);
                     // The pressed node is put first, and AddIfNotPresent keeps each node only once

@@ -116,7 +116,14 @@ namespace RalnoTo.Questor.Domain.Component
         Multilateral,
 
         [EnumOptionText("Disposal")]
-        Disposal
+        Disposal,
+
+        // Other names of the same well types.
+        Exploration = ExplorationAppraisal,
+        PilotHole = Host,
+        ProductionHost = Host,
+        PilotMulti = Multilateral,
+        ProductionMultilateral = Multilateral
     }
 
     /// <summary>

@@ -55,8 +55,8 @@ namespace RalnoTo.Questor.Domain.Component
     public Contingency()
     {
       this.Properties = (QProperties) Contingency._propertyListForType.Clone();
-      this.DefaultFixedValue = Application.UserData.GetContingencyFixedValue();
-      this.DefaultOption = (ContingencyOption) Application.UserData.GetContingencyOption();
+      this.DefaultFixedValue = Core.Application.UserData.GetContingencyFixedValue();
+      this.DefaultOption = (ContingencyOption) Core.Application.UserData.GetContingencyOption();
       this.Calculate();
     }
 

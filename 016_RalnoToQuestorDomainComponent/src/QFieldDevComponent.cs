@@ -772,13 +772,13 @@ namespace RalnoTo.Questor.Domain.Component
             string ProcuredRegionCategory = string.Empty;
             switch (CostCentre)
             {
-                case CostCentresOnshore.SecBarges:
+                case CostCentresOnshore.CostCentreOnshoreEquipment:
                     ProcuredRegionCategory = JetDBReader.CostOnshore.CSInfo.Equipment_ON.Name;
                     break;
-                case CostCentresOnshore.SecDrillingRig:
+                case CostCentresOnshore.CostCentreOnshoreMaterials:
                     ProcuredRegionCategory = JetDBReader.CostOnshore.CSInfo.Materials_ON.Name;
                     break;
-                case CostCentresOnshore.SecStandby:
+                case CostCentresOnshore.CostCentreOnshoreLinePipe:
                     ProcuredRegionCategory = JetDBReader.CostOnshore.CSInfo.Linepipe_ON.Name;
                     break;
             }
@@ -788,35 +788,36 @@ namespace RalnoTo.Questor.Domain.Component
             var projectRegion = (Region)GetRegionIdFromValue(Regions, ProjectRegionText);
             var procuredRegion = (ProcurementRegionOnshore)GetRegionIdFromValue(ProcuredRegions, ProcuredRegionCategory);
 
-            // Regions not listed here are never treated as procured in region.
+            // The category is procured in region when its procurement region lies in the project's
+            // region. A worldwide project is never treated as procured in region.
             switch (projectRegion)
             {
-                case Region.AsiaPacific:
-                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.AsiaPacificGulf;
+                case Region.Africa:
+                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.Africa;
                     break;
-                case Region.CentralAsia:
+                case Region.Australasia:
+                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.Australasia;
+                    break;
+                case Region.CIS:
                     procuredInRegion = procuredRegion == ProcurementRegionOnshore.Russia;
                     break;
-                case Region.China:
-                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.WestEast;
+                case Region.Europe:
+                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.WesternEurope ||
+                                       procuredRegion == ProcurementRegionOnshore.EasternEurope;
                     break;
-                case Region.India:
-                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.SrilankaSouthernIndia ||
-                                       procuredRegion == ProcurementRegionOnshore.Canada;
+                case Region.FarEast:
+                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.China ||
+                                       procuredRegion == ProcurementRegionOnshore.Asia ||
+                                       procuredRegion == ProcurementRegionOnshore.SouthEastAsia;
                     break;
-                case Region.Indonesia:
-                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.IndonesiaLibya ||
-                                       procuredRegion == ProcurementRegionOnshore.SouthEastAsia ||
-                                       procuredRegion == ProcurementRegionOnshore.KazakstanBangledesh;
+                case Region.LatinAmerica:
+                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.CentralAndSouthAmerica;
                     break;
                 case Region.MiddleEast:
-                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.NorthAfrica;
+                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.MiddleEast;
                     break;
                 case Region.NorthAmerica:
                     procuredInRegion = procuredRegion == ProcurementRegionOnshore.NorthAmerica;
-                    break;
-                case Region.SouthAmerica:
-                    procuredInRegion = procuredRegion == ProcurementRegionOnshore.SouthAmerica;
                     break;
             }
 
@@ -1188,6 +1189,11 @@ namespace RalnoTo.Questor.Domain.Component
             get => _id.ToString();
             set => _id = new Guid(value);
         }
+
+        /// <summary>
+        /// The component's technical properties, the set its IQTechnicalEngine works on.
+        /// </summary>
+        public QProperties Properties => _qPropTE;
 
         /// <summary>
         /// TechnicalDatabase.
@@ -2081,7 +2087,7 @@ namespace RalnoTo.Questor.Domain.Component
                 foreach (QCostValue cost in _qcvalRoot.LineItems.Values)
                 {
                     // Constant line items are left out of the summary.
-                    if (cost.Type != QCostValue.QCostValueType.Constant)
+                    if (cost.Type != QCostValue.QCostValueType.CostOnlyInvisible)
                     {
                         string name = cost.Name;
                         // The combined design and project management line item is split into two
@@ -2145,7 +2151,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                           Convert.ToDouble(decommCostValue.CostValue)));
                     foreach (QCostValue cost in decommCostValue.LineItems.Values)
                     {
-                        if (cost.Type != QCostValue.QCostValueType.Constant)
+                        if (cost.Type != QCostValue.QCostValueType.CostOnlyInvisible)
                         {
                             string name = cost.Name;
                             if (name == "DesignProjMan")
@@ -2197,7 +2203,7 @@ namespace RalnoTo.Questor.Domain.Component
                     double scrapCost = 0;
                     foreach (QCostValue cost in defaultDecommCostValue.LineItems.Values)
                     {
-                        if (cost.Type != QCostValue.QCostValueType.Constant)
+                        if (cost.Type != QCostValue.QCostValueType.CostOnlyInvisible)
                         {
                             {
                                 // The scrap line item is recognised by its summary name plus "T".

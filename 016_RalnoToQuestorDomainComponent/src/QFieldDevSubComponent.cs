@@ -49,7 +49,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public override ComponentLocationType ComponentLocation
         {
-            get { return ComponentLocationType.NotApplicable; }
+            get { return ComponentLocationType.LocationTypeNone; }
         }
     }
 }

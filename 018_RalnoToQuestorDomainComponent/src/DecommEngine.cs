@@ -345,75 +345,75 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue qFabrication = new QCostValue();
             QCostValue qDecommissioning = new QCostValue();
 
-            qRootCostValue.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.Additive);
+            qRootCostValue.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
             ((IQDecommCostEngine)_Jacket).RootCostValue = qRootCostValue;
 
 
-            qMaterials = qRootCostValue.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.Additive);
+            qMaterials = qRootCostValue.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
 
-            QCostValue subTotalMaterials = qMaterials.AddLineItem("MA_SubTotal", "Sub-total", QCostValue.QCostValueType.Additive);
-            subTotalMaterials.AddLineItem("MA_PadEyes", "Padeyes", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
-            subTotalMaterials.AddLineItem("MA_FlotationTanks", "Flotation tanks", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
-            subTotalMaterials.AddLineItem("MA_Ballast", "Ballast system", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Dimensionless);
-            subTotalMaterials.AddLineItem("MA_Seafastenings", "Seafastenings", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
-            subTotalMaterials.AddLineItem("MA_AccessBracings", "Access platform / temporary bracing", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
+            QCostValue subTotalMaterials = qMaterials.AddLineItem("MA_SubTotal", "Sub-total", QCostValue.QCostValueType.GroupTotal);
+            subTotalMaterials.AddLineItem("MA_PadEyes", "Padeyes", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.MassLarge);
+            subTotalMaterials.AddLineItem("MA_FlotationTanks", "Flotation tanks", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.MassLarge);
+            subTotalMaterials.AddLineItem("MA_Ballast", "Ballast system", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.Dimensionless);
+            subTotalMaterials.AddLineItem("MA_Seafastenings", "Seafastenings", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.MassLarge);
+            subTotalMaterials.AddLineItem("MA_AccessBracings", "Access platform / temporary bracing", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.MassLarge);
 
             // Freight is a percentage of MA_SubTotal. It is added after the sub-total so that the
             // sub-total is costed first when the tree is walked in order.
-            QCostValue percentageOfMaterials = qMaterials.AddLineItem("MA_Freight", "Freight", QCostValue.QCostValueType.Percentage);
+            QCostValue percentageOfMaterials = qMaterials.AddLineItem("MA_Freight", "Freight", QCostValue.QCostValueType.Percent);
             percentageOfMaterials.PercentageOf = "MA_SubTotal";
 
 
-            qFabrication = qRootCostValue.AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.Additive);
+            qFabrication = qRootCostValue.AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.GroupTotal);
 
-            QCostValue subTotalFabrication = qFabrication.AddLineItem("FA_SubTotal", "Sub-total", QCostValue.QCostValueType.Additive);
-            subTotalFabrication.AddLineItem("FA_PadEyes", "Padeyes", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
-            subTotalFabrication.AddLineItem("FA_FlotationTanks", "Flotation tanks", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
-            subTotalFabrication.AddLineItem("FA_Seafastenings", "Seafastenings", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
-            subTotalFabrication.AddLineItem("FA_AccessBracings", "Access platform / temporary bracing", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
+            QCostValue subTotalFabrication = qFabrication.AddLineItem("FA_SubTotal", "Sub-total", QCostValue.QCostValueType.GroupTotal);
+            subTotalFabrication.AddLineItem("FA_PadEyes", "Padeyes", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.MassLarge);
+            subTotalFabrication.AddLineItem("FA_FlotationTanks", "Flotation tanks", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.MassLarge);
+            subTotalFabrication.AddLineItem("FA_Seafastenings", "Seafastenings", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.MassLarge);
+            subTotalFabrication.AddLineItem("FA_AccessBracings", "Access platform / temporary bracing", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.MassLarge);
 
             // This line is named FA_Freight but displayed as Loadout & seafasten. GetPercentage
             // reads its percentage from CostJ5SeafastFact.
-            QCostValue percentageOfFabrication = qFabrication.AddLineItem("FA_Freight", "Loadout & seafasten", QCostValue.QCostValueType.Percentage);
+            QCostValue percentageOfFabrication = qFabrication.AddLineItem("FA_Freight", "Loadout & seafasten", QCostValue.QCostValueType.Percent);
             percentageOfFabrication.PercentageOf = "FA_SubTotal";
 
-            qDecommissioning = qRootCostValue.AddLineItem("Decommissioning / removal", "Decommissioning / removal", QCostValue.QCostValueType.Additive);
+            qDecommissioning = qRootCostValue.AddLineItem("Decommissioning / removal", "Decommissioning / removal", QCostValue.QCostValueType.GroupTotal);
 
-            qDecommissioning.AddLineItem("DC_CuttingSpread", "Cutting spread", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
-            qDecommissioning.AddLineItem("DC_CraneSpread", "Crane spread", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
+            qDecommissioning.AddLineItem("DC_CuttingSpread", "Cutting spread", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.DurationDays);
+            qDecommissioning.AddLineItem("DC_CraneSpread", "Crane spread", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.DurationDays);
             // The display name is left empty here. SetSupportVesselDisplayName fills it in as DSV
             // or CSV each time costs are calculated.
-            qDecommissioning.AddLineItem("DC_MultiServiceDSV", string.Empty, QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
-            qDecommissioning.AddLineItem("DC_TransportSpread", "Transportation spread", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
-            qDecommissioning.AddLineItem("DC_LandingDumping", "Landing / dumping", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.DurationDays);
+            qDecommissioning.AddLineItem("DC_MultiServiceDSV", string.Empty, QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.DurationDays);
+            qDecommissioning.AddLineItem("DC_TransportSpread", "Transportation spread", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.DurationDays);
+            qDecommissioning.AddLineItem("DC_LandingDumping", "Landing / dumping", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.DurationDays);
 
-            QCostValue qEngineering = qRootCostValue.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.Additive);
+            QCostValue qEngineering = qRootCostValue.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.GroupTotal);
 
-            qEngineering.AddLineItem("Design", "Design", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Dimensionless);
-            qEngineering.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.Dimensionless);
+            qEngineering.AddLineItem("Design", "Design", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.Dimensionless);
+            qEngineering.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.Dimensionless);
 
             // TotalExcludingIcCg takes its value from its position among the root items. It must
             // stay after the cost sections and before InsCert, which is a percentage of it.
-            qRootCostValue.AddLineItem("TotalExcludingIcCg", string.Empty, QCostValue.QCostValueType.SubOrdinateCost);
+            qRootCostValue.AddLineItem("TotalExcludingIcCg", string.Empty, QCostValue.QCostValueType.CostOnlyInvisible);
 
-            QCostValue insuranceAndCertification = qRootCostValue.AddLineItem("InsCert", "Insurance & certification", QCostValue.QCostValueType.Additive);
+            QCostValue insuranceAndCertification = qRootCostValue.AddLineItem("InsCert", "Insurance & certification", QCostValue.QCostValueType.GroupTotal);
 
-            QCostValue percentageOfIC_Certification = insuranceAndCertification.AddLineItem("IC_Certification", "Certification", QCostValue.QCostValueType.Percentage);
+            QCostValue percentageOfIC_Certification = insuranceAndCertification.AddLineItem("IC_Certification", "Certification", QCostValue.QCostValueType.Percent);
             percentageOfIC_Certification.PercentageOf = "TotalExcludingIcCg";
 
-            QCostValue percentageOfIC_Insurance = insuranceAndCertification.AddLineItem("IC_Insurance", "Insurance", QCostValue.QCostValueType.Percentage);
+            QCostValue percentageOfIC_Insurance = insuranceAndCertification.AddLineItem("IC_Insurance", "Insurance", QCostValue.QCostValueType.Percent);
             percentageOfIC_Insurance.PercentageOf = "TotalExcludingIcCg";
 
             // Same as above for contingency: this must sit after InsCert and before ContingTot.
-            qRootCostValue.AddLineItem("TotalExcludingCg", string.Empty, QCostValue.QCostValueType.SubOrdinateCost);
+            qRootCostValue.AddLineItem("TotalExcludingCg", string.Empty, QCostValue.QCostValueType.CostOnlyInvisible);
 
-            QCostValue contingencyTotal = qRootCostValue.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.Additive);
-            QCostValue percentageOfCG_Contingency = contingencyTotal.AddLineItem("CG_Contingency", "Contingency", QCostValue.QCostValueType.Percentage);
+            QCostValue contingencyTotal = qRootCostValue.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal);
+            QCostValue percentageOfCG_Contingency = contingencyTotal.AddLineItem("CG_Contingency", "Contingency", QCostValue.QCostValueType.Percent);
             percentageOfCG_Contingency.PercentageOf = "TotalExcludingCg";
 
-            QCostValue Scrap = qRootCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.Additive);
+            QCostValue Scrap = qRootCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.GroupTotal);
 
-            Scrap.AddLineItem("SC_Scrap", "Scrap", QCostValue.QCostValueType.Multiplicative, Core.QUnitCategoryID.MassLarge);
+            Scrap.AddLineItem("SC_Scrap", "Scrap", QCostValue.QCostValueType.UnitRateQuantity, Core.QUnitCategoryID.MassLarge);
         }
 
         /// <summary>
@@ -455,7 +455,7 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue qcvRetrieved;
             switch (qcvalChild.Type)
             {
-                case QCostValue.QCostValueType.Additive:
+                case QCostValue.QCostValueType.GroupTotal:
                     foreach (QCostValue qcostvalue in qcvalChild.LineItems.Values)
                     {
                         // Recursive loop till we encounter either
@@ -464,13 +464,13 @@ namespace RalnoTo.Questor.Domain.Component
                         CostLineItem(qcostvalue, qcvalChild);
                     }
                     break;
-                case QCostValue.QCostValueType.Multiplicative:
+                case QCostValue.QCostValueType.UnitRateQuantity:
                     //Costed sections we need total, unitprice and rate
                     qcvalChild.Quantity = GetQuantity(name, qcvalChild.QuantityUnit.ID);
                     qcvalChild.UnitRate = GetUnitRate(name, qcvalChild.QuantityUnit.ID);
                     qcvalChild.CostValue = qcvalChild.Quantity * (qcvalChild.UnitRate);
                     break;
-                case QCostValue.QCostValueType.Percentage:
+                case QCostValue.QCostValueType.Percent:
                     qcvalChild.Percentage = GetPercentage(name);
                     // this is percentaged sections, we need percentage from excel and percentageOf which is cost to factor against.
                     qcvRetrieved = null;
@@ -496,7 +496,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case QCostValue.QCostValueType.CostOnly:
                     qcvalChild.CostValue = GetCostOnly(name);
                     break;
-                case QCostValue.QCostValueType.SubOrdinateCost:
+                case QCostValue.QCostValueType.CostOnlyInvisible:
                     // SubOrdinateCostsUpTo is given this line's own name, so the result depends on
                     // where the line sits among its parent's items.
                     qcvalChild.CostValue = qcvalParent.SubOrdinateCostsUpTo(qcvalChild.Name);

@@ -717,7 +717,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The larger of the two end pressures sets the design pressure, and a 1.1 factor is
             // applied on top. For example, a 100 barg result becomes 110.
-            var productionDesignPressureBarg = DesignPressure.CalculateProductionDesignPressure_barg(Math.Max(designPressure_in, designPressure_out));
+            var productionDesignPressureBarg = QuestorShared.DesignPressure.CalculateProductionDesignPressure_barg(Math.Max(designPressure_in, designPressure_out));
             return productionDesignPressureBarg * 1.1;
         }
         #endregion

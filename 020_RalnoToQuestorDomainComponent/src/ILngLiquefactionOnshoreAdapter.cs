@@ -19,5 +19,6 @@ namespace RalnoTo.Questor.Domain.Component
         double MaxMonthlyAmbientTemperature_DegC { get; }
         double MinMonthlyAmbientTemperature_DegC { get; }
         LngSituationType LngLiquefactionSituation { get; }
+        string Region { get; }
     }
 }

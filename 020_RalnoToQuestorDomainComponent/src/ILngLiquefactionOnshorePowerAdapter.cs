@@ -9,5 +9,6 @@ namespace RalnoTo.Questor.Domain.Component
         SpecificType SpecificComponentType { get; }
         double RequirementControlAndComms_kW { get; }
         PowerGenerationType GenerationAndDistribution { get; }
+        double RequirementUtilities_kW { get; }
     }
 }

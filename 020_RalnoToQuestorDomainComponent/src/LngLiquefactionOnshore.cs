@@ -318,7 +318,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The indexed list is cleared just after this, so a repeated reset registers each row
             // once and keeps no rows of the previous tree.
-            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.Heading);
+            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 
             //clear DICTIONARY
             CostValueIndexedListClear();
@@ -329,16 +329,16 @@ namespace RalnoTo.Questor.Domain.Component
             /////////////////////////////////////////////////////////////
 
                 QCostValue qcvalEquipment = _qcvalRoot.AddLineItem("Equipment", "Equipment",
-                    QCostValue.QCostValueType.Heading);
+                    QCostValue.QCostValueType.GroupTotal);
 
                     qcvalEquipment.PageBreak = true;
 
                 // EQUIPMENT SUB-TOTAL
-                QCostValue qcvalEqSub = qcvalEquipment.AddLineItem("EquipmentSubTotal", "Sub-total", QCostValue.QCostValueType.Heading);
+                QCostValue qcvalEqSub = qcvalEquipment.AddLineItem("EquipmentSubTotal", "Sub-total", QCostValue.QCostValueType.GroupTotal);
 
 
                         // PLANT INLET
-                        temp = qcvalEqSub.AddLineItem("EqpPlantInletHeading", "Plant inlet", QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpPlantInletHeading", "Plant inlet", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
 
 #region PLANT INLET
 
@@ -349,14 +349,14 @@ namespace RalnoTo.Questor.Domain.Component
                         // registered, and none of them is read back that way.
                         temp = qcvalEqSub.AddLineItem("EqpPlantInletManifolding",
                             "Manifolding",
-                             QCostValue.QCostValueType.Calculate,
+                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpPlantInletSeparator",
                             "Separators",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
@@ -365,7 +365,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // GAS PROCESSING
-                        temp = qcvalEqSub.AddLineItem("EqpGPHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.Heading), QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.Heading), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
 
 #region GAS PROCESSING
 
@@ -373,88 +373,88 @@ namespace RalnoTo.Questor.Domain.Component
                         // Headings of type Item have no case in CostLineItem, so they are never
                         // costed and only label the rows indented beneath them. They are not
                         // registered in the indexed list either.
-                        temp = qcvalEqSub.AddLineItem("EqpGPGasCoolSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolSubheading), QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPGasCoolSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolSubheading), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
 
                         temp = qcvalEqSub.AddLineItem("EqpGPGasCoolAir",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolAir),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPGasCoolWater",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolWater),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
-                        temp = qcvalEqSub.AddLineItem("EqpGPAgrSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.LabelOnlyAcidGasRemoval), QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPAgrSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.LabelOnlyAcidGasRemoval), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrAmine",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.AmF1F2Absorber),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrZnOVessel",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.ZnOBedVessel),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrZnOBed",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.ZnOBed),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrSulphurRemoval",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.SulphurRemovalUnit),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrSulphurTailUnit",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.TailGasUnit),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrIncineration",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.IncinerationUnit),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
-                        temp = qcvalEqSub.AddLineItem("EqpGPDehySubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.Dehydration), QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPDehySubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.Dehydration), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
 
                         temp = qcvalEqSub.AddLineItem("EqpGPDehyGlycol",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.GlycolAbsorberVessel),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPDehyMolSieveVessel",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.MolecularSieveBedVessel),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPDehyMolSieveBed",
                             GasProcessingLineItem.Description(GasProcessingLineItem.Id.MolecularSieveBed),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
@@ -462,42 +462,42 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // LIQUEFACTION
-                        temp = qcvalEqSub.AddLineItem("EqpLiquefactionHeading", "Liquefaction", QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpLiquefactionHeading", "Liquefaction", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
 
 #region LIQUEFACTION
 
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionMainHX",
                             "Main cryogenic heat exchanger",
-                             QCostValue.QCostValueType.Calculate,
+                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionCompressor",
                             "Compressors and GT drivers",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionCondenser",
                             "Fin fan condensers",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionLowTempSeparator",
                             "Low temperature separator",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquefactionEndFlashSystem",
                             "End flash system",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
@@ -505,21 +505,21 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // LIQUID PROCESSING
-                        temp = qcvalEqSub.AddLineItem("EqpLiquidProcessingHeading", "Liquid processing", QCostValue.QCostValueType.Item, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpLiquidProcessingHeading", "Liquid processing", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
 
 
 #region LIQUID PROCESSING
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquidProcessingDemethaniser",
                             "Demethaniser",
-                             QCostValue.QCostValueType.Calculate,
+                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquidProcessingStabiliser",
                             "Stabiliser",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
@@ -527,21 +527,21 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // LIQUIDS STORAGE
-                        temp = qcvalEqSub.AddLineItem("EqpLiquidsStorageHeading", "Liquids storage", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
+                        temp = qcvalEqSub.AddLineItem("EqpLiquidsStorageHeading", "Liquids storage", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.MassLarge);
 
 
 #region LIQUIDS STORAGE
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsStoragePressurised",
                             "Pressurised",
-                             QCostValue.QCostValueType.Calculate,
+                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsStorageGasoline",
                             "Gasoline",
-                             QCostValue.QCostValueType.Calculate,
+                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.LiquidVolume);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
@@ -549,12 +549,12 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // LIQUIDS EXPORT
-                        temp = qcvalEqSub.AddLineItem("EqpLiquidsExport", "Liquids export", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
+                        temp = qcvalEqSub.AddLineItem("EqpLiquidsExport", "Liquids export", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.MassLarge);
                         
 #region LIQUIDS EXPORT
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsExportNgl",
                             "NGL",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         temp.RoundToDP = 1;
@@ -562,7 +562,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsExportLpg",
                             "LPG",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         temp.RoundToDP = 1;
@@ -570,7 +570,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                         temp = qcvalEqSub.AddLineItem("EqpLiquidsExportGasoline",
                             "Gasoline",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         temp.RoundToDP = 1;
@@ -579,27 +579,27 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // MARINE INFRASTRUCTURE
-                        temp = qcvalEqSub.AddLineItem("EqpMarineInfraHeading", "Marine infrastructure", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
+                        temp = qcvalEqSub.AddLineItem("EqpMarineInfraHeading", "Marine infrastructure", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.MassLarge);
 
 #region MARINE INFRASTRUCTURE
 
                         temp = qcvalEqSub.AddLineItem("EqpMarineLoadingArm",
                             "Loading arm",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpMarineVapourReturnArm",
                             "Vapour return arm",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpLngMeter",
                             "LNG metering",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
@@ -607,7 +607,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // LNG STORAGE
-                        temp = qcvalEqSub.AddLineItem("EqpLngStorage", "LNG storage", QCostValue.QCostValueType.Calculate,
+                        temp = qcvalEqSub.AddLineItem("EqpLngStorage", "LNG storage", QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.LiquidVolume);
                         // LNG storage is a single, unindented row with a volume quantity. Its
                         // quantity and unit rate both come from the LngStorage subcomponent and
@@ -616,41 +616,41 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // LNG EXPORT PUMPS
-                        temp = qcvalEqSub.AddLineItem("EqpLngExportPumps", "LNG export pumps", QCostValue.QCostValueType.Calculate,
+                        temp = qcvalEqSub.AddLineItem("EqpLngExportPumps", "LNG export pumps", QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.LiquidVolume);
                         CostValueIndexedListAdd(temp);
 
 
                         // VAPOUR HANDLING
-                        temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCHeading", "Vapour handling", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
+                        temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCHeading", "Vapour handling", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.MassLarge);
 
 
 #region VAPOUR HANDLING
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCTurbines",
                             CompressorLineItem.Description(CompressorLineItem.Id.GasHandlingTurbines),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCElectric",
                             CompressorLineItem.Description(CompressorLineItem.Id.GasHandlingElectric),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCScrubbers",
                             CompressorLineItem.Description(CompressorLineItem.Id.GasHandlingScrubbers),
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingBlowers",
                             "Vapour return blowers",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
@@ -659,7 +659,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                         // PROCESS UTILITIES
                         temp = qcvalEqSub.AddLineItem("Process utilities", "Process utilities",
-                            QCostValue.QCostValueType.SubSubRoot,
+                            QCostValue.QCostValueType.QuantityAndCostOnlySubComponent,
                             QUnitCategoryID.MassLarge);
                         // CostLineItem uses this row's name to look up a subcomponent in the
                         // subproject. The row is costed from a subcomponent only if one is found
@@ -670,35 +670,35 @@ namespace RalnoTo.Questor.Domain.Component
 
 
                         // CONTROL AND COMMUNICATIONS
-                        temp = qcvalEqSub.AddLineItem("EqpConComm", "Control and communications", QCostValue.QCostValueType.Cost);
+                        temp = qcvalEqSub.AddLineItem("EqpConComm", "Control and communications", QCostValue.QCostValueType.CostOnly);
                         // A Cost row has no quantity or unit rate; GetCostOnly returns its whole
                         // cost from the control and communication choices.
                         CostValueIndexedListAdd(temp);
 
 
                         // POWER
-                        temp = qcvalEqSub.AddLineItem("EqpPowerHeading", "Power", QCostValue.QCostValueType.Item, QUnitCategoryID.MassLarge);
+                        temp = qcvalEqSub.AddLineItem("EqpPowerHeading", "Power", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.MassLarge);
 
 
 #region POWER
 
                         temp = qcvalEqSub.AddLineItem("EqpPowerGeneration",
                             "Power generation",
-                             QCostValue.QCostValueType.Calculate,
+                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpPowerDistribution",
                             "Power distribution",
-                             QCostValue.QCostValueType.Calculate,
+                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpPowerEmergency",
                             "Emergency power",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
@@ -709,7 +709,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // the sub-total is costed before this row in the same pass.
                 qcvalEquipment.AddLineItem("EqpFreight",
                     "Freight",
-                    QCostValue.QCostValueType.Percentage,
+                    QCostValue.QCostValueType.Percent,
                     QUnitCategoryID.Dimensionless).PercentageOf = "EquipmentSubTotal";
 
 
@@ -719,28 +719,28 @@ namespace RalnoTo.Questor.Domain.Component
             /////////////////////////////////////////////////////////////
 
 
-                QCostValue qcvalMaterials = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.Heading);
+                QCostValue qcvalMaterials = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
                     // Materials sub total.
-                    QCostValue qcvalMatSub = qcvalMaterials.AddLineItem("MatCostCentreSubTotal", "Sub-total", QCostValue.QCostValueType.Heading);
+                    QCostValue qcvalMatSub = qcvalMaterials.AddLineItem("MatCostCentreSubTotal", "Sub-total", QCostValue.QCostValueType.GroupTotal);
 
                         // STEELWORK
                         temp = qcvalMatSub.AddLineItem("MatSteelwork",
                             "Steelwork",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
                         // BERTH
                         temp =qcvalMatSub.AddLineItem("MatBerth",
                             "Berth",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
                         // JETTY
                         temp = qcvalMatSub.AddLineItem("MatJetty",
                             "Jetty",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
@@ -748,7 +748,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // SLIPWAY
                         temp =qcvalMatSub.AddLineItem("MatSlipway",
                             "Marine slip",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
@@ -756,7 +756,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // BREAKWATER
                         temp = qcvalMatSub.AddLineItem("MatBreakwater",
                             "Breakwater",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
@@ -764,7 +764,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // LNG FLOWLINES
                         temp = qcvalMatSub.AddLineItem("MatLngFlowlines",
                             "LNG flowlines",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.LengthMedium);
                         CostValueIndexedListAdd(temp);
 
@@ -772,7 +772,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // CRYOGENIC PIPING
                         temp = qcvalMatSub.AddLineItem("MatPipingCryo",
                             "Piping (cryogenic)",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
@@ -780,7 +780,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // PIPING
                         temp = qcvalMatSub.AddLineItem("MatPiping",
                             "Piping",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
@@ -788,7 +788,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // ELECTRICAL
                         temp = qcvalMatSub.AddLineItem("MatElectrical",
                             "Electrical",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
@@ -796,7 +796,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // INSTRUMENT
                         temp = qcvalMatSub.AddLineItem("MatInstrument",
                             "Instruments",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
@@ -804,7 +804,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // OTHERS
                         temp = qcvalMatSub.AddLineItem("MatOthers",
                             "Others",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
@@ -812,7 +812,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // CIVILS
                         temp = qcvalMatSub.AddLineItem("MatCivils",
                             "Civils materials",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.AreaMedium);
                         CostValueIndexedListAdd(temp);
 
@@ -821,67 +821,67 @@ namespace RalnoTo.Questor.Domain.Component
                     // and is costed first.
                     qcvalMaterials.AddLineItem("MatFreight",
                         "Freight",
-                        QCostValue.QCostValueType.Percentage).PercentageOf = "MatCostCentreSubTotal";
+                        QCostValue.QCostValueType.Percent).PercentageOf = "MatCostCentreSubTotal";
 
 
             /////////////////////////////////////////////////////////////
             // PREFABRICATION
             /////////////////////////////////////////////////////////////
  
-                    QCostValue qcvalPrefab = _qcvalRoot.AddLineItem("Prefabrication", "Prefabrication", QCostValue.QCostValueType.Heading);
+                    QCostValue qcvalPrefab = _qcvalRoot.AddLineItem("Prefabrication", "Prefabrication", QCostValue.QCostValueType.GroupTotal);
                     qcvalPrefab.PageBreak = true;
 
 
 
                         QCostValue qcvalPrefabSub = qcvalPrefab.AddLineItem("PrefabricationSubTotal",
-                            "Sub-total", QCostValue.QCostValueType.Heading);
+                            "Sub-total", QCostValue.QCostValueType.GroupTotal);
 
 
                         // PREFABRICATED EQUIPMENT
                         temp = qcvalPrefabSub.AddLineItem("PfbEquip", "Equipment",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED STEELWORK
                         temp = qcvalPrefabSub.AddLineItem("PfbSteel", "Steelwork",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED CRYOGENIC PIPING
                         temp = qcvalPrefabSub.AddLineItem("PfbPipeCryo", "Piping (cryogenic)",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED PIPING
                         temp = qcvalPrefabSub.AddLineItem("PfbPipe", "Piping",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED ELECTRICAL
                         temp = qcvalPrefabSub.AddLineItem("PfbElec", "Electrical",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED INSTRUMENT
                         temp = qcvalPrefabSub.AddLineItem("PfbInstrument", "Instruments",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
 
                         // PREFABRICATED OTHERS
                         temp = qcvalPrefabSub.AddLineItem("PfbOthers", "Others",
-                            QCostValue.QCostValueType.Calculate,
+                            QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         CostValueIndexedListAdd(temp);
 
@@ -889,7 +889,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // beside it.
                     qcvalPrefab.AddLineItem("PfbLoadOut",
                               "Load out & transport",
-                              QCostValue.QCostValueType.Percentage).PercentageOf = "PrefabricationSubTotal";
+                              QCostValue.QCostValueType.Percent).PercentageOf = "PrefabricationSubTotal";
 
 
             /////////////////////////////////////////////////////////////
@@ -897,73 +897,73 @@ namespace RalnoTo.Questor.Domain.Component
             /////////////////////////////////////////////////////////////
 
 
-                QCostValue qcvalConstruction = _qcvalRoot.AddLineItem("Construction", "Construction", QCostValue.QCostValueType.Heading);
+                QCostValue qcvalConstruction = _qcvalRoot.AddLineItem("Construction", "Construction", QCostValue.QCostValueType.GroupTotal);
 
                     // SITE PREPARATION
                     qcvalConstruction.AddLineItem("ConstrSite",
                         "Site preparation",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.AreaMedium);
 
                     // CIVIL CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrCivil",
                         "Civil construction",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.AreaMedium);
 
                     // BERTH CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrBerth",
                         "Berth construction",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.LengthMedium);
 
                     // JETTY CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrJetty",
                         "Jetty construction",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.LengthMedium);
 
                     // SLIPWAY CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrSlipway",
                         "Marine slip construction",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.LengthMedium);
 
                     // BREAKWATER CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrBreakwater",
                         "Breakwater construction",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.LengthMedium);
 
                     // DREDGING
                     qcvalConstruction.AddLineItem("ConstrDredging",
                         "Dredging",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.SolidVolume);
 
                     // LNG FLOWLINES 
                     qcvalConstruction.AddLineItem("ConstrLngFlowlines",
                         "LNG flowlines",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.LengthLong);
 
                     // SKID/SPOOL ERECTION
                     qcvalConstruction.AddLineItem("ConstrSkid",
                         "Skid/spool erection",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.MassLarge);
 
                     // EQUIPMENT INSTALLATION
                     qcvalConstruction.AddLineItem("ConstrEquipInstallation",
                         "Equipment erection",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.MassLarge);
 
 
                     // TANK CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrTankExcavation",
                         "Tank excavation",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.LiquidVolume);
 
                     // Tank erection uses the same rounded total tank volume as the EqpLngStorage
@@ -971,48 +971,48 @@ namespace RalnoTo.Questor.Domain.Component
                     // without an LngStorage subcomponent.
                     qcvalConstruction.AddLineItem("ConstrTankInstallation",
                         "Tank erection",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.LiquidVolume);
 
 
                     // STEELWORK CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrSteel",
                         "Steelwork",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.MassLarge);
 
                     // CRYOGENIC PIPING CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrPipeCryo",
                         "Piping (cryogenic)",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.MassLarge);
 
 
                     // PIPING CONSTRUCTION 
                     qcvalConstruction.AddLineItem("ConstrPipe",
                         "Piping",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.MassLarge);
 
 
                     // ELECTRICAL CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrElec",
                         "Electrical",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.MassLarge);
 
 
                     // INSTRUMENT
                     qcvalConstruction.AddLineItem("ConstrInstrument",
                         "Instruments",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.MassLarge);
 
 
                     // OTHERS CONSTRUCTION
                     qcvalConstruction.AddLineItem("ConstrOthers",
                         "Others",
-                        QCostValue.QCostValueType.Calculate,
+                        QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.MassLarge);
 
 
@@ -1022,57 +1022,57 @@ namespace RalnoTo.Questor.Domain.Component
             /////////////////////////////////////////////////////////////
 
 
-                QCostValue qcvalDesignProjMan = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.Heading);
+                QCostValue qcvalDesignProjMan = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.GroupTotal);
                     // Quantities here are manhours rounded up to whole hundreds. The unit rate is
                     // a cost per manhour, read in QUnitID.Man_time_Man_hours whatever the row's
                     // unit.
                     qcvalDesignProjMan.AddLineItem("Design",
-                        "Design", QCostValue.QCostValueType.Calculate,
+                        "Design", QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.ManHours);
 
                     qcvalDesignProjMan.AddLineItem("ProjMan",
-                        "Project management", QCostValue.QCostValueType.Calculate,
+                        "Project management", QCostValue.QCostValueType.UnitRateQuantity,
                         QUnitCategoryID.ManHours);
 
 
                 // Percentage base for insurance and certification: its cost is taken from the root
                 // rows up to this point at costing time. It must stay after Design & Project
                 // management and before InsCert, and it has no quantity or unit rate.
-                temp = _qcvalRoot.AddLineItem("SubTotalMinusICAndContingency", "", QCostValue.QCostValueType.PercentageBase);
+                temp = _qcvalRoot.AddLineItem("SubTotalMinusICAndContingency", "", QCostValue.QCostValueType.CostOnlyInvisible);
 
 
             /////////////////////////////////////////////////////////////
             // INSURANCE & CERTIFICATION
             /////////////////////////////////////////////////////////////
 
-                QCostValue qcvalInsCert = _qcvalRoot.AddLineItem("InsCert", "Insurance & Certification", QCostValue.QCostValueType.Heading);
+                QCostValue qcvalInsCert = _qcvalRoot.AddLineItem("InsCert", "Insurance & Certification", QCostValue.QCostValueType.GroupTotal);
                     // Certification and insurance are each a percentage of the first base, not of
                     // each other. Example: with a base of 100,000,000 and rates of 1% and 2%, they
                     // come to 1,000,000 and 2,000,000.
                     qcvalInsCert.AddLineItem("ICCertification",
                         "Certification",
-                        QCostValue.QCostValueType.Percentage).PercentageOf = "SubTotalMinusICAndContingency";
+                        QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusICAndContingency";
 
                     qcvalInsCert.AddLineItem("ICInsurance",
                         "Insurance",
-                        QCostValue.QCostValueType.Percentage).PercentageOf = "SubTotalMinusICAndContingency";
+                        QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusICAndContingency";
 
 
                 // Second base, placed after InsCert so that contingency also applies to insurance
                 // and certification. Continuing the example below: 100,000,000 + 1,000,000 +
                 // 2,000,000 = 103,000,000.
-                temp = _qcvalRoot.AddLineItem("SubTotalMinusContingency", "", QCostValue.QCostValueType.PercentageBase);
+                temp = _qcvalRoot.AddLineItem("SubTotalMinusContingency", "", QCostValue.QCostValueType.CostOnlyInvisible);
 
             /////////////////////////////////////////////////////////////
             // CONTINGENCY
             /////////////////////////////////////////////////////////////
 
 
-                QCostValue qcvalContingTot = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.Heading);
+                QCostValue qcvalContingTot = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal);
                     // Contingency example: 15% of 103,000,000 is 15,450,000.
                     qcvalContingTot.AddLineItem("Contingency",
                         "Contingency",
-                        QCostValue.QCostValueType.Percentage).PercentageOf = "SubTotalMinusContingency";
+                        QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusContingency";
 
 
         }// private void ResetQCostValues() {...}
@@ -1510,14 +1510,14 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Children are costed with this heading as their parent. That is where a
                 // Percentage child looks for its base after the root.
-                case QCostValue.QCostValueType.Heading:
+                case QCostValue.QCostValueType.GroupTotal:
                     foreach (QCostValue qcval in qcvalChild.LineItems.Values)
                     {
                         CostLineItem(qcval, qcvalChild);
                     }
                     break;
 
-                case QCostValue.QCostValueType.Calculate:
+                case QCostValue.QCostValueType.UnitRateQuantity:
                     // Get the cost background information from spreadsheet and calculate cost
                     qcvalChild.Quantity = GetQuantity(costStr, qcvalChild.QuantityUnit.ID);
                     // Quantity and unit rate are both in the row's own QuantityUnit, so their
@@ -1527,7 +1527,7 @@ namespace RalnoTo.Questor.Domain.Component
                     qcvalChild.CostValue = qcvalChild.Quantity * qcvalChild.UnitRate;
                     break;
 
-                case QCostValue.QCostValueType.Percentage:
+                case QCostValue.QCostValueType.Percent:
                     // Get the percentage of the cost specified in qcvacalChild.PercentageOf
                     qcvalChild.Percentage = GetPercentage(costStr);
 
@@ -1558,18 +1558,18 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     break;
 
-                case QCostValue.QCostValueType.Cost:
+                case QCostValue.QCostValueType.CostOnly:
                     qcvalChild.CostValue = GetCostOnly(costStr);
                     break;
 
-                case QCostValue.QCostValueType.PercentageBase:
+                case QCostValue.QCostValueType.CostOnlyInvisible:
                     // Only valid as a direct child of the root, where qcvalParent is the root.
                     // SubOrdinateCostsUpTo is passed this row's own name, so where the row sits
                     // decides which rows feed it.
                     qcvalChild.CostValue = qcvalParent.SubOrdinateCostsUpTo(qcvalChild.Name);
                     break;
 
-                case QCostValue.QCostValueType.SubSubRoot:
+                case QCostValue.QCostValueType.QuantityAndCostOnlySubComponent:
                     // Quantity and cost are zeroed first, so an absent subcomponent leaves zero
                     // rather than the previous pass's values.
                     qcvalChild.Quantity = 0;
@@ -2875,7 +2875,7 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         DataItem dataItem = DataItem.FreightEquipmentImported;
 
-                        if (this.IsCostCentreProcuredInRegion(this._Adapter.Region, CostCentresOnshore.Equipment))
+                        if (this.IsCostCentreProcuredInRegion(this._Adapter.Region, CostCentresOnshore.CostCentreOnshoreEquipment))
                         {
                             dataItem = DataItem.FreightEquipmentLocal;
                         }
@@ -2893,7 +2893,7 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         DataItem dataItem = DataItem.FreightFabYardUk;
 
-                        if (this.IsCostCentreProcuredInRegion(this._Adapter.Region, CostCentresOnshore.Uk))
+                        if (this.IsCostCentreProcuredInRegion(this._Adapter.Region, CostCentresOnshore.CostCentreOnshoreMaterials))
                         {
                             dataItem = DataItem.FreightFabYardNonUk;
                         }

@@ -1669,20 +1669,20 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Only cvtQValue entries carry a quantity and cost. cvtLeaf nodes just group their
             // children.
-            this._qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.cvtLeaf);
+            this._qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 
             // Define LineItem 0
             var childLI = this._qcvalRoot.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.Main],
                 "Process support utilities",
-                QCostValue.QCostValueType.cvtLeaf,
+                QCostValue.QCostValueType.GroupTotal,
                 QUnitCategoryID.MassLarge);
 
             // Sub line items
             tempQCV = childLI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.HeatingMedium],
                 "Heating medium",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1690,7 +1690,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = childLI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.CoolingMedium],
                 "Cooling medium",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1698,7 +1698,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = childLI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.FlareAndVent],
                 "Flare and vent",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1706,7 +1706,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = childLI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.FuelGas],
                 "Fuel gas",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1714,7 +1714,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = childLI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.ChemicalInjectionAndStorage],
                 "Chemical injection and storage",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1722,14 +1722,14 @@ namespace RalnoTo.Questor.Domain.Component
             var child2LI = this._qcvalRoot.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.Utilities],
                 "General utilities",
-                QCostValue.QCostValueType.cvtLeaf,
+                QCostValue.QCostValueType.GroupTotal,
                 QUnitCategoryID.MassLarge);
 
             // Sub line items
             tempQCV = child2LI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.ClosedDrains],
                 "Closed drains",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1737,7 +1737,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = child2LI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.OpenDrains],
                 "Open drains",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1745,7 +1745,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = child2LI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.DieselStorage],
                 "Diesel storage",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1753,7 +1753,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = child2LI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.InstrumentAndPlantAir],
                 "Instrument and plant air",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1761,7 +1761,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = child2LI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.InertGas],
                 "Inert gas",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1769,7 +1769,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = child2LI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.PlantWater],
                 "Plant water",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1777,7 +1777,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = child2LI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.Firefighting],
                 "Firefighting",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1785,7 +1785,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempQCV = child2LI.AddLineItem(
                 this._lineItems[(int)LngLiqOnULineItems.Other],
                 "Other",
-                QCostValue.QCostValueType.cvtQValue,
+                QCostValue.QCostValueType.UnitRateQuantity,
                 QUnitCategoryID.MassLarge);
             tempQCV.RoundToDP = 1;
             this.CostValueIndexedListAdd(tempQCV);
@@ -1960,7 +1960,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (qcvalChild.Type)
             {
-                case QCostValue.QCostValueType.cvtLeaf:
+                case QCostValue.QCostValueType.GroupTotal:
                     {
                         foreach (QCostValue qcvalGrandChild in qcvalChild.LineItems.Values)
                         {
@@ -1970,7 +1970,7 @@ namespace RalnoTo.Questor.Domain.Component
                         break;
                     }
 
-                case QCostValue.QCostValueType.cvtQValue:
+                case QCostValue.QCostValueType.UnitRateQuantity:
                     {
                         qval = this.GetQuantity(valName);
                         // The quantity is rounded to QuantityDP (1) in the line item's own unit,

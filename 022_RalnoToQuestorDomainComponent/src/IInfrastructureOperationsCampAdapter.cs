@@ -10,5 +10,8 @@ namespace RalnoTo.Questor.Domain.Component
     public interface IInfrastructureOperationsCampAdapter : ICompAdapter
     {
         bool ConstructionCampPresent { get; }
+        int MenPF { get; }
+        int MenRTF { get; }
+        int MenTF { get; }
     }
 }

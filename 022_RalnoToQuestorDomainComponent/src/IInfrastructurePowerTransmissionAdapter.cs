@@ -10,6 +10,10 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IInfrastructurePowerTransmissionAdapter : ICompAdapter
     {
-
+        QValue DistancePFToTF { get; }
+        QValue LinesPF { get; }
+        QValue LinesTF { get; }
+        QValue PowerLinesRTF { get; }
+        bool PowerRequired { get; }
     }
 }

@@ -9,6 +9,8 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IInfrastructureRailAdapter : ICompAdapter
     {
-
+        TerrainType InfrastructureTerrain { get; }
+        QValue RailDistanceToRTF { get; }
+        bool RailExportRequired { get; }
     }
 }

@@ -8,6 +8,10 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IDrillingPerWellOnshoreAdapter : ICompAdapter
     {
-
+        double BuildLength_m { get; }
+        double BuildRate_deg_per_30m { get; }
+        string ExplorationAppraisalReportString { get; }
+        double GetDrillingCurveFactor(double depth_m, DrillingOnshoreCurveType curveType);
+        double GetLearningCurveFactor(int wellCount, DrillingOnshoreCurveType curveType);
     }
 }

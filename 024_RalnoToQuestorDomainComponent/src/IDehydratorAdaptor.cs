@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
         QStream InputStream { get; }
         QStream InputWater { get; }
-        Dehydrator ChildComponent { get; }
+        Dehydrator ChildComponent { set; }
         bool IsDesaltElectrostaticRequired { get; }
         bool IsOilCase { get; }
     }

@@ -9,6 +9,6 @@ namespace RalnoTo.Questor.Domain.Component
     public interface IReboiledStabiliserAdapter : ICompAdapter
     {
         QStream InputStream { get; }
-        ReboiledStabiliser ChildComponent { get; }
+        ReboiledStabiliser ChildComponent { set; }
     }
 }

@@ -155,7 +155,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue inletP = this._qPropTE.CreateProperty("InletPressure", QValueType.Real, QUnitCategoryID.Pressure);
             inletP.DisplayName = "Inlet pressure";
             StaticRangeQValueValidator statRange = new StaticRangeQValueValidator(QPressureUnits.atm);
-            statRange.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.LessThan, 1, "Must be atmospheric pressure (#limit#) or greater");
+            statRange.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Inclusive, 1, "Must be atmospheric pressure (#limit#) or greater");
             inletP.Validator = statRange;
 
             this._qPropTE.CreateProperty("InletTemperature", QValueType.Real, QUnitCategoryID.Temperature).DisplayName = "Inlet temperature";

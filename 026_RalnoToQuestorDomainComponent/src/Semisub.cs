@@ -365,47 +365,47 @@ namespace RalnoTo.Questor.Domain.Component
 
             QCostValue equipmentHeader = _qcvalRoot.AddLineItem("Equipment",
                                                          "Equipment",
-                                                         QCostValue.QCostValueType.CostHeading);
+                                                         QCostValue.QCostValueType.GroupTotal);
             // Vessel purchase is cost-only. It is non-zero only for conversions, looked up by
             // generation.
             equipmentHeader.AddLineItem(CostValue.EquipVesselPurchase, "Vessel purchase", QCostValue.QCostValueType.CostOnly );
-            equipmentHeader.AddLineItem(CostValue.EquipAnchors, "Anchors", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            equipmentHeader.AddLineItem(CostValue.EquipAnchors, "Anchors", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 
             QCostValue materials = _qcvalRoot.AddLineItem(CostValue.Materials,
                                                          "Materials",
-                                                         QCostValue.QCostValueType.CostHeading);
-            QCostValue materialSubTotal = materials.AddLineItem(CostValue.MaterialsSubTotal, "Sub Total", QCostValue.QCostValueType.CostHeading);
-            materialSubTotal.AddLineItem(CostValue.MatStructure, "Hull structure", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+                                                         QCostValue.QCostValueType.GroupTotal);
+            QCostValue materialSubTotal = materials.AddLineItem(CostValue.MaterialsSubTotal, "Sub Total", QCostValue.QCostValueType.GroupTotal);
+            materialSubTotal.AddLineItem(CostValue.MatStructure, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             // Mooring upgrade is a cost-only line with no quantity or unit rate. Its cost comes
             // straight from CalculateCostOnlyMaterialMooringUpgrade.
             materialSubTotal.AddLineItem(CostValue.MatMooringUpgrade, "Mooring upgrade", QCostValue.QCostValueType.CostOnly);
             // Chain and other mooring lines are costed per length, while termination is a plain
             // count.
-            materialSubTotal.AddLineItem(CostValue.MatMooringChain, "Mooring chains", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.LengthMedium);
-            materialSubTotal.AddLineItem(CostValue.MatMooringOther, "Mooring other", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.LengthMedium);
-            materialSubTotal.AddLineItem(CostValue.MatMooringTermination, "Mooring termination", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatMooringChain, "Mooring chains", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
+            materialSubTotal.AddLineItem(CostValue.MatMooringOther, "Mooring other", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
+            materialSubTotal.AddLineItem(CostValue.MatMooringTermination, "Mooring termination", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             
             var freight = materials.AddLineItem(CostValue.MaterialsFreight,
                                                          "Freight",
-                                                         QCostValue.QCostValueType.CostPercentage);
+                                                         QCostValue.QCostValueType.Percent);
             // Freight is a percentage of the materials subtotal heading, so it is added beside
             // that subtotal and not to it.
             freight.PercentageOf = CostValue.MaterialsSubTotal;
 
-            QCostValue fabrication = _qcvalRoot.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.CostHeading);
+            QCostValue fabrication = _qcvalRoot.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
             
-            fabrication.AddLineItem(CostValue.FabStructure, "Hull structure", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabStripOut, "Strip out", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
-            var buoyancy = fabrication.AddLineItem(CostValue.FabBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabStructure, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabStripOut, "Strip out", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            var buoyancy = fabrication.AddLineItem(CostValue.FabBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             // Buoyancy aid is flagged as the last fabrication line in the sub-sheets. The
             // cost-only mooring upgrade added after it is not flagged.
             buoyancy.LastSubSheetCostItem = true;
@@ -413,46 +413,46 @@ namespace RalnoTo.Questor.Domain.Component
             
             QCostValue installation = _qcvalRoot.AddLineItem("Installation",
                                                          "Installation",
-                                                         QCostValue.QCostValueType.CostHeading);
-            installation.AddLineItem(CostValue.InstTransportFromFabWithoutMobDemob, "Transport from fabrication yard", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
-            installation.AddLineItem(CostValue.InstTransportFromFabMobDemob, "Transport from fabrication yard mob / demob", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
-            installation.AddLineItem(CostValue.InstMSVWorkDays, "Multipurpose support vessel", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
-            installation.AddLineItem(CostValue.InstMSVMobDemobDays, "Multipurpose support vessel mob / demob", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
-            installation.AddLineItem(CostValue.InstLargeAhtsWorkDays, "Large AHTS vessel", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
-            installation.AddLineItem(CostValue.InstLargeAhtsMobDemobDays, "Large AHTS vessel mob / demob", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
+                                                         QCostValue.QCostValueType.GroupTotal);
+            installation.AddLineItem(CostValue.InstTransportFromFabWithoutMobDemob, "Transport from fabrication yard", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstTransportFromFabMobDemob, "Transport from fabrication yard mob / demob", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstMSVWorkDays, "Multipurpose support vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstMSVMobDemobDays, "Multipurpose support vessel mob / demob", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstLargeAhtsWorkDays, "Large AHTS vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            installation.AddLineItem(CostValue.InstLargeAhtsMobDemobDays, "Large AHTS vessel mob / demob", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
 
             var huc = _qcvalRoot.AddLineItem(CostValue.HUC,
                                                          "Hook-up and commissioning",
-                                                         QCostValue.QCostValueType.CostHeading);
-            huc.AddLineItem(CostValue.HUCSeaTrl, "Sea trials and marine commissioning", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
+                                                         QCostValue.QCostValueType.GroupTotal);
+            huc.AddLineItem(CostValue.HUCSeaTrl, "Sea trials and marine commissioning", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
 
             QCostValue designProjMgmt = _qcvalRoot.AddLineItem(CostValue.DesignProjMgt,
                                                          "Design & Project management",
-                                                         QCostValue.QCostValueType.CostHeading);
+                                                         QCostValue.QCostValueType.GroupTotal);
 
-            designProjMgmt.AddLineItem(CostValue.Design, "Design", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
-            designProjMgmt.AddLineItem(CostValue.ProjectManagement, "Project management", QCostValue.QCostValueType.CostComponent, QUnitCategoryID.DurationDays);
+            designProjMgmt.AddLineItem(CostValue.Design, "Design", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            designProjMgmt.AddLineItem(CostValue.ProjectManagement, "Project management", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
 
-            _qcvalRoot.AddLineItem(CostValue.SubTotalMinusContingCert, "", QCostValue.QCostValueType.SubTotal);
+            _qcvalRoot.AddLineItem(CostValue.SubTotalMinusContingCert, "", QCostValue.QCostValueType.CostOnlyInvisible);
             
             var insCert = _qcvalRoot.AddLineItem(CostValue.InsuranceAndCertification,
                                                 "Insurance & Certification",
-                                                QCostValue.QCostValueType.CostHeading);
+                                                QCostValue.QCostValueType.GroupTotal);
             
             // Certification and insurance are both percentages of SubTotalMinusContingCert.
-            insCert.AddLineItem(CostValue.Certification, "Certification", QCostValue.QCostValueType.CostPercentage).PercentageOf =
+            insCert.AddLineItem(CostValue.Certification, "Certification", QCostValue.QCostValueType.Percent).PercentageOf =
                 CostValue.SubTotalMinusContingCert;
-            insCert.AddLineItem(CostValue.Insurance, "Insurance", QCostValue.QCostValueType.CostPercentage).PercentageOf =
+            insCert.AddLineItem(CostValue.Insurance, "Insurance", QCostValue.QCostValueType.Percent).PercentageOf =
                 CostValue.SubTotalMinusContingCert;
 
-            _qcvalRoot.AddLineItem(CostValue.SubTotalMinusConting, "", QCostValue.QCostValueType.SubTotal);
+            _qcvalRoot.AddLineItem(CostValue.SubTotalMinusConting, "", QCostValue.QCostValueType.CostOnlyInvisible);
             
             var contingTot = _qcvalRoot.AddLineItem(CostValue.ContingencyTotal,
                                                          "Contingency",
-                                                         QCostValue.QCostValueType.CostHeading);
+                                                         QCostValue.QCostValueType.GroupTotal);
             // Contingency is a percentage of SubTotalMinusConting, not of the earlier subtotal
             // used by certification and insurance.
-            contingTot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.CostPercentage).PercentageOf = 
+            contingTot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent).PercentageOf = 
                 CostValue.SubTotalMinusConting;
 
             _costValueHandler.SetComponent(this);

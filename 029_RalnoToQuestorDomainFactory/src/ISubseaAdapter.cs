@@ -11,6 +11,8 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface ISubseaAdapter : ICompAdapter
     {
-
+        double Co2Content_pct { get; }
+        IFluidTemperatureAdapter FluidTemperatureInfo { get; }
+        double H2sContent_pct { get; }
     }
 }

@@ -305,7 +305,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     }
                     // The design pressure comes from the highest reservoir pressure found, not
                     // from the field-level design wellhead pressure.
-                    mpfmDesignPressure_barg = DesignPressure.CalculateProductionDesignPressure_barg(reservoirPressure_bara);
+                    mpfmDesignPressure_barg = QuestorShared.DesignPressure.CalculateProductionDesignPressure_barg(reservoirPressure_bara);
 
                     return mpfmDesignPressure_barg;
 

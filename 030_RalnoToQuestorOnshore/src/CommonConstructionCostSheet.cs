@@ -55,39 +55,39 @@ namespace RalnoTo.Questor.Onshore
 		{
 			// The construction title is an array line added to the caller's root; every line below
 			// hangs from it rather than from root, and it is what gets returned.
-			var constructionTitle = root.AddLineItem(constructionTitleId, "Construction", QCostValue.QCostValueType.array);
+			var constructionTitle = root.AddLineItem(constructionTitleId, "Construction", QCostValue.QCostValueType.GroupTotal);
 
 			// Site preparation is added before the Civils heading and carries no indent, so it
 			// stays a sibling of the heading rather than a civils row.
 			var sitePrep = constructionTitle.AddLineItem(sitePrepId,
-				sitePrepDescription, QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
+				sitePrepDescription, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 			sitePrep.RoundToDP = sitePrepDp;
 
 			// The Civils heading is a section with no unit or rounding; its return value is not
 			// kept because nothing is set on it.
 			constructionTitle.AddLineItem(civilsTitleId,
-				"Civils", QCostValue.QCostValueType.section);
+				"Civils", QCostValue.QCostValueType.GroupTitle);
 
 			// The four civils lines are added directly under the construction title, not under the
 			// heading; only IndentLevel 1 makes them appear grouped below it, so the add order
 			// decides the display order.
 			var civilsGeneral = constructionTitle.AddLineItem(civilsGeneralId,
-				"General", QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
+				"General", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 			civilsGeneral.IndentLevel = 1;
 			civilsGeneral.RoundToDP = civilsGeneralDp;
 
 			var civilsFoundation = constructionTitle.AddLineItem(civilsFoundationId,
-				"Foundations", QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
+				"Foundations", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 			civilsFoundation.IndentLevel = 1;
 			civilsFoundation.RoundToDP = civilsFoundationDp;
 
 			var civilsRoad = constructionTitle.AddLineItem(civilsRoadId,
-				"Roads", QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
+				"Roads", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 			civilsRoad.IndentLevel = 1;
 			civilsRoad.RoundToDP = civilsRoadDp;
 
 			var civilsBuilding = constructionTitle.AddLineItem(civilsBuildingId,
-				"Buildings", QCostValue.QCostValueType.number, QUnitCategoryID.Dimensionless);
+				"Buildings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 			civilsBuilding.IndentLevel = 1;
 			civilsBuilding.RoundToDP = civilsBuildingDp;
 

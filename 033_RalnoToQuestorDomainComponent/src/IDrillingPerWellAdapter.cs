@@ -7,6 +7,11 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IDrillingPerWellAdapter : ICompAdapter
     {
-
+        double BuildLength_m { get; }
+        double BuildRate_deg_per_30m { get; }
+        string ExplorationAppraisalReportString { get; }
+        double GetDrillingCurveFactor(double depth_m, DrillingCurveType curveType);
+        double GetLearningCurveFactor(int wellCount, DrillingCurveType curveType);
+        bool IsUseElectricSubmersiblePumpsSelected { get; }
     }
 }

@@ -3,7 +3,9 @@ using RalnoTo.Questor.Lng;
 using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.QuestorShared;
 
-namespace RalnoTo.Questor.Domain.Component
+using RalnoTo.Questor.Domain.Component;
+
+namespace RalnoTo.Questor.Lng
 {
     /// <summary>
     /// The values the component reads from its owner; implemented by DefaultLngRegasOnshorePowerAdapter, LngRegasOnshorePowerAdapter.
@@ -26,5 +28,7 @@ namespace RalnoTo.Questor.Domain.Component
         double ControlAndCommsKw { get; }
         double UtilitiesKw { get; }
         bool PowerGenerationType { get; }
+        double AmbientTemperatureDegC { get; }
+        double ElevationMetres { get; }
     }
 }

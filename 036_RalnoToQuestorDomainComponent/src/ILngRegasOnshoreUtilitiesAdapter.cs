@@ -1,6 +1,8 @@
 using RalnoTo.Questor.Lng;
 
-namespace RalnoTo.Questor.Domain.Component
+using RalnoTo.Questor.Domain.Component;
+
+namespace RalnoTo.Questor.Lng
 {
     /// <summary>
     /// The values the component reads from its owner; implemented by DefaultLngRegasOnshoreUtilitiesAdapter, LngRegasOnshoreUtilitiesAdapter.

@@ -8,7 +8,7 @@ using System;
 using System.Text;
 using RalnoTo.Questor.Core.Technical;
 
-namespace RalnoTo.Questor.Domain.Component
+namespace RalnoTo.Questor.Lng
 {
     /// <summary>
     /// The values the component reads from its owner; implemented by DefaultLngCompositionAdapter, DefaultLngProcessingAdapter, DefaultLngProcessingDeethaniserAdapter, DefaultLngProcessingDemethaniserAdapter, DefaultLngProcessingStreamLiquidAdapter, DefaultLngPumpingAdapter, DefaultLngRegasOnshoreCivilsAdapter, DefaultLngRegasOnshoreControlAndCommunicationsAdapter, DefaultLngRegasOnshorePowerAdapter, DefaultLngStorageAdapter, LngProcessingInletStreamAdapter, LngProcessingNitrogenInjectionAdapter, LngRegasOnshoreUtilitiesAdapter, LngRegasOnshoreVapourHandlingAdapter, LngRegasOnshoreVapourisationAdapter.

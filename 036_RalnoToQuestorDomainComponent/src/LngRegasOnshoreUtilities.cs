@@ -1424,58 +1424,58 @@ namespace RalnoTo.Questor.Domain.Component
 
             CostValueIndexedListClear();
 
-            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.SubEntries);
+            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
             
             // The parent line is named Main but is displayed as the process support utilities. It
             // has the SubEntries type, so it carries no quantity of its own.
-            qcvalParent = _qcvalRoot.AddLineItem(_lineItems[0], "Process support utilities", QCostValue.QCostValueType.SubEntries, QUnitCategoryID.MassLarge);
+            qcvalParent = _qcvalRoot.AddLineItem(_lineItems[0], "Process support utilities", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.MassLarge);
             {
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[2], "Heating medium", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[2], "Heating medium", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
                 // Every child line item is a Calculated mass entry rounded to one decimal place
                 // and registered in the indexed cost list, so GetWeightFromCostSheet can find it
                 // by name.
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[3], "Cooling medium", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[3], "Cooling medium", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[4], "Flare and vent", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[4], "Flare and vent", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[5], "Fuel gas", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[5], "Fuel gas", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[6], "Chemical injection and storage", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[6], "Chemical injection and storage", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
             }
 
 
 
-            qcvalParent = _qcvalRoot.AddLineItem(_lineItems[7], "General utilities", QCostValue.QCostValueType.SubEntries, QUnitCategoryID.MassLarge);
+            qcvalParent = _qcvalRoot.AddLineItem(_lineItems[7], "General utilities", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.MassLarge);
             {
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[8], "Closed drains", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[8], "Closed drains", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[9], "Open drains", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[9], "Open drains", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[10], "Diesel storage", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[10], "Diesel storage", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[11], "Instrument and plant air", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[11], "Instrument and plant air", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[12], "Inert gas", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[12], "Inert gas", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[13], "Plant water", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[13], "Plant water", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[14], "Firefighting", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[14], "Firefighting", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
-                qcvalChild = qcvalParent.AddLineItem(_lineItems[15], "Other", QCostValue.QCostValueType.Calculated, QUnitCategoryID.MassLarge);
+                qcvalChild = qcvalParent.AddLineItem(_lineItems[15], "Other", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 qcvalChild.RoundToDP = 1;
                 CostValueIndexedListAdd(qcvalChild);
             }
@@ -1618,13 +1618,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (qcvalChild.Type)
             {
-                case QCostValue.QCostValueType.SubEntries:
+                case QCostValue.QCostValueType.GroupTotal:
                     foreach (QCostValue qcvalGrandchild in qcvalChild.LineItems.Values)
                     {
                         CostLineItem(qcvalGrandchild, ref qcvalChild);
                     }
                     break;
-                case QCostValue.QCostValueType.Calculated:
+                case QCostValue.QCostValueType.UnitRateQuantity:
                     QValue Quantity = GetQuantity(s);
                     // The calculate section (type) assumes that the quantity is te... thus the calc on UnitRate
                     qcvalChild.Quantity = Maths.Round(Quantity.ToDouble(qcvalChild.QuantityUnit.ID), this.QuantityDP);

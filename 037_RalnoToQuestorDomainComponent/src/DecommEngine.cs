@@ -420,49 +420,49 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			QCostValue rootQCostValue = new QCostValue();
 
-			rootQCostValue.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.SummaryItem);
+			rootQCostValue.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 			((IQDecommCostEngine)pipeline).RootCostValue = rootQCostValue;
 
 			// a convenient shortcut
-			QCostValue decommSubTotal = rootQCostValue.AddLineItem("Decommissioning / removal", "Decommissioning / removal", QCostValue.QCostValueType.SummaryItem).AddLineItem("DC_SubTotal", "Sub-total", QCostValue.QCostValueType.SummaryItem);
+			QCostValue decommSubTotal = rootQCostValue.AddLineItem("Decommissioning / removal", "Decommissioning / removal", QCostValue.QCostValueType.GroupTotal).AddLineItem("DC_SubTotal", "Sub-total", QCostValue.QCostValueType.GroupTotal);
 
 			// DC_Flushing is added before DC_TankerSpread on purpose: the tanker quantity reads
 			// the flushing quantity already stored on its line item, so the flushing line has to
 			// be costed first.
-			decommSubTotal.AddLineItem("DC_DSV", string.Empty, QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
-			decommSubTotal.AddLineItem("DC_PiggingPumping", "Pigging and pumping", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
-			decommSubTotal.AddLineItem("DC_Flushing", "Flushing and chemicals", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
-			decommSubTotal.AddLineItem("DC_Jetting", "Jetting", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
-			decommSubTotal.AddLineItem("DC_PipelaySpread", "Pipelay", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
-			decommSubTotal.AddLineItem("DC_TankerSpread", "Tanker", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
-			decommSubTotal.AddLineItem("DC_Surveys", "Surveys", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
-			decommSubTotal.AddLineItem("DC_WasteDisposal", "Waste disposal", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.DurationDays);
-			decommSubTotal.AddLineItem("DC_ShoreApproach", "Shore approach", QCostValue.QCostValueType.FixedPriceItem);
+			decommSubTotal.AddLineItem("DC_DSV", string.Empty, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_PiggingPumping", "Pigging and pumping", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_Flushing", "Flushing and chemicals", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_Jetting", "Jetting", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_PipelaySpread", "Pipelay", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_TankerSpread", "Tanker", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_Surveys", "Surveys", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_WasteDisposal", "Waste disposal", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+			decommSubTotal.AddLineItem("DC_ShoreApproach", "Shore approach", QCostValue.QCostValueType.CostOnly);
 
 
-			QCostValue designProjQCostValue = rootQCostValue.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.SummaryItem);
-			designProjQCostValue.AddLineItem("Design", "Design", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.LengthLong);
-			designProjQCostValue.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.LengthLong);
+			QCostValue designProjQCostValue = rootQCostValue.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.GroupTotal);
+			designProjQCostValue.AddLineItem("Design", "Design", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthLong);
+			designProjQCostValue.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthLong);
 
 
 			// The position of this subtotal matters: it is filled by SubOrdinateCostsUpTo with the
 			// costs of the items added before it, so it covers the decommissioning and design
 			// blocks and excludes everything after.
-			rootQCostValue.AddLineItem("TotalExcludingIcCg", string.Empty, QCostValue.QCostValueType.SubOrdinateTotalCosts);
+			rootQCostValue.AddLineItem("TotalExcludingIcCg", string.Empty, QCostValue.QCostValueType.CostOnlyInvisible);
 
-			QCostValue insQCostValue = rootQCostValue.AddLineItem("InsCert", "Insurance & certification", QCostValue.QCostValueType.SummaryItem);
-			insQCostValue.AddLineItem("IC_Certification", "Certification", QCostValue.QCostValueType.PercentageItemWithReference).PercentageOf = "TotalExcludingIcCg";
-			insQCostValue.AddLineItem("IC_Insurance", "Insurance", QCostValue.QCostValueType.PercentageItemWithReference).PercentageOf = "TotalExcludingIcCg";
+			QCostValue insQCostValue = rootQCostValue.AddLineItem("InsCert", "Insurance & certification", QCostValue.QCostValueType.GroupTotal);
+			insQCostValue.AddLineItem("IC_Certification", "Certification", QCostValue.QCostValueType.Percent).PercentageOf = "TotalExcludingIcCg";
+			insQCostValue.AddLineItem("IC_Insurance", "Insurance", QCostValue.QCostValueType.Percent).PercentageOf = "TotalExcludingIcCg";
 
 
 			// This second subtotal comes after insurance and certification, so the contingency
 			// percentage is taken on a base that already includes them.
-			rootQCostValue.AddLineItem("TotalExcludingCg", string.Empty, QCostValue.QCostValueType.SubOrdinateTotalCosts);
+			rootQCostValue.AddLineItem("TotalExcludingCg", string.Empty, QCostValue.QCostValueType.CostOnlyInvisible);
 
 			// Contingency must stay after TotalExcludingCg; moving it earlier would make its
 			// reference total cost only what comes before it.
-			rootQCostValue.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.SummaryItem).AddLineItem("CG_Contingency", "Contingency", QCostValue.QCostValueType.PercentageItemWithReference).PercentageOf = "TotalExcludingCg";
-			rootQCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.SummaryItem).AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.CalculatedItem, QUnitCategoryID.MassLarge);
+			rootQCostValue.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal).AddLineItem("CG_Contingency", "Contingency", QCostValue.QCostValueType.Percent).PercentageOf = "TotalExcludingCg";
+			rootQCostValue.AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.GroupTotal).AddLineItem("Scrap", "Scrap", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 		}
 
 		internal void CostEngineCalculate()
@@ -499,7 +499,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// Summary items carry no cost of their own here; their children are costed with
 				// the summary item as their parent, which is where a percentage item falls back to
 				// find its reference.
-				case QCostValue.QCostValueType.SummaryItem:
+				case QCostValue.QCostValueType.GroupTotal:
 					{
 						foreach (QCostValue qcval in qcvalChild.LineItems.Values)
 						{
@@ -507,7 +507,7 @@ namespace RalnoTo.Questor.Domain.Component
 						}
 						break;
 					}
-				case QCostValue.QCostValueType.CalculatedItem:
+				case QCostValue.QCostValueType.UnitRateQuantity:
 					{
 						qcvalChild.Quantity = GetQuantity(Name, qcvalChild.QuantityUnit.ID);
 						qcvalChild.UnitRate = GetUnitRate(Name, qcvalChild.QuantityUnit.ID);
@@ -516,7 +516,7 @@ namespace RalnoTo.Questor.Domain.Component
 						qcvalChild.CostValue = qcvalChild.Quantity * qcvalChild.UnitRate;
 						break;
 					}
-				case QCostValue.QCostValueType.PercentageItemWithReference:
+				case QCostValue.QCostValueType.Percent:
 					{
 						// get percentage
 						qcvalChild.Percentage = GetPercentage(Name);
@@ -547,19 +547,19 @@ namespace RalnoTo.Questor.Domain.Component
 						}
 						break;
 					}
-				case QCostValue.QCostValueType.FixedPriceItem:
+				case QCostValue.QCostValueType.CostOnly:
 					{
 						qcvalChild.CostValue = GetCostOnly(Name);
 						break;
 					}
-				case QCostValue.QCostValueType.SubOrdinateTotalCosts:
+				case QCostValue.QCostValueType.CostOnlyInvisible:
 					{
 						// The subordinate total is worked out from the siblings under the same
 						// parent, so it has to come after every item it is meant to include.
 						qcvalChild.CostValue = qcvalParent.SubOrdinateCostsUpTo(qcvalChild.Name);
 						break;
 					}
-				case QCostValue.QCostValueType.ReferenceItem:
+				case QCostValue.QCostValueType.CostEngine:
 					{
 							break;
 					}

@@ -2,7 +2,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Common.ExtensionMethods;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.QuestorShared.Soil;
+using static RalnoTo.Questor.QuestorShared.Soil;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -1,5 +1,5 @@
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.QuestorShared.Soil;
+using static RalnoTo.Questor.QuestorShared.Soil;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// for the class.
     /// </summary>
     [System.Runtime.InteropServices.Guid("E054AEF6-3B6D-4FCF-93CB-C81F31DAEC57")]
-    public class Pipeline : QFieldDevComponent, IQTechnicalEngine, IQCostEngine,
+    public partial class Pipeline : QFieldDevComponent, IQTechnicalEngine, IQCostEngine,
         IComponentPipeline, IScheduleComponent, ILicensedComponent, IVersionCompatibilityMissingQValue,
         IQDecommTechnicalEngine, IQDecommCostEngine, IQDecommDefaultCostEngine, IRecalculable, IContainerComponent,
         IComponentMetricsSectionProvider, ISubComponentCostSheetHost

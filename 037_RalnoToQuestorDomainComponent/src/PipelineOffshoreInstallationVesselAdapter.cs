@@ -1,6 +1,6 @@
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.QuestorShared.InsulationHandler;
-using RalnoTo.Questor.QuestorShared.Soil;
+using static RalnoTo.Questor.QuestorShared.Soil;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 
 namespace RalnoTo.Questor.Domain.Component

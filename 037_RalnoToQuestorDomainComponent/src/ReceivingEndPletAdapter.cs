@@ -4,7 +4,7 @@ namespace RalnoTo.Questor.Domain.Component
     using RalnoTo.Questor.Domain.Component.PipeSize;
     using RalnoTo.Questor.Offshore;
     using RalnoTo.Questor.Offshore.Plet;
-    using RalnoTo.Questor.QuestorShared.Soil;
+    using static RalnoTo.Questor.QuestorShared.Soil;
 
     /// <summary>
     /// Reads the receiving-end values from the pipeline's property set on each access and fixes the

@@ -10,10 +10,8 @@ using System.Text;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Reporting;
-using RalnoTo.Questor.CommonDataDefs;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.CoreUI;
-using DataAccess;
 
 namespace RalnoTo.Questor.UserTools.DatabaseEditor
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 
-using RalnoTo.Questor.CommonDataDefs;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.QuestorShared;

@@ -6,7 +6,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using System.Collections;
 
-using RalnoTo.Questor.CommonDataDefs;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.QuestorShared;

@@ -937,7 +937,7 @@ namespace RalnoTo.Questor.Domain.Component
                 StaticRangeQValueValidator qvalueValidator = new StaticRangeQValueValidator(qUnitID);
                 string lowerMinValueErrMsg = "The " + DisplayName + " should be #limit# or larger";
                 qvalueValidator.AddLimit(
-                    StaticRangeQValueValidator.LimitType.Min,
+                    StaticRangeQValueValidator.LimitType.Minimum,
                     QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     minOfRange,
@@ -947,7 +947,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     string maxValueErrMsg = "The " + DisplayName + " should be #limit# or less.";
                     qvalueValidator.AddLimit(
-                        StaticRangeQValueValidator.LimitType.Max,
+                        StaticRangeQValueValidator.LimitType.Maximum,
                         QValueStatusLevel.Critical,
                         StaticRangeQValueValidator.ComparisonType.Inclusive,
                         maxOfRange.Value,
@@ -998,7 +998,7 @@ namespace RalnoTo.Questor.Domain.Component
                     minErrMessage = "The " + totalName + " should be larger than #limit#. Each " + DisplayName + " should be larger than " + minValue + ".";
                 }
                 qManageValid.AddLimit(
-                    StaticRangeQValueValidator.LimitType.Min,
+                    StaticRangeQValueValidator.LimitType.Minimum,
                     QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     minDefaultAllTrains,
@@ -1006,7 +1006,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 maxErrMessage = "The " + totalName + " should be less than #limit#. Each " + DisplayName + " should be less than " + maxValue + ".";
                 qManageValid.AddLimit(
-                    StaticRangeQValueValidator.LimitType.Max,
+                    StaticRangeQValueValidator.LimitType.Maximum,
                     QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     maxDefaultAllTrains,
@@ -1067,7 +1067,7 @@ namespace RalnoTo.Questor.Domain.Component
                         + totalNameWithCapital + " per train should be larger than " + minValue + ".";
                 }
                 qManageValid.AddLimit(
-                    StaticRangeQValueValidator.LimitType.Min,
+                    StaticRangeQValueValidator.LimitType.Minimum,
                     QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     minDefaultAllTrains,
@@ -1076,7 +1076,7 @@ namespace RalnoTo.Questor.Domain.Component
                 string maxErrMessage = "The " + DisplayName + " should be less than #limit#. "
                     + totalNameWithCapital + " per train should not exceed " + maxValue + ".";
                 qManageValid.AddLimit(
-                    StaticRangeQValueValidator.LimitType.Max,
+                    StaticRangeQValueValidator.LimitType.Maximum,
                     QValueStatusLevel.Critical,
                     StaticRangeQValueValidator.ComparisonType.Inclusive,
                     maxDefaultAllTrains,

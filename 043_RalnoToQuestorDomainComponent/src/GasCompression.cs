@@ -21,7 +21,7 @@ namespace RalnoTo.Questor.Domain.Component
 	{
 		#region Fields
 
-		private QUnitID _GasFlowCalculationUnit = CoreUnitID.CubicMetresPerDayAtStandardConditions;
+		private QUnitID _GasFlowCalculationUnit = QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day;
 
 		/// <summary>
 		/// GasCompSubBridge: Gas compression subbridge
@@ -159,7 +159,7 @@ namespace RalnoTo.Questor.Domain.Component
 			props.CreateProperty( PropertyName.Pipeline_GasMW, QValueType.Real, CoreUnitCategoryID.Dimensionless).Assign( 
 				this.Adapter.GasMW );
 			props.CreateProperty( Common.API, QValueType.Real, CoreUnitCategoryID.LiquidDensity).
-				Parse( 0, CoreUnitID.APIGravity );
+				Parse( 0, QUnitID.Liquid_density_Degrees_API );
 			props.CreateProperty( Common.BuckleArrestors, QValueType.Boolean, CoreUnitCategoryID.Dimensionless).
 				Parse( false );
 
@@ -186,7 +186,7 @@ namespace RalnoTo.Questor.Domain.Component
 			props.CreateProperty( Common.FlowType, quxQValueEnumOption ).Parse( (Int32)FlowType.Gas );
 			props.CreateProperty(Common.GasFlow, QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
 			props.CreateProperty( Common.WaterDepth, QValueType.Real, CoreUnitCategoryID.Length).
-				Parse( 0.0, CoreUnitID.Metres );
+				Parse( 0.0, QUnitID.Length_Metres );
 			props.CreateProperty( Common.StandardOD, QValueType.Real,
 				CoreUnitCategoryID.Length );
 			props.CreateProperty( Common.PLIDinMetres, QValueType.Real,
@@ -228,63 +228,63 @@ namespace RalnoTo.Questor.Domain.Component
 			props["IsOffshore"].Parse(isOffshore);
 			props["IsLNGPlant"].Parse(isLNGPlant);
 
-			props["FlashGasDriverRating"].Parse(0, CoreUnitID.Kilowatt);
-			props["ExportGasDriverRating"].Parse(0, CoreUnitID.Kilowatt);
-			props["GasLiftDriverRating"].Parse(0, CoreUnitID.Kilowatt);
-			props["GasInjectionDriverRating"].Parse(0, CoreUnitID.Kilowatt);
+			props["FlashGasDriverRating"].Parse(0, QUnitID.Mechanical_power_Kilowatts);
+			props["ExportGasDriverRating"].Parse(0, QUnitID.Mechanical_power_Kilowatts);
+			props["GasLiftDriverRating"].Parse(0, QUnitID.Mechanical_power_Kilowatts);
+			props["GasInjectionDriverRating"].Parse(0, QUnitID.Mechanical_power_Kilowatts);
 
-			props["ElectricPower"].Parse(0, CoreUnitID.Kilowatt);
-			props["TurbineWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["ScrubbersWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["ElectricWeight"].Parse( 0, CoreUnitID.Tonnes );
+			props["ElectricPower"].Parse(0, QUnitID.Mechanical_power_Kilowatts);
+			props["TurbineWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["ScrubbersWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["ElectricWeight"].Parse( 0, QUnitID.Mass_Tonnes );
 			props["CoolerRequired"].Parse( true );
-			props["CoolersWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["CoolersACHEWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["CoolersElectricalLoad"].Parse( 0, CoreUnitID.Kilowatt );
-			props["CoolersFoundationArea"].Parse( 0, CoreUnitID.SquareMetres );
-			props["TurbineWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["LiftInjScrubbersWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["LiftInjElectricWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["LiftInjCoolersWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["LiftInjCoolersACHEWeight"].Parse( 0, CoreUnitID.Tonnes );
+			props["CoolersWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["CoolersACHEWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["CoolersElectricalLoad"].Parse( 0, QUnitID.Mechanical_power_Kilowatts );
+			props["CoolersFoundationArea"].Parse( 0, QUnitID.Area_Square_metre );
+			props["TurbineWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["LiftInjScrubbersWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["LiftInjElectricWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["LiftInjCoolersWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["LiftInjCoolersACHEWeight"].Parse( 0, QUnitID.Mass_Tonnes );
 
-			props["LiftInjTurbineRate"].Parse( 0, CoreUnitID.Tonnes );
-			props["ExpFlashTurbineRate"].Parse( 0, CoreUnitID.Tonnes );
-			props["DeratingFactor"].Parse( 0, CoreUnitID.None );
-			props["FlashPower"].Parse( 0, CoreUnitID.Kilowatt );
-			props["ExportPower"].Parse( 0, CoreUnitID.Kilowatt );
-			props["Elevation"].Parse( 0, CoreUnitID.Metres);
-			props["AftercoolerHeatDuty"].Parse( 0, CoreUnitID.KiloWattHour );
-			props["AftercoolerElectricalLoad"].Parse( 0, CoreUnitID.Kilowatt );
-			props["InjectionLiftPower"].Parse( 0, CoreUnitID.Kilowatt );
+			props["LiftInjTurbineRate"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["ExpFlashTurbineRate"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["DeratingFactor"].Parse( 0, QUnitID.Dimensionless_Dimensionless );
+			props["FlashPower"].Parse( 0, QUnitID.Mechanical_power_Kilowatts );
+			props["ExportPower"].Parse( 0, QUnitID.Mechanical_power_Kilowatts );
+			props["Elevation"].Parse( 0, QUnitID.Length_Metres);
+			props["AftercoolerHeatDuty"].Parse( 0, QUnitID.Heat_duty_Kilowatts );
+			props["AftercoolerElectricalLoad"].Parse( 0, QUnitID.Mechanical_power_Kilowatts );
+			props["InjectionLiftPower"].Parse( 0, QUnitID.Mechanical_power_Kilowatts );
 			// The derating temperature starts at 30 °C. Calculate overwrites it with the ambient
 			// temperature.
-			props["DeratingFactorTemp"].Parse( 30, CoreUnitID.Celsius );
+			props["DeratingFactorTemp"].Parse( 30, QUnitID.Temperature_Degrees_Centigrade );
 			props["FlashRequired"].Parse( true );
 			props["ExportRequired"].Parse( true );
 			props["InjectionRequired"].Parse( true );
 			props["LiftRequired"].Parse( true );
-			props["FlashWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["InjectionWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["LiftWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["ExportWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["TotalWeight"].Parse( 0, CoreUnitID.Tonnes );
-			props["Area"].Parse( 0, CoreUnitID.SquareMetres );
+			props["FlashWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["InjectionWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["LiftWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["ExportWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["TotalWeight"].Parse( 0, QUnitID.Mass_Tonnes );
+			props["Area"].Parse( 0, QUnitID.Area_Square_metre );
 			// Add a validator to the DeratingFactor.
-			StaticRangeQValueValidator validator = new StaticRangeQValueValidator(CoreUnitID.None);
-			validator.AddLimit( StaticRangeQValueValidator.LimitType.LowerLimit,
+			StaticRangeQValueValidator validator = new StaticRangeQValueValidator(QUnitID.Dimensionless_Dimensionless);
+			validator.AddLimit( StaticRangeQValueValidator.LimitType.Minimum,
 				QValueStatusLevel.Warning,
-				StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqual,
+				StaticRangeQValueValidator.ComparisonType.Inclusive,
 				0.5,
 				"The derating factor should be larger than #limit#" );
-			validator.AddLimit( StaticRangeQValueValidator.LimitType.LowerLimit,
+			validator.AddLimit( StaticRangeQValueValidator.LimitType.Minimum,
 				QValueStatusLevel.Critical,
-				StaticRangeQValueValidator.ComparisonType.GreaterThan,
+				StaticRangeQValueValidator.ComparisonType.Exclusive,
 				0.0,
 				"The derating factor must be larger than #limit#" );
-			validator.AddLimit( StaticRangeQValueValidator.LimitType.UpperLimit,
+			validator.AddLimit( StaticRangeQValueValidator.LimitType.Maximum,
 				QValueStatusLevel.Warning,
-				StaticRangeQValueValidator.ComparisonType.LessThanOrEqual,
+				StaticRangeQValueValidator.ComparisonType.Inclusive,
 				1.3,
 				"The derating factor should be less than #limit#" );
 			props[ "DeratingFactor" ].Validator = validator;
@@ -323,7 +323,7 @@ namespace RalnoTo.Questor.Domain.Component
 				if ( Adapter.ExportGasPipeline == null && !Adapter.SuppressNoExportGasPipelineWarning )
 				{
 					QMessageEventArgs args = new QMessageEventArgs(
-						QMessageType.GeneralWarning,
+						QMessageType.Warning,
 						"Export gas is selected but there is no gas export pipeline." );
 					base.RaiseMessage( args );
 				}
@@ -515,7 +515,7 @@ namespace RalnoTo.Questor.Domain.Component
 			double stage2 = subBridge.Stg2Q.ToDouble(_GasFlowCalculationUnit);
 			double stage3 = subBridge.Stg3Q.ToDouble(_GasFlowCalculationUnit);
 			// Flash compression is needed only when an export method is set and stage 2 plus stage
-			// 3 flow exceeds 0.01 in standard cubic metres per day. The small threshold stops
+			// 3 flow exceeds 0.01 in thousand standard cubic metres per day. The small threshold stops
 			// rounding noise from creating a flash system.
 			bool rv = (subBridge.Gas_export_method.ToInt() != (int)Costing.ExportGasCompressionMethod.None && (stage2 + stage3 > 0.01));
 			// The result is written to the property and read back, and the read-back value is what
@@ -595,11 +595,11 @@ namespace RalnoTo.Questor.Domain.Component
                     // length above zero overrides either of them.
                     if (IsParentComponentOffshore)
                     {
-                        length = Adapter.PrimaryDistanceToDP.ToDouble(CoreUnitID.Kilometres);
+                        length = Adapter.PrimaryDistanceToDP.ToDouble(QUnitID.Length_Kilometres);
                     }
                     else
                     {
-                        length = Adapter.DistanceToGasExport.ToDouble(CoreUnitID.Kilometres);
+                        length = Adapter.DistanceToGasExport.ToDouble(QUnitID.Length_Kilometres);
                     }
                     material = (int)Material.CarbonSteel;
 
@@ -620,32 +620,32 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
             }
 			gasPipeline.GasFlowrate.Assign( this.Adapter.Gas_pipeline_capacity );
-			gasPipeline.Length.Parse( length, CoreUnitID.Kilometres );
+			gasPipeline.Length.Parse( length, QUnitID.Length_Kilometres );
 			gasPipeline.Material.Parse( material );
 			// The offshore pipeline temperature is fixed at 4 °C. The onshore temperature is the
 			// line drop temperature from the onshore database.
 			if (IsParentComponentOffshore)
 			{
 				double temp = 4.0;
-				gasPipeline.Temperature.Parse( temp, CoreUnitID.Celsius);
+				gasPipeline.Temperature.Parse( temp, QUnitID.Temperature_Degrees_Centigrade);
 			}
 			else
 			{
-				double temp = TechnicalOnshoreDatabase.GetItem( Costing.LineDropTemperature, CoreUnitID.Celsius );
-				gasPipeline.Temperature.Parse( temp, CoreUnitID.Celsius );
+				double temp = TechnicalOnshoreDatabase.GetItem( Costing.LineDropTemperature, QUnitID.Temperature_Degrees_Centigrade );
+				gasPipeline.Temperature.Parse( temp, QUnitID.Temperature_Degrees_Centigrade );
 			}
 
 			// A zero length skips sizing. Save still runs, so the length, material, temperature
 			// and flow are written back to the component even when no sizing takes place.
-			if ( gasPipeline.Length.ToDouble( CoreUnitID.Kilometres )  > 0.0 )
+			if ( gasPipeline.Length.ToDouble( QUnitID.Length_Kilometres )  > 0.0 )
 			{
                 // The outlet pressure is locked for sizing, so the pipeline is sized to deliver at
                 // the outlet pressure. Only offshore also sets the inlet pressure.
                 gasPipeline.LockedPressure.Parse( (Int32) PipelineSizing.LockedPressure.DownstreamPressureBara );
-				gasPipeline.PressureOut.Parse( DefaultOutletPressure_bara, CoreUnitID.BaraPressure );
+				gasPipeline.PressureOut.Parse( DefaultOutletPressure_bara, QUnitID.Pressure_Bars_absolute );
 				if ( IsParentComponentOffshore )
 				{
-					gasPipeline.PressureIn.Parse( DefaultInletPressure_bara, CoreUnitID.BaraPressure );
+					gasPipeline.PressureIn.Parse( DefaultInletPressure_bara, QUnitID.Pressure_Bars_absolute );
 				}
 				gasPipeline.Calculate();
 			}
@@ -658,7 +658,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// <returns>The pressure in bara.</returns>
 		private double CalculateLoadingPressure_bar()
 		{
-			double outletPressure = Adapter.dPipeline_output_pressure.ToDouble(CoreUnitID.BaraPressure);
+			double outletPressure = Adapter.dPipeline_output_pressure.ToDouble(QUnitID.Pressure_Bars_absolute);
 			return outletPressure;
 		}
 		#endregion Private methods
@@ -693,7 +693,7 @@ namespace RalnoTo.Questor.Domain.Component
 			_qPropTE["DeratingFactorTemp"].Assign( subBridge.AmbiantTemperature );
 			if ( _qPropTE["IsOffshore"].ToBoolean() )
 			{
-				_qPropTE["Elevation"].Parse( 0.0, CoreUnitID.Metres);
+				_qPropTE["Elevation"].Parse( 0.0, QUnitID.Length_Metres);
 			}
 			else
 			{
@@ -760,23 +760,23 @@ namespace RalnoTo.Questor.Domain.Component
 				// and ElectricWeight family of totals, while lift and injection feed the LiftInj
 				// totals. Each system's total is its scrubbers plus coolers plus fin fan coolers
 				// plus compressor.
-				scrubberTotal += flashGasProperties["ScrubbersWeight"].ToDouble(CoreUnitID.Tonnes);
-				expFlGTotalWeight += flashGasProperties["ScrubbersWeight"].ToDouble(CoreUnitID.Tonnes);
-				coolerTotal += flashGasProperties["CoolersWeight"].ToDouble(CoreUnitID.Tonnes);
-				acheTotal += flashGasProperties["CoolersACHEWeight"].ToDouble(CoreUnitID.Tonnes);
+				scrubberTotal += flashGasProperties["ScrubbersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				expFlGTotalWeight += flashGasProperties["ScrubbersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				coolerTotal += flashGasProperties["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				acheTotal += flashGasProperties["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
 				// Add flash gas compression.
-				expFlGTotalWeight += flashGasProperties["CoolersWeight"].ToDouble(CoreUnitID.Tonnes);
-				expFlGTotalWeight += flashGasProperties["CoolersACHEWeight"].ToDouble(CoreUnitID.Tonnes);
-				expFlGTotalWeight += flashGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+				expFlGTotalWeight += flashGasProperties["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				expFlGTotalWeight += flashGasProperties["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				expFlGTotalWeight += flashGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 				// A gas engine compressor weight counts in the system total but in neither the
 				// electric nor the turbine pool. Any other driver value throws.
 				switch (flashGas.CompressorDriverType)
 				{
 					case DriverType.Electric:
-						electricTotal += flashGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+						electricTotal += flashGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 						break;
 					case DriverType.Turbine:
-						turbineTotal += flashGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+						turbineTotal += flashGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 						break;
 					case DriverType.GasEngine:
 						break;
@@ -784,7 +784,7 @@ namespace RalnoTo.Questor.Domain.Component
 						throw new InvalidOperationException("Unknown flash gas compression driver type " +
 							flashGas.CompressorDriverType.ToString());
 				}
-				// This value comes from a method named in MW but is parsed as kilowatts below.
+				// This value comes from a method named in MW and is parsed as megawatts below.
 				flashPowerReqMW = FlashGas().ElectricPowerRequired_MW();
 				electricPowerRequired += flashPowerReqMW;
 			}
@@ -792,21 +792,21 @@ namespace RalnoTo.Questor.Domain.Component
 			if (exportGas != null)
 			{
 				QProperties exportGasProperties = ((IQTechnicalEngine)exportGas).Properties;
-				scrubberTotal += exportGasProperties["ScrubbersWeight"].ToDouble(CoreUnitID.Tonnes);
-				expG1Weight += exportGasProperties["ScrubbersWeight"].ToDouble(CoreUnitID.Tonnes);
-				coolerTotal += exportGasProperties["CoolersWeight"].ToDouble(CoreUnitID.Tonnes);
-				acheTotal += exportGasProperties["CoolersACHEWeight"].ToDouble(CoreUnitID.Tonnes);
+				scrubberTotal += exportGasProperties["ScrubbersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				expG1Weight += exportGasProperties["ScrubbersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				coolerTotal += exportGasProperties["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				acheTotal += exportGasProperties["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
 				// Add export gas compression
-				expG1Weight += exportGasProperties["CoolersWeight"].ToDouble(CoreUnitID.Tonnes);
-				expG1Weight += exportGasProperties["CoolersACHEWeight"].ToDouble(CoreUnitID.Tonnes);
-				expG1Weight += exportGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+				expG1Weight += exportGasProperties["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				expG1Weight += exportGasProperties["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				expG1Weight += exportGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 				switch (exportGas.CompressorDriverType)
 				{
 					case DriverType.Electric:
-						electricTotal += exportGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+						electricTotal += exportGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 						break;
 					case DriverType.Turbine:
-						turbineTotal += exportGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+						turbineTotal += exportGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 						break;
 					case DriverType.GasEngine:
 						break;
@@ -821,21 +821,21 @@ namespace RalnoTo.Questor.Domain.Component
 			if (injection != null)
 			{
 				QProperties injectionGasProperties = ((IQTechnicalEngine)injection).Properties;
-				liftInjScrubberTotal += injectionGasProperties["ScrubbersWeight"].ToDouble(CoreUnitID.Tonnes);
-				injWeight += injectionGasProperties["ScrubbersWeight"].ToDouble(CoreUnitID.Tonnes);
-				liftInjCoolerTotal += injectionGasProperties["CoolersWeight"].ToDouble(CoreUnitID.Tonnes);
-				liftInjAcheTotal += injectionGasProperties["CoolersACHEWeight"].ToDouble(CoreUnitID.Tonnes);
+				liftInjScrubberTotal += injectionGasProperties["ScrubbersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				injWeight += injectionGasProperties["ScrubbersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				liftInjCoolerTotal += injectionGasProperties["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				liftInjAcheTotal += injectionGasProperties["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
 				// Add injection gas.
-				injWeight += injectionGasProperties["CoolersWeight"].ToDouble(CoreUnitID.Tonnes);
-				injWeight += injectionGasProperties["CoolersACHEWeight"].ToDouble(CoreUnitID.Tonnes);
-				injWeight += injectionGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+				injWeight += injectionGasProperties["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				injWeight += injectionGasProperties["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				injWeight += injectionGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 				switch (injection.CompressorDriverType)
 				{
 					case DriverType.Electric:
-						liftInjElectricTotal += injectionGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+						liftInjElectricTotal += injectionGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 						break;
 					case DriverType.Turbine:
-						liftInjTurbineTotal += injectionGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+						liftInjTurbineTotal += injectionGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 						break;
 					case DriverType.GasEngine:
 						break;
@@ -853,21 +853,21 @@ namespace RalnoTo.Questor.Domain.Component
 			if (lift != null)
 			{
 				QProperties liftGasProperties = ((IQTechnicalEngine)lift).Properties;
-				liftInjScrubberTotal += liftGasProperties["ScrubbersWeight"].ToDouble(CoreUnitID.Tonnes);
-				liftGasTotal += liftGasProperties["ScrubbersWeight"].ToDouble(CoreUnitID.Tonnes);
-				liftInjCoolerTotal += liftGasProperties["CoolersWeight"].ToDouble(CoreUnitID.Tonnes);
-				liftInjAcheTotal += liftGasProperties["CoolersACHEWeight"].ToDouble(CoreUnitID.Tonnes);
+				liftInjScrubberTotal += liftGasProperties["ScrubbersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				liftGasTotal += liftGasProperties["ScrubbersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				liftInjCoolerTotal += liftGasProperties["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				liftInjAcheTotal += liftGasProperties["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
 				// Add lift gas.
-				liftGasTotal += liftGasProperties["CoolersWeight"].ToDouble(CoreUnitID.Tonnes);
-				liftGasTotal += liftGasProperties["CoolersACHEWeight"].ToDouble(CoreUnitID.Tonnes);
-				liftGasTotal += liftGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+				liftGasTotal += liftGasProperties["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				liftGasTotal += liftGasProperties["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				liftGasTotal += liftGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 				switch (lift.CompressorDriverType)
 				{
 					case DriverType.Electric:
-						liftInjElectricTotal += liftGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+						liftInjElectricTotal += liftGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 						break;
 					case DriverType.Turbine:
-						liftInjTurbineTotal += liftGasProperties["CompressorWeight"].ToDouble(CoreUnitID.Tonnes);
+						liftInjTurbineTotal += liftGasProperties["CompressorWeight"].ToDouble(QUnitID.Mass_Tonnes);
 						break;
 					case DriverType.GasEngine:
 						break;
@@ -879,32 +879,32 @@ namespace RalnoTo.Questor.Domain.Component
 				liftInjPowerReqMW = liftPowerReqMW;
 				electricPowerRequired += liftInjPowerReqMW;
 			}
-			_qPropTE["CoolersWeight"].Parse( coolerTotal, CoreUnitID.Tonnes );
-			_qPropTE["CoolersACHEWeight"].Parse( acheTotal, CoreUnitID.Tonnes );
-			_qPropTE["ScrubbersWeight"].Parse( scrubberTotal, CoreUnitID.Tonnes );
-			_qPropTE["ElectricWeight"].Parse( electricTotal, CoreUnitID.Tonnes );
-			_qPropTE["TurbineWeight"].Parse( turbineTotal, CoreUnitID.Tonnes );
+			_qPropTE["CoolersWeight"].Parse( coolerTotal, QUnitID.Mass_Tonnes );
+			_qPropTE["CoolersACHEWeight"].Parse( acheTotal, QUnitID.Mass_Tonnes );
+			_qPropTE["ScrubbersWeight"].Parse( scrubberTotal, QUnitID.Mass_Tonnes );
+			_qPropTE["ElectricWeight"].Parse( electricTotal, QUnitID.Mass_Tonnes );
+			_qPropTE["TurbineWeight"].Parse( turbineTotal, QUnitID.Mass_Tonnes );
 			//
-			_qPropTE["LiftInjCoolersWeight"].Parse( liftInjCoolerTotal, CoreUnitID.Tonnes );
-			_qPropTE["LiftInjCoolersACHEWeight"].Parse( liftInjAcheTotal, CoreUnitID.Tonnes );
-			_qPropTE["LiftInjScrubbersWeight"].Parse( liftInjScrubberTotal, CoreUnitID.Tonnes );
-			_qPropTE["LiftInjElectricWeight"].Parse( liftInjElectricTotal, CoreUnitID.Tonnes );
-			_qPropTE["LiftInjTurbineWeight"].Parse( liftInjTurbineTotal, CoreUnitID.Tonnes );
+			_qPropTE["LiftInjCoolersWeight"].Parse( liftInjCoolerTotal, QUnitID.Mass_Tonnes );
+			_qPropTE["LiftInjCoolersACHEWeight"].Parse( liftInjAcheTotal, QUnitID.Mass_Tonnes );
+			_qPropTE["LiftInjScrubbersWeight"].Parse( liftInjScrubberTotal, QUnitID.Mass_Tonnes );
+			_qPropTE["LiftInjElectricWeight"].Parse( liftInjElectricTotal, QUnitID.Mass_Tonnes );
+			_qPropTE["LiftInjTurbineWeight"].Parse( liftInjTurbineTotal, QUnitID.Mass_Tonnes );
 			//
-			_qPropTE["FlashWeight"].Parse( expFlGTotalWeight, CoreUnitID.Tonnes );
-			_qPropTE["ExportWeight"].Parse( expG1Weight, CoreUnitID.Tonnes );
-			_qPropTE["LiftWeight"].Parse( liftGasTotal, CoreUnitID.Tonnes );
-			_qPropTE["InjectionWeight"].Parse( injWeight, CoreUnitID.Tonnes );
+			_qPropTE["FlashWeight"].Parse( expFlGTotalWeight, QUnitID.Mass_Tonnes );
+			_qPropTE["ExportWeight"].Parse( expG1Weight, QUnitID.Mass_Tonnes );
+			_qPropTE["LiftWeight"].Parse( liftGasTotal, QUnitID.Mass_Tonnes );
+			_qPropTE["InjectionWeight"].Parse( injWeight, QUnitID.Mass_Tonnes );
 			// The total weight is the sum of the four system totals, for example 10 + 20 + 5 + 3 =
 			// 38 t.
-			_qPropTE["TotalWeight"].Parse( expFlGTotalWeight + expG1Weight + liftGasTotal + injWeight, CoreUnitID.Tonnes );
+			_qPropTE["TotalWeight"].Parse( expFlGTotalWeight + expG1Weight + liftGasTotal + injWeight, QUnitID.Mass_Tonnes );
 			//
-			_qPropTE["ElectricPower"].Parse( electricPowerRequired, CoreUnitID.Kilowatt );
-			_qPropTE["LiftInjElectricPower"].Parse( liftInjPowerReqMW, CoreUnitID.Kilowatt );
-			_qPropTE["ExportElectricPower"].Parse( expGpowerReqMW, CoreUnitID.Kilowatt );
-			_qPropTE["FlashElectricPower"].Parse(flashPowerReqMW, CoreUnitID.Kilowatt);
-			_qPropTE["InjectionElectricPower"].Parse(injPowerReqMW, CoreUnitID.Kilowatt);
-			_qPropTE["LiftElectricPower"].Parse(liftPowerReqMW, CoreUnitID.Kilowatt);
+			_qPropTE["ElectricPower"].Parse( electricPowerRequired, QUnitID.Mechanical_power_Megawatts );
+			_qPropTE["LiftInjElectricPower"].Parse( liftInjPowerReqMW, QUnitID.Mechanical_power_Megawatts );
+			_qPropTE["ExportElectricPower"].Parse( expGpowerReqMW, QUnitID.Mechanical_power_Kilowatts );
+			_qPropTE["FlashElectricPower"].Parse(flashPowerReqMW, QUnitID.Mechanical_power_Kilowatts);
+			_qPropTE["InjectionElectricPower"].Parse(injPowerReqMW, QUnitID.Mechanical_power_Kilowatts);
+			_qPropTE["LiftElectricPower"].Parse(liftPowerReqMW, QUnitID.Mechanical_power_Kilowatts);
 		}
 		private void GetTurbineCosts()
 		{
@@ -932,7 +932,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				costRate = 0.0;
 			}
-			new QValueUnitRate( ( (IQTechnicalEngine)this ).Properties, "ExpFlashTurbineRate" ).Parse( costRate, CoreUnitID.Tonnes );
+			new QValueUnitRate( ( (IQTechnicalEngine)this ).Properties, "ExpFlashTurbineRate" ).Parse( costRate, QUnitID.Mass_Tonnes );
 			//----------------------------------------------
 			turbineCostTotal = 0.0;
 			turbineWeightTotal = 0.0;
@@ -952,7 +952,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				costRate = 0.0;
 			}
-			new QValueUnitRate( ( (IQTechnicalEngine)this ).Properties, "LiftInjTurbineRate" ).Parse( costRate, CoreUnitID.Tonnes );
+			new QValueUnitRate( ( (IQTechnicalEngine)this ).Properties, "LiftInjTurbineRate" ).Parse( costRate, QUnitID.Mass_Tonnes );
 
 		}
 
@@ -965,8 +965,8 @@ namespace RalnoTo.Questor.Domain.Component
 			if ( compressionSystem != null && compressionSystem.CompressorDriverType == DriverType.Turbine )
 			{
 				QProperties compressorProperties = ( (IQTechnicalEngine)compressionSystem ).Properties;
-				cost = compressorProperties["TurbineCost"].ToDouble( CoreUnitID.None );
-				weight_te = compressorProperties["CompressorWeight"].ToDouble( CoreUnitID.Tonnes );
+				cost = compressorProperties["TurbineCost"].ToDouble( QUnitID.Dimensionless_Dimensionless );
+				weight_te = compressorProperties["CompressorWeight"].ToDouble( QUnitID.Mass_Tonnes );
 			}
 		}
 
@@ -976,13 +976,13 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private void CalculateDeratingFactor()
 		{
-			double ambientAirTemperatureC = Adapter.AmbiantTemperature.ToDouble(CoreUnitID.Celsius);
+			double ambientAirTemperatureC = Adapter.AmbiantTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 			double elevation = 0.0;
 			QValue elevationValue = this.Adapter.Elevation;
 			// A missing elevation value counts as 0 m.
 			if (elevationValue != null)
 			{
-				elevation = elevationValue.ToDouble(CoreUnitID.Metres);
+				elevation = elevationValue.ToDouble(QUnitID.Length_Metres);
 			}
 			// The factor is stored without checks here. The validator set in the constructor flags
 			// values of 0 or below as failed, and values below 0.5 or above 1.3 as warnings.
@@ -1002,19 +1002,19 @@ namespace RalnoTo.Questor.Domain.Component
 			if (flashGas != null)
 			{
 				QProperties flashGasProperties = ((IQTechnicalEngine)flashGas).Properties;
-				flashGasPower = flashGasProperties["Power"].ToDouble( CoreUnitID.Kilowatt);
+				flashGasPower = flashGasProperties["Power"].ToDouble( QUnitID.Mechanical_power_Kilowatts);
 				//
-				aftercoolerHeatDuty += flashGasProperties["AftercoolerHeatDuty"].ToDouble( CoreUnitID.KiloWattHour );
-				aftercoolerElectricalLoad += flashGasProperties["CoolersElectricalLoad"].ToDouble(CoreUnitID.Kilowatt);
+				aftercoolerHeatDuty += flashGasProperties["AftercoolerHeatDuty"].ToDouble( QUnitID.Heat_duty_Kilowatts );
+				aftercoolerElectricalLoad += flashGasProperties["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 			}
 			QFieldDevSubComponent exportGas = ExportGas();
 			if (exportGas != null)
 			{
 				QProperties exportGasProperties = ((IQTechnicalEngine)exportGas).Properties;
-				exportGasPower = exportGasProperties["Power"].ToDouble( CoreUnitID.Kilowatt );
+				exportGasPower = exportGasProperties["Power"].ToDouble( QUnitID.Mechanical_power_Kilowatts );
 				//
-				aftercoolerHeatDuty += exportGasProperties["AftercoolerHeatDuty"].ToDouble( CoreUnitID.KiloWattHour );
-				aftercoolerElectricalLoad += exportGasProperties["CoolersElectricalLoad"].ToDouble(CoreUnitID.Kilowatt);
+				aftercoolerHeatDuty += exportGasProperties["AftercoolerHeatDuty"].ToDouble( QUnitID.Heat_duty_Kilowatts );
+				aftercoolerElectricalLoad += exportGasProperties["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 			}
 			QFieldDevSubComponent injection = InjectionGas();
 			if (injection != null)
@@ -1022,25 +1022,25 @@ namespace RalnoTo.Questor.Domain.Component
 				QProperties injectionGasProperties = ((IQTechnicalEngine)injection).Properties;
 				// Lift and injection power are added together into one combined value, while flash
 				// and export power are kept separate.
-				snLiftPower += injectionGasProperties["Power"].ToDouble( CoreUnitID.Kilowatt );
+				snLiftPower += injectionGasProperties["Power"].ToDouble( QUnitID.Mechanical_power_Kilowatts );
 				//
-				aftercoolerHeatDuty += injectionGasProperties["AftercoolerHeatDuty"].ToDouble( CoreUnitID.KiloWattHour );
-				aftercoolerElectricalLoad += injectionGasProperties["CoolersElectricalLoad"].ToDouble(CoreUnitID.Kilowatt);
+				aftercoolerHeatDuty += injectionGasProperties["AftercoolerHeatDuty"].ToDouble( QUnitID.Heat_duty_Kilowatts );
+				aftercoolerElectricalLoad += injectionGasProperties["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 			}
 			QFieldDevSubComponent lift = LiftGas();
 			if (lift != null)
 			{
 				QProperties liftGasProperties = ((IQTechnicalEngine)lift).Properties;
-				snLiftPower += liftGasProperties["Power"].ToDouble( CoreUnitID.Kilowatt );
+				snLiftPower += liftGasProperties["Power"].ToDouble( QUnitID.Mechanical_power_Kilowatts );
 				//
-				aftercoolerHeatDuty += liftGasProperties["AftercoolerHeatDuty"].ToDouble( CoreUnitID.KiloWattHour );
-				aftercoolerElectricalLoad += liftGasProperties["CoolersElectricalLoad"].ToDouble(CoreUnitID.Kilowatt);
+				aftercoolerHeatDuty += liftGasProperties["AftercoolerHeatDuty"].ToDouble( QUnitID.Heat_duty_Kilowatts );
+				aftercoolerElectricalLoad += liftGasProperties["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
 			}
-			_qPropTE["FlashPower"].Parse(flashGasPower, CoreUnitID.Kilowatt);
-			_qPropTE["ExportPower"].Parse(exportGasPower, CoreUnitID.Kilowatt);
-			_qPropTE["InjectionLiftPower"].Parse(snLiftPower, CoreUnitID.Kilowatt);
-			_qPropTE["AftercoolerHeatDuty"].Parse( aftercoolerHeatDuty, CoreUnitID.KiloWattHour );
-			_qPropTE["AftercoolerElectricalLoad"].Parse( aftercoolerElectricalLoad, CoreUnitID.Kilowatt );
+			_qPropTE["FlashPower"].Parse(flashGasPower, QUnitID.Mechanical_power_Kilowatts);
+			_qPropTE["ExportPower"].Parse(exportGasPower, QUnitID.Mechanical_power_Kilowatts);
+			_qPropTE["InjectionLiftPower"].Parse(snLiftPower, QUnitID.Mechanical_power_Kilowatts);
+			_qPropTE["AftercoolerHeatDuty"].Parse( aftercoolerHeatDuty, QUnitID.Heat_duty_Kilowatts );
+			_qPropTE["AftercoolerElectricalLoad"].Parse( aftercoolerElectricalLoad, QUnitID.Mechanical_power_Kilowatts );
 		}
 
 		private void GetAreas()
@@ -1048,21 +1048,21 @@ namespace RalnoTo.Questor.Domain.Component
 			double area = 0.0;
 			if (FlashGas() != null)
 			{
-				area += (FlashGas() as IQTechnicalEngine).Properties["Area"].ToDouble(CoreUnitID.SquareMetres);
+				area += (FlashGas() as IQTechnicalEngine).Properties["Area"].ToDouble(QUnitID.Area_Square_metre);
 			}
 			if (ExportGas() != null)
 			{
-				area += (ExportGas() as IQTechnicalEngine).Properties["Area"].ToDouble(CoreUnitID.SquareMetres);
+				area += (ExportGas() as IQTechnicalEngine).Properties["Area"].ToDouble(QUnitID.Area_Square_metre);
 			}
 			if (InjectionGas() != null)
 			{
-				area += (InjectionGas() as IQTechnicalEngine).Properties["Area"].ToDouble(CoreUnitID.SquareMetres);
+				area += (InjectionGas() as IQTechnicalEngine).Properties["Area"].ToDouble(QUnitID.Area_Square_metre);
 			}
 			if (LiftGas() != null)
 			{
-				area += (LiftGas() as IQTechnicalEngine).Properties["Area"].ToDouble(CoreUnitID.SquareMetres);
+				area += (LiftGas() as IQTechnicalEngine).Properties["Area"].ToDouble(QUnitID.Area_Square_metre);
 			}
-			_qPropTE["Area"].Parse(area, CoreUnitID.SquareMetres);
+			_qPropTE["Area"].Parse(area, QUnitID.Area_Square_metre);
 		}
 
 		private void SetCustomDeratedPowerValidators()
@@ -1492,10 +1492,10 @@ namespace RalnoTo.Questor.Domain.Component
 			// power. Electric systems are excluded from this sum.
 			double compressionPower = this.SubProject.Components.OfType<GasCompGeneral>()
 				.Where( compressionSystem => compressionSystem.CompressorDriverType == DriverType.Turbine )
-				.Select( compressionSystem => ( (IQTechnicalEngine)compressionSystem ).Properties["DeratedPower"].ToDouble( CoreUnitID.Kilowatt ) ).Sum();
+				.Select( compressionSystem => ( (IQTechnicalEngine)compressionSystem ).Properties["DeratedPower"].ToDouble( QUnitID.Mechanical_power_Megawatts ) ).Sum();
 			double gasEnginePower = this.SubProject.Components.OfType<GasCompGeneral>()
 				.Where( compressionSystem => compressionSystem.CompressorDriverType == DriverType.GasEngine )
-				.Select( compressionSystem => ( (IQTechnicalEngine)compressionSystem ).Properties["Power"].ToDouble( CoreUnitID.Kilowatt ) ).Sum();
+				.Select( compressionSystem => ( (IQTechnicalEngine)compressionSystem ).Properties["Power"].ToDouble( QUnitID.Mechanical_power_Megawatts ) ).Sum();
 			return compressionPower + gasEnginePower;
 		}
 
@@ -1507,7 +1507,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			double electricPower = this.SubProject.Components.OfType<GasCompGeneral>()
 				.Where( compressionSystem => compressionSystem.CompressorDriverType == DriverType.Electric )
-				.Select( compressionSystem => ( (IQTechnicalEngine)compressionSystem ).Properties["Power"].ToDouble( CoreUnitID.Kilowatt ) ).Sum();
+				.Select( compressionSystem => ( (IQTechnicalEngine)compressionSystem ).Properties["Power"].ToDouble( QUnitID.Mechanical_power_Megawatts ) ).Sum();
 			return electricPower;
 		}
 		#endregion public methods
@@ -1546,7 +1546,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return Adapter.dPipeline_input_pressure.ToDouble( CoreUnitID.BaraPressure );
+				return Adapter.dPipeline_input_pressure.ToDouble( QUnitID.Pressure_Bars_absolute );
 			}
 		}
 		/// <summary>
@@ -1558,11 +1558,11 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				if ( IsParentComponentOffshore )
 				{
-					return Adapter.dPipeline_output_pressure.ToDouble( CoreUnitID.BaraPressure );
+					return Adapter.dPipeline_output_pressure.ToDouble( QUnitID.Pressure_Bars_absolute );
 				}
 				else
 				{
-					return this.TechnicalGlobalDatabase.GetItem( Costing.Pipeline_exit_press, CoreUnitID.BaraPressure );
+					return this.TechnicalGlobalDatabase.GetItem( Costing.Pipeline_exit_press, QUnitID.Pressure_Bars_absolute );
 				}
 			}
 		}
@@ -1845,7 +1845,7 @@ namespace RalnoTo.Questor.Domain.Component
 					// The turbine power is used as the driver rating. Other drivers get a null
 					// rating.
 					double nonElectricPower_MW = compressionSystem.GetTurbinePower_MW();
-					driverRatingProperty.Parse( nonElectricPower_MW, CoreUnitID.Kilowatt );
+					driverRatingProperty.Parse( nonElectricPower_MW, QUnitID.Mechanical_power_Megawatts );
 				}
 				else
 				{
@@ -2042,13 +2042,13 @@ namespace RalnoTo.Questor.Domain.Component
 				// technical database. CalculatePipeline then replaces it with 4 °C.
 				if ( gasComp.IsParentComponentOffshore )
 				{
-					temperature = technicalDatabase.GetItem( Costing.SeabedTemperature, CoreUnitID.Celsius );
+					temperature = technicalDatabase.GetItem( Costing.SeabedTemperature, QUnitID.Temperature_Degrees_Centigrade );
 				}
 				else
 				{
-					temperature = technicalOnshoreDatabase.GetItem( Costing.LineDropTemperature, CoreUnitID.Celsius );
+					temperature = technicalOnshoreDatabase.GetItem( Costing.LineDropTemperature, QUnitID.Temperature_Degrees_Centigrade );
 				}
-				_qvalTemperature.Parse( temperature, CoreUnitID.Celsius );
+				_qvalTemperature.Parse( temperature, QUnitID.Temperature_Degrees_Centigrade );
 
 				_qvalPressureIn = _qPropTEerties.CreateProperty( "PressureIn", QValueType.Real, CoreUnitCategoryID.Pressure );
 				_qvalPressureOut = _qPropTEerties.CreateProperty( "PressureOut", QValueType.Real, CoreUnitCategoryID.Pressure );
@@ -2066,7 +2066,7 @@ namespace RalnoTo.Questor.Domain.Component
 				_qvalGasMW.DisplayName = "Gas molecular weight";
 				_qvalGasMW.Assign( _GasCompression.Adapter.GasMW );
 				_qPropTEerties.CreateProperty( "API", QValueType.Real, CoreUnitCategoryID.LiquidDensity ).
-					Parse( GetLiquidDensity_API( gasComp.Adapter ), CoreUnitID.APIGravity );
+					Parse( GetLiquidDensity_API( gasComp.Adapter ), QUnitID.Liquid_density_Degrees_API );
 				_qPropTEerties.CreateProperty( "BuckleArrestors", QValueType.Boolean, CoreUnitCategoryID.Dimensionless ).
 					Parse( false );
 
@@ -2092,7 +2092,7 @@ namespace RalnoTo.Questor.Domain.Component
 				};
 				_qPropTEerties.CreateProperty( "FlowType", flowTypeOptions ).Parse( (Int32)FlowType.Gas );
 				_qPropTEerties.CreateProperty( "WaterDepth", QValueType.Real, CoreUnitCategoryID.Length ).
-					Parse( _GasCompression.Adapter.WaterDepth_m, CoreUnitID.Metres );
+					Parse( _GasCompression.Adapter.WaterDepth_m, QUnitID.Length_Metres );
 				_qPropTEerties.CreateProperty( "StandardOD", QValueType.Real, CoreUnitCategoryID.Length );
 				_qPropTEerties.CreateProperty( "PLIDinMetres", QValueType.Real, CoreUnitCategoryID.Length );
 				_qPropTEerties.CreateProperty( "SuperficialGasVelocity", QValueType.Real, CoreUnitCategoryID.Speed );
@@ -2112,7 +2112,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// Pipeline_PressureOut before SetDefaults copies the parent values in. Creating a
 				// pipeline object therefore changes the parent component.
 				double deliveryPressure = PipelineSizing.DefaultDeliveryPressureBara( FlowType.Gas, false );
-				_GasCompressionTE.Properties[GasCompression.PropertyName.Pipeline_PressureOut].Parse( deliveryPressure, CoreUnitID.BaraPressure );
+				_GasCompressionTE.Properties[GasCompression.PropertyName.Pipeline_PressureOut].Parse( deliveryPressure, QUnitID.Pressure_Bars_absolute );
 				SetDefaults( false );
 				InitStaticValidators();
 			}
@@ -2623,15 +2623,15 @@ namespace RalnoTo.Questor.Domain.Component
 					QProperties compProperties = ( (IQTechnicalEngine)compression ).Properties;
 
 					double total = 0.0;
-					total += compProperties["CompressorWeight"].ToDouble( CoreUnitID.Tonnes );
-					total += compProperties["ScrubbersWeight"].ToDouble( CoreUnitID.Tonnes );
+					total += compProperties["CompressorWeight"].ToDouble( QUnitID.Mass_Tonnes );
+					total += compProperties["ScrubbersWeight"].ToDouble( QUnitID.Mass_Tonnes );
 					// The coolers quantity is added to the total in tonnes along with the
 					// compressor and scrubber weights.
-					total += compression.CoolersQuantityProperty.ToDouble( CoreUnitID.Tonnes );
+					total += compression.CoolersQuantityProperty.ToDouble( QUnitID.Mass_Tonnes );
 
 					// update the total row
 					subsystem.SetTotal( EquipmentListColumn.Weight, CoreUnitCategoryID.Mass,
-										CoreUnitID.Tonnes, total );
+										QUnitID.Mass_Tonnes, total );
 				}
 				return subsystem;
 			}

@@ -36,8 +36,8 @@ namespace RalnoTo.Questor.Domain.Component
             // An empty value is never flagged.
             if (!e.QValueToValidate.IsNull)
             {
-                // The rating is read in hp per MMscfd, the unit the entered value is also read in.
-                Double dMaxTotalCompPwr = _driverRating.ToDouble(CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD);
+                // The rating is read in hp, the unit the entered value is also read in.
+                Double dMaxTotalCompPwr = _driverRating.ToDouble(QUnitID.Mechanical_power_Horse_power_Imperial_550_ft_lbs);
                 Double dDesignDuty = _designDuty.ToDouble();
                 // A zero design duty would make the limit infinite, so validation is skipped
                 // entirely.
@@ -47,15 +47,15 @@ namespace RalnoTo.Questor.Domain.Component
                     // a 25 limit.
                     Double dMaxPwrPerComp = (dMaxTotalCompPwr / dDesignDuty) * 100;
                     Double dMinPwrPerComp = (0);
-                    Double dPwrPerComp = e.QValueToValidate.ToDouble(CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD);
+                    Double dPwrPerComp = e.QValueToValidate.ToDouble(QUnitID.Mechanical_power_Horse_power_Imperial_550_ft_lbs);
                     QPrecision oCommonPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 1);
 
                     // The warning reports both limits converted back to the user's unit, rounded
                     // as a percentage at 1 place.
                     if (dPwrPerComp > dMaxPwrPerComp)
                     {
-                        Double dPower = CoreUnitDatabase.Convert(CoreUnitCategoryID.PowerPerMass, CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD, e.QValueToValidate.UnitID, dMaxPwrPerComp);
-                        Double derate = CoreUnitDatabase.Convert(CoreUnitCategoryID.PowerPerMass, CoreUnitID.GENERIC_POWER_PER_MASS_FLOW___HP_PER_MMSCFD, e.QValueToValidate.UnitID, dMaxTotalCompPwr);
+                        Double dPower = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Horse_power_Imperial_550_ft_lbs, e.QValueToValidate.UnitID, dMaxPwrPerComp);
+                        Double derate = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Horse_power_Imperial_550_ft_lbs, e.QValueToValidate.UnitID, dMaxTotalCompPwr);
 
                         e.StatusLevel = QValueStatusLevel.Warning;
                         e.StatusText = "The Derated power should be less than " +
@@ -102,19 +102,19 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Limits are compared in the core gas flow unit, so 0 and 5000 mean that unit
                 // whatever the user entered.
-                Double flow = e.QValueToValidate.ToDouble(CoreUnitID.GAS_FLOW_RATE);
+                Double flow = e.QValueToValidate.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
                 QUnit user = e.QValueToValidate.QUnit;
                 if (flow < 0.0)
                 {
                     // Converted so the message states the bound in the user's unit.
-                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, CoreUnitID.GAS_FLOW_RATE, user.ID, 0.0);
+                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, user.ID, 0.0);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Gas flow must be greater than " + Maths.Round(min, GasFlowPrecision).ToString() + " " + user.Abbr;
                 }
                 else if (flow > 5000.0)
                 {
-                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, CoreUnitID.GAS_FLOW_RATE, user.ID, 5000.0);
+                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, user.ID, 5000.0);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Gas flow should be less than " + Maths.Round(max, GasFlowPrecision).ToString() + " " + user.Abbr;
                 }
@@ -148,18 +148,18 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Bounds of 0.1 and 1000 are in the core horizontal distance unit; below 0.1 is an
                 // error, above 1000 a warning.
-                Double length = e.QValueToValidate.ToDouble(CoreUnitID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE);
+                Double length = e.QValueToValidate.ToDouble(QUnitID.Length_Kilometres);
 
                 QUnit user = e.QValueToValidate.QUnit;
                 if (length < 0.1)
                 {
-                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, CoreUnitID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, user.ID, 0.1);
+                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Kilometres, user.ID, 0.1);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Length must be greater than " + Maths.Round(min, LengthPrecision).ToString() + " " + user.Abbr;
                 }
                 else if (length > 1000)
                 {
-                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, CoreUnitID.OFFSHORE_CONCEPTUAL_HORIZONTAL_DISTANCE, user.ID, 1000);
+                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Kilometres, user.ID, 1000);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Length should be less than " + Maths.Round(max, LengthPrecision).ToString() + " " + user.Abbr;
                 }
@@ -194,7 +194,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Bounds 0.216 and 6 are in the core wall thickness unit; both out-of-range cases
                 // are errors.
-                Double thickness = e.QValueToValidate.ToDouble(CoreUnitID.OFFSHORE_CONCEPTUAL_PIPELINE_WALL_THICKNESS);
+                Double thickness = e.QValueToValidate.ToDouble(QUnitID.Length_Inches);
 
                 QUnit user = e.QValueToValidate.QUnit;
                 if (thickness < 0.216)
@@ -202,13 +202,13 @@ namespace RalnoTo.Questor.Domain.Component
                     // The conversion category is horizontal distance while the unit IDs are
                     // wall-thickness IDs; this category must stay matched to those units for the
                     // shown limits to be right.
-                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, CoreUnitID.OFFSHORE_CONCEPTUAL_PIPELINE_WALL_THICKNESS, user.ID, 0.216);
+                    Double min = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Inches, user.ID, 0.216);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be greater than " + Maths.Round(min, WallThicknessPrecision).ToString() + " " + user.Abbr;
                 }
                 else if (thickness > 6)
                 {
-                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, CoreUnitID.OFFSHORE_CONCEPTUAL_PIPELINE_WALL_THICKNESS, user.ID, 6);
+                    Double max = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Inches, user.ID, 6);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = "Wall thickness must be less than " + Maths.Round(max, WallThicknessPrecision).ToString() + " " + user.Abbr;
                 }
@@ -243,18 +243,18 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Checked in degC: below -60 is an error, above 60 a warning; e.g. -60 degC shows
                 // as -76 degF to a Fahrenheit user.
-                Double temperature = e.QValueToValidate.ToDouble(CoreUnitID.TEMPERATURE___C);
+                Double temperature = e.QValueToValidate.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
                 QUnit user = e.QValueToValidate.QUnit;
                 if (temperature < -60.0)
                 {
-                    Double min = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, CoreUnitID.TEMPERATURE___C, user.ID, -60.0);
+                    Double min = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, user.ID, -60.0);
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = String.Format("Pipeline temperature must be {0} {1} or greater", Maths.Round(min, _precision), user.Abbr);
                 }
                 else if (temperature > 60.0)
                 {
-                    Double max = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, CoreUnitID.TEMPERATURE___C, user.ID, 60.0);
+                    Double max = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, user.ID, 60.0);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = String.Format("Pipeline temperature should be {0} {1} or less", Maths.Round(max, _precision), user.Abbr);
                 }
@@ -287,9 +287,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (!e.QValueToValidate.IsNull)
             {
-                // Checked in barg: negative is an error, 0 up to 1 a warning, above 700 a warning;
+                // Checked in bara: negative is an error, 0 up to 1 a warning, above 700 a warning;
                 // exactly 0 and exactly 1 fall in different bands.
-                Double pressure = e.QValueToValidate.ToDouble(CoreUnitID.PRESSURE___BAR_G);
+                Double pressure = e.QValueToValidate.ToDouble(QUnitID.Pressure_Bars_absolute);
 
                 QUnit user = e.QValueToValidate.QUnit;
                 if (pressure < 0.0)
@@ -301,13 +301,13 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else if (pressure < 1)
                 {
-                    Double min = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, CoreUnitID.PRESSURE___BAR_G, user.ID, 1.0);
+                    Double min = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, user.ID, 1.0);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = String.Format("Pressure should be greater than {0} {1}", Maths.Round(min, _precision), user.Abbr);
                 }
                 else if (pressure > 700.0)
                 {
-                    Double max = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, CoreUnitID.PRESSURE___BAR_G, user.ID, 700.0);
+                    Double max = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, user.ID, 700.0);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = String.Format("Pressure should be {0} {1} or less", Maths.Round(max, _precision), user.Abbr);
                 }

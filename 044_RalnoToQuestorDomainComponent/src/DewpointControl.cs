@@ -92,8 +92,8 @@ namespace RalnoTo.Questor.Domain.Component
             ReadAdapterProperties();          
 
             // Calculate the liquid stream
-            QStream tmp = _adapter.InputStream.Gas().Flash(_qPropTE[PropertyName.DewpointTemperature].ToDouble(CoreUnitID.U_TEMPERATURE),
-                _qPropTE[PropertyName.LiquidOutPressure].ToDouble(CoreUnitID.U_PRESSURE));
+            QStream tmp = _adapter.InputStream.Gas().Flash(_qPropTE[PropertyName.DewpointTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
+                _qPropTE[PropertyName.LiquidOutPressure].ToDouble(QUnitID.Pressure_Bars_absolute));
 
             // Liquid Stream
             _outputLiquid = tmp.Liquid();
@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Gas Stream
             _outputGas = tmp.Gas();
 
-            double pTemp = _qPropTE[PropertyName.LiquidOutTemperature].ToDouble(CoreUnitID.U_TEMPERATURE);
+            double pTemp = _qPropTE[PropertyName.LiquidOutTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             _outputLiquid.Temperature = pTemp;
             // The liquid temperature is set before this check, but a zero liquid flow still
             // throws, and Calculate then zeros the outputs.
@@ -196,35 +196,35 @@ namespace RalnoTo.Questor.Domain.Component
             q[PropertyName.NumberOfTrains].Parse(1);
             q[PropertyName.DesignCapPerTrain].Parse(100.0);
             q[PropertyName.Process].Parse((int)DewpointProcess.Expander);
-            q[PropertyName.DewpointTemperature].Parse(-5, CoreUnitID.U_TEMPERATURE);
+            q[PropertyName.DewpointTemperature].Parse(-5, QUnitID.Temperature_Degrees_Centigrade);
 
-            q[PropertyName.TurboExpanderWeight].Parse(0, CoreUnitID.U_MASS_TRANS);
-            q[PropertyName.TurboExpanderArea].Parse(0, CoreUnitID.U_AREA);
+            q[PropertyName.TurboExpanderWeight].Parse(0, QUnitID.Mass_Tonnes);
+            q[PropertyName.TurboExpanderArea].Parse(0, QUnitID.Area_Square_metre);
 
-            q[PropertyName.RefrigeratorWeight].Parse(0, CoreUnitID.U_MASS_TRANS);
-            q[PropertyName.RefrigeratorArea].Parse(0, CoreUnitID.U_AREA);
+            q[PropertyName.RefrigeratorWeight].Parse(0, QUnitID.Mass_Tonnes);
+            q[PropertyName.RefrigeratorArea].Parse(0, QUnitID.Area_Square_metre);
 
-            q[PropertyName.LTS_ExchangersWeight].Parse(0, CoreUnitID.U_MASS_TRANS);
-            q[PropertyName.LTS1_Area].Parse(0, CoreUnitID.U_AREA);
-            q[PropertyName.LTS2_Area].Parse(0, CoreUnitID.U_AREA);
-            q["Pressure"].Parse(33.5, CoreUnitID.U_PRESSURE);
-            q["Temperature"].Parse(41, CoreUnitID.U_TEMPERATURE);
+            q[PropertyName.LTS_ExchangersWeight].Parse(0, QUnitID.Mass_Tonnes);
+            q[PropertyName.LTS1_Area].Parse(0, QUnitID.Area_Square_metre);
+            q[PropertyName.LTS2_Area].Parse(0, QUnitID.Area_Square_metre);
+            q["Pressure"].Parse(33.5, QUnitID.Pressure_Bars_absolute);
+            q["Temperature"].Parse(41, QUnitID.Temperature_Degrees_Centigrade);
 
             q["MolWeight"].Parse(21.243074);
-            q["Flow"].Parse(0.5117, CoreUnitID.U_FLOW);
+            q["Flow"].Parse(0.5117, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             q[PropertyName.InputGasCompressability].Parse(0.0);
 
-            q["H2S"].Parse(0.0, CoreUnitID.U_PPM);
-            q["CO2"].Parse(0.0, CoreUnitID.U_PERCENTAGE);
-            q["SG"].Parse(0.59, CoreUnitID.U_LIQUID_DENSITY);
+            q["H2S"].Parse(0.0, QUnitID.Gas_concentration_Parts_per_million);
+            q["CO2"].Parse(0.0, QUnitID.Gas_concentration_Percentage);
+            q["SG"].Parse(0.59, QUnitID.Liquid_density_Specific_gravity_w_r_t__water);
 
             q[PropertyName.GasProcessingConcept].Parse(1);
             q[PropertyName.OilCase].Parse(true);
 
-            q[PropertyName.Power].Parse(0.0, CoreUnitID.U_POWER);
+            q[PropertyName.Power].Parse(0.0, QUnitID.Mechanical_power_Kilowatts);
             // _qPropTE is the same collection that the Properties getter returned above.
-            _qPropTE[PropertyName.LiquidOutTemperature].Parse(30.0, CoreUnitID.U_TEMPERATURE);
-            _qPropTE[PropertyName.LiquidOutPressure].Parse(30.0, CoreUnitID.U_PRESSURE);
+            _qPropTE[PropertyName.LiquidOutTemperature].Parse(30.0, QUnitID.Temperature_Degrees_Centigrade);
+            _qPropTE[PropertyName.LiquidOutPressure].Parse(30.0, QUnitID.Pressure_Bars_absolute);
         }
 
         /// <summary>
@@ -236,23 +236,23 @@ namespace RalnoTo.Questor.Domain.Component
             if (_adapter == null) return;
 
             // Read in the adapter properties
-            _qPropTE["Temperature"].Parse(_adapter.InputStream.Temperature, CoreUnitID.U_TEMPERATURE);
+            _qPropTE["Temperature"].Parse(_adapter.InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
 
             // The correlations are not valid for pressure under 4 bara, so limit to that pressure
-            _qPropTE["Pressure"].Parse(Math.Max(_adapter.InputStream.Pressure, 4), CoreUnitID.U_PRESSURE);
+            _qPropTE["Pressure"].Parse(Math.Max(_adapter.InputStream.Pressure, 4), QUnitID.Pressure_Bars_absolute);
 
-            _qPropTE["MolWeight"].Parse(_adapter.InputStream.GasMW, CoreUnitID.U_MISC);
-            _qPropTE["Flow"].Parse(_adapter.InputStream.GasEquivalentFlowMMScfperDay, CoreUnitID.U_EQUIV_FLOW_MSCFD);
+            _qPropTE["MolWeight"].Parse(_adapter.InputStream.GasMW, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE["Flow"].Parse(_adapter.InputStream.GasEquivalentFlowMMScfperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             // Stored as percent and ppm for display. Calculate divides by 100 and 1e6 to get
             // fractions back.
-            _qPropTE["CO2"].Parse(100.0 * _adapter.InputStream.ChemicalGasMolFraction(ChemicalComponents.CO2), CoreUnitID.U_PERCENTAGE); // Leave as a percentage
-            _qPropTE["H2S"].Parse(_adapter.InputStream.ChemicalGasMolFraction(ChemicalComponents.H2S) * 1000000, CoreUnitID.U_PPM);
+            _qPropTE["CO2"].Parse(100.0 * _adapter.InputStream.ChemicalGasMolFraction(ChemicalComponents.CO2), QUnitID.Gas_concentration_Percentage); // Leave as a percentage
+            _qPropTE["H2S"].Parse(_adapter.InputStream.ChemicalGasMolFraction(ChemicalComponents.H2S) * 1000000, QUnitID.Gas_concentration_Parts_per_million);
 
-            _qPropTE["SG"].Parse(_adapter.InputStream.LiquidDensity, CoreUnitID.U_DENSITY);
-            _qPropTE["InputGasCompressability"].Parse(_adapter.InputStream.GasCompressibility, CoreUnitID.U_MISC);
+            _qPropTE["SG"].Parse(_adapter.InputStream.LiquidDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            _qPropTE["InputGasCompressability"].Parse(_adapter.InputStream.GasCompressibility, QUnitID.Dimensionless_Dimensionless);
 
             // Gas Concepts
-            _qPropTE["GasProcessingConcept"].Parse((int)_adapter.ParentProcess, CoreUnitID.U_MISC);
+            _qPropTE["GasProcessingConcept"].Parse((int)_adapter.ParentProcess, QUnitID.Dimensionless_Dimensionless);
             _qPropTE["OilCase"].Parse(_adapter.OilCase);
 
             // Calculate the LTS and Expansion Pressures
@@ -284,8 +284,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             }
 
-             _qPropTE["LiquidOutTemperature"].Parse(pStinTemp, CoreUnitID.U_TEMPERATURE);
-            _qPropTE["LiquidOutPressure"].Parse(pLTSPressure, CoreUnitID.U_PRESSURE);
+             _qPropTE["LiquidOutTemperature"].Parse(pStinTemp, QUnitID.Temperature_Degrees_Centigrade);
+            _qPropTE["LiquidOutPressure"].Parse(pLTSPressure, QUnitID.Pressure_Bars_absolute);
             _qPropTE.AddQValueByRef(_adapter.DewpointTemperature);
             _qPropTE.AddQValueByRef(_adapter.Process);
             _qPropTE.AddQValueByRef(_adapter.Trains);
@@ -524,18 +524,18 @@ namespace RalnoTo.Questor.Domain.Component
                 // Read properties from the adapter.
                 ReadAdapterProperties();
 
-                double pInletT_deg_C = _qPropTE["Temperature"].ToDouble(CoreUnitID.U_TEMPERATURE);
-                double pInletP_barg = _qPropTE["Pressure"].ToDouble(CoreUnitID.U_PRESSURE);
-                double pInletMW = _qPropTE["MolWeight"].ToDouble(CoreUnitID.U_MISC);
-                double pInletCO2Perc = _qPropTE["CO2"].ToDouble(CoreUnitID.U_PERCENTAGE);
+                double pInletT_deg_C = _qPropTE["Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                double pInletP_barg = _qPropTE["Pressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
+                double pInletMW = _qPropTE["MolWeight"].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                double pInletCO2Perc = _qPropTE["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
                 pInletCO2Perc /= 100.0;
-                double pInletH2sPPM = _qPropTE["H2S"].ToDouble(CoreUnitID.U_PPM);
+                double pInletH2sPPM = _qPropTE["H2S"].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
                 pInletH2sPPM /= 1000000.0;
-                double pGasflowMMscfd = _qPropTE["Flow"].ToDouble(CoreUnitID.U_FLOW);
+                double pGasflowMMscfd = _qPropTE["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 pGasflowMMscfd = GasVolumetricFlow.ConvertStandardToActual(pGasflowMMscfd, pInletT_deg_C,
                                     pInletP_barg, pInletMW, CompressibilityCalculationType.FORCEDGAS);
 
-                double refrigTempC = _qPropTE["DewpointTemperature"].ToDouble(CoreUnitID.U_TEMPERATURE);
+                double refrigTempC = _qPropTE["DewpointTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
                 bool OilCase = _qPropTE["OilCase"].ToBoolean();
                 GasProcessingConcepts SelectedConcept = (GasProcessingConcepts)_qPropTE["GasProcessingConcept"].ToInt();   // Identifies the site selected.
@@ -727,18 +727,18 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Now total item weights.
                 TotalWeight = pDewpointWeight + pAct + pAct2;
-                _qPropTE["LTS_ExchangersWeight"].Parse(TotalWeight, CoreUnitID.U_MASS_TRANS);
-                _qPropTE["LTS1_Area"].Parse(pLTS1Area, CoreUnitID.U_AREA);
-                _qPropTE["LTS2_Area"].Parse(pLTS2Area, CoreUnitID.U_AREA);
+                _qPropTE["LTS_ExchangersWeight"].Parse(TotalWeight, QUnitID.Mass_Tonnes);
+                _qPropTE["LTS1_Area"].Parse(pLTS1Area, QUnitID.Area_Square_metre);
+                _qPropTE["LTS2_Area"].Parse(pLTS2Area, QUnitID.Area_Square_metre);
 
-                _qPropTE["RefrigeratorWeight"].Parse(RefrigeratorWeight, CoreUnitID.U_MASS_TRANS);
-                _qPropTE["RefrigeratorArea"].Parse(RefrigeratorArea, CoreUnitID.U_AREA);
+                _qPropTE["RefrigeratorWeight"].Parse(RefrigeratorWeight, QUnitID.Mass_Tonnes);
+                _qPropTE["RefrigeratorArea"].Parse(RefrigeratorArea, QUnitID.Area_Square_metre);
 
-                _qPropTE["TurboExpanderWeight"].Parse(turboExpWt, CoreUnitID.U_MASS_TRANS);
-                _qPropTE["TurboExpanderArea"].Parse(GasvolFlow, CoreUnitID.U_AREA);
+                _qPropTE["TurboExpanderWeight"].Parse(turboExpWt, QUnitID.Mass_Tonnes);
+                _qPropTE["TurboExpanderArea"].Parse(GasvolFlow, QUnitID.Area_Square_metre);
 
                 // power
-                _qPropTE["Power"].Parse(PowerFromRefrigerator, CoreUnitID.U_POWER);
+                _qPropTE["Power"].Parse(PowerFromRefrigerator, QUnitID.Mechanical_power_Kilowatts);
 
                 // Flashes again so the outlet gas takes the pressure and temperature computed in
                 // this pass.
@@ -755,17 +755,17 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void ZeroThisComponent()
         {
-            _qPropTE["TurboExpanderWeight"].Parse(0, CoreUnitID.U_MASS_TRANS);
-            _qPropTE["TurboExpanderArea"].Parse(0, CoreUnitID.U_AREA);
+            _qPropTE["TurboExpanderWeight"].Parse(0, QUnitID.Mass_Tonnes);
+            _qPropTE["TurboExpanderArea"].Parse(0, QUnitID.Area_Square_metre);
 
-            _qPropTE["RefrigeratorWeight"].Parse(0, CoreUnitID.U_MASS_TRANS);
-            _qPropTE["RefrigeratorArea"].Parse(0, CoreUnitID.U_AREA);
+            _qPropTE["RefrigeratorWeight"].Parse(0, QUnitID.Mass_Tonnes);
+            _qPropTE["RefrigeratorArea"].Parse(0, QUnitID.Area_Square_metre);
 
-            _qPropTE["LTS_ExchangersWeight"].Parse(0, CoreUnitID.U_MASS_TRANS);
-            _qPropTE["LTS1_Area"].Parse(0, CoreUnitID.U_AREA);
-            _qPropTE["LTS2_Area"].Parse(0, CoreUnitID.U_AREA);
+            _qPropTE["LTS_ExchangersWeight"].Parse(0, QUnitID.Mass_Tonnes);
+            _qPropTE["LTS1_Area"].Parse(0, QUnitID.Area_Square_metre);
+            _qPropTE["LTS2_Area"].Parse(0, QUnitID.Area_Square_metre);
 
-            _qPropTE["Power"].Parse(0, CoreUnitID.U_POWER);
+            _qPropTE["Power"].Parse(0, QUnitID.Mechanical_power_Kilowatts);
 
             _outputLiquid = new QStream();
             _outputGas = new QStream();
@@ -795,8 +795,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double thFlow = _qPropTE["Flow"].ToDouble(CoreUnitID.U_EQUIV_FLOW_MSCFD);
-                double iTrains = _qPropTE["DewpointDesignCapPerTrain"].ToDouble(CoreUnitID.U_MISC);
+                double thFlow = _qPropTE["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double iTrains = _qPropTE["DewpointDesignCapPerTrain"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // Flow times percent per train over 100, e.g. 100 MMscfd at 50 % gives 50.
                 return thFlow * iTrains / 100.0;
 

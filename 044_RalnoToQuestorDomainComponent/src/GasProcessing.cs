@@ -2459,16 +2459,16 @@ namespace RalnoTo.Questor.Domain.Component
             // Train counts must be at least 1. Capacity per train only has to be non-negative, and
             // 0 means all trains run, as in CalculatePowerOfUnitOperationMW.
             StaticRangeQValueValidator trainsValidator = new StaticRangeQValueValidator(QUnitID.Dimensionless_Dimensionless);
-            trainsValidator.AddLimit(StaticRangeQValueValidator.LimitType.Min,
+            trainsValidator.AddLimit(StaticRangeQValueValidator.LimitType.Minimum,
                                        QValueStatusLevel.Critical,
-                                       StaticRangeQValueValidator.ComparisonType.LessThan,
+                                       StaticRangeQValueValidator.ComparisonType.Inclusive,
                                        1, "Cannot be less than #limit#.");
 
             // Cap at minimum of zero trains.
             StaticRangeQValueValidator trainsCapacityValidator = new StaticRangeQValueValidator(QUnitID.Dimensionless_Dimensionless);
-            trainsCapacityValidator.AddLimit(StaticRangeQValueValidator.LimitType.Min,
+            trainsCapacityValidator.AddLimit(StaticRangeQValueValidator.LimitType.Minimum,
                                        QValueStatusLevel.Critical,
-                                       StaticRangeQValueValidator.ComparisonType.LessThan,
+                                       StaticRangeQValueValidator.ComparisonType.Inclusive,
                                        0, "Cannot be negative.");
          
             qPropTE["AcidGasRemovalTrains"].Validator = trainsValidator;

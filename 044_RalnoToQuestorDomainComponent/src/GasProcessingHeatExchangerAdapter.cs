@@ -1,4 +1,5 @@
 using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -8,7 +8,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IGasDeydratorAdapter : ICompAdapter
     {
-        GasDehydrator ChildComponent { get; set; }
+        GasDehydrator ChildComponent { set; }
         QStream InputStream { get; }
         GasProcessingConcepts SelectedConcept { get; }
         QValue DewpointTemperature { get; }

@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
     public interface IGasProcessingStreamAdapter : ICompAdapter
     {
         QStream InputStream { get; }
-        GasProcessingStream ChildComponent { get; set; }
+        GasProcessingStream ChildComponent { set; }
         bool OilField { get; }
         bool IsActiveStream { get; }
         void UpdateConfiguration();

@@ -10,7 +10,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IGasStabiliserAdapter : ICompAdapter
     {
-        GasStabiliser ChildComponent { get; set; }
+        GasStabiliser ChildComponent { set; }
         QStream InputStream { get; }
         bool IsOilCase { get; }
         bool GasolineExported { get; }

@@ -8,6 +8,9 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IMercuryRemoverAdapter : ICompAdapter
     {
-
+        double InletHg_ug_nm3 { get; }
+        QStream InputStream { get; }
+        int LifeCycle_yr { get; }
+        double Spec_ug_nm3 { get; }
     }
 }

@@ -5,6 +5,9 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IMercuryRemoverAdsorbentAdapter : ICompAdapter
     {
-
+        double Flow_nm3_day { get; }
+        int LifeCycleDuration_yr { get; }
+        double Onstream_day_yr { get; }
+        double RemovedHg_ug_nm3 { get; }
     }
 }

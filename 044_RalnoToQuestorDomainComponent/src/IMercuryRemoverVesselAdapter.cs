@@ -7,6 +7,11 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IMercuryRemoverVesselAdapter : ICompAdapter
     {
-
+        double AdsorbentVolume_m3 { get; }
+        double Flow_nm3_day { get; }
+        double GasMW { get; }
+        double Pressure_bara { get; }
+        double RemovedHg_ug_nm3 { get; }
+        double Temperature_degC { get; }
     }
 }

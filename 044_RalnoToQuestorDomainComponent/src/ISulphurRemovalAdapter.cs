@@ -8,7 +8,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface ISulphurRemovalAdapter : ICompAdapter
     {
-        SulphurRemover ChildComponent { get; set; }
+        SulphurRemover ChildComponent { set; }
         QStream InputStream { get; }
         GasProcessingConcepts Concept { get; }
         QValue Process { get; }

@@ -77,7 +77,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Only a lower bound is set here. The computed quantity is never negative, because
             // every factor in it is clamped or non-negative.
             StaticRangeQValueValidator validator = new StaticRangeQValueValidator(QUnitID.Mass_flow_Tonnes_per_day);
-            validator.AddLimit(StaticRangeQValueValidator.LimitType.Min, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.GreaterThanOrEqual, 0, "Cannot be negative.");
+            validator.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Inclusive, 0, "Cannot be negative.");
             sulphurNameplateQuantity.Validator = validator;
             
             

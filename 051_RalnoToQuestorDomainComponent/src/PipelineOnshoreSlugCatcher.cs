@@ -436,45 +436,45 @@ namespace RalnoTo.Questor.Domain.Component
 			QCostValue qcvalType = new QCostValue();
 
 			// TOTAL COST = SlugCatcherEquipment + SlugCatcherMaterials + SlugCatcherConstruction
-			_qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.Code);
+			_qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 
 			CostValueIndexedListClear();
 
 			//  Slug CatcherEquipment =  SCEQ_Equipment
-			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherEquipment, "Equipment", QCostValue.QCostValueType.Code);
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCEQ_Equipment, "Slug catcher equipment", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherEquipment, "Equipment", QCostValue.QCostValueType.GroupTotal);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCEQ_Equipment, "Slug catcher equipment", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
 
 			//  Slug CatcherMaterials =  SCMA_Steelwork + SCMA_Piping + SCMA_Electrical + SCMA_Instuments + SCMA_Others + SCMA_CivilsMaterials 
-			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherMaterials, "Materials", QCostValue.QCostValueType.Code);
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Steelwork, "Steelwork", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherMaterials, "Materials", QCostValue.QCostValueType.GroupTotal);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Steelwork, "Steelwork", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Piping, "Piping", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Piping, "Piping", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Electrical, "Electrical", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Electrical, "Electrical", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Instruments, "Instruments", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Instruments, "Instruments", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Others, "Others", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Others, "Others", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_CivilsMaterials, "Civils materials", QCostValue.QCostValueType.Variable, QUnitCategoryID.AreaMedium);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_CivilsMaterials, "Civils materials", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.AreaMedium);
 			qcvalChild.RoundToDP = 2;
 
 			//  Slug CatcherConstruction =  SCCON_CivilConstruction + SCCON_Equipment + SCCON_Steelwork + SCCON_Piping + SCCON_Electrical + SCCON_Instruments + SCCON_Others
-			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherConstruction, "Construction", QCostValue.QCostValueType.Code);
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_CivilConstruction, "Civil construction", QCostValue.QCostValueType.Variable, QUnitCategoryID.AreaMedium);
+			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherConstruction, "Construction", QCostValue.QCostValueType.GroupTotal);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_CivilConstruction, "Civil construction", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.AreaMedium);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Equipment, "Equipment", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Equipment, "Equipment", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Steelwork, "Steelwork", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Steelwork, "Steelwork", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Piping, "Piping", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Piping, "Piping", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Electrical, "Electrical", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Electrical, "Electrical", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Instruments, "Instruments", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Instruments, "Instruments", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Others, "Others", QCostValue.QCostValueType.Variable, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Others, "Others", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			qcvalChild.RoundToDP = 2;
 		} // ResetQCostValues
 
@@ -483,20 +483,20 @@ namespace RalnoTo.Questor.Domain.Component
 			String sChildName = qcvalChild.Name;
 			switch (qcvalChild.Type)
 			{
-				case QCostValue.QCostValueType.Code:
+				case QCostValue.QCostValueType.GroupTotal:
 					foreach (QCostValue qcv in qcvalChild.LineItems.Values)
 					{
 						CostLineItem(qcv, qcvalChild);
 					}
 					break;
 
-				case QCostValue.QCostValueType.Variable:
+				case QCostValue.QCostValueType.UnitRateQuantity:
 					qcvalChild.Quantity = GetQuantity(sChildName, qcvalChild.QuantityUnit.ID);
 					qcvalChild.UnitRate = GetUnitRate(sChildName, qcvalChild.QuantityUnit.ID);
 					qcvalChild.CostValue = qcvalChild.Quantity * qcvalChild.UnitRate;
 					break;
 
-				case QCostValue.QCostValueType.Percentage:
+				case QCostValue.QCostValueType.Percent:
 					qcvalChild.Percentage = GetPercentage(sChildName);
 					QCostValue qcv2 = null;
 					qcv2 = (QCostValue)_qcvalRoot.LineItems[qcvalChild.PercentageOf.ToString()];
@@ -523,7 +523,7 @@ namespace RalnoTo.Questor.Domain.Component
 					qcvalChild.CostValue = GetCostOnly(sChildName);
 					break;
 
-				case QCostValue.QCostValueType.SubOrdinate:
+				case QCostValue.QCostValueType.CostOnlyInvisible:
 					qcvalChild.CostValue = qcvalParent.SubOrdinateCostsUpTo(qcvalChild.Name);
 					break;
 

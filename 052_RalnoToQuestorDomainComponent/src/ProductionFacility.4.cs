@@ -55,11 +55,11 @@ namespace RalnoTo.Questor.Domain.Component
 			double dQty = 0;
 			switch (qcvalChild.Type)
 			{
-				case QCostValue.QCostValueType.Group:
+				case QCostValue.QCostValueType.GroupTotal:
 					foreach (QCostValue qcvalChildChild in qcvalChild.LineItems.Values)
 						CostLineItem(qcvalChildChild, ref qcvalChild);
 					break;
-				case QCostValue.QCostValueType.Regular:
+				case QCostValue.QCostValueType.UnitRateQuantity:
 					dQty = GetQuantity(strItemCategory, qcvalChild.QuantityUnit.ID);
 					qcvalChild.Quantity = Maths.Round(dQty, qcvalChild.RoundToDP);
 					qcvalChild.ManHoursPerUnit = GetManHoursPerUnit(strItemCategory, qcvalChild.QuantityUnit.ID);
@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Domain.Component
 					qcvalChild.UnitRate = GetUnitRate(strItemCategory, qcvalChild.QuantityUnit.ID);
 					qcvalChild.CostValue = qcvalChild.Quantity * qcvalChild.UnitRate;
 					break;
-				case QCostValue.QCostValueType.RegularWithLineItems:
+				case QCostValue.QCostValueType.UnitRateQuantityGroup:
 					dQty = GetQuantity(strItemCategory, qcvalChild.QuantityUnit.ID);
 					qcvalChild.Quantity = Maths.Round(dQty, qcvalChild.RoundToDP);
 					foreach (QCostValue qcvalChildChild in qcvalChild.LineItems.Values)
@@ -81,7 +81,7 @@ namespace RalnoTo.Questor.Domain.Component
 					qcvalChild.UnitRate = GetUnitRate(strItemCategory, qcvalChild.QuantityUnit.ID);
 					qcvalChild.CostValue = qcvalChild.Quantity * qcvalChild.UnitRate;
 					break;
-				case QCostValue.QCostValueType.Percentage:
+				case QCostValue.QCostValueType.Percent:
 					qcvalChild.Percentage = GetUnitRate(strItemCategory, (QUnitID)0);
 					// CR 194: If the PercentageOf is null, search Cost Sheet instead of using 0
                 	QCostValue qcval = null;
@@ -100,15 +100,15 @@ namespace RalnoTo.Questor.Domain.Component
 					else 
 						throw new ApplicationException("Cost Value " + qcvalChild.PercentageOf.ToString() + " does not exist");
 					break;
-				case QCostValue.QCostValueType.Total:
+				case QCostValue.QCostValueType.CostOnly:
 					qcvalChild.CostValue = GetTotalCost(strItemCategory);
 					break;
 				// The value comes from whatever the parent's line items hold at this point in the
 				// loop, so the order of line items matters.
-				case QCostValue.QCostValueType.SubTotal:
+				case QCostValue.QCostValueType.CostOnlyInvisible:
 					qcvalChild.CostValue = qcvalParent.SubOrdinateCostsUpTo(qcvalChild.Name);
 					break;
-				case QCostValue.QCostValueType.NoProcessOpexCost:
+				case QCostValue.QCostValueType.QuantityAndCostOnlySubComponent:
 					//NoProcessEstimators opex costs are generated with a default value of zero.
 					//These values are added to opex LineItems to facilitate allocation in the CF overview engine.
 					qcvalChild.Quantity = 0;

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using OleDb; // stand-in for System.Data.OleDb (Jet), stubs/OleDb
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Globalization;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
+using OleDb; // stand-in for System.Data.OleDb (Jet), stubs/OleDb
 using System.Reflection;
 using System.Linq;
 

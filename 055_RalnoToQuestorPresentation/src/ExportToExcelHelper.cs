@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Presentation
             // extension.
             defaultFilename = defaultFilename.Replace('.', ' ');
             defaultFilename = defaultFilename + "." + extension;
-            defaultFilename = FileNameValidator.ReplaceInvalidFileChars(defaultFilename, FileNameValidator.FileNameValidationType.Reports);
+            defaultFilename = FileNameValidator.ReplaceInvalidFileChars(defaultFilename, FileNameValidator.FileNameValidationType.PlainFileName);
             return defaultFilename;
         }
 

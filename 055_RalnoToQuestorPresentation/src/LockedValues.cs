@@ -642,17 +642,17 @@ namespace RalnoTo.Questor.Presentation
 
                 if (qcval.LockCapexCost)
                 {
-                    list.Add(new LockedCostValue(name, qcval.CapexCost, CapexCostType, CurrencySymbol, 0, qcval.UserComments[CostValueUserCommentColumn.CapexCost]));
+                    list.Add(new LockedCostValue(name, qcval.CapexCost, CapexCostType, CurrencySymbol, 0, qcval.UserComments[CostValueUserCommentColumn.DecomCapexCost]));
                 }
 
                 if (qcval.LockCapexPercentage)
                 {
-                    list.Add(new LockedCostValue(name, qcval.CapexPercentage, CapexPercentageType, percentageUnit, 2, qcval.UserComments[CostValueUserCommentColumn.CapexPercentage]));
+                    list.Add(new LockedCostValue(name, qcval.CapexPercentage, CapexPercentageType, percentageUnit, 2, qcval.UserComments[CostValueUserCommentColumn.DecomCapexPercentage]));
                 }
 
                 if (qcval.LockManHourCostTerrainFactor)
                 {
-                    list.Add(new LockedCostValue(name, qcval.ManHourCostTerrainFactor, ManHourCostTerrainFactorType, string.Empty, 1, qcval.UserComments[CostValueUserCommentColumn.ManHourCostTerrainFactor]));
+                    list.Add(new LockedCostValue(name, qcval.ManHourCostTerrainFactor, ManHourCostTerrainFactorType, string.Empty, 1, qcval.UserComments[CostValueUserCommentColumn.ManhourCostTerrainFactor]));
                 }
 
                 if (qcval.LockManHoursPerUnit)
@@ -662,7 +662,7 @@ namespace RalnoTo.Questor.Presentation
                     // stays 2.50 rather than rounding to 3; values of 10 or above, zero and
                     // negatives show none.
                     int decimalPlaces = qcval.ManHoursPerUnit > 0 && qcval.ManHoursPerUnit < 10 ? 2 : 0;
-                    list.Add(new LockedCostValue(name, qcval.ManHoursPerUnit, ManHoursPerUnitType, abbr, decimalPlaces, qcval.UserComments[CostValueUserCommentColumn.ManHoursPerUnit]));
+                    list.Add(new LockedCostValue(name, qcval.ManHoursPerUnit, ManHoursPerUnitType, abbr, decimalPlaces, qcval.UserComments[CostValueUserCommentColumn.ManhoursPerUnit]));
                 }
 
                 if (qcval.LockProductivityTerrainFactor)
@@ -677,14 +677,14 @@ namespace RalnoTo.Questor.Presentation
 
                     // Lookup-style quantities carry the quantity unit, percentage types carry "%",
                     // and all other types get no unit.
-                    if (qcval.Type == QCostValue.QCostValueType.KeyValue ||
-                        qcval.Type == QCostValue.QCostValueType.Lookup ||
-                        qcval.Type == QCostValue.QCostValueType.DistributedLookup)
+                    if (qcval.Type == QCostValue.QCostValueType.UnitRateQuantity ||
+                        qcval.Type == QCostValue.QCostValueType.UnitRateQuantityGroup ||
+                        qcval.Type == QCostValue.QCostValueType.QuantityOnly)
                     {
                         unit = qcval.QuantityUnit.Abbr;
                     }
-                    else if (qcval.Type == QCostValue.QCostValueType.Percentage ||
-                        qcval.Type == QCostValue.QCostValueType.PercentageLineItems)
+                    else if (qcval.Type == QCostValue.QCostValueType.Percent ||
+                        qcval.Type == QCostValue.QCostValueType.CapexPercentage)
                     {
                         unit = percentageUnit;
                     }
@@ -696,12 +696,12 @@ namespace RalnoTo.Questor.Presentation
                     double value = 0;
                     // For percentage types the "quantity" shown is the percentage field rather
                     // than Quantity, always at two decimals, overriding RoundToDP.
-                    if (qcval.Type == QCostValue.QCostValueType.Percentage)
+                    if (qcval.Type == QCostValue.QCostValueType.Percent)
                     {
                         value = qcval.Percentage;
                         decimalPlaces = 2;
                     }
-                    else if (qcval.Type == QCostValue.QCostValueType.PercentageLineItems)
+                    else if (qcval.Type == QCostValue.QCostValueType.CapexPercentage)
                     {
                         value = qcval.CapexPercentage;
                         decimalPlaces = 2;
@@ -723,12 +723,12 @@ namespace RalnoTo.Questor.Presentation
                 if (qcval.LockUnitRatePerManHour)
                 {
                     string abbr = CurrencySymbol + "/mhr";
-                    list.Add(new LockedCostValue(name, qcval.UnitRatePerManHour, UnitRatePerManHourType, abbr, 0, qcval.UserComments[CostValueUserCommentColumn.UnitRatePerManHour]));
+                    list.Add(new LockedCostValue(name, qcval.UnitRatePerManHour, UnitRatePerManHourType, abbr, 0, qcval.UserComments[CostValueUserCommentColumn.UnitRatePerManhour]));
                 }
 
                 if (qcval.LockTotal)
                 {
-                    list.Add(new LockedCostValue(name, qcval.CostValue, CostOnlyType, CurrencySymbol, 0, qcval.UserComments[CostValueUserCommentColumn.TotalCost]));
+                    list.Add(new LockedCostValue(name, qcval.CostValue, CostOnlyType, CurrencySymbol, 0, qcval.UserComments[CostValueUserCommentColumn.CostOnly]));
                 }
 
                 return list;

@@ -374,7 +374,7 @@ namespace RalnoTo.Questor.Presentation
                     // The name becomes the file name directly, so directory separators are
                     // rejected too. Without this check, a name could write outside the scenario
                     // folder.
-                    if (!FileNameValidator.IsFileNameValid(sScenarioToSave, FileNameValidator.FileNameValidationType.ExcludingDirectorySeparatorCharacters))
+                    if (!FileNameValidator.IsFileNameValid(sScenarioToSave, FileNameValidator.FileNameValidationType.PlainFileName))
                     {
                         string sInvalidChars = "\\, <, >, |, :, *, ?, /";
                         MessageBox.Show("The scenario name does not give a valid file name.  You are not allowed to have the characters \"" + sInvalidChars + "\" in the name.", "Invalid file name from scenario name - save aborted", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -587,16 +587,16 @@ namespace RalnoTo.Questor.Presentation
                 StaticRangeQValueValidator lengthValidator = new StaticRangeQValueValidator(QUnitID.Length_Metres);
                 // Length must be above 0, which is an error otherwise, and gets a warning above
                 // 1000 in distance units.
-                lengthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Exclusive, 0, LowerErrMsg);
-                lengthValidator.AddLimit(StaticRangeQValueValidator.LimitType.UpperLimit, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 1000, UpperErrMsg);
+                lengthValidator.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Exclusive, 0, LowerErrMsg);
+                lengthValidator.AddLimit(StaticRangeQValueValidator.LimitType.Maximum, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 1000, UpperErrMsg);
                 qvLength.Validator = lengthValidator;
 
                 StaticRangeQValueValidator depthValidator = new StaticRangeQValueValidator(QUnitID.Length_Metres);
                 // Depth below 0 is an error, below 1 is a warning, and above 4000 is a warning,
                 // all in depth units.
-                depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Inclusive, 0, LowerWarnMsg);
-                depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.LowerLimit, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 1, UpperWarnMsg);
-                depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.UpperLimit, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 4000, UpperErrMsg);
+                depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Inclusive, 0, LowerWarnMsg);
+                depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 1, UpperWarnMsg);
+                depthValidator.AddLimit(StaticRangeQValueValidator.LimitType.Maximum, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 4000, UpperErrMsg);
                 qvWD.Validator = depthValidator;
 
             }

@@ -382,8 +382,8 @@ namespace RalnoTo.Questor.Presentation
                 string minMsg = "Value must be greater than #limit#";
                 string maxMsg = "Value should be #limit# or less";
                 StaticRangeQValueValidator v = new StaticRangeQValueValidator(QUnitID.Length_Miles);
-                v.AddLimit(StaticRangeQValueValidator.LimitType.Min, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.GreaterThan, 0, minMsg);
-                v.AddLimit(StaticRangeQValueValidator.LimitType.Max, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.LessThanOrEqualTo, 1000, maxMsg);
+                v.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Exclusive, 0, minMsg);
+                v.AddLimit(StaticRangeQValueValidator.LimitType.Maximum, QValueStatusLevel.Warning, StaticRangeQValueValidator.ComparisonType.Inclusive, 1000, maxMsg);
                 qvLength.Validator = v;
             }
 

@@ -5,7 +5,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Presentation.Schematic;
 namespace RalnoTo.Questor.Presentation
 {
 	/// <summary>

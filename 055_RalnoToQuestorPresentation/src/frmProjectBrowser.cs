@@ -418,15 +418,15 @@ namespace RalnoTo.Questor.Presentation
 				}
                 switch (costValue.Type)
                 {
-                    case QCostValue.QCostValueType.Composite:
+                    case QCostValue.QCostValueType.UnitRateQuantity:
                         // Composite example: quantity 10, unit "m", rate 5 gives " (10 m x 5)"
                         // after the cost value.
                         value += " (" + costValue.Quantity + " " + costValue.QuantityUnit.Abbr + " x " + costValue.UnitRate + ")";
                         break;
-                    case QCostValue.QCostValueType.NonComposite:
+                    case QCostValue.QCostValueType.QuantityOnly:
                         value += " (" + costValue.Quantity + " " + costValue.QuantityUnit.Abbr + ")";
                         break;
-                    case QCostValue.QCostValueType.ByPercentage:
+                    case QCostValue.QCostValueType.Percent:
                         value += " (" + costValue.Percentage + " % of " + costValue.PercentageOf + ")";
                         break;
                     case QCostValue.QCostValueType.CapexPercentage:

@@ -275,7 +275,7 @@ namespace RalnoTo.Questor.Presentation
 					}
 					break;
 
-				case UnitSetType.Custom:
+				case UnitSetType.User:
 					optUnitSetCustom.Checked = true;
 					txtUnitSetCustom.Text = existingUnitSet.UnitSetInfoUser;
 					txtUnitSetCustom.SelectionStart = txtUnitSetCustom.Text.Length;
@@ -1420,9 +1420,9 @@ namespace RalnoTo.Questor.Presentation
 				// The name is checked as a file name only for a new project, since the name
 				// becomes the project's title. When adding a part, the name box is read-only and
 				// holds the existing name.
-				if (!_addingMissingComponent && !FileNameValidator.IsFileNameValid(txtName.Text, FileNameValidator.FileNameValidationType.FilenameWithoutPath))
+				if (!_addingMissingComponent && !FileNameValidator.IsFileNameValid(txtName.Text, FileNameValidator.FileNameValidationType.PlainFileName))
 				{
-					MessageBox.Show($"The project title contains invalid characters. A project title cannot contain any of the following characters:{Environment.NewLine}{FileNameValidator.InvalidFileCharacterString(", ", true, FileNameValidator.FileNameValidationType.FilenameWithoutPath)}", "Invalid project title", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show($"The project title contains invalid characters. A project title cannot contain any of the following characters:{Environment.NewLine}{FileNameValidator.InvalidFileCharacterString(", ", true, FileNameValidator.FileNameValidationType.PlainFileName)}", "Invalid project title", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					DialogResult = DialogResult.None;
 					return;
 				}

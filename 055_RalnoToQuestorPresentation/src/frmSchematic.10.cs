@@ -11,7 +11,6 @@ namespace RalnoTo.Questor.Presentation
     using CoreUI;
     using Domain.Component;
     using Domain.Project;
-    using Presentation.Subsea;
     using Offshore;
     using Domain;
     using GasProcessing;
@@ -27,7 +26,7 @@ namespace RalnoTo.Questor.Presentation
     using Pipeline;
     using PipelineOnshore;
     using SinkOnshore;
-    using Lng.MarineInfrastructure;
+    using static RalnoTo.Questor.Lng.MarineInfrastructure;
     using LngRegasOnshore = RalnoTo.Questor.Domain.Component.LngRegasOnshore;
     using LngLiquefactionOnshore = RalnoTo.Questor.Domain.Component.LngLiquefactionOnshore;
 
@@ -663,7 +662,7 @@ namespace RalnoTo.Questor.Presentation
 
         private void RefreshNodeLinks(Node node, bool refreshSchematic)
         {
-            ConnectionList connections = node.GetConnections(ConnectionType.Link);
+            ConnectionList connections = node.GetConnections((int)ConnectionType.Link);
             foreach (LinkConnection lc in connections)
             {
                 RefreshLink(lc, refreshSchematic);

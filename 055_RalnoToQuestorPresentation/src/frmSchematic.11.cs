@@ -312,7 +312,7 @@ namespace RalnoTo.Questor.Presentation
 				index++;
 				stringBuilder.Append("Node (" + GetComponentNameFromNodeID(node.ID) + ") : " + index.ToString() + Environment.NewLine);
 				int connectionIndex = 0;
-				foreach (Connection connection in node.GetConnections(ConnectionsOptions.All))
+				foreach (Connection connection in node.GetConnections((int)ConnectionType.AllConnections))
 				{
 					connectionIndex++;
 					stringBuilder.Append("Node (" + GetComponentNameFromNodeID(node.ID) + ") : " + index.ToString() + "Connection (" + connection.ID.ToString() + " : " + connectionIndex.ToString() + Environment.NewLine);
@@ -616,7 +616,7 @@ namespace RalnoTo.Questor.Presentation
 				Node original = item.Value.Original;
 				Node duplicate = item.Value.Duplicate;
 				DuplicateDockLinks(mapping, original, duplicate);
-				foreach (LinkConnection connection in original.GetConnections(ConnectionsOptions.Links))
+				foreach (LinkConnection connection in original.GetConnections((int)ConnectionType.Link))
 				{
 					Node startNode = connection.StartNode;
 					Node endNode = connection.EndNode;
@@ -675,7 +675,7 @@ namespace RalnoTo.Questor.Presentation
 
 		private void DuplicateDockLinks(IDictionary<int, DuplicateNodesFinishedEventArgs.DuplicateNodeMapping> mapping, Node originalNode, Node duplicateNode)
 		{
-			foreach (Connection connection in originalNode.GetConnections(ConnectionsOptions.Docks))
+			foreach (Connection connection in originalNode.GetConnections((int)ConnectionType.Dock))
 			{
 				// Only docks that start at this node and end at another copied node are rebuilt,
 				// so each dock pair is handled once from its start side. Docks to nodes outside
@@ -685,7 +685,7 @@ namespace RalnoTo.Questor.Presentation
 					Node duplicate = mapping[connection.EndNode.ID].Duplicate;
 					// Both ends of a dock may be in the mapping, so this check stops a second dock
 					// being made between the same two duplicates.
-					if (!duplicateNode.GetConnectedNodes(ConnectionsOptions.Docks).Contains(duplicate.ID))
+					if (!duplicateNode.GetConnectedNodes((int)ConnectionType.Dock).Contains(duplicate.ID))
 					{
 						string startPointId = connection.StartConnectionPoint.ID;
 						string endPointId = connection.EndConnectionPoint.ID;

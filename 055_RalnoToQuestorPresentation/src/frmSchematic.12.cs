@@ -11,7 +11,7 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Gas.ProcessSystems.Separation;
 using RalnoTo.Questor.Lng.Liquefaction;
-using RalnoTo.Questor.Lng.MarineInfrastructure;
+using static RalnoTo.Questor.Lng.MarineInfrastructure;
 using RalnoTo.Questor.Lng.Regas;
 using RalnoTo.Questor.Offshore.FieldDevelopment.HeatExchanger;
 using RalnoTo.Questor.Offshore.FieldDevelopment.Pipeline;
@@ -21,8 +21,6 @@ using RalnoTo.Questor.Onshore.FieldDevelopment.GasCompressionStation;
 using RalnoTo.Questor.Onshore.FieldDevelopment.Pipeline;
 using RalnoTo.Questor.Onshore.FieldDevelopment.Production;
 using RalnoTo.Questor.Onshore.FieldDevelopment.Terminal;
-using RalnoTo.Questor.Presentation.Schematic;
-using RalnoTo.Questor.Presentation.Subsea;
 
 namespace RalnoTo.Questor.Presentation
 {
@@ -212,7 +210,7 @@ namespace RalnoTo.Questor.Presentation
                     LinkInfoBox duplicateLinkInfoBox = duplicateLink.AddInfoBox();
                     // The info box is initialised first, and the original's offset and visibility
                     // are then copied onto it.
-                    this.InitLinkLabel(duplicateLinkInfoBox);
+                    InitLinkLabel(duplicateLinkInfoBox);
 
                     duplicateLinkInfoBox.Offset = originalLinkInfoBox.Offset;
                     duplicateLinkInfoBox.Visible = originalLinkInfoBox.Visible;
@@ -673,7 +671,7 @@ namespace RalnoTo.Questor.Presentation
 					if (e.Button.Pushed)
 					{
 						qsbrMain.Text = "Select start point, then end point for link.";
-						schMain.AddLink(LinkType.Normal);
+						schMain.AddLink(LinkType.HthenV);
 						// Application flow is now in the hands of the user.
 					}
 					else

@@ -11,7 +11,6 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.Gui;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Presentation.CustomControl;
-using RalnoTo.Questor.Presentation.Schematic;
 using RalnoTo.Questor.Profile;
 using RalnoTo.Questor.Licensing;
 using RalnoTo.Questor.Core.Reporting;

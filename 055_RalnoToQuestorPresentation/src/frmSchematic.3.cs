@@ -23,7 +23,6 @@ using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Service;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Licensing;
-using RalnoTo.Questor.Presentation.Subsea;
 
 namespace RalnoTo.Questor.Presentation
 {

@@ -14,7 +14,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.Domain;
-using RalnoTo.Questor.Presentation.ExternalDiagnostic;
 using RalnoTo.Questor.CoreUI.ComponentDrawing;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Project;
@@ -27,16 +26,12 @@ using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Component.SubSea;
 using RalnoTo.Questor.Domain.Component.Logging;
 
-using RalnoTo.Questor.Presentation.CaseBounds;
-using RalnoTo.Questor.Presentation.Reporting;
-using RalnoTo.Questor.Presentation.ComponentBase;
 
 
 using RalnoTo.Questor.Domain.Component.Offshore;
 using RalnoTo.Questor.Domain.Component.Offshore.PowerAndCable;
 
 using RalnoTo.Questor.Presentation.CostSheet.SummaryReport;
-using RalnoTo.Questor.Presentation.CalcsOrCharts;
 
 using RalnoTo.Questor.UserTools;
 using RalnoTo.Questor.CoreUI.UserNotes;

@@ -23,8 +23,6 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Presentation.CustomControl;
-using RalnoTo.Questor.Presentation.Rationalisation;
-using RalnoTo.Questor.Presentation.Schematic;
 using RalnoTo.Questor.Licensing;
 
 #endregion

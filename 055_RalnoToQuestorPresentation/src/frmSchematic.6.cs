@@ -19,7 +19,6 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.HelpSystem;
-using RalnoTo.Questor.Presentation.Schematic;
 
 namespace RalnoTo.Questor.Presentation
 {
@@ -377,7 +376,7 @@ namespace RalnoTo.Questor.Presentation
 		/// </summary>
 		private void AddTopsidesStub(Node NewNode)
 		{
-			LinkConnection tp = schMain.AddLink(LinkType.Straight,
+			LinkConnection tp = schMain.AddLink(LinkType.Direct,
 												NewNode.GetConnectionPoint("LinkPointTop"),
 												NewNode.GetConnectionPoint("LinkPointBottom"));
 			tp.DirectionArrowhead = Arrowhead.None;

@@ -1,5 +1,4 @@
 using System.Linq;
-using RalnoTo.Questor.Presentation.Schematic;
 
 namespace RalnoTo.Questor.Presentation
 {
@@ -294,7 +293,7 @@ namespace RalnoTo.Questor.Presentation
 					var itemRename = new System.Windows.Forms.MenuItem("Rename", NodeContextMenu_Rename_Click);
 					ctxmnu.MenuItems.Add(itemRename);
 
-					var connected = nodeSelected.GetConnections(RalnoTo.Questor.Presentation.Schematic.ConnectionType.Dock);
+					var connected = nodeSelected.GetConnections((int)ConnectionType.Dock);
 					_UndockList.Clear();
 					// Records where the undock items start, before any are added, so the handlers
 					// can tell which connection an item belongs to.
@@ -539,7 +538,7 @@ namespace RalnoTo.Questor.Presentation
 					{
 						// Checked first so that none of the permissive pairs below can create a
 						// second link between the same two nodes.
-						if (e.Start.GetConnectedNodes(RalnoTo.Questor.Presentation.Schematic.ConnectionType.Link).Contains(e.End.ID))
+						if (e.Start.GetConnectedNodes((int)ConnectionType.Link).Contains(e.End.ID))
 						{
 							// Never allow a second link between two nodes that are already linked
 							e.IsValid = false;
@@ -642,7 +641,7 @@ namespace RalnoTo.Questor.Presentation
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
 
-		private void PerformDocking(RalnoTo.Questor.Presentation.Schematic.DockConnection connection)
+		private void PerformDocking(DockConnection connection)
 		{
 			var source = (RalnoTo.Questor.Domain.Component.QFieldDevComponent)connection.StartNode.Tag;
 			var destination = (RalnoTo.Questor.Domain.Component.QFieldDevComponent)connection.EndNode.Tag;
@@ -759,7 +758,7 @@ namespace RalnoTo.Questor.Presentation
 					}
 				}
 
-				((RalnoTo.Questor.Presentation.Schematic.TooltipRequestEventArgs)e).Text = linkCaption.ToString();
+				((TooltipRequestEventArgs)e).Text = linkCaption.ToString();
 			}
 		}
 	}

@@ -963,7 +963,7 @@ namespace RalnoTo.Questor.Presentation
                 ConnectionPoint outboundPoint = PickConnectionPointForEndNode(inboundNode, outboundNode);
 
                 // A new link gets empty offshore content, which the component is added to below.
-                linkExists1 = this.schMain.AddLink(LinkType.MultiSegment, inboundPoint, outboundPoint);
+                linkExists1 = this.schMain.AddLink(LinkType.HthenV, inboundPoint, outboundPoint);
                 OffshoreLinkContent content1 = new OffshoreLinkContent();
                 linkExists1.Tag = content1;
             }

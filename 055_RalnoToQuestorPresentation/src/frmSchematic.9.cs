@@ -11,7 +11,6 @@ using RalnoTo.Questor.BridgeLink;
 using RalnoTo.Questor.Display.Service;
 using RalnoTo.Questor.Widget.Editors;
 using RalnoTo.Questor.Scheduling;
-using RalnoTo.Questor.Presentation.Schematic;
 
 namespace RalnoTo.Questor.Presentation
 {
@@ -46,7 +45,7 @@ namespace RalnoTo.Questor.Presentation
 			{
 				ConnectionPoint cpStart = PickConnectionPointForStartNode( nodeStart, nodeEnd );
 				ConnectionPoint cpEnd = PickConnectionPointForEndNode( nodeStart, nodeEnd );
-				connLink = schMain.AddLink( LinkType.Orthogonal, cpStart, cpEnd );
+				connLink = schMain.AddLink( LinkType.HthenV, cpStart, cpEnd );
 				linkContent = new OnshoreLinkContent();
 
 				connLink.Tag = linkContent;
@@ -86,7 +85,7 @@ namespace RalnoTo.Questor.Presentation
 							{
 								ConnectionPoint cpStart = PickConnectionPointForStartNode( nodeStart, nodeEnd );
 								ConnectionPoint cpEnd = PickConnectionPointForEndNode( nodeStart, nodeEnd );
-								LinkConnection c2 = schMain.AddLink( LinkType.Orthogonal, cpStart, cpEnd );
+								LinkConnection c2 = schMain.AddLink( LinkType.HthenV, cpStart, cpEnd );
 								SetSubseaLinkStyle( c2 );
 							}
 						}
@@ -116,9 +115,9 @@ namespace RalnoTo.Questor.Presentation
 							Node nodeNext = FindComponentNode( compNext );
 							if ( schMain.LinkExists( node, nodeNext ) == null )
 							{
-								ConnectionPoint cpStart = PickConnectionPointForStartNode( nodeStart: node, nodeEnd: nodeNext );
-								ConnectionPoint cpEnd = PickConnectionPointForEndNode( nodeStart: node, nodeEnd: nodeNext );
-								LinkConnection connLink = schMain.AddLink( LinkType.Orthogonal, cpStart, cpEnd );
+								ConnectionPoint cpStart = PickConnectionPointForStartNode( nodStart: node, nodEnd: nodeNext );
+								ConnectionPoint cpEnd = PickConnectionPointForEndNode( nodStart: node, nodEnd: nodeNext );
+								LinkConnection connLink = schMain.AddLink( LinkType.HthenV, cpStart, cpEnd );
 								SetDrillingLinkStyle( connLink );
 							}
 						}
@@ -132,7 +131,7 @@ namespace RalnoTo.Questor.Presentation
 							{
 								ConnectionPoint cpStart = PickConnectionPointForStartNode( nodeStart, nodeEnd );
 								ConnectionPoint cpEnd = PickConnectionPointForEndNode( nodeStart, nodeEnd );
-								LinkConnection connLink = schMain.AddLink( LinkType.Orthogonal, cpStart, cpEnd );
+								LinkConnection connLink = schMain.AddLink( LinkType.HthenV, cpStart, cpEnd );
 								SetWellpadLinkStyle( connLink );
 							}
 						}
@@ -165,7 +164,7 @@ namespace RalnoTo.Questor.Presentation
 							{
 								ConnectionPoint cpStart = PickConnectionPointForStartNode( nodeStart, nodeEnd );
 								ConnectionPoint cpEnd = PickConnectionPointForEndNode( nodeStart, nodeEnd );
-								LinkConnection connLink = schMain.AddLink( LinkType.Orthogonal, cpStart, cpEnd );
+								LinkConnection connLink = schMain.AddLink( LinkType.HthenV, cpStart, cpEnd );
 								SetBridgeLinkLinkStyle( connLink );
 							}
 						}
@@ -732,7 +731,7 @@ namespace RalnoTo.Questor.Presentation
 
 						ConnectionPoint cpStart = PickConnectionPointForStartNode( nodeMain, nodeDrilling );
 						ConnectionPoint cpEnd = PickConnectionPointForEndNode( nodeMain, nodeDrilling );
-						LinkConnection connLink = schMain.AddLink( LinkType.Orthogonal, cpStart, cpEnd );
+						LinkConnection connLink = schMain.AddLink( LinkType.HthenV, cpStart, cpEnd );
 
 						SetDrillingLinkStyle( connLink );
 					}
@@ -801,7 +800,7 @@ namespace RalnoTo.Questor.Presentation
 
 						ConnectionPoint cpStart = PickConnectionPointForStartNode( nodeMain, nodeDrilling );
 						ConnectionPoint cpEnd = PickConnectionPointForEndNode( nodeMain, nodeDrilling );
-						LinkConnection connLink = schMain.AddLink( LinkType.Orthogonal, cpStart, cpEnd );
+						LinkConnection connLink = schMain.AddLink( LinkType.HthenV, cpStart, cpEnd );
 
 						SetDrillingLinkStyle( connLink );
 					}
@@ -988,7 +987,7 @@ namespace RalnoTo.Questor.Presentation
 						{
 							ConnectionPoint cpStart = PickConnectionPointForStartNode( nodeStart, nodeEnd );
 							ConnectionPoint cpEnd = PickConnectionPointForEndNode( nodeStart, nodeEnd );
-							connLink = schMain.AddLink( LinkType.Orthogonal, cpStart, cpEnd );
+							connLink = schMain.AddLink( LinkType.HthenV, cpStart, cpEnd );
 
 							QFieldDevComponent qStartComponent = ( QFieldDevComponent ) nodeStart.Tag;
 							QFieldDevComponent qEndComponent = ( QFieldDevComponent ) nodeEnd.Tag;

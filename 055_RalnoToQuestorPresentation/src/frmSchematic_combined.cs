@@ -21,10 +21,7 @@ using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Scheduling;
 using RalnoTo.Questor.Licensing;
 using RalnoTo.Questor.Presentation.CostSheet;
-using RalnoTo.Questor.Presentation.Subsea;
-using RalnoTo.Questor.Presentation.Subsea.FacilityOverview;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Presentation.Schematic;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 
@@ -433,7 +430,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
         {
             if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Offshore))
             {
-                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, SummaryReport.ReportTemplateType.OffshoreSummary);
+                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.OffshoreSummary);
                 SummaryReport("QUE$TOR cost summary", rds);
             }
             else
@@ -772,7 +769,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
         {
             if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Onshore))
             {
-                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, SummaryReport.ReportTemplateType.OnshoreSummary);
+                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.OnshoreSummary);
                 SummaryReport("QUE$TOR cost summary", rds);
             }
             else
@@ -788,7 +785,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
         {
             if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegas))
             {
-                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, SummaryReport.ReportTemplateType.LngRegasOnshoreSummary);
+                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.LngRegasOnshoreSummary);
                 SummaryReport("QUE$TOR cost summary", rds);
             }
             else
@@ -805,7 +802,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
             if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefaction))
             {
                 ReportDocumentSection rds =
-                    new CostSummaryReportSection(_qproject, true, SummaryReport.ReportTemplateType.LngLiquefactionOnshoreSummary);
+                    new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.LngLiquefactionOnshoreSummary);
                 SummaryReport("QUE$TOR cost summary", rds);
             }
             else
@@ -823,7 +820,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
             // area check, matching the visibility rule in mnuReports_DropDownOpening.
             if (_qproject.CostSummaryCombinedRequired())
             {
-                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, SummaryReport.ReportTemplateType.OverallSummary);
+                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.OverallSummary);
                 SummaryReport("QUE$TOR cost summary", rds);
             }
             else
@@ -841,7 +838,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
             // even if it is reached while the item is hidden.
             if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Offshore))
             {
-                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, SummaryReport.ReportTemplateType.OffshoreDecommissioningSummary);
+                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.OffshoreDecommissioningSummary);
                 SummaryReport("QUE$TOR offshore decommissioning cost summary", rds);
             }
             else
@@ -858,7 +855,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
             if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Onshore))
             {
                 ReportDocumentSection rds =
-                    new CostSummaryReportSection(_qproject, true, SummaryReport.ReportTemplateType.OnshoreDecommissioningSummary);
+                    new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.OnshoreDecommissioningSummary);
                 SummaryReport("QUE$TOR onshore decommissioning cost summary", rds);
             }
             else
@@ -874,7 +871,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
         {
             if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegas))
             {
-                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, SummaryReport.ReportTemplateType.LngRegasDecommissioningSummary);
+                ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.LngRegasDecommissioningSummary);
                 SummaryReport("QUE$TOR LNG Regasification cost summary", rds);
             }
             else

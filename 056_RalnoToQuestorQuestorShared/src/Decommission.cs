@@ -59,36 +59,36 @@ namespace RalnoTo.Questor.QuestorShared
 		private void ResetQCostValues()
 		{
 			this.DecommCosts = new QCostValue();
-			this.DecommCosts.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.Collection);
+			this.DecommCosts.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 			if (this._HaveEquipment) {
-				this.DecommCosts.AddLineItem("EquipmentT", "Equipment", QCostValue.QCostValueType.Collection).AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.Capex);
+				this.DecommCosts.AddLineItem("EquipmentT", "Equipment", QCostValue.QCostValueType.GroupTotal).AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.CapexPercentage);
 			}
 			if (this._HaveMaterials) {
-				this.DecommCosts.AddLineItem("MaterialsT", "Materials", QCostValue.QCostValueType.Collection).AddLineItem("Materials", "Materials", QCostValue.QCostValueType.Capex);
+				this.DecommCosts.AddLineItem("MaterialsT", "Materials", QCostValue.QCostValueType.GroupTotal).AddLineItem("Materials", "Materials", QCostValue.QCostValueType.CapexPercentage);
 			}
 			if (this._HavePrefabrication) {
-				this.DecommCosts.AddLineItem("PrefabricationT", "Prefabrication", QCostValue.QCostValueType.Collection).AddLineItem("Prefabrication", "Prefabrication", QCostValue.QCostValueType.Capex);
+				this.DecommCosts.AddLineItem("PrefabricationT", "Prefabrication", QCostValue.QCostValueType.GroupTotal).AddLineItem("Prefabrication", "Prefabrication", QCostValue.QCostValueType.CapexPercentage);
 			}
 			if (this._HaveFabrication) {
-				this.DecommCosts.AddLineItem("FabricationT", "Fabrication", QCostValue.QCostValueType.Collection).AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.Capex);
+				this.DecommCosts.AddLineItem("FabricationT", "Fabrication", QCostValue.QCostValueType.GroupTotal).AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.CapexPercentage);
 			}
 			if (this._HaveInstallation) {
-				this.DecommCosts.AddLineItem("InstallationT", "Installation", QCostValue.QCostValueType.Collection).AddLineItem("Installation", "Installation", QCostValue.QCostValueType.Capex);
+				this.DecommCosts.AddLineItem("InstallationT", "Installation", QCostValue.QCostValueType.GroupTotal).AddLineItem("Installation", "Installation", QCostValue.QCostValueType.CapexPercentage);
 			}
 			if (this._HaveConstruction) {
-				this.DecommCosts.AddLineItem("ConstructionT", "Construction", QCostValue.QCostValueType.Collection).AddLineItem("Construction", "Construction", QCostValue.QCostValueType.Capex);
+				this.DecommCosts.AddLineItem("ConstructionT", "Construction", QCostValue.QCostValueType.GroupTotal).AddLineItem("Construction", "Construction", QCostValue.QCostValueType.CapexPercentage);
 			}
 			if (this._HaveHookUpAndCommission) {
-				this.DecommCosts.AddLineItem("HUCT", "Hook-up & commissioning", QCostValue.QCostValueType.Collection).AddLineItem("HUC", "Hook-up & commissioning", QCostValue.QCostValueType.Capex);
+				this.DecommCosts.AddLineItem("HUCT", "Hook-up & commissioning", QCostValue.QCostValueType.GroupTotal).AddLineItem("HUC", "Hook-up & commissioning", QCostValue.QCostValueType.CapexPercentage);
 			}
 			// Design, insurance and contingency are always present, whatever the flags.
-			this.DecommCosts.AddLineItem("DesignProjManT", "Design & project management", QCostValue.QCostValueType.Collection).AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.Capex);
-			this.DecommCosts.AddLineItem("InsCertT", "Insurance & certification", QCostValue.QCostValueType.Collection).AddLineItem("InsCert", "Insurance & certification", QCostValue.QCostValueType.Capex);
-			this.DecommCosts.AddLineItem("ContingTotT", "Contingency", QCostValue.QCostValueType.Collection).AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.Capex);
+			this.DecommCosts.AddLineItem("DesignProjManT", "Design & project management", QCostValue.QCostValueType.GroupTotal).AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.CapexPercentage);
+			this.DecommCosts.AddLineItem("InsCertT", "Insurance & certification", QCostValue.QCostValueType.GroupTotal).AddLineItem("InsCert", "Insurance & certification", QCostValue.QCostValueType.CapexPercentage);
+			this.DecommCosts.AddLineItem("ContingTotT", "Contingency", QCostValue.QCostValueType.GroupTotal).AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.CapexPercentage);
 			if (this._HaveScrapValue) {
 				// Scrap is the only quantity-based item, with a mass unit; the others are CAPEX
 				// lines.
-				this.DecommCosts.AddLineItem("ScrapT", _scrapMaterialDisplayName, QCostValue.QCostValueType.Collection).AddLineItem("Scrap", _scrapMaterialDisplayName, QCostValue.QCostValueType.InputD, QUnitCategoryID.MassLarge);
+				this.DecommCosts.AddLineItem("ScrapT", _scrapMaterialDisplayName, QCostValue.QCostValueType.GroupTotal).AddLineItem("Scrap", _scrapMaterialDisplayName, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
 			}
 			// Hook for subclasses to add or alter line items after the standard tree is built.
 			OnPostResetQCostValues();
@@ -122,17 +122,17 @@ namespace RalnoTo.Questor.QuestorShared
 			QCostValue parentCostValue;
 			QCostValue.QCostValueType qcostvalType = qcvalChild.Type;
 			switch (qcostvalType) {
-				case QCostValue.QCostValueType.Collection:
+				case QCostValue.QCostValueType.GroupTotal:
 					foreach (QCostValue lineItem in qcvalChild.LineItems.Values) {
 						CostLineItem(lineItem, qcvalChild);
 					}
 					break;
-				case QCostValue.QCostValueType.InputD:
+				case QCostValue.QCostValueType.UnitRateQuantity:
 					qcvalChild.Quantity = this.GetQuantity(name, qcvalChild.QuantityUnit.ID);
 					qcvalChild.UnitRate = this.GetUnitRate(name, qcvalChild.QuantityUnit.ID);
 					qcvalChild.CostValue = qcvalChild.Quantity * qcvalChild.UnitRate;
 					break;
-				case QCostValue.QCostValueType.InputDpercentageOf:
+				case QCostValue.QCostValueType.Percent:
 					qcvalChild.Percentage = GetPercentage(name);
 					// Looks up the percentage base among the top-level items first, then among the
 					// siblings under the parent; if neither has it the method throws.
@@ -147,7 +147,7 @@ namespace RalnoTo.Questor.QuestorShared
 						throw new InvalidOperationException("Cost Value " + qcvalChild.PercentageOf + " does not exist");
 					}
 					break;
-				case QCostValue.QCostValueType.Capex:
+				case QCostValue.QCostValueType.CapexPercentage:
 					qcvalChild.CapexCost = GetCapexCost(name);
 					qcvalChild.CapexPercentage = GetPercentage(name);
 					// The adapter supplies fractions, which GetPercentage turns into percents; for

@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 
 namespace RalnoTo.Questor.QuestorShared
 {
-    public static class DesignPressure
+    public static partial class DesignPressure
     {
         #region Constants
         private static class DesignPressurePsig

@@ -49,7 +49,7 @@ namespace RalnoTo.Questor.QuestorShared
                         // production design pressure; subsea does not set a switch pressure and
                         // uses four pressure columns instead.
                         var dblProductionStudyDesignPressure_psig = _dbThisCostReader.GetItem((DataItem) 9605801, (QUnitID) QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
-                        var dblProductionStudyDesignPressure_barg = RalnoTo.Questor.Core.Technical.DesignPressure.CalculateProductionDesignPressure_barg(dblProductionStudyDesignPressure_psig);
+                        var dblProductionStudyDesignPressure_barg = DesignPressure.CalculateProductionDesignPressure_barg(dblProductionStudyDesignPressure_psig);
                         _switchPressure_barg = dblProductionStudyDesignPressure_barg;
                         _MFMCostTable = (DataItem) 9605901;
                         _LiquidFlowRateColumn = 9605931;
@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.QuestorShared
                 case MultiPhaseMeterLocation.Topsides:
                     {
                         var dblProductionStudyDesignPressure_psig = dbCostReader.GetItem((DataItem) 5041, (QUnitID) QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
-                        var dblProductionStudyDesignPressure_barg = RalnoTo.Questor.Core.Technical.DesignPressure.CalculateProductionDesignPressure_barg(dblProductionStudyDesignPressure_psig);
+                        var dblProductionStudyDesignPressure_barg = DesignPressure.CalculateProductionDesignPressure_barg(dblProductionStudyDesignPressure_psig);
                         _switchPressure_barg = dblProductionStudyDesignPressure_barg;
                         _MFMCostTable = (DataItem) 5051;
                         _LiquidFlowRateColumn = 5071;
@@ -150,7 +150,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // default flow unit.
                 string cTextToAppend = rangeName + kvp.Value.RangeText;
                 //Warning: ValidUnits=null, because we don't want to use "standard" selected units for this column
-                QCostValue qCostValue = qcv.AddLineItem(kvp.Value.RangeName, cTextToAppend, QCostValue.QCostValueType.QUANTITY, 0);
+                QCostValue qCostValue = qcv.AddLineItem(kvp.Value.RangeName, cTextToAppend, QCostValue.QCostValueType.UnitRateQuantity, 0);
                 costValues.Add(qCostValue);
             }
 

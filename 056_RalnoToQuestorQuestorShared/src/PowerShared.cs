@@ -2,14 +2,13 @@ using System;
 using System.Collections.Specialized;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical.Calculations;
-using RalnoTo.Questor.Core.Technical.Enumerations;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Project;
-using DevelopmentLocation = RalnoTo.Questor.Core.Technical.Enumerations.DevelopmentLocation;
+using DevelopmentLocation = RalnoTo.Questor.QuestorShared.DevelopmentLocation;
 using PowerGenerationType = RalnoTo.Questor.Domain.Component.PowerGenerationType;
-using PowerDriverType = RalnoTo.Questor.Core.Technical.Enumerations.PowerDriverType;
+using PowerDriverType = RalnoTo.Questor.QuestorShared.PowerDriverType;
 
 namespace RalnoTo.Questor.QuestorShared
 {
@@ -671,7 +670,7 @@ namespace RalnoTo.Questor.QuestorShared
       return Te;
     }
 
-    private double CalculateGeneratorSetWeightMicroturbine_Te(int NumberOfTrains, RalnoTo.Questor.Core.Technical.Enumerations.DevelopmentLocation Location)
+    private double CalculateGeneratorSetWeightMicroturbine_Te(int NumberOfTrains, DevelopmentLocation Location)
     {
       double Te;
       if (Location == DevelopmentLocation.Offshore)
@@ -705,7 +704,7 @@ namespace RalnoTo.Questor.QuestorShared
       return Te;
     }
 
-    private double CalculateGeneratorSetWeightGasEngines_Te(int NumberOfTrains, RalnoTo.Questor.Core.Technical.Enumerations.DevelopmentLocation Location)
+    private double CalculateGeneratorSetWeightGasEngines_Te(int NumberOfTrains, DevelopmentLocation Location)
     {
       return CalculateGeneratorSetWeightGasEnginesValue(NumberOfTrains, Location, GasEngineValues.Weight, QUnitID.Mass_Tonnes);
     }

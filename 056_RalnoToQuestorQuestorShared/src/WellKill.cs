@@ -63,11 +63,11 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 double OperatingPressure_barg = args.LocalInputs[PropertyName.OperatingPressure].ToDouble(QUnitID.Pressure_Bars_absolute);
 
-                double DesignPressureSafetyFactor = Core.Technical.DesignPressure.DesignPressureSafetyFactor(OperatingPressure_barg);
+                double DesignPressureSafetyFactor = DesignPressure.DesignPressureSafetyFactor(OperatingPressure_barg);
                 double WellheadDesignPressure_barg = args.Adapter.DesignWellheadPressureBara;
                 // The design pressure is the larger of the safety-factored operating pressure and
                 // the wellhead design pressure, before the production design rule is applied.
-                double DesignPressure_barg = Core.Technical.DesignPressure.CalculateProductionDesignPressure_barg(
+                double DesignPressure_barg = DesignPressure.CalculateProductionDesignPressure_barg(
                     Math.Max(OperatingPressure_barg * DesignPressureSafetyFactor,WellheadDesignPressure_barg));
                 args.Result.Parse(DesignPressure_barg, QUnitID.Design_pressure_Bar_gauge);
             }

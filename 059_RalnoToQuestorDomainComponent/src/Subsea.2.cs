@@ -35,8 +35,8 @@ namespace RalnoTo.Questor.Domain.Component
             _qcvalRoot = _costValueHandler.InitialiseRootCostValue();
 
             //EQUIPMENT
-            var qcvalEqualNode = _qcvalRoot.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.header);
-            var qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("SubTotalEquipment", "SubTotal", QCostValue.QCostValueType.header);
+            var qcvalEqualNode = _qcvalRoot.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.GroupTotal);
+            var qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("SubTotalEquipment", "SubTotal", QCostValue.QCostValueType.GroupTotal);
 
             // Order financial line items alphabetically by name
             var subseaComponents = new SortedList();
@@ -62,7 +62,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // costed under the subsea trees category even before its own line is read.
                     subseaComponent.SpecificType = SpecificType.SubseaTrees_CapitalCosts;
                     qcvalNode_subSeaEquip.AddLineItem(subseaComponent.Name, subseaComponent.Alias,
-                        QCostValue.QCostValueType.subcomponent);
+                        QCostValue.QCostValueType.CostOnlySubComponent);
                     equipmentItemCount++;
                 }
             }
@@ -79,7 +79,7 @@ namespace RalnoTo.Questor.Domain.Component
                         case SpecificType.SubseaTemplatesAndManifolds_CapitalCosts:
                         case SpecificType.SubseaProtectionAndStructures_CapitalCosts:
                             qcvalNode_subSeaEquip.AddLineItem(subseaComponent.Name, subseaComponent.Alias,
-                                QCostValue.QCostValueType.subcomponent);
+                                QCostValue.QCostValueType.CostOnlySubComponent);
                             equipmentItemCount++;
                             break;
                     }
@@ -92,11 +92,11 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (subseaEquipment.Any())
             {
-                qcvalNode_subSeaEquip.AddLineItem("SubseaEquipment", "Equipment", QCostValue.QCostValueType.subheader, QUnitCategoryID.Dimensionless);
+                qcvalNode_subSeaEquip.AddLineItem("SubseaEquipment", "Equipment", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
 
                 foreach (SubseaEquipment equipment in subseaEquipment)
                 {
-                    qcvalNode_subSeaEquip.AddLineItem(equipment.Name, equipment.Alias, QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless).IndentLevel = 1;
+                    qcvalNode_subSeaEquip.AddLineItem(equipment.Name, equipment.Alias, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless).IndentLevel = 1;
                     equipmentItemCount++;
                 }
             }
@@ -109,25 +109,25 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_qPropTE["InterventionTools"].ToBoolean())
             {
-                qcvalNode_subSeaEquip.AddLineItem("InterventionTools", "Intervention tools", QCostValue.QCostValueType.usercost);
+                qcvalNode_subSeaEquip.AddLineItem("InterventionTools", "Intervention tools", QCostValue.QCostValueType.CostOnly);
             }
 
-            qcvalNode_subSeaEquip.AddLineItem("PlatformControlsMain", MainControlDisplayString, QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
-            qcvalNode_subSeaEquip.AddLineItem("PlatformControlsAdditional", AdditionalControlDisplayString, QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
+            qcvalNode_subSeaEquip.AddLineItem("PlatformControlsMain", MainControlDisplayString, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            qcvalNode_subSeaEquip.AddLineItem("PlatformControlsAdditional", AdditionalControlDisplayString, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipment", "Topsides equipment", QCostValue.QCostValueType.subheader, QUnitCategoryID.Dimensionless);
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentDehPowerControlUnit", "DEH power control unit", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless).IndentLevel = 1;
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentEhtfPowerControlUnit", "EHTF power control unit", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless).IndentLevel = 1;
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentMppProcessControlModule", "Multiphase pumping process control module", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless).IndentLevel = 1;
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipment", "Topsides equipment", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentDehPowerControlUnit", "DEH power control unit", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless).IndentLevel = 1;
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentEhtfPowerControlUnit", "EHTF power control unit", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless).IndentLevel = 1;
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentMppProcessControlModule", "Multiphase pumping process control module", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless).IndentLevel = 1;
             
             // The node variable is reused for the freight line. Freight is a percentage of the
             // equipment subtotal, looked up by the key "SubTotalEquipment".
-            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("FreightEquipment", "Freight", QCostValue.QCostValueType.percentage);
+            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("FreightEquipment", "Freight", QCostValue.QCostValueType.Percent);
             qcvalNode_subSeaEquip.PercentageOf = "SubTotalEquipment";
 
             //MATERIALS
-            qcvalEqualNode = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.header);
-            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("SubTotalMaterials", "SubTotal", QCostValue.QCostValueType.header);
+            qcvalEqualNode = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
+            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("SubTotalMaterials", "SubTotal", QCostValue.QCostValueType.GroupTotal);
 
             foreach (QFieldDevComponent subseaComponent in subseaComponents.Values)
             {
@@ -139,7 +139,7 @@ namespace RalnoTo.Questor.Domain.Component
                     if (!(subseaComponent as SubseaLink).IsStub)
                     {
                         qcvalNode_subSeaEquip.AddLineItem(subseaComponent.Name, subseaComponent.Alias,
-                            QCostValue.QCostValueType.subcomponent);
+                            QCostValue.QCostValueType.CostOnlySubComponent);
                         materialsItemCount++;
                     }
                 }
@@ -149,12 +149,12 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 var riser = GetRiser();
                 riser.SpecificType = SpecificType.Riser_CapitalCosts;
-                qcvalNode_subSeaEquip.AddLineItem(riser.Name, riser.Alias, QCostValue.QCostValueType.subcomponent);
+                qcvalNode_subSeaEquip.AddLineItem(riser.Name, riser.Alias, QCostValue.QCostValueType.CostOnlySubComponent);
                 materialsItemCount++;
             }
 
             // This row is always added and always counted, whether or not a riser exists.
-            qcvalNode_subSeaEquip.AddLineItem("RiserSystems", "Riser systems ( arch/buoy )", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
+            qcvalNode_subSeaEquip.AddLineItem("RiserSystems", "Riser systems ( arch/buoy )", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             materialsItemCount++;
 
             //Shore approach materials
@@ -170,7 +170,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             // Freight on materials is a percentage of "SubTotalMaterials".
-            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("FreightMaterials", "Freight", QCostValue.QCostValueType.percentage);
+            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("FreightMaterials", "Freight", QCostValue.QCostValueType.Percent);
             qcvalNode_subSeaEquip.PercentageOf = "SubTotalMaterials";
 
             // Removes the whole Materials header by key when it holds no counted rows.
@@ -180,27 +180,27 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             //INSTALLATION
-            qcvalEqualNode = _qcvalRoot.AddLineItem("Installation", "Installation", QCostValue.QCostValueType.header);
+            qcvalEqualNode = _qcvalRoot.AddLineItem("Installation", "Installation", QCostValue.QCostValueType.GroupTotal);
 
             // One line per lay vessel in LayVesselCostValues. The value is the line key, and the
             // key's enum gives the English label.
             foreach (var layVesselCostValue in LayVesselCostValues)
             {
-                qcvalEqualNode.AddLineItem(layVesselCostValue.Value, OffshoreInstallation.LayVesselTypeStringEn(layVesselCostValue.Key), QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+                qcvalEqualNode.AddLineItem(layVesselCostValue.Value, OffshoreInstallation.LayVesselTypeStringEn(layVesselCostValue.Key), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
             }
 
-            qcvalEqualNode.AddLineItem("DSVTieIns", "Diving support vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("CSV", "Construction support vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("SSCV", "Semi-submersible crane vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("SSDV", "Semi-submersible drilling vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("SupplyVessel", "Supply vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("Barge", "Barge", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("MediumAhts", "Medium AHTS", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("Trench", "Trench vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("Surveying", "Survey vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("DredgeVessel", "Dredge vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("RockDumpVessel", "Rock install vessel", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
-            qcvalEqualNode.AddLineItem("TestCommEquip", "Testing & commissioning equipment", QCostValue.QCostValueType.value, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("DSVTieIns", "Diving support vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("CSV", "Construction support vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("SSCV", "Semi-submersible crane vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("SSDV", "Semi-submersible drilling vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("SupplyVessel", "Supply vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("Barge", "Barge", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("MediumAhts", "Medium AHTS", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("Trench", "Trench vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("Surveying", "Survey vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("DredgeVessel", "Dredge vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("RockDumpVessel", "Rock install vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
+            qcvalEqualNode.AddLineItem("TestCommEquip", "Testing & commissioning equipment", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
 
             //Shore approach installation
             AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachOnConstrShelvingBeach", TerminationTypeSpecific.ShelvingBeach);
@@ -208,30 +208,30 @@ namespace RalnoTo.Questor.Domain.Component
             AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachOnConstrFjord", TerminationTypeSpecific.Fjord);
 
             //DESIGN & PM
-            qcvalEqualNode = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.header);
-            qcvalEqualNode.AddLineItem("Design", "Design", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
-            qcvalEqualNode.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.value, QUnitCategoryID.Dimensionless);
+            qcvalEqualNode = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.GroupTotal);
+            qcvalEqualNode.AddLineItem("Design", "Design", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            qcvalEqualNode.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 
             // This subtotal must come after design and project management and before Insurance &
             // Certification, because both of those lines are percentages of it.
-            _qcvalRoot.AddLineItem("SubTotalMinusContingCert", "", QCostValue.QCostValueType.subtotal);
+            _qcvalRoot.AddLineItem("SubTotalMinusContingCert", "", QCostValue.QCostValueType.CostOnlyInvisible);
 
             //INSURANCE & CERT
-            qcvalEqualNode = _qcvalRoot.AddLineItem("InsCert", "Insurance & Certification", QCostValue.QCostValueType.header);
-            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("Cert", "Certification", QCostValue.QCostValueType.percentage);
+            qcvalEqualNode = _qcvalRoot.AddLineItem("InsCert", "Insurance & Certification", QCostValue.QCostValueType.GroupTotal);
+            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("Cert", "Certification", QCostValue.QCostValueType.Percent);
             qcvalNode_subSeaEquip.PercentageOf = "SubTotalMinusContingCert";
 
-            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("Insurance", "Insurance", QCostValue.QCostValueType.percentage);
+            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("Insurance", "Insurance", QCostValue.QCostValueType.Percent);
             qcvalNode_subSeaEquip.PercentageOf = "SubTotalMinusContingCert";
 
             // This second subtotal includes insurance and certification, so contingency is applied
             // on top of them. Example: 100 before certification, plus 2% certification and 3%
             // insurance, gives 105; 10% contingency then adds 10.5.
-            _qcvalRoot.AddLineItem("SubTotalMinusConting", "", QCostValue.QCostValueType.subtotal);
+            _qcvalRoot.AddLineItem("SubTotalMinusConting", "", QCostValue.QCostValueType.CostOnlyInvisible);
 
             //CONTINGENCY
-            qcvalEqualNode = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.header);
-            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("Contingency", "Contingency", QCostValue.QCostValueType.percentage);
+            qcvalEqualNode = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal);
+            qcvalNode_subSeaEquip = qcvalEqualNode.AddLineItem("Contingency", "Contingency", QCostValue.QCostValueType.Percent);
             qcvalNode_subSeaEquip.PercentageOf = "SubTotalMinusConting";
             // Runs last so the handler receives the component once the tree is complete.
             _costValueHandler.SetComponent(this);
@@ -252,7 +252,7 @@ namespace RalnoTo.Questor.Domain.Component
                 parentCostValue.AddLineItem(
                     costValue,
                     "Shore approach " + materialOrConstruction + " (" + shoreApproachTypeString + ")",
-                    QCostValue.QCostValueType.usercost,
+                    QCostValue.QCostValueType.CostOnly,
                     QUnitCategoryID.Dimensionless);
                 return 1;
             }

@@ -9,7 +9,7 @@ namespace RalnoTo.Questor.Domain.Component {
 	using RalnoTo.Questor.Domain.Component.PipeSize;
 		
 
-	using RalnoTo.Questor.QuestorShared.Soil;
+	using static RalnoTo.Questor.QuestorShared.Soil;
 	using AirGap = RalnoTo.Questor.Domain.Component.AirGap;
 	using RalnoTo.Questor.Domain.Component.Licensing;
 

@@ -130,7 +130,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private double InfieldLength_km()
 		{
-			return _qPropTE["InfieldFlowlineLength"].ToDouble(CoreUnitID.distanceKilometer) + _qPropTE["TieBackLength"].ToDouble(CoreUnitID.distanceKilometer);
+			return _qPropTE["InfieldFlowlineLength"].ToDouble(QUnitID.Length_Kilometres) + _qPropTE["TieBackLength"].ToDouble(QUnitID.Length_Kilometres);
 		}
 
 		/// <summary>
@@ -787,7 +787,7 @@ namespace RalnoTo.Questor.Domain.Component
 						throw new ArgumentOutOfRangeException(flowlineFluidType.ToString(), "Unhandled flowline fluid type in Subsea CalculateLiquidFlowPerWellMbblPerDay()");
 				}
 			}
-			return CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, CoreUnitID.volumeFlowBarrelPerDayThousands, CoreUnitID.volumeFlowBarrelPerDaySmall, totalInboundLiquidFlowratePerDay);
+			return CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, QUnitID.Liquid_volume_flow_Barrels_per_day, totalInboundLiquidFlowratePerDay);
 		}
 
 		/// <summary>
@@ -840,7 +840,7 @@ namespace RalnoTo.Questor.Domain.Component
 					}
 					else
 					{
-						totalHCLiquidFlowRatePerDay = _qPropTE["ProductionHCLiquidFlow"].ToDouble(CoreUnitID.volumeFlowBarrelPerDayThousands);
+						totalHCLiquidFlowRatePerDay = _qPropTE["ProductionHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 					}
 					break;
 
@@ -851,7 +851,7 @@ namespace RalnoTo.Questor.Domain.Component
 					}
 					else
 					{
-						totalHCLiquidFlowRatePerDay = _qPropTE["WaterInjectionFlow"].ToDouble(CoreUnitID.volumeFlowBarrelPerDayThousands);
+						totalHCLiquidFlowRatePerDay = _qPropTE["WaterInjectionFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 					}
 					break;
 
@@ -891,7 +891,7 @@ namespace RalnoTo.Questor.Domain.Component
 					}
 					else
 					{
-						totalGasFlowRatePerDay = _qPropTE["ProductionGasFlow"].ToDouble(CoreUnitID.productionGasFlowMMSCFD);
+						totalGasFlowRatePerDay = _qPropTE["ProductionGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 					}
 					break;
 
@@ -902,7 +902,7 @@ namespace RalnoTo.Questor.Domain.Component
 					}
 					else
 					{
-						totalGasFlowRatePerDay = _qPropTE["GasInjectionFlow"].ToDouble(CoreUnitID.productionGasFlowMMSCFD);
+						totalGasFlowRatePerDay = _qPropTE["GasInjectionFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 					}
 					break;
 

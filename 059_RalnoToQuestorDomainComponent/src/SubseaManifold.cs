@@ -1133,10 +1133,10 @@ namespace RalnoTo.Questor.Domain.Component
             // Tie-ins have no main structure, protection or piles section.
             if (!IsSubseaTieIn)
             {
-                qCostValue = _qcvalRoot.AddLineItem("MainStructureTotal", "Main structure", QCostValue.QCostValueType.SectionNode, QUnitCategoryID.MassLarge);
-                qCostValue.AddLineItem("MainStructure", "Structure", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
-                qCostValue.AddLineItem("MainProtectionStructure", "Protection structure", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
-                qCostValue.AddLineItem("MainPiles", "Piles", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                qCostValue = _qcvalRoot.AddLineItem("MainStructureTotal", "Main structure", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MainStructure", "Structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MainProtectionStructure", "Protection structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MainPiles", "Piles", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             }
 
             if (IncludePipingAndValvesCostSheetSection())
@@ -1155,39 +1155,39 @@ namespace RalnoTo.Questor.Domain.Component
                 qCostValue = _qcvalRoot.AddLineItem(
                     "ManifoldPipeValves", 
                     title, 
-                    QCostValue.QCostValueType.SectionNode, 
+                    QCostValue.QCostValueType.GroupTotal, 
                     QUnitCategoryID.MassLarge);
 
                 // Each piping and valves line is added only when its tonnage is above zero. The
                 // tonnages are recomputed from the flowline counts each time they are read.
                 if (PipeValvesProductionWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesProduction", "Production", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                    qCostValue.AddLineItem("ManifoldPipeValvesProduction", "Production", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesWaterInjectionWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesWaterInjection", "Water injection", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                    qCostValue.AddLineItem("ManifoldPipeValvesWaterInjection", "Water injection", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesGasInjectionWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesGasInjection", "Gas injection", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                    qCostValue.AddLineItem("ManifoldPipeValvesGasInjection", "Gas injection", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesTestWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesTest", "Test", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                    qCostValue.AddLineItem("ManifoldPipeValvesTest", "Test", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesWellGasLiftWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesGasLift", "Well gas lift", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                    qCostValue.AddLineItem("ManifoldPipeValvesGasLift", "Well gas lift", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 }
 
                 if (PipeValvesRiserBaseGasLiftWeightTe > 0)
                 {
-                    qCostValue.AddLineItem("ManifoldPipeValvesRiserBaseGasLift", "Riser base gas lift", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
+                    qCostValue.AddLineItem("ManifoldPipeValvesRiserBaseGasLift", "Riser base gas lift", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 }
             }
 
@@ -1196,16 +1196,16 @@ namespace RalnoTo.Questor.Domain.Component
             // when the pump is absent.
             if (Type == SubseaConfigItemType.ComminglingManifold && SubseaMultiphasePump != null)
             {
-                qCostValue = _qcvalRoot.AddLineItem("MppSection", "Multiphase pumping", QCostValue.QCostValueType.SectionNode, QUnitCategoryID.MassLarge);
-                qCostValue.AddLineItem("MppPiles", "Piles", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
-                qCostValue.AddLineItem("MppProtectionStructure", "Protection structure", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
-                qCostValue.AddLineItem("MppPumpStationFrame", "Pump station steel frame", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
-                qCostValue.AddLineItem("MppPumpStationPipingAndValves", "Pump station steel piping and valves", QCostValue.QCostValueType.DataNode, QUnitCategoryID.MassLarge);
-                qCostValue.AddLineItem("MppPumpsAndMotors", "Pumps and motors including spares", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
-                qCostValue.AddLineItem("MppSubseaControlModule", "Subsea control module including spare", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
-                qCostValue.AddLineItem("MppSubseaStepDownTransformer", "Subsea step-down transformer", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
-                qCostValue.AddLineItem("MppSubseaVariableSpeedDrive", "Subsea variable speed drive", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
-                qCostValue.AddLineItem("MppDesignAndQa", "Design and QA", QCostValue.QCostValueType.CostOnlyDataNode, QUnitCategoryID.Dimensionless);
+                qCostValue = _qcvalRoot.AddLineItem("MppSection", "Multiphase pumping", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppPiles", "Piles", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppProtectionStructure", "Protection structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppPumpStationFrame", "Pump station steel frame", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppPumpStationPipingAndValves", "Pump station steel piping and valves", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                qCostValue.AddLineItem("MppPumpsAndMotors", "Pumps and motors including spares", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+                qCostValue.AddLineItem("MppSubseaControlModule", "Subsea control module including spare", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+                qCostValue.AddLineItem("MppSubseaStepDownTransformer", "Subsea step-down transformer", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+                qCostValue.AddLineItem("MppSubseaVariableSpeedDrive", "Subsea variable speed drive", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+                qCostValue.AddLineItem("MppDesignAndQa", "Design and QA", QCostValue.QCostValueType.CostOnly, QUnitCategoryID.Dimensionless);
             }
 
             if (IncludeConnectorsCostSheetSection())
@@ -1213,89 +1213,89 @@ namespace RalnoTo.Questor.Domain.Component
                 qCostValue = _qcvalRoot.AddLineItem(
                     "FlowlineConnectors", 
                     "Connectors / hubs", 
-                    QCostValue.QCostValueType.SectionNode, 
+                    QCostValue.QCostValueType.GroupTotal, 
                     QUnitCategoryID.Dimensionless);
 
                 // Where possible, avoid adding empty sections on the cost sheet
                 if (FlowConnTwoinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwoin", Connectors.CostItemDisplayName(2), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnTwoin", Connectors.CostItemDisplayName(2), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThreeinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThreein", Connectors.CostItemDisplayName(3), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnThreein", Connectors.CostItemDisplayName(3), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnFourinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnFourin", Connectors.CostItemDisplayName(4), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnFourin", Connectors.CostItemDisplayName(4), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnSixinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnSixin", Connectors.CostItemDisplayName(6), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnSixin", Connectors.CostItemDisplayName(6), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnEightinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnEightin", Connectors.CostItemDisplayName(8), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnEightin", Connectors.CostItemDisplayName(8), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTeninCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTenin", Connectors.CostItemDisplayName(10), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnTenin", Connectors.CostItemDisplayName(10), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwelveinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwelvein", Connectors.CostItemDisplayName(12), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnTwelvein", Connectors.CostItemDisplayName(12), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnFourteeninCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnFourteenin", Connectors.CostItemDisplayName(14), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnFourteenin", Connectors.CostItemDisplayName(14), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnSixteeninCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnSixteenin", Connectors.CostItemDisplayName(16), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnSixteenin", Connectors.CostItemDisplayName(16), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnEighteeninCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnEighteenin", Connectors.CostItemDisplayName(18), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnEighteenin", Connectors.CostItemDisplayName(18), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentyinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentyin", Connectors.CostItemDisplayName(20), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnTwentyin", Connectors.CostItemDisplayName(20), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentyTwoinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentyTwoin", Connectors.CostItemDisplayName(22), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnTwentyTwoin", Connectors.CostItemDisplayName(22), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentyFourinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentyFourin", Connectors.CostItemDisplayName(24), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnTwentyFourin", Connectors.CostItemDisplayName(24), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentySixinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentySixin", Connectors.CostItemDisplayName(26), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnTwentySixin", Connectors.CostItemDisplayName(26), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnTwentyEightinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnTwentyEightin", Connectors.CostItemDisplayName(28), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnTwentyEightin", Connectors.CostItemDisplayName(28), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThirtyinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThirtyin", Connectors.CostItemDisplayName(30), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnThirtyin", Connectors.CostItemDisplayName(30), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThirtyTwoinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThirtyTwoin", Connectors.CostItemDisplayName(32), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnThirtyTwoin", Connectors.CostItemDisplayName(32), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThirtyFourinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThirtyFourin", Connectors.CostItemDisplayName(34), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnThirtyFourin", Connectors.CostItemDisplayName(34), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnThirtySixinCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnThirtySixin", Connectors.CostItemDisplayName(36), QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnThirtySixin", Connectors.CostItemDisplayName(36), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 if (FlowConnUmbilicalConnectorsCount > 0)
                 {
-                    qCostValue.AddLineItem("FlowConnUmbilicalConnectors", "Umbilical connectors", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("FlowConnUmbilicalConnectors", "Umbilical connectors", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
             }
 
@@ -1303,14 +1303,14 @@ namespace RalnoTo.Questor.Domain.Component
             // Do not include control or manifold HIPPS in tie-in manifolds
             if (!IsSubseaTieIn)
             {
-                qCostValue = _qcvalRoot.AddLineItem("ControlTesting", "Control", QCostValue.QCostValueType.SectionNode, QUnitCategoryID.Dimensionless);
+                qCostValue = _qcvalRoot.AddLineItem("ControlTesting", "Control", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.Dimensionless);
                 if (IsSubseaDistributionUnitSelected)
                 {
-                    qCostValue.AddLineItem("SubseaDistributionUnit", "Subsea distribution unit", QCostValue.QCostValueType.DataNode, QUnitCategoryID.Dimensionless);
+                    qCostValue.AddLineItem("SubseaDistributionUnit", "Subsea distribution unit", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
                 }
                 // Subsea controls is a cost-only node. Its value comes from
                 // CalculateCostOnlySubseaControls, not from a quantity times a unit rate.
-                qCostValue.AddLineItem("SubseaControls", "Subsea controls", QCostValue.QCostValueType.CostOnlyDataNode, QUnitCategoryID.Dimensionless);
+                qCostValue.AddLineItem("SubseaControls", "Subsea controls", QCostValue.QCostValueType.CostOnly, QUnitCategoryID.Dimensionless);
 
                 _hippsHandler.AddHippsCostSection(IsHippsSelected);
             }

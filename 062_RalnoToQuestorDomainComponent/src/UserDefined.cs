@@ -264,55 +264,55 @@ namespace RalnoTo.Questor.Domain.Component
                                  };
 
             _qcvalRoot = new QCostValue();
-            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.Total);
+            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 
             QCostValue qcvalBase, qcvalSubTotal;
 
-            qcvalBase = _qcvalRoot.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.Total);
-            qcvalSubTotal = qcvalBase.AddLineItem("SubTotalEquipment", "Sub Total", QCostValue.QCostValueType.Total);
+            qcvalBase = _qcvalRoot.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.GroupTotal);
+            qcvalSubTotal = qcvalBase.AddLineItem("SubTotalEquipment", "Sub Total", QCostValue.QCostValueType.GroupTotal);
             for (int i = 1; i < (LineItemCountEquipment + 1); i++)
             {
                 // The "00" format gives two-digit names: 1 becomes "Equipment01". These must match
                 // the strings in _lineItems exactly.
-                qcvalSubTotal.AddLineItem("Equipment" + i.ToString("00"), "Equipment " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
+                qcvalSubTotal.AddLineItem("Equipment" + i.ToString("00"), "Equipment " + i.ToString("00"), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             }
             qcvalSubTotal = qcvalBase.AddLineItem("FreightEquipment", "Freight", QCostValue.QCostValueType.Percent);
             // SubTotalEquipment is a child of Equipment, not of the root, so CostLineItem finds it
             // through the parent fallback after the root lookup gives null.
             qcvalSubTotal.PercentageOf = "SubTotalEquipment";
 
-            qcvalBase = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.Total);
+            qcvalBase = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
             qcvalBase.PageBreak = true;
-            qcvalSubTotal = qcvalBase.AddLineItem("SubTotalMaterial", "Sub Total", QCostValue.QCostValueType.Total);
+            qcvalSubTotal = qcvalBase.AddLineItem("SubTotalMaterial", "Sub Total", QCostValue.QCostValueType.GroupTotal);
             for (int i = 1; i < (LineItemCountMaterial + 1); i++)
             {
-                qcvalSubTotal.AddLineItem("Material" + i.ToString("00"), "Material " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
+                qcvalSubTotal.AddLineItem("Material" + i.ToString("00"), "Material " + i.ToString("00"), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             }
             qcvalSubTotal = qcvalBase.AddLineItem("FreightMaterial", "Freight", QCostValue.QCostValueType.Percent);
             qcvalSubTotal.PercentageOf = "SubTotalMaterial";
 
-            qcvalBase = _qcvalRoot.AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.Total);
+            qcvalBase = _qcvalRoot.AddLineItem("Fabrication", "Fabrication", QCostValue.QCostValueType.GroupTotal);
             for (int i = 1; i < (LineItemCountFabrication + 1); i++)
             {
-                qcvalBase.AddLineItem("Fabrication" + i.ToString("00"), "Fabrication " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
+                qcvalBase.AddLineItem("Fabrication" + i.ToString("00"), "Fabrication " + i.ToString("00"), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             }
 
-            qcvalBase = _qcvalRoot.AddLineItem("Installation", "Installation", QCostValue.QCostValueType.Total);
+            qcvalBase = _qcvalRoot.AddLineItem("Installation", "Installation", QCostValue.QCostValueType.GroupTotal);
             for (int i = 1; i < (LineItemCountInstallation + 1); i++)
             {
-                qcvalBase.AddLineItem("Installation" + i.ToString("00"), "Installation " + i.ToString("00"), QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
+                qcvalBase.AddLineItem("Installation" + i.ToString("00"), "Installation " + i.ToString("00"), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             }
 
             // "DesignProjMan" is not in _lineItems. As a Total line, its index is never used.
-            qcvalBase = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.Total);
-            qcvalBase.AddLineItem("Design", "Design", QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
-            qcvalBase.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Value, QUnitCategoryID.Dimensionless);
+            qcvalBase = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.GroupTotal);
+            qcvalBase.AddLineItem("Design", "Design", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            qcvalBase.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 
             // Must stay after the four cost groups and Design & Project management, and before
             // Insurance & Certification, since Cert and Insurance are percentages of it.
-            _qcvalRoot.AddLineItem("SubTotalMinusContingCert", "", QCostValue.QCostValueType.UpToSubOrdinate);
+            _qcvalRoot.AddLineItem("SubTotalMinusContingCert", "", QCostValue.QCostValueType.CostOnlyInvisible);
 
-            qcvalBase = _qcvalRoot.AddLineItem("InsCert", "Insurance & Certification", QCostValue.QCostValueType.Total);
+            qcvalBase = _qcvalRoot.AddLineItem("InsCert", "Insurance & Certification", QCostValue.QCostValueType.GroupTotal);
             qcvalSubTotal = qcvalBase.AddLineItem("Cert", "Certification", QCostValue.QCostValueType.Percent);
             // Certification and insurance both take their base from the root-level
             // SubTotalMinusContingCert. Neither is a percentage of the other.
@@ -320,9 +320,9 @@ namespace RalnoTo.Questor.Domain.Component
             qcvalSubTotal = qcvalBase.AddLineItem("Insurance", "Insurance", QCostValue.QCostValueType.Percent);
             qcvalSubTotal.PercentageOf = "SubTotalMinusContingCert";
 
-            _qcvalRoot.AddLineItem("SubTotalMinusConting", "", QCostValue.QCostValueType.UpToSubOrdinate);
+            _qcvalRoot.AddLineItem("SubTotalMinusConting", "", QCostValue.QCostValueType.CostOnlyInvisible);
 
-            qcvalBase = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.Total);
+            qcvalBase = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal);
             qcvalSubTotal = qcvalBase.AddLineItem("Contingency", "Contingency", QCostValue.QCostValueType.Percent);
             // The contingency base includes insurance and certification. For example, with
             // SubTotalMinusConting at 1,000,000 and a rate of 15, contingency is 1,000,000 × 15 /
@@ -427,13 +427,13 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue qcval2;
             switch (qcvalChild.Type)
             {
-                case QCostValue.QCostValueType.Total:
+                case QCostValue.QCostValueType.GroupTotal:
                     foreach (var item in qcvalChild.LineItems.Values)
                     {
                         CostLineItem((QCostValue)item, ref qcvalChild);
                     }
                     break;
-                case QCostValue.QCostValueType.Value:
+                case QCostValue.QCostValueType.UnitRateQuantity:
                     qcvalChild.Quantity = 0.0;
                     qcvalChild.UnitRate = _lineitemUnitRate[itemID];
                     qcvalChild.CostValue = Maths.Round(qcvalChild.Quantity * qcvalChild.UnitRate, -3);
@@ -453,10 +453,10 @@ namespace RalnoTo.Questor.Domain.Component
                     // rounding.
                     qcvalChild.CostValue = Maths.Round((qcvalChild.Percentage / 100.0) * (double)qcval2.CostValue, -3);
                     break;
-                case QCostValue.QCostValueType.Actual:
+                case QCostValue.QCostValueType.CostOnly:
                     qcvalChild.CostValue = _lineitemUnitRate[itemID];
                     break;
-                case QCostValue.QCostValueType.UpToSubOrdinate:
+                case QCostValue.QCostValueType.CostOnlyInvisible:
                     // Sums the parent's lines up to this line's own name, so moving it in the tree
                     // changes what it totals.
                     qcvalChild.CostValue = qcvalParent.SubOrdinateCostsUpTo(qcvalChild.Name);

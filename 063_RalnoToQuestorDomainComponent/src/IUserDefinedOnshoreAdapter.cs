@@ -10,6 +10,6 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IUserDefinedOnshoreAdapter : ICompAdapter
     {
-
+        string Region { get; }
     }
 }

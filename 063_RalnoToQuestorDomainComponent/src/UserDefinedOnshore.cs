@@ -435,12 +435,12 @@ namespace RalnoTo.Questor.Domain.Component
             // The order in which sections are added is the calculation order. Hidden subtotals and
             // percentage lines depend on the sections added before them.
             _qcvalRoot = new QCostValue();
-            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.Total);
+            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 
 
             //1
-            QCostValue qcval = _qcvalRoot.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.Total);
-            QCostValue qcvalL1 = qcval.AddLineItem("SubTotalEquipment", "Sub Total", QCostValue.QCostValueType.Total);
+            QCostValue qcval = _qcvalRoot.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.GroupTotal);
+            QCostValue qcvalL1 = qcval.AddLineItem("SubTotalEquipment", "Sub Total", QCostValue.QCostValueType.GroupTotal);
             // Indented QCostValue lines in the Equipment section
             for (int i = 1; i < 26; i++)
             {
@@ -448,76 +448,76 @@ namespace RalnoTo.Questor.Domain.Component
                 // to 24 and match LineItemCountEquipment. The loop bound, the enum and the count
                 // constant must change together.
                 qcvalL1.AddLineItem("Equipment" + i.ToString("00"), "Equipment " + i.ToString("00"),
-                    QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
+                    QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             }
             // Freight is added after the Sub Total so that the Sub Total is costed before freight
             // reads it.
-            qcvalL1 = qcval.AddLineItem("FreightEquipment", "Freight", QCostValue.QCostValueType.Percentage); ///< Freight line as a % of Equipment SubTotal
+            qcvalL1 = qcval.AddLineItem("FreightEquipment", "Freight", QCostValue.QCostValueType.Percent); ///< Freight line as a % of Equipment SubTotal
             qcvalL1.PercentageOf = "SubTotalEquipment";
 
             
             //2
-            qcval = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.Total);
+            qcval = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
             // The Materials section starts on a new page of the report.
             qcval.PageBreak = true;
-            qcvalL1 = qcval.AddLineItem("SubTotalMaterial", "Sub Total", QCostValue.QCostValueType.Total);
+            qcvalL1 = qcval.AddLineItem("SubTotalMaterial", "Sub Total", QCostValue.QCostValueType.GroupTotal);
             // Indented QCostValue lines in the Materials section
             for (int i = 1; i < 7; i++)
             {
                 // i from 1 to 6 gives Material01 to Material06, which are enum slots 28 to 33.
                 qcvalL1.AddLineItem("Material" + i.ToString("00"), "Material " + i.ToString("00"),
-                    QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
+                    QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             }
-            qcvalL1 = qcval.AddLineItem("FreightMaterial", "Freight", QCostValue.QCostValueType.Percentage);///< Freight line as a % of SubTotalMaterial
+            qcvalL1 = qcval.AddLineItem("FreightMaterial", "Freight", QCostValue.QCostValueType.Percent);///< Freight line as a % of SubTotalMaterial
             qcvalL1.PercentageOf = "SubTotalMaterial";
 
 
             //3
-            qcval = _qcvalRoot.AddLineItem("Prefabrication", "Prefabrication", QCostValue.QCostValueType.Total);
+            qcval = _qcvalRoot.AddLineItem("Prefabrication", "Prefabrication", QCostValue.QCostValueType.GroupTotal);
             // Indented QCostValue lines in the Prefabrication section
             for (int i = 1; i < 7; i++)
             {
                 // i from 1 to 6 gives Prefabrication01 to Prefabrication06, which are enum slots
                 // 37 to 42.
                 qcval.AddLineItem("Prefabrication" + i.ToString("00"), "Prefabrication " + i.ToString("00"),
-                    QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
+                    QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             }
             // No sub-total for Prefab as there's no vendor quote 
 
             //4
-            qcval = _qcvalRoot.AddLineItem("Installation", "Construction", QCostValue.QCostValueType.Total);
+            qcval = _qcvalRoot.AddLineItem("Installation", "Construction", QCostValue.QCostValueType.GroupTotal);
             // i from 1 to 12 gives Construction01 to Construction12, which are enum slots 44 to
             // 55. The section is named "Installation" but labelled "Construction".
             for (int i = 1; i < 13; i++)
             {
                 qcval.AddLineItem("Construction" + i.ToString("00"), "Construction " + i.ToString("00"),
-                    QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
+                    QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             }
             // No sub-total for Construction as there's no vendor quote
 
             //5
-            qcval = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.Total);
+            qcval = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.GroupTotal);
 
-            qcval.AddLineItem("Design", "Design", QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
-            qcval.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Unit, QUnitCategoryID.Dimensionless);
+            qcval.AddLineItem("Design", "Design", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            qcval.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 
             //6
-            qcval = _qcvalRoot.AddLineItem("SubTotalMinusContingCert", "", QCostValue.QCostValueType.Hidden);
+            qcval = _qcvalRoot.AddLineItem("SubTotalMinusContingCert", "", QCostValue.QCostValueType.CostOnlyInvisible);
 
             //7
-            qcval = _qcvalRoot.AddLineItem("InsCert", "Insurance & Certification", QCostValue.QCostValueType.Total);
-            qcvalL1 = qcval.AddLineItem("Cert", "Certification", QCostValue.QCostValueType.Percentage); ///< Certification as a % of SubTotalMinusContingCert.
+            qcval = _qcvalRoot.AddLineItem("InsCert", "Insurance & Certification", QCostValue.QCostValueType.GroupTotal);
+            qcvalL1 = qcval.AddLineItem("Cert", "Certification", QCostValue.QCostValueType.Percent); ///< Certification as a % of SubTotalMinusContingCert.
             qcvalL1.PercentageOf = "SubTotalMinusContingCert";
 
-            qcvalL1 = qcval.AddLineItem("Insurance", "Insurance", QCostValue.QCostValueType.Percentage);///< Insurance as a % of SubTotalMinusContingCert.
+            qcvalL1 = qcval.AddLineItem("Insurance", "Insurance", QCostValue.QCostValueType.Percent);///< Insurance as a % of SubTotalMinusContingCert.
             qcvalL1.PercentageOf = "SubTotalMinusContingCert";
 
             //8
-            qcval = _qcvalRoot.AddLineItem("SubTotalMinusConting", "", QCostValue.QCostValueType.Hidden);
+            qcval = _qcvalRoot.AddLineItem("SubTotalMinusConting", "", QCostValue.QCostValueType.CostOnlyInvisible);
 
             //9
-            qcval = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.Total);
-            qcvalL1 = qcval.AddLineItem("Contingency", "Contingency", QCostValue.QCostValueType.Percentage);
+            qcval = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal);
+            qcvalL1 = qcval.AddLineItem("Contingency", "Contingency", QCostValue.QCostValueType.Percent);
             qcvalL1.PercentageOf = "SubTotalMinusConting";
 
         }
@@ -670,7 +670,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (qcvalChild.Type)
             {
-                case QCostValue.QCostValueType.Total:
+                case QCostValue.QCostValueType.GroupTotal:
                     foreach (QCostValue tmp in qcvalChild.LineItems.Values)
                     {
                         CostLineItem(tmp, ref qcvalChild);
@@ -678,14 +678,14 @@ namespace RalnoTo.Questor.Domain.Component
 
                     break;
 
-                case QCostValue.QCostValueType.Unit:
+                case QCostValue.QCostValueType.UnitRateQuantity:
                     qcvalChild.Quantity = 0;
                     qcvalChild.UnitRate = _lineitemUnitRate[iLineItemId];
 
                     qcvalChild.CostValue = Maths.Round(qcvalChild.Quantity * qcvalChild.UnitRate, -3);
                     break;
 
-                case QCostValue.QCostValueType.Percentage:
+                case QCostValue.QCostValueType.Percent:
                     qcvalChild.Percentage = _lineitemUnitRate[iLineItemId];
                     last = null;
 
@@ -708,7 +708,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                     break;
 
-                case QCostValue.QCostValueType.Constant:
+                case QCostValue.QCostValueType.CostOnly:
                     qcvalChild.CostValue = _lineitemUnitRate[iLineItemId];
                     break;
 
@@ -716,7 +716,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // position in ResetQCostValues decides what it totals. SubTotalMinusContingCert
                 // must stay after DesignProjMan and before InsCert. SubTotalMinusConting must stay
                 // after InsCert and before ContingTot.
-                case QCostValue.QCostValueType.Hidden:
+                case QCostValue.QCostValueType.CostOnlyInvisible:
                     //This is to set the cost value to addup (sum of all the line items up to this one)
                     qcvalChild.CostValue = qcvalParent.SubOrdinateCostsUpTo(qcvalChild.Name);
                     break;
@@ -746,9 +746,9 @@ namespace RalnoTo.Questor.Domain.Component
             DataItem tblCurrency = DataItem.Currency;
             string region = Adapter.Region;
             // The region decides which item feeds the equipment freight percentage. The drilling
-            // currency is used when the drilling cost centre is procured in this region; otherwise
+            // currency is used when the equipment cost centre is procured in this region; otherwise
             // the general currency is used.
-            if (IsCostCentreProcuredInRegion(region, CostCentresOnshore.UnitUsageAreaCumulatedProject_Drilling))
+            if (IsCostCentreProcuredInRegion(region, CostCentresOnshore.CostCentreOnshoreEquipment))
             {
                 tblCurrency = DataItem.DrillingCurrency;
             }
@@ -759,8 +759,8 @@ namespace RalnoTo.Questor.Domain.Component
             //currency for freight in materials
             DataItem tblCurrencyMat = DataItem.CurrencyForMaterialFreight;
             // In the same way, the material freight percentage switches to the structural topsides
-            // multiplier when that cost centre is procured in the region.
-            if (IsCostCentreProcuredInRegion(region, CostCentresOnshore.UnitUsageAreaCumulatedProject_StructTopsides))
+            // multiplier when the materials cost centre is procured in the region.
+            if (IsCostCentreProcuredInRegion(region, CostCentresOnshore.CostCentreOnshoreMaterials))
             {
                 tblCurrencyMat = DataItem.StructTopsidesCurrencyMultiplier;
             }

@@ -160,7 +160,7 @@ namespace RalnoTo.Questor.CoreUI
                         eprCritical.SetError (lblMessage, string.Empty);
                         break;
                     case QMessageType.Error:
-                    case QMessageType.FatalError:
+                    case QMessageType.Failure:
                         eprInformation.SetError (lblMessage, string.Empty);
                         eprWarning.SetError (lblMessage, string.Empty);
                         eprCritical.SetError (lblMessage, "Messages available");

@@ -598,7 +598,7 @@ namespace RalnoTo.Questor.CoreUI
                     iconIndex = 2;
                     break;
                 case QMessageType.Error:
-                case QMessageType.Critical:
+                case QMessageType.Failure:
                     iconIndex = 3;
                     break;
                 default:

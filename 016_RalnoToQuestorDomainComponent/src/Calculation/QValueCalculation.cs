@@ -36,7 +36,7 @@ namespace RalnoTo.Questor.Domain.Component.Calculation
             Attribute = attribute;
             // Attributes built with no local inputs still get an empty list, so later enumeration
             // never meets null.
-            LocalInputNames = Attribute.LocalInputs ?? new List<string>();
+            LocalInputNames = Attribute.LocalInputs ?? Array.Empty<string>();
 
             var databaseList = new Dictionary<QValueCalculationDatabase, DBReader>();
             // With no database flags set, the table is skipped and Databases stays an empty map

@@ -15,5 +15,11 @@ namespace RalnoTo.Questor.Domain.Component.Calculation
         OffshoreTech = 1 << 2,
         OnshoreCost = 1 << 3,
         OnshoreTech = 1 << 4,
+
+        // Other names of the same databases.
+        CostOnshore = OnshoreCost,
+        Technical_Onshore = OnshoreTech,
+        Technical_StationCiv = OnshoreTech,
+        SolarSource = OffshoreTech,
     }
 }

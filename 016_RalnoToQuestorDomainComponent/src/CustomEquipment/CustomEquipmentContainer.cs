@@ -113,7 +113,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                             QCostValue categoryCostItem = new QCostValue();
                             // The category uses the same unit category as the line items so that
                             // its totals use the same units.
-                            categoryCostItem.Init("Custom equipment", "Custom equipment", QCostValue.QCostValueType.Category, QUnitCategoryID.MassLarge);
+                            categoryCostItem.Init("Custom equipment", "Custom equipment", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.MassLarge);
                             // Add the item.
                             newDictionary.Add(categoryCostItem.Name, categoryCostItem);
                             // Iterate through the custom equipment cost items.
@@ -167,7 +167,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                 if (costItem == null)
                 {
                     // Create a new cost item.
-                    QCostValue newCostItem = category.AddLineItem(id, customEquipmentItem.Alias, QCostValue.QCostValueType.Standard, QUnitCategoryID.MassLarge);
+                    QCostValue newCostItem = category.AddLineItem(id, customEquipmentItem.Alias, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                     // Store the new cost item.
                     resultList.Add(newCostItem);
                 }

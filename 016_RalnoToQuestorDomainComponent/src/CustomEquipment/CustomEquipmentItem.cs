@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using static RalnoTo.Questor.Core.CoreUnitDatabase;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 
 namespace RalnoTo.Questor.Domain.Component.CustomEquipment

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RalnoTo.Questor.Core;
-using static RalnoTo.Questor.Core.CoreUnitDatabase;
 
 namespace RalnoTo.Questor.Domain.Component.EquipmentList
 {
@@ -84,7 +83,7 @@ namespace RalnoTo.Questor.Domain.Component.EquipmentList
         /// </summary>
         private EquipmentListColumnInfo DefineColumn(EquipmentListColumn column, QUnitCategoryID unitCategory)
         {
-            QUnit unit = QUnitDatabase.GetQUnitCategory(unitCategory).DefaultQUnit;
+            QUnit unit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(unitCategory).DefaultQUnit;
             EquipmentListColumnInfo columnInfo= new EquipmentListColumnInfo
             {
                 ID = column,

@@ -27,5 +27,15 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
         /// The post-sanction cost items a new project starts with.
         /// </summary>
         public List<ProjectCostItemDefault> DefaultPostSanctionCosts { get; set; } = new List<ProjectCostItemDefault>();
+
+        /// <summary>
+        /// Whether a new project's costs include the total component capex.
+        /// </summary>
+        public bool EnabledTotalCosts { get; set; }
+
+        /// <summary>
+        /// Whether a new project's costs include the total decommissioning capex.
+        /// </summary>
+        public bool EnabledDecommCosts { get; set; }
     }
 }

@@ -231,11 +231,11 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts {
             // The placeholder or an empty name clears all locks and resets the item to disabled,
             // cost 0 and the default percentage. Choosing a real name later then starts from its
             // defaults.
-            if (string.IsNullOrEmpty(name) || name == ProjectCosts.EmptyCostItem) {
+            if (string.IsNullOrEmpty(name) || name == EmptyCostItem) {
                 qvalEnabled.IsLocked = qvalName.IsLocked = qvalCalculationMethod.IsLocked = qvalCostMillions.IsLocked = qvalCostPercentage.IsLocked = false;
 
                 qvalEnabled.Parse(false);
-                qvalName.Parse(ProjectCosts.EmptyCostItem);
+                qvalName.Parse(EmptyCostItem);
                 qvalCostMillions.Parse(0.0);
                 qvalCostPercentage.Parse(_defaultPercentage);
 

@@ -3,7 +3,7 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Lng;
 using RalnoTo.Questor.Domain.Component;
 
-namespace RalnoTo.Questor.Domain.Component
+namespace RalnoTo.Questor.Lng
 {
     /// <summary>
     /// The values the component reads from its owner; implemented by DefaultMarineInfrastructureAdapter, LngLiquefactionOnshoreMarineInfrastructureAdapter, LngRegasOnshoreMarineInfrastructureAdapter.

@@ -1,4 +1,6 @@
-namespace RalnoTo.Questor.Domain.Component
+using RalnoTo.Questor.Domain.Component;
+
+namespace RalnoTo.Questor.Lng
 {
     /// <summary>
     /// The values the component reads from its owner; implemented by LngRegasOnshoreVapourisationAdapter.

@@ -12,12 +12,53 @@ namespace RalnoTo.Questor.Core
 	[AttributeUsage(AttributeTargets.Field)]
 	public class QValueDefinitionAttribute : Attribute
 	{
-		public string Name { get; }
-		public string DisplayName { get; }
-		public QValueType Type { get; }
-		public QUnitCategoryID UnitCategory { get; }
+		public string Name { get; set; }
+		public string DisplayName { get; private set; }
+		public QValueType Type { get; private set; }
+		public QUnitCategoryID UnitCategory { get; private set; }
 		public QUnitID ValidationUnit { get; }
-		public QValueEnumOption[] EnumOptions { get; }
+		public QValueEnumOption[] EnumOptions { get; private set; }
+
+		/// <summary>
+		/// Named-argument form, <c>[QValueDefinition(Name = ..., HR = ..., TypeID = ...)]</c>: the
+		/// unit category and validation unit start Dimensionless and the type stays unset (which
+		/// QValue rejects) until TypeID or TypeRef gives it.
+		/// </summary>
+		public QValueDefinitionAttribute()
+			: this(null, null, default(QValueType), QUnitCategoryID.Dimensionless, QUnitID.Dimensionless_Dimensionless) { }
+
+		/// <summary>
+		/// The display text (human readable), same as DisplayName.
+		/// </summary>
+		public string HR { get { return DisplayName; } set { DisplayName = value; } }
+
+		/// <summary>
+		/// The value type, same as Type.
+		/// </summary>
+		public QValueType TypeID { get { return Type; } set { Type = value; } }
+
+		/// <summary>
+		/// The unit category, same as UnitCategory.
+		/// </summary>
+		public QUnitCategoryID Category { get { return UnitCategory; } set { UnitCategory = value; } }
+
+		/// <summary>
+		/// An enumeration: makes the value an Enum whose options are every member of it, as the
+		/// enumeration constructor does.
+		/// </summary>
+		public Type TypeRef
+		{
+			get { return _typeRef; }
+			set
+			{
+				if (!value.IsEnum)
+					throw new ArgumentException(value.ToString() + " must be an enumeration.", nameof(TypeRef));
+				_typeRef = value;
+				Type = QValueType.Enum;
+				EnumOptions = value.GetFields(BindingFlags.Static | BindingFlags.Public).Select(GetEnumOption).ToArray();
+			}
+		}
+		private Type _typeRef;
 
 		public QValueDefinitionAttribute(string name, string displayName, QValueType type, QUnitCategoryID unitCategory, QUnitID validationUnit)
 		{

@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.Core
         /// </summary>
         public double CalculateWISubseaXmasTreeUnitRate(double flowPerWell)
         {
-            const QUnitID rateUnitOption = CoreUnitID.Unitless;
+            const QUnitID rateUnitOption = QUnitID.Dimensionless_Dimensionless;
 
 
             var injectedFlowUnitRate = _dbCostReader.GetItemFromTable<int>(

@@ -67,7 +67,7 @@ namespace RalnoTo.Questor.Offshore
 		public QCostValue InitialiseRootCostValue()
 		{
 			var costValue = new QCostValue();
-			costValue.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.SubordinateCosts);
+			costValue.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 			return costValue;
 		}
 
@@ -152,18 +152,18 @@ namespace RalnoTo.Questor.Offshore
 			var args = GetCostCalculationArguments(costValue);
 			switch (costValue.Type)
 			{
-				case QCostValue.QCostValueType.SubordinateCosts:
+				case QCostValue.QCostValueType.GroupTotal:
 					foreach (var qCostValue in costValue.LineItems.Values)
 					{
 						CostLineItem(qCostValue, costValue);
 					}
 					break;
-				case QCostValue.QCostValueType.AutoCalcQuantityAndRate:
+				case QCostValue.QCostValueType.UnitRateQuantity:
 					costValue.Quantity = GetQuantity(args);
 					costValue.UnitRate = GetUnitRate(args);
 					break;
 
-				case QCostValue.QCostValueType.AutoCalcPercent:
+				case QCostValue.QCostValueType.Percent:
 					var valueToChargePercentageAgainst = CalculatePercentageOfValue(costValue.PercentageOf);
 					costValue.Percentage = GetCostPercentage(args);
 					// Rounded to the nearest thousand; for example 7.5 percent of 1,234,567 is
@@ -171,24 +171,24 @@ namespace RalnoTo.Questor.Offshore
 					var value = Maths.Round((costValue.Percentage / 100.0) * valueToChargePercentageAgainst, -3);
 					costValue.CostValue = value;
 					break;
-				case QCostValue.QCostValueType.AutoCalcTotalOnly:
+				case QCostValue.QCostValueType.CostOnly:
 					costValue.CostValue = GetCostOnly(args);
 					break;
 
-				case QCostValue.QCostValueType.HoldValueFromSubComponent:
+				case QCostValue.QCostValueType.CostOnlySubComponent:
 					var subComponent = _component.SubProject.FindComponentByName(costValue.Name);
 					// the quantity is calculated in the sub component
 					costValue.CostValue = ((IQCostEngine)subComponent).RootCostValue.CostValue;
 					break;
-				case QCostValue.QCostValueType.SumUpToCostFromSelf:
+				case QCostValue.QCostValueType.CostOnlyInvisible:
 					// Sums the parent's items up to this one, so it depends on the items before it
 					// already being costed.
 					costValue.CostValue = parentCostValue.SubOrdinateCostsUpTo(costValue.Name);
 					break;
-				case QCostValue.QCostValueType.CostQuantityAndCostOnlySubComponent:
+				case QCostValue.QCostValueType.QuantityAndCostOnlySubComponent:
 					CostQuantityAndCostOnlySubComponent(costValue);
 					break;
-				case QCostValue.QCostValueType.SameAsParent:
+				case QCostValue.QCostValueType.GroupTitle:
 					// Nothing to do
 					break;
 				default:
@@ -307,42 +307,42 @@ namespace RalnoTo.Questor.Offshore
 			var name = costValue.Name;
 			switch (costValue.Type)
 			{
-				case QCostValue.QCostValueType.SubordinateCosts:
+				case QCostValue.QCostValueType.GroupTotal:
 					foreach (var qCostValue in costValue.LineItems.Values)
 					{
 						StoreLockedValues(qCostValue);
 					}
 					break;
-				case QCostValue.QCostValueType.AutoCalcQuantityAndRate:
+				case QCostValue.QCostValueType.UnitRateQuantity:
 					if (costValue.LockQuantity)
 					{
-						_lockedQuantities.Add(name, new CostValueData() { Value = costValue.Quantity, UnitCategory = costValue.QuantityUnitCategory, UserComment = costValue.UserComments[CostValueUserCommentColumn.QuantityComments] });
+						_lockedQuantities.Add(name, new CostValueData() { Value = costValue.Quantity, UnitCategory = costValue.QuantityUnitCategory, UserComment = costValue.UserComments[CostValueUserCommentColumn.Quantity] });
 					}
 
 					if (costValue.LockUnitRate)
 					{
-						_lockedUnitRates.Add(name, new CostValueData() { Value = costValue.UnitRate, UnitCategory = costValue.QuantityUnitCategory, UserComment = costValue.UserComments[CostValueUserCommentColumn.UnitRateComments] });
+						_lockedUnitRates.Add(name, new CostValueData() { Value = costValue.UnitRate, UnitCategory = costValue.QuantityUnitCategory, UserComment = costValue.UserComments[CostValueUserCommentColumn.UnitRate] });
 					}
 					break;
-				case QCostValue.QCostValueType.AutoCalcPercent:
+				case QCostValue.QCostValueType.Percent:
 					if (costValue.LockQuantity)
 					{
-						_lockedPercentages.Add(name, new CostValueData() { Value = costValue.Percentage, UnitCategory = costValue.QuantityUnitCategory, UserComment = costValue.UserComments[CostValueUserCommentColumn.QuantityComments] });
+						_lockedPercentages.Add(name, new CostValueData() { Value = costValue.Percentage, UnitCategory = costValue.QuantityUnitCategory, UserComment = costValue.UserComments[CostValueUserCommentColumn.Quantity] });
 					}
 
 					break;
-				case QCostValue.QCostValueType.AutoCalcTotalOnly:
+				case QCostValue.QCostValueType.CostOnly:
 					if (costValue.LockTotal)
 					{
 						// The cast throws if a locked total has no cost value.
-						_lockedCostOnly.Add(name, new CostValueData() { Value = (double)costValue.CostValue, UnitCategory = costValue.QuantityUnitCategory, UserComment = costValue.UserComments[CostValueUserCommentColumn.CostComments] });
+						_lockedCostOnly.Add(name, new CostValueData() { Value = (double)costValue.CostValue, UnitCategory = costValue.QuantityUnitCategory, UserComment = costValue.UserComments[CostValueUserCommentColumn.CostOnly] });
 					}
 
 					break;
-				case QCostValue.QCostValueType.HoldValueFromSubComponent:
-				case QCostValue.QCostValueType.SumUpToCostFromSelf:
-				case QCostValue.QCostValueType.SameAsParent:
-				case QCostValue.QCostValueType.CostQuantityAndCostOnlySubComponent:
+				case QCostValue.QCostValueType.CostOnlySubComponent:
+				case QCostValue.QCostValueType.CostOnlyInvisible:
+				case QCostValue.QCostValueType.GroupTitle:
+				case QCostValue.QCostValueType.QuantityAndCostOnlySubComponent:
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(costValue.Type.ToString(), "Unhandled cost value type in CostValueHandler.StoreLockedQCostValues()");
@@ -362,7 +362,7 @@ namespace RalnoTo.Questor.Offshore
 				{
 					costValue.CostValue = lockedCostValueKeyPair.Value.Value;
 					costValue.LockTotal = true;
-					costValue.UserComments[CostValueUserCommentColumn.CostComments] = lockedCostValueKeyPair.Value.UserComment;
+					costValue.UserComments[CostValueUserCommentColumn.CostOnly] = lockedCostValueKeyPair.Value.UserComment;
 				}
 			}
 			foreach (var lockedPercentageKeyPair in _lockedPercentages)
@@ -374,7 +374,7 @@ namespace RalnoTo.Questor.Offshore
 					// locked quantities.
 					costValue.Percentage = lockedPercentageKeyPair.Value.Value;
 					costValue.LockQuantity = true;
-					costValue.UserComments[CostValueUserCommentColumn.QuantityComments] = lockedPercentageKeyPair.Value.UserComment;
+					costValue.UserComments[CostValueUserCommentColumn.Quantity] = lockedPercentageKeyPair.Value.UserComment;
 				}
 			}
 			foreach (var lockedQuantityKeyPair in _lockedQuantities)
@@ -384,7 +384,7 @@ namespace RalnoTo.Questor.Offshore
 				{
 					costValue.Quantity = lockedQuantityKeyPair.Value.Value;
 					costValue.LockQuantity = true;
-					costValue.UserComments[CostValueUserCommentColumn.QuantityComments] = lockedQuantityKeyPair.Value.UserComment;
+					costValue.UserComments[CostValueUserCommentColumn.Quantity] = lockedQuantityKeyPair.Value.UserComment;
 
 				}
 			}
@@ -395,7 +395,7 @@ namespace RalnoTo.Questor.Offshore
 				{
 					costValue.UnitRate = lockedUnitRateKeyPair.Value.Value;
 					costValue.LockUnitRate = true;
-					costValue.UserComments[CostValueUserCommentColumn.UnitRateComments] = lockedUnitRateKeyPair.Value.UserComment;
+					costValue.UserComments[CostValueUserCommentColumn.UnitRate] = lockedUnitRateKeyPair.Value.UserComment;
 				}
 			}
 			foreach (var displayKeyPair in _displayNames)

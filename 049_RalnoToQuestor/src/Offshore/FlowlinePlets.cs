@@ -417,7 +417,7 @@ namespace RalnoTo.Questor.Offshore
         private void ResetQCostValues()
         {
             _qcvalRoot = new QCostValue();
-            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.Compound);
+            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
             SyncCostsWithPlets();
         }
 
@@ -445,7 +445,7 @@ namespace RalnoTo.Questor.Offshore
         /// </summary>
         private double SumCostWeight_te(QCostValue cv)
         {
-            if (cv.Type == QCostValue.QCostValueType.Simple)
+            if (cv.Type == QCostValue.QCostValueType.UnitRateQuantity)
             {
                 if (cv.QuantityUnitCategoryID == CoreUnitCategoryID.Mass)
                 {

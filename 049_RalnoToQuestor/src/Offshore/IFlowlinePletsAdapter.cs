@@ -3,7 +3,7 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.QuestorShared.Soil;
+using static RalnoTo.Questor.QuestorShared.Soil;
 using Material = RalnoTo.Questor.Domain.Component.PipeSize.Material;
 
 namespace RalnoTo.Questor.Offshore

@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Offshore
             double weight_te_per_km = CalculateWeight_tePerKm(outerDiameter_in, wallThickness_in, claddingThickness_in, material, isBuckleArrested);
             double unitRate_perLength = weight_te_per_km * unitRateSteel_per_te;
 
-            return CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Mass, CoreUnitID.Steel_Weight__Te, lengthUnitId, unitRate_perLength);
+            return CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Length, QUnitID.Length_Kilometres, lengthUnitId, unitRate_perLength);
         }
 
 
@@ -91,7 +91,7 @@ namespace RalnoTo.Questor.Offshore
                 TabPLSteelGrades.NominalDiameter_in_02_Up_X_42_inch,
                 QUnitID.Length_Inches,
                 materialColumn,
-                CoreUnitID.Weight__Te);
+                QUnitID.Mass_Tonnes);
         }
 
 

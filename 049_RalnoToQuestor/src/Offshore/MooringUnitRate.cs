@@ -64,7 +64,7 @@ namespace RalnoTo.Questor.Offshore
         public static double Termination(IMooringAdapter adapter, DBReader costDatabase)
         {
             double diameter_in = adapter.SizeOfChain.ToDouble(QUnitID.Length_Inches);
-            return GetMooringUnitRate(costDatabase, diameter_in, JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Diameter_Chain, JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Cost_Termination, CoreUnitID.Unitless);
+            return GetMooringUnitRate(costDatabase, diameter_in, JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Diameter_Chain, JetDBReader.Costs.TabMooringChainsMeta.TableId_For_Cost_Termination, QUnitID.Dimensionless_Dimensionless);
         }
 
 
@@ -121,10 +121,10 @@ namespace RalnoTo.Questor.Offshore
             catch (UnitConversionException)
             {
                 // It could be that the unit rate is given per piece in the database, and must be converted to mass.
-                double unitCost_perPiece = costDatabase.GetItem(dataItem, CoreUnitID.Unitless);
+                double unitCost_perPiece = costDatabase.GetItem(dataItem, QUnitID.Dimensionless_Dimensionless);
                 // Tonnes in one perMassUnit. For example, if perMassUnit is kg this is 1000, and a
                 // per-piece cost of 5000 becomes 5 per kg.
-                double conversionFactor_te_per_piece = CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, CoreUnitID.Weight__Te, perMassUnit, 1);
+                double conversionFactor_te_per_piece = CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, QUnitID.Mass_Tonnes, perMassUnit, 1);
 
                 unitCost = unitCost_perPiece / conversionFactor_te_per_piece;
 

@@ -5,7 +5,7 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.QuestorShared.Soil;
+using static RalnoTo.Questor.QuestorShared.Soil;
 using Condition = RalnoTo.Questor.QuestorShared.Soil.Condition;
 
 namespace RalnoTo.Questor.Offshore
@@ -96,23 +96,23 @@ namespace RalnoTo.Questor.Offshore
             // adapter settings.
             _costValueHandler.ResetQCostValues(this, () =>
             {
-                _qcvalRoot.Init(GetCostValueName("Total"), Alias, QCostValue.QCostValueType.Main);
-                _qcvalRoot.AddLineItem(GetCostValueName("Structure"), "Structure", QCostValue.QCostValueType.LineItem, QUnitCategoryID.MassLarge);
-                _qcvalRoot.AddLineItem(GetCostValueName("Valve"), "Valve", QCostValue.QCostValueType.LineItem, QUnitCategoryID.Dimensionless);
-                _qcvalRoot.AddLineItem(GetCostValueName("ProtectionStructure"), "Protection structure", QCostValue.QCostValueType.LineItem, QUnitCategoryID.MassLarge);
-                _qcvalRoot.AddLineItem(GetCostValueName("Mudmat"), "Mudmat", QCostValue.QCostValueType.LineItem, QUnitCategoryID.MassLarge);
+                _qcvalRoot.Init(GetCostValueName("Total"), Alias, QCostValue.QCostValueType.GroupTotal);
+                _qcvalRoot.AddLineItem(GetCostValueName("Structure"), "Structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                _qcvalRoot.AddLineItem(GetCostValueName("Valve"), "Valve", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+                _qcvalRoot.AddLineItem(GetCostValueName("ProtectionStructure"), "Protection structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                _qcvalRoot.AddLineItem(GetCostValueName("Mudmat"), "Mudmat", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
                 // The title is a placeholder; SetJumperTypeCostItemTitle replaces it with the
                 // jumper type.
-                _qcvalRoot.AddLineItem(GetCostValueName("JumperLength"), "[placeholder]", QCostValue.QCostValueType.LineItem, QUnitCategoryID.LengthMedium);
-                _qcvalRoot.AddLineItem(GetCostValueName("JumperConnectorCount"), "Jumper connectors", QCostValue.QCostValueType.LineItem, QUnitCategoryID.Dimensionless);
-                _qcvalRoot.AddLineItem(GetCostValueName("BendRestrictors"), "Bend restrictors", QCostValue.QCostValueType.LineItem, QUnitCategoryID.LengthMedium);
+                _qcvalRoot.AddLineItem(GetCostValueName("JumperLength"), "[placeholder]", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
+                _qcvalRoot.AddLineItem(GetCostValueName("JumperConnectorCount"), "Jumper connectors", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+                _qcvalRoot.AddLineItem(GetCostValueName("BendRestrictors"), "Bend restrictors", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
 
                 // The EHTF item exists only when the adapter includes EHTF costs. Its calculations
                 // still stay registered, and each of them returns zero when the costs are
                 // excluded.
                 if (Adapter.IncludeEhtfCosts)
                 {
-                    _qcvalRoot.AddLineItem(GetCostValueName("EhtfActiveAccessories"), "EHTF active PLET accessories", QCostValue.QCostValueType.LineItem, QUnitCategoryID.MassLarge).RoundToDP = 1;
+                    _qcvalRoot.AddLineItem(GetCostValueName("EhtfActiveAccessories"), "EHTF active PLET accessories", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge).RoundToDP = 1;
                 }
             });
         }

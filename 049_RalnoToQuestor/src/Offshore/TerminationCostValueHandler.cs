@@ -129,30 +129,30 @@ namespace RalnoTo.Questor.Offshore
             var costValueNames = GetTerminationCostValueNames(terminationLocation, mainTerminationQCostValueNamePrefix);
             var terminationQCostValue = CreateMainTerminationQCostValue(parentQCostValue, mainTerminationQCostValueNamePrefix, mainTerminationQCostValueDisplayName);
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
 
             // This keeps the insulation lines between Coating and Anodes. Line items are added in
             // the order they are called.
             CreateInsulationQCostValues(terminationQCostValue, costValueNames, terminationLocation, isInsulationPackingLineItemRequired);
 
-            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.MassLarge);
+            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             anodesQCostValue.IndentLevel = 2;
             // Anodes is the only item in each builder that gets an explicit rounding, to one
             // decimal place of weight.
             anodesQCostValue.RoundToDP = 1;
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Strakes], "Strakes", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Strakes], "Strakes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.DistributedBuoyancyModules], "Distributed buoyancy modules", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.DistributedBuoyancyModules], "Distributed buoyancy modules", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.FlexJoint], "Flex-joint", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.FlexJoint], "Flex-joint", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
         }
 
@@ -168,8 +168,8 @@ namespace RalnoTo.Questor.Offshore
             var totalCostValueName = string.Format("{0}Total", mainTerminationQCostValueNamePrefix);
             // The Title line is added before the Total line, so it comes first among the parent's
             // line items.
-            baseQCostValue.AddLineItem(titleCostValueName, mainTerminationQCostValueDisplayName, QCostValue.QCostValueType.SectionResult, QUnitCategoryID.Dimensionless);
-            return baseQCostValue.AddLineItem(totalCostValueName, mainTerminationQCostValueDisplayName, QCostValue.QCostValueType.SectionInput, QUnitCategoryID.Dimensionless);
+            baseQCostValue.AddLineItem(titleCostValueName, mainTerminationQCostValueDisplayName, QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
+            return baseQCostValue.AddLineItem(totalCostValueName, mainTerminationQCostValueDisplayName, QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.Dimensionless);
         }
 
         /// <summary>
@@ -182,22 +182,22 @@ namespace RalnoTo.Questor.Offshore
             var costValueNames = GetTerminationCostValueNames(terminationLocation, mainTerminationQCostValueNamePrefix);
             var terminationQCostValue = CreateMainTerminationQCostValue(parentQCostValue, mainTerminationQCostValueNamePrefix, mainTerminationQCostValueDisplayName);
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
 
             CreateInsulationQCostValues(terminationQCostValue, costValueNames, terminationLocation, isInsulationPackingLineItemRequired);
 
-            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.MassLarge);
+            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             anodesQCostValue.IndentLevel = 2;
             anodesQCostValue.RoundToDP = 1;
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Clamps], "Clamps", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Clamps], "Clamps", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
         }
 
@@ -210,26 +210,26 @@ namespace RalnoTo.Questor.Offshore
             var costValueNames = GetTerminationCostValueNames(terminationLocation, mainTerminationQCostValueNamePrefix);
             var terminationQCostValue = CreateMainTerminationQCostValue(parentQCostValue, mainTerminationQCostValueNamePrefix, mainTerminationQCostValueDisplayName);
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
 
             CreateInsulationQCostValues(terminationQCostValue, costValueNames, terminationLocation, isInsulationPackingLineItemRequired);
 
-            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.MassLarge);
+            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             anodesQCostValue.IndentLevel = 2;
             anodesQCostValue.RoundToDP = 1;
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Strakes], "Strakes", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Strakes], "Strakes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Buoyancy], "Buoyancy", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Buoyancy], "Buoyancy", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.FlexJoint], "Flex-joint", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.FlexJoint], "Flex-joint", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
         }
 
@@ -244,17 +244,17 @@ namespace RalnoTo.Questor.Offshore
             var costValueNames = GetTerminationCostValueNames(terminationLocation, mainTerminationQCostValueNamePrefix);
             var terminationQCostValue = CreateMainTerminationQCostValue(parentQCostValue, mainTerminationQCostValueNamePrefix, mainTerminationQCostValueDisplayName);
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.RiserSystem], "Riser arch buoy systems", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.RiserSystem], "Riser arch buoy systems", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendStiffener], "Bend stiffener", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendStiffener], "Bend stiffener", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendRestrictor], "Bend restrictor", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendRestrictor], "Bend restrictor", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
         }
 
@@ -268,30 +268,30 @@ namespace RalnoTo.Questor.Offshore
             var costValueNames = GetTerminationCostValueNames(terminationLocation, mainTerminationQCostValueNamePrefix);
             var terminationQCostValue = CreateMainTerminationQCostValue(parentQCostValue, mainTerminationQCostValueNamePrefix, mainTerminationQCostValueDisplayName);
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Riser linepipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Insulation], "Insulation", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Insulation], "Insulation", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
 
-            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.MassLarge);
+            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             anodesQCostValue.IndentLevel = 2;
             anodesQCostValue.RoundToDP = 1;
 
             // TensioningEquipment is looked up only here. It must be present in the name
             // dictionary for any location this builder runs for.
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.TensioningEquipment], "Tensioning equipment", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.TensioningEquipment], "Tensioning equipment", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BuoyancyCans], "Buoyancy cans", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.MassLarge)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BuoyancyCans], "Buoyancy cans", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LowerAssembly], "Lower assembly", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LowerAssembly], "Lower assembly", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Foundation], "Foundation", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.MassLarge)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Foundation], "Foundation", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
         }
 
@@ -306,28 +306,28 @@ namespace RalnoTo.Questor.Offshore
             var costValueNames = GetTerminationCostValueNames(terminationLocation, mainTerminationQCostValueNamePrefix);
             var terminationQCostValue = CreateMainTerminationQCostValue(parentQCostValue, mainTerminationQCostValueNamePrefix, mainTerminationQCostValueDisplayName);
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SingleLegHybridFlexiblePipe], "Flexible linepipe", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SingleLegHybridFlexiblePipe], "Flexible linepipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Rigid linepipe", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LinePipe], "Rigid linepipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Coating], "Coating", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                 .IndentLevel = 2;
 
             CreateInsulationQCostValues(terminationQCostValue, costValueNames, terminationLocation, isInsulationPackingLineItemRequired);
 
-            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.MassLarge);
+            var anodesQCostValue = terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Anodes], "Anodes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             anodesQCostValue.IndentLevel = 2;
             anodesQCostValue.RoundToDP = 1;
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.UpperAssembly], "Upper assembly", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.UpperAssembly], "Upper assembly", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BuoyancyCans], "Buoyancy cans", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.MassLarge)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BuoyancyCans], "Buoyancy cans", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LowerAssembly], "Lower assembly", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.LowerAssembly], "Lower assembly", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Foundation], "Foundation", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.MassLarge)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Foundation], "Foundation", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
 
             // No MBR Radius data for subsea terminations
@@ -335,12 +335,12 @@ namespace RalnoTo.Questor.Offshore
             {
                 // Bend stiffener and restrictor are added only at the export and receiving ends.
                 // This sits between Spools and SESDVS so the SESDVS line stays last.
-                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendStiffener], "Bend stiffener", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendStiffener], "Bend stiffener", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                     .IndentLevel = 2;
-                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendRestrictor], "Bend restrictor", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendRestrictor], "Bend restrictor", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                     .IndentLevel = 2;
             }
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
         }
 
@@ -357,26 +357,26 @@ namespace RalnoTo.Questor.Offshore
                 // The title name is the Insulation name plus "Title". For example,
                 // "ExportEndInsulation" gives "ExportEndInsulationTitle". It therefore depends on
                 // the Insulation entry, not on InsulationTotal.
-                terminationQCostValue.AddLineItem(terminationCostValueNames[TerminationCostValueName.Insulation] + "Title", "Insulation", QCostValue.QCostValueType.SectionResult, QUnitCategoryID.Dimensionless)
+                terminationQCostValue.AddLineItem(terminationCostValueNames[TerminationCostValueName.Insulation] + "Title", "Insulation", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless)
                     .IndentLevel = 2;
                 // The group total is measured in length, not currency, unlike the
                 // termination-level Total line.
                 var insulationQCostValue = terminationQCostValue.AddLineItem(terminationCostValueNames[TerminationCostValueName.InsulationTotal], "Insulation",
-                    QCostValue.QCostValueType.SectionInput, QUnitCategoryID.LengthMedium);
+                    QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.LengthMedium);
                 // The Insulation name is reused for the child item, so it must differ from the
                 // InsulationTotal name. Its display text is "None".
-                insulationQCostValue.AddLineItem(terminationCostValueNames[TerminationCostValueName.Insulation], "None", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+                insulationQCostValue.AddLineItem(terminationCostValueNames[TerminationCostValueName.Insulation], "None", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                     .IndentLevel = 3;
                 // The packing item has an empty display name. It is added only when the caller
                 // asks for it and only at the ends.
                 if (isInsulationPackingLineItemRequired)
-                    insulationQCostValue.AddLineItem(terminationCostValueNames[TerminationCostValueName.InsulationPacking], string.Empty, QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+                    insulationQCostValue.AddLineItem(terminationCostValueNames[TerminationCostValueName.InsulationPacking], string.Empty, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                         .IndentLevel = 3;
             }
             else
             {
                 // This branch covers the subsea location. It looks up only the Insulation key.
-                terminationQCostValue.AddLineItem(terminationCostValueNames[TerminationCostValueName.Insulation], "Insulation", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+                terminationQCostValue.AddLineItem(terminationCostValueNames[TerminationCostValueName.Insulation], "Insulation", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                     .IndentLevel = 2;
             }
         }
@@ -393,20 +393,20 @@ namespace RalnoTo.Questor.Offshore
             var costValueNames = GetTerminationCostValueNames(terminationLocation, mainTerminationQCostValueNamePrefix);
             var terminationQCostValue = CreateMainTerminationQCostValue(parentQCostValue, mainTerminationQCostValueNamePrefix, mainTerminationQCostValueDisplayName);
 
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.PipelineTieIn], "Pipeline tie-in", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.PipelineTieIn], "Pipeline tie-in", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.SpoolsFlgsFittings], "Spools, flanges & fittings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
 
             // No MBR Radius data for subsea terminations
             if (terminationLocation == TerminationLocation.ExportEnd || terminationLocation == TerminationLocation.ReceivingEnd)
             {
-                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendStiffener], "Bend stiffener", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendStiffener], "Bend stiffener", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                     .IndentLevel = 2;
-                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendRestrictor], "Bend restrictor", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendRestrictor], "Bend restrictor", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                     .IndentLevel = 2;
             }
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
         }
         #endregion
@@ -425,20 +425,20 @@ namespace RalnoTo.Questor.Offshore
             // At the export and receiving ends the materials value is calculated, so it is not an
             // input. At a subsea location it is entered by the user.
             var shoreApproachMaterialsType = terminationLocation != TerminationLocation.Subsea
-                ? QCostValue.QCostValueType.TermValCalculated
-                : QCostValue.QCostValueType.TermValInput;
+                ? QCostValue.QCostValueType.CostOnly
+                : QCostValue.QCostValueType.UnitRateQuantity;
             terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.ShoreApproachMaterials], "Shore approach materials", shoreApproachMaterialsType, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
             // This uses the same end-only rule as the tie-in and single-leg hybrid builders, and
             // keeps SESDVS last.
             if (terminationLocation == TerminationLocation.ExportEnd || terminationLocation == TerminationLocation.ReceivingEnd)
             {
-                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendStiffener], "Bend stiffener", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendStiffener], "Bend stiffener", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                     .IndentLevel = 2;
-                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendRestrictor], "Bend restrictor", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.LengthMedium)
+                terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.BendRestrictor], "Bend restrictor", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium)
                     .IndentLevel = 2;
             }
-            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.TermValInput, QUnitCategoryID.Dimensionless)
+            terminationQCostValue.AddLineItem(costValueNames[TerminationCostValueName.Sesdvs], "Subsea emergency shutdown valve system", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless)
                 .IndentLevel = 2;
         }
         #endregion

@@ -592,7 +592,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 				foreach (QCostValue qcv in qcvalChild.LineItems.Values)
 				{
-					if (qcv.Type == QCostValue.QCostValueType.Branch)
+					if (qcv.Type == QCostValue.QCostValueType.GroupTotal)
 					{
 						_sections[section].SectionName = qcv.Name;
 						_sections[section].DisplayText = qcv.DisplayName;
@@ -605,7 +605,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 						QCostValue percentageOf;
 						switch (qcv.Type)
 						{
-							case QCostValue.QCostValueType.Line:
+							case QCostValue.QCostValueType.UnitRateQuantity:
 								_sections[section].Quantities.Add(qcv.Quantity);
 								_sections[section].QuantitiesLocked.Add(qcv.LockQuantity);
 								_sections[section].UnitRates.Add(Maths.Round(qcv.UnitRate, qcv.UnitRateDecimalPlaces));
@@ -613,13 +613,13 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 								_sections[section].TreatAsBoolean.Add(qcv.TreatAsBoolean);
 								_sections[section].RoundToDP.Add(qcvalChild.RoundToDP);
 								break;
-							case QCostValue.QCostValueType.LineMonthlyRate:
+							case QCostValue.QCostValueType.QuantityOnly:
 								_sections[section].Quantities.Add(qcv.Quantity);
 								_sections[section].QuantitiesLocked.Add(qcv.LockQuantity);
 								_sections[section].TreatAsBoolean.Add(false);
 								_sections[section].RoundToDP.Add(qcvalChild.RoundToDP);
 								break;
-							case QCostValue.QCostValueType.LinePercentage:
+							case QCostValue.QCostValueType.Percent:
 								// Percentages are kept as fractions for the PercentCellType, e.g.
 								// 15 becomes 0.15. ReadSection multiplies by 100 on the way back.
 								_sections[section].Quantities.Add(qcv.Percentage / 100);
@@ -642,7 +642,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 								break;
 						}
 
-						if (qcv.Type == QCostValue.QCostValueType.LineTotal)
+						if (qcv.Type == QCostValue.QCostValueType.CostOnly)
 							_sections[section].CostValuesLocked.Add(qcv.LockTotal);
 						_sections[section].CostValues.Add(qcv.CostValue);
 						_sections[section].CostValueTypes.Add(qcv.Type);
@@ -670,7 +670,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			}
 			else
 			{
-				if (qcvalChild.Type == QCostValue.QCostValueType.Branch)
+				if (qcvalChild.Type == QCostValue.QCostValueType.GroupTotal)
 				{
 					foreach (QCostValue qcv in qcvalChild.LineItems.Values)
 					{
@@ -685,8 +685,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					QCostValue percentageOf;
 					switch (qcvalChild.Type)
 					{
-						case QCostValue.QCostValueType.Line:
-						case QCostValue.QCostValueType.LineWithEdittableUnit:
+						case QCostValue.QCostValueType.UnitRateQuantity:
+						case QCostValue.QCostValueType.UnitRateQuantityGroup:
 							_sections[section].Quantities.Add(qcvalChild.Quantity);
 							_sections[section].QuantitiesLocked.Add(qcvalChild.LockQuantity);
 							_sections[section].UnitRates.Add(Maths.Round(qcvalChild.UnitRate, qcvalChild.UnitRateDecimalPlaces));
@@ -694,7 +694,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							_sections[section].TreatAsBoolean.Add(qcvalChild.TreatAsBoolean);
 							_sections[section].RoundToDP.Add(qcvalChild.RoundToDP);
 							break;
-						case QCostValue.QCostValueType.LineMonthlyRate:
+						case QCostValue.QCostValueType.QuantityOnly:
 							_sections[section].Quantities.Add(qcvalChild.Quantity);
 							_sections[section].QuantitiesLocked.Add(qcvalChild.LockQuantity);
 							_sections[section].UnitRates.Add(0);
@@ -702,7 +702,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							_sections[section].TreatAsBoolean.Add(false);
 							_sections[section].RoundToDP.Add(qcvalChild.RoundToDP);
 							break;
-						case QCostValue.QCostValueType.LinePercentage:
+						case QCostValue.QCostValueType.Percent:
 							_sections[section].Quantities.Add(qcvalChild.Percentage / 100);
 							_sections[section].QuantitiesLocked.Add(qcvalChild.LockQuantity);
 							_sections[section].TreatAsBoolean.Add(false);
@@ -716,7 +716,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							_sections[section].UnitRatesLocked.Add(false);
 							_sections[section].RoundToDP.Add(qcvalChild.RoundToDP);
 							break;
-						case QCostValue.QCostValueType.LineCapexPercentage:
+						case QCostValue.QCostValueType.CapexPercentage:
 							_sections[section].Quantities.Add(qcvalChild.CapexCost);
 							_sections[section].QuantitiesLocked.Add(qcvalChild.LockCapexCost);
 							_sections[section].UnitRates.Add(Maths.Round(qcvalChild.CapexPercentage, 0));
@@ -971,16 +971,16 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							_sections[section].CostValues[item] = activeSheet.Cells[row, 8].Value;
 							_sections[section].CostValuesLocked[item] = IsCellLocked(activeSheet.Cells[row, 8]);
 
-							if((QCostValue.QCostValueType)_sections[section].CostValueTypes[item] == QCostValue.QCostValueType.LineCapexPercentage)
+							if((QCostValue.QCostValueType)_sections[section].CostValueTypes[item] == QCostValue.QCostValueType.CapexPercentage)
 							{
-								SaveUserComment(section, item, row, CostValueUserCommentColumn.CapexPercentCost, QColumn.Quantity);
-								SaveUserComment(section, item, row, CostValueUserCommentColumn.CapexPercentPercent, QColumn.UnitRate);
+								SaveUserComment(section, item, row, CostValueUserCommentColumn.DecomCapexCost, QColumn.Quantity);
+								SaveUserComment(section, item, row, CostValueUserCommentColumn.DecomCapexPercentage, QColumn.UnitRate);
 							}
 							else
 							{
-								SaveUserComment(section, item, row, CostValueUserCommentColumn.QuantityAndUnit, QColumn.Quantity);
+								SaveUserComment(section, item, row, CostValueUserCommentColumn.Quantity, QColumn.Quantity);
 								SaveUserComment(section, item, row, CostValueUserCommentColumn.UnitRate, QColumn.UnitRate);
-								SaveUserComment(section, item, row, CostValueUserCommentColumn.LineTotal, QColumn.LineTotal);
+								SaveUserComment(section, item, row, CostValueUserCommentColumn.CostOnly, QColumn.LineTotal);
 							}
 						}
 					}
@@ -1062,7 +1062,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			{
 				foreach (QCostValue qcv in qcvalChild.LineItems.Values)
 				{
-					if (qcv.Type == QCostValue.QCostValueType.Branch)
+					if (qcv.Type == QCostValue.QCostValueType.GroupTotal)
 					{
 						ReadSection(qcvalChild, qcv, ref nSection, ref nLineItem);
 						// Item numbering restarts for each top-level branch, because each branch
@@ -1079,7 +1079,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 						switch (qcv.Type)
 						{
-							case QCostValue.QCostValueType.Line:
+							case QCostValue.QCostValueType.UnitRateQuantity:
 								if (isComponentUserDefined)
 								{
 									qcv.DisplayName = _sections[nSection].ItemTitles[0].ToString();
@@ -1090,15 +1090,15 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 								qcv.UnitRate = Convert.ToDouble(_sections[nSection].UnitRates[0]);
 								qcv.LockUnitRate = Convert.ToBoolean(_sections[nSection].UnitRatesLocked[0]);
 								break;
-							case QCostValue.QCostValueType.LineMonthlyRate:
+							case QCostValue.QCostValueType.QuantityOnly:
 								qcv.Quantity = Convert.ToDouble(_sections[nSection].Quantities[0]);
 								qcv.LockQuantity = Convert.ToBoolean(_sections[nSection].QuantitiesLocked[0]);
 								break;
-							case QCostValue.QCostValueType.LineTotal:
+							case QCostValue.QCostValueType.CostOnly:
 								qcv.CostValue = Convert.ToDouble(_sections[nSection].CostValues[0]);
 								qcv.LockTotal = Convert.ToBoolean(_sections[nSection].CostValuesLocked[0]);
 								break;
-							case QCostValue.QCostValueType.LinePercentage:
+							case QCostValue.QCostValueType.Percent:
 								qcv.Percentage = Convert.ToDouble((double)_sections[nSection].Quantities[0] * 100.00);
 								qcv.LockQuantity = Convert.ToBoolean(_sections[nSection].QuantitiesLocked[0]);
 								break;
@@ -1112,7 +1112,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					nSection = nSection + 1;
 				}
 			}
-			else if (qcvalChild.Type == QCostValue.QCostValueType.Branch)
+			else if (qcvalChild.Type == QCostValue.QCostValueType.GroupTotal)
 			{
 				foreach (QCostValue qcv in qcvalChild.LineItems.Values)
 				{
@@ -1131,12 +1131,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 				switch (qcvalChild.Type)
 				{
-					case QCostValue.QCostValueType.LineTotal:
+					case QCostValue.QCostValueType.CostOnly:
 						qcvalChild.CostValue = Convert.ToDouble(_sections[nSection].CostValues[nLineItem]);
 						qcvalChild.LockTotal = Convert.ToBoolean(_sections[nSection].CostValuesLocked[nLineItem]);
 						break;
-					case QCostValue.QCostValueType.Line:
-					case QCostValue.QCostValueType.LineWithEdittableUnit:
+					case QCostValue.QCostValueType.UnitRateQuantity:
+					case QCostValue.QCostValueType.UnitRateQuantityGroup:
 						if (isComponentUserDefined)
 						{
 							qcvalChild.DisplayName = _sections[nSection].ItemText[nLineItem].ToString();
@@ -1147,17 +1147,17 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 						qcvalChild.UnitRate = Convert.ToDouble(_sections[nSection].UnitRates[nLineItem]);
 						qcvalChild.LockUnitRate = Convert.ToBoolean(_sections[nSection].UnitRatesLocked[nLineItem]);
 						break;
-					case QCostValue.QCostValueType.LineMonthlyRate:
+					case QCostValue.QCostValueType.QuantityOnly:
 						qcvalChild.Quantity = Convert.ToDouble(_sections[nSection].Quantities[nLineItem]);
 						qcvalChild.LockQuantity = Convert.ToBoolean(_sections[nSection].QuantitiesLocked[nLineItem]);
 						break;
-					case QCostValue.QCostValueType.LineCapexPercentage:
+					case QCostValue.QCostValueType.CapexPercentage:
 						qcvalChild.CapexCost = Convert.ToDouble(_sections[nSection].Quantities[nLineItem]);
 						qcvalChild.LockCapexCost = Convert.ToBoolean(_sections[nSection].QuantitiesLocked[nLineItem]);
 						qcvalChild.CapexPercentage = Convert.ToDouble(_sections[nSection].UnitRates[nLineItem]);
 						qcvalChild.LockCapexPercentage = Convert.ToBoolean(_sections[nSection].UnitRatesLocked[nLineItem]);
 						break;
-					case QCostValue.QCostValueType.LinePercentage:
+					case QCostValue.QCostValueType.Percent:
 						qcvalChild.Percentage = Convert.ToDouble((double)_sections[nSection].Quantities[nLineItem] * 100.00);
 						qcvalChild.LockQuantity = Convert.ToBoolean(_sections[nSection].QuantitiesLocked[nLineItem]);
 						break;
@@ -1289,7 +1289,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			var section = css.SectionName.ToUpper();
 			string[] heading = new string[9];
 			heading[2] = "";
-			if ((QCostValue.QCostValueType)css.CostValueTypes[0] == QCostValue.QCostValueType.LineCapexPercentage)
+			if ((QCostValue.QCostValueType)css.CostValueTypes[0] == QCostValue.QCostValueType.CapexPercentage)
 			{
 				CostSheet.Cells[currentRow, 1].ColumnSpan = 4;
 				heading[5] = "CAPITAL COST";
@@ -1403,10 +1403,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 				{
 					int_HideStatement = false;
 					string itemTitle = css.ItemText[I].ToString().ToLower();
-					if ((QCostValue.QCostValueType)css.CostValueTypes[I] != QCostValue.QCostValueType.Hidden)
+					if ((QCostValue.QCostValueType)css.CostValueTypes[I] != QCostValue.QCostValueType.CostOnlyInvisible)
 					{
 						// ------------------------SubTotal Program---------------------------------------------
-						if (((QCostValue.QCostValueType)css.CostValueTypes[I] == QCostValue.QCostValueType.LinePercentage) &&
+						if (((QCostValue.QCostValueType)css.CostValueTypes[I] == QCostValue.QCostValueType.Percent) &&
 						    !CostCentresInsCertification.IsCertification(itemTitle) &&
 						    !CostCentresInsCertification.IsInsurance(itemTitle) &&
 						    !CostCentresContingency.IsContingency(itemTitle) &&
@@ -1429,7 +1429,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							nextRow++;
 						}
 
-						if ((QCostValue.QCostValueType)css.CostValueTypes[I] == QCostValue.QCostValueType.Parent)
+						if ((QCostValue.QCostValueType)css.CostValueTypes[I] == QCostValue.QCostValueType.GroupTitle)
 						{
 							// ------------------------Parent Type Program---------------------------------------------    
 							//-- Column span is used so that if user expands cost sheet later on headings still display nicely
@@ -1501,8 +1501,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 								CostSheet.Cells[nextRow, 1].Locked = true;
 							}
 							// ------------------------- Program for Subassembly Program, Links with Structure etc. -------
-							if (((QCostValue.QCostValueType)css.CostValueTypes[I] == QCostValue.QCostValueType.SubAssemblyCost) ||
-							    ((QCostValue.QCostValueType)css.CostValueTypes[I] == QCostValue.QCostValueType.SubAssemblyTotalCost))
+							if (((QCostValue.QCostValueType)css.CostValueTypes[I] == QCostValue.QCostValueType.QuantityAndCostOnlySubComponent) ||
+							    ((QCostValue.QCostValueType)css.CostValueTypes[I] == QCostValue.QCostValueType.CostOnlySubComponent))
 							{
 
 								HyperLinkCellType ht = new HyperLinkCellType();
@@ -1526,8 +1526,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 							switch ((QCostValue.QCostValueType)css.CostValueTypes[I])
 							{
-								case QCostValue.QCostValueType.Line:
-								case QCostValue.QCostValueType.LineWithEdittableUnit:
+								case QCostValue.QCostValueType.UnitRateQuantity:
+								case QCostValue.QCostValueType.UnitRateQuantityGroup:
 									if ((bool)css.TreatAsBoolean[I])
 									{
 										if (I == 0 && !lastWasOne)
@@ -1566,9 +1566,9 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 										quantityCell.Value = quantity;
 										ToggleCellLock((bool)css.QuantitiesLocked[I], CostSheet, nextRow, (int)QColumn.Quantity, false);
 									}
-									SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.Quantity], css, I, CostValueUserCommentColumn.QuantityAndUnit);
+									SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.Quantity], css, I, CostValueUserCommentColumn.Quantity);
 									break;
-								case QCostValue.QCostValueType.LineMonthlyRate:
+								case QCostValue.QCostValueType.QuantityOnly:
 									{
 										Cell quantityCell = CostSheet.Cells[nextRow, (int)QColumn.Quantity];
 										if (I == 0 && !lastWasOne)
@@ -1591,10 +1591,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 										quantityCell.CellType = cloneCellType;
 										quantityCell.Value = quantity;
 										ToggleCellLock((bool)css.QuantitiesLocked[I], CostSheet, nextRow, (int)QColumn.Quantity, false);
-										SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.Quantity], css, I, CostValueUserCommentColumn.QuantityAndUnit);
+										SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.Quantity], css, I, CostValueUserCommentColumn.Quantity);
 										break;
 									}
-								case QCostValue.QCostValueType.LinePercentage:
+								case QCostValue.QCostValueType.Percent:
 
 									if ((I == 0 && !lastWasOne) | isTypeWithSubTotal)
 									{
@@ -1608,10 +1608,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 									CostSheet.Cells[nextRow, (int)QColumn.Quantity].CellType = new PercentCellType();
 									ToggleCellLock((bool)css.QuantitiesLocked[I], CostSheet, nextRow, (int)QColumn.Quantity, false);
 									int_HideStatement = true;
-									SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.Quantity], css, I, CostValueUserCommentColumn.QuantityAndUnit);
+									SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.Quantity], css, I, CostValueUserCommentColumn.Quantity);
 									break;
-								case QCostValue.QCostValueType.LineTotal:
-								case QCostValue.QCostValueType.SubAssemblyTotalCost:
+								case QCostValue.QCostValueType.CostOnly:
+								case QCostValue.QCostValueType.CostOnlySubComponent:
 									CostSheet.Cells[nextRow, (int)QColumn.Quantity].ParentStyleName = "HiddenBottom";
 									if (isTypeWithSubTotal)
 									{
@@ -1619,7 +1619,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 									}
 									CAlreadyHide = true;
 									break;
-								case QCostValue.QCostValueType.SubAssemblyCost:
+								case QCostValue.QCostValueType.QuantityAndCostOnlySubComponent:
 									{
 										Cell quantityCell = CostSheet.Cells[nextRow, (int)QColumn.Quantity];
 										if (I == 0 && !lastWasOne)
@@ -1642,14 +1642,14 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 										quantityCell.Value = quantity;
 										break;
 									}
-								case QCostValue.QCostValueType.LineCapexPercentage:
+								case QCostValue.QCostValueType.CapexPercentage:
 									{
 										CostSheet.Cells[nextRow, (int)QColumn.Quantity].ParentStyleName = "LIData_Quantity_Top";
 										NumberCellType cloneCellType = CloneCellType(_nqType, 0);
 										CostSheet.Cells[nextRow, (int)QColumn.Quantity].Value = css.Quantities[I];
 										CostSheet.Cells[nextRow, (int)QColumn.Quantity].CellType = cloneCellType;
 										ToggleCellLock((bool)css.QuantitiesLocked[I], CostSheet, nextRow, (int)QColumn.Quantity, false);
-										SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.Quantity], css, I, CostValueUserCommentColumn.CapexPercentCost);
+										SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.Quantity], css, I, CostValueUserCommentColumn.DecomCapexCost);
 										break;
 									}
 								default:  // NOT LINE GIVEN EXCEPT TITLE ITEM
@@ -1664,8 +1664,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							CostSheet.Cells[nextRow, (int)QColumn.Unit].Value = "";
 							switch ((QCostValue.QCostValueType)css.CostValueTypes[I])
 							{
-								case QCostValue.QCostValueType.LineTotal:
-								case QCostValue.QCostValueType.SubAssemblyTotalCost:
+								case QCostValue.QCostValueType.CostOnly:
+								case QCostValue.QCostValueType.CostOnlySubComponent:
 									CostSheet.Cells[nextRow, (int)QColumn.Unit].ParentStyleName = "HiddenBottom";
 									if (isTypeWithSubTotal)
 									{
@@ -1690,7 +1690,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 										// A user-defined line with no unit shows "unit" so there
 										// is something to edit. Percentage lines are exempt.
-										if ((css.Units[I] != null) && (css.Units[I].ToString() == "") && ((QCostValue.QCostValueType)css.CostValueTypes[I] != QCostValue.QCostValueType.LinePercentage))
+										if ((css.Units[I] != null) && (css.Units[I].ToString() == "") && ((QCostValue.QCostValueType)css.CostValueTypes[I] != QCostValue.QCostValueType.Percent))
 										{
 											CostSheet.Cells[nextRow, (int)QColumn.Unit].Value = "unit";
 										}
@@ -1704,8 +1704,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							// --------------------Unit Rate---------------------------------------------------
 							switch ((QCostValue.QCostValueType)css.CostValueTypes[I])
 							{
-								case QCostValue.QCostValueType.Line:
-								case QCostValue.QCostValueType.LineWithEdittableUnit:
+								case QCostValue.QCostValueType.UnitRateQuantity:
+								case QCostValue.QCostValueType.UnitRateQuantityGroup:
 									if (I == 0 && !lastWasOne)
 									{
 										CostSheet.Cells[nextRow, (int)QColumn.UnitRate].ParentStyleName = "LIData_UnitRate_Top";
@@ -1728,7 +1728,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 									SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.UnitRate], css, I, CostValueUserCommentColumn.UnitRate);
 									break;
-								case QCostValue.QCostValueType.LinePercentage:
+								case QCostValue.QCostValueType.Percent:
 									if (CostCentresInsCertification.IsInsurance(itemTitle) || CostCentresInsCertification.IsCertification(itemTitle) || CostCentresContingency.IsContingency(itemTitle))
 									{
 										SpreadHelper.SetFormula(CostSheet.Cells[nextRow, (int)QColumn.UnitRate], _certConTotalFormula);
@@ -1736,7 +1736,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 									else if (css.UnitRates[I] is QCostValue)
 									{
 										var percentageByItem = (QCostValue)css.UnitRates[I];
-										if (percentageByItem.Type == QCostValue.QCostValueType.Line)
+										if (percentageByItem.Type == QCostValue.QCostValueType.UnitRateQuantity)
 										{
 											// GetSectionIndexFromQCostValue returns 0 when no name
 											// matches, so an unmatched target falls back to the
@@ -1771,7 +1771,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 									}
 									CostSheet.Cells[nextRow, (int)QColumn.UnitRate].Locked = true;
 									break;
-								case QCostValue.QCostValueType.LineMonthlyRate:
+								case QCostValue.QCostValueType.QuantityOnly:
 									if (isTypeWithSubTotal)
 									{
 										CostSheet.Cells[nextRow, (int)QColumn.UnitRate].ParentStyleName = "HiddenBottomTop";
@@ -1783,16 +1783,16 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 									CostSheet.Cells[nextRow, (int)QColumn.UnitRate].Locked = true;
 									break;
 
-								case QCostValue.QCostValueType.LineTotal:
-								case QCostValue.QCostValueType.SubAssemblyCost:
-								case QCostValue.QCostValueType.SubAssemblyTotalCost:
+								case QCostValue.QCostValueType.CostOnly:
+								case QCostValue.QCostValueType.QuantityAndCostOnlySubComponent:
+								case QCostValue.QCostValueType.CostOnlySubComponent:
 									CostSheet.Cells[nextRow, (int)QColumn.UnitRate].ParentStyleName = "HiddenBottom";
 									if (isTypeWithSubTotal)
 									{
 										CostSheet.Cells[nextRow, (int)QColumn.UnitRate].ParentStyleName = "HiddenBottomTop";
 									}
 									break;
-								case QCostValue.QCostValueType.LineCapexPercentage:
+								case QCostValue.QCostValueType.CapexPercentage:
 									CostSheet.Cells[nextRow, (int)QColumn.UnitRate].ParentStyleName = "LIData_UnitRate_Top";
 
 									int unitRateDecimalPlaces2 = css.UnitRateDecimalPlaces[I];
@@ -1801,7 +1801,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 									CostSheet.Cells[nextRow, (int)QColumn.UnitRate].Value = css.UnitRates[I];
 									ToggleCellLock((bool)css.UnitRatesLocked[I], CostSheet, nextRow, (int)QColumn.UnitRate, false);
 
-									SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.UnitRate], css, I, CostValueUserCommentColumn.CapexPercentPercent);
+									SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.UnitRate], css, I, CostValueUserCommentColumn.DecomCapexPercentage);
 									break;
 								default:
 									if (I == 0 && !lastWasOne)
@@ -1824,7 +1824,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							CostSheet.Cells[nextRow, (int)QColumn.LineTotal].Locked = true;
 							switch ((QCostValue.QCostValueType)css.CostValueTypes[I])
 							{
-								case QCostValue.QCostValueType.LineTotal:
+								case QCostValue.QCostValueType.CostOnly:
 									CostSheet.Cells[nextRow, (int)QColumn.LineTotal].CellType = _nqType;
 									CostSheet.Cells[nextRow, (int)QColumn.LineTotal].Locked = false;
 									try
@@ -1839,20 +1839,20 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 									ToggleCellLock((bool)css.CostValuesLocked[I], CostSheet, nextRow, (int)QColumn.LineTotal, false);
 									CostSheet.Cells[nextRow, (int)QColumn.LineTotal].ForeColor = _QuantityColour;
-                                    SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.LineTotal], css, I, CostValueUserCommentColumn.LineTotal);
+                                    SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.LineTotal], css, I, CostValueUserCommentColumn.CostOnly);
 									break;
-								case QCostValue.QCostValueType.SubAssemblyTotalCost:
-								case QCostValue.QCostValueType.SubAssemblyCost:
+								case QCostValue.QCostValueType.CostOnlySubComponent:
+								case QCostValue.QCostValueType.QuantityAndCostOnlySubComponent:
 									CostSheet.Cells[nextRow, (int)QColumn.LineTotal].Value = Maths.Round(Convert.ToDouble(css.CostValues[I]), -3);
 									break;
-								case QCostValue.QCostValueType.LineCapexPercentage:
+								case QCostValue.QCostValueType.CapexPercentage:
 									string capexCostCell = GetCellReference(CostSheet, nextRow, (int)QColumn.Quantity);
 									string capexPercentageCell = GetCellReference(CostSheet, nextRow, (int)QColumn.UnitRate);
 									// Capex line total is cost × percentage / 100, rounded by
 									// _round. For example, 2,000,000 × 5 / 100 = 100,000.
 									SpreadHelper.SetFormula(CostSheet.Cells[nextRow, (int)QColumn.LineTotal], SpreadHelper.Round(capexCostCell + "*" + capexPercentageCell + "/100", _round));
 									break;
-								case QCostValue.QCostValueType.LineMonthlyRate:
+								case QCostValue.QCostValueType.QuantityOnly:
 									if (isTypeWithSubTotal)
 									{
 										CostSheet.Cells[nextRow, (int)QColumn.LineTotal].ParentStyleName = "HiddenBottomTopRight";
@@ -1989,7 +1989,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 						int_HideStatement = false;
 						CAlreadyHide = false;
 					}
-					if (css.SectionName == "ContingTot" && ((QCostValue.QCostValueType)css.CostValueTypes[0] != QCostValue.QCostValueType.LineCapexPercentage))
+					if (css.SectionName == "ContingTot" && ((QCostValue.QCostValueType)css.CostValueTypes[0] != QCostValue.QCostValueType.CapexPercentage))
 					{
 						CostSheet.Cells[nextRow - 1, 7].ParentStyleName = "HiddenBottomTop";
 					}

@@ -782,12 +782,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     if (qcvChild.ExcludeValueFromSubCostSheet == false)
                         switch (qcvChild.Type)
                         {
-                            case QCostValue.QCostValueType.SubAccount:
-                            case QCostValue.QCostValueType.Total:
+                            case QCostValue.QCostValueType.GroupTotal:
+                            case QCostValue.QCostValueType.UnitRateQuantityGroup:
                                 this.FillSection(qcvalChild, qcvChild, ref section); 
                                 break;
 
-                            case QCostValue.QCostValueType.Percentage:
+                            case QCostValue.QCostValueType.Percent:
                                 break;
 
                             default:
@@ -850,7 +850,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     switch (qcvalChild.Type)
                     {
 
-                        case QCostValue.QCostValueType.SubAccount:
+                        case QCostValue.QCostValueType.GroupTotal:
                             {
                                 foreach (QCostValue qcvMoreChild in qcvalChild.LineItems.Values)
                                 {
@@ -859,7 +859,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 break;
                             }
 
-                        case QCostValue.QCostValueType.Total:
+                        case QCostValue.QCostValueType.UnitRateQuantityGroup:
                             {
                                 //this section is needed for info about the costsheet data so the header will set up correctly
 
@@ -914,7 +914,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
                                 // A locked unit rate on a parent Total marks every child's unit
                                 // rate as locked, so their inputs are greyed out and not editable.
-                                if (qcvalParent.Type == QCostValue.QCostValueType.Total && qcvalParent.LockUnitRate == true)
+                                if (qcvalParent.Type == QCostValue.QCostValueType.UnitRateQuantityGroup && qcvalParent.LockUnitRate == true)
                                 {
                                     _sections[section].UnitRatesLocked.Add(true);
                                 }
@@ -1192,10 +1192,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
                             _sections[nSection].CostValues[nLineItem] = activeSheet.Cells[row, (int)QColumn.LineTotal].Value;
 
-                            SaveUserComment(nSection, nLineItem, row, CostValueUserCommentColumn.ManHoursPerUnit, QColumn.ManHoursPerUnit);
-                            SaveUserComment(nSection, nLineItem, row, CostValueUserCommentColumn.UnitRatePerManHour, QColumn.UnitRatePerManHour);
+                            SaveUserComment(nSection, nLineItem, row, CostValueUserCommentColumn.ManhoursPerUnit, QColumn.ManHoursPerUnit);
+                            SaveUserComment(nSection, nLineItem, row, CostValueUserCommentColumn.UnitRatePerManhour, QColumn.UnitRatePerManHour);
                             SaveUserComment(nSection, nLineItem, row, CostValueUserCommentColumn.ProductivityTerrainFactor, QColumn.ProductivityTerrainFactor);
-                            SaveUserComment(nSection, nLineItem, row, CostValueUserCommentColumn.ManHourCostTerrainFactor, QColumn.ManHourCostTerrainFactor);
+                            SaveUserComment(nSection, nLineItem, row, CostValueUserCommentColumn.ManhourCostTerrainFactor, QColumn.ManHourCostTerrainFactor);
                         }
                     }
                 }
@@ -1297,8 +1297,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     if (qcv.ExcludeValueFromSubCostSheet == false)
                         switch (qcv.Type)
                         {
-                            case (QCostValue.QCostValueType.Total):
-                            case (QCostValue.QCostValueType.Summary):
+                            case (QCostValue.QCostValueType.UnitRateQuantityGroup):
+                            case (QCostValue.QCostValueType.GroupTitle):
                                 {
                                     // A Total or Summary takes one list slot (the header row
                                     // FillSection added) before its children are read.
@@ -1310,7 +1310,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 }
                                 break;
 
-                            case (QCostValue.QCostValueType.Rate):
+                            case (QCostValue.QCostValueType.UnitRateQuantity):
                                 {
 
 									// Items after the last sub-sheet cost item are not written
@@ -1670,10 +1670,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     bool boolean = System.Convert.ToBoolean(css.UnitRatesLocked[row]);
 
                     // Frequency items are never drawn and get no row in LineItemRow.
-                    if (((QCostValue.QCostValueType)css.CostValueTypes[row]) != QCostValue.QCostValueType.Frequency)// For safety only - watch it
+                    if (((QCostValue.QCostValueType)css.CostValueTypes[row]) != QCostValue.QCostValueType.CostOnlyInvisible)// For safety only - watch it
                     {
                         certConTotalRow = RowCounter + 1;
-                        if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Summary)
+                        if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.GroupTitle)
                         {
                             CostSheet.Cells[RowCounter, (int)QColumn.LineTitle].ColumnSpan = 2;
 							if (firstRecord)
@@ -1736,7 +1736,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							}
 							else
 							{
-								if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Total)
+								if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.UnitRateQuantityGroup)
 								{
 									CostSheet.Cells[RowCounter, (int)QColumn.LineTitle].ParentStyleName = "RowHeader_BigNoTop";
 								}
@@ -1755,9 +1755,9 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
                             switch ((QCostValue.QCostValueType)css.CostValueTypes[row])
                             {
-                                case QCostValue.QCostValueType.LineItem:
-                                case QCostValue.QCostValueType.Interest:
-                                case QCostValue.QCostValueType.Total:
+                                case QCostValue.QCostValueType.CostOnly:
+                                case QCostValue.QCostValueType.CostOnlySubComponent:
+                                case QCostValue.QCostValueType.UnitRateQuantityGroup:
                                     CostSheet.Cells[RowCounter, (int)QColumn.Unit].ParentStyleName = "HiddenBottom";
                                     if (firstRecord)
                                     {
@@ -1778,7 +1778,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                     break;
                             }
 
-                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Rate)
+                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.UnitRateQuantity)
                             {
                                 Cell qtyCell = CostSheet.Cells[RowCounter, (int)QColumn.Quantity];
                                 if (row == 0 && !lastWasOne || firstRecord)
@@ -1817,7 +1817,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 lastWasOne = true;
                             }
 
-                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Rate)
+                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.UnitRateQuantity)
                             {
                                 Cell costCell = CostSheet.Cells[RowCounter, (int)QColumn.ProductivityTerrainFactor];
                                 if (row == 0 && !lastWasOne || firstRecord)
@@ -1854,7 +1854,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                             {
                                 CostSheet.Cells[RowCounter, (int)QColumn.ProductivityTerrainFactor].ParentStyleName = "HiddenBottom";
                             }
-                            switch ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Rate)
+                            switch ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.UnitRateQuantity)
                             {
                                 case true:
                                     {
@@ -1898,7 +1898,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                                 this.ToggleCellLock(System.Convert.ToBoolean(css.ManHoursPerUnitLocked[row]),
                                                     CostSheet, RowCounter, (int)QColumn.ManHoursPerUnit, false);
                                             }
-                                            this.SetUserComment(manHoursCell, css, row, CostValueUserCommentColumn.ManHoursPerUnit);
+                                            this.SetUserComment(manHoursCell, css, row, CostValueUserCommentColumn.ManhoursPerUnit);
                                         }
                                         else
                                         {
@@ -1917,7 +1917,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                     break;
                             }
 
-                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Rate)
+                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.UnitRateQuantity)
                             {
                                 Cell manHoursCell = CostSheet.Cells[RowCounter, (int)QColumn.ManHours];
                                 if (row == 0 && !lastWasOne || firstRecord)
@@ -1977,7 +1977,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
                             }
 
-                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Rate)
+                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.UnitRateQuantity)
                             {
                                 Cell costCell = CostSheet.Cells[RowCounter, (int)QColumn.ManHourCostTerrainFactor];
                                 if (row == 0 && !lastWasOne || firstRecord)
@@ -1997,7 +1997,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                     costCell.Value = value;
                                     this.ToggleCellLock(System.Convert.ToBoolean(css.ManHourCostTerrainFactorLocked[row]),
                                         CostSheet, RowCounter, (int)QColumn.ManHourCostTerrainFactor, false);
-                                    this.SetUserComment(costCell, css, row, CostValueUserCommentColumn.ManHourCostTerrainFactor);
+                                    this.SetUserComment(costCell, css, row, CostValueUserCommentColumn.ManhourCostTerrainFactor);
                                 }
                                 else
                                 {
@@ -2011,7 +2011,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 CostSheet.Cells[RowCounter, (int)QColumn.ManHourCostTerrainFactor].ParentStyleName = "HiddenBottom";
                             }
 
-                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Rate)
+                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.UnitRateQuantity)
                             {
                                 Cell unitRateCell = CostSheet.Cells[RowCounter, (int)QColumn.UnitRatePerManHour];
                                 if (row == 0 && !lastWasOne || firstRecord)
@@ -2047,7 +2047,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                         unitRateCell.Value = value.Round(_prc3SF);
                                         this.ToggleCellLock(System.Convert.ToBoolean(css.UnitRatePerManHourLocked[row]), CostSheet, RowCounter, (int)QColumn.UnitRatePerManHour, false);
                                     }
-                                    this.SetUserComment(unitRateCell, css, row, CostValueUserCommentColumn.UnitRatePerManHour);
+                                    this.SetUserComment(unitRateCell, css, row, CostValueUserCommentColumn.UnitRatePerManhour);
 
                                 }
                                 else
@@ -2060,7 +2060,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                             {
                                 CostSheet.Cells[RowCounter, (int)QColumn.UnitRatePerManHour].ParentStyleName = "HiddenBottom";
                             }
-                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Rate)
+                            if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.UnitRateQuantity)
                             {
                                 if (row == 0 && !lastWasOne || firstRecord)
                                 {
@@ -2111,7 +2111,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 CostSheet.Cells[RowCounter, (int)QColumn.LineTotal].ParentStyleName = "LIData_Total_Top";
                                 firstRecord = false;
                             }
-                            else if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.Total)
+                            else if ((QCostValue.QCostValueType)css.CostValueTypes[row] == QCostValue.QCostValueType.UnitRateQuantityGroup)
                             {
                                 CostSheet.Cells[RowCounter, (int)QColumn.LineTotal].ParentStyleName = "HiddenBottom";
                             }

@@ -4,7 +4,6 @@ using RalnoTo.Questor.Domain.CalculationMessage;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Presentation.Schematic;
 using RalnoTo.Questor.QuestorShared;
 using System;
 using System.Collections.Specialized;

@@ -115,7 +115,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             erpWarning.BlinkRate = 250;
             erpWarning.BlinkStyle = ErrorBlinkStyle.BlinkIfDifferentError;
 
-			if (FileNameValidator.IsFileNameValid(name, FileNameValidator.FileNameValidationType.AllCharactersNotValid))
+			if (FileNameValidator.IsFileNameValid(name, FileNameValidator.FileNameValidationType.PlainFileName))
 			{
 				// Check there is a name for the component.
 				if (name == "" || name.ToLower() == "none")
@@ -177,7 +177,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 				}
 				ShowAddWarning("The component can not be saved with this name. The component must have a valid filename.");
 				MessageBox.Show("The user defined component does not have a valid filename. " + Environment.NewLine +
-					"The characters " + FileNameValidator.InvalidFileCharacterString(",", true, FileNameValidator.FileNameValidationType.AllCharactersNotValid) + " are not allowed in a filename." + Environment.NewLine +
+					"The characters " + FileNameValidator.InvalidFileCharacterString(",", true, FileNameValidator.FileNameValidationType.PlainFileName) + " are not allowed in a filename." + Environment.NewLine +
 					"Remove the invalid characters from the user defined component name.",
 					"Invalid characters in component name", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}

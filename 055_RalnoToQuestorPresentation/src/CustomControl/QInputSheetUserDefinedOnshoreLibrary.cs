@@ -264,7 +264,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             erpWarning.BlinkRate = 250;
             erpWarning.BlinkStyle = ErrorBlinkStyle.BlinkIfDifferentError;
 
-            if (FileNameValidator.IsFileNameValid(userdefinedfilename, FileNameValidator.FileNameValidationType.OnshoreUDC))
+            if (FileNameValidator.IsFileNameValid(userdefinedfilename, FileNameValidator.FileNameValidationType.PlainFileName))
             {
                 // No user defined component name.
                 if (userdefinedfilename == "" || userdefinedfilename.ToLower() == "none")
@@ -349,7 +349,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 // Invalid name.
                 ShowAddWarning("The component can not be saved with this name. The component must have a valid filename.");
                 System.Windows.Forms.MessageBox.Show("The user defined component does not have a valid filename. " + System.Environment.NewLine +
-                                                     "The characters " + FileNameValidator.InvalidFileCharacterString(",", true, FileNameValidator.FileNameValidationType.OnshoreUDC) + " are not allowed in a filename." + System.Environment.NewLine +
+                                                     "The characters " + FileNameValidator.InvalidFileCharacterString(",", true, FileNameValidator.FileNameValidationType.PlainFileName) + " are not allowed in a filename." + System.Environment.NewLine +
                                                      "Remove the invalid characters from the user defined component name.",
                                                      "Invalid characters in component name",
                                                      System.Windows.Forms.MessageBoxButtons.OK,

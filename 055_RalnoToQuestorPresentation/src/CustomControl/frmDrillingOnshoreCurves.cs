@@ -574,7 +574,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 chartDrillCurve.AxisY.Min = _drillDepths[_drillDepths.Length - 1];
                 chartDrillCurve.AxisY.Max = 0;
                 // The grid step is 1000 for meters and 5000 for any other depth unit.
-                chartDrillCurve.AxisY.Step = displayUnit.ID == QCoreUnitIDs.DepthMeter ? 1000 : 5000;
+                chartDrillCurve.AxisY.Step = displayUnit.ID == QUnitID.Length_Metres ? 1000 : 5000;
                 chartDrillCurve.AxisY.LabelsFormat.Decimals = 0;
             }
 

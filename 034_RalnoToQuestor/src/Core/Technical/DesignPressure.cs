@@ -1,10 +1,15 @@
-namespace RalnoTo.Questor.Core.Technical
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
+
+// The ANSI-rating and safety-factor half of QuestorShared.DesignPressure (the psig options are in
+// 056 QuestorShared/DesignPressure.cs): one class, so its callers in both parts name one type.
+namespace RalnoTo.Questor.QuestorShared
 {
     /// <summary>
     /// The two arrays are parallel and ascending: entry i of the pressures (barg) is the limit for
     /// entry i of the classes.
     /// </summary>
-    public static class DesignPressure
+    public static partial class DesignPressure
     {
         // list of standard ANSI ratings
         private static int[] _standardAnsiClasses = {150,   300,  600,  900, 1500, 2500};

@@ -5,6 +5,8 @@ namespace RalnoTo.Questor.Core.Technical
 {
     public static class Pressure
     {
+        public const QUnitID Bara = QUnitID.Pressure_Bars_absolute;
+
         private static readonly QUnitCategory _qucAbsolutePressure =
             CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Pressure);
 

@@ -85,7 +85,7 @@ namespace RalnoTo.Questor.DataAccess
     /// Concrete SIL access for MSAccess SIL databases.
     /// Requires folder Microsoft.NET/Framework/FrameworkDir + FrameworkVersion/AddIns/System.Data.OleDb",
     /// </summary>
-    public class JetDBReader : DBReader
+    public partial class JetDBReader : DBReader
     {
         /// <summary>
         /// One shared reader per database kind. The Set methods and property setters replace the

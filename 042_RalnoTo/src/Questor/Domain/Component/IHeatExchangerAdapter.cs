@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IHeatExchangerAdapter : ICompAdapter
     {
-        HeatExchanger ChildComponent { get; set; }
+        HeatExchanger ChildComponent { set; }
         QStream streamIn { get; }
         QStream MixStreamIn { get; }
         double maximumFlowPerTrainFinFan_MMscfd { get; }

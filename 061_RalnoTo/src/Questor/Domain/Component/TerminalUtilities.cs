@@ -832,7 +832,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (qcvalChild.Type)
             {
-                case QCostValue.QCostValueType.LineItem:
+                case QCostValue.QCostValueType.GroupTotal:
                     {
                         foreach (var t in qcvalChild.LineItems.Values)
                         {
@@ -840,7 +840,7 @@ namespace RalnoTo.Questor.Domain.Component
                         }
                     }
                     break;
-                case QCostValue.QCostValueType.Quantity:
+                case QCostValue.QCostValueType.UnitRateQuantity:
                     {
                         //set quantity data
                         QValue qVal = GetQuantity(name);
@@ -1008,90 +1008,90 @@ namespace RalnoTo.Questor.Domain.Component
             CostValueIndexedListClear();
 
             //''Root Level - header
-            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.LineItem);
+            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 
             //''Level 1- subcomponent   
 
             qcvalParent1 = _qcvalRoot.AddLineItem(_lineItems[(int)TFULineItems.Main], "Process support utilities",
-                                                  QCostValue.QCostValueType.LineItem,
+                                                  QCostValue.QCostValueType.GroupTotal,
                                                   QUnitCategoryID.MassLarge);
 
             //''Level 2 - costlineitem & quantity
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.FlareAndVent], "Flare and vent",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.FuelGas], "Fuel gas",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.ChemicalInjectionAndStorage],
                                                    "Chemical injection and storage",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
 
             qcvalParent1 = _qcvalRoot.AddLineItem(_lineItems[(int)TFULineItems.Utilities], "General utilities",
-                                                  QCostValue.QCostValueType.LineItem,
+                                                  QCostValue.QCostValueType.GroupTotal,
                                                   QUnitCategoryID.MassLarge);
 
             //''Level 2 - costlineitem & quantity
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.ClosedDrains], "Closed drains",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.OpenDrains], "Open drains",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.DieselStorage], "Diesel storage",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.InstrumentAndPlantAir],
-                                                   "Instrument and plant air", QCostValue.QCostValueType.Quantity,
+                                                   "Instrument and plant air", QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.InertGas], "Inert gas",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.PlantWater], "Plant water",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.PlantSteam], "Plant steam",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.Firefighting], "Firefighting",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);
 
             qcvalChild1 = qcvalParent1.AddLineItem(_lineItems[(int)TFULineItems.Other], "Other",
-                                                   QCostValue.QCostValueType.Quantity,
+                                                   QCostValue.QCostValueType.UnitRateQuantity,
                                                    QUnitCategoryID.MassLarge);
             qcvalChild1.RoundToDP = 1;
             CostValueIndexedListAdd(qcvalChild1);

@@ -10,7 +10,7 @@ namespace RalnoTo.Questor.Domain.Project
     {
         private int _MessageCount;
         private List<QMessageDetails> _MessageList;
-        private QMessageType _HighestSeverity = QMessageType.INFORMATION;
+        private QMessageType _HighestSeverity = QMessageType.Information;
 
     public int MessageCount => _MessageCount;
 
@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.Domain.Project
 
         private void Initialise()
         {
-            _HighestSeverity = QMessageType.INFORMATION;
+            _HighestSeverity = QMessageType.Information;
             _MessageCount = 0;
             _MessageList = new List<QMessageDetails>();
         }
@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Domain.Project
     {
       if (properties == null)
         return;
-      foreach (QValue qvalue in (List<QValue>) properties)
+      foreach (QValue qvalue in properties)
       {
         QValueStatusLevel level = qvalue.Status.Level;
         if (level != QValueStatusLevel.Normal)
@@ -149,13 +149,13 @@ namespace RalnoTo.Questor.Domain.Project
           switch (level)
           {
             case QValueStatusLevel.Warning:
-              messageType = QMessageType.WARNING;
+              messageType = QMessageType.Warning;
               break;
             case QValueStatusLevel.Critical:
-              messageType = QMessageType.CRITICAL;
+              messageType = QMessageType.Error;
               break;
             default:
-              messageType = QMessageType.INFORMATION;
+              messageType = QMessageType.Information;
               break;
           }
           QMessageDetails qmessageDetails = new QMessageDetails(messageType, messagePath1, text);

@@ -1,0 +1,10 @@
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// A component a pipeline can start or end at.
+    /// </summary>
+    public interface IPipelineEndpoint
+    {
+        string ComponentAlias { get; }
+    }
+}
