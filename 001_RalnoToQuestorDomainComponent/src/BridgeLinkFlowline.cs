@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Domain.Component.SubComponents.Flowline;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Component.Resources;
 
 namespace RalnoTo.Questor.Domain.Component;
 

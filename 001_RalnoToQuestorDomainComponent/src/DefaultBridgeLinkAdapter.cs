@@ -1,5 +1,3 @@
-using RalnoTo.Questor.Domain.Component.Environment;
-using RalnoTo.Questor.Domain.Component.SubComponents.Process.Shared;
 
 namespace RalnoTo.Questor.Domain.Component;
 

@@ -13,6 +13,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IBridgeLinkAdapter : ICompAdapter
     {
-
+        bool HasAttachedTopside { get; }
+        InstallationUnitRates UnitRatesFromTopsides { get; }
     }
 }

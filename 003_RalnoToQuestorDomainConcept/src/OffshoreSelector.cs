@@ -7,6 +7,7 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
+using PipeSize = RalnoTo.Questor.Domain.Component.PipeSize;
 
 namespace RalnoTo.Questor.Domain.Concept
 {

@@ -37,6 +37,6 @@ namespace RalnoTo.Questor.Domain.Component
         /// Gets the terrain.
         /// </summary>
         /// <value>The terrain.</value>
-        public Onshore.TerrainType Terrain => Onshore.TerrainType.Plain;
+        public Onshore.TerrainType Terrain => Onshore.TerrainType.Grassland;
     }
 }

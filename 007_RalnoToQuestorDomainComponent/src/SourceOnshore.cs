@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
-using RalnoTo.Questor.Project;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -128,7 +127,7 @@ namespace RalnoTo.Questor.Domain.Component
         private void LoadDefaults()
         {
             // Assigning null to Adapter also ends here, so the default adapter replaces it. The
-            // defaults are Generic, 100 m, Aquifer and Plain.
+            // defaults are Generic, 100 m, Aquifer and Grassland.
             if (_Adapter == null)
                 _Adapter = new DefaultSourceOnshoreAdapter();
             // This overwrites Type, WaterInjectionSource and Elevation from the adapter, so any

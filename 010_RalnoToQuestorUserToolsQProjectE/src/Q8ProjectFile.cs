@@ -4,7 +4,6 @@ using System.IO;
 using System.Globalization;
 
 
-using RalnoTo.Questor.UserTools.Common;
 
 namespace RalnoTo.Questor.UserTools.QProjectEditor
 {

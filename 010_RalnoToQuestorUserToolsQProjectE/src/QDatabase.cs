@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 using System.Globalization;
 
-using RalnoTo.Questor.UserTools.Common;
 using RalnoTo.Questor.UserTools.DatabaseEditor;
 using RalnoTo.Questor.DataAccess;
 

@@ -10,7 +10,6 @@ namespace RalnoTo.Questor.Domain.Economics
 	using System.Xml;
 	
 	using RalnoTo.Questor.Core;
-	using RalnoTo.Questor.Domain.Opex;
 	using RalnoTo.Questor.Domain.Component;
 	using RalnoTo.Questor.Domain.Project;
 	using RalnoTo.Questor.Domain.Scheduling;

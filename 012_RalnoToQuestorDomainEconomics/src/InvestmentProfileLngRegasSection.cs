@@ -9,7 +9,6 @@ using FarPoint.Win.Spread;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Scheduling;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;

@@ -13,7 +13,6 @@ using FarPoint.Win.Spread.Model;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Scheduling;
 

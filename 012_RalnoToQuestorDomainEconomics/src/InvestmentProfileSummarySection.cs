@@ -8,8 +8,6 @@ using FarPoint.Win.Spread.UndoRedo;
 using System.Xml;
 using System.Globalization;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.Profile;
-using RalnoTo.Questor.Domain.Costing;
 using RalnoTo.Questor.Domain.Scheduling;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;

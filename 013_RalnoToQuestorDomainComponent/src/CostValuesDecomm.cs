@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Domain.LOV;
 using RalnoTo.Questor.Domain.Project;
 
 namespace RalnoTo.Questor.Domain.Component

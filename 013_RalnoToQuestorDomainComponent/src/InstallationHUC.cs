@@ -3,7 +3,6 @@ using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.OffshoreShared;
 
 namespace RalnoTo.Questor.Domain.Component;
 

@@ -7,7 +7,7 @@ using RalnoTo.Questor.Domain.Component.CustomEquipment;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.QuestorShared;
-using ITopsideUtilitiesAdapter = RalnoTo.Questor.QuestorShared.ITopsideUtilitiesAdapter;
+using ITopsideUtilitiesAdapter = RalnoTo.Questor.Domain.Component.ITopsideUtilitiesAdapter;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -2,22 +2,14 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using RalnoTo.Common.Persistence.Attribute.Xml;
-using RalnoTo.Questor.Base;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.CustomEquipment;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
-using RalnoTo.Questor.Domain.Component.Leasing;
 using RalnoTo.Questor.Domain.Component.Licensing;
-using RalnoTo.Questor.Domain.Component.Localisation;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Core;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Services.Xml.ClassParamConversion;
-using RalnoTo.Questor.Setup.Component;
-using RalnoTo.Questor.Setup.Component.Common;
-using RalnoTo.Questor.Setup.EquipmentListItemAssembly;
 using TopsidesSubComponent = RalnoTo.Questor.Setup.Component.Topside.TopsidesSubComponent;
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -6,14 +6,8 @@ using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Component.CostSummary;
-using RalnoTo.Questor.Domain.Component.Leasing;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.QuestorShared.ExchangerHelpers;
-using RalnoTo.Questor.QuestorShared.ProcessDryTreeWells;
-using RalnoTo.Questor.QuestorShared.ProcessGasLift;
-using RalnoTo.Questor.QuestorShared.ProcessWaterInjectionWells;
 
 namespace RalnoTo.Questor.Domain.Component
 {

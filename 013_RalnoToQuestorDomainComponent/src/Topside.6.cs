@@ -5,20 +5,14 @@ using RalnoTo.Common.Persistence.Attribute.Xml;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Component.Schedule;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Domain.Component.Leasing;
 using RalnoTo.Questor.Domain.Component.CustomEquipment;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.QuestorShared.DataAccess;
 using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
 
 using log4net;
-using RalnoTo.Questor.Domain.Component.Cost;
-using RalnoTo.Questor.Domain.Component.Cost.TechnicalCost;
-using RalnoTo.Questor.Domain.Component.Cost.TechnicalCost.GenericCostVM;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -1,7 +1,6 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.Licensing;
-using RalnoTo.Questor.Domain.Component.Leasing;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Domain.Component.PipeSize;

@@ -1,7 +1,6 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.CustomEquipment;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.World;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -2,7 +2,6 @@ using System;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Domain.MetaData;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Domain.Model.Topside.Adapter;
 
 namespace RalnoTo.Questor.Domain.Component;
 

@@ -1,4 +1,3 @@
-using RalnoTo.Questor.Domain.Model.Topside.Adapter;
 
 namespace RalnoTo.Questor.Domain.Component;
 

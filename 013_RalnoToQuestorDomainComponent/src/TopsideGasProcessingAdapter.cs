@@ -3,8 +3,6 @@ namespace RalnoTo.Questor.Domain.Component
     using RalnoTo.Questor.Core;
     using RalnoTo.Questor.Core.Technical;
     using RalnoTo.Questor.DataAccess;
-    using RalnoTo.Questor.Domain.Component.Component.Common;
-    using RalnoTo.Questor.Domain.Cost;
     using log4net;
     using RalnoTo.Common.Persistence.Attribute.Xml;
     using System;

@@ -2,20 +2,12 @@ using System.ComponentModel;
 
 namespace RalnoTo.Questor.Domain.Component
 {
-    using RalnoTo.Common.Interactivity;
     using RalnoTo.Common.Persistence.Attribute.Xml;
     using RalnoTo.Questor.Core;
-    using RalnoTo.Questor.Domain.Component.Component;
     using RalnoTo.Questor.Domain.Component.EquipmentList;
     using RalnoTo.Questor.Domain.Component.Licensing;
     using RalnoTo.Questor.Domain.Component.Metrics;
     using RalnoTo.Questor.Domain.Component.PipeSize;
-    using RalnoTo.Questor.Domain.Component.Leasing;
-    using RalnoTo.Questor.Domain.ComponentNames;
-    using RalnoTo.Questor.Domain.Cost;
-    using RalnoTo.Questor.Domain.Session;
-    using QCost.Extensions;
-    using RalnoTo.Questor.Extensions.MappingReport.Attribute;
 
     using System;
     using System.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Debug;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.DataAccess;
 

@@ -1,6 +1,5 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
-using RalnoTo.Questor.Domain.Component.PipelineSpecs;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -1,6 +1,5 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess.Exceptions;
-using RalnoTo.Questor.World;
 using RalnoTo.Questor.DataAccess;
 
 namespace RalnoTo.Questor.Domain.Component

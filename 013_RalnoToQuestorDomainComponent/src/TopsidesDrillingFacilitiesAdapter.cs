@@ -1,8 +1,6 @@
 using RalnoTo.Common.Persistence.Attribute.Xml;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Domain.Component.Component.Common;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Cost;
 using System.Linq;
 
 namespace RalnoTo.Questor.Domain.Component

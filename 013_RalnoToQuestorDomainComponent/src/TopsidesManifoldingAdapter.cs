@@ -6,7 +6,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.World;
 
 namespace RalnoTo.Questor.Domain.Component
 {

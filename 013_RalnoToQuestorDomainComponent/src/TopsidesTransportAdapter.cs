@@ -2,9 +2,7 @@ using System;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.CustomEquipment;
-using RalnoTo.Questor.Labor;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.World;
 using RalnoTo.Questor.DataAccess;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -1,19 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RalnoTo.ExceptionUtils;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Extensions;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Geography;
-using RalnoTo.Questor.Domain.LOV;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.ExceptionUtils;
-using RalnoTo.Questor.BusinessFacade;
-using RalnoTo.Questor.Domain.Offshore;
-using RalnoTo.Questor.Domain.Subsea;
 
 
 namespace RalnoTo.Questor.Domain.Component

@@ -9,20 +9,18 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public abstract class QFieldDevSubComponent : QFieldDevComponent
     {
-        /// <summary>
-        /// The adapter giving the sub-component the data of its owner.
-        /// </summary>
-        private readonly ICompAdapter _compAdapter;
-
         protected QFieldDevSubComponent(string displayName)
             : base(displayName)
         {
         }
 
+        /// <summary>
+        /// The derived class keeps the adapter under its own adapter interface; it gives the
+        /// sub-component the data of its owner.
+        /// </summary>
         protected QFieldDevSubComponent(string displayName, ICompAdapter adapter)
             : base(displayName)
         {
-            _compAdapter = adapter;
         }
 
         protected QFieldDevSubComponent(string displayName, QFieldDevSubProject subProject)
@@ -37,15 +35,8 @@ namespace RalnoTo.Questor.Domain.Component
         public int SubComponentSubType { get; set; }
 
         /// <summary>
-        /// The adapter the sub-component was made with (null when made without one).
-        /// </summary>
-        public ICompAdapter CompAdapter
-        {
-            get { return _compAdapter; }
-        }
-
-        /// <summary>
-        /// Sub-components sit inside their container, so they take its location.
+        /// A sub-component has no location of its own: it sits inside its container.
+        /// Sub-components that do belong to one place override this.
         /// </summary>
         public override ComponentLocationType ComponentLocation
         {

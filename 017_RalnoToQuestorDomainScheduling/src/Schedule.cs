@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Component.Pipe;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Project;
 using System.Linq;

@@ -8,12 +8,12 @@ namespace RalnoTo.Questor.Domain.Component
     /// <summary>
     /// CALCULATION MODEULE FOR JACKET DECOMMSSIONING
     /// </summary>
-    internal class DecommEngine
+    internal class JacketDecommEngine
     {
         private QProperties _dcQPropTE;
         private QProperties _qPropTE;
         private Jacket _Jacket;
-        internal DecommEngine(Jacket jacket)
+        internal JacketDecommEngine(Jacket jacket)
         {
             this._Jacket = jacket;
             this._dcQPropTE = (jacket as IQDecommTechnicalEngine).Properties;

@@ -1,7 +1,6 @@
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Domain.Component.Connection;
 
 namespace RalnoTo.Questor.Domain.Component
 {

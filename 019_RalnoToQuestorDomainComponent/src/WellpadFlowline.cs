@@ -3,7 +3,6 @@ using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Shared;
 using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.QuestorShared.PipelineAndFlowlineSharedValidation;
 

@@ -7,7 +7,6 @@ namespace RalnoTo.Questor.Domain.Component
     using RalnoTo.Questor.DataAccess;
     using RalnoTo.Questor.Lng;
     using RalnoTo.Questor.QuestorShared;
-    using RalnoTo.Questor.Shared;
 
     /// <summary>
     /// Represents Utilities Costing Component for LNG On-shore Liquefaction.

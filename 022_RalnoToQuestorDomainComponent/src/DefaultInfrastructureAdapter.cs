@@ -1,12 +1,5 @@
-using RalnoTo.Questor.Component;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
-using RalnoTo.Questor.Parts;
-using QuestorCore.Utilities;
-using SharedUtilities.Array;
-using SharedUtilities.Asserts;
-using SharedUtilities.DateTime;
-using SharedUtilities.Double;
 using DataAccessDB = RalnoTo.Questor.DataAccess.DB;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -2,7 +2,6 @@ namespace RalnoTo.Questor.Domain.Component
 {
 	using System;
 
-	using EquinoxData;
 
 	using RalnoTo.Questor.Core.Technical;
 	using RalnoTo.Questor.Domain.Project;

@@ -8,6 +8,8 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IOilProcessingMixerAdapter : ICompAdapter
     {
-
+        OilProcessing HostOilProcessing { get; }
+        QStream MainInput { get; }
+        QStream StreamletInput { get; }
     }
 }

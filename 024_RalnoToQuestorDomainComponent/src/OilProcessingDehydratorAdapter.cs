@@ -3,7 +3,6 @@ namespace RalnoTo.Questor.Domain.Component
 	using System.Linq;
 	using RalnoTo.Questor.Core;
 	using RalnoTo.Questor.Core.Technical;
-	using RalnoTo.Questor.PipeLib.Component;
 
 	/// <summary>
 	/// Dehydrator adapter for OilProcessing container component.

@@ -2,7 +2,6 @@ namespace RalnoTo.Questor.Domain.Component
 {
 	using RalnoTo.Questor.Core;
 	using RalnoTo.Questor.Core.Technical;
-	using RalnoTo.Questor.PipeLib.Component;
 
 	/// <summary>
 	/// Reboiled stabiliser adapter for OilProcessing container component.

@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.OffshoreInstallation;
+using static RalnoTo.Questor.Offshore.OffshoreInstallation;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
@@ -163,17 +163,17 @@ namespace RalnoTo.Questor.Domain.Component
                     if (string.Compare(oldValueAsString, SecondGen, true) == 0)
                     {
                         NewValue.IsLocked = true;
-                        NewValue.ForceParse((int)SemisubGen.Second);
+                        NewValue.ForceParse((int)SemisubGen.SecondGen);
                     }
                     else if (string.Compare(oldValueAsString, ThirdGen, true) == 0)
                     {
                         NewValue.IsLocked = true;
-                        NewValue.ForceParse((int)SemisubGen.Third);
+                        NewValue.ForceParse((int)SemisubGen.ThirdGen);
                     }
                     else if (string.Compare(oldValueAsString, FourthGen, true) == 0)
                     {
                         NewValue.IsLocked = true;
-                        NewValue.ForceParse((int)SemisubGen.Fourth);
+                        NewValue.ForceParse((int)SemisubGen.FourthGen);
                     }
                     else
                     {
@@ -512,7 +512,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             switch (type)
             {
-                case SemisubType.Newbuild:
+                case SemisubType.NewBuild:
                     return TypeNewBuild;
                 case SemisubType.Conversion:
                     return TypeConversion;
@@ -531,14 +531,14 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 var iCrsCmp = String.Compare(typeEn, TypeNewBuild, true);
                 if (iCrsCmp == 0)
-                    return SemisubType.Newbuild;
+                    return SemisubType.NewBuild;
                 else if ((String.Compare(typeEn, TypeConversion, true) == 0))
                     return SemisubType.Conversion;
                 else
                     throw new ArgumentOutOfRangeException(typeEn, "Unknown Semisub type passed SemiSubTypeId.TypeID function.");
             }
             else
-                return SemisubType.Newbuild;
+                return SemisubType.NewBuild;
         }
         /**
          * Returns a ListDictionary containing the types of semi-sub defined in SemisubType.
@@ -557,7 +557,7 @@ namespace RalnoTo.Questor.Domain.Component
             // parses back.
             var types = new ListDictionary
                    {
-                       {SemisubType.Newbuild, SemisubTypeStringEn(SemisubType.Newbuild)},
+                       {SemisubType.NewBuild, SemisubTypeStringEn(SemisubType.NewBuild)},
                        {SemisubType.Conversion, SemisubTypeStringEn(SemisubType.Conversion)}
                    };
             return types;
@@ -762,13 +762,13 @@ namespace RalnoTo.Questor.Domain.Component
         SemisubGen CalculateConversionGenerationWithNoBuoyancyAid()
         {
             double secondGenWeightLimit = TechnicalGlobalDatabase.GetItemFromTable<tabSEConversionItems>(tabSEConversionItems.tableNumber,
-                                                                            (int)SemisubGen.Second,
+                                                                            (int)SemisubGen.SecondGen,
                                                                             tabSEConversionItems.dictTypeColumn,
                                                                             0,
                                                                             tabSEConversionItems.topsidesWeightColumn,
                                                                             QUnitID.Mass_Tonnes);
             double thirdGenWeightLimit = TechnicalGlobalDatabase.GetItemFromTable<tabSEConversionItems>(tabSEConversionItems.tableNumber,
-                                                                        (int)SemisubGen.Third,
+                                                                        (int)SemisubGen.ThirdGen,
                                                                         tabSEConversionItems.dictTypeColumn,
                                                                         0,
                                                                         tabSEConversionItems.topsidesWeightColumn,
@@ -776,7 +776,7 @@ namespace RalnoTo.Questor.Domain.Component
             double topsidesOperatingWeight = _qPropTE.Items(PropertyName.TopsidesWeight).ToDouble(QUnitID.Mass_Tonnes);
             double waterDepth = _qPropTE.Items(PropertyName.WaterDepth).ToDouble(QUnitID.Length_Metres);
 
-            SemisubGen generation = SemisubGen.Fourth;
+            SemisubGen generation = SemisubGen.FourthGen;
             // The branches are tested in order, and the first match wins. Weight at or below the
             // second-generation limit gives Second up to 600 m and Third up to 1000 m. Weight
             // strictly below the third-generation limit gives Third only up to 600 m. Everything
@@ -784,15 +784,15 @@ namespace RalnoTo.Questor.Domain.Component
             // through to Fourth.
             if ((topsidesOperatingWeight <= secondGenWeightLimit) && (waterDepth <= 600))
             {
-                generation = SemisubGen.Second;
+                generation = SemisubGen.SecondGen;
             }
             else if ((topsidesOperatingWeight <= secondGenWeightLimit) && (waterDepth <= 1000))
             {
-                generation = SemisubGen.Third;
+                generation = SemisubGen.ThirdGen;
             }
             else if ((topsidesOperatingWeight < thirdGenWeightLimit) && (waterDepth <= 600))
             {
-                generation = SemisubGen.Third;
+                generation = SemisubGen.ThirdGen;
             }
             return generation;
         }
@@ -842,7 +842,7 @@ namespace RalnoTo.Questor.Domain.Component
         bool IsMaximumGenerationForType(SemisubGen generation)
         {
             // Only a conversion has a maximum. For a new build this is always false.
-            return ((Type == SemisubType.Conversion) && (generation == SemisubGen.Fourth));
+            return ((Type == SemisubType.Conversion) && (generation == SemisubGen.FourthGen));
         }
         /**
          * Recalculates the next generation greater than the specified generation.
@@ -855,11 +855,11 @@ namespace RalnoTo.Questor.Domain.Component
         SemisubGen NextGeneration(SemisubGen currentGeneration)
         {
             // Third and Fourth both step to Fourth, so Fourth is a fixed point.
-            if (currentGeneration == SemisubGen.Second)
+            if (currentGeneration == SemisubGen.SecondGen)
             {
-                return SemisubGen.Third;
+                return SemisubGen.ThirdGen;
             }
-            return SemisubGen.Fourth;
+            return SemisubGen.FourthGen;
         }
         /**
          * Recalculate the properties affected if the 'NumberOfRisers' value is recalculated.
@@ -2091,7 +2091,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                semisubType = SemisubType.Newbuild;
+                semisubType = SemisubType.NewBuild;
             }
             return (semisubType);
         }

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical.Calculations;
-using RalnoTo.Questor.Domain.Asset;
-using RalnoTo.Questor.Domain.Common;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.MooringCalc;
+using static RalnoTo.Questor.Offshore.MooringCalc;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -1,15 +1,9 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical.Calculations;
-using RalnoTo.Questor.Domain.Base;
-using RalnoTo.Questor.Domain.Component.Adapters;
 using RalnoTo.Questor.Domain.Component.Calculation;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Domain.Component.SubComponent;
-using RalnoTo.Questor.Domain.Core;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
-using OffshoreShared;
-using PowerCableOffshore;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -335,7 +329,7 @@ namespace RalnoTo.Questor.Domain.Component
         void IQValueValidator.Validate(QValueValidatorOptions e)
         {
             var transportMethodSelected = e.QValueToValidate.ToInt();
-            if (transportMethodSelected == (int)WindFarmSubstructureTransportMethod.Towing)
+            if (transportMethodSelected == (int)WindFarmSubstructureMarineTransportMethod.Towing)
             {
                 var distanceSubstToOps = WindFarmTe.Properties["TransportSubstructureDistance"];
                 // The check applies only when towing is selected. A distance of exactly 300 km is

@@ -4,10 +4,8 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Core.Technical.Calculations;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Domain.Asset;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.MooringCalc;
-using RalnoTo.Questor.Offshore.SubstructureCalc;
+using static RalnoTo.Questor.Offshore.MooringCalc;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -42,8 +40,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// throw ArgumentOutOfRangeException.
         /// </summary>
         public MooringVesselTypes VesselType => ((WindFarmSubstructureType)_windFarmProperties["SubstructureType"].ToInt()).Choose(
-            MooringVesselTypes.SteelSemiSub,
-            MooringVesselTypes.SteelSpar
+            MooringVesselTypes.WindFarmOffshoreSteelSemiSub,
+            MooringVesselTypes.WindFarmOffshoreSteelSpar
             );
 
         public MooringSizeType SizeType

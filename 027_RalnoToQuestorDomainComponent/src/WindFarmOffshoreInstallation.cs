@@ -113,7 +113,7 @@ namespace RalnoTo.Questor.Domain.Component
             switch (subComponentType)
             {
                 case WindFarmOffshoreInstallationSubComponent.Barge:
-                    component = new Barge(name, vesselAdapter);
+                    component = new WindFarmOffshoreInstallationVessels.Barge(name, vesselAdapter);
                     break;
                 case WindFarmOffshoreInstallationSubComponent.LargeAHTS:
                     component = new LargeAhts(name, vesselAdapter);

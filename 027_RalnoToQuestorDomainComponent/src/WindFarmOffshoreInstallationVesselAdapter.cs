@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Offshore.MooringCalc;
+using static RalnoTo.Questor.Offshore.MooringCalc;
 
 namespace RalnoTo.Questor.Domain.Component
 {

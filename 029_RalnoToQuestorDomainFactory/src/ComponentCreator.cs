@@ -1,8 +1,6 @@
 using System;
 using RalnoTo.Questor.Core.Exceptions;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Component.Aspects.Cost;
-using RalnoTo.Questor.Domain.Component.Aspects.Tax;
 using RalnoTo.Questor.Domain.Factory.Exceptions;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Core.Application;

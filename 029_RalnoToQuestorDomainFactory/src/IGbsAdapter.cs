@@ -11,6 +11,9 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IGbsAdapter : ICompAdapter
     {
-
+        double WaterDepthMetres { get; }
+        double TopsidesOperatingWeightTe { get; }
+        double StorageCapacityMbbl { get; }
+        bool IsInshoreDeckMating { get; }
     }
 }

@@ -10,6 +10,8 @@ namespace RalnoTo.Questor.Domain.Factory
     /// </summary>
     public interface ISparBuoyAdapter : ICompAdapter
     {
-
+        double WaterDepth_m { get; }
+        double TopsidesOperatingWeightTe { get; }
+        int NumberOfRisers { get; }
     }
 }

@@ -1,9 +1,7 @@
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Project.Codes;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
-using RalnoTo.Questor.Domain.Lifecycle;
 
 namespace RalnoTo.Questor.Domain.Factory
 {

@@ -1,18 +1,7 @@
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Project.Codes;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Domain.Lifecycle.Codes;
-using RalnoTo.Questor.Domain.Structures.Cost;
-using RalnoTo.Questor.Domain.Lifecycle;
-using RalnoTo.Questor.Domain.Structures;
-using RalnoTo.Questor.Domain.Geometry;
-using RalnoTo.Questor.OffshoreLoading;
-using RalnoTo.Questor.OffshoreLoading.Codes;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Domain.Structures.Item;
-using RalnoTo.Questor.Domain.Profile;
-using StructureShared;
 
 namespace RalnoTo.Questor.Domain.Factory
 {

@@ -125,10 +125,10 @@ namespace RalnoTo.Questor.Domain.Factory
             /// it still counts in the wind farm and external supply checks.
             /// </summary>
             private IEnumerable<PowerCableOffshore> IncomingPowerCablesAc => IncomingPowerCables()
-                .Where(c => c.CurrentFlowType == PowerModel.CurrentFlowType.AC);
+                .Where(c => c.CurrentFlowType == CurrentType.Ac);
 
             private IEnumerable<PowerCableOffshore> IncomingPowerCablesDc => IncomingPowerCables()
-                .Where(c => c.CurrentFlowType == PowerModel.CurrentFlowType.DC);
+                .Where(c => c.CurrentFlowType == CurrentType.Dc);
 
             private double SumPowerCablesPower_MW(IEnumerable<PowerCableOffshore> powerCables)
             {

@@ -4,7 +4,6 @@ using System.Linq;
 
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Eit;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.DataAccess;

@@ -1,7 +1,6 @@
 using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.QuestorShared;
-using PipelineSizing;
 
 namespace RalnoTo.Questor.Onshore
 {

@@ -1,10 +1,7 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Data;
-using RalnoTo.Questor.Data.EffectProviders;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.FlexiblePipeline;
-using RalnoTo.Questor.Offshore.MooringCalc;
+using static RalnoTo.Questor.Offshore.MooringCalc;
 
 namespace RalnoTo.Questor.Domain.Component
 {

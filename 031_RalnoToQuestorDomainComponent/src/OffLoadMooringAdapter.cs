@@ -1,5 +1,5 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Offshore.MooringCalc;
+using static RalnoTo.Questor.Offshore.MooringCalc;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -46,11 +46,11 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                // Stays None unless the loading type matches one of the cases below.
-                MooringVesselTypes  mvt = MooringVesselTypes.None;
+                // Stays unset (0) unless the loading type matches one of the cases below.
+                MooringVesselTypes  mvt = default(MooringVesselTypes);
 
                 // Both tanker variants map to the same mooring vessel as their base type. Any
-                // loading type not listed here falls through as None.
+                // loading type not listed here falls through as unset (0).
                 switch (OffshoreLoading.LoadingTypeID(_offshoreloading.Properties.Items("LoadingType").ToString()))
                 {
                 case OffshoreLoading.LoadingType.FLP:
@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
         }
 
-        public MooringSizeType SizeType { get { return MooringSizeType.Mooring; } }
+        public MooringSizeType SizeType { get { return MooringSizeType.TypeOne; } }
         public QValue SizeOfChain { get { return _offshoreloading.Properties.Items("SizeOfChain"); } }
         public QValue NumberOfLines { get { return _offshoreloading.Properties.Items("NoMoorLines"); } }
         public QValue SizeOfWirePET { get { return _offshoreloading.Properties.Items("SizeOfWirePET"); } }

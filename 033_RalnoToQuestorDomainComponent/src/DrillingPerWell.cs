@@ -1,6 +1,5 @@
 using System;
 using RalnoTo.Common.Persistence.Attribute.Xml;
-using RalnoTo.Questor.AdapterInterface;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using RalnoTo.Questor.Core.Technical.Calculations;
 using RalnoTo.Questor.Core;
-using PowerCableOffshore;
 
 namespace RalnoTo.Questor.Domain.Component {
 	public abstract partial class ConductorArea {
@@ -66,7 +65,7 @@ namespace RalnoTo.Questor.Domain.Component {
 		};
 
 		public bool IsValidOption(QValue conductorSize) {
-			var area_mm2 = conductorSize.ToDouble(QUnitID.Area_Square_metre);
+			var area_mm2 = conductorSize.ToDouble(QUnitID.Area_Square_millimetre);
 
 			return IsValidOption(area_mm2);
 		}
@@ -96,9 +95,9 @@ namespace RalnoTo.Questor.Domain.Component {
 				default : throw new ArgumentOutOfRangeException(nameof(currentType), currentType, "Unknown current type argument");
 			}
 
-			var closest = Lookup.NextLargest(ampacities, Size_mm2, target:ampacity_A);
+			var closest = Lookup.NextLargest(ampacities, Size_mm2, lookupIndex: ampacity_A);
 			// Second pass snaps the result onto a listed size.
-			return Lookup.NextLargest(Size_mm2, Size_mm2, target: closest);
+			return Lookup.NextLargest(Size_mm2, Size_mm2, lookupIndex: closest);
 		}
 
 		/// <summary>
@@ -114,8 +113,8 @@ namespace RalnoTo.Questor.Domain.Component {
 				default : throw new ArgumentOutOfRangeException(nameof(currentType), currentType, "Unknown current type argument");
 			}
 
-			var closest = Lookup.NextLargest(Size_mm2, ampacities, target:conductorArea_mm2);
-			return Lookup.NextLargest(ampacities, ampacities, target: closest);
+			var closest = Lookup.NextLargest(Size_mm2, ampacities, lookupIndex: conductorArea_mm2);
+			return Lookup.NextLargest(ampacities, ampacities, lookupIndex: closest);
 		}
 
 		public double GetMaximumAmpacity_A(CurrentType currentType) {
@@ -142,10 +141,10 @@ namespace RalnoTo.Questor.Domain.Component {
 		/// </summary>
 		public ListDictionary GetDisplayList(QUnitID displayUnit) {
 			var list = new ListDictionary();
-			var temp = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.AreaMedium);
+			var temp = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.AreaMedium);
 
 			foreach (var mm2 in Size_mm2) {
-				var display = temp.Convert(QUnitID.Area_Square_metre, displayUnit, mm2);
+				var display = temp.Convert(QUnitID.Area_Square_millimetre, displayUnit, mm2);
 				AddToList(list, display);
 			}
 

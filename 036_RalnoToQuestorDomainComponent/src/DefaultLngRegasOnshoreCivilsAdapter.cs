@@ -1,6 +1,3 @@
-using RalnoTo.Questor.Architecture;
-using RalnoTo.Questor.Architecture.Lng;
-using RalnoTo.Questor.Architecture.Onshore;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
 

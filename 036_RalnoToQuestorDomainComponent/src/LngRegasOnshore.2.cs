@@ -1,22 +1,9 @@
-using ComponentCore;
 using Comp = RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Data;
-using RalnoTo.Questor.Diagnostics;
-using RalnoTo.Questor.Domain.Generic;
 using PipeSize = RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Onshore;
-using DataCore;
 using RalnoTo.Questor.Lng;
-using RalnoTo.Questor.Domain.Component.Lng.LngRegas;
-using RalnoTo.Questor.Gis;
-using RalnoTo.Questor.Domain.Component.Onshore;
-using RalnoTo.Questor.Metadata;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.GasCompression;
-using RalnoTo.Questor.Domain.Component.PowerSystems.Onshore;
-using RalnoTo.Questor.Domain.Component.Functionality;
-using RalnoTo.Questor.OnshoreSharedFunctionality;
 
 namespace RalnoTo.Questor.Domain.Component
 {

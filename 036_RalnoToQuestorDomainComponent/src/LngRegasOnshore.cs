@@ -2,13 +2,7 @@ using System;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
-using RalnoTo.Questor.Onshore.Core;
 using static RalnoTo.Questor.Onshore.Core.QMisc;
-using RalnoTo.Questor.Onshore.ProcessSizing;
-using RalnoTo.Questor.Onshore.Transactions;
-using RalnoTo.Questor.Onshore.Transactions.Records;
-using RalnoTo.Questor.Onshore.Costing;
-using RalnoTo.Questor.Onshore.Costing.Questproj;
 using RalnoTo.Questor.Domain.Component.Licensing;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -4,7 +4,6 @@ using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Lng;
-using RalnoTo.Questor.SharedInfrastructure;
 
 namespace RalnoTo.Questor.Domain.Component
 {

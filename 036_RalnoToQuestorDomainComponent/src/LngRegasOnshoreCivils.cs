@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Architecture.Onshore;
-using RalnoTo.Questor.Architecture.Lng;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Onshore;
 using System.ComponentModel;

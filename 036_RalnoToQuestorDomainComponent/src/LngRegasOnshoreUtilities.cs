@@ -6,10 +6,8 @@ using System.Xml.Serialization;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.GasCompression.Domain.Construction;
 using RalnoTo.Questor.Lng;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.OnshoreShared;
 
 
 namespace RalnoTo.Questor.Domain.Component

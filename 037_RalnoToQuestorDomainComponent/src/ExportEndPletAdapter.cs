@@ -1,6 +1,5 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Common.ExtensionMethods;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using static RalnoTo.Questor.QuestorShared.Soil;
 

@@ -6,7 +6,6 @@ using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Profile;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component

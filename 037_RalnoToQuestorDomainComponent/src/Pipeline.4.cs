@@ -3,7 +3,6 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.PipelineSizing;
 using RalnoTo.Questor.QuestorShared;
 
 
@@ -660,7 +659,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double CalculateCostUnitRateReelLayDuration(Offshore.CostCalculationArgs args)
         {
-            return _installationCost.LayVesselEvenWhenInvalid(Offshore.LinePipeLayVessel.Reel);
+            return _installationCost.LayVesselEvenWhenInvalid(Offshore.LinePipeLayVessel.ReelShipSteel);
         }
 
         private double CalculateCostUnitRateSLayWithoutDpDuration(Offshore.CostCalculationArgs args)

@@ -1,13 +1,8 @@
-using RalnoTo.Questor.Admiralty;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.DomainComponent.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Domain.Profile;
-using RalnoTo.Questor.GasCompression;
 using RalnoTo.Questor.Offshore;
 using QSystem = RalnoTo.Questor.Admiralty.QSystem;
-using RalnoTo.Questor.Useful;
 
 namespace RalnoTo.Questor.Domain.Component
 {

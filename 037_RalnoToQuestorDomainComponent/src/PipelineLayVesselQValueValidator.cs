@@ -32,7 +32,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double diameterin = _pipelineComponent.MaxPipelineRiserOrCarrierPipeDiameterIn;
                 QUnit diameterUnit = _pipelineComponent.DiameterUnit;
 
-                if (value == (int)Questor.Offshore.LinePipeLayVessel.Reel)
+                if (value == (int)Questor.Offshore.LinePipeLayVessel.ReelShipSteel)
                 {
                     // The diameter check takes precedence, so an oversized weight-coated pipe
                     // reports only the diameter warning.

@@ -1,5 +1,5 @@
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.QuestorShared.InsulationHandler;
+using static RalnoTo.Questor.QuestorShared.InsulationHandler;
 using static RalnoTo.Questor.QuestorShared.Soil;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 

@@ -1,10 +1,7 @@
 using System.Linq;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.QuestorShared.InsulationHandler;
-using RalnoTo.Questor.Domain.Component.ProcessData;
-using RalnoTo.Questor.Domain.Component.Unit;
-using static RalnoTo.Questor.Domain.Component.ProcessData.EquipmentProcessData;
+using static RalnoTo.Questor.QuestorShared.InsulationHandler;
 
 namespace RalnoTo.Questor.Domain.Component
 {

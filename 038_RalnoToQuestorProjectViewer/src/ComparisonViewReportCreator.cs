@@ -317,39 +317,40 @@ namespace RalnoTo.Questor.ProjectViewer
             // Enum.Parse throw before the switch is reached. A type that parses but has no case
             // here throws InvalidOperationException, so adding an enum member needs a matching
             // case.
+            // The cases name the main program's ComponentType members, whose names the summary holds.
             switch ((ComponentType)Enum.Parse(typeof(ComponentType), type, true))
             {
-                case ComponentType.Barge: return "Barge";
-                case ComponentType.BridgeLink: return "Bridge link";
-                case ComponentType.Drilling: return "Offshore drilling";
-                case ComponentType.Gbs: return "GBS";
-                case ComponentType.Jacket: return "Jacket";
-                case ComponentType.Loading: return "Offshore loading";
-                case ComponentType.Pipeline: return "Offshore pipeline";
-                case ComponentType.PowerCable: return "Offshore power cable";
-                case ComponentType.Semisub: return "Semi-sub";
-                case ComponentType.Sink: return "Offshore sink";
-                case ComponentType.Source: return "Offshore source";
-                case ComponentType.SparBuoy: return "Spar buoy";
-                case ComponentType.Subsea: return "Subsea";
-                case ComponentType.Tanker: return "Tanker";
-                case ComponentType.Tank: return "Cylindrical hull";
-                case ComponentType.Tlp: return "TLP";
-                case ComponentType.Topsides: return "Topsides";
-                case ComponentType.UserDefined: return "Offshore user defined";
-                case ComponentType.Windfarm: return "Offshore wind farm";
-                case ComponentType.OnshoreDrilling: return "Onshore drilling";
-                case ComponentType.OnshoreWellpad: return "Onshore wellpad groups";
-                case ComponentType.OnshoreFacility: return "Onshore production facilities";
-                case ComponentType.OnshoreTerminal: return "Onshore terminal facilities";
-                case ComponentType.OnshoreInfrastruct: return "Onshore infrastructure";
-                case ComponentType.OnshorePipeline: return "Onshore pipeline";
-                case ComponentType.OnshoreUserdef: return "Onshore user defined";
-                case ComponentType.OnshoreSource: return "Onshore source";
-                case ComponentType.OnshoreSink: return "Onshore sink";
-                case ComponentType.Landfall: return "Landfall";
-                case ComponentType.LngRegas: return "LNG regasification onshore terminal";
-                case ComponentType.Liqfac: return "LNG liquefaction facility";
+                case ComponentType.BARGE: return "Barge";
+                case ComponentType.BRIDGELINK: return "Bridge link";
+                case ComponentType.DRILLING: return "Offshore drilling";
+                case ComponentType.GBS: return "GBS";
+                case ComponentType.JACKET: return "Jacket";
+                case ComponentType.OFFSHORELOADING: return "Offshore loading";
+                case ComponentType.PIPELINE: return "Offshore pipeline";
+                case ComponentType.POWERCABLEOFFSHORE: return "Offshore power cable";
+                case ComponentType.SEMISUB: return "Semi-sub";
+                case ComponentType.SINK: return "Offshore sink";
+                case ComponentType.SOURCE: return "Offshore source";
+                case ComponentType.SPARBUOY: return "Spar buoy";
+                case ComponentType.SUBSEA: return "Subsea";
+                case ComponentType.TANKER: return "Tanker";
+                case ComponentType.CYLINDRICALHULL: return "Cylindrical hull";
+                case ComponentType.TLP: return "TLP";
+                case ComponentType.TOPSIDES: return "Topsides";
+                case ComponentType.USERDEFINED: return "Offshore user defined";
+                case ComponentType.WINDFARMOFFSHORE: return "Offshore wind farm";
+                case ComponentType.ONSHOREDRILL: return "Onshore drilling";
+                case ComponentType.ONSHOREWELL: return "Onshore wellpad groups";
+                case ComponentType.ONSHOREPRODFAC: return "Onshore production facilities";
+                case ComponentType.ONSHORETERMFAC: return "Onshore terminal facilities";
+                case ComponentType.ONSHOREINFRA: return "Onshore infrastructure";
+                case ComponentType.ONSHOREPIPE: return "Onshore pipeline";
+                case ComponentType.ONSHOREUSER: return "Onshore user defined";
+                case ComponentType.ONSHORESOURCE: return "Onshore source";
+                case ComponentType.ONSHORESINK: return "Onshore sink";
+                case ComponentType.LANDFALL: return "Landfall";
+                case ComponentType.LNGREGASONSHORE: return "LNG regasification onshore terminal";
+                case ComponentType.LNGLIQONSHORE: return "LNG liquefaction facility";
                 default:
                     throw new InvalidOperationException("Not defined component type");
             }

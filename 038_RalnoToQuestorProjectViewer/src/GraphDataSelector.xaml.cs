@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Linq;
 using System.Text;
-using RalnoTo.Questor.ProjectViewer.CriteriaParserLib;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 

@@ -1,4 +1,3 @@
-using RalnoTo.Questor.ProjectViewer.Model;
 
 namespace RalnoTo.Questor.ProjectViewer
 {

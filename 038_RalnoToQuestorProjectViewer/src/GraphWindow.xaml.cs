@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using RalnoTo.Questor.ProjectViewer.Model;
 using System.Windows.Media;
 
 namespace RalnoTo.Questor.ProjectViewer

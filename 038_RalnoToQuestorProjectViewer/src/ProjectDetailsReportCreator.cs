@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using FarPoint.Win.Spread;
-using ProjectViewer;
-using RalnoTo.Questor.Profile.Economics;
 using FarPoint.Excel;
 
 namespace RalnoTo.Questor.ProjectViewer

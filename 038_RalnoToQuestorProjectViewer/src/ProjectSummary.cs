@@ -3,9 +3,9 @@ using System.Linq;
 using System.Xml.Linq;
 using RalnoTo.Questor.Core;
 using FarPoint.Win.Spread;
-using RalnoTo.Questor.Domain.Persistence;
 using System.Globalization;
-using ProjectViewer;
+// The summary's numeric Type is the development's primary location.
+using ProjectType = RalnoTo.Questor.QuestorShared.DevelopmentLocation;
 
 namespace RalnoTo.Questor.ProjectViewer
 {

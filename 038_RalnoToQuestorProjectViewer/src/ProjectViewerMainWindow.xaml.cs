@@ -12,9 +12,6 @@ using System.Windows.Forms.Integration;
 using RalnoTo.Questor.Core.Reporting;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using RalnoTo.Questor.DomainManager;
-using DataAccess;
-using RalnoTo.FarpointUtil;
 using Microsoft.Win32;
 
 namespace RalnoTo.Questor.ProjectViewer

@@ -36,6 +36,12 @@ namespace RalnoTo.Questor.ProjectViewer
 
         private List<SortCriteria> CustomSortCriteria { get; set; }
 
+        // x:Name on an element in a resource dictionary makes no field: the grid is fetched by its key.
+        private Grid CustomSortingTooltipContainer
+        {
+            get { return (Grid)toolBar.Resources["CustomSortingTooltip"]; }
+        }
+
         /// <summary>
         /// Every button, including Manual, ends up unchecked. This method does not raise
         /// ProjectSortSettingsChanged.

@@ -10,6 +10,7 @@ using System.Text;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Reporting;
+using QuestorDataItemValueType = RalnoTo.Questor.UserTools.DatabaseEditor.QDBDataType;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.CoreUI;
 

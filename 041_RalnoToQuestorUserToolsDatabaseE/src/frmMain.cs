@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing.Printing;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using SelectionChangedEventArgs = FarPoint.Win.Spread.SelectionChangedEventArgs;
 using System.Collections.Generic;
 
 using RalnoTo.Questor.Core.Application;

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 
-using RalnoTo.Common.Code;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Exceptions;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.HeatExchanger;
-using RalnoTo.Questor.OnshoreShared;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component

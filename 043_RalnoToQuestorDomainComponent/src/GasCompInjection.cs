@@ -6,9 +6,7 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
 
-using RalnoTo.Questor.DataAccessMiddleTier.db;
 
-using RalnoTo.Questor.Domain.Engineering.Piping.Pipebook;
 
 
 

@@ -3,7 +3,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Exceptions;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.HeatExchanger;
 using System.Linq;
 
 namespace RalnoTo.Questor.Domain.Component

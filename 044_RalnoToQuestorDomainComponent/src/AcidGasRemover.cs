@@ -1,8 +1,6 @@
 using System;
 using RalnoTo.Questor.Core;
-using HeatExchanger;
 using RalnoTo.Questor.Core.Technical;
-using GasCompression;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component

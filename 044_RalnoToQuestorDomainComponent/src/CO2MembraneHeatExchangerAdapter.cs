@@ -1,4 +1,3 @@
-using RalnoTo.Questor.Domain.Models;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Core;
 

@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.ProcessHandling;
 
 namespace RalnoTo.Questor.Domain.Component
 {

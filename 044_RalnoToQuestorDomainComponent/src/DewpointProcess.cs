@@ -1,7 +1,6 @@
 using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Domain.Logging;
 using RalnoTo.Questor.QuestorShared;
 using Math = System.Math;
 

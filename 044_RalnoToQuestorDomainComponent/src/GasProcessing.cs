@@ -8,9 +8,7 @@ using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.SulphurHandling;
 using RalnoTo.Questor.Domain.Project;
-using GasCompression;
 using HeatExchanger = HeatExchanger.HeatExchanger;
-using RalnoTo.Questor.Engines.Core.HeatEx;
 
 namespace RalnoTo.Questor.Domain.Component
 {

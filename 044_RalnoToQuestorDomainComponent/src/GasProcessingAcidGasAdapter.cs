@@ -1,6 +1,5 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using HeatExchanger;
 
 namespace RalnoTo.Questor.Domain.Component
 {

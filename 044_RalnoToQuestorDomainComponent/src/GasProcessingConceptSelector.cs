@@ -1,7 +1,6 @@
 using System;
 using RalnoTo.Questor.Core;
 using System.Collections.Specialized;
-using HeatExchanger;
 
 namespace RalnoTo.Questor.Domain.Component
 {

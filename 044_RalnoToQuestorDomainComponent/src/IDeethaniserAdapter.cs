@@ -1,9 +1,6 @@
 using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Domain.Data;
-using RalnoTo.Questor.Domain.Logging;
-using RalnoTo.Questor.Domain.Service.Logging;
 using RalnoTo.Questor.QuestorShared;
 using Math = System.Math;
 

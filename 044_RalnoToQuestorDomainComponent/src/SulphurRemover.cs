@@ -4,7 +4,6 @@ using System.Diagnostics;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using DataBucket = RalnoTo.Questor.Core.DataBucket;
-using RalnoTo.Questor.Application.Excel;
 
 using RalnoTo.Questor.Domain.Component.SulphurHandling;
 

@@ -1,11 +1,7 @@
 using System;
 using System.CodeDom;
 using System.Linq;
-using RalnoTo.Common.CommonInfrastructure;
-using RalnoTo.Common.DataAccess;
-using RalnoTo.Common.Logging;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.AdapterExtension;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Onshore;

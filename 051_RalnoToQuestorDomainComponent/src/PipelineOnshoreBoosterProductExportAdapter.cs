@@ -1,5 +1,4 @@
 using System;
-using RalnoTo.Questor.AdapterExtension;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
 

@@ -1,4 +1,3 @@
-using RalnoTo.Questor.AdapterExtension;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
 

@@ -1,7 +1,5 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.GasCompression;
 using RalnoTo.Questor.Onshore;
-using RalnoTo.Questor.Pumping;
 
 namespace RalnoTo.Questor.Domain.Component
 {

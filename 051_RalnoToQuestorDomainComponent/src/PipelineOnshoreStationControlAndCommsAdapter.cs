@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Operations;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -1,6 +1,5 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Operations;
 
 namespace RalnoTo.Questor.Domain.Component
 {

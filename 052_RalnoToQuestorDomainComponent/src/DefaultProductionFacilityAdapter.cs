@@ -1,5 +1,4 @@
 using Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Core.MassTransfer;
 
 namespace RalnoTo.Questor.Domain.Component
 {

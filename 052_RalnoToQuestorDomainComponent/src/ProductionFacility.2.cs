@@ -13,9 +13,6 @@ using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.Reporting.ProductionFacility;
-using RalnoTo.Questor.Infrastructure.Interfaces;
-using RalnoTo.Questor.Domain.Reporting.ProductionFacility.Section;
 
 
 namespace RalnoTo.Questor.Domain.Component

@@ -1,14 +1,9 @@
-using RalnoTo.Common.Persistence.Data;
-using RalnoTo.PIF.Common.BaseData.Extensions;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Data;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Pipeline;
 using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Questor78.Domain.Component.WaterPipelineSizing;
 using static RalnoTo.Questor.Core.QUnitID;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -2,21 +2,8 @@
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Domain.Component.Export;
-using RalnoTo.Questor.Domain.Component.ProducedWater;
-using RalnoTo.Questor.Domain.Component.Reinjection;
-using RalnoTo.Questor.Domain.Component.Water;
-using RalnoTo.Questor.Domain.Engine;
-using RalnoTo.Questor.Domain.Profile;
-using RalnoTo.Questor.Domain.Properties;
-using RalnoTo.Questor.Domain.Umbrella.ComponentDesigns.Manifolding;
-using RalnoTo.Questor.Domain.Umbrella.ComponentDesigns.WellpadGroups;
-using RalnoTo.Questor.Interface.Shared.DevelopmentExtensionInterfaces;
-using RalnoTo.Questor.Interface.Shared.DevelopmentPlanInterfaces;
 using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.SinkOnshore;
-using RalnoTo.Questor.Utilities.Extensions;
 using System;
 
 #endregion Using Directives

@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Domain.Shared;
 using System.Linq;
 
 namespace RalnoTo.Questor.Domain.Component

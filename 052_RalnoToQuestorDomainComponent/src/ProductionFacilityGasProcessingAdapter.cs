@@ -3,7 +3,6 @@ using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Domain.ComponentDomain.Wellhead;
 using RalnoTo.Questor.QuestorShared;
 using ComponentType = RalnoTo.Questor.DataAccess.ComponentType;
 

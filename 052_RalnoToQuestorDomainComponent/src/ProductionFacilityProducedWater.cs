@@ -3,7 +3,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Domain.Component.SubComponents.ProducingWater;
 
 namespace RalnoTo.Questor.Domain.Component
 {

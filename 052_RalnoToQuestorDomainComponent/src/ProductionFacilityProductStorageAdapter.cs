@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Onshore.Logic.ProductTransport;
-using RalnoTo.Questor.Domain.Sizing.Costing;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Onshore;
-using RalnoTo.Questor.Onshore.Technical.StorageVessels;
-using RalnoTo.Questor.Onshore.Logic.Fluids;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -36,12 +36,11 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 
     /// <summary>
     /// The data type of a database value (the DataTypeID column of the data and meta tables); 0 is
-    /// a plain value.
+    /// a plain value and 800 a check box (the modification log's QuestorDataItemValueType).
     /// </summary>
     public enum QDBDataType
     {
         Null = 0,
-        Bool,
         SmallInteger,
         LongInteger,
         Long_Integer32,
@@ -50,6 +49,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
         Double_Precision_Float,
         Btrieve_Time,
         String,
+        Bool = 800,
+        Checkbox = Bool,
     }
 
     /// <summary>
@@ -205,7 +206,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
     /// One table of a database as the editor shows it: the data (bound to the grid) and its
     /// layout. Edits made through the DataTable are stamped with the user and time in the table's
     /// edit columns (or, for a transposed lookup table, its edit rows) and reported through
-    /// DatabaseDataChanged.
+    /// DatabaseDataChanged. They are not yet written back to the database file (databasePath):
+    /// that needs parameterised commands, which the OleDb stand-in does not offer yet.
     /// </summary>
     public class QDBTable
     {
@@ -229,7 +231,6 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 
         private DataTable _dataTable;
         private QDBTableHeader _header;
-        private string _databasePath;
         private bool _isList;
         private DateTime _lastModified = DateTime.MinValue;
         private bool _stamping;
@@ -250,7 +251,6 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
         {
             _dataTable = table;
             _header = header;
-            _databasePath = databasePath;
             _dataTable.ColumnChanged += new DataColumnChangeEventHandler(DataTable_ColumnChanged);
         }
 
@@ -300,6 +300,9 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                 info.DataTextReminder = Text(row, 0);
                 info.Notes = Text(_header.FindRow(r => r._dBColumnName == "UserEditComment"), col);
             }
+            // The database keeps one edit stamp per row (per column in a transposed table); it
+            // marks the cells of that row the user can edit.
+            info.UserEdited = info.UserEdited && !((QDBColumn)_header.Columns[col]).ReadOnly && !((QDBRow)_header.Rows[row]).ReadOnly;
             info.Currency = Text(row, _dataTable.Columns.IndexOf("CurrencyText"));
             info.Unit = Text(row, _dataTable.Columns.IndexOf("Unit"));
             info.Type = ((QDBRow)_header.Rows[row]).DataType;

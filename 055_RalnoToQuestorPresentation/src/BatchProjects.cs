@@ -12,7 +12,6 @@ using RalnoTo.Questor.Core.Application;
 
 using RalnoTo.Questor.Presentation;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Presentation.Controls;
 using RalnoTo.Questor.Domain;
 
 namespace RalnoTo.Questor.Presentation {

@@ -6,7 +6,6 @@ using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.GhgEmissions;
 using System.Collections.Generic;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
-using RalnoTo.Questor.Domain.Component.InputReport;
 
 namespace RalnoTo.Questor.Presentation
 {

@@ -8,16 +8,14 @@ using FarPoint.Win.Spread;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.Component.CostSheet;
 using RalnoTo.Questor.Presentation.CostSheet.SummaryReport;
 using RalnoTo.Questor.Presentation.CustomControl;
-using RalnoTo.Questor.Presentation.Override;
 using RalnoTo.Questor.QuestorShared;
 
 
 using System.Collections.Generic;
 using System.Linq;
-using RalnoTo.Questor.Domain.Component.Topside;
+using static RalnoTo.Questor.Domain.Component.Topside;
 namespace RalnoTo.Questor.Presentation
 {
     /// <summary>

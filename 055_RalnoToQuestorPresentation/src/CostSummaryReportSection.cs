@@ -7,10 +7,8 @@ using FarPoint.Win.Spread;
 
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.Component.CostSheet;
 using RalnoTo.Questor.Presentation.CostSheet.SummaryReport;
 using RalnoTo.Questor.Presentation.CustomControl;
-using RalnoTo.Questor.Presentation.Override;
 using RalnoTo.Questor.QuestorShared;
 namespace RalnoTo.Questor.Presentation
 {

@@ -17,16 +17,13 @@ using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Presentation.CustomControl;
 using RalnoTo.Questor.Presentation.CostSheet;
-using RalnoTo.Questor.CoreUI.ChartUtility;
 using RalnoTo.Questor.Core.Application;
 using RalnoTo.Questor.Domain.Emissions;
 using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Economics;
 using RalnoTo.Questor.QuestorShared.ProductionProfile;
-using RalnoTo.Questor.CoreUI.ChartUtility.ChartExport;
 using RalnoTo.Questor.CoreUI.UserNotes;
-using Infrastructure.Profile.Evaluation;
 
 namespace RalnoTo.Questor.Presentation
 {

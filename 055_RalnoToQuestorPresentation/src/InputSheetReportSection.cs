@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Presentation.Properties;
 using RalnoTo.Questor.QuestorShared;
 using System.Drawing.Printing;
 using System.Drawing;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Resources;
 using System.Drawing.Imaging;
-using Scheduling;
 
 
 namespace RalnoTo.Questor.Presentation

@@ -7,10 +7,7 @@ using System.Linq.Expressions;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.DataAccess;
-using RalnoTo.Questor.Domain.Facility;
 using RalnoTo.Questor.Domain.Scheduling;
-using RalnoTo.Questor.Presentation.Schematics;
 using RalnoTo.Questor.QuestorShared;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.WinForms;
@@ -19,15 +16,9 @@ using SoftwareFX.ChartFX;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Utility;
-using RalnoTo.Questor.Presentation.Schematics;
-using QUEST.Drawing;
 using System.Xml.Serialization;
 using RalnoTo.Questor.Schematic;
-using RalnoTo.Questor.CoreUI.Base;
 using RalnoTo.Questor.CoreUI.UserNotes;
-using RalnoTo.Questor.CoreUI.RevisionControl;
-using RalnoTo.Questor.CoreUI.Notes;
 
 
 namespace RalnoTo.Questor.Presentation

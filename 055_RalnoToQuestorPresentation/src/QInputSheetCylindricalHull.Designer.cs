@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.Presentation
       _hull = (CylindricalHull)cylindricalHull;
 
       // Set Synchronisation component
-      qvalcntMain.ComponentForSynchronisation = cylindricalHull;
+      qvalcntMain.ComponentForSynchronisation = _hull;
 
       // Needed so all QValue stuff is initialised correctly
       InitializeQValueControls();

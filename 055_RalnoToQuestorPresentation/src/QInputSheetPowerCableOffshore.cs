@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Presentation
 
 			// Set before the controls get their values so the container synchronises edits with
 			// this component.
-			qvalcntMain.ComponentForSynchronisation = powerCable;
+			qvalcntMain.ComponentForSynchronisation = _cable;
 
 			// Must run after InitializeComponent, since it fills controls created there.
 			InitializeQValueControls();

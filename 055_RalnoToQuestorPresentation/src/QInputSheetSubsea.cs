@@ -8,7 +8,6 @@ using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Component.Entity;
 using RalnoTo.Questor.Presentation.QValueControls;
 using RalnoTo.Questor.Presentation.CustomControl;
 using System.Windows.Forms.VisualStyles;

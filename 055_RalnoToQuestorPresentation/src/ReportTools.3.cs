@@ -11,15 +11,8 @@ using FarPoint.Win.Spread.WordWrap;
 using FarPoint.Win.Spread.Model;
 
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Envelope;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.Search;
 
-using RalnoTo.Questor.Presentation.Core;
-using RalnoTo.Questor.Presentation.Envelope;
-using RalnoTo.Questor.Presentation.Property;
-using RalnoTo.Questor.Presentation.Project;
-using RalnoTo.Questor.Presentation.Search;
 
 namespace RalnoTo.Questor.Presentation
 {

@@ -10,64 +10,9 @@ using FarPoint.Win.Spread.CellType;
 
 namespace RalnoTo.Questor.Presentation
 {
-    internal static class ReportTools
+    internal static partial class ReportTools
     {
         #region NamedStyles
-        private const string FILLER = "FILLER";
-
-        private const string LABEL = "LABEL";
-        private const string LABEL_CENTRED_H = "LABEL_CENTRED_H";
-        private const string LABEL_WRAPPED = "LABEL_WRAPPED";
-
-        private const string LABEL_B = "LABEL_B";
-        private const string LABEL_T = "LABEL_T";
-        private const string LABEL_TB = "LABEL_TB";
-
-        private const string LABEL_R = "LABEL_R";
-        private const string LABEL_RB = "LABEL_RB";
-        private const string LABEL_RT = "LABEL_RT";
-        private const string LABEL_RTB = "LABEL_RTB";
-
-        private const string LABEL_L = "LABEL_L";
-        private const string LABEL_LB = "LABEL_LB";
-        private const string LABEL_LT = "LABEL_LT";
-        private const string LABEL_LTB = "LABEL_LTB";
-        private const string LABEL_LR = "LABEL_LR";
-        private const string LABEL_LRB = "LABEL_LRB";
-        private const string LABEL_LRT = "LABEL_LRT";
-        private const string LABEL_LRTB = "LABEL_LRTB";
-
-        private const string VALUE_CENTRED_H = "VALUE_CENTRED_H";
-        private const string VALUE_CENTRED_VH = "VALUE_CENTRED_VH";
-        private const string VALUE = "VALUE";
-        private const string VALUE_WRAPPED = "VALUE_WRAPPED";
-
-        private const string VALUE_B = "VALUE_B";
-        private const string VALUE_T = "VALUE_T";
-        private const string VALUE_TB = "VALUE_TB";
-
-        private const string VALUE_R = "VALUE_R";
-        private const string VALUE_RB = "VALUE_RB";
-        private const string VALUE_RT = "VALUE_RT";
-        private const string VALUE_RTB = "VALUE_RTB";
-
-        private const string VALUE_L = "VALUE_L";
-        private const string VALUE_LB = "VALUE_LB";
-        private const string VALUE_LT = "VALUE_LT";
-        private const string VALUE_LTB = "VALUE_LTB";
-        private const string VALUE_LR = "VALUE_LR";
-        private const string VALUE_LRB = "VALUE_LRB";
-        private const string VALUE_LRT = "VALUE_LRT";
-        private const string VALUE_LRTB = "VALUE_LRTB";
-
-        private const string TITLEREPORT = "TITLEREPORT";
-        private const string TITLENAME = "TITLENAME";
-        private const string TITLEALIAS = "TITLEALIAS";
-
-        private static bool _monochrome = false;
-
-        private const float FONT_SIZE_TITLE_NAME = 8.25f;
-
         private static FpSpread CreateNamedStyles(FpSpread sheet,
                                            float fontSize_pt)
         {

@@ -7,10 +7,8 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.Subsea;
-using RalnoTo.Questor.Domain.Component.Subsea.Standard;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Presentation;
-using RalnoTo.Questor.Presentation.SubseaPresentation;
 
 namespace RalnoTo.Questor.Presentation
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Resource;
 
 #endregion
 

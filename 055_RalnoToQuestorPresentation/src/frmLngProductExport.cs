@@ -6,13 +6,10 @@ using System.Windows.Forms;
 using RalnoTo.Questor.Core;
 
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Component.Construct;
 
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Outils;
 using RalnoTo.Questor.Presentation.Subsea;
-using RalnoTo.Questor.Presentation.Subsea.QValueControls;
 using RalnoTo.Questor.Lng;
 
 namespace RalnoTo.Questor.Presentation

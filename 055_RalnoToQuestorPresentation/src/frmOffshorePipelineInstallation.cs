@@ -41,24 +41,22 @@ namespace RalnoTo.Questor.Presentation
             pivSLayWithoutDP.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.SLayWithoutDP);
             pivSLayWithDP.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.SLayWithDP);
             pivJLay.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.JLay);
-            pivUltraDeep.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.UltraDeep);
+            pivUltraDeep.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.GlobalHighSpec);
             
             //Installation
             pivDSV.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.DSV);
             pivCSV.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.CSV);
 
             //Additional
-            pivTrench.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.Trenching);
+            pivTrench.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.Trench);
             pivSurvey.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.Survey);
-            pivDredge.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.Dredging);
-            pivRockInstall.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.RockInstallation);
+            pivDredge.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.Dredge);
+            pivRockInstall.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.RockInstall);
             
             //Supply
             pivSupply.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.Supply);
             pivBarge.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.Barge);
-            // The panel named for a medium AHTS is bound to the SupportTug vessel, not to a
-            // subcomponent of its own name.
-            pivMediumAhts.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.SupportTug);
+            pivMediumAhts.Component = _installation.GetVessel(Domain.Component.PipelineOffshoreInstallationSubComponent.MediumAhts);
         }
     }
 }

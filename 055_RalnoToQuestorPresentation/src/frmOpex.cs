@@ -12,7 +12,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Application;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.CoreUI;
-using RalnoTo.Questor.ComponentCore;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Presentation.QValueControls;

@@ -6,7 +6,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Presentation.QValueControls;
 using RalnoTo.Questor.QuestorShared;
-using Scheduling;
 
 namespace RalnoTo.Questor.Presentation
 {

@@ -11,7 +11,6 @@ namespace RalnoTo.Questor.Presentation
 
 	using RalnoTo.Questor.Core;
 	using RalnoTo.Questor.Domain.Component;
-	using RalnoTo.Questor.CoreUI.EditObject;
 
 	/// <summary>
 	/// Dialog for editing the road infrastructure sub-component.

@@ -9,18 +9,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Gas.ProcessSystems.Separation;
-using RalnoTo.Questor.Lng.Liquefaction;
 using static RalnoTo.Questor.Lng.MarineInfrastructure;
-using RalnoTo.Questor.Lng.Regas;
-using RalnoTo.Questor.Offshore.FieldDevelopment.HeatExchanger;
-using RalnoTo.Questor.Offshore.FieldDevelopment.Pipeline;
-using RalnoTo.Questor.Offshore.FieldDevelopment.Processing.GasCompression;
-using RalnoTo.Questor.Offshore.FieldDevelopment.Subsea;
-using RalnoTo.Questor.Onshore.FieldDevelopment.GasCompressionStation;
-using RalnoTo.Questor.Onshore.FieldDevelopment.Pipeline;
-using RalnoTo.Questor.Onshore.FieldDevelopment.Production;
-using RalnoTo.Questor.Onshore.FieldDevelopment.Terminal;
 
 namespace RalnoTo.Questor.Presentation
 {

@@ -13,37 +13,16 @@ using FarPoint.Win.Spread.CellType;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.CoreUI;
-using RalnoTo.Questor.CoreUI.Controls;
 using RalnoTo.Questor.CoreUI.FaultHandling;
-using RalnoTo.Questor.CoreUI.QDataGridViewControls;
 using RalnoTo.Questor.Domain;
-using RalnoTo.Questor.Domain.Calculations;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Complex;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Fields;
 using RalnoTo.Questor.Presentation.CostSheet;
 using RalnoTo.Questor.Presentation.CostSheet.SummaryReport;
-using RalnoTo.Questor.Representation;
-using RalnoTo.Questor.UserTools.Gas;
-using RalnoTo.Questor.UserTools.QProjectEditor;
 using log4net;
-using BottomsideComponent = RalnoTo.Questor.Domain.Component.BottomsideComponent;
-using ContingencyBase = RalnoTo.Questor.Domain.Project.ContingencyBase;
-using CostSummaryReport = RalnoTo.Questor.Presentation.CostSheet.SummaryReport.CostSummaryReport;
-using GhgEmissions = RalnoTo.Questor.Presentation.GhgEmissions;
-using Licensing = RalnoTo.Questor.Core.Licensing;
-using Message = RalnoTo.Questor.Domain.Calculations.Message;
-using MessageArgs = RalnoTo.Questor.Domain.Calculations.MessageArgs;
-using OffshorePipeline = RalnoTo.Questor.Domain.Component.OffshorePipeline;
 using Pipeline = RalnoTo.Questor.Domain.Component.Pipeline;
 using QPrecision = RalnoTo.Questor.Core.QPrecision;
 using QPrecisionType = RalnoTo.Questor.Core.QPrecisionType;
-using ResourceStrings = RalnoTo.Questor.Presentation.ResourceStrings;
-using SubseaPowerCable = RalnoTo.Questor.Domain.Component.SubseaPowerCable;
-using SystemsOptimization = RalnoTo.Questor.UserTools.SystemsOptimization;
-using SystemsOptimizationBase = RalnoTo.Questor.UserTools.SystemsOptimizationBase;
-using ToolStripProgressBar = RalnoTo.Questor.CoreUI.Controls.ToolStripProgressBar;
 
 namespace RalnoTo.Questor.Presentation {
 	internal partial class frmSchematic : QuestorForm {

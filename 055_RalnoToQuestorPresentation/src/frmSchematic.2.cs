@@ -8,27 +8,14 @@ using System.Diagnostics;
 using System.Drawing;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Component.Gui;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Presentation.CustomControl;
-using RalnoTo.Questor.Profile;
 using RalnoTo.Questor.Licensing;
 using RalnoTo.Questor.Core.Reporting;
-using RalnoTo.Questor.Infrastructure.Contractor;
-using RalnoTo.Questor.Infrastructure.Drilling;
 using RalnoTo.Questor.CoreUI;
-using RalnoTo.Questor.CoreUI.CollaborationTool;
 using RalnoTo.Questor.CoreUI.FaultHandling;
-using RalnoTo.Questor.Infrastructure.Export;
-using RalnoTo.Questor.OffshoreShared.Nug;
-using RalnoTo.Questor.Pipeline;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Conceptual;
-using RalnoTo.Questor.DomainManager;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Infrastructure.Fees;
-using RalnoTo.Questor.Data;
-using RalnoTo.Questor.OnshoreShared.Nug;
 namespace RalnoTo.Questor.Presentation
 {
 	internal partial class frmSchematic : QuestorForm

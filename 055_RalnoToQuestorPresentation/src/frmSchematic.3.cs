@@ -17,10 +17,7 @@ using RalnoTo.Questor.Core.Application;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.Licensing;
-using RalnoTo.Questor.Domain.Database;
-using RalnoTo.Questor.Domain.Db;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.Service;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Licensing;
 

@@ -8,40 +8,27 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 
-using RalnoTo.Questor.Essentials;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.Domain;
-using RalnoTo.Questor.CoreUI.ComponentDrawing;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Scheduling;
-using RalnoTo.Questor.Domain.Component.Schedule;
-using RalnoTo.Questor.Domain.Component.OnshoreLNG;
-using RalnoTo.Questor.Domain.Component.OnshoreGas.Compression;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
-using RalnoTo.Questor.Domain.Component.SubSea;
-using RalnoTo.Questor.Domain.Component.Logging;
 
 
 
-using RalnoTo.Questor.Domain.Component.Offshore;
-using RalnoTo.Questor.Domain.Component.Offshore.PowerAndCable;
 
 using RalnoTo.Questor.Presentation.CostSheet.SummaryReport;
 
-using RalnoTo.Questor.UserTools;
 using RalnoTo.Questor.CoreUI.UserNotes;
 using RalnoTo.Questor.Core.Application;
-using RalnoTo.Questor.Domain.Econ;
-using RalnoTo.Licensing;
 using RalnoTo.Questor.Domain.Economics;
 using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Emissions;
-using RalnoTo.Questor.UserTools.QProjectEditor;
 #endregion
 
 namespace RalnoTo.Questor.Presentation {

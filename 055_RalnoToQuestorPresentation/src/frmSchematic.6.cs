@@ -10,15 +10,12 @@ using DevExpress.XtraTreeList;
 using FarPoint.Win.Spread;
 
 using RalnoTo.Questor.CoreUI;
-using RalnoTo.Questor.CoreUI.Attributes;
-using RalnoTo.Questor.CoreUI.Common;
 using RalnoTo.Questor.CoreUI.FaultHandling;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Exceptions;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.HelpSystem;
 
 namespace RalnoTo.Questor.Presentation
 {

@@ -4,13 +4,7 @@ using System.Windows.Forms;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.Exception;
-using RalnoTo.Questor.Foundation.Services;
 using RalnoTo.Questor.Licensing;
-using RalnoTo.Questor.BridgeLink;
-using RalnoTo.Questor.Display.Service;
-using RalnoTo.Questor.Widget.Editors;
-using RalnoTo.Questor.Scheduling;
 
 namespace RalnoTo.Questor.Presentation
 {

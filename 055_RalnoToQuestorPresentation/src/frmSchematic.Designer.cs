@@ -8,7 +8,6 @@ using RalnoTo.Questor.Core.Application;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.ProjectEditor;
 using RalnoTo.Questor.Presentation.CustomControl;
 namespace RalnoTo.Questor.Presentation {
     internal partial class frmSchematic : QuestorForm {

@@ -19,18 +19,13 @@ using DevExpress.XtraTreeList;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Application;
-using RalnoTo.Questor.CoreUI.Dialogs;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.Licensing;
-using RalnoTo.Questor.Domain.Component.Ghg;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.Utilities;
-using RalnoTo.Questor.Domain.AfcLocalImportExport;
 using RalnoTo.Questor.Licensing;
-using RalnoTo.Questor.Licensing.Utilities;
 
 namespace RalnoTo.Questor.Presentation
 {

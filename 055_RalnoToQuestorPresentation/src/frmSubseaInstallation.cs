@@ -4,8 +4,6 @@ namespace RalnoTo.Questor.Presentation
 	using System.Windows.Forms;
 
 	using RalnoTo.Questor.CoreUI;
-	using RalnoTo.Questor.BridgeLink;
-	using RalnoTo.Questor.DomainManager;
 	using RalnoTo.Questor.Core;
 	using RalnoTo.Questor.Core.Exceptions;
 	using RalnoTo.Questor.Presentation.Components.Subsea;

@@ -5,7 +5,6 @@ using System.Drawing;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Presentation.Properties;
 using RalnoTo.Questor.Domain.Component;
 
 #endregion

@@ -78,11 +78,11 @@ namespace RalnoTo.Questor.Presentation
 			wivBarge.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.Barge);
 			// Each vessel control is bound to one fixed vessel type, so swapping an enum value
 			// here shows that vessel's settings under another column's position.
-			wivLargeAhts.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.AhtsLarge);
-			wivMediumAhts.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.AhtsMedium);
-			wivLightCsv.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.CsvLight);
-			wivHeavyLiftVessel.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.HeavyLiftVessel);
-			wivCableLay.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.CableLay);
+			wivLargeAhts.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.LargeAHTS);
+			wivMediumAhts.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.MediumAHTS);
+			wivLightCsv.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.LightCSV);
+			wivHeavyLiftVessel.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.HLV);
+			wivCableLay.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.CableLayVessel);
 			wivTrench.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.Trench);
 			wivRockInstall.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.RockInstall);
 			wivSurvey.Component = windFarmInstallation.GetVessel(WindFarmOffshoreInstallationSubComponent.Survey);

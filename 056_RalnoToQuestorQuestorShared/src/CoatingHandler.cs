@@ -1,7 +1,6 @@
 namespace RalnoTo.Questor.QuestorShared
 {
     using DataAccess;
-    using DataAccess.Pipeline;
     using Core;
 
     public class CoatingHandler

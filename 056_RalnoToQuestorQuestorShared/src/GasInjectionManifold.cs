@@ -2,10 +2,6 @@ using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
-using RalnoTo.Questor.Domain.Component.FacilityParameter;
-using RalnoTo.Questor.QuestorServices;
-using RalnoTo.Questor.QuestorShared.Domain;
-using RalnoTo.Questor.QuestorShared.WeightSummary;
 
 namespace RalnoTo.Questor.QuestorShared
 {

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Component.QuestorItem;
 
 namespace RalnoTo.Questor.QuestorShared
 {

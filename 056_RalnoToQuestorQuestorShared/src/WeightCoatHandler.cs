@@ -2,6 +2,7 @@ using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.DataAccess;
+using PipeSize = RalnoTo.Questor.Domain.Component.PipeSize;
 
 namespace RalnoTo.Questor.QuestorShared
 {

@@ -2,7 +2,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.MooringCalc;
+using static RalnoTo.Questor.Offshore.MooringCalc;
 
 namespace RalnoTo.Questor.Domain.Component
 {

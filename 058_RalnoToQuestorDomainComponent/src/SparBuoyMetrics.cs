@@ -42,8 +42,8 @@ namespace RalnoTo.Questor.Domain.Component
 
 				// Weights and lengths are summed in the category default units so the ratio label
 				// matches the numbers, e.g. 600 currency over 300 tonnes gives 2 per tonne.
-				QUnit weightUnit = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).DefaultQUnit;
-				QUnit lengthUnit = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).DefaultQUnit;
+				QUnit weightUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).DefaultQUnit;
+				QUnit lengthUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).DefaultQUnit;
 
 				foreach (SparBuoy sparBuoy in args.Components)
 				{

@@ -1,7 +1,7 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.MooringCalc;
+using static RalnoTo.Questor.Offshore.MooringCalc;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -30,9 +30,9 @@ namespace RalnoTo.Questor.Domain.Component
 		public QValue WindSpeed { get { return _Properties["WindSpeed"]; } }
 		public QValue MooringLine_ChainLength { get { return _Properties["ChainLength"]; } }
 		/// <summary>
-		/// A spar buoy is always passed to the mooring calculation as a monohull vessel type.
+		/// A spar buoy is always passed to the mooring calculation as a spar vessel type.
 		/// </summary>
-		public MooringVesselTypes VesselType { get { return MooringVesselTypes.Monohull; } }
+		public MooringVesselTypes VesselType { get { return MooringVesselTypes.Spar; } }
 		public QValue SizeOfChain { get { return _Properties["SizeOfChain"]; } }
 		public QValue NumberOfLines { get { return _Properties["NoMoorLines"]; } }
 		public QValue SizeOfWirePET { get { return _Properties["SizeOfWirePET"]; } }
@@ -54,19 +54,19 @@ namespace RalnoTo.Questor.Domain.Component
 				// exactly 10000 t is Medium and 20000 t or more is Extreme.
 				if (topSideWeight < 10000.0)
 				{
-					sizeType = MooringSizeType.Low;
+					sizeType = MooringSizeType.TypeOne;
 				}
 				else if (topSideWeight < 15000.0)
 				{
-					sizeType = MooringSizeType.Medium;
+					sizeType = MooringSizeType.TypeTwo;
 				}
 				else if (topSideWeight < 20000.0)
 				{
-					sizeType = MooringSizeType.High;
+					sizeType = MooringSizeType.TypeThree;
 				}
 				else
 				{
-					sizeType = MooringSizeType.Extreme;
+					sizeType = MooringSizeType.TypeFour;
 				}
 
 				return sizeType;

@@ -1,4 +1,4 @@
-namespace RalnoTo.Questor.Domain.Component
+namespace RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating
 {
     /// <summary>
     /// How a heated flowline is heated: direct electrical heating of the pipe, or electrical heat tracing.

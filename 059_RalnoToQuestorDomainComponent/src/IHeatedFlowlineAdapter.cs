@@ -1,6 +1,7 @@
 using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.QuestorShared;
+using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
+using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -7,17 +7,10 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.CostEngine.Services;
-using RalnoTo.Questor.Offshore.Logic.Services;
 using RalnoTo.Questor.Offshore.OffshoreInstallation;
-using RalnoTo.Questor.PipelineSizing.Pipelines;
 using Core = RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.Licensing;
-using RalnoTo.Questor.Offshore.CostEngine;
-using RalnoTo.Questor.Offshore.Logic.ConsistencyCheck;
-using RalnoTo.Questor.Offshore.Logic.Interfaces;
-using RalnoTo.Questor.Delegates;
 using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -2,22 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
-using RalnoTo.Questor.AccessValues;
-using RalnoTo.Questor.AccessValues.Result;
-using RalnoTo.Questor.Cashflow.CostAggregation;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.Pipeline;
-using RalnoTo.Questor.Domain.CostRegister;
-using RalnoTo.Questor.documentdata_manager;
-using RalnoTo.Questor.documentdata_manager.reportdata;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Offshore.OffshoreInstallation;
-using RalnoTo.Questor.Offshore.PipelineSizing;
-using RalnoTo.Questor.Offshore.Power;
-using RalnoTo.Questor.PipelineDesign;
 
 namespace RalnoTo.Questor.Domain.Component
 {

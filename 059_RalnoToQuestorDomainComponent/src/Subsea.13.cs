@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Domain.Costing;
-using RalnoTo.Questor.Domain.Profile.Logic;
 using RalnoTo.Questor.Offshore;
 using System.Linq;
-using RalnoTo.Questor.Domain.Costing.Group;
-using RalnoTo.Questor.Domain.Customer;
-using RalnoTo.Questor.Domain.Infrastructure.Table;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -1,66 +1,18 @@
 using System;
 using System.Linq;
 
-using RalnoTo.KnowledgeObjects.Offshore;
-using RalnoTo.KnowledgeObjects.Operations;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Data;
-using RalnoTo.Questor.Data.Common.DataSource;
-using RalnoTo.Questor.Data.Enum;
-using RalnoTo.Questor.Domain.Capex;
-using RalnoTo.Questor.Domain.Capex.OffshoreLineItems;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Domain.Component.Riser;
-using RalnoTo.Questor.Domain.Component.Vessel.SubseaVessel;
-using RalnoTo.Questor.Domain.Component.Vessel.SubseaVessel.SubseaCrane;
-using RalnoTo.Questor.Domain.Component.Vessel.SubseaVessel.SubseaRemote;
-using RalnoTo.Questor.Domain.Component.Vessel.SubseaVessel.SubseaTower;
-using RalnoTo.Questor.Domain.Component.Vessel.SubseaVessel.SubseaTrench;
-using RalnoTo.Questor.Domain.Helper;
-using RalnoTo.Questor.Domain.Helper.Licensing;
-using RalnoTo.Questor.Domain.Helper.Tabular;
-using RalnoTo.Questor.Domain.Profile;
-
-using RalnoTo.Questor.Domain.PipeSize;
-using RalnoTo.Questor.Domain.Qvalue;
-
-using RalnoTo.Questor.Domain.Questor.Domain.Component.Subsea.AoA;
-using RalnoTo.Questor.Domain.Schedule;
-using RalnoTo.Questor.Infrastructure.Services.Notifications;
-using RalnoTo.Questor.QFields;
-using RalnoTo.Questor.ViewModel.Grids;
-using RalnoTo.Questor.ViewModel.Grids.ErrorDrilldownGrid;
-using RalnoTo.Questor.Data.Enum.QConstants;
-using RalnoTo.Questor.Domain.Exception;
-using RalnoTo.Questor.Infrastructure.Services.Aoa;
-
-
-using RalnoTo.Questor.Domain.Qvalue.QValues;
-using RalnoTo.Questor.Domain.Deepwater;
-using RalnoTo.Questor.ViewModel.Grids.OffshoreGrid;
 
 
 
-using RalnoTo.Questor.Domain.Qvalue.AoA;
-using RalnoTo.Questor.Domain.Qvalue.Interpolators;
 
-using RalnoTo.Questor.Domain.Component.Metrics.Metric.Subsea;
-using RalnoTo.Questor.Domain.Cost;
-using RalnoTo.Questor.Domain.Infrastructure;
-using RalnoTo.Questor.Domain.ScheduleSequence;
-using RalnoTo.Questor.Domain.ScheduleSequence.ScheduleSequences;
-using RalnoTo.Questor.Domain.ScheduleSequence.ScheduleSequences.Installation;
-using RalnoTo.Questor.Domain.ScheduleSequence.ScheduleSequences.Removal;
-using RalnoTo.Questor.Domain.Shared.Provider;
-using RalnoTo.Questor.ViewModel.Grids.CostGrid;
-using RalnoTo.Questor.ViewModel.Grids.ScheduleGrid;
+
+
+
+
 using DataAccess;
-using Infrastructure.Base.Data.DataStore;
-using PipelineSizing.BPM;
-using PipelineSizing.BPM.PhysicalProperties;
-using ComponentCore;
-using Profile;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -4,13 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.Drilling;
-using RalnoTo.Questor.Domain.Component.FieldDevelopment.Subsea.Exceptions;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.License.Core.DataAccess.Component.ModelLicence;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.Decommissioning;
-using RalnoTo.Questor.Offshore.QuestorDB.Manager;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -5,21 +5,11 @@ using System.Linq;
 using System.Text;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.Domain.ActivityDatabase;
-using RalnoTo.Questor.Domain.Component.Expenditures;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Domain.Component.Reports;
-using RalnoTo.Questor.Domain.Physics;
-using RalnoTo.Questor.Domain.WellPlan;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.Common;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Domain.ActivityDatabase.Parameters;
-using RalnoTo.Questor.Domain.OffshoreUnits;
-using RalnoTo.Questor.OffshoreUnits;
-using RalnoTo.Questor.QuestorShared.PhysicalProperties;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Domain.Component.PipelineSizing;
-using RalnoTo.Questor.Domain.Component.PipelineSizing.Generics;
-using RalnoTo.Questor.Domain.Component.PipelineSizing.Helpers;
-using RalnoTo.Questor.Inputs;
-using RalnoTo.Questor.Inputs.SubDomain;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -8,15 +8,12 @@ using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Domain.Component.Network;
-using RalnoTo.Questor.Domain.Control;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines;
 using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
 
-using Profile;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -3,10 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Repositories;
-using RalnoTo.Questor.Repositories.DataAccess;
-using RalnoTo.Questor.Resources;
-using RepositoryInterfaces;
 
 namespace RalnoTo.Questor.Domain.Component
 {

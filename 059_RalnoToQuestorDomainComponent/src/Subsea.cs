@@ -3,19 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Default;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Emissions;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.ComponentsDomain;
-using RalnoTo.Questor.Offshore.DefaultDb;
-using RalnoTo.Questor.Pipeline;
-using RalnoTo.Questor.Pipeline.ComponentsDomain;
-using RalnoTo.Questor.Pipeline.Sizing;
-using RalnoTo.Questor.QFunctions.Decommissioning;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component
@@ -33,11 +26,11 @@ namespace RalnoTo.Questor.Domain.Component
 		private static readonly IReadOnlyDictionary<LinePipeLayVessel, string> LayVesselCostValues =
 			new Dictionary<LinePipeLayVessel, string>
 			{
-				{LinePipeLayVessel.ReelShip, "ReelLay"},
+				{LinePipeLayVessel.ReelShipSteel, "ReelLay"},
 				{LinePipeLayVessel.SLay, "SLay"},
-				{LinePipeLayVessel.SLayFormerPipeLayDynamicallyPositioned, "SLayWithDp"},
-				{LinePipeLayVessel.JLayFormerPipeLayDynamicallyPositioned, "JLay"},
-				{LinePipeLayVessel.LargeBargeWithRamp, "UltraDeep"}
+				{LinePipeLayVessel.SLayDP, "SLayWithDp"},
+				{LinePipeLayVessel.JLay, "JLay"},
+				{LinePipeLayVessel.Solitaire, "UltraDeep"}
 			};
 
 		#region Construction

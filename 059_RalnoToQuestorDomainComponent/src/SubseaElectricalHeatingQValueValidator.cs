@@ -22,7 +22,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // All three conditions must hold for the warning; otherwise the status is left
             // unchanged.
-            if (e.QValueToValidate.ToBoolean() && _electricalHeatingTechnology.ToInt() == (int)HeatedFlowlineTechnology.EHTF && _layVessel.ToInt() != (int)RalnoTo.Questor.Offshore.LinePipeLayVessel.Reel)
+            if (e.QValueToValidate.ToBoolean() && _electricalHeatingTechnology.ToInt() == (int)HeatedFlowlineTechnology.EHTF && _layVessel.ToInt() != (int)RalnoTo.Questor.Offshore.LinePipeLayVessel.ReelShipSteel)
             {
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = "A reel-lay vessel should be selected for installing EHTF flowlines";

@@ -2,9 +2,8 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Versioning;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.QuestorShared.InsulationHandler;
+using static RalnoTo.Questor.QuestorShared.InsulationHandler;
 using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Requirements;
 using RalnoTo.Questor.Domain.Component.Calculation;
 
 namespace RalnoTo.Questor.Domain.Component

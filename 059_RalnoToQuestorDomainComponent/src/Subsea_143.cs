@@ -24,9 +24,6 @@ namespace RalnoTo.Questor.Domain.Component
 	using RalnoTo.Questor.Domain.Project;
 	using RalnoTo.Questor.Domain.Component.Licensing;
 	using RalnoTo.Questor.Domain.Component.Metrics;
-	using RalnoTo.Questor.Domain.Economic;
-	using RalnoTo.Questor.Domain.Attribute;
-	using RalnoTo.Questor.Domain.Industry;
 	#endregion
 
 	public  partial class Subsea:

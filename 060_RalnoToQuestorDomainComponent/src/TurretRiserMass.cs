@@ -4,8 +4,7 @@ using System.Runtime.CompilerServices;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.DataTypes;
-using RalnoTo.Questor.Offshore.Environment;
+using static RalnoTo.Questor.Offshore.Environment;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -126,15 +125,15 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (conditions)
             {
-                case Conditions.MildGulfOfMexico:
+                case Conditions.Mild:
                     environmentLoadFactor = 1.0;
                     break;
 
-                case Conditions.WestOfShetlandsAndGOMHurricane:
+                case Conditions.Moderate:
                     environmentLoadFactor = 1.3;
                     break;
 
-                case Conditions.NovayaZemlya:
+                case Conditions.Severe:
                     environmentLoadFactor = 1.6;
                     break;
 

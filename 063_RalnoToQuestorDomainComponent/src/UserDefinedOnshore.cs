@@ -4,13 +4,10 @@ using System.Collections.Generic;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.Calculation;
 using RalnoTo.Questor.Domain.Component.Licensing;
-using RalnoTo.Questor.Domain.Component.Packages;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Core.Application;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Domain.Port;
-using RalnoTo.Questor.Domain.Properties;
 
 
 

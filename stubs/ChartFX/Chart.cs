@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using SoftwareFX.ChartFX.Annotation;
 
 namespace SoftwareFX.ChartFX
 {
@@ -219,8 +218,13 @@ namespace SoftwareFX.ChartFX
 			if (rect.Width < 10 || rect.Height < 10) return;
 			var pane = global::ChartFX.WinForms.PaneBuilder.Build(this, g, rect);
 			pane.Draw(g);
-			if (rect.Location == System.Drawing.Point.Empty && rect.Size == ClientSize)
-				LastPane = pane;
+			if (rect.Location != System.Drawing.Point.Empty || rect.Size != ClientSize) return;
+			// The screen layout is kept for hit tests and pixel-to-value conversions.
+			LastPane = pane;
+			bool gantt = Gallery == Gallery.Gantt;
+			AxisX.PaneScale = gantt ? pane.YAxis.Scale : pane.XAxis.Scale;
+			AxisY.PaneScale = gantt ? pane.XAxis.Scale : pane.YAxis.Scale;
+			AxisY2.PaneScale = pane.Y2Axis.Scale;
 		}
 
 		/// <summary>Finds the series, point and object (a constant line) under a pixel; -1 for no point.</summary>

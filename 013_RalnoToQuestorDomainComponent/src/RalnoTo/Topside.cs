@@ -10,7 +10,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Common.Persistence.Attribute.Xml;
-using RalnoTo.Questor.Domain.Component.Leasing;
 
 namespace RalnoTo
 {

@@ -1,10 +1,9 @@
-using RalnoTo.Questor.Domain.Asset;
 using System;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.MooringCalc;
+using static RalnoTo.Questor.Offshore.MooringCalc;
 
 namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
 {
@@ -158,8 +157,8 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
             {
                 double double_LINK_ROCK_ANCHORS = 0;
                 double double_SUCTIONPILE_ANCHORING_DURATION = 0;
-                // Anything other than DraftAnchor takes the 12 h branch with no suction pile time.
-                if (Adapter.MooringAnchorType == AnchorType.DraftAnchor)
+                // Anything other than DragEmbedded takes the 12 h branch with no suction pile time.
+                if (Adapter.MooringAnchorType == AnchorType.DragEmbedded)
                 {
                     double_LINK_ROCK_ANCHORS = 8.0 / 24;
                     double_SUCTIONPILE_ANCHORING_DURATION = 2.0 / 24;
@@ -175,7 +174,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
                 double waterDepth_hundredMeters = Adapter.WaterDepth_m / 100;
                 int waterDepthRoundedDown = Maths.RoundDown(waterDepth_hundredMeters);
                 // Each full 100 m of depth adds half an hour (1/48 day) per line. Example:
-                // DraftAnchor at 250 m gives 8 + 1 + 2 = 11 h per line, so 12 lines take 5.5 days.
+                // DragEmbedded at 250 m gives 8 + 1 + 2 = 11 h per line, so 12 lines take 5.5 days.
                 return (double_LINK_ROCK_ANCHORS + waterDepthRoundedDown * (1d / 48) + double_SUCTIONPILE_ANCHORING_DURATION) * Adapter.MooringTotalLineCount;
             }
         }
@@ -185,7 +184,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
             {
                 int mooringLineCount = Adapter.MooringTotalLineCount;
                 double mobilize_days_per_anchor, anchorsPerTrip;
-                if (Adapter.MooringAnchorType == AnchorType.DraftAnchor)
+                if (Adapter.MooringAnchorType == AnchorType.DragEmbedded)
                 {
                     mobilize_days_per_anchor = 2.0 / 24;
                     anchorsPerTrip = 12;

@@ -1,6 +1,5 @@
 namespace RalnoTo.Questor.Lng
 {
-    using RalnoTo.Questor.Currency;
     using RalnoTo.Questor.Domain.Component;
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Belt;
 
 namespace RalnoTo.Questor.Lng
 {

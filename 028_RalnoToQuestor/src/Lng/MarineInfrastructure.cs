@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Domain.Analysis;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;

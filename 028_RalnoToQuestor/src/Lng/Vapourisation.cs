@@ -4,7 +4,6 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using RalnoTo.Questor.StandardLibrary;
 
 
 namespace RalnoTo.Questor.Lng

@@ -35,10 +35,11 @@ namespace RalnoTo.Questor.Core
 		}
 
 		/// <summary>
-		/// Creates the collection and adds an array of QValue objects to the collection.
+		/// Creates the collection and adds an array of QValue objects, or the QValue objects
+		/// given one by one, to the collection.
 		/// </summary>
 		/// <param name="QValArray">The array of QValue objects to add to the collection.</param>
-		public QValueList(QValue[] QValArray)
+		public QValueList(params QValue[] QValArray)
 		{
 			Append(QValArray);
 		}

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Component.PipeSize.Coating;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Offshore.OffshoreInstallation;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Emissions;
-using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
 using FarPoint.Win.Spread;

@@ -2,7 +2,6 @@ namespace RalnoTo.Questor.Offshore
 {
     using Core;
     using Domain.Component;
-    using QuestorShared.Component;
 
     /// <summary>
     /// Cost handler that fills sub-component costs, including plets nested under a pipeline or

@@ -3,6 +3,7 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.QuestorShared;
+using PipeSize = RalnoTo.Questor.Domain.Component.PipeSize;
 
 namespace RalnoTo.Questor.Offshore
 {

@@ -2,7 +2,6 @@ namespace RalnoTo.Questor.Offshore {
     using RalnoTo.Questor.Core;
     using RalnoTo.Questor.DataAccess;
     using RalnoTo.Questor.Domain.Component;
-    using RalnoTo.Questor.PipelineSizing.TablesAdapter;
     using System;
     using System.Collections.Generic;
     using System.Collections.Specialized;

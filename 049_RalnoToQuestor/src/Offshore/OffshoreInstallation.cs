@@ -3,6 +3,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.QuestorShared;
 using System;
+using PipeSize = RalnoTo.Questor.Domain.Component.PipeSize;
 
 namespace RalnoTo.Questor.Offshore {
 

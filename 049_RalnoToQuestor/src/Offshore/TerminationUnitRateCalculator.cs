@@ -2,7 +2,6 @@ using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical.Calculations;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Constants;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
 using static RalnoTo.Questor.Domain.Component.PipeSize.PipelineSizing;

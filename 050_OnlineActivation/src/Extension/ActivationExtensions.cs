@@ -1,5 +1,4 @@
 using LicenseClient;
-using LicenseClient.Model;
 using OnlineActivation.Model;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Linq;
 using OnlineActivation.Extension.Helpers;
 using EMSClient.Helpers;
 using EMSClient;
-using EMSClient.Comparers;
 
 namespace OnlineActivation.Extension
 {

@@ -808,7 +808,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                     _sections[section].ManHourCostTerrainFactorLocked.Add(qcvChild.LockManHourCostTerrainFactor);
                                     _sections[section].UnitRatePerManHour.Add(qcvChild.UnitRatePerManHour);
                                     _sections[section].UnitRatePerManHourLocked.Add(qcvChild.LockUnitRatePerManHour);
-                                    _sections[section].UnitRates.Add(qcvChild.UnitRate.Round(qcvChild.UnitRateDecimalPlaces));
+                                    _sections[section].UnitRates.Add(Maths.Round(qcvChild.UnitRate, qcvChild.UnitRateDecimalPlaces));
                                     _sections[section].UnitRatesLocked.Add(qcvChild.LockUnitRate);
                                     _sections[section].TreatAsBoolean.Add(qcvChild.TreatAsBoolean);
                                     _sections[section].RoundToDP.Add(qcvChild.RoundToDP);
@@ -910,7 +910,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 _sections[section].ManHourCostTerrainFactorLocked.Add(qcvalChild.LockManHourCostTerrainFactor);
                                 _sections[section].UnitRatePerManHour.Add(qcvalChild.UnitRatePerManHour);
                                 _sections[section].UnitRatePerManHourLocked.Add(qcvalChild.LockUnitRatePerManHour);
-                                _sections[section].UnitRates.Add(qcvalChild.UnitRate.Round(qcvalChild.UnitRateDecimalPlaces));
+                                _sections[section].UnitRates.Add(Maths.Round(qcvalChild.UnitRate, qcvalChild.UnitRateDecimalPlaces));
 
                                 // A locked unit rate on a parent Total marks every child's unit
                                 // rate as locked, so their inputs are greyed out and not editable.
@@ -1802,7 +1802,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 }
                                 else
                                 {
-                                    var value = qty.Round(roundToDP);
+                                    var value = Maths.Round(qty, roundToDP);
                                     qtyCell.CellType = numberCellType;
                                     qtyCell.Value = value;
                                     qtyCell.Locked = true;
@@ -1830,7 +1830,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 }
 
                                 // The terrain factor is shown to one decimal place.
-                                double sum = ((Double)css.ProductivityTerrainFactor[row]).Round(1);
+                                double sum = Maths.Round((Double)css.ProductivityTerrainFactor[row], 1);
                                 var numberCellType = this.CloneCellType(this._nqType, 1);
 
 
@@ -1892,7 +1892,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                             }
                                             else
                                             {
-                                                var number = value.Round(decimalPlaces);
+                                                var number = Maths.Round(value, decimalPlaces);
                                                 manHoursCell.CellType = numberCellType;
                                                 manHoursCell.Value = number;
                                                 this.ToggleCellLock(System.Convert.ToBoolean(css.ManHoursPerUnitLocked[row]),
@@ -1930,7 +1930,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 }
                                 var numberCellType = this.CloneCellType(this._nqType, 0);
 
-                                var value = ((Double)css.ManHours[row]).Round(0);
+                                var value = Maths.Round((Double)css.ManHours[row], 0);
                                 manHoursCell.CellType = numberCellType;
                                 if (!boolean)
 									{
@@ -1989,7 +1989,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                     costCell.ParentStyleName = "LIData_ManHourCostTerrainFactor";
                                 }
                                 var numberCellType = this.CloneCellType(this._nqType, 1);
-                                var value = ((Double)css.ManHourCostTerrainFactor[row]).Round(1);
+                                var value = Maths.Round((Double)css.ManHourCostTerrainFactor[row], 1);
 
                                 costCell.CellType = numberCellType;
                                 if (!boolean)
@@ -2031,7 +2031,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 {
                                     if (!System.Convert.ToBoolean(css.UnitRatePerManHourLocked[row]) && _excel && _showTerrainFactors)
                                     {
-                                        Double terrain = ((Double)css.ManHourCostTerrainFactor[row]).Round(1);
+                                        Double terrain = Maths.Round((Double)css.ManHourCostTerrainFactor[row], 1);
                                         // The rate per man hour is split by the cost terrain
                                         // factor, rounded to one decimal, the same way the hours
                                         // are split by the productivity factor. The formula is
@@ -2044,7 +2044,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                     else
                                     {
                                         // The rate per man hour is shown to 3 significant figures.
-                                        unitRateCell.Value = value.Round(_prc3SF);
+                                        unitRateCell.Value = Maths.Round(value, _prc3SF);
                                         this.ToggleCellLock(System.Convert.ToBoolean(css.UnitRatePerManHourLocked[row]), CostSheet, RowCounter, (int)QColumn.UnitRatePerManHour, false);
                                     }
                                     this.SetUserComment(unitRateCell, css, row, CostValueUserCommentColumn.UnitRatePerManhour);

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.CoreUI;
-using RalnoTo.Questor.CoreUI.FormUtilities;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.FluidFlowModels;
 using RalnoTo.Questor.Presentation.QValueControls;
 using RalnoTo.Questor.QuestorShared;
 

@@ -1,6 +1,5 @@
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain;
-using RalnoTo.Questor.Domain.CalculationMessage;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Presentation.QValueControls;
@@ -10,7 +9,6 @@ using System.Collections.Specialized;
 using System.Drawing;
 using System.Windows.Forms;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.CoreUI.Event;
 
 namespace RalnoTo.Questor.Presentation.CustomControl
 {

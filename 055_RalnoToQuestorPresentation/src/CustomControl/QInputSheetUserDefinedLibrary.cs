@@ -6,8 +6,6 @@ using System.IO;
 using RalnoTo.Questor.Core.Application;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Persistence;
-using RalnoTo.Questor.Domain.Basis;
 
 namespace RalnoTo.Questor.Presentation.CustomControl
 {

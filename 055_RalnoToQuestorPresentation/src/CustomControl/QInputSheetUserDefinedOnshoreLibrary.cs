@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using RalnoTo.Questor.Core.Application;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Persistence;
 
 namespace RalnoTo.Questor.Presentation.CustomControl
 {

@@ -285,15 +285,15 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		{
 			switch (drc)
 			{
-				case DrillingOnshoreRigClass.A:
+				case DrillingOnshoreRigClass.ClassA:
 					return cRC_A_en;
-				case DrillingOnshoreRigClass.B:
+				case DrillingOnshoreRigClass.ClassB:
 					return cRC_B_en;
-				case DrillingOnshoreRigClass.C:
+				case DrillingOnshoreRigClass.ClassC:
 					return cRC_C_en;
-				case DrillingOnshoreRigClass.D:
+				case DrillingOnshoreRigClass.ClassD:
 					return cRC_D_en;
-				case DrillingOnshoreRigClass.E:
+				case DrillingOnshoreRigClass.ClassE:
 					return cRC_E_en;
 				default:
 					return cRC_A_en;
@@ -304,17 +304,17 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			switch (drct)
 			{
 				case cRC_A_en:
-					return (int)DrillingOnshoreRigClass.A;
+					return (int)DrillingOnshoreRigClass.ClassA;
 				case cRC_B_en:
-					return (int)DrillingOnshoreRigClass.B;
+					return (int)DrillingOnshoreRigClass.ClassB;
 				case cRC_C_en:
-					return (int)DrillingOnshoreRigClass.C;
+					return (int)DrillingOnshoreRigClass.ClassC;
 				case cRC_D_en:
-					return (int)DrillingOnshoreRigClass.D;
+					return (int)DrillingOnshoreRigClass.ClassD;
 				case cRC_E_en:
-					return (int)DrillingOnshoreRigClass.E;
+					return (int)DrillingOnshoreRigClass.ClassE;
 				default:
-					return (int)DrillingOnshoreRigClass.A;
+					return (int)DrillingOnshoreRigClass.ClassA;
 			}
 		}
 

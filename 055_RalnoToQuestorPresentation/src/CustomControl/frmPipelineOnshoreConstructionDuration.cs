@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Manager;
 using RalnoTo.Questor.Presentation.CustomControl;
 using RalnoTo.Questor.Presentation.QValueControls;
 

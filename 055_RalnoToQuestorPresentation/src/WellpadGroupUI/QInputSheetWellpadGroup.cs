@@ -8,8 +8,6 @@ using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.Onshore.Presentation;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Onshore.ComponentTechnicalEnginesOnshore;
-using RalnoTo.Questor.Presentation.Create;
 using RalnoTo.Questor.Presentation.QValueControls;
 using RalnoTo.Questor.Presentation.CustomControl;
 

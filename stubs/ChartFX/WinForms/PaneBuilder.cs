@@ -47,9 +47,6 @@ namespace ChartFX.WinForms
 			AddConstantLines(chart, pane, gantt);
 			AddAnnotations(chart, pane, gantt);
 			pane.AxisChange(g);
-			chart.AxisX.PaneScale = pointAxis.Scale;
-			chart.AxisY.PaneScale = valueAxis.Scale;
-			chart.AxisY2.PaneScale = pane.Y2Axis.Scale;
 			return pane;
 		}
 

@@ -381,10 +381,17 @@ namespace DevExpress.XtraTreeList
 			if (OptionsView.EnableAppearanceEvenRow && row % 2 == 0) a = Appearance.EvenRow.Over(a);
 			if (OptionsView.EnableAppearanceOddRow && row % 2 == 1) a = Appearance.OddRow.Over(a);
 			a = column.AppearanceCell.Over(a);
-			if (Selection.Contains(node)) a = (Focused ? Appearance.SelectedRow : Appearance.HideSelectionRow).Over(a);
-			if (node == _focusedNode) a = (Focused ? Appearance.FocusedRow : Appearance.HideSelectionRow).Over(a);
-			if (node == _focusedNode && column == FocusedColumn && Focused) a = Appearance.FocusedCell.Over(a);
-			if (Selection.Contains(node) && !a.Options.UseBackColor) a.BackColor = SystemColors.Highlight;
+			if (Selection.Contains(node) || node == _focusedNode)
+			{
+				AppearanceObject selected = !Focused ? Appearance.HideSelectionRow : node == _focusedNode ? Appearance.FocusedRow : Appearance.SelectedRow;
+				if (node == _focusedNode && column == FocusedColumn && Focused && Appearance.FocusedCell.Options.UseBackColor) selected = Appearance.FocusedCell;
+				if (selected.Options.UseBackColor) a = selected.Over(a);
+				else
+				{
+					a.BackColor = Focused ? SystemColors.Highlight : SystemColors.ControlLight;
+					a.ForeColor = Focused ? SystemColors.HighlightText : SystemColors.ControlText;
+				}
+			}
 			NodeCellStyle?.Invoke(this, new GetCustomNodeCellStyleEventArgs(node, column, a));
 			return a;
 		}

@@ -10,6 +10,8 @@ using Xunit;
 namespace Questor.Tests.Licensing
 {
     /// <summary>The EMS client against the refusing EMS stand-in on this machine.</summary>
+    // The EMS client's settings are shared by the process: these tests don't run side by side.
+    [Collection("EMS client settings")]
     public class EmsClientTests
     {
         private static int FreePort()

@@ -2,8 +2,6 @@ using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Lng;
-using RalnoTo.Onshore;
-using RalnoTo.Questor.PipelineSizing;
 
 
 namespace RalnoTo.Questor.Domain.Component

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using RalnoTo.Questor.StandardLibrary;
 using RalnoTo.Questor.Core;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Reporting;
 
 namespace RalnoTo.Questor.Domain.Emissions
 {

@@ -4,7 +4,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Project;
 
 namespace RalnoTo.Questor.Domain.Emissions

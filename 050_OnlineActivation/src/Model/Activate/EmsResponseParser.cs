@@ -97,7 +97,9 @@ namespace OnlineActivation.Model.Activate
 
         private static bool ValidateState(entitlementProductKey productKey)
         {
-            return productKey.GetItemState() == ItemState.Redeemed;
+            // A key can be redeemed once it is complete (released to the customer); ItemState has
+            // no Redeemed member.
+            return productKey.GetItemState() == ItemState.Complete;
         }
 
         private bool ValidateFeatures(IEnumerable<entitlementProductKeyItemProductFeature> features, ActivationMode mode)

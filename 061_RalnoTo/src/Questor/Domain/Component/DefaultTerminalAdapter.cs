@@ -92,7 +92,7 @@ namespace RalnoTo.Questor.Domain.Component
 
     public TerrainType Terrain
     {
-      get { return TerrainType.Plains; }
+      get { return TerrainType.Grassland; }
     }
 
     public QValue Elevation

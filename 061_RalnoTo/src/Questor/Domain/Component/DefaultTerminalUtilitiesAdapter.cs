@@ -7,7 +7,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     internal class DefaultTerminalUtilitiesAdapter : ITerminalUtilitiesAdapter
     {
-        public TerrainType Terrain => TerrainType.Steppe_77_to_150;
+        public TerrainType Terrain => TerrainType.Grassland;
         public bool SharedUtilities => false;
         public bool PowerGeneratedOnSite => false;
         public double AtmosphericStorage_m3 => 32000.0;

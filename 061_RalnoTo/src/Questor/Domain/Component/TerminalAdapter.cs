@@ -2,8 +2,6 @@ using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Pseudo;
-using RalnoTo.Questor.Domain.Settings;
 using RalnoTo.Questor.Onshore;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -232,12 +232,12 @@ namespace RalnoTo.Questor.Domain.Component
             var prodExpComp = terminal.GetSubComponent(Terminal.TerminalSubComponent.ProductExport);
             if (prodExpComp is ProductExport prodEx)
             {
-                // Every non-_Unknown value of ProductTransportType must have an entry in
-                // LoadingArmCostValueName. That name must also be registered in _Data for this
-                // bulk type, or the dictionary indexers throw. The arm count is read as a unitless
+                // Only the transport types that load by arm (those in LoadingArmCostValueName)
+                // count. Each arm name must also be registered in _Data for this bulk type, or
+                // the dictionary indexer throws. The arm count is read as a unitless
                 // quantity and the arm weight in tonnes. If no types remain, Sum returns 0.
                 prodExpWeight += Enum.GetValues(typeof(ProductTransportType)).Cast<ProductTransportType>()
-                    .Where(prodTransType => prodTransType != ProductTransportType._Unknown)
+                    .Where(prodTransType => terminal.LoadingArmCostValueName.ContainsKey(prodTransType))
                     .Select(prodTransType => new { prodTransType, costValueName = terminal.LoadingArmCostValueName[prodTransType] })
                     .Select(x => new { x.prodTransType, x.costValueName, bulkFactor = GetBulkFactor(x.costValueName, bulkType) })
                     .Select(x => new { x, numberOfLoadingArms = terminal.GetCostValueQuantity(x.costValueName, QUnitID.Dimensionless_Dimensionless) })

@@ -134,11 +134,11 @@ namespace RalnoTo.Questor.Domain.Component
             // Set control method.
             if (TechnicalOnshoreDatabase.GetItemAsBool(DataItem.DCS_Remote_Item))
             {
-                ControlMethod.Parse((int)Onshore.ControlType.RemoteControlled);
+                ControlMethod.Parse((int)Onshore.ControlType.Basic);
             }
             else
             {
-                ControlMethod.Parse((int)Onshore.ControlType.ManuallyControlled);
+                ControlMethod.Parse((int)Onshore.ControlType.Conventional);
             }
 
             // Set communications method.
@@ -169,7 +169,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (controlMethod)
             {
-                case Onshore.ControlType.LocalDCS:
+                case Onshore.ControlType.Distributed:
 
                     FinalControlWeight =
                         WeightLookupCalculations.SkidWeightCalculation<tblTFMassDCS>(TechnicalOnshoreDatabase,
@@ -182,7 +182,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                      _qPropTE[PropertyName.ControlWeightCount]);
                     break;
 
-                case Onshore.ControlType.RemoteControlled:
+                case Onshore.ControlType.Basic:
 
                     FinalControlWeight =
                         WeightLookupCalculations.SkidWeightCalculation<tblTFMassBLC>(TechnicalOnshoreDatabase,

@@ -2,11 +2,9 @@ using System;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
-using RalnoTo.Questor.Domain.Component.PowerGeneration;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Onshore;
-using RalnoTo.Questor.QuestorShared.Utilities;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -98,11 +96,11 @@ namespace RalnoTo.Questor.Domain.Component
 			// temperature so it picks up the new type.
 			if (this.TechnicalOnshoreDatabase.GetItemAsBool((DataItem)24101401))
 			{
-				powerGenerationType = (int)PowerGenerationType.TieInToOutsidePowerMains;
+				powerGenerationType = (int)PowerGenerationType.DistributionOnly;
 			}
 			else
 			{
-				powerGenerationType = (int)PowerGenerationType.GeneratorSets;
+				powerGenerationType = (int)PowerGenerationType.GenerationAndDistribution;
 			}
 			Type.Parse(powerGenerationType);
 			QValueList calcs = new QValueList(Type);
@@ -202,7 +200,7 @@ namespace RalnoTo.Questor.Domain.Component
 			TabTFControlCommPowerDemand controlType = TabTFControlCommPowerDemand.secondAvailablePositionControlAndCommunicationsDemandTableOption;
 			switch(Control )
 			{
-				case ControlType.PLC:
+				case ControlType.Basic:
 				{
 					controlType = TabTFControlCommPowerDemand.firstAvailablePositionControlAndCommunicationsDemandTableOption;
 					break;

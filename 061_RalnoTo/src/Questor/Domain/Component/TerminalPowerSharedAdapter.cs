@@ -31,7 +31,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// defines.
         /// </summary>
         public PowerGenerationType PowerType => (PowerGenerationType)_PowerGen_TE.Properties["Type"].ToInt();
-        public PowerDriverTypePreference DriverTypePreference => PowerDriverTypePreference.None;
+        public PowerDriverTypePreference DriverTypePreference => PowerDriverTypePreference.NoPreference;
         public double ReceiverConverterWeight_te(double ag) => 0.0;
         public bool HasHvdcConverter => false;
         public bool IsUpsSupported => true;

@@ -834,7 +834,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case QCostValue.QCostValueType.GroupTotal:
                     {
-                        foreach (var t in qcvalChild.LineItems.Values)
+                        foreach (QCostValue t in qcvalChild.LineItems.Values)
                         {
                             CostLineItem(t, ref qcvalChild);
                         }

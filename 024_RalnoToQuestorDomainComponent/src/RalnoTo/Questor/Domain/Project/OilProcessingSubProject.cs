@@ -1,6 +1,5 @@
 using RalnoTo.Questor.Core.Technical;
 
-using EquinoxData;
 
 namespace RalnoTo.Questor.Domain.Project
 {

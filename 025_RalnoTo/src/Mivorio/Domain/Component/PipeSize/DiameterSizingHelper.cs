@@ -28,9 +28,9 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
             // matching index is returned. For example, a depth of 2450 m falls between 2400 and
             // 2500.
             return Lookup.NextLargest(
-                lookupValues: WaterDepthMetres,
-                resultValues: FlexibleMaxDiameterInch,
-                value: waterDepth_m);
+                indexList: WaterDepthMetres,
+                valueList: FlexibleMaxDiameterInch,
+                lookupIndex: waterDepth_m);
         }
 
         public static void ResizeOffshorePipelineIfMaximumExceeded(QProperties properties, DiameterList diameterList)

@@ -55,21 +55,21 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
         /// </summary>
         public static double GetCladdingThicknessMm(Material lineMaterial)
         {
-            // Only HDPE and HMPPE carry a 3 mm cladding. A new Material member has to be added to
+            // Only HDPE carries a 3 mm cladding. A new Material member has to be added to
             // this Choose call.
             return lineMaterial.Choose(
-                CarbonSteel_API_5L: 0,
-                CarbonSteel_API_5L_GRB: 0,
-                CarbonSteel_API_5CT: 0,
-                CarbonSteel_DNV_450: 0,
-                Flexible: 0,
-                HDPE: 3,
-                HMPPE: 3,
-                FRP: 0,
-                ISOTank: 0,
+                carbonSteelX52: 0,
+                carbonSteelX60: 0,
+                carbonSteelX65: 0,
+                carbonSteelX70: 0,
+                carbonSteelX80: 0,
+                clad316Stainless: 0,
+                clad825Alloy: 0,
+                duplex: 0,
                 CRA: 0,
-                OtherHDPE: 0,
-                TransferByHose: 0);
+                flexible: 0,
+                GRP: 0,
+                HDPE: 3);
         }
 
         /// <summary>

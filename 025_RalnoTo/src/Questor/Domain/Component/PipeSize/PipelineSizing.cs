@@ -1070,7 +1070,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         }
 
         public static double GetActualODFromNominal(double NominalDiameter, QUnitID Unit) {
-            var diaConstant = QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PipelineDiameter)
+            var diaConstant = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.PipelineDiameter)
                                            .Convert(QUnitID.Length_Inches, Unit, 0.5);
 
             var equationId1 = 5030160; // equationid for OD...
@@ -1293,7 +1293,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         }
 
         private static double AtmosphericPressureBara() {
-            return AtmospheresToBara.Calculate(1);
+            return Pressure.AtmospheresToBara.Calculate(1);
         }
 
         private static bool CheckMaximumInletPressure(
@@ -1938,7 +1938,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         private static double CalculateDesignInletPressurePsig(
             double maximumInternalPressure_bara
         ) {
-            var maximumIntPressure_barg = DesignPressure
+            var maximumIntPressure_barg = QuestorShared.DesignPressure
                 .CalculateProductionDesignPressure_barg(maximumInternalPressure_bara);
             var maximumIntPressure_psig = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(
                 QUnitCategoryID.DesignPressure,

@@ -1,4 +1,3 @@
-using RalnoTo.Common.Code;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Core;
 

@@ -2,7 +2,6 @@ using System;
 using FarPoint.Win.Spread;
 using RalnoTo.Questor.Core;
 using System.Windows.Forms;
-using RalnoTo.Questor.UtilsCommon;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
 using Core = RalnoTo.Questor.Core;

@@ -1,4 +1,4 @@
-namespace RalnoTo.Questor.Domain.Component
+namespace RalnoTo.Questor.Domain.Component.PipeSize
 {
     /// <summary>
     /// A component a pipeline can start or end at.

@@ -1,4 +1,4 @@
-namespace RalnoTo.Questor.Domain.Component
+namespace RalnoTo.Questor.Onshore
 {
     /// <summary>
     /// The control system of an onshore facility: basic logic control, a conventional (central)

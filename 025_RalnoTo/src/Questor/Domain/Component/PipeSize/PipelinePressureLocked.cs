@@ -1,0 +1,13 @@
+namespace RalnoTo.Questor.Domain.Component.PipeSize {
+    /// <summary>
+    /// Which end of a line holds its pressure fixed; the pressure at the other end is solved for.
+    /// The values are the options stored in the line's PipelinePressureLocked property.
+    /// </summary>
+    public enum PipelinePressureLocked {
+        Inlet = 0,
+        Outlet = 1,
+
+        InletPressureLocked = Inlet,
+        OutletPressureLocked = Outlet
+    }
+}

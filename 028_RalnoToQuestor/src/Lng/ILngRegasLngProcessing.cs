@@ -1,0 +1,23 @@
+namespace RalnoTo.Questor.Lng
+{
+    /// <summary>
+    /// The LNG processing values an onshore regasification plant reads: the plot areas and unit
+    /// count of the process steps, the liquid products' flowrates and densities, and the LNG
+    /// leaving the processing.
+    /// </summary>
+    public interface ILngRegasLngProcessing
+    {
+        int AirSeparationUnitCount { get; }
+        double AirSeparationPerUnitAreaM2 { get; }
+        double DemethaniserAreaM2 { get; }
+        double DeethaniserAreaM2 { get; }
+        double StabiliserAreaM2 { get; }
+        double NglFlowrateMbblPerDay { get; }
+        double LpgFlowrateMbblPerDay { get; }
+        double GasolineFlowrateMbblPerDay { get; }
+        double NglDensityApi { get; }
+        double LpgDensityApi { get; }
+        double GasolineDensityApi { get; }
+        double OutputLngStreamLiquidFlowrateMbblPerDay { get; }
+    }
+}
