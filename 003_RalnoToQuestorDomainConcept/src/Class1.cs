@@ -3,7 +3,6 @@ using System.Data;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Element;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.DataAccess;
 

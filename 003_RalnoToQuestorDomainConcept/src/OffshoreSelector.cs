@@ -313,7 +313,7 @@ namespace RalnoTo.Questor.Domain.Concept
 			if (_otherTopsidesCount == 1)
 			{
 				drillingWellsForTopsides++;
-				topsidesInfo.ID = ComponentName(ComponentType.PCL, 1);
+				topsidesInfo.ID = ComponentName(ComponentType.TOPSIDES, 1);
 				topsidesInfo.indexID = 1;
 				topsidesInfo.Type = _otherTopsidesType;
 				// The first drilling topsides takes the division remainder as well as its share.
@@ -334,7 +334,7 @@ namespace RalnoTo.Questor.Domain.Concept
 				// to the next wellhead platform.
 				if (_semiCount > 0)
 				{
-					topsidesInfo.SubstructureID = ComponentName(ComponentType.SemiSubsea, 1);
+					topsidesInfo.SubstructureID = ComponentName(ComponentType.SEMISUB, 1);
 					topsidesInfo.SubstructureIndexID = 1;
 					topsidesInfo.SubStructure = SubstructureType.SemiSub;
 					topsidesInfo.prodWells = 0;
@@ -345,13 +345,13 @@ namespace RalnoTo.Questor.Domain.Concept
 				}
 				else if (_sparBuoyCount > 0)
 				{
-					topsidesInfo.SubstructureID = ComponentName(ComponentType.SparBuoy, 1);
+					topsidesInfo.SubstructureID = ComponentName(ComponentType.SPARBUOY, 1);
 					topsidesInfo.SubstructureIndexID = 1;
 					topsidesInfo.SubStructure = SubstructureType.SparBuoy;
 				}
 				else if (_tankerCount > 0)
 				{
-					topsidesInfo.SubstructureID = ComponentName(ComponentType.TankerHull, 1);
+					topsidesInfo.SubstructureID = ComponentName(ComponentType.TANKER, 1);
 					topsidesInfo.SubstructureIndexID = 1;
 					topsidesInfo.prodWells = 0;
 					topsidesInfo.GIWells = 0;
@@ -362,7 +362,7 @@ namespace RalnoTo.Questor.Domain.Concept
 				}
 				else if (_cylindricalHullCount > 0)
 				{
-					topsidesInfo.SubstructureID = ComponentName(ComponentType.CylindricalHull, 1);
+					topsidesInfo.SubstructureID = ComponentName(ComponentType.CYLINDRICALHULL, 1);
 					topsidesInfo.SubstructureIndexID = 1;
 					topsidesInfo.prodWells = 0;
 					topsidesInfo.GIWells = 0;
@@ -373,13 +373,13 @@ namespace RalnoTo.Questor.Domain.Concept
 				}
 				else if (_TLPCount > 0)
 				{
-					topsidesInfo.SubstructureID = ComponentName(ComponentType.TLPHull, 1);
+					topsidesInfo.SubstructureID = ComponentName(ComponentType.TLP, 1);
 					topsidesInfo.SubstructureIndexID = 1;
 					topsidesInfo.SubStructure = SubstructureType.TLP;
 				}
 				else if (_gbsCount > 0)
 				{
-					topsidesInfo.SubstructureID = ComponentName(ComponentType.Substructure, 1);
+					topsidesInfo.SubstructureID = ComponentName(ComponentType.GBS, 1);
 					topsidesInfo.SubstructureIndexID = 1;
 					topsidesInfo.SubStructure = SubstructureType.GBS;
 				}
@@ -387,7 +387,7 @@ namespace RalnoTo.Questor.Domain.Concept
 				{
 					jackets++;
 					JacketInfo jacketInfo;
-					jacketInfo.ID = ComponentName(ComponentType.Jacket, jackets);
+					jacketInfo.ID = ComponentName(ComponentType.JACKET, jackets);
 					jacketInfo.Type = JacketType.EightLeg;
 					topsidesInfo.SubstructureID = jacketInfo.ID;
 					topsidesInfo.SubstructureIndexID = jackets;
@@ -434,7 +434,7 @@ namespace RalnoTo.Questor.Domain.Concept
 				// every field used later is reassigned in this loop.
 				for (int index = _otherTopsidesCount + 1;index <= _otherTopsidesCount + _wellheadPlatformCount;index++)
 				{
-					topsidesInfo.ID = ComponentName(ComponentType.PCL, index);
+					topsidesInfo.ID = ComponentName(ComponentType.TOPSIDES, index);
 					topsidesInfo.indexID = index; 
 					drillingWellsForTopsides++;
 					topsidesInfo.Type = _wellheadPlatformType;
@@ -451,7 +451,7 @@ namespace RalnoTo.Questor.Domain.Concept
 					topsidesInfo.SubStructure = SubstructureType.Jacket;
 					topsidesInfo.SubstructureIndexID = jackets;
 					JacketInfo jacketInfo;
-					jacketInfo.ID = ComponentName(ComponentType.Jacket, jackets);
+					jacketInfo.ID = ComponentName(ComponentType.JACKET, jackets);
 					jacketInfo.Type = JacketType.FourLeg;
 					_jacketInfo.Add(jacketInfo.ID, jacketInfo); 
 					topsidesInfo.SubstructureID = jacketInfo.ID;
@@ -508,7 +508,7 @@ namespace RalnoTo.Questor.Domain.Concept
 			SubseaInfo subseaInfo;
 			for (int index = 0;index < _subseaCount;++index)
 			{
-				subseaInfo.ID = ComponentName(ComponentType.Subsea, index + 1);
+				subseaInfo.ID = ComponentName(ComponentType.SUBSEA, index + 1);
 				subseaInfo.indexID = index + 1;
 				_subseaInfo.Add(subseaInfo.ID, subseaInfo);
 			}
@@ -549,7 +549,7 @@ namespace RalnoTo.Questor.Domain.Concept
 			foreach (TopsidesInfo topsidesInfo in _topsideInfo.Values)
 			{
 				drillingCenters.Clear();
-				topsides = CreateComponent(ComponentType.PCL, topsidesInfo.indexID, null);
+				topsides = CreateComponent(ComponentType.TOPSIDES, topsidesInfo.indexID, null);
 				SetTopsidesFunctions(topsides as Component.Topside, topsidesInfo.Type);
 				SetTopsidesWells(topsides as IQTechnicalEngine, topsidesInfo);
 				SetExportDisposal(topsides as IQTechnicalEngine, topsidesInfo);
@@ -562,32 +562,32 @@ namespace RalnoTo.Questor.Domain.Concept
 							{
 								if (jacketInfo.Type == JacketType.EightLeg)
 								{
-									structure = CreateComponent(ComponentType.Jacket, topsidesInfo.SubstructureIndexID, SpecificType.Jacket8Leg);
+									structure = CreateComponent(ComponentType.JACKET, topsidesInfo.SubstructureIndexID, SpecificType.EightLeggedJacket);
 								}
 								else
 								{
-									structure = CreateComponent(ComponentType.Jacket, topsidesInfo.SubstructureIndexID, SpecificType.JacketGeneric);
+									structure = CreateComponent(ComponentType.JACKET, topsidesInfo.SubstructureIndexID, SpecificType.JacketGeneric);
 								}
 							}
 						}
 						break;
 					case SubstructureType.SemiSub:
-						structure = CreateComponent(ComponentType.SemiSubsea, topsidesInfo.SubstructureIndexID, null);
+						structure = CreateComponent(ComponentType.SEMISUB, topsidesInfo.SubstructureIndexID, null);
 						break;
 					case SubstructureType.SparBuoy:
-						structure = CreateComponent(ComponentType.SparBuoy, topsidesInfo.SubstructureIndexID, null);
+						structure = CreateComponent(ComponentType.SPARBUOY, topsidesInfo.SubstructureIndexID, null);
 						break;
 					case SubstructureType.Tanker:
-						structure = CreateComponent(ComponentType.TankerHull, topsidesInfo.SubstructureIndexID, null);
+						structure = CreateComponent(ComponentType.TANKER, topsidesInfo.SubstructureIndexID, null);
 						break;
 					case SubstructureType.CylindricalHull:
-						structure = CreateComponent(ComponentType.CylindricalHull, topsidesInfo.SubstructureIndexID, null);
+						structure = CreateComponent(ComponentType.CYLINDRICALHULL, topsidesInfo.SubstructureIndexID, null);
 						break;
 					case SubstructureType.TLP:
-						structure = CreateComponent(ComponentType.TLPHull, topsidesInfo.SubstructureIndexID, null);
+						structure = CreateComponent(ComponentType.TLP, topsidesInfo.SubstructureIndexID, null);
 						break;
 					case SubstructureType.GBS:
-						structure = CreateComponent(ComponentType.Substructure, topsidesInfo.SubstructureIndexID, SpecificType.SubstructureConcrete);
+						structure = CreateComponent(ComponentType.GBS, topsidesInfo.SubstructureIndexID, SpecificType.SubstructureConcrete);
 						break;
 				}
 				// Topsides on tanker, cylindrical hull or semi-sub hulls never get their own
@@ -596,7 +596,7 @@ namespace RalnoTo.Questor.Domain.Concept
 					&& topsidesInfo.SubStructure != SubstructureType.CylindricalHull
 					&& topsidesInfo.SubStructure != SubstructureType.SemiSub)
 				{
-					QFieldDevComponent drillingcenter = CreateComponent(ComponentType.DrillingCenter, ++_drillingCount, null);
+					QFieldDevComponent drillingcenter = CreateComponent(ComponentType.DRILLING, ++_drillingCount, null);
 					drillingCenters.Add(drillingcenter);
 				}
 				// Only a production topsides in a concept with other topsides becomes the hub;
@@ -639,12 +639,12 @@ namespace RalnoTo.Questor.Domain.Concept
         {
             foreach (SubseaInfo subseaInfo in _subseaInfo.Values)
             {
-                QFieldDevComponent comp = CreateComponent(ComponentType.Subsea, subseaInfo.indexID, null);
+                QFieldDevComponent comp = CreateComponent(ComponentType.SUBSEA, subseaInfo.indexID, null);
                 AddComponentToPos(Pos.GridColumn.Wellhead, comp);
                 // Drilling-centre numbering continues from the count left by
                 // CreateTopsidesWithSubstructures, which resets it to zero, so names do not
                 // collide.
-                QFieldDevComponent centre = CreateComponent(ComponentType.DrillingCenter, ++_drillingCount, null);
+                QFieldDevComponent centre = CreateComponent(ComponentType.DRILLING, ++_drillingCount, null);
                 AddComponentToPos(Pos.GridColumn.Drilling, centre);
                 AddComponentLink(centre, comp);
                 if (_productionPlatform != null)
@@ -720,7 +720,7 @@ namespace RalnoTo.Questor.Domain.Concept
 					case (int) OffshoreOilExportMethod.ExportToSPM:
 						// Counters are per component type, not per product, so each new sink of a
 						// type gets the next free index of that type.
-						oilLine = CreateComponent(ComponentType.OffshoreLoading, ++condPipeCount, null);
+						oilLine = CreateComponent(ComponentType.OFFSHORELOADING, ++condPipeCount, null);
 						break;
 					case (int) OffshoreOilExportMethod.InjectIntoProducerWell:
 						oilLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
@@ -739,7 +739,7 @@ namespace RalnoTo.Questor.Domain.Concept
 					case (int) OffshoreGasDisposal.InjectIntoWICWell:
 						break;
 					case (int) OffshoreGasDisposal.GasToDP:
-						gasLine = CreateComponent(ComponentType.OffshoreLoading, ++condPipeCount, null);
+						gasLine = CreateComponent(ComponentType.OFFSHORELOADING, ++condPipeCount, null);
 						break;
 					case (int) OffshoreGasDisposal.NilDisposal:
 						gasLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
@@ -759,7 +759,7 @@ namespace RalnoTo.Questor.Domain.Concept
 						gasLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
 						break;
 					case (int) OffshoreGasExportMethod.GasProducers:
-						gasLine = CreateComponent(ComponentType.OffshoreLoading, ++condPipeCount, null);
+						gasLine = CreateComponent(ComponentType.OFFSHORELOADING, ++condPipeCount, null);
 						break;
 				}
 				switch (_disposalMethod)
@@ -771,7 +771,7 @@ namespace RalnoTo.Questor.Domain.Concept
 						oilLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
 						break;
 					case (int) OffshoreCondensateDisposal.InjectIntoWICWell:
-						oilLine = CreateComponent(ComponentType.OffshoreLoading, ++condPipeCount, null);
+						oilLine = CreateComponent(ComponentType.OFFSHORELOADING, ++condPipeCount, null);
 						break;
 					case (int) OffshoreCondensateDisposal.CrudeOilMix:
 						oilLine = CreateComponent(ComponentType.StockTank, ++oilPipeCount, null);
@@ -845,7 +845,7 @@ namespace RalnoTo.Questor.Domain.Concept
 						{
 							if (_disposalMethod == (int) OffshoreCondensateDisposal.InjectIntoWICWell)
 							{
-								AddPipelineLink(topsides, primary, PipeSize.FlowType.OilTransferLine, 
+								AddPipelineLink(topsides, primary, PipeSize.FlowType.Oil, 
 									oilDistanceToDP); 
 							}
 							else
@@ -856,7 +856,7 @@ namespace RalnoTo.Questor.Domain.Concept
 						}
 						else
 						{
-							AddPipelineLink(topsides, primary, PipeSize.FlowType.OilTransferLine, 
+							AddPipelineLink(topsides, primary, PipeSize.FlowType.Oil, 
 								oilDistanceToDP); 
 						}
 					}
@@ -872,13 +872,13 @@ namespace RalnoTo.Questor.Domain.Concept
 							else
 							{
 								AddPipelineLink(topsides, secondary, 
-									PipeSize.FlowType.GasTransferLine, gasDistanceToDP);
+									PipeSize.FlowType.Gas, gasDistanceToDP);
 							}
 						}
 						else
 						{
 							AddPipelineLink(topsides, secondary, 
-								PipeSize.FlowType.GasTransferLine, gasDistanceToDP);
+								PipeSize.FlowType.Gas, gasDistanceToDP);
 						}
 					}
 				}
@@ -894,9 +894,9 @@ namespace RalnoTo.Questor.Domain.Concept
 						// other sink types are shared.
 						if (indexPrimary > 1)
 						{
-							if (oilLine.ComponentType == ComponentType.OffshoreLoading)
+							if (oilLine.ComponentType == ComponentType.OFFSHORELOADING)
 							{
-								QFieldDevComponent loading = CreateComponent(ComponentType.OffshoreLoading, 
+								QFieldDevComponent loading = CreateComponent(ComponentType.OFFSHORELOADING, 
 									++condPipeCount, null);
 								AddComponentToPos(Pos.GridColumn.Sink, loading);
 								oilLine = loading;									
@@ -909,9 +909,9 @@ namespace RalnoTo.Questor.Domain.Concept
 						indexSecondary++;
 						if (indexSecondary > 1)
 						{
-							if (gasLine.ComponentType == ComponentType.OffshoreLoading)
+							if (gasLine.ComponentType == ComponentType.OFFSHORELOADING)
 							{
-								QFieldDevComponent loading = CreateComponent(ComponentType.OffshoreLoading, 
+								QFieldDevComponent loading = CreateComponent(ComponentType.OFFSHORELOADING, 
 									++condPipeCount, null);
 								AddComponentToPos(Pos.GridColumn.Sink, loading);
 								gasLine = loading;
@@ -927,7 +927,7 @@ namespace RalnoTo.Questor.Domain.Concept
 				{
 					if (primary != null)
 					{
-						AddPipelineLink(_productionPlatform, primary, PipeSize.FlowType.OilTransferLine, oilDistanceToDP);
+						AddPipelineLink(_productionPlatform, primary, PipeSize.FlowType.Oil, oilDistanceToDP);
 					}
 					if (secondary != null)
 					{
@@ -935,16 +935,16 @@ namespace RalnoTo.Questor.Domain.Concept
 						{
 							if (_disposalMethod == (int) OffshoreCondensateDisposal.InjectIntoProducerWell)
 							{
-								AddPipelineLink(_productionPlatform, secondary, PipeSize.FlowType.GasTransferLine, gasDistanceToDP); 
+								AddPipelineLink(_productionPlatform, secondary, PipeSize.FlowType.Gas, gasDistanceToDP); 
 							}
 							else
 							{
-								AddPipelineLink(_productionPlatform, secondary, PipeSize.FlowType.GasTransferLine, gasDistanceToDP); 
+								AddPipelineLink(_productionPlatform, secondary, PipeSize.FlowType.Gas, gasDistanceToDP); 
 							}
 						}
 						else
 						{
-							AddPipelineLink(_productionPlatform, secondary, PipeSize.FlowType.GasTransferLine, gasDistanceToDP); 
+							AddPipelineLink(_productionPlatform, secondary, PipeSize.FlowType.Gas, gasDistanceToDP); 
 						}
 					}
 				}
@@ -952,12 +952,12 @@ namespace RalnoTo.Questor.Domain.Concept
 				{
 					if (primary != null)
 					{
-						AddPipelineLink(_productionPlatform, primary, PipeSize.FlowType.OilTransferLine, 
+						AddPipelineLink(_productionPlatform, primary, PipeSize.FlowType.Oil, 
 							oilDistanceToDP); 
 					}
 					if (secondary != null)
 					{
-						AddPipelineLink(_productionPlatform, secondary, PipeSize.FlowType.GasTransferLine, 
+						AddPipelineLink(_productionPlatform, secondary, PipeSize.FlowType.Gas, 
 							gasDistanceToDP); 
 					}
 				}
@@ -967,7 +967,7 @@ namespace RalnoTo.Questor.Domain.Concept
 		private void AddPipelineLink(QFieldDevComponent comp1, QFieldDevComponent comp2, PipeSize.FlowType flowType, QValue distance)
 		{
 			_pipelineCount++;
-			QFieldDevComponent pipelines = CreateComponent(ComponentType.Pipeline, _pipelineCount, null);
+			QFieldDevComponent pipelines = CreateComponent(ComponentType.PIPELINE, _pipelineCount, null);
 			QProperties pipelineProperties = ((IQTechnicalEngine)pipelines).Properties;
 			((IComponentPipeline)pipelines).SetFlowType((int) flowType);
 			pipelineProperties["Length"].Assign(distance);
@@ -1457,7 +1457,7 @@ namespace RalnoTo.Questor.Domain.Concept
 		        foreach(QFieldDevComponent comp in _project.Components)
 	            {
 		            if (comp.ComponentType == ComponentType.BoosterCompressor
-                        || comp.ComponentType == ComponentType.OffshoreLoading)
+                        || comp.ComponentType == ComponentType.OFFSHORELOADING)
                     {
 					    compFeedingWellhead = comp;
 					    // Distance to Wellhead value
@@ -1483,25 +1483,25 @@ namespace RalnoTo.Questor.Domain.Concept
 			{
 				foreach(QFieldDevComponent comp in _project.Components)
 				{
-					if(comp.ComponentType == ComponentType.PCL
+					if(comp.ComponentType == ComponentType.TOPSIDES
 						&& comp != compFeedingWellhead)
 					{
 						// Only the first drilling centre linked into each PCL decides whether
 						// injection gas and water pipelines are added.
 						foreach(QFieldDevComponent drillingCentre in comp.InboundLinks)
 						{
-							if(drillingCentre.ComponentType == ComponentType.DrillingCenter)
+							if(drillingCentre.ComponentType == ComponentType.DRILLING)
 							{
 								QProperties centreProps = ((IQTechnicalEngine)drillingCentre).Properties;
 								if(centreProps["GIWells"].ToInt() > 0)
 								{
 									AddPipelineLink(compFeedingWellhead, comp, 
-										PipeSize.FlowType.InjectionGas, distanceToWellhead);
+										PipeSize.FlowType.GasInjection, distanceToWellhead);
 								}
 								if(centreProps["WIWells"].ToInt() > 0)
 								{
 									AddPipelineLink(compFeedingWellhead, comp, 
-										PipeSize.FlowType.InjectionWater, distanceToWellhead);
+										PipeSize.FlowType.WaterInjection, distanceToWellhead);
 								}
 								break;
 							}

@@ -253,7 +253,7 @@ namespace RalnoTo.Questor.Presentation
 					case SubseaConfigItemType.Well:
 						// A riser base is chosen by SpecificType before the tie-back lookup, so it
 						// never reaches the tie-back switch below.
-						if (_SubseaManifold.SpecificType == SpecificType.RISER_BASE)
+						if (_SubseaManifold.SpecificType == SpecificType.SubseaRiser)
 						{
 							_Node = CreateNode(sch, (ImageInfo)_ImageInfoList[PREFIX_RISER_BASE]);
 							_Node.Tag = SubseaSubComponent;
@@ -268,77 +268,77 @@ namespace RalnoTo.Questor.Presentation
 						// A tie-back with no type is drawn as a 4-leg jacket, and that choice is
 						// written back to the manifold's SpecificType, so this call can change the
 						// component.
-						if (td == SpecificType.NONE)
+						if (td == SpecificType.NotApplicable)
 						{
-							td = SpecificType.JACKET_4LEG;
+							td = SpecificType.FourLeggedJacket;
 							_SubseaManifold.SpecificType = td;
 						}
 						int x = -15;
 						int y = 15;
 						switch(td)
 						{
-							case SpecificType.JACKET_3LEG:
+							case SpecificType.ThreeLeggedJacket:
 								draw_filename = TIEBACK_JK_3LEG;
 								break;
-							case SpecificType.JACKET_4LEG:
+							case SpecificType.FourLeggedJacket:
 								draw_filename = TIEBACK_JK_4LEG;
 								break;
-							case SpecificType.JACKET_6LEG:
+							case SpecificType.SixLeggedJacket:
 								draw_filename = TIEBACK_JK_6LEG;
 								break;
-							case SpecificType.JACKET_8LEG:
+							case SpecificType.EightLeggedJacket:
 								draw_filename = TIEBACK_JK_8LEG;
 								break;
-							case SpecificType.BARGE:
+							case SpecificType.Barge:
 								draw_filename = TIEBACK_BARGE;
 								break;
-							case SpecificType.BRACED_MONOTOWER:
+							case SpecificType.BracedMonotower:
 								draw_filename = TIEBACK_BRACED_MONOTOWER;
 								break;
-							case SpecificType.CAISSON_SPAR:
+							case SpecificType.CaissonSpar:
 								draw_filename = TIEBACK_SPAR_CAISSON;
 								break;
-							case SpecificType.CELL_SPAR:
+							case SpecificType.CellSpar:
 								draw_filename = TIEBACK_SPAR_CELL;
 								break;
-							case SpecificType.CYLINDRICAL_HULL:
+							case SpecificType.CylindricalHull:
 								draw_filename = TIEBACK_CYLINDRICAL_HULL;
 								break;
-							case SpecificType.EXISTING_SUBSEA:
+							case SpecificType.ExistingSubsea:
 								draw_filename = TIEBACK_EXISTING_SUBSEA;
 								break;
-							case SpecificType.CONCRETE_GBS_CONVENTIONAL:
+							case SpecificType.GBSConv:
 								draw_filename = TIEBACK_GBS_CONV;
 								break;
-							case SpecificType.CONCRETE_GBS_MONO:
+							case SpecificType.GBSMono:
 								draw_filename = TIEBACK_GBS_MONO;
 								break;							
-							case SpecificType.GUYED_CAISSON:
+							case SpecificType.GuyedCaisson:
 								draw_filename = TIEBACK_JK_GUYED_CAISSON;
 								break;
-							case SpecificType.LANDFALL:
+							case SpecificType.TiebackToLandfall:
 								draw_filename = TIEBACK_LANDFALL;
 								// Landfall and sink images put their label at (25,25) instead of
 								// the usual (-15,15).
 								x = 25;
 								y = 25;
 								break;
-							case SpecificType.LIGHTWEIGHT_JKT:
+							case SpecificType.LightWeightJacket:
 								draw_filename = TIEBACK_JK_LIGHTWEIGHT;
 								break;								
-							case SpecificType.MINI_TLP:
+							case SpecificType.MiniTLP:
 								draw_filename = TIEBACK_TLP_MINI;
 								break;
-							case SpecificType.SEMI_SUB:
+							case SpecificType.SemiSub:
 								draw_filename = TIEBACK_SEMI_SUB;
 								break;
-							case SpecificType.SHIP_HULL_EXTERNAL_TURRET:
+							case SpecificType.TankerExt:
 								draw_filename = TIEBACK_TANKER_EXT;
 								break;
-							case SpecificType.SHIP_HULL_INTERNAL_TURRET:
+							case SpecificType.TankerInt:
 								draw_filename = TIEBACK_TANKER_INT;
 								break;
-							case SpecificType.SINK:
+							case SpecificType.TiebackToSink:
 								draw_filename = TIEBACK_SINK;
 								x = 25;
 								y = 25;
@@ -346,7 +346,7 @@ namespace RalnoTo.Questor.Presentation
 							case SpecificType.TLP:
 								draw_filename = TIEBACK_TLP;
 								break;
-							case SpecificType.TRUSS_SPAR:
+							case SpecificType.TrussSpar:
 								draw_filename = TIEBACK_SPAR_TRUSS;
 								break;
 							default:

@@ -274,7 +274,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Gets the component location.
         /// </summary>
         /// <value>The component location.</value>
-        public override ComponentLocationType ComponentLocation => ComponentLocationType.Onshore;
+        public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOnshore;
 
         /// <summary>
         /// Validates the link.
@@ -284,12 +284,11 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns>System.Boolean.</returns>
         protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
         {
-            // Only the four listed component types can link. The direction is not considered.
+            // Only the listed component types can link. The direction is not considered.
             bool flag = false;
             switch (component.ComponentType)
             {
-                case ComponentType.OnshorePipelineLatest:
-                case ComponentType.OnshorePipeline:
+                case ComponentType.ONSHOREPIPE:
                 case ComponentType.OnshorePumpStation:
                 case ComponentType.OnshoreCompressorStation:
                     flag = true;

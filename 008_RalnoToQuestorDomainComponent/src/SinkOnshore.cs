@@ -111,7 +111,7 @@ namespace RalnoTo.Questor.Domain.Component {
         #endregion
 
         public override bool CheckSpecialCases() => false;
-        override public ComponentLocationType ComponentLocation => ComponentLocationType.Onshore;
+        override public ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOnshore;
 
         /// <summary>
         /// The direction is not considered. Only pipeline, well, gas lift and gathering components
@@ -121,10 +121,8 @@ namespace RalnoTo.Questor.Domain.Component {
             bool ret = false;
 
             switch (component.ComponentType) {
-                case ComponentType.PIPELINE_MAIN:
-                case ComponentType.PIPELINE_NODE:
-                case ComponentType.PIPELINE_BRANCH:
-                case ComponentType.Well:
+                case ComponentType.ONSHOREPIPE:
+                case ComponentType.ONSHOREWELL:
                 case ComponentType.GasLiftLine:
                 case ComponentType.Gathering:
                     ret = true;

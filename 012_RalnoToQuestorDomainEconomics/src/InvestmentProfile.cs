@@ -407,7 +407,7 @@ namespace RalnoTo.Questor.Domain.Economics
 				{
 					switch (component.CostSummaryType())
 					{
-						case CostSummaryReportType.LngRegasificationOnshore:
+						case CostSummaryReportType.LngRegasOnshore:
 						LngRegas = true;
 						break;
 					}
@@ -532,7 +532,7 @@ namespace RalnoTo.Questor.Domain.Economics
 				if (component is IQCostEngine)
 				{
 					ICostSummary summary = component as ICostSummary;
-					if (summary != null && summary.CostSummaryType() == CostSummaryReportType.OffshoreDevelopment)
+					if (summary != null && summary.CostSummaryType() == CostSummaryReportType.Offshore)
 					{
 						result = true;
 						break;
@@ -552,7 +552,7 @@ namespace RalnoTo.Questor.Domain.Economics
 				if (component is IQCostEngine)
 				{
 					ICostSummary summary = component as ICostSummary;
-					if (summary != null && summary.CostSummaryType() == CostSummaryReportType.OnshoreDevelopment)
+					if (summary != null && summary.CostSummaryType() == CostSummaryReportType.Onshore)
 					{
 						result = true;
 						break;

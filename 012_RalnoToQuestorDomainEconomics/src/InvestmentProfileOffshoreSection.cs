@@ -796,7 +796,7 @@ namespace RalnoTo.Questor.Domain.Economics
                     {
                         switch ( component.ComponentType )
                         {
-                            case Component.ComponentType.Facility:
+                            case Component.ComponentType.DRILLING:
                                 switch ( component.Phase.ToInt() )
                                 {
                                     // Facility components are split by phase code: 10 goes to
@@ -823,13 +823,13 @@ namespace RalnoTo.Questor.Domain.Economics
                                         break;
                                 } // outer switch
                                 break;
-                            case Component.ComponentType.Subsea: 
+                            case Component.ComponentType.SUBSEA: 
                                 Subsea_dbl += component.CostPeriod( StartDay, EndDay );
                                 break;
-                            case Component.ComponentType.Pipeline: 
+                            case Component.ComponentType.PIPELINE: 
                                 Pipeline_dbl += component.CostPeriod( StartDay, EndDay );
                                 break;
-                            case Component.ComponentType.Topside:
+                            case Component.ComponentType.TOPSIDES:
                             case Component.ComponentType.Wellplatform:
                                 Topsides_dbl += component.CostPeriod( StartDay, EndDay );
                                 break;
@@ -1009,7 +1009,7 @@ namespace RalnoTo.Questor.Domain.Economics
             } // for i... rows
 
             // Calculate the total Decommissioning costs here and insert into the final years of the worksheet. 
-            IEnumerable<QFieldDevComponent> fieldDevComponents = _Project.Components.Where( ( QFieldDevComponent component ) => { return component.GhostedDecomm == false && component.ComponentLocation.Equals( ComponentLocationType.Offshore ); } );
+            IEnumerable<QFieldDevComponent> fieldDevComponents = _Project.Components.Where( ( QFieldDevComponent component ) => { return component.GhostedDecomm == false && component.ComponentLocation.Equals( ComponentLocationType.LocationTypeOffshore ); } );
             
             // Components that do not use detailed decommissioning contribute the summary cost from
             // their default cost engine. Components that implement neither engine interface add
@@ -1017,7 +1017,7 @@ namespace RalnoTo.Questor.Domain.Economics
             double decommissioningSummaryNotDetailed_dbl = fieldDevComponents.Select( ( component ) => { return new { component, decomEngine = component as IQDecommDefaultCostEngine }; } )
                                                                               .Where( ( c ) => { return c.component.UseDetailedDecommissioning == false && c.decomEngine != null; } )
                                                                               .Select( ( c ) => { return c.decomEngine; } )
-                                                                              .Sum( ( c ) => { return c.DecomCostSummary[SummaryCostType.DecommissioningCost].Cost; } );
+                                                                              .Sum( ( c ) => { return c.DecomCostSummary[SummaryCostType.DecommissioningRemoval].Cost; } );
 
             // Components that use detailed decommissioning contribute through their detailed cost
             // engine. Because the two filters test opposite values of the same flag, no component
@@ -1025,7 +1025,7 @@ namespace RalnoTo.Questor.Domain.Economics
             double decommissioningSummaryDetailed_dbl = fieldDevComponents.Select( ( component ) => { return new { component, decomEngine = component as IQDecommCostEngine }; } )
                                                                           .Where( ( c ) => { return c.component.UseDetailedDecommissioning && c.decomEngine != null; } )
                                                                           .Select( ( c ) => { return c.decomEngine; } )
-                                                                          .Sum( ( c ) => { return c.DecomCostSummary[SummaryCostType.DecommissioningCost].Cost; } );
+                                                                          .Sum( ( c ) => { return c.DecomCostSummary[SummaryCostType.DecommissioningRemoval].Cost; } );
 
             double totalDecomm_dbl = decommissioningSummaryNotDetailed_dbl + decommissioningSummaryDetailed_dbl;
 

@@ -970,7 +970,7 @@ namespace RalnoTo.Questor.Domain.Economics
                     {
                         switch (allComponents[domainTable].ComponentType)
                         {
-                            case ComponentType.Drilling:
+                            case ComponentType.ONSHOREDRILL:
                                 {
                                     // A drilling phase of 10 is booked as exploration and a phase
                                     // of 15 as appraisal. Every other phase is production
@@ -994,26 +994,26 @@ namespace RalnoTo.Questor.Domain.Economics
                                     break;
                                 }
 
-                            case ComponentType.WellpadGroups:
+                            case ComponentType.ONSHOREWELL:
                                 wpCost += allComponents[domainTable].CostPeriod(startNoDay,
                                     endNoDay);
                                 break;
 
-                            case ComponentType.Pipelines:
+                            case ComponentType.ONSHOREPIPE:
                                 pipeCost += allComponents[domainTable].CostPeriod(startNoDay, endNoDay);
                                 break;
 
-                            case ComponentType.Terminals:
+                            case ComponentType.ONSHORETERMFAC:
                                 tmCost += allComponents[domainTable].CostPeriod(startNoDay,
                                     endNoDay);
                                 break;
 
-                            case ComponentType.Production:
+                            case ComponentType.ONSHOREPRODFAC:
                                 fpCost += allComponents[domainTable].CostPeriod(startNoDay,
                                     endNoDay);
                                 break;
 
-                            case ComponentType.Infrastructure:
+                            case ComponentType.ONSHOREINFRA:
                                 imCost += allComponents[domainTable].CostPeriod(startNoDay, endNoDay);
                                 break;
 
@@ -1184,8 +1184,8 @@ namespace RalnoTo.Questor.Domain.Economics
             // decommissioning cost engine. Drilling and geoseismic components are excluded.
             foreach (QFieldDevComponent component in _Project.Components)
             {
-                if (component is IQDecommDefaultCostEngine && component.ComponentLocation == ComponentLocationType.Onshore &&
-                    component.ComponentType != ComponentType.Drilling &&
+                if (component is IQDecommDefaultCostEngine && component.ComponentLocation == ComponentLocationType.LocationTypeOnshore &&
+                    component.ComponentType != ComponentType.ONSHOREDRILL &&
                     component.ComponentType != ComponentType.GeoSeismics)
                 {
                     // Components using detailed decommissioning contribute only if they also

@@ -240,7 +240,7 @@ namespace RalnoTo.Questor.Domain.Component
             ExportPipeline = null;
             foreach (QFieldDevComponent currentLinkedComponent in _adapter.OutboundLinks)
             {
-                if (currentLinkedComponent.ComponentType == ComponentType.Pipeline
+                if (currentLinkedComponent.ComponentType == ComponentType.PIPELINE
                     && ((IQTechnicalEngine)(Pipeline)currentLinkedComponent).Properties.Items("FlowType").ToInt() == 0)
                 {
                     ExportPipeline = currentLinkedComponent;

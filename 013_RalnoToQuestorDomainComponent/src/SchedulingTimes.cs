@@ -157,7 +157,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedInt.Jacking_Duration_h },
                 { SchedulingActivityCode.Lifting, tblTXScheduleFixedInt.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedInt.AssemblyBoltingAndWelding_Duration_h },
-                { SchedulingActivityCode.FinalHookup, tblTXScheduleFixedInt.FinalHookup_Duration_h },
+                { SchedulingActivityCode.HookUp, tblTXScheduleFixedInt.FinalHookup_Duration_h },
             };
 
         private static readonly IReadOnlyDictionary<SchedulingActivityCode, tblTXScheduleFixedMod>
@@ -169,7 +169,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedMod.Jacking_Duration_h },
                 { SchedulingActivityCode.Lifting, tblTXScheduleFixedMod.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedMod.AssemblyBoltingAndWelding_Duration_h },
-                { SchedulingActivityCode.FinalHookup, tblTXScheduleFixedMod.FinalHookup_Duration_h },
+                { SchedulingActivityCode.HookUp, tblTXScheduleFixedMod.FinalHookup_Duration_h },
             };
 
         private static readonly IReadOnlyDictionary<SchedulingActivityCode, tblTXScheduleFloater>
@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.Jacking, tblTXScheduleFloater.Jacking_Duration_h },
                 { SchedulingActivityCode.Lifting, tblTXScheduleFloater.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFloater.AssemblyBoltingAndWelding_Duration_h },
-                { SchedulingActivityCode.FinalHookup, tblTXScheduleFloater.FinalHookup_Duration_h },
+                { SchedulingActivityCode.HookUp, tblTXScheduleFloater.FinalHookup_Duration_h },
             };
 
         private static readonly IReadOnlyDictionary<SchedulingActivityCode, tblTXScheduleCExtra>
@@ -193,7 +193,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.Jacking, tblTXScheduleCExtra.Jacking_Duration_h },
                 { SchedulingActivityCode.Lifting, tblTXScheduleCExtra.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleCExtra.AssemblyBoltingAndWelding_Duration_h },
-                { SchedulingActivityCode.FinalHookup, tblTXScheduleCExtra.FinalHookup_Duration_h },
+                { SchedulingActivityCode.HookUp, tblTXScheduleCExtra.FinalHookup_Duration_h },
             };
 
         private static readonly IReadOnlyDictionary<SchedulingActivityCode, tblTXScheduleFixedInt>
@@ -205,7 +205,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedInt.Jacking_Lag_h },
                 { SchedulingActivityCode.Lifting, tblTXScheduleFixedInt.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedInt.AssemblyBoltingAndWelding_Lag_h },
-                { SchedulingActivityCode.FinalHookup, tblTXScheduleFixedInt.FinalHookup_Lag_h },
+                { SchedulingActivityCode.HookUp, tblTXScheduleFixedInt.FinalHookup_Lag_h },
             };
 
         private static readonly IReadOnlyDictionary<SchedulingActivityCode, tblTXScheduleFixedMod>
@@ -217,7 +217,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedMod.Jacking_Lag_h },
                 { SchedulingActivityCode.Lifting, tblTXScheduleFixedMod.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedMod.AssemblyBoltingAndWelding_Lag_h },
-                { SchedulingActivityCode.FinalHookup, tblTXScheduleFixedMod.FinalHookup_Lag_h },
+                { SchedulingActivityCode.HookUp, tblTXScheduleFixedMod.FinalHookup_Lag_h },
             };
 
         private static readonly IReadOnlyDictionary<SchedulingActivityCode, tblTXScheduleFloater>
@@ -229,7 +229,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.Jacking, tblTXScheduleFloater.Jacking_Lag_h },
                 { SchedulingActivityCode.Lifting, tblTXScheduleFloater.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFloater.AssemblyBoltingAndWelding_Lag_h },
-                { SchedulingActivityCode.FinalHookup, tblTXScheduleFloater.FinalHookup_Lag_h },
+                { SchedulingActivityCode.HookUp, tblTXScheduleFloater.FinalHookup_Lag_h },
             };
 
         private static readonly IReadOnlyDictionary<SchedulingActivityCode, tblTXScheduleCExtra>
@@ -241,7 +241,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.Jacking, tblTXScheduleCExtra.Jacking_Lag_h },
                 { SchedulingActivityCode.Lifting, tblTXScheduleCExtra.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleCExtra.AssemblyBoltingAndWelding_Lag_h },
-                { SchedulingActivityCode.FinalHookup, tblTXScheduleCExtra.FinalHookup_Lag_h },
+                { SchedulingActivityCode.HookUp, tblTXScheduleCExtra.FinalHookup_Lag_h },
             };
 
         /// <summary>

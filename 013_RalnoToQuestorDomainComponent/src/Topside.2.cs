@@ -514,7 +514,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Only subsea inbound links that have through pigging selected contribute. Any
                 // other feeding component is ignored.
-                if (feedingComponent.ComponentType == ComponentType.Subsea)
+                if (feedingComponent.ComponentType == ComponentType.SUBSEA)
                 {
                     IComponentSubsea feedingSubsea = (IComponentSubsea) feedingComponent;
                     if (feedingSubsea.IsThroughPiggingSelected)

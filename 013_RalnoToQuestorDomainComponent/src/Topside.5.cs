@@ -517,8 +517,8 @@ namespace RalnoTo.Questor.Domain.Component
             var transportationActivity = CreateNewActivity(SchedulingActivityCode.Transport, allActivities);
             allActivities.Add(SchedulingActivityCode.Transport, transportationActivity);
 
-            var commissioningActivity = CreateNewActivity(SchedulingActivityCode.Commissioning, allActivities);
-            allActivities.Add(SchedulingActivityCode.Commissioning, commissioningActivity);
+            var commissioningActivity = CreateNewActivity(SchedulingActivityCode.InstallCommission, allActivities);
+            allActivities.Add(SchedulingActivityCode.InstallCommission, commissioningActivity);
 
             return allActivities;
         }
@@ -548,10 +548,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private ScheduleActivityLinkType GetScheduleActivityLinkType(SchedulingActivityCode activityCode)
         {
-            var actType = ScheduleActivityLinkType.FS;
+            var actType = ScheduleActivityLinkType.EndToStart;
             var matchedCode = SchedulingActivityCodeDatabase.Match(activityCode);
             var componentSpecificAct = this.TechnicalGlobalDatabase.GetItemAsBooleanFromTable((DataItem)501670, matchedCode, 503000, 503020);
-            actType = componentSpecificAct ? ScheduleActivityLinkType.FS : ScheduleActivityLinkType.SS;
+            actType = componentSpecificAct ? ScheduleActivityLinkType.EndToStart : ScheduleActivityLinkType.StartToStart;
 
             return actType;
         }
@@ -599,7 +599,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         PhaseTypes IScheduleComponent.SchedulePhaseType()
         {
-            return PhaseTypes.Development;
+            return PhaseTypes.Main;
         }
 
         /// <summary>
@@ -616,11 +616,11 @@ namespace RalnoTo.Questor.Domain.Component
                 case SchedulingActivityCode.Fabrication:
                     return capexCost[SummaryCostType.Fabrication].Cost;
                 case SchedulingActivityCode.Installation:
-                    return capexCost[SummaryCostType.Installation].Cost;
+                    return capexCost[SummaryCostType.InstallationConstruction].Cost;
                 case SchedulingActivityCode.Transport:
                     return capexCost[SummaryCostType.Transport].Cost;
-                case SchedulingActivityCode.Commissioning:
-                    return capexCost[SummaryCostType.Commissioning].Cost;
+                case SchedulingActivityCode.InstallCommission:
+                    return capexCost[SummaryCostType.HookupAndCommissioning].Cost;
                 case SchedulingActivityCode.Design:
                     return capexCost[SummaryCostType.Design].Cost;
                 case SchedulingActivityCode.Greenfield:

@@ -600,7 +600,7 @@ namespace RalnoTo.Questor.Domain.Component
                         cost = ((IQDecommCostEngine)this).RootCostValue;
                         IDictionary<SummaryCostType, CostSummaryInfo> summaryInfos = ((IQDecommCostEngine)this).DecomCostSummary;
                         double tcdrGenericPileCost = summaryInfos[SummaryCostType.TOPSIDE_PAYOUT_FOUNDATION_COST].Cost;
-                        double tcdrGenericSnSCost = summaryInfos[SummaryCostType.TOPSIDE_SCRAP].Cost;
+                        double tcdrGenericSnSCost = summaryInfos[SummaryCostType.Scrap].Cost;
                         // Abandonment is the payout/foundation cost less the scrap revenue
                         // summary; it is later taken out of the decommissioning total so the lease
                         // figure excludes it.
@@ -639,7 +639,7 @@ namespace RalnoTo.Questor.Domain.Component
                         ? ((IQDecommCostEngine)this).DecomCostSummary
                         : ((IQDecommDefaultCostEngine)this).DecomCostSummary;
                     double scrapCost = (double) cost.ReturnQCostValue("Scrap").CostValue;
-                    double revenueCost = summaryInfos[SummaryCostType.TOPSIDE_SCRAP].Cost;
+                    double revenueCost = summaryInfos[SummaryCostType.Scrap].Cost;
 
                     // Scrap revenue is taken as a refund only when the scrap line is below the
                     // revenue summary; the sign is flipped and floored at zero. Example: scrap 10,

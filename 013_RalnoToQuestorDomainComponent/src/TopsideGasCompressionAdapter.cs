@@ -133,7 +133,7 @@ namespace RalnoTo.Questor.Domain.Component {
 				// Each access repeats the scan, so callers that test for existence and then read
 				// it walk the links twice.
 				foreach(QFieldDevComponent link in topside.OutboundLinks) {
-					if(link.ComponentType == ComponentType.PipeLine) {
+					if(link.ComponentType == ComponentType.PIPELINE) {
 						Pipeline pipe = link as Pipeline;
 						if(pipe.Properties["FlowType"].ToInt() == (int) PipeLineFlowType.ExportGas) return pipe;
 					}

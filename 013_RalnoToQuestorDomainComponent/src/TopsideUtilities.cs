@@ -665,7 +665,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public override ComponentLocationType ComponentLocation
         {
-            get { return ComponentLocationType.Topside; }
+            get { return ComponentLocationType.LocationTypeOffshore; }
         }
 
         #region Calculations

@@ -213,11 +213,11 @@ namespace RalnoTo.Questor.Domain.Component
 
                 foreach (QFieldDevComponent inboundLink in _Topside.InboundLinks)
                 {
-                    if (inboundLink.ComponentType == ComponentType.Pipeline)
+                    if (inboundLink.ComponentType == ComponentType.PIPELINE)
                     {
                         // The direct cast relies on a Pipeline component type always being a
                         // Pipeline instance. The first water injection pipeline found is enough.
-                        if ((inboundLink as Pipeline).Flow == PipeSize.FlowType.WI)
+                        if ((inboundLink as Pipeline).Flow == PipeSize.FlowType.WaterInjection)
                         {
                             hasWaterInjectionSupplyPipeLine = true;
                             break;
@@ -805,7 +805,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
         }
 
-        public bool IsSubseaConnected => _Topside.InboundLinks.Any(c => c.ComponentType == ComponentType.TreesAndJumpers);
+        public bool IsSubseaConnected => _Topside.InboundLinks.Any(c => c.ComponentType == ComponentType.SUBSEA);
         public Topside Topsides => _Topside;
 
         public double VfdAdditionalHvac_Te

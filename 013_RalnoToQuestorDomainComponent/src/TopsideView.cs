@@ -606,7 +606,7 @@ namespace RalnoTo.Questor.Domain.Component
 			var retVal = false;
 			foreach (QFieldDevComponent component in _inNeighbourComponents)
 			{
-				if (component.ComponentType == ComponentType.Pipeline)
+				if (component.ComponentType == ComponentType.PIPELINE)
 				{
 					IComponentPipeline pipeline = (component as IComponentPipeline);
 					
@@ -619,7 +619,7 @@ namespace RalnoTo.Questor.Domain.Component
 					}
 				}
 
-				if (component.ComponentType == ComponentType.PowerCable)
+				if (component.ComponentType == ComponentType.POWERCABLEOFFSHORE)
 				{
 					if (Adapter.IsPowerCablingCyclic)
 					{
@@ -639,7 +639,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return ComponentLocationType.Offshore;
+				return ComponentLocationType.LocationTypeOffshore;
 			}
 		}
 
@@ -673,9 +673,9 @@ namespace RalnoTo.Questor.Domain.Component
 
 			switch (component.ComponentType)
 			{
-				case ComponentType.Subsea:
+				case ComponentType.SUBSEA:
 				{
-					if (direction == LinkDirection.Incoming)
+					if (direction == LinkDirection.INPUT)
 					{
 						retVal = true;
 					}
@@ -684,15 +684,15 @@ namespace RalnoTo.Questor.Domain.Component
 				}
 				case ComponentType.Well:
 				{
-					if (direction == LinkDirection.Incoming)
+					if (direction == LinkDirection.INPUT)
 					{
 						retVal = true;
 					}
 
 					break;
 				}
-				case ComponentType.Pipeline:
-				case ComponentType.PowerCable:
+				case ComponentType.PIPELINE:
+				case ComponentType.POWERCABLEOFFSHORE:
 				case ComponentType.ManualInput:
 				case ComponentType.OthersInwardDirection:
 				case ComponentType.CementConsumer:
@@ -702,15 +702,15 @@ namespace RalnoTo.Questor.Domain.Component
 					break;
 				}
 				case ComponentType.Host:
-				case ComponentType.Topside:
+				case ComponentType.TOPSIDES:
 				case ComponentType.Substructure:
-				case ComponentType.Jacket:
+				case ComponentType.JACKET:
 				case ComponentType.Platform:
-				case ComponentType.Barge:
+				case ComponentType.BARGE:
 				case ComponentType.SubseaInstallation:
 				case ComponentType.HostPlatformDecommisioning:
 				{
-					if (direction == LinkDirection.Outgoing)
+					if (direction == LinkDirection.OUTPUT)
 					{
 						retVal = !HasSubstructure();
 					}

@@ -40,7 +40,7 @@ namespace RalnoTo.Questor.Domain.Component
                 foreach (QFieldDevComponent inboundPipeline in _Topside.InboundLinks)
                 {
                     //If Inbound pipeline is a water injection pipeline then this component does not have a water injection pump
-                    if (inboundPipeline.ComponentType == ComponentType.Pipeline && 
+                    if (inboundPipeline.ComponentType == ComponentType.PIPELINE && 
                         HasWaterInjectionFlow(inboundPipeline, out waterInjectionCapacity_BblPerDay, true))
                     {
                         return 0;
@@ -51,7 +51,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // sizing component, e.g. 50000 bbl/d less lines of 20000 and 15000 leaves 15000.
                 foreach(QFieldDevComponent outBoundPipeline in _Topside.OutboundLinks)
                 {
-                    if(outBoundPipeline.ComponentType == ComponentType.Pipeline &&
+                    if(outBoundPipeline.ComponentType == ComponentType.PIPELINE &&
                         HasWaterInjectionFlow(outBoundPipeline, out waterInjectionCapacity_BblPerDay, false))
                     {
                         waterInjectionPumpCapacity_bbld -= waterInjectionCapacity_BblPerDay;
@@ -131,7 +131,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 //PipelineSizing doing save in QTech engine.
                 //If Outbound pipeline is a water injection pipeline then this component has a water injection pump
-                if (linkedComponent.ComponentType == ComponentType.PipelineSizing &&
+                if (linkedComponent.ComponentType == ComponentType.PIPELINE &&
                     (pipeline as IQTechnicalEngine).Properties["FlowType"].ToInt() == (int)PipelineFlowType.WaterInjection)
                 {
                     // The first matching link wins; capacities on further sizing links are not

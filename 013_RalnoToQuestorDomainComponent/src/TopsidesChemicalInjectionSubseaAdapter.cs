@@ -104,16 +104,16 @@ namespace RalnoTo.Questor.Domain.Component
             // gives 1.0.
             switch (designPressure)
             {
-                case DesignPressure.Option.Psig3000Or2000:
+                case DesignPressure.Option.ThreeThousandPsig:
                     return 2.5;
 
-                case DesignPressure.Option.Psig5000Or4000:
+                case DesignPressure.Option.FiveThousandPsig:
                     return 4.0;
 
-                case DesignPressure.Option.Psig10000Or7500:
+                case DesignPressure.Option.TenThousandPsig:
                     return 8.5;
 
-                case DesignPressure.Option.Psig15000Or12500:
+                case DesignPressure.Option.FifteenThousandPsig:
                     return 12.5;
 
                 default:

@@ -57,7 +57,7 @@ namespace RalnoTo.Questor.Domain.Component
                     numberOfSlots = 24;
                     foreach (QFieldDevComponent inboundLink in _topsides.InboundLinks)
                     {
-                        if (inboundLink.ComponentType == ComponentType.Exploration)
+                        if (inboundLink.ComponentType == ComponentType.DRILLING)
                         {
                             // Assumes every exploration link implements
                             // IComponentOffshoreDrilling; a link that does not would throw a
@@ -171,7 +171,7 @@ namespace RalnoTo.Questor.Domain.Component
                 bool FoundTopRiserPressure = false;
                 foreach (QFieldDevComponent inboundLink in _topsides.InboundLinks)
                 {
-                    if (inboundLink.ComponentType == ComponentType.Subsea)
+                    if (inboundLink.ComponentType == ComponentType.SUBSEA)
                     {
                         double TopRiserPressure = (inboundLink as IComponentSubsea).TopOfRiserProductionPressureBara();
 

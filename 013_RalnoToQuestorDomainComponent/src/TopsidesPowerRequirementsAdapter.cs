@@ -431,7 +431,7 @@ namespace RalnoTo.Questor.Domain.Component
             foreach (QFieldDevComponent childComponent in component.InboundLinks)
             {
                 //// subsea drilling required power allocated to process platform topsides wells electric power
-                if (childComponent.ComponentType == ComponentType.OSDrilling)
+                if (childComponent.ComponentType == ComponentType.DRILLING)
                 {
                     // A drilling-type link that does not implement IComponentOffshoreDrilling
                     // gives null here and throws on the next line.

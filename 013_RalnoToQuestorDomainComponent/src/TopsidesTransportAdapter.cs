@@ -52,15 +52,15 @@ namespace RalnoTo.Questor.Domain.Component
                     case Topside.DeckConfiguration.Integrated:
                         // An integrated deck with more than one function goes submerged; with one
                         // function it goes by lifting vessel.
-                        return FunctionCount > 1 ? SubstructureTransportMethod.Submerged : SubstructureTransportMethod.LiftingVessel;
+                        return FunctionCount > 1 ? SubstructureTransportMethod.SemiSubHTV : SubstructureTransportMethod.SelfPropelled;
                     case Topside.DeckConfiguration.Modular:
-                        return SubstructureTransportMethod.BargeTransport;
+                        return SubstructureTransportMethod.CargoBargeTow;
                     case Topside.DeckConfiguration.Pancake:
-                        return SubstructureTransportMethod.LiftingVessel;
+                        return SubstructureTransportMethod.SelfPropelled;
                     case Topside.DeckConfiguration.PreAssembledUnits:
-                        return SubstructureTransportMethod.LiftingVessel;
+                        return SubstructureTransportMethod.SelfPropelled;
                     case Topside.DeckConfiguration.Compact:
-                        return SubstructureTransportMethod.LiftingVessel;
+                        return SubstructureTransportMethod.SelfPropelled;
                     default:
                         // A configuration value outside the enum fails loudly here instead of
                         // picking a method.

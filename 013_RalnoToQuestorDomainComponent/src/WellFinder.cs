@@ -105,7 +105,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 				switch (qPredecessor.ComponentType)
 				{
-					case ComponentType.Drilling:
+					case ComponentType.DRILLING:
 						// Drilling linked straight to the topside counts as platform wells, not
 						// remote ones.
 						InspectDrillingComponent(qPredecessor, 
@@ -125,7 +125,7 @@ namespace RalnoTo.Questor.Domain.Component
 						                         false);
 						break;
 					
-					case ComponentType.Subsea:
+					case ComponentType.SUBSEA:
 						// Subsea trees are walked upstream recursively. They add remote wells,
 						// risers and flows that terminate on this topside.
 						InspectSubseaComponent(qPredecessor, 
@@ -147,7 +147,7 @@ namespace RalnoTo.Questor.Domain.Component
 						                       ref reservoirPressureBars);
 						break;
 					
-					case ComponentType.Pipeline:
+					case ComponentType.PIPELINE:
 						// An inbound pipeline is inspected for flows coming from the topside at
 						// its far end.
 						InspectPipeline(qPredecessor, 
@@ -179,7 +179,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 				switch (qSuccessor.ComponentType)
 				{
-					case ComponentType.Pipeline:
+					case ComponentType.PIPELINE:
 						// An outbound pipeline is inspected for flows sent to the topside at its
 						// far end.
 						InspectPipeline(qSuccessor, 
@@ -200,7 +200,7 @@ namespace RalnoTo.Questor.Domain.Component
 						                false);
 						break;
 
-					case ComponentType.Bridge:
+					case ComponentType.BRIDGELINK:
 						InspectBridgeFlowlines((BridgeLink)qSuccessor, 
 						                       ref remoteProd, 
 						                       ref remoteGInj, 
@@ -286,7 +286,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				foreach (QFieldDevComponent qInboundComponent in pipelineComponent.InboundLinks)
 				{
-					if (qInboundComponent.ComponentType == ComponentType.Topside)
+					if (qInboundComponent.ComponentType == ComponentType.TOPSIDES)
 					{
 						InspectFlowsFromConnectedTopside((Topside)qInboundComponent, 
 						                                 flowType, 
@@ -311,7 +311,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				foreach (QFieldDevComponent qOutboundComponent in pipelineComponent.OutboundLinks)
 				{
-					if (qOutboundComponent.ComponentType == ComponentType.Topside)
+					if (qOutboundComponent.ComponentType == ComponentType.TOPSIDES)
 					{
 						InspectFlowsToConnectedTopside((Topside)qOutboundComponent, 
 						                               flowType, 
@@ -531,9 +531,9 @@ namespace RalnoTo.Questor.Domain.Component
 				case FlowType.GasLift:
 					_hasGasLiftFlowingToTopsides = true;
 					break;
-				case FlowType.WaterInj:
+				case FlowType.WaterInjection:
 					break;
-				case FlowType.GasInj:
+				case FlowType.GasInjection:
 					_hasGasInjFlowingToTopsides = true;
 					break;
 			}
@@ -569,7 +569,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			switch (flowType)
 			{
-				case FlowType.WaterInj:
+				case FlowType.WaterInjection:
 					if (!ComponentAlreadyVisited(connectedTX, _takenRemWinjWellsFromTopsides))
 					{
 						remoteWInj += GetDownstreamTopsidesWells(connectedTX, TopsideWellTypes.WaterInjection);
@@ -591,7 +591,7 @@ namespace RalnoTo.Questor.Domain.Component
 					}
 					break;
 					
-				case FlowType.GasInj:
+				case FlowType.GasInjection:
 					if (!ComponentAlreadyVisited(connectedTX, _takenRemGinjWellsFromTopsides))
 					{
 						remoteGInj += GetDownstreamTopsidesWells(connectedTX, TopsideWellTypes.GasInjection);
@@ -725,13 +725,13 @@ namespace RalnoTo.Questor.Domain.Component
 
 				switch (qPredecessor.ComponentType)
 				{
-					case ComponentType.Drilling:
+					case ComponentType.DRILLING:
 						// Drilling behind subsea gives only its reservoir pressure here. Its wells
 						// and flows reach the totals through the subsea component's own figures.
 						InspectDrillingComponent(qPredecessor, ref reservoirPressureBars, true);
 						break;
 
-					case ComponentType.Subsea:
+					case ComponentType.SUBSEA:
 						InspectSubseaComponent(qPredecessor, 
 						                       visitedComponents, 
 						                       true, 

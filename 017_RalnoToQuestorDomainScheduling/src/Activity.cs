@@ -140,7 +140,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			// activities only. With no other activities the result stays at Double.MaxValue.
 			foreach(Activity activity in _component.Activities)
 			{
-				if(activity.activityType != SchedulingActivityCode.ProjectManagement)
+				if(activity.activityType != SchedulingActivityCode.ProjManage)
 				{
 					double actStart = activity.Start.ToDouble();
 					if(actStart < earliestTime)
@@ -156,7 +156,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
 			foreach(Activity activity in _component.Activities)
 			{
-				if(activity.activityType != SchedulingActivityCode.ProjectManagement)
+				if(activity.activityType != SchedulingActivityCode.ProjManage)
 				{
 					// The end is taken as start plus duration, not the stored End.
 					double actEnd = activity.Start.ToDouble() + activity.Duration.ToDouble();
@@ -184,7 +184,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 				// For project management, Start, Duration and End are not stored inputs. They are
 				// recomputed from the other activities on every read, and any value parsed earlier
 				// is overwritten.
-				if(activityType == SchedulingActivityCode.ProjectManagement)
+				if(activityType == SchedulingActivityCode.ProjManage)
 				{
 					qProp.Items(START).Parse(this.ComponentEarliestStart());
 				}
@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 		{
 			get
 			{
-				if(activityType == SchedulingActivityCode.ProjectManagement)
+				if(activityType == SchedulingActivityCode.ProjManage)
 				{
 					qProp.Items(DURATION).Parse(this.ComponentLatestEnd() - this.ComponentEarliestStart());
 				}
@@ -208,7 +208,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 		{
 			get
 			{
-				if(activityType == SchedulingActivityCode.ProjectManagement)
+				if(activityType == SchedulingActivityCode.ProjManage)
 				{
 					qProp.Items(END).Parse(this.ComponentLatestEnd());
 				}
@@ -400,7 +400,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 						actName = "Materials";
 						break;
 					}
-					case SchedulingActivityCode.Predrilling:
+					case SchedulingActivityCode.PreDrilling:
 					{
 						actName = "Predrilling";
 						break;
@@ -435,7 +435,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 						actName = "Installation";
 						break;
 					}
-					case SchedulingActivityCode.Hookup:
+					case SchedulingActivityCode.HookUp:
 					{
 						actName = "Hookup";
 						break;
@@ -445,12 +445,12 @@ namespace RalnoTo.Questor.Domain.Scheduling
 						actName = "Tie in";
 						break;
 					}
-					case SchedulingActivityCode.InstallAndCommission:
+					case SchedulingActivityCode.InstallCommission:
 					{
 						actName = "Install & commission";
 						break;
 					}
-					case SchedulingActivityCode.ProjectManagement:
+					case SchedulingActivityCode.ProjManage:
 					{
 						actName = "Project management";
 						break;
@@ -557,22 +557,22 @@ namespace RalnoTo.Questor.Domain.Scheduling
 					Activity linkedActivity = ActivityLink.LinkedToActivity;
 					switch (ActivityLink.LinkType)
 					{
-						case ScheduleActivityLinkType.FinishStart:
+						case ScheduleActivityLinkType.EndToStart:
 							// Finish-start places this activity's start at the linked activity's
 							// end plus lag. Example: linked start 10, duration 5, lag 2 gives a
 							// start of 17.
 							tmpStart = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble() + ActivityLink.Lag;
 							break;
-						case ScheduleActivityLinkType.StartStart:
+						case ScheduleActivityLinkType.StartToStart:
 							tmpStart = linkedActivity.Start.ToDouble() + ActivityLink.Lag;
 							break;
-						case ScheduleActivityLinkType.StartFinish:	
+						case ScheduleActivityLinkType.StartToEnd:	
 							// Start-finish takes this activity's own Duration away so that its end
 							// lines up with the linked activity's end. Example: linked 10+5, own
 							// duration 3, lag 0 gives a start of 12 and an end of 15.
 							tmpStart = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble() - Duration.ToDouble() + ActivityLink.Lag;
 							break;
-						case ScheduleActivityLinkType.FinishFinish:
+						case ScheduleActivityLinkType.EndToEnd:
 							// Finish-finish uses the same formula as finish-start, so it also sets
 							// the start, not the end, to the linked end plus lag.
 							tmpStart = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble() + ActivityLink.Lag;

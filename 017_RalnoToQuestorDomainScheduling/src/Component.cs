@@ -131,7 +131,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             foreach (Activity activity in Activities)
             {
-                if (activity.ActivityType != SchedulingActivityCode.ProjectManagement)
+                if (activity.ActivityType != SchedulingActivityCode.ProjManage)
                 {
                     if (activity.Start.ToDouble() < startDay)
                         startDay = activity.Start.ToDouble();
@@ -142,7 +142,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             foreach (Activity activity in Activities)
             {
-                if (activity.ActivityType == SchedulingActivityCode.ProjectManagement)
+                if (activity.ActivityType == SchedulingActivityCode.ProjManage)
                 {
                     activity.Start.Parse(startDay);
                     activity.End.Parse(endDay);
@@ -249,31 +249,31 @@ namespace RalnoTo.Questor.Domain.Scheduling
             // activity of To's component moves by 20. Lag is not applied here.
             switch (componentActivityLink.LinkType)
             {
-                case ScheduleActivityLinkType.StartStart:
+                case ScheduleActivityLinkType.StartToStart:
 
                     startTo = componentActivityLink.To.Start.ToDouble();
                     sumToShift = componentActivityLink.From.Start.ToDouble() - startTo;
                     break;
 
-                case ScheduleActivityLinkType.FinishFinish:
+                case ScheduleActivityLinkType.EndToEnd:
 
                     startTo = componentActivityLink.To.Start.ToDouble();
                     sumToShift = componentActivityLink.From.End.ToDouble() - componentActivityLink.To.Duration.ToDouble() - startTo; 
                     break;
 
-                case ScheduleActivityLinkType.FinishStart:
+                case ScheduleActivityLinkType.EndToStart:
 
                     startTo = componentActivityLink.To.Start.ToDouble();
                     sumToShift = componentActivityLink.From.End.ToDouble() - startTo;
                     break;
 
-                case ScheduleActivityLinkType.StartFinish:
+                case ScheduleActivityLinkType.StartToEnd:
 
                     startTo = componentActivityLink.To.Start.ToDouble();
                     sumToShift = componentActivityLink.From.Start.ToDouble() - componentActivityLink.To.Duration.ToDouble() - startTo;
                     break;
 
-                case ScheduleActivityLinkType.None: break;
+                case ScheduleActivityLinkType.NoLink: break;
                 default:
                     break;
             }
@@ -341,17 +341,17 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
         public double Start
         {
-            get { return Activity(SchedulingActivityCode.ProjectManagement).Start.ToDouble(); }
+            get { return Activity(SchedulingActivityCode.ProjManage).Start.ToDouble(); }
         }
 
         public double Duration
         {
-            get { return Activity(SchedulingActivityCode.ProjectManagement).Duration.ToDouble(); }
+            get { return Activity(SchedulingActivityCode.ProjManage).Duration.ToDouble(); }
         }
 
         public double End
         {
-            get { return Activity(SchedulingActivityCode.ProjectManagement).End.ToDouble(); }
+            get { return Activity(SchedulingActivityCode.ProjManage).End.ToDouble(); }
         }
 
         internal int Order
@@ -368,14 +368,14 @@ namespace RalnoTo.Questor.Domain.Scheduling
         /// </summary>
         internal void SetProjectManagement()
         {
-            Activity projectManagementActivity = Activity(SchedulingActivityCode.ProjectManagement);
+            Activity projectManagementActivity = Activity(SchedulingActivityCode.ProjManage);
 
             double startDay = double.MaxValue;
             double endDay = double.MinValue;
 
             foreach (Activity activity in Activities)
             {
-                if (activity.ActivityType != SchedulingActivityCode.ProjectManagement)
+                if (activity.ActivityType != SchedulingActivityCode.ProjManage)
                 {
                     double start = activity.Start.ToDouble();
                     if (start < startDay)
@@ -505,7 +505,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         internal void ShiftForward(double daysToShift, bool ignorePrecedentLocks)
         {
            
-            Activity projectManagementActivity = Activity(SchedulingActivityCode.ProjectManagement);
+            Activity projectManagementActivity = Activity(SchedulingActivityCode.ProjManage);
             
             // A locked project management start pins the whole component. A locked precedent also
             // blocks the move unless told to ignore it or the component has never been refreshed.
@@ -516,7 +516,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 bool hasLockedActivity = false;
                 foreach (Activity activity in Activities)
                 {
-                    if ((activity.ActivityType != SchedulingActivityCode.ProjectManagement)
+                    if ((activity.ActivityType != SchedulingActivityCode.ProjManage)
                         && (activity.Start.IsLocked))
                     {
                         double activityStart = activity.Start.ToDouble();
@@ -531,7 +531,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // The shift is capped so no activity moves past its earliest locked start.
                 // Example: project management starts on day 10, the lowest locked start is day 25
                 // and the request is 40; the shift becomes 15.
-                double distanceToLowestLock = lowestLockedStart - this.Activity(SchedulingActivityCode.ProjectManagement).Start.ToDouble();
+                double distanceToLowestLock = lowestLockedStart - this.Activity(SchedulingActivityCode.ProjManage).Start.ToDouble();
 
                 if (hasLockedActivity && distanceToLowestLock < daysToShift)
                     daysToShift = distanceToLowestLock; 
@@ -541,7 +541,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // Move each activity to the correct new start time.
                 foreach (Activity activity in Activities)
                 {
-                    if (activity.ActivityType != SchedulingActivityCode.ProjectManagement)
+                    if (activity.ActivityType != SchedulingActivityCode.ProjManage)
                     {
                         // Every non project management activity must have a link with a resolved
                         // target here, or this throws NullReferenceException.
@@ -550,7 +550,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
                         // Project management has not moved yet, so the new start is used instead
                         // of its stored one.
-                        if (activityLinkedTo.ActivityType == SchedulingActivityCode.ProjectManagement)
+                        if (activityLinkedTo.ActivityType == SchedulingActivityCode.ProjManage)
                             linkedToStart = start;
 
                         // For None, the activity is placed at the unshifted project management
@@ -558,11 +558,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         double activityStart = projectManagementActivity.Start.ToDouble();
                         switch (activity.ActivityLink.LinkType)
                         {
-                            case ScheduleActivityLinkType.FinishStart: activityStart = linkedToStart + activityLinkedTo.Duration.ToDouble() + activity.ActivityLink.Lag; break;
-                            case ScheduleActivityLinkType.StartStart: activityStart = linkedToStart + activity.ActivityLink.Lag; break;
-                            case ScheduleActivityLinkType.FinishFinish: activityStart = linkedToStart + activityLinkedTo.Duration.ToDouble() - activity.Duration.ToDouble() + activity.ActivityLink.Lag; break;
-                            case ScheduleActivityLinkType.StartFinish: activityStart = linkedToStart + activityLinkedTo.Duration.ToDouble() + activity.ActivityLink.Lag; break;
-                            case ScheduleActivityLinkType.None: break;
+                            case ScheduleActivityLinkType.EndToStart: activityStart = linkedToStart + activityLinkedTo.Duration.ToDouble() + activity.ActivityLink.Lag; break;
+                            case ScheduleActivityLinkType.StartToStart: activityStart = linkedToStart + activity.ActivityLink.Lag; break;
+                            case ScheduleActivityLinkType.EndToEnd: activityStart = linkedToStart + activityLinkedTo.Duration.ToDouble() - activity.Duration.ToDouble() + activity.ActivityLink.Lag; break;
+                            case ScheduleActivityLinkType.StartToEnd: activityStart = linkedToStart + activityLinkedTo.Duration.ToDouble() + activity.ActivityLink.Lag; break;
+                            case ScheduleActivityLinkType.NoLink: break;
                         }
                         double duration = activity.Duration.ToDouble();
                         activity.Start.Parse(activityStart);

@@ -36,7 +36,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 {
                     foreach (Activity activity in component.Activities)
                     {
-                        if (activity.ActivityType != SchedulingActivityCode.ProjectManagement)
+                        if (activity.ActivityType != SchedulingActivityCode.ProjManage)
                         {
                             double start = activity.Start.ToDouble();
                             if (start < startDay)
@@ -82,7 +82,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 {
                     foreach (Activity activity in component.Activities)
                     {
-                        if (activity.ActivityType != SchedulingActivityCode.ProjectManagement)
+                        if (activity.ActivityType != SchedulingActivityCode.ProjManage)
                         {
                             double end = activity.End.ToDouble();
                             if (end > endDay)

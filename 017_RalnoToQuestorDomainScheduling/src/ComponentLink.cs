@@ -23,15 +23,15 @@ namespace RalnoTo.Questor.Domain.Scheduling
             // link 'from' to 'to'
             switch (from.FieldComponent.ComponentType)
             {
-                case ComponentType.IDTopsides:
+                case ComponentType.TOPSIDES:
                     LinkFromTopsides(from, to);
                     break;
 
-                case ComponentType.IDDrilling:
+                case ComponentType.DRILLING:
                     LinkFromDrilling(from, to);
                     break;
 
-                case ComponentType.Subsea:
+                case ComponentType.SUBSEA:
                     LinkFromSubsea(from, to);
                     // Floating, compliant, TLP, semi, mono-caisson and shallow-water substructures
                     // all share one linking rule.
@@ -39,8 +39,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
                 case ComponentType.ID_Substructure_Floating:
                 case ComponentType.ID_Substructure_Complaint:
-                case ComponentType.ID_Substructure_TLP:
-                case ComponentType.ID_Substructure_Semi:
+                case ComponentType.TLP:
+                case ComponentType.SEMISUB:
                 case ComponentType.ID_Substructure_MonoCaisson:
                 case ComponentType.ID_Substructure_Shallow_Water:
                     LinkFromSubstructureFloating(from, to);
@@ -52,55 +52,55 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     LinkFromSubstructureFixed(from, to);
                     break;
 
-                case ComponentType.Pipeline:
+                case ComponentType.PIPELINE:
                     LinkFromPipeline(from, to);
                     break;
 
-                case ComponentType.Power_Cable:
+                case ComponentType.POWERCABLEOFFSHORE:
                     LinkFromPowerCable(from, to);
                     break;
 
-                case ComponentType.OffshoreLoadingSystem:
+                case ComponentType.OFFSHORELOADING:
                     LinkFromOffshoreLoading(from, to);
                     break;
 
-                case ComponentType.UserDefined:
+                case ComponentType.USERDEFINED:
                     LinkFromUserDefined(from, to);
                     break;
 
-                case ComponentType.BridgeLink:
+                case ComponentType.BRIDGELINK:
                     LinkFromBridgeLink(from, to);
                     break;
 
-                case ComponentType.IDWindFarmOffshore:
+                case ComponentType.WINDFARMOFFSHORE:
                     LinkFromWindFarmOffshore(from, to);
                     break;
 
-                case ComponentType.ProductionFacility:
+                case ComponentType.ONSHOREPRODFAC:
                     LinkFromProductionFacility(from, to);
                     break;
 
-                case ComponentType.TerminalFacility:
+                case ComponentType.ONSHORETERMFAC:
                     LinkFromTerminalFacility(from, to);
                     break;
 
-                case ComponentType.OnshoreDrilling:
+                case ComponentType.ONSHOREDRILL:
                     LinkFromOnshoreDrilling(from, to);
                     break;
 
-                case ComponentType.OnshoreWellpadGroup:
+                case ComponentType.ONSHOREWELL:
                     LinkFromWellpadGroup(from, to);
                     break;
 
-                case ComponentType.OnshorePipeline:
+                case ComponentType.ONSHOREPIPE:
                     LinkFromOnshorePipeline(from, to);
                     break;
 
-                case ComponentType.OnshoreUserDefined:
+                case ComponentType.ONSHOREUSER:
                     LinkFromOnshoreUserDefined(from, to);
                     break;
 
-                case ComponentType.IDRegasOnshore:
+                case ComponentType.LNGREGASONSHORE:
                     LinkFromRegasOnshore(from, to);
                     break;
 
@@ -121,17 +121,17 @@ namespace RalnoTo.Questor.Domain.Scheduling
             // validate component type
             var qfdcFrom = from.FieldComponent;
             var qfdcTo = to.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.IDTopsides)
+            if (qfdcFrom.ComponentType != ComponentType.TOPSIDES)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a topsides.");
 
             // link based on 'to'
             switch (qfdcTo.ComponentType)
             {
                 // "to" component is the connecting topsides
-                case ComponentType.IDTopsides:
+                case ComponentType.TOPSIDES:
                     var ft = from.Activity(SchedulingActivityCode.Topside_Construction);
                     var tt = to.Activity(SchedulingActivityCode.Topside_Construction);
-                    var lt = new ComponentActivityLink(ft, tt, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var lt = new ComponentActivityLink(ft, tt, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(lt);
                     break;
 
@@ -150,8 +150,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // floating substructure
                 case ComponentType.ID_Substructure_Floating:
                 case ComponentType.ID_Substructure_Complaint:
-                case ComponentType.ID_Substructure_TLP:
-                case ComponentType.ID_Substructure_Semi:
+                case ComponentType.TLP:
+                case ComponentType.SEMISUB:
                 case ComponentType.ID_Substructure_MonoCaisson:
                 case ComponentType.ID_Substructure_Shallow_Water:
                     var ffl = from.Activity(SchedulingActivityCode.Topside_Construction);
@@ -164,17 +164,17 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     break;
 
                 // pipeline or power cable
-                case ComponentType.Pipeline:
-                case ComponentType.Power_Cable:
+                case ComponentType.PIPELINE:
+                case ComponentType.POWERCABLEOFFSHORE:
                     // link topsides construction with an instance construction
                     var ft2 = from.Activity(SchedulingActivityCode.Construction);
                     var tt2 = to.Activity(SchedulingActivityCode.Construction);
-                    var lt2 = new ComponentActivityLink(ft2, tt2, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var lt2 = new ComponentActivityLink(ft2, tt2, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(lt2);
                     break;
 
                 // drilling
-                case ComponentType.IDDrilling:
+                case ComponentType.DRILLING:
                     // Precedence matters here: a serial first rig outranks the mobile-rig check. A
                     // component with FirstDrillingRigSerial never reaches HasMobileDrillRig, and
                     // the link then needs topsides construction to finish first.
@@ -182,47 +182,47 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     {
                         var t3id = from.Activity(SchedulingActivityCode.Topside_Construction);
                         var to3id = to.Activity(SchedulingActivityCode.FirstDrillingRigSerial);
-                        var l3id = new ComponentActivityLink(t3id, to3id, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                        var l3id = new ComponentActivityLink(t3id, to3id, ScheduleActivityLinkType.EndToStart, lagMonths);
                         from.ComponentLinkAdd(l3id);
                     }
                     else if (HasMobileDrillRig(qfdcTo))
                     {
                         var t3cd = from.Activity(SchedulingActivityCode.Topside_Construction);
                         var to3cd = to.Activity(SchedulingActivityCode.ConstructionDrilling);
-                        var l3cd = new ComponentActivityLink(t3cd, to3cd, ScheduleActivityLinkType.Parallel, lagMonths);
+                        var l3cd = new ComponentActivityLink(t3cd, to3cd, ScheduleActivityLinkType.StartToStart, lagMonths);
                         from.ComponentLinkAdd(l3cd);
                     }
                     else
                     {
                         var t3cd = from.Activity(SchedulingActivityCode.Topside_Construction);
                         var to3cd = to.Activity(SchedulingActivityCode.ConstructionDrilling);
-                        var l3cd = new ComponentActivityLink(t3cd, to3cd, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                        var l3cd = new ComponentActivityLink(t3cd, to3cd, ScheduleActivityLinkType.StartToStart, lagMonths);
                         from.ComponentLinkAdd(l3cd);
                     }
 
                     break;
 
                 // subsea
-                case ComponentType.Subsea:
+                case ComponentType.SUBSEA:
                     var ft1 = from.Activity(SchedulingActivityCode.Topside_Construction);
                     var tt1 = to.Activity(SchedulingActivityCode.SubseaConstruction);
-                    var lt1 = new ComponentActivityLink(ft1, tt1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var lt1 = new ComponentActivityLink(ft1, tt1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(lt1);
                     break;
 
                 // offshore loading
-                case ComponentType.OffshoreLoadingSystem:
+                case ComponentType.OFFSHORELOADING:
                     var ft3 = from.Activity(SchedulingActivityCode.Topside_Construction);
                     var tt3 = to.Activity(SchedulingActivityCode.Construction);
-                    var lt3 = new ComponentActivityLink(ft3, tt3, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var lt3 = new ComponentActivityLink(ft3, tt3, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(lt3);
                     break;
 
                 // bridge link
-                case ComponentType.BridgeLink:
+                case ComponentType.BRIDGELINK:
                     var tBridge = from.Activity(SchedulingActivityCode.Construction);
                     var toBridge = to.Activity(SchedulingActivityCode.Construction);
-                    var lBridge = new ComponentActivityLink(tBridge, toBridge, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var lBridge = new ComponentActivityLink(tBridge, toBridge, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(lBridge);
                     break;
 
@@ -238,26 +238,26 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.IDDrilling)
+            if (qfdcFrom.ComponentType != ComponentType.DRILLING)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a drilling component.");
 
             // link based on 'to'
             switch (to.FieldComponent.ComponentType)
             {
                 // subsea
-                case ComponentType.Subsea:
+                case ComponentType.SUBSEA:
                     var t1 = to.Activity(SchedulingActivityCode.Construction);
                     var f1 = from.Activity(SchedulingActivityCode.ConstructionDrilling);
                     // The lag is negative, one month expressed in days. Drilling construction can
                     // then start a month before subsea construction starts. The subsea-to-drilling
                     // link applies the same month with the opposite sign.
                     lagMonths = 0 - (1 * DaysInMonth());
-                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
                 // topsides
-                case ComponentType.IDTopsides:
+                case ComponentType.TOPSIDES:
                     // This mirrors the topsides-to-drilling choice in the other direction. A
                     // serial first rig must complete before topsides construction, a mobile rig is
                     // grouped with it, and otherwise the link is start-based.
@@ -265,7 +265,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     {
                         var f3id = from.Activity(SchedulingActivityCode.FirstDrillingRigSerial);
                         var t3id = to.Activity(SchedulingActivityCode.Topside_Construction);
-                        var l3id = new ComponentActivityLink(f3id, t3id, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                        var l3id = new ComponentActivityLink(f3id, t3id, ScheduleActivityLinkType.EndToStart, lagMonths);
                         from.ComponentLinkAdd(l3id);
                     }
                     else if (HasMobileDrillRig(qfdcFrom))
@@ -279,7 +279,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     {
                         var f3cd = from.Activity(SchedulingActivityCode.ConstructionDrilling);
                         var t3cd = to.Activity(SchedulingActivityCode.Topside_Construction);
-                        var l3cd = new ComponentActivityLink(f3cd, t3cd, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                        var l3cd = new ComponentActivityLink(f3cd, t3cd, ScheduleActivityLinkType.StartToStart, lagMonths);
                         from.ComponentLinkAdd(l3cd);
                     }
 
@@ -313,36 +313,36 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.Subsea)
+            if (qfdcFrom.ComponentType != ComponentType.SUBSEA)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a subsea component.");
 
             // link based on 'to'
             switch (to.FieldComponent.ComponentType)
             {
                 // drilling
-                case ComponentType.IDDrilling:
+                case ComponentType.DRILLING:
                     var f1 = from.Activity(SchedulingActivityCode.Construction);
                     var t1 = to.Activity(SchedulingActivityCode.ConstructionDrilling);
                     // This is the positive counterpart of the drilling-to-subsea lag: one month,
                     // in days, after subsea construction starts.
                     lagMonths = 0 + (1 * DaysInMonth());
-                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
                 // subsea
-                case ComponentType.Subsea:
+                case ComponentType.SUBSEA:
                     var f2 = from.Activity(SchedulingActivityCode.SubseaConstruction);
                     var t2 = to.Activity(SchedulingActivityCode.SubseaConstruction);
-                    var l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l2);
                     break;
 
                 // topsides
-                case ComponentType.IDTopsides:
+                case ComponentType.TOPSIDES:
                     var f3id = from.Activity(SchedulingActivityCode.SubseaConstruction);
                     var t3id = to.Activity(SchedulingActivityCode.Topside_Construction);
-                    var l3id = new ComponentActivityLink(f3id, t3id, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var l3id = new ComponentActivityLink(f3id, t3id, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l3id);
                     break;
 
@@ -363,8 +363,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 case ComponentType.ID_Substructure_Floating:
                 case ComponentType.ID_Substructure_Complaint:
-                case ComponentType.ID_Substructure_TLP:
-                case ComponentType.ID_Substructure_Semi:
+                case ComponentType.TLP:
+                case ComponentType.SEMISUB:
                 case ComponentType.ID_Substructure_MonoCaisson:
                 case ComponentType.ID_Substructure_Shallow_Water:
                     break;
@@ -375,10 +375,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             switch (to.FieldComponent.ComponentType)
             {
-                case ComponentType.IDTopsides:
+                case ComponentType.TOPSIDES:
                     var f = from.Activity(SchedulingActivityCode.SubBase);
                     var t = to.Activity(SchedulingActivityCode.Topside_Construction);
-                    ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.Parallel, 0);
+                    ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.StartToStart, 0);
                     from.ComponentLinkAdd(l);
                     break;
 
@@ -399,11 +399,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a fixed substructure.");
 
             var qfdcTo = to.FieldComponent;
-            if (qfdcTo.ComponentType == ComponentType.IDTopsides)
+            if (qfdcTo.ComponentType == ComponentType.TOPSIDES)
             {
                 var f = from.Activity(SchedulingActivityCode.Construction);
                 var t = to.Activity(SchedulingActivityCode.Construction);
-                ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.Parallel, lagMonths);
+                ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.StartToStart, lagMonths);
                 from.ComponentLinkAdd(l);
             }
         }
@@ -415,33 +415,33 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.Pipeline)
+            if (qfdcFrom.ComponentType != ComponentType.PIPELINE)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a pipeline component.");
 
             // link based on 'to'
             switch (to.FieldComponent.ComponentType)
             {
                 // to topsides
-                case ComponentType.IDTopsides:
+                case ComponentType.TOPSIDES:
                     var f = from.Activity(SchedulingActivityCode.Construction);
                     var t = to.Activity(SchedulingActivityCode.Construction);
-                    var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l);
                     break;
 
                 // to offshore loading
-                case ComponentType.OffshoreLoadingSystem:
+                case ComponentType.OFFSHORELOADING:
                     var f2 = from.Activity(SchedulingActivityCode.Construction);
                     var t2 = to.Activity(SchedulingActivityCode.Construction);
-                    var l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    var l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l2);
                     break;
 
                 // to user defined
-                case ComponentType.UserDefined:
+                case ComponentType.USERDEFINED:
                     var f3 = from.Activity(SchedulingActivityCode.Construction);
                     var t3 = to.Activity(SchedulingActivityCode.Construction);
-                    var l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    var l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l3);
                     break;
 
@@ -457,27 +457,27 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.Power_Cable)
+            if (qfdcFrom.ComponentType != ComponentType.POWERCABLEOFFSHORE)
                 throw new ArgumentOutOfRangeException("from", from.ComponentType, "This component is not a power cable component.");
 
             // link based on 'to'
             switch (to.FieldComponent.ComponentType)
             {
                 // to topsides
-                case ComponentType.IDTopsides:
+                case ComponentType.TOPSIDES:
                     var f = from.Activity(SchedulingActivityCode.Construction);
                     var t = to.Activity(SchedulingActivityCode.Construction);
-                    var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l);
                     break;
 
                 // to offshore wind farm, offshore loading or user defined
-                case ComponentType.IDWindFarmOffshore:
-                case ComponentType.OffshoreLoadingSystem:
-                case ComponentType.UserDefined:
+                case ComponentType.WINDFARMOFFSHORE:
+                case ComponentType.OFFSHORELOADING:
+                case ComponentType.USERDEFINED:
                     var f1 = from.Activity(SchedulingActivityCode.Construction);
                     var t1 = to.Activity(SchedulingActivityCode.Construction);
-                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
@@ -491,17 +491,17 @@ namespace RalnoTo.Questor.Domain.Scheduling
             double lagMonths = 0;
 
             var from_field = from.FieldComponent;
-            if (from_field.ComponentType != ComponentType.IDWindFarmOffshore)
+            if (from_field.ComponentType != ComponentType.WINDFARMOFFSHORE)
                 throw new ArgumentOutOfRangeException("from", from.ComponentType, "This component is not an offshore wind farm component.");
 
             switch (to.FieldComponent.ComponentType)
             {
                 // pipeline or power cable
-                case ComponentType.Pipeline:
-                case ComponentType.Power_Cable:
+                case ComponentType.PIPELINE:
+                case ComponentType.POWERCABLEOFFSHORE:
                     var f1 = from.Activity(SchedulingActivityCode.Construction);
                     var t1 = to.Activity(SchedulingActivityCode.Construction);
-                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
@@ -517,27 +517,27 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdc_from = from.FieldComponent;
-            if (qfdc_from.ComponentType != ComponentType.OffshoreLoadingSystem)
+            if (qfdc_from.ComponentType != ComponentType.OFFSHORELOADING)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdc_from.ComponentType, "This component is not an offshore loading component.");
 
             switch (to.FieldComponent.ComponentType)
             {
                 // to offshore loading
-                case ComponentType.OffshoreLoadingSystem:
+                case ComponentType.OFFSHORELOADING:
                     // link offshore loading
                     var f = from.Activity(SchedulingActivityCode.Construction);
                     // The target's Topside_Construction activity is used here even though the
                     // target is an offshore loading system.
                     var t = to.Activity(SchedulingActivityCode.Topside_Construction);
-                    var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l);
                     break;
-                case ComponentType.Pipeline:
-                case ComponentType.Power_Cable:
+                case ComponentType.PIPELINE:
+                case ComponentType.POWERCABLEOFFSHORE:
                     // link offshore loading system to pipeline or power cable
                     var f1 = from.Activity(SchedulingActivityCode.Construction);
                     var t1 = to.Activity(SchedulingActivityCode.Construction);
-                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
                 default:
@@ -551,16 +551,16 @@ namespace RalnoTo.Questor.Domain.Scheduling
             double lagMonths = 0;
 
             var from_user_defined = from.FieldComponent;
-            if (from_user_defined.ComponentType != ComponentType.UserDefined)
+            if (from_user_defined.ComponentType != ComponentType.USERDEFINED)
                 throw new ArgumentOutOfRangeException("qfdcFrom", from_user_defined.ComponentType, "This component is not a user defined component.");
 
             switch (to.FieldComponent.ComponentType)
             {
-                case ComponentType.Pipeline:
-                case ComponentType.Power_Cable:
+                case ComponentType.PIPELINE:
+                case ComponentType.POWERCABLEOFFSHORE:
                     var f1 = from.Activity(SchedulingActivityCode.Construction);
                     var t1 = to.Activity(SchedulingActivityCode.Construction);
-                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
@@ -576,15 +576,15 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.BridgeLink)
+            if (qfdcFrom.ComponentType != ComponentType.BRIDGELINK)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a bridge link component.");
 
             var qfdcTo = to.FieldComponent;
-            if (qfdcTo.ComponentType == ComponentType.IDTopsides)
+            if (qfdcTo.ComponentType == ComponentType.TOPSIDES)
             {
                 var f = from.Activity(SchedulingActivityCode.Construction);
                 var t = to.Activity(SchedulingActivityCode.Construction);
-                ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.EndToStart, lagMonths);
                 from.ComponentLinkAdd(l);
             }
         }
@@ -600,31 +600,31 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.ProductionFacility)
+            if (qfdcFrom.ComponentType != ComponentType.ONSHOREPRODFAC)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a production facility.");
 
             switch (to.FieldComponent.ComponentType)
             {
                 // Production facilities chain in series. The next one's production follows this
                 // one's completion with zero lag.
-                case ComponentType.ProductionFacility:
+                case ComponentType.ONSHOREPRODFAC:
                     var f = from.Activity(SchedulingActivityCode.Production);
                     var t = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l);
                     break;
 
-                case ComponentType.OnshorePipeline:
+                case ComponentType.ONSHOREPIPE:
                     var f2 = from.Activity(SchedulingActivityCode.Production);
                     var t2 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l2);
                     break;
 
-                case ComponentType.OnshoreWellpadGroup:
+                case ComponentType.ONSHOREWELL:
                     var f3 = from.Activity(SchedulingActivityCode.Production);
                     var t3 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l3);
                     break;
 
@@ -641,34 +641,34 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.OnshoreWellpadGroup)
+            if (qfdcFrom.ComponentType != ComponentType.ONSHOREWELL)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a wellpad group.");
 
             switch (to.FieldComponent.ComponentType)
             {
-                case ComponentType.OnshoreWellpadGroup:
+                case ComponentType.ONSHOREWELL:
                     var f1 = from.Activity(SchedulingActivityCode.Production);
                     var t1 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
-                case ComponentType.ProductionFacility:
+                case ComponentType.ONSHOREPRODFAC:
                     var f = from.Activity(SchedulingActivityCode.Production);
                     var t = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l);
                     break;
 
                 // The link is start-based with a positive lag. Drilling production starts up to
                 // six months after wellpad production starts, depending on the group's
                 // construction length.
-                case ComponentType.OnshoreDrilling:
+                case ComponentType.ONSHOREDRILL:
                     var f3 = from.Activity(SchedulingActivityCode.Production);
                     var t3 = to.Activity(SchedulingActivityCode.Production);
                     //Link lag days based off the wellpad group's construction days
                     lagMonths = CalculateOnshoreDrillingLagDays((from.FieldComponent as IComponentWellpadGroup).DefaultScheduleConstructionDays());
-                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialStartPlusLag, lagMonths);
+                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l3);
                     break;
 
@@ -700,26 +700,26 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.OnshoreDrilling)
+            if (qfdcFrom.ComponentType != ComponentType.ONSHOREDRILL)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not an onshore drilling component.");
 
             switch (to.FieldComponent.ComponentType)
             {
 
                 // Consecutive onshore drilling components run in series with no lag.
-                case ComponentType.OnshoreDrilling:
+                case ComponentType.ONSHOREDRILL:
                     var f2 = from.Activity(SchedulingActivityCode.Production);
                     var t2 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialCompletePlusLag, lagDays);
+                    ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.EndToStart, lagDays);
                     from.ComponentLinkAdd(l2);
                     break;
 
-                case ComponentType.OnshoreWellpadGroup:
+                case ComponentType.ONSHOREWELL:
                     var f3 = from.Activity(SchedulingActivityCode.Production);
                     var t3 = to.Activity(SchedulingActivityCode.Production);
                     //Link lag days based off the wellpad group's construction days.  Negative lag value!
                     lagDays = CalculateOnshoreDrillingLagDays((to.FieldComponent as IComponentWellpadGroup).DefaultScheduleConstructionDays()) * -1;
-                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialStartPlusLag, lagDays);
+                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.StartToStart, lagDays);
                     from.ComponentLinkAdd(l3);
                     break;
 
@@ -736,16 +736,16 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.TerminalFacility)
+            if (qfdcFrom.ComponentType != ComponentType.ONSHORETERMFAC)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a terminal facility component.");
 
             switch (to.FieldComponent.ComponentType)
             {
 
-                case ComponentType.OnshorePipeline:
+                case ComponentType.ONSHOREPIPE:
                     var f1 = from.Activity(SchedulingActivityCode.Production);
                     var t1 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
@@ -762,36 +762,36 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.OnshorePipeline)
+            if (qfdcFrom.ComponentType != ComponentType.ONSHOREPIPE)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not an onshore pipeline component.");
 
             switch (to.FieldComponent.ComponentType)
             {
-                case ComponentType.ProductionFacility:
+                case ComponentType.ONSHOREPRODFAC:
                     var f1 = from.Activity(SchedulingActivityCode.Production);
                     var t1 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
-                case ComponentType.TerminalFacility:
+                case ComponentType.ONSHORETERMFAC:
                     var f2 = from.Activity(SchedulingActivityCode.Production);
                     var t2 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l2);
                     break;
 
-                case ComponentType.OnshoreUserDefined:
+                case ComponentType.ONSHOREUSER:
                     var f3 = from.Activity(SchedulingActivityCode.Production);
                     var t3 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l3);
                     break;
 
-                case ComponentType.IDRegasOnshore:
+                case ComponentType.LNGREGASONSHORE:
                     var f4 = from.Activity(SchedulingActivityCode.Production);
                     var t4 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l4 = new ComponentActivityLink(f4, t4, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l4 = new ComponentActivityLink(f4, t4, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l4);
                     break;
 
@@ -808,16 +808,16 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.OnshoreUserDefined)
+            if (qfdcFrom.ComponentType != ComponentType.ONSHOREUSER)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not an onshore user defined component.");
 
             switch (to.FieldComponent.ComponentType)
             {
 
-                case ComponentType.OnshorePipeline:
+                case ComponentType.ONSHOREPIPE:
                     var f1 = from.Activity(SchedulingActivityCode.Production);
                     var t1 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
@@ -834,15 +834,15 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.IDRegasOnshore)
+            if (qfdcFrom.ComponentType != ComponentType.LNGREGASONSHORE)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a regasification onshore facility component.");
 
             switch (to.FieldComponent.ComponentType)
             {
-                case ComponentType.OnshorePipeline:
+                case ComponentType.ONSHOREPIPE:
                     var f1 = from.Activity(SchedulingActivityCode.Production);
                     var t1 = to.Activity(SchedulingActivityCode.Production);
-                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.SerialCompletePlusLag, lagMonths);
+                    ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 

@@ -60,9 +60,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
             }
             scheduledComponents.Add(qfdcSchedulingComponent);
             ScheduleFromComponent(qfdcSchedulingComponent, phases, scheduledComponents);
-            if (qfdcSchedulingComponent.ComponentType == ComponentType.CompSubseaTemplate_BaseType ||
-                qfdcSchedulingComponent.ComponentType == ComponentType.CompSubsea_BaseType ||
-                qfdcSchedulingComponent.ComponentType == ComponentType.CompWellTemplate_BaseType)
+            if (qfdcSchedulingComponent.ComponentType == ComponentType.SUBSEA ||
+                qfdcSchedulingComponent.ComponentType == ComponentType.SUBSEA ||
+                qfdcSchedulingComponent.ComponentType == ComponentType.SUBSEA)
             {
                 // link wells to main subsea parallel to this component then link to that component
                 foreach (QFieldDevComponent link in qfdcArray)
@@ -136,11 +136,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
             bool allowed = true;
             // An offload pipeline that has an inbound pipeline is not linked from a subsea
             // template; it is left to be reached through that pipeline.
-            if (oForLink.ComponentType == ComponentType.CompOffloadPipeline && oScheduledFrom.ComponentType == ComponentType.CompSubseaTemplate_BaseType)
+            if (oForLink.ComponentType == ComponentType.CompOffloadPipeline && oScheduledFrom.ComponentType == ComponentType.SUBSEA)
             {
                 foreach (QFieldDevComponent check in oForLink.FieldComponent.InboundLinks)
                 {
-                    if (check.ComponentType == ComponentType.CompPipeline)
+                    if (check.ComponentType == ComponentType.PIPELINE)
                     {
                         allowed = false;
                         break;
@@ -194,7 +194,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     IActivity endactivity = mainComponent.FinalActivity;
                     IActivity unlinkedEndActivity = component.FinalActivity;
                     // Standard Link
-                    ComponentActivityLink link = new ComponentActivityLink((Activity)endactivity, (Activity)unlinkedEndActivity, ScheduleActivityLinkType.Finish, 0);
+                    ComponentActivityLink link = new ComponentActivityLink((Activity)endactivity, (Activity)unlinkedEndActivity, ScheduleActivityLinkType.EndToEnd, 0);
                     mainComponent.ComponentLinkAdd(link);
                     scheduledComponents.Add(component.FieldComponent);
                 }

@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 IComponentPipeline pipeline = qfdc as IComponentPipeline;
                 // When offshoreComponents is true only CompPipeline is taken; when it is false
                 // every other pipeline type is taken.
-                if (pipeline != null && (qfdc.ComponentType == ComponentType.CompPipeline) == offshoreComponents)
+                if (pipeline != null && (qfdc.ComponentType == ComponentType.PIPELINE) == offshoreComponents)
                 {
                     if (firstPipeline == null)
                     {
@@ -247,7 +247,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         private QFieldDevComponent GetMainComponentWindFarmOffshore(QFieldDevComponent[] components)
         {
             var windfarms = components.Select(component => new { component, windFarmCE = component as IQCostEngine })
-                .Where(c => c.component.ComponentType == ComponentType.CompWindfarmOffshore && c.windFarmCE != null)
+                .Where(c => c.component.ComponentType == ComponentType.WINDFARMOFFSHORE && c.windFarmCE != null)
                 .Select(c => c.windFarmCE);
             if (windfarms.Any())
             {
@@ -503,7 +503,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             QFieldDevComponent mainComponentWellPadGroup = null;
             foreach (QFieldDevComponent qfdc in components)
             {
-                if (qfdc.ComponentType == ComponentType.CompWellpadGrp_BaseType)
+                if (qfdc.ComponentType == ComponentType.ONSHOREWELL)
                 {
                     int wellCount = (qfdc as IComponentWellpadGroup).NumberOfProducers();
                     if (wellCount > maxWellCount)
@@ -524,7 +524,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             QFieldDevComponent mainComponentInfrastructure = null;
             foreach (QFieldDevComponent qfdc in components)
             {
-                if (qfdc.ComponentType == ComponentType.CompInfrastructure_BaseType)
+                if (qfdc.ComponentType == ComponentType.ONSHOREINFRA)
                 {
                     double maxVarCostValue = (double)(qfdc as IQCostEngine).RootCostValue.CostValue;
                     if (maxVarCostValue > maxVarCost)
@@ -545,7 +545,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             QFieldDevComponent mainComponentLiquefactionOnshore = null;
             foreach (QFieldDevComponent qfdc in components)
             {
-                if (qfdc.ComponentType == ComponentType.CompOnshoreLiquefaction)
+                if (qfdc.ComponentType == ComponentType.LNGLIQONSHORE)
                 {
                     IComponentLngLiquefactionOnshore lngLiquefation = qfdc as IComponentLngLiquefactionOnshore;
                     if (lngLiquefation.GasCapacityBScfPerYear > capacity)

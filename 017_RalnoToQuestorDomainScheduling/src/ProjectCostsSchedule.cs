@@ -20,7 +20,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
         internal ProjectCostsSchedule(String name, SanctionProjectCosts costs, QFieldDevProject project, Schedule scheduling, ProjectCostType type)
         {
-            Phase = type == ProjectCostType.PreSanction ? PhaseTypes.FEL : PhaseTypes.Execute;
+            Phase = type == ProjectCostType.PreSanction ? PhaseTypes.Appraisal : PhaseTypes.Main;
             _projectCosts = costs;
             _scheduling = scheduling;
             Name = name;

@@ -215,7 +215,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     newEnd = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble();
                     linkedActivity.End.Parse(newEnd);
                     break;
-                case ScheduleActivityLinkType.START_FINISH:
+                case ScheduleActivityLinkType.StartToEnd:
                     // Despite the name, START_FINISH here starts the linked activity Lag after
                     // this activity's end, the same as FINISH_START below.
                     newStart = activity.End.ToDouble() + linkedActivity.ActivityLink.Lag;
@@ -223,13 +223,13 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     newEnd = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble();
                     linkedActivity.End.Parse(newEnd);
                     break;
-                case ScheduleActivityLinkType.START_START:
+                case ScheduleActivityLinkType.StartToStart:
                     newStart = activity.Start.ToDouble() + linkedActivity.ActivityLink.Lag;
                     linkedActivity.Start.Parse(newStart);
                     newEnd = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble();
                     linkedActivity.End.Parse(newEnd);
                     break;
-                case ScheduleActivityLinkType.FINISH_FINISH:
+                case ScheduleActivityLinkType.EndToEnd:
                     // The linked activity finishes Lag after this activity's end; its start is
                     // taken back from that end by its own duration, so duration is kept unchanged.
                     newStart = activity.End.ToDouble() + linkedActivity.ActivityLink.Lag - linkedActivity.Duration.ToDouble();
@@ -237,7 +237,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     newEnd = activity.End.ToDouble() + linkedActivity.ActivityLink.Lag;
                     linkedActivity.End.Parse(newEnd);
                     break;
-                case ScheduleActivityLinkType.FINISH_START:
+                case ScheduleActivityLinkType.EndToStart:
                     newStart = activity.End.ToDouble() + linkedActivity.ActivityLink.Lag;
                     linkedActivity.Start.Parse(newStart);
                     newEnd = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble();
@@ -268,7 +268,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     {
                         switch (link.LinkType)
                         {
-                            case ScheduleActivityLinkType.FINISH_FINISH:
+                            case ScheduleActivityLinkType.EndToEnd:
                                 // The new finish is only used when the start it implies, less the
                                 // original offset, is not negative; otherwise the target goes back
                                 // to its original offset.
@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                                     p_SetStart(originalDiff);
                                 }
                                 break;
-                            case ScheduleActivityLinkType.FINISH_START:
+                            case ScheduleActivityLinkType.EndToStart:
                                 if ((activity.End.ToDouble() + link.Lag) - originalDiff >= 0)
                                 {
                                     p_SetStart(activity.End.ToDouble() + link.Lag);
@@ -291,7 +291,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                                     p_SetStart(originalDiff);
                                 }
                                 break;
-                            case ScheduleActivityLinkType.START_FINISH:
+                            case ScheduleActivityLinkType.StartToEnd:
                                 if ((activity.Start.ToDouble() + link.Lag) - link.To.Duration.ToDouble() - originalDiff >= 0)
                                 {
                                     p_SetFinish(activity.Start.ToDouble() + link.Lag);
@@ -301,7 +301,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                                     p_SetStart(originalDiff);
                                 }
                                 break;
-                            case ScheduleActivityLinkType.START_START:
+                            case ScheduleActivityLinkType.StartToStart:
                                 if ((activity.Start.ToDouble() + link.Lag) - originalDiff >= 0)
                                 {
                                     p_SetStart(activity.Start.ToDouble() + link.Lag);
@@ -368,7 +368,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                             newEnd = checkActivity.Start.ToDouble() + checkActivity.Duration.ToDouble();
                             checkActivity.End.Parse(newEnd);
                             break;
-                        case ScheduleActivityLinkType.START_FINISH:
+                        case ScheduleActivityLinkType.StartToEnd:
                             // Inverse of the forward rule: the predecessor ends Lag before this
                             // activity's start.
                             newEnd = activity.Start.ToDouble() - activity.ActivityLink.Lag;
@@ -376,19 +376,19 @@ namespace RalnoTo.Questor.Domain.Scheduling
                             newStart = checkActivity.End.ToDouble() - checkActivity.Duration.ToDouble();
                             checkActivity.Start.Parse(newStart);
                             break;
-                        case ScheduleActivityLinkType.START_START:
+                        case ScheduleActivityLinkType.StartToStart:
                             newStart = activity.Start.ToDouble() - activity.ActivityLink.Lag;
                             checkActivity.Start.Parse(newStart);
                             newEnd = checkActivity.Start.ToDouble() + checkActivity.Duration.ToDouble();
                             checkActivity.End.Parse(newEnd);
                             break;
-                        case ScheduleActivityLinkType.FINISH_FINISH:
+                        case ScheduleActivityLinkType.EndToEnd:
                             newStart = (activity.End.ToDouble() - activity.ActivityLink.Lag) - checkActivity.Duration.ToDouble();
                             checkActivity.Start.Parse(newStart);
                             newEnd = activity.End.ToDouble() - activity.ActivityLink.Lag;
                             checkActivity.End.Parse(newEnd);
                             break;
-                        case ScheduleActivityLinkType.FINISH_START:
+                        case ScheduleActivityLinkType.EndToStart:
                             // The predecessor's end is placed Lag before this activity's start and
                             // its start is taken from that end; the local names are swapped
                             // relative to what they hold.
@@ -492,7 +492,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 switch (pCollection.PhaseType)
                 {
-                    case PhaseTypes.EVAL:
+                    case PhaseTypes.Exploration:
                         if (pCollection.Count == 0)
                         {
                             explorationLength = 0;
@@ -506,13 +506,13 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         }
                         ExploMainStartDiff = explorationLength;
                         break;
-                    case PhaseTypes.PRE_SANCT:
+                    case PhaseTypes.Appraisal:
                         // Pre Sanction Exploration
                         double sanctionLength = explorationLength;
                         if (pCollection.Count != 0)
                         {
                             pCollection.EarliestStart = sanctionLength;
-                            MoveComponentToStartOfPhase(pCollection, ComponentType.APPRAISAL);
+                            MoveComponentToStartOfPhase(pCollection, ComponentType.DRILLING);
                             explorationLength = pCollection.LatestFinish + twoMonths;
                         }
                         if (this.PreSanctionCosts.IsEnabled)
@@ -538,12 +538,12 @@ namespace RalnoTo.Questor.Domain.Scheduling
                             explorationLength = Math.Max(explorationLength, this.PreSanctionCosts.End + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Years, 3));
                         }
                         break;
-                    case PhaseTypes.PROD_EXPLO:
+                    case PhaseTypes.Main:
                         double mainPhaseLength = explorationLength;
                         if (pCollection.Count != 0)
                         {
                             pCollection.EarliestStart = mainPhaseLength;
-                            MoveComponentToStartOfPhase(pCollection, ComponentType.APPRAISAL);
+                            MoveComponentToStartOfPhase(pCollection, ComponentType.DRILLING);
                             explorationLength = pCollection.LatestFinish + oneYear;
                         }
                         if (this.PostSanctionCosts.IsEnabled)
@@ -553,7 +553,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                             this.PostSanctionCosts.Start = mainPhaseLength;
                         }
                         break;
-                    case PhaseTypes.PROD:
+                    case PhaseTypes.Deferred:
                         if (pCollection.Count != 0)
                         {
                             pCollection.EarliestStart = explorationLength;
@@ -868,7 +868,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         }
         public double MainPhaseStart
         {
-            get { return phaseCollection[PhaseTypes.PROD_EXPLO].EarliestStart; }
+            get { return phaseCollection[PhaseTypes.Main].EarliestStart; }
         }
 
         public bool OffshoreCase

@@ -201,7 +201,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _qPropTE[PropertyName.BuckleArrestors].Parse(false);
                 // Multiphase is written here and then overwritten a few lines below by the
                 // adapter's flow type.
-                _qPropTE[PropertyName.FlowType].Parse((int)FlowType.Multiphase);
+                _qPropTE[PropertyName.FlowType].Parse((int)FlowType.TwoPhase);
 
                 _qPropTE[PropertyName.CorrosionAllowance].Parse(0.1, QUnitID.Length_Inches);
 
@@ -590,12 +590,12 @@ namespace RalnoTo.Questor.Domain.Component
             // throws.
             switch (_Adapter.WellpadTerrain)
             {
-                case TerrainType.Arctic:
+                case TerrainType.ArcticTundra:
                     {
                         soilThermalConductivity_W_per_m_K = 1.4;
                         break;
                     }
-                case TerrainType.Marsh_Swamp:
+                case TerrainType.Swamp:
                     {
                         soilThermalConductivity_W_per_m_K = 0.33;
                         break;
@@ -687,7 +687,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0 ||
                 _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day) > 0)
             {
-                bool multiphaseFiberPipe = _qPropTE[PropertyName.FlowType].ToInt() == (int)FlowType.Multiphase;
+                bool multiphaseFiberPipe = _qPropTE[PropertyName.FlowType].ToInt() == (int)FlowType.TwoPhase;
 
                 PipeSize.PipelineSizing.Calculate(_qPropTE, false, true, LineUsage.GatheringLine, multiphaseFiberPipe);
             }

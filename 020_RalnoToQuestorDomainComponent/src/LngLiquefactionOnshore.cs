@@ -1219,7 +1219,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateWinterisation(TerrainType Terrain, QValue Foundations, QValue Facilities)
         {
             // ----------------------------------------
-            bool bArcticTerrain = (Terrain == TerrainType.Arctic);
+            bool bArcticTerrain = (Terrain == TerrainType.ArcticTundra);
             // ----------------------------------------
 
             Foundations.Parse(bArcticTerrain);
@@ -2804,19 +2804,19 @@ namespace RalnoTo.Questor.Domain.Component
                         // Manual share the low row range but read different data items.
                         switch (CACSub.ControlMethod)
                         {
-                            case ControlType.Advanced:
+                            case ControlType.Distributed:
                                 dataItemControll = DataItem.PlantCostProcessControlHigh;
                                 rowMin = (int)tblRtfOnLoadControlTypeMin.Low;
                                 rowMax = (int)tblRtfOnLoadControlTypeMax.Low;
                                 break;
 
-                            case ControlType.Auto:
+                            case ControlType.Conventional:
                                 dataItemControll = DataItem.PlantCostAutoHighIntegration;
                                 rowMin = (int)tblRtfOnLoadControlTypeMin.Medium;
                                 rowMax = (int)tblRtfOnLoadControlTypeMax.Medium;
                                 break;
 
-                            case ControlType.Manual:
+                            case ControlType.Basic:
                                 dataItemControll = DataItem.PlantCostManual;
                                 rowMin = (int)tblRtfOnLoadControlTypeMin.Low;
                                 rowMax = (int)tblRtfOnLoadControlTypeMax.Low;
@@ -3465,7 +3465,7 @@ namespace RalnoTo.Questor.Domain.Component
                     dataItem = DataItem.ConstructionFactorOnshore;
                     break;
 
-                case TerrainType.Arctic:
+                case TerrainType.ArcticTundra:
                     dataItem = DataItem.ConstructionFactorArctic;
                     break;
             }
@@ -3507,7 +3507,7 @@ namespace RalnoTo.Questor.Domain.Component
                     dataItem = DataItem.ConstructionManhourUnitsFactorOnshore;
                     break;
 
-                case TerrainType.Arctic:
+                case TerrainType.ArcticTundra:
                     dataItem = DataItem.ConstructionManhourUnitsFactorArctic;
                     break;
             }
@@ -3548,7 +3548,7 @@ namespace RalnoTo.Questor.Domain.Component
                     dataItem = DataItem.TimeFactorOnshore;
                     break;
 
-                case TerrainType.Arctic:
+                case TerrainType.ArcticTundra:
                     dataItem = DataItem.TimeFactorArctic;
                     break;
             }
@@ -3598,7 +3598,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Mangrove share the same row range but read different data items.
             switch (((IOnshoreComponent)this).Terrain)
             {
-                case TerrainType.Arctic:
+                case TerrainType.ArcticTundra:
                     dataItem = DataItem.ConstructionManhourUnitsLngFlowlineArctic;
                     rowMin = (int)tblRtfOnLoadFlowlineOnOffBerth.Time01_MinODInches;
                     rowMax = (int)tblRtfOnLoadFlowlineOnOffBerth.Time19_MaxODInches;
@@ -3964,7 +3964,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ComponentLocationType.Shore;
+                return ComponentLocationType.LocationTypeOnshore;
             }
         }
 
@@ -3977,7 +3977,7 @@ namespace RalnoTo.Questor.Domain.Component
             // else is refused. Sea water effluent treaters and LNG export appear in both lists.
             bool retVal = false;
 
-            if (direction == LinkDirection.From)
+            if (direction == LinkDirection.INPUT)
             {
                 switch (component.ComponentType)
                 {
@@ -4936,11 +4936,11 @@ namespace RalnoTo.Questor.Domain.Component
             ScheduleActivitiesDictionary activities = new ScheduleActivitiesDictionary();
 
             // Add project management at day 0.
-            ScheduleActivity sPM = new ScheduleActivity(this, SchedulingActivityCode.ProjectManagement);
+            ScheduleActivity sPM = new ScheduleActivity(this, SchedulingActivityCode.ProjManage);
             // Project management starts at day zero and is the fallback predecessor for every
             // other activity.
             sPM.StartDay = 0;
-            activities.Add(SchedulingActivityCode.ProjectManagement, sPM);
+            activities.Add(SchedulingActivityCode.ProjManage, sPM);
 
             ScheduleActivity sDesign = CreateNewActivity(SchedulingActivityCode.Design, activities);
             activities.Add(SchedulingActivityCode.Design, sDesign);
@@ -4996,7 +4996,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // A task marked parallel in the flowsheet finishes with its predecessor; otherwise it
             // starts when the predecessor finishes.
-            ScheduleActivityLinkType result = ScheduleActivityLinkType.FinishToFinish;
+            ScheduleActivityLinkType result = ScheduleActivityLinkType.EndToEnd;
 
             string matchedItem = SchedulingActivityCodeDatabase.Match(activityCode);
 
@@ -5008,11 +5008,11 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (isParallelTask)
             {
-                result = ScheduleActivityLinkType.FinishToFinish;
+                result = ScheduleActivityLinkType.EndToEnd;
             }
             else
             {
-                result = ScheduleActivityLinkType.FinishToStart;
+                result = ScheduleActivityLinkType.EndToStart;
             }
 
             return result;
@@ -5046,7 +5046,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             catch (Exception)
             {
-                return activities.GetItem(SchedulingActivityCode.ProjectManagement);
+                return activities.GetItem(SchedulingActivityCode.ProjManage);
             }
         }
 
@@ -5067,7 +5067,7 @@ namespace RalnoTo.Questor.Domain.Component
             double retVal = 0.0;
             switch (activityCode)
             {
-                case SchedulingActivityCode.ProjectManagement:
+                case SchedulingActivityCode.ProjManage:
                     break;
 
                 case SchedulingActivityCode.Design:
@@ -5130,7 +5130,7 @@ namespace RalnoTo.Questor.Domain.Component
             SchedulingActivityCode lagActivityCode = activityCode;
             switch (activityCode)
             {
-                case SchedulingActivityCode.ProjectManagement:
+                case SchedulingActivityCode.ProjManage:
                     break;
 
                 case SchedulingActivityCode.Design:
@@ -5288,7 +5288,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns></returns>
         PhaseTypes IScheduleComponent.SchedulePhaseType()
         {
-            return PhaseTypes.Construction;
+            return PhaseTypes.Main;
         }
 
         /// <summary>
@@ -5324,7 +5324,7 @@ namespace RalnoTo.Questor.Domain.Component
                     costSubTotype = "Design";
                     break;
 
-                case SchedulingActivityCode.ProjectManagement:
+                case SchedulingActivityCode.ProjManage:
                     costSubTotype = "ProjMan";
                     break;
 

@@ -148,7 +148,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Set the control method
             if (TechRegional.GetItemAsBool((DataItem)20101301))
-                ControlMethod.Parse((int)Onshore.ControlType.ACS);
+                ControlMethod.Parse((int)Onshore.ControlType.Basic);
             else
                 ControlMethod.Parse((int)Onshore.ControlType.CCS);
 
@@ -179,7 +179,7 @@ namespace RalnoTo.Questor.Domain.Component
             // any lookup.
             switch ((Onshore.ControlType)ControlMethod.ToInt())
             {
-                case Onshore.ControlType.ACS:
+                case Onshore.ControlType.Basic:
                     powerColumn = Dbr.TabPRControlCommPowerDemand.tblLiqOnPwrAcs;
                     break;
                 case Onshore.ControlType.CCS:
@@ -211,7 +211,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Control and communication is applicable to plant capacity in LNG onshore
             switch (ControlMethod)
             {
-                case Onshore.ControlType.ACS:
+                case Onshore.ControlType.Basic:
                     // Each control type reads its own weight table; the count of skids goes to
                     // ControlWeightCount.
                     weight_te = QShr.WeightLookupCalculations.SkidWeightCalculation<Dbr.tblLiqOnMassBlc>(TechRegional, (Dbr.DataItem)33330301/*LiqOnControl.Value*/, 

@@ -1425,7 +1425,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Gets the location of the component within the system.
         /// Can be OffShore, OnShore or not defined.
         /// </summary>
-        public override ComponentLocationType ComponentLocation => ComponentLocationType.Onshore;
+        public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOnshore;
 
         #region Costing
 

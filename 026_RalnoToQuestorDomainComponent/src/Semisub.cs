@@ -215,7 +215,7 @@ namespace RalnoTo.Questor.Domain.Component
         #region Initialisation
         private void Init()
         {
-            SpecificType = SpecificType.Semisubmersible;
+            SpecificType = SpecificType.SemiSub;
             // The cost tree is built before anything else in Init. The cost calculations
             // registered afterwards refer to its line names.
             ResetQCostValues();
@@ -1794,14 +1794,14 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (transportMethod)
             {
-                case SubstructureTransportMethod.TransportedOnDeck:
+                case SubstructureTransportMethod.SemiSubHTV:
                     {
                         // When the hull is carried on deck, both transport lines get a zero day
                         // rate, whatever their day quantities.
                         output = 0;
                         break;
                     }
-                case SubstructureTransportMethod.SelfTransport:
+                case SubstructureTransportMethod.SelfPropelled:
                     {
                         double unitRateSelfTransport = CostDatabase.GetItem(CostDataItems.UnitRateSemisubAhtsPerDay, args.RequiredUnit);
                         double unitRateAllCrewMembers = CostDatabase.GetItem(CostDataItems.UnitRateAllCrewMembers, args.RequiredUnit);
@@ -1810,12 +1810,12 @@ namespace RalnoTo.Questor.Domain.Component
                         output = (unitRateSelfTransport*2) + unitRateAllCrewMembers;
                         break;
                     }
-                case SubstructureTransportMethod.Tow:
+                case SubstructureTransportMethod.WetTow:
                     {
                         output = CostDatabase.GetItem( CostDataItems.UnitRateOsvRateTow, args.RequiredUnit);
                         break;
                     }
-                case SubstructureTransportMethod.Barge:
+                case SubstructureTransportMethod.OceanBargeTow:
                     {
                         // Barge transport is priced as two AHTS day rates, without the crew rate
                         // that self-transport adds.
@@ -1955,7 +1955,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ComponentLocationType.Floater;
+                return ComponentLocationType.LocationTypeOffshore;
             }
         }
 
@@ -2164,11 +2164,11 @@ namespace RalnoTo.Questor.Domain.Component
             // start when it finishes, and the others finish together with it.
             if (hasLinkTo)
             {
-                linkType = ScheduleActivityLinkType.FinishStart;
+                linkType = ScheduleActivityLinkType.EndToStart;
             }
             else
             {
-                linkType = ScheduleActivityLinkType.FinishFinish;
+                linkType = ScheduleActivityLinkType.EndToEnd;
             }
             return linkType;
         }
@@ -2344,7 +2344,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         PhaseTypes IScheduleComponent.SchedulePhaseType()
         {
-            return PhaseTypes.Unspecified;
+            return PhaseTypes.Main;
         }
 
         double IScheduleComponent.ActivityBareCost(SchedulingActivityCode activityCode)

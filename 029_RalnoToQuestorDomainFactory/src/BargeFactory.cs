@@ -165,7 +165,7 @@ namespace RalnoTo.Questor.Domain.Factory
 			/// The defaults tables are keyed by this enum name, not by the class name that
 			/// SetGhostingOptions uses.
 			/// </summary>
-			private string ComponentTypeName = ComponentType.Barge.ToString();
+			private string ComponentTypeName = ComponentType.BARGE.ToString();
 			
 			public BargeDecommAdapter(QFieldDevProject Project, Component.Barge Barge)
 			{

@@ -114,14 +114,14 @@ namespace RalnoTo.Questor.Domain.Factory
                     var topsides =new List<Topside>(5);
                     foreach (var c in this._bridgeLink.InboundLinks)
                     {
-                        if (c.ComponentType == ComponentType.Topside)
+                        if (c.ComponentType == ComponentType.TOPSIDES)
                         {
                             topsides.Add((Topside)c);
                         }
                     }
                     foreach (var c in this._bridgeLink.OutboundLinks)
                     {
-                        if (c.ComponentType == ComponentType.Topside)
+                        if (c.ComponentType == ComponentType.TOPSIDES)
                         {
                             topsides.Add((Topside)c);
                         }
@@ -168,11 +168,11 @@ namespace RalnoTo.Questor.Domain.Factory
 		}
 
 		/// <summary>
-		/// componentSpecific is ignored, so every bridge link gets SpecificType.Bridge.
+		/// componentSpecific is ignored, so every bridge link gets SpecificType.BridgeLink.
 		/// </summary>
 		private void SetBridgeLinkType(BridgeLink bridgeLink, object componentSpecific)
 		{
-			bridgeLink.SpecificType = SpecificType.Bridge;
+			bridgeLink.SpecificType = SpecificType.BridgeLink;
 		}
 
 		private void SetDecommAdapter(BridgeLink bridgeLink, QFieldDevProject Project)
@@ -191,10 +191,10 @@ namespace RalnoTo.Questor.Domain.Factory
 			private QFieldDevProject _project;
 			private BridgeLink _bridgeLink;
 			/// <summary>
-			/// The lookup key is the enum name, so renaming ComponentType.BridgeLink changes which
+			/// The lookup key is the enum name, so renaming ComponentType.BRIDGELINK changes which
 			/// default rows are found.
 			/// </summary>
-			private string ComponentTypeName = ComponentType.BridgeLink.ToString();
+			private string ComponentTypeName = ComponentType.BRIDGELINK.ToString();
 
 			public BridgeLinkDecommAdapter(QFieldDevProject Project, BridgeLink bridgeLink)
 			{

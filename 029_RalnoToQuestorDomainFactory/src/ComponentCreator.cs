@@ -48,97 +48,97 @@ namespace RalnoTo.Questor.Domain.Factory
 			
 			switch (type)
 			{
-				case ComponentType.Barge:
+				case ComponentType.BARGE:
 					factory = new BargeFactory();
 					break;
-				case ComponentType.Bridgelink:
+				case ComponentType.BRIDGELINK:
 					factory = new BridgeLinkFactory();
 					break;
-				case ComponentType.CylindricalHull:
+				case ComponentType.CYLINDRICALHULL:
 					factory = new CylindricalHullFactory();
 					break;
-				case ComponentType.Drilling:
+				case ComponentType.DRILLING:
 					factory = new DrillingFactory();
 					break;
-				case ComponentType.Gbs:
+				case ComponentType.GBS:
 					factory = new GBSFactory();
 					break;
-				case ComponentType.Jacket:
+				case ComponentType.JACKET:
 					factory = new JacketFactory();
 					break;
-				case ComponentType.Landfall:
+				case ComponentType.LANDFALL:
 					factory = new LandfallFactory();
 					break;
-				case ComponentType.Pipeline:
+				case ComponentType.PIPELINE:
 					factory = new PipelineFactory();
 					break;
-				case ComponentType.PowerCableOffshore:
+				case ComponentType.POWERCABLEOFFSHORE:
 					factory = new PowerCableOffshoreFactory();
 					break;
-				case ComponentType.OffshoreLoading:
+				case ComponentType.OFFSHORELOADING:
 					factory = new OffshoreLoadingFactory();
 					break;
-				case ComponentType.Semisub:
+				case ComponentType.SEMISUB:
 					factory = new SemisubFactory();
 					break;
-				case ComponentType.Sink:
+				case ComponentType.SINK:
 					factory = new SinkFactory();
 					break;
-				case ComponentType.Source:
+				case ComponentType.SOURCE:
 					factory = new SourceFactory();
 					break;
-				case ComponentType.SparBuoy:
+				case ComponentType.SPARBUOY:
 					factory = new SparBuoyFactory();
 					break;
-				case ComponentType.Subsea:
+				case ComponentType.SUBSEA:
 					factory = new SubseaFactory();
 					break;
-				case ComponentType.Tanker:
+				case ComponentType.TANKER:
 					factory = new TankerFactory();
 					break;
-				case ComponentType.Tlp:
+				case ComponentType.TLP:
 					factory = new TlpFactory();
 					break;
-				case ComponentType.Topside:
+				case ComponentType.TOPSIDES:
 					factory = new TopsideFactory();
 					break;
-				case ComponentType.UserDefined:
+				case ComponentType.USERDEFINED:
 					factory = new UserDefinedFactory();
 					break;
-				case ComponentType.WindFarmOffshore:
+				case ComponentType.WINDFARMOFFSHORE:
 					factory = new WindFarmOffshoreFactory();
 					break;
-				case ComponentType.WellpadGroup:
+				case ComponentType.ONSHOREWELL:
 					factory = new WellpadGroupFactory();
 					break;
-				case ComponentType.DrillingOnshore:
+				case ComponentType.ONSHOREDRILL:
 					factory = new DrillingOnshoreFactory();
 					break;
-				case ComponentType.PipelineOnshore:
+				case ComponentType.ONSHOREPIPE:
 					factory = new PipelineOnshoreFactory();
 					break;
-				case ComponentType.SourceOnshore:
+				case ComponentType.ONSHORESOURCE:
 					factory = new SourceOnshoreFactory();
 					break;
-				case ComponentType.SinkOnshore:
+				case ComponentType.ONSHORESINK:
 					factory = new SinkOnshoreFactory();
 					break;
-				case ComponentType.ProductionFacility:
+				case ComponentType.ONSHOREPRODFAC:
 					factory = new ProductionFacilityFactory();
 					break;
-				case ComponentType.TerminalFacility:
+				case ComponentType.ONSHORETERMFAC:
 					factory = new TerminalFacilityFactory();
 					break;
-				case ComponentType.Infrastructure:
+				case ComponentType.ONSHOREINFRA:
 					factory = new InfrastructureFactory();
 					break;
-				case ComponentType.UserDefinedOnshore:
+				case ComponentType.ONSHOREUSER:
 					factory = new UserDefinedOnshoreFactory();
 					break;
-				case ComponentType.LngRegasOnshore:
+				case ComponentType.LNGREGASONSHORE:
 					factory = new LngRegasOnshoreFactory();
 					break;
-				case ComponentType.LngLiquefactionOnshore:
+				case ComponentType.LNGLIQONSHORE:
 					factory = new LngLiquefactionOnshoreFactory();
 					break;
 				default:

@@ -150,7 +150,7 @@ namespace RalnoTo.Questor.Domain.Factory
         {
             private QFieldDevProject _project;
             private CylindricalHull _cylindricalHull;
-            private string ComponentTypeName = ComponentType.CylindricalHull.ToString();
+            private string ComponentTypeName = ComponentType.CYLINDRICALHULL.ToString();
 
             public CylindricalHullDecommAdapter(QFieldDevProject Project, CylindricalHull cylindricalHull)
             {

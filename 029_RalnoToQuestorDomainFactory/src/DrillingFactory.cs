@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// This name is the row key for every lookup in the offshore defaults, so it has to
             /// match how that table names drilling.
             /// </summary>
-            private string ComponentTypeName = ComponentType.Drilling.ToString();
+            private string ComponentTypeName = ComponentType.DRILLING.ToString();
             private QFieldDevProject _project;
             private Drilling _Drilling;
 

@@ -88,7 +88,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// This type name is the row key in the onshore defaults table. It differs from the
             /// offshore drilling key, so the two components never share a row.
             /// </summary>
-            private string ComponentTypeName = ComponentType.DrillingOnshore.ToString();
+            private string ComponentTypeName = ComponentType.ONSHOREDRILL.ToString();
             private QFieldDevProject _project;
             private DrillingOnshore _DrillingOnshore;
 

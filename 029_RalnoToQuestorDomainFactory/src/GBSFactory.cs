@@ -56,7 +56,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 switch (specificType)
                 {
                     case SpecificType.Caisson:
-                    case SpecificType.Monotower:
+                    case SpecificType.GBSMono:
                         gbs.SpecificGBSType = specificType;
                         break;
 
@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// This is the row key in the offshore defaults table. It is distinct from the drilling
             /// key, so GBS percentages are set independently.
             /// </summary>
-            private string ComponentTypeName = ComponentType.GBSStructure.ToString();
+            private string ComponentTypeName = ComponentType.GBS.ToString();
             private QFieldDevProject _project;
             private GBS _GBS;
 

@@ -211,13 +211,13 @@ namespace RalnoTo.Questor.Domain.Factory
 					bool bTermFacilityExists = false;
 					foreach (QFieldDevComponent qfdc in _Project.Components)
 					{
-						if (qfdc.ComponentType == ComponentType.Pipeline)
+						if (qfdc.ComponentType == ComponentType.PIPELINE)
 						{
 							bTermFacilityExists = true;
 							// Links in either direction count. When several pipelines qualify, the
 							// longest one is used.
-							if ((IsInboundLinkOfType(qfdc, ComponentType.ProductionFacility) && IsOutboundLinkOfType(qfdc, ComponentType.Terminal)) ||
-								(IsInboundLinkOfType(qfdc, ComponentType.Terminal) && IsOutboundLinkOfType(qfdc, ComponentType.ProductionFacility)))
+							if ((IsInboundLinkOfType(qfdc, ComponentType.ONSHOREPRODFAC) && IsOutboundLinkOfType(qfdc, ComponentType.ONSHORETERMFAC)) ||
+								(IsInboundLinkOfType(qfdc, ComponentType.ONSHORETERMFAC) && IsOutboundLinkOfType(qfdc, ComponentType.ONSHOREPRODFAC)))
 							{
 								double dLength = ((IQTechnicalEngine)qfdc).Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
 								if (dLength > d)
@@ -374,7 +374,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					// grid.
 					foreach (QFieldDevComponent qfdc in _Project.Components)
 					{
-						if (qfdc.ComponentType == ComponentType.ProductionFacility)
+						if (qfdc.ComponentType == ComponentType.ONSHOREPRODFAC)
 						{
 							bRet = PowerRequiredFromPF(qfdc);
 
@@ -383,7 +383,7 @@ namespace RalnoTo.Questor.Domain.Factory
 								break;
 							}
 						}
-						else if (qfdc.ComponentType == ComponentType.Terminal)
+						else if (qfdc.ComponentType == ComponentType.ONSHORETERMFAC)
 						{
 							bRet = PowerRequiredFromTF(qfdc);
 
@@ -423,7 +423,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 _unconnectedProductionDistribution = 0;
                 foreach (QFieldDevComponent qfdc in _Project.Components)
                 {
-                    if (qfdc.ComponentType == ComponentType.ProductionFacility)
+                    if (qfdc.ComponentType == ComponentType.ONSHOREPRODFAC)
                     {
                         ProductionFacility pf = (ProductionFacility)qfdc;
                         // Only distribution-only facilities need a transmission line, because they
@@ -465,12 +465,12 @@ namespace RalnoTo.Questor.Domain.Factory
                 // look at inbound neighbours
                 foreach (QFieldDevComponent pipeLine in prodFac.InboundLinks)
                 {
-                    if (pipeLine.ComponentType == ComponentType.Pipeline)
+                    if (pipeLine.ComponentType == ComponentType.PIPELINE)
                     {
                         // get any production facility neighbours that are powered by this one
                         foreach (QFieldDevComponent qfdc in pipeLine.InboundLinks)
                         {
-                            if (qfdc.ComponentType == ComponentType.ProductionFacility)
+                            if (qfdc.ComponentType == ComponentType.ONSHOREPRODFAC)
                             {
                                 currSum = ((IComponentPipeline)pipeLine).LengthKm();
 
@@ -496,12 +496,12 @@ namespace RalnoTo.Questor.Domain.Factory
                 // look at outbound neighbours
                 foreach (QFieldDevComponent pipeLine in prodFac.OutboundLinks)
                 {
-                    if (pipeLine.ComponentType == ComponentType.Pipeline)
+                    if (pipeLine.ComponentType == ComponentType.PIPELINE)
                     {
                         // get any production facility neighbours that are powered by this one
                         foreach (QFieldDevComponent qfdc in pipeLine.OutboundLinks)
                         {
-                            if (qfdc.ComponentType == ComponentType.ProductionFacility)
+                            if (qfdc.ComponentType == ComponentType.ONSHOREPRODFAC)
                             {
                                 currSum = ((IComponentPipeline)pipeLine).LengthKm();
 
@@ -567,7 +567,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					double d = 0.0;
 					foreach (QFieldDevComponent qfdc in _Project.Components)
 					{
-						if (qfdc.ComponentType == ComponentType.ProductionFacility)
+						if (qfdc.ComponentType == ComponentType.ONSHOREPRODFAC)
 						{
 							// Sums the construction manhours of every production facility. The
 							// value is 0 when there are none.
@@ -588,7 +588,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					double d = 0.0;
 					foreach (QFieldDevComponent qfdc in _Project.Components)
 					{
-						if (qfdc.ComponentType == ComponentType.Terminal)
+						if (qfdc.ComponentType == ComponentType.ONSHORETERMFAC)
 						{
 							d += ((IOnshoreComponent)qfdc).Construction_Manhours;
 						}
@@ -607,7 +607,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					int i = 0;
 					foreach (QFieldDevComponent qfdc in _Project.Components)
 					{
-						if (qfdc.ComponentType == ComponentType.LngRegasOnshore)
+						if (qfdc.ComponentType == ComponentType.LNGREGASONSHORE)
 						{
 							++i;
 						}
@@ -627,7 +627,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					int i = 0;
 					foreach (QFieldDevComponent qfdc in _Project.Components)
 					{
-						if (qfdc.ComponentType == ComponentType.LngRegasOnshore)
+						if (qfdc.ComponentType == ComponentType.LNGREGASONSHORE)
 						{
 							LngRegasOnshore regasFac = (LngRegasOnshore)qfdc;
 							if (IsDistributionOnly(regasFac))
@@ -654,7 +654,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					double d = 0.0;
 					foreach (QFieldDevComponent qfdc in _Project.Components)
 					{
-						if (qfdc.ComponentType == ComponentType.LngRegasOnshore)
+						if (qfdc.ComponentType == ComponentType.LNGREGASONSHORE)
 						{
 							d += ((IOnshoreComponent)qfdc).Construction_Manhours;
 						}
@@ -673,7 +673,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					double d = 0.0;
 					foreach (QFieldDevComponent qfdc in _Project.Components)
 					{
-						if (qfdc.ComponentType == ComponentType.WellpadGroup)
+						if (qfdc.ComponentType == ComponentType.ONSHOREWELL)
 						{
 							d += ((IOnshoreComponent)qfdc).Construction_Manhours;
 						}
@@ -693,7 +693,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
 					foreach (QFieldDevComponent qfdc in _Project.Components)
 					{
-						if (qfdc.ComponentType == ComponentType.Terminal)
+						if (qfdc.ComponentType == ComponentType.ONSHORETERMFAC)
 						{
 							// Rail export is required if any terminal has it set.
 							b |= ((IComponentTerminal)qfdc).RailExport;
@@ -712,7 +712,7 @@ namespace RalnoTo.Questor.Domain.Factory
 			/// <summary>
 			/// This key selects the Infrastructure rows in the onshore decommissioning defaults.
 			/// </summary>
-			string ComponentTypeName = ComponentType.Infrastructure.ToString();
+			string ComponentTypeName = ComponentType.ONSHOREINFRA.ToString();
 			
 			public InfrastructureDecommAdapter(QFieldDevProject Project,
 				Infrastructure Infrastructure)

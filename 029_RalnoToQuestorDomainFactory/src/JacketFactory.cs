@@ -73,10 +73,10 @@ namespace RalnoTo.Questor.Domain.Factory
                 // integer cast outside the enum, throws rather than being stored.
                 switch (jacketType)
                 {
-                    case SpecificType.ThreeLeg:
-                    case SpecificType.MonoTower:
-                    case SpecificType.FourLeg:
-                    case SpecificType.SixLeg:
+                    case SpecificType.ThreeLeggedJacket:
+                    case SpecificType.BracedMonotower:
+                    case SpecificType.FourLeggedJacket:
+                    case SpecificType.SixLeggedJacket:
                     case SpecificType.BraceCaisson:
                     case SpecificType.BracedLeg:
                     case SpecificType.BracedCaisson:

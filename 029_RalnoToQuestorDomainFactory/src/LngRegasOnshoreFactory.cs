@@ -262,7 +262,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// <summary>
             /// This must match the name the LNG regas defaults are stored under, spelling included.
             /// </summary>
-            private string ComponentTypeName = ComponentType.LNGREGASRECIEVINGTERMINAL.ToString();
+            private string ComponentTypeName = ComponentType.LNGREGASONSHORE.ToString();
             #endregion
 
             public LngRegasOnshoreDecommAdapter(QFieldDevProject Project, LngRegasOnshore LngRegasOnshore)

@@ -367,7 +367,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// OffshoreLoading enum member changes the key, and the stored defaults would no longer
             /// match.
             /// </summary>
-            private string ComponentTypeName = Component.ComponentType.OffshoreLoading.ToString();
+            private string ComponentTypeName = Component.ComponentType.OFFSHORELOADING.ToString();
 
             public OffshoreLoadingDecommAdapter(QFieldDevProject Project, OffshoreLoading OffshoreLoading)
             {

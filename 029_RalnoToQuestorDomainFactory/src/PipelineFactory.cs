@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Factory
         private void LoadComponentDefaults(Pipeline pipeline, ProductionProfile profile, object componentSpecific)
         {           
             //Some defaults
-            ((IComponentPipeline)pipeline).SetFlowType(FlowType.GasPipeline);
+            ((IComponentPipeline)pipeline).SetFlowType(FlowType.Gas);
         }
 
         /// <summary>
@@ -95,10 +95,10 @@ namespace RalnoTo.Questor.Domain.Factory
             private QFieldDevProject _project;
             private Pipeline _pipeline;
             /// <summary>
-            /// The key is taken from the enum name, so renaming ComponentType.Pipeline changes
+            /// The key is taken from the enum name, so renaming ComponentType.PIPELINE changes
             /// which rows of the defaults table are read.
             /// </summary>
-            private string ComponentTypeName = ComponentType.Pipeline.ToString();
+            private string ComponentTypeName = ComponentType.PIPELINE.ToString();
 
             #endregion
 

@@ -57,7 +57,7 @@ namespace RalnoTo.Questor.Domain.Factory
         /// </summary>
         private void LoadComponentDefaults(PipelineOnshore pipelineOnshore, object componentSpecific)
         {           
-            ((IComponentPipeline)pipelineOnshore).SetFlowType(FlowType.OilPipeline);
+            ((IComponentPipeline)pipelineOnshore).SetFlowType(FlowType.Oil);
         }
 
         private void SetDecommAdapter(PipelineOnshore pipelineOnshore, QFieldDevProject Project)
@@ -105,7 +105,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
             private QFieldDevProject _project;
             private PipelineOnshore _PipelineOnshore;
-            private string ComponentTypeName = ComponentType.PipelineOnshore.ToString();
+            private string ComponentTypeName = ComponentType.ONSHOREPIPE.ToString();
 
             #endregion
 

@@ -112,7 +112,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
             private QFieldDevProject _project;
             private PowerCableOffshore _powerCable;
-            private string ComponentTypeName = ComponentType.PowerCableOffshore.ToString();
+            private string ComponentTypeName = ComponentType.POWERCABLEOFFSHORE.ToString();
 
             #endregion
 

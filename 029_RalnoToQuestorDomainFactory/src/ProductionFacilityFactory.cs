@@ -167,7 +167,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// <summary>
             /// The type name is the key for every lookup in the onshore decommissioning defaults.
             /// </summary>
-            private string ComponentTypeName = ComponentType.ProductionFacility.ToString();
+            private string ComponentTypeName = ComponentType.ONSHOREPRODFAC.ToString();
 
             public ProductionFacilityDecommAdapter(QFieldDevProject Project, ProductionFacility ProductionFacility)
             {

@@ -106,7 +106,7 @@ namespace RalnoTo.Questor.Domain.Factory
         {
             private QFieldDevProject _project;
             private Semisub _Semisub;
-            private string ComponentTypeName = ComponentType.Semisub.ToString();
+            private string ComponentTypeName = ComponentType.SEMISUB.ToString();
 
             public SemisubDecommAdapter(QFieldDevProject Project, Semisub Semisub)
             {

@@ -63,7 +63,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
                     foreach (var inboundLink in _Sink.InboundLinks)
                     {
-                        if (inboundLink.ComponentType == ComponentType.ProductionFacilityLink)
+                        if (inboundLink.ComponentType == ComponentType.ONSHOREPRODFAC)
                         {
                             result = false;
                             break;
@@ -98,7 +98,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
                     foreach (var inboundLink in _Sink.InboundLinks)
                     {
-                        if (inboundLink.ComponentType == ComponentType.ProductionFacilityLink)
+                        if (inboundLink.ComponentType == ComponentType.ONSHOREPRODFAC)
                         {
                             result = true;
                         }
@@ -109,7 +109,7 @@ namespace RalnoTo.Questor.Domain.Factory
                             // first other one makes it false and ends this inner scan only.
                             foreach (var sink in inboundLink.InboundLinks)
                             {
-                                if (sink.ComponentType == ComponentType.ProductionFacility)
+                                if (sink.ComponentType == ComponentType.ONSHOREPRODFAC)
                                 {
                                     // Cannot be null here because the component type has already
                                     // been checked.

@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Domain.Factory
         {
             string componentSpecific_NullChk = componentSpecific?.ToString() ?? string.Empty;
 
-            SpecificType specificType = SpecificType.General;
+            SpecificType specificType = SpecificType.NotApplicable;
             if (componentSpecific is SpecificType)
                 sparBuoy.SpecificType = (SpecificType)componentSpecific;
             else
@@ -165,7 +165,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// Every defaults lookup in this adapter, including the detailed-decommissioning flag
             /// and the scrap flag, uses this type-name key.
             /// </summary>
-            private string ComponentTypeName = ComponentType.Undefined.ToString();
+            private string ComponentTypeName = ComponentType.SPARBUOY.ToString();
 
             public SparBuoyDecommAdapter(QFieldDevProject Project, SparBuoy SparBuoy)
             {

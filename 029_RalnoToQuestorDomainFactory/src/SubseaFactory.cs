@@ -307,7 +307,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// <summary>
             /// This is the type name used as the row key in the decommissioning defaults.
             /// </summary>
-            string ComponentTypeName = ComponentType.Subsea.ToString();
+            string ComponentTypeName = ComponentType.SUBSEA.ToString();
 
             /// <summary>
             /// Constructor for the Decommissioning Adapter for Subsea

@@ -228,7 +228,7 @@ namespace RalnoTo.Questor.Domain.Factory
         {
             private QFieldDevProject _project;
             private Tanker _Tanker;
-            string ComponentTypeName = ComponentType.Tanker.ToString();
+            string ComponentTypeName = ComponentType.TANKER.ToString();
 
             public TankerDecommAdapter(QFieldDevProject Project, Tanker Tanker)
             {

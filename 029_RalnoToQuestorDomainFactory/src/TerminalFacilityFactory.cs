@@ -375,7 +375,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// <summary>
             /// The type name keys every lookup in the onshore decommissioning defaults.
             /// </summary>
-            string ComponentTypeName = ComponentType.Terminal_Facility.ToString();
+            string ComponentTypeName = ComponentType.ONSHORETERMFAC.ToString();
 
             //------------------------------------------------------
             public TerminalFacilityDecommAdapter(QFieldDevProject Project,

@@ -147,7 +147,7 @@ namespace RalnoTo.Questor.Domain.Factory
                         // A supply counts as external when the first inbound link of some incoming
                         // power cable is anything but a wind farm, landfall included. No incoming
                         // cables gives false.
-                        bool hasExternalPowerSupply = inboundPowerCables.Where(powerCable => powerCable.InboundLinks[0].ComponentType != ComponentType.WindFarm).Any();
+                        bool hasExternalPowerSupply = inboundPowerCables.Where(powerCable => powerCable.InboundLinks[0].ComponentType != ComponentType.WINDFARMOFFSHORE).Any();
                         return hasExternalPowerSupply;
                     }
                     return false;
@@ -166,7 +166,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
                     // Only the first inbound link of each cable decides whether it comes from a
                     // wind farm. Cables with other sources add nothing, and no cables gives 0.
-                    return powerCables.Where(powerCable => powerCable.InboundLinks[0].ComponentType == ComponentType.WindFarm).Sum(powerCable => powerCable.Power_MW);
+                    return powerCables.Where(powerCable => powerCable.InboundLinks[0].ComponentType == ComponentType.WINDFARMOFFSHORE).Sum(powerCable => powerCable.Power_MW);
                 }
             }
 
@@ -214,7 +214,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     if (asTopsides != null)
                     {
                         var inboundPowerCables = asTopsides.InboundLinks.OfType<PowerCableOffshore>();
-                        bool hasWindFarm = inboundPowerCables.Select(powerCable => powerCable).Where(cable => cable.InboundLinks[0].ComponentType == ComponentType.WindFarm).Any();
+                        bool hasWindFarm = inboundPowerCables.Select(powerCable => powerCable).Where(cable => cable.InboundLinks[0].ComponentType == ComponentType.WINDFARMOFFSHORE).Any();
                         return hasWindFarm;
                     }
                     return false;
@@ -228,7 +228,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     if (asTopsides != null)
                     {
                         var inboundPowerCables = asTopsides.InboundLinks.OfType<PowerCableOffshore>();
-                        bool hasLandfall = inboundPowerCables.Select(powerCable => powerCable).Where(cable => cable.InboundLinks[0].ComponentType == ComponentType.Landfall).Any();
+                        bool hasLandfall = inboundPowerCables.Select(powerCable => powerCable).Where(cable => cable.InboundLinks[0].ComponentType == ComponentType.LANDFALL).Any();
                         return hasLandfall;
                     }
                     return false;
@@ -298,7 +298,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// <summary>
             /// The key for every decommissioning lookup is the name of the Topsides component type.
             /// </summary>
-            private string ComponentTypeName = ComponentType.Topsides.ToString();
+            private string ComponentTypeName = ComponentType.TOPSIDES.ToString();
 
             public TopsidesDecommAdapter(QFieldDevProject Project, Topside Topsides)
             {

@@ -113,7 +113,7 @@ namespace RalnoTo.Questor.Domain.Factory
 			/// The enum member's name is the row key in the decommissioning defaults, so renaming
 			/// the member changes every lookup below.
 			/// </summary>
-			private string ComponentTypeName = ComponentType.UserDefined.ToString();
+			private string ComponentTypeName = ComponentType.USERDEFINED.ToString();
 			
 			public UserDefinedDecommAdapter(QFieldDevProject Project, UserDefined UserDefined)
 			{

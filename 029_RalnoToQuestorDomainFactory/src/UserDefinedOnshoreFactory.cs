@@ -124,7 +124,7 @@ namespace RalnoTo.Questor.Domain.Factory
 			/// The enum member's name is the row key into the onshore decommissioning defaults, so
 			/// renaming the member breaks the lookups.
 			/// </summary>
-			private string ComponentTypeName = ComponentType.UserDefinedOnshore.ToString();
+			private string ComponentTypeName = ComponentType.ONSHOREUSER.ToString();
 			
 			public UserDefinedOnshoreDecommAdapter(QFieldDevProject Project, UserDefinedOnshore UserDefinedOnshore)
 			{

@@ -293,7 +293,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     // and 310 bara gives 310 bara.
                     foreach (QFieldDevComponent component in _WellpadGroup.InboundLinks)
                     {
-                        if (component.ComponentType == ComponentType.ComponentDrilling)
+                        if (component.ComponentType == ComponentType.ONSHOREDRILL)
                         {
                             double p = (component as IComponentDrilling).ReservoirPressureBars();
                             if (reservoirPressure_bara < p)
@@ -680,7 +680,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
                 foreach (QFieldDevComponent component in _WellpadGroup.InboundLinks)
                 {
-                    if (component.ComponentType == ComponentType.ComponentDrilling)
+                    if (component.ComponentType == ComponentType.ONSHOREDRILL)
                     {
                         // The same component is used both as an onshore drilling component and as
                         // a plain drilling component, so linked drilling components must support
@@ -796,7 +796,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     // If links exist but none is a drilling component, the result stays true.
                     foreach (QFieldDevComponent component in _WellpadGroup.InboundLinks)
                     {
-                        if (component.ComponentType == ComponentType.ComponentDrilling)
+                        if (component.ComponentType == ComponentType.ONSHOREDRILL)
                         {
                             // A WellProfile value other than 3 on any linked drilling component
                             // makes the whole group non-vertical, and the loop stops at the first
@@ -820,7 +820,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 int wells = 0;
                 foreach (QFieldDevComponent component in _WellpadGroup.InboundLinks)
                 {
-                    if (component.ComponentType == ComponentType.ComponentDrilling)
+                    if (component.ComponentType == ComponentType.ONSHOREDRILL)
                     {
                         IComponentDrilling drillComponent = component as IComponentDrilling;
                         IComponentOnshoreDrilling wellsComponent = component as IComponentOnshoreDrilling;
@@ -884,7 +884,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// Onshore decommissioning defaults are looked up by this type-name string, so it has
             /// to match the key used in those defaults.
             /// </summary>
-            private string ComponentTypeName = ((ComponentType)ComponentType.WellpadGroup).ToString();
+            private string ComponentTypeName = ((ComponentType)ComponentType.ONSHOREWELL).ToString();
 
             public WellpadGroupDecommAdapter(Project.QFieldDevProject Project, WellpadGroup WellpadGroup)
             {

@@ -84,7 +84,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     return wind.OutboundLinks
                         .OfType<PowerCableOffshore>()
                         .Select(powerCable => new { powerCable, outComponent = powerCable.OutboundLinks[0] })
-                        .Where(c => c.outComponent.ComponentType == ComponentType.OffshoreTopsides)
+                        .Where(c => c.outComponent.ComponentType == ComponentType.TOPSIDES)
                         .Select(c => c.powerCable)
                         .Sum(cable => cable.Power_MW);
                 }
@@ -103,7 +103,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     return wind.OutboundLinks
                         .OfType<PowerCableOffshore>()
                         .Select(powerCable => new { powerCable, outComponent = powerCable.OutboundLinks[0] })
-                        .Where(c => c.outComponent.ComponentType != ComponentType.OffshoreTopsides)
+                        .Where(c => c.outComponent.ComponentType != ComponentType.TOPSIDES)
                         .Select(c => c.powerCable)
                         .Sum(cable => cable.Power_MW);
                 }
@@ -123,7 +123,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// <summary>
             /// The key for every lookup in the offshore decommissioning defaults.
             /// </summary>
-            private readonly string ComponentTypeName = ComponentType.OffshoreWind.ToString();
+            private readonly string ComponentTypeName = ComponentType.WINDFARMOFFSHORE.ToString();
             public WindFarmOffshoreDecommAdapter(QFieldDevProject project, WindFarmOffshore offshoreWind)
             {
                 Project = project;

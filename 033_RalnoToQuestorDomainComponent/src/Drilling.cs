@@ -694,16 +694,16 @@ namespace RalnoTo.Questor.Domain.Component
                 for (int i = 0; i < base.OutboundLinks.Count; i++)
                 {
                     QFieldDevComponent obl = base.OutboundLinks[i];
-                    if (obl.ComponentType == ComponentType.SurfaceWell)
+                    if (obl.ComponentType == ComponentType.TOPSIDES)
                     {
                         QFieldDevComponent subStruct = (obl as IComponentSuperstructure).SubStructure();
-                        ComponentType tmpSubStructType = ComponentType.Unknown;
+                        ComponentType tmpSubStructType = ComponentType.NOTSELECTED;
                         if (subStruct != null)
                         {
                             tmpSubStructType = subStruct.ComponentType;
                         }
 
-                        if ((tmpSubStructType == ComponentType.SteelJacket) || (tmpSubStructType == ComponentType.SteelPlatform))
+                        if ((tmpSubStructType == ComponentType.JACKET) || (tmpSubStructType == ComponentType.SteelPlatform))
                         {
                             if ((obl as IComponentSuperstructure).functionDrilling())
                             {
@@ -730,7 +730,7 @@ namespace RalnoTo.Questor.Domain.Component
                             _qPropTE[DrillProperties.RigSpecific2].Parse(5); // None pure jacket / platform structures
                         }
                     }
-                    else if (obl.ComponentType == ComponentType.SubseaWell)
+                    else if (obl.ComponentType == ComponentType.SUBSEA)
                     {
                         var tmpMaxDepth = base.TechnicalDatabase.GetItem(Constants_Drilling.ConstIDDepthRigLimit, QUnitID.Length_Metres);
                         // Only water deeper than the limit needs a floater. At exactly the limit a

@@ -1094,7 +1094,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetLongestPipelineLengthKm(PipeSize.FlowType.LNGNGLExport);
+				return GetLongestPipelineLengthKm(PipeSize.FlowType.NGL);
 
 			}
 		}
@@ -1104,7 +1104,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetLongestPipelineLengthKm(PipeSize.FlowType.LNGLPGExport);
+				return GetLongestPipelineLengthKm(PipeSize.FlowType.LPG);
 
 			}
 		}
@@ -1114,7 +1114,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetLongestPipelineLengthKm(PipeSize.FlowType.LNGGasolineExport);
+				return GetLongestPipelineLengthKm(PipeSize.FlowType.Gasoline);
 			}
 		}
 
@@ -1165,7 +1165,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetLongestPipelineMaterial(PipeSize.FlowType.LNGNGLExport);
+				return GetLongestPipelineMaterial(PipeSize.FlowType.NGL);
 
 			}
 		}
@@ -1175,7 +1175,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetLongestPipelineMaterial(PipeSize.FlowType.LNGLPGExport);
+				return GetLongestPipelineMaterial(PipeSize.FlowType.LPG);
 
 			}
 		}
@@ -1185,7 +1185,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetLongestPipelineMaterial(PipeSize.FlowType.LNGGasolineExport);
+				return GetLongestPipelineMaterial(PipeSize.FlowType.Gasoline);
 			}
 		}
 
@@ -1194,7 +1194,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetLongestPipelineMaterial(PipeSize.FlowType.OilWater);
+				return GetLongestPipelineMaterial(PipeSize.FlowType.OilAndWater);
 			}
 		}
 
@@ -1272,7 +1272,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetInletElevationM(PipeSize.FlowType.LNGLPGExport);
+				return GetInletElevationM(PipeSize.FlowType.LPG);
 			}
 		}
 
@@ -1281,7 +1281,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetOutletElevationM(PipeSize.FlowType.LNGLPGExport);
+				return GetOutletElevationM(PipeSize.FlowType.LPG);
 			}
 		}
 
@@ -1290,7 +1290,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetInletElevationM(PipeSize.FlowType.LNGNGLExport);
+				return GetInletElevationM(PipeSize.FlowType.NGL);
 			}
 		}
 
@@ -1299,7 +1299,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetOutletElevationM(PipeSize.FlowType.LNGLPGExport);
+				return GetOutletElevationM(PipeSize.FlowType.LPG);
 			}
 		}
 
@@ -1308,7 +1308,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetInletElevationM(PipeSize.FlowType.LNGGasolineExport);
+				return GetInletElevationM(PipeSize.FlowType.Gasoline);
 			}
 		}
 
@@ -1317,7 +1317,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetOutletElevationM(PipeSize.FlowType.LNGLPGExport);
+				return GetOutletElevationM(PipeSize.FlowType.LPG);
 			}
 		}
 
@@ -1326,7 +1326,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetInletElevationM(PipeSize.FlowType.OilWater);
+				return GetInletElevationM(PipeSize.FlowType.OilAndWater);
 			}
 		}
 
@@ -1335,7 +1335,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return GetOutletElevationM(PipeSize.FlowType.OilWater);
+				return GetOutletElevationM(PipeSize.FlowType.OilAndWater);
 			}
 		}
 
@@ -1438,13 +1438,13 @@ namespace RalnoTo.Questor.Domain.Component
 			switch (productType)
 			{
 				case ProductType.NGL:
-					_FlowType = PipeSize.FlowType.LNGNGLExport;
+					_FlowType = PipeSize.FlowType.NGL;
 					break;
 				case ProductType.LPG:
-					_FlowType = PipeSize.FlowType.LNGLPGExport;
+					_FlowType = PipeSize.FlowType.LPG;
 					break;
 				case ProductType.Gasoline:
-					_FlowType = PipeSize.FlowType.LNGGasolineExport;
+					_FlowType = PipeSize.FlowType.Gasoline;
 					break;
 				default:
 					_FlowType = PipeSize.FlowType.Oil;

@@ -1386,7 +1386,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Offshore turbine data.
         /// </summary>
         public override ComponentLocationType ComponentLocation
-        { get { return ComponentLocationType.Offshore; } }
+        { get { return ComponentLocationType.LocationTypeOffshore; } }
 
         #endregion
         #region QCostEngine implementation

@@ -248,7 +248,7 @@ namespace RalnoTo.Questor.Domain.Component
 
       // Multiphase, OilMLO and condensate are treated as oil here. Flow types other than these and
       // gas keep the default Sink with DummyProtection.
-      if (flowTypeSel == PipeSize.FlowType.Multiphase ||
+      if (flowTypeSel == PipeSize.FlowType.TwoPhase ||
           flowTypeSel == PipeSize.FlowType.OilMLO ||
           flowTypeSel == PipeSize.FlowType.Condensate ||
           flowTypeSel == PipeSize.FlowType.Oil)

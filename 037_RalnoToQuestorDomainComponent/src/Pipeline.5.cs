@@ -121,7 +121,7 @@ namespace RalnoTo.Questor.Domain.Component
         #region Generic Overrides
         public override ComponentLocationType ComponentLocation
         {
-            get { return ComponentLocationType.Remote; }
+            get { return ComponentLocationType.LocationTypeOffshore; }
         }
         #endregion
 
@@ -140,7 +140,7 @@ namespace RalnoTo.Questor.Domain.Component
             // neighbour, which ComponentIn and ComponentOut rely on.
             bool valid = false;
 
-            if (_outNeighbourComponents.Count == 0 && direction == LinkDirection.Downstream)
+            if (_outNeighbourComponents.Count == 0 && direction == LinkDirection.OUTPUT)
             {
                 switch (component.ComponentType)
                 {
@@ -160,7 +160,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The upstream list of allowed component types matches the downstream list, so a
             // pipeline can run either way between any two of these types.
-            if (_inNeighbourComponents.Count == 0 && direction == LinkDirection.Upstream)
+            if (_inNeighbourComponents.Count == 0 && direction == LinkDirection.INPUT)
             {
                 switch (component.ComponentType)
                 {
@@ -546,14 +546,14 @@ namespace RalnoTo.Questor.Domain.Component
             ScheduleActivity model = new ScheduleActivity(this, SchedulingActivityCode.ProjectDurationWithContingency) { StartDay = 0 };
             activities.Add(SchedulingActivityCode.ProjectDurationWithContingency, model);
 
-            ScheduleActivity newActivity = CreateNewActivity(SchedulingActivityCode.DetailedDesign, activities);
-            activities.Add(SchedulingActivityCode.DetailedDesign, newActivity);
+            ScheduleActivity newActivity = CreateNewActivity(SchedulingActivityCode.Design, activities);
+            activities.Add(SchedulingActivityCode.Design, newActivity);
 
-            newActivity = CreateNewActivity(SchedulingActivityCode.MaterialsPreparation, activities);
-            activities.Add(SchedulingActivityCode.MaterialsPreparation, newActivity);
+            newActivity = CreateNewActivity(SchedulingActivityCode.Materials, activities);
+            activities.Add(SchedulingActivityCode.Materials, newActivity);
 
-            newActivity = CreateNewActivity(SchedulingActivityCode.ConstructInstall, activities);
-            activities.Add(SchedulingActivityCode.ConstructInstall, newActivity);
+            newActivity = CreateNewActivity(SchedulingActivityCode.Construction, activities);
+            activities.Add(SchedulingActivityCode.Construction, newActivity);
 
             return activities;
         }
@@ -582,17 +582,17 @@ namespace RalnoTo.Questor.Domain.Component
             // The table flag decides the dependency type. When it is true, the activity starts
             // relative to the start of its predecessor. Otherwise it waits for the predecessor to
             // finish.
-            ScheduleActivityLinkType linkType = ScheduleActivityLinkType.StartStart;
+            ScheduleActivityLinkType linkType = ScheduleActivityLinkType.StartToStart;
             string tmpActivityDesc = SchedulingActivityCodeDatabase.Match(activityCode);
             if (TechnicalGlobalDatabase.GetItemAsBooleanFromTable<int>((BRILENOR.DataItem)BRILENOR.tblPLSchedule.PLSchedulePhase, tmpActivityDesc,
                                                                         (int)BRILENOR.tblPLSchedule.PLScheduleStartsAfterPhase,
                                                                         (int)BRILENOR.tblPLSchedule.PLScheduleLinkStartToFinish))
             {
-                linkType = ScheduleActivityLinkType.StartStart; //no lag dependency on previous activity
+                linkType = ScheduleActivityLinkType.StartToStart; //no lag dependency on previous activity
             }
             else
             {
-                linkType = ScheduleActivityLinkType.FinishStart;
+                linkType = ScheduleActivityLinkType.EndToStart;
             }
             return linkType;
         }
@@ -630,13 +630,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (activityCode)
             {
-                case SchedulingActivityCode.DetailedDesign:
+                case SchedulingActivityCode.Design:
                     dataItem = BRILENOR.tblPLSchedule.PLScheduleDurationofDetailedDesignPhase;
                     break;
-                case SchedulingActivityCode.MaterialsPreparation:
+                case SchedulingActivityCode.Materials:
                     dataItem = BRILENOR.tblPLSchedule.PLScheduleDurationofMaterialsPhase;
                     break;
-                case SchedulingActivityCode.ConstructInstall:
+                case SchedulingActivityCode.Construction:
                     // Construction duration comes straight from the month-rounded installation
                     // time. If that time is 0 or less, dataItem is still -1 and the duration is 0.
                     installTimeDays = SchedulingInstallTimeDays();
@@ -672,13 +672,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (activityCode)
             {
-                case SchedulingActivityCode.DetailedDesign:
+                case SchedulingActivityCode.Design:
                     dataItem = BRILENOR.tblPLSchedule.PLScheduleLagOfDetailedDesign;
                     break;
-                case SchedulingActivityCode.MaterialsPreparation:
+                case SchedulingActivityCode.Materials:
                     dataItem = BRILENOR.tblPLSchedule.PLScheduleLagOfMaterials;
                     break;
-                case SchedulingActivityCode.ConstructInstall:
+                case SchedulingActivityCode.Construction:
                     dataItem = BRILENOR.tblPLSchedule.PLScheduleLagOfConstruction;
                     break;
 
@@ -767,7 +767,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         PhaseTypes IScheduleComponent.SchedulePhaseType()
         {
-            return PhaseTypes.Installation_PIPELINE;
+            return PhaseTypes.Main;
         }
 
         double IScheduleComponent.ActivityBareCost(SchedulingActivityCode activityCode)
@@ -779,13 +779,13 @@ namespace RalnoTo.Questor.Domain.Component
             // with an empty header.
             switch (activityCode)
             {
-                case SchedulingActivityCode.MaterialsPreparation:
+                case SchedulingActivityCode.Materials:
                     tmpcostCompHeaderString = "Materials";
                     break;
-                case SchedulingActivityCode.ConstructInstall:
+                case SchedulingActivityCode.Construction:
                     tmpcostCompHeaderString = "Installation";
                     break;
-                case SchedulingActivityCode.DetailedDesign:
+                case SchedulingActivityCode.Design:
                     tmpcostCompHeaderString = "Design";
                     break;
                 case SchedulingActivityCode.ProjectDurationWithContingency:

@@ -422,7 +422,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       _qProp["GasMW"].Validator = new GasMolecularWeightQValueValidator( this );
       _qProp["OilDensity"].Validator = new OilDensityQValueValidator( _qProp["MainProduct"] );
-      _qProp["ResDepthTop"].Validator = new ReservoirDepthQValueValidator( this );
+      _qProp["ResDepthTop"].Validator = new ReservoirDepthQValueValidator( _qProp["WaterDepth"] );
       _qProp["PrimaryDistanceToDP"].Validator = new ConceptDistanceToDPQValueValidator( this, "Concept selector distance to delivery point" );
       _qProp["SecondaryDistanceToDP"].Validator = new ConceptDistanceToDPQValueValidator( this, "Concept selector distance to delivery point for associated product" );
       _qProp["NumberWellpadGroups"].Validator = new WellpadGroupQValueValidator( this );

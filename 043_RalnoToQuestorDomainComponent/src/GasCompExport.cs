@@ -452,7 +452,7 @@ namespace RalnoTo.Questor.Domain.Component
 		protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
 		{
 			bool linkValid = false;
-			if (direction == LinkDirection.In)
+			if (direction == LinkDirection.INPUT)
 			{
 				// At most one inbound link is allowed, and only from the flash gas compressor. At
 				// most one outbound link is allowed, to the lift or injection gas compressor. A
@@ -464,7 +464,7 @@ namespace RalnoTo.Questor.Domain.Component
 					linkValid = true;
 				}
 			}
-			else if (direction == LinkDirection.Out) 
+			else if (direction == LinkDirection.OUTPUT) 
 			{
 				if (_outNeighbourComponents.Count != 0)
 					throw new QInvalidLinkException("Invalid Link");

@@ -1147,7 +1147,7 @@ namespace RalnoTo.Questor.Domain.Component
         protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
         {
             bool isValid = false;
-            if (_outNeighbourComponents.Count == 0 && component.ComponentType == ComponentType.Pipeline && direction == LinkDirection.Out)
+            if (_outNeighbourComponents.Count == 0 && component.ComponentType == ComponentType.PIPELINE && direction == LinkDirection.OUTPUT)
             {
                 isValid = true;
             }

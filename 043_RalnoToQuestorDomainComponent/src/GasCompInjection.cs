@@ -426,7 +426,7 @@ namespace RalnoTo.Questor.Domain.Component
         protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
         {
             bool validateGasCompressor = true;
-            if (direction == LinkDirection.IN)
+            if (direction == LinkDirection.INPUT)
             {
                 throw new QInvalidLinkException("Invalid Link");
             }

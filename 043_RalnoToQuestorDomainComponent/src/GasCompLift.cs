@@ -305,7 +305,7 @@ namespace RalnoTo.Questor.Domain.Component
         protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
         {
             bool result = false;
-            if (direction == LinkDirection.In)
+            if (direction == LinkDirection.INPUT)
             {
                 // Only one inbound link is allowed. A second one throws instead of returning
                 // false.
@@ -321,7 +321,7 @@ namespace RalnoTo.Questor.Domain.Component
                         break;
                 }
             }
-            else if (direction == LinkDirection.Out)
+            else if (direction == LinkDirection.OUTPUT)
             {
                 // Only one outbound link is allowed, and only to the injection gas compressor.
                 if (_outNeighbourComponents.Count != 0)

@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.Domain.Component
             // WellHead getter repeats this check so later link changes are picked up.
             foreach (var machine in Station.InboundLinks)
             {
-                if (machine.ComponentType == ComponentType.TechnicalOnshoreWell)
+                if (machine.ComponentType == ComponentType.ONSHOREWELL)
                 {
                     _prop[PropertyName.FunctionWellhead].Parse(true);
                     break;
@@ -380,7 +380,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 foreach (var machine in Station.InboundLinks)
                 {
-                    if (machine.ComponentType == ComponentType.TechnicalOnshoreWell)
+                    if (machine.ComponentType == ComponentType.ONSHOREWELL)
                     {
                         _prop[PropertyName.FunctionWellhead].Parse(true);
                         break;

@@ -424,7 +424,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		#region DESIGN
 
-		public override ComponentLocationType ComponentLocation => ComponentLocationType.Design;
+		public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOnshore;
 		#endregion
 
 		#region cost

@@ -39,12 +39,12 @@ namespace RalnoTo.Questor.Domain.Component
                 // the oil figure, and any other flow type gives 0.
                 var flowElectricalRequirement_MW = Station.Flow switch
                 {
-                    FlowType.Oil or FlowType.CrudeWaxy => Station.Pumping.OilElectricalRequirement_MW,
-                    FlowType.OilAndWater => Station.Pumping.OilAndWaterElectricalRequirement_MW,
-                    FlowType.Gasoline => Station.Pumping.GasolineElectricalRequirement_MW,
-                    FlowType.Ngl => Station.Pumping.NglElectricalRequirement_MW,
-                    FlowType.Lpg => Station.Pumping.LpgElectricalRequirement_MW,
-                    FlowType.Water => Station.Pumping.WaterElectricalRequirement_MW,
+                    FlowType.Oil or FlowType.CrudeWaxy => ((Onshore.IProductExport)Station.Pumping).OilElectricalRequirement_MW,
+                    FlowType.OilAndWater => ((Onshore.IProductExport)Station.Pumping).OilAndWaterElectricalRequirement_MW,
+                    FlowType.Gasoline => ((Onshore.IProductExport)Station.Pumping).GasolineElectricalRequirement_MW,
+                    FlowType.NGL => ((Onshore.IProductExport)Station.Pumping).NglElectricalRequirement_MW,
+                    FlowType.LPG => ((Onshore.IProductExport)Station.Pumping).LpgElectricalRequirement_MW,
+                    FlowType.Water => ((Onshore.IProductExport)Station.Pumping).WaterElectricalRequirement_MW,
                     _ => 0.0
                 };
 

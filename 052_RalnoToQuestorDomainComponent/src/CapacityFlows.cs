@@ -294,7 +294,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevComponent ConnectedTopsides = OnshorePipeline.InboundLinks[0];
 
                 //make sure the component is List Production Facility
-                if (ConnectedTopsides.ComponentType != ComponentType.ProductionFacility) continue;
+                if (ConnectedTopsides.ComponentType != ComponentType.ONSHOREPRODFAC) continue;
 
                 IComponentPipeline onshorePipeline = (IComponentPipeline)OnshorePipeline;
                 double temperature_degC = onshorePipeline.TemperatureOut_degC;
@@ -450,7 +450,7 @@ namespace RalnoTo.Questor.Domain.Component
             foreach (PipelineOnshore OnshorePipeline in _productionFacility.InboundLinks.OfType<PipelineOnshore>())
             {
                 //  Check for end user or source
-                if (OnshorePipeline.InboundLinks[0].ComponentType != ComponentType.Source) continue;
+                if (OnshorePipeline.InboundLinks[0].ComponentType != ComponentType.ONSHORESOURCE) continue;
 
                 IComponentPipeline onshorePipeline = (IComponentPipeline)OnshorePipeline;
                 double temperature_degC = onshorePipeline.TemperatureOut_degC;
@@ -545,7 +545,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevComponent ConnectedTopsides = OnshorePipeline.InboundLinks[0];
 
                 //make sure the component is a landfall
-                if (ConnectedTopsides.ComponentType != ComponentType.Landfall) continue;
+                if (ConnectedTopsides.ComponentType != ComponentType.LANDFALL) continue;
 
                 QFieldDevComponent OffshorePlatform = FindConnectedOffshoreComponent(ConnectedTopsides, ComponentType.Superstructure);
                 // Check is ConnectedTopsides is linked to Platform
@@ -709,9 +709,9 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevComponent ConnectedTopsides = OnshorePipeline.InboundLinks[0];
 
                 //make sure the component is a landfall
-                if (ConnectedTopsides.ComponentType != ComponentType.Landfall) continue;
+                if (ConnectedTopsides.ComponentType != ComponentType.LANDFALL) continue;
 
-                QFieldDevComponent OffshoreSubsea = FindConnectedOffshoreComponent(ConnectedTopsides, ComponentType.Subsea);
+                QFieldDevComponent OffshoreSubsea = FindConnectedOffshoreComponent(ConnectedTopsides, ComponentType.SUBSEA);
                 // Check is ConnectedTopsides is linked to Subsea
                 if (OffshoreSubsea == null) continue;
 
@@ -791,7 +791,7 @@ namespace RalnoTo.Questor.Domain.Component
             foreach(QFieldDevComponent OffshorePipeline in _productionFacility.OutboundLinks)
             {
                 //Check OffshorePipeline
-                if (OffshorePipeline.ComponentType != ComponentType.PipelineOffshore) continue;
+                if (OffshorePipeline.ComponentType != ComponentType.PIPELINE) continue;
 
                 // Assumes each outbound offshore pipeline has at least one outbound link. Only the
                 // first one is examined.
@@ -801,8 +801,8 @@ namespace RalnoTo.Questor.Domain.Component
                 bool isPipelineInjection = false;
                 switch (ConnectedPipeline.ComponentType)
                 {
-                    case ComponentType.Landfall: isPipelineInjection = true; break;
-                    case ComponentType.ProductionFacility : isPipelineInjection = true; break;
+                    case ComponentType.LANDFALL: isPipelineInjection = true; break;
+                    case ComponentType.ONSHOREPRODFAC : isPipelineInjection = true; break;
                 }
 
                 if (!isPipelineInjection) continue;
@@ -905,9 +905,9 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 switch (offshoreComponent)
                 {
-                    case ComponentType.Subsea:
+                    case ComponentType.SUBSEA:
                         {
-                            if (qfdcCurrentComponent.ComponentType == ComponentType.Subsea)
+                            if (qfdcCurrentComponent.ComponentType == ComponentType.SUBSEA)
                             {
                                 return qfdcCurrentComponent;
                             }

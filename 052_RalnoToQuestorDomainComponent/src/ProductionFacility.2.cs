@@ -272,7 +272,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             foreach (QFieldDevComponent comp1 in OutboundLinks)
             {
-                if (comp1.ComponentType == ComponentType.compONSHOREPIPELINE)
+                if (comp1.ComponentType == ComponentType.ONSHOREPIPE)
                 {
                     PipelineOnshore pipeline = (PipelineOnshore)comp1;
                     if (pipeline.Flow == pipelineFlowType)
@@ -295,7 +295,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             foreach (QFieldDevComponent comp1 in OutboundLinks)
             {
-                if (comp1.ComponentType == ComponentType.compONSHOREPIPELINE)
+                if (comp1.ComponentType == ComponentType.ONSHOREPIPE)
                 {
                     PipelineOnshore pipeline = (PipelineOnshore)comp1;
                     if (pipeline.Flow == pipelineFlowType)
@@ -331,7 +331,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                bool refineryDownstream = CheckDownstreamNeighbouringComponent(FlowType.fltINFLOW, ComponentType.compREFINERY);
+                bool refineryDownstream = CheckDownstreamNeighbouringComponent(FlowType.fltINFLOW, ComponentType.ONSHORESINK);
                 bool refineryUpstreamOfPP = CheckDownstreamSinksForType(FlowType.fltINFLOW, OnshoreSinkTypes.Refinery);
                 return refineryDownstream || refineryUpstreamOfPP;
             }
@@ -349,8 +349,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                bool terminalDownstream = CheckDownstreamNeighbouringComponent(FlowType.fltINFLOW, ComponentType.compONSHOREPIPELINE);
-                bool terminalUpstreamOfPP = CheckDownstreamNeighbouringComponent(FlowType.fltINFLOW, ComponentType.compTERMINALONSHORESTAND);
+                bool terminalDownstream = CheckDownstreamNeighbouringComponent(FlowType.fltINFLOW, ComponentType.ONSHOREPIPE);
+                bool terminalUpstreamOfPP = CheckDownstreamNeighbouringComponent(FlowType.fltINFLOW, ComponentType.ONSHORETERMFAC);
                 bool stabilisedSinkUpstreamOfPP = !CheckDownstreamSinksForType(FlowType.fltINFLOW, OnshoreSinkTypes.StabilisedSink);
 
                 if (terminalDownstream || stabilisedSinkUpstreamOfPP || terminalUpstreamOfPP)

@@ -558,7 +558,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // found by the facility ID. With no wellpad groups the result is 0 MW.
                     foreach (QFieldDevComponent child in _ProductionFacility.InboundLinks)
                     {
-                        if (child.ComponentType == ComponentType.WellpadGroup)
+                        if (child.ComponentType == ComponentType.ONSHOREWELL)
                         {
                             IComponentWellpadGroup WG = (IComponentWellpadGroup)child;
                             Wellpads += WG.PowerGeneratedAtProductionFacility_megawatts(prodFacilityID);

@@ -160,7 +160,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 foreach (QFieldDevComponent component in _ProductionFacility.OutboundLinks)
                 {
-                    if (component.ComponentType == ComponentType.Pipeline)
+                    if (component.ComponentType == ComponentType.PIPELINE)
                     {
                         // This is a hard cast. Any outbound link of type Pipeline that is not a
                         // PipelineOnshore throws here.

@@ -33,10 +33,10 @@ namespace RalnoTo.Questor.Domain.Component
                 // Oil counts first as an oil-line export. Only when that gives zero is the oil
                 // flow reported against an oil-and-water line, so oil is never reported under
                 // both.
-                double importRateMbbld = ImportRate_Mbbld(_ProductionFacility.LiquidOilFlow, PipeSize.FlowType.ONBLoilLine);
+                double importRateMbbld = ImportRate_Mbbld(_ProductionFacility.LiquidOilFlow, PipeSize.FlowType.Oil);
 
                 if (importRateMbbld == 0)
-                    importRateMbbld = ImportRate_Mbbld(_ProductionFacility.LiquidOilFlow, PipeSize.FlowType.ONBLoilWaterLine);
+                    importRateMbbld = ImportRate_Mbbld(_ProductionFacility.LiquidOilFlow, PipeSize.FlowType.OilAndWater);
 
                 return importRateMbbld;
             }
@@ -63,7 +63,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             bool existsOutboundPipelineWithRequiredFlowType = _ProductionFacility.OutboundLinks.OfType<PipelineOnshore>().Any(pipelineOnshore => pipelineOnshore.Flow == flowType);
             // This bypass applies only to oil-line requests, not to the oil-and-water fallback.
-            bool doesProductionFacilityExportOilViaComponentExportMethod = flowType == PipeSize.FlowType.ONBLoilLine && ExportMethodOil == ProductTransportType.Pipeline;
+            bool doesProductionFacilityExportOilViaComponentExportMethod = flowType == PipeSize.FlowType.Oil && ExportMethodOil == ProductTransportType.Pipeline;
 
             if (existsOutboundPipelineWithRequiredFlowType || doesProductionFacilityExportOilViaComponentExportMethod)
                 return importRate.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
@@ -144,22 +144,22 @@ namespace RalnoTo.Questor.Domain.Component
         }//degC
 
         public double OilExportPipeline_LengthKm
-        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.ONBLoilLine); } }
+        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.Oil); } }
 
         public double NGLExportPipeline_LengthKm
-        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.ONBLnglLine); } }
+        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.NGL); } }
 
         public double LPGExportPipeline_LengthKm
-        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.ONBLlpgLine); } }
+        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.LPG); } }
 
         public double GasolineExportPipeline_LengthKm
-        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.ONBLgasolineLine); } }
+        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.Gasoline); } }
 
         public double OilAndWaterExportPipeline_LengthKm
-        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.ONBLoilWaterLine); } }
+        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.OilAndWater); } }
 
         public double WaterExportPipeline_LengthKm
-        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.ONBLwaterLine); } }
+        { get { return GetLongestPipelineLengthKm(PipeSize.FlowType.Water); } }
 
         /// <summary>
         /// Returns 0 km when no outbound pipeline has this flow type.
@@ -176,22 +176,22 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         public int OilExportPipeline_Material
-        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.ONBLoilLine); } }
+        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.Oil); } }
 
         public int NGLExportPipeline_Material
-        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.ONBLnglLine); } }
+        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.NGL); } }
 
         public int LPGExportPipeline_Material
-        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.ONBLlpgLine); } }
+        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.LPG); } }
 
         public int GasolineExportPipeline_Material
-        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.ONBLgasolineLine); } }
+        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.Gasoline); } }
 
         public int OilAndWaterExportPipeline_Material
-        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.ONBLoilWaterLine); } }
+        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.OilAndWater); } }
 
         public int WaterExportPipeline_Material
-        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.ONBLwaterLine); } }
+        { get { return GetLongestPipelineMaterial(PipeSize.FlowType.Water); } }
 
         /// <summary>
         /// Returns material code 0 when no outbound pipeline has this flow type.
@@ -243,40 +243,40 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         public double OilExportPipeline_InletElevationM
-        { get { return GetInletElevationM(PipeSize.FlowType.ONBLoilLine); } }
+        { get { return GetInletElevationM(PipeSize.FlowType.Oil); } }
 
         public double OilExportPipeline_OutletElevationM
-        { get { return GetOutletElevationM(PipeSize.FlowType.ONBLoilLine); } }
+        { get { return GetOutletElevationM(PipeSize.FlowType.Oil); } }
 
         public double LPGExportPipeline_InletElevationM
-        { get { return GetInletElevationM(PipeSize.FlowType.ONBLlpgLine); } }
+        { get { return GetInletElevationM(PipeSize.FlowType.LPG); } }
 
         public double LPGExportPipeline_OutletElevationM
-        { get { return GetOutletElevationM(PipeSize.FlowType.ONBLlpgLine); } }
+        { get { return GetOutletElevationM(PipeSize.FlowType.LPG); } }
 
         public double NGLExportPipeline_InletElevationM
-        { get { return GetInletElevationM(PipeSize.FlowType.ONBLnglLine); } }
+        { get { return GetInletElevationM(PipeSize.FlowType.NGL); } }
 
         public double NGLExportPipeline_OutletElevationM
-        { get { return GetOutletElevationM(PipeSize.FlowType.ONBLlpgLine); } }
+        { get { return GetOutletElevationM(PipeSize.FlowType.LPG); } }
 
         public double GasolineExportPipeline_InletElevationM
-        { get { return GetInletElevationM(PipeSize.FlowType.ONBLgasolineLine); } }
+        { get { return GetInletElevationM(PipeSize.FlowType.Gasoline); } }
 
         public double GasolineExportPipeline_OutletElevationM
-        { get { return GetOutletElevationM(PipeSize.FlowType.ONBLlpgLine); } }
+        { get { return GetOutletElevationM(PipeSize.FlowType.LPG); } }
 
         public double OilAndWaterExportPipeline_InletElevationM
-        { get { return GetInletElevationM(PipeSize.FlowType.ONBLoilWaterLine); } }
+        { get { return GetInletElevationM(PipeSize.FlowType.OilAndWater); } }
 
         public double OilAndWaterExportPipeline_OutletElevationM
-        { get { return GetOutletElevationM(PipeSize.FlowType.ONBLoilWaterLine); } }
+        { get { return GetOutletElevationM(PipeSize.FlowType.OilAndWater); } }
 
         public double WaterExportPipeline_InletElevationM
-        { get { return GetInletElevationM(PipeSize.FlowType.ONBLwaterLine); } }
+        { get { return GetInletElevationM(PipeSize.FlowType.Water); } }
 
         public double WaterExportPipeline_OutletElevationM
-        { get { return GetOutletElevationM(PipeSize.FlowType.ONBLwaterLine); } }
+        { get { return GetOutletElevationM(PipeSize.FlowType.Water); } }
 
         /// <summary>
         /// The flow type is not used. Every product gets the facility's own elevation as the
@@ -314,7 +314,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 IEnumerable<PipeSize.FlowType> flowTypes = _ProductionFacility.OutboundLinks.OfType<PipelineOnshore>().Select(pipeline => pipeline.Flow);
-                return flowTypes.Contains(PipeSize.FlowType.ONBLoilWaterLine) && !flowTypes.Contains(PipeSize.FlowType.ONBLoilLine);
+                return flowTypes.Contains(PipeSize.FlowType.OilAndWater) && !flowTypes.Contains(PipeSize.FlowType.Oil);
             }
         }
 
@@ -327,7 +327,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 IEnumerable<PipeSize.FlowType> flowTypes = _ProductionFacility.OutboundLinks.OfType<PipelineOnshore>().Select(pipeline => pipeline.Flow);
-                return flowTypes.Contains(PipeSize.FlowType.ONBLwaterLine);
+                return flowTypes.Contains(PipeSize.FlowType.Water);
             }
         }
         public bool IsProductExportFromPipelineBooster
@@ -352,27 +352,27 @@ namespace RalnoTo.Questor.Domain.Component
             switch (productType)
             {
                 case ProductType.Oil:
-                    requiredFlowType = PipeSize.FlowType.ONBLoilLine;
+                    requiredFlowType = PipeSize.FlowType.Oil;
                     break;
 
                 case ProductType.NGL:
-                    requiredFlowType = PipeSize.FlowType.ONBLnglLine;
+                    requiredFlowType = PipeSize.FlowType.NGL;
                     break;
 
                 case ProductType.LPG:
-                    requiredFlowType = PipeSize.FlowType.ONBLlpgLine;
+                    requiredFlowType = PipeSize.FlowType.LPG;
                     break;
 
                 case ProductType.Gasoline:
-                    requiredFlowType = PipeSize.FlowType.ONBLgasolineLine;
+                    requiredFlowType = PipeSize.FlowType.Gasoline;
                     break;
 
                 case ProductType.OilAndWater:
-                    requiredFlowType = PipeSize.FlowType.ONBLoilWaterLine;
+                    requiredFlowType = PipeSize.FlowType.OilAndWater;
                     break;
 
                 case ProductType.Water:
-                    requiredFlowType = PipeSize.FlowType.ONBLwaterLine;
+                    requiredFlowType = PipeSize.FlowType.Water;
                     break;
 
                 // A product type outside the six handled here throws instead of silently doing

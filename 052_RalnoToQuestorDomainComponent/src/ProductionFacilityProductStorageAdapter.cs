@@ -33,10 +33,10 @@ namespace RalnoTo.Questor.Domain.Component
                 // Oil counts first as an oil-line export. Only when that gives zero is the oil
                 // flow reported against an oil-and-water line, so the oil volume is never counted
                 // twice.
-                double importRateMbbld = ImportRate_Mbbld(_ProductionFacility.LiquidOilFlow, PipeSize.FlowType.ONBLoilLine);
+                double importRateMbbld = ImportRate_Mbbld(_ProductionFacility.LiquidOilFlow, PipeSize.FlowType.Oil);
 
                 if (importRateMbbld == 0)
-                    importRateMbbld = ImportRate_Mbbld(_ProductionFacility.LiquidOilFlow, PipeSize.FlowType.ONBLoilWaterLine);
+                    importRateMbbld = ImportRate_Mbbld(_ProductionFacility.LiquidOilFlow, PipeSize.FlowType.OilAndWater);
 
                 return importRateMbbld;
             }
@@ -62,7 +62,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double ImportRate_Mbbld(QValue importRate, PipeSize.FlowType flowType)
         {
             bool existsOutboundPipelineWithRequiredFlowType = _ProductionFacility.OutboundLinks.OfType<PipelineOnshore>().Any(pipelineOnshore => pipelineOnshore.Flow == flowType);
-            bool doesProductionFacilityExportOilViaComponentExportMethod = flowType == PipeSize.FlowType.ONBLoilLine && ExportMethodOil == ProductTransportType.Pipeline;
+            bool doesProductionFacilityExportOilViaComponentExportMethod = flowType == PipeSize.FlowType.Oil && ExportMethodOil == ProductTransportType.Pipeline;
 
             if (existsOutboundPipelineWithRequiredFlowType || doesProductionFacilityExportOilViaComponentExportMethod)
                 return importRate.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
@@ -98,7 +98,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // True only for an oil-and-water line with no separate oil line.
                 IEnumerable<PipeSize.FlowType> flowTypes = _ProductionFacility.OutboundLinks.OfType<PipelineOnshore>().Select(pipeline => pipeline.Flow);
-                return flowTypes.Contains(PipeSize.FlowType.ONBLoilWaterLine) && !flowTypes.Contains(PipeSize.FlowType.ONBLoilLine);
+                return flowTypes.Contains(PipeSize.FlowType.OilAndWater) && !flowTypes.Contains(PipeSize.FlowType.Oil);
             }
         }
 
@@ -109,7 +109,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // True whenever any outbound onshore pipeline carries water, even if other
                 // products are exported too.
                 IEnumerable<PipeSize.FlowType> flowTypes = _ProductionFacility.OutboundLinks.OfType<PipelineOnshore>().Select(pipeline => pipeline.Flow);
-                return flowTypes.Contains(PipeSize.FlowType.ONBLwaterLine);
+                return flowTypes.Contains(PipeSize.FlowType.Water);
             }
         }
         private enum GasProcStream

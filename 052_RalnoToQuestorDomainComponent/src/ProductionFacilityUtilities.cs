@@ -2084,7 +2084,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public override ComponentLocationType ComponentLocation
         {
-            get { return ComponentLocationType.Facility; }
+            get { return ComponentLocationType.LocationTypeOnshore; }
         }
 
         #endregion

@@ -391,7 +391,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             foreach (var linkedComponent in superstructure.InboundLinks)
             {
-                if (linkedComponent.ComponentType == ComponentType.Pipeline)
+                if (linkedComponent.ComponentType == ComponentType.PIPELINE)
                 {
                     if (HasWaterInjFlow(linkedComponent, out waterInjCapacity_barrels_per_day, true))
                     {
@@ -402,7 +402,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             foreach (var linkedComponent in superstructure.OutboundLinks)
             {
-                if (linkedComponent.ComponentType == ComponentType.Pipeline)
+                if (linkedComponent.ComponentType == ComponentType.PIPELINE)
                 {
                     if (HasWaterInjFlow(linkedComponent, out waterInjCapacity_barrels_per_day, false))
                     {
@@ -433,7 +433,7 @@ namespace RalnoTo.Questor.Domain.Component
             foreach (var linkedComponent in linkedComponents)
             {
                 if (
-                    linkedComponent.ComponentType == ComponentType.Facility &&
+                    linkedComponent.ComponentType == ComponentType.ONSHOREPRODFAC &&
                     (pipelineComponent as IQTechnicalEngine).Properties.Items("FlowType").ToInt() ==
                     (int)AssociatedFlowTypes.WaterInject)
                 {

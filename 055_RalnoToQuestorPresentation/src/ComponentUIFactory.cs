@@ -52,7 +52,7 @@ namespace RalnoTo.Questor.Presentation
         {
             switch (component.ComponentType)
             {
-                case ComponentType.Barge:
+                case ComponentType.BARGE:
                     return new ComponentUIDetail(
                         new QInputSheetBarge(component)
                         , SchematicHelp.BargeInputs
@@ -60,7 +60,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.BargeDescription
                         );
 
-                case ComponentType.BridgeLink:
+                case ComponentType.BRIDGELINK:
                     return new ComponentUIDetail(
                         new QInputSheetBridgeLink(component)
                         , SchematicHelp.BridgeLinkInputs
@@ -68,7 +68,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.BridgeLinkDescription
                         );
 
-                case ComponentType.CylindricalHull:
+                case ComponentType.CYLINDRICALHULL:
                     return new ComponentUIDetail(
                         new QInputSheetCylindricalHull(component)
                         , SchematicHelp.CylindricalHullInputs
@@ -76,7 +76,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.CylindricalHullDescription
                         );
 
-                case ComponentType.Drilling:
+                case ComponentType.DRILLING:
                     return new ComponentUIDetail(
                         new QInputSheetDrilling(component)
                         , SchematicHelp.OffshoreDrillingInputs
@@ -92,7 +92,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.GBSDescription
                         );
 
-                case ComponentType.Jacket:
+                case ComponentType.JACKET:
                     return new ComponentUIDetail(
                         new QInputSheetJacket(component)
                         , SchematicHelp.JacketInputs
@@ -100,7 +100,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.JacketDescription
                         );
 
-                case ComponentType.OffshoreLoading:
+                case ComponentType.OFFSHORELOADING:
                     return new ComponentUIDetail(
                         new QInputSheetOffshoreLoading(component)
                         , SchematicHelp.OffshoreLoadingInputs
@@ -108,7 +108,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.OffshoreLoadingDescription
                         );
 
-                case ComponentType.Pipeline:
+                case ComponentType.PIPELINE:
                     return new ComponentUIDetail(
                         new QInputSheetPipeline(component)
                         , SchematicHelp.OffshorePipelineSizing
@@ -116,7 +116,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.OffshorePipelineDescription
                         );
 
-                case ComponentType.PowerCableOffshore:
+                case ComponentType.POWERCABLEOFFSHORE:
                     return new ComponentUIDetail(
                         new QInputSheetPowerCableOffshore(component)
                         , SchematicHelp.OffshorePowerCableInputs
@@ -124,7 +124,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.OffshorePowerCableDescription
                         );
 
-                case ComponentType.SemiSub:
+                case ComponentType.SEMISUB:
                     return new ComponentUIDetail(
                         new QInputSheetSemiSub(component)
                         , SchematicHelp.SemisubInputs
@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.SemisubIDescription
                         );
 
-                case ComponentType.SparBuoy:
+                case ComponentType.SPARBUOY:
                     return new ComponentUIDetail(
                         new QInputSheetSpar(component)
                         , SchematicHelp.SparBuoyInputs
@@ -140,7 +140,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.SparBuoyDescription
                         );
 
-                case ComponentType.Subsea:
+                case ComponentType.SUBSEA:
                     return new ComponentUIDetail(
                         new QInputSheetSubsea(component)
                         , SchematicHelp.SubseaInputs
@@ -148,7 +148,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.SubseaDescription
                         );
 
-                case ComponentType.Tanker:
+                case ComponentType.TANKER:
                     return new ComponentUIDetail(
                         new QInputSheetTanker(component)
                         , SchematicHelp.TankerInputs
@@ -158,7 +158,7 @@ namespace RalnoTo.Questor.Presentation
 
                 // Topside and onshore production facilities also take the current project from
                 // DomainManager, so a project must be loaded before these sheets are created.
-                case ComponentType.Topside:
+                case ComponentType.TOPSIDES:
                     return new ComponentUIDetail(
                         new QInputSheetTopsideMain(component, DomainManager.Instance().Project)
                         , SchematicHelp.TopsideInputs
@@ -177,7 +177,7 @@ namespace RalnoTo.Questor.Presentation
                 // The user-defined component has no separate inputs page, so its description topic
                 // fills both the input and default slots. The true flag here and false in the
                 // onshore case are passed straight to the sheet constructors.
-                case ComponentType.UserDefinedOffshore:
+                case ComponentType.USERDEFINED:
                     return new ComponentUIDetail(
                         new QInputSheetUserDefinedLibrary(component, true),
                         SchematicHelp.OffshoreUserDefinedDescription,
@@ -188,7 +188,7 @@ namespace RalnoTo.Questor.Presentation
                 // subclass; a component reporting this type must really be a WindFarmOffshore or
                 // the cast throws InvalidCastException. Its help paths are relative to the working
                 // directory rather than SchematicHelp constants.
-                case ComponentType.WindFarmOffshore:
+                case ComponentType.WINDFARMOFFSHORE:
                     return new ComponentUIDetail(
                           new QInputSheetWindFarmOffshore((WindFarmOffshore)component)
                         , @".\QUESTOR_Offshore\Offshore_Components\Offshore_Wind_Farm\Offshore_Wind_Farm_Primary_Inputs.htm"
@@ -197,56 +197,56 @@ namespace RalnoTo.Questor.Presentation
                    
                   
 
-                case ComponentType.DrillingOnshore:
+                case ComponentType.ONSHOREDRILL:
                     return new ComponentUIDetail(
                         new QInputSheetDrillingOnshore(component),
                         SchematicHelp.OnshoreDrillingDetails,
                         SchematicHelp.OnshoreDrillingCostEstimate,
                         SchematicHelp.OnshoreDrillingDescription);
 
-                case ComponentType.OnshoreInfrastructure:
+                case ComponentType.ONSHOREINFRA:
                     return new ComponentUIDetail(
                         new QInputSheetInfrastructure(component)
                         , SchematicHelp.OnshoreInfrastructureInputs
                         , SchematicHelp.OnshoreInfrastructureCostEstimate
                         , SchematicHelp.OnshoreInfrastructureDescription);
 
-                case ComponentType.PipelineOnshore:
+                case ComponentType.ONSHOREPIPE:
                      return new ComponentUIDetail(
                         new QInputSheetPipelineOnshore(component)
                         , SchematicHelp.OnshorePipelineSizing
                         , SchematicHelp.OnshorePipelineCostEstimate
                         , SchematicHelp.OnshorePipelineDescription); 
 
-                case ComponentType.ProductionFacilityOnshore:
+                case ComponentType.ONSHOREPRODFAC:
                     return new ComponentUIDetail(
                         new QInputSheetProductionFacilities(component, DomainManager.Instance().Project)
                         , SchematicHelp.OnshoreProductionFacilityInputs
                         , SchematicHelp.OnshoreProductionFacilityCostEstimate
                         , SchematicHelp.OnshoreProductionFacilityDescription);
 
-                case ComponentType.TerminalOnshore:
+                case ComponentType.ONSHORETERMFAC:
                     return new ComponentUIDetail(
                         new QInputSheetTerminal(component)
                         , SchematicHelp.OnshoreTerminalInputs
                         , SchematicHelp.OnshoreTerminalCostEstimate
                         , SchematicHelp.OnshoreTerminalDescription);
 
-                case ComponentType.UserDefinedOnshore:
+                case ComponentType.ONSHOREUSER:
                     return new ComponentUIDetail(
                         new QInputSheetUserDefinedOnshoreLibrary(component, false),
                         SchematicHelp.OnshoreUserDefinedDescription,
                         SchematicHelp.OnshoreUserDefinedCostEstimate,
                         SchematicHelp.OnshoreUserDefinedDescription);
 
-                case ComponentType.WellpadGroup:
+                case ComponentType.ONSHOREWELL:
                     return new ComponentUIDetail(
                         new QInputSheetWellpadGroup(component)
                         , SchematicHelp.OnshoreWellpadGroupInputs
                         , SchematicHelp.OnshoreWellpadGroupCostEstimate
                         , SchematicHelp.OnshoreWellpadGroupDescription);
 
-                case ComponentType.LngRegasOnshore:
+                case ComponentType.LNGREGASONSHORE:
                    return new ComponentUIDetail(
                         new QInputSheetLngRegasOnshore(component),
                         @".\QUESTOR_LNG\Regasification_Onshore\RTF_-_Primary_Inputs.htm",
@@ -255,7 +255,7 @@ namespace RalnoTo.Questor.Presentation
 
                 // Liquefaction uses the same regasification help pages as LngRegasOnshore, so both
                 // LNG types open identical help.
-                case ComponentType.LngLiquefactionOnshore:
+                case ComponentType.LNGLIQONSHORE:
                     return new ComponentUIDetail(
                          new QInputSheetLngLiquefactionOnshore(component),
                          @".\QUESTOR_LNG\Regasification_Onshore\RTF_-_Primary_Inputs.htm",
@@ -279,7 +279,7 @@ namespace RalnoTo.Questor.Presentation
         {
             switch (component.ComponentType)
             {
-                case ComponentType.Jacket:
+                case ComponentType.JACKET:
                     return new ComponentUIDetail(
                         new QDecommSheetJacket(component)
                         , SchematicHelp.JacketDecommissioning
@@ -287,7 +287,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.JacketDecommissioning
                         );
 
-                case ComponentType.Pipeline:
+                case ComponentType.PIPELINE:
                     return new ComponentUIDetail(
                         new QDecommSheetPipeline(component)
                         , SchematicHelp.OffshorePipelineDecommissioning
@@ -295,7 +295,7 @@ namespace RalnoTo.Questor.Presentation
                         , SchematicHelp.OffshorePipelineDecommissioning
                         );
 
-                case ComponentType.Topside:
+                case ComponentType.TOPSIDES:
                     return new ComponentUIDetail(
                         new QDecommSheetTopside(component)
                         , SchematicHelp.TopsideDecommissioning

@@ -104,14 +104,14 @@ namespace RalnoTo.Questor.Presentation
                 availableItemList.Add(new OverallWorksheetReportItem("Decomm cost summary onshore",
                     costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.OnshoreDecommissioningSummary)));
             }
-            if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegas))
+            if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegasOnshore))
             {
                 availableItemList.Add(new OverallWorksheetReportItem("Cost summary LNG regas onshore",
                     costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.LngRegasOnshoreSummary)));
                 availableItemList.Add(new OverallWorksheetReportItem("Decomm summary LNG regas onshore",
                     costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.LngRegasDecommissioningSummary)));
             }
-            if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefaction))
+            if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionOnshore))
             {
                 availableItemList.Add(new OverallWorksheetReportItem("Cost summary LNG liquefaction onshore",
                     costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.LngLiquefactionOnshoreSummary)));
@@ -238,11 +238,11 @@ namespace RalnoTo.Questor.Presentation
             {
                 availableItemList.Add(new DecommissioningExportItem("Onshore decomm scenario", Project, LicenceType.Onshore));
             }
-            if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegas))
+            if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegasOnshore))
             {
                 availableItemList.Add(new DecommissioningExportItem("LNG regasification decomm scenario", Project, LicenceType.LngRegas));
             }
-            if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefaction))
+            if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionOnshore))
             {
                 availableItemList.Add(new DecommissioningExportItem("LNG liquefaction decomm scenario", Project, LicenceType.LngLiquefaction));
             }

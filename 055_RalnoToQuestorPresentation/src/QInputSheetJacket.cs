@@ -65,7 +65,7 @@ namespace RalnoTo.Questor.Presentation
     {
       // The type is checked before any control is built, so a non-jacket component fails fast with
       // ArgumentException.
-      if (Component.ComponentType != ComponentType.OS_Jacket)
+      if (Component.ComponentType != ComponentType.JACKET)
         throw new ArgumentException("Component is not a jacket.");
 
 

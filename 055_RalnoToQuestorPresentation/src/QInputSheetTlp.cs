@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.Presentation
     {
       // The type is checked before any controls are built, so a wrong component throws without
       // creating a half-initialised sheet.
-      if (Component.ComponentType != ComponentType.TLPPM)
+      if (Component.ComponentType != ComponentType.TLP)
       {
         throw new ArgumentException("Component is not a TLP.");
       }

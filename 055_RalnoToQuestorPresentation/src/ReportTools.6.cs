@@ -79,7 +79,7 @@ namespace RalnoTo.Questor.Presentation
 					else if (cmt.IsProductionFacilityType)
 					{
 						QFieldDevComponent devComp = component as QFieldDevComponent;
-						if (devComp.ComponentType == ComponentType.ProductionFacility)
+						if (devComp.ComponentType == ComponentType.ONSHOREPRODFAC)
 						{
 							if ((devComp as ProductionFacility).IsManifoldStation())
 							{
@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Presentation
 						QFieldDevComponent devComp = component as QFieldDevComponent;
 						Topside topside = null;
 
-						if (devComp.ComponentType == ComponentType.Topside)
+						if (devComp.ComponentType == ComponentType.TOPSIDES)
 						{
 							topside = (devComp as Topside);
 						}
@@ -106,9 +106,9 @@ namespace RalnoTo.Questor.Presentation
 							// If the component is not itself a topside, the last topside found
 							// upstream is used. If none is found the cell keeps its value, but the
 							// note is still cleared.
-							foreach (QFieldDevComponent topsideCandidate in devComp.ComponentList(LinkDirection.Upstream))
+							foreach (QFieldDevComponent topsideCandidate in devComp.ComponentList(LinkDirection.INPUT))
 							{
-								if (topsideCandidate.ComponentType == ComponentType.Topside)
+								if (topsideCandidate.ComponentType == ComponentType.TOPSIDES)
 								{
 									topside = (topsideCandidate as Topside);
 								}

@@ -114,7 +114,7 @@ namespace RalnoTo.Questor.Presentation
           // Each component type has its own rules for the path elements after the first.
           switch (qfdc.ComponentType)
           {
-            case ComponentType.Drilling:
+            case ComponentType.DRILLING:
               Drilling qfdcDrilling = qfdc as Drilling;
               // The well number is the text after the first five characters of path[1]. For
               // example a seven-character element ending in "12" gives well 12. The parse uses the
@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Presentation
               }
               break;
 
-            case ComponentType.DrillingOnshore:
+            case ComponentType.ONSHOREDRILL:
               DrillingOnshore qfdcDrillingOnshore = qfdc as DrillingOnshore;
               // The same five-character prefix rule as offshore drilling applies here.
               int iWellNoOnshore = int.Parse(path[1].Substring(5, path[1].Length - 5));
@@ -145,9 +145,9 @@ namespace RalnoTo.Questor.Presentation
               }
               break;
 
-            case ComponentType.Pipeline:
+            case ComponentType.PIPELINE:
             case ComponentType.Plem:
-            case ComponentType.PowerCableOffshore:
+            case ComponentType.POWERCABLEOFFSHORE:
             case ComponentType.PowerCableOnshore:
               // These linear components resolve the whole path with the general lookup, starting
               // from the component itself.
@@ -193,7 +193,7 @@ namespace RalnoTo.Questor.Presentation
               }
               break;
 
-            case ComponentType.Topside:// must be valid or program wouldn't get this far.
+            case ComponentType.TOPSIDES:// must be valid or program wouldn't get this far.
               // The key set depends on the mode. In decommissioning only the four decomm
               // subcomponents can be reached, and in normal mode only the engineering ones.
               Hashtable topsides_subcmpt = new Hashtable();
@@ -589,7 +589,7 @@ namespace RalnoTo.Questor.Presentation
               }
               break;
 
-            case ComponentType.Terminal:
+            case ComponentType.ONSHORETERMFAC:
               Hashtable terminal_subcmpt = new Hashtable();
               terminal_subcmpt.Add("CIVILS", Terminal.TerminalSubComponent.Civils);
               terminal_subcmpt.Add("CONTROLANDCOMMUNICATIONS", Terminal.TerminalSubComponent.ControlAndComms);
@@ -642,7 +642,7 @@ namespace RalnoTo.Questor.Presentation
               }
               break;// ComponentType.Terminal
 
-            case ComponentType.ProductionFacilityOnshore:
+            case ComponentType.ONSHOREPRODFAC:
               // This onshore case uses the ProductionFacility enum, not a type of its own, and the
               // cast below needs qfdc to be a ProductionFacility.
               Hashtable productionfacility_subcmpt = new Hashtable();
@@ -940,7 +940,7 @@ namespace RalnoTo.Questor.Presentation
                 } // end of all other sub components
               } // end _subComponent != null
               break; //case ProductionFacilityOnshore
-            case ComponentType.Infrastructure:
+            case ComponentType.ONSHOREINFRA:
               //Parameters 1 - hashmap key string represenation of enum, 2 - the assigned enum value
               Hashtable infrastructure_subcmpt = new Hashtable();
               infrastructure_subcmpt.Add("ADMINOFFICES", Infrastructure.InfrastructureSubComponent.AdministrationOffices);
@@ -971,7 +971,7 @@ namespace RalnoTo.Questor.Presentation
               }
               break;
 
-            case ComponentType.LngRegasOnshore:
+            case ComponentType.LNGREGASONSHORE:
               Hashtable LNGRegas_subcmpt = new Hashtable();
               LNGRegas_subcmpt.Add("LNGCOMPOSITION", LngRegasOnshore.LngRegasOnshoreSubcomponent.Composition);
               LNGRegas_subcmpt.Add("MARINEINFRASTRUCTURE", LngRegasOnshore.LngRegasOnshoreSubcomponent.MarineInfrastruture);
@@ -1260,7 +1260,7 @@ namespace RalnoTo.Questor.Presentation
               }
               break;//ComponentType.LNGRegas
             
-            case ComponentType.BridgeLink:
+            case ComponentType.BRIDGELINK:
             
               string testString_bl = path[1].ToUpper(CultureInfo.InvariantCulture);
 
@@ -1373,7 +1373,7 @@ namespace RalnoTo.Questor.Presentation
               }
               break;
 
-            case ComponentType.UserDefinedOnshore:
+            case ComponentType.ONSHOREUSER:
               Hashtable userdefinedonshore_subcmpt = new Hashtable();
               // OPEX is the only reachable key. Anything else throws on unboxing inside the try
               // and gives null.

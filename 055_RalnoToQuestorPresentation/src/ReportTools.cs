@@ -157,34 +157,34 @@ namespace RalnoTo.Questor.Presentation
 
 				switch (qfdc.ComponentType)
 				{
-					case ComponentType.Topside:
+					case ComponentType.TOPSIDES:
 						ResizeTopsidesReport(sheet, (Topside) qfdc);
 						break;
-					case (ComponentType.Drilling):
-					case (ComponentType.DrillingOnshore):
+					case (ComponentType.DRILLING):
+					case (ComponentType.ONSHOREDRILL):
 						ResizeDrillingReport(sheet, qfdc);
 						break;
-					case (ComponentType.Jacket):
+					case (ComponentType.JACKET):
 						SetTemperatureCaption(sheet, qfdc);
 						SetBuckleArrestors(sheet, qfdc);
 						SetCorrosionAllowanceOrCladdingThickness(sheet, qfdc);
 						break;
-					case (ComponentType.ProductionFacility):
+					case (ComponentType.ONSHOREPRODFAC):
 						ResizeProductionFacilityReport(sheet, (ProductionFacility) qfdc);
 						break;
-					case (ComponentType.PipelineOnshore):
+					case (ComponentType.ONSHOREPIPE):
 						SetTemperatureCaption(sheet, qfdc);
 						SetInsulationThicknessCaption(sheet);
 						SetHeatTransferCoefficientUnit(sheet);
 						ResizePipelineOnshoreReport(sheet, (PipelineOnshore) qfdc);
 						break;
-					case (ComponentType.WellpadGroup):
+					case (ComponentType.ONSHOREWELL):
 						ResizeWellpadGroupReport(sheet, (WellpadGroup) qfdc);
 						break;
-					case (ComponentType.BridgeLink):
+					case (ComponentType.BRIDGELINK):
 						ResizeBridgeLinkReport(sheet, qfdc as BridgeLink);
 						break;
-					case (ComponentType.Subsea):
+					case (ComponentType.SUBSEA):
 						ResizeSubseaReport(sheet, qfdc as RalnoTo.Questor.Domain.Component.Subsea);
 						// Only subsea reports print in colour and in landscape. Every other
 						// component keeps the defaults of no colour and automatic orientation.
@@ -545,7 +545,7 @@ namespace RalnoTo.Questor.Presentation
 					string formulaString = SpreadHelper.GetFormula(summaryCell);
 					if (!string.IsNullOrEmpty(formulaString))
 					{
-						if (qfdc.ComponentType == ComponentType.Drilling)
+						if (qfdc.ComponentType == ComponentType.DRILLING)
 						{
 							// Only references that end a range with ")" are rewritten. A formula
 							// such as SUM(I11:I11) becomes SUM(I11:I14), and other uses of the
@@ -556,7 +556,7 @@ namespace RalnoTo.Questor.Presentation
 							formulaString = formulaString.Replace("V" + firstWellRowStr + ")", "V" + lastWellRowStr + ")");
 							SpreadHelper.SetFormula(summaryCell, formulaString);
 						}
-						else if (qfdc.ComponentType == ComponentType.DrillingOnshore)
+						else if (qfdc.ComponentType == ComponentType.ONSHOREDRILL)
 						{
 							formulaString = formulaString.Replace("I" + firstWellRowStr + ")", "I" + lastWellRowStr + ")");
 							formulaString = formulaString.Replace("R" + firstWellRowStr + ")", "R" + lastWellRowStr + ")"); // use R for Drilling violation

@@ -512,8 +512,8 @@ namespace RalnoTo.Questor.Presentation
 		{
 			foreach (QFieldDevComponent qfdc in _parentComponent.OutboundLinks)
 			{
-				if ((qfdc.ComponentType == ComponentType.PipelineOil) || 
-					(qfdc.ComponentType == ComponentType.PipelineGas))
+				if ((qfdc.ComponentType == ComponentType.PIPELINE) || 
+					(qfdc.ComponentType == ComponentType.PIPELINE))
 				{
 					IComponentPipeline iPipe = (IComponentPipeline) qfdc;
 					PipeSize.FlowType flType = (PipeSize.FlowType) iPipe.FlowType();

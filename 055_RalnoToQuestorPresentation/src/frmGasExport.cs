@@ -357,7 +357,7 @@ namespace RalnoTo.Questor.Presentation
 
     private static ListDictionary GetMaterialListItems(ComponentType parentComponentType)
     {
-      if (parentComponentType == ComponentType.PipelineOnshore)
+      if (parentComponentType == ComponentType.ONSHOREPIPE)
       {
         return PipelineSizing.UIMaterialTypesOnshorePipeline(false);
       }

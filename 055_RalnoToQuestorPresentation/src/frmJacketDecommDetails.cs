@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.Presentation
 		public frmJacketDecommDetails(QFieldDevComponent component) : base(component)
 		{
 			// Only jacket components are accepted, so the cast below yields a non-null Jacket.
-			if (component.ComponentType != ComponentType.Jacket)
+			if (component.ComponentType != ComponentType.JACKET)
 			{
 				throw new ArgumentException("Component is not a jacket.");
 			}

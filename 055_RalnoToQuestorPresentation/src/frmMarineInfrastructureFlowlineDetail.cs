@@ -115,7 +115,7 @@ namespace RalnoTo.Questor.Presentation
     private void SetFlowTypeDependentTemperatureDescription()
     {
       // The caption always uses the multi-phase wording, whatever the flowline's actual flow type.
-      string flowTypeDependentDescription = Domain.Component.PipeSize.PipelineSizing.TemperatureDescriptionString_En(Domain.Component.PipeSize.FlowType.MultiPhase);
+      string flowTypeDependentDescription = Domain.Component.PipeSize.PipelineSizing.TemperatureDescriptionString_En(Domain.Component.PipeSize.FlowType.TwoPhase);
       qvaltxtTemperature.Caption = flowTypeDependentDescription;
       qvaltxtTemperature.QValue.DisplayName = flowTypeDependentDescription;
     }

@@ -101,8 +101,8 @@ namespace RalnoTo.Questor.Presentation
             // not follow that pattern throws a FormatException here.
             _nextPipelineID = Convert.ToInt32(_project.NextComponentID(ComponentType.PIPELINE)
                 .Replace(QFieldDevProject.ComponentName(ComponentType.PIPELINE), ""));
-            _nextPowerCableID = Convert.ToInt32(_project.NextComponentID(ComponentType.POWER_CABLE_OFFSHORE)
-                .Replace(QFieldDevProject.ComponentName(ComponentType.POWER_CABLE_OFFSHORE), ""));
+            _nextPowerCableID = Convert.ToInt32(_project.NextComponentID(ComponentType.POWERCABLEOFFSHORE)
+                .Replace(QFieldDevProject.ComponentName(ComponentType.POWERCABLEOFFSHORE), ""));
             // The end aliases are copied once. The title, the From/To combo items and all end
             // comparisons use these copies.
             _StartAlias = _start.Alias;
@@ -556,7 +556,7 @@ namespace RalnoTo.Questor.Presentation
                 // satellite.
                 bool useSecondaryValue = this._project.FieldDevProfile.Properties["MainProduct"].ToBoolean();
 
-                if (_end.ComponentType == ComponentType.SATELLITE && !useSecondaryValue)
+                if (_end.ComponentType == ComponentType.SUBSEA && !useSecondaryValue)
                 {
                     double distToSecond = _project.FieldDevProfile.Properties["SecondaryDistanceToDP"]
                         .ToDouble(QUnitID.Length_Metres);
@@ -869,7 +869,7 @@ namespace RalnoTo.Questor.Presentation
         /// </summary>
         private void AddPowerCable()
         {
-            PowerCableOffshore powerCable = this.AddComponent<PowerCableOffshore>(ComponentType.POWER_CABLE_OFFSHORE, NextPowerCableID, fpPowerCableDetails);
+            PowerCableOffshore powerCable = this.AddComponent<PowerCableOffshore>(ComponentType.POWERCABLEOFFSHORE, NextPowerCableID, fpPowerCableDetails);
         }
 
         /// <summary>

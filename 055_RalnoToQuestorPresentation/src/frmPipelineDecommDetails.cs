@@ -155,7 +155,7 @@ namespace RalnoTo.Questor.Presentation
         {
             // The base constructor has already run before this check, so a wrong component type
             // fails after base initialisation.
-            if (component.ComponentType != ComponentType.Pipeline)
+            if (component.ComponentType != ComponentType.PIPELINE)
             {
                 throw new ArgumentException("Component is not a pipeline.");
             }

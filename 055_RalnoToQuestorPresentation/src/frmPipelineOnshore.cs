@@ -285,7 +285,7 @@ namespace RalnoTo.Questor.Presentation
             // Component IDs come back as the type name followed by a number, so the name is
             // stripped and the rest parsed. For example, the type name followed by "7" gives 7. A
             // non-numeric remainder makes Convert.ToInt32 throw.
-            _nextComponentID = Convert.ToInt32(_project.NextComponentID((Domain.Component.ComponentType.PipelineOnshore)).Replace(Domain.Project.QFieldDevProject.ComponentName(Domain.Component.ComponentType.PipelineOnshore), ""));
+            _nextComponentID = Convert.ToInt32(_project.NextComponentID((Domain.Component.ComponentType.ONSHOREPIPE)).Replace(Domain.Project.QFieldDevProject.ComponentName(Domain.Component.ComponentType.ONSHOREPIPE), ""));
             _StartAlias = _start.Alias;
             _EndAlias = _end.Alias;
             _createWaterPipeFromSource = createWaterPipeFromSource;
@@ -473,7 +473,7 @@ namespace RalnoTo.Questor.Presentation
         /// </summary>
         private void AddPipelineOnshore()
         {
-            string ComponentNameType = Domain.Project.QFieldDevProject.ComponentName(Domain.Component.ComponentType.PipelineOnshore);
+            string ComponentNameType = Domain.Project.QFieldDevProject.ComponentName(Domain.Component.ComponentType.ONSHOREPIPE);
 
             string theDefaultName;
             PipelineOnshore thePipe;
@@ -482,7 +482,7 @@ namespace RalnoTo.Questor.Presentation
 
             int id = this.NextComponentID;
             theDefaultName = ComponentNameType + id.ToString();
-            thePipe = (PipelineOnshore)_domainManager.CreateComponent(Domain.Component.ComponentType.PipelineOnshore, theDefaultName, _project, "");
+            thePipe = (PipelineOnshore)_domainManager.CreateComponent(Domain.Component.ComponentType.ONSHOREPIPE, theDefaultName, _project, "");
             // New pipelines always start flowing from the start component to the end component.
             thePipe.FlowDirection = "Forward";
             thePipe.CalculationOn();
@@ -498,17 +498,17 @@ namespace RalnoTo.Questor.Presentation
             // The flow type is preset from the pair of end components. Water source to sink gives
             // water outlet. A PF and a water source, in either order, gives water injection
             // pipeline.
-            if (_start.ComponentType == ComponentType.WaterSource && _end.ComponentType == ComponentType.Sink)
+            if (_start.ComponentType == ComponentType.ONSHORESOURCE && _end.ComponentType == ComponentType.ONSHORESINK)
             {
-                thePipe.SetFlowType((int)FlowType.WaterOutlet);
+                thePipe.SetFlowType((int)FlowType.Water);
                 fpPipelineOnshoreDetails.Cells[(thePipeCount), (int)PipelineOnshoreCols.FlowType].Text = PipelineSizing.FlowTypeStringEn(thePipe.Flow);
             }
-            else if ((_start.ComponentType == ComponentType.PF 
-                && _end.ComponentType == ComponentType.WaterSource) 
-                || (_start.ComponentType == ComponentType.WaterSource 
-                && _end.ComponentType == ComponentType.PF))
+            else if ((_start.ComponentType == ComponentType.ONSHOREPRODFAC 
+                && _end.ComponentType == ComponentType.ONSHORESOURCE) 
+                || (_start.ComponentType == ComponentType.ONSHORESOURCE 
+                && _end.ComponentType == ComponentType.ONSHOREPRODFAC))
             {
-                thePipe.SetFlowType((int)FlowType.WaterInjectionPipeline);
+                thePipe.SetFlowType((int)FlowType.WaterInjection);
                 fpPipelineOnshoreDetails.Cells[(thePipeCount), (int)PipelineOnshoreCols.FlowType].Text = PipelineSizing.FlowTypeStringEn(thePipe.Flow);
                 
             } else

@@ -27,55 +27,55 @@ namespace RalnoTo.Questor.Presentation
             switch (qfdc.ComponentType)
             {
                 // STRUCTURE
-                case ComponentType.Topside:
+                case ComponentType.TOPSIDES:
                     id = this.GetImageInfoId(qfdc as Topside);
                     break;
-                case ComponentType.Substructure:
+                case ComponentType.JACKET:
                     id = GetImageInfoIdFromSpecificType(((QFieldDevComponent)qfdc).SpecificType);
                     break;
-                case ComponentType.DrillingOffshore:
+                case ComponentType.DRILLING:
                     id = "DRILLING_OFFSHORE";
                     break;
-                case ComponentType.SubseaCo2Storage:
+                case ComponentType.SUBSEA:
                     id = "SUBSEA";
                     break;
-                case ComponentType.Landfall:
+                case ComponentType.LANDFALL:
                     id = GetImageInfoIdFromSpecificType(qfdc.SpecificType);
                     break;
                 case ComponentType.WellGroup:
                     id = GetImageInfoIdFromSpecificType(qfdc.SpecificType);
                     break;
-                case ComponentType.CylindricalHull:
+                case ComponentType.CYLINDRICALHULL:
                     id = "CYLINDRICAL_HULL";
                     break;
-                case ComponentType.SparBuoy:
+                case ComponentType.SPARBUOY:
                     id = GetImageInfoIdFromSpecificType(qfdc.SpecificType);
                     break;
-                case ComponentType.Spar:
+                case ComponentType.SEMISUB:
                     id = "SEMISUB";
                     break;
-                case ComponentType.TLPWP:
+                case ComponentType.TLP:
                     id = GetImageInfoIdFromSpecificType(qfdc.SpecificType);
                     break;
-                case ComponentType.Barge:
+                case ComponentType.BARGE:
                     id = "BARGE";
                     break;
-                case ComponentType.CalmBuoy:
+                case ComponentType.OFFSHORELOADING:
                     id = GetImageInfoIdFromSpecificType(qfdc.SpecificType);
                     break;
                 // Source maps to the sink picture and Sink maps to the source picture.
                 // GetImageInfoIdFromComponentType uses the same mapping, so the two switches must
                 // be changed together.
-                case ComponentType.Source:
+                case ComponentType.SOURCE:
                     id = "SINK_OFFSHORE";
                     break;
-                case ComponentType.Sink:
+                case ComponentType.SINK:
                     id = "SOURCE_OFFSHORE";
                     break;
-                case ComponentType.UserDefinedOffshore:
+                case ComponentType.USERDEFINED:
                     id = "USERDEFINED_OFFSHORE";
                     break;
-                case ComponentType.BridgeLink:
+                case ComponentType.BRIDGELINK:
                     // A BridgeLink is cast directly rather than with "as", so it must implement
                     // IUiAlternativeImage or the cast throws. Its image name comes from the
                     // component itself, not from this switch.
@@ -91,31 +91,31 @@ namespace RalnoTo.Questor.Presentation
                         id = reg;
                     }
                     break;
-                case ComponentType.WindFarmOffshore:
+                case ComponentType.WINDFARMOFFSHORE:
                     id = "WIND_FARM_OFFSHORE";
                     break;
-                case ComponentType.DrillingOnshore:
+                case ComponentType.ONSHOREDRILL:
                     id = "DRILLING_ONSHORE";
                     break;
-                case ComponentType.InfrastructureEquipment:
+                case ComponentType.ONSHOREINFRA:
                     id = "INFRASTRUCTURE";
                     break;
-                case ComponentType.ProductionFacility:
+                case ComponentType.ONSHOREPRODFAC:
                     id = GetImageInfoId(qfdc as ProductionFacility);
                     break;
-                case ComponentType.TerminalOnshore:
+                case ComponentType.ONSHORETERMFAC:
                     id = GetImageInfoIdFromSpecificType(qfdc.SpecificType);
                     break;
-                case ComponentType.UserDefinedOnshore:
+                case ComponentType.ONSHOREUSER:
                     id = "USERDEFINED_ONSHORE";
                     break;
-                case ComponentType.GasInjection:
+                case ComponentType.ONSHOREWELL:
                     id = "WELLGROUP";
                     break;
-                case ComponentType.Source_Onshore:
+                case ComponentType.ONSHORESOURCE:
                     id = "SOURCE_ONSHORE";
                     break;
-                case ComponentType.Sink_Onshore:
+                case ComponentType.ONSHORESINK:
                     id = "SINK_ONSHORE";
                     break;
                 case ComponentType.LandfallMP:
@@ -123,13 +123,13 @@ namespace RalnoTo.Questor.Presentation
                     break;
 
                 // LNG
-                case ComponentType.LngRegasOnshore:
+                case ComponentType.LNGREGASONSHORE:
                     // The "as" casts give null if the runtime type differs from the ComponentType,
                     // and the overloads then dereference it.
                     id = this.GetImageInfoId(qfdc as Domain.Component.LngRegasOnshore);
                     break;
 
-                case ComponentType.LngLiquefactionOnshore:
+                case ComponentType.LNGLIQONSHORE:
                     id = this.GetImageInfoId(qfdc as Domain.Component.LngLiquefactionOnshore);
                     break;
 
@@ -152,32 +152,32 @@ namespace RalnoTo.Questor.Presentation
             switch (type)
             {
                 // SUBSTRUCTURE
-                case SpecificType.Jacket3:
+                case SpecificType.ThreeLeggedJacket:
                     id = "JK_3LEG";
                     break;
-                case SpecificType.Jacket4:
+                case SpecificType.FourLeggedJacket:
                     id = "JK_4LEG";
                     break;
-                case SpecificType.Jacket6:
+                case SpecificType.SixLeggedJacket:
                     id = "JK_6LEG";
                     break;
-                case SpecificType.Jacket8:
+                case SpecificType.EightLeggedJacket:
                     id = "JK_8LEG";
                     break;
-                case SpecificType.MonoTower:
+                case SpecificType.BracedMonotower:
                    // note that no distinction exists any longer between braced and unbraced mono tower
                     id = "JK_BRACED_MONOTOWER";
                     break;
-                case SpecificType.Lightweight:
+                case SpecificType.LightWeightJacket:
                     id = "JK_LIGHTWEIGHT";
                     break;
                 case SpecificType.GuyedCaisson:
                     id = "JK_GUYED_CAISSON";
                     break;
-                case SpecificType.GravityMono:
+                case SpecificType.GBSMono:
                     id = "GBSMONO";
                     break;
-                case SpecificType.GravityConv:
+                case SpecificType.GBSConv:
                     id = "GBSCONV";
                     break;
                 case SpecificType.CaissonSpar:
@@ -204,16 +204,16 @@ namespace RalnoTo.Questor.Presentation
                 case SpecificType.CALM:
                     id = "CALM";
                     break;
-                case SpecificType.SALMTank:
+                case SpecificType.SALMWithTanker:
                     id = "SALMTANK";
                     break;
-                case SpecificType.CALMTank:
+                case SpecificType.CALMWithTanker:
                     id = "CALMTANK";
                     break;
                 case SpecificType.FLP:
                     id = "FLP";
                     break;
-                case SpecificType.SemiPontoon:
+                case SpecificType.SemiSub:
                     id = "SEMISUB";
                     break;
                 case SpecificType.TankerInt:
@@ -224,26 +224,26 @@ namespace RalnoTo.Questor.Presentation
                     break;
 
                 // LANDFALL
-                case SpecificType.InlandTerminal:
+                case SpecificType.TerminalInland:
                     id = "INLAND_TERMINAL";
                     break;
-                case SpecificType.CoastalTerminal:
+                case SpecificType.TerminalCoastal:
                     id = "COASTAL_TERMINAL";
                     break;
 
                 // LNG
-                case SpecificType.Regasification:
+                case SpecificType.LngRegasOffshore:
                     id = "LNG_REGASIFICATION_OFFSHORE";
                     break;
-                case SpecificType.RTFPJ:
+                case SpecificType.LngRegasOnshore:
                     id = "LNGRTF_PJ";
                     break;
 
-                case SpecificType.LNGLiqProjectFinal:
+                case SpecificType.LngLiqOffshore:
                     id = "LNG_LIQUEFACTION_OFFSHORE";
                     break;
 
-                case SpecificType.LNGLiqProjectFinalOn:
+                case SpecificType.LngLiqOnshore:
                     id = "LNG_LIQUEFACTION_ONSHORE";
                     break;
 
@@ -267,79 +267,79 @@ namespace RalnoTo.Questor.Presentation
             switch (type)
             {
                 // STRUCTURE
-                case ComponentType.Topside:
+                case ComponentType.TOPSIDES:
                     id = "TX_CDPQW";
                     break;
-                case ComponentType.Substructure:
+                case ComponentType.JACKET:
                     id = "JK_4LEG";
                     break;
-                case ComponentType.SubseaCo2Storage :
+                case ComponentType.SUBSEA :
                     id = "SUBSEA";
                     break;
-                case ComponentType.Landfall:
+                case ComponentType.LANDFALL:
                     id = "GBSMONO";
                     break;
                 case ComponentType.WellGroup:
                     id = "TANKERINT";
                     break;
-                case ComponentType.CylindricalHull:
+                case ComponentType.CYLINDRICALHULL:
                     id = "CYLINDRICAL_HULL";
                     break;
-                case ComponentType.SparBuoy:
+                case ComponentType.SPARBUOY:
                     id = "CAISSONSPAR";
                     break;
-                case ComponentType.Spar:
+                case ComponentType.SEMISUB:
                     id = "SEMISUB";
                     break;
-                case ComponentType.TLPWP:
+                case ComponentType.TLP:
                     id = "TLP";
                     break;
-                case ComponentType.Barge:
+                case ComponentType.BARGE:
                     id = "BARGE";
                     break;
-                case ComponentType.DrillingOffshore:
+                case ComponentType.DRILLING:
                     id = "DRILLING_OFFSHORE";
                     break;
-                case ComponentType.CalmBuoy:
+                case ComponentType.OFFSHORELOADING:
                     id = "SALM";
                     break;
-                case ComponentType.Source:
+                case ComponentType.SOURCE:
                     id = "SINK_OFFSHORE";
                     break;
-                case ComponentType.Sink:
+                case ComponentType.SINK:
                     id = "SOURCE_OFFSHORE";
                     break;
-                case ComponentType.UserDefinedOffshore:
+                case ComponentType.USERDEFINED:
                     id = "USERDEFINED_OFFSHORE";
                     break;
-                case ComponentType.BridgeLink:
+                case ComponentType.BRIDGELINK:
                     id = "BRIDGE_LINK";
                     break;
-                case ComponentType.WindFarmOffshore:
+                case ComponentType.WINDFARMOFFSHORE:
                     id = "WIND_FARM_OFFSHORE";
                     break;
-                case ComponentType.DrillingOnshore:
+                case ComponentType.ONSHOREDRILL:
                     id = "DRILLING_ONSHORE";
                     break;
-                case ComponentType.InfrastructureEquipment:
+                case ComponentType.ONSHOREINFRA:
                     id = "INFRASTRUCTURE";
                     break;
-                case ComponentType.ProductionFacility:
+                case ComponentType.ONSHOREPRODFAC:
                     id = "PF-MCP";
                     break;
-                case ComponentType.TerminalOnshore:
+                case ComponentType.ONSHORETERMFAC:
                     id = "INLAND_TERMINAL";
                     break;
-                case ComponentType.UserDefinedOnshore:
+                case ComponentType.ONSHOREUSER:
                     id = "USERDEFINED_ONSHORE";
                     break;
-                case ComponentType.GasInjection:
+                case ComponentType.ONSHOREWELL:
                     id = "WELLGROUP";
                     break;
-                case ComponentType.Source_Onshore:
+                case ComponentType.ONSHORESOURCE:
                     id = "SOURCE_ONSHORE";
                     break;
-                case ComponentType.Sink_Onshore:
+                case ComponentType.ONSHORESINK:
                     id = "SINK_ONSHORE";
                     break;
                 case ComponentType.LandfallMP:
@@ -347,10 +347,10 @@ namespace RalnoTo.Questor.Presentation
                     break;
 
                 // LNG
-                case ComponentType.LngRegasOnshore:
+                case ComponentType.LNGREGASONSHORE:
                     id = "LNGRTF_PJ";
                     break;
-                case ComponentType.LngLiquefactionOnshore:
+                case ComponentType.LNGLIQONSHORE:
                     id = "LNG_LIQUEFACTION_ONSHORE";
                     break;
 
@@ -864,16 +864,16 @@ namespace RalnoTo.Questor.Presentation
         {
             switch (flow)
             {
-                case Domain.Component.PipeSize.FlowType.Gas_Condensate:
+                case Domain.Component.PipeSize.FlowType.Condensate:
                     return "G/C";
 
                 case Domain.Component.PipeSize.FlowType.Gas:
                     return "Gas";
 
-                case Domain.Component.PipeSize.FlowType.Gas_Injection:
+                case Domain.Component.PipeSize.FlowType.GasInjection:
                     return "GI";
 
-                case Domain.Component.PipeSize.FlowType.Gas_Lift:
+                case Domain.Component.PipeSize.FlowType.GasLift:
                     return "GL";
 
                 // Multiphase gas-condensate export shares the "G/C" label with plain
@@ -896,19 +896,19 @@ namespace RalnoTo.Questor.Presentation
                 case Domain.Component.PipeSize.FlowType.Oil:
                     return "Oil";
 
-                case Domain.Component.PipeSize.FlowType.Oil_Gas:
+                case Domain.Component.PipeSize.FlowType.OilAndGas:
                     return "O&G";
 
-                case Domain.Component.PipeSize.FlowType.Oil_Water:
+                case Domain.Component.PipeSize.FlowType.OilAndWater:
                     return "O&W";
 
-                case Domain.Component.PipeSize.FlowType.Multiphase:
+                case Domain.Component.PipeSize.FlowType.TwoPhase:
                     return "2Ph";
 
                 case Domain.Component.PipeSize.FlowType.Water:
                     return "Wat";
 
-                case Domain.Component.PipeSize.FlowType.Water_Injection:
+                case Domain.Component.PipeSize.FlowType.WaterInjection:
                     return "WI";
             }
 
@@ -923,12 +923,12 @@ namespace RalnoTo.Questor.Presentation
                     return Color.Green;
 
                 case Domain.Component.PipeSize.FlowType.Gas:
-                case Domain.Component.PipeSize.FlowType.Gas_Injection:
-                case Domain.Component.PipeSize.FlowType.Gas_Lift:
+                case Domain.Component.PipeSize.FlowType.GasInjection:
+                case Domain.Component.PipeSize.FlowType.GasLift:
                     return Color.Red;
 
                 case Domain.Component.PipeSize.FlowType.Water:
-                case Domain.Component.PipeSize.FlowType.Water_Injection:
+                case Domain.Component.PipeSize.FlowType.WaterInjection:
                     return Color.Blue;
 
                 default:
@@ -944,12 +944,12 @@ namespace RalnoTo.Questor.Presentation
                     return Color.LightGreen;
 
                 case Domain.Component.PipeSize.FlowType.Gas:
-                case Domain.Component.PipeSize.FlowType.Gas_Injection:
-                case Domain.Component.PipeSize.FlowType.Gas_Lift:
+                case Domain.Component.PipeSize.FlowType.GasInjection:
+                case Domain.Component.PipeSize.FlowType.GasLift:
                     return Color.LightPink;
 
                 case Domain.Component.PipeSize.FlowType.Water:
-                case Domain.Component.PipeSize.FlowType.Water_Injection:
+                case Domain.Component.PipeSize.FlowType.WaterInjection:
                     return Color.LightBlue;
 
                 default:
@@ -986,7 +986,7 @@ namespace RalnoTo.Questor.Presentation
             foreach (QFieldDevComponent comp in topsides.InboundLinks)
             {
                 //select left half of the substructure or drilling
-                if (!IsProcessed(comp, foundComponents) && comp.ComponentType == ComponentType.DrillingOffshore)
+                if (!IsProcessed(comp, foundComponents) && comp.ComponentType == ComponentType.DRILLING)
                 {
                     foundComponents.Add(comp);
                     block.LinkedDrilling.Add(comp);

@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Presentation
 			foundComponents.Add(subsea);
 			foreach (QFieldDevComponent item in subsea.InboundLinks)
 			{
-				if (!IsProcessed(item, foundComponents) && item.ComponentType == ComponentType.DrillCenter)
+				if (!IsProcessed(item, foundComponents) && item.ComponentType == ComponentType.DRILLING)
 				{
 					foundComponents.Add(item);
 					result.LinkedDrilling.Add(item);
@@ -53,7 +53,7 @@ namespace RalnoTo.Questor.Presentation
 			foundComponents.Add(wellpadGroup);
 			foreach (QFieldDevComponent item in wellpadGroup.InboundLinks)
 			{
-				if (!IsProcessed(item, foundComponents) && item.ComponentType == ComponentType.Drilling)
+				if (!IsProcessed(item, foundComponents) && item.ComponentType == ComponentType.DRILLING)
 				{
 					foundComponents.Add(item);
 					result.LinkedDrilling.Add(item);
@@ -596,7 +596,7 @@ namespace RalnoTo.Questor.Presentation
 				duplicate.Tag = duplicateComponent;
 				RefreshComponentInfoBox(duplicateComponent);
 				// Topside duplicates also get a topsides stub, as new topside nodes do.
-				if (originalComponent.ComponentType == ComponentType.Topside)
+				if (originalComponent.ComponentType == ComponentType.TOPSIDES)
 				{
 					AddTopsidesStub(duplicate);
 				}

@@ -120,7 +120,7 @@ namespace RalnoTo.Questor.Presentation
             // only added once the domain link has actually been created.
             if (!_qproject.LinkExists(duplicatedStart, duplicatedEnd))
             {
-                if (duplicatedStart.IsLinkValid(duplicatedEnd, LinkDirection.Out))
+                if (duplicatedStart.IsLinkValid(duplicatedEnd, LinkDirection.OUTPUT))
                 {
                     if (_qproject.CreateLink(duplicatedStart, duplicatedEnd))
                     {
@@ -357,7 +357,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
                     
 					// Add a drilling node
-					string DR_GhostableID = GetImageInfoIdFromGhostableComponentType(ComponentType.Drilling, typeof(RalnoTo.Questor.Domain.Component.Drilling));
+					string DR_GhostableID = GetImageInfoIdFromGhostableComponentType(ComponentType.DRILLING, typeof(RalnoTo.Questor.Domain.Component.Drilling));
 					aNode = CreateNode(_ImageInfoList[DR_GhostableID]);
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
@@ -392,7 +392,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add a subsea tree
-                    aNode = CreateNode(GetImageInfo(ComponentType.SubseaSystem));
+                    aNode = CreateNode(GetImageInfo(ComponentType.SUBSEA));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -408,7 +408,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add a cylindrical hull
-                    aNode = CreateNode(GetImageInfo(ComponentType.CylindricalHull));
+                    aNode = CreateNode(GetImageInfo(ComponentType.CYLINDRICALHULL));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -416,7 +416,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add a semisubmersible
-                    aNode = CreateNode(GetImageInfo(ComponentType.Semisubmersible));
+                    aNode = CreateNode(GetImageInfo(ComponentType.SEMISUB));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -443,7 +443,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add a plant facility
-                    aNode = CreateNode(GetImageInfo(ComponentType.UserDefinedOffshore));
+                    aNode = CreateNode(GetImageInfo(ComponentType.USERDEFINED));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -452,7 +452,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add a generic bridge link
-                    aNode = CreateNode(GetImageInfo(ComponentType.BridgeLink));
+                    aNode = CreateNode(GetImageInfo(ComponentType.BRIDGELINK));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -461,7 +461,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add a power cable offshore
-                    aNode = CreateNode(GetImageInfo(ComponentType.PowerCableOffshore));
+                    aNode = CreateNode(GetImageInfo(ComponentType.POWERCABLEOFFSHORE));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -487,7 +487,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add wellsite node
-                    aNode = CreateNode(GetImageInfo(ComponentType.Wellsite));
+                    aNode = CreateNode(GetImageInfo(ComponentType.ONSHOREWELL));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -495,7 +495,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add drilling node
-                    string DN_GhostableID = GetImageInfoIdFromGhostableComponentType(ComponentType.DrillingOnshore, typeof(RalnoTo.Questor.Domain.Component.DrillingOnshore));
+                    string DN_GhostableID = GetImageInfoIdFromGhostableComponentType(ComponentType.ONSHOREDRILL, typeof(RalnoTo.Questor.Domain.Component.DrillingOnshore));
 					aNode = CreateNode(_ImageInfoList[DN_GhostableID]);
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
@@ -539,7 +539,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add plant facility
-                    aNode = CreateNode(GetImageInfo(ComponentType.UserDefinedOnshore));
+                    aNode = CreateNode(GetImageInfo(ComponentType.ONSHOREUSER));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -547,7 +547,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add sink
-                    aNode = CreateNode(GetImageInfo(ComponentType.Sink));
+                    aNode = CreateNode(GetImageInfo(ComponentType.SINK));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -555,7 +555,7 @@ namespace RalnoTo.Questor.Presentation
                     qsbrMain.Text = "Position node and click left mouse button.";
 
                     // Add source
-                    aNode = CreateNode(GetImageInfo(ComponentType.Source));
+                    aNode = CreateNode(GetImageInfo(ComponentType.SOURCE));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -671,7 +671,7 @@ namespace RalnoTo.Questor.Presentation
 					break;
                 case "Landfall":
                     qsbrMain.Text = "Position node and click left mouse button.";
-                    Node aNode = CreateNode(GetImageInfo(ComponentType.SubseaLandfall));
+                    Node aNode = CreateNode(GetImageInfo(ComponentType.LANDFALL));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;

@@ -38,7 +38,7 @@ namespace RalnoTo.Questor.Presentation {
 			if (_qproject != null) {
 				// The report is built only when the project holds components for this report type;
 				// otherwise the user is told there is nothing to report.
-				if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionDecommissioning)) {
+				if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionOnshore)) {
 					ReportDocumentSection costSummarySection = new CostSummaryReportSection(_qproject, true,
 						ReportTemplateType.LngLiquefactionDecommissioningSummary);
 					SummaryReport("QUE$TOR LNG Liquefaction cost summary", costSummarySection);

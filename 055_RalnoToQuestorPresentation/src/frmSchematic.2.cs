@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Presentation
 		{
 			if (component != null)
 			{
-				if (component.ComponentType == ComponentType.LNGRegasOnshoreSink)
+				if (component.ComponentType == ComponentType.ONSHORESINK)
 				{
 					// Show dialog
 					using(frmSinkOnshore f = new frmSinkOnshore(component))
@@ -204,7 +204,7 @@ namespace RalnoTo.Questor.Presentation
 						}
 					}
 				}
-				else if (component.ComponentType == ComponentType.LNGRegasOnshoreSource)
+				else if (component.ComponentType == ComponentType.ONSHORESOURCE)
 				{
 					// Show dialog
 					using (frmSourceOnshore f = new frmSourceOnshore(component))
@@ -370,20 +370,20 @@ namespace RalnoTo.Questor.Presentation
 			// must be added to this list before its cost sheet can open.
 			if ( qfdc.ComponentType != ComponentType.OffshoreFixedFacility &&
 				qfdc.ComponentType != ComponentType.OffshoreFloatingFacility && 
-				qfdc.ComponentType != ComponentType.OffshoreLoading && 
-				qfdc.ComponentType != ComponentType.OffshoreBridgeLinkFacility &&
-				qfdc.ComponentType != ComponentType.Pipeline &&
-				qfdc.ComponentType != ComponentType.PowerCableOffshore &&
-				qfdc.ComponentType != ComponentType.OffshoreSparBuoyFacility &&
+				qfdc.ComponentType != ComponentType.OFFSHORELOADING && 
+				qfdc.ComponentType != ComponentType.BRIDGELINK &&
+				qfdc.ComponentType != ComponentType.PIPELINE &&
+				qfdc.ComponentType != ComponentType.POWERCABLEOFFSHORE &&
+				qfdc.ComponentType != ComponentType.SPARBUOY &&
 				qfdc.ComponentType != ComponentType.None &&
-				qfdc.ComponentType != ComponentType.Subsea &&
-				qfdc.ComponentType != ComponentType.UserDefinedOffshore &&
+				qfdc.ComponentType != ComponentType.SUBSEA &&
+				qfdc.ComponentType != ComponentType.USERDEFINED &&
 				qfdc.ComponentType != ComponentType.CalmBuoy &&
 				qfdc.ComponentType != ComponentType.SubseaTree &&
 				qfdc.ComponentType != ComponentType.Template &&
 				qfdc.ComponentType != ComponentType.GeneralOnshore &&
-				qfdc.ComponentType != ComponentType.Drilling && 
-				qfdc.ComponentType != ComponentType.DrillingOffshore &&
+				qfdc.ComponentType != ComponentType.DRILLING && 
+				qfdc.ComponentType != ComponentType.DRILLING &&
 				qfdc.ComponentType != ComponentType.General&&
 				qfdc.ComponentType != ComponentType.ContractorsAndFees &&
 				qfdc.ComponentType != ComponentType.GHGEmissions &&
@@ -395,8 +395,8 @@ namespace RalnoTo.Questor.Presentation
 				(int)qfdc.ComponentType != (int)ComponentType.NGLRecoveryOffshoreLNG
 				)
 
-				&& (int)qfdc.ComponentType != (int)ComponentType.LNGRegasOnshoreFacility
-				&& (int)qfdc.ComponentType != (int)ComponentType.LNGLiquefactionOnshoreSink)
+				&& (int)qfdc.ComponentType != (int)ComponentType.LNGREGASONSHORE
+				&& (int)qfdc.ComponentType != (int)ComponentType.LNGLIQONSHORE)
 			{
 				return null;
 			}
@@ -635,15 +635,15 @@ namespace RalnoTo.Questor.Presentation
 			string helpID = string.Empty;
 			switch (simpleDecommComponent.ComponentLocation)
 			{
-				case ComponentLocationType.Offshore:
+				case ComponentLocationType.LocationTypeOffshore:
 					helpID = SchematicHelp.OffshoreSimpleDecommissioningCostSheet;
 					break;
-				case ComponentLocationType.Onshore:
+				case ComponentLocationType.LocationTypeOnshore:
 					// Onshore LNG liquefaction has no simple decommissioning help topic. helpID
 					// stays empty, so no help keyword is changed below.
-					if (simpleDecommComponent.ComponentType == ComponentType.LNGRegasOnshoreFacility)
+					if (simpleDecommComponent.ComponentType == ComponentType.LNGREGASONSHORE)
 						helpID = SchematicHelp.LngRegasOnSimpleDecommissioningCostSheet;
-					else if (simpleDecommComponent.ComponentType == ComponentType.LNGLiquefactionOnshoreSink)
+					else if (simpleDecommComponent.ComponentType == ComponentType.LNGLIQONSHORE)
 					{
 						// No simple decommissioning help topic
 					}
@@ -674,7 +674,7 @@ namespace RalnoTo.Questor.Presentation
 		{
 			// Pipeline components do not have a representation on the schematic so need to come up with a different approach...
 			DevExpress.XtraTreeList.Nodes.TreeListNode tn;
-			if (component.ComponentType == ComponentType.Pipeline)
+			if (component.ComponentType == ComponentType.PIPELINE)
 			{
 				foreach (Connection cnnTemp in schMain.Connections)
 				{
@@ -686,7 +686,7 @@ namespace RalnoTo.Questor.Presentation
 					}
 				}
 			}
-			else if (component.ComponentType == ComponentType.PowerCableOffshore)
+			else if (component.ComponentType == ComponentType.POWERCABLEOFFSHORE)
 			{
 				foreach (Connection cnnTemp in schMain.Connections)
 				{

@@ -175,7 +175,7 @@ namespace RalnoTo.Questor.Presentation
 			DockConnection dockConnection = (DockConnection)_UndockList.GetByIndex(mnuItem.Index - _IndexOfFirstUndockMenuItem);	//Lets find the DockConnection to remove... Here it is!
 			QFieldDevComponent fromComp = (QFieldDevComponent)(dockConnection.StartNode.Tag);
 			QFieldDevComponent toComp = (QFieldDevComponent)(dockConnection.EndNode.Tag);
-		    if (fromComp.ComponentType == ComponentType.PipelineOffshore)
+		    if (fromComp.ComponentType == ComponentType.PIPELINE)
             {
                 _qproject.RemoveLink(fromComp, toComp);
             }

@@ -401,7 +401,7 @@ namespace RalnoTo.Questor.Presentation {
 
                     // Onshore LNG regasification is the only type passed to the report dialog as
                     // single-use.
-                    if (tmpQFDC.ComponentType == ComponentType.QSinkOnshoreLNGRegasification) {
+                    if (tmpQFDC.ComponentType == ComponentType.LNGREGASONSHORE) {
                         singleUse = true;
                     }
 
@@ -456,8 +456,8 @@ namespace RalnoTo.Questor.Presentation {
 
                         var costSummaryReportComponents = this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Offshore);
                         var costSummaryOnshoreReportComponents = this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Onshore);
-                        var costSummaryOnshoreRegasReportComponents = this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.OnshoreRegasification);
-                        var costSummaryOnshoreLiquefactionReportComponents = this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.OnshoreLiquefaction);
+                        var costSummaryOnshoreRegasReportComponents = this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegasOnshore);
+                        var costSummaryOnshoreLiquefactionReportComponents = this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionOnshore);
 
                         if (MetricsReportCreator.MetricsReportIsAvailable(this._qproject)) {
                             // sheet is never used. Only the report section is added.
@@ -595,12 +595,12 @@ namespace RalnoTo.Questor.Presentation {
                             availableItemList.Add(new DecommissioningReportItem("Onshore decomm scenario", new DecommReportSection(def, RalnoTo.Questor.Domain.Component.Licensing.LicenceType.Onshore)));
                         }
 
-                        if (this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.OnshoreRegasification)) {
+                        if (this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegasOnshore)) {
                             var def = this._qproject.DecommissioningDefaultsLngRegas.Clone();
                             availableItemList.Add(new DecommissioningReportItem("LNG regasification decomm scenario", new DecommReportSection(def, RalnoTo.Questor.Domain.Component.Licensing.LicenceType.OnshoreRegasification)));
                         }
 
-                        if (this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.OnshoreLiquefaction)) {
+                        if (this._qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionOnshore)) {
                             var def = this._qproject.DecommissioningDefaultsLngLiquefaction.Clone();
                             availableItemList.Add(new DecommissioningReportItem("LNG liquefaction decomm scenario", new DecommReportSection(def, RalnoTo.Questor.Domain.Component.Licensing.LicenceType.OnshoreLiquefaction)));
                         }

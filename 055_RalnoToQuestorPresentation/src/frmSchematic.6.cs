@@ -228,89 +228,89 @@ namespace RalnoTo.Questor.Presentation
 				switch (newNode.Tag.ToString())
 				{
 					case "TX": // Topside
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.Topside, _qproject.NextComponentID(ComponentType.Topside), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.TOPSIDES, _qproject.NextComponentID(ComponentType.TOPSIDES), _qproject, "");
 						AddTopsidesStub(newNode);
 						break;
 					case "JK": // Jacket
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.Jacket, _qproject.NextComponentID(ComponentType.Jacket), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.JACKET, _qproject.NextComponentID(ComponentType.JACKET), _qproject, "");
 						break;
 					case "BA": // Barge
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.Barge, _qproject.NextComponentID(ComponentType.Barge), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.BARGE, _qproject.NextComponentID(ComponentType.BARGE), _qproject, "");
 						break;
                     case "TA": // Tanker
-                        qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.Tanker, _qproject.NextComponentID(ComponentType.Tanker), _qproject, "");
+                        qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.TANKER, _qproject.NextComponentID(ComponentType.TANKER), _qproject, "");
                         break;
 					case "CYL": // Cylindrical Hull
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.CylindricalHull, _qproject.NextComponentID(ComponentType.CylindricalHull), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.CYLINDRICALHULL, _qproject.NextComponentID(ComponentType.CYLINDRICALHULL), _qproject, "");
 						break;
 					case "SS": // Subsea
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.Subsea, _qproject.NextComponentID(ComponentType.Subsea), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.SUBSEA, _qproject.NextComponentID(ComponentType.SUBSEA), _qproject, "");
 						break;
 					case "GB": // GBS
 						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.GBS, _qproject.NextComponentID(ComponentType.GBS), _qproject, "");
 						break;
 					case "DR": // Drilling
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.Drilling, _qproject.NextComponentID(ComponentType.Drilling), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.DRILLING, _qproject.NextComponentID(ComponentType.DRILLING), _qproject, "");
 						break;
 					case "OL": // Offshore Loading
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.OffshoreLoading, _qproject.NextComponentID(ComponentType.OffshoreLoading), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.OFFSHORELOADING, _qproject.NextComponentID(ComponentType.OFFSHORELOADING), _qproject, "");
 						break;
 					case "SE": // Export System
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.SinkOnshore, _qproject.NextComponentID(ComponentType.SinkOnshore), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.ONSHORESINK, _qproject.NextComponentID(ComponentType.ONSHORESINK), _qproject, "");
 						break;
 					case "SI": // Import System
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.SourceOnshore, _qproject.NextComponentID(ComponentType.SourceOnshore), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.ONSHORESOURCE, _qproject.NextComponentID(ComponentType.ONSHORESOURCE), _qproject, "");
 						break;
 					case "SR": // Reinjection System
 						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.Injection, _qproject.NextComponentID(ComponentType.Injection), _qproject, "");
 						break;
 					case "SB":
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.SparBuoy, _qproject.NextComponentID(ComponentType.SparBuoy), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.SPARBUOY, _qproject.NextComponentID(ComponentType.SPARBUOY), _qproject, "");
 						break;
 					case "TL":
 						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.TLP, _qproject.NextComponentID(ComponentType.TLP), _qproject, "");
 						break;
 					case "UD": // User Defined
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.UserDefined, _qproject.NextComponentID(ComponentType.UserDefined), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.USERDEFINED, _qproject.NextComponentID(ComponentType.USERDEFINED), _qproject, "");
 						break;
 					case "BridgeLink":
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.BridgeLink, _qproject.NextComponentID(ComponentType.BridgeLink), _qproject, "");
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.BRIDGELINK, _qproject.NextComponentID(ComponentType.BRIDGELINK), _qproject, "");
 						break;
 					case "OffWind":
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.OffshoreWind, _qproject.NextComponentID(ComponentType.OffshoreWind), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.WINDFARMOFFSHORE, _qproject.NextComponentID(ComponentType.WINDFARMOFFSHORE), _qproject, "");
 						break;
 					case "WG": // WaterInjection
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.WaterInjection, _qproject.NextComponentID(ComponentType.WaterInjection), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHOREWELL, _qproject.NextComponentID(ComponentType.ONSHOREWELL), _qproject, "");
 						break;
 					case "DN": // Disposal Well
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.DisposalWell, _qproject.NextComponentID(ComponentType.DisposalWell), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHOREDRILL, _qproject.NextComponentID(ComponentType.ONSHOREDRILL), _qproject, "");
 						break;
 					case "PF": // Production Facility
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ProductionFacility, _qproject.NextComponentID(ComponentType.ProductionFacility), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHOREPRODFAC, _qproject.NextComponentID(ComponentType.ONSHOREPRODFAC), _qproject, "");
 						break;
 					case "TF": // Terminal Facility
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.Terminal, _qproject.NextComponentID(ComponentType.Terminal), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHORETERMFAC, _qproject.NextComponentID(ComponentType.ONSHORETERMFAC), _qproject, "");
 						break;
 					case "IS": // Compression
 						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.Compression, _qproject.NextComponentID(ComponentType.Compression), _qproject, "");
 						break;
 					case "UDN": // Onshore Injection Well
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.InjectionWell, _qproject.NextComponentID(ComponentType.InjectionWell), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHOREUSER, _qproject.NextComponentID(ComponentType.ONSHOREUSER), _qproject, "");
 						break;
 					case "Landfall": // Onshore Landfall
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.Landingpoint, _qproject.NextComponentID(ComponentType.Landingpoint), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.LANDFALL, _qproject.NextComponentID(ComponentType.LANDFALL), _qproject, "");
 						break;
 					case "SCN": // Infrastructure
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.Infrastructure, _qproject.NextComponentID(ComponentType.Infrastructure), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHOREINFRA, _qproject.NextComponentID(ComponentType.ONSHOREINFRA), _qproject, "");
 						break;
 					case "SKN": // Onshore Processing Facility
 						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.Processing, _qproject.NextComponentID(ComponentType.Processing), _qproject, "");
                         break;
 					case "LNGRegasOnshore": // LNG Regasification Terminal
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.LNGRegasOnshore, _qproject.NextComponentID(ComponentType.LNGRegasOnshore), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.LNGREGASONSHORE, _qproject.NextComponentID(ComponentType.LNGREGASONSHORE), _qproject, "");
 						break;
 					case "LngLiquefactionOnshore": // LNG Liquefaction Terminal
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.LngLiquefactionOnshore, _qproject.NextComponentID(ComponentType.LngLiquefactionOnshore), _qproject, "");
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.LNGLIQONSHORE, _qproject.NextComponentID(ComponentType.LNGLIQONSHORE), _qproject, "");
 						break;
 					default:
 						return;
@@ -321,16 +321,16 @@ namespace RalnoTo.Questor.Presentation
                 // selections; see ModifyNewComponent.
                 switch (qfdc.ComponentType)
                 {
-                    case ComponentType.Topside:
-                    case ComponentType.Jacket:
+                    case ComponentType.TOPSIDES:
+                    case ComponentType.JACKET:
                     case ComponentType.GBS:
-                    case ComponentType.SparBuoy:
+                    case ComponentType.SPARBUOY:
                     case ComponentType.TLP:
-                    case ComponentType.OffshoreLoading:
-                    case ComponentType.ProductionFacility:
-                    case ComponentType.Terminal:
-                    case ComponentType.LNGRegasOnshore:
-                    case ComponentType.LngLiquefactionOnshore:
+                    case ComponentType.OFFSHORELOADING:
+                    case ComponentType.ONSHOREPRODFAC:
+                    case ComponentType.ONSHORETERMFAC:
+                    case ComponentType.LNGREGASONSHORE:
+                    case ComponentType.LNGLIQONSHORE:
                         ModifyNewComponent(qfdc); 
                         break;
                 }
@@ -393,14 +393,14 @@ namespace RalnoTo.Questor.Presentation
 
 			switch (qfdc.ComponentType)
 			{
-				case ComponentType.DisposalWell:
+				case ComponentType.ONSHOREDRILL:
 					offX = 20;
 					break;
-				case ComponentType.WaterInjection:
+				case ComponentType.ONSHOREWELL:
 					offX = -20;
 					offY = 50;
 					break;
-				case ComponentType.ProductionFacility:
+				case ComponentType.ONSHOREPRODFAC:
 					offX = 20;
 					break;
 			}
@@ -425,34 +425,34 @@ namespace RalnoTo.Questor.Presentation
 		{
 			switch (qfdc.ComponentType)
 			{
-				case ComponentType.Topside:
+				case ComponentType.TOPSIDES:
 					ModifyNewTopside(qfdc);
 					break;
-				case ComponentType.Jacket:
+				case ComponentType.JACKET:
 					ModifyNewJacket(qfdc);
 					break;
 				case ComponentType.GBS:
 					ModifyNewGBS(qfdc);
 					break;
-				case ComponentType.SparBuoy:
+				case ComponentType.SPARBUOY:
 					ModifyNewSparBuoy(qfdc);
 					break;
 				case ComponentType.TLP:
 					ModifyNewTLP(qfdc);
 					break;
-				case ComponentType.OffshoreLoading:
+				case ComponentType.OFFSHORELOADING:
 					ModifyNewOffshoreLoading(qfdc);
 					break;
-				case ComponentType.Terminal:
+				case ComponentType.ONSHORETERMFAC:
 					ModifyNewTerminal(qfdc);
 					break;
-				case ComponentType.ProductionFacility:
+				case ComponentType.ONSHOREPRODFAC:
 					ModifyNewProductionFacility(qfdc);
 					break;
-				case ComponentType.LNGRegasOnshore:
+				case ComponentType.LNGREGASONSHORE:
 					ModifyNewLNGRegasOnshore(qfdc);
 					break;
-				case ComponentType.LngLiquefactionOnshore:
+				case ComponentType.LNGLIQONSHORE:
 					ModifyNewLngLiquefactionOnshore(qfdc);
 					break;
 			}
@@ -541,7 +541,7 @@ namespace RalnoTo.Questor.Presentation
 			LngRegasOnshore lng = qfdc as LngRegasOnshore;
 			if (lng != null)
 			{
-				lng.SpecificType = SpecificType.LNGRegasOnshore;
+				lng.SpecificType = SpecificType.LngRegasOnshore;
 				lng.FunctionLngProcessing = mnuLngRtfLngProcessing.Checked;
                 lng.FunctionMarineInfrastructure = mnuLngRtfMarineInfrastructure.Checked;
 			}
@@ -552,7 +552,7 @@ namespace RalnoTo.Questor.Presentation
             LngLiquefactionOnshore lng = qfdc as LngLiquefactionOnshore;
             if (lng != null)
             {
-                lng.SpecificType = SpecificType.LngLiquefactionOnshore;
+                lng.SpecificType = SpecificType.LngLiqOnshore;
                 lng.FunctionProcessing = mnuLngLiqProcessing.Checked;
                 lng.FunctionMarineInfrastructure = mnuLngLiqMarineInfrastructure.Checked;
             }
@@ -605,11 +605,11 @@ namespace RalnoTo.Questor.Presentation
                     // Only a link touching an infrastructure component of desalination type opens
                     // the pipeline dialog at creation time. The content object is attached to the
                     // link whether or not the dialog was shown.
-                    if ((ComponentType.Infrastructure == startModel.ComponentType) || (ComponentType.Infrastructure == endModel.ComponentType))
+                    if ((ComponentType.ONSHOREINFRA == startModel.ComponentType) || (ComponentType.ONSHOREINFRA == endModel.ComponentType))
                     {
                         IQTechnicalEngine infra;
 
-                        if (ComponentType.Infrastructure == startModel.ComponentType)
+                        if (ComponentType.ONSHOREINFRA == startModel.ComponentType)
                         {
                             infra = startModel as IQTechnicalEngine;
                         }
@@ -669,7 +669,7 @@ namespace RalnoTo.Questor.Presentation
                 {
                     SetBridgeLinkLinkStyle(lnk);
                     // Ensure Bridge Link is not used as opex chain start
-					if (startModel.ComponentType == ComponentType.BridgeLink)
+					if (startModel.ComponentType == ComponentType.BRIDGELINK)
                     {
                         if (!_qproject.CreateLink(endModel, startModel))
                         {

@@ -478,7 +478,7 @@ namespace RalnoTo.Questor.Presentation
 						case "SB": // spar buoy
 						case "GB":// GBS
 						case "CYL": // Cylindrical hull
-							e.IsValid = destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside;
+							e.IsValid = destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES;
 							break;
 						case "TX": // TLP
 							e.IsValid = destination.IsSubstructure();
@@ -491,13 +491,13 @@ namespace RalnoTo.Questor.Presentation
 				else
 				{
 					var source = (RalnoTo.Questor.Domain.Component.QFieldDevComponent) e.Start.Tag;
-					if ((source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside && destination.IsSubstructure()) ||
-						(destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside && source.IsSubstructure()))
+					if ((source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES && destination.IsSubstructure()) ||
+						(destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES && source.IsSubstructure()))
 					{
 						// The dock is accepted if the source allows the link in either direction,
 						// one-way or pullback.
-						e.IsValid = source.IsLinkValid(destination, RalnoTo.Questor.Domain.Component.LinkDirection.OneWay) ||
-							source.IsLinkValid(destination, RalnoTo.Questor.Domain.Component.LinkDirection.Pullback);
+						e.IsValid = source.IsLinkValid(destination, RalnoTo.Questor.Domain.Component.LinkDirection.OUTPUT) ||
+							source.IsLinkValid(destination, RalnoTo.Questor.Domain.Component.LinkDirection.INPUT);
 					}
 					else
 					{
@@ -547,27 +547,27 @@ namespace RalnoTo.Questor.Presentation
 						{
 							e.IsValid = false;
 						}
-						else if ((source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside && destination.IsSubstructure()) ||
-							(destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside && source.IsSubstructure()))
+						else if ((source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES && destination.IsSubstructure()) ||
+							(destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES && source.IsSubstructure()))
 						{
 							// Never allow links between a topside and a substructure
 							e.IsValid = false;
 						}
-						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside)
+						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES)
 						{
 							// Two topsides can be linked
 							e.IsValid = true;
 						}
-						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.SubseaTemplate)
+						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.SubseaTemplate)
 						{
 							// Topside can be linked to subsea template
 							e.IsValid = true;
 						}
-						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.BunkeringBuoy)
+						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.BunkeringBuoy)
 						{
 							e.IsValid = true;
 						}
-						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Substation)
+						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Substation)
 						{
 							// Only allow one infield cable link to topside
 							if (destination.InboundLinks.Count > 0)
@@ -575,12 +575,12 @@ namespace RalnoTo.Questor.Presentation
 							else
 								e.IsValid = true;
 						}
-						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Mooring && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside)
+						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Mooring && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES)
 						{
 							// Mooring system only gets 2 plugs
 							e.IsValid = source.InboundLinks.Count + source.OutboundLinks.Count < 2;
 						}
-						else if (destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Mooring && source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside)
+						else if (destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Mooring && source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES)
 						{
 							// Mooring system only gets 2 plugs
 							e.IsValid = destination.InboundLinks.Count + destination.OutboundLinks.Count < 2;
@@ -590,19 +590,19 @@ namespace RalnoTo.Questor.Presentation
 							// Power cable from Substation to Wind Turbine
 							e.IsValid = true;
 						}
-						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Pipeline && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Pipeline)
+						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.PIPELINE && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.PIPELINE)
 						{
 							// pipeline to pipeline link
 							e.IsValid = true;
 						}
-						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.DrillingRig && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside
+						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.DrillingRig && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES
 							|| source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.DrillingRig && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.BunkeringBuoy
 							|| source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.DrillingRig && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.SubseaTemplate
 							|| source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.DrillingRig && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Hub)
 						{
 							e.IsValid = true;
 						}
-						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.WindFarmOnshore && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.SourceOnshore)
+						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.WindFarmOnshore && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.ONSHORESOURCE)
 						{
 							// link for onshore sources
 							e.IsValid = true;
@@ -615,15 +615,15 @@ namespace RalnoTo.Questor.Presentation
 						{
 							e.IsValid = true;
 						}
-						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.WindFarmOffshore && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.WindTurbine)
+						else if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.WINDFARMOFFSHORE && destination.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.WindTurbine)
 						{
 							e.IsValid = true;
 						}
 						else
 						{
 							// Otherwise, run the simple tests
-							e.IsValid = source.IsLinkValid(destination, RalnoTo.Questor.Domain.Component.LinkDirection.OneWay) &&
-								destination.IsLinkValid(source, RalnoTo.Questor.Domain.Component.LinkDirection.Pullback);
+							e.IsValid = source.IsLinkValid(destination, RalnoTo.Questor.Domain.Component.LinkDirection.OUTPUT) &&
+								destination.IsLinkValid(source, RalnoTo.Questor.Domain.Component.LinkDirection.INPUT);
 						}
 					}
 				}
@@ -648,7 +648,7 @@ namespace RalnoTo.Questor.Presentation
 
 			// Whichever way the dock was dragged, a topside always becomes the link source and the
 			// fore node. Otherwise the substructure is the source.
-			if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.Topside)
+			if (source.ComponentType == RalnoTo.Questor.Domain.Component.ComponentType.TOPSIDES)
 			{
 				this._qproject.CreateLink(source, destination);
 				connection.ForeNode = connection.StartNode;

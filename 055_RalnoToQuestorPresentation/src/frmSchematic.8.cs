@@ -398,11 +398,11 @@ namespace RalnoTo.Questor.Presentation
                     return 2;
                 case ComponentType.J_FixedProductionPlatform:
                     return 3;
-                case ComponentType.L_Pipeline:
-                case ComponentType.M_PipelineOnshore:
+                case ComponentType.PIPELINE:
+                case ComponentType.ONSHOREPIPE:
                 case ComponentType.Q_PipelineDebottleneck:
                     return 4;
-                case ComponentType.K_PowerCableOffshore:
+                case ComponentType.POWERCABLEOFFSHORE:
                     return 5;
                 case ComponentType.U_Rig:
                     return 6;
@@ -414,13 +414,13 @@ namespace RalnoTo.Questor.Presentation
                     return 9;
                 case ComponentType.GBS:
                     return 25;
-                case ComponentType.Y_TLP:
+                case ComponentType.TLP:
                     return 10;
                 case ComponentType.Z_ExportTanker:
                     return 11;
-                case ComponentType.ZA_SemiSubmersible:
+                case ComponentType.SEMISUB:
                     return 12;
-                case ComponentType.Spar:
+                case ComponentType.SPARBUOY:
                     return 26;
                 case ComponentType.ZD_SubseaWell:
                     return 14;
@@ -650,7 +650,7 @@ namespace RalnoTo.Questor.Presentation
             // Delete remaining Pipelines will be 'Dummy' type Not Linked to Network.
             foreach (QFieldDevComponent qfdc in _qproject.Components)
             {
-                if (qfdc.ComponentType == ComponentType.L_Pipeline && qfdc.Dummy == true)
+                if (qfdc.ComponentType == ComponentType.PIPELINE && qfdc.Dummy == true)
                 {
                     _qproject.RemoveComponent(qfdc);
                     this.RemoveFromTreeList(qfdc);                    
@@ -819,7 +819,7 @@ namespace RalnoTo.Questor.Presentation
                                     break;
                             }
                             break;
-                        case ComponentType.Spar:
+                        case ComponentType.SPARBUOY:
                             switch (otherEnd.ComponentType)
                             {
                                 default:
@@ -837,7 +837,7 @@ namespace RalnoTo.Questor.Presentation
                                 case ComponentType.Z_ExportTanker:
                                 case ComponentType.G_Jacket:
                                 case ComponentType.V_Drillship:
-                                case ComponentType.Spar:
+                                case ComponentType.SPARBUOY:
                                 {
                                     cpt = nodToPickFor.GetConnectionPoint("OffshoreSide");
                                 }
@@ -931,7 +931,7 @@ namespace RalnoTo.Questor.Presentation
                 IEnumerable<QFieldDevComponent> ifdc = fdn.ComponentsSorted;
                 foreach (QFieldDevComponent qfdc in ifdc)
                 {
-                    if (qfdc.ComponentType == ComponentType.L_Pipeline || qfdc.ComponentType == ComponentType.M_PipelineOnshore)
+                    if (qfdc.ComponentType == ComponentType.PIPELINE || qfdc.ComponentType == ComponentType.ONSHOREPIPE)
                     {
                         CreatePipelineOffshoreLink(qfdc);
                     }

@@ -65,7 +65,7 @@ namespace RalnoTo.Questor.Presentation
 			{
 				foreach ( QFieldDevComponent component in network.ComponentsSorted )
 				{
-					if ( component.ComponentType == ComponentType.Subsea )
+					if ( component.ComponentType == ComponentType.SUBSEA )
 					{
 						// The direction here is subsea component to downstream component, so the
 						// subsea node is always the start of the link.
@@ -100,7 +100,7 @@ namespace RalnoTo.Questor.Presentation
 			{
 				foreach ( QFieldDevComponent component in network.ComponentsSorted )
 				{
-					if ( component.ComponentType == ComponentType.WellpadGroup )
+					if ( component.ComponentType == ComponentType.ONSHOREWELL )
 					{
 						// Find the drilling parent
 						foreach ( QFieldDevComponent compNext in component.InboundLinks )
@@ -148,7 +148,7 @@ namespace RalnoTo.Questor.Presentation
 				{
 					// Bridge links start at the wellpad and run back to each inbound component,
 					// the reverse of the flow direction.
-					if ( component.ComponentType == ComponentType.Wellpad )
+					if ( component.ComponentType == ComponentType.BRIDGELINK )
 					{
 						foreach ( QFieldDevComponent compNext in component.InboundLinks )
 						{
@@ -225,7 +225,7 @@ namespace RalnoTo.Questor.Presentation
 						GUIBlock guiBlock;
 						switch ( component.ComponentType )
 						{
-							case ComponentType.Topside:
+							case ComponentType.TOPSIDES:
 								guiBlock = ConstructTopsideBlock( component, processedCompotList );
 								// Topsides are split into two columns: wellhead topsides are drawn
 								// in the first column and all other topsides in the production
@@ -241,28 +241,28 @@ namespace RalnoTo.Questor.Presentation
 								bProcessed = true;
 
 								break;
-							case ComponentType.Subsea:
+							case ComponentType.SUBSEA:
 								guiBlock = ConstructSubseaBlock( component, processedCompotList );
 								wellheadComponentList.Add( guiBlock );
 								bProcessed = true;
 
 								break;
 							case ComponentType.Satellite:
-							case ComponentType.UserDefinedTopside:
+							case ComponentType.USERDEFINED:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
 								sinkComponentList.Add( guiBlock );
 								bProcessed = true;
 
 								break;
-							case ComponentType.Sink:
+							case ComponentType.SINK:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
 								sinkComponentList.Add( guiBlock );
 								bProcessed = true;
 
 								break;
-							case ComponentType.Source:
+							case ComponentType.SOURCE:
 
 								// Only a Source with no outbound links gets its own block; linked
 								// sources are not drawn in this layout.
@@ -274,18 +274,18 @@ namespace RalnoTo.Questor.Presentation
 									bProcessed = true;
 								}
 								break;
-							case ComponentType.SparBuoy:
+							case ComponentType.SPARBUOY:
 							case ComponentType.TLP:
-							case ComponentType.SemiSub:
+							case ComponentType.SEMISUB:
 							case ComponentType.GBS:
 							case ComponentType.SubseaManifold:
-							case ComponentType.PipelineOffshore:
-							case ComponentType.Jacket:
-							case ComponentType.PowerCableOffshore:
+							case ComponentType.PIPELINE:
+							case ComponentType.JACKET:
+							case ComponentType.POWERCABLEOFFSHORE:
 							case ComponentType.DynamicPositioner:
-							case ComponentType.CylindricalHull:
+							case ComponentType.CYLINDRICALHULL:
 							case ComponentType.GasCompressor:
-							case ComponentType.Wellpad:
+							case ComponentType.BRIDGELINK:
 
 
 								// select source or device components without any inbound links 
@@ -419,21 +419,21 @@ namespace RalnoTo.Questor.Presentation
 
 						switch ( component.ComponentType )
 						{
-							case ComponentType.Drilling:
+							case ComponentType.DRILLING:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
 								drillingComponentList.Add( guiBlock );
 								bProcessed = true;
 
 								break;
-							case ComponentType.WellpadGroup:
+							case ComponentType.ONSHOREWELL:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
 								wellpadGroupComponentList.Add( guiBlock );
 								bProcessed = true;
 
 								break;
-							case ComponentType.ProductionFacility:
+							case ComponentType.ONSHOREPRODFAC:
 								{
 									guiBlock = new GUIBlock();
 									guiBlock.MainComponent = component;
@@ -453,7 +453,7 @@ namespace RalnoTo.Questor.Presentation
 
 									break;
 								}
-							case ComponentType.UserDefinedOnshore:
+							case ComponentType.ONSHOREUSER:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
 								prodFacilityComponentList.Add( guiBlock );
@@ -461,8 +461,8 @@ namespace RalnoTo.Questor.Presentation
 
 								break;
 
-							case ComponentType.SinkOnshore:
-							case ComponentType.PipelineOnshore:
+							case ComponentType.ONSHORESINK:
+							case ComponentType.ONSHOREPIPE:
 							case ComponentType.PumpStation:
 							case ComponentType.UtilityGeneratorSet:
 								guiBlock = new GUIBlock();
@@ -610,14 +610,14 @@ namespace RalnoTo.Questor.Presentation
 						GUIBlock guiBlock;
 						switch ( component.ComponentType )
 						{
-							case ComponentType.LNGRegas:
+							case ComponentType.LNGREGASONSHORE:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
 								regasComponentList.Add( guiBlock );
 								bProcessed = true;
 
 								break;
-							case ComponentType.LNGLiquefaction:
+							case ComponentType.LNGLIQONSHORE:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
 								liqfnComponentList.Add( guiBlock );
@@ -691,7 +691,7 @@ namespace RalnoTo.Questor.Presentation
 
             switch ( block.MainComponent.ComponentType )
 			{
-				case ComponentType.Subsea:
+				case ComponentType.SUBSEA:
 					imageInfo = GetImageInfo( block.MainComponent );
 					nodeMain = CreateNode( imageInfo );
 					nodeMain.Tag = block.MainComponent;
@@ -731,7 +731,7 @@ namespace RalnoTo.Questor.Presentation
 					}
 
 					break;
-				case ComponentType.Topside:
+				case ComponentType.TOPSIDES:
 
 					imageInfo = GetImageInfo( block.MainComponent );
 					nodeMain = CreateNode( imageInfo );
@@ -809,7 +809,7 @@ namespace RalnoTo.Questor.Presentation
 					nodeMain.Tag = main;
 					AddToTreeList( main );
 
-					if ( main.ComponentType == ComponentType.SinkOnshore )
+					if ( main.ComponentType == ComponentType.ONSHORESINK )
 					{
 						// Sink onshore nodes are moved down by one node height below the requested
 						// point.

@@ -714,8 +714,8 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
             mnuOptionsProjectCosts.Checked = _qproject.ProjectCost.IsEnabled;
             mnuOptionsDecommOffshore.Visible = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Offshore);
             mnuOptionsDecommOnshore.Visible = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Onshore);
-            mnuOptionsDecommLngRegas.Visible = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegas);
-            mnuOptionsDecommLngLiquefaction.Visible = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefaction);
+            mnuOptionsDecommLngRegas.Visible = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegasOnshore);
+            mnuOptionsDecommLngLiquefaction.Visible = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionOnshore);
         }
         else
         {
@@ -737,8 +737,8 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
             // flag, so they are always shown or hidden together.
             bool offshoreCostSummaryAvailable = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Offshore);
             bool onshoreCostSummaryAvailable = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.Onshore);
-            bool lngRegasCostSummaryAvailable = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegas);
-            bool lngLiquefactionCostSummaryAvailable = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefaction);
+            bool lngRegasCostSummaryAvailable = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegasOnshore);
+            bool lngLiquefactionCostSummaryAvailable = _qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionOnshore);
             bool combinedCostSummaryAvailable = _qproject.CostSummaryCombinedRequired();
 
             mnuReportsMetrics.Visible = MetricsReportCreator.MetricsReportIsAvailable(_qproject);
@@ -779,7 +779,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
     {
         if (_qproject != null)
         {
-            if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegas))
+            if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegasOnshore))
             {
                 ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.LngRegasOnshoreSummary);
                 SummaryReport("QUE$TOR cost summary", rds);
@@ -795,7 +795,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
     {
         if (_qproject != null)
         {
-            if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefaction))
+            if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionOnshore))
             {
                 ReportDocumentSection rds =
                     new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.LngLiquefactionOnshoreSummary);
@@ -865,7 +865,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
     {
         if (_qproject != null)
         {
-            if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegas))
+            if (_qproject.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegasOnshore))
             {
                 ReportDocumentSection rds = new CostSummaryReportSection(_qproject, true, CostSheet.SummaryReport.ReportTemplateType.LngRegasDecommissioningSummary);
                 SummaryReport("QUE$TOR LNG Regasification cost summary", rds);

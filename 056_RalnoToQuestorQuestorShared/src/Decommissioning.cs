@@ -486,23 +486,23 @@ namespace RalnoTo.Questor.QuestorShared
             // The order of this list is the column order: entry j names column j+1, independently
             // of the header text in row 0.
             this._ComponentList.Clear();
-            this._ComponentList.Add(ComponentType.Jacket.ToString());
-            this._ComponentList.Add(ComponentType.UserDefinedFacility.ToString());
-            this._ComponentList.Add(ComponentType.Topsides.ToString());
-            this._ComponentList.Add(ComponentType.BridgeLink.ToString());
-            this._ComponentList.Add(ComponentType.SemiSubmersiblePlatform.ToString());
-            this._ComponentList.Add(ComponentType.OffshoreDrillingRigs.ToString());
-            this._ComponentList.Add(ComponentType.CylindricalHull.ToString());
-            this._ComponentList.Add(ComponentType.GravityBase.ToString());
-            this._ComponentList.Add(ComponentType.OffshoreWindFarm.ToString());
-            this._ComponentList.Add(ComponentType.OffshoreLoading.ToString());
-            this._ComponentList.Add(ComponentType.Barge.ToString());
-            this._ComponentList.Add(ComponentType.OffshorePipeline.ToString());
-            this._ComponentList.Add(ComponentType.PowerCable.ToString());
-            this._ComponentList.Add(ComponentType.Tanker.ToString());
-            this._ComponentList.Add(ComponentType.TensionLegPlatform.ToString());
-            this._ComponentList.Add(ComponentType.Subsea.ToString());
-            this._ComponentList.Add(ComponentType.SpareBuoy.ToString());
+            this._ComponentList.Add(ComponentType.JACKET.ToString());
+            this._ComponentList.Add(ComponentType.USERDEFINED.ToString());
+            this._ComponentList.Add(ComponentType.TOPSIDES.ToString());
+            this._ComponentList.Add(ComponentType.BRIDGELINK.ToString());
+            this._ComponentList.Add(ComponentType.SEMISUB.ToString());
+            this._ComponentList.Add(ComponentType.DRILLING.ToString());
+            this._ComponentList.Add(ComponentType.CYLINDRICALHULL.ToString());
+            this._ComponentList.Add(ComponentType.GBS.ToString());
+            this._ComponentList.Add(ComponentType.WINDFARMOFFSHORE.ToString());
+            this._ComponentList.Add(ComponentType.OFFSHORELOADING.ToString());
+            this._ComponentList.Add(ComponentType.BARGE.ToString());
+            this._ComponentList.Add(ComponentType.PIPELINE.ToString());
+            this._ComponentList.Add(ComponentType.POWERCABLEOFFSHORE.ToString());
+            this._ComponentList.Add(ComponentType.TANKER.ToString());
+            this._ComponentList.Add(ComponentType.TLP.ToString());
+            this._ComponentList.Add(ComponentType.SUBSEA.ToString());
+            this._ComponentList.Add(ComponentType.SPARBUOY.ToString());
 
             // Add the Custom Names
             this.AddCustomNamesToSheet(OffsSheet);
@@ -651,13 +651,13 @@ namespace RalnoTo.Questor.QuestorShared
 
             // Entry j names column j+1, regardless of the header text in row 0.
             this._ComponentList.Clear();
-            this._ComponentList.Add(ComponentType.ProductionFacilities.ToString());
-            this._ComponentList.Add(ComponentType.UserDefinedFacility.ToString());
-            this._ComponentList.Add(ComponentType.OnshorePipeline.ToString());
-            this._ComponentList.Add(ComponentType.OnshoreDrilling.ToString());
-            this._ComponentList.Add(ComponentType.WellpadGroup.ToString());
-            this._ComponentList.Add(ComponentType.Terminal.ToString());
-            this._ComponentList.Add(ComponentType.Infrastructure.ToString());
+            this._ComponentList.Add(ComponentType.ONSHOREPRODFAC.ToString());
+            this._ComponentList.Add(ComponentType.ONSHOREUSER.ToString());
+            this._ComponentList.Add(ComponentType.ONSHOREPIPE.ToString());
+            this._ComponentList.Add(ComponentType.ONSHOREDRILL.ToString());
+            this._ComponentList.Add(ComponentType.ONSHOREWELL.ToString());
+            this._ComponentList.Add(ComponentType.ONSHORETERMFAC.ToString());
+            this._ComponentList.Add(ComponentType.ONSHOREINFRA.ToString());
 
             // Add the Custom Names
             this.AddCustomNamesToSheet(OnSheet);
@@ -739,7 +739,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             // A single entry, so the component name covers column 1.
             this._ComponentList.Clear();
-            this._ComponentList.Add(ComponentType.LNGRegasFacility.ToString());
+            this._ComponentList.Add(ComponentType.LNGREGASONSHORE.ToString());
 
             // Add the Custom Names
             this.AddCustomNamesToSheet(LngRegasSheet);
@@ -820,7 +820,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             this._ComponentList.Clear();
             // A single entry, so the component name covers column 1.
-            this._ComponentList.Add(ComponentType.LngLiquefaction.ToString());
+            this._ComponentList.Add(ComponentType.LNGLIQONSHORE.ToString());
 
             // Add the Custom Names
             this.AddCustomNamesToSheet(LngLiqSheet);

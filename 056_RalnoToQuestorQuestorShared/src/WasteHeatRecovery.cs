@@ -153,13 +153,13 @@ namespace RalnoTo.Questor.QuestorShared
 			double unitrate;
 			switch (component.ComponentLocation)
 			{
-				case ComponentLocationType.Onshore:
+				case ComponentLocationType.LocationTypeOnshore:
 					// The threshold is 8; values below it pick the lower cost band, and exactly 8
 					// picks the upper band.
 					DataItem onshoreType = (designHeatRecovered < 8) ? DataItem.WasteHeatRecovery_Onshore_HeatRecCost_LT8MW : DataItem.WasteHeatRecovery_Onshore_HeatRecCost_GE8MW;
 					unitrate = dbReader.GetItem(onshoreType, quantityUnitId);
 					break;
-				case ComponentLocationType.Offshore:
+				case ComponentLocationType.LocationTypeOffshore:
 					DataItem offshoreType = (designHeatRecovered < 8) ? DataItem.ProductionDeck_WHRCost_LessThan8MW : DataItem.ProductionDeck_WHRCost_GreaterEqual8MW;
 					unitrate = dbReader.GetItem(offshoreType, quantityUnitId);
 					break;

@@ -314,7 +314,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			bool valid = false;
 			if(this._outNeighbourComponents.Count == 0
-				&& direction == LinkDirection.Out)
+				&& direction == LinkDirection.OUTPUT)
 			{
 				if(component.GetType().Name == "Separator"
 					|| component.GetType().Name == "HeatExchanger"
@@ -327,7 +327,7 @@ namespace RalnoTo.Questor.Domain.Component
 				}
 			}
 			else if(this._inNeighbourComponents.Count == 0
-				&& direction == LinkDirection.In)
+				&& direction == LinkDirection.INPUT)
 			{
 				if(component.GetType().Name == "Separator"
 					|| component.GetType().Name == "HeatExchanger"

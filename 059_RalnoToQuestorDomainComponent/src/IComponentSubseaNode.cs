@@ -7,6 +7,6 @@ namespace RalnoTo.Questor.Domain.Component
     {
         int NodePositionX { get; set; }
         int NodePositionY { get; set; }
-        bool IsPositionStored { get; }
+        bool IsPositionStored { get; set; }
     }
 }

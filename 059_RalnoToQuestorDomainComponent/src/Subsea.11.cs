@@ -325,7 +325,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Override the inherited QFieldDevComponent.ComponentLocation (which defaults to ComponentLocationType.Unknown)
         /// and return the appropriate ComponentLocationType value for this component.
         /// </summary>
-        public override ComponentLocationType ComponentLocation => ComponentLocationType.Subsea;
+        public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOffshore;
 
         protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
         {
@@ -333,7 +333,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Once an outbound link exists, only inbound links are considered. This limits the
             // component to a single outbound connection.
-            if (base.OutboundLinks.Count == 0 || (direction == LinkDirection.In))
+            if (base.OutboundLinks.Count == 0 || (direction == LinkDirection.INPUT))
             {
                 switch (component.ComponentType)
                 {
@@ -344,7 +344,7 @@ namespace RalnoTo.Questor.Domain.Component
                         if (base.OutboundLinks.Count > 0)
                             return false;
 
-                        if (direction == LinkDirection.Out)
+                        if (direction == LinkDirection.OUTPUT)
                             validLink = true;
                         break;
 
@@ -352,22 +352,22 @@ namespace RalnoTo.Questor.Domain.Component
                         // Oil and gas separation is the only component accepted as an inbound
                         // link. Gas pipeline, export and process are accepted only as outbound
                         // links.
-                        if (direction == LinkDirection.In)
+                        if (direction == LinkDirection.INPUT)
                             validLink = true;
                         break;
 
                     case ComponentType.GasPipeline:
-                        if (direction == LinkDirection.Out)
+                        if (direction == LinkDirection.OUTPUT)
                             validLink = true;
                         break;
 
                     case ComponentType.Export:
-                        if (direction == LinkDirection.Out)
+                        if (direction == LinkDirection.OUTPUT)
                             validLink = true;
                         break;
 
                     case ComponentType.Process:
-                        if (direction == LinkDirection.Out)
+                        if (direction == LinkDirection.OUTPUT)
                             validLink = true;
                         break;
 
@@ -785,17 +785,17 @@ namespace RalnoTo.Questor.Domain.Component
             var isrActivity = CreateNewActivity(SchedulingActivityCode.SubseaInstallationSurvey, activities);
             activities.Add(SchedulingActivityCode.SubseaInstallationSurvey, isrActivity);
 
-            var fabrication = CreateNewActivity(SchedulingActivityCode.SubseaFabrication, activities);
-            activities.Add(SchedulingActivityCode.SubseaFabrication, fabrication);
+            var fabrication = CreateNewActivity(SchedulingActivityCode.Fabrication, activities);
+            activities.Add(SchedulingActivityCode.Fabrication, fabrication);
 
             var delivery = CreateNewActivity(SchedulingActivityCode.SubseaDelivery, activities);
             activities.Add(SchedulingActivityCode.SubseaDelivery, delivery);
 
-            var hook = CreateNewActivity(SchedulingActivityCode.SubseaStructureInstallation, activities);
-            activities.Add(SchedulingActivityCode.SubseaStructureInstallation, hook);
+            var hook = CreateNewActivity(SchedulingActivityCode.Installation, activities);
+            activities.Add(SchedulingActivityCode.Installation, hook);
 
-            var TieBacks = CreateNewActivity(SchedulingActivityCode.SubseaTies, activities);
-            activities.Add(SchedulingActivityCode.SubseaTies, TieBacks);
+            var TieBacks = CreateNewActivity(SchedulingActivityCode.TieIn, activities);
+            activities.Add(SchedulingActivityCode.TieIn, TieBacks);
 
             return activities;
         }

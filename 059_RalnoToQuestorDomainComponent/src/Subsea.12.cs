@@ -36,14 +36,14 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>       
         ScheduleActivityLinkType GetScheduleActivityLinkType(SchedulingActivityCode activityCode)
         {
-            var linkType = ScheduleActivityLinkType.FinishtoStart;
+            var linkType = ScheduleActivityLinkType.EndToStart;
 
             var matchedActivity = SchedulingActivityCodeDatabase.Match(activityCode);
 
             if (TechnicalGlobalDatabase.GetItemAsBooleanFromTable(DataItem.tblGDSSSchdActLinkTypeAAF50, matchedActivity, GlobalDataItem.SchFixed, GlobalDataItem.FinistToStartBoolean))
-                linkType = ScheduleActivityLinkType.FinishtoStart;
+                linkType = ScheduleActivityLinkType.EndToStart;
             else
-                linkType = ScheduleActivityLinkType.StarttoStart;
+                linkType = ScheduleActivityLinkType.StartToStart;
             
             return linkType;
         }
@@ -64,7 +64,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Fallback target for every exception above, including a linked activity that is
                 // missing from the dictionary.
-                return activities.GetItem(SchedulingActivityCode.tblSSScheduleProjectMan);
+                return activities.GetItem(SchedulingActivityCode.ProjManage);
             }
                         
         }
@@ -88,7 +88,7 @@ namespace RalnoTo.Questor.Domain.Component
             var returnValue = 0.0;
             switch (activityCode)
             {
-                case SchedulingActivityCode.tblSSScheduleEngDesClosed:
+                case SchedulingActivityCode.Design:
                     if (fixedTieback)
                         tblSSScheduleTXFixed_durationRow = tblSSScheduleTXFixed.tblSSScheduleFixedEngDesClosed;
 
@@ -96,7 +96,7 @@ namespace RalnoTo.Questor.Domain.Component
                         dataItem = tblSSScheduleTXFloat.tblSSScheduleFloatEngDesClosed;
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleDrill:
+                case SchedulingActivityCode.Drilling:
                     
                     if (fixedTieback)
                         tblSSScheduleTXFixed_durationRow = tblSSScheduleTXFixed.tblSSScheduleFixedDrill;
@@ -112,12 +112,12 @@ namespace RalnoTo.Questor.Domain.Component
                         dataItem = tblSSScheduleTXFloat.tblSSScheduleFloatComplete;
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleInstall:
+                case SchedulingActivityCode.Installation:
                     
                     returnValue = this.SchedulingInstallTimeDays();
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleTieIn:
+                case SchedulingActivityCode.TieIn:
                     
                     returnValue = this.SchedulingTieInTimeDays();
                     break;
@@ -200,7 +200,7 @@ namespace RalnoTo.Questor.Domain.Component
             var fixedTieback                 = SchedulingIsTiedToFixed();
             switch (activityCode)
             {
-                case SchedulingActivityCode.tblSSScheduleEngDesClosed:
+                case SchedulingActivityCode.Design:
                     if (fixedTieback)
                         dataItemFixed = tblSSScheduleTXFixed.tblSSScheduleFixedLagScheduleEngDesClosed;
 
@@ -208,7 +208,7 @@ namespace RalnoTo.Questor.Domain.Component
                         dataItemFloat = tblSSScheduleTXFloat.tblSSScheduleFloatLagScheduleEngDesClosed;
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleDrill:
+                case SchedulingActivityCode.Drilling:
 
                     if (fixedTieback)
                         dataItemFixed = tblSSScheduleTXFixed.tblSSScheduleFixedLagScheduleDrill;
@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Domain.Component
                         dataItemFloat = tblSSScheduleTXFloat.tblSSScheduleFloatLagScheduleComplete;
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleInstall:
+                case SchedulingActivityCode.Installation:
 
                     if (fixedTieback)
                         dataItemFixed = tblSSScheduleTXFixed.tblSSScheduleFixedLagScheduleInstall;
@@ -232,7 +232,7 @@ namespace RalnoTo.Questor.Domain.Component
                         dataItemFloat = tblSSScheduleTXFloat.tblSSScheduleFloatLagScheduleInstall;
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleTieIn:
+                case SchedulingActivityCode.TieIn:
 
                     if (fixedTieback)
                         dataItemFixed = tblSSScheduleTXFixed.tblSSScheduleFixedLagScheduleTieIn;
@@ -289,7 +289,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         PhaseTypes IScheduleComponent.SchedulePhaseType()
         {
-            return PhaseTypes.SpudToComplete;
+            return PhaseTypes.Main;
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (activityCode)
             {
-                case SchedulingActivityCode.tblSSScheduleDrill:
+                case SchedulingActivityCode.Drilling:
                     costentries.Add("Equipment");
                     break;
 
@@ -317,7 +317,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // CSV and DSVTieIns is counted here. For example, CSV costing 10 with a fraction
                 // of 0.6 adds 6. Lay vessel entry names come from LayVesselCostValues, not from a
                 // fixed list.
-                case SchedulingActivityCode.tblSSScheduleInstall:
+                case SchedulingActivityCode.Installation:
                     multiplier = SupportVesselInstallation_frac;
                     costentries.Add("CSV");
                     costentries.Add("DSVTieIns");
@@ -342,7 +342,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Tie-in takes its own fraction of the same CSV and DSVTieIns costs that install
                 // also counts.
-                case SchedulingActivityCode.tblSSScheduleTieIn:
+                case SchedulingActivityCode.TieIn:
                     multiplier = SupportVesselTieIn_frac;
                     costentries.Add("CSV");
                     costentries.Add("DSVTieIns");
@@ -350,10 +350,10 @@ namespace RalnoTo.Questor.Domain.Component
                     costentries.Add("Surveying");
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleEngDesClosed:
+                case SchedulingActivityCode.Design:
                     costentries.Add("Design");
                     break;
-                case SchedulingActivityCode.tblSSScheduleProjectMan:
+                case SchedulingActivityCode.ProjManage:
                     costentries.Add("ProjMan");
                     break;
             }
@@ -504,29 +504,29 @@ namespace RalnoTo.Questor.Domain.Component
         {
             return new ListDictionary
                        {
-                           { SpecificType.Subsea3LeggedJacket, TieBackTypeStringEn(SpecificType.Subsea3LeggedJacket) },
-                           { SpecificType.Subsea4LeggedJacket, TieBackTypeStringEn(SpecificType.Subsea4LeggedJacket) },
-                           { SpecificType.Subsea6LeggedJacket, TieBackTypeStringEn(SpecificType.Subsea6LeggedJacket) },
-                           { SpecificType.Subsea8LeggedJacket, TieBackTypeStringEn(SpecificType.Subsea8LeggedJacket) },
-                           { SpecificType.SubseaBarge, TieBackTypeStringEn(SpecificType.SubseaBarge) },
-                           { SpecificType.SubseaBracedMonotower, TieBackTypeStringEn(SpecificType.SubseaBracedMonotower) },
-                           { SpecificType.SubseaCaissonSpar, TieBackTypeStringEn(SpecificType.SubseaCaissonSpar) },
-                           { SpecificType.SubseaCellSpar, TieBackTypeStringEn(SpecificType.SubseaCellSpar) },
-                           { SpecificType.SubseaCylindricalHull, TieBackTypeStringEn(SpecificType.SubseaCylindricalHull) },
-                           { SpecificType.Subsea_existing_subsea, TieBackTypeStringEn(SpecificType.Subsea_existing_subsea) },
-                           { SpecificType.SubseaGBSConventional, TieBackTypeStringEn(SpecificType.SubseaGBSConventional) },
-                           { SpecificType.SubseaGBSMonotower, TieBackTypeStringEn(SpecificType.SubseaGBSMonotower) },
-                           { SpecificType.SubseaGuyedCaisson, TieBackTypeStringEn(SpecificType.SubseaGuyedCaisson) },
-                           { SpecificType.SubseaLandfall, TieBackTypeStringEn(SpecificType.SubseaLandfall) },
-                           { SpecificType.SubseaTethersLW8LeggedJacket, TieBackTypeStringEn(SpecificType.SubseaTethersLW8LeggedJacket) },
-                           { SpecificType.SubseaMiniTLP, TieBackTypeStringEn(SpecificType.SubseaMiniTLP) },
-                           { SpecificType.SubseaRiserBase, TieBackTypeStringEn(SpecificType.SubseaRiserBase)},
-                           { SpecificType.SubseaSemiSubmersible, TieBackTypeStringEn(SpecificType.SubseaSemiSubmersible) },
-                           { SpecificType.SubseaSink, TieBackTypeStringEn(SpecificType.SubseaSink)},
-                           { SpecificType.SubseaTankerExternal, TieBackTypeStringEn(SpecificType.SubseaTankerExternal) },
-                           { SpecificType.SubseaTankerInternal, TieBackTypeStringEn(SpecificType.SubseaTankerInternal) },
-                           { SpecificType.SubseaTLP, TieBackTypeStringEn(SpecificType.SubseaTLP) },
-                           { SpecificType.SubseaTrussSpar, TieBackTypeStringEn(SpecificType.SubseaTrussSpar) }
+                           { SpecificType.ThreeLeggedJacket, TieBackTypeStringEn(SpecificType.ThreeLeggedJacket) },
+                           { SpecificType.FourLeggedJacket, TieBackTypeStringEn(SpecificType.FourLeggedJacket) },
+                           { SpecificType.SixLeggedJacket, TieBackTypeStringEn(SpecificType.SixLeggedJacket) },
+                           { SpecificType.EightLeggedJacket, TieBackTypeStringEn(SpecificType.EightLeggedJacket) },
+                           { SpecificType.Barge, TieBackTypeStringEn(SpecificType.Barge) },
+                           { SpecificType.BracedMonotower, TieBackTypeStringEn(SpecificType.BracedMonotower) },
+                           { SpecificType.CaissonSpar, TieBackTypeStringEn(SpecificType.CaissonSpar) },
+                           { SpecificType.CellSpar, TieBackTypeStringEn(SpecificType.CellSpar) },
+                           { SpecificType.CylindricalHull, TieBackTypeStringEn(SpecificType.CylindricalHull) },
+                           { SpecificType.ExistingSubsea, TieBackTypeStringEn(SpecificType.ExistingSubsea) },
+                           { SpecificType.GBSConv, TieBackTypeStringEn(SpecificType.GBSConv) },
+                           { SpecificType.GBSMono, TieBackTypeStringEn(SpecificType.GBSMono) },
+                           { SpecificType.GuyedCaisson, TieBackTypeStringEn(SpecificType.GuyedCaisson) },
+                           { SpecificType.TiebackToLandfall, TieBackTypeStringEn(SpecificType.TiebackToLandfall) },
+                           { SpecificType.LightWeightJacket, TieBackTypeStringEn(SpecificType.LightWeightJacket) },
+                           { SpecificType.MiniTLP, TieBackTypeStringEn(SpecificType.MiniTLP) },
+                           { SpecificType.SubseaRiser, TieBackTypeStringEn(SpecificType.SubseaRiser)},
+                           { SpecificType.SemiSub, TieBackTypeStringEn(SpecificType.SemiSub) },
+                           { SpecificType.TiebackToSink, TieBackTypeStringEn(SpecificType.TiebackToSink)},
+                           { SpecificType.TankerExt, TieBackTypeStringEn(SpecificType.TankerExt) },
+                           { SpecificType.TankerInt, TieBackTypeStringEn(SpecificType.TankerInt) },
+                           { SpecificType.TLP, TieBackTypeStringEn(SpecificType.TLP) },
+                           { SpecificType.TrussSpar, TieBackTypeStringEn(SpecificType.TrussSpar) }
                        };
         }
 
@@ -537,51 +537,51 @@ namespace RalnoTo.Questor.Domain.Component
          {
              switch (TieBackType)
              {
-                 case SpecificType.Subsea3LeggedJacket:
+                 case SpecificType.ThreeLeggedJacket:
                      return "3-legged jacket";
-                 case SpecificType.Subsea4LeggedJacket:
+                 case SpecificType.FourLeggedJacket:
                      return "4-legged jacket";
-                 case SpecificType.Subsea6LeggedJacket:
+                 case SpecificType.SixLeggedJacket:
                      return "6-legged jacket";
-                 case SpecificType.Subsea8LeggedJacket:
+                 case SpecificType.EightLeggedJacket:
                      return "8-legged jacket";
-                 case SpecificType.SubseaTethersLW8LeggedJacket:
+                 case SpecificType.LightWeightJacket:
                      return "Light weight jacket";
-                 case SpecificType.SubseaBracedMonotower:
+                 case SpecificType.BracedMonotower:
                      return "Braced monotower";
-                 case SpecificType.SubseaGuyedCaisson:
+                 case SpecificType.GuyedCaisson:
                      return "Guyed caisson";
-                 case SpecificType.SubseaCaissonSpar:
+                 case SpecificType.CaissonSpar:
                      return "Caisson spar";
-                 case SpecificType.SubseaCellSpar:
+                 case SpecificType.CellSpar:
                      return "Cell spar";
-                 case SpecificType.SubseaTrussSpar:
+                 case SpecificType.TrussSpar:
                      return "Truss spar";
-                 case SpecificType.SubseaMiniTLP:
+                 case SpecificType.MiniTLP:
                      return "Mini TLP";
-                 case SpecificType.SubseaTLP:
+                 case SpecificType.TLP:
                      return "TLP";
-                 case SpecificType.SubseaBarge:
+                 case SpecificType.Barge:
                      return "Barge";
-                 case SpecificType.SubseaSemiSubmersible:
+                 case SpecificType.SemiSub:
                      return "Semi-submersible";
-                 case SpecificType.Subsea_existing_subsea:
+                 case SpecificType.ExistingSubsea:
                      return "Existing subsea";
-                 case SpecificType.SubseaTankerInternal:
+                 case SpecificType.TankerInt:
                      return "Tanker internal";
-                 case SpecificType.SubseaTankerExternal:
+                 case SpecificType.TankerExt:
                      return "Tanker external";
-                 case SpecificType.SubseaCylindricalHull:
+                 case SpecificType.CylindricalHull:
                      return "Cylindrical hull";
-                 case SpecificType.SubseaGBSConventional:
+                 case SpecificType.GBSConv:
                      return "GBS conventional";
-                 case SpecificType.SubseaGBSMonotower:
+                 case SpecificType.GBSMono:
                      return "GBS monotower";
-                 case SpecificType.SubseaRiserBase:
+                 case SpecificType.SubseaRiser:
                      return "Riser base";
-                 case SpecificType.SubseaLandfall:
+                 case SpecificType.TiebackToLandfall:
                      return "Landfall";
-                 case SpecificType.SubseaSink:
+                 case SpecificType.TiebackToSink:
                      return "Sink";
                  default:
                      throw new ArgumentOutOfRangeException("TieBackTypeStringEn", TieBackType, "Unknown TieBackType passed to Subsea.TieBackStringEn function.");

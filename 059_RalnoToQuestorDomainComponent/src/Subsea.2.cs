@@ -501,16 +501,16 @@ namespace RalnoTo.Questor.Domain.Component
             return false;
         }
 
-        private bool IsTiedbackToSink { get { return SubseaOutboundLink() == ComponentType.Sink; } }
-        private bool IsTiedbackToLandfall { get { return SubseaOutboundLink() == ComponentType.Landfilling; } }
-        private bool IsTiedbackToTopsides { get { return SubseaOutboundLink() == ComponentType.Topsides; } }
-        private bool IsTiedbackToUserDefinedComponent { get { return SubseaOutboundLink() == ComponentType.UserDefinedComponents; } }
+        private bool IsTiedbackToSink { get { return SubseaOutboundLink() == ComponentType.SINK; } }
+        private bool IsTiedbackToLandfall { get { return SubseaOutboundLink() == ComponentType.LANDFALL; } }
+        private bool IsTiedbackToTopsides { get { return SubseaOutboundLink() == ComponentType.TOPSIDES; } }
+        private bool IsTiedbackToUserDefinedComponent { get { return SubseaOutboundLink() == ComponentType.USERDEFINED; } }
 
         private SpecificType TopsideSubStructureSpecificType
         {
             get
             {
-                if (SubseaOutboundLink() == ComponentType.Topsides)
+                if (SubseaOutboundLink() == ComponentType.TOPSIDES)
                 {
                     // Assumes the first outbound link is a superstructure whenever the outbound
                     // type is Topsides. An absent substructure gives Undefined.

@@ -659,7 +659,7 @@ namespace RalnoTo.Questor.Domain.Component {
 		/// </summary>
 		private ComponentType SubseaOutboundLink() {
 			QFieldDevComponent componentDownstream = OutboundLinks.FirstOrDefault();
-			return componentDownstream != null ? componentDownstream.ComponentType : ComponentType.Generic;
+			return componentDownstream != null ? componentDownstream.ComponentType : ComponentType.NOTSELECTED;
 		}
 
 

@@ -2250,7 +2250,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public override ComponentLocationType ComponentLocation
         {
-            get { return ComponentLocationType.Subsea; }
+            get { return ComponentLocationType.LocationTypeOffshore; }
         }
 
         #endregion
@@ -2267,7 +2267,7 @@ namespace RalnoTo.Questor.Domain.Component
             bool result = false;
             switch (direction)
             {
-                case LinkDirection.inbound:
+                case LinkDirection.INPUT:
                     if (component.GetType().Name == "SubseaLink")
                     {
                         result = true;
@@ -2277,7 +2277,7 @@ namespace RalnoTo.Questor.Domain.Component
                         throw new ArgumentOutOfRangeException(component.GetType().Name, "Attempting to link unsuitable component inbound to manifold in SubseaManifold ValidateLink()");
                     }
                     break;
-                case LinkDirection.outbound:
+                case LinkDirection.OUTPUT:
                     switch (component.GetType().Name)
                     {
                         case "SubseaRiser":

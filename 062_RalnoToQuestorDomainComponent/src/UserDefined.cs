@@ -341,7 +341,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public override ComponentLocationType ComponentLocation
         {
-            get { return ComponentLocationType.Fixed; }
+            get { return ComponentLocationType.LocationTypeOffshore; }
         }
 
         /// <summary>
@@ -614,28 +614,28 @@ namespace RalnoTo.Questor.Domain.Component
                               MobilizeToSite);
 
             ScheduleActivity delEqp =
-                CreateNewActivity(SchedulingActivityCode.DeliverEquipment, schActivities);
-            schActivities.Add(SchedulingActivityCode.DeliverEquipment, delEqp);
+                CreateNewActivity(SchedulingActivityCode.Equipment, schActivities);
+            schActivities.Add(SchedulingActivityCode.Equipment, delEqp);
 
             ScheduleActivity delMat =
-                CreateNewActivity(SchedulingActivityCode.DeliverMaterials, schActivities);
-            schActivities.Add(SchedulingActivityCode.DeliverMaterials, delMat);
+                CreateNewActivity(SchedulingActivityCode.Materials, schActivities);
+            schActivities.Add(SchedulingActivityCode.Materials, delMat);
 
             ScheduleActivity fabricate =
-                CreateNewActivity(SchedulingActivityCode.Fabricate, schActivities);
-            schActivities.Add(SchedulingActivityCode.Fabricate, fabricate);
+                CreateNewActivity(SchedulingActivityCode.Fabrication, schActivities);
+            schActivities.Add(SchedulingActivityCode.Fabrication, fabricate);
 
             ScheduleActivity install =
-                CreateNewActivity(SchedulingActivityCode.Install, schActivities);
-            schActivities.Add(SchedulingActivityCode.Install, install);
+                CreateNewActivity(SchedulingActivityCode.Installation, schActivities);
+            schActivities.Add(SchedulingActivityCode.Installation, install);
 
             ScheduleActivity design =
                 CreateNewActivity(SchedulingActivityCode.Design, schActivities);
             schActivities.Add(SchedulingActivityCode.Design, design);
 
             ScheduleActivity projMan =
-                CreateNewActivity(SchedulingActivityCode.ProjectManagement, schActivities);
-            schActivities.Add(SchedulingActivityCode.ProjectManagement, projMan);
+                CreateNewActivity(SchedulingActivityCode.ProjManage, schActivities);
+            schActivities.Add(SchedulingActivityCode.ProjManage, projMan);
 
             return schActivities;
         }
@@ -673,17 +673,17 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private ScheduleActivityLinkType GetScheduleActivityLinkType(SchedulingActivityCode activityCode)
         {
-            var linkTypeResult = ScheduleActivityLinkType.ActivityFinishToStart;
+            var linkTypeResult = ScheduleActivityLinkType.EndToStart;
             var activityCodeString = SchedulingActivityCodeDatabase.Match(activityCode);
             var isStartActivity = TechnicalGlobalDatabase.GetItemAsBooleanFromTable(DataItem.UserDefinedSchedule_SchedulingStepDataTable, activityCodeString, QCore.UserDefinedSchedule.Colum.Activity, QCore.UserDefinedSchedule.Colum.IsStartActivity);
 
             if (isStartActivity)
             {
-                linkTypeResult = ScheduleActivityLinkType.ActivityFinishToStart;
+                linkTypeResult = ScheduleActivityLinkType.EndToStart;
             }
             else
             {
-                linkTypeResult = ScheduleActivityLinkType.ActivityStartToStart;
+                linkTypeResult = ScheduleActivityLinkType.StartToStart;
             }
 
             return linkTypeResult;
@@ -717,22 +717,22 @@ namespace RalnoTo.Questor.Domain.Component
             switch (activityCode)
             {
                 //Deliver Equipment
-                case SchedulingActivityCode.DeliverEquipment:
+                case SchedulingActivityCode.Equipment:
                     udSch = tblUDSchedule.EquipmentDuration;
                     break;
 
                 //Deliver Matrials
-                case SchedulingActivityCode.DeliverMaterials:
+                case SchedulingActivityCode.Materials:
                     udSch = tblUDSchedule.EquipmentDuration;
                     break;
 
                 //Fabricate
-                case SchedulingActivityCode.Fabricate:
+                case SchedulingActivityCode.Fabrication:
                     udSch = tblUDSchedule.MaterialsDuration;
                     break;
 
                 //Install
-                case SchedulingActivityCode.Install:
+                case SchedulingActivityCode.Installation:
                     udSch = tblUDSchedule.FabricationDuration;
                     break;
 
@@ -742,7 +742,7 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 //Project management
-                case SchedulingActivityCode.ProjectManagement:
+                case SchedulingActivityCode.ProjManage:
                     udSch = tblUDSchedule.DesignDuration;
                     break;
 
@@ -768,22 +768,22 @@ namespace RalnoTo.Questor.Domain.Component
             switch (activityCode)
             {
                 //Deliver Equipment
-                case SchedulingActivityCode.DeliverEquipment:
+                case SchedulingActivityCode.Equipment:
                     udSch = tblUDSchedule.DeliverEquipmentLag;
                     break;
 
                 //Deliver Matrials
-                case SchedulingActivityCode.DeliverMaterials:
+                case SchedulingActivityCode.Materials:
                     udSch = tblUDSchedule.DeliverMaterialsLag;
                     break;
 
                 //Fabricate
-                case SchedulingActivityCode.Fabricate:
+                case SchedulingActivityCode.Fabrication:
                     udSch = tblUDSchedule.FabricationLag;
                     break;
 
                 //Install
-                case SchedulingActivityCode.Install:
+                case SchedulingActivityCode.Installation:
                     udSch = tblUDSchedule.InstallationLag;
                     break;
 
@@ -793,7 +793,7 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 //Project management
-                case SchedulingActivityCode.ProjectManagement:
+                case SchedulingActivityCode.ProjManage:
                     udSch = tblUDSchedule.ProjManLag;
                     break;
 
@@ -832,7 +832,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         PhaseTypes IScheduleComponent.SchedulePhaseType()
         {
-            return PhaseTypes.Construction;
+            return PhaseTypes.Main;
         }
 
         double IScheduleComponent.ActivityBareCost(SchedulingActivityCode activityCode)
@@ -841,15 +841,15 @@ namespace RalnoTo.Questor.Domain.Component
             string activityItemfromCostDB = "";
             switch (activityCode)
             {
-                case SchedulingActivityCode.DeliverMaterials:
+                case SchedulingActivityCode.Materials:
                     activityItemfromCostDB = "Equipment";
                     break;
 
-                case SchedulingActivityCode.Fabricate:
+                case SchedulingActivityCode.Fabrication:
                     activityItemfromCostDB = CostValue.Materials;
                     break;
 
-                case SchedulingActivityCode.Install:
+                case SchedulingActivityCode.Installation:
                     activityItemfromCostDB = CostValue.Fabrication;
                     break;
 
@@ -857,7 +857,7 @@ namespace RalnoTo.Questor.Domain.Component
                     activityItemfromCostDB = CostValue.Installation;
                     break;
 
-                case SchedulingActivityCode.DeliverEquipment:
+                case SchedulingActivityCode.Equipment:
                     activityItemfromCostDB = CostValue.Design;
                     break;
 

@@ -531,7 +531,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public override ComponentLocationType ComponentLocation
         {
-            get { return ComponentLocationType.Space; }
+            get { return ComponentLocationType.LocationTypeOnshore; }
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace RalnoTo.Questor.Domain.Component
             var validLink = false;
             switch (component.ComponentType)
             {
-                case ComponentType.UserDefinedOnshorePipeline:
+                case ComponentType.ONSHOREPIPE:
                     validLink = true;
                     break;
                 case ComponentType.ComponentLink:
@@ -899,8 +899,8 @@ namespace RalnoTo.Questor.Domain.Component
             activities.Add(SchedulingActivityCode.Design, design);
 
             // EquipmentManufacture / Procurement
-            ScheduleActivity equipManufacture = CreateNewActivity(SchedulingActivityCode.EquipmentManufacture, activities);
-            activities.Add(SchedulingActivityCode.EquipmentManufacture, equipManufacture);
+            ScheduleActivity equipManufacture = CreateNewActivity(SchedulingActivityCode.Equipment, activities);
+            activities.Add(SchedulingActivityCode.Equipment, equipManufacture);
 
             // Prefabrication
             ScheduleActivity prefab = CreateNewActivity(SchedulingActivityCode.Prefabrication, activities);
@@ -933,7 +933,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private ScheduleActivityLinkType GetScheduleActivityLinkType(SchedulingActivityCode activityCode)
         {
-            ScheduleActivityLinkType linkType = ScheduleActivityLinkType.Finish_To_Finish; // Default 
+            ScheduleActivityLinkType linkType = ScheduleActivityLinkType.EndToEnd; // Default 
 
             string schedActCode = SchedulingActivityCodeDatabase.Match(activityCode);
 
@@ -943,12 +943,12 @@ namespace RalnoTo.Questor.Domain.Component
                 (int)QUnitCategoryID.UdOnshoreActivityCodes, (int)QUnitCategoryID.UdOnshoreActivityLink_FinishStart))
             {
                 // FF - Finish / Finish
-                linkType = ScheduleActivityLinkType.Finish_To_Finish;
+                linkType = ScheduleActivityLinkType.EndToEnd;
             }
             else
             {
                 // FS - Finish / Start 
-                linkType = ScheduleActivityLinkType.Finish_To_Start;
+                linkType = ScheduleActivityLinkType.EndToStart;
             }
 
             return linkType;
@@ -991,7 +991,7 @@ namespace RalnoTo.Questor.Domain.Component
                     dataItem = tblUDOnSchedule.UD_On_Prefab;
                     break;
 
-                case SchedulingActivityCode.EquipmentManufacture:
+                case SchedulingActivityCode.Equipment:
                     dataItem = tblUDOnSchedule.UD_On_Procurement;
                     break;
 
@@ -1018,7 +1018,7 @@ namespace RalnoTo.Questor.Domain.Component
                     dataItem = tblUDOnSchedule.UD_On_BareCostLag;
                     break;
 
-                case SchedulingActivityCode.EquipmentManufacture:
+                case SchedulingActivityCode.Equipment:
                     dataItem = tblUDOnSchedule.UD_On_ProcurementLag;
                     break;
 
@@ -1077,7 +1077,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         PhaseTypes IScheduleComponent.SchedulePhaseType()
         {
-            return PhaseTypes.Field;
+            return PhaseTypes.Main;
         }
 
         /// <summary>
@@ -1098,7 +1098,7 @@ namespace RalnoTo.Questor.Domain.Component
                     costValueName = CostValue.Construction;
                     break;
 
-                case SchedulingActivityCode.EquipmentManufacture: // Lag that grows with EquipmentManufacture + Material
+                case SchedulingActivityCode.Equipment: // Lag that grows with EquipmentManufacture + Material
                     double equipmentCost = (double)((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.Equipment);
                     double materialCost = (double)((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.Materials);
                     cost = equipmentCost + materialCost;

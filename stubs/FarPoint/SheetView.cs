@@ -344,8 +344,9 @@ namespace FarPoint.Win.Spread
 			foreach (var si in sortInfo)
 			{
 				Func<int, object> key = c => ValueAt(si.Index, c);
-				sorted = sorted == null ? (si.Ascending ? cols.OrderBy(key, ValueComparer.Instance) : cols.OrderByDescending(key, ValueComparer.Instance))
-					: (si.Ascending ? sorted.ThenBy(key, ValueComparer.Instance) : sorted.ThenByDescending(key, ValueComparer.Instance));
+				IComparer<object> cmp = si.Comparer == null ? (IComparer<object>)ValueComparer.Instance : Comparer<object>.Create(si.Comparer.Compare);
+				sorted = sorted == null ? (si.Ascending ? cols.OrderBy(key, cmp) : cols.OrderByDescending(key, cmp))
+					: (si.Ascending ? sorted.ThenBy(key, cmp) : sorted.ThenByDescending(key, cmp));
 			}
 			if (sorted == null) return;
 			var order = Enumerable.Range(0, column).Concat(sorted).Concat(Enumerable.Range(column + count, Math.Max(0, ColumnCount - column - count))).ToList();
@@ -468,7 +469,9 @@ namespace FarPoint.Win.Spread
 	{
 		internal int Index { get; }
 		internal bool Ascending { get; }
+		internal System.Collections.IComparer Comparer { get; }
 		public SortInfo(int index, bool ascending) { Index = index; Ascending = ascending; }
+		public SortInfo(int index, bool ascending, System.Collections.IComparer comparer) : this(index, ascending) { Comparer = comparer; }
 	}
 
 	public enum GridLines { None, Both }

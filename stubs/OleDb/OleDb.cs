@@ -1,10 +1,11 @@
 // Stand-in for System.Data.OleDb with the Access (Jet) provider, which these machines lack; written
-// from the project's callers (JetDBReader, ContractingStrategy, DatabaseInfo, DatabaseUpdater). It hands
-// every call on to SQLite (Mono.Data.Sqlite over libsqlite3). A database file the program opens may be
-// a SQLite file or plain SQL text (the form the data files ship in): on first open the SQL text is run
-// into a SQLite database that then takes the file's place. The Jet password in the connection string
-// is not used. The few Jet SQL forms the callers send that SQLite does not take are translated in
-// JetSql below.
+// from the project's callers (JetDBReader, ContractingStrategy, DatabaseInfo, DatabaseUpdater, and the
+// database editor's QDBFile). It hands every call on to SQLite (Mono.Data.Sqlite over libsqlite3). A
+// database file the program opens may be a SQLite file or plain SQL text (the form the data files ship
+// in): on first open the SQL text is run into a SQLite database that then takes the file's place. The
+// Jet password in the connection string is not used. The few Jet SQL forms the callers send that SQLite
+// does not take are translated in JetSql below. Jet has no 64-bit integer: counts and integer
+// expressions come back as Int32 (Long), so the Int64 values SQLite gives are handed back as Int32.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -171,7 +172,7 @@ namespace OleDb
 
 		public object ExecuteScalar()
 		{
-			return JetSql.Run(Connection, CommandText, command => command.ExecuteScalar());
+			return JetSql.Run(Connection, CommandText, command => JetSql.JetValue(command.ExecuteScalar()));
 		}
 	}
 
@@ -189,12 +190,12 @@ namespace OleDb
 
 		public object this[string name]
 		{
-			get { return _reader[name]; }
+			get { return JetSql.JetValue(_reader[name]); }
 		}
 
 		public object this[int ordinal]
 		{
-			get { return _reader[ordinal]; }
+			get { return JetSql.JetValue(_reader[ordinal]); }
 		}
 
 		public int FieldCount
@@ -248,7 +249,22 @@ namespace OleDb
 			{
 				using (SqliteDataAdapter adapter = new SqliteDataAdapter(command))
 				{
-					return adapter.Fill(dataTable);
+					if (dataTable.Columns.Count > 0)
+					{
+						return adapter.Fill(dataTable);
+					}
+					// The columns are laid out here so that Int64 ones come out as Int32.
+					DataTable read = new DataTable();
+					int rows = adapter.Fill(read);
+					foreach (DataColumn column in read.Columns)
+					{
+						dataTable.Columns.Add(column.ColumnName, column.DataType == typeof(long) ? typeof(int) : column.DataType);
+					}
+					foreach (DataRow row in read.Rows)
+					{
+						dataTable.Rows.Add(Array.ConvertAll(row.ItemArray, JetSql.JetValue));
+					}
+					return rows;
 				}
 			});
 		}
@@ -348,14 +364,27 @@ namespace OleDb
 
 	/// <summary>
 	/// Hands a Jet SQL statement on to SQLite, translating the Jet forms the callers use: "DELETE *
-	/// FROM", "SELECT TOP n", and the external database prefix "[MS Access;database=file;PWD=...]."
-	/// (the file is attached for the statement).
+	/// FROM", "SELECT TOP n", the functions Len(x) and IsNull(x), the date literal #M/d/yyyy h:mm:ss
+	/// tt# (US order, as Jet reads it; it becomes the text form the data files hold), and the external
+	/// database prefix "[MS Access;database=file;PWD=...]." (the file is attached for the statement).
 	/// </summary>
 	internal static class JetSql
 	{
 		private static readonly Regex _external = new Regex(@"\[MS Access;\s*database=([^;\]]+);.*?\]\.(?=\[?\w+\]?(?:\s|\(|$))", RegexOptions.IgnoreCase);
 		private static readonly Regex _deleteAll = new Regex(@"^\s*DELETE\s+\*\s+FROM\b", RegexOptions.IgnoreCase);
 		private static readonly Regex _top = new Regex(@"^\s*SELECT\s+TOP\s+(\d+)\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+		private static readonly Regex _len = new Regex(@"\bLen\s*\(", RegexOptions.IgnoreCase);
+		private static readonly Regex _isNull = new Regex(@"\bIsNull\s*\(([^()]*)\)", RegexOptions.IgnoreCase);
+		private static readonly Regex _date = new Regex(@"#(\d{1,2}/\d{1,2}/\d{4}[^#']*)#");
+		private static readonly System.Globalization.CultureInfo _us = new System.Globalization.CultureInfo("en-US", false);
+
+		/// <summary>
+		/// A value as Jet gives it: an Int64 becomes an Int32, as Jet holds no wider integer.
+		/// </summary>
+		public static object JetValue(object value)
+		{
+			return value is long ? (object)Convert.ToInt32((long)value) : value;
+		}
 
 		public static T Run<T>(OleDbConnection connection, string sql, Func<SqliteCommand, T> run)
 		{
@@ -374,6 +403,9 @@ namespace OleDb
 				sql = _external.Replace(sql, attached + ".");
 			}
 			sql = _deleteAll.Replace(sql, "DELETE FROM");
+			sql = _len.Replace(sql, "length(");
+			sql = _isNull.Replace(sql, "($1 IS NULL)");
+			sql = _date.Replace(sql, date => "'" + DateTime.Parse(date.Groups[1].Value, _us).ToString("yyyy-MM-dd HH:mm:ss", _us) + "'");
 			Match top = _top.Match(sql);
 			if (top.Success)
 			{

@@ -647,13 +647,13 @@ namespace RalnoTo
                             switch (substructure.ComponentType)
                             {
                                 case ComponentType.GBS: { availableType = TopsideSubstructureType.GBS; break; }
-                                case ComponentType.Jacket: { availableType = TopsideSubstructureType.Jacket; break; }
-                                case ComponentType.Barge: { availableType = TopsideSubstructureType.Barge; break; }
-                                case ComponentType.Tanker: { availableType = TopsideSubstructureType.Tanker; break; }
-                                case ComponentType.CylindricalHull: { availableType = TopsideSubstructureType.CylindricalHull; break; }
-                                case ComponentType.Semisub: { availableType = TopsideSubstructureType.SemiSub; break; }
+                                case ComponentType.JACKET: { availableType = TopsideSubstructureType.Jacket; break; }
+                                case ComponentType.BARGE: { availableType = TopsideSubstructureType.Barge; break; }
+                                case ComponentType.TANKER: { availableType = TopsideSubstructureType.Tanker; break; }
+                                case ComponentType.CYLINDRICALHULL: { availableType = TopsideSubstructureType.CylindricalHull; break; }
+                                case ComponentType.SEMISUB: { availableType = TopsideSubstructureType.SemiSub; break; }
                                 case ComponentType.TLP: { availableType = TopsideSubstructureType.TLP; break; }
-                                case ComponentType.SparBuoy: { availableType = TopsideSubstructureType.SparBuoy; break; }
+                                case ComponentType.SPARBUOY: { availableType = TopsideSubstructureType.SparBuoy; break; }
                                 default: { availableType = TopsideSubstructureType.Jacket; break; }
                             };
 

@@ -323,30 +323,30 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts {
 
             if (scheduleDistribution != ScheduleDistribution.User) {
                 periodOneCost =
-                    (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
+                    (int)JetDBReader.TechnicalGlobal.GetItemFromTable<DataItem>(DataTable.ProjectCostItemDefinitions,
                         strScheduleDistribution,
                         DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodOneCost,
                         QUnitID.Dimensionless_Dimensionless);
                 periodTwoCost =
-                    (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
+                    (int)JetDBReader.TechnicalGlobal.GetItemFromTable<DataItem>(DataTable.ProjectCostItemDefinitions,
                         strScheduleDistribution,
                         DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodTwoCost,
                         QUnitID.Dimensionless_Dimensionless);
-                i = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
+                i = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<DataItem>(DataTable.ProjectCostItemDefinitions,
                     strScheduleDistribution,
                     DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodThreeCost, QUnitID.Dimensionless_Dimensionless);
 
                 periodOneTime =
-                    (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
+                    (int)JetDBReader.TechnicalGlobal.GetItemFromTable<DataItem>(DataTable.ProjectCostItemDefinitions,
                         strScheduleDistribution,
                         DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodOneTime,
                         QUnitID.Dimensionless_Dimensionless);
                 periodTwoTime =
-                    (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
+                    (int)JetDBReader.TechnicalGlobal.GetItemFromTable<DataItem>(DataTable.ProjectCostItemDefinitions,
                         strScheduleDistribution,
                         DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodTwoTime,
                         QUnitID.Dimensionless_Dimensionless);
-                i = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(DataTable.ProjectCostItemDefinitions,
+                i = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<DataItem>(DataTable.ProjectCostItemDefinitions,
                     strScheduleDistribution,
                     DataGroup.ProjectCostDefinitionGroup, DataItem.PeriodThreeTime, QUnitID.Dimensionless_Dimensionless);
             }

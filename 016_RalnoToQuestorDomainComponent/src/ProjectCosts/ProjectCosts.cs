@@ -293,7 +293,7 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
             }
 
             QValue dist = item.Properties["DistributionType"];
-            dist.Parse((int)ProjectCostItem.DistributionType.OneYearBeforeProduction);
+            dist.Parse((int)ProjectCostItem.ScheduleDistribution.UNI);
 
             name.IsLocked = method.IsLocked = true;
 

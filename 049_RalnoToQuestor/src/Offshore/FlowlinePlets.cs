@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.Offshore
 
         public override ComponentLocationType ComponentLocation
         {
-            get { return ComponentLocationType.Subsea; }
+            get { return ComponentLocationType.LocationTypeOffshore; }
         }
 
         public override bool HasCostSheet

@@ -44,11 +44,11 @@ namespace RalnoTo.Questor.Presentation.CostSheet
             {
                 SummaryCostType.Materials,
                 SummaryCostType.Fabrication,
-                SummaryCostType.Decommissioning,
-                SummaryCostType.DesignProjMan_Design,
-                SummaryCostType.DesignProjMan_ProjMan,
-                SummaryCostType.InsCert,
-                SummaryCostType.ContingTot,
+                SummaryCostType.DecommissioningRemoval,
+                SummaryCostType.Design,
+                SummaryCostType.ProjectManagement,
+                SummaryCostType.InsuranceAndCertification,
+                SummaryCostType.Contingency,
                 SummaryCostType.Scrap
             };
 

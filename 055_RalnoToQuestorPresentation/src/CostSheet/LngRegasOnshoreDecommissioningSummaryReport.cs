@@ -29,7 +29,7 @@ namespace RalnoTo.Questor.Presentation.CostSheet
 
             _columnTypes = new SummaryCostType[] 
             {
-                SummaryCostType.Decommissioning,
+                SummaryCostType.DecommissioningRemoval,
                 SummaryCostType.Scrap
             };
 

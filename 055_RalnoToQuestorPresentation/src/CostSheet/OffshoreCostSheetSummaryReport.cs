@@ -29,12 +29,12 @@ namespace RalnoTo.Questor.Presentation.CostSheet
 				SummaryCostType.Equipment,
 				SummaryCostType.Materials,
 				SummaryCostType.Fabrication,
-				SummaryCostType.Installation,
-				SummaryCostType.HUC,
+				SummaryCostType.InstallationConstruction,
+				SummaryCostType.HookupAndCommissioning,
 				SummaryCostType.Design,
-				SummaryCostType.ProjMan,
-				SummaryCostType.InsCert,
-				SummaryCostType.ContingTot
+				SummaryCostType.ProjectManagement,
+				SummaryCostType.InsuranceAndCertification,
+				SummaryCostType.Contingency
 		    }; 
 
 			_headerNames[0] = "Equipment";

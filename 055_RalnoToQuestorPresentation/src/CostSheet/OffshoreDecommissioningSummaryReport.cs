@@ -28,11 +28,11 @@ namespace RalnoTo.Questor.Presentation.CostSheet
 		    {
 				SummaryCostType.Materials,
 				SummaryCostType.Fabrication,
-				SummaryCostType.Decommissioning,
+				SummaryCostType.DecommissioningRemoval,
 				SummaryCostType.Design,
-				SummaryCostType.ProjMan,
-				SummaryCostType.InsCert,
-				SummaryCostType.ContingTot,
+				SummaryCostType.ProjectManagement,
+				SummaryCostType.InsuranceAndCertification,
+				SummaryCostType.Contingency,
 				SummaryCostType.Scrap
 		    }; 
 

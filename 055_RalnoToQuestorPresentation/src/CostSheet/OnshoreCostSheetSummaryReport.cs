@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Presentation.CostSheet
 			_headerCaptions[0] = "Equipment";
 			_headerCaptions[1] = "Materials";
 			_headerCaptions[2] = "Prefabrication";
-			// The "Construction" column uses SummaryCostType.Installation, not a separate
+			// The "Construction" column uses SummaryCostType.InstallationConstruction, not a separate
 			// construction type.
 			_headerCaptions[3] = "Construction";
 			_headerCaptions[4] = "Design";
@@ -30,11 +30,11 @@ namespace RalnoTo.Questor.Presentation.CostSheet
 				SummaryCostType.Equipment,
 				SummaryCostType.Materials,
 				SummaryCostType.Prefabrication,
-				SummaryCostType.Installation,
+				SummaryCostType.InstallationConstruction,
 				SummaryCostType.Design,
-				SummaryCostType.ProjMan,
-				SummaryCostType.InsCert,
-				SummaryCostType.ContingTot
+				SummaryCostType.ProjectManagement,
+				SummaryCostType.InsuranceAndCertification,
+				SummaryCostType.Contingency
 		    }; 
 
 			_headerNames[0] = "Equipment"; 

@@ -402,8 +402,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			var isUserDefined = false;
 			switch (qfdc.ComponentType)
 			{
-				case ComponentType.ComponentUserDefinedOnshore:
-				case ComponentType.ComponentUserDefinedOffshore:
+				case ComponentType.ONSHOREUSER:
+				case ComponentType.USERDEFINED:
 					isUserDefined = true;
 					break;
 			}
@@ -497,12 +497,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 			switch (_qfdc.ComponentLocation)
 			{
-				case ComponentLocationType.Offshore:
+				case ComponentLocationType.LocationTypeOffshore:
 					_cs = JetDBReader.Cost.CSInfo;
 					_currencyName = JetDBReader.Cost.GetCurrencyName();
 					_currencySymbol = JetDBReader.Cost.GetCurrencySymbol();
 					break;
-				case ComponentLocationType.Onshore:
+				case ComponentLocationType.LocationTypeOnshore:
 					_cs = JetDBReader.CostOnshore.CSInfo;
 					_currencyName = JetDBReader.CostOnshore.GetCurrencyName();
 					_currencySymbol = JetDBReader.CostOnshore.GetCurrencySymbol();
@@ -798,10 +798,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			var procurementStrategy = "";
 			switch (_qfdc.ComponentLocation)
 			{
-				case ComponentLocationType.Offshore:
+				case ComponentLocationType.LocationTypeOffshore:
 					procurementStrategy = GetProcurementStrategyLocationOffshore(section);
 					break;
-				case ComponentLocationType.Onshore:
+				case ComponentLocationType.LocationTypeOnshore:
 					procurementStrategy = GetProcurementStrategyLocationOnshore(section);
 					break;
 			}
@@ -3460,7 +3460,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			}
 
 			_qfdc.CalculateMeOnly();
-			if (_qfdc.ComponentType == ComponentType.ComponentTopsides)
+			if (_qfdc.ComponentType == ComponentType.TOPSIDES)
 				DisplayCertainRowsOnly = true;
 
 			Reset(_qfdc, _projName);

@@ -595,12 +595,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 			switch (_qfdc.ComponentLocation)
 			{
-				case ComponentLocationType.OffShore:
+				case ComponentLocationType.LocationTypeOffshore:
 					_cs = JetDBReader.Cost.CSInfo;
 					_currencyName = JetDBReader.Cost.GetCurrencyName();
 					_currencySymbol = JetDBReader.Cost.GetCurrencySymbol();
 					break;
-				case ComponentLocationType.Onshore:
+				case ComponentLocationType.LocationTypeOnshore:
 					_cs = JetDBReader.CostOnshore.CSInfo;
 					_currencyName = JetDBReader.CostOnshore.GetCurrencyName();
 					_currencySymbol = JetDBReader.CostOnshore.GetCurrencySymbol();
@@ -1006,10 +1006,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             string result = "";
             switch (_qfdc.ComponentLocation)
             {
-                case ComponentLocationType.OffShore:
+                case ComponentLocationType.LocationTypeOffshore:
                     result = GetProcurementStrategyLocationOffshore(section);
                     break;
-                case ComponentLocationType.Onshore:
+                case ComponentLocationType.LocationTypeOnshore:
                     result = GetProcurementStrategyLocationOnshore(section);
                     break;
             }
@@ -3092,8 +3092,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 {
                     switch (this._qfdc.ComponentType)
                     {
-                        case ComponentType.ConceptSubsea:
-                        case ComponentType.PipelineSubsea:
+                        case ComponentType.SUBSEA:
+                        case ComponentType.PIPELINE:
                             {
                                 QFieldDevSubComponent mainQFDSC = (QFieldDevSubComponent)this._mainComponent.SubProject.FindComponentByName(this._qfdc.Name);
                                 QFieldDevSubComponent subQFDSC = (QFieldDevSubComponent)this._qfdc;

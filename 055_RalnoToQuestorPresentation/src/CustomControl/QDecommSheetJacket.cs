@@ -49,7 +49,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         {
             // Only jackets are accepted, since the sheet binds to jacket-specific properties and
             // enumerations.
-            if (Component.ComponentType != RalnoTo.Questor.Domain.Component.ComponentType.Jacket)
+            if (Component.ComponentType != RalnoTo.Questor.Domain.Component.ComponentType.JACKET)
             {
                 throw (new ArgumentException("Component is not a jacket."));
             }

@@ -51,7 +51,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		public QDecommSheetPipeline(QFieldDevComponent Component) : base(Component)
 		{
 			// The sheet only accepts pipelines, and the check runs before any control is built.
-			if (Component.ComponentType != RalnoTo.Questor.Domain.Component.ComponentType.Pipeline)
+			if (Component.ComponentType != RalnoTo.Questor.Domain.Component.ComponentType.PIPELINE)
 			{
 				throw new ArgumentException("Component is not an offshore pipeline.");
 			}

@@ -72,7 +72,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         {
             // The type check runs before any controls are built, so a wrong component fails
             // without creating a half-initialised sheet.
-            if (Component.ComponentType != ComponentType.TopsideStructure)
+            if (Component.ComponentType != ComponentType.TOPSIDES)
                 throw new ArgumentException("Component is not a topside.");
 
             InitializeComponent();

@@ -62,7 +62,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		{
 			// Reject any other component type before building the controls, so the sheet is never
 			// bound to a non-barge.
-			if (Component.ComponentType != ComponentType.Barge)
+			if (Component.ComponentType != ComponentType.BARGE)
 				throw new ArgumentException("Component is not a barge substructure.");
 
 			InitializeComponent();

@@ -36,7 +36,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         /// </summary>
         public QInputSheetBridgeLink(QFieldDevComponent Component) : base(Component)
         {
-            if (Component.ComponentType != ComponentType.BridgeLink)
+            if (Component.ComponentType != ComponentType.BRIDGELINK)
             {
                 throw new ArgumentException("Component is not a bridge link.");
             }

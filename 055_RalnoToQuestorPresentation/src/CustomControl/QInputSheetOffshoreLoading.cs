@@ -61,7 +61,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		/// </summary>
 		public QInputSheetOffshoreLoading(QFieldDevComponent Component) : base(Component)
 		{
-			if (Component.ComponentType != ComponentType.OffshoreLoading)
+			if (Component.ComponentType != ComponentType.OFFSHORELOADING)
 				throw new System.ArgumentException("Component is not an offshore loading component.");
 
 			InitializeComponent();

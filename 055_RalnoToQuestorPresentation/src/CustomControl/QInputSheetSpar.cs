@@ -60,7 +60,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		{
 			// The type check runs before InitializeComponent, so a wrong component throws before
 			// any child control is created.
-			if (Component.ComponentType != RalnoTo.Questor.Domain.Component.ComponentType.Spar)
+			if (Component.ComponentType != RalnoTo.Questor.Domain.Component.ComponentType.SPARBUOY)
 			{
 				throw new ArgumentException("Component is not a spar buoy substructure.");
 			}

@@ -73,7 +73,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		{
 			// The type is checked before any control is built, so a wrong component throws without
 			// creating the sheet's controls.
-			if (Component.ComponentType != RalnoTo.Questor.Domain.Component.ComponentType.Tanker)
+			if (Component.ComponentType != RalnoTo.Questor.Domain.Component.ComponentType.TANKER)
 			{
 				// A component that passes this check is expected to be a Tanker; a mismatch would
 				// make the cast below yield null and leave the sheet unbound.

@@ -35,7 +35,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		public QInputSheetTopsideMain(QFieldDevComponent Component, QFieldDevProject Project)
             : base(Component)
 		{
-            if ( Component.ComponentType != ComponentType.Facilities )
+            if ( Component.ComponentType != ComponentType.TOPSIDES )
                 throw new ArgumentException("Component is not a Topsides.");
 
 			// This call is required by the Windows.Forms Designer.

@@ -235,7 +235,7 @@ namespace RalnoTo.Questor.Presentation.PipelineOnshoreCustomControl
             _PipelineOnshoreSection.Resize();
 
             double Pressure = Properties["PressureOut"].ToDouble(Properties["PressureOut"].QUnit.ID);
-            double Atmospheric = AtmospheresToBara.Calculate(1.0);
+            double Atmospheric = RalnoTo.Questor.Core.Technical.Pressure.AtmospheresToBara.Calculate(1.0);
 
             // Comparisons with NaN are always false, so a NaN outlet pressure would get past the
             // "< Atmospheric" test without the explicit IsNaN check.

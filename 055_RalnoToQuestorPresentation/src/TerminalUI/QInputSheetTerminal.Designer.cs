@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Presentation.TerminalUI
     public QInputSheetTerminal(QFieldDevComponent Component)
       : base(Component)
     {
-      if (Component.ComponentType != ComponentType.Terminal)
+      if (Component.ComponentType != ComponentType.ONSHORETERMFAC)
       {
         throw new System.ArgumentException("Component is not a terminal.");
       }

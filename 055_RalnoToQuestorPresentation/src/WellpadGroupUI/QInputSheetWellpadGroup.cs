@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
         {
             // The type check runs before InitializeComponent, so a wrong component throws before
             // any controls are built or event handlers attached.
-            if (Component.ComponentType != ComponentType.WellpadGroup)
+            if (Component.ComponentType != ComponentType.ONSHOREWELL)
                 throw new System.ArgumentException("Component is not a wellpad group.");
 
             InitializeComponent();

@@ -440,7 +440,7 @@ namespace RalnoTo.Questor.Presentation.CostSheet.SummaryReport {
 							}
 							break;
 							case ReportTemplateType.LngRegasOnshoreSummary: {
-								if (qfdc.CostSummaryType() != RalnoTo.Questor.Domain.Component.CostSummaryReportType.LngRegas)
+								if (qfdc.CostSummaryType() != RalnoTo.Questor.Domain.Component.CostSummaryReportType.LngRegasOnshore)
 									continue;
 
 									if (headerLists[row] == null)
@@ -450,7 +450,7 @@ namespace RalnoTo.Questor.Presentation.CostSheet.SummaryReport {
 							}
 							break;
 							case ReportTemplateType.LngLiquefactionOnshoreSummary: {
-								if (qfdc.CostSummaryType() != RalnoTo.Questor.Domain.Component.CostSummaryReportType.LngLiquefaction)
+								if (qfdc.CostSummaryType() != RalnoTo.Questor.Domain.Component.CostSummaryReportType.LngLiquefactionOnshore)
 									continue;
 
 								if (headerLists[row] == null)
@@ -661,7 +661,7 @@ namespace RalnoTo.Questor.Presentation.CostSheet.SummaryReport {
 		/// </summary>
 		private void RenderCostCentres(CostSheetSummaryReportBase costSheetSummaryReport, SheetView costSheet, int row, string valueStyle, IDictionary<SummaryCostType, CostSummaryInfo> costSummary, bool ghosted) {
 			//Total
-			costSheet.Cells[row, _START_COL - 2].Value = ghosted ? 0 : costSummary[SummaryCostType.TotalCosts].Cost;
+			costSheet.Cells[row, _START_COL - 2].Value = ghosted ? 0 : costSummary[SummaryCostType.Total].Cost;
 
 			for (int col = _START_COL; col < _headerCols + _cols; col++) {
 				if (!ghosted) {

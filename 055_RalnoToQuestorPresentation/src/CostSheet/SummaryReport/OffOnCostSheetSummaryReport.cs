@@ -24,7 +24,7 @@ namespace RalnoTo.Questor.Presentation.CostSheet.SummaryReport {
 			_headerCaptions[8] = "Insurance & certification";
 			_headerCaptions[9] = "Contingency";
 			// Ends with Contingency because the contingency total row reads the last column.
-			_columnTypes = new SummaryCostType[] { SummaryCostType.Equipment, SummaryCostType.Materials, SummaryCostType.Fabrication, SummaryCostType.Prefabrication, SummaryCostType.ConstructionInstallation, SummaryCostType.HookupCommissioning, SummaryCostType.Design, SummaryCostType.ProjectManagement, SummaryCostType.Insurance, SummaryCostType.Contingency };
+			_columnTypes = new SummaryCostType[] { SummaryCostType.Equipment, SummaryCostType.Materials, SummaryCostType.Fabrication, SummaryCostType.Prefabrication, SummaryCostType.InstallationConstruction, SummaryCostType.HookupAndCommissioning, SummaryCostType.Design, SummaryCostType.ProjectManagement, SummaryCostType.InsuranceAndCertification, SummaryCostType.Contingency };
 			_headerNames[0] = "Equipment";
 			_headerNames[1] = "Materials|MaterialsAndConstruction";
 			_headerNames[2] = "Fabrication";
@@ -60,10 +60,10 @@ namespace RalnoTo.Questor.Presentation.CostSheet.SummaryReport {
 				case CostSummaryReportType.Onshore:
 					row = new OnshoreCostSheetSummaryReport().ComponentRowOrder(qfdc) + CostSummaryDetails.OffshoreReportPositionCount();
 					break;
-				case CostSummaryReportType.LngRegas:
+				case CostSummaryReportType.LngRegasOnshore:
 					row = new LngRegasOnshoreCostSheetSummaryReport().ComponentRowOrder(qfdc) + CostSummaryDetails.OffshoreReportPositionCount() + CostSummaryDetails.OnshoreReportPositionCount();
 					break;
-				case CostSummaryReportType.LngLiquefaction:
+				case CostSummaryReportType.LngLiquefactionOnshore:
 					row = new LngLiquefactionOnshoreCostSheetSummaryReport().ComponentRowOrder(qfdc) + CostSummaryDetails.OffshoreReportPositionCount() + CostSummaryDetails.OnshoreReportPositionCount() + CostSummaryDetails.LngRegasReportPositionCount();
 					break;
 			}

@@ -89,7 +89,7 @@ namespace RalnoTo.Questor.Presentation.ProjectCosts.ProjectCostsCustomControls
         {
             // Requires Init to have run first. Focus goes to the box that the chosen method makes
             // editable.
-            if (_calculationMethod.ToInt() == (int) ProjectCostItem.CalculationMethod.MILLION_DOLLARS)
+            if (_calculationMethod.ToInt() == (int) ProjectCostItem.CalculationMethod.Cost)
             {
                 qValueTextBox2.Focus();
             }
@@ -108,8 +108,8 @@ namespace RalnoTo.Questor.Presentation.ProjectCosts.ProjectCostsCustomControls
             qValueTextBox2.Enabled = enabled;
             // Only the box for the chosen method is writable. A method that is neither of these
             // two leaves both boxes writable.
-            qValueTextBox1.ReadOnly = (calculation == ProjectCostItem.CalculationMethod.MILLION_DOLLARS);
-            qValueTextBox2.ReadOnly = (calculation == ProjectCostItem.CalculationMethod.PERCENTAGE);
+            qValueTextBox1.ReadOnly = (calculation == ProjectCostItem.CalculationMethod.Cost);
+            qValueTextBox2.ReadOnly = (calculation == ProjectCostItem.CalculationMethod.Percentage);
         }
     }
 }

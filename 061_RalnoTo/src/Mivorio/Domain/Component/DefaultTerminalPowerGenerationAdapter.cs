@@ -205,7 +205,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		public ControlType Control
 		{
-			get { return ControlType.CENTRALIZED; }
+			get { return ControlType.Conventional; }
 		}
 
 		/// <summary>

@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public override ComponentLocationType ComponentLocation
         {
-            get { return ComponentLocationType.Process; }
+            get { return ComponentLocationType.LocationTypeOnshore; }
         }
 
         IDictionary<SummaryCostType, CostSummaryInfo> IQCostEngine.CapexCostSummary

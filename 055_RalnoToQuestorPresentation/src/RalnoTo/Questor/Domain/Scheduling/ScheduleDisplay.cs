@@ -144,7 +144,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             this.VaildateComponentData();
             // Project cost bars are positioned against the start of the development phase. They
             // are aligned here, after the component bars are drawn.
-            this.RedrawStartOfCosts(this.MinStart(Component.PhaseTypes.Development));
+            this.RedrawStartOfCosts(this.MinStart(Component.PhaseTypes.Main));
             HelpTopic = ".\\QUESTOR_Offshore\\Modelling_an_Offshore_Field\\Scheduling\\29_2_Capex_Scheduling_Window.htm";
         }
 
@@ -1427,7 +1427,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         _mainComponent = component;
                     }
                     // Find out if we have changed the main component activities
-                    IActivity ProjMangt = (IActivity)component.Activity(Component.SchedulingActivityCode.ProjectMgmt);
+                    IActivity ProjMangt = (IActivity)component.Activity(Component.SchedulingActivityCode.ProjManage);
                     _schedule.Properties["FirstOilDay"].Parse(ProjMangt.End.ToDouble());
                     firstOil.Value = ConvertToMonths(_schedule.Properties["FirstOilDay"].ToDouble()) + OffsetStartMonths();
                     if (_schedule.Properties["FirstOilDay"].IsLocked)
@@ -1961,7 +1961,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             }
             foreach (ComponentActivityLink link in comp.ComponentLink)
             {
-                mang = (Activity)link.To.Component.Activity(Component.SchedulingActivityCode.ProjectMgmt);
+                mang = (Activity)link.To.Component.Activity(Component.SchedulingActivityCode.ProjManage);
                 latestEnd = Math.Max(mang.End.ToDouble(), latestEnd);
                 GetLinkedLatestEndDate(link.To.Component, ref latestEnd);
             }
@@ -2438,7 +2438,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         /// </summary>
         private double MinStart(Component.PhaseTypes phaseTypes)
         {
-            if (phaseTypes == Component.PhaseTypes.Development)
+            if (phaseTypes == Component.PhaseTypes.Main)
             {
                 return _schedule.MainPhaseStart;
             }
@@ -3444,8 +3444,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 {
                     ChangeEndDate(latest);
                 }
-                double start = this.MinStart(Component.PhaseTypes.Development);
-                double end = this.MaxEnd(Component.PhaseTypes.Development);
+                double start = this.MinStart(Component.PhaseTypes.Main);
+                double end = this.MaxEnd(Component.PhaseTypes.Main);
                 // Cost bars follow the development window, which can shift when a development
                 // component moves.
                 if ((_developmentPeriodEnd != end) || (_developmentPeriodStart != start))
@@ -4055,8 +4055,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     change = true;
                 }
             }
-            double newStart = this.MinStart(Component.PhaseTypes.Development);
-            double newEnd = this.MaxEnd(Component.PhaseTypes.Development);
+            double newStart = this.MinStart(Component.PhaseTypes.Main);
+            double newEnd = this.MaxEnd(Component.PhaseTypes.Main);
 
             if ((_developmentPeriodEnd != newEnd) || (_developmentPeriodStart != newStart))
             {
@@ -4203,7 +4203,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 }
                 else
                 {
-                    Activity ProjMangt = (Activity)_mainComponent.Activity(Component.SchedulingActivityCode.ProjectMgmt);
+                    Activity ProjMangt = (Activity)_mainComponent.Activity(Component.SchedulingActivityCode.ProjManage);
                     oil.IsLocked = false;
                     oil.Parse(ProjMangt.End.ToDouble());
                     // The first-oil position does not include the start offset here. The
@@ -4312,8 +4312,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         this.ResetSchedule(chosenItem);
                     }
                 }
-                double latest = this.MinStart(Component.PhaseTypes.Development);
-                double end = this.MaxEnd(Component.PhaseTypes.Development);
+                double latest = this.MinStart(Component.PhaseTypes.Main);
+                double end = this.MaxEnd(Component.PhaseTypes.Main);
                 if ((latest != _developmentPeriodStart) || (end != _developmentPeriodEnd))
                 {
                     _developmentPeriodStart = latest;

@@ -1,0 +1,293 @@
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.QuestorShared;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// A subsea well item (well cluster, template or satellite well): its wells, spare slots,
+    /// services and umbilical termination, as placed on the subsea schematic.
+    /// </summary>
+    public class SubseaItem : QFieldDevSubComponent, IQTechnicalEngine, ILinkEndNode
+    {
+        /// <summary>
+        /// Standard cubic metres per standard cubic foot, and cubic metres per barrel.
+        /// </summary>
+        private const double Sm3PerScf = 0.0283168466;
+        private const double M3PerBbl = 0.158987295;
+
+        /// <summary>
+        /// Creates an item of a subsea development.
+        /// </summary>
+        /// <param name="name">The name of the new object.</param>
+        /// <param name="adapter">The development's view for the item.</param>
+        internal SubseaItem(string name, ISubseaItemAdapter adapter) : base(name, adapter)
+        {
+            Adapter = adapter;
+            ComponentType = ComponentType.COMP_SUBSEA_PROJECTLEVEL;
+            SubComponentSubType = (int)SpecificType.SubseaItem;
+            InitCapexPropertiesFromAttributes(typeof(PropertyName));
+        }
+
+        internal ISubseaItemAdapter Adapter { get; }
+
+        #region Wells and slots
+
+        public SubseaConfigItemType Type => (SubseaConfigItemType)_qPropTE[PropertyName.Type].ToInt();
+
+        public bool IsSatelliteWell => Type == SubseaConfigItemType.WellSatellite;
+
+        public int NumberOfProductionWells => _qPropTE[PropertyName.ProductionWells].ToInt();
+
+        private int NumberOfWaterInjectionWells => _qPropTE[PropertyName.WIWells].ToInt();
+
+        private int NumberOfGasInjectionWells => _qPropTE[PropertyName.GIWells].ToInt();
+
+        private int NumberOfSpareSlots => _qPropTE[PropertyName.SpareSlots].ToInt();
+
+        public int NumberOfActiveWells => NumberOfProductionWells + NumberOfWaterInjectionWells + NumberOfGasInjectionWells;
+
+        /// <summary>
+        /// Gets the number of wells and spare slots of the item.
+        /// </summary>
+        public int Size => _qPropTE[PropertyName.Size].ToInt();
+
+        /// <summary>
+        /// Gets the production wells plus the spare slots kept for production wells.
+        /// </summary>
+        public int ProductionWellsAndSpareSlots =>
+            NumberOfProductionWells + (SpareSlotsType == SpareSlotsType.Production ? NumberOfSpareSlots : 0);
+
+        private SpareSlotsType SpareSlotsType
+        {
+            get
+            {
+                QValue spareSlotsType = _qPropTE[PropertyName.SpareSlotsType];
+                return spareSlotsType.IsNull ? Adapter.DefaultSpareSlotsType : (SpareSlotsType)spareSlotsType.ToInt();
+            }
+        }
+
+        public bool HasProduction => NumberOfProductionWells > 0;
+
+        public bool HasASingleProductionWell => NumberOfProductionWells == 1;
+
+        public bool HasWaterInjection => NumberOfWaterInjectionWells > 0;
+
+        public bool HasGasInjection => NumberOfGasInjectionWells > 0;
+
+        /// <summary>
+        /// Gets the number of wells the fluid's flowline serves directly; service lines (test,
+        /// gas lift, chemical injection) count none of their own.
+        /// </summary>
+        public int NumberOfWellsByFluidType(FlowlineFluidType fluidType)
+        {
+            switch (fluidType)
+            {
+                case FlowlineFluidType.Production: return NumberOfProductionWells;
+                case FlowlineFluidType.WaterInjection: return NumberOfWaterInjectionWells;
+                case FlowlineFluidType.GasInjection: return NumberOfGasInjectionWells;
+                default: return 0;
+            }
+        }
+
+        #endregion
+
+        #region Services
+
+        public bool HasATestServiceLine
+        {
+            get => _qPropTE[PropertyName.TestService].ToBoolean();
+            set => _qPropTE[PropertyName.TestService].Parse(value);
+        }
+
+        public bool HasAGasLiftLine
+        {
+            get => _qPropTE[PropertyName.GasLift].ToBoolean();
+            set => _qPropTE[PropertyName.GasLift].Parse(value);
+        }
+
+        public bool HasAChemicalInjectionLine
+        {
+            get => _qPropTE[PropertyName.ChemicalInjection].ToBoolean();
+            set => _qPropTE[PropertyName.ChemicalInjection].Parse(value);
+        }
+
+        public bool IsHippsSelected => _qPropTE[PropertyName.Hipps].ToBoolean();
+
+        /// <summary>
+        /// Gets the HIPPS count: one on the item's production outlet when selected.
+        /// </summary>
+        public int NumberOfHipps => IsHippsSelected && HasProduction ? 1 : 0;
+
+        /// <summary>
+        /// Gets whether the item has a through-pigging loop: pigging is selected, the item
+        /// produces, and a piggable path leads from it to the riser.
+        /// </summary>
+        public bool IsPiggingLoopPresent =>
+            Adapter.IsThroughPiggingSelected && HasProduction && Adapter.IsLoopToRiserThroughPiggingPossible(this);
+
+        /// <summary>
+        /// Gets whether the development's main product is oil.
+        /// </summary>
+        public bool IsOilCase => Adapter.MainProduct;
+
+        /// <summary>
+        /// Gets the multiphase pump of the item, null when it has none.
+        /// </summary>
+        public IMultiphasePump MultiphasePump =>
+            SubProject?.FindComponentByType(typeof(SubseaMultiphasePump)) as IMultiphasePump;
+
+        #endregion
+
+        #region Flows per production well
+
+        /// <summary>
+        /// Gets the gross liquid flow of one production well in m3/d (in the gas case the
+        /// condensate of the well's gas).
+        /// </summary>
+        public double LiquidFlowPerWellM3PerDay
+        {
+            get
+            {
+                double hcLiquid_bbl_per_day = IsOilCase
+                    ? _qPropTE[PropertyName.OilFlowratePerProductionWell].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day)
+                    : GasFlowPerWellScfPerDay / Adapter.GasOilRatioScfPerBbl;
+                return Adapter.ProductionGrossLiquidFlowPerWellBblPerDay(hcLiquid_bbl_per_day) * M3PerBbl;
+            }
+        }
+
+        /// <summary>
+        /// Gets the gas flow of one production well in standard m3/d (in the oil case the
+        /// associated gas of the well's oil).
+        /// </summary>
+        public double GasFlowPerWellM3PerDay => GasFlowPerWellScfPerDay * Sm3PerScf;
+
+        private double GasFlowPerWellScfPerDay =>
+            IsOilCase
+                ? _qPropTE[PropertyName.OilFlowratePerProductionWell].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * Adapter.GasOilRatioScfPerBbl
+                : _qPropTE[PropertyName.GasFlowratePerProductionWell].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * 1e6;
+
+        #endregion
+
+        #region Umbilical termination
+
+        public int SubseaDistrubutionUnitWellsServiced =>
+            IsSubseaDistributionUnitSelected ? _qPropTE[PropertyName.SubseaDistributionUnitWellsServiced].ToInt() : 0;
+
+        private bool IsSubseaDistributionUnitSelected => _qPropTE[PropertyName.SubseaDistributionUnitSelected].ToBoolean();
+
+        /// <summary>
+        /// Gets the hydraulic flying leads of the umbilical termination assembly and, when
+        /// selected, of the subsea distribution unit.
+        /// </summary>
+        public int NumberOfHydraulicFlyingLeads =>
+            _qPropTE[PropertyName.UmbilicalTerminationAssemblyHydraulicFlyingLeads].ToInt() +
+            (IsSubseaDistributionUnitSelected ? _qPropTE[PropertyName.SubseaDistributionUnitHydraulicFlyingLeads].ToInt() : 0);
+
+        public int NumberOfElectricalFlyingLeads =>
+            _qPropTE[PropertyName.UmbilicalTerminationAssemblyElectricalFlyingLeads].ToInt() +
+            (IsSubseaDistributionUnitSelected ? _qPropTE[PropertyName.SubseaDistributionUnitElectricalFlyingLeads].ToInt() : 0);
+
+        #endregion
+
+        /// <summary>
+        /// Gets whether the item has no outbound link yet, or only a stub (the first outbound link decides).
+        /// </summary>
+        public bool HasStub => !(OutboundLinks.Count > 0 && OutboundLinks[0] is SubseaLink link) || link.IsStub;
+
+        double ILinkEndNode.WaterDepthM => _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.Length_Metres);
+
+        #region IQTechnicalEngine members
+
+        void IQTechnicalEngine.Calculate()
+        {
+            // Water depth follows the development unless the user gives the item its own.
+            if (!_qPropTE[PropertyName.WaterDepth].IsLocked)
+            {
+                _qPropTE[PropertyName.WaterDepth].Parse(Adapter.WaterDepthM, QUnitID.Length_Metres);
+            }
+
+            // The size is the active wells plus the spare slots.
+            if (!_qPropTE[PropertyName.Size].IsLocked)
+            {
+                _qPropTE[PropertyName.Size].Parse(NumberOfActiveWells + NumberOfSpareSlots);
+            }
+        }
+
+        QProperties IQTechnicalEngine.Properties { get => _qPropTE; set => _qPropTE = value; }
+
+        #endregion
+
+        /// <summary>
+        /// Property identifier constants.
+        /// </summary>
+        public static class PropertyName
+        {
+            [QValueDefinition(nameof(Type), "Item type", typeof(SubseaConfigItemType))]
+            public const string Type = nameof(Type);
+
+            [QValueDefinition(nameof(ProductionWells), "Production wells", QValueType.Integer)]
+            public const string ProductionWells = nameof(ProductionWells);
+
+            [QValueDefinition(nameof(WIWells), "Water injection wells", QValueType.Integer)]
+            public const string WIWells = nameof(WIWells);
+
+            [QValueDefinition(nameof(GIWells), "Gas injection wells", QValueType.Integer)]
+            public const string GIWells = nameof(GIWells);
+
+            [QValueDefinition(nameof(SpareSlots), "Spare slots", QValueType.Integer)]
+            public const string SpareSlots = nameof(SpareSlots);
+
+            [QValueDefinition(nameof(SpareSlotsType), "Spare slots for", typeof(SpareSlotsType))]
+            public const string SpareSlotsType = nameof(SpareSlotsType);
+
+            [QValueDefinition(nameof(Size), "Total wells and spare slots", QValueType.Integer)]
+            public const string Size = nameof(Size);
+
+            [QValueDefinition(nameof(OilFlowratePerProductionWell), "Oil flowrate per production well", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow)]
+            public const string OilFlowratePerProductionWell = nameof(OilFlowratePerProductionWell);
+
+            [QValueDefinition(nameof(GasFlowratePerProductionWell), "Gas flowrate per production well", QValueType.Real, QUnitCategoryID.GasStandardFlow)]
+            public const string GasFlowratePerProductionWell = nameof(GasFlowratePerProductionWell);
+
+            [QValueDefinition(nameof(FlowratePerWaterInjectionWell), "Flowrate per water injection well", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow)]
+            public const string FlowratePerWaterInjectionWell = nameof(FlowratePerWaterInjectionWell);
+
+            [QValueDefinition(nameof(FlowratePerGasInjectionWell), "Flowrate per gas injection well", QValueType.Real, QUnitCategoryID.GasStandardFlow)]
+            public const string FlowratePerGasInjectionWell = nameof(FlowratePerGasInjectionWell);
+
+            [QValueValidatorWaterDepth]
+            [QValueDefinition(nameof(WaterDepth), "Water depth", QValueType.Real, QUnitCategoryID.LengthMarine)]
+            public const string WaterDepth = nameof(WaterDepth);
+
+            [QValueDefinition(nameof(TestService), "Test service", QValueType.Boolean)]
+            public const string TestService = nameof(TestService);
+
+            [QValueDefinition(nameof(GasLift), "Gas lift", QValueType.Boolean)]
+            public const string GasLift = nameof(GasLift);
+
+            [QValueDefinition(nameof(ChemicalInjection), "Chemical injection", QValueType.Boolean)]
+            public const string ChemicalInjection = nameof(ChemicalInjection);
+
+            [QValueDefinition(nameof(Hipps), "HIPPS", QValueType.Boolean)]
+            public const string Hipps = nameof(Hipps);
+
+            [QValueDefinition(nameof(SubseaDistributionUnitSelected), "Subsea distribution unit", QValueType.Boolean)]
+            public const string SubseaDistributionUnitSelected = nameof(SubseaDistributionUnitSelected);
+
+            [QValueDefinition(nameof(SubseaDistributionUnitWellsServiced), "Wells serviced", QValueType.Integer)]
+            public const string SubseaDistributionUnitWellsServiced = nameof(SubseaDistributionUnitWellsServiced);
+
+            [QValueDefinition(nameof(UmbilicalTerminationAssemblyHydraulicFlyingLeads), "UTA hydraulic flying leads", QValueType.Integer)]
+            public const string UmbilicalTerminationAssemblyHydraulicFlyingLeads = nameof(UmbilicalTerminationAssemblyHydraulicFlyingLeads);
+
+            [QValueDefinition(nameof(UmbilicalTerminationAssemblyElectricalFlyingLeads), "UTA electrical flying leads", QValueType.Integer)]
+            public const string UmbilicalTerminationAssemblyElectricalFlyingLeads = nameof(UmbilicalTerminationAssemblyElectricalFlyingLeads);
+
+            [QValueDefinition(nameof(SubseaDistributionUnitHydraulicFlyingLeads), "SDU hydraulic flying leads", QValueType.Integer)]
+            public const string SubseaDistributionUnitHydraulicFlyingLeads = nameof(SubseaDistributionUnitHydraulicFlyingLeads);
+
+            [QValueDefinition(nameof(SubseaDistributionUnitElectricalFlyingLeads), "SDU electrical flying leads", QValueType.Integer)]
+            public const string SubseaDistributionUnitElectricalFlyingLeads = nameof(SubseaDistributionUnitElectricalFlyingLeads);
+        }
+    }
+}
