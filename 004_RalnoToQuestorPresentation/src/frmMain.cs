@@ -1278,7 +1278,7 @@ namespace RalnoTo.Questor.Presentation
           }
 
           // An item may link to any end whose specific type is NotSet.
-          if (start is SubseaItem && end.SpecificType == SpecificType.NotSet)
+          if (start is SubseaItem && end.SpecificType == SpecificType.NotApplicable)
           {
             e.IsValid = true;
             return;
@@ -1297,7 +1297,7 @@ namespace RalnoTo.Questor.Presentation
           }
           // A manifold may start a link only when its Type property equals the value tested below.
           // For any other manifold type the result is left untouched.
-          if (start is SubseaManifold && end.SpecificType == SpecificType.NotSet)
+          if (start is SubseaManifold && end.SpecificType == SpecificType.NotApplicable)
           {
             var manifold = (start as SubseaManifold as IQTechnicalEngine).Properties["Type"].ToInt();
             if (manifold == 4) //subsea.cu ManifoldConfigurationType.CommingleManifold

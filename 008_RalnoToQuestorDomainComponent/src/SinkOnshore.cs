@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.Domain.Component {
         #region IQTechnicalEngine implementations
         void IQTechnicalEngine.Calculate() {
             LoadDefaults();
-            SpecificType = SpecificType.Invalid;
+            SpecificType = SpecificType.NotApplicable;
         }
 
         QProperties IQTechnicalEngine.Properties {

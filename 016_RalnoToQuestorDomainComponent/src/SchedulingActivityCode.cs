@@ -20,8 +20,12 @@ namespace RalnoTo.Questor.Domain.Component
         TieIn = 60000,
         InstallCommission = 65000,
         /// <summary>
-        /// The highest code.
+        /// The highest code of a component activity.
         /// </summary>
         ProjManage = 70000,
+        /// <summary>
+        /// A project cost item scheduled beside the components; it is no component activity.
+        /// </summary>
+        ProjectCost = 75000,
     }
 }

@@ -90,7 +90,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			// The project standard type is read from the technical database by activity code. Any
 			// other choice must be DPD or UNI, because TranslateCostDistributionType throws for
 			// the rest.
-			if(costDistributionType == ScheduleActivityCostDistributionType.ProjectStandard)
+			if(costDistributionType == ScheduleActivityCostDistributionType.NoneDefined)
 			{
 				distribution = JetDBReader.TechnicalGlobal.GetItemTextFromTable(DataItem.ScheduleActivityCostDistribution, SchedulingActivityCodeDatabase.Match(activityType), tblScheduleActivityCostDistribution.ActivityCode, tblScheduleActivityCostDistribution.CostDistributionType);
 				// Any code that is not listed here falls back to DPD, including "CBD", which
@@ -370,7 +370,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			}
 		}
 
-		public RalnoTo.Questor.Domain.Component.Component Component
+		public Component Component
 		{
 			get
 			{
@@ -528,10 +528,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			DistributionType tmpDistributionType = DistributionType.UNI;
 			switch(costDistributionType)
 			{
-				case ScheduleActivityCostDistributionType.DPD:
+				case ScheduleActivityCostDistributionType.DownpaymentDelivery:
 					tmpDistributionType = DistributionType.DPD;
 					break;
-				case ScheduleActivityCostDistributionType.UNI:
+				case ScheduleActivityCostDistributionType.Uniform:
 					tmpDistributionType = DistributionType.UNI;
 					break;
 				default:

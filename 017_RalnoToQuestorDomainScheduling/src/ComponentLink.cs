@@ -129,8 +129,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 // "to" component is the connecting topsides
                 case ComponentType.TOPSIDES:
-                    var ft = from.Activity(SchedulingActivityCode.Topside_Construction);
-                    var tt = to.Activity(SchedulingActivityCode.Topside_Construction);
+                    var ft = from.Activity(SchedulingActivityCode.Fabrication);
+                    var tt = to.Activity(SchedulingActivityCode.Fabrication);
                     var lt = new ComponentActivityLink(ft, tt, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(lt);
                     break;
@@ -139,11 +139,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 case ComponentType.SubstructureFixed:
                 case ComponentType.SubstructureFixed_Injection:
                     // Both activities here use the general Construction code rather than
-                    // Topside_Construction. That differs from the floating substructure case
-                    // below, which pairs Topside_Construction with SubBase.
+                    // Fabrication. That differs from the floating substructure case
+                    // below, which pairs the topsides Fabrication with the substructure's.
                     var fss = from.Activity(SchedulingActivityCode.Construction);
                     var rigss = to.Activity(SchedulingActivityCode.Construction);
-                    var lss = new ComponentActivityLink(fss, rigss, ScheduleActivityLinkType.Grouped, lagMonths);
+                    var lss = new ComponentActivityLink(fss, rigss, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(lss);
                     break;
 
@@ -154,12 +154,12 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 case ComponentType.SEMISUB:
                 case ComponentType.ID_Substructure_MonoCaisson:
                 case ComponentType.ID_Substructure_Shallow_Water:
-                    var ffl = from.Activity(SchedulingActivityCode.Topside_Construction);
-                    // Floating substructures are tied through their SubBase activity, not
+                    var ffl = from.Activity(SchedulingActivityCode.Fabrication);
+                    // Floating substructures are tied through their Fabrication activity, not
                     // Construction. The reverse link from the floating side uses the same pair of
                     // activities.
-                    var tfl = to.Activity(SchedulingActivityCode.SubBase);
-                    var lfl = new ComponentActivityLink(ffl, tfl, ScheduleActivityLinkType.Grouped, lagMonths);
+                    var tfl = to.Activity(SchedulingActivityCode.Fabrication);
+                    var lfl = new ComponentActivityLink(ffl, tfl, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(lfl);
                     break;
 
@@ -176,26 +176,26 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // drilling
                 case ComponentType.DRILLING:
                     // Precedence matters here: a serial first rig outranks the mobile-rig check. A
-                    // component with FirstDrillingRigSerial never reaches HasMobileDrillRig, and
+                    // component with PreDrilling never reaches HasMobileDrillRig, and
                     // the link then needs topsides construction to finish first.
-                    if (to.HasActivity(SchedulingActivityCode.FirstDrillingRigSerial))
+                    if (to.HasActivity(SchedulingActivityCode.PreDrilling))
                     {
-                        var t3id = from.Activity(SchedulingActivityCode.Topside_Construction);
-                        var to3id = to.Activity(SchedulingActivityCode.FirstDrillingRigSerial);
+                        var t3id = from.Activity(SchedulingActivityCode.Fabrication);
+                        var to3id = to.Activity(SchedulingActivityCode.PreDrilling);
                         var l3id = new ComponentActivityLink(t3id, to3id, ScheduleActivityLinkType.EndToStart, lagMonths);
                         from.ComponentLinkAdd(l3id);
                     }
                     else if (HasMobileDrillRig(qfdcTo))
                     {
-                        var t3cd = from.Activity(SchedulingActivityCode.Topside_Construction);
-                        var to3cd = to.Activity(SchedulingActivityCode.ConstructionDrilling);
+                        var t3cd = from.Activity(SchedulingActivityCode.Fabrication);
+                        var to3cd = to.Activity(SchedulingActivityCode.Drilling);
                         var l3cd = new ComponentActivityLink(t3cd, to3cd, ScheduleActivityLinkType.StartToStart, lagMonths);
                         from.ComponentLinkAdd(l3cd);
                     }
                     else
                     {
-                        var t3cd = from.Activity(SchedulingActivityCode.Topside_Construction);
-                        var to3cd = to.Activity(SchedulingActivityCode.ConstructionDrilling);
+                        var t3cd = from.Activity(SchedulingActivityCode.Fabrication);
+                        var to3cd = to.Activity(SchedulingActivityCode.Drilling);
                         var l3cd = new ComponentActivityLink(t3cd, to3cd, ScheduleActivityLinkType.StartToStart, lagMonths);
                         from.ComponentLinkAdd(l3cd);
                     }
@@ -204,15 +204,15 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
                 // subsea
                 case ComponentType.SUBSEA:
-                    var ft1 = from.Activity(SchedulingActivityCode.Topside_Construction);
-                    var tt1 = to.Activity(SchedulingActivityCode.SubseaConstruction);
+                    var ft1 = from.Activity(SchedulingActivityCode.Fabrication);
+                    var tt1 = to.Activity(SchedulingActivityCode.Construction);
                     var lt1 = new ComponentActivityLink(ft1, tt1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(lt1);
                     break;
 
                 // offshore loading
                 case ComponentType.OFFSHORELOADING:
-                    var ft3 = from.Activity(SchedulingActivityCode.Topside_Construction);
+                    var ft3 = from.Activity(SchedulingActivityCode.Fabrication);
                     var tt3 = to.Activity(SchedulingActivityCode.Construction);
                     var lt3 = new ComponentActivityLink(ft3, tt3, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(lt3);
@@ -247,7 +247,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // subsea
                 case ComponentType.SUBSEA:
                     var t1 = to.Activity(SchedulingActivityCode.Construction);
-                    var f1 = from.Activity(SchedulingActivityCode.ConstructionDrilling);
+                    var f1 = from.Activity(SchedulingActivityCode.Drilling);
                     // The lag is negative, one month expressed in days. Drilling construction can
                     // then start a month before subsea construction starts. The subsea-to-drilling
                     // link applies the same month with the opposite sign.
@@ -261,24 +261,24 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     // This mirrors the topsides-to-drilling choice in the other direction. A
                     // serial first rig must complete before topsides construction, a mobile rig is
                     // grouped with it, and otherwise the link is start-based.
-                    if (from.HasActivity(SchedulingActivityCode.FirstDrillingRigSerial))
+                    if (from.HasActivity(SchedulingActivityCode.PreDrilling))
                     {
-                        var f3id = from.Activity(SchedulingActivityCode.FirstDrillingRigSerial);
-                        var t3id = to.Activity(SchedulingActivityCode.Topside_Construction);
+                        var f3id = from.Activity(SchedulingActivityCode.PreDrilling);
+                        var t3id = to.Activity(SchedulingActivityCode.Fabrication);
                         var l3id = new ComponentActivityLink(f3id, t3id, ScheduleActivityLinkType.EndToStart, lagMonths);
                         from.ComponentLinkAdd(l3id);
                     }
                     else if (HasMobileDrillRig(qfdcFrom))
                     {
-                        var f3cd = from.Activity(SchedulingActivityCode.ConstructionDrilling);
-                        var t3cd = to.Activity(SchedulingActivityCode.Topside_Construction);
-                        var l3cd = new ComponentActivityLink(f3cd, t3cd, ScheduleActivityLinkType.Grouped, lagMonths);
+                        var f3cd = from.Activity(SchedulingActivityCode.Drilling);
+                        var t3cd = to.Activity(SchedulingActivityCode.Fabrication);
+                        var l3cd = new ComponentActivityLink(f3cd, t3cd, ScheduleActivityLinkType.StartToStart, lagMonths);
                         from.ComponentLinkAdd(l3cd);
                     }
                     else
                     {
-                        var f3cd = from.Activity(SchedulingActivityCode.ConstructionDrilling);
-                        var t3cd = to.Activity(SchedulingActivityCode.Topside_Construction);
+                        var f3cd = from.Activity(SchedulingActivityCode.Drilling);
+                        var t3cd = to.Activity(SchedulingActivityCode.Fabrication);
                         var l3cd = new ComponentActivityLink(f3cd, t3cd, ScheduleActivityLinkType.StartToStart, lagMonths);
                         from.ComponentLinkAdd(l3cd);
                     }
@@ -322,7 +322,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // drilling
                 case ComponentType.DRILLING:
                     var f1 = from.Activity(SchedulingActivityCode.Construction);
-                    var t1 = to.Activity(SchedulingActivityCode.ConstructionDrilling);
+                    var t1 = to.Activity(SchedulingActivityCode.Drilling);
                     // This is the positive counterpart of the drilling-to-subsea lag: one month,
                     // in days, after subsea construction starts.
                     lagMonths = 0 + (1 * DaysInMonth());
@@ -332,16 +332,16 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
                 // subsea
                 case ComponentType.SUBSEA:
-                    var f2 = from.Activity(SchedulingActivityCode.SubseaConstruction);
-                    var t2 = to.Activity(SchedulingActivityCode.SubseaConstruction);
+                    var f2 = from.Activity(SchedulingActivityCode.Construction);
+                    var t2 = to.Activity(SchedulingActivityCode.Construction);
                     var l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l2);
                     break;
 
                 // topsides
                 case ComponentType.TOPSIDES:
-                    var f3id = from.Activity(SchedulingActivityCode.SubseaConstruction);
-                    var t3id = to.Activity(SchedulingActivityCode.Topside_Construction);
+                    var f3id = from.Activity(SchedulingActivityCode.Construction);
+                    var t3id = to.Activity(SchedulingActivityCode.Fabrication);
                     var l3id = new ComponentActivityLink(f3id, t3id, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l3id);
                     break;
@@ -353,7 +353,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
         /// <summary>
         /// Every floating substructure variant shares one rule. Only a topsides target gets a link,
-        /// a Parallel link with zero lag from SubBase to topside construction.
+        /// a Parallel link with zero lag from Fabrication to topside construction.
         /// </summary>
         private static void LinkFromSubstructureFloating(Component from, Component to)
         {
@@ -376,8 +376,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
             switch (to.FieldComponent.ComponentType)
             {
                 case ComponentType.TOPSIDES:
-                    var f = from.Activity(SchedulingActivityCode.SubBase);
-                    var t = to.Activity(SchedulingActivityCode.Topside_Construction);
+                    var f = from.Activity(SchedulingActivityCode.Fabrication);
+                    var t = to.Activity(SchedulingActivityCode.Fabrication);
                     ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.StartToStart, 0);
                     from.ComponentLinkAdd(l);
                     break;
@@ -526,9 +526,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 case ComponentType.OFFSHORELOADING:
                     // link offshore loading
                     var f = from.Activity(SchedulingActivityCode.Construction);
-                    // The target's Topside_Construction activity is used here even though the
+                    // The target's Fabrication activity is used here even though the
                     // target is an offshore loading system.
-                    var t = to.Activity(SchedulingActivityCode.Topside_Construction);
+                    var t = to.Activity(SchedulingActivityCode.Fabrication);
                     var l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l);
                     break;
@@ -590,7 +590,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         }
 
         /// <summary>
-        /// In all the onshore methods, links join the Production activities of both sides rather
+        /// In all the onshore methods, links join the project management activities (the whole span) of both sides rather
         /// than construction activities.
         /// </summary>
         static void LinkFromProductionFacility(Component from, Component to)
@@ -608,22 +608,22 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // Production facilities chain in series. The next one's production follows this
                 // one's completion with zero lag.
                 case ComponentType.ONSHOREPRODFAC:
-                    var f = from.Activity(SchedulingActivityCode.Production);
-                    var t = to.Activity(SchedulingActivityCode.Production);
+                    var f = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l);
                     break;
 
                 case ComponentType.ONSHOREPIPE:
-                    var f2 = from.Activity(SchedulingActivityCode.Production);
-                    var t2 = to.Activity(SchedulingActivityCode.Production);
+                    var f2 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t2 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l2);
                     break;
 
                 case ComponentType.ONSHOREWELL:
-                    var f3 = from.Activity(SchedulingActivityCode.Production);
-                    var t3 = to.Activity(SchedulingActivityCode.Production);
+                    var f3 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t3 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l3);
                     break;
@@ -647,15 +647,15 @@ namespace RalnoTo.Questor.Domain.Scheduling
             switch (to.FieldComponent.ComponentType)
             {
                 case ComponentType.ONSHOREWELL:
-                    var f1 = from.Activity(SchedulingActivityCode.Production);
-                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    var f1 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t1 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
                 case ComponentType.ONSHOREPRODFAC:
-                    var f = from.Activity(SchedulingActivityCode.Production);
-                    var t = to.Activity(SchedulingActivityCode.Production);
+                    var f = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l = new ComponentActivityLink(f, t, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l);
                     break;
@@ -664,8 +664,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // six months after wellpad production starts, depending on the group's
                 // construction length.
                 case ComponentType.ONSHOREDRILL:
-                    var f3 = from.Activity(SchedulingActivityCode.Production);
-                    var t3 = to.Activity(SchedulingActivityCode.Production);
+                    var f3 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t3 = to.Activity(SchedulingActivityCode.ProjManage);
                     //Link lag days based off the wellpad group's construction days
                     lagMonths = CalculateOnshoreDrillingLagDays((from.FieldComponent as IComponentWellpadGroup).DefaultScheduleConstructionDays());
                     ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.StartToStart, lagMonths);
@@ -708,15 +708,15 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
                 // Consecutive onshore drilling components run in series with no lag.
                 case ComponentType.ONSHOREDRILL:
-                    var f2 = from.Activity(SchedulingActivityCode.Production);
-                    var t2 = to.Activity(SchedulingActivityCode.Production);
+                    var f2 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t2 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.EndToStart, lagDays);
                     from.ComponentLinkAdd(l2);
                     break;
 
                 case ComponentType.ONSHOREWELL:
-                    var f3 = from.Activity(SchedulingActivityCode.Production);
-                    var t3 = to.Activity(SchedulingActivityCode.Production);
+                    var f3 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t3 = to.Activity(SchedulingActivityCode.ProjManage);
                     //Link lag days based off the wellpad group's construction days.  Negative lag value!
                     lagDays = CalculateOnshoreDrillingLagDays((to.FieldComponent as IComponentWellpadGroup).DefaultScheduleConstructionDays()) * -1;
                     ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.StartToStart, lagDays);
@@ -743,8 +743,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
 
                 case ComponentType.ONSHOREPIPE:
-                    var f1 = from.Activity(SchedulingActivityCode.Production);
-                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    var f1 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t1 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
@@ -768,29 +768,29 @@ namespace RalnoTo.Questor.Domain.Scheduling
             switch (to.FieldComponent.ComponentType)
             {
                 case ComponentType.ONSHOREPRODFAC:
-                    var f1 = from.Activity(SchedulingActivityCode.Production);
-                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    var f1 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t1 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
 
                 case ComponentType.ONSHORETERMFAC:
-                    var f2 = from.Activity(SchedulingActivityCode.Production);
-                    var t2 = to.Activity(SchedulingActivityCode.Production);
+                    var f2 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t2 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l2);
                     break;
 
                 case ComponentType.ONSHOREUSER:
-                    var f3 = from.Activity(SchedulingActivityCode.Production);
-                    var t3 = to.Activity(SchedulingActivityCode.Production);
+                    var f3 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t3 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l3);
                     break;
 
                 case ComponentType.LNGREGASONSHORE:
-                    var f4 = from.Activity(SchedulingActivityCode.Production);
-                    var t4 = to.Activity(SchedulingActivityCode.Production);
+                    var f4 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t4 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l4 = new ComponentActivityLink(f4, t4, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l4);
                     break;
@@ -815,8 +815,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
 
                 case ComponentType.ONSHOREPIPE:
-                    var f1 = from.Activity(SchedulingActivityCode.Production);
-                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    var f1 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t1 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
@@ -840,8 +840,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
             switch (to.FieldComponent.ComponentType)
             {
                 case ComponentType.ONSHOREPIPE:
-                    var f1 = from.Activity(SchedulingActivityCode.Production);
-                    var t1 = to.Activity(SchedulingActivityCode.Production);
+                    var f1 = from.Activity(SchedulingActivityCode.ProjManage);
+                    var t1 = to.Activity(SchedulingActivityCode.ProjManage);
                     ComponentActivityLink l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;

@@ -125,9 +125,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     if (oilCase)
                     {
                         SelectedOilExportMethod method = superstructure.OilExportType();
-                        if (method == SelectedOilExportMethod.AsLiquidExport ||
-                            method == SelectedOilExportMethod.AsNGLExport ||
-                            method == SelectedOilExportMethod.AsStabilizedOil)
+                        if (method == SelectedOilExportMethod.OffshoreLoading ||
+                            method == SelectedOilExportMethod.PipelineTieIn ||
+                            method == SelectedOilExportMethod.Shore)
                         {
                             mainTopsideComponent = qfdc;
                         }
@@ -135,9 +135,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     else
                     {
                         SelectedGasExportMethod method = superstructure.GasExportType();
-                        if (method == SelectedGasExportMethod.AsFeedToLPGPlant ||
-                            method == SelectedGasExportMethod.AsGas ||
-                            method == SelectedGasExportMethod.AsLNG)
+                        if (method == SelectedGasExportMethod.PipelineTieIn ||
+                            method == SelectedGasExportMethod.Shore ||
+                            method == SelectedGasExportMethod.LNG)
                         {
                             mainTopsideComponent = qfdc;
                         }
@@ -168,7 +168,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     }
                     // Only a count above zero can take the lead, so if every subsea has zero wells
                     // the first subsea is used. On equal counts the earlier one is kept.
-                    int wells = subsea.WellsProduction(SubseaTerminationType.LegacyNAN);
+                    int wells = subsea.WellsProduction(SubseaTerminationType.All);
                     if (wells > maxWells)
                     {
                         maxWells = wells;

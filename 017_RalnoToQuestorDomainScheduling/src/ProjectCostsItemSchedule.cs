@@ -145,10 +145,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
             // CBD is offered only for post-sanction items.
             if (_type == ProjectCostType.Post)
                 listDictionary.Add(ProjectCostItem.ScheduleDistribution.CBD, ProjectCostItem.ScheduleDistribution.CBD.ToString());
-            listDictionary.Add(ProjectCostItem.ScheduleDistribution.Even, ProjectCostItem.ScheduleDistribution.Even.ToString());
-            listDictionary.Add(ProjectCostItem.ScheduleDistribution.One, ProjectCostItem.ScheduleDistribution.One.ToString());
-            listDictionary.Add(ProjectCostItem.ScheduleDistribution.Two, ProjectCostItem.ScheduleDistribution.Two.ToString());
-            listDictionary.Add(ProjectCostItem.ScheduleDistribution.Three, ProjectCostItem.ScheduleDistribution.Three.ToString());
+            listDictionary.Add(ProjectCostItem.ScheduleDistribution.UNI, ProjectCostItem.ScheduleDistribution.UNI.ToString());
+            listDictionary.Add(ProjectCostItem.ScheduleDistribution.DPD, ProjectCostItem.ScheduleDistribution.DPD.ToString());
+            listDictionary.Add(ProjectCostItem.ScheduleDistribution.TRI, ProjectCostItem.ScheduleDistribution.TRI.ToString());
+            listDictionary.Add(ProjectCostItem.ScheduleDistribution.User, ProjectCostItem.ScheduleDistribution.User.ToString());
             return listDictionary;
         }
 

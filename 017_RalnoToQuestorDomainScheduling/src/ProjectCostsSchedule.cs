@@ -97,15 +97,14 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 .Where(c => ComponentBelongsToSection(c, section))
                 .Sum(c => c.CostPeriod(startDay, endDay)); //total cost for given section
             // With no component spending in the range the costs cannot be shared out. The whole
-            // cost then goes to regular development when OffOn is true and to infrastructure
-            // development when it is false, and every other section, including WholeProject, gets
-            // 0.
+            // cost then goes to the offshore section when OffOn (offshore) is true and to the onshore
+            // section when it is false, and every other section, including Combined, gets 0.
             if (wheelTotalCost == 0)
             {
                 var projectOnshore = _scheduling.Project.FieldDevProfile.Properties.Items("OffOn").ToBoolean(); 
-                if (projectOnshore && section == InvestmentProfileSectionType.RegularDevelopment)
+                if (projectOnshore && section == InvestmentProfileSectionType.Offshore)
                     return res;
-                if (!projectOnshore && section == InvestmentProfileSectionType.InfrastructureDevelopment)
+                if (!projectOnshore && section == InvestmentProfileSectionType.Onshore)
                     return res;
                 return 0.0;
             }
@@ -124,7 +123,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         }
 
         /// <summary>
-        /// WholeProject takes every component, and each other section takes only components with
+        /// Combined takes every component, and each other section takes only components with
         /// the matching cost summary type. Any other section type throws.
         /// </summary>
         internal static bool ComponentBelongsToSection(Component comp, InvestmentProfileSectionType sectionType)
@@ -133,16 +132,16 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             switch (sectionType)
             {
-                case InvestmentProfileSectionType.WholeProject:
+                case InvestmentProfileSectionType.Combined:
                     return true;
-                case InvestmentProfileSectionType.RegularDevelopment:
-                    return (csType == CostSummaryReportType.RegularDevelopment);
-                case InvestmentProfileSectionType.InfrastructureDevelopment:
-                    return (csType == CostSummaryReportType.InfrastructureDevelopment);
-                case InvestmentProfileSectionType.BackgroundProgram1:
-                    return (csType == CostSummaryReportType.BackgroundProgram1);
-                case InvestmentProfileSectionType.BackgroundProgram2:
-                    return (csType == CostSummaryReportType.BackgroundProgram2);
+                case InvestmentProfileSectionType.Offshore:
+                    return (csType == CostSummaryReportType.Offshore);
+                case InvestmentProfileSectionType.Onshore:
+                    return (csType == CostSummaryReportType.Onshore);
+                case InvestmentProfileSectionType.LngRegas:
+                    return (csType == CostSummaryReportType.LngRegasOnshore);
+                case InvestmentProfileSectionType.Liquefaction:
+                    return (csType == CostSummaryReportType.LngLiquefactionOnshore);
                 default:
                     throw new ApplicationException("Unknown section type!");
             }

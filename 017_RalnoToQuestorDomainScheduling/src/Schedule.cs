@@ -145,7 +145,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         checkSum += activityCost;
                         Convert.ToString(Maths.Round(activityCost, 0));
 
-                        ActivityLink link = checkScheduleActivity.ActivityLink;
+                        Link link = checkScheduleActivity.ActivityLink;
                     }
                 }
             }
@@ -174,9 +174,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             foreach (Component component in this.AllComponents())
             {
-                // Starting from each component's production-start activity, propagate changes to
+                // Starting from each component's project management activity, propagate changes to
                 // every activity linked to it.
-                UpdateActivityLinks(component, component.Activity(SchedulingActivityCode.PROD_START));
+                UpdateActivityLinks(component, component.Activity(SchedulingActivityCode.ProjManage));
             }
         }
         private void UpdateActivityLinks(Component component, Activity activity)
@@ -207,8 +207,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             switch (activityLinkType)
             {
-                case ScheduleActivityLinkType.START: 
-                    // A START link pins the linked activity to day zero regardless of the activity
+                case ScheduleActivityLinkType.NoLink: 
+                    // A NoLink (start) link pins the linked activity to day zero regardless of the activity
                     // it is linked to.
                     newStart = 0.0;
                     linkedActivity.Start.Parse(newStart);
@@ -259,8 +259,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 if (link.From == activity)
                 {
                     Component linkedComponent = link.To.Component;
-                    Activity linkedComponentProd = linkedComponent.Activity(SchedulingActivityCode.PROD_START);
-                    // Offset of the target activity from its component's production start,
+                    Activity linkedComponentProd = linkedComponent.Activity(SchedulingActivityCode.ProjManage);
+                    // Offset of the target activity from its component's project management start,
                     // measured before any move; it is used as the fallback start when the linked
                     // position would fall before it.
                     double originalDiff = link.To.Start.ToDouble() - linkedComponentProd.Start.ToDouble();
@@ -311,7 +311,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                                     p_SetStart(originalDiff);
                                 }
                                 break;
-                            case ScheduleActivityLinkType.START:
+                            case ScheduleActivityLinkType.NoLink:
                                 //Nothing
                                 break;
                             default:
@@ -362,7 +362,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     ScheduleActivityLinkType linkType = activity.ActivityLink.LinkType;
                     switch (linkType)
                     {
-                        case ScheduleActivityLinkType.START:
+                        case ScheduleActivityLinkType.NoLink:
                             newStart = 0.0;
                             checkActivity.Start.Parse(newStart);
                             newEnd = checkActivity.Start.ToDouble() + checkActivity.Duration.ToDouble();
@@ -688,8 +688,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 return;
             }
 
-            Activity prodLink = mainProjectComponent.Activity(SchedulingActivityCode.PROD_START);
-            // First production day is the end of the main component's production-start activity,
+            Activity prodLink = mainProjectComponent.Activity(SchedulingActivityCode.ProjManage);
+            // First production day is the end of the main component's project management activity,
             // truncated to an integer.
             this.qProp.Items(QValueNames.FirstOilDay).Parse(prodLink.End.ToInt());
         }

@@ -29,7 +29,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public SpecificType SpecificComponentType
         {
-            get { return SpecificType.LngLiquefactionOnshore; }
+            get { return SpecificType.LngLiqOnshore; }
         }
 
         #endregion

@@ -8,7 +8,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
         public SpecificType SpecificComponentType
         {
-            get { return SpecificType.LngLiquefactionOnshore; }
+            get { return SpecificType.LngLiqOnshore; }
         }
 
         public double RequirementControlAndComms_kW

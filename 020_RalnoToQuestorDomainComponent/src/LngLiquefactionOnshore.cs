@@ -3784,7 +3784,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    base.SpecificType = SpecificType.LngLiquefactionOnshore;
+                    base.SpecificType = SpecificType.LngLiqOnshore;
                 }
                 return base.SpecificType;
             }
@@ -3793,7 +3793,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QValue SituationQualifier = _qPropTE["Situation"];
                 switch (value)
                 {
-                    case SpecificType.LngLiquefactionOnshore:
+                    case SpecificType.LngLiqOnshore:
                         SituationQualifier.Parse((int)LngLiquefactionOnshore_BarrierAtMainTank.NoBarrierAtMainTank);
                         break;
 

@@ -37,7 +37,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public SpecificType SpecificComponentType
         {
-            get { return SpecificType.LngLiquefactionOnshore; }
+            get { return SpecificType.LngLiqOnshore; }
         }
     }
 }

@@ -825,7 +825,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             HostWells();
 
-            SpecificType = SpecificType.Unknown;
+            SpecificType = SpecificType.NotApplicable;
 
             var wellCountExp = 0;
             var wellCountGasInjection = 0;

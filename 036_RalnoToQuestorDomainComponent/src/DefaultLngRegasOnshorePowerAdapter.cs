@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
         #region ILngSubcomponentAdapter Members
 
-        public SpecificType SpecificComponentType => SpecificType.OnshoreRegasification;
+        public SpecificType SpecificComponentType => SpecificType.LngRegasOnshore;
 
         #endregion
 

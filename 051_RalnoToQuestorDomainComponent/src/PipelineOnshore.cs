@@ -405,7 +405,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private PipelineOnshoreStation NewStation(int stationNo)
         {
-            var station = new PipelineOnshoreStation(stationNo.ToString(), new StationAdapter(this));
+            var station = new PipelineOnshoreStation(stationNo.ToString(), new StationAdapter(this, stationNo));
             station.Properties[PipelineOnshoreStation.PropertyName.StationNo].Parse(stationNo);
             return station;
         }
@@ -789,17 +789,19 @@ namespace RalnoTo.Questor.Domain.Component
         private class StationAdapter : IPipelineOnshoreStationAdapter
         {
             private readonly PipelineOnshore _Pipeline;
+            private readonly int _StationNo;
 
-            public StationAdapter(PipelineOnshore pipeline)
+            public StationAdapter(PipelineOnshore pipeline, int stationNo)
             {
                 _Pipeline = pipeline;
+                _StationNo = stationNo;
             }
 
             private static int StationNo(PipelineOnshoreStation station) =>
                 station.Properties[PipelineOnshoreStation.PropertyName.StationNo].ToInt();
 
             /// <summary>Only a station with a section downstream can boost.</summary>
-            public bool IsBoosterFunctionAvailable => _Pipeline.CountSections > 0;
+            public bool IsBoosterFunctionAvailable => _Pipeline.GetSectionFromNumericID(_StationNo) != null;
 
             public double Elevation_m => _Pipeline._Adapter?.Elevation_m ?? 0;
 

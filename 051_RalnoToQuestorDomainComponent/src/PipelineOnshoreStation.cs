@@ -251,12 +251,12 @@ namespace RalnoTo.Questor.Domain.Component
         #region Calculation
 
         /// <summary>
-        /// The sub-components the functions call for: pumping or compression for a booster (by the
-        /// phase of the line), and the support systems for any active station.
+        /// The sub-components the functions call for: pumping or compression for a booster with a
+        /// section downstream (by the phase of the line), and the support systems for any active station.
         /// </summary>
         private IEnumerable<PipelineOnshoreStationSubComponentType> RequiredSubComponents()
         {
-            if (HasFunctionBooster)
+            if (HasFunctionBooster && _Adapter.IsBoosterFunctionAvailable)
             {
                 yield return IsAllLiquid ? PipelineOnshoreStationSubComponentType.ProductExport : PipelineOnshoreStationSubComponentType.GasCompression;
             }

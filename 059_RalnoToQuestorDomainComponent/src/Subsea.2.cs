@@ -318,7 +318,7 @@ namespace RalnoTo.Questor.Domain.Component
         private void CheckForLegacyTieback()
         {
             SubseaManifold rootComponent = GetRootComponent();
-            if (rootComponent.SpecificType == SpecificType.Undefined)
+            if (rootComponent.SpecificType == SpecificType.NotApplicable)
             {
                 QProperties rootComponentQProperties = ((IQTechnicalEngine)rootComponent).Properties;
                 QValue typeQVal = rootComponentQProperties["Type"];
@@ -520,7 +520,7 @@ namespace RalnoTo.Questor.Domain.Component
                         return subStructure.SpecificType;
                     }
                 }
-                return SpecificType.Undefined;
+                return SpecificType.NotApplicable;
             }
         }
 

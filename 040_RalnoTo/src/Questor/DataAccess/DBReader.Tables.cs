@@ -64,6 +64,15 @@ namespace RalnoTo.Questor.DataAccess
         }
 
         /// <summary>
+        /// Reads a value from the data item's table by matching a string, with no unit conversion.
+        /// </summary>
+        public double GetItemFromTable<TTableColumn>(IConvertible qDataItem, string sValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID)
+            where TTableColumn : IConvertible
+        {
+            return this.GetItemFromTable(qDataItem, sValueToMatch, nColumnToMatchID, nColumnToReturnID, QUnitID.Dimensionless_Dimensionless);
+        }
+
+        /// <summary>
         /// Reads a value from the data item's table by matching a string, converted to the return unit.
         /// </summary>
         public double GetItemFromTable<TTableColumn>(IConvertible qDataItem, string sValueToMatch, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID, QUnitID returnUnit)
