@@ -23,7 +23,7 @@ namespace RalnoTo.Questor.Domain.Economics
         //------------------------------ LIFECYCLE ------------------------------
 
         public InvestmentProfileLngRegasSection(OpexNode structureRoot)
-            : base(InvestmentProfileSectionType.LngRegasOnshore,
+            : base(InvestmentProfileSectionType.LngRegas,
             structureRoot.Add(new OpexItem("LngRegasOnshore", "LNG regasification")))
         { }
 

@@ -78,13 +78,13 @@ namespace RalnoTo.Questor.Domain.Economics
 						case InvestmentProfileSectionType.Onshore:
 							_sectionName = "Onshore";
 							break;
-						case InvestmentProfileSectionType.Regasification:
+						case InvestmentProfileSectionType.LngRegas:
 							_sectionName = "Regasification";
 							break;
 						case InvestmentProfileSectionType.Liquefaction:
 							_sectionName = "Liquefaction";
 							break;
-						case InvestmentProfileSectionType.Combined:
+						case InvestmentProfileSectionType.Summary:
 							_sectionName = "Combined";
 							break;
 						default:
@@ -398,8 +398,8 @@ namespace RalnoTo.Questor.Domain.Economics
 				int maxDecommissioning = (int) Math.Max(Project.DecommissioningDefaultsOnshore.ScheduleDuration + Project.DecommissioningDefaultsOnshore.DelayDuration,
 					Math.Max(Project.DecommissioningDefaultsOffshore.ScheduleDuration + Project.DecommissioningDefaultsOffshore.DelayDuration,
 					Project.DecommissioningDefaultsLngRegas.ScheduleDuration + Project.DecommissioningDefaultsLngRegas.DelayDuration));
-				// Combined has no case here, so building a Combined section with a project always
-				// throws, even though SectionName accepts Combined.
+				// Summary has no case here, so building a Summary section with a project always
+				// throws, even though SectionName accepts Summary.
 				switch (_sectionType)
 				{
 					case InvestmentProfileSectionType.Offshore:
@@ -410,7 +410,7 @@ namespace RalnoTo.Questor.Domain.Economics
 						_Decomm_months = (int)Project.DecommissioningDefaultsOnshore.ScheduleDuration;
 						_DecommDelay_months = Project.DecommissioningDefaultsOnshore.DelayDuration;
 						break;
-					case InvestmentProfileSectionType.Regasification:
+					case InvestmentProfileSectionType.LngRegas:
 						_Decomm_months = (int)Project.DecommissioningDefaultsLngRegas.ScheduleDuration;
 						_DecommDelay_months = Project.DecommissioningDefaultsLngRegas.DelayDuration;
 						break;

@@ -25,7 +25,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
         #region Init/Term
         public InvestmentProfileSummarySection() :
-            base(InvestmentProfileSectionType.Combined, null)
+            base(InvestmentProfileSectionType.Summary, null)
         {
         }
         #endregion

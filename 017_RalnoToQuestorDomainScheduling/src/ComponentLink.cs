@@ -33,22 +33,22 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
                 case ComponentType.SUBSEA:
                     LinkFromSubsea(from, to);
-                    // Floating, compliant, TLP, semi, mono-caisson and shallow-water substructures
+                    // Tanker, spar buoy, TLP, semi, cylindrical hull and barge substructures
                     // all share one linking rule.
                     break;
 
-                case ComponentType.ID_Substructure_Floating:
-                case ComponentType.ID_Substructure_Complaint:
+                case ComponentType.TANKER:
+                case ComponentType.SPARBUOY:
                 case ComponentType.TLP:
                 case ComponentType.SEMISUB:
-                case ComponentType.ID_Substructure_MonoCaisson:
-                case ComponentType.ID_Substructure_Shallow_Water:
+                case ComponentType.CYLINDRICALHULL:
+                case ComponentType.BARGE:
                     LinkFromSubstructureFloating(from, to);
                     break;
 
-                // Plain and injection fixed substructures share one rule.
-                case ComponentType.SubstructureFixed:
-                case ComponentType.SubstructureFixed_Injection:
+                // Jacket and GBS fixed substructures share one rule.
+                case ComponentType.JACKET:
+                case ComponentType.GBS:
                     LinkFromSubstructureFixed(from, to);
                     break;
 
@@ -136,8 +136,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     break;
 
                 // fixed substructure
-                case ComponentType.SubstructureFixed:
-                case ComponentType.SubstructureFixed_Injection:
+                case ComponentType.JACKET:
+                case ComponentType.GBS:
                     // Both activities here use the general Construction code rather than
                     // Fabrication. That differs from the floating substructure case
                     // below, which pairs the topsides Fabrication with the substructure's.
@@ -148,12 +148,12 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     break;
 
                 // floating substructure
-                case ComponentType.ID_Substructure_Floating:
-                case ComponentType.ID_Substructure_Complaint:
+                case ComponentType.TANKER:
+                case ComponentType.SPARBUOY:
                 case ComponentType.TLP:
                 case ComponentType.SEMISUB:
-                case ComponentType.ID_Substructure_MonoCaisson:
-                case ComponentType.ID_Substructure_Shallow_Water:
+                case ComponentType.CYLINDRICALHULL:
+                case ComponentType.BARGE:
                     var ffl = from.Activity(SchedulingActivityCode.Fabrication);
                     // Floating substructures are tied through their Fabrication activity, not
                     // Construction. The reverse link from the floating side uses the same pair of
@@ -361,12 +361,12 @@ namespace RalnoTo.Questor.Domain.Scheduling
             var qfdcFrom = from.FieldComponent;
             switch (qfdcFrom.ComponentType)
             {
-                case ComponentType.ID_Substructure_Floating:
-                case ComponentType.ID_Substructure_Complaint:
+                case ComponentType.TANKER:
+                case ComponentType.SPARBUOY:
                 case ComponentType.TLP:
                 case ComponentType.SEMISUB:
-                case ComponentType.ID_Substructure_MonoCaisson:
-                case ComponentType.ID_Substructure_Shallow_Water:
+                case ComponentType.CYLINDRICALHULL:
+                case ComponentType.BARGE:
                     break;
 
                 default:
@@ -394,8 +394,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             // validate component type
             var qfdcFrom = from.FieldComponent;
-            if (qfdcFrom.ComponentType != ComponentType.SubstructureFixed &&
-                qfdcFrom.ComponentType != ComponentType.SubstructureFixed_Injection)
+            if (qfdcFrom.ComponentType != ComponentType.JACKET &&
+                qfdcFrom.ComponentType != ComponentType.GBS)
                 throw new ArgumentOutOfRangeException("qfdcFrom", qfdcFrom.ComponentType, "This component is not a fixed substructure.");
 
             var qfdcTo = to.FieldComponent;

@@ -134,9 +134,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 return;
             }
             bool allowed = true;
-            // An offload pipeline that has an inbound pipeline is not linked from a subsea
+            // An offshore loading that has an inbound pipeline is not linked from a subsea
             // template; it is left to be reached through that pipeline.
-            if (oForLink.ComponentType == ComponentType.CompOffloadPipeline && oScheduledFrom.ComponentType == ComponentType.SUBSEA)
+            if (oForLink.ComponentType == ComponentType.OFFSHORELOADING && oScheduledFrom.ComponentType == ComponentType.SUBSEA)
             {
                 foreach (QFieldDevComponent check in oForLink.FieldComponent.InboundLinks)
                 {

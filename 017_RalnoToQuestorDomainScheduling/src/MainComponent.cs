@@ -325,13 +325,13 @@ namespace RalnoTo.Questor.Domain.Scheduling
             double maxVarCost = 0;
             foreach (QFieldDevComponent qfdc in components)
             {
-                if (qfdc.ComponentType == ComponentType.CompOffloadPipeline)
+                if (qfdc.ComponentType == ComponentType.OFFSHORELOADING)
                 {
                     if (firstComponentOffLoad == null)
                     {
                         firstComponentOffLoad = qfdc;
                     }
-                    // Assumes every offload pipeline implements IQCostEngine.
+                    // Assumes every offshore loading implements IQCostEngine.
                     double maxVarCostValue = (double)(qfdc as IQCostEngine).RootCostValue.CostValue;
                     if (maxVarCostValue > maxVarCost)
                     {
@@ -354,13 +354,13 @@ namespace RalnoTo.Questor.Domain.Scheduling
             double maxBridgeLinkLength = 0;
             foreach (QFieldDevComponent qfdc in components)
             {
-                if (qfdc.ComponentType == ComponentType.FixedPlatformI)
+                if (qfdc.ComponentType == ComponentType.BRIDGELINK)
                 {
                     if (firstFixedPlatform == null)
                     {
                         firstFixedPlatform = qfdc;
                     }
-                    // Assumes every FixedPlatformI implements IComponentBridgeLink; the largest
+                    // Assumes every BRIDGELINK implements IComponentBridgeLink; the largest
                     // bridge link length is chosen.
                     double cost = (qfdc as IComponentBridgeLink).BridgeLinkLength_m();
                     if (cost > maxBridgeLinkLength)

@@ -98,7 +98,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 .Sum(c => c.CostPeriod(startDay, endDay)); //total cost for given section
             // With no component spending in the range the costs cannot be shared out. The whole
             // cost then goes to the offshore section when OffOn (offshore) is true and to the onshore
-            // section when it is false, and every other section, including Combined, gets 0.
+            // section when it is false, and every other section, including Summary, gets 0.
             if (wheelTotalCost == 0)
             {
                 var projectOnshore = _scheduling.Project.FieldDevProfile.Properties.Items("OffOn").ToBoolean(); 
@@ -123,7 +123,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         }
 
         /// <summary>
-        /// Combined takes every component, and each other section takes only components with
+        /// Summary takes every component, and each other section takes only components with
         /// the matching cost summary type. Any other section type throws.
         /// </summary>
         internal static bool ComponentBelongsToSection(Component comp, InvestmentProfileSectionType sectionType)
@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             switch (sectionType)
             {
-                case InvestmentProfileSectionType.Combined:
+                case InvestmentProfileSectionType.Summary:
                     return true;
                 case InvestmentProfileSectionType.Offshore:
                     return (csType == CostSummaryReportType.Offshore);

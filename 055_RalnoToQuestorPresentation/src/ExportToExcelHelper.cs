@@ -157,10 +157,10 @@ namespace RalnoTo.Questor.Presentation
                 investmentProfile.GetSection(InvestmentProfileSectionType.LngRegas).Style = InvestmentProfileSheetStyle.SummaryOnly;
                 availableItemList.Add(new InvestmentProfileWorksheetReportItem("Investment profile regas", InvestmentProfileSectionType.LngRegas, investmentProfile));
             }
-            if (investmentProfile.IsSectionPresent(InvestmentProfileSectionType.Combined))
+            if (investmentProfile.IsSectionPresent(InvestmentProfileSectionType.Summary))
             {
-                investmentProfile.GetSection(InvestmentProfileSectionType.Combined).Style = InvestmentProfileSheetStyle.SummaryOnly;
-                availableItemList.Add(new InvestmentProfileWorksheetReportItem("Investment profile combined", InvestmentProfileSectionType.Combined, investmentProfile));
+                investmentProfile.GetSection(InvestmentProfileSectionType.Summary).Style = InvestmentProfileSheetStyle.SummaryOnly;
+                availableItemList.Add(new InvestmentProfileWorksheetReportItem("Investment profile combined", InvestmentProfileSectionType.Summary, investmentProfile));
             }
 
             if (Project.ProjectCost.IsEnabled)

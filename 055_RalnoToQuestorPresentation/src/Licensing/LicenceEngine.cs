@@ -149,6 +149,39 @@ namespace RalnoTo.Questor.Licensing
 				return _licencesHeld.Contains(licenceType);
 		}
 
+		/// <summary>
+		/// Borrows a licence from the network licence service, so that it is held on this computer;
+		/// false when the service is a standalone one, which lends nothing, or refuses it.
+		/// </summary>
+		public bool BorrowLicence(LicenceType licenceType)
+		{
+			if (!Connect() || _licenseClient.IsStandalone
+				|| !_licenseClient.RequestLicense(FeatureName(licenceType), FeatureVersion))
+				return false;
+
+			lock (_licencesHeld)
+			{
+				if (!_licencesHeld.Contains(licenceType))
+					_licencesHeld.Add(licenceType);
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// How long a held licence lasts, as shown to the user; null when it is not held. The licence
+		/// client tells no end date: a standalone licence lasts as installed, one from the network
+		/// service until it is given back.
+		/// </summary>
+		public string GetExpiryInfo(LicenceType licenceType)
+		{
+			if (!LicenceAlreadyHeld(licenceType))
+				return null;
+
+			return _licenseClient.IsStandalone
+				? "As installed on this computer"
+				: "Until given back to the licence service";
+		}
+
 		#endregion
 
 		#region Helpers
@@ -191,7 +224,7 @@ namespace RalnoTo.Questor.Licensing
 		/// The licence service's feature of a licence: the first name the licence type declares,
 		/// in capitals, so that aliases ask for the same feature.
 		/// </summary>
-		private static string FeatureName(LicenceType licenceType)
+		internal static string FeatureName(LicenceType licenceType)
 		{
 			return typeof(LicenceType).GetFields(BindingFlags.Public | BindingFlags.Static)
 				.First(field => (LicenceType)field.GetValue(null) == licenceType)
@@ -201,7 +234,7 @@ namespace RalnoTo.Questor.Licensing
 		/// <summary>
 		/// The version the licences are asked for: the program's major and minor version.
 		/// </summary>
-		private static string FeatureVersion
+		internal static string FeatureVersion
 		{
 			get
 			{
