@@ -8,7 +8,7 @@ using Questor.Domain;
 
 namespace RalnoTo.Questor.Domain.Component
 {
-	public partial class ProductionFacility : Component, IProductionFacility 
+	public partial class ProductionFacility : QFieldDevComponent, IProductionFacility 
 	{
         /// <summary>
         /// Incremental flow driver for this facility; it is a plain settable property and stays

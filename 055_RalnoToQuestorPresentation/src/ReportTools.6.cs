@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.Presentation
 						}
                         else if (s.Equals("PROJECTCOSTS"))
                         {
-                            v = FindQValue(cmt.GetComponent(), (ProjectCosts)component, cmt.QValue);
+                            v = FindQValue(cmt.GetComponent(), (Domain.Component.ProjectCosts.ProjectCosts)component, cmt.QValue);
                         }
 
 						if (v != null && !v.IsNull)

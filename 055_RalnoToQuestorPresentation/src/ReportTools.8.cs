@@ -63,7 +63,7 @@ namespace RalnoTo.Questor.Presentation
         /// list for any other value. path[2] must equal an item's Id as a string. First throws when
         /// no item matches.
         /// </summary>
-        private static QValue FindQValue(string[] path, ProjectCosts projectCosts, string qvalueName)
+        private static QValue FindQValue(string[] path, Domain.Component.ProjectCosts.ProjectCosts projectCosts, string qvalueName)
         {
             QValue result = null;
 
@@ -875,7 +875,7 @@ namespace RalnoTo.Questor.Presentation
     /// </summary>
     public class ProjectCostsReportSection : ReportDocumentSection
     {
-        public ProjectCostsReportSection(ProjectCosts projectCosts, bool monochrome)
+        public ProjectCostsReportSection(Domain.Component.ProjectCosts.ProjectCosts projectCosts, bool monochrome)
         {
             _projectCosts = projectCosts;
             _monochrome = monochrome;
@@ -920,7 +920,7 @@ namespace RalnoTo.Questor.Presentation
         /// <summary>
         /// Returns the printable worksheet
         /// </summary>
-        public static FarPoint.Win.Spread.SheetView CreateWorksheet(ProjectCosts projectCosts, bool monochrome)
+        public static FarPoint.Win.Spread.SheetView CreateWorksheet(Domain.Component.ProjectCosts.ProjectCosts projectCosts, bool monochrome)
         {
             FarPoint.Win.Spread.FpSpread workBook;
             CreateReportInWorkbook(out workBook, projectCosts, monochrome);
@@ -929,11 +929,11 @@ namespace RalnoTo.Questor.Presentation
 
         #region Private
 
-        private readonly ProjectCosts _projectCosts;
+        private readonly Domain.Component.ProjectCosts.ProjectCosts _projectCosts;
         private FarPoint.Win.Spread.FpSpread _workBook;
         private readonly bool _monochrome;
 
-        private static void CreateReportInWorkbook(out FarPoint.Win.Spread.FpSpread Workbook, ProjectCosts projectCosts, bool monochrome)
+        private static void CreateReportInWorkbook(out FarPoint.Win.Spread.FpSpread Workbook, Domain.Component.ProjectCosts.ProjectCosts projectCosts, bool monochrome)
         {
             Workbook = ReportTools.GenerateSpreadsheetFromTemplate(projectCosts, monochrome);
         }

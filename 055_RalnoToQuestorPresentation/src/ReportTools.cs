@@ -227,7 +227,7 @@ namespace RalnoTo.Questor.Presentation
 			return null;
 		}
 
-		public static FpSpread GenerateSpreadsheetFromTemplate(ProjectCosts projectCosts, bool monochrome)
+		public static FpSpread GenerateSpreadsheetFromTemplate(Domain.Component.ProjectCosts.ProjectCosts projectCosts, bool monochrome)
 		{
 			// sort the monochrome out.
 			_monochrome = monochrome;

@@ -112,7 +112,7 @@ namespace RalnoTo.Questor.Presentation
 			NewNode.Tag = Profile.Properties;
 			AddQValues(Profile.Properties, NewNode);
 		}
-        public void RefreshBrowser(ProjectCosts projectCosts, TreeListNode parent)
+        public void RefreshBrowser(Domain.Component.ProjectCosts.ProjectCosts projectCosts, TreeListNode parent)
         {
             if (parent == null)
                 Reset();
@@ -947,7 +947,7 @@ namespace RalnoTo.Questor.Presentation
                                                 }
                                                 else
                                                 {
-                                                    ProjectCosts projectCosts = nodeValues as ProjectCosts;
+                                                    Domain.Component.ProjectCosts.ProjectCosts projectCosts = nodeValues as Domain.Component.ProjectCosts.ProjectCosts;
                                                     if (projectCosts != null)
                                                     {
                                                         if (projectCosts.IsLocked)
