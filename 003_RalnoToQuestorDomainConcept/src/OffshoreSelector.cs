@@ -566,7 +566,7 @@ namespace RalnoTo.Questor.Domain.Concept
 								}
 								else
 								{
-									structure = CreateComponent(ComponentType.JACKET, topsidesInfo.SubstructureIndexID, SpecificType.JacketGeneric);
+									structure = CreateComponent(ComponentType.JACKET, topsidesInfo.SubstructureIndexID, SpecificType.FourLeggedJacket);
 								}
 							}
 						}
@@ -587,7 +587,7 @@ namespace RalnoTo.Questor.Domain.Concept
 						structure = CreateComponent(ComponentType.TLP, topsidesInfo.SubstructureIndexID, null);
 						break;
 					case SubstructureType.GBS:
-						structure = CreateComponent(ComponentType.GBS, topsidesInfo.SubstructureIndexID, SpecificType.SubstructureConcrete);
+						structure = CreateComponent(ComponentType.GBS, topsidesInfo.SubstructureIndexID, SpecificType.GBSConv);
 						break;
 				}
 				// Topsides on tanker, cylindrical hull or semi-sub hulls never get their own
@@ -630,7 +630,7 @@ namespace RalnoTo.Questor.Domain.Concept
                 // pipeline, so the order of _topsideInfo (sorted by name) matters.
                 if (_productionPlatform != topsides && _productionPlatform != null)
                 {
-                    AddPipelineLink(topsides, _productionPlatform, PipeSize.FlowType.SatelliteToFacility, _fieldLevelProperties["DistanceToWellhead"]);
+                    AddPipelineLink(topsides, _productionPlatform, PipeSize.FlowType.TwoPhase, _fieldLevelProperties["DistanceToWellhead"]);
                 }
 			}
 		}
@@ -696,7 +696,7 @@ namespace RalnoTo.Questor.Domain.Concept
 				switch(_exportMethod)
 				{
 					case (int) OffshoreOilExportMethod.ExportToShore:
-						oilLine = CreateComponent(ComponentType.StockTank, ++oilPipeCount, null);
+						oilLine = CreateComponent(ComponentType.SINK, ++oilPipeCount, null);
 						SubstructureType whp = SubstructureType.Jacket;
 						foreach (TopsidesInfo topsidesInfo in _topsideInfo.Values)
 						{
@@ -710,11 +710,11 @@ namespace RalnoTo.Questor.Domain.Concept
 						}
 						if (whp == SubstructureType.Tanker || whp == SubstructureType.CylindricalHull)
 						{
-							oilLine.SpecificType = SpecificType.OilSTTankerHull;
+							oilLine.SpecificType = SpecificType.TankerInt;
 						}
 						else
 						{ 
-							oilLine.SpecificType = SpecificType.OilStorageTankGeneric;
+							oilLine.SpecificType = SpecificType.NotApplicable;
 						}
 						break;
 					case (int) OffshoreOilExportMethod.ExportToSPM:
@@ -723,16 +723,16 @@ namespace RalnoTo.Questor.Domain.Concept
 						oilLine = CreateComponent(ComponentType.OFFSHORELOADING, ++condPipeCount, null);
 						break;
 					case (int) OffshoreOilExportMethod.InjectIntoProducerWell:
-						oilLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
+						oilLine = CreateComponent(ComponentType.SOURCE, ++gasPipeCount, null);
 						break;
 					case (int) OffshoreOilExportMethod.InjectIntoDummyPipeline:
-						oilLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
+						oilLine = CreateComponent(ComponentType.SOURCE, ++gasPipeCount, null);
 						break;
 				}
 				switch(_disposalMethod)
 				{
 					case (int) OffshoreGasDisposal.FuelGas:
-						gasLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
+						gasLine = CreateComponent(ComponentType.SOURCE, ++gasPipeCount, null);
 						break;
                     case (int)OffshoreGasDisposal.ReinjectUsingFixedFacilities:
 						break;
@@ -742,7 +742,7 @@ namespace RalnoTo.Questor.Domain.Concept
 						gasLine = CreateComponent(ComponentType.OFFSHORELOADING, ++condPipeCount, null);
 						break;
 					case (int) OffshoreGasDisposal.NilDisposal:
-						gasLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
+						gasLine = CreateComponent(ComponentType.SOURCE, ++gasPipeCount, null);
 						break;
 				}
 			}
@@ -751,12 +751,12 @@ namespace RalnoTo.Questor.Domain.Concept
 				switch(_exportMethod)
 				{
 					case (int) OffshoreGasExportMethod.GasToDynamicPlatform:
-						gasLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
+						gasLine = CreateComponent(ComponentType.SOURCE, ++gasPipeCount, null);
 						break;
 					case (int) OffshoreGasExportMethod.GasToFocusWIWell:
 						break;
 					case (int) OffshoreGasExportMethod.FlareVented:
-						gasLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
+						gasLine = CreateComponent(ComponentType.SOURCE, ++gasPipeCount, null);
 						break;
 					case (int) OffshoreGasExportMethod.GasProducers:
 						gasLine = CreateComponent(ComponentType.OFFSHORELOADING, ++condPipeCount, null);
@@ -765,16 +765,16 @@ namespace RalnoTo.Questor.Domain.Concept
 				switch (_disposalMethod)
 				{
 					case (int) OffshoreCondensateDisposal.Dynamic:
-						oilLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
+						oilLine = CreateComponent(ComponentType.SOURCE, ++gasPipeCount, null);
 						break;
 					case (int) OffshoreCondensateDisposal.StoreInTanks:
-						oilLine = CreateComponent(ComponentType.BoosterCompressor, ++gasPipeCount, null);
+						oilLine = CreateComponent(ComponentType.SOURCE, ++gasPipeCount, null);
 						break;
 					case (int) OffshoreCondensateDisposal.InjectIntoWICWell:
 						oilLine = CreateComponent(ComponentType.OFFSHORELOADING, ++condPipeCount, null);
 						break;
 					case (int) OffshoreCondensateDisposal.CrudeOilMix:
-						oilLine = CreateComponent(ComponentType.StockTank, ++oilPipeCount, null);
+						oilLine = CreateComponent(ComponentType.SINK, ++oilPipeCount, null);
 						SubstructureType whp = SubstructureType.Jacket;
 						foreach (TopsidesInfo topsidesInfo in _topsideInfo.Values)
 						{
@@ -789,11 +789,11 @@ namespace RalnoTo.Questor.Domain.Concept
 						if (whp == SubstructureType.SparBuoy || whp == SubstructureType.Tanker || 
 							whp == SubstructureType.GBS || whp == SubstructureType.CylindricalHull)
 						{
-							oilLine.SpecificType = SpecificType.OilSTTankerHull;
+							oilLine.SpecificType = SpecificType.TankerInt;
 						}
 						else
 						{ 
-							oilLine.SpecificType = SpecificType.OilStorageTankGeneric;
+							oilLine.SpecificType = SpecificType.NotApplicable;
 						}
 						break;
 				}
@@ -850,7 +850,7 @@ namespace RalnoTo.Questor.Domain.Concept
 							}
 							else
 							{
-								AddPipelineLink(topsides, primary, PipeSize.FlowType.SatelliteToFacility, 
+								AddPipelineLink(topsides, primary, PipeSize.FlowType.TwoPhase, 
 									oilDistanceToDP);
 							}
 						}
@@ -867,7 +867,7 @@ namespace RalnoTo.Questor.Domain.Concept
 							if (_disposalMethod == (int) OffshoreCondensateDisposal.InjectIntoProducerWell)
 							{
 								AddPipelineLink(topsides, secondary, 
-									PipeSize.FlowType.SatelliteToFacility, gasDistanceToDP);
+									PipeSize.FlowType.TwoPhase, gasDistanceToDP);
 							}
 							else
 							{
@@ -1050,8 +1050,8 @@ namespace RalnoTo.Questor.Domain.Concept
 		private void SetExportDisposal(IQTechnicalEngine topside, TopsidesInfo topsidesInfo)
 		{
 			QProperties QProperties = topside.Properties;
-			SelectedGasExportMethod gasExportMethod = SelectedGasExportMethod.GasTransferLine;
-			SelectedOilExportMethod oilExportMethod = SelectedOilExportMethod.OilTransferLine;
+			SelectedGasExportMethod gasExportMethod = SelectedGasExportMethod.ExistingPlatform;
+			SelectedOilExportMethod oilExportMethod = SelectedOilExportMethod.ExistingPlatform;
 			double oilDistance;
 			double gasDistance;
 			// Distances are read in the same unit they are written back in, so no conversion is
@@ -1075,10 +1075,10 @@ namespace RalnoTo.Questor.Domain.Concept
 					switch((OffshoreOilExportMethod) _exportMethod)
 					{
 						case OffshoreOilExportMethod.InjectIntoDummyPipeline:
-							oilExportMethod = SelectedOilExportMethod.RecyclepumpedOil;
+							oilExportMethod = SelectedOilExportMethod.PipelineTieIn;
 							break;
 						case OffshoreOilExportMethod.InjectIntoProducerWell:
-							oilExportMethod = SelectedOilExportMethod.OilTransferLine;
+							oilExportMethod = SelectedOilExportMethod.ExistingPlatform;
 							// Without a production platform these methods deliver over the
 							// wellhead distance instead of the distance to the delivery point.
 							if (_productionPlatform == null)
@@ -1087,33 +1087,33 @@ namespace RalnoTo.Questor.Domain.Concept
 							}
 							break;
 						case OffshoreOilExportMethod.ExportToSPM:
-							oilExportMethod = SelectedOilExportMethod.OilExportSPMtoShuttle;
+							oilExportMethod = SelectedOilExportMethod.OffshoreLoading;
 							break;
 						case OffshoreOilExportMethod.ExportToShore:
 						case OffshoreOilExportMethod.NoExport:
-							oilExportMethod = SelectedOilExportMethod.OilExportPipeline;
+							oilExportMethod = SelectedOilExportMethod.Shore;
 							break;
 					}
 					switch ((OffshoreGasDisposal) _disposalMethod)
 					{
 						case OffshoreGasDisposal.FuelGas:
-							gasExportMethod = SelectedGasExportMethod.Fuelgas;
+							gasExportMethod = SelectedGasExportMethod.FlareFuelTwoPhase;
 							break;
 						case OffshoreGasDisposal.GasToDP:
-							gasExportMethod = SelectedGasExportMethod.Recompressor;
+							gasExportMethod = SelectedGasExportMethod.Shore;
 							break;
 						case OffshoreGasDisposal.NilDisposal:
-							gasExportMethod = SelectedGasExportMethod.Flare;
+							gasExportMethod = SelectedGasExportMethod.FlareFuelTwoPhase;
 							if (_productionPlatform == null)
 							{
 								gasDistance = distanceTowellhead;
 							}
 							break;
 						case OffshoreGasDisposal.InjectIntoWICWell:
-							gasExportMethod = SelectedGasExportMethod.ReInject;
+							gasExportMethod = SelectedGasExportMethod.InjectIntoReservoir;
 							break;
 						case OffshoreGasDisposal.ReinjectUsingFixedFacilities:
-							gasExportMethod = SelectedGasExportMethod.GasTransferLine;
+							gasExportMethod = SelectedGasExportMethod.ExistingPlatform;
 							break;
 					}
 				}
@@ -1122,16 +1122,16 @@ namespace RalnoTo.Questor.Domain.Concept
 					switch((OffshoreGasExportMethod) _exportMethod)
 					{
 						case OffshoreGasExportMethod.GasProducers:
-							gasExportMethod = SelectedGasExportMethod.Recompressor;
+							gasExportMethod = SelectedGasExportMethod.Shore;
 							break;
 						case OffshoreGasExportMethod.GasToDynamicPlatform:
-							gasExportMethod = SelectedGasExportMethod.Fuelgas;
+							gasExportMethod = SelectedGasExportMethod.FlareFuelTwoPhase;
 							break;
 						case OffshoreGasExportMethod.GasToFocusWIWell:
-							gasExportMethod = SelectedGasExportMethod.ReInject;
+							gasExportMethod = SelectedGasExportMethod.InjectIntoReservoir;
 							break;
 						case OffshoreGasExportMethod.FlareVented:
-							gasExportMethod = SelectedGasExportMethod.Flare;
+							gasExportMethod = SelectedGasExportMethod.FlareFuelTwoPhase;
 							if (_productionPlatform == null)
 							{
 								gasDistance = distanceTowellhead;
@@ -1141,34 +1141,34 @@ namespace RalnoTo.Questor.Domain.Concept
 					switch((OffshoreCondensateDisposal) _disposalMethod)
 					{
 						case OffshoreCondensateDisposal.Dynamic:
-							oilExportMethod = SelectedOilExportMethod.RecyclepumpedOil;
+							oilExportMethod = SelectedOilExportMethod.PipelineTieIn;
 							break;
 						case OffshoreCondensateDisposal.InjectIntoProducerWell:
-							oilExportMethod = SelectedOilExportMethod.ReinjectableMix;
+							oilExportMethod = SelectedOilExportMethod.InjectIntoGasLine;
 							break;
 						case OffshoreCondensateDisposal.CrudeOilMix:
-							oilExportMethod = SelectedOilExportMethod.OilExportPipeline;
+							oilExportMethod = SelectedOilExportMethod.Shore;
 							break;
 						case OffshoreCondensateDisposal.InjectIntoWICWell:
-							oilExportMethod = SelectedOilExportMethod.OilExportSPMtoShuttle;
+							oilExportMethod = SelectedOilExportMethod.OffshoreLoading;
 							break;
 						case OffshoreCondensateDisposal.StoreInTanks:
-							oilExportMethod = SelectedOilExportMethod.OilTransferLine;
+							oilExportMethod = SelectedOilExportMethod.ExistingPlatform;
 							if (_productionPlatform == null)
 							{
 								oilDistance = distanceTowellhead;
 							}
 							break;
 						case OffshoreCondensateDisposal.NoExport:
-							oilExportMethod = SelectedOilExportMethod.OilExportPipeline;
+							oilExportMethod = SelectedOilExportMethod.Shore;
 							break;
 					}
 				}
 			}
 			else
 			{
-				oilExportMethod = SelectedOilExportMethod.OilTransferLine;
-				gasExportMethod = SelectedGasExportMethod.GasTransferLine;
+				oilExportMethod = SelectedOilExportMethod.ExistingPlatform;
+				gasExportMethod = SelectedGasExportMethod.ExistingPlatform;
 			}
 			QProperties["OilDeliveryDistance"].Parse(oilDistance, QUnitID.Length_Kilometres);
 			QProperties["GasDeliveryDistance"].Parse(gasDistance, QUnitID.Length_Kilometres);
@@ -1449,14 +1449,14 @@ namespace RalnoTo.Questor.Domain.Concept
             QValue distanceToWellhead = _fieldLevelProperties["DistanceToWellhead"];
 
             int conceptID = _fieldLevelProperties["ConceptID"].ToInt();
-            // For concepts 2 and 3 the first booster compressor or offshore loading sink feeds
+            // For concepts 2 and 3 the first offshore source or offshore loading feeds
             // injection to the wellheads. The distance is the primary one unless it is under 0.1
             // while the secondary is not.
             if (conceptID == 2 || conceptID == 3)
             {
 		        foreach(QFieldDevComponent comp in _project.Components)
 	            {
-		            if (comp.ComponentType == ComponentType.BoosterCompressor
+		            if (comp.ComponentType == ComponentType.SOURCE
                         || comp.ComponentType == ComponentType.OFFSHORELOADING)
                     {
 					    compFeedingWellhead = comp;

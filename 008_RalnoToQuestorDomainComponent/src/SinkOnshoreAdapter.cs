@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component {
         public double Elevation_m => 100;
         public bool AreAllInboundPipelinesGas => false;
         public bool IsProductionFacility => false;
-        public TerrainType Terrain => TerrainType.Onshore;
+        public TerrainType Terrain => TerrainType.Grassland;
     }
 
     /// <summary>

@@ -512,7 +512,7 @@ namespace RalnoTo.Questor.Domain.Economics
 		{
 			foreach (QFieldDevComponent component in _Project.Components) 
 			{
-				if ((int)component.ComponentType == (int)eComponentType.CompTypeLNGRegasificationOnshore) 
+				if ((int)component.ComponentType == (int)ComponentType.LNGREGASONSHORE) 
 				{
 					return true;
 				}

@@ -696,7 +696,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
             foreach (Scheduling.Component comp in components)
             {
-                if (comp.ComponentType == QComponentType.OnshoreLNGRegasification)
+                if (comp.ComponentType == ComponentType.LNGREGASONSHORE)
                 {
                     QFieldDevComponent fieldDevComponent = ((QProject)_Project).FindComponent(comp.ID);
                     if (fieldDevComponent != null)
@@ -823,7 +823,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
                     foreach (Scheduling.Component comp in components)
                     {
-                        if (comp.ComponentType == QComponentType.OnshoreLNGRegasification)
+                        if (comp.ComponentType == ComponentType.LNGREGASONSHORE)
                         {
                             // Facilities costs come in base currency units and are divided by 1e6
                             // to give millions.
@@ -934,7 +934,7 @@ namespace RalnoTo.Questor.Domain.Economics
             {
                 // Decommissioning cost is only taken from regas components that provide a default
                 // decommissioning cost engine. Components with GhostedDecomm contribute 0.
-                if (myComponent is IQDecommDefaultCostEngine && myComponent.ComponentType == QComponentType.OnshoreLNGRegasification)
+                if (myComponent is IQDecommDefaultCostEngine && myComponent.ComponentType == ComponentType.LNGREGASONSHORE)
                 {
                     if (myComponent.UseDetailedDecommissioning)
                     {
@@ -1003,7 +1003,7 @@ namespace RalnoTo.Questor.Domain.Economics
             double combinedRate = 0;
             foreach (QFieldDevComponent comp in ((QProject)_Project).Components)
             {
-                if (comp.ComponentType == QComponentType.OnshoreLNGRegasification)
+                if (comp.ComponentType == ComponentType.LNGREGASONSHORE)
                 {
                     double compRate = (comp as IComponentLngRegasOnshore).GasSendOutRate_MMscfd;
                     combinedRate += compRate;

@@ -812,8 +812,8 @@ namespace RalnoTo.Questor.Domain.Economics
                                         foreach ( Activity activity in component.Activities )
                                             switch ( activity.ActivityType )
                                             {
-                                                case Component.SchedulingActivityCode.INTANGIBLE_WELL_DRILLING: // Production drilling
-                                                case Component.SchedulingActivityCode.TANGIBLE_WELL_DRILLING:
+                                                case Component.SchedulingActivityCode.Equipment: // Production drilling
+                                                case Component.SchedulingActivityCode.Materials:
                                                     TangibleDrilling_dbl += activity.CostPeriod( StartDay, EndDay );
                                                     break;
                                                 default:
@@ -830,25 +830,25 @@ namespace RalnoTo.Questor.Domain.Economics
                                 Pipeline_dbl += component.CostPeriod( StartDay, EndDay );
                                 break;
                             case Component.ComponentType.TOPSIDES:
-                            case Component.ComponentType.Wellplatform:
                                 Topsides_dbl += component.CostPeriod( StartDay, EndDay );
                                 break;
-                            case Component.ComponentType.Drilling:
-                            case Component.ComponentType.Subline:
+                            case Component.ComponentType.JACKET:
+                            case Component.ComponentType.GBS:
                                 Structures_dbl += component.CostPeriod( StartDay, EndDay );
                                 break;
-                            case Component.ComponentType.Wellstock: // Prod/appr/explor...
-                            case Component.ComponentType.Well:
-                            case Component.ComponentType.Fpso:
-                            case Component.ComponentType.Fso:
-                            case Component.ComponentType.Bridge:
-                            case Component.ComponentType.Jacket:
-                            case Component.ComponentType.SanctionCosts:
+                            case Component.ComponentType.SEMISUB:
+                            case Component.ComponentType.SPARBUOY:
+                            case Component.ComponentType.TANKER:
+                            case Component.ComponentType.TLP:
+                            case Component.ComponentType.CYLINDRICALHULL:
+                            case Component.ComponentType.BARGE:
                                 Floaters_dbl += component.CostPeriod( StartDay, EndDay );
                                 break;
-                            case Component.ComponentType.GroundInfrastructure:
-                            case Component.ComponentType.GroundAccProcess: // "Any..."
-                            case Component.ComponentType.GroundAccExport:
+                            case Component.ComponentType.OFFSHORELOADING:
+                            case Component.ComponentType.BRIDGELINK:
+                            case Component.ComponentType.POWERCABLEOFFSHORE:
+                            case Component.ComponentType.WINDFARMOFFSHORE:
+                            case Component.ComponentType.USERDEFINED: // "Any..."
                                 Other_dbl += component.CostPeriod( StartDay, EndDay );
                                 break;
                             default:

@@ -165,7 +165,7 @@ namespace RalnoTo.Questor.Domain.Economics
         {
             // The main product property is true for oil. When it is false, condensate is shown and
             // liquid production goes into the condensate column.
-            bool showCondensate = !_Project.FieldDevProfile.Properties[FieldDeveloperProfileType.MainProduct].ToBoolean();
+            bool showCondensate = !_Project.FieldDevProfile.Properties["MainProduct"].ToBoolean();
             StringBuilder sb;
 
             int iLiquidProfileCol = showCondensate ? ColumnMapper.YearlyCondProfile : ColumnMapper.YearlyOilProfile;
@@ -199,7 +199,7 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn1_Label].Text = "Project name";
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn1_Label].StyleName = "TopSectionTitleUpper";
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn1_Value].ColumnSpan = 4;
-            Worksheet.Cells[2, ColumnMapper.TopSectionColumn1_Value].Text = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.ProjectName].ToString();
+            Worksheet.Cells[2, ColumnMapper.TopSectionColumn1_Value].Text = _Project.FieldDevProfile.Properties["ProjectName"].ToString();
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn1_Value].StyleName = "TopSectionDataUpperText";
 
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn4_Label].ColumnSpan = 2;
@@ -234,7 +234,7 @@ namespace RalnoTo.Questor.Domain.Economics
             string strCurrencyName;
 
             #region 3.3 LE as standard Allow to use different LE currency
-            if (_Project.FieldDevProfile.Properties.Items(FieldDeveloperProfileType.OffOn).ToBoolean())
+            if (_Project.FieldDevProfile.Properties.Items("OffOn").ToBoolean())
             {
                 strCurrencySymbol = ((DBReader)JetDBReader.CostOnshore).GetCurrencySymbol();
                 strCurrencyName = ((DBReader)JetDBReader.CostOnshore).GetCurrencyName();
@@ -345,14 +345,14 @@ namespace RalnoTo.Questor.Domain.Economics
             // The BOE factors are written as invariant-culture numbers so the spreadsheet formula
             // parser reads the decimal point the same way on every locale.
             SetSpreadFormula(Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Value],
-                _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.BoeOilEquivalent].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
+                _Project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataUpper";
 
             SetSpreadFormula(Worksheet.Cells[2, ColumnMapper.TopSectionColumn3_Value],
-                _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.BoeCondensateEquivalent].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
+                _Project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataMiddle";
             SetSpreadFormula(Worksheet.Cells[3, ColumnMapper.TopSectionColumn3_Value],
-                _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.BoeGasEquivalent].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
+                _Project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[3, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataLower";
 
             // Cost/BOE per shown category
@@ -423,7 +423,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 .StyleName = "TopSectionDataLower";
 
             // Fill in the design rates.
-            int onstreamDaysEconomics = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.OnstreamDays].ToInt();
+            int onstreamDaysEconomics = _Project.FieldDevProfile.Properties["OnstreamDays"].ToInt();
 
             // Using this local double variable is only to please the compiler since we cannot create two double variables with the same name and types even if the are in separate scopes (if)
             double tmpDoubleHoldingVariable;
@@ -431,8 +431,8 @@ namespace RalnoTo.Questor.Domain.Economics
 
             if (showCondensate)
             {
-                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.AssociatedLiquidDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
-                dblDesignGasRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.GasProductionDesignRate].ToDouble(QUnitID.GasFlowRatePerYear);
+                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                dblDesignGasRate_m3h = _Project.FieldDevProfile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day);
 
                 // The design volume is the design rate multiplied by the onstream days, then
                 // converted and rounded to 2 decimals.
@@ -445,8 +445,8 @@ namespace RalnoTo.Questor.Domain.Economics
             }
             else
             {
-                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.OilProductionDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
-                dblDesignGasRate_m3h = _Project.FieldDevProfile.Properties[FieldDeveloperProfileType.AssociatedGasDesignRate].ToDouble(QUnitID.GasFlowRatePerYear);
+                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                dblDesignGasRate_m3h = _Project.FieldDevProfile.Properties["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day);
 
                 double dblYearlyDesignLiquidVol_m3y = dblDesignLiquidRate_m3h * onstreamDaysEconomics;
                 double dblYearlyDesignLiquidVol_Mbbly = CoreUnitDatabase.Convert(QUnitCategoryID.OilWellPeakFlowYearly,
@@ -848,9 +848,9 @@ namespace RalnoTo.Questor.Domain.Economics
             double m1_prev_fraction = 1.0 - m1_fraction;
 
             // Create yearly profile for Oil/Gas/Condensate
-            double[] oilProfile = (double[])_Project.FieldDevProfile.Properties[FieldDeveloperProfileType.OilProfile].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilWellPeakFlowYearly).DefaultQUnit.ID);
+            double[] oilProfile = (double[])_Project.FieldDevProfile.Properties["OilProfile"].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilWellPeakFlowYearly).DefaultQUnit.ID);
             QUnitCategory gasVolCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasWellPeakFlowYearly);
-            double[] gasPipelineProfile = (double[])_Project.FieldDevProfile.Properties[FieldDeveloperProfileType.GasProfile].ToArray(gasVolCat.DefaultQUnit.ID);
+            double[] gasPipelineProfile = (double[])_Project.FieldDevProfile.Properties["GasProfile"].ToArray(gasVolCat.DefaultQUnit.ID);
             // Gas shown in the sheet is the pipeline profile times the sales gas factor, with own
             // fuel gas then removed.
             double salesGasFactor = SalesGasFactor.Calculate(_Project.FieldDevProfile);
@@ -985,7 +985,7 @@ namespace RalnoTo.Questor.Domain.Economics
                                     {
                                         foreach (Activity activity1 in allComponents[domainTable].Activities)
                                         {
-                                            if (activity1.ActivityType == ActivityType.ActivityTangible)
+                                            if (activity1.ActivityType == SchedulingActivityCode.Equipment || activity1.ActivityType == SchedulingActivityCode.Materials)
                                                 prodTCost += activity1.CostPeriod(startNoDay, endNoDay);
                                             else
                                                 prodICost += activity1.CostPeriod(startNoDay, endNoDay);
@@ -1017,9 +1017,9 @@ namespace RalnoTo.Questor.Domain.Economics
                                 imCost += allComponents[domainTable].CostPeriod(startNoDay, endNoDay);
                                 break;
 
-                            // Accommodation cost goes into the "Other facilities" column.
+                            // User defined onshore cost goes into the "Other facilities" column.
                             // Component types without a case here are not shown on the sheet.
-                            case ComponentType.Accommodation:
+                            case ComponentType.ONSHOREUSER:
                                 {
                                     offCost += allComponents[domainTable].CostPeriod(startNoDay, endNoDay);
                                     break;
@@ -1181,12 +1181,11 @@ namespace RalnoTo.Questor.Domain.Economics
             double total = 0;
 
             // Decommissioning cost is totalled only from onshore components that carry a
-            // decommissioning cost engine. Drilling and geoseismic components are excluded.
+            // decommissioning cost engine. Drilling components are excluded.
             foreach (QFieldDevComponent component in _Project.Components)
             {
                 if (component is IQDecommDefaultCostEngine && component.ComponentLocation == ComponentLocationType.LocationTypeOnshore &&
-                    component.ComponentType != ComponentType.ONSHOREDRILL &&
-                    component.ComponentType != ComponentType.GeoSeismics)
+                    component.ComponentType != ComponentType.ONSHOREDRILL)
                 {
                     // Components using detailed decommissioning contribute only if they also
                     // implement the detailed engine. Otherwise they add nothing.

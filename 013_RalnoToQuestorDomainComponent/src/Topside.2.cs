@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Component
         IScheduleComponent, RalnoTo.Questor.Domain.Component.Licensing.ILicensedComponent, IQDecommTechnicalEngine,
         IQDecommCostEngine, IQDecommContainerComponent, IRecalculable, IQDecommDefaultCostEngine,
         IPipelineEndpoint, IPowerCableEndpoint, RalnoTo.Questor.Domain.Component.EquipmentList.IEquipmentList,
-        RalnoTo.Questor.Domain.Component.Metrics.IComponentMetricsSectionProvider, RalnoTo.Questor.Domain.Component.Leasing.ILease, IVersionCompatibilityMissingQValue,
+        RalnoTo.Questor.Domain.Component.Metrics.IComponentMetricsSectionProvider, ILease, IVersionCompatibilityMissingQValue,
         ISubComponentCostSheetHost, IGasTurbineCount, ICompressorCount, IEquipmentCount
     {
         #region IQTechnicalEngine
@@ -570,14 +570,14 @@ namespace RalnoTo.Questor.Domain.Component
                 
                 // Gas export may be missing even when gas compression exists, so both levels are
                 // null-checked.
-                GasCompExport gasExport = (GasCompExport)gasComp.GetCompressionSystem(GasCompression.GasCompressionSubType.GasExport);
+                GasCompExport gasExport = (GasCompExport)gasComp.GetCompressionSystem(GasCompression.GasCompressionSubType.ExportGasCompressor);
                 return (gasExport != null ? gasExport.Pigging.PiggingWeight.ToDouble(QUnitID.Mass_Tonnes) : 0.0);
             }
         }
 
         private QValueList CalculateLeaseSelected()
         {
-            RalnoTo.Questor.Domain.Component.Leasing.ILease lease = this;
+            ILease lease = this;
             QValue isLeasedQ = _qPropTE["LeaseSelected"];
             // A lease defaults to not leased when the option is available. Otherwise the value is
             // cleared to null, which in turn clears the dependent lease outputs below.
@@ -599,7 +599,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculateLeaseCompanyIncursOpex()
         {
-            RalnoTo.Questor.Domain.Component.Leasing.ILease lease = this;
+            ILease lease = this;
             QValue incursOpexQ = _qPropTE["LeaseCompanyIncursOpex"];           
             if (lease.IsLeased)
             {
@@ -614,7 +614,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculateLeaseRemovalResponsibility()
         {
-            RalnoTo.Questor.Domain.Component.Leasing.ILease lease = this;
+            ILease lease = this;
             QValue opRemovalResponsibilityQ = _qPropTE["LeaseRemovalResponsibility"];
             if (lease.IsLeased)
             {
@@ -651,7 +651,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculateLeaseDisposalResponsibility()
         {
-            RalnoTo.Questor.Domain.Component.Leasing.ILease lease = this;
+            ILease lease = this;
             QValue opDisposalResponsibilityQ = _qPropTE["LeaseDisposalResponsibility"];
             if (lease.IsLeased)
             {

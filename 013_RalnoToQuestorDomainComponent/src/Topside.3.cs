@@ -10,7 +10,6 @@ using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
-using TopsidesSubComponent = RalnoTo.Questor.Setup.Component.Topside.TopsidesSubComponent;
 namespace RalnoTo.Questor.Domain.Component
 {
     public partial class Topside : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IComponentGasLift, IComponentSuperstructure, IComponentOperatingWeight, IComponentHasManHoursSubCostSheetsGeneral, IScheduleComponent, ILicensedComponent, IQDecommTechnicalEngine, IQDecommCostEngine, IQDecommContainerComponent, IRecalculable, IQDecommDefaultCostEngine, IPipelineEndpoint, IPowerCableEndpoint, IEquipmentList, IComponentMetricsSectionProvider, ILease, IVersionCompatibilityMissingQValue, ISubComponentCostSheetHost, IGasTurbineCount, ICompressorCount, IEquipmentCount
@@ -27,7 +26,7 @@ namespace RalnoTo.Questor.Domain.Component
             testNum1.Parse(0, QUnitID.Mass_Tonnes);
             /*QValue Test2*/
             var testNum2 = qPropertiesTEST.CreateProperty("test2", QValueType.Real, QUnitCategoryID.MassLarge);
-            testNum2.Parse(0, QUnitID.kN);
+            testNum2.Parse(0, QUnitID.Mass_Tonnes);
             /*QValue Test3*/
             var testNum3 = qPropertiesTEST.CreateProperty("test3", QValueType.Real, QUnitCategoryID.DurationDays);
             // Zero days is the fallback for the installation cases, returned when the related
@@ -129,43 +128,43 @@ namespace RalnoTo.Questor.Domain.Component
                     var dryOilTankQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilExport, "DryOilTankWeight", testNum1);
                     return dryOilTankQ;
                 case "GasCompressionFlashCompressorsAndDrivers":
-                    var gasCompFlashCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.Flash, testNum1);
+                    var gasCompFlashCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.FlashGasCompressor, testNum1);
                     return gasCompFlashCompressorsAndDriversQ;
                 case "GasCompressionFlashScrubbers":
-                    var gasCompFlashScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.Flash, testNum1);
+                    var gasCompFlashScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.FlashGasCompressor, testNum1);
                     return gasCompFlashScrubbersQ;
                 case "GasCompressionFlashCoolers":
-                    var gasCompFlashCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.Flash, testNum1);
+                    var gasCompFlashCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.FlashGasCompressor, testNum1);
                     return gasCompFlashCoolersQ;
                 case "GasCompressionExportCompressorsAndDrivers":
-                    var gasCompExportCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.Sales, testNum1);
+                    var gasCompExportCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.ExportGasCompressor, testNum1);
                     return gasCompExportCompressorsAndDriversQ;
                 case "GasCompressionExportScrubbers":
-                    var gasCompExportScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.Sales, testNum1);
+                    var gasCompExportScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.ExportGasCompressor, testNum1);
                     return gasCompExportScrubbersQ;
                 case "GasCompressionExportCoolers":
-                    var gasCompExportCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.Sales, testNum1);
+                    var gasCompExportCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.ExportGasCompressor, testNum1);
                     return gasCompExportCoolersQ;
                 case "GasCompressionExportPigLauncher":
                     testNum1.Parse(PiggingGasExportWeight_te, QUnitID.Mass_Tonnes);
                     return testNum1;
                 case "GasCompressionLiftCompressorsAndDrivers":
-                    var gasCompLiftCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.HP, testNum1);
+                    var gasCompLiftCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.LiftGasCompressor, testNum1);
                     return gasCompLiftCompressorsAndDriversQ;
                 case "GasCompressionLiftScrubbers":
-                    var gasCompLiftScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.HP, testNum1);
+                    var gasCompLiftScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.LiftGasCompressor, testNum1);
                     return gasCompLiftScrubbersQ;
                 case "GasCompressionLiftCoolers":
-                    var gasCompLiftCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.HP, testNum1);
+                    var gasCompLiftCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.LiftGasCompressor, testNum1);
                     return gasCompLiftCoolersQ;
                 case "GasCompressionInjectionCompressorsAndDrivers":
-                    var gasCompInjectionCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.ExportHP, testNum1);
+                    var gasCompInjectionCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.InjectionGasCompressor, testNum1);
                     return gasCompInjectionCompressorsAndDriversQ;
                 case "GasCompressionInjectionScrubbers":
-                    var gasCompInjectionScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.ExportHP, testNum1);
+                    var gasCompInjectionScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.InjectionGasCompressor, testNum1);
                     return gasCompInjectionScrubbersQ;
                 case "GasCompressionInjectionCoolers":
-                    var gasCompInjectionCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.ExportHP, testNum1);
+                    var gasCompInjectionCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.InjectionGasCompressor, testNum1);
                     return gasCompInjectionCoolersQ;
                 case "DehydrationGlycol":
                     var dehyGlycolWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyGlycolWeight", testNum1);
@@ -540,19 +539,19 @@ namespace RalnoTo.Questor.Domain.Component
                     // from the manifolding meter list.
                     if (_MultiPhaseMeterHelper.IsCostItemMultiPhaseMeter(name))
                     {
-                        var multiphaseMeteringQ = qPropertiesTEST.CreateProperty("MultiphaseMeteringCount", QValueType.Integer, QUnitCategoryID.Dimensionless);
-                        var manifold = GetSubComponent(TopsidesSubComponent.Manifolding);
-                        if (manifold != null)
+                        var meterCountQ = qPropertiesTEST.CreateProperty("MultiphaseMeteringCount", QValueType.Integer, QUnitCategoryID.Dimensionless);
+                        var meterManifold = GetSubComponent(TopsidesSubComponent.Manifolding);
+                        if (meterManifold != null)
                         {
-                            var meterList = (manifold as Manifolding).GetMultiPhaseMeters();
-                            multiphaseMeteringQ.Parse(_MultiPhaseMeterHelper.GetMultiPhaseMeterQuantity(meterList, name));
+                            var meterList = (meterManifold as Manifolding).GetMultiPhaseMeters();
+                            meterCountQ.Parse(_MultiPhaseMeterHelper.GetMultiPhaseMeterQuantity(meterList, name));
                         }
                         else
                         {
                             // With no manifolding subcomponent, every per-meter count is zero.
-                            multiphaseMeteringQ.Parse(0);
+                            meterCountQ.Parse(0);
                         }
-                        return multiphaseMeteringQ;
+                        return meterCountQ;
                     }
                     // Any other unrecognised name gives zero tonnes.
                     return testNum1;
@@ -568,7 +567,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// This yields null when the subcomponent is missing or is not a TopsideWaterInjection.
         /// </summary>
         private TopsideWaterInjection WaterInjection =>
-            this.GetSubComponent(Setup.Component.Topside.TopsidesSubComponent.WaterInjection) is TopsideWaterInjection subcomponent ? subcomponent : null;
+            this.GetSubComponent(TopsidesSubComponent.WaterInjection) is TopsideWaterInjection subcomponent ? subcomponent : null;
         private bool IsWaterInjectionElectricallyDriven
         {
             get
@@ -641,7 +640,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // The stored driver type integer is cast straight to the enum, with no range
                 // check.
-                return (TopsideWaterInjection.DriverTypes)(this.GetSubComponent(Setup.Component.Topside.TopsidesSubComponent.WaterInjection) as IQTechnicalEngine).Properties["DriverType"].ToInt();
+                return (TopsideWaterInjection.DriverTypes)(this.GetSubComponent(TopsidesSubComponent.WaterInjection) as IQTechnicalEngine).Properties["DriverType"].ToInt();
             }
             return TopsideWaterInjection.DriverTypes.GasTurbine;
         }
@@ -654,7 +653,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (this.HasWaterInjection())
             {
-                QProperties Properties = (this.GetSubComponent(Setup.Component.Topside.TopsidesSubComponent.WaterInjection) as IQTechnicalEngine).Properties;
+                QProperties Properties = (this.GetSubComponent(TopsidesSubComponent.WaterInjection) as IQTechnicalEngine).Properties;
                 double pumpWeight = Properties["PumpWeight"].ToDouble(qunid);
                 double driverWeight = Properties["PumpDriverWeight"].ToDouble(qunid);
                 return pumpWeight + driverWeight;
@@ -669,7 +668,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// This returns the named item from the subcomponent's properties. The given default is
         /// used only when the subcomponent itself is absent, not when the item is missing.
         /// </summary>
-        public QValue GetQuantityFromSubComponent(Setup.Component.Topside.TopsidesSubComponent subComponentType, string qTEItemName, QValue defaultQValue)
+        public QValue GetQuantityFromSubComponent(TopsidesSubComponent subComponentType, string qTEItemName, QValue defaultQValue)
         {
             var subComponent = GetSubComponent(subComponentType);
             if (subComponent == null)

@@ -106,14 +106,14 @@ namespace RalnoTo.Questor.Domain.Component
             // ReturnWellNumber.
             switch (wellType)
             {
-                case TopsideWellTypes.OilProductionWell:
-                case TopsideWellTypes.WaterInjectionWell:
-                case TopsideWellTypes.GasInjectionWell:
-                case TopsideWellTypes.GasLiftInjectionWell:
-                case TopsideWellTypes.RemoteOilProductionWell:
-                case TopsideWellTypes.RemoteWaterInjectionWell:
-                case TopsideWellTypes.RemoteGasInjectionWell:
-                case TopsideWellTypes.RemoteGasLiftInjectionWell:
+                case TopsideWellTypes.PlatformProduction:
+                case TopsideWellTypes.PlatformWaterInjection:
+                case TopsideWellTypes.PlatformGasInjection:
+                case TopsideWellTypes.PlatformGasLift:
+                case TopsideWellTypes.RemoteProduction:
+                case TopsideWellTypes.RemoteWaterInjection:
+                case TopsideWellTypes.RemoteGasInjection:
+                case TopsideWellTypes.RemoteGasLift:
                     numberOfWell = ReturnWellNumber(wellType);
                     break;
                 default:
@@ -181,23 +181,23 @@ namespace RalnoTo.Questor.Domain.Component
 
                 switch (topsideWellType)
                 {
-                    case TopsideWellTypes.OilProductionWell: 
-                    case TopsideWellTypes.RemoteOilProductionWell:
+                    case TopsideWellTypes.PlatformProduction: 
+                    case TopsideWellTypes.RemoteProduction:
                         hasWell = manifoldHostComponent.HasProduction;
                         manifoldingSubType = Manifolding.ManifoldingSubType.Production;
                         break;
-                    case TopsideWellTypes.WaterInjectionWell: 
-                    case TopsideWellTypes.RemoteWaterInjectionWell:
+                    case TopsideWellTypes.PlatformWaterInjection: 
+                    case TopsideWellTypes.RemoteWaterInjection:
                         hasWell = manifoldHostComponent.HasWaterInjection;
                         manifoldingSubType = Manifolding.ManifoldingSubType.WaterInjection;
                         break;
-                    case TopsideWellTypes.GasInjectionWell: 
-                    case TopsideWellTypes.RemoteGasInjectionWell:
+                    case TopsideWellTypes.PlatformGasInjection: 
+                    case TopsideWellTypes.RemoteGasInjection:
                         hasWell = manifoldHostComponent.HasGasInjection;
                         manifoldingSubType = Manifolding.ManifoldingSubType.GasInjection;
                         break;
-                    case TopsideWellTypes.GasLiftInjectionWell:
-                    case TopsideWellTypes.RemoteGasLiftInjectionWell:
+                    case TopsideWellTypes.PlatformGasLift:
+                    case TopsideWellTypes.RemoteGasLift:
                         hasWell = manifoldHostComponent.HasGasLift;
                         manifoldingSubType = Manifolding.ManifoldingSubType.GasLift;
                         break;
@@ -209,30 +209,30 @@ namespace RalnoTo.Questor.Domain.Component
                 // types count platform wells and the four remote types count remote wells.
                 if (hasWell)
                 {
-                    var locations = topsideWellType == TopsideWellTypes.OilProductionWell ||
-                        topsideWellType == TopsideWellTypes.WaterInjectionWell ||
-                        topsideWellType == TopsideWellTypes.GasInjectionWell ||
-                        topsideWellType == TopsideWellTypes.GasLiftInjectionWell
+                    var locations = topsideWellType == TopsideWellTypes.PlatformProduction ||
+                        topsideWellType == TopsideWellTypes.PlatformWaterInjection ||
+                        topsideWellType == TopsideWellTypes.PlatformGasInjection ||
+                        topsideWellType == TopsideWellTypes.PlatformGasLift
                             ? Manifolding.WellLocation.Platform
                             : Manifolding.WellLocation.Remote;
 
                     numberOfWells = manifoldHostComponent.WellNumber(manifoldingSubType, locations);
                 }
                 //If there are no wells attached to the platform, get existing well information from the platform well properties
-                else if(topsideWellType == TopsideWellTypes.OilProductionWell ||
-                    topsideWellType == TopsideWellTypes.WaterInjectionWell ||
-                    topsideWellType == TopsideWellTypes.GasInjectionWell)
+                else if(topsideWellType == TopsideWellTypes.PlatformProduction ||
+                    topsideWellType == TopsideWellTypes.PlatformWaterInjection ||
+                    topsideWellType == TopsideWellTypes.PlatformGasInjection)
                 {
                     Manifolding.ManifoldingSubType manifoldType;
                     switch (topsideWellType)
                     {
-                        case TopsideWellTypes.OilProductionWell:
+                        case TopsideWellTypes.PlatformProduction:
                             manifoldType = Manifolding.ManifoldingSubType.Production;
                             break;
-                        case TopsideWellTypes.WaterInjectionWell:
+                        case TopsideWellTypes.PlatformWaterInjection:
                             manifoldType = Manifolding.ManifoldingSubType.WaterInjection;
                             break;
-                        case TopsideWellTypes.GasInjectionWell:
+                        case TopsideWellTypes.PlatformGasInjection:
                             manifoldType = Manifolding.ManifoldingSubType.GasInjection;
                             break;
                         default:
@@ -295,16 +295,16 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 switch (topsideRiserType)
                 {
-                    case TopsideRiserTypes.ProductionRiser:
+                    case TopsideRiserTypes.RemoteProduction:
                         numberOfRisers = manifoldHostComponent.RiserNumber(Manifolding.ManifoldingSubType.Production);
                         break;
-                    case TopsideRiserTypes.GasInjectionRiser:
+                    case TopsideRiserTypes.RemoteGasInjection:
                         numberOfRisers = manifoldHostComponent.RiserNumber(Manifolding.ManifoldingSubType.GasInjection);
                         break;
-                    case TopsideRiserTypes.GasLiftInjectionRiser:
+                    case TopsideRiserTypes.RemoteGasLift:
                         numberOfRisers = manifoldHostComponent.RiserNumber(Manifolding.ManifoldingSubType.GasLift);
                         break;
-                    case TopsideRiserTypes.WaterInjectionRiser:
+                    case TopsideRiserTypes.RemoteWaterInjection:
                         numberOfRisers = manifoldHostComponent.RiserNumber(Manifolding.ManifoldingSubType.WaterInjection);
                         break;
                     default:
@@ -499,14 +499,14 @@ namespace RalnoTo.Questor.Domain.Component
             // dictionary, so an activity can only link to one that was added above it. Greenfield
             // is added first at day 0 because it is the root and the fallback link.
             var allActivities = new ScheduleActivitiesDictionary();
-            var greenfield = new ScheduleActivity(this, SchedulingActivityCode.Greenfield) { StartDay = 0 };
-            allActivities.Add(SchedulingActivityCode.Greenfield, greenfield);
+            var projManage = new ScheduleActivity(this, SchedulingActivityCode.ProjManage) { StartDay = 0 };
+            allActivities.Add(SchedulingActivityCode.ProjManage, projManage);
 
             var designActivity = CreateNewActivity(SchedulingActivityCode.Design, allActivities);
             allActivities.Add(SchedulingActivityCode.Design, designActivity);
 
-            var engineeringActivity = CreateNewActivity(SchedulingActivityCode.Engineering, allActivities);
-            allActivities.Add(SchedulingActivityCode.Engineering, engineeringActivity);
+            var engineeringActivity = CreateNewActivity(SchedulingActivityCode.Equipment, allActivities);
+            allActivities.Add(SchedulingActivityCode.Equipment, engineeringActivity);
 
             var fabricationActivity = CreateNewActivity(SchedulingActivityCode.Fabrication, allActivities);
             allActivities.Add(SchedulingActivityCode.Fabrication, fabricationActivity);
@@ -514,8 +514,8 @@ namespace RalnoTo.Questor.Domain.Component
             var bargeActivity = CreateNewActivity(SchedulingActivityCode.Installation, allActivities);
             allActivities.Add(SchedulingActivityCode.Installation, bargeActivity);
 
-            var transportationActivity = CreateNewActivity(SchedulingActivityCode.Transport, allActivities);
-            allActivities.Add(SchedulingActivityCode.Transport, transportationActivity);
+            var transportationActivity = CreateNewActivity(SchedulingActivityCode.MobilizeToSite, allActivities);
+            allActivities.Add(SchedulingActivityCode.MobilizeToSite, transportationActivity);
 
             var commissioningActivity = CreateNewActivity(SchedulingActivityCode.InstallCommission, allActivities);
             allActivities.Add(SchedulingActivityCode.InstallCommission, commissioningActivity);
@@ -573,7 +573,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             catch (Exception)
             {
-                return activities.GetItem(SchedulingActivityCode.Greenfield);
+                return activities.GetItem(SchedulingActivityCode.ProjManage);
             }
         }
 
@@ -611,20 +611,21 @@ namespace RalnoTo.Questor.Domain.Component
             var capexCost = ((IQCostEngine)this).CapexCostSummary;
             switch (activityCode)
             {
-                case SchedulingActivityCode.Engineering:
-                    return capexCost[SummaryCostType.Engineering].Cost;
+                case SchedulingActivityCode.Equipment:
+                    return capexCost[SummaryCostType.Equipment].Cost;
                 case SchedulingActivityCode.Fabrication:
                     return capexCost[SummaryCostType.Fabrication].Cost;
                 case SchedulingActivityCode.Installation:
                     return capexCost[SummaryCostType.InstallationConstruction].Cost;
-                case SchedulingActivityCode.Transport:
-                    return capexCost[SummaryCostType.Transport].Cost;
+                case SchedulingActivityCode.MobilizeToSite:
+                    // Transport from the yard is costed within the installation lines.
+                    return 0.0d;
                 case SchedulingActivityCode.InstallCommission:
                     return capexCost[SummaryCostType.HookupAndCommissioning].Cost;
                 case SchedulingActivityCode.Design:
                     return capexCost[SummaryCostType.Design].Cost;
-                case SchedulingActivityCode.Greenfield:
-                    return capexCost[SummaryCostType.Greenfield].Cost;
+                case SchedulingActivityCode.ProjManage:
+                    return capexCost[SummaryCostType.ProjectManagement].Cost;
                 default:
                     return 0.0d;
             }
@@ -637,8 +638,8 @@ namespace RalnoTo.Questor.Domain.Component
         double IScheduleComponent.UnassociatedCosts()
         {
             var capexCost = ((IQCostEngine)this).CapexCostSummary;
-            return capexCost[SummaryCostType.Owner].Cost +
-                   capexCost[SummaryCostType.Unspecified].Cost;
+            return capexCost[SummaryCostType.InsuranceAndCertification].Cost +
+                   capexCost[SummaryCostType.Contingency].Cost;
         }
 
         double IScheduleComponent.ComponentCost()

@@ -78,7 +78,7 @@ namespace RalnoTo.Questor.Domain.Component
                             // The old enum's integer is written directly, so the new deck module
                             // size list must use the same integer values for these bands.
                             NewValue.ForceParse((int) oldModuleWeight);
-                            NewValue.UserComment = OldValue.UserComment;
+                            ((IUserComment)NewValue).UserComment = ((IUserComment)OldValue).UserComment;
                             break;
                     }
                 }
@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateInstallationHucPercentages()
         {
             InstallationHUC installationHUC = new InstallationHUC(this);
-            installationHUC.Calculate();
+            ((IQTechnicalEngine)installationHUC).Calculate();
             return new QValueList
                 (
                     _qPropTE["HUCAtshorePercent"],
@@ -283,26 +283,26 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     EquipmentItem masElectricalPowerDeh = subsystem.CreateEquipmentItem();
                     masElectricalPowerDeh.AddData(EquipmentListColumn.Description, FacilitiesForSubseaDehCostValueDisplayName);
-                    masElectricalPowerDeh.AddData(EquipmentListColumn.Weight, _qPropTE["FacilitiesForSubseaDehWeight"]);
+                    masElectricalPowerDeh.AddData(EquipmentListColumn.DryWeight, _qPropTE["FacilitiesForSubseaDehWeight"]);
                 }
 
                 if (setEhtf)
                 {
                     EquipmentItem masElectricalPowerEhtf = subsystem.CreateEquipmentItem();
                     masElectricalPowerEhtf.AddData(EquipmentListColumn.Description, FacilitiesForSubseaEhtfCostValueDisplayName);
-                    masElectricalPowerEhtf.AddData(EquipmentListColumn.Weight, _qPropTE["FacilitiesForSubseaEhtfWeight"]);
+                    masElectricalPowerEhtf.AddData(EquipmentListColumn.DryWeight, _qPropTE["FacilitiesForSubseaEhtfWeight"]);
                 }
 
                 if (setMpp)
                 {
                     EquipmentItem masMppProcessControlModule = subsystem.CreateEquipmentItem();
                     masMppProcessControlModule.AddData(EquipmentListColumn.Description, FacilitiesForSubseaMppCostValueDisplayName);
-                    masMppProcessControlModule.AddData(EquipmentListColumn.Weight, _qPropTE["FacilitiesForSubseaMppWeight"]);
+                    masMppProcessControlModule.AddData(EquipmentListColumn.DryWeight, _qPropTE["FacilitiesForSubseaMppWeight"]);
 
                     // Installed power is the sum of multiphase pumping demand over attached subsea
                     // components. Example: 1.5 MW and 2.0 MW give 3.5 MW.
                     var powerDemand = GetAttachedSubsea().OfType<IComponentSubsea>().Sum(s => s.MultiphasePumpingPowerDemand_MW);
-                    masMppProcessControlModule.AddData(EquipmentListColumn.InstalledPower, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, powerDemand);
+                    masMppProcessControlModule.AddData(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, powerDemand);
                 }
 
                 system.AddEquipmentSubSystem(subsystem);
@@ -327,9 +327,9 @@ namespace RalnoTo.Questor.Domain.Component
         public double GetLiquidHCFlow_Mbbld(FlowType flowType, PipelinePressureLocked end)
         {
             double ret = 0;
-            if (flowType == FlowType.ExportOil || flowType == FlowType.FieldToTopside || flowType == FlowType.SubseaToTopside)
+            if (flowType == FlowType.Oil || flowType == FlowType.TwoPhase || flowType == FlowType.OilAndGas)
             {
-                if (end == PipelinePressureLocked.Start)
+                if (end == PipelinePressureLocked.Inlet)
                 {
                     ret = _qPropTE["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
                 }
@@ -346,16 +346,16 @@ namespace RalnoTo.Questor.Domain.Component
             double ret = 0;
             if (flowType == FlowType.WaterInjection)
             {
-                if (end == PipelinePressureLocked.End)
+                if (end == PipelinePressureLocked.Outlet)
                 {
                     ret = _qPropTE["WICapacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
                 }
             }
             else
             {
-                if (flowType == FlowType.FieldToTopside)
+                if (flowType == FlowType.TwoPhase)
                 {
-                    if (end == PipelinePressureLocked.Start)
+                    if (end == PipelinePressureLocked.Inlet)
                     {
                         ret = _qPropTE["WaterRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
                     }
@@ -373,26 +373,26 @@ namespace RalnoTo.Questor.Domain.Component
             double ret = 0;
             switch (flowType)
             {
-                case FlowType.FieldToTopside:
-                    if (end == PipelinePressureLocked.Start)
+                case FlowType.TwoPhase:
+                    if (end == PipelinePressureLocked.Inlet)
                     {
                         ret = _qPropTE["GasExportDisposeCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                     break;
-                case FlowType.SubseaToSales_Gas:
-                    if (end == PipelinePressureLocked.Start)
+                case FlowType.Gas:
+                    if (end == PipelinePressureLocked.Inlet)
                     {
                         ret = _qPropTE["GasExportDisposeCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                     break;
                 case FlowType.GasInjection:
-                    if (end == PipelinePressureLocked.End)
+                    if (end == PipelinePressureLocked.Outlet)
                     {
                         ret = _qPropTE["GICapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
                     break;
-                case FlowType.Sales_ExportGas:
-                    if (end == PipelinePressureLocked.End)
+                case FlowType.GasLift:
+                    if (end == PipelinePressureLocked.Outlet)
                     {
                         ret = _qPropTE["GLCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     }
@@ -405,12 +405,12 @@ namespace RalnoTo.Questor.Domain.Component
             double ret = 0;
             switch (flowType)
             {
-                case FlowType.ExportOil:
-                case FlowType.FieldToTopside:
-                case FlowType.SubseaToTopside:
+                case FlowType.Oil:
+                case FlowType.TwoPhase:
+                case FlowType.OilAndGas:
                     // Arrival pressure at the topside is fixed: 35 bara when "MainProduct" is
                     // true, otherwise 80 bara.
-                    if (end == PipelinePressureLocked.End)
+                    if (end == PipelinePressureLocked.Outlet)
                     {
                         // Sales Loop should be less restrictive pressure, for gas export.
                         if (_projectProfile.Properties["MainProduct"].ToBoolean())
@@ -423,11 +423,11 @@ namespace RalnoTo.Questor.Domain.Component
 	                    }
                     }
                     break;
-                case FlowType.SubseaToSales_Gas: 
+                case FlowType.Gas: 
                     // The sales gas start pressure comes from the first source found: export
                     // compression discharge, then gas processing outlet, then manifolding
                     // operating pressure, then the global riser pressure for the main product.
-                    if (end == PipelinePressureLocked.Start)
+                    if (end == PipelinePressureLocked.Inlet)
                     {
                         GasCompExport gasCompressionExport = null;
                         GasCompression gasCompression =
@@ -444,7 +444,7 @@ namespace RalnoTo.Questor.Domain.Component
                         else
                         {
                             GasProcessing gasProcessing =
-                                (GasProcessing)base.GetSubComponent(TopsidesSubComponent.GasProcessing);
+                                (GasProcessing)GetSubComponent(TopsidesSubComponent.GasProcessing);
                             if (gasProcessing != null)
                             {
                                 ret = gasProcessing.Properties["GasOutStreamPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
@@ -452,7 +452,7 @@ namespace RalnoTo.Questor.Domain.Component
                             else
                             {
                                 IManifolding manifolding =
-                                    (IManifolding)base.GetSubComponent(TopsidesSubComponent.Manifolding);
+                                    (IManifolding)GetSubComponent(TopsidesSubComponent.Manifolding);
                                 if (manifolding != null)
                                 {
                                     ret = manifolding.ProductionOperatingPressure_bara;
@@ -474,7 +474,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     break;
                 case FlowType.WaterInjection:
-                    if (end == PipelinePressureLocked.Start)
+                    if (end == PipelinePressureLocked.Inlet)
                     {
                         TopsideWaterInjection waterInjection =
                             (TopsideWaterInjection) GetSubComponent(TopsidesSubComponent.WaterInjection);
@@ -485,10 +485,10 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     break;
                 case FlowType.GasInjection:
-                    if (end == PipelinePressureLocked.Start)
+                    if (end == PipelinePressureLocked.Inlet)
                     {
                         GasCompression gasCompression =
-                            (GasCompression)base.GetSubComponent(TopsidesSubComponent.GasCompression);
+                            (GasCompression)GetSubComponent(TopsidesSubComponent.GasCompression);
                         if (gasCompression != null)
                         {
                             GasCompInjection gasInjection = (GasCompInjection)gasCompression.InjectionGas();
@@ -499,11 +499,11 @@ namespace RalnoTo.Questor.Domain.Component
                         }
                     }
                     break;
-                case FlowType.Sales_ExportGas:
-                    if (end == PipelinePressureLocked.Start)
+                case FlowType.GasLift:
+                    if (end == PipelinePressureLocked.Inlet)
                     {
                         GasCompression gasCompression =
-                            (GasCompression)base.GetSubComponent(TopsidesSubComponent.GasCompression);
+                            (GasCompression)GetSubComponent(TopsidesSubComponent.GasCompression);
                         if (gasCompression != null)
                         {
                             GasCompLift gasLift = (GasCompLift) gasCompression.LiftGas();
@@ -522,7 +522,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The temperature is always 20 °C, whatever the flow type or end.
             double ret = 20;
-            if (flowType == FlowType.FieldToTopside)
+            if (flowType == FlowType.TwoPhase)
             {
                 ret = 20;
             }
@@ -533,7 +533,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The liquid density is always 37 API, whatever the flow type or end.
             double liquidDensity = 37; //API gravity
-            if (flowType == FlowType.FieldToTopside)
+            if (flowType == FlowType.TwoPhase)
             {
                 liquidDensity = 37;
             }
@@ -578,7 +578,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (((ILease)this).IsLeased)
                 {
-                    var value = ((IQCostEngine)this).RootCostValue.CostValue;
+                    var value = Convert.ToDouble(((IQCostEngine)this).RootCostValue.CostValue);
                     // A negative root cost is reported as zero lease capex.
                     return Math.Max(0, value);
                 }
@@ -593,33 +593,17 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (((ILease) this).IsLeased)
                 {
-                    QCostValue cost;
-                    double abandonmentCost;
-                    if (UseDetailedDecommissioning)
-                    {
-                        cost = ((IQDecommCostEngine)this).RootCostValue;
-                        IDictionary<SummaryCostType, CostSummaryInfo> summaryInfos = ((IQDecommCostEngine)this).DecomCostSummary;
-                        double tcdrGenericPileCost = summaryInfos[SummaryCostType.TOPSIDE_PAYOUT_FOUNDATION_COST].Cost;
-                        double tcdrGenericSnSCost = summaryInfos[SummaryCostType.Scrap].Cost;
-                        // Abandonment is the payout/foundation cost less the scrap revenue
-                        // summary; it is later taken out of the decommissioning total so the lease
-                        // figure excludes it.
-                        abandonmentCost = tcdrGenericPileCost - tcdrGenericSnSCost;
-                    }
-                    else
-                    {
-                        cost = ((IQDecommDefaultCostEngine)this).RootCostValue;
-                        abandonmentCost = ((IQDecommDefaultCostEngine)this).DecomCostSummary[SummaryCostType.TOPSIDE_SUPPORT_REACHABILITY_REDUCTION_COST].Cost;
-                    }
+                    QCostValue cost = UseDetailedDecommissioning
+                        ? ((IQDecommCostEngine)this).RootCostValue
+                        : ((IQDecommDefaultCostEngine)this).RootCostValue;
 
                     // The "Scrap" line is read from the same root as the total, so the detailed
                     // and default decommissioning paths stay consistent.
-                    double scrapCost = (double)cost.ReturnQCostValue("Scrap").CostValue;
-                    double decomCost = cost.CostValue - scrapCost;
-                    // Lease decommissioning cost is the root cost less scrap and abandonment,
-                    // floored at zero. Example: total 100, scrap 20, abandonment 30 gives 50; with
-                    // abandonment 90 it gives 0.
-                    return Math.Max(0, decomCost - abandonmentCost);
+                    double scrapCost = Convert.ToDouble(cost.ReturnQCostValue("Scrap").CostValue);
+                    double decomCost = Convert.ToDouble(cost.CostValue) - scrapCost;
+                    // Lease decommissioning cost is the root cost less scrap, floored at zero.
+                    // Example: total 100, scrap 20 gives 80.
+                    return Math.Max(0, decomCost);
                 }
 
                 return 0;

@@ -170,7 +170,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (isPipelineBetweenTopsides)
             {
-                return GetPressure_bara(FlowType.SubseaToSales_Gas, PipelinePressureLocked.Start);
+                return GetPressure_bara(FlowType.Gas, PipelinePressureLocked.Inlet);
             }
 
             var manifolding = GetSubComponent(TopsidesSubComponent.Manifolding) as IManifolding;
@@ -186,7 +186,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             return GetSubComponent(TopsidesSubComponent.OilProcessing) == null
                 ? 0
-                : GetPressure_bara(FlowType.ExportOil, PipelinePressureLocked.End);
+                : GetPressure_bara(FlowType.Oil, PipelinePressureLocked.Outlet);
         }
 
         double IComponentSuperstructure.WaterInjectionDeliveryPressureBara()
@@ -201,10 +201,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         public int NumberOfPlatformWells()
         {
-            return ReturnWellNumber(TopsideWellTypes.OilProductionWell)
-                + ReturnWellNumber(TopsideWellTypes.WaterInjectionWell)
-                + ReturnWellNumber(TopsideWellTypes.GasInjectionWell)
-                + ReturnWellNumber(TopsideWellTypes.GasLiftInjectionWell);
+            return ReturnWellNumber(TopsideWellTypes.PlatformProduction)
+                + ReturnWellNumber(TopsideWellTypes.PlatformWaterInjection)
+                + ReturnWellNumber(TopsideWellTypes.PlatformGasInjection)
+                + ReturnWellNumber(TopsideWellTypes.PlatformGasLift);
         }
 
         /// <summary>
@@ -220,10 +220,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public int NumberOfRisers()
         {
-            return ReturnRiserNumber(TopsideRiserTypes.ProductionRiser)
-                + ReturnRiserNumber(TopsideRiserTypes.WaterInjectionRiser)
-                + ReturnRiserNumber(TopsideRiserTypes.GasInjectionRiser)
-                + ReturnRiserNumber(TopsideRiserTypes.GasLiftInjectionRiser);
+            return ReturnRiserNumber(TopsideRiserTypes.RemoteProduction)
+                + ReturnRiserNumber(TopsideRiserTypes.RemoteWaterInjection)
+                + ReturnRiserNumber(TopsideRiserTypes.RemoteGasInjection)
+                + ReturnRiserNumber(TopsideRiserTypes.RemoteGasLift);
         }
 
         /// <summary>

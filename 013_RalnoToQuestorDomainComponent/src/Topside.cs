@@ -148,9 +148,9 @@ namespace RalnoTo.Questor.Domain.Component
             #region Gas
             // The gas headings use the default unit category instead of Manifolding, while the gas
             // child lines use Manifolding.
-            qcvalLine = qcvalSubCategory.AddLineItem("GasProcessing",GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasProcessing),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
+            qcvalLine = qcvalSubCategory.AddLineItem("GasProcessing",GasProcessingLineItem.Description(GasProcessingLineItem.Id.Heading),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("GasCooling",GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCooling),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
+            qcvalLine = qcvalSubCategory.AddLineItem("GasCooling",GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolingHeading),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
             qcvalLine.IndentLevel = 1;
             CostValueIndexedListAdd(qcvalLine); 
             qcvalLine = qcvalSubCategory.AddLineItem("GasCoolingWater",GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolingWater),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
@@ -161,19 +161,19 @@ namespace RalnoTo.Questor.Domain.Component
             qcvalLine = qcvalSubCategory.AddLineItem("GasCoolingAir",GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolingAir),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 2;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("MercuryRemovalHeading",GasProcessingLineItem.Description(GasProcessingLineItem.Id.MercuryRemoval),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
+            qcvalLine = qcvalSubCategory.AddLineItem("MercuryRemovalHeading",GasProcessingLineItem.Description(GasProcessingLineItem.Id.MercuryRemovalHeading),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
             qcvalLine.IndentLevel = 1;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("MercuryRemoval",GasProcessingLineItem.Description(GasProcessingLineItem.Id.MercuryRemovalItem),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
+            qcvalLine = qcvalSubCategory.AddLineItem("MercuryRemoval",GasProcessingLineItem.Description(GasProcessingLineItem.Id.MercuryRemovalUnit),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 2;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("AcidGasRemoval",GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemoval),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
+            qcvalLine = qcvalSubCategory.AddLineItem("AcidGasRemoval",GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalHeading),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
             qcvalLine.IndentLevel = 1;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("AcidGasRemovalMemPre",GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalMemPre),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
+            qcvalLine = qcvalSubCategory.AddLineItem("AcidGasRemovalMemPre",GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalMemPreTreat),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 2;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("AcidGasRemovalMemMem",GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalMemMem),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
+            qcvalLine = qcvalSubCategory.AddLineItem("AcidGasRemovalMemMem",GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalMemMembrane),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 2;
             CostValueIndexedListAdd(qcvalLine); 
             qcvalLine = qcvalSubCategory.AddLineItem("AcidGasRemovalMemCompressorsAndDrivers",GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalMemCompressorsAndDrivers),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
@@ -197,7 +197,7 @@ namespace RalnoTo.Questor.Domain.Component
             // This code "Dehydration" differs from the oil processing code "Dehyration" by one
             // letter. Lookups by code therefore reach different lines, and the two spellings must
             // be kept distinct.
-            qcvalLine = qcvalSubCategory.AddLineItem("Dehydration",GasProcessingLineItem.Description(GasProcessingLineItem.Id.Dehydration),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
+            qcvalLine = qcvalSubCategory.AddLineItem("Dehydration",GasProcessingLineItem.Description(GasProcessingLineItem.Id.DehydrationHeading),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
             qcvalLine.IndentLevel = 1;
             CostValueIndexedListAdd(qcvalLine); 
             qcvalLine = qcvalSubCategory.AddLineItem("DehydrationGlycol",GasProcessingLineItem.Description(GasProcessingLineItem.Id.DehydrationGlycol),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
@@ -209,13 +209,13 @@ namespace RalnoTo.Questor.Domain.Component
             qcvalLine = qcvalSubCategory.AddLineItem("DehydrationMolSieveBed",GasProcessingLineItem.Description(GasProcessingLineItem.Id.DehydrationMolSieveBed),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 2;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("Dewpointing",GasProcessingLineItem.Description(GasProcessingLineItem.Id.Dewpointing),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
+            qcvalLine = qcvalSubCategory.AddLineItem("Dewpointing",GasProcessingLineItem.Description(GasProcessingLineItem.Id.DewpointingHeading),QCostValue.QCostValueType.GroupTitle,default(QUnitCategoryID)); 
             qcvalLine.IndentLevel = 1;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("DewpointingLTS",GasProcessingLineItem.Description(GasProcessingLineItem.Id.DewpointingLTS),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
+            qcvalLine = qcvalSubCategory.AddLineItem("DewpointingLTS",GasProcessingLineItem.Description(GasProcessingLineItem.Id.DewpointingLts),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 2;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("DewpointingRefrig",GasProcessingLineItem.Description(GasProcessingLineItem.Id.DewpointingRefrig),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
+            qcvalLine = qcvalSubCategory.AddLineItem("DewpointingRefrig",GasProcessingLineItem.Description(GasProcessingLineItem.Id.DewpointingRefrigeration),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 2;
             CostValueIndexedListAdd(qcvalLine); 
             qcvalLine = qcvalSubCategory.AddLineItem("DewpointingTurboExpander",GasProcessingLineItem.Description(GasProcessingLineItem.Id.DewpointingTurboExpander),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Domain.Component
             qcvalLine = qcvalSubCategory.AddLineItem("Stabiliser",GasProcessingLineItem.Description(GasProcessingLineItem.Id.Stabiliser),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 1;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("Metering",GasProcessingLineItem.Description(GasProcessingLineItem.Id.Metering),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
+            qcvalLine = qcvalSubCategory.AddLineItem("Metering",GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasMetering),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 1;
             // A page break is forced after the metering line, so gas compression starts on a new
             // page.
@@ -235,13 +235,13 @@ namespace RalnoTo.Questor.Domain.Component
             // Compressor lines follow a fixed order of compressors and drivers, then scrubbers,
             // then coolers, for each of the flash, export, lift and injection services. Only
             // export also has a pig launcher, added after its coolers.
-            qcvalLine = qcvalSubCategory.AddLineItem("GasCompressionFlashCompressorsAndDrivers",CompressorLineItem.Description(CompressorLineItem.Type.FlashGas,CompressorLineItem.Item.CompressorsAndDrivers),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
+            qcvalLine = qcvalSubCategory.AddLineItem("GasCompressionFlashCompressorsAndDrivers",CompressorLineItem.Description(CompressorLineItem.Type.Flash,CompressorLineItem.Item.CompressorsAndDrivers),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 1;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("GasCompressionFlashScrubbers",CompressorLineItem.Description(CompressorLineItem.Type.FlashGas,CompressorLineItem.Item.Scrubbers),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
+            qcvalLine = qcvalSubCategory.AddLineItem("GasCompressionFlashScrubbers",CompressorLineItem.Description(CompressorLineItem.Type.Flash,CompressorLineItem.Item.Scrubbers),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 1;
             CostValueIndexedListAdd(qcvalLine); 
-            qcvalLine = qcvalSubCategory.AddLineItem("GasCompressionFlashCoolers",CompressorLineItem.Description(CompressorLineItem.Type.FlashGas,CompressorLineItem.Item.Coolers),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
+            qcvalLine = qcvalSubCategory.AddLineItem("GasCompressionFlashCoolers",CompressorLineItem.Description(CompressorLineItem.Type.Flash,CompressorLineItem.Item.Coolers),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 
             qcvalLine.IndentLevel = 1;
             CostValueIndexedListAdd(qcvalLine); 
             qcvalLine = qcvalSubCategory.AddLineItem("GasCompressionExportCompressorsAndDrivers",CompressorLineItem.Description(CompressorLineItem.Type.Export,CompressorLineItem.Item.CompressorsAndDrivers),QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.MassLarge); 

@@ -633,7 +633,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             Small = 0,
             Medium,
-            Large
+            Large,
+            // Names of the bands in files saved before the size list (DeckModuleSizeMigrator).
+            Less_than_2500_Te = Small,
+            Less_than_6000_Te = Medium,
+            Less_than_10000_Te = Large,
+            Other
         }
 
         /// <summary>

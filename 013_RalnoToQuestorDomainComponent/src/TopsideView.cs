@@ -8,11 +8,8 @@ using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Domain.Component.Pipeline;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
-using Migration = RalnoTo.Questor.Domain.Component.UpgradeMigration;
-using MigrationCommon = RalnoTo.Questor.Domain.Component.CommonMigration;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -235,8 +232,8 @@ namespace RalnoTo.Questor.Domain.Component
 				double costFactor;
 				// Injection and lift systems take the gas injection package factor from the cost
 				// database. Flash and export systems use 1, which leaves the rate unchanged.
-				if (gasCompressionSystem == GasCompression.GasCompressionSubType.Injection
-					|| gasCompressionSystem == GasCompression.GasCompressionSubType.Lift)
+				if (gasCompressionSystem == GasCompression.GasCompressionSubType.InjectionGasCompressor
+					|| gasCompressionSystem == GasCompression.GasCompressionSubType.LiftGasCompressor)
 				{
 					costFactor = CostDatabase.GetItem(DataItem.GasInjectionPackageCostFactor);
 				}
@@ -266,7 +263,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 				switch (compressionSystem.CompressorDriverType)
 				{
-					case GasCompression.DriverType.CT:
+					case GasCompression.DriverType.Turbine:
 						{
 							var cost = properties["TurbineCost"].ToDouble();
 							var weight = properties["CompressorWeight"].ToDouble(unit);
@@ -277,7 +274,7 @@ namespace RalnoTo.Questor.Domain.Component
 							break;
 						}
 
-					case GasCompression.DriverType.Elec:
+					case GasCompression.DriverType.Electric:
 						{
 							var item = compressionSystem.SelectItemBasedOnCompressorType(
 								AcidGas ? DataItem.GasCompressionCostPerKWCentrifugeAcidGasCase :
@@ -290,7 +287,7 @@ namespace RalnoTo.Questor.Domain.Component
 							break;
 						}
 
-					case GasCompression.DriverType.GE:
+					case GasCompression.DriverType.GasEngine:
 						{
 							var gasEngineCost = compressionSystem.GasEngineCost;
 							var weight = properties["CompressorWeight"].ToDouble(unit);
@@ -347,7 +344,7 @@ namespace RalnoTo.Questor.Domain.Component
 							CostDatabase.GetItem(DataItem.GasCompressionCostPerKgCoolersShellAndTubeAirAcidGasCase, unit) :
 							CostDatabase.GetItem(DataItem.GasCompressionCostPerKgCoolersShellAndTubeAir, unit);
 						break;
-					case HeatExchanger.HeatExchangerType.AirCooled:
+					case HeatExchanger.HeatExchangerType.FinFan:
 						unitRate = AcidGas ?
 							CostDatabase.GetItem(DataItem.GasCompressionCostPerKgCoolersPlateAcidGasCase, unit) :
 							CostDatabase.GetItem(DataItem.GasCompressionCostPerKgCoolersPlate, unit);
@@ -612,7 +609,7 @@ namespace RalnoTo.Questor.Domain.Component
 					
 					var flowType = (FlowType)pipeline.FlowType();
 					
-					if (flowType == FlowType.Gas || flowType == FlowType.Water || flowType == FlowType.Fluid)
+					if (flowType == FlowType.Gas || flowType == FlowType.Water || flowType == FlowType.TwoPhase)
 					{
 						retVal = true;
 						break;
@@ -666,9 +663,9 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
 		{
-			// Subsea and Well links are accepted only as incoming. Host and structural types are
-			// accepted only as outgoing, and only while this topside has no substructure. Export,
-			// Fuel, LngExport, Riser and any type not listed are rejected.
+			// Subsea and drilling links are accepted only as incoming. Substructure types are
+			// accepted only as outgoing, and only while this topside has no substructure. Riser and
+			// any type not listed are rejected.
 			bool retVal = false;
 
 			switch (component.ComponentType)
@@ -682,7 +679,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 					break;
 				}
-				case ComponentType.Well:
+				case ComponentType.DRILLING:
 				{
 					if (direction == LinkDirection.INPUT)
 					{
@@ -693,40 +690,26 @@ namespace RalnoTo.Questor.Domain.Component
 				}
 				case ComponentType.PIPELINE:
 				case ComponentType.POWERCABLEOFFSHORE:
-				case ComponentType.ManualInput:
-				case ComponentType.OthersInwardDirection:
-				case ComponentType.CementConsumer:
-				case ComponentType.DrillingFacilityDecommissioning:
+				case ComponentType.USERDEFINED:
 				{
 					retVal = true;
 					break;
 				}
-				case ComponentType.Host:
 				case ComponentType.TOPSIDES:
-				case ComponentType.Substructure:
 				case ComponentType.JACKET:
-				case ComponentType.Platform:
 				case ComponentType.BARGE:
-				case ComponentType.SubseaInstallation:
-				case ComponentType.HostPlatformDecommisioning:
+				case ComponentType.GBS:
+				case ComponentType.SEMISUB:
+				case ComponentType.TANKER:
+				case ComponentType.TLP:
+				case ComponentType.SPARBUOY:
+				case ComponentType.CYLINDRICALHULL:
 				{
 					if (direction == LinkDirection.OUTPUT)
 					{
 						retVal = !HasSubstructure();
 					}
 
-					break;
-				}
-				case ComponentType.Export:
-				{
-					break;
-				}
-				case ComponentType.Fuel:
-				{
-					break;
-				}
-				case ComponentType.LngExport:
-				{
 					break;
 				}
 				case ComponentType.Riser:
@@ -744,71 +727,71 @@ namespace RalnoTo.Questor.Domain.Component
 			switch (proxyName)
 			{
 				case "GasCompressionTurbine":
-					retVal = GasCompressionDriverBackCompat(GasCompression.DriverType.CT,
-						GasCompression.GasCompressionSubType.Export, GasCompression.GasCompressionSubType.Flash,
+					retVal = GasCompressionDriverBackCompat(GasCompression.DriverType.Turbine,
+						GasCompression.GasCompressionSubType.ExportGasCompressor, GasCompression.GasCompressionSubType.FlashGasCompressor,
 						"GasCompressionExportCompressorsAndDrivers", "GasCompressionFlashCompressorsAndDrivers");
 					break;
 
 				case "GasCompressionElectric":
-					retVal = GasCompressionDriverBackCompat(GasCompression.DriverType.Elec,
-						GasCompression.GasCompressionSubType.Export, GasCompression.GasCompressionSubType.Flash,
+					retVal = GasCompressionDriverBackCompat(GasCompression.DriverType.Electric,
+						GasCompression.GasCompressionSubType.ExportGasCompressor, GasCompression.GasCompressionSubType.FlashGasCompressor,
 						"GasCompressionExportCompressorsAndDrivers", "GasCompressionFlashCompressorsAndDrivers");
 					break;
 
 				case "GasCompressionScrubbers":
 					retVal = GasCompressionScrubberBackCompat(
-						GasCompression.GasCompressionSubType.Export, GasCompression.GasCompressionSubType.Flash,
+						GasCompression.GasCompressionSubType.ExportGasCompressor, GasCompression.GasCompressionSubType.FlashGasCompressor,
 						"GasCompressionExportScrubbers", "GasCompressionFlashScrubbers");
 					break;
 
 				case "GasCompressionCoolers":
 					retVal = GasCompressionCoolerBackCompat(HeatExchanger.HeatExchangerType.ShellAndTube,
-						GasCompression.GasCompressionSubType.Export, GasCompression.GasCompressionSubType.Flash,
+						GasCompression.GasCompressionSubType.ExportGasCompressor, GasCompression.GasCompressionSubType.FlashGasCompressor,
 						"GasCompressionExportCoolers", "GasCompressionFlashCoolers");
 					break;
 
 				case "GasCompressionACHECoolers":
-					retVal = GasCompressionCoolerBackCompat(HeatExchanger.HeatExchangerType.AirCooled,
-						GasCompression.GasCompressionSubType.Export, GasCompression.GasCompressionSubType.Flash,
+					retVal = GasCompressionCoolerBackCompat(HeatExchanger.HeatExchangerType.FinFan,
+						GasCompression.GasCompressionSubType.ExportGasCompressor, GasCompression.GasCompressionSubType.FlashGasCompressor,
 						"GasCompressionExportCoolers", "GasCompressionFlashCoolers");
 					break;
 
 				case "GasInjectionTurbine":
-					retVal = GasCompressionDriverBackCompat(GasCompression.DriverType.CT,
-						GasCompression.GasCompressionSubType.Injection, GasCompression.GasCompressionSubType.Lift,
+					retVal = GasCompressionDriverBackCompat(GasCompression.DriverType.Turbine,
+						GasCompression.GasCompressionSubType.InjectionGasCompressor, GasCompression.GasCompressionSubType.LiftGasCompressor,
 						"GasCompressionInjectionCompressorsAndDrivers", "GasCompressionLiftCompressorsAndDrivers");
 					break;
 
 				case "GasInjectionElectric":
-					retVal = GasCompressionDriverBackCompat(GasCompression.DriverType.Elec,
-						GasCompression.GasCompressionSubType.Injection, GasCompression.GasCompressionSubType.Lift,
+					retVal = GasCompressionDriverBackCompat(GasCompression.DriverType.Electric,
+						GasCompression.GasCompressionSubType.InjectionGasCompressor, GasCompression.GasCompressionSubType.LiftGasCompressor,
 						"GasCompressionInjectionCompressorsAndDrivers", "GasCompressionLiftCompressorsAndDrivers");
 					break;
 
 				case "GasInjectionScrubbers":
 					retVal = GasCompressionScrubberBackCompat(
-						GasCompression.GasCompressionSubType.Injection, GasCompression.GasCompressionSubType.Lift,
+						GasCompression.GasCompressionSubType.InjectionGasCompressor, GasCompression.GasCompressionSubType.LiftGasCompressor,
 						"GasCompressionInjectionScrubbers", "GasCompressionLiftScrubbers");
 					break;
 
 				case "GasInjectionCoolers":
 					retVal = GasCompressionCoolerBackCompat(HeatExchanger.HeatExchangerType.ShellAndTube,
-						GasCompression.GasCompressionSubType.Injection, GasCompression.GasCompressionSubType.Lift,
+						GasCompression.GasCompressionSubType.InjectionGasCompressor, GasCompression.GasCompressionSubType.LiftGasCompressor,
 						"GasCompressionInjectionCoolers", "GasCompressionLiftCoolers");
 					break;
 
 				case "GasInjectionACHECoolers":
-					retVal = GasCompressionCoolerBackCompat(HeatExchanger.HeatExchangerType.AirCooled,
-						GasCompression.GasCompressionSubType.Injection, GasCompression.GasCompressionSubType.Lift,
+					retVal = GasCompressionCoolerBackCompat(HeatExchanger.HeatExchangerType.FinFan,
+						GasCompression.GasCompressionSubType.InjectionGasCompressor, GasCompression.GasCompressionSubType.LiftGasCompressor,
 						"GasCompressionInjectionCoolers", "GasCompressionLiftCoolers");
 					break;
 
 				case "AcidGasRemovalMemPre":
-					retVal = AddDisplayNameMigrator("AcidGasRemovalMemPre", GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalUsingMembrane_InterStage_Compression_Pre_Heater));
+					retVal = AddDisplayNameMigrator("AcidGasRemovalMemPre", GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalMemPreTreat));
 					break;
 
 				case "AcidGasRemovalMemMem":
-					retVal = AddDisplayNameMigrator("AcidGasRemovalMemMem", GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalUsingMembrane_InterStage_Compression_Pump));
+					retVal = AddDisplayNameMigrator("AcidGasRemovalMemMem", GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalMemMembrane));
 					break;
 
 				case "OilExport":

@@ -41,6 +41,21 @@ namespace RalnoTo.Questor.Domain.Component
 
                                         LNGREGASONSHORE=500,
                                         LNGLIQONSHORE=520,
+                                        OnshorePumpStation,
+                                        OnshoreCompressorStation,
+                                        GasLiftLine,
+                                        Gathering,
+                                        ComponentLink,
+                                        Hull,
+                                        Surface,
+                                        Riser,
+                                        COMP_SUBSEA_PROJECTLEVEL,
+                                        COMP_SUBSEA_FLOWLINE_TERMINATION,
+                                        PipelineOnshoreSectionTerrain,
+                                        PipelineOnshoreSlugCatcher,
+                                        RegasOnshoreUtilities,
+                                        jetLngOnshoreLiqUtilities,
+                                        TerminalUtilities,
                                   }
 
     public static class CostCentresRoot

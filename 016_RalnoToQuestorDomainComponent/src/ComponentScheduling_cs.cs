@@ -320,6 +320,10 @@ namespace RalnoTo.Questor.Domain.Component
 					return "InstallCommissioning";
 				case SchedulingActivityCode.ProjManage:
 					return "ProjectManagement";
+				case SchedulingActivityCode.MobilizeToSite:
+					return "MobilizeToSite";
+				case SchedulingActivityCode.ReadyForOperation:
+					return "ReadyForOperation";
 				default:
 					throw new ArgumentOutOfRangeException("ActivityCode", activityCode, "Unknown activity code in SchedulingActivityCodeDatabase.Match");
 			}
@@ -366,6 +370,10 @@ namespace RalnoTo.Questor.Domain.Component
 				return SchedulingActivityCode.TieIn;
 			if (activity.StartsWith("installcomm") || activity.StartsWith("fc") || activity.StartsWith("iandc") || activity.StartsWith("i.c."))
 				return SchedulingActivityCode.InstallCommission;
+			if (activity.StartsWith("mob"))
+				return SchedulingActivityCode.MobilizeToSite;
+			if (activity.StartsWith("ready"))
+				return SchedulingActivityCode.ReadyForOperation;
 
 			// The value reported in the exception is the lower-cased input.
 			throw new ArgumentOutOfRangeException("activity", activity, "Unknown activity for SchedulingActivityCodeDatabase.Match");

@@ -8,6 +8,7 @@ namespace RalnoTo.Questor.Domain.Component
     public enum LinkDirection
     {
         INPUT,
-        OUTPUT
+        OUTPUT,
+        Bidirectional
     }
 }

@@ -29,6 +29,15 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
+        /// A container sub-component (oil or gas processing) with its own sub project; the derived
+        /// class keeps the adapter.
+        /// </summary>
+        protected QFieldDevSubComponent(string displayName, QFieldDevSubProject subProject, ICompAdapter adapter)
+            : base(displayName, subProject)
+        {
+        }
+
+        /// <summary>
         /// The integer code of the sub-component's kind within its container, as given to
         /// <see cref="IContainerComponent.CreateSubComponent"/>; it is persisted with the component.
         /// </summary>

@@ -27,5 +27,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// A project cost item scheduled beside the components; it is no component activity.
         /// </summary>
         ProjectCost = 75000,
+        MobilizeToSite,
+        ReadyForOperation,
     }
 }

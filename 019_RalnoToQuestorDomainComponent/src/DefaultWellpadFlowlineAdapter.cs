@@ -49,7 +49,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public Material FlowlineMaterial
         {
-            get { return Material.Steel; }
+            get { return Material.CarbonSteelX60; }
         }
 
         public TerrainConstructionType ConstructionType

@@ -23,14 +23,14 @@ namespace RalnoTo.Questor.Domain.Component
 			// Option ids 1 to 7 must equal the TerrainType values. The default is parsed from
 			// (int)TerrainType.Grassland, and the flowline adapter casts ToInt() back to
 			// TerrainType.
-			_Defaults.CreateProperty("Terrain", new QValueEnumOption(1,"Arctic / tundra"),
+			_Defaults.CreateProperty("Terrain", new QValueEnumOption[] { new QValueEnumOption(1,"Arctic / tundra"),
 				new QValueEnumOption(2,"Desert"),
 				new QValueEnumOption(3,"Grassland"),
 				new QValueEnumOption(4,"Jungle"),
 				new QValueEnumOption(5,"Mountainous"),
 				new QValueEnumOption(6,"Swamp"),
 				new QValueEnumOption(7,"Urban")
-				).Parse((int)TerrainType.Grassland);
+				}).Parse((int)TerrainType.Grassland);
 		}
 
 		#region ElevationIn
@@ -64,22 +64,22 @@ namespace RalnoTo.Questor.Domain.Component
 
 		public Material FlowlineMaterialProduction
 		{
-			get { return PipeSize.Material.Steel; }
+			get { return PipeSize.Material.CarbonSteelX60; }
 		}
 
 		public Material FlowlineMaterialWaterInjection
 		{
-			get { return PipeSize.Material.Steel; }
+			get { return PipeSize.Material.CarbonSteelX60; }
 		}
 
 		public Material FlowlineMaterialGasInjection
 		{
-			get { return PipeSize.Material.Steel; }
+			get { return PipeSize.Material.CarbonSteelX60; }
 		}
 
 		public Material FlowlineMaterialGasLift
 		{
-			get { return PipeSize.Material.Steel; }
+			get { return PipeSize.Material.CarbonSteelX60; }
 		}
 
 		public bool MFMTestManifoldPresent
@@ -212,12 +212,12 @@ namespace RalnoTo.Questor.Domain.Component
 
 		public InsulationSpecificType ProductionAndTestFlowlineInsulationSelection
 		{
-			get { return InsulationSpecificType.NoInsulation; }
+			get { return InsulationSpecificType.None; }
 		}
 
 		public InsulationSpecificType WaterInjectionFlowlineInsulationSelection
 		{
-			get { return InsulationSpecificType.NoInsulation; }
+			get { return InsulationSpecificType.None; }
 		}
 
 		public double AverageAmbientTemperature_DegC

@@ -13,7 +13,7 @@ namespace RalnoTo.Questor.Domain.Component
     class WellpadAdapter : IWellpadAdapter, ICompAdapter
     {
         private WellpadGroup _WellpadGroup;
-        private QuestorShared.IQTechnicalEngine _WellpadGroupTE;
+        private IQTechnicalEngine _WellpadGroupTE;
         private Wellpad _WellPad;
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace RalnoTo.Questor.Domain.Component
 	public class WellpadFlowlineBundleAdapter : IWellpadFlowlineBundleAdapter, ICompAdapter
 	{
         private WellpadGroup _WellpadGroup;
-        private QuestorShared.IQTechnicalEngine _WellpadGroupTE;
+        private IQTechnicalEngine _WellpadGroupTE;
         private WellpadFlowlineBundle _Bundle;
 
         /// <summary>

@@ -4,7 +4,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Onshore;
-using RalnoTo.Questor.QuestorShared.PipelineAndFlowlineSharedValidation;
+using static RalnoTo.Questor.QuestorShared.PipelineAndFlowlineSharedValidation;
 
 using Material = RalnoTo.Questor.Domain.Component.PipeSize.Material;
 
@@ -307,18 +307,18 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_Adapter.UseInletPressure)
             {
-                locked = PipelinePressureLocked.PIPELINE_INLET_LOCKED;
+                locked = PipelinePressureLocked.Inlet;
             }
             else
             {
-                locked = PipelinePressureLocked.PIPELINE_OUTLET_LOCKED;
+                locked = PipelinePressureLocked.Outlet;
             }
 
             LockedPressure.Parse((int)locked);
 
             QValueList vl = new QValueList(LockedPressure);
 
-            if (LockedPressure.ToInt() == (int)PipelinePressureLocked.PIPELINE_OUTLET_LOCKED)
+            if (LockedPressure.ToInt() == (int)PipelinePressureLocked.Outlet)
             {
                 _qPropTE[PropertyName.PressureIn].IsLocked = false;
             }
@@ -341,7 +341,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             #region Don't lock for outlet, that would cause circular calculation
 
-            if (_qPropTE[PropertyName.LockedPressure].ToInt() != (int)PipelinePressureLocked.PIPELINE_INLET_LOCKED)
+            if (_qPropTE[PropertyName.LockedPressure].ToInt() != (int)PipelinePressureLocked.Inlet)
             {
                 PressureValue.IsLocked = false;
             }
@@ -362,7 +362,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // ForceParse is used to set the lock temporarily; the original value is restored
                 // after the sizing run.
-                _qPropTE[PropertyName.LockedPressure].ForceParse((int)PipelinePressureLocked.PIPELINE_OUTLET_LOCKED);
+                _qPropTE[PropertyName.LockedPressure].ForceParse((int)PipelinePressureLocked.Outlet);
 
                 #region Hold values
 
@@ -370,7 +370,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (PressureValue.IsLocked)
                 {
-                    tempPressure = PressureValue.Clone();
+                    tempPressure = (QValue)PressureValue.Clone();
                 }
 
                 QValue tempDiameter = null;
@@ -381,7 +381,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // freely. Its user value is put back afterwards.
                 if (qVDiameter.IsLocked)
                 {
-                    tempDiameter = qVDiameter.Clone();
+                    tempDiameter = (QValue)qVDiameter.Clone();
                     qVDiameter.IsLocked = false;
                 }
 
@@ -435,7 +435,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             #region Don't lock for inlet, that would cause circular calculation
 
-            if (_qPropTE[PropertyName.LockedPressure].ToInt() != (int)PipelinePressureLocked.PIPELINE_OUTLET_LOCKED)
+            if (_qPropTE[PropertyName.LockedPressure].ToInt() != (int)PipelinePressureLocked.Outlet)
             {
                 PressureValue.IsLocked = false;
             }
@@ -454,7 +454,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 #region Calculate disregarding the locked values
 
-                _qPropTE[PropertyName.LockedPressure].ForceParse((int)PipelinePressureLocked.PIPELINE_INLET_LOCKED);
+                _qPropTE[PropertyName.LockedPressure].ForceParse((int)PipelinePressureLocked.Inlet);
 
                 #region Hold values
 
@@ -462,7 +462,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 if (PressureValue.IsLocked)
                 {
-                    tempPressure = PressureValue.Clone();
+                    tempPressure = (QValue)PressureValue.Clone();
                 }
 
                 QValue tempDiameter = null;
@@ -470,7 +470,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QValue qVDiameter = _qPropTE[PropertyName.Diameter];
                 if (qVDiameter.IsLocked)
                 {
-                    tempDiameter = qVDiameter.Clone();
+                    tempDiameter = (QValue)qVDiameter.Clone();
                     qVDiameter.IsLocked = false;
                 }
 
@@ -689,7 +689,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 bool multiphaseFiberPipe = _qPropTE[PropertyName.FlowType].ToInt() == (int)FlowType.TwoPhase;
 
-                PipeSize.PipelineSizing.Calculate(_qPropTE, false, true, LineUsage.GatheringLine, multiphaseFiberPipe);
+                PipeSize.PipelineSizing.Calculate(_qPropTE, false, true, LineUsage.Onshore, multiphaseFiberPipe);
             }
             else
             {

@@ -118,7 +118,7 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 // Steel is the fallback for any kind not listed.
-                PipeSize.Material material = PipeSize.Material.Steel;
+                PipeSize.Material material = PipeSize.Material.CarbonSteelX60;
                 switch (_FlowlineType)
                 {
                     case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline:
@@ -138,7 +138,7 @@ namespace RalnoTo.Questor.Domain.Component
                         material = _Bundle.Adapter.FlowlineMaterialGasLift;
                         break;
                     case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.SteamInjectionFlowline:
-                        material = PipeSize.Material.Steel;
+                        material = PipeSize.Material.CarbonSteelX60;
                         break;
                 }
 
@@ -303,7 +303,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 }
                 // Gas injection, gas lift, steam and any other kind are treated as uninsulated.
-                return InsulationSpecificType.NoInsulation;
+                return InsulationSpecificType.None;
             }
         }
 
@@ -313,7 +313,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 InsulationSpecificType selected = SelectedInsulationType;
                 // No insulation gives 0 W/m²K without consulting the insulation handler.
-                if (selected == InsulationSpecificType.NoInsulation) return 0;
+                if (selected == InsulationSpecificType.None) return 0;
                 return InsulationHandler.InsulationHeatTransferCoefficientWPerM2K(selected);
             }
         }

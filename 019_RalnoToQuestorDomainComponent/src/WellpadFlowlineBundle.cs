@@ -458,7 +458,7 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 			else
 			{
-				material = Material.Steel;
+				material = Material.CarbonSteelX60;
 				diameter = SteelBundleDiameterIn;
 			}
 

@@ -27,7 +27,7 @@ public class DefaultLngLiquefactionOnshoreAdapter : ILngLiquefactionOnshoreAdapt
     public double ElevationM => default;
 
     /// <inheritdoc />
-    public TerrainType Terrain => TerrainType.Hilly;
+    public TerrainType Terrain => TerrainType.Mountainous;
 
     /// <inheritdoc />
     public double MaxMonthlyAmbientTemperature_DegC => 22;

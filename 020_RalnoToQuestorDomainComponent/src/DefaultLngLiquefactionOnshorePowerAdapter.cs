@@ -35,7 +35,7 @@ namespace RalnoTo.Questor.Domain.Component
         public PowerGenerationType GenerationAndDistribution
         {
             // Turbine, matching the live power adapter, which also always returns turbine.
-            get { return PowerGenerationType.Turbine; }
+            get { return PowerGenerationType.GenerationAndDistribution; }
         }
 
         public double TotalLngStorage_m3

@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return SpecificType.LngLiquefactionOnshorePowerGenerationDistributionSubcomponent;
+                return SpecificType.LngLiqOnshore;
             }
         }
     }

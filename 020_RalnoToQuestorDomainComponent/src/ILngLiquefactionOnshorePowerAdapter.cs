@@ -10,5 +10,7 @@ namespace RalnoTo.Questor.Domain.Component
         double RequirementControlAndComms_kW { get; }
         PowerGenerationType GenerationAndDistribution { get; }
         double RequirementUtilities_kW { get; }
+        double Elevation_m { get; }
+        double AmbientTemperature_degC { get; }
     }
 }

@@ -8,7 +8,6 @@ namespace RalnoTo.Questor.Domain.Component
     using QProperties = QProperties;
     using QValue = QValue;
     using QValueList = QValueList;
-    using QFields = QFields;
 
     /// <summary>
     /// Works out foundation, access, building and total plot areas for the onshore liquefaction
@@ -51,7 +50,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void InitPropertiesInstance()
         {
-            RefreshUnitCategoriesForProperties(_PropertyListForType);
+            RefreshUnitCategoriesForProperties(_PropertyListForType, null);
         }
 
         public LngLiquefactionOnshoreCivils(string displayName)

@@ -9,7 +9,6 @@ namespace RalnoTo.Questor.Domain.Component
     using QProperties = Core.QProperties;
     using QValue = Core.QValue;
     using QValueList = Core.QValueList;
-    using QFields = Core.QFields;
     using QUnitID = Core.QUnitID;
     using DataItem = Dbr.DataItem;
     using Onshore = RalnoTo.Questor.Onshore;
@@ -51,7 +50,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void InitPropertiesInstance()
         {
-            RefreshUnitCategoriesForProperties(_PropertyListForType);
+            RefreshUnitCategoriesForProperties(_PropertyListForType, null);
         }
 
         public LngLiquefactionOnshoreControlAndCommunications(string displayName)
@@ -172,7 +171,7 @@ namespace RalnoTo.Questor.Domain.Component
             double capacity_MMscfd = _Adapter.CapacityGasFlowrateMMScfd;
 
             Core.QUnitID capacityUnit = Core.QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
-            Dbr.TabPRControlCommPowerDemand table = Dbr.TabPRControlCommPowerDemand.tblLiqOnPwrNone;
+            Dbr.TabPRControlCommPowerDemand table = Dbr.TabPRControlCommPowerDemand.PR_GasProduction;
             Dbr.TabPRControlCommPowerDemand powerColumn;
 
             // Picks the power table column for the chosen control type; unknown types throw before
@@ -180,13 +179,13 @@ namespace RalnoTo.Questor.Domain.Component
             switch ((Onshore.ControlType)ControlMethod.ToInt())
             {
                 case Onshore.ControlType.Basic:
-                    powerColumn = Dbr.TabPRControlCommPowerDemand.tblLiqOnPwrAcs;
+                    powerColumn = Dbr.TabPRControlCommPowerDemand.PR_BasicLocalPower;
                     break;
                 case Onshore.ControlType.CCS:
-                    powerColumn = Dbr.TabPRControlCommPowerDemand.tblLiqOnPwrCcs;
+                    powerColumn = Dbr.TabPRControlCommPowerDemand.PR_ConventionalPower;
                     break;
                 case Onshore.ControlType.DCS:
-                    powerColumn = Dbr.TabPRControlCommPowerDemand.tblLiqOnPwrDcs;
+                    powerColumn = Dbr.TabPRControlCommPowerDemand.PR_DistributedPower;
                     break;
                 default:
                     throw new ApplicationException("Unknown control type for determining power requirements.");
@@ -215,15 +214,15 @@ namespace RalnoTo.Questor.Domain.Component
                     // Each control type reads its own weight table; the count of skids goes to
                     // ControlWeightCount.
                     weight_te = QShr.WeightLookupCalculations.SkidWeightCalculation<Dbr.tblLiqOnMassBlc>(TechRegional, (Dbr.DataItem)33330301/*LiqOnControl.Value*/, 
-                        capacity_mbblperday, Dbr.tblLiqOnMassBlc.Capacity /* Plant Capacity*/, Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, Dbr.tblLiqOnMassBlc.Weight, QUnitID.Mass_Tonnes, _qPropTE[PropertyName.ControlWeightCount]);
+                        capacity_mbblperday, Dbr.tblLiqOnMassBlc.LiqOnConBlcLngFlow /* Plant Capacity*/, Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, Dbr.tblLiqOnMassBlc.LiqOnConBlcMass, QUnitID.Mass_Tonnes, _qPropTE[PropertyName.ControlWeightCount]);
                     break;
                 case Onshore.ControlType.DCS:
                     weight_te = QShr.WeightLookupCalculations.SkidWeightCalculation<Dbr.tblLiqOnMassDcs>(TechRegional, (Dbr.DataItem)33330101/*LiqOnControl.Value*/,
-                        capacity_mbblperday, Dbr.tblLiqOnMassDcs.Capacity /* Plant Capacity*/, Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, Dbr.tblLiqOnMassDcs.Weight, QUnitID.Mass_Tonnes, _qPropTE[PropertyName.ControlWeightCount]);
+                        capacity_mbblperday, Dbr.tblLiqOnMassDcs.LiqOnConDcsLngFlow /* Plant Capacity*/, Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, Dbr.tblLiqOnMassDcs.LiqOnConDcsMass, QUnitID.Mass_Tonnes, _qPropTE[PropertyName.ControlWeightCount]);
                     break;
                 case Onshore.ControlType.CCS:
                     weight_te = QShr.WeightLookupCalculations.SkidWeightCalculation<Dbr.tblLiqOnMassCcs>(TechRegional, (Dbr.DataItem)33330201/*LiqOnControl.Value*/,
-                        capacity_mbblperday, Dbr.tblLiqOnMassCcs.Capacity /* Plant Capacity*/, Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, Dbr.tblLiqOnMassCcs.Weight, QUnitID.Mass_Tonnes, _qPropTE[PropertyName.ControlWeightCount]);
+                        capacity_mbblperday, Dbr.tblLiqOnMassCcs.LiqOnConCcsLngFlow /* Plant Capacity*/, Core.QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, Dbr.tblLiqOnMassCcs.LiqOnConCcsMass, QUnitID.Mass_Tonnes, _qPropTE[PropertyName.ControlWeightCount]);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("ControlMethod", ControlMethod,

@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
         public PowerGenerationType GenerationAndDistribution
         {
             // Always turbine, whatever the plant's power setting.
-            get { return PowerGenerationType.Turbine; }
+            get { return PowerGenerationType.GenerationAndDistribution; }
         }
 
         public double TotalLngStorage_m3

@@ -228,7 +228,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void InitPropertiesInstance()
         {
-            this.RefreshUnitCategoriesForProperties(_PropertyListForType);
+            this.RefreshUnitCategoriesForProperties(_PropertyListForType, null);
         }
 
         #region Constructors
@@ -484,7 +484,7 @@ namespace RalnoTo.Questor.Domain.Component
             double defaultValue = 0;
             // The zero passed here acts as a default, and the heating medium stays in the common
             // mass-rate unit that the fuel gas and weight lookups read.
-            heatingMedium_kgsh.Parse(defaultValue, CalcEngineUnitDatabase.CommonRateMass);
+            heatingMedium_kgsh.Parse(defaultValue, QUnitID.Mass_flow_Kilograms_per_hour);
             var recalcs = new QValueList(heatingMedium_kgsh);
 
             // Fuel gas is affected by heating medium demand
@@ -544,7 +544,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double fuelGasRate_MMscfd = this._qPropTE[PropertyName.FuelGasRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 WeightLookupCalculations.SkidWeightCalculation(
                     techGlobal,
-                    TableItems.tblRtfOnUtilFG,
+                    DataItem.RtfOnUtilFG_VarRange,
                     fuelGasRate_MMscfd,
                     tblRtfOnUtilFG.FieldMMscfdFuelGasUse,
                     QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day,
@@ -655,7 +655,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // unit for the table lookup column.
                 WeightLookupCalculations.SkidWeightCalculation(
                     techGlobal,
-                    TableItems.tblRtfOnUtilHM,
+                    DataItem.RtfOnUtilHM_VarLimit,
                     heatingMedium,
                     tblRtfOnUtilHM.FieldHeatingMedium,
                     QUnitID.Mechanical_power_Megawatts,
@@ -753,7 +753,7 @@ namespace RalnoTo.Questor.Domain.Component
             otherPresent.Parse(false);
             if (otherPresent.ToBoolean())
             {
-                otherWeight.Parse(0, CalcEngineUnitDatabase.CommonWeight);
+                otherWeight.Parse(0, QUnitID.Mass_Tonnes);
             }
 
             if (otherPresent.ToBoolean() == false)
@@ -762,7 +762,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                if (otherWeight.ToDouble(CalcEngineUnitDatabase.CommonWeight) == 0)
+                if (otherWeight.ToDouble(QUnitID.Mass_Tonnes) == 0)
                 {
                     otherPresent.Parse(false);
                 }
@@ -802,13 +802,13 @@ namespace RalnoTo.Questor.Domain.Component
             for (var i = 0; i < qvalsSystemWeight.Length; i++)
             {
                 var qval = qvalsSystemWeight[i];
-                var weight = qval.ToDouble(CalcEngineUnitDatabase.CommonWeight);
+                var weight = qval.ToDouble(QUnitID.Mass_Tonnes);
                 total = total + weight;
             }
 
             // Write the total weight to propertybag
             var totalWeight = this._qPropTE[PropertyName.TotalWeight];
-            totalWeight.Parse(total, CalcEngineUnitDatabase.CommonWeight);
+            totalWeight.Parse(total, QUnitID.Mass_Tonnes);
             var recalcs = new QValueList(totalWeight);
 
             // will need recalculated
@@ -879,12 +879,12 @@ namespace RalnoTo.Questor.Domain.Component
                 if (this._qPropTE[key + "Present"].ToBoolean())
                 {
                     // For example, a relief flare at 10 te present adds 10 * 2 = 20 area units.
-                    area = area + (this._qPropTE[key + "Weight"].ToDouble(CalcEngineUnitDatabase.CommonWeight) * (double)unitAreaPerUnitWeight[key]);
+                    area = area + (this._qPropTE[key + "Weight"].ToDouble(QUnitID.Mass_Tonnes) * (double)unitAreaPerUnitWeight[key]);
                 }
             }
 
             var totalArea = this._qPropTE[PropertyName.TotalArea];
-            totalArea.Parse(area, CalcEngineUnitDatabase.CommonArea);
+            totalArea.Parse(area, QUnitID.Area_Square_metre);
             return new QValueList(totalArea);
         }
 
@@ -937,12 +937,12 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (this._qPropTE[key + "Present"].ToBoolean())
                 {
-                    power = power + (this._qPropTE[key + "Weight"].ToDouble(CalcEngineUnitDatabase.CommonWeight) * (double)unitPowerPerUnitWeight[key]);
+                    power = power + (this._qPropTE[key + "Weight"].ToDouble(QUnitID.Mass_Tonnes) * (double)unitPowerPerUnitWeight[key]);
                 }
             }
 
             var totalPower = this._qPropTE[PropertyName.TotalPower];
-            totalPower.Parse(power, CalcEngineUnitDatabase.CommonPower);
+            totalPower.Parse(power, QUnitID.Mechanical_power_Kilowatts);
             return new QValueList(totalPower);
         }
 
@@ -1077,7 +1077,7 @@ namespace RalnoTo.Questor.Domain.Component
                     var tgDriver = new TurbineGeneratorDriveData(DevelopmentLocation.Onshore);
                     int number = PowerGenerationCommon.NumberOfTurbineDrivers(powerDemandMW, tgDriver);
                     var model = ((TurbineData)tgDriver).SelectModel(powerDemandMW, QUnitID.Mechanical_power_Megawatts);
-                    double massModel = tgDriver.GetGeneratorSetWeight(model, CalcEngineUnitDatabase.CommonWeight);
+                    double massModel = tgDriver.GetGeneratorSetWeight(model, QUnitID.Mass_Tonnes);
                     // For example, 2 turbine drivers of a 50 te generator set give 100 te.
                     weight = number * massModel;
                 }
@@ -1092,7 +1092,7 @@ namespace RalnoTo.Questor.Domain.Component
                         DataItems.iPnPowerGeneratorModel,
                         QUnitID.Mechanical_power_Megawatts,
                         DataItems.iPnPowerGeneratorWeights,
-                        CalcEngineUnitDatabase.CommonWeight);
+                        QUnitID.Mass_Tonnes);
                     weight = number * massModel;
                 }
 
@@ -1145,7 +1145,7 @@ namespace RalnoTo.Questor.Domain.Component
                     DataItems.iPnPowerSwitchBoardModel,
                     QUnitID.Mechanical_power_Megawatts,
                     DataItems.iPnPowerSwitchBoardWeights,
-                    CalcEngineUnitDatabase.CommonWeight);
+                    QUnitID.Mass_Tonnes);
             }
         }
 
@@ -1815,7 +1815,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (lineItem.QuantityUnitCategoryID.Equals(QUnitCategoryID.MassLarge))
             {
                 var valueInStoredUnit = lineItem.Quantity;
-                var valueinTe = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, lineItem.QuantityUnit.ID, CalcEngineUnitDatabase.CommonWeight, valueInStoredUnit);
+                var valueinTe = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, lineItem.QuantityUnit.ID, QUnitID.Mass_Tonnes, valueInStoredUnit);
 
                 totalWt_te += valueinTe;
             }
@@ -1933,7 +1933,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns>System.Double.</returns>
         internal double GetWeightFromCostSheetTe(string costValue)
         {
-            return this.GetCostValueQuantity(costValue, CalcEngineUnitDatabase.CommonWeight);
+            return this.GetCostValueQuantity(costValue, QUnitID.Mass_Tonnes);
         }
 
         /// <summary>
@@ -2041,7 +2041,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // than failing.
                     var newQProps = new QProperties();
                     var thirdPartyQValue = newQProps.CreateProperty("test", QValueType.Real, QUnitCategoryID.MassLarge);
-                    thirdPartyQValue.Parse(0, CalcEngineUnitDatabase.CommonWeight);
+                    thirdPartyQValue.Parse(0, QUnitID.Mass_Tonnes);
                     qval = thirdPartyQValue;
                     break;
             }

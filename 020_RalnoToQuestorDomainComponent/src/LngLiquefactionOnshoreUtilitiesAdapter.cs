@@ -38,7 +38,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (eg != null)
                 {
                     var p = (eg.PowerGenerationAndDistribution as IQTechnicalEngine).Properties;
-                    if (p["DriverType"].ToInt() == (int)PowerGenerationType.Turbine)
+                    if (p["DriverType"].ToInt() == (int)QuestorShared.PowerDriverType.Turbine)
                     {
                             // Driver power times train count times sparing percent; for example 30
                             // MW x 2 trains x 150/100 = 90. The value is in MW despite the local
@@ -142,7 +142,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Power generation is present only when the plant's generation type is turbine.
                 var pwrGenType = (_LiquefactionOnshore as IComponentPowerGenAndDist).PowerGenerationAndDistribution();
                 bool pwrGenPackage = false;
-                if (pwrGenType == PowerGenerationType.Turbine)
+                if (pwrGenType == PowerGenerationType.GenerationAndDistribution)
                 {
                     pwrGenPackage = true;
                 }

@@ -69,7 +69,7 @@ namespace RalnoTo.Questor.Domain.Component
         public PowerDriverTypePreference DriverTypePreference
         {
             // Always reports a preference for gas turbine drivers.
-            get { return PowerDriverTypePreference.GasTurbine; }
+            get { return PowerDriverTypePreference.Turbine; }
         }
 
         /// <summary>

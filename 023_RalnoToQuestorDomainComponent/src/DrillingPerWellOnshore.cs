@@ -299,7 +299,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (_wellProfile)
             {
-                case DrillingProfileType.Horizontal:
+                case DrillingProfileType.HorizontalAtTVD:
                     { GoalSeekMaximumDeviation(); return 90; }
 
                 case DrillingProfileType.Vertical:
@@ -366,7 +366,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The target is taken here, before any Calc* call, because CalcBuildAndHold and
             // CalcBuildAndDrop overwrite _horizontalDisplacement_m. For horizontal wells the
             // target also includes the horizontal section, which CalcHTVD sets on this first call.
-            if (_wellProfile == DrillingProfileType.Horizontal)
+            if (_wellProfile == DrillingProfileType.HorizontalAtTVD)
             {
                 CalcHTVD();
                 horizontalDisplacement = _horizontalDisplacement_m + _horizontalSection_m;
@@ -384,7 +384,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (_wellProfile)
             {
-                case DrillingProfileType.Horizontal:
+                case DrillingProfileType.HorizontalAtTVD:
                     { CalcHTVD(); break; }
 
                 case DrillingProfileType.BuildAndHold:
@@ -398,7 +398,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (_wellProfile)
             {
-                case DrillingProfileType.Horizontal:
+                case DrillingProfileType.HorizontalAtTVD:
                     { CalcHTVD(); break; }
 
                 case DrillingProfileType.BuildAndHold:
@@ -419,7 +419,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _qPropTE[PropertyName.InclinationAngle].Parse(temp, QUnitID.Dimensionless_Dimensionless);
                 switch (_wellProfile)
                 {
-                    case DrillingProfileType.Horizontal:
+                    case DrillingProfileType.HorizontalAtTVD:
                         { CalcHTVD(); break; }
 
                     case DrillingProfileType.BuildAndHold:
@@ -430,7 +430,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
 
                 double currentDisplacement;
-                if (_wellProfile == DrillingProfileType.Horizontal)
+                if (_wellProfile == DrillingProfileType.HorizontalAtTVD)
                 {
                     // For horizontal wells the reach is the sum of the build, hold and return
                     // sections plus the horizontal section.
@@ -628,7 +628,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             double horSection = 300;
 
-            if (_wellProfile != DrillingProfileType.Horizontal)
+            if (_wellProfile != DrillingProfileType.HorizontalAtTVD)
             {
                 horSection = 0;
             }
@@ -662,7 +662,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _horizontalDisplacement_m = _qPropTE[PropertyName.HorizontalDisplacement].ToDouble(QUnitID.Length_Kilometres);
             }
 
-            if (_wellProfile != DrillingProfileType.Horizontal)
+            if (_wellProfile != DrillingProfileType.HorizontalAtTVD)
             {
                 _horizontalSection_m = 0;
             }
@@ -704,7 +704,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case DrillingProfileType.BuildAndDrop:
                     { _horizontalSection_m = 0; CalcBuildAndDrop(); break; }
 
-                case DrillingProfileType.Horizontal:
+                case DrillingProfileType.HorizontalAtTVD:
                     { CalcHTVD(); break; }
             }
 
@@ -805,7 +805,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassAHorizontalDrilling; break; }
 
                         case DrillingProfileType.Vertical:
@@ -822,7 +822,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassBHorizontalDrilling; break; }
 
                         case DrillingProfileType.Vertical:
@@ -839,7 +839,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassCHorizontalDrilling; break; }
 
                         case DrillingProfileType.Vertical:
@@ -856,7 +856,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassDHorizontalDrilling; break; }
 
                         case DrillingProfileType.Vertical:
@@ -873,7 +873,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassEHorizontalDrilling; break; }
 
                         case DrillingProfileType.Vertical:
@@ -909,7 +909,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassAHorizontalCompletion; break; }
 
                         case DrillingProfileType.Vertical:
@@ -926,7 +926,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassBHorizontalCompletion; break; }
 
                         case DrillingProfileType.Vertical:
@@ -943,7 +943,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassCHorizontalCompletion; break; }
 
                         case DrillingProfileType.Vertical:
@@ -960,7 +960,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassDHorizontalCompletion; break; }
 
                         case DrillingProfileType.Vertical:
@@ -977,7 +977,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     switch (_wellProfile)
                     {
-                        case DrillingProfileType.Horizontal:
+                        case DrillingProfileType.HorizontalAtTVD:
                             { curveType = DrillingOnshoreCurveType.ClassEHorizontalCompletion; break; }
 
                         case DrillingProfileType.Vertical:

@@ -1080,8 +1080,8 @@ namespace RalnoTo.Questor.Domain.Component
 				// Calculate Height
 				double height = heightBed + 0.3 + 0.3; //Sieve height + depth below bed + depth above bed
 				
-				_prop["Height"].Parse(height, QUnitID.Length_Millimetres);
-				_prop["Diameter"].Parse(diameter, QUnitID.Length_Millimetres);
+				_prop["Height"].Parse(height, QUnitID.Length_Metres);
+				_prop["Diameter"].Parse(diameter, QUnitID.Length_Metres);
 				
 				// Increase pressure by 20%
 				double p = _prop["StreamPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);

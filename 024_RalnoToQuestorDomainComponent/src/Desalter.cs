@@ -183,9 +183,9 @@ namespace RalnoTo.Questor.Domain.Component
             // Streams are cloned before copying so the adapter's input streams are not shared with
             // the outputs.
             _outputOilStream.CopyStreamData(subAdapter.InputStream.Clone());
-            // The product salt property is read in mg/L and multiplied by 1000 before being stored
+            // The product salt property is read in g/L and multiplied by 1000 before being stored
             // on the stream.
-            _outputOilStream.SaltContent = _prop["ProductCrude"].ToDouble(QUnitID.MilligramPerLiter) * 1000;
+            _outputOilStream.SaltContent = _prop["ProductCrude"].ToDouble(QUnitID.Liquid_density_Grams_per_litre) * 1000;
             _outputWaterStream.CopyStreamData(subAdapter.InputWater.Clone());
         }   // Flash()
 
@@ -216,10 +216,10 @@ namespace RalnoTo.Questor.Domain.Component
         private void ReadInAdapterValues()
         {
             // SaltyCrude.
-            _prop["SaltyCrude"      ].Parse(Adapter.InputStream.SaltContent , QUnitID.MilligramPerLiter);
+            _prop["SaltyCrude"      ].Parse(Adapter.InputStream.SaltContent , QUnitID.Liquid_density_Grams_per_litre);
 
             // DilutionWater.
-            _prop["DilutionWater"   ].Parse(Adapter.InputWater .SaltContent , QUnitID.MilligramPerLiter);
+            _prop["DilutionWater"   ].Parse(Adapter.InputWater .SaltContent , QUnitID.Liquid_density_Grams_per_litre);
         }   // ReadInAdapterValues()
 
 

@@ -7,7 +7,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
-using Questor;
 using RalnoTo.Questor.Core.Technical.Calculations;
 
 
@@ -101,8 +100,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Adapter values overwrite whatever is stored in the inlet properties each time this
             // runs, so edits to these properties do not survive a recalculation.
-            this._qPropTE["InletPressure"].Parse(Adapter.ArrivalPressureBar, QPressureUnits.bara);
-            this._qPropTE["InletTemperature"].Parse(Adapter.ArrivalTemperatureC, QTemperatureUnits.C);
+            this._qPropTE["InletPressure"].Parse(Adapter.ArrivalPressureBar, QUnitID.Pressure_Bars_absolute);
+            this._qPropTE["InletTemperature"].Parse(Adapter.ArrivalTemperatureC, QUnitID.Temperature_Degrees_Centigrade);
             this._qPropTE["InletWaterFlow"].Assign(Adapter.WaterRate);
             this._qPropTE["GasInjectionRate"].Assign(Adapter.GasInjectionRate);
             this._qPropTE["GasLiftRate"].Assign(Adapter.GasLiftRate);
@@ -125,9 +124,9 @@ namespace RalnoTo.Questor.Domain.Component
                 productionProportion = 2.0 / (double) numberOfWells;
             }
      
-            this._qPropTE["Flow"].Parse(Adapter.TestSeparatorOilRate_Mbblpd * productionProportion, QFlowUnits.MbblpdLiq);
-            this._qPropTE["TestSepH20Flow"].Parse(Adapter.TestSeparatorWaterRate_Mbblpd * productionProportion, QFlowUnits.MbblpdLiq);
-            this._qPropTE["TestSepGasFlow"].Parse(Adapter.TestSeparatorGasRate_MMscfpd * productionProportion, QFlowUnits.MMscfd);
+            this._qPropTE["Flow"].Parse(Adapter.TestSeparatorOilRate_Mbblpd * productionProportion, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            this._qPropTE["TestSepH20Flow"].Parse(Adapter.TestSeparatorWaterRate_Mbblpd * productionProportion, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            this._qPropTE["TestSepGasFlow"].Parse(Adapter.TestSeparatorGasRate_MMscfpd * productionProportion, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             // The test separator starts from the platform inlet temperature and pressure.
             // CreateInputStream reads these back from the "Temperature" and "Pressure" properties.
             this._qPropTE["Temperature"].Assign(this._qPropTE["InletTemperature"]);
@@ -154,7 +153,7 @@ namespace RalnoTo.Questor.Domain.Component
             // further down. A pressure below 1 atm is reported as an error on both properties.
             QValue inletP = this._qPropTE.CreateProperty("InletPressure", QValueType.Real, QUnitCategoryID.Pressure);
             inletP.DisplayName = "Inlet pressure";
-            StaticRangeQValueValidator statRange = new StaticRangeQValueValidator(QPressureUnits.atm);
+            StaticRangeQValueValidator statRange = new StaticRangeQValueValidator(QUnitID.Pressure_Atmospheres);
             statRange.AddLimit(StaticRangeQValueValidator.LimitType.Minimum, QValueStatusLevel.Critical, StaticRangeQValueValidator.ComparisonType.Inclusive, 1, "Must be atmospheric pressure (#limit#) or greater");
             inletP.Validator = statRange;
 
@@ -225,7 +224,7 @@ namespace RalnoTo.Questor.Domain.Component
             this._qPropTE["HExCount"].Parse(0);
             // Starts at 0 MW so that reading the power before the first calculation gives zero,
             // not null.
-            this._qPropTE.CreateProperty("TotalPower", QValueType.Real, QUnitCategoryID.PowerSmall).Parse(0, QElectricalPowerUnits.MW);
+            this._qPropTE.CreateProperty("TotalPower", QValueType.Real, QUnitCategoryID.PowerSmall).Parse(0, QUnitID.Mechanical_power_Megawatts);
 
             this._qPropTE.CreateProperty("ComponentLocked", QValueType.Text);
             // Starts unlocked. Insert, move, remove and toggle operations set it to true, and that
@@ -266,11 +265,11 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Builds a stream from the given flows and the adapter's field fluid data.
             bool isOilField = this.subAdapter.OilField.ToBoolean();
-            double oilGravity = this.subAdapter.OilGravity.ToDouble(QDensityUnits.t_m3);
-            double H2SContent = this.subAdapter.H2SContent.ToDouble(QMoleFractionUnits.ppm);
-            double CO2Content = this.subAdapter.CO2Content.ToDouble(QMoleFractionUnits.mole);
+            double oilGravity = this.subAdapter.OilGravity.ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            double H2SContent = this.subAdapter.H2SContent.ToDouble(QUnitID.Gas_concentration_Parts_per_million);
+            double CO2Content = this.subAdapter.CO2Content.ToDouble(QUnitID.Gas_concentration_Percentage);
 
-            double oilFlow_blpd = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QFlowUnits.m3sLiq, QFlowUnits.bblpdLiq, oilFlow_m3s);
+            double oilFlow_blpd = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Barrels_per_day, oilFlow_m3s);
 
             // A zero oil flow returns an empty stream before any GOR is derived. This avoids
             // dividing by zero in both GOR branches.
@@ -293,7 +292,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
 
                 oilFlow_blpd = 100.0;
-                oilFlow_m3s = CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolumeFlow, QFlowUnits.bblpdLiq, QFlowUnits.m3sLiq, oilFlow_blpd);
+                oilFlow_m3s = CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, oilFlow_blpd);
             }
 
             // On a gas field the ratio below divides by the gas flow, so zero or negative gas is
@@ -350,20 +349,20 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             QStream tmpStream = GenerateInputStream(
-                this._qPropTE["InletWaterFlow"].ToDouble(QFlowUnits.m3sLiq),
-                this._qPropTE["InletTemperature"].ToDouble(QTemperatureUnits.C),
-                this._qPropTE["InletPressure"].ToDouble(QPressureUnits.bara));
+                this._qPropTE["InletWaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second),
+                this._qPropTE["InletTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
+                this._qPropTE["InletPressure"].ToDouble(QUnitID.Pressure_Bars_absolute));
 
             // The properties are written back from the generated stream, not from the adapter.
             // This lets the 100 bbl/d floor, the gas floor and the derived density and MW show in
             // the UI.
             this._InputStream.CopyStreamData(tmpStream);
-            this._qPropTE["InletWaterFlow"].Parse(this._InputStream.WaterVolumeFlow, QFlowUnits.m3sLiq);
-            this._qPropTE["InletOilFlow"].Parse(this._InputStream.HCVolumeFlow, QFlowUnits.m3sLiq);
-            this._qPropTE["InletGasFlow"].Parse(this._InputStream.GasStandardVolumeFlowMMSCFperDay, QFlowUnits.MMscfd);
-            this._qPropTE["InletTemperature"].Parse(this._InputStream.Temperature, QTemperatureUnits.C);
-            this._qPropTE["InletPressure"].Parse(this._InputStream.Pressure, QPressureUnits.bara);
-            this._qPropTE["InletOilDensity"].Parse(this._InputStream.HCDensity, QDensityUnits.t_m3);
+            this._qPropTE["InletWaterFlow"].Parse(this._InputStream.WaterVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
+            this._qPropTE["InletOilFlow"].Parse(this._InputStream.HCVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
+            this._qPropTE["InletGasFlow"].Parse(this._InputStream.GasStandardVolumeFlowMMSCFperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            this._qPropTE["InletTemperature"].Parse(this._InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
+            this._qPropTE["InletPressure"].Parse(this._InputStream.Pressure, QUnitID.Pressure_Bars_absolute);
+            this._qPropTE["InletOilDensity"].Parse(this._InputStream.HCDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             this._qPropTE["InletGasMW"].Parse(this._InputStream.GasMW);
 
             if (this._testSeparatorStream == null)
@@ -373,11 +372,11 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The test flows read here have already been scaled by the well proportion in
             // ReadInAdapterValues.
-            double OIl = this._qPropTE["Flow"].ToDouble(QFlowUnits.m3sLiq);
-            double Water = this._qPropTE["TestSepH20Flow"].ToDouble(QFlowUnits.m3sLiq);
-            double Gas = this._qPropTE["TestSepGasFlow"].ToDouble(QFlowUnits.MMscfd);
-            double temp = this._qPropTE["Temperature"].ToDouble(QTemperatureUnits.C);
-            double pres = this._qPropTE["Pressure"].ToDouble(QPressureUnits.bara);
+            double OIl = this._qPropTE["Flow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
+            double Water = this._qPropTE["TestSepH20Flow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
+            double Gas = this._qPropTE["TestSepGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            double temp = this._qPropTE["Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            double pres = this._qPropTE["Pressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
 
             // Test-separator flows go through the same floors as the main inlet. A zero test oil
             // flow therefore yields an empty stream.
@@ -390,15 +389,15 @@ namespace RalnoTo.Questor.Domain.Component
 
             this._testSeparatorStream.CopyStreamData(tmpStream);
 
-            this._qPropTE["Flow"].Parse(this._testSeparatorStream.HCVolumeFlow, QFlowUnits.m3sLiq);
-            this._qPropTE["TestSepH20Flow"].Parse(this._testSeparatorStream.WaterVolumeFlow, QFlowUnits.m3sLiq);
-            this._qPropTE["TestSepGasFlow"].Parse(this._testSeparatorStream.GasStandardVolumeFlowMMSCFperDay, QFlowUnits.MMscfd);
-            this._qPropTE["TestSepOilDensity"].Parse(this._testSeparatorStream.HCDensity, QDensityUnits.t_m3);
+            this._qPropTE["Flow"].Parse(this._testSeparatorStream.HCVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
+            this._qPropTE["TestSepH20Flow"].Parse(this._testSeparatorStream.WaterVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
+            this._qPropTE["TestSepGasFlow"].Parse(this._testSeparatorStream.GasStandardVolumeFlowMMSCFperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            this._qPropTE["TestSepOilDensity"].Parse(this._testSeparatorStream.HCDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             this._qPropTE["TestSepGasMW"].Parse(this._testSeparatorStream.GasMW);
 
             // Wash water temperature is taken directly from the adapter. Recalculate uses this
             // when only that value changes.
-            this._qPropTE["WashWaterTemperature"].Parse(this.Adapter.WaterTemperatureC, QTemperatureUnits.C);
+            this._qPropTE["WashWaterTemperature"].Parse(this.Adapter.WaterTemperatureC, QUnitID.Temperature_Degrees_Centigrade);
         }
 
         /// <summary>
@@ -410,9 +409,9 @@ namespace RalnoTo.Questor.Domain.Component
         private double GetGasMolWeight()
         {
             double prodGasMolWeight = this.subAdapter.GasMolWeight.ToDouble();
-            double gasExportRate = this._qPropTE["GasExportRate"].ToDouble(QFlowUnits.MMscfd);
-            double gasInjectionRate = this._qPropTE["GasInjectionRate"].ToDouble(QFlowUnits.MMscfd);
-            double gasLiftRate = this._qPropTE["GasLiftRate"].ToDouble(QFlowUnits.MMscfd);
+            double gasExportRate = this._qPropTE["GasExportRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            double gasInjectionRate = this._qPropTE["GasInjectionRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            double gasLiftRate = this._qPropTE["GasLiftRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             double weightedGasLiftProportion = 0;
 
             double totalGasRate = gasLiftRate + gasExportRate + gasInjectionRate;
@@ -451,7 +450,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (component is ReboiledStabiliser)
                 {
                     // Stabiliser duty is per train, so it is multiplied by the train count.
-                    totalPower += compProp["Duty"].ToDouble(QPowerUnits.MW) * compProp["NumberOfTrains"].ToInt();
+                    totalPower += compProp["Duty"].ToDouble(QUnitID.Mechanical_power_Megawatts) * compProp["NumberOfTrains"].ToInt();
                 }
                 if (component is Dehydrator)
                 {
@@ -463,8 +462,8 @@ namespace RalnoTo.Questor.Domain.Component
                         // Electrostatic coalescer duty is read in kW and converted to MW. It is
                         // multiplied by trains and by transformers per train. For example, 2
                         // trains × 3 transformers × 50 kW gives 0.3 MW.
-                        double dehyPower = compProp["Duty"].ToDouble(QElectricalPowerUnits.kW);
-                        double dehyPowerMW = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QElectricalPowerUnits.kW, QElectricalPowerUnits.MW, dehyPower);
+                        double dehyPower = compProp["Duty"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                        double dehyPowerMW = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Kilowatts, QUnitID.Mechanical_power_Megawatts, dehyPower);
                         totalPower += numberOfTrains * numberOfTransformers * dehyPowerMW;
                         electricalPower += numberOfTrains * numberOfTransformers * dehyPowerMW;
                     }
@@ -474,15 +473,15 @@ namespace RalnoTo.Questor.Domain.Component
                         int numberOfTrains = compProp["NumberOfTrains"].ToInt();
                         // Heater treater duty is read directly in MW and multiplied by the train
                         // count only.
-                        double dehyPower = compProp["Duty"].ToDouble(QPowerUnits.MW) * numberOfTrains;
+                        double dehyPower = compProp["Duty"].ToDouble(QUnitID.Mechanical_power_Megawatts) * numberOfTrains;
                         totalPower += dehyPower;
                         electricalPower += dehyPower;
                     }
                 }
             }
 
-            _qPropTE["TotalPower"].Parse(totalPower, QElectricalPowerUnits.MW);
-            _qPropTE["ElectricalDuty"].Parse(electricalPower, QElectricalPowerUnits.MW);
+            _qPropTE["TotalPower"].Parse(totalPower, QUnitID.Mechanical_power_Megawatts);
+            _qPropTE["ElectricalDuty"].Parse(electricalPower, QUnitID.Mechanical_power_Megawatts);
         }
         #endregion
 
@@ -664,7 +663,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     if (fdcomp is Separator)
                     {
-                        double GasFlow = (fdcomp as IQTechnicalEngine).Properties["Gas_StandardFlow"].ToDouble(QFlowUnits.MMscfd);
+                        double GasFlow = (fdcomp as IQTechnicalEngine).Properties["Gas_StandardFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                         FlareFlowrate = Math.Max(FlareFlowrate, GasFlow);
                     }
 
@@ -689,7 +688,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return Adapter.OilRate.ToDouble(QFlowUnits.m3sLiq);
+                return Adapter.OilRate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
             }
         }
 
@@ -700,9 +699,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double gasExportRate = this._qPropTE["GasExportRate"].ToDouble(QFlowUnits.MMscfd);
-                double gasInjectionRate = this._qPropTE["GasInjectionRate"].ToDouble(QFlowUnits.MMscfd);
-                double gasLiftRate = this._qPropTE["GasLiftRate"].ToDouble(QFlowUnits.MMscfd);
+                double gasExportRate = this._qPropTE["GasExportRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double gasInjectionRate = this._qPropTE["GasInjectionRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double gasLiftRate = this._qPropTE["GasLiftRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 return gasLiftRate + gasInjectionRate + gasExportRate;
             }
         }
@@ -825,16 +824,16 @@ namespace RalnoTo.Questor.Domain.Component
 
                     // TrainSep and numOfTrains are reused for every component type. Each branch
                     // reassigns them before use.
-                    TrainSep = prop["Col_Weight"].ToDouble(QWeightUnits.kg);
+                    TrainSep = prop["Col_Weight"].ToDouble(QUnitID.Mass_Kilograms);
                     numOfTrains = prop["NumberOfTrains"].ToInt();
                     weightSep += (numOfTrains * TrainSep);
                     // Separator weight and area are per train and are multiplied by the train
                     // count.
-                    surface += numOfTrains * prop["FoundationArea"].ToDouble(QSurfaceUnits.m2);
+                    surface += numOfTrains * prop["FoundationArea"].ToDouble(QUnitID.Area_Square_metre);
                 }
                 else if (subCom is DesaltingDehydrator)
                 {
-                    double tmpSurfaceDesalt = prop["FoundationArea"].ToDouble(QSurfaceUnits.m2);
+                    double tmpSurfaceDesalt = prop["FoundationArea"].ToDouble(QUnitID.Area_Square_metre);
                     int desaltingDehyTrainCount = prop["NumberOfTrains"].ToInt();
                     double SumTmpSurfaceDesalt = tmpSurfaceDesalt * desaltingDehyTrainCount;
                     surfaceDesalt += SumTmpSurfaceDesalt;
@@ -842,20 +841,20 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else if (subCom is Dehydrator)
                 {
-                    TrainSep = prop["Weight"].ToDouble(QWeightUnits.kg);
+                    TrainSep = prop["Weight"].ToDouble(QUnitID.Mass_Kilograms);
                     DehydratorTypes dehyType = (DehydratorTypes)prop["Type"].ToInt();
                     switch (dehyType)
                     {
                         case DehydratorTypes.ElectrostaticCoalescers:
-                            TrainSep = prop["Weight"].ToDouble(QWeightUnits.kg);
+                            TrainSep = prop["Weight"].ToDouble(QUnitID.Mass_Kilograms);
                             numOfTrains = prop["NumberOfTrains"].ToInt();
                             break;
                         case DehydratorTypes.HeaterTreaters:
-                            TrainSep = prop["Weight"].ToDouble(QWeightUnits.kg);
+                            TrainSep = prop["Weight"].ToDouble(QUnitID.Mass_Kilograms);
                             numOfTrains = prop["NumberOfTrains"].ToInt();
                             break;
                         default:
-                            TrainSep = prop["Weight"].ToDouble(QWeightUnits.kg);
+                            TrainSep = prop["Weight"].ToDouble(QUnitID.Mass_Kilograms);
                             numOfTrains = prop["NumberOfTrains"].ToInt();
                             break;
                     }
@@ -870,7 +869,7 @@ namespace RalnoTo.Questor.Domain.Component
                         case DehydratorTypes.MolecularSieves:
                         case DehydratorTypes.HeaterTreaters:
                         case DehydratorTypes.DesaltElectrostaticCoalescers:
-                            surfaceDehy += numOfTrains * prop["FoundationArea"].ToDouble(QSurfaceUnits.m2);
+                            surfaceDehy += numOfTrains * prop["FoundationArea"].ToDouble(QUnitID.Area_Square_metre);
                             break;
 
                         case DehydratorTypes.MolecularSieveTankage:
@@ -878,10 +877,10 @@ namespace RalnoTo.Questor.Domain.Component
                         case DehydratorTypes.HeaterTreaterTankage:
                             {
                                 int trainCount = prop["NumberOfTrains"].ToInt();
-                                double tmpDehyTankArea = prop["FoundationArea"].ToDouble(QSurfaceUnits.m2);
+                                double tmpDehyTankArea = prop["FoundationArea"].ToDouble(QUnitID.Area_Square_metre);
                                 dehyTankArea += tmpDehyTankArea * trainCount;
 
-                                double tmpDehyTankVolume = prop["Volume"].ToDouble(QVolumeUnits.m3);
+                                double tmpDehyTankVolume = prop["Volume"].ToDouble(QUnitID.Volume_Cubic_metre);
                                 dehyTankVolume += tmpDehyTankVolume * trainCount;
                             }
                             break;
@@ -898,22 +897,22 @@ namespace RalnoTo.Questor.Domain.Component
                         HeatExchanger heatEx;
                         double cooling;
                         heatEx = subCom as HeatExchanger;
-                        cooling = prop["Q_s"].ToDouble(QPowerUnits.MW);
+                        cooling = prop["Q_s"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         TrainSep = heatEx.DryWeightTeAllTrains;
 
                         switch (heatEx.HxType)
                         {
                             // Feed-feed coolers add weight but no duty, because their heat is
                             // recovered.
-                            case HeatExchanger.HeatExchangerType.FeedFeed:
+                            case HeatExchanger.HeatExchangerType.ShellAndTube:
                                 weightCoolHE += TrainSep;
                                 HIDuty += 0;
                                 break;
-                            case HeatExchanger.HeatExchangerType.SalesAirFin:
+                            case HeatExchanger.HeatExchangerType.FinFan:
                                 weightHeatHE += TrainSep;
                                 HIDuty += cooling;
                                 break;
-                            case HeatExchanger.HeatExchangerType.SalesPlate:
+                            case HeatExchanger.HeatExchangerType.PlateAndFrame:
                                 weightPHE += TrainSep;
                                 HIDuty += cooling;
                                 break;
@@ -934,17 +933,17 @@ namespace RalnoTo.Questor.Domain.Component
 
                         switch (heatEx.HxType)
                         {
-                            case HeatExchanger.HeatExchangerType.SalesAirFin:
+                            case HeatExchanger.HeatExchangerType.FinFan:
                                 weightDehyHeatHE += TrainSep;
                                 // Air-fin and plate heaters add their own weight, then fall
                                 // through to the feed-feed case. That case adds their duty and
                                 // area to the heating totals.
-                                goto case HeatExchanger.HeatExchangerType.FeedFeed;
-                            case HeatExchanger.HeatExchangerType.SalesPlate:
+                                goto case HeatExchanger.HeatExchangerType.ShellAndTube;
+                            case HeatExchanger.HeatExchangerType.PlateAndFrame:
                                 weightDehyCoolHE += TrainSep;
-                                goto case HeatExchanger.HeatExchangerType.FeedFeed;
-                            case HeatExchanger.HeatExchangerType.FeedFeed:
-                                heating = prop["Q_s"].ToDouble(QPowerUnits.MW);
+                                goto case HeatExchanger.HeatExchangerType.ShellAndTube;
+                            case HeatExchanger.HeatExchangerType.ShellAndTube:
+                                heating = prop["Q_s"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                                 HODuty += heating;
                                 surfaceInHE += heatEx.FoundationAream2AllTrains;
                                 break;
@@ -959,10 +958,10 @@ namespace RalnoTo.Questor.Domain.Component
                     // weight counts toward "SATHeaterWeight", and its duty is kept separate as
                     // stabiliser duty.
                     int numberOfTrains = prop["NumberOfTrains"].ToInt();
-                    weightSep += numberOfTrains * prop["ColumnWeight"].ToDouble(QWeightUnits.kg);
-                    weightDehyHeatHE += numberOfTrains * prop["ReboilerWeight"].ToDouble(QWeightUnits.kg);
-                    stabiliserDuty += numberOfTrains * prop["Duty"].ToDouble(QPowerUnits.MW);
-                    surface += numberOfTrains * prop["FoundationArea"].ToDouble(QSurfaceUnits.m2);
+                    weightSep += numberOfTrains * prop["ColumnWeight"].ToDouble(QUnitID.Mass_Kilograms);
+                    weightDehyHeatHE += numberOfTrains * prop["ReboilerWeight"].ToDouble(QUnitID.Mass_Kilograms);
+                    stabiliserDuty += numberOfTrains * prop["Duty"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                    surface += numberOfTrains * prop["FoundationArea"].ToDouble(QUnitID.Area_Square_metre);
 
                 }
             }
@@ -982,8 +981,8 @@ namespace RalnoTo.Questor.Domain.Component
 
                 QProperties dp = ((IQTechnicalEngine)desaltingDehydrator).Properties;
 
-                TrainSep = dp["Weight"].ToDouble(QWeightUnits.kg);
-                double tmpDesaltingDehyDuty = dp["Duty"].ToDouble(QElectricalPowerUnits.kW);
+                TrainSep = dp["Weight"].ToDouble(QUnitID.Mass_Kilograms);
+                double tmpDesaltingDehyDuty = dp["Duty"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                 int desaltingDehyTrainCount = dp["NumberOfTrains"].ToInt();
                 weightDesaltHeatHE = TrainSep * desaltingDehyTrainCount;
                 propIn["DesalterNumberOfTrains"].Parse(desaltingDehyTrainCount);
@@ -991,10 +990,10 @@ namespace RalnoTo.Questor.Domain.Component
                 // gives 25 %. Zero trains gives a double division, which produces infinity and not
                 // an exception.
                 propIn["DesalterCapacityPerTrain"].Parse(100.0 / desaltingDehyTrainCount);
-                propIn["DesalterDuty"].Parse(tmpDesaltingDehyDuty, QElectricalPowerUnits.kW);
-                propIn["DesalterPressure"].Parse(tmpDesaltPressure, QPressureUnits.bara);
-                propIn["DesalterTemperatureOut"].Parse(tmpDesaltTempOut, QTemperatureUnits.C);
-                propIn["DesalterWeight"].Parse(weightDesaltHeatHE, QWeightUnits.kg);
+                propIn["DesalterDuty"].Parse(tmpDesaltingDehyDuty, QUnitID.Mechanical_power_Kilowatts);
+                propIn["DesalterPressure"].Parse(tmpDesaltPressure, QUnitID.Pressure_Bars_absolute);
+                propIn["DesalterTemperatureOut"].Parse(tmpDesaltTempOut, QUnitID.Temperature_Degrees_Centigrade);
+                propIn["DesalterWeight"].Parse(weightDesaltHeatHE, QUnitID.Mass_Kilograms);
             }
             else
             {
@@ -1006,23 +1005,23 @@ namespace RalnoTo.Questor.Domain.Component
                 propIn["DesalterWeight"].ResetToNull();
             }
 
-            propIn["FFCoolerWeight"].Parse(weightCoolHE, QWeightUnits.kg);
-            propIn["SATCoolerWeight"].Parse(weightHeatHE, QWeightUnits.kg);
-            propIn["PHECoolerWeight"].Parse(weightPHE, QWeightUnits.kg);
-            propIn["SATHeaterWeight"].Parse(weightDehyHeatHE, QWeightUnits.kg);
-            propIn["PHEHeaterWeight"].Parse(weightDehyCoolHE, QWeightUnits.kg);
-            propIn["DehydrationWeight"].Parse(weightDehy, QWeightUnits.kg);
-            propIn["SeparationWeight"].Parse(weightSep, QWeightUnits.kg);
-            propIn["CoolerDuty"].Parse(HIDuty, QPowerUnits.MW);
-            propIn["HeaterDuty"].Parse(HODuty, QPowerUnits.MW);
-            propIn["StabiliserDuty"].Parse(stabiliserDuty, QPowerUnits.MW);
-            propIn["SeparationArea"].Parse(surface, QSurfaceUnits.m2);
-            propIn["HeatingArea"].Parse(surfaceInHE, QSurfaceUnits.m2);
-            propIn["CoolingArea"].Parse(surfaceHeat, QSurfaceUnits.m2);
-            propIn["DehydrationArea"].Parse(surfaceDehy, QSurfaceUnits.m2);
-            propIn["DehyTankageArea"].Parse(dehyTankArea, QSurfaceUnits.m2);
-            propIn["DehyTankageVolume"].Parse(dehyTankVolume, QVolumeUnits.m3);
-            propIn["DesalterArea"].Parse(surfaceDesalt, QSurfaceUnits.m2);
+            propIn["FFCoolerWeight"].Parse(weightCoolHE, QUnitID.Mass_Kilograms);
+            propIn["SATCoolerWeight"].Parse(weightHeatHE, QUnitID.Mass_Kilograms);
+            propIn["PHECoolerWeight"].Parse(weightPHE, QUnitID.Mass_Kilograms);
+            propIn["SATHeaterWeight"].Parse(weightDehyHeatHE, QUnitID.Mass_Kilograms);
+            propIn["PHEHeaterWeight"].Parse(weightDehyCoolHE, QUnitID.Mass_Kilograms);
+            propIn["DehydrationWeight"].Parse(weightDehy, QUnitID.Mass_Kilograms);
+            propIn["SeparationWeight"].Parse(weightSep, QUnitID.Mass_Kilograms);
+            propIn["CoolerDuty"].Parse(HIDuty, QUnitID.Mechanical_power_Megawatts);
+            propIn["HeaterDuty"].Parse(HODuty, QUnitID.Mechanical_power_Megawatts);
+            propIn["StabiliserDuty"].Parse(stabiliserDuty, QUnitID.Mechanical_power_Megawatts);
+            propIn["SeparationArea"].Parse(surface, QUnitID.Area_Square_metre);
+            propIn["HeatingArea"].Parse(surfaceInHE, QUnitID.Area_Square_metre);
+            propIn["CoolingArea"].Parse(surfaceHeat, QUnitID.Area_Square_metre);
+            propIn["DehydrationArea"].Parse(surfaceDehy, QUnitID.Area_Square_metre);
+            propIn["DehyTankageArea"].Parse(dehyTankArea, QUnitID.Area_Square_metre);
+            propIn["DehyTankageVolume"].Parse(dehyTankVolume, QUnitID.Volume_Cubic_metre);
+            propIn["DesalterArea"].Parse(surfaceDesalt, QUnitID.Area_Square_metre);
 
             // Power is summed last, after every subcomponent has been calculated.
             this.RetrievePower();
@@ -1136,7 +1135,7 @@ namespace RalnoTo.Questor.Domain.Component
                     subComponent.SubComponentSubType = (int)OilProcessingSubComponentTypes.Separator;
                     // The adapter needs the separator it serves before the water fraction
                     // calculation below runs.
-                    osepAdapter.SetChildComponent(subComponent as Separator);
+                    ((ISeparatorAdapter)osepAdapter).SetChildComponent(subComponent as Separator);
                     (subComponent as IQTechnicalEngine).Properties["SeparatorType"].Parse(4); //3 stage.
                     (subComponent as Separator).CalculateMaxWaterPercentOfHCLeftAfterSeparation();
                     break;
@@ -1153,7 +1152,7 @@ namespace RalnoTo.Questor.Domain.Component
                     OilProcessingSeparatorAdapter osepAdapter2 = new OilProcessingSeparatorAdapter(this);
                     subComponent = new Separator(tsepName, osepAdapter2);
                     subComponent.SubComponentSubType = (int)OilProcessingSubComponentTypes.TestSeparator;
-                    osepAdapter2.SetChildComponent(subComponent as Separator);
+                    ((ISeparatorAdapter)osepAdapter2).SetChildComponent(subComponent as Separator);
                     // The test separator is recorded here as well as being returned.
                     // InsertTestSeparator relies on this field being set by this call.
                     _testSeparator = subComponent as Separator;
@@ -1729,7 +1728,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case OilProcessingSubComponentTypes.HeatExchanger:
                     component = ((IContainerComponent)this).CreateSubComponent((int)OilProcessingSubComponentTypes.HeatExchanger, name);
                     this.SubProject.AddComponent(component);
-                    (component as IQTechnicalEngine).Properties["Tout_t"].Parse((component as HeatExchanger).Adapter.streamIn.Temperature + 20, QTemperatureUnits.C);
+                    (component as IQTechnicalEngine).Properties["Tout_t"].Parse((component as HeatExchanger).Adapter.streamIn.Temperature + 20, QUnitID.Temperature_Degrees_Centigrade);
                     break;
 
                 case OilProcessingSubComponentTypes.Mixer:
@@ -1830,11 +1829,11 @@ namespace RalnoTo.Questor.Domain.Component
                     //Get the relevant pressure, but don't count it as a variation
                     if (numbOfSep == 1)
                     {
-                        tmpPrs = (component as IQTechnicalEngine).Properties["Design_OpPressure"].ToDouble(QPressureUnits.bara);
+                        tmpPrs = (component as IQTechnicalEngine).Properties["Design_OpPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
                     }
                     else
                     {
-                        tmpPrs2 = (component as IQTechnicalEngine).Properties["Design_OpPressure"].ToDouble(QPressureUnits.bara);
+                        tmpPrs2 = (component as IQTechnicalEngine).Properties["Design_OpPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
                     }
 
                     if (!pastPrev)
@@ -1878,7 +1877,7 @@ namespace RalnoTo.Questor.Domain.Component
                 prsToSet = Math.Pow(tmpPrs2, 2.0) / tmpPrs;
             }
 
-            (separator as IQTechnicalEngine).Properties["Design_OpPressure"].Parse(prsToSet, QPressureUnits.bara);
+            (separator as IQTechnicalEngine).Properties["Design_OpPressure"].Parse(prsToSet, QUnitID.Pressure_Bars_absolute);
         }
 
         /// <summary>
@@ -2051,7 +2050,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    (_testSeparator as IQTechnicalEngine).Properties["Design_OpPressure"].Parse(35, QPressureUnits.bara);
+                    (_testSeparator as IQTechnicalEngine).Properties["Design_OpPressure"].Parse(35, QUnitID.Pressure_Bars_absolute);
                 }
             }
 
@@ -2417,8 +2416,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 //Remove down stream Heat Exchanger
                 if (outputComponent is HeatExchanger &&
-                    ((outputComponent as IQTechnicalEngine).Properties["Tin_t"].ToDouble(QTemperatureUnits.C)) >
-                    ((outputComponent as IQTechnicalEngine).Properties["Tout_t"].ToDouble(QTemperatureUnits.C)))
+                    ((outputComponent as IQTechnicalEngine).Properties["Tin_t"].ToDouble(QUnitID.Temperature_Degrees_Centigrade)) >
+                    ((outputComponent as IQTechnicalEngine).Properties["Tout_t"].ToDouble(QUnitID.Temperature_Degrees_Centigrade)))
                 {
                     inputComponent = outputComponent;
                     if (outputComponent.InboundLinks.Count > 0)
@@ -2645,8 +2644,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 //Remove down stream Heat Exchanger
                 if (outputComponent is HeatExchanger &&
-                    ((outputComponent as IQTechnicalEngine).Properties["Tin_t"].ToDouble(QTemperatureUnits.C)) >
-                    ((outputComponent as IQTechnicalEngine).Properties["Tout_t"].ToDouble(QTemperatureUnits.C)))
+                    ((outputComponent as IQTechnicalEngine).Properties["Tin_t"].ToDouble(QUnitID.Temperature_Degrees_Centigrade)) >
+                    ((outputComponent as IQTechnicalEngine).Properties["Tout_t"].ToDouble(QUnitID.Temperature_Degrees_Centigrade)))
                 {
                     if (outputComponent.InboundLinks.Count > 0)
                     {
@@ -2692,7 +2691,7 @@ namespace RalnoTo.Questor.Domain.Component
             this.subProject.CreateLink(firstDehydrator, secondDehydrator);
 
             waterCooler = (((IContainerComponent)this).CreateSubComponent((int)OilProcessingSubComponentTypes.HeatExchanger, "H2O Heater") as HeatExchanger);
-            (waterCooler as IQTechnicalEngine).Properties["Tout_t"].Parse(firstDehydrator.OilStream.Temperature, QTemperatureUnits.C);
+            (waterCooler as IQTechnicalEngine).Properties["Tout_t"].Parse(firstDehydrator.OilStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
             this.SubProject.AddComponent(waterCooler);
             this.subProject.CreateLink(waterCooler, secondDehydrator);
             if (outputComponent != null)
@@ -3019,8 +3018,8 @@ namespace RalnoTo.Questor.Domain.Component
             double Tin, Tout;
             if (HE is HeatExchanger)
             {
-                Tin = (HE as IQTechnicalEngine).Properties["Tin_t"].ToDouble(QTemperatureUnits.C);
-                Tout = (HE as IQTechnicalEngine).Properties["Tout_t"].ToDouble(QTemperatureUnits.C);
+                Tin = (HE as IQTechnicalEngine).Properties["Tin_t"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+                Tout = (HE as IQTechnicalEngine).Properties["Tout_t"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                 if (Tin > Tout)
                 {
                     return true;
@@ -3391,21 +3390,21 @@ namespace RalnoTo.Questor.Domain.Component
 
                     EquipmentItem item = subSystem.CreateEquipmentItem();
                     item.AddData(EquipmentListColumn.Description, description);
-                    item.AddData(EquipmentListColumn.NumberOfTrains, numberOfTrains);
-                    item.AddData(EquipmentListColumn.CapacityPerTrain, capacityPerTrain);
+                    item.AddData(EquipmentListColumn.ItemCount, numberOfTrains);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerTrain);
                     // Throughput is scaled by the rounded number of trains implied by capacity.
                     // For example, 50 % per train gives 2.
-                    item.AddData(EquipmentListColumn.OilThroughput, props["HC_VolumeFlow"], (Maths.Round(100.0 / capacityPerTrain)));
-                    item.AddData(EquipmentListColumn.OilThroughputUnits, props["HC_VolumeFlow"].QUnit.Abbr);
-                    item.AddData(EquipmentListColumn.DesignPressure, props["Design_OpPressure"]);
-                    item.AddData(EquipmentListColumn.Pressure, props["Design_Pressure"]);
-                    item.AddData(EquipmentListColumn.Temperature, props["Design_OpTemperature"]);
+                    item.AddData(EquipmentListColumn.Capacity, props["HC_VolumeFlow"], (Maths.Round(100.0 / capacityPerTrain)));
+                    item.AddData(EquipmentListColumn.CapacityUnit, props["HC_VolumeFlow"].QUnit.Abbr);
+                    item.AddData(EquipmentListColumn.PressureDesign, props["Design_OpPressure"]);
+                    item.AddData(EquipmentListColumn.PressureOperating, props["Design_Pressure"]);
+                    item.AddData(EquipmentListColumn.TemperatureOperating, props["Design_OpTemperature"]);
                     item.AddData(EquipmentListColumn.Height, props["Col_Height"]);
-                    item.AddData(EquipmentListColumn.Diameter, props["Col_Diameter"]);
-                    item.AddData(EquipmentListColumn.Weight, props["Col_Weight"], numberOfTrains);
+                    item.AddData(EquipmentListColumn.Width, props["Col_Diameter"]);
+                    item.AddData(EquipmentListColumn.DryWeight, props["Col_Weight"], numberOfTrains);
                     string SeparatorType = props["SeparatorType"].ToString();
 
-                    item.AddData(EquipmentListColumn.Type, SeparatorType);
+                    item.AddData(EquipmentListColumn.Remarks, SeparatorType);
                 }
             }
 
@@ -3435,28 +3434,28 @@ namespace RalnoTo.Questor.Domain.Component
                         case DehydratorTypes.DesaltElectrostaticCoalescers:
                             {
                                 temp = props["Weight"];
-                                item.AddData(EquipmentListColumn.DesignPressure, props["StreamPressure"]);
-                                item.AddData(EquipmentListColumn.Temperature, props["TemperatureIn"]);
+                                item.AddData(EquipmentListColumn.PressureDesign, props["StreamPressure"]);
+                                item.AddData(EquipmentListColumn.TemperatureOperating, props["TemperatureIn"]);
                                 item.AddData(EquipmentListColumn.Height, props["Height"]);
-                                item.AddData(EquipmentListColumn.Diameter, props["Diameter"]);
+                                item.AddData(EquipmentListColumn.Width, props["Diameter"]);
                                 break;
                             }
                         case DehydratorTypes.HeaterTreaters:
                             {
                                 temp = props["Weight"];
-                                item.AddData(EquipmentListColumn.DesignPressure, props["StreamPressure"]);
-                                item.AddData(EquipmentListColumn.Temperature, props["OperatingTemperature"]);
+                                item.AddData(EquipmentListColumn.PressureDesign, props["StreamPressure"]);
+                                item.AddData(EquipmentListColumn.TemperatureOperating, props["OperatingTemperature"]);
                                 item.AddData(EquipmentListColumn.Height, props["Height"]);
-                                item.AddData(EquipmentListColumn.Diameter, props["Diameter"]);
+                                item.AddData(EquipmentListColumn.Width, props["Diameter"]);
                                 break;
                             }
                         case DehydratorTypes.MolecularSieves:
                             {
                                 temp = props["Weight"];
-                                item.AddData(EquipmentListColumn.DesignPressure, props["StreamPressure"]);
-                                item.AddData(EquipmentListColumn.Temperature, props["StreamTemperature"]);
+                                item.AddData(EquipmentListColumn.PressureDesign, props["StreamPressure"]);
+                                item.AddData(EquipmentListColumn.TemperatureOperating, props["StreamTemperature"]);
                                 item.AddData(EquipmentListColumn.Length, props["Height"]);
-                                item.AddData(EquipmentListColumn.Diameter, props["Diameter"]);
+                                item.AddData(EquipmentListColumn.Width, props["Diameter"]);
                                 break;
                             }
                         default:
@@ -3464,11 +3463,11 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     item.AddData(EquipmentListColumn.Description, description);
                     int numOfTrains = props["NumberOfTrains"].ToInt();
-                    item.AddData(EquipmentListColumn.NumberOfTrains, numOfTrains);
-                    item.AddData(EquipmentListColumn.CapacityPerTrain, props["CapacityPerTrain"]);
-                    item.AddData(EquipmentListColumn.Weight, temp, numOfTrains);
+                    item.AddData(EquipmentListColumn.ItemCount, numOfTrains);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, props["CapacityPerTrain"]);
+                    item.AddData(EquipmentListColumn.DryWeight, temp, numOfTrains);
                     string type = props["Type"].ToString();
-                    item.AddData(EquipmentListColumn.Type, type);
+                    item.AddData(EquipmentListColumn.Remarks, type);
                 }
             }
 
@@ -3487,14 +3486,14 @@ namespace RalnoTo.Questor.Domain.Component
                             {
                                 EquipmentItem item = subSystem.CreateEquipmentItem();
                                 item.AddData(EquipmentListColumn.Description, description);
-                                item.AddData(EquipmentListColumn.NumberOfTrains, props["NumberOfTrains"]);
-                                item.AddData(EquipmentListColumn.CapacityPerTrain, props["CapacityPerTrain"]);
-                                item.AddData(EquipmentListColumn.DesignPressure, props["StreamPressure"]);
-                                item.AddData(EquipmentListColumn.Temperature, props["StreamTemperature"]);
+                                item.AddData(EquipmentListColumn.ItemCount, props["NumberOfTrains"]);
+                                item.AddData(EquipmentListColumn.CapacityPerItem_pct, props["CapacityPerTrain"]);
+                                item.AddData(EquipmentListColumn.PressureDesign, props["StreamPressure"]);
+                                item.AddData(EquipmentListColumn.TemperatureOperating, props["StreamTemperature"]);
                                 item.AddData(EquipmentListColumn.Length, props["Height"]);
-                                item.AddData(EquipmentListColumn.Diameter, props["Diameter"]);
+                                item.AddData(EquipmentListColumn.Width, props["Diameter"]);
                                 string type = props["Type"].ToString();
-                                item.AddData(EquipmentListColumn.Type, type);
+                                item.AddData(EquipmentListColumn.Remarks, type);
                                 break;
                             }
                         default:
@@ -3511,14 +3510,14 @@ namespace RalnoTo.Questor.Domain.Component
                     int numberOfTrains = props["NumberOfTrains"].ToInt();
                     EquipmentItem item = subSystem.CreateEquipmentItem();
                     item.AddData(EquipmentListColumn.Description, description);
-                    item.AddData(EquipmentListColumn.NumberOfTrains, numberOfTrains);
+                    item.AddData(EquipmentListColumn.ItemCount, numberOfTrains);
                     // Capacity per train is split evenly, for example 2 trains gives 50 %.
-                    item.AddData(EquipmentListColumn.CapacityPerTrain, 100.0 / numberOfTrains);
-                    item.AddData(EquipmentListColumn.DesignPressure, props["Pressure"]);
-                    item.AddData(EquipmentListColumn.Temperature, props["InptTemperature"]);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0 / numberOfTrains);
+                    item.AddData(EquipmentListColumn.PressureDesign, props["Pressure"]);
+                    item.AddData(EquipmentListColumn.TemperatureOperating, props["InptTemperature"]);
                     item.AddData(EquipmentListColumn.Length, props["Height"]);
-                    item.AddData(EquipmentListColumn.Diameter, props["Diameter"]);
-                    item.AddData(EquipmentListColumn.Weight, props["ColumnWeight"], numberOfTrains);
+                    item.AddData(EquipmentListColumn.Width, props["Diameter"]);
+                    item.AddData(EquipmentListColumn.DryWeight, props["ColumnWeight"], numberOfTrains);
                 }
             }
 
@@ -3530,10 +3529,10 @@ namespace RalnoTo.Questor.Domain.Component
                     int numberOfTrains = props["NumberOfTrains"].ToInt();
                     EquipmentItem item = subSystem.CreateEquipmentItem();
                     item.AddData(EquipmentListColumn.Description, description);
-                    item.AddData(EquipmentListColumn.NumberOfTrains, numberOfTrains);
-                    item.AddData(EquipmentListColumn.CapacityPerTrain, 100.0 / numberOfTrains);
+                    item.AddData(EquipmentListColumn.ItemCount, numberOfTrains);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0 / numberOfTrains);
                     item.AddData(EquipmentListColumn.Duty, props["Duty"], numberOfTrains);
-                    item.AddData(EquipmentListColumn.Weight, props["ReboilerWeight"], numberOfTrains);
+                    item.AddData(EquipmentListColumn.DryWeight, props["ReboilerWeight"], numberOfTrains);
                 }
             }
         }

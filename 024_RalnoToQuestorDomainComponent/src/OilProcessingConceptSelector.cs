@@ -20,7 +20,9 @@ namespace RalnoTo.Questor.Domain.Component
 			PartiallyStabilised = 2,
 			LiveExport = 1,
 			CombinedGasAndCondensate = 4,
-			RefineryFullyStabilised = 5
+			RefineryFullyStabilised = 5,
+			OffshoreDefault = 6,
+			OffshoreDefaultLab = 7
 		}
 
 		private enum PreProcessingHeatExchangerType
@@ -415,7 +417,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			double DehydrationPercentage = GetDehydrationPercentage(Concept);
 
-			BuildConfiguration(OP, PreProcessingHeatExchanger, NumberOfSeparators, Separator.SeparatorTypes.KP, HeatExchangerNeeded, DehydratorNeeded,
+			BuildConfiguration(OP, PreProcessingHeatExchanger, NumberOfSeparators, Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir, HeatExchangerNeeded, DehydratorNeeded,
 				DehydrationPercentage, FirstSepPressureBar, SecondSepPressureBar, ThirdSepPressureBar, false, ReboilerNeeded);
 		}
 
@@ -466,7 +468,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// we will adust the pressure of the first separator this way....
 			FirstSepPressureBar = PreProcessedOilStream.Pressure;
 
-			Separator.SeparatorTypes SepType = Separator.SeparatorTypes.KP;
+			Separator.SeparatorTypes SepType = Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir;
 			
 			switch (_concept)
 			{
@@ -525,7 +527,7 @@ namespace RalnoTo.Questor.Domain.Component
 					break;
 
 				case Concepts.CombinedGasAndCondensate:
-					SepType = Separator.SeparatorTypes.KP; 
+					SepType = Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir; 
 					NumberOfSeparators = 1;
 					break;
 			}
@@ -555,7 +557,7 @@ namespace RalnoTo.Questor.Domain.Component
 			double ThirdSepPressureBar = 0.0;
 			bool ReboilerNeeded = true;
 			bool DehydratorNeeded = false;
-			Separator.SeparatorTypes SepType = Separator.SeparatorTypes.KP;
+			Separator.SeparatorTypes SepType = Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir;
 			double ViscosityAtInletTemperature = OilViscosity.Calculate(
 				CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Grams_per_litre, UpStreamOilStream.HCDensity),
 				UpStreamOilStream.Temperature);
@@ -597,7 +599,7 @@ namespace RalnoTo.Questor.Domain.Component
 						NumberOfSeparators = 2;
 						SecondSepPressureBar = PreProcessedOilStream.Pressure / 2.5;
 					}
-					SepType = Separator.SeparatorTypes.Horiz2Phase;
+					SepType = Separator.SeparatorTypes.Horizontal_2Phase_1Feed;
 					break;
 
 				case Concepts.PartiallyStabilised:
@@ -688,7 +690,7 @@ namespace RalnoTo.Questor.Domain.Component
 			bool SlugCatcherNeeded = false;
 			bool DesaltingNeeded = true;
 			bool DehydratorNeeded = false;
-			Separator.SeparatorTypes SepType = Separator.SeparatorTypes.KP;
+			Separator.SeparatorTypes SepType = Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir;
 			double ViscosityAtInletTemperature = OilViscosity.Calculate(
 				CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Grams_per_litre, UpStreamOilStream.HCDensity),
 				UpStreamOilStream.Temperature);
@@ -723,7 +725,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				case Concepts.LiveExport:
 					NumberOfSeparators = 1;
-					SepType = Separator.SeparatorTypes.Horiz2Phase;
+					SepType = Separator.SeparatorTypes.Horizontal_2Phase_1Feed;
 					break;
 
 				case Concepts.PartiallyStabilised:
@@ -787,7 +789,7 @@ namespace RalnoTo.Questor.Domain.Component
 					break;
 
 				case Concepts.CombinedGasAndCondensate:
-					SepType = Separator.SeparatorTypes.KP;
+					SepType = Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir;
 					NumberOfSeparators = 1;
 					break;
 			}
@@ -832,7 +834,7 @@ namespace RalnoTo.Questor.Domain.Component
 						QProperties properties = ((IQTechnicalEngine)lastComponent).Properties;
 						
 						// An offshore cooler is water-cooled, and an onshore cooler is air-cooled.
-						int heatExchangerTypeValue = OP.IsOffshore ? (int)HeatExchangerType.Water_cooler:(int)HeatExchangerType.Air_cooler;
+						int heatExchangerTypeValue = OP.IsOffshore ? (int)HeatExchanger.HeatExchangerType.ShellAndTube:(int)HeatExchanger.HeatExchangerType.FinFan;
 						properties["HeatExchangerSubType"].Parse(heatExchangerTypeValue);
 						properties["Tout_t"].Parse(PreProcessingHeatExchangerCoolerOutletTemp_DegC, QUnitID.Temperature_Degrees_Centigrade);
 						component = lastComponent;
@@ -841,7 +843,7 @@ namespace RalnoTo.Questor.Domain.Component
 					case PreProcessingHeatExchangerType.Heater:
 						lastComponent = OP.InsertComponentAfter(OilProcessing.OilProcessingSubComponentTypes.HeatExchanger, component);
 						QProperties properties2 = ((IQTechnicalEngine)lastComponent).Properties;
-						properties2["HeatExchangerSubType"].Parse((int)HeatExchangerType.Heater);
+						properties2["HeatExchangerSubType"].Parse((int)HeatExchanger.HeatExchangerType.ShellAndTube);
 						properties2["Tout_t"].Parse(PreProcessingHeatExchangerHeaterOutletTemp_DegC, QUnitID.Temperature_Degrees_Centigrade);
 						component = lastComponent;
 						break;
@@ -971,7 +973,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 					if (!OP.IsOffshore)
 					{
-						((IQTechnicalEngine)component).Properties["HeatExchangerSubType"].Parse((int)HeatExchangerType.Air_cooler);
+						((IQTechnicalEngine)component).Properties["HeatExchangerSubType"].Parse((int)HeatExchanger.HeatExchangerType.FinFan);
 						// Onshore, the cooler's sub type is changed to an air cooler, and the
 						// component is updated before it is calculated.
 						component.Update();

@@ -268,7 +268,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // If separator is at test separator position, get the oil stream of the test separator associated
             // with current well being executed.
-            if (_childComponent.SubComponentSubType == (int)QFieldDevSubComponentSubType.SEPARATOR_ITEM_TEST_PRODUCTION)
+            if (_childComponent.SubComponentSubType == (int)OilProcessing.OilProcessingSubComponentTypes.TestSeparator)
             {
                 // At the test position, the input is the test stream for the well being run, not
                 // the inbound link.

@@ -75,52 +75,52 @@ namespace RalnoTo.Questor.Domain.Factory
                 // The cost-category keys here must match the category names in RootCostValue. The
                 // same keys are used for the percentage lookups below, which keeps each capex
                 // value paired with its own percentage.
-                get { return _Drilling.RootCostValue.ExtractCost("Equipment"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("Equipment"); }
             }
 
             double ICompDecommValuesAdapter.CapexMaterials
             {
-                get { return _Drilling.RootCostValue.ExtractCost("Materials"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("Materials"); }
             }
 
             double ICompDecommValuesAdapter.CapexPrefabrication
             {
-                get { return _Drilling.RootCostValue.ExtractCost("Prefabrication"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("Prefabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexFabrication
             {
-                get { return _Drilling.RootCostValue.ExtractCost("Fabrication"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("Fabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexConstruction
             {
-                get { return _Drilling.RootCostValue.ExtractCost("Construction"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("Construction"); }
             }
 
             double ICompDecommValuesAdapter.CapexInstallation
             {
-                get { return _Drilling.RootCostValue.ExtractCost("Installation"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("Installation"); }
             }
 
             double ICompDecommValuesAdapter.CapexHookupAndCom
             {
-                get { return _Drilling.RootCostValue.ExtractCost("HUC"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("HUC"); }
             }
 
             double ICompDecommValuesAdapter.CapexDesignAndPm
             {
-                get { return _Drilling.RootCostValue.ExtractCost("DesignProjMan"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("DesignProjMan"); }
             }
 
             double ICompDecommValuesAdapter.CapexInsuranceAndCertification
             {
-                get { return _Drilling.RootCostValue.ExtractCost("InsCert"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("InsCert"); }
             }
 
             double ICompDecommValuesAdapter.CapexContingency
             {
-                get { return _Drilling.RootCostValue.ExtractCost("ContingTot"); }
+                get { return ((IQCostEngine)_Drilling).RootCostValue.ExtractCost("ContingTot"); }
             }
 
             /// <summary>

@@ -107,52 +107,52 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // The cost-category keys must match those in RootCostValue and the percentage keys
                 // below, one to one, so each capex value meets its own decommissioning percentage.
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("Equipment"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("Equipment"); }
             }
 
             double ICompDecommValuesAdapter.CapexMaterials
             {
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("Materials"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("Materials"); }
             }
 
             double ICompDecommValuesAdapter.CapexPrefabrication
             {
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("Prefabrication"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("Prefabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexFabrication
             {
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("Fabrication"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("Fabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexConstruction
             {
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("Construction"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("Construction"); }
             }
 
             double ICompDecommValuesAdapter.CapexInstallation
             {
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("Installation"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("Installation"); }
             }
 
             double ICompDecommValuesAdapter.CapexHookupAndCom
             {
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("HUC"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("HUC"); }
             }
 
             double ICompDecommValuesAdapter.CapexDesignAndPm
             {
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("DesignProjMan"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("DesignProjMan"); }
             }
 
             double ICompDecommValuesAdapter.CapexInsuranceAndCertification
             {
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("InsCert"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("InsCert"); }
             }
 
             double ICompDecommValuesAdapter.CapexContingency
             {
-                get { return _DrillingOnshore.RootCostValue.ExtractCost("ContingTot"); }
+                get { return ((IQCostEngine)_DrillingOnshore).RootCostValue.ExtractCost("ContingTot"); }
             }
 
             double ICompDecommValuesAdapter.PercentageEquipment

@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
                 switch (specificType)
                 {
-                    case SpecificType.Caisson:
+                    case SpecificType.GBSConv:
                     case SpecificType.GBSMono:
                         gbs.SpecificGBSType = specificType;
                         break;
@@ -182,52 +182,52 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // Cost-category keys must match RootCostValue and pair one to one with the
                 // percentage keys below.
-                get { return _GBS.RootCostValue.ExtractCost("Equipment"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("Equipment"); }
             }
 
             double ICompDecommValuesAdapter.CapexMaterials
             {
-                get { return _GBS.RootCostValue.ExtractCost("Materials"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("Materials"); }
             }
 
             double ICompDecommValuesAdapter.CapexPrefabrication
             {
-                get { return _GBS.RootCostValue.ExtractCost("Prefabrication"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("Prefabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexFabrication
             {
-                get { return _GBS.RootCostValue.ExtractCost("Fabrication"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("Fabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexConstruction
             {
-                get { return _GBS.RootCostValue.ExtractCost("Construction"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("Construction"); }
             }
 
             double ICompDecommValuesAdapter.CapexInstallation
             {
-                get { return _GBS.RootCostValue.ExtractCost("Installation"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("Installation"); }
             }
 
             double ICompDecommValuesAdapter.CapexHookupAndCom
             {
-                get { return _GBS.RootCostValue.ExtractCost("HUC"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("HUC"); }
             }
 
             double ICompDecommValuesAdapter.CapexDesignAndPm
             {
-                get { return _GBS.RootCostValue.ExtractCost("DesignProjMan"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("DesignProjMan"); }
             }
 
             double ICompDecommValuesAdapter.CapexInsuranceAndCertification
             {
-                get { return _GBS.RootCostValue.ExtractCost("InsCert"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("InsCert"); }
             }
 
             double ICompDecommValuesAdapter.CapexContingency
             {
-                get { return _GBS.RootCostValue.ExtractCost("ContingTot"); }
+                get { return ((IQCostEngine)_GBS).RootCostValue.ExtractCost("ContingTot"); }
             }
 
             double ICompDecommValuesAdapter.PercentageEquipment

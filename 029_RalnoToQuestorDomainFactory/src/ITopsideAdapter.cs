@@ -27,5 +27,6 @@ namespace RalnoTo.Questor.Domain.Factory
         bool HasWindFarmConnected { get; }
         bool HasLandfallSupplyingPower { get; }
         double OffshoreWindFarmPowerSuppliedMW { get; }
+        IFluidTemperatureAdapter FluidTemperatureInfo { get; }
     }
 }

@@ -77,9 +77,9 @@ namespace RalnoTo.Questor.Domain.Factory
                     case SpecificType.BracedMonotower:
                     case SpecificType.FourLeggedJacket:
                     case SpecificType.SixLeggedJacket:
-                    case SpecificType.BraceCaisson:
-                    case SpecificType.BracedLeg:
-                    case SpecificType.BracedCaisson:
+                    case SpecificType.GuyedCaisson:
+                    case SpecificType.EightLeggedJacket:
+                    case SpecificType.LightWeightJacket:
                         jacket.SpecificJacketType = (SpecificType)jacketType;
                         break;
                     default:
@@ -276,52 +276,52 @@ namespace RalnoTo.Questor.Domain.Factory
                 // Each capex property pulls one named cost category from the jacket's root cost.
                 // The Percentage properties below use the same category keys, so each pair must
                 // keep matching names.
-                get { return _Jacket.RootCostValue.ExtractCost("Equipment"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("Equipment"); }
             }
 
             double ICompDecommValuesAdapter.CapexMaterials
             {
-                get { return _Jacket.RootCostValue.ExtractCost("Materials"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("Materials"); }
             }
 
             double ICompDecommValuesAdapter.CapexPrefabrication
             {
-                get { return _Jacket.RootCostValue.ExtractCost("Prefabrication"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("Prefabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexFabrication
             {
-                get { return _Jacket.RootCostValue.ExtractCost("Fabrication"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("Fabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexConstruction
             {
-                get { return _Jacket.RootCostValue.ExtractCost("Construction"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("Construction"); }
             }
 
             double ICompDecommValuesAdapter.CapexInstallation
             {
-                get { return _Jacket.RootCostValue.ExtractCost("Installation"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("Installation"); }
             }
 
             double ICompDecommValuesAdapter.CapexHookupAndCom
             {
-                get { return _Jacket.RootCostValue.ExtractCost("HUC"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("HUC"); }
             }
 
             double ICompDecommValuesAdapter.CapexDesignAndPm
             {
-                get { return _Jacket.RootCostValue.ExtractCost("DesignProjMan"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("DesignProjMan"); }
             }
 
             double ICompDecommValuesAdapter.CapexInsuranceAndCertification
             {
-                get { return _Jacket.RootCostValue.ExtractCost("InsCert"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("InsCert"); }
             }
             
             double ICompDecommValuesAdapter.CapexContingency
             {
-                get { return _Jacket.RootCostValue.ExtractCost("ContingTot"); }
+                get { return ((IQCostEngine)_Jacket).RootCostValue.ExtractCost("ContingTot"); }
             }
 
             double ICompDecommValuesAdapter.PercentageEquipment

@@ -279,52 +279,52 @@ namespace RalnoTo.Questor.Domain.Factory
 
             double ICompDecommValuesAdapter.CapexEquipment
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("Equipment"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("Equipment"); }
             }
 
             double ICompDecommValuesAdapter.CapexMaterials
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("Materials"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("Materials"); }
             }
 
             double ICompDecommValuesAdapter.CapexPrefabrication
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("Prefabrication"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("Prefabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexFabrication
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("Fabrication"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("Fabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexConstruction
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("Construction"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("Construction"); }
             }
 
             double ICompDecommValuesAdapter.CapexInstallation
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("Installation"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("Installation"); }
             }
 
             double ICompDecommValuesAdapter.CapexHookupAndCom
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("HUC"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("HUC"); }
             }
 
             double ICompDecommValuesAdapter.CapexDesignAndPm
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("DesignProjMan"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("DesignProjMan"); }
             }
 
             double ICompDecommValuesAdapter.CapexInsuranceAndCertification
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("InsCert"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("InsCert"); }
             }
 
             double ICompDecommValuesAdapter.CapexContingency
             {
-                get { return _LngRegasOnshore.RootCostValue.ExtractCost("ContingTot"); }
+                get { return ((IQCostEngine)_LngRegasOnshore).RootCostValue.ExtractCost("ContingTot"); }
             }
 
             double ICompDecommValuesAdapter.PercentageEquipment

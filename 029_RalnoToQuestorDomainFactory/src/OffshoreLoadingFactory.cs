@@ -387,70 +387,70 @@ namespace RalnoTo.Questor.Domain.Factory
                 {
                     // Each Capex getter reads one named cost category from the component's root
                     // cost value. These keys must match the category names used in that cost tree.
-                    return _OffshoreLoading.RootCostValue.ExtractCost("Equipment");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("Equipment");
                 }
             }
             double ICompDecommValuesAdapter.CapexMaterials
             {
                 get
                 {
-                    return _OffshoreLoading.RootCostValue.ExtractCost("Materials");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("Materials");
                 }
             }
             double ICompDecommValuesAdapter.CapexPrefabrication
             {
                 get
                 {
-                    return _OffshoreLoading.RootCostValue.ExtractCost("Prefabrication");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("Prefabrication");
                 }
             }
             double ICompDecommValuesAdapter.CapexFabrication
             {
                 get
                 {
-                    return _OffshoreLoading.RootCostValue.ExtractCost("Fabrication");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("Fabrication");
                 }
             }
             double ICompDecommValuesAdapter.CapexConstruction
             {
                 get
                 {
-                    return _OffshoreLoading.RootCostValue.ExtractCost("Construction");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("Construction");
                 }
             }
             double ICompDecommValuesAdapter.CapexInstallation
             {
                 get
                 {
-                    return _OffshoreLoading.RootCostValue.ExtractCost("Installation");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("Installation");
                 }
             }
             double ICompDecommValuesAdapter.CapexHookupAndCom
             {
                 get
                 {
-                    return _OffshoreLoading.RootCostValue.ExtractCost("HUC");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("HUC");
                 }
             }
             double ICompDecommValuesAdapter.CapexDesignAndPm
             {
                 get
                 {
-                    return _OffshoreLoading.RootCostValue.ExtractCost("DesignProjMan");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("DesignProjMan");
                 }
             }
             double ICompDecommValuesAdapter.CapexInsuranceAndCertification
             {
                 get
                 {
-                    return _OffshoreLoading.RootCostValue.ExtractCost("InsCert");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("InsCert");
                 }
             }
             double ICompDecommValuesAdapter.CapexContingency
             {
                 get
                 {
-                    return _OffshoreLoading.RootCostValue.ExtractCost("ContingTot");
+                    return ((IQCostEngine)_OffshoreLoading).RootCostValue.ExtractCost("ContingTot");
                 }
             }
             /// <summary>

@@ -122,18 +122,18 @@ namespace RalnoTo.Questor.Domain.Factory
                 if (wellpadPressures.Any())
                     return wellpadPressures.Max();
 
-                var designPressure_bara = _project.FieldDevProfile.Properties["WaterInjectionPressure"].ToDouble(QUnitDatabaseIds.PressureDesign);
+                var designPressure_bara = _project.FieldDevProfile.Properties["WaterInjectionPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
                 return Pressure.ConvertDesignToAbsolute
                 (
                     designPressure_bara,
-                    QUnitDatabaseIds.PressureDesign,
-                    QUnitDatabaseIds.PressureAbsolute
+                    QUnitID.Design_pressure_Bar_gauge,
+                    QUnitID.Pressure_Bars_absolute
                 );
             }
 
             private double DesignWellheadPressure_psig()
             {
-                return _project.FieldDevProfile.Properties["DesignWellheadPressure"].ToDouble(QUnitDatabaseIds.PressureGauge);
+                return _project.FieldDevProfile.Properties["DesignWellheadPressure"].ToDouble(QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
             }
 
             /// <summary>
@@ -141,7 +141,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// </summary>
             private double AmbientWaterTemperature_degC()
             {
-                var minMonthlyAmbientTemp_degC = _project.FieldDevProfile.Properties["MinMonthlyAmbientTemperature"].ToDouble(QUnitDatabaseIds.Temperature);
+                var minMonthlyAmbientTemp_degC = _project.FieldDevProfile.Properties["MinMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                 return System.Math.Max(4, minMonthlyAmbientTemp_degC);
             }
 
@@ -152,7 +152,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
             private double Onstream_day_yr()
             {
-                return _project.FieldDevProfile.Properties["OnstreamDays"].ToDouble(QUnitDatabaseIds.TimeLongTerm);
+                return _project.FieldDevProfile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days);
             }
         }
 
@@ -180,16 +180,16 @@ namespace RalnoTo.Questor.Domain.Factory
             /// <summary>
             /// Each Capex key pairs with the Percentage key of the same name; change both together.
             /// </summary>
-            double ICompDecommValuesAdapter.CapexEquipment { get { return _ProductionFacility.RootCostValue.ExtractCost("Equipment"); } }
-            double ICompDecommValuesAdapter.CapexMaterials { get { return _ProductionFacility.RootCostValue.ExtractCost("Materials"); } }
-            double ICompDecommValuesAdapter.CapexPrefabrication { get { return _ProductionFacility.RootCostValue.ExtractCost("Prefabrication"); } }
-            double ICompDecommValuesAdapter.CapexFabrication { get { return _ProductionFacility.RootCostValue.ExtractCost("Fabrication"); } }
-            double ICompDecommValuesAdapter.CapexConstruction { get { return _ProductionFacility.RootCostValue.ExtractCost("Construction"); } }
-            double ICompDecommValuesAdapter.CapexInstallation { get { return _ProductionFacility.RootCostValue.ExtractCost("Installation"); } }
-            double ICompDecommValuesAdapter.CapexHookupAndCom { get { return _ProductionFacility.RootCostValue.ExtractCost("HUC"); } }
-            double ICompDecommValuesAdapter.CapexDesignAndPm { get { return _ProductionFacility.RootCostValue.ExtractCost("DesignProjMan"); } }
-            double ICompDecommValuesAdapter.CapexInsuranceAndCertification { get { return _ProductionFacility.RootCostValue.ExtractCost("InsCert"); } }
-            double ICompDecommValuesAdapter.CapexContingency { get { return _ProductionFacility.RootCostValue.ExtractCost("ContingTot"); } }
+            double ICompDecommValuesAdapter.CapexEquipment { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("Equipment"); } }
+            double ICompDecommValuesAdapter.CapexMaterials { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("Materials"); } }
+            double ICompDecommValuesAdapter.CapexPrefabrication { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("Prefabrication"); } }
+            double ICompDecommValuesAdapter.CapexFabrication { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("Fabrication"); } }
+            double ICompDecommValuesAdapter.CapexConstruction { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("Construction"); } }
+            double ICompDecommValuesAdapter.CapexInstallation { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("Installation"); } }
+            double ICompDecommValuesAdapter.CapexHookupAndCom { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("HUC"); } }
+            double ICompDecommValuesAdapter.CapexDesignAndPm { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("DesignProjMan"); } }
+            double ICompDecommValuesAdapter.CapexInsuranceAndCertification { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("InsCert"); } }
+            double ICompDecommValuesAdapter.CapexContingency { get { return ((IQCostEngine)_ProductionFacility).RootCostValue.ExtractCost("ContingTot"); } }
             double ICompDecommValuesAdapter.PercentageEquipment { get { return _project.DecommissioningDefaultsOnshore.GetValue(ComponentTypeName, "Equipment"); } }
             double ICompDecommValuesAdapter.PercentageMaterials { get { return _project.DecommissioningDefaultsOnshore.GetValue(ComponentTypeName, "Materials"); } }
             double ICompDecommValuesAdapter.PercentagePrefabrication { get { return _project.DecommissioningDefaultsOnshore.GetValue(ComponentTypeName, "Prefabrication"); } }
@@ -217,7 +217,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// The scrap rate comes from the onshore cost database, unlike the semisub, which reads
             /// its own cost database.
             /// </summary>
-            double ICompDecommValuesAdapter.ScrapMaterialRate_per_te { get { return _ProductionFacility.CostOnshoreDatabase.GetItem(6011301, QUnitDatabaseIds.Cost); } }
+            double ICompDecommValuesAdapter.ScrapMaterialRate_per_te { get { return _ProductionFacility.CostOnshoreDatabase.GetItem(6011301, QUnitID.Mass_Tonnes); } }
         }
 
     }

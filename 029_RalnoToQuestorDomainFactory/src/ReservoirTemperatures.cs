@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Factory
         /// </summary>
         public static double Calculate(QFieldDevComponent component, QProperties fieldLevelProperties, QUnitID returnTempUnitId)
         {
-            double reservoirtemperature_degC = fieldLevelProperties["ResTemperature"].ToDouble(QUnitDatabaseIds.Temperature);
+            double reservoirtemperature_degC = fieldLevelProperties["ResTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             if (component != null)
             {
                 double weightedSumReservoirTemperature = 0;
@@ -44,7 +44,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     reservoirtemperature_degC = weightedSumReservoirTemperature / totalProductionRate;
             }
 
-            return CoreUnitDatabase.Convert(QUnitCategoryIds.Temperature, QUnitDatabaseIds.Temperature, returnTempUnitId, reservoirtemperature_degC);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, returnTempUnitId, reservoirtemperature_degC);
         }
     }
 }

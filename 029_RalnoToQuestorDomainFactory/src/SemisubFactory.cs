@@ -60,7 +60,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
             private double WaterDepth_m()
             {
-                return _profile.Properties["WaterDepth"].ToDouble(QUnitDatabaseIds.Length);
+                return _profile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
             }
 
             /// <summary>
@@ -119,16 +119,16 @@ namespace RalnoTo.Questor.Domain.Factory
             /// </summary>
             bool ICompDecommValuesAdapter.ComponentTypeDetailedDecommissioning { get { return _project.DecommissioningDefaultsOffshore.ComponentTypeDetailedDecommissioning(ComponentTypeName); } }
 
-            double ICompDecommValuesAdapter.CapexEquipment { get { return _Semisub.RootCostValue.ExtractCost("Equipment"); } }
-            double ICompDecommValuesAdapter.CapexMaterials { get { return _Semisub.RootCostValue.ExtractCost("Materials"); } }
-            double ICompDecommValuesAdapter.CapexPrefabrication { get { return _Semisub.RootCostValue.ExtractCost("Prefabrication"); } }
-            double ICompDecommValuesAdapter.CapexFabrication { get { return _Semisub.RootCostValue.ExtractCost("Fabrication"); } }
-            double ICompDecommValuesAdapter.CapexConstruction { get { return _Semisub.RootCostValue.ExtractCost("Construction"); } }
-            double ICompDecommValuesAdapter.CapexInstallation { get { return _Semisub.RootCostValue.ExtractCost("Installation"); } }
-            double ICompDecommValuesAdapter.CapexHookupAndCom { get { return _Semisub.RootCostValue.ExtractCost("HUC"); } }
-            double ICompDecommValuesAdapter.CapexDesignAndPm { get { return _Semisub.RootCostValue.ExtractCost("DesignProjMan"); } }
-            double ICompDecommValuesAdapter.CapexInsuranceAndCertification { get { return _Semisub.RootCostValue.ExtractCost("InsCert"); } }
-            double ICompDecommValuesAdapter.CapexContingency { get { return _Semisub.RootCostValue.ExtractCost("ContingTot"); } }
+            double ICompDecommValuesAdapter.CapexEquipment { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("Equipment"); } }
+            double ICompDecommValuesAdapter.CapexMaterials { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("Materials"); } }
+            double ICompDecommValuesAdapter.CapexPrefabrication { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("Prefabrication"); } }
+            double ICompDecommValuesAdapter.CapexFabrication { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("Fabrication"); } }
+            double ICompDecommValuesAdapter.CapexConstruction { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("Construction"); } }
+            double ICompDecommValuesAdapter.CapexInstallation { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("Installation"); } }
+            double ICompDecommValuesAdapter.CapexHookupAndCom { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("HUC"); } }
+            double ICompDecommValuesAdapter.CapexDesignAndPm { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("DesignProjMan"); } }
+            double ICompDecommValuesAdapter.CapexInsuranceAndCertification { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("InsCert"); } }
+            double ICompDecommValuesAdapter.CapexContingency { get { return ((IQCostEngine)_Semisub).RootCostValue.ExtractCost("ContingTot"); } }
             double ICompDecommValuesAdapter.PercentageEquipment { get { return _project.DecommissioningDefaultsOffshore.GetValue(ComponentTypeName, "Equipment"); } }
             double ICompDecommValuesAdapter.PercentageMaterials { get { return _project.DecommissioningDefaultsOffshore.GetValue(ComponentTypeName, "Materials"); } }
             double ICompDecommValuesAdapter.PercentagePrefabrication { get { return _project.DecommissioningDefaultsOffshore.GetValue(ComponentTypeName, "Prefabrication"); } }
@@ -155,7 +155,7 @@ namespace RalnoTo.Questor.Domain.Factory
             /// The scrap rate comes from the semisub's own cost database, using a different item
             /// than the onshore facility.
             /// </summary>
-            double ICompDecommValuesAdapter.ScrapMaterialRate_per_te { get { return _Semisub.CostDatabase.GetItem(103901, QUnitDatabaseIds.Cost); } }
+            double ICompDecommValuesAdapter.ScrapMaterialRate_per_te { get { return _Semisub.CostDatabase.GetItem(103901, QUnitID.Mass_Tonnes); } }
         }
     }
 }

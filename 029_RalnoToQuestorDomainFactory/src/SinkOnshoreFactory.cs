@@ -49,7 +49,7 @@ namespace RalnoTo.Questor.Domain.Factory
                 _Sink = snk;
             }
 
-            public double Elevation_m { get { return _Project.FieldDevProfile.Properties["Elevation"].ToDouble(QUnitDatabaseIds.Length); } }
+            public double Elevation_m { get { return _Project.FieldDevProfile.Properties["Elevation"].ToDouble(QUnitID.Length_Metres); } }
             /// <summary>
             /// True only if there is at least one pipeline and every pipeline flowing in has flow
             /// type 5; a production-facility link, or any other pipeline, makes it false. Inbound

@@ -2,6 +2,7 @@ using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
+using RalnoTo.Questor.Domain.Component.PipeSize;
 
 namespace RalnoTo.Questor.Domain.Factory
 {
@@ -82,11 +83,11 @@ namespace RalnoTo.Questor.Domain.Factory
                         if (conn is IComponentPipeline)
                         {
                             IComponentPipeline pipeline = conn as IComponentPipeline;
-                            if (pipeline.FlowType() == QFlowType.Gas)
+                            if (pipeline.FlowType() == (int)FlowType.Gas)
                             {
                                 sourceType = OnshoreSourceTypes.GasWell;
                             }
-                            else if (pipeline.FlowType() == QFlowType.Liquid)
+                            else if (pipeline.FlowType() == (int)FlowType.Liquid)
                             {
                                 sourceType = OnshoreSourceTypes.GasWell;
                             }

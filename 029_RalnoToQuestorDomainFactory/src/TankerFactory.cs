@@ -60,7 +60,7 @@ namespace RalnoTo.Questor.Domain.Factory
         /// </summary>
         private void SetTankerType(Tanker tanker, object componentSpecific)
         {
-            tanker.SpecificType = SpecificType.FloatingOilStorageOffloadingUnit;
+            tanker.SpecificType = SpecificType.TankerInt;
         }
 
         void SetDecommAdapter(Tanker tanker, QFieldDevProject Project)

@@ -86,11 +86,11 @@ namespace RalnoTo.Questor.Domain.Factory
 
                 switch (tlpSpecificType)
                 {
-                    case SpecificType.Tlp_AnchoredControlled:
-                    case SpecificType.Tlp_BuoyantMp:
+                    case SpecificType.TLP:
+                    case SpecificType.MiniTLP:
                         Tlp.SpecificType = tlpSpecificType;
                         break;
-                    // Only the anchored-controlled and buoyant types are accepted; any other
+                    // Only the TLP and mini TLP types are accepted; any other
                     // SpecificType value throws.
                     default:
                         throw new ArgumentOutOfRangeException(

@@ -317,25 +317,25 @@ namespace RalnoTo.Questor.Domain.Factory
             /// Each capex value is pulled out of the topside's root cost tree by a cost-category
             /// key. Each matching percentage below uses the same key.
             /// </summary>
-            double ICompDecommValuesAdapter.CapexEquipment => _Topsides.RootCostValue.ExtractCost("Equipment");
+            double ICompDecommValuesAdapter.CapexEquipment => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("Equipment");
 
-            double ICompDecommValuesAdapter.CapexMaterials => _Topsides.RootCostValue.ExtractCost("Materials");
+            double ICompDecommValuesAdapter.CapexMaterials => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("Materials");
 
-            double ICompDecommValuesAdapter.CapexPrefabrication => _Topsides.RootCostValue.ExtractCost("Prefabrication");
+            double ICompDecommValuesAdapter.CapexPrefabrication => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("Prefabrication");
 
-            double ICompDecommValuesAdapter.CapexFabrication => _Topsides.RootCostValue.ExtractCost("Fabrication");
+            double ICompDecommValuesAdapter.CapexFabrication => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("Fabrication");
 
-            double ICompDecommValuesAdapter.CapexConstruction => _Topsides.RootCostValue.ExtractCost("Construction");
+            double ICompDecommValuesAdapter.CapexConstruction => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("Construction");
 
-            double ICompDecommValuesAdapter.CapexInstallation => _Topsides.RootCostValue.ExtractCost("Installation");
+            double ICompDecommValuesAdapter.CapexInstallation => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("Installation");
 
-            double ICompDecommValuesAdapter.CapexHookupAndCom => _Topsides.RootCostValue.ExtractCost("HUC");
+            double ICompDecommValuesAdapter.CapexHookupAndCom => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("HUC");
 
-            double ICompDecommValuesAdapter.CapexDesignAndPm => _Topsides.RootCostValue.ExtractCost("DesignProjMan");
+            double ICompDecommValuesAdapter.CapexDesignAndPm => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("DesignProjMan");
 
-            double ICompDecommValuesAdapter.CapexInsuranceAndCertification => _Topsides.RootCostValue.ExtractCost("InsCert");
+            double ICompDecommValuesAdapter.CapexInsuranceAndCertification => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("InsCert");
 
-            double ICompDecommValuesAdapter.CapexContingency => _Topsides.RootCostValue.ExtractCost("ContingTot");
+            double ICompDecommValuesAdapter.CapexContingency => ((IQCostEngine)_Topsides).RootCostValue.ExtractCost("ContingTot");
 
             /// <summary>
             /// The percentages come from the offshore decommissioning defaults, keyed by component

@@ -138,52 +138,52 @@ namespace RalnoTo.Questor.Domain.Factory
 			/// </summary>
 			double ICompDecommValuesAdapter.CapexEquipment
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("Equipment"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("Equipment"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexMaterials
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("Materials"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("Materials"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexPrefabrication
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("Prefabrication"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("Prefabrication"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexFabrication
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("Fabrication"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("Fabrication"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexConstruction
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("Construction"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("Construction"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexInstallation
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("Installation"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("Installation"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexHookupAndCom
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("HUC"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("HUC"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexDesignAndPm
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("DesignProjMan"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("DesignProjMan"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexInsuranceAndCertification
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("InsCert"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("InsCert"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexContingency
 			{
-				get { return _UserDefined.RootCostValue.ExtractCost("ContingTot"); }
+				get { return ((IQCostEngine)_UserDefined).RootCostValue.ExtractCost("ContingTot"); }
 			}
 
 			/// <summary>

@@ -145,52 +145,52 @@ namespace RalnoTo.Questor.Domain.Factory
 			/// </summary>
 			double ICompDecommValuesAdapter.CapexEquipment
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("Equipment"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("Equipment"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexMaterials
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("Materials"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("Materials"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexPrefabrication
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("Prefabrication"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("Prefabrication"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexFabrication
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("Fabrication"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("Fabrication"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexConstruction
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("Construction"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("Construction"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexInstallation
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("Installation"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("Installation"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexHookupAndCom
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("HUC"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("HUC"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexDesignAndPm
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("DesignProjMan"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("DesignProjMan"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexInsuranceAndCertification
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("InsCert"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("InsCert"); }
 			}
 
 			double ICompDecommValuesAdapter.CapexContingency
 			{
-				get { return _UserDefinedOnshore.RootCostValue.ExtractCost("ContingTot"); }
+				get { return ((IQCostEngine)_UserDefinedOnshore).RootCostValue.ExtractCost("ContingTot"); }
 			}
 
 			/// <summary>

@@ -901,52 +901,52 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 // Each capex value is pulled from the group's root cost by category key; the
                 // matching percentage below uses the same key.
-                get { return _WellpadGroup.RootCostValue.ExtractCost("Equipment"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("Equipment"); }
             }
 
             double ICompDecommValuesAdapter.CapexMaterials
             {
-                get { return _WellpadGroup.RootCostValue.ExtractCost("Materials"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("Materials"); }
             }
 
             double ICompDecommValuesAdapter.CapexPrefabrication
             {
-                get { return _WellpadGroup.RootCostValue.ExtractCost("Prefabrication"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("Prefabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexFabrication
             {
-                get { return _WellpadGroup.RootCostValue.ExtractCost("Fabrication"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("Fabrication"); }
             }
 
             double ICompDecommValuesAdapter.CapexConstruction
             {
-                get { return _WellpadGroup.RootCostValue.ExtractCost("Construction"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("Construction"); }
             }
 
             double ICompDecommValuesAdapter.CapexInstallation
             {
-                get { return _WellpadGroup.RootCostValue.ExtractCost("Installation"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("Installation"); }
             }
 
             double ICompDecommValuesAdapter.CapexHookupAndCom
             {
-                get { return _WellpadGroup.RootCostValue.ExtractCost("HUC"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("HUC"); }
             }
 
             double ICompDecommValuesAdapter.CapexDesignAndPm
             {
-                get { return _WellpadGroup.RootCostValue.ExtractCost("DesignProjMan"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("DesignProjMan"); }
             }
 
             double ICompDecommValuesAdapter.CapexInsuranceAndCertification
             {
-                get { return _WellpadGroup.RootCostValue.ExtractCost("InsCert"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("InsCert"); }
             }
 
             double ICompDecommValuesAdapter.CapexContingency
             {
-                get { return _WellpadGroup.RootCostValue.ExtractCost("ContingTot"); }
+                get { return ((IQCostEngine)_WellpadGroup).RootCostValue.ExtractCost("ContingTot"); }
             }
 
 

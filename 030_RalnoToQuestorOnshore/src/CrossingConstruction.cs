@@ -239,14 +239,15 @@ namespace RalnoTo.Questor.Onshore
         {
             switch (material)
             {
-                case QDom.Component.PipeSize.Material.API_5L:
-                case QDom.Component.PipeSize.Material.A106_GrB:
-                case QDom.Component.PipeSize.Material.A333_Gr6:
-                case QDom.Component.PipeSize.Material.A672_C55:
-                case QDom.Component.PipeSize.Material.SS316L:
-                case QDom.Component.PipeSize.Material.SAWN:
-                case QDom.Component.PipeSize.Material.SMLS:
-                case QDom.Component.PipeSize.Material.Seamless:
+                case QDom.Component.PipeSize.Material.CarbonSteelX52:
+                case QDom.Component.PipeSize.Material.CarbonSteelX60:
+                case QDom.Component.PipeSize.Material.CarbonSteelX65:
+                case QDom.Component.PipeSize.Material.CarbonSteelX70:
+                case QDom.Component.PipeSize.Material.CarbonSteelX80:
+                case QDom.Component.PipeSize.Material.Duplex:
+                case QDom.Component.PipeSize.Material.CRA:
+                case QDom.Component.PipeSize.Material.Clad316Stainless:
+                case QDom.Component.PipeSize.Material.Clad825Alloy:
                     return CalculateSteelPipelineConstructionDays(diameterInStandardUnit, lengthQValue, terrainType, constructionType);
                 case QDom.Component.PipeSize.Material.GRP:
                     return CalculateGrpPipelineConstructionDays(diameterInStandardUnit, lengthQValue, terrainType, constructionType);
@@ -270,12 +271,12 @@ namespace RalnoTo.Questor.Onshore
 
             // Reads days per km for the given diameter from the terrain table of this terrain and
             // construction type.
-            double terrainFactor = JetDBReader.TechnicalOnshore.GetItemFromTable(args.TerrainTableDataItem, diameter_in, args.TerrainSizeEnum, QCore.QUnit.inch.AnyQUnitId, args.TerrainFactorEnum, QCore.QUnit.dayperkm.AnyQUnitId);
+            double terrainFactor = JetDBReader.TechnicalOnshore.GetItemFromTable(args.TerrainTableDataItem, diameter_in, args.TerrainSizeEnum, QUnitID.Length_Inches, args.TerrainFactorEnum, QUnitID.Lay_rate_Days_per_kilometre);
             double constructionFactor = JetDBReader.TechnicalOnshore.GetItem(args.ConstructionFactorDataItem);
 
             // The value is read in metres although the variable is named for kilometres, so it is
             // multiplied by a factor given in days per km.
-            double length_km = lengthQValue.ToDouble(QCore.QUnit.m.ID);
+            double length_km = lengthQValue.ToDouble(QUnitID.Length_Metres);
 
             // Days are the length times the terrain factor, divided by the construction factor.
             // For example, 10 with a factor of 2 and a construction factor of 4 gives 5. A
@@ -293,10 +294,10 @@ namespace RalnoTo.Questor.Onshore
         {
             GrpConstructionTerrainFactorArgs args = new GrpConstructionTerrainFactorArgs(constructionType, terrainType);
 
-            double terrainFactor = JetDBReader.TechnicalOnshore.GetItemFromTable(args.TerrainTableDataItem, diameter_mm, args.TerrainSizeEnum, QCore.QUnit.mm.AnyQUnitId, args.TerrainFactorEnum, QCore.QUnit.dayperkm.AnyQUnitId);
+            double terrainFactor = JetDBReader.TechnicalOnshore.GetItemFromTable(args.TerrainTableDataItem, diameter_mm, args.TerrainSizeEnum, QUnitID.Length_Millimetres, args.TerrainFactorEnum, QUnitID.Lay_rate_Days_per_kilometre);
             double constructionFactor = JetDBReader.TechnicalOnshore.GetItem(args.ConstructionFactorDataItem);
 
-            double length_km = lengthQValue.ToDouble(QCore.QUnit.m.ID);
+            double length_km = lengthQValue.ToDouble(QUnitID.Length_Metres);
 
             double val = length_km * terrainFactor / constructionFactor;
 
@@ -311,10 +312,10 @@ namespace RalnoTo.Questor.Onshore
         {
             HdpeConstructionTerrainFactorArgs args = new HdpeConstructionTerrainFactorArgs(constructionType, terrainType);
 
-            double terrainFactor = JetDBReader.TechnicalOnshore.GetItemFromTable(args.TerrainTableDataItem, diameter_mm, args.TerrainSizeEnum, QCore.QUnit.mm.AnyQUnitId, args.TerrainFactorEnum, QCore.QUnit.dayperkm.AnyQUnitId);
+            double terrainFactor = JetDBReader.TechnicalOnshore.GetItemFromTable(args.TerrainTableDataItem, diameter_mm, args.TerrainSizeEnum, QUnitID.Length_Millimetres, args.TerrainFactorEnum, QUnitID.Lay_rate_Days_per_kilometre);
             double constructionFactor = JetDBReader.TechnicalOnshore.GetItem(args.ConstructionFactorDataItem);
 
-            double length_km = lengthQValue.ToDouble(QCore.QUnit.m.ID);
+            double length_km = lengthQValue.ToDouble(QUnitID.Length_Metres);
 
             double val = length_km * terrainFactor / constructionFactor;
 
@@ -348,13 +349,13 @@ namespace RalnoTo.Questor.Onshore
                     // The seven items for each terrain are in the same order: estuary, major
                     // river, minor river, major road, minor road, rail, pipeline. Each crossing
                     // count must be paired with the item for its own kind.
-                    double WiEsTi = db.GetItem((DataItem)25_105_601, QUnit.h.ID);
-                    double WiMrTi = db.GetItem((DataItem)25_106_301, QUnit.h.ID);
-                    double WiMiTi = db.GetItem((DataItem)25_107_001, QUnit.h.ID);
-                    double WiMoTi = db.GetItem((DataItem)25_107_701, QUnit.h.ID);
-                    double WiMiRTi = db.GetItem((DataItem)25_108_401, QUnit.h.ID);
-                    double WiTrTi = db.GetItem((DataItem)25_109_101, QUnit.h.ID);
-                    double WiPiTi = db.GetItem((DataItem)25_109_261, QUnit.h.ID);
+                    double WiEsTi = db.GetItem((DataItem)25_105_601, QUnitID.Time_Hours);
+                    double WiMrTi = db.GetItem((DataItem)25_106_301, QUnitID.Time_Hours);
+                    double WiMiTi = db.GetItem((DataItem)25_107_001, QUnitID.Time_Hours);
+                    double WiMoTi = db.GetItem((DataItem)25_107_701, QUnitID.Time_Hours);
+                    double WiMiRTi = db.GetItem((DataItem)25_108_401, QUnitID.Time_Hours);
+                    double WiTrTi = db.GetItem((DataItem)25_109_101, QUnitID.Time_Hours);
+                    double WiPiTi = db.GetItem((DataItem)25_109_261, QUnitID.Time_Hours);
                     // For example, 2 estuary crossings at 48 h each plus 3 minor roads at 8 h each
                     // gives 120 h.
                     val += estuaryCrossings * WiEsTi;
@@ -366,13 +367,13 @@ namespace RalnoTo.Questor.Onshore
                     val += pipelineCrossings * WiPiTi;
                     break;
                 case TerrainType.Desert:
-                    double DeEsTi = db.GetItem((DataItem)25_105_201, QUnit.h.ID);
-                    double DeMrTi = db.GetItem((DataItem)25_105_901, QUnit.h.ID);
-                    double DeMiTi = db.GetItem((DataItem)25_106_601, QUnit.h.ID);
-                    double DeMoTi = db.GetItem((DataItem)25_107_301, QUnit.h.ID);
-                    double DeMiRTi = db.GetItem((DataItem)25_108_001, QUnit.h.ID);
-                    double DeTrTi = db.GetItem((DataItem)25_108_701, QUnit.h.ID);
-                    double DePiTi = db.GetItem((DataItem)25_109_221, QUnit.h.ID);
+                    double DeEsTi = db.GetItem((DataItem)25_105_201, QUnitID.Time_Hours);
+                    double DeMrTi = db.GetItem((DataItem)25_105_901, QUnitID.Time_Hours);
+                    double DeMiTi = db.GetItem((DataItem)25_106_601, QUnitID.Time_Hours);
+                    double DeMoTi = db.GetItem((DataItem)25_107_301, QUnitID.Time_Hours);
+                    double DeMiRTi = db.GetItem((DataItem)25_108_001, QUnitID.Time_Hours);
+                    double DeTrTi = db.GetItem((DataItem)25_108_701, QUnitID.Time_Hours);
+                    double DePiTi = db.GetItem((DataItem)25_109_221, QUnitID.Time_Hours);
                     val += estuaryCrossings * DeEsTi;
                     val += majorRiverCrossings * DeMrTi;
                     val += minorRiverCrossings * DeMiTi;
@@ -382,13 +383,13 @@ namespace RalnoTo.Questor.Onshore
                     val += pipelineCrossings * DePiTi;
                     break;
                 case TerrainType.Grassland:
-                    double GrEsTi = db.GetItem((DataItem)25_105_101, QUnit.h.ID);
-                    double GrMrTi = db.GetItem((DataItem)25_105_801, QUnit.h.ID);
-                    double GrMiTi = db.GetItem((DataItem)25_106_501, QUnit.h.ID);
-                    double GrMoTi = db.GetItem((DataItem)25_107_201, QUnit.h.ID);
-                    double GrMiRTi = db.GetItem((DataItem)25_107_901, QUnit.h.ID);
-                    double GrTrTi = db.GetItem((DataItem)25_108_601, QUnit.h.ID);
-                    double GrPiTi = db.GetItem((DataItem)25_109_211, QUnit.h.ID);
+                    double GrEsTi = db.GetItem((DataItem)25_105_101, QUnitID.Time_Hours);
+                    double GrMrTi = db.GetItem((DataItem)25_105_801, QUnitID.Time_Hours);
+                    double GrMiTi = db.GetItem((DataItem)25_106_501, QUnitID.Time_Hours);
+                    double GrMoTi = db.GetItem((DataItem)25_107_201, QUnitID.Time_Hours);
+                    double GrMiRTi = db.GetItem((DataItem)25_107_901, QUnitID.Time_Hours);
+                    double GrTrTi = db.GetItem((DataItem)25_108_601, QUnitID.Time_Hours);
+                    double GrPiTi = db.GetItem((DataItem)25_109_211, QUnitID.Time_Hours);
                     val += estuaryCrossings * GrEsTi;
                     val += majorRiverCrossings * GrMrTi;
                     val += minorRiverCrossings * GrMiTi;
@@ -398,13 +399,13 @@ namespace RalnoTo.Questor.Onshore
                     val += pipelineCrossings * GrPiTi;
                     break;
                 case TerrainType.Jungle:
-                    double JuEsTi = db.GetItem((DataItem)25_105_401, QUnit.h.ID);
-                    double JuMrTi = db.GetItem((DataItem)25_106_101, QUnit.h.ID);
-                    double JuMiTi = db.GetItem((DataItem)25_106_801, QUnit.h.ID);
-                    double JuMoTi = db.GetItem((DataItem)25_107_501, QUnit.h.ID);
-                    double JuMiRTi = db.GetItem((DataItem)25_108_201, QUnit.h.ID);
-                    double JuTrTi = db.GetItem((DataItem)25_108_901, QUnit.h.ID);
-                    double JuPiTi = db.GetItem((DataItem)25_109_241, QUnit.h.ID);
+                    double JuEsTi = db.GetItem((DataItem)25_105_401, QUnitID.Time_Hours);
+                    double JuMrTi = db.GetItem((DataItem)25_106_101, QUnitID.Time_Hours);
+                    double JuMiTi = db.GetItem((DataItem)25_106_801, QUnitID.Time_Hours);
+                    double JuMoTi = db.GetItem((DataItem)25_107_501, QUnitID.Time_Hours);
+                    double JuMiRTi = db.GetItem((DataItem)25_108_201, QUnitID.Time_Hours);
+                    double JuTrTi = db.GetItem((DataItem)25_108_901, QUnitID.Time_Hours);
+                    double JuPiTi = db.GetItem((DataItem)25_109_241, QUnitID.Time_Hours);
                     val += estuaryCrossings * JuEsTi;
                     val += majorRiverCrossings * JuMrTi;
                     val += minorRiverCrossings * JuMiTi;
@@ -414,13 +415,13 @@ namespace RalnoTo.Questor.Onshore
                     val += pipelineCrossings * JuPiTi;
                     break;
                 case TerrainType.Mountainous:
-                    double MoEsTi = db.GetItem((DataItem)25_105_501, QUnit.h.ID);
-                    double MoMrTi = db.GetItem((DataItem)25_106_201, QUnit.h.ID);
-                    double MoMiTi = db.GetItem((DataItem)25_106_901, QUnit.h.ID);
-                    double MoMoTi = db.GetItem((DataItem)25_107_601, QUnit.h.ID);
-                    double MoMiRTi = db.GetItem((DataItem)25_108_301, QUnit.h.ID);
-                    double MoTrTi = db.GetItem((DataItem)25_109_001, QUnit.h.ID);
-                    double MoPiTi = db.GetItem((DataItem)25_109_251, QUnit.h.ID);
+                    double MoEsTi = db.GetItem((DataItem)25_105_501, QUnitID.Time_Hours);
+                    double MoMrTi = db.GetItem((DataItem)25_106_201, QUnitID.Time_Hours);
+                    double MoMiTi = db.GetItem((DataItem)25_106_901, QUnitID.Time_Hours);
+                    double MoMoTi = db.GetItem((DataItem)25_107_601, QUnitID.Time_Hours);
+                    double MoMiRTi = db.GetItem((DataItem)25_108_301, QUnitID.Time_Hours);
+                    double MoTrTi = db.GetItem((DataItem)25_109_001, QUnitID.Time_Hours);
+                    double MoPiTi = db.GetItem((DataItem)25_109_251, QUnitID.Time_Hours);
                     val += estuaryCrossings * MoEsTi;
                     val += majorRiverCrossings * MoMrTi;
                     val += minorRiverCrossings * MoMiTi;
@@ -430,13 +431,13 @@ namespace RalnoTo.Questor.Onshore
                     val += pipelineCrossings * MoPiTi;
                     break;
                 case TerrainType.Swamp:
-                    double SwEsTi = db.GetItem((DataItem)25_105_301, QUnit.h.ID);
-                    double SwMrTi = db.GetItem((DataItem)25_106_001, QUnit.h.ID);
-                    double SwMiTi = db.GetItem((DataItem)25_106_701, QUnit.h.ID);
-                    double SwMoTi = db.GetItem((DataItem)25_107_401, QUnit.h.ID);
-                    double SwMiRTi = db.GetItem((DataItem)25_108_101, QUnit.h.ID);
-                    double SwTrTi = db.GetItem((DataItem)25_108_801, QUnit.h.ID);
-                    double SwPiTi = db.GetItem((DataItem)25_109_231, QUnit.h.ID);
+                    double SwEsTi = db.GetItem((DataItem)25_105_301, QUnitID.Time_Hours);
+                    double SwMrTi = db.GetItem((DataItem)25_106_001, QUnitID.Time_Hours);
+                    double SwMiTi = db.GetItem((DataItem)25_106_701, QUnitID.Time_Hours);
+                    double SwMoTi = db.GetItem((DataItem)25_107_401, QUnitID.Time_Hours);
+                    double SwMiRTi = db.GetItem((DataItem)25_108_101, QUnitID.Time_Hours);
+                    double SwTrTi = db.GetItem((DataItem)25_108_801, QUnitID.Time_Hours);
+                    double SwPiTi = db.GetItem((DataItem)25_109_231, QUnitID.Time_Hours);
                     val += estuaryCrossings * SwEsTi;
                     val += majorRiverCrossings * SwMrTi;
                     val += minorRiverCrossings * SwMiTi;
@@ -446,13 +447,13 @@ namespace RalnoTo.Questor.Onshore
                     val += pipelineCrossings * SwPiTi;
                     break;
                 case TerrainType.Urban:
-                    double UrEsTi = db.GetItem((DataItem)25_105_701, QUnit.h.ID);
-                    double UrMrTi = db.GetItem((DataItem)25_106_401, QUnit.h.ID);
-                    double UrMiTi = db.GetItem((DataItem)25_107_101, QUnit.h.ID);
-                    double UrMoTi = db.GetItem((DataItem)25_107_801, QUnit.h.ID);
-                    double UrMiRTi = db.GetItem((DataItem)25_108_501, QUnit.h.ID);
-                    double UrTrTi = db.GetItem((DataItem)25_109_201, QUnit.h.ID);
-                    double UrPiTi = db.GetItem((DataItem)25_109_271, QUnit.h.ID);
+                    double UrEsTi = db.GetItem((DataItem)25_105_701, QUnitID.Time_Hours);
+                    double UrMrTi = db.GetItem((DataItem)25_106_401, QUnitID.Time_Hours);
+                    double UrMiTi = db.GetItem((DataItem)25_107_101, QUnitID.Time_Hours);
+                    double UrMoTi = db.GetItem((DataItem)25_107_801, QUnitID.Time_Hours);
+                    double UrMiRTi = db.GetItem((DataItem)25_108_501, QUnitID.Time_Hours);
+                    double UrTrTi = db.GetItem((DataItem)25_109_201, QUnitID.Time_Hours);
+                    double UrPiTi = db.GetItem((DataItem)25_109_271, QUnitID.Time_Hours);
                     val += estuaryCrossings * UrEsTi;
                     val += majorRiverCrossings * UrMrTi;
                     val += minorRiverCrossings * UrMiTi;
@@ -476,7 +477,7 @@ namespace RalnoTo.Questor.Onshore
             // The item is read in hours, so the mobilisation and demobilisation time is returned
             // in hours, not days.
             DataItem item = GetMobDemobDataItem(material, terrainType);
-            return JetDBReader.TechnicalOnshore.GetItem(item, QUnit.h.ID);
+            return JetDBReader.TechnicalOnshore.GetItem(item, QUnitID.Time_Hours);
         }
 
         /// <summary>

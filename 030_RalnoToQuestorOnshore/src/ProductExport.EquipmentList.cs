@@ -79,13 +79,13 @@ namespace RalnoTo.Questor.Onshore
                 {
                     EquipmentItem item = subSystem.CreateEquipmentItem();
                     item.AddData(EquipmentListColumn.Description, description);
-                    // The Number column holds the product's training count and DutyPercent holds
-                    // its sparing percentage. Both are taken straight from the calculated QValues.
-                    item.AddData(EquipmentListColumn.Number, training);
-                    item.AddData(EquipmentListColumn.DutyPercent, sparing);
+                    // The item count column holds the product's training count and the capacity per item
+                    // column its sparing percentage. Both are taken straight from the calculated QValues.
+                    item.AddData(EquipmentListColumn.ItemCount, training);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, sparing);
                     item.AddCapacityData(capacity);
                     item.AddData(EquipmentListColumn.Power, power);
-                    item.AddData(EquipmentListColumn.WeightTotal, weight);
+                    item.AddData(EquipmentListColumn.DryWeight, weight);
 
                     string driverInformation = driverType.ToString();
                     // The turbine model is appended only for gas turbine drivers, giving text in
@@ -95,7 +95,7 @@ namespace RalnoTo.Questor.Onshore
                     {
                         driverInformation = driverInformation + ": " + driverTurbineModel;
                     }
-                    item.AddData(EquipmentListColumn.DriverSizingInformation, driverInformation);
+                    item.AddData(EquipmentListColumn.Remarks, driverInformation);
                 }
             }
 
@@ -121,10 +121,10 @@ namespace RalnoTo.Questor.Onshore
                 {
                     EquipmentItem item = subSystem.CreateEquipmentItem();
                     item.AddData(EquipmentListColumn.Description, description);
-                    item.AddData(EquipmentListColumn.Number, 1);
-                    item.AddData(EquipmentListColumn.DutyPercent, 100.0);
+                    item.AddData(EquipmentListColumn.ItemCount, 1);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0);
                     item.AddCapacityData(capacity);
-                    item.AddData(EquipmentListColumn.WeightTotal, weight);
+                    item.AddData(EquipmentListColumn.DryWeight, weight);
                 }
             }
 
@@ -140,8 +140,8 @@ namespace RalnoTo.Questor.Onshore
                 {
                     EquipmentItem item = subSystem.CreateEquipmentItem();
                     item.AddData(EquipmentListColumn.Description, "Loading arms - Road");
-                    item.AddData(EquipmentListColumn.Number, loadingArmsRoad);
-                    item.AddData(EquipmentListColumn.WeightTotal, QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms, export.TotalLoadingArmWeight(ProductTransportType.Road, loadingArmsRoad, QUnitID.Mass_Kilograms));
+                    item.AddData(EquipmentListColumn.ItemCount, loadingArmsRoad);
+                    item.AddData(EquipmentListColumn.DryWeight, QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms, export.TotalLoadingArmWeight(ProductTransportType.Road, loadingArmsRoad, QUnitID.Mass_Kilograms));
                 }
             }
         }

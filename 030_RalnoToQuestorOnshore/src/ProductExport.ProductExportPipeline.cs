@@ -71,8 +71,8 @@ namespace RalnoTo.Questor.Onshore
                 _qvalPressureOut = _Properties.CreateProperty("PressureOut", QValueType.Real, QUnitCategoryID.Pressure);
                 QValueEnumOption[] lockedPressureOptions = new QValueEnumOption[]
                 {
-                    new QValueEnumOption((int)PipelineLockedPressureOption.Inlet, "Inlet pressure"),
-                    new QValueEnumOption((int)PipelineLockedPressureOption.Outlet, "Outlet pressure")
+                    new QValueEnumOption((int)PipelinePressureLocked.Inlet, "Inlet pressure"),
+                    new QValueEnumOption((int)PipelinePressureLocked.Outlet, "Outlet pressure")
                 };
                 _qvalLockedPressure = _Properties.CreateProperty("PipelinePressureLocked", lockedPressureOptions);
                 _qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
@@ -164,10 +164,10 @@ namespace RalnoTo.Questor.Onshore
                 // Validators are attached again on every Calculate, so the property set is always
                 // validated by validators bound to it before sizing runs.
                 InitCustomQValueValidators();
-                // The first two flags are passed as false and the line usage is set to onshore
-                // product export. The results are written into _Properties, and Save has to be
-                // called to copy them back to the engine.
-                PipelineSizing.Calculate(_Properties, false, false, LineUsage.OnshoreProductExport);
+                // The first two flags are passed as false and the line usage is set to onshore.
+                // The results are written into _Properties, and Save has to be called to copy them
+                // back to the engine.
+                PipelineSizing.Calculate(_Properties, false, false, LineUsage.Onshore);
             }
 
             /// <summary>
@@ -307,7 +307,7 @@ namespace RalnoTo.Questor.Onshore
                 // This always runs last and overrides any locked-pressure value loaded above.
                 // Every sizing run therefore fixes the outlet pressure and solves for the inlet
                 // pressure.
-                _qvalLockedPressure.Parse((int)PipelineLockedPressureOption.Outlet);
+                _qvalLockedPressure.Parse((int)PipelinePressureLocked.Outlet);
             }
 
             /// <summary>
@@ -777,7 +777,7 @@ namespace RalnoTo.Questor.Onshore
                 bool result = false;
 
                 Material material = (Material)GetProductExportValueMaterial(product).ToInt();
-                if (material == Material.GlassReinforcedPlastic || material == Material.LinedGlassReinforcedPlastic)
+                if (material == RalnoTo.Questor.Domain.Component.PipeSize.Material.Grp)
                 {
                     result = true;
                 }

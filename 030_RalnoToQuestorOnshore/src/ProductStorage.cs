@@ -1165,12 +1165,12 @@ namespace RalnoTo.Questor.Onshore
 				if (tankCount.ToInt() > 0)
 				{
 					EquipmentItem eqip = subSystem.CreateEquipmentItem();
-					eqip.AddData(EquipmentListColumn.EquipmentList_Description, description);
-					eqip.AddData(EquipmentListColumn.EquipmentList_Quantity, tankCount);
-					eqip.AddData(EquipmentListColumn.EquipmentList_UnitPercent, (double)100 / tankCount.ToInt());
+					eqip.AddData(EquipmentListColumn.Description, description);
+					eqip.AddData(EquipmentListColumn.ItemCount, tankCount);
+					eqip.AddData(EquipmentListColumn.CapacityPerItem_pct, (double)100 / tankCount.ToInt());
 					eqip.AddCapacityData(capacity);
-					eqip.AddData(EquipmentListColumn.EquipmentList_Diameter, diameter);
-					eqip.AddData(EquipmentListColumn.EquipmentList_Height, height);
+					eqip.AddData(EquipmentListColumn.Width, diameter);
+					eqip.AddData(EquipmentListColumn.Height, height);
 				}
 			}
 
@@ -1193,14 +1193,14 @@ namespace RalnoTo.Questor.Onshore
 				if (weight.ToDouble(QUnitID.Mass_Kilograms) > 0)
 				{
 					EquipmentItem eqip = subSystem.CreateEquipmentItem();
-					eqip.AddData(EquipmentListColumn.EquipmentList_Description, description);
-					eqip.AddData(EquipmentListColumn.EquipmentList_Quantity, vesselCount);
-					eqip.AddData(EquipmentListColumn.EquipmentList_UnitPercent, (double)100 / vesselCount.ToInt());
+					eqip.AddData(EquipmentListColumn.Description, description);
+					eqip.AddData(EquipmentListColumn.ItemCount, vesselCount);
+					eqip.AddData(EquipmentListColumn.CapacityPerItem_pct, (double)100 / vesselCount.ToInt());
 					eqip.AddCapacityData(capacity);
-					eqip.AddData(EquipmentListColumn.EquipmentList_Diameter, diameter);
-					eqip.AddData(EquipmentListColumn.EquipmentList_Length, length);
-					eqip.AddData(EquipmentListColumn.EquipmentList_Weight, weight);
-					eqip.AddData(EquipmentListColumn.EquipmentList_Type, type);
+					eqip.AddData(EquipmentListColumn.Width, diameter);
+					eqip.AddData(EquipmentListColumn.Length, length);
+					eqip.AddData(EquipmentListColumn.DryWeight, weight);
+					eqip.AddData(EquipmentListColumn.Remarks, type);
 				}
 			}
 		}

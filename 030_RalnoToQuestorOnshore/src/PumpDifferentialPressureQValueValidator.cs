@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Onshore
                 double valueDoublePSI = e.QValueToValidate.ToDouble(QUnitID.Pressure_Pounds_per_square_inch_absolute);
                 // The limit is converted back into the unit the user entered so the warning text
                 // matches what was typed, e.g. 1000 psi is shown as about 6.895 MPa.
-                double recMaxPressureSI = CoreUnitDatabase.Convert(ProductizationUnitDatabase.PressureID, QUnitID.Pressure_Pounds_per_square_inch_absolute, qValue.UnitID, REC_PUMP_MAX_PRESSURE_PSI);
+                double recMaxPressureSI = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Pounds_per_square_inch_absolute, qValue.UnitID, REC_PUMP_MAX_PRESSURE_PSI);
                 // The comparison itself stays in psi, so the message unit never affects which
                 // branch is taken.
                 if (valueDoublePSI > REC_PUMP_MAX_PRESSURE_PSI)

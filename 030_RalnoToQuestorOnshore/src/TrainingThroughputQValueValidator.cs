@@ -49,8 +49,8 @@ namespace RalnoTo.Questor.Onshore
                     //The Maximum Cost Model pump capacity is 250 Mbbl/day.  The required throughput/number of trains
                     //  must be returns the Cost Model with a total pump capacity <= MAXPUMPCAPACITY.
                     //  The total suggested trains would be Export Rate/MAXPUMPCAPACITY.
-                    QUnit unit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(CoreUnitCategoryID.MassFlow).DefaultQUnit;
-                    // The 250 limit is converted into the default unit of the mass flow rate
+                    QUnit unit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolumeFlow).DefaultQUnit;
+                    // The 250 limit is converted into the default unit of the liquid volume flow
                     // category so the message uses that unit.
                     double qPumpCapacity = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Barrels_per_day, unit.ID, MAXPUMPCAPACITY);
                     string recommendTrainString = new QPrecision(QPrecisionType.DecimalPlaces, 3).Round(qPumpCapacity).ToString();

@@ -273,7 +273,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // The blower subcomponent must be a GasCompression. Any other type makes the
                     // "as" cast null, and the LiftGas call then throws.
-                    var blower = _RegasOnshore.LngVapourHandling.GetSubComponent(Lng.VapourHandlingSubComponentType.VapourReturnBlowers);
+                    var blower = _RegasOnshore.LngVapourHandling.GetSubComponent(Lng.VapourHandlingSubComponentType.VapourHandlingVapourReturnBlowers);
                     if (blower != null)
                     {
                         // The blower weight is taken from the lift gas compressor, not from the

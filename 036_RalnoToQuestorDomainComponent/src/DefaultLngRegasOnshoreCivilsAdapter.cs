@@ -161,7 +161,7 @@ namespace RalnoTo.Questor.Domain.Component
 		public SpecificType SpecificComponentType
 		{
 			// This type selects which regional cost and technical tables the civils engine reads.
-			get { return SpecificType.LngRegasCivils; }
+			get { return SpecificType.LngRegasOnshore; }
 		}
 
 		public PressurisedStorageVesselType StorageLPG_Type

@@ -21,7 +21,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			// This returns the civils type, so regional table lookups keyed on it read the civils
 			// data.
-			get { return SpecificType.LngRegasCivils; }
+			get { return SpecificType.LngRegasOnshore; }
 		}
 
 		public double GasExportFlowrateMMScfd

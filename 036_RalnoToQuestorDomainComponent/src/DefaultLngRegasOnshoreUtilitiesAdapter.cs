@@ -1,7 +1,6 @@
 namespace RalnoTo.Questor.Domain.Component;
 
 using RalnoTo.Questor.Lng;
-using SpecificType = RalnoTo.Questor.Domain.Export.Enum.Specific;
 
 /// <inheritdoc cref="ILngRegasOnshoreUtilitiesAdapter" />
 internal class DefaultLngRegasOnshoreUtilitiesAdapter : ILngRegasOnshoreUtilitiesAdapter
@@ -122,5 +121,5 @@ internal class DefaultLngRegasOnshoreUtilitiesAdapter : ILngRegasOnshoreUtilitie
     public double TotalEquipmentWt_Te => 1;
 
     /// <inheritdoc />
-    public SpecificType SpecificComponentType => SpecificType.SubCombFuelGasDemandFactor;
+    public SpecificType SpecificComponentType => SpecificType.LngRegasOnshore;
 }

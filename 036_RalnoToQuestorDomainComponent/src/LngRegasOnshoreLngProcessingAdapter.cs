@@ -86,7 +86,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// The specific type of the subcomponent model
         /// </summary>
-        public SpecificType SpecificComponentType => SpecificType.LngRegasonshoreLngProcessing;
+        public SpecificType SpecificComponentType => SpecificType.LngRegasOnshore;
 
         #endregion ILngSubcomponentAdapter Member
     }

@@ -169,7 +169,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Only the LiftGas subcomponent counts toward this figure. It is cast to
                     // GasCompression, so any other type gives null, and calling LiftGas() on it
                     // throws.
-                    QFieldDevSubComponent liftGasSubComp = (vapourHandlingSubComp as LngVapourHandling).GetSubComponent(VapourHandlingSubComponentType.LiftGas);
+                    QFieldDevSubComponent liftGasSubComp = (vapourHandlingSubComp as LngVapourHandling).GetSubComponent(VapourHandlingSubComponentType.VapourHandlingVapourReturnBlowers);
 
                     if (liftGasSubComp != null)
                     {

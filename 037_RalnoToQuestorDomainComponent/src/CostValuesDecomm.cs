@@ -1,5 +1,8 @@
 namespace RalnoTo.Questor.Domain.Component
 {
+	// Nested in Pipeline: the topside has its own CostValuesDecomm in this namespace.
+	public partial class Pipeline
+	{
 	/// <summary>
 	/// Helper class containing constants used in the cost model.
 	/// </summary>
@@ -41,5 +44,6 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		public const string ScrapHeading = "Scrap";
 		public const string Scrap = "Scrap";
+	}
 	}
 }

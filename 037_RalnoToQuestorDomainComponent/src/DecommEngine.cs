@@ -5,10 +5,13 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.QuestorShared.PipelineAndFlowlineSharedValidation;
+using static RalnoTo.Questor.QuestorShared.PipelineAndFlowlineSharedValidation;
 
 namespace RalnoTo.Questor.Domain.Component
 {
+	// Nested in Pipeline: the topside has its own DecommEngine in this namespace.
+	public partial class Pipeline
+	{
 	internal class DecommEngine
 	{
 		private Pipeline pipeline;
@@ -153,7 +156,7 @@ namespace RalnoTo.Questor.Domain.Component
 				cladThicknessQValue.ResetToNull();
 
 				buckleArrestorQValue.Parse(false);
-				insulationGeneralTypeQValue.Parse((int)InsulationGeneralType.NoInsulation);
+				insulationGeneralTypeQValue.Parse((int)InsulationGeneralType.None);
 			}
 			else
 			{
@@ -179,22 +182,26 @@ namespace RalnoTo.Questor.Domain.Component
 
 			switch (flowType)
 			{
-                case FlowType.No1phaserichLeanLiquid:
-				case FlowType.No2phaserichLiquidonly:
-                case FlowType.CondensateExport:
-				case FlowType.LeanOilExport:
-                case FlowType.RichHydrocarbonLiquidCondensateMix:
-                case FlowType.NRHCCondensateLeanOilProductionMix:
-                case FlowType.NRHCCondensateLeanOilExportedMix:
-                case FlowType.NRHCCondensateLeanOilInjectionMix:
+                case FlowType.Oil:
+				case FlowType.Liquid:
+                case FlowType.Condensate:
+				case FlowType.NGL:
+                case FlowType.LPG:
+                case FlowType.Gasoline:
+                case FlowType.LNG:
+                case FlowType.Methanol:
+                case FlowType.OilAndGas:
+                case FlowType.OilAndWater:
+                case FlowType.Other:
 					decommFlowType = Pipeline.PipelineDecommFlowType.Liquid;
 					break;
                 case FlowType.WaterInjection:
-				case FlowType.WaterMixUndefinedMix:
+				case FlowType.Water:
 					decommFlowType = Pipeline.PipelineDecommFlowType.Water;
 					break;
-                case FlowType.No3phaseslugWetgas:
-				case FlowType.WetGasExport:
+                case FlowType.TwoPhase:
+				case FlowType.Gas:
+				case FlowType.GasLift:
                 case FlowType.GasInjection:
 					decommFlowType = Pipeline.PipelineDecommFlowType.Gas;
 					break;
@@ -299,7 +306,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			// A null type and no insulation are treated the same way: the coefficient is cleared,
 			// which CalculateInsulationSpecificType then reads.
-			if (insulationGeneralTypeQValue.IsNull || insulationGeneralType == InsulationGeneralType.NoInsulation)
+			if (insulationGeneralTypeQValue.IsNull || insulationGeneralType == InsulationGeneralType.None)
 			{
 				qProperties["InsulationHeatTransferCoefficient"].ResetToNull();
 			}
@@ -1328,5 +1335,6 @@ namespace RalnoTo.Questor.Domain.Component
             get;
             private set;
         }
+	}
 	}
 }

@@ -136,8 +136,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                // Fixed to sand rather than read from pipeline soil data.
-                return Condition.Sand;
+                // Fixed to sand (average soil) rather than read from pipeline soil data.
+                return Condition.SoilAverage;
             }
         }
 
@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return Plet.JumperType.InfieldFlexiblePipe;
+                return Plet.JumperType.Flexible;
             }
         }
 

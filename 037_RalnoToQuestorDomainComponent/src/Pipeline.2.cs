@@ -22,16 +22,16 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     private void CalculateDefaultLayPipeVessel()
     {
-      var defaultLayPipeVessel = LinePipeLayVessel.S200FT;
+      var defaultLayPipeVessel = LinePipeLayVessel.SLay;
 
       if (_qPropTE["Material"].ToInt() != (int)PipeSize.Material.AluminiumBs8494And8493)
       {
-        var waterDepthM = _qPropTE["WaterDepth"].ToDouble(QUF.Length(1));
-        var pipeLength = _qPropTE["Length"].ToDouble(QUF.Length_km());
+        var waterDepthM = _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres);
+        var pipeLength = _qPropTE["Length"].ToDouble(QUnitID.Length_Kilometres);
         var pipeOuterDiameterInch = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
 
-        var exEndRiserWaterDepth = _qPropTE.Items("ExEndRiserWaterDepth").ToDouble(QUF.Length(1));
-        var recvEndRiserWaterDepth = _qPropTE.Items("ReceivingEndRiserWaterDepth").ToDouble(QUF.Length(1));
+        var exEndRiserWaterDepth = _qPropTE.Items("ExEndRiserWaterDepth").ToDouble(QUnitID.Length_Metres);
+        var recvEndRiserWaterDepth = _qPropTE.Items("ReceivingEndRiserWaterDepth").ToDouble(QUnitID.Length_Metres);
 
         // The vessel is sized for the deepest of the pipeline depth and the two riser depths. For
         // example, riser depths 120 m and 80 m with a pipeline depth of 95 m size the vessel for
@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Domain.Component
         defaultLayPipeVessel = offshoreInstallationTechnical.DefaultLayVessel(pipeOuterDiameterInch, deepestWaterDepth, pipeLength, hasCoatWeight, IsPipeInPipeInsulationSelected);
       }
 
-      // Always written, so an aluminium pipeline gets the default vessel S200FT while other
+      // Always written, so an aluminium pipeline gets the default S-lay vessel while other
       // materials get the vessel chosen from diameter, depth, length, coating and pipe-in-pipe.
       _qPropTE["LayVessel"].Parse((int)defaultLayPipeVessel, 0);
     }
@@ -53,9 +53,9 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     private void CalculatePipelineCrossings()
     {
-      var pipeLengthM = _qPropTE["Length"].ToDouble(QUF.Length_km());
-      var receivingEndRiserWaterDepthM = _qPropTE.Items("ReceivingEndRiserWaterDepth").ToDouble(QUF.Length(1));
-      var exEndRiserWaterDepthM = _qPropTE.Items("ExEndRiserWaterDepth").ToDouble(QUF.Length(1));
+      var pipeLengthM = _qPropTE["Length"].ToDouble(QUnitID.Length_Kilometres);
+      var receivingEndRiserWaterDepthM = _qPropTE.Items("ReceivingEndRiserWaterDepth").ToDouble(QUnitID.Length_Metres);
+      var exEndRiserWaterDepthM = _qPropTE.Items("ExEndRiserWaterDepth").ToDouble(QUnitID.Length_Metres);
 
       var isDeepWater = IsDeepWater(receivingEndRiserWaterDepthM, exEndRiserWaterDepthM);
       double numCrossings = 0;
@@ -63,7 +63,7 @@ namespace RalnoTo.Questor.Domain.Component
       // Deep-water pipelines always keep zero crossings, whatever their length.
       if (!isDeepWater)
       {
-        var maxLayRate = TechnicalDatabase.GetItem(DataItem.StingerUlsBendingMoment, QUF.Length_km());
+        var maxLayRate = TechnicalDatabase.GetItem(DataItem.StingerUlsBendingMoment, QUnitID.Length_Kilometres);
 
         // Pipelines shorter than a fifth of the database value get no crossings. With a value of
         // 50 km, anything under 10 km stays at zero.
@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.Domain.Component
       var flowType = (PipeSize.FlowType)_qPropTE["FlowType"].ToInt();
 
       if (flowType is PipeSize.FlowType.GasInjection or PipeSize.FlowType.WaterInjection or
-          PipeSize.FlowType.Chemical)
+          PipeSize.FlowType.Methanol)
       {
         pressureLocking.Parse((int)PipeSize.PipelineLockedPressure.Locked);
       }
@@ -97,16 +97,16 @@ namespace RalnoTo.Questor.Domain.Component
       }
     }
 
-    /// <summary>Sets the pipeline material (316L stainless steel for acidic oil, else the default). </summary>
+    /// <summary>Sets the pipeline material (316L stainless clad for acidic oil, else X60 carbon steel). </summary>
     private void CalculatePipelineMaterial()
     {
       var isGasSour = AcidGasSelector.IsAcidicByCO2Percent(_ProductionProfile.Properties["CO2Content"],
         TechnicalGlobalDatabase);
-      var useMaterial = PipeSize.Material.Default;
+      var useMaterial = PipeSize.Material.CarbonSteelX60;
 
       if (Flow == PipeSize.FlowType.Oil && isGasSour)
       {
-        useMaterial = PipeSize.Material.Stainless316L;
+        useMaterial = PipeSize.Material.Clad316Stainless;
       }
 
       var qVal = _qPropTE["Material"];
@@ -152,25 +152,25 @@ namespace RalnoTo.Questor.Domain.Component
 
         PipelineSizing.Calculate(
           _qPropTE,
-          useUserValues                           : false,
-          forConstant                             : false,
-          usageType                               : LineUsage.Offshore,
-          doIncludeWallThicknessCalculatedStrain  : IncludeWallThicknessCalculatedForInternalPressure.Yes,
-          doIncludeWallThicknessCalculatedPressure: IncludeWallThicknessCalculatedForExternalPressure.No,
-          doIncludeBucklePressure                 : includeBuckleStress,
-          includeCorrosionAllowance               : false);
+          false,
+          false,
+          LineUsage.Offshore,
+          IncludeWallThicknessCalculatedForInternalPressure.Yes,
+          IncludeWallThicknessCalculatedForExternalPressure.No,
+          includeBuckleStress,
+          false);
       }
       else
       {
         PipelineSizing.Calculate(
           _qPropTE,
-          useUserValues                           : false,
-          forConstant                             : false,
-          usageType                               : LineUsage.Offshore,
-          doIncludeWallThicknessCalculatedStrain  : IncludeWallThicknessCalculatedForInternalPressure.Yes,
-          doIncludeWallThicknessCalculatedPressure: IncludeWallThicknessCalculatedForExternalPressure.Yes,
-          doIncludeBucklePressure                 : IncludeBuckleStress.yes,
-          includeCorrosionAllowance               : false);
+          false,
+          false,
+          LineUsage.Offshore,
+          IncludeWallThicknessCalculatedForInternalPressure.Yes,
+          IncludeWallThicknessCalculatedForExternalPressure.Yes,
+          IncludeBuckleStress.Yes,
+          false);
       }
 
       // The resize runs after sizing, so a diameter above the list maximum for the material is
@@ -203,7 +203,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       // A flexible riser at a sink end counts as not a sink for insulation purposes.
       var isReceivingEndTerminationTypeSink = _qPropTE["ReceivingEndTerminationTypeGeneral"].ToInt() == (int)TerminationTypeGeneral.Sink &&
-                                          !(_qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt() == (int)TerminationTypeSpecific.FlexibleRiser);
+                                          !(_qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt() == (int)TerminationTypeSpecific.RiserFlexibleLazyS);
 
       var receivingEndInsulationGeneralType = _qPropTE["ReceivingEndInsulationGeneralType"];
       var receivingEndInsulationHeatTransferCoefficient = _qPropTE["ReceivingEndInsulationHeatTransferCoefficient"];
@@ -229,10 +229,12 @@ namespace RalnoTo.Questor.Domain.Component
       {
         // Reads the receiving-end riser property set, so the riser collections must be calculated
         // before this.
-        var carrierPipeOutsideDiameterM = _receivingEndRiserProperties["StandardOD"].ToDouble(QUF.Length_mm());
-        var carrierPipeThickness = _receivingEndRiserProperties["WallThickness"].ToDouble(QUF.Length_mm());
-        var carrierPipeWaterDepth = _receivingEndRiserProperties["WaterDepth"].ToDouble(QUF.Length(1));
-        _recEndRiserCarrierPipeAndPackingDimensions = InsulationHandler.CalculateCarrierPipeAndPackingDimensions(selectedInsulationSpecific, carrierPipeOutsideDiameterM, carrierPipeThickness, 1, carrierPipeWaterDepth, isTransient: false);
+        // The carrier pipe is sized from the riser's outside diameter and wall thickness in inches.
+        var carrierPipeOutsideDiameterIn = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Inches);
+        var carrierPipeThicknessIn = _receivingEndRiserProperties["WallThickness"].ToDouble(QUnitID.Length_Inches);
+        var carrierPipeWaterDepth = _receivingEndRiserProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
+        var isBuckleArrested = _receivingEndRiserProperties["BuckleArrestors"].ToBoolean();
+        _recEndRiserCarrierPipeAndPackingDimensions = InsulationHandler.CalculateCarrierPipeAndPackingDimensions(selectedInsulationSpecific, carrierPipeOutsideDiameterIn, carrierPipeThicknessIn, 1, carrierPipeWaterDepth, isBuckleArrested);
       }
 
       // This runs even when no pipe-in-pipe dimensions were produced, so the validator always
@@ -246,10 +248,10 @@ namespace RalnoTo.Questor.Domain.Component
       var isFlowTypeGas = false;
       var flowTypeSel = (PipeSize.FlowType)_qPropTE["FlowType"].ToInt();
 
-      // Multiphase, OilMLO and condensate are treated as oil here. Flow types other than these and
+      // Multiphase, oil and gas, and condensate are treated as oil here. Flow types other than these and
       // gas keep the default Sink with DummyProtection.
       if (flowTypeSel == PipeSize.FlowType.TwoPhase ||
-          flowTypeSel == PipeSize.FlowType.OilMLO ||
+          flowTypeSel == PipeSize.FlowType.OilAndGas ||
           flowTypeSel == PipeSize.FlowType.Condensate ||
           flowTypeSel == PipeSize.FlowType.Oil)
       {
@@ -283,7 +285,7 @@ namespace RalnoTo.Questor.Domain.Component
               termTypeSpecific = CalculateRiserTypeAtExistingPlatform(waterDepth);
               break;
             case SelectedOilExportMethod.FloatingStructure:
-              termTypeSpecific = TerminationTypeSpecific.FlexibleRiser;
+              termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
               break;
             case SelectedOilExportMethod.Platform:
               termTypeGeneral = TerminationTypeGeneral.ByPass;
@@ -314,7 +316,7 @@ namespace RalnoTo.Questor.Domain.Component
               termTypeSpecific = TerminationTypeSpecific.Turret;
               break;
             case SelectedGasExportMethod.ExportPipeline:
-              termTypeSpecific = TerminationTypeSpecific.FixedPlatformRiser;
+              termTypeSpecific = TerminationTypeSpecific.RiserSteelFixed;
               break;
             case SelectedGasExportMethod.FixedSubSeaInstallation:
             case SelectedGasExportMethod.FloatingSubSeaInstallation:
@@ -349,14 +351,14 @@ namespace RalnoTo.Questor.Domain.Component
                 termTypeSpecific = CalculateRiserTypeAtExistingPlatform(waterDepth);
                 break;
               case OffshoreOilExportMethod.OilFixedSub:
-                termTypeSpecific = TerminationTypeSpecific.FlexibleRiser;
+                termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
                 break;
               case OffshoreOilExportMethod.OilPlatform:
                 termTypeGeneral = TerminationTypeGeneral.ByPass;
                 termTypeSpecific = TerminationTypeSpecific.RiserAndYoke;
                 break;
               case OffshoreOilExportMethod.OilVessel:
-                termTypeSpecific = TerminationTypeSpecific.FlexibleRiser;
+                termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
                 break;
               default:
                 throw new ArgumentOutOfRangeException(oilExportType.ToString(), "Unhandled offshore oil export method.");
@@ -380,7 +382,7 @@ namespace RalnoTo.Questor.Domain.Component
                 termTypeSpecific = TerminationTypeSpecific.Turret;
                 break;
               case OffshoreGasDisposal.DisposalPipeline:
-                termTypeSpecific = TerminationTypeSpecific.FixedPlatformRiser;
+                termTypeSpecific = TerminationTypeSpecific.RiserSteelFixed;
                 break;
               case OffshoreGasDisposal.DisposalFixedSub:
                 termTypeSpecific = TerminationTypeSpecific.DummyProtection;
@@ -407,14 +409,14 @@ namespace RalnoTo.Questor.Domain.Component
                 termTypeSpecific = CalculateRiserTypeAtExistingPlatform(waterDepth);
                 break;
               case OffshoreCondensateDisposal.CondensateSea:
-                termTypeSpecific = TerminationTypeSpecific.FlexibleRiser;
+                termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
                 break;
               case OffshoreCondensateDisposal.CondensatePlatform:
                 termTypeGeneral = TerminationTypeGeneral.ByPass;
                 termTypeSpecific = TerminationTypeSpecific.RiserAndYoke;
                 break;
               case OffshoreCondensateDisposal.CondensateOnshore:
-                termTypeSpecific = TerminationTypeSpecific.FlexibleRiser;
+                termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
                 break;
               case OffshoreCondensateDisposal.CondensateVessel:
                 termTypeSpecific = TerminationTypeSpecific.DummyProtection;
@@ -442,7 +444,7 @@ namespace RalnoTo.Questor.Domain.Component
                 termTypeSpecific = TerminationTypeSpecific.Turret;
                 break;
               case OffshoreGasExportMethod.GasPipeline:
-                termTypeSpecific = TerminationTypeSpecific.FixedPlatformRiser;
+                termTypeSpecific = TerminationTypeSpecific.RiserSteelFixed;
                 break;
               default:
                 throw new ArgumentOutOfRangeException(gasExportType.ToString(), "Unhandled offshore gas export method.");
@@ -483,13 +485,13 @@ namespace RalnoTo.Questor.Domain.Component
       TerminationTypeSpecific riserType;
       // The limit is inclusive: a depth exactly equal to the maximum still gives a fixed platform
       // riser.
-      if (waterDepth.ToDouble(QUF.Length(1)) <= MAX_WATER_DEPTH_SINK_AS_FIXED_PLATFORM_M)
+      if (waterDepth.ToDouble(QUnitID.Length_Metres) <= MAX_WATER_DEPTH_SINK_AS_FIXED_PLATFORM_M)
       {
-        riserType = TerminationTypeSpecific.FixedPlatformRiser;
+        riserType = TerminationTypeSpecific.RiserSteelFixed;
       }
       else
       {
-        riserType = TerminationTypeSpecific.FlexibleRiser;
+        riserType = TerminationTypeSpecific.RiserFlexibleLazyS;
       }
 
       return riserType;
@@ -505,7 +507,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       var exportEndRiserLengthM = CalculateExportEndRiserLengthM();
 
-      var exportEndRiserWaterDepthM = _qPropTE["ExEndRiserWaterDepth"].ToDouble(QUF.Length(1));
+      var exportEndRiserWaterDepthM = _qPropTE["ExEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres);
 
       var subseaEmergencyShutdownValveSystemSelectionCostSheetRow = _qcvalRoot.ReturnQCostValue("ExportEndTerminationSESDVS");
       // A locked quantity on the shutdown valve cost row replaces the computed riser length.
@@ -515,9 +517,9 @@ namespace RalnoTo.Questor.Domain.Component
         exportEndRiserLengthM = subseaEmergencyShutdownValveSystemSelectionCostSheetRow.Quantity;
       }
 
-      var isFlexibleRiser = _qPropTE["ExportEndTerminationTypeSpecific"].ToInt() == (int)TerminationTypeSpecific.FlexibleRiser;
+      var isFlexibleRiser = _qPropTE["ExportEndTerminationTypeSpecific"].ToInt() == (int)TerminationTypeSpecific.RiserFlexibleLazyS;
 
-      var distanceFromSubseaExportEndTerminationToPlatformElevationDeckM = TechnicalDatabase.GetItem(DataItem.ReferenceHeight, QUF.Length(1));
+      var distanceFromSubseaExportEndTerminationToPlatformElevationDeckM = TechnicalDatabase.GetItem(DataItem.ReferenceHeight, QUnitID.Length_Metres);
       // At the export end, the deck is the outlet: the outlet height is the riser depth plus the
       // reference height, and the inlet is 0. The receiving end below reverses these.
       var outletElevationM = exportEndRiserWaterDepthM + distanceFromSubseaExportEndTerminationToPlatformElevationDeckM;
@@ -529,7 +531,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       var receivingEndRiserLengthM = CalculateReceivingEndRiserLengthM();
 
-      var receivingEndRiserWaterDepthM = _qPropTE["ReceivingEndRiserWaterDepth"].ToDouble(QUF.Length(1));
+      var receivingEndRiserWaterDepthM = _qPropTE["ReceivingEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres);
 
       var subseaEmergencyShutdownValveSystemSelectionCostSheetRow = _qcvalRoot.ReturnQCostValue("ReceivingEndTerminationSESDVS");
       if (subseaEmergencyShutdownValveSystemSelectionCostSheetRow != null && subseaEmergencyShutdownValveSystemSelectionCostSheetRow.LockQuantity)
@@ -538,9 +540,9 @@ namespace RalnoTo.Questor.Domain.Component
         receivingEndRiserLengthM = subseaEmergencyShutdownValveSystemSelectionCostSheetRow.Quantity;
       }
 
-      var isFlexibleRiser = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt() == (int)TerminationTypeSpecific.FlexibleRiser;
+      var isFlexibleRiser = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt() == (int)TerminationTypeSpecific.RiserFlexibleLazyS;
 
-      var distanceFromSubseaReceivingEndTerminationToPlatformElevationDeckM = TechnicalDatabase.GetItem(DataItem.ReferenceHeight, QUF.Length(1));
+      var distanceFromSubseaReceivingEndTerminationToPlatformElevationDeckM = TechnicalDatabase.GetItem(DataItem.ReferenceHeight, QUnitID.Length_Metres);
       var inletElevationM = receivingEndRiserWaterDepthM + distanceFromSubseaReceivingEndTerminationToPlatformElevationDeckM;
 
       // The inlet and outlet arguments are swapped compared with the export end, because flow
@@ -570,15 +572,15 @@ namespace RalnoTo.Questor.Domain.Component
         var riserLength_km = riserLength_m / 1000;
         // ForceParse is used because these properties may be locked on the clone. The length is in
         // km, so for example a 150 m riser becomes 0.15.
-        riserProps["Length"].ForceParse(riserLength_km, QUF.Length_km());
+        riserProps["Length"].ForceParse(riserLength_km, QUnitID.Length_Kilometres);
         //Calc max pressure
         var maxPressure_bara = CalculateMaximumPressureBara();
         // The higher of the inlet and outlet pressure is used, so the riser is sized for flow in
         // either direction. The pressure is then locked so sizing keeps it.
-        riserProps["PressureIn"].ForceParse(maxPressure_bara, QUF.Pressure());
+        riserProps["PressureIn"].ForceParse(maxPressure_bara, QUnitID.Pressure_Bars_absolute);
         riserProps["PipelinePressureLocked"].ForceParse((int)PipeSize.PipelineLockedPressure.Locked);
         //Water Depth
-        riserProps["WaterDepth"].ForceParse(waterDepth_m, QUF.Length(1));
+        riserProps["WaterDepth"].ForceParse(waterDepth_m, QUnitID.Length_Metres);
         //When we do the calcs we want to respect any diameter choice
         riserProps["Diameter"].IsLocked = true;
         //We also want to mimic the UTS / Pipeline input selections
@@ -588,11 +590,11 @@ namespace RalnoTo.Questor.Domain.Component
         riserProps["CorrosionAllowance"].IsLocked = false;
         riserProps["WallThickness"].IsLocked = false;
         //Lastly on the risers we need to confirm thier height, so within the current system we can set this and the hydrostatic head will use it.
-        riserProps["InletElevationm"].Parse(inletElevation_m, QUF.Length(1));
+        riserProps["InletElevationm"].Parse(inletElevation_m, QUnitID.Length_Metres);
         // The elevations feed the hydrostatic head used in the riser sizing.
-        riserProps["OutletElevationm"].Parse(outletElevation_m, QUF.Length(1));
+        riserProps["OutletElevationm"].Parse(outletElevation_m, QUnitID.Length_Metres);
         //Apply the constant / pipeline calc code.
-        PipelineSizing.Calculate(riserProps, false, true, LineUsage.OffshoreRiser);
+        PipelineSizing.Calculate(riserProps, false, true, LineUsage.Riser);
 
         //Return the Riser Props to the caller (usually a table)
       }
@@ -606,8 +608,8 @@ namespace RalnoTo.Questor.Domain.Component
     private double CalculateMaximumPressureBara()
     {
       //Gets the values
-      var pressureIn = _qPropTE["PressureIn"].ToDouble(QUF.Pressure());
-      var pressureOut = _qPropTE["PressureOut"].ToDouble(QUF.Pressure());
+      var pressureIn = _qPropTE["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
+      var pressureOut = _qPropTE["PressureOut"].ToDouble(QUnitID.Pressure_Bars_absolute);
 
       return Math.Max(pressureIn, pressureOut);
     }
@@ -616,7 +618,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       double exportEndRiserLengthM;
 
-      var exportEndRiserWaterDepthM = _qPropTE["ExEndRiserWaterDepth"].ToDouble(QUF.Length(1));
+      var exportEndRiserWaterDepthM = _qPropTE["ExEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres);
       var exportEndTerminationTypeSpecific = _qPropTE["ExportEndTerminationTypeSpecific"].ToInt();
       var diameterInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
       // The riser length depends on termination type, riser depth and nominal steel diameter. This
@@ -630,7 +632,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       double receivingEndRiserLengthM;
 
-      var receivingEndRiserWaterDepthM = _qPropTE["ReceivingEndRiserWaterDepth"].ToDouble(QUF.Length(1));
+      var receivingEndRiserWaterDepthM = _qPropTE["ReceivingEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres);
       var receivingEndTerminationTypeSpecific = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
       var diameterInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
       receivingEndRiserLengthM = RiserLength.CalculateRiserLengthM((TerminationTypeSpecific)receivingEndTerminationTypeSpecific, receivingEndRiserWaterDepthM, diameterInches);
@@ -657,7 +659,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         // Only DummyProtection and FixedPlatformRiser terminations get the shutdown valve flag.
         if (exportEndTerminationTypeSpecific == TerminationTypeSpecific.DummyProtection ||
-            exportEndTerminationTypeSpecific == TerminationTypeSpecific.FixedPlatformRiser)
+            exportEndTerminationTypeSpecific == TerminationTypeSpecific.RiserSteelFixed)
         {
           isRiserExportEndAnSUT = true;
         }
@@ -676,7 +678,7 @@ namespace RalnoTo.Questor.Domain.Component
       if (flowType == PipeSize.FlowType.Oil || flowType == PipeSize.FlowType.Gas)
       {
         if (receivingEndTerminationTypeSpecific == TerminationTypeSpecific.DummyProtection ||
-            receivingEndTerminationTypeSpecific == TerminationTypeSpecific.FixedPlatformRiser)
+            receivingEndTerminationTypeSpecific == TerminationTypeSpecific.RiserSteelFixed)
         {
           isRiserReceivingEndAnSUT = true;
         }

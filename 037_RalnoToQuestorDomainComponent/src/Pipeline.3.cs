@@ -239,10 +239,10 @@ namespace RalnoTo.Questor.Domain.Component
 			// that is not listed throws, so a new insulation type must be added here.
 			var insulationDensityByType = new System.Collections.Generic.Dictionary<InsulationGeneralType, double> {
 				{ InsulationGeneralType.None, 0.0 },
-				{ InsulationGeneralType.FoamType1, 700.0 },
-				{ InsulationGeneralType.FoamType2, 500.0 },
-				{ InsulationGeneralType.FoamType3, 200.0 },
-				{ InsulationGeneralType.FoamType4, 40.0 }
+				{ InsulationGeneralType.WetPuFoam, 700.0 },
+				{ InsulationGeneralType.PipPuFoam, 500.0 },
+				{ InsulationGeneralType.PipAerogel, 200.0 },
+				{ InsulationGeneralType.PipItpIzoflex, 40.0 }
 			};
 
 			if (insulationDensityByType.TryGetValue(insulationType, out double density))

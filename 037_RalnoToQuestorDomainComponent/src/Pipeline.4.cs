@@ -19,9 +19,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             double result = 0;
 
-            if (exportEndInsulationSpecificType != InsulationSpecificType.NoInsulation)
+            if (exportEndInsulationSpecificType != InsulationSpecificType.None)
             {
-                double riserDiameterNominalSteelInches = _exportEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+                double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_exportEndRiserProperties["Diameter"]);
                 double standardOD = _exportEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Inches);
                 double riserLength = _exportEndRiserProperties["Length"].ToDouble(QUnitID.Length_Metres);
 
@@ -64,9 +64,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             double result = 0;
 
-            if (exportEndInsulationSpecificType.IsPipeInPipeInsulation())
+            if (InsulationHandler.IsPipeInPipeInsulation(exportEndInsulationSpecificType))
             {
-                double riserDiameterNominalSteelInches = _exportEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+                double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_exportEndRiserProperties["Diameter"]);
 
                 // The packing rate depends only on the insulation type and the nominal steel
                 // diameter. Standard OD is read afterwards and is used only for the display
@@ -118,7 +118,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateExportEndDistributedBuoyancyModules(Offshore.CostCalculationArgs args)
         {
             var exportEndTerminationTypeSpecific = _exportEndRiserProperties["ExportEndTerminationTypeSpecific"].ToInt();
-            double riserDiameterNominalSteelInches = _exportEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_exportEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserDistributedBuoyancyModulesUnitRate(
                 (TerminationTypeSpecific)exportEndTerminationTypeSpecific,
@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateExportEndClamps(Offshore.CostCalculationArgs args)
         {
             var exportEndTerminationTypeSpecific = _qPropTE["ExportEndTerminationTypeSpecific"].ToInt();
-            double riserDiameterNominalSteelInches = _exportEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_exportEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserClampsUnitRate(
                 (TerminationTypeSpecific)exportEndTerminationTypeSpecific,
@@ -146,7 +146,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double CalculateCostUnitRateExportEndStrakes(Offshore.CostCalculationArgs args)
         {
-            double riserDiameterNominalSteelInches = _exportEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_exportEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserStrakesUnitRate(riserDiameterNominalSteelInches, args.RequiredUnit);
         }
@@ -167,7 +167,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateExportEndFlexJoint(Offshore.CostCalculationArgs args)
         {
             var material = (Material)_qPropTE["Material"].ToInt();
-            double riserDiameterNominalSteelInches = _exportEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_exportEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserFlexJointUnitRate(
                 material,
@@ -181,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateExportEndUpperAssembly(Offshore.CostCalculationArgs args)
         {
             var material = (Material)_qPropTE["Material"].ToInt();
-            double riserDiameterNominalSteelInches = _qPropTE["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserUpperAssemblyUnitRate(
                 material,
@@ -207,7 +207,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             var exportEndTerminationTypeSpecific = _qPropTE["ExportEndTerminationTypeSpecific"].ToInt();
             var material = (Material)_qPropTE["Material"].ToInt();
-            double riserDiameterNominalSteelInches = _qPropTE["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserLowerAssemblyUnitRate(
                 (TerminationTypeSpecific)exportEndTerminationTypeSpecific,
@@ -232,7 +232,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double CalculateCostUnitRateExportEndSpoolsFlangesAndFittings(Offshore.CostCalculationArgs args)
         {
-            double riserDiameterNominalSteelInches = _qPropTE["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
             var material = (Material)_qPropTE["Material"].ToInt();
             var exportEndTerminationTypeGeneral = _qPropTE["ExportEndTerminationTypeGeneral"].ToInt();
 
@@ -255,7 +255,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double CalculateCostUnitRateExportEndSubseaEmergencyShutdownValveSystem(Offshore.CostCalculationArgs args)
         {
-            double riserDiameterNominalSteelInches = _exportEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_exportEndRiserProperties["Diameter"]);
             var material = (Material)_qPropTE["Material"].ToInt();
             bool isHighPressurePipeline = CalculateIsHighPressurePipeline();
 
@@ -272,14 +272,14 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateExportEndBendStiffener(Offshore.CostCalculationArgs args)
         {
             return TerminationUnitRateCalculator.BendStiffenerCostUnitRate(
-                _qPropTE["Diameter"].GetNominalSteelDiameterInches(),
+                DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]),
                 args.RequiredUnit);
         }
 
         private double CalculateCostUnitRateExportEndBendRestrictor(Offshore.CostCalculationArgs args)
         {
             return TerminationUnitRateCalculator.BendRestrictorCostUnitRate(
-                _qPropTE["Diameter"].GetNominalSteelDiameterInches(),
+                DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]),
                 args.RequiredUnit);
         }
 
@@ -290,7 +290,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateExportEndRiserSystems(Offshore.CostCalculationArgs args)
         {
             var exportEndTerminationTypeSpecific = _qPropTE["ExportEndTerminationTypeSpecific"].ToInt();
-            double riserDiameterNominalSteelInches = _exportEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_exportEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserSystemsUnitRate(
                 (TerminationTypeSpecific)exportEndTerminationTypeSpecific,
@@ -307,7 +307,7 @@ namespace RalnoTo.Questor.Domain.Component
             var exportEndTerminationTypeSpecific = (TerminationTypeSpecific)_qPropTE["ExportEndTerminationTypeSpecific"].ToInt();
             bool isHighPressurePipeline = CalculateIsHighPressurePipeline();
 
-            double lineDiameterNominalSteelInches = _qPropTE["Diameter"].GetNominalSteelDiameterInches();
+            double lineDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculatePipelineTieInUnitRate(
                 (TerminationTypeGeneral)exportEndTerminationTypeGeneral,
@@ -324,7 +324,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateReceivingEndSingleLegHybridFlexiblePipe(Offshore.CostCalculationArgs args)
         {
             var receivingEndTerminationTypeSpecific = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
-            double lineDiameterNominalSteelInches = _qPropTE["Diameter"].GetNominalSteelDiameterInches();
+            double lineDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
             double designPressureRatingPsig = CalculateDesignPressureRatingPsig();
 
             return TerminationUnitRateCalculator.CalculateFlexibleRiserLinePipeUnitRate(
@@ -345,7 +345,7 @@ namespace RalnoTo.Questor.Domain.Component
             var receivingEndTerminationTypeSpecific = (TerminationTypeSpecific)_qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
 
             var receivingEndPipeMaterial = (Material)_receivingEndRiserProperties["Material"].ToInt();
-            double receivingEndPipeDiameterInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double receivingEndPipeDiameterInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
 
             // Standard OD is read through the three-significant-figure rounding setting. Wall and
             // cladding thickness are read unrounded.
@@ -382,7 +382,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateReceivingEndCoating(Offshore.CostCalculationArgs args)
         {
             var receivingEndTerminationTypeSpecific = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
-            double receivingEndPipeDiameterInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double receivingEndPipeDiameterInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserCoatingUnitRate(
                 (TerminationTypeSpecific)receivingEndTerminationTypeSpecific,
@@ -400,9 +400,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             double result = 0;
 
-            if (receivingEndInsulationSpecificType != InsulationSpecificType.NoInsulation)
+            if (receivingEndInsulationSpecificType != InsulationSpecificType.None)
             {
-                double riserDiameterNominalSteelInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+                double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
                 double standardOD = _receivingEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Inches);
                 double riserLength = _receivingEndRiserProperties["Length"].ToDouble(QUnitID.Length_Metres);
 
@@ -440,9 +440,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             double result = 0;
 
-            if (receivingEndInsulationSpecificType.IsPipeInPipeInsulation())
+            if (InsulationHandler.IsPipeInPipeInsulation(receivingEndInsulationSpecificType))
             {
-                double riserDiameterNominalSteelInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+                double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
 
                 double receivingEndInsulationPackingUnitRate = InsulationHandler.CalculatePipeInPipePackingUnitRate(
                     CostDatabase,
@@ -483,7 +483,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateReceivingEndDistributedBuoyancyModules(Offshore.CostCalculationArgs args)
         {
             var receivingEndTerminationTypeSpecific = _receivingEndRiserProperties["ReceivingEndTerminationTypeSpecific"].ToInt();
-            double receivingEndPipeDiameterInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double receivingEndPipeDiameterInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserDistributedBuoyancyModulesUnitRate(
                 (TerminationTypeSpecific)receivingEndTerminationTypeSpecific,
@@ -494,7 +494,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateReceivingEndClamps(Offshore.CostCalculationArgs args)
         {
             var receivingEndTerminationTypeSpecific = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
-            double receivingEndPipeDiameterInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double receivingEndPipeDiameterInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserClampsUnitRate(
                 (TerminationTypeSpecific)receivingEndTerminationTypeSpecific,
@@ -504,7 +504,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateCostUnitRateReceivingEndStrakes(Offshore.CostCalculationArgs args)
         {
-            double receivingEndPipeDiameterInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double receivingEndPipeDiameterInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserStrakesUnitRate(
                 receivingEndPipeDiameterInches,
@@ -526,7 +526,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateReceivingEndFlexJoint(Offshore.CostCalculationArgs args)
         {
             var material = (Material)_qPropTE["Material"].ToInt();
-            double sloRiserDiameterNominalSteelInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double sloRiserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserFlexJointUnitRate(
                 material,
@@ -540,7 +540,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateReceivingEndUpperAssembly(Offshore.CostCalculationArgs args)
         {
             var material = (Material)_qPropTE["Material"].ToInt();
-            double riserDiameterNominalSteelInches = _qPropTE["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserUpperAssemblyUnitRate(
                 material,
@@ -558,7 +558,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             var receivingEndTerminationTypeSpecific = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
             var material = (Material)_qPropTE["Material"].ToInt();
-            double riserDiameterNominalSteelInches = _qPropTE["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserLowerAssemblyUnitRate(
                 (TerminationTypeSpecific)receivingEndTerminationTypeSpecific,
@@ -579,7 +579,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double CalculateCostUnitRateReceivingEndSpoolsFlangesAndFittings(Offshore.CostCalculationArgs args)
         {
-            double riserDiameterNominalSteelInches = _qPropTE["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
             var material = (Material)_qPropTE["Material"].ToInt();
             var receivingEndTerminationTypeGeneral = _qPropTE["ReceivingEndTerminationTypeGeneral"].ToInt();
 
@@ -600,7 +600,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double CalculateCostUnitRateReceivingEndSubseaEmergencyShutdownValveSystem(Offshore.CostCalculationArgs args)
         {
-            double riserDiameterNominalSteelInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double riserDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
             var material = (Material)_qPropTE["Material"].ToInt();
             bool isHighPressurePipeline = CalculateIsHighPressurePipeline();
 
@@ -613,21 +613,21 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostUnitRateReceivingEndBendStiffener(Offshore.CostCalculationArgs args)
         {
             return TerminationUnitRateCalculator.BendStiffenerCostUnitRate(
-                _qPropTE["Diameter"].GetNominalSteelDiameterInches(),
+                DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]),
                 args.RequiredUnit);
         }
 
         private double CalculateCostUnitRateReceivingEndBendRestrictor(Offshore.CostCalculationArgs args)
         {
             return TerminationUnitRateCalculator.BendRestrictorCostUnitRate(
-                _qPropTE["Diameter"].GetNominalSteelDiameterInches(),
+                DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]),
                 args.RequiredUnit);
         }
 
         private double CalculateCostUnitRateReceivingEndRiserSystems(Offshore.CostCalculationArgs args)
         {
             var receivingEndTerminationTypeSpecific = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
-            double receivingEndPipeDiameterInches = _receivingEndRiserProperties["Diameter"].GetNominalSteelDiameterInches();
+            double receivingEndPipeDiameterInches = DiameterHandler.GetNominalSteelDiameterInches(_receivingEndRiserProperties["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculateRiserSystemsUnitRate(
                 (TerminationTypeSpecific)receivingEndTerminationTypeSpecific,
@@ -644,7 +644,7 @@ namespace RalnoTo.Questor.Domain.Component
             var receivingEndTerminationTypeSpecific = (TerminationTypeSpecific)_qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
             bool isHighPressurePipeline = CalculateIsHighPressurePipeline();
 
-            double lineDiameterNominalSteelInches = _qPropTE["Diameter"].GetNominalSteelDiameterInches();
+            double lineDiameterNominalSteelInches = DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
 
             return TerminationUnitRateCalculator.CalculatePipelineTieInUnitRate(
                 (TerminationTypeGeneral)receivingEndTerminationTypeGeneral,
@@ -664,12 +664,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateCostUnitRateSLayWithoutDpDuration(Offshore.CostCalculationArgs args)
         {
-            return _installationCost.LayVesselEvenWhenInvalid(Offshore.LinePipeLayVessel.SLayWithoutDynamicPositioning);
+            return _installationCost.LayVesselEvenWhenInvalid(Offshore.LinePipeLayVessel.SLay);
         }
 
         private double CalculateCostUnitRateSLayWithDpDuration(Offshore.CostCalculationArgs args)
         {
-            return _installationCost.LayVesselEvenWhenInvalid(Offshore.LinePipeLayVessel.SLayWithDynamicPositioning);
+            return _installationCost.LayVesselEvenWhenInvalid(Offshore.LinePipeLayVessel.SLayDP);
         }
 
         private double CalculateCostUnitRateJLayDuration(Offshore.CostCalculationArgs args)

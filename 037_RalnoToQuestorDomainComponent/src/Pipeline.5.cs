@@ -144,13 +144,15 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 switch (component.ComponentType)
                 {
-                    case ComponentType.NIP:
-                    case ComponentType.Storage:
-                    case ComponentType.WellCluster:             // Well Cluster
-                    case ComponentType.WellClusterMC:           // Well Cluster (Modular Children)
-                    case ComponentType.MultiphaseBoosterPump: // Multiphase Booster Pump
-                    case ComponentType.PipelineRiser:           // Pipeline Riser
-                    case ComponentType.FlexibleRiser:           // Flexible Riser
+                    case ComponentType.SOURCE:                  // sources and sinks
+                    case ComponentType.SINK:
+                    case ComponentType.LANDFALL:
+                    case ComponentType.OFFSHORELOADING:         // storage
+                    case ComponentType.TANKER:
+                    case ComponentType.SUBSEA:                  // well clusters
+                    case ComponentType.TOPSIDES:                // platforms
+                    case ComponentType.USERDEFINED:
+                    case ComponentType.Riser:                   // risers
                         valid = true;
                         break;
                     default:
@@ -164,13 +166,15 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 switch (component.ComponentType)
                 {
-                    case ComponentType.NIP:                     // allow Pipeline to connect to NIPs
-                    case ComponentType.Storage:
-                    case ComponentType.WellCluster:             // Well Cluster            
-                    case ComponentType.WellClusterMC:           // Well Cluster (Modular Children)
-                    case ComponentType.MultiphaseBoosterPump: // Multiphase Booster Pump
-                    case ComponentType.PipelineRiser:           // Pipeline Riser
-                    case ComponentType.FlexibleRiser:           // Flexible Riser
+                    case ComponentType.SOURCE:                  // sources and sinks
+                    case ComponentType.SINK:
+                    case ComponentType.LANDFALL:
+                    case ComponentType.OFFSHORELOADING:         // storage
+                    case ComponentType.TANKER:
+                    case ComponentType.SUBSEA:                  // well clusters
+                    case ComponentType.TOPSIDES:                // platforms
+                    case ComponentType.USERDEFINED:
+                    case ComponentType.Riser:                   // risers
                         valid = true;
                         break;
                     default:
@@ -196,16 +200,14 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (flowType)
             {
-                case FlowType.LiquidGasCondensate: // liquid - gas / condensate
-                case FlowType.OilWaterGas: // oil - water - gas
-                case FlowType.WaterGasCondensate: // water - gas / condensate
-                case FlowType.OilGasCondensate: // oil - gas / condensate       
+                case FlowType.TwoPhase: // liquid - gas / condensate
+                case FlowType.OilAndGas: // oil - gas / condensate
                     return true;
                 // For this custom type, "multiphase" means gas plus some liquid. The liquid total
                 // adds water to hydrocarbon liquid despite the variable name. For example, 5
                 // MMscfd of gas with 0 m3/d of water and 0 m3/d of liquid gives false, and adding
                 // 10 m3/d of water gives true.
-                case FlowType.CustomOtherCondensate: // Synthetic Crude (-cond -oil -wat) Premix
+                case FlowType.Other: // Synthetic Crude (-cond -oil -wat) Premix
                     double hydroCarbonFlow = waterFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                     hydroCarbonFlow += HCLiquidFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                     if ((gasFlow.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) != 0) && (hydroCarbonFlow != 0))
@@ -241,17 +243,15 @@ namespace RalnoTo.Questor.Domain.Component
             FlowType flowType = (FlowType)_qPropTE["FlowType"].ToInt();
             switch (flowType)
             {
-                case FlowType.OilTransfer:            // Oil Transfer 
+                case FlowType.Oil:                    // Oil Transfer 
                 case FlowType.WaterInjection:         // Water Injection
-                case FlowType.CondensateTransfer:     // Condensate Transfer
-                case FlowType.CustomCondensate:       // Custom Condensate   
-                case FlowType.CustomWater:            // Custom Water
-                case FlowType.CustomOil:              // Custom Oil   
-                case FlowType.CustomOther:            // Custom other 
+                case FlowType.Condensate:             // Condensate Transfer
+                case FlowType.Water:                  // Water
+                case FlowType.Liquid:                 // other liquid
                     return true;
                 // This type counts as all-liquid only when gas flow is exactly zero. If all three
                 // flows are zero, IsAllGas also returns true and IsMultiphase returns false.
-                case FlowType.CustomOtherCondensate:  // Custom other 
+                case FlowType.Other:                  // Custom other 
                     if (_qPropTE["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) == 0d)
                         return true;
 
@@ -271,14 +271,13 @@ namespace RalnoTo.Questor.Domain.Component
             FlowType flowType = (FlowType)_qPropTE["FlowType"].ToInt();
             switch (flowType)
             {
-                case FlowType.GasTransfer:            // Gas Transfer
+                case FlowType.Gas:                    // Gas Transfer
                 case FlowType.GasInjection:           // Gas Injection
-                case FlowType.CustomGas:              // Custom Gas
                     return true;
                 // This type counts as all-gas only when water plus hydrocarbon liquid is exactly
                 // zero. The check is exact equality on doubles, so a tiny residual liquid flow
                 // makes this false.
-                case FlowType.CustomOtherCondensate:  // Custom Other
+                case FlowType.Other:                  // Custom Other
                     double xHCFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                     double waterFlow = _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
@@ -386,10 +385,9 @@ namespace RalnoTo.Questor.Domain.Component
             FlowType flowType = (FlowType)((IComponentPipeline)this).FlowType();
             switch (flowType)
             {
-                case FlowType.OilTransfer: // oil
-                case FlowType.LiquidGasCondensate: // liquid - gas / condensate
-                case FlowType.OilGasCondensate: // oil - gas / condensate
-                case FlowType.CustomOil: // custom oil
+                case FlowType.Oil: // oil
+                case FlowType.TwoPhase: // liquid - gas / condensate
+                case FlowType.OilAndGas: // oil - gas / condensate
                     // Oil-type flows use the oil BOE factor only on an oil field and fall back to
                     // the condensate factor otherwise. CustomOther always uses the condensate
                     // factor. Every other flow type contributes no liquid BOE, and only its gas is
@@ -403,7 +401,7 @@ namespace RalnoTo.Questor.Domain.Component
                         totalThroughput = oilOrCondensateFlow * args.BoeCondensate; // BOE conversion for oil only available for oil field
                     }
                     break;
-                case FlowType.CustomOther: // custom other
+                case FlowType.Other: // custom other
                     totalThroughput = oilOrCondensateFlow * args.BoeCondensate;
                     break;
                 default: break; // ignore all other flow types
@@ -543,8 +541,8 @@ namespace RalnoTo.Questor.Domain.Component
             // falls back to it, and each later activity links to an entry that must already be in
             // the dictionary. Reordering these Add calls can make an activity link to the model
             // instead of its intended predecessor.
-            ScheduleActivity model = new ScheduleActivity(this, SchedulingActivityCode.ProjectDurationWithContingency) { StartDay = 0 };
-            activities.Add(SchedulingActivityCode.ProjectDurationWithContingency, model);
+            ScheduleActivity model = new ScheduleActivity(this, SchedulingActivityCode.ProjManage) { StartDay = 0 };
+            activities.Add(SchedulingActivityCode.ProjManage, model);
 
             ScheduleActivity newActivity = CreateNewActivity(SchedulingActivityCode.Design, activities);
             activities.Add(SchedulingActivityCode.Design, newActivity);
@@ -603,7 +601,7 @@ namespace RalnoTo.Questor.Domain.Component
             string tmpActivityDesc = SchedulingActivityCodeDatabase.Match(activityCode);
             // Any failure in looking up or matching the predecessor falls through to the catch.
             // This includes a phase text that does not match, or a predecessor not yet added. In
-            // those cases the activity is tied to the project-duration model activity instead of
+            // those cases the activity is tied to the model (project management) activity instead of
             // throwing.
             try
             {
@@ -614,8 +612,8 @@ namespace RalnoTo.Questor.Domain.Component
             }
             catch (Exception)
             {
-                return activities.GetItem(SchedulingActivityCode.ProjectDurationWithContingency);
-                //since ProjectDurationWithContingency is hardcoded as the model activity
+                return activities.GetItem(SchedulingActivityCode.ProjManage);
+                //since ProjManage is hardcoded as the model activity
             }
         }
 
@@ -641,8 +639,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // time. If that time is 0 or less, dataItem is still -1 and the duration is 0.
                     installTimeDays = SchedulingInstallTimeDays();
                     break;
-                case SchedulingActivityCode.ProjectDurationWithContingency:
-                case SchedulingActivityCode.ProjectDurationWithoutContingency:
+                case SchedulingActivityCode.ProjManage:
                 default:
                     //Keep the value of dataItem < 0, such that it will return 0.
                     break;
@@ -667,7 +664,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double SchedulingGetLag(SchedulingActivityCode activityCode)
         {
-            // Project-duration codes and unknown codes keep -1 here, so they get no lag.
+            // The model activity and unknown codes keep -1 here, so they get no lag.
             BRILENOR.tblPLSchedule dataItem = (BRILENOR.tblPLSchedule)(-1);
 
             switch (activityCode)
@@ -682,8 +679,7 @@ namespace RalnoTo.Questor.Domain.Component
                     dataItem = BRILENOR.tblPLSchedule.PLScheduleLagOfConstruction;
                     break;
 
-                case SchedulingActivityCode.ProjectDurationWithoutContingency:
-                case SchedulingActivityCode.ProjectDurationWithContingency:
+                case SchedulingActivityCode.ProjManage:
                 default:
                     //Keep the value of dataItem < 0, such that it will return 0.
                     break;
@@ -774,8 +770,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double cost = 0.0;
             string tmpcostCompHeaderString = "";
-            // Each activity code maps to a cost-sheet header. Project-duration-with-contingency
-            // carries the project management cost. Any other code gets 0 instead of an extraction
+            // Each activity code maps to a cost-sheet header. Project management (the model
+            // activity) carries the project management cost. Any other code gets 0 instead of an extraction
             // with an empty header.
             switch (activityCode)
             {
@@ -788,7 +784,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case SchedulingActivityCode.Design:
                     tmpcostCompHeaderString = "Design";
                     break;
-                case SchedulingActivityCode.ProjectDurationWithContingency:
+                case SchedulingActivityCode.ProjManage:
                     tmpcostCompHeaderString = "ProjMan";
                     break;
                 default:

@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Domain.Component
 			foreach (Pipeline pipeline in args.Components)
 			{
 				IComponentPipeline flowline = pipeline;
-				totalCost += ((IQCostEngine)pipeline).RootCostValue.CostValue;
+				totalCost += (double)((IQCostEngine)pipeline).RootCostValue.CostValue;
 				// Length is taken in km and converted to the default length unit, so the ratio
 				// matches the unit names in the metric label.
 				double pipelineLength = CoreUnitDatabase.Convert(QUnitCategoryID.LengthLong, QUnitID.Length_Kilometres, flowline.LengthKm());

@@ -16,9 +16,13 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public static class PropertyName
     {
+      [QValueDefinition(DistanceToSupplyBase, "Distance to supply base", QValueType.Real, QUnitCategoryID.LengthLong)]
       public const string DistanceToSupplyBase = "DistanceToSupplyBase";
+      [QValueDefinition(DistanceToSpoolbase, "Distance to spoolbase", QValueType.Real, QUnitCategoryID.LengthLong)]
       public const string DistanceToSpoolbase = "DistanceToSpoolbase";
+      [QValueDefinition(WeatherDowntimePercentageSmallVessel, "Weather downtime small vessel (%)", QValueType.Real)]
       public const string WeatherDowntimePercentageSmallVessel = "WeatherDowntimePercentageSmallVessel";
+      [QValueDefinition(WeatherDowntimePercentageLargeVessel, "Weather downtime large vessel (%)", QValueType.Real)]
       public const string WeatherDowntimePercentageLargeVessel = "WeatherDowntimePercentageLargeVessel";
     }
 
@@ -37,7 +41,7 @@ namespace RalnoTo.Questor.Domain.Component
 
     private void InitPropertiesInstance()
     {
-      RefreshUnitCategoriesForProperties(_PropertyListForType);
+      RefreshUnitCategoriesForProperties(_PropertyListForType, null);
     }
 
     private void Init(string displayName)
@@ -102,11 +106,11 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     static readonly IReadOnlyDictionary<PipelineOffshoreInstallationSubComponent, string> VesselNames = new Dictionary<PipelineOffshoreInstallationSubComponent, string>
     {
-      { PipelineOffshoreInstallationSubComponent.ReelLay, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.PipeLay_ReelLayVessel) },
-      { PipelineOffshoreInstallationSubComponent.SLayWithoutDP, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.PipeLay_SLayNoDpVessel) },
-      { PipelineOffshoreInstallationSubComponent.SLayWithDP, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.PipeLay_SLayDynamicPositioningVessel) },
-      { PipelineOffshoreInstallationSubComponent.JLay, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.PipeLay_JLayVessel) },
-      { PipelineOffshoreInstallationSubComponent.GlobalHighSpec, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.PipeLay_UltraDeepVessel) },
+      { PipelineOffshoreInstallationSubComponent.ReelLay, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.ReelShipSteel) },
+      { PipelineOffshoreInstallationSubComponent.SLayWithoutDP, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.SLay) },
+      { PipelineOffshoreInstallationSubComponent.SLayWithDP, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.SLayDP) },
+      { PipelineOffshoreInstallationSubComponent.JLay, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.JLay) },
+      { PipelineOffshoreInstallationSubComponent.GlobalHighSpec, OffshoreInstallation.LayVesselTypeStringEn(LinePipeLayVessel.Solitaire) },
       { PipelineOffshoreInstallationSubComponent.DSV, "DSV" },
       { PipelineOffshoreInstallationSubComponent.CSV, "CSV" },
       { PipelineOffshoreInstallationSubComponent.Trench, "Trench vessel" },
@@ -194,7 +198,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         var vesselTechEngine = vessel as IQTechnicalEngine;
         var vesselRecalculate = vessel as IRecalculable;
-        retVal.Append(vesselRecalculate.Recalculate(vesselTechEngine.Properties[PipelineOffshoreInstallationVessel.PropertyName.TransitLoadout]));
+        retVal.Append(vesselRecalculate.Recalculate(vesselTechEngine.Properties[PipelineOffshoreInstallationVesselPropertyName.TransitLoadout]));
       }
       
       return retVal;
@@ -212,7 +216,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         var vesselTechEngine = vessel as IQTechnicalEngine;
         var vesselRecalculate = vessel as IRecalculable;
-        retVal.Append(vesselRecalculate.Recalculate(vesselTechEngine.Properties[PipelineOffshoreInstallationVessel.PropertyName.WeatherDowntime]));
+        retVal.Append(vesselRecalculate.Recalculate(vesselTechEngine.Properties[PipelineOffshoreInstallationVesselPropertyName.WeatherDowntime]));
       }
       
       return retVal;
@@ -377,6 +381,6 @@ namespace RalnoTo.Questor.Domain.Component
     # endregion
 
     // Properties Defined in PropertyListForType
-    private static readonly QProperties _PropertyListForType = GetPropertiesFromResource("RalnoTo.Questor.Domain.Component.SubComponents.Installation.QProperties.xml", typeof(PipelineOffshoreInstallation.PropertyName));
+    private static readonly QProperties _PropertyListForType = GetPropertiesFromAttributes(typeof(PipelineOffshoreInstallation.PropertyName));
   } // end of class PipelineOffshoreInstallation
 } // end of namespace RalnoTo.Questor.Domain.Component

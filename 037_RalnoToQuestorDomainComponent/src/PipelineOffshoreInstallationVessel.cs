@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
         #region Fields
 
         private static readonly QProperties _PropertyListForType =
-            GetPropertiesFromResource("RalnoTo.Questor.Domain.Component.SubComponents.Installation.InstallationVessels.QProperties.xml",
+            GetPropertiesFromAttributes(
                                       typeof (PipelineOffshoreInstallationVesselPropertyName));
 
         /// <summary>

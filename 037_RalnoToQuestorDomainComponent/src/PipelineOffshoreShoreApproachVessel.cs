@@ -40,11 +40,11 @@ namespace RalnoTo.Questor.Domain.Component
             // The export and receiving ends are checked independently; when both are shore
             // approaches their durations add, so a pipeline with two beach landings counts two
             // table lookups.
-            if (Adapter.ExportEndTermination.TerminatonType == TerminationType.ShoreApproach)
+            if (Adapter.ExportEndTermination.TerminatonType == TerminationTypeGeneral.ShoreApproach)
             {
                 vesselShoreApproach_days += GetVesselShoreApproachEnd_days(Adapter.ExportEndTermination.TerminatonSubType);
             }
-            if (Adapter.ReceivingEndTermination.TerminatonType == TerminationType.ShoreApproach)
+            if (Adapter.ReceivingEndTermination.TerminatonType == TerminationTypeGeneral.ShoreApproach)
             {
                 vesselShoreApproach_days += GetVesselShoreApproachEnd_days(Adapter.ReceivingEndTermination.TerminatonSubType);                
             }
@@ -64,13 +64,13 @@ namespace RalnoTo.Questor.Domain.Component
             double vesselShoreApproach_days;
             switch (shoreApproachType)
             {
-                case TerminationTypeSpecific.ShoreApproachBeach:
+                case TerminationTypeSpecific.ShoreApproachShelvingBeach:
                     vesselShoreApproach_days = TechnicalDatabase.GetItemFromTable(
                                DataItem.tblShoreApproachBeachVesselDurationTItem,
                                pipelineNominalDiameter_in, tblShoreApproachBeachVesselDuration.Nominal_in,
                                QUnitID.Length_Inches, ShoreApproachColumnBeach, QUnitID.Time_Days);
                     break;
-                case TerminationTypeSpecific.ShoreApproachCliff:
+                case TerminationTypeSpecific.ShoreApproachCliffSeaWall:
                     vesselShoreApproach_days = TechnicalDatabase.GetItemFromTable(
                                DataItem.tblShoreApproachCliffVesselDurationTItem,
                                pipelineNominalDiameter_in, tblShoreApproachCliffVesselDuration.Nominal_in,

@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Start gas is injected at 14.7psi (1bar) to try to reduce the pressure in 
                 // the pipeline down to 14.7psi (1bar)
                 // Therefore, pressure cannot actually choke below 1bar (pressure = 0 barg)
-                double minPipelinePressure = Technical.Pressure.AtmospheresToBara.Calculate(1);
+                double minPipelinePressure = Core.Technical.Pressure.AtmospheresToBara.Calculate(1);
                 if (pressureBara < minPipelinePressure)
                 {
 

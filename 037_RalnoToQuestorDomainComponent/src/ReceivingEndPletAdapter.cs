@@ -3,7 +3,7 @@ namespace RalnoTo.Questor.Domain.Component
     using RalnoTo.Questor.Core;
     using RalnoTo.Questor.Domain.Component.PipeSize;
     using RalnoTo.Questor.Offshore;
-    using RalnoTo.Questor.Offshore.Plet;
+    using static RalnoTo.Questor.Offshore.Plet;
     using static RalnoTo.Questor.QuestorShared.Soil;
 
     /// <summary>
@@ -102,7 +102,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return Condition.Standard;
+                return Condition.SoilAverage;
             }
         }
         double IPletAdapter.PipelineDiameter_in
@@ -146,7 +146,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return JumperType.NormalJumper;
+                return JumperType.Rigid;
             }
         }
         bool IPletAdapter.IncludeEhtfCosts

@@ -30,7 +30,7 @@ INSERT INTO CostData VALUES
 (206, 'ChemicalDosageTopsideSubsea', 1, 0, 0, NULL, 0, 0),
 (207, 'ChemicalDosageTopsideWaterInjection', 1, 0, 0, NULL, 0, 0),
 (209, 'ChemicalInjection_StorageTables', 1, 0, 0, NULL, 0, 0),
-(213, 'CivilsCost', NULL, 0, 0, 'CivilsCost', 0, 0),
+(213, 'CivilsCost', NULL, 0, 0, 'tblOnLPCivils', 0, 0),
 (241, 'ConnectorCost', NULL, 0, 0, 'TabConnectorsCost', 0, 0),
 (242, 'ConstructionDaysTank36Ni', 1, 0, 0, NULL, 0, 0),
 (243, 'ConstructionDaysTank3GMembranePrestressed', 1, 0, 0, NULL, 0, 0),
@@ -1121,11 +1121,11 @@ INSERT INTO CostData VALUES
 (2516, 'WellHeadHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
 (2529, 'WorkoverRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (2530, 'WorkoverRig_250T_put', 1, 13000, 4010, NULL, 0, 0),
-(2531, '_COST_REGIONAL_HEAT_EXCHANGER', 1, 0, 0, NULL, 0, 0),
-(2532, '_COST_REGIONAL_HORIZONTAL_VESSEL', 1, 0, 0, NULL, 0, 0),
-(2533, '_COST_REGIONAL_PUMP', 1, 0, 0, NULL, 0, 0),
-(2534, '_COST_REGIONAL_REBOILER', 1, 0, 0, NULL, 0, 0),
-(2535, '_COST_REGIONAL_TOWER_VESSEL', 1, 0, 0, NULL, 0, 0),
+(2531, '_COST_REGIONAL_HEAT_EXCHANGER', 1, 13000, 4010, NULL, 0, 0),
+(2532, '_COST_REGIONAL_HORIZONTAL_VESSEL', 1, 13000, 4010, NULL, 0, 0),
+(2533, '_COST_REGIONAL_PUMP', 1, 13000, 4010, NULL, 0, 0),
+(2534, '_COST_REGIONAL_REBOILER', 1, 13000, 4010, NULL, 0, 0),
+(2535, '_COST_REGIONAL_TOWER_VESSEL', 1, 13000, 4010, NULL, 0, 0),
 (2536, '_Cost_Shell_Steel_Cost_Factor', 1, 0, 0, NULL, 0, 0),
 (2537, '_Cost_Supply_Fabrication_Steel_Material_Weight', 1, 13000, 4010, NULL, 0, 0),
 (2540, '_ELLETT_PUMPS_REFLUX_AREAM2', 1, 0, 0, NULL, 0, 0),
@@ -1150,11 +1150,11 @@ INSERT INTO CostData VALUES
 (100802, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', 1, 0, 0, NULL, 0, 0),
 (100813, 'TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic', 1, 0, 0, NULL, 0, 0),
 (100826, 'tblPL_Global.VehicularPercentOfFoundation', 1, 0, 0, NULL, 0, 0),
-(100827, 'tblPL_Global.VehicularFixedAreaM2', 1, 0, 0, NULL, 0, 0),
+(100827, 'tblPL_Global.VehicularFixedAreaM2', 1, 6000, 2000, NULL, 0, 0),
 (100828, 'tblPL_Global.BuildingsPercentOfFoundation', 1, 0, 0, NULL, 0, 0),
-(100829, 'tblPL_Global.BuildingsFixedAreaM2', 1, 0, 0, NULL, 0, 0),
+(100829, 'tblPL_Global.BuildingsFixedAreaM2', 1, 6000, 2000, NULL, 0, 0),
 (100830, 'tblPL_Global.PlotPercentOfFoundation', 1, 0, 0, NULL, 0, 0),
-(100831, 'tblPL_Global.PlotFixedAreaM2', 1, 0, 0, NULL, 0, 0),
+(100831, 'tblPL_Global.PlotFixedAreaM2', 1, 6000, 2000, NULL, 0, 0),
 (100893, 'TabGengInput.UseBasicControlMethod', 0, 0, 0, NULL, 0, 0),
 (100894, 'TabGengInput.UseConventionalControlMethod', 0, 0, 0, NULL, 0, 0),
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0, 0),
@@ -1270,12 +1270,12 @@ INSERT INTO CostData VALUES
 (101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 0, 0, NULL, 0, 0),
 (101196, 'CostDataItems.ManTimeOutfitting', 1, 0, 0, NULL, 0, 0),
 (101197, 'CostDataItems.ManTimeFabrSemisubStripout', 1, 0, 0, NULL, 0, 0),
-(101198, 'CostDataItems.LabourRateFabricationAll', 1, 0, 0, NULL, 0, 0),
+(101198, 'CostDataItems.LabourRateFabricationAll', 1, 13000, 4010, NULL, 0, 0),
 (101199, 'CostDataItems.ManTimeFabrSemisubGenUpgrade', 1, 0, 0, NULL, 0, 0),
 (101200, 'CostDataItems.ManTimeFabrSemisubMarUpgrade', 1, 0, 0, NULL, 0, 0),
 (101201, 'CostDataItems.ManTimeFabrSemisubDrillUpgrade', 1, 0, 0, NULL, 0, 0),
 (101202, 'CostDataItems.ManTimeSemisubBuoyancy', 1, 0, 0, NULL, 0, 0),
-(101203, 'CostDataItems.UnitRateSemisubAhtsPerDay', 1, 0, 0, NULL, 0, 0),
+(101203, 'CostDataItems.UnitRateSemisubAhtsPerDay', 1, 22000, 6030, NULL, 0, 0),
 (101204, 'CostDataItems.UnitRateAllCrewMembers', 1, 0, 0, NULL, 0, 0),
 (101205, 'CostDataItems.UnitRateOsvRateTow', 1, 0, 0, NULL, 0, 0),
 (101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0, 0),
@@ -1286,20 +1286,29 @@ INSERT INTO CostData VALUES
 (101211, 'CostDataItems.FabMooringUpgrade', 1, 0, 0, NULL, 0, 0),
 (101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0, 0),
 (101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0, 0),
-(101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 0, 0, NULL, 0, 0),
-(101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 0, 0, NULL, 0, 0),
-(101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 0, 0, NULL, 0, 0),
-(101226, 'PipelineStationCivilsDataItems.UtilityOpenDrainItem', 1, 0, 0, NULL, 0, 0),
-(101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 0, 0, NULL, 0, 0),
-(101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 0, 0, NULL, 0, 0),
-(102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0, 0);
-CREATE TABLE CivilsCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
-INSERT INTO CivilsCostMeta VALUES
-(213, 'CivilsCost', 'CivilsCost', 1000, 1070, 3, 0);
-CREATE TABLE CivilsCost (LookUpRowID INT, [CivilsCost] DOUBLE);
-INSERT INTO CivilsCost VALUES
-(1, 0),
-(2, 1000000);
+(101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 95000, 63010, NULL, 0, 0),
+(101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 95000, 63010, NULL, 0, 0),
+(101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 95000, 63010, NULL, 0, 0),
+(101226, 'PipelineStationCivilsDataItems.UtilityOpenDrainItem', 1, 95000, 63010, NULL, 0, 0),
+(101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 95000, 63010, NULL, 0, 0),
+(101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 95000, 63010, NULL, 0, 0),
+(102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0, 0),
+(1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0, 0),
+(1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0, 0),
+(1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0, 0),
+(1010097, 'TabDROilPlat.DR_OilPlatXmas15000psig', 1, 0, 0, NULL, 0, 0),
+(1010212, 'TabDROilSubsea.DR_OilSSXmas3000psig', 1, 0, 0, NULL, 0, 0),
+(1010232, 'TabDROilSubsea.DR_OilSSXmas5000psig', 1, 0, 0, NULL, 0, 0),
+(1010252, 'TabDROilSubsea.DR_OilSSXmas10000psig', 1, 0, 0, NULL, 0, 0),
+(1010272, 'TabDROilSubsea.DR_OilSSXmas15000psig', 1, 0, 0, NULL, 0, 0),
+(1010396, 'TabDRGasLiftSubsea.DR_OilSSXmas3000psig', 1, 0, 0, NULL, 0, 0),
+(1010416, 'TabDRGasLiftSubsea.DR_OilSSXmas5000psig', 1, 0, 0, NULL, 0, 0),
+(1010436, 'TabDRGasLiftSubsea.DR_OilSSXmas10000psig', 1, 0, 0, NULL, 0, 0),
+(1010437, 'TabDRGasSubsea.DR_GasSSXmas3000psig', 1, 0, 0, NULL, 0, 0),
+(1010456, 'TabDRGasLiftSubsea.DR_OilSSXmas15000psig', 1, 0, 0, NULL, 0, 0),
+(1010457, 'TabDRGasSubsea.DR_GasSSXmas5000psig', 1, 0, 0, NULL, 0, 0),
+(1010477, 'TabDRGasSubsea.DR_GasSSXmas10000psig', 1, 0, 0, NULL, 0, 0),
+(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0, 0);
 CREATE TABLE CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleMeta VALUES
 (322, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 0, 0, 3, 0),
@@ -1427,6 +1436,13 @@ CREATE TABLE tblOnGasEngines (LookUpRowID INT, [Power_9605561] DOUBLE, [Weight_9
 INSERT INTO tblOnGasEngines VALUES
 (1, 0, 1, 1),
 (2, 1000000, 1, 1);
+CREATE TABLE tblOnLPCivilsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblOnLPCivilsMeta VALUES
+(7100701, 'LinePipeDiam', 'LinePipeDiam', 1000, 1070, 3, 0);
+CREATE TABLE tblOnLPCivils (LookUpRowID INT, [LinePipeDiam] DOUBLE);
+INSERT INTO tblOnLPCivils VALUES
+(1, 0),
+(2, 1000000);
 CREATE TABLE tblRtfOnLoadFlowLineMinMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadFlowLineMinMaxMeta VALUES
 (100876, 'Material01_MinInchesDiameter', 'Material01_MinInchesDiameter', 1000, 1070, 3, 0),

@@ -1022,11 +1022,11 @@ INSERT INTO TechnicalData VALUES
 (100802, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', 1, 0, 0, NULL, 0),
 (100813, 'TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic', 1, 0, 0, NULL, 0),
 (100826, 'tblPL_Global.VehicularPercentOfFoundation', 1, 0, 0, NULL, 0),
-(100827, 'tblPL_Global.VehicularFixedAreaM2', 1, 0, 0, NULL, 0),
+(100827, 'tblPL_Global.VehicularFixedAreaM2', 1, 6000, 2000, NULL, 0),
 (100828, 'tblPL_Global.BuildingsPercentOfFoundation', 1, 0, 0, NULL, 0),
-(100829, 'tblPL_Global.BuildingsFixedAreaM2', 1, 0, 0, NULL, 0),
+(100829, 'tblPL_Global.BuildingsFixedAreaM2', 1, 6000, 2000, NULL, 0),
 (100830, 'tblPL_Global.PlotPercentOfFoundation', 1, 0, 0, NULL, 0),
-(100831, 'tblPL_Global.PlotFixedAreaM2', 1, 0, 0, NULL, 0),
+(100831, 'tblPL_Global.PlotFixedAreaM2', 1, 6000, 2000, NULL, 0),
 (100893, 'TabGengInput.UseBasicControlMethod', 0, 0, 0, NULL, 0),
 (100894, 'TabGengInput.UseConventionalControlMethod', 0, 0, 0, NULL, 0),
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0),
@@ -1098,11 +1098,9 @@ INSERT INTO TechnicalData VALUES
 (101186, 'CostDataItems.Contingency', 1, 0, 0, NULL, 0),
 (101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0),
 (101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0),
-(101194, 'CostDataItems.ManTimeStructure', 1, 0, 0, NULL, 0),
 (101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 0, 0, NULL, 0),
 (101196, 'CostDataItems.ManTimeOutfitting', 1, 0, 0, NULL, 0),
 (101197, 'CostDataItems.ManTimeFabrSemisubStripout', 1, 0, 0, NULL, 0),
-(101198, 'CostDataItems.LabourRateFabricationAll', 1, 0, 0, NULL, 0),
 (101199, 'CostDataItems.ManTimeFabrSemisubGenUpgrade', 1, 0, 0, NULL, 0),
 (101200, 'CostDataItems.ManTimeFabrSemisubMarUpgrade', 1, 0, 0, NULL, 0),
 (101201, 'CostDataItems.ManTimeFabrSemisubDrillUpgrade', 1, 0, 0, NULL, 0),
@@ -1113,14 +1111,30 @@ INSERT INTO TechnicalData VALUES
 (101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0),
 (101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0),
 (101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0),
-(101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 0, 0, NULL, 0),
-(101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 0, 0, NULL, 0),
-(101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 0, 0, NULL, 0),
-(101226, 'PipelineStationCivilsDataItems.UtilityOpenDrainItem', 1, 0, 0, NULL, 0),
-(101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 0, 0, NULL, 0),
-(101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 0, 0, NULL, 0),
+(101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 95000, 63010, NULL, 0),
+(101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 95000, 63010, NULL, 0),
+(101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 95000, 63010, NULL, 0),
+(101226, 'PipelineStationCivilsDataItems.UtilityOpenDrainItem', 1, 95000, 63010, NULL, 0),
+(101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 95000, 63010, NULL, 0),
+(101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 95000, 63010, NULL, 0),
 (101234, 'Tables.PROJECTSCHEDULING', NULL, 0, 0, NULL, 0),
-(102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0);
+(102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0),
+(1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0),
+(1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0),
+(1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0),
+(1010097, 'TabDROilPlat.DR_OilPlatXmas15000psig', 1, 0, 0, NULL, 0),
+(1010212, 'TabDROilSubsea.DR_OilSSXmas3000psig', 1, 0, 0, NULL, 0),
+(1010232, 'TabDROilSubsea.DR_OilSSXmas5000psig', 1, 0, 0, NULL, 0),
+(1010252, 'TabDROilSubsea.DR_OilSSXmas10000psig', 1, 0, 0, NULL, 0),
+(1010272, 'TabDROilSubsea.DR_OilSSXmas15000psig', 1, 0, 0, NULL, 0),
+(1010396, 'TabDRGasLiftSubsea.DR_OilSSXmas3000psig', 1, 0, 0, NULL, 0),
+(1010416, 'TabDRGasLiftSubsea.DR_OilSSXmas5000psig', 1, 0, 0, NULL, 0),
+(1010436, 'TabDRGasLiftSubsea.DR_OilSSXmas10000psig', 1, 0, 0, NULL, 0),
+(1010437, 'TabDRGasSubsea.DR_GasSSXmas3000psig', 1, 0, 0, NULL, 0),
+(1010456, 'TabDRGasLiftSubsea.DR_OilSSXmas15000psig', 1, 0, 0, NULL, 0),
+(1010457, 'TabDRGasSubsea.DR_GasSSXmas5000psig', 1, 0, 0, NULL, 0),
+(1010477, 'TabDRGasSubsea.DR_GasSSXmas10000psig', 1, 0, 0, NULL, 0),
+(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0);
 CREATE TABLE LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipeMeta VALUES
 (1196, 'NominalBoreExternalDiameter', 'NominalBoreExternalDiameter', 1000, 1070, 3, 0),
@@ -1340,9 +1354,9 @@ INSERT INTO UserDefinedSchedule_Table VALUES
 (2, 1000000);
 CREATE TABLE _ELLETT_PUMPS_REFLUXMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO _ELLETT_PUMPS_REFLUXMeta VALUES
-(2540, '_ELLETT_PUMPS_REFLUX_AREAM2', '_ELLETT_PUMPS_REFLUX_AREAM2', 0, 0, 3, 0),
-(2541, '_ELLETT_PUMPS_REFLUX_POWERKW', '_ELLETT_PUMPS_REFLUX_POWERKW', 0, 0, 3, 0),
-(2542, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 0, 0, 3, 0);
+(2540, '_ELLETT_PUMPS_REFLUX_AREAM2', '_ELLETT_PUMPS_REFLUX_AREAM2', 6000, 2000, 3, 0),
+(2541, '_ELLETT_PUMPS_REFLUX_POWERKW', '_ELLETT_PUMPS_REFLUX_POWERKW', 15000, 7010, 3, 0),
+(2542, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 13000, 4010, 3, 0);
 CREATE TABLE _ELLETT_PUMPS_REFLUX (LookUpRowID INT, [_ELLETT_PUMPS_REFLUX_AREAM2] DOUBLE, [_ELLETT_PUMPS_REFLUX_POWERKW] DOUBLE, [_ELLETT_PUMPS_REFLUX_WEIGHTTE] DOUBLE);
 INSERT INTO _ELLETT_PUMPS_REFLUX VALUES
 (1, 1, 0, 1),

@@ -56,51 +56,51 @@ namespace RalnoTo.Questor.Domain.Component
 		#region QComponent memebers
 		private void ResetProperties()
 		{
-			_qPropTE.CreateProperty("DesignQuantity", QValueTypes.Float, QUnitCategoryIDs.MassFlow);
-			_qPropTE.CreateProperty("SuctionPressure", QValueTypes.Float, QUnitCategoryIDs.PressureAbs);
-			_qPropTE.CreateProperty("DischargePressure", QValueTypes.Float, QUnitCategoryIDs.PressureAbs);
+			_qPropTE.CreateProperty("DesignQuantity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+			_qPropTE.CreateProperty("SuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_qPropTE.CreateProperty("DischargePressure", QValueType.Real, QUnitCategoryID.Pressure);
 			_qPropTE.CreateProperty("CompressorType", _enumOptionListCompressorType);
-			_qPropTE.CreateProperty("Power", QValueTypes.Float, QUnitCategoryIDs.Power);
-			QProperty qprop = _qPropTE.CreateProperty("DeratedPower", QValueTypes.Float, QUnitCategoryIDs.Power);
+			_qPropTE.CreateProperty("Power", QValueType.Real, QUnitCategoryID.PowerLarge);
+			QValue qprop = _qPropTE.CreateProperty("DeratedPower", QValueType.Real, QUnitCategoryID.PowerLarge);
 			qprop.DisplayName = "Derated power";
-			_qPropTE.CreateProperty("DeratingFactor", QValueTypes.Float, QUnitCategoryIDs.Null);
+			_qPropTE.CreateProperty("DeratingFactor", QValueType.Real, QUnitCategoryID.Dimensionless);
 			_qPropTE.CreateProperty("DriverType", _enumOptionListDriverTypeCentrifugal);
 			_qPropTE.CreateProperty("DriverTypeReciprocating", _enumOptionListDriverTypeReciprocating);
 			QValueEnumOption[] turbineOptionList = ((TurbineData) Turbine).GetTurbineEnumOptionsList();
 			_qPropTE.CreateProperty("TurbineID", turbineOptionList);
-			_qPropTE.CreateProperty("CompressorWeight", QValueTypes.Float, QUnitCategoryIDs.Weight);
-			_qPropTE.CreateProperty("ScrubbersWeight", QValueTypes.Float, QUnitCategoryIDs.Weight);
+			_qPropTE.CreateProperty("CompressorWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+			_qPropTE.CreateProperty("ScrubbersWeight", QValueType.Real, QUnitCategoryID.MassLarge);
 			QValueEnumOption[] heatExchangerTypeList = new QValueEnumOption[]
 				{
-					new QValueEnumOption((int) HeatExchangerType.AirCooler, "Fin fan"),
-					new QValueEnumOption((int) HeatExchangerType.WaterCooler, "Shell & tube")
+					new QValueEnumOption((int) HeatExchanger.HeatExchangerType.FinFan, "Fin fan"),
+					new QValueEnumOption((int) HeatExchanger.HeatExchangerType.ShellAndTube, "Shell & tube")
 				};
 			_qPropTE.CreateProperty("CoolerType", heatExchangerTypeList);
-			_qPropTE.CreateProperty("CoolersWeight", QValueTypes.Float, QUnitCategoryIDs.Weight);
+			_qPropTE.CreateProperty("CoolersWeight", QValueType.Real, QUnitCategoryID.MassLarge);
 			_qPropTE["CoolersWeight"].DisplayName = "Shell & tube cooler weight";
-			_qPropTE.CreateProperty("CoolersACHEWeight", QValueTypes.Float, QUnitCategoryIDs.Weight);
+			_qPropTE.CreateProperty("CoolersACHEWeight", QValueType.Real, QUnitCategoryID.MassLarge);
 			_qPropTE["CoolersACHEWeight"].DisplayName = "Fin fan cooler weight";
-			_qPropTE.CreateProperty("CoolersElectricalLoad", QValueTypes.Float, QUnitCategoryIDs.Power);
-			_qPropTE.CreateProperty("CoolersFoundationArea", QValueTypes.Float, QUnitCategoryIDs.Area);
-			_qPropTE.CreateProperty("TotalWeight", QValueTypes.Float, QUnitCategoryIDs.Weight);
-			_qPropTE.CreateProperty("TurbineCost", QValueTypes.Float, QUnitCategoryIDs.Null);
-			_qPropTE.CreateProperty("NumberOfCompressors", QValueTypes.Int, QUnitCategoryIDs.Null);
-			_qPropTE.CreateProperty("DutyPerCompressor", QValueTypes.Float, QUnitCategoryIDs.Null);
-			_qPropTE.CreateProperty("CompressorsXCapPerCompressor", QValueTypes.String, QUnitCategoryIDs.Null);
-			_qPropTE.CreateProperty("ResevoirPressure", QValueTypes.Float, QUnitCategoryIDs.PressureAbs);
-			_qPropTE.CreateProperty("OPStage1Pressure", QValueTypes.Float, QUnitCategoryIDs.PressureAbs);
-			_qPropTE.CreateProperty("OPStage1Temperature", QValueTypes.Float, QUnitCategoryIDs.Temperature);
-			_qPropTE.CreateProperty("GasMetering", QValueTypes.Boolean, QUnitCategoryIDs.Null);
-			_qPropTE.CreateProperty("ExportGasSuctionPressure", QValueTypes.Float, QUnitCategoryIDs.PressureAbs);
-			_qPropTE.CreateProperty("GasPipelineCapacity", QValueTypes.Float, QUnitCategoryIDs.MassFlow);
-			_qPropTE.CreateProperty("GasInjectionCapacity", QValueTypes.Float, QUnitCategoryIDs.MassFlow);
-			_qPropTE.CreateProperty("GasLiftCapacity", QValueTypes.Float, QUnitCategoryIDs.MassFlow);
-			_qPropTE.CreateProperty("PipelineInputPressure", QValueTypes.Float, QUnitCategoryIDs.PressureAbs);
-			_qPropTE.CreateProperty("AmbiantTemperature", QValueTypes.Float, QUnitCategoryIDs.Temperature);
-			_qPropTE.CreateProperty("Elevation", QValueTypes.Float, QUnitCategoryIDs.Length);
-			_qPropTE.CreateProperty("Area", QValueTypes.Float, QUnitCategoryIDs.Area);
-			_qPropTE.CreateProperty("ScrubberArea", QValueTypes.Float, QUnitCategoryIDs.Area);
-			_qPropTE.CreateProperty("NumberOfCompressionStages", QValueTypes.Int, QUnitCategoryIDs.Null).DisplayName = "Number of stages";
+			_qPropTE.CreateProperty("CoolersElectricalLoad", QValueType.Real, QUnitCategoryID.PowerLarge);
+			_qPropTE.CreateProperty("CoolersFoundationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+			_qPropTE.CreateProperty("TotalWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+			_qPropTE.CreateProperty("TurbineCost", QValueType.Real, QUnitCategoryID.Dimensionless);
+			_qPropTE.CreateProperty("NumberOfCompressors", QValueType.Integer, QUnitCategoryID.Dimensionless);
+			_qPropTE.CreateProperty("DutyPerCompressor", QValueType.Real, QUnitCategoryID.Dimensionless);
+			_qPropTE.CreateProperty("CompressorsXCapPerCompressor", QValueType.Text, QUnitCategoryID.Dimensionless);
+			_qPropTE.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_qPropTE.CreateProperty("OPStage1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_qPropTE.CreateProperty("OPStage1Temperature", QValueType.Real, QUnitCategoryID.Temperature);
+			_qPropTE.CreateProperty("GasMetering", QValueType.Boolean, QUnitCategoryID.Dimensionless);
+			_qPropTE.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_qPropTE.CreateProperty("GasPipelineCapacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+			_qPropTE.CreateProperty("GasInjectionCapacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+			_qPropTE.CreateProperty("GasLiftCapacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+			_qPropTE.CreateProperty("PipelineInputPressure", QValueType.Real, QUnitCategoryID.Pressure);
+			_qPropTE.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+			_qPropTE.CreateProperty("Elevation", QValueType.Real, QUnitCategoryID.LengthMedium);
+			_qPropTE.CreateProperty("Area", QValueType.Real, QUnitCategoryID.AreaMedium);
+			_qPropTE.CreateProperty("ScrubberArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+			_qPropTE.CreateProperty("NumberOfCompressionStages", QValueType.Integer, QUnitCategoryID.Dimensionless).DisplayName = "Number of stages";
 			_qPropTE["NumberOfCompressors"].Parse(0);
 			_qPropTE["DutyPerCompressor"].Parse(0.0);
 			_qPropTE["DesignQuantity"].Parse(0.0, _GasFlowCalculationUnit);
@@ -108,14 +108,14 @@ namespace RalnoTo.Questor.Domain.Component
 			_qPropTE["DischargePressure"].Parse(0.0, _PressureCalculationUnit);
 			_qPropTE["Power"].Parse(0.0, _PowerCalculationUnit);
 			_qPropTE["DeratedPower"].Parse(0.0, _PowerCalculationUnit);
-			_qPropTE["DeratingFactor"].Parse(0.0, QUnitIDs.Null);
+			_qPropTE["DeratingFactor"].Parse(0.0, QUnitID.Dimensionless_Dimensionless);
 			_qPropTE["CompressorWeight"].Parse(0.0, _WeightCalculationUnit);
 			_qPropTE["ScrubbersWeight"].Parse(0.0, _WeightCalculationUnit);
-			_qPropTE["CoolerType"].Parse((int) GetDefaultHeatExchangerType(), QUnitIDs.Null);
+			_qPropTE["CoolerType"].Parse((int) GetDefaultHeatExchangerType(), QUnitID.Dimensionless_Dimensionless);
 			_qPropTE["CoolersWeight"].Parse(0.0, _WeightCalculationUnit);
 			_qPropTE["CoolersACHEWeight"].Parse(0.0, _WeightCalculationUnit);
 			_qPropTE["CoolersElectricalLoad"].Parse(0.0, _PowerCalculationUnit);
-			_qPropTE["TurbineCost"].Parse(0.0, QUnitIDs.Null);
+			_qPropTE["TurbineCost"].Parse(0.0, QUnitID.Dimensionless_Dimensionless);
 			_qPropTE["ResevoirPressure"].Parse(0.0, _PressureCalculationUnit);
 			_qPropTE["OPStage1Pressure"].Parse(0.0, _PressureCalculationUnit);
 			_qPropTE["OPStage1Temperature"].Parse(0.0, _TemperatureCalculationUnit);
@@ -126,11 +126,11 @@ namespace RalnoTo.Questor.Domain.Component
 			_qPropTE["GasLiftCapacity"].Parse(0, _GasFlowCalculationUnit);
 			_qPropTE["PipelineInputPressure"].Parse(0.0, _PressureCalculationUnit);
 			_qPropTE["AmbiantTemperature"].Parse(0.0, _TemperatureCalculationUnit);
-			_qPropTE["Elevation"].Parse(0.0, QUnitIDs.meter);
+			_qPropTE["Elevation"].Parse(0.0, QUnitID.Length_Metres);
 			_qPropTE["CompressorsXCapPerCompressor"].Parse("-");
-			_qPropTE["Area"].Parse(0, QUnitIDs.sqm);
-			_qPropTE["ScrubberArea"].Parse(0, QUnitIDs.sqm);
-			_qPropTE["NumberOfCompressionStages"].Parse(1, QUnitIDs.Null);
+			_qPropTE["Area"].Parse(0, QUnitID.Area_Square_metre);
+			_qPropTE["ScrubberArea"].Parse(0, QUnitID.Area_Square_metre);
+			_qPropTE["NumberOfCompressionStages"].Parse(1, QUnitID.Dimensionless_Dimensionless);
 			// The adapter's derating factor is added by reference and may replace the local
 			// DeratingFactor created above. _adapter is still null here, because Init runs from
 			// the base constructor path after the field is set.
@@ -138,7 +138,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				_qPropTE.AddQValueByRef(_adapter.DeratingFactor);
 			}
-			_qPropTE.CreateProperty("AftercoolerHeatDuty", QValueTypes.Float, QUnitCategoryIDs.HeatDuty);
+			_qPropTE.CreateProperty("AftercoolerHeatDuty", QValueType.Real, QUnitCategoryID.HeatDuty);
 			_qPropTE["AftercoolerHeatDuty"].Parse(0.0);
 			// Ranges and the derated power validator are set at creation and again after each
 			// Calculate.
@@ -162,7 +162,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// A missing adapter elevation is stored as 0 m rather than null.
 			if (_adapter.Elevation == null || _adapter.Elevation.IsNull)
 			{
-				_qPropTE["Elevation"].Parse(0.0, QUnitIDs.meter);
+				_qPropTE["Elevation"].Parse(0.0, QUnitID.Length_Metres);
 			}
 			else
 			{
@@ -188,19 +188,19 @@ namespace RalnoTo.Questor.Domain.Component
 				}
 				// The scrubber weight is calculated in kg, and ScrubberArea is set as a side
 				// effect. The area step below reads ScrubberArea, so this call must run first.
-				_qPropTE["ScrubbersWeight"].Parse(CalculateScrubbersSizeTe(), QUnitIDs.kg);
+				_qPropTE["ScrubbersWeight"].Parse(CalculateScrubbersSizeTe(), QUnitID.Mass_Kilograms);
 				_qPropTE["TotalWeight"].Parse(CalculateTotalWeight(_WeightCalculationUnit), _WeightCalculationUnit);
-				_qPropTE["TurbineCost"].Parse(TurbineCost * NumberOfTrains, QUnitIDs.Null);
+				_qPropTE["TurbineCost"].Parse(TurbineCost * NumberOfTrains, QUnitID.Dimensionless_Dimensionless);
 				double area = CalculateArea(CompressorDriverType, 
 					_qPropTE["TurbineID"].ToInt(),
-					_qPropTE["Power"].ToDouble(QUnitIDs.kW),
+					_qPropTE["Power"].ToDouble(QUnitID.Mechanical_power_Kilowatts),
 					NumberOfTrains,
-                    _qPropTE["ScrubberArea"].ToDouble(QUnitIDs.sqm));
+                    _qPropTE["ScrubberArea"].ToDouble(QUnitID.Area_Square_metre));
 				// The cooler foundation area only changes when coolers were calculated above.
 				// Otherwise the earlier value stays in the total.
-				area += _qPropTE["CoolersFoundationArea"].ToDouble(QUnitIDs.sqm);
+				area += _qPropTE["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
 
-				_qPropTE["Area"].Parse(area, QUnitIDs.sqm);
+				_qPropTE["Area"].Parse(area, QUnitID.Area_Square_metre);
 
 				SetQValueRanges();
 				SetCustomDeratedPowerValidator();
@@ -240,7 +240,7 @@ namespace RalnoTo.Questor.Domain.Component
 			var pipelineInputPressure = _qPropTE["PipelineInputPressure"].ToDouble(_PressureCalculationUnit);
 			var ambientTemperature = _qPropTE["AmbiantTemperature"].ToDouble(_TemperatureCalculationUnit);
 			//Calculate props.
-			double gasMW = _adapter.GasMW.ToDouble(QUnitIDs.Null);
+			double gasMW = _adapter.GasMW.ToDouble(QUnitID.Dimensionless_Dimensionless);
 			// The density result and the converted flow on the next line are not used further
 			// here.
 			var density = GasHCDensity.Calculate(gasMW, op_stage1_temp, resevoirPressure, CompressibilityCalculationType.Method448);
@@ -269,7 +269,7 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 			GasCompressor(isDewpointDepressed,
 						  _qPropTE["DesignQuantity"].ToDouble(_GasFlowCalculationUnit),
-						  _adapter.GasMW.ToDouble(QUnitIDs.Null),
+						  _adapter.GasMW.ToDouble(QUnitID.Dimensionless_Dimensionless),
 						  _qPropTE["SuctionPressure"].ToDouble(_PressureCalculationUnit),
 						  _qPropTE["DischargePressure"].ToDouble(_PressureCalculationUnit),
 						  ambientTemperature,
@@ -282,10 +282,10 @@ namespace RalnoTo.Questor.Domain.Component
 			// DeratedPower = Power / DeratingFactor, e.g. 10000 / 0.8 = 12500 kW. DeratingFactor
 			// starts at 0.0, which gives a non-finite result until a factor is set. The value is
 			// stored as kW while the read below uses _PowerCalculationUnit.
-			_qPropTE["DeratedPower"].Parse((duty / _qPropTE["DeratingFactor"].ToDouble()), QUnitIDs.kW);
+			_qPropTE["DeratedPower"].Parse((duty / _qPropTE["DeratingFactor"].ToDouble()), QUnitID.Mechanical_power_Kilowatts);
 			_TemperatureOut = temperatureOut;
-			int trainsControl = (int) TechnicalGlobalDatabase.GetItem(DataItem.ExportCompressorTrainControl, QUnitIDs.Null);
-			double designQ = _qPropTE["DesignQuantity"].ToDouble(QUnitIDs.MMscfd);
+			int trainsControl = (int) TechnicalGlobalDatabase.GetItem(DataItem.ExportCompressorTrainControl, QUnitID.Dimensionless_Dimensionless);
+			double designQ = _qPropTE["DesignQuantity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 			// Sets NumberOfTrains and TrainPercentage. The turbine selection and scrubber sizing
 			// after this depend on them.
 			SetNumberOfTrainsAndSparing(PowerRequired, designQ, trainsControl);
@@ -325,15 +325,15 @@ namespace RalnoTo.Questor.Domain.Component
 					_qPropTE["DriverType"].ResetToNull();
 					if (_adapter.PreferElectricDriver)
 					{
-						_qPropTE["DriverTypeReciprocating"].Parse((int) DriverTypeReciprocating.Electric);
+						_qPropTE["DriverTypeReciprocating"].Parse((int) GasCompression.DriverType.Electric);
 					}
 					else if (duty > TechnicalGlobalDatabase.GetItem(DataItem.DriverTurbineLimit, _PowerCalculationUnit))
 					{
-						_qPropTE["DriverTypeReciprocating"].Parse((int) DriverTypeReciprocating.GasEngine);
+						_qPropTE["DriverTypeReciprocating"].Parse((int) GasCompression.DriverType.GasEngine);
 					}
 					else
 					{
-						_qPropTE["DriverTypeReciprocating"].Parse((int) DriverTypeReciprocating.Electric);
+						_qPropTE["DriverTypeReciprocating"].Parse((int) GasCompression.DriverType.Electric);
 					}
 					break;
 				default:
@@ -369,7 +369,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get 
 			{
-				return _qPropTE["DischargePressure"].ToDouble(QUnitIDs.bara);
+				return _qPropTE["DischargePressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
 			}
 		}
 
@@ -396,11 +396,11 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			// Flow per train in MMscfd: dividing by 100 / TrainPercentage scales it, e.g. 200
 			// MMscfd at 50 % gives 100.
-			double designQuantity = _qPropTE["DesignQuantity"].ToDouble(QUnitIDs.MMscfd) / (100.0/ TrainPercentage);
+			double designQuantity = _qPropTE["DesignQuantity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / (100.0/ TrainPercentage);
 			double r_inlet_pressure = _qPropTE["SuctionPressure"].ToDouble(_PressureCalculationUnit);
 			double r_outlet_pressure = _qPropTE["DischargePressure"].ToDouble(_PressureCalculationUnit);
 			double r_n_stages = NumberOfCompressionStages;
-			double r_gas_mw = _adapter.GasMW.ToDouble(QUnitIDs.Null);
+			double r_gas_mw = _adapter.GasMW.ToDouble(QUnitID.Dimensionless_Dimensionless);
 			//Calculate scrubber weight
             double scrubberArea;
 			double scrubberWeight = CalculateOneScrubberWeightAndArea(_adapter.gas_dewpointing, designQuantity, r_inlet_pressure,
@@ -408,7 +408,7 @@ namespace RalnoTo.Questor.Domain.Component
             // One scrubber per stage per train, e.g. 2 trains with 3 stages give 6 scrubbers for
             // both area and weight.
             double totalScrubberArea = scrubberArea * NumberOfTrains * r_n_stages;
-            _qPropTE["ScrubberArea"].Parse(totalScrubberArea, QUnitIDs.sqm);
+            _qPropTE["ScrubberArea"].Parse(totalScrubberArea, QUnitID.Area_Square_metre);
 			return scrubberWeight * NumberOfTrains * r_n_stages;
         }
 
@@ -420,7 +420,7 @@ namespace RalnoTo.Questor.Domain.Component
 			CalculateCoolerWeight("Gas export",
 				_qPropTE["CoolerType"],
 				GetDefaultHeatExchangerType(),
-				Adapter.AmbiantTemperature.ToDouble(QUnitIDs.DegreeCelcius),
+				Adapter.AmbiantTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade),
 				Adapter.CoolantInletTemperature_C,
 				false,
 				_qPropTE["DischargePressure"],
@@ -435,10 +435,10 @@ namespace RalnoTo.Questor.Domain.Component
                 _qPropTE["CoolersFoundationArea"]);
 		}
 
-		private HeatExchangerType GetDefaultHeatExchangerType()
+		private HeatExchanger.HeatExchangerType GetDefaultHeatExchangerType()
 		{
-			if(Adapter.AirCooler) return HeatExchangerType.AirCooler;
-			return HeatExchangerType.WaterCooler;
+			if(Adapter.AirCooler) return HeatExchanger.HeatExchangerType.FinFan;
+			return HeatExchanger.HeatExchangerType.ShellAndTube;
 		}
 
 		#region Overridden methods

@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Component
 
       QValueEnumOption[] coolerOptions = new QValueEnumOption[]
       {
-          new QValueEnumOption((int)HeatExchanger.HeatExchangerType.AirCooled, "Fin fan"),
+          new QValueEnumOption((int)HeatExchanger.HeatExchangerType.FinFan, "Fin fan"),
           new QValueEnumOption((int)HeatExchanger.HeatExchangerType.ShellAndTube, "Shell & tube")
       };
       _qPropTE.CreateProperty("CoolerType", coolerOptions);
@@ -400,7 +400,7 @@ namespace RalnoTo.Questor.Domain.Component
           {
             if (totalHeatDutyRequired > TechnicalGlobalDatabase.GetItem(DataItem.tur_PreferElectricDriverAbove2MW, _PowerCalculationUnit))
             {
-              _qPropTE["DriverTypeReciprocating"].Parse((int)GasCompression.DriverType.MultipleTurbines);
+              _qPropTE["DriverTypeReciprocating"].Parse((int)GasCompression.DriverType.GasEngine);
             }
             else
             {
@@ -514,7 +514,7 @@ namespace RalnoTo.Questor.Domain.Component
         CalculateCoolerWeight("Flash gas 1/1", _qPropTE["CoolerType"],
           GetDefaultHeatExchangerType(),
           Adapter.AmbiantTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade),
-          Adapter.CoolantInletTemperature_C, isSourcGas: false,
+          Adapter.CoolantInletTemperature_C, Kettle: false,
           _qPropTE["OPStage1Pressure"], _qPropTE["OPStage2Pressure"],
           _qPropTE["OPStage2FlowRate"], _qPropTE["OPStage2MW"], _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           qAttr["CoolersWeight"], qAttr["CoolersACHEWeight"], qAttr["AftercoolerHeatDuty"],
@@ -530,7 +530,7 @@ namespace RalnoTo.Questor.Domain.Component
         CalculateCoolerWeight("Flash gas 1/2", _qPropTE["CoolerType"],
           GetDefaultHeatExchangerType(),
           Adapter.AmbiantTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade),
-          Adapter.CoolantInletTemperature_C, isSourcGas: false,
+          Adapter.CoolantInletTemperature_C, Kettle: false,
           _qPropTE["OPStage2Pressure"], _qPropTE["OPStage3Pressure"],
           _qPropTE["OPStage3FlowRate"], _qPropTE["OPStage3MW"], _qPropTE["OPStage3Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           qAttr["CoolersWeight"], qAttr["CoolersACHEWeight"], qAttr["AftercoolerHeatDuty"],
@@ -546,7 +546,7 @@ namespace RalnoTo.Questor.Domain.Component
         CalculateCoolerWeight("Flash gas 2/2", _qPropTE["CoolerType"],
           GetDefaultHeatExchangerType(),
           Adapter.AmbiantTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade),
-          Adapter.CoolantInletTemperature_C, isSourcGas: false,
+          Adapter.CoolantInletTemperature_C, Kettle: false,
           _qPropTE["OPStage1Pressure"], _qPropTE["OPStage2Pressure"],
           _qPropTE["OPStage2FlowRate"], _qPropTE["OPStage2MW"], _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           qAttr["CoolersWeight"], qAttr["CoolersACHEWeight"], qAttr["AftercoolerHeatDuty"],
@@ -601,7 +601,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       if (Adapter.AirCooler)
       {
-        return HeatExchanger.HeatExchangerType.AirCooled;
+        return HeatExchanger.HeatExchangerType.FinFan;
       }
       return HeatExchanger.HeatExchangerType.ShellAndTube;
     }

@@ -71,6 +71,15 @@ namespace RalnoTo.Questor.Domain.Component
 
         protected TurbineMechanicalDriveData Turbine { get; }
 
+        /// <summary>
+        /// Time constants for turning daily and hourly flows into per-second flows.
+        /// </summary>
+        private static class Calculations
+        {
+            public const double SecondsInDay = 86400.0;
+            public const double SecondsInHour = 3600.0;
+        }
+
 // Constants to convert units from QEnvironment to Questor.Core:
 #pragma warning disable SA1401, SA1649
         protected QUnitID _PressureCalculationUnit = QUnitID.Pressure_Bars_absolute;
@@ -187,10 +196,10 @@ namespace RalnoTo.Questor.Domain.Component
             // Actual volumetric flow at suction conditions, in m3/s. It is the x value for the
             // polytropic efficiency table lookup.
             double actualFlowRate_m3ps = GasVolumetricFlow.ConvertStandardToActual(
-                standardFlow_MMsm3day: inputs.GasFlow_MMsm3day,
-                actualTemperature_degC: inputs.TemperatureIn_degC,
-                actualPressure_bara: inputs.PressureIn_bara,
-                compressibility: Z1)
+                standardFlowRate: inputs.GasFlow_MMsm3day,
+                temperatureC: inputs.TemperatureIn_degC,
+                pressureBara: inputs.PressureIn_bara,
+                compressibilityFactor: Z1)
                 * 1000000.0 / Calculations.SecondsInDay;
 
             var mass_kghr = CompressorCalculations.GasMassFlow_kghr(inputs.GasFlow_MMsm3day, inputs.MolecularWeight);
@@ -363,7 +372,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // isentropic power in figure 7-23.
                 powerPerUnitFlow_Wm3hr = ReciprocatingCompressorUnitPower.LookupPower_Wperm3perHour(Rp, adiabaticIndex);
 
-                var millionCubicFeetPerHour = Calculations.SecondsInHour * CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.MMacfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_hour, inputs.GasFlow_MMsm3day);
+                var millionCubicFeetPerHour = Calculations.SecondsInHour * CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_hour, inputs.GasFlow_MMsm3day);
                 // Shaft power is the unit power scaled by the suction temperature over 288.73 K,
                 // by the mean Z, and by the flow in millions of cubic feet per hour.
                 shaftPower_MW = powerPerUnitFlow_Wm3hr * inTemp / 288.73 * avgCompressibility * millionCubicFeetPerHour / 1000.0;
@@ -498,7 +507,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double MMscfdFlow = FlowRate;
 
                 // Estimate the gas flow through the stage.
-                var actualFlowRate_Accf = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.MMacfd, MMscfdFlow);
+                var actualFlowRate_Accf = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, MMscfdFlow);
 
                 var inputs = new CompressorInputs
                 {
@@ -1220,7 +1229,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 double heTinput;
                 double heToutput;
-                if (ExchangerType.ToInt() == (int)HeatExchanger.HeatExchangerType.ACHE_FinFan)
+                if (ExchangerType.ToInt() == (int)HeatExchanger.HeatExchangerType.FinFan)
                 {
                     _heACHETin.Parse(AcheInletTemp_C, QUnitID.Temperature_Degrees_Centigrade);
                     _heACHETin.IsLocked = true;
@@ -1279,13 +1288,13 @@ namespace RalnoTo.Questor.Domain.Component
                 _heMultipleFluidViscosity.IsLocked = true;
 
                 double specificHeat = GasHCSpecificHeat.Calculate(gasMw, temperature, dischargePressure) / gasMw;
-                _heMultipleFluidCp.Parse(specificHeat, QUnitID.Jmol);
+                _heMultipleFluidCp.Parse(specificHeat, QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin);
                 _heMultipleFluidCp.IsLocked = true;
 
                 var kgPerSecond = massFlowPerTrain * 1000.0 / Calculations.SecondsInDay;
                 double CoolingDuty_MW = kgPerSecond * specificHeat * (temperature - heToutput) / 1000000.0;
                 _heseawaterheatload.IsLocked = false;
-                _heseawaterheatload.Parse(CoolingDuty_MW, QUnitID.Heat_duty_Megawatts);
+                _heseawaterheatload.Parse(CoolingDuty_MW, QUnitID.Mechanical_power_Megawatts);
                 _heseawaterheatload.IsLocked = true;
 
                 _heMultipleFluidPressure.IsLocked = false;
@@ -1300,13 +1309,13 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // beacuse the pressure drop guess is 1 bar in heat
                 _hePressureIn.IsLocked = false;
-                _hePressureIn.Parse(dischargePres, QUnitID.Pressure_Bars_absolute);
+                _hePressureIn.Parse(Pressure.ConvertBaraToBarg(dischargePres), QUnitID.Design_pressure_Bar_gauge);
                 _hePressureIn.IsLocked = true;
                 heat.Calculate();
 
                 // The branch follows the CoolerType property, while the temperature setup above
                 // follows ExchangerType.
-                if (_qPropTE["CoolerType"].ToInt() == (int)HeatExchanger.HeatExchangerType.ACHE_FinFan)
+                if (_qPropTE["CoolerType"].ToInt() == (int)HeatExchanger.HeatExchangerType.FinFan)
                 {
                     CoolingDutyAllTrains = 0;
                     PowerWatts = _heCoolingPower.ToDouble(QUnitID.Mechanical_power_Watts) * NumberOfTrains * NumberOfCompressionStages;
@@ -1314,14 +1323,14 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    CoolingDutyAllTrains = _heseawaterheatload.ToDouble(QUnitID.Heat_duty_Megawatts) * NumberOfTrains * NumberOfCompressionStages;
+                    CoolingDutyAllTrains = _heseawaterheatload.ToDouble(QUnitID.Mechanical_power_Megawatts) * NumberOfTrains * NumberOfCompressionStages;
                     PowerWatts = 0;
                     DryWeightTeAllTrains = heat.DryWeightTeAllTrains * NumberOfTrains * NumberOfCompressionStages;
                 }
                 FoundationArea_m2 = heat.FoundationAream2AllTrains * NumberOfTrains * NumberOfCompressionStages;
             }
 
-            if (ExchangerType.ToInt() == (int)HeatExchanger.HeatExchangerType.ACHE_FinFan)
+            if (ExchangerType.ToInt() == (int)HeatExchanger.HeatExchangerType.FinFan)
             {
                 CoolingDuty.ResetToNull();
 
@@ -1531,10 +1540,10 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 switch (CoolerType)
                 {
-                    case HeatExchanger.HeatExchangerType.ACHE_FinFan:
+                    case HeatExchanger.HeatExchangerType.FinFan:
                         return _qPropTE["CoolersACHEWeight"];
 
-                    case HeatExchanger.HeatExchangerType.STAH_STHE:
+                    case HeatExchanger.HeatExchangerType.ShellAndTube:
                         return _qPropTE["CoolersWeight"];
 
                     default:
@@ -1648,9 +1657,9 @@ namespace RalnoTo.Questor.Domain.Component
         protected static EquipmentList.EquipmentItem CreateItem(string description, int itemCount, double capacityPerItem, List<EquipmentList.EquipmentItem> itemList)
         {
             var item = new EquipmentList.EquipmentItem();
-            item.AddData(EquipmentList.EquipmentListColumn.Item, description);
-            item.AddData(EquipmentList.EquipmentListColumn.NumberOfItems, itemCount);
-            item.AddData(EquipmentList.EquipmentListColumn.CapacityPerItem, capacityPerItem);
+            item.AddData(EquipmentList.EquipmentListColumn.Description, description);
+            item.AddData(EquipmentList.EquipmentListColumn.ItemCount, itemCount);
+            item.AddData(EquipmentList.EquipmentListColumn.CapacityPerItem_pct, capacityPerItem);
             itemList.Add(item);
             return item;
         }

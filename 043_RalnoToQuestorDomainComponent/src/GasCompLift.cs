@@ -21,7 +21,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 SetUpIntermediateProperties();
 
-                _qPropTE[nameof(CompressorWeight)].Parse(CalculateCompressorsWeight(), _WeightCalculationUnit);
+                _qPropTE["CompressorWeight"].Parse(CalculateCompressorsWeight(), _WeightCalculationUnit);
 
                 // This must run before TotalWeight and before the area sum, because it fills
                 // CoolersFoundationArea and the cooler weights that both of them read.
@@ -29,23 +29,23 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // This also writes ScrubberArea, which CalculateArea reads below, so the call must
                 // come first.
-                _qPropTE[nameof(ScrubbersWeight)].Parse(CalculateScrubbersSizeTe(), QUnitID.Mass_Tonnes);
+                _qPropTE["ScrubbersWeight"].Parse(CalculateScrubbersSizeTe(), QUnitID.Mass_Tonnes);
 
-                _qPropTE[nameof(TotalWeight)].Parse(CalculateTotalWeight(_WeightCalculationUnit), _WeightCalculationUnit);
+                _qPropTE["TotalWeight"].Parse(CalculateTotalWeight(_WeightCalculationUnit), _WeightCalculationUnit);
 
                 // The turbine cost is per train, so it is multiplied by the number of trains for
                 // the package.
-                _qPropTE[nameof(TurbineCost)].Parse(TurbineCost * NumberOfTrains, QUnitID.Dimensionless_Dimensionless);
+                _qPropTE["TurbineCost"].Parse(TurbineCost * NumberOfTrains, QUnitID.Dimensionless_Dimensionless);
 
                 double surface = CalculateArea(CompressorDriverType,
                     _qPropTE["TurbineID"].ToInt(),
                     _qPropTE["Power"].ToDouble(QUnitID.Mechanical_power_Kilowatts),
                     NumberOfTrains,
-                    _qPropTE[nameof(ScrubberArea)].ToDouble(QUnitID.Area_Square_metre));
+                    _qPropTE["ScrubberArea"].ToDouble(QUnitID.Area_Square_metre));
                 // The cooler foundation area is added on top of the footprint from driver, turbine
                 // and scrubbers.
-                surface += _qPropTE[nameof(CoolersFoundationArea)].ToDouble(QUnitID.Area_Square_metre);
-                _qPropTE[nameof(Area)].Parse(surface, QUnitID.Area_Square_metre);
+                surface += _qPropTE["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
+                _qPropTE["Area"].Parse(surface, QUnitID.Area_Square_metre);
                 SetQValueRanges();
 
                 // The validator is rebuilt after each calculation so that it checks the current
@@ -78,75 +78,75 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void ResetProperties()
         {
-            _qPropTE.CreateProperty<double>(nameof(DesignQuantity), QValueType.Real, QUnitCategoryID.GasStandardFlow);
-            _qPropTE.CreateProperty<double>(nameof(SuctionPressure), QValueType.Real, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<double>(nameof(DischargePressure), QValueType.Real, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<int>(nameof(CompressorType), _enumOptionListCompressorType);
-            _qPropTE.CreateProperty<double>(nameof(Power), QValueType.Real, QUnitCategoryID.PowerLarge);
-            _qPropTE.CreateProperty<double>(nameof(DeratedPower), QValueType.Real, QUnitCategoryID.PowerLarge).DisplayName = "Derated power";
-            _qPropTE.CreateProperty<double>(nameof(DeratingFactor), QValueType.Real, QUnitCategoryID.Dimensionless);
-            _qPropTE.CreateProperty<int>(nameof(DriverType), _enumOptionListDriverTypeCentrifugal);
-            _qPropTE.CreateProperty<int>(nameof(DriverTypeReciprocating), _enumOptionListDriverTypeReciprocating);
+            _qPropTE.CreateProperty("DesignQuantity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _qPropTE.CreateProperty("SuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("DischargePressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("CompressorType", _enumOptionListCompressorType);
+            _qPropTE.CreateProperty("Power", QValueType.Real, QUnitCategoryID.PowerLarge);
+            _qPropTE.CreateProperty("DeratedPower", QValueType.Real, QUnitCategoryID.PowerLarge).DisplayName = "Derated power";
+            _qPropTE.CreateProperty("DeratingFactor", QValueType.Real, QUnitCategoryID.Dimensionless);
+            _qPropTE.CreateProperty("DriverType", _enumOptionListDriverTypeCentrifugal);
+            _qPropTE.CreateProperty("DriverTypeReciprocating", _enumOptionListDriverTypeReciprocating);
             var turbines = ((TurbineData)Turbine).GetTurbineEnumOptionsList();
-            _qPropTE.CreateProperty<int>("TurbineID", turbines);
-            _qPropTE.CreateProperty<double>(nameof(CompressorWeight), QValueType.Real, QUnitCategoryID.MassLarge);
-            _qPropTE.CreateProperty<double>(nameof(ScrubbersWeight), QValueType.Real, QUnitCategoryID.MassLarge);
+            _qPropTE.CreateProperty("TurbineID", turbines);
+            _qPropTE.CreateProperty("CompressorWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            _qPropTE.CreateProperty("ScrubbersWeight", QValueType.Real, QUnitCategoryID.MassLarge);
             QValueEnumOption[] coolerTypes = { new QValueEnumOption(0, "Fin fan"), new QValueEnumOption(1, "Shell & tube") };
-            _qPropTE.CreateProperty<int>(nameof(CoolerType), coolerTypes);
-            _qPropTE.CreateProperty<double>(nameof(CoolersWeight), QValueType.Real, QUnitCategoryID.MassLarge);
-            _qPropTE[nameof(CoolersWeight)].DisplayName = "Shell & tube cooler weight";
-            _qPropTE.CreateProperty<double>(nameof(CoolersACHEWeight), QValueType.Real, QUnitCategoryID.MassLarge);
-            _qPropTE[nameof(CoolersACHEWeight)].DisplayName = "Fin fan cooler weight";
-            _qPropTE.CreateProperty<double>(nameof(CoolersElectricalLoad), QValueType.Real, QUnitCategoryID.PowerLarge);
-            _qPropTE.CreateProperty<double>(nameof(CoolersFoundationArea), QValueType.Real, QUnitCategoryID.AreaMedium);
-            _qPropTE.CreateProperty<double>(nameof(TotalWeight), QValueType.Real, QUnitCategoryID.MassLarge);
-            _qPropTE.CreateProperty<double>(nameof(TurbineCost), QValueType.Real, QUnitCategoryID.Dimensionless);
-            _qPropTE.CreateProperty<int>(nameof(NumberOfCompressors), QValueType.Integer);
-            _qPropTE.CreateProperty<int>(nameof(DutyPerCompressor), QValueType.Real);
-            _qPropTE.CreateProperty<string>(nameof(CompressorsXCapPerCompressor), QValueType.Text);
-            _qPropTE.CreateProperty<double>(nameof(OPStage1Temperature), QValueType.Real, QUnitCategoryID.Temperature);
-            _qPropTE.CreateProperty<bool>(nameof(Wellhead), QValueType.Boolean);
-            _qPropTE.CreateProperty<double>(nameof(ManifoldingOPPressureGasInjection), QValueType.Real, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<double>(nameof(GasInjectionCapacity), QValueType.Real, QUnitCategoryID.GasStandardFlow);
-            _qPropTE.CreateProperty<double>(nameof(GasInjectionPressure), QValueType.Real, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<double>(nameof(ExportGasSuctionPressure), QValueType.Real, QUnitCategoryID.Pressure);
-            _qPropTE.CreateProperty<double>(nameof(AmbiantTemperature), QValueType.Real, QUnitCategoryID.Temperature);
-            _qPropTE.CreateProperty<double>(nameof(Area), QValueType.Real, QUnitCategoryID.AreaMedium);
-            _qPropTE.CreateProperty<double>(nameof(ScrubberArea), QValueType.Real, QUnitCategoryID.AreaMedium);
-            _qPropTE.CreateProperty<int>(nameof(NumberOfCompressionStages), QValueType.Integer).DisplayName = "Number of stages";
+            _qPropTE.CreateProperty("CoolerType", coolerTypes);
+            _qPropTE.CreateProperty("CoolersWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            _qPropTE["CoolersWeight"].DisplayName = "Shell & tube cooler weight";
+            _qPropTE.CreateProperty("CoolersACHEWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            _qPropTE["CoolersACHEWeight"].DisplayName = "Fin fan cooler weight";
+            _qPropTE.CreateProperty("CoolersElectricalLoad", QValueType.Real, QUnitCategoryID.PowerLarge);
+            _qPropTE.CreateProperty("CoolersFoundationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            _qPropTE.CreateProperty("TotalWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+            _qPropTE.CreateProperty("TurbineCost", QValueType.Real, QUnitCategoryID.Dimensionless);
+            _qPropTE.CreateProperty("NumberOfCompressors", QValueType.Integer);
+            _qPropTE.CreateProperty("DutyPerCompressor", QValueType.Real);
+            _qPropTE.CreateProperty("CompressorsXCapPerCompressor", QValueType.Text);
+            _qPropTE.CreateProperty("OPStage1Temperature", QValueType.Real, QUnitCategoryID.Temperature);
+            _qPropTE.CreateProperty("Wellhead", QValueType.Boolean);
+            _qPropTE.CreateProperty("ManifoldingOPPressureGasInjection", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("GasInjectionCapacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _qPropTE.CreateProperty("GasInjectionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+            _qPropTE.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+            _qPropTE.CreateProperty("Area", QValueType.Real, QUnitCategoryID.AreaMedium);
+            _qPropTE.CreateProperty("ScrubberArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+            _qPropTE.CreateProperty("NumberOfCompressionStages", QValueType.Integer).DisplayName = "Number of stages";
 
-            _qPropTE[nameof(DesignQuantity)].Parse(0.0);
-            _qPropTE[nameof(SuctionPressure)].Parse(0.0, QUnitID.Pressure_Bars_absolute);
-            _qPropTE[nameof(DischargePressure)].Parse(0, QUnitID.Pressure_Bars_absolute);
-            _qPropTE[nameof(DeratedPower)].Parse(0);
-            _qPropTE[nameof(Power)].Parse(0);
-            _qPropTE[nameof(DeratingFactor)].Parse(0.0, QUnitID.Dimensionless_Dimensionless);
-            _qPropTE[nameof(CompressorWeight)].Parse(0.0, QUnitID.Mass_Tonnes);
-            _qPropTE[nameof(ScrubbersWeight)].Parse(0.0, QUnitID.Mass_Tonnes);
-            _qPropTE[nameof(CoolerType)].Parse((int)GetDefaultHeatExchangerType(), QUnitID.Dimensionless_Dimensionless);
-            _qPropTE[nameof(CoolersWeight)].Parse(0.0, _WeightCalculationUnit);
-            _qPropTE[nameof(CoolersACHEWeight)].Parse(0.0, _WeightCalculationUnit);
-            _qPropTE[nameof(CoolersElectricalLoad)].Parse(0.0, _PowerCalculationUnit);
-            _qPropTE[nameof(TurbineCost)].Parse(0.0);
-            _qPropTE[nameof(NumberOfCompressors)].Parse(0);
-            _qPropTE[nameof(DutyPerCompressor)].Parse(0.0);
-            _qPropTE[nameof(CompressorsXCapPerCompressor)].Parse("-");
+            _qPropTE["DesignQuantity"].Parse(0.0);
+            _qPropTE["SuctionPressure"].Parse(0.0, QUnitID.Pressure_Bars_absolute);
+            _qPropTE["DischargePressure"].Parse(0, QUnitID.Pressure_Bars_absolute);
+            _qPropTE["DeratedPower"].Parse(0);
+            _qPropTE["Power"].Parse(0);
+            _qPropTE["DeratingFactor"].Parse(0.0, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE["CompressorWeight"].Parse(0.0, QUnitID.Mass_Tonnes);
+            _qPropTE["ScrubbersWeight"].Parse(0.0, QUnitID.Mass_Tonnes);
+            _qPropTE["CoolerType"].Parse((int)GetDefaultHeatExchangerType(), QUnitID.Dimensionless_Dimensionless);
+            _qPropTE["CoolersWeight"].Parse(0.0, _WeightCalculationUnit);
+            _qPropTE["CoolersACHEWeight"].Parse(0.0, _WeightCalculationUnit);
+            _qPropTE["CoolersElectricalLoad"].Parse(0.0, _PowerCalculationUnit);
+            _qPropTE["TurbineCost"].Parse(0.0);
+            _qPropTE["NumberOfCompressors"].Parse(0);
+            _qPropTE["DutyPerCompressor"].Parse(0.0);
+            _qPropTE["CompressorsXCapPerCompressor"].Parse("-");
 
-            _qPropTE[nameof(OPStage1Temperature)].Parse(0.0, _TemperatureCalculationUnit);
-            _qPropTE[nameof(Wellhead)].Parse(true);
-            _qPropTE[nameof(ManifoldingOPPressureGasInjection)].Parse(0.0, _PressureCalculationUnit);
-            _qPropTE[nameof(GasInjectionCapacity)].Parse(0.0, _GasFlowCalculationUnit);
-            _qPropTE[nameof(GasInjectionPressure)].Parse(0.0, _PressureCalculationUnit);
-            _qPropTE[nameof(ExportGasSuctionPressure)].Parse(0.0, _PressureCalculationUnit);
-            _qPropTE[nameof(AmbiantTemperature)].Parse(0.0, _TemperatureCalculationUnit);
-            _qPropTE[nameof(Area)].Parse(0, QUnitID.Area_Square_metre);
-            _qPropTE[nameof(ScrubberArea)].Parse(0, QUnitID.Area_Square_metre);
-            _qPropTE[nameof(NumberOfCompressionStages)].Parse(1, QUnitID.Dimensionless_Dimensionless);
+            _qPropTE["OPStage1Temperature"].Parse(0.0, _TemperatureCalculationUnit);
+            _qPropTE["Wellhead"].Parse(true);
+            _qPropTE["ManifoldingOPPressureGasInjection"].Parse(0.0, _PressureCalculationUnit);
+            _qPropTE["GasInjectionCapacity"].Parse(0.0, _GasFlowCalculationUnit);
+            _qPropTE["GasInjectionPressure"].Parse(0.0, _PressureCalculationUnit);
+            _qPropTE["ExportGasSuctionPressure"].Parse(0.0, _PressureCalculationUnit);
+            _qPropTE["AmbiantTemperature"].Parse(0.0, _TemperatureCalculationUnit);
+            _qPropTE["Area"].Parse(0, QUnitID.Area_Square_metre);
+            _qPropTE["ScrubberArea"].Parse(0, QUnitID.Area_Square_metre);
+            _qPropTE["NumberOfCompressionStages"].Parse(1, QUnitID.Dimensionless_Dimensionless);
             // The derating factor is shared by reference with the adapter, so edits on either side
             // show on both.
             if (_adapter != null) _qPropTE.AddQValueByRef(_adapter.DeratingFactor);
-            _qPropTE.CreateProperty<int>(nameof(AftercoolerHeatDuty), QValueType.Real, QUnitCategoryID.HeatDuty);
-            _qPropTE[nameof(AftercoolerHeatDuty)].Parse(0);
+            _qPropTE.CreateProperty("AftercoolerHeatDuty", QValueType.Real, QUnitCategoryID.HeatDuty);
+            _qPropTE["AftercoolerHeatDuty"].Parse(0);
             SetQValueRanges();
 
             //default
@@ -161,11 +161,11 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // A null _adapter would throw here, even though ResetProperties guards the
                 // DeratingFactor line against it.
-                _qPropTE[nameof(DeratedPower)].Validator = new TotalCompressorPowerQValueValidator(_qPropTE["DutyPerCompressor"], _adapter.GasLiftDriverRating);
-                _qPropTE[nameof(DeratedPower)].Validate();
+                _qPropTE["DeratedPower"].Validator = new TotalCompressorPowerQValueValidator(_qPropTE["DutyPerCompressor"], _adapter.GasLiftDriverRating);
+                _qPropTE["DeratedPower"].Validate();
             }
             else
-                _qPropTE[nameof(DeratedPower)].Validator = null;
+                _qPropTE["DeratedPower"].Validator = null;
         }
 
         private void ReadAdapterValues()
@@ -210,11 +210,11 @@ namespace RalnoTo.Questor.Domain.Component
             power = _qPropTE["Power"].ToDouble(_PowerCalculationUnit);
             // Derated power is the shaft power divided by the derating factor, for example 9000 kW
             // at a factor of 0.9 gives 10000 kW. A zero factor makes this infinite or NaN.
-            _qPropTE[nameof(DeratedPower)].Parse((power / _qPropTE["DeratingFactor"].ToDouble()), QUnitID.Mechanical_power_Kilowatts);
+            _qPropTE["DeratedPower"].Parse((power / _qPropTE["DeratingFactor"].ToDouble()), QUnitID.Mechanical_power_Kilowatts);
             _TemperatureOut = tempOut;
             int CompressorSparing = (int)TechnicalGlobalDatabase.GetItem(DataItem.PowerSparingFactor);
             
-            double designQuantity = _qPropTE["DesignQuantity"].ToDouble(QUnitID.Massm3day);
+            double designQuantity = _qPropTE["DesignQuantity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             
             // Train count and TrainPercentage are set here, so the turbine selection, scrubber
             // sizing and turbine cost that read them must run after this call.
@@ -230,7 +230,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // chosen even above EMDriverMaxPowerKW.
                     if (_adapter.PreferElectricDriver)
                     {
-                        _qPropTE["DriverType"].Parse((int)GasCompression.DriverType.ElectricMotor);
+                        _qPropTE["DriverType"].Parse((int)GasCompression.DriverType.Electric);
                     }
                     else if (power > TechnicalGlobalDatabase.GetItem(DataItem.EMDriverMaxPowerKW, _PowerCalculationUnit))
                     {
@@ -238,7 +238,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     else
                     {
-                        _qPropTE["DriverType"].Parse((int)GasCompression.DriverType.ElectricMotor);
+                        _qPropTE["DriverType"].Parse((int)GasCompression.DriverType.Electric);
                     }
                     // CompressorDriverType is read after DriverType is parsed above, so the
                     // turbine model is only picked when this pass chose a turbine.
@@ -257,18 +257,18 @@ namespace RalnoTo.Questor.Domain.Component
                     // skipped when an electric driver is preferred.
                     if (_adapter.PreferElectricDriver)
                     {
-                        _qPropTE["DriverTypeReciprocating"].Parse((int)GasCompression.DriverTypeReciprocating.ElectricMotor);
+                        _qPropTE["DriverTypeReciprocating"].Parse((int)GasCompression.DriverType.Electric);
                         break;
                     }
                     if (power > TechnicalGlobalDatabase.GetItem(DataItem.EMDriverMaxPowerKW, _PowerCalculationUnit))
-                        _qPropTE["DriverTypeReciprocating"].Parse((int)GasCompression.DriverTypeReciprocating.Turbine);
+                        _qPropTE["DriverTypeReciprocating"].Parse((int)GasCompression.DriverType.GasEngine);
                     else
-                        _qPropTE["DriverTypeReciprocating"].Parse((int)GasCompression.DriverTypeReciprocating.ElectricMotor);
+                        _qPropTE["DriverTypeReciprocating"].Parse((int)GasCompression.DriverType.Electric);
                     break;
                 default:
                     // Any compressor type other than the two handled aborts the calculation.
                     // Calculate catches this and zeroes the component.
-                    throw new ArgumentException("Unknown compressor type " + compressorType, nameof(compressorType));
+                    throw new ArgumentException("Unknown compressor type " + compressorType, "compressorType");
             }
         }
 
@@ -276,7 +276,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateScrubbersSizeTe()
         {
             //Calculated base on one compressor
-            double designQuantity = _qPropTE[nameof(DesignQuantity)].ToDouble(QUnitID.Massm3day) / (100.0 / TrainPercentage);
+            double designQuantity = _qPropTE["DesignQuantity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / (100.0 / TrainPercentage);
             double suctionPressure = _qPropTE["SuctionPressure"].ToDouble(_PressureCalculationUnit);
             double dischargePressure = _qPropTE["DischargePressure"].ToDouble(_PressureCalculationUnit);
             double numberOfCompressorStages = NumberOfCompressionStages;
@@ -294,12 +294,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public void CalculateCoolersWeight()
         {
-            CalculateCoolerWeight("Gas lift", _qPropTE[nameof(CoolerType)], GetDefaultHeatExchangerType(), _adapter.AmbientTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade), _adapter.CoolantInletTemperature_C, false, _qPropTE["DischargePressure"], _qPropTE["SuctionPressure"], _qPropTE["DesignQuantity"], _adapter.GasMW, _TemperatureOut, _qPropTE[nameof(CoolersWeight)], _qPropTE[nameof(CoolersACHEWeight)], _qPropTE[nameof(AftercoolerHeatDuty)], _qPropTE[nameof(CoolersElectricalLoad)], _qPropTE[nameof(CoolersFoundationArea)]);
+            CalculateCoolerWeight("Gas lift", _qPropTE["CoolerType"], GetDefaultHeatExchangerType(), _adapter.AmbientTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade), _adapter.CoolantInletTemperature_C, false, _qPropTE["DischargePressure"], _qPropTE["SuctionPressure"], _qPropTE["DesignQuantity"], _adapter.GasMW, _TemperatureOut, _qPropTE["CoolersWeight"], _qPropTE["CoolersACHEWeight"], _qPropTE["AftercoolerHeatDuty"], _qPropTE["CoolersElectricalLoad"], _qPropTE["CoolersFoundationArea"]);
         }
 
-        private HeatExchangerType GetDefaultHeatExchangerType()
+        private HeatExchanger.HeatExchangerType GetDefaultHeatExchangerType()
         {
-            return _adapter.AirCooler ? HeatExchangerType.FinFan : HeatExchangerType.ShellTube;
+            return _adapter.AirCooler ? HeatExchanger.HeatExchangerType.FinFan : HeatExchanger.HeatExchangerType.ShellAndTube;
         }
 
         protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)

@@ -9,7 +9,7 @@ using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Onshore;
-using RalnoTo.Questor.QuestorShared.PipelineAndFlowlineSharedValidation;
+using static RalnoTo.Questor.QuestorShared.PipelineAndFlowlineSharedValidation;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -79,88 +79,88 @@ namespace RalnoTo.Questor.Domain.Component
 			#region Create local properties (not to be localized)
 
 			QProperties props = ( this as IQTechnicalEngine ).Properties;
-			props.CreateProperty( "IsOffshore", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
-			props.CreateProperty( "IsLNGPlant", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
-			props.CreateProperty( "TurbineWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "ScrubbersWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "ElectricWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "CoolerRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
-			props.CreateProperty( "CoolersWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "CoolersACHEWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "CoolersElectricalLoad", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "CoolersFoundationArea", QValueType.Real, CoreUnitCategoryID.Area );
-			props.CreateProperty( "LiftInjTurbineWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "LiftInjScrubbersWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "LiftInjElectricWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "LiftInjCoolersWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "LiftInjCoolersACHEWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "ExpFlashTurbineRate", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "LiftInjTurbineRate", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "DeratingFactor", QValueType.Real, CoreUnitCategoryID.Dimensionless );
-			props.CreateProperty( "FlashPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "ExportPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "InjectionLiftPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "DeratingFactorTemp", QValueType.Real, CoreUnitCategoryID.Temperature );
-			props.CreateProperty( "Elevation", QValueType.Real, CoreUnitCategoryID.Length );
-			props.CreateProperty( "AftercoolerHeatDuty", QValueType.Real, CoreUnitCategoryID.HeatDuty );
-			props.CreateProperty( "AftercoolerElectricalLoad", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "FlashRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
-			props.CreateProperty( "ExportRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
-			props.CreateProperty( "InjectionRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
-			props.CreateProperty( "LiftRequired", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
-			props.CreateProperty( "FlashWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "InjectionWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "LiftWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "ExportWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "TotalWeight", QValueType.Real, CoreUnitCategoryID.Mass );
-			props.CreateProperty( "ElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "FlashElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "ExportElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "LiftInjElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "InjectionElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "LiftElectricPower", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "Area", QValueType.Real, CoreUnitCategoryID.Area );
-			props.CreateProperty( "FlashGasDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "ExportGasDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "GasLiftDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
-			props.CreateProperty( "GasInjectionDriverRating", QValueType.Real, CoreUnitCategoryID.MechanicalPower );
+			props.CreateProperty( "IsOffshore", QValueType.Boolean, QUnitCategoryID.Dimensionless );
+			props.CreateProperty( "IsLNGPlant", QValueType.Boolean, QUnitCategoryID.Dimensionless );
+			props.CreateProperty( "TurbineWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "ScrubbersWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "ElectricWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "CoolerRequired", QValueType.Boolean, QUnitCategoryID.Dimensionless );
+			props.CreateProperty( "CoolersWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "CoolersACHEWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "CoolersElectricalLoad", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "CoolersFoundationArea", QValueType.Real, QUnitCategoryID.AreaMedium );
+			props.CreateProperty( "LiftInjTurbineWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "LiftInjScrubbersWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "LiftInjElectricWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "LiftInjCoolersWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "LiftInjCoolersACHEWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "ExpFlashTurbineRate", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "LiftInjTurbineRate", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "DeratingFactor", QValueType.Real, QUnitCategoryID.Dimensionless );
+			props.CreateProperty( "FlashPower", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "ExportPower", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "InjectionLiftPower", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "DeratingFactorTemp", QValueType.Real, QUnitCategoryID.Temperature );
+			props.CreateProperty( "Elevation", QValueType.Real, QUnitCategoryID.LengthMedium );
+			props.CreateProperty( "AftercoolerHeatDuty", QValueType.Real, QUnitCategoryID.HeatDuty );
+			props.CreateProperty( "AftercoolerElectricalLoad", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "FlashRequired", QValueType.Boolean, QUnitCategoryID.Dimensionless );
+			props.CreateProperty( "ExportRequired", QValueType.Boolean, QUnitCategoryID.Dimensionless );
+			props.CreateProperty( "InjectionRequired", QValueType.Boolean, QUnitCategoryID.Dimensionless );
+			props.CreateProperty( "LiftRequired", QValueType.Boolean, QUnitCategoryID.Dimensionless );
+			props.CreateProperty( "FlashWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "InjectionWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "LiftWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "ExportWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "TotalWeight", QValueType.Real, QUnitCategoryID.MassLarge );
+			props.CreateProperty( "ElectricPower", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "FlashElectricPower", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "ExportElectricPower", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "LiftInjElectricPower", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "InjectionElectricPower", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "LiftElectricPower", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "Area", QValueType.Real, QUnitCategoryID.AreaMedium );
+			props.CreateProperty( "FlashGasDriverRating", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "ExportGasDriverRating", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "GasLiftDriverRating", QValueType.Real, QUnitCategoryID.PowerLarge );
+			props.CreateProperty( "GasInjectionDriverRating", QValueType.Real, QUnitCategoryID.PowerLarge );
 
 			QValueEnumOption[] pipelineMaterials = PipelineMaterialList.EnumOptionArray( PipelineMaterialList.All() );
 			props.CreateProperty( PropertyName.Pipeline_Material, pipelineMaterials );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_GasFlowrate, QValueType.Real,
-				CoreUnitCategoryID.LiquidVolumeFlow );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_HCLiquidFlowrate, QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
-			props.CreateProperty( GasCompression.PropertyName.Pipeline_WaterFlowrate, QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
+				QUnitCategoryID.LiquidVolumeFlow );
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_HCLiquidFlowrate, QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
+			props.CreateProperty( GasCompression.PropertyName.Pipeline_WaterFlowrate, QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_Length, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_PressureIn, QValueType.Real,
-				CoreUnitCategoryID.Pressure );
+				QUnitCategoryID.Pressure );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_PressureOut, QValueType.Real,
-				CoreUnitCategoryID.Pressure );
+				QUnitCategoryID.Pressure );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_Temperature, QValueType.Real,
-				CoreUnitCategoryID.Temperature );
+				QUnitCategoryID.Temperature );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_NominalDiameter, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_CorrosionAllowance, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_CladdingThickness, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 			props.CreateProperty( GasCompression.PropertyName.Pipeline_WallThickness, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 
 			QValueEnumOption[] lockedPressureColumns = new QValueEnumOption[] 
  			{ 
-  				new QValueEnumOption( (Int32)PipelineSizing.LockedPressure.UpstreamPressureBara, "Inlet pressure" ),
-				new QValueEnumOption( (Int32)PipelineSizing.LockedPressure.DownstreamPressureBara, "Outlet pressure" )
+  				new QValueEnumOption( (Int32)PipelinePressureLocked.Inlet, "Inlet pressure" ),
+				new QValueEnumOption( (Int32)PipelinePressureLocked.Outlet, "Outlet pressure" )
   			};
   			QValue lockedPressure = props.CreateProperty( PropertyName.Pipeline_PressureLocked, lockedPressureColumns );
   			lockedPressure.DisplayName = "Fixed pressure when sizing";
 
-			props.CreateProperty( PropertyName.Pipeline_GasMW, QValueType.Real, CoreUnitCategoryID.Dimensionless).Assign( 
+			props.CreateProperty( PropertyName.Pipeline_GasMW, QValueType.Real, QUnitCategoryID.Dimensionless).Assign( 
 				this.Adapter.GasMW );
-			props.CreateProperty( Common.API, QValueType.Real, CoreUnitCategoryID.LiquidDensity).
+			props.CreateProperty( Common.API, QValueType.Real, QUnitCategoryID.DensityLiquid).
 				Parse( 0, QUnitID.Liquid_density_Degrees_API );
-			props.CreateProperty( Common.BuckleArrestors, QValueType.Boolean, CoreUnitCategoryID.Dimensionless).
+			props.CreateProperty( Common.BuckleArrestors, QValueType.Boolean, QUnitCategoryID.Dimensionless).
 				Parse( false );
 
 			QValueEnumOption[] quxQValueEnumOption = 
@@ -184,37 +184,37 @@ namespace RalnoTo.Questor.Domain.Component
 					new QValueEnumOption((Int32)FlowType.LNG, "LNG")
 			};
 			props.CreateProperty( Common.FlowType, quxQValueEnumOption ).Parse( (Int32)FlowType.Gas );
-			props.CreateProperty(Common.GasFlow, QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
-			props.CreateProperty( Common.WaterDepth, QValueType.Real, CoreUnitCategoryID.Length).
+			props.CreateProperty(Common.GasFlow, QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
+			props.CreateProperty( Common.WaterDepth, QValueType.Real, QUnitCategoryID.LengthMedium).
 				Parse( 0.0, QUnitID.Length_Metres );
 			props.CreateProperty( Common.StandardOD, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 			props.CreateProperty( Common.PLIDinMetres, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 			props.CreateProperty( Common.SuperficialGasVelocity, QValueType.Real,
-				CoreUnitCategoryID.Speed );
+				QUnitCategoryID.SpeedFluid );
 			props.CreateProperty( Common.SuperficialLiquidVelocity, QValueType.Real,
-				CoreUnitCategoryID.Speed );
+				QUnitCategoryID.SpeedFluid );
 			props.CreateProperty( Common.GasDensity, QValueType.Real,
-				CoreUnitCategoryID.GasDensity );
+				QUnitCategoryID.DensityGas );
 			props.CreateProperty( Common.LiquidDensity, QValueType.Real,
-				CoreUnitCategoryID.LiquidDensity );
+				QUnitCategoryID.DensityLiquid );
 			props.CreateProperty( Common.GasViscosity, QValueType.Real,
-				CoreUnitCategoryID.Viscosity );
+				QUnitCategoryID.ViscosityLiquid );
 			props.CreateProperty( Common.LiquidViscosity, QValueType.Real,
-				CoreUnitCategoryID.Viscosity );
+				QUnitCategoryID.ViscosityLiquid );
 			props.CreateProperty( Common.StartPressure, QValueType.Real,
-				CoreUnitCategoryID.Pressure );
+				QUnitCategoryID.Pressure );
 			props.CreateProperty( Common.InletElevationm, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 			props.CreateProperty( Common.OutletElevationm, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 			props.CreateProperty( Common.BBInputPipelength, QValueType.Real,
-				CoreUnitCategoryID.Length );
+				QUnitCategoryID.LengthMedium );
 			props.CreateProperty( Common.InclinationAngle, QValueType.Real,
-				CoreUnitCategoryID.Dimensionless );
+				QUnitCategoryID.Dimensionless );
 			props.CreateProperty( Common.CalculateInlet, QValueType.Boolean,
-				CoreUnitCategoryID.Dimensionless );
+				QUnitCategoryID.Dimensionless );
 
 			#endregion Create local properties (not to be localized)
 			#region set properties
@@ -585,9 +585,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (ExportMethod)
             {
-                case ProductTransportType.Truck:
+                case ProductTransportType.Road:
                     length = 0.0;
-                    material = (int)Material.CarbonSteel;
+                    material = (int)Material.CarbonSteelX60;
                     break;
                 case ProductTransportType.Pipeline: //Shorthand for Gathering pipeline
                     // For the pipeline case, the offshore length is the distance to the primary DP
@@ -601,12 +601,12 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         length = Adapter.DistanceToGasExport.ToDouble(QUnitID.Length_Kilometres);
                     }
-                    material = (int)Material.CarbonSteel;
+                    material = (int)Material.CarbonSteelX60;
 
 					// The override always uses carbon steel, the same material as the default
 					// branch.
 					double pipeLength = 0.0;
-					int pipeMaterial = (int)Material.CarbonSteel;
+					int pipeMaterial = (int)Material.CarbonSteelX60;
 					pipeLength = Adapter.GasExportPipelineLength_Kilometres;
 					if (pipeLength > 0.0)
 					{
@@ -616,7 +616,7 @@ namespace RalnoTo.Questor.Domain.Component
 					break;
                 default:
                     length = 0.0;
-                    material = (int)Material.CarbonSteel;
+                    material = (int)Material.CarbonSteelX60;
                     break;
             }
 			gasPipeline.GasFlowrate.Assign( this.Adapter.Gas_pipeline_capacity );
@@ -641,7 +641,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
                 // The outlet pressure is locked for sizing, so the pipeline is sized to deliver at
                 // the outlet pressure. Only offshore also sets the inlet pressure.
-                gasPipeline.LockedPressure.Parse( (Int32) PipelineSizing.LockedPressure.DownstreamPressureBara );
+                gasPipeline.LockedPressure.Parse( (Int32) PipelinePressureLocked.Outlet );
 				gasPipeline.PressureOut.Parse( DefaultOutletPressure_bara, QUnitID.Pressure_Bars_absolute );
 				if ( IsParentComponentOffshore )
 				{
@@ -2026,14 +2026,14 @@ namespace RalnoTo.Questor.Domain.Component
 				_GasCompressionTE = gasComp;
 				_GasCompression = gasComp;
 				_qPropTEerties = new QProperties();
-				_qvalDiameter = _qPropTEerties.CreateProperty( "Diameter", QValueType.Real, CoreUnitCategoryID.Length );
-				_qvalLength = _qPropTEerties.CreateProperty( "Length", QValueType.Real, CoreUnitCategoryID.Length );
-				_qvalHCLiquidFlowrate = _qPropTEerties.CreateProperty( "HCLiquidFlow", QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
-				_qvalWaterFlowrate = _qPropTEerties.CreateProperty( "WaterFlow", QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
-				_qvalGasFlowrate = _qPropTEerties.CreateProperty( "GasFlow", QValueType.Real, CoreUnitCategoryID.LiquidVolumeFlow );
+				_qvalDiameter = _qPropTEerties.CreateProperty( "Diameter", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalLength = _qPropTEerties.CreateProperty( "Length", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalHCLiquidFlowrate = _qPropTEerties.CreateProperty( "HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
+				_qvalWaterFlowrate = _qPropTEerties.CreateProperty( "WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
+				_qvalGasFlowrate = _qPropTEerties.CreateProperty( "GasFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
 				QValueEnumOption[] pipelineMaterials = PipelineMaterialList.EnumOptionArray( PipelineMaterialList.All() );
 				_qvalMaterial = _qPropTEerties.CreateProperty( "Material", pipelineMaterials );
-				_qvalTemperature = _qPropTEerties.CreateProperty( "PipelineTemperature", QValueType.Real, CoreUnitCategoryID.Temperature );
+				_qvalTemperature = _qPropTEerties.CreateProperty( "PipelineTemperature", QValueType.Real, QUnitCategoryID.Temperature );
 
 				DBReader technicalOnshoreDatabase = JetDBReader.TechnicalOnshore;
 				DBReader technicalDatabase = JetDBReader.Technical;
@@ -2050,24 +2050,24 @@ namespace RalnoTo.Questor.Domain.Component
 				}
 				_qvalTemperature.Parse( temperature, QUnitID.Temperature_Degrees_Centigrade );
 
-				_qvalPressureIn = _qPropTEerties.CreateProperty( "PressureIn", QValueType.Real, CoreUnitCategoryID.Pressure );
-				_qvalPressureOut = _qPropTEerties.CreateProperty( "PressureOut", QValueType.Real, CoreUnitCategoryID.Pressure );
+				_qvalPressureIn = _qPropTEerties.CreateProperty( "PressureIn", QValueType.Real, QUnitCategoryID.Pressure );
+				_qvalPressureOut = _qPropTEerties.CreateProperty( "PressureOut", QValueType.Real, QUnitCategoryID.Pressure );
 				QValueEnumOption[] lockedPressureColumns = new QValueEnumOption[]
 				{
-					new QValueEnumOption( (Int32)PipelineSizing.LockedPressure.UpstreamPressureBara, "Inlet pressure" ),
-					new QValueEnumOption( (Int32)PipelineSizing.LockedPressure.DownstreamPressureBara, "Outlet pressure" )
+					new QValueEnumOption( (Int32)PipelinePressureLocked.Inlet, "Inlet pressure" ),
+					new QValueEnumOption( (Int32)PipelinePressureLocked.Outlet, "Outlet pressure" )
 				};
 				_qvalLockedPressure = _qPropTEerties.CreateProperty( PropertyName.LockedPressure, lockedPressureColumns );
 				_qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
-				_qvalCorrosionAllowance = _qPropTEerties.CreateProperty( "CorrosionAllowance", QValueType.Real, CoreUnitCategoryID.Length );
-				_qvalCladdingThickness = _qPropTEerties.CreateProperty( "CladdingThickness", QValueType.Real, CoreUnitCategoryID.Length );
-				_qvalWallThickness = _qPropTEerties.CreateProperty( "WallThickness", QValueType.Real, CoreUnitCategoryID.Length );
-				_qvalGasMW = _qPropTEerties.CreateProperty( "GasMW", QValueType.Real, CoreUnitCategoryID.Dimensionless );
+				_qvalCorrosionAllowance = _qPropTEerties.CreateProperty( "CorrosionAllowance", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalCladdingThickness = _qPropTEerties.CreateProperty( "CladdingThickness", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalWallThickness = _qPropTEerties.CreateProperty( "WallThickness", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalGasMW = _qPropTEerties.CreateProperty( "GasMW", QValueType.Real, QUnitCategoryID.Dimensionless );
 				_qvalGasMW.DisplayName = "Gas molecular weight";
 				_qvalGasMW.Assign( _GasCompression.Adapter.GasMW );
-				_qPropTEerties.CreateProperty( "API", QValueType.Real, CoreUnitCategoryID.LiquidDensity ).
+				_qPropTEerties.CreateProperty( "API", QValueType.Real, QUnitCategoryID.DensityLiquid ).
 					Parse( GetLiquidDensity_API( gasComp.Adapter ), QUnitID.Liquid_density_Degrees_API );
-				_qPropTEerties.CreateProperty( "BuckleArrestors", QValueType.Boolean, CoreUnitCategoryID.Dimensionless ).
+				_qPropTEerties.CreateProperty( "BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless ).
 					Parse( false );
 
 				QValueEnumOption[] flowTypeOptions =
@@ -2091,22 +2091,22 @@ namespace RalnoTo.Questor.Domain.Component
 					new QValueEnumOption((Int32)FlowType.LNG, "LNG")
 				};
 				_qPropTEerties.CreateProperty( "FlowType", flowTypeOptions ).Parse( (Int32)FlowType.Gas );
-				_qPropTEerties.CreateProperty( "WaterDepth", QValueType.Real, CoreUnitCategoryID.Length ).
+				_qPropTEerties.CreateProperty( "WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium ).
 					Parse( _GasCompression.Adapter.WaterDepth_m, QUnitID.Length_Metres );
-				_qPropTEerties.CreateProperty( "StandardOD", QValueType.Real, CoreUnitCategoryID.Length );
-				_qPropTEerties.CreateProperty( "PLIDinMetres", QValueType.Real, CoreUnitCategoryID.Length );
-				_qPropTEerties.CreateProperty( "SuperficialGasVelocity", QValueType.Real, CoreUnitCategoryID.Speed );
-				_qPropTEerties.CreateProperty( "SuperficialLiquidVelocity", QValueType.Real, CoreUnitCategoryID.Speed );
-				_qPropTEerties.CreateProperty( "GasDensity", QValueType.Real, CoreUnitCategoryID.GasDensity );
-				_qPropTEerties.CreateProperty( "LiquidDensity", QValueType.Real, CoreUnitCategoryID.LiquidDensity );
-				_qPropTEerties.CreateProperty( "GasViscosity", QValueType.Real, CoreUnitCategoryID.Viscosity );
-				_qPropTEerties.CreateProperty( "LiquidViscosity", QValueType.Real, CoreUnitCategoryID.Viscosity );
-				_qPropTEerties.CreateProperty( "StartPressure", QValueType.Real, CoreUnitCategoryID.Pressure );
-				_qPropTEerties.CreateProperty( "InletElevationm", QValueType.Real, CoreUnitCategoryID.Length );
-				_qPropTEerties.CreateProperty( "OutletElevationm", QValueType.Real, CoreUnitCategoryID.Length );
-				_qPropTEerties.CreateProperty( "BBInputPipelength", QValueType.Real, CoreUnitCategoryID.Length );
-				_qPropTEerties.CreateProperty( "InclinationAngle", QValueType.Real, CoreUnitCategoryID.Dimensionless );
-				_qPropTEerties.CreateProperty( "CalculateInlet", QValueType.Boolean, CoreUnitCategoryID.Dimensionless );
+				_qPropTEerties.CreateProperty( "StandardOD", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qPropTEerties.CreateProperty( "PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qPropTEerties.CreateProperty( "SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid );
+				_qPropTEerties.CreateProperty( "SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid );
+				_qPropTEerties.CreateProperty( "GasDensity", QValueType.Real, QUnitCategoryID.DensityGas );
+				_qPropTEerties.CreateProperty( "LiquidDensity", QValueType.Real, QUnitCategoryID.DensityLiquid );
+				_qPropTEerties.CreateProperty( "GasViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid );
+				_qPropTEerties.CreateProperty( "LiquidViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid );
+				_qPropTEerties.CreateProperty( "StartPressure", QValueType.Real, QUnitCategoryID.Pressure );
+				_qPropTEerties.CreateProperty( "InletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qPropTEerties.CreateProperty( "OutletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qPropTEerties.CreateProperty( "BBInputPipelength", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qPropTEerties.CreateProperty( "InclinationAngle", QValueType.Real, QUnitCategoryID.Dimensionless );
+				_qPropTEerties.CreateProperty( "CalculateInlet", QValueType.Boolean, QUnitCategoryID.Dimensionless );
 
 				// The constructor writes the default gas delivery pressure into the parent's
 				// Pipeline_PressureOut before SetDefaults copies the parent values in. Creating a
@@ -2245,7 +2245,7 @@ namespace RalnoTo.Questor.Domain.Component
 				}
 				// Whatever the parent holds, the outlet pressure is always the locked side after
 				// the defaults are applied.
-				_qvalLockedPressure.Parse( (Int32)PipelineSizing.LockedPressure.DownstreamPressureBara );
+				_qvalLockedPressure.Parse( (Int32)PipelinePressureLocked.Outlet );
 			}
 
 			private QValue GetGasCompressionValueDiameter()
@@ -2338,7 +2338,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// are copied and take the source unit. Values whose categories share a core
 				// category are converted into the destination unit. Any other pair is left
 				// unchanged.
-				if ( Src.QUnitCategory.ID == CoreUnitCategoryID.Dimensionless )
+				if ( Src.QUnitCategory.ID == QUnitCategoryID.Dimensionless )
 				{
 					Dst.Assign( Src );
 				}
@@ -2522,7 +2522,7 @@ namespace RalnoTo.Questor.Domain.Component
 				get
 				{
 					PipeSize.Material material = (PipeSize.Material)GetGasCompressionValueMaterial().ToInt();
-					if ( material == PipeSize.Material.GlassReinforcedEpoxy || material == PipeSize.Material.GlassReinforcedPlastic )
+					if ( material == PipeSize.Material.Grp )
 					{
 						return true;
 					}
@@ -2630,7 +2630,7 @@ namespace RalnoTo.Questor.Domain.Component
 					total += compression.CoolersQuantityProperty.ToDouble( QUnitID.Mass_Tonnes );
 
 					// update the total row
-					subsystem.SetTotal( EquipmentListColumn.Weight, CoreUnitCategoryID.Mass,
+					subsystem.SetTotal( EquipmentListColumn.DryWeight, QUnitCategoryID.MassLarge,
 										QUnitID.Mass_Tonnes, total );
 				}
 				return subsystem;
@@ -2769,6 +2769,64 @@ namespace RalnoTo.Questor.Domain.Component
 			public const string Pipeline_WallThickness = "Pipeline_WallThickness";
 			public const string Pipeline_PressureLocked = "Pipeline_PressureLocked";
 			public const string Pipeline_GasMW = "Pipeline_GasMW";
+		}
+
+		/// <summary>
+		/// Names shared with the sub-components and with pipeline sizing, which reads the line
+		/// properties under these names.
+		/// </summary>
+		private static class Common
+		{
+			public const string DriverType = PropertyName.DriverType;
+			public const string DriverTypeReciprocating = PropertyName.DriverTypeReciprocating;
+			public const string TurbineId = PropertyName.TurbineID;
+			public const string FlashRequired = PropertyName.FlashRequired;
+			public const string ExportRequired = PropertyName.ExportRequired;
+			public const string LiftRequired = PropertyName.LiftRequired;
+			public const string InjectionRequired = PropertyName.InjectionRequired;
+			public const string FlashGasDriverRating = PropertyName.FlashGasDriverRating;
+			public const string ExportGasDriverRating = PropertyName.ExportGasDriverRating;
+			public const string GasLiftDriverRating = PropertyName.GasLiftDriverRating;
+			public const string GasInjectionDriverRating = PropertyName.GasInjectionDriverRating;
+
+			public const string API = PipelineSizing.PropertyName.Inputs.API;
+			public const string BuckleArrestors = PipelineSizing.PropertyName.Inputs.BuckleArrestors;
+			public const string FlowType = PipelineSizing.PropertyName.Inputs.FlowType;
+			public const string GasFlow = PipelineSizing.PropertyName.Inputs.GasFlow;
+			public const string WaterDepth = PipelineSizing.PropertyName.Inputs.WaterDepth;
+			public const string StandardOD = PipelineSizing.PropertyName.Outputs.OuterDiameter;
+			public const string PLIDinMetres = PipelineSizing.PropertyName.BeggsBrill.Input.InnerDiameterM;
+			public const string SuperficialGasVelocity = PipelineSizing.PropertyName.BeggsBrill.Input.SuperficialGasV;
+			public const string SuperficialLiquidVelocity = PipelineSizing.PropertyName.BeggsBrill.Input.SuperficialLiquidV;
+			public const string GasDensity = PipelineSizing.PropertyName.BeggsBrill.Input.GasDensity;
+			public const string LiquidDensity = PipelineSizing.PropertyName.BeggsBrill.Input.LiquidDensity;
+			public const string GasViscosity = PipelineSizing.PropertyName.BeggsBrill.Input.GasViscosity;
+			public const string LiquidViscosity = PipelineSizing.PropertyName.BeggsBrill.Input.LiquidViscosity;
+			public const string StartPressure = PipelineSizing.PropertyName.BeggsBrill.Input.StartPressure;
+			public const string InletElevationm = PipelineSizing.PropertyName.BeggsBrill.Input.InletElevation;
+			public const string OutletElevationm = PipelineSizing.PropertyName.BeggsBrill.Input.OutletElevation;
+			public const string BBInputPipelength = PipelineSizing.PropertyName.BeggsBrill.Input.PipeLength;
+			public const string InclinationAngle = PipelineSizing.PropertyName.BeggsBrill.Input.InclinationAngle;
+			public const string CalculateInlet = PipelineSizing.PropertyName.BeggsBrill.Input.CalculateInlet;
+		}
+
+		/// <summary>
+		/// Data items and the export method option read by the compression and pipeline set-up.
+		/// </summary>
+		private static class Costing
+		{
+			public const DataItem LineDropTemperature = DataItem.LineDropTemperature;
+			public const DataItem Pipeline_exit_press = DataItem.Pipeline_exit_press;
+			public const DataItem SeabedTemperature = DataItem.AverageSeabedTemperature;
+
+			/// <summary>
+			/// The adapters' Gas_export_method options start at 1 (SelectedGasExportMethod), so 0
+			/// means no method is set.
+			/// </summary>
+			public enum ExportGasCompressionMethod
+			{
+				None = 0
+			}
 		}
 		#endregion PropertiesNames
 	}

@@ -35,11 +35,12 @@ namespace RalnoTo.Questor.Domain.Component
 	}
 
 	/// <summary>
-	/// Values start at 1, leaving 0 as no process; members from AmineMEA to ZincOxide name the
+	/// Values start at 1, 0 being no process; members from AmineMEA to ZincOxide name the
 	/// removal methods.
 	/// </summary>
 	public enum AcidGasRemovalProcess
 	{
+		None = 0,
 		AmineMEA = 1,
 		AmineDEA = 2,
 		AmineMDEA = 3,

@@ -156,7 +156,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
             }
 
-            HeatExchangerType ICO2MembraneAdapter.TwoStageCompressionCoolerType
+            HeatExchanger.HeatExchangerType ICO2MembraneAdapter.TwoStageCompressionCoolerType
             {
                 get
                 {

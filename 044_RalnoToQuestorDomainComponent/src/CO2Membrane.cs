@@ -265,14 +265,13 @@ namespace RalnoTo.Questor.Domain.Component
                             TwoStageStreams twoStageStreams = DetermineTwoStageStreams(this.Adapter.InputStream, targetCO2_frac);
                             CO2MembraneGasCompressionAdapter gasCompressionAdapter = new CO2MembraneGasCompressionAdapter(this, twoStageStreams.Membrane2AcidGas);
 
-                            // Compressor power is calculated automatically only for the Enhanced
-                            // location.
-                            bool autoCalculatePower = this.Adapter.Location == DevelopmentLocation.Enhanced;
-                            this.TwoStageCompressionSystem = new GasCompLift("CO2 membrane gas compression", gasCompressionAdapter, autoCalculatePower);
-                            // Compressor type is set to Unset and locked before the calculation,
-                            // so it cannot be picked or changed for this system.
+                            // The compression system takes the offshore or onshore databases.
+                            bool isOffshore = this.Adapter.Location == DevelopmentLocation.Offshore;
+                            this.TwoStageCompressionSystem = new GasCompLift("CO2 membrane gas compression", gasCompressionAdapter, isOffshore);
+                            // Compressor type is set to centrifugal and locked before the
+                            // calculation, so it cannot be picked or changed for this system.
                             QValue compressorTypeProperty = this.TwoStageCompressionSystem.Properties["CompressorType"];
-                            compressorTypeProperty.Parse((int)GasCompressionProcess.Unset);
+                            compressorTypeProperty.Parse((int)GasCompGeneral.CompressorType.Centrifugal);
                             compressorTypeProperty.IsLocked = true;
                             this.TwoStageCompressionSystem.CalculateMeOnly();
                             this.OutputStream = twoStageStreams.Membrane1Output;
@@ -387,7 +386,7 @@ namespace RalnoTo.Questor.Domain.Component
             HeatExchanger heater = this.CreateHeatExchanger();
             QProperties heaterProperties = heater.Properties;
 
-            heaterProperties["HeatExchangerSubType"].Parse((int)HeatExchangerSubType.ElectricDirectHeater);
+            heaterProperties["HeatExchangerSubType"].Parse((int)HeatExchanger.HeatExchangerType.ShellAndTube);
 
             // Heating-side inlet and outlet are fixed at 175 and 135.
             heaterProperties["SATTin_s"].Parse(175, QUnitID.Temperature_Degrees_Centigrade);

@@ -126,7 +126,7 @@ namespace RalnoTo.Questor.Domain.Component
             get { return null; }
         }
 
-        bool ILiftGasCompressionAdapter.AirCooler => _membrane.Adapter.TwoStageCompressionCoolerType == HeatExchanger.HeatExchangerType.AirCooler;
+        bool ILiftGasCompressionAdapter.AirCooler => _membrane.Adapter.TwoStageCompressionCoolerType == HeatExchanger.HeatExchangerType.FinFan;
 
         double ILiftGasCompressionAdapter.CoolantInletTemperature_C => _membrane.Adapter.CoolantInletTemperature_degC;
 

@@ -33,11 +33,11 @@ namespace RalnoTo.Questor.Domain.Component
 
                 switch (sType)
                 {
-                    case HeatExchanger.HeatExchangerType.AirCoolerSingleTube:
+                    case HeatExchanger.HeatExchangerType.FinFan:
                         propName = "ACHETin_s";
                         break;
 
-                    case HeatExchanger.HeatExchangerType.SeaWaterFinnedTube:
+                    case HeatExchanger.HeatExchangerType.ShellAndTube:
                         propName = "SATTin_s";
                         break;
                 }

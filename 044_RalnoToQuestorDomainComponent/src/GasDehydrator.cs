@@ -131,13 +131,13 @@ namespace RalnoTo.Questor.Domain.Component
                     double Tdew = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
                     double WaterContent = CalculateWaterContent(Pbara, Tdew); // kg H2O/kg gas
                     // The water content has already been multiplied by 2.205 inside
-                    // CalculateWaterContent. It is stored in kg/h per MMscfd.
-                    _qPropTE[PropertyName.WaterRate].Parse(WaterContent, QUnitID.kgh_per_MMscfd);
+                    // CalculateWaterContent, which gives lb per MMscf.
+                    _qPropTE[PropertyName.WaterRate].Parse(WaterContent, QUnitID.Water_content_of_gas_Pound_per_million_standard_cubic_foot);
                     break;
                 default:
                     // This branch divides by 2.205 inside CalculateWaterDewTemp, which undoes the
                     // scaling of the dewpoint branch.
-                    double h2oContent = _qPropTE[PropertyName.WaterRate].ToDouble(QUnitID.kgh_per_MMscfd);
+                    double h2oContent = _qPropTE[PropertyName.WaterRate].ToDouble(QUnitID.Water_content_of_gas_Pound_per_million_standard_cubic_foot);
                     double WaterDewTemp = CalculateWaterDewTemp(Pbara, h2oContent);
                     _qPropTE[PropertyName.Temperature].Parse(WaterDewTemp, QUnitID.Temperature_Degrees_Centigrade);
                     break;
@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.Domain.Component
             qp[PropertyName.DesignCapPerTrain].Parse(100d, QUnitID.Dimensionless_Dimensionless);
             qp[PropertyName.Process].Parse(1, QUnitID.Dimensionless_Dimensionless);
             qp[PropertyName.Temperature].Parse(0, QUnitID.Temperature_Degrees_Centigrade);
-            qp[PropertyName.WaterRate].Parse(1, QUnitID.kgh_per_MMscfd);
+            qp[PropertyName.WaterRate].Parse(1, QUnitID.Water_content_of_gas_Pound_per_million_standard_cubic_foot);
             qp[PropertyName.SelectedConcept].Parse(1, QUnitID.Dimensionless_Dimensionless);
             qp[PropertyName.Offshore].Parse(true);
             qp[PropertyName.SystemWeight].Parse(0, QUnitID.Mass_Kilograms);
@@ -385,7 +385,7 @@ namespace RalnoTo.Questor.Domain.Component
             // as water-saturated at its own temperature.
             double waterFactor = 0.2756 + 49.55 / InputPressureBar;
             double inletWater = waterFactor * Math.Pow((InputTemperatureC + 149.41) / 132.71, 9.599692809830085);
-            double outletWater = _qPropTE[PropertyName.WaterRate].ToDouble(QUnitID.kgh_per_MMscfd);
+            double outletWater = _qPropTE[PropertyName.WaterRate].ToDouble(QUnitID.Water_content_of_gas_Pound_per_million_standard_cubic_foot);
             // The outlet dewpoint comes from inverting the water correlation with exponent
             // 0.10417, about 1/9.5997.
             double outletDewpoint = -149.41 + 132.71 * Math.Pow(outletWater / 2.205 / waterFactor, 0.10417);

@@ -8,7 +8,6 @@ using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.SulphurHandling;
 using RalnoTo.Questor.Domain.Project;
-using HeatExchanger = HeatExchanger.HeatExchanger;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -144,10 +143,10 @@ namespace RalnoTo.Questor.Domain.Component
             QValueEnumOption[] oilExportMethods =
             {
                 // By convention, zero denotes that the property has no defined value.
-                new QValueEnumOption((int)SelectedOilExportMethod.InjectIntoGasPipeline, "Inject into gas pipeline"),
+                new QValueEnumOption((int)SelectedOilExportMethod.InjectIntoGasLine, "Inject into gas pipeline"),
                 new QValueEnumOption((int)SelectedOilExportMethod.OffshoreLoading, "Offshore loading / ship to ship"),
-                new QValueEnumOption((int)SelectedOilExportMethod.PipelineToShore, "Pipeline to shore"),
-                new QValueEnumOption((int)SelectedOilExportMethod.PipelineToExistingPlatform, "Pipeline to existing platform"),
+                new QValueEnumOption((int)SelectedOilExportMethod.Shore, "Pipeline to shore"),
+                new QValueEnumOption((int)SelectedOilExportMethod.ExistingPlatform, "Pipeline to existing platform"),
                 new QValueEnumOption((int)SelectedOilExportMethod.PipelineTieIn, "Pipeline tie-in"),
             };
             qPropTE.CreateProperty(PropertyName.OilExportMethod, oilExportMethods);
@@ -216,7 +215,7 @@ namespace RalnoTo.Questor.Domain.Component
             // 19kg/kmol
             qPropTE["GasOutStreamMW"].Parse(19, QUnitID.Dimensionless_Dimensionless);
             qPropTE["GasExportMethod"].Parse((int)SelectedGasExportMethod.FlareFuelTwoPhase);
-            qPropTE["OilExportMethod"].Parse((int)SelectedOilExportMethod.PipelineToShore);
+            qPropTE["OilExportMethod"].Parse((int)SelectedOilExportMethod.Shore);
 
             // cooler
             qPropTE.CreateProperty("GasCoolingSpec", QValueType.Real, QUnitCategoryID.Temperature);
@@ -283,8 +282,8 @@ namespace RalnoTo.Questor.Domain.Component
             QValueEnumOption[] gasDehydrationSpecOptions =
             {
                 // By convention, zero denotes that the property has no defined value.
-                new QValueEnumOption((int)DehydrationSpecUnit.DewpointTemperature, "Dewpoint"),
-                new QValueEnumOption((int)DehydrationSpecUnit.WaterRate, "Water")
+                new QValueEnumOption((int)GasDehydrationSpec.Dewpoint, "Dewpoint"),
+                new QValueEnumOption((int)GasDehydrationSpec.Water, "Water")
             };
             qPropTE.CreateProperty("GasDehydrationSpec", gasDehydrationSpecOptions);
             qPropTE.CreateProperty("PressureSpec", QValueType.Real, QUnitCategoryID.Pressure);
@@ -337,7 +336,7 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE["DehydrationProcess"].Parse((int)GasDehydrationProcess.TEGColdFinger);
             qPropTE["DehydrationTrains"].Parse(5);
             qPropTE["DehydrationDesignCapPerTrain"].Parse(100);
-            qPropTE["GasDehydrationSpec"].Parse((int)DehydrationSpecUnit.DewpointTemperature);
+            qPropTE["GasDehydrationSpec"].Parse((int)GasDehydrationSpec.Dewpoint);
 
             qPropTE["DewpointTemperature"].Parse(-20, QUnitID.Temperature_Degrees_Centigrade);
             qPropTE["DewpointProcess"].Parse((int)DewpointProcess.Expander);
@@ -387,10 +386,10 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE.CreateProperty("CapacityDewpointControl", QValueType.Real, QUnitCategoryID.MassFlow);
             qPropTE.CreateProperty("CapacityDeethaniser", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
             qPropTE.CreateProperty("CapacityStabiliser", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
-            qPropTE["CapacityCooling"].Parse(0, QUnitID.Sm3_per_d);
-            qPropTE["CapacityAcidGasRemoval"].Parse(0, QUnitID.Sm3_per_d);
-            qPropTE["CapacityDehydration"].Parse(0, QUnitID.Sm3_per_d);
-            qPropTE["CapacityDewpointControl"].Parse(0, QUnitID.Sm3_per_d);
+            qPropTE["CapacityCooling"].Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            qPropTE["CapacityAcidGasRemoval"].Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            qPropTE["CapacityDehydration"].Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            qPropTE["CapacityDewpointControl"].Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             qPropTE["CapacityDeethaniser"].Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
             qPropTE["CapacityStabiliser"].Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
@@ -2348,7 +2347,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // and the export fluid is a liquid, then we assume the whole product is a wet gas pipeline
                     if (!Adapter.IsOilCase)
                     {
-                        if (oilExport == SelectedOilExportMethod.InjectIntoGasPipeline && !ConnectedCondensateStream)
+                        if (oilExport == SelectedOilExportMethod.InjectIntoGasLine && !ConnectedCondensateStream)
                         {
                             gasConcept = GasProcessingConcepts.CombinedGasAndCondensate;
                         }
@@ -2732,11 +2731,11 @@ namespace RalnoTo.Questor.Domain.Component
                 var properties = ((IQTechnicalEngine)system).Properties;
                 switch (system.CompressorDriverType)
                 {
-                    case GasCompression.DriverType.GasTurbine:
+                    case GasCompression.DriverType.Turbine:
                         return properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
-                    case GasCompression.DriverType.SteamTurbine:
-                            return properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                    case GasCompression.DriverType.GasEngine:
+                            return properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
                     case GasCompression.DriverType.Electric:
                         return 0.0;
@@ -2756,10 +2755,10 @@ namespace RalnoTo.Questor.Domain.Component
                 var properties = ((IQTechnicalEngine)system).Properties;
                 switch (system.CompressorDriverType)
                 {
-                    case GasCompression.DriverType.GasTurbine:
+                    case GasCompression.DriverType.Turbine:
                         return 0.0;
 
-                    case GasCompression.DriverType.SteamTurbine:
+                    case GasCompression.DriverType.GasEngine:
                         return 0.0;
 
                     case GasCompression.DriverType.Electric:
@@ -2836,7 +2835,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 EquipmentItem item = subSystem.CreateEquipmentItem();
                 item.AddData(EquipmentListColumn.Description, description);
-                item.AddData(EquipmentListColumn.Number, itemCount);
+                item.AddData(EquipmentListColumn.ItemCount, itemCount);
                 item.AddData(EquipmentListColumn.Capacity, capacityPerItem);
                 return item;
             }
@@ -2921,7 +2920,7 @@ namespace RalnoTo.Questor.Domain.Component
                         EquipmentItem item2 = CreateItem("Membrane system", 1, 100.0, subSystem);
                         item2.AddCapacityData(props["Flow"]);
                         String processType = props["CO2MembraneProcess"].ToString();
-                        item2.AddData(EquipmentListColumn.EquipmentListSpec, processType);
+                        item2.AddData(EquipmentListColumn.Remarks, processType);
 
                         // 2 stage compression
                         AddCompression(subSystem, agr.CO2MembraneTwoStageCompressionSystem);
@@ -2980,7 +2979,7 @@ namespace RalnoTo.Questor.Domain.Component
                         weight += vesselWeight * numberOfTrains;
                     }
 
-                    subSystem.SetTotal(EquipmentListColumn.Weight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, weight);
+                    subSystem.SetTotal(EquipmentListColumn.DryWeight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, weight);
                   
                     QProperties gasPropProps = ((IQTechnicalEngine)gaspro).Properties;
                     subSystem.SetTotal(EquipmentListColumn.Power, gasPropProps[PropertyName.AcidGasRemovalPower]);
@@ -3158,7 +3157,7 @@ namespace RalnoTo.Questor.Domain.Component
                         OutputSulphur_te += sulphurPlant.Solidification.Weight_te + sulphurPlant.StorageAndHandlingWeight_te;
                     }
 
-                    subSystem.SetTotal(EquipmentListColumn.Weight,QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, OutputSulphur_te);
+                    subSystem.SetTotal(EquipmentListColumn.DryWeight,QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, OutputSulphur_te);
            
                     system.AddEquipmentSubSystem(subSystem);
                 }
@@ -3250,7 +3249,7 @@ namespace RalnoTo.Questor.Domain.Component
                     Int32 numberOfTrains = props["DehydrationTrains"].ToInt();
                     // Per-train weight times the train count. The molecular sieve total is bed
                     // plus vessel. TEG variants use glycol weight.
-                    subSystem.SetTotal(EquipmentListColumn.Weight, props["GlycolWeight"].UnitCategoryID, QUnitID.Mass_Tonnes, weight * numberOfTrains);
+                    subSystem.SetTotal(EquipmentListColumn.DryWeight, props["GlycolWeight"].UnitCategoryID, QUnitID.Mass_Tonnes, weight * numberOfTrains);
 
                     QProperties gasProps = ((IQTechnicalEngine)gaspro).Properties;
                     subSystem.SetTotal(EquipmentListColumn.Power, gasProps[PropertyName.DehydrationPower]);
@@ -3408,7 +3407,7 @@ namespace RalnoTo.Questor.Domain.Component
                                     props["TurboExpanderWeight"].ToDouble(QUnitID.Mass_Tonnes);
 
                     Int32 numberOfTrains = props["DewpointControlTrains"].ToInt();
-                    subSystem.SetTotal(EquipmentListColumn.Weight, props["LTS_ExchangersWeight"].UnitCategoryID, QUnitID.Mass_Tonnes, weight * numberOfTrains);
+                    subSystem.SetTotal(EquipmentListColumn.DryWeight, props["LTS_ExchangersWeight"].UnitCategoryID, QUnitID.Mass_Tonnes, weight * numberOfTrains);
 
                     QProperties gasProps = ((IQTechnicalEngine)gaspro).Properties;
                     subSystem.SetTotal(EquipmentListColumn.Power, gasProps[PropertyName.DewpointControlPower]);
@@ -3464,7 +3463,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (valveWithRefrigeration)
                 {
                     interim = CreateItem("Propane refrigeration package", numberOfTrains, capacityPerTrain, subSystem);
-                    interim.AddData(EquipmentListColumn.Weight, refrigeratorWeight);
+                    interim.AddData(EquipmentListColumn.DryWeight, refrigeratorWeight);
                 }
             }
 
@@ -3492,7 +3491,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (refrigerator.ToDouble(QUnitID.Mass_Tonnes) > 0)
                 {
                     CreateItem("Propane refrigeration package", numberOfTrains, capacityPerTrain, subSystem).
-                        AddData(EquipmentListColumn.Weight, refrigerator);
+                        AddData(EquipmentListColumn.DryWeight, refrigerator);
                 }
             }
 
@@ -3517,7 +3516,7 @@ namespace RalnoTo.Questor.Domain.Component
                     CreateItem("Deethaniser reflux drum", numberOfTrains, capacityPerTrain, subSystem);
                     CreateItem("Deethaniser reflux pump", numberOfTrains, capacityPerTrain, subSystem);
 
-                    subSystem.SetTotal(EquipmentListColumn.Weight, props["Weight"]);
+                    subSystem.SetTotal(EquipmentListColumn.DryWeight, props["Weight"]);
                     subSystem.SetTotal(EquipmentListColumn.Power, props["Power"]);
                     system.AddEquipmentSubSystem(subSystem);
                 }
@@ -3539,7 +3538,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                     CreateItem("Stabiliser reboiler", numberOfTrains, capacityPerTrain, subSystem);
 
-                    subSystem.SetTotal(EquipmentListColumn.Weight, props["Weight"]);
+                    subSystem.SetTotal(EquipmentListColumn.DryWeight, props["Weight"]);
                     subSystem.SetTotal(EquipmentListColumn.Power, props["Power"]);
                     system.AddEquipmentSubSystem(subSystem);
                 }
@@ -3558,7 +3557,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // is an equal share of 100%.
                     EquipmentItem item = CreateItem("Gas fiscal metering package", itemCount, 100.0 / itemCount, subSystem);
 
-                    item.AddData(EquipmentListColumn.Weight, props["MeteringWeight"]);
+                    item.AddData(EquipmentListColumn.DryWeight, props["MeteringWeight"]);
                     QStream input = gaspro.GasMeteringInputStream();
 
                     item.AddCapacityData(QUnitCategoryID.MassFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, input.GasEquivalentFlowMMScfperDay);
@@ -3591,6 +3590,9 @@ namespace RalnoTo.Questor.Domain.Component
             public const string CoolingPower = "CoolingPower";
 
             public const string GasCoolerTrainsXCapPerTrain = "GasCoolerTrainsXCapPerTrain";
+            public const string AcidGasTrainsXCapPerTrain = "AcidGasTrainsXCapPerTrain";
+            public const string DehydrationTrainsXCapPerTrain = "DehydrationTrainsXCapPerTrain";
+            public const string DewpointTrainsXCapPerTrain = "DewpointTrainsXCapPerTrain";
 
             public const string AcidGasAminePhysicalSolvWeight = "AcidGasAminePhysicalSolvWeight";
             public const string AcidGasZincOxideVesselWeight = "AcidGasZincOxideVesselWeight";

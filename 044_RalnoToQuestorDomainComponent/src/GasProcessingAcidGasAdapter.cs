@@ -127,7 +127,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get { return _gasProcessing.Adapter.AirTemperature.ToDouble(QUnitID.Temperature_Degrees_Centigrade); }
 		}
 
-		HeatExchangerType IAcidGasAdapter.GasCompressionCoolerType
+		HeatExchanger.HeatExchangerType IAcidGasAdapter.GasCompressionCoolerType
 		{
 			get { return _gasProcessing.Adapter.GasCompressionCoolerType; }
 		}

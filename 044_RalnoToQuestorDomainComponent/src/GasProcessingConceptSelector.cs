@@ -187,16 +187,16 @@ namespace RalnoTo.Questor.Domain.Component
 					(_gasProcessing.GetStream1.Properties["Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade) > 50);
 			// A locked subtype on an existing cooler unit wins. Otherwise the plant adapter's air
 			// cooler flag picks air or water.
-			HeatExchangerType defaultCoolerType;
+			HeatExchanger.HeatExchangerType defaultCoolerType;
 			if (_gasProcessing.CoolerUnit() != null)
 			{
 				if (_gasProcessing.CoolerUnit().Properties["HeatExchangerSubType"].IsLocked)
 				{
-					defaultCoolerType = (HeatExchangerType)(_gasProcessing.CoolerUnit().Properties["HeatExchangerSubType"].ToInt());
+					defaultCoolerType = (HeatExchanger.HeatExchangerType)(_gasProcessing.CoolerUnit().Properties["HeatExchangerSubType"].ToInt());
 				}
 				else
 				{
-					defaultCoolerType = (_gasProcessing.Adapter.AirCooler) ? HeatExchangerType.AirCooler : HeatExchangerType.WaterCooler;
+					defaultCoolerType = (_gasProcessing.Adapter.AirCooler) ? HeatExchanger.HeatExchangerType.FinFan : HeatExchanger.HeatExchangerType.ShellAndTube;
 				}
 			}
 			else
@@ -205,22 +205,22 @@ namespace RalnoTo.Questor.Domain.Component
 				// read back, so the default is whatever the property actually stored.
 				if (_gasProcessing.Adapter.AirCooler)
 				{
-					gasProcessingProp["HeatExchangerSubType"].Parse((int)HeatExchangerType.AirCooler);
+					gasProcessingProp["HeatExchangerSubType"].Parse((int)HeatExchanger.HeatExchangerType.FinFan);
 				}
 				else
 				{
-					gasProcessingProp["HeatExchangerSubType"].Parse((int)HeatExchangerType.WaterCooler);
+					gasProcessingProp["HeatExchangerSubType"].Parse((int)HeatExchanger.HeatExchangerType.ShellAndTube);
 				}
 
-				// Any stored value other than AirCooler falls back to WaterCooler.
+				// Any stored value other than FinFan falls back to ShellAndTube.
 				switch ((int)(gasProcessingProp["HeatExchangerSubType"].ToInt()))
 				{
-					case (int)HeatExchangerType.AirCooler:
-						defaultCoolerType = HeatExchangerType.AirCooler;
+					case (int)HeatExchanger.HeatExchangerType.FinFan:
+						defaultCoolerType = HeatExchanger.HeatExchangerType.FinFan;
 						break;
-					case (int)HeatExchangerType.WaterCooler:
+					case (int)HeatExchanger.HeatExchangerType.ShellAndTube:
 					default:
-						defaultCoolerType = HeatExchangerType.WaterCooler;
+						defaultCoolerType = HeatExchanger.HeatExchangerType.ShellAndTube;
 						break;
 				}
 			}

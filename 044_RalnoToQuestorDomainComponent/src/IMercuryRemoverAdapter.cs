@@ -12,5 +12,6 @@ namespace RalnoTo.Questor.Domain.Component
         QStream InputStream { get; }
         int LifeCycle_yr { get; }
         double Spec_ug_nm3 { get; }
+        double Onstream_day_yr { get; }
     }
 }

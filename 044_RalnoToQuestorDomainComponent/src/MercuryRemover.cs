@@ -294,20 +294,20 @@ namespace RalnoTo.Questor.Domain.Component
 
             equipmentItem.AddData(EquipmentList.EquipmentListColumn.Description, "Mercury removal");
             // Counts every vessel, not every train, since one train can need several vessels.
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.Count, NumberOfTrains * Vessel.VesselsPerTrain);
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.CapacityPercent, DesignCapacityPerTrain_pct);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.ItemCount, NumberOfTrains * Vessel.VesselsPerTrain);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.CapacityPerItem_pct, DesignCapacityPerTrain_pct);
 
             equipmentItem.AddCapacityData(_qPropTE[PropertyName.InletFlow]);
 
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.OperatingPressure, QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, Adapter.InputStream.Pressure);
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.DesignPressure, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, Vessel.DesignPressure_barg);
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.OperatingTemperature, QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, Adapter.InputStream.Temperature);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.PressureOperating, QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, Adapter.InputStream.Pressure);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.PressureDesign, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, Vessel.DesignPressure_barg);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.TemperatureOperating, QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, Adapter.InputStream.Temperature);
 
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.VesselDiameter, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, Vessel.Diameter_m);
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.VesselHeight, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, Vessel.Height_m);
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.Weight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, Weight_te);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.Width, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, Vessel.Diameter_m);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.Height, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, Vessel.Height_m);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.DryWeight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, Weight_te);
 
-            equipmentItem.AddData(EquipmentList.EquipmentListColumn.Description2, _qPropTE[PropertyName.ProcessDescription]);
+            equipmentItem.AddData(EquipmentList.EquipmentListColumn.Remarks, _qPropTE[PropertyName.ProcessDescription]);
 
             return equipmentSubSystem;
         }

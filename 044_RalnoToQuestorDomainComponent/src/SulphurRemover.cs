@@ -3,9 +3,9 @@ using System.Diagnostics;
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
-using DataBucket = RalnoTo.Questor.Core.DataBucket;
 
 using RalnoTo.Questor.Domain.Component.SulphurHandling;
+using FeedPropertyNames = RalnoTo.Questor.Domain.Component.GasProcessingStream.PropertyName;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -61,7 +61,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Starting values only. Calculate overwrites Process with the selected default every
             // time it runs.
             quantities[PropertyName.Process].Parse((int)SulphurRemovalProcess.None);
-            quantities[PropertyName.Spec].Parse((int)SulphurRemovalSpec.Pipeline);
+            quantities[PropertyName.Spec].Parse((int)GasProcessingConcepts.Pipeline);
             quantities[PropertyName.Offshore].Parse(false);
                         
             quantities.CreateProperty(FeedPropertyNames.Flow, QValueType.Real, QUnitCategoryID.GasStandardFlow);

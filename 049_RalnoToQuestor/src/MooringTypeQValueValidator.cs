@@ -33,14 +33,14 @@ namespace RalnoTo.Questor
                 double waterDepth_m = this._waterDepth.ToDouble(QUnitID.Length_Metres);
                 switch (mooringLineType)
                 {
-                    case MooringCalc.MooringLine.SingleCatEnvLine:
+                    case MooringCalc.MooringLine.Chain:
                         minWaterDepth_m = 5;
                         maxWaterDepth_m = 300;
                         break;
-                    case MooringCalc.MooringLine.CalmEnvLine:
+                    case MooringCalc.MooringLine.ChainWire:
                     // These two line types share the deep-water band; a depth of exactly 300 m
                     // passes both this band and the shallow one.
-                    case MooringCalc.MooringLine.SingleCatwArm:
+                    case MooringCalc.MooringLine.ChainPoly:
                         minWaterDepth_m = 300;
                         maxWaterDepth_m = 4000;
                         break;

@@ -19,7 +19,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return Material.Carbonsteel;
+                return Material.CarbonSteelX60;
             }
         }
 

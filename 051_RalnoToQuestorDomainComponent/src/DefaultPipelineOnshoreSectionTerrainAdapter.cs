@@ -45,8 +45,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         Material IPipelineOnshoreSectionTerrainAdapter.PipelineMaterial
         {
-            // Sections default to X42 pipe material.
-            get { return Material.X42; }
+            // Sections default to the X60 carbon steel line pipe the section starts with.
+            get { return Material.CarbonSteelX60; }
         }
 
         /// <summary>

@@ -11,6 +11,52 @@ namespace RalnoTo.Questor.Domain.Component
     /// <summary>A metadata adapter injected into an <see cref="PipelineOnshoreBooster"/> component.</summary>
     internal class PipelineOnshoreBoosterGasCompressionAdapter : IGasCompressionAdapter, ICompAdapter
     {
+        /// <summary>
+        /// The keys of the adapter's own values (named after the gas compression adapter members)
+        /// and of the section values it reads (the same keys as PipelineOnshoreSection.PropertyName).
+        /// </summary>
+        private static class PropertyName
+        {
+            public const string AmbiantTemperature = "AmbiantTemperature";
+            public const string BoosterCompressionFlag = "BoosterCompressionFlag";
+            public const string DevelopmentTypeOil = "DevelopmentTypeOil";
+            public const string DistanceToGasExport = "DistanceToGasExport";
+            public const string Elevation = "Elevation";
+            public const string ExportGasSuctionPressure = "ExportGasSuctionPressure";
+            public const string FunctionWellhead = "FunctionWellhead";
+            public const string GPOutletPressure = "GPOutletPressure";
+            public const string GasInjectionPressure = "GasInjectionPressure";
+            public const string GasMW = "GasMW";
+            public const string Gas_export_capacity = "Gas_export_capacity";
+            public const string Gas_export_method = "Gas_export_method";
+            public const string Gas_inj_capacity = "Gas_inj_capacity";
+            public const string Gas_lift_capacity = "Gas_lift_capacity";
+            public const string Gas_pipeline_capacity = "Gas_pipeline_capacity";
+            public const string Length = "Length";
+            public const string ManifoldingOPPressureGasInjection = "ManifoldingOPPressureGasInjection";
+            public const string ManifoldingOPPressureGasLift = "ManifoldingOPPressureGasLift";
+            public const string No_stg_sep = "No_stg_sep";
+            public const string OPStg1Pressure = "OPStg1Pressure";
+            public const string OPStg2Pressure = "OPStg2Pressure";
+            public const string OPStg3Pressure = "OPStg3Pressure";
+            public const string PressureIn = "PressureIn";
+            public const string PressureOut = "PressureOut";
+            public const string PreviousPressureOut = "PreviousPressureOut";
+            public const string PrimaryDistanceToDP = "PrimaryDistanceToDP";
+            public const string Stg1Q = "Stg1Q";
+            public const string Stg1Temp = "Stg1Temp";
+            public const string Stg2Mwt = "Stg2Mwt";
+            public const string Stg2Q = "Stg2Q";
+            public const string Stg2Temp = "Stg2Temp";
+            public const string Stg3Mwt = "Stg3Mwt";
+            public const string Stg3Q = "Stg3Q";
+            public const string Stg3Temp = "Stg3Temp";
+            public const string compression = "compression";
+            public const string dPipeline_input_pressure = "dPipeline_input_pressure";
+            public const string dPipeline_output_pressure = "dPipeline_output_pressure";
+            public const string gas_metering = "gas_metering";
+        }
+
         /// <summary>Private instance members</summary>
         private PipelineOnshoreStation Station { get; }
 
@@ -42,13 +88,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             var gasExportMethodOptions = new[]
             {
-                new QValueEnumOption((int)GasFinalDestination.Flare, "Flare / fuel / two phase"),
-                new QValueEnumOption((int)GasFinalDestination.Injection, "Inject into reservoir"),
-                new QValueEnumOption((int)GasFinalDestination.Shore, "Shore"),
-                new QValueEnumOption((int)GasFinalDestination.ExistingPlatform, "Existing platform"),
-                new QValueEnumOption((int)GasFinalDestination.PipelineConnection, "Pipeline tie-in"),
-                new QValueEnumOption((int)GasFinalDestination.LNG, "LNG"),
-                new QValueEnumOption((int)GasFinalDestination.Industry, "Industrial")
+                new QValueEnumOption((int)SelectedGasExportMethod.FlareFuelTwoPhase, "Flare / fuel / two phase"),
+                new QValueEnumOption((int)SelectedGasExportMethod.InjectIntoReservoir, "Inject into reservoir"),
+                new QValueEnumOption((int)SelectedGasExportMethod.Shore, "Shore"),
+                new QValueEnumOption((int)SelectedGasExportMethod.ExistingPlatform, "Existing platform"),
+                new QValueEnumOption((int)SelectedGasExportMethod.PipelineTieIn, "Pipeline tie-in"),
+                new QValueEnumOption((int)SelectedGasExportMethod.LNG, "LNG"),
+                new QValueEnumOption((int)SelectedGasExportMethod.Industrial, "Industrial")
             };
             _prop.CreateProperty(PropertyName.Gas_export_method, gasExportMethodOptions);
 
@@ -92,7 +138,7 @@ namespace RalnoTo.Questor.Domain.Component
             // value overwrite these on each read.
             _prop[PropertyName.Stg2Q].Parse(0, _GasFlowCalculationUnit);
             _prop[PropertyName.Stg3Q].Parse(0, _GasFlowCalculationUnit);
-            _prop[PropertyName.Gas_export_method].Parse((int)GasFinalDestination.Injection);
+            _prop[PropertyName.Gas_export_method].Parse((int)SelectedGasExportMethod.InjectIntoReservoir);
             _prop[PropertyName.Gas_inj_capacity].Parse(155, _GasFlowCalculationUnit);
             _prop[PropertyName.compression].Parse(true);
             _prop[PropertyName.FunctionWellhead].Parse(false);

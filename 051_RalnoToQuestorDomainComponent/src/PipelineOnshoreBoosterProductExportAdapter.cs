@@ -1,6 +1,7 @@
 using System;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
+using PropertyName = RalnoTo.Questor.Domain.Component.PipelineOnshoreSection.PropertyName;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -34,9 +35,9 @@ namespace RalnoTo.Questor.Domain.Component
                 // added to the oil rate, e.g. 10 + 4 gives 14 Mbbl/d.
                 switch (Station.Flow)
                 {
-                    case PipeSize.FlowType.Liq:
+                    case PipeSize.FlowType.Oil:
                         return HCLiquidFlow_Mbbld;
-                    case PipeSize.FlowType.LiqWat:
+                    case PipeSize.FlowType.OilAndWater:
                         return HCLiquidFlow_Mbbld + WaterFlow_Mbbld;
                     default:
                         return 0;
@@ -315,7 +316,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>Is field diption crude oil and water</summary>
         /// <remarks> This should signify that the SPU diposition fluid is crude oil and water, export will be two pipelines or one pipeline </remarks>
-        public bool OilAndWater => Station.Flow == PipeSize.FlowType.LiqWat;
+        public bool OilAndWater => Station.Flow == PipeSize.FlowType.OilAndWater;
 
 
         /// <summary>Is field diption water only</summary>

@@ -501,7 +501,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The unit cost is looked up by diameter in inches and priced per lengthUnit, so the
             // same unit is used below when reading the length to keep the product consistent.
             var civilsUnitCost = this.CostOnshoreDatabase.GetItemFromTable(DataItem.CivilsCost, diameter,
-                (int)DataItem.CivilsCost, QUnitID.Length_Inches, dataArgs.CivilsDataEnum, lengthUnit.ID);
+                tblOnLPCivils.LinePipeDiam, QUnitID.Length_Inches, dataArgs.CivilsDataEnum, lengthUnit.ID);
 
             var length = GetTerrainLength(lengthUnit);
 

@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                if (_section.PipelineMaterial == PipeSize.Material.Composite)
+                if (_section.PipelineMaterial == PipeSize.Material.GRP)
                 {
                     return _section.GrpDiameterMm;
                 }

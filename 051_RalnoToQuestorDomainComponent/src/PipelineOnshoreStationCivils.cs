@@ -86,13 +86,13 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return _qPropTE[PropertyName.FoundationArea_Pumping].ToDouble(QUnits.m2)
-                    + _qPropTE[PropertyName.FoundationArea_Compression].ToDouble(QUnits.m2)
-                    + _qPropTE[PropertyName.FoundationArea_ReducerSkid].ToDouble(QUnits.m2)
-                    + _qPropTE[PropertyName.FoundationArea_MeteringSkid].ToDouble(QUnits.m2)
-                    + _qPropTE[PropertyName.FoundationArea_PigLauncherSkid].ToDouble(QUnits.m2)
-                    + _qPropTE[PropertyName.FoundationArea_PigReceiverSkid].ToDouble(QUnits.m2)
-                    + _qPropTE[PropertyName.FoundationArea_SectioningSkid].ToDouble(QUnits.m2);
+                return _qPropTE[PropertyName.FoundationArea_Pumping].ToDouble(QUnitID.Area_Square_metre)
+                    + _qPropTE[PropertyName.FoundationArea_Compression].ToDouble(QUnitID.Area_Square_metre)
+                    + _qPropTE[PropertyName.FoundationArea_ReducerSkid].ToDouble(QUnitID.Area_Square_metre)
+                    + _qPropTE[PropertyName.FoundationArea_MeteringSkid].ToDouble(QUnitID.Area_Square_metre)
+                    + _qPropTE[PropertyName.FoundationArea_PigLauncherSkid].ToDouble(QUnitID.Area_Square_metre)
+                    + _qPropTE[PropertyName.FoundationArea_PigReceiverSkid].ToDouble(QUnitID.Area_Square_metre)
+                    + _qPropTE[PropertyName.FoundationArea_SectioningSkid].ToDouble(QUnitID.Area_Square_metre);
             }
         }        
 
@@ -113,7 +113,7 @@ namespace RalnoTo.Questor.Domain.Component
                 area += pumping.LpgPumpingArea_m2;
                 area += pumping.GasolinePumpingArea_m2;
                 area += pumping.WaterPumpingArea_m2;
-                args.Result.Parse(area, QUnits.m2);
+                args.Result.Parse(area, QUnitID.Area_Square_metre);
             }
             else
                 args.Result.ResetToNull();
@@ -126,7 +126,7 @@ namespace RalnoTo.Questor.Domain.Component
             // to null.
             var area = args.Adapter.CompressionArea_m2;
             if (area != null)
-                args.Result.Parse(area.Value, QUnits.m2);
+                args.Result.Parse(area.Value, QUnitID.Area_Square_metre);
             else
                 args.Result.ResetToNull();
         }
@@ -139,8 +139,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (args.Adapter.HasFunctionReducer)
             {
                 var diameter = args.Adapter.NominalDiameter_in;
-                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, PipelineUnits.InitialDiameterInch, PipelineColumnNames.ReducerCol, QUnits.m2);
-                args.Result.Parse(skidArea, QUnits.m2);
+                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, QUnitID.Length_Inches, PipelineColumnNames.ReducerCol, QUnitID.Area_Square_metre);
+                args.Result.Parse(skidArea, QUnitID.Area_Square_metre);
             }
             else
                 args.Result.ResetToNull();
@@ -152,8 +152,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (args.Adapter.HasFunctionMetering)
             {
                 var diameter = args.Adapter.NominalDiameter_in;
-                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, PipelineUnits.InitialDiameterInch, PipelineColumnNames.MeteringCol, QUnits.m2);
-                args.Result.Parse(skidArea, QUnits.m2);
+                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, QUnitID.Length_Inches, PipelineColumnNames.MeteringCol, QUnitID.Area_Square_metre);
+                args.Result.Parse(skidArea, QUnitID.Area_Square_metre);
             }
             else
                 args.Result.ResetToNull();
@@ -165,8 +165,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (args.Adapter.HasFunctionPigLauncher)
             {
                 var diameter = args.Adapter.NominalDiameter_in;
-                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, PipelineUnits.InitialDiameterInch, PipelineColumnNames.PigLauncherCol, QUnits.m2);
-                args.Result.Parse(skidArea, QUnits.m2);
+                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, QUnitID.Length_Inches, PipelineColumnNames.PigLauncherCol, QUnitID.Area_Square_metre);
+                args.Result.Parse(skidArea, QUnitID.Area_Square_metre);
             }
             else
                 args.Result.ResetToNull();
@@ -178,8 +178,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (args.Adapter.HasFunctionPigReceiver)
             {
                 var diameter = args.Adapter.NominalDiameter_in;
-                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, PipelineUnits.InitialDiameterInch, PipelineColumnNames.PigReceiverCol, QUnits.m2);
-                args.Result.Parse(skidArea, QUnits.m2);
+                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, QUnitID.Length_Inches, PipelineColumnNames.PigReceiverCol, QUnitID.Area_Square_metre);
+                args.Result.Parse(skidArea, QUnitID.Area_Square_metre);
             }
             else
                 args.Result.ResetToNull();
@@ -191,8 +191,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (args.Adapter.HasFunctionSectioning)
             {
                 var diameter = args.Adapter.NominalDiameter_in;
-                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, PipelineUnits.InitialDiameterInch, PipelineColumnNames.SectionatingCol, QUnits.m2);
-                args.Result.Parse(skidArea, QUnits.m2);
+                var skidArea = TechnicalOnshoreDatabase.GetItemFromTable(PipelineDataItems.SkidArea, diameter, PipelineColumnNames.DiameterCol, QUnitID.Length_Inches, PipelineColumnNames.SectionatingCol, QUnitID.Area_Square_metre);
+                args.Result.Parse(skidArea, QUnitID.Area_Square_metre);
             }
             else
                 args.Result.ResetToNull();
@@ -201,10 +201,10 @@ namespace RalnoTo.Questor.Domain.Component
         [QValueCalculation(PropertyName.FoundationArea_PowerGeneration)]
         private void CalculatePowerGeneration(IQValueCalculationArgs<IPipelineOnshoreStationCivilsAdapter> args)
         {
-            // Only a diesel generator takes foundation area. Any other power type, or a missing
-            // area, gives 0 rather than null.
-            var area = args.Adapter.PowerType == PowerGenerationType.DieselGenerator ? args.Adapter.PowerGenerationArea_m2 ?? 0 : 0;
-            args.Result.Parse(area, QUnits.m2);
+            // Only a station generating its own power takes generation foundation area. Distribution
+            // only, or a missing area, gives 0 rather than null.
+            var area = args.Adapter.PowerType == PowerGenerationType.GenerationAndDistribution ? args.Adapter.PowerGenerationArea_m2 ?? 0 : 0;
+            args.Result.Parse(area, QUnitID.Area_Square_metre);
         }
         [QValueCalculation(PropertyName.FoundationArea_PowerDistribution)]
         private void CalculatePowerDistribution(IQValueCalculationArgs<IPipelineOnshoreStationCivilsAdapter> args)
@@ -212,26 +212,26 @@ namespace RalnoTo.Questor.Domain.Component
             // A missing distribution area counts as 0, so the total foundation sum never sees a
             // null.
             var area = args.Adapter.PowerDistributionArea_m2 ?? 0D;
-            args.Result.Parse(area, QUnits.m2);
+            args.Result.Parse(area, QUnitID.Area_Square_metre);
         }
         [QValueCalculation(PropertyName.FoundationArea_PowerUpsSystem)]
         private void CalculatePowerUpsSystem(IQValueCalculationArgs<IPipelineOnshoreStationCivilsAdapter> args)
         {
             // A missing UPS area counts as 0, for the same reason.
             var area = args.Adapter.PowerUpsSystemArea_m2 ?? 0D;
-            args.Result.Parse(area, QUnits.m2);
+            args.Result.Parse(area, QUnitID.Area_Square_metre);
         }
         [QValueCalculation(PropertyName.FoundationArea_Utilities, QValueCalculationDatabase.Technical_StationCiv)]
         private void CalculateUtilities(IQValueCalculationArgs<IPipelineOnshoreStationCivilsAdapter> args)
         {
             // Per-tonne area rates for each utility come from the station civils database.
             var database = args.Databases[QValueCalculationDatabase.Technical_StationCiv];
-            var fuelGasPerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityFuelGasItem, QUnits.m2_te);
-            var reliefFlarePerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityReliefFlareItem, QUnits.m2_te);
-            var closedDrainsPerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityClosedDrainItem, QUnits.m2_te);
-            var openDrainsPerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityOpenDrainItem, QUnits.m2_te);
-            var iaPAirPerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem, QUnits.m2_te);
-            var dieselStoragePerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityDieselStorageItem, QUnits.m2_te);
+            var fuelGasPerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityFuelGasItem, QUnitID.Area_per_mass_square_metre_per_tonne);
+            var reliefFlarePerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityReliefFlareItem, QUnitID.Area_per_mass_square_metre_per_tonne);
+            var closedDrainsPerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityClosedDrainItem, QUnitID.Area_per_mass_square_metre_per_tonne);
+            var openDrainsPerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityOpenDrainItem, QUnitID.Area_per_mass_square_metre_per_tonne);
+            var iaPAirPerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem, QUnitID.Area_per_mass_square_metre_per_tonne);
+            var dieselStoragePerMt = database.GetItem(PipelineStationCivilsDataItems.UtilityDieselStorageItem, QUnitID.Area_per_mass_square_metre_per_tonne);
 
             // Each utility area is its equipment weight in tonnes multiplied by a per-tonne area
             // rate. For example, 3 te at 2 m2/te gives 6 m2.
@@ -243,7 +243,7 @@ namespace RalnoTo.Questor.Domain.Component
             var dieselStorage = args.Adapter.UtilityDieselStorageWeight_te * dieselStoragePerMt;
 
             var utilities = fuelGas + reliefFlare + closedDrains + openDrains + iapAir + dieselStorage;
-            args.Result.Parse(utilities, QUnits.m2);
+            args.Result.Parse(utilities, QUnitID.Area_Square_metre);
         }
 
         /// <summary>
@@ -256,8 +256,8 @@ namespace RalnoTo.Questor.Domain.Component
             // The safety area is looked up from the station-safety table using the summed process
             // and skid area as the driver. The limit and worst-case columns named here pass
             // through to the shared skid-weight lookup.
-            var safetyArea = WeightLookupCalculations.SkidWeightCalculation<tblPLOnStationSafety>(args.Databases[QValueCalculationDatabase.Technical_StationCiv], DataItemId.ItemId_TblPLOnStationSafety_658700, SafetyRelatedArea_m2, tblPLOnStationSafety.MultiplierUpperLimit_m2, QUnits.m2, tblPLOnStationSafety.AddWorstCasePerKm2, QUnits.m2, out var worstCaseAdded);
-            args.Result.Parse(safetyArea, QUnits.m2);
+            var safetyArea = WeightLookupCalculations.SkidWeightCalculation<tblPLOnStationSafety>(args.Databases[QValueCalculationDatabase.Technical_StationCiv], DataItemId.ItemId_TblPLOnStationSafety_658700, SafetyRelatedArea_m2, tblPLOnStationSafety.MultiplierUpperLimit_m2, QUnitID.Area_Square_metre, tblPLOnStationSafety.AddWorstCasePerKm2, QUnitID.Area_Square_metre, out var worstCaseAdded);
+            args.Result.Parse(safetyArea, QUnitID.Area_Square_metre);
         }
 
         /// <summary>
@@ -267,46 +267,46 @@ namespace RalnoTo.Questor.Domain.Component
         [QValueCalculation(PropertyName.FoundationArea_Total, new[] { PropertyName.FoundationArea_Pumping, PropertyName.FoundationArea_Compression, PropertyName.FoundationArea_ReducerSkid, PropertyName.FoundationArea_MeteringSkid, PropertyName.FoundationArea_PigLauncherSkid, PropertyName.FoundationArea_PigReceiverSkid, PropertyName.FoundationArea_SectioningSkid, PropertyName.FoundationArea_PowerGeneration, PropertyName.FoundationArea_PowerDistribution, PropertyName.FoundationArea_PowerUpsSystem, PropertyName.FoundationArea_Utilities, PropertyName.FoundationArea_Safety })]
         private void CalculateTotalFoundation(IQValueCalculationArgs<IPipelineOnshoreStationCivilsAdapter> args)
         {
-            var total = args.LocalInputs[PropertyName.FoundationArea_Pumping].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_Compression].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_ReducerSkid].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_MeteringSkid].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_PigLauncherSkid].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_PigReceiverSkid].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_SectioningSkid].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_PowerGeneration].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_PowerDistribution].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_PowerUpsSystem].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_Utilities].ToDouble(QUnits.m2)
-                        + args.LocalInputs[PropertyName.FoundationArea_Safety].ToDouble(QUnits.m2);
-            args.Result.Parse(total, QUnits.m2);
+            var total = args.LocalInputs[PropertyName.FoundationArea_Pumping].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_Compression].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_ReducerSkid].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_MeteringSkid].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_PigLauncherSkid].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_PigReceiverSkid].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_SectioningSkid].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_PowerGeneration].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_PowerDistribution].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_PowerUpsSystem].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_Utilities].ToDouble(QUnitID.Area_Square_metre)
+                        + args.LocalInputs[PropertyName.FoundationArea_Safety].ToDouble(QUnitID.Area_Square_metre);
+            args.Result.Parse(total, QUnitID.Area_Square_metre);
         }
 
         [QValueCalculation(PropertyName.PlotArea_VehicularAccess, QValueCalculationDatabase.Technical_Onshore, PropertyName.FoundationArea_Total)]
         private void CalculateVehicularAccess(IQValueCalculationArgs<IPipelineOnshoreStationCivilsAdapter> args)
         {
             var database = args.Databases[QValueCalculationDatabase.Technical_Onshore];
-            var factor = database.GetItem((DataItem)tblPL_Global.VehicularPercentOfFoundation, QUnits.Unitless);
-            var fixedArea = database.GetItem((DataItem)tblPL_Global.VehicularFixedAreaM2, QUnits.m2);
-            var totalFoundation = args.LocalInputs[PropertyName.FoundationArea_Total].ToDouble(QUnits.m2);
+            var factor = database.GetItem((DataItem)tblPL_Global.VehicularPercentOfFoundation, QUnitID.Dimensionless_Dimensionless);
+            var fixedArea = database.GetItem((DataItem)tblPL_Global.VehicularFixedAreaM2, QUnitID.Area_Square_metre);
+            var totalFoundation = args.LocalInputs[PropertyName.FoundationArea_Total].ToDouble(QUnitID.Area_Square_metre);
             // Vehicular access is a fixed area plus a fraction of the total foundation, rounded
             // up. With a fixed area of 500, a foundation of 1200 and a factor of 0.25, this gives
             // 800.
             var vehicular = Maths.RoundUp(fixedArea + totalFoundation * factor, 0);
-            args.Result.Parse(vehicular, QUnits.m2);
+            args.Result.Parse(vehicular, QUnitID.Area_Square_metre);
         }
 
         [QValueCalculation(PropertyName.PlotArea_Buildings, QValueCalculationDatabase.Technical_Onshore, PropertyName.FoundationArea_Total)]
         private void CalculateBuildings(IQValueCalculationArgs<IPipelineOnshoreStationCivilsAdapter> args)
         {
             var database = args.Databases[QValueCalculationDatabase.Technical_Onshore];
-            var factor = database.GetItem((DataItem)tblPL_Global.BuildingsPercentOfFoundation, QUnits.Unitless);
-            var fixedArea = database.GetItem((DataItem)tblPL_Global.BuildingsFixedAreaM2, QUnits.m2);
-            var totalFoundation = args.LocalInputs[PropertyName.FoundationArea_Total].ToDouble(QUnits.m2);
+            var factor = database.GetItem((DataItem)tblPL_Global.BuildingsPercentOfFoundation, QUnitID.Dimensionless_Dimensionless);
+            var fixedArea = database.GetItem((DataItem)tblPL_Global.BuildingsFixedAreaM2, QUnitID.Area_Square_metre);
+            var totalFoundation = args.LocalInputs[PropertyName.FoundationArea_Total].ToDouble(QUnitID.Area_Square_metre);
             // Buildings follow the same pattern as vehicular access: a fixed area plus a fraction
             // of the total foundation, rounded up.
             var buildings = Maths.RoundUp(fixedArea + totalFoundation * factor);
-            args.Result.Parse(buildings, QUnits.m2);
+            args.Result.Parse(buildings, QUnitID.Area_Square_metre);
         }
 
         /// <summary>
@@ -317,17 +317,17 @@ namespace RalnoTo.Questor.Domain.Component
         private void CalculateTotalPlot(IQValueCalculationArgs<IPipelineOnshoreStationCivilsAdapter> args)
         {
             var database = args.Databases[QValueCalculationDatabase.Technical_Onshore];
-            var factor = database.GetItem((DataItem)tblPL_Global.PlotPercentOfFoundation, QUnits.Unitless);
-            var fixedArea = database.GetItem((DataItem)tblPL_Global.PlotFixedAreaM2, QUnits.m2);
-            var totalFoundation = args.LocalInputs[PropertyName.FoundationArea_Total].ToDouble(QUnits.m2);
-            var vehicular = args.LocalInputs[PropertyName.PlotArea_VehicularAccess].ToDouble(QUnits.m2);
-            var buildings = args.LocalInputs[PropertyName.PlotArea_Buildings].ToDouble(QUnits.m2);
+            var factor = database.GetItem((DataItem)tblPL_Global.PlotPercentOfFoundation, QUnitID.Dimensionless_Dimensionless);
+            var fixedArea = database.GetItem((DataItem)tblPL_Global.PlotFixedAreaM2, QUnitID.Area_Square_metre);
+            var totalFoundation = args.LocalInputs[PropertyName.FoundationArea_Total].ToDouble(QUnitID.Area_Square_metre);
+            var vehicular = args.LocalInputs[PropertyName.PlotArea_VehicularAccess].ToDouble(QUnitID.Area_Square_metre);
+            var buildings = args.LocalInputs[PropertyName.PlotArea_Buildings].ToDouble(QUnitID.Area_Square_metre);
 
             // The plot total is a percentage of the total foundation area plus a fixed area, with
             // the vehicular and building areas added on top. It is rounded up only after
             // everything is summed.
             var total = factor * totalFoundation + fixedArea + vehicular + buildings;
-            args.Result.Parse(Maths.RoundUp(total), QUnits.m2);
+            args.Result.Parse(Maths.RoundUp(total), QUnitID.Area_Square_metre);
         }
 
         public double TotalFoundationArea(RalnoTo.Questor.Core.QUnitID unit)
@@ -394,8 +394,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (Adapter.IncreasedFoundations)
             {
                 overallFactor = 1.7D;
-                if (TechnicalOnshoreDatabase.IsDataItemPresent(DataItemId.CapexControlModuleIncreasedFoundationFactor, QUnits.Unitless))
-                    overallFactor = TechnicalOnshoreDatabase.GetItem(DataItemId.CapexControlModuleIncreasedFoundationFactor, QUnits.Unitless);
+                if (TechnicalOnshoreDatabase.IsDataItemPresent(DataItemId.CapexControlModuleIncreasedFoundationFactor, QUnitID.Dimensionless_Dimensionless))
+                    overallFactor = TechnicalOnshoreDatabase.GetItem(DataItemId.CapexControlModuleIncreasedFoundationFactor, QUnitID.Dimensionless_Dimensionless);
             }
                 
 

@@ -274,7 +274,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // A station with a booster function gets generation and distribution. Otherwise it
             // gets distribution only. The enum is stored as an int and cast back by Type.
-            var type = args.Adapter.HasFunctionBooster ? PowerGenerationType.GenerationAndDistribution : PowerGenerationType.Distribution;
+            var type = args.Adapter.HasFunctionBooster ? PowerGenerationType.GenerationAndDistribution : PowerGenerationType.DistributionOnly;
             args.Result.Parse((int)type);
         }
 
@@ -376,7 +376,7 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         var generationAndDistributionAdapter = new PipelineOnshoreStationPowerSharedAdapter(this);
                         var powerShared = new PowerShared(name, generationAndDistributionAdapter)
-                        { SubComponentSubType = (int)FieldDevelopmentSubComponentSubType.BoosterStationGenerationAndDistribution };
+                        { SubComponentSubType = (int)PipelineOnshoreStationSubComponentType.GenerationAndDistribution };
                         return powerShared;
                     }
                 default:

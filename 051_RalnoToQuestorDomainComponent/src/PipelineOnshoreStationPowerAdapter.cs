@@ -35,11 +35,11 @@ namespace RalnoTo.Questor.Domain.Component
                 if (Station.Pumping == null)
                     return null;
 
-                // Each flow type maps to its own electrical requirement. Oil and CrudeWaxy share
+                // Each flow type maps to its own electrical requirement. Oil takes
                 // the oil figure, and any other flow type gives 0.
                 var flowElectricalRequirement_MW = Station.Flow switch
                 {
-                    FlowType.Oil or FlowType.CrudeWaxy => ((Onshore.IProductExport)Station.Pumping).OilElectricalRequirement_MW,
+                    FlowType.Oil => ((Onshore.IProductExport)Station.Pumping).OilElectricalRequirement_MW,
                     FlowType.OilAndWater => ((Onshore.IProductExport)Station.Pumping).OilAndWaterElectricalRequirement_MW,
                     FlowType.Gasoline => ((Onshore.IProductExport)Station.Pumping).GasolineElectricalRequirement_MW,
                     FlowType.NGL => ((Onshore.IProductExport)Station.Pumping).NglElectricalRequirement_MW,

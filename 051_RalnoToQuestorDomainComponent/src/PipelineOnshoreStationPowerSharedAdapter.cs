@@ -37,7 +37,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// An onshore pipeline station states no driver preference, no HVDC converter or receiver
         /// weight, and no WHRU or OTSG support. Only UPS is offered to the shared sizing.
         /// </summary>
-        public PowerDriverTypePreference DriverTypePreference => PowerDriverTypePreference.No;
+        public PowerDriverTypePreference DriverTypePreference => PowerDriverTypePreference.NoPreference;
 
         public double ReceiverConverterWeight_te(double sumOfToplinesLength_km) => 0d;
 

@@ -24,7 +24,7 @@ namespace RalnoTo.Questor.Domain.Component
             => Station.IsAllLiquid;
 
         bool IPipelineOnshoreStationUtilitiesAdapter.HasPowerGeneration
-            => Station.Power?.Type == PowerGenerationType.Generation;
+            => Station.Power?.Type == PowerGenerationType.GenerationAndDistribution;
 
         bool IPipelineOnshoreStationUtilitiesAdapter.IsPowerFuelSupplyDiesel
         {

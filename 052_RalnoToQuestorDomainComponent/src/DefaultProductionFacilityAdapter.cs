@@ -1,4 +1,3 @@
-using Questor.Domain.Component;
 
 namespace RalnoTo.Questor.Domain.Component
 {

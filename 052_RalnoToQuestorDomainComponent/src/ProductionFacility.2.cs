@@ -117,7 +117,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void InitPropertiesInstance()
         {
-            RefreshUnitCategoriesForProperties(_PropertyListForType);
+            RefreshUnitCategoriesForProperties(_PropertyListForType, null);
         }
 
         // Registers a migrator that renames the cost value's display name to newName, and returns

@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
         private void InitPropertiesInstance()
         {
-            RefreshUnitCategoriesForProperties(_PropertyListForType);
+            RefreshUnitCategoriesForProperties(_PropertyListForType, null);
         }
         public ProductionFacilityCivils(string DisplayName) : base(DisplayName)
         {

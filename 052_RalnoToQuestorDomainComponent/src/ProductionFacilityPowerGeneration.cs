@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private void InitPropertiesInstance()
 		{
-			RefreshUnitCategoriesForProperties(_PropertyListForType);
+			RefreshUnitCategoriesForProperties(_PropertyListForType, null);
 		}
 
 		#endregion

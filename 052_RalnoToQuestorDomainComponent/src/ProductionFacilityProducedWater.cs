@@ -205,7 +205,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (TotalCapacityMbpd > 0)
             {
                 //Set Number of trains
-                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable<int>(DataItem.PRTiltedPlateSeparatorNoOfTrains, tblPRTPSNoOfTrains.Mbpd, tblPRTPSNoOfTrains.NoOfTrains, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.PRTiltedPlateSeparatorNoOfTrains, tblPRTPSNoOfTrains.Mbpd, tblPRTPSNoOfTrains.NoOfTrains, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 // The train count is the capacity divided by the largest capacity in the trains
                 // table, rounded up. For example, 25 mbpd against a maximum of 10 mbpd gives 2.5,
                 // which rounds up to 3 trains.
@@ -270,7 +270,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (IsGasFlotationUnitSelected && TotalCapacityMbpd > 0)
             {
                 //Set number of trains
-                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable<int>(DataItem.PRDepuraterNoOfTrains, tblPRDepuraterNoOfTrains.Mbpd, tblPRDepuraterNoOfTrains.NoOfTrains, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.PRDepuraterNoOfTrains, tblPRDepuraterNoOfTrains.Mbpd, tblPRDepuraterNoOfTrains.NoOfTrains, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 // The gas flotation unit uses the same sizing as the tilted plate separator, but
                 // with the depurater tables.
                 int trainCount = Maths.RoundUp(TotalCapacityMbpd / maxCapacity);
@@ -322,7 +322,7 @@ namespace RalnoTo.Questor.Domain.Component
             if (TotalCapacityMbpd > 0)
             {
                 //Set number of trains
-                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable<int>(DataItem.PRFlashDrumNoOfTrains, tblPRFlashDrumNoOfTrains.Mbpd, tblPRFlashDrumNoOfTrains.NoOfTrains, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                double maxCapacity = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.PRFlashDrumNoOfTrains, tblPRFlashDrumNoOfTrains.Mbpd, tblPRFlashDrumNoOfTrains.NoOfTrains, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 int trainCount = Maths.RoundUp(TotalCapacityMbpd / maxCapacity);
                 // Unlike the other two units, the floor of 1 is applied here before parsing, so
                 // the stored flash drum train count is never below 1 when the capacity is
@@ -553,12 +553,12 @@ namespace RalnoTo.Questor.Domain.Component
 
             //Recycle pump
             EquipmentItem recylePump = subSystem.CreateEquipmentItem();
-            recylePump.AddData(EquipmentListColumn.ItemTag, "Recycle pump");
-            recylePump.AddData(EquipmentListColumn.TotalNumberOfItemsInstalled, 2);
-            recylePump.AddData(EquipmentListColumn.OperatingLoadPercent, 100);
+            recylePump.AddData(EquipmentListColumn.Description, "Recycle pump");
+            recylePump.AddData(EquipmentListColumn.ItemCount, 2);
+            recylePump.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
             // The subsystem power is the combined total from all three units.
-            subSystem.SetTotal(EquipmentListColumn.TotalSubsystemPower, _qPropTE["TotalPower"]);
+            subSystem.SetTotal(EquipmentListColumn.Power, _qPropTE["TotalPower"]);
 
             return subSystem;
         }
@@ -566,14 +566,14 @@ namespace RalnoTo.Questor.Domain.Component
         private static EquipmentItem CreateItem(string description, int itemCount, QValue weightPerTrain, EquipmentSubSystem subSystem)
         {
             EquipmentItem item = subSystem.CreateEquipmentItem();
-            item.AddData(EquipmentListColumn.ItemTag, description);
-            item.AddData(EquipmentListColumn.TotalNumberOfItemsInstalled, itemCount);
+            item.AddData(EquipmentListColumn.Description, description);
+            item.AddData(EquipmentListColumn.ItemCount, itemCount);
             // The operating load is split evenly across the installed items. For example, 4 items
             // give 25 percent each.
-            item.AddData(EquipmentListColumn.OperatingLoadPercent, 100.00 / itemCount);
+            item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.00 / itemCount);
             // The item count is passed along with the per-train weight, so the list can derive the
             // weight across all the installed items.
-            item.AddData(EquipmentListColumn.WeightPerItem, weightPerTrain, itemCount);
+            item.AddData(EquipmentListColumn.DryWeight, weightPerTrain, itemCount);
 
             return item;
         }

@@ -129,7 +129,7 @@ namespace RalnoTo.Questor.Domain.Component
         private void InitPropertiesInstance()
         {
             Turbine.InitTurbineProperty(_PropertyListForType["DriverTurbineType"]);
-            RefreshUnitCategoriesForProperties(_PropertyListForType);
+            RefreshUnitCategoriesForProperties(_PropertyListForType, null);
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (
                     linkedComponent.ComponentType == ComponentType.ONSHOREPRODFAC &&
                     (pipelineComponent as IQTechnicalEngine).Properties.Items("FlowType").ToInt() ==
-                    (int)AssociatedFlowTypes.WaterInject)
+                    (int)PipeSize.FlowType.WaterInjection)
                 {
                     waterInjCapacity_barrels_per_day =
                         (linkedComponent as IComponentSuperstructure).WaterInjPumpCapacityBblPerDay();
@@ -653,7 +653,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 double result;
                 double pumpRatingMW = GetPumpRatingForVFDSelection_MW();
-                if (_qPropTE["VFDCoolerType"].ToInt() == (int)VFDCoolerTypes.Air)
+                if (_qPropTE["VFDCoolerType"].ToInt() == (int)VFDCoolerType.AirCooled)
                 {
                     result = TechnicalOnshoreDatabase.GetItemFromTable(DataItem.tblOnVFDTechAir, pumpRatingMW,
                         tblOnVfdTechAir.power, UnitSvr.Power, tblOnVfdTechAir.weight, UnitSvr.OffshoreWeight);
@@ -682,9 +682,9 @@ namespace RalnoTo.Questor.Domain.Component
                 const double threshold = 5;
 
                 if (GetPumpRatingForVFDSelection_MW() < threshold)
-                    _qPropTE["VFDCoolerType"].Parse((int)VFDCoolerTypes.Air);
+                    _qPropTE["VFDCoolerType"].Parse((int)VFDCoolerType.AirCooled);
                 else
-                    _qPropTE["VFDCoolerType"].Parse((int)VFDCoolerTypes.Water);
+                    _qPropTE["VFDCoolerType"].Parse((int)VFDCoolerType.WaterCooled);
             }
             else
             {
@@ -961,7 +961,7 @@ namespace RalnoTo.Questor.Domain.Component
             if(qDriverType.ToInt() == (int)DriverTypes.ElectricVFD)
             {
                 double pumpingPower = _qPropTE["PumpDuty"].ToDouble(UnitSvr.Power);
-                if(_qPropTE["VFDCoolerType"].ToInt() == (int)VFDCoolerTypes.Air)
+                if(_qPropTE["VFDCoolerType"].ToInt() == (int)VFDCoolerType.AirCooled)
                 {
                     tmpVfdArea = TechnicalOnshoreDatabase.GetItemFromTable(DataItem.tblOnVFDTechAir, pumpingPower,
                         tblOnVfdTechAir.power, UnitSvr.Power, tblOnVfdTechAir.area, UnitSvr.Area);
@@ -1242,25 +1242,25 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     EquipmentItem item = system.CreateEquipmentItem();
 
-                    item.AddData(EquipmentListColumn.Equipment, "Fine filter");
-                    item.AddData(EquipmentListColumn.Numbers, propertyList["FineFilterWeightCount"]);
-                    item.AddData(EquipmentListColumn.Duty, 100.0 / propertyList["FineFilterWeightCount"].ToInt());
-                    item.AddData(EquipmentListColumn.Weight, propertyList["FineFilterWeight"]);
+                    item.AddData(EquipmentListColumn.Description, "Fine filter");
+                    item.AddData(EquipmentListColumn.ItemCount, propertyList["FineFilterWeightCount"]);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0 / propertyList["FineFilterWeightCount"].ToInt());
+                    item.AddData(EquipmentListColumn.DryWeight, propertyList["FineFilterWeight"]);
                 }
 
                 if (propertyList["VacuumDeaerator"].ToBoolean())
                 {
                     EquipmentItem item = system.CreateEquipmentItem();
 
-                    item.AddData(EquipmentListColumn.Equipment, "Vacuum deaerator");
-                    item.AddData(EquipmentListColumn.Numbers, propertyList["VacuumDeaeratorWeightCount"]);
-                    item.AddData(EquipmentListColumn.Duty, 100.0 / propertyList["VacuumDeaeratorWeightCount"].ToInt());
-                    item.AddData(EquipmentListColumn.Weight, propertyList["VacuumDeaeratorWeight"]);
+                    item.AddData(EquipmentListColumn.Description, "Vacuum deaerator");
+                    item.AddData(EquipmentListColumn.ItemCount, propertyList["VacuumDeaeratorWeightCount"]);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0 / propertyList["VacuumDeaeratorWeightCount"].ToInt());
+                    item.AddData(EquipmentListColumn.DryWeight, propertyList["VacuumDeaeratorWeight"]);
 
                     item = system.CreateEquipmentItem();
-                    item.AddData(EquipmentListColumn.Equipment, "Vacuum pump");
-                    item.AddData(EquipmentListColumn.Numbers, 2);
-                    item.AddData(EquipmentListColumn.Duty, 100);
+                    item.AddData(EquipmentListColumn.Description, "Vacuum pump");
+                    item.AddData(EquipmentListColumn.ItemCount, 2);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
                 }
 
                 if(propertyList["SulphateRemoval"].ToBoolean())
@@ -1281,7 +1281,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 {
                                     EquipmentItem item = system.CreateEquipmentItem();
 
-                                    item.AddData(EquipmentListColumn.Equipment, "Ultrafiltration system");
+                                    item.AddData(EquipmentListColumn.Description, "Ultrafiltration system");
                                     // One unit per 250 throughput, rounded up. For example, 600
                                     // gives 3 units at 33.3% each. Zero flow gives no units and 0%
                                     // duty.
@@ -1289,32 +1289,32 @@ namespace RalnoTo.Questor.Domain.Component
                                     double duty = 0;
                                     if (number > 0)
                                         duty = 100.0 / number;
-                                    item.AddData(EquipmentListColumn.Numbers, number);
-                                    item.AddData(EquipmentListColumn.Duty, duty);
-                                    item.AddData(EquipmentListColumn.Throughput, inputFlowrate);
-                                    item.AddData(EquipmentListColumn.ThroughputUnit, propertyList["Capacity"].QUnit.Abbr);
-                                    item.AddData(EquipmentListColumn.Weight, propertyList["SulphateRemovalFilterWeight"]);
+                                    item.AddData(EquipmentListColumn.ItemCount, number);
+                                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, duty);
+                                    item.AddData(EquipmentListColumn.Capacity, inputFlowrate);
+                                    item.AddData(EquipmentListColumn.CapacityUnit, propertyList["Capacity"].QUnit.Abbr);
+                                    item.AddData(EquipmentListColumn.DryWeight, propertyList["SulphateRemovalFilterWeight"]);
 
                                     item = system.CreateEquipmentItem();
-                                    item.AddData(EquipmentListColumn.Equipment, "Ultrafiltration CIP package");
-                                    item.AddData(EquipmentListColumn.Numbers, 1);
-                                    item.AddData(EquipmentListColumn.Duty, 100.0);
+                                    item.AddData(EquipmentListColumn.Description, "Ultrafiltration CIP package");
+                                    item.AddData(EquipmentListColumn.ItemCount, 1);
+                                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0);
                                 }
                             break;
                             case SulphateRemovalFiltrationOptions.MediaFilters:
                                 {
                                     EquipmentItem item = system.CreateEquipmentItem();
 
-                                    item.AddData(EquipmentListColumn.Equipment, "Media filters");
+                                    item.AddData(EquipmentListColumn.Description, "Media filters");
                                     int number = Maths.RoundUp(flow / 45);
                                     double duty = 0;
                                     if (number > 0)
                                         duty = 100.0 / number;
-                                    item.AddData(EquipmentListColumn.Numbers, number);
-                                    item.AddData(EquipmentListColumn.Duty, duty);
-                                    item.AddData(EquipmentListColumn.Throughput, inputFlowrate);
-                                    item.AddData(EquipmentListColumn.ThroughputUnit, propertyList["Capacity"].QUnit.Abbr);
-                                    item.AddData(EquipmentListColumn.Weight, propertyList["SulphateRemovalFilterWeight"]);
+                                    item.AddData(EquipmentListColumn.ItemCount, number);
+                                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, duty);
+                                    item.AddData(EquipmentListColumn.Capacity, inputFlowrate);
+                                    item.AddData(EquipmentListColumn.CapacityUnit, propertyList["Capacity"].QUnit.Abbr);
+                                    item.AddData(EquipmentListColumn.DryWeight, propertyList["SulphateRemovalFilterWeight"]);
                                 }
                             break;
                         }
@@ -1324,35 +1324,35 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         EquipmentItem item = system.CreateEquipmentItem();
 
-                        item.AddData(EquipmentListColumn.Equipment, "Sulphate removal membrane");
+                        item.AddData(EquipmentListColumn.Description, "Sulphate removal membrane");
                         int number = Maths.RoundUp(flow / 250); // 9500 bbl/d for 2x 237.5 + 1 spare
                         double duty = 0;
                         if (number > 0)
                             duty = 100.0 / number;
-                        item.AddData(EquipmentListColumn.Numbers, number);
-                        item.AddData(EquipmentListColumn.Duty, duty);
-                        item.AddData(EquipmentListColumn.Throughput, inputFlowrate);
-                        item.AddData(EquipmentListColumn.ThroughputUnit, propertyList["Capacity"].QUnit.Abbr);
+                        item.AddData(EquipmentListColumn.ItemCount, number);
+                        item.AddData(EquipmentListColumn.CapacityPerItem_pct, duty);
+                        item.AddData(EquipmentListColumn.Capacity, inputFlowrate);
+                        item.AddData(EquipmentListColumn.CapacityUnit, propertyList["Capacity"].QUnit.Abbr);
                         item.AddData(EquipmentListColumn.Power, propertyList["SulphateRemovalElectLoad"]);
-                        item.AddData(EquipmentListColumn.Weight, propertyList["SulphateRemovalWeight"]);
+                        item.AddData(EquipmentListColumn.DryWeight, propertyList["SulphateRemovalWeight"]);
 
                         item = system.CreateEquipmentItem();
-                        item.AddData(EquipmentListColumn.Equipment, "Membrane feed pumps");
+                        item.AddData(EquipmentListColumn.Description, "Membrane feed pumps");
                         // Adds one more pump to the rounded count. Duty is split only when there
                         // is more than one pump.
                         number = Maths.RoundUp(flow / 250) + 1; // 9500 bbl/d for 2x 237.5 + 1 spare
                         duty = 100.0;
                         if (number > 1)
                             duty = 100.0 / number;
-                        item.AddData(EquipmentListColumn.Numbers, number);
-                        item.AddData(EquipmentListColumn.Duty, duty);
-                        item.AddData(EquipmentListColumn.Throughput, inputFlowrate);
-                        item.AddData(EquipmentListColumn.ThroughputUnit, propertyList["Capacity"].QUnit.Abbr);
+                        item.AddData(EquipmentListColumn.ItemCount, number);
+                        item.AddData(EquipmentListColumn.CapacityPerItem_pct, duty);
+                        item.AddData(EquipmentListColumn.Capacity, inputFlowrate);
+                        item.AddData(EquipmentListColumn.CapacityUnit, propertyList["Capacity"].QUnit.Abbr);
 
                         item = system.CreateEquipmentItem();
-                        item.AddData(EquipmentListColumn.Equipment, "Membrane CIP package");
-                        item.AddData(EquipmentListColumn.Numbers, 1);
-                        item.AddData(EquipmentListColumn.Duty, 100.0);
+                        item.AddData(EquipmentListColumn.Description, "Membrane CIP package");
+                        item.AddData(EquipmentListColumn.ItemCount, 1);
+                        item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0);
                     }
                 }
 
@@ -1360,12 +1360,12 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     EquipmentItem item = system.CreateEquipmentItem();
 
-                    item.AddData(EquipmentListColumn.Equipment, "Water injection pump");
-                    item.AddData(EquipmentListColumn.Numbers, propertyList["NumberOfPumps"]);
-                    item.AddData(EquipmentListColumn.Duty, propertyList["DutyPerPump"]);
+                    item.AddData(EquipmentListColumn.Description, "Water injection pump");
+                    item.AddData(EquipmentListColumn.ItemCount, propertyList["NumberOfPumps"]);
+                    item.AddData(EquipmentListColumn.CapacityPerItem_pct, propertyList["DutyPerPump"]);
                     item.AddCapacityData(propertyList["Capacity"]);
                     item.AddData(EquipmentListColumn.Power, propertyList["PumpDuty"]);
-                    item.AddData(EquipmentListColumn.Head, propertyList["Pressure"]);
+                    item.AddData(EquipmentListColumn.PressureOperating, propertyList["Pressure"]);
                     // The clone is unlocked and summed so the stored PumpWeight is left unchanged.
                     QValue weight = (QValue)propertyList["PumpWeight"].Clone();
                     weight.IsLocked = false;
@@ -1376,7 +1376,7 @@ namespace RalnoTo.Questor.Domain.Component
                         weight += propertyList["VFDControllerWeight"];
                     }
 
-                    item.AddData(EquipmentListColumn.Weight, weight);
+                    item.AddData(EquipmentListColumn.DryWeight, weight);
                     string driverType = propertyList["DriverType"].ToString();
                     if (propertyList["DriverType"].ToInt() == (int)DriverTypes.GasTurbine)
                     {

@@ -42,7 +42,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				double fractionRecycled = TechnicalOnshoreDatabase.GetItem(DataItemDefinition.InjectionWaterRecycledPercentage, QUnitID.Dimensionless_Dimensionless) / 100.0;	// Zero if top-up water, 1.00 if recycled process water 
+				double fractionRecycled = TechnicalOnshoreDatabase.GetItem(DataItem.InjectionWaterRecycledPercentage, QUnitID.Dimensionless_Dimensionless) / 100.0;	// Zero if top-up water, 1.00 if recycled process water 
 				double temperature = Adapter.RecycledWaterTemperature_degC * fractionRecycled + Adapter.TopUpWaterTemperature_degC * (1.0 - fractionRecycled);
 				const double minimumAllowedTemperature_degC = 4.0;
 				return System.Math.Max (minimumAllowedTemperature_degC, temperature);
@@ -63,7 +63,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				double fractionRecycled = TechnicalOnshoreDatabase.GetItem(DataItemDefinition.InjectionWaterRecycledPercentage, QUnitID.Dimensionless_Dimensionless) / 100.0;	// Zero if top-up water, 1.00 if recycled process water 
+				double fractionRecycled = TechnicalOnshoreDatabase.GetItem(DataItem.InjectionWaterRecycledPercentage, QUnitID.Dimensionless_Dimensionless) / 100.0;	// Zero if top-up water, 1.00 if recycled process water 
 				double convversionWaterFlow_m3_m3 = _qPropTE["SteamFlowrate"].ToDouble(QUnitID.Mass_flow_Kilograms_per_day) / WaterDensity_kgm3;
 				double result_Mbbld = CoreUnitDatabase.Convert (QUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, convversionWaterFlow_m3_m3);
 				return result_Mbbld * (1.0 - fractionRecycled);
@@ -373,7 +373,7 @@ namespace RalnoTo.Questor.Domain.Component
 			QValue value = _qPropTE[PropertyName.SteamFlowrate];
 
 		    // TOTAL WATER NEEDED 
-			double waterInjectionChnageConversion = TechnicalOnshoreDatabase.GetItem(DataItemDefinition.WaterInjectionChangePerProductionFluidRatio, QUnitID.Dimensionless_Dimensionless);
+			double waterInjectionChnageConversion = TechnicalOnshoreDatabase.GetItem(DataItem.WaterInjectionChangePerProductionFluidRatio, QUnitID.Dimensionless_Dimensionless);
 			const double wagRatio = 0.5;
 			double totalSteamInjection = Adapter.OilCapacityForSteamGeneration_m3day * waterInjectionChnageConversion * wagRatio * 2.0 * WaterDensity_kgm3;	// Double: entry flowrate + exit flowrate - storage
 
@@ -518,9 +518,9 @@ namespace RalnoTo.Questor.Domain.Component
 				// Boiler
 				var equipmentItem = CreateEquipmentItemInSubSystem(subSystem, "Boiler", numberOfTrains, capacityPerTrain_pct);
 				equipmentItem.AddCapacityData(_qPropTE[PropertyName.SteamFlowrate]);
-				equipmentItem.AddData(EquipmentListColumn.DesignDriverQuantity, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, DesignPowerHeating_MW);
-				equipmentItem.AddData(EquipmentListColumn.TapPressure, _qPropTE[PropertyName.SteamPressure]);
-				equipmentItem.AddData(EquipmentListColumn.DesignOutputTemperature, _qPropTE[PropertyName.SteamTemperature]);
+				equipmentItem.AddData(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, DesignPowerHeating_MW);
+				equipmentItem.AddData(EquipmentListColumn.PressureOperating, _qPropTE[PropertyName.SteamPressure]);
+				equipmentItem.AddData(EquipmentListColumn.TemperatureOperating, _qPropTE[PropertyName.SteamTemperature]);
 			}
 
 			{
@@ -597,7 +597,7 @@ namespace RalnoTo.Questor.Domain.Component
 			var equipmentItem = subSystem.CreateEquipmentItem();
 			equipmentItem.AddData(EquipmentListColumn.Description, description);
 			equipmentItem.AddData(EquipmentListColumn.ItemCount, itemCount);
-			equipmentItem.AddData(EquipmentListColumn.CapacityPerItem, capacityPerItem_pct);
+			equipmentItem.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerItem_pct);
 			return equipmentItem;
 		}
 

@@ -1,4 +1,3 @@
-using resData = RalnoTo.Questor.Domain.Resources.Resources;
 using RalnoTo.Questor.Domain.Scheduling;
 
 namespace RalnoTo.Questor.Presentation

@@ -1,5 +1,4 @@
 using FarPoint.Win.Spread;
-using resData = RalnoTo.Questor.Domain.Resources.Resources;
 using RalnoTo.Questor.Domain.Scheduling;
 
 namespace RalnoTo.Questor.Presentation

@@ -1,5 +1,4 @@
 using RalnoTo.Questor.Domain.Scheduling;
-using resData = RalnoTo.Questor.Domain.Resources.Resources;
 
 namespace RalnoTo.Questor.Presentation
 {

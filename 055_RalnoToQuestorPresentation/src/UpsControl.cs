@@ -4,7 +4,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Presentation.QValueControls;
-using Resources = ResQuestor.Resources.Resources;
 
 
 namespace RalnoTo.Questor.Presentation

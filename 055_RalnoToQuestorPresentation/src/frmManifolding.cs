@@ -726,7 +726,7 @@ namespace RalnoTo.Questor.Presentation
             // it shows the gas flow.
             mcProduction.FlowRateQValueName = oilCase ? "HCLiquidFlow" : "GasFlow";
 			mcProduction.Component = manifoldingProd;
-			var manifoldingTest = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.TestSeparator);
+			var manifoldingTest = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Test);
 			// The test manifold hides the inlet and flowrate columns. These flags are set before
 			// Component is assigned, matching the order used for every other manifold row.
 			mcTest.ShowNoOfInlets = false;
@@ -764,7 +764,7 @@ namespace RalnoTo.Questor.Presentation
 			//
 			// Control
 			//
-			var subCompControl = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Control);
+			var subCompControl = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.ControlPackage);
 			qvalcntControlPackage.ComponentForSynchronisation = (IRecalculable)subCompControl;
 			var propControl = ((IQTechnicalEngine)subCompControl).Properties;
 			qvalchkControl.QValue = propControl["Selected"];
@@ -772,7 +772,7 @@ namespace RalnoTo.Questor.Presentation
 			//
 			// HPU
 			//
-			var subCompHPU = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.HydraulicPower);
+			var subCompHPU = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Hydraulic);
 			qvalcntHydraulicPower.ComponentForSynchronisation = (IRecalculable)subCompHPU;
 			var propHPU = ((IQTechnicalEngine)subCompHPU).Properties;
 			qvalchkHPU.QValue = propHPU["Selected"];

@@ -615,22 +615,22 @@ namespace RalnoTo.Questor.Presentation
 		private void InitializeQValueControls()
 		{
 			bool oilCase = _manifolding.OilCase;
-			QFieldDevSubComponent prodManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.ManifoldProduction);
+			QFieldDevSubComponent prodManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Production);
 			// In the oil case the production manifold shows the hydrocarbon liquid flow, otherwise
 			// the gas flow.
 			mcProduction.FlowRateQValueName = oilCase ? "HCLiquidFlow" : "GasFlow";
 			mcProduction.Component = prodManifold;
-			QFieldDevSubComponent testManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.ManifoldTest);
+			QFieldDevSubComponent testManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Test);
 			// The test manifold row has no flowrate, so no flow property name is set for it.
 			mcTest.ShowFlowrate = false;
 			mcTest.Component = testManifold;
-			QFieldDevSubComponent waterInjectionManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.ManifoldWaterInjection);
+			QFieldDevSubComponent waterInjectionManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.WaterInjection);
 			mcWaterInjection.FlowRateQValueName = "WaterFlow";
 			mcWaterInjection.Component = waterInjectionManifold;
-			QFieldDevSubComponent gasInjectionManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.ManifoldGasInjection);
+			QFieldDevSubComponent gasInjectionManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.GasInjection);
 			mcGasInjection.FlowRateQValueName = "GasFlow";
 			mcGasInjection.Component = gasInjectionManifold;
-			QFieldDevSubComponent gasLiftManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.ManifoldGasLift);
+			QFieldDevSubComponent gasLiftManifold = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.GasLift);
 			mcGasLift.FlowRateQValueName = "GasFlow";
 			mcGasLift.Component = gasLiftManifold;
 			qvatxtManifoldsTotalWeight.QValue = ((IQTechnicalEngine)_manifolding).Properties["ManifoldsWeight"];
@@ -652,7 +652,7 @@ namespace RalnoTo.Questor.Presentation
 			qvalchkControl.QValue = ControlProp["Selected"];
 			qvatxtControlWeight.QValue = ControlProp["Weight"];
 
-			QFieldDevSubComponent hydraulicPower = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.HydraulicPowerUnit);
+			QFieldDevSubComponent hydraulicPower = _manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Hydraulic);
 			qvalcntHydraulicPower.ComponentForSynchronisation = (IRecalculable)hydraulicPower;
 			QProperties HydrProp = ((IQTechnicalEngine)hydraulicPower).Properties;
 			qvalchkHPU.QValue = HydrProp["Selected"];

@@ -22,12 +22,12 @@ namespace RalnoTo.Questor.QuestorShared
 
             // Calculate and convert coating unit rate, e.g.: 30
             double coatingModelUnitRate = offshoreCostDatabase.GetItemFromTable(
-                dataTable: (DataItem) 311701,
-                value: nominalDiameterIn,
-                lookupColumnKey: 300102,
-                lookupQUnitId: (QUnitID) QUnitID.Length_Inches,
-                returnColumnKey: 301102,
-                returnQUnitId: (QUnitID) QUnitID.Area_Square_metre);
+                (DataItem) 311701,
+                nominalDiameterIn,
+                300102,
+                (QUnitID) QUnitID.Length_Inches,
+                301102,
+                (QUnitID) QUnitID.Area_Square_metre);
             var coatingCostSheetUnitRate = CoreUnitDatabase.Convert(
                 (CoreUnitCategoryID) CoreUnitCategoryID.Area,
                 coatingCostSheetQuantityUnitId,
@@ -43,12 +43,12 @@ namespace RalnoTo.Questor.QuestorShared
             QUnitID coatingCostSheetQuantityUnitId)
         {
             return onshoreCostDatabase.GetItemFromTable(
-                dataTable: (DataItem) 7100401,
-                value: lineDiameterIn,
-                lookupColumnKey: 7100401,
-                lookupQUnitId: (QUnitID) QUnitID.Length_Inches,
-                returnColumnKey: 7100431,
-                returnQUnitId: coatingCostSheetQuantityUnitId);
+                (DataItem) 7100401,
+                lineDiameterIn,
+                7100401,
+                (QUnitID) QUnitID.Length_Inches,
+                7100431,
+                coatingCostSheetQuantityUnitId);
         }
 
     }

@@ -79,27 +79,27 @@ namespace RalnoTo.Questor.QuestorShared
         protected override EquipmentItem GetSpecificEquipmentItem()
         {
             EquipmentItem equipmentItem = new EquipmentItem();
-            equipmentItem.AddData(EquipmentListColumn.Component, "Gas lift manifold");
+            equipmentItem.AddData(EquipmentListColumn.Description, "Gas lift manifold");
 
             int nManifolds = this._qPropTE["NumberOfManifolds"].ToInt();
             // A zero count is skipped to avoid an infinite share. Two manifolds give 50% each.
             if (nManifolds != 0)
             {
                 double singlePercentage = 100.0/nManifolds;
-                equipmentItem.AddData(EquipmentListColumn.NumberOfManifolds, nManifolds);
-                equipmentItem.AddData(EquipmentListColumn.SinglePercentage, singlePercentage);
+                equipmentItem.AddData(EquipmentListColumn.ItemCount, nManifolds);
+                equipmentItem.AddData(EquipmentListColumn.CapacityPerItem_pct, singlePercentage);
             }
 
-            equipmentItem.AddData(EquipmentListColumn.AbsolutePressure, this._qPropTE["DesignPressure"]);
-            equipmentItem.AddData(EquipmentListColumn.RelativePressure, this._qPropTE["OperatingPressure"]);
-            equipmentItem.AddData(EquipmentListColumn.TotalWeight, this._qPropTE["Weight"]);
+            equipmentItem.AddData(EquipmentListColumn.PressureDesign, this._qPropTE["DesignPressure"]);
+            equipmentItem.AddData(EquipmentListColumn.PressureOperating, this._qPropTE["OperatingPressure"]);
+            equipmentItem.AddData(EquipmentListColumn.DryWeight, this._qPropTE["Weight"]);
 
             return equipmentItem;
         }
 
         private double CalculateGasManifoldWeight_te(double GasFlow_sm3_s, double OperatingPressure_bara, double DesignPressure_barg, int numberOfInlets, int HeaderCount)
         {
-            double DesignPressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, ConversionFromGauge: QUnitID.Design_pressure_Bar_gauge, ResultUnit: QUnitID.Pressure_Bars_absolute);
+            double DesignPressure_bara = Pressure.ConvertDesignToAbsolute(DesignPressure_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute);
             if (numberOfInlets <= 1)
             {
                 return 0.0;

@@ -1285,7 +1285,7 @@ namespace RalnoTo.Questor.QuestorShared
                 CreateProperties();
                 SetDefaults(nominalDiameterIn, waterDepthM, isFluidLineBuckleArrested, isItpIzoflexInsulation);
 
-                PipelineSizing.Calculate(_properties, false, true, LineUsage.Off,
+                PipelineSizing.Calculate(_properties, false, true, LineUsage.Offshore,
                     IncludeWallThicknessCalculatedForInternalPressure.Yes,
                     IncludeWallThicknessCalculatedForExternalPressure.No, IncludeBuckleStress.Yes, false);
             }

@@ -42,7 +42,7 @@ namespace RalnoTo.Questor.QuestorShared
         /// <summary> Initialize QProperties instance for this type of QFieldDevComponent </summary>
         private void InitPropertiesInstance()
         {
-            RefreshUnitCategoriesForProperties(_PropertyListForType);
+            RefreshUnitCategoriesForProperties(_PropertyListForType, null);
         }
 
         //=====================================================================
@@ -253,6 +253,10 @@ namespace RalnoTo.Questor.QuestorShared
         public void RemoveInvalidSubComponentProxies()
         {
             // NOOP - there are no proxies
+        }
+
+        void IContainerComponent.SubProjectCalculatedHandler(QFieldDevComponent[] subComponents)
+        {
         }
 
         /// <summary>
@@ -647,7 +651,7 @@ namespace RalnoTo.Questor.QuestorShared
                     var subSystem = new EquipmentSubSystem("Platform xmas trees and spools");
                     var equipmentItem = new EquipmentItem();
                     equipmentItem.AddData(EquipmentListColumn.Description, "Platform xmas trees and spools");
-                    equipmentItem.AddData(EquipmentListColumn.Weight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, platformXmasTreesAndSpoolsWeightTe);
+                    equipmentItem.AddData(EquipmentListColumn.DryWeight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, platformXmasTreesAndSpoolsWeightTe);
                     subSystem.AddEquipmentItem(equipmentItem);
                     system.AddEquipmentSubSystem(subSystem);
                 }
@@ -671,11 +675,11 @@ namespace RalnoTo.Questor.QuestorShared
                     {
                         var equipmentItem = new EquipmentItem();
                         equipmentItem.AddData(EquipmentListColumn.Description, "Production meter " + multiphaseMeterHelper.GetMultiPhaseMeterRangeText(productionMeterData.Flow_Mbblpd));
-                        equipmentItem.AddData(EquipmentListColumn.Quantity, 1);
+                        equipmentItem.AddData(EquipmentListColumn.ItemCount, 1);
                         // Each meter is listed as one unit at full duty.
                         equipmentItem.AddData(EquipmentListColumn.Duty, 100);
-                        equipmentItem.AddData(EquipmentListColumn.DesignPressure, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, productionMeterData.DesignPressure_barg);
-                        equipmentItem.AddData(EquipmentListColumn.OperatingPressure, QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, productionMeterData.OperatingPressure_bara);
+                        equipmentItem.AddData(EquipmentListColumn.PressureDesign, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, productionMeterData.DesignPressure_barg);
+                        equipmentItem.AddData(EquipmentListColumn.PressureOperating, QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, productionMeterData.OperatingPressure_bara);
                         multiphaseMeteringSubsystem.AddEquipmentItem(equipmentItem);
                     }
 
@@ -684,10 +688,10 @@ namespace RalnoTo.Questor.QuestorShared
                     {
                         var equipmentItem = new EquipmentItem();
                         equipmentItem.AddData(EquipmentListColumn.Description, "Test meter " + multiphaseMeterHelper.GetMultiPhaseMeterRangeText(testMeterData.Flow_Mbblpd));
-                        equipmentItem.AddData(EquipmentListColumn.Quantity, 1);
+                        equipmentItem.AddData(EquipmentListColumn.ItemCount, 1);
                         equipmentItem.AddData(EquipmentListColumn.Duty, 100);
-                        equipmentItem.AddData(EquipmentListColumn.DesignPressure, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, testMeterData.DesignPressure_barg);
-                        equipmentItem.AddData(EquipmentListColumn.OperatingPressure, QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, testMeterData.OperatingPressure_bara);
+                        equipmentItem.AddData(EquipmentListColumn.PressureDesign, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, testMeterData.DesignPressure_barg);
+                        equipmentItem.AddData(EquipmentListColumn.PressureOperating, QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, testMeterData.OperatingPressure_bara);
                         multiphaseMeteringSubsystem.AddEquipmentItem(equipmentItem);
                     }
                     // The metering subsystem is added only when at least one meter is listed.

@@ -40,13 +40,13 @@ namespace RalnoTo.Questor.QuestorShared
         {
             EquipmentItem item = new EquipmentItem();
 
-            item.AddData(EquipmentListColumn.Name, "Control package");
-            item.AddData(EquipmentListColumn.Unit, 1);
+            item.AddData(EquipmentListColumn.Description, "Control package");
+            item.AddData(EquipmentListColumn.ItemCount, 1);
             item.AddData(EquipmentListColumn.Length, 100);
 
             // Passes the stored Weight value itself, so the list shows whatever the calculation
             // last left there, including null.
-            item.AddData(EquipmentListColumn.Weight, _qPropTE["Weight"]);
+            item.AddData(EquipmentListColumn.DryWeight, _qPropTE["Weight"]);
 
             return item;
         }
@@ -145,11 +145,11 @@ namespace RalnoTo.Questor.QuestorShared
         {
             EquipmentItem item = new EquipmentItem();
 
-            item.AddData(EquipmentListColumn.Name, "Hydraulic power unit");
-            item.AddData(EquipmentListColumn.Unit, 1);
+            item.AddData(EquipmentListColumn.Description, "Hydraulic power unit");
+            item.AddData(EquipmentListColumn.ItemCount, 1);
             item.AddData(EquipmentListColumn.Length, 100);
 
-            item.AddData(EquipmentListColumn.Weight, _qPropTE["Weight"]);
+            item.AddData(EquipmentListColumn.DryWeight, _qPropTE["Weight"]);
 
             return item;
         }

@@ -238,7 +238,7 @@ namespace RalnoTo.Questor.QuestorShared
                 int pressureID = GetPressureColumnID(designPressure_barg);
                 // Each meter is priced at its own flow and pressure, and the range rate is their
                 // plain average.
-                var rate = _dbThisCostReader.GetItemFromTable(_MFMCostTable,flow_Mbblpd,_LiquidFlowRateColumn,(QUnitID) QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID);
+                var rate = _dbThisCostReader.GetItemFromTable(_MFMCostTable,flow_Mbblpd,_LiquidFlowRateColumn,(QUnitID) QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID, QUnitID.Dimensionless_Dimensionless);
                 unitRateSum += rate;
             }
 
@@ -247,7 +247,7 @@ namespace RalnoTo.Questor.QuestorShared
             if (numMeters == 0)
             {
                 int pressureID = GetPressureColumnID(defaultDesignPressure_barg);
-                unitRate = _dbThisCostReader.GetItemFromTable(_MFMCostTable, Math.Abs(flow_Mbblpd_high), _LiquidFlowRateColumn, (QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID);
+                unitRate = _dbThisCostReader.GetItemFromTable(_MFMCostTable, Math.Abs(flow_Mbblpd_high), _LiquidFlowRateColumn, (QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID, QUnitID.Dimensionless_Dimensionless);
             }
             else
             {
@@ -288,7 +288,7 @@ namespace RalnoTo.Questor.QuestorShared
             double flow_Mbblpd_high = _meterRange[costItemName].HighFlow_Mbblpd;
             int pressureID = GetPressureColumnID(designPressure_barg);
             // Same lookup as the no-meters case of GetMultiPhaseMeterUnitRate.
-            return _dbThisCostReader.GetItemFromTable(_MFMCostTable, Math.Abs(flow_Mbblpd_high), _LiquidFlowRateColumn, (QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID);
+            return _dbThisCostReader.GetItemFromTable(_MFMCostTable, Math.Abs(flow_Mbblpd_high), _LiquidFlowRateColumn, (QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID, QUnitID.Dimensionless_Dimensionless);
         }
 
         public string GetMultiPhaseMeterRangeText(double flow_Mbblpd)

@@ -53,7 +53,7 @@ namespace RalnoTo.Questor.QuestorShared
             var barrelLengthMm = CalculatePigBarrelLengthMm(barrelDiameterInch, barrelLengthDetails);
             var barrelSteelVolumeM3 = BarrelSteelVolumeM3(barrelDiameterInch, barrelWallThicknessInch, barrelLengthMm);
 
-            var materialDensity_KgM3 = MaterialProperties.GetMaterialDensityKgPerM3(Material.Steel);
+            var materialDensity_KgM3 = MaterialProperties.GetMaterialDensityKgPerM3(Material.CarbonSteelX60);
             var weightKg = barrelSteelVolumeM3 * materialDensity_KgM3;
             return CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall, QUnitID.Mass_Kilograms, QUnitID.Mass_Tonnes, weightKg);
         }

@@ -64,7 +64,7 @@ namespace RalnoTo.Questor.QuestorShared
             // gives m³. Example: 12 in barrel with 0.5 in wall gives π * 152.4² * 12.7 / 1e9 =
             // 0.000927 m³.
             var additionalDoorOpeningAreaSquareM = Math.PI * Math.Pow(barrelRadiusMm, 2) * barrelWallThicknessMm / Math.Pow(10, 9);
-            var materialDensity_KgM3 = MaterialProperties.GetMaterialDensityKgPerM3(Material.Steel);            
+            var materialDensity_KgM3 = MaterialProperties.GetMaterialDensityKgPerM3(Material.CarbonSteelX60);            
             var materialDensity_TeM3 = CoreUnitDatabase.Convert(QUnitCategoryID.DensityLiquid, QUnitID.Liquid_density_Kilograms_per_cubic_metre, QUnitID.Liquid_density_Tonnes_per_cubic_metre, materialDensity_KgM3);
 
             var doorOpeningWeight_Te = additionalDoorOpeningAreaSquareM * materialDensity_TeM3;

@@ -177,12 +177,12 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 var eqItem = new EquipmentItem();
 
-                eqItem.AddData(EquipmentListColumn.Service, _adapter.EquipmentListDescription);
+                eqItem.AddData(EquipmentListColumn.Description, _adapter.EquipmentListDescription);
                 // One launcher/receiver set is counted per line diameter.
-                eqItem.AddData(EquipmentListColumn.QuantityRunning, _adapter.LineDiametersInch.Count());
-                eqItem.AddData(EquipmentListColumn.UtilizationMax, 100d);
-                eqItem.AddData(EquipmentListColumn.DesignVesselPressure, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, _adapter.DesignPressureBarg);
-                eqItem.AddData(EquipmentListColumn.Weight, _qPropTE[PropertyName.PiggingWeight]);
+                eqItem.AddData(EquipmentListColumn.ItemCount, _adapter.LineDiametersInch.Count());
+                eqItem.AddData(EquipmentListColumn.CapacityPerItem_pct, 100d);
+                eqItem.AddData(EquipmentListColumn.PressureDesign, QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, _adapter.DesignPressureBarg);
+                eqItem.AddData(EquipmentListColumn.DryWeight, _qPropTE[PropertyName.PiggingWeight]);
                 eqItem.AddData(EquipmentListColumn.Remarks, _adapter.EquipmentListRemarks);
 
                 result.AddEquipmentItem(eqItem);

@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.QuestorShared
                     var option = e.QValueToValidate.ToInt();
                     // Despite its name, this flag is true for the materials that the ITP option
                     // cannot be used with.
-                    var isRightCra = _lineMaterial == Material.SuperDuplex22Cr || _lineMaterial == Material.Duplex22Cr;
+                    var isRightCra = _lineMaterial == Material.Duplex;
 
                     if (option == (int)InsulationGeneralType.PipItpIzoflex && isRightCra)
                     {
@@ -152,11 +152,11 @@ namespace RalnoTo.Questor.QuestorShared
                     else if (corrAllowance > 0)
                     {
                         //Most Carbon Steel linepipe materials and grades: 
-                        if (material == Material.Computed || // all CS grades go here
-                            material == Material.Drb7A ||
-                            material == Material.Drb7Amod ||
-                            material == Material.DrbX65 ||
-                            material == Material.Drb80B)
+                        if (material == Material.CarbonSteelX60 || // all CS grades go here
+                            material == Material.CarbonSteelX65 ||
+                            material == Material.CarbonSteelX70 ||
+                            material == Material.CarbonSteelX80 ||
+                            material == Material.CarbonSteelX52)
                         {
                             // More than 100 mm is an error and 10 to 100 mm is a warning. For
                             // example, 12 mm gives the "should be 10 mm or less" warning.
@@ -236,19 +236,19 @@ namespace RalnoTo.Questor.QuestorShared
                             e.StatusLevel = QValueStatusLevel.Critical;
                             e.StatusText = string.Format("Fluid temperature must be {0} {1} or less", (Maths.Round(MaxTempTEC, _precision)), (lineTempUnits.Abbr));
                         }
-                        else if ((lineTemp > 70) && (material == Material.Grp220E))
+                        else if ((lineTemp > 70) && (material == Material.Grp))
                         {
                             var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, lineTempUnits.ID, 70);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("GRP linepipe is not suitable for fluid temperatures greater than {0} {1}", (Maths.Round(MaxTempTEC, _precision)), (lineTempUnits.Abbr));
                         }
-                        else if ((lineTemp < -20) && (material == Material.Hdpe))
+                        else if ((lineTemp < -20) && (material == Material.HDPE))
                         {
                             var MinTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, lineTempUnits.ID, -20);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("HDPE linepipe is not suitable for fluid temperatures lower than {0} {1}", (Maths.Round(MinTempTEC, _precision)), (lineTempUnits.Abbr));
                         }
-                        else if ((lineTemp > 60) && (material == Material.Hdpe))
+                        else if ((lineTemp > 60) && (material == Material.HDPE))
                         {
                             var MaxTempTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Centigrade, lineTempUnits.ID, 60);
                             e.StatusLevel = QValueStatusLevel.Warning;
@@ -259,7 +259,7 @@ namespace RalnoTo.Questor.QuestorShared
             }
 
             /// <summary>
-            /// True for single gas, single-phase liquid and steam flow types.
+            /// True for the single gas and single-phase liquid flow types.
             /// </summary>
             private bool IsWaterTransported
             {
@@ -268,7 +268,7 @@ namespace RalnoTo.Questor.QuestorShared
                     bool result = false;
                     var flowType = (FlowType)_flowTypeQValue.ToInt();
 
-                    if (flowType == FlowType.SingleGas || flowType == FlowType.SinglePhaseLiquid || flowType == FlowType.Steam)
+                    if (flowType == FlowType.Gas || flowType == FlowType.Liquid)
                     {
                         result = true;
                     }
@@ -311,13 +311,13 @@ namespace RalnoTo.Questor.QuestorShared
                         const double maximumPressure = 700.0;
                         // The material limits are checked before the 700 limit, so GRP or HDPE
                         // above 700 gets the material warning instead.
-                        if ((linePressure > 30) && (material == Material.Grp220E))
+                        if ((linePressure > 30) && (material == Material.Grp))
                         {
                             var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, 30.0);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("GRP linepipe is not suitable for operating pressures greater than {0} {1}, equivalent to a design pressure of 32 barg (465 psig)", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
                         }
-                        else if ((linePressure > 16.0) && (material == Material.Hdpe))
+                        else if ((linePressure > 16.0) && (material == Material.HDPE))
                         {
                             var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, 16.0);
                             e.StatusLevel = QValueStatusLevel.Warning;

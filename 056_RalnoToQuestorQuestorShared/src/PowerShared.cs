@@ -65,7 +65,7 @@ namespace RalnoTo.Questor.QuestorShared
     }
     private void InitPropertiesInstance()
     {
-      RefreshUnitCategoriesForProperties(_PropertyListForType);
+      RefreshUnitCategoriesForProperties(_PropertyListForType, null);
 
       Turbine.InitTurbineProperty(_qPropTE[PropertyName.DriverTurbineType]);
     }

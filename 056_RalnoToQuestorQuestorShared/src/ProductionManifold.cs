@@ -22,7 +22,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // delegate is called when validation runs, so it sees the flows current at that
                 // time.
                 _qPropTE["MultiphaseMeterSelected"].Validator =
-                    new MultiphaseMeterSelectedQValueValidator(CostDatabase, 5051,
+                    new MultiphaseMeterSelectedQValueValidator(CostDatabase, (DataItem)5051,
                     5071, delegate()
                     {
                         return MultiphaseMeterLiquidFlow_Mbblpd;
@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // Onshore, the same check runs against the onshore cost database with its own item
                 // range.
                 _qPropTE["MultiphaseMeterSelected"].Validator =
-                    new MultiphaseMeterSelectedQValueValidator(CostOnshoreDatabase, 9605901,
+                    new MultiphaseMeterSelectedQValueValidator(CostOnshoreDatabase, (DataItem)9605901,
                     9605931, delegate()
                     {
                         return MultiphaseMeterLiquidFlow_Mbblpd;
@@ -123,7 +123,7 @@ namespace RalnoTo.Questor.QuestorShared
                 }
                 if (_qPropTE["MultiphaseMeterSelected"].ToBoolean() == true)
                 {
-                    Area += TechnicalOnshoreDatabase.GetItem((int)TechnicalOnshoreDataOilProcessing.MultiphaseMeterArea,
+                    Area += TechnicalOnshoreDatabase.GetItem((DataItem)TabOSOnshore.Equipment_Sizing_Parameters.S_Multiphase_meter_gross_area,
                                                 QUnitID.Area_Square_metre);
                 }
             }
@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.QuestorShared
             EquipmentItem eqItem = new EquipmentItem();
 
             //Type
-            eqItem.AddData(EquipmentListColumn.ItemName, "Production manifold");
+            eqItem.AddData(EquipmentListColumn.Description, "Production manifold");
 
             //Quantity
             int numberManifolds = _qPropTE["NumberOfManifolds"].ToInt();
@@ -145,18 +145,18 @@ namespace RalnoTo.Questor.QuestorShared
             if (numberManifolds != 0)
             {
                 double percentCapacity = 100.0 / numberManifolds;
-                eqItem.AddData(EquipmentListColumn.Quantity, numberManifolds);
-                eqItem.AddData(EquipmentListColumn.CapacityPercentage, percentCapacity);
+                eqItem.AddData(EquipmentListColumn.ItemCount, numberManifolds);
+                eqItem.AddData(EquipmentListColumn.CapacityPerItem_pct, percentCapacity);
             }
 
             //Design pressure
-            eqItem.AddData(EquipmentListColumn.DesignPressure_barg, _qPropTE["DesignPressure"]);
+            eqItem.AddData(EquipmentListColumn.PressureDesign, _qPropTE["DesignPressure"]);
 
             //Operating pressure
-            eqItem.AddData(EquipmentListColumn.OperatingPressure_barg, _qPropTE["OperatingPressure"]);
+            eqItem.AddData(EquipmentListColumn.PressureOperating, _qPropTE["OperatingPressure"]);
 
             //Weight
-            eqItem.AddData(EquipmentListColumn.Weight, _qPropTE["Weight"]);
+            eqItem.AddData(EquipmentListColumn.DryWeight, _qPropTE["Weight"]);
 
             return eqItem;
         }

@@ -13,7 +13,7 @@ namespace RalnoTo.Questor.QuestorShared
     /// pressure, weight, area and equipment item, while this class runs the shared calculation
     /// chain over the property list.
     /// </summary>
-    public abstract class Manifold : QFieldDevSubComponent, IQTechnicalEngine, IVersionCompatibilityMissingQValue, IRecalculable
+    public abstract class Manifold : QFieldDevSubComponent, IQTechnicalEngine, IManifold, IVersionCompatibilityMissingQValue, IRecalculable
     {
         private static QProperties _PropertyListForType;
         

@@ -78,7 +78,7 @@ namespace RalnoTo.Questor.QuestorShared
         protected override EquipmentItem GetSpecificEquipmentItem()
         {
             EquipmentItem equipmentItem = new EquipmentItem();
-            equipmentItem.AddData(EquipmentListColumn.EquipmentName, "Water injection manifold");
+            equipmentItem.AddData(EquipmentListColumn.Description, "Water injection manifold");
 
             int numberOfManifolds = _qPropTE["NumberOfManifolds"].ToInt();
 
@@ -86,13 +86,13 @@ namespace RalnoTo.Questor.QuestorShared
             if (numberOfManifolds != 0)
             {
                 double percentageOfTotal = 100.0 / numberOfManifolds;
-                equipmentItem.AddData(EquipmentListColumn.Units, numberOfManifolds);
-                equipmentItem.AddData(EquipmentListColumn.PercentageOfTotal, percentageOfTotal);
+                equipmentItem.AddData(EquipmentListColumn.ItemCount, numberOfManifolds);
+                equipmentItem.AddData(EquipmentListColumn.CapacityPerItem_pct, percentageOfTotal);
             }
 
-            equipmentItem.AddData(EquipmentListColumn.DesignPressureVolume, _qPropTE["DesignPressure"]);
-            equipmentItem.AddData(EquipmentListColumn.OperationalPressureVolume, _qPropTE["OperatingPressure"]);
-            equipmentItem.AddData(EquipmentListColumn.WeightVolume, _qPropTE["Weight"]);
+            equipmentItem.AddData(EquipmentListColumn.PressureDesign, _qPropTE["DesignPressure"]);
+            equipmentItem.AddData(EquipmentListColumn.PressureOperating, _qPropTE["OperatingPressure"]);
+            equipmentItem.AddData(EquipmentListColumn.DryWeight, _qPropTE["Weight"]);
             return equipmentItem;
         }
         #endregion

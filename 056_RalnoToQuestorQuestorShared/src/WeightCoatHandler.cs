@@ -25,9 +25,9 @@ namespace RalnoTo.Questor.QuestorShared
 
         private static bool IsWeightCoatRequired(double nominalDiameterIn, double outerDiameterIn, double wallThicknessIn, double claddingThicknessIn, PipeSize.Material pipelineMaterial, bool hasBuckleArrestors)
         {
-            // Pipes of nominal diameter 5.9 in or less, and all plastic pipes, never need weight
+            // Pipes of nominal diameter 5.9 in or less, and all plastic (HDPE, GRP) pipes, never need weight
             // coat.
-            if (nominalDiameterIn > 5.9 && pipelineMaterial != PipeSize.Material.Plastic)
+            if (nominalDiameterIn > 5.9 && pipelineMaterial != PipeSize.Material.HDPE && pipelineMaterial != PipeSize.Material.Grp)
             {
                 double steelWeightPerMetreOfPipeKgMetreMean = PipeSize.Weight.Calculate(outerDiameterIn, wallThicknessIn, claddingThicknessIn, 1.0, hasBuckleArrestors, pipelineMaterial);
 

@@ -12,7 +12,7 @@ namespace RalnoTo.Questor.QuestorShared
     /// Sizes the well kill manifold. Each property is worked out by the method tagged for it. The
     /// names after the first in each tag are the local inputs that method reads.
     /// </summary>
-    public class WellKill : QFieldDevSubComponent, IQTechnicalEngine, IManifoldingAccessory
+    public class WellKill : QFieldDevSubComponent, IQTechnicalEngine, IRecalculable, IManifoldingAccessory
     {
        	public static class PropertyName
         {
@@ -214,23 +214,23 @@ namespace RalnoTo.Questor.QuestorShared
             EquipmentItem eqItem = new EquipmentItem();
 
             //Type
-            eqItem.AddData(EquipmentListColumn.ItemName, "Well kill manifold");
+            eqItem.AddData(EquipmentListColumn.Description, "Well kill manifold");
 
             //Quantity
             int numberManifolds = 1;
             // There is always a single well kill manifold, so it is listed at 100% capacity.
             int percentCapacity = 100 / numberManifolds;
-            eqItem.AddData(EquipmentListColumn.Quantity, numberManifolds);
-            eqItem.AddData(EquipmentListColumn.CapacityPercentage, percentCapacity);           
+            eqItem.AddData(EquipmentListColumn.ItemCount, numberManifolds);
+            eqItem.AddData(EquipmentListColumn.CapacityPerItem_pct, percentCapacity);           
 
             //Design pressure
-            eqItem.AddData(EquipmentListColumn.DesignPressure_barg, _qPropTE["DesignPressure"]);
+            eqItem.AddData(EquipmentListColumn.PressureDesign, _qPropTE["DesignPressure"]);
 
             //Operating pressure
-            eqItem.AddData(EquipmentListColumn.OperatingPressure_barg, _qPropTE["OperatingPressure"]);
+            eqItem.AddData(EquipmentListColumn.PressureOperating, _qPropTE["OperatingPressure"]);
 
             //Weight
-            eqItem.AddData(EquipmentListColumn.Weight, _qPropTE["Weight"]);
+            eqItem.AddData(EquipmentListColumn.DryWeight, _qPropTE["Weight"]);
 
             return eqItem;
         }

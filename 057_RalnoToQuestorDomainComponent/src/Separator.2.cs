@@ -156,7 +156,7 @@ namespace RalnoTo.Questor.Domain.Component
 			init();
 		}
 
-		public Separator(string name):base(name, null)
+		public Separator(string name):base(name, (ICompAdapter)null)
 		{
 			init();
 		}
@@ -633,7 +633,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void InitCustomQValueValidators()
 		{
-			this._prop["Design_OpPressure"].Validator = new PressureQValueValidator(this);
+			this._prop["Design_OpPressure"].Validator = new SeparatorPressureQValueValidator(this);
 			this._prop["NumberOfTrains"].Validator = new NumberOfTrainsQValueValidator(this);
 			this._prop["WaterContentInOil"].Validator = new WaterContentInOilValidator(this);
 		}

@@ -49,9 +49,22 @@ namespace RalnoTo.Questor.Domain.Component
         private int _separatorType;
         private string _internalsType;
         
+        /// <summary>The nozzles of a separator, in the order of its nozzle array.</summary>
+        internal enum NozzleType
+        {
+            FEED = Nozzle.FEED,
+            GAS = GASOUT,
+            HYDROCARBON = LIQ1OUT,
+            WATER = LIQ2OUT
+        }
+
         internal Nozzle(int nozzleType)
         {
             _type = nozzleType;
+        }
+
+        internal Nozzle(NozzleType nozzleType) : this((int)nozzleType)
+        {
         }
         
         #region Properties
@@ -399,11 +412,11 @@ namespace RalnoTo.Questor.Domain.Component
         }
     }
     
-    class PressureQValueValidator : IQValueValidator
+    class SeparatorPressureQValueValidator : IQValueValidator
     {
         private readonly Separator _separator;
 
-        public PressureQValueValidator(Separator separator)
+        public SeparatorPressureQValueValidator(Separator separator)
         {
             _separator = separator;
         }
@@ -480,6 +493,220 @@ namespace RalnoTo.Questor.Domain.Component
                 return;
             }
             e.StatusLevel = QValueStatusLevel.Normal;
+        }
+    }
+
+    /// <summary>
+    /// What a separator type (Separator.SeparatorTypes, stored as an int) implies: orientation,
+    /// number of phases and an oil weir.
+    /// </summary>
+    internal static class SeparatorChecks
+    {
+        internal static bool SeparatorIsVertical(int separatorType)
+        {
+            return separatorType == (int)Separator.SeparatorTypes.Vertical;
+        }
+
+        internal static bool SeparatorIsHorizontal(int separatorType)
+        {
+            return !SeparatorIsVertical(separatorType);
+        }
+
+        /// <summary>Gas and one liquid; the vertical separator is a two phase vessel.</summary>
+        internal static bool Separator2Phase(int separatorType)
+        {
+            return separatorType == (int)Separator.SeparatorTypes.Horizontal_2Phase_1Feed
+                || separatorType == (int)Separator.SeparatorTypes.Horizontal_2Phase_2Feed
+                || separatorType == (int)Separator.SeparatorTypes.Vertical;
+        }
+
+        /// <summary>Gas, oil and water.</summary>
+        internal static bool Separator3Phase(int separatorType)
+        {
+            return !Separator2Phase(separatorType);
+        }
+
+        internal static bool SeparatorWithWeir(int separatorType)
+        {
+            return separatorType == (int)Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir
+                || separatorType == (int)Separator.SeparatorTypes.Horizontal_3Phase_2Feed_Weir;
+        }
+    }
+
+    /// <summary>
+    /// Sizing relations shared by the horizontal and vertical separator: the gas load factor and
+    /// internals allowance of each mist eliminator, shell and head volumes, and the circular
+    /// segment relation between liquid height and flow area of a horizontal vessel.
+    /// </summary>
+    internal static class SeparatorGeneralCalcs
+    {
+        /// <summary>
+        /// Souders-Brown gas load factor K (m/s) of the mist eliminator; a horizontal vessel takes
+        /// the higher value its longer gas path allows. No (or an unknown) internals type takes the
+        /// gravity settling value.
+        /// </summary>
+        internal static double CalculateKValue(bool horizontal, string internalsType)
+        {
+            switch (internalsType)
+            {
+                case Separator.MIST: return horizontal ? 0.13 : 0.107;
+                case Separator.VANE: return horizontal ? 0.2 : 0.15;
+                case Separator.MULT: return 0.25;
+                default: return horizontal ? 0.08 : 0.06;
+            }
+        }
+
+        /// <summary>
+        /// Weight of the internals (inlet device, mist eliminator, and for a horizontal vessel
+        /// the baffles and weir) in percent of the shell weight.
+        /// </summary>
+        internal static double CalculateInternalsPercent(bool horizontal, string internalsType)
+        {
+            double percent;
+            switch (internalsType)
+            {
+                case Separator.MIST: percent = 8; break;
+                case Separator.VANE: percent = 10; break;
+                case Separator.MULT: percent = 15; break;
+                default: percent = 5; break;
+            }
+            return horizontal ? percent + 2 : percent;
+        }
+
+        /// <summary>
+        /// Volume (m3) of one head of the given diameter (m): hemispherical pi.D3/12, 2:1
+        /// ellipsoidal (and any other type) pi.D3/24.
+        /// </summary>
+        internal static double CalculateHeadVolume(double diameter, string headType)
+        {
+            double hemisphere = Math.PI * Math.Pow(diameter, 3) / 12.0;
+            return headType == Separator.HEMI ? hemisphere : hemisphere / 2.0;
+        }
+
+        /// <summary>
+        /// Volume (m3) of the shell between the tangent lines (diameter and length in m) and its
+        /// two heads.
+        /// </summary>
+        internal static double CalculateShellVolume(double diameter, string headType, double length)
+        {
+            return Math.PI * diameter * diameter / 4.0 * length + 2.0 * CalculateHeadVolume(diameter, headType);
+        }
+
+        /// <summary>
+        /// Fraction of the circular cross section below a level at h/D (0 to 1): the segment
+        /// area (theta - sin theta) / 2pi with theta = 2.acos(1 - 2h/D).
+        /// </summary>
+        internal static double FractionAreaFromHD(double heightOverDiameter)
+        {
+            double x = Math.Min(Math.Max(heightOverDiameter, 0.0), 1.0);
+            double theta = 2.0 * Math.Acos(1.0 - 2.0 * x);
+            return (theta - Math.Sin(theta)) / (2.0 * Math.PI);
+        }
+
+        /// <summary>
+        /// The level h/D whose segment holds the given fraction of the cross section; the inverse
+        /// of FractionAreaFromHD, found by bisection.
+        /// </summary>
+        internal static double FractionHDFromArea(double areaFraction)
+        {
+            double fraction = Math.Min(Math.Max(areaFraction, 0.0), 1.0);
+            double low = 0.0, high = 1.0;
+            for (int i = 0; i < 60; i++)
+            {
+                double mid = (low + high) / 2.0;
+                if (FractionAreaFromHD(mid) < fraction)
+                    low = mid;
+                else
+                    high = mid;
+            }
+            return (low + high) / 2.0;
+        }
+
+        /// <summary>
+        /// What sets the diameter of a vertical separator: the gas or the liquid settling
+        /// diameter, or the height limits where the vessel had to be made wider than both.
+        /// </summary>
+        internal static string LimitingPhase(double diameter, double gasDiameter, double liquidDiameter)
+        {
+            if (diameter > Math.Max(gasDiameter, liquidDiameter) + 1e-6)
+                return "Vessel height";
+            return liquidDiameter > gasDiameter ? "Liquid Phase" : "Gas Phase";
+        }
+    }
+
+    /// <summary>
+    /// The height zones of a vertical separator, top to bottom: 0 top head tangent to mist
+    /// eliminator, 1 mist eliminator, 2 mist eliminator to inlet nozzle, 3 inlet nozzle, 4 inlet
+    /// nozzle to high liquid level, 5 high to normal level (surge), 6 normal to low level
+    /// (hold-up), 7 low level to bottom tangent. Where the height or slenderness limit is not met,
+    /// the diameter grows and the zones are calculated again.
+    /// </summary>
+    internal static class SeparatorHeightCalcs
+    {
+        /// <summary>Diameter step (m) of each resizing pass.</summary>
+        private const double DiameterStep_m = 0.05;
+
+        /// <summary>Largest height to diameter ratio of a vertical vessel.</summary>
+        private const double MaximumAspectRatio = 4.0;
+
+        internal static void CalculateHeights(ref double[] heights, string internalsType, ref double diameter,
+            double timeAboveNLL_s, double liquidFlow_m3s, double slugVolume_m3, double timeBelowNLL_s,
+            double gasDiameter, double feedNozzleDiameter)
+        {
+            double area = Math.PI * diameter * diameter / 4.0;
+            bool internals = !string.IsNullOrEmpty(internalsType) && internalsType != Separator.NONE;
+
+            double padThickness;
+            switch (internalsType)
+            {
+                case Separator.MIST: padThickness = 0.15; break;
+                case Separator.VANE: padThickness = 0.3; break;
+                case Separator.MULT: padThickness = 0.5; break;
+                default: padThickness = 0.0; break;
+            }
+
+            heights[0] = internals ? 0.3 : 0.0;
+            heights[1] = padThickness;
+            // Disengagement above the inlet: half the diameter, at least 0.6 m below a mist
+            // eliminator and 0.9 m (or a full diameter) without one.
+            heights[2] = internals ? Math.Max(0.6, 0.5 * diameter) : Math.Max(0.9, diameter);
+            heights[3] = feedNozzleDiameter;
+            heights[4] = Math.Max(0.3, 0.5 * feedNozzleDiameter + 0.3);
+            heights[5] = Math.Max(0.15, (liquidFlow_m3s * timeAboveNLL_s + slugVolume_m3) / area);
+            heights[6] = Math.Max(0.15, liquidFlow_m3s * timeBelowNLL_s / area);
+            heights[7] = 0.3;
+        }
+
+        internal static double CalculateSeparatorHeight(double[] heights)
+        {
+            double height = 0.0;
+            foreach (double zone in heights)
+                height += zone;
+            return height;
+        }
+
+        /// <summary>
+        /// Above the maximum height (m) the diameter grows a step and the zones are calculated
+        /// again; within it the sizing is done (done set).
+        /// </summary>
+        internal static void CheckTotalHeight(ref double[] heights, ref double diameter, ref bool done, double maximumHeight_m)
+        {
+            if (CalculateSeparatorHeight(heights) > maximumHeight_m)
+                diameter += DiameterStep_m;
+            else
+                done = true;
+        }
+
+        /// <summary>
+        /// A vessel more slender than the maximum height to diameter ratio grows a diameter step;
+        /// otherwise the sizing is done (done set).
+        /// </summary>
+        internal static void CheckAspectRatio(ref double[] heights, ref double diameter, ref bool done)
+        {
+            if (diameter <= 0.0 || CalculateSeparatorHeight(heights) / diameter > MaximumAspectRatio)
+                diameter += DiameterStep_m;
+            else
+                done = true;
         }
     }
 }

@@ -44,7 +44,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The fluid column runs from the wellhead to the reservoir depth; 1000 kg/m3 over 2000
             // m gives 19.62 MPa.
             double hydrostaticPressure_Pa = density_kg_per_m3 * reservoirDepth_m * 9.81;
-            double hydrostaticPressure_bar = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, UQ.barg, UQ.Pag, hydrostaticPressure_Pa);
+            double hydrostaticPressure_bar = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Newtons_per_square_metre, QUnitID.Pressure_Bars_absolute, hydrostaticPressure_Pa);
 
             // The 5% margin applies to reservoir pressure only: 300 bara gives 315 before the
             // column is subtracted and friction is added.

@@ -7,7 +7,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.OffshoreInstallation;
+using static RalnoTo.Questor.Offshore.OffshoreInstallation;
 using Core = RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Component.Licensing;

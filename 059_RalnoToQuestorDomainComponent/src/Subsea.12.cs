@@ -6,9 +6,9 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using RalnoTo.Questor.Domain.Component.Pipeline;
+using static RalnoTo.Questor.Domain.Component.Pipeline;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.OffshoreInstallation;
+using static RalnoTo.Questor.Offshore.OffshoreInstallation;
 
 namespace RalnoTo.Questor.Domain.Component
 {

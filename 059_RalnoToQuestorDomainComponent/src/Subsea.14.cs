@@ -12,7 +12,7 @@ using RalnoTo.Questor.Domain.Component.Metrics;
 
 
 
-using DataAccess;
+using RalnoTo.Questor.DataAccess;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Domain.Component.Drilling;
+using static RalnoTo.Questor.Domain.Component.Drilling;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Offshore;

@@ -10,7 +10,6 @@ namespace RalnoTo.Questor.Domain.Component {
 		
 
 	using static RalnoTo.Questor.QuestorShared.Soil;
-	using AirGap = RalnoTo.Questor.Domain.Component.AirGap;
 	using RalnoTo.Questor.Domain.Component.Licensing;
 
 	public partial class Subsea : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IComponentGasLift, IComponentSubsea, IComponentMetricsSectionProvider, IScheduleComponent, ILicensedComponent, IVersionCompatibilityMissingQValue, IQDecommDefaultCostEngine, IRecalculable, ISubComponentCostSheetHost {

@@ -1,4 +1,4 @@
-using DataAccess;
+using RalnoTo.Questor.DataAccess;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,8 +9,6 @@ using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
-using AppliedTo = RalnoTo.Questor.Core.DefaultAppliedToCostCode;
-using CostSheetElementCodes = RalnoTo.Questor.Core.CostSheetElementCodes;
 using RiserTypes = RalnoTo.Questor.Offshore.RiserTypes;
 
 namespace RalnoTo.Questor.Domain.Component

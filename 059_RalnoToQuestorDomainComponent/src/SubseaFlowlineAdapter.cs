@@ -54,13 +54,13 @@ namespace RalnoTo.Questor.Domain.Component
         /// Water depths and length are read from the link's own properties in the requested units
         /// rather than from the adapter.
         /// </summary>
-        public double WellEndWaterDepthM => _linkProperties[terms.WellEndWaterDepth].ToDouble(UQ.m);
+        public double WellEndWaterDepthM => _linkProperties[SubseaLink.PropertyName.WellEndWaterDepth].ToDouble(QUnitID.Length_Metres);
         public double WellheadTemperatureDegC => _linkAdapter.WellheadTemperatureDegC;
         public double AverageWaterTemperatureDegC => _linkAdapter.AverageWaterTemperatureDegC;
         public double ReservoirPressureBara => _linkAdapter.ReservoirPressureBara;
         public double ReservoirTemperatureDegC => _linkAdapter.ReservoirTemperatureDegC;
         public double ReservoirDepthM => _linkAdapter.ReservoirDepthM;
-        public double TiebackEndWaterDepthM => _linkProperties[terms.TiebackEndWaterDepth].ToDouble(UQ.m);
+        public double TiebackEndWaterDepthM => _linkProperties[SubseaLink.PropertyName.TiebackEndWaterDepth].ToDouble(QUnitID.Length_Metres);
 
         public bool IsChemicalInjectionSelected
         {
@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // adapter-wide setting only when it has none.
                 if (_linkProperties != null)
                 {
-                    return _linkProperties[terms.ChemicalInjection].ToBoolean();
+                    return _linkProperties[SubseaLink.PropertyName.ChemicalInjection].ToBoolean();
                 }
                 else
                 {
@@ -88,7 +88,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (_linkProperties != null)
                 {
-                    return _linkProperties[terms.TestService].ToBoolean();
+                    return _linkProperties[SubseaLink.PropertyName.TestService].ToBoolean();
                 }
                 else
                 {
@@ -105,7 +105,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (_linkProperties != null)
                 {
-                    return _linkProperties[terms.GasLift].ToBoolean();
+                    return _linkProperties[SubseaLink.PropertyName.GasLift].ToBoolean();
                 }
                 else
                 {
@@ -126,7 +126,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public bool UseLegacyFlowlineQValueSetting(string qValueToSetName, FlowlineFluidType flowlinefluidType, out bool value) => _linkAdapter.UseLegacyFlowlineQValueSetting(qValueToSetName, flowlinefluidType, out value);
         public double DistanceToOperationsBaseMiles => _linkAdapter.DistanceToOperationsBaseMiles;
-        public double LengthKm => _linkProperties[terms.Length].ToDouble(UQ.km);
+        public double LengthKm => _linkProperties[SubseaLink.PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);
 
         public Material FlowlineMaterial
         {

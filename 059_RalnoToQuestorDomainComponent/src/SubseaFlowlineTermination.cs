@@ -20,6 +20,7 @@ namespace RalnoTo.Questor.Domain.Component
         internal SubseaFlowlineTermination(string name) : base(name)
         {
             ComponentType = ComponentType.COMP_SUBSEA_FLOWLINE_TERMINATION;
+            SubComponentSubType = (int)SpecificType.SubseaFlowlineTermination;
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
         }
 

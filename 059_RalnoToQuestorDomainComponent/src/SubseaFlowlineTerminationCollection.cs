@@ -113,7 +113,7 @@ namespace RalnoTo.Questor.Domain.Component
             // one is 04.
             var nextNumericId = GetNextNumericId();
             var nextName = SubseaFlowlineTerminationPrefix + nextNumericId;
-            var component = ((IContainerComponent)this).CreateSubComponent((int)ComponentType.COMP_SUBSEA_FLOWLINE_TERMINATION, nextName);
+            var component = ((IContainerComponent)this).CreateSubComponent((int)SpecificType.SubseaFlowlineTermination, nextName);
             SubProject.AddComponent(component);
             return (SubseaFlowlineTermination)component;
         }

@@ -113,6 +113,16 @@ namespace RalnoTo.Questor.Domain.Component
 
         public bool IsHippsSelected => Adapter.IsHippsSelected(this);
 
+        /// <summary>
+        /// Gets the alias of the item or node the link starts from (its well end), empty for none.
+        /// </summary>
+        public string WellEndTerminationString => InboundLinks.FirstOrDefault()?.Alias ?? string.Empty;
+
+        /// <summary>
+        /// Gets the alias of the node the link ends at (its tie-back end), empty for a stub.
+        /// </summary>
+        public string TieBackEndTerminationItemString => OutboundLinks.FirstOrDefault()?.Alias ?? string.Empty;
+
         public double FlowlineLengthKm => _qPropTE[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);
 
         /// <summary>

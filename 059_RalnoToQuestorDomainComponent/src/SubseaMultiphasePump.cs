@@ -97,9 +97,9 @@ namespace RalnoTo.Questor.Domain.Component
                     return TechnicalDatabase.GetItemFromTable<TabSSMPPStation>(
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
-                        QCol.StationPower,
+                        TabSSMPPStation.PowerPerPump,
                         QUnitID.Mechanical_power_Megawatts,
-                        QCol.StationPumpWeight,
+                        TabSSMPPStation.PumpWeight,
                         QUnitID.Mass_Tonnes);
                 }
                 return 0.0;
@@ -117,9 +117,9 @@ namespace RalnoTo.Questor.Domain.Component
                     return TechnicalDatabase.GetItemFromTable<TabSSMPPStation>(
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
-                        QCol.StationPower,
+                        TabSSMPPStation.PowerPerPump,
                         QUnitID.Mechanical_power_Megawatts,
-                        QCol.StationMotorWeight,
+                        TabSSMPPStation.MotorWeight,
                             QUnitID.Mass_Tonnes);
                 }
                 return 0.0;
@@ -137,9 +137,9 @@ namespace RalnoTo.Questor.Domain.Component
                     return TechnicalDatabase.GetItemFromTable<TabSSMPPStation>(
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
-                        QCol.StationPower,
+                        TabSSMPPStation.PowerPerPump,
                         QUnitID.Mechanical_power_Megawatts,
-                        QCol.StationPumpModuleFrameWeight,
+                        TabSSMPPStation.ModuleFrameWeight,
                         QUnitID.Mass_Tonnes);
                 }
                 return 0.0;
@@ -157,9 +157,9 @@ namespace RalnoTo.Questor.Domain.Component
                     double DBFrameWeight_te = TechnicalDatabase.GetItemFromTable<TabSSMPPStation>(
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
-                        QCol.StationPower,
+                        TabSSMPPStation.PowerPerPump,
                         QUnitID.Mechanical_power_Megawatts,
-                        QCol.StationFrameWeight,
+                        TabSSMPPStation.StationFrameWeight,
                         QUnitID.Mass_Tonnes);
 
                     // A factor of 1.0 means each extra pump in a train adds one full frame weight.
@@ -185,9 +185,9 @@ namespace RalnoTo.Questor.Domain.Component
                     return TechnicalDatabase.GetItemFromTable<TabSSMPPStation>(
                         TabSSMPPStation.tblSSMPPStationWeightList,
                         PowerPerPump_MW,
-                        QCol.StationPower,
+                        TabSSMPPStation.PowerPerPump,
                         QUnitID.Mechanical_power_Megawatts,
-                        QCol.StationPipingAndValvesWeight,
+                        TabSSMPPStation.StationPipingValvesWeight,
                         QUnitID.Mass_Tonnes);
                 }
                 return 0.0;
@@ -257,7 +257,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return TechnicalDatabase.GetItemFromTable<TabSSMPPStructure>(
                     TabSSMPPStructure.tblPilesWeight,
                     PumpStationWeight_te,
-                    QCol.StationWeight,
+                    TabSSMPPStructure.StationWeight,
                     QUnitID.Mass_Tonnes,
                     dataItem,
                     QUnitID.Mass_Tonnes);
@@ -275,7 +275,7 @@ namespace RalnoTo.Questor.Domain.Component
                     return TechnicalDatabase.GetItemFromTable<TabSSMPPStructure>(
                         TabSSMPPStructure.tblPilesWeight,
                         PumpStationWeight_te,
-                        QCol.StationWeight,
+                        TabSSMPPStructure.StationWeight,
                         QUnitID.Mass_Tonnes,
                         TabSSMPPStructure.tblProtectionFrameWeight,
                         QUnitID.Mass_Tonnes);
@@ -337,7 +337,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return TechnicalDatabase.GetItemFromTable<TabSSMPPDesProjMan>(
                     TabSSMPPDesProjMan.tblDesProjMan,
                     NonSparePumpCount,
-                    QCol.Wells,
+                    TabSSMPPDesProjMan.MppPumpCount,
                     QUnitID.Dimensionless_Dimensionless,
                     tableDefinition,
                     QUnitID.Man_time_Man_hours);
@@ -347,7 +347,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double ProjectManagementDuration_mhrs => TechnicalDatabase.GetItemFromTable<TabSSMPPDesProjMan>(
             TabSSMPPDesProjMan.tblDesProjMan,
             NonSparePumpCount,
-            QCol.Wells,
+            TabSSMPPDesProjMan.MppPumpCount,
             QUnitID.Dimensionless_Dimensionless,
             TabSSMPPDesProjMan.tblProjectManagement,
             QUnitID.Man_time_Man_hours);
@@ -372,9 +372,9 @@ namespace RalnoTo.Questor.Domain.Component
             CostDatabase.GetItemFromTable<TabSSMPPPumpMotor>(
                 TabSSMPPPumpMotor.tblPumpMotorUnitRate,
                 PowerPerPump_MW,
-                QCol.SEAP,
+                TabSSMPPPumpMotor.PowerPerPump,
                 QUnitID.Mechanical_power_Megawatts,
-                QCol.PumpMotorUnitCost,
+                TabSSMPPPumpMotor.PumpMotorCost,
                 requiredUnit);
 
         /// <summary>
@@ -394,18 +394,18 @@ namespace RalnoTo.Questor.Domain.Component
             CostDatabase.GetItemFromTable<TabSSMPPPumpTransformer>(
                 TabSSMPPPumpTransformer.tblStepDownTransformerUnitRate,
                 PowerPerPump_MW,
-                QCol.SEAP,
+                TabSSMPPPumpTransformer.PowerPerPump,
                 QUnitID.Mechanical_power_Megawatts,
-                QCol.StepDownTransformerUnitCost,
+                TabSSMPPPumpTransformer.PumpTransformerCost,
                 requiredUnit);
 
         public double VariableSpeedDriveUnitRate_perdrive(QUnitID requiredUnit) =>
             CostDatabase.GetItemFromTable<TabSSMPPDrive>(
                 TabSSMPPDrive.tblVariableSpeedDriveUnitRate,
                 PowerPerPump_MW,
-                QCol.SEAP,
+                TabSSMPPDrive.PowerPerPump,
                 QUnitID.Mechanical_power_Megawatts,
-                QCol.VariableSpeedDriveUnitCost,
+                TabSSMPPDrive.PumpDriveCost,
                 requiredUnit);
 
         #region Static Topsides Cost Estimates
@@ -415,9 +415,9 @@ namespace RalnoTo.Questor.Domain.Component
             JetDBReader.Technical.GetItemFromTable<TabSSTXMPPControl>(
                 TabSSTXMPPControl.tblMasterControlStationWeightList,
                 totalMultiphasePumpingPower_MW,
-                QCol.MasterControlStationPower,
+                TabSSTXMPPControl.Power,
                 QUnitID.Mechanical_power_Megawatts,
-                QCol.MasterControlStationWeight,
+                TabSSTXMPPControl.MasterControlStationWeight,
                 unit);
 
         /// <summary>
@@ -427,9 +427,9 @@ namespace RalnoTo.Questor.Domain.Component
             JetDBReader.Cost.GetItemFromTable<tblSSTXMPPControl>(
                 tblSSTXMPPControl.MSCInvCostList,
                 totalMultiphasePumpingPower_MW,
-                QCol.MasterControlStationPower,
+                tblSSTXMPPControl.MasterControlStationPower,
                 QUnitID.Mechanical_power_Megawatts,
-                QCol.MasterControlStationCost,
+                tblSSTXMPPControl.MasterControlStationCost,
                 QUnitID.Dimensionless_Dimensionless);
 
         /// <summary>
@@ -440,36 +440,36 @@ namespace RalnoTo.Questor.Domain.Component
             JetDBReader.Technical.GetItemFromTable<TabSSTXMPPControl>(
                 TabSSTXMPPControl.tblMasterControlStationWeightList,
                 TotalPumpPower_MW,
-                QCol.MasterControlStationPower,
+                TabSSTXMPPControl.Power,
                 QUnitID.Mechanical_power_Megawatts,
-                QCol.HydraulicPowerUnitWeight,
+                TabSSTXMPPControl.HpuWeight,
                 unit);
 
         public double TopsidesHydraulicPowerUnitCost =>
             JetDBReader.Cost.GetItemFromTable<tblSSTXMPPControl>(
                 tblSSTXMPPControl.MSCInvCostList,
                 TotalPumpPower_MW,
-                QCol.MasterControlStationPower,
+                tblSSTXMPPControl.MasterControlStationPower,
                 QUnitID.Mechanical_power_Megawatts,
-                QCol.HydraulicPowerUnitCost,
+                tblSSTXMPPControl.HydraulicPowerUnitCost,
                 QUnitID.Dimensionless_Dimensionless);
 
         public double TopsidesUmbilicalTerminationUnitWeight_unit(QUnitID unit) =>
             JetDBReader.Technical.GetItemFromTable<TabSSTXMPPControl>(
                 TabSSTXMPPControl.tblMasterControlStationWeightList,
                 TotalPumpPower_MW,
-                QCol.MasterControlStationPower,
+                TabSSTXMPPControl.Power,
                 QUnitID.Mechanical_power_Megawatts,
-                QCol.UmbilicalTerminationUnitWeight,
+                TabSSTXMPPControl.TutuWeight,
                 unit);
 
         public double TopsidesUmbilicalTerminationUnitCost =>
             JetDBReader.Cost.GetItemFromTable<tblSSTXMPPControl>(
                 tblSSTXMPPControl.MSCInvCostList,
                 TotalPumpPower_MW,
-                QCol.MasterControlStationPower,
+                tblSSTXMPPControl.MasterControlStationPower,
                 QUnitID.Mechanical_power_Megawatts,
-                QCol.UmbilicalTerminationUnitCost,
+                tblSSTXMPPControl.UmbilicalTerminationUnitCost,
                 QUnitID.Dimensionless_Dimensionless);
 
         //Topsides Cost - Equipment - Processing
@@ -477,7 +477,7 @@ namespace RalnoTo.Questor.Domain.Component
             TechnicalDatabase.GetItemFromTable<TabSSTXMPPPowerSupply>(
                 TabSSTXMPPPowerSupply.tblSuppliesWeightList,
                 PowerPerPump_MW,
-                QCol.SEAP,
+                TabSSTXMPPPowerSupply.PowerPerPump,
                 QUnitID.Mechanical_power_Megawatts,
                 TabSSTXMPPPowerSupply.tblStepUpTransformerWeightList,
                 unit) * TransformerCount;
@@ -497,7 +497,7 @@ namespace RalnoTo.Questor.Domain.Component
                 return TechnicalDatabase.GetItemFromTable<TabSSTXMPPPowerSupply>(
                     TabSSTXMPPPowerSupply.tblSuppliesWeightList,
                     PowerPerPump_MW,
-                    QCol.SEAP,
+                    TabSSTXMPPPowerSupply.PowerPerPump,
                     QUnitID.Mechanical_power_Megawatts,
                     TabSSTXMPPPowerSupply.tblVariableSpeedDriveWeightList,
                     unit) * VariableSpeedDriveCount;
@@ -514,7 +514,7 @@ namespace RalnoTo.Questor.Domain.Component
                     return CostDatabase.GetItemFromTable<tblSSTXMPPDrive>(
                         tblSSTXMPPDrive.InvCostList,
                         PowerPerPump_MW,
-                        QCol.SEAP,
+                        tblSSTXMPPDrive.PowerPerPump,
                         QUnitID.Mechanical_power_Megawatts,
                         tblSSTXMPPDrive.DriveCost,
                         QUnitID.Dimensionless_Dimensionless) * VariableSpeedDriveCount;

@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Domain.Component
             this.ComponentType = ComponentType.COMP_SUBSEA_PROJECTLEVEL;
 
             // Constructor code specifies exact component sub-type
-            this.SubComponentSubType = (int)SpecificType.SUBSEACOMP_NODE_MISC;
+            this.SubComponentSubType = (int)SpecificType.SubseaSimpleNode;
 
             // Initialize properties based on CapexPropertyAttribute attributes in the class.
             InitCapexPropertiesFromAttributes(typeof(PropertyName));

@@ -8,7 +8,7 @@ namespace RalnoTo.Questor.Domain.Component
     using Application = RalnoTo.Questor.Core.Application.ApplicationInfo;
     using System;
     using System.Collections.Generic;
-    using QCore = RalnoTo.Questor.Domain.Component.Core;
+    using QCore = RalnoTo.Questor.Core;
 
     /// <summary>
     /// Facility item whose capital cost tree is built once in ResetQCostValues and costed on each

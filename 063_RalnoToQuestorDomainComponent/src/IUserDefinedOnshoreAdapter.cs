@@ -11,5 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
     public interface IUserDefinedOnshoreAdapter : ICompAdapter
     {
         string Region { get; }
+        string CurrencyAbbreviation { get; }
+        double CurrencyExchangeRate { get; }
     }
 }

@@ -563,7 +563,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         void IQTechnicalEngine.Calculate()
         {
-            SpecificType = (SpecificType)PerformerComplexType.UserDefined;
+            SpecificType = SpecificType.NotApplicable;
 
             base.TechnicalCalculationManager.Calculate();
 
@@ -931,6 +931,17 @@ namespace RalnoTo.Questor.Domain.Component
             return new ScheduleActivityLink(linkToET, linkToET.ThisActivity, linkType, lag);
         }
 
+        /// <summary>
+        /// Columns of the schedule activity link table (DataItem.SchduleActivityLinkTable): the
+        /// activity code, its finish/start flag and the activity it links from.
+        /// </summary>
+        private enum ScheduleLinkColumn
+        {
+            ActivityCodes,
+            ActivityLink_FinishStart,
+            ActivityLink_FromTo
+        }
+
         private ScheduleActivityLinkType GetScheduleActivityLinkType(SchedulingActivityCode activityCode)
         {
             ScheduleActivityLinkType linkType = ScheduleActivityLinkType.EndToEnd; // Default 
@@ -940,7 +951,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The table flag chooses between the two link types, so the default above is always
             // replaced.
             if (TechnicalGlobalDatabase.GetItemAsBooleanFromTable<int>(DataItem.SchduleActivityLinkTable, schedActCode, 
-                (int)QUnitCategoryID.UdOnshoreActivityCodes, (int)QUnitCategoryID.UdOnshoreActivityLink_FinishStart))
+                (int)ScheduleLinkColumn.ActivityCodes, (int)ScheduleLinkColumn.ActivityLink_FinishStart))
             {
                 // FF - Finish / Finish
                 linkType = ScheduleActivityLinkType.EndToEnd;
@@ -964,7 +975,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // code. The target must already be in activities.
                 code = SchedulingActivityCodeDatabase.Match(this.TechnicalGlobalDatabase.GetItemTextFromTable<int>(
                     DataItem.SchduleActivityLinkTable, schedActCode, 
-                    (int)QUnitCategoryID.UdOnshoreActivityCodes, (int)QUnitCategoryID.UdOnshoreActivityLink_FromTo));
+                    (int)ScheduleLinkColumn.ActivityCodes, (int)ScheduleLinkColumn.ActivityLink_FromTo));
                 return activities.GetItem(code);
             }
             catch (Exception) // If there's a failure in code, fail safely to the code to @RFO.

@@ -267,7 +267,7 @@ namespace RalnoTo
                     {
                         _projectProfile = profile;
 
-                        _MultiPhaseMeterHelper = new MultiPhaseMeterHelper(CostDatabase, MultiPhaseMeterLocation.Topside);
+                        _MultiPhaseMeterHelper = new MultiPhaseMeterHelper(CostDatabase, MultiPhaseMeterLocation.Topsides);
 
                         InitCapexPropertiesFromResource(typeof(PropertyName), "RalnoTo.Questor.Domain.Component.QProperties.xml");
                         InitDecomPropertiesFromResource(typeof(QDecommValues), "RalnoTo.Questor.Domain.Component.QPropertiesDecom.xml");
@@ -398,7 +398,7 @@ namespace RalnoTo
                             // A substructure already marked NeedsCalculation is skipped. It will
                             // be calculated in its own pass, and its current values are read as
                             // they are.
-                            if (substruct.CalcState != CalculationState.NeedsCalculation)
+                            if (substruct.CalcState != CalculationState.NOT_CALCULATED)
                             {
                                 // calculate the substructure alone but keep its calculation state
                                 // rather than forcing a recalculation
@@ -706,7 +706,7 @@ namespace RalnoTo
                                     // monocaisson against tripod. Any other value is treated as
                                     // tripod.
                                     var jacketType = (SpecificType)substructureProperties["Type"].ToInt();
-                                    newSubType = jacketType == SpecificType.Monocaisson
+                                    newSubType = jacketType == SpecificType.GBSMono
                                                         ? TopsideSubstructureSubType.GBSMono
                                                         : TopsideSubstructureSubType.GBSTripod;
                                 }
@@ -750,7 +750,7 @@ namespace RalnoTo
                                     // substructure is present.
                                     var semisubType = ((IComponentSemisub)substructure).SemisubType();
 
-                                    newSubType = semisubType == SemisubType.Newbuild
+                                    newSubType = semisubType == SemisubType.NewBuild
                                                      ? TopsideSubstructureSubType.SemiSubNewbuild
                                                      : TopsideSubstructureSubType.SemiSubConversion;
                                 }

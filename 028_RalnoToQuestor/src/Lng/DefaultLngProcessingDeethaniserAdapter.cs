@@ -29,7 +29,7 @@ namespace RalnoTo.Questor.Lng
         {
             // This is the component type that picks the technical data reader used for table
             // lookups.
-            get { return SpecificType.LNGDeethaniser; }
+            get { return SpecificType.LngRegasOnshore; }
         }
 
         #endregion

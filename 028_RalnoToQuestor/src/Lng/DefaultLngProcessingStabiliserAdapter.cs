@@ -22,7 +22,7 @@ namespace RalnoTo.Questor.Lng
 		{
 			get
 			{
-				return Domain.Component.SpecificType.LngProcessingInletStream;
+				return Domain.Component.SpecificType.LngRegasOnshore;
 			}
 		}
 

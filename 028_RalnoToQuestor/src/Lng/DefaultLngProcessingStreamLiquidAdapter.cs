@@ -26,7 +26,7 @@ namespace RalnoTo.Questor.Lng
 		{
 			get
 			{
-				return SpecificType.LngProcessingPreHeating;
+				return SpecificType.LngRegasOnshore;
 			}
 		}
 	}

@@ -40,7 +40,7 @@ namespace RalnoTo.Questor.Lng
 
 		public SpecificType SpecificComponentType
 		{
-			get { return SpecificType.LngPumping; }
+			get { return SpecificType.LngRegasOnshore; }
 		}
 
 		public double GasMolecularWeight => 25;

@@ -26,7 +26,7 @@ namespace RalnoTo.Questor.Lng
 
         public SpecificType SpecificComponentType
         {
-            get { return SpecificType.LngStorage; }
+            get { return SpecificType.LngRegasOnshore; }
         }   
     }
 }

@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Lng
         {
         }
 
-        public SpecificType SpecificComponentType { get { return SpecificType.LNGRegasPlant; } }
+        public SpecificType SpecificComponentType { get { return SpecificType.LngRegasOnshore; } }
 
         /// <summary>
         /// Nominal inlet capacity, 0.1 thousand barrels of LNG per day.

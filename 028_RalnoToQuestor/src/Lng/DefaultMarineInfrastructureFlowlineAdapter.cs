@@ -1,4 +1,4 @@
-using RalnoTo.Questor.Lng.MarineInfrastructure;
+using static RalnoTo.Questor.Lng.MarineInfrastructure;
 
 namespace RalnoTo.Questor.Lng
 {
@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Lng
 
         public int LngFlowlineMaterial
         {
-            get { return (int)Domain.Component.PipeSize.Material.CarbonSteel; }
+            get { return (int)Domain.Component.PipeSize.Material.CarbonSteelX60; }
         }
     }
 }

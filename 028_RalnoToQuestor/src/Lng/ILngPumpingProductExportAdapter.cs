@@ -15,5 +15,9 @@ namespace RalnoTo.Questor.Lng
         double GasSendOutRate_MMScfDay { get; }
         double GasExportPipeline_LengthKm { get; }
         int GasExportPipeline_Material { get; }
+        double Density_API { get; }
+        double GasMolecularWeight { get; }
+        double ElevationM { get; }
+        double ExportPipelineOutletElevationM { get; }
     }
 }

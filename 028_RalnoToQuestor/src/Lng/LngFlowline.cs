@@ -6,7 +6,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Lng.MarineInfrastructure;
+using static RalnoTo.Questor.Lng.MarineInfrastructure;
 
 namespace RalnoTo.Questor.Lng
 {
@@ -143,7 +143,7 @@ namespace RalnoTo.Questor.Lng
             if (Length_km <= 0)
             {
                 Length_km = base.TechnicalGlobalDatabase.GetItem(DataItem.DefaultFlowlineLength, QUnitID.Length_Metres) / 1000;
-                Material = (int)Domain.Component.PipeSize.Material.CarbonSteel;
+                Material = (int)Domain.Component.PipeSize.Material.CarbonSteelX60;
             }
 
             Flowline.Length.Parse(Length_km, QUnitID.Length_Kilometres);
@@ -164,7 +164,7 @@ namespace RalnoTo.Questor.Lng
                 // is locked, so sizing works back to the inlet pressure.
                 double FacilityOutletPressure_bara = AtmosphericPressureBara();
                 Flowline.PressureOut.Parse(FacilityOutletPressure_bara, QUnitID.Pressure_Bars_absolute);
-                Flowline.LockedPressure.Parse((int)PipelinePressureLocked.OutletPressure);
+                Flowline.LockedPressure.Parse((int)PipelinePressureLocked.OutletPressureLocked);
                 Flowline.Calculate();
             }
 
@@ -174,7 +174,7 @@ namespace RalnoTo.Questor.Lng
 
         private double AtmosphericPressureBara()
         {
-            return AtmospheresToBara.Calculate(1.0);
+            return Core.Technical.Pressure.AtmospheresToBara.Calculate(1.0);
         }
 
         #region Properties
@@ -279,7 +279,7 @@ namespace RalnoTo.Questor.Lng
                 _qvalFlowrate = _Properties.CreateProperty(
                     "HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
 
-                QValueEnumOption[] MaterialOptions = { Domain.Component.PipeSize.Material.CarbonSteel.EnumOption() };
+                QValueEnumOption[] MaterialOptions = { Domain.Component.PipeSize.Material.CarbonSteelX60.EnumOption() };
                 _qvalMaterial = _Properties.CreateProperty("Material", MaterialOptions);
 
                 _qvalTemperature = _Properties.CreateProperty(
@@ -291,8 +291,8 @@ namespace RalnoTo.Questor.Lng
                     "PressureOut", QValueType.Real, QUnitCategoryID.Pressure);
 
                 QValueEnumOption[] LockedPressureOptions = { 
-                    new QValueEnumOption((int)PipelinePressureLocked.InletPressure, "Inlet pressure"), 
-                    new QValueEnumOption((int)PipelinePressureLocked.OutletPressure, "Outlet pressure")
+                    new QValueEnumOption((int)PipelinePressureLocked.InletPressureLocked, "Inlet pressure"), 
+                    new QValueEnumOption((int)PipelinePressureLocked.OutletPressureLocked, "Outlet pressure")
                 };
                 _qvalLockedPressure = _Properties.CreateProperty("PipelinePressureLocked", LockedPressureOptions);
                 _qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
@@ -330,31 +330,31 @@ namespace RalnoTo.Questor.Lng
                 _Properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(false);
 
                 QValueEnumOption[] FlowTypeOptions = { 
-                        new QValueEnumOption((int)FlowLineType.Oil, "Oil"), 
-                        new QValueEnumOption((int)FlowLineType.Liquid, "Liquid"), 
-                        new QValueEnumOption((int)FlowLineType.Water_injection, "Water injection"), 
-                        new QValueEnumOption((int)FlowLineType.Gas_injection, "Gas injection"), 
-                        new QValueEnumOption((int)FlowLineType.Methanol, "Methanol"), 
-                        new QValueEnumOption((int)FlowLineType.Gas, "Gas"), 
-                        new QValueEnumOption((int)FlowLineType.Two_phase, "Two phase"), 
-                        new QValueEnumOption((int)FlowLineType.Gas_lift, "Gas lift"), 
-                        new QValueEnumOption((int)FlowLineType.Natural_gas_liquids, "NGL"), 
-                        new QValueEnumOption((int)FlowLineType.Liquefied_petroleum_gas, "LPG"), 
-                        new QValueEnumOption((int)FlowLineType.Gasoline, "Gasoline"), 
-                        new QValueEnumOption((int)FlowLineType.Water, "Water"), 
-                        new QValueEnumOption((int)FlowLineType.Oil_and_gas, "Oil and gas"), 
-                        new QValueEnumOption((int)FlowLineType.Oil_and_water, "Oil and water"), 
-                        new QValueEnumOption((int)FlowLineType.Other, "Other"), 
-                        new QValueEnumOption((int)FlowLineType.Condensate, "Condensate"),
-                        new QValueEnumOption((int)FlowLineType.LNG, "LNG"),
+                        new QValueEnumOption((int)FlowType.Oil, "Oil"), 
+                        new QValueEnumOption((int)FlowType.Liquid, "Liquid"), 
+                        new QValueEnumOption((int)FlowType.WaterInjection, "Water injection"), 
+                        new QValueEnumOption((int)FlowType.GasInjection, "Gas injection"), 
+                        new QValueEnumOption((int)FlowType.Methanol, "Methanol"), 
+                        new QValueEnumOption((int)FlowType.Gas, "Gas"), 
+                        new QValueEnumOption((int)FlowType.TwoPhase, "Two phase"), 
+                        new QValueEnumOption((int)FlowType.GasLift, "Gas lift"), 
+                        new QValueEnumOption((int)FlowType.NGL, "NGL"), 
+                        new QValueEnumOption((int)FlowType.LPG, "LPG"), 
+                        new QValueEnumOption((int)FlowType.Gasoline, "Gasoline"), 
+                        new QValueEnumOption((int)FlowType.Water, "Water"), 
+                        new QValueEnumOption((int)FlowType.OilAndGas, "Oil and gas"), 
+                        new QValueEnumOption((int)FlowType.OilAndWater, "Oil and water"), 
+                        new QValueEnumOption((int)FlowType.Other, "Other"), 
+                        new QValueEnumOption((int)FlowType.Condensate, "Condensate"),
+                        new QValueEnumOption((int)FlowType.LNG, "LNG"),
                     };
                 // The full list of flow types is offered, but LNG is always the selected value.
-                _Properties.CreateProperty("FlowType", FlowTypeOptions).Parse((int)FlowLineType.LNG);
+                _Properties.CreateProperty("FlowType", FlowTypeOptions).Parse((int)FlowType.LNG);
 
                 // Gas flow and water flow are set to zero, so sizing treats the line as carrying
                 // liquid only.
                 _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow).Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-                _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(0, QUnitID.NormalLitersPerDay);
+                _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(0.0, QUnitID.Length_Metres);
                 _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthMedium);
                 _Properties.CreateProperty("SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid);
@@ -377,12 +377,12 @@ namespace RalnoTo.Questor.Lng
 
             private void InitCustomQValueValidators()
             {
-                _Properties["Length"].Validator = new MILengthQValueValidator();
+                _Properties["Length"].Validator = new LengthQValueValidator();
                 _Properties["PressureIn"].Validator = new MIPressureInQValueValidator();
                 _Properties["PressureOut"].Validator = new MIPressureOutQValueValidator();
                 _Properties["PipelineTemperature"].Validator = new MIPipelineTemperatureQValueValidator();
-                _Properties["WallThickness"].Validator = new MIWallThicknessQValueValidator();
-                _Properties["CorrosionAllowance"].Validator = new MICorrosionAllowanceQValueValidator();
+                _Properties["WallThickness"].Validator = new WallThicknessQValueValidator();
+                _Properties["CorrosionAllowance"].Validator = new CorrosionAllowanceQValueValidator();
             }
             #endregion
 
@@ -392,7 +392,7 @@ namespace RalnoTo.Questor.Lng
             {
                 // Sizing works only on this local property set. Nothing reaches the owner until
                 // Save is called.
-                PipelineSizing.Calculate(_Properties, false, false, LineUsage.MarineInfrastructure);
+                PipelineSizing.Calculate(_Properties, false, false, LineUsage.Onshore);
             }
 
             /// <summary>
@@ -460,7 +460,7 @@ namespace RalnoTo.Questor.Lng
                 TransferValue(GetLngFlowrateValueLockedPressure(), _qvalLockedPressure, IgnoreLocks);
                 TransferValue(GetLngFlowrateValueCorrosionAllowance(), _qvalCorrosionAllowance, IgnoreLocks);
                 TransferValue(GetLngFlowrateValueWallThickness(), _qvalWallThickness, IgnoreLocks);
-                _qvalLockedPressure.Parse((int)PipelinePressureLocked.OutletPressure);
+                _qvalLockedPressure.Parse((int)PipelinePressureLocked.OutletPressureLocked);
             }
 
             #endregion

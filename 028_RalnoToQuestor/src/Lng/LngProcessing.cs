@@ -19,6 +19,15 @@ namespace RalnoTo.Questor.Lng
       ProcessAirSeparation = 71000
     }
 
+    /// <summary>
+    /// Names of the properties in resource file LngProcessing.QProperties.xml; the process values
+    /// themselves are read from the sub-components.
+    /// </summary>
+    public static class PropertyName
+    {
+      public const string Alias = "Alias";
+    }
+
     private static QProperties _PropertyListForType;
 
     private ILngProcessingAdapter _Adapter;

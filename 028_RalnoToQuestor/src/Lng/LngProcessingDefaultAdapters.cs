@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Lng
         {
             get
             {
-                return RalnoTo.Questor.Domain.Component.SpecificType.HydrocarbonPropanGen;
+                return RalnoTo.Questor.Domain.Component.SpecificType.LngRegasOnshore;
             }
         }
         #endregion
@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Lng
         {
             get
             {
-                return RalnoTo.Questor.Domain.Component.SpecificType.HydrocarbonPropanGen;
+                return RalnoTo.Questor.Domain.Component.SpecificType.LngRegasOnshore;
             }
         }
         #endregion

@@ -782,11 +782,11 @@ namespace RalnoTo.Questor.Lng
 
         double heatDuty_MJPerHr = bottomsRequiredPerUnit_kgPerHr * Ha / 1000.0;
 
-        ReboilerDuty.Parse(heatDuty_MJPerHr, QUnitID.HeatDuty);
+        ReboilerDuty.Parse(heatDuty_MJPerHr / 3.6, QUnitID.Heat_duty_Kilowatts);
 
         // heat exchanger design
 
-        heatDuty_MJPerHr = ReboilerDuty.ToDouble(QUnitID.HeatDuty);
+        heatDuty_MJPerHr = ReboilerDuty.ToDouble(QUnitID.Heat_duty_Kilowatts) * 3.6;
 
         // Despite its unit label, this value is the feed mass flow divided by 1000 and multiplied
         // by 24.
@@ -862,7 +862,7 @@ namespace RalnoTo.Questor.Lng
 
         double reboilerWeight_te = _qPropTE["ReboilerWeight"].ToDouble(QUnitID.Mass_Tonnes);
         double reboilerArea_m2 = _qPropTE["ReboilerArea"].ToDouble(QUnitID.Area_Square_metre);
-        double reboilerHeatDuty_MJPerHr = _qPropTE["ReboilerDuty"].ToDouble(QUnitID.HeatDuty);
+        double reboilerHeatDuty_MJPerHr = _qPropTE["ReboilerDuty"].ToDouble(QUnitID.Heat_duty_Kilowatts) * 3.6;
 
         double totalReboilerWeight_te = numberUnits * reboilerWeight_te;
         double totalReboilerArea_m2 = numberUnits * reboilerArea_m2;
@@ -883,7 +883,7 @@ namespace RalnoTo.Questor.Lng
         _qPropTE["TotalWeight"].Parse(totalWeight_te, QUnitID.Mass_Tonnes);
         _qPropTE["TotalArea"].Parse(totalArea_m2, QUnitID.Area_Square_metre);
         _qPropTE["TotalPower"].Parse(totalPumpPower_kW, QUnitID.Mechanical_power_Kilowatts);
-        _qPropTE["TotalReboilerDuty"].Parse(totalReboilerHeatDuty_MJPerHr, QUnitID.HeatDuty);
+        _qPropTE["TotalReboilerDuty"].Parse(totalReboilerHeatDuty_MJPerHr / 3.6, QUnitID.Heat_duty_Kilowatts);
       }
       else
       {

@@ -74,7 +74,7 @@ namespace RalnoTo.Questor.Lng
             // converts them itself.
             duty.ForceParse(DutyMW, QUnitID.Heat_duty_Megawatts);
             duty.IsLocked = true;
-            matFlowRateProcessStream.ForceParse(Flowrate_MtePerYe, QUnitID.TePerY);
+            matFlowRateProcessStream.ForceParse(Flowrate_MtePerYe / 365.0, QUnitID.Mass_flow_Tonnes_per_day);
             matFlowRateProcessStream.IsLocked = true; ;
             densityProcessStream.Parse(LngDensity_kgm3, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             // The value is parsed in bar although the parameter is named in barg.

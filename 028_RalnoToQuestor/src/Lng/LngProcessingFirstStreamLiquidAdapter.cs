@@ -35,7 +35,7 @@ namespace RalnoTo.Questor.Lng
         {
             get
             {
-                return Domain.Component.SpecificType.LngProcessingInletStream;
+                return Domain.Component.SpecificType.LngRegasOnshore;
             }
         }
 
@@ -92,7 +92,7 @@ namespace RalnoTo.Questor.Lng
         {
             get
             {
-                return Domain.Component.SpecificType.LngProcessingInletStream;
+                return Domain.Component.SpecificType.LngRegasOnshore;
             }
         }
 

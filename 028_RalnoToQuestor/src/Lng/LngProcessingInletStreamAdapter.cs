@@ -56,7 +56,7 @@ namespace RalnoTo.Questor.Lng
         public SpecificType SpecificComponentType
         {
             // Always reports the liquid stream type, whatever the subclass.
-            get { return SpecificType.LngProcessingStreamLiquid; }
+            get { return SpecificType.LngRegasOnshore; }
         }
 
         #endregion

@@ -404,8 +404,8 @@ namespace RalnoTo.Questor.Lng
                     // scf/lbmol, then to millions; 31.25 kgmol/hr gives about 0.627 MMscfd.
                     double nitrogenStreamFlowrate_MMscfd = nitrogenStreamFlowrate_kgmolhr * 2.20462 * 24.0 * 379.48 / 1e6;
 
-                    _qPropTE[PropertyName.NitrogenMolarFlowrate].Parse(nitrogenStreamFlowrate_kgmolhr, UNIT.nondimensional);
-                    Flowrate.Parse(nitrogenStreamFlowrate_MMscfd, UNIT.MMscfd);
+                    _qPropTE[PropertyName.NitrogenMolarFlowrate].Parse(nitrogenStreamFlowrate_kgmolhr, UNIT.Dimensionless_Dimensionless);
+                    Flowrate.Parse(nitrogenStreamFlowrate_MMscfd, UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 }
                 else
                 {
@@ -433,13 +433,13 @@ namespace RalnoTo.Questor.Lng
         {
             if (AirSeparationUnitPresent)
             {
-                double NitrogenFlowrate_MMscfd = _qPropTE[PropertyName.NitrogenFlowrate].ToDouble(UNIT.MMscfd);
+                double NitrogenFlowrate_MMscfd = _qPropTE[PropertyName.NitrogenFlowrate].ToDouble(UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 // With zero flow while an air separation unit is present, the unit count is left
                 // as it was rather than reset.
                 if (NitrogenFlowrate_MMscfd > 0)
                 {
                     WeightLookupCalculations.SkidWeightCalculation<RalnoTo.Questor.DataAccess.tblRtfOnAirSeparationUnitSize>(TechnicalGlobalDatabase, DataItem.RtfOnAirSeparationUnitSize, NitrogenFlowrate_MMscfd,
-                        tblRtfOnAirSeparationUnitSize.RtfOnAirSeparationUnitSizeMaximumMMscfd, UNIT.MMscfd, tblRtfOnAirSeparationUnitSize.Weight_lb, UNIT.lb, NumberOfUnits);
+                        tblRtfOnAirSeparationUnitSize.RtfOnAirSeparationUnitSizeMaximumMMscfd, UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day, tblRtfOnAirSeparationUnitSize.Weight_lb, UNIT.Mass_Pounds, NumberOfUnits);
                 }
             }
             else
@@ -462,7 +462,7 @@ namespace RalnoTo.Questor.Lng
         {
             if (this.AirSeparationUnitPresent)
             {
-                double airSepNitrogenFlowrateMMscfd = _qPropTE[PropertyName.NitrogenFlowrate].ToDouble(UNIT.MMscfd);
+                double airSepNitrogenFlowrateMMscfd = _qPropTE[PropertyName.NitrogenFlowrate].ToDouble(UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 int airSepNumberOfUnits = _qPropTE[PropertyName.AirSepNumberOfUnits].ToInt();
 
                 double flowratePerUnitMMscfd = 0.0;
@@ -476,7 +476,7 @@ namespace RalnoTo.Questor.Lng
                     flowratePerUnitMMscfd = airSepNitrogenFlowrateMMscfd / airSepNumberOfUnits;
                 }
 
-                NitrogenFlowratePerUnit.Parse(flowratePerUnitMMscfd, UNIT.MMscfd);
+                NitrogenFlowratePerUnit.Parse(flowratePerUnitMMscfd, UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             }
             else
             {
@@ -498,9 +498,9 @@ namespace RalnoTo.Questor.Lng
         {
             if (this.AirSeparationUnitPresent)
             {
-                double designNitrogenFlowratePerUnitMMscfd = _qPropTE[PropertyName.AirSepDesignNitrogenFlowratePerUnit].ToDouble(UNIT.MMscfd);
-                double weight = CalculateAirSepUnitSize(designNitrogenFlowratePerUnitMMscfd, tblRtfOnAirSeparationUnitSize.Weight_lb, UNIT.lb);
-                WeightPerUnit.Parse(weight, UNIT.lb);
+                double designNitrogenFlowratePerUnitMMscfd = _qPropTE[PropertyName.AirSepDesignNitrogenFlowratePerUnit].ToDouble(UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double weight = CalculateAirSepUnitSize(designNitrogenFlowratePerUnitMMscfd, tblRtfOnAirSeparationUnitSize.Weight_lb, UNIT.Mass_Pounds);
+                WeightPerUnit.Parse(weight, UNIT.Mass_Pounds);
             }
             else
             {
@@ -521,9 +521,9 @@ namespace RalnoTo.Questor.Lng
         {
             if (this.AirSeparationUnitPresent)
             {
-                double designNitrogenFlowratePerUnitMMscfd = _qPropTE[PropertyName.AirSepDesignNitrogenFlowratePerUnit].ToDouble(UNIT.MMscfd);
-                double area = CalculateAirSepUnitSize(designNitrogenFlowratePerUnitMMscfd, tblRtfOnAirSeparationUnitSize.Width_ft, UNIT.ft);
-                AreaPerUnit.Parse(area, UNIT.ft);
+                double designNitrogenFlowratePerUnitMMscfd = _qPropTE[PropertyName.AirSepDesignNitrogenFlowratePerUnit].ToDouble(UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double area = CalculateAirSepUnitSize(designNitrogenFlowratePerUnitMMscfd, tblRtfOnAirSeparationUnitSize.Width_ft, UNIT.Length_Feet);
+                AreaPerUnit.Parse(area, UNIT.Length_Feet);
             }
             else
             {
@@ -544,10 +544,10 @@ namespace RalnoTo.Questor.Lng
         {
             if (this.AirSeparationUnitPresent)
             {
-                double designNitrogenFlowratePerUnitMMscfd = _qPropTE[PropertyName.AirSepDesignNitrogenFlowratePerUnit].ToDouble(UNIT.MMscfd);
+                double designNitrogenFlowratePerUnitMMscfd = _qPropTE[PropertyName.AirSepDesignNitrogenFlowratePerUnit].ToDouble(UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 // The table gives power in kW; dividing by 1000 stores it as MW.
-                double power = CalculateAirSepUnitSize(designNitrogenFlowratePerUnitMMscfd, tblRtfOnAirSeparationUnitSize.RequiredAirPowerkW, UNIT.kW) / 1000;
-                PowerPerUnit.Parse(power, UNIT.MW);
+                double power = CalculateAirSepUnitSize(designNitrogenFlowratePerUnitMMscfd, tblRtfOnAirSeparationUnitSize.RequiredAirPowerkW, UNIT.Mechanical_power_Kilowatts) / 1000;
+                PowerPerUnit.Parse(power, UNIT.Mechanical_power_Megawatts);
             }
             else
             {
@@ -574,7 +574,7 @@ namespace RalnoTo.Questor.Lng
                 // Looks up the row whose maximum flowrate column covers the design flow and reads
                 // the requested column.
                 weight = TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem.RtfOnAirSeparationUnitSize, NitrogenFlowratePerUnitMMscfd,
-                    (int)tblRtfOnAirSeparationUnitSize.RtfOnAirSeparationUnitSizeMaximumMMscfd, UNIT.MMscfd, (int)Size, ReturnUnits);
+                    (int)tblRtfOnAirSeparationUnitSize.RtfOnAirSeparationUnitSizeMaximumMMscfd, UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day, (int)Size, ReturnUnits);
             }
 
             return weight;
@@ -615,7 +615,7 @@ namespace RalnoTo.Questor.Lng
                 // Molar flows come from the inlet, not the normalised outlet, so the injected
                 // nitrogen is added on top of the original flows.
                 LngStreamComponents outletMolFlows = inlet.MolarFlows_kgmolhr;
-                double nitrogenMolarFlow_kgmolhr = _qPropTE[PropertyName.NitrogenMolarFlowrate].ToDouble(UNIT.nondimensional);
+                double nitrogenMolarFlow_kgmolhr = _qPropTE[PropertyName.NitrogenMolarFlowrate].ToDouble(UNIT.Dimensionless_Dimensionless);
                 outletMolFlows.N2 += nitrogenMolarFlow_kgmolhr;
                 outlet.MolarFlows_kgmolhr = outletMolFlows;
             }
@@ -634,7 +634,7 @@ namespace RalnoTo.Questor.Lng
             get
             {
                 bool supplySourceIsASU = _qPropTE[PropertyName.NitrogenSupply].ToInt() == (int)NitrogenSupplySource.AirSeparationUnit;
-                double flowrate_MMscfd = _qPropTE[PropertyName.NitrogenFlowrate].ToDouble(UNIT.MMscfd);
+                double flowrate_MMscfd = _qPropTE[PropertyName.NitrogenFlowrate].ToDouble(UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 // Both conditions are needed: a purchase supply or zero flow means no air
                 // separation equipment is sized or costed.
                 return supplySourceIsASU && flowrate_MMscfd > 0.0;

@@ -64,7 +64,7 @@ namespace RalnoTo.Questor.Lng
         public SpecificType SpecificComponentType
         {
             // Reports the liquid stream type, the same as the inlet stream adapters.
-            get { return SpecificType.LngProcessingStreamLiquid; }
+            get { return SpecificType.LngRegasOnshore; }
         }
 
         #endregion

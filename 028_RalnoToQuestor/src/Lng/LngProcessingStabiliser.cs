@@ -267,7 +267,7 @@ namespace RalnoTo.Questor.Lng
 				// the inlet.
 				double trayDiameter_m = CalculateTrayDiameterForNumberOfColumns_m();
 				trayHeights = trayHeights + (3.0 * trayDiameter_m);
-				ColumnHeight.Parse(trayHeights, UnitID.M);
+				ColumnHeight.Parse(trayHeights, QUnitID.Length_Metres);
 			}
 			else
 			{
@@ -297,7 +297,7 @@ namespace RalnoTo.Questor.Lng
 					// m column.
 					colDiameter_m = trayDiameter_m + (2.0 * noBluffBodies);
 				}
-				ColumnDiameter.Parse(colDiameter_m, UnitID.M);
+				ColumnDiameter.Parse(colDiameter_m, QUnitID.Length_Metres);
 			}
 			else
 			{
@@ -330,18 +330,18 @@ namespace RalnoTo.Questor.Lng
 		{
 			//Lng3.6, Lng3.7
 			bool enabled = ((ILngProcess)this).Enabled.ToBoolean();
-			double colHeight_m = _qPropTE["ColumnHeight"].ToDouble(UnitID.M);
+			double colHeight_m = _qPropTE["ColumnHeight"].ToDouble(QUnitID.Length_Metres);
 
 			if(colHeight_m > 0 & enabled)
 			{
 				double designPressure_barg = CalculateColumnDesignPressureBarg();
-				double colDiameter_m = _qPropTE["ColumnDiameter"].ToDouble(UnitID.M);
+				double colDiameter_m = _qPropTE["ColumnDiameter"].ToDouble(QUnitID.Length_Metres);
 
 				// Vessel weight comes back in kg and is stored in tonnes. The design pressure is
 				// 10 % above 5 bara, converted to barg.
 				double colWeight_te = Vessel.CalculateVesselWeightKg(colDiameter_m, colHeight_m, designPressure_barg) / 1000.0;
 
-				ColumnWeight.Parse(colWeight_te, UnitID.TONNE);
+				ColumnWeight.Parse(colWeight_te, QUnitID.Mass_Tonnes);
 
 				double noBluffBodies = 2.0;
 				double colArea_m2 = 0.0;
@@ -351,7 +351,7 @@ namespace RalnoTo.Questor.Lng
 					// 3.6 m column gives 5.6² × π / 4 = 24.6 m2.
 					colArea_m2 = Math.Pow(colDiameter_m + noBluffBodies, 2.0) * Math.PI / 4.0;
 				}
-			    ColumnArea.Parse(colArea_m2, UnitID.M2);
+			    ColumnArea.Parse(colArea_m2, QUnitID.Area_Square_metre);
 			}
 			else
 			{
@@ -409,10 +409,10 @@ namespace RalnoTo.Questor.Lng
 				{
 					Area = (Length + 2) * (2 * Width + 2);
 				}
-				CondenserArea.Parse(Area, UnitID.M2);
+				CondenserArea.Parse(Area, QUnitID.Area_Square_metre);
 
 				double Weight = 0.9572 + 0.00041178 * flowratePerCondenserBpd;
-				CondenserWeight.Parse(Weight, UnitID.TONNE);
+				CondenserWeight.Parse(Weight, QUnitID.Mass_Tonnes);
 			}
 			else
 			{
@@ -445,19 +445,19 @@ namespace RalnoTo.Questor.Lng
 				// / 4 with L = 3D is 3πD³/4, which gives this cube root. For example, 36 m3/h
 				// gives 0.01 m3/s × 120 s / 0.5 = 2.4 m3, and D = (2.4 × 4 / 3π)^(1/3) = 1.01 m.
 				double RefluxDrumDiameter_m = Math.Pow(((serviceFlowrate / 3600.0) * (residenceTime_min * 60.0) / (refluxDrumLiquidLevelPercent / 100.0) * 4.0 / (3.0 * Math.PI)), (1.0 / 3.0));
-				RefluxDrumDiameter.Parse(RefluxDrumDiameter_m, UnitID.M);
+				RefluxDrumDiameter.Parse(RefluxDrumDiameter_m, QUnitID.Length_Metres);
 
 				double ratioLToD = 3.0;
 				// The value is read back after Parse, so the length and weight use the diameter as
 				// stored.
-				RefluxDrumDiameter_m = RefluxDrumDiameter.ToDouble(UnitID.M);
+				RefluxDrumDiameter_m = RefluxDrumDiameter.ToDouble(QUnitID.Length_Metres);
 				double RefluxDrumLength_m = RefluxDrumDiameter_m * ratioLToD;
-				RefluxDrumLength.Parse(RefluxDrumLength_m, UnitID.M);
+				RefluxDrumLength.Parse(RefluxDrumLength_m, QUnitID.Length_Metres);
 
-				RefluxDrumLength_m = RefluxDrumLength.ToDouble(UnitID.M);
+				RefluxDrumLength_m = RefluxDrumLength.ToDouble(QUnitID.Length_Metres);
 				double designPressure_barg = CalculateColumnDesignPressureBarg();
 				double RefluxDrumWeight_te = Vessel.CalculateVesselWeightKg(RefluxDrumDiameter_m, RefluxDrumLength_m, designPressure_barg) / 1000.0;
-				RefluxDrumWeight.Parse(RefluxDrumWeight_te, UnitID.TONNE);
+				RefluxDrumWeight.Parse(RefluxDrumWeight_te, QUnitID.Mass_Tonnes);
 
 				// As for the column, the plot area is a circle 2 m wider than the drum.
 				double noBluffBodies = 2.0;
@@ -466,7 +466,7 @@ namespace RalnoTo.Questor.Lng
 				{
 					RefluxDrumArea_m2 = Math.Pow(RefluxDrumDiameter_m + noBluffBodies, 2.0) * Math.PI / 4.0;
 				}
-				RefluxDrumArea.Parse(RefluxDrumArea_m2, UnitID.M2);
+				RefluxDrumArea.Parse(RefluxDrumArea_m2, QUnitID.Area_Square_metre);
 			}
 			else
 			{
@@ -490,7 +490,7 @@ namespace RalnoTo.Questor.Lng
 				// The pumped flow is the overheads flow plus the reflux flow, which is 1.5 times
 				// overheads. That makes 2.5 times the overheads flow in total.
 				double refluxFlowrate = overheadsFlowrate + overheadsFlowrateForReflux;
-				double columnHeight_m = _qPropTE["ColumnHeight"].ToDouble(UnitID.M);
+				double columnHeight_m = _qPropTE["ColumnHeight"].ToDouble(QUnitID.Length_Metres);
 				double gasolineDensity_kgPerM3 = Overheads.LiquidDensity_kgm3;
 
 				double flowrateHead_kJPerKg = refluxFlowrate * 9.81 * columnHeight_m * gasolineDensity_kgPerM3 / 2.52E6;  // kJ/kg
@@ -507,15 +507,15 @@ namespace RalnoTo.Questor.Lng
 					RefluxPumpPower_kW = flowrateHead_kJPerKg / RefluxPumpsPerColumn_int;
 				}
 				double RefluxPumpPower_MW = RefluxPumpPower_kW / 1000.0;
-				RefluxPumpPower.Parse(RefluxPumpPower_MW, UnitID.MEGA_W);
+				RefluxPumpPower.Parse(RefluxPumpPower_MW, QUnitID.Mechanical_power_Megawatts);
 
-				RefluxPumpPower_kW = RefluxPumpPower.ToDouble(UnitID.MEGA_W) * 1000.0;
+				RefluxPumpPower_kW = RefluxPumpPower.ToDouble(QUnitID.Mechanical_power_Megawatts) * 1000.0;
 				// Pump weight and area are looked up by power in kW from the reflux pump table, so
 				// the power is read back from the stored MW value.
-				double RefluxPumpWeight_te = base.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem._ELLETT_PUMPS_REFLUX, RefluxPumpPower_kW, (int)DataItem._ELLETT_PUMPS_REFLUX_POWERKW, UnitID.KILO_W, (int)DataItem._ELLETT_PUMPS_REFLUX_WEIGHTTE, UnitID.TONNE);
-				RefluxPumpWeight.Parse(RefluxPumpWeight_te, UnitID.TONNE);
-				double RefluxPumpArea_m2 = base.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem._ELLETT_PUMPS_REFLUX, RefluxPumpPower_kW, (int)DataItem._ELLETT_PUMPS_REFLUX_POWERKW, UnitID.KILO_W, (int)DataItem._ELLETT_PUMPS_REFLUX_AREAM2, UnitID.M2);
-				RefluxPumpArea.Parse(RefluxPumpArea_m2, UnitID.M2);
+				double RefluxPumpWeight_te = base.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem._ELLETT_PUMPS_REFLUX, RefluxPumpPower_kW, (int)DataItem._ELLETT_PUMPS_REFLUX_POWERKW, QUnitID.Mechanical_power_Kilowatts, (int)DataItem._ELLETT_PUMPS_REFLUX_WEIGHTTE, QUnitID.Mass_Tonnes);
+				RefluxPumpWeight.Parse(RefluxPumpWeight_te, QUnitID.Mass_Tonnes);
+				double RefluxPumpArea_m2 = base.TechnicalGlobalDatabase.GetItemFromTable<int>(DataItem._ELLETT_PUMPS_REFLUX, RefluxPumpPower_kW, (int)DataItem._ELLETT_PUMPS_REFLUX_POWERKW, QUnitID.Mechanical_power_Kilowatts, (int)DataItem._ELLETT_PUMPS_REFLUX_AREAM2, QUnitID.Area_Square_metre);
+				RefluxPumpArea.Parse(RefluxPumpArea_m2, QUnitID.Area_Square_metre);
 			}
 			else
 			{
@@ -546,10 +546,10 @@ namespace RalnoTo.Questor.Lng
 				{
 					Area = (Length + 2) * (2 * Width);
 				}
-				ReboilerArea.Parse(Area, UnitID.M2);
+				ReboilerArea.Parse(Area, QUnitID.Area_Square_metre);
 
 				double Weight = 0.1875 + 0.0003261 * flowratePerCondenserBpd * ((1.0 + (0.2 * deltaT / 100.0)) * 1.25);
-				ReboilerWeight.Parse(Weight, UnitID.TONNE);
+				ReboilerWeight.Parse(Weight, QUnitID.Mass_Tonnes);
 
 				double bottomsFlowrate = Bottoms.Flowrate_kgmolhr;
 				double serviceFlowrate = 0.0;
@@ -562,7 +562,7 @@ namespace RalnoTo.Questor.Lng
 				}
 				double duty_MW = 2.14 * serviceFlowrate / 13.16;
 
-				ReboilerDuty.Parse(duty_MW, UnitID.MMBTUPERHR);
+				ReboilerDuty.Parse(duty_MW, QUnitID.Heat_duty_Millions_British_thermal_units_per_hour);
 			}
 			else
 			{
@@ -583,32 +583,32 @@ namespace RalnoTo.Questor.Lng
 			
 			if(noColumnsNumber > 0 & enabled)
 			{
-				double columnWeightPerUnit_te = _qPropTE["ColumnWeight"].ToDouble(UnitID.TONNE);
-				double columnAreaPerUnit_m2 = _qPropTE["ColumnArea"].ToDouble(UnitID.M2);
+				double columnWeightPerUnit_te = _qPropTE["ColumnWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				double columnAreaPerUnit_m2 = _qPropTE["ColumnArea"].ToDouble(QUnitID.Area_Square_metre);
 				double ColumnWeight_te = noColumnsNumber * columnWeightPerUnit_te;
 				double ColumnArea_m2 = noColumnsNumber * columnAreaPerUnit_m2;
 				
-				double condenserWeightPerUnit_te = _qPropTE["CondenserWeight"].ToDouble(UnitID.TONNE);
-				double condenserAreaPerUnit_m2 = _qPropTE["CondenserArea"].ToDouble(UnitID.M2);
+				double condenserWeightPerUnit_te = _qPropTE["CondenserWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				double condenserAreaPerUnit_m2 = _qPropTE["CondenserArea"].ToDouble(QUnitID.Area_Square_metre);
 				double CondenserWeight_te = noColumnsNumber * condenserWeightPerUnit_te;
 				double CondenserArea_m2 = noColumnsNumber * condenserAreaPerUnit_m2;
 				
-				double refluxDrumWeightPerUnit_te = _qPropTE["RefluxDrumWeight"].ToDouble(UnitID.TONNE);
-				double refluxDrumAreaPerUnit_m2 = _qPropTE["RefluxDrumArea"].ToDouble(UnitID.M2);
+				double refluxDrumWeightPerUnit_te = _qPropTE["RefluxDrumWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				double refluxDrumAreaPerUnit_m2 = _qPropTE["RefluxDrumArea"].ToDouble(QUnitID.Area_Square_metre);
 				double RefluxDrumWeight_te = noColumnsNumber * refluxDrumWeightPerUnit_te;
 				double RefluxDrumArea_m2 = noColumnsNumber * refluxDrumAreaPerUnit_m2;
 				
 				int refluxPumpsPerColumn = _qPropTE["RefluxPumpPerColumn"].ToInt();
-				double refluxPumpWeightPerUnit_te = _qPropTE["RefluxPumpWeight"].ToDouble(UnitID.TONNE);
-				double refluxPumpAreaPerUnit_m2 = _qPropTE["RefluxPumpArea"].ToDouble(UnitID.M2);
-				double refluxPumpPowerPerPump_MW = _qPropTE["RefluxPumpPower"].ToDouble(UnitID.MEGA_W);
+				double refluxPumpWeightPerUnit_te = _qPropTE["RefluxPumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				double refluxPumpAreaPerUnit_m2 = _qPropTE["RefluxPumpArea"].ToDouble(QUnitID.Area_Square_metre);
+				double refluxPumpPowerPerPump_MW = _qPropTE["RefluxPumpPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 				double RefluxPumpWeight_te = (double)noColumnsNumber * refluxPumpsPerColumn * refluxPumpWeightPerUnit_te;
 				double RefluxPumpArea_m2 = (double)noColumnsNumber * refluxPumpsPerColumn * refluxPumpAreaPerUnit_m2;
 				double RefluxPumpPower_MW = (double)noColumnsNumber * refluxPumpsPerColumn * refluxPumpPowerPerPump_MW;
 				
-				double reboilerWeightPerUnit_te = _qPropTE["ReboilerWeight"].ToDouble(UnitID.TONNE);
-				double reboilerAreaPerUnit_m2 = _qPropTE["ReboilerArea"].ToDouble(UnitID.M2);
-				double reboilerDutyPerUnit_MW = _qPropTE["ReboilerDuty"].ToDouble(UnitID.MMBTUPERHR);
+				double reboilerWeightPerUnit_te = _qPropTE["ReboilerWeight"].ToDouble(QUnitID.Mass_Tonnes);
+				double reboilerAreaPerUnit_m2 = _qPropTE["ReboilerArea"].ToDouble(QUnitID.Area_Square_metre);
+				double reboilerDutyPerUnit_MW = _qPropTE["ReboilerDuty"].ToDouble(QUnitID.Heat_duty_Millions_British_thermal_units_per_hour);
 				double ReboilerWeight_te = noColumnsNumber * reboilerWeightPerUnit_te;
 				double ReboilerArea_m2 = noColumnsNumber * reboilerAreaPerUnit_m2;
 				double ReboilerDuty_MW = noColumnsNumber * reboilerDutyPerUnit_MW;
@@ -616,10 +616,10 @@ namespace RalnoTo.Questor.Lng
 				double TotalWeight_te = ColumnWeight_te + CondenserWeight_te + RefluxDrumWeight_te + RefluxPumpWeight_te + ReboilerWeight_te;
 				double TotalArea_m2 = ColumnArea_m2 + CondenserArea_m2 + RefluxDrumArea_m2 + RefluxPumpArea_m2 + ReboilerArea_m2;
 				
-				_qPropTE[PropertyName.TotalWeight].Parse(TotalWeight_te, UnitID.TONNE);
-				_qPropTE[PropertyName.TotalArea].Parse(TotalArea_m2, UnitID.M2);
-				_qPropTE[PropertyName.TotalPower].Parse(RefluxPumpPower_MW, UnitID.MEGA_W);
-				_qPropTE[PropertyName.TotalReboilerDuty].Parse(ReboilerDuty_MW, UnitID.MMBTUPERHR);
+				_qPropTE[PropertyName.TotalWeight].Parse(TotalWeight_te, QUnitID.Mass_Tonnes);
+				_qPropTE[PropertyName.TotalArea].Parse(TotalArea_m2, QUnitID.Area_Square_metre);
+				_qPropTE[PropertyName.TotalPower].Parse(RefluxPumpPower_MW, QUnitID.Mechanical_power_Megawatts);
+				_qPropTE[PropertyName.TotalReboilerDuty].Parse(ReboilerDuty_MW, QUnitID.Heat_duty_Millions_British_thermal_units_per_hour);
 			}
 			else
 			{
@@ -758,32 +758,32 @@ namespace RalnoTo.Questor.Lng
 		{
 			get
 			{
-				double baseRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_TOWER_VESSEL, UnitID.TONNE);
-				double CondenserRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_HEAT_EXCHANGER, UnitID.TONNE);
-				double RefluxDrumRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_HORIZONTAL_VESSEL, UnitID.TONNE);
-				double RefluxPumpRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_PUMP, UnitID.TONNE);
-				double ReboilerRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_REBOILER, UnitID.TONNE);
+				double baseRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_TOWER_VESSEL, QUnitID.Mass_Tonnes);
+				double CondenserRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_HEAT_EXCHANGER, QUnitID.Mass_Tonnes);
+				double RefluxDrumRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_HORIZONTAL_VESSEL, QUnitID.Mass_Tonnes);
+				double RefluxPumpRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_PUMP, QUnitID.Mass_Tonnes);
+				double ReboilerRatePerTe = CostRegional.GetItem(DataItem._COST_REGIONAL_REBOILER, QUnitID.Mass_Tonnes);
 
 				double overallRatePerTe = baseRatePerTe;
-				double totalWeight_te = _qPropTE.Items(LngProcessingStabiliser.PropertyName.TotalWeight).ToDouble(UnitID.TONNE);
+				double totalWeight_te = _qPropTE.Items(LngProcessingStabiliser.PropertyName.TotalWeight).ToDouble(QUnitID.Mass_Tonnes);
 
 				if(totalWeight_te > 0.0)
 				{
 					int numberOfUnits = _qPropTE["NumberOfUnits"].ToInt();
-					double columnWeight_te = _qPropTE["ColumnWeight"].ToDouble(UnitID.TONNE);
+					double columnWeight_te = _qPropTE["ColumnWeight"].ToDouble(QUnitID.Mass_Tonnes);
 					double weightColumn_te = numberOfUnits * columnWeight_te;
 					
-					double condenserWeight_te = _qPropTE["CondenserWeight"].ToDouble(UnitID.TONNE);
+					double condenserWeight_te = _qPropTE["CondenserWeight"].ToDouble(QUnitID.Mass_Tonnes);
 					double weightCondenser_te = numberOfUnits * condenserWeight_te;
 					
-					double refluxDrumWeight_te = _qPropTE["RefluxDrumWeight"].ToDouble(UnitID.TONNE);
+					double refluxDrumWeight_te = _qPropTE["RefluxDrumWeight"].ToDouble(QUnitID.Mass_Tonnes);
 					double weightRefluxDrum_te = numberOfUnits * refluxDrumWeight_te;
 					
 					int refluxPumpsPerColumn = _qPropTE["RefluxPumpPerColumn"].ToInt();
-					double refluxPumpWeight_te = _qPropTE["RefluxPumpWeight"].ToDouble(UnitID.TONNE);
+					double refluxPumpWeight_te = _qPropTE["RefluxPumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
 					double weightRefluxPump_te = (double)numberOfUnits * refluxPumpsPerColumn * refluxPumpWeight_te;
 					
-					double reboilerWeight_te = _qPropTE["ReboilerWeight"].ToDouble(UnitID.TONNE);
+					double reboilerWeight_te = _qPropTE["ReboilerWeight"].ToDouble(QUnitID.Mass_Tonnes);
 					double weightReboiler_te = numberOfUnits * reboilerWeight_te;
 					
 					overallRatePerTe = (

@@ -154,7 +154,7 @@ namespace RalnoTo.Questor.Lng
         {
             // The m3/hr value is derived from the molar flows and molecular weight, then stored
             // per day. For example, 10 m3/hr is stored as 240 m3/day.
-            _qPropTE[PropertyName.FlowrateLiquid].Parse( FlowrateLiquid_m3hr * 24, QUnit.m3PerDay );
+            _qPropTE[PropertyName.FlowrateLiquid].Parse( FlowrateLiquid_m3hr * 24, QUnitID.Liquid_volume_flow_Cubic_metres_per_day );
         }
 
         public void CalculateGasFlowrate()
@@ -162,26 +162,26 @@ namespace RalnoTo.Questor.Lng
             // The mass flow is built from the summed molar flows times the stored molecular
             // weight, so CalculateMolecularWeight must run before this.
             double flow = Flowrate_kghr;                                                                                    // kg/hr
-            double M = _qPropTE[PropertyName.MolecularWeight].ToDouble(QUnit.Undefined); ;                                  // g/mol
+            double M = _qPropTE[PropertyName.MolecularWeight].ToDouble(QUnitID.Dimensionless_Dimensionless); ;                                  // g/mol
             // The gas volume is taken at 15 degC and 1 atm.
             double T_degC = 15;                                                                                             // deg.C
             double P_bara = Pressure.AtmospheresToBara.Calculate( 1 );                                                       // bara
-            double mfInerts = _qPropTE[PropertyName.CompositionInertsPercent].ToDouble(QUnit.Undefined) / 100;            // mol/mol
+            double mfInerts = _qPropTE[PropertyName.CompositionInertsPercent].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100;            // mol/mol
             double FluidDensity = GasHCDensity.Calculate(M, T_degC, P_bara, 0, mfInerts, 0);                                // kg/m3
             // Mass flow divided by density gives m3/hr. Dividing by 1e6 and multiplying by 24
             // gives millions of m3 per day. For example, 1000 kg/hr at 0.75 kg/m3 gives 1333
             // m3/hr, or 0.032 mm3/day.
             double gasFlow = flow / FluidDensity / 1000000 * 24;                                                             // mm3/day
             
-            _qPropTE[PropertyName.FlowrateGas].Parse( gasFlow, QUnit.mm3PerDay );
+            _qPropTE[PropertyName.FlowrateGas].Parse( gasFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day );
         }
 
         public void CalculateMolarFlows()
         {
             // FlowrateLiquid is stored per day, so it is divided by 24 to give the m3/hr the
             // converter expects.
-            double flow_kghr = ConvertLiquidFlowM3ToKgHr(_qPropTE[PropertyName.FlowrateLiquid].ToDouble( QUnit.m3PerDay ) / 24, MolarCompositionPct);
-            double mw = _qPropTE[PropertyName.MolecularWeight].ToDouble(QUnit.Undefined);
+            double flow_kghr = ConvertLiquidFlowM3ToKgHr(_qPropTE[PropertyName.FlowrateLiquid].ToDouble( QUnitID.Liquid_volume_flow_Cubic_metres_per_day ) / 24, MolarCompositionPct);
+            double mw = _qPropTE[PropertyName.MolecularWeight].ToDouble(QUnitID.Dimensionless_Dimensionless);
             double flow_kgmol = 0;
 
             // With no molecular weight, or a zero molar flow, the molar flow properties are left
@@ -193,12 +193,12 @@ namespace RalnoTo.Questor.Lng
 
             if (flow_kgmol > 0)
             {
-                _qPropTE[PropertyName.MolarFlowrateC1].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC1Percent].ToDouble( QUnit.Undefined ) / 100, QUnit.kgmolPerHr );
-                _qPropTE[PropertyName.MolarFlowrateC2].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC2Percent].ToDouble(QUnit.Undefined) / 100, QUnit.kgmolPerHr);
-                _qPropTE[PropertyName.MolarFlowrateC3].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC3Percent].ToDouble(QUnit.Undefined) / 100, QUnit.kgmolPerHr);
-                _qPropTE[PropertyName.MolarFlowrateC4].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC4Percent].ToDouble(QUnit.Undefined) / 100, QUnit.kgmolPerHr);
-                _qPropTE[PropertyName.MolarFlowrateC5].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC5Percent].ToDouble(QUnit.Undefined) / 100, QUnit.kgmolPerHr);
-                _qPropTE[PropertyName.MolarFlowrateN2].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionInertsPercent].ToDouble(QUnit.Undefined) / 100, QUnit.kgmolPerHr);
+                _qPropTE[PropertyName.MolarFlowrateC1].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC1Percent].ToDouble( QUnitID.Dimensionless_Dimensionless ) / 100, QUnitID.Molar_flow_Kilogram_moles_per_hour );
+                _qPropTE[PropertyName.MolarFlowrateC2].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC2Percent].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100, QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                _qPropTE[PropertyName.MolarFlowrateC3].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC3Percent].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100, QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                _qPropTE[PropertyName.MolarFlowrateC4].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC4Percent].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100, QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                _qPropTE[PropertyName.MolarFlowrateC5].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionCarbonC5Percent].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100, QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                _qPropTE[PropertyName.MolarFlowrateN2].Parse(flow_kgmol * _qPropTE[PropertyName.CompositionInertsPercent].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100, QUnitID.Molar_flow_Kilogram_moles_per_hour);
             }
         }
 
@@ -211,7 +211,7 @@ namespace RalnoTo.Questor.Lng
                 _qPropTE[PropertyName.CompositionCarbonC5Percent],
                 _qPropTE[PropertyName.CompositionInertsPercent]});
 
-            _qPropTE[PropertyName.MolecularWeight].Parse(mw, QUnit.Undefined);
+            _qPropTE[PropertyName.MolecularWeight].Parse(mw, QUnitID.Dimensionless_Dimensionless);
         }
 
         public void CalculateHigherHeatingValue()
@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Lng
                 _qPropTE[PropertyName.CompositionCarbonC5Percent],
                 _qPropTE[PropertyName.CompositionInertsPercent]});
 
-            _qPropTE[PropertyName.HigherHeatingValue].Parse(hhv, QUnit.Btu_60_F_PerScf);
+            _qPropTE[PropertyName.HigherHeatingValue].Parse(hhv, QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot);
         }
 
         public void CalculateWobbeNumber()
@@ -237,10 +237,10 @@ namespace RalnoTo.Questor.Lng
                 _qPropTE[PropertyName.CompositionCarbonC5Percent],
                 _qPropTE[PropertyName.CompositionInertsPercent]};
 
-            double mw = _qPropTE[PropertyName.MolecularWeight].ToDouble(QUnit.Undefined);
+            double mw = _qPropTE[PropertyName.MolecularWeight].ToDouble(QUnitID.Dimensionless_Dimensionless);
             double wn = LngComposition.CalculateWobbeNumber_BtuScf(values, mw);
 
-            _qPropTE[PropertyName.WobbeNumber].Parse(wn, QUnit.Btu_60_F_PerScf);
+            _qPropTE[PropertyName.WobbeNumber].Parse(wn, QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot);
         }
 
         public void NormaliseStream()
@@ -263,7 +263,7 @@ namespace RalnoTo.Questor.Lng
             {
                 if (val.IsLocked)
                 {
-                    double percent = val.ToDouble(QUnit.Undefined);
+                    double percent = val.ToDouble(QUnitID.Dimensionless_Dimensionless);
                     total -= percent;
                 }
             }
@@ -323,11 +323,11 @@ namespace RalnoTo.Questor.Lng
 
             if (SalesGasSpecType == SalesGasSpecification.WobbeNumber)
             {
-                specValue_BtuScf = _qPropTE[PropertyName.WobbeNumber].ToDouble(QUnit.Btu_60_F_PerScf);
+                specValue_BtuScf = _qPropTE[PropertyName.WobbeNumber].ToDouble(QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot);
             }
             else
             {
-                specValue_BtuScf = _qPropTE[PropertyName.HigherHeatingValue].ToDouble(QUnit.Btu_60_F_PerScf);
+                specValue_BtuScf = _qPropTE[PropertyName.HigherHeatingValue].ToDouble(QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot);
             }
 
             // The spec is met only when the value is strictly below the target, so a value equal
@@ -586,12 +586,12 @@ namespace RalnoTo.Questor.Lng
         {
             get
             {
-                return _qPropTE[PropertyName.Pressure].ToDouble(QUnit.bara);
+                return _qPropTE[PropertyName.Pressure].ToDouble(QUnitID.Pressure_Bars_absolute);
             }
 
             set
             {
-                _qPropTE[PropertyName.Pressure].Parse(value, QUnit.bara);
+                _qPropTE[PropertyName.Pressure].Parse(value, QUnitID.Pressure_Bars_absolute);
             }
         }
 
@@ -599,12 +599,12 @@ namespace RalnoTo.Questor.Lng
         {
             get
             {
-                return _qPropTE[PropertyName.Temperature].ToDouble(QUnit.degC);
+                return _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             }
 
             set
             {
-                _qPropTE[PropertyName.Temperature].Parse(value, QUnit.degC);
+                _qPropTE[PropertyName.Temperature].Parse(value, QUnitID.Temperature_Degrees_Centigrade);
             }
         }
 
@@ -614,24 +614,24 @@ namespace RalnoTo.Questor.Lng
             {
                 LngStreamComponents components;
 
-                components.C1 = _qPropTE[PropertyName.MolarFlowrateC1].ToDouble(QUnit.kgmolPerHr);
-                components.C2 = _qPropTE[PropertyName.MolarFlowrateC2].ToDouble(QUnit.kgmolPerHr);
-                components.C3 = _qPropTE[PropertyName.MolarFlowrateC3].ToDouble(QUnit.kgmolPerHr);
-                components.C4 = _qPropTE[PropertyName.MolarFlowrateC4].ToDouble(QUnit.kgmolPerHr);
-                components.C5 = _qPropTE[PropertyName.MolarFlowrateC5].ToDouble(QUnit.kgmolPerHr);
-                components.N2 = _qPropTE[PropertyName.MolarFlowrateN2].ToDouble(QUnit.kgmolPerHr);
+                components.C1 = _qPropTE[PropertyName.MolarFlowrateC1].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                components.C2 = _qPropTE[PropertyName.MolarFlowrateC2].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                components.C3 = _qPropTE[PropertyName.MolarFlowrateC3].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                components.C4 = _qPropTE[PropertyName.MolarFlowrateC4].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                components.C5 = _qPropTE[PropertyName.MolarFlowrateC5].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                components.N2 = _qPropTE[PropertyName.MolarFlowrateN2].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
 
                 return components;
             }
 
             set
             {
-                _qPropTE[PropertyName.MolarFlowrateC1].Parse(value.C1, QUnit.kgmolPerHr);
-                _qPropTE[PropertyName.MolarFlowrateC2].Parse(value.C2, QUnit.kgmolPerHr);
-                _qPropTE[PropertyName.MolarFlowrateC3].Parse(value.C3, QUnit.kgmolPerHr);
-                _qPropTE[PropertyName.MolarFlowrateC4].Parse(value.C4, QUnit.kgmolPerHr);
-                _qPropTE[PropertyName.MolarFlowrateC5].Parse(value.C5, QUnit.kgmolPerHr);
-                _qPropTE[PropertyName.MolarFlowrateN2].Parse(value.N2, QUnit.kgmolPerHr);
+                _qPropTE[PropertyName.MolarFlowrateC1].Parse(value.C1, QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                _qPropTE[PropertyName.MolarFlowrateC2].Parse(value.C2, QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                _qPropTE[PropertyName.MolarFlowrateC3].Parse(value.C3, QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                _qPropTE[PropertyName.MolarFlowrateC4].Parse(value.C4, QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                _qPropTE[PropertyName.MolarFlowrateC5].Parse(value.C5, QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                _qPropTE[PropertyName.MolarFlowrateN2].Parse(value.N2, QUnitID.Molar_flow_Kilogram_moles_per_hour);
 
                 double total = value.C1 + value.C2 + value.C3 + value.C4 + value.C5 + value.N2;
 
@@ -639,12 +639,12 @@ namespace RalnoTo.Questor.Lng
                 // flow keeps the previous composition.
                 if (total > 0)
                 {
-                    _qPropTE[PropertyName.CompositionCarbonC1Percent].Parse(value.C1 / total * 100, QUnit.Undefined);
-                    _qPropTE[PropertyName.CompositionCarbonC2Percent].Parse(value.C2 / total * 100, QUnit.Undefined);
-                    _qPropTE[PropertyName.CompositionCarbonC3Percent].Parse(value.C3 / total * 100, QUnit.Undefined);
-                    _qPropTE[PropertyName.CompositionCarbonC4Percent].Parse(value.C4 / total * 100, QUnit.Undefined);
-                    _qPropTE[PropertyName.CompositionCarbonC5Percent].Parse(value.C5 / total * 100, QUnit.Undefined);
-                    _qPropTE[PropertyName.CompositionInertsPercent].Parse(value.N2 / total * 100, QUnit.Undefined);
+                    _qPropTE[PropertyName.CompositionCarbonC1Percent].Parse(value.C1 / total * 100, QUnitID.Dimensionless_Dimensionless);
+                    _qPropTE[PropertyName.CompositionCarbonC2Percent].Parse(value.C2 / total * 100, QUnitID.Dimensionless_Dimensionless);
+                    _qPropTE[PropertyName.CompositionCarbonC3Percent].Parse(value.C3 / total * 100, QUnitID.Dimensionless_Dimensionless);
+                    _qPropTE[PropertyName.CompositionCarbonC4Percent].Parse(value.C4 / total * 100, QUnitID.Dimensionless_Dimensionless);
+                    _qPropTE[PropertyName.CompositionCarbonC5Percent].Parse(value.C5 / total * 100, QUnitID.Dimensionless_Dimensionless);
+                    _qPropTE[PropertyName.CompositionInertsPercent].Parse(value.N2 / total * 100, QUnitID.Dimensionless_Dimensionless);
                 }
 
                 // Setting the molar flows triggers a full recalculation, including a Copy from the
@@ -659,7 +659,7 @@ namespace RalnoTo.Questor.Lng
             get
             {
                 double flow = Flowrate_kgmolhr;
-                double mw = _qPropTE[PropertyName.MolecularWeight].ToDouble(QUnit.Undefined);
+                double mw = _qPropTE[PropertyName.MolecularWeight].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 double flow_kghr = flow * mw;
 
                 return flow_kghr;
@@ -672,12 +672,12 @@ namespace RalnoTo.Questor.Lng
             {
                 double flow_kgmolhr = 0;
 
-                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC1].ToDouble(QUnit.kgmolPerHr);
-                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC2].ToDouble(QUnit.kgmolPerHr);
-                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC3].ToDouble(QUnit.kgmolPerHr);
-                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC4].ToDouble(QUnit.kgmolPerHr);
-                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC5].ToDouble(QUnit.kgmolPerHr);
-                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateN2].ToDouble(QUnit.kgmolPerHr);
+                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC1].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC2].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC3].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC4].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateC5].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+                flow_kgmolhr += _qPropTE[PropertyName.MolarFlowrateN2].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
 
                 return flow_kgmolhr;
             }
@@ -710,12 +710,12 @@ namespace RalnoTo.Questor.Lng
             {
                 LngStreamComponents components;
 
-                components.C1 = _qPropTE[PropertyName.CompositionCarbonC1Percent].ToDouble(QUnit.Undefined);
-                components.C2 = _qPropTE[PropertyName.CompositionCarbonC2Percent].ToDouble(QUnit.Undefined);
-                components.C3 = _qPropTE[PropertyName.CompositionCarbonC3Percent].ToDouble(QUnit.Undefined);
-                components.C4 = _qPropTE[PropertyName.CompositionCarbonC4Percent].ToDouble(QUnit.Undefined);
-                components.C5 = _qPropTE[PropertyName.CompositionCarbonC5Percent].ToDouble(QUnit.Undefined);
-                components.N2 = _qPropTE[PropertyName.CompositionInertsPercent].ToDouble(QUnit.Undefined);
+                components.C1 = _qPropTE[PropertyName.CompositionCarbonC1Percent].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                components.C2 = _qPropTE[PropertyName.CompositionCarbonC2Percent].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                components.C3 = _qPropTE[PropertyName.CompositionCarbonC3Percent].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                components.C4 = _qPropTE[PropertyName.CompositionCarbonC4Percent].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                components.C5 = _qPropTE[PropertyName.CompositionCarbonC5Percent].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                components.N2 = _qPropTE[PropertyName.CompositionInertsPercent].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
                 return components;
             }

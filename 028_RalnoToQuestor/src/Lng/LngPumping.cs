@@ -640,7 +640,7 @@ namespace RalnoTo.Questor.Lng
 		/// <returns></returns>
 		public double AtmosphericPressureBara()
 		{
-			return AtmospheresToBara.Calculate(1);
+			return Core.Technical.Pressure.AtmospheresToBara.Calculate(1);
 		}
 
 		/// <summary>

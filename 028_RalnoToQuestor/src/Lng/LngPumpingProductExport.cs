@@ -2,7 +2,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.QuestorShared.PipelineAndFlowlineSharedValidation;
+using static RalnoTo.Questor.QuestorShared.PipelineAndFlowlineSharedValidation;
 
 namespace RalnoTo.Questor.Lng 
 {    
@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.Lng
 
         private void InitPropertiesInstance()
         {
-            base.RefreshUnitCategoriesForProperties(_PropertyListForType);
+            base.RefreshUnitCategoriesForProperties(_PropertyListForType, null);
         }
 
         public LngPumpingProductExport(string DisplayName)
@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Lng
 
         private void Init() {
 
-            base.SubComponentSubType = LngPumpingSubType.Pipeline;
+            base.SubComponentSubType = (int)ComponentSubType.LngProductExport;
             InitPropertiesInstance();
 
             // custom QValue validation                     
@@ -316,8 +316,8 @@ namespace RalnoTo.Questor.Lng
                 // piecemeal wall thickness calc parameters
                 // recreate onshore integrity fluid and bb parameters                
                 _Properties.CreateProperty("BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(false);
-                QValueEnumOption[] flowTypeOptions = new QValueEnumOption[] { new QValueEnumOption((int)FluidType.Oil, "Oil"), new QValueEnumOption((int)FluidType.Liquid, "Liquid"), new QValueEnumOption((int)FluidType.Water_injection, "Water injection"), new QValueEnumOption((int)FluidType.Gas_injection, "Gas injection"), new QValueEnumOption((int)FluidType.Methanol, "Methanol"), new QValueEnumOption((int)FluidType.Gas, "Gas"), new QValueEnumOption((int)FluidType.Two_phase, "Two phase"), new QValueEnumOption((int)FluidType.Gas_lift, "Gas lift"), new QValueEnumOption((int)FluidType.NGL, "NGL"), new QValueEnumOption((int)FluidType.LPG, "LPG"), new QValueEnumOption((int)FluidType.Gasoline, "Gasoline"), new QValueEnumOption((int)FluidType.Water, "Water"), new QValueEnumOption((int)FluidType.Oil_and_gas, "Oil and gas"), new QValueEnumOption((int)FluidType.Oil_and_water, "Oil and water"), new QValueEnumOption((int)FluidType.Other, "Other"), new QValueEnumOption((int)FluidType.Condensate, "Condensate"), new QValueEnumOption((int)FluidType.LNG, "LNG") };
-                _Properties.CreateProperty("FlowType", flowTypeOptions).Parse((int)FluidType.Gas);
+                QValueEnumOption[] flowTypeOptions = new QValueEnumOption[] { new QValueEnumOption((int)FlowType.Oil, "Oil"), new QValueEnumOption((int)FlowType.Liquid, "Liquid"), new QValueEnumOption((int)FlowType.WaterInjection, "Water injection"), new QValueEnumOption((int)FlowType.GasInjection, "Gas injection"), new QValueEnumOption((int)FlowType.Methanol, "Methanol"), new QValueEnumOption((int)FlowType.Gas, "Gas"), new QValueEnumOption((int)FlowType.TwoPhase, "Two phase"), new QValueEnumOption((int)FlowType.GasLift, "Gas lift"), new QValueEnumOption((int)FlowType.NGL, "NGL"), new QValueEnumOption((int)FlowType.LPG, "LPG"), new QValueEnumOption((int)FlowType.Gasoline, "Gasoline"), new QValueEnumOption((int)FlowType.Water, "Water"), new QValueEnumOption((int)FlowType.OilAndGas, "Oil and gas"), new QValueEnumOption((int)FlowType.OilAndWater, "Oil and water"), new QValueEnumOption((int)FlowType.Other, "Other"), new QValueEnumOption((int)FlowType.Condensate, "Condensate"), new QValueEnumOption((int)FlowType.LNG, "LNG") };
+                _Properties.CreateProperty("FlowType", flowTypeOptions).Parse((int)FlowType.Gas);
                 _Properties.CreateProperty("HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
                 _Properties.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
                 _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(0, QUnitID.Length_Metres);
@@ -357,7 +357,7 @@ namespace RalnoTo.Questor.Lng
                 // Validators are attached just before sizing, once the material and FlowType
                 // properties they depend on exist.
                 InitCustomQValueValidators();
-                PipelineSizing.Calculate(_Properties, false, false, LineUsage.StandAloneLosses);
+                PipelineSizing.Calculate(_Properties, false, false, LineUsage.Onshore);
             }
 
             public void Save()

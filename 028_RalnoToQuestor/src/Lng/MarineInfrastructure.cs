@@ -76,6 +76,14 @@ namespace RalnoTo.Questor.Lng
 			TwentyInch = 20
 		}
 
+		/// <summary>
+		/// The sub-component types CreateSubComponent can build.
+		/// </summary>
+		public enum CompType
+		{
+			LngFlowline
+		}
+
 		private void InitPropertiesInstance()
 		{
 			RefreshUnitCategoriesForProperties(_PropertyListForType, null);
@@ -245,7 +253,7 @@ namespace RalnoTo.Questor.Lng
 			double MinimumBerthOccupancy = TechnicalGlobalDatabase.GetItem(DataItem.LngMarineInfrastructureMinimumBerthOccupancy, QUnitID.Dimensionless_Dimensionless);
 
 			// Converts the daily capacity to a yearly one using a 365-day year.
-			double InletCapacityLngPerYear = _inletCapacityLng * Convert.ToDouble(365);
+			double InletCapacityLngPerYear = _inletCapacityLng * System.Convert.ToDouble(365);
 
 			double berthNumberResult = 0;
 			if (shipSize > 0 && MinimumBerthOccupancy > 0)
@@ -265,8 +273,8 @@ namespace RalnoTo.Questor.Lng
 			int numberOfBerths = _qPropTE[PropertyName.NumberOfBerths].ToInt();
 			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 			DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;  //lkp table: 30101300
-			int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;  //30104001;
-			int inaDockOperatingCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;  //30104002
+			int inaShipSizeCriteria = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;  //30104001;
+			int inaDockOperatingCriteria = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;  //30104002
 			double JettyOperatingWidth = TechnicalGlobalDatabase.GetItemFromTable<int>(
 				rtfCriteria, shipSize, inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
 				inaDockOperatingCriteria, QUnitID.Length_Metres
@@ -384,8 +392,8 @@ namespace RalnoTo.Questor.Lng
 		{
 			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 			DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;
-			int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
-			int inaDockOperatingCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
+			int inaShipSizeCriteria = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
+			int inaDockOperatingCriteria = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
 			double jettyOperatingWidth = TechnicalGlobalDatabase.GetItemFromTable<int>(
 					rtfCriteria, shipSize,
 					inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
@@ -458,8 +466,8 @@ namespace RalnoTo.Questor.Lng
 			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 
 			DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;
-			int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
-			int inaLayOutBaseLength = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
+			int inaShipSizeCriteria = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
+			int inaLayOutBaseLength = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
 			double layOutBaseLength = TechnicalGlobalDatabase.GetItemFromTable<int>(
 				rtfCriteria, shipSize,
 				inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
@@ -560,8 +568,8 @@ namespace RalnoTo.Questor.Lng
 
 			double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 			DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;
-			int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
-			int inaDockOperatingWidth = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
+			int inaShipSizeCriteria = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
+			int inaDockOperatingWidth = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
 			double dockOperatingWidth = TechnicalGlobalDatabase.GetItemFromTable<int>(
 				rtfCriteria, shipSize,
 				inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
@@ -697,9 +705,9 @@ namespace RalnoTo.Questor.Lng
 				dredgingSelected.Parse(true);
 				double shipSize = _qPropTE[PropertyName.LngTankerSize].ToDouble(QUnitID.Liquid_volume_Cubic_metre);
 				DataItem rtfCriteria = DataItem.LngUnloadingMooringDataFromLngShipSize;
-				int inaShipSizeCriteria = tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
+				int inaShipSizeCriteria = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.ShipSize;
 
-				int inaLayOutBaseLength = tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
+				int inaLayOutBaseLength = (int)tblRtfLngUnloadingMooringDataFromLngShipSize.JettyOperatingWidth;
 				double layOutBaseLength = TechnicalGlobalDatabase.GetItemFromTable<int>(
 					rtfCriteria, shipSize,
 					inaShipSizeCriteria, QUnitID.Liquid_volume_Cubic_metre,
@@ -913,7 +921,7 @@ namespace RalnoTo.Questor.Lng
 			get
 			{
 				double diameter = ArmDiameter_in;
-				double tons = TechRegional.GetItemFromTable<int>(
+				double tons = TechRegional.GetItemFromTable<tblRtfLoadingUnloadingArms>(
 					DataItem.LngLoadingUnloadingArms,
 					diameter, tblRtfLoadingUnloadingArms.Dia,
 					QUnitID.Length_Inches, tblRtfLoadingUnloadingArms.TonsPerUnloadingLoadingArm,
@@ -929,7 +937,7 @@ namespace RalnoTo.Questor.Lng
 			get
 			{
 				double diameter = ArmDiameter_in;
-				double tons = TechRegional.GetItemFromTable<int>(
+				double tons = TechRegional.GetItemFromTable<tblRtfLoadingUnloadingArms>(
 					DataItem.LngLoadingUnloadingArms,
 					diameter, tblRtfLoadingUnloadingArms.Dia,
 					QUnitID.Length_Inches, tblRtfLoadingUnloadingArms.TonsPerUnloadingVapourReturnArm,
@@ -1078,7 +1086,7 @@ namespace RalnoTo.Questor.Lng
 				// CalculateFlowlines.
 				if (Flowline != null)
 				{
-					return PipeSize.DiameterHandler.GetNominalSteelDiameterInches(((IQTechnicalEngine)Flowline).Properties["Diameter"]);
+					return Domain.Component.PipeSize.DiameterHandler.GetNominalSteelDiameterInches(((IQTechnicalEngine)Flowline).Properties["Diameter"]);
 				}
 				return 0;
 			}

@@ -81,10 +81,10 @@ namespace RalnoTo.Questor.Lng
             DBReader result = null;
             switch (specificComponentType)
             {
-                case SpecificType.QConditioningTrain:
+                case SpecificType.LngLiqOnshore:
                     result = JetDBReader.CostOnshore;
                     break;
-                case SpecificType.QVapourisation:
+                case SpecificType.LngRegasOnshore:
                     result = JetDBReader.CostOnshore;
                     break;
             }
@@ -100,10 +100,10 @@ namespace RalnoTo.Questor.Lng
             DBReader result = null;
             switch (specificComponentType)
             {
-                case SpecificType.QConditioningTrain:
+                case SpecificType.LngLiqOnshore:
                     result = JetDBReader.TechnicalOnshore;
                     break;
-                case SpecificType.QVapourisation:
+                case SpecificType.LngRegasOnshore:
                     result = JetDBReader.TechnicalOnshore;
                     break;
             }
@@ -141,7 +141,7 @@ namespace RalnoTo.Questor.Lng
 
         public SpecificType SpecificComponentType
         {
-            get { return SpecificType.QConditioningTrain; }
+            get { return SpecificType.LngLiqOnshore; }
         }
 
         #endregion

@@ -3,7 +3,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.OffshoreInstallation;
+using static RalnoTo.Questor.Offshore.OffshoreInstallation;
 
 namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 {
@@ -87,14 +87,14 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                     double slwrExportTerminationLayDuration = 0;
                     // Each end is checked on its own, so SLWR terminations at both ends add both
                     // extra durations.
-                    if (Adapter.ExportEndTermination.TerminatonSubType == TerminationSubType.Slwr)
+                    if (Adapter.ExportEndTermination.TerminatonSubType == TerminationTypeSpecific.RiserSteelLazyWave)
                     {
                         slwrExportTerminationLayDuration = TerminationQuantityCalculator.CalculateSlwrAdditionalLayDuration_day(
                             Adapter.ExportEndTermination.NumberOfSlwrDistributedBuoyancyModules);
                     }
 
                     double slwrReceivingTerminationLayDuration = 0;
-                    if (Adapter.ReceivingEndTermination.TerminatonSubType == TerminationSubType.Slwr)
+                    if (Adapter.ReceivingEndTermination.TerminatonSubType == TerminationTypeSpecific.RiserSteelLazyWave)
                     {
                         slwrReceivingTerminationLayDuration = TerminationQuantityCalculator.CalculateSlwrAdditionalLayDuration_day(
                             Adapter.ReceivingEndTermination.NumberOfSlwrDistributedBuoyancyModules);
@@ -183,7 +183,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 
             // A warning is passed to the user as a message but does not stop the calculation, and
             // the duration is still returned.
-            if (warnings.WarningType != OffshoreInstallMessage.OffshoreInstallWarningType.None)
+            if (warnings.WarningType != OffshoreInstallMessage.OffshoreInstallWarningType.OffshoreInstallNoWarning)
             {
                 string msg = warnings.Message;
                 var e = new QMessageEventArgs(QMessageType.Warning, msg);

@@ -14,6 +14,6 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
       /// The base class keys its lookups on this value, so this is the only line that makes the
       /// type a global high-spec vessel.
       /// </summary>
-      protected override Offshore.LinePipeLayVessel LayVesselType => Offshore.LinePipeLayVessel.GlobalHighSpecLayVessel;
+      protected override Offshore.LinePipeLayVessel LayVesselType => Offshore.LinePipeLayVessel.Solitaire;
    }
 }

@@ -14,6 +14,6 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
       /// The base class keys its lay-method lookups on this value, so this is the only line that
       /// makes the type behave as a J-lay vessel.
       /// </summary>
-      protected override Offshore.LinePipeLayVessel LayVesselType => Offshore.LinePipeLayVessel.JLayPipeLayVessel;
+      protected override Offshore.LinePipeLayVessel LayVesselType => Offshore.LinePipeLayVessel.JLay;
    }
 }

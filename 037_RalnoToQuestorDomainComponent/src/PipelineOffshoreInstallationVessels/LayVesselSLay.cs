@@ -14,6 +14,6 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
       /// The base class keys its lookups on this value, so this line alone distinguishes S-lay from
       /// the dynamically positioned S-lay variant.
       /// </summary>
-      protected override Offshore.LinePipeLayVessel LayVesselType => Offshore.LinePipeLayVessel.SPipeLayVessel;
+      protected override Offshore.LinePipeLayVessel LayVesselType => Offshore.LinePipeLayVessel.SLay;
    }
 }

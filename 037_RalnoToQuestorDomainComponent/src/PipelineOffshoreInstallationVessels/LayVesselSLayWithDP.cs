@@ -14,6 +14,6 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
       /// Returns the DP variant rather than plain S-lay, so changing it silently costs this vessel
       /// with the plain S-lay data.
       /// </summary>
-      protected override Offshore.LinePipeLayVessel LayVesselType => Offshore.LinePipeLayVessel.SPipeLayVesselWithDP;
+      protected override Offshore.LinePipeLayVessel LayVesselType => Offshore.LinePipeLayVessel.SLayDP;
    }
 }

@@ -13,6 +13,6 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 		/// Reports the ultra-deep category to LayVesselBase; name and adapter pass through
 		/// unchanged.
 		/// </summary>
-		protected override LinePipeLayVessel LayVesselType => LinePipeLayVessel.UltraDeep;
+		protected override LinePipeLayVessel LayVesselType => LinePipeLayVessel.Solitaire;
 	}
 }

@@ -149,7 +149,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.PipeEndFlexibleSealHub:
                 case TerminationTypeSpecific.PipeEndFraming:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndHubFlangedMetallicSealMin;
-                case TerminationTypeSpecific.Manifold:
+                case TerminationTypeSpecific.PipelineTieInManifoldPullIn:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndSubseaManifoldMin;
                 case TerminationTypeSpecific.UmbilicalEndMetallicSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFlexibleSealHub:
@@ -178,9 +178,17 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.PipeEndFlexibleSealHub:
                 case TerminationTypeSpecific.PipeEndFraming:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeReceivingEndHubFlangedMetallicSealMin;
-                case TerminationTypeSpecific.Manifold:
+                case TerminationTypeSpecific.PipelineTieInManifoldPullIn:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndSubseaManifoldMin;
                 case TerminationTypeSpecific.Riser:
+                case TerminationTypeSpecific.RiserSteelFixed:
+                case TerminationTypeSpecific.RiserSteelRetrofit:
+                case TerminationTypeSpecific.RiserSteelCatenary:
+                case TerminationTypeSpecific.RiserSteelLazyWave:
+                case TerminationTypeSpecific.RiserJTube:
+                case TerminationTypeSpecific.RiserFlexibleLazyS:
+                case TerminationTypeSpecific.RiserTopTension:
+                case TerminationTypeSpecific.RiserSingleLegHybrid:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeReceivingEndRiserMin;
                 case TerminationTypeSpecific.UmbilicalEndMetallicSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFlexibleSealHub:
@@ -206,7 +214,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.PipeEndFlexibleSealHub:
                 case TerminationTypeSpecific.PipeEndFraming:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndHubFlangedMetallicSealMax;
-                case TerminationTypeSpecific.Manifold:
+                case TerminationTypeSpecific.PipelineTieInManifoldPullIn:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndSubseaManifoldMax;
                 case TerminationTypeSpecific.UmbilicalEndMetallicSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFlexibleSealHub:
@@ -233,9 +241,17 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.PipeEndFlexibleSealHub:
                 case TerminationTypeSpecific.PipeEndFraming:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeReceivingEndHubFlangedMetallicSealMax;
-                case TerminationTypeSpecific.Manifold:
+                case TerminationTypeSpecific.PipelineTieInManifoldPullIn:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndSubseaManifoldMax;
                 case TerminationTypeSpecific.Riser:
+                case TerminationTypeSpecific.RiserSteelFixed:
+                case TerminationTypeSpecific.RiserSteelRetrofit:
+                case TerminationTypeSpecific.RiserSteelCatenary:
+                case TerminationTypeSpecific.RiserSteelLazyWave:
+                case TerminationTypeSpecific.RiserJTube:
+                case TerminationTypeSpecific.RiserFlexibleLazyS:
+                case TerminationTypeSpecific.RiserTopTension:
+                case TerminationTypeSpecific.RiserSingleLegHybrid:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeReceivingEndRiserMax;
                 case TerminationTypeSpecific.UmbilicalEndMetallicSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFlexibleSealHub:
@@ -306,7 +322,11 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 
             switch (pipelineMaterial)
             {
-                case Domain.Component.PipeSize.Material.CS:
+                case Domain.Component.PipeSize.Material.CarbonSteelX52:
+                case Domain.Component.PipeSize.Material.CarbonSteelX60:
+                case Domain.Component.PipeSize.Material.CarbonSteelX65:
+                case Domain.Component.PipeSize.Material.CarbonSteelX70:
+                case Domain.Component.PipeSize.Material.CarbonSteelX80:
                     factor = 1;
                     break;
 
@@ -314,11 +334,11 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                     factor = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationClad3Clad8MaterialFactor);
                     break;
 
-                case Domain.Component.PipeSize.Material.SS316L:
+                case Domain.Component.PipeSize.Material.Clad316Stainless:
                     factor = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationClad316LMaterialFactor);
                     break;      
 
-                case Domain.Component.PipeSize.Material.SS22Cr25CrClad:
+                case Domain.Component.PipeSize.Material.Clad825Alloy:
                     factor = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationClad625MaterialFactor);
                     break;     
                 
@@ -326,7 +346,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                     factor = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationBuildUpMaterialFactor);
                     break;
 
-                case Domain.Component.PipeSize.Material.SS22Cr:
+                case Domain.Component.PipeSize.Material.Duplex:
                     factor = TechnicalDatabase.GetItem(DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationDuplexMaterialFactor);
                     break;
 
@@ -511,11 +531,9 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 
         private int GetNumberOfHotTaps()
         {
-            // The cast compares against a TapOit value, so this relies on that value sharing its
-            // underlying integer with the matching TerminationTypeSpecific member. The count is 0,
-            // 1 or 2.
-            var exportEndIsHotTap = (Adapter.ExportEndTermination.TerminatonSubType == (TerminationTypeSpecific)TapOit.HotTap_MSL) ? 1 : 0;
-            var receivingEndIsHotTap = (Adapter.ReceivingEndTermination.TerminatonSubType == (TerminationTypeSpecific)TapOit.HotTap_MSL) ? 1 : 0;
+            // Each end terminated by a hot tap counts one, so the count is 0, 1 or 2.
+            var exportEndIsHotTap = (Adapter.ExportEndTermination.TerminatonSubType == TerminationTypeSpecific.PipelineTieInHotTap) ? 1 : 0;
+            var receivingEndIsHotTap = (Adapter.ReceivingEndTermination.TerminatonSubType == TerminationTypeSpecific.PipelineTieInHotTap) ? 1 : 0;
             return exportEndIsHotTap + receivingEndIsHotTap;
         }
 

@@ -37,7 +37,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         protected override double MobDemobDuration_days
         {
             // Mob/demob is assigned by vessel type as specified.
-            get { return TechnicalDatabase.GetItem(tblConstant.SurveyMobDemobDuration, QUnits.day); }
+            get { return TechnicalDatabase.GetItem(tblConstant.SurveyMobDemobDuration, QUnitID.Time_Days); }
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         protected override double MobDemobDuration_days
         {
             // Mob/demob is assigned by vessel type as specified.
-            get { return TechnicalDatabase.GetItem(tblConstant.TrenchMobDemobDuration, QUnits.day); }
+            get { return TechnicalDatabase.GetItem(tblConstant.TrenchMobDemobDuration, QUnitID.Time_Days); }
         }
 
         /// <summary>
@@ -64,10 +64,10 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 // (upper bound, upper duration). The variable named upper bound holds the diameter
                 // span. The variable named upper duration holds the slope in days per km per inch.
                 // The lower and upper bound constants must differ, or the slope divides by zero.
-                double trenchDiameterLowerBound_in = TechnicalDatabase.GetItem(tblConstant.TrenchDiameterLowerBound, QUnits.inch);
-                double trenchDiameterUpperBound_in = TechnicalDatabase.GetItem(tblConstant.TrenchDiameterUpperBound, QUnits.inch) - trenchDiameterLowerBound_in;
-                double durationPerKMAtLowerBound_days = TechnicalDatabase.GetItem(tblConstant.DurationPerForTrenchingKMAtLowerBound, QUnits.day_per_km);
-                double durationPerKMAtUpperBound_days = (TechnicalDatabase.GetItem(tblConstant.DurationPerForTrenchingKMAtUpperBound, QUnits.day_per_km) - durationPerKMAtLowerBound_days) / trenchDiameterUpperBound_in;
+                double trenchDiameterLowerBound_in = TechnicalDatabase.GetItem(tblConstant.TrenchDiameterLowerBound, QUnitID.Length_Inches);
+                double trenchDiameterUpperBound_in = TechnicalDatabase.GetItem(tblConstant.TrenchDiameterUpperBound, QUnitID.Length_Inches) - trenchDiameterLowerBound_in;
+                double durationPerKMAtLowerBound_days = TechnicalDatabase.GetItem(tblConstant.DurationPerForTrenchingKMAtLowerBound, QUnitID.Lay_rate_Days_per_kilometre);
+                double durationPerKMAtUpperBound_days = (TechnicalDatabase.GetItem(tblConstant.DurationPerForTrenchingKMAtUpperBound, QUnitID.Lay_rate_Days_per_kilometre) - durationPerKMAtLowerBound_days) / trenchDiameterUpperBound_in;
                 // Intercept of the line, so the per-km duration is OD * slope + intercept.
                 double durationPerKM_days = durationPerKMAtLowerBound_days - trenchDiameterLowerBound_in * durationPerKMAtUpperBound_days;
 

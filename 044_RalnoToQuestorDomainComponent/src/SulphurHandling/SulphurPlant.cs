@@ -117,12 +117,12 @@ namespace RalnoTo.Questor.Domain.Component.SulphurHandling
 			// Header rows carry only a name and are emphasized; they are created through the
 			// subsystem so that they appear ahead of the items added after them.
 			var solidificationHeader = equipment.CreateEquipmentItem();
-			solidificationHeader.AddData(EquipmentListColumn.Name, "Sulphur solidification");
+			solidificationHeader.AddData(EquipmentListColumn.Description, "Sulphur solidification");
 			solidificationHeader.Emphasized = true;
 			equipment.AddEquipmentItem(Solidification.GetEquipmentItem());
 
 			var storageHeader = equipment.CreateEquipmentItem();
-			storageHeader.AddData(EquipmentListColumn.Name, "Sulphur storage and handling");
+			storageHeader.AddData(EquipmentListColumn.Description, "Sulphur storage and handling");
 			storageHeader.Emphasized = true;
 			equipment.AddEquipmentItem(LiquidStorage.GetEquipmentItem());
 			equipment.AddEquipmentItems(LiquidFiltration.GetEquipmentItems());
@@ -219,9 +219,9 @@ namespace RalnoTo.Questor.Domain.Component.SulphurHandling
 			public EquipmentItem GetEquipmentItem()
 			{
 				var item = new EquipmentItem();
-				item.AddData(EquipmentListColumn.Name, "Liquid sulphur storage tank");
-				item.AddData(EquipmentListColumn.NumberOnStream, DesignFlow_teday > 0.0d ? 1 : 0);
-				item.AddData(EquipmentListColumn.CapacityPercentage, DesignFlow_teday > 0.0d ? 100.0d : 0.0d);
+				item.AddData(EquipmentListColumn.Description, "Liquid sulphur storage tank");
+				item.AddData(EquipmentListColumn.ItemCount, DesignFlow_teday > 0.0d ? 1 : 0);
+				item.AddData(EquipmentListColumn.CapacityPerItem_pct, DesignFlow_teday > 0.0d ? 100.0d : 0.0d);
 				item.AddCapacityData(QUnitCategoryID.OilVolume, QUnitID.Liquid_volume_Cubic_metre, DesignVolume_m3);
 				return item;
 			}
@@ -269,9 +269,9 @@ namespace RalnoTo.Questor.Domain.Component.SulphurHandling
 			public EquipmentItem GetEquipmentItem()
 			{
 				var item = new EquipmentItem();
-				item.AddData(EquipmentListColumn.Name, "Solidification unit");
-				item.AddData(EquipmentListColumn.NumberOnStream, UnitCount);
-				item.AddData(EquipmentListColumn.CapacityPercentage, CapacityPerUnit_pct);
+				item.AddData(EquipmentListColumn.Description, "Solidification unit");
+				item.AddData(EquipmentListColumn.ItemCount, UnitCount);
+				item.AddData(EquipmentListColumn.CapacityPerItem_pct, CapacityPerUnit_pct);
 				return item;
 			}
 		}
@@ -336,14 +336,14 @@ namespace RalnoTo.Questor.Domain.Component.SulphurHandling
 			public IEnumerable<EquipmentItem> GetEquipmentItems()
 			{
 				var pump = new EquipmentItem();
-				pump.AddData(EquipmentListColumn.Name, "Liquid sulphur filter pump");
-				pump.AddData(EquipmentListColumn.NumberOnStream, PumpCount);
-				pump.AddData(EquipmentListColumn.CapacityPercentage, CapacityPerPump_pct);
+				pump.AddData(EquipmentListColumn.Description, "Liquid sulphur filter pump");
+				pump.AddData(EquipmentListColumn.ItemCount, PumpCount);
+				pump.AddData(EquipmentListColumn.CapacityPerItem_pct, CapacityPerPump_pct);
 
 				var filter = new EquipmentItem();
-				filter.AddData(EquipmentListColumn.Name, "Liquid sulphur filter");
-				filter.AddData(EquipmentListColumn.NumberOnStream, TotalFilterCount);
-				filter.AddData(EquipmentListColumn.CapacityPercentage, CapacityPerFilter_pct);
+				filter.AddData(EquipmentListColumn.Description, "Liquid sulphur filter");
+				filter.AddData(EquipmentListColumn.ItemCount, TotalFilterCount);
+				filter.AddData(EquipmentListColumn.CapacityPerItem_pct, CapacityPerFilter_pct);
 
 				return new[] { pump, filter };
 			}
@@ -428,9 +428,9 @@ namespace RalnoTo.Questor.Domain.Component.SulphurHandling
 			public EquipmentItem GetEquipmentItem()
 			{
 				var item = new EquipmentItem();
-				item.AddData(EquipmentListColumn.Name, "Sulphur pump");
-				item.AddData(EquipmentListColumn.NumberOnStream, PumpCount);
-				item.AddData(EquipmentListColumn.CapacityPercentage, CapacityPerPump_pct);
+				item.AddData(EquipmentListColumn.Description, "Sulphur pump");
+				item.AddData(EquipmentListColumn.ItemCount, PumpCount);
+				item.AddData(EquipmentListColumn.CapacityPerItem_pct, CapacityPerPump_pct);
 				return item;
 			}
 		}
@@ -476,14 +476,14 @@ namespace RalnoTo.Questor.Domain.Component.SulphurHandling
 			public IEnumerable<EquipmentItem> GetEquipmentItems()
 			{
 				var pump = new EquipmentItem();
-				pump.AddData(EquipmentListColumn.Name, "Cooling water pump");
-				pump.AddData(EquipmentListColumn.NumberOnStream, PumpCount);
-				pump.AddData(EquipmentListColumn.CapacityPercentage, CapacityPerPump_pct);
+				pump.AddData(EquipmentListColumn.Description, "Cooling water pump");
+				pump.AddData(EquipmentListColumn.ItemCount, PumpCount);
+				pump.AddData(EquipmentListColumn.CapacityPerItem_pct, CapacityPerPump_pct);
 
 				var tank = new EquipmentItem();
-				tank.AddData(EquipmentListColumn.Name, "Cooling water tank");
-				tank.AddData(EquipmentListColumn.NumberOnStream, DesignFlow_teday > 0.0d ? 1 : 0);
-				tank.AddData(EquipmentListColumn.CapacityPercentage, DesignFlow_teday > 0.0d ? 100.0d : 0.0d);
+				tank.AddData(EquipmentListColumn.Description, "Cooling water tank");
+				tank.AddData(EquipmentListColumn.ItemCount, DesignFlow_teday > 0.0d ? 1 : 0);
+				tank.AddData(EquipmentListColumn.CapacityPerItem_pct, DesignFlow_teday > 0.0d ? 100.0d : 0.0d);
 
 				return new[] { pump, tank };
 			}
@@ -535,9 +535,9 @@ namespace RalnoTo.Questor.Domain.Component.SulphurHandling
 			public EquipmentItem GetEquipmentItem()
 			{
 				var item = new EquipmentItem();
-				item.AddData(EquipmentListColumn.Name, "Storage silo");
-				item.AddData(EquipmentListColumn.NumberOnStream, SiloCount);
-				item.AddData(EquipmentListColumn.CapacityPercentage, CapacityPerSilo_pct);
+				item.AddData(EquipmentListColumn.Description, "Storage silo");
+				item.AddData(EquipmentListColumn.ItemCount, SiloCount);
+				item.AddData(EquipmentListColumn.CapacityPerItem_pct, CapacityPerSilo_pct);
 				return item;
 			}
 		}
@@ -566,7 +566,7 @@ namespace RalnoTo.Questor.Domain.Component.SulphurHandling
 			public EquipmentItem GetEquipmentItem()
 			{
 				var item = new EquipmentItem();
-				item.AddData(EquipmentListColumn.Name, "Transportation and loading conveyors");
+				item.AddData(EquipmentListColumn.Description, "Transportation and loading conveyors");
 				// Only the name is listed; no count or capacity is given for the conveyors.
 				return item;
 			}

@@ -137,7 +137,7 @@ namespace RalnoTo.Questor.Offshore
 		/// </summary>
 		public void CostComponent()
 		{
-			foreach (var qCostValue in _rootCostValue.LineItems.Values)
+			foreach (QCostValue qCostValue in _rootCostValue.LineItems.Values)
 			{
 				CostLineItem(qCostValue, _rootCostValue);
 			}
@@ -153,7 +153,7 @@ namespace RalnoTo.Questor.Offshore
 			switch (costValue.Type)
 			{
 				case QCostValue.QCostValueType.GroupTotal:
-					foreach (var qCostValue in costValue.LineItems.Values)
+					foreach (QCostValue qCostValue in costValue.LineItems.Values)
 					{
 						CostLineItem(qCostValue, costValue);
 					}
@@ -308,7 +308,7 @@ namespace RalnoTo.Questor.Offshore
 			switch (costValue.Type)
 			{
 				case QCostValue.QCostValueType.GroupTotal:
-					foreach (var qCostValue in costValue.LineItems.Values)
+					foreach (QCostValue qCostValue in costValue.LineItems.Values)
 					{
 						StoreLockedValues(qCostValue);
 					}

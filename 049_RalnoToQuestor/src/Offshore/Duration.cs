@@ -357,10 +357,10 @@ namespace RalnoTo.Questor.Offshore {
                     case PipeSize.Material.ReducedYield:
                         materialFactor = 1.0;
                         break;
-                    case PipeSize.Material.X70:
+                    case PipeSize.Material.CarbonSteelX70:
                         materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30367, (QUnitID)0);
                         break;
-                    case PipeSize.Material.X80:
+                    case PipeSize.Material.CarbonSteelX80:
                         materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30407, (QUnitID)0);
                         break;
                     case PipeSize.Material.X90:
@@ -369,16 +369,16 @@ namespace RalnoTo.Questor.Offshore {
                     case PipeSize.Material.X42:
                         materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30101, (QUnitID)0);
                         break;
-                    case PipeSize.Material.X60:
+                    case PipeSize.Material.CarbonSteelX60:
                         materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30111, (QUnitID)0);
                         break;
                     case PipeSize.Material.X65ExtraThick:
                         materialFactor = 1.0;
                         break;
-                    case PipeSize.Material.X65:
+                    case PipeSize.Material.CarbonSteelX65:
                         materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30137, (QUnitID)0);
                         break;
-                    case PipeSize.Material.X52:
+                    case PipeSize.Material.CarbonSteelX52:
                         materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30327, (QUnitID)0);
                         break;
                     default:

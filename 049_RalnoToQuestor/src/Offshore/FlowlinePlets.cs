@@ -447,7 +447,7 @@ namespace RalnoTo.Questor.Offshore
         {
             if (cv.Type == QCostValue.QCostValueType.UnitRateQuantity)
             {
-                if (cv.QuantityUnitCategoryID == CoreUnitCategoryID.Mass)
+                if (CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(cv.QuantityUnitCategoryID).CoreCategoryID == CoreUnitCategoryID.Mass)
                 {
                     return cv.ToDoubleQuantity(QUnitID.Mass_Tonnes);
                 }
@@ -455,7 +455,7 @@ namespace RalnoTo.Questor.Offshore
             }
 
             double totalWeight = 0;
-            foreach (var lineItem in cv.LineItems.Values)
+            foreach (QCostValue lineItem in cv.LineItems.Values)
             {
                 totalWeight += SumCostWeight_te(lineItem);
             }

@@ -56,15 +56,15 @@ namespace RalnoTo.Questor.Offshore
                     materialColumn = TabPLSteelGrades.NameQuestor_ComponentMaterials___6271;
                     break;
                     
-                case Material.API5LX60:
+                case Material.CarbonSteelX60:
                     materialColumn = TabPLSteelGrades.NameQuestor_ComponentMaterials___6275;
                     break;
                     
-                case Material.API5LX65:
+                case Material.CarbonSteelX65:
                     materialColumn = TabPLSteelGrades.NameQuestor_ComponentMaterials___6280;
                     break;
                     
-                case Material.API5LX80:
+                case Material.CarbonSteelX80:
                     materialColumn = TabPLSteelGrades.NameQuestor_ComponentMaterials___6285;
                     break;
                     

@@ -119,23 +119,23 @@ namespace RalnoTo.Questor.Offshore
                         numberOfTowTrips = Math.Max(1, n.Value);
                     }
                     transportTimePerKnot_dayPerKnot = JetDBReader.Technical
-                        .GetItem(DataItem.CargoBargeTransportTimePerKnot_day_kn, QUnitID.day_kn);
+                        .GetItem(DataItem.CargoBargeTransportTimePerKnot_day_kn, QUnitID.Dimensionless_Dimensionless);
                     break;
                 case SubstructureTransportMethod.OceanBargeTow:
                     transportTimePerKnot_dayPerKnot = JetDBReader.Technical
-                        .GetItem(DataItem.BargeTowTransportTimePerKnot_day_kn, QUnitID.day_kn);
+                        .GetItem(DataItem.BargeTowTransportTimePerKnot_day_kn, QUnitID.Dimensionless_Dimensionless);
                     break;
                 case SubstructureTransportMethod.SemiSubHTV:
                     transportTimePerKnot_dayPerKnot = JetDBReader.Technical
-                        .GetItem(DataItem.SemiSubHTVTransportTimePerKnot_day_kn, QUnitID.day_kn);
+                        .GetItem(DataItem.SemiSubHTVTransportTimePerKnot_day_kn, QUnitID.Dimensionless_Dimensionless);
                     break;
                 case SubstructureTransportMethod.SelfPropelled:
                     transportTimePerKnot_dayPerKnot = JetDBReader.Technical
-                        .GetItem(DataItem.SelfPropelledTransportTimePerKnot_day_kn, QUnitID.day_kn);
+                        .GetItem(DataItem.SelfPropelledTransportTimePerKnot_day_kn, QUnitID.Dimensionless_Dimensionless);
                     break;
                 case SubstructureTransportMethod.WetTow:
                     transportTimePerKnot_dayPerKnot = JetDBReader.Technical
-                        .GetItem(DataItem.WetTowTransportTimePerKnot_day_kn, QUnitID.day_kn);
+                        .GetItem(DataItem.WetTowTransportTimePerKnot_day_kn, QUnitID.Dimensionless_Dimensionless);
                     break;
                 default:
                     throw new InvalidOperationException(

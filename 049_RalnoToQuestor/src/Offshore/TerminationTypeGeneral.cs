@@ -10,6 +10,13 @@ namespace RalnoTo.Questor.Offshore
         PipelineTieIn = 1,
         ShoreApproach = 2,
         SubseaTieIn = 3,
-        UmbilicalEnd = 4
+        UmbilicalEnd = 4,
+
+        // Offshore pipeline ends
+        Sink,
+        ByPass,
+        TurretTermination,
+        ToBuoyedSystem,
+        ToBuoyedSystemBundle
     }
 }

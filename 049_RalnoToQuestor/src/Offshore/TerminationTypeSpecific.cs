@@ -42,6 +42,17 @@ namespace RalnoTo.Questor.Offshore
         SpoolPipeEndFlexibleSealHub = 23,
         UmbilicalEndMetallicSealHub = 24,
         UmbilicalEndFlexibleSealHub = 25,
-        UmbilicalEndFullMetallicEncirclement = 26
+        UmbilicalEndFullMetallicEncirclement = 26,
+
+        // Offshore pipeline ends (sink, bypass and turret ends, tie-ins to an existing item)
+        DummyProtection,
+        Turret,
+        RiserAndYoke,
+        Riser,
+        TieInToJumper,
+        TieInToSpool,
+        TieInToPlet,
+        HorzFlange,
+        Pigtail
     }
 }

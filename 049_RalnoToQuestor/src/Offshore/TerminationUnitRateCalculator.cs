@@ -11,6 +11,32 @@ namespace RalnoTo.Questor.Offshore
     public static class TerminationUnitRateCalculator
     {
         /// <summary>
+        /// The riser rate groups below are keyed by material family: the program's carbon steel
+        /// grades, duplex and clad pipe take the steel rates, flexible and HDPE pipe the composite
+        /// pipe rates; other materials stand for themselves.
+        /// </summary>
+        private static Material RateMaterial(Material material)
+        {
+            switch (material)
+            {
+                case Material.CarbonSteelX52:
+                case Material.CarbonSteelX60:
+                case Material.CarbonSteelX65:
+                case Material.CarbonSteelX70:
+                case Material.CarbonSteelX80:
+                case Material.Duplex:
+                case Material.Clad316Stainless:
+                case Material.Clad825Alloy:
+                    return Material.Steel;
+                case Material.Flexible:
+                case Material.HDPE:
+                    return Material.CompositePipe;
+                default:
+                    return material;
+            }
+        }
+
+        /// <summary>
         /// Sets the cost value's display name as a side effect whenever a non-zero branch runs. On
         /// the zero path the display name is left untouched.
         /// </summary>
@@ -151,14 +177,12 @@ namespace RalnoTo.Questor.Offshore
         /// carrier pipe inputs are read only for the matching types.
         /// </summary>
         public static double CalculateBuoyancyModuleCrossSectionalArea_m2(double riserNominalDiameter_in, double buoyancyModuleOutsideDiameter_in, 
-                                                                          InsulationGeneralType insulationType = InsulationGeneralType.DistributedBuoyancyModules9InchOD,
+                                                                          InsulationGeneralType insulationType = InsulationGeneralType.None,
                                                                           double wetPUFoamThickness_mm = 0.0, double pipCarrierPipeWallThickness_mm = 0.0, double pipCarrierPipeNominalDiameter_in = 0.00)
         {
-            bool pipSelected = insulationType == InsulationGeneralType.CentreCarrierPipe75mmPUFoamThickness
-                            || insulationType == InsulationGeneralType.CentreCarrierPipe95mmPUFoamThickness
-                            || insulationType == InsulationGeneralType.CentreCarrierPipe115mmPUFoamThickness;
+            bool pipSelected = insulationType == InsulationGeneralType.PipPuFoam;
 
-            bool pufSelected = insulationType == InsulationGeneralType.FloatationBuoyancyJacket75mmPUFoamThickness;
+            bool pufSelected = insulationType == InsulationGeneralType.WetPuFoam;
 
             // Nominal size is mapped to the actual outside diameter first, then turned into metres
             // with 0.0254 m per inch, so all areas below come out in square metres. For example,
@@ -168,7 +192,7 @@ namespace RalnoTo.Questor.Offshore
             double bmODinMeters = buoyancyModuleOutsideDiameter_in * 0.0254;
 
             //calculate PUF gross area using buoyancy module
-            double pufGrossCrossSectionalArea = insulationType == InsulationGeneralType.DistributedBuoyancyModules9InchOD /*end type = modules*/
+            double pufGrossCrossSectionalArea = insulationType == InsulationGeneralType.None /*end type = modules*/
                                                 ? Math.PI * Math.Pow(bmODinMeters / 2.0, 2.0) - riserCrossSectionalArea
                                                 : 0;
 
@@ -312,7 +336,7 @@ namespace RalnoTo.Questor.Offshore
             DataItem costUnitRateDataItem;
             // Lined, clad and CRA materials all share the steel rate. Any material not listed
             // throws instead of falling back to a default.
-            switch (riserMaterial)
+            switch (RateMaterial(riserMaterial))
             {
                 case Material.ThermoplasticLined:
                 case Material.CRA:
@@ -369,7 +393,7 @@ namespace RalnoTo.Questor.Offshore
         public static double CalculateRiserUpperAssemblyUnitRate(Material riserMaterial, double riserNominalDiameter_in)
         {
             DataItem costUnitRateDataItem;
-            switch (riserMaterial)
+            switch (RateMaterial(riserMaterial))
             {
                 case Material.ThermoplasticLined:
                 case Material.CRA:
@@ -431,7 +455,7 @@ namespace RalnoTo.Questor.Offshore
         private static double CalculateTopTensionRiserLowerAssemblyUnitRate(Material riserMaterial, double riserNominalDiameter_in)
         {
             DataItem costUnitRateDataItem;
-            switch (riserMaterial)
+            switch (RateMaterial(riserMaterial))
             {
                 case Material.ThermoplasticLined:
                 case Material.CRA:
@@ -471,7 +495,7 @@ namespace RalnoTo.Questor.Offshore
         private static double CalculateSingleLegHybridRiserLowerAssemblyUnitRate(Material riserMaterial, double riserNominalDiameter_in)
         {
             DataItem costUnitRateDataItem;
-            switch (riserMaterial)
+            switch (RateMaterial(riserMaterial))
             {
                 case Material.ThermoplasticLined:
                 case Material.CRA:
@@ -603,7 +627,7 @@ namespace RalnoTo.Questor.Offshore
 
             double spoolsFlangesAndFittingsMaterialFactor;
 
-            switch (riserMaterial)
+            switch (RateMaterial(riserMaterial))
             {
                 case Material.Steel:
                 case Material.TitaniumLined:
@@ -661,7 +685,7 @@ namespace RalnoTo.Questor.Offshore
                                                                                         QUnitID.Dimensionless_Dimensionless);
 
             double materialFactor;
-            switch (riserMaterial)
+            switch (RateMaterial(riserMaterial))
             {
                 case Material.Steel:
                 case Material.TitaniumLined:

@@ -2,8 +2,6 @@ using System.Linq;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Lng;
-using QTO = RalnoTo.Questor.TechnicalOnshoreDataAccess;
-using QCR = RalnoTo.Questor.ComponentRange;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -216,7 +216,7 @@ namespace RalnoTo.Questor.Domain.Component
             e.StatusLevel = QValueStatusLevel.Normal;
             e.StatusText = "";
             // Only a jetty berth type constrains the jetty count.
-            if (_berthType.ToInt() == (int)ETanker_Facility_type.Jetty)
+            if (_berthType.ToInt() == (int)MarineInfrastructure.LngMarineInfrastructureBerthType.Jetty)
             {
                 if (newValue < 1)
                 {
@@ -265,7 +265,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The status starts as Ok so any berth type other than a slipway always passes.
             e.StatusText = "";
             // Only a slipway berth type constrains the slipway count.
-            if (_berthType.ToInt() == (int)ETanker_Facility_type.Slipway)
+            if (_berthType.ToInt() == (int)MarineInfrastructure.LngMarineInfrastructureBerthType.Slipway)
             {
                 if (newValue < 1)
                 {
@@ -332,7 +332,7 @@ namespace RalnoTo.Questor.Domain.Component
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = "Should be " + FormatForDisplayLengthQValue(MaxProp, UnitID) + " " + Abbr + " or less.";
             }
-            else if (_berthType.ToInt() == (int)ETanker_Facility_type.Jetty && Length.ToDouble(UnitID) < _jettyLength.ToDouble(UnitID))
+            else if (_berthType.ToInt() == (int)MarineInfrastructure.LngMarineInfrastructureBerthType.Jetty && Length.ToDouble(UnitID) < _jettyLength.ToDouble(UnitID))
             {
                 e.StatusLevel = QValueStatusLevel.Warning;
                 e.StatusText = "Should be greater than the jetty length";
@@ -373,8 +373,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double GasSendOutRate_MMScfDay
         {
-            // The value is returned in standard cubic metres per day.
-            get { return _LngPumping.GasSendOutRate.ToDouble(QUnitID.StandardCubicMetresPerDay); }
+            get { return _LngPumping.GasSendOutRate.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); }
         }
 
         public double Density_API

@@ -2636,5 +2636,9 @@ namespace RalnoTo.Questor.DataAccess
         tur_PreferElectricDriverAbove2MW = 2625,
         vNLGConversionExponent = 2626,
         vNLGConversionFactor = 2627,
+        InjectionWaterRecycledPercentage = 2628,
+        WaterInjectionChangePerProductionFluidRatio = 2629,
+        LineDropTemperature = 2630,
+        Pipeline_exit_press = 2631,
     }
 }

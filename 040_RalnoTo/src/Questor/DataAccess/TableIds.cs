@@ -1123,6 +1123,11 @@ namespace RalnoTo.Questor.DataAccess
     public enum tblSSTXMPPControl
     {
         MSCInvCostList = 100906,
+        // Columns of the list that the subsea multiphase pump reads.
+        MasterControlStationPower = 102290,
+        MasterControlStationCost = 102291,
+        HydraulicPowerUnitCost = 102292,
+        UmbilicalTerminationUnitCost = 102293,
     }
     public enum tblRtfOnLoadVapourArms
     {
@@ -1280,6 +1285,7 @@ namespace RalnoTo.Questor.DataAccess
     {
         InvCostList = 100969,
         DriveCost = 100970,
+        PowerPerPump = 102294,
     }
     public enum tblRtfOnMassDCS
     {

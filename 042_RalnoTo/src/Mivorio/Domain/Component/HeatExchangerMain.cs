@@ -184,6 +184,48 @@ namespace RalnoTo.Questor.Domain.Component
                 return output;
         }
 
+        /// <summary>
+        /// LMTD correction factor for a unit with the given number of shell passes and two or more
+        /// tube passes (one tube pass is pure counter-current, factor 1). R and P are taken with
+        /// whichever side is hot; N shells in series are reduced to one shell first.
+        /// </summary>
+        /// <returns>Ft, also kept in Ft, with R_ and P_</returns>
+        protected double CalcFt(int shellPasses)
+        {
+            bool tubeHot = Tin_t > Tin_s;
+            double hotIn = tubeHot ? Tin_t : Tin_s, hotOut = tubeHot ? Tout_t : Tout_s;
+            double coldIn = tubeHot ? Tin_s : Tin_t, coldOut = tubeHot ? Tout_s : Tout_t;
+            R_ = (hotIn - hotOut) / (coldOut - coldIn);
+            P_ = (coldOut - coldIn) / (hotIn - coldIn);
+
+            if (Npt <= 1)
+                return Ft = 1.0;
+
+            int n = Math.Max(1, shellPasses);
+            double p = P_;
+            if (n > 1)
+            {
+                if (Math.Abs(R_ - 1.0) < 1e-9)
+                    p = P_ / (n - P_ * (n - 1));
+                else
+                {
+                    double x = Math.Pow((1 - P_ * R_) / (1 - P_), 1.0 / n);
+                    p = (1 - x) / (R_ - x);
+                }
+            }
+
+            double s = Math.Sqrt(R_ * R_ + 1);
+            if (Math.Abs(R_ - 1.0) < 1e-9)
+                Ft = (p * Math.Sqrt(2) / (1 - p)) / Math.Log((2 - p * (2 - Math.Sqrt(2))) / (2 - p * (2 + Math.Sqrt(2))));
+            else
+                Ft = s * Math.Log((1 - p) / (1 - R_ * p)) / ((R_ - 1) * Math.Log((2 - p * (R_ + 1 - s)) / (2 - p * (R_ + 1 + s))));
+
+            // A temperature cross leaves the logs undefined: the arrangement cannot do the duty.
+            if (double.IsNaN(Ft) || double.IsInfinity(Ft) || Ft <= 0)
+                throw new ApplicationException("LMTD correction factor could not be calculated for these temperatures.");
+            return Ft;
+        }
+
         #endregion
 
 

@@ -176,7 +176,7 @@ namespace RalnoTo.Questor.Domain.Component
             _prop[PropertyName.PressureDropChange].Parse(0.5, QUnitID.Pressure_change_bar);
             _prop[PropertyName.FluidTempIn].Parse(343.15, QUnitID.Temperature_Kelvin);
             _prop[PropertyName.FluidTempOut].Parse(303.15, QUnitID.Temperature_Kelvin);
-            _prop[PropertyName.DesignPressure].Parse(1910295, QUnitID.Pressure_Newtons_per_square_metre);
+            _prop[PropertyName.DesignPressure].Parse(1910295, QUnitID.Design_pressure_Newtons_per_square_metre);
             _prop[PropertyName.CrudeFlowRate].Parse(40, QUnitID.Mass_flow_Kilograms_per_second);
             _prop[PropertyName.FluidViscosity].Parse(0.0005, QUnitID.Viscosity_Centipoise);
             _prop[PropertyName.FluidDensity].Parse(980, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
@@ -247,7 +247,7 @@ namespace RalnoTo.Questor.Domain.Component
                     _prop[PropertyName.SATShellMediumDensity].Parse(sathex.MediumDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
                     _prop[PropertyName.SATShellMediumViscosity].Parse(sathex.MediumViscosity, QUnitID.Viscosity_Newton_second_per_square_metre);
                     _prop[PropertyName.SATShellMediumHeatCapacity].Parse(sathex.MediumSpecificHeatCapacity, QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin);
-                    _prop[PropertyName.DesignPressure].Parse(sathex.DesignPressure, QUnitID.Pressure_Newtons_per_square_metre);
+                    _prop[PropertyName.DesignPressure].Parse(sathex.DesignPressure, QUnitID.Design_pressure_Newtons_per_square_metre);
                     _prop[PropertyName.SATHeatTransferCoeff].Parse(sathex.HeatTransferCoeff, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
                     _prop[PropertyName.InsideDiameter].Parse(sathex.ShellInsideDiameter, QUnitID.Length_Metres);
                     _prop[PropertyName.Area].Parse(sathex.SurfaceArea, QUnitID.Area_Square_metre);
@@ -284,13 +284,13 @@ namespace RalnoTo.Questor.Domain.Component
                     _prop[PropertyName.ACHETubeOuterDiameter].Parse(0, QUnitID.Length_Metres);
                     _prop[PropertyName.NumberOfUnits].Parse(0);
                     _prop[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Watts);
-                    _prop[PropertyName.ShellDuty].Parse(0, QUnitID.Heat_duty_Watts);
+                    _prop[PropertyName.ShellDuty].Parse(0, QUnitID.Mechanical_power_Watts);
                     break;
                 case SATHeatExchanger _:
                     _prop[PropertyName.Area].Parse(0, QUnitID.Area_Square_metre);
                     _prop[PropertyName.NumberOfUnits].Parse(0);
                     _prop[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Watts);
-                    _prop[PropertyName.ShellDuty].Parse(0, QUnitID.Heat_duty_Watts);
+                    _prop[PropertyName.ShellDuty].Parse(0, QUnitID.Mechanical_power_Watts);
                     _prop[PropertyName.InsideDiameter].Parse(0, QUnitID.Length_Millimetres);
                     _prop[PropertyName.SATTubeLength].Parse(0, QUnitID.Length_Metres);
                     break;
@@ -298,7 +298,7 @@ namespace RalnoTo.Questor.Domain.Component
                     _prop[PropertyName.Area].Parse(0, QUnitID.Area_Square_metre);
                     _prop[PropertyName.NumberOfUnits].Parse(0, QUnitID.Dimensionless_Dimensionless);
                     _prop[PropertyName.Power].Parse(0, QUnitID.Mechanical_power_Watts);
-                    _prop[PropertyName.ShellDuty].Parse(0.0, QUnitID.Heat_duty_Watts);
+                    _prop[PropertyName.ShellDuty].Parse(0.0, QUnitID.Mechanical_power_Watts);
                     break;
                 default:
                     throw new System.ArgumentOutOfRangeException(nameof(heatExchanger), heatExchanger, "Unknown heat exchanger type.");
@@ -347,7 +347,7 @@ namespace RalnoTo.Questor.Domain.Component
                     sathex.MediumDensity = _prop[PropertyName.SATShellMediumDensity].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
                     sathex.MediumViscosity = _prop[PropertyName.SATShellMediumViscosity].ToDouble(QUnitID.Viscosity_Newton_second_per_square_metre);
                     sathex.MediumSpecificHeatCapacity = _prop[PropertyName.SATShellMediumHeatCapacity].ToDouble(QUnitID.Specific_heat_capacity_Joules_per_kilogram_per_Kelvin);
-                    sathex.DesignPressure = _prop[PropertyName.DesignPressure].ToDouble(QUnitID.Pressure_Newtons_per_square_metre);
+                    sathex.DesignPressure = _prop[PropertyName.DesignPressure].ToDouble(QUnitID.Design_pressure_Newtons_per_square_metre);
                     sathex.HeatTransferCoeff = _prop[PropertyName.SATHeatTransferCoeff].ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
                     sathex.ShellWorkingStress = _prop[PropertyName.SATShellWorkingStress].ToDouble(QUnitID.Stress_Newtons_per_square_metre);
                     sathex.TubeWorkingStress = _prop[PropertyName.SATTubeWorkingStress].ToDouble(QUnitID.Stress_Newtons_per_square_metre);
@@ -1004,36 +1004,36 @@ namespace RalnoTo.Questor.Domain.Component
                     int unitsInEachTrain = _qPropTE[PropertyName.NumberOfUnits].ToInt();
                     // For fin-fan each unit is listed as a train: 3 units per train and 2 trains
                     // gives 6 rows' worth, at 16.67 % each.
-                    eqItem.AddData(EquipmentListColumn.NumberOfTrains, unitsInEachTrain * numTrains);
-                    eqItem.AddData(EquipmentListColumn.CapacityPerTrain, unitsInEachTrain == 0 ? 0 : 100.0 / (unitsInEachTrain * numTrains));
-                    eqItem.AddData(EquipmentListColumn.EnergyRemoved, _qPropTE[PropertyName.ShellDuty]);
+                    eqItem.AddData(EquipmentListColumn.ItemCount, unitsInEachTrain * numTrains);
+                    eqItem.AddData(EquipmentListColumn.CapacityPerItem_pct, unitsInEachTrain == 0 ? 0 : 100.0 / (unitsInEachTrain * numTrains));
+                    eqItem.AddData(EquipmentListColumn.Duty, _qPropTE[PropertyName.ShellDuty]);
                     eqItem.AddData(EquipmentListColumn.Power, _qPropTE[PropertyName.Power].QUnitCategory.ID, _qPropTE[PropertyName.Power].QUnit.ID, _qPropTE[PropertyName.Power].ToDouble(_qPropTE[PropertyName.Power].QUnit.ID) * unitsInEachTrain * factor);
-                    eqItem.AddData(EquipmentListColumn.AdjacentStreamPressureAssumed, _qPropTE[PropertyName.InputStreamPressure]);
-                    eqItem.AddData(EquipmentListColumn.DesignPressure, _qPropTE[PropertyName.DesignPressure]);
-                    eqItem.AddData(EquipmentListColumn.HumidityLeanOil, _qPropTE[PropertyName.FluidTempOut]);
+                    eqItem.AddData(EquipmentListColumn.PressureOperating, _qPropTE[PropertyName.InputStreamPressure]);
+                    eqItem.AddData(EquipmentListColumn.PressureDesign, _qPropTE[PropertyName.DesignPressure]);
+                    eqItem.AddData(EquipmentListColumn.TemperatureOperating, _qPropTE[PropertyName.FluidTempOut]);
                     // The last argument is the multiplier applied to the per-unit or per-train dry
                     // weight.
                     eqItem.AddData(EquipmentListColumn.DryWeight, _qPropTE[PropertyName.DryWeight], unitsInEachTrain*numTrains);
                 }
                     break;
                 case HeatExchangerType.ShellAndTube:
-                    eqItem.AddData(EquipmentListColumn.NumberOfTrains, numTrains);
-                    eqItem.AddData(EquipmentListColumn.CapacityPerTrain, capacityPerTrain);
-                    eqItem.AddData(EquipmentListColumn.EnergyRemoved, _qPropTE[PropertyName.ShellDuty]);
-                    eqItem.AddData(EquipmentListColumn.AdjacentStreamPressureAssumed, _qPropTE[PropertyName.InputStreamPressure]);
-                    eqItem.AddData(EquipmentListColumn.DesignPressure, _qPropTE[PropertyName.DesignPressure]);
-                    eqItem.AddData(EquipmentListColumn.HumidityLeanOil, _qPropTE[PropertyName.FluidTempOut]);
-                    eqItem.AddData(EquipmentListColumn.Diameter, _qPropTE[PropertyName.InsideDiameter]);
+                    eqItem.AddData(EquipmentListColumn.ItemCount, numTrains);
+                    eqItem.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerTrain);
+                    eqItem.AddData(EquipmentListColumn.Duty, _qPropTE[PropertyName.ShellDuty]);
+                    eqItem.AddData(EquipmentListColumn.PressureOperating, _qPropTE[PropertyName.InputStreamPressure]);
+                    eqItem.AddData(EquipmentListColumn.PressureDesign, _qPropTE[PropertyName.DesignPressure]);
+                    eqItem.AddData(EquipmentListColumn.TemperatureOperating, _qPropTE[PropertyName.FluidTempOut]);
+                    eqItem.AddData(EquipmentListColumn.Width, _qPropTE[PropertyName.InsideDiameter]);
                     eqItem.AddData(EquipmentListColumn.DryWeight, _qPropTE[PropertyName.DryWeight], numTrains);
                     break;
                 case HeatExchangerType.PlateAndFrame:
-                    eqItem.AddData(EquipmentListColumn.NumberOfTrains, numTrains);
-                    eqItem.AddData(EquipmentListColumn.CapacityPerTrain, capacityPerTrain);
-                    eqItem.AddData(EquipmentListColumn.EnergyRemoved, _qPropTE[PropertyName.ShellDuty]);
-                    eqItem.AddData(EquipmentListColumn.AdjacentStreamPressureAssumed, _qPropTE[PropertyName.InputStreamPressure]);
-                    eqItem.AddData(EquipmentListColumn.DesignPressure, _qPropTE[PropertyName.DesignPressure]);
-                    eqItem.AddData(EquipmentListColumn.HumidityLeanOil, _qPropTE[PropertyName.FluidTempOut]);
-                    eqItem.AddData(EquipmentListColumn.Diameter, _qPropTE[PropertyName.PheWidth]);
+                    eqItem.AddData(EquipmentListColumn.ItemCount, numTrains);
+                    eqItem.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerTrain);
+                    eqItem.AddData(EquipmentListColumn.Duty, _qPropTE[PropertyName.ShellDuty]);
+                    eqItem.AddData(EquipmentListColumn.PressureOperating, _qPropTE[PropertyName.InputStreamPressure]);
+                    eqItem.AddData(EquipmentListColumn.PressureDesign, _qPropTE[PropertyName.DesignPressure]);
+                    eqItem.AddData(EquipmentListColumn.TemperatureOperating, _qPropTE[PropertyName.FluidTempOut]);
+                    eqItem.AddData(EquipmentListColumn.Width, _qPropTE[PropertyName.PheWidth]);
                     eqItem.AddData(EquipmentListColumn.Height, _qPropTE[PropertyName.PheHeight]);
                     eqItem.AddData(EquipmentListColumn.Length, _qPropTE[PropertyName.PheLength]);
                     eqItem.AddData(EquipmentListColumn.DryWeight, _qPropTE[PropertyName.DryWeight], numTrains);

@@ -17,6 +17,45 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         CarbonSteelX52 = 10,
         HDPE = 11,
 
-        GRP = Grp
+        GRP = Grp,
+
+        // Materials that only the riser, installation, insulation and decommissioning rates of other
+        // program versions name. No line of this program is given them (PipelineMaterialList), so
+        // they stand only as case labels; they take free numbers after HDPE.
+        Steel = 12,
+        Aluminium = 13,
+        Titanium = 14,
+        TitaniumLined = 15,
+        ThermoplasticLined = 16,
+        GRE_Lined_Steel = 17,
+        CompositePipe = 18,
+        FluoropolymerMc = 19,
+        ReducedYield = 20,
+        X42 = 21,
+        X90 = 22,
+        X65ExtraThick = 23,
+        LowAlloyFerriticSteel = 24,
+        BuildUp = 25,
+        SS13Cr = 26,
+        SS22Cr25CrCladOverlaid = 27,
+        SuperDuplex = 28,
+        CarbonSteelAPI5L = 29,
+        FBESteelAPI5L = 30,
+        PolypropyleneSteelAPI5L = 31,
+        PolyurethaneSteelAPI5L = 32,
+        CarbonSteelAPI5LCS = 33,
+        FBESteelAPI5LCS = 34,
+        CarbonSteelAPI5LX = 35,
+        CompositeHDPE = 36,
+        CompositeHDPEXLPE = 37,
+        CompositeGRE = 38,
+        c_20C = 39,
+        API5LC = 40,
+
+        // Other names of the materials above.
+        Fiberglass = Grp,
+        AluminiumBs8494And8493 = Aluminium,
+        CarbonSteelAPI5LX60 = CarbonSteelX60,
+        SS25Cr = SuperDuplex
     }
 }
