@@ -39,8 +39,6 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string FabStructure = "FabStructure";
             internal const string Installation = "Installation";
             internal const string InstVessel = "InstVessel";
-            internal const string SubTotal = "SubTotalMinusConting";
-            internal const string Contingency = "Contingency";
         }
 
         private readonly CostValueHandler _costValueHandler = new CostValueHandler();
@@ -67,23 +65,20 @@ namespace RalnoTo.Questor.Domain.Component
             _costValueHandler.AddCostQuantityCalculations(CostValue.FabStructure, a => CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, a.RequiredUnit, ScrapMaterialWeight_te));
             _costValueHandler.AddCostQuantityCalculations(CostValue.InstVessel, a => CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, QUnitID.Time_Days, a.RequiredUnit, InstallationDays));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatStructure, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
-            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabStructure, a =>
-                CostDatabase.GetItem(CostDataItems.ManTimeStructure, a.RequiredUnit) * CostDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabStructure, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.InstVessel, a => InstallationDayRate);
-            _costValueHandler.AddCostPercentageCalculations(CostValue.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
+            _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
         private void CreateCostValues()
         {
-            QCostValue subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue materials = subTotal.AddLineItem(CostValue.Materials, "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem(CostValue.MatStructure, "Bridge structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue fabrication = subTotal.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
-            fabrication.AddLineItem(CostValue.FabStructure, "Bridge structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue installation = subTotal.AddLineItem(CostValue.Installation, "Installation", QCostValue.QCostValueType.GroupTotal);
-            installation.AddLineItem(CostValue.InstVessel, "Installation vessels", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
-            QCostValue contingency = _qcvalRoot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent);
-            contingency.PercentageOf = CostValue.SubTotal;
+            QCostValue subTotal = _qcvalRoot.AddSubTotalAndContingency();
+            subTotal.AddGroup(CostValue.Materials, "Materials",
+                (CostValue.MatStructure, "Bridge structure", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Fabrication, "Fabrication",
+                (CostValue.FabStructure, "Bridge structure", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Installation, "Installation",
+                (CostValue.InstVessel, "Installation vessels", QUnitCategoryID.DurationDays));
         }
 
         public IBridgeLinkAdapter Adapter { get; set; }
@@ -153,25 +148,17 @@ namespace RalnoTo.Questor.Domain.Component
 
         void IQTechnicalEngine.Calculate()
         {
-            Default(PropertyName.BridgeStructureType, q => q.Parse((int)BridgeStructure.Truss));
-            Default(PropertyName.Length, q => q.Parse(60.0, QUnitID.Length_Metres));
-            Default(PropertyName.ProcessFunction, q => q.Parse(false));
-            Default(PropertyName.UtilitiesFunction, q => q.Parse(true));
-            Default(PropertyName.PowerFunction, q => q.Parse(true));
+            _qPropTE.Default(PropertyName.BridgeStructureType, q => q.Parse((int)BridgeStructure.Truss));
+            _qPropTE.Default(PropertyName.Length, q => q.Parse(60.0, QUnitID.Length_Metres));
+            _qPropTE.Default(PropertyName.ProcessFunction, q => q.Parse(false));
+            _qPropTE.Default(PropertyName.UtilitiesFunction, q => q.Parse(true));
+            _qPropTE.Default(PropertyName.PowerFunction, q => q.Parse(true));
         }
 
         QProperties IQTechnicalEngine.Properties
         {
             get => _qPropTE;
             set => _qPropTE = value;
-        }
-
-        private void Default(string name, Action<QValue> parse)
-        {
-            if (_qPropTE[name].IsNull)
-            {
-                parse(_qPropTE[name]);
-            }
         }
 
         #endregion

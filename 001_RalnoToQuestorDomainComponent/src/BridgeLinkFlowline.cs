@@ -475,12 +475,12 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
     {
         if (_qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0 ||
             _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0 ||
-            _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.STANDARD_CUBIC_METRE_PER_DAY) > 0)
+            _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day) > 0)
         {
             // The corrosion allowance is set before sizing so the sizing calculation uses it.
             _qPropTE[PropertyName.CorrosionAllowance].Parse(0.1, QUnitID.Length_Millimetres);
             const bool lDirection = true;
-            const LineUsage usageProdLine = LineUsage.FlowLine;
+            const LineUsage usageProdLine = LineUsage.Offshore;
             PipelineSizing.Calculate(_qPropTE, false, lDirection, usageProdLine);
         }
         else
@@ -491,9 +491,9 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
         var lQList = new QValueList();
         // Pressures and temperature are returned as well, so callers refresh them together with
         // the sized values.
-        lQList.Append(_qPropTE[PropertyName.PressureIn], _qPropTE[PropertyName.PressureOut],
+        lQList.Append(new[] { _qPropTE[PropertyName.PressureIn], _qPropTE[PropertyName.PressureOut],
             _qPropTE[PropertyName.Temperature], _qPropTE[PropertyName.Diameter],
-            _qPropTE[PropertyName.CorrosionAllowance], _qPropTE[PropertyName.WallThickness]);
+            _qPropTE[PropertyName.CorrosionAllowance], _qPropTE[PropertyName.WallThickness] });
 
         return lQList;
     }

@@ -276,6 +276,21 @@ namespace RalnoTo.Questor.Domain.Component
             return whatsCreated;
         }
 
+        void IContainerComponent.SubProjectCalculatedHandler(QFieldDevComponent[] subComponents)
+        {
+            // Do nothing
+        }
+
+        // Flowlines are created on demand by CreateFlowline, so there is no fixed configuration
+        void IContainerComponent.CreateConfiguration()
+        {
+        }
+
+        void IContainerComponent.RemoveInvalidSubComponentProxies()
+        {
+            RemoveInvalidSubComponentProxies(typeof(BridgeLinkProcessSubComponent));
+        }
+
         #endregion
         
         int _NextFlowlineNumber = 1;

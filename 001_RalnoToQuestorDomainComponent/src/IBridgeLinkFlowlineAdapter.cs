@@ -8,6 +8,9 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IBridgeLinkFlowlineAdapter : ICompAdapter
     {
-
+        SortedDictionary<string, IPipelineEndpoint> Endpoints { get; }
+        string[] EndpointIds { get; }
+        double Length_m { get; }
+        double Temperature_degC { get; }
     }
 }

@@ -79,7 +79,7 @@ namespace RalnoTo.Questor.Presentation
 			ListDictionary types = new ListDictionary();
 			// Electrostatic is always offered, and it is added first so it heads the list in every
 			// field setting. The other types depend on the branch below.
-			types.Add(DehydratorTypes.Electrostatic, "Electrostatic coalescer");
+			types.Add(DehydratorTypes.ElectrostaticCoalescers, "Electrostatic coalescer");
 
 			// Fill the common controls.
 			this.qvaltxtNumberOfTrains.QValue = qp["NumberOfTrains"]; 
@@ -111,8 +111,8 @@ namespace RalnoTo.Questor.Presentation
 			}
 			else
 			{
-				types.Add(DehydratorTypes.HeaterTreater, "Heater treater");
-				types.Add(DehydratorTypes.MolecularSieve, "Molecular sieve");
+				types.Add(DehydratorTypes.HeaterTreaters, "Heater treater");
+				types.Add(DehydratorTypes.MolecularSieves, "Molecular sieve");
 				if (!_oilProcessing.IsOffshore && bIsOilField)
 				{
 					types.Add(DehydratorTypes.WashTank, "Wash tank");
@@ -146,8 +146,8 @@ namespace RalnoTo.Questor.Presentation
 			this.grpResults.SuspendLayout();
 				
 			QProperties qp = _dehydrator.Properties;
-			// The stored type may not be among the choices offered above, for example an AC
-			// evaporator. The switch below still lists results for it.
+			// The stored type may not be among the choices offered above, for example a desalt
+			// electrostatic coalescer. The switch below still lists results for it.
 			DehydratorTypes type = (DehydratorTypes)qp["Type"].ToInt();
 			
 			this.lvwResults.Items.Clear();
@@ -159,7 +159,7 @@ namespace RalnoTo.Questor.Presentation
 			// were cleared above.
 			switch (type)
 			{
-				case DehydratorTypes.HeaterTreater :
+				case DehydratorTypes.HeaterTreaters :
 					value = qp["Area"];
 					item = new ListViewItem(new string[]{"Treatment area", value.ToString(qpc), value.QUnit.Abbr});
 					this.lvwResults.Items.Add(item);
@@ -179,8 +179,8 @@ namespace RalnoTo.Questor.Presentation
 					this.lvwResults.Items.Add(item);
 					break;
 
-				case DehydratorTypes.Electrostatic :
-				case DehydratorTypes.AcEvaporator :
+				case DehydratorTypes.ElectrostaticCoalescers :
+				case DehydratorTypes.DesaltElectrostaticCoalescers :
 					value = qp["Area"];
 					item = new ListViewItem(new string[]{"Treatment area", value.ToString(qpc), value.QUnit.Abbr});
 					this.lvwResults.Items.Add(item);
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Presentation
 					this.lvwResults.Items.Add(item);
 					break;
 
-				case DehydratorTypes.MolecularSieve :
+				case DehydratorTypes.MolecularSieves :
 					value = qp["Area"];
 					item = new ListViewItem(new string[]{"Treatment area", value.ToString(qpc), value.QUnit.Abbr});
 					this.lvwResults.Items.Add(item);

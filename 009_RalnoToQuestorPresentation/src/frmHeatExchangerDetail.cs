@@ -56,7 +56,7 @@ namespace RalnoTo.Questor.Presentation
 
 			switch ( _hx.HxType )
 			{
-			case HeatExchanger.HeatExchangerType.AirCooled:
+			case HeatExchanger.HeatExchangerType.FinFan:
 				// Air-cooled units use their own inlet-temperature property and have no outlet
 				// temperature or shellside passes, so those controls are hidden.
 				qvaltxtMediumTemperatureIn.QValue = properties[ "ACHETin_s" ];
@@ -193,7 +193,7 @@ namespace RalnoTo.Questor.Presentation
 
 			switch ( _hx.HxType )
 			{
-			case HeatExchanger.HeatExchangerType.AirCooled:
+			case HeatExchanger.HeatExchangerType.FinFan:
 				// Counts are integers, so no significant-figure precision is applied.
 				AddQValueToListView( "Number of units", properties[ "NoUnits" ] , null , lvwResults );
 				AddQValueToListView( "Dry weight" , properties[ "Wt_d" ] , _qprcFiveSigFig , lvwResults );

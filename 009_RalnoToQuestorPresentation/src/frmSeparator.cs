@@ -96,10 +96,10 @@ namespace RalnoTo.Questor.Presentation
 
             switch (sepType)
             {
-                case RalnoTo.Questor.Domain.Component.Separator.SeparatorTypes.API:
-                case RalnoTo.Questor.Domain.Component.Separator.SeparatorTypes.Coalescing:
-                case RalnoTo.Questor.Domain.Component.Separator.SeparatorTypes.SpiralPlate:
-                case RalnoTo.Questor.Domain.Component.Separator.SeparatorTypes.Cyclone:
+                case RalnoTo.Questor.Domain.Component.Separator.SeparatorTypes.Horizontal_3Phase_1Feed:
+                case RalnoTo.Questor.Domain.Component.Separator.SeparatorTypes.Horizontal_3Phase_Boot:
+                case RalnoTo.Questor.Domain.Component.Separator.SeparatorTypes.Horizontal_3Phase_1Feed_Weir:
+                case RalnoTo.Questor.Domain.Component.Separator.SeparatorTypes.Horizontal_3Phase_2Feed_Weir:
                 {
                     this.qvaltxtWaterContent.QValue = properties["WaterContentInOil"];
                 } break;

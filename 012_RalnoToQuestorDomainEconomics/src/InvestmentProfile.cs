@@ -11,6 +11,7 @@ namespace RalnoTo.Questor.Domain.Economics
 	
 	using RalnoTo.Questor.Core;
 	using RalnoTo.Questor.Domain.Component;
+	using RalnoTo.Questor.Domain.Opex;
 	using RalnoTo.Questor.Domain.Project;
 	using RalnoTo.Questor.Domain.Scheduling;
 	using RalnoTo.Questor.QuestorShared;

@@ -993,14 +993,14 @@ namespace RalnoTo.Questor.Domain.Component
                     // The rates are read in USD per service hour, matching the man-hour
                     // quantities.
                     result = this.topside.CostDatabase.GetItem(
-                        ProjectCostSettings.UnitRateEngineer,
+                        DataItem.ManHrRateDesign,
                         QUnitID.Man_time_Man_hours);
                     break;
 
                 case "ProjMan":
 
                     result = this.topside.CostDatabase.GetItem(
-                        ProjectCostSettings.UnitRateProjectManager,
+                        DataItem.ManHrRateProjMgmt,
                         QUnitID.Man_time_Man_hours);
                     break;
 
@@ -1089,7 +1089,7 @@ namespace RalnoTo.Questor.Domain.Component
                     TopsideCostSettings.MachineryTypicalManHour,
                     QUnitID.Man_time_Man_hours) * dblTtlWeightUnitRateF;
 
-            return QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge)
+            return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge)
                 .ConvertUnitRate(QUnitID.Mass_Tonnes, qunid, dblUnitRateMType);
         }
     }

@@ -657,8 +657,8 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // The totals come from the calculated properties, so Calculate must have run
                 // before the list is built. DrillPower is null for self-contained rigs.
-                subSys.SetTotal(EquipmentListColumn.Weight, sc[PropertyName.TotalWeight]);
-                subSys.SetTotal(EquipmentListColumn.MaximumPowerCons, sc[PropertyName.DrillPower]);
+                subSys.SetTotal(EquipmentListColumn.DryWeight, sc[PropertyName.TotalWeight]);
+                subSys.SetTotal(EquipmentListColumn.Power, sc[PropertyName.DrillPower]);
 
                 EquipmentSystem sys = null;
                 if(subSys.EquipmentItems.Length != 0)
@@ -677,46 +677,46 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 var derrick = subSystem.CreateEquipmentItem();
                 derrick.AddData(EquipmentListColumn.Description, "Derrick");
-                derrick.AddData(EquipmentListColumn.NumRegular, numRigs);
-                derrick.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                derrick.AddData(EquipmentListColumn.ItemCount, numRigs);
+                derrick.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var derrickSubStruct = subSystem.CreateEquipmentItem();
                 derrickSubStruct.AddData(EquipmentListColumn.Description, "Derrick sub-structure");
-                derrickSubStruct.AddData(EquipmentListColumn.NumRegular, numRigs);
-                derrickSubStruct.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                derrickSubStruct.AddData(EquipmentListColumn.ItemCount, numRigs);
+                derrickSubStruct.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var topDrive = subSystem.CreateEquipmentItem();
                 topDrive.AddData(EquipmentListColumn.Description, "Top drive");
-                topDrive.AddData(EquipmentListColumn.NumRegular, numRigs);
-                topDrive.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                topDrive.AddData(EquipmentListColumn.ItemCount, numRigs);
+                topDrive.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
                 
                 var drillFloor = subSystem.CreateEquipmentItem();
                 drillFloor.AddData(EquipmentListColumn.Description, "Drill floor");
-                drillFloor.AddData(EquipmentListColumn.NumRegular, numRigs);
-                drillFloor.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                drillFloor.AddData(EquipmentListColumn.ItemCount, numRigs);
+                drillFloor.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
                 
                 var dogHouse = subSystem.CreateEquipmentItem();
                 dogHouse.AddData(EquipmentListColumn.Description, "Dog house");
-                dogHouse.AddData(EquipmentListColumn.NumRegular, numRigs);
-                dogHouse.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                dogHouse.AddData(EquipmentListColumn.ItemCount, numRigs);
+                dogHouse.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
                 
                 var turnTable = subSystem.CreateEquipmentItem();
                 turnTable.AddData(EquipmentListColumn.Description, "Turntable");
-                turnTable.AddData(EquipmentListColumn.NumRegular, numRigs);
-                turnTable.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                turnTable.AddData(EquipmentListColumn.ItemCount, numRigs);
+                turnTable.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
                 
                 var crownBlock = subSystem.CreateEquipmentItem();
                 crownBlock.AddData(EquipmentListColumn.Description, "Crown block");
-                crownBlock.AddData(EquipmentListColumn.NumRegular, numRigs);
-                crownBlock.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                crownBlock.AddData(EquipmentListColumn.ItemCount, numRigs);
+                crownBlock.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var pipeRack = subSystem.CreateEquipmentItem();
                 pipeRack.AddData(EquipmentListColumn.Description, "Piperack");
-                pipeRack.AddData(EquipmentListColumn.NumRegular, numRigs);
-                pipeRack.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                pipeRack.AddData(EquipmentListColumn.ItemCount, numRigs);
+                pipeRack.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
             }
 
             private static void AddFullSpecific(EquipmentSubSystem subSystem, DrillingFacilities drillingFacilities, int numRigs)
@@ -726,26 +726,26 @@ namespace RalnoTo.Questor.Domain.Component
                 var mudPump = subSystem.CreateEquipmentItem();
                 mudPump.AddData(EquipmentListColumn.Description, "Mud pump");
                 // Two mud pumps are fitted per rig.
-                mudPump.AddData(EquipmentListColumn.NumRegular, numRigs * 2);
-                mudPump.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                mudPump.AddData(EquipmentListColumn.ItemCount, numRigs * 2);
+                mudPump.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
 
                 var mudTank = subSystem.CreateEquipmentItem();
                 mudTank.AddData(EquipmentListColumn.Description, "Mud tank");
-                mudTank.AddData(EquipmentListColumn.NumRegular, numRigs);
-                mudTank.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                mudTank.AddData(EquipmentListColumn.ItemCount, numRigs);
+                mudTank.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var koomey = subSystem.CreateEquipmentItem();
                 koomey.AddData(EquipmentListColumn.Description, "Koomey unit");
-                koomey.AddData(EquipmentListColumn.NumRegular, numRigs);
-                koomey.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                koomey.AddData(EquipmentListColumn.ItemCount, numRigs);
+                koomey.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
                 var handlingEquip = subSystem.CreateEquipmentItem();
                 handlingEquip.AddData(EquipmentListColumn.Description, "Handling equipment");
-                handlingEquip.AddData(EquipmentListColumn.NumRegular, numRigs);
-                handlingEquip.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                handlingEquip.AddData(EquipmentListColumn.ItemCount, numRigs);
+                handlingEquip.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
                 var powerOption = ((IQTechnicalEngine) drillingFacilities).Properties
                     [PropertyName.DrillingPowerOption].ToInt();
@@ -756,22 +756,22 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     var powerUnit = subSystem.CreateEquipmentItem();
                     powerUnit.AddData(EquipmentListColumn.Description, "Power unit");
-                    powerUnit.AddData(EquipmentListColumn.NumRegular, numRigs * 2);
-                    powerUnit.AddData(EquipmentListColumn.WeightFactorPct, 100);
-                    powerUnit.AddData(EquipmentListColumn.PowerMediumSource, "Diesel driven DC generator");
+                    powerUnit.AddData(EquipmentListColumn.ItemCount, numRigs * 2);
+                    powerUnit.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
+                    powerUnit.AddData(EquipmentListColumn.Remarks, "Diesel driven DC generator");
                 }
 
 
                 var hpAir = subSystem.CreateEquipmentItem();
                 hpAir.AddData(EquipmentListColumn.Description, "HP air system");
-                hpAir.AddData(EquipmentListColumn.NumRegular, numRigs);
-                hpAir.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                hpAir.AddData(EquipmentListColumn.ItemCount, numRigs);
+                hpAir.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var drillWaterSys = subSystem.CreateEquipmentItem();
                 drillWaterSys.AddData(EquipmentListColumn.Description, "Drilling water system");
-                drillWaterSys.AddData(EquipmentListColumn.NumRegular, numRigs);
-                drillWaterSys.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                drillWaterSys.AddData(EquipmentListColumn.ItemCount, numRigs);
+                drillWaterSys.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
             }
 
             /// <summary>
@@ -791,39 +791,39 @@ namespace RalnoTo.Questor.Domain.Component
 
                 var mudPump = subSystem.CreateEquipmentItem();
                 mudPump.AddData(EquipmentListColumn.Description, "Mud pump");
-                mudPump.AddData(EquipmentListColumn.NumRegular, numRigs * 2);
-                mudPump.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                mudPump.AddData(EquipmentListColumn.ItemCount, numRigs * 2);
+                mudPump.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var mudTank = subSystem.CreateEquipmentItem();
                 mudTank.AddData(EquipmentListColumn.Description, "Mud tank");
-                mudTank.AddData(EquipmentListColumn.NumRegular, numRigs);
-                mudTank.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                mudTank.AddData(EquipmentListColumn.ItemCount, numRigs);
+                mudTank.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
   
 
 
                 var circTank = subSystem.CreateEquipmentItem();
                 circTank.AddData(EquipmentListColumn.Description, "Circulating tank");
-                circTank.AddData(EquipmentListColumn.NumRegular, numRigs * 2);
-                circTank.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                circTank.AddData(EquipmentListColumn.ItemCount, numRigs * 2);
+                circTank.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var reserveTank = subSystem.CreateEquipmentItem();
                 reserveTank.AddData(EquipmentListColumn.Description, "Reserve tank");
-                reserveTank.AddData(EquipmentListColumn.NumRegular, numRigs);
-                reserveTank.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                reserveTank.AddData(EquipmentListColumn.ItemCount, numRigs);
+                reserveTank.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var koomey = subSystem.CreateEquipmentItem();
                 koomey.AddData(EquipmentListColumn.Description, "Koomey unit");
-                koomey.AddData(EquipmentListColumn.NumRegular, numRigs * 2);
-                koomey.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                koomey.AddData(EquipmentListColumn.ItemCount, numRigs * 2);
+                koomey.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var handlingEquip = subSystem.CreateEquipmentItem();
                 handlingEquip.AddData(EquipmentListColumn.Description, "Handling equipment");
-                handlingEquip.AddData(EquipmentListColumn.NumRegular, numRigs);
-                handlingEquip.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                handlingEquip.AddData(EquipmentListColumn.ItemCount, numRigs);
+                handlingEquip.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
                 var powerOption = ((IQTechnicalEngine)drillingFacilities).Properties
                     [PropertyName.DrillingPowerOption].ToInt();
@@ -833,48 +833,48 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     var powerUnit = subSystem.CreateEquipmentItem();
                     powerUnit.AddData(EquipmentListColumn.Description, "Rig power unit");
-                    powerUnit.AddData(EquipmentListColumn.NumRegular, numRigs);
-                    powerUnit.AddData(EquipmentListColumn.WeightFactorPct, 100);
-                    powerUnit.AddData(EquipmentListColumn.PowerMediumSource, "Diesel driven DC generator");
+                    powerUnit.AddData(EquipmentListColumn.ItemCount, numRigs);
+                    powerUnit.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
+                    powerUnit.AddData(EquipmentListColumn.Remarks, "Diesel driven DC generator");
                 }
 
 
                 var hydraulicPower = subSystem.CreateEquipmentItem();
                 hydraulicPower.AddData(EquipmentListColumn.Description, "Hydraulic power unit");
-                hydraulicPower.AddData(EquipmentListColumn.NumRegular, numRigs);
-                hydraulicPower.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                hydraulicPower.AddData(EquipmentListColumn.ItemCount, numRigs);
+                hydraulicPower.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var hpair = subSystem.CreateEquipmentItem();
                 hpair.AddData(EquipmentListColumn.Description, "HP air system");
-                hpair.AddData(EquipmentListColumn.NumRegular, numRigs);
-                hpair.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                hpair.AddData(EquipmentListColumn.ItemCount, numRigs);
+                hpair.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
 
                 var waterSystem = subSystem.CreateEquipmentItem();
                 waterSystem.AddData(EquipmentListColumn.Description, "Water system");
-                waterSystem.AddData(EquipmentListColumn.NumRegular, numRigs * 2);
-                waterSystem.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                waterSystem.AddData(EquipmentListColumn.ItemCount, numRigs * 2);
+                waterSystem.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var sandTrap = subSystem.CreateEquipmentItem();
                 sandTrap.AddData(EquipmentListColumn.Description, "Sand traps");
-                sandTrap.AddData(EquipmentListColumn.NumRegular, numRigs);
-                sandTrap.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                sandTrap.AddData(EquipmentListColumn.ItemCount, numRigs);
+                sandTrap.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
                 var shaleShaker = subSystem.CreateEquipmentItem();
                 shaleShaker.AddData(EquipmentListColumn.Description, "Shale shaker");
-                shaleShaker.AddData(EquipmentListColumn.NumRegular, numRigs);
-                shaleShaker.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                shaleShaker.AddData(EquipmentListColumn.ItemCount, numRigs);
+                shaleShaker.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
 
                 var mudClean = subSystem.CreateEquipmentItem();
                 mudClean.AddData(EquipmentListColumn.Description, "Mud cleaning system");
-                mudClean.AddData(EquipmentListColumn.NumRegular, numRigs);
-                mudClean.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                mudClean.AddData(EquipmentListColumn.ItemCount, numRigs);
+                mudClean.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
 
@@ -884,8 +884,8 @@ namespace RalnoTo.Questor.Domain.Component
 
                 var bopStack = subSystem.CreateEquipmentItem();
                 bopStack.AddData(EquipmentListColumn.Description, "BOP stack");
-                bopStack.AddData(EquipmentListColumn.NumRegular, numRigs);
-                bopStack.AddData(EquipmentListColumn.WeightFactorPct, 100);
+                bopStack.AddData(EquipmentListColumn.ItemCount, numRigs);
+                bopStack.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
 
 

@@ -11,6 +11,15 @@ namespace RalnoTo.Questor.Domain.Component;
 internal static class GasInjectionPressures
 {
     /// <summary>
+    /// Units in which the reservoir depth and the pressures are read.
+    /// </summary>
+    private static class Units
+    {
+        public const QUnitID length = QUnitID.Length_Metres;
+        public const QUnitID pressure = QUnitID.Pressure_Bars_absolute;
+    }
+
+    /// <summary>
     /// Default gas injection pressure (bara) from the topside inputs and the technical global database.
     /// </summary>
     internal static double DefaultPressureBara(Topside topside)

@@ -12,6 +12,17 @@ namespace RalnoTo.Questor.Domain.Component;
 /// </summary>
 public class InstallationHUC : IQTechnicalEngine
 {
+    /// <summary>
+    /// Units in which the vessel days, hook-up hours, weights and rates are read and written.
+    /// </summary>
+    private static class Units
+    {
+        public const QUnitID time = QUnitID.Time_Days;
+        public const QUnitID labour = QUnitID.Man_time_Man_hours;
+        public const QUnitID mass = QUnitID.Mass_Tonnes;
+        public const QUnitID manhourRate = QUnitID.Man_time_Man_hours;
+    }
+
     public enum HUCType
     {
         Atshore = 0,
@@ -138,7 +149,7 @@ public class InstallationHUC : IQTechnicalEngine
     {
         get
         {
-            var rigsString = _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.DrillingFacilities, "Rigs");
+            var rigsString = _topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.DrillingFacilities, "Rigs", null);
             return rigsString?.ToInt() ?? 0;
         }
     }
@@ -355,7 +366,7 @@ public class InstallationHUC : IQTechnicalEngine
         _prop["InstallLargeAhtsUnitRate"].Parse(largeAhtsUnitRate, Units.time);
 
         var heavyLiftVesselUnitRate =
-            cost.CalculateMassDependent(InstallVesselType.HLV, InstallationLiftWeightTe);
+            cost.CalculateMassDependent(InstallVesselType.SSCV, InstallationLiftWeightTe);
         _prop["InstallHeavyLiftVesselUnitRate"].Parse(heavyLiftVesselUnitRate, Units.time);
     }
 

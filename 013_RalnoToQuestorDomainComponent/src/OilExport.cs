@@ -38,7 +38,7 @@ namespace RalnoTo.Questor.Domain.Component
         private void InitPropertiesInstance()
         {
             Turbine.InitTurbineProperty(_PropertyListForType[PropertyName.DriverTurbineType]);
-            RefreshUnitCategoriesForProperties(_PropertyListForType);
+            RefreshUnitCategoriesForProperties(_PropertyListForType, null);
 
             ((QValue)_qPropTE[PropertyName.TotalPumpPower]).Validator 
                 = new TotalPumpPowerQValueValidator(_qPropTE[PropertyName.Sparing]);
@@ -85,7 +85,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Vessel export needs no pipeline, so the missing-pipeline error is raised only
                 // for other methods; calculation continues regardless.
-                if (!HasExportPipeline() && _adapter.OilExportMethod != Method.VESSEL_EXPORT)
+                if (!HasExportPipeline() && _adapter.OilExportMethod != (int)SelectedOilExportMethod.OffshoreLoading)
                 {
                     var messageEventArgs = new QMessageEventArgs(QMessageType.Error,
                         "Oil export is selected but there is no oil export pipeline.");
@@ -241,7 +241,7 @@ namespace RalnoTo.Questor.Domain.Component
             foreach (QFieldDevComponent currentLinkedComponent in _adapter.OutboundLinks)
             {
                 if (currentLinkedComponent.ComponentType == ComponentType.PIPELINE
-                    && ((IQTechnicalEngine)(Pipeline)currentLinkedComponent).Properties.Items("FlowType").ToInt() == 0)
+                    && ((IQTechnicalEngine)currentLinkedComponent).Properties.Items("FlowType").ToInt() == 0)
                 {
                     ExportPipeline = currentLinkedComponent;
                     return;
@@ -343,7 +343,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double GetDryOilStorageFactor()
         {
             double minStorageFactor =
-                _adapter.OilExportMethod == Method.VESSEL_EXPORT ? 0.02 : 0.01;
+                _adapter.OilExportMethod == (int)SelectedOilExportMethod.OffshoreLoading ? 0.02 : 0.01;
             return minStorageFactor;
         }
 
@@ -455,7 +455,7 @@ namespace RalnoTo.Questor.Domain.Component
             double numberOfTanks = _qPropTE[PropertyName.DryOilTankNumberOfTanks].ToDouble();
             double systemVolume = surfaceAreaWallsM2 * numberOfTanks;
             double densitySteelKgPerM3
-                = MaterialProperties.GetMaterialDensityKgPerM3(Material.DuplexSteel);
+                = MaterialProperties.GetMaterialDensityKgPerM3(Material.Duplex);
 
             double dryOilTankWeightKg = systemVolume * densitySteelKgPerM3;
             double dryOilTankWeightTe
@@ -583,7 +583,7 @@ namespace RalnoTo.Questor.Domain.Component
             return power;
         }
 
-        private bool IsBatchExport => _adapter.OilExportMethod == Method.VESSEL_EXPORT && HasStorage();
+        private bool IsBatchExport => _adapter.OilExportMethod == (int)SelectedOilExportMethod.OffshoreLoading && HasStorage();
 
         internal bool IsBatchExportWithElectricDriver => IsBatchExport && SelectedDriverType == DriverType.Electric;
 
@@ -1119,13 +1119,13 @@ namespace RalnoTo.Questor.Domain.Component
                 .ToDouble(QUnitID.Mass_Tonnes) > 0)
             {
                 EquipmentItem dryOilTankItem = subSystem.CreateEquipmentItem();
-                dryOilTankItem.AddData(EquipmentListColumn.Name, "Oil export dry oil tank");
+                dryOilTankItem.AddData(EquipmentListColumn.Description, "Oil export dry oil tank");
                 double numberOfTanks
                     = oilExportProperties[PropertyName.DryOilTankNumberOfTanks].ToDouble();
-                dryOilTankItem.AddData(EquipmentListColumn.NumberOfLines, numberOfTanks);
+                dryOilTankItem.AddData(EquipmentListColumn.ItemCount, numberOfTanks);
                 if (numberOfTanks > 0)
                 {
-                    dryOilTankItem.AddData(EquipmentListColumn.SpareNo,
+                    dryOilTankItem.AddData(EquipmentListColumn.Remarks,
                                            100 / numberOfTanks);
                 }
 
@@ -1139,7 +1139,7 @@ namespace RalnoTo.Questor.Domain.Component
                 dryOilTankItem.AddData(EquipmentListColumn.Length,
                                        oilExportProperties[PropertyName.DryOilTankLength]);
 
-                dryOilTankItem.AddData(EquipmentListColumn.WeightEmpty,
+                dryOilTankItem.AddData(EquipmentListColumn.DryWeight,
                                        oilExportProperties[PropertyName.DryOilTankWeight]);
             }
         }
@@ -1296,15 +1296,15 @@ namespace RalnoTo.Questor.Domain.Component
                         .ToDouble(QUnitID.Mass_Tonnes) > 0)
                 {
                     EquipmentItem exportPumpItem = oilExportSubSys.CreateEquipmentItem();
-                    exportPumpItem.AddData(EquipmentListColumn.Name, "Oil export pump");
-                    exportPumpItem.AddData(EquipmentListColumn.NumberOfLines,
+                    exportPumpItem.AddData(EquipmentListColumn.Description, "Oil export pump");
+                    exportPumpItem.AddData(EquipmentListColumn.ItemCount,
                                            oilExportProperties[PropertyName.Training]);
-                    exportPumpItem.AddData(EquipmentListColumn.SpareNo,
+                    exportPumpItem.AddData(EquipmentListColumn.Remarks,
                                            oilExportProperties[PropertyName.Sparing]);
                     exportPumpItem
                         .AddCapacityData(oilExportProperties[PropertyName.ExportRate]);
                     exportPumpItem
-                        .AddData(EquipmentListColumn.Power_MechShaft,
+                        .AddData(EquipmentListColumn.Power,
                                  oilExportProperties[PropertyName.TotalPumpPower]);
                     QValue pumpWeightCopy
                         = (QValue)oilExportProperties[PropertyName.PumpWeight].Clone();
@@ -1314,7 +1314,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // equipment list.
                     pumpWeightCopy += oilExportProperties[PropertyName.PumpDriverWeight];
                     exportPumpItem
-                        .AddData(EquipmentListColumn.WeightEmpty, pumpWeightCopy);
+                        .AddData(EquipmentListColumn.DryWeight, pumpWeightCopy);
 
                     string driverDescription
                         = oilExportProperties[PropertyName.DriverType].ToString();
@@ -1332,18 +1332,18 @@ namespace RalnoTo.Questor.Domain.Component
                         oilExportProperties[PropertyName.MeteringSkids].ToInt();
 
                     EquipmentItem oilExportMeteringItem = oilExportSubSys.CreateEquipmentItem();
-                    oilExportMeteringItem.AddData(EquipmentListColumn.Name,
+                    oilExportMeteringItem.AddData(EquipmentListColumn.Description,
                                                   "Oil export metering package");
                     oilExportMeteringItem
-                        .AddData(EquipmentListColumn.NumberOfLines,
+                        .AddData(EquipmentListColumn.ItemCount,
                                  numberOfMeteringEquipmentSkids);
                     oilExportMeteringItem
-                        .AddData(EquipmentListColumn.SpareNo,
+                        .AddData(EquipmentListColumn.Remarks,
                                  100d / numberOfMeteringEquipmentSkids);
                     oilExportMeteringItem
                         .AddCapacityData(oilExportProperties[PropertyName.MeteringCapacity]);
                     oilExportMeteringItem
-                        .AddData(EquipmentListColumn.WeightEmpty,
+                        .AddData(EquipmentListColumn.DryWeight,
                                  oilExportProperties[PropertyName.MeteringWeight]);
                 }
 

@@ -107,7 +107,7 @@ namespace RalnoTo.Questor.Domain.Component
         public double ReceiverConverterWeight_te( double deratedPower_MW )
         {
             bool powerSuppliedByExternalSource = Adapter.HasAnyPowerCableAcIncoming || Adapter.HasAnyPowerCableDcIncoming;
-            bool powerProducedOnPlatfom = PowerType == PowerGenerationType.RecPower;
+            bool powerProducedOnPlatfom = PowerType == PowerGenerationType.DistributionOnly;
             // Here RecPower without any incoming AC or DC cable is treated as power produced on
             // the platform itself. A derated power of zero yields no receiver weight rather than
             // the 10 t fixed term.
@@ -190,10 +190,10 @@ namespace RalnoTo.Questor.Domain.Component
                 // agrees with the capacity shown next to it.
                 var numOfSolarPanels = CalculateReCalculatedNumOfSolarPanels();
                 EquipmentItem solarPowerGenerationSystem = subSystem.CreateEquipmentItem();
-                solarPowerGenerationSystem.AddData( EquipmentListColumn.Subsystem, solarPvPanelSystem.DisplayName );
+                solarPowerGenerationSystem.AddData( EquipmentListColumn.HeadingSubsystem, solarPvPanelSystem.DisplayName );
                 solarPowerGenerationSystem.AddCapacityData( installedCapacity );
-                solarPowerGenerationSystem.AddData( EquipmentListColumn.Weight, solarPvPanelSystem );
-                solarPowerGenerationSystem.AddData( EquipmentListColumn.EquipmentDescription,
+                solarPowerGenerationSystem.AddData( EquipmentListColumn.DryWeight, solarPvPanelSystem );
+                solarPowerGenerationSystem.AddData( EquipmentListColumn.Description,
                     string.Format( "Includes inverter, charge controllers and {0} monocrystalline solar panels", numOfSolarPanels ) );
 
                 if( _qPropTE[PropertyName.SolarPowerBattery].ToBoolean() )
@@ -208,10 +208,10 @@ namespace RalnoTo.Questor.Domain.Component
                     double energyStoredInBattery = ActualEnergyDCStoredByBattery_kWhrperDay() * batteryAutonomyInDays / DepthOfDischarge;
 
                     EquipmentItem solarPowerBackupSystem = subSystem.CreateEquipmentItem();
-                    solarPowerBackupSystem.AddData( EquipmentListColumn.Subsystem, solarPvBatterySystem.DisplayName );
+                    solarPowerBackupSystem.AddData( EquipmentListColumn.HeadingSubsystem, solarPvBatterySystem.DisplayName );
                     solarPowerBackupSystem.AddCapacityData( QUnitCategoryID.Energy, QUnitID.Energy_Kilowatt_hour, energyStoredInBattery );
-                    solarPowerBackupSystem.AddData( EquipmentListColumn.Weight, solarPvBatterySystem );
-                    solarPowerBackupSystem.AddData( EquipmentListColumn.EquipmentDescription,
+                    solarPowerBackupSystem.AddData( EquipmentListColumn.DryWeight, solarPvBatterySystem );
+                    solarPowerBackupSystem.AddData( EquipmentListColumn.Description,
                         string.Format( "Includes batteries with {0} days of autonomy, cabinets and cabling", batteryAutonomyInDays ) );
                 }
             }
@@ -263,6 +263,11 @@ namespace RalnoTo.Questor.Domain.Component
         {
         }
 
+        // the topsides costs its sub-components itself once they are calculated
+        public void SubProjectCalculatedHandler( QFieldDevComponent[] subComponents )
+        {
+        }
+
         /// <summary>
         /// Get Qvalue from PowerShared when an old database version is opened
         /// </summary>
@@ -275,34 +280,34 @@ namespace RalnoTo.Questor.Domain.Component
             switch( QValueName )
             {
                 case VersionCompatibilityPropertyName.GenSetWeight:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.WeightGeneratorSet;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.WeightGeneratorSet;
                     break;
                 case VersionCompatibilityPropertyName.DistributionWeight:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.WeightDistribution;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.WeightDistribution;
                     break;
                 case VersionCompatibilityPropertyName.EmergencyPowerWeight:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.WeightEmergency;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.WeightEmergency;
                     break;
                 case VersionCompatibilityPropertyName.DeratingFactor:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.DeratingFactor;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.DeratingFactor;
                     break;
                 case VersionCompatibilityPropertyName.TotalPower:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.CapacityTotalPowerDerated;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.CapacityTotalPowerDerated;
                     break;
                 case VersionCompatibilityPropertyName.DesignPower:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.CapacityDesignPower;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.CapacityDesignPower;
                     break;
                 case VersionCompatibilityPropertyName.TotalGenSets:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.CapacityTraining;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.CapacityTraining;
                     break;
                 case VersionCompatibilityPropertyName.DesignDutyPerGenSet:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.CapacitySparing;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.CapacitySparing;
                     break;
                 case VersionCompatibilityPropertyName.DriverType:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.DriverType;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.DriverType;
                     break;
                 case VersionCompatibilityPropertyName.Compressor:
-                    qValueNameInPowerRequirements = PowerShared.PropertyNames.DriverTurbineType;
+                    qValueNameInPowerRequirements = PowerShared.PropertyName.DriverTurbineType;
                     break;
             }
             if( qValueNameInPowerRequirements != null )
@@ -536,7 +541,7 @@ namespace RalnoTo.Questor.Domain.Component
         void CalculateType( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
             // RecPower is the default whenever the adapter reports that no generation is required.
-            var type = Adapter.IsGenerationRequired ? PowerGenerationType.GenPower : PowerGenerationType.RecPower;
+            var type = Adapter.IsGenerationRequired ? PowerGenerationType.GenerationAndDistribution : PowerGenerationType.DistributionOnly;
             args.Result.Parse( (int)type );
         }
 
@@ -641,7 +646,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // panels. A zero output per panel gives infinity, which the Math.Min below then
                 // clamps to the number of panels available.
                 double numOfPanelsWithBattery = Maths.RoundUp( powerDemand_kW / 1 * 24 / 0.97 / inverterEfficiency * usageTime_hrperDay / eSolarOutput_kWperPanel );
-                double numOfPanelsWithoutBattery = Maths.RoundUp( powerDemand_kW / 1 * solarIrradianceNOCT_kwperPanel / 0.97 / eSolarOutput_kWperPanel, units:0 );
+                double numOfPanelsWithoutBattery = Maths.RoundUp( powerDemand_kW / 1 * solarIrradianceNOCT_kwperPanel / 0.97 / eSolarOutput_kWperPanel, 0 );
                 // The panel count is capped by the space available, so the installed capacity
                 // never exceeds what fits in the area.
                 double calculatedActualNumOfPanels = Math.Min( batteryEnabled ? numOfPanelsWithBattery : numOfPanelsWithoutBattery, maximumPanelsAvailable );
@@ -677,7 +682,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var weightOfInverter_te = ( ( batteryEnabled ? energyProducedFromSolarPanels : energyNeededToGenerateByPanels ) * 0.065 * 1.25 );
                 // One charge controller serves every 6 panels, rounded up. For example, 50 panels
                 // need 9 controllers at 7 kg each, which is 0.063 t.
-                var numOfChargeControllers = Maths.RoundUp( calculatedActualNumOfPanels / 6, units:0 );
+                var numOfChargeControllers = Maths.RoundUp( calculatedActualNumOfPanels / 6, 0 );
                 var weightPerChargeController_te = 7 * numOfChargeControllers / 1000;
                 // Each panel weighs 34.4 kg, so 50 panels weigh 1.72 t.
                 var weightOfSolarPanel_te = calculatedActualNumOfPanels * ( 34.4 / 1000 );
@@ -723,12 +728,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Recalculating DeratingAmbientTemperature on PowerShared triggers the PowerShared
             // calculations that depend on it.
-            return CalculatePowerShared( PowerShared.PropertyNames.DeratingAmbientTemperature );
+            return CalculatePowerShared( PowerShared.PropertyName.DeratingAmbientTemperature );
         }
 
         QValueList CalculatePowerSharedEmergencyWeight()
         {
-            return CalculatePowerShared( PowerShared.PropertyNames.WeightEmergency );
+            return CalculatePowerShared( PowerShared.PropertyName.WeightEmergency );
         }
 
         QValueList CalculatePowerShared( string powerSharedPropertyName )
@@ -744,7 +749,7 @@ namespace RalnoTo.Questor.Domain.Component
             double eSolarOutput_kWperPanel = TechnicalDatabase.GetItem( DataItemId.SolarPauxPmax, QUnitID.Mechanical_power_Watts );
             // The result is rounded down to whole panels, so the count never exceeds the installed
             // capacity. For example, 20.3 at 400 W gives RoundDown(50.75) = 50.
-            double numOfPanelsWithBattery = Maths.RoundDown( installedCapacity * 1000 / eSolarOutput_kWperPanel, units:0 );
+            double numOfPanelsWithBattery = Maths.RoundDown( installedCapacity * 1000 / eSolarOutput_kWperPanel, 0 );
             return numOfPanelsWithBattery;
         }
 

@@ -152,10 +152,10 @@ namespace RalnoTo.Questor.Domain.Component
             _durationFixedIntegrated =
             new Dictionary<SchedulingActivityCode, tblTXScheduleFixedInt>
             {
-                { SchedulingActivityCode.Moving, tblTXScheduleFixedInt.Moving_Duration_h },
+                { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFixedInt.Moving_Duration_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFixedInt.Positioning_Duration_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedInt.Jacking_Duration_h },
-                { SchedulingActivityCode.Lifting, tblTXScheduleFixedInt.Lifting_Duration_h },
+                { SchedulingActivityCode.Installation, tblTXScheduleFixedInt.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedInt.AssemblyBoltingAndWelding_Duration_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFixedInt.FinalHookup_Duration_h },
             };
@@ -164,10 +164,10 @@ namespace RalnoTo.Questor.Domain.Component
             _durationFixedModular =
             new Dictionary<SchedulingActivityCode, tblTXScheduleFixedMod>
             {
-                { SchedulingActivityCode.Moving, tblTXScheduleFixedMod.Moving_Duration_h },
+                { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFixedMod.Moving_Duration_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFixedMod.Positioning_Duration_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedMod.Jacking_Duration_h },
-                { SchedulingActivityCode.Lifting, tblTXScheduleFixedMod.Lifting_Duration_h },
+                { SchedulingActivityCode.Installation, tblTXScheduleFixedMod.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedMod.AssemblyBoltingAndWelding_Duration_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFixedMod.FinalHookup_Duration_h },
             };
@@ -176,10 +176,10 @@ namespace RalnoTo.Questor.Domain.Component
             _durationFloater =
             new Dictionary<SchedulingActivityCode, tblTXScheduleFloater>
             {
-                { SchedulingActivityCode.Moving, tblTXScheduleFloater.Moving_Duration_h },
+                { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFloater.Moving_Duration_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFloater.Positioning_Duration_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFloater.Jacking_Duration_h },
-                { SchedulingActivityCode.Lifting, tblTXScheduleFloater.Lifting_Duration_h },
+                { SchedulingActivityCode.Installation, tblTXScheduleFloater.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFloater.AssemblyBoltingAndWelding_Duration_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFloater.FinalHookup_Duration_h },
             };
@@ -188,10 +188,10 @@ namespace RalnoTo.Questor.Domain.Component
             _durationCompression =
             new Dictionary<SchedulingActivityCode, tblTXScheduleCExtra>
             {
-                { SchedulingActivityCode.Moving, tblTXScheduleCExtra.Moving_Duration_h },
+                { SchedulingActivityCode.MobilizeToSite, tblTXScheduleCExtra.Moving_Duration_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleCExtra.Positioning_Duration_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleCExtra.Jacking_Duration_h },
-                { SchedulingActivityCode.Lifting, tblTXScheduleCExtra.Lifting_Duration_h },
+                { SchedulingActivityCode.Installation, tblTXScheduleCExtra.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleCExtra.AssemblyBoltingAndWelding_Duration_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleCExtra.FinalHookup_Duration_h },
             };
@@ -200,10 +200,10 @@ namespace RalnoTo.Questor.Domain.Component
             _lagFixedIntegrated =
             new Dictionary<SchedulingActivityCode, tblTXScheduleFixedInt>
             {
-                { SchedulingActivityCode.Moving, tblTXScheduleFixedInt.Moving_Lag_h },
+                { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFixedInt.Moving_Lag_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFixedInt.Positioning_Lag_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedInt.Jacking_Lag_h },
-                { SchedulingActivityCode.Lifting, tblTXScheduleFixedInt.Lifting_Lag_h },
+                { SchedulingActivityCode.Installation, tblTXScheduleFixedInt.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedInt.AssemblyBoltingAndWelding_Lag_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFixedInt.FinalHookup_Lag_h },
             };
@@ -212,10 +212,10 @@ namespace RalnoTo.Questor.Domain.Component
             _lagFixedModular =
             new Dictionary<SchedulingActivityCode, tblTXScheduleFixedMod>
             {
-                { SchedulingActivityCode.Moving, tblTXScheduleFixedMod.Moving_Lag_h },
+                { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFixedMod.Moving_Lag_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFixedMod.Positioning_Lag_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedMod.Jacking_Lag_h },
-                { SchedulingActivityCode.Lifting, tblTXScheduleFixedMod.Lifting_Lag_h },
+                { SchedulingActivityCode.Installation, tblTXScheduleFixedMod.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedMod.AssemblyBoltingAndWelding_Lag_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFixedMod.FinalHookup_Lag_h },
             };
@@ -224,10 +224,10 @@ namespace RalnoTo.Questor.Domain.Component
             _lagFloater =
             new Dictionary<SchedulingActivityCode, tblTXScheduleFloater>
             {
-                { SchedulingActivityCode.Moving, tblTXScheduleFloater.Moving_Lag_h },
+                { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFloater.Moving_Lag_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFloater.Positioning_Lag_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFloater.Jacking_Lag_h },
-                { SchedulingActivityCode.Lifting, tblTXScheduleFloater.Lifting_Lag_h },
+                { SchedulingActivityCode.Installation, tblTXScheduleFloater.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFloater.AssemblyBoltingAndWelding_Lag_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFloater.FinalHookup_Lag_h },
             };
@@ -236,17 +236,17 @@ namespace RalnoTo.Questor.Domain.Component
             _lagCompression =
             new Dictionary<SchedulingActivityCode, tblTXScheduleCExtra>
             {
-                { SchedulingActivityCode.Moving, tblTXScheduleCExtra.Moving_Lag_h },
+                { SchedulingActivityCode.MobilizeToSite, tblTXScheduleCExtra.Moving_Lag_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleCExtra.Positioning_Lag_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleCExtra.Jacking_Lag_h },
-                { SchedulingActivityCode.Lifting, tblTXScheduleCExtra.Lifting_Lag_h },
+                { SchedulingActivityCode.Installation, tblTXScheduleCExtra.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleCExtra.AssemblyBoltingAndWelding_Lag_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleCExtra.FinalHookup_Lag_h },
             };
 
         /// <summary>
         /// Reads property "SubstructureType1" as an integer and casts it to the enum. Only the
-        /// concrete gravity and steel tubular types count as fixed.
+        /// GBS (concrete gravity) and jacket (steel tubular) types count as fixed.
         /// </summary>
         private static bool FixedSubstructure(
             Topside topside)
@@ -255,8 +255,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (substructureType)
             {
-                case Topside.TopsideSubstructureType.FixedConcreteGravity:
-                case Topside.TopsideSubstructureType.FixedSteelTubulars:
+                case Topside.TopsideSubstructureType.GBS:
+                case Topside.TopsideSubstructureType.Jacket:
                     return true;
             }
 

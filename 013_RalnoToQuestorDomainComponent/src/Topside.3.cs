@@ -602,7 +602,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (this.WaterInjection != null)
                 {
                     // The stored cooler type is an integer and is compared against the enum value.
-                    if (((IQTechnicalEngine)this.WaterInjection).Properties["VFDCoolerType"].ToInt() == (int)VFDCoolerTypes.AirCooled)
+                    if (((IQTechnicalEngine)this.WaterInjection).Properties["VFDCoolerType"].ToInt() == (int)VFDCoolerType.AirCooled)
                         return true;
                     return false;
                 }
@@ -619,7 +619,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (this.WaterInjection != null)
                 {
-                    if (((IQTechnicalEngine)this.WaterInjection).Properties["VFDCoolerType"].ToInt() == (int)VFDCoolerTypes.WaterCooled)
+                    if (((IQTechnicalEngine)this.WaterInjection).Properties["VFDCoolerType"].ToInt() == (int)VFDCoolerType.WaterCooled)
                         return true;
                     return false;
                 }

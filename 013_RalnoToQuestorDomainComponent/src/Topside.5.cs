@@ -150,8 +150,9 @@ namespace RalnoTo.Questor.Domain.Component
                     // The separator type is stored as an integer property and is cast to the enum.
                     // The comparison relies on the stored value matching the enum numbering.
                     var separatorType = (Separator.SeparatorTypes)((IQTechnicalEngine)separator).Properties.Items("SeparatorType").ToInt();
-                    if ((separatorType == Separator.SeparatorTypes.SeparatorType_2_Phase) ||
-                        (separatorType == Separator.SeparatorTypes.SeparatorType_2_Phase_Horz) )
+                    if ((separatorType == Separator.SeparatorTypes.Vertical) ||
+                        (separatorType == Separator.SeparatorTypes.Horizontal_2Phase_1Feed) ||
+                        (separatorType == Separator.SeparatorTypes.Horizontal_2Phase_2Feed) )
                     {
                         hasTwoPhases = true;
                     }

@@ -107,7 +107,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void InitPropertiesInstance()
         {
-            RefreshUnitCategoriesForProperties(_PropertyListForType);
+            RefreshUnitCategoriesForProperties(_PropertyListForType, null);
         }
 
         public TopsideControlAndCommunications(string displayName)
@@ -159,10 +159,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 switch (_Adapter.SubstructureType)
                 {
-                    case Topside.TopsideSubstructureType.FPSO:
-                    case Topside.TopsideSubstructureType.FPSOConverted:
-                    case Topside.TopsideSubstructureType.FPSOConcrete:
-                    case Topside.TopsideSubstructureType.FPSOSteel:
+                    case Topside.TopsideSubstructureType.Tanker:
+                    case Topside.TopsideSubstructureType.SemiSub:
                         return true;
                     default:
                         return false;
@@ -623,7 +621,7 @@ namespace RalnoTo.Questor.Domain.Component
             total += GetMicrowaveRadioCost(cat_other);
             total += GetSatelliteCost(cat_other);
 
-            tc.Parse(total, QUnitID.Monetary);
+            tc.Parse(total);
 
             return new QValueList(tc);
         }
@@ -1230,7 +1228,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // The weight total is set before the empty check, so it is discarded when nothing
                 // is selected. Cost is not passed to the equipment list.
-                subSystem.SetTotal(EquipmentListColumn.Weight, properties[PropertyName.TotalWeight]);
+                subSystem.SetTotal(EquipmentListColumn.DryWeight, properties[PropertyName.TotalWeight]);
 
                 EquipmentSystem equipment = null;
                 // A subsystem with no items yields no system at all, rather than an empty one.

@@ -593,7 +593,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList SetVolume(DataItem dataItem, double volumeM3, string propertyName)
         {
             // Flushing days(days) = Volume (m3) * rate per line / conversion factor
-            var flushingDays = volumeM3 * TechnicalDatabase.GetItem(dataItem, QUnitID.Flowrate) / TechnicalDatabase.GetItem(DataItem.cnvFlushingHrToDays, QUnitID.Dimensionless_Dimensionless);
+            var flushingDays = volumeM3 * TechnicalDatabase.GetItem(dataItem) / TechnicalDatabase.GetItem(DataItem.cnvFlushingHrToDays, QUnitID.Dimensionless_Dimensionless);
 
             // The QValue is taken from the shared property set and updated in place. The totals
             // later read this same stored object rather than the returned list. _decommQPropTE

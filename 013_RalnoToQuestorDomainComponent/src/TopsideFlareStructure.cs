@@ -14,6 +14,15 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public class TopsideFlareStructure : QFieldDevSubComponent, IQTechnicalEngine, IRecalculable, IEquipmentItem
     {
+        /// <summary>
+        /// Units of the flare gas flow and of the flare weight tables.
+        /// </summary>
+        private static class AllUnits
+        {
+            public const QUnitID MMscfd = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+            public const QUnitID TonneForce = QUnitID.Mass_Tonnes;
+        }
+
         #region Static members
         private static QProperties _PropertyListForType;
         #endregion
@@ -475,9 +484,9 @@ namespace RalnoTo.Questor.Domain.Component
             if (flareType != FlareType.None)
             {
                 eqItem = new EquipmentItem();
-                eqItem.AddData(EquipmentListColumn.DisplayName, "Flare structure");
+                eqItem.AddData(EquipmentListColumn.Description, "Flare structure");
                 eqItem.AddCapacityData(_qPropTE[PropertyName.FlareGasFlow]);
-                eqItem.AddData(EquipmentListColumn.Weight, _qPropTE[PropertyName.Weight]);
+                eqItem.AddData(EquipmentListColumn.DryWeight, _qPropTE[PropertyName.Weight]);
 
                 var compoundValue = _qPropTE[PropertyName.FlareType].ToString();
                 // Only a tower entry also lists its tower type in the details column.
@@ -486,7 +495,7 @@ namespace RalnoTo.Questor.Domain.Component
                     compoundValue += "; " + _qPropTE[PropertyName.FlareTowerType].ToString();
                 }
 
-                eqItem.AddData(EquipmentListColumn.OtherDetails, compoundValue);
+                eqItem.AddData(EquipmentListColumn.Remarks, compoundValue);
             }
 
             return eqItem;

@@ -134,8 +134,7 @@ namespace RalnoTo.Questor.Domain.Component {
 				// it walk the links twice.
 				foreach(QFieldDevComponent link in topside.OutboundLinks) {
 					if(link.ComponentType == ComponentType.PIPELINE) {
-						Pipeline pipe = link as Pipeline;
-						if(pipe.Properties["FlowType"].ToInt() == (int) PipeLineFlowType.ExportGas) return pipe;
+						if(((IComponentPipeline)link).FlowType() == (int) PipeSize.FlowType.Gas) return link;
 					}
 				}
 				return null;
@@ -448,7 +447,7 @@ namespace RalnoTo.Questor.Domain.Component {
 		#region Subcomponent common driver properties.
 		public bool AirCooler {
 			get {
-				return (containerComponent as QFieldDevComponent).TechnicalDatabase.GetItemAsBool(TechnicalItem.CompressionCoolantType);
+				return (containerComponent as QFieldDevComponent).TechnicalDatabase.GetItemAsBool(DataItems.GasCompressionCoolerTypeAir);
 			}
 		}
 
@@ -462,7 +461,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			get {
 				// The coolant inlet temperature is set 5 °C above the technical database coolant
 				// temperature. For example, 20 °C gives 25 °C.
-				return JetDBReader.Technical.GetItem(TechnicalItem.CompressionCoolantTemp, QUnitID.Temperature_Degrees_Centigrade) + 5.0;
+				return JetDBReader.Technical.GetItem(DataItem.QCoolingSeawaterTemperature, QUnitID.Temperature_Degrees_Centigrade) + 5.0;
 			}
 		}
 

@@ -8,8 +8,6 @@ namespace RalnoTo.Questor.Domain.Component
     using System;
     using System.Linq;
     using RalnoTo.Questor.Domain.Component.PipeSize;
-    using HeatExchanger;
-    using Pipeline = RalnoTo.Questor.Domain.Component.Pipeline;
 
     /// <summary>
     /// Supplies the gas processing sub-component with the streams, export choices and site
@@ -155,9 +153,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             foreach (QFieldDevComponent el in topsidesComp.OutboundLinks)
             {
-                if (el is Pipeline)
+                if (el is IComponentPipeline pipeline)
                 {
-                    if ((el as Pipeline).Flow == flowType)
+                    if ((FlowType)pipeline.FlowType() == flowType)
                         return true;
                 }
             }

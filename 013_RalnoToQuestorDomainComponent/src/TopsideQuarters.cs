@@ -452,13 +452,13 @@ namespace RalnoTo.Questor.Domain.Component
                     // Any generation not named here, including 4th generation, falls back to the
                     // generic semi-sub bed count.
                     switch (_Adapter.SemisubGeneration) {
-                        case SemisubGen.SS2ndGen:
+                        case SemisubGen.SecondGen:
                             dataItem = DataItem._TXQuarter_AccommInSS2ndGen;
                             break;
-                        case SemisubGen.SS3rdGen:
+                        case SemisubGen.ThirdGen:
                             dataItem = DataItem._TXQuarter_AccommInSS3rdGen;
                             break;
-                        case SemisubGen.SS4thGen:
+                        case SemisubGen.FourthGen:
                             dataItem = DataItem._TXQuarter_AccommInGenericSS;
                             break;
                     }
@@ -1861,16 +1861,16 @@ namespace RalnoTo.Questor.Domain.Component
         public EquipmentItem GetEquipmentItem() {
             EquipmentItem equipmentObject = new EquipmentItem();
 
-            equipmentObject.AddData(EquipmentListColumn.TechnicalEngineName, "Quarters");
-            equipmentObject.AddData(EquipmentListColumn.Amount, _qPropTE["NumRequiredBeds"]);
-            equipmentObject.AddData(EquipmentListColumn.Unit, "beds");
+            equipmentObject.AddData(EquipmentListColumn.Description, "Quarters");
+            equipmentObject.AddData(EquipmentListColumn.ItemCount, _qPropTE["NumRequiredBeds"]);
+            equipmentObject.AddData(EquipmentListColumn.CapacityUnit, "beds");
             // The amounts which should be listed as Structural are the TotalWeight amounts minus
             // the helideck weight. We clone TotalWeight minus helideck amounts in case the number
             // of additional beds is zero, which would not get on the list
             QValue tempTotalWeight = (QValue) _qPropTE["TotalWeight"].Clone();
             tempTotalWeight.IsLocked = false;
             tempTotalWeight -= _qPropTE["HelideckWeight"];
-            equipmentObject.AddData(EquipmentListColumn.Structural, tempTotalWeight);
+            equipmentObject.AddData(EquipmentListColumn.DryWeight, tempTotalWeight);
             
             // The power column is given in kW, but the value passed is Power_MW.
             equipmentObject.AddData(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, Power_MW);

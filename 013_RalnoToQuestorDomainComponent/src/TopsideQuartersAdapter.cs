@@ -117,7 +117,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
 				if (subComp is GasCompression)
 				{
 					GasCompGeneral gasCompGeneral = ((GasCompression)subComp).ExportGas();
@@ -145,7 +145,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
 				if (subComp is GasCompression)
 				{
 					GasCompGeneral gasCompGeneral = ((GasCompression)subComp).InjectionGas();
@@ -170,7 +170,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
 				if (subComp is GasCompression)
 				{
 					GasCompGeneral gasCompGeneral = ((GasCompression)subComp).LiftGas();
@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
 				if (subComp is TopsideWaterInjection)
 				{
 					num = ((IQTechnicalEngine)subComp).Properties["NumberOfPumps"].ToInt();
@@ -212,7 +212,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
 				if (!(subComp is Manifolding))
 				{
 					num = 0;
@@ -233,7 +233,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.OilProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.OilProcessing);
 				if (!(subComp is OilProcessing))
 				{
 					num = 0;
@@ -264,7 +264,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
 				if (!(subComp is GasProcessing))
 				{
 					num = 0;
@@ -294,7 +294,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
 				if (!(subComp is GasProcessing))
 				{
 					num = 0;
@@ -322,7 +322,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				bool rc = false;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.OilProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.OilProcessing);
 				if (!(subComp is OilProcessing))
 				{
 					rc = false;
@@ -347,7 +347,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{ 
 				bool rc = false;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.OilProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.OilProcessing);
 				if (!(subComp is OilProcessing))
 				{
 					rc = false;
@@ -369,7 +369,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				bool rc = false;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
 				if (!(subComp is GasProcessing))
 				{
 					rc = false;
@@ -395,7 +395,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				bool rc = false;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
 				if (subComp is GasProcessing)
 				{
 					AcidGasRemover unit = ((GasProcessing)subComp).AcidGasUnit();
@@ -413,7 +413,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				bool rc = false;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
 				if (subComp is GasProcessing)
 				{
 					AcidGasRemover unit = ((GasProcessing)subComp).AcidGasUnit();
@@ -434,7 +434,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				bool rc = false;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
 				if (!(subComp is GasProcessing))
 				{
 					rc = false;
@@ -456,7 +456,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				bool rc = false;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasProcessing);
 				if (!(subComp is GasProcessing))
 				{
 					rc = false;
@@ -492,7 +492,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				double rc = 0.0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
 				if (subComp is GasCompression)
 				{
 					GasCompGeneral gasCompGeneral = ((GasCompression)subComp).ExportGas();
@@ -512,7 +512,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				double rc = 0.0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
 				if (subComp is GasCompression)
 				{
 					GasCompGeneral gasCompGeneral = ((GasCompression)subComp).InjectionGas();
@@ -532,7 +532,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				double rc = 0.0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.GasCompression);
 				if (subComp is GasCompression)
 				{
 					GasCompGeneral gasCompGeneral = ((GasCompression)subComp).LiftGas();
@@ -552,7 +552,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				double rc = 0.0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.OilExport);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.OilExport);
 				if (subComp is OilExport)
 				{
 					rc = ((IQTechnicalEngine)subComp).Properties["PumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
@@ -569,7 +569,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
 				if (subComp is TopsideWaterInjection)
 				{
 					if (((IQTechnicalEngine)subComp).Properties["VacuumDeaerator"].ToBoolean() == true)
@@ -590,7 +590,7 @@ namespace RalnoTo.Questor.Domain.Component
 			get
 			{
 				int num = 0;
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
 				if (subComp is TopsideWaterInjection)
 				{
 					if (((IQTechnicalEngine)subComp).Properties["FineFilters"].ToBoolean() == true)
@@ -609,7 +609,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				IQComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.CommsControl);
+				QFieldDevSubComponent subComp = _Topside.GetSubComponent(Topside.TopsidesSubComponent.CommsControl);
 				if (subComp is TopsideControlAndCommunications)
 					return (TopsideControlAndCommunications.MonitoringAndControl)((IQTechnicalEngine)subComp).Properties["MonitoringAndControl"].ToInt();
 				else
@@ -639,7 +639,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get 
 			{ 
-				SemisubGen rc = SemisubGen.None;
+				SemisubGen rc = default(SemisubGen);
 
 				IComponentSemisub semisubComp = _Topside.GetSubStructure() as IComponentSemisub;
 				if (semisubComp != null)

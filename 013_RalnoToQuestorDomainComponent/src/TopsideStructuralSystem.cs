@@ -54,8 +54,8 @@ namespace RalnoTo.Questor.Domain.Component
                 if (value.ToDouble(QUnitID.Mass_Tonnes) > 0)
                 {
                     EquipmentItem item = sub.CreateEquipmentItem();
-                    item.AddData(EquipmentListColumn.EquipmentDescription, "Helideck");
-                    item.AddData(EquipmentListColumn.Weight, value);
+                    item.AddData(EquipmentListColumn.Description, "Helideck");
+                    item.AddData(EquipmentListColumn.DryWeight, value);
                 }
             }
             // Add electrical buildings
@@ -80,11 +80,11 @@ namespace RalnoTo.Questor.Domain.Component
                         double height = length * 0.35;
 
                         EquipmentItem item = sub.CreateEquipmentItem();
-                        item.AddData(EquipmentListColumn.EquipmentDescription, "Electrical buildings");
+                        item.AddData(EquipmentListColumn.Description, "Electrical buildings");
                         item.AddData(EquipmentListColumn.ItemCount, electricalBuildingCount);
                         // The weight is the total for all buildings. The dimensions describe one
                         // building.
-                        item.AddData(EquipmentListColumn.Weight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, electricalBuildingsWeight);
+                        item.AddData(EquipmentListColumn.DryWeight, QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, electricalBuildingsWeight);
                         item.AddData(EquipmentListColumn.Width, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, width);
                         item.AddData(EquipmentListColumn.Length, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, length);
                         item.AddData(EquipmentListColumn.Height, QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, height);

@@ -65,19 +65,18 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public bool IsOnFloater
 		{
-            // Only spar, monohull, multihull turret and TLP substructures count as floaters.
-            // Jacket, semi-sub and any other type return false.
+            // Only spar, monohull (tanker, barge, cylindrical hull) and TLP substructures count as
+            // floaters. Jacket, semi-sub and any other type return false.
             get
             {
                 Topside.TopsideSubstructureType substructureType = _Adapter.SubstructureType;
                 switch (substructureType)
                 {
-                    case Topside.TopsideSubstructureType.DeepWaterTrussSpar:
-                    case Topside.TopsideSubstructureType.HullSpar:
-                    case Topside.TopsideSubstructureType.Monohull:
-                    case Topside.TopsideSubstructureType.MonohullTurret:
-                    case Topside.TopsideSubstructureType.MultihullTurret:
-                    case Topside.TopsideSubstructureType.Tlp:
+                    case Topside.TopsideSubstructureType.SparBuoy:
+                    case Topside.TopsideSubstructureType.Tanker:
+                    case Topside.TopsideSubstructureType.Barge:
+                    case Topside.TopsideSubstructureType.CylindricalHull:
+                    case Topside.TopsideSubstructureType.TLP:
                         return true;
                     default:
                         return false;
@@ -1734,7 +1733,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue seawaterLift = _qPropTE[PropertyName.SeawaterLift];
             QValue seawaterLiftPower = _qPropTE[PropertyName.SeawaterLiftPower];
 
-            double gravity = TechnicalGlobalDatabase.GetItem((DataItem)109, QUnitID.AccelerationMS2);
+            double gravity = TechnicalGlobalDatabase.GetItem((DataItem)109);
             double seawaterDensity = TechnicalGlobalDatabase.GetItem((DataItem)101, QUnitID.Dimensionless_Dimensionless);
 
             double seawaterLiftPowerValue = seawaterLift.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * 3600 *
@@ -2658,7 +2657,7 @@ namespace RalnoTo.Questor.Domain.Component
                     defaultValue = GetLineItemUnitRate(qTemp, DataItem.TopCost_Factor_UCoolingMedium);
                     break;
                 case CostItems.FlareAndVent:
-                    defaultValue = GetLineItemUnitRate(qTemp, DataItem. TopCost_Factor_UFlareVent);
+                    defaultValue = GetLineItemUnitRate(qTemp, DataItem.Flare_Factor_UFlare);
                     break;
                 case CostItems.SeawaterLift:
                     defaultValue = GetLineItemUnitRate(qTemp, DataItem.TopCost_Factor_USeawaterLift);

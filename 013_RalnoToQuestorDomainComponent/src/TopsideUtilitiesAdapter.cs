@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var waterInjection = _Topside.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
                 if (waterInjection != null)
                 {
-                    if ((waterInjection as IQTechnicalEngine).Properties["DriverType"].ToInt() == (int)TopsideWaterInjection.DriverTypes.Gas)
+                    if ((waterInjection as IQTechnicalEngine).Properties["DriverType"].ToInt() == (int)TopsideWaterInjection.DriverTypes.GasTurbine)
                     {
                         fuelGasRequired = true;
                     }
@@ -149,7 +149,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // The oil export test uses "not electric", so any driver type other than
                         // Electric counts as needing fuel gas. Water injection, by contrast, needs
                         // fuel gas only for the Gas driver type.
-                        if ((oilExport as IQTechnicalEngine).Properties["DriverType"].ToInt() != (int)OilPump.DriverTypes.Electric)
+                        if ((oilExport as IQTechnicalEngine).Properties["DriverType"].ToInt() != (int)OilExport.DriverType.Electric)
                         {
                             fuelGasRequired = true;
                         }
@@ -165,10 +165,10 @@ namespace RalnoTo.Questor.Domain.Component
                         // Only the Flash, Export, Booster and HighPressure systems are checked
                         // here. The GasCompressionPower_MW property sums a different set of
                         // systems: flash, export, lift and injection.
-                        fuelGasRequired = GetCompressionSystemFuelGasRequired(compressor.GetCompressionSystem(GasCompression.GasCompressionSubType.Flash));
-                        fuelGasRequired = fuelGasRequired || GetCompressionSystemFuelGasRequired(compressor.GetCompressionSystem(GasCompression.GasCompressionSubType.Export));
-                        fuelGasRequired = fuelGasRequired || GetCompressionSystemFuelGasRequired(compressor.GetCompressionSystem(GasCompression.GasCompressionSubType.Booster));
-                        fuelGasRequired = fuelGasRequired || GetCompressionSystemFuelGasRequired(compressor.GetCompressionSystem(GasCompression.GasCompressionSubType.HighPressure));
+                        fuelGasRequired = GetCompressionSystemFuelGasRequired(compressor.GetCompressionSystem(GasCompression.GasCompressionSubType.FlashGasCompressor));
+                        fuelGasRequired = fuelGasRequired || GetCompressionSystemFuelGasRequired(compressor.GetCompressionSystem(GasCompression.GasCompressionSubType.ExportGasCompressor));
+                        fuelGasRequired = fuelGasRequired || GetCompressionSystemFuelGasRequired(compressor.GetCompressionSystem(GasCompression.GasCompressionSubType.LiftGasCompressor));
+                        fuelGasRequired = fuelGasRequired || GetCompressionSystemFuelGasRequired(compressor.GetCompressionSystem(GasCompression.GasCompressionSubType.InjectionGasCompressor));
                     }
                 }
 
@@ -177,7 +177,7 @@ namespace RalnoTo.Questor.Domain.Component
                     var powerRequirements = _Topside.GetSubComponent(Topside.TopsidesSubComponent.Power);
                     if (powerRequirements != null)
                     {
-                        if ((powerRequirements as IQTechnicalEngine).Properties["Type"].ToInt() == (int)Power.PowerType.GasTurbine)
+                        if ((powerRequirements as IQTechnicalEngine).Properties["Type"].ToInt() == (int)PowerGenerationType.GenerationAndDistribution)
                         {
                             fuelGasRequired = true;
                         }
@@ -216,8 +216,8 @@ namespace RalnoTo.Questor.Domain.Component
                     if (inboundLink.ComponentType == ComponentType.PIPELINE)
                     {
                         // The direct cast relies on a Pipeline component type always being a
-                        // Pipeline instance. The first water injection pipeline found is enough.
-                        if ((inboundLink as Pipeline).Flow == PipeSize.FlowType.WaterInjection)
+                        // pipeline. The first water injection pipeline found is enough.
+                        if (((IComponentPipeline)inboundLink).FlowType() == (int)PipeSize.FlowType.WaterInjection)
                         {
                             hasWaterInjectionSupplyPipeLine = true;
                             break;
@@ -293,12 +293,12 @@ namespace RalnoTo.Questor.Domain.Component
                 var properties = ((IQTechnicalEngine)compressionSystem).Properties;
                 switch (compressionSystem.CompressorDriverType)
                 {
-                    case GasCompression.DriverType.GasTurbine:
+                    case GasCompression.DriverType.Turbine:
                         // For a gas turbine driver the derated power is reported, not the shaft
                         // power read for piston engines.
                         power = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                         break;
-                    case GasCompression.DriverType.PistonEngine:
+                    case GasCompression.DriverType.GasEngine:
                         power = properties["Power"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                         break;
                     case GasCompression.DriverType.Electric:
@@ -433,7 +433,7 @@ namespace RalnoTo.Questor.Domain.Component
                     QProperties properties = ((IQTechnicalEngine)power).Properties;
                     // Design power is computed only for non-microturbine gas turbine generation.
                     // Every other power type, and a missing Power subcomponent, returns 0.
-                    if ((Power.PowerType) properties["Type"].ToInt() == Power.PowerType.GasTurbine)
+                    if ((PowerGenerationType) properties["Type"].ToInt() == PowerGenerationType.GenerationAndDistribution)
                     {
                         if (!power.PowerGenerationAndDistribution.IsMicroturbine)
                         {
@@ -464,7 +464,7 @@ namespace RalnoTo.Questor.Domain.Component
                 IQTechnicalEngine oilExport = (IQTechnicalEngine)_Topside.GetSubComponent(Topside.TopsidesSubComponent.OilExport);
                 if (oilExport != null)
                 {
-                    if ((OilPump.DriverTypes)oilExport.Properties["DriverType"].ToInt() != OilPump.DriverTypes.Electric)
+                    if ((OilExport.DriverType)oilExport.Properties["DriverType"].ToInt() != OilExport.DriverType.Electric)
                     {
                         double totalPumpPower = oilExport.Properties["TotalPumpPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                         double deratedPower = oilExport.Properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
@@ -487,7 +487,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (waterInjection != null)
                 {
                     var properties = ((IQTechnicalEngine)waterInjection).Properties;
-                    if ((TopsideWaterInjection.DriverTypes)properties["DriverType"].ToInt() == TopsideWaterInjection.DriverTypes.Gas)
+                    if ((TopsideWaterInjection.DriverTypes)properties["DriverType"].ToInt() == TopsideWaterInjection.DriverTypes.GasTurbine)
                     {
                         duty = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
                     }
@@ -595,9 +595,9 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 bool dewpointSelected = GetSubComponentBoolean(Topside.TopsidesSubComponent.GasProcessing, "ProcessDewpointControl");
                 DewpointProcess processSelected = (DewpointProcess)GetSubComponentValueInteger(Topside.TopsidesSubComponent.GasProcessing, "DewpointProcess");
-                // This is true only when dewpoint control is on and the ASP process is chosen.
-                // Other dewpoint processes return false.
-                return dewpointSelected && processSelected == DewpointProcess.ASP;
+                // This is true only when dewpoint control is on and the refrigeration process is
+                // chosen. Other dewpoint processes return false.
+                return dewpointSelected && processSelected == DewpointProcess.Refrigeration;
             }
         }
 
@@ -822,7 +822,7 @@ namespace RalnoTo.Questor.Domain.Component
                     VFDCoolerType vfdAdditionalCoolingMedium = (VFDCoolerType)properties["VFDCoolerType"].ToInt();
 
                     if ((pumpDriverType == TopsideWaterInjection.DriverTypes.ElectricVFD) &&
-                        (vfdAdditionalCoolingMedium == VFDCoolerType.VFDAir))
+                        (vfdAdditionalCoolingMedium == VFDCoolerType.AirCooled))
                     {
                         // The result is the fixed 0.1 constant itself, not 0.1 multiplied by a
                         // pump weight, so it does not scale with the water injection pump. It is
@@ -848,7 +848,7 @@ namespace RalnoTo.Questor.Domain.Component
                     VFDCoolerType vfdAdditionalCoolingMedium = (VFDCoolerType)properties["VFDCoolerType"].ToInt();
 
                     if ((pumpDriverType == TopsideWaterInjection.DriverTypes.ElectricVFD) &&
-                        (vfdAdditionalCoolingMedium == VFDCoolerType.VFDWater))
+                        (vfdAdditionalCoolingMedium == VFDCoolerType.WaterCooled))
                     {
                         // The cooling load is the share of pump power not covered by the 0.952
                         // factor. For example, a 10 MW VFD pump rating gives (1 - 0.952) * 10 =

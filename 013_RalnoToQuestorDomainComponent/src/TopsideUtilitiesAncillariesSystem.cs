@@ -63,15 +63,15 @@ namespace RalnoTo.Questor.Domain.Component
                 // Cranes and local lifting devices carry descriptions only. Their weight and power
                 // are given once as sub-system totals, not per item.
                 EquipmentItem item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Cranes");
+                item.AddData(EquipmentListColumn.Description, "Cranes");
 
                 item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Local lifting devices");
+                item.AddData(EquipmentListColumn.Description, "Local lifting devices");
 
-                sub.SetTotal(EquipmentListColumn.Weight, properties["MechanicalHandlingWeight"]);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["MechanicalHandlingWeight"]);
                 // The power is set in megawatts from the utilities' computed value, not from the
                 // properties table.
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerMechanicalHandling_MW);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerMechanicalHandling_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -90,10 +90,10 @@ namespace RalnoTo.Questor.Domain.Component
                 // HVAC weight is put on the single item, not on the sub-system total as mechanical
                 // handling does. Power is still a sub-system total.
                 EquipmentItem item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "HVAC packages");
-                item.AddData(EquipmentListColumn.Weight, properties["HVACWeight"]);
+                item.AddData(EquipmentListColumn.Description, "HVAC packages");
+                item.AddData(EquipmentListColumn.DryWeight, properties["HVACWeight"]);
 
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerHVAC_MW);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerHVAC_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -112,10 +112,10 @@ namespace RalnoTo.Questor.Domain.Component
                 // The weight is taken from the properties on the one item; power is a sub-system
                 // total in megawatts.
                 EquipmentItem item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Lifeboats");
-                item.AddData(EquipmentListColumn.Weight, properties["LifeBoatsWeight"]);
+                item.AddData(EquipmentListColumn.Description, "Lifeboats");
+                item.AddData(EquipmentListColumn.DryWeight, properties["LifeBoatsWeight"]);
 
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerLifeboats_MW);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerLifeboats_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -134,10 +134,10 @@ namespace RalnoTo.Questor.Domain.Component
                 // Same pattern as lifeboats: one item with weight, and the power as the sub-system
                 // total.
                 EquipmentItem item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Fast rescue craft");
-                item.AddData(EquipmentListColumn.Weight, properties["FastRescueCraftWeight"]);
+                item.AddData(EquipmentListColumn.Description, "Fast rescue craft");
+                item.AddData(EquipmentListColumn.DryWeight, properties["FastRescueCraftWeight"]);
 
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFastRescueCraft_MW);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFastRescueCraft_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }

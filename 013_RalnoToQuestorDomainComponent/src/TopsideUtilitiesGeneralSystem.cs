@@ -62,9 +62,9 @@ namespace RalnoTo.Questor.Domain.Component
         private static EquipmentItem CreateItem(string description, int itemCount, double capacityPerItem, EquipmentSubSystem subSystem)
         {
             EquipmentItem item = subSystem.CreateEquipmentItem();
-            item.AddData(EquipmentListColumn.EquipmentDescription, description);
+            item.AddData(EquipmentListColumn.Description, description);
             item.AddData(EquipmentListColumn.ItemCount, itemCount);
-            item.AddData(EquipmentListColumn.CapacityPerItem, capacityPerItem);
+            item.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerItem);
 
             return item;
         }
@@ -92,8 +92,8 @@ namespace RalnoTo.Questor.Domain.Component
                 // The weight comes from the properties as a unit-bearing value, so no unit is
                 // passed. Power is given explicitly in megawatts from the utilities' computed
                 // value.
-                sub.SetTotal(EquipmentListColumn.Weight, properties["ClosedDrainsWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerClosedDrains_MW);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["ClosedDrainsWeight"]);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerClosedDrains_MW);
                 system.AddEquipmentSubSystem(sub);
             }
         }
@@ -118,8 +118,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Hazardous caisson return pump", 2, 100, sub);
                 CreateItem("Oily water separation tank", 1, 100, sub);
 
-                sub.SetTotal(EquipmentListColumn.Weight, properties["OpenDrainsWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerOpenDrains_MW);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["OpenDrainsWeight"]);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerOpenDrains_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -143,8 +143,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Diesel filter / coalescer", 1, 100, sub);
                 CreateItem("Treated diesel tank", 1, 100, sub);
 
-                sub.SetTotal(EquipmentListColumn.Weight, properties["DieselStorageWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerDieselStorage_MW);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["DieselStorageWeight"]);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerDieselStorage_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -167,10 +167,10 @@ namespace RalnoTo.Questor.Domain.Component
                 // The hose reel is added without CreateItem, so it has no count or capacity, only
                 // a description.
                 EquipmentItem item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Hose reel and earthing clip");
+                item.AddData(EquipmentListColumn.Description, "Hose reel and earthing clip");
 
-                sub.SetTotal(EquipmentListColumn.Weight, properties["AviationFuelWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerAviationFuel_MW);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["AviationFuelWeight"]);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerAviationFuel_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -195,8 +195,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Filter", 2, 100, sub);
                 CreateItem("Instrument air receiver", 1, 100, sub);
 
-                sub.SetTotal(EquipmentListColumn.Weight, properties["InstrumentAndPlantAirWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerInstrumentPlantAir_MW);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["InstrumentAndPlantAirWeight"]);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerInstrumentPlantAir_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -218,8 +218,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Inert gas receiver", 1, 100, sub);
                 CreateItem("Inert gas outlet filter", 1, 100, sub);
 
-                sub.SetTotal(EquipmentListColumn.Weight, properties["InertGasWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerInertGas_MW);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["InertGasWeight"]);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerInertGas_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -246,8 +246,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Sterile storage tank", 1, 100, sub);
                 CreateItem("UV steriliser", 1, 100, sub);
 
-                sub.SetTotal(EquipmentListColumn.Weight, properties["PotableWaterWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerPotableWater_MW);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["PotableWaterWeight"]);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerPotableWater_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -268,8 +268,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Sewage surge tank", 1, 100, sub);
                 CreateItem("Sewage pump", 2, 100, sub);
 
-                sub.SetTotal(EquipmentListColumn.Weight, properties["SewageTreatmentWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerSewageTreatment_MW);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["SewageTreatmentWeight"]);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerSewageTreatment_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }
@@ -288,28 +288,28 @@ namespace RalnoTo.Questor.Domain.Component
                 // Firefighting items carry descriptions only, with no count or capacity. Weight
                 // and power exist only as sub-system totals.
                 EquipmentItem item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Fire water pumps and caissons");
+                item.AddData(EquipmentListColumn.Description, "Fire water pumps and caissons");
 
                 item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Fire water ring main");
+                item.AddData(EquipmentListColumn.Description, "Fire water ring main");
 
                 item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Deluge and sprinkler systems");
+                item.AddData(EquipmentListColumn.Description, "Deluge and sprinkler systems");
 
                 item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Fire alarm control / public address systems");
+                item.AddData(EquipmentListColumn.Description, "Fire alarm control / public address systems");
 
                 item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Foam and dry chemical powder systems");
+                item.AddData(EquipmentListColumn.Description, "Foam and dry chemical powder systems");
 
                 item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Fire monitors, hydrants, valves, hoses, reels");
+                item.AddData(EquipmentListColumn.Description, "Fire monitors, hydrants, valves, hoses, reels");
 
                 item = sub.CreateEquipmentItem();
-                item.AddData(EquipmentListColumn.EquipmentDescription, "Cabinets, fire extinguishers, fire outfits");
+                item.AddData(EquipmentListColumn.Description, "Cabinets, fire extinguishers, fire outfits");
 
-                sub.SetTotal(EquipmentListColumn.Weight, properties["FirefightingWeight"]);
-                sub.SetTotal(EquipmentListColumn.ProcessPowerLoadAverage, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFirefighting_MW);
+                sub.SetTotal(EquipmentListColumn.DryWeight, properties["FirefightingWeight"]);
+                sub.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFirefighting_MW);
 
                 system.AddEquipmentSubSystem(sub);
             }

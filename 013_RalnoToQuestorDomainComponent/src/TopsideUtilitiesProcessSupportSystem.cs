@@ -52,8 +52,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             EquipmentItem item = subSystem.CreateEquipmentItem();
             item.AddData(EquipmentListColumn.Description, description);
-            item.AddData(EquipmentListColumn.Nr, itemCount);
-            item.AddData(EquipmentListColumn.ChemCapacity, capacityPerItem);
+            item.AddData(EquipmentListColumn.ItemCount, itemCount);
+            item.AddData(EquipmentListColumn.Capacity, capacityPerItem);
             return item;
         }
 
@@ -67,11 +67,11 @@ namespace RalnoTo.Questor.Domain.Component
             item.AddData(EquipmentListColumn.Description, description);
             // The listed number is the total across all skids. For example, 2 pumps per skid on 3
             // skids lists 6.
-            item.AddData(EquipmentListColumn.Nr, itemCount * skidCount);
+            item.AddData(EquipmentListColumn.ItemCount, itemCount * skidCount);
             // Capacity is divided by the skid count so the listed figure is per skid: 3 skids at
             // 100 gives 33.33 each. A skid count of zero gives Infinity, not an exception, because
             // this is double division.
-            item.AddData(EquipmentListColumn.ChemCapacity, capacityPerItem / skidCount);
+            item.AddData(EquipmentListColumn.Capacity, capacityPerItem / skidCount);
             return item;
         }
 
@@ -115,7 +115,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Oily water recycle pump", count, 2, 100, producedWater);
 
                 // totals
-                producedWater.SetTotal(EquipmentListColumn.Weight, prop["ProducedWaterWeight"]);
+                producedWater.SetTotal(EquipmentListColumn.DryWeight, prop["ProducedWaterWeight"]);
                 // Weight comes from a property, but power comes from a computed figure on
                 // utilities and is fixed to megawatts.
                 producedWater.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerProducedWater_MW);
@@ -141,7 +141,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // description, skidCount, numberOfItems, capacityPerItem
 
                 CreateItem("Fired heater package", count, 1, 100, equipment)
-                     .AddData(EquipmentListColumn.Fluid, prop["HeatingMedium"]);
+                     .AddData(EquipmentListColumn.Remarks, prop["HeatingMedium"]);
 
                 // heating medium make-up tank
                 // description, skidCount, numberOfItems, capacityPerItem
@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // description, skidCount, numberOfItems, capacityPerItem
                 CreateItem("Heating medium circulation pump", count, 2, 100, equipment);
 
-                equipment.SetTotal(EquipmentListColumn.Weight, prop["HeatingMediumWeight"]);
+                equipment.SetTotal(EquipmentListColumn.DryWeight, prop["HeatingMediumWeight"]);
                 equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerHeatingMedium_MW);
 
                 system.AddEquipmentSubSystem(equipment);
@@ -190,7 +190,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // seawater/cccw exchanger
                 // description, skidCount, numberOfItems, capacityPerItem
                 CreateItem("Seawater / CCCW exchanger", count, 1, 100, equipment)
-                    .AddData(EquipmentListColumn.Fluid, prop["CoolingMedium"]);
+                    .AddData(EquipmentListColumn.Remarks, prop["CoolingMedium"]);
 
                 // cccw circulation pump
                 // description, skidCount, numberOfItems, capacityPerItem
@@ -201,7 +201,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Cooling medium filter", count, 1, 100, equipment);
 
                 // totals
-                equipment.SetTotal(EquipmentListColumn.Weight, prop["CoolingMediumWeight"]);
+                equipment.SetTotal(EquipmentListColumn.DryWeight, prop["CoolingMediumWeight"]);
                 equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerCoolingMedium_MW);
 
                 system.AddEquipmentSubSystem(equipment);
@@ -265,7 +265,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // description, skidCount, numberOfItems, capacityPerItem
                 CreateItem("Halon snuffing system", count, 1, 100, equipment);
 
-                equipment.SetTotal(EquipmentListColumn.Weight, prop["FlareAndVentWeight"]);
+                equipment.SetTotal(EquipmentListColumn.DryWeight, prop["FlareAndVentWeight"]);
                 equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFlareAndVent_MW);
 
                 system.AddEquipmentSubSystem(equipment);
@@ -311,7 +311,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // package takes power from a computed megawatt value on utilities, so changing the
                 // source here changes the units and origin of this total.
                 equipment.SetTotal(EquipmentListColumn.Power, prop["SeawaterLiftPower"]);
-                equipment.SetTotal(EquipmentListColumn.Weight, prop["SeawaterLiftWeight"]);
+                equipment.SetTotal(EquipmentListColumn.DryWeight, prop["SeawaterLiftWeight"]);
 
                 system.AddEquipmentSubSystem(equipment);
             }
@@ -333,7 +333,7 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("KO drum", 1, 100, equipment);
                 CreateItem("Fuel gas filter", 1, 100, equipment);
 
-                equipment.SetTotal(EquipmentListColumn.Weight, prop["FuelGasWeight"]);
+                equipment.SetTotal(EquipmentListColumn.DryWeight, prop["FuelGasWeight"]);
                 equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerFuelGas_MW);
 
                 system.AddEquipmentSubSystem(equipment);
@@ -365,7 +365,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Totals are set after the items. Setting them here keeps the order the same as in
                 // the other packages.
-                equipment.SetTotal(EquipmentListColumn.Weight, prop["ChemInjAndStorageWeight"]);
+                equipment.SetTotal(EquipmentListColumn.DryWeight, prop["ChemInjAndStorageWeight"]);
                 equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, utilities.PowerChemicalInjectionAndStorage_MW);
 
                 system.AddEquipmentSubSystem(equipment);

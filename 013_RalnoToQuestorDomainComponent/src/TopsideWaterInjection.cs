@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Component {
 	public class TopsideWaterInjection : QFieldDevSubComponent, IQTechnicalEngine, IRecalculable, IEquipmentSystem, IGasTurbineCount {
 		private static QProperties _PropertyListForType;
 		private ITopsideWaterInjectionAdapter _Adapter;
-		private TurbineMechanicalDriveData Turbine { get; } = new TurbineMechanicalDriveData(DevelopmentLocation.TOPSIDE);
+		private TurbineMechanicalDriveData Turbine { get; } = new TurbineMechanicalDriveData(DevelopmentLocation.Offshore);
 
 		static TopsideWaterInjection() {
 			// The property definitions are read from the embedded resource once per type. The
@@ -933,24 +933,24 @@ namespace RalnoTo.Questor.Domain.Component {
 				if (properties[PropertyName.FineFilters].ToBoolean()) {
 					var fineFilter = waterInjection.CreateEquipmentItem();
 					fineFilter.AddData(EquipmentListColumn.Description, "Fine filter");
-					fineFilter.AddData(EquipmentListColumn.NumberRequired, properties[PropertyName.FineFilterWeightCount]);
+					fineFilter.AddData(EquipmentListColumn.ItemCount, properties[PropertyName.FineFilterWeightCount]);
 					// The percentage for each skid is 100 divided by the skid count, for example
 					// 25% for 4 skids.
-					fineFilter.AddData(EquipmentListColumn.PercentEach, 100.0/properties[PropertyName.FineFilterWeightCount].ToInt());
-					fineFilter.AddData(EquipmentListColumn.Weight, properties[PropertyName.FineFilterWeight]);
+					fineFilter.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0/properties[PropertyName.FineFilterWeightCount].ToInt());
+					fineFilter.AddData(EquipmentListColumn.DryWeight, properties[PropertyName.FineFilterWeight]);
 				}
 
 				if (properties[PropertyName.VacuumDeaerator].ToBoolean()) {
 					var vacuumDeaerator = waterInjection.CreateEquipmentItem();
 					vacuumDeaerator.AddData(EquipmentListColumn.Description, "Vacuum deaerator");
-					vacuumDeaerator.AddData(EquipmentListColumn.NumberRequired, properties[PropertyName.VacuumDeaeratorWeightCount]);
-					vacuumDeaerator.AddData(EquipmentListColumn.PercentEach, 100.0 / properties[PropertyName.VacuumDeaeratorWeightCount].ToInt());
-					vacuumDeaerator.AddData(EquipmentListColumn.Weight, properties[PropertyName.VacuumDeaeratorWeight]);
+					vacuumDeaerator.AddData(EquipmentListColumn.ItemCount, properties[PropertyName.VacuumDeaeratorWeightCount]);
+					vacuumDeaerator.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0 / properties[PropertyName.VacuumDeaeratorWeightCount].ToInt());
+					vacuumDeaerator.AddData(EquipmentListColumn.DryWeight, properties[PropertyName.VacuumDeaeratorWeight]);
 
 					var vacuumPump = waterInjection.CreateEquipmentItem();
 					vacuumPump.AddData(EquipmentListColumn.Description, "Vacuum pump");
-					vacuumPump.AddData(EquipmentListColumn.NumberRequired, 2);
-					vacuumPump.AddData(EquipmentListColumn.PercentEach, 100);
+					vacuumPump.AddData(EquipmentListColumn.ItemCount, 2);
+					vacuumPump.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 				}
 
 				if (properties[PropertyName.SulphateRemoval].ToBoolean()) {
@@ -972,16 +972,16 @@ namespace RalnoTo.Questor.Domain.Component {
 								if(numberOfSulphateRemovalUFPackages > 0){
 									ufItemPercentage = 100.0/numberOfSulphateRemovalUFPackages;
 								}
-								ufItem.AddData(EquipmentListColumn.NumberRequired, numberOfSulphateRemovalUFPackages);
-								ufItem.AddData(EquipmentListColumn.PercentEach, ufItemPercentage);
+								ufItem.AddData(EquipmentListColumn.ItemCount, numberOfSulphateRemovalUFPackages);
+								ufItem.AddData(EquipmentListColumn.CapacityPerItem_pct, ufItemPercentage);
 								ufItem.AddData(EquipmentListColumn.Capacity, designflow);
 								ufItem.AddData(EquipmentListColumn.CapacityUnit, properties[PropertyName.Capacity].QUnit.Abbr);
-								ufItem.AddData(EquipmentListColumn.Weight, properties[PropertyName.SulphateRemovalFilterWeight]);
+								ufItem.AddData(EquipmentListColumn.DryWeight, properties[PropertyName.SulphateRemovalFilterWeight]);
 								
 								var ufSkid = waterInjection.CreateEquipmentItem();
 								ufSkid.AddData(EquipmentListColumn.Description, "Ultrafiltration CIP package");
-								ufSkid.AddData(EquipmentListColumn.NumberRequired, 1);
-								ufSkid.AddData(EquipmentListColumn.PercentEach, 100.0);
+								ufSkid.AddData(EquipmentListColumn.ItemCount, 1);
+								ufSkid.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0);
 								break;
 							case SulphateRemovalFiltrationOptions.MediaFilters:
 								var filters = waterInjection.CreateEquipmentItem();
@@ -993,11 +993,11 @@ namespace RalnoTo.Questor.Domain.Component {
 								if (numberOfMediaFilters > 0) {
 									percentage = 100.0 / numberOfMediaFilters;
 								}
-								filters.AddData(EquipmentListColumn.NumberRequired, numberOfMediaFilters);
-								filters.AddData(EquipmentListColumn.PercentEach, percentage);
+								filters.AddData(EquipmentListColumn.ItemCount, numberOfMediaFilters);
+								filters.AddData(EquipmentListColumn.CapacityPerItem_pct, percentage);
 								filters.AddData(EquipmentListColumn.Capacity, designflow);
 								filters.AddData(EquipmentListColumn.CapacityUnit, properties[PropertyName.Capacity].QUnit.Abbr);
-								filters.AddData(EquipmentListColumn.Weight, properties[PropertyName.SulphateRemovalFilterWeight]);
+								filters.AddData(EquipmentListColumn.DryWeight, properties[PropertyName.SulphateRemovalFilterWeight]);
 								break;
 						}
 					}
@@ -1012,12 +1012,12 @@ namespace RalnoTo.Questor.Domain.Component {
 						double numberOfFlow = 0;
 						if (numberOfMembranes > 0)
 							numberOfFlow = 100.0/numberOfMembranes;
-						uf.AddData(EquipmentListColumn.NumberRequired, numberOfMembranes);
-						uf.AddData(EquipmentListColumn.PercentEach, numberOfFlow);
+						uf.AddData(EquipmentListColumn.ItemCount, numberOfMembranes);
+						uf.AddData(EquipmentListColumn.CapacityPerItem_pct, numberOfFlow);
 						uf.AddData(EquipmentListColumn.Capacity, designflow);
 						uf.AddData(EquipmentListColumn.CapacityUnit, properties[PropertyName.Capacity].QUnit.Abbr);
 						uf.AddData(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, powerRequirements_MW);
-						uf.AddData(EquipmentListColumn.Weight, properties[PropertyName.SulphateRemovalWeight]);
+						uf.AddData(EquipmentListColumn.DryWeight, properties[PropertyName.SulphateRemovalWeight]);
 
 						var membranePumps = waterInjection.CreateEquipmentItem();
 						membranePumps.AddData(EquipmentListColumn.Description, "Membrane feed pumps");
@@ -1027,28 +1027,28 @@ namespace RalnoTo.Questor.Domain.Component {
 						var percentMembranePumps = 0.0;
 						if (numberOfMembranePumps > 0)
 							percentMembranePumps = 100.0/numberOfMembranePumps;
-						membranePumps.AddData(EquipmentListColumn.NumberRequired, numberOfMembranePumps);
-						membranePumps.AddData(EquipmentListColumn.PercentEach, percentMembranePumps);
+						membranePumps.AddData(EquipmentListColumn.ItemCount, numberOfMembranePumps);
+						membranePumps.AddData(EquipmentListColumn.CapacityPerItem_pct, percentMembranePumps);
 						membranePumps.AddData(EquipmentListColumn.Capacity, designflow);
 						membranePumps.AddData(EquipmentListColumn.CapacityUnit, properties[PropertyName.Capacity].QUnit.Abbr);
 						
 						var membraneSkid = waterInjection.CreateEquipmentItem();
 						membraneSkid.AddData(EquipmentListColumn.Description, "Membrane CIP package");
-						membraneSkid.AddData(EquipmentListColumn.NumberRequired, 1);
-						membraneSkid.AddData(EquipmentListColumn.PercentEach, 100.0);
+						membraneSkid.AddData(EquipmentListColumn.ItemCount, 1);
+						membraneSkid.AddData(EquipmentListColumn.CapacityPerItem_pct, 100.0);
 					}
 				}
 
 				if (properties[PropertyName.NumberOfPumps].ToInt() > 0) {
 					var injectionPump = waterInjection.CreateEquipmentItem();
 					injectionPump.AddData(EquipmentListColumn.Description, "Water injection pump");
-					injectionPump.AddData(EquipmentListColumn.NumberRequired, properties[PropertyName.NumberOfPumps]);
-					injectionPump.AddData(EquipmentListColumn.PercentEach, properties[PropertyName.DesignDutyPerPump]);
+					injectionPump.AddData(EquipmentListColumn.ItemCount, properties[PropertyName.NumberOfPumps]);
+					injectionPump.AddData(EquipmentListColumn.CapacityPerItem_pct, properties[PropertyName.DesignDutyPerPump]);
 
 					injectionPump.AddCapacityData(properties[PropertyName.Capacity]);
 
 					injectionPump.AddData(EquipmentListColumn.Power, properties[PropertyName.PumpDuty]);
-					injectionPump.AddData(EquipmentListColumn.DeliveryPressure, properties[PropertyName.DeliveryPressure]);
+					injectionPump.AddData(EquipmentListColumn.PressureOperating, properties[PropertyName.DeliveryPressure]);
 
 					// The code works on an unlocked copy, so adding the driver and VFD weights
 					// does not change the stored PumpWeight.
@@ -1059,7 +1059,7 @@ namespace RalnoTo.Questor.Domain.Component {
 					if (!properties[PropertyName.VFDControllerWeight].IsNull) {
 						weight += properties[PropertyName.VFDControllerWeight];
 					}
-					injectionPump.AddData(EquipmentListColumn.Weight, weight);
+					injectionPump.AddData(EquipmentListColumn.DryWeight, weight);
 
 					var driver = ((QValue)properties[PropertyName.DriverType]).ToString();
 					if (properties[PropertyName.DriverType].ToInt() == (int)DriverTypes.GasTurbine) {

@@ -75,7 +75,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // overrides it only when water injection is enabled there.
                 double injectionPressureBara = WaterInjectionPressure.DefaultPressureBara(this._TopsideProp["ReservoirPressure"].ToDouble(QUnitID.Pressure_Bars_absolute));
 
-                QSubComponent subComponent = _Topside.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
+                QFieldDevSubComponent subComponent = _Topside.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
 
                 IManifolding manifolding = subComponent as IManifolding;
 
@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Domain.Component
                 //PipelineSizing doing save in QTech engine.
                 //If Outbound pipeline is a water injection pipeline then this component has a water injection pump
                 if (linkedComponent.ComponentType == ComponentType.PIPELINE &&
-                    (pipeline as IQTechnicalEngine).Properties["FlowType"].ToInt() == (int)PipelineFlowType.WaterInjection)
+                    (pipeline as IQTechnicalEngine).Properties["FlowType"].ToInt() == (int)PipeSize.FlowType.WaterInjection)
                 {
                     // The first matching link wins; capacities on further sizing links are not
                     // added.

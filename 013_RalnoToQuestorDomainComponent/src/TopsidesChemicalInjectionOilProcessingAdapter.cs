@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Every system is NotRequired unless production is selected. With production, only
             // defoamer and demulsifier get Standard.
-            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.NotRequired;
+            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.None;
             if (_topsidesChemicalInjectionAdapter.IsProductionSelected)
             {
                 // The raw database id is cast to this group's enum, so ids from another group's
@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     case TopsidesChemicalInjectionOilProcessingSystemId.Defoamer:
                     case TopsidesChemicalInjectionOilProcessingSystemId.Demulsifier:
-                        dosageLevel = ChemicalInjectionDosageLevel.Standard;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                         break;
 
                     default:

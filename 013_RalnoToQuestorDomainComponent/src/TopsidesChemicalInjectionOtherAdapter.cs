@@ -39,13 +39,13 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Each system has its own switch here instead of a single shared gate. Ids not listed
             // stay NotRequired.
-            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.NotRequired;
+            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.None;
             switch ((TopsidesChemicalInjectionOtherSystemId)chemicalSystemId)
             {
                 case TopsidesChemicalInjectionOtherSystemId.CorrosionInhibitorGas:
                     if (_topsidesChemicalInjectionAdapter.IsProductionSelected)
                     {
-                        dosageLevel = ChemicalInjectionDosageLevel.Standard;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                     }
                     break;
 
@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case TopsidesChemicalInjectionOtherSystemId.DemulsifierProducedWater:
                     if (_topsidesChemicalInjectionAdapter.HasProducedWater)
                     {
-                        dosageLevel = ChemicalInjectionDosageLevel.Standard;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                     }
                     break;
 
@@ -63,7 +63,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Ballast water defoamer is only needed on a floater.
                     if (_topsidesChemicalInjectionAdapter.IsOnFloater)
                     {
-                        dosageLevel = ChemicalInjectionDosageLevel.Standard;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                     }
                     break;
 

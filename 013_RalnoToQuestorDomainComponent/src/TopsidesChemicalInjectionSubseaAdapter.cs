@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public override ChemicalInjectionDosageLevel GetDosageLevel(int chemicalSystemId)
         {
-            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.NotRequired;
+            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.None;
 
             // Without an inbound subsea link, no subsea chemical is required.
             if (_topsidesChemicalInjectionAdapter.IsSubseaConnected)
@@ -50,7 +50,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     case TopsidesChemicalInjectionSubseaSystemId.Methanol:
                     case TopsidesChemicalInjectionSubseaSystemId.AsphalteneInhibitor:
-                        dosageLevel = ChemicalInjectionDosageLevel.Standard;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                         break;
 
                     default:
@@ -76,7 +76,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double designPressure_psig = 0.0;
                 // Takes the highest design pressure over all inbound subsea links, because the
                 // pumps must cover the worst case.
-                foreach (var subsea in topsides.InboundLinks.OfType<Subsea>())
+                foreach (var subsea in topsides.InboundLinks.Where(c => c is IComponentSubsea))
                 {
                     designPressure_psig = Math.Max(designPressure_psig, ((IQTechnicalEngine)subsea).Properties["DesignPressure"].ToDouble(QUnitID.Design_pressure_Pounds_per_square_inch_gauge));
                 }

@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public override ChemicalInjectionDosageLevel GetDosageLevel(int chemicalSystemId)
         {
-            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.NotRequired;
+            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.None;
             if (_topsidesChemicalInjectionAdapter.IsWaterInjectionSelected)
             {
                 switch ((TopsidesChemicalInjectionWaterInjectionSystemId)chemicalSystemId)
@@ -42,7 +42,7 @@ namespace RalnoTo.Questor.Domain.Component
                     case TopsidesChemicalInjectionWaterInjectionSystemId.CorrosionInhibitor:
                     case TopsidesChemicalInjectionWaterInjectionSystemId.Biocide:
                     case TopsidesChemicalInjectionWaterInjectionSystemId.OxygenScavenger:
-                        dosageLevel = ChemicalInjectionDosageLevel.Standard;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                         break;
 
                     default:

@@ -23,9 +23,8 @@ namespace RalnoTo.Questor.Domain.Component
                 // spec.
                 switch ((SelectedCo2ExportMethod)TopsidesTE.Properties["Co2ExportDisposal"].ToInt())
                 {
-                    case SelectedCo2ExportMethod.DenseUsingProcessPipeline: return Co2ProcessingProductSpec.Dense;
-                    case SelectedCo2ExportMethod.SupercriticalUsingProcessPipeline: return Co2ProcessingProductSpec.Supercritical;
-                    case SelectedCo2ExportMethod.VaporUsingCo2Carrier: return Co2ProcessingProductSpec.Vapor;
+                    case SelectedCo2ExportMethod.Export: return Co2ProcessingProductSpec.Dense;
+                    case SelectedCo2ExportMethod.Injection: return Co2ProcessingProductSpec.Supercritical;
                     default:
                         return Co2ProcessingProductSpec.Dense;
                 }

@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var topsides = (Topside) c;
 
                 alwaysTopsidesCounter++;
-                totalCost += ((IQCostEngine)c).RootCostValue.CostValue;
+                totalCost += Convert.ToDouble(((IQCostEngine)c).RootCostValue.CostValue);
                 // Dry weight is converted to metric tonnes before summing, so the ratio is always
                 // cost per tonne.
                 totalMass += RalnoTo.Questor.Core.CoreUnitDatabase.Convert(

@@ -89,7 +89,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Uses the maximum, not the sum, so several subsea tiebacks report only the
                     // largest single flow.
                     var bblStockTank =
-                        subsea.Max(s => s.FlowOilBblPerDay(SubseaTerminationType.ProductionFlowline));
+                        subsea.Max(s => s.FlowOilBblPerDay(SubseaTerminationType.Riser));
 
                     var m3oilStockTank = Core.CoreUnitDatabase.Convert(
                                                                        Core.CoreUnitCategoryID.LiquidVolumeFlow,

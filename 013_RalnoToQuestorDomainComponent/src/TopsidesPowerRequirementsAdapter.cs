@@ -421,12 +421,12 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Calculated the amout of topside power gen associated with connected seabed and downhole equipment.
         /// </summary>
-        /// <param name="component">Component to search for links. Recursively called for downhole links.</param>
+        /// <param name="component">Component to search for links. Recursively called for subsea links.</param>
         /// <param name="espPower_MW">Electric power associated with all downhole ESP's</param>
         private void InspectConnectedComponent(QFieldDevComponent component, ref double espPower_MW)
         {
             // Only inbound links are scanned. Offshore drilling links add ESP count times power
-            // per ESP, and downhole links are searched recursively. For example, 4 ESPs at 0.5 MW
+            // per ESP, and subsea links are searched recursively. For example, 4 ESPs at 0.5 MW
             // add 2 MW.
             foreach (QFieldDevComponent childComponent in component.InboundLinks)
             {
@@ -443,7 +443,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
 
                 //// tertiary level connect components
-                if (childComponent.ComponentType == ComponentType.Downhole)
+                if (childComponent.ComponentType == ComponentType.SUBSEA)
                 {
                     InspectConnectedComponent( childComponent, ref espPower_MW );
                     continue;   // child component handled here.

@@ -31,7 +31,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public QuestorShared.DevelopmentLocation Location
         {
-            get { return QuestorShared.DevelopmentLocation.TopsidesPlatform; }
+            get { return QuestorShared.DevelopmentLocation.Offshore; }
         }
 
         public double Elevation_m

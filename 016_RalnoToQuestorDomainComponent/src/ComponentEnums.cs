@@ -56,6 +56,7 @@ namespace RalnoTo.Questor.Domain.Component
                                         RegasOnshoreUtilities,
                                         jetLngOnshoreLiqUtilities,
                                         TerminalUtilities,
+                                        ProductionFacilityUtilities,
                                   }
 
     public static class CostCentresRoot
@@ -104,7 +105,10 @@ namespace RalnoTo.Questor.Domain.Component
         HorizontalAtTVD = 2, 
         
         [EnumOptionText("Vertical")]
-        Vertical = 3
+        Vertical = 3,
+
+        [EnumOptionText("Custom")]
+        Custom
     }
 
     /// <summary>
@@ -138,7 +142,10 @@ namespace RalnoTo.Questor.Domain.Component
         PilotHole = Host,
         ProductionHost = Host,
         PilotMulti = Multilateral,
-        ProductionMultilateral = Multilateral
+        ProductionMultilateral = Multilateral,
+
+        [EnumOptionText("Production with segregation plug")]
+        Production_SegregationPlug = Disposal + 1
     }
 
     /// <summary>

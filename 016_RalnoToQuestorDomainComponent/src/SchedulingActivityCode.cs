@@ -29,5 +29,8 @@ namespace RalnoTo.Questor.Domain.Component
         ProjectCost = 75000,
         MobilizeToSite,
         ReadyForOperation,
+        Positioning,
+        Jacking,
+        BoltingAndPermanentWelding,
     }
 }

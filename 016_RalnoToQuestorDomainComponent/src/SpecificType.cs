@@ -84,6 +84,11 @@ namespace RalnoTo.Questor.Domain.Component
         SubseaSimpleNode = 101,
 
         //Subsea Flowline Termination
-        SubseaFlowlineTermination = 121
+        SubseaFlowlineTermination = 121,
+
+        // Tie-back types of a subsea manifold: tie-in to existing subsea, STSP tie-back, tie-back to a slot
+        SubseaTieIn,
+        StspTieback,
+        TieBackToSlot
     }
 }

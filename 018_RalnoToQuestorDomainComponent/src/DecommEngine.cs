@@ -77,7 +77,7 @@ namespace RalnoTo.Questor.Domain.Component
                 qunitId = qCostValue.QuantityUnit.ID;
                 qunitCategoryId = qCostValue.QuantityUnitCategoryID;
             }
-            else if (ComponentCostSheetId == "InstallAidMat" && _Jacket.SpecificJacketType == SpecificType.ReinforcedTower)
+            else if (ComponentCostSheetId == "InstallAidMat" && _Jacket.SpecificJacketType == SpecificType.BracedMonotower)
             {
                 qCostValue = _Jacket.GetCostValue("AnodesMat");
                 quantity = 0.0;
@@ -173,7 +173,7 @@ namespace RalnoTo.Questor.Domain.Component
         private void CalculateNumberOfFrames()
         {
             int NumberOfFrames = 0;
-            // Single-leg types (Caisson, ReinforcedTower) always get one frame. Any type not
+            // Single-leg types (GuyedCaisson, BracedMonotower) always get one frame. Any type not
             // listed in CalculateNumberOfLegs gives 0 legs and takes the multi-leg branch.
             if (CalculateNumberOfLegs() == 1)
             {
@@ -805,25 +805,25 @@ namespace RalnoTo.Questor.Domain.Component
             int NumberOfLegs = 0;
             switch ((SpecificType)_dcQPropTE["JacketType"].ToInt())
             {
-                case SpecificType.Conventional3:
+                case SpecificType.ThreeLeggedJacket:
                     NumberOfLegs = 3;
                     break;
-                case SpecificType.Conventional4:
+                case SpecificType.FourLeggedJacket:
                     NumberOfLegs = 4;
                     break;
-                case SpecificType.Conventional6:
+                case SpecificType.SixLeggedJacket:
                     NumberOfLegs = 6;
                     break;
-                case SpecificType.Conventional8:
+                case SpecificType.EightLeggedJacket:
                     NumberOfLegs = 8;
                     break;
-                case SpecificType.Skirted4:
+                case SpecificType.LightWeightJacket:
                     NumberOfLegs = 4;
                     break;
-                case SpecificType.Caisson:
+                case SpecificType.GuyedCaisson:
                     NumberOfLegs = 1;
                     break;
-                case SpecificType.ReinforcedTower:
+                case SpecificType.BracedMonotower:
                     NumberOfLegs = 1;
                     break;
                 default:
@@ -847,10 +847,10 @@ namespace RalnoTo.Questor.Domain.Component
             double cuttingSpreadDays = 0.0;
             double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres);
             double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.Time_Days);
-            double legCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLegsStd, waterDepth, TechnicalDataID.J5CutLegsStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLegsLong, QUnitID.Time_Hours);
-            double ConductorCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutConStd, waterDepth, TechnicalDataID.J5CutConStd, QUnitID.Length_Metres, TechnicalDataID.J5CutConLong, QUnitID.Time_Hours);
-            double RiserCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutRisStd, waterDepth, TechnicalDataID.J5CutRisStd, QUnitID.Length_Metres, TechnicalDataID.J5CutRisLong, QUnitID.Time_Hours);
-            double TubeCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutTubStd, waterDepth, TechnicalDataID.J5CutTubStd, QUnitID.Length_Metres, TechnicalDataID.J5CutTubLong, QUnitID.Time_Hours);
+            double legCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutLegsStd, waterDepth, TechnicalDataID.J5CutLegsStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLegsLong, QUnitID.Time_Hours);
+            double ConductorCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutConStd, waterDepth, TechnicalDataID.J5CutConStd, QUnitID.Length_Metres, TechnicalDataID.J5CutConLong, QUnitID.Time_Hours);
+            double RiserCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutRisStd, waterDepth, TechnicalDataID.J5CutRisStd, QUnitID.Length_Metres, TechnicalDataID.J5CutRisLong, QUnitID.Time_Hours);
+            double TubeCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutTubStd, waterDepth, TechnicalDataID.J5CutTubStd, QUnitID.Length_Metres, TechnicalDataID.J5CutTubLong, QUnitID.Time_Hours);
             int legs = CalculateNumberOfLegs();
             int conductors = _dcQPropTE["NumberConductors"].ToInt();
             int risers = _dcQPropTE["NumberRisers"].ToInt();
@@ -870,7 +870,7 @@ namespace RalnoTo.Questor.Domain.Component
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
                 int NumberOfLifts = _dcQPropTE["NumberLifts"].ToInt();
-                double CuttingSpread_Subsequent = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLftStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLftLong, QUnitID.Time_Days);
+                double CuttingSpread_Subsequent = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutLftStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLftLong, QUnitID.Time_Days);
                 // CuttingTimeDays already covers the first lift and the transit. Each further lift
                 // adds the table's subsequent cutting days.
                 cuttingSpreadDays = CuttingTimeDays();
@@ -889,19 +889,19 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // For float, the leg count is used as the frame count.
                 int NumberOfFrames = CalculateNumberOfLegs();
-                double SplittingSpeed = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5FrameSplitStd, waterDepth, TechnicalDataID.J5FrameSplitStd, QUnitID.Length_Metres, TechnicalDataID.J5FrameSplitLong, Core.QUnitID.Dimensionless_Dimensionless);
+                double SplittingSpeed = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5FrameSplitStd, waterDepth, TechnicalDataID.J5FrameSplitStd, QUnitID.Length_Metres, TechnicalDataID.J5FrameSplitLong, Core.QUnitID.Dimensionless_Dimensionless);
                 double daysSplit = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysFrameSplit, Core.QUnitID.Time_Days);
                 // NumberOfFrames / 2 is integer division, so 3 legs give 1 and 6 legs give 3
                 // before multiplying.
                 double daysToSplit = Maths.Round(NumberOfFrames / 2 * SplittingSpeed * daysSplit);
-                double daysPreFloatPrep = Maths.Round(_Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5DaysPreFloatStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLftLong, QUnitID.Time_Days));
+                double daysPreFloatPrep = Maths.Round(_Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5DaysPreFloatStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLftLong, QUnitID.Time_Days));
                 craneSpreadDays = daysToSplit + daysPreFloatPrep + daysFromFloat;
             }
             else if (decommRemovalOption == Jacket.JacketDecommRemoval.CutAndLift)
             {
                 double cuttingSpread = Calculate_DC_CuttingSpreadDays();
                 double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.Time_Days);
-                double daysCradleLifting = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLftStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLftLong, QUnitID.Time_Days);
+                double daysCradleLifting = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutLftStd, waterDepth, TechnicalDataID.J5CutLftStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLftLong, QUnitID.Time_Days);
                 // The crane spread follows the cutting spread but without the cutting transit
                 // days, plus float-off and cradle lifting days.
                 craneSpreadDays = cuttingSpread - daysToGetToSite + daysFromFloat + daysCradleLifting;
@@ -919,7 +919,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // tonnage used for the rate lookup.
                 liftMaximum = _dcQPropTE["LiftRange"].ToInt();
             }
-            return _Jacket.CostDatabase.GetItemFromTable<int>(DataItem.CostJ5BargeSpreadStd, liftMaximum, DataItem.CostJ5BargeSpreadStd, Core.QUnitID.Mass_Tonnes, DataItem.CostJ5BargeSpreadLong, Core.QUnitID.Time_Days);
+            return _Jacket.CostDatabase.GetItemFromTable<DataItem>(DataItem.CostJ5BargeSpreadStd, liftMaximum, DataItem.CostJ5BargeSpreadStd, Core.QUnitID.Mass_Tonnes, DataItem.CostJ5BargeSpreadLong, Core.QUnitID.Time_Days);
         }
 
         private double Calculate_DC_SupportVesselDays()
@@ -1004,8 +1004,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The barge capacity item is used as the tonnage for both rate table lookups.
             double weightPerLift = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DWT, Core.QUnitID.Mass_Tonnes);
-            double transportSpread = _Jacket.CostDatabase.GetItemFromTable<int>(DataItem.CostJ5BargeTransSpreadTowing, weightPerLift, DataItem.CostJ5BargeTransSpreadTowing, QUnitID.Mass_Tonnes, DataItem.CostJ5BargeTransSpreadTow, QUnitID.Time_Days);
-            double frameRigCost = _Jacket.CostDatabase.GetItemFromTable<int>(DataItem.CostJ5RigCost, weightPerLift, DataItem.CostJ5RigCost, QUnitID.Mass_Tonnes, DataItem.CostJ5RigCostRate, QUnitID.Time_Days);
+            double transportSpread = _Jacket.CostDatabase.GetItemFromTable<DataItem>(DataItem.CostJ5BargeTransSpreadTowing, weightPerLift, DataItem.CostJ5BargeTransSpreadTowing, QUnitID.Mass_Tonnes, DataItem.CostJ5BargeTransSpreadTow, QUnitID.Time_Days);
+            double frameRigCost = _Jacket.CostDatabase.GetItemFromTable<DataItem>(DataItem.CostJ5RigCost, weightPerLift, DataItem.CostJ5RigCost, QUnitID.Mass_Tonnes, DataItem.CostJ5RigCostRate, QUnitID.Time_Days);
             return transportSpread + frameRigCost;
         }
 
@@ -1019,7 +1019,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double SailAndReturnDays()
         {
             double decommSiteToDisposalSiteDistanceKT = _dcQPropTE["DisposalDistance"].ToDouble(QUnitID.Length_Nautical_mile);
-            double kilotonsPerDay = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5ToSiteVesselSpeed, Core.QUnitID.KTPerDay);
+            double kilotonsPerDay = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5ToSiteVesselSpeed, Core.QUnitID.Speed_Knots) * 24;
             // Doubling the distance gives the round trip. For example, 150 at 100 per day gives 3
             // days, which is rounded up to 3.
             return Maths.RoundUp(decommSiteToDisposalSiteDistanceKT * 2 / kilotonsPerDay);
@@ -1071,10 +1071,10 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double waterDepth = _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres);
             double daysToGetToSite = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5DaysToSiteCutting, Core.QUnitID.Time_Days);
-            double legCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutLegsStd, waterDepth, TechnicalDataID.J5CutLegsStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLegsLong, QUnitID.Time_Hours);
-            double ConductorCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutConStd, waterDepth, TechnicalDataID.J5CutConStd, QUnitID.Length_Metres, TechnicalDataID.J5CutConLong, QUnitID.Time_Hours);
-            double RiserCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutRisStd, waterDepth, TechnicalDataID.J5CutRisStd, QUnitID.Length_Metres, TechnicalDataID.J5CutRisLong, QUnitID.Time_Hours);
-            double TubeCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5CutTubStd, waterDepth, TechnicalDataID.J5CutTubStd, QUnitID.Length_Metres, TechnicalDataID.J5CutTubLong, QUnitID.Time_Hours);
+            double legCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutLegsStd, waterDepth, TechnicalDataID.J5CutLegsStd, QUnitID.Length_Metres, TechnicalDataID.J5CutLegsLong, QUnitID.Time_Hours);
+            double ConductorCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutConStd, waterDepth, TechnicalDataID.J5CutConStd, QUnitID.Length_Metres, TechnicalDataID.J5CutConLong, QUnitID.Time_Hours);
+            double RiserCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutRisStd, waterDepth, TechnicalDataID.J5CutRisStd, QUnitID.Length_Metres, TechnicalDataID.J5CutRisLong, QUnitID.Time_Hours);
+            double TubeCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5CutTubStd, waterDepth, TechnicalDataID.J5CutTubStd, QUnitID.Length_Metres, TechnicalDataID.J5CutTubLong, QUnitID.Time_Hours);
             int legs = CalculateNumberOfLegs();
             int conductors = _dcQPropTE["NumberConductors"].ToInt();
             int risers = _dcQPropTE["NumberRisers"].ToInt();
@@ -1087,11 +1087,11 @@ namespace RalnoTo.Questor.Domain.Component
             // Water deeper than the access limit uses the deep-water frame cutting table.
             if (waterDepth <= deepwaterAccessLimit)
             {
-                frameCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5FrameCutStd, maxLift, TechnicalDataID.J5FrameCutStd, QUnitID.Mass_Tonnes, TechnicalDataID.J5FrameCutLong, QUnitID.Time_Days);
+                frameCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5FrameCutStd, maxLift, TechnicalDataID.J5FrameCutStd, QUnitID.Mass_Tonnes, TechnicalDataID.J5FrameCutLong, QUnitID.Time_Days);
             }
             else
             {
-                frameCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<int>(TechnicalDataID.J5FrameCutDeep, maxLift, TechnicalDataID.J5FrameCutDeep, Core.QUnitID.Mass_Tonnes, TechnicalDataID.J5FrameCutDeepLong, Core.QUnitID.Time_Days);
+                frameCuttingTime = _Jacket.TechnicalDatabase.GetItemFromTable<DataItem>(TechnicalDataID.J5FrameCutDeep, maxLift, TechnicalDataID.J5FrameCutDeep, Core.QUnitID.Mass_Tonnes, TechnicalDataID.J5FrameCutDeepLong, Core.QUnitID.Time_Days);
             }
             double legTime = legs * legCuttingTime;
             double ConductorTime = conductors * ConductorCuttingTime;

@@ -120,8 +120,6 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string JacketFab = "JacketFab";
             internal const string Installation = "Installation";
             internal const string InstallationSpread = "InstallationSpread";
-            internal const string SubTotal = "SubTotalMinusConting";
-            internal const string Contingency = "Contingency";
         }
 
         /// <summary>Conductor steel per metre of a 30 inch by 1 inch conductor, in tonnes.</summary>
@@ -163,27 +161,24 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 _costValueHandler.AddCostUnitRateCalculations(name, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
             }
-            _costValueHandler.AddCostUnitRateCalculations(CostValue.JacketFab, a =>
-                CostDatabase.GetItem(CostDataItems.ManTimeStructure, a.RequiredUnit) * CostDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.JacketFab, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.InstallationSpread, a => Adapter?.TopsidesInstallationUnitRatePerDay ?? 0.0);
-            _costValueHandler.AddCostPercentageCalculations(CostValue.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
+            _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
         private void CreateCostValues()
         {
-            QCostValue subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue materials = subTotal.AddLineItem(CostValue.Materials, "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem(CostValue.JacketMat, "Jacket", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.PilesMat, "Piles", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.ConductorsMat, "Conductors", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.AnodesMat, "Anodes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.InstallAidMat, "Installation aids", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue fabrication = subTotal.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
-            fabrication.AddLineItem(CostValue.JacketFab, "Jacket and installation aids", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue installation = subTotal.AddLineItem(CostValue.Installation, "Installation", QCostValue.QCostValueType.GroupTotal);
-            installation.AddLineItem(CostValue.InstallationSpread, "Installation spread", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
-            QCostValue contingency = _qcvalRoot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent);
-            contingency.PercentageOf = CostValue.SubTotal;
+            QCostValue subTotal = _qcvalRoot.AddSubTotalAndContingency();
+            subTotal.AddGroup(CostValue.Materials, "Materials",
+                (CostValue.JacketMat, "Jacket", QUnitCategoryID.MassLarge),
+                (CostValue.PilesMat, "Piles", QUnitCategoryID.MassLarge),
+                (CostValue.ConductorsMat, "Conductors", QUnitCategoryID.MassLarge),
+                (CostValue.AnodesMat, "Anodes", QUnitCategoryID.MassLarge),
+                (CostValue.InstallAidMat, "Installation aids", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Fabrication, "Fabrication",
+                (CostValue.JacketFab, "Jacket and installation aids", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Installation, "Installation",
+                (CostValue.InstallationSpread, "Installation spread", QUnitCategoryID.DurationDays));
         }
 
         public IJacketAdapter Adapter { get; set; }
@@ -320,12 +315,12 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 Adapter = new DefaultJacketAdapter();
             }
-            Default(PropertyName.InstallType, q => q.Parse((int)InstallType.Lifted));
-            Default(PropertyName.SteelFactor, q => q.Parse(1.0));
-            Default(PropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
-            Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.CargoBargeTow));
-            Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
-            Default(PropertyName.DistanceToDisposal, q => q.Parse(120.0, QUnitID.Length_Kilometres));
+            _qPropTE.Default(PropertyName.InstallType, q => q.Parse((int)InstallType.Lifted));
+            _qPropTE.Default(PropertyName.SteelFactor, q => q.Parse(1.0));
+            _qPropTE.Default(PropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
+            _qPropTE.Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.CargoBargeTow));
+            _qPropTE.Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
+            _qPropTE.Default(PropertyName.DistanceToDisposal, q => q.Parse(120.0, QUnitID.Length_Kilometres));
             CalculateFromAdapter();
         }
 
@@ -335,34 +330,16 @@ namespace RalnoTo.Questor.Domain.Component
             set => _qPropTE = value;
         }
 
-        private void Default(string name, Action<QValue> parse)
-        {
-            if (_qPropTE[name].IsNull)
-            {
-                parse(_qPropTE[name]);
-            }
-        }
-
         private QValueList CalculateFromAdapter()
         {
             var list = new QValueList();
-            Set(list, PropertyName.FieldWaterDepth, q => q.Parse(Adapter.FieldWaterDepth_m, QUnitID.Length_Metres));
-            Set(list, PropertyName.WaterDepth, q => q.Parse(Adapter.FieldWaterDepth_m, QUnitID.Length_Metres));
-            Set(list, PropertyName.TopsideOperatingWeight, q => q.Parse(Adapter.LinkedTopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
-            Set(list, PropertyName.Conductors, q => q.Parse(Adapter.NumberOfConductors));
-            Set(list, PropertyName.Risers, q => q.Parse(Adapter.NumberOfRisers));
-            Set(list, PropertyName.Tubes, q => q.Parse(Adapter.NumberOfPowerCables));
+            list.Append(_qPropTE.Set(PropertyName.FieldWaterDepth, q => q.Parse(Adapter.FieldWaterDepth_m, QUnitID.Length_Metres)));
+            list.Append(_qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.FieldWaterDepth_m, QUnitID.Length_Metres)));
+            list.Append(_qPropTE.Set(PropertyName.TopsideOperatingWeight, q => q.Parse(Adapter.LinkedTopsidesOperatingWeightTe, QUnitID.Mass_Tonnes)));
+            list.Append(_qPropTE.Set(PropertyName.Conductors, q => q.Parse(Adapter.NumberOfConductors)));
+            list.Append(_qPropTE.Set(PropertyName.Risers, q => q.Parse(Adapter.NumberOfRisers)));
+            list.Append(_qPropTE.Set(PropertyName.Tubes, q => q.Parse(Adapter.NumberOfPowerCables)));
             return list;
-        }
-
-        private void Set(QValueList list, string name, Action<QValue> parse)
-        {
-            QValue qv = _qPropTE[name];
-            if (!qv.IsLocked)
-            {
-                parse(qv);
-            }
-            list.Append(qv);
         }
 
         #endregion

@@ -1167,7 +1167,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // when FunctionMarine is false, are skipped.
                     if (qfieldComponent != null)
                     {
-                        qfieldComponent.CalcState = CalculationState.Recalc;
+                        qfieldComponent.CalcState = CalculationState.NOT_CALCULATED;
                         qfieldComponent.Calculate();
                     }
                 }
@@ -2052,7 +2052,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // Stick-built steel is SteelworkPct of MatSteelwork, whose winterisation
                         // is already applied in that row. Example: PfbEquip 300 te gives 75 te
                         // modular; MatSteelwork 2,075 te at 30% gives 622.5 te stick-built.
-                        if (_qPropTE["Prefab_Type"].ToInt() == (int)ConstructionType.ModularSteel)
+                        if (_qPropTE["Prefab_Type"].ToInt() == (int)PrefabricationType.Module)
                         {
                             // Modular steel = 25% of the prefabricated equipment weight.
                             double winterisationCorrectionAdjustment = 1.0;
@@ -2084,7 +2084,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // Modular piping uses the module percentage; stick-built uses the
                         // piping-spools percentage. Materials rows are costed before
                         // Prefabrication, so the material piping weight is current here.
-                        if (_qPropTE["Prefab_Type"].ToInt() == (int)ConstructionType.ModularSteel)
+                        if (_qPropTE["Prefab_Type"].ToInt() == (int)PrefabricationType.Module)
                         {
                             percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Dimensionless_Dimensionless);
                         }
@@ -2105,7 +2105,7 @@ namespace RalnoTo.Questor.Domain.Component
                         double materialWeights_te = GetCostValueQuantity("MatPiping", QUnitID.Mass_Tonnes);
 
                         double percentage;
-                        if (_qPropTE["Prefab_Type"].ToInt() == (int)ConstructionType.ModularSteel)
+                        if (_qPropTE["Prefab_Type"].ToInt() == (int)PrefabricationType.Module)
                         {
                             percentage = ((IPrefabricatedComponent)this).ModulePct.ToDouble(QUnitID.Dimensionless_Dimensionless);
                         }
@@ -2824,7 +2824,7 @@ namespace RalnoTo.Questor.Domain.Component
                         }
 
                         double costControlsAvailability = 0;
-                        double costControl = CostRegional.GetItemFromTable<int>(dataItemControll, costControlsAvailability, rowMin, QUnitID.VolumePerDayPerUserVolume, rowMax, QUnitID.Dimensionless_Dimensionless);
+                        double costControl = CostRegional.GetItemFromTable<int>(dataItemControll, costControlsAvailability, rowMin, QUnitID.Dimensionless_Dimensionless, rowMax, QUnitID.Dimensionless_Dimensionless);
 
                         // ------ 
 
@@ -4899,7 +4899,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ((IQTechnicalEngine)this).Properties["InletCapacityGas"].ToDouble(QUnitID.ScfPerYearPerUserScfPerYear);
+                return ((IQTechnicalEngine)this).Properties["InletCapacityGas"].ToDouble(QUnitID.Gas_standard_flow_Billion_standard_cubic_feet_per_year);
             }
         }
 
@@ -5388,8 +5388,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (Power == null)
             {
-                // Without a power subcomponent, the generation type defaults to Electricity3.
-                return PowerGenerationType.Electricity3;
+                // Without a power subcomponent nothing is generated on site: distribution only.
+                return PowerGenerationType.DistributionOnly;
             }
 
             return (PowerGenerationType)((IQTechnicalEngine)Power).Properties[LngLiquefactionOnshorePower.PropertyName.PowerGenerationType].ToInt();
@@ -5498,4 +5498,83 @@ namespace RalnoTo.Questor.Domain.Component
 
         #endregion
     }// public class LngLiquefactionOnshore {...}
+
+    /// <summary>
+    /// Gives the civils of an onshore liquefaction plant the plot areas of its sub-components. An
+    /// area whose sub-component is absent reads as 0, so a missing plant section adds no area.
+    /// </summary>
+    class LngLiquefactionOnshoreCivilsAdapter : ILngLiquefactionOnshoreCivilsAdapter
+    {
+        private readonly LngLiquefactionOnshore _LiquefactionOnshore;
+
+        public LngLiquefactionOnshoreCivilsAdapter(LngLiquefactionOnshore Component)
+        {
+            _LiquefactionOnshore = Component;
+        }
+
+        #region ILngLiquefactionOnshoreCivilsAdapter Members
+
+        public double SlipwayAreaSqM { get { return GetArea(_LiquefactionOnshore.MarineInfrastructure, "SlipwayArea"); } }
+
+        public double LngMeteringAreaSqM { get { return GetArea(_LiquefactionOnshore.MarineInfrastructure, "MeteringArea"); } }
+
+        public double LngStorageAreaSqM { get { return GetArea(_LiquefactionOnshore.LngStorage, "LngStorageArea"); } }
+
+        public double PowerDistributionAreaSqM { get { return GetPowerArea("PowerDistributionArea"); } }
+
+        public double PowerGenerationAreaSqM { get { return GetPowerArea("PowerGenerationArea"); } }
+
+        public double UtilitiesAreaSqM { get { return GetArea(_LiquefactionOnshore.Utilities, "TotalArea"); } }
+
+        public SpecificType SpecificComponentType { get { return SpecificType.LngLiqOnshore; } }
+
+        #endregion
+
+        private static double GetArea(QFieldDevSubComponent SubComponent, string AreaName)
+        {
+            if (SubComponent == null)
+            {
+                return 0.0;
+            }
+            return ((IQTechnicalEngine)SubComponent).Properties[AreaName].ToDouble(QUnitID.Area_Square_metre);
+        }
+
+        private double GetPowerArea(string AreaName)
+        {
+            LngLiquefactionOnshorePower power = _LiquefactionOnshore.Power;
+            return power == null ? 0.0 : GetArea(power.PowerGenerationAndDistribution, AreaName);
+        }
+    }
+
+    /// <summary>
+    /// Gives the control and communications of an onshore liquefaction plant the plant capacities
+    /// it is sized by: the LNG equivalent in mbbl/d (weights) and the inlet gas in MMscfd (power).
+    /// </summary>
+    class LngLiquefactionOnshoreControlAndCommunicationsAdapter : ILngLiquefactionOnshoreControlAndCommunicationsAdapter
+    {
+        private readonly IQTechnicalEngine _LiquefactionOnshore_TE;
+        private readonly LngLiquefactionOnshore _LiquefactionOnshore;
+
+        public LngLiquefactionOnshoreControlAndCommunicationsAdapter(LngLiquefactionOnshore Component)
+        {
+            _LiquefactionOnshore = Component;
+            _LiquefactionOnshore_TE = Component;
+        }
+
+        #region ILngLiquefactionOnshoreControlAndCommunicationsAdapter Members
+
+        public double CapacityLngMbblPerDay
+        {
+            get { return _LiquefactionOnshore_TE.Properties[LngLiquefactionOnshore.PropertyName.InletLngEquivalent].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
+        }
+
+        public double CapacityGasFlowrateMMScfd
+        {
+            get { return _LiquefactionOnshore_TE.Properties[LngLiquefactionOnshore.PropertyName.InletCapacityGas].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); }
+        }
+
+        public SpecificType SpecificComponentType { get { return SpecificType.LngLiqOnshore; } }
+
+        #endregion
+    }
 }// namespace RalnoTo.Questor.Domain.Component {...}

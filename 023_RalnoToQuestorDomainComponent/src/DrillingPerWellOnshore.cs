@@ -1065,7 +1065,7 @@ namespace RalnoTo.Questor.Domain.Component
                         break;
                     }
 
-                    case ProductionProfile.DrillingCompletionType.Cased:
+                    case ProductionProfile.DrillingCompletionType.CasedHole:
                     {
                         curveItem = DataItem.CDSWellCompletionRateCaseHole;
                         break;

@@ -50,7 +50,7 @@ namespace RalnoTo.Questor.Domain.Component
         private string CreateWarningMessage()
         {
             // Only this type and generation pair omits the advice to move to a later generation.
-            if (_type == SemisubType.Copercol && _generation == SemisubGen.B2b4)
+            if (_type == SemisubType.Conversion && _generation == SemisubGen.FourthGen)
             {
                 return "Buoyancy aid weight exceeds the maximum for this generation ({0} {1})";
             }

@@ -1177,8 +1177,8 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateSoilCondition()
         {
             QValue qval = _qPropTE[PropertyName.SoilCond];
-            // Soil is set to weak, and the buoyancy aid is then recalculated.
-            qval.Parse(Soil.ConditionTypeStringEn(Soil.Condition.Weak));
+            // Soil is set to poor, and the buoyancy aid is then recalculated.
+            qval.Parse(Soil.ConditionTypeStringEn(Soil.Condition.SoilPoor));
 
             var qvals = new QValueList(qval);
             qvals.Append(CalculateBuoyancyWeight());
@@ -2105,11 +2105,11 @@ namespace RalnoTo.Questor.Domain.Component
             // Coordination is created first at day 0 and does not use CreateNewActivity. Every
             // later activity links to one already in the dictionary, and Coordination is the
             // fallback target, so it must exist before the others are added.
-            var coordinationActivity = new ScheduleActivity(this, SchedulingActivityCode.Coordination)
+            var coordinationActivity = new ScheduleActivity(this, SchedulingActivityCode.ProjManage)
                 {
                     StartDay = 0,
                 };
-            activities.Add(SchedulingActivityCode.Coordination,
+            activities.Add(SchedulingActivityCode.ProjManage,
                            coordinationActivity);
 
             var designActivity = CreateNewActivity(SchedulingActivityCode.Design, activities);
@@ -2191,7 +2191,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Any failure in the link lookup, including a missing table row or a target
                 // activity not yet added, links the activity to Coordination.
-                return activities.GetItem(SchedulingActivityCode.Coordination);
+                return activities.GetItem(SchedulingActivityCode.ProjManage);
             }
         }
         private double SchedulingGetDuration(SchedulingActivityCode activityCode)
@@ -2373,7 +2373,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case SchedulingActivityCode.Design:
                     calcItem = "Design";
                     break;
-                case SchedulingActivityCode.Coordination:
+                case SchedulingActivityCode.ProjManage:
                     // Coordination is costed from the project management line only. Design is
                     // mapped separately above.
                     calcItem = "ProjMan";

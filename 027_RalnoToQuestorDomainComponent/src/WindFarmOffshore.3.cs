@@ -184,8 +184,6 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string MatArrayCable = "MatArrayCable";
             internal const string Fabrication = "Fabrication";
             internal const string FabSubstructure = "FabSubstructure";
-            internal const string SubTotal = "SubTotalMinusConting";
-            internal const string Contingency = "Contingency";
         }
 
         /// <summary>Generic power curve: cut-in, rated and cut-out wind speeds in m/s.</summary>
@@ -228,23 +226,20 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 _costValueHandler.AddCostUnitRateCalculations(name, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
             }
-            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabSubstructure, a =>
-                CostDatabase.GetItem(CostDataItems.ManTimeStructure, a.RequiredUnit) * CostDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes));
-            _costValueHandler.AddCostPercentageCalculations(CostValue.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabSubstructure, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
+            _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
         private void CreateCostValues()
         {
-            QCostValue subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue materials = subTotal.AddLineItem(CostValue.Materials, "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem(CostValue.MatSubstructure, "Substructures", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatTower, "Towers", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatMooring, "Moorings", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatArrayCable, "Array cables", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue fabrication = subTotal.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
-            fabrication.AddLineItem(CostValue.FabSubstructure, "Substructures", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue contingency = _qcvalRoot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent);
-            contingency.PercentageOf = CostValue.SubTotal;
+            QCostValue subTotal = _qcvalRoot.AddSubTotalAndContingency();
+            subTotal.AddGroup(CostValue.Materials, "Materials",
+                (CostValue.MatSubstructure, "Substructures", QUnitCategoryID.MassLarge),
+                (CostValue.MatTower, "Towers", QUnitCategoryID.MassLarge),
+                (CostValue.MatMooring, "Moorings", QUnitCategoryID.MassLarge),
+                (CostValue.MatArrayCable, "Array cables", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Fabrication, "Fabrication",
+                (CostValue.FabSubstructure, "Substructures", QUnitCategoryID.MassLarge));
         }
 
         #region Public members
@@ -302,39 +297,39 @@ namespace RalnoTo.Questor.Domain.Component
 
         void IQTechnicalEngine.Calculate()
         {
-            Default(PropertyName.PercentageToReplace, q => q.Parse(100.0));
-            Default(PropertyName.DesignCapacityFactor, q => q.Parse(45.0));
-            Default(PropertyName.TurbineSize, q => q.Parse(8.0, QUnitID.Mechanical_power_Megawatts));
-            Default(PropertyName.Layout, q => q.Parse((int)WindFarmLayout.Line));
-            Default(PropertyName.SubstructureType, q => q.Parse((int)WindFarmSubstructureType.SteelSemiSub));
-            Default(PropertyName.AvgAirTemperatureSeaLevel, q => q.Parse(10.0, QUnitID.Temperature_Degrees_Centigrade));
-            Default(PropertyName.TurbineAvailability, q => q.Parse(95.0));
-            Default(PropertyName.WakeEffectLosses, q => q.Parse(5.0));
-            Default(PropertyName.EnvironmentalLosses, q => q.Parse(1.0));
-            Default(PropertyName.ElectricalTransmissionLosses, q => q.Parse(2.0));
-            Default(PropertyName.OtherLosses, q => q.Parse(1.0));
-            Default(PropertyName.TurbineSpacing, q => q.Parse(1500.0, QUnitID.Length_Metres));
-            Default(PropertyName.TurbineCountPerRow, q => q.Parse(5));
-            Default(PropertyName.RowSpacing, q => q.Parse(1500.0, QUnitID.Length_Metres));
-            Default(PropertyName.CableVoltage, q => q.Parse(ArrayCableVoltage.Value_kV.v066, QUnitID.Voltage_kiloVolts));
-            Default(PropertyName.CableConductorSize, q => q.Parse(630.0, QUnitID.Area_Square_millimetre));
-            Default(PropertyName.CableBurial, q => q.Parse(false));
-            Default(PropertyName.CableRockInstallation, q => q.Parse(false));
-            Default(PropertyName.PowerCurve_MeanWindSpeed, q => q.Parse(9.0, QUnitID.Speed_Metres_per_second));
-            Default(PropertyName.PowerCurve_ShapeParameter, q => q.Parse(2.0));
-            Default(PropertyName.MooringLineCount, q => q.Parse(3));
-            Default(PropertyName.MooringEnvConditions, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
-            Default(PropertyName.TransportSubstructureMethod, q => q.Parse((int)WindFarmSubstructureMarineTransportMethod.Towing));
+            _qPropTE.Default(PropertyName.PercentageToReplace, q => q.Parse(100.0));
+            _qPropTE.Default(PropertyName.DesignCapacityFactor, q => q.Parse(45.0));
+            _qPropTE.Default(PropertyName.TurbineSize, q => q.Parse(8.0, QUnitID.Mechanical_power_Megawatts));
+            _qPropTE.Default(PropertyName.Layout, q => q.Parse((int)WindFarmLayout.Line));
+            _qPropTE.Default(PropertyName.SubstructureType, q => q.Parse((int)WindFarmSubstructureType.SteelSemiSub));
+            _qPropTE.Default(PropertyName.AvgAirTemperatureSeaLevel, q => q.Parse(10.0, QUnitID.Temperature_Degrees_Centigrade));
+            _qPropTE.Default(PropertyName.TurbineAvailability, q => q.Parse(95.0));
+            _qPropTE.Default(PropertyName.WakeEffectLosses, q => q.Parse(5.0));
+            _qPropTE.Default(PropertyName.EnvironmentalLosses, q => q.Parse(1.0));
+            _qPropTE.Default(PropertyName.ElectricalTransmissionLosses, q => q.Parse(2.0));
+            _qPropTE.Default(PropertyName.OtherLosses, q => q.Parse(1.0));
+            _qPropTE.Default(PropertyName.TurbineSpacing, q => q.Parse(1500.0, QUnitID.Length_Metres));
+            _qPropTE.Default(PropertyName.TurbineCountPerRow, q => q.Parse(5));
+            _qPropTE.Default(PropertyName.RowSpacing, q => q.Parse(1500.0, QUnitID.Length_Metres));
+            _qPropTE.Default(PropertyName.CableVoltage, q => q.Parse(ArrayCableVoltage.Value_kV.v066, QUnitID.Voltage_kiloVolts));
+            _qPropTE.Default(PropertyName.CableConductorSize, q => q.Parse(630.0, QUnitID.Area_Square_millimetre));
+            _qPropTE.Default(PropertyName.CableBurial, q => q.Parse(false));
+            _qPropTE.Default(PropertyName.CableRockInstallation, q => q.Parse(false));
+            _qPropTE.Default(PropertyName.PowerCurve_MeanWindSpeed, q => q.Parse(9.0, QUnitID.Speed_Metres_per_second));
+            _qPropTE.Default(PropertyName.PowerCurve_ShapeParameter, q => q.Parse(2.0));
+            _qPropTE.Default(PropertyName.MooringLineCount, q => q.Parse(3));
+            _qPropTE.Default(PropertyName.MooringEnvConditions, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
+            _qPropTE.Default(PropertyName.TransportSubstructureMethod, q => q.Parse((int)WindFarmSubstructureMarineTransportMethod.Towing));
             foreach (var distance in new[] { PropertyName.TransportSubstructureDistance, PropertyName.TransportTowerDistance, PropertyName.TransportRotorDistance, PropertyName.TransportNacelleDistance, PropertyName.DistanceToInfrastructure })
             {
-                Default(distance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
+                _qPropTE.Default(distance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
             }
             if (Adapter != null)
             {
-                Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
-                Set(PropertyName.TopsidesPowerDemand, q => q.Parse(Adapter.TopsidesPowerDemand_MW(this), QUnitID.Mechanical_power_Megawatts));
-                Set(PropertyName.OtherPowerDemand, q => q.Parse(Adapter.NonTopsidesPowerDemand_MW(this), QUnitID.Mechanical_power_Megawatts));
-                Set(PropertyName.DistanceToOperationsBase, q => q.Parse(Adapter.DistanceToOperationsBase_km, QUnitID.Length_Kilometres));
+                _qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
+                _qPropTE.Set(PropertyName.TopsidesPowerDemand, q => q.Parse(Adapter.TopsidesPowerDemand_MW(this), QUnitID.Mechanical_power_Megawatts));
+                _qPropTE.Set(PropertyName.OtherPowerDemand, q => q.Parse(Adapter.NonTopsidesPowerDemand_MW(this), QUnitID.Mechanical_power_Megawatts));
+                _qPropTE.Set(PropertyName.DistanceToOperationsBase, q => q.Parse(Adapter.DistanceToOperationsBase_km, QUnitID.Length_Kilometres));
             }
             CalculateRequiredPower();
             ((IQTechnicalEngine)new MooringCalc(Name, _mooringAdapter)).Calculate();
@@ -344,28 +339,6 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get => _qPropTE;
             set => _qPropTE = value;
-        }
-
-        private void Default(string name, Action<QValue> parse)
-        {
-            if (_qPropTE[name].IsNull)
-            {
-                parse(_qPropTE[name]);
-            }
-        }
-
-        private void Set(QValueList list, string name, Action<QValue> parse)
-        {
-            Set(name, parse);
-            list.Append(_qPropTE[name]);
-        }
-
-        private void Set(string name, Action<QValue> parse)
-        {
-            if (!_qPropTE[name].IsLocked)
-            {
-                parse(_qPropTE[name]);
-            }
         }
 
         private double Value(string name, QUnitID unit) => _qPropTE[name].IsNull ? 0.0 : _qPropTE[name].ToDouble(unit);
@@ -381,7 +354,7 @@ namespace RalnoTo.Questor.Domain.Component
             var list = new QValueList();
             double required_MW = Value(PropertyName.TopsidesPowerDemand, QUnitID.Mechanical_power_Megawatts) * Percent(PropertyName.PercentageToReplace)
                                  + Value(PropertyName.OtherPowerDemand, QUnitID.Mechanical_power_Megawatts);
-            Set(list, PropertyName.RequiredWindPower, q => q.Parse(required_MW, QUnitID.Mechanical_power_Megawatts));
+            list.Append(_qPropTE.Set(PropertyName.RequiredWindPower, q => q.Parse(required_MW, QUnitID.Mechanical_power_Megawatts)));
             list.Append(CalculateTurbineCount());
             return list;
         }
@@ -391,7 +364,7 @@ namespace RalnoTo.Questor.Domain.Component
             var list = new QValueList();
             double perTurbine_MW = TurbineSizeMW * Percent(PropertyName.DesignCapacityFactor);
             int count = perTurbine_MW > 0 ? (int)Math.Ceiling(Value(PropertyName.RequiredWindPower, QUnitID.Mechanical_power_Megawatts) / perTurbine_MW - 1e-9) : 0;
-            Set(list, PropertyName.TurbineCount, q => q.Parse(Math.Max(count, 1)));
+            list.Append(_qPropTE.Set(PropertyName.TurbineCount, q => q.Parse(Math.Max(count, 1))));
             list.Append(CalculateTurbineDependents());
             return list;
         }
@@ -400,7 +373,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateTurbineDependents()
         {
             var list = new QValueList();
-            Set(list, PropertyName.RatedCapacity, q => q.Parse(NumberOfTurbines * TurbineSizeMW, QUnitID.Mechanical_power_Megawatts));
+            list.Append(_qPropTE.Set(PropertyName.RatedCapacity, q => q.Parse(NumberOfTurbines * TurbineSizeMW, QUnitID.Mechanical_power_Megawatts)));
             list.Append(CalculateAirDensity());
             list.Append(CalculateArrayCables());
             return list;
@@ -416,7 +389,7 @@ namespace RalnoTo.Questor.Domain.Component
             double temperature_K = Value(PropertyName.AvgAirTemperatureSeaLevel, QUnitID.Temperature_Kelvin);
             double hubHeight_m = 0.7 * TurbineSize.SelectRotorDiameter_unit(_qPropTE[PropertyName.TurbineSize], QUnitID.Length_Metres) + 30.0;
             double density = temperature_K > 0 ? 101325.0 / (287.05 * temperature_K) * Math.Exp(-hubHeight_m / 8434.0) : StandardAirDensity;
-            Set(list, PropertyName.AvgAirDensityHubHeight, q => q.Parse(density, QUnitID.Gas_density_Kilograms_per_cubic_metre));
+            list.Append(_qPropTE.Set(PropertyName.AvgAirDensityHubHeight, q => q.Parse(density, QUnitID.Gas_density_Kilograms_per_cubic_metre)));
             list.Append(CalculateEnergy());
             return list;
         }
@@ -430,15 +403,15 @@ namespace RalnoTo.Questor.Domain.Component
             var list = new QValueList();
             double shape = _qPropTE[PropertyName.PowerCurve_ShapeParameter].ToDouble();
             double scale_mps = Value(PropertyName.PowerCurve_MeanWindSpeed, QUnitID.Speed_Metres_per_second) / Gamma(1.0 + 1.0 / shape);
-            Set(list, PropertyName.PowerCurve_ScaleParameter, q => q.Parse(scale_mps, QUnitID.Speed_Metres_per_second));
+            list.Append(_qPropTE.Set(PropertyName.PowerCurve_ScaleParameter, q => q.Parse(scale_mps, QUnitID.Speed_Metres_per_second)));
 
             double densityRatio = Value(PropertyName.AvgAirDensityHubHeight, QUnitID.Gas_density_Kilograms_per_cubic_metre) / StandardAirDensity;
             var speeds = Enumerable.Range(0, 31).Select(v => (double)v).ToArray();
             var probability = speeds.Select(v => 100.0 * WeibullBinProbability(v, shape, scale_mps)).ToArray();
             var output = speeds.Select(v => TurbineOutput_MW(v, densityRatio)).ToArray();
-            Set(list, PropertyName.PowerCurve_WindSpeed, q => q.Parse(speeds, QUnitID.Speed_Metres_per_second));
-            Set(list, PropertyName.PowerCurve_WindProbability, q => q.Parse(probability));
-            Set(list, PropertyName.PowerCurve_OutputPower, q => q.Parse(output, QUnitID.Mechanical_power_Megawatts));
+            list.Append(_qPropTE.Set(PropertyName.PowerCurve_WindSpeed, q => q.Parse(speeds, QUnitID.Speed_Metres_per_second)));
+            list.Append(_qPropTE.Set(PropertyName.PowerCurve_WindProbability, q => q.Parse(probability)));
+            list.Append(_qPropTE.Set(PropertyName.PowerCurve_OutputPower, q => q.Parse(output, QUnitID.Mechanical_power_Megawatts)));
 
             double grossPerTurbine_MW = speeds.Select((v, i) => output[i] * probability[i] / 100.0).Sum();
             double netFactor = Percent(PropertyName.TurbineAvailability)
@@ -446,9 +419,9 @@ namespace RalnoTo.Questor.Domain.Component
                                * (1 - Percent(PropertyName.ElectricalTransmissionLosses)) * (1 - Percent(PropertyName.OtherLosses));
             double avgPower_MW = grossPerTurbine_MW * netFactor * NumberOfTurbines;
             double rated_MW = NumberOfTurbines * TurbineSizeMW;
-            Set(list, PropertyName.AvgAnnualPowerGenerated, q => q.Parse(avgPower_MW, QUnitID.Mechanical_power_Megawatts));
-            Set(list, PropertyName.TotalAnnualEnergyProduction, q => q.Parse(avgPower_MW * 8760.0, QUnitID.Energy_Megawatt_hour));
-            Set(list, PropertyName.AvgCapacityFactor, q => q.Parse(rated_MW > 0 ? 100.0 * avgPower_MW / rated_MW : 0.0));
+            list.Append(_qPropTE.Set(PropertyName.AvgAnnualPowerGenerated, q => q.Parse(avgPower_MW, QUnitID.Mechanical_power_Megawatts)));
+            list.Append(_qPropTE.Set(PropertyName.TotalAnnualEnergyProduction, q => q.Parse(avgPower_MW * 8760.0, QUnitID.Energy_Megawatt_hour)));
+            list.Append(_qPropTE.Set(PropertyName.AvgCapacityFactor, q => q.Parse(rated_MW > 0 ? 100.0 * avgPower_MW / rated_MW : 0.0)));
             return list;
         }
 
@@ -493,7 +466,7 @@ namespace RalnoTo.Questor.Domain.Component
                 Value(PropertyName.TurbineSpacing, QUnitID.Length_Metres), maxPerGroup,
                 (WindFarmLayout)_qPropTE[PropertyName.Layout].ToInt(), Math.Max(1, _qPropTE[PropertyName.TurbineCountPerRow].ToInt()),
                 Value(PropertyName.RowSpacing, QUnitID.Length_Metres));
-            Set(list, PropertyName.CableLength, q => q.Parse(ArrayCableList.Sum(c => c.Length_m), QUnitID.Length_Metres));
+            list.Append(_qPropTE.Set(PropertyName.CableLength, q => q.Parse(ArrayCableList.Sum(c => c.Length_m), QUnitID.Length_Metres)));
             return list;
         }
 

@@ -91,12 +91,12 @@ namespace RalnoTo.Questor.Domain.Component
 
             private static readonly MooringSizeType[] _mooringSizeTypeResult =
             {
-                MooringSizeType.TowLine,
-                MooringSizeType.SWSParkLight,
-                MooringSizeType.SWSParkHeavy,
-                MooringSizeType.SWSParkHeavy,
-                MooringSizeType.SWSParkHeavy,
-                MooringSizeType.SWSParkHeavy
+                MooringSizeType.TypeOne,
+                MooringSizeType.TypeTwo,
+                MooringSizeType.TypeThree,
+                MooringSizeType.TypeThree,
+                MooringSizeType.TypeThree,
+                MooringSizeType.TypeThree
             };
 
             /// <summary>

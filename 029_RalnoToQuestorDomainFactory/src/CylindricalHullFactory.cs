@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.Domain.Factory
                         // does not size a hose for it.
                         if ((((IComponentSuperstructure)topside).OilExportType() == SelectedOilExportMethod.Offline) && (!topside.OutboundLinks.OfType<OffshoreLoading>().Any()))
                         {
-                            QValue flowRateQ = topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.MeteringCapacity, "MeteringCapacity");
+                            QValue flowRateQ = topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.OilExport, "MeteringCapacity", null);
                             if (flowRateQ != null)
                             {
                                 flowRate = flowRateQ.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);

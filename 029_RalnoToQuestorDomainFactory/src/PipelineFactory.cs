@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Factory
         private void LoadComponentDefaults(Pipeline pipeline, ProductionProfile profile, object componentSpecific)
         {           
             //Some defaults
-            ((IComponentPipeline)pipeline).SetFlowType(FlowType.Gas);
+            ((IComponentPipeline)pipeline).SetFlowType((int)FlowType.Gas);
         }
 
         /// <summary>

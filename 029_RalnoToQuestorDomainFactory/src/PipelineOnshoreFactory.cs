@@ -57,7 +57,7 @@ namespace RalnoTo.Questor.Domain.Factory
         /// </summary>
         private void LoadComponentDefaults(PipelineOnshore pipelineOnshore, object componentSpecific)
         {           
-            ((IComponentPipeline)pipelineOnshore).SetFlowType(FlowType.Oil);
+            ((IComponentPipeline)pipelineOnshore).SetFlowType((int)FlowType.Oil);
         }
 
         private void SetDecommAdapter(PipelineOnshore pipelineOnshore, QFieldDevProject Project)

@@ -170,7 +170,7 @@ namespace RalnoTo.Questor.Domain.Factory
                             // these will be accounted for in the OffshoreLoadings so do not count them here as well
                             if (topside.OutboundLinks.OfType<OffshoreLoading>().Any() == false)
                             {
-                                QValue tempHoses = topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.Metering, "MeteringCapacity");
+                                QValue tempHoses = topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.OilExport, "MeteringCapacity", null);
                                 // If the metering subcomponent has no capacity value, the hose
                                 // rate stays 0.
                                 if (tempHoses != null)

@@ -57,8 +57,6 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string FabBuoy = "FabBuoy";
             internal const string Installation = "Installation";
             internal const string InstMooring = "InstMooring";
-            internal const string SubTotal = "SubTotalMinusConting";
-            internal const string Contingency = "Contingency";
         }
 
         /// <summary>Shuttle tanker classes and their cargo in barrels.</summary>
@@ -99,24 +97,21 @@ namespace RalnoTo.Questor.Domain.Component
             _costValueHandler.AddCostQuantityCalculations(CostValue.InstMooring, a => CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, QUnitID.Time_Days, a.RequiredUnit, new MooringCalc(Name, _mooringAdapter).GetInstallationDuration_days));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatBuoy, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatMooring, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
-            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabBuoy, a =>
-                CostDatabase.GetItem(CostDataItems.ManTimeStructure, a.RequiredUnit) * CostDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabBuoy, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.InstMooring, a => CostDatabase.GetItem(CostDataItems.UnitRateSemisubAhtsPerDay, a.RequiredUnit));
-            _costValueHandler.AddCostPercentageCalculations(CostValue.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
+            _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
         private void CreateCostValues()
         {
-            QCostValue subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue materials = subTotal.AddLineItem(CostValue.Materials, "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem(CostValue.MatBuoy, "Buoy structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatMooring, "Mooring", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue fabrication = subTotal.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
-            fabrication.AddLineItem(CostValue.FabBuoy, "Buoy structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue installation = subTotal.AddLineItem(CostValue.Installation, "Installation", QCostValue.QCostValueType.GroupTotal);
-            installation.AddLineItem(CostValue.InstMooring, "Mooring installation vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
-            QCostValue contingency = _qcvalRoot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent);
-            contingency.PercentageOf = CostValue.SubTotal;
+            QCostValue subTotal = _qcvalRoot.AddSubTotalAndContingency();
+            subTotal.AddGroup(CostValue.Materials, "Materials",
+                (CostValue.MatBuoy, "Buoy structure", QUnitCategoryID.MassLarge),
+                (CostValue.MatMooring, "Mooring", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Fabrication, "Fabrication",
+                (CostValue.FabBuoy, "Buoy structure", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Installation, "Installation",
+                (CostValue.InstMooring, "Mooring installation vessel", QUnitCategoryID.DurationDays));
         }
 
         public IOffshoreLoadingAdapter Adapter { get; set; }
@@ -244,19 +239,19 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 Adapter = new DefaultOffshoreLoadingAdapter();
             }
-            Default(PropertyName.ShuttleTanker, q => q.Parse(1));
-            Default(PropertyName.NumberMooringTerminations, q => q.Parse(0.0));
-            Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.CargoBargeTow));
-            Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
-            Default(PropertyName.FlexibleDiameter, q => q.Parse(12.0, QUnitID.Length_Inches));
-            Default(MooringPropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
+            _qPropTE.Default(PropertyName.ShuttleTanker, q => q.Parse(1));
+            _qPropTE.Default(PropertyName.NumberMooringTerminations, q => q.Parse(0.0));
+            _qPropTE.Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.CargoBargeTow));
+            _qPropTE.Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
+            _qPropTE.Default(PropertyName.FlexibleDiameter, q => q.Parse(12.0, QUnitID.Length_Inches));
+            _qPropTE.Default(MooringPropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
             var list = new QValueList();
-            Set(list, PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
-            Set(list, PropertyName.ExportRate, q => q.Parse(Adapter.OilProdDesignRate_Mbbl_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day));
-            Set(list, PropertyName.DaysStorage, q => q.Parse(Adapter.DaysStorage, QUnitID.Time_Days));
-            Set(list, PropertyName.FlexiblePipeline, q => q.Parse(Adapter.HasFlexiblePipeline));
-            Set(list, PropertyName.DistanceToProductionFacility, q => q.Parse(Adapter.DistanceToPlatform_metres, QUnitID.Length_Metres));
-            Set(list, PropertyName.StorageRequired, q => q.Parse(HasTanker));
+            list.Append(_qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres)));
+            list.Append(_qPropTE.Set(PropertyName.ExportRate, q => q.Parse(Adapter.OilProdDesignRate_Mbbl_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day)));
+            list.Append(_qPropTE.Set(PropertyName.DaysStorage, q => q.Parse(Adapter.DaysStorage, QUnitID.Time_Days)));
+            list.Append(_qPropTE.Set(PropertyName.FlexiblePipeline, q => q.Parse(Adapter.HasFlexiblePipeline)));
+            list.Append(_qPropTE.Set(PropertyName.DistanceToProductionFacility, q => q.Parse(Adapter.DistanceToPlatform_metres, QUnitID.Length_Metres)));
+            list.Append(_qPropTE.Set(PropertyName.StorageRequired, q => q.Parse(HasTanker)));
             CalculateStorage();
             CalculateMooring();
         }
@@ -276,24 +271,6 @@ namespace RalnoTo.Questor.Domain.Component
             }
         }
 
-        private void Default(string name, Action<QValue> parse)
-        {
-            if (_qPropTE[name].IsNull)
-            {
-                parse(_qPropTE[name]);
-            }
-        }
-
-        private void Set(QValueList list, string name, Action<QValue> parse)
-        {
-            QValue qv = _qPropTE[name];
-            if (!qv.IsLocked)
-            {
-                parse(qv);
-            }
-            list.Append(qv);
-        }
-
         /// <summary>Storage holds the export rate for the days of storage; nothing when no storage is required.</summary>
         private QValueList CalculateStorage()
         {
@@ -301,7 +278,7 @@ namespace RalnoTo.Questor.Domain.Component
             double capacity_bbl = _qPropTE[PropertyName.StorageRequired].ToBoolean()
                 ? _qPropTE[PropertyName.ExportRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * _qPropTE[PropertyName.DaysStorage].ToDouble(QUnitID.Time_Days)
                 : 0.0;
-            Set(list, PropertyName.StorageCapacity, q => q.Parse(capacity_bbl, QUnitID.Liquid_volume_Oil_barrels));
+            list.Append(_qPropTE.Set(PropertyName.StorageCapacity, q => q.Parse(capacity_bbl, QUnitID.Liquid_volume_Oil_barrels)));
             return list;
         }
 
@@ -321,7 +298,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case PropertyName.LoadingType:
                     var list = new QValueList();
-                    Set(list, PropertyName.StorageRequired, q => q.Parse(HasTanker));
+                    list.Append(_qPropTE.Set(PropertyName.StorageRequired, q => q.Parse(HasTanker)));
                     list.Append(CalculateStorage());
                     list.Append(CalculateMooring());
                     return list;

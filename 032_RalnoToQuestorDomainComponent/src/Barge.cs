@@ -51,8 +51,6 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string MatMooring = "MatMooring";
             internal const string Fabrication = "Fabrication";
             internal const string FabHull = "FabHull";
-            internal const string SubTotal = "SubTotalMinusConting";
-            internal const string Contingency = "Contingency";
         }
 
         private readonly CostValueHandler _costValueHandler = new CostValueHandler();
@@ -82,21 +80,18 @@ namespace RalnoTo.Questor.Domain.Component
             _costValueHandler.AddCostQuantityCalculations(CostValue.FabHull, a => CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, a.RequiredUnit, HullSteelTe()));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatHull, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatMooring, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
-            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabHull, a =>
-                CostDatabase.GetItem(CostDataItems.ManTimeStructure, a.RequiredUnit) * CostDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes));
-            _costValueHandler.AddCostPercentageCalculations(CostValue.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabHull, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
+            _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
         private void CreateCostValues()
         {
-            QCostValue subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue materials = subTotal.AddLineItem(CostValue.Materials, "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem(CostValue.MatHull, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatMooring, "Mooring", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue fabrication = subTotal.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
-            fabrication.AddLineItem(CostValue.FabHull, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue contingency = _qcvalRoot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent);
-            contingency.PercentageOf = CostValue.SubTotal;
+            QCostValue subTotal = _qcvalRoot.AddSubTotalAndContingency();
+            subTotal.AddGroup(CostValue.Materials, "Materials",
+                (CostValue.MatHull, "Hull structure", QUnitCategoryID.MassLarge),
+                (CostValue.MatMooring, "Mooring", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Fabrication, "Fabrication",
+                (CostValue.FabHull, "Hull structure", QUnitCategoryID.MassLarge));
         }
 
         public IBargeAdapter Adapter { get; set; }
@@ -149,16 +144,16 @@ namespace RalnoTo.Questor.Domain.Component
 
         void IQTechnicalEngine.Calculate()
         {
-            Default(PropertyName.StorageRequired, q => q.Parse(false));
-            Default(PropertyName.DaysOfStorage, q => q.Parse(5.0, QUnitID.Time_Days));
-            Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.WetTow));
-            Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
-            Default(MooringPropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
+            _qPropTE.Default(PropertyName.StorageRequired, q => q.Parse(false));
+            _qPropTE.Default(PropertyName.DaysOfStorage, q => q.Parse(5.0, QUnitID.Time_Days));
+            _qPropTE.Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.WetTow));
+            _qPropTE.Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
+            _qPropTE.Default(MooringPropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
             if (Adapter != null)
             {
-                Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
-                Set(PropertyName.TopsidesWeight, q => q.Parse(Adapter.TopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
-                Set(PropertyName.ProductionRate, q => q.Parse(Adapter.OilProductionRate_bpd, QUnitID.Liquid_volume_flow_Barrels_per_day));
+                _qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
+                _qPropTE.Set(PropertyName.TopsidesWeight, q => q.Parse(Adapter.TopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
+                _qPropTE.Set(PropertyName.ProductionRate, q => q.Parse(Adapter.OilProductionRate_bpd, QUnitID.Liquid_volume_flow_Barrels_per_day));
             }
             CalculateStorage();
             CalculateMooring();
@@ -170,30 +165,13 @@ namespace RalnoTo.Questor.Domain.Component
             set => _qPropTE = value;
         }
 
-        private void Default(string name, Action<QValue> parse)
-        {
-            if (_qPropTE[name].IsNull)
-            {
-                parse(_qPropTE[name]);
-            }
-        }
-
-        private QValueList Set(string name, Action<QValue> parse)
-        {
-            if (!_qPropTE[name].IsLocked)
-            {
-                parse(_qPropTE[name]);
-            }
-            return new QValueList(_qPropTE[name]);
-        }
-
         /// <summary>Storage holds the production for the days of storage, none when no storage is required; the barge size follows.</summary>
         private QValueList CalculateStorage()
         {
             double volume_bbl = _qPropTE[PropertyName.StorageRequired].ToBoolean()
                 ? _qPropTE[PropertyName.ProductionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * _qPropTE[PropertyName.DaysOfStorage].ToDouble(QUnitID.Time_Days)
                 : 0.0;
-            var list = Set(PropertyName.StorageVolume, q => q.Parse(volume_bbl, QUnitID.Liquid_volume_Oil_barrels));
+            var list = new QValueList(_qPropTE.Set(PropertyName.StorageVolume, q => q.Parse(volume_bbl, QUnitID.Liquid_volume_Oil_barrels)));
             list.Append(CalculateBargeType());
             return list;
         }
@@ -211,7 +189,7 @@ namespace RalnoTo.Questor.Domain.Component
                     size = i + 1;
                 }
             }
-            return Set(PropertyName.BargeType, q => q.Parse(size));
+            return new QValueList(_qPropTE.Set(PropertyName.BargeType, q => q.Parse(size)));
         }
 
         private QValueList CalculateMooring()

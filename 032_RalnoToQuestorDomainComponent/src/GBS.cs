@@ -49,8 +49,6 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string ConSteel = "ConSteel";
             internal const string Installation = "Installation";
             internal const string InstTow = "InstTow";
-            internal const string SubTotal = "SubTotalMinusConting";
-            internal const string Contingency = "Contingency";
         }
 
         /// <summary>Reinforcement and outfitting steel per tonne of concrete.</summary>
@@ -84,24 +82,21 @@ namespace RalnoTo.Questor.Domain.Component
             _costValueHandler.AddCostQuantityCalculations(CostValue.InstTow, a => CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, QUnitID.Time_Days, a.RequiredUnit, TowAndInstallDays()));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatSteel, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatConductors, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
-            _costValueHandler.AddCostUnitRateCalculations(CostValue.ConSteel, a =>
-                CostDatabase.GetItem(CostDataItems.ManTimeStructure, a.RequiredUnit) * CostDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.ConSteel, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.InstTow, a => 4 * CostDatabase.GetItem(CostDataItems.UnitRateSemisubAhtsPerDay, a.RequiredUnit));
-            _costValueHandler.AddCostPercentageCalculations(CostValue.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
+            _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
         private void CreateCostValues()
         {
-            QCostValue subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue materials = subTotal.AddLineItem(CostValue.Materials, "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem(CostValue.MatSteel, "Reinforcement and outfitting steel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatConductors, "Conductors", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue construction = subTotal.AddLineItem(CostValue.Construction, "Construction", QCostValue.QCostValueType.GroupTotal);
-            construction.AddLineItem(CostValue.ConSteel, "Reinforcement and outfitting", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue installation = subTotal.AddLineItem(CostValue.Installation, "Installation", QCostValue.QCostValueType.GroupTotal);
-            installation.AddLineItem(CostValue.InstTow, "Tow-out and ballasting (four tugs)", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
-            QCostValue contingency = _qcvalRoot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent);
-            contingency.PercentageOf = CostValue.SubTotal;
+            QCostValue subTotal = _qcvalRoot.AddSubTotalAndContingency();
+            subTotal.AddGroup(CostValue.Materials, "Materials",
+                (CostValue.MatSteel, "Reinforcement and outfitting steel", QUnitCategoryID.MassLarge),
+                (CostValue.MatConductors, "Conductors", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Construction, "Construction",
+                (CostValue.ConSteel, "Reinforcement and outfitting", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Installation, "Installation",
+                (CostValue.InstTow, "Tow-out and ballasting (four tugs)", QUnitCategoryID.DurationDays));
         }
 
         public IGbsAdapter Adapter { get; set; }
@@ -181,10 +176,10 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 Adapter = new DefaultGbsAdapter();
             }
-            Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepthMetres, QUnitID.Length_Metres));
-            Set(PropertyName.TopsideOperatingWeight, q => q.Parse(Adapter.TopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
-            Set(PropertyName.StorageCapacity, q => q.Parse(Adapter.StorageCapacityMbbl * 1000.0, QUnitID.Liquid_volume_Thousands_of_barrels));
-            Set(PropertyName.InshoreDeckMating, q => q.Parse(Adapter.IsInshoreDeckMating));
+            _qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepthMetres, QUnitID.Length_Metres));
+            _qPropTE.Set(PropertyName.TopsideOperatingWeight, q => q.Parse(Adapter.TopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
+            _qPropTE.Set(PropertyName.StorageCapacity, q => q.Parse(Adapter.StorageCapacityMbbl * 1000.0, QUnitID.Liquid_volume_Thousands_of_barrels));
+            _qPropTE.Set(PropertyName.InshoreDeckMating, q => q.Parse(Adapter.IsInshoreDeckMating));
             if (_qPropTE[PropertyName.Conductors].IsNull)
             {
                 _qPropTE[PropertyName.Conductors].Parse(0);
@@ -195,14 +190,6 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get => _qPropTE;
             set => _qPropTE = value;
-        }
-
-        private void Set(string name, Action<QValue> parse)
-        {
-            if (!_qPropTE[name].IsLocked)
-            {
-                parse(_qPropTE[name]);
-            }
         }
 
         #endregion

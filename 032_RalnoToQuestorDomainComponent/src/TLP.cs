@@ -55,8 +55,6 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string MatPiles = "MatPiles";
             internal const string Fabrication = "Fabrication";
             internal const string FabHull = "FabHull";
-            internal const string SubTotal = "SubTotalMinusConting";
-            internal const string Contingency = "Contingency";
         }
 
         /// <summary>Tendon steel per metre, in tonnes.</summary>
@@ -92,22 +90,19 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 _costValueHandler.AddCostUnitRateCalculations(name, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
             }
-            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabHull, a =>
-                CostDatabase.GetItem(CostDataItems.ManTimeStructure, a.RequiredUnit) * CostDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes));
-            _costValueHandler.AddCostPercentageCalculations(CostValue.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabHull, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
+            _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
         private void CreateCostValues()
         {
-            QCostValue subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue materials = subTotal.AddLineItem(CostValue.Materials, "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem(CostValue.MatHull, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatTendons, "Tendons", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatPiles, "Foundation piles", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue fabrication = subTotal.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
-            fabrication.AddLineItem(CostValue.FabHull, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue contingency = _qcvalRoot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent);
-            contingency.PercentageOf = CostValue.SubTotal;
+            QCostValue subTotal = _qcvalRoot.AddSubTotalAndContingency();
+            subTotal.AddGroup(CostValue.Materials, "Materials",
+                (CostValue.MatHull, "Hull structure", QUnitCategoryID.MassLarge),
+                (CostValue.MatTendons, "Tendons", QUnitCategoryID.MassLarge),
+                (CostValue.MatPiles, "Foundation piles", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Fabrication, "Fabrication",
+                (CostValue.FabHull, "Hull structure", QUnitCategoryID.MassLarge));
         }
 
         public ITlpAdapter Adapter { get; set; }
@@ -161,15 +156,15 @@ namespace RalnoTo.Questor.Domain.Component
 
         void IQTechnicalEngine.Calculate()
         {
-            Default(PropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
-            Default(PropertyName.NumberOfWells, q => q.Parse(0));
-            Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.WetTow));
-            Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
+            _qPropTE.Default(PropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
+            _qPropTE.Default(PropertyName.NumberOfWells, q => q.Parse(0));
+            _qPropTE.Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.WetTow));
+            _qPropTE.Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
             if (Adapter != null)
             {
-                Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
-                Set(PropertyName.TopsidesWeight, q => q.Parse(Adapter.LinkedTopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
-                Set(PropertyName.NumberOfPreinstalledRisers, q => q.Parse(Adapter.NumberOfRisers));
+                _qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
+                _qPropTE.Set(PropertyName.TopsidesWeight, q => q.Parse(Adapter.LinkedTopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
+                _qPropTE.Set(PropertyName.NumberOfPreinstalledRisers, q => q.Parse(Adapter.NumberOfRisers));
             }
         }
 
@@ -177,22 +172,6 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get => _qPropTE;
             set => _qPropTE = value;
-        }
-
-        private void Default(string name, Action<QValue> parse)
-        {
-            if (_qPropTE[name].IsNull)
-            {
-                parse(_qPropTE[name]);
-            }
-        }
-
-        private void Set(string name, Action<QValue> parse)
-        {
-            if (!_qPropTE[name].IsLocked)
-            {
-                parse(_qPropTE[name]);
-            }
         }
 
         #endregion

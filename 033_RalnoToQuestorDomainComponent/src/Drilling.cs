@@ -15,6 +15,7 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Component.Metrics;
 using RalnoTo.Questor.Domain.Project;
+using ProductionProfileProperties = RalnoTo.Questor.Domain.Component.ProductionProfile.PropertyName;
 
 #endregion
 
@@ -337,7 +338,7 @@ namespace RalnoTo.Questor.Domain.Component
             for (int i = 1; i < GIW + 1; i++)
             {
                 counter++;
-                BuildDrillPerWellCollection(dr, DrillingWellType.Gas_injector, DrillProperties.Well + " " + counter.ToString(), counter, allWells, counter == 1);
+                BuildDrillPerWellCollection(dr, DrillingWellType.GasInjection, DrillProperties.Well + " " + counter.ToString(), counter, allWells, counter == 1);
             }
 
             // Tranching of inject and prod wells
@@ -383,7 +384,7 @@ namespace RalnoTo.Questor.Domain.Component
                     if (WIW > 0)
                     {
                         counter++;
-                        BuildDrillPerWellCollection(dr, DrillingWellType.Water_injector, DrillProperties.Well + " " + counter.ToString(), counter, allWells, counter == 1);
+                        BuildDrillPerWellCollection(dr, DrillingWellType.WaterInjection, DrillProperties.Well + " " + counter.ToString(), counter, allWells, counter == 1);
                         WIW--;
                     }
                     // Combined with the loop's own i++, this moves i forward by Qw, so each outer
@@ -431,7 +432,7 @@ namespace RalnoTo.Questor.Domain.Component
                     for (; cnt2 < Qw + 1; cnt2++)
                     {
                         counter++;
-                        BuildDrillPerWellCollection(dr, DrillingWellType.Water_injector, DrillProperties.Well + " " + counter.ToString(), counter, allWells, counter == 1);
+                        BuildDrillPerWellCollection(dr, DrillingWellType.WaterInjection, DrillProperties.Well + " " + counter.ToString(), counter, allWells, counter == 1);
                     }
                     if (prodW > 0)
                     {
@@ -447,7 +448,7 @@ namespace RalnoTo.Questor.Domain.Component
                 for (; cnt1 < cnt3 + 1; cnt1++)
                 {
                     counter++;
-                    BuildDrillPerWellCollection(dr, DrillingWellType.Water_injector, DrillProperties.Well + " " + counter.ToString(), counter, allWells, counter == 1);
+                    BuildDrillPerWellCollection(dr, DrillingWellType.WaterInjection, DrillProperties.Well + " " + counter.ToString(), counter, allWells, counter == 1);
                 }
             }
 
@@ -561,9 +562,9 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[DrillProperties.ReservoirDepth].ToDouble(QUnitID.Length_Metres);
             _qPropTE[DrillProperties.WaterDepth].ToDouble(QUnitID.Length_Metres);
 
-            DrillingProfileType drillingProfileType = DrillingProfileType.Normal;
-            // The first well and exploration wells accept only Custom or Normal. Any other profile
-            // type falls back to Normal. Later wells copy the component's profile type as it is.
+            DrillingProfileType drillingProfileType = DrillingProfileType.Vertical;
+            // The first well and exploration wells accept only Custom or Vertical. Any other profile
+            // type falls back to Vertical. Later wells copy the component's profile type as it is.
             if (firstWell || (dwt == DrillingWellType.Exploration))
             {
                 if (_qPropTE[DrillProperties.WellProfile].ToInt() == (int)DrillingProfileType.Custom)
@@ -572,7 +573,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    drillingProfileType = DrillingProfileType.Normal;
+                    drillingProfileType = DrillingProfileType.Vertical;
                 }
             }
             else
@@ -655,10 +656,10 @@ namespace RalnoTo.Questor.Domain.Component
                         case DrillingWellType.Production_SegregationPlug:
                             production = production + 1;
                             break;
-                        case DrillingWellType.Gas_injector:
+                        case DrillingWellType.GasInjection:
                             GI = GI + 1;
                             break;
-                        case DrillingWellType.Water_injector:
+                        case DrillingWellType.WaterInjection:
                             WI = WI + 1;
                             break;
                         case DrillingWellType.Exploration:
@@ -703,7 +704,7 @@ namespace RalnoTo.Questor.Domain.Component
                             tmpSubStructType = subStruct.ComponentType;
                         }
 
-                        if ((tmpSubStructType == ComponentType.JACKET) || (tmpSubStructType == ComponentType.SteelPlatform))
+                        if (tmpSubStructType == ComponentType.JACKET)
                         {
                             if ((obl as IComponentSuperstructure).functionDrilling())
                             {
@@ -841,10 +842,10 @@ namespace RalnoTo.Questor.Domain.Component
                     case DrillingWellType.Exploration:
                         wellCountExp++;
                         break;
-                    case DrillingWellType.Water_injector:
+                    case DrillingWellType.WaterInjection:
                         wellCountWaterInjection++;
                         break;
-                    case DrillingWellType.Gas_injector:
+                    case DrillingWellType.GasInjection:
                         wellCountGasInjection++;
                         break;
                     case DrillingWellType.Production:

@@ -113,14 +113,14 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (_wellProfile)
             {
-                case DrillingProfileType.HTVD:
+                case DrillingProfileType.HorizontalAtTVD:
                     GoalSeekMaximumDeviation();
                     return 90;
                 case DrillingProfileType.Vertical:
                     return 0;
-                case DrillingProfileType.HoldBuildDrop:
+                case DrillingProfileType.BuildAndDrop:
                     return GoalSeekMaximumDeviation();
-                case DrillingProfileType.HoldBuild:
+                case DrillingProfileType.BuildAndHold:
                     return GoalSeekMaximumDeviation();
                 default:
                     return 0;
@@ -173,7 +173,7 @@ namespace RalnoTo.Questor.Domain.Component
             // The target is read before any geometry pass runs. CalcBuildAndHold and
             // CalcBuildAndDrop overwrite _horizontalDisplacement_m, so reading the target after
             // them would make it chase its own output.
-            if (_wellProfile == DrillingProfileType.HTVD)
+            if (_wellProfile == DrillingProfileType.HorizontalAtTVD)
             {
                 CalcHTVD();
                 // For HTVD the reach to match includes the horizontal section. CalcHTVD runs first
@@ -193,13 +193,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (_wellProfile)
             {
-                case DrillingProfileType.HTVD:
+                case DrillingProfileType.HorizontalAtTVD:
                     CalcHTVD();
                     break;
-                case DrillingProfileType.HoldBuild:
+                case DrillingProfileType.BuildAndHold:
                     CalcBuildAndHold();
                     break;
-                case DrillingProfileType.HoldBuildDrop:
+                case DrillingProfileType.BuildAndDrop:
                     CalcBuildAndDrop();
                     break;
             }
@@ -208,13 +208,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (_wellProfile)
             {
-                case DrillingProfileType.HTVD:
+                case DrillingProfileType.HorizontalAtTVD:
                     CalcHTVD();
                     break;
-                case DrillingProfileType.HoldBuild:
+                case DrillingProfileType.BuildAndHold:
                     CalcBuildAndHold();
                     break;
-                case DrillingProfileType.HoldBuildDrop:
+                case DrillingProfileType.BuildAndDrop:
                     CalcBuildAndDrop();
                     break;
             }
@@ -227,13 +227,13 @@ namespace RalnoTo.Questor.Domain.Component
 
                 switch (_wellProfile)
                 {
-                    case DrillingProfileType.HTVD:
+                    case DrillingProfileType.HorizontalAtTVD:
                         CalcHTVD();
                         break;
-                    case DrillingProfileType.HoldBuild:
+                    case DrillingProfileType.BuildAndHold:
                         CalcBuildAndHold();
                         break;
-                    case DrillingProfileType.HoldBuildDrop:
+                    case DrillingProfileType.BuildAndDrop:
                         CalcBuildAndDrop();
                         break;
                 }
@@ -241,7 +241,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double calcSolution;
                 //target - calculated = 0
 
-                if (_wellProfile == DrillingProfileType.HTVD)
+                if (_wellProfile == DrillingProfileType.HorizontalAtTVD)
                     calcSolution = _buildSectionHorizDisplacement_m + _holdSectionHorizDisplacement_m +
                                    _returnSectionHorizDisplacement_m + _horizontalSection_m;
                 else
@@ -479,7 +479,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             var defaultHorizSection = 300.0;
 
-            if (_wellProfile != DrillingProfileType.HTVD)
+            if (_wellProfile != DrillingProfileType.HorizontalAtTVD)
                 defaultHorizSection = 0;
 
             // Resets HorizontalSection each run to 300 m for HTVD and 0 otherwise, before CalcHTVD
@@ -513,7 +513,7 @@ namespace RalnoTo.Questor.Domain.Component
                     _qPropTE[PropertyName.HorizontalDisplacement].ToDouble(QUnitID.Length_Metres);
             }
 
-            if (_wellProfile != DrillingProfileType.HTVD)
+            if (_wellProfile != DrillingProfileType.HorizontalAtTVD)
                 _horizontalSection_m = 0;
 
             // A locked TVD replaces the reservoir depth for every geometry pass. Unlocked, TVD
@@ -539,15 +539,15 @@ namespace RalnoTo.Questor.Domain.Component
                     _horizontalSection_m = 0;
                     _totalLength_m = _reservoirDepth_m;
                     break;
-                case DrillingProfileType.HoldBuild:
+                case DrillingProfileType.BuildAndHold:
                     _horizontalSection_m = 0;
                     CalcBuildAndHold();
                     break;
-                case DrillingProfileType.HoldBuildDrop:
+                case DrillingProfileType.BuildAndDrop:
                     _horizontalSection_m = 0;
                     CalcBuildAndDrop();
                     break;
-                case DrillingProfileType.HTVD:
+                case DrillingProfileType.HorizontalAtTVD:
                     CalcHTVD();
                     break;
             }

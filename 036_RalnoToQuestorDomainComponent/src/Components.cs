@@ -1,3 +1,5 @@
+using QTECH = RalnoTo.Questor.Domain.Component;
+
 namespace RalnoTo.Questor.Domain.Component
 {
     /// <summary>

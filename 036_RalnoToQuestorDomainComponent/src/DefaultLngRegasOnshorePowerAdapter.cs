@@ -61,8 +61,8 @@ namespace RalnoTo.Questor.Domain.Component
         public double AmbientTemperatureDegC => 15;
 
         /// <summary>
-        /// A true value selects diesel direct-driven generation in CalculatePowerGenerationType; a
-        /// false value selects a gas turbine.
+        /// A true value selects on-site generation and distribution in CalculatePowerGenerationType;
+        /// a false value selects distribution only.
         /// </summary>
         public bool PowerGenerationType => true;
 

@@ -259,11 +259,11 @@ namespace RalnoTo.Questor.Domain.Component
             var powerType = _qPropTE[QN.PowerGenerationType];
             if (_Adapter.PowerGenerationType)
             {
-                powerType.Parse((int)PowerGenerationType.DieselDirectDriven);
+                powerType.Parse((int)PowerGenerationType.GenerationAndDistribution);
             }
             else
             {
-                powerType.Parse((int)PowerGenerationType.GasTurbine);
+                powerType.Parse((int)PowerGenerationType.DistributionOnly);
             }
 
             var updatedQValueList = new QValueList(powerType);

@@ -54,7 +54,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public PowerDriverTypePreference DriverTypePreference
         {
-            get { return PowerDriverTypePreference.None; }
+            get { return PowerDriverTypePreference.NoPreference; }
         }
 
         public double ReceiverConverterWeight_te(double value)

@@ -141,14 +141,14 @@ namespace RalnoTo.Questor.Domain.Component
 			QValue buckleArrestorQValue = qPropertiesToSave["BuckleArrestors"];
 			QValue insulationGeneralTypeQValue = qPropertiesToSave["InsulationGeneralType"];
 
-			if (materialToSave == Material.FluoropolymerMc)
+			if (materialToSave == Material.Flexible)
 			{
 				wallThicknessQValue.ResetToNull();
 				cladThicknessQValue.ResetToNull();
 				buckleArrestorQValue.ResetToNull();
 				insulationGeneralTypeQValue.ResetToNull();
 			}
-			else if (materialOriginal == Material.FluoropolymerMc)
+			else if (materialOriginal == Material.Flexible)
 			{
 				// The original flexible pipe has no wall thickness to copy, so one is sized from
 				// the copied properties instead.
@@ -265,6 +265,9 @@ namespace RalnoTo.Questor.Domain.Component
 				qProperties.Items("DisposalDistance").ResetToNull();
 			}
 		}
+
+		/// <summary>Steel weight of the whole line and any carrier pipe, tonnes, for the default decommissioning estimate.</summary>
+		internal double ScrapSteelWeightTe() => CalculatePipelineWeightTe();
 
 		private double CalculatePipelineWeightTe()
 		{
@@ -397,7 +400,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			// The flexible material has no insulation type, matching the values cleared in
 			// CalculateMaterialDependentProperties.
-			if (material == Material.FluoropolymerMc)
+			if (material == Material.Flexible)
 			{
 				insulationSpecificTypeQValue.ResetToNull();
 				return;
@@ -774,7 +777,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 bool buckleArrestors = qProperties["BuckleArrestors"].ToBoolean();
 
-                NumberOfPipeIn1Flowline numberOfPipes = NumberOfPipeIn1Flowline.One;
+                const int numberOfPipes = 1;
 
                 _carrierPipeAndPackingDimensions = InsulationHandler.CalculateCarrierPipeAndPackingDimensions(insulationSpecificType, nominalDiameterMm, wallThicknessMm, numberOfPipes, depthM, buckleArrestors);
                 isRequiredDiameterTooLarge = _carrierPipeAndPackingDimensions.IsRequiredDiameterTooLarge;
@@ -1167,7 +1170,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// scrap.
 			if (isDisposalOptionSelected && disposalOption == Pipeline.PipelineDecommDisposal.Scrap)
 			{
-				if (qProperties["Material"].ToInt() == (int)Material.FluoropolymerMc)
+				if (qProperties["Material"].ToInt() == (int)Material.Flexible)
 				{
 					weightTe = CalculateFlexiblePipeScrapWeight(qunid);
 				}

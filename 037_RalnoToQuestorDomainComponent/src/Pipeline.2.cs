@@ -89,11 +89,11 @@ namespace RalnoTo.Questor.Domain.Component
       if (flowType is PipeSize.FlowType.GasInjection or PipeSize.FlowType.WaterInjection or
           PipeSize.FlowType.Methanol)
       {
-        pressureLocking.Parse((int)PipeSize.PipelineLockedPressure.Locked);
+        pressureLocking.Parse((int)PipeSize.PipelinePressureLocked.Inlet);
       }
       else
       {
-        pressureLocking.Parse((int)PipeSize.PipelineLockedPressure.Free);
+        pressureLocking.Parse((int)PipeSize.PipelinePressureLocked.Outlet);
       }
     }
 
@@ -134,9 +134,8 @@ namespace RalnoTo.Questor.Domain.Component
     /// <summary>  Calculates the pipeline pipe and insulation specs. </summary>
     private void CalculatePipelineSize()
     {
-      // Gas-compression child inputs and topsides values must be absorbed first, because the
-      // sizing below reads flow type and pressures from the pipeline properties.
-      HarmonizeGasCompressionPipelineInputs(); // ensure gas compresssion child equipment props (flowtype, pressures, etc...) are absorbed into pipeline (off/onshore).
+      // Topsides values must be absorbed first, because the sizing below reads flow type and
+      // pressures from the pipeline properties.
       CalculateValuesFromTopsides();
 
       // This runs before sizing so that a diameter no longer valid for the selected material is
@@ -277,26 +276,24 @@ namespace RalnoTo.Questor.Domain.Component
           var oilExportType = componentAtOtherEndAsSuperstructure.OilExportType();
           switch (oilExportType)
           {
-            case SelectedOilExportMethod.FpsoTurret:
+            case SelectedOilExportMethod.OffshoreLoading:
               termTypeGeneral = TerminationTypeGeneral.TurretTermination;
               termTypeSpecific = TerminationTypeSpecific.Turret;
               break;
-            case SelectedOilExportMethod.ConcreteGbs:
+            case SelectedOilExportMethod.ExistingPlatform:
               termTypeSpecific = CalculateRiserTypeAtExistingPlatform(waterDepth);
               break;
-            case SelectedOilExportMethod.FloatingStructure:
-              termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
+            case SelectedOilExportMethod.Shore:
+              termTypeGeneral = TerminationTypeGeneral.ShoreApproach;
+              termTypeSpecific = TerminationTypeSpecific.ShoreApproachShelvingBeach;
               break;
-            case SelectedOilExportMethod.Platform:
-              termTypeGeneral = TerminationTypeGeneral.ByPass;
-              termTypeSpecific = TerminationTypeSpecific.RiserAndYoke;
-              break;
-            case SelectedOilExportMethod.SubSeaWellOrManifold:
-              termTypeSpecific = TerminationTypeSpecific.DummyProtection;
+            case SelectedOilExportMethod.PipelineTieIn:
+              termTypeGeneral = TerminationTypeGeneral.PipelineTieIn;
+              termTypeSpecific = TerminationTypeSpecific.PipelineTieInHotTap;
               break;
             default:
-              // A new export method value must get its own case, or termination throws.
-              throw new ArgumentOutOfRangeException(oilExportType.ToString(), "Unhandled oil export method.");
+              // Oil injected into the gas line needs no termination of its own.
+              break;
           }
         }
         else if (isFlowTypeGas)
@@ -304,27 +301,22 @@ namespace RalnoTo.Questor.Domain.Component
           var gasExportType = componentAtOtherEndAsSuperstructure.GasExportType();
           switch (gasExportType)
           {
-            case SelectedGasExportMethod.Platform:
-              termTypeGeneral = TerminationTypeGeneral.ByPass;
-              termTypeSpecific = TerminationTypeSpecific.RiserAndYoke;
-              break;
-            case SelectedGasExportMethod.ConcreteGbs:
+            case SelectedGasExportMethod.ExistingPlatform:
               termTypeSpecific = CalculateRiserTypeAtExistingPlatform(waterDepth);
               break;
-            case SelectedGasExportMethod.FloatingStructure:
-              termTypeGeneral = TerminationTypeGeneral.TurretTermination;
-              termTypeSpecific = TerminationTypeSpecific.Turret;
+            case SelectedGasExportMethod.Shore:
+            case SelectedGasExportMethod.LNG:
+            case SelectedGasExportMethod.Industrial:
+              termTypeGeneral = TerminationTypeGeneral.ShoreApproach;
+              termTypeSpecific = TerminationTypeSpecific.ShoreApproachShelvingBeach;
               break;
-            case SelectedGasExportMethod.ExportPipeline:
-              termTypeSpecific = TerminationTypeSpecific.RiserSteelFixed;
-              break;
-            case SelectedGasExportMethod.FixedSubSeaInstallation:
-            case SelectedGasExportMethod.FloatingSubSeaInstallation:
-            case SelectedGasExportMethod.Vessel:
-              termTypeSpecific = TerminationTypeSpecific.DummyProtection;
+            case SelectedGasExportMethod.PipelineTieIn:
+              termTypeGeneral = TerminationTypeGeneral.PipelineTieIn;
+              termTypeSpecific = TerminationTypeSpecific.PipelineTieInHotTap;
               break;
             default:
-              throw new ArgumentOutOfRangeException(gasExportType.ToString(), "Unhandled gas export method.");
+              // Gas flared, used as fuel or injected keeps the default dummy end.
+              break;
           }
         }
       }
@@ -343,25 +335,16 @@ namespace RalnoTo.Questor.Domain.Component
               (OffshoreOilExportMethod)_ProductionProfile.Properties[primary].ToInt();
             switch (oilExportType)
             {
-              case OffshoreOilExportMethod.OilFloatingStructure:
-                termTypeGeneral = TerminationTypeGeneral.TurretTermination;
-                termTypeSpecific = TerminationTypeSpecific.Turret;
+              case OffshoreOilExportMethod.ExportToShore:
+                termTypeGeneral = TerminationTypeGeneral.ShoreApproach;
+                termTypeSpecific = TerminationTypeSpecific.ShoreApproachShelvingBeach;
                 break;
-              case OffshoreOilExportMethod.OilConcreteGbs:
-                termTypeSpecific = CalculateRiserTypeAtExistingPlatform(waterDepth);
-                break;
-              case OffshoreOilExportMethod.OilFixedSub:
-                termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
-                break;
-              case OffshoreOilExportMethod.OilPlatform:
-                termTypeGeneral = TerminationTypeGeneral.ByPass;
-                termTypeSpecific = TerminationTypeSpecific.RiserAndYoke;
-                break;
-              case OffshoreOilExportMethod.OilVessel:
+              case OffshoreOilExportMethod.ExportToSPM:
                 termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
                 break;
               default:
-                throw new ArgumentOutOfRangeException(oilExportType.ToString(), "Unhandled offshore oil export method.");
+                // Oil injected or not exported keeps the default dummy end.
+                break;
             }
           }
           else if (isFlowTypeGas)
@@ -370,25 +353,16 @@ namespace RalnoTo.Questor.Domain.Component
               (OffshoreGasDisposal)_ProductionProfile.Properties[secondary].ToInt();
             switch (gasDisposalType)
             {
-              case OffshoreGasDisposal.DisposalPlatform:
-                termTypeGeneral = TerminationTypeGeneral.ByPass;
-                termTypeSpecific = TerminationTypeSpecific.RiserAndYoke;
+              case OffshoreGasDisposal.ExportedAndSoldOrFlared:
+                termTypeGeneral = TerminationTypeGeneral.ShoreApproach;
+                termTypeSpecific = TerminationTypeSpecific.ShoreApproachShelvingBeach;
                 break;
-              case OffshoreGasDisposal.DisposalGbs:
+              case OffshoreGasDisposal.GasToDP:
                 termTypeSpecific = CalculateRiserTypeAtExistingPlatform(waterDepth);
                 break;
-              case OffshoreGasDisposal.DisposalFloatingStructure:
-                termTypeGeneral = TerminationTypeGeneral.TurretTermination;
-                termTypeSpecific = TerminationTypeSpecific.Turret;
-                break;
-              case OffshoreGasDisposal.DisposalPipeline:
-                termTypeSpecific = TerminationTypeSpecific.RiserSteelFixed;
-                break;
-              case OffshoreGasDisposal.DisposalFixedSub:
-                termTypeSpecific = TerminationTypeSpecific.DummyProtection;
-                break;
               default:
-                throw new ArgumentOutOfRangeException(gasDisposalType.ToString(), "Unhandled offshore gas disposal method.");
+                // Gas reinjected, vented or burnt keeps the default dummy end.
+                break;
             }
           }
         }
@@ -401,28 +375,17 @@ namespace RalnoTo.Questor.Domain.Component
             var condensateDisposalType = (OffshoreCondensateDisposal)_ProductionProfile.Properties[secondary].ToInt();
             switch (condensateDisposalType)
             {
-              case OffshoreCondensateDisposal.CondensateFloatingStructure:
-                termTypeGeneral = TerminationTypeGeneral.TurretTermination;
-                termTypeSpecific = TerminationTypeSpecific.Turret;
-                break;
-              case OffshoreCondensateDisposal.CondensateGbs:
-                termTypeSpecific = CalculateRiserTypeAtExistingPlatform(waterDepth);
-                break;
-              case OffshoreCondensateDisposal.CondensateSea:
+              case OffshoreCondensateDisposal.ShuttleTankerSmall:
+              case OffshoreCondensateDisposal.ShuttleTankerLarge:
                 termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
                 break;
-              case OffshoreCondensateDisposal.CondensatePlatform:
-                termTypeGeneral = TerminationTypeGeneral.ByPass;
-                termTypeSpecific = TerminationTypeSpecific.RiserAndYoke;
-                break;
-              case OffshoreCondensateDisposal.CondensateOnshore:
-                termTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
-                break;
-              case OffshoreCondensateDisposal.CondensateVessel:
-                termTypeSpecific = TerminationTypeSpecific.DummyProtection;
+              case OffshoreCondensateDisposal.TransferViaPipeToTiebackPoint:
+                termTypeGeneral = TerminationTypeGeneral.PipelineTieIn;
+                termTypeSpecific = TerminationTypeSpecific.PipelineTieInHotTap;
                 break;
               default:
-                throw new ArgumentOutOfRangeException(condensateDisposalType.ToString(), "Unhandled offshore condensate disposal method.");
+                // Condensate stored, mixed or injected keeps the default dummy end.
+                break;
             }
           }
           else if (isFlowTypeGas)
@@ -432,22 +395,12 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (gasExportType)
             {
-              case OffshoreGasExportMethod.GasPlatform:
-                termTypeGeneral = TerminationTypeGeneral.ByPass;
-                termTypeSpecific = TerminationTypeSpecific.RiserAndYoke;
-                break;
-              case OffshoreGasExportMethod.GasGbs:
+              case OffshoreGasExportMethod.GasToDynamicPlatform:
                 termTypeSpecific = CalculateRiserTypeAtExistingPlatform(waterDepth);
                 break;
-              case OffshoreGasExportMethod.GasFloatingStructure:
-                termTypeGeneral = TerminationTypeGeneral.TurretTermination;
-                termTypeSpecific = TerminationTypeSpecific.Turret;
-                break;
-              case OffshoreGasExportMethod.GasPipeline:
-                termTypeSpecific = TerminationTypeSpecific.RiserSteelFixed;
-                break;
               default:
-                throw new ArgumentOutOfRangeException(gasExportType.ToString(), "Unhandled offshore gas export method.");
+                // Gas injected, flared or sent to the producers keeps the default dummy end.
+                break;
             }
           }
         }
@@ -578,7 +531,7 @@ namespace RalnoTo.Questor.Domain.Component
         // The higher of the inlet and outlet pressure is used, so the riser is sized for flow in
         // either direction. The pressure is then locked so sizing keeps it.
         riserProps["PressureIn"].ForceParse(maxPressure_bara, QUnitID.Pressure_Bars_absolute);
-        riserProps["PipelinePressureLocked"].ForceParse((int)PipeSize.PipelineLockedPressure.Locked);
+        riserProps["PipelinePressureLocked"].ForceParse((int)PipeSize.PipelinePressureLocked.Inlet);
         //Water Depth
         riserProps["WaterDepth"].ForceParse(waterDepth_m, QUnitID.Length_Metres);
         //When we do the calcs we want to respect any diameter choice

@@ -59,14 +59,14 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateCostUnitRateDesign(CostCalculationArgs args)
         {
-            // This rate is always read in QuantityUnit, whatever unit args requests. The same
+            // This rate is always read per man-hour, whatever unit args requests. The same
             // holds for the project management rate below.
-            return CostDatabase.GetItem((BRILENOR.DataItem)1001, Core.QUnitID.QuantityUnit);
+            return CostDatabase.GetItem((BRILENOR.DataItem)1001, Core.QUnitID.Man_time_Man_hours);
         }
 
         private double CalculateCostUnitRateProjectManagement(CostCalculationArgs args)
         {
-            return CostDatabase.GetItem((BRILENOR.DataItem)1011, Core.QUnitID.QuantityUnit);
+            return CostDatabase.GetItem((BRILENOR.DataItem)1011, Core.QUnitID.Man_time_Man_hours);
         }
 
         private double CalculateCostPercentageOnshoreFabrication(CostCalculationArgs args)

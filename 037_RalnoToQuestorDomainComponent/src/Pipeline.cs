@@ -4,6 +4,7 @@ using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.Metrics;
+using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.QuestorShared;
@@ -683,15 +684,21 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[PropertyName.InsulationSpecificType].Parse((int)InsulationSpecificType.None);
             _qPropTE[PropertyName.ExportEndInsulationSpecificType].Parse((int)InsulationSpecificType.None);
             _qPropTE[PropertyName.ReceivingEndInsulationSpecificType].Parse((int)InsulationSpecificType.None);
+            _qPropTE[PropertyName.InletElevationm].Parse(0.0, QUnitID.Length_Metres);
+            _qPropTE[PropertyName.OutletElevationm].Parse(0.0, QUnitID.Length_Metres);
             PipelineSizing.CreateDefaultPressures(_qPropTE);
 
+            _qPropTE[PropertyName.LayVessel].Validator = new PipelineLayVesselQValueValidator(this);
+            _qPropTE[PropertyName.PressureIn].Validator = new PressureInQValueValidator(_qPropTE[PropertyName.FlowType]);
+            _qPropTE[PropertyName.WeightCoatYN].Validator = new WeightCoatQValueValidator(_qPropTE[PropertyName.Diameter]);
+
             _costValueHandler = new ComponentWithPletsCostValueHandler();
-            _installationCost = new OffshoreInstallation(CostDatabase);
+            _installationCost = new OffshoreInstallation.Cost(CostDatabase);
             _qcvalRoot = _costValueHandler.InitialiseRootCostValue();
             _costValueHandler.SetComponent(this);
             InitCostCalculations();
 
-            SubProject = new QFieldDevSubProject(DisplayName + ID + "SubProject");
+            SubProject = new QFieldDevSubProject(Name + ID + "SubProject");
             ((IContainerComponent)this).CreateConfiguration();
 
             decommEngine = new DecommEngine(this);
@@ -719,6 +726,7 @@ namespace RalnoTo.Questor.Domain.Component
             CalculateDefaultLayPipeVessel();
             CalculateTerminationSubseaEmergencyShutdownValveSystemSelection();
             CalculateRiserPropertiesCollections();
+            CalculatePipelineInsulation();
             CalculateExportEndInsulation();
             CalculateReceivingEndInsulation();
 
@@ -757,19 +765,17 @@ namespace RalnoTo.Questor.Domain.Component
             const QCostValue.QCostValueType rq = QCostValue.QCostValueType.UnitRateQuantity;
 
             var materials = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem("LinePipe", "Line pipe", rq, QUnitCategoryID.MassLarge);
-            materials.AddLineItem("Coating", "Coating", rq, QUnitCategoryID.LengthLong);
+            materials.AddLineItem("LinePipe", "Line pipe", rq, QUnitCategoryID.LengthLong);
+            materials.AddLineItem("Coating", "Coating", rq, QUnitCategoryID.AreaLarge);
             materials.AddLineItem("WeightCoat", "Weight coat", rq, QUnitCategoryID.LengthLong);
             materials.AddLineItem("Insulation", "Insulation", rq, QUnitCategoryID.LengthLong);
             materials.AddLineItem("InsulationPacking", "Insulation packing", rq, QUnitCategoryID.LengthLong);
             materials.AddLineItem("Anodes", "Anodes", rq, QUnitCategoryID.MassLarge);
-            materials.AddLineItem("BendStiffener", "Bend stiffener", rq, QUnitCategoryID.Dimensionless);
-            materials.AddLineItem("BendRestrictor", "Bend restrictor", rq, QUnitCategoryID.Dimensionless);
+            materials.AddLineItem("BendStiffener", "Bend stiffener", rq, QUnitCategoryID.LengthMedium);
+            materials.AddLineItem("BendRestrictor", "Bend restrictor", rq, QUnitCategoryID.LengthMedium);
 
-            AddRiserLineItems(_qcvalRoot.AddLineItem("ExportEndRiser", "Export end termination", QCostValue.QCostValueType.GroupTotal),
-                              "ExportEndTermination", "ExportEnd", "ExpEndRiser", "ExpSpoolsFlgsFittings");
-            AddRiserLineItems(_qcvalRoot.AddLineItem("ReceivingEndRiser", "Receiving end termination", QCostValue.QCostValueType.GroupTotal),
-                              "ReceivingEndTermination", "ReceivingEnd", "RecEndRiser", "RecSpoolsFlgsFittings");
+            AddTerminationLineItems(TerminationLocation.ExportEnd, "ExportEnd", "Export end termination");
+            AddTerminationLineItems(TerminationLocation.ReceivingEnd, "ReceivingEnd", "Receiving end termination");
 
             var plets = _qcvalRoot.AddLineItem("PletsTotal", "PLETs", QCostValue.QCostValueType.GroupTotal);
             plets.AddLineItem(PletsName, "PLETs", QCostValue.QCostValueType.QuantityAndCostOnlySubComponent, QUnitCategoryID.Dimensionless);
@@ -790,13 +796,11 @@ namespace RalnoTo.Questor.Domain.Component
             installation.AddLineItem("SupplyVesselDuration", "Supply vessel", rq, QUnitCategoryID.DurationDays);
             installation.AddLineItem("BargeTotalDuration", "Barge", rq, QUnitCategoryID.DurationDays);
             installation.AddLineItem("MediumAhtsTotalDuration", "Medium AHTS", rq, QUnitCategoryID.DurationDays);
-            installation.AddLineItem("ExportEndTerminationShoreApproachMaterials", "Export end shore approach", QCostValue.QCostValueType.CostOnly);
-            installation.AddLineItem("ReceivingEndTerminationShoreApproachMaterials", "Receiving end shore approach", QCostValue.QCostValueType.CostOnly);
             installation.AddLineItem("ShoreApproachOnshoreConstruction", "Shore approach onshore construction", QCostValue.QCostValueType.CostOnly);
 
             var design = _qcvalRoot.AddLineItem("DesignProjMan", "Design & project management", QCostValue.QCostValueType.GroupTotal);
-            design.AddLineItem("Design", "Design", rq, QUnitCategoryID.ManTime);
-            design.AddLineItem("ProjMan", "Project management", rq, QUnitCategoryID.ManTime);
+            design.AddLineItem("Design", "Design", rq, QUnitCategoryID.ManHours);
+            design.AddLineItem("ProjMan", "Project management", rq, QUnitCategoryID.ManHours);
 
             _qcvalRoot.AddLineItem("TotalExcludingIcCg", string.Empty, QCostValue.QCostValueType.CostOnlyInvisible);
             var other = _qcvalRoot.AddLineItem("OtherCosts", "Fabrication, freight, insurance & certification", QCostValue.QCostValueType.GroupTotal);
@@ -809,32 +813,14 @@ namespace RalnoTo.Questor.Domain.Component
                       .AddLineItem("Contingency", "Contingency", QCostValue.QCostValueType.Percent).PercentageOf = "TotalExcludingCg";
         }
 
-        /// <summary>Adds one end's riser lines; the keys differ in prefix between the two ends.</summary>
-        private static void AddRiserLineItems(QCostValue group, string termination, string end, string riser, string spools)
+        /// <summary>Adds one end's termination lines, laid out for its termination type.</summary>
+        private void AddTerminationLineItems(TerminationLocation location, string end, string displayName)
         {
-            const QCostValue.QCostValueType rq = QCostValue.QCostValueType.UnitRateQuantity;
-            group.AddLineItem(riser, "Riser line pipe", rq, QUnitCategoryID.LengthMedium);
-            group.AddLineItem(termination + "SingleLegHybridFlexiblePipe", "Single leg hybrid flexible pipe", rq, QUnitCategoryID.LengthMedium);
-            group.AddLineItem(termination + "Coating", "Coating", rq, QUnitCategoryID.LengthMedium);
-            group.AddLineItem(end + "Insulation", "Insulation", rq, QUnitCategoryID.LengthMedium);
-            group.AddLineItem(end + "InsulationPacking", "Insulation packing", rq, QUnitCategoryID.LengthMedium);
-            group.AddLineItem(termination + "Anodes", "Anodes", rq, QUnitCategoryID.MassLarge);
-            group.AddLineItem(termination + "Clamps", "Clamps", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(termination + "Strakes", "Strakes", rq, QUnitCategoryID.LengthMedium);
-            group.AddLineItem(end == "ExportEnd" ? "ExportEndDistributedBuoyancyModules" : "ReceivingEndTerminationDistributedBuoyancyModules",
-                              "Distributed buoyancy modules", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(termination + "Buoyancy", "Buoyancy", rq, QUnitCategoryID.MassLarge);
-            group.AddLineItem(termination + "FlexJoint", "Flex joint", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(termination + "UpperAssembly", "Upper assembly", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(termination + "BuoyancyCans", "Buoyancy cans", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(termination + "LowerAssembly", "Lower assembly", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(termination + "Foundation", "Foundation", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(riser + "System", "Riser systems", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(termination + "PipelineTieIn", "Pipeline tie-in", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(spools, "Spools, flanges & fittings", rq, QUnitCategoryID.MassLarge);
-            group.AddLineItem(end + "BendStiffener", "Bend stiffener", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(end + "BendRestrictor", "Bend restrictor", rq, QUnitCategoryID.Dimensionless);
-            group.AddLineItem(termination + "SESDVS", "Subsea emergency shutdown valve system", rq, QUnitCategoryID.Dimensionless);
+            var insulation = (InsulationSpecificType)_qPropTE[end + "InsulationSpecificType"].ToInt();
+            TerminationCostValueHandler.CreateTerminationTypeDependentCostValues(location, _qcvalRoot,
+                (TerminationTypeGeneral)_qPropTE[end + "TerminationTypeGeneral"].ToInt(),
+                (TerminationTypeSpecific)_qPropTE[end + "TerminationTypeSpecific"].ToInt(),
+                end + "Termination", displayName, InsulationHandler.IsInsulationPackingLineItemRequired(insulation));
         }
 
         #endregion
@@ -843,6 +829,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>The PLETs at the two ends of the pipeline.</summary>
         public FlowlinePlets Plets => SubProject?.FindComponentByName(PletsName) as FlowlinePlets;
+
+        public Plet ExportEndPlet => Plets?.Plet1;
+
+        public Plet ReceivingEndPlet => Plets?.Plet2;
 
         /// <summary>
         /// Design hours of the PLETs. The databases hold no design item for pipeline PLETs
@@ -869,14 +859,405 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>Adds the installation and the PLETs when the sub-project lacks them.</summary>
         void IContainerComponent.CreateConfiguration()
         {
-            if (SubProject.FindComponentByName(InstallationName) == null)
-                SubProject.AddComponent(((IContainerComponent)this).CreateSubComponent((int)SubComponentType.Installation, InstallationName));
+            // The PLETs come first: the installation's vessels read them through the adapter.
             if (SubProject.FindComponentByName(PletsName) == null)
                 SubProject.AddComponent(((IContainerComponent)this).CreateSubComponent((int)SubComponentType.Plets, PletsName));
+            if (SubProject.FindComponentByName(InstallationName) == null)
+                SubProject.AddComponent(((IContainerComponent)this).CreateSubComponent((int)SubComponentType.Installation, InstallationName));
         }
 
         void IContainerComponent.SubProjectCalculatedHandler(QFieldDevComponent[] subComponents)
         {
+        }
+
+        #endregion
+
+        #region Calculation pieces
+
+        /// <summary>The deepest water in which a sink platform is taken to be a fixed (jacket) one.</summary>
+        private const double MAX_WATER_DEPTH_SINK_AS_FIXED_PLATFORM_M = 400.0;
+
+        /// <summary>Pressures from a design rating of 5,000 psig up count as high pressure.</summary>
+        private const double HIGH_PRESSURE_DESIGN_RATING_PSIG = 5000.0;
+
+        /// <summary>The alias last given from the flow type; a user's own alias is kept.</summary>
+        private string _defaultAlias;
+
+        /// <summary>Deep water lies beyond the reach of a conventional S-lay vessel at either riser.</summary>
+        private bool IsDeepWater(double receivingEndRiserWaterDepthM, double exportEndRiserWaterDepthM)
+        {
+            return Math.Max(receivingEndRiserWaterDepthM, exportEndRiserWaterDepthM) >
+                   TechnicalGlobalDatabase.GetItem(DataItem.LayVesselSLayMaxWaterDepthM, QUnitID.Length_Metres);
+        }
+
+        private double CalculateDesignPressureRatingPsig()
+        {
+            return DesignPressure.CalculateDesignPressurePsig(CalculateMaximumPressureBara());
+        }
+
+        private bool CalculateIsHighPressurePipeline()
+        {
+            return CalculateDesignPressureRatingPsig() >= HIGH_PRESSURE_DESIGN_RATING_PSIG;
+        }
+
+        /// <summary>Steel weight to scrap when the line is removed, tonnes (read by the decommissioning adapter).</summary>
+        public double ScrapSteelWeightTe() => decommEngine.ScrapSteelWeightTe();
+
+        /// <summary>The decommissioning support vessel: a DSV unless an end was tied in diverless.</summary>
+        internal bool IsDecommByDsv =>
+            !_qPropTE["ExportEndTerminationDiverlessConnections"].ToBoolean() &&
+            !_qPropTE["ReceivingEndTerminationDiverlessConnections"].ToBoolean();
+
+        private void UpdateDefaultAliasFlowType()
+        {
+            if (string.IsNullOrEmpty(Alias) || Alias == _defaultAlias)
+            {
+                _defaultAlias = PipelineSizing.FlowTypeStringEn(Flow) + " pipeline";
+                Alias = _defaultAlias;
+            }
+        }
+
+        /// <summary>
+        /// Takes the flows, the inlet pressure and the temperature the platform upstream exports,
+        /// where the user has not locked them.
+        /// </summary>
+        private void CalculateValuesFromTopsides()
+        {
+            var topsides = InBoundComponent as IComponentSuperstructure;
+            if (topsides == null)
+                return;
+
+            switch (Flow)
+            {
+                case FlowType.Gas:
+                    ParseUnlocked("GasFlow", topsides.GasExportCapacityMMscfd(), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                    ParseUnlocked("PressureIn", topsides.GasDefaultInletOrOutletPressureBara(OutBoundComponent is IComponentSuperstructure), QUnitID.Pressure_Bars_absolute);
+                    break;
+                case FlowType.GasInjection:
+                    ParseUnlocked("GasFlow", topsides.GasInjectionReqMMscfd(), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                    break;
+                case FlowType.GasLift:
+                    ParseUnlocked("GasFlow", topsides.GasLiftMMscfd(), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                    break;
+                case FlowType.WaterInjection:
+                    ParseUnlocked("WaterFlow", topsides.WaterInjPumpCapacityBblPerDay(), QUnitID.Liquid_volume_flow_Barrels_per_day);
+                    break;
+                case FlowType.Oil:
+                case FlowType.Condensate:
+                    ParseUnlocked("HCLiquidFlow", topsides.OilExportCapacityBblPerDay(), QUnitID.Liquid_volume_flow_Barrels_per_day);
+                    break;
+            }
+            ParseUnlocked("PipelineTemperature", topsides.ArrivalTopsidesFluidTemperatureDegC(), QUnitID.Temperature_Degrees_Centigrade);
+        }
+
+        private void ParseUnlocked(string propertyName, double value, QUnitID unit)
+        {
+            var qValue = _qPropTE[propertyName];
+            if (!qValue.IsLocked)
+                qValue.Parse(value, unit);
+        }
+
+        /// <summary>The termination at an end, from the component there and the one at the other end.</summary>
+        private TerminationTypePair CalculateTermination(QFieldDevComponent componentAtThisEnd, QFieldDevComponent componentAtOtherEnd, QValue waterDepth)
+        {
+            switch (componentAtThisEnd?.ComponentType)
+            {
+                case ComponentType.SINK:
+                    return CalculateTerminationAtSink(componentAtOtherEnd, waterDepth);
+                case ComponentType.LANDFALL:
+                    return new TerminationTypePair(TerminationTypeGeneral.ShoreApproach, TerminationTypeSpecific.ShoreApproachShelvingBeach);
+                case ComponentType.SUBSEA:
+                    return new TerminationTypePair(TerminationTypeGeneral.SubseaTieIn, TerminationTypeSpecific.SubseaTieInConnectorHub);
+                case ComponentType.TOPSIDES:
+                case ComponentType.Riser:
+                    return new TerminationTypePair(TerminationTypeGeneral.Riser, CalculateRiserTypeAtExistingPlatform(waterDepth));
+                case ComponentType.OFFSHORELOADING:
+                case ComponentType.TANKER:
+                    return new TerminationTypePair(TerminationTypeGeneral.Riser, TerminationTypeSpecific.RiserFlexibleLazyS);
+                default:
+                    return new TerminationTypePair(TerminationTypeGeneral.Sink, TerminationTypeSpecific.DummyProtection);
+            }
+        }
+
+        private static void EnsureValidTerminationSpecificType(QValue terminationTypeGeneral, QValue terminationTypeSpecific)
+        {
+            RiserTypes.CalculateAcceptabilityOfTerminationSpecificType(terminationTypeGeneral, terminationTypeSpecific);
+        }
+
+        private void CalculateExportEndTermination()
+        {
+            var general = _qPropTE["ExportEndTerminationTypeGeneral"];
+            var specific = _qPropTE["ExportEndTerminationTypeSpecific"];
+
+            var terminationTypePair = CalculateTermination(InBoundComponent, OutBoundComponent, _qPropTE["ExEndRiserWaterDepth"]);
+
+            general.Parse((int)terminationTypePair.General);
+            specific.Parse((int)terminationTypePair.Specific);
+
+            EnsureValidTerminationSpecificType(general, specific);
+        }
+
+        /// <summary>As at the receiving end: no riser depth at a bypass, else the pipeline's depth.</summary>
+        private void CalculateExportEndWaterDepth()
+        {
+            var exportEndRiserWaterDepth = _qPropTE["ExEndRiserWaterDepth"];
+            if (_qPropTE["ExportEndTerminationTypeGeneral"].ToInt() == (int)TerminationTypeGeneral.ByPass)
+                exportEndRiserWaterDepth.ResetToNull();
+            else
+                exportEndRiserWaterDepth.Assign(_qPropTE["WaterDepth"]);
+        }
+
+        /// <summary>The line's own insulation: the specific type follows the general type and U-value.</summary>
+        private void CalculatePipelineInsulation()
+        {
+            var general = _qPropTE["InsulationGeneralType"];
+            if (general.IsNull)
+                general.Parse((int)InsulationGeneralType.None);
+            var heatTransferCoefficient = _qPropTE["InsulationHeatTransferCoefficient"];
+            CalculateInsulationHeatTransferCoefficient(heatTransferCoefficient, general);
+            _qPropTE["InsulationSpecificType"].Parse((int)InsulationHandler.CalculateInsulationSpecificType(
+                (InsulationGeneralType)general.ToInt(), heatTransferCoefficient.ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin)));
+
+            CarrierPipeAndPackingDimensions = null;
+            var specific = (InsulationSpecificType)_qPropTE["InsulationSpecificType"].ToInt();
+            if (InsulationHandler.IsPipeInPipeInsulation(specific))
+            {
+                CarrierPipeAndPackingDimensions = InsulationHandler.CalculateCarrierPipeAndPackingDimensions(specific,
+                    _qPropTE["StandardOD"].ToDouble(QUnitID.Length_Inches), _qPropTE["WallThickness"].ToDouble(QUnitID.Length_Inches), 1,
+                    _qPropTE["WaterDepth"].ToDouble(QUnitID.Length_Metres), _qPropTE["BuckleArrestors"].ToBoolean());
+            }
+        }
+
+        private QValueList CalculateExportEndInsulation()
+        {
+            // A flexible riser at a sink end counts as not a sink for insulation purposes.
+            var isExportEndTerminationTypeSink = _qPropTE["ExportEndTerminationTypeGeneral"].ToInt() == (int)TerminationTypeGeneral.Sink &&
+                                                 _qPropTE["ExportEndTerminationTypeSpecific"].ToInt() != (int)TerminationTypeSpecific.RiserFlexibleLazyS;
+
+            var general = _qPropTE["ExportEndInsulationGeneralType"];
+            var heatTransferCoefficient = _qPropTE["ExportEndInsulationHeatTransferCoefficient"];
+            var specific = _qPropTE["ExportEndInsulationSpecificType"];
+
+            CalculateInsulationGeneralType(isExportEndTerminationTypeSink, general);
+            CalculateInsulationHeatTransferCoefficient(heatTransferCoefficient, general);
+            CalculateInsulationSpecificType(isExportEndTerminationTypeSink, specific, general, heatTransferCoefficient);
+
+            _exEndRiserCarrierPipeAndPackingDimensions = null;
+            var selected = (InsulationSpecificType)specific.ToInt();
+            if (InsulationHandler.IsPipeInPipeInsulation(selected))
+            {
+                _exEndRiserCarrierPipeAndPackingDimensions = InsulationHandler.CalculateCarrierPipeAndPackingDimensions(selected,
+                    _exportEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Inches), _exportEndRiserProperties["WallThickness"].ToDouble(QUnitID.Length_Inches), 1,
+                    _exportEndRiserProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres), _exportEndRiserProperties["BuckleArrestors"].ToBoolean());
+            }
+            UpdateDiameterValidator();
+
+            return new QValueList(new[] { general, heatTransferCoefficient, specific });
+        }
+
+        /// <summary>A riser takes the line's insulation type; a sink end has none.</summary>
+        private void CalculateInsulationGeneralType(bool isTerminationTypeSink, QValue insulationGeneralType)
+        {
+            if (isTerminationTypeSink)
+                insulationGeneralType.ForceParse((int)InsulationGeneralType.None);
+            else if (!insulationGeneralType.IsLocked)
+                insulationGeneralType.Parse(_qPropTE["InsulationGeneralType"].ToInt());
+        }
+
+        private void CalculateInsulationHeatTransferCoefficient(QValue heatTransferCoefficient, QValue insulationGeneralType)
+        {
+            const QUnitID unit = QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin;
+            var generalType = (InsulationGeneralType)insulationGeneralType.ToInt();
+            double current = heatTransferCoefficient.IsNull ? 0 : heatTransferCoefficient.ToDouble(unit);
+            bool isValid = InsulationHandler.IsHeatTransferCoefficientValidForInsulationGeneralType(generalType, current, heatTransferCoefficient.IsLocked);
+            double toUse = InsulationHandler.HeatTransferCoefficientToUseWPerM2K(current, generalType, heatTransferCoefficient.IsLocked, isValid);
+            heatTransferCoefficient.ForceParse(toUse, unit);
+        }
+
+        private static void CalculateInsulationSpecificType(bool isTerminationTypeSink, QValue insulationSpecificType, QValue insulationGeneralType, QValue heatTransferCoefficient)
+        {
+            var specific = isTerminationTypeSink
+                ? InsulationSpecificType.None
+                : InsulationHandler.CalculateInsulationSpecificType((InsulationGeneralType)insulationGeneralType.ToInt(),
+                    heatTransferCoefficient.ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin));
+            insulationSpecificType.ForceParse((int)specific);
+        }
+
+        /// <summary>
+        /// The diameter may not need a carrier pipe larger than the largest standard size; the
+        /// check follows the line's and the risers' pipe-in-pipe insulation.
+        /// </summary>
+        private void UpdateDiameterValidator()
+        {
+            bool isPipeInPipe = IsPipeInPipeInsulationSelected || _exEndRiserCarrierPipeAndPackingDimensions != null || _recEndRiserCarrierPipeAndPackingDimensions != null;
+            bool isRequiredDiameterTooLarge =
+                (CarrierPipeAndPackingDimensions?.IsRequiredDiameterTooLarge ?? false) ||
+                (_exEndRiserCarrierPipeAndPackingDimensions?.IsRequiredDiameterTooLarge ?? false) ||
+                (_recEndRiserCarrierPipeAndPackingDimensions?.IsRequiredDiameterTooLarge ?? false);
+            _qPropTE["Diameter"].Validator = new PipelineAndFlowlineSharedValidation.DiameterQValueValidator(isPipeInPipe, isRequiredDiameterTooLarge, 72);
+        }
+
+        #endregion
+
+        #region Line cost lines
+
+        private double LengthIn(QUnitID unit) => _qPropTE["Length"].ToDouble(unit);
+
+        private double NominalDiameterIn => DiameterHandler.GetNominalSteelDiameterInches(_qPropTE["Diameter"]);
+
+        private double CalculateCostQuantityLinePipe(CostCalculationArgs args) => LengthIn(args.RequiredUnit);
+
+        private double CalculateCostUnitRateLinePipe(CostCalculationArgs args)
+        {
+            return LinePipeUnitRate.GetUnitRate_PerLength(CostDatabase, NominalDiameterIn,
+                _qPropTE["StandardOD"].ToDouble(QUnitID.Length_Inches), _qPropTE["WallThickness"].ToDouble(QUnitID.Length_Inches),
+                _qPropTE["CladdingThickness"].ToDouble(QUnitID.Length_Inches), (Material)_qPropTE["Material"].ToInt(),
+                _qPropTE["BuckleArrestors"].ToBoolean(), args.RequiredUnit);
+        }
+
+        /// <summary>The outer surface of the line (or of its carrier pipe), when coated.</summary>
+        private double CalculateCostQuantityCoating(CostCalculationArgs args)
+        {
+            if (!_qPropTE["CoatingYN"].ToBoolean())
+                return 0;
+            double outerDiameterM = CarrierPipeAndPackingDimensions != null
+                ? CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Inches, QUnitID.Length_Metres, CarrierPipeAndPackingDimensions.OuterDiameterIn)
+                : _qPropTE["StandardOD"].ToDouble(QUnitID.Length_Metres);
+            double areaM2 = Math.PI * outerDiameterM * LengthIn(QUnitID.Length_Metres);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Area, QUnitID.Area_Square_metre, args.RequiredUnit, areaM2);
+        }
+
+        private double CalculateCostUnitRateCoating(CostCalculationArgs args)
+        {
+            return CoatingHandler.CalculateOffshoreCoatingUnitRate(CostDatabase, (InsulationSpecificType)_qPropTE["InsulationSpecificType"].ToInt(),
+                CarrierPipeAndPackingDimensions, NominalDiameterIn, args.RequiredUnit);
+        }
+
+        private double CalculateCostQuantityWeightCoat(CostCalculationArgs args) => IsWeightCoatSelected ? LengthIn(args.RequiredUnit) : 0;
+
+        /// <summary>
+        /// The cost databases' item list holds no weight coat rate for offshore pipelines, so the
+        /// line is priced by the user (a locked unit rate).
+        /// </summary>
+        private double CalculateCostUnitRateWeightCoat(CostCalculationArgs args) => 0;
+
+        private double CalculateCostQuantityInsulation(CostCalculationArgs args)
+        {
+            return _qPropTE["InsulationSpecificType"].ToInt() == (int)InsulationSpecificType.None ? 0 : LengthIn(args.RequiredUnit);
+        }
+
+        private double CalculateCostUnitRateInsulation(CostCalculationArgs args)
+        {
+            var specific = (InsulationSpecificType)_qPropTE["InsulationSpecificType"].ToInt();
+            InsulationHandler.SetMainInsulationTitle(_qcvalRoot, "Insulation", specific);
+            return InsulationHandler.CalculateOffshoreInsulationUnitRate(CostDatabase, specific, CarrierPipeAndPackingDimensions, NominalDiameterIn,
+                _qPropTE["StandardOD"].ToDouble(QUnitID.Length_Inches), LengthIn(QUnitID.Length_Kilometres), args.RequiredUnit);
+        }
+
+        private double CalculateCostQuantityInsulationPacking(CostCalculationArgs args)
+        {
+            var specific = (InsulationSpecificType)_qPropTE["InsulationSpecificType"].ToInt();
+            return InsulationHandler.IsInsulationPackingLineItemRequired(specific) ? LengthIn(args.RequiredUnit) : 0;
+        }
+
+        private double CalculateCostUnitRateInsulationPacking(CostCalculationArgs args)
+        {
+            var specific = (InsulationSpecificType)_qPropTE["InsulationSpecificType"].ToInt();
+            if (!InsulationHandler.IsInsulationPackingLineItemRequired(specific))
+                return 0;
+            return InsulationHandler.CalculatePipeInPipePackingUnitRate(CostDatabase, specific, NominalDiameterIn, args.RequiredUnit);
+        }
+
+        /// <summary>Anode mass over the line's outer surface, as for the risers.</summary>
+        private double CalculateCostQuantityAnodes(CostCalculationArgs args)
+        {
+            double weight_kg = TerminationQuantityCalculator.CalculateRiserAnodeWeightKg(_qPropTE["CathodicProtection"].ToBoolean(),
+                LengthIn(QUnitID.Length_Metres), _qPropTE["StandardOD"].ToDouble(QUnitID.Length_Inches));
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, QUnitID.Mass_Kilograms, args.RequiredUnit, weight_kg);
+        }
+
+        private double CalculateCostUnitRateAnodes(CostCalculationArgs args)
+        {
+            return CostDatabase.GetItem(DataItem.Cost_pivAlCoupledSteelPipelinesCalcAnodeMass, args.RequiredUnit);
+        }
+
+        /// <summary>A flexible line needs bend stiffeners where it ends at a shore approach or tie-in.</summary>
+        private double CalculateCostQuantityBendStiffener(CostCalculationArgs args)
+        {
+            double length_m = 0;
+            if (_qPropTE["Material"].ToInt() == (int)Material.Flexible)
+            {
+                foreach (var end in new[] { "ExportEnd", "ReceivingEnd" })
+                {
+                    var general = (TerminationTypeGeneral)_qPropTE[end + "TerminationTypeGeneral"].ToInt();
+                    if (general == TerminationTypeGeneral.ShoreApproach || general == TerminationTypeGeneral.PipelineTieIn)
+                        length_m += TerminationQuantityCalculator.CalculateCostQuantityBendStiffenerLengthM(
+                            (TerminationTypeSpecific)_qPropTE[end + "TerminationTypeSpecific"].ToInt(), general);
+                }
+            }
+            return CoreUnitDatabase.Convert(QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, args.RequiredUnit, length_m);
+        }
+
+        private double CalculateCostUnitRateBendStiffener(CostCalculationArgs args)
+        {
+            return TerminationUnitRateCalculator.BendStiffenerCostUnitRate(NominalDiameterIn, args.RequiredUnit);
+        }
+
+        private double CalculateCostQuantityBendRestrictor(CostCalculationArgs args)
+        {
+            return CoreUnitDatabase.Convert(QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, args.RequiredUnit,
+                TerminationQuantityCalculator.CalculateCostQuantityBendRestrictorLengthM());
+        }
+
+        private double CalculateCostUnitRateBendRestrictor(CostCalculationArgs args)
+        {
+            return TerminationUnitRateCalculator.BendRestrictorCostUnitRate(NominalDiameterIn, args.RequiredUnit);
+        }
+
+        /// <summary>Project management hours are those of the design.</summary>
+        private double CalculateCostQuantityProjectManagement(CostCalculationArgs args) => CalculateCostQuantityDesign(args);
+
+        /// <summary>
+        /// The technical databases hold no design hours per termination or per ESDV (DataItem has
+        /// none), so the design hours are those of the line, its crossings and its PLETs.
+        /// </summary>
+        private double CalculateExportEndTerminationDesignDurationMhrs() => 0;
+
+        private double CalculateReceivingEndTerminationDesignDurationMhrs() => 0;
+
+        private double CalculateEsdvDesignDurationMhrs() => 0;
+
+        private bool IsShoreApproach(string end) =>
+            _qPropTE[end + "TerminationTypeGeneral"].ToInt() == (int)TerminationTypeGeneral.ShoreApproach;
+
+        private double CalculateExportEndShoreApproachMaterialsCostOnly() =>
+            IsShoreApproach("ExportEnd") ? CostDatabase.GetItem(DataItem.ShoreApproachMaterials) : 0;
+
+        private double CalculateReceivingEndShoreApproachMaterialsCostOnly() =>
+            IsShoreApproach("ReceivingEnd") ? CostDatabase.GetItem(DataItem.ShoreApproachMaterials) : 0;
+
+        /// <summary>The onshore works of each shore approach end, by the kind of shore.</summary>
+        private double CalculateShoreApproachTotalOnshoreConstructionCost()
+        {
+            double cost = 0;
+            foreach (var end in new[] { "ExportEnd", "ReceivingEnd" })
+            {
+                if (!IsShoreApproach(end))
+                    continue;
+                switch ((TerminationTypeSpecific)_qPropTE[end + "TerminationTypeSpecific"].ToInt())
+                {
+                    case TerminationTypeSpecific.ShoreApproachCliffSeaWall:
+                        cost += CostDatabase.GetItem(DataItem.ShoreApproachOnshoreConstructionCliffSeawall);
+                        break;
+                    case TerminationTypeSpecific.ShoreApproachFjord:
+                        cost += CostDatabase.GetItem(DataItem.ShoreApproachOnshoreConstructionFjord);
+                        break;
+                    default:
+                        cost += CostDatabase.GetItem(DataItem.ShoreApproachOnshoreConstructionBeach);
+                        break;
+                }
+            }
+            return cost;
         }
 
         #endregion
@@ -990,6 +1371,38 @@ namespace RalnoTo.Questor.Domain.Component
             public const string ReceivingEndSlwrNumberOfBuoyancyModules = nameof(ReceivingEndSlwrNumberOfBuoyancyModules);
             [QValueDefinition(nameof(ReceivingEndSlwrBuoyancyModuleOutsideDiameter), "Receiving end buoyancy module outside diameter", QValueType.Real, QUnitCategoryID.PipelineDiameter)]
             public const string ReceivingEndSlwrBuoyancyModuleOutsideDiameter = nameof(ReceivingEndSlwrBuoyancyModuleOutsideDiameter);
+
+            // Working values that PipelineSizing reads and writes while sizing the line and its risers.
+            [QValueDefinition(nameof(API), "Oil API gravity", QValueType.Real)]
+            public const string API = nameof(API);
+            [QValueDefinition(nameof(GasMW), "Gas molecular weight", QValueType.Real)]
+            public const string GasMW = nameof(GasMW);
+            [QValueDefinition(nameof(PLIDinMetres), "Inner diameter", QValueType.Real, QUnitCategoryID.LengthMedium)]
+            public const string PLIDinMetres = nameof(PLIDinMetres);
+            [QValueDefinition(nameof(SuperficialGasVelocity), "Superficial gas velocity", QValueType.Real, QUnitCategoryID.SpeedFluid)]
+            public const string SuperficialGasVelocity = nameof(SuperficialGasVelocity);
+            [QValueDefinition(nameof(SuperficialLiquidVelocity), "Superficial liquid velocity", QValueType.Real, QUnitCategoryID.SpeedFluid)]
+            public const string SuperficialLiquidVelocity = nameof(SuperficialLiquidVelocity);
+            [QValueDefinition(nameof(GasDensity), "Gas density", QValueType.Real, QUnitCategoryID.DensityGas)]
+            public const string GasDensity = nameof(GasDensity);
+            [QValueDefinition(nameof(LiquidDensity), "Liquid density", QValueType.Real, QUnitCategoryID.DensityLiquid)]
+            public const string LiquidDensity = nameof(LiquidDensity);
+            [QValueDefinition(nameof(GasViscosity), "Gas viscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid)]
+            public const string GasViscosity = nameof(GasViscosity);
+            [QValueDefinition(nameof(LiquidViscosity), "Liquid viscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid)]
+            public const string LiquidViscosity = nameof(LiquidViscosity);
+            [QValueDefinition(nameof(StartPressure), "Start pressure", QValueType.Real, QUnitCategoryID.Pressure)]
+            public const string StartPressure = nameof(StartPressure);
+            [QValueDefinition(nameof(InletElevationm), "Inlet elevation", QValueType.Real, QUnitCategoryID.LengthMedium)]
+            public const string InletElevationm = nameof(InletElevationm);
+            [QValueDefinition(nameof(OutletElevationm), "Outlet elevation", QValueType.Real, QUnitCategoryID.LengthMedium)]
+            public const string OutletElevationm = nameof(OutletElevationm);
+            [QValueDefinition(nameof(BBInputPipelength), "Segment length", QValueType.Real, QUnitCategoryID.LengthMedium)]
+            public const string BBInputPipelength = nameof(BBInputPipelength);
+            [QValueDefinition(nameof(InclinationAngle), "Inclination angle", QValueType.Real)]
+            public const string InclinationAngle = nameof(InclinationAngle);
+            [QValueDefinition(nameof(CalculateInlet), "Calculate inlet", QValueType.Boolean)]
+            public const string CalculateInlet = nameof(CalculateInlet);
         }
 
         /// <summary>The decommissioning inputs (the decommissioning property set).</summary>

@@ -3979,7 +3979,15 @@ namespace RalnoTo.Questor.Domain.Component
       [EnumOptionTextAttribute("Cased hole")] CasedHole = 1,
       [EnumOptionTextAttribute("Slotted liner")] SlottedLiner = 2,
       [EnumOptionTextAttribute("Gravel pack")] GravelPack = 3,
-      [EnumOptionTextAttribute("Frac pack")] FracPack = 4
+      [EnumOptionTextAttribute("Frac pack")] FracPack = 4,
+      [EnumOptionTextAttribute("Single")] Single,
+      [EnumOptionTextAttribute("Monobore dual")] MonoboreDual,
+      [EnumOptionTextAttribute("Dual cells")] DualCells,
+      [EnumOptionTextAttribute("Dual parallel")] DualParallel,
+      [EnumOptionTextAttribute("Tieback")] Tieback,
+      [EnumOptionTextAttribute("Water injection")] WaterInjection,
+      [EnumOptionTextAttribute("Vertical")] Vertical,
+      [EnumOptionTextAttribute("Multilateral satellite")] MultiLateralSatellite
     }
 
     public enum DrillingOnshorePumpType

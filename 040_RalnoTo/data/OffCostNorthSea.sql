@@ -570,6 +570,7 @@ INSERT INTO CostData VALUES
 (930, 'InsulationWetPufAPI5LPolyurethaneSteelLayRateFactor', 1, 0, 0, NULL, 0, 0),
 (931, 'InsulationWetPufAPI5LX60CarbonSteelLayRateFactor', 1, 0, 0, NULL, 0, 0),
 (932, 'InsulationWetPufAPI5LXCarbonSteelLayRateFactor', 1, 0, 0, NULL, 0, 0),
+(933, 'Insurance', 1, 0, 0, NULL, 0, 0),
 (934, 'InsuranceAndBond', 1, 0, 0, NULL, 0, 0),
 (935, 'InsuranceCost', 1, 0, 0, NULL, 0, 0),
 (936, 'IntegratedDeckHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0),
@@ -619,6 +620,8 @@ INSERT INTO CostData VALUES
 (1104, 'LookupTableNumberOfTerminationsColumn', 1, 0, 0, NULL, 0, 0),
 (1105, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0, 0),
 (1106, 'LookupTableWeightColumn', 1, 0, 0, NULL, 0, 0),
+(1117, 'ManHrRateDesign', 1, 27000, 12020, NULL, 0, 0),
+(1118, 'ManHrRateProjMgmt', 1, 27000, 12020, NULL, 0, 0),
 (1121, 'ManifoldLumpSumOfBothCostItemsTotalCostElectroHydraulicCommsBase', 1, 0, 0, NULL, 0, 0),
 (1122, 'ManifoldLumpSumOfBothCostItemsTotalCostElectroHydraulicCommsPerUmbilicalBundle', 1, 0, 0, NULL, 0, 0),
 (1123, 'ManifoldLumpSumOfBothCostItemsTotalCostHydraulicCommsBase', 1, 0, 0, NULL, 0, 0),
@@ -1213,6 +1216,13 @@ INSERT INTO CostData VALUES
 (101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 95000, 63010, NULL, 0, 0),
 (101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 95000, 63010, NULL, 0, 0),
 (102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0, 0),
+(305105, 'TabPLSteelGrades.PL_SteelDiam', NULL, 0, 0, 'TabPLSteelGrades', 0, 0),
+(511603, 'TabSSFlowTable3000psi.Diameter', 1, 0, 0, NULL, 0, 0),
+(511703, 'TabSSFlowTable5000psi.Diameter', 1, 0, 0, NULL, 0, 0),
+(511803, 'TabSSFlowTable10000psi.Diameter', 1, 0, 0, NULL, 0, 0),
+(511903, 'TabSSFlowTable15000psi.Diameter', 1, 0, 0, NULL, 0, 0),
+(521301, 'TabSSPletJumperFlex.LineDiam', 1, 0, 0, NULL, 0, 0),
+(521401, 'TabSSPletJumperRigid.LineDiam', 1, 0, 0, NULL, 0, 0),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0, 0),
 (1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0, 0),
 (1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0, 0),
@@ -1320,6 +1330,13 @@ INSERT INTO TabPLMaterialPropertiesMeta VALUES
 (5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0);
 CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE);
 INSERT INTO TabPLMaterialProperties VALUES
+(1, 0),
+(2, 1000000);
+CREATE TABLE TabPLSteelGradesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPLSteelGradesMeta VALUES
+(102023, 'NominalDiameter_in_02_Up_X_42_inch', 'NominalDiameter_in_02_Up_X_42_inch', 1000, 1070, 3, 0);
+CREATE TABLE TabPLSteelGrades (LookUpRowID INT, [NominalDiameter_in_02_Up_X_42_inch] DOUBLE);
+INSERT INTO TabPLSteelGrades VALUES
 (1, 0),
 (2, 1000000);
 CREATE TABLE TabRiserBuoyancyModulesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);

@@ -259,6 +259,7 @@ INSERT INTO TechnicalData VALUES
 (344, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureMaterialUnitRate', 1, 0, 0, NULL, 0),
 (345, 'CostDecommCsvDaily', 1, 0, 0, NULL, 0),
 (346, 'CostDecommDsvDaily', 1, 0, 0, NULL, 0),
+(357, 'CostInsuranceAsPercentage', 1, 0, 0, NULL, 0),
 (362, 'CostJ5BargeSpreadLong', 1, 0, 0, NULL, 0),
 (364, 'CostJ5BargeSupportBargeDay', 1, 0, 0, NULL, 0),
 (365, 'CostJ5BargeSupportVesselDay', 1, 0, 0, NULL, 0),
@@ -425,6 +426,7 @@ INSERT INTO TechnicalData VALUES
 (930, 'InsulationWetPufAPI5LPolyurethaneSteelLayRateFactor', 1, 0, 0, NULL, 0),
 (931, 'InsulationWetPufAPI5LX60CarbonSteelLayRateFactor', 1, 0, 0, NULL, 0),
 (932, 'InsulationWetPufAPI5LXCarbonSteelLayRateFactor', 1, 0, 0, NULL, 0),
+(933, 'Insurance', 1, 0, 0, NULL, 0),
 (938, 'IntelligentDeviceTransitVesselDiameterMax', 1, 1000, 1070, NULL, 0),
 (939, 'IntelligentDeviceTransitVesselDiameterMin', 1, 1000, 1070, NULL, 0),
 (940, 'IntelligentDeviceTransitVesselTimePipelineTieInInstallationBuildUpMaterialFactor', 1, 0, 0, NULL, 0),
@@ -1175,7 +1177,7 @@ INSERT INTO TechnicalData VALUES
 (2038, 'QuickerWeightHUCFactor', 1, 0, 0, NULL, 0),
 (2039, 'ROVUptimeFactor', 1, 0, 0, NULL, 0),
 (2040, 'RadioSystemWt', 1, 0, 0, NULL, 0),
-(2053, 'ReferenceHeight', 1, 0, 0, NULL, 0),
+(2053, 'ReferenceHeight', 1, 1000, 1000, NULL, 0),
 (2054, 'RegDemandInterpTableIndependentVar', 1, 0, 0, NULL, 0),
 (2067, 'RescueAndRecoveryBoatFuelConsumption', 1, 32000, 15050, NULL, 0),
 (2068, 'RiserAnodeMassPerSqM_kg_m2', 1, 42000, 24000, NULL, 0),
@@ -1265,7 +1267,7 @@ INSERT INTO TechnicalData VALUES
 (2240, 'SteelConstruction_TerrainFactorMountains', 1, 0, 0, NULL, 0),
 (2241, 'SteelConstruction_TerrainFactorSwamp', 1, 0, 0, NULL, 0),
 (2242, 'SteelConstruction_TerrainFactorUrban', 1, 0, 0, NULL, 0),
-(2246, 'StingerUlsBendingMoment', 1, 0, 0, NULL, 0),
+(2246, 'StingerUlsBendingMoment', 1, 1000, 1010, NULL, 0),
 (2251, 'StructTopsidesCurrencyMultiplier', 1, 0, 0, NULL, 0),
 (2253, 'SubseaTieBackOrTQRTieBackDistance', 1, 1000, 1010, NULL, 0),
 (2254, 'SubseaWellHippsDiverlessInspectionMaintenanceTime', 1, 0, 0, NULL, 0),
@@ -1433,8 +1435,8 @@ INSERT INTO TechnicalData VALUES
 (2500, 'WFO_VESSELDATA_CABLELAYINGVESSEL__MobDemob_days', 1, 22000, 6030, NULL, 0),
 (2501, 'WFO_VESSELDATA_HEAVYLIFTVESSEL__MobDemob_days', 1, 22000, 6030, NULL, 0),
 (2502, 'WFO_VESSELDATA_ROCKINSTALL__MobDemob_days', 1, 22000, 6030, NULL, 0),
-(2503, 'WFO_VESSELDATA_ROCKINSTALL__Rockinstallationprocess_hrsPERKM', 1, 0, 0, NULL, 0),
-(2504, 'WFO_VESSELDATA_SURVEYING__Labourproduction_metrePERMAN_day', 1, 0, 0, NULL, 0),
+(2503, 'WFO_VESSELDATA_ROCKINSTALL__Rockinstallationprocess_hrsPERKM', 1, 48000, 27010, NULL, 0),
+(2504, 'WFO_VESSELDATA_SURVEYING__Labourproduction_metrePERMAN_day', 1, 44000, 26020, NULL, 0),
 (2505, 'WFO_VESSELDATA_SURVEYING__MobDemob_days', 1, 22000, 6030, NULL, 0),
 (2506, 'WFO_VESSELDATA_TRENCH__MobDemob_days', 1, 22000, 6030, NULL, 0),
 (2510, 'WasteHeatRecovery_Onshore_HeatRecCost_GE8MW', 1, 0, 0, NULL, 0),
@@ -1522,6 +1524,8 @@ INSERT INTO TechnicalData VALUES
 (2616, 'tblShoreApproachFjordVesselDurationTItem', NULL, 0, 0, 'tblShoreApproachFjordVesselDuration', 0),
 (2621, 'tblUtilities_to_TabProjSite_when_CoolingMedium', 1, 0, 0, NULL, 0),
 (2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', 1, 0, 0, NULL, 0),
+(2630, 'LineDropTemperature', 1, 0, 0, NULL, 0),
+(2631, 'Pipeline_exit_press', 1, 0, 0, NULL, 0),
 (100001, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsWtBulkSum', 1, 0, 0, NULL, 0),
 (100002, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsOwfSum', 1, 0, 0, NULL, 0),
 (100003, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsPiping', 1, 0, 0, NULL, 0),
@@ -2134,7 +2138,7 @@ INSERT INTO TechnicalData VALUES
 (101107, 'TechnicalDataID.J5DerrickLift', 1, 22000, 6030, NULL, 0),
 (101108, 'TechnicalDataID.J5DaysFloatJackWave', 1, 22000, 6030, NULL, 0),
 (101109, 'TechnicalDataID.J5DWT', 1, 13000, 4010, NULL, 0),
-(101110, 'TechnicalDataID.J5ToSiteVesselSpeed', 1, 0, 0, NULL, 0),
+(101110, 'TechnicalDataID.J5ToSiteVesselSpeed', 1, 44000, 26100, NULL, 0),
 (101111, 'TechnicalDataID.J5LandingPlacing', 1, 22000, 6030, NULL, 0),
 (101112, 'TechnicalDataID.J5AccessLimitDeepWater', 1, 1000, 1000, NULL, 0),
 (101113, 'TechnicalDataID.J5FrameCutStd', NULL, 0, 0, NULL, 0),
@@ -2226,7 +2230,8 @@ INSERT INTO TechnicalData VALUES
 (1010456, 'TabDRGasLiftSubsea.DR_OilSSXmas15000psig', 1, 0, 0, NULL, 0),
 (1010457, 'TabDRGasSubsea.DR_GasSSXmas5000psig', 1, 0, 0, NULL, 0),
 (1010477, 'TabDRGasSubsea.DR_GasSSXmas10000psig', 1, 0, 0, NULL, 0),
-(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0);
+(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0),
+(5020201, 'TabJKEnvConditions.TabJkEnvCond', NULL, 0, 0, 'TabJKEnvConditions', 0);
 CREATE TABLE DecommMrtIsoValuesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DecommMrtIsoValuesMeta VALUES
 (695, 'DecommMrtCleanChemicalFactor', 'DecommMrtCleanChemicalFactor', 48000, 27010, 3, 0),
@@ -2254,6 +2259,16 @@ CREATE TABLE LookupTableMainStructureWeight (LookUpRowID INT, [LookupTableFrameT
 INSERT INTO LookupTableMainStructureWeight VALUES
 (1, 1, 0, 1),
 (2, 1, 1000000, 1);
+CREATE TABLE TabJKEnvConditionsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabJKEnvConditionsMeta VALUES
+(5020201, 'TabJkEnvCond', 'TabJkEnvCond', 0, 0, 3, 0),
+(5020202, 'TabJkEnvWaveHeight', 'TabJkEnvWaveHeight', 1000, 1000, 3, 0),
+(5020204, 'TabJkEnvWindSpeed', 'TabJkEnvWindSpeed', 44000, 26000, 3, 0),
+(5020205, 'TabJkEnvTidalCurrent', 'TabJkEnvTidalCurrent', 44000, 26000, 3, 0);
+CREATE TABLE TabJKEnvConditions (LookUpRowID INT, [TabJkEnvCond] DOUBLE, [TabJkEnvWaveHeight] DOUBLE, [TabJkEnvWindSpeed] DOUBLE, [TabJkEnvTidalCurrent] DOUBLE);
+INSERT INTO TabJKEnvConditions VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLMaterialPropertiesMeta VALUES
 (5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0);

@@ -272,6 +272,7 @@ INSERT INTO TechnicalData VALUES
 (344, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureMaterialUnitRate', 1, 0, 0, NULL, 0),
 (345, 'CostDecommCsvDaily', 1, 0, 0, NULL, 0),
 (346, 'CostDecommDsvDaily', 1, 0, 0, NULL, 0),
+(357, 'CostInsuranceAsPercentage', 1, 0, 0, NULL, 0),
 (362, 'CostJ5BargeSpreadLong', 1, 0, 0, NULL, 0),
 (364, 'CostJ5BargeSupportBargeDay', 1, 0, 0, NULL, 0),
 (365, 'CostJ5BargeSupportVesselDay', 1, 0, 0, NULL, 0),
@@ -420,6 +421,7 @@ INSERT INTO TechnicalData VALUES
 (901, 'InstallationMaterialCost_Divers', 1, 0, 0, NULL, 0),
 (902, 'InstallationMaterialCost_NoDivers', 1, 0, 0, NULL, 0),
 (903, 'InstallationVesselType', 1, 0, 0, NULL, 0),
+(933, 'Insurance', 1, 0, 0, NULL, 0),
 (938, 'IntelligentDeviceTransitVesselDiameterMax', 1, 1000, 1070, NULL, 0),
 (939, 'IntelligentDeviceTransitVesselDiameterMin', 1, 1000, 1070, NULL, 0),
 (940, 'IntelligentDeviceTransitVesselTimePipelineTieInInstallationBuildUpMaterialFactor', 1, 0, 0, NULL, 0),
@@ -1185,10 +1187,9 @@ INSERT INTO TechnicalData VALUES
 (2042, 'RailTFToRail', 1, 1000, 1010, NULL, 0),
 (2045, 'ReceivingTerminalOperatingTemperature', 1, 17000, 8010, NULL, 0),
 (2046, 'ReceivingTerminalPressure', 1, 18000, 9060, NULL, 0),
-(2053, 'ReferenceHeight', 1, 0, 0, NULL, 0),
+(2053, 'ReferenceHeight', 1, 1000, 1000, NULL, 0),
 (2054, 'RegDemandInterpTableIndependentVar', 1, 0, 0, NULL, 0),
 (2066, 'RemoteControl_Size_te_Item', 1, 0, 0, NULL, 0),
-(2068, 'RiserAnodeMassPerSqM_kg_m2', 1, 42000, 24000, NULL, 0),
 (2071, 'RiserSystemCostUnitRateCostVsRisersY', 1, 0, 0, NULL, 0),
 (2072, 'RiserSystemCostUnitRateCostVsRisersZ', 1, 0, 0, NULL, 0),
 (2074, 'RoadFuelConsumption', 1, 107000, 74000, NULL, 0),
@@ -1304,7 +1305,7 @@ INSERT INTO TechnicalData VALUES
 (2240, 'SteelConstruction_TerrainFactorMountains', 1, 0, 0, NULL, 0),
 (2241, 'SteelConstruction_TerrainFactorSwamp', 1, 0, 0, NULL, 0),
 (2242, 'SteelConstruction_TerrainFactorUrban', 1, 0, 0, NULL, 0),
-(2246, 'StingerUlsBendingMoment', 1, 0, 0, NULL, 0),
+(2246, 'StingerUlsBendingMoment', 1, 1000, 1010, NULL, 0),
 (2251, 'StructTopsidesCurrencyMultiplier', 1, 0, 0, NULL, 0),
 (2254, 'SubseaWellHippsDiverlessInspectionMaintenanceTime', 1, 0, 0, NULL, 0),
 (2255, 'SubseaWellHippsInspectionMaintenanceTime', 1, 0, 0, NULL, 0),
@@ -1475,8 +1476,8 @@ INSERT INTO TechnicalData VALUES
 (2500, 'WFO_VESSELDATA_CABLELAYINGVESSEL__MobDemob_days', 1, 22000, 6030, NULL, 0),
 (2501, 'WFO_VESSELDATA_HEAVYLIFTVESSEL__MobDemob_days', 1, 22000, 6030, NULL, 0),
 (2502, 'WFO_VESSELDATA_ROCKINSTALL__MobDemob_days', 1, 22000, 6030, NULL, 0),
-(2503, 'WFO_VESSELDATA_ROCKINSTALL__Rockinstallationprocess_hrsPERKM', 1, 0, 0, NULL, 0),
-(2504, 'WFO_VESSELDATA_SURVEYING__Labourproduction_metrePERMAN_day', 1, 0, 0, NULL, 0),
+(2503, 'WFO_VESSELDATA_ROCKINSTALL__Rockinstallationprocess_hrsPERKM', 1, 48000, 27010, NULL, 0),
+(2504, 'WFO_VESSELDATA_SURVEYING__Labourproduction_metrePERMAN_day', 1, 44000, 26020, NULL, 0),
 (2505, 'WFO_VESSELDATA_SURVEYING__MobDemob_days', 1, 22000, 6030, NULL, 0),
 (2506, 'WFO_VESSELDATA_TRENCH__MobDemob_days', 1, 22000, 6030, NULL, 0),
 (2510, 'WasteHeatRecovery_Onshore_HeatRecCost_GE8MW', 1, 0, 0, NULL, 0),
@@ -1569,6 +1570,8 @@ INSERT INTO TechnicalData VALUES
 (2624, 'tblWI_VacuumDeaeratorWeights', 1, 0, 0, NULL, 0),
 (2628, 'InjectionWaterRecycledPercentage', 1, 0, 0, NULL, 0),
 (2629, 'WaterInjectionChangePerProductionFluidRatio', 1, 0, 0, NULL, 0),
+(2630, 'LineDropTemperature', 1, 0, 0, NULL, 0),
+(2631, 'Pipeline_exit_press', 1, 0, 0, NULL, 0),
 (100001, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsWtBulkSum', 1, 0, 0, NULL, 0),
 (100002, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsOwfSum', 1, 0, 0, NULL, 0),
 (100003, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsPiping', 1, 0, 0, NULL, 0),
@@ -2212,7 +2215,7 @@ INSERT INTO TechnicalData VALUES
 (101107, 'TechnicalDataID.J5DerrickLift', 1, 22000, 6030, NULL, 0),
 (101108, 'TechnicalDataID.J5DaysFloatJackWave', 1, 22000, 6030, NULL, 0),
 (101109, 'TechnicalDataID.J5DWT', 1, 13000, 4010, NULL, 0),
-(101110, 'TechnicalDataID.J5ToSiteVesselSpeed', 1, 0, 0, NULL, 0),
+(101110, 'TechnicalDataID.J5ToSiteVesselSpeed', 1, 44000, 26100, NULL, 0),
 (101111, 'TechnicalDataID.J5LandingPlacing', 1, 22000, 6030, NULL, 0),
 (101112, 'TechnicalDataID.J5AccessLimitDeepWater', 1, 1000, 1000, NULL, 0),
 (101113, 'TechnicalDataID.J5FrameCutStd', NULL, 0, 0, NULL, 0),
@@ -2284,7 +2287,7 @@ INSERT INTO TechnicalData VALUES
 (101226, 'PipelineStationCivilsDataItems.UtilityOpenDrainItem', 1, 95000, 63010, NULL, 0),
 (101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 95000, 63010, NULL, 0),
 (101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 95000, 63010, NULL, 0),
-(101229, 'PipelineDataItems.SkidArea', NULL, 0, 0, NULL, 0),
+(101229, 'PipelineDataItems.SkidArea', NULL, 0, 0, 'PipelineColumnNames', 0),
 (101230, 'TechRegionalItem.PlantCivilFencedInventoryStorage', 1, 0, 0, NULL, 0),
 (101231, 'TechRegionalItem.PlantCivilUnfencedFacilitiesArea', 1, 0, 0, NULL, 0),
 (101232, 'TechRegionalItem.PlantCivilVehicularAccessArea', 1, 0, 0, NULL, 0),
@@ -2333,6 +2336,18 @@ CREATE TABLE LookupTableMainStructureWeight (LookUpRowID INT, [LookupTableFrameT
 INSERT INTO LookupTableMainStructureWeight VALUES
 (1, 1, 0, 1),
 (2, 1, 1000000, 1);
+CREATE TABLE PipelineColumnNamesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO PipelineColumnNamesMeta VALUES
+(102600, 'DiameterCol', 'DiameterCol', 1000, 1070, 3, 0),
+(102601, 'ReducerCol', 'ReducerCol', 6000, 2000, 3, 0),
+(102602, 'MeteringCol', 'MeteringCol', 6000, 2000, 3, 0),
+(102603, 'PigLauncherCol', 'PigLauncherCol', 6000, 2000, 3, 0),
+(102604, 'PigReceiverCol', 'PigReceiverCol', 6000, 2000, 3, 0),
+(102605, 'SectionatingCol', 'SectionatingCol', 6000, 2000, 3, 0);
+CREATE TABLE PipelineColumnNames (LookUpRowID INT, [DiameterCol] DOUBLE, [ReducerCol] DOUBLE, [MeteringCol] DOUBLE, [PigLauncherCol] DOUBLE, [PigReceiverCol] DOUBLE, [SectionatingCol] DOUBLE);
+INSERT INTO PipelineColumnNames VALUES
+(1, 0, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1);
 CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLMaterialPropertiesMeta VALUES
 (5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0);

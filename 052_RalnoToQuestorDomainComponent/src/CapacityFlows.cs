@@ -304,7 +304,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double flowWater_m3_per_sec = onshorePipeline.FlowWaterm3pers();
                 CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowWater_m3_per_sec);
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
-                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
+                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, flowGas_MMscf_per_day);
 
                 double outlet_pressure_bara = onshorePipeline.PressureOutBara();
 
@@ -357,7 +357,7 @@ namespace RalnoTo.Questor.Domain.Component
                             break;
                         }
 
-                    case FlowType.OilProduction:
+                    case FlowType.Oil:
                         {
                             isCarryingProductionFluid = true;
 
@@ -391,7 +391,7 @@ namespace RalnoTo.Questor.Domain.Component
                             break;
                         }
 
-                    case FlowType.WellstreamProduction:
+                    case FlowType.OilAndGas:
                         {
                             isCarryingProductionFluid = true;
 
@@ -460,7 +460,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double flowWater_m3_per_sec = onshorePipeline.FlowWaterm3pers();
                 CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowWater_m3_per_sec);
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
-                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
+                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, flowGas_MMscf_per_day);
 
                 double outlet_pressure_bara = onshorePipeline.PressureOutBara();
 
@@ -479,7 +479,7 @@ namespace RalnoTo.Questor.Domain.Component
                             break;
                         }
 
-                    case FlowType.OilProduction:
+                    case FlowType.Oil:
                         {
                             isFluidNotWater = true;
                             SeparatedOil_mbbl_per_day += flowHC_Mbbl_per_day;
@@ -493,7 +493,7 @@ namespace RalnoTo.Questor.Domain.Component
                             break;
                         }
 
-                    case FlowType.WellstreamProduction:
+                    case FlowType.OilAndGas:
                         {
                             isFluidNotWater = true;
                             WellStreamGas_mmscf_per_day += flowGas_MMscf_per_day;
@@ -547,7 +547,7 @@ namespace RalnoTo.Questor.Domain.Component
                 //make sure the component is a landfall
                 if (ConnectedTopsides.ComponentType != ComponentType.LANDFALL) continue;
 
-                QFieldDevComponent OffshorePlatform = FindConnectedOffshoreComponent(ConnectedTopsides, ComponentType.Superstructure);
+                QFieldDevComponent OffshorePlatform = FindConnectedOffshoreComponent(ConnectedTopsides, ComponentType.TOPSIDES);
                 // Check is ConnectedTopsides is linked to Platform
                 if (OffshorePlatform == null) continue;
          
@@ -564,7 +564,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double flowWater_m3_per_sec = onshorePipeline.FlowWaterm3pers();
                 CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowWater_m3_per_sec);
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
-                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
+                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, flowGas_MMscf_per_day);
 
                 double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * hcDensity_kg_per_m3;
 
@@ -610,7 +610,7 @@ namespace RalnoTo.Questor.Domain.Component
                              break;
                         }
 
-                    case FlowType.OilProduction:
+                    case FlowType.Oil:
                         {
                             isCarryingProductionFluid = true;
 
@@ -654,7 +654,7 @@ namespace RalnoTo.Questor.Domain.Component
                             break;
                         }
 
-                    case FlowType.WellstreamProduction:
+                    case FlowType.OilAndGas:
                         {
                             isCarryingProductionFluid = true;
 
@@ -728,7 +728,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double flowWater_m3_per_sec = onshorePipeline.FlowWaterm3pers();
                 CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowWater_m3_per_sec);
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
-                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, QUnitID.Scf_per_day, flowGas_MMscf_per_day);
+                double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, flowGas_MMscf_per_day);
 
                 double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * hcDensity_kg_per_m3;
 
@@ -746,7 +746,7 @@ namespace RalnoTo.Questor.Domain.Component
                             break;
                         }
 
-                    case FlowType.OilProduction:
+                    case FlowType.Oil:
                         {
                             isCarryingProductionFluid = true;
 
@@ -754,7 +754,7 @@ namespace RalnoTo.Questor.Domain.Component
                             break;
                         }
 
-                    case FlowType.WellstreamProduction:
+                    case FlowType.OilAndGas:
                         {
                             isCarryingProductionFluid = true;
 
@@ -913,13 +913,13 @@ namespace RalnoTo.Questor.Domain.Component
                             }
                             break;
                         }
-                    case ComponentType.Superstructure:
+                    case ComponentType.TOPSIDES:
                         {
-                            if (qfdcCurrentComponent.ComponentType == ComponentType.ManifoldedWellpadGroup)
+                            if (qfdcCurrentComponent.ComponentType == ComponentType.ONSHOREWELL)
                             {
                                 QFieldDevComponent qfdcWellpadGroup = qfdcCurrentComponent.InboundLinks[0];
 
-                                if (qfdcWellpadGroup.ComponentType == ComponentType.Superstructure)
+                                if (qfdcWellpadGroup.ComponentType == ComponentType.TOPSIDES)
                                 {
                                     return qfdcWellpadGroup;
                                 }

@@ -54,7 +54,7 @@ namespace RalnoTo.Questor.Domain.Component
         // Holds an entry for road loading arms only.
         private static readonly Dictionary<ProductTransportType, string> _LoadingArmCostValueName = new Dictionary<ProductTransportType, string>
         {
-            { ProductTransportType.LoadingArmRoad, "EqpProdLoadRoad" },
+            { ProductTransportType.Road, "EqpProdLoadRoad" },
         };
 
         private ProductionFacilityBulks _Bulks;
@@ -80,7 +80,7 @@ namespace RalnoTo.Questor.Domain.Component
             : base(DisplayName)
         {
             _Bulks = new ProductionFacilityBulks(this.TechnicalOnshoreDatabase);
-            _MultiPhaseMeterHelper = new MultiPhaseMeterHelper(CostOnshoreDatabase, MultiPhaseMeterLocation.OnSurface);
+            _MultiPhaseMeterHelper = new MultiPhaseMeterHelper(CostOnshoreDatabase, MultiPhaseMeterLocation.Onshore);
             SetDefaults(DisplayName, profile);
             ((IContainerComponent)this).CreateConfiguration();
             // The handler is attached only after SetDefaults, because SetDefaults creates the
@@ -94,7 +94,7 @@ namespace RalnoTo.Questor.Domain.Component
             : base(DisplayName, ID)
         {
             _Bulks = new ProductionFacilityBulks(this.TechnicalOnshoreDatabase);
-            _MultiPhaseMeterHelper = new MultiPhaseMeterHelper(CostOnshoreDatabase, MultiPhaseMeterLocation.OnSurface);
+            _MultiPhaseMeterHelper = new MultiPhaseMeterHelper(CostOnshoreDatabase, MultiPhaseMeterLocation.Onshore);
             SetDefaults(DisplayName, profile);
             // This constructor does not call CreateConfiguration, unlike the one above; Calculate
             // creates the configuration before it runs the sub-project.
@@ -229,23 +229,23 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Copies reservoir and fluid data from the project profile into this component's
             // properties. OilCase takes the MainProduct flag.
-            _qPropTE.Items(PropertyName.Terrain).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.Terrain));
-            _qPropTE.Items(PropertyName.OilCase).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.MainProduct));
-            _qPropTE.Items(PropertyName.ReservoirPressure).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.ResPressure));
-            _qPropTE.Items(PropertyName.CO2Content).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.CO2Content));
-            _qPropTE.Items(PropertyName.GasMW).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.GasMW));
-            _qPropTE.Items(PropertyName.GasOilRatio).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.GorCalculated));
-            _qPropTE.Items(PropertyName.H2SContent).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.H2SContent));
-            _qPropTE.Items(PropertyName.LiquidGasRatio).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.LgrCalculated));
-            _qPropTE.Items(PropertyName.OilDensity).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.OilDensity));
-            _qPropTE.Items(PropertyName.ReservoirDepth).Assign(_projectProfile.Properties.Items(Core.QProject.PropertyName.ResDepthTop));
+            _qPropTE.Items(PropertyName.Terrain).Assign(_projectProfile.Properties.Items("Terrain"));
+            _qPropTE.Items(PropertyName.OilCase).Assign(_projectProfile.Properties.Items("MainProduct"));
+            _qPropTE.Items(PropertyName.ReservoirPressure).Assign(_projectProfile.Properties.Items("ResPressure"));
+            _qPropTE.Items(PropertyName.CO2Content).Assign(_projectProfile.Properties.Items("CO2Content"));
+            _qPropTE.Items(PropertyName.GasMW).Assign(_projectProfile.Properties.Items("GasMW"));
+            _qPropTE.Items(PropertyName.GasOilRatio).Assign(_projectProfile.Properties.Items("GorCalculated"));
+            _qPropTE.Items(PropertyName.H2SContent).Assign(_projectProfile.Properties.Items("H2SContent"));
+            _qPropTE.Items(PropertyName.LiquidGasRatio).Assign(_projectProfile.Properties.Items("LgrCalculated"));
+            _qPropTE.Items(PropertyName.OilDensity).Assign(_projectProfile.Properties.Items("OilDensity"));
+            _qPropTE.Items(PropertyName.ReservoirDepth).Assign(_projectProfile.Properties.Items("ResDepthTop"));
 
             // Acid gas is derived from CO2Content, so this must stay after the CO2Content
             // assignment above, or it would use the previous value.
             var isAcidic = AcidGasSelector.IsAcidicByCO2Percent(_qPropTE[PropertyName.CO2Content], this.TechnicalGlobalDatabase);
             _qPropTE.Items(PropertyName.AcidGas).Parse(isAcidic);
 
-            _qPropTE[PropertyName.MaxAmbientTemp].Assign(_projectProfile.Properties[Core.QProject.PropertyName.MaxMonthlyAmbientTemperature]);
+            _qPropTE[PropertyName.MaxAmbientTemp].Assign(_projectProfile.Properties["MaxMonthlyAmbientTemperature"]);
 
             // These calculations read the linked values copied above, so they must run after all
             // the assignments.
@@ -259,7 +259,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Going through metres keeps the copied elevation correct whatever unit the profile
             // holds it in.
-            double elevation = _projectProfile.Properties.Items(Core.QProject.PropertyName.Elevation).ToDouble(QUnitID.Length_Metres);
+            double elevation = _projectProfile.Properties.Items("Elevation").ToDouble(QUnitID.Length_Metres);
             _qPropTE.Items(PropertyName.Elevation).Parse(elevation, QUnitID.Length_Metres);
         }
 
@@ -302,7 +302,7 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         foreach (QFieldDevComponent downstreamComponentFromPipeline in pipeline.OutboundLinks)
                         {
-                            if (downstreamComponentFromPipeline is SinkOnshore sink && sink.OnshoreSink == sinkCheckType)
+                            if (downstreamComponentFromPipeline is IOnshoreSink sink && sink.OnshoreSink == sinkCheckType)
                             {
                                 return true;
                             }
@@ -319,7 +319,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // A false MainProduct flag counts as gas and condensate. With no profile this
                 // returns false.
-                if (_projectProfile != null && _projectProfile.Properties[Core.QProject.PropertyName.MainProduct].ToBoolean() == false)
+                if (_projectProfile != null && _projectProfile.Properties["MainProduct"].ToBoolean() == false)
                 {
                     return true;
                 }
@@ -331,8 +331,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                bool refineryDownstream = CheckDownstreamNeighbouringComponent(FlowType.fltINFLOW, ComponentType.ONSHORESINK);
-                bool refineryUpstreamOfPP = CheckDownstreamSinksForType(FlowType.fltINFLOW, OnshoreSinkTypes.Refinery);
+                bool refineryDownstream = CheckDownstreamNeighbouringComponent(FlowType.Oil, ComponentType.ONSHORESINK);
+                bool refineryUpstreamOfPP = CheckDownstreamSinksForType(FlowType.Oil, OnshoreSinkTypes.Refinery);
                 return refineryDownstream || refineryUpstreamOfPP;
             }
         }
@@ -349,9 +349,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                bool terminalDownstream = CheckDownstreamNeighbouringComponent(FlowType.fltINFLOW, ComponentType.ONSHOREPIPE);
-                bool terminalUpstreamOfPP = CheckDownstreamNeighbouringComponent(FlowType.fltINFLOW, ComponentType.ONSHORETERMFAC);
-                bool stabilisedSinkUpstreamOfPP = !CheckDownstreamSinksForType(FlowType.fltINFLOW, OnshoreSinkTypes.StabilisedSink);
+                bool terminalDownstream = CheckDownstreamNeighbouringComponent(FlowType.Oil, ComponentType.ONSHOREPIPE);
+                bool terminalUpstreamOfPP = CheckDownstreamNeighbouringComponent(FlowType.Oil, ComponentType.ONSHORETERMFAC);
+                bool stabilisedSinkUpstreamOfPP = !CheckDownstreamSinksForType(FlowType.Oil, OnshoreSinkTypes.StabilisedSink);
 
                 if (terminalDownstream || stabilisedSinkUpstreamOfPP || terminalUpstreamOfPP)
                 {
@@ -410,7 +410,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (gasProcessing != null)
                 {
                     var gpCO2Rate = ((GasProcessing)gasProcessing).CO2Emission_mmscfd;
-                    var onStreamDays = _projectProfile.Properties[Core.QProject.PropertyName.OnstreamDays].ToDouble(QUnitID.Time_Days);
+                    var onStreamDays = _projectProfile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days);
                     var designFactor = ProfileDesignFactor;
                     co2Emission = gpCO2Rate * onStreamDays / designFactor;
                 }
@@ -501,7 +501,7 @@ namespace RalnoTo.Questor.Domain.Component
             subProject.CalculateAll();
 
             // Utilities, Power and CivilsArea are rerun twice, in this order and each set to
-            // Preliminary first, so each can pick up values the others produced in the previous
+            // NOT_CALCULATED first, so each can pick up values the others produced in the previous
             // pass. Utilities gets a full Calculate; Power and CivilsArea recalculate only
             // themselves.
             for (int counter = 1; counter <= 2; counter++)
@@ -509,21 +509,21 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevSubComponent utilities = GetSubComponent(ProductionFacilitySubComponent.Utilities);
                 if (null != utilities)
                 {
-                    utilities.CalcState = CalculationState.Preliminary;
+                    utilities.CalcState = CalculationState.NOT_CALCULATED;
                     utilities.Calculate();
                 }
 
                 QFieldDevSubComponent compPower = GetSubComponent(ProductionFacilitySubComponent.Power);
                 if (null != compPower)
                 {
-                    compPower.CalcState = CalculationState.Preliminary;
+                    compPower.CalcState = CalculationState.NOT_CALCULATED;
                     compPower.CalculateMeOnly();
                 }
 
                 QFieldDevSubComponent area = GetSubComponent(ProductionFacilitySubComponent.CivilsArea);
                 if (null != area)
                 {
-                    area.CalcState = CalculationState.Preliminary;
+                    area.CalcState = CalculationState.NOT_CALCULATED;
                     area.CalculateMeOnly();
                 }
             }
@@ -659,18 +659,18 @@ namespace RalnoTo.Questor.Domain.Component
         private MetricsItem BoeMetricsItem(ComponentMetricsSectionArgs args, double totalCapexCost)
         {
             // Oil and condensate share the TotalOilCond rate and differ only in the BOE factor
-            // applied. For example, 100 kpph × factor 10 plus 2 mmSm3/d × 6000 gives 13000
+            // applied. For example, 100 m3/d × factor 10 plus 2 mmSm3/d × 6000 gives 13000
             // BOE/day, so a capex of 13,000,000 gives 1000 per BOE/day.
             var isOilField = args.OilField;
             double boe;
             if (isOilField)
             {
-                var oil = _qPropTE[PropertyName.TotalOilCond].ToDouble(QUnitID.mass_flow_kpph) * args.BoeOil;
+                var oil = _qPropTE[PropertyName.TotalOilCond].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * args.BoeOil;
                 boe = oil;
             }
             else
             {
-                var condensate = _qPropTE[PropertyName.TotalOilCond].ToDouble(QUnitID.mass_flow_kpph) * args.BoeCondensate;
+                var condensate = _qPropTE[PropertyName.TotalOilCond].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * args.BoeCondensate;
                 boe = condensate;
             }
             var gas = _qPropTE[PropertyName.TotalGas].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day) * args.BoeGas;

@@ -4,7 +4,7 @@ using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Onshore;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.Metrics;
-using static RalnoTo.Questor.Core.QUnitID;
+using static RalnoTo.Questor.Domain.Component.ProductionFacility.Units;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -219,9 +219,9 @@ namespace RalnoTo.Questor.Domain.Component
                     // it.
                     if (manifoldTotalStream != null)
                     {
-                        if ((manifoldTotalStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.TotalStream, "Selected").ToBoolean())
+                        if ((manifoldTotalStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.Production, "Selected").ToBoolean())
                         {
-                            double manifoldPressure = (manifoldTotalStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.TotalStream, "OperatingPressure").ToDouble(QUnitID.Design_pressure_Bar_gauge);
+                            double manifoldPressure = (manifoldTotalStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.Production, "OperatingPressure").ToDouble(QUnitID.Design_pressure_Bar_gauge);
                             // Example: 20 barg arrival with a 15 barg manifold gives 15 barg.
                             arrivalPressure_barg = Math.Min(arrivalPressure_barg, manifoldPressure);
                         }
@@ -320,8 +320,8 @@ namespace RalnoTo.Questor.Domain.Component
                     // that is not metered by a multiphase meter. Without manifolding it returns
                     // false.
                     if (manifoldPartialStream != null
-                        && (manifoldPartialStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.PartialStream, "Selected").ToBoolean()
-                        && !(manifoldPartialStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.PartialStream, "MultiphaseMeterSelected").ToBoolean())
+                        && (manifoldPartialStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.Test, "Selected").ToBoolean()
+                        && !(manifoldPartialStream as RalnoTo.Questor.QuestorShared.Manifolding).ManifoldProperty(RalnoTo.Questor.QuestorShared.Manifolding.ManifoldingSubType.Test, "MultiphaseMeterSelected").ToBoolean())
                     {                        
                         TestSeparatorRequired = true;
                     }

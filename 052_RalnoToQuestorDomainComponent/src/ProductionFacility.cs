@@ -1,9 +1,7 @@
 using System.ComponentModel;
-using Questor.Domain.Component;
 using System.Linq.Expressions;
 
 
-using Questor.Domain;
 
 
 namespace RalnoTo.Questor.Domain.Component

@@ -933,12 +933,12 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				// The loading arm line item name comes from the facility for oil transport, and
 				// the same name is used for both the factor and the quantity.
-				string liName = prodFac.LoadingArmCostValueName[ProductTransportType.OilTransport];
+				string liName = prodFac.LoadingArmCostValueName[ProductTransportType.Road];
 				double bf = GetBulkFactor(liName, bulkType);
 				double lia = prodFac.GetCostValueQuantity(liName);
 				// The factor is applied to the total arm weight in tonnes. For example, 8 t times
 				// 0.25 gives 2.
-				bulkWeight = productExport.TotalLoadingArmWeight(ProductTransportType.OilTransport, lia, QUnitID.Mass_Tonnes) * bf;
+				bulkWeight = productExport.TotalLoadingArmWeight(ProductTransportType.Road, lia, QUnitID.Mass_Tonnes) * bf;
 			}
 
 			return bulkWeight;
@@ -1178,16 +1178,16 @@ namespace RalnoTo.Questor.Domain.Component
 			
 			// The driver factor depends on the driver type chosen for each compression sub-type.
 			// It is zero when the facility has no gas compression.
-			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.Flash, Bulk);
+			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.FlashGasCompressor, Bulk);
 			bulks += prodFac.GetCostValueQuantity("EqpGCFlashCompressorsAndDrivers", QUnitID.Mass_Tonnes) * bulkFactor;
 									
-			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.Export, Bulk);
+			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.ExportGasCompressor, Bulk);
 			bulks += prodFac.GetCostValueQuantity("EqpGCExportCompressorsAndDrivers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
-			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.GasLift, Bulk);
+			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.LiftGasCompressor, Bulk);
 			bulks += prodFac.GetCostValueQuantity("EqpGCGLiftCompressorsAndDrivers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
-			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.GasInjection, Bulk);
+			bulkFactor = GetGasCompressionDriverBulkFactor(prodFac, GasCompression.GasCompressionSubType.InjectionGasCompressor, Bulk);
 			bulks += prodFac.GetCostValueQuantity("EqpGCGInjCompressorsAndDrivers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			// One scrubber factor is read once and applied to all four compression scrubber
@@ -1200,16 +1200,16 @@ namespace RalnoTo.Questor.Domain.Component
 
 			// The cooler factor follows each system's cooler type, and a system with no cooler
 			// adds nothing.
-			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.Flash, Bulk);
+			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.FlashGasCompressor, Bulk);
 			bulks += prodFac.GetCostValueQuantity("EqpGCFlashCoolers", QUnitID.Mass_Tonnes) * bulkFactor;
 									
-			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.Export, Bulk);
+			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.ExportGasCompressor, Bulk);
 			bulks += prodFac.GetCostValueQuantity("EqpGCExportCoolers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
-			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.GasLift, Bulk);
+			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.LiftGasCompressor, Bulk);
 			bulks += prodFac.GetCostValueQuantity("EqpGCGLiftCoolers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
-			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.GasInjection, Bulk);
+			bulkFactor = GetGasCompressionCoolerBulkFactor(prodFac, GasCompression.GasCompressionSubType.InjectionGasCompressor, Bulk);
 			bulks += prodFac.GetCostValueQuantity("EqpGCGInjCoolers", QUnitID.Mass_Tonnes) * bulkFactor;
 			
 			bulkFactor = GetBulkFactor("EqpLiquidMeter", Bulk);

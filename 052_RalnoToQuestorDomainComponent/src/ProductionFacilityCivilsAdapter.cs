@@ -276,7 +276,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (prodExport != null)
                 {
                     int NumArms = prodExport.LoadingArmCount_Road;
-                    double ArmArea_m2 = prodExport.GetLoadingArmAreaM2(ProductTransportType.TransportRoad);
+                    double ArmArea_m2 = prodExport.GetLoadingArmAreaM2(ProductTransportType.Road);
                     // For example, 4 road arms of 25 m2 each give 100 m2.
                     return NumArms * ArmArea_m2;
                 }

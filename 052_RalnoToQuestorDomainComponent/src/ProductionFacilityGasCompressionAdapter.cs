@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Domain.Component
             // This sets up the same wellhead flag that the WellHead getter recomputes.
             foreach (QFieldDevComponent component in _ProductionFacility.InboundLinks)
             {
-                if (component.ComponentType == ComponentType.Wellhead)
+                if (component.ComponentType == ComponentType.ONSHOREWELL)
                 {
                     _prop["FunctionWellhead"].Parse(true);
                     break;
@@ -854,14 +854,14 @@ namespace RalnoTo.Questor.Domain.Component
                 QuestorShared.Manifolding manifolding = (QuestorShared.Manifolding)_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Manifolding);
                 if (manifolding != null)
                 {
-                    selected = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasLiftInlet, "Selected").ToBoolean();
+                    selected = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasLift, "Selected").ToBoolean();
                 }
 
                 // selected can be true only when the manifolding object was found, so manifolding
                 // is not null on this path.
                 if (selected)
                 {
-                    manifolding_op_gaslift = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasLiftInlet, "OperatingPressure").ToDouble(QUnitID.Pressure_Bars_absolute);
+                    manifolding_op_gaslift = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasLift, "OperatingPressure").ToDouble(QUnitID.Pressure_Bars_absolute);
                 }
                 else
                 {
@@ -914,7 +914,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _prop["FunctionWellhead"].Parse(false);
                 foreach (QFieldDevComponent component in _ProductionFacility.InboundLinks)
                 {
-                    if (component.ComponentType == ComponentType.Wellhead)
+                    if (component.ComponentType == ComponentType.ONSHOREWELL)
                     {
                         _prop["FunctionWellhead"].Parse(true);
                         break;
@@ -933,14 +933,14 @@ namespace RalnoTo.Questor.Domain.Component
                 QuestorShared.Manifolding manifolding = (QuestorShared.Manifolding)_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Manifolding);
                 if (manifolding != null)
                 {
-                    selected = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasInjInlet, "Selected").ToBoolean();
+                    selected = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasInjection, "Selected").ToBoolean();
                 }
 
                 // A selected gas injection manifold returns its own QValue. Otherwise the stored
                 // property is returned, which the constructor set to 0 bara.
                 if (selected)
                 {
-                    return manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasInjInlet, "OperatingPressure");
+                    return manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasInjection, "OperatingPressure");
                 }
 
                 return _prop["ManifoldingOPPressureGasInjection"];
@@ -957,7 +957,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QuestorShared.Manifolding manifolding = (QuestorShared.Manifolding)_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Manifolding);
                 if (manifolding != null)
                 {
-                    selected = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasInjInlet, "Selected").ToBoolean();
+                    selected = manifolding.ManifoldProperty(QuestorShared.Manifolding.ManifoldingSubType.GasInjection, "Selected").ToBoolean();
                 }
 
                 if (selected)

@@ -4,7 +4,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
-using ComponentType = RalnoTo.Questor.DataAccess.ComponentType;
+using ComponentType = RalnoTo.Questor.Domain.Component.ComponentType;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -135,7 +135,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return IsPipelineConnected(PipeSize.FlowType.GasExport);
+                return IsPipelineConnected(PipeSize.FlowType.Gas);
             }
         }
 
@@ -143,13 +143,13 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                SelectedGasExportMethod m = SelectedGasExportMethod.StandAlone;
+                SelectedGasExportMethod m = SelectedGasExportMethod.FlareFuelTwoPhase;
                 // Gas export takes priority. Gas injection is chosen only when no gas export
                 // pipeline exists and the injection capacity is above zero.
                 if (((IGasProcessingAdapter)this).GasExported)
-                    m = SelectedGasExportMethod.RouteToDeepOffshore;
+                    m = SelectedGasExportMethod.PipelineTieIn;
                 else if (_productionFacility.Properties.Items("CapacityGasInj").ToDouble(QUnits.general.USoilgas) > 0)
-                    m = SelectedGasExportMethod.GasInjection;
+                    m = SelectedGasExportMethod.InjectIntoReservoir;
                 return m;
             }
         }
@@ -158,12 +158,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                SelectedOilExportMethod m = SelectedOilExportMethod.StandAlone;
+                SelectedOilExportMethod m = SelectedOilExportMethod.Shore;
                 bool isExportingNGL = false;
 
                 // gasoline(stab.), ngl(stab), lpg(stab) => same options for the Export.
-                if (IsPipelineConnected(PipeSize.FlowType.OilExportStabilised) ||
-                    IsPipelineConnected(PipeSize.FlowType.NGLStabilised) ||
+                if (IsPipelineConnected(PipeSize.FlowType.Oil) ||
+                    IsPipelineConnected(PipeSize.FlowType.NGL) ||
                     IsPipelineConnected(PipeSize.FlowType.Gasoline))
                 {
                     isExportingNGL = true;
@@ -174,11 +174,11 @@ namespace RalnoTo.Questor.Domain.Component
                 if (!isExportingNGL) // after Gasoline, NGL, LPG
                 {
                     // Oil Export => gasoline(Unstab.), ngl, lpg => same options for PCU!
-                    if (IsPipelineConnected(PipeSize.FlowType.GasExport) ||
-                        IsPipelineConnected(PipeSize.FlowType.LPGNotStabilised) ||
-                        IsPipelineConnected(PipeSize.FlowType.ProductionFlowline))
+                    if (IsPipelineConnected(PipeSize.FlowType.Gas) ||
+                        IsPipelineConnected(PipeSize.FlowType.LPG) ||
+                        IsPipelineConnected(PipeSize.FlowType.OilAndGas))
                     {
-                        m = SelectedOilExportMethod.DeepwaterTieback;
+                        m = SelectedOilExportMethod.PipelineTieIn;
                     }
                 }
 

@@ -5,7 +5,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.QuestorShared;
-using ComponentType = RalnoTo.Questor.DataAccess.ComponentType;
+using ComponentType = RalnoTo.Questor.Domain.Component.ComponentType;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -39,44 +39,44 @@ namespace RalnoTo.Questor.Domain.Component
             foreach (QFieldDevComponent inboundComp in _productionFacility.InboundLinks)
             {
                 // Checks whether the component is a wellpad connected to this facility
-                if (inboundComp.ComponentType == ComponentType.WellpadGroup)
+                if (inboundComp.ComponentType == ComponentType.ONSHOREWELL)
                 {
                     IComponentWellpadGroup wellpad = (IComponentWellpadGroup)inboundComp;
                     switch (flowType)
                     {
-                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowlines:
+                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline:
                             initialQtyOfFlowlines += wellpad.ProductionFlowlines(parentComponentId);
                             break;
-                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowlines:
+                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline:
                             initialQtyOfFlowlines += wellpad.WaterInjectionFlowlines(parentComponentId);
                             break;
-                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowlines:
+                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline:
                             initialQtyOfFlowlines += wellpad.GasInjectionFlowlines(parentComponentId);
                             break;
-                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowlines:
+                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline:
                             initialQtyOfFlowlines += wellpad.GasLiftFlowlines(parentComponentId);
                             break;
-                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.TestFlowlines:
+                        case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.TestProductionFlowline:
                             initialQtyOfFlowlines += wellpad.TestFlowlines(parentComponentId);
                             break;
                     }
                 }
                 // Checks if the component is a production flowline or a gas lift pipeline
-                else if (inboundComp.ComponentType == ComponentType.PipelineOnshore)
+                else if (inboundComp.ComponentType == ComponentType.ONSHOREPIPE)
                 {
                     // The pipeline flow type is stored as an integer property and is cast back to
                     // the enum, so the stored value must match the enum numbering.
                     PipeSize.FlowType flow = (PipeSize.FlowType)((inboundComp as IQTechnicalEngine).Properties["FlowType"].ToInt());
                     switch (flow)
                     {
-                        case PipeSize.FlowType.ProductionFlowline:
-                            if (flowType == WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowlines)
+                        case PipeSize.FlowType.OilAndGas:
+                            if (flowType == WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline)
                             {
                                 initialQtyOfFlowlines++;
                             }
                             break;
                         case PipeSize.FlowType.GasLift:
-                            if (flowType == WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowlines)
+                            if (flowType == WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline)
                             {
                                 initialQtyOfFlowlines++;
                             }
@@ -90,13 +90,13 @@ namespace RalnoTo.Questor.Domain.Component
             // production and gas lift lines are counted on the inbound links.
             foreach (QFieldDevComponent outboundComp in _productionFacility.OutboundLinks)
             {
-                if (outboundComp.ComponentType == ComponentType.PipelineOnshore)
+                if (outboundComp.ComponentType == ComponentType.ONSHOREPIPE)
                 {
                     PipeSize.FlowType flow = (PipeSize.FlowType)((outboundComp as IQTechnicalEngine).Properties["FlowType"].ToInt());
                     switch (flow)
                     {
                         case PipeSize.FlowType.WaterInjection:
-                            if (flowType == WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowlines)
+                            if (flowType == WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline)
                             {
                                 initialQtyOfFlowlines++;
                             }
@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Component
                         case PipeSize.FlowType.GasInjection:
                             // Outbound gas injection pipelines count only in the oil case. Wellpad
                             // gas injection flowlines are counted regardless of this flag.
-                            if (OilCase && flowType == WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowlines)
+                            if (OilCase && flowType == WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline)
                             {
                                 initialQtyOfFlowlines++;
                             }
@@ -147,7 +147,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public int ProductionPlatformWellCount
         {
-            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowlines); }
+            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline); }
         }
 
         public int ProductionRemoteWellCount
@@ -244,12 +244,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public int TestPlatformWellCount
         {
-            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.TestFlowlines); }
+            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.TestProductionFlowline); }
         }
 
         public int WaterInjPlatformWellCount
         {
-            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowlines); }
+            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline); }
         }
 
         public int WaterInjRemoteWellCount
@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public int GasInjPlatformWellCount
         {
-            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowlines); }
+            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline); }
         }
 
         public int GasInjRemoteWellCount
@@ -318,7 +318,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public int GasLiftPlatformWellCount
         {
-            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowlines); }
+            get { return GetFlowlineCount(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline); }
         }
 
         public int GasLiftRemoteWellCount

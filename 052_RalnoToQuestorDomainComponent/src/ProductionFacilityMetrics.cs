@@ -25,7 +25,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Cost is summed for every component, so a component with no weight still raises
                 // the total cost.
-                totalCost += component.RootCostValue.CostValue;
+                totalCost += (double)((IQCostEngine)component).RootCostValue.CostValue;
 
                 // Every component is cast to ProductionFacility; any other component type in
                 // args.Components throws InvalidCastException.

@@ -515,7 +515,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // the stored value is flipped on load: 0 becomes gas turbine and anything else
                     // becomes electric motor. The flag is cleared right after, so the flip happens
                     // at most once per upgrade.
-                    driverType.ForceParse((driverType.ToInt() == 0) ? (int)PowerDriverType.GasTurbine : (int)PowerDriverType.ElectricMotor);
+                    driverType.ForceParse((driverType.ToInt() == 0) ? (int)PowerDriverType.Turbine : (int)PowerDriverType.DieselOrGas);
                     _UpgradingFrom93OrEarlier = false;
                 }
             }

@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Component
         { get { return _ProductionFacility.LiquidDensityWater.ToDouble(QUnitID.Liquid_density_Degrees_API); } }
 
         public MarineTransportMooringType MarineMooring
-        { get { return MarineTransportMooringType.Unknown; } }
+        { get { return MarineTransportMooringType.Jetty; } }
 
         public double MooringDistance_km
         { get { return 2; } }

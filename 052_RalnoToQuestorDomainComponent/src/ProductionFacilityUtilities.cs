@@ -174,7 +174,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void SetInitValues()
         {
-            this.ComponentType = ComponentType.LevelTwoComponent12P10;
+            this.ComponentType = ComponentType.ProductionFacilityUtilities;
             this.Name = "Process utilities";
             this.QuantityDP = 1;
         }
@@ -268,85 +268,85 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue qcval;
 
             // MAIN
-            qcvalLineItem = _qcvalRoot.AddLineItem("Main", "Process support utilities", QCostValue.QCostValueType.GroupTotal, (int)QUnitCategoryID.MassLarge); // Unit values specific to this component
+            qcvalLineItem = _qcvalRoot.AddLineItem("Main", "Process support utilities", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.MassLarge); // Unit values specific to this component
 
             // HEATING MEDIUM
-            qcval = qcvalLineItem.AddLineItem("HeatingMedium", "Heating medium", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("HeatingMedium", "Heating medium", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // COOLING MEDIUM
-            qcval = qcvalLineItem.AddLineItem("CoolingMedium", "Cooling medium", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("CoolingMedium", "Cooling medium", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // FLARE AND VENT
-            qcval = qcvalLineItem.AddLineItem("FlareAndVent", "Flare and vent", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("FlareAndVent", "Flare and vent", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // STEAM GENERATION
-            qcval = qcvalLineItem.AddLineItem("SteamGeneration", "Steam generation", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("SteamGeneration", "Steam generation", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // FUEL GAS
-            qcval = qcvalLineItem.AddLineItem("FuelGas", "Fuel gas", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("FuelGas", "Fuel gas", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // CHEMICAL INJECTION AND STORAGE
-            qcval = qcvalLineItem.AddLineItem("ChemicalInjectionAndStorage", "Chemical injection and storage", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("ChemicalInjectionAndStorage", "Chemical injection and storage", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             #region Utilities
 
             // UTILITIES
-            qcvalLineItem = _qcvalRoot.AddLineItem("Utilities", "General utilities", QCostValue.QCostValueType.GroupTotal, (int)QUnitCategoryID.MassLarge); // Unit values specific to this component
+            qcvalLineItem = _qcvalRoot.AddLineItem("Utilities", "General utilities", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.MassLarge); // Unit values specific to this component
 
             // CLOSED DRAINS
-            qcval = qcvalLineItem.AddLineItem("ClosedDrains", "Closed drains", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("ClosedDrains", "Closed drains", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // OPEN DRAINS
-            qcval = qcvalLineItem.AddLineItem("OpenDrains", "Open drains", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("OpenDrains", "Open drains", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // DIESEL STORAGE
-            qcval = qcvalLineItem.AddLineItem("DieselStorage", "Diesel storage", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("DieselStorage", "Diesel storage", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // INSTRUMENT AND PLANT AIR
-            qcval = qcvalLineItem.AddLineItem("InstrumentAndPlantAir", "Instrument and plant air", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("InstrumentAndPlantAir", "Instrument and plant air", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // INERT GAS
-            qcval = qcvalLineItem.AddLineItem("InertGas", "Inert gas", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("InertGas", "Inert gas", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // PLANT WATER
-            qcval = qcvalLineItem.AddLineItem("PlantWater", "Plant water", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("PlantWater", "Plant water", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // PLANT STEAM
-            qcval = qcvalLineItem.AddLineItem("PlantSteam", "Plant steam", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("PlantSteam", "Plant steam", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // FIREFIGHTING
-            qcval = qcvalLineItem.AddLineItem("Firefighting", "Firefighting", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("Firefighting", "Firefighting", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
 
             // OTHER
-            qcval = qcvalLineItem.AddLineItem("Other", "Other", QCostValue.QCostValueType.UnitRateQuantity, (int)QUnitCategoryID.MassLarge);
+            qcval = qcvalLineItem.AddLineItem("Other", "Other", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             qcval.RoundToDP = 1;
             CostValueIndexedListAdd(qcval);
             #endregion

@@ -131,23 +131,23 @@ namespace RalnoTo.Questor.Domain.Component
                 QFieldDevComponent wis = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.WaterInjection);
                 // Checks return early on the first match. Order does not change the result, only
                 // how much is evaluated.
-                if (wis != null && ((wis as IQTechnicalEngine).Properties["DriverType"].ToInt() == (int)ProductionFacilityWaterInjection.DriverTypes.GasEngine))
+                if (wis != null && ((wis as IQTechnicalEngine).Properties["DriverType"].ToInt() == (int)ProductionFacilityWaterInjection.DriverTypes.GasTurbine))
                     return true;
                 // Product Export
                 QFieldDevComponent pes = this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductExport);
                 if (pes != null)
                 {
-                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.Oil1) == true)
+                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.Oil) == true)
                         return true;
-                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.Oil5) == true)
+                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.NGL) == true)
                         return true;
-                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.Oil6) == true)
+                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.LPG) == true)
                         return true;
-                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.Gas) == true)
+                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.Gasoline) == true)
                         return true;
-                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.Water1) == true)
+                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.Water) == true)
                         return true;
-                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.Techwater) == true)
+                    if (GetProductExportFuelGasRequired((ProductExport)pes, ProductType.OilAndWater) == true)
                         return true;
                 }
                 // Gas Compression
@@ -155,13 +155,13 @@ namespace RalnoTo.Questor.Domain.Component
                 if (gce != null)
                 {
                     GasCompression comp = (GasCompression)gce;
-                    if (GetCompressionSystemFuelGasRequired(comp.GetCompressionSystem(GasCompression.GasCompressionSubType.FlashGas)) == true)
+                    if (GetCompressionSystemFuelGasRequired(comp.GetCompressionSystem(GasCompression.GasCompressionSubType.FlashGasCompressor)) == true)
                         return true;
-                    if (GetCompressionSystemFuelGasRequired(comp.GetCompressionSystem(GasCompression.GasCompressionSubType.ExportGas)) == true)
+                    if (GetCompressionSystemFuelGasRequired(comp.GetCompressionSystem(GasCompression.GasCompressionSubType.ExportGasCompressor)) == true)
                         return true;
-                    if (GetCompressionSystemFuelGasRequired(comp.GetCompressionSystem(GasCompression.GasCompressionSubType.InjectionGas)) == true)
+                    if (GetCompressionSystemFuelGasRequired(comp.GetCompressionSystem(GasCompression.GasCompressionSubType.InjectionGasCompressor)) == true)
                         return true;
-                    if (GetCompressionSystemFuelGasRequired(comp.GetCompressionSystem(GasCompression.GasCompressionSubType.LiftGas)) == true)
+                    if (GetCompressionSystemFuelGasRequired(comp.GetCompressionSystem(GasCompression.GasCompressionSubType.LiftGasCompressor)) == true)
                         return true;
                 }
                 // Power 
@@ -170,7 +170,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // Only gas turbine generation counts as a fuel gas user, and microturbines are
                     // not excluded here.
-                    if ((pwe as IQTechnicalEngine).Properties["Type"].ToInt() == (int)ProductionFacilityPowerGeneration.PowerSource.GasTurbine)
+                    if ((pwe as IQTechnicalEngine).Properties["Type"].ToInt() == (int)PowerGenerationType.GenerationAndDistribution)
                         return true;
                 }
 
@@ -188,7 +188,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     int driverType = productExportQValueManager.DriverTypeQValue(product).ToInt();
                     // Every driver other than an electric motor is assumed to burn fuel gas.
-                    if (driverType != (int)ProductExport.DriverTypes.ElectricMotor)
+                    if (driverType != (int)ProductExport.DriverType.Electric)
                         return true;
                 }
             }
@@ -244,7 +244,7 @@ namespace RalnoTo.Questor.Domain.Component
                     QProperties properties = (powerGeneration as IQTechnicalEngine).Properties;
                     // Any power source other than gas turbines also leaves the design power at
                     // zero.
-                    if (properties["Type"].ToInt() == (int)ProductionFacilityPowerGeneration.PowerSource.GasTurbine) // Power is generated on-site by gas turbines
+                    if (properties["Type"].ToInt() == (int)PowerGenerationType.GenerationAndDistribution) // Power is generated on-site by gas turbines
                     {
                         // Microturbines deliver a fixed output whatever the demand, so the design
                         // power stays zero for them.
@@ -473,12 +473,12 @@ namespace RalnoTo.Questor.Domain.Component
                 // GasCompressionPower_MW throws ArgumentOutOfRangeException.
                 switch (compressionSystem.CompressorDriverType) 
                 {
-                    case (GasCompression.DriverType.Gasengine):
+                    case (GasCompression.DriverType.GasEngine):
                         // Gas engines are charged at their derated power, while steam turbines
                         // below are charged at their nominal power.
                         result = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         break;
-                    case (GasCompression.DriverType.SteamTurbine):
+                    case (GasCompression.DriverType.Turbine):
                         result = properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         break;
                     case (GasCompression.DriverType.Electric):
@@ -804,12 +804,12 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 double TotalPumpPower = 0;
-                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.Oil1);
-                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.Oil6);
-                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.Oil5);
-                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.Gas);
-                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.Techwater);
-                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.Water1);
+                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.Oil);
+                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.LPG);
+                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.NGL);
+                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.Gasoline);
+                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.OilAndWater);
+                TotalPumpPower += GetExportPumpNonElectricPower_kW(ProductType.Water);
                 // Worked example: 1500 kW in total gives 1.5 MW.
                 return TotalPumpPower / 1000; // Convert from KW to MW
             }
@@ -825,7 +825,7 @@ namespace RalnoTo.Questor.Domain.Component
             // is stored for them.
             if (productExport != null && productExport.IsProductPresent(productType) == true)
             {
-                if (productExport.QValueManager.DriverTypeQValue(productType).ToInt() != (int)ProductExport.DriverTypes.ElectricMotor)
+                if (productExport.QValueManager.DriverTypeQValue(productType).ToInt() != (int)ProductExport.DriverType.Electric)
                 {
                     double TotalPumpPower = productExport.QValueManager.TotalPumpPowerQValue(productType).ToDouble(QUnitID.Mechanical_power_Kilowatts);
                     double DeratedPower = productExport.QValueManager.DeratedPowerQValue(productType).ToDouble(QUnitID.Mechanical_power_Kilowatts);
@@ -1309,7 +1309,7 @@ namespace RalnoTo.Questor.Domain.Component
                     VFDCoolerType coolerType = (VFDCoolerType)prop["VFDCoolerType"].ToInt();
                     // Only an electric VFD driver whose losses go to the cooling medium adds duty
                     // here. Any other driver or cooler type leaves the result at zero.
-                    if (DriverType == ProductionFacilityWaterInjection.DriverTypes.ElectricVFD && coolerType == VFDCoolerType.CoolingMedium)
+                    if (DriverType == ProductionFacilityWaterInjection.DriverTypes.ElectricVFD && coolerType == VFDCoolerType.WaterCooled)
                     {
                         //In the original definitions of the order of operations, this was 0.96 x BrakePower.  The brakepower was estimated from the pump speed, which was assumed to be 80%.
                         // Consequently this means that the motor is sized on the assumption of operating at 80% speed, and hence consuming only 51.2% of its normal rating 

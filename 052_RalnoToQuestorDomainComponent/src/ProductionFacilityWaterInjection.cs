@@ -279,6 +279,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             UltraFiltration,
             MediaFilters,
+            None,
         }
 
         private void CalculateSulphateRemoval()

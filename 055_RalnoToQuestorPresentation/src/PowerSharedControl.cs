@@ -152,8 +152,8 @@ namespace RalnoTo.Questor.Presentation
         private void RefreshEnabling()
 		{
             // Power Generation
-            bool spareUnitEnabled = _PowerGen.Adapter.PowerType == PowerGenerationType.Prime;
-			// The sparing percent label shows only for Prime power generation.
+            bool spareUnitEnabled = _PowerGen.Adapter.PowerType == PowerGenerationType.GenerationAndDistribution;
+			// The sparing percent label shows only for local (prime) power generation.
 			this.lblSparingUnit.Visible = spareUnitEnabled;
 
 			// Driver Type

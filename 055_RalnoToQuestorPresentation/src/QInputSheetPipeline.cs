@@ -8,7 +8,7 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Offshore;
-using RalnoTo.Questor.Offshore.OffshoreInstallation;
+using static RalnoTo.Questor.Offshore.OffshoreInstallation;
 using RalnoTo.Questor.Presentation.CustomControl;
 using RalnoTo.Questor.Presentation.QValueControls;
 using RalnoTo.Questor.QuestorShared;

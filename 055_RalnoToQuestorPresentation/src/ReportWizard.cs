@@ -25,6 +25,19 @@ namespace RalnoTo.Questor.Presentation
     public class ReportItemAddedEventArgs : System.EventArgs { }
 
     public class ReportItemRemovedEventArgs : EventArgs { }
+
+    public delegate void ReportItemAddedEventHandler(object sender, ReportItemAddedEventArgs e);
+
+    public delegate void ReportItemRemovedEventHandler(object sender, ReportItemRemovedEventArgs e);
+
+    /// <summary>
+    /// The wizard's choice: every available item, or the items the user picks.
+    /// </summary>
+    public enum ReportType
+    {
+        Complete,
+        Custom
+    }
     #region "Report builder page"
 
     /// <summary>

@@ -334,6 +334,60 @@ namespace RalnoTo.Questor.Presentation
 			return NewValues;
 		}
 
+		/// <summary>
+		/// A new OpexValue holding the cell's value and user comment under the path of the cell's
+		/// node, with the year for a yearly item (year 1 in the item's row); null when the cell has
+		/// no node or its value does not parse as the node's type.
+		/// </summary>
+		private OpexValue CreateValue(Cell cell)
+		{
+			OpexNode node = InvestmentProfile.GetOpexNode(cell);
+			OpexItemValue item = node?.Value as OpexItemValue;
+			if (item == null)
+			{
+				return null;
+			}
+			string key = node.Path.ToString();
+			string text = cell.Value != null ? cell.Value.ToString() : string.Empty;
+			OpexItemYearlyValue yearly = item as OpexItemYearlyValue;
+			int year = yearly == null ? 0 : cell.Row.Index - item.Location.Row + 1;
+			OpexValue value = null;
+			switch (item.Type)
+			{
+				case QValueType.Real:
+					double doubleValue;
+					if (double.TryParse(text, out doubleValue))
+					{
+						value = yearly == null ? new OpexValue(key, doubleValue) : new OpexValue(key, doubleValue, year);
+					}
+					break;
+				case QValueType.Integer:
+					int intValue;
+					if (int.TryParse(text, out intValue))
+					{
+						value = yearly == null ? new OpexValue(key, intValue) : new OpexValue(key, intValue, year);
+					}
+					break;
+				case QValueType.Text:
+					value = yearly == null ? new OpexValue(key, cell.Text) : new OpexValue(key, cell.Text, year);
+					break;
+				case QValueType.Boolean:
+					bool boolValue;
+					if (bool.TryParse(text, out boolValue))
+					{
+						value = yearly == null ? new OpexValue(key, boolValue) : new OpexValue(key, boolValue, year);
+					}
+					break;
+				default:
+					throw new InvalidOperationException(string.Format("Unsupported investment profile value type ({0})", item.Type));
+			}
+			if (value != null)
+			{
+				((IUserComment)value).UserComment = InvestmentProfile.GetUserComment(cell);
+			}
+			return value;
+		}
+
 		protected override void OnOK(CancelEventArgs e)
 		{
 			_IProfile.Workbook = _Workbook;

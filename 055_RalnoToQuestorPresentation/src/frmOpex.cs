@@ -1355,6 +1355,56 @@ namespace RalnoTo.Questor.Presentation
 			return edits;
 		}
 
+		/// <summary>
+		/// A new OpexValue holding the cell's value and user comment under the path of the cell's
+		/// node; null when the cell has no node or its value does not parse as the node's type.
+		/// </summary>
+		private OpexValue CreateValue(Cell cell)
+		{
+			OpexValue value = null;
+			OpexNode node = Opex.GetOpexNode(cell);
+			OpexItemValue item = node?.Value as OpexItemValue;
+			if (item != null)
+			{
+				string referenceId = node.Path.ToString();
+				string text = cell.Value != null ? cell.Value.ToString() : string.Empty;
+				switch (item.Type)
+				{
+					case QValueType.Real:
+						double doubleValue;
+						if (double.TryParse(text, out doubleValue))
+						{
+							value = new OpexValue(referenceId, doubleValue);
+						}
+						break;
+					case QValueType.Integer:
+						int intValue;
+						if (int.TryParse(text, out intValue))
+						{
+							value = new OpexValue(referenceId, intValue);
+						}
+						break;
+					case QValueType.Text:
+						value = new OpexValue(referenceId, cell.Text);
+						break;
+					case QValueType.Boolean:
+						bool boolValue;
+						if (bool.TryParse(text, out boolValue))
+						{
+							value = new OpexValue(referenceId, boolValue);
+						}
+						break;
+					default:
+						throw new InvalidOperationException(string.Format("Unsupported OPEX value type ({0})", item.Type));
+				}
+				if (value != null)
+				{
+					((IUserComment)value).UserComment = Opex.GetUserComment(cell);
+				}
+			}
+			return value;
+		}
+
 		private void UnlockAllEdits()
 		{
             fpOpex.SuspendLayout();

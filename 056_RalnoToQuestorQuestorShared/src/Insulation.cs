@@ -45,6 +45,11 @@ namespace RalnoTo.Questor.QuestorShared
         PipItpIzoflexB = 442,
         PipItpIzoflexC = 443,
         PipItpIzoflexD = 444,
+        /// <summary>
+        /// Rock wool of another program version; only the lay duration names it (no line of this
+        /// program is given it), so it takes a free family number.
+        /// </summary>
+        RockwoolR = 450,
     }
 
     /// <summary>

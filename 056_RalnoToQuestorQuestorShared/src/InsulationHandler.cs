@@ -1013,6 +1013,11 @@ namespace RalnoTo.Questor.QuestorShared
         private static DataItem GetInsulationLayFactorDataItem(Material lineMaterial,
             InsulationSpecificType insulationSpecificType)
         {
+            // The program's carbon steels other than X60 are API 5L X grades.
+            if (lineMaterial == Material.CarbonSteelX52 || lineMaterial == Material.CarbonSteelX65 ||
+                lineMaterial == Material.CarbonSteelX70 || lineMaterial == Material.CarbonSteelX80)
+                lineMaterial = Material.CarbonSteelAPI5LX;
+
             // Izoflex is checked inside the pipe-in-pipe branch. Wet foam ignores the specific
             // grade and uses material alone.
             if (IsPipeInPipeInsulation(insulationSpecificType))
@@ -1111,7 +1116,7 @@ namespace RalnoTo.Questor.QuestorShared
         }
         /// <summary>
         /// The carrier is sized to leave the minimum annular gap around the fluid line. The
-        /// material is always returned as API5L carbon steel, matching the Material default in
+        /// material is always returned as API 5L X60 carbon steel, matching the Material default in
         /// PipeInPipeCarrierPipe.
         /// </summary>
         public static CarrierPipeAndPackingDimensions CalculateCarrierPipeAndPackingDimensions(
@@ -1181,7 +1186,7 @@ namespace RalnoTo.Questor.QuestorShared
             return CreateCarrierPipeAndPackingDimensionsClass(carrierPipeNominalDiameterIn,
                 carrierPipeOuterDiameterIn,
                 carrierPipeInternalDiameterIn, carrierPipeWallThicknessIn, carrierPipeCladThicknessIn, numberOfLines,
-                minimumAnnularGapIn, isFluidLineBuckleArrested, Material.CarbonSteelAPI5L,
+                minimumAnnularGapIn, isFluidLineBuckleArrested, Material.CarbonSteelX60,
                 carrierPipeMinimumInternalDiameterIn, nextAvailablePipelineDiameterIn);
         }
 

@@ -1083,5 +1083,88 @@ namespace RalnoTo.Questor.QuestorShared
 
             return qval;
         }
+
+        /// <summary>
+        /// True for a subsea manifold that stands at the foot of a riser (tie-back to a platform):
+        /// such a manifold takes the riser specific type.
+        /// </summary>
+        public static bool IsRiserBase(QFieldDevComponent component)
+        {
+            return component.SpecificType == SpecificType.SubseaRiser;
+        }
+
+        /// <summary>
+        /// Weight in tonnes of the piping and valves of one service of a subsea manifold: a
+        /// header carrying the flow of all its connections, sized on the velocity limits at the
+        /// design pressure (gas taken as ideal at standard temperature), plus one branch line
+        /// with its valves per connection (spares included). No connection gives 0. The flows are
+        /// per connection; an oil field with no gas flow given takes its gas from the gas-oil ratio.
+        /// </summary>
+        public static double CalculateManifoldPipingAndValveWeightTe(SubseaConfigItemType itemType, FlowlineFluidType fluidType,
+                                                                     int spareConnections, int numberOfConnections, bool isMainProductOil,
+                                                                     double liquidFlowPerConnection_Mbbl_d, double gasFlowPerConnection_MMscf_d,
+                                                                     double gasOilRatio_scf_bbl, double designPressure_psig)
+        {
+            int connections = numberOfConnections + spareConnections;
+            if (connections <= 0)
+            {
+                return 0;
+            }
+
+            var data = new ManifoldData();
+            double designPressure_bara = Core.Technical.Pressure.ConvertDesignToAbsolute(designPressure_psig, QUnitID.Design_pressure_Pounds_per_square_inch_gauge, QUnitID.Pressure_Bars_absolute);
+
+            double liquid_Mbbl_d = liquidFlowPerConnection_Mbbl_d * numberOfConnections;
+            double gas_MMscf_d = gasFlowPerConnection_MMscf_d * numberOfConnections;
+            if (gas_MMscf_d == 0 && isMainProductOil)
+            {
+                gas_MMscf_d = liquid_Mbbl_d * gasOilRatio_scf_bbl / 1000;
+            }
+
+            // Actual volume flows in cubic feet per second: 5.614583 ft3 per barrel, 14.696 psia
+            // standard pressure.
+            double liquid_ft3_s = liquid_Mbbl_d * 1000 * 5.614583 / 86400;
+            double gas_ft3_s = gas_MMscf_d * 1e6 * 14.696 / (designPressure_bara * 14.5038) / 86400;
+            double liquidVelocity_ft_s = fluidType == FlowlineFluidType.WaterInjection ? data.MaxVelocityWater : data.MaxVelocityLiquid;
+            double flowArea_ft2 = liquid_ft3_s / liquidVelocity_ft_s + gas_ft3_s / data.MaxVelocityGas;
+            double headerBore_in = Math.Sqrt(4 * flowArea_ft2 / Math.PI) * 12;
+            double branchBore_in = headerBore_in / Math.Sqrt(numberOfConnections > 0 ? numberOfConnections : 1);
+            bool twoPhase = liquid_ft3_s > 0 && gas_ft3_s > 0;
+
+            ManifoldingSubType subType = ManifoldingSubTypeOf(fluidType);
+            double corrosionAllowance_in = data.CorrosionAllowance(subType, false);
+            double outerDiameter_in, wallThickness_in, nominalSize_in;
+            if (twoPhase)
+            {
+                Flowline.GetDimensions2ph(designPressure_bara, headerBore_in, corrosionAllowance_in, out outerDiameter_in, out wallThickness_in, out nominalSize_in);
+            }
+            else
+            {
+                Flowline.GetDimensions(designPressure_bara, headerBore_in, corrosionAllowance_in, out outerDiameter_in, out wallThickness_in, out nominalSize_in);
+            }
+
+            double length_m;
+            int flowlineCount = data.GetFlowlineCount(connections);
+            double header_kg = data.WeightManifold(flowlineCount, connections, 1, outerDiameter_in, wallThickness_in, nominalSize_in, designPressure_bara, out length_m);
+
+            Flowline.GetDimensions(designPressure_bara, branchBore_in, corrosionAllowance_in, out outerDiameter_in, out wallThickness_in, out nominalSize_in);
+            ManifoldData.FlowlineType branchType = itemType == SubseaConfigItemType.RiserBase ? ManifoldData.FlowlineType.RiserFlowlines : ManifoldData.FlowlineType.WellFlowlines;
+            double branches_kg = data.WeightFlowlineAccessories(outerDiameter_in, wallThickness_in, nominalSize_in, flowlineCount, connections, subType, branchType, designPressure_bara, out length_m);
+
+            return (header_kg + branches_kg) / 1000;
+        }
+
+        private static ManifoldingSubType ManifoldingSubTypeOf(FlowlineFluidType fluidType)
+        {
+            switch (fluidType)
+            {
+                case FlowlineFluidType.Production: return ManifoldingSubType.Production;
+                case FlowlineFluidType.TestService: return ManifoldingSubType.Test;
+                case FlowlineFluidType.WaterInjection: return ManifoldingSubType.WaterInjection;
+                case FlowlineFluidType.GasInjection: return ManifoldingSubType.GasInjection;
+                case FlowlineFluidType.GasLift: return ManifoldingSubType.GasLift;
+                default: throw new ArgumentOutOfRangeException(nameof(fluidType), fluidType, "No subsea manifold piping for this service");
+            }
+        }
     }
 }

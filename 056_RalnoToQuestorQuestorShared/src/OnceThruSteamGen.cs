@@ -44,7 +44,7 @@ namespace RalnoTo.Questor.QuestorShared
             
                     // The cost table is keyed on recovered power, while the weight uses
                     // back-calculated power, so both axes must stay in these units.
-                    unitCost= base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgUnit>(dataItem, powerRecovered, tblOnOtsgUnit.Power, QUnitID.Mechanical_power_Megawatts, tblOnOtsgUnit.Cost, QUnitID.Cost_UsMillionDollar);
+                    unitCost= base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgUnit>(dataItem, powerRecovered, tblOnOtsgUnit.Power, QUnitID.Mechanical_power_Megawatts, tblOnOtsgUnit.Cost, QUnitID.Dimensionless_Dimensionless);
                     // A zero or NaN weight returns 0 rather than dividing. The negated test also
                     // catches NaN.
                     if (!(Qtty_te > 0))
@@ -57,7 +57,7 @@ namespace RalnoTo.Questor.QuestorShared
                     // 50% duty, 10 MW becomes 20 MW. A zero duty percent gives infinity here.
                     var lookupOnshorePlantWeightPerUnit_te = OtsgLookups.LookupOnshorePlantWeightPerUnit_Te(backCalculatedActualPowerGen / ( percentageDesignDuty/ 100.0));
                     Qtty_te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, Qunid, lookupOnshorePlantWeightPerUnit_te);            
-                    unitCost = base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgPlant>(dataItem, powerRecovered, tblOnOtsgPlant.Power, QUnitID.Mechanical_power_Megawatts, tblOnOtsgPlant.Cost, QUnitID.Cost_UsMillionDollar);
+                    unitCost = base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgPlant>(dataItem, powerRecovered, tblOnOtsgPlant.Power, QUnitID.Mechanical_power_Megawatts, tblOnOtsgPlant.Cost, QUnitID.Dimensionless_Dimensionless);
                     if (!(Qtty_te > 0))
                         return 0;
 
@@ -76,7 +76,7 @@ namespace RalnoTo.Questor.QuestorShared
                     // turbine for the cost lookup.
                     var totalDesignPowerGenerationPerSteamTurbine = powerRecovered / (numberOfSteamTurbines / defaultNumberOfSteamTurbines);
 
-                    unitCost = base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgTurbine>(dataItem, totalDesignPowerGenerationPerSteamTurbine, tblOnOtsgTurbine.Power, QUnitID.Mechanical_power_Megawatts, tblOnOtsgTurbine.Cost, QUnitID.Cost_UsMillionDollar);
+                    unitCost = base.CostOnshoreDatabase.GetItemFromTable<tblOnOtsgTurbine>(dataItem, totalDesignPowerGenerationPerSteamTurbine, tblOnOtsgTurbine.Power, QUnitID.Mechanical_power_Megawatts, tblOnOtsgTurbine.Cost, QUnitID.Dimensionless_Dimensionless);
 
                     // The weight uses generator power per turbine at full duty, unlike the cost
                     // key above, which uses recovered power.

@@ -117,7 +117,7 @@ namespace RalnoTo.Questor.QuestorShared
 
     private QValueList CalculateAmbientTemperature(PowerGenerationType GenType, QValue AmbientTemperature)
     {
-      if (GenType == PowerGenerationType.LocalGeneration)
+      if (GenType == PowerGenerationType.GenerationAndDistribution)
       {
         AmbientTemperature.Parse(_Adapter.MaxMonthlyAmbientTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
       }
@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.QuestorShared
 
     private QValueList CalculateDeratingFactor(PowerGenerationType GenType, QValue DeratingFactor)
     {
-      if (GenType == PowerGenerationType.LocalGeneration)
+      if (GenType == PowerGenerationType.GenerationAndDistribution)
       {
         var driverType = (PowerDriverType)_qPropTE[PropertyName.DriverType].ToInt();
 
@@ -238,7 +238,7 @@ namespace RalnoTo.Questor.QuestorShared
       double designPowerMW = DesignPower.ToDouble(QUnitID.Mechanical_power_Megawatts);
       // A train count is produced only for local generation with positive design power. Otherwise
       // it is reset to null, and the sparing step sees a driver count of zero or less.
-      if (GenType == PowerGenerationType.LocalGeneration &&
+      if (GenType == PowerGenerationType.GenerationAndDistribution &&
         designPowerMW > 0)
       {
         int numberOfDrivers = 0;
@@ -274,7 +274,7 @@ namespace RalnoTo.Questor.QuestorShared
 
     private QValueList CalculateSparing(PowerGenerationType GenType, int Training, QValue Sparing)
     {
-      if (GenType == PowerGenerationType.LocalGeneration
+      if (GenType == PowerGenerationType.GenerationAndDistribution
         && Training > 0)
       {
         double sparing = DutyPercentPerGenerator(Training);
@@ -320,7 +320,7 @@ namespace RalnoTo.Questor.QuestorShared
       // The driver type is chosen only for local generation with positive design power. The train
       // count is computed before this step, so on a full pass the train count uses the driver type
       // left from the previous calculation.
-      if (GenType == PowerGenerationType.LocalGeneration
+      if (GenType == PowerGenerationType.GenerationAndDistribution
         && designPowerMW > 0)
       {
         switch (_Adapter.DriverTypePreference)
@@ -829,7 +829,7 @@ namespace RalnoTo.Questor.QuestorShared
 
       // A non-local plant needs floor area only for emergency generation. A local plant with no
       // driver type leaves the generation area unchanged.
-      if (_Adapter.PowerType == PowerGenerationType.LocalGeneration)
+      if (_Adapter.PowerType == PowerGenerationType.GenerationAndDistribution)
       {
         var driverTypeProp = _qPropTE[PropertyName.DriverType];
         if (!driverTypeProp.IsNull)
@@ -1564,14 +1564,14 @@ namespace RalnoTo.Questor.QuestorShared
 
         // The generator set row appears only for local generation. Distribution and emergency rows
         // are always added.
-        if (power.Adapter.PowerType == PowerGenerationType.LocalGeneration)
+        if (power.Adapter.PowerType == PowerGenerationType.GenerationAndDistribution)
         {
           Domain.Component.EquipmentList.EquipmentItem generationItem = subSystem.CreateEquipmentItem();
           generationItem.AddData(EquipmentListColumn.Description, "Generator set");
-          generationItem.AddData(EquipmentListColumn.TrainCount, qp[PropertyName.CapacityTraining]);
-          generationItem.AddData(EquipmentListColumn.OnlineSpare, qp[PropertyName.CapacitySparing]);
+          generationItem.AddData(EquipmentListColumn.ItemCount, qp[PropertyName.CapacityTraining]);
+          generationItem.AddData(EquipmentListColumn.CapacityPerItem_pct, qp[PropertyName.CapacitySparing]);
           generationItem.AddCapacityData(qp[PropertyName.CapacityDesignPower]);
-          generationItem.AddData(EquipmentListColumn.EquipmentWeight, qp[PropertyName.WeightGeneratorSet]);
+          generationItem.AddData(EquipmentListColumn.DryWeight, qp[PropertyName.WeightGeneratorSet]);
           string manufacturer = string.Empty;
           switch ((PowerDriverType)qp[PropertyName.DriverType].ToInt())
           {
@@ -1586,7 +1586,7 @@ namespace RalnoTo.Questor.QuestorShared
               break;
           }
 
-          generationItem.AddData(EquipmentListColumn.Comments, manufacturer);
+          generationItem.AddData(EquipmentListColumn.Remarks, manufacturer);
         }
 
       }
@@ -1597,10 +1597,10 @@ namespace RalnoTo.Questor.QuestorShared
 
         Domain.Component.EquipmentList.EquipmentItem distributionItem = subSystem.CreateEquipmentItem();
         distributionItem.AddData(EquipmentListColumn.Description, "Power distribution");
-        distributionItem.AddData(EquipmentListColumn.EquipmentWeight, qp[PropertyName.WeightDistribution]);
+        distributionItem.AddData(EquipmentListColumn.DryWeight, qp[PropertyName.WeightDistribution]);
         string converters = power.Adapter.HasHvdcConverter ? ", converters" : "";
         string comment = string.Format("Includes transformers{0}, buses, power cabling between switchboards, switchboards and ancillary controls", converters);
-        distributionItem.AddData(EquipmentListColumn.Comments, comment);
+        distributionItem.AddData(EquipmentListColumn.Remarks, comment);
       }
 
       private static void AddEmergencyGeneration(Domain.Component.EquipmentList.EquipmentSubSystem subSystem, PowerShared power)
@@ -1609,7 +1609,7 @@ namespace RalnoTo.Questor.QuestorShared
 
         Domain.Component.EquipmentList.EquipmentItem emergencyItem = subSystem.CreateEquipmentItem();
         emergencyItem.AddData(EquipmentListColumn.Description, "Emergency power generator");
-        emergencyItem.AddData(EquipmentListColumn.EquipmentWeight, qp[PropertyName.WeightEmergency]);
+        emergencyItem.AddData(EquipmentListColumn.DryWeight, qp[PropertyName.WeightEmergency]);
       }
 
       private static void AddUpsSystem(Domain.Component.EquipmentList.EquipmentSubSystem subSystem, PowerShared power)
@@ -1621,18 +1621,18 @@ namespace RalnoTo.Questor.QuestorShared
         {
           Domain.Component.EquipmentList.EquipmentItem upsItem = subSystem.CreateEquipmentItem();
           upsItem.AddData(EquipmentListColumn.Description, "Uninterruptible power supply");
-          upsItem.AddData(EquipmentListColumn.TrainCount, 1);
-          upsItem.AddData(EquipmentListColumn.OnlineSpare, 100);
+          upsItem.AddData(EquipmentListColumn.ItemCount, 1);
+          upsItem.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
           upsItem.AddCapacityData(upsSystem.UpsRatingQValue);
-          upsItem.AddData(EquipmentListColumn.EquipmentWeight, upsSystem.UpsWeightQValue);
-          upsItem.AddData(EquipmentListColumn.Comments, "Includes cabling, cabinets/enclosures, inverters and static switches");
+          upsItem.AddData(EquipmentListColumn.DryWeight, upsSystem.UpsWeightQValue);
+          upsItem.AddData(EquipmentListColumn.Remarks, "Includes cabling, cabinets/enclosures, inverters and static switches");
 
           Domain.Component.EquipmentList.EquipmentItem batteryItem = subSystem.CreateEquipmentItem();
           batteryItem.AddData(EquipmentListColumn.Description, "Battery system");
-          batteryItem.AddData(EquipmentListColumn.TrainCount, 1);
-          batteryItem.AddData(EquipmentListColumn.OnlineSpare, 100);
-          batteryItem.AddData(EquipmentListColumn.EquipmentWeight, upsSystem.BatterySystemWeightQValue);
-          batteryItem.AddData(EquipmentListColumn.Comments, "Includes cabling, batteries and battery cabinets");
+          batteryItem.AddData(EquipmentListColumn.ItemCount, 1);
+          batteryItem.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
+          batteryItem.AddData(EquipmentListColumn.DryWeight, upsSystem.BatterySystemWeightQValue);
+          batteryItem.AddData(EquipmentListColumn.Remarks, "Includes cabling, batteries and battery cabinets");
         }
       }
 
@@ -1645,10 +1645,10 @@ namespace RalnoTo.Questor.QuestorShared
           QProperties whruProp = ((IQTechnicalEngine)whru).Properties;
           Domain.Component.EquipmentList.EquipmentItem whruItem = subSystem.CreateEquipmentItem();
           whruItem.AddData(EquipmentListColumn.Description, "Waste heat recovery unit");
-          whruItem.AddData(EquipmentListColumn.TrainCount, whru.NumberOfUnits);
+          whruItem.AddData(EquipmentListColumn.ItemCount, whru.NumberOfUnits);
           whruItem.AddCapacityData(whruProp[WasteHeatRecovery.PropertyName.DesignHeatRecoveredPerUnit]);
-          whruItem.AddData(EquipmentListColumn.EquipmentWeight, whruProp[WasteHeatRecovery.PropertyName.TotalWeight]);
-          whruItem.AddData(EquipmentListColumn.Comments, "Includes WHRU, gas diverter, exhaust silencer, ancillaries, flow control header tank, and cooling tank");
+          whruItem.AddData(EquipmentListColumn.DryWeight, whruProp[WasteHeatRecovery.PropertyName.TotalWeight]);
+          whruItem.AddData(EquipmentListColumn.Remarks, "Includes WHRU, gas diverter, exhaust silencer, ancillaries, flow control header tank, and cooling tank");
         }
       }
 
@@ -1668,25 +1668,25 @@ namespace RalnoTo.Questor.QuestorShared
           otsgUnitItem.AddData(EquipmentListColumn.Description, "OTSG unit");
           // The unit count is 100 divided by the duty percent, rounded up. For example, 50% gives
           // 2 units and 100% gives 1.
-          otsgUnitItem.AddData(EquipmentListColumn.TrainCount, Maths.RoundUp(100.0 / otsg.Adapter.DesignDutyPerGenerator_Percent));
-          otsgUnitItem.AddData(EquipmentListColumn.OnlineSpare, otsg.Adapter.DesignDutyPerGenerator_Percent);
+          otsgUnitItem.AddData(EquipmentListColumn.ItemCount, Maths.RoundUp(100.0 / otsg.Adapter.DesignDutyPerGenerator_Percent));
+          otsgUnitItem.AddData(EquipmentListColumn.CapacityPerItem_pct, otsg.Adapter.DesignDutyPerGenerator_Percent);
           otsgUnitItem.AddCapacityData(otsgProp[OnceThruSteamGen.PropertyName.DesignElectricalPowerRecovered]);
-          otsgUnitItem.AddData(EquipmentListColumn.EquipmentWeight, otsgProp[OnceThruSteamGen.PropertyName.OtsgUnitWeight]);
-          otsgUnitItem.AddData(EquipmentListColumn.Comments, "Includes OTSG, silencer, expansion joint, duct work, supports, pneumatics, dampers, mountings and accessories\r\n");
+          otsgUnitItem.AddData(EquipmentListColumn.DryWeight, otsgProp[OnceThruSteamGen.PropertyName.OtsgUnitWeight]);
+          otsgUnitItem.AddData(EquipmentListColumn.Remarks, "Includes OTSG, silencer, expansion joint, duct work, supports, pneumatics, dampers, mountings and accessories\r\n");
 
           Domain.Component.EquipmentList.EquipmentItem otsgPlantItem = subSystem.CreateEquipmentItem();
           otsgPlantItem.AddData(EquipmentListColumn.Description, "OTSG plant");
-          otsgPlantItem.AddData(EquipmentListColumn.TrainCount, 1);
-          otsgPlantItem.AddData(EquipmentListColumn.OnlineSpare, 100);
-          otsgPlantItem.AddData(EquipmentListColumn.EquipmentWeight, otsgProp[OnceThruSteamGen.PropertyName.OtsgPlantWeight]);
-          otsgPlantItem.AddData(EquipmentListColumn.Comments, "Includes feedwater pumps, condenser, extraction pumps, polishing/sampling/dosing system, demin water pumps & tank, start up feedwater pre-heater and and accessories\r\n");
+          otsgPlantItem.AddData(EquipmentListColumn.ItemCount, 1);
+          otsgPlantItem.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
+          otsgPlantItem.AddData(EquipmentListColumn.DryWeight, otsgProp[OnceThruSteamGen.PropertyName.OtsgPlantWeight]);
+          otsgPlantItem.AddData(EquipmentListColumn.Remarks, "Includes feedwater pumps, condenser, extraction pumps, polishing/sampling/dosing system, demin water pumps & tank, start up feedwater pre-heater and and accessories\r\n");
 
           Domain.Component.EquipmentList.EquipmentItem steamTurbineItem = subSystem.CreateEquipmentItem();
           steamTurbineItem.AddData(EquipmentListColumn.Description, "Steam turbine");
-          steamTurbineItem.AddData(EquipmentListColumn.TrainCount, otsgProp[OnceThruSteamGen.PropertyName.NumberOfSteamTurbine]);
-          steamTurbineItem.AddData(EquipmentListColumn.OnlineSpare, 100);
-          steamTurbineItem.AddData(EquipmentListColumn.EquipmentWeight, otsgProp[OnceThruSteamGen.PropertyName.SteamGeneratorWeight]);
-          steamTurbineItem.AddData(EquipmentListColumn.Comments, "Includes steam turbine generator, gearbox, frame, control and lube oil packages (including sub systems, i.e. battery system and cabinet), condenser, expansion bottle, pipework and accessories");
+          steamTurbineItem.AddData(EquipmentListColumn.ItemCount, otsgProp[OnceThruSteamGen.PropertyName.NumberOfSteamTurbine]);
+          steamTurbineItem.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
+          steamTurbineItem.AddData(EquipmentListColumn.DryWeight, otsgProp[OnceThruSteamGen.PropertyName.SteamTurbineWeight]);
+          steamTurbineItem.AddData(EquipmentListColumn.Remarks, "Includes steam turbine generator, gearbox, frame, control and lube oil packages (including sub systems, i.e. battery system and cabinet), condenser, expansion bottle, pipework and accessories");
         }
       }
     }

@@ -77,7 +77,7 @@ namespace RalnoTo.Questor.QuestorShared
 				// stored under the kilowatt unit.
 				double ExhaustHeatEnergy_kW = args.Adapter.EffectiveDesignDutyPerGenerator_MW * 9738.245897921028 * 0.65 * 0.44 / 3408.38606427236 * 1.02;
 
-				args.Result.Parse(ExhaustHeatEnergy_kW, QFacilityUnitID.Kilowatt);
+				args.Result.Parse(ExhaustHeatEnergy_kW, QUnitID.Heat_duty_Kilowatts);
 			}
 			else
 				args.Result.ResetToNull();
@@ -91,7 +91,7 @@ namespace RalnoTo.Questor.QuestorShared
 			{
 				// The value is read in the unit it was stored in, and that number is then used as
 				// MW for the table lookup.
-				double perUnitHeatRecovered_MW = args.LocalInputs[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QFacilityUnitID.Kilowatt);
+				double perUnitHeatRecovered_MW = args.LocalInputs[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QUnitID.Heat_duty_Kilowatts);
 				double totalWeight_te = WhrLookup.LookupWeightPerUnit_Te(perUnitHeatRecovered_MW);
 
 				int numGenerators = args.Adapter.NumberOfGenerators;
@@ -112,12 +112,12 @@ namespace RalnoTo.Questor.QuestorShared
 			if (isSelected)
 			{
 				int numGenerators = args.Adapter.NumberOfGenerators;
-				double perUnitHeatRecovered_MW = args.LocalInputs[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QFacilityUnitID.Kilowatt);
+				double perUnitHeatRecovered_MW = args.LocalInputs[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QUnitID.Heat_duty_Kilowatts);
 				// The civils area for one unit is multiplied by the generator count, so the total
 				// scales linearly with the number of units.
 				double totalCivilsArea_m2 = WhrLookup.LookupCivilAreaPerUnit_m2(perUnitHeatRecovered_MW) * numGenerators;
 
-				args.Result.Parse(totalCivilsArea_m2, QFacilityUnitID.SquareMetre);
+				args.Result.Parse(totalCivilsArea_m2, QUnitID.Area_Square_metre);
 			}
 			else
 				args.Result.ResetToNull();
@@ -140,7 +140,7 @@ namespace RalnoTo.Questor.QuestorShared
 		/// <summary>
 		/// The actual heat recovered from the turbine based on design duty.
 		/// </summary>
-		private double DesignHeatRecoveredPerUnit_MW { get { return _qPropTE[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QFacilityUnitID.Kilowatt); } }
+		private double DesignHeatRecoveredPerUnit_MW { get { return _qPropTE[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QUnitID.Heat_duty_Kilowatts); } }
 
 		public QValue TotalWeightQValue { get { return _qPropTE[PropertyName.TotalWeight]; } }
 
@@ -148,7 +148,7 @@ namespace RalnoTo.Questor.QuestorShared
 
 		public double UnitRate(QUnitID quantityUnitId, QFieldDevComponent component, DBReader dbReader)
 		{
-			double designHeatRecovered = _qPropTE[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QFacilityUnitID.Kilowatt);
+			double designHeatRecovered = _qPropTE[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QUnitID.Heat_duty_Kilowatts);
 
 			double unitrate;
 			switch (component.ComponentLocation)
@@ -179,7 +179,7 @@ namespace RalnoTo.Questor.QuestorShared
 		{
 			get
 			{
-				double designHeatRecovered = _qPropTE[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QFacilityUnitID.Kilowatt);
+				double designHeatRecovered = _qPropTE[PropertyName.DesignHeatRecoveredPerUnit].ToDouble(QUnitID.Heat_duty_Kilowatts);
 				int designNumberGenerators = 0;
 				double designDutyPerGenerator_percent = Adapter.DesignDutyPerGenerator_Percent;
 				if (designDutyPerGenerator_percent != 0)

@@ -53,8 +53,6 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string FabHull = "FabHull";
             internal const string Installation = "Installation";
             internal const string InstMooring = "InstMooring";
-            internal const string SubTotal = "SubTotalMinusConting";
-            internal const string Contingency = "Contingency";
         }
 
         private readonly CostValueHandler _costValueHandler = new CostValueHandler();
@@ -86,24 +84,21 @@ namespace RalnoTo.Questor.Domain.Component
             _costValueHandler.AddCostQuantityCalculations(CostValue.InstMooring, a => CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, QUnitID.Time_Days, a.RequiredUnit, MooringInstallationDuration_days));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatHull, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatMooring, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
-            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabHull, a =>
-                CostDatabase.GetItem(CostDataItems.ManTimeStructure, a.RequiredUnit) * CostDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.FabHull, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.InstMooring, a => CostDatabase.GetItem(CostDataItems.UnitRateSemisubAhtsPerDay, a.RequiredUnit));
-            _costValueHandler.AddCostPercentageCalculations(CostValue.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
+            _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
         private void CreateCostValues()
         {
-            QCostValue subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue materials = subTotal.AddLineItem(CostValue.Materials, "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem(CostValue.MatHull, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatMooring, "Mooring", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue fabrication = subTotal.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
-            fabrication.AddLineItem(CostValue.FabHull, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue installation = subTotal.AddLineItem(CostValue.Installation, "Installation", QCostValue.QCostValueType.GroupTotal);
-            installation.AddLineItem(CostValue.InstMooring, "Mooring installation vessel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
-            QCostValue contingency = _qcvalRoot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent);
-            contingency.PercentageOf = CostValue.SubTotal;
+            QCostValue subTotal = _qcvalRoot.AddSubTotalAndContingency();
+            subTotal.AddGroup(CostValue.Materials, "Materials",
+                (CostValue.MatHull, "Hull structure", QUnitCategoryID.MassLarge),
+                (CostValue.MatMooring, "Mooring", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Fabrication, "Fabrication",
+                (CostValue.FabHull, "Hull structure", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Installation, "Installation",
+                (CostValue.InstMooring, "Mooring installation vessel", QUnitCategoryID.DurationDays));
         }
 
         public ISparBuoyAdapter Adapter { get; set; }
@@ -200,18 +195,18 @@ namespace RalnoTo.Questor.Domain.Component
 
         void IQTechnicalEngine.Calculate()
         {
-            Default(PropertyName.RiserWallType, q => q.Parse((int)RiserWall.Single));
-            Default(PropertyName.DrillingFacilities, q => q.Parse(false));
-            Default(PropertyName.DistInstallSite, q => q.Parse(0.0, QUnitID.Length_Kilometres));
-            Default(PropertyName.NumberMooringTerminations, q => q.Parse(0.0));
-            Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.WetTow));
-            Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
-            Default(MooringPropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
+            _qPropTE.Default(PropertyName.RiserWallType, q => q.Parse((int)RiserWall.Single));
+            _qPropTE.Default(PropertyName.DrillingFacilities, q => q.Parse(false));
+            _qPropTE.Default(PropertyName.DistInstallSite, q => q.Parse(0.0, QUnitID.Length_Kilometres));
+            _qPropTE.Default(PropertyName.NumberMooringTerminations, q => q.Parse(0.0));
+            _qPropTE.Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.WetTow));
+            _qPropTE.Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
+            _qPropTE.Default(MooringPropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
             if (Adapter != null)
             {
-                Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
-                Set(PropertyName.TopsidesWeight, q => q.Parse(Adapter.TopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
-                Set(PropertyName.NumberOfRisers, q => q.Parse(Adapter.NumberOfRisers));
+                _qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
+                _qPropTE.Set(PropertyName.TopsidesWeight, q => q.Parse(Adapter.TopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
+                _qPropTE.Set(PropertyName.NumberOfRisers, q => q.Parse(Adapter.NumberOfRisers));
             }
             CalculateMooring();
         }
@@ -220,22 +215,6 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get => _qPropTE;
             set => _qPropTE = value;
-        }
-
-        private void Default(string name, Action<QValue> parse)
-        {
-            if (_qPropTE[name].IsNull)
-            {
-                parse(_qPropTE[name]);
-            }
-        }
-
-        private void Set(string name, Action<QValue> parse)
-        {
-            if (!_qPropTE[name].IsLocked)
-            {
-                parse(_qPropTE[name]);
-            }
         }
 
         private QValueList CalculateMooring()

@@ -26,9 +26,9 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double GetVesselShoreApproach_days()
         {
-            return GetShoreApproachDaysByType(TerminationTypeSpecific.TopsidesevelvelshoreApproachBeach) +
-                GetShoreApproachDaysByType(TerminationTypeSpecific.TopsideshoreApproachVvelCliff) +
-                GetShoreApproachDaysByType(TerminationTypeSpecific.TopsideshoreApproachFvelFjord);
+            return GetShoreApproachDaysByType(TerminationTypeSpecific.ShoreApproachShelvingBeach) +
+                GetShoreApproachDaysByType(TerminationTypeSpecific.ShoreApproachCliffSeaWall) +
+                GetShoreApproachDaysByType(TerminationTypeSpecific.ShoreApproachFjord);
         }
 
         private double GetShoreApproachDaysByType(TerminationTypeSpecific shoreApproachType)
@@ -71,15 +71,15 @@ namespace RalnoTo.Questor.Domain.Component
             double basicDays;
             switch (shoreApproachType)
             {
-                case TerminationTypeSpecific.TopsidesevelvelshoreApproachBeach:
+                case TerminationTypeSpecific.ShoreApproachShelvingBeach:
                     basicDays = TechnicalDatabase.GetItemFromTable<tblShoreApproachBeachVesselDuration>(DataItem.ShoreApproachBeachVesselDurationsFlatDecreasingDiameter, maxDiameter_in,
                         tblShoreApproachBeachVesselDuration.Inch, QUnitID.Length_Inches, ShoreApproachColumnBeach, QUnitID.Time_Days);
                     break;
-                case TerminationTypeSpecific.TopsideshoreApproachVvelCliff:
+                case TerminationTypeSpecific.ShoreApproachCliffSeaWall:
                     basicDays = TechnicalDatabase.GetItemFromTable<tblShoreApproachCliffVesselDuration>(DataItem.ShoreApproachCliffVesselDurationsVTradeOffTallInverse, maxDiameter_in,
                         tblShoreApproachCliffVesselDuration.Inch, QUnitID.Length_Inches, ShoreApproachColumnCliff, QUnitID.Time_Days);
                     break;
-                case TerminationTypeSpecific.TopsideshoreApproachFvelFjord:
+                case TerminationTypeSpecific.ShoreApproachFjord:
                     basicDays = TechnicalDatabase.GetItemFromTable<tblShoreApproachFjordVesselDuration>(DataItem.ShoreApproachFjordVesselDurationsFshapedInverse, maxDiameter_in,
                         tblShoreApproachFjordVesselDuration.Inch, QUnitID.Length_Inches, ShoreApproachColumnFjord, QUnitID.Time_Days);
                     break;

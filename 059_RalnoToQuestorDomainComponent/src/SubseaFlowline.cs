@@ -10,7 +10,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// One service line (production, test service, injection, gas lift or chemical injection) of
     /// a subsea link. Its service follows from its name; flows come from the link's adapter.
     /// </summary>
-    public class SubseaFlowline : QFieldDevSubComponent, IQTechnicalEngine
+    public partial class SubseaFlowline : QFieldDevSubComponent, IQTechnicalEngine
     {
         /// <summary>
         /// Creates a flowline of a link.
@@ -22,7 +22,14 @@ namespace RalnoTo.Questor.Domain.Component
             Adapter = adapter;
             ComponentType = ComponentType.COMP_SUBSEA_PROJECTLEVEL;
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
+
+            InitialisePlets();
         }
+
+        /// <summary>
+        /// Creates the end PLETs (SubseaFlowline.Plets.cs).
+        /// </summary>
+        partial void InitialisePlets();
 
         /// <summary>
         /// Gets the link's view for this flowline.
@@ -162,6 +169,41 @@ namespace RalnoTo.Questor.Domain.Component
             set => _qPropTE[PropertyName.PipelineTemperature].Parse(value, QUnitID.Temperature_Degrees_Centigrade);
         }
 
+        /// <summary>
+        /// Gets the highest pressure the line is designed for, in bara.
+        /// </summary>
+        public double MaximumPressureForDesignBara => _qPropTE[PropertyName.MaximumPressureForDesign].ToDouble(QUnitID.Pressure_Bars_absolute);
+
+        /// <summary>
+        /// Without HIPPS a production or test service line must hold the wellhead shut-in
+        /// pressure; every line must hold its own inlet pressure.
+        /// </summary>
+        public double CalculateNonHippsMaximumPressureForDesignBara()
+        {
+            double pressure_bara = InletPressure_bara;
+            if (FlowlineFluidType == FlowlineFluidType.Production || FlowlineFluidType == FlowlineFluidType.TestService)
+            {
+                pressure_bara = Math.Max(pressure_bara, Adapter.WellheadShutInPressureBara);
+            }
+
+            _qPropTE[PropertyName.MaximumPressureForDesign].Parse(pressure_bara, QUnitID.Pressure_Bars_absolute);
+            return pressure_bara;
+        }
+
+        /// <summary>
+        /// Takes the design pressure passed on from the lines before it, or its own inlet pressure
+        /// when that is higher.
+        /// </summary>
+        public void SetMaximumPressureForDesignBara(double upstreamMaximumPressureForDesign_bara)
+        {
+            _qPropTE[PropertyName.MaximumPressureForDesign].Parse(Math.Max(upstreamMaximumPressureForDesign_bara, InletPressure_bara), QUnitID.Pressure_Bars_absolute);
+        }
+
+        public void ResetMaximumPressureForDesign()
+        {
+            _qPropTE[PropertyName.MaximumPressureForDesign].ResetToNull();
+        }
+
         #region IQTechnicalEngine members
 
         void IQTechnicalEngine.Calculate()
@@ -208,6 +250,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             [QValueDefinition(nameof(PressureOut), "Outlet pressure", QValueType.Real, QUnitCategoryID.Pressure)]
             public const string PressureOut = nameof(PressureOut);
+
+            [QValueDefinition(nameof(MaximumPressureForDesign), "Maximum pressure for design", QValueType.Real, QUnitCategoryID.Pressure)]
+            public const string MaximumPressureForDesign = nameof(MaximumPressureForDesign);
 
             [QValueDefinition(nameof(DefaultInletPressure), "Default inlet pressure", QValueType.Real, QUnitCategoryID.Pressure)]
             public const string DefaultInletPressure = nameof(DefaultInletPressure);

@@ -1,3 +1,4 @@
+using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.QuestorShared;
 
@@ -7,7 +8,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// A subsea well item (well cluster, template or satellite well): its wells, spare slots,
     /// services and umbilical termination, as placed on the subsea schematic.
     /// </summary>
-    public class SubseaItem : QFieldDevSubComponent, IQTechnicalEngine, ILinkEndNode
+    public class SubseaItem : QFieldDevSubComponent, IQTechnicalEngine, ILinkEndNode, IItemOrManifold
     {
         /// <summary>
         /// Standard cubic metres per standard cubic foot, and cubic metres per barrel.
@@ -117,6 +118,17 @@ namespace RalnoTo.Questor.Domain.Component
         /// Gets the HIPPS count: one on the item's production outlet when selected.
         /// </summary>
         public int NumberOfHipps => IsHippsSelected && HasProduction ? 1 : 0;
+
+        /// <summary>
+        /// HIPPS is fitted when the development selects it and an outbound production link is at
+        /// least the minimum HIPPS flowline length.
+        /// </summary>
+        void IItemOrManifold.CalculateIsHippsSelected()
+        {
+            bool hipps = Adapter.IsHippsSelected &&
+                         OutboundLinks.OfType<SubseaLink>().Any(link => link.LinkHasProductionFlow && link.FlowlineLengthKm >= Adapter.HippsMinimumFlowlineLengthKm);
+            _qPropTE[PropertyName.Hipps].Parse(hipps);
+        }
 
         /// <summary>
         /// Gets whether the item has a through-pigging loop: pigging is selected, the item

@@ -145,6 +145,25 @@ namespace RalnoTo.Questor.Domain.Component
 
         public double SecondaryControlTubeSizeIn => _qPropTE[PropertyName.ControlTubeSize2].ToDouble(QUnitID.Length_Inches);
 
+        /// <summary>
+        /// Gets the umbilical bundles of the link: one when the link carries an umbilical.
+        /// </summary>
+        public int NumberOfUmbilicalBundles => UmbilicalLengthKm > 0 ? 1 : 0;
+
+        /// <summary>
+        /// Gets the bundle diameter: the control tubes packed hexagonally (packing density
+        /// pi / (2 * sqrt 3)), so the bundle area is the tube area over that density.
+        /// </summary>
+        public double UmbilicalBundlesDiameterIn
+        {
+            get
+            {
+                double tubeArea = _qPropTE[PropertyName.ControlTubeNumber].ToInt() * ControlTubeSizeIn * ControlTubeSizeIn +
+                                  _qPropTE[PropertyName.ControlTubeNumber2].ToInt() * SecondaryControlTubeSizeIn * SecondaryControlTubeSizeIn;
+                return System.Math.Sqrt(tubeArea / (System.Math.PI / (2 * System.Math.Sqrt(3))));
+            }
+        }
+
         internal PowerCablesInfo StandardPowerCables => PowerCables(PropertyName.StandardPowerCablesSelected,
             PropertyName.StandardPowerCablesNumber, PropertyName.StandardPowerCablesSize);
 
@@ -191,6 +210,17 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Gets the flowlines the link has (those with at least one line).
         /// </summary>
+        /// <summary>
+        /// Clears the design pressure of every flowline of the link before it is worked out again.
+        /// </summary>
+        public void ResetFlowlineMaximumPressureForDesign()
+        {
+            foreach (SubseaFlowline flowline in AllFlowlines)
+            {
+                flowline.ResetMaximumPressureForDesign();
+            }
+        }
+
         public IEnumerable<SubseaFlowline> GetFlowlines()
         {
             return AllFlowlines.Where(flowline => flowline.NumberOfFlowlines > 0);

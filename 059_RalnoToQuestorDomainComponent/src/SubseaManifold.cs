@@ -54,8 +54,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         void Init()
         {
-            ComponentType = ComponentType.Manifold;
-            SubComponentSubType = (int)SpecificType.TieBackToPlatform;
+            ComponentType = ComponentType.COMP_SUBSEA_PROJECTLEVEL;
+            SubComponentSubType = (int)SpecificType.SubseaRiser;
 
             InitPropertiesInstance();
             
@@ -242,8 +242,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             QValue property = _qPropTE["WaterDepth"];
             if (Type == SubseaConfigItemType.ComminglingManifold ||
-                GeneralTerminationType == TerminationTypeGeneral.RiserBase ||
-                GeneralTerminationType == TerminationTypeGeneral.TieIn)
+                GeneralTerminationType == TerminationTypeGeneral.Riser ||
+                GeneralTerminationType == TerminationTypeGeneral.SubseaTieIn)
             {
                 property.Parse(_Adapter.WaterDepthM, QUnitID.Length_Metres);
             }
@@ -263,7 +263,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue property = _qPropTE["UmbilicalRiserLength"];
             if (NumberOfUmbilicalRisers > 0)
             {
-                property.Parse(RiserLength.CalculateRiserLengthM(TerminationTypeSpecific.DynamicBuoyancyModuleslesser50m, WaterDepthM, 0), QUnitID.Length_Metres);
+                property.Parse(RiserLength.CalculateRiserLengthM(TerminationTypeSpecific.RiserFlexibleLazyS, WaterDepthM, 0), QUnitID.Length_Metres);
             }
             else
             {
@@ -313,12 +313,12 @@ namespace RalnoTo.Questor.Domain.Component
 
             bool tieBackToTopsideFacility = tieBackType != SpecificType.StspTieback &&
                                             tieBackType != SpecificType.TieBackToSlot &&
-                                            generalType == TerminationTypeGeneral.TieBack;
+                                            generalType == TerminationTypeGeneral.PipelineTieIn;
             bool tieBackToTie = (tieBackType == SpecificType.SubseaTieIn || tieBackType == SpecificType.StspTieback) &&
-                                generalType == TerminationTypeGeneral.RiserBase;
+                                generalType == TerminationTypeGeneral.Riser;
             bool tieInToRiserBase = tieBackType != SpecificType.SubseaTieIn &&
                                     tieBackType != SpecificType.TieBackToSlot &&
-                                    generalType == TerminationTypeGeneral.TieIn;
+                                    generalType == TerminationTypeGeneral.SubseaTieIn;
             
             if (tieBackToTopsideFacility || tieBackToTie || tieInToRiserBase)
             {
@@ -345,7 +345,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Only terminations of the dynamic buoyancy modules type add to the riser totals;
                 // every other termination type is ignored here.
                 foreach (SubseaFlowlineTermination ft in FlowlineTerminations.FlowlineTerminationsOrderedList
-                                                                             .Where(ft => ft.SpecificTerminationType == TerminationTypeSpecific.DynamicBuoyancyModuleslesser50m))
+                                                                             .Where(ft => ft.SpecificTerminationType == TerminationTypeSpecific.RiserFlexibleLazyS))
                 {
                     totalRisers += ft.NumberOfRisers;
                     totalSize += (ft.NumberOfRisers * ft.RiserDiameterInch);
@@ -1062,19 +1062,19 @@ namespace RalnoTo.Questor.Domain.Component
             QValue type = _qPropTE["Type"];
             string alias = Alias;
             string newAlias = string.Empty;
-            if (TieBackType == SpecificType.TieBackToPlatform)
+            if (TieBackType == SpecificType.SubseaRiser)
             {
                 type.Parse((int)SubseaConfigItemType.RiserBase);
-                SpecificType = SpecificType.TieBackToPlatform;
+                SpecificType = SpecificType.SubseaRiser;
                 newAlias = alias.Replace("Tie-back ", "Riser base "); // Swap subsea tie-back for riser base
             }
             else
             {
-                type.Parse((int)SubseaConfigItemType.Manifold);
+                type.Parse((int)SubseaConfigItemType.TieBack);
                 // IsSubseaTieIn reads the general termination type as it is stored at this point.
                 // Within Calculate that is before CalculateSubseaTerminationGeneralType runs
                 // again.
-                SpecificType = IsSubseaTieIn ? SpecificType.SubseaTieIn : SpecificType.TieBackManifoldToManifold;
+                SpecificType = IsSubseaTieIn ? SpecificType.SubseaTieIn : SpecificType.SubseaManifold;
                 newAlias = alias.Replace("Riser base ", "Tie-back "); // Swap riser base for subsea tie-back
             }
 
@@ -1115,7 +1115,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public override bool HasCostSheet
         {
-            get { return this.SpecificType != SpecificType.TieBackManifoldToManifold; }
+            get { return this.SpecificType != SpecificType.SubseaManifold; }
         }
 
         /// <summary>
@@ -2445,8 +2445,8 @@ namespace RalnoTo.Questor.Domain.Component
                 ((SubseaFlowline)gasLiftLineSubComponent).CalculateNonHippsMaximumPressureForDesignBara();
                 
                 // Gas-lift lines are normally insulated: Default to "Thermally insulated"
-                qPropGasLiftLine["InsulationGeneralType"].Parse((int)SubseaLink.SubseaPipelineInsulationGeneral.Insulated);
-                qPropGasLiftLine["InsulationSpecificType"].Parse((int)SubseaLink.SubseaPipelineInsulationSpecific.Insulated);
+                qPropGasLiftLine["InsulationGeneralType"].Parse((int)InsulationGeneralType.WetPuFoam);
+                qPropGasLiftLine["InsulationSpecificType"].Parse((int)InsulationSpecificType.WetPolyurethaneA);
 
                 // Material: chosen from the termination type and the gas lift material configuration
                 bool wellGasLift = Adapter.WellGasLift;
@@ -2455,7 +2455,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // A dynamic buoyancy modules termination always gives duplex. Otherwise the
                 // configured material is used when well gas lift is on and that material is not
                 // duplex. Every other case gives CMn.
-                if (Adapter.DefaultTerminationSpecificType == TerminationTypeSpecific.DynamicBuoyancyModuleslesser50m)
+                if (Adapter.DefaultTerminationSpecificType == TerminationTypeSpecific.RiserFlexibleLazyS)
                 {
                     // Platform rule applies for gas lift lines taken from risers
                     qPropGasLiftLine["Material"].Parse((int)PipeSize.Material.Duplex);
@@ -2467,7 +2467,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    qPropGasLiftLine["Material"].Parse((int)PipeSize.Material.Cmn);
+                    qPropGasLiftLine["Material"].Parse((int)PipeSize.Material.CarbonSteelX65);
                 }
 
                 // Coating follows the material chosen above: every material except duplex is
@@ -2535,7 +2535,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         bool IsSubseaTieIn
         {
-            get { return _qPropTE["SubseaTerminationTypeGeneral"].ToInt() == (int)TerminationTypeGeneral.TieIn; }
+            get { return _qPropTE["SubseaTerminationTypeGeneral"].ToInt() == (int)TerminationTypeGeneral.SubseaTieIn; }
         }
 
         internal bool IsSubseaDistributionUnitSelected
@@ -2964,16 +2964,17 @@ namespace RalnoTo.Questor.Domain.Component
                 // the current specific type.
                 QValueEnumOption[] validRiserTypes =
                 {
-                    new QValueEnumOption((int)LegacySubseaRiserType.StaticSingleBend,              ""),
-                    new QValueEnumOption((int)LegacySubseaRiserType.StaticCatenary,                ""),
-                    new QValueEnumOption((int)LegacySubseaRiserType.FlexCatenaryLessThan100m,      ""),
-                    new QValueEnumOption((int)LegacySubseaRiserType.FlexCatenaryGreaterThan100m,   ""),
-                    new QValueEnumOption((int)LegacySubseaRiserType.FlexArchesLessThan100m,        ""),
-                    new QValueEnumOption((int)LegacySubseaRiserType.FlexArchesGreaterThan100m,     ""),
-                    new QValueEnumOption((int)LegacySubseaRiserType.FlexCatenaryLessThan50mWithTA, ""),
-                    new QValueEnumOption((int)LegacySubseaRiserType.ManualBuoyancyControl,         ""),
-                    new QValueEnumOption((int)LegacySubseaRiserType.LazyWave,                      ""),
-                    new QValueEnumOption((int)LegacySubseaRiserType.LazyS,                         ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserFlexibleLazyS, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserJTube, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserHybridTower, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserSteelCatenary, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserSteelLazyWave, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserTopTension, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserSteelFixed, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserSteelRetroFit, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserBeach, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserCliff_SeaWall, ""),
+                    new QValueEnumOption((int)LegacySubseaRiserType.RiserFjord, ""),
                 };
                 return _qPropTE.CreateProperty(QValueName, validRiserTypes);
             }

@@ -110,8 +110,6 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string Fabrication = "Fabrication";
             internal const string FabHull = "FabHull";
             internal const string FabTurret = "FabTurret";
-            internal const string SubTotal = "SubTotalMinusConting";
-            internal const string Contingency = "Contingency";
         }
         #endregion
 
@@ -151,25 +149,22 @@ namespace RalnoTo.Questor.Domain.Component
             }
             foreach (var name in new[] { CostValue.FabHull, CostValue.FabTurret })
             {
-                _costValueHandler.AddCostUnitRateCalculations(name, a =>
-                    CostDatabase.GetItem(CostDataItems.ManTimeStructure, a.RequiredUnit) * CostDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes));
+                _costValueHandler.AddCostUnitRateCalculations(name, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
             }
-            _costValueHandler.AddCostPercentageCalculations(CostValue.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
+            _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
         private void CreateCostValues()
         {
-            QCostValue subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue materials = subTotal.AddLineItem(CostValue.Materials, "Materials", QCostValue.QCostValueType.GroupTotal);
-            materials.AddLineItem(CostValue.MatHull, "Hull steel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatUpgrade, "Upgrades and strengthening", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatTurret, "Turret", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            materials.AddLineItem(CostValue.MatMooring, "Mooring", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue fabrication = subTotal.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
-            fabrication.AddLineItem(CostValue.FabHull, "Hull and upgrades", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            fabrication.AddLineItem(CostValue.FabTurret, "Turret", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
-            QCostValue contingency = _qcvalRoot.AddLineItem(CostValue.Contingency, "Contingency", QCostValue.QCostValueType.Percent);
-            contingency.PercentageOf = CostValue.SubTotal;
+            QCostValue subTotal = _qcvalRoot.AddSubTotalAndContingency();
+            subTotal.AddGroup(CostValue.Materials, "Materials",
+                (CostValue.MatHull, "Hull steel", QUnitCategoryID.MassLarge),
+                (CostValue.MatUpgrade, "Upgrades and strengthening", QUnitCategoryID.MassLarge),
+                (CostValue.MatTurret, "Turret", QUnitCategoryID.MassLarge),
+                (CostValue.MatMooring, "Mooring", QUnitCategoryID.MassLarge));
+            subTotal.AddGroup(CostValue.Fabrication, "Fabrication",
+                (CostValue.FabHull, "Hull and upgrades", QUnitCategoryID.MassLarge),
+                (CostValue.FabTurret, "Turret", QUnitCategoryID.MassLarge));
         }
 
         public ITankerAdapter Adapter { get; set; }
@@ -284,26 +279,26 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 Adapter = new DefaultTankerAdapter();
             }
-            SetDefault(PropertyName.TankerType, q => q.Parse(TypeNewBuildShipShape));
-            SetDefault(PropertyName.TankerAge, q => q.Parse((int)TankerAge.Years10));
-            SetDefault(PropertyName.TankerCondition, q => q.Parse((int)TankerCondition.Good));
-            SetDefault(PropertyName.DaysStorage, q => q.Parse(7.0, QUnitID.Time_Days));
-            SetDefault(PropertyName.GeneralUpg, q => q.Parse(0.0, QUnitID.Mass_Tonnes));
-            SetDefault(PropertyName.MaringUpgOffloading, q => q.Parse(0.0, QUnitID.Mass_Tonnes));
-            SetDefault(PropertyName.TankerStrengthening, q => q.Parse(0.0, QUnitID.Mass_Tonnes));
-            SetDefault(PropertyName.LengthSeaTrials, q => q.Parse(14.0, QUnitID.Time_Days));
-            SetDefault(PropertyName.MooringOption, q => q.Parse(MooringOptionStringEn(MooringOption.InternalTurret)));
-            SetDefault(PropertyName.TurretFacilities, q => q.Parse((int)TurretFacilityOption.Moderate));
-            SetDefault(PropertyName.ElevatedDeck, q => q.Parse(false));
-            SetDefault(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.SelfPropelled));
-            SetDefault(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
-            SetDefault(PropertyName.LeaseSelected, q => q.Parse(false));
-            SetDefault(PropertyName.LeaseMoorings, q => q.Parse(false));
-            SetDefault(PropertyName.LeaseCompanyIncursOpex, q => q.Parse(false));
-            SetDefault(PropertyName.LeaseRemovalResponsibility, q => q.Parse((int)LeaseResponsibility.Lessor));
-            SetDefault(PropertyName.LeaseRemovalOperatorShare, q => q.Parse(0.0));
-            SetDefault(PropertyName.LeaseDisposalResponsibility, q => q.Parse((int)LeaseResponsibility.Lessor));
-            SetDefault(MooringPropertyName.EnvCond, q => q.Parse(Environment.ConditionsTypeStringEn(Environment.Conditions.Moderate)));
+            _qPropTE.Default(PropertyName.TankerType, q => q.Parse(TypeNewBuildShipShape));
+            _qPropTE.Default(PropertyName.TankerAge, q => q.Parse((int)TankerAge.Years10));
+            _qPropTE.Default(PropertyName.TankerCondition, q => q.Parse((int)TankerCondition.Good));
+            _qPropTE.Default(PropertyName.DaysStorage, q => q.Parse(7.0, QUnitID.Time_Days));
+            _qPropTE.Default(PropertyName.GeneralUpg, q => q.Parse(0.0, QUnitID.Mass_Tonnes));
+            _qPropTE.Default(PropertyName.MaringUpgOffloading, q => q.Parse(0.0, QUnitID.Mass_Tonnes));
+            _qPropTE.Default(PropertyName.TankerStrengthening, q => q.Parse(0.0, QUnitID.Mass_Tonnes));
+            _qPropTE.Default(PropertyName.LengthSeaTrials, q => q.Parse(14.0, QUnitID.Time_Days));
+            _qPropTE.Default(PropertyName.MooringOption, q => q.Parse(MooringOptionStringEn(MooringOption.InternalTurret)));
+            _qPropTE.Default(PropertyName.TurretFacilities, q => q.Parse((int)TurretFacilityOption.Moderate));
+            _qPropTE.Default(PropertyName.ElevatedDeck, q => q.Parse(false));
+            _qPropTE.Default(PropertyName.MarineTransportMethod, q => q.Parse((int)SubstructureTransportMethod.SelfPropelled));
+            _qPropTE.Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
+            _qPropTE.Default(PropertyName.LeaseSelected, q => q.Parse(false));
+            _qPropTE.Default(PropertyName.LeaseMoorings, q => q.Parse(false));
+            _qPropTE.Default(PropertyName.LeaseCompanyIncursOpex, q => q.Parse(false));
+            _qPropTE.Default(PropertyName.LeaseRemovalResponsibility, q => q.Parse((int)LeaseResponsibility.Lessor));
+            _qPropTE.Default(PropertyName.LeaseRemovalOperatorShare, q => q.Parse(0.0));
+            _qPropTE.Default(PropertyName.LeaseDisposalResponsibility, q => q.Parse((int)LeaseResponsibility.Lessor));
+            _qPropTE.Default(MooringPropertyName.EnvCond, q => q.Parse(Environment.ConditionsTypeStringEn(Environment.Conditions.Moderate)));
             CalculateFromAdapter();
         }
 
@@ -313,39 +308,20 @@ namespace RalnoTo.Questor.Domain.Component
             set => _qPropTE = value;
         }
 
-        private void SetDefault(string name, Action<QValue> parse)
-        {
-            QValue qv = _qPropTE[name];
-            if (qv.IsNull)
-            {
-                parse(qv);
-            }
-        }
-
         private QValueList CalculateFromAdapter()
         {
             var list = new QValueList();
-            Set(list, PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
-            Set(list, PropertyName.ProductionRate, q => q.Parse(Adapter.OilProductionRate_bpd, QUnitID.Liquid_volume_flow_Barrels_per_day));
-            Set(list, PropertyName.GasInjectionRate, q => q.Parse(Adapter.GasInjectionRate_MMscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
-            Set(list, PropertyName.WaterInjectionRate, q => q.Parse(Adapter.WaterInjectionRate_bpd, QUnitID.Liquid_volume_flow_Barrels_per_day));
-            Set(list, PropertyName.OffloadingHoseRate, q => q.Parse(Adapter.OffloadingHoseRate_Mbbld * 1000.0, QUnitID.Liquid_volume_flow_Barrels_per_day));
-            Set(list, PropertyName.NumberOfRisers, q => q.Parse(Adapter.NumberOfRisers));
-            Set(list, PropertyName.TopsideWeight, q => q.Parse(Adapter.TopsidesOperatingWeightTe, QUnitID.Mass_Tonnes));
-            Set(list, PropertyName.GasLift, q => q.Parse(Adapter.GasLiftRate_MMscfd > 0.0));
+            list.Append(_qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres)));
+            list.Append(_qPropTE.Set(PropertyName.ProductionRate, q => q.Parse(Adapter.OilProductionRate_bpd, QUnitID.Liquid_volume_flow_Barrels_per_day)));
+            list.Append(_qPropTE.Set(PropertyName.GasInjectionRate, q => q.Parse(Adapter.GasInjectionRate_MMscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day)));
+            list.Append(_qPropTE.Set(PropertyName.WaterInjectionRate, q => q.Parse(Adapter.WaterInjectionRate_bpd, QUnitID.Liquid_volume_flow_Barrels_per_day)));
+            list.Append(_qPropTE.Set(PropertyName.OffloadingHoseRate, q => q.Parse(Adapter.OffloadingHoseRate_Mbbld * 1000.0, QUnitID.Liquid_volume_flow_Barrels_per_day)));
+            list.Append(_qPropTE.Set(PropertyName.NumberOfRisers, q => q.Parse(Adapter.NumberOfRisers)));
+            list.Append(_qPropTE.Set(PropertyName.TopsideWeight, q => q.Parse(Adapter.TopsidesOperatingWeightTe, QUnitID.Mass_Tonnes)));
+            list.Append(_qPropTE.Set(PropertyName.GasLift, q => q.Parse(Adapter.GasLiftRate_MMscfd > 0.0)));
             list.Append(CalculateTankerSize());
             list.Append(CalculateMooring());
             return list;
-        }
-
-        private void Set(QValueList list, string name, Action<QValue> parse)
-        {
-            QValue qv = _qPropTE[name];
-            if (!qv.IsLocked)
-            {
-                parse(qv);
-            }
-            list.Append(qv);
         }
 
         /// <summary>
@@ -365,7 +341,7 @@ namespace RalnoTo.Questor.Domain.Component
                     size = i + 1;
                 }
             }
-            Set(list, PropertyName.TankerSize, q => q.Parse(size));
+            list.Append(_qPropTE.Set(PropertyName.TankerSize, q => q.Parse(size)));
             return list;
         }
 

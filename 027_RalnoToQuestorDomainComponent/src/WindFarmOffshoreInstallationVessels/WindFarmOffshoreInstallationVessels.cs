@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
             get
             {
                 double labourProduction_m_per_person_day =
-                    TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_SURVEYING__Labourproduction_metrePERMAN_day, QUnitID.MetrePerManDay);
+                    TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_SURVEYING__Labourproduction_metrePERMAN_day, QUnitID.Speed_Metres_per_day);
                 // minimum labour production of 100 m/person per day
                 double actualLabourProduction_m_per_day =
                     System.Math.Max(100, labourProduction_m_per_person_day);
@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
 
                 double totalLengthOnSeabed_km = Adapter.ArrayCableList
                     .Sum(c => c.LengthOnSeabed_m) / 1000;
-                double duration_hrs_per_km = TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_ROCKINSTALL__Rockinstallationprocess_hrsPERKM, QUnitID.HourPerKilometre);
+                double duration_hrs_per_km = TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_ROCKINSTALL__Rockinstallationprocess_hrsPERKM, QUnitID.Lay_rate_Days_per_kilometre) * 24;
                 return totalLengthOnSeabed_km * duration_hrs_per_km / 1000 / 24;
             }
         }

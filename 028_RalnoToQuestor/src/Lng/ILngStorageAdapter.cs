@@ -11,5 +11,6 @@ namespace RalnoTo.Questor.Lng
     {
         double InletCapacityLngMbblPerDay { get; }
         double TankerSizeMm3 { get; }
+        SpecificType SpecificComponentType { get; }
     }
 }

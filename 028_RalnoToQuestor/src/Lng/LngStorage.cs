@@ -476,9 +476,9 @@ namespace RalnoTo.Questor.Lng
 
         #region TechRegional
 
-        private DBReader CostRegional => DataReader.Cost(SpecificType);
+        private DBReader CostRegional => DataReader.Cost(_Adapter.SpecificComponentType);
 
-        private DBReader TechRegional => DataReader.Technical(SpecificType);
+        private DBReader TechRegional => DataReader.Technical(_Adapter.SpecificComponentType);
 
         #endregion
 

@@ -111,10 +111,10 @@ namespace RalnoTo.Questor.Offshore
         public static double GetWaveHeight_m(string conditionsType)
         {
             return JetDBReader.Technical.GetItemFromTable(
-                JetDBReader.Technical.TableId.TabJKEnvConditions,
+                (DataItem)TabJKEnvConditions.TabJkEnvCond,
                 conditionsType,
-                JetDBReader.Technical.TabJKEnvConditions.Type,
-                JetDBReader.Technical.TabJKEnvConditions.Option_Env_Cond___530,
+                TabJKEnvConditions.TabJkEnvCond,
+                TabJKEnvConditions.TabJkEnvWaveHeight,
                 Questor.Core.QUnitID.Length_Metres);
         }
 
@@ -122,10 +122,10 @@ namespace RalnoTo.Questor.Offshore
         public static double GetWindSpeed_m_per_s(string conditionsType)
         {
             return JetDBReader.Technical.GetItemFromTable(
-                JetDBReader.Technical.TableId.TabJKEnvConditions,
+                (DataItem)TabJKEnvConditions.TabJkEnvCond,
                 conditionsType,
-                JetDBReader.Technical.TabJKEnvConditions.Type,
-                JetDBReader.Technical.TabJKEnvConditions.Option_Env_Cond___548,
+                TabJKEnvConditions.TabJkEnvCond,
+                TabJKEnvConditions.TabJkEnvWindSpeed,
                 Questor.Core.QUnitID.Speed_Metres_per_second);
         }
 
@@ -133,48 +133,11 @@ namespace RalnoTo.Questor.Offshore
         public static double GetTidalCurrent_m_per_s(string conditionsType)
         {
             return JetDBReader.Technical.GetItemFromTable(
-                JetDBReader.Technical.TableId.TabJKEnvConditions,
+                (DataItem)TabJKEnvConditions.TabJkEnvCond,
                 conditionsType,
-                JetDBReader.Technical.TabJKEnvConditions.Type,
-                JetDBReader.Technical.TabJKEnvConditions.Option_Env_Cond___722,
+                TabJKEnvConditions.TabJkEnvCond,
+                TabJKEnvConditions.TabJkEnvTidalCurrent,
                 Questor.Core.QUnitID.Speed_Metres_per_second);
         }
     }
-
-	#region PletJumperTypeQValueValidator
-	/// <summary>
-	/// Warns when a flexible flowline jumper is chosen for a pipeline larger than 16 in diameter.
-	/// </summary>
-	internal class PletJumperTypeQValueValidator : Questor.Core.IQValueValidator
-	{
-		private Plet _plet;
-		public PletJumperTypeQValueValidator(Plet plet)
-		{
-            _plet = plet;
-        }
-		public void Validate(Questor.Core.QValueValidatorOptions e)
-		{
-			var jumperTypeIndex = e.QValueToValidate.ToInt();
-            var pipelineDiameter = _plet.Adapter.PipelineDiameter_in;
-
-            // This only sets a warning, so the selection is still accepted.
-            if (jumperTypeIndex == (int) Plet.JumperTypeEnum.FlexibleFlowline && pipelineDiameter > 16)
-            {
-                // Flexible jumpers are not avialable above
-                e.StatusLevel = QValueStatusLevel.Warning;
-                // The weight category is used only to supply IDs for the message. The limit and
-                // the value are formatted as outer diameters.
-                var category = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID) CoreUnitCategoryID.Mass);
-                e.StatusText = StaticRangeQValueValidator.CreateMessage(
-                    "Flexible jumpers are not available above #limit#.", 
-                    category.ID, category.DefaultQUnit.ID, 
-                    Core.QUnitID.Length_Inches,
-                    pipelineDiameter, 
-                    Core.QUnitID.Length_Inches,
-                    16);
-            }
-		}
-	}
-	#endregion
-
 }

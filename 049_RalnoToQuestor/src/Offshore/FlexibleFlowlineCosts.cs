@@ -74,7 +74,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe3000_psig;
+                return (DataItem)TabSSFlowTable3000psi.Diameter;
             }
         }
 
@@ -83,7 +83,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe3000_psig_Unit35;
+                return (int)TabSSFlowTable3000psi.Diameter;
             }
         }
 
@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe3000_psig_Unit36;
+                return (int)TabSSFlowTable3000psi.FlexRiser;
             }
         }
 
@@ -103,7 +103,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe3000_psig_Unit37;
+                return (int)TabSSFlowTable3000psi.FlexFlowline;
             }
         }
 
@@ -120,7 +120,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe5000_psig;
+                return (DataItem)TabSSFlowTable5000psi.Diameter;
             }
         }
 
@@ -129,7 +129,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe5000_psig_Unit35;
+                return (int)TabSSFlowTable5000psi.Diameter;
             }
         }
 
@@ -139,7 +139,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe5000_psig_Unit36;
+                return (int)TabSSFlowTable5000psi.FlexRiser;
             }
         }
 
@@ -149,7 +149,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe5000_psig_Unit37;
+                return (int)TabSSFlowTable5000psi.FlexFlowline;
             }
         }
 
@@ -167,7 +167,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe10000_psig;
+                return (DataItem)TabSSFlowTable10000psi.Diameter;
             }
         }
 
@@ -176,7 +176,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe10000_psig_Unit35;
+                return (int)TabSSFlowTable10000psi.Diameter;
             }
         }
 
@@ -186,7 +186,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe10000_psig_Unit36;
+                return (int)TabSSFlowTable10000psi.FlexRiser;
             }
         }
 
@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe10000_psig_Unit37;
+                return (int)TabSSFlowTable10000psi.FlexFlowline;
             }
         }
 
@@ -215,7 +215,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabXplus.OptionPriceFlexPipe15000_psig;
+                return (DataItem)TabSSFlowTable15000psi.Diameter;
             }
         }
 
@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe_15000_psig_Unit35;
+                return (int)TabSSFlowTable15000psi.Diameter;
             }
         }
 
@@ -234,7 +234,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe_15000_psig_Unit36;
+                return (int)TabSSFlowTable15000psi.FlexRiser;
             }
         }
 
@@ -244,7 +244,7 @@ namespace RalnoTo.Questor.Offshore
         {
             get
             {
-                return JetDBReader.Costs.TabFlexibleFlowlineCost.OptionPriceFlexPipe_15000_psig_Unit37;
+                return (int)TabSSFlowTable15000psi.FlexFlowline;
             }
         }
 

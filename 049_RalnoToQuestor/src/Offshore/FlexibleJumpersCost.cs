@@ -26,20 +26,20 @@ namespace RalnoTo.Questor.Offshore
         public static double UnitRate(DBReader OffshoreCostData, double DesignPressure_psig, double Diameter_Inch, Core.QUnitID UnitRatePerLengthUnitID)
         {
 
-            var table = JetDBReader.Costs.TableId.TabSSPletJumperFlex;
+            var table = (DataItem)TabSSPletJumperFlex.LineDiam;
 
             var designPressureDataColumn = DesignPressure.SelectDesignPressureDataColumn(
                 DesignPressure_psig,
-                JetDBReader.Costs.TabSSPletJumperFlex.Unit42,
-                JetDBReader.Costs.TabSSPletJumperFlex.Unit43,
-                JetDBReader.Costs.TabSSPletJumperFlex.Unit44,
-                JetDBReader.Costs.TabSSPletJumperFlex.Unit45);
+                TabSSPletJumperFlex.Jumper3000Cost,
+                TabSSPletJumperFlex.Jumper5000Cost,
+                TabSSPletJumperFlex.Jumper10000Cost,
+                TabSSPletJumperFlex.Jumper15000Cost);
 
 
             return OffshoreCostData.GetItemFromTable(
                 table,
                 Diameter_Inch,
-                JetDBReader.Costs.TabSSPletJumperFlex.OptionPriceFlexPIP,
+                TabSSPletJumperFlex.LineDiam,
                 Core.QUnitID.Length_Inches,
                 designPressureDataColumn,
                 UnitRatePerLengthUnitID);

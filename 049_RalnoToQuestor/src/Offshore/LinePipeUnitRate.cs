@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.Offshore
             }
 
             return costDatabase.GetItemFromTable(
-                JetDBReader.Costs.Tab_PL_SteelGrades.TableId,
+                (DataItem)TabPLSteelGrades.PL_SteelDiam,
                 nominalDiameter_in,
                 TabPLSteelGrades.NominalDiameter_in_02_Up_X_42_inch,
                 QUnitID.Length_Inches,

@@ -217,7 +217,7 @@ namespace RalnoTo.Questor.Offshore
 
             // The pressure rating picks the 150, 300, 600 or 900 class column of the weight table.
             // The diameter in inches selects the row.
-            TabPletWeight pressureRatingColumn = _qPropTE[PropertyName.PressureRating].SelectDesignPressureDataColumn(TabPletWeight.P150Mawp, TabPletWeight.P300Mawp, TabPletWeight.P600Mawp, TabPletWeight.P900Mawp);
+            TabPletWeight pressureRatingColumn = DesignPressure.SelectDesignPressureDataColumn(_qPropTE[PropertyName.PressureRating], TabPletWeight.P150Mawp, TabPletWeight.P300Mawp, TabPletWeight.P600Mawp, TabPletWeight.P900Mawp);
             double valveWeight = TechnicalGlobalDatabase.GetItemFromTable(DataItem.PletValveWeight, Adapter.PipelineDiameter_in, TabPletWeight.PipelineInDiam, QUnitID.Length_Inches, pressureRatingColumn, resultUnit);
             // The valve weight is per valve and is multiplied by the Valve line item quantity,
             // which is Count when a valve is selected and zero otherwise.
@@ -495,18 +495,18 @@ namespace RalnoTo.Questor.Offshore
             }
 
             // The mudmat weight is the PLET weight times a factor that rises with soil hardness.
-            // For example, 12,000 kg on Medium soil gives 18,000 kg. A soil condition outside
+            // For example, 12,000 kg on average soil gives 18,000 kg. A soil condition outside
             // these three throws, so an enabled PLET needs a valid soil value.
             double factor;
             switch (SoilConditions)
             {
-                case Condition.VerySoft:
+                case Condition.SoilPoor:
                     factor = 1.22;
                     break;
-                case Condition.Medium:
+                case Condition.SoilAverage:
                     factor = 1.5;
                     break;
-                case Condition.Hard:
+                case Condition.SoilGood:
                     factor = 1.86;
                     break;
                 default:
@@ -607,7 +607,7 @@ namespace RalnoTo.Questor.Offshore
                 return 0.0;
             }
             
-            TabPLETValveCost pressureRating = _qPropTE[PropertyName.PressureRating].SelectDesignPressureDataColumn<TabPLETValveCost>(TabPLETValveCost.P150MaxOpPressure, TabPLETValveCost.P300MaxOpPressure, TabPLETValveCost.P600MaxOpPressure, TabPLETValveCost.P900MaxOpPressure);
+            TabPLETValveCost pressureRating = DesignPressure.SelectDesignPressureDataColumn<TabPLETValveCost>(_qPropTE[PropertyName.PressureRating], TabPLETValveCost.P150MaxOpPressure, TabPLETValveCost.P300MaxOpPressure, TabPLETValveCost.P600MaxOpPressure, TabPLETValveCost.P900MaxOpPressure);
 
             double valveCost = CostDatabase.GetItemFromTable(DataItem.PLETValveCost, Adapter.PipelineDiameter_in, TabPLETValveCost.PipelineSize, QUnitID.Length_Inches, pressureRating, args.RequiredUnit);
             double materialCost = GetMaterialCostFactor(Adapter.PipelineMaterial);
@@ -676,7 +676,7 @@ namespace RalnoTo.Questor.Offshore
                 return 0.0;
             }
 
-            TabConnectorsCost pressureRating = _qPropTE[PropertyName.PressureRating].SelectDesignPressureDataColumn(TabConnectorsCost.P150MaxOpPressure, TabConnectorsCost.P300MaxOpPressure, TabConnectorsCost.P600MaxOpPressure, TabConnectorsCost.P900MaxOpPressure);
+            TabConnectorsCost pressureRating = DesignPressure.SelectDesignPressureDataColumn(_qPropTE[PropertyName.PressureRating], TabConnectorsCost.P150MaxOpPressure, TabConnectorsCost.P300MaxOpPressure, TabConnectorsCost.P600MaxOpPressure, TabConnectorsCost.P900MaxOpPressure);
             return CostDatabase.GetItemFromTable(DataItem.ConnectorCost, Adapter.PipelineDiameter_in, TabConnectorsCost.PipelineSize, QUnitID.Length_Inches, pressureRating, args.RequiredUnit);
         }
 
@@ -819,4 +819,40 @@ namespace RalnoTo.Questor.Offshore
 
         #endregion
     }
+
+	#region PletJumperTypeQValueValidator
+	/// <summary>
+	/// Warns when a flexible flowline jumper is chosen for a pipeline larger than 16 in diameter.
+	/// </summary>
+	internal class PletJumperTypeQValueValidator : Questor.Core.IQValueValidator
+	{
+		private Plet _plet;
+		public PletJumperTypeQValueValidator(Plet plet)
+		{
+            _plet = plet;
+        }
+		public void Validate(Questor.Core.QValueValidatorOptions e)
+		{
+			var jumperTypeIndex = e.QValueToValidate.ToInt();
+            var pipelineDiameter = _plet.Adapter.PipelineDiameter_in;
+
+            // This only sets a warning, so the selection is still accepted.
+            if (jumperTypeIndex == (int) Plet.JumperType.Flexible && pipelineDiameter > 16)
+            {
+                // Flexible jumpers are not avialable above
+                e.StatusLevel = QValueStatusLevel.Warning;
+                // The weight category is used only to supply IDs for the message. The limit and
+                // the value are formatted as outer diameters.
+                var category = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID) CoreUnitCategoryID.Mass);
+                e.StatusText = StaticRangeQValueValidator.CreateMessage(
+                    "Flexible jumpers are not available above #limit#.", 
+                    category.ID, category.DefaultQUnit.ID, 
+                    Core.QUnitID.Length_Inches,
+                    pipelineDiameter, 
+                    Core.QUnitID.Length_Inches,
+                    16);
+            }
+		}
+	}
+	#endregion
 }

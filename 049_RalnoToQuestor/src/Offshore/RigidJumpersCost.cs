@@ -27,20 +27,20 @@ namespace RalnoTo.Questor.Offshore
         public static double UnitRate(DBReader offshoreCostData, double designPressurePsig, double diameterInch, Core.QUnitID unitRatePerLengthUnitId)
         {
 
-            var table = JetDBReader.Costs.TableId.TabSSPletJumperRigid;
+            var table = (DataItem)TabSSPletJumperRigid.LineDiam;
 
             var designPressureDataColumn = DesignPressure.SelectDesignPressureDataColumn(
                 designPressurePsig,
-                JetDBReader.Costs.TabSSPletJumperRigid.Unit31,
-                JetDBReader.Costs.TabSSPletJumperRigid.Unit32,
-                JetDBReader.Costs.TabSSPletJumperRigid.Unit33,
-                JetDBReader.Costs.TabSSPletJumperRigid.Unit34);
+                TabSSPletJumperRigid.Jumper3000Cost,
+                TabSSPletJumperRigid.Jumper5000Cost,
+                TabSSPletJumperRigid.Jumper10000Cost,
+                TabSSPletJumperRigid.Jumper15000Cost);
 
 
             return offshoreCostData.GetItemFromTable(
                 table,
                 diameterInch,
-                JetDBReader.Costs.TabSSPletJumperRigid.OptionPriceRigidPIP,
+                TabSSPletJumperRigid.LineDiam,
                 Core.QUnitID.Length_Inches,
                 designPressureDataColumn,
                 unitRatePerLengthUnitId);

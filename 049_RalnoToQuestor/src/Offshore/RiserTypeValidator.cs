@@ -103,14 +103,14 @@ namespace RalnoTo.Questor.Offshore
     /// </summary>
     private static bool IsSteelCatenaryRiser(QValue riserTypeQValue)
     {
-      if (riserTypeQValue.ToInt() == (int)RiserTypeID.SteelCatenary)
+      if (riserTypeQValue.ToInt() == (int)TerminationTypeSpecific.RiserSteelCatenary)
         return true;
       return false;
     }
     
     private static bool IsSteelLazyWaveRiser(QValue riserTypeQValue)
     {
-      if (riserTypeQValue.ToInt() == (int)RiserTypeID.SteelLazyWave)
+      if (riserTypeQValue.ToInt() == (int)TerminationTypeSpecific.RiserSteelLazyWave)
         return true;
       return false;
     }

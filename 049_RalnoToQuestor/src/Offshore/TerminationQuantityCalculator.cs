@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Offshore
                 // Lateral surface area pi x OD x length; a 10 in riser 2 km long gives pi x 254 x
                 // 2, about 1596 m2.
                 double riserSurfaceArea_m2 = PI * (outerDiameter_in * 25.4 * riserInLength_km);
-                double massOfAnode_kg_m2 = Technical.GetItem(DataItem.RiserAnodeMassPerSqM_kg_m2, QUnitID.Weight_per_area_Kilograms_per_square_metre);
+                double massOfAnode_kg_m2 = JetDBReader.Technical.GetItem(DataItem.RiserAnodeMassPerSqM_kg_m2, QUnitID.Weight_per_area_Kilograms_per_square_metre);
                 // The stored item is divided into the area, so a zero table value gives infinity.
                 weightOfAnode_Kg = riserSurfaceArea_m2 / massOfAnode_kg_m2;
             }
@@ -292,10 +292,10 @@ namespace RalnoTo.Questor.Offshore
 
             // Carrier-type insulation adds a steel carrier pipe; RiserPIP adds a wet foam layer
             // around the riser OD.
-            bool isPipCarrierInsulation = (insulationType == InsulationGeneralType.CarrierEX 
-                                            || insulationType == InsulationGeneralType.CarrierHP 
-                                            || insulationType == InsulationGeneralType.CarrierLMWP);
-            bool isRiserPuFoamInsulation = insulationType == InsulationGeneralType.RiserPIP;
+            bool isPipCarrierInsulation = (insulationType == InsulationGeneralType.PipPuFoam 
+                                            || insulationType == InsulationGeneralType.PipAerogel 
+                                            || insulationType == InsulationGeneralType.PipItpIzoflex);
+            bool isRiserPuFoamInsulation = insulationType == InsulationGeneralType.WetPuFoam;
 
             double pipCarrierPipeOutsideDiameter_m = isPipCarrierInsulation
                 ? PipelineSizing.GetActualODFromNominal(

@@ -17,6 +17,10 @@ namespace RalnoTo.Questor.Offshore
         ByPass,
         TurretTermination,
         ToBuoyedSystem,
-        ToBuoyedSystemBundle
+        ToBuoyedSystemBundle,
+
+        // An end at a PLET, as the pipeline input sheet names it; the PLETs are sub-components
+        // here, so no end is given this type.
+        Plet = 10
     }
 }

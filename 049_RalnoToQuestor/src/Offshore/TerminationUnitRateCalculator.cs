@@ -141,7 +141,7 @@ namespace RalnoTo.Questor.Offshore
         {
             // The coating type is fixed whatever the termination type or unit, so the termination
             // type argument is not read.
-            return CoatingHandler.CalculateOffshoreCoatingUnitRate(JetDBReader.Cost, InsulationSpecificType.DurashieldS40S, null,
+            return CoatingHandler.CalculateOffshoreCoatingUnitRate(JetDBReader.Cost, InsulationSpecificType.None, null,
                                                                    riserNominalDiameter_in, riserCoatingUnitId);
         }
 

@@ -151,8 +151,8 @@ namespace RalnoTo.Questor.Presentation.TerminalUI
             this.qvalradType = new RalnoTo.Questor.Presentation.QValueControls.QValueRadioButton();
             this.grpEmergencyPower = new System.Windows.Forms.GroupBox();
             this.qvaltxtEmergencyPower = new RalnoTo.Questor.Presentation.QValueControls.QValueTextBox();
-            this.GenerationAndDistribution = new RalnoTo.Questor.Presentation.TerminalUI.PowerSharedControl();
-            this.upsControl1 = new RalnoTo.Questor.Presentation.TerminalUI.UpsControl();
+            this.GenerationAndDistribution = new RalnoTo.Questor.Presentation.PowerSharedControl();
+            this.upsControl1 = new RalnoTo.Questor.Presentation.UpsControl();
             this.qvalcntMain.SuspendLayout();
             this.pnlButtons.SuspendLayout();
             this.grpPowerRequirement.SuspendLayout();

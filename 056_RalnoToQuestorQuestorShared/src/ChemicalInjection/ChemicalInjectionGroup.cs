@@ -74,7 +74,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
 
             foreach (int systemId in _chemicalIds)
             {
-                var name = TechnicalDatabase.GetItemTextFromTable<tblUtilitiesChemicalInjection>(Adapter.TechnicalDatabaseTable, systemId,
+                var name = TechnicalDatabase.GetItemTextFromTable<tblUtilitiesChemicalInjection>(Adapter.TechnicalDatabaseTable, systemId.ToString(),
                         tblUtilitiesChemicalInjection.Chemical_System_ID, tblUtilitiesChemicalInjection.Chemical_System_Name);
 
                 // The name comes from Chemical_System_Name in the same table row as the id.

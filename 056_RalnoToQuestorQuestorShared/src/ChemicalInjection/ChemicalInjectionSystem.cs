@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.QuestorShared.ChemicalInjection
 
       double dosageRate;
       ChemicalInjectionDosageLevel dosageLevel = (ChemicalInjectionDosageLevel)_qPropTE[PropertyName.DosageLevel].ToInt();
-      if (dosageLevel == ChemicalInjectionDosageLevel.NoInjection)
+      if (dosageLevel == ChemicalInjectionDosageLevel.None)
       {
         dosageRate = 0.0;
       }

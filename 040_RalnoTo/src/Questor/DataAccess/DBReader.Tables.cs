@@ -119,6 +119,25 @@ namespace RalnoTo.Questor.DataAccess
         }
 
         /// <summary>
+        /// The largest value of a column of the data item's table, named by a member of another id
+        /// enumeration or by its number.
+        /// </summary>
+        public double GetMaxFromTable<TTableColumn>(IConvertible qDataItem, TTableColumn nColumnToMatchID, TTableColumn nColumnToReturnID, QUnitID returnUnit)
+            where TTableColumn : IConvertible
+        {
+            return this.GetMaxFromTable(ItemID(qDataItem), nColumnToMatchID, nColumnToReturnID, returnUnit);
+        }
+
+        /// <summary>
+        /// Key:value pairs of two columns of the data item's table, with the item and the columns
+        /// named by members of id enumerations or by their numbers.
+        /// </summary>
+        public ListDictionary GetDictionaryList(IConvertible qDataItem, IConvertible nColumnKey, IConvertible nColumnValue, IConvertible nColumnSortKey)
+        {
+            return this.GetDictionaryList(ItemID(qDataItem), ColumnID(nColumnKey), ColumnID(nColumnValue), ColumnID(nColumnSortKey));
+        }
+
+        /// <summary>
         /// Reads every value of a column of the data item's table, smallest first, in the given unit.
         /// </summary>
         public List<double> GetList<TTableColumn>(IConvertible qDataItem, TTableColumn nColumnID, QUnitID returnUnit)

@@ -2640,5 +2640,12 @@ namespace RalnoTo.Questor.DataAccess
         WaterInjectionChangePerProductionFluidRatio = 2629,
         LineDropTemperature = 2630,
         Pipeline_exit_press = 2631,
+        // Subsea HIPPS and subsea multiphase pump data (059 HippsHandler, SubseaManifoldMultiphasePumpAdapter)
+        SubseaHippsStructureWeight,
+        CostDatabaseLookupTableHipps,
+        CostDatabaseLookupTableHippsPressureColumn,
+        CostDatabaseLookupTableHippsUnitRateColumn,
+        SubseaMultiphasePumpEfficiencyTable,
+        SubseaMultiphasePumpMaximumPowerPerPump,
     }
 }

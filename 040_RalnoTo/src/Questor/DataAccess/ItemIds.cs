@@ -376,4 +376,9 @@ namespace RalnoTo.Questor.DataAccess
     {
         public const DataItem PROJECTSCHEDULING = (DataItem)101234;
     }
+    public static class TechnicalGlobalDataItems
+    {
+        public const DataItem DrillingRigWeightToRemove = (DataItem)101235;
+        public const DataItem RiserWeightPerRiser = (DataItem)101236;
+    }
 }

@@ -22,6 +22,8 @@ namespace RalnoTo.Questor.DataAccess
                 public const int TabGsPlatformXmas = 109004;
                 public const int TabOilPlatformXmas = 109005;
                 public const int TabWiPlatformTreeRate = 109006;
+                /// <summary>The mooring line rate table (TabMooringChainsMeta) that MooringUnitRate reads.</summary>
+                public const int TabMooringChainsMeta = 109008;
             }
 
             /// <summary>Subsea oil tree with gas lift: TabDRGasLiftSubsea.</summary>
@@ -103,6 +105,29 @@ namespace RalnoTo.Questor.DataAccess
                 public const int Flow = 109007;
                 public const int MaximumGasLift = (int)TabDRGInjPlat.DR_GInjPlatFlow;
                 public const int RatePart_1 = (int)TabDRGInjPlat.DR_GInjPlatXmas;
+            }
+
+            /// <summary>
+            /// Mooring line rates (TabMooringChainsMeta) under the names MooringUnitRate uses: chain,
+            /// wire with swivel (keyed by the chain size of a chain and wire line) and polyester rope
+            /// (the wire/PET line of other moorings), and terminations keyed by chain size.
+            /// </summary>
+            public static class TabMooringChainsMeta
+            {
+                public const RalnoTo.Questor.DataAccess.TabMooringChainsMeta TableId_For_Diameter_Chain = RalnoTo.Questor.DataAccess.TabMooringChainsMeta.Moor_ChainSize;
+                public const RalnoTo.Questor.DataAccess.TabMooringChainsMeta TableId_For_Cost_Chain = RalnoTo.Questor.DataAccess.TabMooringChainsMeta.Moor_ChainCost;
+                public const RalnoTo.Questor.DataAccess.TabMooringChainsMeta TableId_For_Diameter_WireSwivel = RalnoTo.Questor.DataAccess.TabMooringChainsMeta.Moor_ChainSize;
+                public const RalnoTo.Questor.DataAccess.TabMooringChainsMeta TableId_For_Cost_Wire_Inc_Swivel = RalnoTo.Questor.DataAccess.TabMooringChainsMeta.Moor_WireCost;
+                public const RalnoTo.Questor.DataAccess.TabMooringChainsMeta TableId_For_Diameter_Wire = RalnoTo.Questor.DataAccess.TabMooringChainsMeta.Moor_RopeSize;
+                public const RalnoTo.Questor.DataAccess.TabMooringChainsMeta TableId_For_Cost_Wire_Exc_Swivel = RalnoTo.Questor.DataAccess.TabMooringChainsMeta.Moor_RopeCost;
+                public const RalnoTo.Questor.DataAccess.TabMooringChainsMeta TableId_For_Cost_Termination = RalnoTo.Questor.DataAccess.TabMooringChainsMeta.Moor_TerminationCost;
+            }
+
+            /// <summary>Anchor rates per mass (or per piece) that MooringUnitRate reads.</summary>
+            public static class TabMooringAnchorAndPileMeta
+            {
+                public const DataItem TableId_For_Anchor_Suction_Pile = (DataItem)109009;
+                public const DataItem TableId_For_Anchor_Drag_Embedded = (DataItem)109010;
             }
         }
     }

@@ -19,7 +19,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             FinFan,
             ShellAndTube,
-            PlateAndFrame
+            PlateAndFrame,
+            NoCooler
         }
 
         /// <summary>

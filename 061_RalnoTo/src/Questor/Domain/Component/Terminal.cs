@@ -254,6 +254,11 @@ namespace RalnoTo.Questor.Domain.Component
             set { _Adapter = value; }
         }
 
+        /// <summary>
+        /// Decommissioning values of the terminal, set by its factory.
+        /// </summary>
+        public ICompDecommValuesAdapter DecommAdapter { get; set; }
+
         /// <inheritdoc />
         public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOnshore;
 

@@ -391,7 +391,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case ProductType.NGL: pipeFlowType = PipeSize.FlowType.NGL; break;
                 case ProductType.LPG: pipeFlowType = PipeSize.FlowType.LPG; break;
                 case ProductType.Gasoline: pipeFlowType = PipeSize.FlowType.Gasoline; break;
-                default: pipeFlowType = PipeSize.FlowType.Unknown; break;
+                default: pipeFlowType = PipeSize.FlowType.Other; break;
             }
 
             var p1 = GetLongestPipeline(pipeFlowType);

@@ -29,7 +29,6 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         ThermoplasticLined = 16,
         GRE_Lined_Steel = 17,
         CompositePipe = 18,
-        FluoropolymerMc = 19,
         ReducedYield = 20,
         X42 = 21,
         X90 = 22,
@@ -56,6 +55,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         Fiberglass = Grp,
         AluminiumBs8494And8493 = Aluminium,
         CarbonSteelAPI5LX60 = CarbonSteelX60,
-        SS25Cr = SuperDuplex
+        SS25Cr = SuperDuplex,
+        API5LX = CarbonSteelAPI5LX
     }
 }

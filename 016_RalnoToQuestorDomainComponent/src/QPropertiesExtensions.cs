@@ -1,0 +1,34 @@
+using System;
+using RalnoTo.Questor.Core;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// Helpers the components' technical engines use on their QProperties.
+    /// </summary>
+    internal static class QPropertiesExtensions
+    {
+        /// <summary>
+        /// Parses a default into the named value while it is still empty.
+        /// </summary>
+        public static void Default(this QProperties properties, string name, Action<QValue> parse)
+        {
+            QValue qv = properties[name];
+            if (qv.IsNull)
+            {
+                parse(qv);
+            }
+        }
+
+        /// <summary>
+        /// Parses the named value and returns it, so it can join the list of recalculated values.
+        /// A locked value keeps its own, as Parse leaves it alone.
+        /// </summary>
+        public static QValue Set(this QProperties properties, string name, Action<QValue> parse)
+        {
+            QValue qv = properties[name];
+            parse(qv);
+            return qv;
+        }
+    }
+}
