@@ -116,16 +116,16 @@ namespace RalnoTo.Questor.Presentation
 		}
 
 		/// <summary>
-		/// The material box is bound only for SubseaStructure terminations. Any other general type
+		/// The material box is bound only for riser terminations. Any other general type
 		/// gets a null QValueList and no Tag.
 		/// </summary>
 		private void InitializeMaterialComboBox(TerminationTypeGeneral generalTerminationType, TerminationTypeSpecific specificTerminationType, QValue material)
 		{
 			// Initialize material combo box QValues correctly based on either Flexible or Steel Termination Type
 			mqvalcboMaterial.UseEnumeration = true;
-			if (generalTerminationType == TerminationTypeGeneral.SubseaStructure)  // Check the line type is a flowline
+			if (generalTerminationType == TerminationTypeGeneral.Riser)  // Check the line ends at a riser
 			{
-				if (specificTerminationType == TerminationTypeSpecific.FlexibleHose) // Check the line type is flexible
+				if (specificTerminationType == TerminationTypeSpecific.RiserFlexibleLazyS) // Check the riser is flexible
 				{
 					mqvalcboMaterial.Items = _flexibleMaterials;
 					// The Tag names the material family of the current Items.

@@ -57,6 +57,13 @@ namespace RalnoTo.Questor.Domain.Component
                                         jetLngOnshoreLiqUtilities,
                                         TerminalUtilities,
                                         ProductionFacilityUtilities,
+                                        // Neighbours an onshore LNG liquefaction plant links to.
+                                        AcidRainwaterEffluentTreater,
+                                        SeaWaterEffluentTreater,
+                                        ThinWaterTreatment,
+                                        LngLngExport,
+                                        LngNglExport,
+                                        LngLpgExport,
                                   }
 
     public static class CostCentresRoot

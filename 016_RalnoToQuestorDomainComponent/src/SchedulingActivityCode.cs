@@ -32,5 +32,9 @@ namespace RalnoTo.Questor.Domain.Component
         Positioning,
         Jacking,
         BoltingAndPermanentWelding,
+        /// <summary>
+        /// Assembly of the electrical packages (e-packs) of an onshore LNG liquefaction plant.
+        /// </summary>
+        EPackAssembly,
     }
 }

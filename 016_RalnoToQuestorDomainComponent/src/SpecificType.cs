@@ -86,9 +86,14 @@ namespace RalnoTo.Questor.Domain.Component
         //Subsea Flowline Termination
         SubseaFlowlineTermination = 121,
 
-        // Tie-back types of a subsea manifold: tie-in to existing subsea, STSP tie-back, tie-back to a slot
+        // Tie-back types of a subsea manifold: tie-in to existing subsea, STSP tie-back, tie-back to a slot,
+        // tie-back to another manifold
         SubseaTieIn,
         StspTieback,
-        TieBackToSlot
+        TieBackToSlot,
+        TieBackManifoldToManifold,
+
+        // Onshore LNG liquefaction with a barrier at the main tank (Situation qualifier)
+        LngLiquefactionOnshoreWithMercuryRemoval
     }
 }

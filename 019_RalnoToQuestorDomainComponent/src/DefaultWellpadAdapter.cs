@@ -31,7 +31,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Geographical terrain of well site or wellpad.
         /// </summary>
-        public TerrainType Terrain => TerrainType.Offshore;
+        public TerrainType Terrain => TerrainType.Grassland;
 
         /// <summary>
         /// Indicates whether crude is waxy or not.

@@ -59,12 +59,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         public TerrainType WellpadTerrain
         {
-            get { return TerrainType.Rough; }
+            get { return TerrainType.Mountainous; }
         }
 
         public FlowType FlowType
         {
-            get { return FlowType.IntermittentWaterWetGas; }
+            get { return FlowType.TwoPhase; }
         }
 
         public double HCLiquidFlowrate_bbld
@@ -102,7 +102,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         public InsulationSpecificType SelectedInsulationType
         {
-            get { return InsulationSpecificType.AboveGround_Insulation_HeatLoss_AlwaysICE_Official; }
+            get { return InsulationSpecificType.RockwoolR; }
         }
 
         public double InsulationHeatTransferCoefficient_WPerM2K

@@ -373,87 +373,87 @@ namespace RalnoTo.Questor.Domain.Component
                         // Headings of type Item have no case in CostLineItem, so they are never
                         // costed and only label the rows indented beneath them. They are not
                         // registered in the indexed list either.
-                        temp = qcvalEqSub.AddLineItem("EqpGPGasCoolSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolSubheading), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPGasCoolSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolingHeading), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
 
                         temp = qcvalEqSub.AddLineItem("EqpGPGasCoolAir",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolAir),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolingAir),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPGasCoolWater",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolWater),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.GasCoolingWater),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
-                        temp = qcvalEqSub.AddLineItem("EqpGPAgrSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.LabelOnlyAcidGasRemoval), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPAgrSubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalHeading), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrAmine",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.AmF1F2Absorber),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalAmine),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrZnOVessel",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.ZnOBedVessel),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalZincOxideVessel),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrZnOBed",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.ZnOBed),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.AcidGasRemovalZincOxideBed),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrSulphurRemoval",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.SulphurRemovalUnit),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.SulphurRecovery),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrSulphurTailUnit",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.TailGasUnit),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.SulphurRecoveryTailGasCleanUp),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPAgrIncineration",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.IncinerationUnit),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.SulphurRecoveryIncineration),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
-                        temp = qcvalEqSub.AddLineItem("EqpGPDehySubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.Dehydration), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
+                        temp = qcvalEqSub.AddLineItem("EqpGPDehySubHeading", GasProcessingLineItem.Description(GasProcessingLineItem.Id.DehydrationHeading), QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
                         temp.IndentLevel = 1;
 
                         temp = qcvalEqSub.AddLineItem("EqpGPDehyGlycol",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.GlycolAbsorberVessel),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.DehydrationGlycol),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPDehyMolSieveVessel",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.MolecularSieveBedVessel),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.DehydrationMolSieveVessel),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpGPDehyMolSieveBed",
-                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.MolecularSieveBed),
+                            GasProcessingLineItem.Description(GasProcessingLineItem.Id.DehydrationMolSieveBed),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 2;
@@ -628,21 +628,21 @@ namespace RalnoTo.Questor.Domain.Component
 #region VAPOUR HANDLING
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCTurbines",
-                            CompressorLineItem.Description(CompressorLineItem.Id.GasHandlingTurbines),
+                            CompressorLineItem.Description(CompressorLineItem.Id.Turbine),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCElectric",
-                            CompressorLineItem.Description(CompressorLineItem.Id.GasHandlingElectric),
+                            CompressorLineItem.Description(CompressorLineItem.Id.Electric),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
                         CostValueIndexedListAdd(temp);
 
                         temp = qcvalEqSub.AddLineItem("EqpVapourHandlingGCScrubbers",
-                            CompressorLineItem.Description(CompressorLineItem.Id.GasHandlingScrubbers),
+                            CompressorLineItem.Description(CompressorLineItem.Id.Scrubber),
                             QCostValue.QCostValueType.UnitRateQuantity,
                             QUnitCategoryID.MassLarge);
                         temp.IndentLevel = 1;
@@ -3441,7 +3441,7 @@ namespace RalnoTo.Questor.Domain.Component
             DataItem dataItem = DataItem.ConstructionFactorTransition;
             switch (terrain)
             {
-                case TerrainType.Mangrove:
+                case TerrainType.Swamp:
                     dataItem = DataItem.ConstructionFactorMangrove;
                     break;
 
@@ -3457,7 +3457,7 @@ namespace RalnoTo.Questor.Domain.Component
                     dataItem = DataItem.ConstructionFactorInPolarIce;
                     break;
 
-                case TerrainType.Rugged:
+                case TerrainType.Mountainous:
                     dataItem = DataItem.ConstructionFactorRugged;
                     break;
 
@@ -3483,7 +3483,7 @@ namespace RalnoTo.Questor.Domain.Component
             DataItem dataItem = DataItem.ConstructionManhourUnitsFactorTransition;
             switch (terrain)
             {
-                case TerrainType.Mangrove:
+                case TerrainType.Swamp:
                     dataItem = DataItem.ConstructionManhourUnitsFactorMangrove;
                     break;
 
@@ -3499,7 +3499,7 @@ namespace RalnoTo.Questor.Domain.Component
                     dataItem = DataItem.ConstructionManhourUnitsFactorInPolarIce;
                     break;
 
-                case TerrainType.Rugged:
+                case TerrainType.Mountainous:
                     dataItem = DataItem.ConstructionManhourUnitsFactorRugged;
                     break;
 
@@ -3524,7 +3524,7 @@ namespace RalnoTo.Questor.Domain.Component
             DataItem dataItem = DataItem.TimeFactorTransition;
             switch (terrain)
             {
-                case TerrainType.Mangrove:
+                case TerrainType.Swamp:
                     dataItem = DataItem.TimeFactorMangrove;
                     break;
 
@@ -3540,7 +3540,7 @@ namespace RalnoTo.Questor.Domain.Component
                     dataItem = DataItem.TimeFactorInPolarIce;
                     break;
 
-                case TerrainType.Rugged:
+                case TerrainType.Mountainous:
                     dataItem = DataItem.TimeFactorRugged;
                     break;
 
@@ -3604,7 +3604,7 @@ namespace RalnoTo.Questor.Domain.Component
                     rowMax = (int)tblRtfOnLoadFlowlineOnOffBerth.Time19_MaxODInches;
                     break;
 
-                case TerrainType.Rugged:
+                case TerrainType.Mountainous:
                     dataItem = DataItem.ConstructionManhourUnitsLngFlowlineRugged;
                     rowMin = (int)tblRtfOnLoadFlowlineOnOffBerth.Time02_MinODInches;
                     rowMax = (int)tblRtfOnLoadFlowlineOnOffBerth.Time20_MaxODInches;
@@ -3623,7 +3623,7 @@ namespace RalnoTo.Questor.Domain.Component
                     rowMax = (int)tblRtfOnLoadFlowlineOnOffBerth.Time22_MaxODInches;
                     break;
 
-                case TerrainType.Mangrove:
+                case TerrainType.Swamp:
                     dataItem = DataItem.ConstructionManhourUnitsLngFlowlineMangrove;
                     rowMin = (int)tblRtfOnLoadFlowlineOnOffBerth.Time04_MinODInches;
                     rowMax = (int)tblRtfOnLoadFlowlineOnOffBerth.Time22_MaxODInches;

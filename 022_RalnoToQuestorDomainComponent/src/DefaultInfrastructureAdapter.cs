@@ -46,8 +46,8 @@ namespace RalnoTo.Questor.Domain.Component
 		}
 		public TerrainType Terrain 
 		{ 
-			// Terrain is not held in the property set and is always Average.
-			get { return TerrainType.Average; } 
+			// Terrain is not held in the property set and is always Grassland.
+			get { return TerrainType.Grassland; } 
 		}
 		public QValue Elevation 
 		{ 

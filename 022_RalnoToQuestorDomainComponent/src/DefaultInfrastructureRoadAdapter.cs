@@ -5,7 +5,7 @@ namespace RalnoTo.Questor.Domain.Component
     using RalnoTo.Questor.Onshore;
 
     /// <summary>
-    /// Adapter used when none is supplied: every road distance is null and the terrain is Mixed,
+    /// Adapter used when none is supplied: every road distance is null and the terrain is Grassland,
     /// the same terrain default as the rail adapter.
     /// </summary>
     internal class DefaultInfrastructureRoadAdapter : IInfrastructureRoadAdapter, ICompAdapter
@@ -37,7 +37,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get { return (null); }
         }
-        public TerrainType InfrastructureTerrain { get { return (TerrainType.Mixed); } }
+        public TerrainType InfrastructureTerrain { get { return (TerrainType.Grassland); } }
         #endregion
     }
 }

@@ -12,6 +12,20 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IInfrastructureAdapter : ICompAdapter
     {
-
+        bool MainProduct { get; }
+        TerrainType Terrain { get; }
+        QValue Elevation { get; }
+        QValue DistancePFToTF { get; }
+        QValue DistancePFToWG { get; }
+        QValue PowerFromGridRequired { get; }
+        QValue LinesPF { get; }
+        int UnconnectedProductionFacilities { get; }
+        QValue ProductionFacilityManhours { get; }
+        QValue TerminalFacilityManhours { get; }
+        int NumberOfRegasificationFacilities { get; }
+        int DistributionOnlyRegasificationFacilities { get; }
+        QValue RegasificationFacilityManhours { get; }
+        QValue WellManhours { get; }
+        bool RailExportRequired { get; }
     }
 }

@@ -76,15 +76,15 @@ namespace RalnoTo.Questor.Domain.Component
       // Calculate runs.
       _qPropTE.Items(PropertyName.ConstructionCampSelected).Parse(false);
 
-      _qPropTE.Items(PropertyName.ConstrWG).Parse(0, QUnitIDs.MassIMPGross);
-      _qPropTE.Items(PropertyName.ConstrPF).Parse(0, QUnitIDs.MassIMPGross);
-      _qPropTE.Items(PropertyName.ConstrTF).Parse(0, QUnitIDs.MassIMPGross);
-      _qPropTE.Items(PropertyName.ConstrRTF).Parse(0, QUnitIDs.MassIMPGross);
+      _qPropTE.Items(PropertyName.ConstrWG).Parse(0, QUnitID.Man_time_Man_hours);
+      _qPropTE.Items(PropertyName.ConstrPF).Parse(0, QUnitID.Man_time_Man_hours);
+      _qPropTE.Items(PropertyName.ConstrTF).Parse(0, QUnitID.Man_time_Man_hours);
+      _qPropTE.Items(PropertyName.ConstrRTF).Parse(0, QUnitID.Man_time_Man_hours);
 
-      _qPropTE.Items(PropertyName.DurationWG).Parse(0, QUnitIDs.TimeDPIGross);
-      _qPropTE.Items(PropertyName.DurationPF).Parse(0, QUnitIDs.TimeDPIGross);
-      _qPropTE.Items(PropertyName.DurationTF).Parse(0, QUnitIDs.TimeDPIGross);
-      _qPropTE.Items(PropertyName.DurationRTF).Parse(0, QUnitIDs.TimeDPIGross);
+      _qPropTE.Items(PropertyName.DurationWG).Parse(0, QUnitID.Time_Months);
+      _qPropTE.Items(PropertyName.DurationPF).Parse(0, QUnitID.Time_Months);
+      _qPropTE.Items(PropertyName.DurationTF).Parse(0, QUnitID.Time_Months);
+      _qPropTE.Items(PropertyName.DurationRTF).Parse(0, QUnitID.Time_Months);
 
       _qPropTE.Items(PropertyName.MenWGDefault).Parse(0);
       _qPropTE.Items(PropertyName.MenWG).Parse(0);
@@ -193,16 +193,16 @@ namespace RalnoTo.Questor.Domain.Component
       // three road distances is over 50. Only when none of these holds does the onshore database
       // setting decide.
       if (!_Adapter.ExistingProductionArea.ToBoolean() ||
-        _Adapter.PopulationToPFDistance.ToDouble(QUnitIDs.LengthRoad) > 50 ||
-        _Adapter.PopulationToTFDistance.ToDouble(QUnitIDs.LengthRoad) > 50 ||
-        _Adapter.DistancePFToTF.ToDouble(QUnitIDs.LengthRoad) > 50)
+        _Adapter.PopulationToPFDistance.ToDouble(QUnitID.Length_Kilometres) > 50 ||
+        _Adapter.PopulationToTFDistance.ToDouble(QUnitID.Length_Kilometres) > 50 ||
+        _Adapter.DistancePFToTF.ToDouble(QUnitID.Length_Kilometres) > 50)
       {
         bSelected = true;
       }
       else
       {
         JetDBReader jdb = JetDBReader.TechnicalOnshore;
-        bSelected = jdb.GetItemAsBool(DataItemTechnicalOnshore.InfrastructureConstructionCampSinglePhase);
+        bSelected = jdb.GetItemAsBool(DataItem.InfrastructureConstructionCampSinglePhase);
       }
 
       vl.Parse(bSelected);
@@ -229,7 +229,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         // The adapter's value is divided by 1000 before it is stored; for example, 250000 becomes
         // 250. The crew formula works on this scaled value.
-        vl.Parse(_Adapter.WellManhours.ToDouble(QUnitIDs.MassIMPGross) / 1000, QUnitIDs.MassIMPGross);
+        vl.Parse(_Adapter.WellManhours.ToDouble(QUnitID.Man_time_Man_hours) / 1000, QUnitID.Man_time_Man_hours);
       }
       else
       {
@@ -252,7 +252,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue vl = _qPropTE.Items(PropertyName.ConstrPF);
       if (bSelected)
       {
-        vl.Parse(_Adapter.PFManhours.ToDouble(QUnitIDs.MassIMPGross) / 1000, QUnitIDs.MassIMPGross);
+        vl.Parse(_Adapter.PFManhours.ToDouble(QUnitID.Man_time_Man_hours) / 1000, QUnitID.Man_time_Man_hours);
       }
       else
       {
@@ -273,7 +273,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue vl = _qPropTE.Items(PropertyName.ConstrTF);
       if (bSelected)
       {
-        vl.Parse(_Adapter.TFManhours.ToDouble(QUnitIDs.MassIMPGross) / 1000, QUnitIDs.MassIMPGross);
+        vl.Parse(_Adapter.TFManhours.ToDouble(QUnitID.Man_time_Man_hours) / 1000, QUnitID.Man_time_Man_hours);
       }
       else
       {
@@ -294,7 +294,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue vl = _qPropTE.Items(PropertyName.ConstrRTF);
       if (bSelected)
       {
-        vl.Parse(_Adapter.RTFManhours.ToDouble(QUnitIDs.MassIMPGross) / 1000, QUnitIDs.MassIMPGross);
+        vl.Parse(_Adapter.RTFManhours.ToDouble(QUnitID.Man_time_Man_hours) / 1000, QUnitID.Man_time_Man_hours);
       }
       else
       {
@@ -312,9 +312,9 @@ namespace RalnoTo.Questor.Domain.Component
     //
     private double ConstructionDuration_m(double Manhours, string ConstrCount)
     {
-      return WeightLookupCalculations.SkidWeightCalculation(JetDBReader.TechnicalGlobal, DataItemTechnicalGlobal.InfrastructureConstructionCampDuration,
-        Manhours, tblIFConstructionCampSize.Workforce, QUnitIDs.MassIMPGross,
-        tblIFConstructionCampSize.SizeM,QUnitIDs.TimeDPIGross,
+      return WeightLookupCalculations.SkidWeightCalculation(JetDBReader.TechnicalGlobal, DataItem.InfrastructureConstructionCampDuration,
+        Manhours, tblIFConstructionCampSize.IF_CCamp_Manhours, QUnitID.Man_time_Man_hours,
+        tblIFConstructionCampSize.IF_CCamp_Months,QUnitID.Time_Months,
         _qPropTE[ConstrCount]);
     }
 
@@ -322,7 +322,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       bool bSelected = IsConstructionCampSelected();
 
-      double d = _qPropTE.Items(PropertyName.ConstrWG).ToDouble(QUnitIDs.MassIMPGross);
+      double d = _qPropTE.Items(PropertyName.ConstrWG).ToDouble(QUnitID.Man_time_Man_hours);
       // The duration is looked up even when the camp is not selected, but it is only stored when
       // the camp is selected.
       double dur = ConstructionDuration_m(d, PropertyName.DurationWGCount);
@@ -330,7 +330,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue vl = _qPropTE.Items(PropertyName.DurationWG);
       if (bSelected)
       {
-        vl.Parse(dur, QUnitIDs.TimeDPIGross);
+        vl.Parse(dur, QUnitID.Time_Months);
       }
       else
       {
@@ -348,13 +348,13 @@ namespace RalnoTo.Questor.Domain.Component
     {
       bool bSelected = IsConstructionCampSelected();
 
-      double d = _qPropTE.Items(PropertyName.ConstrPF).ToDouble(QUnitIDs.MassIMPGross);
+      double d = _qPropTE.Items(PropertyName.ConstrPF).ToDouble(QUnitID.Man_time_Man_hours);
       double dur = ConstructionDuration_m(d, PropertyName.DurationPFCount);
 
       QValue vl = _qPropTE.Items(PropertyName.DurationPF);
       if (bSelected)
       {
-        vl.Parse(dur, QUnitIDs.TimeDPIGross);
+        vl.Parse(dur, QUnitID.Time_Months);
       }
       else
       {
@@ -372,13 +372,13 @@ namespace RalnoTo.Questor.Domain.Component
     {
       bool bSelected = IsConstructionCampSelected();
 
-      double d = _qPropTE.Items(PropertyName.ConstrTF).ToDouble(QUnitIDs.MassIMPGross);
+      double d = _qPropTE.Items(PropertyName.ConstrTF).ToDouble(QUnitID.Man_time_Man_hours);
       double dur = ConstructionDuration_m(d, PropertyName.DurationTFCount);
 
       QValue vl = _qPropTE.Items(PropertyName.DurationTF);
       if (bSelected)
       {
-        vl.Parse(dur, QUnitIDs.TimeDPIGross);
+        vl.Parse(dur, QUnitID.Time_Months);
       }
       else
       {
@@ -396,13 +396,13 @@ namespace RalnoTo.Questor.Domain.Component
     {
       bool bSelected = IsConstructionCampSelected();
 
-      double d = _qPropTE.Items(PropertyName.ConstrRTF).ToDouble(QUnitIDs.MassIMPGross);
+      double d = _qPropTE.Items(PropertyName.ConstrRTF).ToDouble(QUnitID.Man_time_Man_hours);
       double dur = ConstructionDuration_m(d, PropertyName.DurationRTFCount);
     
       QValue vl = _qPropTE.Items(PropertyName.DurationRTF);
       if (bSelected)
       {
-        vl.Parse(dur, QUnitIDs.TimeDPIGross);
+        vl.Parse(dur, QUnitID.Time_Months);
       }
       else
       {
@@ -427,7 +427,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue vl = _qPropTE.Items(PropertyName.MenWG);
       QValue vlDefault=_qPropTE.Items(PropertyName.MenWGDefault);
 
-      double d = _Adapter.WellManhours.ToDouble(QUnitIDs.MassIMPGross) / 1000;
+      double d = _Adapter.WellManhours.ToDouble(QUnitID.Man_time_Man_hours) / 1000;
       double dur = ConstructionDuration_m(d, PropertyName.DurationWGCount);
       // The default crew always comes from the adapter's workload, whether or not the camp is
       // selected, and rounds with -1 digits. For example, d=100 and dur=10 give 100*1500/10/160 =
@@ -441,8 +441,8 @@ namespace RalnoTo.Questor.Domain.Component
       {
         // The actual crew uses the stored workload and duration, so a value the user has edited
         // takes effect here instead of the default.
-        d = _qPropTE.Items(PropertyName.ConstrWG).ToDouble(QUnitIDs.MassIMPGross);
-        dur = _qPropTE.Items(PropertyName.DurationWG).ToDouble(QUnitIDs.TimeDPIGross);
+        d = _qPropTE.Items(PropertyName.ConstrWG).ToDouble(QUnitID.Man_time_Man_hours);
+        dur = _qPropTE.Items(PropertyName.DurationWG).ToDouble(QUnitID.Time_Months);
         intMen = (int)Maths.Round((d * 1500) / dur / 160, -1);
 
         vl.Parse(intMen);
@@ -468,7 +468,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue vl = _qPropTE.Items(PropertyName.MenPF);
       QValue vlDefault=_qPropTE.Items(PropertyName.MenPFDefault);
 
-      double d = _Adapter.PFManhours.ToDouble(QUnitIDs.MassIMPGross) / 1000;
+      double d = _Adapter.PFManhours.ToDouble(QUnitID.Man_time_Man_hours) / 1000;
       double dur = ConstructionDuration_m(d, PropertyName.DurationPFCount);
       intMen = (int) Maths.Round((d * 1500) / dur / 160, -1);
 
@@ -476,8 +476,8 @@ namespace RalnoTo.Questor.Domain.Component
 
       if (bSelected)
       {
-        d = _qPropTE.Items(PropertyName.ConstrPF).ToDouble(QUnitIDs.MassIMPGross);
-        dur = _qPropTE.Items(PropertyName.DurationPF).ToDouble(QUnitIDs.TimeDPIGross);
+        d = _qPropTE.Items(PropertyName.ConstrPF).ToDouble(QUnitID.Man_time_Man_hours);
+        dur = _qPropTE.Items(PropertyName.DurationPF).ToDouble(QUnitID.Time_Months);
         intMen = (int)Maths.Round((d * 1500) / dur / 160, -1);
 
         vl.Parse(intMen);
@@ -503,7 +503,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue vl = _qPropTE.Items(PropertyName.MenTF);
       QValue vlDefault=_qPropTE.Items(PropertyName.MenTFDefault);
 
-      double d = _Adapter.TFManhours.ToDouble(QUnitIDs.MassIMPGross) / 1000;
+      double d = _Adapter.TFManhours.ToDouble(QUnitID.Man_time_Man_hours) / 1000;
       double dur = ConstructionDuration_m(d, PropertyName.DurationTFCount);
       intMen = (int) Maths.Round((d * 1500) / dur / 160, -1);
 
@@ -511,8 +511,8 @@ namespace RalnoTo.Questor.Domain.Component
 
       if (bSelected)
       {
-        d = _qPropTE.Items(PropertyName.ConstrTF).ToDouble(QUnitIDs.MassIMPGross);
-        dur = _qPropTE.Items(PropertyName.DurationTF).ToDouble(QUnitIDs.TimeDPIGross);
+        d = _qPropTE.Items(PropertyName.ConstrTF).ToDouble(QUnitID.Man_time_Man_hours);
+        dur = _qPropTE.Items(PropertyName.DurationTF).ToDouble(QUnitID.Time_Months);
         intMen = (int)Maths.Round((d * 1500) / dur / 160, -1);
 
         vl.Parse(intMen);
@@ -538,7 +538,7 @@ namespace RalnoTo.Questor.Domain.Component
       QValue vl = _qPropTE.Items(PropertyName.MenRTF);
       QValue vlDefault=_qPropTE.Items(PropertyName.MenRTFDefault);
 
-      double d = _Adapter.RTFManhours.ToDouble(QUnitIDs.MassIMPGross) / 1000;
+      double d = _Adapter.RTFManhours.ToDouble(QUnitID.Man_time_Man_hours) / 1000;
       double dur = ConstructionDuration_m(d, PropertyName.DurationRTFCount);
       
       intMen = (int) Maths.Round((d * 1500) / dur / 160, -1);
@@ -547,8 +547,8 @@ namespace RalnoTo.Questor.Domain.Component
 
       if (bSelected)
       {
-        d = _qPropTE.Items(PropertyName.ConstrRTF).ToDouble(QUnitIDs.MassIMPGross);
-        dur = _qPropTE.Items(PropertyName.DurationRTF).ToDouble(QUnitIDs.TimeDPIGross);
+        d = _qPropTE.Items(PropertyName.ConstrRTF).ToDouble(QUnitID.Man_time_Man_hours);
+        dur = _qPropTE.Items(PropertyName.DurationRTF).ToDouble(QUnitID.Time_Months);
         intMen = (int)Maths.Round((d * 1500) / dur / 160, -1);
 
         vl.Parse(intMen);

@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.Domain.Component
       JetDBReader jdb = JetDBReader.TechnicalOnshore;
       // Unlike the construction camp, the decision here comes only from the onshore database
       // setting.
-      vl.Parse(jdb.GetItemAsBool(DataItemTechnicalOnshore.HousingSelected));
+      vl.Parse(jdb.GetItemAsBool(DataItem.HousingSelected));
 
       QValueList vls = CalculateExpatAdmin();
       vls.Append(CalculateExpatProjects());

@@ -88,8 +88,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void ResetProperties()
         {
-            this._qPropTE.Items["OperationsCampSelected"].Parse(false);
-            this._qPropTE.Items["MenTotal"].Parse(0);
+            this._qPropTE.Items("OperationsCampSelected").Parse(false);
+            this._qPropTE.Items("MenTotal").Parse(0);
         }
 
         private QValueList CalculateOperationsCamp()
@@ -149,7 +149,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculateOperationsCampSelected()
         {
-            QValue OperationsCampSelected = this._qPropTE.Items["OperationsCampSelected"];
+            QValue OperationsCampSelected = this._qPropTE.Items("OperationsCampSelected");
 
             bool operationsCampPresent;
             // A construction camp rules out an operations camp; the database flag is only read
@@ -173,7 +173,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateOperationsCampPersonnel()
         {
             bool constructionCampPresent = this._Adapter.ConstructionCampPresent;
-            bool operationsCampSelected = this._qPropTE.Items["OperationsCampSelected"].ToBoolean();
+            bool operationsCampSelected = this._qPropTE.Items("OperationsCampSelected").ToBoolean();
             int PlatformMen = this._Adapter.MenPF;
             int TerminalMen = this._Adapter.MenTF;
             int RuralTerminalMen = this._Adapter.MenRTF;
@@ -185,19 +185,19 @@ namespace RalnoTo.Questor.Domain.Component
             defaultValue = Maths.RoundUp(defaultValue);
             // MenDefault is always refreshed, even when no camp is selected, so it stays in step
             // with the adapter counts.
-            this._qPropTE.Items["MenDefault"].Parse(defaultValue, QUnitID.Dimensionless_Dimensionless);
+            this._qPropTE.Items("MenDefault").Parse(defaultValue, QUnitID.Dimensionless_Dimensionless);
 
             if (operationsCampSelected)
             {
-                this._qPropTE.Items["MenTotal"].Parse(defaultValue, QUnitID.Dimensionless_Dimensionless);
+                this._qPropTE.Items("MenTotal").Parse(defaultValue, QUnitID.Dimensionless_Dimensionless);
             }
             else
             {
                 // With no camp selected the total is cleared to null rather than zero.
-                this._qPropTE.Items["MenTotal"].ResetToNull();
+                this._qPropTE.Items("MenTotal").ResetToNull();
             }
 
-            return new QValueList(new QValue[] {  this._qPropTE.Items["MenTotal"] });
+            return new QValueList(new QValue[] {  this._qPropTE.Items("MenTotal") });
         }
 
         #endregion

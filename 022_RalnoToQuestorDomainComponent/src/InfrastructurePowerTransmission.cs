@@ -106,10 +106,10 @@ namespace RalnoTo.Questor.Domain.Component
         
         private void ResetProperties()
         {
-            this._qPropTE.Items[PropertyName.PowerTransmissionSelected].Parse(false);
-            this._qPropTE.Items[PropertyName.LinesPF].Parse(0.0);
-            this._qPropTE.Items[PropertyName.LinesTF].Parse(0.0);
-            this._qPropTE.Items[PropertyName.Total].Parse(0.0);
+            this._qPropTE.Items(PropertyName.PowerTransmissionSelected).Parse(false);
+            this._qPropTE.Items(PropertyName.LinesPF).Parse(0.0);
+            this._qPropTE.Items(PropertyName.LinesTF).Parse(0.0);
+            this._qPropTE.Items(PropertyName.Total).Parse(0.0);
         }
 
         private QValueList CalculatePowerTransmission()
@@ -190,7 +190,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculatePowerTransmissionSelected()
         {
-            this._qPropTE.Items[PropertyName.PowerTransmissionSelected].Parse(this._Adapter.PowerRequired);
+            this._qPropTE.Items(PropertyName.PowerTransmissionSelected).Parse(this._Adapter.PowerRequired);
             // Each line calculation appends a fresh total, so the returned list holds the total
             // more than once.
             QValueList recalculations = this.CalculatePowerTransmissionLinesPF();
@@ -201,7 +201,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculatePowerTransmissionLinesPF()
         {
-            QValue TheQValue = this._qPropTE.Items[PropertyName.LinesPF];
+            QValue TheQValue = this._qPropTE.Items(PropertyName.LinesPF);
             if (this.IsPowerTransmissionSelected())
             {
                 double linesPF = this._Adapter.LinesPF.ToDouble(QUnitID.Length_Kilometres);
@@ -219,7 +219,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculatePowerTransmissionLinesTF()
         {
-            QValue TheQValue = this._qPropTE.Items[PropertyName.LinesTF];
+            QValue TheQValue = this._qPropTE.Items(PropertyName.LinesTF);
             if (this.IsPowerTransmissionSelected())
             {
                 double linesTF = this._Adapter.LinesTF.ToDouble(QUnitID.Length_Kilometres);
@@ -241,7 +241,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculatePowerTransmissionLinesRTF()
         {
-            QValue TheQValue = this._qPropTE.Items[PropertyName.LinesRTF];
+            QValue TheQValue = this._qPropTE.Items(PropertyName.LinesRTF);
             if (this.IsPowerTransmissionSelected())
             {
                 double linesRTF = this._Adapter.PowerLinesRTF.ToDouble(QUnitID.Length_Kilometres);
@@ -259,13 +259,13 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculatePowerTransmissionTotal()
         {
-            QValue TheQValue = this._qPropTE.Items[PropertyName.Total];
+            QValue TheQValue = this._qPropTE.Items(PropertyName.Total);
             if (this.IsPowerTransmissionSelected())
             {
                 // Reads the stored line values, so each line must be set before this runs.
-                double linesPF = this._qPropTE.Items[PropertyName.LinesPF].ToDouble(QUnitID.Length_Kilometres);
-                double linesTF = this._qPropTE.Items[PropertyName.LinesTF].ToDouble(QUnitID.Length_Kilometres);
-                double linesRTF = this._qPropTE.Items[PropertyName.LinesRTF].ToDouble(QUnitID.Length_Kilometres);
+                double linesPF = this._qPropTE.Items(PropertyName.LinesPF).ToDouble(QUnitID.Length_Kilometres);
+                double linesTF = this._qPropTE.Items(PropertyName.LinesTF).ToDouble(QUnitID.Length_Kilometres);
+                double linesRTF = this._qPropTE.Items(PropertyName.LinesRTF).ToDouble(QUnitID.Length_Kilometres);
                 double result = linesPF + linesTF + linesRTF;
                 TheQValue.Parse(result, QUnitID.Length_Kilometres);
             }
@@ -278,7 +278,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private bool IsPowerTransmissionSelected()
         {
-            return (this._qPropTE.Items[PropertyName.PowerTransmissionSelected].ToBoolean());
+            return (this._qPropTE.Items(PropertyName.PowerTransmissionSelected).ToBoolean());
         }
         #endregion
     }

@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get { return null; }
         }
-        public TerrainType InfrastructureTerrain { get { return (TerrainType.Mixed); } }
+        public TerrainType InfrastructureTerrain { get { return (TerrainType.Grassland); } }
         #endregion
     }
 
@@ -115,7 +115,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public bool RailSelected
         {
-            get { return this._qPropTE.Items[PropertyName.RailSelected].ToBoolean(); }
+            get { return this._qPropTE.Items(PropertyName.RailSelected).ToBoolean(); }
         }
         #endregion
         
@@ -135,13 +135,13 @@ namespace RalnoTo.Questor.Domain.Component
         
         private void ResetProperties()
         {
-            this._qPropTE.Items[PropertyName.RailSelected].Parse(false);
-            this._qPropTE.Items[PropertyName.TFToRail].Parse(0.0);
-            this._qPropTE.Items[PropertyName.RTFToRail].Parse(0.0);
-            this._qPropTE.Items[PropertyName.OtherRail1].Parse(0.0);
-            this._qPropTE.Items[PropertyName.OtherRail2].Parse(0.0);
-            this._qPropTE.Items[PropertyName.OtherRail3].Parse(0.0);
-            this._qPropTE.Items[PropertyName.Total].Parse(0.0);
+            this._qPropTE.Items(PropertyName.RailSelected).Parse(false);
+            this._qPropTE.Items(PropertyName.TFToRail).Parse(0.0);
+            this._qPropTE.Items(PropertyName.RTFToRail).Parse(0.0);
+            this._qPropTE.Items(PropertyName.OtherRail1).Parse(0.0);
+            this._qPropTE.Items(PropertyName.OtherRail2).Parse(0.0);
+            this._qPropTE.Items(PropertyName.OtherRail3).Parse(0.0);
+            this._qPropTE.Items(PropertyName.Total).Parse(0.0);
         }
 
         private QValueList CalculateRail()
@@ -242,7 +242,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private QValueList CalculateRailSelected()
         {
-            this._qPropTE.Items[PropertyName.RailSelected].Parse(this._Adapter.RailExportRequired);
+            this._qPropTE.Items(PropertyName.RailSelected).Parse(this._Adapter.RailExportRequired);
             QValueList recalculations = this.CalculateRailDistances();
             recalculations.Append(this.CalculateTerrains());
             recalculations.Append(this.CalculateOtherRailAliases());
@@ -256,29 +256,29 @@ namespace RalnoTo.Questor.Domain.Component
                 // The terminal-to-rail distance comes from the technical database, while the rural
                 // terminal distance is copied from the adapter.
                 double TFToRail = JetDBReader.TechnicalOnshore.GetItem(DataItem.RailTFToRail, QUnitID.Length_Kilometres);
-                this._qPropTE.Items[PropertyName.TFToRail].Parse(TFToRail, QUnitID.Length_Kilometres);
-                this._qPropTE.Items[PropertyName.RTFToRail].Assign(this._Adapter.RailDistanceToRTF);
+                this._qPropTE.Items(PropertyName.TFToRail).Parse(TFToRail, QUnitID.Length_Kilometres);
+                this._qPropTE.Items(PropertyName.RTFToRail).Assign(this._Adapter.RailDistanceToRTF);
                 // Other rail legs start at zero kilometres while rail is selected so the total
                 // adds nothing for them.
-                this._qPropTE.Items[PropertyName.OtherRail1].Parse(0.0, QUnitID.Length_Kilometres);
-                this._qPropTE.Items[PropertyName.OtherRail2].Parse(0.0, QUnitID.Length_Kilometres);
-                this._qPropTE.Items[PropertyName.OtherRail3].Parse(0.0, QUnitID.Length_Kilometres);
+                this._qPropTE.Items(PropertyName.OtherRail1).Parse(0.0, QUnitID.Length_Kilometres);
+                this._qPropTE.Items(PropertyName.OtherRail2).Parse(0.0, QUnitID.Length_Kilometres);
+                this._qPropTE.Items(PropertyName.OtherRail3).Parse(0.0, QUnitID.Length_Kilometres);
             }
             else
             {
-                this._qPropTE.Items[PropertyName.TFToRail].ResetToNull();
-                this._qPropTE.Items[PropertyName.RTFToRail].ResetToNull();
-                this._qPropTE.Items[PropertyName.OtherRail1].ResetToNull();
-                this._qPropTE.Items[PropertyName.OtherRail2].ResetToNull();
-                this._qPropTE.Items[PropertyName.OtherRail3].ResetToNull();
+                this._qPropTE.Items(PropertyName.TFToRail).ResetToNull();
+                this._qPropTE.Items(PropertyName.RTFToRail).ResetToNull();
+                this._qPropTE.Items(PropertyName.OtherRail1).ResetToNull();
+                this._qPropTE.Items(PropertyName.OtherRail2).ResetToNull();
+                this._qPropTE.Items(PropertyName.OtherRail3).ResetToNull();
             }
 
             QValueList recalculations = new QValueList(new QValue[] 
-                  { this._qPropTE.Items[PropertyName.TFToRail]
-                  , this._qPropTE.Items[PropertyName.RTFToRail]
-                  , this._qPropTE.Items[PropertyName.OtherRail1]
-                  , this._qPropTE.Items[PropertyName.OtherRail2]
-                  , this._qPropTE.Items[PropertyName.OtherRail3]
+                  { this._qPropTE.Items(PropertyName.TFToRail)
+                  , this._qPropTE.Items(PropertyName.RTFToRail)
+                  , this._qPropTE.Items(PropertyName.OtherRail1)
+                  , this._qPropTE.Items(PropertyName.OtherRail2)
+                  , this._qPropTE.Items(PropertyName.OtherRail3)
                   });
             recalculations.Append(this.CalculateTotalRail());
             return recalculations;
@@ -330,16 +330,16 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Sums before the selection check, but only stores the sum when rail is selected: 12 +
             // 8 + 0 + 0 + 0 km gives 20 km.
-            double TFToRail = this._qPropTE.Items[PropertyName.TFToRail].ToDouble(QUnitID.Length_Kilometres);
-            double RTFToRail = this._qPropTE.Items[PropertyName.RTFToRail].ToDouble(QUnitID.Length_Kilometres);
+            double TFToRail = this._qPropTE.Items(PropertyName.TFToRail).ToDouble(QUnitID.Length_Kilometres);
+            double RTFToRail = this._qPropTE.Items(PropertyName.RTFToRail).ToDouble(QUnitID.Length_Kilometres);
             double OtherRails = 0.0;
-            OtherRails = OtherRails + this._qPropTE.Items[PropertyName.OtherRail1].ToDouble(QUnitID.Length_Kilometres);
-            OtherRails = OtherRails + this._qPropTE.Items[PropertyName.OtherRail2].ToDouble(QUnitID.Length_Kilometres);
-            OtherRails = OtherRails + this._qPropTE.Items[PropertyName.OtherRail3].ToDouble(QUnitID.Length_Kilometres);
+            OtherRails = OtherRails + this._qPropTE.Items(PropertyName.OtherRail1).ToDouble(QUnitID.Length_Kilometres);
+            OtherRails = OtherRails + this._qPropTE.Items(PropertyName.OtherRail2).ToDouble(QUnitID.Length_Kilometres);
+            OtherRails = OtherRails + this._qPropTE.Items(PropertyName.OtherRail3).ToDouble(QUnitID.Length_Kilometres);
 
             double result = TFToRail + RTFToRail + OtherRails;
 
-            QValue total = this._qPropTE.Items[PropertyName.Total];
+            QValue total = this._qPropTE.Items(PropertyName.Total);
             if (this.RailSelected)
             {
                 total.Parse(result, QUnitID.Length_Kilometres);

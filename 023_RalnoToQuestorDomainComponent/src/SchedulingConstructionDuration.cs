@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Sums matches across every branch, so an item name found under several groups adds
             // its quantities together.
-            foreach (var qcvCur in qcvTop.LineItems.Values)
+            foreach (QCostValue qcvCur in qcvTop.LineItems.Values)
             {
                 if (qcvCur.LineItems.Count > 0)
                     ret += GetDurationDaysFromCostSheet(qcvCur, costValue);

@@ -21,5 +21,7 @@ namespace RalnoTo.Questor.Domain.Factory
         double GasMolecularWeight { get; }
         double DensityAPI { get; }
         double DistanceToDPKm { get; }
+        double MinMonthlyAmbientTemperature_DegC { get; }
+        double MaxMonthlyAmbientTemperature_DegC { get; }
     }
 }

@@ -123,7 +123,7 @@ namespace RalnoTo.Questor.Domain.Factory
 				ProductionFacility pf = qfdc as ProductionFacility;
 				if (pf != null)
 				{
-					QFieldDevSubComponent pfPower = pf.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.PowerAndFuel);
+					QFieldDevSubComponent pfPower = pf.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Power);
 
 					if (pfPower != null)
 					{

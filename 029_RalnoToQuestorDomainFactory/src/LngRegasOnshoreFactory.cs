@@ -90,10 +90,10 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    // MODERATE is used when no terrain is set. A stored value is cast to
+                    // Grassland is used when no terrain is set. A stored value is cast to
                     // TerrainType with no range check, so an out-of-range integer becomes an
                     // unnamed enum value.
-                    TerrainType terrain = TerrainType.MODERATE;
+                    TerrainType terrain = TerrainType.Grassland;
                     QValue qTerrain = _Project.FieldDevProfile.Properties.Items("Terrain");
                     if (!qTerrain.IsNull)
                     {

@@ -1,6 +1,7 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Project;
 
 namespace RalnoTo.Questor.Domain.Factory

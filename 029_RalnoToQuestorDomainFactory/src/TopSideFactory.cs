@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
         private void LoadComponentDefaults(Topside topside, object componentSpecific)
         {
-            PropertiesBank properties = topside.Properties;
+            QProperties properties = ((IQTechnicalEngine)topside).Properties;
         }
 
         private void SetDecommAdapter(Topside topsides, QFieldDevProject Project)

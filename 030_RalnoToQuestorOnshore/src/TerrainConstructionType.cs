@@ -17,6 +17,11 @@ namespace RalnoTo.Questor.Onshore
         SURFACE = Surface,
         ELEVATED = Elevated,
         BelowGround = Buried,
-        AboveGround = Elevated
+        AboveGround = Elevated,
+
+        // Crossing construction of the wellpad flowline bundles (019), from another program version.
+        MediumDensity = 5,
+        Riser = 6,
+        BuriedClad = 7
     }
 }

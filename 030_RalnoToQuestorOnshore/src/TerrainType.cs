@@ -21,6 +21,14 @@ namespace RalnoTo.Questor.Onshore
         NORMAL_USE_CLEAR_ROCKY_AREA_GEOTECH_HIGH = 14,
         VERY_MUSHY_SWAMPY_CULTIVATED = 15,
         NORMAL_USE_CLAY_NOT_ROCKY_GEOTECH_LOW = 16,
-        NORMAL_USE_SANDY_SANDSTONE_UNSTABLE_ROCK = 17
+        NORMAL_USE_SANDY_SANDSTONE_UNSTABLE_ROCK = 17,
+
+        // The site terrains an onshore LNG liquefaction plant is costed by (with ArcticTundra,
+        // Swamp for mangrove and Mountainous for rugged ground).
+        Marine,
+        Transition,
+        InPolarIce,
+        Onshore,
+        InshoreWater
     }
 }

@@ -106,7 +106,7 @@ namespace RalnoTo.Questor.Domain.Component
                             // compressor count is read from its properties.
                             var GasCompExpTe = (QTECH.IQTechnicalEngine)(exportGas as QTECH.IQTechnicalEngine);
                             var uptimeCompressors = GasCompExpTe.Properties["NumberOfCompressors"].ToInt();
-                            if (exportGas.CompressorDriverType == GasCompression.DriverType.CombustionTurbine)
+                            if (exportGas.CompressorDriverType == GasCompression.DriverType.Turbine)
                             {
                                 var driverSizeKW = GasCompTe.Properties["ExportGasDriverRating"];
                                 if (!driverSizeKW.IsNull)
@@ -627,7 +627,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // generation.
                 var powerGeneration = (_RegasOnshore as Component.IComponentPowerGenAndDist).PowerGenerationAndDistribution();
                 bool result = false;
-                if (powerGeneration == PowerGenerationType.OnSite)
+                if (powerGeneration == PowerGenerationType.GenerationAndDistribution)
                     result = true;
                 return result;
             }
@@ -708,15 +708,15 @@ namespace RalnoTo.Questor.Domain.Component
                 // QFieldDevComponent, since the foreach cast throws otherwise.
                 foreach (Domain.Component.QFieldDevComponent link in _RegasOnshore.OutboundLinks)
                 {
-                    if (link.ComponentType == Core.ComponentType.Pipeline_Onshore)
+                    if (link.ComponentType == ComponentType.ONSHOREPIPE)
                     {
                         var gasExport = link as PipelineOnshore;
                         var te = gasExport as QTECH.IQTechnicalEngine;
                         var e = te.Properties;
                         // Flow type is compared as an integer and direction as text. Both must
                         // match for the pipeline to be treated as the gas export line.
-                        if (e.Items("FlowType").ToInt() == (int)Core.FlowType.GAS &&
-                            e.Items("FlowDirection").ToString() == Core.FlowDirection.Forward.ToString())
+                        if (e.Items("FlowType").ToInt() == (int)PipeSize.FlowType.Gas &&
+                            e.Items("FlowDirection").ToString() == "Forward")
                         {
                             return gasExport;
                         }
@@ -784,7 +784,7 @@ namespace RalnoTo.Questor.Domain.Component
                 var LNGP = _RegasOnshore.LngProcessing;
                 if (LNGP != null)
                 {
-                    n2FlowMMScfDay = ((ILngRegasLngProcessing)LNGP).NitrogenInjectionFlowMMscfd;
+                    n2FlowMMScfDay = ((Lng.ILngRegasLngProcessing)LNGP).NitrogenInjectionFlowMMscfd;
                 }
                 return n2FlowMMScfDay;
             }

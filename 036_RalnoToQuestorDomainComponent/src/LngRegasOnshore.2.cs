@@ -1053,7 +1053,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			get
 			{
-				return MarineTransportMooringType.OffshoreTC;
+				return MarineTransportMooringType.Offshore;
 			}
 		}
 		public double MooringDistance_km

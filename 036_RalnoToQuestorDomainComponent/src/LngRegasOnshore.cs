@@ -2,7 +2,6 @@ using System;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Onshore;
-using static RalnoTo.Questor.Onshore.Core.QMisc;
 using RalnoTo.Questor.Domain.Component.Licensing;
 
 namespace RalnoTo.Questor.Domain.Component

@@ -561,7 +561,7 @@ namespace RalnoTo.Questor.Domain.Component
                                 }
                                 break;
 
-                            case GasCompression.DriverType.Engine:
+                            case GasCompression.DriverType.GasEngine:
                                 {
                                     bulkFactor = GetBulkFactor(GasCompressionBulks.ReciprocatingGasEngineDriver, bulk);
                                 }
@@ -705,10 +705,10 @@ namespace RalnoTo.Questor.Domain.Component
             factor = this.GetBulkFactor("EqpLiquidsMeter", Bulk);
             bulk += (lngRegas.GetCostValueQuantity("EqpLiquidsMeter", QUnitID.Mass_Tonnes) * factor);
 
-            // The compressor and driver weight uses a factor chosen by the reboiler compression
-            // system's driver type rather than a fixed line item, so it contributes zero when
-            // vapour handling, gas compression or that system is absent.
-            factor = this.GetGasCompressionDriverBulkFactor(lngRegas, GasCompression.GasCompressionSubType.Reboiler, Bulk);
+            // The compressor and driver weight uses a factor chosen by the driver type of the
+            // boil-off gas (export stage) compression system rather than a fixed line item, so it
+            // contributes zero when vapour handling, gas compression or that system is absent.
+            factor = this.GetGasCompressionDriverBulkFactor(lngRegas, GasCompression.GasCompressionSubType.ExportGasCompressor, Bulk);
             bulk += (lngRegas.GetCostValueQuantity("EqpVapourHandlingGCCompressorsAndDrivers", QUnitID.Mass_Tonnes) * factor);
 
             factor = this.GetBulkFactor("EqpVapourHandlingGCScrubbers", Bulk);

@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// This is implemented explicitly, so it can only be reached through
         /// ILngCompositionAdapter.
         /// </summary>
-        LngComposition.LngCompositionPhaseType ILngCompositionAdapter.PhaseType => LngComposition.LngCompositionPhaseType.Mixed;
+        LngComposition.LngCompositionPhaseType ILngCompositionAdapter.PhaseType => LngComposition.LngCompositionPhaseType.LiquidLng;
 
         #endregion
 

@@ -35,5 +35,7 @@ namespace RalnoTo.Questor.Domain.Component
         double CustomEquipment_MW { get; }
         QValue ControlsAndComms { get; }
         QValue Utilities { get; }
+        double Elevation_m { get; }
+        QValue AmbientTemperature { get; }
     }
 }

@@ -77,5 +77,9 @@ namespace RalnoTo.Questor.Domain.Component
         double FootprintAreaSqM { get; }
         bool IsMicroturbineUsed { get; }
         double OilCapacityForSteamGeneration_m3day { get; }
+        double ReservoirPressure_bara { get; }
+        double SteamInjectionTargetPressure_bara { get; }
+        double AmbientWaterTemperature_degC { get; }
+        double ProducedWaterTemperature_degC { get; }
     }
 }

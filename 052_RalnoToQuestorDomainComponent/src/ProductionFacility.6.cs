@@ -298,11 +298,19 @@ namespace RalnoTo.Questor.Domain.Component
 
         public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOnshore;
 
-        public bool FunctionProduction => _qPropTE[PropertyName.FunctionProduction].ToBoolean();
+        // A facility whose functions are not chosen yet gathers and processes the well streams
+        // without compressing gas.
+        public bool FunctionProduction => Function(PropertyName.FunctionProduction, true);
 
-        public bool FunctionCompression => _qPropTE[PropertyName.FunctionCompression].ToBoolean();
+        public bool FunctionCompression => Function(PropertyName.FunctionCompression, false);
 
-        public bool FunctionManifold => _qPropTE[PropertyName.FunctionManifold].ToBoolean();
+        public bool FunctionManifold => Function(PropertyName.FunctionManifold, true);
+
+        private bool Function(string name, bool unset)
+        {
+            QValue function = _qPropTE[name];
+            return function.IsNull ? unset : function.ToBoolean();
+        }
 
         public ProductTransportType ExportMethodOil => (ProductTransportType)_qPropTE[PropertyName.ExportMethodOil].ToInt();
 

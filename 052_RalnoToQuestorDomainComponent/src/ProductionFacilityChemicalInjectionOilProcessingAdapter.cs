@@ -36,13 +36,13 @@ namespace RalnoTo.Questor.Domain.Component
         /// <param name="chemicalSystemId">The id of the chemical system.</param>
         public override ChemicalInjectionDosageLevel GetDosageLevel(int chemicalSystemId)
         {
-            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.Disabled;
+            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.None;
 
-            // When production is not selected, every oil processing chemical stays Disabled,
+            // When production is not selected, every oil processing chemical stays at None,
             // whatever id is passed.
             if (_productionFacilityChemicalInjectionAdapter.IsProductionSelected)
             {
-                // Ids outside the enum cases fall through the switch and stay Disabled; the cast
+                // Ids outside the enum cases fall through the switch and stay at None; the cast
                 // itself never throws.
                 switch ((ProductionFacilityChemicalInjectionOilProcessingSystemId)chemicalSystemId)
                 {
@@ -50,7 +50,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // dosed.
                     case ProductionFacilityChemicalInjectionOilProcessingSystemId.Defoamer:
                     case ProductionFacilityChemicalInjectionOilProcessingSystemId.Demulsifier:
-                        dosageLevel = ChemicalInjectionDosageLevel.AfterSeparation;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                         break;
                 }
             }

@@ -36,7 +36,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <param name="chemicalSystemId">The id of the chemical system.</param>
         public override ChemicalInjectionDosageLevel GetDosageLevel(int chemicalSystemId)
         {
-            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.Disabled;
+            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.None;
 
             // Unlike the other groups there is no single gate here; each chemical depends on its
             // own facility flag.
@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case ProductionFacilityChemicalInjectionOtherSystemId.CorrosionInhibitorGas:
                     if (_productionFacilityChemicalInjectionAdapter.IsProductionSelected)
                     {
-                        dosageLevel = ChemicalInjectionDosageLevel.AfterSeparation;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                     }
                     break;
 
@@ -56,7 +56,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case ProductionFacilityChemicalInjectionOtherSystemId.DemulsifierProducedWater:
                     if (_productionFacilityChemicalInjectionAdapter.HasProducedWater)
                     {
-                        dosageLevel = ChemicalInjectionDosageLevel.AfterSeparation;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                     }
                     break;
             }

@@ -35,10 +35,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// <param name="chemicalSystemId">The id of the chemical system.</param>
         public override ChemicalInjectionDosageLevel GetDosageLevel(int chemicalSystemId)
         {
-            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.Disabled;
+            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.None;
 
-            // Without water injection selected, all four water injection chemicals stay Disabled;
-            // any other id is Disabled either way.
+            // Without water injection selected, all four water injection chemicals stay at None;
+            // any other id is None either way.
             if (_productionFacilityChemicalInjectionAdapter.IsWaterInjectionSelected)
             {
                 switch ((ProductionFacilityChemicalInjectionWaterInjectionSystemId)chemicalSystemId)
@@ -47,7 +47,7 @@ namespace RalnoTo.Questor.Domain.Component
                     case ProductionFacilityChemicalInjectionWaterInjectionSystemId.CorrosionInhibitor:
                     case ProductionFacilityChemicalInjectionWaterInjectionSystemId.Biocide:
                     case ProductionFacilityChemicalInjectionWaterInjectionSystemId.OxygenScavenger:
-                        dosageLevel = ChemicalInjectionDosageLevel.AfterSeparation;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                     break;
                 }
             }

@@ -63,24 +63,15 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Only the 14, 15, 16 and 20 kpsi options raise the weight; every other option returns
-        /// 1.0, the base class value.
+        /// Only the 15 kpsi rating raises the weight (the ratings stop at 15 kpsi); every other
+        /// option returns 1.0, the base class value.
         /// </summary>
         private double GetPumpWeightFactor(Option designPressure)
         {
             switch (designPressure)
             {
-                case Option._14kpsi:
-                    return PumpWeightFactor_14kpsi;
-
-                case Option._15kpsi:
+                case Option.FifteenThousandPsig:
                     return PumpWeightFactor_15kpsi;
-
-                case Option._16kpsi:
-                    return PumpWeightFactor_16kpsi;
-
-                case Option._20kpsi:
-                    return PumpWeightFactor_20kpsi;
 
                 default:
                     return 1.0;
@@ -88,10 +79,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         private const double PumpWeightFactor_OverMax = 16.5;
-        private const double PumpWeightFactor_14kpsi = 2.5;
         private const double PumpWeightFactor_15kpsi = 4.0;
-        private const double PumpWeightFactor_16kpsi = 8.5;
-        private const double PumpWeightFactor_20kpsi = 12.5;
 
         /// <summary>
         /// Required for the IChemicalInjectionGroupAdapter interface because of the dosage calculation.
@@ -99,7 +87,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <param name="chemicalSystemId">The id of the chemical system.</param>
         public override ChemicalInjectionDosageLevel GetDosageLevel(int chemicalSystemId)
         {
-            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.Disabled;
+            ChemicalInjectionDosageLevel dosageLevel = ChemicalInjectionDosageLevel.None;
 
             // All wellpad chemicals are disabled when no wellpad is connected.
             if (_productionFacilityChemicalInjectionAdapter.ProductionFacility.WellpadConnected)
@@ -110,7 +98,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // ever dosed.
                     case ProductionFacilityChemicalInjectionWellpadsSystemId.Methanol:
                     case ProductionFacilityChemicalInjectionWellpadsSystemId.AsphalteneInhibitor:
-                        dosageLevel = ChemicalInjectionDosageLevel.AfterSeparation;
+                        dosageLevel = ChemicalInjectionDosageLevel.Medium;
                         break;
                 }
             }

@@ -114,26 +114,26 @@ namespace RalnoTo.Questor.Domain.Component
             double DesignRate = 0;
             QUnitID rateUnit;
             TabPRControlCommPowerDemand powerDemandAdj;
-            // A manifold station is sized with a zero design rate, so only the residual and
-            // control-type terms feed its power demand. It also uses the oil adjustment row and
-            // the oil rate unit, whether the case is oil or gas.
+            // A manifold station is sized with a zero design rate, so it takes the first row of the
+            // power demand table. It also uses the oil production column and the oil rate unit,
+            // whether the case is oil or gas.
             if (_Adapter.IsManifoldStation)
             {
                 DesignRate = 0;
                 rateUnit = QUnitID.Liquid_volume_flow_Barrels_per_day;
-                powerDemandAdj = TabPRControlCommPowerDemand.ProdStationOilPowerDemadAdjustement;
+                powerDemandAdj = TabPRControlCommPowerDemand.PR_OilProduction;
             }
             else if (OilCase)
             {
                 DesignRate = _Adapter.OilDesignRateBBlPerDay;
                 rateUnit = QUnitID.Liquid_volume_flow_Barrels_per_day;
-                powerDemandAdj = TabPRControlCommPowerDemand.ProdStationOilPowerDemadAdjustement;
+                powerDemandAdj = TabPRControlCommPowerDemand.PR_OilProduction;
             }
             else
             {
                 DesignRate = _Adapter.GasDesignRateMMScfd;
                 rateUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
-                powerDemandAdj = TabPRControlCommPowerDemand.ProdStationGasPowerDemadAdjustement;
+                powerDemandAdj = TabPRControlCommPowerDemand.PR_GasProduction;
             }
 
 
@@ -145,18 +145,18 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case ControlType.BasicControl:
                     {
-                        ctRef = TabPRControlCommPowerDemand.BasicControlPowerDemandAdjustement_kW;
+                        ctRef = TabPRControlCommPowerDemand.PR_BasicLocalPower;
                     }
                     break;
                 case ControlType.ConventionalControl:
                     {
 
-                        ctRef = TabPRControlCommPowerDemand.ConventionalControlPowerDemandAdjustement_kW;
+                        ctRef = TabPRControlCommPowerDemand.PR_ConventionalPower;
                     }
                     break;
                 case ControlType.DistributedControl:
                     {
-                        ctRef =  TabPRControlCommPowerDemand.DistributedControlPowerDemandAdjustement_kW;
+                        ctRef =  TabPRControlCommPowerDemand.PR_DistributedPower;
                     }
                     break;
                 // This path is reached only if the stored value matches none of the three control
@@ -165,11 +165,11 @@ namespace RalnoTo.Questor.Domain.Component
                     throw new ApplicationException("Unknown control type for determining power requirements.");
             }
 
-            // Power demand comes from the basic residual, the rate-based adjustment and the
-            // control-type adjustment, all in kW. The result is written into PowerDemand and
+            // Power demand is looked up by design rate in the oil or gas production column and
+            // read from the control type's column, in kW. The result is written into PowerDemand and
             // PowerDemandCount.
             WeightLookupCalculations.SkidWeightCalculation<TabPRControlCommPowerDemand>(TDB,
-                TabPRControlCommPowerDemand.BasicResidual_kW,
+                PFControlAndCommunicationsTables.PowerDemand,
                 DesignRate,
                 powerDemandAdj,
                 rateUnit,
@@ -208,7 +208,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             // Each control type has its own pair of mass tables, one for manifolds and one for
-            // production stations. Within each pair, the oil or gas row picks the station mass.
+            // production stations. Within each pair, the mass is looked up in the oil or gas flow column.
             // The call arguments are the same across all six branches apart from the table type.
             switch (SelectedControlType)
             {
@@ -217,16 +217,16 @@ namespace RalnoTo.Questor.Domain.Component
                         if (ManifoldStation)
                         {
                             tblPFManifoldMassBLC selCase = OilCase ? 
-                                tblPFManifoldMassBLC.OilStationMass_kg : 
-                                tblPFManifoldMassBLC.GasStationMass_kg;
+                                tblPFManifoldMassBLC.PFConBLCOilFlow : 
+                                tblPFManifoldMassBLC.PFConBLCGasFlow;
 
                             TotWeight =
                                 WeightLookupCalculations.SkidWeightCalculation(TechnicalOnshoreDatabase,
-                                tblPFManifoldMassBLC.BasicResidual_kg,
+                                PFControlAndCommunicationsTables.ManifoldMassBLC,
                                 rate,
                                 selCase,
                                 rateUnit,
-                                tblPFManifoldMassBLC.MassAdjustementPerWell_kgWL,
+                                tblPFManifoldMassBLC.PFConBLCMass,
                                 QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
@@ -235,16 +235,16 @@ namespace RalnoTo.Questor.Domain.Component
 
                             tblPFProdStationMassBLC selCase;
                             selCase = OilCase ? 
-                                tblPFProdStationMassBLC.OilStationMass_kg : 
-                                tblPFProdStationMassBLC.GasStationMass_kg;
+                                tblPFProdStationMassBLC.PFConBLCOilFlow : 
+                                tblPFProdStationMassBLC.PFConBLCGasFlow;
 
                             TotWeight =
                                 WeightLookupCalculations.SkidWeightCalculation(TechnicalOnshoreDatabase,
-                                tblPFProdStationMassBLC.BasicResidual_kg,
+                                PFControlAndCommunicationsTables.ProdStationMassBLC,
                                 rate,
                                 selCase,
                                 rateUnit,
-                                tblPFProdStationMassBLC.MassAdjustementPerWell_kgWL,
+                                tblPFProdStationMassBLC.PFConBLCMass,
                                 QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
@@ -256,32 +256,32 @@ namespace RalnoTo.Questor.Domain.Component
                         if (ManifoldStation)
                         {
                             tblPFManifoldMassCCS selCase = OilCase ?
-                                 tblPFManifoldMassCCS.OilStationMass_kg :
-                                 tblPFManifoldMassCCS.GasStationMass_kg;
+                                 tblPFManifoldMassCCS.PFConCCSOilFlow :
+                                 tblPFManifoldMassCCS.PFConCCSGasFlow;
 
                             TotWeight =
                                 WeightLookupCalculations.SkidWeightCalculation(TechnicalOnshoreDatabase,
-                                tblPFManifoldMassCCS.BasicResidual_kg,
+                                PFControlAndCommunicationsTables.ManifoldMassCCS,
                                 rate,
                                 selCase,
                                 rateUnit,
-                                tblPFManifoldMassCCS.MassAdjustementPerWell_kgWL,
+                                tblPFManifoldMassCCS.PFConCCSMass,
                                 QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
                         else
                         {
                             tblPFProdStationMassCCS selCase = OilCase ?
-                                tblPFProdStationMassCCS.OilStationMass_kg :
-                                tblPFProdStationMassCCS.GasStationMass_kg;
+                                tblPFProdStationMassCCS.PFConCCSOilFlow :
+                                tblPFProdStationMassCCS.PFConCCSGasFlow;
                             
                             TotWeight =
                                 WeightLookupCalculations.SkidWeightCalculation(TechnicalOnshoreDatabase,
-                                tblPFProdStationMassCCS.BasicResidual_kg,
+                                PFControlAndCommunicationsTables.ProdStationMassCCS,
                                 rate,
                                 selCase,
                                 rateUnit,
-                                tblPFProdStationMassCCS.MassAdjustementPerWell_kgWL,
+                                tblPFProdStationMassCCS.PFConCCSMass,
                                 QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
@@ -294,32 +294,32 @@ namespace RalnoTo.Questor.Domain.Component
                         if (ManifoldStation)
                         {
                             tblPFManifoldMassDCS selCase = OilCase ?
-                                tblPFManifoldMassDCS.OilStationMass_kg :
-                                tblPFManifoldMassDCS.GasStationMass_kg;
+                                tblPFManifoldMassDCS.PFConDCSOilFlow :
+                                tblPFManifoldMassDCS.PFConDCSGasFlow;
 
                             TotWeight =
                                 WeightLookupCalculations.SkidWeightCalculation(TechnicalOnshoreDatabase,
-                                tblPFManifoldMassDCS.BasicResidual_kg,
+                                PFControlAndCommunicationsTables.ManifoldMassDCS,
                                 rate,
                                 selCase,
                                 rateUnit,
-                                tblPFManifoldMassDCS.MassAdjustementPerWell_kgWL,
+                                tblPFManifoldMassDCS.PFConDCSMass,
                                 QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
                         else
                         {
                             tblPFProdStationMassDCS selCase = OilCase ?
-                                tblPFProdStationMassDCS.OilStationMass_kg :
-                                tblPFProdStationMassDCS.GasStationMass_kg;
+                                tblPFProdStationMassDCS.PFConDCSOilFlow :
+                                tblPFProdStationMassDCS.PFConDCSGasFlow;
 
                             TotWeight =
                                 WeightLookupCalculations.SkidWeightCalculation(TechnicalOnshoreDatabase,
-                                tblPFProdStationMassDCS.BasicResidual_kg,
+                                PFControlAndCommunicationsTables.ProdStationMassDCS,
                                 rate,
                                 selCase,
                                 rateUnit,
-                                tblPFProdStationMassDCS.MassAdjustementPerWell_kgWL,
+                                tblPFProdStationMassDCS.PFConDCSMass,
                                 QUnitID.Mass_Kilograms,
                                 _qPropTE["CommunicationsCount"]);
                         }
@@ -489,8 +489,8 @@ namespace RalnoTo.Questor.Domain.Component
                 ccSubSys.CreateEquipmentItem().AddData(EquipmentListColumn.Description, TEprops[PropertyName.Communications]);
                 EquipmentItem ccItem = ccSubSys.CreateEquipmentItem();
                 ccItem.AddData(EquipmentListColumn.Description, TEprops[PropertyName.ControlSystem]);
-                ccItem.AddData(EquipmentListColumn.WeightUnit, TEprops[PropertyName.PowerDemand]);
-                ccSubSys.SetTotal(EquipmentListColumn.Weight, TEprops[PropertyName.TotalWeight]);
+                ccItem.AddData(EquipmentListColumn.Power, TEprops[PropertyName.PowerDemand]);
+                ccSubSys.SetTotal(EquipmentListColumn.DryWeight, TEprops[PropertyName.TotalWeight]);
 
                 EquipmentSystem sys = new EquipmentSystem("Control and communications");
                 sys.AddEquipmentSubSystem(ccSubSys);

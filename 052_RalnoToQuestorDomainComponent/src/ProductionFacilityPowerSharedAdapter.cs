@@ -36,7 +36,7 @@ namespace RalnoTo.Questor.Domain.Component
         public QuestorShared.DevelopmentLocation Location
         {
             // Always reports an offshore location, whatever the component's own setting.
-            get { return QuestorShared.DevelopmentLocation.OffShore; }
+            get { return QuestorShared.DevelopmentLocation.Offshore; }
         }
 
         public double Elevation_m
@@ -68,7 +68,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 	    public QuestorShared.PowerDriverTypePreference DriverTypePreference
         {
-            get { return QuestorShared.PowerDriverTypePreference.Preference_0; }
+            get { return QuestorShared.PowerDriverTypePreference.NoPreference; }
         }
 
         #endregion

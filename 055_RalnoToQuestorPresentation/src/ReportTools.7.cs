@@ -214,10 +214,10 @@ namespace RalnoTo.Questor.Presentation
               }
               else
               {
-                topsides_subcmpt.Add("TOPSIDEDECOMMWEIGHTS", Topside.TopsidesDecommSubComponent.TopsideDecommWeights);
-                topsides_subcmpt.Add("TOPSIDEDECOMMVOLUME", Topside.TopsidesDecommSubComponent.TopsideDecommVolume);
-                topsides_subcmpt.Add("TOPSIDEDECOMMFLUSHING", Topside.TopsidesDecommSubComponent.TopsideDecommFlushing);
-                topsides_subcmpt.Add("TOPSIDEDECOMMMANHOURS", Topside.TopsidesDecommSubComponent.TopsideDecommManHours);
+                topsides_subcmpt.Add("TOPSIDEDECOMMWEIGHTS", Topside.TopsidesDecommSubComponent.Weight);
+                topsides_subcmpt.Add("TOPSIDEDECOMMVOLUME", Topside.TopsidesDecommSubComponent.Volume);
+                topsides_subcmpt.Add("TOPSIDEDECOMMFLUSHING", Topside.TopsidesDecommSubComponent.Flushing);
+                topsides_subcmpt.Add("TOPSIDEDECOMMMANHOURS", Topside.TopsidesDecommSubComponent.Manhours);
               }
 
               // Keys are upper invariant, so path elements match without regard to case.
@@ -646,7 +646,7 @@ namespace RalnoTo.Questor.Presentation
               // This onshore case uses the ProductionFacility enum, not a type of its own, and the
               // cast below needs qfdc to be a ProductionFacility.
               Hashtable productionfacility_subcmpt = new Hashtable();
-              productionfacility_subcmpt.Add("COMMSCONTROL", ProductionFacility.ProductionFacilitySubComponent.CommunicationsAndControl);
+              productionfacility_subcmpt.Add("COMMSCONTROL", ProductionFacility.ProductionFacilitySubComponent.ControlComms);
               productionfacility_subcmpt.Add("GASCOMPRESSION", ProductionFacility.ProductionFacilitySubComponent.GasCompression);
               productionfacility_subcmpt.Add("GASPROCESSING", ProductionFacility.ProductionFacilitySubComponent.GasProcessing);
               productionfacility_subcmpt.Add("MANIFOLDING", ProductionFacility.ProductionFacilitySubComponent.Manifolding);
@@ -657,7 +657,7 @@ namespace RalnoTo.Questor.Presentation
               productionfacility_subcmpt.Add("PRODUCEDWATER", ProductionFacility.ProductionFacilitySubComponent.ProducedWater);
               productionfacility_subcmpt.Add("PRODUCTEXPORT", ProductionFacility.ProductionFacilitySubComponent.ProductExport);
               productionfacility_subcmpt.Add("PRODUCTSTORAGE", ProductionFacility.ProductionFacilitySubComponent.ProductStorage);
-              productionfacility_subcmpt.Add("CIVILS", ProductionFacility.ProductionFacilitySubComponent.Civils);
+              productionfacility_subcmpt.Add("CIVILS", ProductionFacility.ProductionFacilitySubComponent.CivilsArea);
 
               string testString_productionfacility = path[1].ToUpper(CultureInfo.InvariantCulture);
               // Reset so an unknown key, caught below, leaves no stale subcomponent.

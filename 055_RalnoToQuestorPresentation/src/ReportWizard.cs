@@ -761,7 +761,7 @@ namespace RalnoTo.Questor.Presentation
             var opexForm = new frmOpex();
             // The sheet goes through the Excel export styling and the first sheet of the workbook
             // is returned, not the raw spread from Create.
-            Workbook book = OpexStylist.ExportToExcelWorkbook(spreadsheet, 0, 0, OpexStylist.ColumnWidthMode.Relaxed);
+            FpSpread book = OpexStylist.ExportToExcelWorkbook(spreadsheet, 0, 0, OpexStylist.ColumnWidthMode.Relaxed);
             return book.Sheets[0];
         }
     }

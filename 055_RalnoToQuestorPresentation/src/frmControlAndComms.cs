@@ -230,8 +230,8 @@ namespace RalnoTo.Questor.Presentation
       ListDictionary monitoringOptions = new ListDictionary();
       monitoringOptions.Add( TopsideControlAndCommunications.MonitoringAndControl.None, "None" );
       monitoringOptions.Add( TopsideControlAndCommunications.MonitoringAndControl.BasicLocalControl, "Basic local control" );
-      monitoringOptions.Add( TopsideControlAndCommunications.MonitoringAndControl.ConventionalControlSystem, "Conventional control system" );
-      monitoringOptions.Add( TopsideControlAndCommunications.MonitoringAndControl.DistributedControlSystem, "Distributed control system" );
+      monitoringOptions.Add( TopsideControlAndCommunications.MonitoringAndControl.ConventionalControl, "Conventional control system" );
+      monitoringOptions.Add( TopsideControlAndCommunications.MonitoringAndControl.DistributedControl, "Distributed control system" );
       // The four monitoring options are laid out as 1 by 4 to match the 1 by 4 grid passed here;
       // adding an option means changing these counts.
       optMonitoring.DimensionQRadioButton( monitoringOptions, 1, 4, 100, 20, 200, 15, properties["MonitoringAndControl"] );

@@ -213,8 +213,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtElectricalBuildings.Caption = "Electrical buildings";
 			this.qvaltxtElectricalBuildings.Location = new System.Drawing.Point(16, 376);
-			this.qvaltxtElectricalBuildings.Margin1 = ((double)(200));
-			this.qvaltxtElectricalBuildings.Margin2 = ((double)(275));
+			this.qvaltxtElectricalBuildings.Margin1 = ((int)(200));
+			this.qvaltxtElectricalBuildings.Margin2 = ((int)(275));
 			this.qvaltxtElectricalBuildings.Name = "qvaltxtElectricalBuildings";
 			this.qvaltxtElectricalBuildings.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtElectricalBuildings.TabIndex = 15;
@@ -224,8 +224,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtFacForSubsea.Caption = "Facilities for subsea";
 			this.qvaltxtFacForSubsea.Location = new System.Drawing.Point(16, 352);
-			this.qvaltxtFacForSubsea.Margin1 = ((double)(200));
-			this.qvaltxtFacForSubsea.Margin2 = ((double)(275));
+			this.qvaltxtFacForSubsea.Margin1 = ((int)(200));
+			this.qvaltxtFacForSubsea.Margin2 = ((int)(275));
 			this.qvaltxtFacForSubsea.Name = "qvaltxtFacForSubsea";
 			this.qvaltxtFacForSubsea.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtFacForSubsea.TabIndex = 14;
@@ -235,8 +235,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtFlare.Caption = "Flare structure";
 			this.qvaltxtFlare.Location = new System.Drawing.Point(16, 304);
-			this.qvaltxtFlare.Margin1 = ((double)(200));
-			this.qvaltxtFlare.Margin2 = ((double)(275));
+			this.qvaltxtFlare.Margin1 = ((int)(200));
+			this.qvaltxtFlare.Margin2 = ((int)(275));
 			this.qvaltxtFlare.Name = "qvaltxtFlare";
 			this.qvaltxtFlare.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtFlare.TabIndex = 12;
@@ -246,8 +246,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtPower.Caption = "Power";
 			this.qvaltxtPower.Location = new System.Drawing.Point(16, 328);
-			this.qvaltxtPower.Margin1 = ((double)(200));
-			this.qvaltxtPower.Margin2 = ((double)(275));
+			this.qvaltxtPower.Margin1 = ((int)(200));
+			this.qvaltxtPower.Margin2 = ((int)(275));
 			this.qvaltxtPower.Name = "qvaltxtPower";
 			this.qvaltxtPower.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtPower.TabIndex = 13;
@@ -257,8 +257,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtUtilities.Caption = "Process utilities";
 			this.qvaltxtUtilities.Location = new System.Drawing.Point(16, 280);
-			this.qvaltxtUtilities.Margin1 = ((double)(200));
-			this.qvaltxtUtilities.Margin2 = ((double)(275));
+			this.qvaltxtUtilities.Margin1 = ((int)(200));
+			this.qvaltxtUtilities.Margin2 = ((int)(275));
 			this.qvaltxtUtilities.Name = "qvaltxtUtilities";
 			this.qvaltxtUtilities.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtUtilities.TabIndex = 11;
@@ -268,8 +268,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtQuarters.Caption = "Quarters and helideck";
 			this.qvaltxtQuarters.Location = new System.Drawing.Point(16, 232);
-			this.qvaltxtQuarters.Margin1 = ((double)(200));
-			this.qvaltxtQuarters.Margin2 = ((double)(275));
+			this.qvaltxtQuarters.Margin1 = ((int)(200));
+			this.qvaltxtQuarters.Margin2 = ((int)(275));
 			this.qvaltxtQuarters.Name = "qvaltxtQuarters";
 			this.qvaltxtQuarters.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtQuarters.TabIndex = 9;
@@ -279,8 +279,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtDrilling.Caption = "Drilling facilities";
 			this.qvaltxtDrilling.Location = new System.Drawing.Point(16, 208);
-			this.qvaltxtDrilling.Margin1 = ((double)(200));
-			this.qvaltxtDrilling.Margin2 = ((double)(275));
+			this.qvaltxtDrilling.Margin1 = ((int)(200));
+			this.qvaltxtDrilling.Margin2 = ((int)(275));
 			this.qvaltxtDrilling.Name = "qvaltxtDrilling";
 			this.qvaltxtDrilling.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtDrilling.TabIndex = 8;
@@ -290,8 +290,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtCommsControl.Caption = "Control and communications";
 			this.qvaltxtCommsControl.Location = new System.Drawing.Point(16, 184);
-			this.qvaltxtCommsControl.Margin1 = ((double)(200));
-			this.qvaltxtCommsControl.Margin2 = ((double)(275));
+			this.qvaltxtCommsControl.Margin1 = ((int)(200));
+			this.qvaltxtCommsControl.Margin2 = ((int)(275));
 			this.qvaltxtCommsControl.Name = "qvaltxtCommsControl";
 			this.qvaltxtCommsControl.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtCommsControl.TabIndex = 7;
@@ -301,8 +301,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtWaterInjection.Caption = "Water injection";
 			this.qvaltxtWaterInjection.Location = new System.Drawing.Point(16, 160);
-			this.qvaltxtWaterInjection.Margin1 = ((double)(200));
-			this.qvaltxtWaterInjection.Margin2 = ((double)(275));
+			this.qvaltxtWaterInjection.Margin1 = ((int)(200));
+			this.qvaltxtWaterInjection.Margin2 = ((int)(275));
 			this.qvaltxtWaterInjection.Name = "qvaltxtWaterInjection";
 			this.qvaltxtWaterInjection.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtWaterInjection.TabIndex = 6;
@@ -312,8 +312,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtGasCompressionInjLift.Caption = "Gas compression (injection / flash)";
 			this.qvaltxtGasCompressionInjLift.Location = new System.Drawing.Point(16, 136);
-			this.qvaltxtGasCompressionInjLift.Margin1 = ((double)(200));
-			this.qvaltxtGasCompressionInjLift.Margin2 = ((double)(275));
+			this.qvaltxtGasCompressionInjLift.Margin1 = ((int)(200));
+			this.qvaltxtGasCompressionInjLift.Margin2 = ((int)(275));
 			this.qvaltxtGasCompressionInjLift.Name = "qvaltxtGasCompressionInjLift";
 			this.qvaltxtGasCompressionInjLift.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtGasCompressionInjLift.TabIndex = 5;
@@ -323,8 +323,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtGasCompression.Caption = "Gas compression (export / flash)";
 			this.qvaltxtGasCompression.Location = new System.Drawing.Point(16, 112);
-			this.qvaltxtGasCompression.Margin1 = ((double)(200));
-			this.qvaltxtGasCompression.Margin2 = ((double)(275));
+			this.qvaltxtGasCompression.Margin1 = ((int)(200));
+			this.qvaltxtGasCompression.Margin2 = ((int)(275));
 			this.qvaltxtGasCompression.Name = "qvaltxtGasCompression";
 			this.qvaltxtGasCompression.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtGasCompression.TabIndex = 4;
@@ -334,8 +334,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtGasProcessing.Caption = "Gas processing";
 			this.qvaltxtGasProcessing.Location = new System.Drawing.Point(16, 88);
-			this.qvaltxtGasProcessing.Margin1 = ((double)(200));
-			this.qvaltxtGasProcessing.Margin2 = ((double)(275));
+			this.qvaltxtGasProcessing.Margin1 = ((int)(200));
+			this.qvaltxtGasProcessing.Margin2 = ((int)(275));
 			this.qvaltxtGasProcessing.Name = "qvaltxtGasProcessing";
 			this.qvaltxtGasProcessing.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtGasProcessing.TabIndex = 3;
@@ -345,8 +345,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtOilExport.Caption = "Oil export";
 			this.qvaltxtOilExport.Location = new System.Drawing.Point(16, 64);
-			this.qvaltxtOilExport.Margin1 = ((double)(200));
-			this.qvaltxtOilExport.Margin2 = ((double)(275));
+			this.qvaltxtOilExport.Margin1 = ((int)(200));
+			this.qvaltxtOilExport.Margin2 = ((int)(275));
 			this.qvaltxtOilExport.Name = "qvaltxtOilExport";
 			this.qvaltxtOilExport.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtOilExport.TabIndex = 2;
@@ -356,8 +356,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtOilProcessing.Caption = "Oil processing";
 			this.qvaltxtOilProcessing.Location = new System.Drawing.Point(16, 40);
-			this.qvaltxtOilProcessing.Margin1 = ((double)(200));
-			this.qvaltxtOilProcessing.Margin2 = ((double)(275));
+			this.qvaltxtOilProcessing.Margin1 = ((int)(200));
+			this.qvaltxtOilProcessing.Margin2 = ((int)(275));
 			this.qvaltxtOilProcessing.Name = "qvaltxtOilProcessing";
 			this.qvaltxtOilProcessing.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtOilProcessing.TabIndex = 1;
@@ -367,8 +367,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtWellhead.Caption = "Manifolding";
 			this.qvaltxtWellhead.Location = new System.Drawing.Point(16, 16);
-			this.qvaltxtWellhead.Margin1 = ((double)(200));
-			this.qvaltxtWellhead.Margin2 = ((double)(275));
+			this.qvaltxtWellhead.Margin1 = ((int)(200));
+			this.qvaltxtWellhead.Margin2 = ((int)(275));
 			this.qvaltxtWellhead.Name = "qvaltxtWellhead";
 			this.qvaltxtWellhead.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtWellhead.TabIndex = 0;
@@ -378,8 +378,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtBlastWall.Caption = "Blast wall";
 			this.qvaltxtBlastWall.Location = new System.Drawing.Point(16, 256);
-			this.qvaltxtBlastWall.Margin1 = ((double)(200));
-			this.qvaltxtBlastWall.Margin2 = ((double)(275));
+			this.qvaltxtBlastWall.Margin1 = ((int)(200));
+			this.qvaltxtBlastWall.Margin2 = ((int)(275));
 			this.qvaltxtBlastWall.Name = "qvaltxtBlastWall";
 			this.qvaltxtBlastWall.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtBlastWall.TabIndex = 10;
@@ -404,8 +404,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtInstruments.Caption = "Instruments";
 			this.qvaltxtInstruments.Location = new System.Drawing.Point(16, 88);
-			this.qvaltxtInstruments.Margin1 = ((double)(200));
-			this.qvaltxtInstruments.Margin2 = ((double)(275));
+			this.qvaltxtInstruments.Margin1 = ((int)(200));
+			this.qvaltxtInstruments.Margin2 = ((int)(275));
 			this.qvaltxtInstruments.Name = "qvaltxtInstruments";
 			this.qvaltxtInstruments.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtInstruments.TabIndex = 3;
@@ -415,8 +415,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtPiping.Caption = "Piping";
 			this.qvaltxtPiping.Location = new System.Drawing.Point(16, 40);
-			this.qvaltxtPiping.Margin1 = ((double)(200));
-			this.qvaltxtPiping.Margin2 = ((double)(275));
+			this.qvaltxtPiping.Margin1 = ((int)(200));
+			this.qvaltxtPiping.Margin2 = ((int)(275));
 			this.qvaltxtPiping.Name = "qvaltxtPiping";
 			this.qvaltxtPiping.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtPiping.TabIndex = 1;
@@ -426,8 +426,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtOthers.Caption = "Others";
 			this.qvaltxtOthers.Location = new System.Drawing.Point(16, 112);
-			this.qvaltxtOthers.Margin1 = ((double)(200));
-			this.qvaltxtOthers.Margin2 = ((double)(275));
+			this.qvaltxtOthers.Margin1 = ((int)(200));
+			this.qvaltxtOthers.Margin2 = ((int)(275));
 			this.qvaltxtOthers.Name = "qvaltxtOthers";
 			this.qvaltxtOthers.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtOthers.TabIndex = 4;
@@ -437,8 +437,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtElectricals.Caption = "Electricals";
 			this.qvaltxtElectricals.Location = new System.Drawing.Point(16, 64);
-			this.qvaltxtElectricals.Margin1 = ((double)(200));
-			this.qvaltxtElectricals.Margin2 = ((double)(275));
+			this.qvaltxtElectricals.Margin1 = ((int)(200));
+			this.qvaltxtElectricals.Margin2 = ((int)(275));
 			this.qvaltxtElectricals.Name = "qvaltxtElectricals";
 			this.qvaltxtElectricals.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtElectricals.TabIndex = 2;
@@ -448,8 +448,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtSteel.Caption = "Steel";
 			this.qvaltxtSteel.Location = new System.Drawing.Point(16, 16);
-			this.qvaltxtSteel.Margin1 = ((double)(200));
-			this.qvaltxtSteel.Margin2 = ((double)(275));
+			this.qvaltxtSteel.Margin1 = ((int)(200));
+			this.qvaltxtSteel.Margin2 = ((int)(275));
 			this.qvaltxtSteel.Name = "qvaltxtSteel";
 			this.qvaltxtSteel.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtSteel.TabIndex = 0;
@@ -469,8 +469,8 @@ namespace RalnoTo.Questor.Presentation
 			// 
 			this.qvaltxtArrivalPressure.Caption = "Arrival pressure";
 			this.qvaltxtArrivalPressure.Location = new System.Drawing.Point(16, 16);
-			this.qvaltxtArrivalPressure.Margin1 = ((double)(200));
-			this.qvaltxtArrivalPressure.Margin2 = ((double)(275));
+			this.qvaltxtArrivalPressure.Margin1 = ((int)(200));
+			this.qvaltxtArrivalPressure.Margin2 = ((int)(275));
 			this.qvaltxtArrivalPressure.Name = "qvaltxtArrivalPressure";
 			this.qvaltxtArrivalPressure.Size = new System.Drawing.Size(312, 24);
 			this.qvaltxtArrivalPressure.TabIndex = 0;

@@ -7,10 +7,11 @@ using System.Windows.Forms;
 using Queston = FarPoint.Win.Spread.DefaultSpreadSkins;
 using Spread = FarPoint.Win.Spread;
 using Core = RalnoTo.Questor.Core;
-using Domain = RalnoTo.Questor.Domain.Component.EquipmentList;
 
 namespace RalnoTo.Questor.QuestorShared
 {
+	using Domain = RalnoTo.Questor.Domain.Component.EquipmentList;
+
 	public class EquipmentListSheet
 	{
 		#region [ Privates ]
@@ -104,25 +105,25 @@ namespace RalnoTo.Questor.QuestorShared
 			_columns.Clear();
 
 			int sheetColumnIndex = 0;
-			// Description and HierarchicalCode are narrow (17 and 20) because only the system
+			// HeadingSystem and HeadingSubsystem are narrow (17 and 20) because only the system
 			// title in column 0 and the sub-system title in column 1 use them, and that text
 			// overflows to the right.
-			DefineColumn(list, Domain.EquipmentListColumn.EquipmentDescription, sheetColumnIndex++, 17, true, false);
-			DefineColumn(list, Domain.EquipmentListColumn.HierarchicalCode, sheetColumnIndex++, 20, false, false);
-			DefineColumn(list, Domain.EquipmentListColumn.EquipmentName, sheetColumnIndex++, 300, false, false);
-			DefineColumn(list, Domain.EquipmentListColumn.NumberOfItems, sheetColumnIndex++, 40, true, false, Spread.CellHorizontalAlignment.Center);
-			DefineColumn(list, Domain.EquipmentListColumn.CapacityPerItem, sheetColumnIndex++, 40, true, false, Spread.CellHorizontalAlignment.Center);
-			DefineColumn(list, Domain.EquipmentListColumn.CapacityPerUnit, sheetColumnIndex++, 64, true, false);
-			DefineColumn(list, Domain.EquipmentListColumn.CapacityPerUnitUnit, sheetColumnIndex++, 80, false, false);
+			DefineColumn(list, Domain.EquipmentListColumn.HeadingSystem, sheetColumnIndex++, 17, true, false);
+			DefineColumn(list, Domain.EquipmentListColumn.HeadingSubsystem, sheetColumnIndex++, 20, false, false);
+			DefineColumn(list, Domain.EquipmentListColumn.Description, sheetColumnIndex++, 300, false, false);
+			DefineColumn(list, Domain.EquipmentListColumn.ItemCount, sheetColumnIndex++, 40, true, false, Spread.CellHorizontalAlignment.Center);
+			DefineColumn(list, Domain.EquipmentListColumn.CapacityPerItem_pct, sheetColumnIndex++, 40, true, false, Spread.CellHorizontalAlignment.Center);
+			DefineColumn(list, Domain.EquipmentListColumn.Capacity, sheetColumnIndex++, 64, true, false);
+			DefineColumn(list, Domain.EquipmentListColumn.CapacityUnit, sheetColumnIndex++, 80, false, false);
 			DefineColumn(list, Domain.EquipmentListColumn.Duty, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
 			DefineColumn(list, Domain.EquipmentListColumn.Power, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
-			DefineColumn(list, Domain.EquipmentListColumn.OperatingPressure, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
-			DefineColumn(list, Domain.EquipmentListColumn.DesignPressure, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
-			DefineColumn(list, Domain.EquipmentListColumn.OperatingTemperature, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
-			DefineColumn(list, Domain.EquipmentListColumn.DesignTemperature, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
-			DefineColumn(list, Domain.EquipmentListColumn.DimensionLength, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
-			DefineColumn(list, Domain.EquipmentListColumn.DimensionWidth, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
-			DefineColumn(list, Domain.EquipmentListColumn.DimensionHeight, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
+			DefineColumn(list, Domain.EquipmentListColumn.PressureOperating, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
+			DefineColumn(list, Domain.EquipmentListColumn.PressureDesign, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
+			DefineColumn(list, Domain.EquipmentListColumn.TemperatureOperating, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
+			DefineColumn(list, Domain.EquipmentListColumn.TemperatureDesign, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
+			DefineColumn(list, Domain.EquipmentListColumn.Length, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
+			DefineColumn(list, Domain.EquipmentListColumn.Width, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
+			DefineColumn(list, Domain.EquipmentListColumn.Height, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
 			DefineColumn(list, Domain.EquipmentListColumn.DryWeight, sheetColumnIndex++, 64, true, false, Spread.CellHorizontalAlignment.Center);
 			// Remarks is the only column with a strong right border, so it closes the table on the
 			// right.
@@ -186,7 +187,7 @@ namespace RalnoTo.Questor.QuestorShared
 			wbk.VisualStyles = FarPoint.Win.VisualStyles.Auto;
 
 			// Freeze columns up to the Equipment Name column, and rows above the data block
-			wbk.ActiveSheet.FrozenColumnCount = _columns[Domain.EquipmentListColumn.EquipmentName].SheetColumnIndex + 1;
+			wbk.ActiveSheet.FrozenColumnCount = _columns[Domain.EquipmentListColumn.Description].SheetColumnIndex + 1;
 			// This equals 4, which freezes the title row and the three heading rows.
 			wbk.ActiveSheet.FrozenRowCount = _ROW_FIRST_DATA;  // So that Title and column headings remain visible when scrolling vertically
 
@@ -374,7 +375,7 @@ namespace RalnoTo.Questor.QuestorShared
 					// When the dry-weight total is automated, the item cells are left blank below
 					// and only Equipment Name is filled. Remarks styling and alignment still apply
 					// to every column.
-					bool bMergeComposition = ss.SourceOfTotal(Domain.EquipmentListColumn.DryWeight) == Domain.SubSystemTotalSource.Automated;
+					bool bMergeComposition = ss.SourceOfTotal(Domain.EquipmentListColumn.DryWeight) == Domain.SubSystemTotalSource.CostSheet;
 					pag.SubSystemNext();
 
 					foreach (Domain.EquipmentItem item in ss.EquipmentItems)
@@ -386,7 +387,7 @@ namespace RalnoTo.Questor.QuestorShared
 							// Allow Equipment Name through, as it contains navigation information
 							EquipmentListSheetColumnInfo colInfo = _columns[value.Column];
 							int sheetColumnIndex = colInfo.SheetColumnIndex;
-							if (bMergeComposition == false || colInfo.ID == Domain.EquipmentListColumn.EquipmentName)
+							if (bMergeComposition == false || colInfo.ID == Domain.EquipmentListColumn.Description)
 							{
 								switch (value.Type)
 								{
@@ -401,7 +402,7 @@ namespace RalnoTo.Questor.QuestorShared
 										sht.Cells[pag.CurrentRow, sheetColumnIndex].Value =
 											((Domain.EquipmentItemValueNumber)value).ToDouble(_3sf);
 										break;
-									case Domain.EquipmentItemValueType.String:
+									case Domain.EquipmentItemValueType.Text:
 										sht.Cells[pag.CurrentRow, sheetColumnIndex].Value = value.ToString();
 										break;
 								}
@@ -561,57 +562,57 @@ namespace RalnoTo.Questor.QuestorShared
 		{
 			// Column headings
 
-			sht.Cells[_ROW_TOP_BORDER, _columns[Domain.EquipmentListColumn.EquipmentDescription].SheetColumnIndex].ColumnSpan =
+			sht.Cells[_ROW_TOP_BORDER, _columns[Domain.EquipmentListColumn.HeadingSystem].SheetColumnIndex].ColumnSpan =
 				_columns[Domain.EquipmentListColumn.Remarks].SheetColumnIndex -
-				_columns[Domain.EquipmentListColumn.EquipmentDescription].SheetColumnIndex + 1;
-			sht.Cells[_ROW_TOP_BORDER, _columns[Domain.EquipmentListColumn.EquipmentDescription].SheetColumnIndex].StyleName
+				_columns[Domain.EquipmentListColumn.HeadingSystem].SheetColumnIndex + 1;
+			sht.Cells[_ROW_TOP_BORDER, _columns[Domain.EquipmentListColumn.HeadingSystem].SheetColumnIndex].StyleName
 				= MAIN_TITLE_STYLE;
-			sht.Cells[_ROW_TOP_BORDER, _columns[Domain.EquipmentListColumn.EquipmentDescription].SheetColumnIndex].Text
+			sht.Cells[_ROW_TOP_BORDER, _columns[Domain.EquipmentListColumn.HeadingSystem].SheetColumnIndex].Text
 				= title;
 
 			// Height for the 18-point title row.
 			sht.Rows[_ROW_TOP_BORDER].Height = 38;
 
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.EquipmentDescription].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.HeadingSystem].SheetColumnIndex].Text
 				= EQUIPMENT_DESCRIPTION_COLUMN_TITLE;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.EquipmentDescription].SheetColumnIndex].RowSpan
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.HeadingSystem].SheetColumnIndex].RowSpan
 				= _ROW_FIRST_DATA - _ROW_HEADER_LINE1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.EquipmentDescription].SheetColumnIndex].ColumnSpan =
-				_columns[Domain.EquipmentListColumn.EquipmentName].SheetColumnIndex -
-				_columns[Domain.EquipmentListColumn.EquipmentDescription].SheetColumnIndex + 1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.EquipmentDescription].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.HeadingSystem].SheetColumnIndex].ColumnSpan =
+				_columns[Domain.EquipmentListColumn.Description].SheetColumnIndex -
+				_columns[Domain.EquipmentListColumn.HeadingSystem].SheetColumnIndex + 1;
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.HeadingSystem].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
 
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.NumberOfItems].SheetColumnIndex].RowSpan
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.ItemCount].SheetColumnIndex].RowSpan
 				= _ROW_FIRST_DATA - _ROW_HEADER_LINE1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.NumberOfItems].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.ItemCount].SheetColumnIndex].StyleName
 				= VERTICAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.NumberOfItems].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.ItemCount].SheetColumnIndex].Text
 				= NUMBER_OF_ITEMS_COLUMN_TITLE;
 
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem].SheetColumnIndex].RowSpan
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem_pct].SheetColumnIndex].RowSpan
 				= _ROW_FIRST_DATA - _ROW_HEADER_LINE1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem_pct].SheetColumnIndex].StyleName
 				= VERTICAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem_pct].SheetColumnIndex].Text
 				= CAPACITY_PER_ITEM_COLUMN_TITLE;
 
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem].SheetColumnIndex].RowSpan
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem_pct].SheetColumnIndex].RowSpan
 				= _ROW_FIRST_DATA - _ROW_HEADER_LINE1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem_pct].SheetColumnIndex].StyleName
 				= VERTICAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerItem_pct].SheetColumnIndex].Text
 				= CAPACITY_PER_ITEM_COLUMN_TITLE;
 
 			// Capacity
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerUnit].SheetColumnIndex].RowSpan
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.Capacity].SheetColumnIndex].RowSpan
 				= _ROW_FIRST_DATA - _ROW_HEADER_LINE1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerUnit].SheetColumnIndex].ColumnSpan =
-				_columns[Domain.EquipmentListColumn.CapacityPerUnitUnit].SheetColumnIndex -
-				_columns[Domain.EquipmentListColumn.CapacityPerUnit].SheetColumnIndex + 1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerUnit].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.Capacity].SheetColumnIndex].ColumnSpan =
+				_columns[Domain.EquipmentListColumn.CapacityUnit].SheetColumnIndex -
+				_columns[Domain.EquipmentListColumn.Capacity].SheetColumnIndex + 1;
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.Capacity].SheetColumnIndex].StyleName
 				= VERTICAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.CapacityPerUnit].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.Capacity].SheetColumnIndex].Text
 				= CAPACITY_COLUMN_TITLE;
 
 			// Duty
@@ -631,94 +632,94 @@ namespace RalnoTo.Questor.QuestorShared
 				= string.Format("Power ({0})", _columns[Domain.EquipmentListColumn.Power].Unit.Abbr);
 
 			// Pressure
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex].ColumnSpan =
-				_columns[Domain.EquipmentListColumn.DesignPressure].SheetColumnIndex -
-				_columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex + 1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex].ColumnSpan =
+				_columns[Domain.EquipmentListColumn.PressureDesign].SheetColumnIndex -
+				_columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex + 1;
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex].Text
 				= PRESSURE_COLUMN_TITLE;
 			//
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex].ColumnSpan =
-				_columns[Domain.EquipmentListColumn.DesignPressure].SheetColumnIndex -
-				_columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex + 1;
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex].ColumnSpan =
+				_columns[Domain.EquipmentListColumn.PressureDesign].SheetColumnIndex -
+				_columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex + 1;
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
 			//
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex].StyleName
 				= VERTICAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex].Text
-				= string.Format("Operating ({0})", _columns[Domain.EquipmentListColumn.OperatingPressure].Unit.Abbr);
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex].Text
+				= string.Format("Operating ({0})", _columns[Domain.EquipmentListColumn.PressureOperating].Unit.Abbr);
 			//
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DesignPressure].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.PressureDesign].SheetColumnIndex].StyleName
 				= VERTICAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DesignPressure].SheetColumnIndex].Text
-				= string.Format("Design ({0})", _columns[Domain.EquipmentListColumn.DesignPressure].Unit.Abbr);
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.PressureDesign].SheetColumnIndex].Text
+				= string.Format("Design ({0})", _columns[Domain.EquipmentListColumn.PressureDesign].Unit.Abbr);
 
 			// Temperature
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex].ColumnSpan =
-				_columns[Domain.EquipmentListColumn.DesignTemperature].SheetColumnIndex -
-				_columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex + 1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex].ColumnSpan =
+				_columns[Domain.EquipmentListColumn.TemperatureDesign].SheetColumnIndex -
+				_columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex + 1;
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex].Text
 				= TEMPERATURE_COLUMN_TITLE;
 			//
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex].ColumnSpan =
-				_columns[Domain.EquipmentListColumn.DesignTemperature].SheetColumnIndex -
-				_columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex + 1;
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex].ColumnSpan =
+				_columns[Domain.EquipmentListColumn.TemperatureDesign].SheetColumnIndex -
+				_columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex + 1;
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex].Text
-				= string.Format("({0})", _columns[Domain.EquipmentListColumn.OperatingTemperature].Unit.Abbr);
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex].Text
+				= string.Format("({0})", _columns[Domain.EquipmentListColumn.TemperatureOperating].Unit.Abbr);
 			//
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex].StyleName
 				= VERTICAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex].Text
 				= OPERATING_COLUMN_TITLE;
 			//
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DesignTemperature].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.TemperatureDesign].SheetColumnIndex].StyleName
 				= VERTICAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DesignTemperature].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.TemperatureDesign].SheetColumnIndex].Text
 				= DESIGN_COLUMN_TITLE;
 
 			// Dimensions
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex].ColumnSpan =
-				_columns[Domain.EquipmentListColumn.DimensionHeight].SheetColumnIndex -
-				_columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex + 1;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.Length].SheetColumnIndex].ColumnSpan =
+				_columns[Domain.EquipmentListColumn.Height].SheetColumnIndex -
+				_columns[Domain.EquipmentListColumn.Length].SheetColumnIndex + 1;
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.Length].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex].Text
-				= string.Format("Dimensions ({0})", _columns[Domain.EquipmentListColumn.DimensionLength].Unit.Abbr);
+			sht.Cells[_ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.Length].SheetColumnIndex].Text
+				= string.Format("Dimensions ({0})", _columns[Domain.EquipmentListColumn.Length].Unit.Abbr);
 			//
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.Length].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.Length].SheetColumnIndex].Text
 				= DIMENSION_LENGTH_COLUMN_TITLE;
 			//
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.DimensionWidth].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.Width].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.DimensionWidth].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.Width].SheetColumnIndex].Text
 				= DIMENSION_WIDTH_COLUMN_TITLE;
 			//
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.DimensionHeight].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.Height].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.DimensionHeight].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.Height].SheetColumnIndex].Text
 				= DIMENSION_HEIGHT_COLUMN_TITLE;
 			//
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.Length].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.Length].SheetColumnIndex].Text
 				= "H (t / t)";
 			//
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DimensionWidth].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.Width].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DimensionWidth].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.Width].SheetColumnIndex].Text
 				= "ID";
 			//
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DimensionHeight].SheetColumnIndex].StyleName
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.Height].SheetColumnIndex].StyleName
 				= HORIZONTAL_HEADING_STYLE;
-			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.DimensionHeight].SheetColumnIndex].Text
+			sht.Cells[_ROW_HEADER_LINE3, _columns[Domain.EquipmentListColumn.Height].SheetColumnIndex].Text
 				= "V (t / t)";
 
 			// Weights
@@ -769,13 +770,13 @@ namespace RalnoTo.Questor.QuestorShared
 				// data.
 				switch (colInfo.ID)
 				{
-					case Domain.EquipmentListColumn.OperatingPressure:
-					case Domain.EquipmentListColumn.DesignPressure:
-					case Domain.EquipmentListColumn.OperatingTemperature:
-					case Domain.EquipmentListColumn.DesignTemperature:
-					case Domain.EquipmentListColumn.DimensionLength:
-					case Domain.EquipmentListColumn.DimensionWidth:
-					case Domain.EquipmentListColumn.DimensionHeight:
+					case Domain.EquipmentListColumn.PressureOperating:
+					case Domain.EquipmentListColumn.PressureDesign:
+					case Domain.EquipmentListColumn.TemperatureOperating:
+					case Domain.EquipmentListColumn.TemperatureDesign:
+					case Domain.EquipmentListColumn.Length:
+					case Domain.EquipmentListColumn.Width:
+					case Domain.EquipmentListColumn.Height:
 						MergeBorder(sht, _ROW_HEADER_LINE3, colInfo.SheetColumnIndex, thinTopBorder);
 						break;
 
@@ -787,13 +788,13 @@ namespace RalnoTo.Questor.QuestorShared
 
 			// These lines add the rules under the group titles and the unit row, which the loop
 			// does not draw for grouped columns.
-			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.OperatingPressure].SheetColumnIndex, thinTopBorder);
-			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.OperatingTemperature].SheetColumnIndex, thinTopBorder);
+			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.PressureOperating].SheetColumnIndex, thinTopBorder);
+			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.TemperatureOperating].SheetColumnIndex, thinTopBorder);
 
-			MergeBorder(sht, _ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex, thinTopBorder);
-			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.DimensionLength].SheetColumnIndex, thinTopBorder);
-			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.DimensionWidth].SheetColumnIndex, thinTopBorder);
-			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.DimensionHeight].SheetColumnIndex, thinTopBorder);
+			MergeBorder(sht, _ROW_HEADER_LINE1, _columns[Domain.EquipmentListColumn.Length].SheetColumnIndex, thinTopBorder);
+			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.Length].SheetColumnIndex, thinTopBorder);
+			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.Width].SheetColumnIndex, thinTopBorder);
+			MergeBorder(sht, _ROW_HEADER_LINE2, _columns[Domain.EquipmentListColumn.Height].SheetColumnIndex, thinTopBorder);
 		}
 		#endregion
 

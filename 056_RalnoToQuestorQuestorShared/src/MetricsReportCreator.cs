@@ -71,11 +71,10 @@ namespace RalnoTo.Questor.QuestorShared
             IEnumerable<QFieldDevComponent> components = ordering.GetOrderedComponents(
                 new List<CostSummaryReportType>
             {
-                CostSummaryReportType.Summary,
-                CostSummaryReportType.ProductionDrilling,
-                CostSummaryReportType.UmbilicalsRisersFlowlines,
-                CostSummaryReportType.StgInfrastructure,
-                CostSummaryReportType.Other
+                CostSummaryReportType.Offshore,
+                CostSummaryReportType.Onshore,
+                CostSummaryReportType.LngRegasOnshore,
+                CostSummaryReportType.LngLiquefactionOnshore
             });
 
             Dictionary<ComponentType, IComponentMetricsSection> sectionProviders = new Dictionary<ComponentType, IComponentMetricsSection>();

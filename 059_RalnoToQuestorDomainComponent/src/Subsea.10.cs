@@ -273,6 +273,15 @@ namespace RalnoTo.Questor.Domain.Component
 		}
 
 		/// <summary>
+		/// Component technical properties
+		/// </summary>
+		QProperties IQTechnicalEngine.Properties
+		{
+			get { return _qPropTE; }
+			set { _qPropTE = value; }
+		}
+
+		/// <summary>
 		/// Only items, non-stub links, manifolds and risers are calculated. The checks are
 		/// independent ifs, so every matching type check triggers a Calculate call.
 		/// </summary>

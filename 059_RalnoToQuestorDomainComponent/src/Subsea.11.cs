@@ -273,22 +273,11 @@ namespace RalnoTo.Questor.Domain.Component
                     subComponentProxy = new SubseaLink(name, lnkAdapter);
                     break;
 
-                case (int)SpecificType.SubseaDryTreeManifold:
-                    var dtmAdapter = new SubseaManifoldAdapter(this);
-                    // Dry and wet tree manifolds use the same class and adapter and differ only by
-                    // the SpecificType set here.
-                    subComponentProxy = new SubseaManifold(name, dtmAdapter)
-                    {
-                        SpecificType = SpecificType.SubseaDryTreeManifold
-                    };
-                    break;
-
-                case (int)SpecificType.SubseaWetTreeManifold:
-                    var wtmAdapter = new SubseaManifoldAdapter(this);
-                    subComponentProxy = new SubseaManifold(name, wtmAdapter)
-                    {
-                        SpecificType = SpecificType.SubseaWetTreeManifold
-                    };
+                case (int)SpecificType.SubseaManifold:
+                    // Tie-back and commingling manifolds use the same class and adapter; the
+                    // manifold sets its own SpecificType from its tie-back type.
+                    var manifoldAdapter = new SubseaManifoldAdapter(this);
+                    subComponentProxy = new SubseaManifold(name, manifoldAdapter);
                     break;
 
                 case (int)SpecificType.SubseaRiser:

@@ -830,16 +830,16 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void ConvertLegacyInstallationArraysToQValues()
         {
-            MigratePre97VesselDurations(SubseaInstallationSubComponent.DSV, "DSVArray", "DSV", "DSVTieIns");
-            MigratePre97VesselDurations(SubseaInstallationSubComponent.SSCV, "SSCVArray", "SSCV", "SSCV");
-            MigratePre97VesselDurations(SubseaInstallationSubComponent.SSDV, "SSDVArray", "SSDV", "SSDV");
+            MigratePre97VesselDurations(SubseaInstallationSubComponent.DiverSupportVessel, "DSVArray", "DSV", "DSVTieIns");
+            MigratePre97VesselDurations(SubseaInstallationSubComponent.SubseaConstructionVessel, "SSCVArray", "SSCV", "SSCV");
+            MigratePre97VesselDurations(SubseaInstallationSubComponent.SubseaDiverVessel, "SSDVArray", "SSDV", "SSDV");
 
             LinePipeLayVessel _installationvessel = (LinePipeLayVessel)_qPropTE["LayVessel"].ToInt();
             // The lay vessel sub-component and its cost value name both come from the saved
             // LayVessel selection.
             MigratePre97VesselDurations(SubseaInstallation.LayVessels[_installationvessel], "LaybargeArray", "Laybarge", LayVesselCostValues[_installationvessel]);
-            MigratePre97VesselDurations(SubseaInstallationSubComponent.Trench, "TrenchArray", "Trench", "Trench");
-            MigratePre97VesselDurations(SubseaInstallationSubComponent.Survey, "SurveyArray", "Surveying", "Surveying");
+            MigratePre97VesselDurations(SubseaInstallationSubComponent.TrenchingVessel, "TrenchArray", "Trench", "Trench");
+            MigratePre97VesselDurations(SubseaInstallationSubComponent.SurveyVessel, "SurveyArray", "Surveying", "Surveying");
         }
     }
 }

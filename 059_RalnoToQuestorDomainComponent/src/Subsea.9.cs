@@ -20,29 +20,29 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void FlowlineMaterialByFlowType()
         {
-            QValue flowlineMaterial_Production = _qPropTE[Constant.ProductionFlowlineMaterial];
-            QValue flowlineMaterial_WaterInjection = _qPropTE[Constant.WaterInjectionFlowlineMaterial];
-            QValue flowlineMaterial_GasInjection = _qPropTE[Constant.GasInjectionFlowlineMaterial];
-            QValue flowlineMaterial_GasLift = _qPropTE[Constant.GasLiftFlowlineMaterial];
-            QValue flowlineMaterial_TestService = _qPropTE[Constant.TestServiceFlowlineMaterial];
-            QValue flowlineMaterial_ChemicalInjection = _qPropTE[Constant.ChemicalInjectionFlowlineMaterial];
+            QValue flowlineMaterial_Production = _qPropTE[PropertyName.FlowlineMaterial.Production];
+            QValue flowlineMaterial_WaterInjection = _qPropTE[PropertyName.FlowlineMaterial.WaterInjection];
+            QValue flowlineMaterial_GasInjection = _qPropTE[PropertyName.FlowlineMaterial.GasInjection];
+            QValue flowlineMaterial_GasLift = _qPropTE[PropertyName.FlowlineMaterial.GasLift];
+            QValue flowlineMaterial_TestService = _qPropTE[PropertyName.FlowlineMaterial.TestService];
+            QValue flowlineMaterial_ChemicalInjection = _qPropTE[PropertyName.FlowlineMaterial.ChemicalInjection];
             
             // This upgrades older files. The single FlowlineType becomes GeneralFlowlineType with
             // the same lock, and the old property is removed so the upgrade runs only once. It
             // must come before the rigid/flexible check below, which reads GeneralFlowlineType.
-            if ((_qPropTE.ItemExists(Constant.FlowlineType)))
+            if ((_qPropTE.ItemExists(PropertyName.MissingQValues.Pre10_3_FlowlineType)))
             {
                 // Any FlowlineType other than FlexibleFlowline maps to Rigid.
-                if (_qPropTE[Constant.FlowlineType].ToInt() == (int) FlowlineType.FlexibleFlowline)
-                { _qPropTE[Constant.GeneralFlowlineType].Parse((int)InsulationGeneralTypeEnhanced.Flexible); }
-                else { _qPropTE[Constant.GeneralFlowlineType].Parse((int)InsulationGeneralTypeEnhanced.Rigid); }
+                if (_qPropTE[PropertyName.MissingQValues.Pre10_3_FlowlineType].ToInt() == (int) FlowlineType.FlexibleFlowline)
+                { _qPropTE[PropertyName.GeneralFlowlineType].Parse((int)GeneralFlowlineType.Flexible); }
+                else { _qPropTE[PropertyName.GeneralFlowlineType].Parse((int)GeneralFlowlineType.Steel); }
                 
-                _qPropTE[Constant.GeneralFlowlineType].IsLocked = _qPropTE[Constant.FlowlineType].IsLocked;
-                _qPropTE.RemoveProperty(Constant.FlowlineType);
+                _qPropTE[PropertyName.GeneralFlowlineType].IsLocked = _qPropTE[PropertyName.MissingQValues.Pre10_3_FlowlineType].IsLocked;
+                _qPropTE.RemoveProperty(PropertyName.MissingQValues.Pre10_3_FlowlineType);
             }
-            if (_qPropTE.ItemExists(Constant.FlowlineMaterial))
+            if (_qPropTE.ItemExists(PropertyName.MissingQValues.Pre9_4_FlowlineMaterial))
             {
-                var oldFlowlineMaterial = _qPropTE[Constant.FlowlineMaterial];
+                var oldFlowlineMaterial = _qPropTE[PropertyName.MissingQValues.Pre9_4_FlowlineMaterial];
                 // A locked legacy material carries over, locked, to production and test service
                 // only; the other services get defaults. An unlocked legacy material is dropped.
                 if(oldFlowlineMaterial.IsLocked)
@@ -53,11 +53,11 @@ namespace RalnoTo.Questor.Domain.Component
                     flowlineMaterial_TestService.IsLocked = true;
                     oldFlowlineMaterial.IsLocked = false;
                 }
-                _qPropTE.RemoveProperty(Constant.FlowlineMaterial);
+                _qPropTE.RemoveProperty(PropertyName.MissingQValues.Pre9_4_FlowlineMaterial);
             }
             
             // Anything other than Rigid takes the flexible branch.
-            if (_qPropTE[Constant.GeneralFlowlineType].ToInt() == (int) InsulationGeneralTypeEnhanced.Rigid)
+            if (_qPropTE[PropertyName.GeneralFlowlineType].ToInt() == (int) GeneralFlowlineType.Steel)
             {
                 SetFlowlineMaterialByFluidType(FlowlineFluidType.Production, flowlineMaterial_Production, PipeSize.Material.CarbonSteel);
                 SetFlowlineMaterialByFluidType(FlowlineFluidType.WaterInjection, flowlineMaterial_WaterInjection, PipeSize.Material.CarbonSteel);
@@ -69,7 +69,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // This runs after the carbon-steel defaults, so CRA replaces them for production
                 // and test service only. The other four services stay carbon steel even with acid
                 // gas. Swapping the two blocks would put carbon steel back.
-                if (_qPropTE[Constant.Acidgas].ToBoolean())
+                if (_qPropTE[PropertyName.Inputs.AcidGas].ToBoolean())
                 {
                     SetFlowlineMaterialByFluidType(FlowlineFluidType.Production, flowlineMaterial_Production, PipeSize.Material.CRA);
                     SetFlowlineMaterialByFluidType(FlowlineFluidType.TestService, flowlineMaterial_TestService, PipeSize.Material.CRA);
@@ -100,33 +100,33 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void FlowlineInsulationByFlowType()
         {
-            QValue flowlineMaterial_Production = _qPropTE[Constant.ProductionFlowlineMaterial];
-            QValue flowlineMaterial_WaterInjection = _qPropTE[Constant.WaterInjectionFlowlineMaterial];
-            QValue flowlineMaterial_GasInjection = _qPropTE[Constant.GasInjectionFlowlineMaterial];
-            QValue flowlineMaterial_GasLift = _qPropTE[Constant.GasLiftFlowlineMaterial];
-            QValue flowlineMaterial_TestService = _qPropTE[Constant.TestServiceFlowlineMaterial];
-            QValue flowlineMaterial_ChemicalInjection = _qPropTE[Constant.ChemicalInjectionFlowlineMaterial];
+            QValue flowlineMaterial_Production = _qPropTE[PropertyName.FlowlineMaterial.Production];
+            QValue flowlineMaterial_WaterInjection = _qPropTE[PropertyName.FlowlineMaterial.WaterInjection];
+            QValue flowlineMaterial_GasInjection = _qPropTE[PropertyName.FlowlineMaterial.GasInjection];
+            QValue flowlineMaterial_GasLift = _qPropTE[PropertyName.FlowlineMaterial.GasLift];
+            QValue flowlineMaterial_TestService = _qPropTE[PropertyName.FlowlineMaterial.TestService];
+            QValue flowlineMaterial_ChemicalInjection = _qPropTE[PropertyName.FlowlineMaterial.ChemicalInjection];
 
-            QValue insulationGeneralType_Production = _qPropTE[Constant.ProductionFlowlineInsulationGeneralType];
-            QValue insulationGeneralType_WaterInjection = _qPropTE[Constant.WaterInjectionFlowlineInsulationGeneralType];
-            QValue insulationGeneralType_GasInjection = _qPropTE[Constant.GasInjectionFlowlineInsulationGeneralType];
-            QValue insulationGeneralType_GasLift = _qPropTE[Constant.GasLiftFlowlineInsulationGeneralType];
-            QValue insulationGeneralType_TestService = _qPropTE[Constant.TestServiceFlowlineInsulationGeneralType];
-            QValue insulationGeneralType_ChemicalInjection = _qPropTE[Constant.ChemicalInjectionFlowlineInsulationGeneralType];
+            QValue insulationGeneralType_Production = _qPropTE[PropertyName.FlowlineInsulationGeneralType.Production];
+            QValue insulationGeneralType_WaterInjection = _qPropTE[PropertyName.FlowlineInsulationGeneralType.WaterInjection];
+            QValue insulationGeneralType_GasInjection = _qPropTE[PropertyName.FlowlineInsulationGeneralType.GasInjection];
+            QValue insulationGeneralType_GasLift = _qPropTE[PropertyName.FlowlineInsulationGeneralType.GasLift];
+            QValue insulationGeneralType_TestService = _qPropTE[PropertyName.FlowlineInsulationGeneralType.TestService];
+            QValue insulationGeneralType_ChemicalInjection = _qPropTE[PropertyName.FlowlineInsulationGeneralType.ChemicalInjection];
 
-            QValue insulationHeatTransferCoefficient_Production = _qPropTE[Constant.ProductionFlowlineInsulationHeatTransferCoefficient];
-            QValue insulationHeatTransferCoefficient_WaterInjection = _qPropTE[Constant.WaterInjectionFlowlineInsulationHeatTransferCoefficient];
-            QValue insulationHeatTransferCoefficient_GasInjection = _qPropTE[Constant.GasInjectionFlowlineInsulationHeatTransferCoefficient];
-            QValue insulationHeatTransferCoefficient_GasLift = _qPropTE[Constant.GasLiftFlowlineInsulationHeatTransferCoefficient];
-            QValue insulationHeatTransferCoefficient_TestService = _qPropTE[Constant.TestServiceFlowlineInsulationHeatTransferCoefficient];
-            QValue insulationHeatTransferCoefficient_ChemicalInjection = _qPropTE[Constant.ChemicalInjectionFlowlineInsulationHeatTransferCoefficient];
+            QValue insulationHeatTransferCoefficient_Production = _qPropTE[PropertyName.FlowlineInsulationHeatTransferCoefficient.Production];
+            QValue insulationHeatTransferCoefficient_WaterInjection = _qPropTE[PropertyName.FlowlineInsulationHeatTransferCoefficient.WaterInjection];
+            QValue insulationHeatTransferCoefficient_GasInjection = _qPropTE[PropertyName.FlowlineInsulationHeatTransferCoefficient.GasInjection];
+            QValue insulationHeatTransferCoefficient_GasLift = _qPropTE[PropertyName.FlowlineInsulationHeatTransferCoefficient.GasLift];
+            QValue insulationHeatTransferCoefficient_TestService = _qPropTE[PropertyName.FlowlineInsulationHeatTransferCoefficient.TestService];
+            QValue insulationHeatTransferCoefficient_ChemicalInjection = _qPropTE[PropertyName.FlowlineInsulationHeatTransferCoefficient.ChemicalInjection];
             
             // There are three exclusive paths. The first handles one legacy insulation value
             // shared by all services, the second handles legacy per-service values, and the third
             // handles a current file, where only the lock clean-up runs.
-            if ((_qPropTE.ItemExists(Constant.ThermalInsulation)))
+            if ((_qPropTE.ItemExists(PropertyName.MissingQValues.Pre9_4_ThermalInsulation)))
             {
-                QValue oldInsulation = _qPropTE[Constant.ThermalInsulation];
+                QValue oldInsulation = _qPropTE[PropertyName.MissingQValues.Pre9_4_ThermalInsulation];
                 // Only a locked legacy value is carried over. It goes to all six services with
                 // both general type and U value locked. An unlocked legacy value is just removed,
                 // and the defaults below apply.
@@ -165,9 +165,9 @@ namespace RalnoTo.Questor.Domain.Component
                     
                     oldInsulation.IsLocked = false;
                 }
-                _qPropTE.RemoveProperty(Constant.ThermalInsulation);
+                _qPropTE.RemoveProperty(PropertyName.MissingQValues.Pre9_4_ThermalInsulation);
             }
-            else if (_qPropTE.ItemExists(Constant.ProductionFlowlineInsulation))
+            else if (_qPropTE.ItemExists(PropertyName.MissingQValues.Pre11_1_FlowlineInsulationProduction))
             {
                 CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients();
             }
@@ -214,12 +214,12 @@ namespace RalnoTo.Questor.Domain.Component
                 }
             }
 
-            var insulationSpecificType_Production = _qPropTE[Constant.ProductionFlowlineInsulationSpecificType];
-            var insulationSpecificType_WaterInjection = _qPropTE[Constant.WaterInjectionFlowlineInsulationSpecificType];
-            var insulationSpecificType_GasInjection = _qPropTE[Constant.GasInjectionFlowlineInsulationSpecificType];
-            var insulationSpecificType_GasLift = _qPropTE[Constant.GasLiftFlowlineInsulationSpecificType];
-            var insulationSpecificType_TestService = _qPropTE[Constant.TestServiceFlowlineInsulationSpecificType];
-            var insulationSpecificType_ChemicalInjection = _qPropTE[Constant.ChemicalInjectionFlowlineInsulationSpecificType];
+            var insulationSpecificType_Production = _qPropTE[PropertyName.FlowlineInsulationSpecificType.Production];
+            var insulationSpecificType_WaterInjection = _qPropTE[PropertyName.FlowlineInsulationSpecificType.WaterInjection];
+            var insulationSpecificType_GasInjection = _qPropTE[PropertyName.FlowlineInsulationSpecificType.GasInjection];
+            var insulationSpecificType_GasLift = _qPropTE[PropertyName.FlowlineInsulationSpecificType.GasLift];
+            var insulationSpecificType_TestService = _qPropTE[PropertyName.FlowlineInsulationSpecificType.TestService];
+            var insulationSpecificType_ChemicalInjection = _qPropTE[PropertyName.FlowlineInsulationSpecificType.ChemicalInjection];
 
             // Each IsInsulationGeneralTypeChanging call clears its flag as it reads it. After
             // these six calls every flag is false until something sets it again.
@@ -254,7 +254,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // This key must match the one read in CalculateElectricalHeatingTechnology.
             QValue eleHeatSelQV = _qPropTE["ElectricalHeatingSelected"];
-            InsulationGeneralType generalType = (InsulationGeneralType)_qPropTE[Constant.ProductionFlowlineInsulationGeneralType].ToInt();
+            InsulationGeneralType generalType = (InsulationGeneralType)_qPropTE[PropertyName.FlowlineInsulationGeneralType.Production].ToInt();
             
             switch (generalType)
             {
@@ -291,7 +291,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if ((_qPropTE["ElectricalHeatingSelected"].ToBoolean()))
             {
-                var generalType = (InsulationGeneralType)_qPropTE[Constant.ProductionFlowlineInsulationGeneralType].ToInt();
+                var generalType = (InsulationGeneralType)_qPropTE[PropertyName.FlowlineInsulationGeneralType.Production].ToInt();
 
                 switch (generalType)
                 {
@@ -357,12 +357,12 @@ namespace RalnoTo.Questor.Domain.Component
         
         private void ValidateInsulationGeneralTypes()
         {
-            ValidateInsulationGeneralType(Constant.ProductionFlowlineMaterial, Constant.ProductionFlowlineInsulationGeneralType);
-            ValidateInsulationGeneralType(Constant.WaterInjectionFlowlineMaterial, Constant.WaterInjectionFlowlineInsulationGeneralType);
-            ValidateInsulationGeneralType(Constant.GasInjectionFlowlineMaterial, Constant.GasInjectionFlowlineInsulationGeneralType);
-            ValidateInsulationGeneralType(Constant.TestServiceFlowlineMaterial, Constant.TestServiceFlowlineInsulationGeneralType);
-            ValidateInsulationGeneralType(Constant.GasLiftFlowlineMaterial, Constant.GasLiftFlowlineInsulationGeneralType);
-            ValidateInsulationGeneralType(Constant.ChemicalInjectionFlowlineMaterial, Constant.ChemicalInjectionFlowlineInsulationGeneralType);
+            ValidateInsulationGeneralType(PropertyName.FlowlineMaterial.Production, PropertyName.FlowlineInsulationGeneralType.Production);
+            ValidateInsulationGeneralType(PropertyName.FlowlineMaterial.WaterInjection, PropertyName.FlowlineInsulationGeneralType.WaterInjection);
+            ValidateInsulationGeneralType(PropertyName.FlowlineMaterial.GasInjection, PropertyName.FlowlineInsulationGeneralType.GasInjection);
+            ValidateInsulationGeneralType(PropertyName.FlowlineMaterial.TestService, PropertyName.FlowlineInsulationGeneralType.TestService);
+            ValidateInsulationGeneralType(PropertyName.FlowlineMaterial.GasLift, PropertyName.FlowlineInsulationGeneralType.GasLift);
+            ValidateInsulationGeneralType(PropertyName.FlowlineMaterial.ChemicalInjection, PropertyName.FlowlineInsulationGeneralType.ChemicalInjection);
         }
 
         /// <summary>
@@ -487,29 +487,29 @@ namespace RalnoTo.Questor.Domain.Component
         
         private void CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients()
         {
-            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(Constant.ProductionFlowlineInsulation,
-                                                                                     Constant.ProductionFlowlineInsulationGeneralType,
-                                                                                     Constant.ProductionFlowlineInsulationHeatTransferCoefficient);
+            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(PropertyName.MissingQValues.Pre11_1_FlowlineInsulationProduction,
+                                                                                     PropertyName.FlowlineInsulationGeneralType.Production,
+                                                                                     PropertyName.FlowlineInsulationHeatTransferCoefficient.Production);
             
-            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(Constant.WaterInjectionFlowlineInsulation,
-                                                                                     Constant.WaterInjectionFlowlineInsulationGeneralType,
-                                                                                     Constant.WaterInjectionFlowlineInsulationHeatTransferCoefficient);
+            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(PropertyName.MissingQValues.Pre11_1_FlowlineInsulationWaterInjection,
+                                                                                     PropertyName.FlowlineInsulationGeneralType.WaterInjection,
+                                                                                     PropertyName.FlowlineInsulationHeatTransferCoefficient.WaterInjection);
             
-            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(Constant.GasInjectionFlowlineInsulation,
-                                                                                     Constant.GasInjectionFlowlineInsulationGeneralType,
-                                                                                     Constant.GasInjectionFlowlineInsulationHeatTransferCoefficient);
+            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(PropertyName.MissingQValues.Pre11_1_FlowlineInsulationGasInjection,
+                                                                                     PropertyName.FlowlineInsulationGeneralType.GasInjection,
+                                                                                     PropertyName.FlowlineInsulationHeatTransferCoefficient.GasInjection);
             
-            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(Constant.TestServiceFlowlineInsulation,
-                                                                                     Constant.TestServiceFlowlineInsulationGeneralType,
-                                                                                     Constant.TestServiceFlowlineInsulationHeatTransferCoefficient);
+            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(PropertyName.MissingQValues.Pre11_1_FlowlineInsulationTestService,
+                                                                                     PropertyName.FlowlineInsulationGeneralType.TestService,
+                                                                                     PropertyName.FlowlineInsulationHeatTransferCoefficient.TestService);
             
-            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(Constant.GasLiftFlowlineInsulation,
-                                                                                     Constant.GasLiftFlowlineInsulationGeneralType,
-                                                                                     Constant.GasLiftFlowlineInsulationHeatTransferCoefficient);
+            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(PropertyName.MissingQValues.Pre11_1_FlowlineInsulationGasLift,
+                                                                                     PropertyName.FlowlineInsulationGeneralType.GasLift,
+                                                                                     PropertyName.FlowlineInsulationHeatTransferCoefficient.GasLift);
             
-            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(Constant.ChemicalInjectionFlowlineInsulation,
-                                                                                     Constant.ChemicalInjectionFlowlineInsulationGeneralType,
-                                                                                     Constant.ChemicalInjectionFlowlineInsulationHeatTransferCoefficient);
+            CheckForAndAssignLegacyInsulationGeneralTypesAndHeatTransferCoefficients(PropertyName.MissingQValues.Pre11_1_FlowlineInsulationChemicalInjection,
+                                                                                     PropertyName.FlowlineInsulationGeneralType.ChemicalInjection,
+                                                                                     PropertyName.FlowlineInsulationHeatTransferCoefficient.ChemicalInjection);
         }
         
         /// <summary>
@@ -557,8 +557,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         internal double CalculateHCLiquidFlowPerLinkMbblPerDay(SubseaLink Link, FlowlineFluidType flowlineFluidType)
         {
-            double ProductionHCLiquidFlowMBPD = _qPropTE[Constant.ProductionHCLiquidFlow].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
-            double ProductionWells = _qPropTE[Constant.ProductionWells].ToDouble();
+            double ProductionHCLiquidFlowMBPD = _qPropTE[PropertyName.ProductionHCLiquidFlow].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            double ProductionWells = _qPropTE[PropertyName.ProductionWells].ToDouble();
             double flowPerLink = 0;
 
             // Test service carries the average flow per production well times the flow factor.
@@ -578,7 +578,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (UpStreamComponent is SubseaItem)
                 {
                     QProperties us_prop = (UpStreamComponent as IQTechnicalEngine).Properties;
-                    bool mainProduct = _qPropTE[Constant.MainProduct].ToBoolean();
+                    bool mainProduct = _qPropTE[PropertyName.MainProduct].ToBoolean();
 
                     switch (flowlineFluidType)
                     {
@@ -587,7 +587,7 @@ namespace RalnoTo.Questor.Domain.Component
                             // otherwise it stays 0.
                             if (mainProduct == true)
                             {
-                                double zUpstreamProdHCFlow = us_prop[Constant.ProductionWells].ToDouble();
+                                double zUpstreamProdHCFlow = us_prop[PropertyName.ProductionWells].ToDouble();
                                 double zRatio = 0;
 
                                 // Flow is shared by upstream production wells. Example: 40 MBPD, 8
@@ -626,8 +626,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         internal double CalculateGasFlowPerLinkMMScfPerDay(SubseaLink Link, FlowlineFluidType flowlineFluidType)
         {
-            int ProductionWellsInt = _qPropTE[Constant.ProductionWells].ToInt();
-            double ProductionGasFlowMMSCFD = _qPropTE[Constant.ProductionGasFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            int ProductionWellsInt = _qPropTE[PropertyName.ProductionWells].ToInt();
+            double ProductionGasFlowMMSCFD = _qPropTE[PropertyName.ProductionGasFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             double flowPerLink = 0;
 
             // Test service carries the average gas per production well times the factor, plus gas
@@ -655,7 +655,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (UpStreamComponent is SubseaItem)
                 {
                     QProperties upstreamProps = (UpStreamComponent as IQTechnicalEngine).Properties;
-                    int UpStreamProdWells = upstreamProps[Constant.ProductionWells].ToInt();
+                    int UpStreamProdWells = upstreamProps[PropertyName.ProductionWells].ToInt();
                     double ratio = 0;
 
                     switch (flowlineFluidType)
@@ -673,9 +673,9 @@ namespace RalnoTo.Questor.Domain.Component
                             // Gas injection shares the field injection rate by upstream GIWells
                             // over this component's GasInjectionWells. With zero injection wells
                             // the result is 0.
-                            double injectionGasFlowMMSCFD = _qPropTE[Constant.GasInjectionFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-                            int injectionGasWells = _qPropTE[Constant.GasInjectionWells].ToInt();
-                            int UpStreamInjectionGasWells = upstreamProps[Constant.GIWells].ToInt();
+                            double injectionGasFlowMMSCFD = _qPropTE[PropertyName.GasInjectionFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                            int injectionGasWells = _qPropTE[PropertyName.GasInjectionWells].ToInt();
+                            int UpStreamInjectionGasWells = upstreamProps[SubseaItem.PropertyName.GIWells].ToInt();
 
                             if (injectionGasWells > 0)
                                 ratio = (double)UpStreamInjectionGasWells / injectionGasWells;

@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Domain.Component
         void Init()
         {
             ComponentType = ComponentType.COMP_SUBSEA_PROJECTLEVEL;
-            SubComponentSubType = (int)SpecificType.SubseaRiser;
+            SubComponentSubType = (int)SpecificType.SubseaManifold;
 
             InitPropertiesInstance();
             
@@ -254,7 +254,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Umbilical riser length is worked out as for a dynamic buoyancy modules riser at the
+        /// Umbilical riser length is worked out as for a flexible (lazy-S, buoyancy modules) riser at the
         /// current water depth, whatever this manifold's own termination type is. It is null when
         /// no umbilical comes in.
         /// </summary>
@@ -342,7 +342,7 @@ namespace RalnoTo.Questor.Domain.Component
             // A riser system has a total maximum of 5 risers:
             if (FlowlineTerminations != null)
             {
-                // Only terminations of the dynamic buoyancy modules type add to the riser totals;
+                // Only flexible lazy-S (buoyancy modules) riser terminations add to the riser totals;
                 // every other termination type is ignored here.
                 foreach (SubseaFlowlineTermination ft in FlowlineTerminations.FlowlineTerminationsOrderedList
                                                                              .Where(ft => ft.SpecificTerminationType == TerminationTypeSpecific.RiserFlexibleLazyS))
@@ -1074,7 +1074,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // IsSubseaTieIn reads the general termination type as it is stored at this point.
                 // Within Calculate that is before CalculateSubseaTerminationGeneralType runs
                 // again.
-                SpecificType = IsSubseaTieIn ? SpecificType.SubseaTieIn : SpecificType.SubseaManifold;
+                SpecificType = IsSubseaTieIn ? SpecificType.SubseaTieIn : SpecificType.TieBackManifoldToManifold;
                 newAlias = alias.Replace("Riser base ", "Tie-back "); // Swap riser base for subsea tie-back
             }
 
@@ -1115,7 +1115,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public override bool HasCostSheet
         {
-            get { return this.SpecificType != SpecificType.SubseaManifold; }
+            get { return this.SpecificType != SpecificType.TieBackManifoldToManifold; }
         }
 
         /// <summary>
@@ -2452,7 +2452,7 @@ namespace RalnoTo.Questor.Domain.Component
                 bool wellGasLift = Adapter.WellGasLift;
                 PipeSize.Material defaultGasLiftMaterial = Adapter.DefaultGasLiftMaterial;
 
-                // A dynamic buoyancy modules termination always gives duplex. Otherwise the
+                // A flexible lazy-S riser termination always gives duplex. Otherwise the
                 // configured material is used when well gas lift is on and that material is not
                 // duplex. Every other case gives CMn.
                 if (Adapter.DefaultTerminationSpecificType == TerminationTypeSpecific.RiserFlexibleLazyS)

@@ -36,5 +36,13 @@ namespace RalnoTo.Questor.CoreUI
             this._subComponent = subComponent;
             this._parentComponent = parentComponent;
         }
+
+        /// <summary>
+        /// Shows the values of every bound control again, after the sub-component recalculated.
+        /// </summary>
+        protected void RefreshControls()
+        {
+            this.qvalcntMain.RefreshValues();
+        }
     }
 }

@@ -65,7 +65,6 @@ namespace RalnoTo.Questor.Domain.Opex
 		#endregion
 
 		private readonly Dictionary<string, int> _itemRows = new Dictionary<string, int>();
-		private int _firstComponentRow;
 
 		protected OpexBase(Opex owner, string key, string sheetName, CostSummaryReportType costSummaryType)
 		{
@@ -196,6 +195,8 @@ namespace RalnoTo.Questor.Domain.Opex
 			sheet.ColumnCount = FirstYearColumn + FieldLife;
 			sheet.FrozenColumnCount = FirstYearColumn;
 			sheet.FrozenRowCount = RowHeading + 1;
+			// Every cell has a style; frmOpex tells editable cells by their style name.
+			sheet.Cells[0, 0, sheet.RowCount - 1, sheet.ColumnCount - 1].StyleName = "Label";
 
 			var first = Components.FirstOrDefault();
 			sheet.Cells[0, ColName].Text = "OPEX - " + SheetName;
@@ -239,7 +240,7 @@ namespace RalnoTo.Questor.Domain.Opex
 		protected virtual void WriteItems(OpexNode segmentNode)
 		{
 			int row = FirstItemRow;
-			_firstComponentRow = row;
+			int firstComponentRow = row;
 			OpexNode fixedNode = OpexNode.Create(segmentNode, ItemKey.Fixed, "Fixed OPEX");
 			foreach (QFieldDevComponent component in Components)
 			{
@@ -249,7 +250,7 @@ namespace RalnoTo.Questor.Domain.Opex
 			{
 				if (item.Item1 == ItemKey.Fixed)
 				{
-					WriteSumRow(item.Item2, item.Item3, row, _firstComponentRow, row - 1);
+					WriteSumRow(item.Item2, item.Item3, row, firstComponentRow, row - 1);
 				}
 				else
 				{

@@ -23,6 +23,11 @@ namespace RalnoTo.Questor.Domain.Opex
 		/// </summary>
 		public static void SetSheetViewStyles(bool blackAndWhite, SheetView sheet)
 		{
+			var label = new NamedStyle("Label");
+			label.BackColor = Color.White;
+			label.ForeColor = Color.Black;
+			label.Locked = true;
+			sheet.NamedStyles.Add(label);
 			foreach (string name in _StyleNames)
 			{
 				bool editable = name.StartsWith("E");

@@ -2,8 +2,8 @@ namespace RalnoTo.Questor.Lng
 {
     /// <summary>
     /// The LNG processing values an onshore regasification plant reads: the plot areas and unit
-    /// count of the process steps, the liquid products' flowrates and densities, and the LNG
-    /// leaving the processing.
+    /// count of the process steps, the liquid products' flowrates and densities, the LNG leaving
+    /// the processing, the power of the process steps and the nitrogen injected.
     /// </summary>
     public interface ILngRegasLngProcessing
     {
@@ -19,5 +19,10 @@ namespace RalnoTo.Questor.Lng
         double LpgDensityApi { get; }
         double GasolineDensityApi { get; }
         double OutputLngStreamLiquidFlowrateMbblPerDay { get; }
+        double AirSeparationPerUnitPowerKw { get; }
+        double DemethaniserPowerKw { get; }
+        double DeethaniserPowerKw { get; }
+        double StabiliserPowerKw { get; }
+        double NitrogenInjectionFlowMMscfd { get; }
     }
 }

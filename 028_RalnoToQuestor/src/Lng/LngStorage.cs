@@ -9,7 +9,9 @@ namespace RalnoTo.Questor.Lng
 {
     public class LngStorage : QFieldDevSubComponent, IQTechnicalEngine, IRecalculable
     {
-        public enum LngContainmentTankType { Single = 9000, Double = 10000, Full = 11000, Membrane = 12000 };
+        public enum LngContainmentTankType { Single = 9000, Double = 10000, Full = 11000, Membrane = 12000,
+            // Inner tank types the onshore LNG liquefaction plant costs its tanks by.
+            Ni9Wall, Ni36Wall, MembranePrestressed, MembraneSelfSupporting };
 
         public static ListDictionary UIContainmentTankTypeEN()
         {

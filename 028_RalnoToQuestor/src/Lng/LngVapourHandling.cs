@@ -9,6 +9,7 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
+using ProcessPropertyName = RalnoTo.Questor.Domain.Component.GasCompression.PropertyName;
 
 #endregion
 
@@ -26,6 +27,9 @@ namespace RalnoTo.Questor.Lng
         IRecalculable,
         IContainerComponent, IVersionCompatibilityMissingQValue
     {
+        /// <summary>Standard cubic feet in a million; the sizing below works in scf per day.</summary>
+        private const double ScfPerMMscf = 1.0e6;
+
         /// <summary>
         /// These display names are also the lookup keys used with FindSubComponentByName, so
         /// renaming one stops lookups from finding sub-components that already exist under the old
@@ -279,7 +283,7 @@ namespace RalnoTo.Questor.Lng
             double unloadingRateMm3 = _Adapter.UnloadingRateMm3;
             double tankCapacity = _Adapter.TankCapacityM3;
 
-            double FuelGasConstant = TechnicalGlobalDatabase.GetItem(DataItem.NaturalGasConstant, QUnitID.SCFD);
+            double FuelGasConstant = TechnicalGlobalDatabase.GetItem(DataItem.NaturalGasConstant, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * ScfPerMMscf;
             double GICConversionConstant = TechnicalGlobalDatabase.GetItem(DataItem.vNLGConversionFactor, QUnitID.Dimensionless_Dimensionless);
             double GICConversionExponent = TechnicalGlobalDatabase.GetItem(DataItem.vNLGConversionExponent, QUnitID.Dimensionless_Dimensionless);
             double CNGExportStorageReferenceNominalCapacity = TechnicalGlobalDatabase.GetItem(
@@ -308,7 +312,7 @@ namespace RalnoTo.Questor.Lng
 
             // The value parsed here is overwritten by CalculateGasCompression, which assigns the
             // compression export's design quantity back into DesignQuantity.
-            DesignQuantity.Parse(fuelGas + fuelGasPipeline, QUnitID.SCFD);
+            DesignQuantity.Parse((fuelGas + fuelGasPipeline) / ScfPerMMscf, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             return new QValueList(DesignQuantity);
         }
 
@@ -433,11 +437,11 @@ namespace RalnoTo.Questor.Lng
 
                 double tankCapacity = _Adapter.TankCapacityM3;
 
-                double loadRate = _qPropTE[PropertyName.DesignQuantity].ToDouble(QUnitID.SCFD);
+                double loadRate = _qPropTE[PropertyName.DesignQuantity].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * ScfPerMMscf;
                 double n2Flow = _Adapter.N2FlowMMScfDay;
                 // Gas flow is the design quantity plus nitrogen flow, both in SCFD.
-                TotalRecondenserGasFlow.Parse(loadRate + n2Flow, QUnitID.SCFD);
-                double gasFlow = TotalRecondenserGasFlow.ToDouble(QUnitID.SCFD);
+                TotalRecondenserGasFlow.Parse((loadRate + n2Flow) / ScfPerMMscf, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double gasFlow = TotalRecondenserGasFlow.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * ScfPerMMscf;
 
                 //Assume 7.5MMscfd per total unit size
                 //Vessel length is: Straight tangent Length + End cap depth + 0.75*diameter + diameter
@@ -462,7 +466,7 @@ namespace RalnoTo.Questor.Lng
 
 
 
-                TotalRecondenserGasFlow.Parse(gasFlow, QUnitID.SCFD);
+                TotalRecondenserGasFlow.Parse(gasFlow / ScfPerMMscf, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 vDutyPer.Parse(vLoadPercentage, QUnitID.Dimensionless_Dimensionless);
                 // Total weight is the weight of a single vessel multiplied by the number of cells.
                 Weight.Parse(vesselDesignMass * Number.ToDouble(QUnitID.Dimensionless_Dimensionless), QUnitID.Mass_Kilograms);
@@ -495,7 +499,7 @@ namespace RalnoTo.Questor.Lng
                 // ambient the factor is 288.71 / 288.15 ≈ 1.0019.
                 double vBlowerDesignQuantitySm3 = vLngLoadRatem3 * (WORST_CASE_STANDARD_CONDITIONS / (273.15 + ambientTemperature));
 
-                _qPropTE[PropertyName.BlowerDesignQuantity].Parse(vBlowerDesignQuantitySm3, QUnitID.Smper);
+                _qPropTE[PropertyName.BlowerDesignQuantity].Parse(vBlowerDesignQuantitySm3 / 1000.0, QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_hour);
 
                 QFieldDevSubComponent blowers = base.SubProject.FindSubComponentByName(VAPOUR_RETURN_BLOWERS);
                 if (blowers != null)
@@ -967,7 +971,7 @@ namespace RalnoTo.Questor.Lng
 
                 case CompatibilityPropertyNames.DriverType:
                     QValueEnumOption[] list = new[]{
-                            new QValueEnumOption((int)GasCompression.DriverType.NONE, "None"),
+                            new QValueEnumOption(0, "None"),
                             new QValueEnumOption((int)GasCompression.DriverType.Electric, "Electric"),
                             new QValueEnumOption((int)GasCompression.DriverType.Turbine, "Turbine")
                         };

@@ -316,7 +316,7 @@ namespace RalnoTo.Questor.Lng
 
                 #region Weights and Areas
                 QValue DBOpenRackWeightCount = _qPropTE["OpenRackWeightCount"];
-                double dOpenRackWeight = WeightLookupCalculations.SkidWeightCalculation<tblRtfOnLngVapourisationSize>(TechnicalGlobalDatabase, DataItem.LNGVaporizerWeights, requestedCapacityWa,
+                double dOpenRackWeight = WeightLookupCalculations.SkidWeightCalculation<TabTFLNGVAPORIZERWEIGHTS>(TechnicalGlobalDatabase, DataItem.LNGVaporizerWeights, requestedCapacityWa,
                     TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, TabTFLNGVAPORIZERWEIGHTS.WEIGHTKG, QUnitID.Mass_Kilograms, DBOpenRackWeightCount);
                 openRackWeight.Parse(dOpenRackWeight * numberOfVapourisersRequired, QUnitID.Mass_Kilograms);
                 double dVapouriserFootprintRatio = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.VapourisationExportLNGFootprintConversionRatio, QUnitID.Area_per_mass_square_metre_per_tonne);
@@ -324,7 +324,7 @@ namespace RalnoTo.Questor.Lng
                 #endregion
 
                 #region Seawater pumps
-                double nominalHeatSupplyRate = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerHeatDuty, QUnitID.kcal_hr);
+                double nominalHeatSupplyRate = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerHeatDuty, QUnitID.Heat_duty_Kilowatts) * KcalPerHourPerKilowatt;
                 double duty = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerSeawaterRateForDuty, QUnitID.Mass_flow_Kilograms_per_second);
                 // For the primary process n * duty / 100 is n / (n - 1), above 1, so Min caps it
                 // at full duty: spares carry no seawater. For the non-primary case it is 0.5, so
@@ -339,9 +339,9 @@ namespace RalnoTo.Questor.Lng
 
                 seawaterFlowrate.Parse(dSeaWaterFlowRateOpenRack / dSeaWaterDensity, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
                 ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerSeaChestPressure, seawaterPumpDifferentialPressure);
-                double dSeaWaterFlowRateOpenRackLps = seawaterFlowrate.ToDouble(QUnitID.L__s);
+                double dSeaWaterFlowRateOpenRackLps = seawaterFlowrate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second) * 1000.0;
                 double dVapouriserFudgeFactorPump = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerPumpDifferential, QUnitID.Dimensionless_Dimensionless);
-                double dSeaChestPressureNewtons = seawaterPumpDifferentialPressure.ToDouble(QUnitID.m_wc);
+                double dSeaChestPressureNewtons = seawaterPumpDifferentialPressure.ToDouble(QUnitID.Pressure_Millimetres_water) / 1000.0;
                 // Flow in L/s times head in m water column / 36 gives the pump power figure. The
                 // database factor divides it as a further factor.
                 double dSeaWaterPumpPower = dSeaWaterFlowRateOpenRackLps * dSeaChestPressureNewtons / (36 * dVapouriserFudgeFactorPump);
@@ -451,7 +451,7 @@ namespace RalnoTo.Questor.Lng
                 #region Weights and Areas
                 double dSubmergedCombustionRequestedCapacity = dDesignDutyPerVaporiser / 100 * _qPropTE["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 QValue submergedCombustionWeightCount = _qPropTE["SubmergedCombustionWeightCount"];
-                double dSubmergedCombustionWeight = WeightLookupCalculations.SkidWeightCalculation<tblRtfOnLngVapourisationSize>(TechnicalGlobalDatabase, DataItem.LNGVaporizerWeights, 
+                double dSubmergedCombustionWeight = WeightLookupCalculations.SkidWeightCalculation<TabTFLNGVAPORIZERWEIGHTS>(TechnicalGlobalDatabase, DataItem.LNGVaporizerWeights, 
                     dSubmergedCombustionRequestedCapacity, TabTFLNGVAPORIZERWEIGHTS.OTBLTRACKCAPACITYM3D, QUnitID.Liquid_volume_flow_Cubic_metres_per_day,
                     TabTFLNGVAPORIZERWEIGHTS.SUBMERGEDCOMBUSTIONWEIGHTKG, QUnitID.Mass_Kilograms, submergedCombustionWeightCount);
 
@@ -623,11 +623,11 @@ namespace RalnoTo.Questor.Lng
                 // for the weight and footprint tables.
                 gasMeteringCapacity.Assign(_qPropTE["GasExportFlowrate"]);
 
-                double dGasMeteringWeight = WeightLookupCalculations.SkidWeightCalculation<tblMeteringWeights>(TechnicalGlobalDatabase, DataItem.GasMeteringWeights, gasMeteringCapacity.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 
+                double dGasMeteringWeight = WeightLookupCalculations.SkidWeightCalculation<TabTFMETERINGWEIGHTS>(TechnicalGlobalDatabase, DataItem.GasMeteringWeights, gasMeteringCapacity.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 
                     TabTFMETERINGWEIGHTS.OTBLMETERINGTRACKCAPACITY, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, TabTFMETERINGWEIGHTS.WEIGHT, QUnitID.Mass_Kilograms, gasMeteringWeightCount);
                 gasMeteringWeight.Parse(dGasMeteringWeight, QUnitID.Mass_Kilograms);
 
-                double dGasMeteringArea = WeightLookupCalculations.SkidWeightCalculation<tblMeteringWeights>(TechnicalGlobalDatabase, DataItem.GasMeteringWeights, gasMeteringCapacity.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day),
+                double dGasMeteringArea = WeightLookupCalculations.SkidWeightCalculation<TabTFMETERINGWEIGHTS>(TechnicalGlobalDatabase, DataItem.GasMeteringWeights, gasMeteringCapacity.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day),
                     TabTFMETERINGWEIGHTS.OTBLMETERINGTRACKCAPACITY, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, TabTFMETERINGWEIGHTS.FOOTPRINT, QUnitID.Area_Square_metre, gasMeteringAreaCount);
                 gasMeteringArea.Parse(dGasMeteringArea, QUnitID.Area_Square_metre);
             }
@@ -979,6 +979,20 @@ namespace RalnoTo.Questor.Lng
         {
             LngVapouriserGasCompression = 10001,
             LngVapouriserHeatExchanger = 10002,
+        }
+
+        /// <summary>Heat duty of one kilowatt in international kilocalories per hour.</summary>
+        private const double KcalPerHourPerKilowatt = 859.845;
+
+        /// <summary>
+        /// The regas process codes of the onshore technical database, in the order of
+        /// LngRegasProcessType.
+        /// </summary>
+        private enum RegasProcessType
+        {
+            OpenRack = 1,
+            SubmergedCombustion = 2,
+            IntermediateFluid = 3
         }
 
         public enum LngRegasProcessType : int

@@ -85,7 +85,7 @@ namespace RalnoTo.Questor.Core
 				// Load the XML resource.
 				//
 				XmlDocument XMLDoc =
-					GetEmbeddedResourceXMLDoc(Assembly.Load(AssemblyName), ResourcePath);
+					GetEmbeddedResourceXMLDoc(LoadAssembly(AssemblyName), ResourcePath);
 
 				if (XMLDoc != null)
 				{
@@ -133,6 +133,22 @@ namespace RalnoTo.Questor.Core
 			} // if (xmlnodQValueValidation.Name == "Validation")
 
 			return Validator;
+		}
+
+		/// <summary>
+		/// The parts the callers name ("Core") are built into one assembly with this factory, so a
+		/// name that no assembly answers to is looked up in this one.
+		/// </summary>
+		private static Assembly LoadAssembly(string AssemblyName)
+		{
+			try
+			{
+				return Assembly.Load(AssemblyName);
+			}
+			catch (FileNotFoundException)
+			{
+				return typeof(QValueValidatorFactory).Assembly;
+			}
 		}
 
 		private static string GenerateValidatorKey(string AssemblyName, string ResourcePath, string ValidatorName)

@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Presentation.ChemicalInjection
         /// </summary>
         private void groupUI_ValueChanged(object sender, EventArgs e)
         {
-            _subComponent.Recalculate(qvaltxtTotalWeight.QValue);
+            ((RalnoTo.Questor.Core.IRecalculable)_subComponent).Recalculate(qvaltxtTotalWeight.QValue);
             qvaltxtTotalWeight.RefreshControl();
         }
 

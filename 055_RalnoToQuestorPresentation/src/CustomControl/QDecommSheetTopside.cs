@@ -358,7 +358,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 {
                     return
                         _Topside.GetDecommSubComponent(
-                            Topside.TopsidesDecommSubComponent.TopsideDecommWeights) as TopsideDecommWeights;
+                            Topside.TopsidesDecommSubComponent.Weight) as TopsideDecommWeights;
                 },
                 (subComponent) =>
                 {
@@ -374,7 +374,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 {
                     return
                         _Topside.GetDecommSubComponent(
-                            Topside.TopsidesDecommSubComponent.TopsideDecommVolume) as TopsideDecommVolume;
+                            Topside.TopsidesDecommSubComponent.Volume) as TopsideDecommVolume;
                 },
                 (subComponent) =>
                 {
@@ -390,7 +390,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 {
                     return
                         _Topside.GetDecommSubComponent(
-                            Topside.TopsidesDecommSubComponent.TopsideDecommFlushing) as TopsideDecommFlushing;
+                            Topside.TopsidesDecommSubComponent.Flushing) as TopsideDecommFlushing;
                 },
                 (subComponent) =>
                 {
@@ -411,7 +411,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 {
                     return
                         _Topside.GetDecommSubComponent(
-                            Topside.TopsidesDecommSubComponent.TopsideDecommManhours) as TopsideDecommManhours;
+                            Topside.TopsidesDecommSubComponent.Manhours) as TopsideDecommManhours;
                 },
                 (subComponent) =>
                 {

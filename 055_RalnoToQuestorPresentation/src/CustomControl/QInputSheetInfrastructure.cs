@@ -80,7 +80,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         {
             // Rejects any component whose type is not CT_INFRAS before the designer controls are
             // built, so the controls are never bound to the wrong kind of component.
-            if (Component.ComponentType != RalnoTo.Components.QComponent.CT_INFRAS)
+            if (Component.ComponentType != ComponentType.ONSHOREINFRA)
             {
                 throw new System.ArgumentException("Component is not infrastructure.");
             }

@@ -967,7 +967,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             ShowSubComponentForm(
                 delegate { return _ProductionFacility.GetSubComponent(
                     ProductionFacility.ProductionFacilitySubComponent.
-                    ProductionFacilityWaterInjection) as ProductionFacilityWaterInjection; },
+                    WaterInjection) as ProductionFacilityWaterInjection; },
                 delegate(ProductionFacilityWaterInjection subComponent)
                         { return new frmProductionFacilitiesWaterInjection(subComponent, _ProductionFacility); },
                 "No water injection exists for this production facility. " +
@@ -982,7 +982,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             ShowSubComponentForm(
                 delegate { return _ProductionFacility.GetSubComponent(
                     ProductionFacility.ProductionFacilitySubComponent.
-                    ProductionFacilityProducedWater) as ProductionFacilityProducedWater; },
+                    ProducedWater) as ProductionFacilityProducedWater; },
                 delegate(ProductionFacilityProducedWater subComponent)
                         { return new frmProductionFacilitiesProducedWater(subComponent, _ProductionFacility); },
                 "No produced water treatment exists for this production facility. " +
@@ -997,7 +997,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             ShowSubComponentForm(
                 delegate { return _ProductionFacility.GetSubComponent(
                     ProductionFacility.ProductionFacilitySubComponent.
-                    ProductionFacilityControlAndCommunications) as ProductionFacilityControlAndCommunications; },
+                    ControlComms) as ProductionFacilityControlAndCommunications; },
                 delegate(ProductionFacilityControlAndCommunications subComponent)
                         { return new frmProductionFacilityControlAndComms(subComponent, _ProductionFacility); },
                 "No control and communications exists for this production facility. " +
@@ -1012,7 +1012,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             ShowSubComponentForm(
                 delegate { return _ProductionFacility.GetSubComponent(
                     ProductionFacility.ProductionFacilitySubComponent.
-                    ProductionFacilityUtilities) as ProductionFacilityUtilities; },
+                    Utilities) as ProductionFacilityUtilities; },
                 delegate(ProductionFacilityUtilities subComponent)
                         { return new frmProductionFacilitiesUtilities(subComponent, _ProductionFacility); },
                 "No utilities exists for this production facility. " +
@@ -1041,7 +1041,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             ShowSubComponentForm(
                 delegate { return _ProductionFacility.GetSubComponent(
                     ProductionFacility.ProductionFacilitySubComponent.
-                    ProductionFacilityCivils) as ProductionFacilityCivils; },
+                    CivilsArea) as ProductionFacilityCivils; },
                 delegate(ProductionFacilityCivils subComponent)
                         { return new frmProductionFacilitiesCivils(subComponent, _ProductionFacility); },
                 "No civils exist for this production facility. " +
@@ -1078,7 +1078,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             // Custom equipment uses the same getter, factory and message pattern, written here
             // with lambdas.
             ShowSubComponentForm<CustomEquipmentContainer>(
-                () => _ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.CustomEquipment) as CustomEquipmentContainer,
+                () => _ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.CustomEquipmentContainer) as CustomEquipmentContainer,
                 subComponent => new frmCustomEquipmentManager(subComponent, _ProductionFacility), 
                 "Custom equipment does not exist in this facility.");
         }

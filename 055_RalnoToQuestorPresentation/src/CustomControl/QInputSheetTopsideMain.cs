@@ -316,9 +316,9 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			// including while the sheet is being bound.
 			switch(autoESC)
 			{
-				case Domain.Component.InstallationHUC.HUCType.HUCAtshorePercent: autoControl = qvalTxtHucAtshore; break;
-				case Domain.Component.InstallationHUC.HUCType.HUCInshorePercent: autoControl = qvalTxtHucInshore; break;
-				case Domain.Component.InstallationHUC.HUCType.HUCOffshorePercent: autoControl = qvalTxtHucOffshore; break;
+				case Domain.Component.InstallationHUC.HUCType.Atshore: autoControl = qvalTxtHucAtshore; break;
+				case Domain.Component.InstallationHUC.HUCType.InShore: autoControl = qvalTxtHucInshore; break;
+				case Domain.Component.InstallationHUC.HUCType.Offshore: autoControl = qvalTxtHucOffshore; break;
 				default: throw new ArgumentException("Unknown HUC item chosen for auto calculation");
 			}
 
@@ -1408,7 +1408,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			else
 				caption = "This topsides does not have production. Oil export is unavailable.";
 
-            base.ShowSubComponentForm(() => Topside.GetSubComponent(TopsidesSubComponent.OilExportFacilities) as OilExport,
+            base.ShowSubComponentForm(() => Topside.GetSubComponent(TopsidesSubComponent.OilExport) as OilExport,
                 subComponent => new frmOilExport(subComponent, Topside, _project),
                 caption);
 		}
@@ -1436,7 +1436,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 		private void subcmdCommsControl_Click(object sender, System.EventArgs e)
 		{
-			base.ShowSubComponentForm(() => Topside.GetSubComponent(TopsidesSubComponent.ControlAndCommunications) as TopsideControlAndCommunications,
+			base.ShowSubComponentForm(() => Topside.GetSubComponent(TopsidesSubComponent.CommsControl) as TopsideControlAndCommunications,
                 subComponent => new frmControlAndComms(subComponent, Topside),
                 "This topside does not contain a comms and control component.");
 		}
@@ -1486,14 +1486,14 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
 		private void subcmdPower_Click(object sender, EventArgs e)
 		{
-			base.ShowSubComponentForm(() => Topside.GetSubComponent(TopsidesSubComponent.PowerGeneration) as PowerRequirements,
+			base.ShowSubComponentForm(() => Topside.GetSubComponent(TopsidesSubComponent.Power) as PowerRequirements,
                 subComponent => new frmPowerGeneration(subComponent, Topside),
                 "Power subcomponent does not exist on this platform.");
 		}
 
 		private void subcmdCustomEquipment_Click(object sender, System.EventArgs e)
 		{
-            base.ShowSubComponentForm(() => Topside.GetSubComponent(TopsidesSubComponent.CustomEquipment) as CustomEquipmentContainer,
+            base.ShowSubComponentForm(() => Topside.GetSubComponent(TopsidesSubComponent.CustomEquipmentContainer) as CustomEquipmentContainer,
                 subComponent => new CoreUI.CustomEquipment.frmCustomEquipmentManager(subComponent, Topside),
                 "Custom equipment does not exist on this platform.");
 		}

@@ -111,9 +111,9 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
             switch (profile)
             {
-                case DrillingProfileType.Deviated:
-                case DrillingProfileType.HorizontalShort:
-                case DrillingProfileType.HorizontalLong:
+                case DrillingProfileType.BuildAndDrop:
+                case DrillingProfileType.BuildAndHold:
+                case DrillingProfileType.HorizontalAtTVD:
                     cboProfile.SelectedIndex = (int)Profile.Deviated;
                     break;
                 case DrillingProfileType.Vertical:
@@ -452,7 +452,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 // Y runs from the deepest depth down to 0 at the top, so depth increases downward.
                 chartDrillCurve.AxisY.Min = _drillDepths[_drillDepths.Length - 1];
                 chartDrillCurve.AxisY.Max = 0;
-                chartDrillCurve.AxisY.Step = (displayUnit.ID == QUnitType.Metric ? 1000 : 5000);
+                chartDrillCurve.AxisY.Step = (displayUnit.ID == QUnitID.Length_Metres ? 1000 : 5000);
                 chartDrillCurve.AxisY.LabelsFormat.Decimals = 0;
             }
 
@@ -633,7 +633,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         /// </summary>
         private DrillingCurveType GetSelectedCurve(string SelectedCurveQValueName)
         {
-            DrillingCurveType result = DrillingCurveType.AFE1;
+            DrillingCurveType result = DrillingCurveType.Exploration;
             bool curveFactorFound = false;
 
             var allCurveTypes = System.Enum.GetValues(typeof(DrillingCurveType));

@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Domain.Component
         private bool _exportPipelineCalculated = false;
 
         private QProperties _prop = new QProperties();
-        private QUnitID _GasFlowCalculationUnit = QUnitID.StandardCubicMetresPerDay;
+        private QUnitID _GasFlowCalculationUnit = QUnitID.Gas_volume_flow_Cubic_metres_per_day;
         private QUnitID _PressureCalculationUnit = QUnitID.Pressure_Bars_absolute;
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
             _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
             _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-            _prop.CreateProperty("Gas_export_method", new QValueEnumOption[] { new QValueEnumOption((int)ExportRoute.Flare, "Flare / fuel / two phase"), new QValueEnumOption((int)ExportRoute.ReservoirInjection, "Inject into reservoir"), new QValueEnumOption((int)ExportRoute.Shore, "Shore"), new QValueEnumOption((int)ExportRoute.Platform, "Existing platform"), new QValueEnumOption((int)ExportRoute.Tie_in, "Pipeline tie-in"), new QValueEnumOption((int)ExportRoute.LNG, "LNG"), new QValueEnumOption((int)ExportRoute.Industrial, "Industrial") });
+            _prop.CreateProperty("Gas_export_method", new QValueEnumOption[] { new QValueEnumOption(1, "Flare / fuel / two phase"), new QValueEnumOption(2, "Inject into reservoir"), new QValueEnumOption(3, "Shore"), new QValueEnumOption(4, "Existing platform"), new QValueEnumOption(5, "Pipeline tie-in"), new QValueEnumOption(6, "LNG"), new QValueEnumOption(7, "Industrial") });
             _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
             _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
             _prop.CreateProperty("compression", QValueType.Boolean);
@@ -74,7 +74,7 @@ namespace RalnoTo.Questor.Domain.Component
             _prop["Stg2Q"].Parse(0, _GasFlowCalculationUnit);
             _prop["Stg3Q"].Parse(0, _GasFlowCalculationUnit);
             _prop["Gas_export_capacity"].Parse(0, _GasFlowCalculationUnit);
-            _prop["Gas_export_method"].Parse((int)ExportRoute.ReservoirInjection);
+            _prop["Gas_export_method"].Parse(2);
             _prop["Gas_lift_capacity"].Parse(200, _GasFlowCalculationUnit);
             double liftcapacity = _prop["Gas_lift_capacity"].ToDouble(_GasFlowCalculationUnit);
             _prop["Gas_inj_capacity"].Parse(0, _GasFlowCalculationUnit);
@@ -84,7 +84,7 @@ namespace RalnoTo.Questor.Domain.Component
             // getter repeats this so later link changes are picked up.
             foreach (QFieldDevComponent lngComp in _LngVapourHandling.InboundLinks)
             {
-                if (lngComp.ComponentType == ComponentType.Wellhead)
+                if (lngComp.ComponentType == ComponentType.ONSHOREWELL)
                 {
                     _prop["FunctionWellhead"].Parse(true);
                     break;
@@ -366,7 +366,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _prop["FunctionWellhead"].Parse(false);
                 foreach (QFieldDevComponent lngComp in _LngVapourHandling.InboundLinks)
                 {
-                    if (lngComp.ComponentType == ComponentType.Wellhead)
+                    if (lngComp.ComponentType == ComponentType.ONSHOREWELL)
                     {
                         _prop["FunctionWellhead"].Parse(true);
                         break;

@@ -19,7 +19,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private QProperties _prop = new QProperties();
         private QFieldDevComponent _ContainerComponent;
-        private QUnitID _GasFlowCalculationUnit = QUnitID.scf_per_day;
+        private QUnitID _GasFlowCalculationUnit = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
         private QUnitID _PressureCalculationUnit = QUnitID.Design_pressure_Bar_gauge;
         private QProperties _propContainer;
         private LngVapourHandling _LngVapourHandling;
@@ -100,7 +100,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
 
                 // Find vapour handling.
-                if (comp.ComponentType == ComponentType.WSArsWellToPortLngUnloadingSystemLink)
+                if (comp.ComponentType == ComponentType.ONSHOREWELL)
                 {
                     // One matching inbound unloading link is enough, so the loop stops at the
                     // first hit. With no inbound links the flag stays false.
@@ -221,7 +221,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return (containerComponent as QFieldDevComponent).TechnicalOnshoreDatabase.GetItemAsBool((DataItem)(CompressionItemCodes.useaircooler));
+                return (containerComponent as QFieldDevComponent).TechnicalOnshoreDatabase.GetItemAsBool(DataItem.airCooled);
             }
         }
 
@@ -360,7 +360,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
 
                     // Find arms linked to this vapour handling.
-                    if (comp.ComponentType == ComponentType.WSArsWellToPortLngUnloadingSystemLink)
+                    if (comp.ComponentType == ComponentType.ONSHOREWELL)
                     {
                         _prop["FunctionWellhead"].Parse(true);
                         break;

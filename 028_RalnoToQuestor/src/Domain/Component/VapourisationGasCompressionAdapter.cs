@@ -116,7 +116,7 @@ namespace RalnoTo.Questor.Domain.Component
             // time it is read, so the flag also follows links added later.
             foreach (QFieldDevComponent qfd in _Vapouriser.InboundLinks)
             {
-                if (qfd.ComponentType == ComponentType.QWellComponent)
+                if (qfd.ComponentType == ComponentType.ONSHOREWELL)
                 {
                     _prop["FunctionWellhead"].Parse(true);
                     break;
@@ -545,7 +545,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _prop["FunctionWellhead"].Parse(false);
                 foreach (QFieldDevComponent qfd in _Vapouriser.InboundLinks)
                 {
-                    if (qfd.ComponentType == ComponentType.QWellComponent)
+                    if (qfd.ComponentType == ComponentType.ONSHOREWELL)
                     {
                         _prop["FunctionWellhead"].Parse(true);
                         break;

@@ -2647,5 +2647,9 @@ namespace RalnoTo.Questor.DataAccess
         CostDatabaseLookupTableHippsUnitRateColumn,
         SubseaMultiphasePumpEfficiencyTable,
         SubseaMultiphasePumpMaximumPowerPerPump,
+        // Onshore infrastructure camps and housing (022 InfrastructureConstructionCamp, InfrastructureHousing)
+        InfrastructureConstructionCampSinglePhase,
+        InfrastructureConstructionCampDuration,
+        HousingSelected,
     }
 }
