@@ -70,7 +70,7 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
         QValue pressureInValue = _qPropTE[PropertyName.PressureIn];
         QValue pressureOutValue = _qPropTE[PropertyName.PressureOut];
 
-        if (flowTypeValue.ToInt() == (int)FlowType.ExportGes2gastr
+        if (flowTypeValue.ToInt() == (int)FlowType.Gas
             || IsInjectionFlow)
         {
             pressureInValue.Validator = new BridgeLinkPressureQValueValidator();
@@ -168,12 +168,12 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
     }
 
     /// <summary>
-    /// Each recalculation overwrites the flow type with ProducerMulti, whatever value it held
+    /// Each recalculation overwrites the flow type with TwoPhase (multiphase), whatever value it held
     /// before.
     /// </summary>
     private QValueList CalculateFlowType(QValue flowType)
     {
-        _qPropTE[PropertyName.FlowType].Parse((int)FlowType.ProducerMulti);
+        _qPropTE[PropertyName.FlowType].Parse((int)FlowType.TwoPhase);
         return new QValueList(flowType);
     }
 
@@ -286,7 +286,7 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
     {
         var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
         var lPL = PipelinePressureLocked.InletPressureLocked;
-        if (!IsInjectionFlow && flowType != FlowType.ExportGes2gastr)
+        if (!IsInjectionFlow && flowType != FlowType.Gas)
         {
             lPL = PipelinePressureLocked.OutletPressureLocked;
         }
@@ -321,7 +321,7 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
         double lPistonPressure;
         if (!IsInjectionFlow)
         {
-            if (flowType == FlowType.ExportGes2gastr)
+            if (flowType == FlowType.Gas)
             {
                 var iComp = InletComponent;
                 if (iComp != null)
@@ -371,7 +371,7 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
         double lPistonPressure;
         if (!IsInjectionFlow)
         {
-            if (flowType == FlowType.ExportGes2gastr)
+            if (flowType == FlowType.Gas)
             {
                 var iComp = InletComponent;
                 if (iComp != null)
@@ -541,16 +541,11 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
         double lDensity; // return density
         switch (flowType)
         {
-            case FlowType.ProducerH2o:
-            case FlowType.ProducerMulti:
-            case FlowType.ProducerWell:
-            case FlowType.ExportCrudeOil:
-            case FlowType.ProductionH2ostr:
-            case FlowType.InjectionH2os1:
-            case FlowType.ExportWatertr:
-            case FlowType.InjectionH2os2:
-            case FlowType.ProductionWater:
-            case FlowType.InjectionWaterDw:
+            case FlowType.Water:
+            case FlowType.TwoPhase:
+            case FlowType.Liquid:
+            case FlowType.Oil:
+            case FlowType.WaterInjection:
                 lDensity = lLiquidDensity;
                 if (lDensity < 800.0)
                 {
@@ -558,8 +553,7 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
                 }
 
                 break;
-            case FlowType.InjectionGesgrondw:
-            case FlowType.ImportInjdry:
+            case FlowType.Methanol:
                 lDensity = lLiquidDensity; // must be > 1000
                 if (lDensity < 1000.0)
                 {
@@ -567,8 +561,8 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
                 }
 
                 break;
-            case FlowType.ProducerOil:
-            case FlowType.ImportEmul:
+            case FlowType.OilAndGas:
+            case FlowType.OilAndWater:
                 lDensity = lLiquidDensity; // must be > 900
                 if (lDensity < 900.0)
                 {
@@ -576,7 +570,7 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
                 }
 
                 break;
-            case FlowType.ExportGes2gastr:
+            case FlowType.Gas:
                 lDensity = lGasDensity;
                 if (lDensity <= 0)
                 {
@@ -584,8 +578,7 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
                 }
 
                 break;
-            case FlowType.InjectionGes1grondw:
-            case FlowType.InjectionGes2grondw:
+            case FlowType.GasInjection:
                 lDensity = lGasDensity;
                 if (lDensity <= 0)
                 {
@@ -645,17 +638,14 @@ public class BridgeLinkFlowline : QFieldDevSubComponent, IQTechnicalEngine, IRec
     }
 
     /// <summary>
-    /// Only the three gas injection types count. The water injection types read from the inlet like
-    /// production does.
+    /// Only gas injection counts. Water injection reads from the inlet like production does.
     /// </summary>
     public bool IsInjectionFlow
     {
         get
         {
             var flowType = (FlowType)_qPropTE[PropertyName.FlowType].ToInt();
-            return flowType == FlowType.InjectionGesgrondw
-                   || flowType == FlowType.InjectionGes1grondw
-                   || flowType == FlowType.InjectionGes2grondw;
+            return flowType == FlowType.GasInjection;
         }
     }
 

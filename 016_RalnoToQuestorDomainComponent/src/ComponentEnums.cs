@@ -64,6 +64,7 @@ namespace RalnoTo.Questor.Domain.Component
                                         LngLngExport,
                                         LngNglExport,
                                         LngLpgExport,
+                                        SpecChangeTaskForce,
                                   }
 
     public static class CostCentresRoot

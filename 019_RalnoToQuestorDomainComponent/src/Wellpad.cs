@@ -792,7 +792,7 @@ namespace RalnoTo.Questor.Domain.Component {
                 SteamInjectionManifoldWeightCount.ResetToNull();
                 // Both nulled values are returned so the UI clears the weight and its count
                 // together.
-                Result.Append(SteamInjectionManifoldWeight, SteamInjectionManifoldWeightCount);
+                Result.Append(new[] { SteamInjectionManifoldWeight, SteamInjectionManifoldWeightCount });
             }
 
             return Result;
@@ -1187,9 +1187,9 @@ namespace RalnoTo.Questor.Domain.Component {
         private QValueList CalculateDrillingPlotArea() {
             QValue DrillingPlotArea = _qPropTE[PropertyName.Civils_DrillingPlotArea];
             if(TotalWellCount > 0) {
-                // The spacing entry is chosen from the adapter's terrain type, so each terrain
-                // uses its own minimum spacing.
-                DataItem surfaceTerrainWidthCoordinate = Onshore.Terrain.Select<DataItem>(Adapter.Terrain, (DataItem)TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic.S_Rig_sizing_minimum_well_spacing_for_GRASSY_terrains, (DataItem)TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic.S_Rig_sizing_minimum_well_spacing_for_WET_terrains, (DataItem)TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic.S_Rig_sizing_minimum_well_spacing_for_DIFFICULT_terrains, (DataItem)TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic.S_Rig_sizing_minimum_well_spacing_for_FOREST_terrains, (DataItem)TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic.S_Rig_sizing_minimum_well_spacing_for_URBAN_terrains, (DataItem)TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic.S_Rig_sizing_minimum_well_spacing_for_ROCKY_terrains, (DataItem)TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic.S_Rig_sizing_minimum_well_spacing_for_MOUNTAIN_terrains);
+                // The technical database holds one minimum well spacing for multiple wellpads,
+                // used for every terrain.
+                DataItem surfaceTerrainWidthCoordinate = (DataItem)TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic;
                 double mechanicalWidthMultipleWellpads = TechnicalOnshoreDatabase.GetItem(surfaceTerrainWidthCoordinate);
                 double safetyDistanceToWellpad = TechnicalOnshoreDatabase.GetItem((DataItem)TabOSGeoscience.SP_Pipeline_Alignment_Sheet.M_Minimum_distance_to_installation);
                 double drillingPlotWidth = 105 + (15 * TotalWellCount);	// left and right drilling floor area per well and gap between drilling floors 

@@ -138,7 +138,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // A gas injection line gets fixed size and pressure values and returns early. It
                 // skips the density, flowrate, temperature and sizing steps, so those properties
                 // keep whatever values they held before.
-                if (SubComponentSubType == (int)SubComponentCatalog.CostCatalog.GasInjectionLine)
+                if (SubComponentSubType == (int)WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline)
                 {
                     #region Diameter, OD, and CorrAllow and Wall Thickness
                     
@@ -526,7 +526,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue insulationHeatTransCoeff = _qPropTE[PropertyName.InsulationHeatTransferCoefficient];
 
             // Uninsulated lines have no coefficient, so the property is null rather than zero.
-            if (_Adapter.SelectedInsulationType == InsulationType.None)
+            if (_Adapter.SelectedInsulationType == QuestorShared.InsulationSpecificType.None)
             {
                 insulationHeatTransCoeff.ResetToNull();
             }
@@ -698,13 +698,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             QValueList vl = new QValueList();
 
-            vl.Append(_qPropTE[PropertyName.PressureIn],
+            vl.Append(new[] { _qPropTE[PropertyName.PressureIn],
                       _qPropTE[PropertyName.PressureOut],
                       _qPropTE[PropertyName.Temperature],
                       _qPropTE[PropertyName.InletTemperature],
                       _qPropTE[PropertyName.Diameter],
                       _qPropTE[PropertyName.CorrosionAllowance],
-                      _qPropTE[PropertyName.WallThickness]);
+                      _qPropTE[PropertyName.WallThickness] });
 
             return vl;
         }
@@ -770,7 +770,7 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                 QUnitID.Liquid_density_Kilograms_per_cubic_metre,
                                                                                 _Adapter.LiquidDensity_Api);
                 double gasMW = _Adapter.GasMolecularWeight;
-                double gasCompressibility = GasHCCompressibility.Calculate(gasMW, pipeTemp_C, pipePressure_bara);
+                double gasCompressibility = GasHCCompressibility.Calculate(gasMW, pipeTemp_C, pipePressure_bara, CompressibilityCalculationType.Default);
                 double gasDensity_Kg_Per_Cubic_Metre = GasDensity.Calculate(gasMW, pipeTemp_C, pipePressure_bara, gasCompressibility);
 
                 // At or below 0 °C the water density is taken at 2 °C instead of the actual pipe

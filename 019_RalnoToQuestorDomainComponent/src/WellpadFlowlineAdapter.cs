@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline:
                     case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.TestProductionFlowline:
-                        flowType = FlowType.MPLiquid;
+                        flowType = FlowType.TwoPhase;
                         break;
 
                     case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline:
@@ -105,7 +105,7 @@ namespace RalnoTo.Questor.Domain.Component
                         break;
 
                     case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline:
-                        flowType = FlowType.MpVapor;
+                        flowType = FlowType.GasLift;
                         break;
                 }
 

@@ -470,7 +470,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			// A cable is selected only when the wellpad Power_Source equals 1. Its length then
 			// equals the bundle length in km.
-			bool powerOnWellpad = ((IQTechnicalEngine)AssociatedWellpad).Properties.Items(WellpadPowerType.PropertyName.Power_Source).ToInt() == 1;
+			bool powerOnWellpad = ((IQTechnicalEngine)AssociatedWellpad).Properties.Items(Wellpad.PropertyName.Power_Source).ToInt() == 1;
 
 			bool cableSelected = false;
 
@@ -507,11 +507,11 @@ namespace RalnoTo.Questor.Domain.Component
 
 			if (qvalUmbilical_Selected.ToBoolean())
 			{
-				double numberOfWells = wellpad.Properties.Items(WellpadModel.PropertyName.WellCount_ProductionNatural).ToInt();
-				numberOfWells += wellpad.Properties.Items(WellpadModel.PropertyName.WellCount_ProductionPumped).ToInt();
-				numberOfWells += wellpad.Properties.Items(WellpadModel.PropertyName.WellCount_ProductionGasLift).ToInt();
-				numberOfWells += wellpad.Properties.Items(WellpadModel.PropertyName.WellCount_WaterInjection).ToInt();
-				numberOfWells += wellpad.Properties.Items(WellpadModel.PropertyName.WellCount_GasInjection).ToInt();
+				double numberOfWells = wellpad.Properties.Items(Wellpad.PropertyName.WellCount_ProductionNatural).ToInt();
+				numberOfWells += wellpad.Properties.Items(Wellpad.PropertyName.WellCount_ProductionPumped).ToInt();
+				numberOfWells += wellpad.Properties.Items(Wellpad.PropertyName.WellCount_ProductionGasLift).ToInt();
+				numberOfWells += wellpad.Properties.Items(Wellpad.PropertyName.WellCount_WaterInjection).ToInt();
+				numberOfWells += wellpad.Properties.Items(Wellpad.PropertyName.WellCount_GasInjection).ToInt();
 				
 				qvalUmbilical_Count.Parse(numberOfWells, QUnitID.Dimensionless_Dimensionless);
 				double umbilical_length = _qPropTE[PropertyName.Length].ToDouble(QUnitID.Length_Kilometres);

@@ -3462,6 +3462,11 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case TerrainType.Onshore:
+                // The program's ordinary onshore ground classes.
+                case TerrainType.Desert:
+                case TerrainType.Grassland:
+                case TerrainType.Jungle:
+                case TerrainType.Urban:
                     dataItem = DataItem.ConstructionFactorOnshore;
                     break;
 
@@ -3504,6 +3509,11 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case TerrainType.Onshore:
+                // The program's ordinary onshore ground classes.
+                case TerrainType.Desert:
+                case TerrainType.Grassland:
+                case TerrainType.Jungle:
+                case TerrainType.Urban:
                     dataItem = DataItem.ConstructionManhourUnitsFactorOnshore;
                     break;
 
@@ -3545,6 +3555,11 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case TerrainType.Onshore:
+                // The program's ordinary onshore ground classes.
+                case TerrainType.Desert:
+                case TerrainType.Grassland:
+                case TerrainType.Jungle:
+                case TerrainType.Urban:
                     dataItem = DataItem.TimeFactorOnshore;
                     break;
 
@@ -3630,6 +3645,11 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case TerrainType.Onshore:
+                // The program's ordinary onshore ground classes.
+                case TerrainType.Desert:
+                case TerrainType.Grassland:
+                case TerrainType.Jungle:
+                case TerrainType.Urban:
                     dataItem = DataItem.ConstructionManhourUnitsLngFlowlineOnshore;
                     rowMin = (int)tblRtfOnLoadFlowlineOnOffBerth.Time06_MinODInches;
                     rowMax = (int)tblRtfOnLoadFlowlineOnOffBerth.Time24_MaxODInches;
@@ -5498,83 +5518,4 @@ namespace RalnoTo.Questor.Domain.Component
 
         #endregion
     }// public class LngLiquefactionOnshore {...}
-
-    /// <summary>
-    /// Gives the civils of an onshore liquefaction plant the plot areas of its sub-components. An
-    /// area whose sub-component is absent reads as 0, so a missing plant section adds no area.
-    /// </summary>
-    class LngLiquefactionOnshoreCivilsAdapter : ILngLiquefactionOnshoreCivilsAdapter
-    {
-        private readonly LngLiquefactionOnshore _LiquefactionOnshore;
-
-        public LngLiquefactionOnshoreCivilsAdapter(LngLiquefactionOnshore Component)
-        {
-            _LiquefactionOnshore = Component;
-        }
-
-        #region ILngLiquefactionOnshoreCivilsAdapter Members
-
-        public double SlipwayAreaSqM { get { return GetArea(_LiquefactionOnshore.MarineInfrastructure, "SlipwayArea"); } }
-
-        public double LngMeteringAreaSqM { get { return GetArea(_LiquefactionOnshore.MarineInfrastructure, "MeteringArea"); } }
-
-        public double LngStorageAreaSqM { get { return GetArea(_LiquefactionOnshore.LngStorage, "LngStorageArea"); } }
-
-        public double PowerDistributionAreaSqM { get { return GetPowerArea("PowerDistributionArea"); } }
-
-        public double PowerGenerationAreaSqM { get { return GetPowerArea("PowerGenerationArea"); } }
-
-        public double UtilitiesAreaSqM { get { return GetArea(_LiquefactionOnshore.Utilities, "TotalArea"); } }
-
-        public SpecificType SpecificComponentType { get { return SpecificType.LngLiqOnshore; } }
-
-        #endregion
-
-        private static double GetArea(QFieldDevSubComponent SubComponent, string AreaName)
-        {
-            if (SubComponent == null)
-            {
-                return 0.0;
-            }
-            return ((IQTechnicalEngine)SubComponent).Properties[AreaName].ToDouble(QUnitID.Area_Square_metre);
-        }
-
-        private double GetPowerArea(string AreaName)
-        {
-            LngLiquefactionOnshorePower power = _LiquefactionOnshore.Power;
-            return power == null ? 0.0 : GetArea(power.PowerGenerationAndDistribution, AreaName);
-        }
-    }
-
-    /// <summary>
-    /// Gives the control and communications of an onshore liquefaction plant the plant capacities
-    /// it is sized by: the LNG equivalent in mbbl/d (weights) and the inlet gas in MMscfd (power).
-    /// </summary>
-    class LngLiquefactionOnshoreControlAndCommunicationsAdapter : ILngLiquefactionOnshoreControlAndCommunicationsAdapter
-    {
-        private readonly IQTechnicalEngine _LiquefactionOnshore_TE;
-        private readonly LngLiquefactionOnshore _LiquefactionOnshore;
-
-        public LngLiquefactionOnshoreControlAndCommunicationsAdapter(LngLiquefactionOnshore Component)
-        {
-            _LiquefactionOnshore = Component;
-            _LiquefactionOnshore_TE = Component;
-        }
-
-        #region ILngLiquefactionOnshoreControlAndCommunicationsAdapter Members
-
-        public double CapacityLngMbblPerDay
-        {
-            get { return _LiquefactionOnshore_TE.Properties[LngLiquefactionOnshore.PropertyName.InletLngEquivalent].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); }
-        }
-
-        public double CapacityGasFlowrateMMScfd
-        {
-            get { return _LiquefactionOnshore_TE.Properties[LngLiquefactionOnshore.PropertyName.InletCapacityGas].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day); }
-        }
-
-        public SpecificType SpecificComponentType { get { return SpecificType.LngLiqOnshore; } }
-
-        #endregion
-    }
 }// namespace RalnoTo.Questor.Domain.Component {...}

@@ -9,6 +9,11 @@ namespace RalnoTo.Questor.Domain.Component
     /// </summary>
     public interface IInfrastructureRoadAdapter : ICompAdapter
     {
-
+        QValue DistanceToPF { get; }
+        QValue DistanceToTF { get; }
+        QValue DistancePFToTF { get; }
+        QValue DistanceToWellGroups { get; }
+        QValue RoadDistanceToRTF { get; }
+        TerrainType InfrastructureTerrain { get; }
     }
 }

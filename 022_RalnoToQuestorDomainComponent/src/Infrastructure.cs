@@ -7,8 +7,8 @@ using RalnoTo.Questor.Onshore;
 namespace RalnoTo.Questor.Domain.Component
 {
     /// <summary>
-    /// The onshore infrastructure of a field: camps, housing, medical care, power transmission and
-    /// rail. Its own inputs (terrain, access, distances to the population) and the project's
+    /// The onshore infrastructure of a field: camps, housing, medical care, power transmission, rail,
+    /// roads, offices, welfare and airstrips. Its own inputs (terrain, access, distances to the population) and the project's
     /// facilities (read through <see cref="IInfrastructureAdapter"/>) size the sub-components,
     /// which read this component through their adapters.
     /// </summary>
@@ -71,7 +71,11 @@ namespace RalnoTo.Questor.Domain.Component
             { InfrastructureSubComponent.Housing, typeof(InfrastructureHousing) },
             { InfrastructureSubComponent.Medical, typeof(InfrastructureMedical) },
             { InfrastructureSubComponent.PowerTransmission, typeof(InfrastructurePowerTransmission) },
-            { InfrastructureSubComponent.Rail, typeof(InfrastructureRail) }
+            { InfrastructureSubComponent.Rail, typeof(InfrastructureRail) },
+            { InfrastructureSubComponent.Road, typeof(InfrastructureRoad) },
+            { InfrastructureSubComponent.AdministrationOffices, typeof(InfrastructureAdmin) },
+            { InfrastructureSubComponent.Welfare, typeof(InfrastructureWelfare) },
+            { InfrastructureSubComponent.AirStrip, typeof(InfrastructureAirstrip) }
         };
 
         private static readonly Dictionary<InfrastructureSubComponent, string> _SubComponentNames = new Dictionary<InfrastructureSubComponent, string>
@@ -81,7 +85,11 @@ namespace RalnoTo.Questor.Domain.Component
             { InfrastructureSubComponent.Housing, "Permanent housing" },
             { InfrastructureSubComponent.Medical, "Medical" },
             { InfrastructureSubComponent.PowerTransmission, "Power transmission" },
-            { InfrastructureSubComponent.Rail, "Rail" }
+            { InfrastructureSubComponent.Rail, "Rail" },
+            { InfrastructureSubComponent.Road, "Road" },
+            { InfrastructureSubComponent.AdministrationOffices, "Administration offices" },
+            { InfrastructureSubComponent.Welfare, "Welfare" },
+            { InfrastructureSubComponent.AirStrip, "Airstrip" }
         };
 
         #endregion
@@ -316,6 +324,18 @@ namespace RalnoTo.Questor.Domain.Component
                 case InfrastructureSubComponent.Rail:
                     subComponent = new InfrastructureRail(name, new SubComponentAdapter(this));
                     break;
+                case InfrastructureSubComponent.Road:
+                    subComponent = new InfrastructureRoad(name, new SubComponentAdapter(this));
+                    break;
+                case InfrastructureSubComponent.AdministrationOffices:
+                    subComponent = new InfrastructureAdmin(name, new SubComponentAdapter(this));
+                    break;
+                case InfrastructureSubComponent.Welfare:
+                    subComponent = new InfrastructureWelfare(name, new SubComponentAdapter(this));
+                    break;
+                case InfrastructureSubComponent.AirStrip:
+                    subComponent = new InfrastructureAirstrip(name, new SubComponentAdapter(this));
+                    break;
                 default:
                     return null;
             }
@@ -350,7 +370,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// facilities and the head counts of the camps calculated before them.
         /// </summary>
         private class SubComponentAdapter : IInfrastructureConstructionCampAdapter, IInfrastructureOperationsCampAdapter,
-            IInfrastructureHousingAdapter, IInfrastructureMedicalAdapter, IInfrastructurePowerTransmissionAdapter, IInfrastructureRailAdapter
+            IInfrastructureHousingAdapter, IInfrastructureMedicalAdapter, IInfrastructurePowerTransmissionAdapter, IInfrastructureRailAdapter,
+            IInfrastructureRoadAdapter, IInfrastructureAdminAdapter, IInfrastructureWelfareAdapter, IInfrastructureAirstripAdapter
         {
             private readonly Infrastructure _Infrastructure;
             private readonly QProperties _Values = new QProperties();
@@ -424,6 +445,26 @@ namespace RalnoTo.Questor.Domain.Component
                 Value("RailDistanceToRTF", QUnitCategoryID.LengthMedium,
                     Owner.NumberOfRegasificationFacilities * Km(Owner.DistancePFToTF), QUnitID.Length_Kilometres);
             public TerrainType InfrastructureTerrain => _Infrastructure.Terrain;
+
+            // Road: a road from the population to each facility without good access, the roads
+            // between the facilities and to the well groups, and a spur to each regas facility.
+            public QValue DistanceToPF =>
+                Value("RoadDistanceToPF", QUnitCategoryID.LengthMedium,
+                    PFAccessGood ? 0 : Km(Own(PropertyName.DistancePopulationPF)), QUnitID.Length_Kilometres);
+            public QValue DistanceToTF =>
+                Value("RoadDistanceToTF", QUnitCategoryID.LengthMedium,
+                    TFAccessGood ? 0 : Km(Own(PropertyName.DistancePopulationTF)), QUnitID.Length_Kilometres);
+            public QValue DistanceToWellGroups => Owner.DistancePFToWG;
+            public QValue RoadDistanceToRTF =>
+                Value("RoadDistanceToRTF", QUnitCategoryID.LengthMedium,
+                    Owner.NumberOfRegasificationFacilities * Km(Owner.DistancePFToTF), QUnitID.Length_Kilometres);
+
+            // Welfare: schools and community buildings where the staff live in an operations camp
+            public bool WelfareRequired => MedicalRequired;
+
+            // Airstrip: the facilities without good access
+            public bool PFAccessGood => Own(PropertyName.PFAccessGood).ToBoolean();
+            public bool TFAccessGood => Own(PropertyName.TFAccessGood).ToBoolean();
         }
 
         #endregion

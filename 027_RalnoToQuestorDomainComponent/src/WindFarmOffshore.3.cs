@@ -359,6 +359,13 @@ namespace RalnoTo.Questor.Domain.Component
             return list;
         }
 
+        /// <summary>
+        /// The wind power this farm supplies to a topsides through one power cable: the share to
+        /// replace of the topsides demand, bounded by the demand and the cable's power.
+        /// </summary>
+        public double GetWindFarmPowerSuppliedToTopsidesMW(double topsidesDemand_MW, double cablePower_MW) =>
+            Math.Max(0.0, Math.Min(topsidesDemand_MW, cablePower_MW)) * Percent(PropertyName.PercentageToReplace);
+
         private QValueList CalculateTurbineCount()
         {
             var list = new QValueList();

@@ -68,7 +68,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     {
                         // An OffshoreLoading link is taken to handle the offloading, so the hull
                         // does not size a hose for it.
-                        if ((((IComponentSuperstructure)topside).OilExportType() == SelectedOilExportMethod.Offline) && (!topside.OutboundLinks.OfType<OffshoreLoading>().Any()))
+                        if ((((IComponentSuperstructure)topside).OilExportType() == SelectedOilExportMethod.OffshoreLoading) && (!topside.OutboundLinks.OfType<OffshoreLoading>().Any()))
                         {
                             QValue flowRateQ = topside.GetQuantityFromSubComponent(Topside.TopsidesSubComponent.OilExport, "MeteringCapacity", null);
                             if (flowRateQ != null)

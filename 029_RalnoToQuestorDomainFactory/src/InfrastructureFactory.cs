@@ -128,7 +128,7 @@ namespace RalnoTo.Questor.Domain.Factory
 					if (pfPower != null)
 					{
 
-						if (((IQTechnicalEngine)pfPower).Properties["Type"].ToInt() == (int)ComponentDrivenPower.PowerFromGrid)
+						if (((IQTechnicalEngine)pfPower).Properties["Type"].ToInt() == (int)PowerGenerationType.DistributionOnly)
 						{
 							bRet = true;
 						}
@@ -149,7 +149,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
 					if (tmUtilities != null)
 					{
-						if (((IQTechnicalEngine)tmUtilities).Properties["Type"].ToInt() == (int)ComponentDrivenPower.PowerFromGrid)
+						if (((IQTechnicalEngine)tmUtilities).Properties["Type"].ToInt() == (int)PowerGenerationType.DistributionOnly)
 						{
 							bRet = true;
 						}
@@ -171,13 +171,13 @@ namespace RalnoTo.Questor.Domain.Factory
 						// NOTE: other values are onshore profile excluded, ie not visible, profile will not default anything, so can not use GetItem
 						if (_Project.FieldDevProfile.Properties.Items("OffOn").ToBoolean())
 						{
-							// Refreshing may set Terrain. If it stays null, fall back to light
-							// vegetation with slight slopes.
+							// Refreshing may set Terrain. If it stays null, fall back to grassland
+							// (light vegetation, slight slopes).
 							_Project.FieldDevProfile.RefreshFieldLevelDefaults();
 							val = _Project.FieldDevProfile.Properties["Terrain"];
 							if (val.IsNull)
 							{
-								val.Parse((int)TerrainType.LightVegetationSlightSlopes);
+								val.Parse((int)TerrainType.Grassland);
 							}
 						}
 					}

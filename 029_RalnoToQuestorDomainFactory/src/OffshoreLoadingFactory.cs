@@ -113,7 +113,7 @@ namespace RalnoTo.Questor.Domain.Factory
                                 if (pipeline != null)
                                 {
                                     QProperties props = pipeline.Properties;
-                                    if (props["FlowType"].ToInt() == (int)Component.Pipeline.pipelineType.infield)
+                                    if (props["FlowType"].ToInt() == (int)Component.PipeSize.FlowType.Oil)
                                     {
                                         result = props["ReceivingEndRiserWaterDepth"].ToDouble(QUnitID.Length_Metres); //in metres
                                         break;
@@ -242,7 +242,7 @@ namespace RalnoTo.Questor.Domain.Factory
                                 if (pipeline != null)
                                 {
                                     QProperties props = pipeline.Properties;
-                                    if (props["FlowType"].ToInt() == (int)Component.Pipeline.pipelineType.infield)
+                                    if (props["FlowType"].ToInt() == (int)Component.PipeSize.FlowType.Oil)
                                     {
                                         result += props["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); //in bpd
                                     }
@@ -326,7 +326,7 @@ namespace RalnoTo.Questor.Domain.Factory
                         Pipeline pipeline = _offshoreLoading.InboundLinks[i] as Pipeline;
                         if (pipeline != null)
                         {
-                            if (pipeline.Properties["FlowType"].ToInt() == (int)Pipeline.pipelineType.infield) //pipeline is infield
+                            if (pipeline.Properties["FlowType"].ToInt() == (int)Component.PipeSize.FlowType.Oil) //infield oil line
                             {
                                 foundpipeline = true;
                                 result = linkStatus.PipelineLink;

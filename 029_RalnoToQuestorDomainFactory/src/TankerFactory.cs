@@ -159,7 +159,7 @@ namespace RalnoTo.Questor.Domain.Factory
                         bool isDedicatedTanker = false;
                         switch (topside.OilExportType())
                         {
-                            case SelectedOilExportMethod.OffshoreLoadingDedicatedFSO:
+                            case SelectedOilExportMethod.OffshoreLoading:
                                 isDedicatedTanker = true;
                                 break;
                         }

@@ -136,9 +136,9 @@ namespace RalnoTo.Questor.Domain.Factory
                         val = _Project.FieldDevProfile.Properties["Terrain"];
                         if (val.IsNull)
                         {
-                            // Land is the last fallback when the refresh still leaves terrain
+                            // Grassland (plain land) is the last fallback when the refresh still leaves terrain
                             // empty.
-                            val.Parse((int)TerrainType.eTerrainLand);
+                            val.Parse((int)TerrainType.Grassland);
                         }
                     }
                     return (TerrainType)val.ToInt();
@@ -169,7 +169,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     // and not a stale total from an earlier read.
                     capacity.Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
-                    GetInletCapacity(ProductType.eProductOil, capacity);
+                    GetInletCapacity(ProductType.Oil, capacity);
 
                     return capacity;
                 }
@@ -182,7 +182,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     QValue capacity = _Defaults["InletCapacity_NGL"];
                     capacity.Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
-                    GetInletCapacity(ProductType.eProductNGL, capacity);
+                    GetInletCapacity(ProductType.NGL, capacity);
 
                     return capacity;
                 }
@@ -195,7 +195,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     QValue capacity = _Defaults["InletCapacity_LPG"];
                     capacity.Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
-                    GetInletCapacity(ProductType.eProductLPG, capacity);
+                    GetInletCapacity(ProductType.LPG, capacity);
 
                     return capacity;
                 }
@@ -208,7 +208,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     QValue capacity = _Defaults["InletCapacity_Gasoline"];
                     capacity.Parse(0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
-                    GetInletCapacity(ProductType.eProductGasoline, capacity);
+                    GetInletCapacity(ProductType.Gasoline, capacity);
 
                     return capacity;
                 }
@@ -235,23 +235,23 @@ namespace RalnoTo.Questor.Domain.Factory
 
                         // Each product reads its own stream, so one exporting component can feed
                         // oil, NGL, LPG and gasoline capacity at once.
-                        QLiquidExportStream streamProduct = null;
+                        QLiquidExportStream streamProduct;
                         switch (Product)
                         {
-                            case ProductType.eProductOil:
+                            case ProductType.Oil:
                                 streamProduct = expComp.LiquidExportStreamHCLiquid();
                                 break;
-                            case ProductType.eProductNGL:
+                            case ProductType.NGL:
                                 streamProduct = expComp.LiquidExportStreamNGL();
                                 break;
-                            case ProductType.eProductLPG:
+                            case ProductType.LPG:
                                 streamProduct = expComp.LiquidExportStreamLPG();
                                 break;
-                            case ProductType.eProductGasoline:
+                            case ProductType.Gasoline:
                                 streamProduct = expComp.LiquidExportStreamGasoline();
                                 break;
                             // A product outside the four listed skips this link rather than adding
-                            // a null stream.
+                            // an unset stream.
                             default:
                                 continue;
 

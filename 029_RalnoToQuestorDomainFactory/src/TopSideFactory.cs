@@ -244,8 +244,7 @@ namespace RalnoTo.Questor.Domain.Factory
                     if (asTopsides != null)
                     {
                         var powerConsumption = asTopsides.Power;
-                        // The demand is read with the QUnitID that this call passes.
-                        double topsidesPwrDemand = powerConsumption.Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mass_flow_Tonnes_per_hour);
+                        double topsidesPwrDemand = powerConsumption.Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         var txCables = asTopsides.InboundLinks.OfType<PowerCableOffshore>();
                         // Each inbound cable is paired with every wind farm on its inbound side.
                         // Each pair adds the wind farm's share, bounded by the topside demand and

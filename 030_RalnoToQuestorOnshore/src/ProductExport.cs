@@ -10,7 +10,7 @@ namespace RalnoTo.Questor.Onshore
     /// Product Export Main
     /// </summary>
     [GuidAttribute("27746B3A-9E3D-446C-867C-316A850E09BB")]
-    public partial class ProductExport : QFieldDevSubComponent, IQTechnicalEngine, IProductExport, IEquipmentSystem, IGasTurbineCount
+    public partial class ProductExport : QFieldDevSubComponent, IQTechnicalEngine, IProductExport, IEquipmentSystem, IGasTurbineCount, IRecalculable
     {
         /// <summary>
         /// Loading arm plot area in m² per transport type. Pipeline export has none. A type missing

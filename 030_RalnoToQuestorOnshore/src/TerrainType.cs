@@ -29,6 +29,13 @@ namespace RalnoTo.Questor.Onshore
         Transition,
         InPolarIce,
         Onshore,
-        InshoreWater
+        InshoreWater,
+
+        // The ground a wellpad flowline is buried in (soil thermal conductivity).
+        Offshore,
+        Pipeline_R_O_W,
+        Road_Crossing,
+        Temperate,
+        Tropical
     }
 }

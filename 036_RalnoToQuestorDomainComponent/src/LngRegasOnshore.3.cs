@@ -378,7 +378,10 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE.Default(PropertyName.FunctionLngProcessing, q => q.Parse(false));
             _qPropTE.Default(PropertyName.GasEquivalent, q => q.Parse(_Adapter.GasDesignFlowScfDay / 1.0e6, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
             _qPropTE.Default(PropertyName.SalesGasSpec, q => q.Parse((int)SalesGasSpecification.HigherHeatingValue));
-            _qPropTE.Default(PropertyName.MaximumNitrogenContent, q => q.Parse(1.0));
+            // The sales gas specification LNG processing works to when no other is given.
+            _qPropTE.Default(PropertyName.HigherHeatingValue, q => q.Parse(1100.0, QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot));
+            _qPropTE.Default(PropertyName.WobbeNumber, q => q.Parse(1300.0, QUnitID.Heating_value_standard_volume_gas_British_thermal_unit_per_standard_cubic_foot));
+            _qPropTE.Default(PropertyName.MaximumNitrogenContent, q => q.Parse(4.0));
             _qPropTE.Default(PropertyName.Winterisation_Foundations, q => q.Parse(false));
             _qPropTE.Default(PropertyName.Winterisation_Facilities, q => q.Parse(false));
             if (_qPropTE[PropertyName.InletCapacityLng].IsNull)
@@ -672,8 +675,8 @@ namespace RalnoTo.Questor.Domain.Component
             // they are prefabricated, the module percentage of everything in a module build.
             AddManHourLine("PfbEquip", a => Tonnes(a.RequiredUnit, EquipmentWeight_te * PrefabPct(null)), DataItem.PrefabricationLabourRatePerManHourEquipment);
             AddManHourLine("ConstrEquipInstallation", a => Tonnes(a.RequiredUnit, EquipmentWeight_te), DataItem.ConstructionLabourUnitRateEquipInstallation);
-            AddManHourLine("ConstrTankInstallation", a => a.RequiredUnit == QUnitID.Dimensionless_Dimensionless ? 0.0 :
-                CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolume, QUnitID.Liquid_volume_Cubic_metre, a.RequiredUnit, Weights.LngStorageVol_m3), DataItem.ConstructionLabourUnitRateTankInstallation);
+            AddManHourLine("ConstrTankInstallation", a => CoreUnitDatabase.Convert(QUnitCategoryID.LiquidVolume, QUnitID.Liquid_volume_Cubic_metre, a.RequiredUnit, Weights.LngStorageVol_m3),
+                DataItem.ConstructionLabourUnitRateTankInstallation);
             foreach (var bulk in _Bulk)
             {
                 string name = bulk.Name;

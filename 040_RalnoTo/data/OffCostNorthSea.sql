@@ -606,7 +606,7 @@ INSERT INTO CostData VALUES
 (1016, 'LNGSeaWaterDensity', 1, 38000, 21000, NULL, 0, 0),
 (1018, 'LNGVaporizerExcessAirFactor', 1, 0, 0, NULL, 0, 0),
 (1019, 'LNGVaporizerFudgeFactorSeaWaterRate', 1, 0, 0, NULL, 0, 0),
-(1020, 'LNGVaporizerHeatDuty', 1, 0, 0, NULL, 0, 0),
+(1020, 'LNGVaporizerHeatDuty', 1, 51000, 31010, NULL, 0, 0),
 (1021, 'LNGVaporizerPumpDifferential', 1, 0, 0, NULL, 0, 0),
 (1022, 'LNGVaporizerSeaChestPressure', 1, 0, 0, NULL, 0, 0),
 (1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0, 0),
@@ -1075,6 +1075,12 @@ INSERT INTO CostData VALUES
 (2613, 'tblSSScheduleFloatAAF50', 1, 0, 0, NULL, 0, 0),
 (2621, 'tblUtilities_to_TabProjSite_when_CoolingMedium', 1, 0, 0, NULL, 0, 0),
 (2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', 1, 0, 0, NULL, 0, 0),
+(2633, 'CostDatabaseLookupTableHipps', NULL, 0, 0, 'CostDatabaseLookupTableHipps', 0, 0),
+(2634, 'CostDatabaseLookupTableHippsPressureColumn', 1, 0, 0, NULL, 0, 0),
+(2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 1, 0, 0, NULL, 0, 0),
+(2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0, 0),
+(2639, 'InfrastructureConstructionCampDuration', 1, 0, 0, NULL, 0, 0),
+(2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0),
 (100826, 'tblPL_Global.VehicularPercentOfFoundation', 1, 0, 0, NULL, 0, 0),
 (100827, 'tblPL_Global.VehicularFixedAreaM2', 1, 6000, 2000, NULL, 0, 0),
 (100828, 'tblPL_Global.BuildingsPercentOfFoundation', 1, 0, 0, NULL, 0, 0),
@@ -1216,6 +1222,18 @@ INSERT INTO CostData VALUES
 (101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 95000, 63010, NULL, 0, 0),
 (101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 95000, 63010, NULL, 0, 0),
 (102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0, 0),
+(102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', 1, 0, 0, NULL, 0, 0),
+(102761, 'PFControlAndCommunicationsTables.ManifoldMassCCS', 1, 0, 0, NULL, 0, 0),
+(102762, 'PFControlAndCommunicationsTables.ManifoldMassDCS', 1, 0, 0, NULL, 0, 0),
+(102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 1, 0, 0, NULL, 0, 0),
+(102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 1, 0, 0, NULL, 0, 0),
+(102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 1, 0, 0, NULL, 0, 0),
+(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0, 0),
+(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0, 0),
+(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0, 0),
+(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0, 0),
+(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0, 0),
+(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0, 0),
 (305105, 'TabPLSteelGrades.PL_SteelDiam', NULL, 0, 0, 'TabPLSteelGrades', 0, 0),
 (511603, 'TabSSFlowTable3000psi.Diameter', 1, 0, 0, NULL, 0, 0),
 (511703, 'TabSSFlowTable5000psi.Diameter', 1, 0, 0, NULL, 0, 0),
@@ -1223,6 +1241,7 @@ INSERT INTO CostData VALUES
 (511903, 'TabSSFlowTable15000psi.Diameter', 1, 0, 0, NULL, 0, 0),
 (521301, 'TabSSPletJumperFlex.LineDiam', 1, 0, 0, NULL, 0, 0),
 (521401, 'TabSSPletJumperRigid.LineDiam', 1, 0, 0, NULL, 0, 0),
+(622420, 'PFControlAndCommunicationsTables.PowerDemand', 1, 0, 0, NULL, 0, 0),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0, 0),
 (1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0, 0),
 (1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0, 0),
@@ -1239,6 +1258,14 @@ INSERT INTO CostData VALUES
 (1010457, 'TabDRGasSubsea.DR_GasSSXmas5000psig', 1, 0, 0, NULL, 0, 0),
 (1010477, 'TabDRGasSubsea.DR_GasSSXmas10000psig', 1, 0, 0, NULL, 0, 0),
 (1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0, 0);
+CREATE TABLE CostDatabaseLookupTableHippsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO CostDatabaseLookupTableHippsMeta VALUES
+(2634, 'CostDatabaseLookupTableHippsPressureColumn', 'CostDatabaseLookupTableHippsPressureColumn', 18000, 9060, 3, 0),
+(2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 'CostDatabaseLookupTableHippsUnitRateColumn', 0, 0, 3, 0);
+CREATE TABLE CostDatabaseLookupTableHipps (LookUpRowID INT, [CostDatabaseLookupTableHippsPressureColumn] DOUBLE, [CostDatabaseLookupTableHippsUnitRateColumn] DOUBLE);
+INSERT INTO CostDatabaseLookupTableHipps VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleMeta VALUES
 (322, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 0, 0, 3, 0),

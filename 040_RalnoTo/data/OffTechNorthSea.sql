@@ -495,7 +495,7 @@ INSERT INTO TechnicalData VALUES
 (1016, 'LNGSeaWaterDensity', 1, 38000, 21000, NULL, 0),
 (1018, 'LNGVaporizerExcessAirFactor', 1, 0, 0, NULL, 0),
 (1019, 'LNGVaporizerFudgeFactorSeaWaterRate', 1, 0, 0, NULL, 0),
-(1020, 'LNGVaporizerHeatDuty', 1, 0, 0, NULL, 0),
+(1020, 'LNGVaporizerHeatDuty', 1, 51000, 31010, NULL, 0),
 (1021, 'LNGVaporizerPumpDifferential', 1, 0, 0, NULL, 0),
 (1022, 'LNGVaporizerSeaChestPressure', 1, 0, 0, NULL, 0),
 (1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0),
@@ -1526,6 +1526,14 @@ INSERT INTO TechnicalData VALUES
 (2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', 1, 0, 0, NULL, 0),
 (2630, 'LineDropTemperature', 1, 0, 0, NULL, 0),
 (2631, 'Pipeline_exit_press', 1, 0, 0, NULL, 0),
+(2632, 'SubseaHippsStructureWeight', 1, 0, 0, NULL, 0),
+(2634, 'CostDatabaseLookupTableHippsPressureColumn', 1, 0, 0, NULL, 0),
+(2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 1, 0, 0, NULL, 0),
+(2636, 'SubseaMultiphasePumpEfficiencyTable', NULL, 0, 0, 'TabSSMPPEfficiency', 0),
+(2637, 'SubseaMultiphasePumpMaximumPowerPerPump', 1, 15000, 7020, NULL, 0),
+(2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0),
+(2639, 'InfrastructureConstructionCampDuration', 1, 0, 0, NULL, 0),
+(2640, 'HousingSelected', 0, 0, 0, NULL, 0),
 (100001, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsWtBulkSum', 1, 0, 0, NULL, 0),
 (100002, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsOwfSum', 1, 0, 0, NULL, 0),
 (100003, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsPiping', 1, 0, 0, NULL, 0),
@@ -2178,7 +2186,6 @@ INSERT INTO TechnicalData VALUES
 (101154, 'TopsideCostSettings.CostExtraMobDemobDSV', 1, 0, 0, NULL, 0),
 (101155, 'TopsideCostSettings.CostExtraMobDemobSV', 1, 0, 0, NULL, 0),
 (101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0),
-(101160, 'TopsideCostSettings.CostTransportDayRate', 1, 0, 0, NULL, 0),
 (101186, 'CostDataItems.Contingency', 1, 0, 0, NULL, 0),
 (101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0),
 (101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0),
@@ -2215,6 +2222,19 @@ INSERT INTO TechnicalData VALUES
 (101232, 'TechRegionalItem.PlantCivilVehicularAccessArea', 1, 0, 0, NULL, 0),
 (101233, 'TechRegionalItem.PlantCivilBuildingsArea', 1, 0, 0, NULL, 0),
 (102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0),
+(102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', 1, 0, 0, NULL, 0),
+(102761, 'PFControlAndCommunicationsTables.ManifoldMassCCS', 1, 0, 0, NULL, 0),
+(102762, 'PFControlAndCommunicationsTables.ManifoldMassDCS', 1, 0, 0, NULL, 0),
+(102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 1, 0, 0, NULL, 0),
+(102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 1, 0, 0, NULL, 0),
+(102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 1, 0, 0, NULL, 0),
+(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0),
+(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0),
+(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0),
+(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0),
+(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0),
+(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0),
+(622420, 'PFControlAndCommunicationsTables.PowerDemand', 1, 0, 0, NULL, 0),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0),
 (1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0),
 (1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0),
@@ -2276,6 +2296,14 @@ CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE
 INSERT INTO TabPLMaterialProperties VALUES
 (1, 0),
 (2, 1000000);
+CREATE TABLE TabSSMPPEfficiencyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSSMPPEfficiencyMeta VALUES
+(63031, 'MppGvf', 'MppGvf', 0, 0, 3, 0),
+(63061, 'MppEfficiency', 'MppEfficiency', 0, 0, 3, 0);
+CREATE TABLE TabSSMPPEfficiency (LookUpRowID INT, [MppGvf] DOUBLE, [MppEfficiency] DOUBLE);
+INSERT INTO TabSSMPPEfficiency VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE TabTFCOMPONENTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFCOMPONENTSMeta VALUES
 (100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),

@@ -28,9 +28,9 @@ for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs'):
             vals[mm.group(1)]=v; nxt=v+1
         enums[m.group(1)]=vals
 enums['DataItem']=di
-# data items named by the id classes of TableIds.cs and ItemIds.cs (DataItem constants, nested enums)
+# data items named by the id classes of the …Ids.cs files (DataItem constants, nested enums)
 extra={}
-for idfile in ('TableIds.cs','ItemIds.cs'):
+for idfile in sorted(os.path.basename(f) for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*Ids.cs')):
     stack=[]
     for line in read(SRC+'/040_RalnoTo/src/Questor/DataAccess/'+idfile).splitlines():
         ind=len(line)-len(line.lstrip())

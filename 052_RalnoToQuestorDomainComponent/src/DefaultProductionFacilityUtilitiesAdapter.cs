@@ -9,8 +9,8 @@ namespace RalnoTo.Questor.Domain.Component
         public int Terrain
         {
             // Returned as int, so callers compare against the integer value of
-            // TerrainOption.Onshore.
-            get { return (int)TerrainOption.Onshore; }
+            // TerrainType.Onshore.
+            get { return (int)Onshore.TerrainType.Onshore; }
         }
 
         public double AfterCoolerDuty_MW

@@ -29,10 +29,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         internal double CalculateAtmosphericStorageArea_m2()
         {
-            var storageOilArea = AtmosphericStorageArea_m2(ProductType.ProductOil);
-            var storageOilAndWaterArea = AtmosphericStorageArea_m2(ProductType.ProductOilAndWater);
-            var storageGasolineArea = AtmosphericStorageArea_m2(ProductType.ProductGasoline);
-            var storageWaterArea = AtmosphericStorageArea_m2(ProductType.ProductWater);
+            var storageOilArea = AtmosphericStorageArea_m2(ProductType.Oil);
+            var storageOilAndWaterArea = AtmosphericStorageArea_m2(ProductType.OilAndWater);
+            var storageGasolineArea = AtmosphericStorageArea_m2(ProductType.Gasoline);
+            var storageWaterArea = AtmosphericStorageArea_m2(ProductType.Water);
 
             return storageOilArea + storageOilAndWaterArea + storageGasolineArea + storageWaterArea;
         }
@@ -43,22 +43,22 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (productType)
             {
-                case Onshore.ProductType.ProductOil:
+                case Onshore.ProductType.Oil:
                     tankDiameter = StorageOil_TankDiameter_m;
                     numTanks = StorageOil_NumTanks;
                     break;
 
-                case Onshore.ProductType.ProductOilAndWater:
+                case Onshore.ProductType.OilAndWater:
                     tankDiameter = StorageOilAndWater_TankDiameter_m;
                     numTanks = StorageOilAndWater_NumTanks;
                     break;
 
-                case Onshore.ProductType.ProductGasoline:
+                case Onshore.ProductType.Gasoline:
                     tankDiameter = StorageGasoline_TankDiameter_m;
                     numTanks = StorageGasoline_NumTanks;
                     break;
 
-                case Onshore.ProductType.ProductWater:
+                case Onshore.ProductType.Water:
                     tankDiameter = StorageWater_TankDiameter_m;
                     numTanks = StorageWater_NumTanks;
                     break;

@@ -1228,6 +1228,121 @@ namespace RalnoTo.Questor.Domain.Component
 
         string IPipelineEndpoint.ComponentAlias => Alias;
 
+        /// <summary>
+        /// A line starting at the facility (Inlet) carries its export products and injection
+        /// capacities; a production line ending at it (Outlet) brings its total inflow.
+        /// </summary>
+        double IPipelineEndpoint.GetLiquidHCFlow_Mbbld(FlowType flowType, PipelinePressureLocked end)
+        {
+            const QUnitID mbbld = QUnitID.Liquid_volume_flow_Thousand_barrels_per_day;
+            if (end == PipelinePressureLocked.Outlet)
+            {
+                return IsProductionInflow(flowType) ? _qPropTE[PropertyName.TotalOilCond].ToDouble(mbbld) : 0;
+            }
+            switch (flowType)
+            {
+                case FlowType.Oil:
+                case FlowType.OilAndWater:
+                case FlowType.Condensate:
+                    return LiquidOilFlow.ToDouble(mbbld);
+                case FlowType.NGL:
+                    return _qPropTE[PropertyName.LiquidNGLFlow].ToDouble(mbbld);
+                case FlowType.LPG:
+                    return _qPropTE[PropertyName.LiquidLPGFlow].ToDouble(mbbld);
+                case FlowType.Gasoline:
+                    return _qPropTE[PropertyName.LiquidGasolineFlow].ToDouble(mbbld);
+            }
+            return 0;
+        }
+
+        double IPipelineEndpoint.GetLiquidWaterFlow_Mbbld(FlowType flowType, PipelinePressureLocked end)
+        {
+            const QUnitID mbbld = QUnitID.Liquid_volume_flow_Thousand_barrels_per_day;
+            if (end == PipelinePressureLocked.Outlet)
+            {
+                return IsProductionInflow(flowType) ? _qPropTE[PropertyName.TotalProducedWater].ToDouble(mbbld) : 0;
+            }
+            switch (flowType)
+            {
+                case FlowType.WaterInjection:
+                    return _qPropTE[PropertyName.CapacityWaterInj].ToDouble(mbbld);
+                case FlowType.Water:
+                case FlowType.OilAndWater:
+                    return LiquidWaterFlow.ToDouble(mbbld);
+            }
+            return 0;
+        }
+
+        double IPipelineEndpoint.GetGasFlow_MMscfd(FlowType flowType, PipelinePressureLocked end)
+        {
+            const QUnitID mmscfd = QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day;
+            if (end == PipelinePressureLocked.Outlet)
+            {
+                return IsProductionInflow(flowType) ? _qPropTE[PropertyName.TotalGas].ToDouble(mmscfd) : 0;
+            }
+            switch (flowType)
+            {
+                case FlowType.Gas:
+                    return _qPropTE[PropertyName.CapacityExportGas].ToDouble(mmscfd);
+                case FlowType.GasInjection:
+                    return _qPropTE[PropertyName.CapacityGasInj].ToDouble(mmscfd);
+                case FlowType.GasLift:
+                    return _qPropTE[PropertyName.CapacityGasLift].ToDouble(mmscfd);
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// The arrival pressure for production lines ending here; the water injection delivery
+        /// pressure for water injection lines starting here; zero otherwise.
+        /// </summary>
+        double IPipelineEndpoint.GetPressure_bara(FlowType flowType, PipelinePressureLocked end)
+        {
+            if (end == PipelinePressureLocked.Outlet)
+            {
+                return IsProductionInflow(flowType) ? ArrivalPressure_bara : 0;
+            }
+            return flowType == FlowType.WaterInjection ? GetWaterInjectionPressureFromWaterInjectionModule_bara() : 0;
+        }
+
+        double IPipelineEndpoint.GetTemperature_degC(FlowType flowType, PipelinePressureLocked end)
+        {
+            return end == PipelinePressureLocked.Outlet && IsProductionInflow(flowType) ? ArrivalTemperature_deg_celsius : 0;
+        }
+
+        double IPipelineEndpoint.GetLiquidDensity_Api(FlowType flowType, PipelinePressureLocked end)
+        {
+            if (end != PipelinePressureLocked.Inlet)
+            {
+                return 0;
+            }
+            string density;
+            switch (flowType)
+            {
+                case FlowType.Oil:
+                case FlowType.OilAndWater:
+                case FlowType.Condensate:
+                    density = PropertyName.LiquidDensityOil;
+                    break;
+                case FlowType.NGL:
+                    density = PropertyName.LiquidDensityNGL;
+                    break;
+                case FlowType.LPG:
+                    density = PropertyName.LiquidDensityLPG;
+                    break;
+                case FlowType.Gasoline:
+                    density = PropertyName.LiquidDensityGasoline;
+                    break;
+                default:
+                    return 0;
+            }
+            // A density not yet set (0 kg/m3) has no API gravity.
+            return _qPropTE[density].ToDouble() > 0 ? _qPropTE[density].ToDouble(QUnitID.Liquid_density_Degrees_API) : 0;
+        }
+
+        static bool IsProductionInflow(FlowType flowType) =>
+            flowType == FlowType.TwoPhase || flowType == FlowType.OilAndGas || flowType == FlowType.Other;
+
         public QFieldDevComponent EquipmentListComponent => this;
 
         /// <summary>The equipment of every sub-component that lists its own.</summary>

@@ -52,7 +52,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// Gets the Production Facility object.
         /// </summary>
-        public ProductionFacility ProductionFacility => _utilities.Adapter.ProductionFacility;
+        public ProductionFacility ProductionFacility => (_utilities.Adapter as ProductionFacilityUtilitiesAdapter)?.ProductionFacility;
 
         /// <summary>
         /// Create the groups of chemicals that can be injected.
@@ -113,7 +113,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                ProductionFacility fac = _utilities.Adapter.ProductionFacility;
+                ProductionFacility fac = ProductionFacility;
                 // The facility-wide oil and condensate total is the fallback when no oil
                 // processing input stream is present.
                 double flow = ((IQTechnicalEngine)fac).Properties["TotalOilCond"]
@@ -153,7 +153,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                ProductionFacility fac = _utilities.Adapter.ProductionFacility;
+                ProductionFacility fac = ProductionFacility;
                 // The facility total gas is used unless gas processing exists and has a first
                 // stream.
                 double flow = ((IQTechnicalEngine)fac).Properties["TotalGas"]
@@ -183,7 +183,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                ProductionFacility fac = _utilities.Adapter.ProductionFacility;
+                ProductionFacility fac = ProductionFacility;
                 // With no water injection sub-component the flow stays zero, which also makes
                 // IsWaterInjectionSelected false.
                 double flow = 0;
@@ -207,7 +207,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                ProductionFacility fac = _utilities.Adapter.ProductionFacility;
+                ProductionFacility fac = ProductionFacility;
                 // The facility total produced water is the fallback when there is no produced
                 // water sub-component.
                 double flow = ((IQTechnicalEngine)fac).Properties["TotalProducedWater"]

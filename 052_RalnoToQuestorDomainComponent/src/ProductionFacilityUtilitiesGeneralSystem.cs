@@ -56,7 +56,7 @@ namespace RalnoTo.Questor.Domain.Component
             EquipmentItem item = subSystem.CreateEquipmentItem();
             item.AddData(EquipmentListColumn.Description, description);
             item.AddData(EquipmentListColumn.ItemCount, itemCount);
-            item.AddData(EquipmentListColumn.CapacityPerItem, capacityPerItem);
+            item.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerItem);
             return item;
         }
 
@@ -80,9 +80,9 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Reclaimed oil return pump", 2, 100, closedDrains);
                 // Operating weight and power duty are set as subsystem totals, not per item, so
                 // individual items carry no weight or power.
-                closedDrains.SetTotal(EquipmentListColumn.OperatingWeight, props["ClosedDrainsWeight"]);
+                closedDrains.SetTotal(EquipmentListColumn.DryWeight, props["ClosedDrainsWeight"]);
                 // Power duty is always recorded in kW, which matches the _kW property it reads.
-                closedDrains.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerClosedDrains_kW);
+                closedDrains.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerClosedDrains_kW);
 
                 system.AddEquipmentSubSystem(closedDrains);
             }
@@ -108,8 +108,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Oily water separation tank", 1, 100, openDrains);
                 // Like closed drains, this takes its weight from a property and its power from a
                 // kW member of utilities.
-                openDrains.SetTotal(EquipmentListColumn.OperatingWeight, props["OpenDrainsWeight"]);
-                openDrains.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerOpenDrains_kW);
+                openDrains.SetTotal(EquipmentListColumn.DryWeight, props["OpenDrainsWeight"]);
+                openDrains.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerOpenDrains_kW);
 
                 system.AddEquipmentSubSystem(openDrains);
 
@@ -132,8 +132,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Diesel storage tank", 1, 100, dieselSystem);
                 CreateItem("Diesel transfer pump", 2, 100, dieselSystem);
                 CreateItem("Diesel filter", 1, 100, dieselSystem);
-                dieselSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["DieselFuelStorageAndDistributionWeight"]);
-                dieselSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerDieselFuelStorageAndDistribution_kW);
+                dieselSystem.SetTotal(EquipmentListColumn.DryWeight, props["DieselFuelStorageAndDistributionWeight"]);
+                dieselSystem.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerDieselFuelStorageAndDistribution_kW);
 
                 system.AddEquipmentSubSystem(dieselSystem);
             }
@@ -156,8 +156,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Instrument air dryer", 2, 100, plantAirSystem);
                 CreateItem("Filter", 2, 100, plantAirSystem);
                 CreateItem("Instrument air receiver", 1, 100, plantAirSystem);
-                plantAirSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["InstrumentPlantAirWeight"]);
-                plantAirSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerInstrumentPlantAir_kW);
+                plantAirSystem.SetTotal(EquipmentListColumn.DryWeight, props["InstrumentPlantAirWeight"]);
+                plantAirSystem.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerInstrumentPlantAir_kW);
 
                 system.AddEquipmentSubSystem(plantAirSystem);
             }
@@ -176,8 +176,8 @@ namespace RalnoTo.Questor.Domain.Component
                     new EquipmentSubSystem("Inert gas");
                 CreateItem("Inert gas storage vessel", 1, 100, inertGasSystem);
                 CreateItem("Inert gas distribution system", 1, 100, inertGasSystem);
-                inertGasSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["InertGasWeight"]);
-                inertGasSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerInertGas_kW);
+                inertGasSystem.SetTotal(EquipmentListColumn.DryWeight, props["InertGasWeight"]);
+                inertGasSystem.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerInertGas_kW);
 
                 system.AddEquipmentSubSystem(inertGasSystem);
             }
@@ -196,8 +196,8 @@ namespace RalnoTo.Questor.Domain.Component
                     new EquipmentSubSystem("Plant water");
                 CreateItem("Water treatment system", 1, 100, plantWaterSystem);
                 CreateItem("Water distribution system", 1, 100, plantWaterSystem);
-                plantWaterSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["PlantWaterWeight"]);
-                plantWaterSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerPlantWater_kW);
+                plantWaterSystem.SetTotal(EquipmentListColumn.DryWeight, props["PlantWaterWeight"]);
+                plantWaterSystem.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerPlantWater_kW);
 
                 system.AddEquipmentSubSystem(plantWaterSystem);
             }
@@ -216,8 +216,8 @@ namespace RalnoTo.Questor.Domain.Component
                     new EquipmentSubSystem("Plant steam");
                 CreateItem("Steam generation system", 1, 100, plantSteamSystem);
                 CreateItem("Steam distribution system", 1, 100, plantSteamSystem);
-                plantSteamSystem.SetTotal(EquipmentListColumn.OperatingWeight, props["PlantSteamWeight"]);
-                plantSteamSystem.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerPlantSteam_kW);
+                plantSteamSystem.SetTotal(EquipmentListColumn.DryWeight, props["PlantSteamWeight"]);
+                plantSteamSystem.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerPlantSteam_kW);
 
                 system.AddEquipmentSubSystem(plantSteamSystem);
             }
@@ -245,8 +245,8 @@ namespace RalnoTo.Questor.Domain.Component
                 firefighting.CreateEquipmentItem().AddData(EquipmentListColumn.Description, "Fire monitors, hydrants, valves, hoses, reels");
                 firefighting.CreateEquipmentItem().AddData(EquipmentListColumn.Description, "Cabinets, fire extinguishers, fire outfits");
                 // The totals are still set here even though the items have no per-item data.
-                firefighting.SetTotal(EquipmentListColumn.OperatingWeight, props["FirefightingWeight"]);
-                firefighting.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerFirefighting_kW);
+                firefighting.SetTotal(EquipmentListColumn.DryWeight, props["FirefightingWeight"]);
+                firefighting.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerFirefighting_kW);
 
                 system.AddEquipmentSubSystem(firefighting);
             }

@@ -51,7 +51,7 @@ namespace RalnoTo.Questor.Domain.Component
             EquipmentItem item = subSystem.CreateEquipmentItem();
             item.AddData(EquipmentListColumn.Description, description);
             item.AddData(EquipmentListColumn.ItemCount, itemCount);
-            item.AddData(EquipmentListColumn.CapacityPerItem, capacityPerItem);
+            item.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerItem);
             return item;
         }
 
@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
             EquipmentItem item = subSystem.CreateEquipmentItem();
             item.AddData(EquipmentListColumn.Description, description);
             item.AddData(EquipmentListColumn.ItemCount, itemCount * skidCount);
-            item.AddData(EquipmentListColumn.CapacityPerItem, capacityPerItem / skidCount);
+            item.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerItem / skidCount);
             return item;
         }
 
@@ -103,8 +103,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Expansion vessel", skids, 1, 100, heatingMedium);
                 CreateItem("Heating medium filter", skids, 1, 100, heatingMedium);
                 CreateItem("Heating medium circulation pump", skids, 2, 100, heatingMedium);
-                heatingMedium.SetTotal(EquipmentListColumn.OperatingWeight, props["HeatingMediumWeight"]);
-                heatingMedium.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerHeatingMedium_kW);
+                heatingMedium.SetTotal(EquipmentListColumn.DryWeight, props["HeatingMediumWeight"]);
+                heatingMedium.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerHeatingMedium_kW);
 
                 system.AddEquipmentSubSystem(heatingMedium);
             }
@@ -129,8 +129,8 @@ namespace RalnoTo.Questor.Domain.Component
                     EquipmentListColumn.Duty, props["CoolingMediumDuty"]);
                 CreateItem("CCCW circulation pump", skids, 2, 100, coolingMedium);
                 CreateItem("Cooling medium filter", skids, 1, 100, coolingMedium);
-                coolingMedium.SetTotal(EquipmentListColumn.OperatingWeight, props["CoolingMediumWeight"]);
-                coolingMedium.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerCoolingMedium_kW);
+                coolingMedium.SetTotal(EquipmentListColumn.DryWeight, props["CoolingMediumWeight"]);
+                coolingMedium.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerCoolingMedium_kW);
 
                 system.AddEquipmentSubSystem(coolingMedium);
             }
@@ -157,8 +157,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Vent tip", 1, 100, reliefFlare);
                 CreateItem("Vent KO drum", 1, 100, reliefFlare);
                 CreateItem("Halon snuffing system", 1, 100, reliefFlare);
-                reliefFlare.SetTotal(EquipmentListColumn.OperatingWeight, props["ReliefFlareWeight"]);
-                reliefFlare.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerReliefFlare_kW);
+                reliefFlare.SetTotal(EquipmentListColumn.DryWeight, props["ReliefFlareWeight"]);
+                reliefFlare.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerReliefFlare_kW);
 
                 system.AddEquipmentSubSystem(reliefFlare);
             }
@@ -178,11 +178,11 @@ namespace RalnoTo.Questor.Domain.Component
                 var steamGeneration = utilities.SteamGeneration;
                 if (steamGeneration != null)
                 {
-                    var equipment = steamGeneration.GetEquipment();
+                    var equipment = ((IEquipmentSubSystem)steamGeneration).GetEquipment();
                     // Totals are set on the equipment that SteamGeneration provides, replacing any
                     // total it already carried for these columns.
-                    equipment.SetTotal(EquipmentListColumn.OperatingWeight, props["SteamGenerationWeight"]);
-                    equipment.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerSteamGeneration_kW);
+                    equipment.SetTotal(EquipmentListColumn.DryWeight, props["SteamGenerationWeight"]);
+                    equipment.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerSteamGeneration_kW);
 
                     system.AddEquipmentSubSystem(equipment);
                 }
@@ -203,8 +203,8 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateItem("Fuel gas heater", 1, 100, fuelGas);
                 CreateItem("KO drum", 1, 100, fuelGas);
                 CreateItem("Fuel gas filter", 1, 100, fuelGas);
-                fuelGas.SetTotal(EquipmentListColumn.OperatingWeight, props["FuelGasWeight"]);
-                fuelGas.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerFuelGas_kW);
+                fuelGas.SetTotal(EquipmentListColumn.DryWeight, props["FuelGasWeight"]);
+                fuelGas.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerFuelGas_kW);
                 system.AddEquipmentSubSystem(fuelGas);
             }
         }
@@ -222,11 +222,11 @@ namespace RalnoTo.Questor.Domain.Component
                 var chemicalInjectionDosingPumpsItem = chemicalInjection.CreateEquipmentItem();
                 chemicalInjectionDosingPumpsItem.AddData(EquipmentListColumn.Description, "Chemical injection dosing pumps");
                 // The remark is attached only to the dosing pumps item.
-                chemicalInjectionDosingPumpsItem.AddData(EquipmentListColumn.OptionalRemark, "Chemical injection is provided to the wellheads, oil and gas processing, gas compression and water injection systems where appropriate.");
+                chemicalInjectionDosingPumpsItem.AddData(EquipmentListColumn.Remarks, "Chemical injection is provided to the wellheads, oil and gas processing, gas compression and water injection systems where appropriate.");
                 chemicalInjection.CreateEquipmentItem().AddData(EquipmentListColumn.Description, "Chemical injection pump suction filters");
                 chemicalInjection.CreateEquipmentItem().AddData(EquipmentListColumn.Description, "Chemical storage tanks");
-                chemicalInjection.SetTotal(EquipmentListColumn.OperatingWeight, props["ChemicalStorageAndDistributionWeight"]);
-                chemicalInjection.SetTotal(EquipmentListColumn.PowerDuty, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerChemicalStorageAndDistribution_kW);
+                chemicalInjection.SetTotal(EquipmentListColumn.DryWeight, props["ChemicalStorageAndDistributionWeight"]);
+                chemicalInjection.SetTotal(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, utilities.PowerChemicalStorageAndDistribution_kW);
                 system.AddEquipmentSubSystem(chemicalInjection);
             }
         }

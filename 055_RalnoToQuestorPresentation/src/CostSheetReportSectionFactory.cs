@@ -7,7 +7,6 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.OilProcessing;
 
 
 namespace RalnoTo.Questor.Presentation

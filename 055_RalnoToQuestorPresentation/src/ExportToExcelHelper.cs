@@ -22,7 +22,6 @@ using RalnoTo.Questor.Domain.Emissions;
 using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Economics;
-using RalnoTo.Questor.QuestorShared.ProductionProfile;
 using RalnoTo.Questor.CoreUI.UserNotes;
 
 namespace RalnoTo.Questor.Presentation
@@ -93,39 +92,39 @@ namespace RalnoTo.Questor.Presentation
             if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.Offshore))
             {
                 availableItemList.Add(new OverallWorksheetReportItem("Cost summary offshore",
-                    costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.OffshoreSummary)));
+                    costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.OffshoreSummary)));
                 availableItemList.Add(new OverallWorksheetReportItem("Decomm cost summary offshore",
-                    costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.OffshoreDecommissioningSummary)));
+                    costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.OffshoreDecommissioningSummary)));
             }
             if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.Onshore))
             {
                 availableItemList.Add(new OverallWorksheetReportItem("Cost summary onshore",
-                    costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.OnshoreSummary)));
+                    costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.OnshoreSummary)));
                 availableItemList.Add(new OverallWorksheetReportItem("Decomm cost summary onshore",
-                    costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.OnshoreDecommissioningSummary)));
+                    costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.OnshoreDecommissioningSummary)));
             }
             if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngRegasOnshore))
             {
                 availableItemList.Add(new OverallWorksheetReportItem("Cost summary LNG regas onshore",
-                    costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.LngRegasOnshoreSummary)));
+                    costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.LngRegasOnshoreSummary)));
                 availableItemList.Add(new OverallWorksheetReportItem("Decomm summary LNG regas onshore",
-                    costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.LngRegasDecommissioningSummary)));
+                    costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.LngRegasDecommissioningSummary)));
             }
             if (Project.CostSummaryReportContainsComponents(CostSummaryReportType.LngLiquefactionOnshore))
             {
                 availableItemList.Add(new OverallWorksheetReportItem("Cost summary LNG liquefaction onshore",
-                    costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.LngLiquefactionOnshoreSummary)));
+                    costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.LngLiquefactionOnshoreSummary)));
                 availableItemList.Add(new OverallWorksheetReportItem("Decomm summary LNG liquefaction onshore",
-                    costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.LngLiquefactionDecommissioningSummary)));
+                    costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.LngLiquefactionDecommissioningSummary)));
             }
             if (Project.CostSummaryCombinedRequired())
             {
                 // This value is not used by the combined summary sheets added here.
                 bool isHealthEnergyProject = Project.FieldDevProfile.Properties.Items("OffOn").ToBoolean();
                 availableItemList.Add(new OverallWorksheetReportItem("Combined cost summary",
-                    costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.OverallSummary)));
+                    costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.OverallSummary)));
                 availableItemList.Add(new OverallWorksheetReportItem("Decomm combined summary",
-                     costSheetVisual.CreateCostSummaryWorksheet(Project, SummaryReport.ReportTemplateType.OverallDecommissioningSummary)));
+                     costSheetVisual.CreateCostSummaryWorksheet(Project, CostSheet.SummaryReport.ReportTemplateType.OverallDecommissioningSummary)));
             }
 
             // A single Opex instance is shared by the emissions, investment profile, locked values

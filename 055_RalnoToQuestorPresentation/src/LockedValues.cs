@@ -728,7 +728,7 @@ namespace RalnoTo.Questor.Presentation
 
                 if (qcval.LockTotal)
                 {
-                    list.Add(new LockedCostValue(name, qcval.CostValue, CostOnlyType, CurrencySymbol, 0, qcval.UserComments[CostValueUserCommentColumn.CostOnly]));
+                    list.Add(new LockedCostValue(name, Convert.ToDouble(qcval.CostValue), CostOnlyType, CurrencySymbol, 0, qcval.UserComments[CostValueUserCommentColumn.CostOnly]));
                 }
 
                 return list;
@@ -792,13 +792,6 @@ namespace RalnoTo.Questor.Presentation
                                                                  "DefaultInletPressure",
                                                                  "DefaultOutletPressure"
                                                              };
-                _excludedList[typeof(PipelineOnshoreSlugCatcher)] = new List<string>
-                                                                        {
-                                                                            "NoOfFingers",
-                                                                            "LengthPerFinger",
-                                                                            "SlugVolume",
-                                                                            "SlugCatcherDiameter"
-                                                                        };
                 _excludedList[typeof(Wellpad)] = new List<string>
                                                      {
                                                          "Connection_PF_Guid"

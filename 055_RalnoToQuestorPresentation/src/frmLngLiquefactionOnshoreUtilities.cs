@@ -213,7 +213,7 @@ namespace RalnoTo.Questor.Presentation
       // state they already had.
       switch ( _LngLiquefactionOnshoreUtilitiesTE.Properties["FuelGasDefType"].ToInt() )
       {   
-        case (int)enumLngSpecificationType.FuelGasRate:
+        case (int)LngLiquefactionOnshoreUtilities.UtilitiesFuelGasSpecificationType.FuelGasRate:
         {
           qvaltxtFuelGasRate.ReadOnly          = false;
           qvaltxtFuelGasPercent.ReadOnly       = true;
@@ -221,7 +221,7 @@ namespace RalnoTo.Questor.Presentation
           break;
         }      
           
-        case (int)enumLngSpecificationType.FuelGasFraction:
+        case (int)LngLiquefactionOnshoreUtilities.UtilitiesFuelGasSpecificationType.Percent:
         {
           qvaltxtFuelGasRate.ReadOnly          = true;
           qvaltxtFuelGasPercent.ReadOnly       = false;

@@ -1094,6 +1094,37 @@ namespace RalnoTo.Questor.QuestorShared
         }
 
         /// <summary>
+        /// True for a subsea manifold placed in the layout to commingle the flow of the items
+        /// upstream of it (as opposed to the tie-back manifold at the root of the layout).
+        /// </summary>
+        public static bool IsComminglingManifold(QFieldDevComponent component)
+        {
+            return component is SubseaManifold manifold && manifold.Type == SubseaConfigItemType.ComminglingManifold;
+        }
+
+        /// <summary>
+        /// Wells feeding a fluid type into an item or manifold: the node's own wells (an item)
+        /// plus those of every node upstream through the links. Water and gas injection count
+        /// the injection wells, every other fluid the production wells.
+        /// </summary>
+        public static int CalculateNumberOfWellsOfRequiredTypeUpstreamFromItemOrManifold(QFieldDevComponent itemOrManifold, FlowlineFluidType fluidType)
+        {
+            string wellsProperty = fluidType == FlowlineFluidType.WaterInjection ? SubseaItem.PropertyName.WIWells
+                : fluidType == FlowlineFluidType.GasInjection ? SubseaItem.PropertyName.GIWells
+                : SubseaItem.PropertyName.ProductionWells;
+
+            int wells = itemOrManifold is SubseaItem item ? item.Properties[wellsProperty].ToInt() : 0;
+            foreach (QFieldDevComponent link in itemOrManifold.InboundLinks)
+            {
+                foreach (QFieldDevComponent upstreamNode in link.InboundLinks)
+                {
+                    wells += CalculateNumberOfWellsOfRequiredTypeUpstreamFromItemOrManifold(upstreamNode, fluidType);
+                }
+            }
+            return wells;
+        }
+
+        /// <summary>
         /// Weight in tonnes of the piping and valves of one service of a subsea manifold: a
         /// header carrying the flow of all its connections, sized on the velocity limits at the
         /// design pressure (gas taken as ideal at standard temperature), plus one branch line

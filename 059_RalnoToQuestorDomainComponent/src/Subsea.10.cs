@@ -75,27 +75,27 @@ namespace RalnoTo.Questor.Domain.Component
 			private double CalculateCostQuantityReelLayVessel(CostCalculationArgs args)
 			{
 				// Each lay vessel row takes the installation days for its own vessel type only.
-				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.VeryLittleValueReelLay);
+				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.ReelShipSteel);
 			}
 
 			private double CalculateCostQuantitySLayVessel(CostCalculationArgs args)
 			{
-				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.VeryLittleValueSlay);
+				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.SLay);
 			}
 
 			private double CalculateCostQuantitySLayWithDpVessel(CostCalculationArgs args)
 			{
-				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.VeryLittleValueSlayWithDp);
+				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.SLayDP);
 			}
 
 			private double CalculateCostQuantityJLayVessel(CostCalculationArgs args)
 			{
-				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.VeryLittleValueJlay);
+				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.JLay);
 			}
 
 			private double CalculateCostQuantityUltraDeepVessel(CostCalculationArgs args)
 			{
-				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.VeryLittleValueUltraDeep);
+				return InstallationSubComponent.TotalLayVesselInstallationDuration_days(LinePipeLayVessel.Solitaire);
 			}
 
 			private double CalculateCostQuantityDivingSupportVesselTieIn(CostCalculationArgs args)
@@ -222,7 +222,7 @@ namespace RalnoTo.Questor.Domain.Component
 			var numberOfInjectionWellsWaterM = _qPropTE["WaterInjectionWells"].ToInt();
 			var numberOfInjectionWellsGasM = _qPropTE["GasInjectionWells"].ToInt();
 			// Production and both kinds of injection wells are summed. Any well at all, together
-			// with a non-subsea-tree termination, calls for a riser.
+			// with a riser termination, calls for a riser.
 			var numberOfWells = numberOfProductionWellsM + numberOfInjectionWellsWaterM + numberOfInjectionWellsGasM;
 			
 			// Find the value of umbilical risers.
@@ -235,7 +235,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			// && binds tighter than ||, so umbilical risers alone are enough to need a riser.
 			// Wells count only together with a non-subsea-tree termination.
-			if (numberOfWells > 0 && IsAnyTerminationOfType(TerminationTypeGeneral.RmtNonSubseaTrees) || umbilicalRisersM)
+			if (numberOfWells > 0 && IsAnyTerminationOfType(TerminationTypeGeneral.Riser) || umbilicalRisersM)
 			{
 				// Ensure the riser exists.
 				if (riser == null)
@@ -599,7 +599,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private double CalculateCostUnitRateSemiSubmersibleDrillingVessel(CostCalculationArgs args)
 		{
-			return CostDatabase.GetItem(DataItem.InsSSDV, QUnitID.InsSSDV);
+			return CostDatabase.GetItem(DataItem.InsSSDV, args.RequiredUnit);
 		}
 
 		/// <summary>
@@ -609,7 +609,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// <returns>The cost quantity.</returns>
 		private double CalculateCostUnitRateReelLayVessel(CostCalculationArgs args)
 		{
-			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.VeryLittleValueReelLay);
+			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.ReelShipSteel);
 		}
 
 		/// <summary>
@@ -619,12 +619,12 @@ namespace RalnoTo.Questor.Domain.Component
 		/// <returns>The cost quantity.</returns>
 		private double CalculateCostUnitRateSLayVessel(CostCalculationArgs args)
 		{
-			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.VeryLittleValueSlay);
+			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.SLay);
 		}
 
 		private double CalculateCostUnitRateSLayWithDpVessel(CostCalculationArgs args)
 		{
-			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.VeryLittleValueSlayWithDp);
+			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.SLayDP);
 		}
 
 		/// <summary>
@@ -634,7 +634,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// <returns>The cost quantity.</returns>
 		private double CalculateCostUnitRateJLayVessel(CostCalculationArgs args)
 		{
-			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.VeryLittleValueJlay);
+			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.JLay);
 		}
 
 		/// <summary>
@@ -644,7 +644,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// <returns>The cost quantity.</returns>
 		private double CalculateCostUnitRateUltraDeepVessel(CostCalculationArgs args)
 		{
-			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.VeryLittleValueUltraDeep);
+			return OffshoreInstallationCost.LayVesselEvenWhenInvalid(LinePipeLayVessel.Solitaire);
 		}
 
 		/// <summary>
@@ -709,15 +709,15 @@ namespace RalnoTo.Questor.Domain.Component
 			IEnumerable<SubseaLink> links = GetLinks().Where(l => !l.IsStub);
 			
 			// 'reel'
-			var reelLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.VeryLittleValueReelLay).Sum(l => l.FlowlineLengthKm);
+			var reelLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.ReelShipSteel).Sum(l => l.FlowlineLengthKm);
 			// 'slay'
-			var slayLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.VeryLittleValueSlay).Sum(l => l.FlowlineLengthKm);
+			var slayLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.SLay).Sum(l => l.FlowlineLengthKm);
 			// 'slaydp'
-			var slayDpLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.VeryLittleValueSlayWithDp).Sum(l => l.FlowlineLengthKm);
+			var slayDpLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.SLayDP).Sum(l => l.FlowlineLengthKm);
 			// 'jlay'
-			var jlayLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.VeryLittleValueJlay).Sum(l => l.FlowlineLengthKm);
+			var jlayLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.JLay).Sum(l => l.FlowlineLengthKm);
 			// 'ultra'
-			var ultraLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.VeryLittleValueUltraDeep).Sum(l => l.FlowlineLengthKm);
+			var ultraLengthEven = links.Where(v => v.FlowlineLayVessel == LinePipeLayVessel.Solitaire).Sum(l => l.FlowlineLengthKm);
 			
 			// Only links on the five listed lay vessel types count toward this total. Links on any
 			// other type are left out of both the weighted sum and the divisor.
@@ -726,11 +726,11 @@ namespace RalnoTo.Questor.Domain.Component
 			double unitRate;
 			if (lengthEven > 0)
 			{
-				var trenchVesselReel = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.VeryLittleValueReelLay);
-				var trenchVesselSLay = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.VeryLittleValueSlay);
-				var trenchVesselSLayDp = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.VeryLittleValueSlayWithDp);
-				var trenchVesselJLay = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.VeryLittleValueJlay);
-				var trenchVesselUltraDeep = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.VeryLittleValueUltraDeep);
+				var trenchVesselReel = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.ReelShipSteel);
+				var trenchVesselSLay = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.SLay);
+				var trenchVesselSLayDp = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.SLayDP);
+				var trenchVesselJLay = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.JLay);
+				var trenchVesselUltraDeep = OffshoreInstallationCost.TrenchVessel(LinePipeLayVessel.Solitaire);
 				
 				var costYearCurrency = (reelLengthEven * trenchVesselReel) + 
 				                       (slayLengthEven * trenchVesselSLay) +
@@ -781,7 +781,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private double CalculateCostUnitRateBarge(CostCalculationArgs args)
 		{
 			var dayRate = new Cost(CostDatabase).GetDayRateForLargest(InstallVesselType.Barge);
-			return CoreUnitDatabase.Convert(QUnitCategoryID.Dimensionless, args.RequiredUnit, QUnitID.InsSSDV, dayRate);
+			return CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, args.RequiredUnit, QUnitID.Time_Days, dayRate);
 		}
 
 		/// <summary>
@@ -840,7 +840,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns>The cost of 1 item.</returns>
         private double CalculateCostOnlyShoreApproachMaterialsShelvingBeach(CostCalculationArgs args)
 		{
-            return CalculateCostOnlyShoreApproachMaterials(TerminationTypeSpecific.ShoreApproachMaterialsShelvingBeach);
+            return CalculateCostOnlyShoreApproachMaterials(TerminationTypeSpecific.ShoreApproachShelvingBeach);
 		}
 
         /// <summary>
@@ -850,7 +850,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns>The cost of 1 item.</returns>
         private double CalculateCostOnlyShoreApproachMaterialsCliffSeaWall(CostCalculationArgs args)
 		{
-            return CalculateCostOnlyShoreApproachMaterials(TerminationTypeSpecific.ShoreApproachMaterialsCliffSeaWall);
+            return CalculateCostOnlyShoreApproachMaterials(TerminationTypeSpecific.ShoreApproachCliffSeaWall);
 		}
 
         /// <summary>
@@ -860,7 +860,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <returns>The cost of 1 item.</returns>
         private double CalculateCostOnlyShoreApproachMaterialsFjord(CostCalculationArgs args)
 		{
-            return CalculateCostOnlyShoreApproachMaterials(TerminationTypeSpecific.ShoreApproachMaterialsFjord);
+            return CalculateCostOnlyShoreApproachMaterials(TerminationTypeSpecific.ShoreApproachFjord);
 		}
 	}		
 	#endregion		

@@ -41,9 +41,9 @@ namespace RalnoTo.Questor.Domain.Component
             // termination type throws.
             var dataItem = shoreApproachType switch
             {
-                TerminationTypeSpecific.ShorApprchFltmt => tblMatShoreApproach.ShoreApproachMaterialsBeachApproach,
-                TerminationTypeSpecific.ShorApprchSlwl => tblMatShoreApproach.ShoreApproachMaterialsHighCliffSeawallApproach,
-                TerminationTypeSpecific.ShorApprchFjrd => tblMatShoreApproach.ShoreApproachMaterialsFjordApproach,
+                TerminationTypeSpecific.ShoreApproachShelvingBeach => tblMatShoreApproach.ShoreApproachMaterialsBeachApproach,
+                TerminationTypeSpecific.ShoreApproachCliffSeaWall => tblMatShoreApproach.ShoreApproachMaterialsHighCliffSeawallApproach,
+                TerminationTypeSpecific.ShoreApproachFjord => tblMatShoreApproach.ShoreApproachMaterialsFjordApproach,
                 _ => throw new ArgumentOutOfRangeException(nameof(shoreApproachType), shoreApproachType, "Unhandled shore approach type"),
             };
 
@@ -54,17 +54,17 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateCostOnlyShoreApproachOnConstrShelvingBeach(CostCalculationArgs args)
         {
-            return CalculateCostOnlyShoreApproachOnshoreConstruction(TerminationTypeSpecific.ShorApprchFltmt);
+            return CalculateCostOnlyShoreApproachOnshoreConstruction(TerminationTypeSpecific.ShoreApproachShelvingBeach);
         }
 
         private double CalculateCostOnlyShoreApproachOnConstrCliffSeaWall(CostCalculationArgs args)
         {
-            return CalculateCostOnlyShoreApproachOnshoreConstruction(TerminationTypeSpecific.ShorApprchSlwl);
+            return CalculateCostOnlyShoreApproachOnshoreConstruction(TerminationTypeSpecific.ShoreApproachCliffSeaWall);
         }
 
         private double CalculateCostOnlyShoreApproachOnConstrFjord(CostCalculationArgs args)
         {
-            return CalculateCostOnlyShoreApproachOnshoreConstruction(TerminationTypeSpecific.ShorApprchFjrd);
+            return CalculateCostOnlyShoreApproachOnshoreConstruction(TerminationTypeSpecific.ShoreApproachFjord);
         }
 
         private double CalculateCostOnlyShoreApproachOnshoreConstruction(TerminationTypeSpecific shoreApproachType)
@@ -86,9 +86,9 @@ namespace RalnoTo.Questor.Domain.Component
             // Each approach type maps to one flat construction cost item. Unhandled types throw.
             var dataItem = terminationTypeSpecific switch
             {
-                TerminationTypeSpecific.ShorApprchFltmt => DataItem.ShoreApproachOnshoreConstructionBeach,
-                TerminationTypeSpecific.ShorApprchSlwl => DataItem.ShoreApproachOnshoreConstructionCliffSeawall,
-                TerminationTypeSpecific.ShorApprchFjrd => DataItem.ShoreApproachOnshoreConstructionFjord,
+                TerminationTypeSpecific.ShoreApproachShelvingBeach => DataItem.ShoreApproachOnshoreConstructionBeach,
+                TerminationTypeSpecific.ShoreApproachCliffSeaWall => DataItem.ShoreApproachOnshoreConstructionCliffSeawall,
+                TerminationTypeSpecific.ShoreApproachFjord => DataItem.ShoreApproachOnshoreConstructionFjord,
                 _ => throw new ArgumentOutOfRangeException(nameof(terminationTypeSpecific), terminationTypeSpecific, "Unhandled shore approach termination type."),
             };
             return CostDatabase.GetItem(dataItem, QUnitID.Dimensionless_Dimensionless);
@@ -554,12 +554,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         private static TerminationTypeGeneral GetGenTermTypeBySubseaTermType(SubseaTerminationType subseaTerminationType)
         {
-            // Host maps to ThtPlf while Platform maps to TmtPlf. Any other value throws.
+            // Each subsea termination type maps to its general type. Any other value throws.
             return subseaTerminationType switch
             {
-                SubseaTerminationType.Platform => TerminationTypeGeneral.TmtPlf,
-                SubseaTerminationType.Shore => TerminationTypeGeneral.TmtShr,
-                SubseaTerminationType.Host => TerminationTypeGeneral.ThtPlf,
+                SubseaTerminationType.Riser => TerminationTypeGeneral.Riser,
+                SubseaTerminationType.ShoreApproach => TerminationTypeGeneral.ShoreApproach,
+                SubseaTerminationType.SubseaTieIn => TerminationTypeGeneral.SubseaTieIn,
                 _ => throw new ArgumentOutOfRangeException(nameof(subseaTerminationType), subseaTerminationType, "Unknown subseaTerminationType in Subsea.GetGenTermTypeBySubseaTermType"),
             };
         }
@@ -569,59 +569,70 @@ namespace RalnoTo.Questor.Domain.Component
             return _qPropTE["ProductionTieInPointTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
         }
 
+        /// <summary>
+        /// Number of subsea items of a type (SubseaConfigItemType) and, when a slot count is
+        /// given, of that size.
+        /// </summary>
+        private int GetSubseaItemTypeCount(int itemType, int slots = -1)
+        {
+            return SubProject.SubComponents.OfType<SubseaItem>().Count(item =>
+                (int)item.Type == itemType &&
+                (slots < 0 || item.Properties[SubseaItem.PropertyName.Size].ToInt() == slots));
+        }
+
         int IComponentSubsea.Satellites()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.Satellite);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellSatellite);
         }
 
         int IComponentSubsea.WellTemplates4()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellTemplate, 4);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellTemplate, 4);
         }
 
         int IComponentSubsea.WellTemplates6()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellTemplate, 6);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellTemplate, 6);
         }
 
         int IComponentSubsea.WellTemplates8()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellTemplate, 8);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellTemplate, 8);
         }
 
         int IComponentSubsea.WellTemplates10()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellTemplate, 10);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellTemplate, 10);
         }
 
         int IComponentSubsea.WellTemplates12()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellTemplate, 12);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellTemplate, 12);
         }
 
         int IComponentSubsea.WellClusters4()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellCluster, 4);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellCluster, 4);
         }
 
         int IComponentSubsea.WellClusters6()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellCluster, 6);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellCluster, 6);
         }
 
         int IComponentSubsea.WellClusters8()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellCluster, 8);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellCluster, 8);
         }
 
         int IComponentSubsea.WellClusters10()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellCluster, 10);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellCluster, 10);
         }
 
         int IComponentSubsea.WellClusters12()
         {
-            return GetSubseaItemTypeCount((int)SubseaItemSpecific.WellCluster, 12);
+            return GetSubseaItemTypeCount((int)SubseaConfigItemType.WellCluster, 12);
         }
 
         int IComponentSubsea.Manifolds()
@@ -687,6 +698,16 @@ namespace RalnoTo.Questor.Domain.Component
         double IComponentSubsea.TopOfRiserGasInjectionPressureBara()
         {
             return _qPropTE["GasInjectionTopOfRiserPressure"].ToDouble(QUnitID.Pressure_Bars_absolute);
+        }
+
+        /// <summary>
+        /// The pressure at the tie-in point (the top of the riser) for the fluid; a fluid with no
+        /// top-of-riser pressure of its own (chemical injection) gives 0.
+        /// </summary>
+        internal double CalculateTieInPointPressureBara(FlowlineFluidType fluidType)
+        {
+            string name = fluidType + "TopOfRiserPressure";
+            return _qPropTE.ItemExists(name) ? _qPropTE[name].ToDouble(QUnitID.Pressure_Bars_absolute) : 0d;
         }
 
         double IComponentSubsea.ProdTestTieInPointDesignPressureBarg()
@@ -764,12 +785,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             var activities = new ScheduleActivitiesDictionary();
 
-            var offshoreActivity = new ScheduleActivity(this, SchedulingActivityCode.OFFSHORE_SCHEDULING_CODE);
-            // The offshore activity is the only one given a fixed start, day 0. Each activity is
+            var offshoreActivity = new ScheduleActivity(this, SchedulingActivityCode.ProjManage);
+            // The project management activity is the only one given a fixed start, day 0. Each activity is
             // added to the dictionary before the next is created, so the link built for a new
             // activity can find all earlier ones.
             offshoreActivity.StartDay = 0;
-            activities.Add(SchedulingActivityCode.OFFSHORE_SCHEDULING_CODE, offshoreActivity);
+            activities.Add(SchedulingActivityCode.ProjManage, offshoreActivity);
 
             var isrActivity = CreateNewActivity(SchedulingActivityCode.SubseaInstallationSurvey, activities);
             activities.Add(SchedulingActivityCode.SubseaInstallationSurvey, isrActivity);

@@ -625,7 +625,7 @@ namespace RalnoTo.Questor.Domain.Component
          public ListDictionary UiValidLayVessels()
          {
              ListDictionary validLayVessels = OffshoreInstallationTechnical.UIValidLayVessels();
-             validLayVessels.Remove(LinePipeLayVessel.none);
+             validLayVessels.Remove(LinePipeLayVessel.None);
              return validLayVessels;
          }
 
@@ -679,11 +679,11 @@ namespace RalnoTo.Questor.Domain.Component
         #endregion
 
         /// <summary>
-        /// True only for SpecificType.TieBack, and false for every other type.
+        /// True only for SpecificType.SubseaTieback, and false for every other type.
         /// </summary>
         private static bool IsTieBack(QFieldDevComponent Component)
         {
-            if (Component.SpecificType == SpecificType.TieBack)
+            if (Component.SpecificType == SpecificType.SubseaTieback)
                 return true;
             return false;
         }

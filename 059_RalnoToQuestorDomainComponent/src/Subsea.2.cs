@@ -154,9 +154,9 @@ namespace RalnoTo.Questor.Domain.Component
             materialsItemCount++;
 
             //Shore approach materials
-            materialsItemCount += AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachMaterialsShelvingBeach", TerminationTypeSpecific.ShelvingBeach);
-            materialsItemCount += AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachMaterialsCliffSeaWall", TerminationTypeSpecific.CliffSeawall);
-            materialsItemCount += AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachMaterialsFjord", TerminationTypeSpecific.Fjord);
+            materialsItemCount += AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachMaterialsShelvingBeach", TerminationTypeSpecific.ShoreApproachShelvingBeach);
+            materialsItemCount += AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachMaterialsCliffSeaWall", TerminationTypeSpecific.ShoreApproachCliffSeaWall);
+            materialsItemCount += AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachMaterialsFjord", TerminationTypeSpecific.ShoreApproachFjord);
 
             // The threshold uses the combined row count. Example: 20 equipment rows plus 5
             // material rows reach 25 and break the page before Materials.
@@ -199,9 +199,9 @@ namespace RalnoTo.Questor.Domain.Component
             qcvalEqualNode.AddLineItem("TestCommEquip", "Testing & commissioning equipment", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
 
             //Shore approach installation
-            AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachOnConstrShelvingBeach", TerminationTypeSpecific.ShelvingBeach);
-            AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachOnConstrCliffSeaWall", TerminationTypeSpecific.CliffSeawall);
-            AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachOnConstrFjord", TerminationTypeSpecific.Fjord);
+            AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachOnConstrShelvingBeach", TerminationTypeSpecific.ShoreApproachShelvingBeach);
+            AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachOnConstrCliffSeaWall", TerminationTypeSpecific.ShoreApproachCliffSeaWall);
+            AddShoreApproachCostValue(qcvalEqualNode, "ShoreApproachOnConstrFjord", TerminationTypeSpecific.ShoreApproachFjord);
 
             //DESIGN & PM
             qcvalEqualNode = _qcvalRoot.AddLineItem("DesignProjMan", "Design & Project management", QCostValue.QCostValueType.GroupTotal);
@@ -335,8 +335,8 @@ namespace RalnoTo.Questor.Domain.Component
                     // TieBackType must be written from the Type value read earlier, before Type is
                     // overwritten below.
                     tieBackTypeQVal.Parse((int)type);
-                    typeQVal.Parse((int)SpecificType.SubseaTieBack);
-                    rootComponent.SpecificType = SpecificType.TieBack;
+                    typeQVal.Parse((int)SpecificType.SubseaTieback);
+                    rootComponent.SpecificType = SpecificType.SubseaTieback;
                 }
             }
         }

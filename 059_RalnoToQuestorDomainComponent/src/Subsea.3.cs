@@ -11,6 +11,7 @@ namespace RalnoTo.Questor.Domain.Component {
 
 	using static RalnoTo.Questor.QuestorShared.Soil;
 	using RalnoTo.Questor.Domain.Component.Licensing;
+	using RalnoTo.Questor.QuestorShared;
 
 	public partial class Subsea : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IComponentGasLift, IComponentSubsea, IComponentMetricsSectionProvider, IScheduleComponent, ILicensedComponent, IVersionCompatibilityMissingQValue, IQDecommDefaultCostEngine, IRecalculable, ISubComponentCostSheetHost {
 
@@ -146,7 +147,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			        let gasLiftPipe = (!item.IsSatelliteWell) ? item.CalculateCostQuantityGasLiftManifoldingPipingAndValves(calcArgs) : 0
 			        let giPipe = (!item.IsSatelliteWell) ? item.CalculateCostQuantityGasInjectionManifoldingPipingAndValves(calcArgs) : 0
 			        let wiPipe = (!item.IsSatelliteWell) ? item.CalculateCostQuantityWaterInjectionManifoldingPipingAndValves(calcArgs) : 0
-			        let protectionStructure = (item.Type == SubseaItemType.SatelliteWell) ? item.CalculateCostQuantityClusterSatelliteProtectionStructure(calcArgs) : 0.0D
+			        let protectionStructure = (item.IsSatelliteWell) ? item.CalculateCostQuantityClusterSatelliteProtectionStructure(calcArgs) : 0.0D
 			        let assemblySteel = constructionSteel +
 			                            protectionSteel +
 			                            pileSteel * SupportVesselTieIn_frac +
@@ -292,20 +293,18 @@ namespace RalnoTo.Questor.Domain.Component {
 		}
 		
 		/// <summary>
-		/// Any unlisted soil value maps to Unknown.
+		/// Average soil and any unlisted soil value map to Average.
 		/// </summary>
 		internal Condition ConditionOfSoil {
 			get {
 				SoilCondition condition = (SoilCondition) this._qPropTE["SoilCondition"].ToInt();
 				switch (condition) {
-					case SoilCondition.SoilUncertain:
-						return Condition.Unknown;
 					case SoilCondition.SoilGood:
-						return Condition.Good;
+						return Condition.SoilGood;
 					case SoilCondition.SoilPoor:
-						return Condition.Poor;
+						return Condition.SoilPoor;
 					default:
-						return Condition.Unknown;
+						return Condition.SoilAverage;
 				}
 			}
 		}
@@ -336,8 +335,8 @@ namespace RalnoTo.Questor.Domain.Component {
 		private string ControlStringPrefix {
 			get {
 				if ((SubProject != null) && 
-					IsAnyTerminationOfType(TerminationTypeGeneral._2Onshore) && 
-					!IsAnyTerminationOfType(TerminationTypeGeneral._3SinkOrLandfall)) {
+					IsAnyTerminationOfType(TerminationTypeGeneral.ShoreApproach) && 
+					!IsAnyTerminationOfType(TerminationTypeGeneral.Sink)) {
 					return "Onshore controls - ";
 				}
 				return "Platform controls - ";
@@ -674,7 +673,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			var onshoreTypes =
 				GetFlowlineTerminationCollection()
 					.FlowlineTerminationsOrderedList
-					.Where(ft => ft.GeneralTerminationType == TerminationTypeGeneral._2Onshore)
+					.Where(ft => ft.GeneralTerminationType == TerminationTypeGeneral.ShoreApproach)
 					.Select(ft => ft.SpecificTerminationType);
 			return onshoreTypes.Distinct().Count();
 		}

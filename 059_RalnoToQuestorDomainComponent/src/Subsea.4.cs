@@ -44,7 +44,7 @@ namespace RalnoTo.Questor.Domain.Component
 			                                              .Any(GetFlowlineTerminationCollection()
 				                                              .FlowlineTerminationsOrderedList, ft =>
 				                                              ft.SpecificTerminationType ==
-				                                              Offshore.TerminationTypeSpecific.FlexibleLazyS);
+				                                              Offshore.TerminationTypeSpecific.RiserFlexibleLazyS);
 
 		internal double CalculatePletSupportVesselInstallationDurationDays()
 		{
@@ -97,7 +97,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// item's gas-lift flow only when its link has HasAGasLiftLine set here.
 			UpdateDaisyChainedItemAndManifoldServices(daisyChainStartItems);
 			SetThroughPigging();
-			if (_qPropTE["ControlSystem"].ToInt() == (int) ControlSystem.DirectHydraulic)
+			if (_qPropTE["ControlSystem"].ToInt() == (int) ControlSystems.DirectHydraulic)
 				CalculateDirectHydraulicControlUpstreamTubeNumbersForEachLink(daisyChainStartItems);
 			// Design pressures and temperatures are reset before the profiles below overwrite them
 			// along each chain.
@@ -724,7 +724,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 				double valueOfLink = ((IQTechnicalEngine) upstreamLink.SubProject
 						.FindComponentByName("TestServiceFlowline")).Properties["GasFlow"]
-					.ToDouble(QUnitID.Standard_Ft3_per_Day);
+					.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 				if (valueOfLink > maxUpstreamTestServiceFlowrate)
 					maxUpstreamTestServiceFlowrate = valueOfLink;
 
@@ -965,14 +965,14 @@ namespace RalnoTo.Questor.Domain.Component
 				flowline.DefaultInletPressure_bara = pressure_bara;
 				// The side that was just set is marked as the default, locked pressure. Each
 				// pressure or temperature change resizes the flowline straight away.
-				flowline.DefaultPressureLocked = (int) InletOutletPressureFlag.Inlet;
+				flowline.DefaultPressureLocked = (int) PipeSize.PipelinePressureLocked.Inlet;
 			}
 			else
 			{
 				flowline.OutletPressure_bara = pressure_bara;
 				flowline.DefaultOutletPressureLocked = false;
 				flowline.DefaultOutletPressure_bara = pressure_bara;
-				flowline.DefaultPressureLocked = (int) InletOutletPressureFlag.Outlet;
+				flowline.DefaultPressureLocked = (int) PipeSize.PipelinePressureLocked.Outlet;
 			}
 
 			CalculateDaisyChainedFlowlineSize(Link, flowline, flowlineFluidType);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Core;
+using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -642,7 +643,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		private void BuildThroughPiggableLinksCollection(HashSet<SubseaLink> piggableLinks, ILinkEndNode linkEndNode)
 		{
-			foreach (SubseaLink link in linkEndNode.OutboundLinks.OfType<SubseaLink>())
+			foreach (SubseaLink link in ((QFieldDevComponent)linkEndNode).OutboundLinks.OfType<SubseaLink>())
 			{
 				piggableLinks.Add(link);
 				foreach (ILinkEndNode node in link.OutboundLinks.OfType<ILinkEndNode>())
@@ -1089,6 +1090,11 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 
 			return bRslt;
+		}
+
+		private int CalculateNumberOfSubseaItems()
+		{
+			return SubProject.SubComponents.OfType<SubseaItem>().Count();
 		}
 	}
 }

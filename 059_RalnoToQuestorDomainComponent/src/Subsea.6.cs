@@ -125,7 +125,7 @@ namespace RalnoTo.Questor.Domain.Component
             // triggers the unlock. In that case both this component's value and the root
             // component's value are unlocked.
             if (
-                (_TieBackType.ToInt() == (int)SpecificTieBackUsageType.SemiSub) &&
+                (_TieBackType.ToInt() == (int)SpecificType.SemiSub) &&
                 (_stt != TerminationTypeSpecific.SsivGuideFunnel && _stt != TerminationTypeSpecific.SsivCanPull && _stt != TerminationTypeSpecific.SsivHingedCollar)
                 )
             {
@@ -306,9 +306,9 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void AddRiserFlowlineDetails(QProperties terminationProperties, FlowlineFluidType riserFluidType, TerminationTypeGeneral generalTerminationType, TerminationTypeSpecific specificTerminationType, LinePipeLayVessel layVessel, bool riserBaseGasLift)
         {
-            // Only vertical riser terminations add rows. Every other general type leaves the riser
+            // Only riser terminations add rows. Every other general type leaves the riser
             // collections untouched.
-            if (generalTerminationType == TerminationTypeGeneral.VerticalRiser)
+            if (generalTerminationType == TerminationTypeGeneral.Riser)
             {
                 double diameter = DiameterHandler.GetNominalSteelDiameterInches(terminationProperties["Diameter"]);
                 int numberOfFlowlines = terminationProperties["NumberOfFlowlines"].ToInt();
@@ -472,22 +472,22 @@ namespace RalnoTo.Questor.Domain.Component
                 foreach (SubseaFlowline _SubseaFlowline in ((QFieldDevComponent)_SubseaLink).SubProject.SubComponents.OfType<SubseaFlowline>())
                 {
                     QProperties _SubseaFlowlineProperties = _SubseaFlowline.Properties;
-                    FlowType _ft = (FlowType)_SubseaFlowlineProperties["FlowType"].ToInt();
+                    FlowlineFluidType _ft = _SubseaFlowline.FlowlineFluidType;
                     string PropInput = "";
                     string PropOutput = "";
 
+                    // Production and test service flow to the host; the other lines flow out to the wells.
                     switch (_ft)
                     {
-                        case FlowType.I:
-                        case FlowType.ExtReturn:
-                        case FlowType.Return:
+                        case FlowlineFluidType.Production:
+                        case FlowlineFluidType.TestService:
                             PropInput = "PressureOut";
                             PropOutput = "DefaultOutletPressure";
                             break;
-                        case FlowType.II:
-                        case FlowType.III:
-                        case FlowType.IV:
-                        case FlowType.Injection:
+                        case FlowlineFluidType.WaterInjection:
+                        case FlowlineFluidType.GasInjection:
+                        case FlowlineFluidType.GasLift:
+                        case FlowlineFluidType.ChemicalInjection:
                             PropInput = "PressureIn";
                             PropOutput = "DefaultInletPressure";
                             break;

@@ -4,6 +4,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Offshore;
+using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -193,6 +194,20 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
+        /// The gas-lift flow a link carries: the well gas-lift rate for each production well
+        /// upstream of it, and none without a gas-lift line or gas-lift service.
+        /// </summary>
+        private double CalculateGasLiftFlowPerLinkMMScfPerDay(bool hasGasLiftLine, int productionWells, int upstreamProductionWells)
+        {
+            QValue wellGasLiftRatePerWell = _qPropTE["WellGasLiftFlowratePerWell"];
+            if (!hasGasLiftLine || productionWells == 0 || wellGasLiftRatePerWell.IsNull)
+            {
+                return 0d;
+            }
+            return wellGasLiftRatePerWell.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * upstreamProductionWells;
+        }
+
+        /// <summary>
         /// Calculates the Gas to Oil Ratio
         /// </summary>
         private void CalculateGasOilRatio()
@@ -284,11 +299,11 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Termination to risers counts as direct only when the root is not a riser base;
                 // termination to tie-ins always counts.
-                if (!Manifolding.IsRiserBase(GetRootComponent()) && terminationType == TerminationTypeGeneral.ToRisers)
+                if (!Manifolding.IsRiserBase(GetRootComponent()) && terminationType == TerminationTypeGeneral.Riser)
                 {
                     flowlineConnectedDirectlyToRiserOrTieIn = true;
                 }
-                else if (terminationType == TerminationTypeGeneral.ToTieIns || terminationType == TerminationTypeGeneral.DirectToTieIn)
+                else if (terminationType == TerminationTypeGeneral.PipelineTieIn || terminationType == TerminationTypeGeneral.SubseaTieIn)
                 {
                     flowlineConnectedDirectlyToRiserOrTieIn = true;
                 }
@@ -906,7 +921,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Sums riser counts over every riser termination carrying this fluid; without a
                 // termination collection the count is 0.
                 var flowlineTerminationForGivenFluid = flowlineTerminationCollection.FlowlineTerminationsOrderedList
-                                                                                    .Where(ft => ft.GeneralTerminationType == TerminationTypeGeneral.ToRisers
+                                                                                    .Where(ft => ft.GeneralTerminationType == TerminationTypeGeneral.Riser
                                                                                               && ft.FluidType == fluidType);
                 return flowlineTerminationForGivenFluid.Sum(ft => ft.NumberOfRisers);
             }
@@ -920,12 +935,12 @@ namespace RalnoTo.Questor.Domain.Component
             SubseaFlowlineTerminationCollection flowlineTerminationCollection = GetFlowlineTerminationCollection();
             if (flowlineTerminationCollection != null)
             {
-                // Only simple riser terminations contribute buoyancy modules; without a
+                // Only steel lazy-wave riser terminations contribute buoyancy modules; without a
                 // termination collection the count is 0.
                 var flowlineTerminationForBuoyancyModules =
                         flowlineTerminationCollection.FlowlineTerminationsOrderedList
-                                                     .Where(ft => ft.GeneralTerminationType == TerminationTypeGeneral.ToRisers
-                                                               && ft.SpecificTerminationType == TerminationTypeSpecific.RiserSimple);
+                                                     .Where(ft => ft.GeneralTerminationType == TerminationTypeGeneral.Riser
+                                                               && ft.SpecificTerminationType == TerminationTypeSpecific.RiserSteelLazyWave);
                 return flowlineTerminationForBuoyancyModules.Sum(ft => ft.NumberOfBuoyancyModules);
             }
             return 0;

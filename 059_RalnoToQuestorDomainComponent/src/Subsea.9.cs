@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.QuestorShared;
+using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -84,6 +85,43 @@ namespace RalnoTo.Questor.Domain.Component
                 SetFlowlineMaterialByFluidType(FlowlineFluidType.GasLift, flowlineMaterial_GasLift, PipeSize.Material.Flexible);
                 SetFlowlineMaterialByFluidType(FlowlineFluidType.ChemicalInjection, flowlineMaterial_ChemicalInjection, PipeSize.Material.Flexible);
             }
+        }
+
+        /// <summary>
+        /// True when the layout carries flowlines of the fluid: wells of the matching kind
+        /// (production, water or gas injection), or the service selected (test, gas lift,
+        /// chemical injection).
+        /// </summary>
+        public bool IsFluidTypeRelevant(FlowlineFluidType flowlineFluidType)
+        {
+            switch (flowlineFluidType)
+            {
+                case FlowlineFluidType.Production:
+                    return _qPropTE["ProductionWells"].ToInt() > 0;
+                case FlowlineFluidType.WaterInjection:
+                    return _qPropTE["WaterInjectionWells"].ToInt() > 0;
+                case FlowlineFluidType.GasInjection:
+                    return _qPropTE["GasInjectionWells"].ToInt() > 0;
+                case FlowlineFluidType.TestService:
+                    return _qPropTE["TestService"].ToBoolean();
+                case FlowlineFluidType.GasLift:
+                    return _qPropTE["GasLiftService"].ToBoolean();
+                case FlowlineFluidType.ChemicalInjection:
+                    return _qPropTE["ChemicalInjectionService"].ToBoolean();
+                default:
+                    throw new ArgumentOutOfRangeException(flowlineFluidType.ToString(), "Unhandled flowline fluid type in IsFluidTypeRelevant()");
+            }
+        }
+
+        /// <summary>
+        /// True when the flowline material of every relevant fluid is flexible (and when no fluid
+        /// is relevant).
+        /// </summary>
+        private bool CalculateIsFlexibleSetForAllRelevantFluidTypes()
+        {
+            return Enum.GetValues(typeof(FlowlineFluidType)).Cast<FlowlineFluidType>()
+                       .Where(IsFluidTypeRelevant)
+                       .All(fluidType => _qPropTE[fluidType + "FlowlineMaterial"].ToInt() == (int) PipeSize.Material.Flexible);
         }
 
         private void SetFlowlineMaterialByFluidType(FlowlineFluidType flowlineFluidType, QValue MaterialQValue, PipeSize.Material flowlineMaterial)
@@ -261,10 +299,10 @@ namespace RalnoTo.Questor.Domain.Component
                 case InsulationGeneralType.None:
                     eleHeatSelQV.ResetToNull();
                     break;
-                case InsulationGeneralType.MultipleFoamLayersAirGapsOrWaterLayer:
-                case InsulationGeneralType.CoatedInsulationWaitingForHydrateRemoval:
-                case InsulationGeneralType.HighlyEffectiveInsulationSystems:
-                case InsulationGeneralType.ReinforcedAdvancedComposite:
+                case InsulationGeneralType.WetPuFoam:
+                case InsulationGeneralType.PipPuFoam:
+                case InsulationGeneralType.PipAerogel:
+                case InsulationGeneralType.PipItpIzoflex:
                     eleHeatSelQV.Parse(false);
                     break;
                 default:
@@ -282,8 +320,8 @@ namespace RalnoTo.Questor.Domain.Component
         
         /// <summary>
         /// Technology is set only while electrical heating is selected and is reset to null
-        /// otherwise. Coated insulation waiting for hydrate removal gets a pipeline-in-the-loop
-        /// cable. The other insulated types get the direct/indirect style, and None gives null.
+        /// otherwise. Wet (coated) insulation gets direct electrical heating, with the pipe in the
+        /// current loop. The pipe-in-pipe types get heat tracing, and None gives null.
         /// </summary>
         private QValueList CalculateElectricalHeatingTechnology()
         {
@@ -298,13 +336,13 @@ namespace RalnoTo.Questor.Domain.Component
                     case InsulationGeneralType.None:
                         eleHeatTechQV.ResetToNull();
                         break;
-                    case InsulationGeneralType.MultipleFoamLayersAirGapsOrWaterLayer:
-                    case InsulationGeneralType.HighlyEffectiveInsulationSystems:
-                    case InsulationGeneralType.ReinforcedAdvancedComposite:
-                        eleHeatTechQV.Parse((int)ElectricalHeatingTechnology.DirectIndirectStyle);
+                    case InsulationGeneralType.PipPuFoam:
+                    case InsulationGeneralType.PipAerogel:
+                    case InsulationGeneralType.PipItpIzoflex:
+                        eleHeatTechQV.Parse((int)HeatedFlowlineTechnology.Ehtf);
                         break;
-                    case InsulationGeneralType.CoatedInsulationWaitingForHydrateRemoval:
-                        eleHeatTechQV.Parse((int)ElectricalHeatingTechnology.PipelineInTheLoopElectricalCable);
+                    case InsulationGeneralType.WetPuFoam:
+                        eleHeatTechQV.Parse((int)HeatedFlowlineTechnology.Deh);
                         break;
                     default:
                         throw new InvalidOperationException(string.Format("Unknown production insulation type: {0}", generalType));

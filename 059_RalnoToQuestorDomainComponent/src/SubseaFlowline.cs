@@ -85,7 +85,11 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public double Length_km => Adapter.LengthKm;
 
-        public double Diameter_in => DiameterHandler.GetNominalSteelDiameterInches(_qPropTE[PropertyName.Diameter]);
+        public double Diameter_in
+        {
+            get => DiameterHandler.GetNominalSteelDiameterInches(_qPropTE[PropertyName.Diameter]);
+            set => _qPropTE[PropertyName.Diameter].Parse(value, QUnitID.Length_Inches);
+        }
 
         public double OuterDiameterIn => _qPropTE[PropertyName.StandardOD].ToDouble(QUnitID.Length_Inches);
 
@@ -155,7 +159,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Gets or sets which end's pressure is the given one (an InletOutletPressureFlag value).
+        /// Gets or sets which end's pressure is the given one (a PipelinePressureLocked value).
         /// </summary>
         public int DefaultPressureLocked
         {

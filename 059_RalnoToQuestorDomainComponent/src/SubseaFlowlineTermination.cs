@@ -73,6 +73,11 @@ namespace RalnoTo.Questor.Domain.Component
             GeneralTerminationType == TerminationTypeGeneral.Riser ? _qPropTE[PropertyName.NumberOfFlowlines].ToInt() : 0;
 
         /// <summary>
+        /// Gets the number of distributed buoyancy modules of a steel lazy-wave riser termination.
+        /// </summary>
+        public int NumberOfBuoyancyModules => _qPropTE[PropertyName.SlwrNumberOfBuoyancyModules].ToInt();
+
+        /// <summary>
         /// Gets the pressure at the end of the flowline: the manifold's tie-in point pressure for
         /// the fluid, 0 without an owner.
         /// </summary>
@@ -196,6 +201,9 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(nameof(CorrosionAllowance), "Corrosion allowance", QValueType.Real, QUnitCategoryID.PipelineWalls)]
             [QValueValidatorFlowTermCorrAllow]
             public const string CorrosionAllowance = nameof(CorrosionAllowance);
+
+            [QValueDefinition(nameof(SlwrNumberOfBuoyancyModules), "Distributed buoyancy modules", QValueType.Integer)]
+            public const string SlwrNumberOfBuoyancyModules = nameof(SlwrNumberOfBuoyancyModules);
 
             [QValueDefinition(nameof(CladdingThickness), "Cladding thickness", QValueType.Real, QUnitCategoryID.PipelineWalls)]
             public const string CladdingThickness = nameof(CladdingThickness);

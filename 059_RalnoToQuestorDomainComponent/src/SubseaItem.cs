@@ -48,6 +48,16 @@ namespace RalnoTo.Questor.Domain.Component
         public int NumberOfActiveWells => NumberOfProductionWells + NumberOfWaterInjectionWells + NumberOfGasInjectionWells;
 
         /// <summary>
+        /// Gets the active wells plus the spare slots of the item, all of which its umbilicals serve.
+        /// </summary>
+        public int WellsServiced => NumberOfActiveWells + NumberOfSpareSlots;
+
+        /// <summary>
+        /// Gets the wells and slots the subsea distribution units must serve for this item.
+        /// </summary>
+        public int WellsAndSlotsServiceableBySubseaDistributionUnit => WellsServiced;
+
+        /// <summary>
         /// Gets the number of wells and spare slots of the item.
         /// </summary>
         public int Size => _qPropTE[PropertyName.Size].ToInt();

@@ -53,7 +53,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 foreach (var component in args.Components)
                 {
-                    totalCapexCost += component.ComponentCost();
+                    totalCapexCost += ((IScheduleComponent)component).ComponentCost();
 
                     var subsea = (Subsea)component;
                     totalNumberOfWells += subsea.GetTotalNumberOfWells();
@@ -90,8 +90,8 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             return new MetricsItem(
-                id: "TotalSubseaCostPerBPD",
-                label: "Total subsea cost/BPD total processing capacity",
+                name: "TotalSubseaCostPerBPD",
+                displayName: "Total subsea cost/BPD total processing capacity",
                 value: totalCostPerBPD,
                 units: $"{args.CurrencySymbol}/BPD",
                 description: "Total cost of all subsea components / total design capacity of produced oil, gas, and water, plus gas injection, gas lift and water injection of all subsea components in BPD");
@@ -112,8 +112,8 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             return new MetricsItem(
-                id: "TotalSubseaCostPerWellWaterDepth",
-                label: $"Total subsea cost/well/{waterDepthDefaultUnit.Name}",
+                name: "TotalSubseaCostPerWellWaterDepth",
+                displayName: $"Total subsea cost/well/{waterDepthDefaultUnit.Name}",
                 value: totalCostPerWell,
                 units: $"{args.CurrencySymbol}/well/{waterDepthDefaultUnit.Abbr}",
                 description: "Total cost of all subsea components / total number of wells / maximum water depth");
@@ -132,8 +132,8 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             return new MetricsItem(
-                id: "TotalSubseaCostPerWaterDepth",
-                label: $"Total subsea cost/{waterDepthDefaultUnit.Name}",
+                name: "TotalSubseaCostPerWaterDepth",
+                displayName: $"Total subsea cost/{waterDepthDefaultUnit.Name}",
                 value: costPerWaterDepth,
                 units: $"{args.CurrencySymbol}/{waterDepthDefaultUnit.Abbr}",
                 description: "Total cost of all subsea components / maximum water depth");
@@ -153,8 +153,8 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             return new MetricsItem(
-                id: "TotalSubseaCostPerTiebackLengthWaterDepth",
-                label: $"Total subsea cost/{linkLengthDefaultUnit.Name}/{waterDepthDefaultUnit.Name}",
+                name: "TotalSubseaCostPerTiebackLengthWaterDepth",
+                displayName: $"Total subsea cost/{linkLengthDefaultUnit.Name}/{waterDepthDefaultUnit.Name}",
                 value: costPerTiebackLengthWaterDepth,
                 units: $"{args.CurrencySymbol}/{linkLengthDefaultUnit.Abbr}/{waterDepthDefaultUnit.Abbr}",
                 description: "Total cost of all subsea components / maximum tie-back length / maximum water depth");

@@ -80,7 +80,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			// Only a component whose type is LngLiquefactionOnshore is accepted, so the later "as
 			// LngLiquefactionOnshore" cast cannot quietly yield null for a component of another
 			// type.
-			if (Component.ComponentType != QComponentType.LngLiquefactionOnshore)
+			if (Component.ComponentType != ComponentType.LNGLIQONSHORE)
 			{
 				throw new ArgumentException("Component is not an LNG liquefaction onshore facility.");
 			}

@@ -75,7 +75,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         public QInputSheetLngRegasOnshore(QFieldDevComponent Component)
 			: base(Component)
 		{
-            if (Component.ComponentType != QFieldDevComponentType.LngRegasOnshore)
+            if (Component.ComponentType != ComponentType.LNGREGASONSHORE)
                 throw new System.ArgumentException("Component is not an LNG Regasification onshore facility.");            
 
             this.InitializeComponent();

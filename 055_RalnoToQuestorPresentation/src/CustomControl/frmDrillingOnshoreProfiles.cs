@@ -14,7 +14,7 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Presentation.QValueControls;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Domain.Component.ProductionProfile;
+using static RalnoTo.Questor.Domain.Component.ProductionProfile;
 
 namespace RalnoTo.Questor.Presentation.CustomControl
 {

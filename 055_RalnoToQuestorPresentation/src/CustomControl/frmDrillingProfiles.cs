@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Component.ProductionProfile;
+using static RalnoTo.Questor.Domain.Component.ProductionProfile;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
 using System.Text.RegularExpressions;

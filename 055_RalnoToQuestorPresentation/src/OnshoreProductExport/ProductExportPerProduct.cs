@@ -272,26 +272,22 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
 
 		private void SetPipelineExportButton()
 		{
-			// Products not listed here leave the button visibility as it was. Condensate reads the
-			// oil flag.
+			// Products not listed here leave the button visibility as it was.
 			switch (_Product)
 			{
 				case ProductType.Oil:
 					PipelineExport = this._ProductExport.IsOilPipelineExport;
 					break;
-				case ProductType.NaturalGasLiquids:
+				case ProductType.NGL:
 					PipelineExport = this._ProductExport.IsNGLPipelineExport;
 					break;
-				case ProductType.LiquefiedPetroleumGas:
+				case ProductType.LPG:
 					PipelineExport = this._ProductExport.IsLPGPipelineExport;
 					break;
 				case ProductType.Gasoline:
 					PipelineExport = this._ProductExport.IsGasolinePipelineExport;
 					break;
-				case ProductType.Condensate:
-					PipelineExport = this._ProductExport.IsOilPipelineExport;
-					break;
-				case ProductType.ProducedWater:
+				case ProductType.Water:
 					PipelineExport = this._ProductExport.IsWaterPipelineExport;
 					break;
 			}

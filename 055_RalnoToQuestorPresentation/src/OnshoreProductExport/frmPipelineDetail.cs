@@ -1,7 +1,7 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component.PipeSize;
-using RalnoTo.Questor.Onshore.ProductExport;
+using static RalnoTo.Questor.Onshore.ProductExport;
 using RalnoTo.Questor.Presentation.QValueControls;
 using System;
 using System.Collections.Specialized;
@@ -177,11 +177,11 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
             QValue defaultpi = _Pipeline.DefaultPressureIn;
             QValue defaultpo = _Pipeline.DefaultPressureOut;
 
-			// Any value other than In or Out changes neither box's read-only state; both are still
+			// Any value other than Inlet or Outlet changes neither box's read-only state; both are still
 			// refreshed below.
 			switch (locked)
 			{
-				case PipelinePressureLocked.In:
+				case PipelinePressureLocked.Inlet:
 				    qvaltxtPressureIn.ReadOnly = false;
 				    if (defaultpi != null && !defaultpi.IsNull)
 				    {
@@ -194,7 +194,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
 				    qvaltxtPressureOut.QValue = _Pipeline.PressureOut;
 					break;
 
-				case PipelinePressureLocked.Out:
+				case PipelinePressureLocked.Outlet:
 				    qvaltxtPressureOut.ReadOnly = false;
 				    if (defaultpo != null && !defaultpo.IsNull)
 				    {
@@ -221,8 +221,8 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
             // in and out boxes, which carry the labels.
             var descriptions = new ListDictionary
             {
-                { (int)PipelinePressureLocked.In, String.Empty },
-                { (int)PipelinePressureLocked.Out, String.Empty }
+                { (int)PipelinePressureLocked.Inlet, String.Empty },
+                { (int)PipelinePressureLocked.Outlet, String.Empty }
             };
 
             // The radio control is rebuilt from the current LockedPressure so its selection

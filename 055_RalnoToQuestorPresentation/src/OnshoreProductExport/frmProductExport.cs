@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Onshore;
 
 namespace RalnoTo.Questor.Presentation.OnshoreProductExport
@@ -112,7 +113,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
                 {
                     // Pipeline length is editable only when the parent has no export pipeline of
                     // this type. An existing pipeline supplies the length instead.
-                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int) ExportPipeType.OilAndWater);
+                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int) FlowType.OilAndWater);
                 }
                 else
                 {
@@ -143,7 +144,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
 				this.ProductExportOil.RefreshControlQValues();
                 if (_ParentComponent is IComponentExportPipeline)
                 {
-                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)ExportPipeType.Oil);
+                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)FlowType.Oil);
                 }
                 else
                 {
@@ -167,7 +168,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
                 this.ProductExportWater.RefreshControlQValues();
                 if (_ParentComponent is IComponentExportPipeline)
                 {
-                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)ExportPipeType.Water);
+                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)FlowType.Water);
                 }
                 else
                 {
@@ -190,7 +191,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
                 
                 if (_ParentComponent is IComponentExportPipeline)
                 {
-                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)ExportPipeType.NGL);
+                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)FlowType.NGL);
                 }
                 else
                 {
@@ -214,7 +215,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
                 
                 if (_ParentComponent is IComponentExportPipeline)
                 {
-                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)ExportPipeType.LPG);
+                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)FlowType.LPG);
                 }
                 else
                 {
@@ -238,7 +239,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
 
                 if (_ParentComponent is IComponentExportPipeline)
                 {
-                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)ExportPipeType.Gasoline);
+                    FlowrateValuesEditable = !iPipeExport.ExportPipelineExists((int)FlowType.Gasoline);
                 }
                 else
                 {

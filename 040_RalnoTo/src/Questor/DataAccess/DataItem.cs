@@ -2641,15 +2641,15 @@ namespace RalnoTo.Questor.DataAccess
         LineDropTemperature = 2630,
         Pipeline_exit_press = 2631,
         // Subsea HIPPS and subsea multiphase pump data (059 HippsHandler, SubseaManifoldMultiphasePumpAdapter)
-        SubseaHippsStructureWeight,
-        CostDatabaseLookupTableHipps,
-        CostDatabaseLookupTableHippsPressureColumn,
-        CostDatabaseLookupTableHippsUnitRateColumn,
-        SubseaMultiphasePumpEfficiencyTable,
-        SubseaMultiphasePumpMaximumPowerPerPump,
+        SubseaHippsStructureWeight = 2632,
+        CostDatabaseLookupTableHipps = 2633,
+        CostDatabaseLookupTableHippsPressureColumn = 2634,
+        CostDatabaseLookupTableHippsUnitRateColumn = 2635,
+        SubseaMultiphasePumpEfficiencyTable = 2636,
+        SubseaMultiphasePumpMaximumPowerPerPump = 2637,
         // Onshore infrastructure camps and housing (022 InfrastructureConstructionCamp, InfrastructureHousing)
-        InfrastructureConstructionCampSinglePhase,
-        InfrastructureConstructionCampDuration,
-        HousingSelected,
+        InfrastructureConstructionCampSinglePhase = 2638,
+        InfrastructureConstructionCampDuration = 2639,
+        HousingSelected = 2640,
     }
 }

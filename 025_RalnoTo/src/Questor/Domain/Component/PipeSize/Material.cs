@@ -50,12 +50,20 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         CompositeGRE = 38,
         c_20C = 39,
         API5LC = 40,
+        // Subsea manifold and item piping materials of another program version (cost factors only).
+        ThermoplasticReinforced = 41,
+        CoatedSteel = 42,
+        CladCarbonSteel = 43,
+        CladCre = 44,
 
         // Other names of the materials above.
         Fiberglass = Grp,
         AluminiumBs8494And8493 = Aluminium,
         CarbonSteelAPI5LX60 = CarbonSteelX60,
         SS25Cr = SuperDuplex,
-        API5LX = CarbonSteelAPI5LX
+        API5LX = CarbonSteelAPI5LX,
+        CarbonSteel = CarbonSteelX60,
+        Cre = CRA,
+        Gre = Grp
     }
 }

@@ -30,18 +30,18 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			if (nodeTag == "Equipment")
 			{
-				return AddSubComponent(SpecificType.SubseaEquipment, SubseaConstants.EquipmentName, SubseaConstants.EquipmentDisplayName);
+				return AddSubComponent(SpecificType.SubseaEquipment, InternalConstants.EquipmentName, InternalConstants.EquipmentDisplayName);
 			}
 			if (nodeTag == "SimpleNode")
 			{
-				return AddSubComponent(SpecificType.SubseaSimpleNode, SubseaConstants.SimpleNodeName, SubseaConstants.SimpleNodeDisplayName);
+				return AddSubComponent(SpecificType.SubseaSimpleNode, InternalConstants.SimpleNodeName, InternalConstants.SimpleNodeDisplayName);
 			}
 			if (nodeTag == "Manifold_Commingling")
 			{
-				return AddSubComponent(SpecificType.SubseaManifold, SubseaConstants.ComminglingManifoldName, SubseaConstants.ComminglingManifoldDisplayName);
+				return AddSubComponent(SpecificType.SubseaManifold, InternalConstants.ComminglingManifoldName, InternalConstants.ComminglingManifoldDisplayName);
 			}
 
-			var item = AddSubComponent(SpecificType.SubseaItem, SubseaConstants.ItemName, SubseaConstants.ItemDisplayName);
+			var item = AddSubComponent(SpecificType.SubseaItem, InternalConstants.ItemName, InternalConstants.ItemDisplayName);
 			var properties = item.Properties;
 			string[] parts = nodeTag.Split('_');
 			switch (parts[0])
@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		public QFieldDevSubComponent AddSubseaLink(QFieldDevComponent from, QFieldDevComponent to)
 		{
-			var link = AddSubComponent(SpecificType.SubseaLink, SubseaConstants.LinkName, SubseaConstants.LinkDisplayName);
+			var link = AddSubComponent(SpecificType.SubseaLink, InternalConstants.LinkName, InternalConstants.LinkDisplayName);
 			_subsea.SubProject.CreateLink(from, link);
 			_subsea.SubProject.CreateLink(link, to);
 			return link;
@@ -116,7 +116,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		public void CreateStubLink(QFieldDevComponent start)
 		{
-			var link = AddSubComponent(SpecificType.SubseaLink, SubseaConstants.LinkName, SubseaConstants.LinkDisplayName);
+			var link = AddSubComponent(SpecificType.SubseaLink, InternalConstants.LinkName, InternalConstants.LinkDisplayName);
 			_subsea.SubProject.CreateLink(start, link);
 		}
 
@@ -140,7 +140,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		public QFieldDevSubComponent CreateSubseaRiser()
 		{
-			return AddSubComponent(SpecificType.SubseaRiser, SubseaConstants.RiserName, SubseaConstants.RiserDisplayName);
+			return AddSubComponent(SpecificType.SubseaRiser, InternalConstants.RiserName, InternalConstants.RiserDisplayName);
 		}
 
 		/// <summary>Removes every riser of the layout.</summary>
