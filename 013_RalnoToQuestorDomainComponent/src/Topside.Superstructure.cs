@@ -284,13 +284,19 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         double IComponentSuperstructure.ElectricalPowerGenerationRequiringFuelGas_MW(bool isOpexCalcForTotalElectricDemand)
         {
-            double generated = Math.Max(0, GetPowerRequirement_MW("RequirementTotalDemand") - GetPowerRequirement_MW("ExternalPower"));
+            double generated = FuelGasGeneratedDemand_MW();
             return isOpexCalcForTotalElectricDemand ? generated : Math.Max(0, generated - GetPowerRequirement_MW("OffshoreWindFarmPower"));
+        }
+
+        /// <summary>The total demand less external power: what the topsides generate itself.</summary>
+        private double FuelGasGeneratedDemand_MW()
+        {
+            return Math.Max(0, GetPowerRequirement_MW("RequirementTotalDemand") - GetPowerRequirement_MW("ExternalPower"));
         }
 
         double IComponentSuperstructure.OffshoreWindPowerFuelGasOffset_MW()
         {
-            double generated = Math.Max(0, GetPowerRequirement_MW("RequirementTotalDemand") - GetPowerRequirement_MW("ExternalPower"));
+            double generated = FuelGasGeneratedDemand_MW();
             return Math.Min(generated, Math.Max(0, GetPowerRequirement_MW("OffshoreWindFarmPower")));
         }
 

@@ -3430,6 +3430,16 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
+        /// The program's ordinary onshore ground classes take the plant's onshore factors.
+        /// </summary>
+        private static TerrainType SiteTerrain(TerrainType terrain)
+        {
+            return terrain == TerrainType.Desert || terrain == TerrainType.Grassland
+                || terrain == TerrainType.Jungle || terrain == TerrainType.Urban
+                ? TerrainType.Onshore : terrain;
+        }
+
+        /// <summary>
         /// Apply terrain adjustment to construction costs.
         /// </summary>
         /// <param name="terrain">Terrain.</param>
@@ -3439,7 +3449,7 @@ namespace RalnoTo.Questor.Domain.Component
             // An unlisted terrain falls back to the Transition factor; the two factor helpers
             // below do the same.
             DataItem dataItem = DataItem.ConstructionFactorTransition;
-            switch (terrain)
+            switch (SiteTerrain(terrain))
             {
                 case TerrainType.Swamp:
                     dataItem = DataItem.ConstructionFactorMangrove;
@@ -3462,11 +3472,6 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case TerrainType.Onshore:
-                // The program's ordinary onshore ground classes.
-                case TerrainType.Desert:
-                case TerrainType.Grassland:
-                case TerrainType.Jungle:
-                case TerrainType.Urban:
                     dataItem = DataItem.ConstructionFactorOnshore;
                     break;
 
@@ -3486,7 +3491,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double GetSitePreparationManhourFactor(TerrainType terrain)
         {
             DataItem dataItem = DataItem.ConstructionManhourUnitsFactorTransition;
-            switch (terrain)
+            switch (SiteTerrain(terrain))
             {
                 case TerrainType.Swamp:
                     dataItem = DataItem.ConstructionManhourUnitsFactorMangrove;
@@ -3509,11 +3514,6 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case TerrainType.Onshore:
-                // The program's ordinary onshore ground classes.
-                case TerrainType.Desert:
-                case TerrainType.Grassland:
-                case TerrainType.Jungle:
-                case TerrainType.Urban:
                     dataItem = DataItem.ConstructionManhourUnitsFactorOnshore;
                     break;
 
@@ -3532,7 +3532,7 @@ namespace RalnoTo.Questor.Domain.Component
         private double GetConstructionManhourFactor(TerrainType terrain)
         {
             DataItem dataItem = DataItem.TimeFactorTransition;
-            switch (terrain)
+            switch (SiteTerrain(terrain))
             {
                 case TerrainType.Swamp:
                     dataItem = DataItem.TimeFactorMangrove;
@@ -3555,11 +3555,6 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case TerrainType.Onshore:
-                // The program's ordinary onshore ground classes.
-                case TerrainType.Desert:
-                case TerrainType.Grassland:
-                case TerrainType.Jungle:
-                case TerrainType.Urban:
                     dataItem = DataItem.TimeFactorOnshore;
                     break;
 
@@ -3611,7 +3606,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Unlike the factor helpers, this method throws on an unlisted terrain. Marine and
             // Mangrove share the same row range but read different data items.
-            switch (((IOnshoreComponent)this).Terrain)
+            switch (SiteTerrain(((IOnshoreComponent)this).Terrain))
             {
                 case TerrainType.ArcticTundra:
                     dataItem = DataItem.ConstructionManhourUnitsLngFlowlineArctic;
@@ -3645,11 +3640,6 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case TerrainType.Onshore:
-                // The program's ordinary onshore ground classes.
-                case TerrainType.Desert:
-                case TerrainType.Grassland:
-                case TerrainType.Jungle:
-                case TerrainType.Urban:
                     dataItem = DataItem.ConstructionManhourUnitsLngFlowlineOnshore;
                     rowMin = (int)tblRtfOnLoadFlowlineOnOffBerth.Time06_MinODInches;
                     rowMax = (int)tblRtfOnLoadFlowlineOnOffBerth.Time24_MaxODInches;

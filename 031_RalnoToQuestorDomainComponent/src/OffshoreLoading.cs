@@ -245,13 +245,12 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE.Default(PropertyName.MarineTransportDistance, q => q.Parse(0.0, QUnitID.Length_Kilometres));
             _qPropTE.Default(PropertyName.FlexibleDiameter, q => q.Parse(12.0, QUnitID.Length_Inches));
             _qPropTE.Default(MooringPropertyName.EnvCond, q => q.Parse(Offshore.Environment.ConditionsTypeStringEn(Offshore.Environment.Conditions.Moderate)));
-            var list = new QValueList();
-            list.Append(_qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres)));
-            list.Append(_qPropTE.Set(PropertyName.ExportRate, q => q.Parse(Adapter.OilProdDesignRate_Mbbl_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day)));
-            list.Append(_qPropTE.Set(PropertyName.DaysStorage, q => q.Parse(Adapter.DaysStorage, QUnitID.Time_Days)));
-            list.Append(_qPropTE.Set(PropertyName.FlexiblePipeline, q => q.Parse(Adapter.HasFlexiblePipeline)));
-            list.Append(_qPropTE.Set(PropertyName.DistanceToProductionFacility, q => q.Parse(Adapter.DistanceToPlatform_metres, QUnitID.Length_Metres)));
-            list.Append(_qPropTE.Set(PropertyName.StorageRequired, q => q.Parse(HasTanker)));
+            _qPropTE.Set(PropertyName.WaterDepth, q => q.Parse(Adapter.WaterDepth_m, QUnitID.Length_Metres));
+            _qPropTE.Set(PropertyName.ExportRate, q => q.Parse(Adapter.OilProdDesignRate_Mbbl_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day));
+            _qPropTE.Set(PropertyName.DaysStorage, q => q.Parse(Adapter.DaysStorage, QUnitID.Time_Days));
+            _qPropTE.Set(PropertyName.FlexiblePipeline, q => q.Parse(Adapter.HasFlexiblePipeline));
+            _qPropTE.Set(PropertyName.DistanceToProductionFacility, q => q.Parse(Adapter.DistanceToPlatform_metres, QUnitID.Length_Metres));
+            _qPropTE.Set(PropertyName.StorageRequired, q => q.Parse(HasTanker));
             CalculateStorage();
             CalculateMooring();
         }

@@ -396,21 +396,13 @@ namespace RalnoTo.Questor.Domain.Component
             return factor * (1.0 + (npt == null || npt.IsNull ? 0.0 : npt.ToDouble() / 100.0));
         }
 
-        private void CalculateNptFactorDrilling() => DefaultValue(DrillProperties.NptFactorDrilling, 0.0);
-        private void CalculateNptFactorCompletion() => DefaultValue(DrillProperties.NptFactorCompletion, 0.0);
-        private void CalculateNptFactorExploration() => DefaultValue(DrillProperties.NptFactorExploration, 0.0);
+        private void CalculateNptFactorDrilling() => _qPropTE.Default(DrillProperties.NptFactorDrilling, q => q.Parse(0.0));
+        private void CalculateNptFactorCompletion() => _qPropTE.Default(DrillProperties.NptFactorCompletion, q => q.Parse(0.0));
+        private void CalculateNptFactorExploration() => _qPropTE.Default(DrillProperties.NptFactorExploration, q => q.Parse(0.0));
 
         #endregion
 
         #region Technical helpers
-
-        private void DefaultValue(string name, double value)
-        {
-            if (_qPropTE[name].IsNull)
-            {
-                _qPropTE[name].Parse(value);
-            }
-        }
 
         /// <summary>
         /// Stored projects before 9.1 have no rig code; they start as a full fixed platform until the
@@ -431,33 +423,25 @@ namespace RalnoTo.Questor.Domain.Component
         private void LoadDefaults()
         {
             var field = _projectProfile.Properties;
-            Default(DrillProperties.ReservoirDepth, q => q.Parse(field[ProductionProfileProperties.ResDepthTop].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
-            Default(DrillProperties.ReservoirPressure, q => q.Parse(field[ProductionProfileProperties.ResPressure].ToDouble(QUnitID.Pressure_Bars_absolute), QUnitID.Pressure_Bars_absolute));
-            Default(DrillProperties.ReservoirTemperature, q => q.Parse(field[ProductionProfileProperties.ResTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade));
-            Default(DrillProperties.LongestStepout, q => q.Parse(field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
+            _qPropTE.Default(DrillProperties.ReservoirDepth, q => q.Parse(field[ProductionProfileProperties.ResDepthTop].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
+            _qPropTE.Default(DrillProperties.ReservoirPressure, q => q.Parse(field[ProductionProfileProperties.ResPressure].ToDouble(QUnitID.Pressure_Bars_absolute), QUnitID.Pressure_Bars_absolute));
+            _qPropTE.Default(DrillProperties.ReservoirTemperature, q => q.Parse(field[ProductionProfileProperties.ResTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade));
+            _qPropTE.Default(DrillProperties.LongestStepout, q => q.Parse(field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
             if (!IsExplorationType)
             {
-                Default(DrillProperties.ProductionWells, q => q.Parse(field[ProductionProfileProperties.NumberProducingWells].ToInt()));
-                Default(DrillProperties.WIWells, q => q.Parse(field[ProductionProfileProperties.NumberWaterInjectors].ToInt()));
-                Default(DrillProperties.GIWells, q => q.Parse(field[ProductionProfileProperties.NumberGasInjectors].ToInt()));
+                _qPropTE.Default(DrillProperties.ProductionWells, q => q.Parse(field[ProductionProfileProperties.NumberProducingWells].ToInt()));
+                _qPropTE.Default(DrillProperties.WIWells, q => q.Parse(field[ProductionProfileProperties.NumberWaterInjectors].ToInt()));
+                _qPropTE.Default(DrillProperties.GIWells, q => q.Parse(field[ProductionProfileProperties.NumberGasInjectors].ToInt()));
             }
-            Default(DrillProperties.HostWells, q => q.Parse(0));
-            Default(DrillProperties.ExplorationAppraisalWells, q => q.Parse(0));
-            Default(DrillProperties.WellProfile, q => q.Parse((int)DrillingProfileType.BuildAndHold));
-            Default(DrillProperties.UseESPs, q => q.Parse(false));
-            Default(DrillProperties.GasLiftService, q => q.Parse(false));
-            Default(DrillProperties.GasLiftRatio, q => q.Parse(0.0));
-            Default(DrillProperties.PowerPerPump, q => q.Parse(0.0, QUnitID.Mechanical_power_Megawatts));
-            Default(DrillProperties.MobileDrillRig, q => q.Parse(true));
-            Default(DrillProperties.TenderAssisted, q => q.Parse(false));
-        }
-
-        private void Default(string name, Action<QValue> parse)
-        {
-            if (_qPropTE[name].IsNull)
-            {
-                parse(_qPropTE[name]);
-            }
+            _qPropTE.Default(DrillProperties.HostWells, q => q.Parse(0));
+            _qPropTE.Default(DrillProperties.ExplorationAppraisalWells, q => q.Parse(0));
+            _qPropTE.Default(DrillProperties.WellProfile, q => q.Parse((int)DrillingProfileType.BuildAndHold));
+            _qPropTE.Default(DrillProperties.UseESPs, q => q.Parse(false));
+            _qPropTE.Default(DrillProperties.GasLiftService, q => q.Parse(false));
+            _qPropTE.Default(DrillProperties.GasLiftRatio, q => q.Parse(0.0));
+            _qPropTE.Default(DrillProperties.PowerPerPump, q => q.Parse(0.0, QUnitID.Mechanical_power_Megawatts));
+            _qPropTE.Default(DrillProperties.MobileDrillRig, q => q.Parse(true));
+            _qPropTE.Default(DrillProperties.TenderAssisted, q => q.Parse(false));
         }
 
         /// <summary>Gas lift gas: the lift ratio times the oil rate, when gas lift is in service.</summary>
@@ -469,9 +453,9 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[DrillProperties.GasLiftFlowrate].Parse(scfPerDay / 1.0e6, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
         }
 
-        private void CalculateWowPercentPlatform() => DefaultValue(DrillProperties.PlatformWowPct, 0.0);
-        private void CalculateWowPercentJackup() => DefaultValue(DrillProperties.JackupWowPct, 0.0);
-        private void CalculateWowPercentFloater() => DefaultValue(DrillProperties.FloaterWowPct, 0.0);
+        private void CalculateWowPercentPlatform() => _qPropTE.Default(DrillProperties.PlatformWowPct, q => q.Parse(0.0));
+        private void CalculateWowPercentJackup() => _qPropTE.Default(DrillProperties.JackupWowPct, q => q.Parse(0.0));
+        private void CalculateWowPercentFloater() => _qPropTE.Default(DrillProperties.FloaterWowPct, q => q.Parse(0.0));
 
         /// <summary>
         /// Development campaigns carry the field's design rates; exploration campaigns have none. A

@@ -14,7 +14,8 @@ namespace Questor.Tests.Licensing
     [Collection("EMS client settings")]
     public class EmsClientTests
     {
-        private static int FreePort()
+        /// <summary>A loopback port no one listens on, for a stand-in service.</summary>
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

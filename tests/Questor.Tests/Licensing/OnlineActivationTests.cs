@@ -1,6 +1,4 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using EMSClient;
 using EMSClient.EMS_WSDL;
@@ -17,15 +15,6 @@ namespace Questor.Tests.Licensing
     [Collection("EMS client settings")]
     public class OnlineActivationTests
     {
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         private static EntitlementLineItem LineItem(LicenseClient.LicenseClient licenseClient)
         {
             var key = new entitlementProductKey
@@ -42,7 +31,7 @@ namespace Questor.Tests.Licensing
         [Fact]
         public void ActivationEndsInTheRefusalOfTheEntitlementServer()
         {
-            using (var service = new EmsServer(FreePort()))
+            using (var service = new EmsServer(EmsClientTests.FreePort()))
             using (var licenseClient = new LicenseClient.LicenseClient())
             {
                 var adapter = new EmsAdapter();
