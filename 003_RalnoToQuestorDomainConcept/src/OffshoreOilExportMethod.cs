@@ -10,6 +10,7 @@ namespace RalnoTo.Questor.Domain.Concept
 		ExportToSPM = 2,
 		InjectIntoProducerWell = 3,
 		InjectIntoDummyPipeline = 4,
-		NoExport = 5
+		NoExport = 5,
+		ExportToPortableContainers = 6
 	}
 }

@@ -20,6 +20,100 @@ namespace RalnoTo.Questor.Domain.Concept
 		private const int OIL_EXPORT_INLAND_TERMINAL = 1000;
 		private const int OIL_EXPORT_COASTAL_TERMINAL = 2000;
 
+		#region enums
+
+		/// <summary>
+		/// The onshore concepts by their numbers in the project defaults (ConceptNumber). Concepts
+		/// 1002 to 1004 build a production facility, the NPF ones (1005 to 1007) use an existing one;
+		/// "4c" and "6b" have several wellpad groups, "6b" also several manifolding stations.
+		/// </summary>
+		public enum OnshoreConcept
+		{
+			ML_4b = 1002,
+			ML_4c = 1003,
+			ML_6b = 1004,
+			ML_NPF_4b = 1005,
+			ML_NPF_4c = 1006,
+			ML_NPF_6b = 1007
+		}
+
+		/// <summary>
+		/// Export methods of the onshore liquids (oil, NGL, LPG, gasoline): IDs of the project defaults
+		/// table OilExportMethodOnshore; 0 is no export.
+		/// </summary>
+		public enum OnshoreOilExportMethods
+		{
+			NoExportRequired = 0,
+			InlandTerminal = OIL_EXPORT_INLAND_TERMINAL,
+			CoastalTerminal = OIL_EXPORT_COASTAL_TERMINAL,
+			PipelineTieIn = 5000
+		}
+
+		/// <summary>
+		/// Export methods of the onshore gas: IDs of the project defaults table
+		/// GasExportMethodOnshore; 0 is no export.
+		/// </summary>
+		public enum OnshoreGasExportMethods
+		{
+			NoExportRequired = 0,
+			/// <summary>All available gas injected.</summary>
+			Reinjection = 100,
+			/// <summary>Gas exported, injected where the firm demand can't take it.</summary>
+			Export = 200
+		}
+
+		/// <summary>Water import methods (project defaults table WaterImport); 0 is none.</summary>
+		public enum OnshoreWaterSourceMethods
+		{
+			Off = 0
+		}
+
+		/// <summary>Water disposal methods (project defaults table WaterExport); 0 is none.</summary>
+		public enum OnshoreWaterDisposalMethods
+		{
+			Off = 0
+		}
+
+		#endregion enums
+
+		#region UI lists
+
+		/// <summary>The liquids export methods for a combo box: ID to name.</summary>
+		public static System.Collections.Specialized.ListDictionary UIOnshoreOilExportMethods()
+		{
+			return UIMethods("OilExportMethodOnshore");
+		}
+
+		public static System.Collections.Specialized.ListDictionary UIOnshoreGasExportMethods()
+		{
+			return UIMethods("GasExportMethodOnshore");
+		}
+
+		public static System.Collections.Specialized.ListDictionary UIOnshoreWaterImportMethods()
+		{
+			return UIMethods("WaterImport");
+		}
+
+		public static System.Collections.Specialized.ListDictionary UIOnshoreWaterDisposalMethods()
+		{
+			return UIMethods("WaterExport");
+		}
+
+		/// <summary>
+		/// The rows of a project defaults method table (the tables OnshoreDetails reads) as ID to name.
+		/// </summary>
+		private static System.Collections.Specialized.ListDictionary UIMethods(string tableName)
+		{
+			var methods = new System.Collections.Specialized.ListDictionary();
+			foreach (System.Data.DataRow row in JetDBReader.ProjectDefaults.GetRows(tableName, "ID", true))
+			{
+				methods.Add((int)row["ID"], row["ExportMethod"].ToString());
+			}
+			return methods;
+		}
+
+		#endregion UI lists
+
 		#region constructors
 
 		internal OnshoreSelector(OnshoreDetails concept, ProductionProfile profile, DBReader projDefDBReader) : base(concept, profile, projDefDBReader)

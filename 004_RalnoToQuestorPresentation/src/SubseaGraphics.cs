@@ -161,7 +161,7 @@ namespace RalnoTo.Questor.Presentation
 				SubseaConfigItemType _Type = (SubseaConfigItemType)SubseaSubComponent.Properties["Type"].ToInt();
 				switch (_Type)
 				{
-					case SubseaConfigItemType.Appraisal:
+					case SubseaConfigItemType.WellCluster:
 						int well_slots = _SubseaItem.Properties["Size"].ToInt();
 						// A size of zero or less skips node creation in this branch.
 						if (well_slots <= 0)
@@ -180,7 +180,7 @@ namespace RalnoTo.Questor.Presentation
 						box1.Visible = true;
 						break;
 						
-					case SubseaConfigItemType.Template:
+					case SubseaConfigItemType.WellTemplate:
 						int temp_slots = _SubseaItem.Properties["Size"].ToInt();
 						if(temp_slots <= 0)
 							break;
@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Presentation
 						box2.Visible = true;
 						break;
 
-					case SubseaConfigItemType.Satellite:
+					case SubseaConfigItemType.WellSatellite:
 						// Water injection takes precedence over gas injection. A satellite with
 						// neither count above zero is drawn as an oil well, giving the key
 						// "WellSatellite_Oil", "WellSatellite_Water" or "WellSatellite_Gas".
@@ -212,7 +212,7 @@ namespace RalnoTo.Questor.Presentation
 						break;
 
 					default:
-						// Only Appraisal, Template and Satellite are valid types for a SubseaItem.
+						// Only cluster, template and satellite are valid types for a SubseaItem.
 						throw new ApplicationException(string.Format("Unknown type of installation ({0}).", _Type));
 				}
 			}
@@ -241,7 +241,7 @@ namespace RalnoTo.Questor.Presentation
 				SubseaConfigItemType _Type = (SubseaConfigItemType)SubseaSubComponent.Properties["Type"].ToInt();
 				switch (_Type)
 				{
-					case SubseaConfigItemType.Commingling:
+					case SubseaConfigItemType.ComminglingManifold:
 						_Node = CreateNode(sch, (ImageInfo)_ImageInfoList[PREFIX_MANIFOLD_COMMINGLING]);
 						_Node.Tag = SubseaSubComponent;
 						NodeInfoBox commingling = _Node.AddInfoBox(_Node.GetConnectionPoint("Centre"));
@@ -249,8 +249,8 @@ namespace RalnoTo.Questor.Presentation
 						commingling.Offset = new Size(-15,15);
 						commingling.Visible = true;
 						break;
-					case SubseaConfigItemType.Transit:
-					case SubseaConfigItemType.Well:
+					case SubseaConfigItemType.RiserBase:
+					case SubseaConfigItemType.TieBack:
 						// A riser base is chosen by SpecificType before the tie-back lookup, so it
 						// never reaches the tie-back switch below.
 						if (_SubseaManifold.SpecificType == SpecificType.SubseaRiser)
@@ -398,14 +398,14 @@ namespace RalnoTo.Questor.Presentation
 			foreach (ImageInfoConnectionPoint _ConnectionPoint in imginfo.ConnectionPointList)
 			{
 				// Only "Link" and "Dock" types create connection points, with "Dock" mapped to
-				// ConnectionPointType.Contain. Any other type string is skipped without error.
+				// ConnectionPointType.Dock. Any other type string is skipped without error.
 				switch(_ConnectionPoint.Type)
 				{
 					case "Link":
 						_Node.AddConnectionPoint(_ConnectionPoint.Name,_ConnectionPoint.Offset,ConnectionPointType.Link);
 						break;
 					case "Dock":
-						_Node.AddConnectionPoint(_ConnectionPoint.Name,_ConnectionPoint.Offset,ConnectionPointType.Contain);
+						_Node.AddConnectionPoint(_ConnectionPoint.Name,_ConnectionPoint.Offset,ConnectionPointType.Dock);
 						break;
 				}
 			}

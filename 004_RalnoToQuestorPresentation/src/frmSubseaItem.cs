@@ -179,7 +179,7 @@ namespace RalnoTo.Questor.Presentation
     {
       // A satellite has no spare slots, so both spare-slot controls are unbound; every other type
       // binds them again.
-      if(developmentType == SubseaConfigItemType.Satellite)
+      if(developmentType == SubseaConfigItemType.WellSatellite)
       {
         qvaltxtNumberOfSpareSlots.QValue = null;
         qvalcboSpareSlotsType.QValue = null;
@@ -198,7 +198,7 @@ namespace RalnoTo.Questor.Presentation
       chkSduDisabled.Visible = true;
       // The indicator is hidden for satellites and whenever the SDU value is null, and shown in
       // every other case.
-      if(developmentType == SubseaConfigItemType.Satellite || qvalchkSduSelected.QValue.IsNull)
+      if(developmentType == SubseaConfigItemType.WellSatellite || qvalchkSduSelected.QValue.IsNull)
       {
         chkSduDisabled.Visible = false;
       }

@@ -356,8 +356,8 @@ namespace RalnoTo.Questor.Presentation
 		{
 			// The options are the two lock choices, inlet and outlet, both with empty labels.
 			ListDictionary listOfValues = new ListDictionary();
-			listOfValues.Add((int) PipelinePressureLocked.ReadOnlyInlet, string.Empty);
-			listOfValues.Add((int) PipelinePressureLocked.ReadOnlyOutlet, string.Empty);
+			listOfValues.Add((int) PipelinePressureLocked.Inlet, string.Empty);
+			listOfValues.Add((int) PipelinePressureLocked.Outlet, string.Empty);
 
 			int iNumberOfFlowlines = FlowlineProperties["NumberOfFlowlines"].ToInt();
 			PipelineMaterial flowlineMaterial = (PipelineMaterial)FlowlineProperties["Material"].ToInt();
@@ -368,8 +368,8 @@ namespace RalnoTo.Questor.Presentation
 				"PipelinePressureLocked", iNumberOfFlowlines, flowlineMaterial);
 
 			qvalradPressureLocked.DimensionQRadioButton(listOfValues,
-				(int) PipelinePressureLocked.ReadOnlyInlet,
-				(int) PipelinePressureLocked.ReadOnlyOutlet,
+				(int) PipelinePressureLocked.Inlet,
+				(int) PipelinePressureLocked.Outlet,
 				0, 25, 20, 20, exposedValue);
 		}
 
@@ -461,10 +461,10 @@ namespace RalnoTo.Questor.Presentation
 
 			switch (exposedRadioBox)
 			{
-				// With ReadOnlyInlet selected, the inlet box is editable and takes the default
+				// With Inlet selected, the inlet box is editable and takes the default
 				// inlet pressure when there is one. The outlet property is unlocked and its box
 				// becomes read-only.
-				case PipelinePressureLocked.ReadOnlyInlet: // in readonly
+				case PipelinePressureLocked.Inlet: // in readonly
 					pressureInControl.ReadOnly = false;
 					// A null default leaves the current PressureIn untouched.
 					if (!defaultPressureIn.IsNull)
@@ -484,7 +484,7 @@ namespace RalnoTo.Questor.Presentation
 					break;
 				// Mirror of the inlet case: the outlet box is editable and takes the default
 				// outlet pressure, and the inlet property is unlocked and shown read-only.
-				case PipelinePressureLocked.ReadOnlyOutlet:
+				case PipelinePressureLocked.Outlet:
 					pressureOutControl.ReadOnly = false;
 					if ( !defaultPressureOut.IsNull)
 					{

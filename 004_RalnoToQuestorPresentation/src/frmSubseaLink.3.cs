@@ -7,7 +7,6 @@ using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using DevExpress.XtraTreeList;
-using RalnoTo.Questor.Presentation.Schematic;
 
 namespace RalnoTo.Questor.Presentation
 {

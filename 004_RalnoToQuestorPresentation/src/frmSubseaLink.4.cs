@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Registry;
-using RalnoTo.Questor.Domain.Manager;
-using RalnoTo.Questor.Domain.Subsea;
 using RalnoTo.Questor.Presentation;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.QClassLogger;
 
 namespace RalnoTo.Questor.Presentation
 {

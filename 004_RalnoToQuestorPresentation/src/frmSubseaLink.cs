@@ -1,25 +1,15 @@
 using System.Windows.Forms;
 
-using RalnoTo.Core;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.Platform.Core;
-using RalnoTo.Questor.Domain.Metadata;
 using RalnoTo.Questor.Presentation.QValueControls;
 using RalnoTo.Questor.Domain;
-using RalnoTo.Questor.Domain.Programmability.DevelopmentModel;
 using RalnoTo.Questor.CoreUI;
-using RalnoTo.Questor.Domain.SmartFields;
-using RalnoTo.Questor.Domain.Metadata.Serialization;
 
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
-using RalnoTo.Questor.Presentation.Offshore;
 
-using DomUtils = RalnoTo.Questor.Domain.Utils;
-using PresUtils = RalnoTo.Questor.Presentation.PresentationUtils;
 
-using RalnoTo.Questor.Presentation.Core;
 
 namespace RalnoTo.Questor.Presentation
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraTreeList.Nodes;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Property;
 namespace RalnoTo.Questor.Presentation
 {
     public partial class frmSubseaLink : frmQValueSubComponentBase

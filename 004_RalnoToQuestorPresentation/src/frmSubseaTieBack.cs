@@ -99,13 +99,13 @@ namespace RalnoTo.Questor.Presentation
 
         private void UpdateGeneralTerminationTypeComboBox()
         {
-            // Only the gas lift riser, production riser and old steel catenary riser types change
-            // which general termination types are offered.
+            // Only tie-backs to a sink, to landfall or to existing subsea change which general
+            // termination types are offered.
             int i_tiebackType = (int)_properties["TieBackType"].ToInt();
-            bool isGasLift = (i_tiebackType == (int)TieBackType.GasLiftRiser);
-            bool isProductionRiser = (i_tiebackType == (int)TieBackType.ProductionRiser);
-            bool isSteelCatenary = (i_tiebackType == (int)TieBackType.OldSteelCatenaryRiser);
-            qvalcboTerminationTypeGeneral.Items = RiserTypes.UiTerminationGeneralTypes(isGasLift, isProductionRiser, isSteelCatenary);
+            bool isTiebackToSink = (i_tiebackType == (int)SpecificType.TiebackToSink);
+            bool isTiebackToLandfall = (i_tiebackType == (int)SpecificType.TiebackToLandfall);
+            bool isExistingSubsea = (i_tiebackType == (int)SpecificType.ExistingSubsea);
+            qvalcboTerminationTypeGeneral.Items = RiserTypes.UiTerminationGeneralTypes(isTiebackToSink, isTiebackToLandfall, isExistingSubsea);
             qvalcboTerminationTypeGeneral.UseEnumeration = true;
             qvalcboTerminationTypeGeneral.QValue = _properties["SubseaTerminationTypeGeneral"];
         }
@@ -174,7 +174,7 @@ namespace RalnoTo.Questor.Presentation
                 // After the editor closes, the riser systems value is recalculated from the
                 // terminations and its control is refreshed. The subsea component is then updated,
                 // because the editor may have changed the terminations it depends on.
-                _subseaManifoldComponent.Recalculate(qvaltxtRiserSystem.QValue);
+                ((IRecalculable)_subseaManifoldComponent).Recalculate(qvaltxtRiserSystem.QValue);
                 qvaltxtRiserSystem.RefreshControl();
                 _subseaComponent.UpdateUserSubseaGUIActions();
                 _subseaComponent.UpdateDaisyChaining();
@@ -212,7 +212,7 @@ namespace RalnoTo.Questor.Presentation
             base.OnUnlockAll();
             // Unlocking can change the tie-back type, so the manifold is recalculated from it
             // before the lists and controls are refreshed.
-            _subseaManifoldComponent?.Recalculate(_properties["TieBackType"]);
+            (_subseaManifoldComponent as IRecalculable)?.Recalculate(_properties["TieBackType"]);
             UpdateDisplay();
             RefreshControls();
         }

@@ -18,7 +18,7 @@ namespace RalnoTo.Questor.Presentation {
 		public static OilProcessingReportSection CreateOilProcessingReportSection(
 			Domain.Component.OilProcessingConceptSelector OilProConcept,
 			Domain.Component.OilProcessing TechnicalEngine) {
-			frmMain TmpfrmMain = new frmMain(new OilProcessingUI(OilProConcept, TechnicalEngine));
+			OilProcessingForms.frmMain TmpfrmMain = new OilProcessingForms.frmMain(new OilProcessingUI(OilProConcept, TechnicalEngine));
 			return TmpfrmMain.CreateOilProcessingReportSection();
 		}
 
@@ -33,7 +33,7 @@ namespace RalnoTo.Questor.Presentation {
 		public DialogResult Display(Form ParentForm) {
 
 			// The dialog is modal and is disposed as soon as it closes.
-			using (frmMain TmpfrmMain = new frmMain(this)) {
+			using (OilProcessingForms.frmMain TmpfrmMain = new OilProcessingForms.frmMain(this)) {
 				return TmpfrmMain.ShowDialog(ParentForm);
 			}
 

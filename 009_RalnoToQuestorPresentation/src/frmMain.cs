@@ -23,7 +23,7 @@ using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Presentation.QValueControls;
 using OilProcessingSubComponentTypes = RalnoTo.Questor.Domain.Component.OilProcessing.OilProcessingSubComponentTypes;
 
-namespace RalnoTo.Questor.Presentation
+namespace RalnoTo.Questor.Presentation.OilProcessingForms // 004's subsea frmMain holds the parent namespace's name in this one assembly
 {
 internal class frmMain : RalnoTo.Questor.CoreUI.frmProjectNotesDialog
 {
@@ -1983,11 +1983,11 @@ internal class frmMain : RalnoTo.Questor.CoreUI.frmProjectNotesDialog
             HeatExchanger.HeatExchangerType hxType = heatExchanger.HxType;
             switch (hxType)
             {
-            case HeatExchanger.HeatExchangerType.AirCooled:
+            case HeatExchanger.HeatExchangerType.FinFan:
                 RetVal = _cEQUIPID_HX_AIR_COOLER;
                 break;
             case HeatExchanger.HeatExchangerType.ShellAndTube:
-            case HeatExchanger.HeatExchangerType.Plate:
+            case HeatExchanger.HeatExchangerType.PlateAndFrame:
                 RetVal = heatExchanger.IsCooler
                          ? _cEQUIPID_HX_ST_COOLER
                          : _cEQUIPID_HX_ST_HEATER;

@@ -67,7 +67,16 @@ namespace RalnoTo.Questor.Presentation
 	{
 		Direct,
 		HthenV,
-		VthenH
+		VthenH,
+
+		// The names the parts' other versions give the same three routes.
+		Straight = Direct,
+		StraightLine = Direct,
+		HorizontalThenVertical = HthenV,
+		HorzThenVert = HthenV,
+		VerticalThenHorizontal = VthenH,
+		VertThenHoriz = VthenH,
+		VerticalHorizontal = VthenH
 	}
 
 	/// <summary>
@@ -79,7 +88,13 @@ namespace RalnoTo.Questor.Presentation
 		Start,
 		Middle,
 		End,
-		Custom
+		Custom,
+
+		// The names the parts' other versions give the same places.
+		NoArrow = None,
+		Arrow = End,
+		ArrowOnEnd = End,
+		HeadOnEnd = End
 	}
 
 	/// <summary>

@@ -65,6 +65,22 @@ namespace RalnoTo.Questor.Domain.Component
                                         LngNglExport,
                                         LngLpgExport,
                                         SpecChangeTaskForce,
+                                        // Component types of other program versions that no component here
+                                        // reports (the onshore production facility reports ONSHOREPRODFAC).
+                                        Plem,
+                                        PowerCableOnshore,
+                                        ProductionFacility,
+                                        Separator,
+                                        // More of them, named by the main form's pieces.
+                                        BunkeringBuoy, ContractorsAndFees, D_Well, DrillingRig,
+                                        E_WellHeadSlots, ExportTerminal, GHGEmissions, G_Jacket, GasCompressor,
+                                        General, Hub, Mooring, NGLRecoveryOffshoreLNG, ProductionOffshoreLNG,
+                                        RegasificationOffshoreLNG, StorageOffshoreLNG, SubseaManifold,
+                                        SubseaTemplate, Substation, UtilityGeneratorSet, V_Drillship,
+                                        WindFarmOnshore, WindScenario, WindTurbine, Winterisation, X_FPSO,
+                                        ZD_SubseaWell, ZE_SubseaManifold, ZF_SubseaFlowLine,
+                                        ZG_SubseaUmbilical, ZH_SubseaUtilityLine, ZI_SubseaTemplate,
+                                        Z_ExportTanker,
                                   }
 
     public static class CostCentresRoot

@@ -94,6 +94,29 @@ namespace RalnoTo.Questor.Domain.Component
         TieBackManifoldToManifold,
 
         // Onshore LNG liquefaction with a barrier at the main tank (Situation qualifier)
-        LngLiquefactionOnshoreWithMercuryRemoval
+        LngLiquefactionOnshoreWithMercuryRemoval,
+
+        // Subsea: a tie-back to a host that is no fixed platform and has no flexible lines
+        Generic,
+
+        // Subsea: cost sheet categories the subsea component gives its items, manifolds, links and riser
+        SubseaTrees_CapitalCosts,
+        SubseaTemplatesAndManifolds_CapitalCosts,
+        SubseaProtectionAndStructures_CapitalCosts,
+        Flowline_CapitalCosts,
+        Riser_CapitalCosts,
+
+        // Subsea: tie-back host and subsea structure types that pick the default riser termination
+        Standard,
+        BiconicalMudMat,
+        TemplateWithoutIntegratedWellhead,
+        TemplateWithIntegratedWellhead,
+        FloatingTubingHead,
+        FloatingProductionWellhead,
+        R650,
+        R850,
+        SubseaWell,
+        ReinjectionWell,
+        TensionLeg
     }
 }

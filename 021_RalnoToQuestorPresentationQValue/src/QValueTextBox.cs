@@ -203,7 +203,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
         /// Parses the edit box into the QValue, in the unit shown. A text that can't be read
         /// leaves the QValue as it was and is kept as the parse error.
         /// </summary>
-        private void RetrieveValue()
+        internal void RetrieveValue()
         {
             this._ParseError = string.Empty;
 

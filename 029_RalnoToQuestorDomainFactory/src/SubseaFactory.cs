@@ -17,9 +17,9 @@ namespace RalnoTo.Questor.Domain.Factory
         }
 
         /// <summary>
-        /// The steps run in a fixed order. The adapter is attached before the defaults load, and
-        /// the decommissioning adapter is attached last, so the caller only ever receives a fully
-        /// linked component.
+        /// The steps run in a fixed order. The adapter is attached before the defaults load, then
+        /// the decommissioning adapter, and the starting layout is laid out from the defaults
+        /// last, so the caller only ever receives a fully linked component.
         /// </summary>
         public override QFieldDevComponent Create(string DisplayName, QFieldDevProject Project, object componentSpecific)
         {
@@ -31,12 +31,15 @@ namespace RalnoTo.Questor.Domain.Factory
 
             SetDecommAdapter(tempComponent, Project);
 
+            // Only a new subsea gets its starting layout; a rebuilt one (below) brings its own.
+            ((IContainerComponent)tempComponent).CreateConfiguration();
+
             return tempComponent;
         }
 
         /// <summary>
         /// This overload matches the other one but keeps a given ID, so a reloaded component keeps
-        /// its identity.
+        /// its identity, and lays out nothing: the rebuilt component brings its own sub project.
         /// </summary>
         public override QFieldDevComponent Create(string DisplayName, string ID, QFieldDevProject Project, object componentSpecific)
         {

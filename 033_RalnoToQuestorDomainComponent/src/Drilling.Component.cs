@@ -24,6 +24,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             [QValueDefinition("RigSpecific2", "Rig type", typeof(DrillingRigSpecificType), 0, 1, 2, 3, 4, 5, 6, 7, 8, 9)]
             public const string RigSpecific2 = "RigSpecific2";
+            [QValueDefinition("FloaterPetroCategory", "Floater category", typeof(DrillingFloaterPetroCategory))]
+            public const string FloaterPetroCategory = "FloaterPetroCategory";
             [QValueDefinition("WaterDepth", "Water depth", QValueType.Real, QUnitCategoryID.LengthMarine)]
             public const string WaterDepth = "WaterDepth";
             [QValueDefinition("ReservoirDepth", "Reservoir depth", QValueType.Real, QUnitCategoryID.LengthMedium)]
@@ -313,6 +315,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             _ct = ComponentType.DRILLING;
             _projectProfile = profile;
+            // The wells are the sub project's components.
+            subProject = new Project.QFieldDevSubProject(Name + ID + "SubProject");
             InitCapexPropertiesFromAttributes(typeof(DrillProperties));
             foreach (DrillingCurveType curve in Enum.GetValues(typeof(DrillingCurveType)))
             {
@@ -442,6 +446,28 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE.Default(DrillProperties.PowerPerPump, q => q.Parse(0.0, QUnitID.Mechanical_power_Megawatts));
             _qPropTE.Default(DrillProperties.MobileDrillRig, q => q.Parse(true));
             _qPropTE.Default(DrillProperties.TenderAssisted, q => q.Parse(false));
+            LoadCurveDefaults();
+        }
+
+        /// <summary>
+        /// A curve not yet drawn takes its points from the technical database's drilling curve table,
+        /// at the depths (or well numbers) the curve is drawn at, scaled by the curve's factor.
+        /// </summary>
+        private void LoadCurveDefaults()
+        {
+            foreach (DrillingCurveType curve in Enum.GetValues(typeof(DrillingCurveType)))
+            {
+                var array = CurveArrayQValue(curve);
+                if (!array.IsNull)
+                {
+                    continue;
+                }
+                var points = curve == DrillingCurveType.PlatformLearning || curve == DrillingCurveType.SemiSubJackUpLearning ? CurveLearningWellCount : CurveDrillingDepth_m;
+                var column = (tblDrillingCurves)Enum.Parse(typeof(tblDrillingCurves), curve.ToString());
+                var scale = CurveScale(curve);
+                array.Parse(points.Select(x => scale * TechnicalDatabase.GetItemFromTable<tblDrillingCurves>(DataItem.DrillingCurves, x, tblDrillingCurves.Point, column)).ToArray());
+                _appliedCurveScale[curve] = scale;
+            }
         }
 
         /// <summary>Gas lift gas: the lift ratio times the oil rate, when gas lift is in service.</summary>
@@ -607,6 +633,19 @@ namespace RalnoTo.Questor.Domain.Component
         public DrillingRigSpecificType RigSpecific()
         {
             return RigSpecificType;
+        }
+
+        /// <summary>The floater's petroleum category; None when not set.</summary>
+        public DrillingFloaterPetroCategory DrillingFlPetroCategory()
+        {
+            var category = _qPropTE[DrillProperties.FloaterPetroCategory];
+            return category.IsNull ? DrillingFloaterPetroCategory.None : (DrillingFloaterPetroCategory)category.ToInt();
+        }
+
+        /// <summary>The higher ranked of two floater categories.</summary>
+        public static DrillingFloaterPetroCategory MaxPriorityDrillingFloaterCategory(DrillingFloaterPetroCategory a, DrillingFloaterPetroCategory b)
+        {
+            return a > b ? a : b;
         }
 
         #endregion

@@ -169,6 +169,27 @@ namespace RalnoTo.Questor.Domain.Component
 
         public int TotalWellCount { get { return AllWells.Count(); } }
 
+        /// <summary>
+        /// Wells drilled ahead by a mobile rig (jack-up or floater) and completed from the platform.
+        /// </summary>
+        public int NumberOfPreDrilledWells
+        {
+            get { return AllWells.Count(well => WellRig(well, DrillingPerWell.PropertyName.DrillingRig) != DrillingRigType.Platform && WellRig(well, DrillingPerWell.PropertyName.CompletionRig) == DrillingRigType.Platform); }
+        }
+
+        /// <summary>
+        /// One conductor per well completed from the platform (dry tree).
+        /// </summary>
+        public int NumberOfConductors
+        {
+            get { return AllWells.Count(well => WellRig(well, DrillingPerWell.PropertyName.CompletionRig) == DrillingRigType.Platform); }
+        }
+
+        private static DrillingRigType WellRig(DrillingPerWell well, string rigProperty)
+        {
+            return (DrillingRigType)((IQTechnicalEngine)well).Properties[rigProperty].ToInt();
+        }
+
         private int CountOfWells(DrillingWellType drillingWellType)
         {
             return AllWells == null ? 0 : AllWells.Count(well => well.DrillWellType == drillingWellType);

@@ -392,6 +392,8 @@ namespace RalnoTo.Questor.Domain.Component {
 			var group = _qcvalRoot.AddLineItem(name, displayName, QCostValue.QCostValueType.GroupTotal);
 			var line = group.AddLineItem(name + "Percent", displayName, QCostValue.QCostValueType.Percent);
 			line.Percentage = percent;
+			// No single line is the base: an empty key (no line has it) sends the cost sheet to its sub total.
+			line.PercentageOf = string.Empty;
 			line.CostValue = Maths.Round(percent / 100.0 * baseCost, -3);
 		}
 

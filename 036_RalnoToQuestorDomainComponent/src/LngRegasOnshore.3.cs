@@ -264,9 +264,9 @@ namespace RalnoTo.Questor.Domain.Component
 
         public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOnshore;
 
-        public bool FunctionLngProcessing => _qPropTE[PropertyName.FunctionLngProcessing].ToBoolean();
+        public bool FunctionLngProcessing { get => _qPropTE[PropertyName.FunctionLngProcessing].ToBoolean(); set => _qPropTE[PropertyName.FunctionLngProcessing].Parse(value); }
 
-        public bool FunctionMarineInfrastructure => _qPropTE[PropertyName.FunctionMarine].ToBoolean();
+        public bool FunctionMarineInfrastructure { get => _qPropTE[PropertyName.FunctionMarine].ToBoolean(); set => _qPropTE[PropertyName.FunctionMarine].Parse(value); }
 
         /// <summary>The berth type of the marine infrastructure; 0 without one.</summary>
         public int MarineInfrastructureBerthType =>

@@ -11,7 +11,6 @@ INSERT INTO TechnicalData VALUES
 (4, 'ADDNLInstallationAirPreMobDemand', 1, 22000, 6020, NULL, 0),
 (5, 'ADDNLInstallationAirPreMobRisers', 1, 0, 0, NULL, 0),
 (6, 'ADDNLInstallationMobRisers', 1, 0, 0, NULL, 0),
-(16, 'AerogelThermalConductivities', 1, 0, 0, NULL, 0),
 (20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0),
 (21, 'AttachmentMaterialCost', 1, 0, 0, NULL, 0),
 (22, 'AttachmentMaterialCostFabricationData', 1, 0, 0, NULL, 0),
@@ -175,7 +174,6 @@ INSERT INTO TechnicalData VALUES
 (195, 'CardUserDefineInsuranceCostPercent_DefaultTypes', 1, 0, 0, NULL, 0),
 (196, 'CardUserDefineMaterialCostFreightPercent', 1, 0, 0, NULL, 0),
 (197, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 1, 0, 0, NULL, 0),
-(198, 'CardUserDefineProjectContingencyPercent', 1, 0, 0, NULL, 0),
 (200, 'CargoBargeTransportTimeMobDemob_day', 1, 22000, 6030, NULL, 0),
 (201, 'CargoBargeTransportTimePerKnot_day_kn', 1, 0, 0, NULL, 0),
 (204, 'ChemicalDosageTopsideOilProcessing', 1, 0, 0, NULL, 0),
@@ -185,17 +183,6 @@ INSERT INTO TechnicalData VALUES
 (229, 'CommsControlDecommMhrs', 1, 0, 0, NULL, 0),
 (230, 'CommsControlRemovalMhrs', 1, 0, 0, NULL, 0),
 (240, 'CondensateShuttleLoadingLimit', 1, 35000, 17150, NULL, 0),
-(242, 'ConstructionDaysTank36Ni', 1, 0, 0, NULL, 0),
-(243, 'ConstructionDaysTank3GMembranePrestressed', 1, 0, 0, NULL, 0),
-(244, 'ConstructionDaysTank3GMembraneSelfSupporting', 1, 0, 0, NULL, 0),
-(245, 'ConstructionDaysTank9Ni', 1, 0, 0, NULL, 0),
-(246, 'ConstructionFactorArctic', 1, 0, 0, NULL, 0),
-(247, 'ConstructionFactorInPolarIce', 1, 0, 0, NULL, 0),
-(248, 'ConstructionFactorMangrove', 1, 0, 0, NULL, 0),
-(249, 'ConstructionFactorMarine', 1, 0, 0, NULL, 0),
-(250, 'ConstructionFactorOnshore', 1, 0, 0, NULL, 0),
-(251, 'ConstructionFactorRugged', 1, 0, 0, NULL, 0),
-(252, 'ConstructionFactorTransition', 1, 0, 0, NULL, 0),
 (254, 'ConstructionLabourUnitRateBreakwater', 1, 0, 0, NULL, 0),
 (255, 'ConstructionLabourUnitRateElectrical', 1, 0, 0, NULL, 0),
 (256, 'ConstructionLabourUnitRateEquipInstallation', 1, 0, 0, NULL, 0),
@@ -209,20 +196,6 @@ INSERT INTO TechnicalData VALUES
 (265, 'ConstructionLabourUnitRateSteelwork', 1, 0, 0, NULL, 0),
 (266, 'ConstructionLabourUnitRateTankExcavation', 1, 0, 0, NULL, 0),
 (267, 'ConstructionLabourUnitRateTankInstallation', 1, 0, 0, NULL, 0),
-(272, 'ConstructionManhourUnitsFactorArctic', 1, 0, 0, NULL, 0),
-(273, 'ConstructionManhourUnitsFactorInPolarIce', 1, 0, 0, NULL, 0),
-(274, 'ConstructionManhourUnitsFactorMangrove', 1, 0, 0, NULL, 0),
-(275, 'ConstructionManhourUnitsFactorMarine', 1, 0, 0, NULL, 0),
-(276, 'ConstructionManhourUnitsFactorOnshore', 1, 0, 0, NULL, 0),
-(277, 'ConstructionManhourUnitsFactorRugged', 1, 0, 0, NULL, 0),
-(278, 'ConstructionManhourUnitsFactorTransition', 1, 0, 0, NULL, 0),
-(279, 'ConstructionManhourUnitsLngFlowlineArctic', 1, 0, 0, NULL, 0),
-(280, 'ConstructionManhourUnitsLngFlowlineInPolarIce', 1, 0, 0, NULL, 0),
-(281, 'ConstructionManhourUnitsLngFlowlineMangrove', 1, 0, 0, NULL, 0),
-(282, 'ConstructionManhourUnitsLngFlowlineMarine', 1, 0, 0, NULL, 0),
-(283, 'ConstructionManhourUnitsLngFlowlineOnshore', 1, 0, 0, NULL, 0),
-(284, 'ConstructionManhourUnitsLngFlowlineRugged', 1, 0, 0, NULL, 0),
-(285, 'ConstructionManhourUnitsLngFlowlineTransition', 1, 0, 0, NULL, 0),
 (287, 'ConstructionManhourUnitsTankExcavation', 1, 0, 0, NULL, 0),
 (290, 'ConstructionManhoursBreakwater', 1, 0, 0, NULL, 0),
 (297, 'ConstructionManhoursPipingCryogenic', 1, 0, 0, NULL, 0),
@@ -233,30 +206,8 @@ INSERT INTO TechnicalData VALUES
 (313, 'CostCivilUnitFoundations', 1, 0, 0, NULL, 0),
 (314, 'CostCivilUnitRoads', 1, 0, 0, NULL, 0),
 (315, 'CostCivilUnitVehicleAccess', 1, 0, 0, NULL, 0),
-(317, 'CostDatabaseDiverlessManifoldLegsStructureMaterialUnitRate', 1, 0, 0, NULL, 0),
-(318, 'CostDatabaseDiverlessManifoldPilesMaterialUnitRate', 1, 0, 0, NULL, 0),
-(319, 'CostDatabaseDiverlessManifoldPipingAndValveMaterialUnitRate', 1, 0, 0, NULL, 0),
-(320, 'CostDatabaseDiverlessManifoldProtectionStructureMaterialUnitRate', 1, 0, 0, NULL, 0),
 (322, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 1, 0, 0, NULL, 0),
 (323, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleImport', 1, 0, 0, NULL, 0),
-(327, 'CostDatabaseManifoldLabourRate', 1, 0, 0, NULL, 0),
-(328, 'CostDatabaseManifoldLegsFabricationRate', 1, 0, 0, NULL, 0),
-(329, 'CostDatabaseManifoldLegsStructureMaterialUnitRate', 1, 0, 0, NULL, 0),
-(330, 'CostDatabaseManifoldPilesFabricationRate', 1, 0, 0, NULL, 0),
-(331, 'CostDatabaseManifoldPilesMaterialUnitRate', 1, 0, 0, NULL, 0),
-(332, 'CostDatabaseManifoldPipingAndValveFabricationRate', 1, 0, 0, NULL, 0),
-(333, 'CostDatabaseManifoldPipingAndValveMaterialUnitRate', 1, 0, 0, NULL, 0),
-(334, 'CostDatabaseManifoldProtectionStructureFabricationRate', 1, 0, 0, NULL, 0),
-(335, 'CostDatabaseManifoldProtectionStructureMaterialUnitRate', 1, 0, 0, NULL, 0),
-(336, 'CostDatabaseRetrievableModuleConfigurationBasicStructureFabricationRate', 1, 0, 0, NULL, 0),
-(337, 'CostDatabaseRetrievableModuleConfigurationBasicStructureMaterialUnitRate', 1, 0, 0, NULL, 0),
-(338, 'CostDatabaseRetrievableModuleConfigurationLabourRate', 1, 0, 0, NULL, 0),
-(339, 'CostDatabaseRetrievableModuleConfigurationPilesFabricationRate', 1, 0, 0, NULL, 0),
-(340, 'CostDatabaseRetrievableModuleConfigurationPilesMaterialUnitRate', 1, 0, 0, NULL, 0),
-(341, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveFabricationRate', 1, 0, 0, NULL, 0),
-(342, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveMaterialUnitRate', 1, 0, 0, NULL, 0),
-(343, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureFabricationRate', 1, 0, 0, NULL, 0),
-(344, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureMaterialUnitRate', 1, 0, 0, NULL, 0),
 (345, 'CostDecommCsvDaily', 1, 0, 0, NULL, 0),
 (346, 'CostDecommDsvDaily', 1, 0, 0, NULL, 0),
 (357, 'CostInsuranceAsPercentage', 1, 0, 0, NULL, 0),
@@ -269,10 +220,6 @@ INSERT INTO TechnicalData VALUES
 (373, 'CostJ5FabSewfastAbove', 1, 0, 0, NULL, 0),
 (374, 'CostJ5FabTanks', 1, 0, 0, NULL, 0),
 (383, 'CostJ5RigCostRate', 1, 0, 0, NULL, 0),
-(387, 'CostLngTank36Ni', 1, 0, 0, NULL, 0),
-(388, 'CostLngTank3GMembranePrestressed', 1, 0, 0, NULL, 0),
-(389, 'CostLngTank3GMembraneSelfSupporting', 1, 0, 0, NULL, 0),
-(390, 'CostLngTank9Ni', 1, 0, 0, NULL, 0),
 (395, 'CostScrapCRA20Inch', 1, 0, 0, NULL, 0),
 (396, 'CostScrapCarbonSteel20Inch', 1, 0, 0, NULL, 0),
 (397, 'CostScrapFibreGlassRatePerKg', 1, 0, 0, NULL, 0),
@@ -280,8 +227,6 @@ INSERT INTO TechnicalData VALUES
 (399, 'CostScrapReelRatePerKg', 1, 0, 0, NULL, 0),
 (400, 'CostScrapStainlessSteel20Inch', 1, 0, 0, NULL, 0),
 (456, 'CrewTransferVesselFuelConsumption', 1, 32000, 15050, NULL, 0),
-(459, 'Currency', 1, 0, 0, NULL, 0),
-(460, 'CurrencyForMaterialFreight', 1, 0, 0, NULL, 0),
 (461, 'CylindricalHullAtShore', 1, 0, 0, NULL, 0),
 (462, 'CylindricalHullInShore', 1, 0, 0, NULL, 0),
 (463, 'CylindricalHullOffshore', 1, 0, 0, NULL, 0),
@@ -322,15 +267,14 @@ INSERT INTO TechnicalData VALUES
 (704, 'DecommSlopeInterceptPipelayMaximumDiameter', 1, 1000, 1070, NULL, 0),
 (705, 'DecommSlopeInterceptPipelayMinimumDiameter', 1, 1000, 1070, NULL, 0),
 (707, 'DefaultAvgAmbientTemperature', 1, 17000, 8010, NULL, 0),
-(708, 'DefaultCompTimeDualCellsAlt', 1, 0, 0, NULL, 0),
-(709, 'DefaultCompTimeDualParallelString', 1, 0, 0, NULL, 0),
-(710, 'DefaultCompTimeMonoboreDualAlt', 1, 0, 0, NULL, 0),
-(711, 'DefaultCompTimeSingleScrSwitchToAlt', 1, 0, 0, NULL, 0),
-(712, 'DefaultCompTimeTieback', 1, 0, 0, NULL, 0),
+(708, 'DefaultCompTimeDualCellsAlt', 1, 22000, 6030, NULL, 0),
+(709, 'DefaultCompTimeDualParallelString', 1, 22000, 6030, NULL, 0),
+(710, 'DefaultCompTimeMonoboreDualAlt', 1, 22000, 6030, NULL, 0),
+(711, 'DefaultCompTimeSingleScrSwitchToAlt', 1, 22000, 6030, NULL, 0),
+(712, 'DefaultCompTimeTieback', 1, 22000, 6030, NULL, 0),
 (714, 'DefaultLiquidDensity', 1, 38000, 21000, NULL, 0),
 (720, 'DensityOfLNG', 1, 38000, 21000, NULL, 0),
 (728, 'DivingSupportVesselFuelConsumption', 1, 32000, 15050, NULL, 0),
-(732, 'DrillingCurrency', 1, 0, 0, NULL, 0),
 (733, 'DrillingDecommMhrs', 1, 0, 0, NULL, 0),
 (734, 'DrillingFacilities_CBMCUR_Drilling_DepthLimitForMassCalculation', 1, 0, 0, NULL, 0),
 (735, 'DrillingFacilities_CBMCUR_Drilling_DerrickBlockDensityConversion', 1, 72000, 49010, NULL, 0),
@@ -366,10 +310,6 @@ INSERT INTO TechnicalData VALUES
 (805, 'FloaterSeparateInShore', 1, 0, 0, NULL, 0),
 (806, 'FloaterSeparateOffshore', 1, 0, 0, NULL, 0),
 (808, 'FreeboardHeight', 1, 1000, 1000, NULL, 0),
-(809, 'FreightEquipmentImported', 1, 0, 0, NULL, 0),
-(810, 'FreightEquipmentLocal', 1, 0, 0, NULL, 0),
-(811, 'FreightFabYardNonUk', 1, 0, 0, NULL, 0),
-(812, 'FreightFabYardUk', 1, 0, 0, NULL, 0),
 (822, 'GBSIntegratedAtShore', 1, 0, 0, NULL, 0),
 (823, 'GBSIntegratedInShore', 1, 0, 0, NULL, 0),
 (824, 'GBSIntegratedOffshore', 1, 0, 0, NULL, 0),
@@ -507,7 +447,6 @@ INSERT INTO TechnicalData VALUES
 (1077, 'LngMarineInfrastructureDredgingParam', 0, 0, 0, NULL, 0),
 (1079, 'LngMarineInfrastructureLngMeteringParameters', 1, 0, 0, NULL, 0),
 (1080, 'LngMarineInfrastructureLngTankerSize', 1, 9000, 16000, NULL, 0),
-(1098, 'LngUnloadingMooringDataFromLngShipSize', 1, 0, 0, NULL, 0),
 (1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0),
 (1101, 'LookupTableFrameTrawlPilesWeightColumn', 1, 0, 0, NULL, 0),
 (1102, 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0),
@@ -553,10 +492,10 @@ INSERT INTO TechnicalData VALUES
 (1197, 'NominalBoreInternalDiameter', 1, 0, 0, NULL, 0),
 (1201, 'NormalHUCMultiplicationFactor', 1, 0, 0, NULL, 0),
 (1203, 'ONSHRegasVapourisationRegasProcessType', 1, 0, 0, NULL, 0),
-(1204, 'ONSPECONSHORE_MAXFLOW_GPHEAT1', 1, 0, 0, NULL, 0),
-(1205, 'ONSPECONSHORE_MAXFLOW_GPHEAT2', 1, 0, 0, NULL, 0),
-(1206, 'ONSPEC_MAXFLOW_GPHEAT1', 1, 0, 0, NULL, 0),
-(1207, 'ONSPEC_MAXFLOW_GPHEAT2', 1, 0, 0, NULL, 0),
+(1204, 'ONSPECONSHORE_MAXFLOW_GPHEAT1', 1, 37000, 20130, NULL, 0),
+(1205, 'ONSPECONSHORE_MAXFLOW_GPHEAT2', 1, 37000, 20130, NULL, 0),
+(1206, 'ONSPEC_MAXFLOW_GPHEAT1', 1, 37000, 20130, NULL, 0),
+(1207, 'ONSPEC_MAXFLOW_GPHEAT2', 1, 37000, 20130, NULL, 0),
 (1208, 'OffshoreCompressorsFugitives', 1, 111000, 78000, NULL, 0),
 (1209, 'OffshoreDistanceProCtoInfrastructure', 1, 0, 0, NULL, 0),
 (1210, 'OffshoreGasDehydration', 1, 111000, 78000, NULL, 0),
@@ -582,7 +521,6 @@ INSERT INTO TechnicalData VALUES
 (1230, 'OffshoreInsulationPufPipeInPipeNoneFiftyMm', 1, 0, 0, NULL, 0),
 (1231, 'OffshoreInsulationPufPipeInPipeNoneSeventyFiveMm', 1, 0, 0, NULL, 0),
 (1232, 'OffshoreInsulationPufPipeInPipeNoneTwentyFiveMm', 1, 0, 0, NULL, 0),
-(1233, 'OffshoreInsulationWetFoam', 1, 0, 0, NULL, 0),
 (1234, 'OffshoreInsulationWetFoamFifteenMm', 1, 0, 0, NULL, 0),
 (1235, 'OffshoreInsulationWetFoamFiftyMm', 1, 0, 0, NULL, 0),
 (1236, 'OffshoreInsulationWetFoamSeventyFiveMm', 1, 0, 0, NULL, 0),
@@ -621,7 +559,6 @@ INSERT INTO TechnicalData VALUES
 (1293, 'OnshoreBeamPump', 0, 0, 0, NULL, 0),
 (1300, 'OnshoreDownholeElectricPump', 0, 0, 0, NULL, 0),
 (1301, 'OnshoreDownholeHydraulicPump', 0, 0, 0, NULL, 0),
-(1307, 'OnshoreInsulationWetFoam', 1, 0, 0, NULL, 0),
 (1308, 'OnshoreInsulationWetFoamFifteenMm', 1, 0, 0, NULL, 0),
 (1309, 'OnshoreInsulationWetFoamFiftyMm', 1, 0, 0, NULL, 0),
 (1310, 'OnshoreInsulationWetFoamSeventyFiveMm', 1, 0, 0, NULL, 0),
@@ -630,12 +567,12 @@ INSERT INTO TechnicalData VALUES
 (1313, 'OnshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0),
 (1315, 'OnshoreMercuryConcentration', 1, 104000, 72000, NULL, 0),
 (1317, 'OnshoreOnstreamDays', 1, 0, 0, NULL, 0),
-(1319, 'OnshorePPDrillComp', 1, 0, 0, NULL, 0),
-(1342, 'Op_PlatDevCompPP', 1, 0, 0, NULL, 0),
-(1343, 'Op_PlatDevDrilPP', 1, 0, 0, NULL, 0),
-(1344, 'Op_PlatDevLearningPP', 1, 0, 0, NULL, 0),
-(1345, 'Op_SemiDevCompPP', 1, 0, 0, NULL, 0),
-(1346, 'Op_SemiDevDrilPP', 1, 0, 0, NULL, 0),
+(1319, 'OnshorePPDrillComp', NULL, 0, 0, NULL, 0),
+(1342, 'Op_PlatDevCompPP', NULL, 0, 0, NULL, 0),
+(1343, 'Op_PlatDevDrilPP', NULL, 0, 0, NULL, 0),
+(1344, 'Op_PlatDevLearningPP', NULL, 0, 0, NULL, 0),
+(1345, 'Op_SemiDevCompPP', NULL, 0, 0, NULL, 0),
+(1346, 'Op_SemiDevDrilPP', NULL, 0, 0, NULL, 0),
 (1363, 'PBlastWall', 1, 0, 0, NULL, 0),
 (1364, 'PConComms', 1, 0, 0, NULL, 0),
 (1365, 'PDrilling', 1, 0, 0, NULL, 0),
@@ -653,7 +590,7 @@ INSERT INTO TechnicalData VALUES
 (1389, 'PMatSteel', 1, 0, 0, NULL, 0),
 (1390, 'POilExport', 1, 0, 0, NULL, 0),
 (1391, 'POilProcessing', 1, 0, 0, NULL, 0),
-(1392, 'PPDrillDev', 1, 0, 0, NULL, 0),
+(1392, 'PPDrillDev', NULL, 0, 0, NULL, 0),
 (1393, 'PQuarters', 1, 0, 0, NULL, 0),
 (1406, 'PUtil', 1, 0, 0, NULL, 0),
 (1407, 'PWaterInj', 1, 0, 0, NULL, 0),
@@ -662,11 +599,6 @@ INSERT INTO TechnicalData VALUES
 (1416, 'PersonnelTransportBoatFuelConsumption', 1, 32000, 15050, NULL, 0),
 (1417, 'PhysicalProperties', NULL, 0, 0, 'TabTFCOMPONENTS', 0),
 (1431, 'PilotMultilateralSurfaceMill', 1, 22000, 6030, NULL, 0),
-(1432, 'PipItpIzoflexAnnularGap15', 1, 0, 0, NULL, 0),
-(1433, 'PipItpIzoflexAnnularGap25', 1, 0, 0, NULL, 0),
-(1434, 'PipItpIzoflexAnnularGap50', 1, 0, 0, NULL, 0),
-(1435, 'PipItpIzoflexAnnularGap75', 1, 0, 0, NULL, 0),
-(1436, 'PipPufThermalConductivities', 1, 0, 0, NULL, 0),
 (1437, 'PipelineBuriedBlastRock', 1, 0, 0, NULL, 0),
 (1438, 'PipelineBuriedImprovedAreasCountryside', 1, 0, 0, NULL, 0),
 (1439, 'PipelineBuriedImprovedAreasUrban', 1, 0, 0, NULL, 0),
@@ -721,12 +653,6 @@ INSERT INTO TechnicalData VALUES
 (1488, 'PipelineTieInInstallationSupportVesselTimeReceivingEndPipeEndMetallicSealLatchMin', 1, 0, 0, NULL, 0),
 (1489, 'PipelineTieInInstallationSupportVesselTimeReceivingEndRiserMax', 1, 0, 0, NULL, 0),
 (1490, 'PipelineTieInInstallationSupportVesselTimeReceivingEndRiserMin', 1, 0, 0, NULL, 0),
-(1496, 'PlantCostAutoHighIntegration', 1, 0, 0, NULL, 0),
-(1497, 'PlantCostCommsDataLink', 1, 0, 0, NULL, 0),
-(1498, 'PlantCostCommsLand', 1, 0, 0, NULL, 0),
-(1499, 'PlantCostCommsSatellite', 1, 0, 0, NULL, 0),
-(1500, 'PlantCostManual', 1, 0, 0, NULL, 0),
-(1501, 'PlantCostProcessControlHigh', 1, 0, 0, NULL, 0),
 (1511, 'PlatformRigFuelConsumption', 1, 32000, 15050, NULL, 0),
 (1514, 'PmMduPrXBak', 1, 0, 0, NULL, 0),
 (1515, 'PmPipSpoolPr', 1, 0, 0, NULL, 0),
@@ -734,14 +660,6 @@ INSERT INTO TechnicalData VALUES
 (1520, 'PowerDecommMhrs', 1, 0, 0, NULL, 0),
 (1533, 'PowerRemovalMhrs', 1, 0, 0, NULL, 0),
 (1560, 'Ppower', 1, 0, 0, NULL, 0),
-(1561, 'PrefabricationLabourRatePerManHourElectrical', 1, 0, 0, NULL, 0),
-(1562, 'PrefabricationLabourRatePerManHourEquipment', 1, 0, 0, NULL, 0),
-(1563, 'PrefabricationLabourRatePerManHourInstruments', 1, 0, 0, NULL, 0),
-(1564, 'PrefabricationLabourRatePerManHourOthers', 1, 0, 0, NULL, 0),
-(1565, 'PrefabricationLabourRatePerManHourPiping', 1, 0, 0, NULL, 0),
-(1566, 'PrefabricationLabourRatePerManHourPipingCryogenic', 1, 0, 0, NULL, 0),
-(1567, 'PrefabricationLabourRatePerManHourSteel', 1, 0, 0, NULL, 0),
-(1575, 'PrefabricationManhourPerUserTonnePipingCryogenic', 1, 0, 0, NULL, 0),
 (1580, 'ProdFacAccessoryElectric', 1, 0, 0, NULL, 0),
 (1581, 'ProdFacAccessoryInstrument', 1, 0, 0, NULL, 0),
 (1582, 'ProdFacAccessoryOthers', 1, 0, 0, NULL, 0),
@@ -1166,8 +1084,6 @@ INSERT INTO TechnicalData VALUES
 (2004, 'ProductivityFactor', 1, 0, 0, NULL, 0),
 (2008, 'Project_WeightRelationDesignAndProjMgmt', 1, 0, 0, NULL, 0),
 (2009, 'Project_Weight_RelationFEED_Detailed_Comp', 1, 0, 0, NULL, 0),
-(2010, 'PufThermalConductivities', 1, 0, 0, NULL, 0),
-(2024, 'QCapexProjectContingencyRate', 1, 0, 0, NULL, 0),
 (2025, 'QCoolingSeawaterTemperature', 1, 17000, 8010, NULL, 0),
 (2032, 'QT_LNG_CtrlSys_CCS', 0, 0, 0, NULL, 0),
 (2033, 'QT_LNG_CtrlSys_ComType_Cable', 0, 0, 0, NULL, 0),
@@ -1187,9 +1103,6 @@ INSERT INTO TechnicalData VALUES
 (2077, 'RockInstallationMobDemob', 1, 22000, 6030, NULL, 0),
 (2115, 'SKIDTYPEP2MWF', 1, 0, 0, NULL, 0),
 (2116, 'SKIDTYPEP2MWVD', 1, 0, 0, NULL, 0),
-(2119, 'SafetyFactorCollapse_Offshore', 1, 0, 0, NULL, 0),
-(2120, 'SafetyFactorCollapse_Onshore', 1, 0, 0, NULL, 0),
-(2121, 'SafetyFactorCollapse_Riser', 1, 0, 0, NULL, 0),
 (2126, 'SatelliteSystemWt', 1, 0, 0, NULL, 0),
 (2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0),
 (2147, 'SelfPropelledTransportTimeMobDemob_day', 1, 22000, 6030, NULL, 0),
@@ -1268,10 +1181,9 @@ INSERT INTO TechnicalData VALUES
 (2241, 'SteelConstruction_TerrainFactorSwamp', 1, 0, 0, NULL, 0),
 (2242, 'SteelConstruction_TerrainFactorUrban', 1, 0, 0, NULL, 0),
 (2246, 'StingerUlsBendingMoment', 1, 1000, 1010, NULL, 0),
-(2251, 'StructTopsidesCurrencyMultiplier', 1, 0, 0, NULL, 0),
 (2253, 'SubseaTieBackOrTQRTieBackDistance', 1, 1000, 1010, NULL, 0),
-(2254, 'SubseaWellHippsDiverlessInspectionMaintenanceTime', 1, 0, 0, NULL, 0),
-(2255, 'SubseaWellHippsInspectionMaintenanceTime', 1, 0, 0, NULL, 0),
+(2254, 'SubseaWellHippsDiverlessInspectionMaintenanceTime', 1, 22000, 6020, NULL, 0),
+(2255, 'SubseaWellHippsInspectionMaintenanceTime', 1, 22000, 6020, NULL, 0),
 (2257, 'SupplyBoatFuelConsumption', 1, 32000, 15050, NULL, 0),
 (2261, 'SurveyVesselFuelConsumption', 1, 32000, 15050, NULL, 0),
 (2262, 'TBlastWall', 1, 0, 0, NULL, 0),
@@ -1390,13 +1302,6 @@ INSERT INTO TechnicalData VALUES
 (2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0),
 (2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0),
 (2442, 'ThresholdWaterDepthForTrawlerProtection', 1, 1000, 1000, NULL, 0),
-(2443, 'TimeFactorArctic', 1, 0, 0, NULL, 0),
-(2444, 'TimeFactorInPolarIce', 1, 0, 0, NULL, 0),
-(2445, 'TimeFactorMangrove', 1, 0, 0, NULL, 0),
-(2446, 'TimeFactorMarine', 1, 0, 0, NULL, 0),
-(2447, 'TimeFactorOnshore', 1, 0, 0, NULL, 0),
-(2448, 'TimeFactorRugged', 1, 0, 0, NULL, 0),
-(2449, 'TimeFactorTransition', 1, 0, 0, NULL, 0),
 (2451, 'TopCost_Factor_UAvFuel', 1, 0, 0, NULL, 0),
 (2452, 'TopCost_Factor_UCheI', 1, 0, 0, NULL, 0),
 (2453, 'TopCost_Factor_UCloseD', 1, 0, 0, NULL, 0),
@@ -1517,8 +1422,6 @@ INSERT INTO TechnicalData VALUES
 (2609, 'tblRtfOnMassBLC', 1, 0, 0, NULL, 0),
 (2610, 'tblRtfOnMassCCS', 1, 0, 0, NULL, 0),
 (2611, 'tblRtfOnMassDCS', 1, 0, 0, NULL, 0),
-(2612, 'tblSSScheduleFixedAAF50', 1, 0, 0, NULL, 0),
-(2613, 'tblSSScheduleFloatAAF50', 1, 0, 0, NULL, 0),
 (2614, 'tblShoreApproachBeachVesselDurationTItem', NULL, 0, 0, 'tblShoreApproachBeachVesselDuration', 0),
 (2615, 'tblShoreApproachCliffVesselDurationTItem', NULL, 0, 0, 'tblShoreApproachCliffVesselDuration', 0),
 (2616, 'tblShoreApproachFjordVesselDurationTItem', NULL, 0, 0, 'tblShoreApproachFjordVesselDuration', 0),
@@ -1534,6 +1437,7 @@ INSERT INTO TechnicalData VALUES
 (2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0),
 (2639, 'InfrastructureConstructionCampDuration', 1, 0, 0, NULL, 0),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0),
+(2641, 'DrillingCurves', NULL, 0, 0, 'tblDrillingCurves', 0),
 (100001, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsWtBulkSum', 1, 0, 0, NULL, 0),
 (100002, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsOwfSum', 1, 0, 0, NULL, 0),
 (100003, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsPiping', 1, 0, 0, NULL, 0),
@@ -2291,11 +2195,14 @@ INSERT INTO TabJKEnvConditions VALUES
 (2, 1000000, 1, 1, 1);
 CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLMaterialPropertiesMeta VALUES
-(5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0);
-CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE);
+(5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0),
+(5030151, 'PL_Density', 'PL_Density', 0, 0, 3, 0),
+(5030153, 'PL_CorrosionAllowance', 'PL_CorrosionAllowance', 0, 0, 3, 0),
+(5030155, 'PL_YieldStress', 'PL_YieldStress', 0, 0, 3, 0);
+CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE, [PL_Density] DOUBLE, [PL_CorrosionAllowance] DOUBLE, [PL_YieldStress] DOUBLE);
 INSERT INTO TabPLMaterialProperties VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE TabSSMPPEfficiencyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabSSMPPEfficiencyMeta VALUES
 (63031, 'MppGvf', 'MppGvf', 0, 0, 3, 0),
@@ -2323,6 +2230,28 @@ CREATE TABLE TabTFLNGVAPORIZERWEIGHTS (LookUpRowID INT, [OTBLTRACKCAPACITYM3D] D
 INSERT INTO TabTFLNGVAPORIZERWEIGHTS VALUES
 (1, 1),
 (2, 1);
+CREATE TABLE tblDrillingCurvesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblDrillingCurvesMeta VALUES
+(33300001, 'Point', 'Point', 0, 0, 3, 0),
+(33300002, 'Exploration', 'Exploration', 0, 0, 3, 0),
+(33300003, 'PlatformVerticalDrilling', 'PlatformVerticalDrilling', 0, 0, 3, 0),
+(33300004, 'PlatformVerticalCompletion', 'PlatformVerticalCompletion', 0, 0, 3, 0),
+(33300005, 'PlatformDeviatedDrilling', 'PlatformDeviatedDrilling', 0, 0, 3, 0),
+(33300006, 'PlatformDeviatedCompletion', 'PlatformDeviatedCompletion', 0, 0, 3, 0),
+(33300007, 'JackUpVerticalDrilling', 'JackUpVerticalDrilling', 0, 0, 3, 0),
+(33300008, 'JackUpVerticalCompletion', 'JackUpVerticalCompletion', 0, 0, 3, 0),
+(33300009, 'JackUpDeviatedDrilling', 'JackUpDeviatedDrilling', 0, 0, 3, 0),
+(33300010, 'JackUpDeviatedCompletion', 'JackUpDeviatedCompletion', 0, 0, 3, 0),
+(33300011, 'SemiSubVerticalDrilling', 'SemiSubVerticalDrilling', 0, 0, 3, 0),
+(33300012, 'SemiSubVerticalCompletion', 'SemiSubVerticalCompletion', 0, 0, 3, 0),
+(33300013, 'SemiSubDeviatedDrilling', 'SemiSubDeviatedDrilling', 0, 0, 3, 0),
+(33300014, 'SemiSubDeviatedCompletion', 'SemiSubDeviatedCompletion', 0, 0, 3, 0),
+(33300015, 'PlatformLearning', 'PlatformLearning', 0, 0, 3, 0),
+(33300016, 'SemiSubJackUpLearning', 'SemiSubJackUpLearning', 0, 0, 3, 0);
+CREATE TABLE tblDrillingCurves (LookUpRowID INT, [Point] DOUBLE, [Exploration] DOUBLE, [PlatformVerticalDrilling] DOUBLE, [PlatformVerticalCompletion] DOUBLE, [PlatformDeviatedDrilling] DOUBLE, [PlatformDeviatedCompletion] DOUBLE, [JackUpVerticalDrilling] DOUBLE, [JackUpVerticalCompletion] DOUBLE, [JackUpDeviatedDrilling] DOUBLE, [JackUpDeviatedCompletion] DOUBLE, [SemiSubVerticalDrilling] DOUBLE, [SemiSubVerticalCompletion] DOUBLE, [SemiSubDeviatedDrilling] DOUBLE, [SemiSubDeviatedCompletion] DOUBLE, [PlatformLearning] DOUBLE, [SemiSubJackUpLearning] DOUBLE);
+INSERT INTO tblDrillingCurves VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE tblRtfLoadingUnloadingArmsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfLoadingUnloadingArmsMeta VALUES
 (100883, 'Dia', 'Dia', 1000, 1070, 3, 0),
@@ -2335,34 +2264,61 @@ INSERT INTO tblRtfLoadingUnloadingArms VALUES
 CREATE TABLE tblShoreApproachBeachVesselDurationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblShoreApproachBeachVesselDurationMeta VALUES
 (100703, 'Nominal_in', 'Nominal_in', 1000, 1070, 3, 0),
-(100712, 'Inch', 'Inch', 1000, 1070, 3, 0);
-CREATE TABLE tblShoreApproachBeachVesselDuration (LookUpRowID INT, [Nominal_in] DOUBLE, [Inch] DOUBLE);
+(100704, 'Dredge', 'Dredge', 22000, 6030, 3, 0),
+(100705, 'Barge', 'Barge', 22000, 6030, 3, 0),
+(100706, 'HandlingRockInstallation', 'HandlingRockInstallation', 22000, 6030, 3, 0),
+(100707, 'LayVessel', 'LayVessel', 22000, 6030, 3, 0),
+(100708, 'ShoreApproachWSV_DisApproachBGVDur_SV_t', 'ShoreApproachWSV_DisApproachBGVDur_SV_t', 22000, 6030, 3, 0),
+(100709, 'SurveyOrTrenchVessel', 'SurveyOrTrenchVessel', 22000, 6030, 3, 0),
+(100710, 'Trench', 'Trench', 22000, 6030, 3, 0),
+(100711, 'HandlingMediumAHTS', 'HandlingMediumAHTS', 22000, 6030, 3, 0),
+(100712, 'Inch', 'Inch', 22000, 6030, 3, 0);
+CREATE TABLE tblShoreApproachBeachVesselDuration (LookUpRowID INT, [Nominal_in] DOUBLE, [Dredge] DOUBLE, [Barge] DOUBLE, [HandlingRockInstallation] DOUBLE, [LayVessel] DOUBLE, [ShoreApproachWSV_DisApproachBGVDur_SV_t] DOUBLE, [SurveyOrTrenchVessel] DOUBLE, [Trench] DOUBLE, [HandlingMediumAHTS] DOUBLE, [Inch] DOUBLE);
 INSERT INTO tblShoreApproachBeachVesselDuration VALUES
-(1, 0, 0),
-(2, 1000000, 1000000);
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 0),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
 CREATE TABLE tblShoreApproachCliffVesselDurationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblShoreApproachCliffVesselDurationMeta VALUES
 (100693, 'Nominal_in', 'Nominal_in', 1000, 1070, 3, 0),
-(100702, 'Inch', 'Inch', 1000, 1070, 3, 0);
-CREATE TABLE tblShoreApproachCliffVesselDuration (LookUpRowID INT, [Nominal_in] DOUBLE, [Inch] DOUBLE);
+(100694, 'Dredge', 'Dredge', 22000, 6030, 3, 0),
+(100695, 'Barge', 'Barge', 22000, 6030, 3, 0),
+(100696, 'HandlingRockInstallation', 'HandlingRockInstallation', 22000, 6030, 3, 0),
+(100697, 'LayVessel', 'LayVessel', 22000, 6030, 3, 0),
+(100698, 'ShoreApproachWSV_DisApproachCGVDur_SV_t', 'ShoreApproachWSV_DisApproachCGVDur_SV_t', 22000, 6030, 3, 0),
+(100699, 'SurveyOrTrenchVessel', 'SurveyOrTrenchVessel', 22000, 6030, 3, 0),
+(100700, 'Trench', 'Trench', 22000, 6030, 3, 0),
+(100701, 'HandlingMediumAHTS', 'HandlingMediumAHTS', 22000, 6030, 3, 0),
+(100702, 'Inch', 'Inch', 22000, 6030, 3, 0);
+CREATE TABLE tblShoreApproachCliffVesselDuration (LookUpRowID INT, [Nominal_in] DOUBLE, [Dredge] DOUBLE, [Barge] DOUBLE, [HandlingRockInstallation] DOUBLE, [LayVessel] DOUBLE, [ShoreApproachWSV_DisApproachCGVDur_SV_t] DOUBLE, [SurveyOrTrenchVessel] DOUBLE, [Trench] DOUBLE, [HandlingMediumAHTS] DOUBLE, [Inch] DOUBLE);
 INSERT INTO tblShoreApproachCliffVesselDuration VALUES
-(1, 0, 0),
-(2, 1000000, 1000000);
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 0),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
 CREATE TABLE tblShoreApproachFjordVesselDurationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblShoreApproachFjordVesselDurationMeta VALUES
 (100683, 'Nominal_in', 'Nominal_in', 1000, 1070, 3, 0),
-(100692, 'Inch', 'Inch', 1000, 1070, 3, 0);
-CREATE TABLE tblShoreApproachFjordVesselDuration (LookUpRowID INT, [Nominal_in] DOUBLE, [Inch] DOUBLE);
+(100684, 'Dredge', 'Dredge', 22000, 6030, 3, 0),
+(100685, 'Barge', 'Barge', 22000, 6030, 3, 0),
+(100686, 'HandlingRockInstallation', 'HandlingRockInstallation', 22000, 6030, 3, 0),
+(100687, 'LayVessel', 'LayVessel', 22000, 6030, 3, 0),
+(100688, 'ShoreApproachWSV_DisApproachFGVDur_SV_t', 'ShoreApproachWSV_DisApproachFGVDur_SV_t', 22000, 6030, 3, 0),
+(100689, 'SurveyOrTrenchVessel', 'SurveyOrTrenchVessel', 22000, 6030, 3, 0),
+(100690, 'Trench', 'Trench', 22000, 6030, 3, 0),
+(100691, 'HandlingMediumAHTS', 'HandlingMediumAHTS', 22000, 6030, 3, 0),
+(100692, 'Inch', 'Inch', 22000, 6030, 3, 0);
+CREATE TABLE tblShoreApproachFjordVesselDuration (LookUpRowID INT, [Nominal_in] DOUBLE, [Dredge] DOUBLE, [Barge] DOUBLE, [HandlingRockInstallation] DOUBLE, [LayVessel] DOUBLE, [ShoreApproachWSV_DisApproachFGVDur_SV_t] DOUBLE, [SurveyOrTrenchVessel] DOUBLE, [Trench] DOUBLE, [HandlingMediumAHTS] DOUBLE, [Inch] DOUBLE);
 INSERT INTO tblShoreApproachFjordVesselDuration VALUES
-(1, 0, 0),
-(2, 1000000, 1000000);
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 0),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
 CREATE TABLE tblTXQuarterCabinWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblTXQuarterCabinWeightsMeta VALUES
+(100803, '_TXQuarter_SingleCabinWeight', '_TXQuarter_SingleCabinWeight', 13000, 4010, 3, 0),
+(100804, '_TXQuarter_DoubleCabinWeight', '_TXQuarter_DoubleCabinWeight', 13000, 4010, 3, 0),
+(100805, '_TXQuarter_QuadCabinWeight', '_TXQuarter_QuadCabinWeight', 13000, 4010, 3, 0),
 (100806, '_TXQuarter_CapacityCount', '_TXQuarter_CapacityCount', 0, 0, 3, 0);
-CREATE TABLE tblTXQuarterCabinWeights (LookUpRowID INT, [_TXQuarter_CapacityCount] DOUBLE);
+CREATE TABLE tblTXQuarterCabinWeights (LookUpRowID INT, [_TXQuarter_SingleCabinWeight] DOUBLE, [_TXQuarter_DoubleCabinWeight] DOUBLE, [_TXQuarter_QuadCabinWeight] DOUBLE, [_TXQuarter_CapacityCount] DOUBLE);
 INSERT INTO tblTXQuarterCabinWeights VALUES
-(1, 0),
-(2, 1000000);
+(1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1000000);
 CREATE TABLE tblTxVfdTechAirMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblTxVfdTechAirMeta VALUES
 (100919, 'RATING', 'RATING', 15000, 7020, 3, 0),

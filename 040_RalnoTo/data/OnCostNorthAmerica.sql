@@ -6,7 +6,6 @@
 CREATE TABLE CostData (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT, CostCentreID INT);
 INSERT INTO CostData VALUES
 (15, 'AdditionalPlatformControlsBasicUnitRate', 1, 0, 0, NULL, 0, 0),
-(16, 'AerogelThermalConductivities', 1, 0, 0, NULL, 0, 0),
 (20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0, 0),
 (21, 'AttachmentMaterialCost', 1, 0, 0, NULL, 0, 0),
 (22, 'AttachmentMaterialCostFabricationData', 1, 0, 0, NULL, 0, 0),
@@ -32,17 +31,17 @@ INSERT INTO CostData VALUES
 (209, 'ChemicalInjection_StorageTables', 1, 0, 0, NULL, 0, 0),
 (213, 'CivilsCost', NULL, 0, 0, 'tblOnLPCivils', 0, 0),
 (241, 'ConnectorCost', NULL, 0, 0, 'TabConnectorsCost', 0, 0),
-(242, 'ConstructionDaysTank36Ni', 1, 0, 0, NULL, 0, 0),
-(243, 'ConstructionDaysTank3GMembranePrestressed', 1, 0, 0, NULL, 0, 0),
-(244, 'ConstructionDaysTank3GMembraneSelfSupporting', 1, 0, 0, NULL, 0, 0),
-(245, 'ConstructionDaysTank9Ni', 1, 0, 0, NULL, 0, 0),
-(246, 'ConstructionFactorArctic', 1, 0, 0, NULL, 0, 0),
-(247, 'ConstructionFactorInPolarIce', 1, 0, 0, NULL, 0, 0),
-(248, 'ConstructionFactorMangrove', 1, 0, 0, NULL, 0, 0),
-(249, 'ConstructionFactorMarine', 1, 0, 0, NULL, 0, 0),
-(250, 'ConstructionFactorOnshore', 1, 0, 0, NULL, 0, 0),
-(251, 'ConstructionFactorRugged', 1, 0, 0, NULL, 0, 0),
-(252, 'ConstructionFactorTransition', 1, 0, 0, NULL, 0, 0),
+(242, 'ConstructionDaysTank36Ni', NULL, 31000, 13020, NULL, 0, 0),
+(243, 'ConstructionDaysTank3GMembranePrestressed', NULL, 31000, 13020, NULL, 0, 0),
+(244, 'ConstructionDaysTank3GMembraneSelfSupporting', NULL, 31000, 13020, NULL, 0, 0),
+(245, 'ConstructionDaysTank9Ni', NULL, 31000, 13020, NULL, 0, 0),
+(246, 'ConstructionFactorArctic', NULL, 31000, 13020, NULL, 0, 0),
+(247, 'ConstructionFactorInPolarIce', NULL, 31000, 13020, NULL, 0, 0),
+(248, 'ConstructionFactorMangrove', NULL, 31000, 13020, NULL, 0, 0),
+(249, 'ConstructionFactorMarine', NULL, 31000, 13020, NULL, 0, 0),
+(250, 'ConstructionFactorOnshore', NULL, 31000, 13020, NULL, 0, 0),
+(251, 'ConstructionFactorRugged', NULL, 31000, 13020, NULL, 0, 0),
+(252, 'ConstructionFactorTransition', NULL, 31000, 13020, NULL, 0, 0),
 (253, 'ConstructionLabourUnitRateBerth', 1, 22000, 6030, NULL, 0, 0),
 (254, 'ConstructionLabourUnitRateBreakwater', 1, 0, 0, NULL, 0, 0),
 (255, 'ConstructionLabourUnitRateElectrical', 1, 0, 0, NULL, 0, 0),
@@ -62,20 +61,20 @@ INSERT INTO CostData VALUES
 (269, 'ConstructionManhourUnitsCivilsFoundations', 1, 85000, 55000, NULL, 0, 0),
 (270, 'ConstructionManhourUnitsCivilsRoads', 1, 85000, 55000, NULL, 0, 0),
 (271, 'ConstructionManhourUnitsCivilsVehicleAccess', 1, 85000, 55000, NULL, 0, 0),
-(272, 'ConstructionManhourUnitsFactorArctic', 1, 0, 0, NULL, 0, 0),
-(273, 'ConstructionManhourUnitsFactorInPolarIce', 1, 0, 0, NULL, 0, 0),
-(274, 'ConstructionManhourUnitsFactorMangrove', 1, 0, 0, NULL, 0, 0),
-(275, 'ConstructionManhourUnitsFactorMarine', 1, 0, 0, NULL, 0, 0),
-(276, 'ConstructionManhourUnitsFactorOnshore', 1, 0, 0, NULL, 0, 0),
-(277, 'ConstructionManhourUnitsFactorRugged', 1, 0, 0, NULL, 0, 0),
-(278, 'ConstructionManhourUnitsFactorTransition', 1, 0, 0, NULL, 0, 0),
-(279, 'ConstructionManhourUnitsLngFlowlineArctic', 1, 0, 0, NULL, 0, 0),
-(280, 'ConstructionManhourUnitsLngFlowlineInPolarIce', 1, 0, 0, NULL, 0, 0),
-(281, 'ConstructionManhourUnitsLngFlowlineMangrove', 1, 0, 0, NULL, 0, 0),
-(282, 'ConstructionManhourUnitsLngFlowlineMarine', 1, 0, 0, NULL, 0, 0),
-(283, 'ConstructionManhourUnitsLngFlowlineOnshore', 1, 0, 0, NULL, 0, 0),
-(284, 'ConstructionManhourUnitsLngFlowlineRugged', 1, 0, 0, NULL, 0, 0),
-(285, 'ConstructionManhourUnitsLngFlowlineTransition', 1, 0, 0, NULL, 0, 0),
+(272, 'ConstructionManhourUnitsFactorArctic', NULL, 31000, 13020, NULL, 0, 0),
+(273, 'ConstructionManhourUnitsFactorInPolarIce', NULL, 31000, 13020, NULL, 0, 0),
+(274, 'ConstructionManhourUnitsFactorMangrove', NULL, 31000, 13020, NULL, 0, 0),
+(275, 'ConstructionManhourUnitsFactorMarine', NULL, 31000, 13020, NULL, 0, 0),
+(276, 'ConstructionManhourUnitsFactorOnshore', NULL, 31000, 13020, NULL, 0, 0),
+(277, 'ConstructionManhourUnitsFactorRugged', NULL, 31000, 13020, NULL, 0, 0),
+(278, 'ConstructionManhourUnitsFactorTransition', NULL, 31000, 13020, NULL, 0, 0),
+(279, 'ConstructionManhourUnitsLngFlowlineArctic', NULL, 31000, 13020, NULL, 0, 0),
+(280, 'ConstructionManhourUnitsLngFlowlineInPolarIce', NULL, 31000, 13020, NULL, 0, 0),
+(281, 'ConstructionManhourUnitsLngFlowlineMangrove', NULL, 31000, 13020, NULL, 0, 0),
+(282, 'ConstructionManhourUnitsLngFlowlineMarine', NULL, 31000, 13020, NULL, 0, 0),
+(283, 'ConstructionManhourUnitsLngFlowlineOnshore', NULL, 31000, 13020, NULL, 0, 0),
+(284, 'ConstructionManhourUnitsLngFlowlineRugged', NULL, 31000, 13020, NULL, 0, 0),
+(285, 'ConstructionManhourUnitsLngFlowlineTransition', NULL, 31000, 13020, NULL, 0, 0),
 (286, 'ConstructionManhourUnitsSitePrep', 1, 85000, 55000, NULL, 0, 0),
 (287, 'ConstructionManhourUnitsTankExcavation', 1, 0, 0, NULL, 0, 0),
 (288, 'ConstructionManhourUnitsTankInstallation', 1, 86000, 56000, NULL, 0, 0),
@@ -114,23 +113,23 @@ INSERT INTO CostData VALUES
 (324, 'CostDatabaseManifoldConnectorsMarkupDiverless', 1, 0, 0, NULL, 0, 0),
 (325, 'CostDatabaseManifoldConnectorsUmbilicalBundleMultiCableDownlineHydraulic', 1, 0, 0, NULL, 0, 0),
 (326, 'CostDatabaseManifoldConnectorsUmbilicalBundleMultiCableDownlineMass', 1, 0, 0, NULL, 0, 0),
-(327, 'CostDatabaseManifoldLabourRate', 1, 0, 0, NULL, 0, 0),
-(328, 'CostDatabaseManifoldLegsFabricationRate', 1, 0, 0, NULL, 0, 0),
+(327, 'CostDatabaseManifoldLabourRate', 1, 27000, 12020, NULL, 0, 0),
+(328, 'CostDatabaseManifoldLegsFabricationRate', 1, 13000, 4010, NULL, 0, 0),
 (329, 'CostDatabaseManifoldLegsStructureMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
-(330, 'CostDatabaseManifoldPilesFabricationRate', 1, 0, 0, NULL, 0, 0),
+(330, 'CostDatabaseManifoldPilesFabricationRate', 1, 13000, 4010, NULL, 0, 0),
 (331, 'CostDatabaseManifoldPilesMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
-(332, 'CostDatabaseManifoldPipingAndValveFabricationRate', 1, 0, 0, NULL, 0, 0),
+(332, 'CostDatabaseManifoldPipingAndValveFabricationRate', 1, 13000, 4010, NULL, 0, 0),
 (333, 'CostDatabaseManifoldPipingAndValveMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
-(334, 'CostDatabaseManifoldProtectionStructureFabricationRate', 1, 0, 0, NULL, 0, 0),
+(334, 'CostDatabaseManifoldProtectionStructureFabricationRate', 1, 13000, 4010, NULL, 0, 0),
 (335, 'CostDatabaseManifoldProtectionStructureMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
-(336, 'CostDatabaseRetrievableModuleConfigurationBasicStructureFabricationRate', 1, 0, 0, NULL, 0, 0),
+(336, 'CostDatabaseRetrievableModuleConfigurationBasicStructureFabricationRate', 1, 13000, 4010, NULL, 0, 0),
 (337, 'CostDatabaseRetrievableModuleConfigurationBasicStructureMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
-(338, 'CostDatabaseRetrievableModuleConfigurationLabourRate', 1, 0, 0, NULL, 0, 0),
-(339, 'CostDatabaseRetrievableModuleConfigurationPilesFabricationRate', 1, 0, 0, NULL, 0, 0),
+(338, 'CostDatabaseRetrievableModuleConfigurationLabourRate', 1, 27000, 12020, NULL, 0, 0),
+(339, 'CostDatabaseRetrievableModuleConfigurationPilesFabricationRate', 1, 13000, 4010, NULL, 0, 0),
 (340, 'CostDatabaseRetrievableModuleConfigurationPilesMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
-(341, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveFabricationRate', 1, 0, 0, NULL, 0, 0),
+(341, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveFabricationRate', 1, 13000, 4010, NULL, 0, 0),
 (342, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
-(343, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureFabricationRate', 1, 0, 0, NULL, 0, 0),
+(343, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureFabricationRate', 1, 13000, 4010, NULL, 0, 0),
 (344, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
 (345, 'CostDecommCsvDaily', 1, 0, 0, NULL, 0, 0),
 (346, 'CostDecommDsvDaily', 1, 0, 0, NULL, 0, 0),
@@ -174,10 +173,10 @@ INSERT INTO CostData VALUES
 (384, 'CostJ5Scrap', 1, 0, 0, NULL, 0, 0),
 (385, 'CostJ5SeafastFact', 1, 0, 0, NULL, 0, 0),
 (386, 'CostLngMetering', 1, 0, 0, NULL, 0, 0),
-(387, 'CostLngTank36Ni', 1, 0, 0, NULL, 0, 0),
-(388, 'CostLngTank3GMembranePrestressed', 1, 0, 0, NULL, 0, 0),
-(389, 'CostLngTank3GMembraneSelfSupporting', 1, 0, 0, NULL, 0, 0),
-(390, 'CostLngTank9Ni', 1, 0, 0, NULL, 0, 0),
+(387, 'CostLngTank36Ni', NULL, 0, 0, NULL, 0, 0),
+(388, 'CostLngTank3GMembranePrestressed', NULL, 0, 0, NULL, 0, 0),
+(389, 'CostLngTank3GMembraneSelfSupporting', NULL, 0, 0, NULL, 0, 0),
+(390, 'CostLngTank9Ni', NULL, 0, 0, NULL, 0, 0),
 (391, 'CostMarineUnitRates', NULL, 0, 0, 'tblRtfOnLoadVapourArms', 0, 0),
 (392, 'CostMercuryRemovalBedWt', 1, 0, 0, NULL, 0, 0),
 (393, 'CostMercuryRemovalVesselWt', 1, 0, 0, NULL, 0, 0),
@@ -205,9 +204,6 @@ INSERT INTO CostData VALUES
 (458, 'CsvMobDemob', 1, 0, 0, NULL, 0, 0),
 (459, 'Currency', 1, 0, 0, NULL, 0, 0),
 (460, 'CurrencyForMaterialFreight', 1, 0, 0, NULL, 0, 0),
-(461, 'CylindricalHullAtShore', 1, 0, 0, NULL, 0, 0),
-(462, 'CylindricalHullInShore', 1, 0, 0, NULL, 0, 0),
-(463, 'CylindricalHullOffshore', 1, 0, 0, NULL, 0, 0),
 (467, 'DecomBargeContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (468, 'DecomBargeDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (469, 'DecomBargeEquipOffshore', 1, 0, 0, NULL, 0, 0),
@@ -461,25 +457,13 @@ INSERT INTO CostData VALUES
 (783, 'FingerMaxLength', 1, 0, 0, NULL, 0, 0),
 (799, 'FloaterHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0),
 (800, 'FloaterHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
-(801, 'FloaterIntegratedAtShore', 1, 0, 0, NULL, 0, 0),
-(802, 'FloaterIntegratedInShore', 1, 0, 0, NULL, 0, 0),
-(803, 'FloaterIntegratedOffshore', 1, 0, 0, NULL, 0, 0),
-(804, 'FloaterSeparateAtShore', 1, 0, 0, NULL, 0, 0),
-(805, 'FloaterSeparateInShore', 1, 0, 0, NULL, 0, 0),
-(806, 'FloaterSeparateOffshore', 1, 0, 0, NULL, 0, 0),
 (807, 'FlwStr', 1, 0, 0, NULL, 0, 0),
-(809, 'FreightEquipmentImported', 1, 0, 0, NULL, 0, 0),
-(810, 'FreightEquipmentLocal', 1, 0, 0, NULL, 0, 0),
-(811, 'FreightFabYardNonUk', 1, 0, 0, NULL, 0, 0),
-(812, 'FreightFabYardUk', 1, 0, 0, NULL, 0, 0),
+(809, 'FreightEquipmentImported', NULL, 31000, 13020, NULL, 0, 0),
+(810, 'FreightEquipmentLocal', NULL, 31000, 13020, NULL, 0, 0),
+(811, 'FreightFabYardNonUk', NULL, 31000, 13020, NULL, 0, 0),
+(812, 'FreightFabYardUk', NULL, 31000, 13020, NULL, 0, 0),
 (820, 'FullRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (821, 'FullRig_250T_put', 1, 13000, 4010, NULL, 0, 0),
-(822, 'GBSIntegratedAtShore', 1, 0, 0, NULL, 0, 0),
-(823, 'GBSIntegratedInShore', 1, 0, 0, NULL, 0, 0),
-(824, 'GBSIntegratedOffshore', 1, 0, 0, NULL, 0, 0),
-(825, 'GBSSeparateAtShore', 1, 0, 0, NULL, 0, 0),
-(826, 'GBSSeparateInShore', 1, 0, 0, NULL, 0, 0),
-(827, 'GBSSeparateOffshore', 1, 0, 0, NULL, 0, 0),
 (835, 'GasCompressionCostPerKWCentrifuge', 1, 0, 0, NULL, 0, 0),
 (836, 'GasCompressionCostPerKWCentrifugeAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (837, 'GasCompressionCostPerKWReciprocating', 1, 0, 0, NULL, 0, 0),
@@ -541,15 +525,6 @@ INSERT INTO CostData VALUES
 (937, 'IntegratedDeckHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
 (963, 'InterventionToolCost', NULL, 0, 0, 'tblInterventionTool', 0, 0),
 (964, 'JONLINEPIPEHDPE_OD', NULL, 0, 0, 'tblLinePipeHdpe', 0, 0),
-(978, 'JacketCompactAtShore', 1, 0, 0, NULL, 0, 0),
-(979, 'JacketCompactInShore', 1, 0, 0, NULL, 0, 0),
-(980, 'JacketCompactOffshore', 1, 0, 0, NULL, 0, 0),
-(981, 'JacketIntegratedAtShore', 1, 0, 0, NULL, 0, 0),
-(982, 'JacketIntegratedInShore', 1, 0, 0, NULL, 0, 0),
-(983, 'JacketIntegratedOffshore', 1, 0, 0, NULL, 0, 0),
-(984, 'JacketSeparateAtShore', 1, 0, 0, NULL, 0, 0),
-(985, 'JacketSeparateInShore', 1, 0, 0, NULL, 0, 0),
-(986, 'JacketSeparateOffshore', 1, 0, 0, NULL, 0, 0),
 (988, 'JetPCOSP_ProdFacUtilitiesJob_ChemicalInjectionAndStorage', 1, 0, 0, NULL, 0, 0),
 (989, 'JetPCOSP_ProdFacUtilitiesJob_ClosedDrains', 1, 0, 0, NULL, 0, 0),
 (990, 'JetPCOSP_ProdFacUtilitiesJob_CoolingMedium', 1, 0, 0, NULL, 0, 0),
@@ -659,7 +634,7 @@ INSERT INTO CostData VALUES
 (1230, 'OffshoreInsulationPufPipeInPipeNoneFiftyMm', 1, 0, 0, NULL, 0, 0),
 (1231, 'OffshoreInsulationPufPipeInPipeNoneSeventyFiveMm', 1, 0, 0, NULL, 0, 0),
 (1232, 'OffshoreInsulationPufPipeInPipeNoneTwentyFiveMm', 1, 0, 0, NULL, 0, 0),
-(1233, 'OffshoreInsulationWetFoam', 1, 0, 0, NULL, 0, 0),
+(1233, 'OffshoreInsulationWetFoam', NULL, 0, 0, NULL, 0, 0),
 (1234, 'OffshoreInsulationWetFoamFifteenMm', 1, 0, 0, NULL, 0, 0),
 (1235, 'OffshoreInsulationWetFoamFiftyMm', 1, 0, 0, NULL, 0, 0),
 (1236, 'OffshoreInsulationWetFoamSeventyFiveMm', 1, 0, 0, NULL, 0, 0),
@@ -685,7 +660,7 @@ INSERT INTO CostData VALUES
 (1293, 'OnshoreBeamPump', 0, 0, 0, NULL, 0, 0),
 (1300, 'OnshoreDownholeElectricPump', 0, 0, 0, NULL, 0, 0),
 (1301, 'OnshoreDownholeHydraulicPump', 0, 0, 0, NULL, 0, 0),
-(1307, 'OnshoreInsulationWetFoam', 1, 0, 0, NULL, 0, 0),
+(1307, 'OnshoreInsulationWetFoam', NULL, 0, 0, NULL, 0, 0),
 (1308, 'OnshoreInsulationWetFoamFifteenMm', 1, 0, 0, NULL, 0, 0),
 (1309, 'OnshoreInsulationWetFoamFiftyMm', 1, 0, 0, NULL, 0, 0),
 (1310, 'OnshoreInsulationWetFoamSeventyFiveMm', 1, 0, 0, NULL, 0, 0),
@@ -694,12 +669,6 @@ INSERT INTO CostData VALUES
 (1313, 'OnshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0, 0),
 (1315, 'OnshoreMercuryConcentration', 1, 104000, 72000, NULL, 0, 0),
 (1317, 'OnshoreOnstreamDays', 1, 0, 0, NULL, 0, 0),
-(1319, 'OnshorePPDrillComp', 1, 0, 0, NULL, 0, 0),
-(1342, 'Op_PlatDevCompPP', 1, 0, 0, NULL, 0, 0),
-(1343, 'Op_PlatDevDrilPP', 1, 0, 0, NULL, 0, 0),
-(1344, 'Op_PlatDevLearningPP', 1, 0, 0, NULL, 0, 0),
-(1345, 'Op_SemiDevCompPP', 1, 0, 0, NULL, 0, 0),
-(1346, 'Op_SemiDevDrilPP', 1, 0, 0, NULL, 0, 0),
 (1351, 'OtherMaterial', 1, 0, 0, NULL, 0, 0),
 (1352, 'OtherMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (1353, 'OthersFabMhPerTon', 1, 0, 0, NULL, 0, 0),
@@ -711,14 +680,8 @@ INSERT INTO CostData VALUES
 (1374, 'PIPELINING_PROCESSING_COST_LNG_DEMETHANISER_tonne', 1, 13000, 4010, NULL, 0, 0),
 (1375, 'PIPELINING_PROCESSING_COST_LNG_STABILISER_tonne', 1, 13000, 4010, NULL, 0, 0),
 (1376, 'PLETValveCost', NULL, 0, 0, 'TabPLETValveCost', 0, 0),
-(1392, 'PPDrillDev', 1, 0, 0, NULL, 0, 0),
 (1409, 'Percent', 1, 0, 0, NULL, 0, 0),
 (1417, 'PhysicalProperties', NULL, 0, 0, 'TabTFCOMPONENTS', 0, 0),
-(1432, 'PipItpIzoflexAnnularGap15', 1, 0, 0, NULL, 0, 0),
-(1433, 'PipItpIzoflexAnnularGap25', 1, 0, 0, NULL, 0, 0),
-(1434, 'PipItpIzoflexAnnularGap50', 1, 0, 0, NULL, 0, 0),
-(1435, 'PipItpIzoflexAnnularGap75', 1, 0, 0, NULL, 0, 0),
-(1436, 'PipPufThermalConductivities', 1, 0, 0, NULL, 0, 0),
 (1437, 'PipelineBuriedBlastRock', 1, 0, 0, NULL, 0, 0),
 (1438, 'PipelineBuriedImprovedAreasCountryside', 1, 0, 0, NULL, 0, 0),
 (1439, 'PipelineBuriedImprovedAreasUrban', 1, 0, 0, NULL, 0, 0),
@@ -757,12 +720,12 @@ INSERT INTO CostData VALUES
 (1492, 'PipingFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (1493, 'PipingMaterial', 1, 0, 0, NULL, 0, 0),
 (1494, 'PipingMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
-(1496, 'PlantCostAutoHighIntegration', 1, 0, 0, NULL, 0, 0),
+(1496, 'PlantCostAutoHighIntegration', NULL, 0, 0, NULL, 0, 0),
 (1497, 'PlantCostCommsDataLink', 1, 0, 0, NULL, 0, 0),
 (1498, 'PlantCostCommsLand', 1, 0, 0, NULL, 0, 0),
 (1499, 'PlantCostCommsSatellite', 1, 0, 0, NULL, 0, 0),
-(1500, 'PlantCostManual', 1, 0, 0, NULL, 0, 0),
-(1501, 'PlantCostProcessControlHigh', 1, 0, 0, NULL, 0, 0),
+(1500, 'PlantCostManual', NULL, 0, 0, NULL, 0, 0),
+(1501, 'PlantCostProcessControlHigh', NULL, 0, 0, NULL, 0, 0),
 (1505, 'PlatformControlsDiverlessOrHosFactor', 1, 0, 0, NULL, 0, 0),
 (1506, 'PlatformControlsElectricBasicUnitRate', 1, 0, 0, NULL, 0, 0),
 (1507, 'PlatformControlsGasLiftLineFactor', 1, 0, 0, NULL, 0, 0),
@@ -776,21 +739,21 @@ INSERT INTO CostData VALUES
 (1555, 'Power_MechanicalRating', NULL, 0, 0, 'Power_MechanicalRating', 0, 0),
 (1556, 'Power_OffshoreConstructionMass', 1, 0, 0, NULL, 0, 0),
 (1558, 'Power_OffshoreTransformerElectricPropulsionMass', 1, 0, 0, NULL, 0, 0),
-(1561, 'PrefabricationLabourRatePerManHourElectrical', 1, 0, 0, NULL, 0, 0),
-(1562, 'PrefabricationLabourRatePerManHourEquipment', 1, 0, 0, NULL, 0, 0),
-(1563, 'PrefabricationLabourRatePerManHourInstruments', 1, 0, 0, NULL, 0, 0),
-(1564, 'PrefabricationLabourRatePerManHourOthers', 1, 0, 0, NULL, 0, 0),
-(1565, 'PrefabricationLabourRatePerManHourPiping', 1, 0, 0, NULL, 0, 0),
-(1566, 'PrefabricationLabourRatePerManHourPipingCryogenic', 1, 0, 0, NULL, 0, 0),
-(1567, 'PrefabricationLabourRatePerManHourSteel', 1, 0, 0, NULL, 0, 0),
+(1561, 'PrefabricationLabourRatePerManHourElectrical', NULL, 31000, 13020, NULL, 0, 0),
+(1562, 'PrefabricationLabourRatePerManHourEquipment', NULL, 31000, 13020, NULL, 0, 0),
+(1563, 'PrefabricationLabourRatePerManHourInstruments', NULL, 31000, 13020, NULL, 0, 0),
+(1564, 'PrefabricationLabourRatePerManHourOthers', NULL, 31000, 13020, NULL, 0, 0),
+(1565, 'PrefabricationLabourRatePerManHourPiping', NULL, 31000, 13020, NULL, 0, 0),
+(1566, 'PrefabricationLabourRatePerManHourPipingCryogenic', NULL, 31000, 13020, NULL, 0, 0),
+(1567, 'PrefabricationLabourRatePerManHourSteel', NULL, 31000, 13020, NULL, 0, 0),
 (1568, 'PrefabricationLoadOut', 1, 0, 0, NULL, 0, 0),
-(1569, 'PrefabricationManHourPerTonneElectrical', 1, 31000, 13020, NULL, 0, 0),
-(1570, 'PrefabricationManHourPerTonneEquipment', 1, 31000, 13020, NULL, 0, 0),
-(1571, 'PrefabricationManHourPerTonneInstruments', 1, 31000, 13020, NULL, 0, 0),
-(1572, 'PrefabricationManHourPerTonneOthers', 1, 31000, 13020, NULL, 0, 0),
-(1573, 'PrefabricationManHourPerTonnePiping', 1, 31000, 13020, NULL, 0, 0),
-(1574, 'PrefabricationManHourPerTonneSteel', 1, 31000, 13020, NULL, 0, 0),
-(1575, 'PrefabricationManhourPerUserTonnePipingCryogenic', 1, 0, 0, NULL, 0, 0),
+(1569, 'PrefabricationManHourPerTonneElectrical', NULL, 31000, 13020, NULL, 0, 0),
+(1570, 'PrefabricationManHourPerTonneEquipment', NULL, 31000, 13020, NULL, 0, 0),
+(1571, 'PrefabricationManHourPerTonneInstruments', NULL, 31000, 13020, NULL, 0, 0),
+(1572, 'PrefabricationManHourPerTonneOthers', NULL, 31000, 13020, NULL, 0, 0),
+(1573, 'PrefabricationManHourPerTonnePiping', NULL, 31000, 13020, NULL, 0, 0),
+(1574, 'PrefabricationManHourPerTonneSteel', NULL, 31000, 13020, NULL, 0, 0),
+(1575, 'PrefabricationManhourPerUserTonnePipingCryogenic', NULL, 31000, 13020, NULL, 0, 0),
 (1576, 'PrimarySteelFabMhPerTon', 1, 0, 0, NULL, 0, 0),
 (1577, 'PrimarySteelFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (1578, 'PrimarySteelMaterial', 1, 0, 0, NULL, 0, 0),
@@ -804,7 +767,6 @@ INSERT INTO CostData VALUES
 (2005, 'ProjectContingency', 1, 0, 0, NULL, 0, 0),
 (2006, 'ProjectManagement', 1, 0, 0, NULL, 0, 0),
 (2007, 'ProjectManagementUnitRate', 1, 27000, 12020, NULL, 0, 0),
-(2010, 'PufThermalConductivities', 1, 0, 0, NULL, 0, 0),
 (2012, 'PumpCentrifugal2_Area', 1, 0, 0, NULL, 0, 0),
 (2013, 'PumpCentrifugal2_InputPower_kW', 1, 0, 0, NULL, 0, 0),
 (2014, 'PumpCentrifugal2_Weight', 1, 0, 0, NULL, 0, 0),
@@ -878,12 +840,6 @@ INSERT INTO CostData VALUES
 (2165, 'Skid_UHM_HeatS_GasH', 1, 0, 0, NULL, 0, 0),
 (2166, 'Skid_UPW_HydC_UdropIn', 1, 0, 0, NULL, 0, 0),
 (2167, 'Skid_USL_SeaS_ESeaR', 1, 0, 0, NULL, 0, 0),
-(2168, 'SparIntegratedAtShore', 1, 0, 0, NULL, 0, 0),
-(2169, 'SparIntegratedInShore', 1, 0, 0, NULL, 0, 0),
-(2170, 'SparIntegratedOffshore', 1, 0, 0, NULL, 0, 0),
-(2171, 'SparSeparateAtShore', 1, 0, 0, NULL, 0, 0),
-(2172, 'SparSeparateInShore', 1, 0, 0, NULL, 0, 0),
-(2173, 'SparSeparateOffshore', 1, 0, 0, NULL, 0, 0),
 (2179, 'StdDen30', 1, 0, 0, NULL, 0, 0),
 (2180, 'SteelConstructionCost_BuriedArcticTundra', 1, 0, 0, NULL, 0, 0),
 (2181, 'SteelConstructionCost_BuriedDesert', 1, 0, 0, NULL, 0, 0),
@@ -951,8 +907,6 @@ INSERT INTO CostData VALUES
 (2243, 'SteelOffshoreCost', 1, 13000, 4010, NULL, 0, 0),
 (2244, 'SteelOnshoreCost', 1, 13000, 4010, NULL, 0, 0),
 (2251, 'StructTopsidesCurrencyMultiplier', 1, 0, 0, NULL, 0, 0),
-(2254, 'SubseaWellHippsDiverlessInspectionMaintenanceTime', 1, 0, 0, NULL, 0, 0),
-(2255, 'SubseaWellHippsInspectionMaintenanceTime', 1, 0, 0, NULL, 0, 0),
 (2258, 'SupplyVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
 (2259, 'SurveyMobDemob', 1, 0, 0, NULL, 0, 0),
 (2260, 'SurveyVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
@@ -965,12 +919,6 @@ INSERT INTO CostData VALUES
 (2278, 'TGD_601012_Weight', 1, 0, 0, NULL, 0, 0),
 (2279, 'TGD_601013_Area', 1, 0, 0, NULL, 0, 0),
 (2283, 'TLPFacCost_ProdPlatRegasPlatformOffshore_ServiceandUtilityRack_PlatformProcess_TLPTemplateConstuctedHull_kPEtwo_per_te', 1, 13000, 4010, NULL, 0, 0),
-(2284, 'TLPIntegratedAtShore', 1, 0, 0, NULL, 0, 0),
-(2285, 'TLPIntegratedInShore', 1, 0, 0, NULL, 0, 0),
-(2286, 'TLPIntegratedOffshore', 1, 0, 0, NULL, 0, 0),
-(2287, 'TLPSeparateAtShore', 1, 0, 0, NULL, 0, 0),
-(2288, 'TLPSeparateInShore', 1, 0, 0, NULL, 0, 0),
-(2289, 'TLPSeparateOffshore', 1, 0, 0, NULL, 0, 0),
 (2294, 'TOPTURBINERATES', 1, 0, 0, NULL, 0, 0),
 (2305, 'TabPRChemicalInjection_OilStorageChemicalGroup', 1, 0, 0, NULL, 0, 0),
 (2306, 'TabPRChemicalInjection_OtherStorageChemicalGroup', 1, 0, 0, NULL, 0, 0),
@@ -1080,13 +1028,13 @@ INSERT INTO CostData VALUES
 (2439, 'Terminal_ReliefFlares', 1, 0, 0, NULL, 0, 0),
 (2440, 'TestingAndCommissioningEquipmentCost', 1, 0, 0, NULL, 0, 0),
 (2441, 'TestingCommissioningEquipment', 1, 0, 0, NULL, 0, 0),
-(2443, 'TimeFactorArctic', 1, 0, 0, NULL, 0, 0),
-(2444, 'TimeFactorInPolarIce', 1, 0, 0, NULL, 0, 0),
-(2445, 'TimeFactorMangrove', 1, 0, 0, NULL, 0, 0),
-(2446, 'TimeFactorMarine', 1, 0, 0, NULL, 0, 0),
-(2447, 'TimeFactorOnshore', 1, 0, 0, NULL, 0, 0),
-(2448, 'TimeFactorRugged', 1, 0, 0, NULL, 0, 0),
-(2449, 'TimeFactorTransition', 1, 0, 0, NULL, 0, 0),
+(2443, 'TimeFactorArctic', NULL, 31000, 13020, NULL, 0, 0),
+(2444, 'TimeFactorInPolarIce', NULL, 31000, 13020, NULL, 0, 0),
+(2445, 'TimeFactorMangrove', NULL, 31000, 13020, NULL, 0, 0),
+(2446, 'TimeFactorMarine', NULL, 31000, 13020, NULL, 0, 0),
+(2447, 'TimeFactorOnshore', NULL, 31000, 13020, NULL, 0, 0),
+(2448, 'TimeFactorRugged', NULL, 31000, 13020, NULL, 0, 0),
+(2449, 'TimeFactorTransition', NULL, 31000, 13020, NULL, 0, 0),
 (2450, 'Tons_TotalMaterialScrapRate', 1, 13000, 4010, NULL, 0, 0),
 (2451, 'TopCost_Factor_UAvFuel', 1, 0, 0, NULL, 0, 0),
 (2452, 'TopCost_Factor_UCheI', 1, 0, 0, NULL, 0, 0),
@@ -1132,11 +1080,6 @@ INSERT INTO CostData VALUES
 (2540, '_ELLETT_PUMPS_REFLUX_AREAM2', 1, 0, 0, NULL, 0, 0),
 (2541, '_ELLETT_PUMPS_REFLUX_POWERKW', 1, 0, 0, NULL, 0, 0),
 (2542, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 1, 0, 0, NULL, 0, 0),
-(2543, '_TXQuarter_AccommInGenericSS', 1, 0, 0, NULL, 0, 0),
-(2544, '_TXQuarter_AccommInSS2ndGen', 1, 0, 0, NULL, 0, 0),
-(2545, '_TXQuarter_AccommInSS3rdGen', 1, 0, 0, NULL, 0, 0),
-(2612, 'tblSSScheduleFixedAAF50', 1, 0, 0, NULL, 0, 0),
-(2613, 'tblSSScheduleFloatAAF50', 1, 0, 0, NULL, 0, 0),
 (2621, 'tblUtilities_to_TabProjSite_when_CoolingMedium', 1, 0, 0, NULL, 0, 0),
 (2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', 1, 0, 0, NULL, 0, 0),
 (2623, 'tblWI_FineFilterWeights', 1, 0, 0, NULL, 0, 0),
@@ -1162,6 +1105,10 @@ INSERT INTO CostData VALUES
 (100829, 'tblPL_Global.BuildingsFixedAreaM2', 1, 6000, 2000, NULL, 0, 0),
 (100830, 'tblPL_Global.PlotPercentOfFoundation', 1, 0, 0, NULL, 0, 0),
 (100831, 'tblPL_Global.PlotFixedAreaM2', 1, 6000, 2000, NULL, 0, 0),
+(100889, 'TabSSUmbilical.tblCSMaterialsData', 1, 0, 0, NULL, 0, 0),
+(100890, 'TabSSUmbilical.tblDuplexMaterialsData', 1, 0, 0, NULL, 0, 0),
+(100891, 'TabSSUmbilical.tblSuperDuplexMaterialsData', 1, 0, 0, NULL, 0, 0),
+(100892, 'TabSSUmbilical.tblThermoplasticMaterialsData', 1, 0, 0, NULL, 0, 0),
 (100893, 'TabGengInput.UseBasicControlMethod', 0, 0, 0, NULL, 0, 0),
 (100894, 'TabGengInput.UseConventionalControlMethod', 0, 0, 0, NULL, 0, 0),
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0, 0),
@@ -1392,32 +1339,72 @@ INSERT INTO RiserSystemCostUnitRateCostVsRisersX VALUES
 (2, 1000000, 1);
 CREATE TABLE TabConnectorsCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabConnectorsCostMeta VALUES
-(521532, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0);
-CREATE TABLE TabConnectorsCost (LookUpRowID INT, [PipelineSize] DOUBLE);
+(102001, 'P150MaxOpPressure', 'P150MaxOpPressure', 0, 0, 3, 0),
+(102002, 'P300MaxOpPressure', 'P300MaxOpPressure', 0, 0, 3, 0),
+(102003, 'P600MaxOpPressure', 'P600MaxOpPressure', 0, 0, 3, 0),
+(102004, 'P900MaxOpPressure', 'P900MaxOpPressure', 0, 0, 3, 0),
+(521532, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0),
+(521562, 'ConnDiverless3000', 'ConnDiverless3000', 0, 0, 3, 0),
+(521592, 'ConnDiverless5000', 'ConnDiverless5000', 0, 0, 3, 0),
+(521622, 'ConnDiverless10000', 'ConnDiverless10000', 0, 0, 3, 0),
+(521652, 'ConnDiverless15000', 'ConnDiverless15000', 0, 0, 3, 0),
+(521682, 'ConnDiver3000', 'ConnDiver3000', 0, 0, 3, 0),
+(521712, 'ConnDiver5000', 'ConnDiver5000', 0, 0, 3, 0),
+(521742, 'ConnDiver10000', 'ConnDiver10000', 0, 0, 3, 0),
+(521772, 'ConnDiver15000', 'ConnDiver15000', 0, 0, 3, 0);
+CREATE TABLE TabConnectorsCost (LookUpRowID INT, [P150MaxOpPressure] DOUBLE, [P300MaxOpPressure] DOUBLE, [P600MaxOpPressure] DOUBLE, [P900MaxOpPressure] DOUBLE, [PipelineSize] DOUBLE, [ConnDiverless3000] DOUBLE, [ConnDiverless5000] DOUBLE, [ConnDiverless10000] DOUBLE, [ConnDiverless15000] DOUBLE, [ConnDiver3000] DOUBLE, [ConnDiver5000] DOUBLE, [ConnDiver10000] DOUBLE, [ConnDiver15000] DOUBLE);
 INSERT INTO TabConnectorsCost VALUES
-(1, 0),
-(2, 1000000);
+(1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE TabPLETValveCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLETValveCostMeta VALUES
-(520032, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0);
-CREATE TABLE TabPLETValveCost (LookUpRowID INT, [PipelineSize] DOUBLE);
+(102010, 'P150MaxOpPressure', 'P150MaxOpPressure', 0, 0, 3, 0),
+(102011, 'P300MaxOpPressure', 'P300MaxOpPressure', 0, 0, 3, 0),
+(102012, 'P600MaxOpPressure', 'P600MaxOpPressure', 0, 0, 3, 0),
+(102013, 'P900MaxOpPressure', 'P900MaxOpPressure', 0, 0, 3, 0),
+(520032, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0),
+(520062, 'Valve3000Cost', 'Valve3000Cost', 0, 0, 3, 0),
+(520092, 'Valve5000Cost', 'Valve5000Cost', 0, 0, 3, 0),
+(520122, 'Valve10000Cost', 'Valve10000Cost', 0, 0, 3, 0),
+(520152, 'Valve15000Cost', 'Valve15000Cost', 0, 0, 3, 0);
+CREATE TABLE TabPLETValveCost (LookUpRowID INT, [P150MaxOpPressure] DOUBLE, [P300MaxOpPressure] DOUBLE, [P600MaxOpPressure] DOUBLE, [P900MaxOpPressure] DOUBLE, [PipelineSize] DOUBLE, [Valve3000Cost] DOUBLE, [Valve5000Cost] DOUBLE, [Valve10000Cost] DOUBLE, [Valve15000Cost] DOUBLE);
 INSERT INTO TabPLETValveCost VALUES
-(1, 0),
-(2, 1000000);
+(1, 1, 1, 1, 1, 0, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1000000, 1, 1, 1, 1);
 CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLMaterialPropertiesMeta VALUES
-(5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0);
-CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE);
+(5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0),
+(5030151, 'PL_Density', 'PL_Density', 0, 0, 3, 0),
+(5030153, 'PL_CorrosionAllowance', 'PL_CorrosionAllowance', 0, 0, 3, 0),
+(5030155, 'PL_YieldStress', 'PL_YieldStress', 0, 0, 3, 0);
+CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE, [PL_Density] DOUBLE, [PL_CorrosionAllowance] DOUBLE, [PL_YieldStress] DOUBLE);
 INSERT INTO TabPLMaterialProperties VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE TabPLSteelGradesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLSteelGradesMeta VALUES
-(102023, 'NominalDiameter_in_02_Up_X_42_inch', 'NominalDiameter_in_02_Up_X_42_inch', 1000, 1070, 3, 0);
-CREATE TABLE TabPLSteelGrades (LookUpRowID INT, [NominalDiameter_in_02_Up_X_42_inch] DOUBLE);
+(102015, 'NameQuestor_ComponentMaterials_SuperDuplex', 'NameQuestor_ComponentMaterials_SuperDuplex', 13000, 4010, 3, 0),
+(102016, 'NameQuestor_ComponentMaterials___28358', 'NameQuestor_ComponentMaterials___28358', 13000, 4010, 3, 0),
+(102017, 'NameQuestor_ComponentMaterials___6270', 'NameQuestor_ComponentMaterials___6270', 13000, 4010, 3, 0),
+(102018, 'NameQuestor_ComponentMaterials___6271', 'NameQuestor_ComponentMaterials___6271', 13000, 4010, 3, 0),
+(102019, 'NameQuestor_ComponentMaterials___6275', 'NameQuestor_ComponentMaterials___6275', 13000, 4010, 3, 0),
+(102020, 'NameQuestor_ComponentMaterials___6280', 'NameQuestor_ComponentMaterials___6280', 13000, 4010, 3, 0),
+(102021, 'NameQuestor_ComponentMaterials___6285', 'NameQuestor_ComponentMaterials___6285', 13000, 4010, 3, 0),
+(102022, 'NameQuestor_ComponentMaterials___6290', 'NameQuestor_ComponentMaterials___6290', 13000, 4010, 3, 0),
+(102023, 'NominalDiameter_in_02_Up_X_42_inch', 'NominalDiameter_in_02_Up_X_42_inch', 1000, 1070, 3, 0),
+(305105, 'PL_SteelDiam', 'PL_SteelDiam', 13000, 4010, 3, 0),
+(306105, 'PL_CarbonSteelX60Cost', 'PL_CarbonSteelX60Cost', 13000, 4010, 3, 0),
+(307105, 'PL_CarbonSteelX65Cost', 'PL_CarbonSteelX65Cost', 13000, 4010, 3, 0),
+(308105, 'PL_CarbonSteelX70Cost', 'PL_CarbonSteelX70Cost', 13000, 4010, 3, 0),
+(309105, 'PL_CarbonSteelX80Cost', 'PL_CarbonSteelX80Cost', 13000, 4010, 3, 0),
+(310105, 'PL_DuplexCost', 'PL_DuplexCost', 13000, 4010, 3, 0),
+(311105, 'PL_CraCost', 'PL_CraCost', 13000, 4010, 3, 0),
+(312105, 'PL_Clad316Cost', 'PL_Clad316Cost', 13000, 4010, 3, 0),
+(313105, 'PL_Clad825Cost', 'PL_Clad825Cost', 13000, 4010, 3, 0);
+CREATE TABLE TabPLSteelGrades (LookUpRowID INT, [NameQuestor_ComponentMaterials_SuperDuplex] DOUBLE, [NameQuestor_ComponentMaterials___28358] DOUBLE, [NameQuestor_ComponentMaterials___6270] DOUBLE, [NameQuestor_ComponentMaterials___6271] DOUBLE, [NameQuestor_ComponentMaterials___6275] DOUBLE, [NameQuestor_ComponentMaterials___6280] DOUBLE, [NameQuestor_ComponentMaterials___6285] DOUBLE, [NameQuestor_ComponentMaterials___6290] DOUBLE, [NominalDiameter_in_02_Up_X_42_inch] DOUBLE, [PL_SteelDiam] DOUBLE, [PL_CarbonSteelX60Cost] DOUBLE, [PL_CarbonSteelX65Cost] DOUBLE, [PL_CarbonSteelX70Cost] DOUBLE, [PL_CarbonSteelX80Cost] DOUBLE, [PL_DuplexCost] DOUBLE, [PL_CraCost] DOUBLE, [PL_Clad316Cost] DOUBLE, [PL_Clad825Cost] DOUBLE);
 INSERT INTO TabPLSteelGrades VALUES
-(1, 0),
-(2, 1000000);
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE TabTFCOMPONENTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFCOMPONENTSMeta VALUES
 (100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
@@ -1455,18 +1442,30 @@ INSERT INTO tblInterventionTool VALUES
 (2, 1000000, 1);
 CREATE TABLE tblLinePipeHdpeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblLinePipeHdpeMeta VALUES
-(7100051, 'JONLINEPIPEHDPE_SDR', 'JONLINEPIPEHDPE_SDR', 0, 0, 3, 0);
-CREATE TABLE tblLinePipeHdpe (LookUpRowID INT, [JONLINEPIPEHDPE_SDR] DOUBLE);
+(102123, 'JONLINEPIPEHDPE_SDR_6_7', 'JONLINEPIPEHDPE_SDR_6_7', 1000, 1000, 3, 0),
+(7100051, 'JONLINEPIPEHDPE_SDR', 'JONLINEPIPEHDPE_SDR', 0, 0, 3, 0),
+(7100072, 'SDR_7', 'SDR_7', 1000, 1000, 3, 0),
+(7100092, 'SDR_9', 'SDR_9', 1000, 1000, 3, 0),
+(7100112, 'SDR_11', 'SDR_11', 1000, 1000, 3, 0),
+(7100132, 'SDR_13_5', 'SDR_13_5', 1000, 1000, 3, 0),
+(7100152, 'SDR_17', 'SDR_17', 1000, 1000, 3, 0),
+(7100172, 'SDR_21', 'SDR_21', 1000, 1000, 3, 0),
+(7100192, 'SDR_26', 'SDR_26', 1000, 1000, 3, 0),
+(7100212, 'SDR_32_5', 'SDR_32_5', 1000, 1000, 3, 0);
+CREATE TABLE tblLinePipeHdpe (LookUpRowID INT, [JONLINEPIPEHDPE_SDR_6_7] DOUBLE, [JONLINEPIPEHDPE_SDR] DOUBLE, [SDR_7] DOUBLE, [SDR_9] DOUBLE, [SDR_11] DOUBLE, [SDR_13_5] DOUBLE, [SDR_17] DOUBLE, [SDR_21] DOUBLE, [SDR_26] DOUBLE, [SDR_32_5] DOUBLE);
 INSERT INTO tblLinePipeHdpe VALUES
-(1, 0),
-(2, 1000000);
+(1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE tblMatShoreApproachMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblMatShoreApproachMeta VALUES
-(1612312, 'ShoreApproachMaterialsEightInchLine', 'ShoreApproachMaterialsEightInchLine', 1000, 1070, 3, 0);
-CREATE TABLE tblMatShoreApproach (LookUpRowID INT, [ShoreApproachMaterialsEightInchLine] DOUBLE);
+(1612312, 'ShoreApproachMaterialsEightInchLine', 'ShoreApproachMaterialsEightInchLine', 1000, 1070, 3, 0),
+(1612322, 'CostBeach', 'CostBeach', 0, 0, 3, 0),
+(1612332, 'CostCliff', 'CostCliff', 0, 0, 3, 0),
+(1612342, 'CostFjord', 'CostFjord', 0, 0, 3, 0);
+CREATE TABLE tblMatShoreApproach (LookUpRowID INT, [ShoreApproachMaterialsEightInchLine] DOUBLE, [CostBeach] DOUBLE, [CostCliff] DOUBLE, [CostFjord] DOUBLE);
 INSERT INTO tblMatShoreApproach VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE tblOnGasEnginesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblOnGasEnginesMeta VALUES
 (9605561, 'Power_9605561', 'Power_9605561', 15000, 7020, 3, 0),
@@ -1478,11 +1477,14 @@ INSERT INTO tblOnGasEngines VALUES
 (2, 1000000, 1, 1);
 CREATE TABLE tblOnLPCivilsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblOnLPCivilsMeta VALUES
-(7100701, 'LinePipeDiam', 'LinePipeDiam', 1000, 1070, 3, 0);
-CREATE TABLE tblOnLPCivils (LookUpRowID INT, [LinePipeDiam] DOUBLE);
+(7100701, 'LinePipeDiam', 'LinePipeDiam', 1000, 1070, 3, 0),
+(7100731, 'LinePipeBuried', 'LinePipeBuried', 0, 0, 3, 0),
+(7100761, 'LinePipeSurface', 'LinePipeSurface', 0, 0, 3, 0),
+(7100791, 'LinePipeElevated', 'LinePipeElevated', 0, 0, 3, 0);
+CREATE TABLE tblOnLPCivils (LookUpRowID INT, [LinePipeDiam] DOUBLE, [LinePipeBuried] DOUBLE, [LinePipeSurface] DOUBLE, [LinePipeElevated] DOUBLE);
 INSERT INTO tblOnLPCivils VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE tblRtfOnLoadFlowLineMinMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadFlowLineMinMaxMeta VALUES
 (100876, 'Material01_MinInchesDiameter', 'Material01_MinInchesDiameter', 1000, 1070, 3, 0),
@@ -1494,11 +1496,13 @@ INSERT INTO tblRtfOnLoadFlowLineMinMax VALUES
 (2, 1000000, 1, 1);
 CREATE TABLE tblRtfOnLoadVapourArmsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadVapourArmsMeta VALUES
+(100907, 'LoadingArm01_Low', 'LoadingArm01_Low', 0, 0, 3, 0),
+(100908, 'LoadingArm31_High', 'LoadingArm31_High', 0, 0, 3, 0),
 (100909, 'SizeInches01_Min', 'SizeInches01_Min', 1000, 1070, 3, 0);
-CREATE TABLE tblRtfOnLoadVapourArms (LookUpRowID INT, [SizeInches01_Min] DOUBLE);
+CREATE TABLE tblRtfOnLoadVapourArms (LookUpRowID INT, [LoadingArm01_Low] DOUBLE, [LoadingArm31_High] DOUBLE, [SizeInches01_Min] DOUBLE);
 INSERT INTO tblRtfOnLoadVapourArms VALUES
-(1, 0),
-(2, 1000000);
+(1, 1, 1, 0),
+(2, 1, 1, 1000000);
 CREATE TABLE tblTXGasEnginesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblTXGasEnginesMeta VALUES
 (100754, 'Power', 'Power', 15000, 7010, 3, 0),

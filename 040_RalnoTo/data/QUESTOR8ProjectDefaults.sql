@@ -60,3 +60,31 @@ INSERT INTO OilConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea well
 CREATE TABLE GasConcept (ConceptNumber INT, ConceptName TEXT, ConceptDescription TEXT, Drilling INT, GBS INT, GBSType TEXT, Jacket INT, ExportMethod INT, DisposalMethod INT,
   OtherTopsides INT, OtherTopsidesType TEXT, SemiSub INT, SparBuoy INT, Subsea INT, Tanker INT, CylindricalHull INT, TLP INT, WellheadPlatforms INT, WellheadPlatformType TEXT);
 INSERT INTO GasConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea wells', 1, 0, '', 1, 1, 0, 0, '', 0, 0, 1, 0, 0, 0, 0, '');
+-- Onshore methods and concepts (OnshoreDetails, OnshoreSelector, frmConceptOnshore): one row per
+-- method id the code names (OnshoreSelector's enums, SourceOnshore.OnshoreSourceWaterInjectionSources)
+-- and one per OnshoreSelector.OnshoreConcept; concepts 1002-1004 build a production facility and
+-- export, the NPF ones (1005-1007) feed an existing one.
+CREATE TABLE OilExportMethodOnshore (ID INT, ExportMethod TEXT);
+INSERT INTO OilExportMethodOnshore VALUES (0, 'No export required'), (1000, 'Inland terminal'), (2000, 'Coastal terminal'), (5000, 'Pipeline tie-in');
+CREATE TABLE GasExportMethodOnshore (ID INT, ExportMethod TEXT);
+INSERT INTO GasExportMethodOnshore VALUES (0, 'No export required'), (100, 'Reinjection'), (200, 'Export, injecting what the firm demand can''t take');
+CREATE TABLE WaterImport (ID INT, ExportMethod TEXT);
+INSERT INTO WaterImport VALUES (0, 'None'), (70, 'River'), (700, 'Aquifer'), (7000, 'Sea'), (70000, 'Third party facility');
+CREATE TABLE WaterExport (ID INT, ExportMethod TEXT);
+INSERT INTO WaterExport VALUES (0, 'None');
+CREATE TABLE OilConceptOnshore (ConceptNumber INT, ConceptName TEXT, ConceptDescription TEXT, OilExportMethod INT, LPGExportMethod INT, NGLExportMethod INT, GasolineExportMethod INT, GasExportMethod INT);
+INSERT INTO OilConceptOnshore VALUES
+(1002, 'ML_4b', 'Production facility, one wellpad group', 1000, 0, 0, 0, 200),
+(1003, 'ML_4c', 'Production facility, several wellpad groups', 1000, 0, 0, 0, 200),
+(1004, 'ML_6b', 'Production facility, several wellpad groups and manifolding stations', 1000, 0, 0, 0, 200),
+(1005, 'ML_NPF_4b', 'Existing production facility, one wellpad group', 0, 0, 0, 0, 0),
+(1006, 'ML_NPF_4c', 'Existing production facility, several wellpad groups', 0, 0, 0, 0, 0),
+(1007, 'ML_NPF_6b', 'Existing production facility, several wellpad groups and manifolding stations', 0, 0, 0, 0, 0);
+CREATE TABLE GasConceptOnshore (ConceptNumber INT, ConceptName TEXT, ConceptDescription TEXT, OilExportMethod INT, LPGExportMethod INT, NGLExportMethod INT, GasolineExportMethod INT, GasExportMethod INT);
+INSERT INTO GasConceptOnshore VALUES
+(1002, 'ML_4b', 'Production facility, one wellpad group', 1000, 0, 0, 0, 200),
+(1003, 'ML_4c', 'Production facility, several wellpad groups', 1000, 0, 0, 0, 200),
+(1004, 'ML_6b', 'Production facility, several wellpad groups and manifolding stations', 1000, 0, 0, 0, 200),
+(1005, 'ML_NPF_4b', 'Existing production facility, one wellpad group', 0, 0, 0, 0, 0),
+(1006, 'ML_NPF_4c', 'Existing production facility, several wellpad groups', 0, 0, 0, 0, 0),
+(1007, 'ML_NPF_6b', 'Existing production facility, several wellpad groups and manifolding stations', 0, 0, 0, 0, 0);

@@ -27,6 +27,9 @@ for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs'):
             else: v=nxt
             vals[mm.group(1)]=v; nxt=v+1
         enums[m.group(1)]=vals
+    # column ids given as int constants of a static class (TableIds.cs TsActivityFields)
+    for m in re.finditer(r'public static class (\w+)\s*\{((?:\s*public const int \w+ = \d+;)+)\s*\}',s):
+        enums[m.group(1)]={k:int(v) for k,v in re.findall(r'public const int (\w+) = (\d+);',m.group(2))}
 enums['DataItem']=di
 # data items named by the id classes of the …Ids.cs files (DataItem constants, nested enums)
 extra={}
@@ -89,6 +92,9 @@ def col(a):
     m=re.match(r'^(?:\(int\)\s*)?(?:[\w]+\.)*?(\w+)\.(\w+)$',a)
     if m and m.group(1) in enums and m.group(2) in enums[m.group(1)]: return (m.group(1),m.group(2),enums[m.group(1)][m.group(2)])
     return None
+# tables whose rows are matched by names the code gives: the rows, in column id order
+FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares and time shares (%) of the three periods
+ ('UNI',33,33,34,33,33,34),('TRI',22,56,22,33,33,34),('User',33,33,34,33,33,34)]}
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):
@@ -99,22 +105,17 @@ def dbs_of(r):
     if 'cost' in r or 'region' in r and 'tech' not in r: return {'oncost'} if on else {'offcost'} if off else {'offcost','oncost'}
     if 'tech' in r: return {'ontech'} if on else {'offtech'} if off else {'offtech','ontech'}
     return {'glob','offtech','ontech','offcost','oncost'}
-for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
-    if '/040_' in f: continue
-    s=read(f)
-    for m in pat.finditer(s):
-        a=args_at(s,m.end()); name=m.group(2)
-        it=item_of(a[0]) if a else None
-        if not it: continue
+def one_call(it,a,name,m):
+        if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
         if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1])
         if name=='GetItemAsBool': e['kind']='bool'
-        if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): continue
+        if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
         e['kind']='table'
         cols=[(i,col(x)) for i,x in enumerate(a[1:],1) if col(x)]
-        if not cols: continue
+        if not cols: return
         tname=cols[0][1][0]
         tname=it if tname=='DataItem' else re.sub(r'Meta$','',tname)
         t=tables.setdefault(tname,{'item':it,'cols':{}})
@@ -124,8 +125,8 @@ for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
             if old is None or (old[2] is None and u): t['cols'][c[2]]=(c[1],typ if old is None else old[1],u)
         if name in ('GetMaxFromTable','GetMinFromTable','GetDictionaryList'):
             for i,c in cols: setcol(c[1:] and c,'DOUBLE' if name!='GetDictionaryList' else 'TEXT',unit(a[-1]) if name!='GetDictionaryList' else None)
-            continue
-        strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable')
+            return
+        strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable') or tname in FIXED
         # positions: (item, value, match, [srcUnit], return, [retUnit])
         mc=col(a[2]) if len(a)>2 else None
         rest=a[3:]
@@ -135,7 +136,20 @@ for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
         else: rc=col(rest[0]) if rest else None
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
         if rc: setcol(rc,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
+        elif mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
+            for cn,cid in enums[mc[0]].items():
+                if cid!=mc[2]: setcol((mc[0],cn,cid),'DOUBLE',ru)
         if mc: t.setdefault('match',set()).add(mc[2])
+for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
+    if '/040_' in f: continue
+    s=read(f)
+    for m in pat.finditer(s):
+        a=args_at(s,m.end()); name=m.group(2)
+        its=[item_of(a[0])] if a else []
+        if a and not its[0] and re.match(r'^\w+$',a[0]):  # a variable: the data items the file assigns to it
+            its=[x for x in re.findall(r'\b%s\s*=\s*DataItem\.(\w+)\s*;' % a[0],s) if x in di]
+        for it in its:
+            if it: one_call(it,a,name,m)
 # items not passed straight to a lookup: the databases that their files read
 filedbs=collections.defaultdict(set); itemfiles=collections.defaultdict(set)
 for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
@@ -169,8 +183,8 @@ def main_table(tn,db,currency):
         out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join('(%d, %s, %s, %d, %d, 3, 0)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1]) for cid,(cn,typ,u) in cols)))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
         def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else '1'
-        rows=[]
-        for row in (1,2):
+        rows=['(%d, %s)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
+        for row in () if rows else (1,2):
             vals=[]
             for cid,(cn,typ,u) in cols: vals.append(v(typ,row))
             rows.append('(%d, %s)' % (row,', '.join(vals)))

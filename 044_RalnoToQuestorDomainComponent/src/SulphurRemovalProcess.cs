@@ -10,6 +10,12 @@ namespace RalnoTo.Questor.Domain.Component
 		Incineration = 100,
 		Claus = 200,
 		ClausAndTailGas = 300,
-		TailGasUnitOnly = 400
+		TailGasUnitOnly = 400,
+
+		// Liquid redox processes of another program version, named by the emissions report's
+		// methane loss table; no option list here offers them.
+		AmineNaturalShellEffectLicense = 500,
+		OatRedoxFromMullerLicense = 600,
+		Katasulf = 700
 	}
 }

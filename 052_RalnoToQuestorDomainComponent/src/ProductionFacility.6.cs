@@ -300,11 +300,11 @@ namespace RalnoTo.Questor.Domain.Component
 
         // A facility whose functions are not chosen yet gathers and processes the well streams
         // without compressing gas.
-        public bool FunctionProduction => Function(PropertyName.FunctionProduction, true);
+        public bool FunctionProduction { get => Function(PropertyName.FunctionProduction, true); set => _qPropTE[PropertyName.FunctionProduction].Parse(value); }
 
-        public bool FunctionCompression => Function(PropertyName.FunctionCompression, false);
+        public bool FunctionCompression { get => Function(PropertyName.FunctionCompression, false); set => _qPropTE[PropertyName.FunctionCompression].Parse(value); }
 
-        public bool FunctionManifold => Function(PropertyName.FunctionManifold, true);
+        public bool FunctionManifold { get => Function(PropertyName.FunctionManifold, true); set => _qPropTE[PropertyName.FunctionManifold].Parse(value); }
 
         private bool Function(string name, bool unset)
         {

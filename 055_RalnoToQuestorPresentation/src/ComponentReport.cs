@@ -3,7 +3,7 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Domain.GhgEmissions;
+using RalnoTo.Questor.Domain.Emissions;
 using System.Collections.Generic;
 using RalnoTo.Questor.Domain.Component.EquipmentList;
 

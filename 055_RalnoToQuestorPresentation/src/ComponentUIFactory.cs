@@ -3,7 +3,6 @@ using System;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Presentation.CustomControl;
 using RalnoTo.Questor.QuestorShared;
-using RalnoTo.Questor.Presentation.Subsea;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Presentation.TerminalUI;
 using RalnoTo.Questor.Presentation.WellpadGroupUI;

@@ -7,7 +7,6 @@ using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.Licensing;
-using RalnoTo.Questor.Presentation.Subsea;
 
 namespace RalnoTo.Questor.Presentation
 {

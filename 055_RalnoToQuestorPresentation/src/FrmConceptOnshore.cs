@@ -16,6 +16,8 @@ namespace RalnoTo.Questor.Presentation
 	/// </summary>
 	internal class frmConceptOnshore : frmConcept
 	{
+		private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(frmConceptOnshore));
+
 		private System.ComponentModel.Container components;
 		private ConceptDetails[] _concept;
 
@@ -1463,6 +1465,17 @@ namespace RalnoTo.Questor.Presentation
             _selectedConcept = selectedConcept;
         }
         #endregion
+
+        /// <summary>
+        /// Writes the chosen concept and its export, import and disposal methods to the log.
+        /// </summary>
+        private void LogConceptData()
+        {
+            OnshoreDetails concept = (OnshoreDetails)_selectedConcept;
+            log.Info(string.Format("Onshore concept {0} [{1}]: oil {2}, gas {3}, NGL {4}, LPG {5}, gasoline {6}, water import {7}, water disposal {8}",
+                concept.Name, concept.Number, concept.OilExportMethodText, concept.GasExportMethodText, concept.NglExportMethodText,
+                concept.LpgExportMethodText, concept.GasolineExportMethodText, concept.WaterImportMethodText, concept.WaterDisposalMethodText));
+        }
 
         #region Development concept textboxes action event handlers.
 

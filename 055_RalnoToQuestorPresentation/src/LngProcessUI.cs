@@ -52,7 +52,7 @@ namespace RalnoTo.Questor.Presentation
 
         const string _DEFAULT_TITLE = "";
         const ILngProcessContainer _DEFAULT_PROCESS_CONTAINER = null;
-        const LngProcessing.LngProcessingSubComponent _DEFAULT_PROCESS_ID = LngProcessing.LngProcessingSubComponent.Process;
+        const LngProcessing.LngProcessingSubComponent _DEFAULT_PROCESS_ID = LngProcessing.LngProcessingSubComponent.ProcessDemethaniser;
 
         string _Title = _DEFAULT_TITLE;
         ILngProcessContainer _ProcessContainer; // no default for interfaces
@@ -275,6 +275,11 @@ namespace RalnoTo.Questor.Presentation
 
         #endregion
     }
+
+    /// <summary>
+    /// Raised by an LngProcessUI when the user changes, locks or unlocks one of its values.
+    /// </summary>
+    internal delegate void LngProcessChangedEventHandler(object sender, LngProcessChangedEventArgs e);
 
     internal class LngProcessChangedEventArgs : EventArgs
     {

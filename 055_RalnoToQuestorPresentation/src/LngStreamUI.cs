@@ -3,6 +3,11 @@ using System;
 namespace RalnoTo.Questor.Presentation
 {
 	/// <summary>
+	/// Raised by an LngStreamUI when its detail button is clicked.
+	/// </summary>
+	internal delegate void StreamButtonClickEventHandler(object sender, System.EventArgs e);
+
+	/// <summary>
 	/// Draws a stream as a line between two sides of the control, with optional end labels, an
 	/// arrowhead at the end side, and a detail button placed on the line.
 	/// </summary>

@@ -14,7 +14,6 @@ using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using System.Xml.Serialization;
-using RalnoTo.Questor.Schematic;
 using RalnoTo.Questor.CoreUI.UserNotes;
 
 

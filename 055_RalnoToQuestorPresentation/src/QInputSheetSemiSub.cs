@@ -191,8 +191,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvalcboMarineTransportMethod.Caption = "Method";
             this.qvalcboMarineTransportMethod.Location = new System.Drawing.Point(8, 19);
-            qvalcboMarineTransportMethod.Margin1 = (uint)(140);
-            qvalcboMarineTransportMethod.Margin2 = (uint)(270);
+            qvalcboMarineTransportMethod.Margin1 = 140;
+            qvalcboMarineTransportMethod.Margin2 = 270;
             this.qvalcboMarineTransportMethod.Name = "qvalcboMarineTransportMethod";
             this.qvalcboMarineTransportMethod.Size = new System.Drawing.Size(292, 24);
             this.qvalcboMarineTransportMethod.TabIndex = 0;
@@ -202,8 +202,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtMarineTransportDistance.Caption = "Distance";
             this.qvaltxtMarineTransportDistance.Location = new System.Drawing.Point(8, 44);
-            qvaltxtMarineTransportDistance.Margin1 = (uint)(140);
-            qvaltxtMarineTransportDistance.Margin2 = (uint)(220);
+            qvaltxtMarineTransportDistance.Margin1 = 140;
+            qvaltxtMarineTransportDistance.Margin2 = 220;
             this.qvaltxtMarineTransportDistance.Name = "qvaltxtMarineTransportDistance";
             this.qvaltxtMarineTransportDistance.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtMarineTransportDistance.TabIndex = 1;
@@ -244,8 +244,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvalcboSemiSubGeneration.Caption = "Semi-sub generation";
             this.qvalcboSemiSubGeneration.Location = new System.Drawing.Point(8, 113);
-            qvalcboSemiSubGeneration.Margin1 = (uint)(140);
-            qvalcboSemiSubGeneration.Margin2 = (uint)(270);
+            qvalcboSemiSubGeneration.Margin1 = 140;
+            qvalcboSemiSubGeneration.Margin2 = 270;
             this.qvalcboSemiSubGeneration.Name = "qvalcboSemiSubGeneration";
             this.qvalcboSemiSubGeneration.Size = new System.Drawing.Size(292, 24);
             this.qvalcboSemiSubGeneration.TabIndex = 4;
@@ -255,8 +255,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtWaterDepth.Caption = "Water depth";
             this.qvaltxtWaterDepth.Location = new System.Drawing.Point(8, 65);
-            qvaltxtWaterDepth.Margin1 = (uint)(140);
-            qvaltxtWaterDepth.Margin2 = (uint)(220);
+            qvaltxtWaterDepth.Margin1 = 140;
+            qvaltxtWaterDepth.Margin2 = 220;
             this.qvaltxtWaterDepth.Name = "qvaltxtWaterDepth";
             this.qvaltxtWaterDepth.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtWaterDepth.TabIndex = 2;
@@ -265,8 +265,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvalcboSemiSubType.Caption = "Semi-sub type";
             this.qvalcboSemiSubType.Location = new System.Drawing.Point(8, 15);
-            qvalcboSemiSubType.Margin1 = (uint)(140);
-            qvalcboSemiSubType.Margin2 = (uint)(270);
+            qvalcboSemiSubType.Margin1 = 140;
+            qvalcboSemiSubType.Margin2 = 270;
             this.qvalcboSemiSubType.Name = "qvalcboSemiSubType";
             this.qvalcboSemiSubType.Size = new System.Drawing.Size(292, 24);
             this.qvalcboSemiSubType.TabIndex = 0;
@@ -276,8 +276,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtSupportedLoad.Caption = "Supported load";
             this.qvaltxtSupportedLoad.Location = new System.Drawing.Point(8, 258);
-            qvaltxtSupportedLoad.Margin1 = (uint)(140);
-            qvaltxtSupportedLoad.Margin2 = (uint)(220);
+            qvaltxtSupportedLoad.Margin1 = 140;
+            qvaltxtSupportedLoad.Margin2 = 220;
             this.qvaltxtSupportedLoad.Name = "qvaltxtSupportedLoad";
             this.qvaltxtSupportedLoad.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtSupportedLoad.TabIndex = 10;
@@ -286,8 +286,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtAdditionalLoad.Caption = "Additional load";
             this.qvaltxtAdditionalLoad.Location = new System.Drawing.Point(8, 282);
-            qvaltxtAdditionalLoad.Margin1 = (uint)(140);
-            qvaltxtAdditionalLoad.Margin2 = (uint)(220);
+            qvaltxtAdditionalLoad.Margin1 = 140;
+            qvaltxtAdditionalLoad.Margin2 = 220;
             this.qvaltxtAdditionalLoad.Name = "qvaltxtAdditionalLoad";
             this.qvaltxtAdditionalLoad.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtAdditionalLoad.TabIndex = 11;
@@ -296,8 +296,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtSeaTrialLength.Caption = "Length of sea trials";
             this.qvaltxtSeaTrialLength.Location = new System.Drawing.Point(8, 330);
-            qvaltxtSeaTrialLength.Margin1 = (uint)(140);
-            qvaltxtSeaTrialLength.Margin2 = (uint)(220);
+            qvaltxtSeaTrialLength.Margin1 = 140;
+            qvaltxtSeaTrialLength.Margin2 = 220;
             this.qvaltxtSeaTrialLength.Name = "qvaltxtSeaTrialLength";
             this.qvaltxtSeaTrialLength.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtSeaTrialLength.TabIndex = 13;
@@ -306,8 +306,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtGeneralUpgrade.Caption = "General upgrade";
             this.qvaltxtGeneralUpgrade.Location = new System.Drawing.Point(8, 164);
-            qvaltxtGeneralUpgrade.Margin1 = (uint)(140);
-            qvaltxtGeneralUpgrade.Margin2 = (uint)(220);
+            qvaltxtGeneralUpgrade.Margin1 = 140;
+            qvaltxtGeneralUpgrade.Margin2 = 220;
             this.qvaltxtGeneralUpgrade.Name = "qvaltxtGeneralUpgrade";
             this.qvaltxtGeneralUpgrade.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtGeneralUpgrade.TabIndex = 6;
@@ -316,8 +316,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtMarineUpgrade.Caption = "Marine upgrade";
             this.qvaltxtMarineUpgrade.Location = new System.Drawing.Point(8, 188);
-            qvaltxtMarineUpgrade.Margin1 = (uint)(140);
-            qvaltxtMarineUpgrade.Margin2 = (uint)(220);
+            qvaltxtMarineUpgrade.Margin1 = 140;
+            qvaltxtMarineUpgrade.Margin2 = 220;
             this.qvaltxtMarineUpgrade.Name = "qvaltxtMarineUpgrade";
             this.qvaltxtMarineUpgrade.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtMarineUpgrade.TabIndex = 7;
@@ -326,8 +326,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtNumberRisers.Caption = "Number of risers";
             this.qvaltxtNumberRisers.Location = new System.Drawing.Point(8, 140);
-            qvaltxtNumberRisers.Margin1 = (uint)(140);
-            qvaltxtNumberRisers.Margin2 = (uint)(220);
+            qvaltxtNumberRisers.Margin1 = 140;
+            qvaltxtNumberRisers.Margin2 = 220;
             this.qvaltxtNumberRisers.Name = "qvaltxtNumberRisers";
             this.qvaltxtNumberRisers.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtNumberRisers.TabIndex = 5;
@@ -336,8 +336,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtBuoyancyAid.Caption = "Buoyancy aid";
             this.qvaltxtBuoyancyAid.Location = new System.Drawing.Point(8, 306);
-            qvaltxtBuoyancyAid.Margin1 = (uint)(140);
-            qvaltxtBuoyancyAid.Margin2 = (uint)(220);
+            qvaltxtBuoyancyAid.Margin1 = 140;
+            qvaltxtBuoyancyAid.Margin2 = 220;
             this.qvaltxtBuoyancyAid.Name = "qvaltxtBuoyancyAid";
             this.qvaltxtBuoyancyAid.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtBuoyancyAid.TabIndex = 12;
@@ -346,8 +346,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtDrillingUpgrade.Caption = "Drilling upgrade";
             this.qvaltxtDrillingUpgrade.Location = new System.Drawing.Point(8, 234);
-            qvaltxtDrillingUpgrade.Margin1 = (uint)(140);
-            qvaltxtDrillingUpgrade.Margin2 = (uint)(220);
+            qvaltxtDrillingUpgrade.Margin1 = 140;
+            qvaltxtDrillingUpgrade.Margin2 = 220;
             this.qvaltxtDrillingUpgrade.Name = "qvaltxtDrillingUpgrade";
             this.qvaltxtDrillingUpgrade.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtDrillingUpgrade.TabIndex = 9;
@@ -356,8 +356,8 @@ namespace RalnoTo.Questor.Presentation
             //
             qvaltxtTopsideWeight.Caption = "Topsides operating weight";
             this.qvaltxtTopsideWeight.Location = new System.Drawing.Point(8, 41);
-            qvaltxtTopsideWeight.Margin1 = (uint)(140);
-            qvaltxtTopsideWeight.Margin2 = (uint)(220);
+            qvaltxtTopsideWeight.Margin1 = 140;
+            qvaltxtTopsideWeight.Margin2 = 220;
             this.qvaltxtTopsideWeight.Name = "qvaltxtTopsideWeight";
             this.qvaltxtTopsideWeight.Size = new System.Drawing.Size(292, 24);
             this.qvaltxtTopsideWeight.TabIndex = 1;

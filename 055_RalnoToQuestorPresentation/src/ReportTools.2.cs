@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
-using RalnoTo.Questor.Presentation.General;
 using FarPoint.Win.Spread;
 using RalnoTo.Questor.QuestorShared.ChemicalInjection;
 
@@ -30,7 +29,7 @@ namespace RalnoTo.Questor.Presentation
                 Cell productionFlowrateCell = sheet.Cells[productionFlowrateRow, tableFirstColumn];
                 // The note refers to the bound property by name, so swapping the name switches the
                 // row from liquid flow to gas flow.
-                productionFlowrateCell.Note = productionFlowrateCell.Note.Replace(nameof(DefaultProperties.HCLiquidFlow), nameof(DefaultProperties.GasFlow));
+                productionFlowrateCell.Note = productionFlowrateCell.Note.Replace("HCLiquidFlow", "GasFlow");
             }
 
             OilProcessing oilProcessing = productionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing) as OilProcessing;
@@ -41,7 +40,7 @@ namespace RalnoTo.Questor.Presentation
 
             ProductionFacilityUtilities productionFacilityUtilities = (ProductionFacilityUtilities)productionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Utilities);
             // A missing utilities sub component is treated the same as having no steam generation.
-            SteamGenerationSystems steamGenerationSystems = productionFacilityUtilities?.SteamGeneration;
+            SteamGeneration steamGenerationSystems = productionFacilityUtilities?.SteamGeneration;
             if (steamGenerationSystems == null)
             {
                 int startRow = FindFirstRowOfNamedSection(sheet, "@@STEAM_GENERATION@@", 0, 0, 2);

@@ -49,12 +49,12 @@ namespace RalnoTo.Questor.Presentation
 
             //extract subsea commingling manifold
             var subseaManifolds = from com in tmpSubsea
-                         where (com.Type == SubseaConfigItemType.CommingleManifold) 
+                         where (com.Type == SubseaConfigItemType.ComminglingManifold) 
                          orderby com.Alias
                          select com;
 
             // Manifold, riser base and tieback tables all take their rows from the same manifold
-            // set, filtered by Type or SpecificType.
+            // set, filtered by Type.
             int numberOfSubseaManifold = subseaManifolds.Count();            
 
             //extract subsea simple nodes
@@ -72,8 +72,7 @@ namespace RalnoTo.Questor.Presentation
 
             //extract subsea TieBack
             var subseaTieBack = from rb in tmpSubsea
-                       where rb.SpecificType == SpecificType.TieBack ||
-                             rb.SpecificType == SpecificType.HostTieBack
+                       where rb.Type == SubseaConfigItemType.TieBack
                              orderby rb.Alias
                        select rb;
             int numberOfSubseaTieBack = subseaTieBack.Count();

@@ -343,14 +343,9 @@ namespace RalnoTo.Questor.Presentation
             }
             if (InsulationThicknessRow != -1)
             {
-                // The unit always comes from the pipe-in-pipe mid-range type, whatever insulation
-                // the component uses.
-                string unit = InsulationHandler.InsulationSpecificTypeDefaultUnitDisplayString(
-                InsulationSpecificType.PipeInPipeOperationalMidRange,
-                IncludeInsulationMaterial.NoValue,
-                IncludeUnits.UnitsOnly,
-                InsulationPipeInPipeDisplayStringType.Default,
-                InsulationPolyurethaneFoamDisplayStringType.Default);
+                // The caption shows the heat transfer coefficient's default unit alone, whatever
+                // insulation the component uses.
+                string unit = UnitHandler.DefaultUnitAbbreviation(QUnitCategoryID.HeatTransferCoefficient);
                 sheet.Cells[InsulationThicknessRow, 0].Text = string.Format("Insulate pipeline (U={0})", unit);
             }
         }

@@ -6,7 +6,6 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Component.Subsea;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Presentation;
 

@@ -199,7 +199,7 @@ namespace RalnoTo.Questor.Presentation
               Hashtable topsides_subcmpt = new Hashtable();
               if (_decommissioning == false)
               {
-                topsides_subcmpt.Add("COMMSCONTROL", Topside.TopsidesSubComponent.CommunicationsAndControl);
+                topsides_subcmpt.Add("COMMSCONTROL", Topside.TopsidesSubComponent.CommsControl);
                 topsides_subcmpt.Add("DRILLINGFACILITIES", Topside.TopsidesSubComponent.DrillingFacilities);
                 topsides_subcmpt.Add("FLARESTRUCTURE", Topside.TopsidesSubComponent.FlareStructure);
                 topsides_subcmpt.Add("GASCOMPRESSION", Topside.TopsidesSubComponent.GasCompression);
@@ -372,7 +372,7 @@ namespace RalnoTo.Questor.Presentation
                         ReturnQ = manifolding.ManifoldProperty(Manifolding.ManifoldingSubType.WellKill, qvalueName);
                         break;
                       case "HIPPS":
-                        ReturnQ = manifolding.ManifoldProperty(Manifolding.ManifoldingSubType.HIPPS, qvalueName);
+                        ReturnQ = manifolding.ManifoldProperty(Manifolding.ManifoldingSubType.Hipps, qvalueName);
                         break;
                       case "PIGGING":
                         ReturnQ = manifolding.ManifoldProperty(Manifolding.ManifoldingSubType.Pigging, qvalueName);
@@ -592,7 +592,7 @@ namespace RalnoTo.Questor.Presentation
             case ComponentType.ONSHORETERMFAC:
               Hashtable terminal_subcmpt = new Hashtable();
               terminal_subcmpt.Add("CIVILS", Terminal.TerminalSubComponent.Civils);
-              terminal_subcmpt.Add("CONTROLANDCOMMUNICATIONS", Terminal.TerminalSubComponent.ControlAndComms);
+              terminal_subcmpt.Add("CONTROLANDCOMMUNICATIONS", Terminal.TerminalSubComponent.ControlAndCommunications);
               terminal_subcmpt.Add("POWERGENERATION", Terminal.TerminalSubComponent.PowerGeneration);
               terminal_subcmpt.Add("PRODUCTEXPORT", Terminal.TerminalSubComponent.ProductExport);
               terminal_subcmpt.Add("PRODUCTSTORAGE", Terminal.TerminalSubComponent.ProductStorage);

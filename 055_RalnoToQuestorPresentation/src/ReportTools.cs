@@ -14,6 +14,7 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
+using PipeSize = RalnoTo.Questor.Domain.Component.PipeSize;
 
 namespace RalnoTo.Questor.Presentation
 {
@@ -878,7 +879,7 @@ namespace RalnoTo.Questor.Presentation
 				}
 			}
 
-			var oilProcessing = topsides.GetSubComponent(Topside.TopsidesSubComponent.OilProcessingFacility) as OilProcessing;
+			var oilProcessing = topsides.GetSubComponent(Topside.TopsidesSubComponent.OilProcessing) as OilProcessing;
 			ResizeOilProcessing(sheet, oilProcessing, 0, 7);
 
 			RalnoTo.Questor.Domain.Component.TopsideUtilities topsideUtilities = topsides.GetSubComponent(Topside.TopsidesSubComponent.Utilities) as TopsideUtilities;

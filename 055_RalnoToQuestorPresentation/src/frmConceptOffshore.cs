@@ -882,6 +882,127 @@ namespace RalnoTo.Questor.Presentation
 		#endregion
 
 
+		#region Values
+
+		/// <summary>
+		/// Method IDs of the project defaults export and disposal tables that the form treats apart.
+		/// </summary>
+		private enum OffshoreExportMethodID
+		{
+			/// <summary>No method; the tables' IDs start at 1.</summary>
+			NotApplicable = 0,
+			/// <summary>Gas field condensate injected back into the producer wells.</summary>
+			Reinject = (int) OffshoreCondensateDisposal.InjectIntoProducerWell,
+			/// <summary>Oil shipped ashore in portable containers.</summary>
+			ExportToPortableContainers = (int) OffshoreOilExportMethod.ExportToPortableContainers
+		}
+
+		/// <summary>
+		/// Concept numbers (ConceptNumber of the concept tables) that the form treats apart.
+		/// </summary>
+		private enum OffshoreConceptID
+		{
+			/// <summary>Subsea wells tied back to a host, exporting the main product only.</summary>
+			SubseaTieback = 2
+		}
+
+		/// <summary>
+		/// On the first call the concept stored in the profile is selected, which raises the concept
+		/// change. Later calls write the selected concept into the profile: its number, name and
+		/// description, and its export and disposal methods and delivery distance where the user has
+		/// not locked them.
+		/// </summary>
+		private void SetValues( bool firstCall )
+		{
+			if ( firstCall )
+			{
+				int conceptID = _qPropProfile[ "ConceptID" ].ToInt();
+				foreach ( ConceptDetails item in cboConcept.Items )
+				{
+					if ( item.Number == conceptID )
+					{
+						cboConcept.SelectedItem = item;
+						break;
+					}
+				}
+				return;
+			}
+
+			OffshoreDetails concept = cboConcept.SelectedItem as OffshoreDetails;
+			if ( concept == null )
+				return;
+
+			_qPropProfile[ "ConceptID" ].Parse( concept.Number );
+			_qPropProfile[ "ConceptName" ].Parse( concept.Name );
+			_qPropProfile[ "ConceptDescription" ].Parse( concept.Description );
+
+			QValue export = _qPropProfile[ "PrimaryExportMethodIndex" ];
+			if ( ! export.IsLocked )
+			{
+				export.Parse( concept.Export, QUnitID.Dimensionless_Dimensionless );
+				_qPropProfile[ "PrimaryExportMethodText" ].Parse( concept.ExportText );
+			}
+			QValue disposal = _qPropProfile[ "SecondaryExportMethodIndex" ];
+			if ( ! disposal.IsLocked )
+			{
+				disposal.Parse( concept.Disposal, QUnitID.Dimensionless_Dimensionless );
+				_qPropProfile[ "SecondaryExportMethodText" ].Parse( concept.DisposalText );
+			}
+			QValue exportDistance = _qPropProfile[ "PrimaryDistanceToDP" ];
+			if ( ! exportDistance.IsLocked )
+			{
+				exportDistance.Parse( DistanceToDeliveryOrTiebackPointKm, QUnitID.Length_Kilometres );
+			}
+		}
+
+		private void qcboExportMethod_ValueChanged( object sender, EventArgs e )
+		{
+			_qPropProfile[ "PrimaryExportMethodText" ].Parse( qvalcboExportMethod.SelectedText );
+		}
+
+		private void qcboDisposalMethod_ValueChanged( object sender, EventArgs e )
+		{
+			_qPropProfile[ "SecondaryExportMethodText" ].Parse( qvalcboDisposalMethod.SelectedText );
+		}
+
+		/// <summary>
+		/// Invalid values keep the form open; replacing an existing development asks first. The
+		/// picked methods go into the selected concept and the profile, and the concept becomes the
+		/// form's Concept.
+		/// </summary>
+		protected override void OnOK( CancelEventArgs e )
+		{
+			if ( _bCritical )
+			{
+				MessageBox.Show( this, "Some of the values are invalid.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error );
+				e.Cancel = true;
+				return;
+			}
+
+			if ( ! _newConcept && MessageBox.Show( "You have chosen to replace the current development with the new concept [ " +
+				cboConcept.Text + " ]. This will replace all components and delete all of your changes in this project." +
+				Environment.NewLine + "Do you want to continue?", "New concept", MessageBoxButtons.YesNo, MessageBoxIcon.Warning ) == DialogResult.No )
+			{
+				e.Cancel = true;
+				return;
+			}
+
+			OffshoreDetails concept = (OffshoreDetails) cboConcept.SelectedItem;
+			concept.Export = qvalcboExportMethod.SelectedItemKey;
+			concept.Disposal = qvalcboDisposalMethod.Enabled ? qvalcboDisposalMethod.SelectedItemKey : (int) OffshoreExportMethodID.NotApplicable;
+
+			_qPropProfile[ "ConceptID" ].Parse( concept.Number );
+			_qPropProfile[ "ConceptName" ].Parse( concept.Name );
+			_qPropProfile[ "ConceptDescription" ].Parse( concept.Description );
+			_qPropProfile[ "PrimaryExportMethodID" ].Parse( concept.Export );
+			_qPropProfile[ "PrimaryExportMethodText" ].Parse( concept.ExportText );
+			_qPropProfile[ "SecondaryExportMethodID" ].Parse( concept.Disposal );
+			_qPropProfile[ "SecondaryExportMethodText" ].Parse( concept.DisposalText );
+			_selectedConcept = concept;
+		}
+
+		#endregion Values
+
 		#region Utils
 
 		/// <summary>

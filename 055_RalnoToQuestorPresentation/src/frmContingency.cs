@@ -34,8 +34,8 @@ namespace RalnoTo.Questor.Presentation
             _contingency = new Contingency(contingency);
 
             ListDictionary listDictionary = new ListDictionary();
-            listDictionary.Add(ContingencyOption.UseRegionalContingencies, "Default regional contingencies");
-            listDictionary.Add(ContingencyOption.UseFixedValue, "Fixed contingency");
+            listDictionary.Add(ContingencyOption.Default, "Default regional contingencies");
+            listDictionary.Add(ContingencyOption.Fixed, "Fixed contingency");
             listDictionary.Add(ContingencyOption.None, "None");
             qrbContingency.DimensionQRadioButton(listDictionary, 1, listDictionary.Count, 0, 24, 200, 24,
                 _contingency.Properties["ContingencyOption"]);
@@ -100,7 +100,7 @@ namespace RalnoTo.Questor.Presentation
                 // The option is stored as its integer value, so saved defaults depend on
                 // ContingencyOption's numeric values staying the same.
                 RalnoTo.Questor.Core.Application.UserData.SetContingencyOption((int)_contingency.Option);
-                if (_contingency.Option == ContingencyOption.UseFixedValue)
+                if (_contingency.Option == ContingencyOption.Fixed)
                 {
                     RalnoTo.Questor.Core.Application.UserData.SetContingencyFixedValue(_contingency.Properties["Contingency"].ToDouble());
                 }

@@ -516,9 +516,9 @@ namespace RalnoTo.Questor.Presentation
 					(qfdc.ComponentType == ComponentType.PIPELINE))
 				{
 					IComponentPipeline iPipe = (IComponentPipeline) qfdc;
-					PipeSize.FlowType flType = (PipeSize.FlowType) iPipe.FlowType();
+					Domain.Component.PipeSize.FlowType flType = (Domain.Component.PipeSize.FlowType) iPipe.FlowType();
 					if ((pipelineExportsFromHere(_parentComponent, qfdc)) && 
-						(flType == PipeSize.FlowType.Sales))
+						(flType == Domain.Component.PipeSize.FlowType.Gas))
 					{
 						return true;
 					}

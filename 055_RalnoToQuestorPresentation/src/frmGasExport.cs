@@ -6,7 +6,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Presentation.QValueControls;
 using RalnoTo.Questor.CoreUI;
-using RalnoTo.Questor.Domain.Component.GasCompression;
+using static RalnoTo.Questor.Domain.Component.GasCompression;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 
 namespace RalnoTo.Questor.Presentation
@@ -380,7 +380,7 @@ namespace RalnoTo.Questor.Presentation
 
     private void SetFlowTypeDependentTemperatureDescription()
     {
-      string temperatureDescription = PipelineSizing.TemperatureDescriptionString_En(FlowType.Undefined);
+      string temperatureDescription = PipelineSizing.TemperatureDescriptionString_En(FlowType.Gas);
 
       qvaltxtTemperature.Caption = temperatureDescription;
       // The temperature QValue must already be bound, or this dereferences null.
@@ -409,7 +409,7 @@ namespace RalnoTo.Questor.Presentation
 
       switch (locked)
       {
-        case PipelinePressureLocked.PressureIn:
+        case PipelinePressureLocked.Inlet:
           qvaltxtPressureIn.ReadOnly = false;
           if ((savedPressureIn != null) && (!savedPressureIn.IsNull))
           {
@@ -422,7 +422,7 @@ namespace RalnoTo.Questor.Presentation
           qvaltxtPressureOut.QValue = _Pipeline.PressureOut;
           break;
 
-        case PipelinePressureLocked.PressureOut:
+        case PipelinePressureLocked.Outlet:
           qvaltxtPressureOut.ReadOnly = false;
           if ((savedPressureOut != null) && (!savedPressureOut.IsNull))
           {
@@ -435,7 +435,7 @@ namespace RalnoTo.Questor.Presentation
           break;
       }
 
-      // Only PressureIn and PressureOut are handled; any other lock value leaves both controls as
+      // Only Inlet and Outlet are handled; any other lock value leaves both controls as
       // they were.
       qvaltxtPressureIn.Refresh();
       qvaltxtPressureOut.Refresh();
@@ -445,12 +445,12 @@ namespace RalnoTo.Questor.Presentation
     {
       ListDictionary valueDescriptions = new ListDictionary();
 
-      valueDescriptions.Add((int)PipelinePressureLocked.PressureIn, string.Empty);
-      valueDescriptions.Add((int)PipelinePressureLocked.PressureOut, string.Empty);
+      valueDescriptions.Add((int)PipelinePressureLocked.Inlet, string.Empty);
+      valueDescriptions.Add((int)PipelinePressureLocked.Outlet, string.Empty);
 
       // Both options have empty labels; the numbers are layout dimensions for the two radio
       // buttons.
-      qvalradLockedPressure.DimensionQRadioButton(valueDescriptions, (int)PipelinePressureLocked.PressureIn, (int)PipelinePressureLocked.PressureOut, 20, 28, 20, 20, _Pipeline.LockedPressure);
+      qvalradLockedPressure.DimensionQRadioButton(valueDescriptions, (int)PipelinePressureLocked.Inlet, (int)PipelinePressureLocked.Outlet, 20, 28, 20, 20, _Pipeline.LockedPressure);
     }
 
     /// <summary>

@@ -79,11 +79,11 @@ namespace RalnoTo.Questor.Presentation
 
             // initialize nitrogen injection
             lngprocNitrogenInjection.ProcessContainer = LngProcessContainer;
-            lngprocNitrogenInjection.ProcessType = LngProcessing.LngProcessingSubComponent.LngInjectionSystem;
+            lngprocNitrogenInjection.ProcessType = LngProcessing.LngProcessingSubComponent.ProcessNitrogenInjection;
             // The nitrogen injection and demethaniser streams are bound once here. The deethaniser
             // and stabiliser streams are bound in UpdateDynamicProcesses, which runs again after
             // every recalculation.
-            ILngStreamContainer LngStreamContainer = (ILngStreamContainer)LngProcessContainer.GetProcess(LngProcessing.LngProcessingSubComponent.LngInjectionSystem);
+            ILngStreamContainer LngStreamContainer = (ILngStreamContainer)LngProcessContainer.GetProcess(LngProcessing.LngProcessingSubComponent.ProcessNitrogenInjection);
             lngstm1.StreamContainer = LngStreamContainer;
             lngstm1.StreamId = "Inlet stream";
             lngstm2.StreamContainer = LngStreamContainer;
@@ -91,18 +91,18 @@ namespace RalnoTo.Questor.Presentation
 
             // initialize demethaniser
             lngprocDemethaniser.ProcessContainer = LngProcessContainer;
-            lngprocDemethaniser.ProcessType = LngProcessing.LngProcessingSubComponent.Demethaniser;
-            LngStreamContainer = (ILngStreamContainer)LngProcessContainer.GetProcess(LngProcessing.LngProcessingSubComponent.Demethaniser);
+            lngprocDemethaniser.ProcessType = LngProcessing.LngProcessingSubComponent.ProcessDemethaniser;
+            LngStreamContainer = (ILngStreamContainer)LngProcessContainer.GetProcess(LngProcessing.LngProcessingSubComponent.ProcessDemethaniser);
             lngstm3.StreamContainer = LngStreamContainer;
             lngstm3.StreamId = "Sales stream";
             lngstm4.StreamContainer = LngStreamContainer;
             lngstm4.StreamId = "NGL stream";
             // initialize deethaniser
             lngprocDeethaniser.ProcessContainer = LngProcessContainer;
-            lngprocDeethaniser.ProcessType = LngProcessing.LngProcessingSubComponent.Deethaniser;
+            lngprocDeethaniser.ProcessType = LngProcessing.LngProcessingSubComponent.ProcessDeethaniser;
             // initialize stabiliser
             lngprocStabiliser.ProcessContainer = LngProcessContainer;
-            lngprocStabiliser.ProcessType = LngProcessing.LngProcessingSubComponent.Stabiliser;
+            lngprocStabiliser.ProcessType = LngProcessing.LngProcessingSubComponent.ProcessStabiliser;
 
             // Binds the deethaniser and stabiliser streams before the first refresh, so those
             // stream controls have a container when they redraw.
@@ -130,13 +130,13 @@ namespace RalnoTo.Questor.Presentation
         {
             // deethaniser streams
             ILngProcessContainer LngProcessContainer = (ILngProcessContainer)_LngProcessing;
-            ILngStreamContainer LngStreamContainer = (ILngStreamContainer)LngProcessContainer.GetProcess(LngProcessing.LngProcessingSubComponent.Deethaniser);
+            ILngStreamContainer LngStreamContainer = (ILngStreamContainer)LngProcessContainer.GetProcess(LngProcessing.LngProcessingSubComponent.ProcessDeethaniser);
             lngstm5.StreamContainer = LngStreamContainer;
             lngstm5.StreamId = "Overhead stream";
             lngstm6.StreamContainer = LngStreamContainer;
             lngstm6.StreamId = "NGL stream";
             // stabiliser streams
-            LngStreamContainer = (ILngStreamContainer)LngProcessContainer.GetProcess(LngProcessing.LngProcessingSubComponent.Stabiliser);
+            LngStreamContainer = (ILngStreamContainer)LngProcessContainer.GetProcess(LngProcessing.LngProcessingSubComponent.ProcessStabiliser);
             lngstm7.StreamContainer = LngStreamContainer;
             lngstm7.StreamId = "LPG stream";
             lngstm8.StreamContainer = LngStreamContainer;

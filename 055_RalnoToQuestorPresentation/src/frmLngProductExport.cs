@@ -9,7 +9,6 @@ using RalnoTo.Questor.Domain.Component;
 
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Presentation.Subsea;
 using RalnoTo.Questor.Lng;
 
 namespace RalnoTo.Questor.Presentation
@@ -93,7 +92,7 @@ namespace RalnoTo.Questor.Presentation
 		/// </summary>
 		private void InitializeQValueControls()
 		{
-            IQPropertyCollection p = _LngPumpingProductExportTE.Properties;
+            QProperties p = _LngPumpingProductExportTE.Properties;
         }
         #endregion
 		#region Windows Form Designer generated code

@@ -139,11 +139,9 @@ namespace RalnoTo.Questor.Presentation
                         cr = Color.Green;
                         break;
                     case FlowType.Gas:
-                    case FlowType.LPgas:
-                    case FlowType.HPgas:
                         cr = Color.Red;
                         break;
-                    case FlowType.StabilisedCondensate:
+                    case FlowType.Condensate:
                         cr = Color.Blue;
                         break;
                 }
@@ -414,10 +412,10 @@ namespace RalnoTo.Questor.Presentation
                 qvaltxtWaterFlowrate.QValue = flowline.WaterFlowrate;
                 qvaltxtGasFlowrate.QValue = flowline.GasFlowrate;
                 qvalcboDiameter.Initialize(flowline.Diameter);
-                // Injection and high-pressure gas lines show inlet pressure; all other lines show
+                // Injection and gas export lines show inlet pressure; all other lines show
                 // outlet pressure.
                 FlowType type = (FlowType)flowline.Type.ToInt();
-                if (flowline.IsInjectionFlow || type == FlowType.HPgas)
+                if (flowline.IsInjectionFlow || type == FlowType.Gas)
                 {
                     qvaltxtPressure.QValue = flowline.PressureIn;
                 }

@@ -2236,12 +2236,13 @@ namespace RalnoTo.Questor.Presentation
 			double gasDailyPeakRateConverted = CoreUnitDatabase.Convert(
 				_qpropFieldDevLevel.Items("GasPeakRate").QUnitCategory.ID,
 				_qpropFieldDevLevel.Items("GasPeakRate").QUnit.ID,
-				QUnitID.GasVolumeRateStandardCubicFeetPerDay,
+				QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day,
 				1);
+			// Both sides are in thousands of standard cubic feet, so the ratio is that of scf/d to scf.
 			double gasAnnualProductionConverted = CoreUnitDatabase.Convert(
 				_qpropFieldDevLevel.Items("GasProfile").QUnitCategory.ID,
 				_qpropFieldDevLevel.Items("GasProfile").QUnit.ID,
-				QUnitID.Gas_standard_volume_Standard_cubic_feet,
+				QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet,
 				1);
 
 			_gasAToDConversion = gasDailyPeakRateConverted * _daysInYear / gasAnnualProductionConverted;
@@ -2786,11 +2787,11 @@ namespace RalnoTo.Questor.Presentation
 			{
 				if (row == ROW_DAILY)
 				{
-					showUnitSelector( fpGas, e, (QUnitCategoryID)PEUnits.UnitTypes.ProductionRate_Gas, _qpropFieldDevLevel.Items("GasPeakRate").QUnit.ID);
+					showUnitSelector( fpGas, e, _qpropFieldDevLevel.Items("GasPeakRate").QUnitCategory.ID, _qpropFieldDevLevel.Items("GasPeakRate").QUnit.ID);
 				} 
 				else if (row == ROW_ANNUAL)
 				{
-					showUnitSelector( fpGas, e, (QUnitCategoryID)PEUnits.UnitTypes.HydrocarbonProfile_Gas,  _qpropFieldDevLevel.Items("GasProfile").QUnit.ID);
+					showUnitSelector( fpGas, e, _qpropFieldDevLevel.Items("GasProfile").QUnitCategory.ID,  _qpropFieldDevLevel.Items("GasProfile").QUnit.ID);
 				}
 			
 				// This is stored even for clicks on the cumulative row, which open no menu. The
@@ -2809,11 +2810,11 @@ namespace RalnoTo.Questor.Presentation
 			{
 				if (row == ROW_DAILY)
 				{
-					showUnitSelector( fpOil, e, (QUnitCategoryID)PEUnits.UnitTypes.ProductionRate_Oil, _qpropFieldDevLevel.Items("OilPeakRate").QUnit.ID);
+					showUnitSelector( fpOil, e, _qpropFieldDevLevel.Items("OilPeakRate").QUnitCategory.ID, _qpropFieldDevLevel.Items("OilPeakRate").QUnit.ID);
 				} 
 				else if (row == ROW_ANNUAL)
 				{
-					showUnitSelector( fpOil, e, (QUnitCategoryID)PEUnits.UnitTypes.HydrocarbonProfile, _qpropFieldDevLevel.Items("OilProfile").QUnit.ID);
+					showUnitSelector( fpOil, e, _qpropFieldDevLevel.Items("OilProfile").QUnitCategory.ID, _qpropFieldDevLevel.Items("OilProfile").QUnit.ID);
 				}
 
 				_rowUnitSelected = row;

@@ -313,7 +313,7 @@ namespace RalnoTo.Questor.Presentation
 
             // The report is built on the clone with the flag set to true, while the Excel
             // worksheet uses false.
-            var report = new OverallReport( new OverallReportItem( "Project costs", new ProjectCostsReportSection( _projectCost, true ) ) );
+            var report = new OverallReport( new ReportItem[] { new OverallReportItem( "Project costs", new ProjectCostsReportSection( _projectCost, true ) ) } );
 
             try
             {

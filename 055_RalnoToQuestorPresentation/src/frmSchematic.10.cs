@@ -39,10 +39,10 @@ namespace RalnoTo.Questor.Presentation
                 case ComponentType.SUBSEA:
                     id = "SUBSEA";
                     break;
-                case ComponentType.LANDFALL:
+                case ComponentType.GBS:
                     id = GetImageInfoIdFromSpecificType(qfdc.SpecificType);
                     break;
-                case ComponentType.WellGroup:
+                case ComponentType.TANKER:
                     id = GetImageInfoIdFromSpecificType(qfdc.SpecificType);
                     break;
                 case ComponentType.CYLINDRICALHULL:
@@ -118,7 +118,7 @@ namespace RalnoTo.Questor.Presentation
                 case ComponentType.ONSHORESINK:
                     id = "SINK_ONSHORE";
                     break;
-                case ComponentType.LandfallMP:
+                case ComponentType.LANDFALL:
                     id = "LANDFALL";
                     break;
 
@@ -276,10 +276,10 @@ namespace RalnoTo.Questor.Presentation
                 case ComponentType.SUBSEA :
                     id = "SUBSEA";
                     break;
-                case ComponentType.LANDFALL:
+                case ComponentType.GBS:
                     id = "GBSMONO";
                     break;
-                case ComponentType.WellGroup:
+                case ComponentType.TANKER:
                     id = "TANKERINT";
                     break;
                 case ComponentType.CYLINDRICALHULL:
@@ -342,7 +342,7 @@ namespace RalnoTo.Questor.Presentation
                 case ComponentType.ONSHORESINK:
                     id = "SINK_ONSHORE";
                     break;
-                case ComponentType.LandfallMP:
+                case ComponentType.LANDFALL:
                     id = "LANDFALL";
                     break;
 

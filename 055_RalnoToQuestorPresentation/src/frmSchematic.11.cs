@@ -238,8 +238,8 @@ namespace RalnoTo.Questor.Presentation
 					bool includeEquipmentList = false;
 					string alias = _qfdcClone.Alias;
 					bool useDetailedDecommissioning = _qfdcClone.UseDetailedDecommissioning;
-					// Only wellhead components offer the equipment list option.
-					if (_qfdcClone.ComponentType == ComponentType.Wellhead)
+					// Only topsides components offer the equipment list option.
+					if (_qfdcClone.ComponentType == ComponentType.TOPSIDES)
 					{
 						includeEquipmentList = true;
 					}

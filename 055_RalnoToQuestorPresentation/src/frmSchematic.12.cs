@@ -340,7 +340,7 @@ namespace RalnoTo.Questor.Presentation
                 case "BA":
                     qsbrMain.Text = "Position node and click left mouse button.";
 
-                    aNode = CreateNode(GetImageInfo(ComponentType.Platform));
+                    aNode = CreateNode(GetImageInfo(ComponentType.BARGE));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -375,16 +375,16 @@ namespace RalnoTo.Questor.Presentation
                 case "SI":
                     qsbrMain.Text = "Position node and click left mouse button.";
 
-                    // Add an infield pipeline
-                    aNode = CreateNode(GetImageInfo(ComponentType.PipelineInfield));
+                    // Add a sink
+                    aNode = CreateNode(GetImageInfo(ComponentType.SOURCE));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
                 case "SR":
                     qsbrMain.Text = "Position node and click left mouse button.";
 
-                    // Add a riser
-                    aNode = CreateNode(GetImageInfo(ComponentType.PipelineRiser));
+                    // Add a source
+                    aNode = CreateNode(GetImageInfo(ComponentType.SINK));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -399,8 +399,8 @@ namespace RalnoTo.Questor.Presentation
                 case "TA":
                     qsbrMain.Text = "Position node and click left mouse button.";
 
-                    // Add a umbilical
-                    aNode = CreateNode(GetImageInfo(ComponentType.UmbilicalTieback));
+                    // Add a tanker
+                    aNode = CreateNode(GetImageInfo(ComponentType.TANKER));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;
@@ -530,8 +530,8 @@ namespace RalnoTo.Questor.Presentation
                 case "IS":
                     qsbrMain.Text = "Position node and click left mouse button.";
                     
-                    // Add intrastate pipeline
-                    aNode = CreateNode(GetImageInfo(ComponentType.TransportationIntrastate));
+                    // Add infrastructure
+                    aNode = CreateNode(GetImageInfo(ComponentType.ONSHOREINFRA));
                     aNode.Tag = e.Button.Tag;
                     schMain.AddNode(aNode);
                     break;

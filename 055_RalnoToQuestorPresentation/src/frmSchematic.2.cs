@@ -368,27 +368,29 @@ namespace RalnoTo.Questor.Presentation
 			// A component gets a cost sheet only if its type is in this list; any other type
 			// returns null here, after the licence check has already passed. A new component type
 			// must be added to this list before its cost sheet can open.
-			if ( qfdc.ComponentType != ComponentType.OffshoreFixedFacility &&
-				qfdc.ComponentType != ComponentType.OffshoreFloatingFacility && 
+			if ( qfdc.ComponentType != ComponentType.TOPSIDES && qfdc.ComponentType != ComponentType.JACKET && qfdc.ComponentType != ComponentType.GBS &&
+				qfdc.ComponentType != ComponentType.SEMISUB && qfdc.ComponentType != ComponentType.TLP && qfdc.ComponentType != ComponentType.BARGE &&
+				qfdc.ComponentType != ComponentType.TANKER && qfdc.ComponentType != ComponentType.CYLINDRICALHULL && qfdc.ComponentType != ComponentType.WINDFARMOFFSHORE && 
 				qfdc.ComponentType != ComponentType.OFFSHORELOADING && 
 				qfdc.ComponentType != ComponentType.BRIDGELINK &&
 				qfdc.ComponentType != ComponentType.PIPELINE &&
 				qfdc.ComponentType != ComponentType.POWERCABLEOFFSHORE &&
 				qfdc.ComponentType != ComponentType.SPARBUOY &&
-				qfdc.ComponentType != ComponentType.None &&
+				qfdc.ComponentType != ComponentType.NOTSELECTED &&
 				qfdc.ComponentType != ComponentType.SUBSEA &&
 				qfdc.ComponentType != ComponentType.USERDEFINED &&
-				qfdc.ComponentType != ComponentType.CalmBuoy &&
-				qfdc.ComponentType != ComponentType.SubseaTree &&
-				qfdc.ComponentType != ComponentType.Template &&
-				qfdc.ComponentType != ComponentType.GeneralOnshore &&
+				qfdc.ComponentType != ComponentType.OFFSHORELOADING &&
+				qfdc.ComponentType != ComponentType.SUBSEA &&
+				qfdc.ComponentType != ComponentType.SUBSEA &&
+				qfdc.ComponentType != ComponentType.ONSHOREDRILL && qfdc.ComponentType != ComponentType.ONSHOREINFRA && qfdc.ComponentType != ComponentType.ONSHOREPRODFAC &&
+				qfdc.ComponentType != ComponentType.ONSHORETERMFAC && qfdc.ComponentType != ComponentType.ONSHOREUSER && qfdc.ComponentType != ComponentType.ONSHOREWELL &&
 				qfdc.ComponentType != ComponentType.DRILLING && 
 				qfdc.ComponentType != ComponentType.DRILLING &&
 				qfdc.ComponentType != ComponentType.General&&
 				qfdc.ComponentType != ComponentType.ContractorsAndFees &&
 				qfdc.ComponentType != ComponentType.GHGEmissions &&
 
-				((int)qfdc.ComponentType != (int)ComponentType.Seeline &&
+				((int)qfdc.ComponentType != (int)ComponentType.ONSHOREPIPE &&
 				(int)qfdc.ComponentType != (int)ComponentType.ProductionOffshoreLNG &&
 				(int)qfdc.ComponentType != (int)ComponentType.RegasificationOffshoreLNG &&
 				(int)qfdc.ComponentType != (int)ComponentType.StorageOffshoreLNG && 
@@ -665,7 +667,7 @@ namespace RalnoTo.Questor.Presentation
 		}
 
 		/// <summary>
-		/// Pipelines, offshore power cables and Seeline components live inside link contents rather
+		/// Pipelines, offshore power cables and onshore pipelines live inside link contents rather
 		/// than on schematic nodes, so every link is searched for them. All other types swap only
 		/// the first node whose Tag matches. In both cases the tree node and the new component are
 		/// then linked to each other.
@@ -698,7 +700,7 @@ namespace RalnoTo.Questor.Presentation
 					}
 				}
 			}
-			else if ((int)component.ComponentType == (int)ComponentType.Seeline)
+			else if ((int)component.ComponentType == (int)ComponentType.ONSHOREPIPE)
 			{
 				foreach (Connection cnnTemp in schMain.Connections)
 				{

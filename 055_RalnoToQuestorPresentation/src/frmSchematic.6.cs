@@ -255,14 +255,14 @@ namespace RalnoTo.Questor.Presentation
 					case "OL": // Offshore Loading
 						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.OFFSHORELOADING, _qproject.NextComponentID(ComponentType.OFFSHORELOADING), _qproject, "");
 						break;
-					case "SE": // Export System
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.ONSHORESINK, _qproject.NextComponentID(ComponentType.ONSHORESINK), _qproject, "");
+					case "SE": // Semisubmersible
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.SEMISUB, _qproject.NextComponentID(ComponentType.SEMISUB), _qproject, "");
 						break;
-					case "SI": // Import System
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.ONSHORESOURCE, _qproject.NextComponentID(ComponentType.ONSHORESOURCE), _qproject, "");
+					case "SI": // Sink
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.SINK, _qproject.NextComponentID(ComponentType.SINK), _qproject, "");
 						break;
-					case "SR": // Reinjection System
-						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.Injection, _qproject.NextComponentID(ComponentType.Injection), _qproject, "");
+					case "SR": // Source
+						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.SOURCE, _qproject.NextComponentID(ComponentType.SOURCE), _qproject, "");
 						break;
 					case "SB":
 						qfdc = (QFieldDevComponent) _domainManager.CreateComponent(ComponentType.SPARBUOY, _qproject.NextComponentID(ComponentType.SPARBUOY), _qproject, "");
@@ -291,8 +291,8 @@ namespace RalnoTo.Questor.Presentation
 					case "TF": // Terminal Facility
 						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHORETERMFAC, _qproject.NextComponentID(ComponentType.ONSHORETERMFAC), _qproject, "");
 						break;
-					case "IS": // Compression
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.Compression, _qproject.NextComponentID(ComponentType.Compression), _qproject, "");
+					case "IS": // Infrastructure
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHOREINFRA, _qproject.NextComponentID(ComponentType.ONSHOREINFRA), _qproject, "");
 						break;
 					case "UDN": // Onshore Injection Well
 						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHOREUSER, _qproject.NextComponentID(ComponentType.ONSHOREUSER), _qproject, "");
@@ -300,11 +300,11 @@ namespace RalnoTo.Questor.Presentation
 					case "Landfall": // Onshore Landfall
 						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.LANDFALL, _qproject.NextComponentID(ComponentType.LANDFALL), _qproject, "");
 						break;
-					case "SCN": // Infrastructure
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHOREINFRA, _qproject.NextComponentID(ComponentType.ONSHOREINFRA), _qproject, "");
+					case "SCN": // Onshore Source
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHORESOURCE, _qproject.NextComponentID(ComponentType.ONSHORESOURCE), _qproject, "");
 						break;
-					case "SKN": // Onshore Processing Facility
-						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.Processing, _qproject.NextComponentID(ComponentType.Processing), _qproject, "");
+					case "SKN": // Onshore Sink
+						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.ONSHORESINK, _qproject.NextComponentID(ComponentType.ONSHORESINK), _qproject, "");
                         break;
 					case "LNGRegasOnshore": // LNG Regasification Terminal
 						qfdc = (QFieldDevComponent)_domainManager.CreateComponent(ComponentType.LNGREGASONSHORE, _qproject.NextComponentID(ComponentType.LNGREGASONSHORE), _qproject, "");
@@ -621,7 +621,7 @@ namespace RalnoTo.Questor.Presentation
                         bool popupPipelineForm = false;
 
                         // always popup pipeline form for desalination pipelines (defaulted as fresh water)
-                        if (infra.Properties["Type"].ToInt() == (int)InfrastructureType.Desalination)
+                        if (infra.Properties["Type"]?.ToInt() == (int)InfrastructureType.Desalination)
                         {
                             popupPipelineForm = true;
                         }

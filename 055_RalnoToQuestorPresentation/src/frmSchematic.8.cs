@@ -385,30 +385,29 @@ namespace RalnoTo.Questor.Presentation
         private int GetTreeComponentImage(QFieldDevComponent qfdc)
         {
             // The returned values are indexes into the tree's component image list. Any type not
-            // listed falls back to image 13, and all three pipeline kinds share image 4.
+            // listed falls back to image 13, and both pipeline kinds share image 4.
             switch (qfdc.ComponentType)
             {
-                case ComponentType.A_Reservoir:
+                case ComponentType.SOURCE:
                     return 0;
-                case ComponentType.D_Well:
+                case ComponentType.ONSHOREWELL:
                     return 22;
                 case ComponentType.E_WellHeadSlots:
                     return 1;
-                case ComponentType.F_WellHeadPlatform:
+                case ComponentType.JACKET:
                     return 2;
-                case ComponentType.J_FixedProductionPlatform:
+                case ComponentType.TOPSIDES:
                     return 3;
                 case ComponentType.PIPELINE:
                 case ComponentType.ONSHOREPIPE:
-                case ComponentType.Q_PipelineDebottleneck:
                     return 4;
                 case ComponentType.POWERCABLEOFFSHORE:
                     return 5;
-                case ComponentType.U_Rig:
+                case ComponentType.DRILLING:
                     return 6;
                 case ComponentType.V_Drillship:
                     return 7;
-                case ComponentType.W_ProductionFPSO:
+                case ComponentType.TANKER:
                     return 8;
                 case ComponentType.X_FPSO:
                     return 9;
@@ -422,7 +421,7 @@ namespace RalnoTo.Questor.Presentation
                     return 12;
                 case ComponentType.SPARBUOY:
                     return 26;
-                case ComponentType.ZD_SubseaWell:
+                case ComponentType.SUBSEA:
                     return 14;
                 case ComponentType.ZE_SubseaManifold:
                     return 15;
@@ -434,7 +433,7 @@ namespace RalnoTo.Questor.Presentation
                     return 18;
                 case ComponentType.Winterisation:
                     return 19;
-                case ComponentType.Farm:
+                case ComponentType.WINDFARMOFFSHORE:
                     return 20;
                 case ComponentType.WindScenario:
                     return 21;
@@ -931,11 +930,11 @@ namespace RalnoTo.Questor.Presentation
                 IEnumerable<QFieldDevComponent> ifdc = fdn.ComponentsSorted;
                 foreach (QFieldDevComponent qfdc in ifdc)
                 {
-                    if (qfdc.ComponentType == ComponentType.PIPELINE || qfdc.ComponentType == ComponentType.ONSHOREPIPE)
+                    if (qfdc.ComponentType == ComponentType.PIPELINE || qfdc.ComponentType == ComponentType.POWERCABLEOFFSHORE)
                     {
                         CreatePipelineOffshoreLink(qfdc);
                     }
-                    else if (qfdc.ComponentType == ComponentType.Q_PipelineDebottleneck)
+                    else if (qfdc.ComponentType == ComponentType.ONSHOREPIPE)
                     {
                         CreatePipelineOnshoreLink(qfdc);
                     }

@@ -247,7 +247,7 @@ namespace RalnoTo.Questor.Presentation
 								bProcessed = true;
 
 								break;
-							case ComponentType.Satellite:
+							case ComponentType.OFFSHORELOADING:
 							case ComponentType.USERDEFINED:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
@@ -282,7 +282,7 @@ namespace RalnoTo.Questor.Presentation
 							case ComponentType.PIPELINE:
 							case ComponentType.JACKET:
 							case ComponentType.POWERCABLEOFFSHORE:
-							case ComponentType.DynamicPositioner:
+							case ComponentType.TANKER:
 							case ComponentType.CYLINDRICALHULL:
 							case ComponentType.GasCompressor:
 							case ComponentType.BRIDGELINK:
@@ -463,7 +463,7 @@ namespace RalnoTo.Questor.Presentation
 
 							case ComponentType.ONSHORESINK:
 							case ComponentType.ONSHOREPIPE:
-							case ComponentType.PumpStation:
+							case ComponentType.OnshorePumpStation:
 							case ComponentType.UtilityGeneratorSet:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;

@@ -95,13 +95,13 @@ namespace RalnoTo.Questor.Presentation
                 {
                     new QValueChart.DataSeries
                         {
-                            // Probability is drawn as an area on the primary axis in %/yr,
+                            // Probability is drawn as bars on the primary axis in %/yr,
                             // matching the table column's unit text, while output power goes on
                             // the secondary axis because its unit and scale differ.
                             XData = properties["PowerCurve_WindSpeed"],
                             YData = properties["PowerCurve_WindProbability"],
                             YUnit = "%/yr",
-                            Type = QValueChart.SeriesType.Area,
+                            Type = QValueChart.SeriesType.Bar,
                             Colour = System.Drawing.Color.Blue,
                         },
                     new QValueChart.DataSeries

@@ -12,6 +12,8 @@ namespace RalnoTo.Questor.Domain.Component
     {
         double WeatherDowntimePercentageSmallVessel { get; }
         double WeatherDowntimePercentageLargeVessel { get; }
+        double DistanceToSupplyBase_miles { get; }
+        double DistanceToSpoolbase_miles { get; }
         int NumberOfSubseaLinks { get; }
         IReadOnlyList<SubseaInstallationFlowlineData> LinkProductionFlowlines { get; }
         IReadOnlyList<SubseaInstallationFlowlineData> LinkWaterInjectionFlowlines { get; }

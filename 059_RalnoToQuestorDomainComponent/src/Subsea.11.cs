@@ -242,8 +242,14 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region IContainerComponent
 
+        /// <summary>
+        /// The layout a new subsea starts from: generated from its inputs now (the root at least),
+        /// and again at its first calculation, when the wells are known.
+        /// </summary>
         void IContainerComponent.CreateConfiguration()
         {
+            _subseaConfiguration.GenerateNewConfiguration(SubseaOutboundLink());
+            _isNewConfigurationRequired = true;
         }
 
         QFieldDevSubComponent IContainerComponent.CreateSubComponent(int subComponentType, string name)
@@ -326,9 +332,9 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 switch (component.ComponentType)
                 {
-                    case ComponentType.Flowline:
-                        // This branch is only reached for an inbound flowline or when there are no
-                        // outbound links yet. Either way a flowline is valid only as the first
+                    case ComponentType.PIPELINE:
+                        // This branch is only reached for an inbound pipeline or when there are no
+                        // outbound links yet. Either way a pipeline is valid only as the first
                         // outbound link.
                         if (base.OutboundLinks.Count > 0)
                             return false;
@@ -337,25 +343,22 @@ namespace RalnoTo.Questor.Domain.Component
                             validLink = true;
                         break;
 
-                    case ComponentType.OilAndGasSeparation:
-                        // Oil and gas separation is the only component accepted as an inbound
-                        // link. Gas pipeline, export and process are accepted only as outbound
-                        // links.
+                    case ComponentType.DRILLING:
+                        // Drilling (whose wells the subsea items carry) is the only component
+                        // accepted as an inbound link. Sinks, landfalls, topsides and user-defined
+                        // components are accepted only as outbound links.
                         if (direction == LinkDirection.INPUT)
                             validLink = true;
                         break;
 
-                    case ComponentType.GasPipeline:
+                    case ComponentType.SINK:
+                    case ComponentType.LANDFALL:
                         if (direction == LinkDirection.OUTPUT)
                             validLink = true;
                         break;
 
-                    case ComponentType.Export:
-                        if (direction == LinkDirection.OUTPUT)
-                            validLink = true;
-                        break;
-
-                    case ComponentType.Process:
+                    case ComponentType.TOPSIDES:
+                    case ComponentType.USERDEFINED:
                         if (direction == LinkDirection.OUTPUT)
                             validLink = true;
                         break;
@@ -792,14 +795,16 @@ namespace RalnoTo.Questor.Domain.Component
             offshoreActivity.StartDay = 0;
             activities.Add(SchedulingActivityCode.ProjManage, offshoreActivity);
 
-            var isrActivity = CreateNewActivity(SchedulingActivityCode.SubseaInstallationSurvey, activities);
-            activities.Add(SchedulingActivityCode.SubseaInstallationSurvey, isrActivity);
+            // The installation survey runs as the design activity.
+            var isrActivity = CreateNewActivity(SchedulingActivityCode.Design, activities);
+            activities.Add(SchedulingActivityCode.Design, isrActivity);
 
             var fabrication = CreateNewActivity(SchedulingActivityCode.Fabrication, activities);
             activities.Add(SchedulingActivityCode.Fabrication, fabrication);
 
-            var delivery = CreateNewActivity(SchedulingActivityCode.SubseaDelivery, activities);
-            activities.Add(SchedulingActivityCode.SubseaDelivery, delivery);
+            // Delivery of the fabricated equipment runs as the procurement activity.
+            var delivery = CreateNewActivity(SchedulingActivityCode.Procurement, activities);
+            activities.Add(SchedulingActivityCode.Procurement, delivery);
 
             var hook = CreateNewActivity(SchedulingActivityCode.Installation, activities);
             activities.Add(SchedulingActivityCode.Installation, hook);

@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Component
                         dataItem = tblSSScheduleTXFloat.tblSSScheduleFloatDrill;
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleComplete:
+                case SchedulingActivityCode.InstallCommission: // well completion
                     
                     if (fixedTieback)
                         tblSSScheduleTXFixed_durationRow = tblSSScheduleTXFixed.tblSSScheduleFixedComplete;
@@ -216,7 +216,7 @@ namespace RalnoTo.Questor.Domain.Component
                         dataItemFloat = tblSSScheduleTXFloat.tblSSScheduleFloatLagScheduleDrill;
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleComplete:
+                case SchedulingActivityCode.InstallCommission: // well completion
 
                     if (fixedTieback)
                         dataItemFixed = tblSSScheduleTXFixed.tblSSScheduleFixedLagScheduleComplete;
@@ -309,7 +309,7 @@ namespace RalnoTo.Questor.Domain.Component
                     costentries.Add("Equipment");
                     break;
 
-                case SchedulingActivityCode.tblSSScheduleComplete:
+                case SchedulingActivityCode.InstallCommission: // well completion
                     costentries.Add("Materials");
                     break;
 

@@ -634,10 +634,10 @@ namespace RalnoTo.Questor.Domain.Component
             var deptType = _qPropTE["ItemType"];
             var testService = _qPropTE["TestService"];
 
-            // Choosing Manifold forces SpareSlots to 0 and unlocks it, then unlocks
+            // Choosing a (commingling) manifold forces SpareSlots to 0 and unlocks it, then unlocks
             // MaximumWellsPerItem. This comes before the calculations so they can re-derive both
             // values instead of keeping a locked user value.
-            if (_qPropTE["ItemType"].ToInt() == (int)DevelopmentType.Manifold)
+            if (_qPropTE["ItemType"].ToInt() == (int)SubseaConfigItemType.ComminglingManifold)
             {
                 //FAE21-P3 Task when Manifold , defaulting to 0 automatically as per 13994
                 spareSlots.IsLocked = false;

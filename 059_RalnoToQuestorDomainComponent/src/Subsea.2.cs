@@ -484,13 +484,13 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// A root tied to land drilling facilities or a seabed sled jumper counts as sink or
-        /// landfall, as does an outbound link to a sink or landfall component.
+        /// A root whose tie-back type is a landfall or a sink counts as sink or landfall, as does
+        /// an outbound link to a sink or landfall component.
         /// </summary>
         private bool IsRootComponentSinkOrLandfall()
         {
-            if (TieBackType == SpecificType.LandDrillingFacilities ||
-                TieBackType == SpecificType.SeaBedSledJumper)
+            if (TieBackType == SpecificType.TiebackToLandfall ||
+                TieBackType == SpecificType.TiebackToSink)
             {
                 return true;
             }

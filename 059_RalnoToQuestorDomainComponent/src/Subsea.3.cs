@@ -497,35 +497,49 @@ namespace RalnoTo.Questor.Domain.Component {
 		#region Tiebacks
 
 		/// <summary>
-		/// Any SpecificType not listed throws, so a new enum value needs a case here.
+		/// Classifies a tie-back host: the substructure types of a topsides (jackets, compliant
+		/// towers, tension leg platforms, floaters, gravity bases), a sink or landfall, and the
+		/// subsea tie-back types. Any SpecificType not listed throws, so a new enum value needs a
+		/// case here.
 		/// </summary>
 		internal bool IsTieBackAFixedPlatform(SpecificType tieBackType) {
 			switch (tieBackType) {
-				case SpecificType.eFixedPlatform4LegJacket: 
-				case SpecificType.eFixedPlatform8LegJacket: 
-				case SpecificType.eFixedPlatformcompliant: 
-				case SpecificType.eFixedPlatformgravity: 
-				case SpecificType.eFixedPlatformtriPod:
-				case SpecificType.eTethredBase:
-				case SpecificType.eFixedPlatformsteelJacket:
-				case SpecificType.FixedPlatformArcticGravityBase:
-				case SpecificType.FixedPlatformSteelCaissonStructure:
-				case SpecificType.TieBackTakenSertinebrnLpOrFsu_FPU:
+				case SpecificType.ThreeLeggedJacket:
+				case SpecificType.FourLeggedJacket:
+				case SpecificType.SixLeggedJacket:
+				case SpecificType.EightLeggedJacket:
+				case SpecificType.LightWeightJacket:
+				case SpecificType.GuyedCaisson:
+				case SpecificType.GBSConv:
+				case SpecificType.TiebackToSink:
 					return true;
-				case SpecificType.eCaissonJacketedStructure:
-				case SpecificType.eSteelJacketing:
-				case SpecificType.eConcreteGravityStructure:
-				case SpecificType.eSemiSubmersible:
-				case SpecificType.eGeneric:
-				case SpecificType.eSteelGravityStructure:
-				case SpecificType.eConcreteMonotower:
-				case SpecificType.eConcreteJacketing:
-				case SpecificType.eGravityBasedStructure:
-				case SpecificType.eSteelMonotower:
-				case SpecificType.eFSPO:
-				case SpecificType.eFSO:
+				case SpecificType.BracedMonotower:
+				case SpecificType.CaissonSpar:
+				case SpecificType.TrussSpar:
+				case SpecificType.CellSpar:
+				case SpecificType.MiniTLP:
+				case SpecificType.TLP:
+				case SpecificType.Barge:
+				case SpecificType.SemiSub:
+				case SpecificType.TankerInt:
+				case SpecificType.TankerExt:
+				case SpecificType.GBSMono:
+				case SpecificType.SALM:
+				case SpecificType.CALM:
+				case SpecificType.FLP:
+				case SpecificType.SALMWithTanker:
+				case SpecificType.CALMWithTanker:
+				case SpecificType.CylindricalHull:
+				case SpecificType.TiebackToLandfall:
+				case SpecificType.SubseaManifold:
+				case SpecificType.SubseaRiser:
+				case SpecificType.SubseaTieback:
+				case SpecificType.SubseaTieIn:
+				case SpecificType.StspTieback:
+				case SpecificType.TieBackToSlot:
+				case SpecificType.TieBackManifoldToManifold:
 				case SpecificType.Generic:
-				case SpecificType.eNotSpecified:
+				case SpecificType.NotApplicable:
 					return false;
 
 				default:
@@ -534,19 +548,20 @@ namespace RalnoTo.Questor.Domain.Component {
 		}
 
 		/// <summary>
-		/// A type that is not a fixed platform and not FSO becomes eGeneric unless flexible is set
-		/// for all relevant fluid types. eNotSpecified with flexible everywhere becomes eFSPO.
+		/// A type that is not a fixed platform and not a landfall becomes Generic unless flexible
+		/// is set for all relevant fluid types. NotApplicable (no host) with flexible everywhere
+		/// becomes an internal-turret tanker (a floating production, storage and offloading unit).
 		/// Anything else keeps the outbound-derived type.
 		/// </summary>
 		private SpecificType CalculateDefaultTieBackType() {
 			SpecificType defaultFromOutboundLinkType = CalculateDefaultTieBackTypeFromOutboundLink();
 			bool isFlexibleSetForAllRelevantFluidTypes = CalculateIsFlexibleSetForAllRelevantFluidTypes();
 			if (!IsTieBackAFixedPlatform(defaultFromOutboundLinkType) && !isFlexibleSetForAllRelevantFluidTypes &&
-				defaultFromOutboundLinkType != SpecificType.eFSO) {
-				return SpecificType.eGeneric;
+				defaultFromOutboundLinkType != SpecificType.TiebackToLandfall) {
+				return SpecificType.Generic;
 			}
-			if ((defaultFromOutboundLinkType == SpecificType.eNotSpecified) && isFlexibleSetForAllRelevantFluidTypes) {
-				return SpecificType.eFSPO;
+			if ((defaultFromOutboundLinkType == SpecificType.NotApplicable) && isFlexibleSetForAllRelevantFluidTypes) {
+				return SpecificType.TankerInt;
 			}
 			return defaultFromOutboundLinkType;
 		}
@@ -559,15 +574,15 @@ namespace RalnoTo.Questor.Domain.Component {
 				return TopsideSubStructureSpecificType;
 			}
 			if (IsTiedbackToSink) {
-				return SpecificType.TieBackTakenSertinebrnLpOrFsu_FPU;
+				return SpecificType.TiebackToSink;
 			}
 			if (IsTiedbackToLandfall) {
-				return SpecificType.eFSO;
+				return SpecificType.TiebackToLandfall;
 			}
 			if (IsTiedbackToUserDefinedComponent) {
-				return SpecificType.eGeneric;
+				return SpecificType.Generic;
 			}
-			return SpecificType.eNotSpecified;
+			return SpecificType.NotApplicable;
 		}
 
 		/// <summary>

@@ -73,8 +73,6 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		public void UpdateDaisyChaining()
 		{
-			CalculateDistancesFromHostPlatformKm();
-
 			IList<QFieldDevComponent> daisyChainEndItems = ItemsAtEndOfDaisyChain();
 			if (daisyChainEndItems.Count > 0) _isThisSubseaDaisyChained = true;
 			else if (daisyChainEndItems.Count == 0)

@@ -171,20 +171,20 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void CalculateDefaultSubseaTerminationType()
         {
-            TerminationTypeSpecific terminationTypeSpecific = TerminationTypeSpecific.RiserPipelineTieInFlex;
+            TerminationTypeSpecific terminationTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
             SpecificType tieBackType = GetRootComponent().TieBackType;
 
-            // For no tieback or a standard tieback, the upstream Christmas Tree substructure type
-            // replaces tieBackType when the outbound link is common infrastructure. If the
-            // substructure is null, the original value stays.
+            // For no tieback or a standard tieback, the substructure type of the topsides the
+            // subsea ties back to replaces tieBackType. If the substructure is null, the original
+            // value stays.
             if (
-                (tieBackType == SpecificType.NoTieback ||
+                (tieBackType == SpecificType.NotApplicable ||
                  tieBackType == SpecificType.Standard))
-            //if we don't have a tieback installation type, get is from upstream Christmas Tree installation type
+            //if we don't have a tieback installation type, get it from the host's substructure
             {
-                if (SubseaOutboundLink() == ComponentType.CommonInfrastructure)
+                if (SubseaOutboundLink() == ComponentType.TOPSIDES)
                 {
-                    // This assumes the first outbound link is the common infrastructure component.
+                    // This assumes the first outbound link is the topsides.
                     IComponentSuperstructure CI = (IComponentSuperstructure)OutboundLinks[0];
                     QFieldDevComponent _CTE = CI.SubStructure();
                     if (_CTE != null)
@@ -194,36 +194,43 @@ namespace RalnoTo.Questor.Domain.Component
                 }
             }
 
-            // Flexible lines on all relevant fluids force RiserPipelineTieInFlex, except for
-            // gravity base, subsea well and reinjection well, which always go through the switch.
+            // Flexible lines on all relevant fluids force a flexible riser, except for gravity
+            // bases, subsea well and reinjection well, which always go through the switch.
             if (CalculateIsFlexibleSetForAllRelevantFluidTypes() && 
-                tieBackType != SpecificType.GravityBase && 
+                tieBackType != SpecificType.GBSConv && 
+                tieBackType != SpecificType.GBSMono && 
                 tieBackType != SpecificType.SubseaWell &&
                 tieBackType != SpecificType.ReinjectionWell)
             {
-                terminationTypeSpecific = TerminationTypeSpecific.RiserPipelineTieInFlex;
+                terminationTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
             }
             else
             {
-                // Types not listed keep the initial RiserPipelineTieInFlex.
+                // Types not listed keep the initial flexible riser.
                 switch (tieBackType)
                 {
-                    case SpecificType.SmallWHPremimum:
-                    case SpecificType.SmallWHShallowWater:
-                    case SpecificType.SmallWHDeepWater:
-                    case SpecificType.SmallWHVeryDeepWater:
-                    case SpecificType.SmallWHUltraDeepWater:
-                        terminationTypeSpecific = TerminationTypeSpecific.RiserPipelineTieInGateDog;
+                    // Small wellhead platform: a fixed steel riser clamped to the jacket.
+                    case SpecificType.LightWeightJacket:
+                        terminationTypeSpecific = TerminationTypeSpecific.RiserSteelFixed;
                         break;
                     case SpecificType.TensionLeg:
                         terminationTypeSpecific = CalculateDefaultTerminationTypeSpecificForASemiSubTieback();
                         break;
+                    // Tension leg platforms, fixed wellhead platforms (jackets) and compliant towers.
                     case SpecificType.TLP:
-                    case SpecificType.FixedWellheadPlatform:
-                    case SpecificType.HexagonalWellheadPlatform:
-                    case SpecificType.CompliantTower:
-                        terminationTypeSpecific = TerminationTypeSpecific.RiserPipelineTieInFlex;
+                    case SpecificType.MiniTLP:
+                    case SpecificType.ThreeLeggedJacket:
+                    case SpecificType.FourLeggedJacket:
+                    case SpecificType.SixLeggedJacket:
+                    case SpecificType.EightLeggedJacket:
+                    case SpecificType.BracedMonotower:
+                    case SpecificType.GuyedCaisson:
+                    case SpecificType.CaissonSpar:
+                    case SpecificType.TrussSpar:
+                    case SpecificType.CellSpar:
+                        terminationTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
                         break;
+                    // Subsea structures: the rigid flowline ties in at a connector hub.
                     case SpecificType.Standard:
                     case SpecificType.SubseaManifold:
                     case SpecificType.BiconicalMudMat:
@@ -231,34 +238,36 @@ namespace RalnoTo.Questor.Domain.Component
                     case SpecificType.TemplateWithIntegratedWellhead:
                     case SpecificType.FloatingTubingHead:
                     case SpecificType.FloatingProductionWellhead:
-                        terminationTypeSpecific = TerminationTypeSpecific.RiserFlowlineTieInRigid;
+                        terminationTypeSpecific = TerminationTypeSpecific.SubseaTieInConnectorHub;
                         break;
                     case SpecificType.R650:
                     case SpecificType.R850:
                         terminationTypeSpecific = TerminationTypeSpecific.SuctionAnchorFlowline;
                         break;
-                    case SpecificType.GravityBase:
-                        terminationTypeSpecific = TerminationTypeSpecific.SsivGuideFunnel;
+                    // Gravity bases carry their risers in J-tubes.
+                    case SpecificType.GBSConv:
+                    case SpecificType.GBSMono:
+                        terminationTypeSpecific = TerminationTypeSpecific.RiserJTube;
                         break;
                     case SpecificType.SubseaWell:
                         // A subsea tie-in only gives the well template when the user locked the
                         // general termination type. An unlocked subsea tie-in falls through to the
-                        // shore approach check, then to Flex.
+                        // shore approach check, then to a flexible riser.
                         if (IsSubseaTieIn() && IsGeneralTerminationTypeLocked())
                         {
-                            terminationTypeSpecific = TerminationTypeSpecific.SubseaTieInTypicalWellTemplate;
+                            terminationTypeSpecific = TerminationTypeSpecific.SubseaTieInConnectorHub;
                         }
                         else if (IsShoreApproach())
                         {
-                            terminationTypeSpecific = TerminationTypeSpecific.SsivGuideFunnel;
+                            terminationTypeSpecific = TerminationTypeSpecific.ShoreApproachShelvingBeach;
                         }
                         else
                         {
-                            terminationTypeSpecific = TerminationTypeSpecific.RiserPipelineTieInFlex;
+                            terminationTypeSpecific = TerminationTypeSpecific.RiserFlexibleLazyS;
                         }
                         break;
                     case SpecificType.ReinjectionWell:
-                        terminationTypeSpecific = TerminationTypeSpecific.SubseaTieInTypicalWellTemplate;
+                        terminationTypeSpecific = TerminationTypeSpecific.SubseaTieInConnectorHub;
                         break;
                 }
             }
@@ -269,15 +278,15 @@ namespace RalnoTo.Questor.Domain.Component
         private TerminationTypeSpecific CalculateDefaultTerminationTypeSpecificForASemiSubTieback()
         {
             TerminationTypeSpecific result;
-            // The 400 m threshold is inclusive: exactly 400 m gives the guide funnel, 399 m gives
-            // Flex.
+            // The 400 m threshold is inclusive: exactly 400 m gives a steel catenary riser, 399 m
+            // gives a flexible riser.
             if (RiserBaseWaterDepthM >= 400)
             {
-                result = TerminationTypeSpecific.RiserPipelineTieInGuideFunnel;
+                result = TerminationTypeSpecific.RiserSteelCatenary;
             }
             else
             {
-                result = TerminationTypeSpecific.RiserPipelineTieInFlex;
+                result = TerminationTypeSpecific.RiserFlexibleLazyS;
             }
 
             return result;
@@ -688,12 +697,13 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateUmbilicalLayVessel()
         {
             QValue Qval = _qPropTE["UmbilicalLayVessel"];
-            LinePipeLayVessel _umblayvess = LinePipeLayVessel.LayVesselPipe;
-            // The pipe lay vessel is preferred. The umbilical lay vessel is used only when the
-            // pipe vessel is not among the valid UI choices.
-            if (!OffshoreInstallationTechnical.UIValidLayVessels().Contains(LinePipeLayVessel.LayVesselPipe))
+            LinePipeLayVessel _umblayvess = LinePipeLayVessel.SLay;
+            // The pipe lay vessel (S-lay, the default pipe lay vessel) is preferred. The reel lay
+            // vessel, which lays umbilicals off its reel, is used only when the pipe vessel is not
+            // among the valid UI choices.
+            if (!OffshoreInstallationTechnical.UIValidLayVessels().Contains(LinePipeLayVessel.SLay))
             {
-                _umblayvess = LinePipeLayVessel.LayVesselUmbilical;
+                _umblayvess = LinePipeLayVessel.ReelShipSteel;
             }
             Qval.Parse((int)_umblayvess);
 

@@ -33,8 +33,9 @@ namespace RalnoTo.Questor.Domain.Component
             // must come before the rigid/flexible check below, which reads GeneralFlowlineType.
             if ((_qPropTE.ItemExists(PropertyName.MissingQValues.Pre10_3_FlowlineType)))
             {
-                // Any FlowlineType other than FlexibleFlowline maps to Rigid.
-                if (_qPropTE[PropertyName.MissingQValues.Pre10_3_FlowlineType].ToInt() == (int) FlowlineType.FlexibleFlowline)
+                // Any FlowlineType other than flexible maps to Rigid; the old value is read with
+                // GeneralFlowlineType's numbering.
+                if (_qPropTE[PropertyName.MissingQValues.Pre10_3_FlowlineType].ToInt() == (int) GeneralFlowlineType.Flexible)
                 { _qPropTE[PropertyName.GeneralFlowlineType].Parse((int)GeneralFlowlineType.Flexible); }
                 else { _qPropTE[PropertyName.GeneralFlowlineType].Parse((int)GeneralFlowlineType.Steel); }
                 

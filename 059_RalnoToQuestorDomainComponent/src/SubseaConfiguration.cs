@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace RalnoTo.Questor.Domain.Component
@@ -150,6 +152,186 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				_subsea.SubProject.RemoveComponent(riser);
 			}
+		}
+
+		#endregion
+
+		#region Generated layout
+
+		/// <summary>
+		/// Replaces the layout (items, manifolds, simple nodes, links, risers; loose equipment and
+		/// the installation stay) by one generated from the development's inputs: a root manifold
+		/// (a riser base under a topsides host, else a tie-back) and as many items of the chosen
+		/// type as the wells and spare slots need at the maximum wells per item, each linked to
+		/// the root. The wells fill the items in turn: production, water injection, gas
+		/// injection, then spare slots.
+		/// </summary>
+		public void GenerateNewConfiguration(ComponentType outboundComponentType)
+		{
+			foreach (var component in _subsea.SubProject.SubComponents
+				.Where(c => c is SubseaItem || c is SubseaManifold || c is SubseaSimpleNode || c is SubseaLink || c is SubseaRiser)
+				.ToList())
+			{
+				_subsea.SubProject.RemoveComponent(component);
+			}
+
+			var root = outboundComponentType == ComponentType.TOPSIDES
+				? AddSubComponent(SpecificType.SubseaManifold, InternalConstants.RiserBaseName, InternalConstants.RiserBaseDisplayName)
+				: AddSubComponent(SpecificType.SubseaManifold, InternalConstants.TiebackName, InternalConstants.TiebackDisplayName);
+			root.Properties[SubseaManifold.PropertyName.Type].Parse((int)(outboundComponentType == ComponentType.TOPSIDES
+				? SubseaConfigItemType.RiserBase
+				: SubseaConfigItemType.TieBack));
+
+			var properties = ((IQTechnicalEngine)_subsea).Properties;
+			Func<string, int> count = name => properties[name].IsNull ? 0 : Math.Max(0, properties[name].ToInt());
+			int[] wells = { count("ProductionWells"), count("WaterInjectionWells"), count("GasInjectionWells"), count("SpareSlots") };
+			string[] itemWellProperties =
+			{
+				SubseaItem.PropertyName.ProductionWells, SubseaItem.PropertyName.WIWells,
+				SubseaItem.PropertyName.GIWells, SubseaItem.PropertyName.SpareSlots
+			};
+
+			var itemType = (SubseaConfigItemType)count("ItemType");
+			int wellsPerItem = itemType == SubseaConfigItemType.WellSatellite ? 1 : Math.Max(1, count("MaximumWellsPerItem"));
+			int itemCount = (wells.Sum() + wellsPerItem - 1) / wellsPerItem;
+
+			int kind = 0;
+			for (int i = 0; i < itemCount; i++)
+			{
+				var item = AddSubComponent(SpecificType.SubseaItem, InternalConstants.ItemName, InternalConstants.ItemDisplayName);
+				var itemProperties = item.Properties;
+				itemProperties[SubseaItem.PropertyName.Type].Parse((int)itemType);
+				itemProperties[SubseaItem.PropertyName.Size].Parse(wellsPerItem);
+
+				int[] itemWells = new int[wells.Length];
+				for (int free = wellsPerItem; free > 0 && kind < wells.Length;)
+				{
+					int taken = Math.Min(free, wells[kind]);
+					itemWells[kind] += taken;
+					wells[kind] -= taken;
+					free -= taken;
+					if (wells[kind] == 0)
+					{
+						kind++;
+					}
+				}
+				for (int k = 0; k < itemWells.Length; k++)
+				{
+					itemProperties[itemWellProperties[k]].Parse(itemWells[k]);
+				}
+
+				AddSubseaLink(item, root);
+			}
+		}
+
+		#endregion
+
+		#region Duplication
+
+		private readonly List<QFieldDevComponent> _duplicates = new List<QFieldDevComponent>();
+
+		/// <summary>Starts a duplication of nodes and their links by the schematic.</summary>
+		public void PrepareDuplication()
+		{
+			_duplicates.Clear();
+		}
+
+		/// <summary>
+		/// Creates an empty component of the original's kind in the sub project; the caller then
+		/// copies the original's inputs into it.
+		/// </summary>
+		public QFieldDevComponent CreateDuplicateComponent(QFieldDevComponent original)
+		{
+			QFieldDevSubComponent duplicate;
+			switch (original)
+			{
+				case SubseaLink _:
+					duplicate = AddSubComponent(SpecificType.SubseaLink, InternalConstants.LinkName, InternalConstants.LinkDisplayName);
+					break;
+				case SubseaEquipment _:
+					duplicate = AddSubComponent(SpecificType.SubseaEquipment, InternalConstants.EquipmentName, InternalConstants.EquipmentDisplayName);
+					break;
+				case SubseaSimpleNode _:
+					duplicate = AddSubComponent(SpecificType.SubseaSimpleNode, InternalConstants.SimpleNodeName, InternalConstants.SimpleNodeDisplayName);
+					break;
+				case SubseaManifold _:
+					duplicate = AddSubComponent(SpecificType.SubseaManifold, InternalConstants.ComminglingManifoldName, InternalConstants.ComminglingManifoldDisplayName);
+					break;
+				case SubseaItem _:
+					duplicate = AddSubComponent(SpecificType.SubseaItem, InternalConstants.ItemName, InternalConstants.ItemDisplayName);
+					break;
+				default:
+					throw new ArgumentOutOfRangeException(nameof(original), original.GetType().Name, "A subsea node or link is expected.");
+			}
+			_duplicates.Add(duplicate);
+			return duplicate;
+		}
+
+		/// <summary>
+		/// Gives a duplicate (whose inputs, alias included, were copied from its original) the
+		/// alias its own name numbers it by, such as "Item 4" for SubseaItem4.
+		/// </summary>
+		public void SetDuplicateComponentAlias(QFieldDevComponent duplicate)
+		{
+			var prefixes = new[]
+			{
+				Tuple.Create(InternalConstants.LinkName, InternalConstants.LinkDisplayName),
+				Tuple.Create(InternalConstants.EquipmentName, InternalConstants.EquipmentDisplayName),
+				Tuple.Create(InternalConstants.SimpleNodeName, InternalConstants.SimpleNodeDisplayName),
+				Tuple.Create(InternalConstants.ComminglingManifoldName, InternalConstants.ComminglingManifoldDisplayName),
+				Tuple.Create(InternalConstants.ItemName, InternalConstants.ItemDisplayName)
+			};
+			foreach (var prefix in prefixes)
+			{
+				if (duplicate.Name.StartsWith(prefix.Item1, StringComparison.Ordinal)
+					&& int.TryParse(duplicate.Name.Substring(prefix.Item1.Length), out int number))
+				{
+					duplicate.Alias = prefix.Item2 + number;
+					return;
+				}
+			}
+		}
+
+		/// <summary>Places a duplicate node where the schematic drew it.</summary>
+		public void SetDuplicateComponentPosition(QFieldDevComponent duplicate, int x, int y)
+		{
+			if (duplicate is IComponentSubseaNode node)
+			{
+				node.NodePositionX = x;
+				node.NodePositionY = y;
+				node.IsPositionStored = true;
+			}
+		}
+
+		/// <summary>
+		/// Ends each duplicated link where its original ends: at the copy of that node when the
+		/// node was duplicated too, else at the node itself. The map is keyed by original ID.
+		/// </summary>
+		public void LinkDuplicateComponents(Dictionary<string, Tuple<QFieldDevComponent, QFieldDevComponent>> duplicateComponents)
+		{
+			foreach (var pair in duplicateComponents.Values.Where(p => p.Item1 is SubseaLink).ToList())
+			{
+				var originalEnd = pair.Item1.OutboundLinks.FirstOrDefault();
+				if (originalEnd == null || pair.Item2.OutboundLinks.Count > 0)
+				{
+					continue;
+				}
+				var end = duplicateComponents.TryGetValue(originalEnd.ID, out var copies) ? copies.Item2 : originalEnd;
+				_subsea.SubProject.CreateLink(pair.Item2, end);
+			}
+		}
+
+		/// <summary>
+		/// Ends a duplication: the drawn layout is the user's, so the development recalculates
+		/// from it.
+		/// </summary>
+		public void FinalizeDuplication()
+		{
+			if (_duplicates.Count > 0)
+			{
+				_subsea.UpdateUserSubseaGUIActions();
+			}
+			_duplicates.Clear();
 		}
 
 		#endregion

@@ -214,15 +214,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The flows of the flowline's service on its link. A daisy-chained link carries the
             // cumulative flows the development sets on it instead.
-            if (Adapter.IsFlowlineDaisyChained)
-            {
-                return;
-            }
-
-            FlowlineFluidType fluidType = FlowlineFluidType;
-            TotalGasFlow_MMscf_day = Adapter.TotalGasFlowMMScfPerDay(fluidType);
-            TotalHCLiquidFlow_Mbbl_day = Adapter.TotalHCLiquidFlowMbblPerDay(fluidType);
-            TotalWaterFlow_Mbbl_day = Adapter.TotalWaterFlowMbblPerDay(fluidType);
+            CalculateDefaultFlowrates();
         }
 
         QProperties IQTechnicalEngine.Properties { get => _qPropTE; set => _qPropTE = value; }
@@ -270,7 +262,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition(nameof(PipelineTemperature), "Inlet temperature", QValueType.Real, QUnitCategoryID.Temperature)]
             public const string PipelineTemperature = nameof(PipelineTemperature);
 
-            [QValueDefinition(nameof(Material), "Material", typeof(Material))]
+            [QValueDefinition(nameof(Material), "Material", QValueType.Integer)]
             public const string Material = nameof(Material);
 
             [QValueDefinition(nameof(Diameter), "Diameter", QValueType.Real, QUnitCategoryID.PipelineDiameter)]
@@ -305,6 +297,107 @@ namespace RalnoTo.Questor.Domain.Component
 
             [QValueDefinition(nameof(InsulationSpecificType), "Insulation", typeof(InsulationSpecificType))]
             public const string InsulationSpecificType = nameof(InsulationSpecificType);
+
+            [QValueDefinition(nameof(InsulationHeatTransferCoefficient), "Insulation U-value", QValueType.Real, QUnitCategoryID.HeatTransferCoefficient)]
+            public const string InsulationHeatTransferCoefficient = nameof(InsulationHeatTransferCoefficient);
+
+            [QValueDefinition(nameof(WellEndTerminationItem), "Well end termination", QValueType.Text)]
+            public const string WellEndTerminationItem = nameof(WellEndTerminationItem);
+
+            [QValueDefinition(nameof(TieBackEndTerminationItem), "Tie-back end termination", QValueType.Text)]
+            public const string TieBackEndTerminationItem = nameof(TieBackEndTerminationItem);
+
+            [QValueDefinition(nameof(OutletTemperature), "Outlet temperature", QValueType.Real, QUnitCategoryID.Temperature)]
+            public const string OutletTemperature = nameof(OutletTemperature);
+
+            [QValueDefinition(nameof(IsBuried), "Buried", QValueType.Boolean)]
+            public const string IsBuried = nameof(IsBuried);
+
+            #region Sizing inputs and Beggs-Brill values (one line's share)
+
+            [QValueDefinition(nameof(HCLiquidFlow), "HC liquid flow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow)]
+            public const string HCLiquidFlow = nameof(HCLiquidFlow);
+
+            [QValueDefinition(nameof(WaterFlow), "Water flow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow)]
+            public const string WaterFlow = nameof(WaterFlow);
+
+            [QValueDefinition(nameof(FlowType), "Flow type", QValueType.Integer)]
+            public const string FlowType = nameof(FlowType);
+
+            [QValueDefinition(nameof(API), "Liquid density", QValueType.Real, QUnitCategoryID.DensityLiquid)]
+            public const string API = nameof(API);
+
+            [QValueDefinition(nameof(GasMW), "Gas molecular weight", QValueType.Real)]
+            public const string GasMW = nameof(GasMW);
+
+            [QValueDefinition(nameof(Length), "Length", QValueType.Real, QUnitCategoryID.LengthLong)]
+            public const string Length = nameof(Length);
+
+            [QValueDefinition(nameof(WaterDepth), "Water depth", QValueType.Real, QUnitCategoryID.LengthMarine)]
+            public const string WaterDepth = nameof(WaterDepth);
+
+            [QValueDefinition(nameof(InletElevationm), "Inlet elevation", QValueType.Real, QUnitCategoryID.LengthMedium)]
+            public const string InletElevationm = nameof(InletElevationm);
+
+            [QValueDefinition(nameof(OutletElevationm), "Outlet elevation", QValueType.Real, QUnitCategoryID.LengthMedium)]
+            public const string OutletElevationm = nameof(OutletElevationm);
+
+            [QValueDefinition(nameof(PipelinePressureLocked), "Locked pressure", QValueType.Integer)]
+            public const string PipelinePressureLocked = nameof(PipelinePressureLocked);
+
+            [QValueDefinition(nameof(SalesGasFromLNG), "Sales gas from LNG", QValueType.Boolean)]
+            public const string SalesGasFromLNG = nameof(SalesGasFromLNG);
+
+            [QValueDefinition(nameof(PLIDinMetres), "Inner diameter", QValueType.Real, QUnitCategoryID.LengthMedium)]
+            public const string PLIDinMetres = nameof(PLIDinMetres);
+
+            [QValueDefinition(nameof(SuperficialGasVelocity), "Superficial gas velocity", QValueType.Real, QUnitCategoryID.SpeedFluid)]
+            public const string SuperficialGasVelocity = nameof(SuperficialGasVelocity);
+
+            [QValueDefinition(nameof(SuperficialLiquidVelocity), "Superficial liquid velocity", QValueType.Real, QUnitCategoryID.SpeedFluid)]
+            public const string SuperficialLiquidVelocity = nameof(SuperficialLiquidVelocity);
+
+            [QValueDefinition(nameof(GasDensity), "Gas density", QValueType.Real, QUnitCategoryID.DensityGas)]
+            public const string GasDensity = nameof(GasDensity);
+
+            [QValueDefinition(nameof(LiquidDensity), "Liquid density", QValueType.Real, QUnitCategoryID.DensityLiquid)]
+            public const string LiquidDensity = nameof(LiquidDensity);
+
+            [QValueDefinition(nameof(GasViscosity), "Gas viscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid)]
+            public const string GasViscosity = nameof(GasViscosity);
+
+            [QValueDefinition(nameof(LiquidViscosity), "Liquid viscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid)]
+            public const string LiquidViscosity = nameof(LiquidViscosity);
+
+            [QValueDefinition(nameof(StartPressure), "Start pressure", QValueType.Real, QUnitCategoryID.Pressure)]
+            public const string StartPressure = nameof(StartPressure);
+
+            [QValueDefinition(nameof(BBInputPipelength), "Pipe length", QValueType.Real, QUnitCategoryID.LengthMedium)]
+            public const string BBInputPipelength = nameof(BBInputPipelength);
+
+            [QValueDefinition(nameof(InclinationAngle), "Inclination angle", QValueType.Real)]
+            public const string InclinationAngle = nameof(InclinationAngle);
+
+            [QValueDefinition(nameof(CalculateInlet), "Calculate inlet", QValueType.Boolean)]
+            public const string CalculateInlet = nameof(CalculateInlet);
+
+            #endregion
+
+            #region Electrical heating
+
+            [QValueDefinition(nameof(ElectricalHeatingSelected), "Electrical heating", QValueType.Boolean)]
+            public const string ElectricalHeatingSelected = nameof(ElectricalHeatingSelected);
+
+            [QValueDefinition(nameof(ElectricalHeatingTechnology), "Electrical heating technology", QValueType.Integer)]
+            public const string ElectricalHeatingTechnology = nameof(ElectricalHeatingTechnology);
+
+            [QValueDefinition(nameof(ElectricalHeatingOperation), "Electrical heating operation", QValueType.Integer)]
+            public const string ElectricalHeatingOperation = nameof(ElectricalHeatingOperation);
+
+            [QValueDefinition(nameof(ElectricalHeatingTargetTemperature), "Electrical heating target temperature", QValueType.Real, QUnitCategoryID.Temperature)]
+            public const string ElectricalHeatingTargetTemperature = nameof(ElectricalHeatingTargetTemperature);
+
+            #endregion
         }
     }
 }

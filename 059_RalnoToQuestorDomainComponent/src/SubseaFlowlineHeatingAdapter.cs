@@ -44,12 +44,6 @@ namespace RalnoTo.Questor.Domain.Component
                 if (!Flowline.Adapter.IsElectricalHeatingSelected)
                     return false;
 
-                // The pipe-in-pipe check must come before TechnologyPreference is read, because
-                // TechnologyPreference throws for insulation types it does not list.
-                var insulationType = (InsulationGeneralType)FlowlineProperties["InsulationGeneralType"].ToInt();
-                if (insulationType == InsulationGeneralType.PipeInPipe)
-                    return false;
-
                 // Heating is available only when the technology implied by the insulation equals
                 // the host's heating technology.
                 var technologyMatches = ((IHeatedFlowlineAdapter)this).TechnologyPreference == Flowline.HostSubseaHeatingTechnology;
@@ -91,16 +85,17 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 var insulationType = (InsulationGeneralType)FlowlineProperties["InsulationGeneralType"].ToInt();
-                // CO2Jacket maps to direct heating. Water retention, expanded polyurethane and
-                // ThareIvalan map to heat tracing. Any other type throws
-                // InvalidOperationException.
+                // A single (wet insulated or bare) pipe is heated directly, the current running
+                // in its wall; a pipe-in-pipe line is heat traced in its annulus. Any other type
+                // throws InvalidOperationException.
                 switch (insulationType)
                 {
-                    case InsulationGeneralType.CO2Jacket:
+                    case InsulationGeneralType.None:
+                    case InsulationGeneralType.WetPuFoam:
                         return HeatedFlowlineTechnology.DirectHeating;
-                    case InsulationGeneralType.WaterRetention:
-                    case InsulationGeneralType.ExpandedPolyurethane:
-                    case InsulationGeneralType.ThareIvalan:
+                    case InsulationGeneralType.PipPuFoam:
+                    case InsulationGeneralType.PipAerogel:
+                    case InsulationGeneralType.PipItpIzoflex:
                         return HeatedFlowlineTechnology.HeatTracing;
                     default:
                         throw new InvalidOperationException($"Unsupported insulation type for electrical heating: {insulationType}");
@@ -115,7 +110,7 @@ namespace RalnoTo.Questor.Domain.Component
         double IHeatedFlowlineAdapter.PipelineInsulationHeatTransferCoefficient_Btu_per_hr_per_ft2F
             => FlowlineProperties["InsulationHeatTransferCoefficient"].ToDouble(
                     QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_degree_Centigrade);
-        double IHeatedFlowlineAdapter.PipelineInletTemperature_degC => FlowlineProperties["InletTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+        double IHeatedFlowlineAdapter.PipelineInletTemperature_degC => FlowlineProperties["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
         double IHeatedFlowlineAdapter.PipelineInletPressure_bara => FlowlineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
         double IHeatedFlowlineAdapter.PipelineOilFlowrate_bbl_per_day => FlowlineProperties["TotalHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
         double IHeatedFlowlineAdapter.PipelineWaterFlowrate_bbl_per_day => FlowlineProperties["TotalWaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);

@@ -28,6 +28,7 @@ namespace RalnoTo.Questor.Domain.Component
         public bool IsElectricallyHeated;
         public HeatedFlowlineTechnology ElectricalHeatingTechnology;
         public LinePipeLayVessel FlowlineLayVessel;
+        public bool IsBuried;
 
         public SubseaInstallationFlowlineData(SubseaFlowline flowline)
         {
@@ -35,6 +36,7 @@ namespace RalnoTo.Questor.Domain.Component
             Count = flowline.NumberOfFlowlines;
             Length_km = flowline.Length_km;
             FlowlineLayVessel = flowline.Adapter.FlowlineLayVessel;
+            IsBuried = flowline.Adapter.IsBuried;
 
             WaterDepth_m = properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
 

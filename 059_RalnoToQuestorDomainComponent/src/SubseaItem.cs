@@ -1,5 +1,8 @@
+using System;
 using System.Linq;
 using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component
@@ -8,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// A subsea well item (well cluster, template or satellite well): its wells, spare slots,
     /// services and umbilical termination, as placed on the subsea schematic.
     /// </summary>
-    public class SubseaItem : QFieldDevSubComponent, IQTechnicalEngine, ILinkEndNode, IItemOrManifold
+    public class SubseaItem : QFieldDevSubComponent, IQTechnicalEngine, IQCostEngine, ILinkEndNode, IItemOrManifold
     {
         /// <summary>
         /// Standard cubic metres per standard cubic foot, and cubic metres per barrel.
@@ -27,6 +30,8 @@ namespace RalnoTo.Questor.Domain.Component
             ComponentType = ComponentType.COMP_SUBSEA_PROJECTLEVEL;
             SubComponentSubType = (int)SpecificType.SubseaItem;
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
+            InitCostCalculations();
+            _qcvalRoot = _costValueHandler.InitialiseRootCostValue();
         }
 
         internal ISubseaItemAdapter Adapter { get; }
@@ -216,7 +221,278 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public bool HasStub => !(OutboundLinks.Count > 0 && OutboundLinks[0] is SubseaLink link) || link.IsStub;
 
+        #region Structure and manifolding weights
+
+        /// <summary>
+        /// Gets the slots the item's structure is sized on: its wells and spare slots. A satellite
+        /// well stands without a structure of its own.
+        /// </summary>
+        private int StructureSlots => IsSatelliteWell ? 0 : WellsServiced;
+
+        private int SpareSlotsFor(SpareSlotsType spareSlotsType) => SpareSlotsType == spareSlotsType ? NumberOfSpareSlots : 0;
+
+        /// <summary>
+        /// Reads a weight of the main structure table, on the row for the given number of slots.
+        /// </summary>
+        private double MainStructureTableWeight(int slots, DataItem column, QUnitID requiredUnit)
+        {
+            if (slots <= 0)
+            {
+                return 0;
+            }
+
+            return TechnicalDatabase.GetItemFromTable(DataItem.LookupTableMainStructureWeight,
+                                                      slots,
+                                                      (int)DataItem.LookupTableNumberOfTerminationsColumn,
+                                                      QUnitID.Dimensionless_Dimensionless,
+                                                      (int)column,
+                                                      requiredUnit);
+        }
+
+        /// <summary>
+        /// Structure weight of a cluster or template, from the main structure table on the row of
+        /// its wells and spare slots.
+        /// </summary>
+        internal double CalculateCostQuantityMainStructure(CostCalculationArgs args) =>
+            MainStructureTableWeight(StructureSlots, DataItem.LookupTableWeightColumn, args.RequiredUnit);
+
+        /// <summary>
+        /// Protection weight of a cluster or template: zero unless trawler protection is required.
+        /// </summary>
+        internal double CalculateCostQuantityMainProtectionStructure(CostCalculationArgs args) =>
+            Adapter.IsTrawlerProtectionRequired
+                ? MainStructureTableWeight(StructureSlots, DataItem.LookupTableFrameTrawlPilesWeightColumn, args.RequiredUnit)
+                : 0;
+
+        /// <summary>
+        /// Pile weight of a cluster or template, in the table column of the soil condition.
+        /// </summary>
+        internal double CalculateCostQuantityMainPiles(CostCalculationArgs args)
+        {
+            DataItem column;
+            switch (Adapter.SoilCondition)
+            {
+                case SoilCondition.SoilGood:
+                    column = DataItem.LookupTableGoodSoilConditionFrameRootPilesWeightColumn;
+                    break;
+                case SoilCondition.SoilAverage:
+                    column = DataItem.LookupTableAverageSoilConditionFrameRootPilesWeightColumn;
+                    break;
+                case SoilCondition.SoilPoor:
+                    column = DataItem.LookupTablePoorSoilConditionFrameRootPilesWeightColumn;
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException(Adapter.SoilCondition.ToString(),
+                        "Unhandled soil condition in SubseaItem.CalculateCostQuantityMainPiles");
+            }
+
+            return MainStructureTableWeight(StructureSlots, column, args.RequiredUnit);
+        }
+
+        /// <summary>
+        /// Protection structure over a satellite well (the one-slot row of the table) when
+        /// trawler protection is required; clusters and templates have their main protection.
+        /// </summary>
+        internal double CalculateCostQuantityClusterSatelliteProtectionStructure(CostCalculationArgs args) =>
+            IsSatelliteWell && Adapter.IsTrawlerProtectionRequired
+                ? MainStructureTableWeight(1, DataItem.LookupTableFrameTrawlPilesWeightColumn, args.RequiredUnit)
+                : 0;
+
+        /// <summary>
+        /// Production manifolding of a cluster or template: one connection per production well,
+        /// spare connections for the spare slots kept for production.
+        /// </summary>
+        internal double CalculateCostQuantityProductionManifoldingPipingAndValves(CostCalculationArgs args) =>
+            ManifoldingPipingAndValvesWeight(args, FlowlineFluidType.Production, NumberOfProductionWells, SpareSlotsFor(SpareSlotsType.Production),
+                Adapter.ProductionOilFlowPerWellBblPerDay / 1000, Adapter.ProductionGasFlowPerWellMmScfPerDay);
+
+        /// <summary>
+        /// Test service manifolding, when the item has a test service line: sized like the
+        /// production manifolding, whose phase it follows.
+        /// </summary>
+        internal double CalculateCostQuantityTestServiceManifoldingPipingAndValves(CostCalculationArgs args) =>
+            HasATestServiceLine
+                ? ManifoldingPipingAndValvesWeight(args, FlowlineFluidType.TestService, NumberOfProductionWells, SpareSlotsFor(SpareSlotsType.Production),
+                    Adapter.ProductionOilFlowPerWellBblPerDay / 1000, Adapter.ProductionGasFlowPerWellMmScfPerDay)
+                : 0;
+
+        /// <summary>
+        /// Gas lift manifolding to the production wells, when the item has a gas lift line; the
+        /// liquid flow it is sized on is the production flow.
+        /// </summary>
+        internal double CalculateCostQuantityGasLiftManifoldingPipingAndValves(CostCalculationArgs args) =>
+            HasAGasLiftLine
+                ? ManifoldingPipingAndValvesWeight(args, FlowlineFluidType.GasLift, NumberOfProductionWells, SpareSlotsFor(SpareSlotsType.Production),
+                    Adapter.ProductionOilFlowPerWellBblPerDay / 1000, 0)
+                : 0;
+
+        internal double CalculateCostQuantityGasInjectionManifoldingPipingAndValves(CostCalculationArgs args) =>
+            ManifoldingPipingAndValvesWeight(args, FlowlineFluidType.GasInjection, NumberOfGasInjectionWells, SpareSlotsFor(SpareSlotsType.GasInjection),
+                0, Adapter.GasInjectionFlowPerWellMmScfPerDay);
+
+        internal double CalculateCostQuantityWaterInjectionManifoldingPipingAndValves(CostCalculationArgs args) =>
+            ManifoldingPipingAndValvesWeight(args, FlowlineFluidType.WaterInjection, NumberOfWaterInjectionWells, SpareSlotsFor(SpareSlotsType.WaterInjection),
+                Adapter.WaterInjectionFlowPerWellBblPerDay / 1000, 0);
+
+        /// <summary>
+        /// Weight of the piping and valves of one fluid on a cluster or template (none on a
+        /// satellite, or without wells of the fluid), rounded up to whole tonnes as the manifolds do.
+        /// </summary>
+        private double ManifoldingPipingAndValvesWeight(CostCalculationArgs args, FlowlineFluidType fluidType, int wells, int spareSlots,
+                                                        double liquidFlowPerWellMbblPerDay, double gasFlowPerWellMmScfPerDay)
+        {
+            if (IsSatelliteWell || wells <= 0)
+            {
+                return 0;
+            }
+
+            double quantity = Maths.RoundUp(
+                Manifolding.CalculateManifoldPipingAndValveWeightTe(Type, fluidType, spareSlots, wells, Adapter.MainProduct,
+                                                                    liquidFlowPerWellMbblPerDay, gasFlowPerWellMmScfPerDay,
+                                                                    Adapter.GasOilRatioScfPerBbl, Adapter.DesignPressurePsig),
+                0);
+            return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, quantity);
+        }
+
+        #endregion
+
         double ILinkEndNode.WaterDepthM => _qPropTE[PropertyName.WaterDepth].ToDouble(QUnitID.Length_Metres);
+
+        #region IQCostEngine members
+
+        private readonly CostValueHandler _costValueHandler = new CostValueHandler();
+
+        /// <summary>
+        /// Weights are costed at the rates of the subsea manifolds: those of retrievable modules
+        /// when the development selects them, else the diverless material rates when installation
+        /// is diverless.
+        /// </summary>
+        private void InitCostCalculations()
+        {
+            _costValueHandler.AddCostQuantityCalculations("MainStructure", CalculateCostQuantityMainStructure);
+            _costValueHandler.AddCostQuantityCalculations("MainProtectionStructure", CalculateCostQuantityMainProtectionStructure);
+            _costValueHandler.AddCostQuantityCalculations("SatelliteProtectionStructure", CalculateCostQuantityClusterSatelliteProtectionStructure);
+            _costValueHandler.AddCostQuantityCalculations("MainPiles", CalculateCostQuantityMainPiles);
+            _costValueHandler.AddCostQuantityCalculations("ManifoldPipeValvesProduction", CalculateCostQuantityProductionManifoldingPipingAndValves);
+            _costValueHandler.AddCostQuantityCalculations("ManifoldPipeValvesTest", CalculateCostQuantityTestServiceManifoldingPipingAndValves);
+            _costValueHandler.AddCostQuantityCalculations("ManifoldPipeValvesGasLift", CalculateCostQuantityGasLiftManifoldingPipingAndValves);
+            _costValueHandler.AddCostQuantityCalculations("ManifoldPipeValvesGasInjection", CalculateCostQuantityGasInjectionManifoldingPipingAndValves);
+            _costValueHandler.AddCostQuantityCalculations("ManifoldPipeValvesWaterInjection", CalculateCostQuantityWaterInjectionManifoldingPipingAndValves);
+
+            _costValueHandler.AddCostUnitRateCalculations("MainStructure", args => StructureUnitRate(DataItem.CostDatabaseManifoldLegsStructureMaterialUnitRate,
+                DataItem.CostDatabaseDiverlessManifoldLegsStructureMaterialUnitRate, DataItem.CostDatabaseManifoldLegsFabricationRate,
+                DataItem.CostDatabaseRetrievableModuleConfigurationBasicStructureMaterialUnitRate, DataItem.CostDatabaseRetrievableModuleConfigurationBasicStructureFabricationRate,
+                1.0, args.RequiredUnit));
+            CostValueHandler.CostCalculation protectionRate = args => StructureUnitRate(DataItem.CostDatabaseManifoldProtectionStructureMaterialUnitRate,
+                DataItem.CostDatabaseDiverlessManifoldProtectionStructureMaterialUnitRate, DataItem.CostDatabaseManifoldProtectionStructureFabricationRate,
+                DataItem.CostDatabaseRetrievableModuleConfigurationProtectionStructureMaterialUnitRate, DataItem.CostDatabaseRetrievableModuleConfigurationProtectionStructureFabricationRate,
+                1.0, args.RequiredUnit);
+            _costValueHandler.AddCostUnitRateCalculations("MainProtectionStructure", protectionRate);
+            _costValueHandler.AddCostUnitRateCalculations("SatelliteProtectionStructure", protectionRate);
+            _costValueHandler.AddCostUnitRateCalculations("MainPiles", args => StructureUnitRate(DataItem.CostDatabaseManifoldPilesMaterialUnitRate,
+                DataItem.CostDatabaseDiverlessManifoldPilesMaterialUnitRate, DataItem.CostDatabaseManifoldPilesFabricationRate,
+                DataItem.CostDatabaseRetrievableModuleConfigurationPilesMaterialUnitRate, DataItem.CostDatabaseRetrievableModuleConfigurationPilesFabricationRate,
+                1.0, args.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations("ManifoldPipeValvesProduction", args => PipingAndValvesUnitRate(Adapter.ProductionPipingAndValveCostFactor, args.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations("ManifoldPipeValvesTest", args => PipingAndValvesUnitRate(Adapter.TestServicePipingAndValveCostFactor, args.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations("ManifoldPipeValvesGasLift", args => PipingAndValvesUnitRate(Adapter.GasLiftPipingAndValveCostFactor, args.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations("ManifoldPipeValvesGasInjection", args => PipingAndValvesUnitRate(Adapter.GasInjectionPipingAndValveCostFactor, args.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations("ManifoldPipeValvesWaterInjection", args => PipingAndValvesUnitRate(Adapter.WaterInjectionPipingAndValveCostFactor, args.RequiredUnit));
+        }
+
+        private double PipingAndValvesUnitRate(double materialCostFactor, QUnitID requiredUnit) =>
+            StructureUnitRate(DataItem.CostDatabaseManifoldPipingAndValveMaterialUnitRate,
+                DataItem.CostDatabaseDiverlessManifoldPipingAndValveMaterialUnitRate, DataItem.CostDatabaseManifoldPipingAndValveFabricationRate,
+                DataItem.CostDatabaseRetrievableModuleConfigurationPipingAndValveMaterialUnitRate, DataItem.CostDatabaseRetrievableModuleConfigurationPipingAndValveFabricationRate,
+                materialCostFactor, requiredUnit);
+
+        /// <summary>
+        /// Rate per unit of weight: the material rate (times the material's cost factor) plus the
+        /// fabrication hours per tonne at the labour rate.
+        /// </summary>
+        private double StructureUnitRate(DataItem material, DataItem diverlessMaterial, DataItem fabrication,
+                                         DataItem retrievableMaterial, DataItem retrievableFabrication,
+                                         double materialCostFactor, QUnitID requiredUnit)
+        {
+            DataItem labour = DataItem.CostDatabaseManifoldLabourRate;
+            if (Adapter.RetrievableModules)
+            {
+                material = retrievableMaterial;
+                fabrication = retrievableFabrication;
+                labour = DataItem.CostDatabaseRetrievableModuleConfigurationLabourRate;
+            }
+            else if (Adapter.DiverlessInstallation)
+            {
+                material = diverlessMaterial;
+            }
+
+            double materialRate = CostDatabase.GetItem(material, requiredUnit) * materialCostFactor;
+            double labourRate = CostDatabase.GetItem(labour, QUnitID.Man_time_Man_hours);
+            double fabricationHoursPerTonne = CostDatabase.GetItem(fabrication, QUnitID.Mass_Tonnes);
+            double tonnesPerRequiredUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, QUnitID.Mass_Tonnes, requiredUnit, 1.0);
+            return materialRate + fabricationHoursPerTonne * labourRate / tonnesPerRequiredUnit;
+        }
+
+        /// <summary>
+        /// Rebuilds the cost sheet: the structure lines of the item's kind (a satellite has only
+        /// its protection), then the manifolding of the fluids it has wells or lines for.
+        /// </summary>
+        private void ResetQCostValues()
+        {
+            _qcvalRoot = _costValueHandler.InitialiseRootCostValue();
+
+            QCostValue structure = _qcvalRoot.AddLineItem("MainStructureTotal", "Main structure", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.MassLarge);
+            if (IsSatelliteWell)
+            {
+                structure.AddLineItem("SatelliteProtectionStructure", "Protection structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            }
+            else
+            {
+                structure.AddLineItem("MainStructure", "Structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                structure.AddLineItem("MainProtectionStructure", "Protection structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                structure.AddLineItem("MainPiles", "Piles", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+
+                QCostValue manifolding = _qcvalRoot.AddLineItem("ManifoldPipeValves", "Manifold piping and valves", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.MassLarge);
+                if (HasProduction)
+                {
+                    manifolding.AddLineItem("ManifoldPipeValvesProduction", "Production", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                }
+                if (HasWaterInjection)
+                {
+                    manifolding.AddLineItem("ManifoldPipeValvesWaterInjection", "Water injection", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                }
+                if (HasGasInjection)
+                {
+                    manifolding.AddLineItem("ManifoldPipeValvesGasInjection", "Gas injection", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                }
+                if (HasProduction && HasATestServiceLine)
+                {
+                    manifolding.AddLineItem("ManifoldPipeValvesTest", "Test", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                }
+                if (HasProduction && HasAGasLiftLine)
+                {
+                    manifolding.AddLineItem("ManifoldPipeValvesGasLift", "Well gas lift", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+                }
+            }
+
+            _costValueHandler.SetComponent(this);
+        }
+
+        void IQCostEngine.Calculate()
+        {
+            _costValueHandler.StoreLockedValues();
+            ResetQCostValues();
+            _costValueHandler.RestoreLockedValues();
+            _costValueHandler.CostComponent();
+        }
+
+        QCostValue IQCostEngine.RootCostValue
+        {
+            get => _qcvalRoot;
+            set => _qcvalRoot = value;
+        }
+
+        #endregion
 
         #region IQTechnicalEngine members
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component.PipeSize;
@@ -33,6 +34,7 @@ namespace RalnoTo.Questor.Domain.Component
             ComponentType = ComponentType.COMP_SUBSEA_PROJECTLEVEL;
             SubComponentSubType = (int)SpecificType.SubseaLink;
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
+            _qPropTE[PropertyName.UmbilicalConnections].Parse(true);
         }
 
         /// <summary>
@@ -138,6 +140,254 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         #region Umbilical
+
+        /// <summary>
+        /// Hydraulically actuated tree valves (master, wing, annulus and crossover, chemical
+        /// injection) a direct hydraulic system drives through one tube each, and the downhole
+        /// safety valve it drives through a secondary (high pressure) tube.
+        /// </summary>
+        private const int DirectHydraulicControlTubesPerWell = 6;
+        private const int DirectHydraulicSecondaryControlTubesPerWell = 1;
+
+        /// <summary>
+        /// An electro-hydraulic umbilical carries low pressure supply tubes (a duty and a spare) and
+        /// one high pressure supply tube for the downhole safety valves.
+        /// </summary>
+        private const int ElectroHydraulicSupplyTubes = 2;
+        private const int ElectroHydraulicHighPressureSupplyTubes = 1;
+
+        /// <summary>
+        /// Default sizes (in) of the control tubes, the inhibitor tubes (hydrate, and scale or
+        /// corrosion), and the cables (mm2) an umbilical starts from.
+        /// </summary>
+        private const double DefaultControlTubeSizeIn = 0.5;
+        private const double DefaultSecondaryControlTubeSizeIn = 0.375;
+        private const double DefaultChemicalTubeSizeIn = 1.0;
+        private const double DefaultSecondaryChemicalTubeSizeIn = 0.5;
+        private const double DefaultElectricalSignalCableSizeMm2 = 2.5;
+        private const double DefaultStandardPowerCableSizeMm2 = 16.0;
+        private const double DefaultHighLoadPowerCableSizeMm2 = 95.0;
+
+        /// <summary>
+        /// Cables of each kind an umbilical carries: signal and standard power in redundant pairs,
+        /// high load power as one three-core cable.
+        /// </summary>
+        private const int RedundantCablePair = 2;
+        private const int HighLoadPowerCableCount = 1;
+
+        /// <summary>
+        /// Standard umbilical tube bores (in) and power cable conductor cross-sections (mm2).
+        /// </summary>
+        private static readonly SizeOptionList TubeDiameters = new SizeOptionList(QUnitCategoryID.LengthShort, QUnitID.Length_Inches,
+            0.25, 0.375, 0.5, 0.625, 0.75, 1.0, 1.25, 1.5, 2.0);
+
+        private static readonly SizeOptionList PowerCableXsas = new SizeOptionList(QUnitCategoryID.AreaSmall, QUnitID.Area_Square_millimetre,
+            10, 16, 25, 35, 50, 70, 95, 120, 150, 185, 240);
+
+        private int _numberOfControlTubesUpstreamFromThisLink;
+        private int _numberOfSecondaryControlTubesUpstreamFromThisLink;
+
+        /// <summary>
+        /// Gets or sets whether the link carries an umbilical alongside its flowlines.
+        /// </summary>
+        public bool UmbilicalConnections
+        {
+            get => _qPropTE[PropertyName.UmbilicalConnections].ToBoolean();
+            set => _qPropTE[PropertyName.UmbilicalConnections].Parse(value);
+        }
+
+        /// <summary>
+        /// Gets or sets the direct hydraulic control tubes of the wells beyond this link in a daisy
+        /// chain, which its umbilical carries on. Set to 0, the tube size goes back to the link's own.
+        /// </summary>
+        public int NumberOfControlTubesUpstreamFromThisLink
+        {
+            get => _numberOfControlTubesUpstreamFromThisLink;
+            set
+            {
+                _numberOfControlTubesUpstreamFromThisLink = value;
+                if (value == 0)
+                {
+                    DirectHydraulicControlTubeSizeToUseIn = DefaultControlTubeSizeIn;
+                }
+            }
+        }
+
+        public int NumberOfSecondaryControlTubesUpstreamFromThisLink
+        {
+            get => _numberOfSecondaryControlTubesUpstreamFromThisLink;
+            set
+            {
+                _numberOfSecondaryControlTubesUpstreamFromThisLink = value;
+                if (value == 0)
+                {
+                    DirectHydraulicSecondaryControlTubeSizeToUseIn = DefaultSecondaryControlTubeSizeIn;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the control tube size a direct hydraulic umbilical takes: the largest of
+        /// the links it carries tubes for.
+        /// </summary>
+        public double DirectHydraulicControlTubeSizeToUseIn { get; set; } = DefaultControlTubeSizeIn;
+
+        public double DirectHydraulicSecondaryControlTubeSizeToUseIn { get; set; } = DefaultSecondaryControlTubeSizeIn;
+
+        private bool IsDirectHydraulic => Adapter.ControlSystemType == ControlSystems.DirectHydraulic;
+
+        /// <summary>
+        /// Gets the direct hydraulic control tubes of the wells and slots the link serves itself.
+        /// </summary>
+        public int NumberDirectHydraulicControlTubes =>
+            IsDirectHydraulic && UmbilicalConnections ? DirectHydraulicControlTubesPerWell * Adapter.NumberOfWellsOrSlotsServedDirectly(this) : 0;
+
+        public int NumberDirectHydraulicSecondaryControlTubes =>
+            IsDirectHydraulic && UmbilicalConnections ? DirectHydraulicSecondaryControlTubesPerWell * Adapter.NumberOfWellsOrSlotsServedDirectly(this) : 0;
+
+        /// <summary>
+        /// Works out the umbilical's length, tubes and cables (the user's fixed values stay). A
+        /// link without umbilical connections, or a stub, carries none.
+        /// </summary>
+        public void CalculateUmbilicals()
+        {
+            if (!UmbilicalConnections || IsStub)
+            {
+                foreach (string name in new[] { PropertyName.UmbilicalLength, PropertyName.ControlTubeNumber, PropertyName.ControlTubeNumber2,
+                    PropertyName.InhibitorChemicalTubeNumber, PropertyName.InhibitorChemicalTubeNumber2 })
+                {
+                    _qPropTE[name].ForceParse(0);
+                }
+                foreach (string name in new[] { PropertyName.InhibitorChemicals, PropertyName.ElectricalSignalCablesSelected,
+                    PropertyName.OpticalSignalCablesSelected, PropertyName.StandardPowerCablesSelected, PropertyName.HighLoadPowerCablesSelected })
+                {
+                    _qPropTE[name].ForceParse(false);
+                }
+                return;
+            }
+
+            _qPropTE[PropertyName.UmbilicalLength].Parse(FlowlineLengthKm, QUnitID.Length_Kilometres);
+
+            if (IsDirectHydraulic)
+            {
+                SetTubes(PropertyName.ControlTubeNumber, NumberDirectHydraulicControlTubes + NumberOfControlTubesUpstreamFromThisLink,
+                    PropertyName.ControlTubeSize, DirectHydraulicControlTubeSizeToUseIn);
+                SetTubes(PropertyName.ControlTubeNumber2, NumberDirectHydraulicSecondaryControlTubes + NumberOfSecondaryControlTubesUpstreamFromThisLink,
+                    PropertyName.ControlTubeSize2, DirectHydraulicSecondaryControlTubeSizeToUseIn);
+            }
+            else
+            {
+                SetTubes(PropertyName.ControlTubeNumber, ElectroHydraulicSupplyTubes, PropertyName.ControlTubeSize, DefaultControlTubeSizeIn);
+                SetTubes(PropertyName.ControlTubeNumber2, ElectroHydraulicHighPressureSupplyTubes, PropertyName.ControlTubeSize2, DefaultSecondaryControlTubeSizeIn);
+            }
+
+            QValue inhibitorChemicals = _qPropTE[PropertyName.InhibitorChemicals];
+            inhibitorChemicals.Parse(Adapter.IsInhibitorChemicalsSelected);
+            int chemicalTubes = inhibitorChemicals.ToBoolean() ? 1 : 0;
+            SetTubes(PropertyName.InhibitorChemicalTubeNumber, chemicalTubes, PropertyName.InhibitorChemicalTubeSize, DefaultChemicalTubeSizeIn);
+            SetTubes(PropertyName.InhibitorChemicalTubeNumber2, chemicalTubes, PropertyName.InhibitorChemicalTubeSize2, DefaultSecondaryChemicalTubeSizeIn);
+
+            SetCables(PropertyName.ElectricalSignalCablesSelected, Adapter.IsElectricalSignalCablesSelected,
+                PropertyName.ElectricalSignalNumber, RedundantCablePair, PropertyName.ElectricalSignalCableSize, DefaultElectricalSignalCableSizeMm2);
+            SetCables(PropertyName.OpticalSignalCablesSelected, Adapter.IsOpticalSignalCablesSelected,
+                PropertyName.OpticalSignalCableNumber, RedundantCablePair, null, 0);
+            SetCables(PropertyName.StandardPowerCablesSelected, Adapter.IsStandardPowerCablesSelected,
+                PropertyName.StandardPowerCablesNumber, RedundantCablePair, PropertyName.StandardPowerCablesSize, DefaultStandardPowerCableSizeMm2);
+            SetCables(PropertyName.HighLoadPowerCablesSelected, Adapter.IsHighLoadPowerCablesSelected,
+                PropertyName.HighLoadPowerCablesNumber, HighLoadPowerCableCount, PropertyName.HighLoadPowerCablesSize, DefaultHighLoadPowerCableSizeMm2);
+        }
+
+        private void SetTubes(string numberName, int number, string sizeName, double size_in)
+        {
+            _qPropTE[numberName].Parse(number);
+            _qPropTE[sizeName].Parse(size_in, QUnitID.Length_Inches);
+        }
+
+        private void SetCables(string selectedName, bool selected, string numberName, int number, string sizeName, double size_mm2)
+        {
+            QValue isSelected = _qPropTE[selectedName];
+            isSelected.Parse(selected);
+            _qPropTE[numberName].Parse(isSelected.ToBoolean() ? number : 0);
+            if (sizeName != null)
+            {
+                _qPropTE[sizeName].Parse(size_mm2, QUnitID.Area_Square_millimetre);
+            }
+        }
+
+        /// <summary>
+        /// Gets the schematic's tooltip for the link's umbilical: its length and what it carries,
+        /// in the values' own units.
+        /// </summary>
+        public string UmbilicalArrowToolTipText
+        {
+            get
+            {
+                var text = new System.Text.StringBuilder("Umbilical length: " + WithUnit(_qPropTE[PropertyName.UmbilicalLength]));
+                AppendTubes(text, "Control tubes", PropertyName.ControlTubeNumber, PropertyName.ControlTubeSize);
+                AppendTubes(text, "Secondary control tubes", PropertyName.ControlTubeNumber2, PropertyName.ControlTubeSize2);
+                AppendTubes(text, "Chemical tubes", PropertyName.InhibitorChemicalTubeNumber, PropertyName.InhibitorChemicalTubeSize);
+                AppendTubes(text, "Secondary chemical tubes", PropertyName.InhibitorChemicalTubeNumber2, PropertyName.InhibitorChemicalTubeSize2);
+                AppendTubes(text, "Electrical signal cables", PropertyName.ElectricalSignalNumber, PropertyName.ElectricalSignalCableSize);
+                AppendTubes(text, "Standard power cables", PropertyName.StandardPowerCablesNumber, PropertyName.StandardPowerCablesSize);
+                AppendTubes(text, "High load power cables", PropertyName.HighLoadPowerCablesNumber, PropertyName.HighLoadPowerCablesSize);
+                if (OpticalSignalCableNumber > 0)
+                {
+                    text.AppendLine().Append("Optical signal cables: " + OpticalSignalCableNumber);
+                }
+                return text.ToString();
+            }
+        }
+
+        private void AppendTubes(System.Text.StringBuilder text, string label, string numberName, string sizeName)
+        {
+            int number = _qPropTE[numberName].ToInt();
+            if (number > 0)
+            {
+                text.AppendLine().Append(label + ": " + number + " x " + WithUnit(_qPropTE[sizeName]));
+            }
+        }
+
+        private static string WithUnit(QValue value) =>
+            value.IsNull ? string.Empty : value.ToDouble(value.QUnit.ID).ToString("0.###") + " " + value.QUnit.Name;
+
+        /// <summary>
+        /// Gets the alias of the node at one end of the link, as a value a form shows. The
+        /// umbilical runs from the tie-back end to the well end.
+        /// </summary>
+        /// <param name="isWellEnd">True for the well end, false for the tie-back end.</param>
+        public QValue GetConnectionPointAlias(bool isWellEnd)
+        {
+            QValue alias = _qPropTE[isWellEnd ? PropertyName.WellEndAlias : PropertyName.TiebackEndAlias];
+            alias.ForceParse(isWellEnd ? WellEndTerminationString : TieBackEndTerminationItemString);
+            return alias;
+        }
+
+        /// <summary>
+        /// Gets the standard tube bores in the given unit, for a size list.
+        /// </summary>
+        public static ListDictionary GetTubeDiameterList(QUnitID displayUnit) => TubeDiameters.GetDisplayList(displayUnit);
+
+        /// <summary>
+        /// Gets the standard power cable cross-sections in the given unit, for a size list.
+        /// </summary>
+        public static ListDictionary GetPowerCablesXsaList(QUnitID displayUnit) => PowerCableXsas.GetDisplayList(displayUnit);
+
+        /// <summary>
+        /// Gets the standard tube bore closest to the tube size's value, in the value's own unit.
+        /// </summary>
+        public static double GetValidTubeDiameter(QValue tubeSize) =>
+            CoreUnitDatabase.Convert(QUnitCategoryID.LengthShort, QUnitID.Length_Inches, tubeSize.QUnit.ID, TubeDiameters.SelectClosest(tubeSize));
+
+        /// <summary>
+        /// A list of standard sizes held in one unit, indexed in ascending order.
+        /// </summary>
+        private class SizeOptionList : ValueOptionList<int>
+        {
+            internal SizeOptionList(QUnitCategoryID category, QUnitID sourceUnit, params double[] sizes)
+                : base(category, sourceUnit, sizes.Select((size, index) => new { size, index }).ToDictionary(option => option.index, option => option.size))
+            {
+            }
+        }
 
         public double UmbilicalLengthKm => _qPropTE[PropertyName.UmbilicalLength].ToDouble(QUnitID.Length_Kilometres);
 
@@ -284,7 +534,135 @@ namespace RalnoTo.Questor.Domain.Component
             (GetTotalHCLiquidFlowMbblPerDay(fluidType) + GetTotalWaterFlowMbblPerDay(fluidType)) * 1000.0 * M3PerBbl;
 
         public double GetMaximumFlowlineOrCarrierPipeDiameterIn() =>
-            GetFlowlines().Select(flowline => flowline.Diameter_in).DefaultIfEmpty(0d).Max();
+            GetFlowlines().Select(flowline => System.Math.Max(flowline.Diameter_in, flowline.CarrierPipeAndPackingDimensions?.NominalDiameterIn ?? 0d))
+                .DefaultIfEmpty(0d).Max();
+
+        public double GetFlowlineOutletTemperatureDegC(FlowlineFluidType fluidType) => GetFlowlineFromFluidType(fluidType).OutletTemperature_degC;
+
+        /// <summary>
+        /// The carrier pipe of a pipe-in-pipe insulated service line; 0 (or the default material)
+        /// for a line without one.
+        /// </summary>
+        public double GetFlowlineCarrierPipeOuterDiameterIn(FlowlineFluidType fluidType) =>
+            GetFlowlineFromFluidType(fluidType).CarrierPipeAndPackingDimensions?.OuterDiameterIn ?? 0d;
+
+        public double GetFlowlineCarrierPipeWallThicknessIn(FlowlineFluidType fluidType) =>
+            GetFlowlineFromFluidType(fluidType).CarrierPipeAndPackingDimensions?.WallThicknessIn ?? 0d;
+
+        public double GetFlowlineCarrierPipeCladdingThicknessIn(FlowlineFluidType fluidType) =>
+            GetFlowlineFromFluidType(fluidType).CarrierPipeAndPackingDimensions?.CladThicknessIn ?? 0d;
+
+        public Material GetFlowlineCarrierPipeMaterial(FlowlineFluidType fluidType) =>
+            GetFlowlineFromFluidType(fluidType).CarrierPipeAndPackingDimensions?.Material ?? default(Material);
+
+        /// <summary>
+        /// Lets every flowline of the link take its default inlet temperature again at its next sizing.
+        /// </summary>
+        public void ResetFlowlineTemperature()
+        {
+            foreach (SubseaFlowline flowline in AllFlowlines)
+            {
+                flowline.ResetTemperature = true;
+            }
+        }
+
+        /// <summary>
+        /// Sets each flowline's service flows from the development (daisy-chained lines keep theirs).
+        /// </summary>
+        public void CalculateDefaultFlowlineFlowrates()
+        {
+            InitialiseSubProject();
+            foreach (SubseaFlowline flowline in AllFlowlines)
+            {
+                flowline.CalculateDefaultFlowrates();
+            }
+        }
+
+        /// <summary>
+        /// With through pigging, the test service line and the production line form the pigging
+        /// loop, so the test service line takes the production line's bore.
+        /// </summary>
+        public void CalculateImpactOnFlowlinesOfServiceSelection()
+        {
+            SubseaFlowline testService = GetFlowlineFromFluidType(FlowlineFluidType.TestService);
+            if (testService == null)
+            {
+                return;
+            }
+
+            SubseaFlowline production = GetFlowlineFromFluidType(FlowlineFluidType.Production);
+            testService.PiggingLoopDiameterIn = HasATestServiceLine && Adapter.IsThroughPiggingSelected && production != null && production.NumberOfFlowlines > 0
+                ? production.Diameter_in
+                : 0d;
+        }
+
+        /// <summary>
+        /// After the user changes the production line in the link form, the test service line of
+        /// a pigging loop takes its bore again and is sized anew.
+        /// </summary>
+        public void UpdateTestServiceFlowlineDiameterFromUserGUIActions()
+        {
+            CalculateImpactOnFlowlinesOfServiceSelection();
+            GetFlowlineFromFluidType(FlowlineFluidType.TestService)?.CalculateFlowlineSize();
+        }
+
+        /// <summary>
+        /// The link's length (the tie-back length for a tie-back, else the infield flowline
+        /// length), water depths and umbilical length, where the user has not fixed them. A case
+        /// saved before lengths were defaulted keeps the length it holds.
+        /// </summary>
+        public void CalculateLinkDimensions()
+        {
+            QValue length = _qPropTE[PropertyName.Length];
+            if (Adapter.LoadingPre9_4Case && !length.IsNull)
+            {
+                length.IsLocked = true;
+            }
+            length.Parse(Adapter.IsLinkATieback(this) ? Adapter.TieBackLengthKm : Adapter.InfieldFlowlineLengthKm, QUnitID.Length_Kilometres);
+
+            CalculateWaterDepths();
+
+            if (UmbilicalConnections)
+            {
+                _qPropTE[PropertyName.UmbilicalLength].Parse(FlowlineLengthKm, QUnitID.Length_Kilometres);
+            }
+        }
+
+        private void CalculateWaterDepths()
+        {
+            if (InboundLinks.Count > 0 && !_qPropTE[PropertyName.WellEndWaterDepth].IsLocked)
+            {
+                _qPropTE[PropertyName.WellEndWaterDepth].Parse(Adapter.WellEndWaterDepthM(this), QUnitID.Length_Metres);
+            }
+            if (!IsStub && !_qPropTE[PropertyName.TiebackEndWaterDepth].IsLocked)
+            {
+                _qPropTE[PropertyName.TiebackEndWaterDepth].Parse(Adapter.TiebackEndWaterDepthM(this), QUnitID.Length_Metres);
+            }
+            _qPropTE[PropertyName.WaterDepth].ForceParse(System.Math.Max(
+                _qPropTE[PropertyName.WellEndWaterDepth].ToDouble(QUnitID.Length_Metres),
+                _qPropTE[PropertyName.TiebackEndWaterDepth].ToDouble(QUnitID.Length_Metres)), QUnitID.Length_Metres);
+        }
+
+        /// <summary>
+        /// The link's flowlines are laid by the development's lay vessel unless the user chose
+        /// another for this link.
+        /// </summary>
+        public void CalculateFlowlineLayVessel()
+        {
+            _qPropTE[PropertyName.FlowlineLayVessel].Parse((int)Adapter.LayVessel);
+        }
+
+        /// <summary>
+        /// The support vessel days installing the PLETs of the link's flowlines.
+        /// </summary>
+        public double CalculatePletSupportVesselInstallationDurationDays() =>
+            GetFlowlines().Sum(flowline => flowline.Plets?.CalculatePletSupportVesselInstallationDurationDays() ?? 0d);
+
+        /// <summary>
+        /// The lay vessel days installing the PLETs of the link's flowlines.
+        /// </summary>
+        public double CalculatePletLayVesselInstallationDurationDays() =>
+            GetFlowlines().Sum(flowline => flowline.Plets?.CalculatePletLayVesselInstallationDurationDays() ?? 0d);
 
         #endregion
 
@@ -295,14 +673,8 @@ namespace RalnoTo.Questor.Domain.Component
             InitialiseSubProject();
 
             // Water depths at both ends follow the nodes the link joins.
-            if (InboundLinks.Count > 0 && !_qPropTE[PropertyName.WellEndWaterDepth].IsLocked)
-            {
-                _qPropTE[PropertyName.WellEndWaterDepth].Parse(Adapter.WellEndWaterDepthM(this), QUnitID.Length_Metres);
-            }
-            if (!IsStub && !_qPropTE[PropertyName.TiebackEndWaterDepth].IsLocked)
-            {
-                _qPropTE[PropertyName.TiebackEndWaterDepth].Parse(Adapter.TiebackEndWaterDepthM(this), QUnitID.Length_Metres);
-            }
+            CalculateWaterDepths();
+            CalculateUmbilicals();
 
             foreach (SubseaFlowline flowline in AllFlowlines)
             {
@@ -422,6 +794,36 @@ namespace RalnoTo.Questor.Domain.Component
 
             [QValueDefinition(nameof(FlowlineLayVessel), "Flowline lay vessel", typeof(LinePipeLayVessel))]
             public const string FlowlineLayVessel = nameof(FlowlineLayVessel);
+
+            [QValueDefinition(nameof(WaterDepth), "Water depth", QValueType.Real, QUnitCategoryID.LengthMarine)]
+            public const string WaterDepth = nameof(WaterDepth);
+
+            [QValueDefinition(nameof(UmbilicalConnections), "Umbilical connections", QValueType.Boolean)]
+            public const string UmbilicalConnections = nameof(UmbilicalConnections);
+
+            [QValueDefinition(nameof(InhibitorChemicals), "Inhibitor chemicals", QValueType.Boolean)]
+            public const string InhibitorChemicals = nameof(InhibitorChemicals);
+
+            [QValueDefinition(nameof(InhibitorChemicalTubeNumber), "Chemical tubes", QValueType.Integer)]
+            public const string InhibitorChemicalTubeNumber = nameof(InhibitorChemicalTubeNumber);
+
+            [QValueDefinition(nameof(InhibitorChemicalTubeSize), "Chemical tube size", QValueType.Real, QUnitCategoryID.LengthShort)]
+            public const string InhibitorChemicalTubeSize = nameof(InhibitorChemicalTubeSize);
+
+            [QValueDefinition(nameof(InhibitorChemicalTubeNumber2), "Secondary chemical tubes", QValueType.Integer)]
+            public const string InhibitorChemicalTubeNumber2 = nameof(InhibitorChemicalTubeNumber2);
+
+            [QValueDefinition(nameof(InhibitorChemicalTubeSize2), "Secondary chemical tube size", QValueType.Real, QUnitCategoryID.LengthShort)]
+            public const string InhibitorChemicalTubeSize2 = nameof(InhibitorChemicalTubeSize2);
+
+            [QValueDefinition(nameof(ElectricalSignalCableSize), "Electrical signal cables size", QValueType.Real, QUnitCategoryID.AreaSmall)]
+            public const string ElectricalSignalCableSize = nameof(ElectricalSignalCableSize);
+
+            [QValueDefinition(nameof(WellEndAlias), "Well end", QValueType.Text)]
+            public const string WellEndAlias = nameof(WellEndAlias);
+
+            [QValueDefinition(nameof(TiebackEndAlias), "Tie-back end", QValueType.Text)]
+            public const string TiebackEndAlias = nameof(TiebackEndAlias);
         }
     }
 }

@@ -16,10 +16,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private static readonly Dictionary<UmbilicalTubeMaterial, TubeMaterialInfo> UmbilicalData = new Dictionary<UmbilicalTubeMaterial, TubeMaterialInfo>
         {
-            {UmbilicalTubeMaterial.CS, new TubeMaterialInfo(TabSSUmbilical.tblCSMaterialsData, QCol.CarbonSteelInnerDiameter, QCol.CarbonSteelUmbilicalUnitCost, QCol.CarbonSteelRiserUnitCost)},
-            {UmbilicalTubeMaterial.Duplex, new TubeMaterialInfo(TabSSUmbilical.tblDuplexMaterialsData, QCol.DuplexInnerDiameter, QCol.DuplexUmbilicalUnitCost, QCol.DuplexRiserUnitCost)},
-            {UmbilicalTubeMaterial.SuperDuplex, new TubeMaterialInfo(TabSSUmbilical.tblSuperDuplexMaterialsData, QCol.SuperDuplexInnerDiameter, QCol.SuperDuplexUmbilicalUnitCost, QCol.SuperDuplexRiserUnitCost)},
-            {UmbilicalTubeMaterial.Thermoplastic, new TubeMaterialInfo(TabSSUmbilical.tblThermoplasticMaterialsData, QCol.SmoothBoreBraidedThermoplasticPipeInnerDiameter, QCol.SmoothBoreBraidedThermoplasticPipeUmbilicalUnitCost, QCol.SmoothBoreBraidedThermoplasticPipeRiserUnitCost)}
+            {UmbilicalTubeMaterial.CS, new TubeMaterialInfo((DataItem)TabSSUmbilical.tblCSMaterialsData, QCol.CarbonSteelInnerDiameter, QCol.CarbonSteelUmbilicalUnitCost, QCol.CarbonSteelRiserUnitCost)},
+            {UmbilicalTubeMaterial.Duplex, new TubeMaterialInfo((DataItem)TabSSUmbilical.tblDuplexMaterialsData, QCol.DuplexInnerDiameter, QCol.DuplexUmbilicalUnitCost, QCol.DuplexRiserUnitCost)},
+            {UmbilicalTubeMaterial.SuperDuplex, new TubeMaterialInfo((DataItem)TabSSUmbilical.tblSuperDuplexMaterialsData, QCol.SuperDuplexInnerDiameter, QCol.SuperDuplexUmbilicalUnitCost, QCol.SuperDuplexRiserUnitCost)},
+            {UmbilicalTubeMaterial.Thermoplastic, new TubeMaterialInfo((DataItem)TabSSUmbilical.tblThermoplasticMaterialsData, QCol.SmoothBoreBraidedThermoplasticPipeInnerDiameter, QCol.SmoothBoreBraidedThermoplasticPipeUmbilicalUnitCost, QCol.SmoothBoreBraidedThermoplasticPipeRiserUnitCost)}
         };
 
         private struct TubeMaterialInfo

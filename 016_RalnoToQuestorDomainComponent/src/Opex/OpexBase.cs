@@ -259,11 +259,54 @@ namespace RalnoTo.Questor.Domain.Opex
 				}
 				SetItemRow(item.Item1, row++);
 			}
+			foreach (var item in QuantityItems)
+			{
+				WriteEditableRow(segmentNode, item.Item1, item.Item2, item.Item3, row, item.Item4);
+				SetItemRow(item.Item1, row++);
+			}
 		}
 
 		protected virtual int ItemRowCount
 		{
-			get { return Components.Count() + Items.Length; }
+			get { return Components.Count() + Items.Length + QuantityItems.Count(); }
+		}
+
+		/// <summary>
+		/// The segment's yearly operating quantities after the cost items (key, name, units, value
+		/// each year): what the GHG emissions report reads of the operations (vessel and rig days,
+		/// CO2 sources, imported power, well events). The user enters them; they start at the value
+		/// given.
+		/// </summary>
+		protected virtual IEnumerable<Tuple<string, string, string, double>> QuantityItems
+		{
+			get { return Enumerable.Empty<Tuple<string, string, string, double>>(); }
+		}
+
+		/// <summary>
+		/// The quantities of the offshore and onshore segments both.
+		/// </summary>
+		protected static IEnumerable<Tuple<string, string, string, double>> CommonQuantityItems()
+		{
+			yield return Tuple.Create(QuantityKey.ProcessFluidsCO2, "CO2 from process fluids", "Mscf", 0.0);
+			yield return Tuple.Create(QuantityKey.DieselFuelCO2, "CO2 from diesel fuel", "Mscf", 0.0);
+			yield return Tuple.Create(QuantityKey.FlareLoadCO2, "CO2 from flare load", "Mscf", 0.0);
+			yield return Tuple.Create(QuantityKey.CO2Source1, "Other CO2 source 1", "Mscf", 0.0);
+			yield return Tuple.Create(QuantityKey.CO2Source2, "Other CO2 source 2", "Mscf", 0.0);
+			yield return Tuple.Create(QuantityKey.ThirdPartyPower, "Third party power imported", "MW", 0.0);
+			yield return Tuple.Create(QuantityKey.OilWellEvents, "Oil well maintenance events", "events", 0.0);
+			yield return Tuple.Create(QuantityKey.GasWellEvents, "Gas well maintenance events", "events", 0.0);
+		}
+
+		protected static class QuantityKey
+		{
+			public const string ProcessFluidsCO2 = "ProcessFluidsCO2";
+			public const string DieselFuelCO2 = "DieselFuelCO2";
+			public const string FlareLoadCO2 = "FlareLoadCO2";
+			public const string CO2Source1 = "CO2Source1";
+			public const string CO2Source2 = "CO2Source2";
+			public const string ThirdPartyPower = "ThirdPartyPower";
+			public const string OilWellEvents = "OilWellEvents";
+			public const string GasWellEvents = "GasWellEvents";
 		}
 
 		protected void SetItemRow(string itemKey, int row)
@@ -417,6 +460,29 @@ namespace RalnoTo.Questor.Domain.Opex
 		}
 
 		/// <summary>
+		/// An item's values summed over the field life.
+		/// </summary>
+		protected double Total(string itemKey)
+		{
+			double total = 0.0;
+			for (int year = 1; year <= FieldLife; year++)
+			{
+				total += GetValue(itemKey, year);
+			}
+			return total;
+		}
+
+		/// <summary>
+		/// The name an item's row shows; empty when the sheet has no such row.
+		/// </summary>
+		protected string ItemName(string itemKey)
+		{
+			int row;
+			return OpexSheet != null && _itemRows.TryGetValue(itemKey, out row) ? OpexSheet.Cells[row, ColName].Text : string.Empty;
+		}
+
+
+		/// <summary>
 		/// Unlike the costs, year N is at index N - 1, as the production profiles are.
 		/// </summary>
 		public double[] OwnFuelGasQuantity_Mscfyr()
@@ -427,6 +493,54 @@ namespace RalnoTo.Questor.Domain.Opex
 				values[year - 1] = GetValue(ItemKey.FuelGas, year);
 			}
 			return values;
+		}
+
+		#endregion
+
+		#region Emissions
+
+		// The CO2 the GHG emissions report burns, flares or vents, in Mscf of CO2 over the field
+		// life. Own fuel gas burns to its own volume of CO2.
+		public double CO2EmissionsProcessFluids_Mscf => Total(QuantityKey.ProcessFluidsCO2);
+		public double CO2EmissionsFuelGas_Mscf => Total(ItemKey.FuelGas);
+		public double CO2EmissionsDieselFuel_Mscf => Total(QuantityKey.DieselFuelCO2);
+		public double CO2EmissionsFlareLoad_Mscf => Total(QuantityKey.FlareLoadCO2);
+		public double CO2EmissionsSource1_Mscf => Total(QuantityKey.CO2Source1);
+		public double CO2EmissionsSource2_Mscf => Total(QuantityKey.CO2Source2);
+		public string CO2Source1_Name => ItemName(QuantityKey.CO2Source1);
+		public string CO2Source2_Name => ItemName(QuantityKey.CO2Source2);
+
+		/// <summary>
+		/// The yearly imported power summed over the field life, so times 24 h and the onstream
+		/// days it gives the energy imported.
+		/// </summary>
+		public double ThirdPartyPowerImported_MW()
+		{
+			return Total(QuantityKey.ThirdPartyPower);
+		}
+
+		public int OilWellEvents()
+		{
+			return (int)Math.Round(Total(QuantityKey.OilWellEvents));
+		}
+
+		public int GasWellEvents()
+		{
+			return (int)Math.Round(Total(QuantityKey.GasWellEvents));
+		}
+
+		/// <summary>
+		/// Length of the segment's gas export and gas injection lines.
+		/// </summary>
+		public double GasGasInjectionPipelineLength_km()
+		{
+			return Components.OfType<Pipeline>().Where(p => IsGasLine(p.Flow)).Sum(p => ((IComponentPipeline)p).LengthKm())
+				+ Components.OfType<PipelineOnshore>().Where(p => IsGasLine(p.Flow)).Sum(p => p.LengthKm());
+		}
+
+		private static bool IsGasLine(Component.PipeSize.FlowType flow)
+		{
+			return flow == Component.PipeSize.FlowType.Gas || flow == Component.PipeSize.FlowType.GasInjection;
 		}
 
 		#endregion

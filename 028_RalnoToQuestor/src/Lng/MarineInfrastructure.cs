@@ -67,7 +67,9 @@ namespace RalnoTo.Questor.Lng
 		public enum LngMarineInfrastructureBerthType
 		{
 			Jetty = 36000,
-			Slipway = 37000
+			Slipway = 37000,
+			/// <summary>No berth: the plant has no marine infrastructure.</summary>
+			NoMarineInfrastructure = 0
 		}
 
 		public enum LngUnloadingArmDiameter

@@ -53,6 +53,12 @@ namespace RalnoTo.Questor.Offshore
         TieInToSpool,
         TieInToPlet,
         HorzFlange,
-        Pigtail
+        Pigtail,
+
+        // Subsea risers with a subsea isolation valve, and a flowline held by a suction anchor
+        SsivGuideFunnel,
+        SsivCanPull,
+        SsivHingedCollar,
+        SuctionAnchorFlowline
     }
 }

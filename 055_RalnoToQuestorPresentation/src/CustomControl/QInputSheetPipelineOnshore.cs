@@ -238,11 +238,11 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             // the end.
             if (qvalUseExportPressures.ToBoolean()) {
                 switch (pressureLock) {
-                    case PipelinePressureLocked.PressureIn:
+                    case PipelinePressureLocked.Inlet:
                         qvtxtPressureIn.ReadOnly = false;
                         qvtxtPressureOut.ReadOnly = true;
                         break;
-                    case PipelinePressureLocked.PressureOut:
+                    case PipelinePressureLocked.Outlet:
                         qvtxtPressureOut.ReadOnly = false;
                         qvtxtPressureIn.ReadOnly = true;
                         break;
@@ -264,7 +264,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 }
 
                 switch (pressureLock) {
-                    case PipelinePressureLocked.PressureIn:
+                    case PipelinePressureLocked.Inlet:
                         qvtxtPressureIn.ReadOnly = false;
                         if (bDefaultValuesExist)
                             _PipelineOnshore_TE["PressureIn"].Assign(qvalDefaultInlet);
@@ -276,7 +276,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                         _PipelineOnshore_TE["PressureOut"].IsLocked = false;
                         qvtxtPressureOut.QValue = _PipelineOnshore_TE["PressureOut"];
                         break;
-                    case PipelinePressureLocked.PressureOut:
+                    case PipelinePressureLocked.Outlet:
                         qvtxtPressureOut.ReadOnly = false;
                         if (bDefaultValuesExist)
                             _PipelineOnshore_TE["PressureOut"].Assign(qvalDefaultOutlet);

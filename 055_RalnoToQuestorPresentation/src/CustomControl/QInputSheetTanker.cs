@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Component.Leasing;
 using RalnoTo.Questor.Presentation.QValueControls;
 using FarPoint.Win.Spread.CellType;
 using RalnoTo.Questor.Core;

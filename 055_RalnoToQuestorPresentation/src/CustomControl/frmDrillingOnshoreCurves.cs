@@ -88,13 +88,13 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             cboRig.SelectedIndex = p["RigClassType"].ToInt();
             switch ((DrillingProfileType)p["WellProfile"].ToInt())
             {
-                case DrillingProfileType.Horizontal:
+                case DrillingProfileType.HorizontalAtTVD:
                     cboProfile.SelectedIndex = (int)Profile.Horizontal;
                     break;
                 // Both deviated profile types map to the single Deviated entry, so the dialog
                 // cannot tell the two apart.
-                case DrillingProfileType.DeviatedHD:
-                case DrillingProfileType.DeviatedMD:
+                case DrillingProfileType.BuildAndHold:
+                case DrillingProfileType.BuildAndDrop:
                     cboProfile.SelectedIndex = (int)Profile.Deviated;
                     break;
                 case DrillingProfileType.Vertical:

@@ -183,13 +183,13 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		{
 			switch (dpt)
 			{
-				case DrillingProfileType.BD:
+				case DrillingProfileType.BuildAndDrop:
 					return cPT_BD_en;
-				case DrillingProfileType.BH:
+				case DrillingProfileType.BuildAndHold:
 					return cPT_BH_en;
-				case DrillingProfileType.HTVD:
+				case DrillingProfileType.HorizontalAtTVD:
 					return cPT_HTVD_en;
-				case DrillingProfileType.V:
+				case DrillingProfileType.Vertical:
 					return cPT_V_en;
 				default:
 					return cPT_BH_en;
@@ -205,15 +205,15 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			switch (dpt)
 			{
 				case cPT_BD_en:
-					return (int)DrillingProfileType.BD;
+					return (int)DrillingProfileType.BuildAndDrop;
 				case cPT_BH_en:
-					return (int)DrillingProfileType.BH;
+					return (int)DrillingProfileType.BuildAndHold;
 				case cPT_HTVD_en:
-					return (int)DrillingProfileType.HTVD;
+					return (int)DrillingProfileType.HorizontalAtTVD;
 				case cPT_V_en:
-					return (int)DrillingProfileType.V;
+					return (int)DrillingProfileType.Vertical;
 				default:
-					return (int)DrillingProfileType.BH;
+					return (int)DrillingProfileType.BuildAndHold;
 			}
 
 		}
@@ -2882,7 +2882,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 				// Whichever well is now number 1 is set to a vertical profile.
 				if (p["WellNo"].ToInt() == 1)
 				{
-					p["WellProfile"].Parse((int)DrillingProfileType.V);
+					p["WellProfile"].Parse((int)DrillingProfileType.Vertical);
 				}
 				p["Tranches"].Parse(prop["Tranches"].ToInt());
 				dr.CalculateMeOnly();

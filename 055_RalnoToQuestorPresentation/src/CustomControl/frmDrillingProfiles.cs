@@ -248,9 +248,9 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         {
             switch (dpt)
             {
-                case DrillingProfileType.BuildDrop: return cPT_BD_en;
-                case DrillingProfileType.BuildHold: return cPT_BH_en;
-                case DrillingProfileType.TrueVertDepth: return cPT_HTVD_en;
+                case DrillingProfileType.BuildAndDrop: return cPT_BD_en;
+                case DrillingProfileType.BuildAndHold: return cPT_BH_en;
+                case DrillingProfileType.HorizontalAtTVD: return cPT_HTVD_en;
                 case DrillingProfileType.Vertical: return cPT_V_en;
                 default: return cPT_BH_en;
             }
@@ -263,11 +263,11 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         {
             switch (dpt)
             {
-                case cPT_BD_en: return (int)DrillingProfileType.BuildDrop;
-                case cPT_BH_en: return (int)DrillingProfileType.BuildHold;
-                case cPT_HTVD_en: return (int)DrillingProfileType.TrueVertDepth;
+                case cPT_BD_en: return (int)DrillingProfileType.BuildAndDrop;
+                case cPT_BH_en: return (int)DrillingProfileType.BuildAndHold;
+                case cPT_HTVD_en: return (int)DrillingProfileType.HorizontalAtTVD;
                 case cPT_V_en: return (int)DrillingProfileType.Vertical;
-                default: return (int)DrillingProfileType.BuildHold;
+                default: return (int)DrillingProfileType.BuildAndHold;
             }
         }
 

@@ -341,8 +341,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         private void lblUnitWT_MouseDown(object sender, MouseEventArgs e)
         {
             // Wall thickness units can change only with more than one section and a material other
-            // than Culvert or Clad.
-            if (_sectionsCount > 1 && _PO.PipelineMaterial != Material.Culvert && _PO.PipelineMaterial != Material.Clad)
+            // than a clad one.
+            if (_sectionsCount > 1 && !_PO.PipelineMaterial.IsClad())
             {
                 _qvalActive = _qvalWT;
                 _lblActive = lblUnitWT;
@@ -353,7 +353,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
         private void lblUnitCorrAllowOrCladThick_MouseDown(object sender, MouseEventArgs e)
         {
-            if (_sectionsCount > 1 && _PO.PipelineMaterial != Material.Culvert && _PO.PipelineMaterial != Material.Clad)
+            if (_sectionsCount > 1 && !_PO.PipelineMaterial.IsClad())
             {
                 _qvalActive = _qvalCorrAllowOrCladThick;
                 _lblActive = lblUnitCorrAllowOrCladThick;
@@ -396,8 +396,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 technical.Properties["Length"].ChangeUnit((QUnit)lblUnitL.Tag);
                 technical.Properties["Diameter"].ChangeUnit((QUnit)lblUnitD.Tag);
                 // Wall thickness and corrosion or cladding units are changed only for materials
-                // other than Culvert and Clad, matching where those labels accept clicks.
-                if (_PO.PipelineMaterial != Material.Culvert && _PO.PipelineMaterial != Material.Clad)
+                // other than clad ones, matching where those labels accept clicks.
+                if (!_PO.PipelineMaterial.IsClad())
                 {
                     technical.Properties["WallThickness"].ChangeUnit((QUnit)lblUnitWT.Tag);
 
@@ -428,7 +428,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 lblUnitD.Cursor = Cursors.Hand;
             }
 
-            if (_sectionsCount > 1 && _PO.PipelineMaterial != Material.Culvert && _PO.PipelineMaterial != Material.Clad)
+            if (_sectionsCount > 1 && !_PO.PipelineMaterial.IsClad())
             {
                 lblUnitWT.Cursor = Cursors.Hand;
                 lblUnitCorrAllowOrCladThick.Cursor = Cursors.Hand;
@@ -1683,7 +1683,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
         private void lblUnitWT_MouseEnter(object sender, EventArgs e)
         {
-            if (_sectionsCount > 1 && _PO.PipelineMaterial != Material.Culvert && _PO.PipelineMaterial != Material.Clad)
+            if (_sectionsCount > 1 && !_PO.PipelineMaterial.IsClad())
             {
                 this.lblUnitWT.ForeColor = SystemColors.HotTrack;
                 this.lblUnitWT.Font = new Font(this.lblUnitWT.Font, FontStyle.Underline);
@@ -1698,7 +1698,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
         private void lblUnitCorrAllowOrCladThick_MouseEnter(object sender, EventArgs e)
         {
-            if (_sectionsCount > 1 && _PO.PipelineMaterial != Material.Culvert && _PO.PipelineMaterial != Material.Clad)
+            if (_sectionsCount > 1 && !_PO.PipelineMaterial.IsClad())
             {
                 this.lblUnitCorrAllowOrCladThick.ForeColor = SystemColors.HotTrack;
                 this.lblUnitCorrAllowOrCladThick.Font = new Font(this.lblUnitCorrAllowOrCladThick.Font, FontStyle.Underline);

@@ -4,7 +4,6 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Presentation.CustomControl;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.QEconomics.Presentation.Component;
 using RalnoTo.Questor.QuestorShared;
 using System;
 using System.Windows.Forms;
@@ -105,7 +104,7 @@ namespace RalnoTo.Questor.Presentation.PipelineOnshoreCustomControl
                 this.qvcboInsulation.Items = InsulationHandler.UiInsulationSpecificTypes(
                         IncludeInsulationMaterial.No,
                         IncludeUnits.Yes,
-                        InsulationPolyurethaneFoamDisplayStringType.ShortName);
+                        InsulationPolyurethaneFoamDisplayStringType.Puf);
                 this.qvcboInsulation.UseEnumeration = true;
             }
             this.qvcboInsulation.QValue = Properties["InsulationSpecificType"];
@@ -344,7 +343,7 @@ namespace RalnoTo.Questor.Presentation.PipelineOnshoreCustomControl
                     qvtxtInletElevation.ReadOnly = true;
                     qvtxtOutletElevation.ReadOnly = false;
 
-                    if (pressureLocked == PipelinePressureLocked.OutletFixed)
+                    if (pressureLocked == PipelinePressureLocked.Outlet)
                     {
                         qvtxtPressureIn.ReadOnly = true;
                         qvtxtPressureOut.ReadOnly = true;
@@ -363,7 +362,7 @@ namespace RalnoTo.Questor.Presentation.PipelineOnshoreCustomControl
                         qvtxtOutletElevation.ReadOnly = false;
                         qvtxtLength.ReadOnly = true;
 
-                        if (pressureLocked == PipelinePressureLocked.OutletFixed)
+                        if (pressureLocked == PipelinePressureLocked.Outlet)
                         {
                             qvtxtPressureIn.ReadOnly = false;
                             qvtxtPressureOut.ReadOnly = true;
@@ -381,7 +380,7 @@ namespace RalnoTo.Questor.Presentation.PipelineOnshoreCustomControl
                         qvtxtPressureIn.ReadOnly = false;
                         qvtxtPressureOut.ReadOnly = false;
 
-                        if (pressureLocked == PipelinePressureLocked.OutletFixed)
+                        if (pressureLocked == PipelinePressureLocked.Outlet)
                         {
                             qvtxtPressureIn.ReadOnly = false;
                             qvtxtPressureOut.ReadOnly = true;

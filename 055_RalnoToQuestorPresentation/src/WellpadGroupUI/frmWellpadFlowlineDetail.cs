@@ -97,8 +97,8 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
             InitialiseFlowlineControl( _FlowlineList, mqvaltxtWallThickness, "WallThickness" );
 
             ListDictionary options = new ListDictionary();
-            options.Add((int)PipelinePressureLocked.PressureIn, string.Empty);
-            options.Add((int)PipelinePressureLocked.PressureOut, string.Empty);
+            options.Add((int)PipelinePressureLocked.Inlet, string.Empty);
+            options.Add((int)PipelinePressureLocked.Outlet, string.Empty);
             mqvalradLockedPressure.Options = options;
 
             // Default pressures are written into every flowline before the lock radio is bound.
@@ -176,11 +176,11 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
             PipelinePressureLocked lockedPressure = (PipelinePressureLocked)mqvalradLockedPressure.QValueList[0].ToInt();
             switch (lockedPressure)
             {
-                case PipelinePressureLocked.PressureIn:
+                case PipelinePressureLocked.Inlet:
                     mqvaltxtPressureIn.ReadOnly = false;
                     mqvaltxtPressureOut.ReadOnly = true;
                     break;
-                case PipelinePressureLocked.PressureOut:
+                case PipelinePressureLocked.Outlet:
                     mqvaltxtPressureOut.ReadOnly = false;
                     mqvaltxtPressureIn.ReadOnly = true;
                     break;

@@ -2651,5 +2651,7 @@ namespace RalnoTo.Questor.DataAccess
         InfrastructureConstructionCampSinglePhase = 2638,
         InfrastructureConstructionCampDuration = 2639,
         HousingSelected = 2640,
+        // Offshore drilling curves (033 Drilling)
+        DrillingCurves = 2641,
     }
 }

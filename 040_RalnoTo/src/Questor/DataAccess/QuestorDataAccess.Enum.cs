@@ -1511,4 +1511,29 @@ namespace RalnoTo.Questor.DataAccess
         PFDesTankVolDesRate = 23102461,
         PFDesTankVolMgmtRate = 23102491
     }
+
+    /// <summary>
+    /// The offshore drilling curves: the curve's point (measured depth in metres, or well number for
+    /// the learning curves) and one column of days (or learning factors) per curve, named as
+    /// DrillingCurveType names the curves.
+    /// </summary>
+    public enum tblDrillingCurves
+    {
+        Point = 33300001,
+        Exploration,
+        PlatformVerticalDrilling,
+        PlatformVerticalCompletion,
+        PlatformDeviatedDrilling,
+        PlatformDeviatedCompletion,
+        JackUpVerticalDrilling,
+        JackUpVerticalCompletion,
+        JackUpDeviatedDrilling,
+        JackUpDeviatedCompletion,
+        SemiSubVerticalDrilling,
+        SemiSubVerticalCompletion,
+        SemiSubDeviatedDrilling,
+        SemiSubDeviatedCompletion,
+        PlatformLearning,
+        SemiSubJackUpLearning
+    }
 }

@@ -1376,4 +1376,16 @@ namespace RalnoTo.Questor.DataAccess
             M_Minimum_distance_to_installation = 100999,
         }
     }
+    // Columns of the project scheduling table (Tables.PROJECTSCHEDULING): the rule name, and the
+    // cost and time shares of the three distribution periods.
+    public static class TsActivityFields
+    {
+        public const int PROJECTSCHRULE = 101280;
+        public const int DISTFROMACTIVATION_ONECOST = 101281;
+        public const int DISTFROMACTIVATION_TWOCOST = 101282;
+        public const int DISTFROMACTIVATION_THREECOST = 101283;
+        public const int DISTFROMACTIVATION_ONETIME = 101284;
+        public const int DISTFROMACTIVATION_TWOTIME = 101285;
+        public const int DISTFROMACTIVATION_THREETIME = 101286;
+    }
 }

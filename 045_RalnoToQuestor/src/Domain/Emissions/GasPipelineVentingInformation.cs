@@ -5,7 +5,7 @@ using RalnoTo.Questor.Domain.Component;
 namespace RalnoTo.Questor.Domain.Emissions
 {
     /// <summary>
-    /// Counts export and gas-injection pipelines for venting emissions, skipping components whose
+    /// Counts gas export and gas-injection pipelines for venting emissions, skipping components whose
     /// GhostedOpex is set.
     /// </summary>
     internal static class GasPipelineVentingInformationCollector
@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Emissions
         }
 
         /// <summary>
-        /// Returns the number of offshore export and gas-injection pipelines. When offshore opex
+        /// Returns the number of offshore gas export and gas-injection pipelines. When offshore opex
         /// exists, the length comes from opex and the component lengths are ignored.
         /// </summary>
         public static GasPipelineVentingInformation GetOffshoreGasPipelines(GhgExternalData externalData)
@@ -28,12 +28,12 @@ namespace RalnoTo.Questor.Domain.Emissions
             {
                 switch (pipeline.Flow)
                 {
-                    case PipeSize.FlowType.Export:
-                    case PipeSize.FlowType.GasInjection:
+                    case Component.PipeSize.FlowType.Gas:
+                    case Component.PipeSize.FlowType.GasInjection:
                         count++;
                         // Each matching pipeline overwrites the length, so without offshore opex
                         // the length is that of the last match, not a sum.
-                        length_km = pipeline.LengthKm();
+                        length_km = ((IComponentPipeline)pipeline).LengthKm();
                         break;
                 }
             }
@@ -59,8 +59,8 @@ namespace RalnoTo.Questor.Domain.Emissions
             {
                 switch (pipelineOnshore.Flow)
                 {
-                    case PipeSize.FlowType.Export:
-                    case PipeSize.FlowType.GasInjection:
+                    case Component.PipeSize.FlowType.Gas:
+                    case Component.PipeSize.FlowType.GasInjection:
                         count++;
                         length_km = pipelineOnshore.LengthKm();
                         break;

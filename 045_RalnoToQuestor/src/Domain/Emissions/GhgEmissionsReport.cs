@@ -8,6 +8,7 @@ using FarPoint.Win.Spread;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Emissions

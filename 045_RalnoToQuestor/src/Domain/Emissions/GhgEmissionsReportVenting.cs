@@ -215,7 +215,7 @@ namespace RalnoTo.Questor.Domain.Emissions
 
                     if (topsides != null)
                     {
-                        var oilExport = topsides.GetSubComponent(Topside.TopsidesSubComponent.OilExportSystem) as OilExport;
+                        var oilExport = topsides.GetSubComponent(Topside.TopsidesSubComponent.OilExport) as OilExport;
 
                         if (oilExport != null)
                         {
@@ -366,6 +366,10 @@ namespace RalnoTo.Questor.Domain.Emissions
                     SulphurRemovalProcess.AmineNaturalShellEffectLicense => 0.010,
                     SulphurRemovalProcess.OatRedoxFromMullerLicense => 0.015,
                     SulphurRemovalProcess.Katasulf => 0.005,
+                    // The Claus and tail gas units take the acid gas after its removal, so they
+                    // lose no further methane.
+                    SulphurRemovalProcess.Incineration or SulphurRemovalProcess.Claus
+                        or SulphurRemovalProcess.ClausAndTailGas or SulphurRemovalProcess.TailGasUnitOnly => 0.000,
                     _ => throw new InvalidOperationException(
                         $"Unexpected sulphur removal process selected {sulphurRemovalProcess} " +
                         $"in AGR for {componentAlias}"),
@@ -416,19 +420,19 @@ namespace RalnoTo.Questor.Domain.Emissions
             // Each process has separate offshore and onshore factors.
             return dehydrationProcess switch
             {
-                GasDehydrationProcess.MoleSieve => offshore
+                GasDehydrationProcess.MolecularSieve => offshore
                     ? "CO2EmissionsFromOffshoreVentingMoleSieve_g_MMscf"
                     : "CO2EmissionsFromOnshoreVentingMoleSieve_g_MMscf",
-                GasDehydrationProcess.ColdFinger => offshore
+                GasDehydrationProcess.TEGColdFinger => offshore
                     ? "CO2EmissionsFromOffshoreVentingColdFinger_g_MMscf"
                     : "CO2EmissionsFromOnshoreVentingColdFinger_g_MMscf",
-                GasDehydrationProcess.Conventional => offshore
+                GasDehydrationProcess.TEGConventional => offshore
                     ? "CO2EmissionsFromOffshoreVentingConventional_g_MMscf"
                     : "CO2EmissionsFromOnshoreVentingConventional_g_MMscf",
-                GasDehydrationProcess.Drizo => offshore
+                GasDehydrationProcess.TEGDrizo => offshore
                     ? "CO2EmissionsFromOffshoreVentingDrizo_g_MMscf"
                     : "CO2EmissionsFromOnshoreVentingDrizo_g_MMscf",
-                GasDehydrationProcess.StrippingGas => offshore
+                GasDehydrationProcess.TEGStrippingGas => offshore
                     ? "CO2EmissionsFromOffshoreVentingStrippingGas_g_MMscf"
                     : "CO2EmissionsFromOnshoreVentingStrippingGas_g_MMscf",
                 _ => throw new InvalidOperationException(
@@ -489,29 +493,29 @@ namespace RalnoTo.Questor.Domain.Emissions
             // set, or no positive storage time, counts as zero.
             var oilProductionFlowRate_Mbbl_d = GetStorageRate_Mbbl_d(
                 productStorage,
-                nameof(ProductStorage.OilTankVolume),
-                nameof(ProductStorage.OilStorageCapacity),
-                nameof(ProductStorage.OilStorageTime));
+                ProductStorage.PropertyName.OilTankVolume,
+                ProductStorage.PropertyName.OilStorageCapacity,
+                ProductStorage.PropertyName.OilStorageTime);
             var nglProductionFlowRate_Mbbl_d = GetStorageRate_Mbbl_d(
                 productStorage,
-                nameof(ProductStorage.NGLVesselVolume),
-                nameof(ProductStorage.NGLStorageCapacity),
-                nameof(ProductStorage.NGLStorageTime));
+                ProductStorage.PropertyName.NGLVesselVolume,
+                ProductStorage.PropertyName.NGLStorageCapacity,
+                ProductStorage.PropertyName.NGLStorageTime);
             var lpgProductionFlowRate_Mbbl_d = GetStorageRate_Mbbl_d(
                 productStorage,
-                nameof(ProductStorage.LPGVesselVolume),
-                nameof(ProductStorage.LPGStorageCapacity),
-                nameof(ProductStorage.LPGStorageTime));
+                ProductStorage.PropertyName.LPGVesselVolume,
+                ProductStorage.PropertyName.LPGStorageCapacity,
+                ProductStorage.PropertyName.LPGStorageTime);
             var gasolineProductionFlowRate_Mbbl_d = GetStorageRate_Mbbl_d(
                 productStorage,
-                nameof(ProductStorage.GasolineTankVolume),
-                nameof(ProductStorage.GasolineStorageCapacity),
-                nameof(ProductStorage.GasolineStorageTime));
+                ProductStorage.PropertyName.GasolineTankVolume,
+                ProductStorage.PropertyName.GasolineStorageCapacity,
+                ProductStorage.PropertyName.GasolineStorageTime);
             var oilAndWaterProductionFlowRate_Mbbl_d = GetStorageRate_Mbbl_d(
                 productStorage,
-                nameof(ProductStorage.OilAndWaterTankVolume),
-                nameof(ProductStorage.OilAndWaterStorageCapacity),
-                nameof(ProductStorage.OilAndWaterStorageTime));
+                ProductStorage.PropertyName.OilAndWaterTankVolume,
+                ProductStorage.PropertyName.OilAndWaterStorageCapacity,
+                ProductStorage.PropertyName.OilAndWaterStorageTime);
 
             var totalproductionFlowRate_Mbbl_d = oilProductionFlowRate_Mbbl_d +
                                                  nglProductionFlowRate_Mbbl_d +
@@ -573,7 +577,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             bool isOilProject)
         {
             // Topsides without an oil export system have no dry oil tank to vent.
-            var oilExport = topsides.GetSubComponent(Topside.TopsidesSubComponent.OilExportSystem) as IQTechnicalEngine;
+            var oilExport = topsides.GetSubComponent(Topside.TopsidesSubComponent.OilExport) as IQTechnicalEngine;
             if (oilExport is null)
             {
                 return;

@@ -106,8 +106,8 @@ namespace RalnoTo.Questor.Presentation.ProjectCosts.ProjectCostsCustomControls
         {
             // A user profile fixes the duration itself, so the duration box is disabled; the edit
             // button appears only for the User distribution.
-            qvtbDuration.Enabled = qvcbDistribution.SelectedItemKey != (int)DistributionType.UserProfile;
-            bool editUserDistributionVisible = qvcbDistribution.SelectedItemKey == (int)DistributionType.User;
+            qvtbDuration.Enabled = qvcbDistribution.SelectedItemKey != (int)ProjectCostItem.ScheduleDistribution.User;
+            bool editUserDistributionVisible = qvcbDistribution.SelectedItemKey == (int)ProjectCostItem.ScheduleDistribution.User;
             buttonEditDidtribution.Visible = editUserDistributionVisible;
             // The designer starts with editing off; it is turned on once an item is bound.
             calculationMethodControl.EnableEdit = true;

@@ -686,6 +686,20 @@ namespace RalnoTo.Questor.Domain
 				Project = project;
 				ProjectFilename = fileName;
 			}
+			// Write failures reach the main form as the domain's own exceptions; a path that is
+			// too long is an IOException too, so it is caught first.
+			catch (UnauthorizedAccessException e)
+			{
+				throw new DomainSaveProjectPermissionsException("The project could not be saved to " + fileName + ".", e);
+			}
+			catch (PathTooLongException e)
+			{
+				throw new DomainSaveProjectPathTooLongException("The project file name is too long: " + fileName + ".", e);
+			}
+			catch (IOException e)
+			{
+				throw new DomainSaveProjectIOException(e.Message, e);
+			}
 			finally
 			{
 				Directory.Delete(folder, true);

@@ -338,6 +338,22 @@ namespace RalnoTo.Questor.Domain.Component
             };
         }
 
+        /// <summary>The specific type a terminal placed without a picked location gets (inland).</summary>
+        public const SpecificType CrudeTank = SpecificType.TerminalInland;
+
+        /// <summary>The specific type of a location choice of UITypes, by its text.</summary>
+        public static SpecificType TypeID(string typeEn)
+        {
+            foreach (System.Collections.DictionaryEntry entry in UITypes())
+            {
+                if ((string)entry.Value == typeEn)
+                {
+                    return (int)entry.Key == LocationCoastal ? SpecificType.TerminalCoastal : SpecificType.TerminalInland;
+                }
+            }
+            throw new ArgumentOutOfRangeException(nameof(typeEn), typeEn, "Unknown terminal location.");
+        }
+
         /// <summary>The sub-component of the given kind, or null where the terminal has none.</summary>
         public QFieldDevSubComponent GetSubComponent(TerminalSubComponent subComponent)
         {

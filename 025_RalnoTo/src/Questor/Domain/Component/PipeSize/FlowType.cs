@@ -26,6 +26,14 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         /// <summary>
         /// The one flow type every onshore product export line is sized under.
         /// </summary>
-        OilWatergasOther = Other
+        OilWatergasOther = Other,
+
+        // Flow types of other program versions with no option here.
+        LiquidGas = 17,
+        CondensateInjection = 18,
+        MultiproductMulti = 19,
+        MultiproductTriple = 20,
+        MultiproductDual = 21,
+        MultiphaseGasCondensate_Export = 22
     }
 }

@@ -55,6 +55,8 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
         CoatedSteel = 42,
         CladCarbonSteel = 43,
         CladCre = 44,
+        // Gas export line material of another program version.
+        CuNi90_10ClosedEuroNorm = 45,
 
         // Other names of the materials above.
         Fiberglass = Grp,

@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			// The period cells are unlocked only when the default distribution is not the
 			// indicator type; for the indicator type they keep whatever lock state they already
 			// had.
-			if ((int)DistributionPeriod.Distribution.Indicator != defaultDist)
+			if ((int)Activity.DistributionType.DPD != defaultDist)
 			{				
 				_activity.Properties[PERIODONECOST].IsLocked = false;
 				_activity.Properties[PERIODTWOCOST].IsLocked = false;

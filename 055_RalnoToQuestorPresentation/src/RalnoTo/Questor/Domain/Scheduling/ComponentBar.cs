@@ -5,6 +5,11 @@ using RalnoTo.Questor.Core;
 namespace RalnoTo.Questor.Domain.Scheduling
 {
 	/// <summary>
+	/// Raised by a component bar when its expanded flag is toggled.
+	/// </summary>
+	internal delegate void Expanded_ChangedEvent(ComponentBar selectedComponent);
+
+	/// <summary>
 	/// A schedule line for one component, holding the bars of its activities and an expanded flag
 	/// that changes how many rows it takes up.
 	/// </summary>
@@ -57,7 +62,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 					// if several match, the last one wins and is cached.
 					foreach (ActivityBar bar in _activityBar)
 					{
-						if (bar.BarActivity.ActivityType == ActivityType.ProjectManagement)
+						if (bar.BarActivity.ActivityType == Domain.Component.SchedulingActivityCode.ProjManage)
 							_projMan = bar;
 					}
 				}

@@ -452,14 +452,14 @@ namespace RalnoTo.Questor.Domain.Scheduling
 		}
 
 		/// <summary>
-		/// The eDPD type makes the period one and period two shares read-only. Every other type
+		/// The DPD type makes the period one and period two shares read-only. Every other type
 		/// leaves them editable.
 		/// </summary>
 		private void DisplayDPD()
 		{
 			// The enum cast uses the stored integer as is; values outside the enum simply compare
-			// unequal to eDPD and count as editable.
-			bool Editable = !((Activity.DistributionType)qValDistType.ToInt() == Activity.DistributionType.eDPD);
+			// unequal to DPD and count as editable.
+			bool Editable = !((Activity.DistributionType)qValDistType.ToInt() == Activity.DistributionType.DPD);
 			// Cost fields
 			qvaltxtCostOne.ReadOnly  = !Editable;
 			qvaltxtCostTwo.ReadOnly  = !Editable;
@@ -528,13 +528,13 @@ namespace RalnoTo.Questor.Domain.Scheduling
 		}
 
 		/// <summary>
-		/// For every type except eDPD, all six shares are reloaded from the PROJECTSCHEDULING
+		/// For every type except DPD, all six shares are reloaded from the PROJECTSCHEDULING
 		/// table, keyed by the type's DistributionString. Locks are cleared first so the new values
-		/// are written. For eDPD the current values are kept and only the fields become read-only.
+		/// are written. For DPD the current values are kept and only the fields become read-only.
 		/// </summary>
 		private void DistTypeChanged()
 		{
-			if ((Activity.DistributionType)qValDistType.ToInt() != Activity.DistributionType.eDPD)
+			if ((Activity.DistributionType)qValDistType.ToInt() != Activity.DistributionType.DPD)
 			{
 				string addToEnum = Activity.DistributionString((Activity.DistributionType)qValDistType.ToInt());
 				int iDistCostOne = (int)JetDBReader.TechnicalGlobal.GetItemFromTable<int>(Tables.PROJECTSCHEDULING, addToEnum, TsActivityFields.PROJECTSCHRULE, TsActivityFields.DISTFROMACTIVATION_ONECOST, QUnitID.Dimensionless_Dimensionless);

@@ -7,6 +7,11 @@ using RalnoTo.Questor.Domain.Component;
 namespace RalnoTo.Questor.Domain.Scheduling
 {
     /// <summary>
+    /// Raised by the project cost bar when its expanded flag is toggled.
+    /// </summary>
+    internal delegate void ProjectCostExpanded_ChangedEvent(ProjectCostBar componentbar);
+
+    /// <summary>
     /// Summary bar over the project cost items: start is the earliest item start, end the latest
     /// item end, cost the sum of item costs.
     /// </summary>

@@ -144,7 +144,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             this.VaildateComponentData();
             // Project cost bars are positioned against the start of the development phase. They
             // are aligned here, after the component bars are drawn.
-            this.RedrawStartOfCosts(this.MinStart(Component.PhaseTypes.Main));
+            this.RedrawStartOfCosts(this.MinStart(Domain.Component.PhaseTypes.Main));
             HelpTopic = ".\\QUESTOR_Offshore\\Modelling_an_Offshore_Field\\Scheduling\\29_2_Capex_Scheduling_Window.htm";
         }
 
@@ -868,7 +868,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 {
 
                     string activityName = activitybar.BarActivity.ActivityName;
-                    if (activitybar.BarActivity.ActivityType == ActivityType.ProjectManagement)
+                    if (activitybar.BarActivity.ActivityType == Domain.Component.SchedulingActivityCode.ProjManage)
                     {
                         activityName = "Project man.";
                     }
@@ -1427,7 +1427,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         _mainComponent = component;
                     }
                     // Find out if we have changed the main component activities
-                    IActivity ProjMangt = (IActivity)component.Activity(Component.SchedulingActivityCode.ProjManage);
+                    IActivity ProjMangt = (IActivity)component.Activity(Domain.Component.SchedulingActivityCode.ProjManage);
                     _schedule.Properties["FirstOilDay"].Parse(ProjMangt.End.ToDouble());
                     firstOil.Value = ConvertToMonths(_schedule.Properties["FirstOilDay"].ToDouble()) + OffsetStartMonths();
                     if (_schedule.Properties["FirstOilDay"].IsLocked)
@@ -1844,7 +1844,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         }
                     }
                     RetainLinkedActivity(component, (Activity)eachActivity, showHighlightedBars);
-                    if (eachActivity.ActivityType == ActivityType.Engineering)
+                    if (eachActivity.ActivityType == Domain.Component.SchedulingActivityCode.Design)
                     {
                         SetLinkedActivity(component, (Activity)eachActivity, showHighlightedBars, false);
                     }
@@ -1961,7 +1961,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             }
             foreach (ComponentActivityLink link in comp.ComponentLink)
             {
-                mang = (Activity)link.To.Component.Activity(Component.SchedulingActivityCode.ProjManage);
+                mang = (Activity)link.To.Component.Activity(Domain.Component.SchedulingActivityCode.ProjManage);
                 latestEnd = Math.Max(mang.End.ToDouble(), latestEnd);
                 GetLinkedLatestEndDate(link.To.Component, ref latestEnd);
             }
@@ -1981,7 +1981,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             foreach (ActivityBar actbar in component.BarActivities)
             {
-                if (actbar.BarActivity.ActivityType == ActivityType.ProjectManagement)
+                if (actbar.BarActivity.ActivityType == Domain.Component.SchedulingActivityCode.ProjManage)
                 {
                     componentActivity = actbar;
                 }
@@ -2099,7 +2099,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // they always show the move cursor. MouseDown applies the same rule.
                 if (scheduleLineItem.GetBarType == ScheduleLineItem.BarType.Activity)
                 {
-                    if (((ActivityBar)scheduleLineItem).BarActivity.ActivityType == ActivityType.ProjectManagement)
+                    if (((ActivityBar)scheduleLineItem).BarActivity.ActivityType == Domain.Component.SchedulingActivityCode.ProjManage)
                     {
                         this.Cursor = System.Windows.Forms.Cursors.SizeAll;
                         return;
@@ -2396,7 +2396,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 {
                     // Cost items receive delegates for the development window, so they can place
                     // themselves against the current component dates.
-                    ProjectCostItemBar itemBar = new ProjectCostItemBar(comAct, controlItem, new Func<Component.PhaseTypes, double>(this.MinStart), new Func<Component.PhaseTypes, double>(this.MaxEnd), cost.Phase);
+                    ProjectCostItemBar itemBar = new ProjectCostItemBar(comAct, controlItem, new Func<Domain.Component.PhaseTypes, double>(this.MinStart), new Func<Domain.Component.PhaseTypes, double>(this.MaxEnd), cost.Phase);
                     controlItem.ItemBars[cHoldRow] = itemBar;
                     cHoldRow++;
                 }
@@ -2436,9 +2436,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
         /// component's start minus ExploMainStartDiff, never below 0, or 0 when there is no main
         /// component.
         /// </summary>
-        private double MinStart(Component.PhaseTypes phaseTypes)
+        private double MinStart(Domain.Component.PhaseTypes phaseTypes)
         {
-            if (phaseTypes == Component.PhaseTypes.Main)
+            if (phaseTypes == Domain.Component.PhaseTypes.Main)
             {
                 return _schedule.MainPhaseStart;
             }
@@ -2452,7 +2452,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         /// <summary>
         /// The latest end of any component in the given phase, or 0 if none is in it.
         /// </summary>
-        private double MaxEnd(Component.PhaseTypes phaseTypes)
+        private double MaxEnd(Domain.Component.PhaseTypes phaseTypes)
         {
             var comp = _components.Where(c => c.Phase.ToInt() == (int)phaseTypes);
 
@@ -2756,7 +2756,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                                 componentActbar.BarActivity.Start.IsLocked);
                     fpSchedule_Sheet.Cells[row, 2].Value = ConvertToMonths(componentActbar.BarActivity.Duration.ToDouble());
                     // Project management duration is always derived, so its cell stays read-only.
-                    if (componentActbar.BarActivity.ActivityType == ActivityType.ProjectManagement)
+                    if (componentActbar.BarActivity.ActivityType == Domain.Component.SchedulingActivityCode.ProjManage)
                     {
                         fpSchedule_Sheet.Cells[row, 2].Locked = true;
                     }
@@ -3016,7 +3016,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             if (((ScheduleLineItem)lineItem).GetBarType == ScheduleLineItem.BarType.Activity)
             {
                 IActivity activity = ((ActivityBar)lineItem).BarActivity;
-                if (activity.ActivityType == ActivityType.ProjectManagement)
+                if (activity.ActivityType == Domain.Component.SchedulingActivityCode.ProjManage)
                 {
                     ComponentBar component = ((ActivityBar)lineItem).ComponentBar;
                     // Object is Linked. 
@@ -3209,7 +3209,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     // an edge.
                     if (lineObject.GetBarType == ScheduleLineItem.BarType.Activity)
                     {
-                        if (((ActivityBar)lineObject).BarActivity.ActivityType == ActivityType.ProjectManagement)
+                        if (((ActivityBar)lineObject).BarActivity.ActivityType == Domain.Component.SchedulingActivityCode.ProjManage)
                         {
                             _currentEvent = barEvent.move;
                         }
@@ -3444,8 +3444,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 {
                     ChangeEndDate(latest);
                 }
-                double start = this.MinStart(Component.PhaseTypes.Main);
-                double end = this.MaxEnd(Component.PhaseTypes.Main);
+                double start = this.MinStart(Domain.Component.PhaseTypes.Main);
+                double end = this.MaxEnd(Domain.Component.PhaseTypes.Main);
                 // Cost bars follow the development window, which can shift when a development
                 // component moves.
                 if ((_developmentPeriodEnd != end) || (_developmentPeriodStart != start))
@@ -4055,8 +4055,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     change = true;
                 }
             }
-            double newStart = this.MinStart(Component.PhaseTypes.Main);
-            double newEnd = this.MaxEnd(Component.PhaseTypes.Main);
+            double newStart = this.MinStart(Domain.Component.PhaseTypes.Main);
+            double newEnd = this.MaxEnd(Domain.Component.PhaseTypes.Main);
 
             if ((_developmentPeriodEnd != newEnd) || (_developmentPeriodStart != newStart))
             {
@@ -4203,7 +4203,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 }
                 else
                 {
-                    Activity ProjMangt = (Activity)_mainComponent.Activity(Component.SchedulingActivityCode.ProjManage);
+                    Activity ProjMangt = (Activity)_mainComponent.Activity(Domain.Component.SchedulingActivityCode.ProjManage);
                     oil.IsLocked = false;
                     oil.Parse(ProjMangt.End.ToDouble());
                     // The first-oil position does not include the start offset here. The
@@ -4312,8 +4312,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         this.ResetSchedule(chosenItem);
                     }
                 }
-                double latest = this.MinStart(Component.PhaseTypes.Main);
-                double end = this.MaxEnd(Component.PhaseTypes.Main);
+                double latest = this.MinStart(Domain.Component.PhaseTypes.Main);
+                double end = this.MaxEnd(Domain.Component.PhaseTypes.Main);
                 if ((latest != _developmentPeriodStart) || (end != _developmentPeriodEnd))
                 {
                     _developmentPeriodStart = latest;

@@ -7,7 +7,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 		/// <summary>
 		/// Pages are printed from the sections in the order given.
 		/// </summary>
-		public SchedulingReportDocument(ReportDocumentSection[] SectionList)
+		public SchedulingReportDocument(params ReportDocumentSection[] SectionList)
 		{
 			_SectionList = SectionList;
 		}

@@ -1,0 +1,95 @@
+using System;
+
+namespace RalnoTo.Questor.Domain.Component
+{
+    /// <summary>
+    /// The drilling campaign in the project schedule: the wells are drilled over the rig days the
+    /// cost sheet prices, ending at ready for operation. Where a platform rig drills and mobile
+    /// rigs (jack-up, floater) work too, the mobile rigs' days are predrilling before it.
+    /// </summary>
+    public partial class Drilling : IScheduleComponent
+    {
+        #region IScheduleComponent
+
+        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
+        {
+            var activities = new ScheduleActivitiesDictionary();
+            var rfo = new ScheduleActivity(this, SchedulingActivityCode.ReadyForOperation) { StartDay = 0 };
+            activities.Add(SchedulingActivityCode.ReadyForOperation, rfo);
+
+            double platformDays = RigDays(DrillProperties.PlatformRigDays);
+            double mobileDays = MobileRigDays();
+            var drilling = new ScheduleActivity(this, SchedulingActivityCode.Drilling)
+            {
+                Duration = platformDays > 0 ? platformDays : mobileDays,
+                LinkedToActivity = new ScheduleActivityLink(rfo, rfo.ThisActivity, ScheduleActivityLinkType.EndToEnd, 0)
+            };
+            activities.Add(SchedulingActivityCode.Drilling, drilling);
+
+            if (HasPreDrilling)
+            {
+                var preDrilling = new ScheduleActivity(this, SchedulingActivityCode.PreDrilling)
+                {
+                    Duration = mobileDays,
+                    LinkedToActivity = new ScheduleActivityLink(drilling, drilling.ThisActivity, ScheduleActivityLinkType.StartToStart, -mobileDays)
+                };
+                activities.Add(SchedulingActivityCode.PreDrilling, preDrilling);
+            }
+            return activities;
+        }
+
+        ComponentType IScheduleComponent.ComponentType() => ComponentType;
+
+        string IScheduleComponent.ComponentName() => Alias;
+
+        PhaseTypes IScheduleComponent.SchedulePhaseType()
+        {
+            switch (RigSpecificType)
+            {
+                case DrillingRigSpecificType.ExplorationFloater:
+                case DrillingRigSpecificType.ExplorationJU:
+                    return PhaseTypes.Exploration;
+                case DrillingRigSpecificType.AppraisalFloater:
+                case DrillingRigSpecificType.AppraisalJU:
+                    return PhaseTypes.Appraisal;
+                default:
+                    return PhaseTypes.Main;
+            }
+        }
+
+        /// <summary>
+        /// Predrilling carries the mobile rigs' charter; drilling the well equipment and the rest of
+        /// the installation.
+        /// </summary>
+        double IScheduleComponent.ActivityBareCost(SchedulingActivityCode activityCode)
+        {
+            double mobileRigs = HasPreDrilling
+                ? _qcvalRoot.ExtractCost(CostValue.FromJackupBareRigCharter) + _qcvalRoot.ExtractCost(CostValue.FromFloatingBareRigCharter)
+                : 0.0;
+            switch (activityCode)
+            {
+                case SchedulingActivityCode.PreDrilling:
+                    return mobileRigs;
+                case SchedulingActivityCode.Drilling:
+                    return _qcvalRoot.ExtractCost(CostValue.Equipment) + _qcvalRoot.ExtractCost(CostValue.Installation) - mobileRigs;
+                default:
+                    return 0.0;
+            }
+        }
+
+        double IScheduleComponent.UnassociatedCosts() =>
+            _qcvalRoot.ExtractCost("DesignProjMan") + _qcvalRoot.ExtractCost(CostValue.InsuranceAndCertification) + _qcvalRoot.ExtractCost("ContingTot");
+
+        double IScheduleComponent.ComponentCost() => _qcvalRoot.CostValue == null ? 0.0 : Convert.ToDouble(_qcvalRoot.CostValue);
+
+        string IScheduleComponent.ID() => ID;
+
+        #endregion
+
+        private bool HasPreDrilling => RigDays(DrillProperties.PlatformRigDays) > 0 && MobileRigDays() > 0;
+
+        private double MobileRigDays() => RigDays(DrillProperties.JackupRigDays) + RigDays(DrillProperties.FloaterRigDays);
+
+        private double RigDays(string name) => _qPropTE[name].IsNull ? 0.0 : _qPropTE[name].ToDouble(Core.QUnitID.Time_Days);
+    }
+}
