@@ -8,9 +8,6 @@ using RalnoTo.Questor.CoreUI;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
-
-
-
 namespace RalnoTo.Questor.Presentation
 {
     public partial class frmSubseaLink : frmQValueSubComponentBase

@@ -417,7 +417,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             EnsureAdapterReady();
 
-            Default(PropertyName.Terrain, (int)_Adapter.Terrain);
+            // A project that holds no terrain gives 0, which is no terrain: grassland then, as the adapters fall back to.
+            TerrainType terrain = _Adapter.Terrain;
+            Default(PropertyName.Terrain, (int)(terrain == 0 ? TerrainType.Grassland : terrain));
             Default(PropertyName.Elevation, _Adapter.Elevation.ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
             Default(PropertyName.WellCount_ProductionNatural, _Adapter.WellCount_ProductionNatural);
             Default(PropertyName.WellCount_ProductionPumped, _Adapter.WellCount_ProductionPumped);

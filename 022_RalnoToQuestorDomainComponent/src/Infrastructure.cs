@@ -221,7 +221,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             EnsureAdapterReady();
 
-            _qPropTE[PropertyName.Terrain].Parse((int)_Adapter.Terrain);
+            // A project that holds no terrain gives 0, which is no terrain: grassland then, as the adapters fall back to.
+            TerrainType terrain = _Adapter.Terrain;
+            _qPropTE[PropertyName.Terrain].Parse((int)(terrain == 0 ? TerrainType.Grassland : terrain));
             _qPropTE[PropertyName.Elevation].Parse(_Adapter.Elevation.ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
 
             ((IContainerComponent)this).CreateConfiguration();

@@ -176,7 +176,14 @@ namespace RalnoTo.Questor.Domain.Component
         {
             _ct = ComponentType.ONSHOREDRILL;
             _projectProfile = profile;
+            // The wells are the sub project's components.
+            subProject = new QFieldDevSubProject(Name + ID + "SubProject");
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
+            // An enum value starts at its first option, never null, so its default is set here.
+            _qPropTE[PropertyName.ProductionWellType2].Parse((int)DrillingOnshoreProductionType.NaturalFlow);
+            _qPropTE[PropertyName.RigClassType].Parse((int)DrillingOnshoreRigClass.ClassC);
+            _qPropTE[PropertyName.WellProfile].Parse((int)DrillingProfileType.BuildAndHold);
+            _qPropTE[PropertyName.TubingMaterial].Parse((int)TubingMaterialType.CarbonSteel);
             CostValueIndexedListClear();
             _qcvalRoot = new QCostValue();
             _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
@@ -300,16 +307,12 @@ namespace RalnoTo.Questor.Domain.Component
         private void LoadDefaults()
         {
             var field = _projectProfile.Properties;
-            Default(PropertyName.ProductionWellType2, q => q.Parse((int)DrillingOnshoreProductionType.NaturalFlow));
-            Default(PropertyName.RigClassType, q => q.Parse((int)DrillingOnshoreRigClass.ClassC));
-            Default(PropertyName.WellProfile, q => q.Parse((int)DrillingProfileType.BuildAndHold));
             Default(PropertyName.ReservoirDepth, q => q.Parse(field[ProductionProfileProperties.ResDepthTop].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
             Default(PropertyName.ReservoirPressure, q => q.Parse(field[ProductionProfileProperties.ResPressure].ToDouble(QUnitID.Pressure_Bars_absolute), QUnitID.Pressure_Bars_absolute));
             Default(PropertyName.ReservoirTemperature, q => q.Parse(field[ProductionProfileProperties.ResTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade));
             Default(PropertyName.LongestStepout, q => q.Parse(field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
             Default(PropertyName.BuildRate, q => q.Parse(3.0));
             Default(PropertyName.AcidGas, q => q.Parse(false));
-            Default(PropertyName.TubingMaterial, q => q.Parse((int)TubingMaterialType.CarbonSteel));
             Default(PropertyName.SteamInjection, q => q.Parse(Adapter != null && Adapter.SteamInjection));
             Default(PropertyName.PowerPerPump, q => q.Parse(0.0, QUnitID.Mechanical_power_Megawatts));
             Default(PropertyName.Winterisation, q => q.Parse(false));

@@ -39,8 +39,11 @@ namespace RalnoTo.Questor.Domain.Component {
 		private const double CableToCopperMassRatio = 2.5;
 		private const double ScrapRate_perTe = 1500.0;
 
-		private const double DesignProjMan_percent = 8.0;
-		private const double InsCert_percent = 2.0;
+		/// <summary>Design & project management (8 % together), insurance & certification (2 % together) and contingency, percent.</summary>
+		private const double Design_percent = 5.0;
+		private const double ProjMan_percent = 3.0;
+		private const double Cert_percent = 1.0;
+		private const double Insurance_percent = 1.0;
 		private const double Contingency_percent = 15.0;
 
 		#endregion
@@ -382,19 +385,31 @@ namespace RalnoTo.Questor.Domain.Component {
 				line.UnitRate = DayRates[vessel];
 			}
 
-			double subTotal = (double)materials.CostValue + (double)installation.CostValue;
-			AddPercentage("DesignProjMan", "Design & Project management", DesignProjMan_percent, subTotal);
-			AddPercentage("InsCert", "Insurance & Certification", InsCert_percent, subTotal);
-			AddPercentage("ContingTot", "Contingency", Contingency_percent, subTotal * (1.0 + (DesignProjMan_percent + InsCert_percent) / 100.0));
+			// Design & project management is charged on materials and installation; insurance &
+			// certification on that plus design; contingency on all of it. Each base is an
+			// invisible sub total of the root lines above it.
+			AddPercentages("DesignProjMan", "Design & Project management", "SubTotalMinusDesignProjMan",
+				("Design", "Design", Design_percent), ("ProjMan", "Project management", ProjMan_percent));
+			AddPercentages("InsCert", "Insurance & Certification", "SubTotalMinusContingCert",
+				("Cert", "Certification", Cert_percent), ("Insurance", "Insurance", Insurance_percent));
+			AddPercentages("ContingTot", "Contingency", "SubTotalMinusConting",
+				("Contingency", "Contingency", Contingency_percent));
 		}
 
-		private void AddPercentage(string name, string displayName, double percent, double baseCost) {
+		/// <summary>
+		/// Adds the invisible sub total of the root lines so far, then a group of percentage lines
+		/// charged on it.
+		/// </summary>
+		private void AddPercentages(string name, string displayName, string baseName, params (string Name, string DisplayName, double Percent)[] lines) {
+			double baseCost = _qcvalRoot.SubOrdinateCostsUpTo(baseName);
+			_qcvalRoot.AddLineItem(baseName, string.Empty, QCostValue.QCostValueType.CostOnlyInvisible).CostValue = baseCost;
 			var group = _qcvalRoot.AddLineItem(name, displayName, QCostValue.QCostValueType.GroupTotal);
-			var line = group.AddLineItem(name + "Percent", displayName, QCostValue.QCostValueType.Percent);
-			line.Percentage = percent;
-			// No single line is the base: an empty key (no line has it) sends the cost sheet to its sub total.
-			line.PercentageOf = string.Empty;
-			line.CostValue = Maths.Round(percent / 100.0 * baseCost, -3);
+			foreach (var item in lines) {
+				var line = group.AddLineItem(item.Name, item.DisplayName, QCostValue.QCostValueType.Percent);
+				line.Percentage = item.Percent;
+				line.PercentageOf = baseName;
+				line.CostValue = Maths.Round(item.Percent / 100.0 * baseCost, -3);
+			}
 		}
 
 		QCostValue IQCostEngine.RootCostValue {

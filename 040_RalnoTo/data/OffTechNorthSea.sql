@@ -497,7 +497,7 @@ INSERT INTO TechnicalData VALUES
 (1206, 'ONSPEC_MAXFLOW_GPHEAT1', 1, 37000, 20130, NULL, 0),
 (1207, 'ONSPEC_MAXFLOW_GPHEAT2', 1, 37000, 20130, NULL, 0),
 (1208, 'OffshoreCompressorsFugitives', 1, 111000, 78000, NULL, 0),
-(1209, 'OffshoreDistanceProCtoInfrastructure', 1, 0, 0, NULL, 0),
+(1209, 'OffshoreDistanceProCtoInfrastructure', 1, 1000, 1000, NULL, 0),
 (1210, 'OffshoreGasDehydration', 1, 111000, 78000, NULL, 0),
 (1211, 'OffshoreGasDisposalMethod', NULL, 0, 0, NULL, 0),
 (1212, 'OffshoreGasPipePigging', 1, 109000, 76000, NULL, 0),
@@ -527,10 +527,10 @@ INSERT INTO TechnicalData VALUES
 (1237, 'OffshoreInsulationWetFoamTwentyFiveMm', 1, 0, 0, NULL, 0),
 (1238, 'OffshoreLeanGasMolecularWeightForGasCases', 1, 0, 0, NULL, 0),
 (1239, 'OffshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0),
-(1240, 'OffshoreMaximumDrillingStepout', 1, 0, 0, NULL, 0),
+(1240, 'OffshoreMaximumDrillingStepout', 1, 1000, 1000, NULL, 0),
 (1241, 'OffshoreMercuryConcentration', 1, 104000, 72000, NULL, 0),
 (1242, 'OffshoreOilDehydration', 1, 111000, 78000, NULL, 0),
-(1243, 'OffshoreOnstreamDays', 1, 0, 0, NULL, 0),
+(1243, 'OffshoreOnstreamDays', 1, 24000, 6000, NULL, 0),
 (1244, 'OffshoreOthersEtc', 1, 112000, 79000, NULL, 0),
 (1245, 'OffshorePipelineInstallation_WeatherDowntimePercentageLargeVessel', 1, 0, 0, NULL, 0),
 (1246, 'OffshorePipelineInstallation_WeatherDowntimePercentageSmallVessel', 1, 0, 0, NULL, 0),
@@ -566,7 +566,7 @@ INSERT INTO TechnicalData VALUES
 (1312, 'OnshoreLeanGasMolecularWeightForGasCases', 1, 0, 0, NULL, 0),
 (1313, 'OnshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0),
 (1315, 'OnshoreMercuryConcentration', 1, 104000, 72000, NULL, 0),
-(1317, 'OnshoreOnstreamDays', 1, 0, 0, NULL, 0),
+(1317, 'OnshoreOnstreamDays', 1, 24000, 6000, NULL, 0),
 (1319, 'OnshorePPDrillComp', NULL, 0, 0, NULL, 0),
 (1342, 'Op_PlatDevCompPP', NULL, 0, 0, NULL, 0),
 (1343, 'Op_PlatDevDrilPP', NULL, 0, 0, NULL, 0),
@@ -1082,7 +1082,7 @@ INSERT INTO TechnicalData VALUES
 (2002, 'ProductionFacilityChemInjectWaterInjection', 1, 0, 0, NULL, 0),
 (2003, 'ProductionFacilityChemInjectWellpads', 1, 0, 0, NULL, 0),
 (2004, 'ProductivityFactor', 1, 0, 0, NULL, 0),
-(2008, 'Project_WeightRelationDesignAndProjMgmt', 1, 0, 0, NULL, 0),
+(2008, 'Project_WeightRelationDesignAndProjMgmt', NULL, 0, 0, 'tblTXDesignMgmt', 0),
 (2009, 'Project_Weight_RelationFEED_Detailed_Comp', 1, 0, 0, NULL, 0),
 (2025, 'QCoolingSeawaterTemperature', 1, 17000, 8010, NULL, 0),
 (2032, 'QT_LNG_CtrlSys_CCS', 0, 0, 0, NULL, 0),
@@ -2309,6 +2309,15 @@ CREATE TABLE tblShoreApproachFjordVesselDuration (LookUpRowID INT, [Nominal_in] 
 INSERT INTO tblShoreApproachFjordVesselDuration VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 0),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
+CREATE TABLE tblTXDesignMgmtMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXDesignMgmtMeta VALUES
+(100677, 'eDesignMgmtDesignDryWeightTE', 'eDesignMgmtDesignDryWeightTE', 13000, 4010, 3, 0),
+(100678, 'eDesignMgmtDesignDesignMhrsTE', 'eDesignMgmtDesignDesignMhrsTE', 31000, 13020, 3, 0),
+(100682, 'eDesignMgmtDesignProjMgmtRatio', 'eDesignMgmtDesignProjMgmtRatio', 0, 0, 3, 0);
+CREATE TABLE tblTXDesignMgmt (LookUpRowID INT, [eDesignMgmtDesignDryWeightTE] DOUBLE, [eDesignMgmtDesignDesignMhrsTE] DOUBLE, [eDesignMgmtDesignProjMgmtRatio] DOUBLE);
+INSERT INTO tblTXDesignMgmt VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
 CREATE TABLE tblTXQuarterCabinWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblTXQuarterCabinWeightsMeta VALUES
 (100803, '_TXQuarter_SingleCabinWeight', '_TXQuarter_SingleCabinWeight', 13000, 4010, 3, 0),

@@ -66,9 +66,17 @@ for part in re.sub(r'#\w+[^\n]*','',body).split(','):
 cat={}
 for c in ET.parse(SRC+'/034_RalnoToQuestor/src/Core/UnitsOfMeasure/EmbeddedUnitData/Master.qum.xml').getroot().iter('QUnitCategory'):
     for u in c.findtext('AllowedUnits').split(','): cat.setdefault(int(u),int(c.get('QID')))
+# values named in the components' QProperties definitions: name -> unit category
+qvcat={}
+for f in glob.glob(SRC+'/0*/src/**/*.QProperties.xml',recursive=True):
+    for q in ET.parse(f).getroot().iter('QValue'):
+        if q.get('QUnitCategory'): qvcat.setdefault(q.get('Name'),int(q.get('QUnitCategory')))
+firstunit={int(c.get('QID')):int(c.findtext('AllowedUnits').split(',')[0]) for c in ET.parse(SRC+'/034_RalnoToQuestor/src/Core/UnitsOfMeasure/EmbeddedUnitData/Master.qum.xml').getroot().iter('QUnitCategory')}
 def unit(expr):
     m=re.match(r'^\(?\s*(?:\(QUnitID\)\s*)?(?:\w+\.)*QUnitID\.(\w+)\s*\)?$',expr.strip())
     if m and m.group(1) in qu and qu[m.group(1)] in cat: return (cat[qu[m.group(1)]],qu[m.group(1)])
+    m=re.match(r'^[\w\.]+\[\s*"(\w+)"\s*\]$',expr.strip())  # read into a value: the unit category its definition gives
+    if m and qvcat.get(m.group(1)) in firstunit: return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]])
     return None
 # call sites
 calls='GetItem|GetItemAsBool|IsDataItemPresent|GetItemFromTable|GetItemTextFromTable|GetItemAsBooleanFromTable|GetMaxFromTable|GetMinFromTable|GetDictionaryList'

@@ -414,8 +414,6 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtExportRate = new global::RalnoTo.Questor.Presentation.QValueControls.QValueTextBox();
             ((global::System.ComponentModel.ISupportInitialize)(this.qvalcntMain)).BeginInit();
             this.qvalcntMain.SuspendLayout();
-            ((global::System.ComponentModel.ISupportInitialize)(this.dataProvider)).BeginInit();
-            ((global::System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.pnlButtons.SuspendLayout();
             this.gbPipelineSizing.SuspendLayout();
             this.gbPipelineDetails.SuspendLayout();
@@ -950,8 +948,6 @@ namespace RalnoTo.Questor.Presentation
             this.Text = "Oil export";
             ((global::System.ComponentModel.ISupportInitialize)(this.qvalcntMain)).EndInit();
             this.qvalcntMain.ResumeLayout(false);
-            ((global::System.ComponentModel.ISupportInitialize)(this.dataProvider)).EndInit();
-            ((global::System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.pnlButtons.ResumeLayout(false);
             this.gbPipelineSizing.ResumeLayout(false);
             this.gbPipelineDetails.ResumeLayout(false);

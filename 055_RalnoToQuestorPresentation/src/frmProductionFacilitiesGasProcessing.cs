@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using System.Collections.Specialized;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.CoreUI;
-using RalnoTo.Questor.Presentation.CoreUI.Controls;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Presentation.QValueControls;
-using RalnoTo.Questor.Presentation.CoreUI;
 
 namespace RalnoTo.Questor.Presentation
 {
@@ -107,37 +105,37 @@ namespace RalnoTo.Questor.Presentation
                 this.qvalradSulphurProcess = new RalnoTo.Questor.Presentation.QValueControls.QValueRadioButton();
                 this.qvaltxtSulphurProductionFlowrate = new RalnoTo.Questor.Presentation.QValueControls.QValueTextBox();
                 this.qvalchkSulphur = new RalnoTo.Questor.Presentation.QValueControls.QValueGasProcCheckBox();
-                this.streamSulphurLine = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.streamSulphurArrow = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
+                this.streamSulphurLine = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.streamSulphurArrow = new RalnoTo.Questor.Presentation.ArrowLine();
                 this.qvalchkDeethaniser = new RalnoTo.Questor.Presentation.QValueControls.QValueGasProcCheckBox();
-                this.cmdStream6 = new RalnoTo.Questor.Presentation.CoreUI.Controls.QButton();
-                this.lblSulphur = new RalnoTo.Questor.Presentation.CoreUI.Controls.QLabel();
-                this.lblLPG = new RalnoTo.Questor.Presentation.CoreUI.Controls.QLabel();
-                this.lblHide = new RalnoTo.Questor.Presentation.CoreUI.Controls.QLabel();
-                this.streamFuelGasExport = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.streamLPGExport = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.cmdStream8 = new RalnoTo.Questor.Presentation.CoreUI.Controls.QButton();
-                this.lblNGL = new RalnoTo.Questor.Presentation.CoreUI.Controls.QLabel();
-                this.streamNGLExport = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.lblGasoline = new RalnoTo.Questor.Presentation.CoreUI.Controls.QLabel();
-                this.streamGasolineExport = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.cmdStream9on = new RalnoTo.Questor.Presentation.CoreUI.Controls.QButton();
-                this.lblFuelGas = new RalnoTo.Questor.Presentation.CoreUI.Controls.QLabel();
-                this.streamStabToLPG = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.cmdStream11on = new RalnoTo.Questor.Presentation.CoreUI.Controls.QButton();
-                this.stream11 = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.streamStabToFuelGas = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.stream9 = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.streamGasolineSpike = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.stream6Line = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.stream7LineOn = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.streamCondToStream6arrow = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.streamCondToStream6 = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.streamCondToStream7 = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.cmdStream12on = new RalnoTo.Questor.Presentation.CoreUI.Controls.QButton();
-                this.streamCondToStream7arrow = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.streamCondToStream9arrow = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
-                this.streamCondToStream9 = new RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowLine();
+                this.cmdStream6 = new RalnoTo.Questor.Presentation.QButton();
+                this.lblSulphur = new RalnoTo.Questor.Presentation.QLabel();
+                this.lblLPG = new RalnoTo.Questor.Presentation.QLabel();
+                this.lblHide = new RalnoTo.Questor.Presentation.QLabel();
+                this.streamFuelGasExport = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.streamLPGExport = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.cmdStream8 = new RalnoTo.Questor.Presentation.QButton();
+                this.lblNGL = new RalnoTo.Questor.Presentation.QLabel();
+                this.streamNGLExport = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.lblGasoline = new RalnoTo.Questor.Presentation.QLabel();
+                this.streamGasolineExport = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.cmdStream9on = new RalnoTo.Questor.Presentation.QButton();
+                this.lblFuelGas = new RalnoTo.Questor.Presentation.QLabel();
+                this.streamStabToLPG = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.cmdStream11on = new RalnoTo.Questor.Presentation.QButton();
+                this.stream11 = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.streamStabToFuelGas = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.stream9 = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.streamGasolineSpike = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.stream6Line = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.stream7LineOn = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.streamCondToStream6arrow = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.streamCondToStream6 = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.streamCondToStream7 = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.cmdStream12on = new RalnoTo.Questor.Presentation.QButton();
+                this.streamCondToStream7arrow = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.streamCondToStream9arrow = new RalnoTo.Questor.Presentation.ArrowLine();
+                this.streamCondToStream9 = new RalnoTo.Questor.Presentation.ArrowLine();
                 this.qvalcntMain.SuspendLayout();
                 this.pnlButtons.SuspendLayout();
                 this.panSulphur.SuspendLayout();
@@ -305,8 +303,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamSulphurLine.ArrowVisible = false;
                 this.streamSulphurLine.BackColor = System.Drawing.SystemColors.Control;
-                this.streamSulphurLine.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.RightAngleTopRight;
-                this.streamSulphurLine.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamSulphurLine.Direction = RalnoTo.Questor.Presentation.LineDirection.RightAngleTopRight;
+                this.streamSulphurLine.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamSulphurLine.LineColor = System.Drawing.Color.Black;
                 this.streamSulphurLine.Location = new System.Drawing.Point( 292, 651 );
                 this.streamSulphurLine.Name = "streamSulphurLine";
@@ -318,8 +316,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamSulphurArrow.ArrowVisible = true;
                 this.streamSulphurArrow.BackColor = System.Drawing.SystemColors.Control;
-                this.streamSulphurArrow.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Horizontal;
-                this.streamSulphurArrow.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamSulphurArrow.Direction = RalnoTo.Questor.Presentation.LineDirection.Horizontal;
+                this.streamSulphurArrow.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamSulphurArrow.LineColor = System.Drawing.Color.Black;
                 this.streamSulphurArrow.Location = new System.Drawing.Point( 449, 649 );
                 this.streamSulphurArrow.Name = "streamSulphurArrow";
@@ -384,8 +382,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamFuelGasExport.ArrowVisible = false;
                 this.streamFuelGasExport.BackColor = System.Drawing.SystemColors.Control;
-                this.streamFuelGasExport.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Horizontal;
-                this.streamFuelGasExport.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamFuelGasExport.Direction = RalnoTo.Questor.Presentation.LineDirection.Horizontal;
+                this.streamFuelGasExport.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamFuelGasExport.LineColor = System.Drawing.Color.Black;
                 this.streamFuelGasExport.Location = new System.Drawing.Point( 881, 268 );
                 this.streamFuelGasExport.Name = "streamFuelGasExport";
@@ -397,8 +395,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamLPGExport.ArrowVisible = true;
                 this.streamLPGExport.BackColor = System.Drawing.SystemColors.Control;
-                this.streamLPGExport.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Vertical;
-                this.streamLPGExport.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Down;
+                this.streamLPGExport.Direction = RalnoTo.Questor.Presentation.LineDirection.Vertical;
+                this.streamLPGExport.DirectionArrow = System.Windows.Forms.ArrowDirection.Down;
                 this.streamLPGExport.LineColor = System.Drawing.Color.Black;
                 this.streamLPGExport.Location = new System.Drawing.Point( 921, 336 );
                 this.streamLPGExport.Name = "streamLPGExport";
@@ -433,8 +431,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamNGLExport.ArrowVisible = true;
                 this.streamNGLExport.BackColor = System.Drawing.SystemColors.Control;
-                this.streamNGLExport.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Horizontal;
-                this.streamNGLExport.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamNGLExport.Direction = RalnoTo.Questor.Presentation.LineDirection.Horizontal;
+                this.streamNGLExport.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamNGLExport.LineColor = System.Drawing.Color.Black;
                 this.streamNGLExport.Location = new System.Drawing.Point( 821, 288 );
                 this.streamNGLExport.Name = "streamNGLExport";
@@ -458,8 +456,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamGasolineExport.ArrowVisible = true;
                 this.streamGasolineExport.BackColor = System.Drawing.SystemColors.Control;
-                this.streamGasolineExport.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Horizontal;
-                this.streamGasolineExport.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamGasolineExport.Direction = RalnoTo.Questor.Presentation.LineDirection.Horizontal;
+                this.streamGasolineExport.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamGasolineExport.LineColor = System.Drawing.Color.Black;
                 this.streamGasolineExport.Location = new System.Drawing.Point( 853, 368 );
                 this.streamGasolineExport.Name = "streamGasolineExport";
@@ -494,8 +492,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamStabToLPG.ArrowVisible = false;
                 this.streamStabToLPG.BackColor = System.Drawing.SystemColors.Control;
-                this.streamStabToLPG.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Horizontal;
-                this.streamStabToLPG.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamStabToLPG.Direction = RalnoTo.Questor.Presentation.LineDirection.Horizontal;
+                this.streamStabToLPG.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamStabToLPG.LineColor = System.Drawing.Color.Black;
                 this.streamStabToLPG.Location = new System.Drawing.Point( 885, 316 );
                 this.streamStabToLPG.Name = "streamStabToLPG";
@@ -518,8 +516,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.stream11.ArrowVisible = true;
                 this.stream11.BackColor = System.Drawing.SystemColors.Control;
-                this.stream11.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Vertical;
-                this.stream11.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Up;
+                this.stream11.Direction = RalnoTo.Questor.Presentation.LineDirection.Vertical;
+                this.stream11.DirectionArrow = System.Windows.Forms.ArrowDirection.Up;
                 this.stream11.LineColor = System.Drawing.Color.Black;
                 this.stream11.Location = new System.Drawing.Point( 921, 216 );
                 this.stream11.Name = "stream11";
@@ -531,8 +529,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamStabToFuelGas.ArrowVisible = false;
                 this.streamStabToFuelGas.BackColor = System.Drawing.SystemColors.Control;
-                this.streamStabToFuelGas.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Vertical;
-                this.streamStabToFuelGas.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamStabToFuelGas.Direction = RalnoTo.Questor.Presentation.LineDirection.Vertical;
+                this.streamStabToFuelGas.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamStabToFuelGas.LineColor = System.Drawing.Color.Black;
                 this.streamStabToFuelGas.Location = new System.Drawing.Point( 929, 288 );
                 this.streamStabToFuelGas.Name = "streamStabToFuelGas";
@@ -544,8 +542,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.stream9.ArrowVisible = false;
                 this.stream9.BackColor = System.Drawing.SystemColors.Control;
-                this.stream9.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Vertical;
-                this.stream9.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.stream9.Direction = RalnoTo.Questor.Presentation.LineDirection.Vertical;
+                this.stream9.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.stream9.LineColor = System.Drawing.Color.Black;
                 this.stream9.Location = new System.Drawing.Point( 797, 336 );
                 this.stream9.Name = "stream9";
@@ -557,8 +555,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamGasolineSpike.ArrowVisible = true;
                 this.streamGasolineSpike.BackColor = System.Drawing.SystemColors.Control;
-                this.streamGasolineSpike.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Vertical;
-                this.streamGasolineSpike.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Down;
+                this.streamGasolineSpike.Direction = RalnoTo.Questor.Presentation.LineDirection.Vertical;
+                this.streamGasolineSpike.DirectionArrow = System.Windows.Forms.ArrowDirection.Down;
                 this.streamGasolineSpike.LineColor = System.Drawing.Color.Black;
                 this.streamGasolineSpike.Location = new System.Drawing.Point( 793, 392 );
                 this.streamGasolineSpike.Name = "streamGasolineSpike";
@@ -570,8 +568,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.stream6Line.ArrowVisible = true;
                 this.stream6Line.BackColor = System.Drawing.SystemColors.Control;
-                this.stream6Line.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Vertical;
-                this.stream6Line.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Down;
+                this.stream6Line.Direction = RalnoTo.Questor.Presentation.LineDirection.Vertical;
+                this.stream6Line.DirectionArrow = System.Windows.Forms.ArrowDirection.Down;
                 this.stream6Line.LineColor = System.Drawing.Color.Black;
                 this.stream6Line.Location = new System.Drawing.Point( 793, 240 );
                 this.stream6Line.Name = "stream6Line";
@@ -583,8 +581,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.stream7LineOn.ArrowVisible = true;
                 this.stream7LineOn.BackColor = System.Drawing.SystemColors.Control;
-                this.stream7LineOn.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Vertical;
-                this.stream7LineOn.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Down;
+                this.stream7LineOn.Direction = RalnoTo.Questor.Presentation.LineDirection.Vertical;
+                this.stream7LineOn.DirectionArrow = System.Windows.Forms.ArrowDirection.Down;
                 this.stream7LineOn.LineColor = System.Drawing.Color.Black;
                 this.stream7LineOn.Location = new System.Drawing.Point( 793, 288 );
                 this.stream7LineOn.Name = "stream7LineOn";
@@ -596,8 +594,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamCondToStream6arrow.ArrowVisible = false;
                 this.streamCondToStream6arrow.BackColor = System.Drawing.SystemColors.Control;
-                this.streamCondToStream6arrow.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.RightAngleTopLeft;
-                this.streamCondToStream6arrow.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamCondToStream6arrow.Direction = RalnoTo.Questor.Presentation.LineDirection.RightAngleTopLeft;
+                this.streamCondToStream6arrow.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamCondToStream6arrow.LineColor = System.Drawing.Color.Black;
                 this.streamCondToStream6arrow.Location = new System.Drawing.Point( 617, 279 );
                 this.streamCondToStream6arrow.Name = "streamCondToStream6arrow";
@@ -609,8 +607,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamCondToStream6.ArrowVisible = true;
                 this.streamCondToStream6.BackColor = System.Drawing.SystemColors.Control;
-                this.streamCondToStream6.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Horizontal;
-                this.streamCondToStream6.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamCondToStream6.Direction = RalnoTo.Questor.Presentation.LineDirection.Horizontal;
+                this.streamCondToStream6.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamCondToStream6.LineColor = System.Drawing.Color.Black;
                 this.streamCondToStream6.Location = new System.Drawing.Point( 712, 268 );
                 this.streamCondToStream6.Name = "streamCondToStream6";
@@ -622,8 +620,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamCondToStream7.ArrowVisible = true;
                 this.streamCondToStream7.BackColor = System.Drawing.SystemColors.Control;
-                this.streamCondToStream7.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Horizontal;
-                this.streamCondToStream7.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamCondToStream7.Direction = RalnoTo.Questor.Presentation.LineDirection.Horizontal;
+                this.streamCondToStream7.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamCondToStream7.LineColor = System.Drawing.Color.Black;
                 this.streamCondToStream7.Location = new System.Drawing.Point( 712, 288 );
                 this.streamCondToStream7.Name = "streamCondToStream7";
@@ -646,8 +644,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamCondToStream7arrow.ArrowVisible = false;
                 this.streamCondToStream7arrow.BackColor = System.Drawing.SystemColors.Control;
-                this.streamCondToStream7arrow.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.RightAngleTopLeft;
-                this.streamCondToStream7arrow.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamCondToStream7arrow.Direction = RalnoTo.Questor.Presentation.LineDirection.RightAngleTopLeft;
+                this.streamCondToStream7arrow.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamCondToStream7arrow.LineColor = System.Drawing.Color.Black;
                 this.streamCondToStream7arrow.Location = new System.Drawing.Point( 617, 299 );
                 this.streamCondToStream7arrow.Name = "streamCondToStream7arrow";
@@ -659,8 +657,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamCondToStream9arrow.ArrowVisible = false;
                 this.streamCondToStream9arrow.BackColor = System.Drawing.SystemColors.Control;
-                this.streamCondToStream9arrow.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.RightAngleBottomLeft;
-                this.streamCondToStream9arrow.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamCondToStream9arrow.Direction = RalnoTo.Questor.Presentation.LineDirection.RightAngleBottomLeft;
+                this.streamCondToStream9arrow.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamCondToStream9arrow.LineColor = System.Drawing.Color.Black;
                 this.streamCondToStream9arrow.Location = new System.Drawing.Point( 617, 304 );
                 this.streamCondToStream9arrow.Name = "streamCondToStream9arrow";
@@ -672,8 +670,8 @@ namespace RalnoTo.Questor.Presentation
                 // 
                 this.streamCondToStream9.ArrowVisible = true;
                 this.streamCondToStream9.BackColor = System.Drawing.SystemColors.Control;
-                this.streamCondToStream9.Direction = RalnoTo.Questor.Presentation.CoreUI.Controls.LineDirection.Horizontal;
-                this.streamCondToStream9.DirectionArrow = RalnoTo.Questor.Presentation.CoreUI.Controls.ArrowDirection.Right;
+                this.streamCondToStream9.Direction = RalnoTo.Questor.Presentation.LineDirection.Horizontal;
+                this.streamCondToStream9.DirectionArrow = System.Windows.Forms.ArrowDirection.Right;
                 this.streamCondToStream9.LineColor = System.Drawing.Color.Black;
                 this.streamCondToStream9.Location = new System.Drawing.Point( 712, 336 );
                 this.streamCondToStream9.Name = "streamCondToStream9";
@@ -738,8 +736,8 @@ namespace RalnoTo.Questor.Presentation
 				{
 					{ SulphurRemovalProcess.Incineration, "Incineration" },
 					{ SulphurRemovalProcess.Claus, "Claus" },
-					{ SulphurRemovalProcess.ClausAndTailGasCleanUp, "Claus unit and tail gas clean up" },
-					{ SulphurRemovalProcess.TailGasCleanUpOnly, "Tail gas unit only" },
+					{ SulphurRemovalProcess.ClausAndTailGas, "Claus unit and tail gas clean up" },
+					{ SulphurRemovalProcess.TailGasUnitOnly, "Tail gas unit only" },
 				};
 
 				// The property key is used exactly as spelled; it must match the key stored in the
@@ -813,10 +811,12 @@ namespace RalnoTo.Questor.Presentation
 					{
 						switch ( gasProductSpec )
 						{
-							case GasProcessingConcepts.DewpointControlAndLPGRecovery:
-							case GasProcessingConcepts.DewpointControlAndEthaneRecovery:
-							case GasProcessingConcepts.DewpointControlOnly:
-							case GasProcessingConcepts.DewpointControlAndNGLRecovery:
+							// Concepts grouped by the units GasProcessingConceptSelector gives them: with
+							// dewpoint control, ...
+							case GasProcessingConcepts.GasGrid:
+							case GasProcessingConcepts.Pipeline:
+							case GasProcessingConcepts.LNG:
+							case GasProcessingConcepts.Industrial:
 								streamCondToStream6.Visible = false;
 								streamCondToStream6arrow.Visible = false;
 
@@ -840,8 +840,9 @@ namespace RalnoTo.Questor.Presentation
 								cmdStream12on.Visible = true;
 								condensateAvailable = true;
 								break;
-							case GasProcessingConcepts.LPGRecoveryOnly:
-							case GasProcessingConcepts.EthaneRecoveryOnly:
+							// ... without dewpoint control but with LPG/NGL recovery, ...
+							case GasProcessingConcepts.FlareFuel:
+							case GasProcessingConcepts.GasReinjection:
 								streamCondToStream6.Visible = true;
 								streamCondToStream6arrow.Visible = true;
 								cmdStream12on.Visible = true;
@@ -851,9 +852,9 @@ namespace RalnoTo.Questor.Presentation
 								streamCondToStream9arrow.Visible = false;
 								condensateAvailable = true;
 								break;
-							// Fuel gas only produces no condensate, so condensateAvailable is left
-							// false here.
-							case GasProcessingConcepts.FuelGasOnly:
+							// ... and the combined gas and condensate export, which processes no
+							// condensate, so condensateAvailable is left false here.
+							case GasProcessingConcepts.CombinedGasAndCondensate:
 								streamCondToStream6.Visible = false;
 								streamCondToStream6arrow.Visible = false;
 								streamCondToStream7.Visible = false;
@@ -878,12 +879,10 @@ namespace RalnoTo.Questor.Presentation
 					DisplayConnectedCondensateFlow( condensateAvailable );
 					DisplayNGLProcesses( nglExported );
 
-					AcidGasRemovalProcess acidGasRemovalProcess
-                        = (AcidGasRemovalProcess)properties["AcidGasRemovalProcess"].ToInt();
-					// The sulphur plant applies only when acid gas removal is on and the process
-					// is not Membrane. Every sulphur control follows this single flag.
+					// The sulphur plant applies only when acid gas removal is on with the
+					// conventional (not membrane) process. Every sulphur control follows this single flag.
 					bool sulphurPlantVisible = properties[ "ProcessAcidGasRemoval" ].ToBoolean() &&
-										       ( acidGasRemovalProcess != AcidGasRemovalProcess.Membrane );
+										       properties[ "ConventionalSelection" ].ToBoolean();
 
 					qvalchkSulphur.Visible = sulphurPlantVisible;
 					panSulphur.Visible = sulphurPlantVisible;
@@ -1009,7 +1008,7 @@ namespace RalnoTo.Questor.Presentation
                         
 						if ( gasolineExported )
 						{
-							if ( _gasProcessing.GasProductSpec != GasProcessingConcepts.FuelGasOnly )
+							if ( _gasProcessing.GasProductSpec != GasProcessingConcepts.CombinedGasAndCondensate )
 							{
 								stream9Line.Visible = false;
 							}

@@ -8,7 +8,7 @@ using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
 namespace RalnoTo.Questor.Domain.Component
 {
     /// <summary>
-    /// The values the component reads from its owner; implemented by DefaultSubseaLinkAdapter.
+    /// The values the component reads from its owner; implemented by SubseaLinkAdapter.
     /// </summary>
     internal interface ISubseaLinkAdapter : ICompAdapter
     {

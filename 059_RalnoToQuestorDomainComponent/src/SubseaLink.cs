@@ -12,7 +12,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// A link of the subsea schematic between two nodes: its flowlines (one per service, held in
     /// its own sub-project) and its umbilical.
     /// </summary>
-    public class SubseaLink : QFieldDevSubComponent, IQTechnicalEngine, IContainerComponent
+    public partial class SubseaLink : QFieldDevSubComponent, IQTechnicalEngine, IContainerComponent
     {
         /// <summary>
         /// Names of the flowlines of a link, in service order.
@@ -35,7 +35,13 @@ namespace RalnoTo.Questor.Domain.Component
             SubComponentSubType = (int)SpecificType.SubseaLink;
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
             _qPropTE[PropertyName.UmbilicalConnections].Parse(true);
+            InitCostCalculations();
         }
+
+        /// <summary>
+        /// Registers the cost calculations; the cost piece (SubseaLink.Cost.cs) supplies them.
+        /// </summary>
+        partial void InitCostCalculations();
 
         /// <summary>
         /// The sub-components a link creates.

@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Start empty so repeated calls do not pile up items and links from earlier runs.
             SubProject.Clear();
 
-            var testLink = new SubseaLink("TestLink");
+            var testLink = new SubseaLink("TestLink", new SubseaLinkAdapter(this));
 
             var testItemAdapter = new SubseaItemAdapter(this);
             var testItem = new SubseaItem("TestItem", testItemAdapter);

@@ -976,7 +976,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             DomainManager domainManager = DomainManager.Instance();
 
             ShowComponentForm(
-                createComponentForm: () =>
+                form: () =>
                 {
                     // The component is cloned before the dialog opens so that Cancel can roll back
                     // through UndoChangeWithinComponent. On OK the clone is dropped with
@@ -984,7 +984,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     domainManager.CloneComponent(drillingOnshore);
                     return new frmDrillingOnshoreProfiles(drillingOnshore);
                 },
-                onOKClick: () =>
+                actionOnOk: () =>
                 {
                     domainManager.ResetLastClone();
                     if (_DrillingOnshore.IsExplorationType)
@@ -1015,7 +1015,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     drillingOnshore.Calculation = true;
                     Apply();
                 },
-                onCancelClick: () =>
+                actionOnCancel: () =>
                 {
                     domainManager.UndoChangeWithinComponent(drillingOnshore, domainManager.Project);
                     // After the undo, the component is recalculated so its derived values match
@@ -1033,18 +1033,18 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             DomainManager domainManager = DomainManager.Instance();
 
             ShowComponentForm(
-                createComponentForm: () =>
+                form: () =>
                 {
                     domainManager.CloneComponent(_DrillingOnshore);
                     return new frmDrillingOnshoreCurves(_DrillingOnshore);
                 },
-                onOKClick: () =>
+                actionOnOk: () =>
                 {
                     domainManager.ResetLastClone();
                     _DrillingOnshore.Calculation = true;
                     RaiseUpdateCostEvent();
                 },
-                onCancelClick: () =>
+                actionOnCancel: () =>
                 {
                     domainManager.UndoChangeWithinComponent(_DrillingOnshore, domainManager.Project);
                 });

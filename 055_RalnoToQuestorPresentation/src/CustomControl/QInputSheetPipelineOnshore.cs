@@ -37,7 +37,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         public QInputSheetPipelineOnshore(QFieldDevComponent Component)
             : base(Component)
         {
-            if (Component.ComponentType != QComponentType.PipelineOnshore)
+            if (Component.ComponentType != ComponentType.ONSHOREPIPE)
                 throw new ArgumentException("Component is not an onshore pipeline.");
 
             this.PipelineOnshoreComponent = Component as PipelineOnshore;
@@ -175,11 +175,11 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         private void SetInsulationUnitSetDependentLabel()
         {
             string au = InsulationHandler.InsulationSpecificTypeDefaultUnitDisplayString(
-                        InsulationSpecificType.PipelineRiserOnPlatformInSea,
+                        (InsulationSpecificType)this._PipelineOnshore_TE["InsulationSpecificType"].ToInt(),
                             IncludeInsulationMaterial.Yes,
                                 IncludeUnits.Yes,
-                                 InsulationPipeInPipeDisplayStringType.Name,
-                                 InsulationPolyurethaneFoamDisplayStringType.Name);
+                                 InsulationPipeInPipeDisplayStringType.PipeInPipe,
+                                 InsulationPolyurethaneFoamDisplayStringType.PolyurethaneFoamSentenceCase);
 
             this.qvchkInsulatePipeline.Caption = string.Format(
                 "Insulate pipeline (U={0})", au);
@@ -682,8 +682,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                               // allowance conversion.
                               switch ((Material)subComp.Properties["Material"].ToInt())
                               {
-                                case Material.FlexiblePipe:
-                                case Material.IntGalvanisedFlexiblePipe:
+                                case Material.Flexible:
                                     continue;
                               }
 
@@ -730,8 +729,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             // thickness and corrosion allowance units are left unchanged.
             switch ((Material) section.Properties["Material"].ToInt())
             {
-              case Material.FlexiblePipe:
-              case Material.IntGalvanisedFlexiblePipe:
+              case Material.Flexible:
                     break;
 
               default:

@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         {
             // Only components whose ComponentType is ProductionFacility are accepted. The later
             // "as ProductionFacility" cast relies on this check.
-            if (Component.ComponentType != QComponentType.ProductionFacility)
+            if (Component.ComponentType != ComponentType.ONSHOREPRODFAC)
             {
                 throw new ArgumentException("Component is not a production facility.");
             }

@@ -373,7 +373,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
             // Unlocks costs and technical values first so that the reader can overwrite every
             // value from the file.
-            ThisComponent.RootCostValue.UnlockAll();
+            ((IQCostEngine)ThisComponent).RootCostValue.UnlockAll();
             this._udc.UnlockComponentTechnical();
 
             try

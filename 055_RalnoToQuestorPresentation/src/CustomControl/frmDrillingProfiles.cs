@@ -276,12 +276,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             switch (dwt)
             {
                 case DrillingWellType.Production: return cWT_P_en;
-                case DrillingWellType.WaterInjector: return cWT_W_en;
-                case DrillingWellType.GasInjector: return cWT_G_en;
+                case DrillingWellType.WaterInjection: return cWT_W_en;
+                case DrillingWellType.GasInjection: return cWT_G_en;
                 // This text changes with the rig type, so it has no fixed constant.
                 case DrillingWellType.ExplorationAppraisal: return _explorationAppraisalDisplayString;
                 case DrillingWellType.ProductionHost: return cWT_H_en;
-                case DrillingWellType.ProductionMultiLateral: return cWT_M_en;
+                case DrillingWellType.ProductionMultilateral: return cWT_M_en;
                 default: return cWT_P_en;
             }
         }
@@ -295,12 +295,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             switch (dwt)
             {
                 case cWT_P_en: return (int)DrillingWellType.Production;
-                case cWT_W_en: return (int)DrillingWellType.WaterInjector;
-                case cWT_G_en: return (int)DrillingWellType.GasInjector;
+                case cWT_W_en: return (int)DrillingWellType.WaterInjection;
+                case cWT_G_en: return (int)DrillingWellType.GasInjection;
                 case cWT_E_en:
                 case cWT_A_en: return (int)DrillingWellType.ExplorationAppraisal;
                 case cWT_H_en: return (int)DrillingWellType.ProductionHost;
-                case cWT_M_en: return (int)DrillingWellType.ProductionMultiLateral;
+                case cWT_M_en: return (int)DrillingWellType.ProductionMultilateral;
                 default: return (int)DrillingWellType.Production;
             }
         }
@@ -311,7 +311,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             {
                 case DrillingRigType.Platform: return cRI_P_en;
                 case DrillingRigType.JackUp: return cRI_J_en;
-                case DrillingRigType.Floater: return cRI_SS_en;
+                case DrillingRigType.SemiSub: return cRI_SS_en;
                 default: return cRI_P_en;
             }
         }
@@ -322,7 +322,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             {
                 case cRI_P_en: return (int)DrillingRigType.Platform;
                 case cRI_J_en: return (int)DrillingRigType.JackUp;
-                case cRI_SS_en: return (int)DrillingRigType.Floater;
+                case cRI_SS_en: return (int)DrillingRigType.SemiSub;
                 default: return (int)DrillingRigType.Platform;
             }
         }
@@ -592,11 +592,11 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
             // The completion type tooltip lists only these five types. The combo takes its list
             // from ListsUI, which may hold more.
-            s = ToolTipCompletionTypeGet(DrillingCompletionType.Slots) + Environment.NewLine +
-                ToolTipCompletionTypeGet(DrillingCompletionType.GS_02) + Environment.NewLine +
-                ToolTipCompletionTypeGet(DrillingCompletionType.GS_04) + Environment.NewLine +
-                ToolTipCompletionTypeGet(DrillingCompletionType.OH_02) + Environment.NewLine +
-                ToolTipCompletionTypeGet(DrillingCompletionType.OH_04);
+            s = ToolTipCompletionTypeGet(DrillingCompletionType.OpenHole) + Environment.NewLine +
+                ToolTipCompletionTypeGet(DrillingCompletionType.CasedHole) + Environment.NewLine +
+                ToolTipCompletionTypeGet(DrillingCompletionType.SlottedLiner) + Environment.NewLine +
+                ToolTipCompletionTypeGet(DrillingCompletionType.GravelPack) + Environment.NewLine +
+                ToolTipCompletionTypeGet(DrillingCompletionType.FracPack);
             ttpCT.SetToolTip(picCT, s);
             picCT.Location = new System.Drawing.Point(672, 38);
         }
@@ -2670,7 +2670,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                             RalnoTo.Questor.Domain.Component.QFieldDevSubComponent dp = (RalnoTo.Questor.Domain.Component.QFieldDevSubComponent)fpDrill.ActiveSheet.Cells[Row, cWellType].Tag;
                             _HostsDepth_m = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dp).Properties["MeasuredDepth"].ToDouble(RalnoTo.Questor.Core.QUnitID.Length_Metres);
                             // Stops at the first row below the host that is not a multilateral.
-                            while (fpDrill.ActiveSheet.Cells[firstMulti, cWellType].Value.ToString() == WellTypeStringEn(DrillingWellType.ProductionMultiLateral))
+                            while (fpDrill.ActiveSheet.Cells[firstMulti, cWellType].Value.ToString() == WellTypeStringEn(DrillingWellType.ProductionMultilateral))
                             {
                                 RalnoTo.Questor.Domain.Component.QFieldDevComponent dpm = (RalnoTo.Questor.Domain.Component.QFieldDevComponent)(RalnoTo.Questor.Domain.Component.QFieldDevSubComponent)fpDrill.ActiveSheet.Cells[firstMulti, cWellType].Tag;
                                 ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)dpm).Properties["HostsDepth"].Parse(_HostsDepth_m, RalnoTo.Questor.Core.QUnitID.Length_Metres);
@@ -2892,7 +2892,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 }
                 if (multiLateral)
                 {
-                    dwt = RalnoTo.Questor.Domain.Component.DrillingWellType.ProductionMultiLateral;
+                    dwt = RalnoTo.Questor.Domain.Component.DrillingWellType.ProductionMultilateral;
                     _Drilling.BuildDrillPerWellCollection(_Drilling, dwt, "Well " + wellNo.ToString(), wellNo, allWells, wellNo == 1,
                         _HostHorizDisp_m, _HostsDepth_m);
                 }
@@ -3015,10 +3015,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     case DrillingWellType.Production:
                         iPW++;
                         break;
-                    case DrillingWellType.WaterInjector:
+                    case DrillingWellType.WaterInjection:
                         iWI++;
                         break;
-                    case DrillingWellType.GasInjector:
+                    case DrillingWellType.GasInjection:
                         iGI++;
                         break;
                     case DrillingWellType.ExplorationAppraisal:
@@ -3027,7 +3027,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     case DrillingWellType.ProductionHost:
                         iHost++;
                         break;
-                    case DrillingWellType.ProductionMultiLateral:
+                    case DrillingWellType.ProductionMultilateral:
                         iMLW++;
                         break;
                 }

@@ -97,13 +97,13 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
             qvalcboFlowlineMaterialGasLift.QValue = _Properties["Flowline_MaterialGasLift"];
 
             qvalcboInsulationProduction.UseEnumeration = true;
-            // Production and water injection insulation take identical options: thermal insulation
-            // only, both unit systems, full description without K.
-            qvalcboInsulationProduction.Items = InsulationHandler.UiInsulationSpecificTypes(IncludeInsulationMaterial.ThermalInsulationOnly, IncludeUnits.Both, InsulationPolyurethaneFoamDisplayStringType.FullDescriptionNoK);
+            // Production and water injection insulation take identical options: no insulation
+            // material, units shown, the sentence-case foam label.
+            qvalcboInsulationProduction.Items = InsulationHandler.UiInsulationSpecificTypes(IncludeInsulationMaterial.No, IncludeUnits.Yes, InsulationPolyurethaneFoamDisplayStringType.PolyurethaneFoamSentenceCase);
             qvalcboInsulationProduction.QValue = _Properties["Flowline_ProductionInsulationSpecificType"];
 
             qvalcboInsulationWaterInjection.UseEnumeration = true;
-            qvalcboInsulationWaterInjection.Items = InsulationHandler.UiInsulationSpecificTypes(IncludeInsulationMaterial.ThermalInsulationOnly, IncludeUnits.Both, InsulationPolyurethaneFoamDisplayStringType.FullDescriptionNoK);
+            qvalcboInsulationWaterInjection.Items = InsulationHandler.UiInsulationSpecificTypes(IncludeInsulationMaterial.No, IncludeUnits.Yes, InsulationPolyurethaneFoamDisplayStringType.PolyurethaneFoamSentenceCase);
             qvalcboInsulationWaterInjection.QValue = _Properties["Flowline_WaterInjectionInsulationSpecificType"];
 
             // ConstructionType

@@ -2260,10 +2260,10 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 			if (_OilCase) { fieldname = "HCLiquidFlow"; }
 
 			// Update flowline controls.
-			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Production, fieldname);
-			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjection, "WaterFlow");
-			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjection, "GasFlow");
-			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLift, "GasFlow");
+			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline, fieldname);
+			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline, "WaterFlow");
+			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline, "GasFlow");
+			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline, "GasFlow");
 
 			string testProductionFlowField = "GasFlow";
 			if (_OilCase)
@@ -2271,17 +2271,17 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 				testProductionFlowField = "HCLiquidFlow";
 			}
 
-			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_TestProduction, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Test, testProductionFlowField);
+			this.InitialiseFlowlineControl(bundleList, mqvaltxtFlow_TestProduction, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.TestProductionFlowline, testProductionFlowField);
 			
 			// The diameter item lists are filled before the diameter values are bound, so each
 			// bound value has a matching entry to display.
 			this.UpdateDiameterComboBoxes(bundleList);
 
-			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Production, "Diameter");
-			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjection, "Diameter");
-			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjection, "Diameter");
-			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLift, "Diameter");
-			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_TestProduction, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Test, "Diameter");
+			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline, "Diameter");
+			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline, "Diameter");
+			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline, "Diameter");
+			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline, "Diameter");
+			this.InitialiseFlowlineControl(bundleList, mqvalcboDiameter_TestProduction, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.TestProductionFlowline, "Diameter");
 
 			// Dependent on whether the wellpads were selected.
 			if (WellpadList.Length > 0)
@@ -2306,11 +2306,11 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 
 		private void UpdateDiameterComboBoxes(WellpadFlowlineBundle[] bundleList)
 		{
-			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Production);
-			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjection);
-			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjection);
-			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLift);
-			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_TestProduction, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Test);
+			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline);
+			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline);
+			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline);
+			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline);
+			UpdateDiameterComboBox(bundleList, mqvalcboDiameter_TestProduction, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.TestProductionFlowline);
 		}
 
 		/// <summary>
@@ -2479,7 +2479,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 				MessageBox.Show(this, "There is no production flowrate for the selected wellpad(s), hence no production flowline.");
 				return;
 			}
-			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Production, "Production");
+			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline, "Production");
 		}
 
 		private void subcmdFlowline_WaterInjection_Click(object sender, EventArgs e)
@@ -2489,7 +2489,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 				MessageBox.Show(this, "There is no water injection flowrate for the selected wellpad(s), hence no water injection flowline.");
 				return;
 			}
-			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjection, "Water injection");
+			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline, "Water injection");
 		}
 
 		private void subcmdFlowline_GasInjection_Click(object sender, EventArgs e)
@@ -2499,7 +2499,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 				MessageBox.Show(this, "There is no gas injection flowrate for the selected wellpad(s), hence no gas injection flowline.");
 				return;
 			}
-			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjection, "Gas injection");
+			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline, "Gas injection");
 		}
 
 		private void subcmdFlowline_GasLift_Click(object sender, EventArgs e)
@@ -2509,7 +2509,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 				MessageBox.Show(this, "There is no gas lift flowrate for the selected wellpad(s), hence no gas lift flowline.");
 				return;
 			}
-			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLift, "Gas lift");
+			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline, "Gas lift");
 		}
 
 		private void subcmdFlowline_TestProduction_Click(object sender, EventArgs e)
@@ -2521,7 +2521,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 				MessageBox.Show(this, "There is no test flowline. Test flowlines are present when there are more than 3 production wells, no test separation and no multiphase metering on test manifold or on all production wells.");
 				return;
 			}
-			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Test, "Test");
+			EditFlowlinesForSelectedWellpads(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.TestProductionFlowline, "Test");
 		}
 
 		/// <summary>
@@ -2564,21 +2564,21 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 
 					switch (FlowlineType)
 					{
-						case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Production:
+						case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline:
 							// The diameter combo box takes on the unit of the first flowline's
 							// diameter, which may have been changed in the dialog.
 							mqvalcboDiameter_Production.ChangeUnit(mqvalcboDiameter_Production.QValueList[0].QUnit.ID);
 							mqvalcboDiameter_Production.RefreshValue();
 							break;
-						case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjection:
+						case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline:
 							mqvalcboDiameter_WaterInjection.ChangeUnit(mqvalcboDiameter_WaterInjection.QValueList[0].QUnit.ID);
 							mqvalcboDiameter_WaterInjection.RefreshValue();
 							break;
-						case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjection:
+						case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline:
 							mqvalcboDiameter_GasInjection.ChangeUnit(mqvalcboDiameter_GasInjection.QValueList[0].QUnit.ID);
 							mqvalcboDiameter_GasInjection.RefreshValue();
 							break;
-						case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLift:
+						case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline:
 							mqvalcboDiameter_GasLift.ChangeUnit(mqvalcboDiameter_GasLift.QValueList[0].QUnit.ID);
 							mqvalcboDiameter_GasLift.RefreshValue();
 							break;
@@ -2593,24 +2593,24 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 				// rebound to the current flowline values.
 				switch (FlowlineType)
 				{
-					case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Production:
+					case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline:
 						string fieldname = "GasFlow";
 						if(_OilCase) {fieldname = "HCLiquidFlow";}
 
-						this.InitialiseFlowlineControl(theBundles, mqvaltxtFlow_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Production, fieldname);
-						this.InitialiseFlowlineControl(theBundles, mqvalcboDiameter_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.Production, "Diameter");
+						this.InitialiseFlowlineControl(theBundles, mqvaltxtFlow_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline, fieldname);
+						this.InitialiseFlowlineControl(theBundles, mqvalcboDiameter_Production, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline, "Diameter");
 						break;
-					case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjection:
-						this.InitialiseFlowlineControl(theBundles, mqvaltxtFlow_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjection, "WaterFlow");
-						this.InitialiseFlowlineControl(theBundles, mqvalcboDiameter_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjection, "Diameter");
+					case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline:
+						this.InitialiseFlowlineControl(theBundles, mqvaltxtFlow_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline, "WaterFlow");
+						this.InitialiseFlowlineControl(theBundles, mqvalcboDiameter_WaterInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.WaterInjectionFlowline, "Diameter");
 						break;
-					case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjection:
-						this.InitialiseFlowlineControl(theBundles, mqvaltxtFlow_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjection, "GasFlow");
-						this.InitialiseFlowlineControl(theBundles, mqvalcboDiameter_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjection, "Diameter");
+					case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline:
+						this.InitialiseFlowlineControl(theBundles, mqvaltxtFlow_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline, "GasFlow");
+						this.InitialiseFlowlineControl(theBundles, mqvalcboDiameter_GasInjection, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasInjectionFlowline, "Diameter");
 						break;
-					case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLift:
-						this.InitialiseFlowlineControl(theBundles, mqvaltxtFlow_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLift, "GasFlow");
-						this.InitialiseFlowlineControl(theBundles, mqvalcboDiameter_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLift, "Diameter");
+					case WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline:
+						this.InitialiseFlowlineControl(theBundles, mqvaltxtFlow_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline, "GasFlow");
+						this.InitialiseFlowlineControl(theBundles, mqvalcboDiameter_GasLift, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.GasLiftFlowline, "Diameter");
 						break;
 				}
 			}

@@ -54,6 +54,19 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
             InitializeComponent();
             PlaceCommandButtons();
         }
+
+        /// <summary>
+        /// Edits the given flowlines together; bundles[i] holds flowlines[i]. The description
+        /// names the product in the title.
+        /// </summary>
+        public frmWellpadFlowlineDetail(WellpadFlowline[] flowlines, WellpadFlowlineBundle[] bundles, string description)
+            : this()
+        {
+            _FlowlineList = flowlines;
+            _BundleList = bundles;
+            Text = Text.Replace("[Product]", description);
+            InitializeQValueControls();
+        }
         // ***************************************************************
 
         // ***************************************************************

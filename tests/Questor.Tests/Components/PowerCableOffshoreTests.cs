@@ -52,5 +52,25 @@ namespace Questor.Tests.Components
             // Laying takes longer too, so the lay spread's days grow with the length.
             Assert.True(p["CableLaySpreadCableLaying"].ToDouble(QUnitID.Time_Days) > 0);
         }
+
+        [Fact]
+        public void DesignIsAPercentageOfMaterialsAndInstallationAndReachesTheCapexSummary()
+        {
+            var cable = new PowerCableOffshore("Cable");
+            ((IQTechnicalEngine)cable).Calculate();
+            ((IQCostEngine)cable).Calculate();
+            QCostValue root = ((IQCostEngine)cable).RootCostValue;
+            QCostValue design = root.ReturnQCostValue("Design");
+
+            double baseCost = root.ExtractCost("Materials") + root.ExtractCost("Installation");
+            Assert.Equal(baseCost, root.ExtractCost(design.PercentageOf));
+            Assert.Equal(Maths.Round(design.Percentage / 100.0 * baseCost, -3), root.ExtractCost("Design"));
+
+            // The capex summary splits the design & project management group into its two lines.
+            var summary = ((IQCostEngine)cable).CapexCostSummary;
+            Assert.Equal(root.ExtractCost("Design"), summary[SummaryCostType.Design].Cost);
+            Assert.True(summary[SummaryCostType.Design].Cost > 0);
+            Assert.True(summary[SummaryCostType.ProjectManagement].Cost > 0);
+        }
     }
 }

@@ -20,20 +20,20 @@ namespace Questor.Tests.Schematic
         private static readonly string[] _Periods =
             { "PeriodOneCost", "PeriodTwoCost", "PeriodThreeCost", "PeriodOneTime", "PeriodTwoTime", "PeriodThreeTime" };
 
-        /// <summary>An activity holding only the values a bar reads.</summary>
+        /// <summary>An activity holding only the values a bar reads, made as Activity makes them.</summary>
         private class ActivityValues : IActivity
         {
             private readonly QProperties _properties = new QProperties();
 
             public ActivityValues(Activity.DistributionType distribution)
             {
-                _properties.CreateProperty("Start", QValueType.Real, QUnitCategoryID.DurationDays).Parse(10.0, QUnitID.Time_Days);
-                _properties.CreateProperty("Duration", QValueType.Real, QUnitCategoryID.DurationDays).Parse(5.0, QUnitID.Time_Days);
-                _properties.CreateProperty("End", QValueType.Real, QUnitCategoryID.DurationDays).Parse(15.0, QUnitID.Time_Days);
+                _properties.CreateProperty("Start", QValueType.Real).Parse(10.0);
+                _properties.CreateProperty("Duration", QValueType.Real).Parse(5.0);
+                _properties.CreateProperty("End", QValueType.Real).Parse(15.0);
                 _properties.CreateProperty("DistributionType", QValueType.Integer, QUnitCategoryID.Dimensionless).Parse((int)distribution);
                 foreach (string period in _Periods)
                 {
-                    _properties.CreateProperty(period, QValueType.Integer, QUnitCategoryID.Dimensionless).Parse(30);
+                    _properties.CreateProperty(period, QValueType.Real).Parse(30.0);
                 }
             }
 
