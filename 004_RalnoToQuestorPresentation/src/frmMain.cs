@@ -10,8 +10,6 @@ using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Interfaces;
-using RalnoTo.Questor.Domain.Sizing;
 using RalnoTo.Questor.Presentation;
 using RalnoTo.Questor.QuestorShared;
 using Application = System.Windows.Forms.Application;
@@ -835,7 +833,7 @@ namespace RalnoTo.Questor.Presentation
         var manifold = _qfdc as SubseaManifold;
         if (manifold != null)
         {
-          if (manifold.Type == SubseaConfigItemType.CommingleManifold)
+          if (manifold.Type == SubseaConfigItemType.ComminglingManifold)
           {
             using (frmSubseaComminglingManifold dialog = new frmSubseaComminglingManifold(manifold, this._Data.SubseaData))
             {
@@ -1161,7 +1159,7 @@ namespace RalnoTo.Questor.Presentation
 
       // Only outbound connections are judged. For any other connection type, e.IsValid is left as
       // the caller set it.
-      if (e.Type == ConnectionType.OutboundConnection)
+      if (e.Type == ConnectionType.Link)
       {
         var start = (QFieldDevComponent)e.Start.Tag;
         // End is null while the link is still being dragged with no target. That case is treated
@@ -2510,7 +2508,7 @@ namespace RalnoTo.Questor.Presentation
 
         // Only links that start at this original node are redrawn, so a link whose ends were both
         // duplicated is drawn only once.
-        foreach (LinkConnection link in original.GetConnections((int)ConnectionType.OutboundConnection))
+        foreach (LinkConnection link in original.GetConnections((int)ConnectionType.Link))
         {
           if (link.StartNode == original)
           {

@@ -8,8 +8,8 @@ INSERT INTO CostData VALUES
 (15, 'AdditionalPlatformControlsBasicUnitRate', 1, 0, 0, NULL, 0, 0),
 (20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0, 0),
 (21, 'AttachmentMaterialCost', 1, 0, 0, NULL, 0, 0),
-(22, 'AttachmentMaterialCostFabricationData', 1, 0, 0, NULL, 0, 0),
-(23, 'AttachmentMaterialCostLabourData', 1, 0, 0, NULL, 0, 0),
+(22, 'AttachmentMaterialCostFabricationData', 1, 31000, 13010, NULL, 0, 0),
+(23, 'AttachmentMaterialCostLabourData', 1, 27000, 12020, NULL, 0, 0),
 (166, 'BargeMaterialCost', 1, 13000, 4010, NULL, 0, 0),
 (189, 'CardUserDefineCertificationCostPercent', 1, 0, 0, NULL, 0, 0),
 (190, 'CardUserDefineCertificationCostPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0),
@@ -23,69 +23,62 @@ INSERT INTO CostData VALUES
 (198, 'CardUserDefineProjectContingencyPercent', 1, 0, 0, NULL, 0, 0),
 (199, 'CardUserDefineProjectManagementRateCurrencyPerHour', 1, 27000, 12020, NULL, 0, 0),
 (203, 'CertificationCost', 1, 0, 0, NULL, 0, 0),
-(204, 'ChemicalDosageTopsideOilProcessing', 1, 0, 0, NULL, 0, 0),
-(205, 'ChemicalDosageTopsideOther', 1, 0, 0, NULL, 0, 0),
-(206, 'ChemicalDosageTopsideSubsea', 1, 0, 0, NULL, 0, 0),
-(207, 'ChemicalDosageTopsideWaterInjection', 1, 0, 0, NULL, 0, 0),
+(209, 'ChemicalInjection_StorageTables', NULL, 0, 0, 'TabTFSafety', 0, 0),
 (241, 'ConnectorCost', NULL, 0, 0, 'TabConnectorsCost', 0, 0),
-(242, 'ConstructionDaysTank36Ni', NULL, 31000, 13020, NULL, 0, 0),
-(243, 'ConstructionDaysTank3GMembranePrestressed', NULL, 31000, 13020, NULL, 0, 0),
-(244, 'ConstructionDaysTank3GMembraneSelfSupporting', NULL, 31000, 13020, NULL, 0, 0),
-(245, 'ConstructionDaysTank9Ni', NULL, 31000, 13020, NULL, 0, 0),
-(246, 'ConstructionFactorArctic', NULL, 31000, 13020, NULL, 0, 0),
-(247, 'ConstructionFactorInPolarIce', NULL, 31000, 13020, NULL, 0, 0),
-(248, 'ConstructionFactorMangrove', NULL, 31000, 13020, NULL, 0, 0),
-(249, 'ConstructionFactorMarine', NULL, 31000, 13020, NULL, 0, 0),
-(250, 'ConstructionFactorOnshore', NULL, 31000, 13020, NULL, 0, 0),
-(251, 'ConstructionFactorRugged', NULL, 31000, 13020, NULL, 0, 0),
-(252, 'ConstructionFactorTransition', NULL, 31000, 13020, NULL, 0, 0),
+(246, 'ConstructionFactorArctic', 1, 0, 0, NULL, 0, 0),
+(247, 'ConstructionFactorInPolarIce', 1, 0, 0, NULL, 0, 0),
+(248, 'ConstructionFactorMangrove', 1, 0, 0, NULL, 0, 0),
+(249, 'ConstructionFactorMarine', 1, 0, 0, NULL, 0, 0),
+(250, 'ConstructionFactorOnshore', 1, 0, 0, NULL, 0, 0),
+(251, 'ConstructionFactorRugged', 1, 0, 0, NULL, 0, 0),
+(252, 'ConstructionFactorTransition', 1, 0, 0, NULL, 0, 0),
 (253, 'ConstructionLabourUnitRateBerth', 1, 22000, 6030, NULL, 0, 0),
-(254, 'ConstructionLabourUnitRateBreakwater', 1, 0, 0, NULL, 0, 0),
-(255, 'ConstructionLabourUnitRateElectrical', 1, 0, 0, NULL, 0, 0),
-(256, 'ConstructionLabourUnitRateEquipInstallation', 1, 0, 0, NULL, 0, 0),
-(257, 'ConstructionLabourUnitRateInstruments', 1, 0, 0, NULL, 0, 0),
+(254, 'ConstructionLabourUnitRateBreakwater', 1, 1000, 1000, NULL, 0, 0),
+(255, 'ConstructionLabourUnitRateElectrical', 1, 13000, 4010, NULL, 0, 0),
+(256, 'ConstructionLabourUnitRateEquipInstallation', 1, 27000, 12020, NULL, 0, 0),
+(257, 'ConstructionLabourUnitRateInstruments', 1, 13000, 4010, NULL, 0, 0),
 (258, 'ConstructionLabourUnitRateJetty', 1, 22000, 6030, NULL, 0, 0),
-(259, 'ConstructionLabourUnitRateOthers', 1, 0, 0, NULL, 0, 0),
-(260, 'ConstructionLabourUnitRatePiping', 1, 0, 0, NULL, 0, 0),
-(261, 'ConstructionLabourUnitRatePipingCryogenic', 1, 0, 0, NULL, 0, 0),
-(262, 'ConstructionLabourUnitRateSitePrep', 1, 0, 0, NULL, 0, 0),
-(263, 'ConstructionLabourUnitRateSkid', 1, 0, 0, NULL, 0, 0),
-(264, 'ConstructionLabourUnitRateSlipway', 1, 0, 0, NULL, 0, 0),
-(265, 'ConstructionLabourUnitRateSteelwork', 1, 0, 0, NULL, 0, 0),
-(266, 'ConstructionLabourUnitRateTankExcavation', 1, 0, 0, NULL, 0, 0),
-(267, 'ConstructionLabourUnitRateTankInstallation', 1, 0, 0, NULL, 0, 0),
+(259, 'ConstructionLabourUnitRateOthers', 1, 13000, 4010, NULL, 0, 0),
+(260, 'ConstructionLabourUnitRatePiping', 1, 13000, 4010, NULL, 0, 0),
+(261, 'ConstructionLabourUnitRatePipingCryogenic', 1, 13000, 4010, NULL, 0, 0),
+(262, 'ConstructionLabourUnitRateSitePrep', 1, 6000, 2000, NULL, 0, 0),
+(263, 'ConstructionLabourUnitRateSkid', 1, 13000, 4010, NULL, 0, 0),
+(264, 'ConstructionLabourUnitRateSlipway', 1, 1000, 1000, NULL, 0, 0),
+(265, 'ConstructionLabourUnitRateSteelwork', 1, 13000, 4010, NULL, 0, 0),
+(266, 'ConstructionLabourUnitRateTankExcavation', 1, 11000, 3000, NULL, 0, 0),
+(267, 'ConstructionLabourUnitRateTankInstallation', 1, 27000, 12020, NULL, 0, 0),
 (268, 'ConstructionManhourUnitsCivilsBuildings', 1, 85000, 55000, NULL, 0, 0),
 (269, 'ConstructionManhourUnitsCivilsFoundations', 1, 85000, 55000, NULL, 0, 0),
 (270, 'ConstructionManhourUnitsCivilsRoads', 1, 85000, 55000, NULL, 0, 0),
 (271, 'ConstructionManhourUnitsCivilsVehicleAccess', 1, 85000, 55000, NULL, 0, 0),
-(272, 'ConstructionManhourUnitsFactorArctic', NULL, 31000, 13020, NULL, 0, 0),
-(273, 'ConstructionManhourUnitsFactorInPolarIce', NULL, 31000, 13020, NULL, 0, 0),
-(274, 'ConstructionManhourUnitsFactorMangrove', NULL, 31000, 13020, NULL, 0, 0),
-(275, 'ConstructionManhourUnitsFactorMarine', NULL, 31000, 13020, NULL, 0, 0),
-(276, 'ConstructionManhourUnitsFactorOnshore', NULL, 31000, 13020, NULL, 0, 0),
-(277, 'ConstructionManhourUnitsFactorRugged', NULL, 31000, 13020, NULL, 0, 0),
-(278, 'ConstructionManhourUnitsFactorTransition', NULL, 31000, 13020, NULL, 0, 0),
-(279, 'ConstructionManhourUnitsLngFlowlineArctic', NULL, 31000, 13020, NULL, 0, 0),
-(280, 'ConstructionManhourUnitsLngFlowlineInPolarIce', NULL, 31000, 13020, NULL, 0, 0),
-(281, 'ConstructionManhourUnitsLngFlowlineMangrove', NULL, 31000, 13020, NULL, 0, 0),
-(282, 'ConstructionManhourUnitsLngFlowlineMarine', NULL, 31000, 13020, NULL, 0, 0),
-(283, 'ConstructionManhourUnitsLngFlowlineOnshore', NULL, 31000, 13020, NULL, 0, 0),
-(284, 'ConstructionManhourUnitsLngFlowlineRugged', NULL, 31000, 13020, NULL, 0, 0),
-(285, 'ConstructionManhourUnitsLngFlowlineTransition', NULL, 31000, 13020, NULL, 0, 0),
+(272, 'ConstructionManhourUnitsFactorArctic', 1, 0, 0, NULL, 0, 0),
+(273, 'ConstructionManhourUnitsFactorInPolarIce', 1, 0, 0, NULL, 0, 0),
+(274, 'ConstructionManhourUnitsFactorMangrove', 1, 0, 0, NULL, 0, 0),
+(275, 'ConstructionManhourUnitsFactorMarine', 1, 0, 0, NULL, 0, 0),
+(276, 'ConstructionManhourUnitsFactorOnshore', 1, 0, 0, NULL, 0, 0),
+(277, 'ConstructionManhourUnitsFactorRugged', 1, 0, 0, NULL, 0, 0),
+(278, 'ConstructionManhourUnitsFactorTransition', 1, 0, 0, NULL, 0, 0),
+(279, 'ConstructionManhourUnitsLngFlowlineArctic', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
+(280, 'ConstructionManhourUnitsLngFlowlineInPolarIce', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
+(281, 'ConstructionManhourUnitsLngFlowlineMangrove', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
+(282, 'ConstructionManhourUnitsLngFlowlineMarine', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
+(283, 'ConstructionManhourUnitsLngFlowlineOnshore', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
+(284, 'ConstructionManhourUnitsLngFlowlineRugged', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
+(285, 'ConstructionManhourUnitsLngFlowlineTransition', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
 (286, 'ConstructionManhourUnitsSitePrep', 1, 85000, 55000, NULL, 0, 0),
-(287, 'ConstructionManhourUnitsTankExcavation', 1, 0, 0, NULL, 0, 0),
+(287, 'ConstructionManhourUnitsTankExcavation', 1, 86000, 56000, NULL, 0, 0),
 (288, 'ConstructionManhourUnitsTankInstallation', 1, 86000, 56000, NULL, 0, 0),
 (289, 'ConstructionManhoursBerth', 1, 29000, 14010, NULL, 0, 0),
-(290, 'ConstructionManhoursBreakwater', 1, 0, 0, NULL, 0, 0),
+(290, 'ConstructionManhoursBreakwater', 1, 29000, 14010, NULL, 0, 0),
 (291, 'ConstructionManhoursElectrical', 1, 31000, 13020, NULL, 0, 0),
 (292, 'ConstructionManhoursEquipInstallation', 1, 31000, 13020, NULL, 0, 0),
 (293, 'ConstructionManhoursInstruments', 1, 31000, 13020, NULL, 0, 0),
 (294, 'ConstructionManhoursJetty', 1, 29000, 14010, NULL, 0, 0),
 (295, 'ConstructionManhoursOthers', 1, 31000, 13020, NULL, 0, 0),
 (296, 'ConstructionManhoursPiping', 1, 31000, 13020, NULL, 0, 0),
-(297, 'ConstructionManhoursPipingCryogenic', 1, 0, 0, NULL, 0, 0),
+(297, 'ConstructionManhoursPipingCryogenic', 1, 31000, 13020, NULL, 0, 0),
 (298, 'ConstructionManhoursSkid', 1, 31000, 13020, NULL, 0, 0),
-(299, 'ConstructionManhoursSlipway', 1, 0, 0, NULL, 0, 0),
+(299, 'ConstructionManhoursSlipway', 1, 29000, 14010, NULL, 0, 0),
 (300, 'ConstructionManhoursSteelwork', 1, 31000, 13020, NULL, 0, 0),
 (301, 'ConstructionMarineDredgeLocal', 1, 0, 0, NULL, 0, 0),
 (302, 'ConstructionMarineDredgeRemote', 1, 0, 0, NULL, 0, 0),
@@ -93,12 +86,13 @@ INSERT INTO CostData VALUES
 (304, 'ConstructionRateSteelScrap2', 1, 13000, 4010, NULL, 0, 0),
 (305, 'ConstructionSupportVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
 (307, 'Contingency', 1, 0, 0, NULL, 0, 0),
+(308, 'ControlCentre_Size_te_Item', NULL, 0, 0, 'tblTFMassCCS', 0, 0),
 (310, 'CostCBSStructuralSteelForTopsides', 1, 13000, 4010, NULL, 0, 0),
 (311, 'CostCertificationAsPercentage', 1, 0, 0, NULL, 0, 0),
-(312, 'CostCivilUnitBuildings', 1, 0, 0, NULL, 0, 0),
-(313, 'CostCivilUnitFoundations', 1, 0, 0, NULL, 0, 0),
-(314, 'CostCivilUnitRoads', 1, 0, 0, NULL, 0, 0),
-(315, 'CostCivilUnitVehicleAccess', 1, 0, 0, NULL, 0, 0),
+(312, 'CostCivilUnitBuildings', 1, 6000, 2000, NULL, 0, 0),
+(313, 'CostCivilUnitFoundations', 1, 6000, 2000, NULL, 0, 0),
+(314, 'CostCivilUnitRoads', 1, 6000, 2000, NULL, 0, 0),
+(315, 'CostCivilUnitVehicleAccess', 1, 6000, 2000, NULL, 0, 0),
 (316, 'CostContingencyAsPercentage', 1, 0, 0, NULL, 0, 0),
 (317, 'CostDatabaseDiverlessManifoldLegsStructureMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
 (318, 'CostDatabaseDiverlessManifoldPilesMaterialUnitRate', 1, 0, 0, NULL, 0, 0),
@@ -154,10 +148,10 @@ INSERT INTO CostData VALUES
 (368, 'CostJ5Certification', 1, 0, 0, NULL, 0, 0),
 (369, 'CostJ5Contingency', 1, 0, 0, NULL, 0, 0),
 (370, 'CostJ5Design', 1, 0, 0, NULL, 0, 0),
-(371, 'CostJ5FabAccess', 1, 0, 0, NULL, 0, 0),
-(372, 'CostJ5FabPadEyes', 1, 0, 0, NULL, 0, 0),
-(373, 'CostJ5FabSewfastAbove', 1, 0, 0, NULL, 0, 0),
-(374, 'CostJ5FabTanks', 1, 0, 0, NULL, 0, 0),
+(371, 'CostJ5FabAccess', 1, 13000, 4010, NULL, 0, 0),
+(372, 'CostJ5FabPadEyes', 1, 13000, 4010, NULL, 0, 0),
+(373, 'CostJ5FabSewfastAbove', 1, 13000, 4010, NULL, 0, 0),
+(374, 'CostJ5FabTanks', 1, 13000, 4010, NULL, 0, 0),
 (375, 'CostJ5FabricatorFact', 1, 0, 0, NULL, 0, 0),
 (376, 'CostJ5FlotationTanks', 1, 0, 0, NULL, 0, 0),
 (377, 'CostJ5Freight', 1, 0, 0, NULL, 0, 0),
@@ -170,10 +164,10 @@ INSERT INTO CostData VALUES
 (384, 'CostJ5Scrap', 1, 0, 0, NULL, 0, 0),
 (385, 'CostJ5SeafastFact', 1, 0, 0, NULL, 0, 0),
 (386, 'CostLngMetering', 1, 0, 0, NULL, 0, 0),
-(387, 'CostLngTank36Ni', NULL, 0, 0, NULL, 0, 0),
-(388, 'CostLngTank3GMembranePrestressed', NULL, 0, 0, NULL, 0, 0),
-(389, 'CostLngTank3GMembraneSelfSupporting', NULL, 0, 0, NULL, 0, 0),
-(390, 'CostLngTank9Ni', NULL, 0, 0, NULL, 0, 0),
+(387, 'CostLngTank36Ni', NULL, 0, 0, 'CostLngTank36Ni', 0, 0),
+(388, 'CostLngTank3GMembranePrestressed', NULL, 0, 0, 'CostLngTank3GMembranePrestressed', 0, 0),
+(389, 'CostLngTank3GMembraneSelfSupporting', NULL, 0, 0, 'CostLngTank3GMembraneSelfSupporting', 0, 0),
+(390, 'CostLngTank9Ni', NULL, 0, 0, 'CostLngTank9Ni', 0, 0),
 (391, 'CostMarineUnitRates', NULL, 0, 0, 'tblRtfOnLoadVapourArms', 0, 0),
 (392, 'CostMercuryRemovalBedWt', 1, 0, 0, NULL, 0, 0),
 (393, 'CostMercuryRemovalVesselWt', 1, 0, 0, NULL, 0, 0),
@@ -184,19 +178,6 @@ INSERT INTO CostData VALUES
 (398, 'CostScrapMetalCarcassRatePerKg', 1, 0, 0, NULL, 0, 0),
 (399, 'CostScrapReelRatePerKg', 1, 0, 0, NULL, 0, 0),
 (400, 'CostScrapStainlessSteel20Inch', 1, 0, 0, NULL, 0, 0),
-(401, 'CostSheetItem_ChemicalInjectionStorage', 1, 0, 0, NULL, 0, 0),
-(402, 'CostSheetItem_ClosedDrains', 1, 0, 0, NULL, 0, 0),
-(403, 'CostSheetItem_CoolingMedium', 1, 0, 0, NULL, 0, 0),
-(404, 'CostSheetItem_DieselStorage', 1, 0, 0, NULL, 0, 0),
-(405, 'CostSheetItem_Firefighting', 1, 0, 0, NULL, 0, 0),
-(406, 'CostSheetItem_FlareAndVent', 1, 0, 0, NULL, 0, 0),
-(407, 'CostSheetItem_FuelGas', 1, 0, 0, NULL, 0, 0),
-(408, 'CostSheetItem_HeatingMedium', 1, 0, 0, NULL, 0, 0),
-(409, 'CostSheetItem_InertGas', 1, 0, 0, NULL, 0, 0),
-(410, 'CostSheetItem_InstrumentAndPlantAir', 1, 0, 0, NULL, 0, 0),
-(411, 'CostSheetItem_OpenDrains', 1, 0, 0, NULL, 0, 0),
-(412, 'CostSheetItem_Other', 1, 0, 0, NULL, 0, 0),
-(413, 'CostSheetItem_PlantWater', 1, 0, 0, NULL, 0, 0),
 (414, 'Cost_BendStrengthUsefulRange', NULL, 0, 0, 'TabLpBendRestrictor', 0, 0),
 (415, 'Cost_FlexibleRiserAssemblyLoadingArmInstallAssemblies', NULL, 0, 0, 'TabLpBendStiffener', 0, 0),
 (416, 'Cost_pipRiserBuoyancyModulesDistributedCost', NULL, 0, 0, 'TabRiserBuoyancyModules', 0, 0),
@@ -230,16 +211,17 @@ INSERT INTO CostData VALUES
 (444, 'Cost_pivRiserBuoyancyCansSingleLegHybridRiserOptionalCost', 1, 0, 0, NULL, 0, 0),
 (445, 'Cost_pivRiserBuoyancyCansTopTensionedRiserOptionalCost', 1, 0, 0, NULL, 0, 0),
 (446, 'Cost_pivRiserDiameter', NULL, 0, 0, NULL, 0, 0),
-(447, 'Cost_pivRiserDiameterSizeFactorTable', NULL, 0, 0, NULL, 0, 0),
+(447, 'Cost_pivRiserDiameterSizeFactorTable', NULL, 0, 0, 'Cost_pivRiserDiameterSizeFactorTable', 0, 0),
 (448, 'Cost_pivRiserFoundationOptionalCostSingleLegHybridRiser', 1, 0, 0, NULL, 0, 0),
 (449, 'Cost_pivRiserFoundationOptionalCostTopTensionedRiser', 1, 0, 0, NULL, 0, 0),
-(450, 'Cost_pivSpoolsFlangesAndFittingsDiameterTable', NULL, 0, 0, NULL, 0, 0),
+(450, 'Cost_pivSpoolsFlangesAndFittingsDiameterTable', NULL, 0, 0, 'Cost_pivSpoolsFlangesAndFittingsDiameterTable', 0, 0),
 (451, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCRAAluminium', 1, 0, 0, NULL, 0, 0),
 (452, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCRAFibreglass', 1, 0, 0, NULL, 0, 0),
 (453, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCRAInconelCladSteel', 1, 0, 0, NULL, 0, 0),
 (454, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCRATitanium', 1, 0, 0, NULL, 0, 0),
 (455, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCompositePipe', 1, 0, 0, NULL, 0, 0),
 (458, 'CsvMobDemob', 1, 0, 0, NULL, 0, 0),
+(465, 'DCS_Size_te_Item', NULL, 0, 0, 'tblTFMassDCS', 0, 0),
 (467, 'DecomBargeContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (468, 'DecomBargeDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (469, 'DecomBargeEquipOffshore', 1, 0, 0, NULL, 0, 0),
@@ -276,13 +258,11 @@ INSERT INTO CostData VALUES
 (500, 'DecomDurationLNGRegas', 1, 22000, 6050, NULL, 0, 0),
 (501, 'DecomDurationOffshore', 1, 22000, 6050, NULL, 0, 0),
 (502, 'DecomDurationOnshore', 1, 22000, 6050, NULL, 0, 0),
-(503, 'DecomFPSOContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (504, 'DecomFPSODPMOffshore', 1, 0, 0, NULL, 0, 0),
 (505, 'DecomFPSOEquipOffshore', 1, 0, 0, NULL, 0, 0),
 (506, 'DecomFPSOFabOffshore', 1, 0, 0, NULL, 0, 0),
 (507, 'DecomFPSOHUCOffshore', 1, 0, 0, NULL, 0, 0),
 (508, 'DecomFPSOICOffshore', 1, 0, 0, NULL, 0, 0),
-(509, 'DecomFPSOInstOffshore', 1, 0, 0, NULL, 0, 0),
 (510, 'DecomFPSOMatOffshore', 1, 0, 0, NULL, 0, 0),
 (511, 'DecomFPSOScrapOffshore', 1, 0, 0, NULL, 0, 0),
 (512, 'DecomGBSContTotOffshore', 1, 0, 0, NULL, 0, 0),
@@ -380,7 +360,6 @@ INSERT INTO CostData VALUES
 (604, 'DecomSparICOffshore', 1, 0, 0, NULL, 0, 0),
 (605, 'DecomSparInstOffshore', 1, 0, 0, NULL, 0, 0),
 (606, 'DecomSparMatOffshore', 1, 0, 0, NULL, 0, 0),
-(607, 'DecomSparScrapOffshore', 1, 0, 0, NULL, 0, 0),
 (608, 'DecomSubseaContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (609, 'DecomSubseaDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (610, 'DecomSubseaEquipOffshore', 1, 0, 0, NULL, 0, 0),
@@ -488,13 +467,15 @@ INSERT INTO CostData VALUES
 (771, 'EquipFreight', 1, 0, 0, NULL, 0, 0),
 (772, 'EquipmentFabMhPerTon', 1, 0, 0, NULL, 0, 0),
 (773, 'EquipmentFabMhRate', 1, 27000, 12020, NULL, 0, 0),
-(780, 'FabricationData_Mhr', 1, 0, 0, NULL, 0, 0),
+(780, 'FabricationData_Mhr', 1, 31000, 13010, NULL, 0, 0),
+(797, 'FlareWeights', NULL, 0, 0, 'TabTXFlareWeights', 0, 0),
+(798, 'Flare_Factor_UFlare', NULL, 13000, 4010, NULL, 0, 0),
 (799, 'FloaterHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0),
 (800, 'FloaterHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
-(809, 'FreightEquipmentImported', NULL, 31000, 13020, NULL, 0, 0),
-(810, 'FreightEquipmentLocal', NULL, 31000, 13020, NULL, 0, 0),
-(811, 'FreightFabYardNonUk', NULL, 31000, 13020, NULL, 0, 0),
-(812, 'FreightFabYardUk', NULL, 31000, 13020, NULL, 0, 0),
+(809, 'FreightEquipmentImported', 1, 0, 0, NULL, 0, 0),
+(810, 'FreightEquipmentLocal', 1, 0, 0, NULL, 0, 0),
+(811, 'FreightFabYardNonUk', 1, 0, 0, NULL, 0, 0),
+(812, 'FreightFabYardUk', 1, 0, 0, NULL, 0, 0),
 (820, 'FullRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (821, 'FullRig_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (835, 'GasCompressionCostPerKWCentrifuge', 1, 0, 0, NULL, 0, 0),
@@ -510,8 +491,8 @@ INSERT INTO CostData VALUES
 (845, 'GasENGCostData', 1, 0, 0, NULL, 0, 0),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0, 0),
 (850, 'GasInjectionPackageCostFactor', 1, 0, 0, NULL, 0, 0),
-(851, 'GasMeteringWeights', 1, 0, 0, NULL, 0, 0),
-(856, 'Gas_Processing', 1, 0, 0, NULL, 0, 0),
+(851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0, 0),
+(856, 'Gas_Processing', NULL, 0, 0, 'tblMeteringWeights', 0, 0),
 (874, 'HUCRateAtShore', 1, 0, 0, NULL, 0, 0),
 (875, 'HUCRateByModules', NULL, 0, 0, NULL, 0, 0),
 (876, 'HUCRateFlotel', 1, 0, 0, NULL, 0, 0),
@@ -558,21 +539,6 @@ INSERT INTO CostData VALUES
 (937, 'IntegratedDeckHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
 (963, 'InterventionToolCost', NULL, 0, 0, 'tblInterventionTool', 0, 0),
 (964, 'JONLINEPIPEHDPE_OD', NULL, 0, 0, 'tblLinePipeHdpe', 0, 0),
-(988, 'JetPCOSP_ProdFacUtilitiesJob_ChemicalInjectionAndStorage', 1, 0, 0, NULL, 0, 0),
-(989, 'JetPCOSP_ProdFacUtilitiesJob_ClosedDrains', 1, 0, 0, NULL, 0, 0),
-(990, 'JetPCOSP_ProdFacUtilitiesJob_CoolingMedium', 1, 0, 0, NULL, 0, 0),
-(991, 'JetPCOSP_ProdFacUtilitiesJob_DieselStorage', 1, 0, 0, NULL, 0, 0),
-(992, 'JetPCOSP_ProdFacUtilitiesJob_Firefighting', 1, 0, 0, NULL, 0, 0),
-(993, 'JetPCOSP_ProdFacUtilitiesJob_FlareAndVent', 1, 0, 0, NULL, 0, 0),
-(994, 'JetPCOSP_ProdFacUtilitiesJob_FuelGas', 1, 0, 0, NULL, 0, 0),
-(995, 'JetPCOSP_ProdFacUtilitiesJob_HeatingMedium', 1, 0, 0, NULL, 0, 0),
-(996, 'JetPCOSP_ProdFacUtilitiesJob_InertGas', 1, 0, 0, NULL, 0, 0),
-(997, 'JetPCOSP_ProdFacUtilitiesJob_InstrumentAndPlantAir', 1, 0, 0, NULL, 0, 0),
-(998, 'JetPCOSP_ProdFacUtilitiesJob_OpenDrains', 1, 0, 0, NULL, 0, 0),
-(999, 'JetPCOSP_ProdFacUtilitiesJob_Other', 1, 0, 0, NULL, 0, 0),
-(1000, 'JetPCOSP_ProdFacUtilitiesJob_PlantSteam', 1, 0, 0, NULL, 0, 0),
-(1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 0, 0, NULL, 0, 0),
-(1002, 'JetPCOSP_ProdFacUtilitiesJob_SteamGeneration', 1, 0, 0, NULL, 0, 0),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0),
 (1011, 'LNGDensity', 1, 38000, 21000, NULL, 0, 0),
 (1016, 'LNGSeaWaterDensity', 1, 38000, 21000, NULL, 0, 0),
@@ -584,8 +550,9 @@ INSERT INTO CostData VALUES
 (1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0, 0),
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0, 0),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0, 0),
-(1033, 'LabourData_Cost', 1, 0, 0, NULL, 0, 0),
+(1033, 'LabourData_Cost', 1, 27000, 12020, NULL, 0, 0),
 (1035, 'LargeAhtsVesselUnitRate', 1, 0, 0, NULL, 0, 0),
+(1079, 'LngMarineInfrastructureLngMeteringParameters', NULL, 0, 0, 'tblRtfOnMetering', 0, 0),
 (1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0, 0),
 (1101, 'LookupTableFrameTrawlPilesWeightColumn', 1, 0, 0, NULL, 0, 0),
 (1102, 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0, 0),
@@ -621,30 +588,30 @@ INSERT INTO CostData VALUES
 (1159, 'MaterialsCostSteelwork', 1, 0, 0, NULL, 0, 0),
 (1172, 'MediumAhtsUnitRate', 1, 0, 0, NULL, 0, 0),
 (1173, 'MediumAhtsVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
-(1192, 'Name_TurbineGeneratorDrive', 1, 0, 0, NULL, 0, 0),
-(1193, 'Name_TurbineMechanicalDrive', 1, 0, 0, NULL, 0, 0),
+(1192, 'Name_TurbineGeneratorDrive', NULL, 0, 0, 'TurbineGeneratorDrive', 0, 0),
+(1193, 'Name_TurbineMechanicalDrive', NULL, 0, 0, 'TurbineMechanicalDrive', 0, 0),
 (1196, 'NominalBoreExternalDiameter', 1, 0, 0, NULL, 0, 0),
 (1197, 'NominalBoreInternalDiameter', 1, 0, 0, NULL, 0, 0),
 (1203, 'ONSHRegasVapourisationRegasProcessType', 1, 0, 0, NULL, 0, 0),
-(1215, 'OffshoreInsulationAerogelPipeInPipe', 1, 0, 0, NULL, 0, 0),
+(1215, 'OffshoreInsulationAerogelPipeInPipe', NULL, 0, 0, 'OffshoreInsulationAerogelPipeInPipe', 0, 0),
 (1216, 'OffshoreInsulationAerogelPipeInPipeDiameter', 1, 0, 0, NULL, 0, 0),
 (1217, 'OffshoreInsulationAerogelPipeInPipeNoneFifteenMm', 1, 0, 0, NULL, 0, 0),
 (1218, 'OffshoreInsulationAerogelPipeInPipeNoneFiftyMm', 1, 0, 0, NULL, 0, 0),
 (1219, 'OffshoreInsulationAerogelPipeInPipeNoneSeventyFiveMm', 1, 0, 0, NULL, 0, 0),
 (1220, 'OffshoreInsulationAerogelPipeInPipeNoneTwentyFiveMm', 1, 0, 0, NULL, 0, 0),
-(1221, 'OffshoreInsulationItpPipeInPipe', 1, 0, 0, NULL, 0, 0),
+(1221, 'OffshoreInsulationItpPipeInPipe', NULL, 0, 0, 'OffshoreInsulationItpPipeInPipe', 0, 0),
 (1222, 'OffshoreInsulationItpPipeInPipeDiameter', 1, 0, 0, NULL, 0, 0),
 (1223, 'OffshoreInsulationItpPipeInPipeNoneFifteenMm', 1, 0, 0, NULL, 0, 0),
 (1224, 'OffshoreInsulationItpPipeInPipeNoneFiftyMm', 1, 0, 0, NULL, 0, 0),
 (1225, 'OffshoreInsulationItpPipeInPipeNoneSeventyFiveMm', 1, 0, 0, NULL, 0, 0),
 (1226, 'OffshoreInsulationItpPipeInPipeNoneTwentyFiveMm', 1, 0, 0, NULL, 0, 0),
-(1227, 'OffshoreInsulationPufPipeInPipe', 1, 0, 0, NULL, 0, 0),
+(1227, 'OffshoreInsulationPufPipeInPipe', NULL, 0, 0, 'OffshoreInsulationPufPipeInPipe', 0, 0),
 (1228, 'OffshoreInsulationPufPipeInPipeDiameter', 1, 0, 0, NULL, 0, 0),
 (1229, 'OffshoreInsulationPufPipeInPipeNoneFifteenMm', 1, 0, 0, NULL, 0, 0),
 (1230, 'OffshoreInsulationPufPipeInPipeNoneFiftyMm', 1, 0, 0, NULL, 0, 0),
 (1231, 'OffshoreInsulationPufPipeInPipeNoneSeventyFiveMm', 1, 0, 0, NULL, 0, 0),
 (1232, 'OffshoreInsulationPufPipeInPipeNoneTwentyFiveMm', 1, 0, 0, NULL, 0, 0),
-(1233, 'OffshoreInsulationWetFoam', NULL, 0, 0, NULL, 0, 0),
+(1233, 'OffshoreInsulationWetFoam', NULL, 0, 0, 'OffshoreInsulationWetFoam', 0, 0),
 (1234, 'OffshoreInsulationWetFoamFifteenMm', 1, 0, 0, NULL, 0, 0),
 (1235, 'OffshoreInsulationWetFoamFiftyMm', 1, 0, 0, NULL, 0, 0),
 (1236, 'OffshoreInsulationWetFoamSeventyFiveMm', 1, 0, 0, NULL, 0, 0),
@@ -658,11 +625,10 @@ INSERT INTO CostData VALUES
 (1249, 'OffshorePipelinesPrice', NULL, 0, 0, 'OffshorePipelinesPrice', 0, 0),
 (1266, 'OilExport_ElectricDriven_UR', 1, 0, 0, NULL, 0, 0),
 (1267, 'OilExport_GasEngine_UR', NULL, 0, 0, 'tblTXGasEngines', 0, 0),
-(1268, 'OilExport_LiquidMeters_Weights', 1, 0, 0, NULL, 0, 0),
+(1268, 'OilExport_LiquidMeters_Weights', NULL, 0, 0, 'TabTXLiquidMeter', 0, 0),
 (1293, 'OnshoreBeamPump', 0, 0, 0, NULL, 0, 0),
 (1300, 'OnshoreDownholeElectricPump', 0, 0, 0, NULL, 0, 0),
 (1301, 'OnshoreDownholeHydraulicPump', 0, 0, 0, NULL, 0, 0),
-(1307, 'OnshoreInsulationWetFoam', NULL, 0, 0, NULL, 0, 0),
 (1308, 'OnshoreInsulationWetFoamFifteenMm', 1, 0, 0, NULL, 0, 0),
 (1309, 'OnshoreInsulationWetFoamFiftyMm', 1, 0, 0, NULL, 0, 0),
 (1310, 'OnshoreInsulationWetFoamSeventyFiveMm', 1, 0, 0, NULL, 0, 0),
@@ -680,8 +646,16 @@ INSERT INTO CostData VALUES
 (1374, 'PIPELINING_PROCESSING_COST_LNG_DEMETHANISER_tonne', 1, 13000, 4010, NULL, 0, 0),
 (1375, 'PIPELINING_PROCESSING_COST_LNG_STABILISER_tonne', 1, 13000, 4010, NULL, 0, 0),
 (1376, 'PLETValveCost', NULL, 0, 0, 'TabPLETValveCost', 0, 0),
+(1384, 'PLOnStationSafety', NULL, 0, 0, 'tblPLOnStationSafety', 0, 0),
+(1394, 'PRDepuraterArea', NULL, 0, 0, 'tblPRDepuraterArea', 0, 0),
+(1396, 'PRDepuraterPower', NULL, 0, 0, 'tblPRDepuraterPower', 0, 0),
+(1397, 'PRDepuraterWeight', NULL, 0, 0, 'tblPRDepuraterWeight', 0, 0),
+(1399, 'PRFlashDrumArea', NULL, 0, 0, 'tblPRFlashDrumArea', 0, 0),
+(1401, 'PRFlashDrumWeight', NULL, 0, 0, 'tblPRFlashDrumWeight', 0, 0),
+(1402, 'PRTiltedPlateSeparatorArea', NULL, 0, 0, 'tblPRTPSArea', 0, 0),
+(1404, 'PRTiltedPlateSeparatorWeight', NULL, 0, 0, 'tblPRTPSWeight', 0, 0),
 (1409, 'Percent', 1, 0, 0, NULL, 0, 0),
-(1417, 'PhysicalProperties', NULL, 0, 0, 'TabTFCOMPONENTS', 0, 0),
+(1417, 'PhysicalProperties', NULL, 0, 0, 'PhysicalProperties', 0, 0),
 (1437, 'PipelineBuriedBlastRock', 1, 0, 0, NULL, 0, 0),
 (1438, 'PipelineBuriedImprovedAreasCountryside', 1, 0, 0, NULL, 0, 0),
 (1439, 'PipelineBuriedImprovedAreasUrban', 1, 0, 0, NULL, 0, 0),
@@ -720,12 +694,12 @@ INSERT INTO CostData VALUES
 (1492, 'PipingFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (1493, 'PipingMaterial', 1, 0, 0, NULL, 0, 0),
 (1494, 'PipingMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
-(1496, 'PlantCostAutoHighIntegration', NULL, 0, 0, NULL, 0, 0),
+(1496, 'PlantCostAutoHighIntegration', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
 (1497, 'PlantCostCommsDataLink', 1, 0, 0, NULL, 0, 0),
 (1498, 'PlantCostCommsLand', 1, 0, 0, NULL, 0, 0),
 (1499, 'PlantCostCommsSatellite', 1, 0, 0, NULL, 0, 0),
-(1500, 'PlantCostManual', NULL, 0, 0, NULL, 0, 0),
-(1501, 'PlantCostProcessControlHigh', NULL, 0, 0, NULL, 0, 0),
+(1500, 'PlantCostManual', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
+(1501, 'PlantCostProcessControlHigh', NULL, 0, 0, 'tblRtfOnLoadControlTypeMin', 0, 0),
 (1505, 'PlatformControlsDiverlessOrHosFactor', 1, 0, 0, NULL, 0, 0),
 (1506, 'PlatformControlsElectricBasicUnitRate', 1, 0, 0, NULL, 0, 0),
 (1507, 'PlatformControlsGasLiftLineFactor', 1, 0, 0, NULL, 0, 0),
@@ -739,31 +713,27 @@ INSERT INTO CostData VALUES
 (1555, 'Power_MechanicalRating', NULL, 0, 0, 'Power_MechanicalRating', 0, 0),
 (1556, 'Power_OffshoreConstructionMass', 1, 0, 0, NULL, 0, 0),
 (1558, 'Power_OffshoreTransformerElectricPropulsionMass', 1, 0, 0, NULL, 0, 0),
-(1561, 'PrefabricationLabourRatePerManHourElectrical', NULL, 31000, 13020, NULL, 0, 0),
-(1562, 'PrefabricationLabourRatePerManHourEquipment', NULL, 31000, 13020, NULL, 0, 0),
-(1563, 'PrefabricationLabourRatePerManHourInstruments', NULL, 31000, 13020, NULL, 0, 0),
-(1564, 'PrefabricationLabourRatePerManHourOthers', NULL, 31000, 13020, NULL, 0, 0),
-(1565, 'PrefabricationLabourRatePerManHourPiping', NULL, 31000, 13020, NULL, 0, 0),
-(1566, 'PrefabricationLabourRatePerManHourPipingCryogenic', NULL, 31000, 13020, NULL, 0, 0),
-(1567, 'PrefabricationLabourRatePerManHourSteel', NULL, 31000, 13020, NULL, 0, 0),
+(1561, 'PrefabricationLabourRatePerManHourElectrical', 1, 27000, 12020, NULL, 0, 0),
+(1562, 'PrefabricationLabourRatePerManHourEquipment', 1, 27000, 12020, NULL, 0, 0),
+(1563, 'PrefabricationLabourRatePerManHourInstruments', 1, 27000, 12020, NULL, 0, 0),
+(1564, 'PrefabricationLabourRatePerManHourOthers', 1, 27000, 12020, NULL, 0, 0),
+(1565, 'PrefabricationLabourRatePerManHourPiping', 1, 27000, 12020, NULL, 0, 0),
+(1566, 'PrefabricationLabourRatePerManHourPipingCryogenic', 1, 27000, 12020, NULL, 0, 0),
+(1567, 'PrefabricationLabourRatePerManHourSteel', 1, 27000, 12020, NULL, 0, 0),
 (1568, 'PrefabricationLoadOut', 1, 0, 0, NULL, 0, 0),
-(1569, 'PrefabricationManHourPerTonneElectrical', NULL, 31000, 13020, NULL, 0, 0),
-(1570, 'PrefabricationManHourPerTonneEquipment', NULL, 31000, 13020, NULL, 0, 0),
-(1571, 'PrefabricationManHourPerTonneInstruments', NULL, 31000, 13020, NULL, 0, 0),
-(1572, 'PrefabricationManHourPerTonneOthers', NULL, 31000, 13020, NULL, 0, 0),
-(1573, 'PrefabricationManHourPerTonnePiping', NULL, 31000, 13020, NULL, 0, 0),
-(1574, 'PrefabricationManHourPerTonneSteel', NULL, 31000, 13020, NULL, 0, 0),
-(1575, 'PrefabricationManhourPerUserTonnePipingCryogenic', NULL, 31000, 13020, NULL, 0, 0),
+(1569, 'PrefabricationManHourPerTonneElectrical', 1, 31000, 13020, NULL, 0, 0),
+(1570, 'PrefabricationManHourPerTonneEquipment', 1, 31000, 13020, NULL, 0, 0),
+(1571, 'PrefabricationManHourPerTonneInstruments', 1, 31000, 13020, NULL, 0, 0),
+(1572, 'PrefabricationManHourPerTonneOthers', 1, 31000, 13020, NULL, 0, 0),
+(1573, 'PrefabricationManHourPerTonnePiping', 1, 31000, 13020, NULL, 0, 0),
+(1574, 'PrefabricationManHourPerTonneSteel', 1, 31000, 13020, NULL, 0, 0),
+(1575, 'PrefabricationManhourPerUserTonnePipingCryogenic', 1, 31000, 13020, NULL, 0, 0),
 (1576, 'PrimarySteelFabMhPerTon', 1, 0, 0, NULL, 0, 0),
 (1577, 'PrimarySteelFabMhRate', 1, 27000, 12020, NULL, 0, 0),
 (1578, 'PrimarySteelMaterial', 1, 0, 0, NULL, 0, 0),
 (1579, 'PrimarySteelMaterialAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (1996, 'ProductionDeck_WHRCost_GreaterEqual8MW', 1, 0, 0, NULL, 0, 0),
 (1997, 'ProductionDeck_WHRCost_LessThan8MW', 1, 0, 0, NULL, 0, 0),
-(2000, 'ProductionFacilityChemInjectOilProcessing', 1, 0, 0, NULL, 0, 0),
-(2001, 'ProductionFacilityChemInjectOther', 1, 0, 0, NULL, 0, 0),
-(2002, 'ProductionFacilityChemInjectWaterInjection', 1, 0, 0, NULL, 0, 0),
-(2003, 'ProductionFacilityChemInjectWellpads', 1, 0, 0, NULL, 0, 0),
 (2005, 'ProjectContingency', 1, 0, 0, NULL, 0, 0),
 (2006, 'ProjectManagement', 1, 0, 0, NULL, 0, 0),
 (2007, 'ProjectManagementUnitRate', 1, 27000, 12020, NULL, 0, 0),
@@ -778,16 +748,19 @@ INSERT INTO CostData VALUES
 (2029, 'QPipe_PipelineTitanium', 1, 0, 0, NULL, 0, 0),
 (2030, 'QPipe_SteelPipeOffshore', 1, 0, 0, NULL, 0, 0),
 (2031, 'QPipe_SteelPipePROACT', 1, 0, 0, NULL, 0, 0),
+(2054, 'RegDemandInterpTableIndependentVar', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0, 0),
+(2066, 'RemoteControl_Size_te_Item', NULL, 0, 0, 'tblTFMassBLC', 0, 0),
 (2070, 'RiserSystemCostUnitRateCostVsRisersX', NULL, 0, 0, 'RiserSystemCostUnitRateCostVsRisersX', 0, 0),
 (2071, 'RiserSystemCostUnitRateCostVsRisersY', 1, 0, 0, NULL, 0, 0),
 (2072, 'RiserSystemCostUnitRateCostVsRisersZ', 1, 0, 0, NULL, 0, 0),
 (2075, 'RockDumpVesselCost', 1, 0, 0, NULL, 0, 0),
 (2076, 'RockInstallVslMobDemob', 1, 0, 0, NULL, 0, 0),
-(2079, 'RtfOnSafety_VarRange', 1, 0, 0, NULL, 0, 0),
-(2080, 'RtfOnUtilFG_VarRange', 1, 0, 0, NULL, 0, 0),
-(2081, 'RtfOnUtilHM_VarLimit', 1, 0, 0, NULL, 0, 0),
-(2115, 'SKIDTYPEP2MWF', 1, 0, 0, NULL, 0, 0),
-(2116, 'SKIDTYPEP2MWVD', 1, 0, 0, NULL, 0, 0),
+(2078, 'RtfOnAirSeparationUnitSize', NULL, 0, 0, 'tblRtfOnAirSeparationUnitSize', 0, 0),
+(2079, 'RtfOnSafety_VarRange', NULL, 0, 0, 'tblRtfOnSafety', 0, 0),
+(2080, 'RtfOnUtilFG_VarRange', NULL, 0, 0, 'tblRtfOnUtilFG', 0, 0),
+(2081, 'RtfOnUtilHM_VarLimit', NULL, 0, 0, 'tblRtfOnUtilHM', 0, 0),
+(2115, 'SKIDTYPEP2MWF', NULL, 0, 0, 'tblWIFineFilterWeights', 0, 0),
+(2116, 'SKIDTYPEP2MWVD', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0, 0),
 (2134, 'ScrapSteelRateWeight', 1, 13000, 4010, NULL, 0, 0),
 (2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0, 0),
 (2137, 'SecondarySteelFabMhPerTon', 1, 0, 0, NULL, 0, 0),
@@ -798,13 +771,13 @@ INSERT INTO CostData VALUES
 (2157, 'ShoreApproachOnshoreConstructionBeach', 1, 0, 0, NULL, 0, 0),
 (2158, 'ShoreApproachOnshoreConstructionCliffSeawall', 1, 0, 0, NULL, 0, 0),
 (2159, 'ShoreApproachOnshoreConstructionFjord', 1, 0, 0, NULL, 0, 0),
-(2161, 'SkidInstallationFabricationRateData', 1, 0, 0, NULL, 0, 0),
-(2162, 'SkidInstallationLabourRateData', 1, 0, 0, NULL, 0, 0),
-(2163, 'Skid_UCL_CoolC_UCooling', 1, 0, 0, NULL, 0, 0),
-(2164, 'Skid_UFS_FlareS_UFlareR', 1, 0, 0, NULL, 0, 0),
-(2165, 'Skid_UHM_HeatS_GasH', 1, 0, 0, NULL, 0, 0),
-(2166, 'Skid_UPW_HydC_UdropIn', 1, 0, 0, NULL, 0, 0),
-(2167, 'Skid_USL_SeaS_ESeaR', 1, 0, 0, NULL, 0, 0),
+(2161, 'SkidInstallationFabricationRateData', 1, 31000, 13010, NULL, 0, 0),
+(2162, 'SkidInstallationLabourRateData', 1, 27000, 12020, NULL, 0, 0),
+(2163, 'Skid_UCL_CoolC_UCooling', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0, 0),
+(2164, 'Skid_UFS_FlareS_UFlareR', NULL, 0, 0, 'tblUtilitiesFlareSystem', 0, 0),
+(2165, 'Skid_UHM_HeatS_GasH', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0, 0),
+(2166, 'Skid_UPW_HydC_UdropIn', NULL, 0, 0, 'tblUtilitiesProducedWater', 0, 0),
+(2167, 'Skid_USL_SeaS_ESeaR', NULL, 0, 0, 'tblUtilitiesSeaWaterLiftSystem', 0, 0),
 (2180, 'SteelConstructionCost_BuriedArcticTundra', 1, 0, 0, NULL, 0, 0),
 (2181, 'SteelConstructionCost_BuriedDesert', 1, 0, 0, NULL, 0, 0),
 (2182, 'SteelConstructionCost_BuriedGrassland', 1, 0, 0, NULL, 0, 0),
@@ -908,7 +881,7 @@ INSERT INTO CostData VALUES
 (2342, 'TabPRUtilities_ClosedDrain_SteamProductionWeight_te_per_te', 1, 0, 0, NULL, 0, 0),
 (2344, 'TabPRUtilities_DieselFuelStorage_Firefighting_te_per_te', 1, 0, 0, NULL, 0, 0),
 (2345, 'TabPRUtilities_DieselFuelStorage_PowerGen_te_per_te', 1, 0, 0, NULL, 0, 0),
-(2347, 'TabPRUtilities_FirefightingWt', 1, 0, 0, NULL, 0, 0),
+(2347, 'TabPRUtilities_FirefightingWt', NULL, 0, 0, 'TabPRSafety', 0, 0),
 (2349, 'TabPRUtilities_FuelGas_GasCompWeight_te_per_te', 1, 0, 0, NULL, 0, 0),
 (2350, 'TabPRUtilities_FuelGas_GasProcAmineTreatWeight_te_per_te', 1, 0, 0, NULL, 0, 0),
 (2351, 'TabPRUtilities_FuelGas_GasProcGlyDehyWeight_te_per_te', 1, 0, 0, NULL, 0, 0),
@@ -961,35 +934,35 @@ INSERT INTO CostData VALUES
 (2426, 'TenderAssistedRig_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (2440, 'TestingAndCommissioningEquipmentCost', 1, 0, 0, NULL, 0, 0),
 (2441, 'TestingCommissioningEquipment', 1, 0, 0, NULL, 0, 0),
-(2443, 'TimeFactorArctic', NULL, 31000, 13020, NULL, 0, 0),
-(2444, 'TimeFactorInPolarIce', NULL, 31000, 13020, NULL, 0, 0),
-(2445, 'TimeFactorMangrove', NULL, 31000, 13020, NULL, 0, 0),
-(2446, 'TimeFactorMarine', NULL, 31000, 13020, NULL, 0, 0),
-(2447, 'TimeFactorOnshore', NULL, 31000, 13020, NULL, 0, 0),
-(2448, 'TimeFactorRugged', NULL, 31000, 13020, NULL, 0, 0),
-(2449, 'TimeFactorTransition', NULL, 31000, 13020, NULL, 0, 0),
-(2451, 'TopCost_Factor_UAvFuel', 1, 0, 0, NULL, 0, 0),
-(2452, 'TopCost_Factor_UCheI', 1, 0, 0, NULL, 0, 0),
-(2453, 'TopCost_Factor_UCloseD', 1, 0, 0, NULL, 0, 0),
-(2454, 'TopCost_Factor_UCoolingMedium', 1, 0, 0, NULL, 0, 0),
-(2455, 'TopCost_Factor_UDieselS', 1, 0, 0, NULL, 0, 0),
-(2456, 'TopCost_Factor_UFirefi', 1, 0, 0, NULL, 0, 0),
-(2457, 'TopCost_Factor_UFuelGas', 1, 0, 0, NULL, 0, 0),
-(2458, 'TopCost_Factor_UHeatingMedium', 1, 0, 0, NULL, 0, 0),
-(2459, 'TopCost_Factor_UHvac', 1, 0, 0, NULL, 0, 0),
-(2460, 'TopCost_Factor_UInertGas', 1, 0, 0, NULL, 0, 0),
-(2461, 'TopCost_Factor_UInstruP', 1, 0, 0, NULL, 0, 0),
-(2462, 'TopCost_Factor_ULifeB', 1, 0, 0, NULL, 0, 0),
-(2463, 'TopCost_Factor_UMechH', 1, 0, 0, NULL, 0, 0),
-(2464, 'TopCost_Factor_UOpenD', 1, 0, 0, NULL, 0, 0),
-(2465, 'TopCost_Factor_UOthU', 1, 0, 0, NULL, 0, 0),
-(2466, 'TopCost_Factor_UPotabW', 1, 0, 0, NULL, 0, 0),
-(2467, 'TopCost_Factor_UProducedWater', 1, 0, 0, NULL, 0, 0),
-(2468, 'TopCost_Factor_USeawaterLift', 1, 0, 0, NULL, 0, 0),
-(2469, 'TopCost_Factor_USevT', 1, 0, 0, NULL, 0, 0),
+(2443, 'TimeFactorArctic', 1, 0, 0, NULL, 0, 0),
+(2444, 'TimeFactorInPolarIce', 1, 0, 0, NULL, 0, 0),
+(2445, 'TimeFactorMangrove', 1, 0, 0, NULL, 0, 0),
+(2446, 'TimeFactorMarine', 1, 0, 0, NULL, 0, 0),
+(2447, 'TimeFactorOnshore', 1, 0, 0, NULL, 0, 0),
+(2448, 'TimeFactorRugged', 1, 0, 0, NULL, 0, 0),
+(2449, 'TimeFactorTransition', 1, 0, 0, NULL, 0, 0),
+(2451, 'TopCost_Factor_UAvFuel', 1, 13000, 4010, NULL, 0, 0),
+(2452, 'TopCost_Factor_UCheI', 1, 13000, 4010, NULL, 0, 0),
+(2453, 'TopCost_Factor_UCloseD', 1, 13000, 4010, NULL, 0, 0),
+(2454, 'TopCost_Factor_UCoolingMedium', 1, 13000, 4010, NULL, 0, 0),
+(2455, 'TopCost_Factor_UDieselS', 1, 13000, 4010, NULL, 0, 0),
+(2456, 'TopCost_Factor_UFirefi', 1, 13000, 4010, NULL, 0, 0),
+(2457, 'TopCost_Factor_UFuelGas', 1, 13000, 4010, NULL, 0, 0),
+(2458, 'TopCost_Factor_UHeatingMedium', 1, 13000, 4010, NULL, 0, 0),
+(2459, 'TopCost_Factor_UHvac', 1, 13000, 4010, NULL, 0, 0),
+(2460, 'TopCost_Factor_UInertGas', 1, 13000, 4010, NULL, 0, 0),
+(2461, 'TopCost_Factor_UInstruP', 1, 13000, 4010, NULL, 0, 0),
+(2462, 'TopCost_Factor_ULifeB', 1, 13000, 4010, NULL, 0, 0),
+(2463, 'TopCost_Factor_UMechH', 1, 13000, 4010, NULL, 0, 0),
+(2464, 'TopCost_Factor_UOpenD', 1, 13000, 4010, NULL, 0, 0),
+(2465, 'TopCost_Factor_UOthU', 1, 13000, 4010, NULL, 0, 0),
+(2466, 'TopCost_Factor_UPotabW', 1, 13000, 4010, NULL, 0, 0),
+(2467, 'TopCost_Factor_UProducedWater', 1, 13000, 4010, NULL, 0, 0),
+(2468, 'TopCost_Factor_USeawaterLift', 1, 13000, 4010, NULL, 0, 0),
+(2469, 'TopCost_Factor_USevT', 1, 13000, 4010, NULL, 0, 0),
 (2470, 'TransportationCost_ConstantPerMass', 1, 13000, 4010, NULL, 0, 0),
-(2472, 'TurbineGeneratorDriveFaultTolerant', 1, 0, 0, NULL, 0, 0),
-(2473, 'TurbineMechanicalDriveFaultTolerant', 1, 0, 0, NULL, 0, 0),
+(2472, 'TurbineGeneratorDriveFaultTolerant', NULL, 0, 0, 'FaultTolerantTurbine', 0, 0),
+(2473, 'TurbineMechanicalDriveFaultTolerant', NULL, 0, 0, 'FaultTolerantTurbineMechanicalDrive', 0, 0),
 (2474, 'UnitRate_Contingency', 1, 13000, 4010, NULL, 0, 0),
 (2475, 'UnitRate_ContractorMargin', 1, 13000, 4010, NULL, 0, 0),
 (2476, 'UnitRate_Engineering', 1, 13000, 4010, NULL, 0, 0),
@@ -1012,14 +985,28 @@ INSERT INTO CostData VALUES
 (2540, '_ELLETT_PUMPS_REFLUX_AREAM2', 1, 0, 0, NULL, 0, 0),
 (2541, '_ELLETT_PUMPS_REFLUX_POWERKW', 1, 0, 0, NULL, 0, 0),
 (2542, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 1, 0, 0, NULL, 0, 0),
-(2621, 'tblUtilities_to_TabProjSite_when_CoolingMedium', 1, 0, 0, NULL, 0, 0),
-(2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', 1, 0, 0, NULL, 0, 0),
+(2609, 'tblRtfOnMassBLC', NULL, 0, 0, 'tblRtfOnMassBLC', 0, 0),
+(2610, 'tblRtfOnMassCCS', NULL, 0, 0, 'tblRtfOnMassCCS', 0, 0),
+(2611, 'tblRtfOnMassDCS', NULL, 0, 0, 'tblRtfOnMassDCS', 0, 0),
+(2621, 'tblUtilities_to_TabProjSite_when_CoolingMedium', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0, 0),
+(2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0, 0),
+(2623, 'tblWI_FineFilterWeights', NULL, 0, 0, 'tblWIFineFilterWeights', 0, 0),
+(2624, 'tblWI_VacuumDeaeratorWeights', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0, 0),
 (2633, 'CostDatabaseLookupTableHipps', NULL, 0, 0, 'CostDatabaseLookupTableHipps', 0, 0),
 (2634, 'CostDatabaseLookupTableHippsPressureColumn', 1, 0, 0, NULL, 0, 0),
 (2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 1, 0, 0, NULL, 0, 0),
 (2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0, 0),
-(2639, 'InfrastructureConstructionCampDuration', 1, 0, 0, NULL, 0, 0),
+(2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0, 0),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0),
+(5041, 'DataItem5041', 1, 19000, 10020, NULL, 0, 0),
+(5051, 'DataItem5051', NULL, 0, 0, 'DataItem5051', 0, 0),
+(9695, 'DataItem9695', 1, 13000, 4010, NULL, 0, 0),
+(100546, 'TabOSOnshore.Capital_Equipment_Report.E_Multiphase_Meter_selected', NULL, 0, 0, 'Capital_Equipment_Report', 0, 0),
+(100560, 'tblTXMicroturbines.Equipment_Description', NULL, 0, 0, 'tblTXMicroturbines', 0, 0),
+(100752, 'tblTXGasEngines.Equipment_Description', NULL, 0, 0, 'tblTXGasEngines', 0, 0),
+(100798, 'TabGEGlobal.Oil_Manifold_Sizing.E_Flowrate', NULL, 0, 0, 'TabWEManifoldLiquidWeight', 0, 0),
+(100799, 'TabGEGlobal.Gas_Manifold_Sizing.E_Flowrate', NULL, 0, 0, 'TabWEManifoldGasWeight', 0, 0),
+(100802, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', NULL, 0, 0, 'TabWEPowerDistribution', 0, 0),
 (100826, 'tblPL_Global.VehicularPercentOfFoundation', 1, 0, 0, NULL, 0, 0),
 (100827, 'tblPL_Global.VehicularFixedAreaM2', 1, 6000, 2000, NULL, 0, 0),
 (100828, 'tblPL_Global.BuildingsPercentOfFoundation', 1, 0, 0, NULL, 0, 0),
@@ -1034,8 +1021,10 @@ INSERT INTO CostData VALUES
 (100894, 'TabGengInput.UseConventionalControlMethod', 0, 0, 0, NULL, 0, 0),
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0, 0),
 (100896, 'TabGengInput.UseMicrowaveCommunication', 0, 0, 0, NULL, 0, 0),
+(100906, 'tblSSTXMPPControl.MSCInvCostList', NULL, 0, 0, 'tblSSTXMPPControl', 0, 0),
+(100969, 'tblSSTXMPPDrive.InvCostList', NULL, 0, 0, 'tblSSTXMPPDrive', 0, 0),
+(100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', NULL, 0, 0, 'tblWEPigLaunch', 0, 0),
 (100995, 'tblSSTXMPPEquipment.tblTransformerCP', 1, 15000, 7020, NULL, 0, 0),
-(101001, 'TechDb.TransportDistanceRegional', 1, 0, 0, NULL, 0, 0),
 (101006, 'DataBase.MaterialSteelcsGBS', 1, 13000, 4010, NULL, 0, 0),
 (101007, 'DataBase.MaterialSteelcs', 1, 13000, 4010, NULL, 0, 0),
 (101009, 'DatabaseEconomic.ScrapSteelStd', 1, 13000, 4010, NULL, 0, 0),
@@ -1066,20 +1055,7 @@ INSERT INTO CostData VALUES
 (101036, 'DataItems.iPnPowerGeneratorWeights', 1, 0, 0, NULL, 0, 0),
 (101040, 'DataItems.iPnPowerSwitchBoardModel', 1, 0, 0, NULL, 0, 0),
 (101041, 'DataItems.iPnPowerSwitchBoardWeights', 1, 0, 0, NULL, 0, 0),
-(101042, 'DataItems.PCostOffUtilitiesHM', 1, 0, 0, NULL, 0, 0),
-(101043, 'DataItems.PCostOffUtilitiesCM', 1, 0, 0, NULL, 0, 0),
-(101044, 'DataItems.PCostOffUtilitiesFAV', 1, 0, 0, NULL, 0, 0),
-(101045, 'DataItems.PCostOffUtilitiesFG', 1, 0, 0, NULL, 0, 0),
-(101046, 'DataItems.PCostOffUtilitiesCIS', 1, 0, 0, NULL, 0, 0),
-(101047, 'DataItems.PCostOffUtilitiesCD', 1, 0, 0, NULL, 0, 0),
-(101048, 'DataItems.PCostOffUtilitiesOD', 1, 0, 0, NULL, 0, 0),
-(101049, 'DataItems.PCostOffUtilitiesDS', 1, 0, 0, NULL, 0, 0),
-(101050, 'DataItems.PCostOffUtilitiesIPA', 1, 0, 0, NULL, 0, 0),
-(101051, 'DataItems.PCostOffUtilitiesInG', 1, 0, 0, NULL, 0, 0),
-(101052, 'DataItems.PCostOffUtilitiesPW', 1, 0, 0, NULL, 0, 0),
-(101053, 'DataItems.PCostOffUtilitiesFF', 1, 0, 0, NULL, 0, 0),
-(101054, 'DataItems.PCostOffUtilitiesO', 1, 0, 0, NULL, 0, 0),
-(101071, 'DataItemId.ItemId_TblPLOnStationSafety_658700', 1, 0, 0, NULL, 0, 0),
+(101071, 'DataItemId.ItemId_TblPLOnStationSafety_658700', NULL, 0, 0, 'tblPLOnStationSafety', 0, 0),
 (101073, 'DataItemId.SolarPauxBatteryAutonomy', 1, 22000, 6030, NULL, 0, 0),
 (101074, 'DataItemId.SolarPauxDischargeCapacity', 1, 0, 0, NULL, 0, 0),
 (101075, 'DataItemId.SolarPauxSolarIrradianceNOCT', 1, 49000, 29000, NULL, 0, 0),
@@ -1104,10 +1080,10 @@ INSERT INTO CostData VALUES
 (101144, 'TopsideCostSettings.MaterialCostPiping', 1, 0, 0, NULL, 0, 0),
 (101145, 'TopsideCostSettings.MaterialCostBraceLift', 1, 0, 0, NULL, 0, 0),
 (101146, 'TopsideCostSettings.MaterialCostSeafastening', 1, 0, 0, NULL, 0, 0),
-(101147, 'TopsideCostSettings.FabricationMarkup', 1, 0, 0, NULL, 0, 0),
-(101148, 'TopsideCostSettings.FabricationTempPiping', 1, 0, 0, NULL, 0, 0),
-(101149, 'TopsideCostSettings.FabricationCostBraceLift', 1, 0, 0, NULL, 0, 0),
-(101150, 'TopsideCostSettings.FabricationCostSeafastening', 1, 0, 0, NULL, 0, 0),
+(101147, 'TopsideCostSettings.FabricationMarkup', 1, 31000, 13020, NULL, 0, 0),
+(101148, 'TopsideCostSettings.FabricationTempPiping', 1, 31000, 13020, NULL, 0, 0),
+(101149, 'TopsideCostSettings.FabricationCostBraceLift', 1, 31000, 13020, NULL, 0, 0),
+(101150, 'TopsideCostSettings.FabricationCostSeafastening', 1, 31000, 13020, NULL, 0, 0),
 (101151, 'TopsideCostSettings.DecomCostUnitTotalLabourCost', 1, 0, 0, NULL, 0, 0),
 (101152, 'TopsideCostSettings.CostMobDemobFlush', 1, 0, 0, NULL, 0, 0),
 (101153, 'TopsideCostSettings.CostMobDemobInert', 1, 0, 0, NULL, 0, 0),
@@ -1131,15 +1107,15 @@ INSERT INTO CostData VALUES
 (101184, 'CostDataItems.CertificationPercentage', 1, 0, 0, NULL, 0, 0),
 (101185, 'CostDataItems.InsurancePercentage', 1, 0, 0, NULL, 0, 0),
 (101186, 'CostDataItems.Contingency', 1, 0, 0, NULL, 0, 0),
-(101187, 'CostDataItems.MaterialUnitRateStructure', 1, 0, 0, NULL, 0, 0),
+(101187, 'CostDataItems.MaterialUnitRateStructure', 1, 13000, 4010, NULL, 0, 0),
 (101188, 'CostDataItems.MatUnitRateOutfitting', 1, 0, 0, NULL, 0, 0),
 (101189, 'CostDataItems.MatGeneralUpgradeUnitRate', 1, 0, 0, NULL, 0, 0),
 (101190, 'CostDataItems.MaterialUnitRateMarineUpgrade', 1, 0, 0, NULL, 0, 0),
 (101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0, 0),
 (101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0, 0),
 (101193, 'CostDataItems.MaterialUnitRateBuoyancyAid', 1, 0, 0, NULL, 0, 0),
-(101194, 'CostDataItems.ManTimeStructure', 1, 0, 0, NULL, 0, 0),
-(101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 0, 0, NULL, 0, 0),
+(101194, 'CostDataItems.ManTimeStructure', 1, 13000, 4010, NULL, 0, 0),
+(101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 13000, 4010, NULL, 0, 0),
 (101196, 'CostDataItems.ManTimeOutfitting', 1, 0, 0, NULL, 0, 0),
 (101197, 'CostDataItems.ManTimeFabrSemisubStripout', 1, 0, 0, NULL, 0, 0),
 (101198, 'CostDataItems.LabourRateFabricationAll', 1, 13000, 4010, NULL, 0, 0),
@@ -1164,27 +1140,48 @@ INSERT INTO CostData VALUES
 (101226, 'PipelineStationCivilsDataItems.UtilityOpenDrainItem', 1, 95000, 63010, NULL, 0, 0),
 (101227, 'PipelineStationCivilsDataItems.UtilityInstAndPlantAirItem', 1, 95000, 63010, NULL, 0, 0),
 (101228, 'PipelineStationCivilsDataItems.UtilityDieselStorageItem', 1, 95000, 63010, NULL, 0, 0),
-(102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0, 0),
-(102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', 1, 0, 0, NULL, 0, 0),
-(102761, 'PFControlAndCommunicationsTables.ManifoldMassCCS', 1, 0, 0, NULL, 0, 0),
-(102762, 'PFControlAndCommunicationsTables.ManifoldMassDCS', 1, 0, 0, NULL, 0, 0),
-(102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 1, 0, 0, NULL, 0, 0),
-(102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 1, 0, 0, NULL, 0, 0),
-(102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 1, 0, 0, NULL, 0, 0),
+(102048, 'TabSSMPPDrive.tblVariableSpeedDriveUnitRate', NULL, 0, 0, 'TabSSMPPDrive', 0, 0),
+(102049, 'TabSSMPPPumpMotor.tblPumpMotorUnitRate', NULL, 0, 0, 'TabSSMPPPumpMotor', 0, 0),
+(102050, 'TabSSMPPPumpTransformer.tblStepDownTransformerUnitRate', NULL, 0, 0, 'TabSSMPPPumpTransformer', 0, 0),
+(102051, 'TabSSMPPStation.tblFrameCost', 1, 0, 0, NULL, 0, 0),
+(102052, 'TabSSMPPStation.tblPipingCost', 1, 0, 0, NULL, 0, 0),
+(102054, 'TabSSMPPStation.tblSubseaControlModuleCost', 1, 0, 0, NULL, 0, 0),
+(102115, 'tabSEPurchaseCost.tableNumber', NULL, 0, 0, 'tabSEPurchaseCost', 0, 0),
+(102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0),
+(102761, 'PFControlAndCommunicationsTables.ManifoldMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0),
+(102762, 'PFControlAndCommunicationsTables.ManifoldMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0),
+(102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0),
+(102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0),
+(102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0),
 (102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0, 0),
 (102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0, 0),
 (102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0, 0),
 (102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0, 0),
 (102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0, 0),
 (102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0, 0),
+(103901, 'DataItem103901', 1, 13000, 4010, NULL, 0, 0),
 (305105, 'TabPLSteelGrades.PL_SteelDiam', NULL, 0, 0, 'TabPLSteelGrades', 0, 0),
-(511603, 'TabSSFlowTable3000psi.Diameter', 1, 0, 0, NULL, 0, 0),
-(511703, 'TabSSFlowTable5000psi.Diameter', 1, 0, 0, NULL, 0, 0),
-(511803, 'TabSSFlowTable10000psi.Diameter', 1, 0, 0, NULL, 0, 0),
-(511903, 'TabSSFlowTable15000psi.Diameter', 1, 0, 0, NULL, 0, 0),
+(311701, 'DataItem311701', NULL, 0, 0, NULL, 0, 0),
+(511311, 'DataItem511311', NULL, 0, 0, 'DataItem511311', 0, 0),
+(511603, 'TabSSFlowTable3000psi.Diameter', NULL, 0, 0, NULL, 0, 0),
+(511703, 'TabSSFlowTable5000psi.Diameter', NULL, 0, 0, NULL, 0, 0),
+(511803, 'TabSSFlowTable10000psi.Diameter', NULL, 0, 0, NULL, 0, 0),
+(511903, 'TabSSFlowTable15000psi.Diameter', NULL, 0, 0, NULL, 0, 0),
 (521301, 'TabSSPletJumperFlex.LineDiam', 1, 0, 0, NULL, 0, 0),
 (521401, 'TabSSPletJumperRigid.LineDiam', 1, 0, 0, NULL, 0, 0),
-(622420, 'PFControlAndCommunicationsTables.PowerDemand', 1, 0, 0, NULL, 0, 0),
+(614000, 'DataItem614000', NULL, 0, 0, 'TabTFControlCommPowerDemand', 0, 0),
+(622420, 'PFControlAndCommunicationsTables.PowerDemand', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0, 0),
+(900090, 'DataItem900090', NULL, 0, 0, 'DataItem900090', 0, 0),
+(900120, 'DataItem900120', NULL, 0, 0, 'DataItem900120', 0, 0),
+(910100, 'DataItem910100', 1, 0, 0, NULL, 0, 0),
+(910110, 'DataItem910110', 1, 0, 0, NULL, 0, 0),
+(910120, 'DataItem910120', 1, 0, 0, NULL, 0, 0),
+(910130, 'DataItem910130', 1, 0, 0, NULL, 0, 0),
+(910140, 'DataItem910140', 1, 0, 0, NULL, 0, 0),
+(910150, 'DataItem910150', 1, 0, 0, NULL, 0, 0),
+(910160, 'DataItem910160', 1, 0, 0, NULL, 0, 0),
+(910300, 'DataItem910300', 1, 0, 0, NULL, 0, 0),
+(910400, 'DataItem910400', 1, 0, 0, NULL, 0, 0),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0, 0),
 (1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0, 0),
 (1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0, 0),
@@ -1200,7 +1197,91 @@ INSERT INTO CostData VALUES
 (1010456, 'TabDRGasLiftSubsea.DR_OilSSXmas15000psig', 1, 0, 0, NULL, 0, 0),
 (1010457, 'TabDRGasSubsea.DR_GasSSXmas5000psig', 1, 0, 0, NULL, 0, 0),
 (1010477, 'TabDRGasSubsea.DR_GasSSXmas10000psig', 1, 0, 0, NULL, 0, 0),
-(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0, 0);
+(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0, 0),
+(5100501, 'DataItem5100501', 1, 0, 0, NULL, 0, 0),
+(5100601, 'DataItem5100601', 1, 0, 0, NULL, 0, 0),
+(5100701, 'DataItem5100701', 1, 0, 0, NULL, 0, 0),
+(5100801, 'DataItem5100801', 1, 0, 0, NULL, 0, 0),
+(5100901, 'DataItem5100901', 1, 0, 0, NULL, 0, 0),
+(5101001, 'DataItem5101001', 1, 0, 0, NULL, 0, 0),
+(9500101, 'DataItem9500101', 1, 0, 0, NULL, 0, 0),
+(9500301, 'DataItem9500301', 1, 0, 0, NULL, 0, 0),
+(9500501, 'DataItem9500501', 1, 0, 0, NULL, 0, 0),
+(9500701, 'DataItem9500701', 1, 0, 0, NULL, 0, 0),
+(9500901, 'DataItem9500901', 1, 0, 0, NULL, 0, 0),
+(9501101, 'DataItem9501101', 1, 0, 0, NULL, 0, 0),
+(9501301, 'DataItem9501301', 1, 0, 0, NULL, 0, 0),
+(9501501, 'DataItem9501501', 1, 0, 0, NULL, 0, 0),
+(9501701, 'DataItem9501701', 1, 0, 0, NULL, 0, 0),
+(9501901, 'DataItem9501901', 1, 0, 0, NULL, 0, 0),
+(9502033, 'DataItem9502033', 1, 0, 0, NULL, 0, 0),
+(9502101, 'DataItem9502101', 1, 0, 0, NULL, 0, 0),
+(9502301, 'DataItem9502301', 1, 0, 0, NULL, 0, 0),
+(9605801, 'DataItem9605801', 1, 19000, 10020, NULL, 0, 0),
+(9605901, 'DataItem9605901', NULL, 0, 0, 'DataItem9605901', 0, 0),
+(10011601, 'DataItem10011601', 1, 0, 0, NULL, 0, 0),
+(10011701, 'DataItem10011701', 1, 0, 0, NULL, 0, 0),
+(10011901, 'DataItem10011901', 1, 0, 0, NULL, 0, 0),
+(10012101, 'DataItem10012101', 1, 0, 0, NULL, 0, 0),
+(10012301, 'DataItem10012301', 1, 0, 0, NULL, 0, 0),
+(10012701, 'DataItem10012701', 1, 0, 0, NULL, 0, 0),
+(10012901, 'DataItem10012901', 1, 0, 0, NULL, 0, 0),
+(25105101, 'DataItem25105101', 1, 22000, 6020, NULL, 0, 0),
+(25105201, 'DataItem25105201', 1, 22000, 6020, NULL, 0, 0),
+(25105301, 'DataItem25105301', 1, 22000, 6020, NULL, 0, 0),
+(25105401, 'DataItem25105401', 1, 22000, 6020, NULL, 0, 0),
+(25105501, 'DataItem25105501', 1, 22000, 6020, NULL, 0, 0),
+(25105601, 'DataItem25105601', 1, 22000, 6020, NULL, 0, 0),
+(25105701, 'DataItem25105701', 1, 22000, 6020, NULL, 0, 0),
+(25105801, 'DataItem25105801', 1, 22000, 6020, NULL, 0, 0),
+(25105901, 'DataItem25105901', 1, 22000, 6020, NULL, 0, 0),
+(25106001, 'DataItem25106001', 1, 22000, 6020, NULL, 0, 0),
+(25106101, 'DataItem25106101', 1, 22000, 6020, NULL, 0, 0),
+(25106201, 'DataItem25106201', 1, 22000, 6020, NULL, 0, 0),
+(25106301, 'DataItem25106301', 1, 22000, 6020, NULL, 0, 0),
+(25106401, 'DataItem25106401', 1, 22000, 6020, NULL, 0, 0),
+(25106501, 'DataItem25106501', 1, 22000, 6020, NULL, 0, 0),
+(25106601, 'DataItem25106601', 1, 22000, 6020, NULL, 0, 0),
+(25106701, 'DataItem25106701', 1, 22000, 6020, NULL, 0, 0),
+(25106801, 'DataItem25106801', 1, 22000, 6020, NULL, 0, 0),
+(25106901, 'DataItem25106901', 1, 22000, 6020, NULL, 0, 0),
+(25107001, 'DataItem25107001', 1, 22000, 6020, NULL, 0, 0),
+(25107101, 'DataItem25107101', 1, 22000, 6020, NULL, 0, 0),
+(25107201, 'DataItem25107201', 1, 22000, 6020, NULL, 0, 0),
+(25107301, 'DataItem25107301', 1, 22000, 6020, NULL, 0, 0),
+(25107401, 'DataItem25107401', 1, 22000, 6020, NULL, 0, 0),
+(25107501, 'DataItem25107501', 1, 22000, 6020, NULL, 0, 0),
+(25107601, 'DataItem25107601', 1, 22000, 6020, NULL, 0, 0),
+(25107701, 'DataItem25107701', 1, 22000, 6020, NULL, 0, 0),
+(25107801, 'DataItem25107801', 1, 22000, 6020, NULL, 0, 0),
+(25107901, 'DataItem25107901', 1, 22000, 6020, NULL, 0, 0),
+(25108001, 'DataItem25108001', 1, 22000, 6020, NULL, 0, 0),
+(25108101, 'DataItem25108101', 1, 22000, 6020, NULL, 0, 0),
+(25108201, 'DataItem25108201', 1, 22000, 6020, NULL, 0, 0),
+(25108301, 'DataItem25108301', 1, 22000, 6020, NULL, 0, 0),
+(25108401, 'DataItem25108401', 1, 22000, 6020, NULL, 0, 0),
+(25108501, 'DataItem25108501', 1, 22000, 6020, NULL, 0, 0),
+(25108601, 'DataItem25108601', 1, 22000, 6020, NULL, 0, 0),
+(25108701, 'DataItem25108701', 1, 22000, 6020, NULL, 0, 0),
+(25108801, 'DataItem25108801', 1, 22000, 6020, NULL, 0, 0),
+(25108901, 'DataItem25108901', 1, 22000, 6020, NULL, 0, 0),
+(25109001, 'DataItem25109001', 1, 22000, 6020, NULL, 0, 0),
+(25109101, 'DataItem25109101', 1, 22000, 6020, NULL, 0, 0),
+(25109201, 'DataItem25109201', 1, 22000, 6020, NULL, 0, 0),
+(25109211, 'DataItem25109211', 1, 22000, 6020, NULL, 0, 0),
+(25109221, 'DataItem25109221', 1, 22000, 6020, NULL, 0, 0),
+(25109231, 'DataItem25109231', 1, 22000, 6020, NULL, 0, 0),
+(25109241, 'DataItem25109241', 1, 22000, 6020, NULL, 0, 0),
+(25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0, 0),
+(25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0),
+(25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0);
+CREATE TABLE Capital_Equipment_ReportMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO Capital_Equipment_ReportMeta VALUES
+(100547, 'E_Multi_phase_meter_is_selected', 'E_Multi_phase_meter_is_selected', 35000, 17160, 3, 0);
+CREATE TABLE Capital_Equipment_Report (LookUpRowID INT, [E_Multi_phase_meter_is_selected] DOUBLE);
+INSERT INTO Capital_Equipment_Report VALUES
+(1, 1),
+(2, 1);
 CREATE TABLE CostDatabaseLookupTableHippsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostDatabaseLookupTableHippsMeta VALUES
 (2634, 'CostDatabaseLookupTableHippsPressureColumn', 'CostDatabaseLookupTableHippsPressureColumn', 18000, 9060, 3, 0),
@@ -1241,6 +1322,175 @@ CREATE TABLE CostJ5RigCost (LookUpRowID INT, [CostJ5RigCost] DOUBLE, [CostJ5RigC
 INSERT INTO CostJ5RigCost VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE CostLngTank36NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO CostLngTank36NiMeta VALUES
+(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
+(10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
+CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+INSERT INTO CostLngTank36Ni VALUES
+(1, 1, 1, 1, 1, 0, 1),
+(2, 1, 1, 1, 1, 1000000, 1);
+CREATE TABLE CostLngTank3GMembranePrestressedMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO CostLngTank3GMembranePrestressedMeta VALUES
+(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
+(10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
+CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+INSERT INTO CostLngTank3GMembranePrestressed VALUES
+(1, 1, 1, 1, 1, 0, 1),
+(2, 1, 1, 1, 1, 1000000, 1);
+CREATE TABLE CostLngTank3GMembraneSelfSupportingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO CostLngTank3GMembraneSelfSupportingMeta VALUES
+(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
+(10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
+CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+INSERT INTO CostLngTank3GMembraneSelfSupporting VALUES
+(1, 1, 1, 1, 1, 0, 1),
+(2, 1, 1, 1, 1, 1000000, 1);
+CREATE TABLE CostLngTank9NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO CostLngTank9NiMeta VALUES
+(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
+(10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
+CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+INSERT INTO CostLngTank9Ni VALUES
+(1, 1, 1, 1, 1, 0, 1),
+(2, 1, 1, 1, 1, 1000000, 1);
+CREATE TABLE Cost_pivRiserDiameterSizeFactorTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO Cost_pivRiserDiameterSizeFactorTableMeta VALUES
+(307227, 'costDataItemTablePhrase_307227', 'costDataItemTablePhrase_307227', 0, 0, 3, 0),
+(307257, 'costDataItemTablePhrase_307257', 'costDataItemTablePhrase_307257', 0, 0, 3, 0);
+CREATE TABLE Cost_pivRiserDiameterSizeFactorTable (LookUpRowID INT, [costDataItemTablePhrase_307227] DOUBLE, [costDataItemTablePhrase_307257] DOUBLE);
+INSERT INTO Cost_pivRiserDiameterSizeFactorTable VALUES
+(1, 1, 1),
+(2, 1, 1);
+CREATE TABLE Cost_pivSpoolsFlangesAndFittingsDiameterTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO Cost_pivSpoolsFlangesAndFittingsDiameterTableMeta VALUES
+(26001, 'dataItemFieldToLookupForSpoolFlangeAndFittingsMaterialCost', 'dataItemFieldToLookupForSpoolFlangeAndFittingsMaterialCost', 1000, 1070, 3, 0),
+(27001, 'dataItemFieldToLookupForEmergencyShutDownValueUnitRate_27001', 'dataItemFieldToLookupForEmergencyShutDownValueUnitRate_27001', 0, 0, 3, 0),
+(28001, 'dataItemFieldToLookupForEmergencyShutDownValueUnitRate_28001', 'dataItemFieldToLookupForEmergencyShutDownValueUnitRate_28001', 0, 0, 3, 0),
+(29001, 'dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_29001', 'dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_29001', 0, 0, 3, 0),
+(30001, 'dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_30001', 'dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_30001', 0, 0, 3, 0),
+(31001, 'dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_31001', 'dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_31001', 0, 0, 3, 0),
+(32001, 'dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_32001', 'dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_32001', 0, 0, 3, 0);
+CREATE TABLE Cost_pivSpoolsFlangesAndFittingsDiameterTable (LookUpRowID INT, [dataItemFieldToLookupForSpoolFlangeAndFittingsMaterialCost] DOUBLE, [dataItemFieldToLookupForEmergencyShutDownValueUnitRate_27001] DOUBLE, [dataItemFieldToLookupForEmergencyShutDownValueUnitRate_28001] DOUBLE, [dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_29001] DOUBLE, [dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_30001] DOUBLE, [dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_31001] DOUBLE, [dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate_32001] DOUBLE);
+INSERT INTO Cost_pivSpoolsFlangesAndFittingsDiameterTable VALUES
+(1, 0, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DataItem5051Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem5051Meta VALUES
+(5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
+(511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0),
+(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
+CREATE TABLE DataItem5051 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
+INSERT INTO DataItem5051 VALUES
+(1, 1, 1, 0),
+(2, 1, 1, 1000000);
+CREATE TABLE DataItem511311Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem511311Meta VALUES
+(5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
+(511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0),
+(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
+CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
+INSERT INTO DataItem511311 VALUES
+(1, 1, 1, 0),
+(2, 1, 1, 1000000);
+CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem900090Meta VALUES
+(900095, 'massColumn', 'massColumn', 0, 0, 3, 0),
+(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 0, 0, 3, 0),
+(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 0, 0, 3, 0);
+CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
+INSERT INTO DataItem900090 VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE DataItem900120Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem900120Meta VALUES
+(900095, 'massColumn', 'massColumn', 0, 0, 3, 0),
+(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 0, 0, 3, 0),
+(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 0, 0, 3, 0);
+CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
+INSERT INTO DataItem900120 VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem9605901Meta VALUES
+(5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
+(511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0),
+(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
+CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
+INSERT INTO DataItem9605901 VALUES
+(1, 1, 1, 0),
+(2, 1, 1, 1000000);
+CREATE TABLE FaultTolerantTurbineMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO FaultTolerantTurbineMeta VALUES
+(102403, 'ID', 'ID', 0, 0, 3, 0),
+(102404, 'Name', 'Name', 0, 0, 3, 0),
+(102405, 'Power', 'Power', 15000, 7020, 3, 0),
+(102427, 'GeneratorSetArea', 'GeneratorSetArea', 6000, 2000, 3, 0),
+(102428, 'GeneratorSetCost', 'GeneratorSetCost', 0, 0, 3, 0),
+(102429, 'GeneratorSetWeight', 'GeneratorSetWeight', 13000, 4010, 3, 0);
+CREATE TABLE FaultTolerantTurbine (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [GeneratorSetArea] DOUBLE, [GeneratorSetCost] DOUBLE, [GeneratorSetWeight] DOUBLE);
+INSERT INTO FaultTolerantTurbine VALUES
+(1, 0, 'row1', 0, 1, 1, 1),
+(2, 1000000, 'row2', 1000000, 1, 1, 1);
+CREATE TABLE FaultTolerantTurbineMechanicalDriveMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO FaultTolerantTurbineMechanicalDriveMeta VALUES
+(102415, 'ID', 'ID', 0, 0, 3, 0),
+(102416, 'Name', 'Name', 0, 0, 3, 0),
+(102417, 'Power', 'Power', 15000, 7020, 3, 0),
+(102418, 'TurbineArea', 'TurbineArea', 6000, 2000, 3, 0),
+(102419, 'TurbineCost', 'TurbineCost', 0, 0, 3, 0),
+(102420, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0),
+(102421, 'CompressorSetArea', 'CompressorSetArea', 6000, 2000, 3, 0),
+(102422, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, 0),
+(102423, 'CompressorSetWeight', 'CompressorSetWeight', 0, 0, 3, 0);
+CREATE TABLE FaultTolerantTurbineMechanicalDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [TurbineArea] DOUBLE, [TurbineCost] DOUBLE, [TurbineWeight] DOUBLE, [CompressorSetArea] DOUBLE, [CompressorSetCost] DOUBLE, [CompressorSetWeight] DOUBLE);
+INSERT INTO FaultTolerantTurbineMechanicalDrive VALUES
+(1, 0, 'row1', 0, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 'row2', 1000000, 1, 1, 1, 1, 1, 1);
+CREATE TABLE OffshoreInsulationAerogelPipeInPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO OffshoreInsulationAerogelPipeInPipeMeta VALUES
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0);
+CREATE TABLE OffshoreInsulationAerogelPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE);
+INSERT INTO OffshoreInsulationAerogelPipeInPipe VALUES
+(1, 0),
+(2, 1000000);
+CREATE TABLE OffshoreInsulationItpPipeInPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO OffshoreInsulationItpPipeInPipeMeta VALUES
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0);
+CREATE TABLE OffshoreInsulationItpPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE);
+INSERT INTO OffshoreInsulationItpPipeInPipe VALUES
+(1, 0),
+(2, 1000000);
+CREATE TABLE OffshoreInsulationPufPipeInPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO OffshoreInsulationPufPipeInPipeMeta VALUES
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0);
+CREATE TABLE OffshoreInsulationPufPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE);
+INSERT INTO OffshoreInsulationPufPipeInPipe VALUES
+(1, 0),
+(2, 1000000);
+CREATE TABLE OffshoreInsulationWetFoamMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO OffshoreInsulationWetFoamMeta VALUES
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0);
+CREATE TABLE OffshoreInsulationWetFoam (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE);
+INSERT INTO OffshoreInsulationWetFoam VALUES
+(1, 0),
+(2, 1000000);
 CREATE TABLE OffshorePipelinesPriceMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO OffshorePipelinesPriceMeta VALUES
 (1247, 'OffshorePipelinesCarbonSteelPipeDiameter', 'OffshorePipelinesCarbonSteelPipeDiameter', 1000, 1070, 3, 0),
@@ -1249,6 +1499,18 @@ CREATE TABLE OffshorePipelinesPrice (LookUpRowID INT, [OffshorePipelinesCarbonSt
 INSERT INTO OffshorePipelinesPrice VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE PhysicalPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO PhysicalPropertiesMeta VALUES
+(100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
+(100736, 'MwNumber', 'MwNumber', 0, 0, 3, 0),
+(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 87000, 57010, 3, 0),
+(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 87000, 57010, 3, 0),
+(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 87000, 57010, 3, 0),
+(100740, 'EnthalpyHc', 'EnthalpyHc', 87000, 57010, 3, 0);
+CREATE TABLE PhysicalProperties (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber] DOUBLE, [WatHeatOfVapourisation] DOUBLE, [LngAverageEnthalpy] DOUBLE, [LngFlameTempN2600F] DOUBLE, [EnthalpyHc] DOUBLE);
+INSERT INTO PhysicalProperties VALUES
+(1, 0, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1);
 CREATE TABLE Power_MechanicalRatingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Power_MechanicalRatingMeta VALUES
 (1555, 'Power_MechanicalRating', 'Power_MechanicalRating', 15000, 7020, 3, 0),
@@ -1267,10 +1529,14 @@ INSERT INTO RiserSystemCostUnitRateCostVsRisersX VALUES
 (2, 1000000, 1);
 CREATE TABLE TabConnectorsCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabConnectorsCostMeta VALUES
-(102001, 'P150MaxOpPressure', 'P150MaxOpPressure', 0, 0, 3, 0),
-(102002, 'P300MaxOpPressure', 'P300MaxOpPressure', 0, 0, 3, 0),
-(102003, 'P600MaxOpPressure', 'P600MaxOpPressure', 0, 0, 3, 0),
-(102004, 'P900MaxOpPressure', 'P900MaxOpPressure', 0, 0, 3, 0),
+(102001, 'P150MaxOpPressure_102001', 'P150MaxOpPressure_102001', 0, 0, 3, 0),
+(102002, 'P300MaxOpPressure_102002', 'P300MaxOpPressure_102002', 0, 0, 3, 0),
+(102003, 'P600MaxOpPressure_102003', 'P600MaxOpPressure_102003', 0, 0, 3, 0),
+(102004, 'P900MaxOpPressure_102004', 'P900MaxOpPressure_102004', 0, 0, 3, 0),
+(102010, 'P150MaxOpPressure_102010', 'P150MaxOpPressure_102010', 0, 0, 3, 0),
+(102011, 'P300MaxOpPressure_102011', 'P300MaxOpPressure_102011', 0, 0, 3, 0),
+(102012, 'P600MaxOpPressure_102012', 'P600MaxOpPressure_102012', 0, 0, 3, 0),
+(102013, 'P900MaxOpPressure_102013', 'P900MaxOpPressure_102013', 0, 0, 3, 0),
 (521532, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0),
 (521562, 'ConnDiverless3000', 'ConnDiverless3000', 0, 0, 3, 0),
 (521592, 'ConnDiverless5000', 'ConnDiverless5000', 0, 0, 3, 0),
@@ -1280,10 +1546,10 @@ INSERT INTO TabConnectorsCostMeta VALUES
 (521712, 'ConnDiver5000', 'ConnDiver5000', 0, 0, 3, 0),
 (521742, 'ConnDiver10000', 'ConnDiver10000', 0, 0, 3, 0),
 (521772, 'ConnDiver15000', 'ConnDiver15000', 0, 0, 3, 0);
-CREATE TABLE TabConnectorsCost (LookUpRowID INT, [P150MaxOpPressure] DOUBLE, [P300MaxOpPressure] DOUBLE, [P600MaxOpPressure] DOUBLE, [P900MaxOpPressure] DOUBLE, [PipelineSize] DOUBLE, [ConnDiverless3000] DOUBLE, [ConnDiverless5000] DOUBLE, [ConnDiverless10000] DOUBLE, [ConnDiverless15000] DOUBLE, [ConnDiver3000] DOUBLE, [ConnDiver5000] DOUBLE, [ConnDiver10000] DOUBLE, [ConnDiver15000] DOUBLE);
+CREATE TABLE TabConnectorsCost (LookUpRowID INT, [P150MaxOpPressure_102001] DOUBLE, [P300MaxOpPressure_102002] DOUBLE, [P600MaxOpPressure_102003] DOUBLE, [P900MaxOpPressure_102004] DOUBLE, [P150MaxOpPressure_102010] DOUBLE, [P300MaxOpPressure_102011] DOUBLE, [P600MaxOpPressure_102012] DOUBLE, [P900MaxOpPressure_102013] DOUBLE, [PipelineSize] DOUBLE, [ConnDiverless3000] DOUBLE, [ConnDiverless5000] DOUBLE, [ConnDiverless10000] DOUBLE, [ConnDiverless15000] DOUBLE, [ConnDiver3000] DOUBLE, [ConnDiver5000] DOUBLE, [ConnDiver10000] DOUBLE, [ConnDiver15000] DOUBLE);
 INSERT INTO TabConnectorsCost VALUES
-(1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE TabLpBendRestrictorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabLpBendRestrictorMeta VALUES
 (312095, 'Diameter', 'Diameter', 1000, 1070, 3, 0),
@@ -1302,26 +1568,26 @@ INSERT INTO TabLpBendStiffener VALUES
 (2, 1000000, 1);
 CREATE TABLE TabPLETValveCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLETValveCostMeta VALUES
-(102010, 'P150MaxOpPressure', 'P150MaxOpPressure', 0, 0, 3, 0),
-(102011, 'P300MaxOpPressure', 'P300MaxOpPressure', 0, 0, 3, 0),
-(102012, 'P600MaxOpPressure', 'P600MaxOpPressure', 0, 0, 3, 0),
-(102013, 'P900MaxOpPressure', 'P900MaxOpPressure', 0, 0, 3, 0),
-(520032, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0),
-(520062, 'Valve3000Cost', 'Valve3000Cost', 0, 0, 3, 0),
-(520092, 'Valve5000Cost', 'Valve5000Cost', 0, 0, 3, 0),
-(520122, 'Valve10000Cost', 'Valve10000Cost', 0, 0, 3, 0),
-(520152, 'Valve15000Cost', 'Valve15000Cost', 0, 0, 3, 0);
-CREATE TABLE TabPLETValveCost (LookUpRowID INT, [P150MaxOpPressure] DOUBLE, [P300MaxOpPressure] DOUBLE, [P600MaxOpPressure] DOUBLE, [P900MaxOpPressure] DOUBLE, [PipelineSize] DOUBLE, [Valve3000Cost] DOUBLE, [Valve5000Cost] DOUBLE, [Valve10000Cost] DOUBLE, [Valve15000Cost] DOUBLE);
+(102001, 'P150MaxOpPressure_102001', 'P150MaxOpPressure_102001', 0, 0, 3, 0),
+(102002, 'P300MaxOpPressure_102002', 'P300MaxOpPressure_102002', 0, 0, 3, 0),
+(102003, 'P600MaxOpPressure_102003', 'P600MaxOpPressure_102003', 0, 0, 3, 0),
+(102004, 'P900MaxOpPressure_102004', 'P900MaxOpPressure_102004', 0, 0, 3, 0),
+(102010, 'P150MaxOpPressure_102010', 'P150MaxOpPressure_102010', 0, 0, 3, 0),
+(102011, 'P300MaxOpPressure_102011', 'P300MaxOpPressure_102011', 0, 0, 3, 0),
+(102012, 'P600MaxOpPressure_102012', 'P600MaxOpPressure_102012', 0, 0, 3, 0),
+(102013, 'P900MaxOpPressure_102013', 'P900MaxOpPressure_102013', 0, 0, 3, 0),
+(520032, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0);
+CREATE TABLE TabPLETValveCost (LookUpRowID INT, [P150MaxOpPressure_102001] DOUBLE, [P300MaxOpPressure_102002] DOUBLE, [P600MaxOpPressure_102003] DOUBLE, [P900MaxOpPressure_102004] DOUBLE, [P150MaxOpPressure_102010] DOUBLE, [P300MaxOpPressure_102011] DOUBLE, [P600MaxOpPressure_102012] DOUBLE, [P900MaxOpPressure_102013] DOUBLE, [PipelineSize] DOUBLE);
 INSERT INTO TabPLETValveCost VALUES
-(1, 1, 1, 1, 1, 0, 1, 1, 1, 1),
-(2, 1, 1, 1, 1, 1000000, 1, 1, 1, 1);
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
 CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLMaterialPropertiesMeta VALUES
 (5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0),
-(5030151, 'PL_Density', 'PL_Density', 0, 0, 3, 0),
-(5030153, 'PL_CorrosionAllowance', 'PL_CorrosionAllowance', 0, 0, 3, 0),
-(5030155, 'PL_YieldStress', 'PL_YieldStress', 0, 0, 3, 0);
-CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE, [PL_Density] DOUBLE, [PL_CorrosionAllowance] DOUBLE, [PL_YieldStress] DOUBLE);
+(5030151, 'KEY_Mat_Density_COL', 'KEY_Mat_Density_COL', 41000, 22000, 3, 0),
+(5030153, 'KEY_Mat_CA_COL', 'KEY_Mat_CA_COL', 1000, 1020, 3, 0),
+(5030155, 'KEY_Mat_YieldStress_COL', 'KEY_Mat_YieldStress_COL', 21000, 28040, 3, 0);
+CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE, [KEY_Mat_Density_COL] DOUBLE, [KEY_Mat_CA_COL] DOUBLE, [KEY_Mat_YieldStress_COL] DOUBLE);
 INSERT INTO TabPLMaterialProperties VALUES
 (1, 0, 1, 1, 1),
 (2, 1000000, 1, 1, 1);
@@ -1335,20 +1601,36 @@ INSERT INTO TabPLSteelGradesMeta VALUES
 (102020, 'NameQuestor_ComponentMaterials___6280', 'NameQuestor_ComponentMaterials___6280', 13000, 4010, 3, 0),
 (102021, 'NameQuestor_ComponentMaterials___6285', 'NameQuestor_ComponentMaterials___6285', 13000, 4010, 3, 0),
 (102022, 'NameQuestor_ComponentMaterials___6290', 'NameQuestor_ComponentMaterials___6290', 13000, 4010, 3, 0),
-(102023, 'NominalDiameter_in_02_Up_X_42_inch', 'NominalDiameter_in_02_Up_X_42_inch', 1000, 1070, 3, 0),
-(305105, 'PL_SteelDiam', 'PL_SteelDiam', 13000, 4010, 3, 0),
-(306105, 'PL_CarbonSteelX60Cost', 'PL_CarbonSteelX60Cost', 13000, 4010, 3, 0),
-(307105, 'PL_CarbonSteelX65Cost', 'PL_CarbonSteelX65Cost', 13000, 4010, 3, 0),
-(308105, 'PL_CarbonSteelX70Cost', 'PL_CarbonSteelX70Cost', 13000, 4010, 3, 0),
-(309105, 'PL_CarbonSteelX80Cost', 'PL_CarbonSteelX80Cost', 13000, 4010, 3, 0),
-(310105, 'PL_DuplexCost', 'PL_DuplexCost', 13000, 4010, 3, 0),
-(311105, 'PL_CraCost', 'PL_CraCost', 13000, 4010, 3, 0),
-(312105, 'PL_Clad316Cost', 'PL_Clad316Cost', 13000, 4010, 3, 0),
-(313105, 'PL_Clad825Cost', 'PL_Clad825Cost', 13000, 4010, 3, 0);
-CREATE TABLE TabPLSteelGrades (LookUpRowID INT, [NameQuestor_ComponentMaterials_SuperDuplex] DOUBLE, [NameQuestor_ComponentMaterials___28358] DOUBLE, [NameQuestor_ComponentMaterials___6270] DOUBLE, [NameQuestor_ComponentMaterials___6271] DOUBLE, [NameQuestor_ComponentMaterials___6275] DOUBLE, [NameQuestor_ComponentMaterials___6280] DOUBLE, [NameQuestor_ComponentMaterials___6285] DOUBLE, [NameQuestor_ComponentMaterials___6290] DOUBLE, [NominalDiameter_in_02_Up_X_42_inch] DOUBLE, [PL_SteelDiam] DOUBLE, [PL_CarbonSteelX60Cost] DOUBLE, [PL_CarbonSteelX65Cost] DOUBLE, [PL_CarbonSteelX70Cost] DOUBLE, [PL_CarbonSteelX80Cost] DOUBLE, [PL_DuplexCost] DOUBLE, [PL_CraCost] DOUBLE, [PL_Clad316Cost] DOUBLE, [PL_Clad825Cost] DOUBLE);
+(102023, 'NominalDiameter_in_02_Up_X_42_inch', 'NominalDiameter_in_02_Up_X_42_inch', 1000, 1070, 3, 0);
+CREATE TABLE TabPLSteelGrades (LookUpRowID INT, [NameQuestor_ComponentMaterials_SuperDuplex] DOUBLE, [NameQuestor_ComponentMaterials___28358] DOUBLE, [NameQuestor_ComponentMaterials___6270] DOUBLE, [NameQuestor_ComponentMaterials___6271] DOUBLE, [NameQuestor_ComponentMaterials___6275] DOUBLE, [NameQuestor_ComponentMaterials___6280] DOUBLE, [NameQuestor_ComponentMaterials___6285] DOUBLE, [NameQuestor_ComponentMaterials___6290] DOUBLE, [NominalDiameter_in_02_Up_X_42_inch] DOUBLE);
 INSERT INTO TabPLSteelGrades VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
+CREATE TABLE TabPRControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPRControlCommPowerDemandMeta VALUES
+(102031, 'PRTableIndependentVariableUnit', 'PRTableIndependentVariableUnit', 37000, 20130, 3, 0),
+(102034, 'RegDemandInterpTableDependentVarCCS', 'RegDemandInterpTableDependentVarCCS', 15000, 7010, 3, 0),
+(102035, 'RegDemandInterpTableDependentVarDCS', 'RegDemandInterpTableDependentVarDCS', 15000, 7010, 3, 0),
+(102036, 'RegDemandInterpTableDependentVarTelemetry', 'RegDemandInterpTableDependentVarTelemetry', 15000, 7010, 3, 0),
+(622432, 'PR_OilProduction', 'PR_OilProduction', 0, 0, 3, 0),
+(622443, 'PR_GasProduction', 'PR_GasProduction', 0, 0, 3, 0),
+(622454, 'PR_DistributedPower', 'PR_DistributedPower', 15000, 7010, 3, 0),
+(622465, 'PR_ConventionalPower', 'PR_ConventionalPower', 15000, 7010, 3, 0),
+(622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0);
+CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE);
+INSERT INTO TabPRControlCommPowerDemand VALUES
+(1, 0, 1, 1, 1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1);
+CREATE TABLE TabPRSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPRSafetyMeta VALUES
+(102037, 'FirefightingSystemArea_m2', 'FirefightingSystemArea_m2', 6000, 2000, 3, 0),
+(622446, 'HighPressure_sys_wt_te', 'HighPressure_sys_wt_te', 13000, 4010, 3, 0),
+(622447, 'ModularArea_m2', 'ModularArea_m2', 6000, 2000, 3, 0),
+(622448, 'Fire_pump_pwr_kw', 'Fire_pump_pwr_kw', 15000, 7010, 3, 0);
+CREATE TABLE TabPRSafety (LookUpRowID INT, [FirefightingSystemArea_m2] DOUBLE, [HighPressure_sys_wt_te] DOUBLE, [ModularArea_m2] DOUBLE, [Fire_pump_pwr_kw] DOUBLE);
+INSERT INTO TabPRSafety VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE TabRiserBuoyancyModulesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabRiserBuoyancyModulesMeta VALUES
 (1622331, 'OuterDiameter', 'OuterDiameter', 1000, 1070, 3, 0),
@@ -1357,25 +1639,161 @@ CREATE TABLE TabRiserBuoyancyModules (LookUpRowID INT, [OuterDiameter] DOUBLE, [
 INSERT INTO TabRiserBuoyancyModules VALUES
 (1, 0, 1),
 (2, 1000000, 1);
-CREATE TABLE TabTFCOMPONENTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
-INSERT INTO TabTFCOMPONENTSMeta VALUES
-(100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
-(100736, 'MwNumber', 'MwNumber', 0, 0, 3, 0),
-(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 87000, 57010, 3, 0),
-(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 87000, 57010, 3, 0),
-(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 87000, 57010, 3, 0),
-(100740, 'EnthalpyHc', 'EnthalpyHc', 87000, 57010, 3, 0);
-CREATE TABLE TabTFCOMPONENTS (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber] DOUBLE, [WatHeatOfVapourisation] DOUBLE, [LngAverageEnthalpy] DOUBLE, [LngFlameTempN2600F] DOUBLE, [EnthalpyHc] DOUBLE);
-INSERT INTO TabTFCOMPONENTS VALUES
-(1, 0, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1);
+CREATE TABLE TabSSMPPDriveMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSSMPPDriveMeta VALUES
+(521931, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0),
+(521961, 'PumpDriveCost', 'PumpDriveCost', 0, 0, 3, 0);
+CREATE TABLE TabSSMPPDrive (LookUpRowID INT, [PowerPerPump] DOUBLE, [PumpDriveCost] DOUBLE);
+INSERT INTO TabSSMPPDrive VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabSSMPPPumpMotorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSSMPPPumpMotorMeta VALUES
+(521831, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0),
+(521861, 'PumpMotorCost', 'PumpMotorCost', 0, 0, 3, 0);
+CREATE TABLE TabSSMPPPumpMotor (LookUpRowID INT, [PowerPerPump] DOUBLE, [PumpMotorCost] DOUBLE);
+INSERT INTO TabSSMPPPumpMotor VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabSSMPPPumpTransformerMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSSMPPPumpTransformerMeta VALUES
+(521791, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0),
+(521821, 'PumpTransformerCost', 'PumpTransformerCost', 0, 0, 3, 0);
+CREATE TABLE TabSSMPPPumpTransformer (LookUpRowID INT, [PowerPerPump] DOUBLE, [PumpTransformerCost] DOUBLE);
+INSERT INTO TabSSMPPPumpTransformer VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabTFControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFControlCommPowerDemandMeta VALUES
+(102065, 'firstAvailablePositionControlAndCommunicationsDemandTableOption', 'firstAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0),
+(102066, 'secondAvailablePositionControlAndCommunicationsDemandTableOption', 'secondAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0),
+(102067, 'secondItemControlAndCommunicationsDemandTableThroughput', 'secondItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0),
+(102068, 'thirdAvailablePositionControlAndCommunicationsDemandTableOption', 'thirdAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0),
+(102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0);
+CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE);
+INSERT INTO TabTFControlCommPowerDemand VALUES
+(1, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1000000);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
-(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0);
-CREATE TABLE TabTFLNGVAPORIZERWEIGHTS (LookUpRowID INT, [OTBLTRACKCAPACITYM3D] DOUBLE);
+(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0),
+(100795, 'WEIGHTKG', 'WEIGHTKG', 13000, 4000, 3, 0),
+(100796, 'SUBMERGEDCOMBUSTIONWEIGHTKG', 'SUBMERGEDCOMBUSTIONWEIGHTKG', 13000, 4000, 3, 0);
+CREATE TABLE TabTFLNGVAPORIZERWEIGHTS (LookUpRowID INT, [OTBLTRACKCAPACITYM3D] DOUBLE, [WEIGHTKG] DOUBLE, [SUBMERGEDCOMBUSTIONWEIGHTKG] DOUBLE);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTS VALUES
-(1, 1),
-(2, 1);
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TabTFMETERINGWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFMETERINGWEIGHTSMeta VALUES
+(100886, 'OTBLMETERINGTRACKCAPACITY', 'OTBLMETERINGTRACKCAPACITY', 37000, 20130, 3, 0),
+(100887, 'WEIGHT', 'WEIGHT', 13000, 4000, 3, 0),
+(100888, 'FOOTPRINT', 'FOOTPRINT', 6000, 2000, 3, 0);
+CREATE TABLE TabTFMETERINGWEIGHTS (LookUpRowID INT, [OTBLMETERINGTRACKCAPACITY] DOUBLE, [WEIGHT] DOUBLE, [FOOTPRINT] DOUBLE);
+INSERT INTO TabTFMETERINGWEIGHTS VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TabTFSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFSafetyMeta VALUES
+(601051, 'AFW', 'AFW', 9000, 16000, 3, 0),
+(601052, 'InducedWeight', 'InducedWeight', 13000, 4010, 3, 0),
+(601053, 'Area', 'Area', 6000, 2000, 3, 0),
+(601054, 'Power', 'Power', 15000, 7000, 3, 0);
+CREATE TABLE TabTFSafety (LookUpRowID INT, [AFW] DOUBLE, [InducedWeight] DOUBLE, [Area] DOUBLE, [Power] DOUBLE);
+INSERT INTO TabTFSafety VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXFlareWeightsMeta VALUES
+(5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0),
+(5030161, 'VENT', 'VENT', 0, 0, 3, 0),
+(5030162, 'TOWER', 'TOWER', 0, 0, 3, 0),
+(5030163, 'BOOM', 'BOOM', 0, 0, 3, 0);
+CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [VENT] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE);
+INSERT INTO TabTXFlareWeights VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE TabTXLiquidMeterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXLiquidMeterMeta VALUES
+(440098, 'Flow_m3_d', 'Flow_m3_d', 35000, 17030, 3, 0),
+(440099, 'Weight', 'Weight', 13000, 4010, 3, 0);
+CREATE TABLE TabTXLiquidMeter (LookUpRowID INT, [Flow_m3_d] DOUBLE, [Weight] DOUBLE);
+INSERT INTO TabTXLiquidMeter VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabWEManifoldGasWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWEManifoldGasWeightMeta VALUES
+(620600, 'Flowrate', 'Flowrate', 37000, 20130, 3, 0),
+(620601, 'E_300_ANSI', 'E_300_ANSI', 13000, 4010, 3, 0),
+(620602, 'E_600_ANSI', 'E_600_ANSI', 13000, 4010, 3, 0),
+(620603, 'E_900_ANSI', 'E_900_ANSI', 13000, 4010, 3, 0),
+(620604, 'E_1500_ANSI', 'E_1500_ANSI', 13000, 4010, 3, 0);
+CREATE TABLE TabWEManifoldGasWeight (LookUpRowID INT, [Flowrate] DOUBLE, [E_300_ANSI] DOUBLE, [E_600_ANSI] DOUBLE, [E_900_ANSI] DOUBLE, [E_1500_ANSI] DOUBLE);
+INSERT INTO TabWEManifoldGasWeight VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
+CREATE TABLE TabWEManifoldLiquidWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWEManifoldLiquidWeightMeta VALUES
+(620600, 'Flowrate', 'Flowrate', 35000, 17150, 3, 0),
+(620601, 'E_300_ANSI', 'E_300_ANSI', 13000, 4010, 3, 0),
+(620602, 'E_600_ANSI', 'E_600_ANSI', 13000, 4010, 3, 0),
+(620603, 'E_900_ANSI', 'E_900_ANSI', 13000, 4010, 3, 0),
+(620604, 'E_1500_ANSI', 'E_1500_ANSI', 13000, 4010, 3, 0);
+CREATE TABLE TabWEManifoldLiquidWeight (LookUpRowID INT, [Flowrate] DOUBLE, [E_300_ANSI] DOUBLE, [E_600_ANSI] DOUBLE, [E_900_ANSI] DOUBLE, [E_1500_ANSI] DOUBLE);
+INSERT INTO TabWEManifoldLiquidWeight VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
+CREATE TABLE TabWEPowerDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWEPowerDistributionMeta VALUES
+(620400, 'Power_requirements', 'Power_requirements', 15000, 7010, 3, 0),
+(620401, 'Power_distribution_weight', 'Power_distribution_weight', 13000, 4010, 3, 0),
+(620402, 'Distribution_equipment_area', 'Distribution_equipment_area', 6000, 2000, 3, 0);
+CREATE TABLE TabWEPowerDistribution (LookUpRowID INT, [Power_requirements] DOUBLE, [Power_distribution_weight] DOUBLE, [Distribution_equipment_area] DOUBLE);
+INSERT INTO TabWEPowerDistribution VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TurbineGeneratorDriveMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TurbineGeneratorDriveMeta VALUES
+(102400, 'ID', 'ID', 0, 0, 3, 0),
+(102401, 'Name', 'Name', 0, 0, 3, 0),
+(102402, 'Power', 'Power', 15000, 7020, 3, 0),
+(102424, 'GeneratorSetArea', 'GeneratorSetArea', 6000, 2000, 3, 0),
+(102425, 'GeneratorSetCost', 'GeneratorSetCost', 0, 0, 3, 0),
+(102426, 'GeneratorSetWeight', 'GeneratorSetWeight', 13000, 4010, 3, 0);
+CREATE TABLE TurbineGeneratorDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [GeneratorSetArea] DOUBLE, [GeneratorSetCost] DOUBLE, [GeneratorSetWeight] DOUBLE);
+INSERT INTO TurbineGeneratorDrive VALUES
+(1, 0, 'row1', 0, 1, 1, 1),
+(2, 1000000, 'row2', 1000000, 1, 1, 1);
+CREATE TABLE TurbineMechanicalDriveMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TurbineMechanicalDriveMeta VALUES
+(102406, 'ID', 'ID', 0, 0, 3, 0),
+(102407, 'Name', 'Name', 0, 0, 3, 0),
+(102408, 'Power', 'Power', 15000, 7020, 3, 0),
+(102409, 'TurbineArea', 'TurbineArea', 6000, 2000, 3, 0),
+(102410, 'TurbineCost', 'TurbineCost', 0, 0, 3, 0),
+(102411, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0),
+(102412, 'CompressorSetArea', 'CompressorSetArea', 6000, 2000, 3, 0),
+(102413, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, 0),
+(102414, 'CompressorSetWeight', 'CompressorSetWeight', 0, 0, 3, 0);
+CREATE TABLE TurbineMechanicalDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [TurbineArea] DOUBLE, [TurbineCost] DOUBLE, [TurbineWeight] DOUBLE, [CompressorSetArea] DOUBLE, [CompressorSetCost] DOUBLE, [CompressorSetWeight] DOUBLE);
+INSERT INTO TurbineMechanicalDrive VALUES
+(1, 0, 'row1', 0, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 'row2', 1000000, 1, 1, 1, 1, 1, 1);
+CREATE TABLE tabSEPurchaseCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tabSEPurchaseCostMeta VALUES
+(111001, 'dictTypeColumn', 'dictTypeColumn', 0, 0, 3, 0),
+(113001, 'purchaseCostColumn', 'purchaseCostColumn', 0, 0, 3, 0);
+CREATE TABLE tabSEPurchaseCost (LookUpRowID INT, [dictTypeColumn] DOUBLE, [purchaseCostColumn] DOUBLE);
+INSERT INTO tabSEPurchaseCost VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblIFConstructionCampSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblIFConstructionCampSizeMeta VALUES
+(26102001, 'IF_CCamp_Manhours', 'IF_CCamp_Manhours', 27000, 12020, 3, 0),
+(26102002, 'IF_CCamp_Months', 'IF_CCamp_Months', 22000, 6050, 3, 0);
+CREATE TABLE tblIFConstructionCampSize (LookUpRowID INT, [IF_CCamp_Manhours] DOUBLE, [IF_CCamp_Months] DOUBLE);
+INSERT INTO tblIFConstructionCampSize VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE tblInsSSCVMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblInsSSCVMeta VALUES
 (102122, 'PRICINGYEAR', 'PRICINGYEAR', 0, 0, 3, 0),
@@ -1411,13 +1829,138 @@ INSERT INTO tblLinePipeHdpe VALUES
 CREATE TABLE tblMatShoreApproachMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblMatShoreApproachMeta VALUES
 (1612312, 'ShoreApproachMaterialsEightInchLine', 'ShoreApproachMaterialsEightInchLine', 1000, 1070, 3, 0),
-(1612322, 'CostBeach', 'CostBeach', 0, 0, 3, 0),
-(1612332, 'CostCliff', 'CostCliff', 0, 0, 3, 0),
-(1612342, 'CostFjord', 'CostFjord', 0, 0, 3, 0);
-CREATE TABLE tblMatShoreApproach (LookUpRowID INT, [ShoreApproachMaterialsEightInchLine] DOUBLE, [CostBeach] DOUBLE, [CostCliff] DOUBLE, [CostFjord] DOUBLE);
+(1612322, 'ShoreApproachMaterialsBeachApproach', 'ShoreApproachMaterialsBeachApproach', 0, 0, 3, 0),
+(1612332, 'ShoreApproachMaterialsHighCliffSeawallApproach', 'ShoreApproachMaterialsHighCliffSeawallApproach', 0, 0, 3, 0),
+(1612342, 'ShoreApproachMaterialsFjordApproach', 'ShoreApproachMaterialsFjordApproach', 0, 0, 3, 0);
+CREATE TABLE tblMatShoreApproach (LookUpRowID INT, [ShoreApproachMaterialsEightInchLine] DOUBLE, [ShoreApproachMaterialsBeachApproach] DOUBLE, [ShoreApproachMaterialsHighCliffSeawallApproach] DOUBLE, [ShoreApproachMaterialsFjordApproach] DOUBLE);
 INSERT INTO tblMatShoreApproach VALUES
 (1, 0, 1, 1, 1),
 (2, 1000000, 1, 1, 1);
+CREATE TABLE tblMeteringWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblMeteringWeightsMeta VALUES
+(132001, 'MMSCFDField', 'MMSCFDField', 37000, 20130, 3, 0),
+(132002, 'WeightTeField', 'WeightTeField', 13000, 4010, 3, 0),
+(132003, 'AreaM2Field', 'AreaM2Field', 6000, 2000, 3, 0);
+CREATE TABLE tblMeteringWeights (LookUpRowID INT, [MMSCFDField] DOUBLE, [WeightTeField] DOUBLE, [AreaM2Field] DOUBLE);
+INSERT INTO tblMeteringWeights VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tblPFManifoldMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPFManifoldMassBLCMeta VALUES
+(23101131, 'PFConDCSOilFlow_23101131', 'PFConDCSOilFlow_23101131', 0, 0, 3, 0),
+(23101161, 'PFConDCSGasFlow_23101161', 'PFConDCSGasFlow_23101161', 0, 0, 3, 0),
+(23101191, 'PFConDCSMass_23101191', 'PFConDCSMass_23101191', 13000, 4000, 3, 0),
+(23101231, 'PFConDCSOilFlow_23101231', 'PFConDCSOilFlow_23101231', 0, 0, 3, 0),
+(23101261, 'PFConDCSGasFlow_23101261', 'PFConDCSGasFlow_23101261', 0, 0, 3, 0),
+(23101291, 'PFConDCSMass_23101291', 'PFConDCSMass_23101291', 13000, 4000, 3, 0),
+(23101331, 'PFConCCSOilFlow_23101331', 'PFConCCSOilFlow_23101331', 0, 0, 3, 0),
+(23101361, 'PFConCCSGasFlow_23101361', 'PFConCCSGasFlow_23101361', 0, 0, 3, 0),
+(23101391, 'PFConCCSMass_23101391', 'PFConCCSMass_23101391', 13000, 4000, 3, 0),
+(23101431, 'PFConCCSOilFlow_23101431', 'PFConCCSOilFlow_23101431', 0, 0, 3, 0),
+(23101461, 'PFConCCSGasFlow_23101461', 'PFConCCSGasFlow_23101461', 0, 0, 3, 0),
+(23101491, 'PFConCCSMass_23101491', 'PFConCCSMass_23101491', 13000, 4000, 3, 0),
+(23101531, 'PFConBLCOilFlow_23101531', 'PFConBLCOilFlow_23101531', 0, 0, 3, 0),
+(23101561, 'PFConBLCGasFlow_23101561', 'PFConBLCGasFlow_23101561', 0, 0, 3, 0),
+(23101591, 'PFConBLCMass_23101591', 'PFConBLCMass_23101591', 13000, 4000, 3, 0),
+(23101631, 'PFConBLCOilFlow_23101631', 'PFConBLCOilFlow_23101631', 0, 0, 3, 0),
+(23101661, 'PFConBLCGasFlow_23101661', 'PFConBLCGasFlow_23101661', 0, 0, 3, 0),
+(23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0);
+CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE);
+INSERT INTO tblPFManifoldMassBLC VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPLOnStationSafetyMeta VALUES
+(102149, 'AddWorstCasePerKm2', 'AddWorstCasePerKm2', 6000, 2000, 3, 0),
+(102150, 'MultiplierUpperLimit_m2', 'MultiplierUpperLimit_m2', 6000, 2000, 3, 0),
+(658730, 'AreaFrom_m2', 'AreaFrom_m2', 6000, 2000, 3, 0),
+(659030, 'Power_kW', 'Power_kW', 15000, 7010, 3, 0);
+CREATE TABLE tblPLOnStationSafety (LookUpRowID INT, [AddWorstCasePerKm2] DOUBLE, [MultiplierUpperLimit_m2] DOUBLE, [AreaFrom_m2] DOUBLE, [Power_kW] DOUBLE);
+INSERT INTO tblPLOnStationSafety VALUES
+(1, 1, 0, 0, 1),
+(2, 1, 1000000, 1000000, 1);
+CREATE TABLE tblPRDepuraterAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRDepuraterAreaMeta VALUES
+(621150, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621151, 'AreaSqM', 'AreaSqM', 6000, 2000, 3, 0);
+CREATE TABLE tblPRDepuraterArea (LookUpRowID INT, [Mbpd] DOUBLE, [AreaSqM] DOUBLE);
+INSERT INTO tblPRDepuraterArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRDepuraterPowerMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRDepuraterPowerMeta VALUES
+(621160, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621161, 'PowerKw', 'PowerKw', 15000, 7010, 3, 0);
+CREATE TABLE tblPRDepuraterPower (LookUpRowID INT, [Mbpd] DOUBLE, [PowerKw] DOUBLE);
+INSERT INTO tblPRDepuraterPower VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRDepuraterWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRDepuraterWeightMeta VALUES
+(621140, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621141, 'WeightTe', 'WeightTe', 13000, 4010, 3, 0);
+CREATE TABLE tblPRDepuraterWeight (LookUpRowID INT, [Mbpd] DOUBLE, [WeightTe] DOUBLE);
+INSERT INTO tblPRDepuraterWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRFlashDrumAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRFlashDrumAreaMeta VALUES
+(621110, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621111, 'AreaSqM', 'AreaSqM', 6000, 2000, 3, 0);
+CREATE TABLE tblPRFlashDrumArea (LookUpRowID INT, [Mbpd] DOUBLE, [AreaSqM] DOUBLE);
+INSERT INTO tblPRFlashDrumArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRFlashDrumWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRFlashDrumWeightMeta VALUES
+(621100, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621101, 'WeightTe', 'WeightTe', 13000, 4010, 3, 0);
+CREATE TABLE tblPRFlashDrumWeight (LookUpRowID INT, [Mbpd] DOUBLE, [WeightTe] DOUBLE);
+INSERT INTO tblPRFlashDrumWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRTPSAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRTPSAreaMeta VALUES
+(621130, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621131, 'AreaSqM', 'AreaSqM', 6000, 2000, 3, 0);
+CREATE TABLE tblPRTPSArea (LookUpRowID INT, [Mbpd] DOUBLE, [AreaSqM] DOUBLE);
+INSERT INTO tblPRTPSArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRTPSWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRTPSWeightMeta VALUES
+(621120, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621121, 'WeightTe', 'WeightTe', 13000, 4010, 3, 0);
+CREATE TABLE tblPRTPSWeight (LookUpRowID INT, [Mbpd] DOUBLE, [WeightTe] DOUBLE);
+INSERT INTO tblPRTPSWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnAirSeparationUnitSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnAirSeparationUnitSizeMeta VALUES
+(102156, 'Width_ft', 'Width_ft', 0, 0, 3, 0),
+(30103434, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 0, 0, 3, 0),
+(30103464, 'Weight_lb', 'Weight_lb', 0, 0, 3, 0),
+(30103494, 'RtfOn_AirSepUnitArea', 'RtfOn_AirSepUnitArea', 0, 0, 3, 0),
+(30103524, 'RtfOn_AirSepUnitPower', 'RtfOn_AirSepUnitPower', 0, 0, 3, 0);
+CREATE TABLE tblRtfOnAirSeparationUnitSize (LookUpRowID INT, [Width_ft] DOUBLE, [RtfOnAirSeparationUnitSizeMaximumMMscfd] DOUBLE, [Weight_lb] DOUBLE, [RtfOn_AirSepUnitArea] DOUBLE, [RtfOn_AirSepUnitPower] DOUBLE);
+INSERT INTO tblRtfOnAirSeparationUnitSize VALUES
+(1, 1, 0, 1, 1, 1),
+(2, 1, 1000000, 1, 1, 1);
+CREATE TABLE tblRtfOnLoadControlTypeMinMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnLoadControlTypeMinMeta VALUES
+(100627, 'Time19_MaxODInches', 'Time19_MaxODInches', 0, 0, 3, 0),
+(100629, 'Time20_MaxODInches', 'Time20_MaxODInches', 0, 0, 3, 0),
+(100631, 'Time21_MaxODInches', 'Time21_MaxODInches', 0, 0, 3, 0),
+(100633, 'Time22_MaxODInches', 'Time22_MaxODInches', 0, 0, 3, 0),
+(100635, 'Time24_MaxODInches', 'Time24_MaxODInches', 0, 0, 3, 0),
+(100637, 'Time25_MaxODInches', 'Time25_MaxODInches', 0, 0, 3, 0),
+(100879, 'Medium_100879', 'Medium_100879', 0, 0, 3, 0),
+(100881, 'Medium_100881', 'Medium_100881', 0, 0, 3, 0),
+(100882, 'Low', 'Low', 0, 0, 3, 0);
+CREATE TABLE tblRtfOnLoadControlTypeMin (LookUpRowID INT, [Time19_MaxODInches] DOUBLE, [Time20_MaxODInches] DOUBLE, [Time21_MaxODInches] DOUBLE, [Time22_MaxODInches] DOUBLE, [Time24_MaxODInches] DOUBLE, [Time25_MaxODInches] DOUBLE, [Medium_100879] DOUBLE, [Medium_100881] DOUBLE, [Low] DOUBLE);
+INSERT INTO tblRtfOnLoadControlTypeMin VALUES
+(1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
 CREATE TABLE tblRtfOnLoadFlowLineMinMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadFlowLineMinMaxMeta VALUES
 (100876, 'Material01_MinInchesDiameter', 'Material01_MinInchesDiameter', 1000, 1070, 3, 0),
@@ -1436,15 +1979,212 @@ CREATE TABLE tblRtfOnLoadVapourArms (LookUpRowID INT, [LoadingArm01_Low] DOUBLE,
 INSERT INTO tblRtfOnLoadVapourArms VALUES
 (1, 1, 1, 0),
 (2, 1, 1, 1000000);
-CREATE TABLE tblTXGasEnginesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
-INSERT INTO tblTXGasEnginesMeta VALUES
-(100754, 'Power', 'Power', 15000, 7010, 3, 0),
-(100755, 'CostImp_US_per_kW', 'CostImp_US_per_kW', 0, 0, 3, 0),
-(100756, 'Weight', 'Weight', 13000, 4010, 3, 0);
-CREATE TABLE tblTXGasEngines (LookUpRowID INT, [Power] DOUBLE, [CostImp_US_per_kW] DOUBLE, [Weight] DOUBLE);
-INSERT INTO tblTXGasEngines VALUES
+CREATE TABLE tblRtfOnMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMassBLCMeta VALUES
+(100975, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
+(100976, 'DependentVariableUnit', 'DependentVariableUnit', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMassBLC (LookUpRowID INT, [IndependentVariableName] DOUBLE, [DependentVariableUnit] DOUBLE);
+INSERT INTO tblRtfOnMassBLC VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnMassCCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMassCCSMeta VALUES
+(100973, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
+(100974, 'DependentVariableUnit', 'DependentVariableUnit', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMassCCS (LookUpRowID INT, [IndependentVariableName] DOUBLE, [DependentVariableUnit] DOUBLE);
+INSERT INTO tblRtfOnMassCCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnMassDCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMassDCSMeta VALUES
+(100971, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
+(100972, 'DependentVariableUnit', 'DependentVariableUnit', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMassDCS (LookUpRowID INT, [IndependentVariableName] DOUBLE, [DependentVariableUnit] DOUBLE);
+INSERT INTO tblRtfOnMassDCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnMeteringMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMeteringMeta VALUES
+(100873, 'MeteringRate', 'MeteringRate', 99000, 67007, 3, 0),
+(100874, 'Weight', 'Weight', 13000, 4010, 3, 0),
+(100875, 'Area', 'Area', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMetering (LookUpRowID INT, [MeteringRate] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE);
+INSERT INTO tblRtfOnMetering VALUES
 (1, 0, 1, 1),
 (2, 1000000, 1, 1);
+CREATE TABLE tblRtfOnSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnSafetyMeta VALUES
+(100822, 'Slope1', 'Slope1', 9000, 16000, 3, 0),
+(100823, 'MaximumWtKg', 'MaximumWtKg', 13000, 4010, 3, 0),
+(100824, 'MaximumWtKg2', 'MaximumWtKg2', 6000, 2000, 3, 0),
+(100825, 'MaximumWtKg5', 'MaximumWtKg5', 15000, 7010, 3, 0);
+CREATE TABLE tblRtfOnSafety (LookUpRowID INT, [Slope1] DOUBLE, [MaximumWtKg] DOUBLE, [MaximumWtKg2] DOUBLE, [MaximumWtKg5] DOUBLE);
+INSERT INTO tblRtfOnSafety VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE tblRtfOnUtilFGMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnUtilFGMeta VALUES
+(100869, 'FieldMMscfdFuelGasUse', 'FieldMMscfdFuelGasUse', 37000, 20130, 3, 0),
+(100870, 'FieldTeFuelGasUtils', 'FieldTeFuelGasUtils', 13000, 4010, 3, 0),
+(100871, 'Slope1', 'Slope1', 37000, 20130, 3, 0),
+(100872, 'Intercept2', 'Intercept2', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnUtilFG (LookUpRowID INT, [FieldMMscfdFuelGasUse] DOUBLE, [FieldTeFuelGasUtils] DOUBLE, [Slope1] DOUBLE, [Intercept2] DOUBLE);
+INSERT INTO tblRtfOnUtilFG VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblRtfOnUtilHMMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnUtilHMMeta VALUES
+(100865, 'FieldHeatingMedium', 'FieldHeatingMedium', 15000, 7020, 3, 0),
+(100866, 'FieldTeHMUtils', 'FieldTeHMUtils', 13000, 4010, 3, 0),
+(100867, 'Slope1', 'Slope1', 51000, 31020, 3, 0),
+(100868, 'Intercept2', 'Intercept2', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnUtilHM (LookUpRowID INT, [FieldHeatingMedium] DOUBLE, [FieldTeHMUtils] DOUBLE, [Slope1] DOUBLE, [Intercept2] DOUBLE);
+INSERT INTO tblRtfOnUtilHM VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblSSTXMPPControlMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblSSTXMPPControlMeta VALUES
+(102290, 'MasterControlStationPower', 'MasterControlStationPower', 15000, 7020, 3, 0),
+(102291, 'MasterControlStationCost', 'MasterControlStationCost', 0, 0, 3, 0),
+(102292, 'HydraulicPowerUnitCost', 'HydraulicPowerUnitCost', 0, 0, 3, 0),
+(102293, 'UmbilicalTerminationUnitCost', 'UmbilicalTerminationUnitCost', 0, 0, 3, 0);
+CREATE TABLE tblSSTXMPPControl (LookUpRowID INT, [MasterControlStationPower] DOUBLE, [MasterControlStationCost] DOUBLE, [HydraulicPowerUnitCost] DOUBLE, [UmbilicalTerminationUnitCost] DOUBLE);
+INSERT INTO tblSSTXMPPControl VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE tblSSTXMPPDriveMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblSSTXMPPDriveMeta VALUES
+(100970, 'DriveCost', 'DriveCost', 0, 0, 3, 0),
+(102294, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0);
+CREATE TABLE tblSSTXMPPDrive (LookUpRowID INT, [DriveCost] DOUBLE, [PowerPerPump] DOUBLE);
+INSERT INTO tblSSTXMPPDrive VALUES
+(1, 1, 0),
+(2, 1, 1000000);
+CREATE TABLE tblTFMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTFMassBLCMeta VALUES
+(100965, 'Interval_m3h', 'Interval_m3h', 35000, 17020, 3, 0),
+(100966, 'SkidWeight_te', 'SkidWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTFMassBLC (LookUpRowID INT, [Interval_m3h] DOUBLE, [SkidWeight_te] DOUBLE);
+INSERT INTO tblTFMassBLC VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTFMassCCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTFMassCCSMeta VALUES
+(100963, 'Interval_m3h', 'Interval_m3h', 35000, 17020, 3, 0),
+(100964, 'SkidWeight_te', 'SkidWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTFMassCCS (LookUpRowID INT, [Interval_m3h] DOUBLE, [SkidWeight_te] DOUBLE);
+INSERT INTO tblTFMassCCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTFMassDCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTFMassDCSMeta VALUES
+(100961, 'Interval_m3h', 'Interval_m3h', 35000, 17020, 3, 0),
+(100962, 'SkidWeight_te', 'SkidWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTFMassDCS (LookUpRowID INT, [Interval_m3h] DOUBLE, [SkidWeight_te] DOUBLE);
+INSERT INTO tblTFMassDCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXGasEnginesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXGasEnginesMeta VALUES
+(100749, 'MandatoryWeight__te_100749', 'MandatoryWeight__te_100749', 13000, 4010, 3, 0),
+(100750, 'Area__m2_100750', 'Area__m2_100750', 13000, 4010, 3, 0),
+(100751, 'Mandatory_USD_1999_100751', 'Mandatory_USD_1999_100751', 13000, 4010, 3, 0),
+(100753, 'Power__MW', 'Power__MW', 15000, 7020, 3, 0),
+(100754, 'Power', 'Power', 15000, 7010, 3, 0),
+(100755, 'CostImp_US_per_kW', 'CostImp_US_per_kW', 0, 0, 3, 0),
+(100756, 'Weight', 'Weight', 13000, 4010, 3, 0),
+(9605361, 'MandatoryWeight__te_9605361', 'MandatoryWeight__te_9605361', 13000, 4010, 3, 0),
+(9605461, 'Mandatory_USD_1999_9605461', 'Mandatory_USD_1999_9605461', 13000, 4010, 3, 0),
+(9606061, 'Area__m2_9606061', 'Area__m2_9606061', 13000, 4010, 3, 0);
+CREATE TABLE tblTXGasEngines (LookUpRowID INT, [MandatoryWeight__te_100749] DOUBLE, [Area__m2_100750] DOUBLE, [Mandatory_USD_1999_100751] DOUBLE, [Power__MW] DOUBLE, [Power] DOUBLE, [CostImp_US_per_kW] DOUBLE, [Weight] DOUBLE, [MandatoryWeight__te_9605361] DOUBLE, [Mandatory_USD_1999_9605461] DOUBLE, [Area__m2_9606061] DOUBLE);
+INSERT INTO tblTXGasEngines VALUES
+(1, 1, 1, 1, 0, 0, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1000000, 1000000, 1, 1, 1, 1, 1);
+CREATE TABLE tblTXMicroturbinesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXMicroturbinesMeta VALUES
+(100560, 'Equipment_Description', 'Equipment_Description', 0, 0, 3, 0),
+(100561, 'Power__MW', 'Power__MW', 15000, 7020, 3, 0),
+(100562, 'EquipmentID', 'EquipmentID', 0, 0, 3, 0),
+(100563, 'MandatoryWeight__te', 'MandatoryWeight__te', 13000, 4010, 3, 0),
+(100564, 'Mandatory_USD_1999', 'Mandatory_USD_1999', 0, 0, 3, 0);
+CREATE TABLE tblTXMicroturbines (LookUpRowID INT, [Equipment_Description] TEXT, [Power__MW] DOUBLE, [EquipmentID] DOUBLE, [MandatoryWeight__te] DOUBLE, [Mandatory_USD_1999] DOUBLE);
+INSERT INTO tblTXMicroturbines VALUES
+(1, 'row1', 0, 0, 1, 1),
+(2, 'row2', 1000000, 1000000, 1, 1);
+CREATE TABLE tblUtilitiesCoolingMediumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesCoolingMediumMeta VALUES
+(100859, 'PowerItem', 'PowerItem', 51000, 31020, 3, 0),
+(100860, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0),
+(100861, 'MaxCapacity_MW', 'MaxCapacity_MW', 51000, 31020, 3, 0),
+(100862, 'Weight_te', 'Weight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesCoolingMedium (LookUpRowID INT, [PowerItem] DOUBLE, [WeightItem] DOUBLE, [MaxCapacity_MW] DOUBLE, [Weight_te] DOUBLE);
+INSERT INTO tblUtilitiesCoolingMedium VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblUtilitiesFlareSystemMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesFlareSystemMeta VALUES
+(100915, 'CapacityItem', 'CapacityItem', 37000, 20130, 3, 0),
+(100916, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesFlareSystem (LookUpRowID INT, [CapacityItem] DOUBLE, [WeightItem] DOUBLE);
+INSERT INTO tblUtilitiesFlareSystem VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblUtilitiesHeatingMediumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesHeatingMediumMeta VALUES
+(100855, 'PowerItem', 'PowerItem', 51000, 31020, 3, 0),
+(100856, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0),
+(100857, 'MaxCapacity_MW', 'MaxCapacity_MW', 51000, 31020, 3, 0),
+(100858, 'Weight_te', 'Weight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesHeatingMedium (LookUpRowID INT, [PowerItem] DOUBLE, [WeightItem] DOUBLE, [MaxCapacity_MW] DOUBLE, [Weight_te] DOUBLE);
+INSERT INTO tblUtilitiesHeatingMedium VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblUtilitiesProducedWaterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesProducedWaterMeta VALUES
+(100913, 'CapacityItem', 'CapacityItem', 35000, 17160, 3, 0),
+(100914, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesProducedWater (LookUpRowID INT, [CapacityItem] DOUBLE, [WeightItem] DOUBLE);
+INSERT INTO tblUtilitiesProducedWater VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblUtilitiesSeaWaterLiftSystemMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesSeaWaterLiftSystemMeta VALUES
+(100852, 'CapacityItem', 'CapacityItem', 35000, 17160, 3, 0),
+(100853, 'FloatingWeightItem', 'FloatingWeightItem', 13000, 4010, 3, 0),
+(100854, 'FIJWeightItem', 'FIJWeightItem', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesSeaWaterLiftSystem (LookUpRowID INT, [CapacityItem] DOUBLE, [FloatingWeightItem] DOUBLE, [FIJWeightItem] DOUBLE);
+INSERT INTO tblUtilitiesSeaWaterLiftSystem VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tblWEPigLaunchMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblWEPigLaunchMeta VALUES
+(100849, 'Prod_Inlet_Prod_inlet_diameter', 'Prod_Inlet_Prod_inlet_diameter', 1000, 1070, 3, 0),
+(100850, 'Weight', 'Weight', 13000, 4010, 3, 0),
+(100851, 'Area', 'Area', 6000, 2000, 3, 0);
+CREATE TABLE tblWEPigLaunch (LookUpRowID INT, [Prod_Inlet_Prod_inlet_diameter] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE);
+INSERT INTO tblWEPigLaunch VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tblWIFineFilterWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblWIFineFilterWeightsMeta VALUES
+(100845, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
+(100846, 'WEIGHT_100846', 'WEIGHT_100846', 13000, 4010, 3, 0),
+(100847, 'throughput', 'throughput', 0, 0, 3, 0),
+(100848, 'weight_100848', 'weight_100848', 0, 0, 3, 0);
+CREATE TABLE tblWIFineFilterWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100846] DOUBLE, [throughput] DOUBLE, [weight_100848] DOUBLE);
+INSERT INTO tblWIFineFilterWeights VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblWIVacuumDeaeratorWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblWIVacuumDeaeratorWeightsMeta VALUES
+(100841, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
+(100842, 'WEIGHT_100842', 'WEIGHT_100842', 13000, 4010, 3, 0),
+(100843, 'throughput', 'throughput', 0, 0, 3, 0),
+(100844, 'weight_100844', 'weight_100844', 0, 0, 3, 0);
+CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100842] DOUBLE, [throughput] DOUBLE, [weight_100844] DOUBLE);
+INSERT INTO tblWIVacuumDeaeratorWeights VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
 CREATE TABLE Overall (ContractingStrategyName TEXT, CurrencyName TEXT, CurrencySymbol TEXT, CurrencyConversion DOUBLE, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT, RegionID INT);
 INSERT INTO Overall VALUES ('North Sea', 'US Dollar', 'USD', 1, '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000001}', 8, 0, 0, -1, 1);
 CREATE TABLE OverallCostCentres (CostCentreID INT, FromCSName TEXT, FromCSFile TEXT, FromCSGUID TEXT, TemplateFile TEXT, TemplateName TEXT, ExchangeRate DOUBLE, CurrencyAbbr TEXT, FromCSRegionID INT);

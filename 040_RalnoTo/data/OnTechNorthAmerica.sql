@@ -9,8 +9,8 @@ INSERT INTO TechnicalData VALUES
 (2, 'ADDNLDSVMob', 1, 22000, 6020, NULL, 0),
 (3, 'ADDNLDredgeVesselMobilisation', 1, 22000, 6020, NULL, 0),
 (4, 'ADDNLInstallationAirPreMobDemand', 1, 22000, 6020, NULL, 0),
-(5, 'ADDNLInstallationAirPreMobRisers', 1, 0, 0, NULL, 0),
-(6, 'ADDNLInstallationMobRisers', 1, 0, 0, NULL, 0),
+(5, 'ADDNLInstallationAirPreMobRisers', 1, 22000, 6030, NULL, 0),
+(6, 'ADDNLInstallationMobRisers', 1, 22000, 6030, NULL, 0),
 (7, 'ANewOnshoreConceptDistanceToCoastalTerminal', 1, 1000, 1000, NULL, 0),
 (8, 'ANewOnshoreConceptDistanceToGasExportSite', 1, 1000, 1000, NULL, 0),
 (9, 'ANewOnshoreConceptDistanceToInlandTerminal', 1, 1000, 1000, NULL, 0),
@@ -21,9 +21,6 @@ INSERT INTO TechnicalData VALUES
 (17, 'AirCoolerExists', 0, 0, 0, NULL, 0),
 (18, 'AirFuelConsumption', 1, 106000, 73000, NULL, 0),
 (20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0),
-(21, 'AttachmentMaterialCost', 1, 0, 0, NULL, 0),
-(22, 'AttachmentMaterialCostFabricationData', 1, 0, 0, NULL, 0),
-(23, 'AttachmentMaterialCostLabourData', 1, 0, 0, NULL, 0),
 (26, 'BULK_TerminalControlAndCommsElectrical', 1, 0, 0, NULL, 0),
 (27, 'BULK_TerminalControlAndCommsInstruments', 1, 0, 0, NULL, 0),
 (28, 'BULK_TerminalControlAndCommsOthers', 1, 0, 0, NULL, 0),
@@ -99,7 +96,6 @@ INSERT INTO TechnicalData VALUES
 (98, 'BULK_TerminalStorageAtmosphericOthers', 1, 0, 0, NULL, 0),
 (99, 'BULK_TerminalStorageAtmosphericPiping', 1, 0, 0, NULL, 0),
 (100, 'BULK_TerminalStorageAtmosphericSteelworks', 1, 0, 0, NULL, 0),
-(101, 'BULK_TerminalStoragePressurisedElectrical', 1, 0, 0, NULL, 0),
 (102, 'BULK_TerminalStoragePressurisedInstruments', 1, 0, 0, NULL, 0),
 (103, 'BULK_TerminalStoragePressurisedOthers', 1, 0, 0, NULL, 0),
 (104, 'BULK_TerminalStoragePressurisedPiping', 1, 0, 0, NULL, 0),
@@ -107,8 +103,6 @@ INSERT INTO TechnicalData VALUES
 (106, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Electrical', 1, 0, 0, NULL, 0),
 (107, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Instruments', 1, 0, 0, NULL, 0),
 (108, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Others', 1, 0, 0, NULL, 0),
-(109, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 1, 0, 0, NULL, 0),
-(110, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 1, 0, 0, NULL, 0),
 (111, 'BULK_TerminalUtilities_ClosedDrains_Electrical', 1, 0, 0, NULL, 0),
 (112, 'BULK_TerminalUtilities_ClosedDrains_Instruments', 1, 0, 0, NULL, 0),
 (113, 'BULK_TerminalUtilities_ClosedDrains_Others', 1, 0, 0, NULL, 0),
@@ -165,8 +159,8 @@ INSERT INTO TechnicalData VALUES
 (164, 'BULK_TerminalUtilities_PlantWater_Piping', 1, 0, 0, NULL, 0),
 (165, 'BULK_TerminalUtilities_PlantWater_Steelworks', 1, 0, 0, NULL, 0),
 (167, 'BargeMobDemobTimeWithPersonnel', 1, 0, 0, NULL, 0),
-(170, 'BlastWallDecommMhrs', 1, 0, 0, NULL, 0),
-(171, 'BlastWallRemovalMhrs', 1, 0, 0, NULL, 0),
+(170, 'BlastWallDecommMhrs', 1, 31000, 13020, NULL, 0),
+(171, 'BlastWallRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (176, 'CDSWellCompletionRateAutoMultiLateralSatellite', 1, 22000, 6030, NULL, 0),
 (177, 'CDSWellCompletionRateCaseHole', 1, 22000, 6030, NULL, 0),
 (178, 'CDSWellCompletionRateOpenHole', 1, 22000, 6030, NULL, 0),
@@ -184,42 +178,21 @@ INSERT INTO TechnicalData VALUES
 (195, 'CardUserDefineInsuranceCostPercent_DefaultTypes', 1, 0, 0, NULL, 0),
 (196, 'CardUserDefineMaterialCostFreightPercent', 1, 0, 0, NULL, 0),
 (197, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 1, 0, 0, NULL, 0),
-(204, 'ChemicalDosageTopsideOilProcessing', 1, 0, 0, NULL, 0),
-(205, 'ChemicalDosageTopsideOther', 1, 0, 0, NULL, 0),
-(206, 'ChemicalDosageTopsideSubsea', 1, 0, 0, NULL, 0),
-(207, 'ChemicalDosageTopsideWaterInjection', 1, 0, 0, NULL, 0),
+(204, 'ChemicalDosageTopsideOilProcessing', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
+(205, 'ChemicalDosageTopsideOther', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
+(206, 'ChemicalDosageTopsideSubsea', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
+(207, 'ChemicalDosageTopsideWaterInjection', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
+(209, 'ChemicalInjection_StorageTables', NULL, 0, 0, 'TabTFSafety', 0),
 (210, 'Civil_BuildingSizindFactor', 1, 0, 0, NULL, 0),
 (211, 'Civil_SurroundingFactor', 1, 0, 0, NULL, 0),
 (212, 'Civil_VehicularSizingFactor', 1, 0, 0, NULL, 0),
-(229, 'CommsControlDecommMhrs', 1, 0, 0, NULL, 0),
-(230, 'CommsControlRemovalMhrs', 1, 0, 0, NULL, 0),
-(231, 'Communications_OnSite_te_Item', 1, 0, 0, NULL, 0),
-(232, 'Communications_Remote_te_Item', 1, 0, 0, NULL, 0),
-(233, 'Communications_Unmanned_te_Item', 1, 0, 0, NULL, 0),
+(229, 'CommsControlDecommMhrs', 1, 31000, 13020, NULL, 0),
+(230, 'CommsControlRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(231, 'Communications_OnSite_te_Item', 1, 13000, 4000, NULL, 0),
+(232, 'Communications_Remote_te_Item', 1, 13000, 4000, NULL, 0),
+(233, 'Communications_Unmanned_te_Item', 1, 13000, 4000, NULL, 0),
 (240, 'CondensateShuttleLoadingLimit', 1, 35000, 17150, NULL, 0),
-(254, 'ConstructionLabourUnitRateBreakwater', 1, 0, 0, NULL, 0),
-(255, 'ConstructionLabourUnitRateElectrical', 1, 0, 0, NULL, 0),
-(256, 'ConstructionLabourUnitRateEquipInstallation', 1, 0, 0, NULL, 0),
-(257, 'ConstructionLabourUnitRateInstruments', 1, 0, 0, NULL, 0),
-(259, 'ConstructionLabourUnitRateOthers', 1, 0, 0, NULL, 0),
-(260, 'ConstructionLabourUnitRatePiping', 1, 0, 0, NULL, 0),
-(261, 'ConstructionLabourUnitRatePipingCryogenic', 1, 0, 0, NULL, 0),
-(262, 'ConstructionLabourUnitRateSitePrep', 1, 0, 0, NULL, 0),
-(263, 'ConstructionLabourUnitRateSkid', 1, 0, 0, NULL, 0),
-(264, 'ConstructionLabourUnitRateSlipway', 1, 0, 0, NULL, 0),
-(265, 'ConstructionLabourUnitRateSteelwork', 1, 0, 0, NULL, 0),
-(266, 'ConstructionLabourUnitRateTankExcavation', 1, 0, 0, NULL, 0),
-(267, 'ConstructionLabourUnitRateTankInstallation', 1, 0, 0, NULL, 0),
-(287, 'ConstructionManhourUnitsTankExcavation', 1, 0, 0, NULL, 0),
-(290, 'ConstructionManhoursBreakwater', 1, 0, 0, NULL, 0),
-(297, 'ConstructionManhoursPipingCryogenic', 1, 0, 0, NULL, 0),
-(299, 'ConstructionManhoursSlipway', 1, 0, 0, NULL, 0),
-(307, 'Contingency', 1, 0, 0, NULL, 0),
-(308, 'ControlCentre_Size_te_Item', 1, 0, 0, NULL, 0),
-(312, 'CostCivilUnitBuildings', 1, 0, 0, NULL, 0),
-(313, 'CostCivilUnitFoundations', 1, 0, 0, NULL, 0),
-(314, 'CostCivilUnitRoads', 1, 0, 0, NULL, 0),
-(315, 'CostCivilUnitVehicleAccess', 1, 0, 0, NULL, 0),
+(308, 'ControlCentre_Size_te_Item', NULL, 0, 0, 'tblTFMassCCS', 0),
 (322, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 1, 0, 0, NULL, 0),
 (323, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleImport', 1, 0, 0, NULL, 0),
 (345, 'CostDecommCsvDaily', 1, 0, 0, NULL, 0),
@@ -229,10 +202,6 @@ INSERT INTO TechnicalData VALUES
 (364, 'CostJ5BargeSupportBargeDay', 1, 0, 0, NULL, 0),
 (365, 'CostJ5BargeSupportVesselDay', 1, 0, 0, NULL, 0),
 (366, 'CostJ5BargeTransSpreadTow', 1, 0, 0, NULL, 0),
-(371, 'CostJ5FabAccess', 1, 0, 0, NULL, 0),
-(372, 'CostJ5FabPadEyes', 1, 0, 0, NULL, 0),
-(373, 'CostJ5FabSewfastAbove', 1, 0, 0, NULL, 0),
-(374, 'CostJ5FabTanks', 1, 0, 0, NULL, 0),
 (383, 'CostJ5RigCostRate', 1, 0, 0, NULL, 0),
 (395, 'CostScrapCRA20Inch', 1, 0, 0, NULL, 0),
 (396, 'CostScrapCarbonSteel20Inch', 1, 0, 0, NULL, 0),
@@ -244,7 +213,7 @@ INSERT INTO TechnicalData VALUES
 (462, 'CylindricalHullInShore', 1, 0, 0, NULL, 0),
 (463, 'CylindricalHullOffshore', 1, 0, 0, NULL, 0),
 (464, 'DCS_Remote_Item', 0, 0, 0, NULL, 0),
-(465, 'DCS_Size_te_Item', 1, 0, 0, NULL, 0),
+(465, 'DCS_Size_te_Item', NULL, 0, 0, 'tblTFMassDCS', 0),
 (466, 'DPAToSPATransition', 1, 1000, 1000, NULL, 0),
 (671, 'DecommCSVShoreApproachTime', 1, 0, 0, NULL, 0),
 (672, 'DecommCSVStartupTravelTime', 1, 0, 0, NULL, 0),
@@ -290,10 +259,10 @@ INSERT INTO TechnicalData VALUES
 (714, 'DefaultLiquidDensity', 1, 38000, 21000, NULL, 0),
 (718, 'DefaultPipelineLength', 1, 1000, 1010, NULL, 0),
 (720, 'DensityOfLNG', 1, 38000, 21000, NULL, 0),
-(733, 'DrillingDecommMhrs', 1, 0, 0, NULL, 0),
+(733, 'DrillingDecommMhrs', 1, 31000, 13020, NULL, 0),
 (734, 'DrillingFacilities_CBMCUR_Drilling_DepthLimitForMassCalculation', 1, 0, 0, NULL, 0),
 (735, 'DrillingFacilities_CBMCUR_Drilling_DerrickBlockDensityConversion', 1, 72000, 49010, NULL, 0),
-(736, 'DrillingFacilities_CBMCUR_Drilling_DrillingTime', NULL, 0, 0, NULL, 0),
+(736, 'DrillingFacilities_CBMCUR_Drilling_DrillingTime', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_DrillingTime', 0),
 (737, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 1, 0, 0, NULL, 0),
 (738, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 1, 0, 0, NULL, 0),
 (739, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 1, 0, 0, NULL, 0),
@@ -307,18 +276,18 @@ INSERT INTO TechnicalData VALUES
 (747, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000', 1, 32000, 15050, NULL, 0),
 (748, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater', 1, 32000, 15050, NULL, 0),
 (749, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG', 1, 32000, 15050, NULL, 0),
-(750, 'DrillingRemovalMhrs', 1, 0, 0, NULL, 0),
+(750, 'DrillingRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (751, 'DrillingUltraDeepwaterFuelConsumption', 1, 32000, 15050, NULL, 0),
 (757, 'ElectricSubmersiblePumpsInstallationTime', 1, 22000, 6030, NULL, 0),
-(758, 'ElectricalBuildingsDecommMhrs', 1, 0, 0, NULL, 0),
-(759, 'ElectricalBuildingsRemovalMhrs', 1, 0, 0, NULL, 0),
+(758, 'ElectricalBuildingsDecommMhrs', 1, 31000, 13020, NULL, 0),
+(759, 'ElectricalBuildingsRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (775, 'ErosionalVelocity_Ce2_Onshore', 1, 0, 0, NULL, 0),
-(780, 'FabricationData_Mhr', 1, 0, 0, NULL, 0),
-(781, 'FacilitiesForSubseaDecommMhrs', 1, 0, 0, NULL, 0),
-(782, 'FacilitiesForSubseaRemovalMhrs', 1, 0, 0, NULL, 0),
+(781, 'FacilitiesForSubseaDecommMhrs', 1, 31000, 13020, NULL, 0),
+(782, 'FacilitiesForSubseaRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (783, 'FingerMaxLength', 1, 0, 0, NULL, 0),
-(795, 'FlareDecommMhrs', 1, 0, 0, NULL, 0),
-(796, 'FlareRemovalMhrs', 1, 0, 0, NULL, 0),
+(795, 'FlareDecommMhrs', 1, 31000, 13020, NULL, 0),
+(796, 'FlareRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(797, 'FlareWeights', NULL, 0, 0, 'TabTXFlareWeights', 0),
 (801, 'FloaterIntegratedAtShore', 1, 0, 0, NULL, 0),
 (802, 'FloaterIntegratedInShore', 1, 0, 0, NULL, 0),
 (803, 'FloaterIntegratedOffshore', 1, 0, 0, NULL, 0),
@@ -335,19 +304,19 @@ INSERT INTO TechnicalData VALUES
 (827, 'GBSSeparateOffshore', 1, 0, 0, NULL, 0),
 (828, 'GPH_ElectricReboilerLimit', 1, 51000, 31020, NULL, 0),
 (829, 'GPSpecStageConcentrationPpm', 1, 0, 0, NULL, 0),
-(831, 'GasCompDecommMhrs', 1, 0, 0, NULL, 0),
-(832, 'GasCompInjLiftDecommMhrs', 1, 0, 0, NULL, 0),
-(833, 'GasCompInjLiftRemovalMhrs', 1, 0, 0, NULL, 0),
-(834, 'GasCompRemovalMhrs', 1, 0, 0, NULL, 0),
+(831, 'GasCompDecommMhrs', 1, 31000, 13020, NULL, 0),
+(832, 'GasCompInjLiftDecommMhrs', 1, 31000, 13020, NULL, 0),
+(833, 'GasCompInjLiftRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(834, 'GasCompRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (845, 'GasENGCostData', 1, 0, 0, NULL, 0),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0),
 (847, 'GasEngineDriverAsDefault', 0, 0, 0, NULL, 0),
 (848, 'GasInjectPressCurveLower', 1, 0, 0, NULL, 0),
 (849, 'GasInjectPressCurveUpper', 1, 0, 0, NULL, 0),
-(851, 'GasMeteringWeights', 1, 0, 0, NULL, 0),
-(853, 'GasProcDecommMhrs', 1, 0, 0, NULL, 0),
-(854, 'GasProcRemovalMhrs', 1, 0, 0, NULL, 0),
-(856, 'Gas_Processing', 1, 0, 0, NULL, 0),
+(851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0),
+(853, 'GasProcDecommMhrs', 1, 31000, 13020, NULL, 0),
+(854, 'GasProcRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(856, 'Gas_Processing', NULL, 0, 0, 'tblMeteringWeights', 0),
 (870, 'GwpFromOnshoreCH4', 1, 0, 0, NULL, 0),
 (871, 'GwpFromOnshoreCO2', 1, 0, 0, NULL, 0),
 (872, 'HLVMobDemob', 1, 0, 0, NULL, 0),
@@ -357,10 +326,6 @@ INSERT INTO TechnicalData VALUES
 (894, 'InletSc_BuildingsArea_Item', 1, 0, 0, NULL, 0),
 (895, 'InletSc_OtherFactor_Item', 1, 0, 0, NULL, 0),
 (896, 'InletSc_VehicularArea_Item', 1, 0, 0, NULL, 0),
-(899, 'InstallMatCost_Div', 1, 0, 0, NULL, 0),
-(900, 'InstallMatCost_NoDiv', 1, 0, 0, NULL, 0),
-(901, 'InstallationMaterialCost_Divers', 1, 0, 0, NULL, 0),
-(902, 'InstallationMaterialCost_NoDivers', 1, 0, 0, NULL, 0),
 (903, 'InstallationVesselType', 1, 0, 0, NULL, 0),
 (933, 'Insurance', 1, 0, 0, NULL, 0),
 (938, 'IntelligentDeviceTransitVesselDiameterMax', 1, 1000, 1070, NULL, 0),
@@ -388,15 +353,6 @@ INSERT INTO TechnicalData VALUES
 (960, 'IntelligentDeviceTransitVesselTimeTestCommissionTieInIncPletMin', 1, 22000, 6030, NULL, 0),
 (961, 'IntelligentDeviceTransitVesselTimeTestCommissionTieInMax', 1, 22000, 6030, NULL, 0),
 (962, 'IntelligentDeviceTransitVesselTimeTestCommissionTieInMin', 1, 22000, 6030, NULL, 0),
-(965, 'JTI30104103', 1, 0, 0, NULL, 0),
-(966, 'JTI30104104', 1, 0, 0, NULL, 0),
-(967, 'JTI30104105', 1, 0, 0, NULL, 0),
-(968, 'JTI30104106', 1, 0, 0, NULL, 0),
-(969, 'JTI30104107', 1, 0, 0, NULL, 0),
-(970, 'JTI30104109', 1, 0, 0, NULL, 0),
-(972, 'JTI60200', 1, 0, 0, NULL, 0),
-(973, 'JTI60300', 1, 0, 0, NULL, 0),
-(974, 'JTI60400', 1, 0, 0, NULL, 0),
 (975, 'JTI60500', 1, 0, 0, NULL, 0),
 (976, 'JTI60600', 1, 0, 0, NULL, 0),
 (977, 'JTI60700', 1, 22000, 6020, NULL, 0),
@@ -409,21 +365,6 @@ INSERT INTO TechnicalData VALUES
 (984, 'JacketSeparateAtShore', 1, 0, 0, NULL, 0),
 (985, 'JacketSeparateInShore', 1, 0, 0, NULL, 0),
 (986, 'JacketSeparateOffshore', 1, 0, 0, NULL, 0),
-(988, 'JetPCOSP_ProdFacUtilitiesJob_ChemicalInjectionAndStorage', 1, 0, 0, NULL, 0),
-(989, 'JetPCOSP_ProdFacUtilitiesJob_ClosedDrains', 1, 0, 0, NULL, 0),
-(990, 'JetPCOSP_ProdFacUtilitiesJob_CoolingMedium', 1, 0, 0, NULL, 0),
-(991, 'JetPCOSP_ProdFacUtilitiesJob_DieselStorage', 1, 0, 0, NULL, 0),
-(992, 'JetPCOSP_ProdFacUtilitiesJob_Firefighting', 1, 0, 0, NULL, 0),
-(993, 'JetPCOSP_ProdFacUtilitiesJob_FlareAndVent', 1, 0, 0, NULL, 0),
-(994, 'JetPCOSP_ProdFacUtilitiesJob_FuelGas', 1, 0, 0, NULL, 0),
-(995, 'JetPCOSP_ProdFacUtilitiesJob_HeatingMedium', 1, 0, 0, NULL, 0),
-(996, 'JetPCOSP_ProdFacUtilitiesJob_InertGas', 1, 0, 0, NULL, 0),
-(997, 'JetPCOSP_ProdFacUtilitiesJob_InstrumentAndPlantAir', 1, 0, 0, NULL, 0),
-(998, 'JetPCOSP_ProdFacUtilitiesJob_OpenDrains', 1, 0, 0, NULL, 0),
-(999, 'JetPCOSP_ProdFacUtilitiesJob_Other', 1, 0, 0, NULL, 0),
-(1000, 'JetPCOSP_ProdFacUtilitiesJob_PlantSteam', 1, 0, 0, NULL, 0),
-(1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 0, 0, NULL, 0),
-(1002, 'JetPCOSP_ProdFacUtilitiesJob_SteamGeneration', 1, 0, 0, NULL, 0),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0),
 (1004, 'LFDeepWaterF313', 1, 0, 0, NULL, 0),
 (1005, 'LFFloodableMarshF313', 1, 0, 0, NULL, 0),
@@ -442,11 +383,10 @@ INSERT INTO TechnicalData VALUES
 (1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0),
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0),
-(1033, 'LabourData_Cost', 1, 0, 0, NULL, 0),
 (1034, 'LargeAhtsMobDemobTime', 1, 0, 0, NULL, 0),
 (1072, 'LngLoadingUnloadingArms', NULL, 0, 0, 'tblRtfLoadingUnloadingArms', 0),
 (1077, 'LngMarineInfrastructureDredgingParam', 0, 0, 0, NULL, 0),
-(1079, 'LngMarineInfrastructureLngMeteringParameters', 1, 0, 0, NULL, 0),
+(1079, 'LngMarineInfrastructureLngMeteringParameters', NULL, 0, 0, 'tblRtfOnMetering', 0),
 (1080, 'LngMarineInfrastructureLngTankerSize', 1, 9000, 16000, NULL, 0),
 (1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0),
 (1101, 'LookupTableFrameTrawlPilesWeightColumn', 1, 0, 0, NULL, 0),
@@ -465,20 +405,20 @@ INSERT INTO TechnicalData VALUES
 (1116, 'MSRPFLUIDPRESSUREFACTOR', 1, 0, 0, NULL, 0),
 (1119, 'Management_OnSite_Item', 0, 0, 0, NULL, 0),
 (1120, 'Management_Remote_Item', 0, 0, 0, NULL, 0),
-(1125, 'MatElecDecommMhrs', 1, 0, 0, NULL, 0),
-(1126, 'MatElecRemovalMhrs', 1, 0, 0, NULL, 0),
-(1127, 'MatInstrumentDecommMhrs', 1, 0, 0, NULL, 0),
-(1128, 'MatInstrumentRemovalMhrs', 1, 0, 0, NULL, 0),
-(1129, 'MatOthersDecommMhrs', 1, 0, 0, NULL, 0),
-(1130, 'MatOthersRemovalMhrs', 1, 0, 0, NULL, 0),
-(1131, 'MatPadeyesDecommMhrs', 1, 0, 0, NULL, 0),
-(1132, 'MatPadeyesRemovalMhrs', 1, 0, 0, NULL, 0),
-(1133, 'MatPipingDecommMhrs', 1, 0, 0, NULL, 0),
-(1134, 'MatPipingRemovalMhrs', 1, 0, 0, NULL, 0),
-(1135, 'MatSteelDecommMhrs', 1, 0, 0, NULL, 0),
-(1136, 'MatSteelRemovalMhrs', 1, 0, 0, NULL, 0),
-(1137, 'MatTempPipeDecommMhrs', 1, 0, 0, NULL, 0),
-(1138, 'MatTempPipeRemovalMhrs', 1, 0, 0, NULL, 0),
+(1125, 'MatElecDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1126, 'MatElecRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(1127, 'MatInstrumentDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1128, 'MatInstrumentRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(1129, 'MatOthersDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1130, 'MatOthersRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(1131, 'MatPadeyesDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1132, 'MatPadeyesRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(1133, 'MatPipingDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1134, 'MatPipingRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(1135, 'MatSteelDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1136, 'MatSteelRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(1137, 'MatTempPipeDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1138, 'MatTempPipeRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (1139, 'MaterialCost_Cs0583g10c', 1, 0, 0, NULL, 0),
 (1140, 'MaterialCost_Sc0451', 1, 0, 0, NULL, 0),
 (1141, 'MaterialCost_ScUns31803', 1, 0, 0, NULL, 0),
@@ -514,12 +454,12 @@ INSERT INTO TechnicalData VALUES
 (1243, 'OffshoreOnstreamDays', 1, 24000, 6000, NULL, 0),
 (1245, 'OffshorePipelineInstallation_WeatherDowntimePercentageLargeVessel', 1, 0, 0, NULL, 0),
 (1246, 'OffshorePipelineInstallation_WeatherDowntimePercentageSmallVessel', 1, 0, 0, NULL, 0),
-(1264, 'OilExpDecommMhrs', 1, 0, 0, NULL, 0),
-(1265, 'OilExpRemovalMhrs', 1, 0, 0, NULL, 0),
-(1268, 'OilExport_LiquidMeters_Weights', 1, 0, 0, NULL, 0),
+(1264, 'OilExpDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1265, 'OilExpRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(1268, 'OilExport_LiquidMeters_Weights', NULL, 0, 0, 'TabTXLiquidMeter', 0),
 (1269, 'OilExport_PumpEfficiency', 1, 0, 0, NULL, 0),
-(1272, 'OilProcDecommMhrs', 1, 0, 0, NULL, 0),
-(1273, 'OilProcRemovalMhrs', 1, 0, 0, NULL, 0),
+(1272, 'OilProcDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1273, 'OilProcRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (1281, 'OnQsOpersProductExportMarineProperties_24100701', 1, 22000, 6020, NULL, 0),
 (1282, 'OnQsOpersProductExportPipelineProperties_24100201', 1, 0, 0, NULL, 0),
 (1283, 'OnQsOpersProductExportPipelineProperties_24100301', 1, 0, 0, NULL, 0),
@@ -553,14 +493,14 @@ INSERT INTO TechnicalData VALUES
 (1316, 'OnshoreOilDehydration', 1, 111000, 78000, NULL, 0),
 (1317, 'OnshoreOnstreamDays', 1, 24000, 6000, NULL, 0),
 (1318, 'OnshoreOthersEtc', 1, 112000, 79000, NULL, 0),
-(1319, 'OnshorePPDrillComp', NULL, 0, 0, NULL, 0),
+(1319, 'OnshorePPDrillComp', NULL, 0, 0, 'TabPPDRPlatDevComplete', 0),
 (1320, 'OnshorePPDrillDev', NULL, 0, 0, 'tblDROnPPDrillDev', 0),
-(1321, 'OnshorePipelineStorageTimeDays', 1, 0, 0, NULL, 0),
+(1321, 'OnshorePipelineStorageTimeDays', 1, 24000, 6000, NULL, 0),
 (1322, 'OnshoreSeparatorsGas', 1, 111000, 78000, NULL, 0),
 (1323, 'OnshoreSeparatorsOil', 1, 111000, 78000, NULL, 0),
-(1324, 'OnshoreTankCarsStorageTimeDays', 1, 0, 0, NULL, 0),
-(1326, 'OnshoreTankTruckStorageTimeDays', 1, 0, 0, NULL, 0),
-(1327, 'OnshoreTankerStorageTimeDays', 1, 0, 0, NULL, 0),
+(1324, 'OnshoreTankCarsStorageTimeDays', 1, 24000, 6000, NULL, 0),
+(1326, 'OnshoreTankTruckStorageTimeDays', 1, 24000, 6000, NULL, 0),
+(1327, 'OnshoreTankerStorageTimeDays', 1, 24000, 6000, NULL, 0),
 (1328, 'OnshoreTurbineCompressorBlowdown', 1, 109000, 76000, NULL, 0),
 (1329, 'OnshoreTurbineCompressorStart', 1, 109000, 76000, NULL, 0),
 (1330, 'OnshoreVentingColdFinger', 1, 108000, 75000, NULL, 0),
@@ -575,11 +515,9 @@ INSERT INTO TechnicalData VALUES
 (1339, 'OnshoreWellheadsGas', 1, 111000, 78000, NULL, 0),
 (1340, 'OnshoreWellheadsOilHeavy', 1, 111000, 78000, NULL, 0),
 (1341, 'OnshoreWellheadsOilLight', 1, 111000, 78000, NULL, 0),
-(1342, 'Op_PlatDevCompPP', NULL, 0, 0, NULL, 0),
-(1343, 'Op_PlatDevDrilPP', NULL, 0, 0, NULL, 0),
-(1344, 'Op_PlatDevLearningPP', NULL, 0, 0, NULL, 0),
-(1345, 'Op_SemiDevCompPP', NULL, 0, 0, NULL, 0),
-(1346, 'Op_SemiDevDrilPP', NULL, 0, 0, NULL, 0),
+(1342, 'Op_PlatDevCompPP', NULL, 0, 0, 'TabPPDRPlatDevComplete', 0),
+(1344, 'Op_PlatDevLearningPP', NULL, 0, 0, 'Op_PlatDevLearningPP', 0),
+(1345, 'Op_SemiDevCompPP', NULL, 0, 0, 'TabPPDRPlatDevComplete', 0),
 (1350, 'OperationsCampPresent', 0, 0, 0, NULL, 0),
 (1363, 'PBlastWall', 1, 0, 0, NULL, 0),
 (1364, 'PConComms', 1, 0, 0, NULL, 0),
@@ -591,6 +529,7 @@ INSERT INTO TechnicalData VALUES
 (1370, 'PGasCompGIGL', 1, 0, 0, NULL, 0),
 (1371, 'PGasProcessing', 1, 0, 0, NULL, 0),
 (1372, 'PIPELINESIZING_MATERIALPROPERTIES', NULL, 0, 0, 'TabPLMaterialProperties', 0),
+(1384, 'PLOnStationSafety', NULL, 0, 0, 'tblPLOnStationSafety', 0),
 (1385, 'PMatElec', 1, 0, 0, NULL, 0),
 (1386, 'PMatInstr', 1, 0, 0, NULL, 0),
 (1387, 'PMatOthers', 1, 0, 0, NULL, 0),
@@ -598,20 +537,19 @@ INSERT INTO TechnicalData VALUES
 (1389, 'PMatSteel', 1, 0, 0, NULL, 0),
 (1390, 'POilExport', 1, 0, 0, NULL, 0),
 (1391, 'POilProcessing', 1, 0, 0, NULL, 0),
-(1392, 'PPDrillDev', NULL, 0, 0, NULL, 0),
+(1392, 'PPDrillDev', NULL, 0, 0, 'PPDrillDev', 0),
 (1393, 'PQuarters', 1, 0, 0, NULL, 0),
-(1394, 'PRDepuraterArea', 1, 0, 0, NULL, 0),
-(1396, 'PRDepuraterPower', 1, 0, 0, NULL, 0),
-(1397, 'PRDepuraterWeight', 1, 0, 0, NULL, 0),
-(1399, 'PRFlashDrumArea', 1, 0, 0, NULL, 0),
-(1401, 'PRFlashDrumWeight', 1, 0, 0, NULL, 0),
-(1402, 'PRTiltedPlateSeparatorArea', 1, 0, 0, NULL, 0),
-(1404, 'PRTiltedPlateSeparatorWeight', 1, 0, 0, NULL, 0),
+(1394, 'PRDepuraterArea', NULL, 0, 0, 'tblPRDepuraterArea', 0),
+(1396, 'PRDepuraterPower', NULL, 0, 0, 'tblPRDepuraterPower', 0),
+(1397, 'PRDepuraterWeight', NULL, 0, 0, 'tblPRDepuraterWeight', 0),
+(1399, 'PRFlashDrumArea', NULL, 0, 0, 'tblPRFlashDrumArea', 0),
+(1401, 'PRFlashDrumWeight', NULL, 0, 0, 'tblPRFlashDrumWeight', 0),
+(1402, 'PRTiltedPlateSeparatorArea', NULL, 0, 0, 'tblPRTPSArea', 0),
+(1404, 'PRTiltedPlateSeparatorWeight', NULL, 0, 0, 'tblPRTPSWeight', 0),
 (1406, 'PUtil', 1, 0, 0, NULL, 0),
 (1407, 'PWaterInj', 1, 0, 0, NULL, 0),
 (1408, 'PWell', 1, 0, 0, NULL, 0),
-(1409, 'Percent', 1, 0, 0, NULL, 0),
-(1417, 'PhysicalProperties', NULL, 0, 0, 'TabTFCOMPONENTS', 0),
+(1417, 'PhysicalProperties', NULL, 0, 0, 'PhysicalProperties', 0),
 (1418, 'Pickup4WDFuelConsumption', 1, 107000, 74000, NULL, 0),
 (1431, 'PilotMultilateralSurfaceMill', 1, 22000, 6030, NULL, 0),
 (1437, 'PipelineBuriedBlastRock', 1, 0, 0, NULL, 0),
@@ -672,8 +610,8 @@ INSERT INTO TechnicalData VALUES
 (1514, 'PmMduPrXBak', 1, 0, 0, NULL, 0),
 (1515, 'PmPipSpoolPr', 1, 0, 0, NULL, 0),
 (1516, 'PmStlWrkPr', 1, 0, 0, NULL, 0),
-(1520, 'PowerDecommMhrs', 1, 0, 0, NULL, 0),
-(1533, 'PowerRemovalMhrs', 1, 0, 0, NULL, 0),
+(1520, 'PowerDecommMhrs', 1, 31000, 13020, NULL, 0),
+(1533, 'PowerRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (1560, 'Ppower', 1, 0, 0, NULL, 0),
 (1580, 'ProdFacAccessoryElectric', 1, 0, 0, NULL, 0),
 (1581, 'ProdFacAccessoryInstrument', 1, 0, 0, NULL, 0),
@@ -1092,19 +1030,19 @@ INSERT INTO TechnicalData VALUES
 (1994, 'ProdFacZnOInventorySteelwork', 1, 0, 0, NULL, 0),
 (1996, 'ProductionDeck_WHRCost_GreaterEqual8MW', 1, 0, 0, NULL, 0),
 (1997, 'ProductionDeck_WHRCost_LessThan8MW', 1, 0, 0, NULL, 0),
-(2000, 'ProductionFacilityChemInjectOilProcessing', 1, 0, 0, NULL, 0),
-(2001, 'ProductionFacilityChemInjectOther', 1, 0, 0, NULL, 0),
-(2002, 'ProductionFacilityChemInjectWaterInjection', 1, 0, 0, NULL, 0),
-(2003, 'ProductionFacilityChemInjectWellpads', 1, 0, 0, NULL, 0),
+(2000, 'ProductionFacilityChemInjectOilProcessing', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
+(2001, 'ProductionFacilityChemInjectOther', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
+(2002, 'ProductionFacilityChemInjectWaterInjection', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
+(2003, 'ProductionFacilityChemInjectWellpads', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
 (2004, 'ProductivityFactor', 1, 0, 0, NULL, 0),
 (2008, 'Project_WeightRelationDesignAndProjMgmt', NULL, 0, 0, 'tblTXDesignMgmt', 0),
-(2009, 'Project_Weight_RelationFEED_Detailed_Comp', 1, 0, 0, NULL, 0),
+(2009, 'Project_Weight_RelationFEED_Detailed_Comp', NULL, 0, 0, 'tblTXDesignMgmtCompact', 0),
 (2025, 'QCoolingSeawaterTemperature', 1, 17000, 8010, NULL, 0),
 (2032, 'QT_LNG_CtrlSys_CCS', 0, 0, 0, NULL, 0),
 (2033, 'QT_LNG_CtrlSys_ComType_Cable', 0, 0, 0, NULL, 0),
 (2034, 'QT_LNG_CtrlSys_ComType_Satellite', 0, 0, 0, NULL, 0),
-(2036, 'QuartersDecommMhrs', 1, 0, 0, NULL, 0),
-(2037, 'QuartersRemovalMhrs', 1, 0, 0, NULL, 0),
+(2036, 'QuartersDecommMhrs', 1, 31000, 13020, NULL, 0),
+(2037, 'QuartersRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (2038, 'QuickerWeightHUCFactor', 1, 0, 0, NULL, 0),
 (2039, 'ROVUptimeFactor', 1, 0, 0, NULL, 0),
 (2040, 'RadioSystemWt', 1, 0, 0, NULL, 0),
@@ -1113,12 +1051,16 @@ INSERT INTO TechnicalData VALUES
 (2045, 'ReceivingTerminalOperatingTemperature', 1, 17000, 8010, NULL, 0),
 (2046, 'ReceivingTerminalPressure', 1, 18000, 9060, NULL, 0),
 (2053, 'ReferenceHeight', 1, 1000, 1000, NULL, 0),
-(2054, 'RegDemandInterpTableIndependentVar', 1, 0, 0, NULL, 0),
-(2066, 'RemoteControl_Size_te_Item', 1, 0, 0, NULL, 0),
+(2054, 'RegDemandInterpTableIndependentVar', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0),
+(2066, 'RemoteControl_Size_te_Item', NULL, 0, 0, 'tblTFMassBLC', 0),
 (2071, 'RiserSystemCostUnitRateCostVsRisersY', 1, 0, 0, NULL, 0),
 (2072, 'RiserSystemCostUnitRateCostVsRisersZ', 1, 0, 0, NULL, 0),
 (2074, 'RoadFuelConsumption', 1, 107000, 74000, NULL, 0),
 (2077, 'RockInstallationMobDemob', 1, 22000, 6030, NULL, 0),
+(2078, 'RtfOnAirSeparationUnitSize', NULL, 0, 0, 'tblRtfOnAirSeparationUnitSize', 0),
+(2079, 'RtfOnSafety_VarRange', NULL, 0, 0, 'tblRtfOnSafety', 0),
+(2080, 'RtfOnUtilFG_VarRange', NULL, 0, 0, 'tblRtfOnUtilFG', 0),
+(2081, 'RtfOnUtilHM_VarLimit', NULL, 0, 0, 'tblRtfOnUtilHM', 0),
 (2082, 'SCAlloyCostB312', 1, 0, 0, NULL, 0),
 (2083, 'SCCRACostperTM_B311B', 1, 0, 0, NULL, 0),
 (2084, 'SCCSCostperTM_B311B', 1, 0, 0, NULL, 0),
@@ -1152,21 +1094,19 @@ INSERT INTO TechnicalData VALUES
 (2112, 'SCSteelworkB311', 1, 0, 0, NULL, 0),
 (2113, 'SCSteelworkB312', 1, 0, 0, NULL, 0),
 (2114, 'SCStructuralConstP313', 1, 0, 0, NULL, 0),
-(2115, 'SKIDTYPEP2MWF', 1, 0, 0, NULL, 0),
-(2116, 'SKIDTYPEP2MWVD', 1, 0, 0, NULL, 0),
+(2115, 'SKIDTYPEP2MWF', NULL, 0, 0, 'tblWIFineFilterWeights', 0),
+(2116, 'SKIDTYPEP2MWVD', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0),
 (2126, 'SatelliteSystemWt', 1, 0, 0, NULL, 0),
 (2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0),
 (2153, 'ShoreApproachBeachVesselDurationsFlatDecreasingDiameter', NULL, 0, 0, 'tblShoreApproachBeachVesselDuration', 0),
 (2154, 'ShoreApproachCliffVesselDurationsVTradeOffTallInverse', NULL, 0, 0, 'tblShoreApproachCliffVesselDuration', 0),
 (2155, 'ShoreApproachFjordVesselDurationsFshapedInverse', NULL, 0, 0, 'tblShoreApproachFjordVesselDuration', 0),
 (2160, 'ShuttleTankerMaxDistance', 1, 1000, 1010, NULL, 0),
-(2161, 'SkidInstallationFabricationRateData', 1, 0, 0, NULL, 0),
-(2162, 'SkidInstallationLabourRateData', 1, 0, 0, NULL, 0),
-(2163, 'Skid_UCL_CoolC_UCooling', 1, 0, 0, NULL, 0),
-(2164, 'Skid_UFS_FlareS_UFlareR', 1, 0, 0, NULL, 0),
-(2165, 'Skid_UHM_HeatS_GasH', 1, 0, 0, NULL, 0),
-(2166, 'Skid_UPW_HydC_UdropIn', 1, 0, 0, NULL, 0),
-(2167, 'Skid_USL_SeaS_ESeaR', 1, 0, 0, NULL, 0),
+(2163, 'Skid_UCL_CoolC_UCooling', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0),
+(2164, 'Skid_UFS_FlareS_UFlareR', NULL, 0, 0, 'tblUtilitiesFlareSystem', 0),
+(2165, 'Skid_UHM_HeatS_GasH', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0),
+(2166, 'Skid_UPW_HydC_UdropIn', NULL, 0, 0, 'tblUtilitiesProducedWater', 0),
+(2167, 'Skid_USL_SeaS_ESeaR', NULL, 0, 0, 'tblUtilitiesSeaWaterLiftSystem', 0),
 (2168, 'SparIntegratedAtShore', 1, 0, 0, NULL, 0),
 (2169, 'SparIntegratedInShore', 1, 0, 0, NULL, 0),
 (2170, 'SparIntegratedOffshore', 1, 0, 0, NULL, 0),
@@ -1230,35 +1170,35 @@ INSERT INTO TechnicalData VALUES
 (2246, 'StingerUlsBendingMoment', 1, 1000, 1010, NULL, 0),
 (2254, 'SubseaWellHippsDiverlessInspectionMaintenanceTime', 1, 22000, 6020, NULL, 0),
 (2255, 'SubseaWellHippsInspectionMaintenanceTime', 1, 22000, 6020, NULL, 0),
-(2262, 'TBlastWall', 1, 0, 0, NULL, 0),
-(2263, 'TConComms', 1, 0, 0, NULL, 0),
+(2262, 'TBlastWall', NULL, 0, 0, 'tblTXABHazVolBlastWall', 0),
+(2263, 'TConComms', NULL, 0, 0, 'tblTXABHazVolConComms', 0),
 (2264, 'TDDrillingLateralWellFixedCost', 1, 22000, 6030, NULL, 0),
-(2266, 'TDrilling', 1, 0, 0, NULL, 0),
-(2267, 'TEleBldg', 1, 0, 0, NULL, 0),
+(2266, 'TDrilling', NULL, 0, 0, 'tblTXABHazVolDrilling', 0),
+(2267, 'TEleBldg', NULL, 0, 0, 'tblTXABHazVolElectricalBuildings', 0),
 (2268, 'TF', 1, 1000, 1010, NULL, 0),
-(2269, 'TFacSubs', 1, 0, 0, NULL, 0),
-(2270, 'TFlare', 1, 0, 0, NULL, 0),
-(2280, 'TGasCompExp', 1, 0, 0, NULL, 0),
-(2281, 'TGasCompGIGL', 1, 0, 0, NULL, 0),
-(2282, 'TGasProcessing', 1, 0, 0, NULL, 0),
+(2269, 'TFacSubs', NULL, 0, 0, 'tblTXABHazVolFacilitiesForSubsea', 0),
+(2270, 'TFlare', NULL, 0, 0, 'tblTXABHazVolFlare', 0),
+(2280, 'TGasCompExp', NULL, 0, 0, 'tblTXABHazVolGasCompExp', 0),
+(2281, 'TGasCompGIGL', NULL, 0, 0, 'tblTXABHazVolGasCompGIGL', 0),
+(2282, 'TGasProcessing', NULL, 0, 0, 'tblTXABHazVolGasPro', 0),
 (2284, 'TLPIntegratedAtShore', 1, 0, 0, NULL, 0),
 (2285, 'TLPIntegratedInShore', 1, 0, 0, NULL, 0),
 (2286, 'TLPIntegratedOffshore', 1, 0, 0, NULL, 0),
 (2287, 'TLPSeparateAtShore', 1, 0, 0, NULL, 0),
 (2288, 'TLPSeparateInShore', 1, 0, 0, NULL, 0),
 (2289, 'TLPSeparateOffshore', 1, 0, 0, NULL, 0),
-(2290, 'TMatElec', 1, 0, 0, NULL, 0),
-(2291, 'TMatInstr', 1, 0, 0, NULL, 0),
-(2292, 'TMatPipe', 1, 0, 0, NULL, 0),
-(2293, 'TMatSteel', 1, 0, 0, NULL, 0),
-(2295, 'TOilExport', 1, 0, 0, NULL, 0),
-(2296, 'TOilProcessing', 1, 0, 0, NULL, 0),
-(2297, 'TQuarters', 1, 0, 0, NULL, 0),
-(2298, 'TTXMat', 1, 0, 0, NULL, 0),
-(2299, 'TTXPower', 1, 0, 0, NULL, 0),
-(2300, 'TUtils', 1, 0, 0, NULL, 0),
-(2301, 'TWaterInj', 1, 0, 0, NULL, 0),
-(2302, 'TWell', 1, 0, 0, NULL, 0),
+(2290, 'TMatElec', NULL, 0, 0, 'tblTXABHazVolMatElec', 0),
+(2291, 'TMatInstr', NULL, 0, 0, 'tblTXABHazVolMatInstr', 0),
+(2292, 'TMatPipe', NULL, 0, 0, 'tblTXABHazVolMatPipe', 0),
+(2293, 'TMatSteel', NULL, 0, 0, 'tblTXABHazVolMatSteel', 0),
+(2295, 'TOilExport', NULL, 0, 0, 'tblTXABHazVolOilExp', 0),
+(2296, 'TOilProcessing', NULL, 0, 0, 'tblTXABHazVolOilPro', 0),
+(2297, 'TQuarters', NULL, 0, 0, 'tblTXABHazVolQuarters', 0),
+(2298, 'TTXMat', NULL, 0, 0, 'tblTXABHazVolMatOthers', 0),
+(2299, 'TTXPower', NULL, 0, 0, 'tblTXABHazVolPower', 0),
+(2300, 'TUtils', NULL, 0, 0, 'tblTXABHazVolUtils', 0),
+(2301, 'TWaterInj', NULL, 0, 0, 'tblTXABHazVolWaterInj', 0),
+(2302, 'TWell', NULL, 0, 0, 'tblTXABHazVolWellhead', 0),
 (2305, 'TabPRChemicalInjection_OilStorageChemicalGroup', 1, 0, 0, NULL, 0),
 (2306, 'TabPRChemicalInjection_OtherStorageChemicalGroup', 1, 0, 0, NULL, 0),
 (2307, 'TabPRChemicalInjection_WaterStorageChemicalGroup', 1, 0, 0, NULL, 0),
@@ -1299,7 +1239,7 @@ INSERT INTO TechnicalData VALUES
 (2344, 'TabPRUtilities_DieselFuelStorage_Firefighting_te_per_te', 1, 0, 0, NULL, 0),
 (2345, 'TabPRUtilities_DieselFuelStorage_PowerGen_te_per_te', 1, 0, 0, NULL, 0),
 (2346, 'TabPRUtilities_FFAreaM2', 1, 0, 0, NULL, 0),
-(2347, 'TabPRUtilities_FirefightingWt', 1, 0, 0, NULL, 0),
+(2347, 'TabPRUtilities_FirefightingWt', NULL, 0, 0, 'TabPRSafety', 0),
 (2349, 'TabPRUtilities_FuelGas_GasCompWeight_te_per_te', 1, 0, 0, NULL, 0),
 (2350, 'TabPRUtilities_FuelGas_GasProcAmineTreatWeight_te_per_te', 1, 0, 0, NULL, 0),
 (2351, 'TabPRUtilities_FuelGas_GasProcGlyDehyWeight_te_per_te', 1, 0, 0, NULL, 0),
@@ -1352,34 +1292,12 @@ INSERT INTO TechnicalData VALUES
 (2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0),
 (2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0),
 (2442, 'ThresholdWaterDepthForTrawlerProtection', 1, 1000, 1000, NULL, 0),
-(2451, 'TopCost_Factor_UAvFuel', 1, 0, 0, NULL, 0),
-(2452, 'TopCost_Factor_UCheI', 1, 0, 0, NULL, 0),
-(2453, 'TopCost_Factor_UCloseD', 1, 0, 0, NULL, 0),
-(2454, 'TopCost_Factor_UCoolingMedium', 1, 0, 0, NULL, 0),
-(2455, 'TopCost_Factor_UDieselS', 1, 0, 0, NULL, 0),
-(2456, 'TopCost_Factor_UFirefi', 1, 0, 0, NULL, 0),
-(2457, 'TopCost_Factor_UFuelGas', 1, 0, 0, NULL, 0),
-(2458, 'TopCost_Factor_UHeatingMedium', 1, 0, 0, NULL, 0),
-(2459, 'TopCost_Factor_UHvac', 1, 0, 0, NULL, 0),
-(2460, 'TopCost_Factor_UInertGas', 1, 0, 0, NULL, 0),
-(2461, 'TopCost_Factor_UInstruP', 1, 0, 0, NULL, 0),
-(2462, 'TopCost_Factor_ULifeB', 1, 0, 0, NULL, 0),
-(2463, 'TopCost_Factor_UMechH', 1, 0, 0, NULL, 0),
-(2464, 'TopCost_Factor_UOpenD', 1, 0, 0, NULL, 0),
-(2465, 'TopCost_Factor_UOthU', 1, 0, 0, NULL, 0),
-(2466, 'TopCost_Factor_UPotabW', 1, 0, 0, NULL, 0),
-(2467, 'TopCost_Factor_UProducedWater', 1, 0, 0, NULL, 0),
-(2468, 'TopCost_Factor_USeawaterLift', 1, 0, 0, NULL, 0),
-(2469, 'TopCost_Factor_USevT', 1, 0, 0, NULL, 0),
 (2471, 'TruckFuelConsumption', 1, 107000, 74000, NULL, 0),
 (2479, 'UsageFactor_GasPipeline_Offshore', 1, 0, 0, NULL, 0),
 (2480, 'UsageFactor_GasPipeline_Onshore', 1, 0, 0, NULL, 0),
 (2481, 'UsageFactor_GasPipeline_Riser', 1, 0, 0, NULL, 0),
-(2482, 'UsageFactor_LiquidPipeline_Offshore', 1, 0, 0, NULL, 0),
-(2483, 'UsageFactor_LiquidPipeline_Onshore', 1, 0, 0, NULL, 0),
-(2484, 'UsageFactor_LiquidPipeline_Riser', 1, 0, 0, NULL, 0),
-(2489, 'UtilitiesDecommMhrs', 1, 0, 0, NULL, 0),
-(2490, 'UtilitiesRemovalMhrs', 1, 0, 0, NULL, 0),
+(2489, 'UtilitiesDecommMhrs', 1, 31000, 13020, NULL, 0),
+(2490, 'UtilitiesRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (2491, 'VFDWEIGHTTECHAIR', NULL, 0, 0, 'tblTxVfdTechAir', 0),
 (2492, 'VFDWEIGHTTECHWATER', NULL, 0, 0, 'tblTxVfdTechWater', 0),
 (2493, 'VapourisationExportLNGFootprintConversionRatio', 1, 95000, 63010, NULL, 0),
@@ -1396,10 +1314,10 @@ INSERT INTO TechnicalData VALUES
 (2506, 'WFO_VESSELDATA_TRENCH__MobDemob_days', 1, 22000, 6030, NULL, 0),
 (2510, 'WasteHeatRecovery_Onshore_HeatRecCost_GE8MW', 1, 0, 0, NULL, 0),
 (2511, 'WasteHeatRecovery_Onshore_HeatRecCost_LT8MW', 1, 0, 0, NULL, 0),
-(2512, 'WaterInjDecommMhrs', 1, 0, 0, NULL, 0),
-(2513, 'WaterInjRemovalMhrs', 1, 0, 0, NULL, 0),
-(2517, 'WellheadDecommMhrs', 1, 0, 0, NULL, 0),
-(2518, 'WellheadRemovalMhrs', 1, 0, 0, NULL, 0),
+(2512, 'WaterInjDecommMhrs', 1, 31000, 13020, NULL, 0),
+(2513, 'WaterInjRemovalMhrs', 1, 31000, 13020, NULL, 0),
+(2517, 'WellheadDecommMhrs', 1, 31000, 13020, NULL, 0),
+(2518, 'WellheadRemovalMhrs', 1, 31000, 13020, NULL, 0),
 (2521, 'WindFarmOffshore_InstlnVsl_DefaultWthrDwntm_Pcnt', 1, 0, 0, NULL, 0),
 (2522, 'WinterisationFactorCivilFoundation', 1, 0, 0, NULL, 0),
 (2523, 'WinterisationFactorCivilFoundationMaterials', 1, 0, 0, NULL, 0),
@@ -1470,16 +1388,16 @@ INSERT INTO TechnicalData VALUES
 (2602, 'spoolMobAndDemobTimeUniversal', 1, 22000, 6020, NULL, 0),
 (2604, 'tblOnVFDTechAir', NULL, 0, 0, 'tblOnVfdTechAir', 0),
 (2605, 'tblOnVFDTechWater', NULL, 0, 0, 'tblOnVfdTechWater', 0),
-(2609, 'tblRtfOnMassBLC', 1, 0, 0, NULL, 0),
-(2610, 'tblRtfOnMassCCS', 1, 0, 0, NULL, 0),
-(2611, 'tblRtfOnMassDCS', 1, 0, 0, NULL, 0),
+(2609, 'tblRtfOnMassBLC', NULL, 0, 0, 'tblRtfOnMassBLC', 0),
+(2610, 'tblRtfOnMassCCS', NULL, 0, 0, 'tblRtfOnMassCCS', 0),
+(2611, 'tblRtfOnMassDCS', NULL, 0, 0, 'tblRtfOnMassDCS', 0),
 (2614, 'tblShoreApproachBeachVesselDurationTItem', NULL, 0, 0, 'tblShoreApproachBeachVesselDuration', 0),
 (2615, 'tblShoreApproachCliffVesselDurationTItem', NULL, 0, 0, 'tblShoreApproachCliffVesselDuration', 0),
 (2616, 'tblShoreApproachFjordVesselDurationTItem', NULL, 0, 0, 'tblShoreApproachFjordVesselDuration', 0),
-(2621, 'tblUtilities_to_TabProjSite_when_CoolingMedium', 1, 0, 0, NULL, 0),
-(2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', 1, 0, 0, NULL, 0),
-(2623, 'tblWI_FineFilterWeights', 1, 0, 0, NULL, 0),
-(2624, 'tblWI_VacuumDeaeratorWeights', 1, 0, 0, NULL, 0),
+(2621, 'tblUtilities_to_TabProjSite_when_CoolingMedium', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0),
+(2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0),
+(2623, 'tblWI_FineFilterWeights', NULL, 0, 0, 'tblWIFineFilterWeights', 0),
+(2624, 'tblWI_VacuumDeaeratorWeights', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0),
 (2628, 'InjectionWaterRecycledPercentage', 1, 0, 0, NULL, 0),
 (2629, 'WaterInjectionChangePerProductionFluidRatio', 1, 0, 0, NULL, 0),
 (2630, 'LineDropTemperature', 1, 0, 0, NULL, 0),
@@ -1490,9 +1408,18 @@ INSERT INTO TechnicalData VALUES
 (2636, 'SubseaMultiphasePumpEfficiencyTable', NULL, 0, 0, 'TabSSMPPEfficiency', 0),
 (2637, 'SubseaMultiphasePumpMaximumPowerPerPump', 1, 15000, 7020, NULL, 0),
 (2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0),
-(2639, 'InfrastructureConstructionCampDuration', 1, 0, 0, NULL, 0),
+(2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0),
 (2641, 'DrillingCurves', NULL, 0, 0, 'tblDrillingCurves', 0),
+(15501, 'DataItem15501', 1, 0, 0, NULL, 0),
+(30009, 'DataItem30009', 1, 0, 0, NULL, 0),
+(30101, 'DataItem30101', 1, 0, 0, NULL, 0),
+(30111, 'DataItem30111', 1, 0, 0, NULL, 0),
+(30137, 'DataItem30137', 1, 0, 0, NULL, 0),
+(30327, 'DataItem30327', 1, 0, 0, NULL, 0),
+(30367, 'DataItem30367', 1, 0, 0, NULL, 0),
+(30407, 'DataItem30407', 1, 0, 0, NULL, 0),
+(30447, 'DataItem30447', 1, 0, 0, NULL, 0),
 (100001, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsWtBulkSum', 1, 0, 0, NULL, 0),
 (100002, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsOwfSum', 1, 0, 0, NULL, 0),
 (100003, 'TabTXSecondaryBulksBasebulks.PtfwtpipesAndSpoolsPiping', 1, 0, 0, NULL, 0),
@@ -2038,7 +1965,6 @@ INSERT INTO TechnicalData VALUES
 (100543, 'TabTXSecondaryBulksBasebulks.SubseaMmElectrical', 1, 0, 0, NULL, 0),
 (100544, 'TabTXSecondaryBulksBasebulks.SubseaMmInstruments', 1, 0, 0, NULL, 0),
 (100545, 'TabTXSecondaryBulksBasebulks.SubseaMmOthers', 1, 0, 0, NULL, 0),
-(100546, 'TabOSOnshore.Capital_Equipment_Report.E_Multiphase_Meter_selected', 1, 0, 0, NULL, 0),
 (100547, 'TabOSOnshore.Capital_Equipment_Report.E_Multi_phase_meter_is_selected', 1, 0, 0, NULL, 0),
 (100548, 'TabOSOnshore.PV_Design_Constants.E_Critical_Day_for_Panel_Design', 1, 0, 0, NULL, 0),
 (100549, 'TabOSOnshore.PV_Design_Constants.E_Depth_of_discharge', 1, 0, 0, NULL, 0),
@@ -2052,10 +1978,11 @@ INSERT INTO TechnicalData VALUES
 (100557, 'TabOSOnshore.Pad_Area_Guidelines.E_Drilling_Area_increment_per_well', 1, 0, 0, NULL, 0),
 (100558, 'TabOSOnshore.Pad_Area_Guidelines.E_External_Area_increment_per_well', 1, 0, 0, NULL, 0),
 (100559, 'TabOSOnshore.Pad_Area_Guidelines.S_External_Area_increment_per_well_for_SLB_in_Shale', 1, 0, 0, NULL, 0),
-(100798, 'TabGEGlobal.Oil_Manifold_Sizing.E_Flowrate', 1, 0, 0, NULL, 0),
-(100799, 'TabGEGlobal.Gas_Manifold_Sizing.E_Flowrate', 1, 0, 0, NULL, 0),
-(100802, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', 1, 0, 0, NULL, 0),
+(100798, 'TabGEGlobal.Oil_Manifold_Sizing.E_Flowrate', NULL, 0, 0, 'TabWEManifoldLiquidWeight', 0),
+(100799, 'TabGEGlobal.Gas_Manifold_Sizing.E_Flowrate', NULL, 0, 0, 'TabWEManifoldGasWeight', 0),
+(100802, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', NULL, 0, 0, 'TabWEPowerDistribution', 0),
 (100813, 'TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic', 1, 0, 0, NULL, 0),
+(100814, 'tblSemiNewDesignProjMan.tableNumber', NULL, 0, 0, 'tblSemiNewDesignProjMan', 0),
 (100826, 'tblPL_Global.VehicularPercentOfFoundation', 1, 0, 0, NULL, 0),
 (100827, 'tblPL_Global.VehicularFixedAreaM2', 1, 6000, 2000, NULL, 0),
 (100828, 'tblPL_Global.BuildingsPercentOfFoundation', 1, 0, 0, NULL, 0),
@@ -2072,9 +1999,9 @@ INSERT INTO TechnicalData VALUES
 (100894, 'TabGengInput.UseConventionalControlMethod', 0, 0, 0, NULL, 0),
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0),
 (100896, 'TabGengInput.UseMicrowaveCommunication', 0, 0, 0, NULL, 0),
-(100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', 1, 0, 0, NULL, 0),
+(100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', NULL, 0, 0, 'tblWEPigLaunch', 0),
+(100997, 'tblRtf.MwC1c2c3c4c5', NULL, 0, 0, 'tblRtfInComposition', 0),
 (100999, 'TabOSGeoscience.SP_Pipeline_Alignment_Sheet.M_Minimum_distance_to_installation', 1, 0, 0, NULL, 0),
-(101001, 'TechDb.TransportDistanceRegional', 1, 0, 0, NULL, 0),
 (101002, 'TechDb.DrillingRigCapabilities_JackUps', 1, 0, 0, NULL, 0),
 (101003, 'TechDb.DrillingRigCapabilities_SemisDrillships', 1, 0, 0, NULL, 0),
 (101011, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 1, 19000, 10010, NULL, 0),
@@ -2097,7 +2024,7 @@ INSERT INTO TechnicalData VALUES
 (101067, 'DataItems.KdetOnshore.DistanceToTerminalCoastal', 1, 1000, 1000, NULL, 0),
 (101068, 'DataItems.KdetOnshore.DistanceToExistingBooster', 1, 1000, 1000, NULL, 0),
 (101069, 'DataItems.KdetOnshore.InfrastructureToggle', 0, 0, 0, NULL, 0),
-(101071, 'DataItemId.ItemId_TblPLOnStationSafety_658700', 1, 0, 0, NULL, 0),
+(101071, 'DataItemId.ItemId_TblPLOnStationSafety_658700', NULL, 0, 0, 'tblPLOnStationSafety', 0),
 (101072, 'DataItemId.CapexControlModuleIncreasedFoundationFactor', 1, 0, 0, NULL, 0),
 (101073, 'DataItemId.SolarPauxBatteryAutonomy', 1, 22000, 6030, NULL, 0),
 (101074, 'DataItemId.SolarPauxDischargeCapacity', 1, 0, 0, NULL, 0),
@@ -2169,23 +2096,11 @@ INSERT INTO TechnicalData VALUES
 (101140, 'TopsideTechnicalSettings.ExtraMobDemobDaysTowingVessel', 1, 22000, 6030, NULL, 0),
 (101141, 'TopsideTechnicalSettings.UnitRateManHoursDesign', 1, 31000, 13020, NULL, 0),
 (101142, 'TopsideTechnicalSettings.UnitRateManHoursProjectManagement', 1, 31000, 13020, NULL, 0),
-(101147, 'TopsideCostSettings.FabricationMarkup', 1, 0, 0, NULL, 0),
-(101148, 'TopsideCostSettings.FabricationTempPiping', 1, 0, 0, NULL, 0),
-(101149, 'TopsideCostSettings.FabricationCostBraceLift', 1, 0, 0, NULL, 0),
-(101150, 'TopsideCostSettings.FabricationCostSeafastening', 1, 0, 0, NULL, 0),
 (101154, 'TopsideCostSettings.CostExtraMobDemobDSV', 1, 0, 0, NULL, 0),
 (101155, 'TopsideCostSettings.CostExtraMobDemobSV', 1, 0, 0, NULL, 0),
 (101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0),
-(101186, 'CostDataItems.Contingency', 1, 0, 0, NULL, 0),
 (101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0),
 (101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0),
-(101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 0, 0, NULL, 0),
-(101196, 'CostDataItems.ManTimeOutfitting', 1, 0, 0, NULL, 0),
-(101197, 'CostDataItems.ManTimeFabrSemisubStripout', 1, 0, 0, NULL, 0),
-(101199, 'CostDataItems.ManTimeFabrSemisubGenUpgrade', 1, 0, 0, NULL, 0),
-(101200, 'CostDataItems.ManTimeFabrSemisubMarUpgrade', 1, 0, 0, NULL, 0),
-(101201, 'CostDataItems.ManTimeFabrSemisubDrillUpgrade', 1, 0, 0, NULL, 0),
-(101202, 'CostDataItems.ManTimeSemisubBuoyancy', 1, 0, 0, NULL, 0),
 (101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0),
 (101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0),
 (101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0),
@@ -2212,20 +2127,37 @@ INSERT INTO TechnicalData VALUES
 (101231, 'TechRegionalItem.PlantCivilUnfencedFacilitiesArea', 1, 0, 0, NULL, 0),
 (101232, 'TechRegionalItem.PlantCivilVehicularAccessArea', 1, 0, 0, NULL, 0),
 (101233, 'TechRegionalItem.PlantCivilBuildingsArea', 1, 0, 0, NULL, 0),
-(102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0),
-(102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', 1, 0, 0, NULL, 0),
-(102761, 'PFControlAndCommunicationsTables.ManifoldMassCCS', 1, 0, 0, NULL, 0),
-(102762, 'PFControlAndCommunicationsTables.ManifoldMassDCS', 1, 0, 0, NULL, 0),
-(102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 1, 0, 0, NULL, 0),
-(102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 1, 0, 0, NULL, 0),
-(102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 1, 0, 0, NULL, 0),
+(102044, 'TabSSMPPDesProjMan.tblDesProjMan', NULL, 0, 0, 'TabSSMPPDesProjMan', 0),
+(102053, 'TabSSMPPStation.tblSSMPPStationWeightList', NULL, 0, 0, 'TabSSMPPStation', 0),
+(102055, 'TabSSMPPStation.tblSubseaControlModuleWeight', 1, 13000, 4010, NULL, 0),
+(102058, 'TabSSMPPStructure.tblPilesWeight', NULL, 0, 0, 'TabSSMPPStructure', 0),
+(102063, 'TabSSTXMPPPowerSupply.tblSuppliesWeightList', NULL, 0, 0, 'TabSSTXMPPPowerSupply', 0),
+(102070, 'TabTXPrimaryIntegratedLW.JacketLiteTopMetaJacketLiteTopG_te', NULL, 0, 0, 'TabTXPrimaryIntegratedLW', 0),
+(102074, 'TabTXPrimaryIntegratedLW.MetaIntegratedG_te', NULL, 0, 0, 'TabTXPrimaryIntegratedLW', 0),
+(102084, 'TabTXPrimaryModular.ModularTotalG_te', NULL, 0, 0, 'TabTXPrimaryModular', 0),
+(102087, 'TabTXPrimaryPau.ModuleFrameH_te', NULL, 0, 0, 'TabTXPrimaryPau', 0),
+(102094, 'TabTXPrimarySteelHpHtFactors.TotalEbAndSEcB', NULL, 0, 0, 'TabTXPrimarySteelHpHtFactors', 0),
+(102097, 'TabTXSecondaryIntegratedMeta.Eocwkge', NULL, 0, 0, 'TabTXSecondaryIntegrated', 0),
+(102100, 'TabTXSecondaryModular.Eocwkge', NULL, 0, 0, 'TabTXSecondaryModular', 0),
+(102103, 'TabTXSecondaryPau.EocwkgeModuleFrame', NULL, 0, 0, 'TabTXSecondaryPau', 0),
+(102113, 'tabSEDesignMgmt.tableNumber', NULL, 0, 0, 'tabSEDesignMgmt', 0),
+(102114, 'tabSEProjManTime.tableNumber', NULL, 0, 0, 'tabSEProjManTime', 0),
+(102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102761, 'PFControlAndCommunicationsTables.ManifoldMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102762, 'PFControlAndCommunicationsTables.ManifoldMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
 (102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0),
 (102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0),
 (102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0),
 (102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0),
 (102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0),
 (102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0),
-(622420, 'PFControlAndCommunicationsTables.PowerDemand', 1, 0, 0, NULL, 0),
+(440087, 'TabTXWellheadXmas.TX_PressureRating', NULL, 0, 0, 'TabTXWellheadXmas', 0),
+(479601, 'DataItem479601', 1, 13000, 4010, NULL, 0),
+(614000, 'DataItem614000', NULL, 0, 0, 'TabTFControlCommPowerDemand', 0),
+(622420, 'PFControlAndCommunicationsTables.PowerDemand', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0),
 (1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0),
 (1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0),
@@ -2241,7 +2173,119 @@ INSERT INTO TechnicalData VALUES
 (1010456, 'TabDRGasLiftSubsea.DR_OilSSXmas15000psig', 1, 0, 0, NULL, 0),
 (1010457, 'TabDRGasSubsea.DR_GasSSXmas5000psig', 1, 0, 0, NULL, 0),
 (1010477, 'TabDRGasSubsea.DR_GasSSXmas10000psig', 1, 0, 0, NULL, 0),
-(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0);
+(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0),
+(20101301, 'DataItem20101301', 0, 0, 0, NULL, 0),
+(20101501, 'DataItem20101501', 0, 0, 0, NULL, 0),
+(20101601, 'DataItem20101601', 0, 0, 0, NULL, 0),
+(23102601, 'DataItem23102601', 0, 0, 0, NULL, 0),
+(23102701, 'DataItem23102701', 0, 0, 0, NULL, 0),
+(24101401, 'DataItem24101401', 0, 0, 0, NULL, 0),
+(25105101, 'DataItem25105101', 1, 22000, 6020, NULL, 0),
+(25105201, 'DataItem25105201', 1, 22000, 6020, NULL, 0),
+(25105301, 'DataItem25105301', 1, 22000, 6020, NULL, 0),
+(25105401, 'DataItem25105401', 1, 22000, 6020, NULL, 0),
+(25105501, 'DataItem25105501', 1, 22000, 6020, NULL, 0),
+(25105601, 'DataItem25105601', 1, 22000, 6020, NULL, 0),
+(25105701, 'DataItem25105701', 1, 22000, 6020, NULL, 0),
+(25105801, 'DataItem25105801', 1, 22000, 6020, NULL, 0),
+(25105901, 'DataItem25105901', 1, 22000, 6020, NULL, 0),
+(25106001, 'DataItem25106001', 1, 22000, 6020, NULL, 0),
+(25106101, 'DataItem25106101', 1, 22000, 6020, NULL, 0),
+(25106201, 'DataItem25106201', 1, 22000, 6020, NULL, 0),
+(25106301, 'DataItem25106301', 1, 22000, 6020, NULL, 0),
+(25106401, 'DataItem25106401', 1, 22000, 6020, NULL, 0),
+(25106501, 'DataItem25106501', 1, 22000, 6020, NULL, 0),
+(25106601, 'DataItem25106601', 1, 22000, 6020, NULL, 0),
+(25106701, 'DataItem25106701', 1, 22000, 6020, NULL, 0),
+(25106801, 'DataItem25106801', 1, 22000, 6020, NULL, 0),
+(25106901, 'DataItem25106901', 1, 22000, 6020, NULL, 0),
+(25107001, 'DataItem25107001', 1, 22000, 6020, NULL, 0),
+(25107101, 'DataItem25107101', 1, 22000, 6020, NULL, 0),
+(25107201, 'DataItem25107201', 1, 22000, 6020, NULL, 0),
+(25107301, 'DataItem25107301', 1, 22000, 6020, NULL, 0),
+(25107401, 'DataItem25107401', 1, 22000, 6020, NULL, 0),
+(25107501, 'DataItem25107501', 1, 22000, 6020, NULL, 0),
+(25107601, 'DataItem25107601', 1, 22000, 6020, NULL, 0),
+(25107701, 'DataItem25107701', 1, 22000, 6020, NULL, 0),
+(25107801, 'DataItem25107801', 1, 22000, 6020, NULL, 0),
+(25107901, 'DataItem25107901', 1, 22000, 6020, NULL, 0),
+(25108001, 'DataItem25108001', 1, 22000, 6020, NULL, 0),
+(25108101, 'DataItem25108101', 1, 22000, 6020, NULL, 0),
+(25108201, 'DataItem25108201', 1, 22000, 6020, NULL, 0),
+(25108301, 'DataItem25108301', 1, 22000, 6020, NULL, 0),
+(25108401, 'DataItem25108401', 1, 22000, 6020, NULL, 0),
+(25108501, 'DataItem25108501', 1, 22000, 6020, NULL, 0),
+(25108601, 'DataItem25108601', 1, 22000, 6020, NULL, 0),
+(25108701, 'DataItem25108701', 1, 22000, 6020, NULL, 0),
+(25108801, 'DataItem25108801', 1, 22000, 6020, NULL, 0),
+(25108901, 'DataItem25108901', 1, 22000, 6020, NULL, 0),
+(25109001, 'DataItem25109001', 1, 22000, 6020, NULL, 0),
+(25109101, 'DataItem25109101', 1, 22000, 6020, NULL, 0),
+(25109201, 'DataItem25109201', 1, 22000, 6020, NULL, 0),
+(25109211, 'DataItem25109211', 1, 22000, 6020, NULL, 0),
+(25109221, 'DataItem25109221', 1, 22000, 6020, NULL, 0),
+(25109231, 'DataItem25109231', 1, 22000, 6020, NULL, 0),
+(25109241, 'DataItem25109241', 1, 22000, 6020, NULL, 0),
+(25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0),
+(25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0),
+(25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0),
+(25109301, 'DataItem25109301', 1, 0, 0, NULL, 0),
+(25109401, 'DataItem25109401', 1, 0, 0, NULL, 0),
+(25109501, 'DataItem25109501', 1, 0, 0, NULL, 0),
+(25109601, 'DataItem25109601', 1, 0, 0, NULL, 0),
+(25109701, 'DataItem25109701', 1, 0, 0, NULL, 0),
+(25109801, 'DataItem25109801', 1, 0, 0, NULL, 0),
+(25109901, 'DataItem25109901', 1, 0, 0, NULL, 0),
+(25110001, 'DataItem25110001', 1, 0, 0, NULL, 0),
+(25110101, 'DataItem25110101', 1, 0, 0, NULL, 0),
+(25110201, 'DataItem25110201', 1, 0, 0, NULL, 0),
+(25110301, 'DataItem25110301', 1, 0, 0, NULL, 0),
+(25110401, 'DataItem25110401', 1, 0, 0, NULL, 0),
+(25110501, 'DataItem25110501', 1, 0, 0, NULL, 0),
+(25110601, 'DataItem25110601', 1, 0, 0, NULL, 0),
+(25110701, 'DataItem25110701', 1, 0, 0, NULL, 0),
+(25110801, 'DataItem25110801', 1, 0, 0, NULL, 0),
+(25110901, 'DataItem25110901', 1, 0, 0, NULL, 0),
+(25111001, 'DataItem25111001', 1, 0, 0, NULL, 0),
+(25111101, 'DataItem25111101', 1, 0, 0, NULL, 0),
+(25111201, 'DataItem25111201', 1, 0, 0, NULL, 0),
+(25111301, 'DataItem25111301', 1, 0, 0, NULL, 0),
+(25111401, 'DataItem25111401', 1, 0, 0, NULL, 0),
+(25111501, 'DataItem25111501', 1, 0, 0, NULL, 0),
+(25111601, 'DataItem25111601', 1, 0, 0, NULL, 0),
+(25111701, 'DataItem25111701', 1, 0, 0, NULL, 0),
+(25111801, 'DataItem25111801', 1, 0, 0, NULL, 0),
+(25111901, 'DataItem25111901', 1, 0, 0, NULL, 0),
+(25112001, 'DataItem25112001', 1, 0, 0, NULL, 0),
+(25112101, 'DataItem25112101', 1, 0, 0, NULL, 0),
+(25112201, 'DataItem25112201', 1, 0, 0, NULL, 0),
+(25112301, 'DataItem25112301', 1, 0, 0, NULL, 0),
+(25112401, 'DataItem25112401', 1, 0, 0, NULL, 0),
+(25112501, 'DataItem25112501', 1, 0, 0, NULL, 0),
+(25112601, 'DataItem25112601', 1, 0, 0, NULL, 0),
+(25112701, 'DataItem25112701', 1, 0, 0, NULL, 0),
+(25112801, 'DataItem25112801', 1, 0, 0, NULL, 0),
+(25112901, 'DataItem25112901', 1, 0, 0, NULL, 0),
+(25113001, 'DataItem25113001', 1, 0, 0, NULL, 0),
+(25113101, 'DataItem25113101', 1, 0, 0, NULL, 0),
+(25113201, 'DataItem25113201', 1, 0, 0, NULL, 0),
+(25113301, 'DataItem25113301', 1, 0, 0, NULL, 0),
+(25113401, 'DataItem25113401', 1, 0, 0, NULL, 0),
+(25113411, 'DataItem25113411', 1, 0, 0, NULL, 0),
+(25113421, 'DataItem25113421', 1, 0, 0, NULL, 0),
+(25113431, 'DataItem25113431', 1, 0, 0, NULL, 0),
+(25113441, 'DataItem25113441', 1, 0, 0, NULL, 0),
+(25113451, 'DataItem25113451', 1, 0, 0, NULL, 0),
+(25113461, 'DataItem25113461', 1, 0, 0, NULL, 0),
+(25113471, 'DataItem25113471', 1, 0, 0, NULL, 0),
+(25114601, 'DataItem25114601', 1, 0, 0, NULL, 0),
+(25114701, 'DataItem25114701', 1, 0, 0, NULL, 0),
+(25114801, 'DataItem25114801', 1, 0, 0, NULL, 0),
+(27003101, 'DataItem27003101', 1, 0, 0, NULL, 0),
+(30118401, 'DataItem30118401', 1, 0, 0, NULL, 0),
+(30118501, 'DataItem30118501', 1, 0, 0, NULL, 0),
+(33330631, 'DataItem33330631', 1, 0, 0, NULL, 0),
+(33330661, 'DataItem33330661', 1, 0, 0, NULL, 0);
 CREATE TABLE DecommMrtIsoValuesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DecommMrtIsoValuesMeta VALUES
 (695, 'DecommMrtCleanChemicalFactor', 'DecommMrtCleanChemicalFactor', 48000, 27010, 3, 0),
@@ -2260,15 +2304,59 @@ CREATE TABLE DecommMrtJettingIsoValues (LookUpRowID INT, [DecommMrtJettingFactor
 INSERT INTO DecommMrtJettingIsoValues VALUES
 (1, 1, 0),
 (2, 1, 1000000);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTimeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTimeMeta VALUES
+(454011, 'operatingWeightTableColumn_454011', 'operatingWeightTableColumn_454011', 0, 0, 3, 0),
+(454021, 'operatingWeightTableColumn_454021', 'operatingWeightTableColumn_454021', 0, 0, 3, 0),
+(454031, 'operatingWeightTableColumn_454031', 'operatingWeightTableColumn_454031', 0, 0, 3, 0);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTime (LookUpRowID INT, [operatingWeightTableColumn_454011] DOUBLE, [operatingWeightTableColumn_454021] DOUBLE, [operatingWeightTableColumn_454031] DOUBLE);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTime VALUES
+(1, 1, 1, 1),
+(2, 1, 1, 1);
 CREATE TABLE LookupTableMainStructureWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO LookupTableMainStructureWeightMeta VALUES
+(1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 0, 0, 3, 0),
 (1101, 'LookupTableFrameTrawlPilesWeightColumn', 'LookupTableFrameTrawlPilesWeightColumn', 0, 0, 3, 0),
+(1102, 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 0, 0, 3, 0),
 (1104, 'LookupTableNumberOfTerminationsColumn', 'LookupTableNumberOfTerminationsColumn', 0, 0, 3, 0),
+(1105, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 0, 0, 3, 0),
 (1106, 'LookupTableWeightColumn', 'LookupTableWeightColumn', 0, 0, 3, 0);
-CREATE TABLE LookupTableMainStructureWeight (LookUpRowID INT, [LookupTableFrameTrawlPilesWeightColumn] DOUBLE, [LookupTableNumberOfTerminationsColumn] DOUBLE, [LookupTableWeightColumn] DOUBLE);
+CREATE TABLE LookupTableMainStructureWeight (LookUpRowID INT, [LookupTableAverageSoilConditionFrameRootPilesWeightColumn] DOUBLE, [LookupTableFrameTrawlPilesWeightColumn] DOUBLE, [LookupTableGoodSoilConditionFrameRootPilesWeightColumn] DOUBLE, [LookupTableNumberOfTerminationsColumn] DOUBLE, [LookupTablePoorSoilConditionFrameRootPilesWeightColumn] DOUBLE, [LookupTableWeightColumn] DOUBLE);
 INSERT INTO LookupTableMainStructureWeight VALUES
-(1, 1, 0, 1),
-(2, 1, 1000000, 1);
+(1, 1, 1, 1, 0, 1, 1),
+(2, 1, 1, 1, 1000000, 1, 1);
+CREATE TABLE Op_PlatDevLearningPPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO Op_PlatDevLearningPPMeta VALUES
+(102024, 'Learn', 'Learn', 0, 0, 3, 0),
+(102025, 'NumberOfWellsPerRig_102025', 'NumberOfWellsPerRig_102025', 0, 0, 3, 0),
+(102026, 'NumberOfWellsPerRig_102026', 'NumberOfWellsPerRig_102026', 0, 0, 3, 0),
+(102119, 'Number', 'Number', 0, 0, 3, 0);
+CREATE TABLE Op_PlatDevLearningPP (LookUpRowID INT, [Learn] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Number] DOUBLE);
+INSERT INTO Op_PlatDevLearningPP VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE PPDrillDevMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO PPDrillDevMeta VALUES
+(102024, 'Learn', 'Learn', 0, 0, 3, 0),
+(102025, 'NumberOfWellsPerRig_102025', 'NumberOfWellsPerRig_102025', 0, 0, 3, 0),
+(102026, 'NumberOfWellsPerRig_102026', 'NumberOfWellsPerRig_102026', 0, 0, 3, 0),
+(102119, 'Number', 'Number', 0, 0, 3, 0);
+CREATE TABLE PPDrillDev (LookUpRowID INT, [Learn] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Number] DOUBLE);
+INSERT INTO PPDrillDev VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE PhysicalPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO PhysicalPropertiesMeta VALUES
+(100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
+(100736, 'MwNumber', 'MwNumber', 0, 0, 3, 0),
+(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 87000, 57010, 3, 0),
+(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 87000, 57010, 3, 0),
+(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 87000, 57010, 3, 0),
+(100740, 'EnthalpyHc', 'EnthalpyHc', 87000, 57010, 3, 0);
+CREATE TABLE PhysicalProperties (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber] DOUBLE, [WatHeatOfVapourisation] DOUBLE, [LngAverageEnthalpy] DOUBLE, [LngFlameTempN2600F] DOUBLE, [EnthalpyHc] DOUBLE);
+INSERT INTO PhysicalProperties VALUES
+(1, 0, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1);
 CREATE TABLE PipelineColumnNamesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO PipelineColumnNamesMeta VALUES
 (102600, 'DiameterCol', 'DiameterCol', 1000, 1070, 3, 0),
@@ -2284,11 +2372,56 @@ INSERT INTO PipelineColumnNames VALUES
 CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLMaterialPropertiesMeta VALUES
 (5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0),
-(5030151, 'PL_Density', 'PL_Density', 0, 0, 3, 0),
-(5030153, 'PL_CorrosionAllowance', 'PL_CorrosionAllowance', 0, 0, 3, 0),
-(5030155, 'PL_YieldStress', 'PL_YieldStress', 0, 0, 3, 0);
-CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE, [PL_Density] DOUBLE, [PL_CorrosionAllowance] DOUBLE, [PL_YieldStress] DOUBLE);
+(5030151, 'KEY_Mat_Density_COL', 'KEY_Mat_Density_COL', 41000, 22000, 3, 0),
+(5030153, 'KEY_Mat_CA_COL', 'KEY_Mat_CA_COL', 1000, 1020, 3, 0),
+(5030155, 'KEY_Mat_YieldStress_COL', 'KEY_Mat_YieldStress_COL', 21000, 28040, 3, 0);
+CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE, [KEY_Mat_Density_COL] DOUBLE, [KEY_Mat_CA_COL] DOUBLE, [KEY_Mat_YieldStress_COL] DOUBLE);
 INSERT INTO TabPLMaterialProperties VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE TabPPDRPlatDevCompleteMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPPDRPlatDevCompleteMeta VALUES
+(100989, 'Duration_100989', 'Duration_100989', 22000, 6030, 3, 0),
+(100991, 'Duration_100991', 'Duration_100991', 22000, 6030, 3, 0),
+(100992, 'Depth', 'Depth', 1000, 1000, 3, 0),
+(100993, 'Duration_100993', 'Duration_100993', 22000, 6030, 3, 0);
+CREATE TABLE TabPPDRPlatDevComplete (LookUpRowID INT, [Duration_100989] DOUBLE, [Duration_100991] DOUBLE, [Depth] DOUBLE, [Duration_100993] DOUBLE);
+INSERT INTO TabPPDRPlatDevComplete VALUES
+(1, 1, 1, 0, 1),
+(2, 1, 1, 1000000, 1);
+CREATE TABLE TabPRControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPRControlCommPowerDemandMeta VALUES
+(102031, 'PRTableIndependentVariableUnit', 'PRTableIndependentVariableUnit', 37000, 20130, 3, 0),
+(102034, 'RegDemandInterpTableDependentVarCCS', 'RegDemandInterpTableDependentVarCCS', 15000, 7010, 3, 0),
+(102035, 'RegDemandInterpTableDependentVarDCS', 'RegDemandInterpTableDependentVarDCS', 15000, 7010, 3, 0),
+(102036, 'RegDemandInterpTableDependentVarTelemetry', 'RegDemandInterpTableDependentVarTelemetry', 15000, 7010, 3, 0),
+(622432, 'PR_OilProduction', 'PR_OilProduction', 0, 0, 3, 0),
+(622443, 'PR_GasProduction', 'PR_GasProduction', 0, 0, 3, 0),
+(622454, 'PR_DistributedPower', 'PR_DistributedPower', 15000, 7010, 3, 0),
+(622465, 'PR_ConventionalPower', 'PR_ConventionalPower', 15000, 7010, 3, 0),
+(622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0);
+CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE);
+INSERT INTO TabPRControlCommPowerDemand VALUES
+(1, 0, 1, 1, 1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1);
+CREATE TABLE TabPRSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPRSafetyMeta VALUES
+(102037, 'FirefightingSystemArea_m2', 'FirefightingSystemArea_m2', 6000, 2000, 3, 0),
+(622446, 'HighPressure_sys_wt_te', 'HighPressure_sys_wt_te', 13000, 4010, 3, 0),
+(622447, 'ModularArea_m2', 'ModularArea_m2', 6000, 2000, 3, 0),
+(622448, 'Fire_pump_pwr_kw', 'Fire_pump_pwr_kw', 15000, 7010, 3, 0);
+CREATE TABLE TabPRSafety (LookUpRowID INT, [FirefightingSystemArea_m2] DOUBLE, [HighPressure_sys_wt_te] DOUBLE, [ModularArea_m2] DOUBLE, [Fire_pump_pwr_kw] DOUBLE);
+INSERT INTO TabPRSafety VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE TabSSMPPDesProjManMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSSMPPDesProjManMeta VALUES
+(62531, 'MppPumpCount', 'MppPumpCount', 0, 0, 3, 0),
+(102045, 'tblDesign', 'tblDesign', 27000, 12020, 3, 0),
+(102046, 'tblDesignKeito', 'tblDesignKeito', 27000, 12020, 3, 0),
+(102047, 'tblProjectManagement', 'tblProjectManagement', 27000, 12020, 3, 0);
+CREATE TABLE TabSSMPPDesProjMan (LookUpRowID INT, [MppPumpCount] DOUBLE, [tblDesign] DOUBLE, [tblDesignKeito] DOUBLE, [tblProjectManagement] DOUBLE);
+INSERT INTO TabSSMPPDesProjMan VALUES
 (1, 0, 1, 1, 1),
 (2, 1000000, 1, 1, 1);
 CREATE TABLE TabSSMPPEfficiencyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
@@ -2299,25 +2432,252 @@ CREATE TABLE TabSSMPPEfficiency (LookUpRowID INT, [MppGvf] DOUBLE, [MppEfficienc
 INSERT INTO TabSSMPPEfficiency VALUES
 (1, 0, 1),
 (2, 1000000, 1);
-CREATE TABLE TabTFCOMPONENTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
-INSERT INTO TabTFCOMPONENTSMeta VALUES
-(100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
-(100736, 'MwNumber', 'MwNumber', 0, 0, 3, 0),
-(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 87000, 57010, 3, 0),
-(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 87000, 57010, 3, 0),
-(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 87000, 57010, 3, 0),
-(100740, 'EnthalpyHc', 'EnthalpyHc', 87000, 57010, 3, 0);
-CREATE TABLE TabTFCOMPONENTS (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber] DOUBLE, [WatHeatOfVapourisation] DOUBLE, [LngAverageEnthalpy] DOUBLE, [LngFlameTempN2600F] DOUBLE, [EnthalpyHc] DOUBLE);
-INSERT INTO TabTFCOMPONENTS VALUES
+CREATE TABLE TabSSMPPStationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSSMPPStationMeta VALUES
+(62031, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0),
+(62061, 'PumpWeight', 'PumpWeight', 13000, 4010, 3, 0),
+(62091, 'MotorWeight', 'MotorWeight', 13000, 4010, 3, 0),
+(62121, 'ModuleFrameWeight', 'ModuleFrameWeight', 13000, 4010, 3, 0),
+(62151, 'StationFrameWeight', 'StationFrameWeight', 13000, 4010, 3, 0),
+(62181, 'StationPipingValvesWeight', 'StationPipingValvesWeight', 13000, 4010, 3, 0);
+CREATE TABLE TabSSMPPStation (LookUpRowID INT, [PowerPerPump] DOUBLE, [PumpWeight] DOUBLE, [MotorWeight] DOUBLE, [ModuleFrameWeight] DOUBLE, [StationFrameWeight] DOUBLE, [StationPipingValvesWeight] DOUBLE);
+INSERT INTO TabSSMPPStation VALUES
 (1, 0, 1, 1, 1, 1, 1),
 (2, 1000000, 1, 1, 1, 1, 1);
+CREATE TABLE TabSSMPPStructureMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSSMPPStructureMeta VALUES
+(62231, 'StationWeight', 'StationWeight', 13000, 4010, 3, 0),
+(102056, 'tblAverageSoilCondition', 'tblAverageSoilCondition', 13000, 4010, 3, 0),
+(102057, 'tblGoodSoilCondition', 'tblGoodSoilCondition', 13000, 4010, 3, 0),
+(102059, 'tblPoorSoilCondition', 'tblPoorSoilCondition', 13000, 4010, 3, 0),
+(102060, 'tblProtectionFrameWeight', 'tblProtectionFrameWeight', 13000, 4010, 3, 0);
+CREATE TABLE TabSSMPPStructure (LookUpRowID INT, [StationWeight] DOUBLE, [tblAverageSoilCondition] DOUBLE, [tblGoodSoilCondition] DOUBLE, [tblPoorSoilCondition] DOUBLE, [tblProtectionFrameWeight] DOUBLE);
+INSERT INTO TabSSMPPStructure VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
+CREATE TABLE TabSSTXMPPPowerSupplyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSSTXMPPPowerSupplyMeta VALUES
+(102062, 'tblStepUpTransformerWeightList', 'tblStepUpTransformerWeightList', 0, 0, 3, 0),
+(102064, 'tblVariableSpeedDriveWeightList', 'tblVariableSpeedDriveWeightList', 0, 0, 3, 0),
+(440811, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0);
+CREATE TABLE TabSSTXMPPPowerSupply (LookUpRowID INT, [tblStepUpTransformerWeightList] DOUBLE, [tblVariableSpeedDriveWeightList] DOUBLE, [PowerPerPump] DOUBLE);
+INSERT INTO TabSSTXMPPPowerSupply VALUES
+(1, 1, 1, 0),
+(2, 1, 1, 1000000);
+CREATE TABLE TabTFControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFControlCommPowerDemandMeta VALUES
+(102065, 'firstAvailablePositionControlAndCommunicationsDemandTableOption', 'firstAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0),
+(102066, 'secondAvailablePositionControlAndCommunicationsDemandTableOption', 'secondAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0),
+(102067, 'secondItemControlAndCommunicationsDemandTableThroughput', 'secondItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0),
+(102068, 'thirdAvailablePositionControlAndCommunicationsDemandTableOption', 'thirdAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0),
+(102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0);
+CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE);
+INSERT INTO TabTFControlCommPowerDemand VALUES
+(1, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1000000);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
-(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0);
-CREATE TABLE TabTFLNGVAPORIZERWEIGHTS (LookUpRowID INT, [OTBLTRACKCAPACITYM3D] DOUBLE);
+(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0),
+(100795, 'WEIGHTKG', 'WEIGHTKG', 13000, 4000, 3, 0),
+(100796, 'SUBMERGEDCOMBUSTIONWEIGHTKG', 'SUBMERGEDCOMBUSTIONWEIGHTKG', 13000, 4000, 3, 0);
+CREATE TABLE TabTFLNGVAPORIZERWEIGHTS (LookUpRowID INT, [OTBLTRACKCAPACITYM3D] DOUBLE, [WEIGHTKG] DOUBLE, [SUBMERGEDCOMBUSTIONWEIGHTKG] DOUBLE);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTS VALUES
-(1, 1),
-(2, 1);
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TabTFMETERINGWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFMETERINGWEIGHTSMeta VALUES
+(100886, 'OTBLMETERINGTRACKCAPACITY', 'OTBLMETERINGTRACKCAPACITY', 37000, 20130, 3, 0),
+(100887, 'WEIGHT', 'WEIGHT', 13000, 4000, 3, 0),
+(100888, 'FOOTPRINT', 'FOOTPRINT', 6000, 2000, 3, 0);
+CREATE TABLE TabTFMETERINGWEIGHTS (LookUpRowID INT, [OTBLMETERINGTRACKCAPACITY] DOUBLE, [WEIGHT] DOUBLE, [FOOTPRINT] DOUBLE);
+INSERT INTO TabTFMETERINGWEIGHTS VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TabTFSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFSafetyMeta VALUES
+(601051, 'AFW', 'AFW', 9000, 16000, 3, 0),
+(601052, 'InducedWeight', 'InducedWeight', 13000, 4010, 3, 0),
+(601053, 'Area', 'Area', 6000, 2000, 3, 0),
+(601054, 'Power', 'Power', 15000, 7000, 3, 0);
+CREATE TABLE TabTFSafety (LookUpRowID INT, [AFW] DOUBLE, [InducedWeight] DOUBLE, [Area] DOUBLE, [Power] DOUBLE);
+INSERT INTO TabTFSafety VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXFlareWeightsMeta VALUES
+(5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0),
+(5030161, 'VENT', 'VENT', 0, 0, 3, 0),
+(5030162, 'TOWER', 'TOWER', 0, 0, 3, 0),
+(5030163, 'BOOM', 'BOOM', 0, 0, 3, 0);
+CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [VENT] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE);
+INSERT INTO TabTXFlareWeights VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE TabTXLiquidMeterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXLiquidMeterMeta VALUES
+(440098, 'Flow_m3_d', 'Flow_m3_d', 35000, 17030, 3, 0),
+(440099, 'Weight', 'Weight', 13000, 4010, 3, 0);
+CREATE TABLE TabTXLiquidMeter (LookUpRowID INT, [Flow_m3_d] DOUBLE, [Weight] DOUBLE);
+INSERT INTO TabTXLiquidMeter VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabTXPrimaryIntegratedLWMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXPrimaryIntegratedLWMeta VALUES
+(102071, 'JacketLiteTopMetaJacketLiteTopTotalG_te', 'JacketLiteTopMetaJacketLiteTopTotalG_te', 13000, 4010, 3, 0),
+(102072, 'MetaGbswithTripodStdTop_te', 'MetaGbswithTripodStdTop_te', 13000, 4010, 3, 0),
+(102073, 'MetaGbswithoutTripodStdTop_te', 'MetaGbswithoutTripodStdTop_te', 13000, 4010, 3, 0),
+(102075, 'MetaIntegratedTotalG_te', 'MetaIntegratedTotalG_te', 13000, 4010, 3, 0),
+(102076, 'MetaJacketLiteTop_te', 'MetaJacketLiteTop_te', 13000, 4010, 3, 0),
+(102077, 'MetaJacket_te', 'MetaJacket_te', 13000, 4010, 3, 0),
+(102078, 'MetaTLPsparStdTop_te', 'MetaTLPsparStdTop_te', 13000, 4010, 3, 0),
+(102079, 'FloatingFacilitiesTLPsparH_te', 'FloatingFacilitiesTLPsparH_te', 13000, 4010, 3, 0),
+(102080, 'GbsnotripodmFixedPlatformG_te', 'GbsnotripodmFixedPlatformG_te', 13000, 4010, 3, 0),
+(102081, 'GbstripodmFixedPlatformG_te', 'GbstripodmFixedPlatformG_te', 13000, 4010, 3, 0),
+(102082, 'JacketmFixedPlatformG_te', 'JacketmFixedPlatformG_te', 13000, 4010, 3, 0),
+(102085, 'BargeH_te', 'BargeH_te', 13000, 4010, 3, 0),
+(102086, 'ModularCHfixedpipebridges_te', 'ModularCHfixedpipebridges_te', 13000, 4010, 3, 0),
+(102089, 'Semisub_LA_Conversions_te', 'Semisub_LA_Conversions_te', 13000, 4010, 3, 0),
+(102090, 'Semisub_LA_newbuilds_te', 'Semisub_LA_newbuilds_te', 13000, 4010, 3, 0),
+(102091, 'TankerLAConversionsshipshapeaft_te', 'TankerLAConversionsshipshapeaft_te', 13000, 4010, 3, 0),
+(102092, 'TankerLAnewbuildscustomaft_te', 'TankerLAnewbuildscustomaft_te', 13000, 4010, 3, 0),
+(102093, 'TankerLAnewbuildsshipshESP_te', 'TankerLAnewbuildsshipshESP_te', 13000, 4010, 3, 0);
+CREATE TABLE TabTXPrimaryIntegratedLW (LookUpRowID INT, [JacketLiteTopMetaJacketLiteTopTotalG_te] DOUBLE, [MetaGbswithTripodStdTop_te] DOUBLE, [MetaGbswithoutTripodStdTop_te] DOUBLE, [MetaIntegratedTotalG_te] DOUBLE, [MetaJacketLiteTop_te] DOUBLE, [MetaJacket_te] DOUBLE, [MetaTLPsparStdTop_te] DOUBLE, [FloatingFacilitiesTLPsparH_te] DOUBLE, [GbsnotripodmFixedPlatformG_te] DOUBLE, [GbstripodmFixedPlatformG_te] DOUBLE, [JacketmFixedPlatformG_te] DOUBLE, [BargeH_te] DOUBLE, [ModularCHfixedpipebridges_te] DOUBLE, [Semisub_LA_Conversions_te] DOUBLE, [Semisub_LA_newbuilds_te] DOUBLE, [TankerLAConversionsshipshapeaft_te] DOUBLE, [TankerLAnewbuildscustomaft_te] DOUBLE, [TankerLAnewbuildsshipshESP_te] DOUBLE);
+INSERT INTO TabTXPrimaryIntegratedLW VALUES
+(1, 0, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE TabTXPrimaryModularMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXPrimaryModularMeta VALUES
+(102072, 'MetaGbswithTripodStdTop_te', 'MetaGbswithTripodStdTop_te', 13000, 4010, 3, 0),
+(102073, 'MetaGbswithoutTripodStdTop_te', 'MetaGbswithoutTripodStdTop_te', 13000, 4010, 3, 0),
+(102076, 'MetaJacketLiteTop_te', 'MetaJacketLiteTop_te', 13000, 4010, 3, 0),
+(102077, 'MetaJacket_te', 'MetaJacket_te', 13000, 4010, 3, 0),
+(102078, 'MetaTLPsparStdTop_te', 'MetaTLPsparStdTop_te', 13000, 4010, 3, 0),
+(102079, 'FloatingFacilitiesTLPsparH_te', 'FloatingFacilitiesTLPsparH_te', 13000, 4010, 3, 0),
+(102080, 'GbsnotripodmFixedPlatformG_te', 'GbsnotripodmFixedPlatformG_te', 13000, 4010, 3, 0),
+(102081, 'GbstripodmFixedPlatformG_te', 'GbstripodmFixedPlatformG_te', 13000, 4010, 3, 0),
+(102082, 'JacketmFixedPlatformG_te', 'JacketmFixedPlatformG_te', 13000, 4010, 3, 0),
+(102083, 'ModularTotalG_k', 'ModularTotalG_k', 13000, 4010, 3, 0),
+(102085, 'BargeH_te', 'BargeH_te', 13000, 4010, 3, 0),
+(102086, 'ModularCHfixedpipebridges_te', 'ModularCHfixedpipebridges_te', 13000, 4010, 3, 0),
+(102089, 'Semisub_LA_Conversions_te', 'Semisub_LA_Conversions_te', 13000, 4010, 3, 0),
+(102090, 'Semisub_LA_newbuilds_te', 'Semisub_LA_newbuilds_te', 13000, 4010, 3, 0),
+(102091, 'TankerLAConversionsshipshapeaft_te', 'TankerLAConversionsshipshapeaft_te', 13000, 4010, 3, 0),
+(102092, 'TankerLAnewbuildscustomaft_te', 'TankerLAnewbuildscustomaft_te', 13000, 4010, 3, 0),
+(102093, 'TankerLAnewbuildsshipshESP_te', 'TankerLAnewbuildsshipshESP_te', 13000, 4010, 3, 0);
+CREATE TABLE TabTXPrimaryModular (LookUpRowID INT, [MetaGbswithTripodStdTop_te] DOUBLE, [MetaGbswithoutTripodStdTop_te] DOUBLE, [MetaJacketLiteTop_te] DOUBLE, [MetaJacket_te] DOUBLE, [MetaTLPsparStdTop_te] DOUBLE, [FloatingFacilitiesTLPsparH_te] DOUBLE, [GbsnotripodmFixedPlatformG_te] DOUBLE, [GbstripodmFixedPlatformG_te] DOUBLE, [JacketmFixedPlatformG_te] DOUBLE, [ModularTotalG_k] DOUBLE, [BargeH_te] DOUBLE, [ModularCHfixedpipebridges_te] DOUBLE, [Semisub_LA_Conversions_te] DOUBLE, [Semisub_LA_newbuilds_te] DOUBLE, [TankerLAConversionsshipshapeaft_te] DOUBLE, [TankerLAnewbuildscustomaft_te] DOUBLE, [TankerLAnewbuildsshipshESP_te] DOUBLE);
+INSERT INTO TabTXPrimaryModular VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE TabTXPrimaryPauMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXPrimaryPauMeta VALUES
+(102072, 'MetaGbswithTripodStdTop_te', 'MetaGbswithTripodStdTop_te', 13000, 4010, 3, 0),
+(102073, 'MetaGbswithoutTripodStdTop_te', 'MetaGbswithoutTripodStdTop_te', 13000, 4010, 3, 0),
+(102076, 'MetaJacketLiteTop_te', 'MetaJacketLiteTop_te', 13000, 4010, 3, 0),
+(102077, 'MetaJacket_te', 'MetaJacket_te', 13000, 4010, 3, 0),
+(102078, 'MetaTLPsparStdTop_te', 'MetaTLPsparStdTop_te', 13000, 4010, 3, 0),
+(102079, 'FloatingFacilitiesTLPsparH_te', 'FloatingFacilitiesTLPsparH_te', 13000, 4010, 3, 0),
+(102080, 'GbsnotripodmFixedPlatformG_te', 'GbsnotripodmFixedPlatformG_te', 13000, 4010, 3, 0),
+(102081, 'GbstripodmFixedPlatformG_te', 'GbstripodmFixedPlatformG_te', 13000, 4010, 3, 0),
+(102082, 'JacketmFixedPlatformG_te', 'JacketmFixedPlatformG_te', 13000, 4010, 3, 0),
+(102085, 'BargeH_te', 'BargeH_te', 13000, 4010, 3, 0),
+(102086, 'ModularCHfixedpipebridges_te', 'ModularCHfixedpipebridges_te', 13000, 4010, 3, 0),
+(102088, 'ModuleFrameTotalH_te', 'ModuleFrameTotalH_te', 13000, 4010, 3, 0),
+(102089, 'Semisub_LA_Conversions_te', 'Semisub_LA_Conversions_te', 13000, 4010, 3, 0),
+(102090, 'Semisub_LA_newbuilds_te', 'Semisub_LA_newbuilds_te', 13000, 4010, 3, 0),
+(102091, 'TankerLAConversionsshipshapeaft_te', 'TankerLAConversionsshipshapeaft_te', 13000, 4010, 3, 0),
+(102092, 'TankerLAnewbuildscustomaft_te', 'TankerLAnewbuildscustomaft_te', 13000, 4010, 3, 0),
+(102093, 'TankerLAnewbuildsshipshESP_te', 'TankerLAnewbuildsshipshESP_te', 13000, 4010, 3, 0);
+CREATE TABLE TabTXPrimaryPau (LookUpRowID INT, [MetaGbswithTripodStdTop_te] DOUBLE, [MetaGbswithoutTripodStdTop_te] DOUBLE, [MetaJacketLiteTop_te] DOUBLE, [MetaJacket_te] DOUBLE, [MetaTLPsparStdTop_te] DOUBLE, [FloatingFacilitiesTLPsparH_te] DOUBLE, [GbsnotripodmFixedPlatformG_te] DOUBLE, [GbstripodmFixedPlatformG_te] DOUBLE, [JacketmFixedPlatformG_te] DOUBLE, [BargeH_te] DOUBLE, [ModularCHfixedpipebridges_te] DOUBLE, [ModuleFrameTotalH_te] DOUBLE, [Semisub_LA_Conversions_te] DOUBLE, [Semisub_LA_newbuilds_te] DOUBLE, [TankerLAConversionsshipshapeaft_te] DOUBLE, [TankerLAnewbuildscustomaft_te] DOUBLE, [TankerLAnewbuildsshipshESP_te] DOUBLE);
+INSERT INTO TabTXPrimaryPau VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1);
+CREATE TABLE TabTXPrimarySteelHpHtFactorsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXPrimarySteelHpHtFactorsMeta VALUES
+(102095, 'TotalEbAndSEcBkFactorFunction', 'TotalEbAndSEcBkFactorFunction', 0, 0, 3, 0),
+(102096, 'TotalEbAndSEcBkteAndFactor', 'TotalEbAndSEcBkteAndFactor', 13000, 4010, 3, 0);
+CREATE TABLE TabTXPrimarySteelHpHtFactors (LookUpRowID INT, [TotalEbAndSEcBkFactorFunction] DOUBLE, [TotalEbAndSEcBkteAndFactor] DOUBLE);
+INSERT INTO TabTXPrimarySteelHpHtFactors VALUES
+(1, 1, 0),
+(2, 1, 1000000);
+CREATE TABLE TabTXSecondaryIntegratedMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXSecondaryIntegratedMeta VALUES
+(102098, 'Eocwkgecatgo_k', 'Eocwkgecatgo_k', 13000, 4010, 3, 0),
+(102099, 'Eocwkgecatgo_te', 'Eocwkgecatgo_te', 13000, 4010, 3, 0);
+CREATE TABLE TabTXSecondaryIntegrated (LookUpRowID INT, [Eocwkgecatgo_k] DOUBLE, [Eocwkgecatgo_te] DOUBLE);
+INSERT INTO TabTXSecondaryIntegrated VALUES
+(1, 1, 0),
+(2, 1, 1000000);
+CREATE TABLE TabTXSecondaryModularMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXSecondaryModularMeta VALUES
+(102101, 'Eocwkgecatgo_k', 'Eocwkgecatgo_k', 13000, 4010, 3, 0),
+(102102, 'Eocwkgecatgo_te', 'Eocwkgecatgo_te', 13000, 4010, 3, 0);
+CREATE TABLE TabTXSecondaryModular (LookUpRowID INT, [Eocwkgecatgo_k] DOUBLE, [Eocwkgecatgo_te] DOUBLE);
+INSERT INTO TabTXSecondaryModular VALUES
+(1, 1, 0),
+(2, 1, 1000000);
+CREATE TABLE TabTXSecondaryPauMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXSecondaryPauMeta VALUES
+(102104, 'ModuleFrameG_k', 'ModuleFrameG_k', 13000, 4010, 3, 0),
+(102105, 'ModuleFrameG_te', 'ModuleFrameG_te', 13000, 4010, 3, 0);
+CREATE TABLE TabTXSecondaryPau (LookUpRowID INT, [ModuleFrameG_k] DOUBLE, [ModuleFrameG_te] DOUBLE);
+INSERT INTO TabTXSecondaryPau VALUES
+(1, 1, 0),
+(2, 1, 1000000);
+CREATE TABLE TabTXWellheadXmasMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXWellheadXmasMeta VALUES
+(440087, 'TX_PressureRating', 'TX_PressureRating', 18000, 9060, 3, 0),
+(440117, 'TX_WeightPerWell', 'TX_WeightPerWell', 13000, 4010, 3, 0);
+CREATE TABLE TabTXWellheadXmas (LookUpRowID INT, [TX_PressureRating] DOUBLE, [TX_WeightPerWell] DOUBLE);
+INSERT INTO TabTXWellheadXmas VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabWEManifoldGasWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWEManifoldGasWeightMeta VALUES
+(620600, 'Flowrate', 'Flowrate', 37000, 20130, 3, 0),
+(620601, 'E_300_ANSI', 'E_300_ANSI', 13000, 4010, 3, 0),
+(620602, 'E_600_ANSI', 'E_600_ANSI', 13000, 4010, 3, 0),
+(620603, 'E_900_ANSI', 'E_900_ANSI', 13000, 4010, 3, 0),
+(620604, 'E_1500_ANSI', 'E_1500_ANSI', 13000, 4010, 3, 0);
+CREATE TABLE TabWEManifoldGasWeight (LookUpRowID INT, [Flowrate] DOUBLE, [E_300_ANSI] DOUBLE, [E_600_ANSI] DOUBLE, [E_900_ANSI] DOUBLE, [E_1500_ANSI] DOUBLE);
+INSERT INTO TabWEManifoldGasWeight VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
+CREATE TABLE TabWEManifoldLiquidWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWEManifoldLiquidWeightMeta VALUES
+(620600, 'Flowrate', 'Flowrate', 35000, 17150, 3, 0),
+(620601, 'E_300_ANSI', 'E_300_ANSI', 13000, 4010, 3, 0),
+(620602, 'E_600_ANSI', 'E_600_ANSI', 13000, 4010, 3, 0),
+(620603, 'E_900_ANSI', 'E_900_ANSI', 13000, 4010, 3, 0),
+(620604, 'E_1500_ANSI', 'E_1500_ANSI', 13000, 4010, 3, 0);
+CREATE TABLE TabWEManifoldLiquidWeight (LookUpRowID INT, [Flowrate] DOUBLE, [E_300_ANSI] DOUBLE, [E_600_ANSI] DOUBLE, [E_900_ANSI] DOUBLE, [E_1500_ANSI] DOUBLE);
+INSERT INTO TabWEManifoldLiquidWeight VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
+CREATE TABLE TabWEPowerDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWEPowerDistributionMeta VALUES
+(620400, 'Power_requirements', 'Power_requirements', 15000, 7010, 3, 0),
+(620401, 'Power_distribution_weight', 'Power_distribution_weight', 13000, 4010, 3, 0),
+(620402, 'Distribution_equipment_area', 'Distribution_equipment_area', 6000, 2000, 3, 0);
+CREATE TABLE TabWEPowerDistribution (LookUpRowID INT, [Power_requirements] DOUBLE, [Power_distribution_weight] DOUBLE, [Distribution_equipment_area] DOUBLE);
+INSERT INTO TabWEPowerDistribution VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tabSEDesignMgmtMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tabSEDesignMgmtMeta VALUES
+(100107, 'dictTypeColumn', 'dictTypeColumn', 0, 0, 3, 0),
+(100108, 'designTimeColumn', 'designTimeColumn', 0, 0, 3, 0);
+CREATE TABLE tabSEDesignMgmt (LookUpRowID INT, [dictTypeColumn] DOUBLE, [designTimeColumn] DOUBLE);
+INSERT INTO tabSEDesignMgmt VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tabSEProjManTimeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tabSEProjManTimeMeta VALUES
+(100207, 'dictTypeColumn', 'dictTypeColumn', 0, 0, 3, 0),
+(100208, 'projmanTimeColumn', 'projmanTimeColumn', 0, 0, 3, 0);
+CREATE TABLE tabSEProjManTime (LookUpRowID INT, [dictTypeColumn] DOUBLE, [projmanTimeColumn] DOUBLE);
+INSERT INTO tabSEProjManTime VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE tblDROnPPDrillDevMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblDROnPPDrillDevMeta VALUES
 (22100601, 'Depth', 'Depth', 1000, 1000, 3, 0),
@@ -2348,6 +2708,23 @@ CREATE TABLE tblDrillingCurves (LookUpRowID INT, [Point] DOUBLE, [Exploration] D
 INSERT INTO tblDrillingCurves VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE tblIFConstructionCampSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblIFConstructionCampSizeMeta VALUES
+(26102001, 'IF_CCamp_Manhours', 'IF_CCamp_Manhours', 27000, 12020, 3, 0),
+(26102002, 'IF_CCamp_Months', 'IF_CCamp_Months', 22000, 6050, 3, 0);
+CREATE TABLE tblIFConstructionCampSize (LookUpRowID INT, [IF_CCamp_Manhours] DOUBLE, [IF_CCamp_Months] DOUBLE);
+INSERT INTO tblIFConstructionCampSize VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblMeteringWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblMeteringWeightsMeta VALUES
+(132001, 'MMSCFDField', 'MMSCFDField', 37000, 20130, 3, 0),
+(132002, 'WeightTeField', 'WeightTeField', 13000, 4010, 3, 0),
+(132003, 'AreaM2Field', 'AreaM2Field', 6000, 2000, 3, 0);
+CREATE TABLE tblMeteringWeights (LookUpRowID INT, [MMSCFDField] DOUBLE, [WeightTeField] DOUBLE, [AreaM2Field] DOUBLE);
+INSERT INTO tblMeteringWeights VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
 CREATE TABLE tblOnVfdTechAirMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblOnVfdTechAirMeta VALUES
 (23500231, 'power', 'power', 0, 0, 3, 0),
@@ -2366,6 +2743,107 @@ CREATE TABLE tblOnVfdTechWater (LookUpRowID INT, [power] DOUBLE, [weight] DOUBLE
 INSERT INTO tblOnVfdTechWater VALUES
 (1, 0, 1, 1),
 (2, 1000000, 1, 1);
+CREATE TABLE tblPFManifoldMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPFManifoldMassBLCMeta VALUES
+(23101131, 'PFConDCSOilFlow_23101131', 'PFConDCSOilFlow_23101131', 0, 0, 3, 0),
+(23101161, 'PFConDCSGasFlow_23101161', 'PFConDCSGasFlow_23101161', 0, 0, 3, 0),
+(23101191, 'PFConDCSMass_23101191', 'PFConDCSMass_23101191', 13000, 4000, 3, 0),
+(23101231, 'PFConDCSOilFlow_23101231', 'PFConDCSOilFlow_23101231', 0, 0, 3, 0),
+(23101261, 'PFConDCSGasFlow_23101261', 'PFConDCSGasFlow_23101261', 0, 0, 3, 0),
+(23101291, 'PFConDCSMass_23101291', 'PFConDCSMass_23101291', 13000, 4000, 3, 0),
+(23101331, 'PFConCCSOilFlow_23101331', 'PFConCCSOilFlow_23101331', 0, 0, 3, 0),
+(23101361, 'PFConCCSGasFlow_23101361', 'PFConCCSGasFlow_23101361', 0, 0, 3, 0),
+(23101391, 'PFConCCSMass_23101391', 'PFConCCSMass_23101391', 13000, 4000, 3, 0),
+(23101431, 'PFConCCSOilFlow_23101431', 'PFConCCSOilFlow_23101431', 0, 0, 3, 0),
+(23101461, 'PFConCCSGasFlow_23101461', 'PFConCCSGasFlow_23101461', 0, 0, 3, 0),
+(23101491, 'PFConCCSMass_23101491', 'PFConCCSMass_23101491', 13000, 4000, 3, 0),
+(23101531, 'PFConBLCOilFlow_23101531', 'PFConBLCOilFlow_23101531', 0, 0, 3, 0),
+(23101561, 'PFConBLCGasFlow_23101561', 'PFConBLCGasFlow_23101561', 0, 0, 3, 0),
+(23101591, 'PFConBLCMass_23101591', 'PFConBLCMass_23101591', 13000, 4000, 3, 0),
+(23101631, 'PFConBLCOilFlow_23101631', 'PFConBLCOilFlow_23101631', 0, 0, 3, 0),
+(23101661, 'PFConBLCGasFlow_23101661', 'PFConBLCGasFlow_23101661', 0, 0, 3, 0),
+(23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0);
+CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE);
+INSERT INTO tblPFManifoldMassBLC VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPLOnStationSafetyMeta VALUES
+(102149, 'AddWorstCasePerKm2', 'AddWorstCasePerKm2', 6000, 2000, 3, 0),
+(102150, 'MultiplierUpperLimit_m2', 'MultiplierUpperLimit_m2', 6000, 2000, 3, 0),
+(658730, 'AreaFrom_m2', 'AreaFrom_m2', 6000, 2000, 3, 0),
+(659030, 'Power_kW', 'Power_kW', 15000, 7010, 3, 0);
+CREATE TABLE tblPLOnStationSafety (LookUpRowID INT, [AddWorstCasePerKm2] DOUBLE, [MultiplierUpperLimit_m2] DOUBLE, [AreaFrom_m2] DOUBLE, [Power_kW] DOUBLE);
+INSERT INTO tblPLOnStationSafety VALUES
+(1, 1, 0, 0, 1),
+(2, 1, 1000000, 1000000, 1);
+CREATE TABLE tblPRDepuraterAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRDepuraterAreaMeta VALUES
+(621150, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621151, 'AreaSqM', 'AreaSqM', 6000, 2000, 3, 0);
+CREATE TABLE tblPRDepuraterArea (LookUpRowID INT, [Mbpd] DOUBLE, [AreaSqM] DOUBLE);
+INSERT INTO tblPRDepuraterArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRDepuraterPowerMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRDepuraterPowerMeta VALUES
+(621160, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621161, 'PowerKw', 'PowerKw', 15000, 7010, 3, 0);
+CREATE TABLE tblPRDepuraterPower (LookUpRowID INT, [Mbpd] DOUBLE, [PowerKw] DOUBLE);
+INSERT INTO tblPRDepuraterPower VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRDepuraterWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRDepuraterWeightMeta VALUES
+(621140, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621141, 'WeightTe', 'WeightTe', 13000, 4010, 3, 0);
+CREATE TABLE tblPRDepuraterWeight (LookUpRowID INT, [Mbpd] DOUBLE, [WeightTe] DOUBLE);
+INSERT INTO tblPRDepuraterWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRFlashDrumAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRFlashDrumAreaMeta VALUES
+(621110, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621111, 'AreaSqM', 'AreaSqM', 6000, 2000, 3, 0);
+CREATE TABLE tblPRFlashDrumArea (LookUpRowID INT, [Mbpd] DOUBLE, [AreaSqM] DOUBLE);
+INSERT INTO tblPRFlashDrumArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRFlashDrumWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRFlashDrumWeightMeta VALUES
+(621100, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621101, 'WeightTe', 'WeightTe', 13000, 4010, 3, 0);
+CREATE TABLE tblPRFlashDrumWeight (LookUpRowID INT, [Mbpd] DOUBLE, [WeightTe] DOUBLE);
+INSERT INTO tblPRFlashDrumWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRTPSAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRTPSAreaMeta VALUES
+(621130, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621131, 'AreaSqM', 'AreaSqM', 6000, 2000, 3, 0);
+CREATE TABLE tblPRTPSArea (LookUpRowID INT, [Mbpd] DOUBLE, [AreaSqM] DOUBLE);
+INSERT INTO tblPRTPSArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRTPSWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRTPSWeightMeta VALUES
+(621120, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621121, 'WeightTe', 'WeightTe', 13000, 4010, 3, 0);
+CREATE TABLE tblPRTPSWeight (LookUpRowID INT, [Mbpd] DOUBLE, [WeightTe] DOUBLE);
+INSERT INTO tblPRTPSWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfInCompositionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfInCompositionMeta VALUES
+(100996, 'WobbeNumber', 'WobbeNumber', 0, 0, 3, 0),
+(30100761, 'CompositionC1Percent', 'CompositionC1Percent', 0, 0, 3, 0),
+(30100791, 'CompositionC2Percent', 'CompositionC2Percent', 0, 0, 3, 0),
+(30100821, 'CompositionC3Percent', 'CompositionC3Percent', 0, 0, 3, 0),
+(30100851, 'CompositionC4Percent', 'CompositionC4Percent', 0, 0, 3, 0);
+CREATE TABLE tblRtfInComposition (LookUpRowID INT, [WobbeNumber] DOUBLE, [CompositionC1Percent] DOUBLE, [CompositionC2Percent] DOUBLE, [CompositionC3Percent] DOUBLE, [CompositionC4Percent] DOUBLE);
+INSERT INTO tblRtfInComposition VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
 CREATE TABLE tblRtfLoadingUnloadingArmsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfLoadingUnloadingArmsMeta VALUES
 (100883, 'Dia', 'Dia', 1000, 1070, 3, 0),
@@ -2375,6 +2853,88 @@ CREATE TABLE tblRtfLoadingUnloadingArms (LookUpRowID INT, [Dia] DOUBLE, [TonsPer
 INSERT INTO tblRtfLoadingUnloadingArms VALUES
 (1, 0, 1, 1),
 (2, 1000000, 1, 1);
+CREATE TABLE tblRtfOnAirSeparationUnitSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnAirSeparationUnitSizeMeta VALUES
+(102156, 'Width_ft', 'Width_ft', 0, 0, 3, 0),
+(30103434, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 0, 0, 3, 0),
+(30103464, 'Weight_lb', 'Weight_lb', 0, 0, 3, 0),
+(30103494, 'RtfOn_AirSepUnitArea', 'RtfOn_AirSepUnitArea', 0, 0, 3, 0),
+(30103524, 'RtfOn_AirSepUnitPower', 'RtfOn_AirSepUnitPower', 0, 0, 3, 0);
+CREATE TABLE tblRtfOnAirSeparationUnitSize (LookUpRowID INT, [Width_ft] DOUBLE, [RtfOnAirSeparationUnitSizeMaximumMMscfd] DOUBLE, [Weight_lb] DOUBLE, [RtfOn_AirSepUnitArea] DOUBLE, [RtfOn_AirSepUnitPower] DOUBLE);
+INSERT INTO tblRtfOnAirSeparationUnitSize VALUES
+(1, 1, 0, 1, 1, 1),
+(2, 1, 1000000, 1, 1, 1);
+CREATE TABLE tblRtfOnMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMassBLCMeta VALUES
+(100975, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
+(100976, 'DependentVariableUnit', 'DependentVariableUnit', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMassBLC (LookUpRowID INT, [IndependentVariableName] DOUBLE, [DependentVariableUnit] DOUBLE);
+INSERT INTO tblRtfOnMassBLC VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnMassCCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMassCCSMeta VALUES
+(100973, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
+(100974, 'DependentVariableUnit', 'DependentVariableUnit', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMassCCS (LookUpRowID INT, [IndependentVariableName] DOUBLE, [DependentVariableUnit] DOUBLE);
+INSERT INTO tblRtfOnMassCCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnMassDCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMassDCSMeta VALUES
+(100971, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
+(100972, 'DependentVariableUnit', 'DependentVariableUnit', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMassDCS (LookUpRowID INT, [IndependentVariableName] DOUBLE, [DependentVariableUnit] DOUBLE);
+INSERT INTO tblRtfOnMassDCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnMeteringMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMeteringMeta VALUES
+(100873, 'MeteringRate', 'MeteringRate', 99000, 67007, 3, 0),
+(100874, 'Weight', 'Weight', 13000, 4010, 3, 0),
+(100875, 'Area', 'Area', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMetering (LookUpRowID INT, [MeteringRate] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE);
+INSERT INTO tblRtfOnMetering VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tblRtfOnSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnSafetyMeta VALUES
+(100822, 'Slope1', 'Slope1', 9000, 16000, 3, 0),
+(100823, 'MaximumWtKg', 'MaximumWtKg', 13000, 4010, 3, 0),
+(100824, 'MaximumWtKg2', 'MaximumWtKg2', 6000, 2000, 3, 0),
+(100825, 'MaximumWtKg5', 'MaximumWtKg5', 15000, 7010, 3, 0);
+CREATE TABLE tblRtfOnSafety (LookUpRowID INT, [Slope1] DOUBLE, [MaximumWtKg] DOUBLE, [MaximumWtKg2] DOUBLE, [MaximumWtKg5] DOUBLE);
+INSERT INTO tblRtfOnSafety VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE tblRtfOnUtilFGMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnUtilFGMeta VALUES
+(100869, 'FieldMMscfdFuelGasUse', 'FieldMMscfdFuelGasUse', 37000, 20130, 3, 0),
+(100870, 'FieldTeFuelGasUtils', 'FieldTeFuelGasUtils', 13000, 4010, 3, 0),
+(100871, 'Slope1', 'Slope1', 37000, 20130, 3, 0),
+(100872, 'Intercept2', 'Intercept2', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnUtilFG (LookUpRowID INT, [FieldMMscfdFuelGasUse] DOUBLE, [FieldTeFuelGasUtils] DOUBLE, [Slope1] DOUBLE, [Intercept2] DOUBLE);
+INSERT INTO tblRtfOnUtilFG VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblRtfOnUtilHMMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnUtilHMMeta VALUES
+(100865, 'FieldHeatingMedium', 'FieldHeatingMedium', 15000, 7020, 3, 0),
+(100866, 'FieldTeHMUtils', 'FieldTeHMUtils', 13000, 4010, 3, 0),
+(100867, 'Slope1', 'Slope1', 51000, 31020, 3, 0),
+(100868, 'Intercept2', 'Intercept2', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnUtilHM (LookUpRowID INT, [FieldHeatingMedium] DOUBLE, [FieldTeHMUtils] DOUBLE, [Slope1] DOUBLE, [Intercept2] DOUBLE);
+INSERT INTO tblRtfOnUtilHM VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblSemiNewDesignProjManMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblSemiNewDesignProjManMeta VALUES
+(100815, 'topsidesWeightColumn', 'topsidesWeightColumn', 13000, 4010, 3, 0),
+(100817, 'projManTimeColumn', 'projManTimeColumn', 0, 0, 3, 0);
+CREATE TABLE tblSemiNewDesignProjMan (LookUpRowID INT, [topsidesWeightColumn] DOUBLE, [projManTimeColumn] DOUBLE);
+INSERT INTO tblSemiNewDesignProjMan VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE tblShoreApproachBeachVesselDurationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblShoreApproachBeachVesselDurationMeta VALUES
 (100703, 'Nominal_in', 'Nominal_in', 1000, 1070, 3, 0),
@@ -2423,15 +2983,221 @@ CREATE TABLE tblShoreApproachFjordVesselDuration (LookUpRowID INT, [Nominal_in] 
 INSERT INTO tblShoreApproachFjordVesselDuration VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 0),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
+CREATE TABLE tblTFMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTFMassBLCMeta VALUES
+(100965, 'Interval_m3h', 'Interval_m3h', 35000, 17020, 3, 0),
+(100966, 'SkidWeight_te', 'SkidWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTFMassBLC (LookUpRowID INT, [Interval_m3h] DOUBLE, [SkidWeight_te] DOUBLE);
+INSERT INTO tblTFMassBLC VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTFMassCCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTFMassCCSMeta VALUES
+(100963, 'Interval_m3h', 'Interval_m3h', 35000, 17020, 3, 0),
+(100964, 'SkidWeight_te', 'SkidWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTFMassCCS (LookUpRowID INT, [Interval_m3h] DOUBLE, [SkidWeight_te] DOUBLE);
+INSERT INTO tblTFMassCCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTFMassDCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTFMassDCSMeta VALUES
+(100961, 'Interval_m3h', 'Interval_m3h', 35000, 17020, 3, 0),
+(100962, 'SkidWeight_te', 'SkidWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTFMassDCS (LookUpRowID INT, [Interval_m3h] DOUBLE, [SkidWeight_te] DOUBLE);
+INSERT INTO tblTFMassDCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolBlastWallMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolBlastWallMeta VALUES
+(100959, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100960, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolBlastWall (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolBlastWall VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolConCommsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolConCommsMeta VALUES
+(100957, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100958, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolConComms (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolConComms VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolDrillingMeta VALUES
+(100955, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100956, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolDrilling (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolDrilling VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolElectricalBuildingsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolElectricalBuildingsMeta VALUES
+(100953, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100954, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolElectricalBuildings (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolElectricalBuildings VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolFacilitiesForSubseaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolFacilitiesForSubseaMeta VALUES
+(100951, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100952, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolFacilitiesForSubsea (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolFacilitiesForSubsea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolFlareMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolFlareMeta VALUES
+(100949, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100950, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolFlare (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolFlare VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolGasCompExpMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolGasCompExpMeta VALUES
+(100947, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100948, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolGasCompExp (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolGasCompExp VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolGasCompGIGLMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolGasCompGIGLMeta VALUES
+(100945, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100946, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolGasCompGIGL (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolGasCompGIGL VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolGasProMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolGasProMeta VALUES
+(100863, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100864, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolGasPro (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolGasPro VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolMatElecMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolMatElecMeta VALUES
+(100943, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100944, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolMatElec (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolMatElec VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolMatInstrMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolMatInstrMeta VALUES
+(100941, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100942, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolMatInstr (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolMatInstr VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolMatOthersMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolMatOthersMeta VALUES
+(100939, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100940, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolMatOthers (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolMatOthers VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolMatPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolMatPipeMeta VALUES
+(100937, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100938, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolMatPipe (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolMatPipe VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolMatSteelMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolMatSteelMeta VALUES
+(100935, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100936, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolMatSteel (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolMatSteel VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolOilExpMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolOilExpMeta VALUES
+(100933, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100934, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolOilExp (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolOilExp VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolOilProMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolOilProMeta VALUES
+(100931, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100932, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolOilPro (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolOilPro VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolPowerMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolPowerMeta VALUES
+(100929, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100930, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolPower (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolPower VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolQuartersMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolQuartersMeta VALUES
+(100927, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100928, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolQuarters (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolQuarters VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolUtilsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolUtilsMeta VALUES
+(100925, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100926, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolUtils (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolUtils VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolWaterInjMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolWaterInjMeta VALUES
+(100923, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100924, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolWaterInj (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolWaterInj VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXABHazVolWellheadMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXABHazVolWellheadMeta VALUES
+(100921, 'PRES', 'PRES', 18000, 9060, 3, 0),
+(100922, 'VOL', 'VOL', 38000, 21000, 3, 0);
+CREATE TABLE tblTXABHazVolWellhead (LookUpRowID INT, [PRES] DOUBLE, [VOL] DOUBLE);
+INSERT INTO tblTXABHazVolWellhead VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE tblTXDesignMgmtMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblTXDesignMgmtMeta VALUES
 (100677, 'eDesignMgmtDesignDryWeightTE', 'eDesignMgmtDesignDryWeightTE', 13000, 4010, 3, 0),
 (100678, 'eDesignMgmtDesignDesignMhrsTE', 'eDesignMgmtDesignDesignMhrsTE', 31000, 13020, 3, 0),
+(100679, 'eDesignMgmtDesignDesignMhrsPean', 'eDesignMgmtDesignDesignMhrsPean', 31000, 13020, 3, 0),
+(100680, 'eDesignMgmtDesignDesignMhrsQuarters', 'eDesignMgmtDesignDesignMhrsQuarters', 31000, 13020, 3, 0),
+(100681, 'eDesignMgmtDesignDesignMhrsDrilling', 'eDesignMgmtDesignDesignMhrsDrilling', 31000, 13020, 3, 0),
 (100682, 'eDesignMgmtDesignProjMgmtRatio', 'eDesignMgmtDesignProjMgmtRatio', 0, 0, 3, 0);
-CREATE TABLE tblTXDesignMgmt (LookUpRowID INT, [eDesignMgmtDesignDryWeightTE] DOUBLE, [eDesignMgmtDesignDesignMhrsTE] DOUBLE, [eDesignMgmtDesignProjMgmtRatio] DOUBLE);
+CREATE TABLE tblTXDesignMgmt (LookUpRowID INT, [eDesignMgmtDesignDryWeightTE] DOUBLE, [eDesignMgmtDesignDesignMhrsTE] DOUBLE, [eDesignMgmtDesignDesignMhrsPean] DOUBLE, [eDesignMgmtDesignDesignMhrsQuarters] DOUBLE, [eDesignMgmtDesignDesignMhrsDrilling] DOUBLE, [eDesignMgmtDesignProjMgmtRatio] DOUBLE);
 INSERT INTO tblTXDesignMgmt VALUES
-(1, 0, 1, 1),
-(2, 1000000, 1, 1);
+(1, 0, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1);
+CREATE TABLE tblTXDesignMgmtCompactMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXDesignMgmtCompactMeta VALUES
+(100773, 'eDesignMgmtDetailedFEED_Compact_DryWeight_TE', 'eDesignMgmtDetailedFEED_Compact_DryWeight_TE', 13000, 4010, 3, 0),
+(100774, 'eDesignMgmtDetailedFEED_Compact_DesignMhrsTE', 'eDesignMgmtDetailedFEED_Compact_DesignMhrsTE', 31000, 13020, 3, 0),
+(100775, 'eDesignMgmtDetailedFEED_Compact_DesignMhrsPean', 'eDesignMgmtDetailedFEED_Compact_DesignMhrsPean', 31000, 13020, 3, 0),
+(100776, 'eDesignMgmtDetailedFEED_Compact_DesignMhrsQuarters', 'eDesignMgmtDetailedFEED_Compact_DesignMhrsQuarters', 31000, 13020, 3, 0),
+(100777, 'eDesignMgmtDetailedFEED_Compact_DesignMhrsRatio', 'eDesignMgmtDetailedFEED_Compact_DesignMhrsRatio', 0, 0, 3, 0);
+CREATE TABLE tblTXDesignMgmtCompact (LookUpRowID INT, [eDesignMgmtDetailedFEED_Compact_DryWeight_TE] DOUBLE, [eDesignMgmtDetailedFEED_Compact_DesignMhrsTE] DOUBLE, [eDesignMgmtDetailedFEED_Compact_DesignMhrsPean] DOUBLE, [eDesignMgmtDetailedFEED_Compact_DesignMhrsQuarters] DOUBLE, [eDesignMgmtDetailedFEED_Compact_DesignMhrsRatio] DOUBLE);
+INSERT INTO tblTXDesignMgmtCompact VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
 CREATE TABLE tblTXQuarterCabinWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblTXQuarterCabinWeightsMeta VALUES
 (100803, '_TXQuarter_SingleCabinWeight', '_TXQuarter_SingleCabinWeight', 13000, 4010, 3, 0),
@@ -2458,5 +3224,94 @@ CREATE TABLE tblTxVfdTechWater (LookUpRowID INT, [RATING] DOUBLE, [WEIGHT] DOUBL
 INSERT INTO tblTxVfdTechWater VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE tblUtilitiesChemicalInjectionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesChemicalInjectionMeta VALUES
+(100638, 'Chemical_System_ID', 'Chemical_System_ID', 0, 0, 3, 0),
+(100639, 'Chemical_System_Name', 'Chemical_System_Name', 0, 0, 3, 0),
+(100640, 'DosageRateLow_ppm', 'DosageRateLow_ppm', 103000, 71000, 3, 0),
+(100641, 'DosageRateMed_ppm', 'DosageRateMed_ppm', 103000, 71000, 3, 0),
+(100642, 'DosageRateHigh_ppm', 'DosageRateHigh_ppm', 103000, 71000, 3, 0),
+(100643, 'ChemicalDBID', 'ChemicalDBID', 0, 0, 3, 0),
+(100644, 'PumpsPerTank', 'PumpsPerTank', 0, 0, 3, 0),
+(100645, 'AppliesToStream', 'AppliesToStream', 0, 0, 3, 0),
+(100646, 'ChemicalUnitCostId', 'ChemicalUnitCostId', 0, 0, 3, 0);
+CREATE TABLE tblUtilitiesChemicalInjection (LookUpRowID INT, [Chemical_System_ID] DOUBLE, [Chemical_System_Name] TEXT, [DosageRateLow_ppm] DOUBLE, [DosageRateMed_ppm] DOUBLE, [DosageRateHigh_ppm] DOUBLE, [ChemicalDBID] DOUBLE, [PumpsPerTank] DOUBLE, [AppliesToStream] DOUBLE, [ChemicalUnitCostId] DOUBLE);
+INSERT INTO tblUtilitiesChemicalInjection VALUES
+(1, 0, 'row1', 1, 1, 1, 0, 1, 1, 1),
+(2, 1000000, 'row2', 1, 1, 1, 1000000, 1, 1, 1);
+CREATE TABLE tblUtilitiesCoolingMediumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesCoolingMediumMeta VALUES
+(100859, 'PowerItem', 'PowerItem', 51000, 31020, 3, 0),
+(100860, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0),
+(100861, 'MaxCapacity_MW', 'MaxCapacity_MW', 51000, 31020, 3, 0),
+(100862, 'Weight_te', 'Weight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesCoolingMedium (LookUpRowID INT, [PowerItem] DOUBLE, [WeightItem] DOUBLE, [MaxCapacity_MW] DOUBLE, [Weight_te] DOUBLE);
+INSERT INTO tblUtilitiesCoolingMedium VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblUtilitiesFlareSystemMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesFlareSystemMeta VALUES
+(100915, 'CapacityItem', 'CapacityItem', 37000, 20130, 3, 0),
+(100916, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesFlareSystem (LookUpRowID INT, [CapacityItem] DOUBLE, [WeightItem] DOUBLE);
+INSERT INTO tblUtilitiesFlareSystem VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblUtilitiesHeatingMediumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesHeatingMediumMeta VALUES
+(100855, 'PowerItem', 'PowerItem', 51000, 31020, 3, 0),
+(100856, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0),
+(100857, 'MaxCapacity_MW', 'MaxCapacity_MW', 51000, 31020, 3, 0),
+(100858, 'Weight_te', 'Weight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesHeatingMedium (LookUpRowID INT, [PowerItem] DOUBLE, [WeightItem] DOUBLE, [MaxCapacity_MW] DOUBLE, [Weight_te] DOUBLE);
+INSERT INTO tblUtilitiesHeatingMedium VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblUtilitiesProducedWaterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesProducedWaterMeta VALUES
+(100913, 'CapacityItem', 'CapacityItem', 35000, 17160, 3, 0),
+(100914, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesProducedWater (LookUpRowID INT, [CapacityItem] DOUBLE, [WeightItem] DOUBLE);
+INSERT INTO tblUtilitiesProducedWater VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblUtilitiesSeaWaterLiftSystemMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesSeaWaterLiftSystemMeta VALUES
+(100852, 'CapacityItem', 'CapacityItem', 35000, 17160, 3, 0),
+(100853, 'FloatingWeightItem', 'FloatingWeightItem', 13000, 4010, 3, 0),
+(100854, 'FIJWeightItem', 'FIJWeightItem', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesSeaWaterLiftSystem (LookUpRowID INT, [CapacityItem] DOUBLE, [FloatingWeightItem] DOUBLE, [FIJWeightItem] DOUBLE);
+INSERT INTO tblUtilitiesSeaWaterLiftSystem VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tblWEPigLaunchMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblWEPigLaunchMeta VALUES
+(100849, 'Prod_Inlet_Prod_inlet_diameter', 'Prod_Inlet_Prod_inlet_diameter', 1000, 1070, 3, 0),
+(100850, 'Weight', 'Weight', 13000, 4010, 3, 0),
+(100851, 'Area', 'Area', 6000, 2000, 3, 0);
+CREATE TABLE tblWEPigLaunch (LookUpRowID INT, [Prod_Inlet_Prod_inlet_diameter] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE);
+INSERT INTO tblWEPigLaunch VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tblWIFineFilterWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblWIFineFilterWeightsMeta VALUES
+(100845, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
+(100846, 'WEIGHT_100846', 'WEIGHT_100846', 13000, 4010, 3, 0),
+(100847, 'throughput', 'throughput', 0, 0, 3, 0),
+(100848, 'weight_100848', 'weight_100848', 0, 0, 3, 0);
+CREATE TABLE tblWIFineFilterWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100846] DOUBLE, [throughput] DOUBLE, [weight_100848] DOUBLE);
+INSERT INTO tblWIFineFilterWeights VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblWIVacuumDeaeratorWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblWIVacuumDeaeratorWeightsMeta VALUES
+(100841, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
+(100842, 'WEIGHT_100842', 'WEIGHT_100842', 13000, 4010, 3, 0),
+(100843, 'throughput', 'throughput', 0, 0, 3, 0),
+(100844, 'weight_100844', 'weight_100844', 0, 0, 3, 0);
+CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100842] DOUBLE, [throughput] DOUBLE, [weight_100844] DOUBLE);
+INSERT INTO tblWIVacuumDeaeratorWeights VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
 CREATE TABLE Overall (ContractingStrategyName TEXT, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT);
 INSERT INTO Overall VALUES ('Technical data', '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, 0);

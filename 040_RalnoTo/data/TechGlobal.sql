@@ -9,11 +9,11 @@ INSERT INTO TechnicalData VALUES
 (16, 'AerogelThermalConductivities', 1, 54000, 34010, NULL, 0),
 (19, 'AmbientReferenceTemperature', 1, 17000, 8010, NULL, 0),
 (20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0),
-(21, 'AttachmentMaterialCost', 1, 0, 0, NULL, 0),
-(22, 'AttachmentMaterialCostFabricationData', 1, 0, 0, NULL, 0),
-(23, 'AttachmentMaterialCostLabourData', 1, 0, 0, NULL, 0),
 (24, 'AverageSeabedTemperature', 1, 17000, 8010, NULL, 0),
 (25, 'Aviation_RatioPersons_UAvFueR', 1, 13000, 4010, NULL, 0),
+(101, 'BULK_TerminalStoragePressurisedElectrical', 1, 0, 0, NULL, 0),
+(109, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 1, 0, 0, NULL, 0),
+(110, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 1, 0, 0, NULL, 0),
 (175, 'BulletVesselVapourSpace', 1, 0, 0, NULL, 0),
 (185, 'COMPRESSOR_HP_CUTOFF', 1, 0, 0, NULL, 0),
 (186, 'COMPS_PER_TRAIN', 1, 0, 0, NULL, 0),
@@ -25,12 +25,9 @@ INSERT INTO TechnicalData VALUES
 (195, 'CardUserDefineInsuranceCostPercent_DefaultTypes', 1, 0, 0, NULL, 0),
 (196, 'CardUserDefineMaterialCostFreightPercent', 1, 0, 0, NULL, 0),
 (197, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 1, 0, 0, NULL, 0),
-(204, 'ChemicalDosageTopsideOilProcessing', 1, 0, 0, NULL, 0),
-(205, 'ChemicalDosageTopsideOther', 1, 0, 0, NULL, 0),
-(206, 'ChemicalDosageTopsideSubsea', 1, 0, 0, NULL, 0),
-(207, 'ChemicalDosageTopsideWaterInjection', 1, 0, 0, NULL, 0),
+(205, 'ChemicalDosageTopsideOther', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
 (208, 'ChemicalInjection_Percent', 1, 0, 0, NULL, 0),
-(209, 'ChemicalInjection_StorageTables', 1, 0, 0, NULL, 0),
+(209, 'ChemicalInjection_StorageTables', NULL, 0, 0, 'TabTFSafety', 0),
 (214, 'ClosedDrains_AtmosphericStoragePercent', 1, 0, 0, NULL, 0),
 (215, 'ClosedDrains_EmergencyPowerPercentTables', 1, 0, 0, NULL, 0),
 (216, 'ClosedDrains_GasolineExportPumpingPercent', 1, 0, 0, NULL, 0),
@@ -45,78 +42,27 @@ INSERT INTO TechnicalData VALUES
 (225, 'Closed_Factor_UCloseD_UGinj', 1, 0, 0, NULL, 0),
 (226, 'Closed_Factor_UCloseD_UOil', 1, 0, 0, NULL, 0),
 (227, 'Closed_Factor_UCloseD_UWell', 1, 0, 0, NULL, 0),
-(228, 'CollapseFactorPerMaterial', NULL, 0, 0, NULL, 0),
+(228, 'CollapseFactorPerMaterial', NULL, 0, 0, 'CollapseFactorPerMaterial', 0),
 (234, 'CompressionEquipmentClosedDrainsFactor', 1, 0, 0, NULL, 0),
 (235, 'CompressionEquipmentDieselStorageFactor', 1, 0, 0, NULL, 0),
 (236, 'CompressionEquipmentFlareAndVentFactor', 1, 0, 0, NULL, 0),
 (237, 'CompressionEquipmentFuelGasFactor', 1, 0, 0, NULL, 0),
 (238, 'CompressionEquipmentInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0),
 (239, 'CompressionEquipmentOpenDrainsFactor', 1, 0, 0, NULL, 0),
-(242, 'ConstructionDaysTank36Ni', NULL, 31000, 13020, NULL, 0),
-(243, 'ConstructionDaysTank3GMembranePrestressed', NULL, 31000, 13020, NULL, 0),
-(244, 'ConstructionDaysTank3GMembraneSelfSupporting', NULL, 31000, 13020, NULL, 0),
-(245, 'ConstructionDaysTank9Ni', NULL, 31000, 13020, NULL, 0),
-(246, 'ConstructionFactorArctic', NULL, 31000, 13020, NULL, 0),
-(247, 'ConstructionFactorInPolarIce', NULL, 31000, 13020, NULL, 0),
-(248, 'ConstructionFactorMangrove', NULL, 31000, 13020, NULL, 0),
-(249, 'ConstructionFactorMarine', NULL, 31000, 13020, NULL, 0),
-(250, 'ConstructionFactorOnshore', NULL, 31000, 13020, NULL, 0),
-(251, 'ConstructionFactorRugged', NULL, 31000, 13020, NULL, 0),
-(252, 'ConstructionFactorTransition', NULL, 31000, 13020, NULL, 0),
-(254, 'ConstructionLabourUnitRateBreakwater', 1, 0, 0, NULL, 0),
-(255, 'ConstructionLabourUnitRateElectrical', 1, 0, 0, NULL, 0),
-(256, 'ConstructionLabourUnitRateEquipInstallation', 1, 0, 0, NULL, 0),
-(257, 'ConstructionLabourUnitRateInstruments', 1, 0, 0, NULL, 0),
-(259, 'ConstructionLabourUnitRateOthers', 1, 0, 0, NULL, 0),
-(260, 'ConstructionLabourUnitRatePiping', 1, 0, 0, NULL, 0),
-(261, 'ConstructionLabourUnitRatePipingCryogenic', 1, 0, 0, NULL, 0),
-(262, 'ConstructionLabourUnitRateSitePrep', 1, 0, 0, NULL, 0),
-(263, 'ConstructionLabourUnitRateSkid', 1, 0, 0, NULL, 0),
-(264, 'ConstructionLabourUnitRateSlipway', 1, 0, 0, NULL, 0),
-(265, 'ConstructionLabourUnitRateSteelwork', 1, 0, 0, NULL, 0),
-(266, 'ConstructionLabourUnitRateTankExcavation', 1, 0, 0, NULL, 0),
-(267, 'ConstructionLabourUnitRateTankInstallation', 1, 0, 0, NULL, 0),
-(272, 'ConstructionManhourUnitsFactorArctic', NULL, 31000, 13020, NULL, 0),
-(273, 'ConstructionManhourUnitsFactorInPolarIce', NULL, 31000, 13020, NULL, 0),
-(274, 'ConstructionManhourUnitsFactorMangrove', NULL, 31000, 13020, NULL, 0),
-(275, 'ConstructionManhourUnitsFactorMarine', NULL, 31000, 13020, NULL, 0),
-(276, 'ConstructionManhourUnitsFactorOnshore', NULL, 31000, 13020, NULL, 0),
-(277, 'ConstructionManhourUnitsFactorRugged', NULL, 31000, 13020, NULL, 0),
-(278, 'ConstructionManhourUnitsFactorTransition', NULL, 31000, 13020, NULL, 0),
-(279, 'ConstructionManhourUnitsLngFlowlineArctic', NULL, 31000, 13020, NULL, 0),
-(280, 'ConstructionManhourUnitsLngFlowlineInPolarIce', NULL, 31000, 13020, NULL, 0),
-(281, 'ConstructionManhourUnitsLngFlowlineMangrove', NULL, 31000, 13020, NULL, 0),
-(282, 'ConstructionManhourUnitsLngFlowlineMarine', NULL, 31000, 13020, NULL, 0),
-(283, 'ConstructionManhourUnitsLngFlowlineOnshore', NULL, 31000, 13020, NULL, 0),
-(284, 'ConstructionManhourUnitsLngFlowlineRugged', NULL, 31000, 13020, NULL, 0),
-(285, 'ConstructionManhourUnitsLngFlowlineTransition', NULL, 31000, 13020, NULL, 0),
-(287, 'ConstructionManhourUnitsTankExcavation', 1, 0, 0, NULL, 0),
-(290, 'ConstructionManhoursBreakwater', 1, 0, 0, NULL, 0),
-(297, 'ConstructionManhoursPipingCryogenic', 1, 0, 0, NULL, 0),
-(299, 'ConstructionManhoursSlipway', 1, 0, 0, NULL, 0),
-(307, 'Contingency', 1, 0, 0, NULL, 0),
+(242, 'ConstructionDaysTank36Ni', NULL, 0, 0, 'tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize', 0),
+(243, 'ConstructionDaysTank3GMembranePrestressed', NULL, 0, 0, 'tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize', 0),
+(244, 'ConstructionDaysTank3GMembraneSelfSupporting', NULL, 0, 0, 'tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize', 0),
+(245, 'ConstructionDaysTank9Ni', NULL, 0, 0, 'tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize', 0),
+(308, 'ControlCentre_Size_te_Item', NULL, 0, 0, 'tblTFMassCCS', 0),
 (309, 'Cool_Factor_UCMedium', NULL, 0, 0, NULL, 0),
-(312, 'CostCivilUnitBuildings', 1, 0, 0, NULL, 0),
-(313, 'CostCivilUnitFoundations', 1, 0, 0, NULL, 0),
-(314, 'CostCivilUnitRoads', 1, 0, 0, NULL, 0),
-(315, 'CostCivilUnitVehicleAccess', 1, 0, 0, NULL, 0),
 (322, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 1, 0, 0, NULL, 0),
 (323, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleImport', 1, 0, 0, NULL, 0),
 (357, 'CostInsuranceAsPercentage', 1, 0, 0, NULL, 0),
-(401, 'CostSheetItem_ChemicalInjectionStorage', 1, 0, 0, NULL, 0),
-(402, 'CostSheetItem_ClosedDrains', 1, 0, 0, NULL, 0),
-(403, 'CostSheetItem_CoolingMedium', 1, 0, 0, NULL, 0),
-(404, 'CostSheetItem_DieselStorage', 1, 0, 0, NULL, 0),
-(405, 'CostSheetItem_Firefighting', 1, 0, 0, NULL, 0),
-(406, 'CostSheetItem_FlareAndVent', 1, 0, 0, NULL, 0),
-(407, 'CostSheetItem_FuelGas', 1, 0, 0, NULL, 0),
-(408, 'CostSheetItem_HeatingMedium', 1, 0, 0, NULL, 0),
-(409, 'CostSheetItem_InertGas', 1, 0, 0, NULL, 0),
-(410, 'CostSheetItem_InstrumentAndPlantAir', 1, 0, 0, NULL, 0),
-(411, 'CostSheetItem_OpenDrains', 1, 0, 0, NULL, 0),
-(412, 'CostSheetItem_Other', 1, 0, 0, NULL, 0),
-(413, 'CostSheetItem_PlantWater', 1, 0, 0, NULL, 0),
 (457, 'Crusoe_pipelineTemer', 1, 17000, 8010, NULL, 0),
+(465, 'DCS_Size_te_Item', NULL, 0, 0, 'tblTFMassDCS', 0),
+(503, 'DecomFPSOContTotOffshore', 1, 0, 0, NULL, 0),
+(509, 'DecomFPSOInstOffshore', 1, 0, 0, NULL, 0),
+(607, 'DecomSparScrapOffshore', 1, 0, 0, NULL, 0),
 (706, 'DefaultARA', 1, 22000, 6020, NULL, 0),
 (707, 'DefaultAvgAmbientTemperature', 1, 17000, 8010, NULL, 0),
 (713, 'DefaultFlowlineLength', 1, 1000, 1000, NULL, 0),
@@ -129,7 +75,7 @@ INSERT INTO TechnicalData VALUES
 (724, 'DieselFuel_GeneratorSetPercent', 1, 0, 0, NULL, 0),
 (725, 'Diesel_Factor_UDiesel_IntPow', 1, 0, 0, NULL, 0),
 (726, 'Diesel_Factor_UDiesel_IntPowDri', 1, 0, 0, NULL, 0),
-(729, 'DownloadLinePipeSize', NULL, 0, 0, NULL, 0),
+(729, 'DownloadLinePipeSize', NULL, 0, 0, 'DownloadLinePipeSize', 0),
 (743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 32000, 15050, NULL, 0),
 (744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 32000, 15050, NULL, 0),
 (745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 32000, 15050, NULL, 0),
@@ -144,10 +90,9 @@ INSERT INTO TechnicalData VALUES
 (756, 'EMERGENCY_DEMAND_FACTOR', 1, 0, 0, NULL, 0),
 (769, 'EmergencyGenSizingCooldownMultiplier', 1, 0, 0, NULL, 0),
 (776, 'EthaneMolecularWeight', 1, 0, 0, NULL, 0),
-(777, 'ExplorationWells', NULL, 0, 0, NULL, 0),
+(777, 'ExplorationWells', NULL, 0, 0, 'ExplorationWells', 0),
 (778, 'ExportCompressorTrainControl', 1, 0, 0, NULL, 0),
 (779, 'ExportMeteringExtraPressure', 1, 0, 0, NULL, 0),
-(780, 'FabricationData_Mhr', 1, 0, 0, NULL, 0),
 (783, 'FingerMaxLength', 1, 0, 0, NULL, 0),
 (784, 'Fire_Factor_UFireF_Comm', 1, 0, 0, NULL, 0),
 (785, 'Fire_Factor_UFireF_Drill', 1, 0, 0, NULL, 0),
@@ -161,12 +106,8 @@ INSERT INTO TechnicalData VALUES
 (793, 'Fire_Factor_UFireF_WatInj', 1, 0, 0, NULL, 0),
 (794, 'Fire_Factor_UFireF_WellH', 1, 0, 0, NULL, 0),
 (797, 'FlareWeights', NULL, 0, 0, 'TabTXFlareWeights', 0),
-(798, 'Flare_Factor_UFlare', NULL, 0, 0, NULL, 0),
+(798, 'Flare_Factor_UFlare', NULL, 13000, 4010, NULL, 0),
 (807, 'FlwStr', 1, 0, 0, NULL, 0),
-(809, 'FreightEquipmentImported', NULL, 31000, 13020, NULL, 0),
-(810, 'FreightEquipmentLocal', NULL, 31000, 13020, NULL, 0),
-(811, 'FreightFabYardNonUk', NULL, 31000, 13020, NULL, 0),
-(812, 'FreightFabYardUk', NULL, 31000, 13020, NULL, 0),
 (813, 'FuelGasCalorificValueReference', 1, 0, 0, NULL, 0),
 (814, 'FuelGasCalorificValueReferenceExponent', 1, 88000, 58020, NULL, 0),
 (815, 'Fuel_GasModuleStrength', 1, 0, 0, NULL, 0),
@@ -179,21 +120,21 @@ INSERT INTO TechnicalData VALUES
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0),
 (848, 'GasInjectPressCurveLower', 1, 0, 0, NULL, 0),
 (849, 'GasInjectPressCurveUpper', 1, 0, 0, NULL, 0),
-(851, 'GasMeteringWeights', 1, 0, 0, NULL, 0),
+(851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0),
 (852, 'GasPressureAtPlant', 1, 18000, 9060, NULL, 0),
 (855, 'GasRiser_Pres', 1, 18000, 9060, NULL, 0),
-(856, 'Gas_Processing', 1, 0, 0, NULL, 0),
+(856, 'Gas_Processing', NULL, 0, 0, 'tblMeteringWeights', 0),
 (857, 'GeothermalGradient', 1, 91000, 59010, NULL, 0),
 (858, 'GlobalMaterial_LinearMassPerSize_Chain', 1, 1000, 1000, NULL, 0),
 (859, 'GlobalMaterial_LinearMassPerSize_PET', 1, 1000, 1000, NULL, 0),
 (860, 'GlobalMaterial_LinearMassPerSize_Wire', 1, 1000, 1000, NULL, 0),
 (861, 'GlobalMooringAnchorDEA_WaterDepthLimit', 1, 1000, 1000, NULL, 0),
 (862, 'GlobalMooringChain_WaterDepthLimit', 1, 1000, 1000, NULL, 0),
-(863, 'GlobalMooring_CurrentFactor', NULL, 0, 0, NULL, 0),
-(864, 'GlobalMooring_NoOfAnchors', NULL, 0, 0, NULL, 0),
+(863, 'GlobalMooring_CurrentFactor', NULL, 0, 0, 'GlobalMooring_CurrentFactor', 0),
+(864, 'GlobalMooring_NoOfAnchors', NULL, 0, 0, 'TabMooringSizeType', 0),
 (865, 'GlobalMooring_SoilConditionType', NULL, 0, 0, 'TabMooringSoilCondition', 0),
-(866, 'GlobalMooring_WaveFactor', NULL, 0, 0, NULL, 0),
-(867, 'GlobalMooring_WindSpeedFactor', NULL, 0, 0, NULL, 0),
+(866, 'GlobalMooring_WaveFactor', NULL, 0, 0, 'GlobalMooring_WaveFactor', 0),
+(867, 'GlobalMooring_WindSpeedFactor', NULL, 0, 0, 'GlobalMooring_WindSpeedFactor', 0),
 (879, 'HVAC_FactForComm_UHVAC_Comm', 1, 0, 0, NULL, 0),
 (880, 'HVAC_FactForPower_UHVAC_PowerGen', 1, 0, 0, NULL, 0),
 (881, 'Heat_Factor_UHMedium', NULL, 0, 0, NULL, 0),
@@ -205,10 +146,6 @@ INSERT INTO TechnicalData VALUES
 (890, 'Inert_Factor_UInert_GassI', 1, 0, 0, NULL, 0),
 (891, 'Inert_Factor_UInert_OilsP', 1, 0, 0, NULL, 0),
 (892, 'Inert_Factor_UInert_WellsI', 1, 0, 0, NULL, 0),
-(899, 'InstallMatCost_Div', 1, 0, 0, NULL, 0),
-(900, 'InstallMatCost_NoDiv', 1, 0, 0, NULL, 0),
-(901, 'InstallationMaterialCost_Divers', 1, 0, 0, NULL, 0),
-(902, 'InstallationMaterialCost_NoDivers', 1, 0, 0, NULL, 0),
 (904, 'Instr_Factor_UInstr_USum', 1, 0, 0, NULL, 0),
 (909, 'InsulationPiPAerogelAPI5LCSCarbonSteelLayRateFactor', 1, 0, 0, NULL, 0),
 (910, 'InsulationPiPAerogelAPI5LCSFBESteelLayRateFactor', 1, 0, 0, NULL, 0),
@@ -235,30 +172,12 @@ INSERT INTO TechnicalData VALUES
 (931, 'InsulationWetPufAPI5LX60CarbonSteelLayRateFactor', 1, 0, 0, NULL, 0),
 (932, 'InsulationWetPufAPI5LXCarbonSteelLayRateFactor', 1, 0, 0, NULL, 0),
 (933, 'Insurance', 1, 0, 0, NULL, 0),
-(965, 'JTI30104103', 1, 0, 0, NULL, 0),
-(966, 'JTI30104104', 1, 0, 0, NULL, 0),
-(967, 'JTI30104105', 1, 0, 0, NULL, 0),
-(968, 'JTI30104106', 1, 0, 0, NULL, 0),
-(969, 'JTI30104107', 1, 0, 0, NULL, 0),
-(970, 'JTI30104109', 1, 0, 0, NULL, 0),
-(972, 'JTI60200', 1, 0, 0, NULL, 0),
-(973, 'JTI60300', 1, 0, 0, NULL, 0),
-(974, 'JTI60400', 1, 0, 0, NULL, 0),
-(988, 'JetPCOSP_ProdFacUtilitiesJob_ChemicalInjectionAndStorage', 1, 0, 0, NULL, 0),
-(989, 'JetPCOSP_ProdFacUtilitiesJob_ClosedDrains', 1, 0, 0, NULL, 0),
-(990, 'JetPCOSP_ProdFacUtilitiesJob_CoolingMedium', 1, 0, 0, NULL, 0),
-(991, 'JetPCOSP_ProdFacUtilitiesJob_DieselStorage', 1, 0, 0, NULL, 0),
-(992, 'JetPCOSP_ProdFacUtilitiesJob_Firefighting', 1, 0, 0, NULL, 0),
-(993, 'JetPCOSP_ProdFacUtilitiesJob_FlareAndVent', 1, 0, 0, NULL, 0),
-(994, 'JetPCOSP_ProdFacUtilitiesJob_FuelGas', 1, 0, 0, NULL, 0),
-(995, 'JetPCOSP_ProdFacUtilitiesJob_HeatingMedium', 1, 0, 0, NULL, 0),
-(996, 'JetPCOSP_ProdFacUtilitiesJob_InertGas', 1, 0, 0, NULL, 0),
-(997, 'JetPCOSP_ProdFacUtilitiesJob_InstrumentAndPlantAir', 1, 0, 0, NULL, 0),
-(998, 'JetPCOSP_ProdFacUtilitiesJob_OpenDrains', 1, 0, 0, NULL, 0),
-(999, 'JetPCOSP_ProdFacUtilitiesJob_Other', 1, 0, 0, NULL, 0),
-(1000, 'JetPCOSP_ProdFacUtilitiesJob_PlantSteam', 1, 0, 0, NULL, 0),
-(1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 0, 0, NULL, 0),
-(1002, 'JetPCOSP_ProdFacUtilitiesJob_SteamGeneration', 1, 0, 0, NULL, 0),
+(965, 'JTI30104103', 1, 22000, 6020, NULL, 0),
+(966, 'JTI30104104', 1, 22000, 6020, NULL, 0),
+(967, 'JTI30104105', 1, 22000, 6020, NULL, 0),
+(968, 'JTI30104106', 1, 22000, 6020, NULL, 0),
+(969, 'JTI30104107', 1, 22000, 6020, NULL, 0),
+(970, 'JTI30104109', 1, 22000, 6020, NULL, 0),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0),
 (1004, 'LFDeepWaterF313', 1, 0, 0, NULL, 0),
 (1005, 'LFFloodableMarshF313', 1, 0, 0, NULL, 0),
@@ -282,7 +201,6 @@ INSERT INTO TechnicalData VALUES
 (1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0),
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0),
-(1033, 'LabourData_Cost', 1, 0, 0, NULL, 0),
 (1036, 'LayVesselJLayMaxDiameterInches', 1, 1000, 1070, NULL, 0),
 (1037, 'LayVesselJLayMaxDiameterInches2', 1, 1000, 1070, NULL, 0),
 (1038, 'LayVesselJLayMaxDiameterInches3', 1, 1000, 1070, NULL, 0),
@@ -324,7 +242,7 @@ INSERT INTO TechnicalData VALUES
 (1075, 'LngMarineInfrastructureBreakwaterLengthSlipway', 1, 1000, 1000, NULL, 0),
 (1076, 'LngMarineInfrastructureDredgingDepth', 1, 0, 0, NULL, 0),
 (1078, 'LngMarineInfrastructureFlowlineOnshoreLength', 1, 1000, 1000, NULL, 0),
-(1079, 'LngMarineInfrastructureLngMeteringParameters', 1, 0, 0, NULL, 0),
+(1079, 'LngMarineInfrastructureLngMeteringParameters', NULL, 0, 0, 'tblRtfOnMetering', 0),
 (1081, 'LngMarineInfrastructureMaxBerthsPerJetty', 1, 0, 0, NULL, 0),
 (1082, 'LngMarineInfrastructureMinimumBerthOccupancy', 1, 0, 0, NULL, 0),
 (1083, 'LngMarineInfrastructureNumberOfFlowlinesPerBerth', 1, 0, 0, NULL, 0),
@@ -342,7 +260,7 @@ INSERT INTO TechnicalData VALUES
 (1095, 'LngPumpingPressureLngProcessingFeed', 1, 18000, 9060, NULL, 0),
 (1096, 'LngPumpingPressureSendOut', 1, 18000, 9060, NULL, 0),
 (1097, 'LngPumpingTankPressure', 1, 18000, 9060, NULL, 0),
-(1098, 'LngUnloadingMooringDataFromLngShipSize', NULL, 0, 0, NULL, 0),
+(1098, 'LngUnloadingMooringDataFromLngShipSize', NULL, 0, 0, 'tblRtfLngUnloadingMooringDataFromLngShipSize', 0),
 (1099, 'LngUnloadingRate', NULL, 0, 0, 'tblRtfOnLngUnloadingRate', 0),
 (1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0),
 (1101, 'LookupTableFrameTrawlPilesWeightColumn', 1, 0, 0, NULL, 0),
@@ -387,19 +305,16 @@ INSERT INTO TechnicalData VALUES
 (1199, 'NominalReferenceCNGExportStorageCapacityExponent', 1, 0, 0, NULL, 0),
 (1200, 'NonElec_FactForW_Duty_UNonElecD', 1, 0, 0, NULL, 0),
 (1203, 'ONSHRegasVapourisationRegasProcessType', 1, 0, 0, NULL, 0),
-(1215, 'OffshoreInsulationAerogelPipeInPipe', 1, 0, 0, NULL, 0),
 (1216, 'OffshoreInsulationAerogelPipeInPipeDiameter', 1, 0, 0, NULL, 0),
 (1217, 'OffshoreInsulationAerogelPipeInPipeNoneFifteenMm', 1, 0, 0, NULL, 0),
 (1218, 'OffshoreInsulationAerogelPipeInPipeNoneFiftyMm', 1, 0, 0, NULL, 0),
 (1219, 'OffshoreInsulationAerogelPipeInPipeNoneSeventyFiveMm', 1, 0, 0, NULL, 0),
 (1220, 'OffshoreInsulationAerogelPipeInPipeNoneTwentyFiveMm', 1, 0, 0, NULL, 0),
-(1221, 'OffshoreInsulationItpPipeInPipe', 1, 0, 0, NULL, 0),
 (1222, 'OffshoreInsulationItpPipeInPipeDiameter', 1, 0, 0, NULL, 0),
 (1223, 'OffshoreInsulationItpPipeInPipeNoneFifteenMm', 1, 0, 0, NULL, 0),
 (1224, 'OffshoreInsulationItpPipeInPipeNoneFiftyMm', 1, 0, 0, NULL, 0),
 (1225, 'OffshoreInsulationItpPipeInPipeNoneSeventyFiveMm', 1, 0, 0, NULL, 0),
 (1226, 'OffshoreInsulationItpPipeInPipeNoneTwentyFiveMm', 1, 0, 0, NULL, 0),
-(1227, 'OffshoreInsulationPufPipeInPipe', 1, 0, 0, NULL, 0),
 (1228, 'OffshoreInsulationPufPipeInPipeDiameter', 1, 0, 0, NULL, 0),
 (1229, 'OffshoreInsulationPufPipeInPipeNoneFifteenMm', 1, 0, 0, NULL, 0),
 (1230, 'OffshoreInsulationPufPipeInPipeNoneFiftyMm', 1, 0, 0, NULL, 0),
@@ -415,7 +330,7 @@ INSERT INTO TechnicalData VALUES
 (1243, 'OffshoreOnstreamDays', 1, 24000, 6000, NULL, 0),
 (1247, 'OffshorePipelinesCarbonSteelPipeDiameter', 1, 0, 0, NULL, 0),
 (1248, 'OffshorePipelinesCarbonSteelPipePricePerTons', 1, 0, 0, NULL, 0),
-(1268, 'OilExport_LiquidMeters_Weights', 1, 0, 0, NULL, 0),
+(1268, 'OilExport_LiquidMeters_Weights', NULL, 0, 0, 'TabTXLiquidMeter', 0),
 (1270, 'OilExport_PumpElectricDriverPowerWeight', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0),
 (1271, 'OilExport_PumpPowerWeight', NULL, 0, 0, 'tblPumpPowerWeight', 0),
 (1274, 'OilRiser_Pres', 1, 18000, 9060, NULL, 0),
@@ -451,27 +366,26 @@ INSERT INTO TechnicalData VALUES
 (1381, 'PLOnStationPowerWeightEfficiencyFuelGas', 1, 72000, 49000, NULL, 0),
 (1382, 'PLOnStationPowerWeightEfficiencyInstrumentAndPlantAir', 1, 72000, 49000, NULL, 0),
 (1383, 'PLOnStationPowerWeightEfficiencyOpenDrains', 1, 72000, 49000, NULL, 0),
-(1384, 'PLOnStationSafety', 1, 0, 0, NULL, 0),
-(1394, 'PRDepuraterArea', 1, 0, 0, NULL, 0),
+(1384, 'PLOnStationSafety', NULL, 0, 0, 'tblPLOnStationSafety', 0),
+(1394, 'PRDepuraterArea', NULL, 0, 0, 'tblPRDepuraterArea', 0),
 (1395, 'PRDepuraterNoOfTrains', NULL, 0, 0, 'tblPRDepuraterNoOfTrains', 0),
-(1396, 'PRDepuraterPower', 1, 0, 0, NULL, 0),
-(1397, 'PRDepuraterWeight', 1, 0, 0, NULL, 0),
+(1396, 'PRDepuraterPower', NULL, 0, 0, 'tblPRDepuraterPower', 0),
+(1397, 'PRDepuraterWeight', NULL, 0, 0, 'tblPRDepuraterWeight', 0),
 (1398, 'PRDischargeConcentrationPPM', 1, 0, 0, NULL, 0),
-(1399, 'PRFlashDrumArea', 1, 0, 0, NULL, 0),
+(1399, 'PRFlashDrumArea', NULL, 0, 0, 'tblPRFlashDrumArea', 0),
 (1400, 'PRFlashDrumNoOfTrains', NULL, 0, 0, 'tblPRFlashDrumNoOfTrains', 0),
-(1401, 'PRFlashDrumWeight', 1, 0, 0, NULL, 0),
-(1402, 'PRTiltedPlateSeparatorArea', 1, 0, 0, NULL, 0),
+(1401, 'PRFlashDrumWeight', NULL, 0, 0, 'tblPRFlashDrumWeight', 0),
+(1402, 'PRTiltedPlateSeparatorArea', NULL, 0, 0, 'tblPRTPSArea', 0),
 (1403, 'PRTiltedPlateSeparatorNoOfTrains', NULL, 0, 0, 'tblPRTPSNoOfTrains', 0),
-(1404, 'PRTiltedPlateSeparatorWeight', 1, 0, 0, NULL, 0),
+(1404, 'PRTiltedPlateSeparatorWeight', NULL, 0, 0, 'tblPRTPSWeight', 0),
 (1405, 'PUMPPOWERWEIGHT', NULL, 0, 0, 'tblPumpPowerWeight', 0),
-(1409, 'Percent', 1, 0, 0, NULL, 0),
 (1410, 'PeriodOneCost', 1, 0, 0, NULL, 0),
 (1411, 'PeriodOneTime', 1, 0, 0, NULL, 0),
 (1412, 'PeriodThreeCost', 1, 0, 0, NULL, 0),
 (1413, 'PeriodThreeTime', 1, 0, 0, NULL, 0),
 (1414, 'PeriodTwoCost', 1, 0, 0, NULL, 0),
 (1415, 'PeriodTwoTime', 1, 0, 0, NULL, 0),
-(1417, 'PhysicalProperties', NULL, 0, 0, 'TabTFCOMPONENTS', 0),
+(1417, 'PhysicalProperties', NULL, 0, 0, 'PhysicalProperties', 0),
 (1419, 'PigLauncherSkidClosedDrainsFactor', 1, 0, 0, NULL, 0),
 (1420, 'PigLauncherSkidDieselStorageFactor', 1, 0, 0, NULL, 0),
 (1421, 'PigLauncherSkidFlareAndVentFactor', 1, 0, 0, NULL, 0),
@@ -526,8 +440,8 @@ INSERT INTO TechnicalData VALUES
 (1495, 'PlantAir_CoefficientTables', 1, 0, 0, NULL, 0),
 (1502, 'PlantSteam_CoefficientTables', 1, 0, 0, NULL, 0),
 (1503, 'PlantWater_CoefficientTables', 1, 0, 0, NULL, 0),
-(1510, 'PlatformDrilling', NULL, 0, 0, NULL, 0),
-(1512, 'PlatformWorkover', NULL, 0, 0, NULL, 0),
+(1510, 'PlatformDrilling', NULL, 0, 0, 'PlatformDrilling', 0),
+(1512, 'PlatformWorkover', NULL, 0, 0, 'PlatformWorkover', 0),
 (1513, 'PletValveWeight', NULL, 0, 0, 'TabPletWeight', 0),
 (1514, 'PmMduPrXBak', 1, 0, 0, NULL, 0),
 (1515, 'PmPipSpoolPr', 1, 0, 0, NULL, 0),
@@ -570,29 +484,11 @@ INSERT INTO TechnicalData VALUES
 (1557, 'Power_OffshoreTransformerElectricPropulsion', NULL, 0, 0, 'Power_OffshoreTransformerElectricPropulsion', 0),
 (1558, 'Power_OffshoreTransformerElectricPropulsionMass', 1, 0, 0, NULL, 0),
 (1559, 'Power_VoltageAmp', 1, 0, 0, NULL, 0),
-(1561, 'PrefabricationLabourRatePerManHourElectrical', NULL, 31000, 13020, NULL, 0),
-(1562, 'PrefabricationLabourRatePerManHourEquipment', NULL, 31000, 13020, NULL, 0),
-(1563, 'PrefabricationLabourRatePerManHourInstruments', NULL, 31000, 13020, NULL, 0),
-(1564, 'PrefabricationLabourRatePerManHourOthers', NULL, 31000, 13020, NULL, 0),
-(1565, 'PrefabricationLabourRatePerManHourPiping', NULL, 31000, 13020, NULL, 0),
-(1566, 'PrefabricationLabourRatePerManHourPipingCryogenic', NULL, 31000, 13020, NULL, 0),
-(1567, 'PrefabricationLabourRatePerManHourSteel', NULL, 31000, 13020, NULL, 0),
-(1569, 'PrefabricationManHourPerTonneElectrical', NULL, 31000, 13020, NULL, 0),
-(1570, 'PrefabricationManHourPerTonneEquipment', NULL, 31000, 13020, NULL, 0),
-(1571, 'PrefabricationManHourPerTonneInstruments', NULL, 31000, 13020, NULL, 0),
-(1572, 'PrefabricationManHourPerTonneOthers', NULL, 31000, 13020, NULL, 0),
-(1573, 'PrefabricationManHourPerTonnePiping', NULL, 31000, 13020, NULL, 0),
-(1574, 'PrefabricationManHourPerTonneSteel', NULL, 31000, 13020, NULL, 0),
-(1575, 'PrefabricationManhourPerUserTonnePipingCryogenic', NULL, 31000, 13020, NULL, 0),
 (1995, 'Produce_Factor_UPWater', NULL, 0, 0, NULL, 0),
 (1996, 'ProductionDeck_WHRCost_GreaterEqual8MW', 1, 0, 0, NULL, 0),
 (1997, 'ProductionDeck_WHRCost_LessThan8MW', 1, 0, 0, NULL, 0),
 (1998, 'ProductionDefaultTopOfRiserGasCasePressure', 1, 18000, 9060, NULL, 0),
 (1999, 'ProductionDefaultTopOfRiserOilCasePressure', 1, 18000, 9060, NULL, 0),
-(2000, 'ProductionFacilityChemInjectOilProcessing', 1, 0, 0, NULL, 0),
-(2001, 'ProductionFacilityChemInjectOther', 1, 0, 0, NULL, 0),
-(2002, 'ProductionFacilityChemInjectWaterInjection', 1, 0, 0, NULL, 0),
-(2003, 'ProductionFacilityChemInjectWellpads', 1, 0, 0, NULL, 0),
 (2010, 'PufThermalConductivities', 1, 54000, 34010, NULL, 0),
 (2011, 'PumpCentrifugal2', NULL, 0, 0, 'PumpCentrifugal2', 0),
 (2012, 'PumpCentrifugal2_Area', 1, 0, 0, NULL, 0),
@@ -616,6 +512,7 @@ INSERT INTO TechnicalData VALUES
 (2050, 'ReducerSkidFuelGasFactor', 1, 0, 0, NULL, 0),
 (2051, 'ReducerSkidInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0),
 (2052, 'ReducerSkidOpenDrainsFactor', 1, 0, 0, NULL, 0),
+(2054, 'RegDemandInterpTableIndependentVar', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0),
 (2055, 'ReliefFlare_AtmosphericStoragePercent', 1, 0, 0, NULL, 0),
 (2056, 'ReliefFlare_EmergencyPowerPercentTables', 1, 0, 0, NULL, 0),
 (2057, 'ReliefFlare_GasolineExportMeteringPercent', 1, 0, 0, NULL, 0),
@@ -627,11 +524,12 @@ INSERT INTO TechnicalData VALUES
 (2063, 'ReliefFlare_OilExportMeteringPercent', 1, 0, 0, NULL, 0),
 (2064, 'ReliefFlare_OilExportPumpingPercent', 1, 0, 0, NULL, 0),
 (2065, 'ReliefFlare_PressurisedStoragePercent', 1, 0, 0, NULL, 0),
+(2066, 'RemoteControl_Size_te_Item', NULL, 0, 0, 'tblTFMassBLC', 0),
 (2073, 'RiserSystemMaximumTotalSizeIn', 1, 0, 0, NULL, 0),
 (2078, 'RtfOnAirSeparationUnitSize', NULL, 0, 0, 'tblRtfOnAirSeparationUnitSize', 0),
-(2079, 'RtfOnSafety_VarRange', 1, 0, 0, NULL, 0),
-(2080, 'RtfOnUtilFG_VarRange', 1, 0, 0, NULL, 0),
-(2081, 'RtfOnUtilHM_VarLimit', 1, 0, 0, NULL, 0),
+(2079, 'RtfOnSafety_VarRange', NULL, 0, 0, 'tblRtfOnSafety', 0),
+(2080, 'RtfOnUtilFG_VarRange', NULL, 0, 0, 'tblRtfOnUtilFG', 0),
+(2081, 'RtfOnUtilHM_VarLimit', NULL, 0, 0, 'tblRtfOnUtilHM', 0),
 (2082, 'SCAlloyCostB312', 1, 0, 0, NULL, 0),
 (2083, 'SCCRACostperTM_B311B', 1, 0, 0, NULL, 0),
 (2084, 'SCCSCostperTM_B311B', 1, 0, 0, NULL, 0),
@@ -665,8 +563,8 @@ INSERT INTO TechnicalData VALUES
 (2112, 'SCSteelworkB311', 1, 0, 0, NULL, 0),
 (2113, 'SCSteelworkB312', 1, 0, 0, NULL, 0),
 (2114, 'SCStructuralConstP313', 1, 0, 0, NULL, 0),
-(2115, 'SKIDTYPEP2MWF', 1, 0, 0, NULL, 0),
-(2116, 'SKIDTYPEP2MWVD', 1, 0, 0, NULL, 0),
+(2115, 'SKIDTYPEP2MWF', NULL, 0, 0, 'tblWIFineFilterWeights', 0),
+(2116, 'SKIDTYPEP2MWVD', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0),
 (2117, 'SafetyClosedDrainsFactor', 1, 0, 0, NULL, 0),
 (2118, 'SafetyDieselStorageFactor', 1, 0, 0, NULL, 0),
 (2119, 'SafetyFactorCollapse_Offshore', 1, 0, 0, NULL, 0),
@@ -678,7 +576,7 @@ INSERT INTO TechnicalData VALUES
 (2125, 'SafetyOpenDrainsFactor', 1, 0, 0, NULL, 0),
 (2127, 'SchduleActivityLinkTable', NULL, 0, 0, NULL, 0),
 (2128, 'ScheduleActivityCostDistribution', NULL, 0, 0, 'tblScheduleActivityCostDistribution', 0),
-(2129, 'ScheduleCostDistributionTypes', NULL, 0, 0, 'tblScheduleCostDistributionTypes', 0),
+(2129, 'ScheduleCostDistributionTypes', NULL, 0, 0, 'tblScheduleActivityCostDistribution', 0),
 (2130, 'ScheduleItem', NULL, 0, 0, 'ScheduleItem', 0),
 (2131, 'SchedulingFlowsheetTable', NULL, 0, 0, 'tblRtfOnLoadCommonScheduling', 0),
 (2132, 'SchedulingTimeTable', NULL, 0, 0, 'tblRtfOnLoadCommonScheduling', 0),
@@ -691,13 +589,11 @@ INSERT INTO TechnicalData VALUES
 (2145, 'SectioningSkidInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0),
 (2146, 'SectioningSkidOpenDrainsFactor', 1, 0, 0, NULL, 0),
 (2149, 'SemiBuoyancyAidMax', NULL, 0, 0, NULL, 0),
-(2161, 'SkidInstallationFabricationRateData', 1, 0, 0, NULL, 0),
-(2162, 'SkidInstallationLabourRateData', 1, 0, 0, NULL, 0),
-(2163, 'Skid_UCL_CoolC_UCooling', 1, 0, 0, NULL, 0),
-(2164, 'Skid_UFS_FlareS_UFlareR', 1, 0, 0, NULL, 0),
-(2165, 'Skid_UHM_HeatS_GasH', 1, 0, 0, NULL, 0),
-(2166, 'Skid_UPW_HydC_UdropIn', 1, 0, 0, NULL, 0),
-(2167, 'Skid_USL_SeaS_ESeaR', 1, 0, 0, NULL, 0),
+(2163, 'Skid_UCL_CoolC_UCooling', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0),
+(2164, 'Skid_UFS_FlareS_UFlareR', NULL, 0, 0, 'tblUtilitiesFlareSystem', 0),
+(2165, 'Skid_UHM_HeatS_GasH', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0),
+(2166, 'Skid_UPW_HydC_UdropIn', NULL, 0, 0, 'tblUtilitiesProducedWater', 0),
+(2167, 'Skid_USL_SeaS_ESeaR', NULL, 0, 0, 'tblUtilitiesSeaWaterLiftSystem', 0),
 (2178, 'SphereVesselVapourSpace', 1, 0, 0, NULL, 0),
 (2179, 'StdDen30', 1, 0, 0, NULL, 0),
 (2180, 'SteelConstructionCost_BuriedArcticTundra', 1, 0, 0, NULL, 0),
@@ -753,8 +649,8 @@ INSERT INTO TechnicalData VALUES
 (2248, 'StorageMaxTankHeightMetres', 1, 1000, 1000, NULL, 0),
 (2249, 'StorageTankConeDepthCoefficient', 1, 0, 0, NULL, 0),
 (2250, 'StorageTime', 1, 22000, 6030, NULL, 0),
-(2252, 'SubseaDrilling', NULL, 0, 0, NULL, 0),
-(2256, 'SubseaWorkover', NULL, 0, 0, NULL, 0),
+(2252, 'SubseaDrilling', NULL, 0, 0, 'SubseaDrilling', 0),
+(2256, 'SubseaWorkover', NULL, 0, 0, 'SubseaWorkover', 0),
 (2265, 'TDMaximumOffsetThreshold', 1, 1000, 1010, NULL, 0),
 (2276, 'TGD_601010_Pump', NULL, 0, 0, 'TGD_601010_Pump', 0),
 (2277, 'TGD_601011_Power', 1, 0, 0, NULL, 0),
@@ -803,7 +699,7 @@ INSERT INTO TechnicalData VALUES
 (2343, 'TabPRUtilities_CoolingMedium_kw_per_te', 1, 0, 0, NULL, 0),
 (2344, 'TabPRUtilities_DieselFuelStorage_Firefighting_te_per_te', 1, 0, 0, NULL, 0),
 (2345, 'TabPRUtilities_DieselFuelStorage_PowerGen_te_per_te', 1, 0, 0, NULL, 0),
-(2347, 'TabPRUtilities_FirefightingWt', 1, 0, 0, NULL, 0),
+(2347, 'TabPRUtilities_FirefightingWt', NULL, 0, 0, 'TabPRSafety', 0),
 (2348, 'TabPRUtilities_Fudge_MW', 1, 0, 0, NULL, 0),
 (2349, 'TabPRUtilities_FuelGas_GasCompWeight_te_per_te', 1, 0, 0, NULL, 0),
 (2350, 'TabPRUtilities_FuelGas_GasProcAmineTreatWeight_te_per_te', 1, 0, 0, NULL, 0),
@@ -881,44 +777,6 @@ INSERT INTO TechnicalData VALUES
 (2422, 'TechGlobalTabCompressors', NULL, 0, 0, 'TabCompressors', 0),
 (2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0),
 (2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0),
-(2428, 'Terminal_ChemicalStorageAndInjection', 1, 0, 0, NULL, 0),
-(2429, 'Terminal_ClosedDrains', 1, 0, 0, NULL, 0),
-(2430, 'Terminal_DieselStorage', 1, 0, 0, NULL, 0),
-(2431, 'Terminal_Firefighting', 1, 0, 0, NULL, 0),
-(2432, 'Terminal_FuelGas', 1, 0, 0, NULL, 0),
-(2433, 'Terminal_InertGas', 1, 0, 0, NULL, 0),
-(2434, 'Terminal_InstrumentAndPlantAir', 1, 0, 0, NULL, 0),
-(2435, 'Terminal_OpenDrains', 1, 0, 0, NULL, 0),
-(2436, 'Terminal_Other', 1, 0, 0, NULL, 0),
-(2437, 'Terminal_PlantSteam', 1, 0, 0, NULL, 0),
-(2438, 'Terminal_PlantWater', 1, 0, 0, NULL, 0),
-(2439, 'Terminal_ReliefFlares', 1, 0, 0, NULL, 0),
-(2443, 'TimeFactorArctic', NULL, 31000, 13020, NULL, 0),
-(2444, 'TimeFactorInPolarIce', NULL, 31000, 13020, NULL, 0),
-(2445, 'TimeFactorMangrove', NULL, 31000, 13020, NULL, 0),
-(2446, 'TimeFactorMarine', NULL, 31000, 13020, NULL, 0),
-(2447, 'TimeFactorOnshore', NULL, 31000, 13020, NULL, 0),
-(2448, 'TimeFactorRugged', NULL, 31000, 13020, NULL, 0),
-(2449, 'TimeFactorTransition', NULL, 31000, 13020, NULL, 0),
-(2451, 'TopCost_Factor_UAvFuel', 1, 0, 0, NULL, 0),
-(2452, 'TopCost_Factor_UCheI', 1, 0, 0, NULL, 0),
-(2453, 'TopCost_Factor_UCloseD', 1, 0, 0, NULL, 0),
-(2454, 'TopCost_Factor_UCoolingMedium', 1, 0, 0, NULL, 0),
-(2455, 'TopCost_Factor_UDieselS', 1, 0, 0, NULL, 0),
-(2456, 'TopCost_Factor_UFirefi', 1, 0, 0, NULL, 0),
-(2457, 'TopCost_Factor_UFuelGas', 1, 0, 0, NULL, 0),
-(2458, 'TopCost_Factor_UHeatingMedium', 1, 0, 0, NULL, 0),
-(2459, 'TopCost_Factor_UHvac', 1, 0, 0, NULL, 0),
-(2460, 'TopCost_Factor_UInertGas', 1, 0, 0, NULL, 0),
-(2461, 'TopCost_Factor_UInstruP', 1, 0, 0, NULL, 0),
-(2462, 'TopCost_Factor_ULifeB', 1, 0, 0, NULL, 0),
-(2463, 'TopCost_Factor_UMechH', 1, 0, 0, NULL, 0),
-(2464, 'TopCost_Factor_UOpenD', 1, 0, 0, NULL, 0),
-(2465, 'TopCost_Factor_UOthU', 1, 0, 0, NULL, 0),
-(2466, 'TopCost_Factor_UPotabW', 1, 0, 0, NULL, 0),
-(2467, 'TopCost_Factor_UProducedWater', 1, 0, 0, NULL, 0),
-(2468, 'TopCost_Factor_USeawaterLift', 1, 0, 0, NULL, 0),
-(2469, 'TopCost_Factor_USevT', 1, 0, 0, NULL, 0),
 (2479, 'UsageFactor_GasPipeline_Offshore', 1, 0, 0, NULL, 0),
 (2480, 'UsageFactor_GasPipeline_Onshore', 1, 0, 0, NULL, 0),
 (2481, 'UsageFactor_GasPipeline_Riser', 1, 0, 0, NULL, 0),
@@ -946,37 +804,40 @@ INSERT INTO TechnicalData VALUES
 (2606, 'tblPROilTransferPump', NULL, 0, 0, 'TabPROilTransferPumping', 0),
 (2607, 'tblPumpElectDrive', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0),
 (2608, 'tblPumpPower', NULL, 0, 0, 'tblPumpPowerWeight', 0),
-(2612, 'tblSSScheduleFixedAAF50', NULL, 0, 0, NULL, 0),
-(2613, 'tblSSScheduleFloatAAF50', NULL, 0, 0, NULL, 0),
-(2617, 'tblTXScheduleCExtra', NULL, 0, 0, NULL, 0),
-(2618, 'tblTXScheduleFixedInt', 1, 0, 0, NULL, 0),
-(2619, 'tblTXScheduleFixedMod', 1, 0, 0, NULL, 0),
-(2620, 'tblTXScheduleFloater', 1, 0, 0, NULL, 0),
-(2621, 'tblUtilities_to_TabProjSite_when_CoolingMedium', 1, 0, 0, NULL, 0),
-(2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', 1, 0, 0, NULL, 0),
-(2623, 'tblWI_FineFilterWeights', 1, 0, 0, NULL, 0),
-(2624, 'tblWI_VacuumDeaeratorWeights', 1, 0, 0, NULL, 0),
+(2609, 'tblRtfOnMassBLC', NULL, 0, 0, 'tblRtfOnMassBLC', 0),
+(2610, 'tblRtfOnMassCCS', NULL, 0, 0, 'tblRtfOnMassCCS', 0),
+(2611, 'tblRtfOnMassDCS', NULL, 0, 0, 'tblRtfOnMassDCS', 0),
+(2612, 'tblSSScheduleFixedAAF50', NULL, 0, 0, 'tblUDSchedule', 0),
+(2613, 'tblSSScheduleFloatAAF50', NULL, 0, 0, 'tblUDSchedule', 0),
+(2617, 'tblTXScheduleCExtra', NULL, 0, 0, 'tblTXScheduleCExtra', 0),
+(2618, 'tblTXScheduleFixedInt', NULL, 0, 0, 'tblTXScheduleFixedInt', 0),
+(2619, 'tblTXScheduleFixedMod', NULL, 0, 0, 'tblTXScheduleFixedMod', 0),
+(2620, 'tblTXScheduleFloater', NULL, 0, 0, 'tblTXScheduleFloater', 0),
+(2621, 'tblUtilities_to_TabProjSite_when_CoolingMedium', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0),
+(2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0),
+(2623, 'tblWI_FineFilterWeights', NULL, 0, 0, 'tblWIFineFilterWeights', 0),
+(2624, 'tblWI_VacuumDeaeratorWeights', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0),
 (2625, 'tur_PreferElectricDriverAbove2MW', 1, 0, 0, NULL, 0),
 (2626, 'vNLGConversionExponent', 1, 0, 0, NULL, 0),
 (2627, 'vNLGConversionFactor', 1, 0, 0, NULL, 0),
 (2630, 'LineDropTemperature', 1, 0, 0, NULL, 0),
 (2631, 'Pipeline_exit_press', 1, 0, 0, NULL, 0),
 (2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0),
-(2639, 'InfrastructureConstructionCampDuration', 1, 0, 0, NULL, 0),
+(2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0),
-(100546, 'TabOSOnshore.Capital_Equipment_Report.E_Multiphase_Meter_selected', 1, 0, 0, NULL, 0),
 (100547, 'TabOSOnshore.Capital_Equipment_Report.E_Multi_phase_meter_is_selected', 1, 0, 0, NULL, 0),
 (100741, 'tblWE.Test_Facilities_Oil', NULL, 0, 0, 'tblWE', 0),
 (100743, 'tblWE.Test_Facilities_gas_Factor', NULL, 0, 0, 'TabWETestFacilitiesGasFactor', 0),
 (100744, 'tblWE.Test_Facilities_gas', NULL, 0, 0, 'TabWETestFacilitiesGasWeight', 0),
 (100745, 'tblWE.Test_Facilities_Oil_Area', NULL, 0, 0, 'TabWETestFacilitiesOilArea', 0),
 (100797, 'TabGEGlobal.Operating_Constants.E_Min_Wells_for_Test_Separation', 1, 0, 0, NULL, 0),
-(100798, 'TabGEGlobal.Oil_Manifold_Sizing.E_Flowrate', 1, 0, 0, NULL, 0),
-(100799, 'TabGEGlobal.Gas_Manifold_Sizing.E_Flowrate', 1, 0, 0, NULL, 0),
+(100798, 'TabGEGlobal.Oil_Manifold_Sizing.E_Flowrate', NULL, 0, 0, 'TabWEManifoldLiquidWeight', 0),
+(100799, 'TabGEGlobal.Gas_Manifold_Sizing.E_Flowrate', NULL, 0, 0, 'TabWEManifoldGasWeight', 0),
 (100800, 'TabGEGlobal.Oil_Flowrate_Constants.E_Test_Separator_Sizing_ratio', 1, 0, 0, NULL, 0),
 (100801, 'TabGEGlobal.Power_Constants.E_Power_requirement_if_not_pumped', 1, 15000, 7010, NULL, 0),
-(100802, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', 1, 0, 0, NULL, 0),
+(100802, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', NULL, 0, 0, 'TabWEPowerDistribution', 0),
 (100813, 'TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic', 1, 0, 0, NULL, 0),
+(100818, 'tblSEScheduleLinks.TableNumber', NULL, 0, 0, 'tblSEScheduleLinks', 0),
 (100826, 'tblPL_Global.VehicularPercentOfFoundation', 1, 0, 0, NULL, 0),
 (100827, 'tblPL_Global.VehicularFixedAreaM2', 1, 6000, 2000, NULL, 0),
 (100828, 'tblPL_Global.BuildingsPercentOfFoundation', 1, 0, 0, NULL, 0),
@@ -988,8 +849,7 @@ INSERT INTO TechnicalData VALUES
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0),
 (100896, 'TabGengInput.UseMicrowaveCommunication', 0, 0, 0, NULL, 0),
 (100987, 'tblGlobalTechnical.TrueNorth_EmergencyPower_AdjustmentFactor', 1, 0, 0, NULL, 0),
-(100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', 1, 0, 0, NULL, 0),
-(101001, 'TechDb.TransportDistanceRegional', 1, 0, 0, NULL, 0),
+(100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', NULL, 0, 0, 'tblWEPigLaunch', 0),
 (101004, 'TechDb.hp_oil', 1, 0, 0, NULL, 0),
 (101005, 'TechDb.hp_gas', 1, 0, 0, NULL, 0),
 (101011, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 1, 19000, 10010, NULL, 0),
@@ -1015,21 +875,8 @@ INSERT INTO TechnicalData VALUES
 (101039, 'DataItems.PnPowerSwitchBoardMass', NULL, 0, 0, NULL, 0),
 (101040, 'DataItems.iPnPowerSwitchBoardModel', 1, 0, 0, NULL, 0),
 (101041, 'DataItems.iPnPowerSwitchBoardWeights', 1, 0, 0, NULL, 0),
-(101042, 'DataItems.PCostOffUtilitiesHM', 1, 0, 0, NULL, 0),
-(101043, 'DataItems.PCostOffUtilitiesCM', 1, 0, 0, NULL, 0),
-(101044, 'DataItems.PCostOffUtilitiesFAV', 1, 0, 0, NULL, 0),
-(101045, 'DataItems.PCostOffUtilitiesFG', 1, 0, 0, NULL, 0),
-(101046, 'DataItems.PCostOffUtilitiesCIS', 1, 0, 0, NULL, 0),
-(101047, 'DataItems.PCostOffUtilitiesCD', 1, 0, 0, NULL, 0),
-(101048, 'DataItems.PCostOffUtilitiesOD', 1, 0, 0, NULL, 0),
-(101049, 'DataItems.PCostOffUtilitiesDS', 1, 0, 0, NULL, 0),
-(101050, 'DataItems.PCostOffUtilitiesIPA', 1, 0, 0, NULL, 0),
-(101051, 'DataItems.PCostOffUtilitiesInG', 1, 0, 0, NULL, 0),
-(101052, 'DataItems.PCostOffUtilitiesPW', 1, 0, 0, NULL, 0),
-(101053, 'DataItems.PCostOffUtilitiesFF', 1, 0, 0, NULL, 0),
-(101054, 'DataItems.PCostOffUtilitiesO', 1, 0, 0, NULL, 0),
 (101070, 'DataItems.Kdet.MaxFlowlineLengthBeforeManifolding', 1, 1000, 1010, NULL, 0),
-(101071, 'DataItemId.ItemId_TblPLOnStationSafety_658700', 1, 0, 0, NULL, 0),
+(101071, 'DataItemId.ItemId_TblPLOnStationSafety_658700', NULL, 0, 0, 'tblPLOnStationSafety', 0),
 (101073, 'DataItemId.SolarPauxBatteryAutonomy', 1, 22000, 6030, NULL, 0),
 (101074, 'DataItemId.SolarPauxDischargeCapacity', 1, 0, 0, NULL, 0),
 (101075, 'DataItemId.SolarPauxSolarIrradianceNOCT', 1, 49000, 29000, NULL, 0),
@@ -1051,16 +898,8 @@ INSERT INTO TechnicalData VALUES
 (101180, 'DataIndices.TechGlobalParaId_PF_Steel_Density', 1, 38000, 21030, NULL, 0),
 (101181, 'DataIndices.TechGlobalParaId_PF_Vessel_Weight_Factor', 1, 0, 0, NULL, 0),
 (101182, 'DataIndices.TechGlobalParaId_PF_Scrubber_Length_Diameter_Ratio', 1, 0, 0, NULL, 0),
-(101186, 'CostDataItems.Contingency', 1, 0, 0, NULL, 0),
 (101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0),
 (101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0),
-(101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 0, 0, NULL, 0),
-(101196, 'CostDataItems.ManTimeOutfitting', 1, 0, 0, NULL, 0),
-(101197, 'CostDataItems.ManTimeFabrSemisubStripout', 1, 0, 0, NULL, 0),
-(101199, 'CostDataItems.ManTimeFabrSemisubGenUpgrade', 1, 0, 0, NULL, 0),
-(101200, 'CostDataItems.ManTimeFabrSemisubMarUpgrade', 1, 0, 0, NULL, 0),
-(101201, 'CostDataItems.ManTimeFabrSemisubDrillUpgrade', 1, 0, 0, NULL, 0),
-(101202, 'CostDataItems.ManTimeSemisubBuoyancy', 1, 0, 0, NULL, 0),
 (101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0),
 (101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0),
 (101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0),
@@ -1076,13 +915,16 @@ INSERT INTO TechnicalData VALUES
 (101234, 'Tables.PROJECTSCHEDULING', NULL, 0, 0, 'TsActivityFields', 0),
 (101235, 'TechnicalGlobalDataItems.DrillingRigWeightToRemove', 1, 13000, 4010, NULL, 0),
 (101236, 'TechnicalGlobalDataItems.RiserWeightPerRiser', 1, 13000, 4010, NULL, 0),
-(102124, 'tblOnMfmUnitCost._typ', 1, 0, 0, NULL, 0),
-(102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', 1, 0, 0, NULL, 0),
-(102761, 'PFControlAndCommunicationsTables.ManifoldMassCCS', 1, 0, 0, NULL, 0),
-(102762, 'PFControlAndCommunicationsTables.ManifoldMassDCS', 1, 0, 0, NULL, 0),
-(102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 1, 0, 0, NULL, 0),
-(102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 1, 0, 0, NULL, 0),
-(102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 1, 0, 0, NULL, 0),
+(102042, 'TabSENewBuildExtremeSeaExtraWeight.tableNumber', NULL, 0, 0, 'TabSENewBuildExtremeSeaExtraWeight', 0),
+(102043, 'TabSENewBuildHullWeight.tableNumber', NULL, 0, 0, 'TabSENewBuildHullWeight', 0),
+(102111, 'tabSEConversionItems.tableNumber', NULL, 0, 0, 'tabSEConversionItems', 0),
+(102117, 'tabSEScrapWeights.tableNumber', NULL, 0, 0, 'tabSEScrapWeights', 0),
+(102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102761, 'PFControlAndCommunicationsTables.ManifoldMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102762, 'PFControlAndCommunicationsTables.ManifoldMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
+(102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
 (102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0),
 (102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0),
 (102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0),
@@ -1090,7 +932,20 @@ INSERT INTO TechnicalData VALUES
 (102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0),
 (102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0),
 (109011, 'Master._CT_SEMI_CONVERSION_LOOKUP', NULL, 0, 0, 'QMA_OE_MOORING', 0),
-(622420, 'PFControlAndCommunicationsTables.PowerDemand', 1, 0, 0, NULL, 0),
+(123400, 'DataItem123400', NULL, 0, 0, 'tblSEScheduleNew', 0),
+(123600, 'DataItem123600', NULL, 0, 0, 'tblSEScheduleNew', 0),
+(131000, 'DataItem131000', NULL, 0, 0, NULL, 0),
+(300100, 'DataItem300100', NULL, 0, 0, 'DataItem300100', 0),
+(300200, 'DataItem300200', NULL, 0, 0, 'DataItem300200', 0),
+(300300, 'DataItem300300', NULL, 0, 0, 'DataItem300300', 0),
+(300400, 'DataItem300400', NULL, 0, 0, 'DataItem300400', 0),
+(300500, 'DataItem300500', NULL, 0, 0, 'DataItem300500', 0),
+(501670, 'DataItem501670', NULL, 0, 0, NULL, 0),
+(614000, 'DataItem614000', NULL, 0, 0, 'TabTFControlCommPowerDemand', 0),
+(616880, 'DataItem616880', 1, 0, 0, NULL, 0),
+(617180, 'DataItem617180', 1, 0, 0, NULL, 0),
+(622420, 'PFControlAndCommunicationsTables.PowerDemand', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0),
+(622450, 'TabPRPowerDistribution.PowerRatings__MW', NULL, 0, 0, 'TabPRPowerDistribution', 0),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0),
 (1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0),
 (1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0),
@@ -1106,7 +961,476 @@ INSERT INTO TechnicalData VALUES
 (1010456, 'TabDRGasLiftSubsea.DR_OilSSXmas15000psig', 1, 0, 0, NULL, 0),
 (1010457, 'TabDRGasSubsea.DR_GasSSXmas5000psig', 1, 0, 0, NULL, 0),
 (1010477, 'TabDRGasSubsea.DR_GasSSXmas10000psig', 1, 0, 0, NULL, 0),
-(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0);
+(1010497, 'TabDRGasSubsea.DR_GasSSXmas15000psig', 1, 0, 0, NULL, 0),
+(25105101, 'DataItem25105101', 1, 22000, 6020, NULL, 0),
+(25105201, 'DataItem25105201', 1, 22000, 6020, NULL, 0),
+(25105301, 'DataItem25105301', 1, 22000, 6020, NULL, 0),
+(25105401, 'DataItem25105401', 1, 22000, 6020, NULL, 0),
+(25105501, 'DataItem25105501', 1, 22000, 6020, NULL, 0),
+(25105601, 'DataItem25105601', 1, 22000, 6020, NULL, 0),
+(25105701, 'DataItem25105701', 1, 22000, 6020, NULL, 0),
+(25105801, 'DataItem25105801', 1, 22000, 6020, NULL, 0),
+(25105901, 'DataItem25105901', 1, 22000, 6020, NULL, 0),
+(25106001, 'DataItem25106001', 1, 22000, 6020, NULL, 0),
+(25106101, 'DataItem25106101', 1, 22000, 6020, NULL, 0),
+(25106201, 'DataItem25106201', 1, 22000, 6020, NULL, 0),
+(25106301, 'DataItem25106301', 1, 22000, 6020, NULL, 0),
+(25106401, 'DataItem25106401', 1, 22000, 6020, NULL, 0),
+(25106501, 'DataItem25106501', 1, 22000, 6020, NULL, 0),
+(25106601, 'DataItem25106601', 1, 22000, 6020, NULL, 0),
+(25106701, 'DataItem25106701', 1, 22000, 6020, NULL, 0),
+(25106801, 'DataItem25106801', 1, 22000, 6020, NULL, 0),
+(25106901, 'DataItem25106901', 1, 22000, 6020, NULL, 0),
+(25107001, 'DataItem25107001', 1, 22000, 6020, NULL, 0),
+(25107101, 'DataItem25107101', 1, 22000, 6020, NULL, 0),
+(25107201, 'DataItem25107201', 1, 22000, 6020, NULL, 0),
+(25107301, 'DataItem25107301', 1, 22000, 6020, NULL, 0),
+(25107401, 'DataItem25107401', 1, 22000, 6020, NULL, 0),
+(25107501, 'DataItem25107501', 1, 22000, 6020, NULL, 0),
+(25107601, 'DataItem25107601', 1, 22000, 6020, NULL, 0),
+(25107701, 'DataItem25107701', 1, 22000, 6020, NULL, 0),
+(25107801, 'DataItem25107801', 1, 22000, 6020, NULL, 0),
+(25107901, 'DataItem25107901', 1, 22000, 6020, NULL, 0),
+(25108001, 'DataItem25108001', 1, 22000, 6020, NULL, 0),
+(25108101, 'DataItem25108101', 1, 22000, 6020, NULL, 0),
+(25108201, 'DataItem25108201', 1, 22000, 6020, NULL, 0),
+(25108301, 'DataItem25108301', 1, 22000, 6020, NULL, 0),
+(25108401, 'DataItem25108401', 1, 22000, 6020, NULL, 0),
+(25108501, 'DataItem25108501', 1, 22000, 6020, NULL, 0),
+(25108601, 'DataItem25108601', 1, 22000, 6020, NULL, 0),
+(25108701, 'DataItem25108701', 1, 22000, 6020, NULL, 0),
+(25108801, 'DataItem25108801', 1, 22000, 6020, NULL, 0),
+(25108901, 'DataItem25108901', 1, 22000, 6020, NULL, 0),
+(25109001, 'DataItem25109001', 1, 22000, 6020, NULL, 0),
+(25109101, 'DataItem25109101', 1, 22000, 6020, NULL, 0),
+(25109201, 'DataItem25109201', 1, 22000, 6020, NULL, 0),
+(25109211, 'DataItem25109211', 1, 22000, 6020, NULL, 0),
+(25109221, 'DataItem25109221', 1, 22000, 6020, NULL, 0),
+(25109231, 'DataItem25109231', 1, 22000, 6020, NULL, 0),
+(25109241, 'DataItem25109241', 1, 22000, 6020, NULL, 0),
+(25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0),
+(25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0),
+(25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0),
+(30104700, 'DataItem30104700', NULL, 0, 0, NULL, 0);
+CREATE TABLE CollapseFactorPerMaterialMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO CollapseFactorPerMaterialMeta VALUES
+(102008, 'ClassDMetalPipe', 'ClassDMetalPipe', 0, 0, 3, 0),
+(102009, 'LinedSuperDuplexMetalPipe', 'LinedSuperDuplexMetalPipe', 0, 0, 3, 0),
+(30104601, 'equationId', 'equationId', 19000, 10010, 3, 0),
+(30104621, 'Lined6316SMetalPipe', 'Lined6316SMetalPipe', 0, 0, 3, 0),
+(30104631, 'Lined825AlloyMetalPipe', 'Lined825AlloyMetalPipe', 0, 0, 3, 0),
+(30104641, 'LinedDuplexMetalPipe', 'LinedDuplexMetalPipe', 0, 0, 3, 0),
+(30104651, 'LinedCRAMetalPipe', 'LinedCRAMetalPipe', 0, 0, 3, 0),
+(30104671, 'GradeX65MetalPipe', 'GradeX65MetalPipe', 0, 0, 3, 0),
+(30104681, 'GradeX70MetalPipe', 'GradeX70MetalPipe', 0, 0, 3, 0),
+(30104691, 'GradeX80MetalPipe', 'GradeX80MetalPipe', 0, 0, 3, 0);
+CREATE TABLE CollapseFactorPerMaterial (LookUpRowID INT, [ClassDMetalPipe] DOUBLE, [LinedSuperDuplexMetalPipe] DOUBLE, [equationId] DOUBLE, [Lined6316SMetalPipe] DOUBLE, [Lined825AlloyMetalPipe] DOUBLE, [LinedDuplexMetalPipe] DOUBLE, [LinedCRAMetalPipe] DOUBLE, [GradeX65MetalPipe] DOUBLE, [GradeX70MetalPipe] DOUBLE, [GradeX80MetalPipe] DOUBLE);
+INSERT INTO CollapseFactorPerMaterial VALUES
+(1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1),
+(2, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DataItem300100Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem300100Meta VALUES
+(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0);
+CREATE TABLE DataItem300100 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+INSERT INTO DataItem300100 VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DataItem300200Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem300200Meta VALUES
+(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0);
+CREATE TABLE DataItem300200 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+INSERT INTO DataItem300200 VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DataItem300300Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem300300Meta VALUES
+(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0);
+CREATE TABLE DataItem300300 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+INSERT INTO DataItem300300 VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DataItem300400Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem300400Meta VALUES
+(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0);
+CREATE TABLE DataItem300400 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+INSERT INTO DataItem300400 VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DataItem300500Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem300500Meta VALUES
+(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0);
+CREATE TABLE DataItem300500 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+INSERT INTO DataItem300500 VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DownloadLinePipeSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DownloadLinePipeSizeMeta VALUES
+(5030160, 'equationId1', 'equationId1', 0, 0, 3, 0),
+(5030161, 'equationId2_5030161', 'equationId2_5030161', 0, 0, 3, 0),
+(5030169, 'equationId2_5030169', 'equationId2_5030169', 0, 0, 3, 0);
+CREATE TABLE DownloadLinePipeSize (LookUpRowID INT, [equationId1] DOUBLE, [equationId2_5030161] DOUBLE, [equationId2_5030169] DOUBLE);
+INSERT INTO DownloadLinePipeSize VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE ExplorationWellsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO ExplorationWellsMeta VALUES
+(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
+(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
+(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
+(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0),
+(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0),
+(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0),
+(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0),
+(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0),
+(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0),
+(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0),
+(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0),
+(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0),
+(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0),
+(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0),
+(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0),
+(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0),
+(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0),
+(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0),
+(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0),
+(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
+(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
+(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
+CREATE TABLE ExplorationWells (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+INSERT INTO ExplorationWells VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE GlobalMooring_CurrentFactorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO GlobalMooring_CurrentFactorMeta VALUES
+(5000000, 'EnvironmentalLookupCol', 'EnvironmentalLookupCol', 44000, 26030, 3, 0),
+(5000101, 'Unit_5000101', 'Unit_5000101', 1000, 1070, 3, 0),
+(5000102, 'Unit_5000102', 'Unit_5000102', 1000, 1070, 3, 0),
+(5000103, 'Unit_5000103', 'Unit_5000103', 1000, 1070, 3, 0),
+(5000104, 'Unit_5000104', 'Unit_5000104', 1000, 1070, 3, 0),
+(5000105, 'Unit_5000105', 'Unit_5000105', 1000, 1070, 3, 0),
+(5000106, 'Unit_5000106', 'Unit_5000106', 1000, 1070, 3, 0),
+(5000107, 'Unit_5000107', 'Unit_5000107', 1000, 1070, 3, 0),
+(5000201, 'Unit_5000201', 'Unit_5000201', 1000, 1070, 3, 0),
+(5000202, 'Unit_5000202', 'Unit_5000202', 1000, 1070, 3, 0),
+(5000203, 'Unit_5000203', 'Unit_5000203', 1000, 1070, 3, 0),
+(5000204, 'Unit_5000204', 'Unit_5000204', 1000, 1070, 3, 0),
+(5000205, 'Unit_5000205', 'Unit_5000205', 1000, 1070, 3, 0),
+(5000206, 'Unit_5000206', 'Unit_5000206', 1000, 1070, 3, 0),
+(5000207, 'Unit_5000207', 'Unit_5000207', 1000, 1070, 3, 0),
+(5000301, 'Unit_5000301', 'Unit_5000301', 1000, 1070, 3, 0),
+(5000302, 'Unit_5000302', 'Unit_5000302', 1000, 1070, 3, 0),
+(5000303, 'Unit_5000303', 'Unit_5000303', 1000, 1070, 3, 0),
+(5000304, 'Unit_5000304', 'Unit_5000304', 1000, 1070, 3, 0),
+(5000305, 'Unit_5000305', 'Unit_5000305', 1000, 1070, 3, 0),
+(5000306, 'Unit_5000306', 'Unit_5000306', 1000, 1070, 3, 0),
+(5000307, 'Unit_5000307', 'Unit_5000307', 1000, 1070, 3, 0),
+(5000401, 'Unit_5000401', 'Unit_5000401', 1000, 1070, 3, 0),
+(5000402, 'Unit_5000402', 'Unit_5000402', 1000, 1070, 3, 0),
+(5000403, 'Unit_5000403', 'Unit_5000403', 1000, 1070, 3, 0),
+(5000404, 'Unit_5000404', 'Unit_5000404', 1000, 1070, 3, 0),
+(5000405, 'Unit_5000405', 'Unit_5000405', 1000, 1070, 3, 0),
+(5000406, 'Unit_5000406', 'Unit_5000406', 1000, 1070, 3, 0),
+(5000407, 'Unit_5000407', 'Unit_5000407', 1000, 1070, 3, 0);
+CREATE TABLE GlobalMooring_CurrentFactor (LookUpRowID INT, [EnvironmentalLookupCol] DOUBLE, [Unit_5000101] DOUBLE, [Unit_5000102] DOUBLE, [Unit_5000103] DOUBLE, [Unit_5000104] DOUBLE, [Unit_5000105] DOUBLE, [Unit_5000106] DOUBLE, [Unit_5000107] DOUBLE, [Unit_5000201] DOUBLE, [Unit_5000202] DOUBLE, [Unit_5000203] DOUBLE, [Unit_5000204] DOUBLE, [Unit_5000205] DOUBLE, [Unit_5000206] DOUBLE, [Unit_5000207] DOUBLE, [Unit_5000301] DOUBLE, [Unit_5000302] DOUBLE, [Unit_5000303] DOUBLE, [Unit_5000304] DOUBLE, [Unit_5000305] DOUBLE, [Unit_5000306] DOUBLE, [Unit_5000307] DOUBLE, [Unit_5000401] DOUBLE, [Unit_5000402] DOUBLE, [Unit_5000403] DOUBLE, [Unit_5000404] DOUBLE, [Unit_5000405] DOUBLE, [Unit_5000406] DOUBLE, [Unit_5000407] DOUBLE);
+INSERT INTO GlobalMooring_CurrentFactor VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE GlobalMooring_WaveFactorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO GlobalMooring_WaveFactorMeta VALUES
+(5000000, 'EnvironmentalLookupCol', 'EnvironmentalLookupCol', 1000, 1000, 3, 0),
+(5000101, 'Unit_5000101', 'Unit_5000101', 1000, 1070, 3, 0),
+(5000102, 'Unit_5000102', 'Unit_5000102', 1000, 1070, 3, 0),
+(5000103, 'Unit_5000103', 'Unit_5000103', 1000, 1070, 3, 0),
+(5000104, 'Unit_5000104', 'Unit_5000104', 1000, 1070, 3, 0),
+(5000105, 'Unit_5000105', 'Unit_5000105', 1000, 1070, 3, 0),
+(5000106, 'Unit_5000106', 'Unit_5000106', 1000, 1070, 3, 0),
+(5000107, 'Unit_5000107', 'Unit_5000107', 1000, 1070, 3, 0),
+(5000201, 'Unit_5000201', 'Unit_5000201', 1000, 1070, 3, 0),
+(5000202, 'Unit_5000202', 'Unit_5000202', 1000, 1070, 3, 0),
+(5000203, 'Unit_5000203', 'Unit_5000203', 1000, 1070, 3, 0),
+(5000204, 'Unit_5000204', 'Unit_5000204', 1000, 1070, 3, 0),
+(5000205, 'Unit_5000205', 'Unit_5000205', 1000, 1070, 3, 0),
+(5000206, 'Unit_5000206', 'Unit_5000206', 1000, 1070, 3, 0),
+(5000207, 'Unit_5000207', 'Unit_5000207', 1000, 1070, 3, 0),
+(5000301, 'Unit_5000301', 'Unit_5000301', 1000, 1070, 3, 0),
+(5000302, 'Unit_5000302', 'Unit_5000302', 1000, 1070, 3, 0),
+(5000303, 'Unit_5000303', 'Unit_5000303', 1000, 1070, 3, 0),
+(5000304, 'Unit_5000304', 'Unit_5000304', 1000, 1070, 3, 0),
+(5000305, 'Unit_5000305', 'Unit_5000305', 1000, 1070, 3, 0),
+(5000306, 'Unit_5000306', 'Unit_5000306', 1000, 1070, 3, 0),
+(5000307, 'Unit_5000307', 'Unit_5000307', 1000, 1070, 3, 0),
+(5000401, 'Unit_5000401', 'Unit_5000401', 1000, 1070, 3, 0),
+(5000402, 'Unit_5000402', 'Unit_5000402', 1000, 1070, 3, 0),
+(5000403, 'Unit_5000403', 'Unit_5000403', 1000, 1070, 3, 0),
+(5000404, 'Unit_5000404', 'Unit_5000404', 1000, 1070, 3, 0),
+(5000405, 'Unit_5000405', 'Unit_5000405', 1000, 1070, 3, 0),
+(5000406, 'Unit_5000406', 'Unit_5000406', 1000, 1070, 3, 0),
+(5000407, 'Unit_5000407', 'Unit_5000407', 1000, 1070, 3, 0);
+CREATE TABLE GlobalMooring_WaveFactor (LookUpRowID INT, [EnvironmentalLookupCol] DOUBLE, [Unit_5000101] DOUBLE, [Unit_5000102] DOUBLE, [Unit_5000103] DOUBLE, [Unit_5000104] DOUBLE, [Unit_5000105] DOUBLE, [Unit_5000106] DOUBLE, [Unit_5000107] DOUBLE, [Unit_5000201] DOUBLE, [Unit_5000202] DOUBLE, [Unit_5000203] DOUBLE, [Unit_5000204] DOUBLE, [Unit_5000205] DOUBLE, [Unit_5000206] DOUBLE, [Unit_5000207] DOUBLE, [Unit_5000301] DOUBLE, [Unit_5000302] DOUBLE, [Unit_5000303] DOUBLE, [Unit_5000304] DOUBLE, [Unit_5000305] DOUBLE, [Unit_5000306] DOUBLE, [Unit_5000307] DOUBLE, [Unit_5000401] DOUBLE, [Unit_5000402] DOUBLE, [Unit_5000403] DOUBLE, [Unit_5000404] DOUBLE, [Unit_5000405] DOUBLE, [Unit_5000406] DOUBLE, [Unit_5000407] DOUBLE);
+INSERT INTO GlobalMooring_WaveFactor VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE GlobalMooring_WindSpeedFactorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO GlobalMooring_WindSpeedFactorMeta VALUES
+(5000000, 'EnvironmentalLookupCol', 'EnvironmentalLookupCol', 44000, 26030, 3, 0),
+(5000101, 'Unit_5000101', 'Unit_5000101', 1000, 1070, 3, 0),
+(5000102, 'Unit_5000102', 'Unit_5000102', 1000, 1070, 3, 0),
+(5000103, 'Unit_5000103', 'Unit_5000103', 1000, 1070, 3, 0),
+(5000104, 'Unit_5000104', 'Unit_5000104', 1000, 1070, 3, 0),
+(5000105, 'Unit_5000105', 'Unit_5000105', 1000, 1070, 3, 0),
+(5000106, 'Unit_5000106', 'Unit_5000106', 1000, 1070, 3, 0),
+(5000107, 'Unit_5000107', 'Unit_5000107', 1000, 1070, 3, 0),
+(5000201, 'Unit_5000201', 'Unit_5000201', 1000, 1070, 3, 0),
+(5000202, 'Unit_5000202', 'Unit_5000202', 1000, 1070, 3, 0),
+(5000203, 'Unit_5000203', 'Unit_5000203', 1000, 1070, 3, 0),
+(5000204, 'Unit_5000204', 'Unit_5000204', 1000, 1070, 3, 0),
+(5000205, 'Unit_5000205', 'Unit_5000205', 1000, 1070, 3, 0),
+(5000206, 'Unit_5000206', 'Unit_5000206', 1000, 1070, 3, 0),
+(5000207, 'Unit_5000207', 'Unit_5000207', 1000, 1070, 3, 0),
+(5000301, 'Unit_5000301', 'Unit_5000301', 1000, 1070, 3, 0),
+(5000302, 'Unit_5000302', 'Unit_5000302', 1000, 1070, 3, 0),
+(5000303, 'Unit_5000303', 'Unit_5000303', 1000, 1070, 3, 0),
+(5000304, 'Unit_5000304', 'Unit_5000304', 1000, 1070, 3, 0),
+(5000305, 'Unit_5000305', 'Unit_5000305', 1000, 1070, 3, 0),
+(5000306, 'Unit_5000306', 'Unit_5000306', 1000, 1070, 3, 0),
+(5000307, 'Unit_5000307', 'Unit_5000307', 1000, 1070, 3, 0),
+(5000401, 'Unit_5000401', 'Unit_5000401', 1000, 1070, 3, 0),
+(5000402, 'Unit_5000402', 'Unit_5000402', 1000, 1070, 3, 0),
+(5000403, 'Unit_5000403', 'Unit_5000403', 1000, 1070, 3, 0),
+(5000404, 'Unit_5000404', 'Unit_5000404', 1000, 1070, 3, 0),
+(5000405, 'Unit_5000405', 'Unit_5000405', 1000, 1070, 3, 0),
+(5000406, 'Unit_5000406', 'Unit_5000406', 1000, 1070, 3, 0),
+(5000407, 'Unit_5000407', 'Unit_5000407', 1000, 1070, 3, 0);
+CREATE TABLE GlobalMooring_WindSpeedFactor (LookUpRowID INT, [EnvironmentalLookupCol] DOUBLE, [Unit_5000101] DOUBLE, [Unit_5000102] DOUBLE, [Unit_5000103] DOUBLE, [Unit_5000104] DOUBLE, [Unit_5000105] DOUBLE, [Unit_5000106] DOUBLE, [Unit_5000107] DOUBLE, [Unit_5000201] DOUBLE, [Unit_5000202] DOUBLE, [Unit_5000203] DOUBLE, [Unit_5000204] DOUBLE, [Unit_5000205] DOUBLE, [Unit_5000206] DOUBLE, [Unit_5000207] DOUBLE, [Unit_5000301] DOUBLE, [Unit_5000302] DOUBLE, [Unit_5000303] DOUBLE, [Unit_5000304] DOUBLE, [Unit_5000305] DOUBLE, [Unit_5000306] DOUBLE, [Unit_5000307] DOUBLE, [Unit_5000401] DOUBLE, [Unit_5000402] DOUBLE, [Unit_5000403] DOUBLE, [Unit_5000404] DOUBLE, [Unit_5000405] DOUBLE, [Unit_5000406] DOUBLE, [Unit_5000407] DOUBLE);
+INSERT INTO GlobalMooring_WindSpeedFactor VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO LinesInternalDiameterBasedOnExternalPipeInPipeSingleCarrierPipeMeta VALUES
 (1196, 'NominalBoreExternalDiameter', 'NominalBoreExternalDiameter', 1000, 1070, 3, 0),
@@ -1124,6 +1448,76 @@ CREATE TABLE LngPumpSizeRange2Gpm100 (LookUpRowID INT, [LngPumpSizeRange2Area100
 INSERT INTO LngPumpSizeRange2Gpm100 VALUES
 (1, 1, 0, 1),
 (2, 1, 1000000, 1);
+CREATE TABLE PhysicalPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO PhysicalPropertiesMeta VALUES
+(100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
+(100736, 'MwNumber', 'MwNumber', 0, 0, 3, 0),
+(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 87000, 57010, 3, 0),
+(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 87000, 57010, 3, 0),
+(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 87000, 57010, 3, 0),
+(100740, 'EnthalpyHc', 'EnthalpyHc', 87000, 57010, 3, 0);
+CREATE TABLE PhysicalProperties (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber] DOUBLE, [WatHeatOfVapourisation] DOUBLE, [LngAverageEnthalpy] DOUBLE, [LngFlameTempN2600F] DOUBLE, [EnthalpyHc] DOUBLE);
+INSERT INTO PhysicalProperties VALUES
+(1, 0, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1);
+CREATE TABLE PlatformDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO PlatformDrillingMeta VALUES
+(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
+(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
+(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
+(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0),
+(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0),
+(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0),
+(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0),
+(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0),
+(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0),
+(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0),
+(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0),
+(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0),
+(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0),
+(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0),
+(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0),
+(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0),
+(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0),
+(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0),
+(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0),
+(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
+(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
+(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
+CREATE TABLE PlatformDrilling (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+INSERT INTO PlatformDrilling VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE PlatformWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO PlatformWorkoverMeta VALUES
+(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
+(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
+(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
+(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0),
+(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0),
+(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0),
+(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0),
+(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0),
+(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0),
+(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0),
+(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0),
+(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0),
+(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0),
+(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0),
+(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0),
+(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0),
+(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0),
+(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0),
+(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0),
+(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
+(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
+(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
+CREATE TABLE PlatformWorkover (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+INSERT INTO PlatformWorkover VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE Power_OffshoreTransformerElectricPropulsionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Power_OffshoreTransformerElectricPropulsionMeta VALUES
 (1557, 'Power_OffshoreTransformerElectricPropulsion', 'Power_OffshoreTransformerElectricPropulsion', 15000, 7020, 3, 0),
@@ -1154,11 +1548,76 @@ INSERT INTO QMA_OE_MOORING VALUES
 (2, 1000000, 1, 1, 1, 1);
 CREATE TABLE ScheduleItemMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO ScheduleItemMeta VALUES
-(2130, 'ScheduleItem', 'ScheduleItem', 13000, 4010, 3, 0);
-CREATE TABLE ScheduleItem (LookUpRowID INT, [ScheduleItem] DOUBLE);
+(2130, 'ScheduleItem', 'ScheduleItem', 13000, 4010, 3, 0),
+(100766, 'UD_On_Design', 'UD_On_Design', 22000, 6060, 3, 0),
+(100767, 'UD_On_Prefab', 'UD_On_Prefab', 22000, 6060, 3, 0),
+(100768, 'UD_On_Procurement', 'UD_On_Procurement', 22000, 6060, 3, 0),
+(100769, 'UD_On_Installation', 'UD_On_Installation', 22000, 6060, 3, 0),
+(100770, 'UD_On_BareCostLag', 'UD_On_BareCostLag', 22000, 6060, 3, 0),
+(100771, 'UD_On_ProcurementLag', 'UD_On_ProcurementLag', 22000, 6060, 3, 0),
+(100772, 'UD_On_UnassoCostLag', 'UD_On_UnassoCostLag', 22000, 6060, 3, 0);
+CREATE TABLE ScheduleItem (LookUpRowID INT, [ScheduleItem] DOUBLE, [UD_On_Design] DOUBLE, [UD_On_Prefab] DOUBLE, [UD_On_Procurement] DOUBLE, [UD_On_Installation] DOUBLE, [UD_On_BareCostLag] DOUBLE, [UD_On_ProcurementLag] DOUBLE, [UD_On_UnassoCostLag] DOUBLE);
 INSERT INTO ScheduleItem VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE SubseaDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO SubseaDrillingMeta VALUES
+(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
+(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
+(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
+(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0),
+(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0),
+(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0),
+(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0),
+(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0),
+(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0),
+(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0),
+(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0),
+(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0),
+(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0),
+(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0),
+(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0),
+(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0),
+(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0),
+(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0),
+(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0),
+(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
+(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
+(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
+CREATE TABLE SubseaDrilling (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+INSERT INTO SubseaDrilling VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE SubseaWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO SubseaWorkoverMeta VALUES
+(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
+(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
+(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
+(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0),
+(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0),
+(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0),
+(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0),
+(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0),
+(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0),
+(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0),
+(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0),
+(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0),
+(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0),
+(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0),
+(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0),
+(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0),
+(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0),
+(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0),
+(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0),
+(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
+(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
+(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
+CREATE TABLE SubseaWorkover (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+INSERT INTO SubseaWorkover VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE TGD_601010_PumpMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TGD_601010_PumpMeta VALUES
 (2277, 'TGD_601011_Power', 'TGD_601011_Power', 15000, 7010, 3, 0),
@@ -1204,20 +1663,32 @@ CREATE TABLE TabHeaterTreaters (LookUpRowID INT, [InternalDiam] DOUBLE, [VesselL
 INSERT INTO TabHeaterTreaters VALUES
 (1, 1, 1, 0),
 (2, 1, 1, 1000000);
+CREATE TABLE TabMooringSizeTypeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabMooringSizeTypeMeta VALUES
+(5000000, 'TabVesselType', 'TabVesselType', 0, 0, 3, 0),
+(5000100, 'TypeOne', 'TypeOne', 0, 0, 3, 0),
+(5000200, 'TypeTwo', 'TypeTwo', 0, 0, 3, 0),
+(5000300, 'TypeThree', 'TypeThree', 0, 0, 3, 0),
+(5000400, 'TypeFour', 'TypeFour', 0, 0, 3, 0);
+CREATE TABLE TabMooringSizeType (LookUpRowID INT, [TabVesselType] DOUBLE, [TypeOne] DOUBLE, [TypeTwo] DOUBLE, [TypeThree] DOUBLE, [TypeFour] DOUBLE);
+INSERT INTO TabMooringSizeType VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
 CREATE TABLE TabMooringSoilConditionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabMooringSoilConditionMeta VALUES
-(102007, 'Soft', 'Soft', 0, 0, 3, 0);
-CREATE TABLE TabMooringSoilCondition (LookUpRowID INT, [Soft] DOUBLE);
+(102007, 'Soft', 'Soft', 0, 0, 3, 0),
+(5000000, 'MOOR_SoilCondition', 'MOOR_SoilCondition', 0, 0, 3, 0);
+CREATE TABLE TabMooringSoilCondition (LookUpRowID INT, [Soft] DOUBLE, [MOOR_SoilCondition] DOUBLE);
 INSERT INTO TabMooringSoilCondition VALUES
-(1, 1),
-(2, 1);
+(1, 1, 0),
+(2, 1, 1000000);
 CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPLMaterialPropertiesMeta VALUES
 (5030150, 'KEY_Mat_Desc_COL', 'KEY_Mat_Desc_COL', 0, 0, 3, 0),
-(5030151, 'PL_Density', 'PL_Density', 0, 0, 3, 0),
-(5030153, 'PL_CorrosionAllowance', 'PL_CorrosionAllowance', 0, 0, 3, 0),
-(5030155, 'PL_YieldStress', 'PL_YieldStress', 0, 0, 3, 0);
-CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE, [PL_Density] DOUBLE, [PL_CorrosionAllowance] DOUBLE, [PL_YieldStress] DOUBLE);
+(5030151, 'KEY_Mat_Density_COL', 'KEY_Mat_Density_COL', 41000, 22000, 3, 0),
+(5030153, 'KEY_Mat_CA_COL', 'KEY_Mat_CA_COL', 1000, 1020, 3, 0),
+(5030155, 'KEY_Mat_YieldStress_COL', 'KEY_Mat_YieldStress_COL', 21000, 28040, 3, 0);
+CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE, [KEY_Mat_Density_COL] DOUBLE, [KEY_Mat_CA_COL] DOUBLE, [KEY_Mat_YieldStress_COL] DOUBLE);
 INSERT INTO TabPLMaterialProperties VALUES
 (1, 0, 1, 1, 1),
 (2, 1000000, 1, 1, 1);
@@ -1229,6 +1700,21 @@ CREATE TABLE TabPLStdPipeSizes (LookUpRowID INT, [WallGrade] DOUBLE, [OD] DOUBLE
 INSERT INTO TabPLStdPipeSizes VALUES
 (1, 1, 0),
 (2, 1, 1000000);
+CREATE TABLE TabPRControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPRControlCommPowerDemandMeta VALUES
+(102031, 'PRTableIndependentVariableUnit', 'PRTableIndependentVariableUnit', 37000, 20130, 3, 0),
+(102034, 'RegDemandInterpTableDependentVarCCS', 'RegDemandInterpTableDependentVarCCS', 15000, 7010, 3, 0),
+(102035, 'RegDemandInterpTableDependentVarDCS', 'RegDemandInterpTableDependentVarDCS', 15000, 7010, 3, 0),
+(102036, 'RegDemandInterpTableDependentVarTelemetry', 'RegDemandInterpTableDependentVarTelemetry', 15000, 7010, 3, 0),
+(622432, 'PR_OilProduction', 'PR_OilProduction', 0, 0, 3, 0),
+(622443, 'PR_GasProduction', 'PR_GasProduction', 0, 0, 3, 0),
+(622454, 'PR_DistributedPower', 'PR_DistributedPower', 15000, 7010, 3, 0),
+(622465, 'PR_ConventionalPower', 'PR_ConventionalPower', 15000, 7010, 3, 0),
+(622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0);
+CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE);
+INSERT INTO TabPRControlCommPowerDemand VALUES
+(1, 0, 1, 1, 1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1);
 CREATE TABLE TabPROilTransferPumpingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPROilTransferPumpingMeta VALUES
 (622450, 'kW', 'kW', 0, 0, 3, 0),
@@ -1237,6 +1723,25 @@ CREATE TABLE TabPROilTransferPumping (LookUpRowID INT, [kW] DOUBLE, [m2] DOUBLE)
 INSERT INTO TabPROilTransferPumping VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE TabPRPowerDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPRPowerDistributionMeta VALUES
+(622450, 'PowerRatings__MW', 'PowerRatings__MW', 15000, 7020, 3, 0),
+(622451, 'Weight__te', 'Weight__te', 13000, 4010, 3, 0),
+(622452, 'SpaceRequirements_Area__m2', 'SpaceRequirements_Area__m2', 6000, 2000, 3, 0);
+CREATE TABLE TabPRPowerDistribution (LookUpRowID INT, [PowerRatings__MW] DOUBLE, [Weight__te] DOUBLE, [SpaceRequirements_Area__m2] DOUBLE);
+INSERT INTO TabPRPowerDistribution VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TabPRSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabPRSafetyMeta VALUES
+(102037, 'FirefightingSystemArea_m2', 'FirefightingSystemArea_m2', 6000, 2000, 3, 0),
+(622446, 'HighPressure_sys_wt_te', 'HighPressure_sys_wt_te', 13000, 4010, 3, 0),
+(622447, 'ModularArea_m2', 'ModularArea_m2', 6000, 2000, 3, 0),
+(622448, 'Fire_pump_pwr_kw', 'Fire_pump_pwr_kw', 15000, 7010, 3, 0);
+CREATE TABLE TabPRSafety (LookUpRowID INT, [FirefightingSystemArea_m2] DOUBLE, [HighPressure_sys_wt_te] DOUBLE, [ModularArea_m2] DOUBLE, [Fire_pump_pwr_kw] DOUBLE);
+INSERT INTO TabPRSafety VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE TabPletWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPletWeightMeta VALUES
 (102038, 'P150Mawp', 'P150Mawp', 0, 0, 3, 0),
@@ -1244,34 +1749,56 @@ INSERT INTO TabPletWeightMeta VALUES
 (102040, 'P600Mawp', 'P600Mawp', 0, 0, 3, 0),
 (102041, 'P900Mawp', 'P900Mawp', 0, 0, 3, 0),
 (5040101, 'PipelineInDiam', 'PipelineInDiam', 1000, 1070, 3, 0),
-(5040102, 'Plet_WtStructure', 'Plet_WtStructure', 0, 0, 3, 0),
-(5040103, 'Plet_WtValve3000psig', 'Plet_WtValve3000psig', 0, 0, 3, 0),
-(5040104, 'Plet_WtValve5000psig', 'Plet_WtValve5000psig', 0, 0, 3, 0),
-(5040105, 'Plet_WtValve10000psig', 'Plet_WtValve10000psig', 0, 0, 3, 0),
-(5040106, 'Plet_WtValve15000psig', 'Plet_WtValve15000psig', 0, 0, 3, 0);
-CREATE TABLE TabPletWeight (LookUpRowID INT, [P150Mawp] DOUBLE, [P300Mawp] DOUBLE, [P600Mawp] DOUBLE, [P900Mawp] DOUBLE, [PipelineInDiam] DOUBLE, [Plet_WtStructure] DOUBLE, [Plet_WtValve3000psig] DOUBLE, [Plet_WtValve5000psig] DOUBLE, [Plet_WtValve10000psig] DOUBLE, [Plet_WtValve15000psig] DOUBLE);
+(5040102, 'PletStructureWeight', 'PletStructureWeight', 0, 0, 3, 0);
+CREATE TABLE TabPletWeight (LookUpRowID INT, [P150Mawp] DOUBLE, [P300Mawp] DOUBLE, [P600Mawp] DOUBLE, [P900Mawp] DOUBLE, [PipelineInDiam] DOUBLE, [PletStructureWeight] DOUBLE);
 INSERT INTO TabPletWeight VALUES
-(1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1),
-(2, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1);
-CREATE TABLE TabTFCOMPONENTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
-INSERT INTO TabTFCOMPONENTSMeta VALUES
-(100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
-(100736, 'MwNumber', 'MwNumber', 0, 0, 3, 0),
-(100737, 'WatHeatOfVapourisation', 'WatHeatOfVapourisation', 87000, 57010, 3, 0),
-(100738, 'LngAverageEnthalpy', 'LngAverageEnthalpy', 87000, 57010, 3, 0),
-(100739, 'LngFlameTempN2600F', 'LngFlameTempN2600F', 87000, 57010, 3, 0),
-(100740, 'EnthalpyHc', 'EnthalpyHc', 87000, 57010, 3, 0);
-CREATE TABLE TabTFCOMPONENTS (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber] DOUBLE, [WatHeatOfVapourisation] DOUBLE, [LngAverageEnthalpy] DOUBLE, [LngFlameTempN2600F] DOUBLE, [EnthalpyHc] DOUBLE);
-INSERT INTO TabTFCOMPONENTS VALUES
-(1, 0, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1);
+(1, 1, 1, 1, 1, 0, 1),
+(2, 1, 1, 1, 1, 1000000, 1);
+CREATE TABLE TabSENewBuildExtremeSeaExtraWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSENewBuildExtremeSeaExtraWeightMeta VALUES
+(5056131, 'topsidesWeightColumn', 'topsidesWeightColumn', 13000, 4010, 3, 0),
+(5056141, 'extraWeightColumn', 'extraWeightColumn', 0, 0, 3, 0);
+CREATE TABLE TabSENewBuildExtremeSeaExtraWeight (LookUpRowID INT, [topsidesWeightColumn] DOUBLE, [extraWeightColumn] DOUBLE);
+INSERT INTO TabSENewBuildExtremeSeaExtraWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabSENewBuildHullWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabSENewBuildHullWeightMeta VALUES
+(5056111, 'supportedLoadColumn', 'supportedLoadColumn', 13000, 4010, 3, 0),
+(5056121, 'basicWeightColumn', 'basicWeightColumn', 0, 0, 3, 0);
+CREATE TABLE TabSENewBuildHullWeight (LookUpRowID INT, [supportedLoadColumn] DOUBLE, [basicWeightColumn] DOUBLE);
+INSERT INTO TabSENewBuildHullWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE TabTFControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFControlCommPowerDemandMeta VALUES
+(102065, 'firstAvailablePositionControlAndCommunicationsDemandTableOption', 'firstAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0),
+(102066, 'secondAvailablePositionControlAndCommunicationsDemandTableOption', 'secondAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0),
+(102067, 'secondItemControlAndCommunicationsDemandTableThroughput', 'secondItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0),
+(102068, 'thirdAvailablePositionControlAndCommunicationsDemandTableOption', 'thirdAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0),
+(102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0);
+CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE);
+INSERT INTO TabTFControlCommPowerDemand VALUES
+(1, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1000000);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
-(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0);
-CREATE TABLE TabTFLNGVAPORIZERWEIGHTS (LookUpRowID INT, [OTBLTRACKCAPACITYM3D] DOUBLE);
+(100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0),
+(100795, 'WEIGHTKG', 'WEIGHTKG', 13000, 4000, 3, 0),
+(100796, 'SUBMERGEDCOMBUSTIONWEIGHTKG', 'SUBMERGEDCOMBUSTIONWEIGHTKG', 13000, 4000, 3, 0);
+CREATE TABLE TabTFLNGVAPORIZERWEIGHTS (LookUpRowID INT, [OTBLTRACKCAPACITYM3D] DOUBLE, [WEIGHTKG] DOUBLE, [SUBMERGEDCOMBUSTIONWEIGHTKG] DOUBLE);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTS VALUES
-(1, 1),
-(2, 1);
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE TabTFMETERINGWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFMETERINGWEIGHTSMeta VALUES
+(100886, 'OTBLMETERINGTRACKCAPACITY', 'OTBLMETERINGTRACKCAPACITY', 37000, 20130, 3, 0),
+(100887, 'WEIGHT', 'WEIGHT', 13000, 4000, 3, 0),
+(100888, 'FOOTPRINT', 'FOOTPRINT', 6000, 2000, 3, 0);
+CREATE TABLE TabTFMETERINGWEIGHTS (LookUpRowID INT, [OTBLMETERINGTRACKCAPACITY] DOUBLE, [WEIGHT] DOUBLE, [FOOTPRINT] DOUBLE);
+INSERT INTO TabTFMETERINGWEIGHTS VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
 CREATE TABLE TabTFMeteringMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFMeteringMeta VALUES
 (601041, 'Capacity_601041', 'Capacity_601041', 35000, 17030, 3, 0),
@@ -1290,15 +1817,34 @@ CREATE TABLE TabTFPumpPowerMotor (LookUpRowID INT, [Power_601011] DOUBLE, [OTBLP
 INSERT INTO TabTFPumpPowerMotor VALUES
 (1, 0, 1, 1),
 (2, 1000000, 1, 1);
+CREATE TABLE TabTFSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTFSafetyMeta VALUES
+(601051, 'AFW', 'AFW', 9000, 16000, 3, 0),
+(601052, 'InducedWeight', 'InducedWeight', 13000, 4010, 3, 0),
+(601053, 'Area', 'Area', 6000, 2000, 3, 0),
+(601054, 'Power', 'Power', 15000, 7000, 3, 0);
+CREATE TABLE TabTFSafety (LookUpRowID INT, [AFW] DOUBLE, [InducedWeight] DOUBLE, [Area] DOUBLE, [Power] DOUBLE);
+INSERT INTO TabTFSafety VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTXFlareWeightsMeta VALUES
 (5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0),
+(5030161, 'VENT', 'VENT', 0, 0, 3, 0),
 (5030162, 'TOWER', 'TOWER', 0, 0, 3, 0),
 (5030163, 'BOOM', 'BOOM', 0, 0, 3, 0);
-CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE);
+CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [VENT] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE);
 INSERT INTO TabTXFlareWeights VALUES
-(1, 0, 1, 1),
-(2, 1000000, 1, 1);
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE TabTXLiquidMeterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabTXLiquidMeterMeta VALUES
+(440098, 'Flow_m3_d', 'Flow_m3_d', 35000, 17030, 3, 0),
+(440099, 'Weight', 'Weight', 13000, 4010, 3, 0);
+CREATE TABLE TabTXLiquidMeter (LookUpRowID INT, [Flow_m3_d] DOUBLE, [Weight] DOUBLE);
+INSERT INTO TabTXLiquidMeter VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE TabTanksDiamTreatAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTanksDiamTreatAreaMeta VALUES
 (300501, 'Diameter', 'Diameter', 1000, 1020, 3, 0),
@@ -1315,6 +1861,37 @@ CREATE TABLE TabTanksResidenceTimes (LookUpRowID INT, [RelativeDensity] DOUBLE, 
 INSERT INTO TabTanksResidenceTimes VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE TabWEManifoldGasWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWEManifoldGasWeightMeta VALUES
+(620600, 'Flowrate', 'Flowrate', 37000, 20130, 3, 0),
+(620601, 'E_300_ANSI', 'E_300_ANSI', 13000, 4010, 3, 0),
+(620602, 'E_600_ANSI', 'E_600_ANSI', 13000, 4010, 3, 0),
+(620603, 'E_900_ANSI', 'E_900_ANSI', 13000, 4010, 3, 0),
+(620604, 'E_1500_ANSI', 'E_1500_ANSI', 13000, 4010, 3, 0);
+CREATE TABLE TabWEManifoldGasWeight (LookUpRowID INT, [Flowrate] DOUBLE, [E_300_ANSI] DOUBLE, [E_600_ANSI] DOUBLE, [E_900_ANSI] DOUBLE, [E_1500_ANSI] DOUBLE);
+INSERT INTO TabWEManifoldGasWeight VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
+CREATE TABLE TabWEManifoldLiquidWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWEManifoldLiquidWeightMeta VALUES
+(620600, 'Flowrate', 'Flowrate', 35000, 17150, 3, 0),
+(620601, 'E_300_ANSI', 'E_300_ANSI', 13000, 4010, 3, 0),
+(620602, 'E_600_ANSI', 'E_600_ANSI', 13000, 4010, 3, 0),
+(620603, 'E_900_ANSI', 'E_900_ANSI', 13000, 4010, 3, 0),
+(620604, 'E_1500_ANSI', 'E_1500_ANSI', 13000, 4010, 3, 0);
+CREATE TABLE TabWEManifoldLiquidWeight (LookUpRowID INT, [Flowrate] DOUBLE, [E_300_ANSI] DOUBLE, [E_600_ANSI] DOUBLE, [E_900_ANSI] DOUBLE, [E_1500_ANSI] DOUBLE);
+INSERT INTO TabWEManifoldLiquidWeight VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
+CREATE TABLE TabWEPowerDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO TabWEPowerDistributionMeta VALUES
+(620400, 'Power_requirements', 'Power_requirements', 15000, 7010, 3, 0),
+(620401, 'Power_distribution_weight', 'Power_distribution_weight', 13000, 4010, 3, 0),
+(620402, 'Distribution_equipment_area', 'Distribution_equipment_area', 6000, 2000, 3, 0);
+CREATE TABLE TabWEPowerDistribution (LookUpRowID INT, [Power_requirements] DOUBLE, [Power_distribution_weight] DOUBLE, [Distribution_equipment_area] DOUBLE);
+INSERT INTO TabWEPowerDistribution VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
 CREATE TABLE TabWETestFacilitiesGasFactorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabWETestFacilitiesGasFactorMeta VALUES
 (620200, 'Production_pressure', 'Production_pressure', 19000, 10010, 3, 0),
@@ -1355,11 +1932,23 @@ INSERT INTO TsActivityFields VALUES
 (3, 'User', 33, 33, 34, 33, 33, 34);
 CREATE TABLE UserDefinedSchedule_TableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO UserDefinedSchedule_TableMeta VALUES
-(2486, 'UserDefinedSchedule_Table', 'UserDefinedSchedule_Table', 0, 0, 3, 0);
-CREATE TABLE UserDefinedSchedule_Table (LookUpRowID INT, [UserDefinedSchedule_Table] DOUBLE);
+(2486, 'UserDefinedSchedule_Table', 'UserDefinedSchedule_Table', 0, 0, 3, 0),
+(100575, 'Unknown', 'Unknown', 22000, 6030, 3, 0),
+(100576, 'EquipmentDuration', 'EquipmentDuration', 22000, 6030, 3, 0),
+(100577, 'MaterialsDuration', 'MaterialsDuration', 22000, 6030, 3, 0),
+(100578, 'FabricationDuration', 'FabricationDuration', 22000, 6030, 3, 0),
+(100579, 'InstallationDuration', 'InstallationDuration', 22000, 6030, 3, 0),
+(100580, 'DesignDuration', 'DesignDuration', 22000, 6030, 3, 0),
+(100581, 'DeliverEquipmentLag', 'DeliverEquipmentLag', 22000, 6030, 3, 0),
+(100582, 'DeliverMaterialsLag', 'DeliverMaterialsLag', 22000, 6030, 3, 0),
+(100583, 'FabricationLag', 'FabricationLag', 22000, 6030, 3, 0),
+(100584, 'InstallationLag', 'InstallationLag', 22000, 6030, 3, 0),
+(100585, 'DesignLag', 'DesignLag', 22000, 6030, 3, 0),
+(100586, 'ProjManLag', 'ProjManLag', 22000, 6030, 3, 0);
+CREATE TABLE UserDefinedSchedule_Table (LookUpRowID INT, [UserDefinedSchedule_Table] DOUBLE, [Unknown] DOUBLE, [EquipmentDuration] DOUBLE, [MaterialsDuration] DOUBLE, [FabricationDuration] DOUBLE, [InstallationDuration] DOUBLE, [DesignDuration] DOUBLE, [DeliverEquipmentLag] DOUBLE, [DeliverMaterialsLag] DOUBLE, [FabricationLag] DOUBLE, [InstallationLag] DOUBLE, [DesignLag] DOUBLE, [ProjManLag] DOUBLE);
 INSERT INTO UserDefinedSchedule_Table VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE _ELLETT_PUMPS_REFLUXMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO _ELLETT_PUMPS_REFLUXMeta VALUES
 (2540, '_ELLETT_PUMPS_REFLUX_AREAM2', '_ELLETT_PUMPS_REFLUX_AREAM2', 6000, 2000, 3, 0),
@@ -1369,6 +1958,98 @@ CREATE TABLE _ELLETT_PUMPS_REFLUX (LookUpRowID INT, [_ELLETT_PUMPS_REFLUX_AREAM2
 INSERT INTO _ELLETT_PUMPS_REFLUX VALUES
 (1, 1, 0, 1),
 (2, 1, 1000000, 1);
+CREATE TABLE tabSEConversionItemsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tabSEConversionItemsMeta VALUES
+(102106, 'dictTypeColumn', 'dictTypeColumn', 0, 0, 3, 0),
+(102107, 'maxBuoyancyAidWeightColumn', 'maxBuoyancyAidWeightColumn', 13000, 4010, 3, 0),
+(102108, 'maxSupportedLoadWithoutBuoyancyColumn', 'maxSupportedLoadWithoutBuoyancyColumn', 13000, 4010, 3, 0),
+(102109, 'mooringLoadAllowanceColumn', 'mooringLoadAllowanceColumn', 13000, 4010, 3, 0),
+(102110, 'riserLoadAllowanceColumn', 'riserLoadAllowanceColumn', 13000, 4010, 3, 0),
+(102112, 'topsidesWeightColumn', 'topsidesWeightColumn', 13000, 4010, 3, 0),
+(300312, 'generalUpgradeColumn', 'generalUpgradeColumn', 13000, 4010, 3, 0),
+(300313, 'maxBuoyancyFactorColumn', 'maxBuoyancyFactorColumn', 13000, 4010, 3, 0);
+CREATE TABLE tabSEConversionItems (LookUpRowID INT, [dictTypeColumn] DOUBLE, [maxBuoyancyAidWeightColumn] DOUBLE, [maxSupportedLoadWithoutBuoyancyColumn] DOUBLE, [mooringLoadAllowanceColumn] DOUBLE, [riserLoadAllowanceColumn] DOUBLE, [topsidesWeightColumn] DOUBLE, [generalUpgradeColumn] DOUBLE, [maxBuoyancyFactorColumn] DOUBLE);
+INSERT INTO tabSEConversionItems VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE tabSEScrapWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tabSEScrapWeightsMeta VALUES
+(102116, 'scrapWeightColumn', 'scrapWeightColumn', 13000, 4010, 3, 0),
+(123430, 'dictTypeColumn', 'dictTypeColumn', 0, 0, 3, 0);
+CREATE TABLE tabSEScrapWeights (LookUpRowID INT, [scrapWeightColumn] DOUBLE, [dictTypeColumn] DOUBLE);
+INSERT INTO tabSEScrapWeights VALUES
+(1, 1, 0),
+(2, 1, 1000000);
+CREATE TABLE tblIFConstructionCampSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblIFConstructionCampSizeMeta VALUES
+(26102001, 'IF_CCamp_Manhours', 'IF_CCamp_Manhours', 27000, 12020, 3, 0),
+(26102002, 'IF_CCamp_Months', 'IF_CCamp_Months', 22000, 6050, 3, 0);
+CREATE TABLE tblIFConstructionCampSize (LookUpRowID INT, [IF_CCamp_Manhours] DOUBLE, [IF_CCamp_Months] DOUBLE);
+INSERT INTO tblIFConstructionCampSize VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblMeteringWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblMeteringWeightsMeta VALUES
+(132001, 'MMSCFDField', 'MMSCFDField', 37000, 20130, 3, 0),
+(132002, 'WeightTeField', 'WeightTeField', 13000, 4010, 3, 0),
+(132003, 'AreaM2Field', 'AreaM2Field', 6000, 2000, 3, 0);
+CREATE TABLE tblMeteringWeights (LookUpRowID INT, [MMSCFDField] DOUBLE, [WeightTeField] DOUBLE, [AreaM2Field] DOUBLE);
+INSERT INTO tblMeteringWeights VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tblPFManifoldMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPFManifoldMassBLCMeta VALUES
+(23101131, 'PFConDCSOilFlow_23101131', 'PFConDCSOilFlow_23101131', 0, 0, 3, 0),
+(23101161, 'PFConDCSGasFlow_23101161', 'PFConDCSGasFlow_23101161', 0, 0, 3, 0),
+(23101191, 'PFConDCSMass_23101191', 'PFConDCSMass_23101191', 13000, 4000, 3, 0),
+(23101231, 'PFConDCSOilFlow_23101231', 'PFConDCSOilFlow_23101231', 0, 0, 3, 0),
+(23101261, 'PFConDCSGasFlow_23101261', 'PFConDCSGasFlow_23101261', 0, 0, 3, 0),
+(23101291, 'PFConDCSMass_23101291', 'PFConDCSMass_23101291', 13000, 4000, 3, 0),
+(23101331, 'PFConCCSOilFlow_23101331', 'PFConCCSOilFlow_23101331', 0, 0, 3, 0),
+(23101361, 'PFConCCSGasFlow_23101361', 'PFConCCSGasFlow_23101361', 0, 0, 3, 0),
+(23101391, 'PFConCCSMass_23101391', 'PFConCCSMass_23101391', 13000, 4000, 3, 0),
+(23101431, 'PFConCCSOilFlow_23101431', 'PFConCCSOilFlow_23101431', 0, 0, 3, 0),
+(23101461, 'PFConCCSGasFlow_23101461', 'PFConCCSGasFlow_23101461', 0, 0, 3, 0),
+(23101491, 'PFConCCSMass_23101491', 'PFConCCSMass_23101491', 13000, 4000, 3, 0),
+(23101531, 'PFConBLCOilFlow_23101531', 'PFConBLCOilFlow_23101531', 0, 0, 3, 0),
+(23101561, 'PFConBLCGasFlow_23101561', 'PFConBLCGasFlow_23101561', 0, 0, 3, 0),
+(23101591, 'PFConBLCMass_23101591', 'PFConBLCMass_23101591', 13000, 4000, 3, 0),
+(23101631, 'PFConBLCOilFlow_23101631', 'PFConBLCOilFlow_23101631', 0, 0, 3, 0),
+(23101661, 'PFConBLCGasFlow_23101661', 'PFConBLCGasFlow_23101661', 0, 0, 3, 0),
+(23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0);
+CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE);
+INSERT INTO tblPFManifoldMassBLC VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPLOnStationSafetyMeta VALUES
+(102149, 'AddWorstCasePerKm2', 'AddWorstCasePerKm2', 6000, 2000, 3, 0),
+(102150, 'MultiplierUpperLimit_m2', 'MultiplierUpperLimit_m2', 6000, 2000, 3, 0),
+(658730, 'AreaFrom_m2', 'AreaFrom_m2', 6000, 2000, 3, 0),
+(659030, 'Power_kW', 'Power_kW', 15000, 7010, 3, 0);
+CREATE TABLE tblPLOnStationSafety (LookUpRowID INT, [AddWorstCasePerKm2] DOUBLE, [MultiplierUpperLimit_m2] DOUBLE, [AreaFrom_m2] DOUBLE, [Power_kW] DOUBLE);
+INSERT INTO tblPLOnStationSafety VALUES
+(1, 1, 0, 0, 1),
+(2, 1, 1000000, 1000000, 1);
+CREATE TABLE tblPLScheduleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPLScheduleMeta VALUES
+(503205, 'PLScheduleLagOfDetailedDesign', 'PLScheduleLagOfDetailedDesign', 22000, 6050, 3, 0),
+(503215, 'PLScheduleDurationofDetailedDesignPhase', 'PLScheduleDurationofDetailedDesignPhase', 22000, 6050, 3, 0),
+(503225, 'PLScheduleLagOfMaterials', 'PLScheduleLagOfMaterials', 22000, 6050, 3, 0),
+(503235, 'PLScheduleDurationofMaterialsPhase', 'PLScheduleDurationofMaterialsPhase', 22000, 6050, 3, 0),
+(503245, 'PLScheduleLagOfConstruction', 'PLScheduleLagOfConstruction', 22000, 6050, 3, 0);
+CREATE TABLE tblPLSchedule (LookUpRowID INT, [PLScheduleLagOfDetailedDesign] DOUBLE, [PLScheduleDurationofDetailedDesignPhase] DOUBLE, [PLScheduleLagOfMaterials] DOUBLE, [PLScheduleDurationofMaterialsPhase] DOUBLE, [PLScheduleLagOfConstruction] DOUBLE);
+INSERT INTO tblPLSchedule VALUES
+(1, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1);
+CREATE TABLE tblPRDepuraterAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRDepuraterAreaMeta VALUES
+(621150, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621151, 'AreaSqM', 'AreaSqM', 6000, 2000, 3, 0);
+CREATE TABLE tblPRDepuraterArea (LookUpRowID INT, [Mbpd] DOUBLE, [AreaSqM] DOUBLE);
+INSERT INTO tblPRDepuraterArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE tblPRDepuraterNoOfTrainsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPRDepuraterNoOfTrainsMeta VALUES
 (100983, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
@@ -1377,6 +2058,30 @@ CREATE TABLE tblPRDepuraterNoOfTrains (LookUpRowID INT, [Mbpd] DOUBLE, [NoOfTrai
 INSERT INTO tblPRDepuraterNoOfTrains VALUES
 (1, 1, 1),
 (2, 1, 1);
+CREATE TABLE tblPRDepuraterPowerMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRDepuraterPowerMeta VALUES
+(621160, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621161, 'PowerKw', 'PowerKw', 15000, 7010, 3, 0);
+CREATE TABLE tblPRDepuraterPower (LookUpRowID INT, [Mbpd] DOUBLE, [PowerKw] DOUBLE);
+INSERT INTO tblPRDepuraterPower VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRDepuraterWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRDepuraterWeightMeta VALUES
+(621140, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621141, 'WeightTe', 'WeightTe', 13000, 4010, 3, 0);
+CREATE TABLE tblPRDepuraterWeight (LookUpRowID INT, [Mbpd] DOUBLE, [WeightTe] DOUBLE);
+INSERT INTO tblPRDepuraterWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRFlashDrumAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRFlashDrumAreaMeta VALUES
+(621110, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621111, 'AreaSqM', 'AreaSqM', 6000, 2000, 3, 0);
+CREATE TABLE tblPRFlashDrumArea (LookUpRowID INT, [Mbpd] DOUBLE, [AreaSqM] DOUBLE);
+INSERT INTO tblPRFlashDrumArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE tblPRFlashDrumNoOfTrainsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPRFlashDrumNoOfTrainsMeta VALUES
 (100981, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
@@ -1385,6 +2090,22 @@ CREATE TABLE tblPRFlashDrumNoOfTrains (LookUpRowID INT, [Mbpd] DOUBLE, [NoOfTrai
 INSERT INTO tblPRFlashDrumNoOfTrains VALUES
 (1, 1, 1),
 (2, 1, 1);
+CREATE TABLE tblPRFlashDrumWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRFlashDrumWeightMeta VALUES
+(621100, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621101, 'WeightTe', 'WeightTe', 13000, 4010, 3, 0);
+CREATE TABLE tblPRFlashDrumWeight (LookUpRowID INT, [Mbpd] DOUBLE, [WeightTe] DOUBLE);
+INSERT INTO tblPRFlashDrumWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblPRTPSAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRTPSAreaMeta VALUES
+(621130, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621131, 'AreaSqM', 'AreaSqM', 6000, 2000, 3, 0);
+CREATE TABLE tblPRTPSArea (LookUpRowID INT, [Mbpd] DOUBLE, [AreaSqM] DOUBLE);
+INSERT INTO tblPRTPSArea VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE tblPRTPSNoOfTrainsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPRTPSNoOfTrainsMeta VALUES
 (100979, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
@@ -1393,6 +2114,14 @@ CREATE TABLE tblPRTPSNoOfTrains (LookUpRowID INT, [Mbpd] DOUBLE, [NoOfTrains] DO
 INSERT INTO tblPRTPSNoOfTrains VALUES
 (1, 1, 1),
 (2, 1, 1);
+CREATE TABLE tblPRTPSWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblPRTPSWeightMeta VALUES
+(621120, 'Mbpd', 'Mbpd', 35000, 17160, 3, 0),
+(621121, 'WeightTe', 'WeightTe', 13000, 4010, 3, 0);
+CREATE TABLE tblPRTPSWeight (LookUpRowID INT, [Mbpd] DOUBLE, [WeightTe] DOUBLE);
+INSERT INTO tblPRTPSWeight VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE tblPumpElectricDriverPowerWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPumpElectricDriverPowerWeightMeta VALUES
 (2265, 'Power_2265', 'Power_2265', 15000, 7020, 3, 0),
@@ -1409,14 +2138,24 @@ CREATE TABLE tblPumpPowerWeight (LookUpRowID INT, [Power_2235] DOUBLE, [Weight_2
 INSERT INTO tblPumpPowerWeight VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE tblRtfLngUnloadingMooringDataFromLngShipSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfLngUnloadingMooringDataFromLngShipSizeMeta VALUES
+(100733, 'ShipSize', 'ShipSize', 9000, 16000, 3, 0),
+(100734, 'JettyOperatingWidth', 'JettyOperatingWidth', 1000, 1000, 3, 0),
+(30104003, 'inaDockOperatingWidth', 'inaDockOperatingWidth', 1000, 1000, 3, 0),
+(30104004, 'inaDockManoeuvringSpace', 'inaDockManoeuvringSpace', 1000, 1000, 3, 0);
+CREATE TABLE tblRtfLngUnloadingMooringDataFromLngShipSize (LookUpRowID INT, [ShipSize] DOUBLE, [JettyOperatingWidth] DOUBLE, [inaDockOperatingWidth] DOUBLE, [inaDockManoeuvringSpace] DOUBLE);
+INSERT INTO tblRtfLngUnloadingMooringDataFromLngShipSize VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE tblRtfOnAirSeparationUnitSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnAirSeparationUnitSizeMeta VALUES
 (102156, 'Width_ft', 'Width_ft', 0, 0, 3, 0),
 (30103434, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 0, 0, 3, 0),
-(30103464, 'RtfOn_AirSepUnitWeight', 'RtfOn_AirSepUnitWeight', 0, 0, 3, 0),
+(30103464, 'Weight_lb', 'Weight_lb', 0, 0, 3, 0),
 (30103494, 'RtfOn_AirSepUnitArea', 'RtfOn_AirSepUnitArea', 0, 0, 3, 0),
 (30103524, 'RtfOn_AirSepUnitPower', 'RtfOn_AirSepUnitPower', 0, 0, 3, 0);
-CREATE TABLE tblRtfOnAirSeparationUnitSize (LookUpRowID INT, [Width_ft] DOUBLE, [RtfOnAirSeparationUnitSizeMaximumMMscfd] DOUBLE, [RtfOn_AirSepUnitWeight] DOUBLE, [RtfOn_AirSepUnitArea] DOUBLE, [RtfOn_AirSepUnitPower] DOUBLE);
+CREATE TABLE tblRtfOnAirSeparationUnitSize (LookUpRowID INT, [Width_ft] DOUBLE, [RtfOnAirSeparationUnitSizeMaximumMMscfd] DOUBLE, [Weight_lb] DOUBLE, [RtfOn_AirSepUnitArea] DOUBLE, [RtfOn_AirSepUnitPower] DOUBLE);
 INSERT INTO tblRtfOnAirSeparationUnitSize VALUES
 (1, 1, 0, 1, 1, 1),
 (2, 1, 1000000, 1, 1, 1);
@@ -1430,34 +2169,382 @@ INSERT INTO tblRtfOnLngUnloadingRate VALUES
 (2, 1000000, 1);
 CREATE TABLE tblRtfOnLoadCommonSchedulingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadCommonSchedulingMeta VALUES
+(242, 'ConstructionDaysTank36Ni', 'ConstructionDaysTank36Ni', 22000, 6050, 3, 0),
+(243, 'ConstructionDaysTank3GMembranePrestressed', 'ConstructionDaysTank3GMembranePrestressed', 22000, 6050, 3, 0),
+(244, 'ConstructionDaysTank3GMembraneSelfSupporting', 'ConstructionDaysTank3GMembraneSelfSupporting', 22000, 6050, 3, 0),
+(245, 'ConstructionDaysTank9Ni', 'ConstructionDaysTank9Ni', 22000, 6050, 3, 0),
+(246, 'ConstructionFactorArctic', 'ConstructionFactorArctic', 22000, 6050, 3, 0),
+(247, 'ConstructionFactorInPolarIce', 'ConstructionFactorInPolarIce', 22000, 6050, 3, 0),
+(248, 'ConstructionFactorMangrove', 'ConstructionFactorMangrove', 22000, 6050, 3, 0),
+(249, 'ConstructionFactorMarine', 'ConstructionFactorMarine', 22000, 6050, 3, 0),
+(250, 'ConstructionFactorOnshore', 'ConstructionFactorOnshore', 22000, 6050, 3, 0),
+(251, 'ConstructionFactorRugged', 'ConstructionFactorRugged', 22000, 6050, 3, 0),
+(252, 'ConstructionFactorTransition', 'ConstructionFactorTransition', 22000, 6050, 3, 0),
+(272, 'ConstructionManhourUnitsFactorArctic', 'ConstructionManhourUnitsFactorArctic', 22000, 6050, 3, 0),
+(273, 'ConstructionManhourUnitsFactorInPolarIce', 'ConstructionManhourUnitsFactorInPolarIce', 22000, 6050, 3, 0),
+(274, 'ConstructionManhourUnitsFactorMangrove', 'ConstructionManhourUnitsFactorMangrove', 22000, 6050, 3, 0),
+(275, 'ConstructionManhourUnitsFactorMarine', 'ConstructionManhourUnitsFactorMarine', 22000, 6050, 3, 0),
+(276, 'ConstructionManhourUnitsFactorOnshore', 'ConstructionManhourUnitsFactorOnshore', 22000, 6050, 3, 0),
+(277, 'ConstructionManhourUnitsFactorRugged', 'ConstructionManhourUnitsFactorRugged', 22000, 6050, 3, 0),
+(278, 'ConstructionManhourUnitsFactorTransition', 'ConstructionManhourUnitsFactorTransition', 22000, 6050, 3, 0),
+(279, 'ConstructionManhourUnitsLngFlowlineArctic', 'ConstructionManhourUnitsLngFlowlineArctic', 22000, 6050, 3, 0),
+(280, 'ConstructionManhourUnitsLngFlowlineInPolarIce', 'ConstructionManhourUnitsLngFlowlineInPolarIce', 22000, 6050, 3, 0),
+(281, 'ConstructionManhourUnitsLngFlowlineMangrove', 'ConstructionManhourUnitsLngFlowlineMangrove', 22000, 6050, 3, 0),
+(282, 'ConstructionManhourUnitsLngFlowlineMarine', 'ConstructionManhourUnitsLngFlowlineMarine', 22000, 6050, 3, 0),
+(283, 'ConstructionManhourUnitsLngFlowlineOnshore', 'ConstructionManhourUnitsLngFlowlineOnshore', 22000, 6050, 3, 0),
+(284, 'ConstructionManhourUnitsLngFlowlineRugged', 'ConstructionManhourUnitsLngFlowlineRugged', 22000, 6050, 3, 0),
+(285, 'ConstructionManhourUnitsLngFlowlineTransition', 'ConstructionManhourUnitsLngFlowlineTransition', 22000, 6050, 3, 0),
+(809, 'FreightEquipmentImported', 'FreightEquipmentImported', 22000, 6050, 3, 0),
+(810, 'FreightEquipmentLocal', 'FreightEquipmentLocal', 22000, 6050, 3, 0),
+(811, 'FreightFabYardNonUk', 'FreightFabYardNonUk', 22000, 6050, 3, 0),
+(812, 'FreightFabYardUk', 'FreightFabYardUk', 22000, 6050, 3, 0),
+(1561, 'PrefabricationLabourRatePerManHourElectrical', 'PrefabricationLabourRatePerManHourElectrical', 22000, 6050, 3, 0),
+(1562, 'PrefabricationLabourRatePerManHourEquipment', 'PrefabricationLabourRatePerManHourEquipment', 22000, 6050, 3, 0),
+(1563, 'PrefabricationLabourRatePerManHourInstruments', 'PrefabricationLabourRatePerManHourInstruments', 22000, 6050, 3, 0),
+(1564, 'PrefabricationLabourRatePerManHourOthers', 'PrefabricationLabourRatePerManHourOthers', 22000, 6050, 3, 0),
+(1565, 'PrefabricationLabourRatePerManHourPiping', 'PrefabricationLabourRatePerManHourPiping', 22000, 6050, 3, 0),
+(1566, 'PrefabricationLabourRatePerManHourPipingCryogenic', 'PrefabricationLabourRatePerManHourPipingCryogenic', 22000, 6050, 3, 0),
+(1567, 'PrefabricationLabourRatePerManHourSteel', 'PrefabricationLabourRatePerManHourSteel', 22000, 6050, 3, 0),
+(1569, 'PrefabricationManHourPerTonneElectrical', 'PrefabricationManHourPerTonneElectrical', 22000, 6050, 3, 0),
+(1570, 'PrefabricationManHourPerTonneEquipment', 'PrefabricationManHourPerTonneEquipment', 22000, 6050, 3, 0),
+(1571, 'PrefabricationManHourPerTonneInstruments', 'PrefabricationManHourPerTonneInstruments', 22000, 6050, 3, 0),
+(1572, 'PrefabricationManHourPerTonneOthers', 'PrefabricationManHourPerTonneOthers', 22000, 6050, 3, 0),
+(1573, 'PrefabricationManHourPerTonnePiping', 'PrefabricationManHourPerTonnePiping', 22000, 6050, 3, 0),
+(1574, 'PrefabricationManHourPerTonneSteel', 'PrefabricationManHourPerTonneSteel', 22000, 6050, 3, 0),
+(1575, 'PrefabricationManhourPerUserTonnePipingCryogenic', 'PrefabricationManhourPerUserTonnePipingCryogenic', 22000, 6050, 3, 0),
+(2443, 'TimeFactorArctic', 'TimeFactorArctic', 22000, 6050, 3, 0),
+(2444, 'TimeFactorInPolarIce', 'TimeFactorInPolarIce', 22000, 6050, 3, 0),
+(2445, 'TimeFactorMangrove', 'TimeFactorMangrove', 22000, 6050, 3, 0),
+(2446, 'TimeFactorMarine', 'TimeFactorMarine', 22000, 6050, 3, 0),
+(2447, 'TimeFactorOnshore', 'TimeFactorOnshore', 22000, 6050, 3, 0),
+(2448, 'TimeFactorRugged', 'TimeFactorRugged', 22000, 6050, 3, 0),
+(2449, 'TimeFactorTransition', 'TimeFactorTransition', 22000, 6050, 3, 0),
+(100807, 'Design01_Duration', 'Design01_Duration', 22000, 6050, 3, 0),
+(100808, 'EpackTimeAssembly01_Duration', 'EpackTimeAssembly01_Duration', 22000, 6050, 3, 0),
+(100809, 'ConstructionStandardTime01_Time', 'ConstructionStandardTime01_Time', 22000, 6050, 3, 0),
+(100810, 'Design02_Lag', 'Design02_Lag', 22000, 6050, 3, 0),
+(100811, 'Prefab_TimeOfConnection_LNGStrategy', 'Prefab_TimeOfConnection_LNGStrategy', 22000, 6050, 3, 0),
+(100812, 'EpackTimeAssembly10_Lag', 'EpackTimeAssembly10_Lag', 22000, 6050, 3, 0),
 (100838, 'Operation01_OperationBeginning', 'Operation01_OperationBeginning', 27000, 12020, 3, 0),
-(100839, 'Prefabrication09_IsParallelTask', 'Prefabrication09_IsParallelTask', 22000, 6050, 3, 0),
-(100840, 'Prefabrication05_PreviousOperation', 'Prefabrication05_PreviousOperation', 22000, 6050, 3, 0);
-CREATE TABLE tblRtfOnLoadCommonScheduling (LookUpRowID INT, [Operation01_OperationBeginning] TEXT, [Prefabrication09_IsParallelTask] BIT, [Prefabrication05_PreviousOperation] TEXT);
+(100839, 'Prefabrication09_IsParallelTask', 'Prefabrication09_IsParallelTask', 0, 0, 3, 0),
+(100840, 'Prefabrication05_PreviousOperation', 'Prefabrication05_PreviousOperation', 0, 0, 3, 0);
+CREATE TABLE tblRtfOnLoadCommonScheduling (LookUpRowID INT, [ConstructionDaysTank36Ni] DOUBLE, [ConstructionDaysTank3GMembranePrestressed] DOUBLE, [ConstructionDaysTank3GMembraneSelfSupporting] DOUBLE, [ConstructionDaysTank9Ni] DOUBLE, [ConstructionFactorArctic] DOUBLE, [ConstructionFactorInPolarIce] DOUBLE, [ConstructionFactorMangrove] DOUBLE, [ConstructionFactorMarine] DOUBLE, [ConstructionFactorOnshore] DOUBLE, [ConstructionFactorRugged] DOUBLE, [ConstructionFactorTransition] DOUBLE, [ConstructionManhourUnitsFactorArctic] DOUBLE, [ConstructionManhourUnitsFactorInPolarIce] DOUBLE, [ConstructionManhourUnitsFactorMangrove] DOUBLE, [ConstructionManhourUnitsFactorMarine] DOUBLE, [ConstructionManhourUnitsFactorOnshore] DOUBLE, [ConstructionManhourUnitsFactorRugged] DOUBLE, [ConstructionManhourUnitsFactorTransition] DOUBLE, [ConstructionManhourUnitsLngFlowlineArctic] DOUBLE, [ConstructionManhourUnitsLngFlowlineInPolarIce] DOUBLE, [ConstructionManhourUnitsLngFlowlineMangrove] DOUBLE, [ConstructionManhourUnitsLngFlowlineMarine] DOUBLE, [ConstructionManhourUnitsLngFlowlineOnshore] DOUBLE, [ConstructionManhourUnitsLngFlowlineRugged] DOUBLE, [ConstructionManhourUnitsLngFlowlineTransition] DOUBLE, [FreightEquipmentImported] DOUBLE, [FreightEquipmentLocal] DOUBLE, [FreightFabYardNonUk] DOUBLE, [FreightFabYardUk] DOUBLE, [PrefabricationLabourRatePerManHourElectrical] DOUBLE, [PrefabricationLabourRatePerManHourEquipment] DOUBLE, [PrefabricationLabourRatePerManHourInstruments] DOUBLE, [PrefabricationLabourRatePerManHourOthers] DOUBLE, [PrefabricationLabourRatePerManHourPiping] DOUBLE, [PrefabricationLabourRatePerManHourPipingCryogenic] DOUBLE, [PrefabricationLabourRatePerManHourSteel] DOUBLE, [PrefabricationManHourPerTonneElectrical] DOUBLE, [PrefabricationManHourPerTonneEquipment] DOUBLE, [PrefabricationManHourPerTonneInstruments] DOUBLE, [PrefabricationManHourPerTonneOthers] DOUBLE, [PrefabricationManHourPerTonnePiping] DOUBLE, [PrefabricationManHourPerTonneSteel] DOUBLE, [PrefabricationManhourPerUserTonnePipingCryogenic] DOUBLE, [TimeFactorArctic] DOUBLE, [TimeFactorInPolarIce] DOUBLE, [TimeFactorMangrove] DOUBLE, [TimeFactorMarine] DOUBLE, [TimeFactorOnshore] DOUBLE, [TimeFactorRugged] DOUBLE, [TimeFactorTransition] DOUBLE, [Design01_Duration] DOUBLE, [EpackTimeAssembly01_Duration] DOUBLE, [ConstructionStandardTime01_Time] DOUBLE, [Design02_Lag] DOUBLE, [Prefab_TimeOfConnection_LNGStrategy] DOUBLE, [EpackTimeAssembly10_Lag] DOUBLE, [Operation01_OperationBeginning] TEXT, [Prefabrication09_IsParallelTask] BIT, [Prefabrication05_PreviousOperation] TEXT);
 INSERT INTO tblRtfOnLoadCommonScheduling VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'row1', 1, 'row1'),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'row2', 0, 'row2');
+CREATE TABLE tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSizeMeta VALUES
+(100778, 'TimePerLngStorage09_RefLngStorage9NiVolume', 'TimePerLngStorage09_RefLngStorage9NiVolume', 9000, 16000, 3, 0),
+(100779, 'TimePerLngStorage15_ConstructionTime9Ni', 'TimePerLngStorage15_ConstructionTime9Ni', 22000, 6050, 3, 0),
+(100781, 'TimePerLngStorage16_ConstructionTime36Ni', 'TimePerLngStorage16_ConstructionTime36Ni', 22000, 6050, 3, 0),
+(100783, 'TimePerLngStorage17_ConstructionTime3GMembranePrestressed', 'TimePerLngStorage17_ConstructionTime3GMembranePrestressed', 22000, 6050, 3, 0),
+(100785, 'TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting', 'TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting', 22000, 6050, 3, 0);
+CREATE TABLE tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize (LookUpRowID INT, [TimePerLngStorage09_RefLngStorage9NiVolume] DOUBLE, [TimePerLngStorage15_ConstructionTime9Ni] DOUBLE, [TimePerLngStorage16_ConstructionTime36Ni] DOUBLE, [TimePerLngStorage17_ConstructionTime3GMembranePrestressed] DOUBLE, [TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting] DOUBLE);
+INSERT INTO tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize VALUES
+(1, 0, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1);
+CREATE TABLE tblRtfOnMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMassBLCMeta VALUES
+(100975, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
+(100976, 'DependentVariableUnit', 'DependentVariableUnit', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMassBLC (LookUpRowID INT, [IndependentVariableName] DOUBLE, [DependentVariableUnit] DOUBLE);
+INSERT INTO tblRtfOnMassBLC VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnMassCCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMassCCSMeta VALUES
+(100973, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
+(100974, 'DependentVariableUnit', 'DependentVariableUnit', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMassCCS (LookUpRowID INT, [IndependentVariableName] DOUBLE, [DependentVariableUnit] DOUBLE);
+INSERT INTO tblRtfOnMassCCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnMassDCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMassDCSMeta VALUES
+(100971, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
+(100972, 'DependentVariableUnit', 'DependentVariableUnit', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMassDCS (LookUpRowID INT, [IndependentVariableName] DOUBLE, [DependentVariableUnit] DOUBLE);
+INSERT INTO tblRtfOnMassDCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblRtfOnMeteringMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnMeteringMeta VALUES
+(100873, 'MeteringRate', 'MeteringRate', 99000, 67007, 3, 0),
+(100874, 'Weight', 'Weight', 13000, 4010, 3, 0),
+(100875, 'Area', 'Area', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnMetering (LookUpRowID INT, [MeteringRate] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE);
+INSERT INTO tblRtfOnMetering VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tblRtfOnSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnSafetyMeta VALUES
+(100822, 'Slope1', 'Slope1', 9000, 16000, 3, 0),
+(100823, 'MaximumWtKg', 'MaximumWtKg', 13000, 4010, 3, 0),
+(100824, 'MaximumWtKg2', 'MaximumWtKg2', 6000, 2000, 3, 0),
+(100825, 'MaximumWtKg5', 'MaximumWtKg5', 15000, 7010, 3, 0);
+CREATE TABLE tblRtfOnSafety (LookUpRowID INT, [Slope1] DOUBLE, [MaximumWtKg] DOUBLE, [MaximumWtKg2] DOUBLE, [MaximumWtKg5] DOUBLE);
+INSERT INTO tblRtfOnSafety VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE tblRtfOnUtilFGMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnUtilFGMeta VALUES
+(100869, 'FieldMMscfdFuelGasUse', 'FieldMMscfdFuelGasUse', 37000, 20130, 3, 0),
+(100870, 'FieldTeFuelGasUtils', 'FieldTeFuelGasUtils', 13000, 4010, 3, 0),
+(100871, 'Slope1', 'Slope1', 37000, 20130, 3, 0),
+(100872, 'Intercept2', 'Intercept2', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnUtilFG (LookUpRowID INT, [FieldMMscfdFuelGasUse] DOUBLE, [FieldTeFuelGasUtils] DOUBLE, [Slope1] DOUBLE, [Intercept2] DOUBLE);
+INSERT INTO tblRtfOnUtilFG VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblRtfOnUtilHMMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblRtfOnUtilHMMeta VALUES
+(100865, 'FieldHeatingMedium', 'FieldHeatingMedium', 15000, 7020, 3, 0),
+(100866, 'FieldTeHMUtils', 'FieldTeHMUtils', 13000, 4010, 3, 0),
+(100867, 'Slope1', 'Slope1', 51000, 31020, 3, 0),
+(100868, 'Intercept2', 'Intercept2', 13000, 4010, 3, 0);
+CREATE TABLE tblRtfOnUtilHM (LookUpRowID INT, [FieldHeatingMedium] DOUBLE, [FieldTeHMUtils] DOUBLE, [Slope1] DOUBLE, [Intercept2] DOUBLE);
+INSERT INTO tblRtfOnUtilHM VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblSEScheduleConvMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblSEScheduleConvMeta VALUES
+(100723, 'DesignDuration', 'DesignDuration', 22000, 6050, 3, 0),
+(100724, 'EquipmentDuration', 'EquipmentDuration', 22000, 6050, 3, 0),
+(100725, 'MaterialsDuration', 'MaterialsDuration', 22000, 6050, 3, 0),
+(100726, 'FabricationDuration', 'FabricationDuration', 22000, 6050, 3, 0),
+(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 22000, 6050, 3, 0),
+(100728, 'DesignLag', 'DesignLag', 22000, 6050, 3, 0),
+(100729, 'EquipmentLag', 'EquipmentLag', 22000, 6050, 3, 0),
+(100730, 'MaterialsLag', 'MaterialsLag', 22000, 6050, 3, 0),
+(100731, 'FabricationLag', 'FabricationLag', 22000, 6050, 3, 0),
+(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 22000, 6050, 3, 0);
+CREATE TABLE tblSEScheduleConv (LookUpRowID INT, [DesignDuration] DOUBLE, [EquipmentDuration] DOUBLE, [MaterialsDuration] DOUBLE, [FabricationDuration] DOUBLE, [FirstConversionMobDemobInstall] DOUBLE, [DesignLag] DOUBLE, [EquipmentLag] DOUBLE, [MaterialsLag] DOUBLE, [FabricationLag] DOUBLE, [FirstConversionMobDemobInstallLag] DOUBLE);
+INSERT INTO tblSEScheduleConv VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE tblSEScheduleLinksMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblSEScheduleLinksMeta VALUES
+(100819, 'ActivityColumn', 'ActivityColumn', 0, 0, 3, 0),
+(100820, 'HasLinkedToActivityColumn', 'HasLinkedToActivityColumn', 0, 0, 3, 0),
+(100821, 'LinksToColumn', 'LinksToColumn', 0, 0, 3, 0);
+CREATE TABLE tblSEScheduleLinks (LookUpRowID INT, [ActivityColumn] TEXT, [HasLinkedToActivityColumn] BIT, [LinksToColumn] TEXT);
+INSERT INTO tblSEScheduleLinks VALUES
 (1, 'row1', 1, 'row1'),
 (2, 'row2', 0, 'row2');
+CREATE TABLE tblSEScheduleNewMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblSEScheduleNewMeta VALUES
+(100713, 'DesignDuration', 'DesignDuration', 22000, 6050, 3, 0),
+(100714, 'EquipmentDuration', 'EquipmentDuration', 22000, 6050, 3, 0),
+(100715, 'MaterialsDuration', 'MaterialsDuration', 22000, 6050, 3, 0),
+(100716, 'FabricationDuration', 'FabricationDuration', 22000, 6050, 3, 0),
+(100717, 'MobDemobInstall', 'MobDemobInstall', 22000, 6050, 3, 0),
+(100718, 'DesignLag', 'DesignLag', 22000, 6050, 3, 0),
+(100719, 'EquipmentLag', 'EquipmentLag', 22000, 6050, 3, 0),
+(100720, 'MaterialsLag', 'MaterialsLag', 22000, 6050, 3, 0),
+(100721, 'FabricationLag', 'FabricationLag', 22000, 6050, 3, 0),
+(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 22000, 6050, 3, 0);
+CREATE TABLE tblSEScheduleNew (LookUpRowID INT, [DesignDuration] DOUBLE, [EquipmentDuration] DOUBLE, [MaterialsDuration] DOUBLE, [FabricationDuration] DOUBLE, [MobDemobInstall] DOUBLE, [DesignLag] DOUBLE, [EquipmentLag] DOUBLE, [MaterialsLag] DOUBLE, [FabricationLag] DOUBLE, [MobDemobInstallLag] DOUBLE);
+INSERT INTO tblSEScheduleNew VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE tblSSScheduleTXFixedMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblSSScheduleTXFixedMeta VALUES
+(100565, 'NotExist_100565', 'NotExist_100565', 22000, 6050, 3, 0),
+(100566, 'tblSSScheduleFixedEngDesClosed', 'tblSSScheduleFixedEngDesClosed', 22000, 6050, 3, 0),
+(100567, 'tblSSScheduleFixedDrill', 'tblSSScheduleFixedDrill', 22000, 6050, 3, 0),
+(100568, 'tblSSScheduleFixedComplete', 'tblSSScheduleFixedComplete', 22000, 6050, 3, 0),
+(100569, 'tblSSScheduleFixedLagScheduleEngDesClosed', 'tblSSScheduleFixedLagScheduleEngDesClosed', 22000, 6050, 3, 0),
+(100570, 'tblSSScheduleFixedLagScheduleDrill', 'tblSSScheduleFixedLagScheduleDrill', 22000, 6050, 3, 0),
+(100571, 'tblSSScheduleFixedLagScheduleComplete', 'tblSSScheduleFixedLagScheduleComplete', 22000, 6050, 3, 0),
+(100572, 'tblSSScheduleFixedLagScheduleInstall', 'tblSSScheduleFixedLagScheduleInstall', 22000, 6050, 3, 0),
+(100573, 'tblSSScheduleFixedLagScheduleTieIn', 'tblSSScheduleFixedLagScheduleTieIn', 22000, 6050, 3, 0),
+(100574, 'NInstall_FixedSub', 'NInstall_FixedSub', 0, 0, 3, 0),
+(100660, 'NotExist_100660', 'NotExist_100660', 22000, 6050, 3, 0),
+(100661, 'tblSSScheduleFloatEngDesClosed', 'tblSSScheduleFloatEngDesClosed', 22000, 6050, 3, 0),
+(100662, 'tblSSScheduleFloatDrill', 'tblSSScheduleFloatDrill', 22000, 6050, 3, 0),
+(100663, 'tblSSScheduleFloatComplete', 'tblSSScheduleFloatComplete', 22000, 6050, 3, 0);
+CREATE TABLE tblSSScheduleTXFixed (LookUpRowID INT, [NotExist_100565] DOUBLE, [tblSSScheduleFixedEngDesClosed] DOUBLE, [tblSSScheduleFixedDrill] DOUBLE, [tblSSScheduleFixedComplete] DOUBLE, [tblSSScheduleFixedLagScheduleEngDesClosed] DOUBLE, [tblSSScheduleFixedLagScheduleDrill] DOUBLE, [tblSSScheduleFixedLagScheduleComplete] DOUBLE, [tblSSScheduleFixedLagScheduleInstall] DOUBLE, [tblSSScheduleFixedLagScheduleTieIn] DOUBLE, [NInstall_FixedSub] DOUBLE, [NotExist_100660] DOUBLE, [tblSSScheduleFloatEngDesClosed] DOUBLE, [tblSSScheduleFloatDrill] DOUBLE, [tblSSScheduleFloatComplete] DOUBLE);
+INSERT INTO tblSSScheduleTXFixed VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1);
 CREATE TABLE tblScheduleActivityCostDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblScheduleActivityCostDistributionMeta VALUES
-(100967, 'ActivityCode', 'ActivityCode', 0, 0, 3, 0),
-(100968, 'CostDistributionType', 'CostDistributionType', 0, 0, 3, 0);
-CREATE TABLE tblScheduleActivityCostDistribution (LookUpRowID INT, [ActivityCode] TEXT, [CostDistributionType] TEXT);
-INSERT INTO tblScheduleActivityCostDistribution VALUES
-(1, 'row1', 'row1'),
-(2, 'row2', 'row2');
-CREATE TABLE tblScheduleCostDistributionTypesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
-INSERT INTO tblScheduleCostDistributionTypesMeta VALUES
 (100670, 'Code', 'Code', 0, 0, 3, 0),
 (100671, 'Period1DownPayment', 'Period1DownPayment', 0, 0, 3, 0),
 (100672, 'Period2DownPayment', 'Period2DownPayment', 0, 0, 3, 0),
 (100673, 'Period3DownPayment', 'Period3DownPayment', 0, 0, 3, 0),
 (100674, 'Period1Time', 'Period1Time', 0, 0, 3, 0),
 (100675, 'Period2Time', 'Period2Time', 0, 0, 3, 0),
-(100676, 'Period3Time', 'Period3Time', 0, 0, 3, 0);
-CREATE TABLE tblScheduleCostDistributionTypes (LookUpRowID INT, [Code] DOUBLE, [Period1DownPayment] DOUBLE, [Period2DownPayment] DOUBLE, [Period3DownPayment] DOUBLE, [Period1Time] DOUBLE, [Period2Time] DOUBLE, [Period3Time] DOUBLE);
-INSERT INTO tblScheduleCostDistributionTypes VALUES
-(1, 0, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1);
+(100676, 'Period3Time', 'Period3Time', 0, 0, 3, 0),
+(100967, 'ActivityCode', 'ActivityCode', 0, 0, 3, 0),
+(100968, 'CostDistributionType', 'CostDistributionType', 0, 0, 3, 0);
+CREATE TABLE tblScheduleActivityCostDistribution (LookUpRowID INT, [Code] DOUBLE, [Period1DownPayment] DOUBLE, [Period2DownPayment] DOUBLE, [Period3DownPayment] DOUBLE, [Period1Time] DOUBLE, [Period2Time] DOUBLE, [Period3Time] DOUBLE, [ActivityCode] TEXT, [CostDistributionType] TEXT);
+INSERT INTO tblScheduleActivityCostDistribution VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 'row1', 'row1'),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 'row2', 'row2');
+CREATE TABLE tblTFMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTFMassBLCMeta VALUES
+(100965, 'Interval_m3h', 'Interval_m3h', 35000, 17020, 3, 0),
+(100966, 'SkidWeight_te', 'SkidWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTFMassBLC (LookUpRowID INT, [Interval_m3h] DOUBLE, [SkidWeight_te] DOUBLE);
+INSERT INTO tblTFMassBLC VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTFMassCCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTFMassCCSMeta VALUES
+(100963, 'Interval_m3h', 'Interval_m3h', 35000, 17020, 3, 0),
+(100964, 'SkidWeight_te', 'SkidWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTFMassCCS (LookUpRowID INT, [Interval_m3h] DOUBLE, [SkidWeight_te] DOUBLE);
+INSERT INTO tblTFMassCCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTFMassDCSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTFMassDCSMeta VALUES
+(100961, 'Interval_m3h', 'Interval_m3h', 35000, 17020, 3, 0),
+(100962, 'SkidWeight_te', 'SkidWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTFMassDCS (LookUpRowID INT, [Interval_m3h] DOUBLE, [SkidWeight_te] DOUBLE);
+INSERT INTO tblTFMassDCS VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblTXScheduleCExtraMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXScheduleCExtraMeta VALUES
+(100647, 'Moving_Duration_h', 'Moving_Duration_h', 22000, 6020, 3, 0),
+(100648, 'Positioning_Duration_h', 'Positioning_Duration_h', 22000, 6020, 3, 0),
+(100649, 'Jacking_Duration_h', 'Jacking_Duration_h', 22000, 6020, 3, 0),
+(100650, 'Lifting_Duration_h', 'Lifting_Duration_h', 22000, 6020, 3, 0),
+(100651, 'AssemblyBoltingAndWelding_Duration_h', 'AssemblyBoltingAndWelding_Duration_h', 22000, 6020, 3, 0),
+(100652, 'FinalHookup_Duration_h', 'FinalHookup_Duration_h', 22000, 6020, 3, 0),
+(100653, 'Moving_Lag_h', 'Moving_Lag_h', 22000, 6020, 3, 0),
+(100654, 'Positioning_Lag_h', 'Positioning_Lag_h', 22000, 6020, 3, 0),
+(100655, 'Jacking_Lag_h', 'Jacking_Lag_h', 22000, 6020, 3, 0),
+(100656, 'Lifting_Lag_h', 'Lifting_Lag_h', 22000, 6020, 3, 0),
+(100657, 'AssemblyBoltingAndWelding_Lag_h', 'AssemblyBoltingAndWelding_Lag_h', 22000, 6020, 3, 0),
+(100658, 'FinalHookup_Lag_h', 'FinalHookup_Lag_h', 22000, 6020, 3, 0),
+(100659, 'TopsideTotalWeight_te', 'TopsideTotalWeight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblTXScheduleCExtra (LookUpRowID INT, [Moving_Duration_h] DOUBLE, [Positioning_Duration_h] DOUBLE, [Jacking_Duration_h] DOUBLE, [Lifting_Duration_h] DOUBLE, [AssemblyBoltingAndWelding_Duration_h] DOUBLE, [FinalHookup_Duration_h] DOUBLE, [Moving_Lag_h] DOUBLE, [Positioning_Lag_h] DOUBLE, [Jacking_Lag_h] DOUBLE, [Lifting_Lag_h] DOUBLE, [AssemblyBoltingAndWelding_Lag_h] DOUBLE, [FinalHookup_Lag_h] DOUBLE, [TopsideTotalWeight_te] DOUBLE);
+INSERT INTO tblTXScheduleCExtra VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
+CREATE TABLE tblTXScheduleFixedIntMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXScheduleFixedIntMeta VALUES
+(100613, 'OperatingWeight_te_3_4', 'OperatingWeight_te_3_4', 13000, 4010, 3, 0),
+(100614, 'Moving_Duration_h', 'Moving_Duration_h', 22000, 6020, 3, 0),
+(100615, 'Positioning_Duration_h', 'Positioning_Duration_h', 22000, 6020, 3, 0),
+(100616, 'Jacking_Duration_h', 'Jacking_Duration_h', 22000, 6020, 3, 0),
+(100617, 'Lifting_Duration_h', 'Lifting_Duration_h', 22000, 6020, 3, 0),
+(100618, 'AssemblyBoltingAndWelding_Duration_h', 'AssemblyBoltingAndWelding_Duration_h', 22000, 6020, 3, 0),
+(100619, 'FinalHookup_Duration_h', 'FinalHookup_Duration_h', 22000, 6020, 3, 0),
+(100620, 'Moving_Lag_h', 'Moving_Lag_h', 22000, 6020, 3, 0),
+(100621, 'Positioning_Lag_h', 'Positioning_Lag_h', 22000, 6020, 3, 0),
+(100622, 'Jacking_Lag_h', 'Jacking_Lag_h', 22000, 6020, 3, 0),
+(100623, 'Lifting_Lag_h', 'Lifting_Lag_h', 22000, 6020, 3, 0),
+(100624, 'AssemblyBoltingAndWelding_Lag_h', 'AssemblyBoltingAndWelding_Lag_h', 22000, 6020, 3, 0),
+(100625, 'FinalHookup_Lag_h', 'FinalHookup_Lag_h', 22000, 6020, 3, 0);
+CREATE TABLE tblTXScheduleFixedInt (LookUpRowID INT, [OperatingWeight_te_3_4] DOUBLE, [Moving_Duration_h] DOUBLE, [Positioning_Duration_h] DOUBLE, [Jacking_Duration_h] DOUBLE, [Lifting_Duration_h] DOUBLE, [AssemblyBoltingAndWelding_Duration_h] DOUBLE, [FinalHookup_Duration_h] DOUBLE, [Moving_Lag_h] DOUBLE, [Positioning_Lag_h] DOUBLE, [Jacking_Lag_h] DOUBLE, [Lifting_Lag_h] DOUBLE, [AssemblyBoltingAndWelding_Lag_h] DOUBLE, [FinalHookup_Lag_h] DOUBLE);
+INSERT INTO tblTXScheduleFixedInt VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE tblTXScheduleFixedModMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXScheduleFixedModMeta VALUES
+(100600, 'OperatingWeight_te_3_4', 'OperatingWeight_te_3_4', 13000, 4010, 3, 0),
+(100601, 'Moving_Duration_h', 'Moving_Duration_h', 22000, 6020, 3, 0),
+(100602, 'Positioning_Duration_h', 'Positioning_Duration_h', 22000, 6020, 3, 0),
+(100603, 'Jacking_Duration_h', 'Jacking_Duration_h', 22000, 6020, 3, 0),
+(100604, 'Lifting_Duration_h', 'Lifting_Duration_h', 22000, 6020, 3, 0),
+(100605, 'AssemblyBoltingAndWelding_Duration_h', 'AssemblyBoltingAndWelding_Duration_h', 22000, 6020, 3, 0),
+(100606, 'FinalHookup_Duration_h', 'FinalHookup_Duration_h', 22000, 6020, 3, 0),
+(100607, 'Moving_Lag_h', 'Moving_Lag_h', 22000, 6020, 3, 0),
+(100608, 'Positioning_Lag_h', 'Positioning_Lag_h', 22000, 6020, 3, 0),
+(100609, 'Jacking_Lag_h', 'Jacking_Lag_h', 22000, 6020, 3, 0),
+(100610, 'Lifting_Lag_h', 'Lifting_Lag_h', 22000, 6020, 3, 0),
+(100611, 'AssemblyBoltingAndWelding_Lag_h', 'AssemblyBoltingAndWelding_Lag_h', 22000, 6020, 3, 0),
+(100612, 'FinalHookup_Lag_h', 'FinalHookup_Lag_h', 22000, 6020, 3, 0);
+CREATE TABLE tblTXScheduleFixedMod (LookUpRowID INT, [OperatingWeight_te_3_4] DOUBLE, [Moving_Duration_h] DOUBLE, [Positioning_Duration_h] DOUBLE, [Jacking_Duration_h] DOUBLE, [Lifting_Duration_h] DOUBLE, [AssemblyBoltingAndWelding_Duration_h] DOUBLE, [FinalHookup_Duration_h] DOUBLE, [Moving_Lag_h] DOUBLE, [Positioning_Lag_h] DOUBLE, [Jacking_Lag_h] DOUBLE, [Lifting_Lag_h] DOUBLE, [AssemblyBoltingAndWelding_Lag_h] DOUBLE, [FinalHookup_Lag_h] DOUBLE);
+INSERT INTO tblTXScheduleFixedMod VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE tblTXScheduleFloaterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblTXScheduleFloaterMeta VALUES
+(100587, 'OperatingWeight_te_3_4', 'OperatingWeight_te_3_4', 13000, 4010, 3, 0),
+(100588, 'Moving_Duration_h', 'Moving_Duration_h', 22000, 6020, 3, 0),
+(100589, 'Positioning_Duration_h', 'Positioning_Duration_h', 22000, 6020, 3, 0),
+(100590, 'Jacking_Duration_h', 'Jacking_Duration_h', 22000, 6020, 3, 0),
+(100591, 'Lifting_Duration_h', 'Lifting_Duration_h', 22000, 6020, 3, 0),
+(100592, 'AssemblyBoltingAndWelding_Duration_h', 'AssemblyBoltingAndWelding_Duration_h', 22000, 6020, 3, 0),
+(100593, 'FinalHookup_Duration_h', 'FinalHookup_Duration_h', 22000, 6020, 3, 0),
+(100594, 'Moving_Lag_h', 'Moving_Lag_h', 22000, 6020, 3, 0),
+(100595, 'Positioning_Lag_h', 'Positioning_Lag_h', 22000, 6020, 3, 0),
+(100596, 'Jacking_Lag_h', 'Jacking_Lag_h', 22000, 6020, 3, 0),
+(100597, 'Lifting_Lag_h', 'Lifting_Lag_h', 22000, 6020, 3, 0),
+(100598, 'AssemblyBoltingAndWelding_Lag_h', 'AssemblyBoltingAndWelding_Lag_h', 22000, 6020, 3, 0),
+(100599, 'FinalHookup_Lag_h', 'FinalHookup_Lag_h', 22000, 6020, 3, 0);
+CREATE TABLE tblTXScheduleFloater (LookUpRowID INT, [OperatingWeight_te_3_4] DOUBLE, [Moving_Duration_h] DOUBLE, [Positioning_Duration_h] DOUBLE, [Jacking_Duration_h] DOUBLE, [Lifting_Duration_h] DOUBLE, [AssemblyBoltingAndWelding_Duration_h] DOUBLE, [FinalHookup_Duration_h] DOUBLE, [Moving_Lag_h] DOUBLE, [Positioning_Lag_h] DOUBLE, [Jacking_Lag_h] DOUBLE, [Lifting_Lag_h] DOUBLE, [AssemblyBoltingAndWelding_Lag_h] DOUBLE, [FinalHookup_Lag_h] DOUBLE);
+INSERT INTO tblTXScheduleFloater VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE tblUDScheduleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUDScheduleMeta VALUES
+(100575, 'Unknown', 'Unknown', 22000, 6050, 3, 0),
+(100576, 'EquipmentDuration', 'EquipmentDuration', 22000, 6050, 3, 0),
+(100577, 'MaterialsDuration', 'MaterialsDuration', 22000, 6050, 3, 0),
+(100578, 'FabricationDuration', 'FabricationDuration', 22000, 6050, 3, 0),
+(100579, 'InstallationDuration', 'InstallationDuration', 22000, 6050, 3, 0),
+(100580, 'DesignDuration', 'DesignDuration', 22000, 6050, 3, 0),
+(100581, 'DeliverEquipmentLag', 'DeliverEquipmentLag', 22000, 6050, 3, 0),
+(100582, 'DeliverMaterialsLag', 'DeliverMaterialsLag', 22000, 6050, 3, 0),
+(100583, 'FabricationLag', 'FabricationLag', 22000, 6050, 3, 0),
+(100584, 'InstallationLag', 'InstallationLag', 22000, 6050, 3, 0),
+(100585, 'DesignLag', 'DesignLag', 22000, 6050, 3, 0),
+(100586, 'ProjManLag', 'ProjManLag', 22000, 6050, 3, 0);
+CREATE TABLE tblUDSchedule (LookUpRowID INT, [Unknown] DOUBLE, [EquipmentDuration] DOUBLE, [MaterialsDuration] DOUBLE, [FabricationDuration] DOUBLE, [InstallationDuration] DOUBLE, [DesignDuration] DOUBLE, [DeliverEquipmentLag] DOUBLE, [DeliverMaterialsLag] DOUBLE, [FabricationLag] DOUBLE, [InstallationLag] DOUBLE, [DesignLag] DOUBLE, [ProjManLag] DOUBLE);
+INSERT INTO tblUDSchedule VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE tblUtilitiesCoolingMediumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesCoolingMediumMeta VALUES
+(100859, 'PowerItem', 'PowerItem', 51000, 31020, 3, 0),
+(100860, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0),
+(100861, 'MaxCapacity_MW', 'MaxCapacity_MW', 51000, 31020, 3, 0),
+(100862, 'Weight_te', 'Weight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesCoolingMedium (LookUpRowID INT, [PowerItem] DOUBLE, [WeightItem] DOUBLE, [MaxCapacity_MW] DOUBLE, [Weight_te] DOUBLE);
+INSERT INTO tblUtilitiesCoolingMedium VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblUtilitiesFlareSystemMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesFlareSystemMeta VALUES
+(100915, 'CapacityItem', 'CapacityItem', 37000, 20130, 3, 0),
+(100916, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesFlareSystem (LookUpRowID INT, [CapacityItem] DOUBLE, [WeightItem] DOUBLE);
+INSERT INTO tblUtilitiesFlareSystem VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblUtilitiesHeatingMediumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesHeatingMediumMeta VALUES
+(100855, 'PowerItem', 'PowerItem', 51000, 31020, 3, 0),
+(100856, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0),
+(100857, 'MaxCapacity_MW', 'MaxCapacity_MW', 51000, 31020, 3, 0),
+(100858, 'Weight_te', 'Weight_te', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesHeatingMedium (LookUpRowID INT, [PowerItem] DOUBLE, [WeightItem] DOUBLE, [MaxCapacity_MW] DOUBLE, [Weight_te] DOUBLE);
+INSERT INTO tblUtilitiesHeatingMedium VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblUtilitiesProducedWaterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesProducedWaterMeta VALUES
+(100913, 'CapacityItem', 'CapacityItem', 35000, 17160, 3, 0),
+(100914, 'WeightItem', 'WeightItem', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesProducedWater (LookUpRowID INT, [CapacityItem] DOUBLE, [WeightItem] DOUBLE);
+INSERT INTO tblUtilitiesProducedWater VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE tblUtilitiesSeaWaterLiftSystemMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblUtilitiesSeaWaterLiftSystemMeta VALUES
+(100852, 'CapacityItem', 'CapacityItem', 35000, 17160, 3, 0),
+(100853, 'FloatingWeightItem', 'FloatingWeightItem', 13000, 4010, 3, 0),
+(100854, 'FIJWeightItem', 'FIJWeightItem', 13000, 4010, 3, 0);
+CREATE TABLE tblUtilitiesSeaWaterLiftSystem (LookUpRowID INT, [CapacityItem] DOUBLE, [FloatingWeightItem] DOUBLE, [FIJWeightItem] DOUBLE);
+INSERT INTO tblUtilitiesSeaWaterLiftSystem VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
 CREATE TABLE tblWEMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblWEMeta VALUES
 (100741, 'Test_Facilities_Oil', 'Test_Facilities_Oil', 19000, 10010, 3, 0),
@@ -1466,5 +2553,34 @@ CREATE TABLE tblWE (LookUpRowID INT, [Test_Facilities_Oil] DOUBLE, [Test_Facilit
 INSERT INTO tblWE VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE tblWEPigLaunchMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblWEPigLaunchMeta VALUES
+(100849, 'Prod_Inlet_Prod_inlet_diameter', 'Prod_Inlet_Prod_inlet_diameter', 1000, 1070, 3, 0),
+(100850, 'Weight', 'Weight', 13000, 4010, 3, 0),
+(100851, 'Area', 'Area', 6000, 2000, 3, 0);
+CREATE TABLE tblWEPigLaunch (LookUpRowID INT, [Prod_Inlet_Prod_inlet_diameter] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE);
+INSERT INTO tblWEPigLaunch VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
+CREATE TABLE tblWIFineFilterWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblWIFineFilterWeightsMeta VALUES
+(100845, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
+(100846, 'WEIGHT_100846', 'WEIGHT_100846', 13000, 4010, 3, 0),
+(100847, 'throughput', 'throughput', 0, 0, 3, 0),
+(100848, 'weight_100848', 'weight_100848', 0, 0, 3, 0);
+CREATE TABLE tblWIFineFilterWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100846] DOUBLE, [throughput] DOUBLE, [weight_100848] DOUBLE);
+INSERT INTO tblWIFineFilterWeights VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
+CREATE TABLE tblWIVacuumDeaeratorWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblWIVacuumDeaeratorWeightsMeta VALUES
+(100841, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
+(100842, 'WEIGHT_100842', 'WEIGHT_100842', 13000, 4010, 3, 0),
+(100843, 'throughput', 'throughput', 0, 0, 3, 0),
+(100844, 'weight_100844', 'weight_100844', 0, 0, 3, 0);
+CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100842] DOUBLE, [throughput] DOUBLE, [weight_100844] DOUBLE);
+INSERT INTO tblWIVacuumDeaeratorWeights VALUES
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
 CREATE TABLE Overall (ContractingStrategyName TEXT, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT);
 INSERT INTO Overall VALUES ('Technical data', '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, 0);

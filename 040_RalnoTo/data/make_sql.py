@@ -75,11 +75,12 @@ firstunit={int(c.get('QID')):int(c.findtext('AllowedUnits').split(',')[0]) for c
 def unit(expr):
     m=re.match(r'^\(?\s*(?:\(QUnitID\)\s*)?(?:\w+\.)*QUnitID\.(\w+)\s*\)?$',expr.strip())
     if m and m.group(1) in qu and qu[m.group(1)] in cat: return (cat[qu[m.group(1)]],qu[m.group(1)])
-    m=re.match(r'^[\w\.]+\[\s*"(\w+)"\s*\]$',expr.strip())  # read into a value: the unit category its definition gives
+    m=re.match(r'^[\w\.]+\[\s*(?:"(\w+)"|(?:\w+\.)*(\w+))\s*\]$',expr.strip())  # read into a value: the unit category its definition gives
+    if m: m=re.match(r'(\w+)',m.group(1) or m.group(2))
     if m and qvcat.get(m.group(1)) in firstunit: return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]])
     return None
 # call sites
-calls='GetItem|GetItemAsBool|IsDataItemPresent|GetItemFromTable|GetItemTextFromTable|GetItemAsBooleanFromTable|GetMaxFromTable|GetMinFromTable|GetDictionaryList'
+calls='GetItem|GetItemAsBool|IsDataItemPresent|GetItemFromTable|GetItemTextFromTable|GetItemAsBooleanFromTable|GetMaxFromTable|GetMinFromTable|GetDictionaryList|GetList|GetIdList'
 pat=re.compile(r'([\w\.]*?)\s*\.\s*(%s)\s*(<[^<>()]*>)?\s*\(' % calls)
 def args_at(s,i):
     depth=1; args=[]; cur=''
@@ -91,15 +92,51 @@ def args_at(s,i):
         elif depth>0: cur+=c
         i+=1
     args.append(cur.strip()); return [re.sub(r'\s+',' ',a) for a in args]
+def num_item(n):  # a data item given by its number: its DataItem name, else a name made of the number
+    n=int(n); k=next((k for k,v in di.items() if v==n),None)
+    if k: return k
+    di['DataItem%d' % n]=n; return 'DataItem%d' % n
 def item_of(a):
     x=re.sub(r'^\(DataItem\)\s*','',a)
     if x in extra: return x
+    if re.match(r'^\d[\d_]*$',x): return num_item(x.replace('_',''))
     m=re.match(r'^(?:\(DataItem\)\s*)?(?:[\w\.]*\.)?DataItem\.(\w+)$',a)
-    return m.group(1) if m and m.group(1) in di else None
+    if m: return m.group(1) if m.group(1) in di else None
+    m=re.match(r'^(?:\w+\.)*(\w+)\.(\w+)$',x)  # a member of a column enum standing for the item of its number
+    if m and m.group(1) in enums and m.group(2) in enums[m.group(1)]:
+        k=m.group(1)+'.'+m.group(2); di.setdefault(k,enums[m.group(1)][m.group(2)]); return k
+    return None
+def vals_of(v,s,depth=0):  # the ids a variable or constant of the file is given: numbers, enum members, sums (x += (int)y)
+    out=[]
+    for m in re.finditer(r'\b%s\s*=\s*(?:\(\w+\)\s*)?([\w\.]+)\s*;' % re.escape(v),s):
+        x=m.group(1)
+        if re.match(r'^\d+$',x):
+            if int(x): out.append((v,int(x)))  # 0: the declared default, no column
+        else:
+            c=col(x)
+            if c: out.append((c[1],c[2]))
+    for m in re.finditer(r'\b%s\s*=(?!=)\s*([^;]+);' % re.escape(v),s):  # an expression choosing among enum members (x.Choose(E.A, E.B))
+        if not re.match(r'^(?:\(\w+\)\s*)?[\w\.]+\s*$',m.group(1)):
+            out+=[(c[1],c[2]) for c in map(col,re.findall(r'\b\w+\.\w+\b(?![\.(])',m.group(1))) if c and c[0]!='DataItem']
+    for m in re.finditer(r'\b%s\s*\+=\s*(?:\(int\)\s*)?(\w+)\s*;' % re.escape(v),s):
+        if depth<2: out=[('%s_%d' % (v,a+b),a+b) for _,a in out for _,b in vals_of(m.group(1),s,depth+1)]
+    return list(dict.fromkeys(out))
 def col(a):
-    m=re.match(r'^(?:\(int\)\s*)?(?:[\w]+\.)*?(\w+)\.(\w+)$',a)
+    m=re.match(r'^(?:\(\w+\)\s*)?(?:[\w]+\.)*?(\w+)\.(\w+)$',a)
     if m and m.group(1) in enums and m.group(2) in enums[m.group(1)]: return (m.group(1),m.group(2),enums[m.group(1)][m.group(2)])
     return None
+def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a variable of the file holds
+    c=col(a)
+    if c or s is None: return [c] if c else []
+    m=re.match(r'^(?:\((\w+)\)\s*)?(\w+)$',a)
+    if not m or re.match(r'^\d',m.group(2)): return []
+    out=[]
+    for n,i in vals_of(m.group(2),s):
+        e=next((e for e,vs in enums.items() if e!='DataItem' and n in vs and vs[n]==i),None)
+        if not e and m.group(1) in enums:  # cast to a column enum: its member of that id
+            n=next((k for k,x in enums[m.group(1)].items() if x==i),n); e=m.group(1) if n in enums[m.group(1)] else None
+        out.append((e,n,i) if e else ('DataItem',n,i))
+    return out
 # tables whose rows are matched by names the code gives: the rows, in column id order
 FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares and time shares (%) of the three periods
  ('UNI',33,33,34,33,33,34),('TRI',22,56,22,33,33,34),('User',33,33,34,33,33,34)]}
@@ -113,16 +150,31 @@ def dbs_of(r):
     if 'cost' in r or 'region' in r and 'tech' not in r: return {'oncost'} if on else {'offcost'} if off else {'offcost','oncost'}
     if 'tech' in r: return {'ontech'} if on else {'offtech'} if off else {'offtech','ontech'}
     return {'glob','offtech','ontech','offcost','oncost'}
-def one_call(it,a,name,m):
+catdef={re.sub(r'\W','',c.findtext('Name')):(int(c.get('QID')),int(c.findtext('DefaultUnitID'))) for c in ET.parse(SRC+'/034_RalnoToQuestor/src/Core/UnitsOfMeasure/EmbeddedUnitData/Master.qum.xml').getroot().iter('QUnitCategory')}
+def qv_unit(a,s):  # the unit of a value the file makes in a unit category (x = ...CreateProperty(..., QUnitCategoryID.C)): the category's default
+    m=re.match(r'^(\w+)\.QUnit\.ID$',a)
+    m=m and re.search(r'\b%s\s*=[^;]*QUnitCategoryID\.(\w+)' % m.group(1),s)
+    return catdef.get(m.group(1)) if m else None
+def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity is given in (x.RequiredUnit)
+    if not re.match(r'^\w+\.RequiredUnit$',a): return None
+    cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
+    hd=heads(s,pos)
+    if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*\b%s\b' % hd[-1].group(1),s)  # or with this method
+    us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
+    us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
+    return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else None
+def heads(s,pos):  # the method headers before pos (the last one holds pos)
+    return [h for h in re.finditer(r'\b(\w+)\s*(?:<[^<>()]*>)?\s*\(([^()]*)\)\s*(?:where [^{]*)?(?:\{|=>)',s[:pos]) if h.group(1) not in ('if','for','foreach','while','switch','using','catch','lock')]
+def one_call(it,a,name,m,s=None,pos=None):
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
-        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1])
+        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
         e['kind']='table'
-        cols=[(i,col(x)) for i,x in enumerate(a[1:],1) if col(x)]
+        cols=[(i,c) for i,x in enumerate(a[1:],1) for c in cols_of(x,s)]
         if not cols: return
         tname=cols[0][1][0]
         tname=it if tname=='DataItem' else re.sub(r'Meta$','',tname)
@@ -131,33 +183,95 @@ def one_call(it,a,name,m):
         def setcol(c,typ,u):
             old=t['cols'].get(c[2])
             if old is None or (old[2] is None and u): t['cols'][c[2]]=(c[1],typ if old is None else old[1],u)
-        if name in ('GetMaxFromTable','GetMinFromTable','GetDictionaryList'):
-            for i,c in cols: setcol(c[1:] and c,'DOUBLE' if name!='GetDictionaryList' else 'TEXT',unit(a[-1]) if name!='GetDictionaryList' else None)
+        if name in ('GetMaxFromTable','GetMinFromTable','GetDictionaryList','GetList','GetIdList'):
+            for i,c in cols: setcol(c,'TEXT' if name=='GetDictionaryList' and i==2 else 'DOUBLE',unit(a[-1]) if name!='GetDictionaryList' else None)
+            if name=='GetDictionaryList' and cols and cols[0][0]==1: t.setdefault('match',set()).add(cols[0][1][2])  # keys differ from row to row
             return
         strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable') or tname in FIXED
         # positions: (item, value, match, [srcUnit], return, [retUnit])
-        mc=col(a[2]) if len(a)>2 else None
+        mc=(cols_of(a[2],s) or [None])[0] if len(a)>2 else None
         rest=a[3:]
         su=None; ru=None
-        if len(rest)>=3: su=unit(rest[0]); rc=col(rest[1]); ru=unit(rest[2])
-        elif len(rest)==2: rc=col(rest[0]); ru=unit(rest[1]) if not col(rest[1]) else None
-        else: rc=col(rest[0]) if rest else None
+        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2])
+        elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
+        else: rc=cols_of(rest[0],s) if rest else []
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
-        if rc: setcol(rc,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
-        elif mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
+        for c in rc: setcol(c,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
+        if not rc and mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
             for cn,cid in enums[mc[0]].items():
                 if cid!=mc[2]: setcol((mc[0],cn,cid),'DOUBLE',ru)
         if mc: t.setdefault('match',set()).add(mc[2])
-for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
-    if '/040_' in f: continue
-    s=read(f)
+propcache={}
+def expand(a,s,pos):  # arguments given by properties of the file (return x; or c ? x : y): one argument list per class and branch
+    if s not in propcache:
+        props=propcache[s]=collections.defaultdict(dict)
+        for x in re.split(r'(?=\bclass\s+\w+)',re.sub(r'//[^\n]*','',s)):
+            cl=re.match(r'class\s+(\w+)',x)
+            for pm in re.finditer(r'\b(\w+)\s*\{\s*get\s*\{\s*return\s+([^;]+);\s*\}',x): props[cl.group(1) if cl else ''][pm.group(1)]=re.sub(r'\s+',' ',pm.group(2).strip())
+    props=propcache[s]
+    names=[re.sub(r'^\(\w+\)\s*','',x) for x in a]
+    if not any(n in p for p in props.values() for n in names): return [a]
+    here=(re.findall(r'\bclass\s+(\w+)',s[:pos]) or [''])[-1]
+    out=[]
+    for cl in [here] if all(n in props[here] for n in names if any(n in p for p in props.values())) else [c for c in props if c!=here]:
+        b=[props[cl].get(n,props[here].get(n,x)) for n,x in zip(names,a)]
+        conds=[re.match(r'^([^?]+)\?([^:]+):(.+)$',x) for x in b]
+        for i in (2,3) if any(conds) else (0,):
+            out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
+    return out
+srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
+# DataItem properties (an adapter's or interface's): name -> the items their getters return, over all files
+diprops=collections.defaultdict(list)
+for s in srcs.values():
+    for pm in re.finditer(r'\bDataItem\s+(?:[\w\.]+\.)?(\w+)\s*(?:\{\s*get\s*\{\s*return\s+([^;]+);|=>\s*([^;]+);)',s):
+        x=re.sub(r'\s+',' ',(pm.group(2) or pm.group(3)).strip()); c=re.match(r'^([^?]+)\?([^:]+):(.+)$',x)
+        diprops[pm.group(1)]+=[y.strip() for y in (c.group(2),c.group(3))] if c else [x]
+wcache={}
+def wrapper_calls(w,s,private):  # calls of a wrapper method: in its file, and in every file when it is not private
+    k=(w,id(s) if private else '*')
+    if k not in wcache: wcache[k]=[(s2,x) for s2 in ([s] if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]
+    return wcache[k]
+def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parameters on: the lookup once for each call of the wrapper
+    if depth>3 or not any(re.match(r'^(\(\w+\)\s*)?[A-Za-z_]\w*$',x) for x in a): return
+    hd=heads(s,pos)
+    if not hd: return
+    ps=[re.findall(r'(\w+)\s*(?:=[^,]*)?$',x.strip()) for x in hd[-1].group(2).split(',')]
+    ext=hd[-1].group(2).strip().startswith('this ')  # an extension method: the callers give the first argument before the dot
+    ps=[x[0] for x in ps if x]
+    if not any(re.sub(r'^\(\w+\)\s*','',x) in ps for x in a): return
+    private=re.search(r'\bprivate\b[^;{}]*$',s[:hd[-1].start(1)])
+    for s2,w in wrapper_calls(hd[-1].group(1),s,private):
+        if s2 is s and w.start()==hd[-1].start(1): continue
+        wa=(['this'] if ext else [])+args_at(s2,w.end())
+        if len(wa)!=len(ps): continue
+        sub=dict(zip(ps,wa))
+        b=[re.sub(r'^(\(\w+\)\s*)?(\w+)(?=$|\.)',lambda x:(x.group(1) or '')+sub.get(x.group(2),x.group(2)),y) for y in a]
+        its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
+        for it in its: one_call(it,b,name,m,s2,w.start())
+        if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
+def items_at(x,s,pos):  # the data items an item argument names
+    its=[item_of(x)]
+    if not its[0] and re.match(r'^\w+$',x):  # a variable: the data items its method (else its file) assigns to it
+        hd=heads(s,pos)
+        for body in (s[hd[-1].start():pos] if hd else '',s):
+            its=[y for y in re.findall(r'\b%s\s*=\s*DataItem\.(\w+)\s*;' % x,body) if y in di]
+            its+=[num_item(y) for y in re.findall(r'\b%s\s*=\s*\(DataItem\)\s*(\d+)\s*;' % x,body)]
+            f2=re.search(r'\b%s\s*=\s*(\w+)\s*\(' % x,body)  # given by a method of the file: the items it returns
+            h2=f2 and re.search(r'\b%s\s*\([^()]*\)\s*\{' % f2.group(1),s)
+            if h2:
+                nx=re.search(r'\n\s*(?:public|private|protected|internal)\b',s[h2.end():])
+                its+=[item_of(y) for y in re.findall(r'\breturn\s+([^;]+);',s[h2.end():h2.end()+nx.start() if nx else len(s)])]
+            if its or re.search(r'\b%s\s*=[^=]' % x,body): break
+    if not any(its) and re.match(r'^(\w+\.)?\w+$',x):  # a DataItem property: the items its getters return
+        its=[item_of(y) for y in diprops.get(x.split('.')[-1],())]
+    return [y for y in its if y]
+for f,s in srcs.items():
     for m in pat.finditer(s):
-        a=args_at(s,m.end()); name=m.group(2)
-        its=[item_of(a[0])] if a else []
-        if a and not its[0] and re.match(r'^\w+$',a[0]):  # a variable: the data items the file assigns to it
-            its=[x for x in re.findall(r'\b%s\s*=\s*DataItem\.(\w+)\s*;' % a[0],s) if x in di]
-        for it in its:
-            if it: one_call(it,a,name,m)
+      for a in expand(args_at(s,m.end()),s,m.start()):
+        name=m.group(2)
+        for it in items_at(a[0],s,m.start()) if a else ():
+            one_call(it,a,name,m,s)
+        wrap(a,name,m,s,m.start())
 # items not passed straight to a lookup: the databases that their files read
 filedbs=collections.defaultdict(set); itemfiles=collections.defaultdict(set)
 for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
@@ -186,7 +300,8 @@ def main_table(tn,db,currency):
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
     for tname,t in sorted(tables.items()):
         if db not in items[t['item']]['dbs'] or not t['cols']: continue
-        cols=sorted(t['cols'].items())
+        cols=sorted(t['cols'].items()); seen=collections.Counter(cn.lower() for cid,(cn,typ,u) in cols)
+        cols=[(cid,(cn if seen[cn.lower()]==1 else '%s_%d' % (cn,cid),typ,u)) for cid,(cn,typ,u) in cols]  # one name per column (names ignore case)
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);' % tname)
         out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join('(%d, %s, %s, %d, %d, 3, 0)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1]) for cid,(cn,typ,u) in cols)))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))

@@ -1353,15 +1353,15 @@ namespace RalnoTo.Questor.Presentation
 
          switch (developmentType)
          {
-            case SubseaConfigItemType.Satellite:
+            case SubseaConfigItemType.WellSatellite:
                configItem = "item";
                break;
 
-            case SubseaConfigItemType.Cluster:
+            case SubseaConfigItemType.WellCluster:
                configItem = "cluster";
                break;
 
-            case SubseaConfigItemType.Template:
+            case SubseaConfigItemType.WellTemplate:
                configItem = "template";
                break;
 
@@ -1481,8 +1481,8 @@ namespace RalnoTo.Questor.Presentation
 
          switch (developmentType)
          {
-            case SubseaConfigItemType.Cluster:
-            case SubseaConfigItemType.Template:
+            case SubseaConfigItemType.WellCluster:
+            case SubseaConfigItemType.WellTemplate:
                // Cluster and template rebind spare slots, slot type and item size because a switch
                // back from satellite left these controls unbound.
                qvaltxtSpareSlots.QValue = _SubseaProperties["SpareSlots"];
@@ -1492,7 +1492,7 @@ namespace RalnoTo.Questor.Presentation
                qvalcboMaximumWellsPerItem.Enabled = !isSubseaLocked;
                break;
 
-            case SubseaConfigItemType.Satellite:
+            case SubseaConfigItemType.WellSatellite:
                // A satellite has no spare slots or item size, so both bindings are cleared and the
                // disabled overlays are shown blank even when the configuration is not protected.
                qvaltxtSpareSlots.QValue = null;
@@ -1654,15 +1654,15 @@ namespace RalnoTo.Questor.Presentation
       {
          switch (developmentType)
          {
-            case SubseaConfigItemType.Cluster:
+            case SubseaConfigItemType.WellCluster:
                lblDisabledType.Text = CLUSTER;
                break;
 
-            case SubseaConfigItemType.Template:
+            case SubseaConfigItemType.WellTemplate:
                lblDisabledType.Text = TEMPLATE;
                break;
 
-            case SubseaConfigItemType.Satellite:
+            case SubseaConfigItemType.WellSatellite:
                lblDisabledType.Text = SATELLITE;
                break;
 

@@ -18,7 +18,7 @@ using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Scheduling;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
-using RalnoTo.Questor.UserTools.QProjectEditor;
+using QProjEditor = RalnoTo.Questor.UserTools.QProjectEditor.QProjEditor;
 
 
 

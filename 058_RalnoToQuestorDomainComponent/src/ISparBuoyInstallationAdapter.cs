@@ -13,5 +13,7 @@ namespace RalnoTo.Questor.Domain.Component
         MooringCalc.AnchorType AnchorType { get; }
         double DistanceToSite_km { get; }
         double MooringInstallationDuration_days { get; }
+        double HullWeight_te { get; }
+        int NumberOfMooringLines { get; }
     }
 }

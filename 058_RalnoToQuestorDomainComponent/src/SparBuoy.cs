@@ -11,7 +11,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// <summary>
     /// Spar buoy floater (caisson, truss or cell spar). The hull steel follows from the topsides
     /// it carries and the spar type; the mooring from the mooring calculation. Costs are the hull
-    /// and mooring steel, the hull fabrication and the mooring installation.
+    /// and mooring steel, the hull fabrication and the installation vessels at their day rates.
     /// </summary>
     public class SparBuoy : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IRecalculable, IScheduleComponent, IComponentMetricsSectionProvider, IComponentSubstructure
     {
@@ -52,11 +52,16 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string Fabrication = "Fabrication";
             internal const string FabHull = "FabHull";
             internal const string Installation = "Installation";
-            internal const string InstMooring = "InstMooring";
+            internal const string InstBarge = "InstBarge";
+            internal const string InstMediumAhts = "InstMediumAhts";
+            internal const string InstLargeAhts = "InstLargeAhts";
+            internal const string InstMsv = "InstMsv";
+            internal const string InstHeavyLiftVessel = "InstHeavyLiftVessel";
         }
 
         private readonly CostValueHandler _costValueHandler = new CostValueHandler();
         private SparBuoyMooringAdapter _mooringAdapter;
+        private SparBuoyInstallation _installation;
 
         public SparBuoy(string DisplayName)
             : base(DisplayName)
@@ -81,11 +86,19 @@ namespace RalnoTo.Questor.Domain.Component
             _costValueHandler.AddCostQuantityCalculations(CostValue.MatHull, a => GetHullStructureWeight(a.RequiredUnit));
             _costValueHandler.AddCostQuantityCalculations(CostValue.MatMooring, a => CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, a.RequiredUnit, _mooringAdapter.MooringWeight_tonnes));
             _costValueHandler.AddCostQuantityCalculations(CostValue.FabHull, a => GetHullStructureWeight(a.RequiredUnit));
-            _costValueHandler.AddCostQuantityCalculations(CostValue.InstMooring, a => CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, QUnitID.Time_Days, a.RequiredUnit, MooringInstallationDuration_days));
+            AddVesselCostQuantity(CostValue.InstBarge, SparBuoyInstallationVesselType.Barge);
+            AddVesselCostQuantity(CostValue.InstMediumAhts, SparBuoyInstallationVesselType.MediumAhts);
+            AddVesselCostQuantity(CostValue.InstLargeAhts, SparBuoyInstallationVesselType.LargeAhts);
+            AddVesselCostQuantity(CostValue.InstMsv, SparBuoyInstallationVesselType.Msv);
+            AddVesselCostQuantity(CostValue.InstHeavyLiftVessel, SparBuoyInstallationVesselType.HeavyLiftVessel);
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatHull, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.MatMooring, a => CostDatabase.GetItem(CostDataItems.MaterialUnitRateStructure, a.RequiredUnit));
             _costValueHandler.AddCostUnitRateCalculations(CostValue.FabHull, a => CostDatabase.StructureFabricationRate(a.RequiredUnit));
-            _costValueHandler.AddCostUnitRateCalculations(CostValue.InstMooring, a => CostDatabase.GetItem(CostDataItems.UnitRateSemisubAhtsPerDay, a.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.InstBarge, a => MassDependentDayRate(InstallVesselType.Barge, a.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.InstMediumAhts, a => CostDatabase.GetItem(CostDataItems.UnitRateSemisubAhtsPerDay, a.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.InstLargeAhts, a => new OffshoreInstallation.Cost(CostDatabase).CalculateLargeAhtsRate(a.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.InstMsv, a => new OffshoreInstallation.Cost(CostDatabase).CalculateMsvRate(a.RequiredUnit));
+            _costValueHandler.AddCostUnitRateCalculations(CostValue.InstHeavyLiftVessel, a => MassDependentDayRate(InstallVesselType.SSCV, a.RequiredUnit));
             _costValueHandler.AddCostPercentageCalculations(StructureCostSheet.Contingency, a => ProjectContingency().Calculate(CostDatabase, CostDataItems.Contingency));
         }
 
@@ -98,14 +111,30 @@ namespace RalnoTo.Questor.Domain.Component
             subTotal.AddGroup(CostValue.Fabrication, "Fabrication",
                 (CostValue.FabHull, "Hull structure", QUnitCategoryID.MassLarge));
             subTotal.AddGroup(CostValue.Installation, "Installation",
-                (CostValue.InstMooring, "Mooring installation vessel", QUnitCategoryID.DurationDays));
+                (CostValue.InstBarge, "Barge", QUnitCategoryID.DurationDays),
+                (CostValue.InstMediumAhts, "Medium AHTS vessel", QUnitCategoryID.DurationDays),
+                (CostValue.InstLargeAhts, "Large AHTS vessel", QUnitCategoryID.DurationDays),
+                (CostValue.InstMsv, "MSV", QUnitCategoryID.DurationDays),
+                (CostValue.InstHeavyLiftVessel, "Heavy lift vessel", QUnitCategoryID.DurationDays));
         }
+
+        private void AddVesselCostQuantity(string costValue, SparBuoyInstallationVesselType vesselType) =>
+            _costValueHandler.AddCostQuantityCalculations(costValue, a => CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, QUnitID.Time_Days, a.RequiredUnit, InstallationSubComponent.GetVesselTotalDuration_days(vesselType)));
+
+        /// <summary>Day rate of a barge or crane vessel sized by the hull it carries or lifts.</summary>
+        private double MassDependentDayRate(InstallVesselType vesselType, QUnitID requiredUnit) =>
+            CoreUnitDatabase.ConvertUnitRate((CoreUnitCategoryID)6000, (QUnitID)6030, requiredUnit,
+                new OffshoreInstallation.Cost(CostDatabase).CalculateMassDependent(vesselType, GetHullStructureWeight(QUnitID.Mass_Tonnes)));
 
         public ISparBuoyAdapter Adapter { get; set; }
 
         public ICompDecommValuesAdapter DecommAdapter { get; set; }
 
         public IMooringAdapter MoorAdapter => _mooringAdapter;
+
+        /// <summary>The installation vessels and their durations, created on first use.</summary>
+        public SparBuoyInstallation InstallationSubComponent =>
+            _installation ?? (_installation = new SparBuoyInstallation(Name + " installation", new SparBuoyInstallationAdapter(this)));
 
         public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOffshore;
 
@@ -209,6 +238,7 @@ namespace RalnoTo.Questor.Domain.Component
                 _qPropTE.Set(PropertyName.NumberOfRisers, q => q.Parse(Adapter.NumberOfRisers));
             }
             CalculateMooring();
+            ((IQTechnicalEngine)InstallationSubComponent).Calculate();
         }
 
         QProperties IQTechnicalEngine.Properties

@@ -34,5 +34,9 @@ namespace RalnoTo.Questor.Domain.Component
         double ISparBuoyInstallationAdapter.DistanceToSite_km => SparTE.Properties["DistInstallSite"].ToDouble(QUnitID.Length_Kilometres);
 
         double ISparBuoyInstallationAdapter.MooringInstallationDuration_days => SparBuoy.MooringInstallationDuration_days;
+
+        double ISparBuoyInstallationAdapter.HullWeight_te => SparBuoy.GetHullStructureWeight(QUnitID.Mass_Tonnes);
+
+        int ISparBuoyInstallationAdapter.NumberOfMooringLines => SparBuoy.MoorAdapter.NumberOfLines.IsNull ? 0 : SparBuoy.MoorAdapter.NumberOfLines.ToInt();
 	}
 }
