@@ -26,6 +26,14 @@ namespace RalnoTo.Questor.Domain.Component
             public const string RigSpecific2 = "RigSpecific2";
             [QValueDefinition("FloaterPetroCategory", "Floater category", typeof(DrillingFloaterPetroCategory))]
             public const string FloaterPetroCategory = "FloaterPetroCategory";
+            [QValueDefinition("MainProduct", "Main product is oil", QValueType.Boolean)]
+            public const string MainProduct = "MainProduct";
+            [QValueDefinition("AcidGas", "Acid gas", QValueType.Boolean)]
+            public const string AcidGas = "AcidGas";
+            [QValueDefinition("InfieldJackUpMovesCount", "Jack-up infield moves", QValueType.Integer)]
+            public const string InfieldJackUpMovesCount = "InfieldJackUpMovesCount";
+            [QValueDefinition("InfieldSemiMovesCount", "Floater infield moves", QValueType.Integer)]
+            public const string InfieldSemiMovesCount = "InfieldSemiMovesCount";
             [QValueDefinition("WaterDepth", "Water depth", QValueType.Real, QUnitCategoryID.LengthMarine)]
             public const string WaterDepth = "WaterDepth";
             [QValueDefinition("ReservoirDepth", "Reservoir depth", QValueType.Real, QUnitCategoryID.LengthMedium)]
@@ -286,6 +294,9 @@ namespace RalnoTo.Questor.Domain.Component
 
         private const double AtmospherePsi = 14.696;
 
+        /// <summary>Water depth from which a floater is a deepwater rig.</summary>
+        private const double DeepwaterDepthM = 1500.0;
+
         private ProductionProfile _projectProfile;
         private ICompDecommValuesAdapter _DecommAdapter;
         private double _hostHorizDisp_m;
@@ -446,6 +457,7 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE.Default(DrillProperties.PowerPerPump, q => q.Parse(0.0, QUnitID.Mechanical_power_Megawatts));
             _qPropTE.Default(DrillProperties.MobileDrillRig, q => q.Parse(true));
             _qPropTE.Default(DrillProperties.TenderAssisted, q => q.Parse(false));
+            _qPropTE.Default(DrillProperties.AcidGas, q => q.Parse(false));
             LoadCurveDefaults();
         }
 
@@ -489,6 +501,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void SetFlowRates()
         {
+            _qPropTE[DrillProperties.MainProduct].Parse(IsOilField);
             if (IsExplorationType)
             {
                 SetProductionWellsAndFlowQValuesToNull();
@@ -640,6 +653,55 @@ namespace RalnoTo.Questor.Domain.Component
         {
             var category = _qPropTE[DrillProperties.FloaterPetroCategory];
             return category.IsNull ? DrillingFloaterPetroCategory.None : (DrillingFloaterPetroCategory)category.ToInt();
+        }
+
+        /// <summary>
+        /// Sets the floater category from the well's vertical depth in feet (5,000 to above
+        /// 30,000); above 30,000 ft a floater in deep water is a deepwater rig, and a new
+        /// generation one when the reservoir is also HPHT. Rigs other than floaters have none. A
+        /// locked category stays.
+        /// </summary>
+        public DrillingFloaterPetroCategory FloaterCategory()
+        {
+            var category = DrillingFloaterPetroCategory.None;
+            var rig = RigSpecificType;
+            if (rig == DrillingRigSpecificType.SubseaWellsFloat || rig == DrillingRigSpecificType.ExplorationFloater || rig == DrillingRigSpecificType.AppraisalFloater)
+            {
+                var depth_ft = Flow(DrillProperties.ReservoirDepth, QUnitID.Length_Feet);
+                if (depth_ft <= 5000) category = DrillingFloaterPetroCategory.PetroCategory5000;
+                else if (depth_ft <= 10000) category = DrillingFloaterPetroCategory.PetroCategory10000;
+                else if (depth_ft <= 20000) category = DrillingFloaterPetroCategory.PetroCategory20000;
+                else if (depth_ft <= 30000) category = DrillingFloaterPetroCategory.PetroCategory30000;
+                else if (WaterDepthM() < DeepwaterDepthM) category = DrillingFloaterPetroCategory.PetroCategoryCrgt30000;
+                else category = InHphtRegion() ? DrillingFloaterPetroCategory.PetroCategoryCrgt30000deepwaterNG : DrillingFloaterPetroCategory.PetroCategoryCrgt30000deepwater;
+            }
+            Set(DrillProperties.FloaterPetroCategory, q => q.Parse((int)category));
+            return DrillingFlPetroCategory();
+        }
+
+        /// <summary>
+        /// Infield rig moves: a jack-up or floater moves once to each further tranche it drills or
+        /// completes wells in. Locked counts stay.
+        /// </summary>
+        public void Installation()
+        {
+            Set(DrillProperties.InfieldJackUpMovesCount, q => q.Parse(InfieldMoves(DrillingRigType.JackUp)));
+            Set(DrillProperties.InfieldSemiMovesCount, q => q.Parse(InfieldMoves(DrillingRigType.SemiSub)));
+        }
+
+        private int InfieldMoves(DrillingRigType rig)
+        {
+            var tranches = AllWells
+                .Where(well => WellRig(well, DrillProperties.DrillingRig) == rig || WellRig(well, DrillProperties.CompletionRig) == rig)
+                .Select(well => ((IQTechnicalEngine)well).Properties[DrillingPerWell.PropertyName.Tranche].ToInt())
+                .Distinct().Count();
+            return Math.Max(0, tranches - 1);
+        }
+
+        /// <summary>The multilateral wells that follow the given host well in the well order.</summary>
+        public int CountHostsMultilaterals(DrillingPerWell host)
+        {
+            return AllWells.SkipWhile(well => well != host).Skip(1).TakeWhile(well => well.DrillWellType == DrillingWellType.Multilateral).Count();
         }
 
         /// <summary>The higher ranked of two floater categories.</summary>

@@ -882,6 +882,8 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             CalculateDesignPressurePsig();
+            FloaterCategory();
+            Installation();
 
             bool isSubsea = IsSubsea();
             bool useEsps = _qPropTE[DrillProperties.UseESPs].ToBoolean();

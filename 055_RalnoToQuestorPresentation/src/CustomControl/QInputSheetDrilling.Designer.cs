@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvaltxtProdWells.Enabled = true;
             this.qvaltxtProdFlow.QValue = this._Drilling_TE["ProductionFlow"];
 
-            if (this.qvaltxtProdFlow.QValue.QUnitCategory.ID == (int)QUnitCatID.VolumePerTime)
+            if (this.qvaltxtProdFlow.QValue.QUnitCategory.ID == QUnitCategoryID.GasStandardFlow)
             {
                 this.lblProduction.Text = "Gas production";
             }
@@ -1267,8 +1267,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
         private void DisplayProfileType()
         {
-            const int ProductionProfile = (int)WellProfileType.MultipleDirectional;
-            const int ExplorationProfile = (int)WellProfileType.Vertical;
+            const int ProductionProfile = (int)DrillingProfileType.BuildAndHold;
+            const int ExplorationProfile = (int)DrillingProfileType.Vertical;
 
             if (_Drilling.IsExplorationType)
             {

@@ -46,5 +46,19 @@ namespace Questor.Tests.Components
             Assert.Equal(fourWells, drillingActivity.Duration, 6);
             Assert.Equal(activities[SchedulingActivityCode.ReadyForOperation].StartDay, drillingActivity.EndDay, 6);
         }
+
+        [Fact]
+        public void OnlyAFloaterTakesAFloaterCategoryByWellDepth()
+        {
+            var drilling = (Drilling)new DrillingFactory().Create("Drilling", new QFieldDevProject("Field", new ProductionProfileFactory().Create()), null);
+            QProperties p = ((IQTechnicalEngine)drilling).Properties;
+            p["ReservoirDepth"].Parse(4000.0, QUnitID.Length_Metres);
+
+            p["RigSpecific2"].Parse((int)DrillingRigSpecificType.SubseaWellsFloat);
+            Assert.Equal(DrillingFloaterPetroCategory.PetroCategory20000, drilling.FloaterCategory());
+
+            p["RigSpecific2"].Parse((int)DrillingRigSpecificType.FixedPlatformFull);
+            Assert.Equal(DrillingFloaterPetroCategory.None, drilling.FloaterCategory());
+        }
     }
 }
