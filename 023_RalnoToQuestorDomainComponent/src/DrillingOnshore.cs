@@ -17,11 +17,11 @@ namespace RalnoTo.Questor.Domain.Component
     /// and completed by rig classes A to E. Its cost sheet prices the well equipment, the casing and
     /// tubing materials, the rig days per class and the well services.
     /// </summary>
-    public class DrillingOnshore : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IScheduleComponent, IComponentOnshoreDrilling
+    public partial class DrillingOnshore : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IScheduleComponent, IComponentOnshoreDrilling
     {
         #region Property names
 
-        public static class PropertyName
+        public static partial class PropertyName
         {
             [QValueDefinition("ProductionWellType2", "Production well type", typeof(DrillingOnshoreProductionType))]
             public const string ProductionWellType2 = "ProductionWellType2";

@@ -584,11 +584,11 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			toolTip4.SetToolTip(picCR, toolText);
 			picCR.Location = new System.Drawing.Point(599, 38);
 
-			toolText = ToolTipCompletionTypeGet(DrillingCompletionType.Wellbore) + Environment.NewLine +
-				ToolTipCompletionTypeGet(DrillingCompletionType.Wellover) + Environment.NewLine +
-				ToolTipCompletionTypeGet(DrillingCompletionType.Suspended) + Environment.NewLine +
-				ToolTipCompletionTypeGet(DrillingCompletionType.Standby) + Environment.NewLine +
-				ToolTipCompletionTypeGet(DrillingCompletionType.Abandoned);
+			toolText = ToolTipCompletionTypeGet(DrillingCompletionType.OpenHole) + Environment.NewLine +
+				ToolTipCompletionTypeGet(DrillingCompletionType.CasedHole) + Environment.NewLine +
+				ToolTipCompletionTypeGet(DrillingCompletionType.SlottedLiner) + Environment.NewLine +
+				ToolTipCompletionTypeGet(DrillingCompletionType.GravelPack) + Environment.NewLine +
+				ToolTipCompletionTypeGet(DrillingCompletionType.FracPack);
 			toolTip5.SetToolTip(picCT, toolText);
 			picCT.Location = new System.Drawing.Point(672, 38);
 		}

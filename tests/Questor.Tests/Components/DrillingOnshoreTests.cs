@@ -38,5 +38,38 @@ namespace Questor.Tests.Components
             Assert.True(twoProducers >= 2);
             Assert.Equal(twoProducers + 2, drilling.TotalWellCount);
         }
+
+        [Fact]
+        public void ACurveFactorRescalesItsCurve()
+        {
+            var profile = new ProductionProfileFactory().Create();
+            var drilling = (DrillingOnshore)new DrillingOnshoreFactory().Create("Drilling", new QFieldDevProject("Field", profile), null);
+            ((IQTechnicalEngine)drilling).Calculate();
+            var curve = drilling.CurveArrayQValue(DrillingOnshoreCurveType.ClassAVerticalDrilling);
+            double first = ((double[])curve.ToArray())[0];
+
+            var factor = drilling.CurveFactorQValue(DrillingOnshoreCurveType.ClassAVerticalDrilling);
+            factor.Parse(2.0);
+            drilling.Recalculate(factor);
+
+            Assert.Equal(2 * first, ((double[])curve.ToArray())[0], 6);
+        }
+
+        [Fact]
+        public void TheRigClassFollowsTheWellDepthUnlessLocked()
+        {
+            var profile = new ProductionProfileFactory().Create();
+            var drilling = (DrillingOnshore)new DrillingOnshoreFactory().Create("Drilling", new QFieldDevProject("Field", profile), null);
+            var p = ((IQTechnicalEngine)drilling).Properties;
+            p["WellProfile"].Parse((int)DrillingProfileType.Vertical);
+            p["ReservoirDepth"].Parse(4000.0, QUnitID.Length_Metres);
+            drilling.SetRigClass();
+            Assert.Equal((int)DrillingOnshoreRigClass.ClassD, p["RigClassType"].ToInt());
+
+            p["RigClassType"].IsLocked = true;
+            p["ReservoirDepth"].Parse(1000.0, QUnitID.Length_Metres);
+            drilling.SetRigClass();
+            Assert.Equal((int)DrillingOnshoreRigClass.ClassD, p["RigClassType"].ToInt());
+        }
     }
 }
