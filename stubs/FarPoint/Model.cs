@@ -284,7 +284,7 @@ namespace FarPoint.Win.Spread
 		public CellVerticalAlignment VerticalAlignment { get { return area.Resolve(row, col, d => d.VAlign); } set { Each(d => d.VAlign = value); } }
 		public bool Locked { get { return area.LockedAt(row, col); } set { Each(d => d.Locked = value); } }
 		public ICellType CellType { get { return area.CellTypeAt(row, col); } set { Each(d => d.CellType = value); } }
-		public Border Border { get { return area.ResolveRef(row, col, d => d.Border); } set { Each(d => d.Border = value); } }
+		public IBorder Border { get { return area.ResolveRef(row, col, d => d.Border); } set { Each(d => d.Border = (Border)value); } }
 		public NoteStyle NoteStyle { get { return area.Resolve(row, col, d => d.NoteStyle); } set { Each(d => d.NoteStyle = value); } }
 		public bool CanFocus { get { return area.Resolve(row, col, d => d.CanFocus, true); } set { Each(d => d.CanFocus = value); } }
 		public bool TabStop { get { return area.Resolve(row, col, d => d.TabStop, true); } set { Each(d => d.TabStop = value); } }

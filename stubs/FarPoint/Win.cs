@@ -14,8 +14,11 @@ namespace FarPoint.Win
 
 	public enum RenderStyle { Normal, Stretch }
 
+	/// <summary>What a cell takes as its border (every border here is a <see cref="Border"/>).</summary>
+	public interface IBorder { }
+
 	/// <summary>A cell border: draws itself inside a cell's rectangle.</summary>
-	public abstract class Border
+	public abstract class Border : IBorder
 	{
 		internal Border() { }
 		internal abstract void Draw(Graphics g, Rectangle r);
