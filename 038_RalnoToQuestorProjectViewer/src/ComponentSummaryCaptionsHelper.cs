@@ -71,16 +71,23 @@ namespace RalnoTo.Questor.ProjectViewer {
         #region Fields
 
         /// <summary>
-        /// These type lists are never assigned in this class, so they must be set before
-        /// GetCaptionsMappings runs or Contains throws.
+        /// The component families, as the comparison view names the types (offshore, onshore, LNG
+        /// regasification and LNG liquefaction).
         /// </summary>
-        private static IList<ComponentType> _offshoreComponents;
+        private static IList<ComponentType> _offshoreComponents = new[] {
+            ComponentType.BARGE, ComponentType.BRIDGELINK, ComponentType.DRILLING, ComponentType.GBS, ComponentType.JACKET,
+            ComponentType.OFFSHORELOADING, ComponentType.PIPELINE, ComponentType.POWERCABLEOFFSHORE, ComponentType.SEMISUB,
+            ComponentType.SINK, ComponentType.SOURCE, ComponentType.SPARBUOY, ComponentType.SUBSEA, ComponentType.TANKER,
+            ComponentType.CYLINDRICALHULL, ComponentType.TLP, ComponentType.TOPSIDES, ComponentType.USERDEFINED, ComponentType.WINDFARMOFFSHORE };
 
-        private static IList<ComponentType> _onshoreComponents;
+        private static IList<ComponentType> _onshoreComponents = new[] {
+            ComponentType.ONSHOREDRILL, ComponentType.ONSHOREWELL, ComponentType.ONSHOREPRODFAC, ComponentType.ONSHORETERMFAC,
+            ComponentType.ONSHOREINFRA, ComponentType.ONSHOREPIPE, ComponentType.ONSHOREUSER, ComponentType.ONSHORESOURCE,
+            ComponentType.ONSHORESINK, ComponentType.LANDFALL };
 
-        private static IList<ComponentType> _lngregasComponents;
+        private static IList<ComponentType> _lngregasComponents = new[] { ComponentType.LNGREGASONSHORE };
 
-        private static IList<ComponentType> _lngliqComponents;
+        private static IList<ComponentType> _lngliqComponents = new[] { ComponentType.LNGLIQONSHORE };
 
         /// <summary>
         /// Each entry maps a caption to the cost names summed under it, and list order is caption

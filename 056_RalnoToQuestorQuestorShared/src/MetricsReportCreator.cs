@@ -116,7 +116,7 @@ namespace RalnoTo.Questor.QuestorShared
             return report;
         }
 
-        private static double CalculateBoeEstimatedReserves(QFieldDevProject project)
+        internal static double CalculateBoeEstimatedReserves(QFieldDevProject project)
         {
             double boeEstimatedReserves = 0;
             QProperties fieldDevProperties = project.FieldDevProfile.Properties;

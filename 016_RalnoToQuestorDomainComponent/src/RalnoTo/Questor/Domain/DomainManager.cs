@@ -682,6 +682,7 @@ namespace RalnoTo.Questor.Domain
 					}
 				}
 
+				ProjectSummaryWriter.Write(project, DatabaseBinaries, folder);
 				QCompression.AddFiles(fileName, folder);
 				Project = project;
 				ProjectFilename = fileName;
