@@ -102,8 +102,10 @@ namespace RalnoTo.Questor.ProjectViewer
     }
 
     /// <summary>
-    /// Yields each QValue element under FieldLevel/Properties, stopping at the Properties end tag.
-    /// Lazy, so the reader must stay open while enumerating.
+    /// Yields each value stored under the project's profile Properties (an item holding the
+    /// value's name and its stored value, unit and null flag) as a QValue element with Name, Unit
+    /// and Null attributes, stopping at the Properties end tag. Lazy, so the reader must stay open
+    /// while enumerating.
     /// </summary>
     private static IEnumerable<XElement> GetPropertyElements(XmlReader reader)
     {
@@ -112,12 +114,20 @@ namespace RalnoTo.Questor.ProjectViewer
 
       using (reader = reader.ReadSubtree())
       {
-        reader.ReadToFollowing(ProjectXmlNames.QValue);
+        reader.ReadToFollowing(ProjectXmlNames.Item);
 
         while (!(reader.NodeType == XmlNodeType.EndElement && reader.LocalName == ProjectXmlNames.Properties))
         {
           // ReadFrom advances the reader past the element, which is what moves the loop forward.
-          yield return (XElement)XNode.ReadFrom(reader);
+          XElement item = (XElement)XNode.ReadFrom(reader);
+          XElement stored = item.Element("value");
+          string unit = stored.Element("Unit").Value;
+          // A value without unit is stored with unit 0 and gets no Unit attribute.
+          yield return new XElement(ProjectXmlNames.QValue,
+            new XAttribute("Name", item.Element("key").Value),
+            new XAttribute(ProjectXmlNames.Null, stored.Element("IsNull").Value == "true" ? "1" : "0"),
+            unit == "0" ? null : new XAttribute(ProjectXmlNames.Unit, unit),
+            stored.Element("Value").Value);
         }
       }
     }
@@ -325,8 +335,9 @@ namespace RalnoTo.Questor.ProjectViewer
     /// </summary>
     private static class ProjectXmlNames
     {
-      public const string FieldLevel = "FieldLevel";
+      public const string FieldLevel = "ProductionProfile";
       public const string Properties = "Properties";
+      public const string Item = "item";
       public const string QValue = "QValue";
       public const string Null = "Null";
       public const string Unit = "Unit";
