@@ -8,11 +8,9 @@ namespace RalnoTo.Questor.ProjectViewer {
     /// <summary>
     /// App
     /// </summary>
-    public class App : System.Windows.Application {
+    public partial class App : System.Windows.Application {
         
         private const string SettingsFileName = "ProjectViewer.settings";
-        
-        private bool _contentLoaded;
         
         private void Application_Startup(object sender, System.Windows.StartupEventArgs e) {
             RalnoTo.Questor.CoreUI.FaultHandling.frmUnhandledException.Register();
@@ -32,55 +30,6 @@ namespace RalnoTo.Questor.ProjectViewer {
             get;
             private set;
         }
-        
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            
-            #line 2 "..\..\App.xaml"
-            this.Startup += new System.Windows.StartupEventHandler(this.Application_Startup);
-            
-            #line default
-            #line hidden
-            
-            #line 3 "..\..\App.xaml"
-            this.Exit += new System.Windows.ExitEventHandler(this.Application_Exit);
-            
-            #line default
-            #line hidden
-            
-            #line 4 "..\..\App.xaml"
-            this.StartupUri = new System.Uri("ProjectViewerMainWindow.xaml", System.UriKind.Relative);
-            
-            #line default
-            #line hidden
-            System.Uri resourceLocater = new System.Uri("/ProjectViewer;component/app.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\App.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        /// <summary>
-        /// Application Entry Point.
-        /// </summary>
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [global::System.STAThreadAttribute()]
-        public static void Main() {
-            RalnoTo.Questor.ProjectViewer.App app = new RalnoTo.Questor.ProjectViewer.App();
-            app.InitializeComponent();
-            app.Run();
-        }
     }
 }
 
@@ -90,37 +39,11 @@ namespace RalnoTo.Questor.ProjectViewer {
     /// <summary>
     /// ChangeUnitSetWindow
     /// </summary>
-    public class ChangeUnitSetWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
-        
-        #line 29 "..\..\..\ChangeUnitSetWindow.xaml"
-        internal System.Windows.Controls.RadioButton rbBuiltInUnitSet;
-        
-        #line default
-        #line hidden
-        
-        #line 30 "..\..\..\ChangeUnitSetWindow.xaml"
-        internal System.Windows.Controls.RadioButton rbCustomUnitSet;
-        
-        #line default
-        #line hidden
-        
-        #line 31 "..\..\..\ChangeUnitSetWindow.xaml"
-        internal System.Windows.Controls.ComboBox cbBuiltInUnitSets;
-        
-        #line default
-        #line hidden
-        
-        #line 32 "..\..\..\ChangeUnitSetWindow.xaml"
-        internal System.Windows.Controls.TextBox txtPathToCustomUnitSet;
-        
-        #line default
-        #line hidden
+    public partial class ChangeUnitSetWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
         
         private Microsoft.Win32.OpenFileDialog _openFileDialog;
         
         private const string NoUnitSetSelectedMessage = "No custom unit set selected.";
-        
-        private bool _contentLoaded;
         
         public ChangeUnitSetWindow(UnitSetInfo unitSetInfo) {
             this.InitializeComponent();
@@ -152,66 +75,6 @@ namespace RalnoTo.Questor.ProjectViewer {
             if (_openFileDialog.ShowDialog().GetValueOrDefault()) {
                 txtPathToCustomUnitSet.Text = _openFileDialog.FileName;
             }
-        }
-        
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/ProjectViewer;component/changeunitsetwindow.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\..\ChangeUnitSetWindow.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-            ((ChangeUnitSetWindow)(target)).Loaded += new System.Windows.RoutedEventHandler(this.Window_Loaded);
-            return;
-            case 2:
-            this.rbBuiltInUnitSet = ((System.Windows.Controls.RadioButton)(target));
-            return;
-            case 3:
-            this.rbCustomUnitSet = ((System.Windows.Controls.RadioButton)(target));
-            return;
-            case 4:
-            this.cbBuiltInUnitSets = ((System.Windows.Controls.ComboBox)(target));
-            return;
-            case 5:
-            this.txtPathToCustomUnitSet = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 6:
-            
-            #line 36 "..\..\..\ChangeUnitSetWindow.xaml"
-            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.BrowseButton_Click);
-            
-            #line default
-            #line hidden
-            return;
-            case 7:
-            
-            #line 38 "..\..\..\ChangeUnitSetWindow.xaml"
-            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OKButton_Click);
-            
-            #line default
-            #line hidden
-            return;
-            }
-            this._contentLoaded = true;
         }
     }
 }
@@ -548,35 +411,9 @@ namespace RalnoTo.Questor.ProjectViewer {
     /// <summary>
     /// Graph
     /// </summary>
-    public class Graph : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
-        
-        #line 6 "..\..\..\..\Controls\Graph.xaml"
-        internal System.Windows.Controls.DataVisualization.Charting.Chart chart;
-        
-        #line default
-        #line hidden
-        
-        #line 45 "..\..\..\..\Controls\Graph.xaml"
-        internal System.Windows.Controls.DataVisualization.Charting.LinearAxis XAxis;
-        
-        #line default
-        #line hidden
-        
-        #line 76 "..\..\..\..\Controls\Graph.xaml"
-        internal System.Windows.Controls.ItemsControl legendPlots;
-        
-        #line default
-        #line hidden
-        
-        #line 82 "..\..\..\..\Controls\Graph.xaml"
-        internal System.Windows.Controls.ItemsControl legendPoints;
-        
-        #line default
-        #line hidden
+    public partial class Graph : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
         
         private System.Collections.Generic.IList<GraphDataSeries> _graphDataSeriesList;
-        
-        private bool _contentLoaded;
         
         public Graph() {
             this.InitializeComponent();
@@ -672,61 +509,6 @@ namespace RalnoTo.Questor.ProjectViewer {
             else {
                 throw new System.InvalidProgramException("Unknown command!");
             }
-        }
-        
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/ProjectViewer;component/controls/graph.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\..\..\Controls\Graph.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-            
-            #line 2 "..\..\..\..\Controls\Graph.xaml"
-            ((System.Windows.Input.CommandBinding)(target)).Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.CommandBinding_Executed);
-            
-            #line default
-            #line hidden
-            
-            #line 3 "..\..\..\..\Controls\Graph.xaml"
-            ((System.Windows.Input.CommandBinding)(target)).PreviewCanExecute += new System.Windows.Input.CanExecuteRoutedEventHandler(this.CommandBinding_CanExecute);
-            
-            #line default
-            #line hidden
-            return;
-            case 2:
-            this.chart = ((System.Windows.Controls.DataVisualization.Charting.Chart)(target));
-            return;
-            case 3:
-            this.XAxis = ((System.Windows.Controls.DataVisualization.Charting.LinearAxis)(target));
-            return;
-            case 4:
-            this.legendPlots = ((System.Windows.Controls.ItemsControl)(target));
-            return;
-            case 5:
-            this.legendPoints = ((System.Windows.Controls.ItemsControl)(target));
-            return;
-            }
-            this._contentLoaded = true;
         }
         
         /// <summary>
