@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Resources;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
@@ -28,8 +30,10 @@ namespace Questor.Tests.UserTools
             Directory.Delete(_folder, true);
         }
 
-        [Fact]
-        public void TheViewerReadsTheSummaryOfASavedProject()
+        /// <summary>
+        /// Saves an offshore oil field with the main program's save and returns the project file.
+        /// </summary>
+        private string SaveProject()
         {
             DomainManager domainManager = DomainManager.Instance();
             domainManager.ResetDatabases();
@@ -50,13 +54,33 @@ namespace Questor.Tests.UserTools
             }
             string file = Path.Combine(_folder, "Field A.qpr");
             domainManager.SaveProject(new QFieldDevProject("Field A", profile), null, null, null, file, string.Empty, out _);
+            return file;
+        }
 
-            ProjectSummary summary = ProjectSummaryManager.Instance.AddProject(file);
+        [Fact]
+        public void TheViewerReadsTheSummaryOfASavedProject()
+        {
+            ProjectSummary summary = ProjectSummaryManager.Instance.AddProject(SaveProject());
 
             Assert.Equal("Field A", summary.Title);
             Assert.Equal("Offshore", summary.PrimaryLocation);
             Assert.Equal(120.0, summary.TechnicalDetails["Water depth"].Value.Value, 6);
             Assert.Equal("North Sea", summary.ProcurementStrategyOffshore.Name);
+        }
+
+        [Fact]
+        public void ThePredefinedGraphValueSetsNameValuesOfASavedProject()
+        {
+            ProjectSummary summary = ProjectSummaryManager.Instance.AddProject(SaveProject());
+            // The viewer's resource, as Application.GetResourceStream reads it from the assembly.
+            var resources = new ResourceSet(typeof(GraphDataManager).Assembly.GetManifestResourceStream("ProjectViewer.g.resources"));
+            string xml = new StreamReader((Stream)resources.GetObject("resources/predefinedgraphdataseries.xml")).ReadToEnd();
+
+            IList<UserSelectedSeriesSet> sets = UserSelectedSeriesSet.LoadFromXml(xml);
+
+            GraphDataList values = new GraphDataManager(new[] { summary }).AvailableGraphDataList;
+            Assert.NotEmpty(sets);
+            Assert.All(sets, set => Assert.True(values.Contains(set), set.NameX + " / " + string.Join(", ", set.NamesY)));
         }
     }
 }
