@@ -85,6 +85,8 @@ namespace RalnoTo.Questor.Domain
 
 		private DomainManager()
 		{
+			// ContractingStrategy's static constructor opens the project defaults and TechGlobal.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ContractingStrategy).TypeHandle);
 		}
 
 		public static DomainManager Instance()
