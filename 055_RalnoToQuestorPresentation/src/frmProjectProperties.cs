@@ -326,10 +326,12 @@ namespace RalnoTo.Questor.Presentation
 			BuiltInUnitSetInfo defaultItem = null;
 			cboBuiltInUnitSet.Items.Clear();
 			BuiltInUnitSet defaultBIUS = UserData.GetUnitSetBuiltIn();
-			// The first enum value is added as the default. A later value replaces it as the
-			// default only if it equals the user's stored built-in unit set.
+			// The first unit set is added as the default (NotSet is no unit set). A later value
+			// replaces it as the default only if it equals the user's stored built-in unit set.
 			foreach( BuiltInUnitSet bius in System.Enum.GetValues( typeof( BuiltInUnitSet ) ) )
 			{
+				if ( bius == BuiltInUnitSet.NotSet )
+					continue;
 				if ( cboBuiltInUnitSet.Items.Count > 0 )
 				{
 					BuiltInUnitSetInfo comboItem = new BuiltInUnitSetInfo( bius );

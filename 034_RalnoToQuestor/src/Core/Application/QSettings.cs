@@ -21,7 +21,7 @@ namespace RalnoTo.Questor.Core.Application
 		{
 			// Build the path+filename to user's settings file on this machine.
 			// C:\Documents and Settings\USERNAME\Application Data\Garralin\QUESTOR xxxx
-			_PathSettings = @"\GARRALIN\" + ApplicationInfo.ProductName + @"\" + ApplicationInfo.VersionText;
+			_PathSettings = Path.DirectorySeparatorChar + Path.Combine("GARRALIN", ApplicationInfo.ProductName, ApplicationInfo.VersionText);
 
 			// This runs once, on first use of the class. Any exception thrown here would make the
 			// type unusable, so the error is swallowed instead.
@@ -154,7 +154,7 @@ namespace RalnoTo.Questor.Core.Application
 
 		const string OldCompanyName = "GARRALIN";
 
-		// Folder for storing QUESTOR settings. Starts with a \ but does not end with it.
+		// Folder for storing QUESTOR settings. Starts with a directory separator but does not end with it.
 		static readonly string _PathSettings;
 
 		string			_Filename;
@@ -207,11 +207,11 @@ namespace RalnoTo.Questor.Core.Application
 			switch(Type)
 			{
 				case QSettingType.User:
-					_Path = GetUserSettingsFolder() + @"\";
+					_Path = GetUserSettingsFolder() + Path.DirectorySeparatorChar;
 					break;
 
 				case QSettingType.Application:
-					_Path = GetApplicationSettingsFolder() + @"\";
+					_Path = GetApplicationSettingsFolder() + Path.DirectorySeparatorChar;
 					break;
 
 				default:
@@ -618,12 +618,12 @@ namespace RalnoTo.Questor.Core.Application
 	    {
 	        string questorSettingsFile = UserData.QuestorSettingsFilename;
 	        string currentVersion = ApplicationInfo.VersionText;
-	        string currentAppPath = Environs.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\GARRALIN\" + ApplicationInfo.ProductName;
+	        string currentAppPath = Path.Combine(Environs.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "GARRALIN", ApplicationInfo.ProductName);
 	        string folderPath = Path.Combine(currentAppPath, currentVersion);
 	        bool exists = System.IO.Directory.Exists(folderPath);
 	        if (!exists)
 	            Directory.CreateDirectory(folderPath);
-	        string filePath = string.Format(@"{0}\{1}\{2}", currentAppPath, currentVersion, questorSettingsFile);
+	        string filePath = Path.Combine(currentAppPath, currentVersion, questorSettingsFile);
 	        exists = File.Exists(filePath);
 
 	        if (!exists)
@@ -635,7 +635,7 @@ namespace RalnoTo.Questor.Core.Application
 	            while((previousVersionFile == null) && (diff >= Limit))
 	            {
 	                string prevVersion = GetPrevVersion(currentVersion, diff--);
-	                string fileName = string.Format(@"{0}\{1}\{2}", currentAppPath, prevVersion, questorSettingsFile);
+	                string fileName = Path.Combine(currentAppPath, prevVersion, questorSettingsFile);
 	                exists = System.IO.File.Exists(fileName);
 	                if (exists)
 	                    previousVersionFile = fileName;
