@@ -287,6 +287,8 @@ for n in di:
     d=set()
     for f in itemfiles.get(n,()): d|=filedbs.get(f,set())
     items[n]={'dbs':(d & ALL) or ALL,'unit':None,'kind':'value'}
+for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
+    t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
 def main_table(tn,db,currency):
     out=['CREATE TABLE %s (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT%s);' % (tn,', CostCentreID INT' if currency else '')]
@@ -298,6 +300,9 @@ def main_table(tn,db,currency):
         val='NULL' if e['kind']=='table' else '0' if e['kind']=='bool' else '1'
         rows.append('(%d, %s, %s, %d, %d, %s, 0%s)' % (di[n],q(n),val,c,u,q(e.get('table')),', 0' if currency else ''))
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
+    # a new procurement strategy copies its regions' cost data by cost centre, these columns (040 ContractingStrategy.BuildSqlToUpdateCurrencyValueInMainTable);
+    # every item stands in the equipment centre (CostCentresOffshore 3, CostCentresOnshore 202)
+    if currency: out+=['UPDATE %s SET CostCentreID = %d;' % (tn,3 if db=='offcost' else 202)]+['ALTER TABLE %s ADD COLUMN %s;' % (tn,c) for c in ('DataTextReminder TEXT','ComponentCentreID INT DEFAULT 0','UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME','DataTypeID INT DEFAULT 0','VersionIn INT DEFAULT 0','VersionOut INT DEFAULT 0','OriginalValue DOUBLE','UserEditComment TEXT','ShowToUser BIT DEFAULT -1','AllowZero BIT DEFAULT -1','AllowNull BIT DEFAULT 0','WorldwideSourcing BIT DEFAULT 0') if ' %s ' % c.split()[0] not in out[0]]
     for tname,t in sorted(tables.items()):
         if db not in items[t['item']]['dbs'] or not t['cols']: continue
         cols=sorted(t['cols'].items()); seen=collections.Counter(cn.lower() for cid,(cn,typ,u) in cols)
@@ -312,6 +317,8 @@ def main_table(tn,db,currency):
             for cid,(cn,typ,u) in cols: vals.append(v(typ,row))
             rows.append('(%d, %s)' % (row,', '.join(vals)))
         out.append('INSERT INTO %s VALUES\n%s;' % (tname,',\n'.join(rows)))
+    # and the edit columns of the lookup tables it names (GenerateInsertSqlForLookupTables)
+    if currency: out+=['ALTER TABLE %s ADD COLUMN %s;' % (x.split()[2],c) for x in list(out) if '(LookUpRowID INT' in x for c in ('UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME') if ' %s ' % c.split()[0] not in x]
     return out
 stamp="'2024-01-01 00:00:00'"
 def overall(cost):

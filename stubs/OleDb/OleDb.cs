@@ -17,8 +17,8 @@ using Mono.Data.Sqlite;
 namespace OleDb
 {
 	/// <summary>
-	/// Schema identifiers: only the table list is asked for. The value is the OLE DB one, so the
-	/// System.Data.OleDb name that callers spell out in full gives the same Guid.
+	/// Schema identifiers: only the table list is asked for. The value is the OLE DB one, which the
+	/// System.Data.OleDb name that callers spell out in full gives on .NET; Mono gives Guid.Empty.
 	/// </summary>
 	public static class OleDbSchemaGuid
 	{
@@ -114,7 +114,7 @@ namespace OleDb
 		/// </summary>
 		public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
 		{
-			if (schema != OleDbSchemaGuid.Tables)
+			if (schema != OleDbSchemaGuid.Tables && schema != Guid.Empty)
 			{
 				throw new NotSupportedException("Only the table list is available.");
 			}

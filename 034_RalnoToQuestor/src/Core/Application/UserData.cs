@@ -77,8 +77,8 @@ namespace RalnoTo.Questor.Core.Application
       {
         // subFolder begins with a backslash and the Documents path has none at the end, so plain
         // concatenation gives for example '<Documents>' + '\A\B\Unit Sets' = '<Documents>\A\B\Unit
-        // Sets'.
-        path = GetMyDocumentsFolder() + subFolder;
+        // Sets' (with the platform's separator).
+        path = GetMyDocumentsFolder() + subFolder.Replace('\\', Path.DirectorySeparatorChar);
         EnsurePathExists(path, "Cannot create path '" + path + "'.", doThrowError: true);
       }
       else
@@ -107,7 +107,7 @@ namespace RalnoTo.Questor.Core.Application
       {
         string sMyFiles = GetMyDocumentsFolder();
         // if for whatever reason the save path is not available reset to the users 'My Documents'
-        path = sMyFiles + subFolder;
+        path = sMyFiles + subFolder.Replace('\\', Path.DirectorySeparatorChar);
         try
         {
           // Creation failures are ignored here, so the default path is returned even if the folder

@@ -218,9 +218,12 @@ namespace RalnoTo.Questor.Domain
 			}
 		}
 
+		/// <summary>
+		/// The strategy lists pass a strategy file; the define-strategy form passes the name of a cost region.
+		/// </summary>
 		public ContractingStrategyInfo GetContractingStrategyInfo(string fileName, bool isOffshore)
 		{
-			return ContractingStrategy.GetInfo(fileName, isOffshore);
+			return ContractingStrategy.GetInfo(File.Exists(fileName) ? fileName : JetDBReader.ProjectDefaults.GetQuestorCostDBFilename(fileName, isOffshore), isOffshore);
 		}
 
 		public TechnicalDbInfo GetTechnicalDbInfo(string fileName, bool isOffshore)
