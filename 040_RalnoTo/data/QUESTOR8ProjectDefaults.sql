@@ -25,31 +25,44 @@ INSERT INTO DefaultCostDatabasesOnshore VALUES
 CREATE TABLE OnshoreTerrain (TerrainId INT, TerrainDescription TEXT);
 INSERT INTO OnshoreTerrain VALUES (1, 'Grassland'), (2, 'Desert');
 CREATE TABLE Basin (BasinID INT, CountryID INT, BasinName TEXT, DisallowProjectCreation BIT);
-INSERT INTO Basin VALUES (1, 1, 'North Sea', 0);
+INSERT INTO Basin VALUES (1, 1, 'North Sea', 0), (2, 2, 'Gulf of Mexico', 0);
 CREATE TABLE BasinOnshore (BasinID INT, CountryID INT, BasinName TEXT, DisallowProjectCreation BIT);
-INSERT INTO BasinOnshore VALUES (1, 2, 'Permian', 0);
+INSERT INTO BasinOnshore VALUES (1, 2, 'Permian', 0), (2, 1, 'Onshore Norway', 0);
 CREATE TABLE BasinDefaults (DataID INT, BasinID INT, MainProductID INT, OilReserves DOUBLE, GasReserves DOUBLE, GOR DOUBLE, LGR DOUBLE,
   ReservoirDepth_Top DOUBLE, [Net Thickness] DOUBLE, ReservoirPressure DOUBLE, ReservoirLength DOUBLE, ReservoirWidth DOUBLE,
   OilWellProductivityLow DOUBLE, OilPeakWellFlowLow DOUBLE, GasWellProductivityLow DOUBLE, GasPeakWellFlowLow DOUBLE,
   OilWellProductivityMedium DOUBLE, OilPeakWellFlowMedium DOUBLE, GasWellProductivityMedium DOUBLE, GasPeakWellFlowMedium DOUBLE,
   OilWellProductivityHigh DOUBLE, OilPeakWellFlowHigh DOUBLE, GasWellProductivityHigh DOUBLE, GasPeakWellFlowHigh DOUBLE,
   OilDensity DOUBLE, CO2Content DOUBLE, H2SContent DOUBLE, WaterDepth DOUBLE, AmbientTempMin DOUBLE, AmbientTempMax DOUBLE, EnergyEmissions DOUBLE);
-INSERT INTO BasinDefaults VALUES (NULL, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+INSERT INTO BasinDefaults VALUES
+(NULL, 1, 1, 16, 15, 150, 50, 2500, 50, 300, 5, 2, 400, 400, 500, 500, 800, 800, 1000, 1000, 1600, 1600, 2000, 2000, 850, 2, 10, 100, 0, 20, 0.5),
+(NULL, 2, 1, 16, 15, 150, 50, 2500, 50, 300, 5, 2, 400, 400, 500, 500, 800, 800, 1000, 1000, 1600, 1600, 2000, 2000, 850, 2, 10, 100, 0, 20, 0.5);
 CREATE TABLE BasinDefaultsOnshore (DataID INT, BasinID INT, MainProductID INT, OilReserves DOUBLE, GasReserves DOUBLE, GOR DOUBLE, LGR DOUBLE,
   ReservoirDepth_Top DOUBLE, [Net Thickness] DOUBLE, ReservoirPressure DOUBLE, ReservoirLength DOUBLE, ReservoirWidth DOUBLE,
   OilWellProductivityLow DOUBLE, OilPeakWellFlowLow DOUBLE, GasWellProductivityLow DOUBLE, GasPeakWellFlowLow DOUBLE,
   OilWellProductivityMedium DOUBLE, OilPeakWellFlowMedium DOUBLE, GasWellProductivityMedium DOUBLE, GasPeakWellFlowMedium DOUBLE,
   OilWellProductivityHigh DOUBLE, OilPeakWellFlowHigh DOUBLE, GasWellProductivityHigh DOUBLE, GasPeakWellFlowHigh DOUBLE,
   OilDensity DOUBLE, CO2Content DOUBLE, H2SContent DOUBLE, WaterDepth DOUBLE, AmbientTempMin DOUBLE, AmbientTempMax DOUBLE, EnergyEmissions DOUBLE);
-INSERT INTO BasinDefaultsOnshore VALUES (NULL, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+INSERT INTO BasinDefaultsOnshore VALUES
+(NULL, 1, 2, 16, 15, 150, 50, 2500, 50, 300, 5, 2, 400, 400, 500, 500, 800, 800, 1000, 1000, 1600, 1600, 2000, 2000, 850, 2, 10, 0, 0, 20, 0.5),
+(NULL, 2, 2, 16, 15, 150, 50, 2500, 50, 300, 5, 2, 400, 400, 500, 500, 800, 800, 1000, 1000, 1600, 1600, 2000, 2000, 850, 2, 10, 0, 0, 20, 0.5);
 CREATE TABLE BasinDefaultUnit (BasinDefaultUnitID INT, ItemName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT);
+-- DBReader.GetDefaultBasinData takes the unit of item n from row n - 3: one row for each id 3-43, in order.
 INSERT INTO BasinDefaultUnit VALUES
-(3, 'OilReserves', 'OilReserves', 0, 0), (4, 'GasReserves', 'GasReserves', 0, 0), (5, 'GOR', 'GOR', 0, 0), (6, 'LGR', 'LGR', 0, 0),
-(7, 'ResDepthTop', 'ReservoirDepth_Top', 0, 0), (8, 'NetThick', 'Net Thickness', 0, 0), (9, 'ResPressure', 'ReservoirPressure', 0, 0),
-(10, 'ResLength', 'ReservoirLength', 0, 0), (11, 'ResWidth', 'ReservoirWidth', 0, 0), (12, 'OilWellProdMed', 'OilWellProductivityMedium', 0, 0),
-(13, 'OilPeakWellFlowMed', 'OilPeakWellFlowMedium', 0, 0), (14, 'GasWellProdMed', 'GasWellProductivityMedium', 0, 0),
-(15, 'GasPeakWellFlowMed', 'GasPeakWellFlowMedium', 0, 0), (16, 'OilDensity', 'OilDensity', 0, 0), (17, 'CO2Content', 'CO2Content', 0, 0),
-(18, 'H2SContent', 'H2SContent', 0, 0), (19, 'WaterDepth', 'WaterDepth', 0, 0);
+(3, 'OilReserves', 'OilReserves', 67000, 16050), (4, 'GasReserves', 'GasReserves', 66000, 45030), (5, 'GOR', 'GOR', 60000, 39000), (6, 'LGR', 'LGR', 64000, 43020),
+(7, 'ResDepthTop', 'ReservoirDepth_Top', 2000, 1000), (8, 'NetThick', 'Net Thickness', 2000, 1000), (9, 'ResPressure', 'ReservoirPressure', 18000, 9060),
+(10, 'ResLength', 'ReservoirLength', 1000, 1010), (11, 'ResWidth', 'ReservoirWidth', 1000, 1010), (12, 'OilWellProdMed', 'OilWellProductivityMedium', 57000, 36002),
+(13, 'OilPeakWellFlowMed', 'OilPeakWellFlowMedium', 58000, 37010), (14, 'GasWellProdMed', 'GasWellProductivityMedium', 61000, 40020),
+(15, 'GasPeakWellFlowMed', 'GasPeakWellFlowMedium', 62000, 41010), (16, 'OilDensity', 'OilDensity', 39000, 21000), (17, 'CO2Content', 'CO2Content', 68000, 46000),
+(18, 'H2SContent', 'H2SContent', 69000, 46010), (19, 'WaterDepth', 'WaterDepth', 2000, 1000),
+(20, NULL, NULL, 0, 0), (21, NULL, NULL, 0, 0), (22, NULL, NULL, 0, 0), (23, NULL, NULL, 0, 0), (24, NULL, NULL, 0, 0), (25, NULL, NULL, 0, 0), (26, NULL, NULL, 0, 0),
+(27, NULL, NULL, 0, 0), (28, NULL, NULL, 0, 0), (29, NULL, NULL, 0, 0), (30, NULL, NULL, 0, 0), (31, NULL, NULL, 0, 0), (32, NULL, NULL, 0, 0),
+(33, 'OilWellProdLow', 'OilWellProductivityLow', 57000, 36002), (34, 'OilPeakWellFlowLow', 'OilPeakWellFlowLow', 58000, 37010),
+(35, 'GasWellProdLow', 'GasWellProductivityLow', 61000, 40020), (36, 'GasPeakWellFlowLow', 'GasPeakWellFlowLow', 62000, 41010),
+(37, 'OilWellProdHigh', 'OilWellProductivityHigh', 57000, 36002), (38, 'OilPeakWellFlowHigh', 'OilPeakWellFlowHigh', 58000, 37010),
+(39, 'GasWellProdHigh', 'GasWellProductivityHigh', 61000, 40020), (40, 'GasPeakWellFlowHigh', 'GasPeakWellFlowHigh', 62000, 41010),
+(41, 'MinMonthlyAmbientTemperature', 'AmbientTempMin', 17000, 8010), (42, 'MaxMonthlyAmbientTemperature', 'AmbientTempMax', 17000, 8010),
+(43, 'ElectricalGenerationEmissions', 'EnergyEmissions', 113000, 80010);
 CREATE TABLE OilConceptSelection (ConceptNumber INT, NumberOfWellsLower INT, NumberOfWellsUpper INT, WaterDepthLower DOUBLE, WaterDepthUpper DOUBLE, DistanceToInfrastructureLower DOUBLE, DistanceToInfrastructureUpper DOUBLE);
 INSERT INTO OilConceptSelection VALUES (1, 0, 1000, 0, 5000, 0, 10000);
 CREATE TABLE GasConceptSelection (ConceptNumber INT, NumberOfWellsLower INT, NumberOfWellsUpper INT, WaterDepthLower DOUBLE, WaterDepthUpper DOUBLE, DistanceToInfrastructureLower DOUBLE, DistanceToInfrastructureUpper DOUBLE);
