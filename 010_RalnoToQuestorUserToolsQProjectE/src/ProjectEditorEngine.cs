@@ -516,6 +516,12 @@ namespace RalnoTo.Questor.UserTools.QProjectEditor
                 bool isTemplate;
                 // Get the details from the file name
                 QDBFileDetails fileDetails = new QDBFileDetails(dbFile);
+                // A project's cost database ("Cost.qfc", "Cost.qnc") is its procurement strategy,
+                // the type the procurement databases look it up and replace it by.
+                if (fileDetails.Type == QDBType.CostDatabase)
+                {
+                    fileDetails = new QDBFileDetails(QDBType.ContractingStrategy, fileDetails.Location);
+                }
 
                 // Only technical databases are checked for the template flag; cost databases are
                 // always treated as non-templates.
@@ -567,8 +573,7 @@ namespace RalnoTo.Questor.UserTools.QProjectEditor
 
                 // Entries store the bare default file name, not the temp path, so FileName stays
                 // unchanged unless UpdateFile swaps in another file.
-                QDBFileDetails default_fd = new QDBFileDetails(DatabaseFilename);
-                fileInfo = new QFileInfo(DatabaseFilename, dbName, default_fd, dbCurrencyName, dbCurrencySymbol, isTemplate, version, false);
+                fileInfo = new QFileInfo(DatabaseFilename, dbName, fileDetails, dbCurrencyName, dbCurrencySymbol, isTemplate, version, false);
 
                 DbList.Add(fileInfo);
             }

@@ -2932,6 +2932,7 @@ namespace RalnoTo.Questor.Domain.Component
         + salesGasFactor * gas * _qProp["BoeGasEquivalent"].ToDouble( QUnitID.Dimensionless_Dimensionless ) ) / 1e6;
     }
 
+    [XmlIgnore]
     public double MercuryConcentration_ug_nm3
     {
       get

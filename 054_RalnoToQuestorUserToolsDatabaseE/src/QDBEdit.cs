@@ -151,6 +151,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                             suggestedpassword = DataAccess.DACodes.TechnicalOn; 
                             break;
                         case QDBType.CostDatabase:
+                        case QDBType.ContractingStrategy:
                         case QDBType.ProjectDatabase:
                             suggestedpassword = DataAccess.DACodes.CostOn;
                             break;
@@ -165,6 +166,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                             suggestedpassword = DataAccess.DACodes.Technical;
                             break;
                         case QDBType.CostDatabase:
+                        case QDBType.ContractingStrategy:
                         case QDBType.ProjectDatabase:
                             suggestedpassword = DataAccess.DACodes.Cost;
                             break;

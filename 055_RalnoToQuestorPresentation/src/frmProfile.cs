@@ -1281,8 +1281,12 @@ namespace RalnoTo.Questor.Presentation
 
 			// Get the Production Profile expressed in the default units
 			//for Gross Liquids we need to get the oil and water profile and add them together.
-			_oilProfileForGrossLiquids = (double[])_qpropFieldDevLevel["OilProfile"].ToArray(_waterUnitAnnual.ID);
-			_waterProfileForGrossLiquids = (double[])_qpropFieldDevLevel["ProducedWaterProfile"].ToArray(_waterUnitAnnual.ID);
+			// A failed recalculation leaves the profiles unset: the form goes on without them.
+			if (_profileOK)
+			{
+				_oilProfileForGrossLiquids = (double[])_qpropFieldDevLevel["OilProfile"].ToArray(_waterUnitAnnual.ID);
+				_waterProfileForGrossLiquids = (double[])_qpropFieldDevLevel["ProducedWaterProfile"].ToArray(_waterUnitAnnual.ID);
+			}
 
 			//
 			// 2003/02/13 BugzID: 6485

@@ -320,6 +320,8 @@ namespace RalnoTo.Questor.Presentation
                                 // project as it was.
                                 return saveResult;
                             }
+                            // The project takes the chosen file's name, so later saves write that file.
+                            SetProjectNameFromFileName(ProjectFilename);
                         }
                     }
                     #endregion

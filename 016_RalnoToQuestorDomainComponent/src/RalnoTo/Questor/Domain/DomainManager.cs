@@ -16,6 +16,7 @@ using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Scheduling;
 using RalnoTo.Questor.Presentation;
+using RalnoTo.Questor.UserTools.DatabaseEditor;
 
 namespace RalnoTo.Questor.Domain
 {
@@ -40,7 +41,8 @@ namespace RalnoTo.Questor.Domain
 		#region Nested types
 
 		/// <summary>
-		/// The database files a project carries: name and content of each of its cost and
+		/// The database files a project carries: entry name in the project file (the one the
+		/// project file editor reads, e.g. "Cost.qfc") and content of each of its cost and
 		/// technical databases, offshore and onshore. A missing database has a null name.
 		/// </summary>
 		public class Binaries : ICloneable
@@ -142,7 +144,7 @@ namespace RalnoTo.Questor.Domain
 			}
 			CheckDatabaseVersion(ContractingStrategy.GetInfo(fileName, true).VersionMajor, fileName);
 			JetDBReader.SetJetOffshoreCostDBReader(fileName);
-			binaries.OffshoreCostName = Path.GetFileName(fileName);
+			binaries.OffshoreCostName = QDBFileDetails.DefaultFileNameWithExtension(QDBLocation.Offshore, QDBType.CostDatabase, true);
 			binaries.OffshoreCost = File.ReadAllBytes(fileName);
 		}
 
@@ -158,7 +160,7 @@ namespace RalnoTo.Questor.Domain
 			}
 			CheckDatabaseVersion(ContractingStrategy.GetInfo(fileName, false).VersionMajor, fileName);
 			JetDBReader.SetJetOnshoreCostDBReader(fileName);
-			binaries.OnshoreCostName = Path.GetFileName(fileName);
+			binaries.OnshoreCostName = QDBFileDetails.DefaultFileNameWithExtension(QDBLocation.Onshore, QDBType.CostDatabase, true);
 			binaries.OnshoreCost = File.ReadAllBytes(fileName);
 		}
 
@@ -174,7 +176,7 @@ namespace RalnoTo.Questor.Domain
 			}
 			CheckDatabaseVersion(TechnicalDb.GetInfo(fileName, true).VersionMajor, fileName);
 			JetDBReader.SetJetOffshoreTechnicalDBReader(fileName);
-			binaries.OffshoreTechnicalName = Path.GetFileName(fileName);
+			binaries.OffshoreTechnicalName = QDBFileDetails.DefaultFileNameWithExtension(QDBLocation.Offshore, QDBType.TechnicalDatabase, true);
 			binaries.OffshoreTechnical = File.ReadAllBytes(fileName);
 		}
 
@@ -190,7 +192,7 @@ namespace RalnoTo.Questor.Domain
 			}
 			CheckDatabaseVersion(TechnicalDb.GetInfo(fileName, false).VersionMajor, fileName);
 			JetDBReader.SetJetOnshoreTechnicalDBReader(fileName);
-			binaries.OnshoreTechnicalName = Path.GetFileName(fileName);
+			binaries.OnshoreTechnicalName = QDBFileDetails.DefaultFileNameWithExtension(QDBLocation.Onshore, QDBType.TechnicalDatabase, true);
 			binaries.OnshoreTechnical = File.ReadAllBytes(fileName);
 		}
 
@@ -604,7 +606,7 @@ namespace RalnoTo.Questor.Domain
 
 				QFieldDevProject project = new QFieldDevProject(stored.Name, stored.FieldDevProfile);
 				project.TopLeft = stored.TopLeft;
-				project.FilePath = fileName;
+				project.FilePath = Path.GetDirectoryName(fileName);
 				project.CalculationDefault = false;
 				Project = project;
 				AddComponents(project, stored.PersisterComponentValueList);
@@ -654,7 +656,7 @@ namespace RalnoTo.Questor.Domain
 			try
 			{
 				project.TopLeft = topLeft;
-				project.FilePath = fileName;
+				project.FilePath = Path.GetDirectoryName(fileName);
 				project.FieldDevProfile.Properties["QuestorVersionNumber"].Parse(ApplicationInfo.VersionText);
 
 				project.ClearPersistenceCollection();
