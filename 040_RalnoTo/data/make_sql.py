@@ -289,28 +289,30 @@ for n in di:
     items[n]={'dbs':(d & ALL) or ALL,'unit':None,'kind':'value'}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
 def main_table(tn,db,currency):
-    out=['CREATE TABLE %s (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT%s);' % (tn,', CostCentreID INT' if currency else '')]
+    # the database editor (054 QDBFile) lists and edits the rows by centre, description, type and edit trail
+    out=['CREATE TABLE %s (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT, CostCentreID INT, ComponentCentreID INT, DataTextReminder TEXT, DataTypeID INT, ShowToUser BIT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % tn]
     rows=[]; done=set()
     for n,e in sorted(items.items(),key=lambda x:(di[x[0]],len(x[0]))):
         if db not in e['dbs'] or di[n] in done: continue
         done.add(di[n])
         c,u=e['unit'] or (0,0)
         val='NULL' if e['kind']=='table' else '0' if e['kind']=='bool' else '1'
-        rows.append('(%d, %s, %s, %d, %d, %s, 0%s)' % (di[n],q(n),val,c,u,q(e.get('table')),', 0' if currency else ''))
+        rows.append('(%d, %s, %s, %d, %d, %s, 0, 0, 0, %s, 0, -1, 0, NULL, NULL, NULL)' % (di[n],q(n),val,c,u,q(e.get('table')),q(n)))
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
     for tname,t in sorted(tables.items()):
         if db not in items[t['item']]['dbs'] or not t['cols']: continue
         cols=sorted(t['cols'].items()); seen=collections.Counter(cn.lower() for cid,(cn,typ,u) in cols)
         cols=[(cid,(cn if seen[cn.lower()]==1 else '%s_%d' % (cn,cid),typ,u)) for cid,(cn,typ,u) in cols]  # one name per column (names ignore case)
-        out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);' % tname)
-        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join('(%d, %s, %s, %d, %d, 3, 0)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1]) for cid,(cn,typ,u) in cols)))
-        out.append('CREATE TABLE %s (LookUpRowID INT, %s);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
+        # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000)
+        out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
+        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, 3, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],q(cn)) for cid,(cn,typ,u) in cols])))
+        out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
         def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else '1'
-        rows=['(%d, %s)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
+        rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
         for row in () if rows else (1,2):
             vals=[]
             for cid,(cn,typ,u) in cols: vals.append(v(typ,row))
-            rows.append('(%d, %s)' % (row,', '.join(vals)))
+            rows.append('(%d, %s, 0, NULL, NULL, NULL)' % (row,', '.join(vals)))
         out.append('INSERT INTO %s VALUES\n%s;' % (tname,',\n'.join(rows)))
     return out
 stamp="'2024-01-01 00:00:00'"

@@ -366,7 +366,8 @@ namespace FarPoint.Win.Spread
 	{
 		internal Column(SheetArea area, int index, int index2) : base(area, index, index2, false) { }
 		public float Width { get { return area.Size(false, index); } set { Each(d => d.Size = value); } }
-		public string Label { get { return Own.Label; } set { Each(d => d.Label = value); } }
+		/// <summary>Unset, the label is what the column header shows for the column (its letter or number, or blank).</summary>
+		public string Label { get { return Own.Label ?? area.Sheet?.ColumnHeader.ValueAt(area.Sheet.ColumnHeader.RowCount - 1, index)?.ToString() ?? ""; } set { Each(d => d.Label = value); } }
 		public float GetPreferredWidth() { return Preferred(); }
 		public bool Resizable { get { return Own.Resizable; } set { Each(d => d.Resizable = value); } }
 	}
