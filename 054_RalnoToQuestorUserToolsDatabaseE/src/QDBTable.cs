@@ -301,8 +301,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                 info.Notes = Text(_header.FindRow(r => r._dBColumnName == "UserEditComment"), col);
             }
             // The database keeps one edit stamp per row (per column in a transposed table); it
-            // marks the cells of that row the user can edit.
-            info.UserEdited = info.UserEdited && !((QDBColumn)_header.Columns[col]).ReadOnly && !((QDBRow)_header.Rows[row]).ReadOnly;
+            // marks the value cells of that row the user can edit (not the unit beside them).
+            info.UserEdited = info.UserEdited && ((QDBColumn)_header.Columns[col]).ValueColumn && !((QDBRow)_header.Rows[row]).ReadOnly;
             info.Currency = Text(row, _dataTable.Columns.IndexOf("CurrencyText"));
             info.Unit = Text(row, _dataTable.Columns.IndexOf("Unit"));
             info.Type = ((QDBRow)_header.Rows[row]).DataType;

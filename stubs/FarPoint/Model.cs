@@ -326,7 +326,9 @@ namespace FarPoint.Win.Spread
 
 		public int Index { get { return index; } }
 		public object Tag { get { return Own.Tag; } set { Each(d => d.Tag = value); } }
-		public bool Visible { get { return Own.Visible; } set { Each(d => d.Visible = value); } }
+		/// <summary>A column header's columns are the sheet's columns: hiding one hides the column.</summary>
+		public bool Visible { get { return Shared.Own.Visible; } set { Shared.Each(d => d.Visible = value); } }
+		RowOrColumn Shared { get { return !isRow && area is ColumnHeader && area.Sheet != null ? new Column(area.Sheet, index, index2) : this; } }
 		public bool Locked { get { return Own.Locked ?? area.DefaultData.Locked ?? false; } set { Each(d => d.Locked = value); } }
 		public Color BackColor { get { return Own.BackColor ?? Color.Empty; } set { Each(d => d.BackColor = value); } }
 		public Color ForeColor { get { return Own.ForeColor ?? Color.Empty; } set { Each(d => d.ForeColor = value); } }
