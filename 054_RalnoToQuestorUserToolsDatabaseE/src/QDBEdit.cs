@@ -136,8 +136,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
             return Con;
         }
         /// <summary>
-        /// Picks the starting password from location and type; cost and project databases share one
-        /// code. An unknown enum value throws before any connection attempt.
+        /// Picks the starting password from location and type; procurement strategy, cost and project
+        /// databases (all cost files) share one code. An unknown enum value throws before any connection attempt.
         /// </summary>
         internal static OleDbConnection GetConnection(string DatabaseName, QDBType DatabaseType, QDBLocation DatabaseLocation)
         {
@@ -150,6 +150,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                         case QDBType.TechnicalDatabase:
                             suggestedpassword = DataAccess.DACodes.TechnicalOn; 
                             break;
+                        case QDBType.ContractingStrategy:
                         case QDBType.CostDatabase:
                         case QDBType.ProjectDatabase:
                             suggestedpassword = DataAccess.DACodes.CostOn;
@@ -164,6 +165,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                         case QDBType.TechnicalDatabase:
                             suggestedpassword = DataAccess.DACodes.Technical;
                             break;
+                        case QDBType.ContractingStrategy:
                         case QDBType.CostDatabase:
                         case QDBType.ProjectDatabase:
                             suggestedpassword = DataAccess.DACodes.Cost;
