@@ -516,6 +516,11 @@ namespace RalnoTo.Questor.UserTools.QProjectEditor
                 bool isTemplate;
                 // Get the details from the file name
                 QDBFileDetails fileDetails = new QDBFileDetails(dbFile);
+                // The project holds its procurement strategy as a cost database file (Cost.qfc, Cost.qnc).
+                if (fileDetails.Type == QDBType.CostDatabase)
+                {
+                    fileDetails = new QDBFileDetails(QDBType.OffshoreContractingStrategy, fileDetails.Location);
+                }
 
                 // Only technical databases are checked for the template flag; cost databases are
                 // always treated as non-templates.
@@ -567,8 +572,7 @@ namespace RalnoTo.Questor.UserTools.QProjectEditor
 
                 // Entries store the bare default file name, not the temp path, so FileName stays
                 // unchanged unless UpdateFile swaps in another file.
-                QDBFileDetails default_fd = new QDBFileDetails(DatabaseFilename);
-                fileInfo = new QFileInfo(DatabaseFilename, dbName, default_fd, dbCurrencyName, dbCurrencySymbol, isTemplate, version, false);
+                fileInfo = new QFileInfo(DatabaseFilename, dbName, fileDetails, dbCurrencyName, dbCurrencySymbol, isTemplate, version, false);
 
                 DbList.Add(fileInfo);
             }

@@ -160,10 +160,14 @@ namespace RalnoTo.Questor.UserTools.QProjectEditor
 			SetDatabases();
 		}
 
+		/// <summary>
+		/// Saves the project and opens it again, so its databases show what the file now holds.
+		/// </summary>
 		public void Save()
 		{
+			string projectFile = _Project.ProjectFileName;
 			_Project.Save();
-			SetDatabases();
+			Open(projectFile);
 		}
 
 		private void SetDatabases()
