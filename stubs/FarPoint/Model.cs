@@ -326,7 +326,9 @@ namespace FarPoint.Win.Spread
 
 		public int Index { get { return index; } }
 		public object Tag { get { return Own.Tag; } set { Each(d => d.Tag = value); } }
-		public bool Visible { get { return Own.Visible; } set { Each(d => d.Visible = value); } }
+		/// <summary>A column header's columns are the sheet's columns: hiding one hides the column.</summary>
+		public bool Visible { get { return Shared.Own.Visible; } set { Shared.Each(d => d.Visible = value); } }
+		RowOrColumn Shared { get { return !isRow && area is ColumnHeader && area.Sheet != null ? new Column(area.Sheet, index, index2) : this; } }
 		public bool Locked { get { return Own.Locked ?? area.DefaultData.Locked ?? false; } set { Each(d => d.Locked = value); } }
 		public Color BackColor { get { return Own.BackColor ?? Color.Empty; } set { Each(d => d.BackColor = value); } }
 		public Color ForeColor { get { return Own.ForeColor ?? Color.Empty; } set { Each(d => d.ForeColor = value); } }
@@ -366,7 +368,8 @@ namespace FarPoint.Win.Spread
 	{
 		internal Column(SheetArea area, int index, int index2) : base(area, index, index2, false) { }
 		public float Width { get { return area.Size(false, index); } set { Each(d => d.Size = value); } }
-		public string Label { get { return Own.Label; } set { Each(d => d.Label = value); } }
+		/// <summary>Unset, the label is what the column header shows for the column (its letter or number, or blank).</summary>
+		public string Label { get { return Own.Label ?? area.Sheet?.ColumnHeader.ValueAt(area.Sheet.ColumnHeader.RowCount - 1, index)?.ToString() ?? ""; } set { Each(d => d.Label = value); } }
 		public float GetPreferredWidth() { return Preferred(); }
 		public bool Resizable { get { return Own.Resizable; } set { Each(d => d.Resizable = value); } }
 	}
