@@ -635,10 +635,11 @@ namespace RalnoTo.Questor.Presentation
             tabPgLNGRegasOnshore.DockPadding.All = 3;
             tabPgLngLiquefactionOnshore.DockPadding.All = 3;
 
-            tbrSchematicOffshore.Dock = DockStyle.Fill;
-            tbrSchematicOnshore.Dock = DockStyle.Fill;
-            tbrSchematicLNGRegasOnshore.Dock = DockStyle.Fill;
-            tbrSchematicLngLiquefactionOnshore.Dock = DockStyle.Fill;
+            // Docked at the top, an autosized toolbar keeps its own height (filling, the toolbar and the tab resize each other without end under Mono).
+            tbrSchematicOffshore.Dock = DockStyle.Top;
+            tbrSchematicOnshore.Dock = DockStyle.Top;
+            tbrSchematicLNGRegasOnshore.Dock = DockStyle.Top;
+            tbrSchematicLngLiquefactionOnshore.Dock = DockStyle.Top;
 
             //Setup the Retry and Add buttons for all tabs, these are actually different sized buttons
             //used as user aids

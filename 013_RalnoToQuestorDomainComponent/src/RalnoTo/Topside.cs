@@ -275,15 +275,15 @@ namespace RalnoTo
                         TopsidesTransportAdapter transportAdapter = new TopsidesTransportAdapter(this);
                         _transport = new RalnoTo.Questor.Offshore.SubstructureTransport(transportAdapter);
 
+                        // subProject is created before ResetQValues, whose linked values look up the
+                        // manifolding sub-component; the constructors cast it to QProject to subscribe.
+                        subProject = new QFieldDevSubProject(DisplayName + ID + "SubProject");
+
                         // This needs the property sets loaded from the resource XML above and
                         // _projectProfile assigned, because ResetQValues reads the profile and the
                         // linked substructure.
                         ResetQValues();
                         ResetQCostValues();
-
-                        // subProject is created here, after ResetQValues. The constructors cast it
-                        // to QProject to subscribe, so it must exist before SetDefaults returns.
-                        subProject = new QFieldDevSubProject(DisplayName + ID + "SubProject");
 
                         //Create Topside decommissioning engine
                         decommEngine = new DecommEngine(this);

@@ -93,10 +93,21 @@ namespace RalnoTo.Questor.Offshore
 			{
 				createCostValues();
 			}
+			// The lines built by the shared structure cost sheet are indexed here, so GetCostValue finds them.
+			IndexLineItems(component, engine.RootCostValue);
 
 			SetComponent(component);
 
 			RestoreLockedValues();
+		}
+
+		static void IndexLineItems(QFieldDevComponent component, QCostValue costValue)
+		{
+			foreach (QCostValue line in costValue.LineItems.Values)
+			{
+				component.CostValueIndexedListAdd(line);
+				IndexLineItems(component, line);
+			}
 		}
 
 		public void ClearCostCalculations()
