@@ -163,13 +163,17 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else None
+def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch case names (case ("X"): ... GetItem(i, unitParam)): that line's category
+    c=re.match(r'^\w+$',a) and re.findall(r'\bcase\s*\(?\s*"(\w+)"\s*\)?\s*:',s[:pos])
+    m=c and re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],s)
+    return catdef.get(m.group(1)) if m else None
 def heads(s,pos):  # the method headers before pos (the last one holds pos)
     return [h for h in re.finditer(r'\b(\w+)\s*(?:<[^<>()]*>)?\s*\(([^()]*)\)\s*(?:where [^{]*)?(?:\{|=>)',s[:pos]) if h.group(1) not in ('if','for','foreach','while','switch','using','catch','lock')]
 def one_call(it,a,name,m,s=None,pos=None):
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
-        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s)
+        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
