@@ -143,8 +143,8 @@ INSERT INTO CostData VALUES
 (361, 'CostJ5BargeLandingSpread', 1, 24000, 6030, NULL, 0, 0),
 (362, 'CostJ5BargeSpreadLong', 1, 0, 0, NULL, 0, 0),
 (363, 'CostJ5BargeSpreadStd', NULL, 0, 0, 'CostJ5BargeSpreadStd', 0, 0),
-(364, 'CostJ5BargeSupportBargeDay', 1, 0, 0, NULL, 0, 0),
-(365, 'CostJ5BargeSupportVesselDay', 1, 0, 0, NULL, 0, 0),
+(364, 'CostJ5BargeSupportBargeDay', 1, 22000, 6030, NULL, 0, 0),
+(365, 'CostJ5BargeSupportVesselDay', 1, 22000, 6030, NULL, 0, 0),
 (366, 'CostJ5BargeTransSpreadTow', 1, 0, 0, NULL, 0, 0),
 (367, 'CostJ5BargeTransSpreadTowing', NULL, 0, 0, 'CostJ5BargeTransSpreadTowing', 0, 0),
 (368, 'CostJ5Certification', 1, 0, 0, NULL, 0, 0),
@@ -1132,13 +1132,13 @@ INSERT INTO CostData VALUES
 (101011, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0),
 (101012, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0),
 (101013, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 1, 17000, 8010, NULL, 0, 0),
-(101017, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation', NULL, 0, 0, NULL, 0, 0),
+(101017, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation', NULL, 0, 0, 'D_Microturbines_offshore_Power_generation', 0, 0),
 (101018, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation_power', 1, 0, 0, NULL, 0, 0),
-(101019, 'QuestorCostData.Cost.D_Power_generation_record_of_cost_estimates_from_previous_projects', NULL, 0, 0, NULL, 0, 0),
+(101019, 'QuestorCostData.Cost.D_Power_generation_record_of_cost_estimates_from_previous_projects', NULL, 0, 0, 'D_Power_generation_record_of_cost_estimates_from_previous_projects', 0, 0),
 (101020, 'QuestorCostData.Cost.D_Power_generation_rate_per_k_power', 1, 0, 0, NULL, 0, 0),
-(101021, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation', NULL, 0, 0, NULL, 0, 0),
+(101021, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation', NULL, 0, 0, 'B_Gas_engine_generators_offshore_Power_generation', 0, 0),
 (101022, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation_power', 1, 0, 0, NULL, 0, 0),
-(101023, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_power', NULL, 0, 0, NULL, 0, 0),
+(101023, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_power', NULL, 0, 0, 'D_Power_generation_rate_per_l_power', 0, 0),
 (101024, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_area', 1, 0, 0, NULL, 0, 0),
 (101025, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_weight', 1, 0, 0, NULL, 0, 0),
 (101026, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_costs', 1, 0, 0, NULL, 0, 0),
@@ -1148,7 +1148,7 @@ INSERT INTO CostData VALUES
 (101031, 'GlobalDataItem.SchFixed', 1, 0, 0, NULL, 0, 0),
 (101032, 'GlobalDataItem.FinistToStartBoolean', 1, 0, 0, NULL, 0, 0),
 (101033, 'GlobalDataItem.ActTextName', 1, 0, 0, NULL, 0, 0),
-(101034, 'DataItems.PnPowerGeneratorModelMass', NULL, 0, 0, NULL, 0, 0),
+(101034, 'DataItems.PnPowerGeneratorModelMass', NULL, 0, 0, 'PnPowerGeneratorModelMass', 0, 0),
 (101035, 'DataItems.iPnPowerGeneratorModel', 1, 0, 0, NULL, 0, 0),
 (101036, 'DataItems.iPnPowerGeneratorWeights', 1, 0, 0, NULL, 0, 0),
 (101040, 'DataItems.iPnPowerSwitchBoardModel', 1, 0, 0, NULL, 0, 0),
@@ -1181,12 +1181,8 @@ INSERT INTO CostData VALUES
 (101096, 'TechnicalDataID.J5CutTubLong', 1, 0, 0, NULL, 0, 0),
 (101098, 'TechnicalDataID.J5CutLftLong', 1, 0, 0, NULL, 0, 0),
 (101101, 'TechnicalDataID.J5FrameSplitLong', 1, 0, 0, NULL, 0, 0),
-(101104, 'TechnicalDataID.J5DaysDSVSupportLong', 1, 0, 0, NULL, 0, 0),
-(101105, 'TechnicalDataID.J5DaysCSVSupportLong', 1, 0, 0, NULL, 0, 0),
 (101114, 'TechnicalDataID.J5FrameCutLong', 1, 0, 0, NULL, 0, 0),
 (101116, 'TechnicalDataID.J5FrameCutDeepLong', 1, 0, 0, NULL, 0, 0),
-(101131, 'TopsideTechnicalSettings.ExtraMobDemobDaysDSV', 1, 0, 0, NULL, 0, 0),
-(101132, 'TopsideTechnicalSettings.ExtraMobDemobDaysSV', 1, 0, 0, NULL, 0, 0),
 (101143, 'TopsideCostSettings.MaterialCostPadeye', 1, 13000, 4010, NULL, 0, 0),
 (101144, 'TopsideCostSettings.MaterialCostPiping', 1, 13000, 4010, NULL, 0, 0),
 (101145, 'TopsideCostSettings.MaterialCostBraceLift', 1, 13000, 4010, NULL, 0, 0),
@@ -1198,8 +1194,8 @@ INSERT INTO CostData VALUES
 (101151, 'TopsideCostSettings.DecomCostUnitTotalLabourCost', 1, 28000, 12020, NULL, 0, 0),
 (101152, 'TopsideCostSettings.CostMobDemobFlush', 1, 24000, 6030, NULL, 0, 0),
 (101153, 'TopsideCostSettings.CostMobDemobInert', 1, 24000, 6030, NULL, 0, 0),
-(101154, 'TopsideCostSettings.CostExtraMobDemobDSV', 1, 0, 0, NULL, 0, 0),
-(101155, 'TopsideCostSettings.CostExtraMobDemobSV', 1, 0, 0, NULL, 0, 0),
+(101154, 'TopsideCostSettings.CostExtraMobDemobDSV', 1, 24000, 6030, NULL, 0, 0),
+(101155, 'TopsideCostSettings.CostExtraMobDemobSV', 1, 24000, 6030, NULL, 0, 0),
 (101156, 'TopsideCostSettings.CostExtraMobDemobTanker', 1, 24000, 6030, NULL, 0, 0),
 (101157, 'TopsideCostSettings.CostCraneVessel', NULL, 0, 0, NULL, 0, 0),
 (101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0, 0),
@@ -1392,6 +1388,13 @@ INSERT INTO CostData VALUES
 (25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0, 0),
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0);
+CREATE TABLE B_Gas_engine_generators_offshore_Power_generationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO B_Gas_engine_generators_offshore_Power_generationMeta VALUES
+(101022, 'B_Gas_engine_generators_offshore_Power_generation_power', 'B_Gas_engine_generators_offshore_Power_generation_power', 15000, 7020, 3, 0);
+CREATE TABLE B_Gas_engine_generators_offshore_Power_generation (LookUpRowID INT, [B_Gas_engine_generators_offshore_Power_generation_power] DOUBLE);
+INSERT INTO B_Gas_engine_generators_offshore_Power_generation VALUES
+(1, 1),
+(2, 1);
 CREATE TABLE Capital_Equipment_ReportMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Capital_Equipment_ReportMeta VALUES
 (100547, 'E_Multi_phase_meter_is_selected', 'E_Multi_phase_meter_is_selected', 35000, 17160, 3, 0);
@@ -1487,6 +1490,30 @@ CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCu
 INSERT INTO CostLngTank9Ni VALUES
 (1, 1, 1, 1, 1, 0, 1),
 (2, 1, 1, 1, 1, 1000000, 1);
+CREATE TABLE D_Microturbines_offshore_Power_generationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO D_Microturbines_offshore_Power_generationMeta VALUES
+(101018, 'D_Microturbines_offshore_Power_generation_power', 'D_Microturbines_offshore_Power_generation_power', 15000, 7020, 3, 0);
+CREATE TABLE D_Microturbines_offshore_Power_generation (LookUpRowID INT, [D_Microturbines_offshore_Power_generation_power] DOUBLE);
+INSERT INTO D_Microturbines_offshore_Power_generation VALUES
+(1, 1),
+(2, 1);
+CREATE TABLE D_Power_generation_rate_per_l_powerMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO D_Power_generation_rate_per_l_powerMeta VALUES
+(101023, 'D_Power_generation_rate_per_l_power', 'D_Power_generation_rate_per_l_power', 15000, 7020, 3, 0),
+(101024, 'D_Power_generation_rate_per_l_area', 'D_Power_generation_rate_per_l_area', 6000, 2000, 3, 0),
+(101025, 'D_Power_generation_rate_per_l_weight', 'D_Power_generation_rate_per_l_weight', 13000, 4010, 3, 0),
+(101026, 'D_Power_generation_rate_per_l_costs', 'D_Power_generation_rate_per_l_costs', 0, 0, 3, 0);
+CREATE TABLE D_Power_generation_rate_per_l_power (LookUpRowID INT, [D_Power_generation_rate_per_l_power] DOUBLE, [D_Power_generation_rate_per_l_area] DOUBLE, [D_Power_generation_rate_per_l_weight] DOUBLE, [D_Power_generation_rate_per_l_costs] DOUBLE);
+INSERT INTO D_Power_generation_rate_per_l_power VALUES
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
+CREATE TABLE D_Power_generation_record_of_cost_estimates_from_previous_projectsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO D_Power_generation_record_of_cost_estimates_from_previous_projectsMeta VALUES
+(101020, 'D_Power_generation_rate_per_k_power', 'D_Power_generation_rate_per_k_power', 15000, 7020, 3, 0);
+CREATE TABLE D_Power_generation_record_of_cost_estimates_from_previous_projects (LookUpRowID INT, [D_Power_generation_rate_per_k_power] DOUBLE);
+INSERT INTO D_Power_generation_record_of_cost_estimates_from_previous_projects VALUES
+(1, 1),
+(2, 1);
 CREATE TABLE DataItem5051Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem5051Meta VALUES
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
@@ -1578,6 +1605,14 @@ CREATE TABLE PhysicalProperties (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber]
 INSERT INTO PhysicalProperties VALUES
 (1, 0, 1, 1, 1, 1, 1),
 (2, 1000000, 1, 1, 1, 1, 1);
+CREATE TABLE PnPowerGeneratorModelMassMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO PnPowerGeneratorModelMassMeta VALUES
+(101035, 'iPnPowerGeneratorModel', 'iPnPowerGeneratorModel', 15000, 7020, 3, 0),
+(101036, 'iPnPowerGeneratorWeights', 'iPnPowerGeneratorWeights', 13000, 4010, 3, 0);
+CREATE TABLE PnPowerGeneratorModelMass (LookUpRowID INT, [iPnPowerGeneratorModel] DOUBLE, [iPnPowerGeneratorWeights] DOUBLE);
+INSERT INTO PnPowerGeneratorModelMass VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE Power_MechanicalRatingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Power_MechanicalRatingMeta VALUES
 (1555, 'Power_MechanicalRating', 'Power_MechanicalRating', 15000, 7020, 3, 0),

@@ -199,8 +199,6 @@ INSERT INTO TechnicalData VALUES
 (346, 'CostDecommDsvDaily', 1, 0, 0, NULL, 0),
 (357, 'CostInsuranceAsPercentage', 1, 0, 0, NULL, 0),
 (362, 'CostJ5BargeSpreadLong', 1, 0, 0, NULL, 0),
-(364, 'CostJ5BargeSupportBargeDay', 1, 0, 0, NULL, 0),
-(365, 'CostJ5BargeSupportVesselDay', 1, 0, 0, NULL, 0),
 (366, 'CostJ5BargeTransSpreadTow', 1, 0, 0, NULL, 0),
 (383, 'CostJ5RigCostRate', 1, 0, 0, NULL, 0),
 (395, 'CostScrapCRA20Inch', 1, 0, 0, NULL, 0),
@@ -2042,23 +2040,23 @@ INSERT INTO TechnicalData VALUES
 (101086, 'TechnicalDataID.J5SeafastAboveSea', 1, 0, 0, NULL, 0),
 (101087, 'TechnicalDataID.J5AccessAboveSeaLeg', 1, 13000, 4010, NULL, 0),
 (101088, 'TechnicalDataID.J5DaysToSiteCutting', 1, 22000, 6030, NULL, 0),
-(101089, 'TechnicalDataID.J5CutLegsStd', NULL, 0, 0, NULL, 0),
+(101089, 'TechnicalDataID.J5CutLegsStd', NULL, 0, 0, 'J5CutLegsStd', 0),
 (101090, 'TechnicalDataID.J5CutLegsLong', 1, 0, 0, NULL, 0),
-(101091, 'TechnicalDataID.J5CutConStd', NULL, 0, 0, NULL, 0),
+(101091, 'TechnicalDataID.J5CutConStd', NULL, 0, 0, 'J5CutConStd', 0),
 (101092, 'TechnicalDataID.J5CutConLong', 1, 0, 0, NULL, 0),
-(101093, 'TechnicalDataID.J5CutRisStd', NULL, 0, 0, NULL, 0),
+(101093, 'TechnicalDataID.J5CutRisStd', NULL, 0, 0, 'J5CutRisStd', 0),
 (101094, 'TechnicalDataID.J5CutRisLong', 1, 0, 0, NULL, 0),
-(101095, 'TechnicalDataID.J5CutTubStd', NULL, 0, 0, NULL, 0),
+(101095, 'TechnicalDataID.J5CutTubStd', NULL, 0, 0, 'J5CutTubStd', 0),
 (101096, 'TechnicalDataID.J5CutTubLong', 1, 0, 0, NULL, 0),
-(101097, 'TechnicalDataID.J5CutLftStd', NULL, 0, 0, NULL, 0),
+(101097, 'TechnicalDataID.J5CutLftStd', NULL, 0, 0, 'J5CutLftStd', 0),
 (101098, 'TechnicalDataID.J5CutLftLong', 1, 0, 0, NULL, 0),
 (101099, 'TechnicalDataID.J5DaysFromFloat', 1, 22000, 6030, NULL, 0),
-(101100, 'TechnicalDataID.J5FrameSplitStd', NULL, 0, 0, NULL, 0),
+(101100, 'TechnicalDataID.J5FrameSplitStd', NULL, 0, 0, 'J5FrameSplitStd', 0),
 (101101, 'TechnicalDataID.J5FrameSplitLong', 1, 0, 0, NULL, 0),
 (101102, 'TechnicalDataID.J5DaysFrameSplit', 1, 22000, 6030, NULL, 0),
-(101103, 'TechnicalDataID.J5DaysPreFloatStd', NULL, 0, 0, NULL, 0),
-(101104, 'TechnicalDataID.J5DaysDSVSupportLong', 1, 0, 0, NULL, 0),
-(101105, 'TechnicalDataID.J5DaysCSVSupportLong', 1, 0, 0, NULL, 0),
+(101103, 'TechnicalDataID.J5DaysPreFloatStd', NULL, 0, 0, 'J5DaysPreFloatStd', 0),
+(101104, 'TechnicalDataID.J5DaysDSVSupportLong', 1, 22000, 6030, NULL, 0),
+(101105, 'TechnicalDataID.J5DaysCSVSupportLong', 1, 22000, 6030, NULL, 0),
 (101106, 'TechnicalDataID.J5SailSite', 1, 22000, 6030, NULL, 0),
 (101107, 'TechnicalDataID.J5DerrickLift', 1, 22000, 6030, NULL, 0),
 (101108, 'TechnicalDataID.J5DaysFloatJackWave', 1, 22000, 6030, NULL, 0),
@@ -2066,9 +2064,9 @@ INSERT INTO TechnicalData VALUES
 (101110, 'TechnicalDataID.J5ToSiteVesselSpeed', 1, 44000, 26100, NULL, 0),
 (101111, 'TechnicalDataID.J5LandingPlacing', 1, 22000, 6030, NULL, 0),
 (101112, 'TechnicalDataID.J5AccessLimitDeepWater', 1, 1000, 1000, NULL, 0),
-(101113, 'TechnicalDataID.J5FrameCutStd', NULL, 0, 0, NULL, 0),
+(101113, 'TechnicalDataID.J5FrameCutStd', NULL, 0, 0, 'J5FrameCutStd', 0),
 (101114, 'TechnicalDataID.J5FrameCutLong', 1, 0, 0, NULL, 0),
-(101115, 'TechnicalDataID.J5FrameCutDeep', NULL, 0, 0, NULL, 0),
+(101115, 'TechnicalDataID.J5FrameCutDeep', NULL, 0, 0, 'J5FrameCutDeep', 0),
 (101116, 'TechnicalDataID.J5FrameCutDeepLong', 1, 0, 0, NULL, 0),
 (101117, 'TechnicalDataID.J5DaysariseScrap', 1, 22000, 6030, NULL, 0),
 (101118, 'TechnicalDataID.J5LandingDiving', 1, 22000, 6030, NULL, 0),
@@ -2084,8 +2082,8 @@ INSERT INTO TechnicalData VALUES
 (101128, 'TopsideTechnicalSettings.ExtraMobDemobDaysInertProcess', 1, 24000, 6030, NULL, 0),
 (101129, 'TopsideTechnicalSettings.DSVUtilisation', 1, 0, 0, NULL, 0),
 (101130, 'TopsideTechnicalSettings.MobDemobOverlap', 1, 0, 0, NULL, 0),
-(101131, 'TopsideTechnicalSettings.ExtraMobDemobDaysDSV', 1, 0, 0, NULL, 0),
-(101132, 'TopsideTechnicalSettings.ExtraMobDemobDaysSV', 1, 0, 0, NULL, 0),
+(101131, 'TopsideTechnicalSettings.ExtraMobDemobDaysDSV', 1, 24000, 6030, NULL, 0),
+(101132, 'TopsideTechnicalSettings.ExtraMobDemobDaysSV', 1, 24000, 6030, NULL, 0),
 (101133, 'TopsideTechnicalSettings.ExtraMobDemobDaysTanker', 1, 24000, 6030, NULL, 0),
 (101134, 'TopsideTechnicalSettings.ExtraMobDemobDaysCrane', 1, 24000, 6030, NULL, 0),
 (101135, 'TopsideTechnicalSettings.CraneDayRate', 1, 24000, 6030, NULL, 0),
@@ -2096,8 +2094,6 @@ INSERT INTO TechnicalData VALUES
 (101140, 'TopsideTechnicalSettings.ExtraMobDemobDaysTowingVessel', 1, 22000, 6030, NULL, 0),
 (101141, 'TopsideTechnicalSettings.UnitRateManHoursDesign', 1, 31000, 13020, NULL, 0),
 (101142, 'TopsideTechnicalSettings.UnitRateManHoursProjectManagement', 1, 31000, 13020, NULL, 0),
-(101154, 'TopsideCostSettings.CostExtraMobDemobDSV', 1, 0, 0, NULL, 0),
-(101155, 'TopsideCostSettings.CostExtraMobDemobSV', 1, 0, 0, NULL, 0),
 (101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0),
 (101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0),
 (101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0),
@@ -2313,6 +2309,78 @@ CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTime (LookUpRowID INT, [
 INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTime VALUES
 (1, 1, 1, 1),
 (2, 1, 1, 1);
+CREATE TABLE J5CutConStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO J5CutConStdMeta VALUES
+(101091, 'J5CutConStd', 'J5CutConStd', 1000, 1000, 3, 0),
+(101092, 'J5CutConLong', 'J5CutConLong', 22000, 6020, 3, 0);
+CREATE TABLE J5CutConStd (LookUpRowID INT, [J5CutConStd] DOUBLE, [J5CutConLong] DOUBLE);
+INSERT INTO J5CutConStd VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE J5CutLegsStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO J5CutLegsStdMeta VALUES
+(101089, 'J5CutLegsStd', 'J5CutLegsStd', 1000, 1000, 3, 0),
+(101090, 'J5CutLegsLong', 'J5CutLegsLong', 22000, 6020, 3, 0);
+CREATE TABLE J5CutLegsStd (LookUpRowID INT, [J5CutLegsStd] DOUBLE, [J5CutLegsLong] DOUBLE);
+INSERT INTO J5CutLegsStd VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE J5CutLftStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO J5CutLftStdMeta VALUES
+(101097, 'J5CutLftStd', 'J5CutLftStd', 1000, 1000, 3, 0),
+(101098, 'J5CutLftLong', 'J5CutLftLong', 22000, 6030, 3, 0);
+CREATE TABLE J5CutLftStd (LookUpRowID INT, [J5CutLftStd] DOUBLE, [J5CutLftLong] DOUBLE);
+INSERT INTO J5CutLftStd VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE J5CutRisStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO J5CutRisStdMeta VALUES
+(101093, 'J5CutRisStd', 'J5CutRisStd', 1000, 1000, 3, 0),
+(101094, 'J5CutRisLong', 'J5CutRisLong', 22000, 6020, 3, 0);
+CREATE TABLE J5CutRisStd (LookUpRowID INT, [J5CutRisStd] DOUBLE, [J5CutRisLong] DOUBLE);
+INSERT INTO J5CutRisStd VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE J5CutTubStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO J5CutTubStdMeta VALUES
+(101095, 'J5CutTubStd', 'J5CutTubStd', 1000, 1000, 3, 0),
+(101096, 'J5CutTubLong', 'J5CutTubLong', 22000, 6020, 3, 0);
+CREATE TABLE J5CutTubStd (LookUpRowID INT, [J5CutTubStd] DOUBLE, [J5CutTubLong] DOUBLE);
+INSERT INTO J5CutTubStd VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE J5DaysPreFloatStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO J5DaysPreFloatStdMeta VALUES
+(101097, 'J5CutLftStd', 'J5CutLftStd', 1000, 1000, 3, 0),
+(101098, 'J5CutLftLong', 'J5CutLftLong', 22000, 6030, 3, 0);
+CREATE TABLE J5DaysPreFloatStd (LookUpRowID INT, [J5CutLftStd] DOUBLE, [J5CutLftLong] DOUBLE);
+INSERT INTO J5DaysPreFloatStd VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE J5FrameCutDeepMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO J5FrameCutDeepMeta VALUES
+(101115, 'J5FrameCutDeep', 'J5FrameCutDeep', 13000, 4010, 3, 0),
+(101116, 'J5FrameCutDeepLong', 'J5FrameCutDeepLong', 22000, 6030, 3, 0);
+CREATE TABLE J5FrameCutDeep (LookUpRowID INT, [J5FrameCutDeep] DOUBLE, [J5FrameCutDeepLong] DOUBLE);
+INSERT INTO J5FrameCutDeep VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE J5FrameCutStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO J5FrameCutStdMeta VALUES
+(101113, 'J5FrameCutStd', 'J5FrameCutStd', 13000, 4010, 3, 0),
+(101114, 'J5FrameCutLong', 'J5FrameCutLong', 22000, 6030, 3, 0);
+CREATE TABLE J5FrameCutStd (LookUpRowID INT, [J5FrameCutStd] DOUBLE, [J5FrameCutLong] DOUBLE);
+INSERT INTO J5FrameCutStd VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE J5FrameSplitStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO J5FrameSplitStdMeta VALUES
+(101100, 'J5FrameSplitStd', 'J5FrameSplitStd', 1000, 1000, 3, 0),
+(101101, 'J5FrameSplitLong', 'J5FrameSplitLong', 0, 0, 3, 0);
+CREATE TABLE J5FrameSplitStd (LookUpRowID INT, [J5FrameSplitStd] DOUBLE, [J5FrameSplitLong] DOUBLE);
+INSERT INTO J5FrameSplitStd VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE LookupTableMainStructureWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO LookupTableMainStructureWeightMeta VALUES
 (1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 0, 0, 3, 0),

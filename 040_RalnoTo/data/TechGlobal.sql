@@ -800,7 +800,7 @@ INSERT INTO TechnicalData VALUES
 (2541, '_ELLETT_PUMPS_REFLUX_POWERKW', 1, 0, 0, NULL, 0),
 (2542, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 1, 0, 0, NULL, 0),
 (2601, 'mpPumpPressure', 1, 0, 0, NULL, 0),
-(2603, 'tblGDSSSchdActLinkTypeAAF50', NULL, 0, 0, NULL, 0),
+(2603, 'tblGDSSSchdActLinkTypeAAF50', NULL, 0, 0, 'tblGDSSSchdActLinkTypeAAF50', 0),
 (2606, 'tblPROilTransferPump', NULL, 0, 0, 'TabPROilTransferPumping', 0),
 (2607, 'tblPumpElectDrive', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0),
 (2608, 'tblPumpPower', NULL, 0, 0, 'tblPumpPowerWeight', 0),
@@ -861,7 +861,7 @@ INSERT INTO TechnicalData VALUES
 (101024, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_area', 1, 0, 0, NULL, 0),
 (101025, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_weight', 1, 0, 0, NULL, 0),
 (101026, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_costs', 1, 0, 0, NULL, 0),
-(101027, 'QuestorCostData.Tech.W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets', NULL, 0, 0, NULL, 0),
+(101027, 'QuestorCostData.Tech.W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets', NULL, 0, 0, 'W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets', 0),
 (101028, 'QuestorCostData.Tech.W_Emer_power_area_size_power_power', 1, 0, 0, NULL, 0),
 (101029, 'QuestorCostData.Tech.W_Emer_power_area_size_Plot_plan_area_Plot_plan_area_m2', 1, 0, 0, NULL, 0),
 (101030, 'QuestorCostData.Tech.W_Emer_power_area_size_Weight_te_Weight_te', 1, 0, 0, NULL, 0),
@@ -872,7 +872,7 @@ INSERT INTO TechnicalData VALUES
 (101036, 'DataItems.iPnPowerGeneratorWeights', 1, 0, 0, NULL, 0),
 (101037, 'DataItems.PmRtfpEmerGeneratorHelideck', 1, 0, 0, NULL, 0),
 (101038, 'DataItems.PmRtfpEmerGeneratorLevel', 1, 0, 0, NULL, 0),
-(101039, 'DataItems.PnPowerSwitchBoardMass', NULL, 0, 0, NULL, 0),
+(101039, 'DataItems.PnPowerSwitchBoardMass', NULL, 0, 0, 'PnPowerSwitchBoardMass', 0),
 (101040, 'DataItems.iPnPowerSwitchBoardModel', 1, 0, 0, NULL, 0),
 (101041, 'DataItems.iPnPowerSwitchBoardWeights', 1, 0, 0, NULL, 0),
 (101070, 'DataItems.Kdet.MaxFlowlineLengthBeforeManifolding', 1, 1000, 1010, NULL, 0),
@@ -1518,6 +1518,14 @@ CREATE TABLE PlatformWorkover (LookUpRowID INT, [PlatformWorkover] DOUBLE, [data
 INSERT INTO PlatformWorkover VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE PnPowerSwitchBoardMassMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO PnPowerSwitchBoardMassMeta VALUES
+(101040, 'iPnPowerSwitchBoardModel', 'iPnPowerSwitchBoardModel', 15000, 7020, 3, 0),
+(101041, 'iPnPowerSwitchBoardWeights', 'iPnPowerSwitchBoardWeights', 13000, 4010, 3, 0);
+CREATE TABLE PnPowerSwitchBoardMass (LookUpRowID INT, [iPnPowerSwitchBoardModel] DOUBLE, [iPnPowerSwitchBoardWeights] DOUBLE);
+INSERT INTO PnPowerSwitchBoardMass VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE Power_OffshoreTransformerElectricPropulsionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Power_OffshoreTransformerElectricPropulsionMeta VALUES
 (1557, 'Power_OffshoreTransformerElectricPropulsion', 'Power_OffshoreTransformerElectricPropulsion', 15000, 7020, 3, 0),
@@ -1949,6 +1957,15 @@ CREATE TABLE UserDefinedSchedule_Table (LookUpRowID INT, [UserDefinedSchedule_Ta
 INSERT INTO UserDefinedSchedule_Table VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_setsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_setsMeta VALUES
+(101028, 'W_Emer_power_area_size_power_power', 'W_Emer_power_area_size_power_power', 15000, 7000, 3, 0),
+(101029, 'W_Emer_power_area_size_Plot_plan_area_Plot_plan_area_m2', 'W_Emer_power_area_size_Plot_plan_area_Plot_plan_area_m2', 6000, 2000, 3, 0),
+(101030, 'W_Emer_power_area_size_Weight_te_Weight_te', 'W_Emer_power_area_size_Weight_te_Weight_te', 13000, 4010, 3, 0);
+CREATE TABLE W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets (LookUpRowID INT, [W_Emer_power_area_size_power_power] DOUBLE, [W_Emer_power_area_size_Plot_plan_area_Plot_plan_area_m2] DOUBLE, [W_Emer_power_area_size_Weight_te_Weight_te] DOUBLE);
+INSERT INTO W_Emer_power_area_size_Rough_order_of_magnitude_typical_sizes_for_diesel_generator_sets VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
 CREATE TABLE _ELLETT_PUMPS_REFLUXMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO _ELLETT_PUMPS_REFLUXMeta VALUES
 (2540, '_ELLETT_PUMPS_REFLUX_AREAM2', '_ELLETT_PUMPS_REFLUX_AREAM2', 6000, 2000, 3, 0),
@@ -1980,6 +1997,15 @@ CREATE TABLE tabSEScrapWeights (LookUpRowID INT, [scrapWeightColumn] DOUBLE, [di
 INSERT INTO tabSEScrapWeights VALUES
 (1, 1, 0),
 (2, 1, 1000000);
+CREATE TABLE tblGDSSSchdActLinkTypeAAF50Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO tblGDSSSchdActLinkTypeAAF50Meta VALUES
+(101031, 'SchFixed', 'SchFixed', 0, 0, 3, 0),
+(101032, 'FinistToStartBoolean', 'FinistToStartBoolean', 0, 0, 3, 0),
+(101033, 'ActTextName', 'ActTextName', 0, 0, 3, 0);
+CREATE TABLE tblGDSSSchdActLinkTypeAAF50 (LookUpRowID INT, [SchFixed] TEXT, [FinistToStartBoolean] BIT, [ActTextName] TEXT);
+INSERT INTO tblGDSSSchdActLinkTypeAAF50 VALUES
+(1, 'row1', 1, 'row1'),
+(2, 'row2', 0, 'row2');
 CREATE TABLE tblIFConstructionCampSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblIFConstructionCampSizeMeta VALUES
 (26102001, 'IF_CCamp_Manhours', 'IF_CCamp_Manhours', 27000, 12020, 3, 0),

@@ -126,7 +126,7 @@ def col(a):
     if m and m.group(1) in enums and m.group(2) in enums[m.group(1)]: return (m.group(1),m.group(2),enums[m.group(1)][m.group(2)])
     return None
 def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a variable of the file holds
-    c=col(a)
+    c=col(a) or (('DataItem',a.split('.')[-1],extra[a]) if a in extra else None)  # or a data item's number standing for a column
     if c or s is None: return [c] if c else []
     m=re.match(r'^(?:\((\w+)\)\s*)?(\w+)$',a)
     if not m or re.match(r'^\d',m.group(2)): return []
@@ -181,7 +181,7 @@ def one_call(it,a,name,m,s=None,pos=None):
         cols=[(i,c) for i,x in enumerate(a[1:],1) for c in cols_of(x,s)]
         if not cols: return
         tname=cols[0][1][0]
-        tname=it if tname=='DataItem' else re.sub(r'Meta$','',tname)
+        tname=it.split('.')[-1] if tname=='DataItem' else re.sub(r'Meta$','',tname)
         t=tables.setdefault(tname,{'item':it,'cols':{}})
         e['table']=tname
         def setcol(c,typ,u):
@@ -260,6 +260,7 @@ def items_at(x,s,pos):  # the data items an item argument names
         for body in (s[hd[-1].start():pos] if hd else '',s):
             its=[y for y in re.findall(r'\b%s\s*=\s*DataItem\.(\w+)\s*;' % x,body) if y in di]
             its+=[num_item(y) for y in re.findall(r'\b%s\s*=\s*\(DataItem\)\s*(\d+)\s*;' % x,body)]
+            its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
             f2=re.search(r'\b%s\s*=\s*(\w+)\s*\(' % x,body)  # given by a method of the file: the items it returns
             h2=f2 and re.search(r'\b%s\s*\([^()]*\)\s*\{' % f2.group(1),s)
             if h2:
