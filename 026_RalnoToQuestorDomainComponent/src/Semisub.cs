@@ -369,7 +369,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Vessel purchase is cost-only. It is non-zero only for conversions, looked up by
             // generation.
             equipmentHeader.AddLineItem(CostValue.EquipVesselPurchase, "Vessel purchase", QCostValue.QCostValueType.CostOnly );
-            equipmentHeader.AddLineItem(CostValue.EquipAnchors, "Anchors", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            equipmentHeader.AddLineItem(CostValue.EquipAnchors, "Anchors", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassSmall);
 
             QCostValue materials = _qcvalRoot.AddLineItem(CostValue.Materials,
                                                          "Materials",
