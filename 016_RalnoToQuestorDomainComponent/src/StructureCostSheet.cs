@@ -5,7 +5,7 @@ namespace RalnoTo.Questor.Domain.Component
 {
     /// <summary>
     /// The cost sheet the offshore structures share: a sub total of cost groups, each holding
-    /// unit-rate lines, and a contingency taken as a percentage of the sub total.
+    /// unit-rate lines, and a contingency group taking a percentage of the sub total.
     /// </summary>
     internal static class StructureCostSheet
     {
@@ -19,7 +19,9 @@ namespace RalnoTo.Questor.Domain.Component
         public static QCostValue AddSubTotalAndContingency(this QCostValue root)
         {
             QCostValue subTotal = root.AddLineItem(SubTotal, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            QCostValue contingency = root.AddLineItem(Contingency, "Contingency", QCostValue.QCostValueType.Percent);
+            // The contingency stands in its own group, as the cost sheet saves root lines only as groups.
+            QCostValue contingency = root.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal)
+                .AddLineItem(Contingency, "Contingency", QCostValue.QCostValueType.Percent);
             contingency.PercentageOf = SubTotal;
             return subTotal;
         }
