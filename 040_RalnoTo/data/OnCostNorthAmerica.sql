@@ -82,8 +82,8 @@ INSERT INTO CostData VALUES
 (298, 'ConstructionManhoursSkid', 1, 31000, 13020, NULL, 0, 0, 0, 'ConstructionManhoursSkid', 0, -1, 0, NULL, NULL, NULL),
 (299, 'ConstructionManhoursSlipway', 1, 29000, 14010, NULL, 0, 0, 0, 'ConstructionManhoursSlipway', 0, -1, 0, NULL, NULL, NULL),
 (300, 'ConstructionManhoursSteelwork', 1, 31000, 13020, NULL, 0, 0, 0, 'ConstructionManhoursSteelwork', 0, -1, 0, NULL, NULL, NULL),
-(301, 'ConstructionMarineDredgeLocal', 1, 0, 0, NULL, 0, 0, 0, 'ConstructionMarineDredgeLocal', 0, -1, 0, NULL, NULL, NULL),
-(302, 'ConstructionMarineDredgeRemote', 1, 0, 0, NULL, 0, 0, 0, 'ConstructionMarineDredgeRemote', 0, -1, 0, NULL, NULL, NULL),
+(301, 'ConstructionMarineDredgeLocal', 1, 11000, 3000, NULL, 0, 0, 0, 'ConstructionMarineDredgeLocal', 0, -1, 0, NULL, NULL, NULL),
+(302, 'ConstructionMarineDredgeRemote', 1, 11000, 3000, NULL, 0, 0, 0, 'ConstructionMarineDredgeRemote', 0, -1, 0, NULL, NULL, NULL),
 (303, 'ConstructionRateSteelScrap1', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionRateSteelScrap1', 0, -1, 0, NULL, NULL, NULL),
 (304, 'ConstructionRateSteelScrap2', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionRateSteelScrap2', 0, -1, 0, NULL, NULL, NULL),
 (305, 'ConstructionSupportVesselCostUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'ConstructionSupportVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
@@ -126,25 +126,25 @@ INSERT INTO CostData VALUES
 (344, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureMaterialUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureMaterialUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (345, 'CostDecommCsvDaily', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommCsvDaily', 0, -1, 0, NULL, NULL, NULL),
 (346, 'CostDecommDsvDaily', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommDsvDaily', 0, -1, 0, NULL, NULL, NULL),
-(347, 'CostDecommFlushingRatePerKmPerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommFlushingRatePerKmPerDay', 0, -1, 0, NULL, NULL, NULL),
-(348, 'CostDecommJettingRatePerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommJettingRatePerDay', 0, -1, 0, NULL, NULL, NULL),
-(349, 'CostDecommPiggingRatePerKmPerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommPiggingRatePerKmPerDay', 0, -1, 0, NULL, NULL, NULL),
-(350, 'CostDecommPipelayRatePerKmPerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommPipelayRatePerKmPerDay', 0, -1, 0, NULL, NULL, NULL),
+(347, 'CostDecommFlushingRatePerKmPerDay', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDecommFlushingRatePerKmPerDay', 0, -1, 0, NULL, NULL, NULL),
+(348, 'CostDecommJettingRatePerDay', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDecommJettingRatePerDay', 0, -1, 0, NULL, NULL, NULL),
+(349, 'CostDecommPiggingRatePerKmPerDay', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDecommPiggingRatePerKmPerDay', 0, -1, 0, NULL, NULL, NULL),
+(350, 'CostDecommPipelayRatePerKmPerDay', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDecommPipelayRatePerKmPerDay', 0, -1, 0, NULL, NULL, NULL),
 (351, 'CostDecommShoreApproach', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommShoreApproach', 0, -1, 0, NULL, NULL, NULL),
-(352, 'CostDecommSurveysRatePerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommSurveysRatePerDay', 0, -1, 0, NULL, NULL, NULL),
-(353, 'CostDecommTankerRatePerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommTankerRatePerDay', 0, -1, 0, NULL, NULL, NULL),
-(354, 'CostDecommWasteDisposalRatePerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommWasteDisposalRatePerDay', 0, -1, 0, NULL, NULL, NULL),
+(352, 'CostDecommSurveysRatePerDay', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDecommSurveysRatePerDay', 0, -1, 0, NULL, NULL, NULL),
+(353, 'CostDecommTankerRatePerDay', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDecommTankerRatePerDay', 0, -1, 0, NULL, NULL, NULL),
+(354, 'CostDecommWasteDisposalRatePerDay', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDecommWasteDisposalRatePerDay', 0, -1, 0, NULL, NULL, NULL),
 (355, 'CostDesignRatePerKm', 1, 1000, 1010, NULL, 0, 0, 0, 'CostDesignRatePerKm', 0, -1, 0, NULL, NULL, NULL),
 (356, 'CostFlowlinesMaterialCost', NULL, 0, 0, 'tblRtfOnLoadFlowLineMinMax', 0, 0, 0, 'CostFlowlinesMaterialCost', 0, -1, 0, NULL, NULL, NULL),
 (357, 'CostInsuranceAsPercentage', 1, 0, 0, NULL, 0, 0, 0, 'CostInsuranceAsPercentage', 0, -1, 0, NULL, NULL, NULL),
-(358, 'CostJ5AccessFact', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5AccessFact', 0, -1, 0, NULL, NULL, NULL),
+(358, 'CostJ5AccessFact', 1, 13000, 4010, NULL, 0, 0, 0, 'CostJ5AccessFact', 0, -1, 0, NULL, NULL, NULL),
 (359, 'CostJ5Ballast', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5Ballast', 0, -1, 0, NULL, NULL, NULL),
-(360, 'CostJ5BargeCuttingSpread', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5BargeCuttingSpread', 0, -1, 0, NULL, NULL, NULL),
-(361, 'CostJ5BargeLandingSpread', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5BargeLandingSpread', 0, -1, 0, NULL, NULL, NULL),
+(360, 'CostJ5BargeCuttingSpread', 1, 24000, 6030, NULL, 0, 0, 0, 'CostJ5BargeCuttingSpread', 0, -1, 0, NULL, NULL, NULL),
+(361, 'CostJ5BargeLandingSpread', 1, 24000, 6030, NULL, 0, 0, 0, 'CostJ5BargeLandingSpread', 0, -1, 0, NULL, NULL, NULL),
 (362, 'CostJ5BargeSpreadLong', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5BargeSpreadLong', 0, -1, 0, NULL, NULL, NULL),
 (363, 'CostJ5BargeSpreadStd', NULL, 0, 0, 'CostJ5BargeSpreadStd', 0, 0, 0, 'CostJ5BargeSpreadStd', 0, -1, 0, NULL, NULL, NULL),
-(364, 'CostJ5BargeSupportBargeDay', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5BargeSupportBargeDay', 0, -1, 0, NULL, NULL, NULL),
-(365, 'CostJ5BargeSupportVesselDay', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5BargeSupportVesselDay', 0, -1, 0, NULL, NULL, NULL),
+(364, 'CostJ5BargeSupportBargeDay', 1, 22000, 6030, NULL, 0, 0, 0, 'CostJ5BargeSupportBargeDay', 0, -1, 0, NULL, NULL, NULL),
+(365, 'CostJ5BargeSupportVesselDay', 1, 22000, 6030, NULL, 0, 0, 0, 'CostJ5BargeSupportVesselDay', 0, -1, 0, NULL, NULL, NULL),
 (366, 'CostJ5BargeTransSpreadTow', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5BargeTransSpreadTow', 0, -1, 0, NULL, NULL, NULL),
 (367, 'CostJ5BargeTransSpreadTowing', NULL, 0, 0, 'CostJ5BargeTransSpreadTowing', 0, 0, 0, 'CostJ5BargeTransSpreadTowing', 0, -1, 0, NULL, NULL, NULL),
 (368, 'CostJ5Certification', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5Certification', 0, -1, 0, NULL, NULL, NULL),
@@ -155,17 +155,17 @@ INSERT INTO CostData VALUES
 (373, 'CostJ5FabSewfastAbove', 1, 13000, 4010, NULL, 0, 0, 0, 'CostJ5FabSewfastAbove', 0, -1, 0, NULL, NULL, NULL),
 (374, 'CostJ5FabTanks', 1, 13000, 4010, NULL, 0, 0, 0, 'CostJ5FabTanks', 0, -1, 0, NULL, NULL, NULL),
 (375, 'CostJ5FabricatorFact', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5FabricatorFact', 0, -1, 0, NULL, NULL, NULL),
-(376, 'CostJ5FlotationTanks', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5FlotationTanks', 0, -1, 0, NULL, NULL, NULL),
+(376, 'CostJ5FlotationTanks', 1, 13000, 4010, NULL, 0, 0, 0, 'CostJ5FlotationTanks', 0, -1, 0, NULL, NULL, NULL),
 (377, 'CostJ5Freight', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5Freight', 0, -1, 0, NULL, NULL, NULL),
 (378, 'CostJ5Insurance', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5Insurance', 0, -1, 0, NULL, NULL, NULL),
-(379, 'CostJ5Lashing', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5Lashing', 0, -1, 0, NULL, NULL, NULL),
-(380, 'CostJ5PadEyes', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5PadEyes', 0, -1, 0, NULL, NULL, NULL),
+(379, 'CostJ5Lashing', 1, 13000, 4010, NULL, 0, 0, 0, 'CostJ5Lashing', 0, -1, 0, NULL, NULL, NULL),
+(380, 'CostJ5PadEyes', 1, 13000, 4010, NULL, 0, 0, 0, 'CostJ5PadEyes', 0, -1, 0, NULL, NULL, NULL),
 (381, 'CostJ5ProjMgnt', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5ProjMgnt', 0, -1, 0, NULL, NULL, NULL),
 (382, 'CostJ5RigCost', NULL, 0, 0, 'CostJ5RigCost', 0, 0, 0, 'CostJ5RigCost', 0, -1, 0, NULL, NULL, NULL),
 (383, 'CostJ5RigCostRate', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5RigCostRate', 0, -1, 0, NULL, NULL, NULL),
-(384, 'CostJ5Scrap', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5Scrap', 0, -1, 0, NULL, NULL, NULL),
+(384, 'CostJ5Scrap', 1, 13000, 4010, NULL, 0, 0, 0, 'CostJ5Scrap', 0, -1, 0, NULL, NULL, NULL),
 (385, 'CostJ5SeafastFact', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5SeafastFact', 0, -1, 0, NULL, NULL, NULL),
-(386, 'CostLngMetering', 1, 0, 0, NULL, 0, 0, 0, 'CostLngMetering', 0, -1, 0, NULL, NULL, NULL),
+(386, 'CostLngMetering', 1, 13000, 4010, NULL, 0, 0, 0, 'CostLngMetering', 0, -1, 0, NULL, NULL, NULL),
 (387, 'CostLngTank36Ni', NULL, 0, 0, 'CostLngTank36Ni', 0, 0, 0, 'CostLngTank36Ni', 0, -1, 0, NULL, NULL, NULL),
 (388, 'CostLngTank3GMembranePrestressed', NULL, 0, 0, 'CostLngTank3GMembranePrestressed', 0, 0, 0, 'CostLngTank3GMembranePrestressed', 0, -1, 0, NULL, NULL, NULL),
 (389, 'CostLngTank3GMembraneSelfSupporting', NULL, 0, 0, 'CostLngTank3GMembraneSelfSupporting', 0, 0, 0, 'CostLngTank3GMembraneSelfSupporting', 0, -1, 0, NULL, NULL, NULL),
@@ -587,20 +587,20 @@ INSERT INTO CostData VALUES
 (1143, 'MaterialCost_SsAisi304', 1, 0, 0, NULL, 0, 0, 0, 'MaterialCost_SsAisi304', 0, -1, 0, NULL, NULL, NULL),
 (1144, 'MaterialCost_SsAisi316', 1, 0, 0, NULL, 0, 0, 0, 'MaterialCost_SsAisi316', 0, -1, 0, NULL, NULL, NULL),
 (1145, 'MaterialFreight', 1, 0, 0, NULL, 0, 0, 0, 'MaterialFreight', 0, -1, 0, NULL, NULL, NULL),
-(1146, 'MaterialsCostBerth', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostBerth', 0, -1, 0, NULL, NULL, NULL),
-(1147, 'MaterialsCostBreakwater', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostBreakwater', 0, -1, 0, NULL, NULL, NULL),
-(1148, 'MaterialsCostCivilsBuildings', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostCivilsBuildings', 0, -1, 0, NULL, NULL, NULL),
-(1149, 'MaterialsCostCivilsFoundations', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostCivilsFoundations', 0, -1, 0, NULL, NULL, NULL),
-(1150, 'MaterialsCostCivilsRoads', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostCivilsRoads', 0, -1, 0, NULL, NULL, NULL),
-(1151, 'MaterialsCostCivilsVehicleAccess', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostCivilsVehicleAccess', 0, -1, 0, NULL, NULL, NULL),
-(1152, 'MaterialsCostElectrical', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostElectrical', 0, -1, 0, NULL, NULL, NULL),
-(1153, 'MaterialsCostInstruments', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostInstruments', 0, -1, 0, NULL, NULL, NULL),
-(1154, 'MaterialsCostJetty', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostJetty', 0, -1, 0, NULL, NULL, NULL),
-(1155, 'MaterialsCostOthers', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostOthers', 0, -1, 0, NULL, NULL, NULL),
-(1156, 'MaterialsCostPiping', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostPiping', 0, -1, 0, NULL, NULL, NULL),
-(1157, 'MaterialsCostPipingCryogenic', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostPipingCryogenic', 0, -1, 0, NULL, NULL, NULL),
-(1158, 'MaterialsCostSlipway', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostSlipway', 0, -1, 0, NULL, NULL, NULL),
-(1159, 'MaterialsCostSteelwork', 1, 0, 0, NULL, 0, 0, 0, 'MaterialsCostSteelwork', 0, -1, 0, NULL, NULL, NULL),
+(1146, 'MaterialsCostBerth', 1, 2000, 1000, NULL, 0, 0, 0, 'MaterialsCostBerth', 0, -1, 0, NULL, NULL, NULL),
+(1147, 'MaterialsCostBreakwater', 1, 2000, 1000, NULL, 0, 0, 0, 'MaterialsCostBreakwater', 0, -1, 0, NULL, NULL, NULL),
+(1148, 'MaterialsCostCivilsBuildings', 1, 7000, 2000, NULL, 0, 0, 0, 'MaterialsCostCivilsBuildings', 0, -1, 0, NULL, NULL, NULL),
+(1149, 'MaterialsCostCivilsFoundations', 1, 7000, 2000, NULL, 0, 0, 0, 'MaterialsCostCivilsFoundations', 0, -1, 0, NULL, NULL, NULL),
+(1150, 'MaterialsCostCivilsRoads', 1, 7000, 2000, NULL, 0, 0, 0, 'MaterialsCostCivilsRoads', 0, -1, 0, NULL, NULL, NULL),
+(1151, 'MaterialsCostCivilsVehicleAccess', 1, 7000, 2000, NULL, 0, 0, 0, 'MaterialsCostCivilsVehicleAccess', 0, -1, 0, NULL, NULL, NULL),
+(1152, 'MaterialsCostElectrical', 1, 13000, 4010, NULL, 0, 0, 0, 'MaterialsCostElectrical', 0, -1, 0, NULL, NULL, NULL),
+(1153, 'MaterialsCostInstruments', 1, 13000, 4010, NULL, 0, 0, 0, 'MaterialsCostInstruments', 0, -1, 0, NULL, NULL, NULL),
+(1154, 'MaterialsCostJetty', 1, 2000, 1000, NULL, 0, 0, 0, 'MaterialsCostJetty', 0, -1, 0, NULL, NULL, NULL),
+(1155, 'MaterialsCostOthers', 1, 13000, 4010, NULL, 0, 0, 0, 'MaterialsCostOthers', 0, -1, 0, NULL, NULL, NULL),
+(1156, 'MaterialsCostPiping', 1, 13000, 4010, NULL, 0, 0, 0, 'MaterialsCostPiping', 0, -1, 0, NULL, NULL, NULL),
+(1157, 'MaterialsCostPipingCryogenic', 1, 13000, 4010, NULL, 0, 0, 0, 'MaterialsCostPipingCryogenic', 0, -1, 0, NULL, NULL, NULL),
+(1158, 'MaterialsCostSlipway', 1, 2000, 1000, NULL, 0, 0, 0, 'MaterialsCostSlipway', 0, -1, 0, NULL, NULL, NULL),
+(1159, 'MaterialsCostSteelwork', 1, 13000, 4010, NULL, 0, 0, 0, 'MaterialsCostSteelwork', 0, -1, 0, NULL, NULL, NULL),
 (1172, 'MediumAhtsUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'MediumAhtsUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (1173, 'MediumAhtsVesselCostUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'MediumAhtsVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (1180, 'MetricFactor', 1, 0, 0, NULL, 0, 0, 0, 'MetricFactor', 0, -1, 0, NULL, NULL, NULL),
@@ -732,7 +732,7 @@ INSERT INTO CostData VALUES
 (1514, 'PmMduPrXBak', 1, 0, 0, NULL, 0, 0, 0, 'PmMduPrXBak', 0, -1, 0, NULL, NULL, NULL),
 (1515, 'PmPipSpoolPr', 1, 0, 0, NULL, 0, 0, 0, 'PmPipSpoolPr', 0, -1, 0, NULL, NULL, NULL),
 (1516, 'PmStlWrkPr', 1, 0, 0, NULL, 0, 0, 0, 'PmStlWrkPr', 0, -1, 0, NULL, NULL, NULL),
-(1518, 'PowerCostDistribution', 1, 0, 0, NULL, 0, 0, 0, 'PowerCostDistribution', 0, -1, 0, NULL, NULL, NULL),
+(1518, 'PowerCostDistribution', 1, 13000, 4010, NULL, 0, 0, 0, 'PowerCostDistribution', 0, -1, 0, NULL, NULL, NULL),
 (1519, 'PowerCostEmergency', 1, 15000, 7010, NULL, 0, 0, 0, 'PowerCostEmergency', 0, -1, 0, NULL, NULL, NULL),
 (1555, 'Power_MechanicalRating', NULL, 0, 0, 'Power_MechanicalRating', 0, 0, 0, 'Power_MechanicalRating', 0, -1, 0, NULL, NULL, NULL),
 (1556, 'Power_OffshoreConstructionMass', 1, 0, 0, NULL, 0, 0, 0, 'Power_OffshoreConstructionMass', 0, -1, 0, NULL, NULL, NULL),
@@ -1132,13 +1132,13 @@ INSERT INTO CostData VALUES
 (101011, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0, 0, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 0, -1, 0, NULL, NULL, NULL),
 (101012, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0, 0, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 0, -1, 0, NULL, NULL, NULL),
 (101013, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 1, 17000, 8010, NULL, 0, 0, 0, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 0, -1, 0, NULL, NULL, NULL),
-(101017, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation', NULL, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation', 0, -1, 0, NULL, NULL, NULL),
+(101017, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation', NULL, 0, 0, 'D_Microturbines_offshore_Power_generation', 0, 0, 0, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation', 0, -1, 0, NULL, NULL, NULL),
 (101018, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation_power', 1, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.D_Microturbines_offshore_Power_generation_power', 0, -1, 0, NULL, NULL, NULL),
-(101019, 'QuestorCostData.Cost.D_Power_generation_record_of_cost_estimates_from_previous_projects', NULL, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.D_Power_generation_record_of_cost_estimates_from_previous_projects', 0, -1, 0, NULL, NULL, NULL),
+(101019, 'QuestorCostData.Cost.D_Power_generation_record_of_cost_estimates_from_previous_projects', NULL, 0, 0, 'D_Power_generation_record_of_cost_estimates_from_previous_projects', 0, 0, 0, 'QuestorCostData.Cost.D_Power_generation_record_of_cost_estimates_from_previous_projects', 0, -1, 0, NULL, NULL, NULL),
 (101020, 'QuestorCostData.Cost.D_Power_generation_rate_per_k_power', 1, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.D_Power_generation_rate_per_k_power', 0, -1, 0, NULL, NULL, NULL),
-(101021, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation', NULL, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation', 0, -1, 0, NULL, NULL, NULL),
+(101021, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation', NULL, 0, 0, 'B_Gas_engine_generators_offshore_Power_generation', 0, 0, 0, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation', 0, -1, 0, NULL, NULL, NULL),
 (101022, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation_power', 1, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.B_Gas_engine_generators_offshore_Power_generation_power', 0, -1, 0, NULL, NULL, NULL),
-(101023, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_power', NULL, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_power', 0, -1, 0, NULL, NULL, NULL),
+(101023, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_power', NULL, 0, 0, 'D_Power_generation_rate_per_l_power', 0, 0, 0, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_power', 0, -1, 0, NULL, NULL, NULL),
 (101024, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_area', 1, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_area', 0, -1, 0, NULL, NULL, NULL),
 (101025, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_weight', 1, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_weight', 0, -1, 0, NULL, NULL, NULL),
 (101026, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_costs', 1, 0, 0, NULL, 0, 0, 0, 'QuestorCostData.Cost.D_Power_generation_rate_per_l_costs', 0, -1, 0, NULL, NULL, NULL),
@@ -1148,7 +1148,7 @@ INSERT INTO CostData VALUES
 (101031, 'GlobalDataItem.SchFixed', 1, 0, 0, NULL, 0, 0, 0, 'GlobalDataItem.SchFixed', 0, -1, 0, NULL, NULL, NULL),
 (101032, 'GlobalDataItem.FinistToStartBoolean', 1, 0, 0, NULL, 0, 0, 0, 'GlobalDataItem.FinistToStartBoolean', 0, -1, 0, NULL, NULL, NULL),
 (101033, 'GlobalDataItem.ActTextName', 1, 0, 0, NULL, 0, 0, 0, 'GlobalDataItem.ActTextName', 0, -1, 0, NULL, NULL, NULL),
-(101034, 'DataItems.PnPowerGeneratorModelMass', NULL, 0, 0, NULL, 0, 0, 0, 'DataItems.PnPowerGeneratorModelMass', 0, -1, 0, NULL, NULL, NULL),
+(101034, 'DataItems.PnPowerGeneratorModelMass', NULL, 0, 0, 'PnPowerGeneratorModelMass', 0, 0, 0, 'DataItems.PnPowerGeneratorModelMass', 0, -1, 0, NULL, NULL, NULL),
 (101035, 'DataItems.iPnPowerGeneratorModel', 1, 0, 0, NULL, 0, 0, 0, 'DataItems.iPnPowerGeneratorModel', 0, -1, 0, NULL, NULL, NULL),
 (101036, 'DataItems.iPnPowerGeneratorWeights', 1, 0, 0, NULL, 0, 0, 0, 'DataItems.iPnPowerGeneratorWeights', 0, -1, 0, NULL, NULL, NULL),
 (101040, 'DataItems.iPnPowerSwitchBoardModel', 1, 0, 0, NULL, 0, 0, 0, 'DataItems.iPnPowerSwitchBoardModel', 0, -1, 0, NULL, NULL, NULL),
@@ -1181,33 +1181,29 @@ INSERT INTO CostData VALUES
 (101096, 'TechnicalDataID.J5CutTubLong', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataID.J5CutTubLong', 0, -1, 0, NULL, NULL, NULL),
 (101098, 'TechnicalDataID.J5CutLftLong', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataID.J5CutLftLong', 0, -1, 0, NULL, NULL, NULL),
 (101101, 'TechnicalDataID.J5FrameSplitLong', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataID.J5FrameSplitLong', 0, -1, 0, NULL, NULL, NULL),
-(101104, 'TechnicalDataID.J5DaysDSVSupportLong', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataID.J5DaysDSVSupportLong', 0, -1, 0, NULL, NULL, NULL),
-(101105, 'TechnicalDataID.J5DaysCSVSupportLong', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataID.J5DaysCSVSupportLong', 0, -1, 0, NULL, NULL, NULL),
 (101114, 'TechnicalDataID.J5FrameCutLong', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataID.J5FrameCutLong', 0, -1, 0, NULL, NULL, NULL),
 (101116, 'TechnicalDataID.J5FrameCutDeepLong', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataID.J5FrameCutDeepLong', 0, -1, 0, NULL, NULL, NULL),
-(101131, 'TopsideTechnicalSettings.ExtraMobDemobDaysDSV', 1, 0, 0, NULL, 0, 0, 0, 'TopsideTechnicalSettings.ExtraMobDemobDaysDSV', 0, -1, 0, NULL, NULL, NULL),
-(101132, 'TopsideTechnicalSettings.ExtraMobDemobDaysSV', 1, 0, 0, NULL, 0, 0, 0, 'TopsideTechnicalSettings.ExtraMobDemobDaysSV', 0, -1, 0, NULL, NULL, NULL),
-(101143, 'TopsideCostSettings.MaterialCostPadeye', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostPadeye', 0, -1, 0, NULL, NULL, NULL),
-(101144, 'TopsideCostSettings.MaterialCostPiping', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostPiping', 0, -1, 0, NULL, NULL, NULL),
-(101145, 'TopsideCostSettings.MaterialCostBraceLift', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostBraceLift', 0, -1, 0, NULL, NULL, NULL),
-(101146, 'TopsideCostSettings.MaterialCostSeafastening', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostSeafastening', 0, -1, 0, NULL, NULL, NULL),
+(101143, 'TopsideCostSettings.MaterialCostPadeye', 1, 13000, 4010, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostPadeye', 0, -1, 0, NULL, NULL, NULL),
+(101144, 'TopsideCostSettings.MaterialCostPiping', 1, 13000, 4010, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostPiping', 0, -1, 0, NULL, NULL, NULL),
+(101145, 'TopsideCostSettings.MaterialCostBraceLift', 1, 13000, 4010, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostBraceLift', 0, -1, 0, NULL, NULL, NULL),
+(101146, 'TopsideCostSettings.MaterialCostSeafastening', 1, 13000, 4010, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostSeafastening', 0, -1, 0, NULL, NULL, NULL),
 (101147, 'TopsideCostSettings.FabricationMarkup', 1, 31000, 13020, NULL, 0, 0, 0, 'TopsideCostSettings.FabricationMarkup', 0, -1, 0, NULL, NULL, NULL),
 (101148, 'TopsideCostSettings.FabricationTempPiping', 1, 31000, 13020, NULL, 0, 0, 0, 'TopsideCostSettings.FabricationTempPiping', 0, -1, 0, NULL, NULL, NULL),
 (101149, 'TopsideCostSettings.FabricationCostBraceLift', 1, 31000, 13020, NULL, 0, 0, 0, 'TopsideCostSettings.FabricationCostBraceLift', 0, -1, 0, NULL, NULL, NULL),
 (101150, 'TopsideCostSettings.FabricationCostSeafastening', 1, 31000, 13020, NULL, 0, 0, 0, 'TopsideCostSettings.FabricationCostSeafastening', 0, -1, 0, NULL, NULL, NULL),
-(101151, 'TopsideCostSettings.DecomCostUnitTotalLabourCost', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.DecomCostUnitTotalLabourCost', 0, -1, 0, NULL, NULL, NULL),
-(101152, 'TopsideCostSettings.CostMobDemobFlush', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostMobDemobFlush', 0, -1, 0, NULL, NULL, NULL),
-(101153, 'TopsideCostSettings.CostMobDemobInert', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostMobDemobInert', 0, -1, 0, NULL, NULL, NULL),
-(101154, 'TopsideCostSettings.CostExtraMobDemobDSV', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraMobDemobDSV', 0, -1, 0, NULL, NULL, NULL),
-(101155, 'TopsideCostSettings.CostExtraMobDemobSV', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraMobDemobSV', 0, -1, 0, NULL, NULL, NULL),
-(101156, 'TopsideCostSettings.CostExtraMobDemobTanker', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraMobDemobTanker', 0, -1, 0, NULL, NULL, NULL),
+(101151, 'TopsideCostSettings.DecomCostUnitTotalLabourCost', 1, 28000, 12020, NULL, 0, 0, 0, 'TopsideCostSettings.DecomCostUnitTotalLabourCost', 0, -1, 0, NULL, NULL, NULL),
+(101152, 'TopsideCostSettings.CostMobDemobFlush', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostMobDemobFlush', 0, -1, 0, NULL, NULL, NULL),
+(101153, 'TopsideCostSettings.CostMobDemobInert', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostMobDemobInert', 0, -1, 0, NULL, NULL, NULL),
+(101154, 'TopsideCostSettings.CostExtraMobDemobDSV', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraMobDemobDSV', 0, -1, 0, NULL, NULL, NULL),
+(101155, 'TopsideCostSettings.CostExtraMobDemobSV', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraMobDemobSV', 0, -1, 0, NULL, NULL, NULL),
+(101156, 'TopsideCostSettings.CostExtraMobDemobTanker', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraMobDemobTanker', 0, -1, 0, NULL, NULL, NULL),
 (101157, 'TopsideCostSettings.CostCraneVessel', NULL, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostCraneVessel', 0, -1, 0, NULL, NULL, NULL),
 (101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostCraneDayRate', 0, -1, 0, NULL, NULL, NULL),
 (101159, 'TopsideCostSettings.CostTransportVessel', NULL, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostTransportVessel', 0, -1, 0, NULL, NULL, NULL),
 (101160, 'TopsideCostSettings.CostTransportDayRate', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostTransportDayRate', 0, -1, 0, NULL, NULL, NULL),
-(101161, 'TopsideCostSettings.CostExtraLandDumpPerUnit', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraLandDumpPerUnit', 0, -1, 0, NULL, NULL, NULL),
-(101162, 'TopsideCostSettings.CostExtraWasteDisposal', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraWasteDisposal', 0, -1, 0, NULL, NULL, NULL),
-(101163, 'TopsideCostSettings.MaterialCostScrap', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostScrap', 0, -1, 0, NULL, NULL, NULL),
+(101161, 'TopsideCostSettings.CostExtraLandDumpPerUnit', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraLandDumpPerUnit', 0, -1, 0, NULL, NULL, NULL),
+(101162, 'TopsideCostSettings.CostExtraWasteDisposal', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraWasteDisposal', 0, -1, 0, NULL, NULL, NULL),
+(101163, 'TopsideCostSettings.MaterialCostScrap', 1, 13000, 4010, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostScrap', 0, -1, 0, NULL, NULL, NULL),
 (101164, 'TopsideCostSettings.MaterialCostFreight', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.MaterialCostFreight', 0, -1, 0, NULL, NULL, NULL),
 (101165, 'TopsideCostSettings.FabricationFreight', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.FabricationFreight', 0, -1, 0, NULL, NULL, NULL),
 (101166, 'TopsideCostSettings.ICInsurance', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.ICInsurance', 0, -1, 0, NULL, NULL, NULL),
@@ -1399,6 +1395,14 @@ ALTER TABLE CostData ADD COLUMN OriginalValue DOUBLE;
 ALTER TABLE CostData ADD COLUMN AllowZero BIT DEFAULT -1;
 ALTER TABLE CostData ADD COLUMN AllowNull BIT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN WorldwideSourcing BIT DEFAULT 0;
+CREATE TABLE B_Gas_engine_generators_offshore_Power_generationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO B_Gas_engine_generators_offshore_Power_generationMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(101022, 'B_Gas_engine_generators_offshore_Power_generation_power', 'B_Gas_engine_generators_offshore_Power_generation_power', 15000, 7020, 3, 0, 'B_Gas_engine_generators_offshore_Power_generation_power', 0, -1, -1);
+CREATE TABLE B_Gas_engine_generators_offshore_Power_generation (LookUpRowID INT, [B_Gas_engine_generators_offshore_Power_generation_power] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO B_Gas_engine_generators_offshore_Power_generation VALUES
+(1, 1, 0, NULL, NULL, NULL),
+(2, 1, 0, NULL, NULL, NULL);
 CREATE TABLE Capital_Equipment_ReportMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO Capital_Equipment_ReportMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1504,6 +1508,33 @@ CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCu
 INSERT INTO CostLngTank9Ni VALUES
 (1, 1, 1, 1, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1, 1, 1, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE D_Microturbines_offshore_Power_generationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO D_Microturbines_offshore_Power_generationMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(101018, 'D_Microturbines_offshore_Power_generation_power', 'D_Microturbines_offshore_Power_generation_power', 15000, 7020, 3, 0, 'D_Microturbines_offshore_Power_generation_power', 0, -1, -1);
+CREATE TABLE D_Microturbines_offshore_Power_generation (LookUpRowID INT, [D_Microturbines_offshore_Power_generation_power] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO D_Microturbines_offshore_Power_generation VALUES
+(1, 1, 0, NULL, NULL, NULL),
+(2, 1, 0, NULL, NULL, NULL);
+CREATE TABLE D_Power_generation_rate_per_l_powerMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO D_Power_generation_rate_per_l_powerMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(101023, 'D_Power_generation_rate_per_l_power', 'D_Power_generation_rate_per_l_power', 15000, 7020, 3, 0, 'D_Power_generation_rate_per_l_power', 0, -1, -1),
+(101024, 'D_Power_generation_rate_per_l_area', 'D_Power_generation_rate_per_l_area', 6000, 2000, 3, 0, 'D_Power_generation_rate_per_l_area', 0, -1, -1),
+(101025, 'D_Power_generation_rate_per_l_weight', 'D_Power_generation_rate_per_l_weight', 13000, 4010, 3, 0, 'D_Power_generation_rate_per_l_weight', 0, -1, -1),
+(101026, 'D_Power_generation_rate_per_l_costs', 'D_Power_generation_rate_per_l_costs', 0, 0, 3, 0, 'D_Power_generation_rate_per_l_costs', 0, -1, -1);
+CREATE TABLE D_Power_generation_rate_per_l_power (LookUpRowID INT, [D_Power_generation_rate_per_l_power] DOUBLE, [D_Power_generation_rate_per_l_area] DOUBLE, [D_Power_generation_rate_per_l_weight] DOUBLE, [D_Power_generation_rate_per_l_costs] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO D_Power_generation_rate_per_l_power VALUES
+(1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE D_Power_generation_record_of_cost_estimates_from_previous_projectsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO D_Power_generation_record_of_cost_estimates_from_previous_projectsMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(101020, 'D_Power_generation_rate_per_k_power', 'D_Power_generation_rate_per_k_power', 15000, 7020, 3, 0, 'D_Power_generation_rate_per_k_power', 0, -1, -1);
+CREATE TABLE D_Power_generation_record_of_cost_estimates_from_previous_projects (LookUpRowID INT, [D_Power_generation_rate_per_k_power] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO D_Power_generation_record_of_cost_estimates_from_previous_projects VALUES
+(1, 1, 0, NULL, NULL, NULL),
+(2, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem5051Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem5051Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1604,6 +1635,15 @@ CREATE TABLE PhysicalProperties (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber]
 INSERT INTO PhysicalProperties VALUES
 (1, 0, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE PnPowerGeneratorModelMassMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO PnPowerGeneratorModelMassMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(101035, 'iPnPowerGeneratorModel', 'iPnPowerGeneratorModel', 15000, 7020, 3, 0, 'iPnPowerGeneratorModel', 0, -1, -1),
+(101036, 'iPnPowerGeneratorWeights', 'iPnPowerGeneratorWeights', 13000, 4010, 3, 0, 'iPnPowerGeneratorWeights', 0, -1, -1);
+CREATE TABLE PnPowerGeneratorModelMass (LookUpRowID INT, [iPnPowerGeneratorModel] DOUBLE, [iPnPowerGeneratorWeights] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO PnPowerGeneratorModelMass VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE Power_MechanicalRatingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO Power_MechanicalRatingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
