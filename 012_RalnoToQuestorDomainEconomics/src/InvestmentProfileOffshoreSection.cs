@@ -595,7 +595,7 @@ namespace RalnoTo.Questor.Domain.Economics
             // NB the QBaseUnit is managed by Quantz - not the model. No matter where the source comes from the destination
             // accepts units measured against the Quantz base units (as determined by the specific unit category) in this case
             // m3/d (volumen) and Mscf (volumelarge)
-            QUnit fromVolumeUnit = VolumeUnitCategory.GetQUnit(QUnitID.Liquid_volume_flow_Barrels_per_day); // bbl/d
+            QUnit fromVolumeUnit = VolumeUnitCategory.GetQUnit(QUnitID.Liquid_volume_Oil_barrels); // bbl
             QUnit toVolumeUnit = VolumeUnitCategory.DefaultQUnit;
             // When the default volume unit is already bbl/d, row 15 simply references row 16
             // without any conversion.

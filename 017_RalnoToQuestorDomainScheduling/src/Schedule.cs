@@ -35,7 +35,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
         private void CreateScheduling()
         {
             qProp = new QProperties();
-            qProp.CreateProperty(QValueNames.DateStyleCalendar, QValueType.Integer, QUnitCategoryID.Dimensionless).Parse((int)DisplayDateStyle.ProjectMonths);
+            // Read and set as a flag (true: calendar years); it starts on project months.
+            qProp.CreateProperty(QValueNames.DateStyleCalendar, QValueType.Boolean, QUnitCategoryID.Dimensionless).Parse(false);
             qProp.CreateProperty(QValueNames.DateStartMonth, QValueType.Real, QUnitCategoryID.Dimensionless).Parse(1);
             qProp.CreateProperty(QValueNames.DateStartYear, QValueType.Real, QUnitCategoryID.Dimensionless).Parse(0);
             qProp.CreateProperty(QValueNames.ScheduleDurationDays, QValueType.Real, QUnitCategoryID.Dimensionless).Parse(0);
