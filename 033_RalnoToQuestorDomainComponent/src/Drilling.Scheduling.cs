@@ -4,7 +4,7 @@ namespace RalnoTo.Questor.Domain.Component
 {
     /// <summary>
     /// The drilling campaign in the project schedule: the wells are drilled over the rig days the
-    /// cost sheet prices, ending at ready for operation. Where a platform rig drills and mobile
+    /// cost sheet prices. Where a platform rig drills and mobile
     /// rigs (jack-up, floater) work too, the mobile rigs' days are predrilling before it.
     /// </summary>
     public partial class Drilling : IScheduleComponent
@@ -14,27 +14,28 @@ namespace RalnoTo.Questor.Domain.Component
         ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
         {
             var activities = new ScheduleActivitiesDictionary();
-            var rfo = new ScheduleActivity(this, SchedulingActivityCode.ReadyForOperation) { StartDay = 0 };
-            activities.Add(SchedulingActivityCode.ReadyForOperation, rfo);
+            // Project management spans the campaign, as for every component; predrilling (mobile
+            // rigs) opens it and drilling follows.
+            var projManage = new ScheduleActivity(this, SchedulingActivityCode.ProjManage) { StartDay = 0 };
+            activities.Add(SchedulingActivityCode.ProjManage, projManage);
 
             double platformDays = RigDays(DrillProperties.PlatformRigDays);
             double mobileDays = MobileRigDays();
-            var drilling = new ScheduleActivity(this, SchedulingActivityCode.Drilling)
-            {
-                Duration = platformDays > 0 ? platformDays : mobileDays,
-                LinkedToActivity = new ScheduleActivityLink(rfo, rfo.ThisActivity, ScheduleActivityLinkType.EndToEnd, 0)
-            };
-            activities.Add(SchedulingActivityCode.Drilling, drilling);
-
             if (HasPreDrilling)
             {
                 var preDrilling = new ScheduleActivity(this, SchedulingActivityCode.PreDrilling)
                 {
                     Duration = mobileDays,
-                    LinkedToActivity = new ScheduleActivityLink(drilling, drilling.ThisActivity, ScheduleActivityLinkType.StartToStart, -mobileDays)
+                    LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, 0)
                 };
                 activities.Add(SchedulingActivityCode.PreDrilling, preDrilling);
             }
+            var drilling = new ScheduleActivity(this, SchedulingActivityCode.Drilling)
+            {
+                Duration = platformDays > 0 ? platformDays : mobileDays,
+                LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, HasPreDrilling ? mobileDays : 0)
+            };
+            activities.Add(SchedulingActivityCode.Drilling, drilling);
             return activities;
         }
 

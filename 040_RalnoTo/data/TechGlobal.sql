@@ -783,7 +783,7 @@ INSERT INTO TechnicalData VALUES
 (2482, 'UsageFactor_LiquidPipeline_Offshore', 1, 0, 0, NULL, 0),
 (2483, 'UsageFactor_LiquidPipeline_Onshore', 1, 0, 0, NULL, 0),
 (2484, 'UsageFactor_LiquidPipeline_Riser', 1, 0, 0, NULL, 0),
-(2485, 'UserDefinedSchedule_SchedulingStepDataTable', NULL, 0, 0, NULL, 0),
+(2485, 'UserDefinedSchedule_SchedulingStepDataTable', NULL, 0, 0, 'Colum', 0),
 (2486, 'UserDefinedSchedule_Table', NULL, 0, 0, 'UserDefinedSchedule_Table', 0),
 (2487, 'UtilCool_MethDesign_UCooling_UCS', 1, 0, 0, NULL, 0),
 (2488, 'UtilCool_SparF_UCooling_UCS', 1, 0, 0, NULL, 0),
@@ -1028,6 +1028,15 @@ CREATE TABLE CollapseFactorPerMaterial (LookUpRowID INT, [ClassDMetalPipe] DOUBL
 INSERT INTO CollapseFactorPerMaterial VALUES
 (1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1),
 (2, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE ColumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO ColumMeta VALUES
+(0, 'Activity', 'Activity', 0, 0, 3, 0),
+(1, 'IsStartActivity', 'IsStartActivity', 0, 0, 3, 0),
+(2, 'PreviousActivity', 'PreviousActivity', 0, 0, 3, 0);
+CREATE TABLE Colum (LookUpRowID INT, [Activity] TEXT, [IsStartActivity] BIT, [PreviousActivity] TEXT);
+INSERT INTO Colum VALUES
+(1, 'row1', 1, 'row1'),
+(2, 'row2', 0, 'row2');
 CREATE TABLE DataItem300100Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem300100Meta VALUES
 (5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0),

@@ -9,9 +9,9 @@ OUT=SRC+'/040_RalnoTo/data'
 def read(f): return open(f,encoding='utf-8',errors='replace').read()
 # DataItem numbers
 di={m.group(1):int(m.group(2)) for m in re.finditer(r'^\s+([A-Za-z_]\w*) = (\d+),',read(SRC+'/040_RalnoTo/src/Questor/DataAccess/DataItem.cs'),re.M)}
-# enum members of part 040 (column ids)
+# enum members of part 040 (column ids), and of the user defined component's scheduling step table
 enums={}
-for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs'):
+for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs')+[SRC+'/062_RalnoToQuestorDomainComponent/src/UserDefinedSchedule.cs']:
     s=read(f)
     for m in re.finditer(r'public enum (\w+)\s*\{(.*?)\}',s,re.S):
         body=re.sub(r'//[^\n]*','',m.group(2)); body=re.sub(r'/\*.*?\*/','',body,flags=re.S)
