@@ -45,7 +45,9 @@ namespace RalnoTo.Questor.Domain.Component
             internal const string Materials = "Materials";
             internal const string MatSteel = "MatSteel";
             internal const string MatConductors = "MatConductors";
-            internal const string Construction = "Construction";
+            // The construction group is summed as fabrication: the cost summaries take construction
+            // as installation, which the tow-out already is.
+            internal const string Construction = "Fabrication";
             internal const string ConSteel = "ConSteel";
             internal const string Installation = "Installation";
             internal const string InstTow = "InstTow";
