@@ -10,7 +10,7 @@ namespace Questor.Tests.Components
 {
     /// <summary>
     /// An offshore drilling campaign made as the program makes it: its wells give its rig days, and
-    /// the schedule drills over those days up to ready for operation.
+    /// the schedule drills over those days from the start of its project management.
     /// </summary>
     [Collection("Unit database")]
     public class DrillingTests
@@ -44,7 +44,7 @@ namespace Questor.Tests.Components
             Assert.False(activities.ContainsKey(SchedulingActivityCode.PreDrilling));
             ScheduleActivity drillingActivity = activities[SchedulingActivityCode.Drilling];
             Assert.Equal(fourWells, drillingActivity.Duration, 6);
-            Assert.Equal(activities[SchedulingActivityCode.ReadyForOperation].StartDay, drillingActivity.EndDay, 6);
+            Assert.Equal(activities[SchedulingActivityCode.ProjManage].StartDay, drillingActivity.StartDay, 6);
         }
 
         [Fact]
