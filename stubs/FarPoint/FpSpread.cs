@@ -563,7 +563,9 @@ namespace FarPoint.Win.Spread
 					EditError?.Invoke(this, new EditErrorEventArgs(FarPoint.Win.Spread.EditError.ValidationFailed));
 					return;
 				}
-				s.SetText(editRow, editColumn, text);
+				// A typed entry in a cell with no cell type of its own is read as a general cell reads
+				// it: numbers become doubles.
+				if (ct == null) s.Put(editRow, editColumn, new GeneralCellType().Parse(text)); else s.SetText(editRow, editColumn, text);
 				s.Changed();
 				RaiseChange(editRow, editColumn);
 			}
