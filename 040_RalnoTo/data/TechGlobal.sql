@@ -915,6 +915,8 @@ INSERT INTO TechnicalData VALUES
 (101234, 'Tables.PROJECTSCHEDULING', NULL, 0, 0, 'TsActivityFields', 0),
 (101235, 'TechnicalGlobalDataItems.DrillingRigWeightToRemove', 1, 13000, 4010, NULL, 0),
 (101236, 'TechnicalGlobalDataItems.RiserWeightPerRiser', 1, 13000, 4010, NULL, 0),
+(101237, 'DataTable.ProjectCostItemDefinitions', NULL, 0, 0, 'DataGroup', 0),
+(101238, 'DataGroup.ProjectCostDefinitionGroup', 1, 0, 0, NULL, 0),
 (102042, 'TabSENewBuildExtremeSeaExtraWeight.tableNumber', NULL, 0, 0, 'TabSENewBuildExtremeSeaExtraWeight', 0),
 (102043, 'TabSENewBuildHullWeight.tableNumber', NULL, 0, 0, 'TabSENewBuildHullWeight', 0),
 (102111, 'tabSEConversionItems.tableNumber', NULL, 0, 0, 'tabSEConversionItems', 0),
@@ -1037,6 +1039,21 @@ CREATE TABLE Colum (LookUpRowID INT, [Activity] TEXT, [IsStartActivity] BIT, [Pr
 INSERT INTO Colum VALUES
 (1, 'row1', 1, 'row1'),
 (2, 'row2', 0, 'row2');
+CREATE TABLE DataGroupMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataGroupMeta VALUES
+(1410, 'PeriodOneCost', 'PeriodOneCost', 0, 0, 3, 0),
+(1411, 'PeriodOneTime', 'PeriodOneTime', 0, 0, 3, 0),
+(1412, 'PeriodThreeCost', 'PeriodThreeCost', 0, 0, 3, 0),
+(1413, 'PeriodThreeTime', 'PeriodThreeTime', 0, 0, 3, 0),
+(1414, 'PeriodTwoCost', 'PeriodTwoCost', 0, 0, 3, 0),
+(1415, 'PeriodTwoTime', 'PeriodTwoTime', 0, 0, 3, 0),
+(101238, 'ProjectCostDefinitionGroup', 'ProjectCostDefinitionGroup', 0, 0, 3, 0);
+CREATE TABLE DataGroup (LookUpRowID INT, [PeriodOneCost] DOUBLE, [PeriodOneTime] DOUBLE, [PeriodThreeCost] DOUBLE, [PeriodThreeTime] DOUBLE, [PeriodTwoCost] DOUBLE, [PeriodTwoTime] DOUBLE, [ProjectCostDefinitionGroup] TEXT);
+INSERT INTO DataGroup VALUES
+(1, 10, 33, 80, 34, 10, 33, 'DPD'),
+(2, 33, 33, 34, 34, 33, 33, 'UNI'),
+(3, 22, 33, 22, 34, 56, 33, 'TRI'),
+(4, 33, 33, 34, 34, 33, 33, 'CBD');
 CREATE TABLE DataItem300100Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem300100Meta VALUES
 (5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0),

@@ -48,6 +48,10 @@ for idfile in sorted(os.path.basename(f) for f in glob.glob(SRC+'/040_RalnoTo/sr
 for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
     for m in re.finditer(r'\(DataItem\)\s*(\w+)\.(\w+)\b(?!\.)',read(f)):
         if m.group(1) in enums and m.group(2) in enums[m.group(1)]: extra[m.group(1)+'.'+m.group(2)]=enums[m.group(1)][m.group(2)]
+# the project cost items' distribution table and its key column, ids given as DataItem constants in 016
+for f in ('DataTable','DataGroup'):
+    enums[f]={k:int(v) for k,v in re.findall(r'public const DataItem (\w+) = \(DataItem\)(\d+);',read(SRC+'/016_RalnoToQuestorDomainComponent/src/ProjectCosts/%s.cs' % f))}
+    extra.update({f+'.'+k:v for k,v in enums[f].items()})
 di.update(extra)
 # core units: QUnitID name -> number, unit number -> category
 qs=read(SRC+'/034_RalnoToQuestor/src/Core/QUnitID.cs')
@@ -139,7 +143,9 @@ def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a
     return out
 # tables whose rows are matched by names the code gives: the rows, in column id order
 FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares and time shares (%) of the three periods
- ('UNI',33,33,34,33,33,34),('TRI',22,56,22,33,33,34),('User',33,33,34,33,33,34)]}
+ ('UNI',33,33,34,33,33,34),('TRI',22,56,22,33,33,34),('User',33,33,34,33,33,34)],
+ 'DataGroup':[  # ProjectCostItem.SetDistribution: cost and time shares (%) of periods one, three, two by distribution
+ (10,33,80,34,10,33,'DPD'),(33,33,34,34,33,33,'UNI'),(22,33,22,34,56,33,'TRI'),(33,33,34,34,33,33,'CBD')]}
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):

@@ -11,6 +11,6 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
         /// <summary>
         /// The column of ProjectCostItemDefinitions holding the distribution name (DPD, UNI, TRI, CBD).
         /// </summary>
-        public const DataItem ProjectCostDefinitionGroup = (DataItem)101236;
+        public const DataItem ProjectCostDefinitionGroup = (DataItem)101238;
     }
 }

@@ -12,6 +12,6 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
         /// <summary>
         /// Cost and time shares of the three periods of each named schedule distribution.
         /// </summary>
-        public const DataItem ProjectCostItemDefinitions = (DataItem)101235;
+        public const DataItem ProjectCostItemDefinitions = (DataItem)101237;
     }
 }
