@@ -783,7 +783,7 @@ INSERT INTO TechnicalData VALUES
 (2482, 'UsageFactor_LiquidPipeline_Offshore', 1, 0, 0, NULL, 0, 0, 0, 'UsageFactor_LiquidPipeline_Offshore', 0, -1, 0, NULL, NULL, NULL),
 (2483, 'UsageFactor_LiquidPipeline_Onshore', 1, 0, 0, NULL, 0, 0, 0, 'UsageFactor_LiquidPipeline_Onshore', 0, -1, 0, NULL, NULL, NULL),
 (2484, 'UsageFactor_LiquidPipeline_Riser', 1, 0, 0, NULL, 0, 0, 0, 'UsageFactor_LiquidPipeline_Riser', 0, -1, 0, NULL, NULL, NULL),
-(2485, 'UserDefinedSchedule_SchedulingStepDataTable', NULL, 0, 0, NULL, 0, 0, 0, 'UserDefinedSchedule_SchedulingStepDataTable', 0, -1, 0, NULL, NULL, NULL),
+(2485, 'UserDefinedSchedule_SchedulingStepDataTable', NULL, 0, 0, 'Colum', 0, 0, 0, 'UserDefinedSchedule_SchedulingStepDataTable', 0, -1, 0, NULL, NULL, NULL),
 (2486, 'UserDefinedSchedule_Table', NULL, 0, 0, 'UserDefinedSchedule_Table', 0, 0, 0, 'UserDefinedSchedule_Table', 0, -1, 0, NULL, NULL, NULL),
 (2487, 'UtilCool_MethDesign_UCooling_UCS', 1, 0, 0, NULL, 0, 0, 0, 'UtilCool_MethDesign_UCooling_UCS', 0, -1, 0, NULL, NULL, NULL),
 (2488, 'UtilCool_SparF_UCooling_UCS', 1, 0, 0, NULL, 0, 0, 0, 'UtilCool_SparF_UCooling_UCS', 0, -1, 0, NULL, NULL, NULL),
@@ -915,6 +915,8 @@ INSERT INTO TechnicalData VALUES
 (101234, 'Tables.PROJECTSCHEDULING', NULL, 0, 0, 'TsActivityFields', 0, 0, 0, 'Tables.PROJECTSCHEDULING', 0, -1, 0, NULL, NULL, NULL),
 (101235, 'TechnicalGlobalDataItems.DrillingRigWeightToRemove', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalGlobalDataItems.DrillingRigWeightToRemove', 0, -1, 0, NULL, NULL, NULL),
 (101236, 'TechnicalGlobalDataItems.RiserWeightPerRiser', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalGlobalDataItems.RiserWeightPerRiser', 0, -1, 0, NULL, NULL, NULL),
+(101237, 'DataTable.ProjectCostItemDefinitions', NULL, 0, 0, 'DataGroup', 0, 0, 0, 'DataTable.ProjectCostItemDefinitions', 0, -1, 0, NULL, NULL, NULL),
+(101238, 'DataGroup.ProjectCostDefinitionGroup', 1, 0, 0, NULL, 0, 0, 0, 'DataGroup.ProjectCostDefinitionGroup', 0, -1, 0, NULL, NULL, NULL),
 (102042, 'TabSENewBuildExtremeSeaExtraWeight.tableNumber', NULL, 0, 0, 'TabSENewBuildExtremeSeaExtraWeight', 0, 0, 0, 'TabSENewBuildExtremeSeaExtraWeight.tableNumber', 0, -1, 0, NULL, NULL, NULL),
 (102043, 'TabSENewBuildHullWeight.tableNumber', NULL, 0, 0, 'TabSENewBuildHullWeight', 0, 0, 0, 'TabSENewBuildHullWeight.tableNumber', 0, -1, 0, NULL, NULL, NULL),
 (102111, 'tabSEConversionItems.tableNumber', NULL, 0, 0, 'tabSEConversionItems', 0, 0, 0, 'tabSEConversionItems.tableNumber', 0, -1, 0, NULL, NULL, NULL),
@@ -1029,6 +1031,32 @@ CREATE TABLE CollapseFactorPerMaterial (LookUpRowID INT, [ClassDMetalPipe] DOUBL
 INSERT INTO CollapseFactorPerMaterial VALUES
 (1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE ColumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO ColumMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(0, 'Activity', 'Activity', 0, 0, 3, 0, 'Activity', 0, -1, -1),
+(1, 'IsStartActivity', 'IsStartActivity', 0, 0, 3, 0, 'IsStartActivity', 0, -1, -1),
+(2, 'PreviousActivity', 'PreviousActivity', 0, 0, 3, 0, 'PreviousActivity', 0, -1, -1);
+CREATE TABLE Colum (LookUpRowID INT, [Activity] TEXT, [IsStartActivity] BIT, [PreviousActivity] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO Colum VALUES
+(1, 'row1', 1, 'row1', 0, NULL, NULL, NULL),
+(2, 'row2', 0, 'row2', 0, NULL, NULL, NULL);
+CREATE TABLE DataGroupMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DataGroupMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(1410, 'PeriodOneCost', 'PeriodOneCost', 0, 0, 3, 0, 'PeriodOneCost', 0, -1, -1),
+(1411, 'PeriodOneTime', 'PeriodOneTime', 0, 0, 3, 0, 'PeriodOneTime', 0, -1, -1),
+(1412, 'PeriodThreeCost', 'PeriodThreeCost', 0, 0, 3, 0, 'PeriodThreeCost', 0, -1, -1),
+(1413, 'PeriodThreeTime', 'PeriodThreeTime', 0, 0, 3, 0, 'PeriodThreeTime', 0, -1, -1),
+(1414, 'PeriodTwoCost', 'PeriodTwoCost', 0, 0, 3, 0, 'PeriodTwoCost', 0, -1, -1),
+(1415, 'PeriodTwoTime', 'PeriodTwoTime', 0, 0, 3, 0, 'PeriodTwoTime', 0, -1, -1),
+(101238, 'ProjectCostDefinitionGroup', 'ProjectCostDefinitionGroup', 0, 0, 3, 0, 'ProjectCostDefinitionGroup', 0, -1, -1);
+CREATE TABLE DataGroup (LookUpRowID INT, [PeriodOneCost] DOUBLE, [PeriodOneTime] DOUBLE, [PeriodThreeCost] DOUBLE, [PeriodThreeTime] DOUBLE, [PeriodTwoCost] DOUBLE, [PeriodTwoTime] DOUBLE, [ProjectCostDefinitionGroup] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DataGroup VALUES
+(1, 10, 33, 80, 34, 10, 33, 'DPD', 0, NULL, NULL, NULL),
+(2, 33, 33, 34, 34, 33, 33, 'UNI', 0, NULL, NULL, NULL),
+(3, 22, 33, 22, 34, 56, 33, 'TRI', 0, NULL, NULL, NULL),
+(4, 33, 33, 34, 34, 33, 33, 'CBD', 0, NULL, NULL, NULL);
 CREATE TABLE DataItem300100Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem300100Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
