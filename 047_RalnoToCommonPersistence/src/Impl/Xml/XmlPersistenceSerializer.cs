@@ -1809,7 +1809,8 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
 			ArrayList members = new ArrayList();
 			foreach (MemberInfo member in type.GetMembers(BindingFlags.Public | BindingFlags.Instance))
 			{				
-				if (member.MemberType == MemberTypes.Property || member.MemberType == MemberTypes.Field)
+				// An indexer (Item) has no value of its own to write.
+				if (member.MemberType == MemberTypes.Field || (member.MemberType == MemberTypes.Property && ((PropertyInfo) member).GetIndexParameters().Length == 0))
 				{
 					// get element attributes
 					// skip ignored attributes
