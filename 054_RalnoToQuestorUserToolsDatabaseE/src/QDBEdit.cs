@@ -152,7 +152,6 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                             break;
                         case QDBType.ContractingStrategy:
                         case QDBType.CostDatabase:
-                        case QDBType.ContractingStrategy:
                         case QDBType.ProjectDatabase:
                             suggestedpassword = DataAccess.DACodes.CostOn;
                             break;
@@ -168,7 +167,6 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                             break;
                         case QDBType.ContractingStrategy:
                         case QDBType.CostDatabase:
-                        case QDBType.ContractingStrategy:
                         case QDBType.ProjectDatabase:
                             suggestedpassword = DataAccess.DACodes.Cost;
                             break;
