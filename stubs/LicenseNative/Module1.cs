@@ -136,6 +136,13 @@ public static unsafe class Module1
 		return SetError(LS_NO_SERVER_RUNNING, NoService);
 	}
 
+	/// <summary>Refuses: no revocation proof is given without a licence service.</summary>
+	public static bool fnGetRevocationProof(string revocationRequestId, out sbyte[] revocationProof)
+	{
+		revocationProof = null;
+		return SetError(LS_NO_SERVER_RUNNING, NoService);
+	}
+
 	public static void fnReleaseLicense(string featureName, string version)
 	{
 	}

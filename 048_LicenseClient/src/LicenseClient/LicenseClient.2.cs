@@ -87,6 +87,17 @@ namespace LicenseClient
             this.raise_LicenseCountChanged(this, new EventArgs());
         }
 
+        /// <summary>
+        /// The proof, from the licence service, that the licences of a revocation request are
+        /// removed; throws when it is refused.
+        /// </summary>
+        public virtual sbyte[] GetRevocationProof(string revocationRequestId)
+        {
+            sbyte[] revocationProof;
+            ThrowIfError(Module1.fnGetRevocationProof(revocationRequestId, out revocationProof));
+            return revocationProof;
+        }
+
         #endregion Methods
 
         #region Properties

@@ -46,6 +46,11 @@ namespace LicenseClient
             return _licenseClient.GetProductNameFromFeatureName(featureName);
         }
 
+        public sbyte[] GetRevocationProof(string revocationRequestId)
+        {
+            return _licenseClient.GetRevocationProof(revocationRequestId);
+        }
+
         public bool DoNonCommuterStandAloneLicenseDatesMatch(string featureName, DateTime startDate, DateTime endDate)
         {
             return _licenseClient.DoNonCommuterStandAloneLicenseDatesMatch(featureName, startDate, endDate);

@@ -60,6 +60,39 @@ namespace Questor.Tests.UserTools
         }
 
         [Fact]
+        public void AProcurementStrategyOpensAsTheCostDatabaseItIs()
+        {
+            // What frmOpenDb's "Procurement strategy" choice leads frmMain to open.
+            QDBFileDetails details = new QDBFileDetails(QDBType.Costing, QDBLocation.Offshore);
+            details.QDBFileSpec = _file;
+
+            QDBFile database = new QDBFile(details);
+
+            Assert.Equal("North Sea", database.ContractingStrategyName);
+            Assert.Equal(2, database.TableList.DataTable.Rows.Count);
+        }
+
+        [Fact]
+        public void AValueEditedInTheShippedTechnicalDatabaseIsLoggedOnce()
+        {
+            // What frmMain.OpenTechnicalDatabase opens behind frmOpenDb's licence line.
+            QDBFileDetails details = new QDBFileDetails(QDBType.Technical, QDBLocation.Offshore);
+            details.QDBFileSpec = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TechData", "OffTechNorthSea.qft");
+            QDBFile database = new QDBFile(details);
+            database.SetProgressBarMaximum += maximum => { };
+            database.UpdateProgressBar += value => { };
+            int mainTable = (int)database.TableList.DataTable.Select("DataPointer IS NULL OR DataPointer = ''")[0]["ID"];
+            DataTable values = database[mainTable].DataTable;
+
+            values.Rows[0]["DataValue"] = 42.0;
+
+            Modification edit = Assert.Single(database.Modifications(DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1)));
+            Assert.Equal(values.Rows[0]["DataTextReminder"], edit.Name);
+            Assert.Equal("42", edit.Data);
+            Assert.False(database.Saved);
+        }
+
+        [Fact]
         public void SaveWritesACopyThatIsNoLongerATemplate()
         {
             QDBFile database = new QDBFile(new QDBFileDetails(_file));

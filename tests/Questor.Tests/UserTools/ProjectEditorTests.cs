@@ -31,8 +31,15 @@ namespace Questor.Tests.UserTools
                     "<Project><FieldLevel><Properties>" +
                     "<QValue Name='QuestorVersionNumber'>8.1</QValue>" +
                     "<QValue Name='OffshoreTechnicalDBName'>North Sea technical</QValue>" +
+                    "<QValue Name='OffshoreContractingStrategy'>North Sea procurement</QValue>" +
                     "</Properties></FieldLevel></Project>");
                 Write(zip, "Technical.qft", TechnicalSql);
+                // The project's procurement strategy, a copy of the shipped offshore cost database.
+                using (Stream entry = zip.CreateEntry("Cost.qfc").Open())
+                {
+                    byte[] cost = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CostData", "OffCostNorthSea.qfc"));
+                    entry.Write(cost, 0, cost.Length);
+                }
             }
         }
 
@@ -63,7 +70,28 @@ namespace Questor.Tests.UserTools
             Assert.Equal("North Sea technical", _editor.OffshoreTechnical.Name);
             Assert.True(_editor.OffshoreTechnical.IsTemplate);
             Assert.False(_editor.OnshoreTechnical.Enabled);
-            Assert.False(_editor.OffshoreProcurement.Enabled);
+            Assert.True(_editor.OffshoreProcurement.Enabled);
+            Assert.Equal("North Sea procurement", _editor.OffshoreProcurement.Name);
+            Assert.False(_editor.OnshoreProcurement.Enabled);
+        }
+
+        [Fact]
+        public void AReplacedDatabaseIsSavedIntoTheProjectFile()
+        {
+            // A copy of the shipped offshore technical database (not a template: it keeps its file name).
+            string field = Path.Combine(_folder, "Field B.qft");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TechData", "OffTechNorthSea.qft"), field);
+            _editor.Open(_project);
+            _editor.OffshoreTechnical.Replace(field);
+
+            _editor.Save();
+
+            // Saved, nothing shows as changed; opened again, the project names the new database.
+            Assert.False(_editor.IsDirty);
+            Assert.False(_editor.OffshoreTechnical.HasChanged);
+            _editor.Open(_project);
+            Assert.Equal("Field B", _editor.OffshoreTechnical.Name);
+            Assert.Equal("North Sea procurement", _editor.OffshoreProcurement.Name);
         }
 
         [Fact]

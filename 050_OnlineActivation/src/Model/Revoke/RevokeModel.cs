@@ -126,13 +126,12 @@ namespace OnlineActivation.Model.Revoke
         }
 
         /// <summary>
-        /// The proof that the licences of a revocation request are gone comes from the native
-        /// licence library, and LicenseClient offers no call for it: the revocation stays partial.
+        /// The proof that the licences of a revocation request are gone comes from the licence
+        /// library; when it is refused the revocation stays partial.
         /// </summary>
-        private static IEnumerable<sbyte> CreateRevocationProof(RevokeJournal journal)
+        private IEnumerable<sbyte> CreateRevocationProof(RevokeJournal journal)
         {
-            throw new NotSupportedException(
-                $"The licence client cannot give the revocation proof of request {journal.Rid}; the revocation stays unfinished.");
+            return _licenseClientFacade.GetRevocationProof(journal.Rid);
         }
 
         private bool IsSupported(groupActivationActivation activation)
