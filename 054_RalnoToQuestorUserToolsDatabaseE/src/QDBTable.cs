@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using OleDb; // stand-in for System.Data.OleDb (Jet), stubs/OleDb
 
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Application;
@@ -206,8 +207,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
     /// One table of a database as the editor shows it: the data (bound to the grid) and its
     /// layout. Edits made through the DataTable are stamped with the user and time in the table's
     /// edit columns (or, for a transposed lookup table, its edit rows) and reported through
-    /// DatabaseDataChanged. They are not yet written back to the database file (databasePath):
-    /// that needs parameterised commands, which the OleDb stand-in does not offer yet.
+    /// DatabaseDataChanged, and written with their stamps to the table in the database file
+    /// (databasePath, the editor's working copy that a save copies out).
     /// </summary>
     public class QDBTable
     {
@@ -234,6 +235,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
         private bool _isList;
         private DateTime _lastModified = DateTime.MinValue;
         private bool _stamping;
+        private string _databasePath;
+        private string _tableName;
 
         /// <summary>
         /// The list of a database's tables.
@@ -251,6 +254,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
         {
             _dataTable = table;
             _header = header;
+            _databasePath = databasePath;
+            _tableName = tableName;
             _dataTable.ColumnChanged += new DataColumnChangeEventHandler(DataTable_ColumnChanged);
         }
 
@@ -366,6 +371,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                     SetCell(_header.FindRow(r => r._userEditName), col, user);
                     SetCell(_header.FindRow(r => r._userEditTime), col, now);
                 }
+                WriteToDatabase(e.Row, row, col, user, now);
                 _lastModified = now;
             }
             finally
@@ -375,6 +381,52 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 
             if (DatabaseDataChanged != null)
                 DatabaseDataChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Writes an edited value with its stamp to its database row: in a table of uniform rows
+        /// the row of its id (a unit choice writes the unit id), in a transposed lookup table the
+        /// database row of its column and the database column of its row.
+        /// </summary>
+        private void WriteToDatabase(DataRow edited, int row, int col, string user, DateTime now)
+        {
+            QDBColumn column = (QDBColumn)_header.Columns[col];
+            string dbColumn, keyColumn;
+            object value, key;
+            if (_header.Uniform)
+            {
+                dbColumn = column.UnitColumn ? "UnitID" : column._dBColumnName;
+                value = column.UnitColumn ? edited["UnitID"] : edited[col];
+                keyColumn = "DataID";
+                key = edited[_header.IDColumn];
+            }
+            else
+            {
+                dbColumn = ((QDBRow)_header.Rows[row])._dBColumnName;
+                value = edited[col];
+                keyColumn = "LookUpRowID";
+                key = column._lookupRowID;
+                if (column._lookupRowID < 0)
+                    return;
+            }
+            if (string.IsNullOrEmpty(dbColumn))
+                return;
+
+            OleDbConnection connection = QDBConnection.GetConnection(_databasePath);
+            try
+            {
+                OleDbCommand command = new OleDbCommand("UPDATE [" + _tableName + "] SET [" + dbColumn + "] = ?, UserEdited = ?, UserEditName = ?, UserEditTime = ? WHERE " + keyColumn + " = ?", connection);
+                command.Parameters.AddWithValue("@value", value);
+                command.Parameters.AddWithValue("@edited", true);
+                command.Parameters.AddWithValue("@name", user);
+                command.Parameters.AddWithValue("@time", now);
+                command.Parameters.AddWithValue("@key", key);
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                connection.Close();
+            }
         }
 
         private void SetCell(int row, int col, object value)

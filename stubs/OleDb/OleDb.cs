@@ -160,6 +160,9 @@ namespace OleDb
 
 		public OleDbConnection Connection { get; set; }
 
+		/// <summary>The values of the command's ? placeholders, in their order.</summary>
+		public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
+
 		public OleDbDataReader ExecuteReader()
 		{
 			return JetSql.Run(Connection, CommandText, command => new OleDbDataReader(command.ExecuteReader()));
@@ -167,12 +170,32 @@ namespace OleDb
 
 		public int ExecuteNonQuery()
 		{
-			return JetSql.Run(Connection, CommandText, command => command.ExecuteNonQuery());
+			return JetSql.Run(Connection, CommandText, command =>
+			{
+				foreach (object value in Parameters.Values)
+				{
+					command.Parameters.Add(new SqliteParameter { Value = value ?? DBNull.Value });
+				}
+				return command.ExecuteNonQuery();
+			});
 		}
 
 		public object ExecuteScalar()
 		{
 			return JetSql.Run(Connection, CommandText, command => JetSql.JetValue(command.ExecuteScalar()));
+		}
+	}
+
+	/// <summary>
+	/// The values of a command's placeholders; Jet binds them by position, whatever their names.
+	/// </summary>
+	public class OleDbParameterCollection
+	{
+		internal readonly System.Collections.Generic.List<object> Values = new System.Collections.Generic.List<object>();
+
+		public void AddWithValue(string parameterName, object value)
+		{
+			Values.Add(value);
 		}
 	}
 

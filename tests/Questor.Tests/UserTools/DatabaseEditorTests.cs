@@ -89,7 +89,11 @@ namespace Questor.Tests.UserTools
             Modification edit = Assert.Single(database.Modifications(DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1)));
             Assert.Equal(values.Rows[0]["DataTextReminder"], edit.Name);
             Assert.Equal("42", edit.Data);
-            Assert.False(database.Saved);
+            // Saved, the file holds the value and its stamp.
+            database.Save(_file + ".qfc");
+            DataRow saved = QDBConnection.QueryDatabase(_file + ".qfc", "SELECT DataID, DataValue, UserEdited FROM TechnicalData").Select("DataID = " + values.Rows[0]["ID"])[0];
+            Assert.Equal(42.0, saved["DataValue"]);
+            Assert.True((bool)saved["UserEdited"]);
         }
 
         [Fact]
