@@ -767,9 +767,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             //design and project management rates
             _lineitemUnitRate[(int)UserDefinedLineItems.Design] =
-                CostOnshoreDatabase.GetItem(DataItem.ManHrRateDesign, QUnitID.Mass_Tonnes);
+                CostOnshoreDatabase.GetItem(DataItem.ManHrRateDesign, QUnitID.Man_time_Man_hours);
             _lineitemUnitRate[(int)UserDefinedLineItems.ProjMan] =
-                CostOnshoreDatabase.GetItem(DataItem.ManHrRateProjMgmt, QUnitID.Mass_Tonnes);
+                CostOnshoreDatabase.GetItem(DataItem.ManHrRateProjMgmt, QUnitID.Man_time_Man_hours);
 
             //certification
             double certPerc = CostOnshoreDatabase.GetItem(DataItem.Cert);
