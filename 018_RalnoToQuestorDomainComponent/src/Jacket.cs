@@ -147,6 +147,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
             InitDecomPropertiesFromAttributes(typeof(DecommPropertyName));
+            // The jacket has only the detailed decommissioning engine (JacketDecommEngine).
+            UseDetailedDecommissioning = true;
             SpecificJacketType = REED_36;
 
             _costValueHandler.ResetQCostValues(this, CreateCostValues);
