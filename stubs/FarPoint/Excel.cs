@@ -29,7 +29,8 @@ namespace FarPoint.Excel
 
 namespace FarPoint.Win.Spread
 {
-	/// <summary>Writes a spread's sheets (values, formulas, spans, fonts, colours, widths) to .xlsx.</summary>
+	/// <summary>Writes a spread's sheets (values, formulas, spans, fonts, colours, widths) as .xlsx, also
+	/// under the .xls names the program's save dialogs give.</summary>
 	internal static class ExcelWriter
 	{
 		internal static void Save(FpSpread spread, string fileName)
@@ -38,7 +39,7 @@ namespace FarPoint.Win.Spread
 			{
 				foreach (var sheet in spread.Sheets) WriteSheet(book, sheet);
 				if (book.Worksheets.Count == 0) book.AddWorksheet("Sheet1");
-				try { book.SaveAs(fileName); }
+				try { using (var file = File.Create(fileName)) book.SaveAs(file); }
 				catch (IOException ex) { throw new FarPoint.Excel.ExcelException(ex.Message, FarPoint.Excel.ExcelExceptionCode.FileInUse, ex); }
 				catch (UnauthorizedAccessException ex) { throw new FarPoint.Excel.ExcelException(ex.Message, FarPoint.Excel.ExcelExceptionCode.Unknown, ex); }
 			}

@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using System.Linq;
+using FarPoint.Win.Spread;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Application;
+using RalnoTo.Questor.Core.Reporting;
+using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Domain;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Factory;
+using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.Presentation;
+using RalnoTo.Questor.Presentation.CostSheet.SummaryReport;
+using RalnoTo.Questor.Presentation.CustomControl;
+using Xunit;
+
+namespace Questor.Tests.Reports
+{
+    /// <summary>
+    /// An offshore project with a user-defined component costed at 3 x 1,000: the cost summary
+    /// report, the Excel export and the user-defined library carry that figure. Each begins behind
+    /// the licence check (the component's sheet) and the printer check (the reports).
+    /// </summary>
+    [Collection("Unit database")]
+    public class ReportsTests
+    {
+        private readonly QFieldDevProject _project;
+        private readonly QFieldDevComponent _userDefined;
+
+        public ReportsTests()
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            JetDBReader.SetJetOffshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OffTechNorthSea.qft"));
+            JetDBReader.SetJetOffshoreCostDBReader(Path.Combine(dir, "CostData", "OffCostNorthSea.qfc"));
+            _project = new QFieldDevProject("Field", new ProductionProfileFactory().Create());
+            _userDefined = Place(ComponentType.USERDEFINED);
+            // What the cost sheet does when a quantity and a unit rate are typed in.
+            QCostValue equipment = ((IQCostEngine)_userDefined).RootCostValue.ReturnQCostValue("Equipment01");
+            equipment.Quantity = 3;
+            equipment.LockQuantity = true;
+            equipment.UnitRate = 1000;
+            equipment.LockUnitRate = true;
+            _userDefined.CostSheetChanged();
+        }
+
+        // As schMain_AddNodeFinished places a component.
+        private QFieldDevComponent Place(ComponentType type)
+        {
+            QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
+            component.CalculationOn();
+            _project.AddComponent(component);
+            component.ApplyChanges();
+            return component;
+        }
+
+        // A click on a button of the sheet.
+        private static void Invoke(Type type, object sheet, string handler) =>
+            type.GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheet, new object[] { null, EventArgs.Empty });
+
+        private static bool Holds(SheetView sheet, double figure)
+        {
+            for (int r = 0; r < sheet.RowCount; r++)
+                for (int c = 0; c < sheet.ColumnCount; c++)
+                    if (sheet.Cells[r, c].Value is object v && double.TryParse(v.ToString(), out double d) && d == figure)
+                        return true;
+            return false;
+        }
+
+        [Fact]
+        public void TheCostSummaryShowsTheComponentsCost()
+        {
+            // mnuReportsCostSummary_Click, behind SummaryReport's printer check.
+            Assert.True(_project.CostSummaryReportContainsComponents(CostSummaryReportType.Offshore));
+            var section = new CostSummaryReportSection(_project, true, ReportTemplateType.OffshoreSummary);
+            section.BeginSection();
+            Assert.True(Holds(((FpSpread)typeof(CostSummaryReportSection).GetField("_spread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet, 3000));
+        }
+
+        [Fact]
+        public void TheDecommissioningSummaryTakesAJacket()
+        {
+            // Placed, not yet calculated: its decommissioning costs are read as they stand.
+            _project.AddComponent(DomainManager.Instance().CreateComponent(ComponentType.JACKET, "Jacket 1", _project, ""));
+            new QCostSheet().CreateCostSummaryWorksheet(_project, ReportTemplateType.OffshoreDecommissioningSummary);
+        }
+
+        [Fact]
+        public void TheWorkbookHoldsTheCostSummary()
+        {
+            // ExportSelectionToExcel with the cost summary chosen in the wizard.
+            SheetView summary = new QCostSheet().CreateCostSummaryWorksheet(_project, ReportTemplateType.OffshoreSummary);
+            FpSpread workbook = ExportToExcelHelper.CreateExcelExportWorkbook(new ReportItem[] { new OverallWorksheetReportItem("Cost summary offshore", summary) }, out string[] failures);
+            Assert.Empty(failures);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+            try
+            {
+                ExportToExcelHelper.SaveFarpointWorkbookAsExcel(workbook, file);
+                using (var stream = File.OpenRead(file))
+                using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+                    Assert.Contains(book.Worksheets.First().CellsUsed(), c => c.DataType == ClosedXML.Excel.XLDataType.Number && c.GetDouble() == 3000);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ALibraryEntryAddedFromTheSheetCostsAnotherComponent()
+        {
+            // ShowCostSheet's lines after its licence line build the sheet through ComponentUIFactory.
+            var sheet = (QInputSheetUserDefinedLibrary)ComponentUIFactory.GetComponentDetail(_userDefined).InputSheet;
+            string entry = Path.Combine(UserData.GetUserDefinedComponentFolder(), _userDefined.Alias + ".xml");
+            try
+            {
+                Invoke(typeof(QInputSheetUserDefinedLibrary), sheet, "btnAdd_Click");
+                Assert.True(File.Exists(entry));
+
+                QFieldDevComponent other = Place(ComponentType.USERDEFINED);
+                var otherSheet = (QInputSheetUserDefinedLibrary)ComponentUIFactory.GetComponentDetail(other).InputSheet;
+                var library = (System.Windows.Forms.ComboBox)typeof(QInputSheetUserDefinedLibrary).GetField("cboUDLibrary", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(otherSheet);
+                library.SelectedItem = _userDefined.Alias;
+                Invoke(typeof(QValueInputSheetBase), otherSheet, "cmdApply_Click");
+                other.CalculateMeOnly();
+                Assert.Equal(3000, ((IQCostEngine)other).CapexCostSummary[SummaryCostType.Total].Cost);
+            }
+            finally
+            {
+                File.Delete(entry);
+            }
+        }
+    }
+}
