@@ -911,13 +911,9 @@ namespace RalnoTo.Questor.Presentation
 		public void CopyToClipboard()
 		{
 			Bitmap bmp = CreateImageOfSchematic();
+			// The bitmap is not disposed: under Mono the clipboard keeps this very bitmap (no copy)
+			// and serializes it whenever the clipboard is next read, which fails on a disposed one.
 			ClipboardCopyImage(new DataObject(DataFormats.Bitmap, bmp));
-
-			#region Cleanup
-			// Safe to dispose here because SetDataObject with copy set to true leaves the
-			// clipboard its own copy of the data.
-			bmp.Dispose();
-			#endregion Cleanup
 		}
 
 		/// <summary>
