@@ -1484,9 +1484,7 @@ namespace RalnoTo.Questor.Domain.Component
       double resPressure_ = props.Items( "ResPressure" ).ToDouble( QUnitID.Pressure_Bars_absolute );
       double MW_gInj = GetLeanGasMW();
       JetDBReader technicalGlobal = JetDBReader.TechnicalGlobal;
-      // Both lookups ask for BarAbsolute even though the variable names suggest °C and psi/m. The
-      // numbers are passed through exactly as the reader returns them.
-      double AvgSeabedTemperature_DegC = technicalGlobal.GetItem( DataItem.AverageSeabedTemperature, QUnitID.Pressure_Bars_absolute );
+      double AvgSeabedTemperature_DegC = technicalGlobal.GetItem( DataItem.AverageSeabedTemperature, QUnitID.Temperature_Degrees_Centigrade );
       double GaMaGd_psi_per_m = technicalGlobal.GetItem( DataItem.GaMaGd, QUnitID.Pressure_Bars_absolute );
 
       return
@@ -1506,7 +1504,7 @@ namespace RalnoTo.Questor.Domain.Component
       double resPressure_ = props.Items( "ResPressure" ).ToDouble( QUnitID.Pressure_Bars_absolute );
       double MW_gInj = GetLeanGasMW();
       JetDBReader technicalGlobal = JetDBReader.TechnicalGlobal;
-      double AvgSeabedTemperature_DegC = technicalGlobal.GetItem( DataItem.AverageSeabedTemperature, QUnitID.Pressure_Bars_absolute );
+      double AvgSeabedTemperature_DegC = technicalGlobal.GetItem( DataItem.AverageSeabedTemperature, QUnitID.Temperature_Degrees_Centigrade );
       double GaMaGd_psi_per_m = technicalGlobal.GetItem( DataItem.GaMaGd, QUnitID.Pressure_Bars_absolute );
 
       return

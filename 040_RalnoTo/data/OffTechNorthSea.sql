@@ -2165,6 +2165,8 @@ INSERT INTO TechnicalData VALUES
 (30118501, 'DataItem30118501', 1, 0, 0, NULL, 0),
 (33330631, 'DataItem33330631', 1, 0, 0, NULL, 0),
 (33330661, 'DataItem33330661', 1, 0, 0, NULL, 0);
+UPDATE TechnicalData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 CREATE TABLE DecommMrtIsoValuesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DecommMrtIsoValuesMeta VALUES
 (695, 'DecommMrtCleanChemicalFactor', 'DecommMrtCleanChemicalFactor', 48000, 27010, 3, 0),

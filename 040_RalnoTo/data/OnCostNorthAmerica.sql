@@ -1392,6 +1392,8 @@ INSERT INTO CostData VALUES
 (25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0, 0),
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0);
+UPDATE CostData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE CostData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE CostData SET CostCentreID = 202;
 ALTER TABLE CostData ADD COLUMN DataTextReminder TEXT;
 ALTER TABLE CostData ADD COLUMN ComponentCentreID INT DEFAULT 0;

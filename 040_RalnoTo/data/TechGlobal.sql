@@ -1012,6 +1012,8 @@ INSERT INTO TechnicalData VALUES
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0),
 (30104700, 'DataItem30104700', NULL, 0, 0, NULL, 0);
+UPDATE TechnicalData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 CREATE TABLE CollapseFactorPerMaterialMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CollapseFactorPerMaterialMeta VALUES
 (102008, 'ClassDMetalPipe', 'ClassDMetalPipe', 0, 0, 3, 0),

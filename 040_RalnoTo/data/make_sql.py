@@ -140,6 +140,8 @@ def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a
 # tables whose rows are matched by names the code gives: the rows, in column id order
 FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares and time shares (%) of the three periods
  ('UNI',33,33,34,33,33,34),('TRI',22,56,22,33,33,34),('User',33,33,34,33,33,34)]}
+# items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days): value and unit
+VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days')}
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):
@@ -300,6 +302,7 @@ def main_table(tn,db,currency):
         val='NULL' if e['kind']=='table' else '0' if e['kind']=='bool' else '1'
         rows.append('(%d, %s, %s, %d, %d, %s, 0%s)' % (di[n],q(n),val,c,u,q(e.get('table')),', 0' if currency else ''))
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
+    out+=['UPDATE %s SET DataValue = %s, UnitID = %d WHERE enumName = %s;' % (tn,v,qu[u],q(n)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
     # a new procurement strategy copies its regions' cost data by cost centre, these columns (040 ContractingStrategy.BuildSqlToUpdateCurrencyValueInMainTable);
     # every item stands in the equipment centre (CostCentresOffshore 3, CostCentresOnshore 202)
     if currency: out+=['UPDATE %s SET CostCentreID = %d;' % (tn,3 if db=='offcost' else 202)]+['ALTER TABLE %s ADD COLUMN %s;' % (tn,c) for c in ('DataTextReminder TEXT','ComponentCentreID INT DEFAULT 0','UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME','DataTypeID INT DEFAULT 0','VersionIn INT DEFAULT 0','VersionOut INT DEFAULT 0','OriginalValue DOUBLE','UserEditComment TEXT','ShowToUser BIT DEFAULT -1','AllowZero BIT DEFAULT -1','AllowNull BIT DEFAULT 0','WorldwideSourcing BIT DEFAULT 0') if ' %s ' % c.split()[0] not in out[0]]
