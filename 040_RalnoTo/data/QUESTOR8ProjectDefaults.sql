@@ -73,6 +73,21 @@ INSERT INTO OilConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea well
 CREATE TABLE GasConcept (ConceptNumber INT, ConceptName TEXT, ConceptDescription TEXT, Drilling INT, GBS INT, GBSType TEXT, Jacket INT, ExportMethod INT, DisposalMethod INT,
   OtherTopsides INT, OtherTopsidesType TEXT, SemiSub INT, SparBuoy INT, Subsea INT, Tanker INT, CylindricalHull INT, TLP INT, WellheadPlatforms INT, WellheadPlatformType TEXT);
 INSERT INTO GasConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea wells', 1, 0, '', 1, 1, 0, 0, '', 0, 0, 1, 0, 0, 0, 0, '');
+-- Offshore export and disposal methods (OffshoreDetails.GetExportMethods): one row per member of
+-- OffshoreOilExportMethod, OffshoreGasExportMethod, OffshoreGasDisposal and OffshoreCondensateDisposal;
+-- a null Distance takes the distance to the delivery point.
+CREATE TABLE OilExportMethod (ID INT, ExportMethod TEXT, Distance DOUBLE);
+INSERT INTO OilExportMethod VALUES (1, 'Export to shore', NULL), (2, 'Export to SPM', NULL), (3, 'Inject into producer well', NULL),
+(4, 'Inject into dummy pipeline', NULL), (5, 'No export', NULL), (6, 'Export in portable containers', NULL);
+CREATE TABLE GasExportMethod (ID INT, ExportMethod TEXT, Distance DOUBLE);
+INSERT INTO GasExportMethod VALUES (1, 'Gas to dynamic platform', NULL), (2, 'Gas to focus WI well', NULL), (3, 'Flared / vented', NULL), (4, 'Gas producers', NULL);
+CREATE TABLE GasDisposalMethod (ID INT, ExportMethod TEXT, Distance DOUBLE);
+INSERT INTO GasDisposalMethod VALUES (1, 'Reinjected offshore', NULL), (2, 'Vented', NULL), (3, 'Exported and sold or flared', NULL), (4, 'Fuel gas', NULL),
+(5, 'Inject into WIC well', NULL), (6, 'Gas to delivery point', NULL), (7, 'Nil disposal', NULL), (8, 'Reinject using fixed facilities', NULL);
+CREATE TABLE CondensateDisposalMethod (ID INT, ExportMethod TEXT, Distance DOUBLE);
+INSERT INTO CondensateDisposalMethod VALUES (1, 'Shuttle tanker (small)', NULL), (2, 'Cylindrical hull', NULL), (3, 'Transfer via pipe to tieback point', NULL),
+(4, 'Shuttle tanker (large)', NULL), (5, 'Dynamic', NULL), (6, 'Store in tanks', NULL), (7, 'Inject into WIC well', NULL), (8, 'Crude oil mix', NULL),
+(9, 'Inject into producer well', NULL), (10, 'No export', NULL);
 -- Onshore methods and concepts (OnshoreDetails, OnshoreSelector, frmConceptOnshore): one row per
 -- method id the code names (OnshoreSelector's enums, SourceOnshore.OnshoreSourceWaterInjectionSources)
 -- and one per OnshoreSelector.OnshoreConcept; concepts 1002-1004 build a production facility and
