@@ -62,7 +62,7 @@ INSERT INTO TechnicalData VALUES
 (465, 'DCS_Size_te_Item', NULL, 0, 0, 'tblTFMassDCS', 0),
 (503, 'DecomFPSOContTotOffshore', 1, 0, 0, NULL, 0),
 (509, 'DecomFPSOInstOffshore', 1, 0, 0, NULL, 0),
-(607, 'DecomSparScrapOffshore', 1, 0, 0, NULL, 0),
+(607, 'DecomSparScrapOffshore', 0, 0, 0, NULL, 0),
 (706, 'DefaultARA', 1, 22000, 6020, NULL, 0),
 (707, 'DefaultAvgAmbientTemperature', 1, 17000, 8010, NULL, 0),
 (713, 'DefaultFlowlineLength', 1, 1000, 1000, NULL, 0),

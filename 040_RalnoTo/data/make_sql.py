@@ -92,9 +92,10 @@ def args_at(s,i):
         elif depth>0: cur+=c
         i+=1
     args.append(cur.strip()); return [re.sub(r'\s+',' ',a) for a in args]
+bynum=set()  # the names of items a call gives by their number
 def num_item(n):  # a data item given by its number: its DataItem name, else a name made of the number
     n=int(n); k=next((k for k,v in di.items() if v==n),None)
-    if k: return k
+    if k: bynum.add(k); return k
     di['DataItem%d' % n]=n; return 'DataItem%d' % n
 def item_of(a):
     x=re.sub(r'^\(DataItem\)\s*','',a)
@@ -285,10 +286,13 @@ for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
         if k.split('.')[0] in s_ and k.split('.')[-1] in s_: itemfiles[k].add(f)
 ALL={'glob','offtech','ontech','offcost','oncost'}
 for n in di:
-    if n in items: continue
     d=set()
     for f in itemfiles.get(n,()): d|=filedbs.get(f,set())
+    if n in items and n in bynum: items[n]['dbs']|=d & ALL  # also read by name where its file reads
+    if n in items: continue
     items[n]={'dbs':(d & ALL) or ALL,'unit':None,'kind':'value'}
+for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultValue: GetItemAsBool(costItem)) hold false as the other flags
+    if re.match(r'^Decom\w*(Scrap|Detail)',n): items[n]['kind']='bool'
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"

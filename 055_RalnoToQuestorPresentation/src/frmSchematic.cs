@@ -505,11 +505,11 @@ namespace RalnoTo.Questor.Presentation
             //Default values for Decommissioning
             if (OffshoreCase)
             {
-                _qproject.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.OffshoreSimple);
+                _qproject.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
             }
             else
             {
-                _qproject.DecommissioningDefaultsOnshore.SetDefaults(LicenceType.OnshoreSimple);
+                _qproject.DecommissioningDefaultsOnshore.SetDefaults(LicenceType.Onshore);
                 _qproject.DecommissioningDefaultsLngRegas.SetDefaults(LicenceType.LngRegasOnshore);
             }
         }
