@@ -6,10 +6,8 @@ namespace RalnoTo.Questor.Domain.Component
     internal static class Constants_Drilling
     {
         /// <summary>
-        /// Deepest water a jack-up rig works in. The DataItem list of this tree holds no id for it,
-        /// so the number is not known here: the lookup reports the item as missing until the
-        /// database id is filled in.
+        /// Deepest water a jack-up rig works in.
         /// </summary>
-        internal const int ConstIDDepthRigLimit = -1;
+        internal const int ConstIDDepthRigLimit = (int)RalnoTo.Questor.DataAccess.DataItem.DrillingRigDepthLimit;
     }
 }

@@ -96,7 +96,7 @@ INSERT INTO TechnicalData VALUES
 (107, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Instruments', 1, 0, 0, NULL, 0),
 (108, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Others', 1, 0, 0, NULL, 0),
 (109, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 1, 0, 0, NULL, 0),
-(110, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 1, 0, 0, NULL, 0),
+(110, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 1, 73000, 50000, NULL, 0),
 (111, 'BULK_TerminalUtilities_ClosedDrains_Electrical', 1, 0, 0, NULL, 0),
 (112, 'BULK_TerminalUtilities_ClosedDrains_Instruments', 1, 0, 0, NULL, 0),
 (113, 'BULK_TerminalUtilities_ClosedDrains_Others', 1, 0, 0, NULL, 0),
@@ -174,7 +174,7 @@ INSERT INTO TechnicalData VALUES
 (200, 'CargoBargeTransportTimeMobDemob_day', 1, 22000, 6030, NULL, 0),
 (201, 'CargoBargeTransportTimePerKnot_day_kn', 1, 0, 0, NULL, 0),
 (204, 'ChemicalDosageTopsideOilProcessing', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
-(205, 'ChemicalDosageTopsideOther', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
+(205, 'ChemicalDosageTopsideOther', NULL, 38000, 21000, 'tblUtilitiesChemicalInjection', 0),
 (206, 'ChemicalDosageTopsideSubsea', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
 (207, 'ChemicalDosageTopsideWaterInjection', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
 (209, 'ChemicalInjection_StorageTables', NULL, 0, 0, 'TabTFSafety', 0),
@@ -1372,7 +1372,8 @@ INSERT INTO TechnicalData VALUES
 (2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0),
 (2641, 'DrillingCurves', NULL, 0, 0, 'tblDrillingCurves', 0),
-(15501, 'DataItem15501', 1, 0, 0, NULL, 0),
+(2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0),
+(15501, 'DataItem15501', 1, 1000, 1000, NULL, 0),
 (30009, 'DataItem30009', 1, 0, 0, NULL, 0),
 (30101, 'DataItem30101', 1, 0, 0, NULL, 0),
 (30111, 'DataItem30111', 1, 0, 0, NULL, 0),
@@ -2168,8 +2169,12 @@ INSERT INTO TechnicalData VALUES
 (30118501, 'DataItem30118501', 1, 0, 0, NULL, 0),
 (33330631, 'DataItem33330631', 1, 0, 0, NULL, 0),
 (33330661, 'DataItem33330661', 1, 0, 0, NULL, 0);
-UPDATE TechnicalData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
-UPDATE TechnicalData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 101;
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 109;
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 110;
+UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
 CREATE TABLE DecommMrtIsoValuesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DecommMrtIsoValuesMeta VALUES
 (695, 'DecommMrtCleanChemicalFactor', 'DecommMrtCleanChemicalFactor', 48000, 27010, 3, 0),

@@ -240,7 +240,7 @@ INSERT INTO CostData VALUES
 (506, 'DecomFPSOFabOffshore', 1, 0, 0, NULL, 0, 0),
 (507, 'DecomFPSOHUCOffshore', 1, 0, 0, NULL, 0, 0),
 (508, 'DecomFPSOICOffshore', 1, 0, 0, NULL, 0, 0),
-(509, 'DecomFPSOInstOffshore', 1, 0, 0, NULL, 0, 0),
+(509, 'DecomFPSOInstOffshore', 1, 50000, 30000, NULL, 0, 0),
 (510, 'DecomFPSOMatOffshore', 1, 0, 0, NULL, 0, 0),
 (511, 'DecomFPSOScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (512, 'DecomGBSContTotOffshore', 1, 0, 0, NULL, 0, 0),
@@ -1093,6 +1093,7 @@ INSERT INTO CostData VALUES
 (2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0, 0),
 (2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0, 0),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0),
+(2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0, 0),
 (5041, 'DataItem5041', 1, 19000, 10020, NULL, 0, 0),
 (5051, 'DataItem5051', NULL, 0, 0, 'DataItem5051', 0, 0),
 (9695, 'DataItem9695', 1, 13000, 4010, NULL, 0, 0),
@@ -1285,15 +1286,15 @@ INSERT INTO CostData VALUES
 (622420, 'PFControlAndCommunicationsTables.PowerDemand', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0, 0),
 (900090, 'DataItem900090', NULL, 0, 0, 'DataItem900090', 0, 0),
 (900120, 'DataItem900120', NULL, 0, 0, 'DataItem900120', 0, 0),
-(910100, 'DataItem910100', 1, 0, 0, NULL, 0, 0),
-(910110, 'DataItem910110', 1, 0, 0, NULL, 0, 0),
-(910120, 'DataItem910120', 1, 0, 0, NULL, 0, 0),
-(910130, 'DataItem910130', 1, 0, 0, NULL, 0, 0),
-(910140, 'DataItem910140', 1, 0, 0, NULL, 0, 0),
-(910150, 'DataItem910150', 1, 0, 0, NULL, 0, 0),
-(910160, 'DataItem910160', 1, 0, 0, NULL, 0, 0),
-(910300, 'DataItem910300', 1, 0, 0, NULL, 0, 0),
-(910400, 'DataItem910400', 1, 0, 0, NULL, 0, 0),
+(910100, 'DataItem910100', 1, 22000, 6030, NULL, 0, 0),
+(910110, 'DataItem910110', 1, 22000, 6030, NULL, 0, 0),
+(910120, 'DataItem910120', 1, 22000, 6030, NULL, 0, 0),
+(910130, 'DataItem910130', 1, 22000, 6030, NULL, 0, 0),
+(910140, 'DataItem910140', 1, 22000, 6030, NULL, 0, 0),
+(910150, 'DataItem910150', 1, 22000, 6030, NULL, 0, 0),
+(910160, 'DataItem910160', 1, 22000, 6030, NULL, 0, 0),
+(910300, 'DataItem910300', 1, 22000, 6030, NULL, 0, 0),
+(910400, 'DataItem910400', 1, 22000, 6030, NULL, 0, 0),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0, 0),
 (1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0, 0),
 (1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0, 0),
@@ -1395,8 +1396,12 @@ INSERT INTO CostData VALUES
 (25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0, 0),
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0);
-UPDATE CostData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
-UPDATE CostData SET DataValue = 350, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
+UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 503;
+UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 509;
+UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 607;
+UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
+UPDATE CostData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
 UPDATE CostData SET CostCentreID = 202;
 ALTER TABLE CostData ADD COLUMN DataTextReminder TEXT;
 ALTER TABLE CostData ADD COLUMN ComponentCentreID INT DEFAULT 0;
@@ -1527,18 +1532,18 @@ INSERT INTO DataItem511311 VALUES
 (2, 1, 1, 1000000);
 CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem900090Meta VALUES
-(900095, 'massColumn', 'massColumn', 0, 0, 3, 0),
-(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 0, 0, 3, 0),
-(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 0, 0, 3, 0);
+(900095, 'massColumn', 'massColumn', 13000, 4010, 3, 0),
+(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0),
+(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0);
 CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
 INSERT INTO DataItem900090 VALUES
 (1, 0, 1, 1),
 (2, 1000000, 1, 1);
 CREATE TABLE DataItem900120Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem900120Meta VALUES
-(900095, 'massColumn', 'massColumn', 0, 0, 3, 0),
-(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 0, 0, 3, 0),
-(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 0, 0, 3, 0);
+(900095, 'massColumn', 'massColumn', 13000, 4010, 3, 0),
+(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0),
+(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0);
 CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
 INSERT INTO DataItem900120 VALUES
 (1, 0, 1, 1),

@@ -75,6 +75,8 @@ firstunit={int(c.get('QID')):int(c.findtext('AllowedUnits').split(',')[0]) for c
 def unit(expr):
     m=re.match(r'^\(?\s*(?:\(QUnitID\)\s*)?(?:\w+\.)*QUnitID\.(\w+)\s*\)?$',expr.strip())
     if m and m.group(1) in qu and qu[m.group(1)] in cat: return (cat[qu[m.group(1)]],qu[m.group(1)])
+    m=re.match(r'^\(QUnitID\)\s*(\d+)$',expr.strip())  # a unit given by its number
+    if m and int(m.group(1)) in cat: return (cat[int(m.group(1))],int(m.group(1)))
     m=re.match(r'^[\w\.]+\[\s*(?:"(\w+)"|(?:\w+\.)*(\w+))\s*\]$',expr.strip())  # read into a value: the unit category its definition gives
     if m: m=re.match(r'(\w+)',m.group(1) or m.group(2))
     if m and qvcat.get(m.group(1)) in firstunit: return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]])
@@ -142,7 +144,7 @@ def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a
 FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares and time shares (%) of the three periods
  ('UNI',33,33,34,33,33,34),('TRI',22,56,22,33,33,34),('User',33,33,34,33,33,34)]}
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days): value and unit
-VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days')}
+VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres')}
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):
@@ -288,7 +290,7 @@ ALL={'glob','offtech','ontech','offcost','oncost'}
 for n in di:
     d=set()
     for f in itemfiles.get(n,()): d|=filedbs.get(f,set())
-    if n in items and n in bynum: items[n]['dbs']|=d & ALL  # also read by name where its file reads
+    if n in items and n in bynum: items[n]['byname']=(d & ALL)-items[n]['dbs']; items[n]['dbs']|=d & ALL  # also read by name where its file reads, there without a unit
     if n in items: continue
     items[n]={'dbs':(d & ALL) or ALL,'unit':None,'kind':'value'}
 for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultValue: GetItemAsBool(costItem)) hold false as the other flags
@@ -306,7 +308,8 @@ def main_table(tn,db,currency):
         val='NULL' if e['kind']=='table' else '0' if e['kind']=='bool' else '1'
         rows.append('(%d, %s, %s, %d, %d, %s, 0%s)' % (di[n],q(n),val,c,u,q(e.get('table')),', 0' if currency else ''))
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
-    out+=['UPDATE %s SET DataValue = %s, UnitID = %d WHERE enumName = %s;' % (tn,v,qu[u],q(n)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
+    out+=['UPDATE %s SET UnitTypeID = 0, UnitID = 0 WHERE DataID = %d;' % (tn,di[n]) for n,e in sorted(items.items()) if db in e.get('byname',())]
+    out+=['UPDATE %s SET DataValue = %s, UnitTypeID = %d, UnitID = %d WHERE enumName = %s;' % ((tn,v)+unit('QUnitID.'+u)+(q(n),)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
     # a new procurement strategy copies its regions' cost data by cost centre, these columns (040 ContractingStrategy.BuildSqlToUpdateCurrencyValueInMainTable);
     # every item stands in the equipment centre (CostCentresOffshore 3, CostCentresOnshore 202)
     if currency: out+=['UPDATE %s SET CostCentreID = %d;' % (tn,3 if db=='offcost' else 202)]+['ALTER TABLE %s ADD COLUMN %s;' % (tn,c) for c in ('DataTextReminder TEXT','ComponentCentreID INT DEFAULT 0','UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME','DataTypeID INT DEFAULT 0','VersionIn INT DEFAULT 0','VersionOut INT DEFAULT 0','OriginalValue DOUBLE','UserEditComment TEXT','ShowToUser BIT DEFAULT -1','AllowZero BIT DEFAULT -1','AllowNull BIT DEFAULT 0','WorldwideSourcing BIT DEFAULT 0') if ' %s ' % c.split()[0] not in out[0]]

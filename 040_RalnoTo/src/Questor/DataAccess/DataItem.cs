@@ -2653,5 +2653,7 @@ namespace RalnoTo.Questor.DataAccess
         HousingSelected = 2640,
         // Offshore drilling curves (033 Drilling)
         DrillingCurves = 2641,
+        // Deepest water a jack-up rig works in (033 Drilling.CalculateRigType, by Constants_Drilling)
+        DrillingRigDepthLimit = 2642,
     }
 }
