@@ -1349,52 +1349,68 @@ INSERT INTO CostJ5RigCost VALUES
 (2, 1000000, 1);
 CREATE TABLE CostLngTank36NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostLngTank36NiMeta VALUES
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
-CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
 INSERT INTO CostLngTank36Ni VALUES
-(1, 1, 1, 1, 1, 0, 1),
-(2, 1, 1, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE CostLngTank3GMembranePrestressedMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostLngTank3GMembranePrestressedMeta VALUES
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
-CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
 INSERT INTO CostLngTank3GMembranePrestressed VALUES
-(1, 1, 1, 1, 1, 0, 1),
-(2, 1, 1, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE CostLngTank3GMembraneSelfSupportingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostLngTank3GMembraneSelfSupportingMeta VALUES
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
-CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
 INSERT INTO CostLngTank3GMembraneSelfSupporting VALUES
-(1, 1, 1, 1, 1, 0, 1),
-(2, 1, 1, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE CostLngTank9NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostLngTank9NiMeta VALUES
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
-CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
 INSERT INTO CostLngTank9Ni VALUES
-(1, 1, 1, 1, 1, 0, 1),
-(2, 1, 1, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE Cost_pivRiserDiameterSizeFactorTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Cost_pivRiserDiameterSizeFactorTableMeta VALUES
 (307227, 'costDataItemTablePhrase_307227', 'costDataItemTablePhrase_307227', 0, 0, 3, 0),
@@ -1423,8 +1439,8 @@ INSERT INTO DataItem5051Meta VALUES
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
 CREATE TABLE DataItem5051 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
 INSERT INTO DataItem5051 VALUES
-(1, 1, 1, 0),
-(2, 1, 1, 1000000);
+(1, 0, 0, 0),
+(2, 1000000, 1000000, 1000000);
 CREATE TABLE DataItem511311Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem511311Meta VALUES
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
@@ -1432,26 +1448,28 @@ INSERT INTO DataItem511311Meta VALUES
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
 CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
 INSERT INTO DataItem511311 VALUES
-(1, 1, 1, 0),
-(2, 1, 1, 1000000);
+(1, 0, 0, 0),
+(2, 1000000, 1000000, 1000000);
 CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem900090Meta VALUES
-(900095, 'massColumn', 'massColumn', 13000, 4010, 3, 0),
+(900095, 'massColumn_900095', 'massColumn_900095', 13000, 4010, 3, 0),
 (900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0),
+(900125, 'massColumn_900125', 'massColumn_900125', 13000, 4010, 3, 0),
 (900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0);
-CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
+CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn_900095] DOUBLE, [dayRateColumn_900096] DOUBLE, [massColumn_900125] DOUBLE, [dayRateColumn_900126] DOUBLE);
 INSERT INTO DataItem900090 VALUES
-(1, 0, 1, 1),
-(2, 1000000, 1, 1);
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
 CREATE TABLE DataItem900120Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem900120Meta VALUES
-(900095, 'massColumn', 'massColumn', 13000, 4010, 3, 0),
+(900095, 'massColumn_900095', 'massColumn_900095', 13000, 4010, 3, 0),
 (900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0),
+(900125, 'massColumn_900125', 'massColumn_900125', 13000, 4010, 3, 0),
 (900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0);
-CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
+CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn_900095] DOUBLE, [dayRateColumn_900096] DOUBLE, [massColumn_900125] DOUBLE, [dayRateColumn_900126] DOUBLE);
 INSERT INTO DataItem900120 VALUES
-(1, 0, 1, 1),
-(2, 1000000, 1, 1);
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
 CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem9605901Meta VALUES
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
@@ -1459,8 +1477,8 @@ INSERT INTO DataItem9605901Meta VALUES
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
 CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
 INSERT INTO DataItem9605901 VALUES
-(1, 1, 1, 0),
-(2, 1, 1, 1000000);
+(1, 0, 0, 0),
+(2, 1000000, 1000000, 1000000);
 CREATE TABLE FaultTolerantTurbineMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO FaultTolerantTurbineMeta VALUES
 (102403, 'ID', 'ID', 0, 0, 3, 0),
@@ -1490,32 +1508,36 @@ INSERT INTO FaultTolerantTurbineMechanicalDrive VALUES
 (2, 1000000, 'row2', 1000000, 1, 1, 1, 1, 1, 1);
 CREATE TABLE OffshoreInsulationAerogelPipeInPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO OffshoreInsulationAerogelPipeInPipeMeta VALUES
-(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0);
-CREATE TABLE OffshoreInsulationAerogelPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE);
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0),
+(1307, 'OnshoreInsulationWetFoam', 'OnshoreInsulationWetFoam', 1000, 1070, 3, 0);
+CREATE TABLE OffshoreInsulationAerogelPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, [OnshoreInsulationWetFoam] DOUBLE);
 INSERT INTO OffshoreInsulationAerogelPipeInPipe VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 0),
+(2, 1000000, 1000000);
 CREATE TABLE OffshoreInsulationItpPipeInPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO OffshoreInsulationItpPipeInPipeMeta VALUES
-(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0);
-CREATE TABLE OffshoreInsulationItpPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE);
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0),
+(1307, 'OnshoreInsulationWetFoam', 'OnshoreInsulationWetFoam', 1000, 1070, 3, 0);
+CREATE TABLE OffshoreInsulationItpPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, [OnshoreInsulationWetFoam] DOUBLE);
 INSERT INTO OffshoreInsulationItpPipeInPipe VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 0),
+(2, 1000000, 1000000);
 CREATE TABLE OffshoreInsulationPufPipeInPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO OffshoreInsulationPufPipeInPipeMeta VALUES
-(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0);
-CREATE TABLE OffshoreInsulationPufPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE);
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0),
+(1307, 'OnshoreInsulationWetFoam', 'OnshoreInsulationWetFoam', 1000, 1070, 3, 0);
+CREATE TABLE OffshoreInsulationPufPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, [OnshoreInsulationWetFoam] DOUBLE);
 INSERT INTO OffshoreInsulationPufPipeInPipe VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 0),
+(2, 1000000, 1000000);
 CREATE TABLE OffshoreInsulationWetFoamMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO OffshoreInsulationWetFoamMeta VALUES
-(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0);
-CREATE TABLE OffshoreInsulationWetFoam (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE);
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0),
+(1307, 'OnshoreInsulationWetFoam', 'OnshoreInsulationWetFoam', 1000, 1070, 3, 0);
+CREATE TABLE OffshoreInsulationWetFoam (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, [OnshoreInsulationWetFoam] DOUBLE);
 INSERT INTO OffshoreInsulationWetFoam VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 0),
+(2, 1000000, 1000000);
 CREATE TABLE OffshorePipelinesPriceMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO OffshorePipelinesPriceMeta VALUES
 (1247, 'OffshorePipelinesCarbonSteelPipeDiameter', 'OffshorePipelinesCarbonSteelPipeDiameter', 1000, 1070, 3, 0),
@@ -1644,8 +1666,8 @@ INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0);
 CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE);
 INSERT INTO TabPRControlCommPowerDemand VALUES
-(1, 0, 1, 1, 1, 0, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1);
+(1, 0, 1, 1, 1, 0, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1000000, 1000000, 1, 1, 1);
 CREATE TABLE TabPRSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPRSafetyMeta VALUES
 (102037, 'FirefightingSystemArea_m2', 'FirefightingSystemArea_m2', 6000, 2000, 3, 0),
@@ -1697,8 +1719,8 @@ INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0);
 CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE);
 INSERT INTO TabTFControlCommPowerDemand VALUES
-(1, 1, 1, 1, 1, 0),
-(2, 1, 1, 1, 1, 1000000);
+(1, 1, 1, 0, 1, 0),
+(2, 1, 1, 1000000, 1, 1000000);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
 (100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0),
@@ -1892,8 +1914,8 @@ INSERT INTO tblPFManifoldMassBLCMeta VALUES
 (23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0);
 CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE);
 INSERT INTO tblPFManifoldMassBLC VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+(1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1),
+(2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1);
 CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPLOnStationSafetyMeta VALUES
 (102149, 'AddWorstCasePerKm2', 'AddWorstCasePerKm2', 6000, 2000, 3, 0),
@@ -1973,19 +1995,26 @@ INSERT INTO tblRtfOnAirSeparationUnitSize VALUES
 (2, 1, 1000000, 1, 1, 1);
 CREATE TABLE tblRtfOnLoadControlTypeMinMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadControlTypeMinMeta VALUES
+(100626, 'Time01_MinODInches', 'Time01_MinODInches', 0, 0, 3, 0),
 (100627, 'Time19_MaxODInches', 'Time19_MaxODInches', 0, 0, 3, 0),
+(100628, 'Time02_MinODInches', 'Time02_MinODInches', 0, 0, 3, 0),
 (100629, 'Time20_MaxODInches', 'Time20_MaxODInches', 0, 0, 3, 0),
+(100630, 'Time03_MinODInches', 'Time03_MinODInches', 0, 0, 3, 0),
 (100631, 'Time21_MaxODInches', 'Time21_MaxODInches', 0, 0, 3, 0),
+(100632, 'Time04_MinODInches', 'Time04_MinODInches', 0, 0, 3, 0),
 (100633, 'Time22_MaxODInches', 'Time22_MaxODInches', 0, 0, 3, 0),
+(100634, 'Time06_MinODInches', 'Time06_MinODInches', 0, 0, 3, 0),
 (100635, 'Time24_MaxODInches', 'Time24_MaxODInches', 0, 0, 3, 0),
+(100636, 'Time07_MinODInches', 'Time07_MinODInches', 0, 0, 3, 0),
 (100637, 'Time25_MaxODInches', 'Time25_MaxODInches', 0, 0, 3, 0),
 (100879, 'Medium_100879', 'Medium_100879', 0, 0, 3, 0),
+(100880, 'Low_100880', 'Low_100880', 0, 0, 3, 0),
 (100881, 'Medium_100881', 'Medium_100881', 0, 0, 3, 0),
-(100882, 'Low', 'Low', 0, 0, 3, 0);
-CREATE TABLE tblRtfOnLoadControlTypeMin (LookUpRowID INT, [Time19_MaxODInches] DOUBLE, [Time20_MaxODInches] DOUBLE, [Time21_MaxODInches] DOUBLE, [Time22_MaxODInches] DOUBLE, [Time24_MaxODInches] DOUBLE, [Time25_MaxODInches] DOUBLE, [Medium_100879] DOUBLE, [Medium_100881] DOUBLE, [Low] DOUBLE);
+(100882, 'Low_100882', 'Low_100882', 0, 0, 3, 0);
+CREATE TABLE tblRtfOnLoadControlTypeMin (LookUpRowID INT, [Time01_MinODInches] DOUBLE, [Time19_MaxODInches] DOUBLE, [Time02_MinODInches] DOUBLE, [Time20_MaxODInches] DOUBLE, [Time03_MinODInches] DOUBLE, [Time21_MaxODInches] DOUBLE, [Time04_MinODInches] DOUBLE, [Time22_MaxODInches] DOUBLE, [Time06_MinODInches] DOUBLE, [Time24_MaxODInches] DOUBLE, [Time07_MinODInches] DOUBLE, [Time25_MaxODInches] DOUBLE, [Medium_100879] DOUBLE, [Low_100880] DOUBLE, [Medium_100881] DOUBLE, [Low_100882] DOUBLE);
 INSERT INTO tblRtfOnLoadControlTypeMin VALUES
-(1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
-(2, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 0, 1, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1000000, 1, 1);
 CREATE TABLE tblRtfOnLoadFlowLineMinMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadFlowLineMinMaxMeta VALUES
 (100876, 'Material01_MinInchesDiameter', 'Material01_MinInchesDiameter', 1000, 1070, 3, 0),

@@ -2337,24 +2337,26 @@ INSERT INTO LookupTableMainStructureWeight VALUES
 (2, 1, 1, 1, 1000000, 1, 1);
 CREATE TABLE Op_PlatDevLearningPPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Op_PlatDevLearningPPMeta VALUES
-(102024, 'Learn', 'Learn', 0, 0, 3, 0),
+(102024, 'Learn_102024', 'Learn_102024', 0, 0, 3, 0),
 (102025, 'NumberOfWellsPerRig_102025', 'NumberOfWellsPerRig_102025', 0, 0, 3, 0),
 (102026, 'NumberOfWellsPerRig_102026', 'NumberOfWellsPerRig_102026', 0, 0, 3, 0),
+(102118, 'Learn_102118', 'Learn_102118', 0, 0, 3, 0),
 (102119, 'Number', 'Number', 0, 0, 3, 0);
-CREATE TABLE Op_PlatDevLearningPP (LookUpRowID INT, [Learn] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Number] DOUBLE);
+CREATE TABLE Op_PlatDevLearningPP (LookUpRowID INT, [Learn_102024] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Learn_102118] DOUBLE, [Number] DOUBLE);
 INSERT INTO Op_PlatDevLearningPP VALUES
-(1, 0, 1, 1, 1),
-(2, 1000000, 1, 1, 1);
+(1, 0, 1, 1, 0, 1),
+(2, 1000000, 1, 1, 1000000, 1);
 CREATE TABLE PPDrillDevMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO PPDrillDevMeta VALUES
-(102024, 'Learn', 'Learn', 0, 0, 3, 0),
+(102024, 'Learn_102024', 'Learn_102024', 0, 0, 3, 0),
 (102025, 'NumberOfWellsPerRig_102025', 'NumberOfWellsPerRig_102025', 0, 0, 3, 0),
 (102026, 'NumberOfWellsPerRig_102026', 'NumberOfWellsPerRig_102026', 0, 0, 3, 0),
+(102118, 'Learn_102118', 'Learn_102118', 0, 0, 3, 0),
 (102119, 'Number', 'Number', 0, 0, 3, 0);
-CREATE TABLE PPDrillDev (LookUpRowID INT, [Learn] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Number] DOUBLE);
+CREATE TABLE PPDrillDev (LookUpRowID INT, [Learn_102024] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Learn_102118] DOUBLE, [Number] DOUBLE);
 INSERT INTO PPDrillDev VALUES
-(1, 0, 1, 1, 1),
-(2, 1000000, 1, 1, 1);
+(1, 0, 1, 1, 0, 1),
+(2, 1000000, 1, 1, 1000000, 1);
 CREATE TABLE PhysicalPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO PhysicalPropertiesMeta VALUES
 (100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
@@ -2391,14 +2393,16 @@ INSERT INTO TabPLMaterialProperties VALUES
 (2, 1000000, 1, 1, 1);
 CREATE TABLE TabPPDRPlatDevCompleteMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPPDRPlatDevCompleteMeta VALUES
+(100988, 'Depth_100988', 'Depth_100988', 1000, 1000, 3, 0),
 (100989, 'Duration_100989', 'Duration_100989', 22000, 6030, 3, 0),
+(100990, 'Depth_100990', 'Depth_100990', 1000, 1000, 3, 0),
 (100991, 'Duration_100991', 'Duration_100991', 22000, 6030, 3, 0),
-(100992, 'Depth', 'Depth', 1000, 1000, 3, 0),
+(100992, 'Depth_100992', 'Depth_100992', 1000, 1000, 3, 0),
 (100993, 'Duration_100993', 'Duration_100993', 22000, 6030, 3, 0);
-CREATE TABLE TabPPDRPlatDevComplete (LookUpRowID INT, [Duration_100989] DOUBLE, [Duration_100991] DOUBLE, [Depth] DOUBLE, [Duration_100993] DOUBLE);
+CREATE TABLE TabPPDRPlatDevComplete (LookUpRowID INT, [Depth_100988] DOUBLE, [Duration_100989] DOUBLE, [Depth_100990] DOUBLE, [Duration_100991] DOUBLE, [Depth_100992] DOUBLE, [Duration_100993] DOUBLE);
 INSERT INTO TabPPDRPlatDevComplete VALUES
-(1, 1, 1, 0, 1),
-(2, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE TabPRControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (102031, 'PRTableIndependentVariableUnit', 'PRTableIndependentVariableUnit', 37000, 20130, 3, 0),
@@ -2412,8 +2416,8 @@ INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0);
 CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE);
 INSERT INTO TabPRControlCommPowerDemand VALUES
-(1, 0, 1, 1, 1, 0, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1);
+(1, 0, 1, 1, 1, 0, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1000000, 1000000, 1, 1, 1);
 CREATE TABLE TabPRSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPRSafetyMeta VALUES
 (102037, 'FirefightingSystemArea_m2', 'FirefightingSystemArea_m2', 6000, 2000, 3, 0),
@@ -2483,8 +2487,8 @@ INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0);
 CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE);
 INSERT INTO TabTFControlCommPowerDemand VALUES
-(1, 1, 1, 1, 1, 0),
-(2, 1, 1, 1, 1, 1000000);
+(1, 1, 1, 0, 1, 0),
+(2, 1, 1, 1000000, 1, 1000000);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
 (100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0),
@@ -2775,8 +2779,8 @@ INSERT INTO tblPFManifoldMassBLCMeta VALUES
 (23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0);
 CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE);
 INSERT INTO tblPFManifoldMassBLC VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+(1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1),
+(2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1);
 CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPLOnStationSafetyMeta VALUES
 (102149, 'AddWorstCasePerKm2', 'AddWorstCasePerKm2', 6000, 2000, 3, 0),

@@ -1034,14 +1034,17 @@ INSERT INTO CollapseFactorPerMaterial VALUES
 (2, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE DataItem300100Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem300100Meta VALUES
-(5030101, 'diameterColumn', 'diameterColumn', 1000, 1070, 3, 0),
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0),
 (5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0),
 (5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0),
 (5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0),
 (5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0),
 (5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0),
 (5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0),
 (5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0),
 (5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0),
 (5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0),
 (5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0),
@@ -1070,6 +1073,7 @@ INSERT INTO DataItem300100Meta VALUES
 (5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0),
 (5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0),
 (5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0),
 (5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0),
 (5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0),
 (5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0),
@@ -1080,20 +1084,23 @@ INSERT INTO DataItem300100Meta VALUES
 (5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0),
 (5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0),
 (5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0);
-CREATE TABLE DataItem300100 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+CREATE TABLE DataItem300100 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
 INSERT INTO DataItem300100 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE DataItem300200Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem300200Meta VALUES
-(5030101, 'diameterColumn', 'diameterColumn', 1000, 1070, 3, 0),
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0),
 (5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0),
 (5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0),
 (5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0),
 (5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0),
 (5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0),
 (5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0),
 (5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0),
 (5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0),
 (5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0),
 (5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0),
@@ -1122,6 +1129,7 @@ INSERT INTO DataItem300200Meta VALUES
 (5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0),
 (5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0),
 (5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0),
 (5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0),
 (5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0),
 (5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0),
@@ -1132,20 +1140,23 @@ INSERT INTO DataItem300200Meta VALUES
 (5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0),
 (5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0),
 (5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0);
-CREATE TABLE DataItem300200 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+CREATE TABLE DataItem300200 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
 INSERT INTO DataItem300200 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE DataItem300300Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem300300Meta VALUES
-(5030101, 'diameterColumn', 'diameterColumn', 1000, 1070, 3, 0),
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0),
 (5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0),
 (5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0),
 (5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0),
 (5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0),
 (5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0),
 (5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0),
 (5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0),
 (5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0),
 (5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0),
 (5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0),
@@ -1174,6 +1185,7 @@ INSERT INTO DataItem300300Meta VALUES
 (5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0),
 (5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0),
 (5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0),
 (5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0),
 (5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0),
 (5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0),
@@ -1184,20 +1196,23 @@ INSERT INTO DataItem300300Meta VALUES
 (5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0),
 (5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0),
 (5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0);
-CREATE TABLE DataItem300300 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+CREATE TABLE DataItem300300 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
 INSERT INTO DataItem300300 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE DataItem300400Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem300400Meta VALUES
-(5030101, 'diameterColumn', 'diameterColumn', 1000, 1070, 3, 0),
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0),
 (5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0),
 (5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0),
 (5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0),
 (5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0),
 (5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0),
 (5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0),
 (5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0),
 (5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0),
 (5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0),
 (5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0),
@@ -1226,6 +1241,7 @@ INSERT INTO DataItem300400Meta VALUES
 (5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0),
 (5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0),
 (5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0),
 (5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0),
 (5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0),
 (5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0),
@@ -1236,20 +1252,23 @@ INSERT INTO DataItem300400Meta VALUES
 (5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0),
 (5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0),
 (5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0);
-CREATE TABLE DataItem300400 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+CREATE TABLE DataItem300400 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
 INSERT INTO DataItem300400 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE DataItem300500Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem300500Meta VALUES
-(5030101, 'diameterColumn', 'diameterColumn', 1000, 1070, 3, 0),
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0),
 (5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0),
 (5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0),
 (5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0),
 (5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0),
 (5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0),
 (5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0),
 (5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0),
 (5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0),
 (5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0),
 (5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0),
@@ -1278,6 +1297,7 @@ INSERT INTO DataItem300500Meta VALUES
 (5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0),
 (5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0),
 (5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0),
 (5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0),
 (5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0),
 (5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0),
@@ -1288,10 +1308,10 @@ INSERT INTO DataItem300500Meta VALUES
 (5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0),
 (5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0),
 (5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0);
-CREATE TABLE DataItem300500 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
+CREATE TABLE DataItem300500 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE);
 INSERT INTO DataItem300500 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE DownloadLinePipeSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DownloadLinePipeSizeMeta VALUES
 (5030160, 'equationId1', 'equationId1', 0, 0, 3, 0),
@@ -1303,7 +1323,10 @@ INSERT INTO DownloadLinePipeSize VALUES
 (2, 1000000, 1, 1);
 CREATE TABLE ExplorationWellsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO ExplorationWellsMeta VALUES
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
@@ -1326,10 +1349,10 @@ INSERT INTO ExplorationWellsMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
-CREATE TABLE ExplorationWells (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+CREATE TABLE ExplorationWells (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
 INSERT INTO ExplorationWells VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE GlobalMooring_CurrentFactorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO GlobalMooring_CurrentFactorMeta VALUES
 (5000000, 'EnvironmentalLookupCol', 'EnvironmentalLookupCol', 44000, 26030, 3, 0),
@@ -1466,7 +1489,10 @@ INSERT INTO PhysicalProperties VALUES
 (2, 1000000, 1, 1, 1, 1, 1);
 CREATE TABLE PlatformDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO PlatformDrillingMeta VALUES
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
@@ -1489,13 +1515,16 @@ INSERT INTO PlatformDrillingMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
-CREATE TABLE PlatformDrilling (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+CREATE TABLE PlatformDrilling (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
 INSERT INTO PlatformDrilling VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE PlatformWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO PlatformWorkoverMeta VALUES
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
@@ -1518,10 +1547,10 @@ INSERT INTO PlatformWorkoverMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
-CREATE TABLE PlatformWorkover (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+CREATE TABLE PlatformWorkover (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
 INSERT INTO PlatformWorkover VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE Power_OffshoreTransformerElectricPropulsionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Power_OffshoreTransformerElectricPropulsionMeta VALUES
 (1557, 'Power_OffshoreTransformerElectricPropulsion', 'Power_OffshoreTransformerElectricPropulsion', 15000, 7020, 3, 0),
@@ -1566,7 +1595,10 @@ INSERT INTO ScheduleItem VALUES
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE SubseaDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO SubseaDrillingMeta VALUES
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
@@ -1589,13 +1621,16 @@ INSERT INTO SubseaDrillingMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
-CREATE TABLE SubseaDrilling (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+CREATE TABLE SubseaDrilling (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
 INSERT INTO SubseaDrilling VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE SubseaWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO SubseaWorkoverMeta VALUES
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0),
@@ -1618,10 +1653,10 @@ INSERT INTO SubseaWorkoverMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0);
-CREATE TABLE SubseaWorkover (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
+CREATE TABLE SubseaWorkover (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE);
 INSERT INTO SubseaWorkover VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 CREATE TABLE TGD_601010_PumpMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TGD_601010_PumpMeta VALUES
 (2277, 'TGD_601011_Power', 'TGD_601011_Power', 15000, 7010, 3, 0),
@@ -1717,8 +1752,8 @@ INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0);
 CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE);
 INSERT INTO TabPRControlCommPowerDemand VALUES
-(1, 0, 1, 1, 1, 0, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1);
+(1, 0, 1, 1, 1, 0, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1000000, 1000000, 1, 1, 1);
 CREATE TABLE TabPROilTransferPumpingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPROilTransferPumpingMeta VALUES
 (622450, 'kW', 'kW', 0, 0, 3, 0),
@@ -1783,8 +1818,8 @@ INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0);
 CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE);
 INSERT INTO TabTFControlCommPowerDemand VALUES
-(1, 1, 1, 1, 1, 0),
-(2, 1, 1, 1, 1, 1000000);
+(1, 1, 1, 0, 1, 0),
+(2, 1, 1, 1000000, 1, 1000000);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
 (100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0),
@@ -2023,8 +2058,8 @@ INSERT INTO tblPFManifoldMassBLCMeta VALUES
 (23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0);
 CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE);
 INSERT INTO tblPFManifoldMassBLC VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+(1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1),
+(2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1);
 CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPLOnStationSafetyMeta VALUES
 (102149, 'AddWorstCasePerKm2', 'AddWorstCasePerKm2', 6000, 2000, 3, 0),
@@ -2240,13 +2275,16 @@ CREATE TABLE tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSizeMeta (EnumVal
 INSERT INTO tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSizeMeta VALUES
 (100778, 'TimePerLngStorage09_RefLngStorage9NiVolume', 'TimePerLngStorage09_RefLngStorage9NiVolume', 9000, 16000, 3, 0),
 (100779, 'TimePerLngStorage15_ConstructionTime9Ni', 'TimePerLngStorage15_ConstructionTime9Ni', 22000, 6050, 3, 0),
+(100780, 'TimePerLngStorage10_RefLngStorage36NiVolume', 'TimePerLngStorage10_RefLngStorage36NiVolume', 9000, 16000, 3, 0),
 (100781, 'TimePerLngStorage16_ConstructionTime36Ni', 'TimePerLngStorage16_ConstructionTime36Ni', 22000, 6050, 3, 0),
+(100782, 'TimePerLngStorage11_RefLngStorage3GMembranePrestressedVolume', 'TimePerLngStorage11_RefLngStorage3GMembranePrestressedVolume', 9000, 16000, 3, 0),
 (100783, 'TimePerLngStorage17_ConstructionTime3GMembranePrestressed', 'TimePerLngStorage17_ConstructionTime3GMembranePrestressed', 22000, 6050, 3, 0),
+(100784, 'TimePerLngStorage12_RefLngStorage3GMembraneSelfSupportingVolume', 'TimePerLngStorage12_RefLngStorage3GMembraneSelfSupportingVolume', 9000, 16000, 3, 0),
 (100785, 'TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting', 'TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting', 22000, 6050, 3, 0);
-CREATE TABLE tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize (LookUpRowID INT, [TimePerLngStorage09_RefLngStorage9NiVolume] DOUBLE, [TimePerLngStorage15_ConstructionTime9Ni] DOUBLE, [TimePerLngStorage16_ConstructionTime36Ni] DOUBLE, [TimePerLngStorage17_ConstructionTime3GMembranePrestressed] DOUBLE, [TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting] DOUBLE);
+CREATE TABLE tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize (LookUpRowID INT, [TimePerLngStorage09_RefLngStorage9NiVolume] DOUBLE, [TimePerLngStorage15_ConstructionTime9Ni] DOUBLE, [TimePerLngStorage10_RefLngStorage36NiVolume] DOUBLE, [TimePerLngStorage16_ConstructionTime36Ni] DOUBLE, [TimePerLngStorage11_RefLngStorage3GMembranePrestressedVolume] DOUBLE, [TimePerLngStorage17_ConstructionTime3GMembranePrestressed] DOUBLE, [TimePerLngStorage12_RefLngStorage3GMembraneSelfSupportingVolume] DOUBLE, [TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting] DOUBLE);
 INSERT INTO tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize VALUES
-(1, 0, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE tblRtfOnMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnMassBLCMeta VALUES
 (100975, 'IndependentVariableName', 'IndependentVariableName', 99000, 67080, 3, 0),
@@ -2366,11 +2404,12 @@ INSERT INTO tblSSScheduleTXFixedMeta VALUES
 (100660, 'NotExist_100660', 'NotExist_100660', 22000, 6050, 3, 0),
 (100661, 'tblSSScheduleFloatEngDesClosed', 'tblSSScheduleFloatEngDesClosed', 22000, 6050, 3, 0),
 (100662, 'tblSSScheduleFloatDrill', 'tblSSScheduleFloatDrill', 22000, 6050, 3, 0),
-(100663, 'tblSSScheduleFloatComplete', 'tblSSScheduleFloatComplete', 22000, 6050, 3, 0);
-CREATE TABLE tblSSScheduleTXFixed (LookUpRowID INT, [NotExist_100565] DOUBLE, [tblSSScheduleFixedEngDesClosed] DOUBLE, [tblSSScheduleFixedDrill] DOUBLE, [tblSSScheduleFixedComplete] DOUBLE, [tblSSScheduleFixedLagScheduleEngDesClosed] DOUBLE, [tblSSScheduleFixedLagScheduleDrill] DOUBLE, [tblSSScheduleFixedLagScheduleComplete] DOUBLE, [tblSSScheduleFixedLagScheduleInstall] DOUBLE, [tblSSScheduleFixedLagScheduleTieIn] DOUBLE, [NInstall_FixedSub] DOUBLE, [NotExist_100660] DOUBLE, [tblSSScheduleFloatEngDesClosed] DOUBLE, [tblSSScheduleFloatDrill] DOUBLE, [tblSSScheduleFloatComplete] DOUBLE);
+(100663, 'tblSSScheduleFloatComplete', 'tblSSScheduleFloatComplete', 22000, 6050, 3, 0),
+(100669, 'NInstall_FloatSub', 'NInstall_FloatSub', 0, 0, 3, 0);
+CREATE TABLE tblSSScheduleTXFixed (LookUpRowID INT, [NotExist_100565] DOUBLE, [tblSSScheduleFixedEngDesClosed] DOUBLE, [tblSSScheduleFixedDrill] DOUBLE, [tblSSScheduleFixedComplete] DOUBLE, [tblSSScheduleFixedLagScheduleEngDesClosed] DOUBLE, [tblSSScheduleFixedLagScheduleDrill] DOUBLE, [tblSSScheduleFixedLagScheduleComplete] DOUBLE, [tblSSScheduleFixedLagScheduleInstall] DOUBLE, [tblSSScheduleFixedLagScheduleTieIn] DOUBLE, [NInstall_FixedSub] DOUBLE, [NotExist_100660] DOUBLE, [tblSSScheduleFloatEngDesClosed] DOUBLE, [tblSSScheduleFloatDrill] DOUBLE, [tblSSScheduleFloatComplete] DOUBLE, [NInstall_FloatSub] DOUBLE);
 INSERT INTO tblSSScheduleTXFixed VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1);
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1000000);
 CREATE TABLE tblScheduleActivityCostDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblScheduleActivityCostDistributionMeta VALUES
 (100670, 'Code', 'Code', 0, 0, 3, 0),

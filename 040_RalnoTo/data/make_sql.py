@@ -206,6 +206,7 @@ def one_call(it,a,name,m,s=None,pos=None):
             for cn,cid in enums[mc[0]].items():
                 if cid!=mc[2]: setcol((mc[0],cn,cid),'DOUBLE',ru)
         if mc: t.setdefault('match',set()).add(mc[2])
+        for x in cols_of(a[2],s)[1:] if len(a)>2 else (): setcol(x,'TEXT' if strmatch else 'DOUBLE',su); t['match'].add(x[2])  # a match column variable given more ids: each
 propcache={}
 def expand(a,s,pos):  # arguments given by properties of the file (return x; or c ? x : y): one argument list per class and branch
     if s not in propcache:

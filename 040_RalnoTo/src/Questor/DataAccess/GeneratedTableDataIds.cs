@@ -357,7 +357,7 @@ namespace RalnoTo.Questor.DataAccess
         // The same ids under the names that other callers use; new ids where no member matches.
         Depth = DROn_DrillDepth,
         EstimatedDaysPerWell = DROn_DrillTime,
-        Learn = 102024,
+        Learn = 102118,
         Number = 102119,
     }
     public enum tblDROnScheduleLinks
