@@ -145,9 +145,9 @@ namespace RalnoTo.Questor.Domain.Component
                 isLNGPlant = false;
             }
 
-            this._qPropTE.CreateProperty("ConfigurationGenerated", QValueType.Text).Parse(false);
-            this._qPropTE.CreateProperty("IsOffshore", QValueType.Text);
-            this._qPropTE.CreateProperty("IsLNGPlant", QValueType.Text);
+            this._qPropTE.CreateProperty("ConfigurationGenerated", QValueType.Boolean).Parse(false);
+            this._qPropTE.CreateProperty("IsOffshore", QValueType.Boolean);
+            this._qPropTE.CreateProperty("IsLNGPlant", QValueType.Boolean);
 
             // The same validator instance is shared with the test separator "Pressure" property
             // further down. A pressure below 1 atm is reported as an error on both properties.
@@ -226,7 +226,7 @@ namespace RalnoTo.Questor.Domain.Component
             // not null.
             this._qPropTE.CreateProperty("TotalPower", QValueType.Real, QUnitCategoryID.PowerSmall).Parse(0, QUnitID.Mechanical_power_Megawatts);
 
-            this._qPropTE.CreateProperty("ComponentLocked", QValueType.Text);
+            this._qPropTE.CreateProperty("ComponentLocked", QValueType.Boolean);
             // Starts unlocked. Insert, move, remove and toggle operations set it to true, and that
             // stops Calculate from regenerating the configuration.
             this._qPropTE["ComponentLocked"].Parse(false);
