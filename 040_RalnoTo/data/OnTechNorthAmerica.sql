@@ -96,6 +96,7 @@ INSERT INTO TechnicalData VALUES
 (98, 'BULK_TerminalStorageAtmosphericOthers', 1, 0, 0, NULL, 0),
 (99, 'BULK_TerminalStorageAtmosphericPiping', 1, 0, 0, NULL, 0),
 (100, 'BULK_TerminalStorageAtmosphericSteelworks', 1, 0, 0, NULL, 0),
+(101, 'BULK_TerminalStoragePressurisedElectrical', 1, 0, 0, NULL, 0),
 (102, 'BULK_TerminalStoragePressurisedInstruments', 1, 0, 0, NULL, 0),
 (103, 'BULK_TerminalStoragePressurisedOthers', 1, 0, 0, NULL, 0),
 (104, 'BULK_TerminalStoragePressurisedPiping', 1, 0, 0, NULL, 0),
@@ -103,6 +104,8 @@ INSERT INTO TechnicalData VALUES
 (106, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Electrical', 1, 0, 0, NULL, 0),
 (107, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Instruments', 1, 0, 0, NULL, 0),
 (108, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Others', 1, 0, 0, NULL, 0),
+(109, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 1, 0, 0, NULL, 0),
+(110, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 1, 73000, 50000, NULL, 0),
 (111, 'BULK_TerminalUtilities_ClosedDrains_Electrical', 1, 0, 0, NULL, 0),
 (112, 'BULK_TerminalUtilities_ClosedDrains_Instruments', 1, 0, 0, NULL, 0),
 (113, 'BULK_TerminalUtilities_ClosedDrains_Others', 1, 0, 0, NULL, 0),
@@ -179,7 +182,7 @@ INSERT INTO TechnicalData VALUES
 (196, 'CardUserDefineMaterialCostFreightPercent', 1, 0, 0, NULL, 0),
 (197, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 1, 0, 0, NULL, 0),
 (204, 'ChemicalDosageTopsideOilProcessing', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
-(205, 'ChemicalDosageTopsideOther', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
+(205, 'ChemicalDosageTopsideOther', NULL, 38000, 21000, 'tblUtilitiesChemicalInjection', 0),
 (206, 'ChemicalDosageTopsideSubsea', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
 (207, 'ChemicalDosageTopsideWaterInjection', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0),
 (209, 'ChemicalInjection_StorageTables', NULL, 0, 0, 'TabTFSafety', 0),
@@ -1411,7 +1414,8 @@ INSERT INTO TechnicalData VALUES
 (2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0),
 (2641, 'DrillingCurves', NULL, 0, 0, 'tblDrillingCurves', 0),
-(15501, 'DataItem15501', 1, 0, 0, NULL, 0),
+(2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0),
+(15501, 'DataItem15501', 1, 1000, 1000, NULL, 0),
 (30009, 'DataItem30009', 1, 0, 0, NULL, 0),
 (30101, 'DataItem30101', 1, 0, 0, NULL, 0),
 (30111, 'DataItem30111', 1, 0, 0, NULL, 0),
@@ -2286,6 +2290,12 @@ INSERT INTO TechnicalData VALUES
 (30118501, 'DataItem30118501', 1, 0, 0, NULL, 0),
 (33330631, 'DataItem33330631', 1, 0, 0, NULL, 0),
 (33330661, 'DataItem33330661', 1, 0, 0, NULL, 0);
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 101;
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 109;
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 110;
+UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
 CREATE TABLE DecommMrtIsoValuesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DecommMrtIsoValuesMeta VALUES
 (695, 'DecommMrtCleanChemicalFactor', 'DecommMrtCleanChemicalFactor', 48000, 27010, 3, 0),
@@ -2327,24 +2337,26 @@ INSERT INTO LookupTableMainStructureWeight VALUES
 (2, 1, 1, 1, 1000000, 1, 1);
 CREATE TABLE Op_PlatDevLearningPPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Op_PlatDevLearningPPMeta VALUES
-(102024, 'Learn', 'Learn', 0, 0, 3, 0),
+(102024, 'Learn_102024', 'Learn_102024', 0, 0, 3, 0),
 (102025, 'NumberOfWellsPerRig_102025', 'NumberOfWellsPerRig_102025', 0, 0, 3, 0),
 (102026, 'NumberOfWellsPerRig_102026', 'NumberOfWellsPerRig_102026', 0, 0, 3, 0),
+(102118, 'Learn_102118', 'Learn_102118', 0, 0, 3, 0),
 (102119, 'Number', 'Number', 0, 0, 3, 0);
-CREATE TABLE Op_PlatDevLearningPP (LookUpRowID INT, [Learn] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Number] DOUBLE);
+CREATE TABLE Op_PlatDevLearningPP (LookUpRowID INT, [Learn_102024] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Learn_102118] DOUBLE, [Number] DOUBLE);
 INSERT INTO Op_PlatDevLearningPP VALUES
-(1, 0, 1, 1, 1),
-(2, 1000000, 1, 1, 1);
+(1, 0, 1, 1, 0, 1),
+(2, 1000000, 1, 1, 1000000, 1);
 CREATE TABLE PPDrillDevMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO PPDrillDevMeta VALUES
-(102024, 'Learn', 'Learn', 0, 0, 3, 0),
+(102024, 'Learn_102024', 'Learn_102024', 0, 0, 3, 0),
 (102025, 'NumberOfWellsPerRig_102025', 'NumberOfWellsPerRig_102025', 0, 0, 3, 0),
 (102026, 'NumberOfWellsPerRig_102026', 'NumberOfWellsPerRig_102026', 0, 0, 3, 0),
+(102118, 'Learn_102118', 'Learn_102118', 0, 0, 3, 0),
 (102119, 'Number', 'Number', 0, 0, 3, 0);
-CREATE TABLE PPDrillDev (LookUpRowID INT, [Learn] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Number] DOUBLE);
+CREATE TABLE PPDrillDev (LookUpRowID INT, [Learn_102024] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Learn_102118] DOUBLE, [Number] DOUBLE);
 INSERT INTO PPDrillDev VALUES
-(1, 0, 1, 1, 1),
-(2, 1000000, 1, 1, 1);
+(1, 0, 1, 1, 0, 1),
+(2, 1000000, 1, 1, 1000000, 1);
 CREATE TABLE PhysicalPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO PhysicalPropertiesMeta VALUES
 (100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
@@ -2381,14 +2393,16 @@ INSERT INTO TabPLMaterialProperties VALUES
 (2, 1000000, 1, 1, 1);
 CREATE TABLE TabPPDRPlatDevCompleteMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPPDRPlatDevCompleteMeta VALUES
+(100988, 'Depth_100988', 'Depth_100988', 1000, 1000, 3, 0),
 (100989, 'Duration_100989', 'Duration_100989', 22000, 6030, 3, 0),
+(100990, 'Depth_100990', 'Depth_100990', 1000, 1000, 3, 0),
 (100991, 'Duration_100991', 'Duration_100991', 22000, 6030, 3, 0),
-(100992, 'Depth', 'Depth', 1000, 1000, 3, 0),
+(100992, 'Depth_100992', 'Depth_100992', 1000, 1000, 3, 0),
 (100993, 'Duration_100993', 'Duration_100993', 22000, 6030, 3, 0);
-CREATE TABLE TabPPDRPlatDevComplete (LookUpRowID INT, [Duration_100989] DOUBLE, [Duration_100991] DOUBLE, [Depth] DOUBLE, [Duration_100993] DOUBLE);
+CREATE TABLE TabPPDRPlatDevComplete (LookUpRowID INT, [Depth_100988] DOUBLE, [Duration_100989] DOUBLE, [Depth_100990] DOUBLE, [Duration_100991] DOUBLE, [Depth_100992] DOUBLE, [Duration_100993] DOUBLE);
 INSERT INTO TabPPDRPlatDevComplete VALUES
-(1, 1, 1, 0, 1),
-(2, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE TabPRControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (102031, 'PRTableIndependentVariableUnit', 'PRTableIndependentVariableUnit', 37000, 20130, 3, 0),
@@ -2402,8 +2416,8 @@ INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0);
 CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE);
 INSERT INTO TabPRControlCommPowerDemand VALUES
-(1, 0, 1, 1, 1, 0, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1);
+(1, 0, 1, 1, 1, 0, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1000000, 1000000, 1, 1, 1);
 CREATE TABLE TabPRSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPRSafetyMeta VALUES
 (102037, 'FirefightingSystemArea_m2', 'FirefightingSystemArea_m2', 6000, 2000, 3, 0),
@@ -2473,8 +2487,8 @@ INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0);
 CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE);
 INSERT INTO TabTFControlCommPowerDemand VALUES
-(1, 1, 1, 1, 1, 0),
-(2, 1, 1, 1, 1, 1000000);
+(1, 1, 1, 0, 1, 0),
+(2, 1, 1, 1000000, 1, 1000000);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
 (100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0),
@@ -2765,8 +2779,8 @@ INSERT INTO tblPFManifoldMassBLCMeta VALUES
 (23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0);
 CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE);
 INSERT INTO tblPFManifoldMassBLC VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+(1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1),
+(2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1);
 CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPLOnStationSafetyMeta VALUES
 (102149, 'AddWorstCasePerKm2', 'AddWorstCasePerKm2', 6000, 2000, 3, 0),
