@@ -228,21 +228,21 @@ INSERT INTO CostData VALUES
 (470, 'DecomBargeICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBargeICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (471, 'DecomBargeInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBargeInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (472, 'DecomBargeMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBargeMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(473, 'DecomBargeScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBargeScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(473, 'DecomBargeScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomBargeScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (474, 'DecomBridgeLinkContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBridgeLinkContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (475, 'DecomBridgeLinkDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBridgeLinkDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (476, 'DecomBridgeLinkFabOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBridgeLinkFabOffshore', 0, -1, 0, NULL, NULL, NULL),
 (477, 'DecomBridgeLinkICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBridgeLinkICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (478, 'DecomBridgeLinkInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBridgeLinkInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (479, 'DecomBridgeLinkMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBridgeLinkMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(480, 'DecomBridgeLinkScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBridgeLinkScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(480, 'DecomBridgeLinkScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomBridgeLinkScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (481, 'DecomCylHullContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomCylHullContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (482, 'DecomCylHullDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomCylHullDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (483, 'DecomCylHullFabOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomCylHullFabOffshore', 0, -1, 0, NULL, NULL, NULL),
 (484, 'DecomCylHullICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomCylHullICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (485, 'DecomCylHullInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomCylHullInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (486, 'DecomCylHullMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomCylHullMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(487, 'DecomCylHullScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomCylHullScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(487, 'DecomCylHullScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomCylHullScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (488, 'DecomDelayLNGLiq', 1, 22000, 6050, NULL, 0, 0, 0, 'DecomDelayLNGLiq', 0, -1, 0, NULL, NULL, NULL),
 (489, 'DecomDelayLNGRegas', 1, 22000, 6050, NULL, 0, 0, 0, 'DecomDelayLNGRegas', 0, -1, 0, NULL, NULL, NULL),
 (490, 'DecomDelayOffshore', 1, 22000, 6050, NULL, 0, 0, 0, 'DecomDelayOffshore', 0, -1, 0, NULL, NULL, NULL),
@@ -253,25 +253,27 @@ INSERT INTO CostData VALUES
 (495, 'DecomDrillSiteEquipOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomDrillSiteEquipOnshore', 0, -1, 0, NULL, NULL, NULL),
 (496, 'DecomDrillSiteICOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomDrillSiteICOnshore', 0, -1, 0, NULL, NULL, NULL),
 (497, 'DecomDrillSiteMatOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomDrillSiteMatOnshore', 0, -1, 0, NULL, NULL, NULL),
-(498, 'DecomDrillSiteScrapOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomDrillSiteScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
+(498, 'DecomDrillSiteScrapOnshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomDrillSiteScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
 (499, 'DecomDurationLNGLiq', 1, 22000, 6050, NULL, 0, 0, 0, 'DecomDurationLNGLiq', 0, -1, 0, NULL, NULL, NULL),
 (500, 'DecomDurationLNGRegas', 1, 22000, 6050, NULL, 0, 0, 0, 'DecomDurationLNGRegas', 0, -1, 0, NULL, NULL, NULL),
 (501, 'DecomDurationOffshore', 1, 22000, 6050, NULL, 0, 0, 0, 'DecomDurationOffshore', 0, -1, 0, NULL, NULL, NULL),
 (502, 'DecomDurationOnshore', 1, 22000, 6050, NULL, 0, 0, 0, 'DecomDurationOnshore', 0, -1, 0, NULL, NULL, NULL),
+(503, 'DecomFPSOContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSOContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (504, 'DecomFPSODPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSODPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (505, 'DecomFPSOEquipOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSOEquipOffshore', 0, -1, 0, NULL, NULL, NULL),
 (506, 'DecomFPSOFabOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSOFabOffshore', 0, -1, 0, NULL, NULL, NULL),
 (507, 'DecomFPSOHUCOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSOHUCOffshore', 0, -1, 0, NULL, NULL, NULL),
 (508, 'DecomFPSOICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSOICOffshore', 0, -1, 0, NULL, NULL, NULL),
+(509, 'DecomFPSOInstOffshore', 1, 50000, 30000, NULL, 0, 0, 0, 'DecomFPSOInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (510, 'DecomFPSOMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSOMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(511, 'DecomFPSOScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSOScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(511, 'DecomFPSOScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomFPSOScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (512, 'DecomGBSContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomGBSContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (513, 'DecomGBSDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomGBSDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (514, 'DecomGBSFabOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomGBSFabOffshore', 0, -1, 0, NULL, NULL, NULL),
 (515, 'DecomGBSICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomGBSICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (516, 'DecomGBSInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomGBSInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (517, 'DecomGBSMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomGBSMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(518, 'DecomGBSScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomGBSScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(518, 'DecomGBSScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomGBSScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (519, 'DecomInfraConstOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInfraConstOnshore', 0, -1, 0, NULL, NULL, NULL),
 (520, 'DecomInfraContTotOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInfraContTotOnshore', 0, -1, 0, NULL, NULL, NULL),
 (521, 'DecomInfraDPMOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInfraDPMOnshore', 0, -1, 0, NULL, NULL, NULL),
@@ -279,19 +281,19 @@ INSERT INTO CostData VALUES
 (523, 'DecomInfraMatOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInfraMatOnshore', 0, -1, 0, NULL, NULL, NULL),
 (524, 'DecomInterArrayContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInterArrayContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (525, 'DecomInterArrayDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInterArrayDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
-(526, 'DecomInterArrayDetailOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInterArrayDetailOffshore', 0, -1, 0, NULL, NULL, NULL),
+(526, 'DecomInterArrayDetailOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomInterArrayDetailOffshore', 0, -1, 0, NULL, NULL, NULL),
 (527, 'DecomInterArrayICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInterArrayICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (528, 'DecomInterArrayInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInterArrayInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (529, 'DecomInterArrayMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInterArrayMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(530, 'DecomInterArrayScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomInterArrayScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(530, 'DecomInterArrayScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomInterArrayScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (531, 'DecomJacketContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomJacketContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (532, 'DecomJacketDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomJacketDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
-(533, 'DecomJacketDetailOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomJacketDetailOffshore', 0, -1, 0, NULL, NULL, NULL),
+(533, 'DecomJacketDetailOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomJacketDetailOffshore', 0, -1, 0, NULL, NULL, NULL),
 (534, 'DecomJacketFabOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomJacketFabOffshore', 0, -1, 0, NULL, NULL, NULL),
 (535, 'DecomJacketICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomJacketICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (536, 'DecomJacketInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomJacketInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (537, 'DecomJacketMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomJacketMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(538, 'DecomJacketScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomJacketScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(538, 'DecomJacketScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomJacketScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (539, 'DecomLNGLiqConstOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGLiqConstOnshore', 0, -1, 0, NULL, NULL, NULL),
 (540, 'DecomLNGLiqContTotOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGLiqContTotOnshore', 0, -1, 0, NULL, NULL, NULL),
 (541, 'DecomLNGLiqDPMOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGLiqDPMOnshore', 0, -1, 0, NULL, NULL, NULL),
@@ -299,7 +301,7 @@ INSERT INTO CostData VALUES
 (543, 'DecomLNGLiqICOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGLiqICOnshore', 0, -1, 0, NULL, NULL, NULL),
 (544, 'DecomLNGLiqMatOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGLiqMatOnshore', 0, -1, 0, NULL, NULL, NULL),
 (545, 'DecomLNGLiqPrefOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGLiqPrefOnshore', 0, -1, 0, NULL, NULL, NULL),
-(546, 'DecomLNGLiqScrapOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGLiqScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
+(546, 'DecomLNGLiqScrapOnshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomLNGLiqScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
 (547, 'DecomLNGRegasConstOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGRegasConstOnshore', 0, -1, 0, NULL, NULL, NULL),
 (548, 'DecomLNGRegasContTotOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGRegasContTotOnshore', 0, -1, 0, NULL, NULL, NULL),
 (549, 'DecomLNGRegasDPMOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGRegasDPMOnshore', 0, -1, 0, NULL, NULL, NULL),
@@ -307,7 +309,7 @@ INSERT INTO CostData VALUES
 (551, 'DecomLNGRegasICOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGRegasICOnshore', 0, -1, 0, NULL, NULL, NULL),
 (552, 'DecomLNGRegasMatOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGRegasMatOnshore', 0, -1, 0, NULL, NULL, NULL),
 (553, 'DecomLNGRegasPrefOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGRegasPrefOnshore', 0, -1, 0, NULL, NULL, NULL),
-(554, 'DecomLNGRegasScrapOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomLNGRegasScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
+(554, 'DecomLNGRegasScrapOnshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomLNGRegasScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
 (555, 'DecomMarineTermConstOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomMarineTermConstOnshore', 0, -1, 0, NULL, NULL, NULL),
 (556, 'DecomMarineTermContTotOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomMarineTermContTotOnshore', 0, -1, 0, NULL, NULL, NULL),
 (557, 'DecomMarineTermDPMOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomMarineTermDPMOnshore', 0, -1, 0, NULL, NULL, NULL),
@@ -315,14 +317,14 @@ INSERT INTO CostData VALUES
 (559, 'DecomMarineTermICOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomMarineTermICOnshore', 0, -1, 0, NULL, NULL, NULL),
 (560, 'DecomMarineTermMatOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomMarineTermMatOnshore', 0, -1, 0, NULL, NULL, NULL),
 (561, 'DecomMarineTermPrefOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomMarineTermPrefOnshore', 0, -1, 0, NULL, NULL, NULL),
-(562, 'DecomMarineTermScrapOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomMarineTermScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
+(562, 'DecomMarineTermScrapOnshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomMarineTermScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
 (563, 'DecomOffLoadContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomOffLoadContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (564, 'DecomOffLoadDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomOffLoadDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (565, 'DecomOffLoadEquipOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomOffLoadEquipOffshore', 0, -1, 0, NULL, NULL, NULL),
 (566, 'DecomOffLoadICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomOffLoadICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (567, 'DecomOffLoadInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomOffLoadInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (568, 'DecomOffLoadMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomOffLoadMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(569, 'DecomOffLoadScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomOffLoadScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(569, 'DecomOffLoadScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomOffLoadScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (570, 'DecomPipeConstOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPipeConstOnshore', 0, -1, 0, NULL, NULL, NULL),
 (571, 'DecomPipeContTotOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPipeContTotOnshore', 0, -1, 0, NULL, NULL, NULL),
 (572, 'DecomPipeDPMOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPipeDPMOnshore', 0, -1, 0, NULL, NULL, NULL),
@@ -330,13 +332,13 @@ INSERT INTO CostData VALUES
 (574, 'DecomPipeICOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPipeICOnshore', 0, -1, 0, NULL, NULL, NULL),
 (575, 'DecomPipeMatOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPipeMatOnshore', 0, -1, 0, NULL, NULL, NULL),
 (576, 'DecomPipePrefOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPipePrefOnshore', 0, -1, 0, NULL, NULL, NULL),
-(577, 'DecomPipeScrapOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPipeScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
+(577, 'DecomPipeScrapOnshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomPipeScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
 (578, 'DecomPowerCableContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPowerCableContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (579, 'DecomPowerCableDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPowerCableDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (580, 'DecomPowerCableICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPowerCableICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (581, 'DecomPowerCableInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPowerCableInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (582, 'DecomPowerCableMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPowerCableMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(583, 'DecomPowerCableScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomPowerCableScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(583, 'DecomPowerCableScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomPowerCableScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (584, 'DecomProdFacTotConstOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomProdFacTotConstOnshore', 0, -1, 0, NULL, NULL, NULL),
 (585, 'DecomProdFacTotContTotOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomProdFacTotContTotOnshore', 0, -1, 0, NULL, NULL, NULL),
 (586, 'DecomProdFacTotDPMOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomProdFacTotDPMOnshore', 0, -1, 0, NULL, NULL, NULL),
@@ -344,7 +346,7 @@ INSERT INTO CostData VALUES
 (588, 'DecomProdFacTotICOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomProdFacTotICOnshore', 0, -1, 0, NULL, NULL, NULL),
 (589, 'DecomProdFacTotMatOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomProdFacTotMatOnshore', 0, -1, 0, NULL, NULL, NULL),
 (590, 'DecomProdFacTotPrefOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomProdFacTotPrefOnshore', 0, -1, 0, NULL, NULL, NULL),
-(591, 'DecomProdFacTotScrapOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomProdFacTotScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
+(591, 'DecomProdFacTotScrapOnshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomProdFacTotScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
 (592, 'DecomSemiContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSemiContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (593, 'DecomSemiDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSemiDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (594, 'DecomSemiEquipOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSemiEquipOffshore', 0, -1, 0, NULL, NULL, NULL),
@@ -353,37 +355,38 @@ INSERT INTO CostData VALUES
 (597, 'DecomSemiICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSemiICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (598, 'DecomSemiInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSemiInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (599, 'DecomSemiMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSemiMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(600, 'DecomSemiScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSemiScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(600, 'DecomSemiScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomSemiScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (601, 'DecomSparContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSparContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (602, 'DecomSparDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSparDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (603, 'DecomSparFabOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSparFabOffshore', 0, -1, 0, NULL, NULL, NULL),
 (604, 'DecomSparICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSparICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (605, 'DecomSparInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSparInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (606, 'DecomSparMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSparMatOffshore', 0, -1, 0, NULL, NULL, NULL),
+(607, 'DecomSparScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomSparScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (608, 'DecomSubseaContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSubseaContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (609, 'DecomSubseaDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSubseaDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (610, 'DecomSubseaEquipOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSubseaEquipOffshore', 0, -1, 0, NULL, NULL, NULL),
 (611, 'DecomSubseaICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSubseaICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (612, 'DecomSubseaInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSubseaInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (613, 'DecomSubseaMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSubseaMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(614, 'DecomSubseaScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSubseaScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(614, 'DecomSubseaScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomSubseaScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (615, 'DecomTLPContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTLPContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (616, 'DecomTLPDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTLPDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (617, 'DecomTLPFabOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTLPFabOffshore', 0, -1, 0, NULL, NULL, NULL),
 (618, 'DecomTLPICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTLPICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (619, 'DecomTLPInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTLPInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (620, 'DecomTLPMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTLPMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(621, 'DecomTLPScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTLPScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(621, 'DecomTLPScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomTLPScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (622, 'DecomTopContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (623, 'DecomTopDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
-(624, 'DecomTopDetailOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopDetailOffshore', 0, -1, 0, NULL, NULL, NULL),
+(624, 'DecomTopDetailOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomTopDetailOffshore', 0, -1, 0, NULL, NULL, NULL),
 (625, 'DecomTopEquipOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopEquipOffshore', 0, -1, 0, NULL, NULL, NULL),
 (626, 'DecomTopFabOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopFabOffshore', 0, -1, 0, NULL, NULL, NULL),
 (627, 'DecomTopHUCOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopHUCOffshore', 0, -1, 0, NULL, NULL, NULL),
 (628, 'DecomTopICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (629, 'DecomTopInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (630, 'DecomTopMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(631, 'DecomTopScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomTopScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(631, 'DecomTopScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomTopScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (632, 'DecomUserConstOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomUserConstOnshore', 0, -1, 0, NULL, NULL, NULL),
 (633, 'DecomUserContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomUserContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (634, 'DecomUserContTotOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomUserContTotOnshore', 0, -1, 0, NULL, NULL, NULL),
@@ -405,7 +408,7 @@ INSERT INTO CostData VALUES
 (650, 'DecomWellICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (651, 'DecomWellInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (652, 'DecomWellMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(653, 'DecomWellScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(653, 'DecomWellScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomWellScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (654, 'DecomWellTotConstOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellTotConstOnshore', 0, -1, 0, NULL, NULL, NULL),
 (655, 'DecomWellTotContTotOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellTotContTotOnshore', 0, -1, 0, NULL, NULL, NULL),
 (656, 'DecomWellTotDPMOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellTotDPMOnshore', 0, -1, 0, NULL, NULL, NULL),
@@ -413,7 +416,7 @@ INSERT INTO CostData VALUES
 (658, 'DecomWellTotICOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellTotICOnshore', 0, -1, 0, NULL, NULL, NULL),
 (659, 'DecomWellTotMatOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellTotMatOnshore', 0, -1, 0, NULL, NULL, NULL),
 (660, 'DecomWellTotPrefOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellTotPrefOnshore', 0, -1, 0, NULL, NULL, NULL),
-(661, 'DecomWellTotScrapOnshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWellTotScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
+(661, 'DecomWellTotScrapOnshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomWellTotScrapOnshore', 0, -1, 0, NULL, NULL, NULL),
 (662, 'DecomWindFarmContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWindFarmContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (663, 'DecomWindFarmDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWindFarmDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
 (664, 'DecomWindFarmEquipOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWindFarmEquipOffshore', 0, -1, 0, NULL, NULL, NULL),
@@ -422,7 +425,7 @@ INSERT INTO CostData VALUES
 (667, 'DecomWindFarmICOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWindFarmICOffshore', 0, -1, 0, NULL, NULL, NULL),
 (668, 'DecomWindFarmInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWindFarmInstOffshore', 0, -1, 0, NULL, NULL, NULL),
 (669, 'DecomWindFarmMatOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWindFarmMatOffshore', 0, -1, 0, NULL, NULL, NULL),
-(670, 'DecomWindFarmScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomWindFarmScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(670, 'DecomWindFarmScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomWindFarmScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (671, 'DecommCSVShoreApproachTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommCSVShoreApproachTime', 0, -1, 0, NULL, NULL, NULL),
 (672, 'DecommCSVStartupTravelTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommCSVStartupTravelTime', 0, -1, 0, NULL, NULL, NULL),
 (673, 'DecommCSVSurveyInspectionTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommCSVSurveyInspectionTime', 0, -1, 0, NULL, NULL, NULL),
@@ -998,6 +1001,7 @@ INSERT INTO CostData VALUES
 (2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0, 0, 0, 'InfrastructureConstructionCampSinglePhase', 0, -1, 0, NULL, NULL, NULL),
 (2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0, 0, 0, 'InfrastructureConstructionCampDuration', 0, -1, 0, NULL, NULL, NULL),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0, 0, 'HousingSelected', 0, -1, 0, NULL, NULL, NULL),
+(2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0, 0, 0, 'DrillingRigDepthLimit', 0, -1, 0, NULL, NULL, NULL),
 (5041, 'DataItem5041', 1, 19000, 10020, NULL, 0, 0, 0, 'DataItem5041', 0, -1, 0, NULL, NULL, NULL),
 (5051, 'DataItem5051', NULL, 0, 0, 'DataItem5051', 0, 0, 0, 'DataItem5051', 0, -1, 0, NULL, NULL, NULL),
 (9695, 'DataItem9695', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem9695', 0, -1, 0, NULL, NULL, NULL),
@@ -1169,15 +1173,15 @@ INSERT INTO CostData VALUES
 (622420, 'PFControlAndCommunicationsTables.PowerDemand', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0, 0, 0, 'PFControlAndCommunicationsTables.PowerDemand', 0, -1, 0, NULL, NULL, NULL),
 (900090, 'DataItem900090', NULL, 0, 0, 'DataItem900090', 0, 0, 0, 'DataItem900090', 0, -1, 0, NULL, NULL, NULL),
 (900120, 'DataItem900120', NULL, 0, 0, 'DataItem900120', 0, 0, 0, 'DataItem900120', 0, -1, 0, NULL, NULL, NULL),
-(910100, 'DataItem910100', 1, 0, 0, NULL, 0, 0, 0, 'DataItem910100', 0, -1, 0, NULL, NULL, NULL),
-(910110, 'DataItem910110', 1, 0, 0, NULL, 0, 0, 0, 'DataItem910110', 0, -1, 0, NULL, NULL, NULL),
-(910120, 'DataItem910120', 1, 0, 0, NULL, 0, 0, 0, 'DataItem910120', 0, -1, 0, NULL, NULL, NULL),
-(910130, 'DataItem910130', 1, 0, 0, NULL, 0, 0, 0, 'DataItem910130', 0, -1, 0, NULL, NULL, NULL),
-(910140, 'DataItem910140', 1, 0, 0, NULL, 0, 0, 0, 'DataItem910140', 0, -1, 0, NULL, NULL, NULL),
-(910150, 'DataItem910150', 1, 0, 0, NULL, 0, 0, 0, 'DataItem910150', 0, -1, 0, NULL, NULL, NULL),
-(910160, 'DataItem910160', 1, 0, 0, NULL, 0, 0, 0, 'DataItem910160', 0, -1, 0, NULL, NULL, NULL),
-(910300, 'DataItem910300', 1, 0, 0, NULL, 0, 0, 0, 'DataItem910300', 0, -1, 0, NULL, NULL, NULL),
-(910400, 'DataItem910400', 1, 0, 0, NULL, 0, 0, 0, 'DataItem910400', 0, -1, 0, NULL, NULL, NULL),
+(910100, 'DataItem910100', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910100', 0, -1, 0, NULL, NULL, NULL),
+(910110, 'DataItem910110', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910110', 0, -1, 0, NULL, NULL, NULL),
+(910120, 'DataItem910120', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910120', 0, -1, 0, NULL, NULL, NULL),
+(910130, 'DataItem910130', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910130', 0, -1, 0, NULL, NULL, NULL),
+(910140, 'DataItem910140', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910140', 0, -1, 0, NULL, NULL, NULL),
+(910150, 'DataItem910150', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910150', 0, -1, 0, NULL, NULL, NULL),
+(910160, 'DataItem910160', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910160', 0, -1, 0, NULL, NULL, NULL),
+(910300, 'DataItem910300', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910300', 0, -1, 0, NULL, NULL, NULL),
+(910400, 'DataItem910400', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910400', 0, -1, 0, NULL, NULL, NULL),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0, 0, 0, 'TabDROilPlat.DR_OilPlatXmas3000psig', 0, -1, 0, NULL, NULL, NULL),
 (1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0, 0, 0, 'TabDROilPlat.DR_OilPlatXmas5000psig', 0, -1, 0, NULL, NULL, NULL),
 (1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0, 0, 0, 'TabDROilPlat.DR_OilPlatXmas10000psig', 0, -1, 0, NULL, NULL, NULL),
@@ -1271,6 +1275,12 @@ INSERT INTO CostData VALUES
 (25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109251', 0, -1, 0, NULL, NULL, NULL),
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109261', 0, -1, 0, NULL, NULL, NULL),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109271', 0, -1, 0, NULL, NULL, NULL);
+UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 503;
+UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 509;
+UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 607;
+UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
+UPDATE CostData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
 UPDATE CostData SET CostCentreID = 3;
 ALTER TABLE CostData ADD COLUMN VersionIn INT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN VersionOut INT DEFAULT 0;
@@ -1342,55 +1352,71 @@ INSERT INTO CostJ5RigCost VALUES
 CREATE TABLE CostLngTank36NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO CostLngTank36NiMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0, 'maxTotalVolume_10001201_Unitless', 0, -1, -1);
-CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostLngTank36Ni VALUES
-(1, 1, 1, 1, 1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE CostLngTank3GMembranePrestressedMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO CostLngTank3GMembranePrestressedMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0, 'maxTotalVolume_10001201_Unitless', 0, -1, -1);
-CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostLngTank3GMembranePrestressed VALUES
-(1, 1, 1, 1, 1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE CostLngTank3GMembraneSelfSupportingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO CostLngTank3GMembraneSelfSupportingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0, 'maxTotalVolume_10001201_Unitless', 0, -1, -1);
-CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostLngTank3GMembraneSelfSupporting VALUES
-(1, 1, 1, 1, 1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE CostLngTank9NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO CostLngTank9NiMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0, 'maxTotalVolume_10001201_Unitless', 0, -1, -1);
-CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostLngTank9Ni VALUES
-(1, 1, 1, 1, 1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE Cost_pivRiserDiameterSizeFactorTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO Cost_pivRiserDiameterSizeFactorTableMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1458,8 +1484,8 @@ INSERT INTO DataItem5051Meta VALUES
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1);
 CREATE TABLE DataItem5051 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem5051 VALUES
-(1, 1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem511311Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem511311Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1468,28 +1494,30 @@ INSERT INTO DataItem511311Meta VALUES
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1);
 CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem511311 VALUES
-(1, 1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem900090Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(900095, 'massColumn', 'massColumn', 0, 0, 3, 0, 'massColumn', 0, -1, -1),
-(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 0, 0, 3, 0, 'dayRateColumn_900096', 0, -1, -1),
-(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 0, 0, 3, 0, 'dayRateColumn_900126', 0, -1, -1);
-CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(900095, 'massColumn_900095', 'massColumn_900095', 13000, 4010, 3, 0, 'massColumn_900095', 0, -1, -1),
+(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0, 'dayRateColumn_900096', 0, -1, -1),
+(900125, 'massColumn_900125', 'massColumn_900125', 13000, 4010, 3, 0, 'massColumn_900125', 0, -1, -1),
+(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0, 'dayRateColumn_900126', 0, -1, -1);
+CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn_900095] DOUBLE, [dayRateColumn_900096] DOUBLE, [massColumn_900125] DOUBLE, [dayRateColumn_900126] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem900090 VALUES
-(1, 0, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem900120Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem900120Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(900095, 'massColumn', 'massColumn', 0, 0, 3, 0, 'massColumn', 0, -1, -1),
-(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 0, 0, 3, 0, 'dayRateColumn_900096', 0, -1, -1),
-(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 0, 0, 3, 0, 'dayRateColumn_900126', 0, -1, -1);
-CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(900095, 'massColumn_900095', 'massColumn_900095', 13000, 4010, 3, 0, 'massColumn_900095', 0, -1, -1),
+(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0, 'dayRateColumn_900096', 0, -1, -1),
+(900125, 'massColumn_900125', 'massColumn_900125', 13000, 4010, 3, 0, 'massColumn_900125', 0, -1, -1),
+(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0, 'dayRateColumn_900126', 0, -1, -1);
+CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn_900095] DOUBLE, [dayRateColumn_900096] DOUBLE, [massColumn_900125] DOUBLE, [dayRateColumn_900126] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem900120 VALUES
-(1, 0, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem9605901Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1498,8 +1526,8 @@ INSERT INTO DataItem9605901Meta VALUES
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1);
 CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem9605901 VALUES
-(1, 1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE FaultTolerantTurbineMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO FaultTolerantTurbineMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1532,35 +1560,39 @@ INSERT INTO FaultTolerantTurbineMechanicalDrive VALUES
 CREATE TABLE OffshoreInsulationAerogelPipeInPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO OffshoreInsulationAerogelPipeInPipeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OffshoreInsulationWetFoam', 0, -1, -1);
-CREATE TABLE OffshoreInsulationAerogelPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OffshoreInsulationWetFoam', 0, -1, -1),
+(1307, 'OnshoreInsulationWetFoam', 'OnshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OnshoreInsulationWetFoam', 0, -1, -1);
+CREATE TABLE OffshoreInsulationAerogelPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, [OnshoreInsulationWetFoam] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO OffshoreInsulationAerogelPipeInPipe VALUES
-(1, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE OffshoreInsulationItpPipeInPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO OffshoreInsulationItpPipeInPipeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OffshoreInsulationWetFoam', 0, -1, -1);
-CREATE TABLE OffshoreInsulationItpPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OffshoreInsulationWetFoam', 0, -1, -1),
+(1307, 'OnshoreInsulationWetFoam', 'OnshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OnshoreInsulationWetFoam', 0, -1, -1);
+CREATE TABLE OffshoreInsulationItpPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, [OnshoreInsulationWetFoam] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO OffshoreInsulationItpPipeInPipe VALUES
-(1, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE OffshoreInsulationPufPipeInPipeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO OffshoreInsulationPufPipeInPipeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OffshoreInsulationWetFoam', 0, -1, -1);
-CREATE TABLE OffshoreInsulationPufPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OffshoreInsulationWetFoam', 0, -1, -1),
+(1307, 'OnshoreInsulationWetFoam', 'OnshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OnshoreInsulationWetFoam', 0, -1, -1);
+CREATE TABLE OffshoreInsulationPufPipeInPipe (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, [OnshoreInsulationWetFoam] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO OffshoreInsulationPufPipeInPipe VALUES
-(1, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE OffshoreInsulationWetFoamMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO OffshoreInsulationWetFoamMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OffshoreInsulationWetFoam', 0, -1, -1);
-CREATE TABLE OffshoreInsulationWetFoam (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OffshoreInsulationWetFoam', 0, -1, -1),
+(1307, 'OnshoreInsulationWetFoam', 'OnshoreInsulationWetFoam', 1000, 1070, 3, 0, 'OnshoreInsulationWetFoam', 0, -1, -1);
+CREATE TABLE OffshoreInsulationWetFoam (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, [OnshoreInsulationWetFoam] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO OffshoreInsulationWetFoam VALUES
-(1, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE OffshorePipelinesPriceMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO OffshorePipelinesPriceMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1709,8 +1741,8 @@ INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0, 'PR_BasicLocalPower', 0, -1, -1);
 CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPRControlCommPowerDemand VALUES
-(1, 0, 1, 1, 1, 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 1, 0, 0, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 1000000, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabPRSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPRSafetyMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1768,8 +1800,8 @@ INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0, 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, -1, -1);
 CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabTFControlCommPowerDemand VALUES
-(1, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 1, 1, 0, 1, 0, 0, NULL, NULL, NULL),
+(2, 1, 1, 1000000, 1, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1981,8 +2013,8 @@ INSERT INTO tblPFManifoldMassBLCMeta VALUES
 (23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0, 'PFConBLCMass_23101691', 0, -1, -1);
 CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblPFManifoldMassBLC VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblPLOnStationSafetyMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2072,19 +2104,26 @@ INSERT INTO tblRtfOnAirSeparationUnitSize VALUES
 CREATE TABLE tblRtfOnLoadControlTypeMinMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblRtfOnLoadControlTypeMinMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(100626, 'Time01_MinODInches', 'Time01_MinODInches', 0, 0, 3, 0, 'Time01_MinODInches', 0, -1, -1),
 (100627, 'Time19_MaxODInches', 'Time19_MaxODInches', 0, 0, 3, 0, 'Time19_MaxODInches', 0, -1, -1),
+(100628, 'Time02_MinODInches', 'Time02_MinODInches', 0, 0, 3, 0, 'Time02_MinODInches', 0, -1, -1),
 (100629, 'Time20_MaxODInches', 'Time20_MaxODInches', 0, 0, 3, 0, 'Time20_MaxODInches', 0, -1, -1),
+(100630, 'Time03_MinODInches', 'Time03_MinODInches', 0, 0, 3, 0, 'Time03_MinODInches', 0, -1, -1),
 (100631, 'Time21_MaxODInches', 'Time21_MaxODInches', 0, 0, 3, 0, 'Time21_MaxODInches', 0, -1, -1),
+(100632, 'Time04_MinODInches', 'Time04_MinODInches', 0, 0, 3, 0, 'Time04_MinODInches', 0, -1, -1),
 (100633, 'Time22_MaxODInches', 'Time22_MaxODInches', 0, 0, 3, 0, 'Time22_MaxODInches', 0, -1, -1),
+(100634, 'Time06_MinODInches', 'Time06_MinODInches', 0, 0, 3, 0, 'Time06_MinODInches', 0, -1, -1),
 (100635, 'Time24_MaxODInches', 'Time24_MaxODInches', 0, 0, 3, 0, 'Time24_MaxODInches', 0, -1, -1),
+(100636, 'Time07_MinODInches', 'Time07_MinODInches', 0, 0, 3, 0, 'Time07_MinODInches', 0, -1, -1),
 (100637, 'Time25_MaxODInches', 'Time25_MaxODInches', 0, 0, 3, 0, 'Time25_MaxODInches', 0, -1, -1),
 (100879, 'Medium_100879', 'Medium_100879', 0, 0, 3, 0, 'Medium_100879', 0, -1, -1),
+(100880, 'Low_100880', 'Low_100880', 0, 0, 3, 0, 'Low_100880', 0, -1, -1),
 (100881, 'Medium_100881', 'Medium_100881', 0, 0, 3, 0, 'Medium_100881', 0, -1, -1),
-(100882, 'Low', 'Low', 0, 0, 3, 0, 'Low', 0, -1, -1);
-CREATE TABLE tblRtfOnLoadControlTypeMin (LookUpRowID INT, [Time19_MaxODInches] DOUBLE, [Time20_MaxODInches] DOUBLE, [Time21_MaxODInches] DOUBLE, [Time22_MaxODInches] DOUBLE, [Time24_MaxODInches] DOUBLE, [Time25_MaxODInches] DOUBLE, [Medium_100879] DOUBLE, [Medium_100881] DOUBLE, [Low] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(100882, 'Low_100882', 'Low_100882', 0, 0, 3, 0, 'Low_100882', 0, -1, -1);
+CREATE TABLE tblRtfOnLoadControlTypeMin (LookUpRowID INT, [Time01_MinODInches] DOUBLE, [Time19_MaxODInches] DOUBLE, [Time02_MinODInches] DOUBLE, [Time20_MaxODInches] DOUBLE, [Time03_MinODInches] DOUBLE, [Time21_MaxODInches] DOUBLE, [Time04_MinODInches] DOUBLE, [Time22_MaxODInches] DOUBLE, [Time06_MinODInches] DOUBLE, [Time24_MaxODInches] DOUBLE, [Time07_MinODInches] DOUBLE, [Time25_MaxODInches] DOUBLE, [Medium_100879] DOUBLE, [Low_100880] DOUBLE, [Medium_100881] DOUBLE, [Low_100882] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnLoadControlTypeMin VALUES
-(1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblRtfOnLoadFlowLineMinMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblRtfOnLoadFlowLineMinMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -96,6 +96,7 @@ INSERT INTO TechnicalData VALUES
 (98, 'BULK_TerminalStorageAtmosphericOthers', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalStorageAtmosphericOthers', 0, -1, 0, NULL, NULL, NULL),
 (99, 'BULK_TerminalStorageAtmosphericPiping', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalStorageAtmosphericPiping', 0, -1, 0, NULL, NULL, NULL),
 (100, 'BULK_TerminalStorageAtmosphericSteelworks', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalStorageAtmosphericSteelworks', 0, -1, 0, NULL, NULL, NULL),
+(101, 'BULK_TerminalStoragePressurisedElectrical', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalStoragePressurisedElectrical', 0, -1, 0, NULL, NULL, NULL),
 (102, 'BULK_TerminalStoragePressurisedInstruments', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalStoragePressurisedInstruments', 0, -1, 0, NULL, NULL, NULL),
 (103, 'BULK_TerminalStoragePressurisedOthers', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalStoragePressurisedOthers', 0, -1, 0, NULL, NULL, NULL),
 (104, 'BULK_TerminalStoragePressurisedPiping', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalStoragePressurisedPiping', 0, -1, 0, NULL, NULL, NULL),
@@ -103,6 +104,8 @@ INSERT INTO TechnicalData VALUES
 (106, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Electrical', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Electrical', 0, -1, 0, NULL, NULL, NULL),
 (107, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Instruments', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Instruments', 0, -1, 0, NULL, NULL, NULL),
 (108, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Others', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Others', 0, -1, 0, NULL, NULL, NULL),
+(109, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 0, -1, 0, NULL, NULL, NULL),
+(110, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 1, 73000, 50000, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 0, -1, 0, NULL, NULL, NULL),
 (111, 'BULK_TerminalUtilities_ClosedDrains_Electrical', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ClosedDrains_Electrical', 0, -1, 0, NULL, NULL, NULL),
 (112, 'BULK_TerminalUtilities_ClosedDrains_Instruments', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ClosedDrains_Instruments', 0, -1, 0, NULL, NULL, NULL),
 (113, 'BULK_TerminalUtilities_ClosedDrains_Others', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ClosedDrains_Others', 0, -1, 0, NULL, NULL, NULL),
@@ -179,7 +182,7 @@ INSERT INTO TechnicalData VALUES
 (196, 'CardUserDefineMaterialCostFreightPercent', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineMaterialCostFreightPercent', 0, -1, 0, NULL, NULL, NULL),
 (197, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 0, -1, 0, NULL, NULL, NULL),
 (204, 'ChemicalDosageTopsideOilProcessing', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0, 0, 0, 'ChemicalDosageTopsideOilProcessing', 0, -1, 0, NULL, NULL, NULL),
-(205, 'ChemicalDosageTopsideOther', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0, 0, 0, 'ChemicalDosageTopsideOther', 0, -1, 0, NULL, NULL, NULL),
+(205, 'ChemicalDosageTopsideOther', NULL, 38000, 21000, 'tblUtilitiesChemicalInjection', 0, 0, 0, 'ChemicalDosageTopsideOther', 0, -1, 0, NULL, NULL, NULL),
 (206, 'ChemicalDosageTopsideSubsea', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0, 0, 0, 'ChemicalDosageTopsideSubsea', 0, -1, 0, NULL, NULL, NULL),
 (207, 'ChemicalDosageTopsideWaterInjection', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0, 0, 0, 'ChemicalDosageTopsideWaterInjection', 0, -1, 0, NULL, NULL, NULL),
 (209, 'ChemicalInjection_StorageTables', NULL, 0, 0, 'TabTFSafety', 0, 0, 0, 'ChemicalInjection_StorageTables', 0, -1, 0, NULL, NULL, NULL),
@@ -1409,7 +1412,8 @@ INSERT INTO TechnicalData VALUES
 (2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0, 0, 0, 'InfrastructureConstructionCampDuration', 0, -1, 0, NULL, NULL, NULL),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0, 0, 'HousingSelected', 0, -1, 0, NULL, NULL, NULL),
 (2641, 'DrillingCurves', NULL, 0, 0, 'tblDrillingCurves', 0, 0, 0, 'DrillingCurves', 0, -1, 0, NULL, NULL, NULL),
-(15501, 'DataItem15501', 1, 0, 0, NULL, 0, 0, 0, 'DataItem15501', 0, -1, 0, NULL, NULL, NULL),
+(2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0, 0, 0, 'DrillingRigDepthLimit', 0, -1, 0, NULL, NULL, NULL),
+(15501, 'DataItem15501', 1, 1000, 1000, NULL, 0, 0, 0, 'DataItem15501', 0, -1, 0, NULL, NULL, NULL),
 (30009, 'DataItem30009', 1, 0, 0, NULL, 0, 0, 0, 'DataItem30009', 0, -1, 0, NULL, NULL, NULL),
 (30101, 'DataItem30101', 1, 0, 0, NULL, 0, 0, 0, 'DataItem30101', 0, -1, 0, NULL, NULL, NULL),
 (30111, 'DataItem30111', 1, 0, 0, NULL, 0, 0, 0, 'DataItem30111', 0, -1, 0, NULL, NULL, NULL),
@@ -2282,6 +2286,12 @@ INSERT INTO TechnicalData VALUES
 (30118501, 'DataItem30118501', 1, 0, 0, NULL, 0, 0, 0, 'DataItem30118501', 0, -1, 0, NULL, NULL, NULL),
 (33330631, 'DataItem33330631', 1, 0, 0, NULL, 0, 0, 0, 'DataItem33330631', 0, -1, 0, NULL, NULL, NULL),
 (33330661, 'DataItem33330661', 1, 0, 0, NULL, 0, 0, 0, 'DataItem33330661', 0, -1, 0, NULL, NULL, NULL);
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 101;
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 109;
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 110;
+UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
 CREATE TABLE DecommMrtIsoValuesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DecommMrtIsoValuesMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2409,25 +2419,27 @@ INSERT INTO LookupTableMainStructureWeight VALUES
 CREATE TABLE Op_PlatDevLearningPPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO Op_PlatDevLearningPPMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102024, 'Learn', 'Learn', 0, 0, 3, 0, 'Learn', 0, -1, -1),
+(102024, 'Learn_102024', 'Learn_102024', 0, 0, 3, 0, 'Learn_102024', 0, -1, -1),
 (102025, 'NumberOfWellsPerRig_102025', 'NumberOfWellsPerRig_102025', 0, 0, 3, 0, 'NumberOfWellsPerRig_102025', 0, -1, -1),
 (102026, 'NumberOfWellsPerRig_102026', 'NumberOfWellsPerRig_102026', 0, 0, 3, 0, 'NumberOfWellsPerRig_102026', 0, -1, -1),
+(102118, 'Learn_102118', 'Learn_102118', 0, 0, 3, 0, 'Learn_102118', 0, -1, -1),
 (102119, 'Number', 'Number', 0, 0, 3, 0, 'Number', 0, -1, -1);
-CREATE TABLE Op_PlatDevLearningPP (LookUpRowID INT, [Learn] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Number] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE Op_PlatDevLearningPP (LookUpRowID INT, [Learn_102024] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Learn_102118] DOUBLE, [Number] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO Op_PlatDevLearningPP VALUES
-(1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE PPDrillDevMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO PPDrillDevMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102024, 'Learn', 'Learn', 0, 0, 3, 0, 'Learn', 0, -1, -1),
+(102024, 'Learn_102024', 'Learn_102024', 0, 0, 3, 0, 'Learn_102024', 0, -1, -1),
 (102025, 'NumberOfWellsPerRig_102025', 'NumberOfWellsPerRig_102025', 0, 0, 3, 0, 'NumberOfWellsPerRig_102025', 0, -1, -1),
 (102026, 'NumberOfWellsPerRig_102026', 'NumberOfWellsPerRig_102026', 0, 0, 3, 0, 'NumberOfWellsPerRig_102026', 0, -1, -1),
+(102118, 'Learn_102118', 'Learn_102118', 0, 0, 3, 0, 'Learn_102118', 0, -1, -1),
 (102119, 'Number', 'Number', 0, 0, 3, 0, 'Number', 0, -1, -1);
-CREATE TABLE PPDrillDev (LookUpRowID INT, [Learn] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Number] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE PPDrillDev (LookUpRowID INT, [Learn_102024] DOUBLE, [NumberOfWellsPerRig_102025] DOUBLE, [NumberOfWellsPerRig_102026] DOUBLE, [Learn_102118] DOUBLE, [Number] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO PPDrillDev VALUES
-(1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE PhysicalPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO PhysicalPropertiesMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2468,14 +2480,16 @@ INSERT INTO TabPLMaterialProperties VALUES
 CREATE TABLE TabPPDRPlatDevCompleteMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPPDRPlatDevCompleteMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(100988, 'Depth_100988', 'Depth_100988', 1000, 1000, 3, 0, 'Depth_100988', 0, -1, -1),
 (100989, 'Duration_100989', 'Duration_100989', 22000, 6030, 3, 0, 'Duration_100989', 0, -1, -1),
+(100990, 'Depth_100990', 'Depth_100990', 1000, 1000, 3, 0, 'Depth_100990', 0, -1, -1),
 (100991, 'Duration_100991', 'Duration_100991', 22000, 6030, 3, 0, 'Duration_100991', 0, -1, -1),
-(100992, 'Depth', 'Depth', 1000, 1000, 3, 0, 'Depth', 0, -1, -1),
+(100992, 'Depth_100992', 'Depth_100992', 1000, 1000, 3, 0, 'Depth_100992', 0, -1, -1),
 (100993, 'Duration_100993', 'Duration_100993', 22000, 6030, 3, 0, 'Duration_100993', 0, -1, -1);
-CREATE TABLE TabPPDRPlatDevComplete (LookUpRowID INT, [Duration_100989] DOUBLE, [Duration_100991] DOUBLE, [Depth] DOUBLE, [Duration_100993] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE TabPPDRPlatDevComplete (LookUpRowID INT, [Depth_100988] DOUBLE, [Duration_100989] DOUBLE, [Depth_100990] DOUBLE, [Duration_100991] DOUBLE, [Depth_100992] DOUBLE, [Duration_100993] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPPDRPlatDevComplete VALUES
-(1, 1, 1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabPRControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2490,8 +2504,8 @@ INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0, 'PR_BasicLocalPower', 0, -1, -1);
 CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPRControlCommPowerDemand VALUES
-(1, 0, 1, 1, 1, 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 1, 0, 0, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 1000000, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabPRSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPRSafetyMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2568,8 +2582,8 @@ INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0, 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, -1, -1);
 CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabTFControlCommPowerDemand VALUES
-(1, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 1, 1, 0, 1, 0, 0, NULL, NULL, NULL),
+(2, 1, 1, 1000000, 1, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2885,8 +2899,8 @@ INSERT INTO tblPFManifoldMassBLCMeta VALUES
 (23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0, 'PFConBLCMass_23101691', 0, -1, -1);
 CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblPFManifoldMassBLC VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblPLOnStationSafetyMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

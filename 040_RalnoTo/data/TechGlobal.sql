@@ -13,7 +13,7 @@ INSERT INTO TechnicalData VALUES
 (25, 'Aviation_RatioPersons_UAvFueR', 1, 13000, 4010, NULL, 0, 0, 0, 'Aviation_RatioPersons_UAvFueR', 0, -1, 0, NULL, NULL, NULL),
 (101, 'BULK_TerminalStoragePressurisedElectrical', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalStoragePressurisedElectrical', 0, -1, 0, NULL, NULL, NULL),
 (109, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 0, -1, 0, NULL, NULL, NULL),
-(110, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 0, -1, 0, NULL, NULL, NULL),
+(110, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 1, 73000, 50000, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 0, -1, 0, NULL, NULL, NULL),
 (175, 'BulletVesselVapourSpace', 1, 0, 0, NULL, 0, 0, 0, 'BulletVesselVapourSpace', 0, -1, 0, NULL, NULL, NULL),
 (185, 'COMPRESSOR_HP_CUTOFF', 1, 0, 0, NULL, 0, 0, 0, 'COMPRESSOR_HP_CUTOFF', 0, -1, 0, NULL, NULL, NULL),
 (186, 'COMPS_PER_TRAIN', 1, 0, 0, NULL, 0, 0, 0, 'COMPS_PER_TRAIN', 0, -1, 0, NULL, NULL, NULL),
@@ -25,7 +25,7 @@ INSERT INTO TechnicalData VALUES
 (195, 'CardUserDefineInsuranceCostPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineInsuranceCostPercent_DefaultTypes', 0, -1, 0, NULL, NULL, NULL),
 (196, 'CardUserDefineMaterialCostFreightPercent', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineMaterialCostFreightPercent', 0, -1, 0, NULL, NULL, NULL),
 (197, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 0, -1, 0, NULL, NULL, NULL),
-(205, 'ChemicalDosageTopsideOther', NULL, 0, 0, 'tblUtilitiesChemicalInjection', 0, 0, 0, 'ChemicalDosageTopsideOther', 0, -1, 0, NULL, NULL, NULL),
+(205, 'ChemicalDosageTopsideOther', NULL, 38000, 21000, 'tblUtilitiesChemicalInjection', 0, 0, 0, 'ChemicalDosageTopsideOther', 0, -1, 0, NULL, NULL, NULL),
 (208, 'ChemicalInjection_Percent', 1, 0, 0, NULL, 0, 0, 0, 'ChemicalInjection_Percent', 0, -1, 0, NULL, NULL, NULL),
 (209, 'ChemicalInjection_StorageTables', NULL, 0, 0, 'TabTFSafety', 0, 0, 0, 'ChemicalInjection_StorageTables', 0, -1, 0, NULL, NULL, NULL),
 (214, 'ClosedDrains_AtmosphericStoragePercent', 1, 0, 0, NULL, 0, 0, 0, 'ClosedDrains_AtmosphericStoragePercent', 0, -1, 0, NULL, NULL, NULL),
@@ -61,8 +61,8 @@ INSERT INTO TechnicalData VALUES
 (457, 'Crusoe_pipelineTemer', 1, 17000, 8010, NULL, 0, 0, 0, 'Crusoe_pipelineTemer', 0, -1, 0, NULL, NULL, NULL),
 (465, 'DCS_Size_te_Item', NULL, 0, 0, 'tblTFMassDCS', 0, 0, 0, 'DCS_Size_te_Item', 0, -1, 0, NULL, NULL, NULL),
 (503, 'DecomFPSOContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSOContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
-(509, 'DecomFPSOInstOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomFPSOInstOffshore', 0, -1, 0, NULL, NULL, NULL),
-(607, 'DecomSparScrapOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomSparScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
+(509, 'DecomFPSOInstOffshore', 1, 50000, 30000, NULL, 0, 0, 0, 'DecomFPSOInstOffshore', 0, -1, 0, NULL, NULL, NULL),
+(607, 'DecomSparScrapOffshore', 0, 0, 0, NULL, 0, 0, 0, 'DecomSparScrapOffshore', 0, -1, 0, NULL, NULL, NULL),
 (706, 'DefaultARA', 1, 22000, 6020, NULL, 0, 0, 0, 'DefaultARA', 0, -1, 0, NULL, NULL, NULL),
 (707, 'DefaultAvgAmbientTemperature', 1, 17000, 8010, NULL, 0, 0, 0, 'DefaultAvgAmbientTemperature', 0, -1, 0, NULL, NULL, NULL),
 (713, 'DefaultFlowlineLength', 1, 1000, 1000, NULL, 0, 0, 0, 'DefaultFlowlineLength', 0, -1, 0, NULL, NULL, NULL),
@@ -825,6 +825,7 @@ INSERT INTO TechnicalData VALUES
 (2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0, 0, 0, 'InfrastructureConstructionCampSinglePhase', 0, -1, 0, NULL, NULL, NULL),
 (2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0, 0, 0, 'InfrastructureConstructionCampDuration', 0, -1, 0, NULL, NULL, NULL),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0, 0, 'HousingSelected', 0, -1, 0, NULL, NULL, NULL),
+(2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0, 0, 0, 'DrillingRigDepthLimit', 0, -1, 0, NULL, NULL, NULL),
 (100547, 'TabOSOnshore.Capital_Equipment_Report.E_Multi_phase_meter_is_selected', 1, 0, 0, NULL, 0, 0, 0, 'TabOSOnshore.Capital_Equipment_Report.E_Multi_phase_meter_is_selected', 0, -1, 0, NULL, NULL, NULL),
 (100741, 'tblWE.Test_Facilities_Oil', NULL, 0, 0, 'tblWE', 0, 0, 0, 'tblWE.Test_Facilities_Oil', 0, -1, 0, NULL, NULL, NULL),
 (100743, 'tblWE.Test_Facilities_gas_Factor', NULL, 0, 0, 'TabWETestFacilitiesGasFactor', 0, 0, 0, 'tblWE.Test_Facilities_gas_Factor', 0, -1, 0, NULL, NULL, NULL),
@@ -1014,6 +1015,9 @@ INSERT INTO TechnicalData VALUES
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109261', 0, -1, 0, NULL, NULL, NULL),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109271', 0, -1, 0, NULL, NULL, NULL),
 (30104700, 'DataItem30104700', NULL, 0, 0, NULL, 0, 0, 0, 'DataItem30104700', 0, -1, 0, NULL, NULL, NULL);
+UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
+UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
 CREATE TABLE CollapseFactorPerMaterialMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO CollapseFactorPerMaterialMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1060,268 +1064,288 @@ INSERT INTO DataGroup VALUES
 CREATE TABLE DataItem300100Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem300100Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0, 'diameterColumn', 0, -1, -1),
-(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
-(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
-(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
-(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
-(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
-(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
-(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
-(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
-(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
-(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
-(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
-(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
-(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
-(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
-(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
-(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
-(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
-(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
-(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
-(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
-(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
-(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
-(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
-(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
-(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
-(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
-(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
-(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
-(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
-(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
-(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
-(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
-(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
-(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
-(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
-(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
-(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
-(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
-(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
-(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
-(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
-(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
-(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
-(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
-(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
-CREATE TABLE DataItem300100 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0, 'diameterColumn_5030101', 0, -1, -1),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0, 'diameterColumn_5030110', 0, -1, -1),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0, 'diameterColumn_5030115', 0, -1, -1),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0, 'diameterColumn_5030136', 0, -1, -1),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 48000, 27010, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 48000, 27010, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 48000, 27010, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 48000, 27010, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 48000, 27010, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 48000, 27010, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 48000, 27010, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 48000, 27010, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 48000, 27010, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 48000, 27010, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 48000, 27010, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 48000, 27010, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 48000, 27010, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 48000, 27010, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 48000, 27010, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 48000, 27010, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 48000, 27010, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 48000, 27010, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 48000, 27010, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 48000, 27010, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 48000, 27010, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 48000, 27010, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0, 'diameterColumn_5030217', 0, -1, -1),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 48000, 27010, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 48000, 27010, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 48000, 27010, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 48000, 27010, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
+CREATE TABLE DataItem300100 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem300100 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem300200Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem300200Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0, 'diameterColumn', 0, -1, -1),
-(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
-(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
-(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
-(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
-(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
-(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
-(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
-(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
-(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
-(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
-(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
-(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
-(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
-(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
-(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
-(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
-(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
-(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
-(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
-(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
-(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
-(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
-(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
-(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
-(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
-(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
-(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
-(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
-(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
-(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
-(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
-(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
-(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
-(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
-(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
-(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
-(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
-(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
-(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
-(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
-(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
-(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
-(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
-(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
-(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
-CREATE TABLE DataItem300200 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0, 'diameterColumn_5030101', 0, -1, -1),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0, 'diameterColumn_5030110', 0, -1, -1),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0, 'diameterColumn_5030115', 0, -1, -1),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0, 'diameterColumn_5030136', 0, -1, -1),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 48000, 27010, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 48000, 27010, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 48000, 27010, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 48000, 27010, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 48000, 27010, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 48000, 27010, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 48000, 27010, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 48000, 27010, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 48000, 27010, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 48000, 27010, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 48000, 27010, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 48000, 27010, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 48000, 27010, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 48000, 27010, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 48000, 27010, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 48000, 27010, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 48000, 27010, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 48000, 27010, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 48000, 27010, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 48000, 27010, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 48000, 27010, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 48000, 27010, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0, 'diameterColumn_5030217', 0, -1, -1),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 48000, 27010, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 48000, 27010, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 48000, 27010, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 48000, 27010, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
+CREATE TABLE DataItem300200 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem300200 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem300300Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem300300Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0, 'diameterColumn', 0, -1, -1),
-(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
-(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
-(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
-(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
-(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
-(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
-(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
-(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
-(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
-(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
-(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
-(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
-(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
-(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
-(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
-(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
-(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
-(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
-(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
-(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
-(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
-(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
-(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
-(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
-(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
-(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
-(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
-(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
-(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
-(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
-(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
-(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
-(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
-(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
-(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
-(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
-(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
-(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
-(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
-(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
-(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
-(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
-(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
-(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
-(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
-CREATE TABLE DataItem300300 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0, 'diameterColumn_5030101', 0, -1, -1),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0, 'diameterColumn_5030110', 0, -1, -1),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0, 'diameterColumn_5030115', 0, -1, -1),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0, 'diameterColumn_5030136', 0, -1, -1),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 48000, 27010, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 48000, 27010, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 48000, 27010, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 48000, 27010, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 48000, 27010, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 48000, 27010, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 48000, 27010, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 48000, 27010, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 48000, 27010, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 48000, 27010, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 48000, 27010, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 48000, 27010, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 48000, 27010, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 48000, 27010, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 48000, 27010, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 48000, 27010, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 48000, 27010, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 48000, 27010, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 48000, 27010, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 48000, 27010, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 48000, 27010, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 48000, 27010, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0, 'diameterColumn_5030217', 0, -1, -1),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 48000, 27010, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 48000, 27010, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 48000, 27010, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 48000, 27010, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
+CREATE TABLE DataItem300300 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem300300 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem300400Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem300400Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0, 'diameterColumn', 0, -1, -1),
-(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
-(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
-(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
-(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
-(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
-(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
-(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
-(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
-(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
-(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
-(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
-(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
-(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
-(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
-(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
-(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
-(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
-(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
-(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
-(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
-(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
-(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
-(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
-(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
-(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
-(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
-(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
-(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
-(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
-(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
-(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
-(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
-(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
-(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
-(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
-(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
-(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
-(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
-(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
-(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
-(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
-(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
-(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
-(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
-(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
-CREATE TABLE DataItem300400 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0, 'diameterColumn_5030101', 0, -1, -1),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0, 'diameterColumn_5030110', 0, -1, -1),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0, 'diameterColumn_5030115', 0, -1, -1),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0, 'diameterColumn_5030136', 0, -1, -1),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 48000, 27010, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 48000, 27010, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 48000, 27010, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 48000, 27010, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 48000, 27010, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 48000, 27010, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 48000, 27010, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 48000, 27010, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 48000, 27010, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 48000, 27010, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 48000, 27010, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 48000, 27010, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 48000, 27010, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 48000, 27010, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 48000, 27010, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 48000, 27010, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 48000, 27010, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 48000, 27010, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 48000, 27010, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 48000, 27010, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 48000, 27010, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 48000, 27010, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0, 'diameterColumn_5030217', 0, -1, -1),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 48000, 27010, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 48000, 27010, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 48000, 27010, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 48000, 27010, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
+CREATE TABLE DataItem300400 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem300400 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem300500Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem300500Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0, 'diameterColumn', 0, -1, -1),
-(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 0, 0, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
-(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 0, 0, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
-(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 0, 0, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
-(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 0, 0, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
-(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 0, 0, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
-(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 0, 0, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
-(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 0, 0, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
-(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 0, 0, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
-(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 0, 0, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
-(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 0, 0, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
-(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 0, 0, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
-(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 0, 0, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
-(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 0, 0, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
-(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 0, 0, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
-(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 0, 0, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
-(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 0, 0, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
-(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 0, 0, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
-(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 0, 0, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
-(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 0, 0, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
-(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 0, 0, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
-(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 0, 0, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
-(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 0, 0, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
-(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 0, 0, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
-(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 0, 0, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
-(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 0, 0, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
-(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 0, 0, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
-(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 0, 0, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
-(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 0, 0, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
-(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 0, 0, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
-(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 0, 0, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
-(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 0, 0, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
-(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 0, 0, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
-(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 0, 0, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
-(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 0, 0, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
-(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 0, 0, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
-(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 0, 0, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
-(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 0, 0, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
-(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 0, 0, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
-(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 0, 0, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
-(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 0, 0, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
-(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 0, 0, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
-(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 0, 0, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
-(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 0, 0, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
-(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 0, 0, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
-(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 0, 0, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
-CREATE TABLE DataItem300500 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(5030101, 'diameterColumn_5030101', 'diameterColumn_5030101', 1000, 1070, 3, 0, 'diameterColumn_5030101', 0, -1, -1),
+(5030110, 'diameterColumn_5030110', 'diameterColumn_5030110', 1000, 1070, 3, 0, 'diameterColumn_5030110', 0, -1, -1),
+(5030111, 'lowerDepthColumn_5030111', 'lowerDepthColumn_5030111', 48000, 27010, 3, 0, 'lowerDepthColumn_5030111', 0, -1, -1),
+(5030115, 'diameterColumn_5030115', 'diameterColumn_5030115', 1000, 1070, 3, 0, 'diameterColumn_5030115', 0, -1, -1),
+(5030120, 'lowerDepthColumn_5030120', 'lowerDepthColumn_5030120', 48000, 27010, 3, 0, 'lowerDepthColumn_5030120', 0, -1, -1),
+(5030121, 'lowerDepthColumn_5030121', 'lowerDepthColumn_5030121', 48000, 27010, 3, 0, 'lowerDepthColumn_5030121', 0, -1, -1),
+(5030125, 'lowerDepthColumn_5030125', 'lowerDepthColumn_5030125', 48000, 27010, 3, 0, 'lowerDepthColumn_5030125', 0, -1, -1),
+(5030130, 'lowerDepthColumn_5030130', 'lowerDepthColumn_5030130', 48000, 27010, 3, 0, 'lowerDepthColumn_5030130', 0, -1, -1),
+(5030131, 'lowerDepthColumn_5030131', 'lowerDepthColumn_5030131', 48000, 27010, 3, 0, 'lowerDepthColumn_5030131', 0, -1, -1),
+(5030135, 'lowerDepthColumn_5030135', 'lowerDepthColumn_5030135', 48000, 27010, 3, 0, 'lowerDepthColumn_5030135', 0, -1, -1),
+(5030136, 'diameterColumn_5030136', 'diameterColumn_5030136', 1000, 1070, 3, 0, 'diameterColumn_5030136', 0, -1, -1),
+(5030140, 'lowerDepthColumn_5030140', 'lowerDepthColumn_5030140', 48000, 27010, 3, 0, 'lowerDepthColumn_5030140', 0, -1, -1),
+(5030141, 'lowerDepthColumn_5030141', 'lowerDepthColumn_5030141', 48000, 27010, 3, 0, 'lowerDepthColumn_5030141', 0, -1, -1),
+(5030145, 'lowerDepthColumn_5030145', 'lowerDepthColumn_5030145', 48000, 27010, 3, 0, 'lowerDepthColumn_5030145', 0, -1, -1),
+(5030146, 'lowerDepthColumn_5030146', 'lowerDepthColumn_5030146', 48000, 27010, 3, 0, 'lowerDepthColumn_5030146', 0, -1, -1),
+(5030150, 'lowerDepthColumn_5030150', 'lowerDepthColumn_5030150', 48000, 27010, 3, 0, 'lowerDepthColumn_5030150', 0, -1, -1),
+(5030151, 'lowerDepthColumn_5030151', 'lowerDepthColumn_5030151', 48000, 27010, 3, 0, 'lowerDepthColumn_5030151', 0, -1, -1),
+(5030155, 'lowerDepthColumn_5030155', 'lowerDepthColumn_5030155', 48000, 27010, 3, 0, 'lowerDepthColumn_5030155', 0, -1, -1),
+(5030156, 'lowerDepthColumn_5030156', 'lowerDepthColumn_5030156', 48000, 27010, 3, 0, 'lowerDepthColumn_5030156', 0, -1, -1),
+(5030160, 'lowerDepthColumn_5030160', 'lowerDepthColumn_5030160', 48000, 27010, 3, 0, 'lowerDepthColumn_5030160', 0, -1, -1),
+(5030161, 'lowerDepthColumn_5030161', 'lowerDepthColumn_5030161', 48000, 27010, 3, 0, 'lowerDepthColumn_5030161', 0, -1, -1),
+(5030165, 'lowerDepthColumn_5030165', 'lowerDepthColumn_5030165', 48000, 27010, 3, 0, 'lowerDepthColumn_5030165', 0, -1, -1),
+(5030166, 'lowerDepthColumn_5030166', 'lowerDepthColumn_5030166', 48000, 27010, 3, 0, 'lowerDepthColumn_5030166', 0, -1, -1),
+(5030170, 'lowerDepthColumn_5030170', 'lowerDepthColumn_5030170', 48000, 27010, 3, 0, 'lowerDepthColumn_5030170', 0, -1, -1),
+(5030171, 'lowerDepthColumn_5030171', 'lowerDepthColumn_5030171', 48000, 27010, 3, 0, 'lowerDepthColumn_5030171', 0, -1, -1),
+(5030175, 'lowerDepthColumn_5030175', 'lowerDepthColumn_5030175', 48000, 27010, 3, 0, 'lowerDepthColumn_5030175', 0, -1, -1),
+(5030176, 'lowerDepthColumn_5030176', 'lowerDepthColumn_5030176', 48000, 27010, 3, 0, 'lowerDepthColumn_5030176', 0, -1, -1),
+(5030180, 'lowerDepthColumn_5030180', 'lowerDepthColumn_5030180', 48000, 27010, 3, 0, 'lowerDepthColumn_5030180', 0, -1, -1),
+(5030181, 'lowerDepthColumn_5030181', 'lowerDepthColumn_5030181', 48000, 27010, 3, 0, 'lowerDepthColumn_5030181', 0, -1, -1),
+(5030185, 'lowerDepthColumn_5030185', 'lowerDepthColumn_5030185', 48000, 27010, 3, 0, 'lowerDepthColumn_5030185', 0, -1, -1),
+(5030186, 'lowerDepthColumn_5030186', 'lowerDepthColumn_5030186', 48000, 27010, 3, 0, 'lowerDepthColumn_5030186', 0, -1, -1),
+(5030190, 'lowerDepthColumn_5030190', 'lowerDepthColumn_5030190', 48000, 27010, 3, 0, 'lowerDepthColumn_5030190', 0, -1, -1),
+(5030191, 'upperDepthColumn_5030191', 'upperDepthColumn_5030191', 48000, 27010, 3, 0, 'upperDepthColumn_5030191', 0, -1, -1),
+(5030195, 'lowerDepthColumn_5030195', 'lowerDepthColumn_5030195', 48000, 27010, 3, 0, 'lowerDepthColumn_5030195', 0, -1, -1),
+(5030196, 'lowerDepthColumn_5030196', 'lowerDepthColumn_5030196', 48000, 27010, 3, 0, 'lowerDepthColumn_5030196', 0, -1, -1),
+(5030200, 'upperDepthColumn_5030200', 'upperDepthColumn_5030200', 48000, 27010, 3, 0, 'upperDepthColumn_5030200', 0, -1, -1),
+(5030205, 'upperDepthColumn_5030205', 'upperDepthColumn_5030205', 48000, 27010, 3, 0, 'upperDepthColumn_5030205', 0, -1, -1),
+(5030206, 'lowerDepthColumn_5030206', 'lowerDepthColumn_5030206', 48000, 27010, 3, 0, 'lowerDepthColumn_5030206', 0, -1, -1),
+(5030216, 'lowerDepthColumn_5030216', 'lowerDepthColumn_5030216', 48000, 27010, 3, 0, 'lowerDepthColumn_5030216', 0, -1, -1),
+(5030217, 'diameterColumn_5030217', 'diameterColumn_5030217', 1000, 1070, 3, 0, 'diameterColumn_5030217', 0, -1, -1),
+(5030226, 'upperDepthColumn_5030226', 'upperDepthColumn_5030226', 48000, 27010, 3, 0, 'upperDepthColumn_5030226', 0, -1, -1),
+(5030227, 'lowerDepthColumn_5030227', 'lowerDepthColumn_5030227', 48000, 27010, 3, 0, 'lowerDepthColumn_5030227', 0, -1, -1),
+(5030237, 'lowerDepthColumn_5030237', 'lowerDepthColumn_5030237', 48000, 27010, 3, 0, 'lowerDepthColumn_5030237', 0, -1, -1),
+(5030247, 'lowerDepthColumn_5030247', 'lowerDepthColumn_5030247', 48000, 27010, 3, 0, 'lowerDepthColumn_5030247', 0, -1, -1),
+(5030257, 'lowerDepthColumn_5030257', 'lowerDepthColumn_5030257', 48000, 27010, 3, 0, 'lowerDepthColumn_5030257', 0, -1, -1),
+(5030267, 'lowerDepthColumn_5030267', 'lowerDepthColumn_5030267', 48000, 27010, 3, 0, 'lowerDepthColumn_5030267', 0, -1, -1),
+(5030277, 'lowerDepthColumn_5030277', 'lowerDepthColumn_5030277', 48000, 27010, 3, 0, 'lowerDepthColumn_5030277', 0, -1, -1),
+(5030287, 'lowerDepthColumn_5030287', 'lowerDepthColumn_5030287', 48000, 27010, 3, 0, 'lowerDepthColumn_5030287', 0, -1, -1),
+(5030297, 'lowerDepthColumn_5030297', 'lowerDepthColumn_5030297', 48000, 27010, 3, 0, 'lowerDepthColumn_5030297', 0, -1, -1),
+(5030307, 'upperDepthColumn_5030307', 'upperDepthColumn_5030307', 48000, 27010, 3, 0, 'upperDepthColumn_5030307', 0, -1, -1);
+CREATE TABLE DataItem300500 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [diameterColumn_5030110] DOUBLE, [lowerDepthColumn_5030111] DOUBLE, [diameterColumn_5030115] DOUBLE, [lowerDepthColumn_5030120] DOUBLE, [lowerDepthColumn_5030121] DOUBLE, [lowerDepthColumn_5030125] DOUBLE, [lowerDepthColumn_5030130] DOUBLE, [lowerDepthColumn_5030131] DOUBLE, [lowerDepthColumn_5030135] DOUBLE, [diameterColumn_5030136] DOUBLE, [lowerDepthColumn_5030140] DOUBLE, [lowerDepthColumn_5030141] DOUBLE, [lowerDepthColumn_5030145] DOUBLE, [lowerDepthColumn_5030146] DOUBLE, [lowerDepthColumn_5030150] DOUBLE, [lowerDepthColumn_5030151] DOUBLE, [lowerDepthColumn_5030155] DOUBLE, [lowerDepthColumn_5030156] DOUBLE, [lowerDepthColumn_5030160] DOUBLE, [lowerDepthColumn_5030161] DOUBLE, [lowerDepthColumn_5030165] DOUBLE, [lowerDepthColumn_5030166] DOUBLE, [lowerDepthColumn_5030170] DOUBLE, [lowerDepthColumn_5030171] DOUBLE, [lowerDepthColumn_5030175] DOUBLE, [lowerDepthColumn_5030176] DOUBLE, [lowerDepthColumn_5030180] DOUBLE, [lowerDepthColumn_5030181] DOUBLE, [lowerDepthColumn_5030185] DOUBLE, [lowerDepthColumn_5030186] DOUBLE, [lowerDepthColumn_5030190] DOUBLE, [upperDepthColumn_5030191] DOUBLE, [lowerDepthColumn_5030195] DOUBLE, [lowerDepthColumn_5030196] DOUBLE, [upperDepthColumn_5030200] DOUBLE, [upperDepthColumn_5030205] DOUBLE, [lowerDepthColumn_5030206] DOUBLE, [lowerDepthColumn_5030216] DOUBLE, [diameterColumn_5030217] DOUBLE, [upperDepthColumn_5030226] DOUBLE, [lowerDepthColumn_5030227] DOUBLE, [lowerDepthColumn_5030237] DOUBLE, [lowerDepthColumn_5030247] DOUBLE, [lowerDepthColumn_5030257] DOUBLE, [lowerDepthColumn_5030267] DOUBLE, [lowerDepthColumn_5030277] DOUBLE, [lowerDepthColumn_5030287] DOUBLE, [lowerDepthColumn_5030297] DOUBLE, [upperDepthColumn_5030307] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem300500 VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DownloadLinePipeSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DownloadLinePipeSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1335,7 +1359,10 @@ INSERT INTO DownloadLinePipeSize VALUES
 CREATE TABLE ExplorationWellsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ExplorationWellsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
@@ -1358,10 +1385,10 @@ INSERT INTO ExplorationWellsMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE ExplorationWells (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE ExplorationWells (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO ExplorationWells VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE GlobalMooring_CurrentFactorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO GlobalMooring_CurrentFactorMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1505,7 +1532,10 @@ INSERT INTO PhysicalProperties VALUES
 CREATE TABLE PlatformDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO PlatformDrillingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
@@ -1528,14 +1558,17 @@ INSERT INTO PlatformDrillingMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE PlatformDrilling (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE PlatformDrilling (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO PlatformDrilling VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE PlatformWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO PlatformWorkoverMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
@@ -1558,10 +1591,10 @@ INSERT INTO PlatformWorkoverMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE PlatformWorkover (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE PlatformWorkover (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO PlatformWorkover VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE PnPowerSwitchBoardMassMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO PnPowerSwitchBoardMassMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1620,7 +1653,10 @@ INSERT INTO ScheduleItem VALUES
 CREATE TABLE SubseaDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO SubseaDrillingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
@@ -1643,14 +1679,17 @@ INSERT INTO SubseaDrillingMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE SubseaDrilling (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE SubseaDrilling (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO SubseaDrilling VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE SubseaWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO SubseaWorkoverMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
+(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
+(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
 (502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
 (502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
 (502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
@@ -1673,10 +1712,10 @@ INSERT INTO SubseaWorkoverMeta VALUES
 (502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
 (502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
 (502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE SubseaWorkover (LookUpRowID INT, [PlatformWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE SubseaWorkover (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO SubseaWorkover VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TGD_601010_PumpMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TGD_601010_PumpMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1782,8 +1821,8 @@ INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0, 'PR_BasicLocalPower', 0, -1, -1);
 CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPRControlCommPowerDemand VALUES
-(1, 0, 1, 1, 1, 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 1, 0, 0, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 1000000, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabPROilTransferPumpingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPROilTransferPumpingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1855,8 +1894,8 @@ INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0, 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, -1, -1);
 CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabTFControlCommPowerDemand VALUES
-(1, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 1, 1, 0, 1, 0, 0, NULL, NULL, NULL),
+(2, 1, 1, 1000000, 1, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2138,8 +2177,8 @@ INSERT INTO tblPFManifoldMassBLCMeta VALUES
 (23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0, 'PFConBLCMass_23101691', 0, -1, -1);
 CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblPFManifoldMassBLC VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblPLOnStationSafetyMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2374,13 +2413,16 @@ INSERT INTO tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100778, 'TimePerLngStorage09_RefLngStorage9NiVolume', 'TimePerLngStorage09_RefLngStorage9NiVolume', 9000, 16000, 3, 0, 'TimePerLngStorage09_RefLngStorage9NiVolume', 0, -1, -1),
 (100779, 'TimePerLngStorage15_ConstructionTime9Ni', 'TimePerLngStorage15_ConstructionTime9Ni', 22000, 6050, 3, 0, 'TimePerLngStorage15_ConstructionTime9Ni', 0, -1, -1),
+(100780, 'TimePerLngStorage10_RefLngStorage36NiVolume', 'TimePerLngStorage10_RefLngStorage36NiVolume', 9000, 16000, 3, 0, 'TimePerLngStorage10_RefLngStorage36NiVolume', 0, -1, -1),
 (100781, 'TimePerLngStorage16_ConstructionTime36Ni', 'TimePerLngStorage16_ConstructionTime36Ni', 22000, 6050, 3, 0, 'TimePerLngStorage16_ConstructionTime36Ni', 0, -1, -1),
+(100782, 'TimePerLngStorage11_RefLngStorage3GMembranePrestressedVolume', 'TimePerLngStorage11_RefLngStorage3GMembranePrestressedVolume', 9000, 16000, 3, 0, 'TimePerLngStorage11_RefLngStorage3GMembranePrestressedVolume', 0, -1, -1),
 (100783, 'TimePerLngStorage17_ConstructionTime3GMembranePrestressed', 'TimePerLngStorage17_ConstructionTime3GMembranePrestressed', 22000, 6050, 3, 0, 'TimePerLngStorage17_ConstructionTime3GMembranePrestressed', 0, -1, -1),
+(100784, 'TimePerLngStorage12_RefLngStorage3GMembraneSelfSupportingVolume', 'TimePerLngStorage12_RefLngStorage3GMembraneSelfSupportingVolume', 9000, 16000, 3, 0, 'TimePerLngStorage12_RefLngStorage3GMembraneSelfSupportingVolume', 0, -1, -1),
 (100785, 'TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting', 'TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting', 22000, 6050, 3, 0, 'TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting', 0, -1, -1);
-CREATE TABLE tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize (LookUpRowID INT, [TimePerLngStorage09_RefLngStorage9NiVolume] DOUBLE, [TimePerLngStorage15_ConstructionTime9Ni] DOUBLE, [TimePerLngStorage16_ConstructionTime36Ni] DOUBLE, [TimePerLngStorage17_ConstructionTime3GMembranePrestressed] DOUBLE, [TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize (LookUpRowID INT, [TimePerLngStorage09_RefLngStorage9NiVolume] DOUBLE, [TimePerLngStorage15_ConstructionTime9Ni] DOUBLE, [TimePerLngStorage10_RefLngStorage36NiVolume] DOUBLE, [TimePerLngStorage16_ConstructionTime36Ni] DOUBLE, [TimePerLngStorage11_RefLngStorage3GMembranePrestressedVolume] DOUBLE, [TimePerLngStorage17_ConstructionTime3GMembranePrestressed] DOUBLE, [TimePerLngStorage12_RefLngStorage3GMembraneSelfSupportingVolume] DOUBLE, [TimePerLngStorage18_ConstructionTime3GMembraneSelfSupporting] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize VALUES
-(1, 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblRtfOnMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblRtfOnMassBLCMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2511,11 +2553,12 @@ INSERT INTO tblSSScheduleTXFixedMeta VALUES
 (100660, 'NotExist_100660', 'NotExist_100660', 22000, 6050, 3, 0, 'NotExist_100660', 0, -1, -1),
 (100661, 'tblSSScheduleFloatEngDesClosed', 'tblSSScheduleFloatEngDesClosed', 22000, 6050, 3, 0, 'tblSSScheduleFloatEngDesClosed', 0, -1, -1),
 (100662, 'tblSSScheduleFloatDrill', 'tblSSScheduleFloatDrill', 22000, 6050, 3, 0, 'tblSSScheduleFloatDrill', 0, -1, -1),
-(100663, 'tblSSScheduleFloatComplete', 'tblSSScheduleFloatComplete', 22000, 6050, 3, 0, 'tblSSScheduleFloatComplete', 0, -1, -1);
-CREATE TABLE tblSSScheduleTXFixed (LookUpRowID INT, [NotExist_100565] DOUBLE, [tblSSScheduleFixedEngDesClosed] DOUBLE, [tblSSScheduleFixedDrill] DOUBLE, [tblSSScheduleFixedComplete] DOUBLE, [tblSSScheduleFixedLagScheduleEngDesClosed] DOUBLE, [tblSSScheduleFixedLagScheduleDrill] DOUBLE, [tblSSScheduleFixedLagScheduleComplete] DOUBLE, [tblSSScheduleFixedLagScheduleInstall] DOUBLE, [tblSSScheduleFixedLagScheduleTieIn] DOUBLE, [NInstall_FixedSub] DOUBLE, [NotExist_100660] DOUBLE, [tblSSScheduleFloatEngDesClosed] DOUBLE, [tblSSScheduleFloatDrill] DOUBLE, [tblSSScheduleFloatComplete] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(100663, 'tblSSScheduleFloatComplete', 'tblSSScheduleFloatComplete', 22000, 6050, 3, 0, 'tblSSScheduleFloatComplete', 0, -1, -1),
+(100669, 'NInstall_FloatSub', 'NInstall_FloatSub', 0, 0, 3, 0, 'NInstall_FloatSub', 0, -1, -1);
+CREATE TABLE tblSSScheduleTXFixed (LookUpRowID INT, [NotExist_100565] DOUBLE, [tblSSScheduleFixedEngDesClosed] DOUBLE, [tblSSScheduleFixedDrill] DOUBLE, [tblSSScheduleFixedComplete] DOUBLE, [tblSSScheduleFixedLagScheduleEngDesClosed] DOUBLE, [tblSSScheduleFixedLagScheduleDrill] DOUBLE, [tblSSScheduleFixedLagScheduleComplete] DOUBLE, [tblSSScheduleFixedLagScheduleInstall] DOUBLE, [tblSSScheduleFixedLagScheduleTieIn] DOUBLE, [NInstall_FixedSub] DOUBLE, [NotExist_100660] DOUBLE, [tblSSScheduleFloatEngDesClosed] DOUBLE, [tblSSScheduleFloatDrill] DOUBLE, [tblSSScheduleFloatComplete] DOUBLE, [NInstall_FloatSub] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblSSScheduleTXFixed VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE tblScheduleActivityCostDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblScheduleActivityCostDistributionMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
