@@ -3328,4 +3328,4 @@ INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (1, 0, 1, 0, 1),
 (2, 1000000, 1, 1000000, 1);
 CREATE TABLE Overall (ContractingStrategyName TEXT, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT);
-INSERT INTO Overall VALUES ('Technical data', '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, 0);
+INSERT INTO Overall VALUES ('North America', '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, -1);

@@ -332,13 +332,13 @@ def main_table(tn,db,currency):
     if currency: out+=['ALTER TABLE %s ADD COLUMN %s;' % (x.split()[2],c) for x in list(out) if '(LookUpRowID INT' in x for c in ('UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME') if ' %s ' % c.split()[0] not in x]
     return out
 stamp="'2024-01-01 00:00:00'"
-def overall(cost):
+def overall(cost,name='Technical data'):  # a shipped technical database is a template named after its region (the name the country's default gives)
     if cost:
         return ["CREATE TABLE Overall (ContractingStrategyName TEXT, CurrencyName TEXT, CurrencySymbol TEXT, CurrencyConversion DOUBLE, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT, RegionID INT);",
                 "INSERT INTO Overall VALUES ('%s', 'US Dollar', 'USD', 1, %s, 'Questor', %s, 'Questor', '{00000000-0000-0000-0000-000000000001}', 8, 0, 0, -1, 1);" % (cost,stamp,stamp),
                 "CREATE TABLE OverallCostCentres (CostCentreID INT, FromCSName TEXT, FromCSFile TEXT, FromCSGUID TEXT, TemplateFile TEXT, TemplateName TEXT, ExchangeRate DOUBLE, CurrencyAbbr TEXT, FromCSRegionID INT);"]
     return ["CREATE TABLE Overall (ContractingStrategyName TEXT, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT);",
-            "INSERT INTO Overall VALUES ('Technical data', %s, 'Questor', %s, 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, 0);" % (stamp,stamp)]
+            "INSERT INTO Overall VALUES (%s, %s, 'Questor', %s, 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, -1);" % (q(name),stamp,stamp)]
 head='-- %s: %s, in plain SQL text,\n-- written by make_sql.py from the program\'s callers (each data item and table it looks up\n-- has a row with a plain value). The OleDb stand-in (stubs/OleDb) builds the SQLite database from\n-- this text the first time the program opens the file.\n'
 files={
  'TechGlobal':('glob','TechnicalData',None,'global technical database'),
@@ -349,6 +349,6 @@ files={
 }
 os.makedirs(OUT,exist_ok=True)
 for fn,(db,tn,cost,desc) in files.items():
-    parts=[head % (fn+'.sql',desc)]+main_table(tn,db,cost is not None)+overall(cost)
+    parts=[head % (fn+'.sql',desc)]+main_table(tn,db,cost is not None)+overall(cost,*[r for d,r in (('offtech','North Sea'),('ontech','North America')) if d==db])
     open(OUT+'/'+fn+'.sql','w').write('\n'.join(parts)+'\n')
 

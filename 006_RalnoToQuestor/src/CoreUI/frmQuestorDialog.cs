@@ -141,6 +141,17 @@ namespace RalnoTo.Questor.CoreUI
 
         #region Event Handling
 
+        /// <summary>
+        /// The base places its own OK and Cancel at the right of the button panel; the locations
+        /// the derived dialogs' designers give them belong to other layouts.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            this.cmdCancel.Location = new System.Drawing.Point(this.pnlButtons.ClientSize.Width - this.cmdCancel.Width - 7, 8);
+            this.cmdOK.Location = new System.Drawing.Point(this.cmdCancel.Left - this.cmdOK.Width - 5, 8);
+            base.OnLoad(e);
+        }
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             if (this.DialogResult == DialogResult.OK)
