@@ -1,0 +1,67 @@
+using System.IO;
+using System.Linq;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Domain;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Component.Licensing;
+using RalnoTo.Questor.Domain.Concept;
+using RalnoTo.Questor.Domain.Project;
+using Xunit;
+
+namespace Questor.Tests.Schematic
+{
+    /// <summary>
+    /// A new project made behind NewProject's licence line: the databases and profile as the
+    /// creation dialog sets them on OK, then what the creation controller and NewProject do with
+    /// them: the default concept's components and the decommissioning defaults.
+    /// </summary>
+    [Collection("Unit database")]
+    public class NewProjectTests
+    {
+        [Theory]
+        [InlineData(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
+        public void NewProjectHasItsDefaultConceptsComponents(bool offshore, string region, string country, string basin, string tech, string cost)
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            DomainManager dm = DomainManager.Instance();
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            if (offshore)
+            {
+                dm.SetOffshoreTechnicalDatabase(Path.Combine(dir, tech));
+                dm.SetOffshoreCostDatabase(Path.Combine(dir, cost));
+            }
+            else
+            {
+                dm.SetOnshoreTechnicalDatabase(Path.Combine(dir, tech));
+                dm.SetOnshoreCostDatabase(Path.Combine(dir, cost));
+            }
+
+            ProductionProfile profile = dm.CreateProductionProfile();
+            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
+            profile.Properties["OffOn"].Parse(offshore);
+            profile.Properties.Items("MainProduct").Parse(offshore);
+            profile.Properties.Items("ConceptCreated").Parse(false);
+            profile.Properties.Items("Region").Parse(region);
+            profile.Properties.Items("Country").Parse(country);
+            profile.Properties.Items("Basin").Parse(basin);
+            profile.RetrieveFieldLevelDefaults(1);
+            if (offshore)
+                profile.SetOffshoreAdded = true;
+            else
+                profile.SetOnshoreAdded = true;
+
+            profile.Recalculate();
+            ConceptDetails concept = ConceptDetails.GetDefaultConcept(profile, offshore);
+            QFieldDevProject project = dm.CreateProjectFromConcept(concept, profile);
+            if (offshore)
+                project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
+            else
+                project.DecommissioningDefaultsOnshore.SetDefaults(LicenceType.Onshore);
+
+            Assert.NotEmpty(project.ComponentsSorted);
+            Assert.Equal(offshore, project.HasOffshoreComponents);
+            Assert.True(profile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days) > 0);
+        }
+    }
+}
