@@ -176,8 +176,8 @@ namespace RalnoTo.Questor.Domain.Component
                 get
                 {
                     QProperties parentProperties = (_parentComponent as IQTechnicalEngine).Properties;
-                    double HighArrivalPressure_barg = parentProperties["HighArrivalPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
-                    double MediumArrivalPressure_barg = parentProperties["MediumArrivalPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
+                    double HighArrivalPressure_barg = RalnoTo.Questor.Core.Technical.Pressure.ConvertAbsoluteToDesign(parentProperties["HighArrivalPressure"].ToDouble(QUnitID.Pressure_Bars_absolute), QUnitID.Pressure_Bars_absolute, QUnitID.Design_pressure_Bar_gauge);
+                    double MediumArrivalPressure_barg = RalnoTo.Questor.Core.Technical.Pressure.ConvertAbsoluteToDesign(parentProperties["MediumArrivalPressure"].ToDouble(QUnitID.Pressure_Bars_absolute), QUnitID.Pressure_Bars_absolute, QUnitID.Design_pressure_Bar_gauge);
 
                     /*
                      * Due to mass balance convergence the medium pressure may reach 0.
