@@ -116,7 +116,7 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE.CreateProperty(PropertyName.MeteringWeightCount, QValueType.Integer);
             qPropTE.CreateProperty(PropertyName.MeteringArea, QValueType.Real, QUnitCategoryID.AreaMedium);
             qPropTE.CreateProperty(PropertyName.MeteringAreaCount, QValueType.Integer);
-            qPropTE.CreateProperty("OutputGasFlow", QValueType.Real, QUnitCategoryID.MassFlow);
+            qPropTE.CreateProperty("OutputGasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             qPropTE.CreateProperty("Flow", QValueType.Real, QUnitCategoryID.MolarFlow);
             qPropTE.CreateProperty(PropertyName.IsOilCase, QValueType.Boolean);
             qPropTE.CreateProperty(PropertyName.IsOffshore, QValueType.Boolean);
@@ -380,10 +380,10 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE["ProcessSulphurRemoval"].Parse(!IsOffshore);
             qPropTE["Concept"].Parse((int)GasProcessingConcepts.GasGrid);
 
-            qPropTE.CreateProperty("CapacityCooling", QValueType.Real, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityAcidGasRemoval", QValueType.Real, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityDehydration", QValueType.Real, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityDewpointControl", QValueType.Real, QUnitCategoryID.MassFlow);
+            qPropTE.CreateProperty("CapacityCooling", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            qPropTE.CreateProperty("CapacityAcidGasRemoval", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            qPropTE.CreateProperty("CapacityDehydration", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            qPropTE.CreateProperty("CapacityDewpointControl", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             qPropTE.CreateProperty("CapacityDeethaniser", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
             qPropTE.CreateProperty("CapacityStabiliser", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
             qPropTE["CapacityCooling"].Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
