@@ -35,8 +35,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         public QuestorShared.DevelopmentLocation Location
         {
-            // Always reports an offshore location, whatever the component's own setting.
-            get { return QuestorShared.DevelopmentLocation.Offshore; }
+            // The production facility is an onshore component (its licence is the onshore one).
+            get { return QuestorShared.DevelopmentLocation.Onshore; }
         }
 
         public double Elevation_m
