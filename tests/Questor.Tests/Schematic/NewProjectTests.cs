@@ -21,6 +21,7 @@ namespace Questor.Tests.Schematic
     {
         [Theory]
         [InlineData(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
+        [InlineData(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
         public void NewProjectHasItsDefaultConceptsComponents(bool offshore, string region, string country, string basin, string tech, string cost)
         {
             string dir = System.AppDomain.CurrentDomain.BaseDirectory;
@@ -61,6 +62,7 @@ namespace Questor.Tests.Schematic
 
             Assert.NotEmpty(project.ComponentsSorted);
             Assert.Equal(offshore, project.HasOffshoreComponents);
+            Assert.Equal(!offshore, project.HasOnshoreComponents);
             Assert.True(profile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days) > 0);
         }
     }
