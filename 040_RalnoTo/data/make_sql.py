@@ -296,6 +296,8 @@ for n in di:
     items[n]={'dbs':(d & ALL) or ALL,'unit':None,'kind':'value'}
 for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultValue: GetItemAsBool(costItem)) hold false as the other flags
     if re.match(r'^Decom\w*(Scrap|Detail)',n): items[n]['kind']='bool'
+for x in re.findall(r'\bitem = \(DataItem\)(\d+);',read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')):  # crossing intervals, read in the unit of the line's length (km)
+    items[num_item(x)]['unit']=unit('QUnitID.Length_Kilometres')
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
