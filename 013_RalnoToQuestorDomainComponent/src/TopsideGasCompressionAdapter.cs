@@ -27,9 +27,9 @@ namespace RalnoTo.Questor.Domain.Component {
 			topside = _ContainerComponent as Topside;
 			_prop = new QProperties();
 
-			_prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-			_prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-			_prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+			_prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+			_prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+			_prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
 			QValueEnumOption[] str = {
 										 new QValueEnumOption(1, "Flare / fuel / two phase")
 										 , new QValueEnumOption(2, "Inject into reservoir")
@@ -40,8 +40,8 @@ namespace RalnoTo.Questor.Domain.Component {
 										 , new QValueEnumOption(7, "Industrial")
 									 };
 			_prop.CreateProperty("Gas_export_method", str);
-			_prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-			_prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+			_prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+			_prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
 			_prop.CreateProperty("compression", QValueType.Boolean);
 			_prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean);
 			_prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
@@ -54,8 +54,8 @@ namespace RalnoTo.Questor.Domain.Component {
 			_prop.CreateProperty("gas_metering", QValueType.Boolean);
 			_prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
 			_prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean);
-			_prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-			_prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+			_prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+			_prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
 			_prop.CreateProperty("Stg2Mwt", QValueType.Real, QUnitCategoryID.Dimensionless);
 			_prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.Pressure);
 			_prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);

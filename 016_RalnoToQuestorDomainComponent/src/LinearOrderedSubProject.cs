@@ -18,6 +18,13 @@ namespace RalnoTo.Questor.Domain.Component
 			: base(name)
 		{
 		}
+
+		/// <summary>
+		/// For the persistence serializer, which rebuilds a sub-project when a component is cloned or read.
+		/// </summary>
+		public LinearOrderedSubProject()
+		{
+		}
 		#endregion
 
 		#region ILinearOrderedSubProject Implementation

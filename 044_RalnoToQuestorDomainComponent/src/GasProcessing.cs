@@ -381,9 +381,9 @@ namespace RalnoTo.Questor.Domain.Component
             qPropTE["Concept"].Parse((int)GasProcessingConcepts.GasGrid);
 
             qPropTE.CreateProperty("CapacityCooling", QValueType.Real, QUnitCategoryID.GasStandardFlow);
-            qPropTE.CreateProperty("CapacityAcidGasRemoval", QValueType.Real, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityDehydration", QValueType.Real, QUnitCategoryID.MassFlow);
-            qPropTE.CreateProperty("CapacityDewpointControl", QValueType.Real, QUnitCategoryID.MassFlow);
+            qPropTE.CreateProperty("CapacityAcidGasRemoval", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            qPropTE.CreateProperty("CapacityDehydration", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            qPropTE.CreateProperty("CapacityDewpointControl", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             qPropTE.CreateProperty("CapacityDeethaniser", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
             qPropTE.CreateProperty("CapacityStabiliser", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow);
             qPropTE["CapacityCooling"].Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
