@@ -82,7 +82,7 @@ INSERT INTO CostData VALUES
 (300, 'ConstructionManhoursSteelwork', 1, 31000, 13020, NULL, 0, 0),
 (301, 'ConstructionMarineDredgeLocal', 1, 11000, 3000, NULL, 0, 0),
 (302, 'ConstructionMarineDredgeRemote', 1, 11000, 3000, NULL, 0, 0),
-(303, 'ConstructionRateSteelScrap1', 1, 13000, 4010, NULL, 0, 0),
+(303, 'ConstructionRateSteelScrap1', 1, 37000, 20130, NULL, 0, 0),
 (304, 'ConstructionRateSteelScrap2', 1, 13000, 4010, NULL, 0, 0),
 (305, 'ConstructionSupportVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
 (307, 'Contingency', 1, 0, 0, NULL, 0, 0),
@@ -470,8 +470,8 @@ INSERT INTO CostData VALUES
 (780, 'FabricationData_Mhr', 1, 31000, 13010, NULL, 0, 0),
 (797, 'FlareWeights', NULL, 0, 0, 'TabTXFlareWeights', 0, 0),
 (798, 'Flare_Factor_UFlare', NULL, 13000, 4010, NULL, 0, 0),
-(799, 'FloaterHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0),
-(800, 'FloaterHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
+(799, 'FloaterHUCRateNotOffshore', 1, 27000, 12020, NULL, 0, 0),
+(800, 'FloaterHUCRateOffshore', 1, 27000, 12020, NULL, 0, 0),
 (809, 'FreightEquipmentImported', 1, 0, 0, NULL, 0, 0),
 (810, 'FreightEquipmentLocal', 1, 0, 0, NULL, 0, 0),
 (811, 'FreightFabYardNonUk', 1, 0, 0, NULL, 0, 0),
@@ -482,12 +482,12 @@ INSERT INTO CostData VALUES
 (836, 'GasCompressionCostPerKWCentrifugeAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (837, 'GasCompressionCostPerKWReciprocating', 1, 0, 0, NULL, 0, 0),
 (838, 'GasCompressionCostPerKWReciprocatingAcidGasCase', 1, 0, 0, NULL, 0, 0),
-(839, 'GasCompressionCostPerKgCoolersPlate', 1, 0, 0, NULL, 0, 0),
-(840, 'GasCompressionCostPerKgCoolersPlateAcidGasCase', 1, 0, 0, NULL, 0, 0),
-(841, 'GasCompressionCostPerKgCoolersShellAndTubeAir', 1, 0, 0, NULL, 0, 0),
-(842, 'GasCompressionCostPerKgCoolersShellAndTubeAirAcidGasCase', 1, 0, 0, NULL, 0, 0),
-(843, 'GasCompressionCostPerKgScrubbers', 1, 0, 0, NULL, 0, 0),
-(844, 'GasCompressionCostPerKgScrubbersAcidGasCase', 1, 0, 0, NULL, 0, 0),
+(839, 'GasCompressionCostPerKgCoolersPlate', 1, 37000, 20130, NULL, 0, 0),
+(840, 'GasCompressionCostPerKgCoolersPlateAcidGasCase', 1, 37000, 20130, NULL, 0, 0),
+(841, 'GasCompressionCostPerKgCoolersShellAndTubeAir', 1, 37000, 20130, NULL, 0, 0),
+(842, 'GasCompressionCostPerKgCoolersShellAndTubeAirAcidGasCase', 1, 37000, 20130, NULL, 0, 0),
+(843, 'GasCompressionCostPerKgScrubbers', 1, 37000, 20130, NULL, 0, 0),
+(844, 'GasCompressionCostPerKgScrubbersAcidGasCase', 1, 37000, 20130, NULL, 0, 0),
 (845, 'GasENGCostData', 1, 0, 0, NULL, 0, 0),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0, 0),
 (850, 'GasInjectionPackageCostFactor', 1, 0, 0, NULL, 0, 0),
@@ -535,8 +535,8 @@ INSERT INTO CostData VALUES
 (933, 'Insurance', 1, 0, 0, NULL, 0, 0),
 (934, 'InsuranceAndBond', 1, 0, 0, NULL, 0, 0),
 (935, 'InsuranceCost', 1, 0, 0, NULL, 0, 0),
-(936, 'IntegratedDeckHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0),
-(937, 'IntegratedDeckHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
+(936, 'IntegratedDeckHUCRateNotOffshore', 1, 27000, 12020, NULL, 0, 0),
+(937, 'IntegratedDeckHUCRateOffshore', 1, 27000, 12020, NULL, 0, 0),
 (963, 'InterventionToolCost', NULL, 0, 0, 'tblInterventionTool', 0, 0),
 (964, 'JONLINEPIPEHDPE_OD', NULL, 0, 0, 'tblLinePipeHdpe', 0, 0),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0),
@@ -551,7 +551,7 @@ INSERT INTO CostData VALUES
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0, 0),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0, 0),
 (1033, 'LabourData_Cost', 1, 27000, 12020, NULL, 0, 0),
-(1035, 'LargeAhtsVesselUnitRate', 1, 0, 0, NULL, 0, 0),
+(1035, 'LargeAhtsVesselUnitRate', 1, 22000, 6030, NULL, 0, 0),
 (1079, 'LngMarineInfrastructureLngMeteringParameters', NULL, 0, 0, 'tblRtfOnMetering', 0, 0),
 (1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0, 0),
 (1101, 'LookupTableFrameTrawlPilesWeightColumn', 1, 0, 0, NULL, 0, 0),
@@ -586,7 +586,7 @@ INSERT INTO CostData VALUES
 (1157, 'MaterialsCostPipingCryogenic', 1, 13000, 4010, NULL, 0, 0),
 (1158, 'MaterialsCostSlipway', 1, 2000, 1000, NULL, 0, 0),
 (1159, 'MaterialsCostSteelwork', 1, 13000, 4010, NULL, 0, 0),
-(1172, 'MediumAhtsUnitRate', 1, 0, 0, NULL, 0, 0),
+(1172, 'MediumAhtsUnitRate', 1, 22000, 6030, NULL, 0, 0),
 (1173, 'MediumAhtsVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
 (1192, 'Name_TurbineGeneratorDrive', NULL, 0, 0, 'TurbineGeneratorDrive', 0, 0),
 (1193, 'Name_TurbineMechanicalDrive', NULL, 0, 0, 'TurbineMechanicalDrive', 0, 0),
@@ -971,8 +971,8 @@ INSERT INTO CostData VALUES
 (2493, 'VapourisationExportLNGFootprintConversionRatio', 1, 95000, 63010, NULL, 0, 0),
 (2510, 'WasteHeatRecovery_Onshore_HeatRecCost_GE8MW', 1, 0, 0, NULL, 0, 0),
 (2511, 'WasteHeatRecovery_Onshore_HeatRecCost_LT8MW', 1, 0, 0, NULL, 0, 0),
-(2515, 'WellHeadHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0),
-(2516, 'WellHeadHUCRateOffshore', 1, 0, 0, NULL, 0, 0),
+(2515, 'WellHeadHUCRateNotOffshore', 1, 27000, 12020, NULL, 0, 0),
+(2516, 'WellHeadHUCRateOffshore', 1, 27000, 12020, NULL, 0, 0),
 (2529, 'WorkoverRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (2530, 'WorkoverRig_250T_put', 1, 13000, 4010, NULL, 0, 0),
 (2531, '_COST_REGIONAL_HEAT_EXCHANGER', 1, 13000, 4010, NULL, 0, 0),
@@ -1110,7 +1110,7 @@ INSERT INTO CostData VALUES
 (101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0, 0),
 (101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0, 0),
 (101193, 'CostDataItems.MaterialUnitRateBuoyancyAid', 1, 0, 0, NULL, 0, 0),
-(101194, 'CostDataItems.ManTimeStructure', 1, 13000, 4010, NULL, 0, 0),
+(101194, 'CostDataItems.ManTimeStructure', 1, 37000, 20130, NULL, 0, 0),
 (101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 13000, 4010, NULL, 0, 0),
 (101196, 'CostDataItems.ManTimeOutfitting', 1, 0, 0, NULL, 0, 0),
 (101197, 'CostDataItems.ManTimeFabrSemisubStripout', 1, 0, 0, NULL, 0, 0),
@@ -1288,7 +1288,7 @@ INSERT INTO Capital_Equipment_Report VALUES
 CREATE TABLE CostDatabaseLookupTableHippsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostDatabaseLookupTableHippsMeta VALUES
 (2634, 'CostDatabaseLookupTableHippsPressureColumn', 'CostDatabaseLookupTableHippsPressureColumn', 18000, 9060, 3, 0),
-(2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 'CostDatabaseLookupTableHippsUnitRateColumn', 0, 0, 3, 0);
+(2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 'CostDatabaseLookupTableHippsUnitRateColumn', 37000, 20130, 3, 0);
 CREATE TABLE CostDatabaseLookupTableHipps (LookUpRowID INT, [CostDatabaseLookupTableHippsPressureColumn] DOUBLE, [CostDatabaseLookupTableHippsUnitRateColumn] DOUBLE);
 INSERT INTO CostDatabaseLookupTableHipps VALUES
 (1, 0, 1),
@@ -1747,10 +1747,10 @@ INSERT INTO TabTFSafety VALUES
 (2, 1000000, 1, 1, 1);
 CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTXFlareWeightsMeta VALUES
-(5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0),
-(5030161, 'VENT', 'VENT', 0, 0, 3, 0),
-(5030162, 'TOWER', 'TOWER', 0, 0, 3, 0),
-(5030163, 'BOOM', 'BOOM', 0, 0, 3, 0);
+(5030160, 'MIN_FLOW', 'MIN_FLOW', 37000, 20130, 3, 0),
+(5030161, 'VENT', 'VENT', 13000, 4010, 3, 0),
+(5030162, 'TOWER', 'TOWER', 13000, 4010, 3, 0),
+(5030163, 'BOOM', 'BOOM', 13000, 4010, 3, 0);
 CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [VENT] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE);
 INSERT INTO TabTXFlareWeights VALUES
 (1, 0, 1, 1, 1),
@@ -2212,8 +2212,8 @@ CREATE TABLE tblWIFineFilterWeightsMeta (EnumValue INT, enumName TEXT, ColumnNam
 INSERT INTO tblWIFineFilterWeightsMeta VALUES
 (100845, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
 (100846, 'WEIGHT_100846', 'WEIGHT_100846', 13000, 4010, 3, 0),
-(100847, 'throughput', 'throughput', 0, 0, 3, 0),
-(100848, 'weight_100848', 'weight_100848', 0, 0, 3, 0);
+(100847, 'throughput', 'throughput', 35000, 17030, 3, 0),
+(100848, 'weight_100848', 'weight_100848', 13000, 4010, 3, 0);
 CREATE TABLE tblWIFineFilterWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100846] DOUBLE, [throughput] DOUBLE, [weight_100848] DOUBLE);
 INSERT INTO tblWIFineFilterWeights VALUES
 (1, 0, 1, 0, 1),
@@ -2222,8 +2222,8 @@ CREATE TABLE tblWIVacuumDeaeratorWeightsMeta (EnumValue INT, enumName TEXT, Colu
 INSERT INTO tblWIVacuumDeaeratorWeightsMeta VALUES
 (100841, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
 (100842, 'WEIGHT_100842', 'WEIGHT_100842', 13000, 4010, 3, 0),
-(100843, 'throughput', 'throughput', 0, 0, 3, 0),
-(100844, 'weight_100844', 'weight_100844', 0, 0, 3, 0);
+(100843, 'throughput', 'throughput', 35000, 17030, 3, 0),
+(100844, 'weight_100844', 'weight_100844', 13000, 4010, 3, 0);
 CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100842] DOUBLE, [throughput] DOUBLE, [weight_100844] DOUBLE);
 INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (1, 0, 1, 0, 1),

@@ -149,7 +149,7 @@ INSERT INTO TechnicalData VALUES
 (163, 'BULK_TerminalUtilities_PlantWater_Others', 1, 0, 0, NULL, 0),
 (164, 'BULK_TerminalUtilities_PlantWater_Piping', 1, 0, 0, NULL, 0),
 (165, 'BULK_TerminalUtilities_PlantWater_Steelworks', 1, 0, 0, NULL, 0),
-(167, 'BargeMobDemobTimeWithPersonnel', 1, 0, 0, NULL, 0),
+(167, 'BargeMobDemobTimeWithPersonnel', 1, 22000, 6030, NULL, 0),
 (168, 'BargeTowTransportTimeMobDemob_day', 1, 22000, 6030, NULL, 0),
 (169, 'BargeTowTransportTimePerKnot_day_kn', 1, 0, 0, NULL, 0),
 (170, 'BlastWallDecommMhrs', 1, 31000, 13020, NULL, 0),
@@ -293,8 +293,8 @@ INSERT INTO TechnicalData VALUES
 (845, 'GasENGCostData', 1, 0, 0, NULL, 0),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0),
 (847, 'GasEngineDriverAsDefault', 0, 0, 0, NULL, 0),
-(848, 'GasInjectPressCurveLower', 1, 0, 0, NULL, 0),
-(849, 'GasInjectPressCurveUpper', 1, 0, 0, NULL, 0),
+(848, 'GasInjectPressCurveLower', 1, 18000, 9060, NULL, 0),
+(849, 'GasInjectPressCurveUpper', 1, 18000, 9060, NULL, 0),
 (851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0),
 (853, 'GasProcDecommMhrs', 1, 31000, 13020, NULL, 0),
 (854, 'GasProcRemovalMhrs', 1, 31000, 13020, NULL, 0),
@@ -302,7 +302,7 @@ INSERT INTO TechnicalData VALUES
 (868, 'GwpFromOffshoreCH4', 1, 0, 0, NULL, 0),
 (869, 'GwpFromOffshoreCO2', 1, 0, 0, NULL, 0),
 (872, 'HLVMobDemob', 1, 0, 0, NULL, 0),
-(873, 'HLVTransportTime', 1, 0, 0, NULL, 0),
+(873, 'HLVTransportTime', 1, 22000, 6030, NULL, 0),
 (882, 'HelicopterFuelConsumption', 1, 32000, 15050, NULL, 0),
 (883, 'HelicopterSmallFuelConsumption', 1, 32000, 15050, NULL, 0),
 (884, 'HippsMinimumFlowlineLength', 1, 1000, 1010, NULL, 0),
@@ -385,7 +385,7 @@ INSERT INTO TechnicalData VALUES
 (1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0),
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0),
-(1034, 'LargeAhtsMobDemobTime', 1, 0, 0, NULL, 0),
+(1034, 'LargeAhtsMobDemobTime', 1, 22000, 6030, NULL, 0),
 (1072, 'LngLoadingUnloadingArms', NULL, 0, 0, 'tblRtfLoadingUnloadingArms', 0),
 (1077, 'LngMarineInfrastructureDredgingParam', 0, 0, 0, NULL, 0),
 (1079, 'LngMarineInfrastructureLngMeteringParameters', NULL, 0, 0, 'tblRtfOnMetering', 0),
@@ -1358,7 +1358,7 @@ INSERT INTO TechnicalData VALUES
 (2624, 'tblWI_VacuumDeaeratorWeights', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0),
 (2630, 'LineDropTemperature', 1, 0, 0, NULL, 0),
 (2631, 'Pipeline_exit_press', 1, 0, 0, NULL, 0),
-(2632, 'SubseaHippsStructureWeight', 1, 0, 0, NULL, 0),
+(2632, 'SubseaHippsStructureWeight', 1, 37000, 20130, NULL, 0),
 (2634, 'CostDatabaseLookupTableHippsPressureColumn', 1, 0, 0, NULL, 0),
 (2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 1, 0, 0, NULL, 0),
 (2636, 'SubseaMultiphasePumpEfficiencyTable', NULL, 0, 0, 'TabSSMPPEfficiency', 0),
@@ -2412,17 +2412,17 @@ INSERT INTO TabSSMPPStructure VALUES
 CREATE TABLE TabSSTXMPPControlMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabSSTXMPPControlMeta VALUES
 (440711, 'Power', 'Power', 15000, 7020, 3, 0),
-(440741, 'MasterControlStationWeight', 'MasterControlStationWeight', 0, 0, 3, 0),
-(440831, 'HpuWeight', 'HpuWeight', 0, 0, 3, 0),
-(440861, 'TutuWeight', 'TutuWeight', 0, 0, 3, 0);
+(440741, 'MasterControlStationWeight', 'MasterControlStationWeight', 37000, 20130, 3, 0),
+(440831, 'HpuWeight', 'HpuWeight', 37000, 20130, 3, 0),
+(440861, 'TutuWeight', 'TutuWeight', 37000, 20130, 3, 0);
 CREATE TABLE TabSSTXMPPControl (LookUpRowID INT, [Power] DOUBLE, [MasterControlStationWeight] DOUBLE, [HpuWeight] DOUBLE, [TutuWeight] DOUBLE);
 INSERT INTO TabSSTXMPPControl VALUES
 (1, 0, 1, 1, 1),
 (2, 1000000, 1, 1, 1);
 CREATE TABLE TabSSTXMPPPowerSupplyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabSSTXMPPPowerSupplyMeta VALUES
-(102062, 'tblStepUpTransformerWeightList', 'tblStepUpTransformerWeightList', 0, 0, 3, 0),
-(102064, 'tblVariableSpeedDriveWeightList', 'tblVariableSpeedDriveWeightList', 0, 0, 3, 0),
+(102062, 'tblStepUpTransformerWeightList', 'tblStepUpTransformerWeightList', 37000, 20130, 3, 0),
+(102064, 'tblVariableSpeedDriveWeightList', 'tblVariableSpeedDriveWeightList', 37000, 20130, 3, 0),
 (440811, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0);
 CREATE TABLE TabSSTXMPPPowerSupply (LookUpRowID INT, [tblStepUpTransformerWeightList] DOUBLE, [tblVariableSpeedDriveWeightList] DOUBLE, [PowerPerPump] DOUBLE);
 INSERT INTO TabSSTXMPPPowerSupply VALUES
@@ -2469,10 +2469,10 @@ INSERT INTO TabTFSafety VALUES
 (2, 1000000, 1, 1, 1);
 CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTXFlareWeightsMeta VALUES
-(5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0),
-(5030161, 'VENT', 'VENT', 0, 0, 3, 0),
-(5030162, 'TOWER', 'TOWER', 0, 0, 3, 0),
-(5030163, 'BOOM', 'BOOM', 0, 0, 3, 0);
+(5030160, 'MIN_FLOW', 'MIN_FLOW', 37000, 20130, 3, 0),
+(5030161, 'VENT', 'VENT', 13000, 4010, 3, 0),
+(5030162, 'TOWER', 'TOWER', 13000, 4010, 3, 0),
+(5030163, 'BOOM', 'BOOM', 13000, 4010, 3, 0);
 CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [VENT] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE);
 INSERT INTO TabTXFlareWeights VALUES
 (1, 0, 1, 1, 1),
@@ -3235,8 +3235,8 @@ CREATE TABLE tblWIFineFilterWeightsMeta (EnumValue INT, enumName TEXT, ColumnNam
 INSERT INTO tblWIFineFilterWeightsMeta VALUES
 (100845, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
 (100846, 'WEIGHT_100846', 'WEIGHT_100846', 13000, 4010, 3, 0),
-(100847, 'throughput', 'throughput', 0, 0, 3, 0),
-(100848, 'weight_100848', 'weight_100848', 0, 0, 3, 0);
+(100847, 'throughput', 'throughput', 35000, 17030, 3, 0),
+(100848, 'weight_100848', 'weight_100848', 13000, 4010, 3, 0);
 CREATE TABLE tblWIFineFilterWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100846] DOUBLE, [throughput] DOUBLE, [weight_100848] DOUBLE);
 INSERT INTO tblWIFineFilterWeights VALUES
 (1, 0, 1, 0, 1),
@@ -3245,8 +3245,8 @@ CREATE TABLE tblWIVacuumDeaeratorWeightsMeta (EnumValue INT, enumName TEXT, Colu
 INSERT INTO tblWIVacuumDeaeratorWeightsMeta VALUES
 (100841, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
 (100842, 'WEIGHT_100842', 'WEIGHT_100842', 13000, 4010, 3, 0),
-(100843, 'throughput', 'throughput', 0, 0, 3, 0),
-(100844, 'weight_100844', 'weight_100844', 0, 0, 3, 0);
+(100843, 'throughput', 'throughput', 35000, 17030, 3, 0),
+(100844, 'weight_100844', 'weight_100844', 13000, 4010, 3, 0);
 CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100842] DOUBLE, [throughput] DOUBLE, [weight_100844] DOUBLE);
 INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (1, 0, 1, 0, 1),

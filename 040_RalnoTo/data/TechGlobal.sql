@@ -118,8 +118,8 @@ INSERT INTO TechnicalData VALUES
 (830, 'GaMaGd', 1, 18000, 9060, NULL, 0),
 (845, 'GasENGCostData', 1, 0, 0, NULL, 0),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0),
-(848, 'GasInjectPressCurveLower', 1, 0, 0, NULL, 0),
-(849, 'GasInjectPressCurveUpper', 1, 0, 0, NULL, 0),
+(848, 'GasInjectPressCurveLower', 1, 18000, 9060, NULL, 0),
+(849, 'GasInjectPressCurveUpper', 1, 18000, 9060, NULL, 0),
 (851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0),
 (852, 'GasPressureAtPlant', 1, 18000, 9060, NULL, 0),
 (855, 'GasRiser_Pres', 1, 18000, 9060, NULL, 0),
@@ -799,7 +799,7 @@ INSERT INTO TechnicalData VALUES
 (2540, '_ELLETT_PUMPS_REFLUX_AREAM2', 1, 0, 0, NULL, 0),
 (2541, '_ELLETT_PUMPS_REFLUX_POWERKW', 1, 0, 0, NULL, 0),
 (2542, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 1, 0, 0, NULL, 0),
-(2601, 'mpPumpPressure', 1, 0, 0, NULL, 0),
+(2601, 'mpPumpPressure', 1, 18000, 9060, NULL, 0),
 (2603, 'tblGDSSSchdActLinkTypeAAF50', NULL, 0, 0, 'tblGDSSSchdActLinkTypeAAF50', 0),
 (2606, 'tblPROilTransferPump', NULL, 0, 0, 'TabPROilTransferPumping', 0),
 (2607, 'tblPumpElectDrive', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0),
@@ -1725,8 +1725,8 @@ INSERT INTO TabPRControlCommPowerDemand VALUES
 (2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1);
 CREATE TABLE TabPROilTransferPumpingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPROilTransferPumpingMeta VALUES
-(622450, 'kW', 'kW', 0, 0, 3, 0),
-(622452, 'm2', 'm2', 0, 0, 3, 0);
+(622450, 'kW', 'kW', 15000, 7010, 3, 0),
+(622452, 'm2', 'm2', 6000, 2000, 3, 0);
 CREATE TABLE TabPROilTransferPumping (LookUpRowID INT, [kW] DOUBLE, [m2] DOUBLE);
 INSERT INTO TabPROilTransferPumping VALUES
 (1, 0, 1),
@@ -1837,10 +1837,10 @@ INSERT INTO TabTFSafety VALUES
 (2, 1000000, 1, 1, 1);
 CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTXFlareWeightsMeta VALUES
-(5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0),
-(5030161, 'VENT', 'VENT', 0, 0, 3, 0),
-(5030162, 'TOWER', 'TOWER', 0, 0, 3, 0),
-(5030163, 'BOOM', 'BOOM', 0, 0, 3, 0);
+(5030160, 'MIN_FLOW', 'MIN_FLOW', 37000, 20130, 3, 0),
+(5030161, 'VENT', 'VENT', 13000, 4010, 3, 0),
+(5030162, 'TOWER', 'TOWER', 13000, 4010, 3, 0),
+(5030163, 'BOOM', 'BOOM', 13000, 4010, 3, 0);
 CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [VENT] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE);
 INSERT INTO TabTXFlareWeights VALUES
 (1, 0, 1, 1, 1),
@@ -2592,8 +2592,8 @@ CREATE TABLE tblWIFineFilterWeightsMeta (EnumValue INT, enumName TEXT, ColumnNam
 INSERT INTO tblWIFineFilterWeightsMeta VALUES
 (100845, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
 (100846, 'WEIGHT_100846', 'WEIGHT_100846', 13000, 4010, 3, 0),
-(100847, 'throughput', 'throughput', 0, 0, 3, 0),
-(100848, 'weight_100848', 'weight_100848', 0, 0, 3, 0);
+(100847, 'throughput', 'throughput', 35000, 17030, 3, 0),
+(100848, 'weight_100848', 'weight_100848', 13000, 4010, 3, 0);
 CREATE TABLE tblWIFineFilterWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100846] DOUBLE, [throughput] DOUBLE, [weight_100848] DOUBLE);
 INSERT INTO tblWIFineFilterWeights VALUES
 (1, 0, 1, 0, 1),
@@ -2602,8 +2602,8 @@ CREATE TABLE tblWIVacuumDeaeratorWeightsMeta (EnumValue INT, enumName TEXT, Colu
 INSERT INTO tblWIVacuumDeaeratorWeightsMeta VALUES
 (100841, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0),
 (100842, 'WEIGHT_100842', 'WEIGHT_100842', 13000, 4010, 3, 0),
-(100843, 'throughput', 'throughput', 0, 0, 3, 0),
-(100844, 'weight_100844', 'weight_100844', 0, 0, 3, 0);
+(100843, 'throughput', 'throughput', 35000, 17030, 3, 0),
+(100844, 'weight_100844', 'weight_100844', 13000, 4010, 3, 0);
 CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100842] DOUBLE, [throughput] DOUBLE, [weight_100844] DOUBLE);
 INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (1, 0, 1, 0, 1),
