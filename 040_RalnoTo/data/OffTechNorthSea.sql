@@ -1358,7 +1358,7 @@ INSERT INTO TechnicalData VALUES
 (2624, 'tblWI_VacuumDeaeratorWeights', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0),
 (2630, 'LineDropTemperature', 1, 0, 0, NULL, 0),
 (2631, 'Pipeline_exit_press', 1, 0, 0, NULL, 0),
-(2632, 'SubseaHippsStructureWeight', 1, 37000, 20130, NULL, 0),
+(2632, 'SubseaHippsStructureWeight', 1, 0, 0, NULL, 0),
 (2634, 'CostDatabaseLookupTableHippsPressureColumn', 1, 0, 0, NULL, 0),
 (2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 1, 0, 0, NULL, 0),
 (2636, 'SubseaMultiphasePumpEfficiencyTable', NULL, 0, 0, 'TabSSMPPEfficiency', 0),
@@ -2412,17 +2412,17 @@ INSERT INTO TabSSMPPStructure VALUES
 CREATE TABLE TabSSTXMPPControlMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabSSTXMPPControlMeta VALUES
 (440711, 'Power', 'Power', 15000, 7020, 3, 0),
-(440741, 'MasterControlStationWeight', 'MasterControlStationWeight', 37000, 20130, 3, 0),
-(440831, 'HpuWeight', 'HpuWeight', 37000, 20130, 3, 0),
-(440861, 'TutuWeight', 'TutuWeight', 37000, 20130, 3, 0);
+(440741, 'MasterControlStationWeight', 'MasterControlStationWeight', 0, 0, 3, 0),
+(440831, 'HpuWeight', 'HpuWeight', 0, 0, 3, 0),
+(440861, 'TutuWeight', 'TutuWeight', 0, 0, 3, 0);
 CREATE TABLE TabSSTXMPPControl (LookUpRowID INT, [Power] DOUBLE, [MasterControlStationWeight] DOUBLE, [HpuWeight] DOUBLE, [TutuWeight] DOUBLE);
 INSERT INTO TabSSTXMPPControl VALUES
 (1, 0, 1, 1, 1),
 (2, 1000000, 1, 1, 1);
 CREATE TABLE TabSSTXMPPPowerSupplyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabSSTXMPPPowerSupplyMeta VALUES
-(102062, 'tblStepUpTransformerWeightList', 'tblStepUpTransformerWeightList', 37000, 20130, 3, 0),
-(102064, 'tblVariableSpeedDriveWeightList', 'tblVariableSpeedDriveWeightList', 37000, 20130, 3, 0),
+(102062, 'tblStepUpTransformerWeightList', 'tblStepUpTransformerWeightList', 0, 0, 3, 0),
+(102064, 'tblVariableSpeedDriveWeightList', 'tblVariableSpeedDriveWeightList', 0, 0, 3, 0),
 (440811, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0);
 CREATE TABLE TabSSTXMPPPowerSupply (LookUpRowID INT, [tblStepUpTransformerWeightList] DOUBLE, [tblVariableSpeedDriveWeightList] DOUBLE, [PowerPerPump] DOUBLE);
 INSERT INTO TabSSTXMPPPowerSupply VALUES

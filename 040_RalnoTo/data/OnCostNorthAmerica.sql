@@ -84,7 +84,7 @@ INSERT INTO CostData VALUES
 (300, 'ConstructionManhoursSteelwork', 1, 31000, 13020, NULL, 0, 0),
 (301, 'ConstructionMarineDredgeLocal', 1, 11000, 3000, NULL, 0, 0),
 (302, 'ConstructionMarineDredgeRemote', 1, 11000, 3000, NULL, 0, 0),
-(303, 'ConstructionRateSteelScrap1', 1, 37000, 20130, NULL, 0, 0),
+(303, 'ConstructionRateSteelScrap1', 1, 13000, 4010, NULL, 0, 0),
 (304, 'ConstructionRateSteelScrap2', 1, 13000, 4010, NULL, 0, 0),
 (305, 'ConstructionSupportVesselCostUnitRate', 1, 0, 0, NULL, 0, 0),
 (307, 'Contingency', 1, 0, 0, NULL, 0, 0),
@@ -461,12 +461,12 @@ INSERT INTO CostData VALUES
 (836, 'GasCompressionCostPerKWCentrifugeAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (837, 'GasCompressionCostPerKWReciprocating', 1, 0, 0, NULL, 0, 0),
 (838, 'GasCompressionCostPerKWReciprocatingAcidGasCase', 1, 0, 0, NULL, 0, 0),
-(839, 'GasCompressionCostPerKgCoolersPlate', 1, 37000, 20130, NULL, 0, 0),
-(840, 'GasCompressionCostPerKgCoolersPlateAcidGasCase', 1, 37000, 20130, NULL, 0, 0),
-(841, 'GasCompressionCostPerKgCoolersShellAndTubeAir', 1, 37000, 20130, NULL, 0, 0),
-(842, 'GasCompressionCostPerKgCoolersShellAndTubeAirAcidGasCase', 1, 37000, 20130, NULL, 0, 0),
-(843, 'GasCompressionCostPerKgScrubbers', 1, 37000, 20130, NULL, 0, 0),
-(844, 'GasCompressionCostPerKgScrubbersAcidGasCase', 1, 37000, 20130, NULL, 0, 0),
+(839, 'GasCompressionCostPerKgCoolersPlate', 1, 0, 0, NULL, 0, 0),
+(840, 'GasCompressionCostPerKgCoolersPlateAcidGasCase', 1, 0, 0, NULL, 0, 0),
+(841, 'GasCompressionCostPerKgCoolersShellAndTubeAir', 1, 0, 0, NULL, 0, 0),
+(842, 'GasCompressionCostPerKgCoolersShellAndTubeAirAcidGasCase', 1, 0, 0, NULL, 0, 0),
+(843, 'GasCompressionCostPerKgScrubbers', 1, 0, 0, NULL, 0, 0),
+(844, 'GasCompressionCostPerKgScrubbersAcidGasCase', 1, 0, 0, NULL, 0, 0),
 (845, 'GasENGCostData', 1, 0, 0, NULL, 0, 0),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0, 0),
 (850, 'GasInjectionPackageCostFactor', 1, 0, 0, NULL, 0, 0),
@@ -1118,9 +1118,9 @@ INSERT INTO CostData VALUES
 (100894, 'TabGengInput.UseConventionalControlMethod', 0, 0, 0, NULL, 0, 0),
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0, 0),
 (100896, 'TabGengInput.UseMicrowaveCommunication', 0, 0, 0, NULL, 0, 0),
-(100910, 'tblPL_CosRelatedDrivers.PowerGenerationRebar', 1, 37000, 20130, NULL, 0, 0),
-(100911, 'tblPL_CosRelatedDrivers.PowerDistributionRebar', 1, 37000, 20130, NULL, 0, 0),
-(100912, 'tblPL_CosRelatedDrivers.FoundationSteel', 1, 37000, 20130, NULL, 0, 0),
+(100910, 'tblPL_CosRelatedDrivers.PowerGenerationRebar', 1, 0, 0, NULL, 0, 0),
+(100911, 'tblPL_CosRelatedDrivers.PowerDistributionRebar', 1, 0, 0, NULL, 0, 0),
+(100912, 'tblPL_CosRelatedDrivers.FoundationSteel', 1, 0, 0, NULL, 0, 0),
 (100969, 'tblSSTXMPPDrive.InvCostList', NULL, 0, 0, 'tblSSTXMPPDrive', 0, 0),
 (100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', NULL, 0, 0, 'tblWEPigLaunch', 0, 0),
 (100995, 'tblSSTXMPPEquipment.tblTransformerCP', 1, 15000, 7020, NULL, 0, 0),
@@ -1221,7 +1221,7 @@ INSERT INTO CostData VALUES
 (101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0, 0),
 (101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0, 0),
 (101193, 'CostDataItems.MaterialUnitRateBuoyancyAid', 1, 0, 0, NULL, 0, 0),
-(101194, 'CostDataItems.ManTimeStructure', 1, 37000, 20130, NULL, 0, 0),
+(101194, 'CostDataItems.ManTimeStructure', 1, 13000, 4010, NULL, 0, 0),
 (101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 13000, 4010, NULL, 0, 0),
 (101196, 'CostDataItems.ManTimeOutfitting', 1, 0, 0, NULL, 0, 0),
 (101197, 'CostDataItems.ManTimeFabrSemisubStripout', 1, 0, 0, NULL, 0, 0),
@@ -1405,7 +1405,7 @@ INSERT INTO Capital_Equipment_Report VALUES
 CREATE TABLE CostDatabaseLookupTableHippsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostDatabaseLookupTableHippsMeta VALUES
 (2634, 'CostDatabaseLookupTableHippsPressureColumn', 'CostDatabaseLookupTableHippsPressureColumn', 18000, 9060, 3, 0),
-(2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 'CostDatabaseLookupTableHippsUnitRateColumn', 37000, 20130, 3, 0);
+(2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 'CostDatabaseLookupTableHippsUnitRateColumn', 0, 0, 3, 0);
 CREATE TABLE CostDatabaseLookupTableHipps (LookUpRowID INT, [CostDatabaseLookupTableHippsPressureColumn] DOUBLE, [CostDatabaseLookupTableHippsUnitRateColumn] DOUBLE);
 INSERT INTO CostDatabaseLookupTableHipps VALUES
 (1, 0, 1),

@@ -1400,7 +1400,7 @@ INSERT INTO TechnicalData VALUES
 (2629, 'WaterInjectionChangePerProductionFluidRatio', 1, 0, 0, NULL, 0),
 (2630, 'LineDropTemperature', 1, 0, 0, NULL, 0),
 (2631, 'Pipeline_exit_press', 1, 0, 0, NULL, 0),
-(2632, 'SubseaHippsStructureWeight', 1, 37000, 20130, NULL, 0),
+(2632, 'SubseaHippsStructureWeight', 1, 0, 0, NULL, 0),
 (2634, 'CostDatabaseLookupTableHippsPressureColumn', 1, 0, 0, NULL, 0),
 (2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 1, 0, 0, NULL, 0),
 (2636, 'SubseaMultiphasePumpEfficiencyTable', NULL, 0, 0, 'TabSSMPPEfficiency', 0),
@@ -2274,9 +2274,9 @@ INSERT INTO TechnicalData VALUES
 (25113451, 'DataItem25113451', 1, 0, 0, NULL, 0),
 (25113461, 'DataItem25113461', 1, 0, 0, NULL, 0),
 (25113471, 'DataItem25113471', 1, 0, 0, NULL, 0),
-(25114601, 'DataItem25114601', 1, 37000, 20130, NULL, 0),
-(25114701, 'DataItem25114701', 1, 37000, 20130, NULL, 0),
-(25114801, 'DataItem25114801', 1, 37000, 20130, NULL, 0),
+(25114601, 'DataItem25114601', 1, 0, 0, NULL, 0),
+(25114701, 'DataItem25114701', 1, 0, 0, NULL, 0),
+(25114801, 'DataItem25114801', 1, 0, 0, NULL, 0),
 (27003101, 'DataItem27003101', 1, 0, 0, NULL, 0),
 (30118401, 'DataItem30118401', 1, 0, 0, NULL, 0),
 (30118501, 'DataItem30118501', 1, 0, 0, NULL, 0),
@@ -2525,8 +2525,8 @@ INSERT INTO TabSSMPPStructure VALUES
 (2, 1000000, 1, 1, 1, 1);
 CREATE TABLE TabSSTXMPPPowerSupplyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabSSTXMPPPowerSupplyMeta VALUES
-(102062, 'tblStepUpTransformerWeightList', 'tblStepUpTransformerWeightList', 37000, 20130, 3, 0),
-(102064, 'tblVariableSpeedDriveWeightList', 'tblVariableSpeedDriveWeightList', 37000, 20130, 3, 0),
+(102062, 'tblStepUpTransformerWeightList', 'tblStepUpTransformerWeightList', 0, 0, 3, 0),
+(102064, 'tblVariableSpeedDriveWeightList', 'tblVariableSpeedDriveWeightList', 0, 0, 3, 0),
 (440811, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0);
 CREATE TABLE TabSSTXMPPPowerSupply (LookUpRowID INT, [tblStepUpTransformerWeightList] DOUBLE, [tblVariableSpeedDriveWeightList] DOUBLE, [PowerPerPump] DOUBLE);
 INSERT INTO TabSSTXMPPPowerSupply VALUES

@@ -78,7 +78,7 @@ def unit(expr):
     m=re.match(r'^[\w\.]+\[\s*(?:"(\w+)"|(?:\w+\.)*(\w+))\s*\]$',expr.strip())  # read into a value: the unit category its definition gives
     if m: m=re.match(r'(\w+)',m.group(1) or m.group(2))
     if m and qvcat.get(m.group(1)) in firstunit: return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]])
-    m=re.match(r'^(?:\w+\.)?(\w+)$',expr.strip())  # a unit constant (const QUnitID x = QUnitID.Y)
+    m=re.match(r'^\w+\.(\w+)$',expr.strip())  # a unit constant of a class (Units.x, const QUnitID x = QUnitID.Y)
     if m and m.group(1) in qconst: return unit('QUnitID.'+qconst[m.group(1)])
     return None
 # call sites
@@ -226,7 +226,10 @@ def expand(a,s,pos):  # arguments given by properties of the file (return x; or 
             out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
     return out
 srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
-qconst={k:v for x in srcs.values() for k,v in re.findall(r'\bconst QUnitID (\w+) = (?:\w+\.)*QUnitID\.(\w+);',x)}
+qconst=collections.defaultdict(set)
+for x in srcs.values():
+    for k,v in re.findall(r'\bconst QUnitID (\w+) = (?:\w+\.)*QUnitID\.(\w+);',x): qconst[k].add(v)
+qconst={k:v.pop() for k,v in qconst.items() if len(v)==1}  # names given one unit only
 # DataItem properties (an adapter's or interface's): name -> the items their getters return, over all files
 diprops=collections.defaultdict(list)
 for s in srcs.values():

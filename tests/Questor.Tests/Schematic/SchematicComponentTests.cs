@@ -1,0 +1,77 @@
+using System.IO;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Domain;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Factory;
+using RalnoTo.Questor.Domain.Project;
+using Xunit;
+
+namespace Questor.Tests.Schematic
+{
+    /// <summary>
+    /// Components placed on the schematic as frmSchematic.schMain_AddNodeFinished places them, behind
+    /// the component tab's licence line: created through the domain manager, calculation switched
+    /// on, added to the project and applied; then an input changed as on the input sheet.
+    /// </summary>
+    [Collection("Unit database")]
+    public class SchematicComponentTests
+    {
+        private readonly QFieldDevProject _project;
+
+        public SchematicComponentTests()
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            JetDBReader.SetJetOffshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OffTechNorthSea.qft"));
+            JetDBReader.SetJetOffshoreCostDBReader(Path.Combine(dir, "CostData", "OffCostNorthSea.qfc"));
+            ProductionProfile profile = new ProductionProfileFactory().Create();
+            profile.Properties["OffOn"].Parse(true);
+            _project = new QFieldDevProject("Field", profile);
+        }
+
+        private QFieldDevComponent Place(ComponentType type)
+        {
+            var component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
+            component.CalculationOn();
+            _project.AddComponent(component);
+            component.ApplyChanges();
+            return component;
+        }
+
+        private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
+
+        private static double Changed(QFieldDevComponent component, string input, double value, QUnitID unit)
+        {
+            // As the input sheet's box: the value is locked as the user's, then parsed.
+            QValue qv = ((IQTechnicalEngine)component).Properties[input];
+            qv.IsLocked = true;
+            qv.ForceParse(value, unit);
+            component.ApplyChanges();
+            return Total(component);
+        }
+
+        [Fact]
+        public void AJacketInDeeperWaterCostsMore()
+        {
+            var jacket = Place(ComponentType.JACKET);
+
+            double shallow = Changed(jacket, "WaterDepth", 80.0, QUnitID.Length_Metres);
+            double deep = Changed(jacket, "WaterDepth", 160.0, QUnitID.Length_Metres);
+
+            Assert.True(shallow > 0.0);
+            Assert.True(deep > shallow, shallow + " / " + deep);
+        }
+
+        [Fact]
+        public void ATensionLegPlatformUnderHeavierTopsidesCostsMore()
+        {
+            var tlp = Place(ComponentType.TLP);
+
+            double light = Changed(tlp, "TopsidesWeight", 5000.0, QUnitID.Mass_Tonnes);
+            double heavy = Changed(tlp, "TopsidesWeight", 20000.0, QUnitID.Mass_Tonnes);
+
+            Assert.True(heavy > light, light + " / " + heavy);
+        }
+    }
+}
