@@ -1373,7 +1373,7 @@ namespace RalnoTo.Questor.Domain.Component
             public const string ReceivingEndSlwrBuoyancyModuleOutsideDiameter = nameof(ReceivingEndSlwrBuoyancyModuleOutsideDiameter);
 
             // Working values that PipelineSizing reads and writes while sizing the line and its risers.
-            [QValueDefinition(nameof(API), "Oil API gravity", QValueType.Real)]
+            [QValueDefinition(nameof(API), "Oil API gravity", QValueType.Real, QUnitCategoryID.DensityLiquid)]
             public const string API = nameof(API);
             [QValueDefinition(nameof(GasMW), "Gas molecular weight", QValueType.Real)]
             public const string GasMW = nameof(GasMW);
