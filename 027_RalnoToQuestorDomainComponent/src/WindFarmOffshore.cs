@@ -402,8 +402,8 @@ namespace RalnoTo.Questor.Domain.Component
             scrapT.RemoveLineItem("Scrap");
 
             // Different scrap line items used for component
-            scrapT.AddLineItem("ScrapSteel", "Scrap steel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            scrapT.AddLineItem("ScrapPowerCable", "Scrap power cable", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            scrapT.AddLineItem("ScrapSteel", "Scrap steel", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            scrapT.AddLineItem("ScrapPowerCable", "Scrap power cable", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
         }
     }
 
