@@ -110,7 +110,9 @@ namespace RalnoTo.Questor.QuestorShared
             [QValueDefinition(PropertyName.Selected, "Selected", QValueType.Boolean)]
             public const string Selected = "Selected";
             [WeightValidator]
+            [QValueDefinition(PropertyName.Weight, "Weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             public const string Weight = "Weight";
+            [QValueDefinition(PropertyName.Area, "Area", QValueType.Real, QUnitCategoryID.AreaMedium)]
             public const string Area = "Area";
         }
     }
@@ -210,7 +212,9 @@ namespace RalnoTo.Questor.QuestorShared
             [QValueDefinition(PropertyName.Selected, "Selected", QValueType.Boolean)]
             public const string Selected = "Selected";
             [WeightValidator]
+            [QValueDefinition(PropertyName.Weight, "Weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             public const string Weight = "Weight";
+            [QValueDefinition(PropertyName.Area, "Area", QValueType.Real, QUnitCategoryID.AreaMedium)]
             public const string Area = "Area";
         }
     }
@@ -322,6 +326,7 @@ namespace RalnoTo.Questor.QuestorShared
             [QValueDefinition(PropertyName.Selected, "Selected", QValueType.Boolean)]
             public const string Selected = "Selected";
             [WeightValidator]
+            [QValueDefinition(PropertyName.Weight, "Weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             public const string Weight = "Weight";
         }
     }

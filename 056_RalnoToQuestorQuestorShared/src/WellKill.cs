@@ -18,11 +18,15 @@ namespace RalnoTo.Questor.QuestorShared
         {
             [QValueDefinition("Selected", "Selected", QValueType.Boolean)]
             public const string Selected = "Selected";
+            [QValueDefinition("OperatingPressure", "Operating pressure", QValueType.Real, QUnitCategoryID.Pressure)]
             public const string OperatingPressure = "OperatingPressure";
+            [QValueDefinition("DesignPressure", "Design pressure", QValueType.Real, QUnitCategoryID.DesignPressure)]
             public const string DesignPressure = "DesignPressure";
 
             [WeightValidator]
+            [QValueDefinition("Weight", "Weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             public const string Weight = "Weight";
+            [QValueDefinition("Area", "Area", QValueType.Real, QUnitCategoryID.AreaMedium)]
             public const string Area = "Area";
         }
 

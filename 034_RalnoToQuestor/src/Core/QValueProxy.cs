@@ -60,7 +60,7 @@ namespace RalnoTo.Questor.Core
 					// Loaded proxy: returns the stored text, which is null if Value was never set.
 					return _value;
 				}
-				else if (_qvalue.IsArray)
+				else if (_qvalue.IsArray && !_qvalue.IsNull)
 				{
 					// Arrays are flattened into one string; see ArrayToString.
 					output = ArrayToString(_qvalue.ToArray());
