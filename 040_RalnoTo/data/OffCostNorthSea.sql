@@ -202,7 +202,7 @@ INSERT INTO CostData VALUES
 (435, 'Cost_pipRiserUpperAssemblyUnitRateFibreglass', 1, 0, 0, NULL, 0, 0),
 (436, 'Cost_pipRiserUpperAssemblyUnitRateSteel', 1, 0, 0, NULL, 0, 0),
 (437, 'Cost_pivAlCoupledSteelPipelinesCalcAnodeMass', 1, 0, 0, NULL, 0, 0),
-(438, 'Cost_pivCost_pipRiserDiameter', NULL, 0, 0, NULL, 0, 0),
+(438, 'Cost_pivCost_pipRiserDiameter', NULL, 0, 0, 'Cost_pivCost_pipRiserDiameter', 0, 0),
 (439, 'Cost_pivEmergencyShutDownValueCostFactorCRAAluminium', 1, 0, 0, NULL, 0, 0),
 (440, 'Cost_pivEmergencyShutDownValueCostFactorCRAFibreglass', 1, 0, 0, NULL, 0, 0),
 (441, 'Cost_pivEmergencyShutDownValueCostFactorCRAInconelCladSteel', 1, 0, 0, NULL, 0, 0),
@@ -210,7 +210,7 @@ INSERT INTO CostData VALUES
 (443, 'Cost_pivEmergencyShutDownValueCostFactorCompositePipe', 1, 0, 0, NULL, 0, 0),
 (444, 'Cost_pivRiserBuoyancyCansSingleLegHybridRiserOptionalCost', 1, 0, 0, NULL, 0, 0),
 (445, 'Cost_pivRiserBuoyancyCansTopTensionedRiserOptionalCost', 1, 0, 0, NULL, 0, 0),
-(446, 'Cost_pivRiserDiameter', NULL, 0, 0, NULL, 0, 0),
+(446, 'Cost_pivRiserDiameter', NULL, 0, 0, 'Cost_pivRiserDiameter', 0, 0),
 (447, 'Cost_pivRiserDiameterSizeFactorTable', NULL, 0, 0, 'Cost_pivRiserDiameterSizeFactorTable', 0, 0),
 (448, 'Cost_pivRiserFoundationOptionalCostSingleLegHybridRiser', 1, 0, 0, NULL, 0, 0),
 (449, 'Cost_pivRiserFoundationOptionalCostTopTensionedRiser', 1, 0, 0, NULL, 0, 0),
@@ -1157,7 +1157,7 @@ INSERT INTO CostData VALUES
 (102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0, 0),
 (103901, 'DataItem103901', 1, 13000, 4010, NULL, 0, 0),
 (305105, 'TabPLSteelGrades.PL_SteelDiam', NULL, 0, 0, 'TabPLSteelGrades', 0, 0),
-(311701, 'DataItem311701', NULL, 0, 0, NULL, 0, 0),
+(311701, 'DataItem311701', NULL, 0, 0, 'DataItem311701', 0, 0),
 (511311, 'DataItem511311', NULL, 0, 0, 'DataItem511311', 0, 0),
 (511603, 'TabSSFlowTable3000psi.Diameter', NULL, 0, 0, NULL, 0, 0),
 (511703, 'TabSSFlowTable5000psi.Diameter', NULL, 0, 0, NULL, 0, 0),
@@ -1373,14 +1373,37 @@ CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCu
 INSERT INTO CostLngTank9Ni VALUES
 (1, 1, 1, 1, 1, 0, 1),
 (2, 1, 1, 1, 1, 1000000, 1);
+CREATE TABLE Cost_pivCost_pipRiserDiameterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO Cost_pivCost_pipRiserDiameterMeta VALUES
+(308108, 'Column308108', 'Column308108', 1000, 1070, 3, 0),
+(310108, 'Column310108', 'Column310108', 0, 0, 3, 0);
+CREATE TABLE Cost_pivCost_pipRiserDiameter (LookUpRowID INT, [Column308108] DOUBLE, [Column310108] DOUBLE);
+INSERT INTO Cost_pivCost_pipRiserDiameter VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE Cost_pivRiserDiameterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO Cost_pivRiserDiameterMeta VALUES
+(312361, 'Column312361', 'Column312361', 1000, 1070, 3, 0),
+(313361, 'Column313361', 'Column313361', 0, 0, 3, 0),
+(314361, 'Column314361', 'Column314361', 0, 0, 3, 0);
+CREATE TABLE Cost_pivRiserDiameter (LookUpRowID INT, [Column312361] DOUBLE, [Column313361] DOUBLE, [Column314361] DOUBLE);
+INSERT INTO Cost_pivRiserDiameter VALUES
+(1, 0, 1, 1),
+(2, 1000000, 1, 1);
 CREATE TABLE Cost_pivRiserDiameterSizeFactorTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Cost_pivRiserDiameterSizeFactorTableMeta VALUES
+(307137, 'Column307137', 'Column307137', 0, 0, 3, 0),
+(307167, 'Column307167', 'Column307167', 0, 0, 3, 0),
+(307197, 'Column307197', 'Column307197', 0, 0, 3, 0),
 (307227, 'costDataItemTablePhrase_307227', 'costDataItemTablePhrase_307227', 0, 0, 3, 0),
-(307257, 'costDataItemTablePhrase_307257', 'costDataItemTablePhrase_307257', 0, 0, 3, 0);
-CREATE TABLE Cost_pivRiserDiameterSizeFactorTable (LookUpRowID INT, [costDataItemTablePhrase_307227] DOUBLE, [costDataItemTablePhrase_307257] DOUBLE);
+(307257, 'costDataItemTablePhrase_307257', 'costDataItemTablePhrase_307257', 0, 0, 3, 0),
+(307287, 'Column307287', 'Column307287', 0, 0, 3, 0),
+(307317, 'Column307317', 'Column307317', 0, 0, 3, 0),
+(311961, 'Column311961', 'Column311961', 1000, 1070, 3, 0);
+CREATE TABLE Cost_pivRiserDiameterSizeFactorTable (LookUpRowID INT, [Column307137] DOUBLE, [Column307167] DOUBLE, [Column307197] DOUBLE, [costDataItemTablePhrase_307227] DOUBLE, [costDataItemTablePhrase_307257] DOUBLE, [Column307287] DOUBLE, [Column307317] DOUBLE, [Column311961] DOUBLE);
 INSERT INTO Cost_pivRiserDiameterSizeFactorTable VALUES
-(1, 1, 1),
-(2, 1, 1);
+(1, 1, 1, 1, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1, 1, 1, 1000000);
 CREATE TABLE Cost_pivSpoolsFlangesAndFittingsDiameterTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Cost_pivSpoolsFlangesAndFittingsDiameterTableMeta VALUES
 (26001, 'dataItemFieldToLookupForSpoolFlangeAndFittingsMaterialCost', 'dataItemFieldToLookupForSpoolFlangeAndFittingsMaterialCost', 1000, 1070, 3, 0),
@@ -1426,12 +1449,20 @@ CREATE TABLE D_Weight_coat_rates (LookUpRowID INT, [D_Weight_coat_rates_diameter
 INSERT INTO D_Weight_coat_rates VALUES
 (1, 0, 1),
 (2, 1000000, 1);
+CREATE TABLE DataItem311701Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem311701Meta VALUES
+(300102, 'Column300102', 'Column300102', 1000, 1070, 3, 0),
+(301102, 'Column301102', 'Column301102', 6000, 2000, 3, 0);
+CREATE TABLE DataItem311701 (LookUpRowID INT, [Column300102] DOUBLE, [Column301102] DOUBLE);
+INSERT INTO DataItem311701 VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE DataItem5051Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem5051Meta VALUES
-(5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
+(5071, 'Column5071', 'Column5071', 35000, 17160, 3, 0),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0),
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
-CREATE TABLE DataItem5051 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
+CREATE TABLE DataItem5051 (LookUpRowID INT, [Column5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
 INSERT INTO DataItem5051 VALUES
 (1, 1, 1, 0),
 (2, 1, 1, 1000000);
@@ -1466,8 +1497,8 @@ CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT,
 INSERT INTO DataItem9605901Meta VALUES
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0),
-(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
-CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
+(9605931, 'Column9605931', 'Column9605931', 35000, 17160, 3, 0);
+CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [Column9605931] DOUBLE);
 INSERT INTO DataItem9605901 VALUES
 (1, 1, 1, 0),
 (2, 1, 1, 1000000);

@@ -441,7 +441,7 @@ INSERT INTO TechnicalData VALUES
 (1208, 'OffshoreCompressorsFugitives', 1, 111000, 78000, NULL, 0),
 (1209, 'OffshoreDistanceProCtoInfrastructure', 1, 1000, 1000, NULL, 0),
 (1210, 'OffshoreGasDehydration', 1, 111000, 78000, NULL, 0),
-(1211, 'OffshoreGasDisposalMethod', NULL, 0, 0, NULL, 0),
+(1211, 'OffshoreGasDisposalMethod', NULL, 0, 0, 'OffshoreGasDisposalMethod', 0),
 (1212, 'OffshoreGasPipePigging', 1, 109000, 76000, NULL, 0),
 (1213, 'OffshoreGasPipeRepair', 1, 110000, 77010, NULL, 0),
 (1214, 'OffshoreGasTurbinesFugitives', 1, 111000, 78000, NULL, 0),
@@ -2181,13 +2181,14 @@ INSERT INTO DecommMrtJettingIsoValues VALUES
 (2, 1, 1000000);
 CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTimeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTimeMeta VALUES
+(454001, 'Column454001', 'Column454001', 20000, 11020, 3, 0),
 (454011, 'operatingWeightTableColumn_454011', 'operatingWeightTableColumn_454011', 0, 0, 3, 0),
 (454021, 'operatingWeightTableColumn_454021', 'operatingWeightTableColumn_454021', 0, 0, 3, 0),
 (454031, 'operatingWeightTableColumn_454031', 'operatingWeightTableColumn_454031', 0, 0, 3, 0);
-CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTime (LookUpRowID INT, [operatingWeightTableColumn_454011] DOUBLE, [operatingWeightTableColumn_454021] DOUBLE, [operatingWeightTableColumn_454031] DOUBLE);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTime (LookUpRowID INT, [Column454001] DOUBLE, [operatingWeightTableColumn_454011] DOUBLE, [operatingWeightTableColumn_454021] DOUBLE, [operatingWeightTableColumn_454031] DOUBLE);
 INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTime VALUES
-(1, 1, 1, 1),
-(2, 1, 1, 1);
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE J5CutConStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO J5CutConStdMeta VALUES
 (101091, 'J5CutConStd', 'J5CutConStd', 1000, 1000, 3, 0),
@@ -2272,6 +2273,14 @@ CREATE TABLE LookupTableMainStructureWeight (LookUpRowID INT, [LookupTableAverag
 INSERT INTO LookupTableMainStructureWeight VALUES
 (1, 1, 1, 1, 0, 1, 1),
 (2, 1, 1, 1, 1000000, 1, 1);
+CREATE TABLE OffshoreGasDisposalMethodMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO OffshoreGasDisposalMethodMeta VALUES
+(5080610, 'Column5080610', 'Column5080610', 37000, 20030, 3, 0),
+(5080611, 'Column5080611', 'Column5080611', 0, 0, 3, 0);
+CREATE TABLE OffshoreGasDisposalMethod (LookUpRowID INT, [Column5080610] DOUBLE, [Column5080611] DOUBLE);
+INSERT INTO OffshoreGasDisposalMethod VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE Op_PlatDevLearningPPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Op_PlatDevLearningPPMeta VALUES
 (102024, 'Learn', 'Learn', 0, 0, 3, 0),

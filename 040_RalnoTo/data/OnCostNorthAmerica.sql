@@ -1310,7 +1310,7 @@ INSERT INTO CostData VALUES
 (5100901, 'DataItem5100901', 1, 0, 0, NULL, 0, 0),
 (5101001, 'DataItem5101001', 1, 0, 0, NULL, 0, 0),
 (6011301, 'DataItem6011301', 1, 13000, 4010, NULL, 0, 0),
-(7100401, 'DataItem7100401', NULL, 0, 0, NULL, 0, 0),
+(7100401, 'DataItem7100401', NULL, 0, 0, 'DataItem7100401', 0, 0),
 (7102301, 'DataItem7102301', 1, 0, 0, NULL, 0, 0),
 (7102401, 'DataItem7102401', 1, 0, 0, NULL, 0, 0),
 (7102501, 'DataItem7102501', 1, 0, 0, NULL, 0, 0),
@@ -1516,10 +1516,10 @@ INSERT INTO D_Power_generation_record_of_cost_estimates_from_previous_projects V
 (2, 1);
 CREATE TABLE DataItem5051Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem5051Meta VALUES
-(5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
+(5071, 'Column5071', 'Column5071', 35000, 17160, 3, 0),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0),
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
-CREATE TABLE DataItem5051 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
+CREATE TABLE DataItem5051 (LookUpRowID INT, [Column5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
 INSERT INTO DataItem5051 VALUES
 (1, 1, 1, 0),
 (2, 1, 1, 1000000);
@@ -1532,6 +1532,14 @@ CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBL
 INSERT INTO DataItem511311 VALUES
 (1, 1, 1, 0),
 (2, 1, 1, 1000000);
+CREATE TABLE DataItem7100401Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem7100401Meta VALUES
+(7100401, 'Column7100401', 'Column7100401', 1000, 1070, 3, 0),
+(7100431, 'Column7100431', 'Column7100431', 0, 0, 3, 0);
+CREATE TABLE DataItem7100401 (LookUpRowID INT, [Column7100401] DOUBLE, [Column7100431] DOUBLE);
+INSERT INTO DataItem7100401 VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem900090Meta VALUES
 (900095, 'massColumn', 'massColumn', 0, 0, 3, 0),
@@ -1554,8 +1562,8 @@ CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT,
 INSERT INTO DataItem9605901Meta VALUES
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0),
-(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
-CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
+(9605931, 'Column9605931', 'Column9605931', 35000, 17160, 3, 0);
+CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [Column9605931] DOUBLE);
 INSERT INTO DataItem9605901 VALUES
 (1, 1, 1, 0),
 (2, 1, 1, 1000000);

@@ -445,7 +445,7 @@ INSERT INTO TechnicalData VALUES
 (1205, 'ONSPECONSHORE_MAXFLOW_GPHEAT2', 1, 37000, 20130, NULL, 0),
 (1206, 'ONSPEC_MAXFLOW_GPHEAT1', 1, 37000, 20130, NULL, 0),
 (1207, 'ONSPEC_MAXFLOW_GPHEAT2', 1, 37000, 20130, NULL, 0),
-(1211, 'OffshoreGasDisposalMethod', NULL, 0, 0, NULL, 0),
+(1211, 'OffshoreGasDisposalMethod', NULL, 0, 0, 'OffshoreGasDisposalMethod', 0),
 (1238, 'OffshoreLeanGasMolecularWeightForGasCases', 1, 0, 0, NULL, 0),
 (1239, 'OffshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0),
 (1241, 'OffshoreMercuryConcentration', 1, 104000, 72000, NULL, 0),
@@ -2302,13 +2302,14 @@ INSERT INTO DecommMrtJettingIsoValues VALUES
 (2, 1, 1000000);
 CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTimeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTimeMeta VALUES
+(454001, 'Column454001', 'Column454001', 20000, 11020, 3, 0),
 (454011, 'operatingWeightTableColumn_454011', 'operatingWeightTableColumn_454011', 0, 0, 3, 0),
 (454021, 'operatingWeightTableColumn_454021', 'operatingWeightTableColumn_454021', 0, 0, 3, 0),
 (454031, 'operatingWeightTableColumn_454031', 'operatingWeightTableColumn_454031', 0, 0, 3, 0);
-CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTime (LookUpRowID INT, [operatingWeightTableColumn_454011] DOUBLE, [operatingWeightTableColumn_454021] DOUBLE, [operatingWeightTableColumn_454031] DOUBLE);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTime (LookUpRowID INT, [Column454001] DOUBLE, [operatingWeightTableColumn_454011] DOUBLE, [operatingWeightTableColumn_454021] DOUBLE, [operatingWeightTableColumn_454031] DOUBLE);
 INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTime VALUES
-(1, 1, 1, 1),
-(2, 1, 1, 1);
+(1, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1);
 CREATE TABLE J5CutConStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO J5CutConStdMeta VALUES
 (101091, 'J5CutConStd', 'J5CutConStd', 1000, 1000, 3, 0),
@@ -2393,6 +2394,14 @@ CREATE TABLE LookupTableMainStructureWeight (LookUpRowID INT, [LookupTableAverag
 INSERT INTO LookupTableMainStructureWeight VALUES
 (1, 1, 1, 1, 0, 1, 1),
 (2, 1, 1, 1, 1000000, 1, 1);
+CREATE TABLE OffshoreGasDisposalMethodMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO OffshoreGasDisposalMethodMeta VALUES
+(5080610, 'Column5080610', 'Column5080610', 37000, 20030, 3, 0),
+(5080611, 'Column5080611', 'Column5080611', 0, 0, 3, 0);
+CREATE TABLE OffshoreGasDisposalMethod (LookUpRowID INT, [Column5080610] DOUBLE, [Column5080611] DOUBLE);
+INSERT INTO OffshoreGasDisposalMethod VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE Op_PlatDevLearningPPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO Op_PlatDevLearningPPMeta VALUES
 (102024, 'Learn', 'Learn', 0, 0, 3, 0),

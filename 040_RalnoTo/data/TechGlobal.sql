@@ -588,7 +588,7 @@ INSERT INTO TechnicalData VALUES
 (2144, 'SectioningSkidFuelGasFactor', 1, 0, 0, NULL, 0),
 (2145, 'SectioningSkidInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0),
 (2146, 'SectioningSkidOpenDrainsFactor', 1, 0, 0, NULL, 0),
-(2149, 'SemiBuoyancyAidMax', NULL, 0, 0, NULL, 0),
+(2149, 'SemiBuoyancyAidMax', NULL, 0, 0, 'SemiBuoyancyAidMax', 0),
 (2163, 'Skid_UCL_CoolC_UCooling', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0),
 (2164, 'Skid_UFS_FlareS_UFlareR', NULL, 0, 0, 'tblUtilitiesFlareSystem', 0),
 (2165, 'Skid_UHM_HeatS_GasH', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0),
@@ -932,15 +932,15 @@ INSERT INTO TechnicalData VALUES
 (102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0),
 (102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0),
 (109011, 'Master._CT_SEMI_CONVERSION_LOOKUP', NULL, 0, 0, 'QMA_OE_MOORING', 0),
-(123400, 'DataItem123400', NULL, 0, 0, 'tblSEScheduleNew', 0),
-(123600, 'DataItem123600', NULL, 0, 0, 'tblSEScheduleNew', 0),
-(131000, 'DataItem131000', NULL, 0, 0, NULL, 0),
+(123400, 'DataItem123400', NULL, 0, 0, 'DataItem123400', 0),
+(123600, 'DataItem123600', NULL, 0, 0, 'DataItem123600', 0),
+(131000, 'DataItem131000', NULL, 0, 0, 'DataItem131000', 0),
 (300100, 'DataItem300100', NULL, 0, 0, 'DataItem300100', 0),
 (300200, 'DataItem300200', NULL, 0, 0, 'DataItem300200', 0),
 (300300, 'DataItem300300', NULL, 0, 0, 'DataItem300300', 0),
 (300400, 'DataItem300400', NULL, 0, 0, 'DataItem300400', 0),
 (300500, 'DataItem300500', NULL, 0, 0, 'DataItem300500', 0),
-(501670, 'DataItem501670', NULL, 0, 0, NULL, 0),
+(501670, 'DataItem501670', NULL, 0, 0, 'DataItem501670', 0),
 (614000, 'DataItem614000', NULL, 0, 0, 'TabTFControlCommPowerDemand', 0),
 (616880, 'DataItem616880', 1, 0, 0, NULL, 0),
 (617180, 'DataItem617180', 1, 0, 0, NULL, 0),
@@ -1011,7 +1011,7 @@ INSERT INTO TechnicalData VALUES
 (25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0),
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0),
-(30104700, 'DataItem30104700', NULL, 0, 0, NULL, 0);
+(30104700, 'DataItem30104700', NULL, 0, 0, 'DataItem30104700', 0);
 CREATE TABLE CollapseFactorPerMaterialMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CollapseFactorPerMaterialMeta VALUES
 (102008, 'ClassDMetalPipe', 'ClassDMetalPipe', 0, 0, 3, 0),
@@ -1028,6 +1028,69 @@ CREATE TABLE CollapseFactorPerMaterial (LookUpRowID INT, [ClassDMetalPipe] DOUBL
 INSERT INTO CollapseFactorPerMaterial VALUES
 (1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1),
 (2, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DataItem123400Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem123400Meta VALUES
+(100713, 'DesignDuration_100713', 'DesignDuration_100713', 0, 0, 3, 0),
+(100714, 'EquipmentDuration_100714', 'EquipmentDuration_100714', 0, 0, 3, 0),
+(100715, 'MaterialsDuration_100715', 'MaterialsDuration_100715', 0, 0, 3, 0),
+(100716, 'FabricationDuration_100716', 'FabricationDuration_100716', 0, 0, 3, 0),
+(100717, 'MobDemobInstall', 'MobDemobInstall', 0, 0, 3, 0),
+(100718, 'DesignLag_100718', 'DesignLag_100718', 0, 0, 3, 0),
+(100719, 'EquipmentLag_100719', 'EquipmentLag_100719', 0, 0, 3, 0),
+(100720, 'MaterialsLag_100720', 'MaterialsLag_100720', 0, 0, 3, 0),
+(100721, 'FabricationLag_100721', 'FabricationLag_100721', 0, 0, 3, 0),
+(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 0, 0, 3, 0),
+(100723, 'DesignDuration_100723', 'DesignDuration_100723', 0, 0, 3, 0),
+(100724, 'EquipmentDuration_100724', 'EquipmentDuration_100724', 0, 0, 3, 0),
+(100725, 'MaterialsDuration_100725', 'MaterialsDuration_100725', 0, 0, 3, 0),
+(100726, 'FabricationDuration_100726', 'FabricationDuration_100726', 0, 0, 3, 0),
+(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 0, 0, 3, 0),
+(100728, 'DesignLag_100728', 'DesignLag_100728', 0, 0, 3, 0),
+(100729, 'EquipmentLag_100729', 'EquipmentLag_100729', 0, 0, 3, 0),
+(100730, 'MaterialsLag_100730', 'MaterialsLag_100730', 0, 0, 3, 0),
+(100731, 'FabricationLag_100731', 'FabricationLag_100731', 0, 0, 3, 0),
+(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 0, 0, 3, 0),
+(123400, 'Column123400', 'Column123400', 13000, 4010, 3, 0);
+CREATE TABLE DataItem123400 (LookUpRowID INT, [DesignDuration_100713] DOUBLE, [EquipmentDuration_100714] DOUBLE, [MaterialsDuration_100715] DOUBLE, [FabricationDuration_100716] DOUBLE, [MobDemobInstall] DOUBLE, [DesignLag_100718] DOUBLE, [EquipmentLag_100719] DOUBLE, [MaterialsLag_100720] DOUBLE, [FabricationLag_100721] DOUBLE, [MobDemobInstallLag] DOUBLE, [DesignDuration_100723] DOUBLE, [EquipmentDuration_100724] DOUBLE, [MaterialsDuration_100725] DOUBLE, [FabricationDuration_100726] DOUBLE, [FirstConversionMobDemobInstall] DOUBLE, [DesignLag_100728] DOUBLE, [EquipmentLag_100729] DOUBLE, [MaterialsLag_100730] DOUBLE, [FabricationLag_100731] DOUBLE, [FirstConversionMobDemobInstallLag] DOUBLE, [Column123400] DOUBLE);
+INSERT INTO DataItem123400 VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
+CREATE TABLE DataItem123600Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem123600Meta VALUES
+(100713, 'DesignDuration_100713', 'DesignDuration_100713', 0, 0, 3, 0),
+(100714, 'EquipmentDuration_100714', 'EquipmentDuration_100714', 0, 0, 3, 0),
+(100715, 'MaterialsDuration_100715', 'MaterialsDuration_100715', 0, 0, 3, 0),
+(100716, 'FabricationDuration_100716', 'FabricationDuration_100716', 0, 0, 3, 0),
+(100717, 'MobDemobInstall', 'MobDemobInstall', 0, 0, 3, 0),
+(100718, 'DesignLag_100718', 'DesignLag_100718', 0, 0, 3, 0),
+(100719, 'EquipmentLag_100719', 'EquipmentLag_100719', 0, 0, 3, 0),
+(100720, 'MaterialsLag_100720', 'MaterialsLag_100720', 0, 0, 3, 0),
+(100721, 'FabricationLag_100721', 'FabricationLag_100721', 0, 0, 3, 0),
+(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 0, 0, 3, 0),
+(100723, 'DesignDuration_100723', 'DesignDuration_100723', 0, 0, 3, 0),
+(100724, 'EquipmentDuration_100724', 'EquipmentDuration_100724', 0, 0, 3, 0),
+(100725, 'MaterialsDuration_100725', 'MaterialsDuration_100725', 0, 0, 3, 0),
+(100726, 'FabricationDuration_100726', 'FabricationDuration_100726', 0, 0, 3, 0),
+(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 0, 0, 3, 0),
+(100728, 'DesignLag_100728', 'DesignLag_100728', 0, 0, 3, 0),
+(100729, 'EquipmentLag_100729', 'EquipmentLag_100729', 0, 0, 3, 0),
+(100730, 'MaterialsLag_100730', 'MaterialsLag_100730', 0, 0, 3, 0),
+(100731, 'FabricationLag_100731', 'FabricationLag_100731', 0, 0, 3, 0),
+(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 0, 0, 3, 0),
+(123600, 'Column123600', 'Column123600', 0, 0, 3, 0);
+CREATE TABLE DataItem123600 (LookUpRowID INT, [DesignDuration_100713] DOUBLE, [EquipmentDuration_100714] DOUBLE, [MaterialsDuration_100715] DOUBLE, [FabricationDuration_100716] DOUBLE, [MobDemobInstall] DOUBLE, [DesignLag_100718] DOUBLE, [EquipmentLag_100719] DOUBLE, [MaterialsLag_100720] DOUBLE, [FabricationLag_100721] DOUBLE, [MobDemobInstallLag] DOUBLE, [DesignDuration_100723] DOUBLE, [EquipmentDuration_100724] DOUBLE, [MaterialsDuration_100725] DOUBLE, [FabricationDuration_100726] DOUBLE, [FirstConversionMobDemobInstall] DOUBLE, [DesignLag_100728] DOUBLE, [EquipmentLag_100729] DOUBLE, [MaterialsLag_100730] DOUBLE, [FabricationLag_100731] DOUBLE, [FirstConversionMobDemobInstallLag] DOUBLE, [Column123600] DOUBLE);
+INSERT INTO DataItem123600 VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000);
+CREATE TABLE DataItem131000Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem131000Meta VALUES
+(131002, 'Column131002', 'Column131002', 0, 0, 3, 0),
+(131003, 'Column131003', 'Column131003', 0, 0, 3, 0),
+(131004, 'Column131004', 'Column131004', 0, 0, 3, 0);
+CREATE TABLE DataItem131000 (LookUpRowID INT, [Column131002] DOUBLE, [Column131003] DOUBLE, [Column131004] DOUBLE);
+INSERT INTO DataItem131000 VALUES
+(1, 1, 0, 1),
+(2, 1, 1000000, 1);
 CREATE TABLE DataItem300100Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem300100Meta VALUES
 (5030101, 'diameterColumn', 'diameterColumn', 0, 0, 3, 0),
@@ -1288,6 +1351,23 @@ CREATE TABLE DataItem300500 (LookUpRowID INT, [diameterColumn] DOUBLE, [lowerDep
 INSERT INTO DataItem300500 VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE DataItem30104700Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem30104700Meta VALUES
+(30104701, 'Column30104701', 'Column30104701', 0, 0, 3, 0),
+(30104711, 'Column30104711', 'Column30104711', 0, 0, 3, 0);
+CREATE TABLE DataItem30104700 (LookUpRowID INT, [Column30104701] DOUBLE, [Column30104711] DOUBLE);
+INSERT INTO DataItem30104700 VALUES
+(1, 0, 1),
+(2, 1000000, 1);
+CREATE TABLE DataItem501670Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DataItem501670Meta VALUES
+(503000, 'Column503000', 'Column503000', 0, 0, 3, 0),
+(503010, 'Column503010', 'Column503010', 0, 0, 3, 0),
+(503020, 'Column503020', 'Column503020', 0, 0, 3, 0);
+CREATE TABLE DataItem501670 (LookUpRowID INT, [Column503000] TEXT, [Column503010] TEXT, [Column503020] BIT);
+INSERT INTO DataItem501670 VALUES
+(1, 'row1', 'row1', 1),
+(2, 'row2', 'row2', 0);
 CREATE TABLE DownloadLinePipeSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DownloadLinePipeSizeMeta VALUES
 (5030160, 'equationId1', 'equationId1', 0, 0, 3, 0),
@@ -1568,6 +1648,14 @@ CREATE TABLE ScheduleItem (LookUpRowID INT, [ScheduleItem] DOUBLE, [UD_On_Design
 INSERT INTO ScheduleItem VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1);
+CREATE TABLE SemiBuoyancyAidMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO SemiBuoyancyAidMaxMeta VALUES
+(300302, 'Column300302', 'Column300302', 0, 0, 3, 0),
+(300313, 'Column300313', 'Column300313', 0, 0, 3, 0);
+CREATE TABLE SemiBuoyancyAidMax (LookUpRowID INT, [Column300302] DOUBLE, [Column300313] DOUBLE);
+INSERT INTO SemiBuoyancyAidMax VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE SubseaDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO SubseaDrillingMeta VALUES
 (1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0),

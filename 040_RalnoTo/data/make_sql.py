@@ -128,6 +128,7 @@ def col(a):
     if m and m.group(1) in enums and m.group(2) in enums[m.group(1)]: return (m.group(1),m.group(2),enums[m.group(1)][m.group(2)])
     return None
 def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a variable of the file holds
+    if re.match(r'^\d{4,}$',a): return [('DataItem','Column%s' % a,int(a))]  # a column given by its number
     c=col(a) or (('DataItem',a.split('.')[-1],extra[a]) if a in extra else None)  # or a data item's number standing for a column
     if c or s is None: return [c] if c else []
     m=re.match(r'^(?:\((\w+)\)\s*)?(\w+)$',a)
