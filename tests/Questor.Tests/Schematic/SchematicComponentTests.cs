@@ -46,7 +46,7 @@ namespace Questor.Tests.Schematic
             // As the input sheet's box: the value is locked as the user's, then parsed.
             QValue qv = ((IQTechnicalEngine)component).Properties[input];
             qv.IsLocked = true;
-            qv.ForceParse(value, unit);
+            if (qv.IsInteger) qv.ForceParse((int)value); else qv.ForceParse(value, unit);
             component.ApplyChanges();
             return Total(component);
         }
@@ -72,6 +72,17 @@ namespace Questor.Tests.Schematic
             double heavy = Changed(tlp, "TopsidesWeight", 20000.0, QUnitID.Mass_Tonnes);
 
             Assert.True(heavy > light, light + " / " + heavy);
+        }
+
+        [Fact]
+        public void AnOffshoreWindFarmOfMoreTurbinesCostsMore()
+        {
+            var farm = Place(ComponentType.WINDFARMOFFSHORE);
+
+            double one = Changed(farm, "TurbineCount", 1, QUnitID.Dimensionless_Dimensionless);
+            double ten = Changed(farm, "TurbineCount", 10, QUnitID.Dimensionless_Dimensionless);
+
+            Assert.True(ten > one, one + " / " + ten);
         }
     }
 }
