@@ -1169,15 +1169,15 @@ INSERT INTO CostData VALUES
 (622420, 'PFControlAndCommunicationsTables.PowerDemand', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0, 0),
 (900090, 'DataItem900090', NULL, 0, 0, 'DataItem900090', 0, 0),
 (900120, 'DataItem900120', NULL, 0, 0, 'DataItem900120', 0, 0),
-(910100, 'DataItem910100', 1, 0, 0, NULL, 0, 0),
-(910110, 'DataItem910110', 1, 0, 0, NULL, 0, 0),
-(910120, 'DataItem910120', 1, 0, 0, NULL, 0, 0),
-(910130, 'DataItem910130', 1, 0, 0, NULL, 0, 0),
-(910140, 'DataItem910140', 1, 0, 0, NULL, 0, 0),
-(910150, 'DataItem910150', 1, 0, 0, NULL, 0, 0),
-(910160, 'DataItem910160', 1, 0, 0, NULL, 0, 0),
-(910300, 'DataItem910300', 1, 0, 0, NULL, 0, 0),
-(910400, 'DataItem910400', 1, 0, 0, NULL, 0, 0),
+(910100, 'DataItem910100', 1, 22000, 6030, NULL, 0, 0),
+(910110, 'DataItem910110', 1, 22000, 6030, NULL, 0, 0),
+(910120, 'DataItem910120', 1, 22000, 6030, NULL, 0, 0),
+(910130, 'DataItem910130', 1, 22000, 6030, NULL, 0, 0),
+(910140, 'DataItem910140', 1, 22000, 6030, NULL, 0, 0),
+(910150, 'DataItem910150', 1, 22000, 6030, NULL, 0, 0),
+(910160, 'DataItem910160', 1, 22000, 6030, NULL, 0, 0),
+(910300, 'DataItem910300', 1, 22000, 6030, NULL, 0, 0),
+(910400, 'DataItem910400', 1, 22000, 6030, NULL, 0, 0),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0, 0),
 (1010057, 'TabDROilPlat.DR_OilPlatXmas5000psig', 1, 0, 0, NULL, 0, 0),
 (1010077, 'TabDROilPlat.DR_OilPlatXmas10000psig', 1, 0, 0, NULL, 0, 0),
@@ -1477,18 +1477,18 @@ INSERT INTO DataItem511311 VALUES
 (2, 1, 1, 1000000);
 CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem900090Meta VALUES
-(900095, 'massColumn', 'massColumn', 0, 0, 3, 0),
-(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 0, 0, 3, 0),
-(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 0, 0, 3, 0);
+(900095, 'massColumn', 'massColumn', 13000, 4010, 3, 0),
+(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0),
+(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0);
 CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
 INSERT INTO DataItem900090 VALUES
 (1, 0, 1, 1),
 (2, 1000000, 1, 1);
 CREATE TABLE DataItem900120Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem900120Meta VALUES
-(900095, 'massColumn', 'massColumn', 0, 0, 3, 0),
-(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 0, 0, 3, 0),
-(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 0, 0, 3, 0);
+(900095, 'massColumn', 'massColumn', 13000, 4010, 3, 0),
+(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0),
+(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0);
 CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
 INSERT INTO DataItem900120 VALUES
 (1, 0, 1, 1),
