@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Domain.Component
         private bool _exportPipelineCalculated = false;
 
         private QProperties _prop = new QProperties();
-        private QUnitID _GasFlowCalculationUnit = QUnitID.Gas_volume_flow_Cubic_metres_per_day;
+        private QUnitID _GasFlowCalculationUnit = QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day;
         private QUnitID _PressureCalculationUnit = QUnitID.Pressure_Bars_absolute;
 
         /// <summary>
@@ -35,12 +35,12 @@ namespace RalnoTo.Questor.Domain.Component
             _ContainerComponent = c as QFieldDevComponent;
             _propContainer = (_ContainerComponent as IQTechnicalEngine).Properties;
             _LngVapourHandling = _ContainerComponent as LngVapourHandling;
-            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+            _prop.CreateProperty("Stg2Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Stg3Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Gas_export_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _prop.CreateProperty("Gas_export_method", new QValueEnumOption[] { new QValueEnumOption(1, "Flare / fuel / two phase"), new QValueEnumOption(2, "Inject into reservoir"), new QValueEnumOption(3, "Shore"), new QValueEnumOption(4, "Existing platform"), new QValueEnumOption(5, "Pipeline tie-in"), new QValueEnumOption(6, "LNG"), new QValueEnumOption(7, "Industrial") });
-            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+            _prop.CreateProperty("Gas_lift_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Gas_inj_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _prop.CreateProperty("compression", QValueType.Boolean);
             _prop.CreateProperty("BoosterCompressionFlag", QValueType.Boolean);
             _prop.CreateProperty("OPStg1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
@@ -53,8 +53,8 @@ namespace RalnoTo.Questor.Domain.Component
             _prop.CreateProperty("gas_metering", QValueType.Boolean);
             _prop.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("DevelopmentTypeOil", QValueType.Boolean);
-            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
-            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasVolumeFlow);
+            _prop.CreateProperty("Gas_pipeline_capacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+            _prop.CreateProperty("Stg1Q", QValueType.Real, QUnitCategoryID.GasStandardFlow);
             _prop.CreateProperty("Stg2Mwt", QValueType.Real);
             _prop.CreateProperty("OPStg2Pressure", QValueType.Real, QUnitCategoryID.Pressure);
             _prop.CreateProperty("Stg2Temp", QValueType.Real, QUnitCategoryID.Temperature);
