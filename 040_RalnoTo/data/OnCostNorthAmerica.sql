@@ -204,21 +204,21 @@ INSERT INTO CostData VALUES
 (470, 'DecomBargeICOffshore', 1, 0, 0, NULL, 0, 0),
 (471, 'DecomBargeInstOffshore', 1, 0, 0, NULL, 0, 0),
 (472, 'DecomBargeMatOffshore', 1, 0, 0, NULL, 0, 0),
-(473, 'DecomBargeScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(473, 'DecomBargeScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (474, 'DecomBridgeLinkContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (475, 'DecomBridgeLinkDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (476, 'DecomBridgeLinkFabOffshore', 1, 0, 0, NULL, 0, 0),
 (477, 'DecomBridgeLinkICOffshore', 1, 0, 0, NULL, 0, 0),
 (478, 'DecomBridgeLinkInstOffshore', 1, 0, 0, NULL, 0, 0),
 (479, 'DecomBridgeLinkMatOffshore', 1, 0, 0, NULL, 0, 0),
-(480, 'DecomBridgeLinkScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(480, 'DecomBridgeLinkScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (481, 'DecomCylHullContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (482, 'DecomCylHullDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (483, 'DecomCylHullFabOffshore', 1, 0, 0, NULL, 0, 0),
 (484, 'DecomCylHullICOffshore', 1, 0, 0, NULL, 0, 0),
 (485, 'DecomCylHullInstOffshore', 1, 0, 0, NULL, 0, 0),
 (486, 'DecomCylHullMatOffshore', 1, 0, 0, NULL, 0, 0),
-(487, 'DecomCylHullScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(487, 'DecomCylHullScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (488, 'DecomDelayLNGLiq', 1, 22000, 6050, NULL, 0, 0),
 (489, 'DecomDelayLNGRegas', 1, 22000, 6050, NULL, 0, 0),
 (490, 'DecomDelayOffshore', 1, 22000, 6050, NULL, 0, 0),
@@ -229,25 +229,27 @@ INSERT INTO CostData VALUES
 (495, 'DecomDrillSiteEquipOnshore', 1, 0, 0, NULL, 0, 0),
 (496, 'DecomDrillSiteICOnshore', 1, 0, 0, NULL, 0, 0),
 (497, 'DecomDrillSiteMatOnshore', 1, 0, 0, NULL, 0, 0),
-(498, 'DecomDrillSiteScrapOnshore', 1, 0, 0, NULL, 0, 0),
+(498, 'DecomDrillSiteScrapOnshore', 0, 0, 0, NULL, 0, 0),
 (499, 'DecomDurationLNGLiq', 1, 22000, 6050, NULL, 0, 0),
 (500, 'DecomDurationLNGRegas', 1, 22000, 6050, NULL, 0, 0),
 (501, 'DecomDurationOffshore', 1, 22000, 6050, NULL, 0, 0),
 (502, 'DecomDurationOnshore', 1, 22000, 6050, NULL, 0, 0),
+(503, 'DecomFPSOContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (504, 'DecomFPSODPMOffshore', 1, 0, 0, NULL, 0, 0),
 (505, 'DecomFPSOEquipOffshore', 1, 0, 0, NULL, 0, 0),
 (506, 'DecomFPSOFabOffshore', 1, 0, 0, NULL, 0, 0),
 (507, 'DecomFPSOHUCOffshore', 1, 0, 0, NULL, 0, 0),
 (508, 'DecomFPSOICOffshore', 1, 0, 0, NULL, 0, 0),
+(509, 'DecomFPSOInstOffshore', 1, 50000, 30000, NULL, 0, 0),
 (510, 'DecomFPSOMatOffshore', 1, 0, 0, NULL, 0, 0),
-(511, 'DecomFPSOScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(511, 'DecomFPSOScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (512, 'DecomGBSContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (513, 'DecomGBSDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (514, 'DecomGBSFabOffshore', 1, 0, 0, NULL, 0, 0),
 (515, 'DecomGBSICOffshore', 1, 0, 0, NULL, 0, 0),
 (516, 'DecomGBSInstOffshore', 1, 0, 0, NULL, 0, 0),
 (517, 'DecomGBSMatOffshore', 1, 0, 0, NULL, 0, 0),
-(518, 'DecomGBSScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(518, 'DecomGBSScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (519, 'DecomInfraConstOnshore', 1, 0, 0, NULL, 0, 0),
 (520, 'DecomInfraContTotOnshore', 1, 0, 0, NULL, 0, 0),
 (521, 'DecomInfraDPMOnshore', 1, 0, 0, NULL, 0, 0),
@@ -255,19 +257,19 @@ INSERT INTO CostData VALUES
 (523, 'DecomInfraMatOnshore', 1, 0, 0, NULL, 0, 0),
 (524, 'DecomInterArrayContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (525, 'DecomInterArrayDPMOffshore', 1, 0, 0, NULL, 0, 0),
-(526, 'DecomInterArrayDetailOffshore', 1, 0, 0, NULL, 0, 0),
+(526, 'DecomInterArrayDetailOffshore', 0, 0, 0, NULL, 0, 0),
 (527, 'DecomInterArrayICOffshore', 1, 0, 0, NULL, 0, 0),
 (528, 'DecomInterArrayInstOffshore', 1, 0, 0, NULL, 0, 0),
 (529, 'DecomInterArrayMatOffshore', 1, 0, 0, NULL, 0, 0),
-(530, 'DecomInterArrayScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(530, 'DecomInterArrayScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (531, 'DecomJacketContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (532, 'DecomJacketDPMOffshore', 1, 0, 0, NULL, 0, 0),
-(533, 'DecomJacketDetailOffshore', 1, 0, 0, NULL, 0, 0),
+(533, 'DecomJacketDetailOffshore', 0, 0, 0, NULL, 0, 0),
 (534, 'DecomJacketFabOffshore', 1, 0, 0, NULL, 0, 0),
 (535, 'DecomJacketICOffshore', 1, 0, 0, NULL, 0, 0),
 (536, 'DecomJacketInstOffshore', 1, 0, 0, NULL, 0, 0),
 (537, 'DecomJacketMatOffshore', 1, 0, 0, NULL, 0, 0),
-(538, 'DecomJacketScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(538, 'DecomJacketScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (539, 'DecomLNGLiqConstOnshore', 1, 0, 0, NULL, 0, 0),
 (540, 'DecomLNGLiqContTotOnshore', 1, 0, 0, NULL, 0, 0),
 (541, 'DecomLNGLiqDPMOnshore', 1, 0, 0, NULL, 0, 0),
@@ -275,7 +277,7 @@ INSERT INTO CostData VALUES
 (543, 'DecomLNGLiqICOnshore', 1, 0, 0, NULL, 0, 0),
 (544, 'DecomLNGLiqMatOnshore', 1, 0, 0, NULL, 0, 0),
 (545, 'DecomLNGLiqPrefOnshore', 1, 0, 0, NULL, 0, 0),
-(546, 'DecomLNGLiqScrapOnshore', 1, 0, 0, NULL, 0, 0),
+(546, 'DecomLNGLiqScrapOnshore', 0, 0, 0, NULL, 0, 0),
 (547, 'DecomLNGRegasConstOnshore', 1, 0, 0, NULL, 0, 0),
 (548, 'DecomLNGRegasContTotOnshore', 1, 0, 0, NULL, 0, 0),
 (549, 'DecomLNGRegasDPMOnshore', 1, 0, 0, NULL, 0, 0),
@@ -283,7 +285,7 @@ INSERT INTO CostData VALUES
 (551, 'DecomLNGRegasICOnshore', 1, 0, 0, NULL, 0, 0),
 (552, 'DecomLNGRegasMatOnshore', 1, 0, 0, NULL, 0, 0),
 (553, 'DecomLNGRegasPrefOnshore', 1, 0, 0, NULL, 0, 0),
-(554, 'DecomLNGRegasScrapOnshore', 1, 0, 0, NULL, 0, 0),
+(554, 'DecomLNGRegasScrapOnshore', 0, 0, 0, NULL, 0, 0),
 (555, 'DecomMarineTermConstOnshore', 1, 0, 0, NULL, 0, 0),
 (556, 'DecomMarineTermContTotOnshore', 1, 0, 0, NULL, 0, 0),
 (557, 'DecomMarineTermDPMOnshore', 1, 0, 0, NULL, 0, 0),
@@ -291,14 +293,14 @@ INSERT INTO CostData VALUES
 (559, 'DecomMarineTermICOnshore', 1, 0, 0, NULL, 0, 0),
 (560, 'DecomMarineTermMatOnshore', 1, 0, 0, NULL, 0, 0),
 (561, 'DecomMarineTermPrefOnshore', 1, 0, 0, NULL, 0, 0),
-(562, 'DecomMarineTermScrapOnshore', 1, 0, 0, NULL, 0, 0),
+(562, 'DecomMarineTermScrapOnshore', 0, 0, 0, NULL, 0, 0),
 (563, 'DecomOffLoadContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (564, 'DecomOffLoadDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (565, 'DecomOffLoadEquipOffshore', 1, 0, 0, NULL, 0, 0),
 (566, 'DecomOffLoadICOffshore', 1, 0, 0, NULL, 0, 0),
 (567, 'DecomOffLoadInstOffshore', 1, 0, 0, NULL, 0, 0),
 (568, 'DecomOffLoadMatOffshore', 1, 0, 0, NULL, 0, 0),
-(569, 'DecomOffLoadScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(569, 'DecomOffLoadScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (570, 'DecomPipeConstOnshore', 1, 0, 0, NULL, 0, 0),
 (571, 'DecomPipeContTotOnshore', 1, 0, 0, NULL, 0, 0),
 (572, 'DecomPipeDPMOnshore', 1, 0, 0, NULL, 0, 0),
@@ -306,13 +308,13 @@ INSERT INTO CostData VALUES
 (574, 'DecomPipeICOnshore', 1, 0, 0, NULL, 0, 0),
 (575, 'DecomPipeMatOnshore', 1, 0, 0, NULL, 0, 0),
 (576, 'DecomPipePrefOnshore', 1, 0, 0, NULL, 0, 0),
-(577, 'DecomPipeScrapOnshore', 1, 0, 0, NULL, 0, 0),
+(577, 'DecomPipeScrapOnshore', 0, 0, 0, NULL, 0, 0),
 (578, 'DecomPowerCableContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (579, 'DecomPowerCableDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (580, 'DecomPowerCableICOffshore', 1, 0, 0, NULL, 0, 0),
 (581, 'DecomPowerCableInstOffshore', 1, 0, 0, NULL, 0, 0),
 (582, 'DecomPowerCableMatOffshore', 1, 0, 0, NULL, 0, 0),
-(583, 'DecomPowerCableScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(583, 'DecomPowerCableScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (584, 'DecomProdFacTotConstOnshore', 1, 0, 0, NULL, 0, 0),
 (585, 'DecomProdFacTotContTotOnshore', 1, 0, 0, NULL, 0, 0),
 (586, 'DecomProdFacTotDPMOnshore', 1, 0, 0, NULL, 0, 0),
@@ -320,7 +322,7 @@ INSERT INTO CostData VALUES
 (588, 'DecomProdFacTotICOnshore', 1, 0, 0, NULL, 0, 0),
 (589, 'DecomProdFacTotMatOnshore', 1, 0, 0, NULL, 0, 0),
 (590, 'DecomProdFacTotPrefOnshore', 1, 0, 0, NULL, 0, 0),
-(591, 'DecomProdFacTotScrapOnshore', 1, 0, 0, NULL, 0, 0),
+(591, 'DecomProdFacTotScrapOnshore', 0, 0, 0, NULL, 0, 0),
 (592, 'DecomSemiContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (593, 'DecomSemiDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (594, 'DecomSemiEquipOffshore', 1, 0, 0, NULL, 0, 0),
@@ -329,37 +331,38 @@ INSERT INTO CostData VALUES
 (597, 'DecomSemiICOffshore', 1, 0, 0, NULL, 0, 0),
 (598, 'DecomSemiInstOffshore', 1, 0, 0, NULL, 0, 0),
 (599, 'DecomSemiMatOffshore', 1, 0, 0, NULL, 0, 0),
-(600, 'DecomSemiScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(600, 'DecomSemiScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (601, 'DecomSparContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (602, 'DecomSparDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (603, 'DecomSparFabOffshore', 1, 0, 0, NULL, 0, 0),
 (604, 'DecomSparICOffshore', 1, 0, 0, NULL, 0, 0),
 (605, 'DecomSparInstOffshore', 1, 0, 0, NULL, 0, 0),
 (606, 'DecomSparMatOffshore', 1, 0, 0, NULL, 0, 0),
+(607, 'DecomSparScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (608, 'DecomSubseaContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (609, 'DecomSubseaDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (610, 'DecomSubseaEquipOffshore', 1, 0, 0, NULL, 0, 0),
 (611, 'DecomSubseaICOffshore', 1, 0, 0, NULL, 0, 0),
 (612, 'DecomSubseaInstOffshore', 1, 0, 0, NULL, 0, 0),
 (613, 'DecomSubseaMatOffshore', 1, 0, 0, NULL, 0, 0),
-(614, 'DecomSubseaScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(614, 'DecomSubseaScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (615, 'DecomTLPContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (616, 'DecomTLPDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (617, 'DecomTLPFabOffshore', 1, 0, 0, NULL, 0, 0),
 (618, 'DecomTLPICOffshore', 1, 0, 0, NULL, 0, 0),
 (619, 'DecomTLPInstOffshore', 1, 0, 0, NULL, 0, 0),
 (620, 'DecomTLPMatOffshore', 1, 0, 0, NULL, 0, 0),
-(621, 'DecomTLPScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(621, 'DecomTLPScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (622, 'DecomTopContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (623, 'DecomTopDPMOffshore', 1, 0, 0, NULL, 0, 0),
-(624, 'DecomTopDetailOffshore', 1, 0, 0, NULL, 0, 0),
+(624, 'DecomTopDetailOffshore', 0, 0, 0, NULL, 0, 0),
 (625, 'DecomTopEquipOffshore', 1, 0, 0, NULL, 0, 0),
 (626, 'DecomTopFabOffshore', 1, 0, 0, NULL, 0, 0),
 (627, 'DecomTopHUCOffshore', 1, 0, 0, NULL, 0, 0),
 (628, 'DecomTopICOffshore', 1, 0, 0, NULL, 0, 0),
 (629, 'DecomTopInstOffshore', 1, 0, 0, NULL, 0, 0),
 (630, 'DecomTopMatOffshore', 1, 0, 0, NULL, 0, 0),
-(631, 'DecomTopScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(631, 'DecomTopScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (632, 'DecomUserConstOnshore', 1, 0, 0, NULL, 0, 0),
 (633, 'DecomUserContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (634, 'DecomUserContTotOnshore', 1, 0, 0, NULL, 0, 0),
@@ -381,7 +384,7 @@ INSERT INTO CostData VALUES
 (650, 'DecomWellICOffshore', 1, 0, 0, NULL, 0, 0),
 (651, 'DecomWellInstOffshore', 1, 0, 0, NULL, 0, 0),
 (652, 'DecomWellMatOffshore', 1, 0, 0, NULL, 0, 0),
-(653, 'DecomWellScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(653, 'DecomWellScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (654, 'DecomWellTotConstOnshore', 1, 0, 0, NULL, 0, 0),
 (655, 'DecomWellTotContTotOnshore', 1, 0, 0, NULL, 0, 0),
 (656, 'DecomWellTotDPMOnshore', 1, 0, 0, NULL, 0, 0),
@@ -389,7 +392,7 @@ INSERT INTO CostData VALUES
 (658, 'DecomWellTotICOnshore', 1, 0, 0, NULL, 0, 0),
 (659, 'DecomWellTotMatOnshore', 1, 0, 0, NULL, 0, 0),
 (660, 'DecomWellTotPrefOnshore', 1, 0, 0, NULL, 0, 0),
-(661, 'DecomWellTotScrapOnshore', 1, 0, 0, NULL, 0, 0),
+(661, 'DecomWellTotScrapOnshore', 0, 0, 0, NULL, 0, 0),
 (662, 'DecomWindFarmContTotOffshore', 1, 0, 0, NULL, 0, 0),
 (663, 'DecomWindFarmDPMOffshore', 1, 0, 0, NULL, 0, 0),
 (664, 'DecomWindFarmEquipOffshore', 1, 0, 0, NULL, 0, 0),
@@ -398,7 +401,7 @@ INSERT INTO CostData VALUES
 (667, 'DecomWindFarmICOffshore', 1, 0, 0, NULL, 0, 0),
 (668, 'DecomWindFarmInstOffshore', 1, 0, 0, NULL, 0, 0),
 (669, 'DecomWindFarmMatOffshore', 1, 0, 0, NULL, 0, 0),
-(670, 'DecomWindFarmScrapOffshore', 1, 0, 0, NULL, 0, 0),
+(670, 'DecomWindFarmScrapOffshore', 0, 0, 0, NULL, 0, 0),
 (671, 'DecommCSVShoreApproachTime', 1, 0, 0, NULL, 0, 0),
 (672, 'DecommCSVStartupTravelTime', 1, 0, 0, NULL, 0, 0),
 (673, 'DecommCSVSurveyInspectionTime', 1, 0, 0, NULL, 0, 0),
@@ -1090,6 +1093,7 @@ INSERT INTO CostData VALUES
 (2638, 'InfrastructureConstructionCampSinglePhase', 0, 0, 0, NULL, 0, 0),
 (2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0, 0),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0),
+(2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0, 0),
 (5041, 'DataItem5041', 1, 19000, 10020, NULL, 0, 0),
 (5051, 'DataItem5051', NULL, 0, 0, 'DataItem5051', 0, 0),
 (9695, 'DataItem9695', 1, 13000, 4010, NULL, 0, 0),
@@ -1388,6 +1392,27 @@ INSERT INTO CostData VALUES
 (25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0, 0),
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0);
+UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 503;
+UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 509;
+UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 607;
+UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
+UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
+UPDATE CostData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+UPDATE CostData SET CostCentreID = 202;
+ALTER TABLE CostData ADD COLUMN DataTextReminder TEXT;
+ALTER TABLE CostData ADD COLUMN ComponentCentreID INT DEFAULT 0;
+ALTER TABLE CostData ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostData ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostData ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostData ADD COLUMN DataTypeID INT DEFAULT 0;
+ALTER TABLE CostData ADD COLUMN VersionIn INT DEFAULT 0;
+ALTER TABLE CostData ADD COLUMN VersionOut INT DEFAULT 0;
+ALTER TABLE CostData ADD COLUMN OriginalValue DOUBLE;
+ALTER TABLE CostData ADD COLUMN UserEditComment TEXT;
+ALTER TABLE CostData ADD COLUMN ShowToUser BIT DEFAULT -1;
+ALTER TABLE CostData ADD COLUMN AllowZero BIT DEFAULT -1;
+ALTER TABLE CostData ADD COLUMN AllowNull BIT DEFAULT 0;
+ALTER TABLE CostData ADD COLUMN WorldwideSourcing BIT DEFAULT 0;
 CREATE TABLE B_Gas_engine_generators_offshore_Power_generationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO B_Gas_engine_generators_offshore_Power_generationMeta VALUES
 (101022, 'B_Gas_engine_generators_offshore_Power_generation_power', 'B_Gas_engine_generators_offshore_Power_generation_power', 15000, 7020, 3, 0);
@@ -1444,52 +1469,68 @@ INSERT INTO CostJ5RigCost VALUES
 (2, 1000000, 1);
 CREATE TABLE CostLngTank36NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostLngTank36NiMeta VALUES
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
-CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
 INSERT INTO CostLngTank36Ni VALUES
-(1, 1, 1, 1, 1, 0, 1),
-(2, 1, 1, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE CostLngTank3GMembranePrestressedMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostLngTank3GMembranePrestressedMeta VALUES
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
-CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
 INSERT INTO CostLngTank3GMembranePrestressed VALUES
-(1, 1, 1, 1, 1, 0, 1),
-(2, 1, 1, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE CostLngTank3GMembraneSelfSupportingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostLngTank3GMembraneSelfSupportingMeta VALUES
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
-CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
 INSERT INTO CostLngTank3GMembraneSelfSupporting VALUES
-(1, 1, 1, 1, 1, 0, 1),
-(2, 1, 1, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE CostLngTank9NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CostLngTank9NiMeta VALUES
+(100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
+(100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0),
 (10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0);
-CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
+CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE);
 INSERT INTO CostLngTank9Ni VALUES
-(1, 1, 1, 1, 1, 0, 1),
-(2, 1, 1, 1, 1, 1000000, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE D_Microturbines_offshore_Power_generationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO D_Microturbines_offshore_Power_generationMeta VALUES
 (101018, 'D_Microturbines_offshore_Power_generation_power', 'D_Microturbines_offshore_Power_generation_power', 15000, 7020, 3, 0);
@@ -1521,8 +1562,8 @@ INSERT INTO DataItem5051Meta VALUES
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
 CREATE TABLE DataItem5051 (LookUpRowID INT, [Column5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
 INSERT INTO DataItem5051 VALUES
-(1, 1, 1, 0),
-(2, 1, 1, 1000000);
+(1, 0, 0, 0),
+(2, 1000000, 1000000, 1000000);
 CREATE TABLE DataItem511311Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem511311Meta VALUES
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
@@ -1530,8 +1571,8 @@ INSERT INTO DataItem511311Meta VALUES
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0);
 CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE);
 INSERT INTO DataItem511311 VALUES
-(1, 1, 1, 0),
-(2, 1, 1, 1000000);
+(1, 0, 0, 0),
+(2, 1000000, 1000000, 1000000);
 CREATE TABLE DataItem7100401Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem7100401Meta VALUES
 (7100401, 'Column7100401', 'Column7100401', 1000, 1070, 3, 0),
@@ -1542,22 +1583,24 @@ INSERT INTO DataItem7100401 VALUES
 (2, 1000000, 1);
 CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem900090Meta VALUES
-(900095, 'massColumn', 'massColumn', 13000, 4010, 3, 0),
+(900095, 'massColumn_900095', 'massColumn_900095', 13000, 4010, 3, 0),
 (900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0),
+(900125, 'massColumn_900125', 'massColumn_900125', 13000, 4010, 3, 0),
 (900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0);
-CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
+CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn_900095] DOUBLE, [dayRateColumn_900096] DOUBLE, [massColumn_900125] DOUBLE, [dayRateColumn_900126] DOUBLE);
 INSERT INTO DataItem900090 VALUES
-(1, 0, 1, 1),
-(2, 1000000, 1, 1);
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
 CREATE TABLE DataItem900120Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem900120Meta VALUES
-(900095, 'massColumn', 'massColumn', 13000, 4010, 3, 0),
+(900095, 'massColumn_900095', 'massColumn_900095', 13000, 4010, 3, 0),
 (900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0),
+(900125, 'massColumn_900125', 'massColumn_900125', 13000, 4010, 3, 0),
 (900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0);
-CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn] DOUBLE, [dayRateColumn_900096] DOUBLE, [dayRateColumn_900126] DOUBLE);
+CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn_900095] DOUBLE, [dayRateColumn_900096] DOUBLE, [massColumn_900125] DOUBLE, [dayRateColumn_900126] DOUBLE);
 INSERT INTO DataItem900120 VALUES
-(1, 0, 1, 1),
-(2, 1000000, 1, 1);
+(1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1);
 CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DataItem9605901Meta VALUES
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0),
@@ -1565,8 +1608,8 @@ INSERT INTO DataItem9605901Meta VALUES
 (9605931, 'Column9605931', 'Column9605931', 35000, 17160, 3, 0);
 CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [Column9605931] DOUBLE);
 INSERT INTO DataItem9605901 VALUES
-(1, 1, 1, 0),
-(2, 1, 1, 1000000);
+(1, 0, 0, 0),
+(2, 1000000, 1000000, 1000000);
 CREATE TABLE FaultTolerantTurbineMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO FaultTolerantTurbineMeta VALUES
 (102403, 'ID', 'ID', 0, 0, 3, 0),
@@ -1596,11 +1639,12 @@ INSERT INTO FaultTolerantTurbineMechanicalDrive VALUES
 (2, 1000000, 'row2', 1000000, 1, 1, 1, 1, 1, 1);
 CREATE TABLE OnshoreInsulationWetFoamMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO OnshoreInsulationWetFoamMeta VALUES
-(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0);
-CREATE TABLE OnshoreInsulationWetFoam (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE);
+(1233, 'OffshoreInsulationWetFoam', 'OffshoreInsulationWetFoam', 1000, 1070, 3, 0),
+(1307, 'OnshoreInsulationWetFoam', 'OnshoreInsulationWetFoam', 1000, 1070, 3, 0);
+CREATE TABLE OnshoreInsulationWetFoam (LookUpRowID INT, [OffshoreInsulationWetFoam] DOUBLE, [OnshoreInsulationWetFoam] DOUBLE);
 INSERT INTO OnshoreInsulationWetFoam VALUES
-(1, 0),
-(2, 1000000);
+(1, 0, 0),
+(2, 1000000, 1000000);
 CREATE TABLE PhysicalPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO PhysicalPropertiesMeta VALUES
 (100735, 'SortOrder', 'SortOrder', 0, 0, 3, 0),
@@ -1713,8 +1757,8 @@ INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0);
 CREATE TABLE TabPRControlCommPowerDemand (LookUpRowID INT, [PRTableIndependentVariableUnit] DOUBLE, [RegDemandInterpTableDependentVarCCS] DOUBLE, [RegDemandInterpTableDependentVarDCS] DOUBLE, [RegDemandInterpTableDependentVarTelemetry] DOUBLE, [PR_OilProduction] DOUBLE, [PR_GasProduction] DOUBLE, [PR_DistributedPower] DOUBLE, [PR_ConventionalPower] DOUBLE, [PR_BasicLocalPower] DOUBLE);
 INSERT INTO TabPRControlCommPowerDemand VALUES
-(1, 0, 1, 1, 1, 0, 1, 1, 1, 1),
-(2, 1000000, 1, 1, 1, 1000000, 1, 1, 1, 1);
+(1, 0, 1, 1, 1, 0, 0, 1, 1, 1),
+(2, 1000000, 1, 1, 1, 1000000, 1000000, 1, 1, 1);
 CREATE TABLE TabPRSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabPRSafetyMeta VALUES
 (102037, 'FirefightingSystemArea_m2', 'FirefightingSystemArea_m2', 6000, 2000, 3, 0),
@@ -1758,8 +1802,8 @@ INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0);
 CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE);
 INSERT INTO TabTFControlCommPowerDemand VALUES
-(1, 1, 1, 1, 1, 0),
-(2, 1, 1, 1, 1, 1000000);
+(1, 1, 1, 0, 1, 0),
+(2, 1, 1, 1000000, 1, 1000000);
 CREATE TABLE TabTFLNGVAPORIZERWEIGHTSMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO TabTFLNGVAPORIZERWEIGHTSMeta VALUES
 (100794, 'OTBLTRACKCAPACITYM3D', 'OTBLTRACKCAPACITYM3D', 35000, 17030, 3, 0),
@@ -1891,8 +1935,8 @@ INSERT INTO tblInsSSCV VALUES
 CREATE TABLE tblInterventionToolMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblInterventionToolMeta VALUES
 (100985, 'ColumnWells', 'ColumnWells', 0, 0, 3, 0),
-(100986, 'Index', 'Index', 0, 0, 3, 0);
-CREATE TABLE tblInterventionTool (LookUpRowID INT, [ColumnWells] DOUBLE, [Index] DOUBLE);
+(100986, 'Index_100986', 'Index_100986', 0, 0, 3, 0);
+CREATE TABLE tblInterventionTool (LookUpRowID INT, [ColumnWells] DOUBLE, [Index_100986] DOUBLE);
 INSERT INTO tblInterventionTool VALUES
 (1, 0, 1),
 (2, 1000000, 1);
@@ -1997,8 +2041,8 @@ INSERT INTO tblPFManifoldMassBLCMeta VALUES
 (23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0);
 CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE);
 INSERT INTO tblPFManifoldMassBLC VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+(1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1),
+(2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1);
 CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblPLOnStationSafetyMeta VALUES
 (102149, 'AddWorstCasePerKm2', 'AddWorstCasePerKm2', 6000, 2000, 3, 0),
@@ -2078,19 +2122,26 @@ INSERT INTO tblRtfOnAirSeparationUnitSize VALUES
 (2, 1, 1000000, 1, 1, 1);
 CREATE TABLE tblRtfOnLoadControlTypeMinMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadControlTypeMinMeta VALUES
+(100626, 'Time01_MinODInches', 'Time01_MinODInches', 0, 0, 3, 0),
 (100627, 'Time19_MaxODInches', 'Time19_MaxODInches', 0, 0, 3, 0),
+(100628, 'Time02_MinODInches', 'Time02_MinODInches', 0, 0, 3, 0),
 (100629, 'Time20_MaxODInches', 'Time20_MaxODInches', 0, 0, 3, 0),
+(100630, 'Time03_MinODInches', 'Time03_MinODInches', 0, 0, 3, 0),
 (100631, 'Time21_MaxODInches', 'Time21_MaxODInches', 0, 0, 3, 0),
+(100632, 'Time04_MinODInches', 'Time04_MinODInches', 0, 0, 3, 0),
 (100633, 'Time22_MaxODInches', 'Time22_MaxODInches', 0, 0, 3, 0),
+(100634, 'Time06_MinODInches', 'Time06_MinODInches', 0, 0, 3, 0),
 (100635, 'Time24_MaxODInches', 'Time24_MaxODInches', 0, 0, 3, 0),
+(100636, 'Time07_MinODInches', 'Time07_MinODInches', 0, 0, 3, 0),
 (100637, 'Time25_MaxODInches', 'Time25_MaxODInches', 0, 0, 3, 0),
 (100879, 'Medium_100879', 'Medium_100879', 0, 0, 3, 0),
+(100880, 'Low_100880', 'Low_100880', 0, 0, 3, 0),
 (100881, 'Medium_100881', 'Medium_100881', 0, 0, 3, 0),
-(100882, 'Low', 'Low', 0, 0, 3, 0);
-CREATE TABLE tblRtfOnLoadControlTypeMin (LookUpRowID INT, [Time19_MaxODInches] DOUBLE, [Time20_MaxODInches] DOUBLE, [Time21_MaxODInches] DOUBLE, [Time22_MaxODInches] DOUBLE, [Time24_MaxODInches] DOUBLE, [Time25_MaxODInches] DOUBLE, [Medium_100879] DOUBLE, [Medium_100881] DOUBLE, [Low] DOUBLE);
+(100882, 'Low_100882', 'Low_100882', 0, 0, 3, 0);
+CREATE TABLE tblRtfOnLoadControlTypeMin (LookUpRowID INT, [Time01_MinODInches] DOUBLE, [Time19_MaxODInches] DOUBLE, [Time02_MinODInches] DOUBLE, [Time20_MaxODInches] DOUBLE, [Time03_MinODInches] DOUBLE, [Time21_MaxODInches] DOUBLE, [Time04_MinODInches] DOUBLE, [Time22_MaxODInches] DOUBLE, [Time06_MinODInches] DOUBLE, [Time24_MaxODInches] DOUBLE, [Time07_MinODInches] DOUBLE, [Time25_MaxODInches] DOUBLE, [Medium_100879] DOUBLE, [Low_100880] DOUBLE, [Medium_100881] DOUBLE, [Low_100882] DOUBLE);
 INSERT INTO tblRtfOnLoadControlTypeMin VALUES
-(1, 1, 1, 1, 1, 1, 1, 0, 1, 1),
-(2, 1, 1, 1, 1, 1, 1, 1000000, 1, 1);
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 0, 1, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1000000, 1, 1);
 CREATE TABLE tblRtfOnLoadFlowLineMinMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblRtfOnLoadFlowLineMinMaxMeta VALUES
 (100876, 'Material01_MinInchesDiameter', 'Material01_MinInchesDiameter', 1000, 1070, 3, 0),
@@ -2278,14 +2329,19 @@ INSERT INTO tblUtilitiesSeaWaterLiftSystem VALUES
 (2, 1000000, 1, 1);
 CREATE TABLE tblWEBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblWEBLCMeta VALUES
+(100897, 'Oil_wellpad_100897', 'Oil_wellpad_100897', 0, 0, 3, 0),
+(100898, 'Gas_wellpad_100898', 'Gas_wellpad_100898', 0, 0, 3, 0),
 (100899, 'Cost_100899', 'Cost_100899', 0, 0, 3, 0),
+(100900, 'Oil_wellpad_100900', 'Oil_wellpad_100900', 0, 0, 3, 0),
+(100901, 'Gas_wellpad_100901', 'Gas_wellpad_100901', 0, 0, 3, 0),
 (100902, 'Cost_100902', 'Cost_100902', 0, 0, 3, 0),
-(100903, 'Oil_wellpad', 'Oil_wellpad', 0, 0, 3, 0),
+(100903, 'Oil_wellpad_100903', 'Oil_wellpad_100903', 0, 0, 3, 0),
+(100904, 'Gas_wellpad_100904', 'Gas_wellpad_100904', 0, 0, 3, 0),
 (100905, 'Cost_100905', 'Cost_100905', 0, 0, 3, 0);
-CREATE TABLE tblWEBLC (LookUpRowID INT, [Cost_100899] DOUBLE, [Cost_100902] DOUBLE, [Oil_wellpad] DOUBLE, [Cost_100905] DOUBLE);
+CREATE TABLE tblWEBLC (LookUpRowID INT, [Oil_wellpad_100897] DOUBLE, [Gas_wellpad_100898] DOUBLE, [Cost_100899] DOUBLE, [Oil_wellpad_100900] DOUBLE, [Gas_wellpad_100901] DOUBLE, [Cost_100902] DOUBLE, [Oil_wellpad_100903] DOUBLE, [Gas_wellpad_100904] DOUBLE, [Cost_100905] DOUBLE);
 INSERT INTO tblWEBLC VALUES
-(1, 1, 1, 0, 1),
-(2, 1, 1, 1000000, 1);
+(1, 0, 0, 1, 0, 0, 1, 0, 0, 1),
+(2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1);
 CREATE TABLE tblWEPigLaunchMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO tblWEPigLaunchMeta VALUES
 (100849, 'Prod_Inlet_Prod_inlet_diameter', 'Prod_Inlet_Prod_inlet_diameter', 1000, 1070, 3, 0),
@@ -2315,6 +2371,285 @@ CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [W
 INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (1, 0, 1, 0, 1),
 (2, 1000000, 1, 1000000, 1);
+ALTER TABLE B_Gas_engine_generators_offshore_Power_generation ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE B_Gas_engine_generators_offshore_Power_generation ADD COLUMN UserEditName TEXT;
+ALTER TABLE B_Gas_engine_generators_offshore_Power_generation ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE Capital_Equipment_Report ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE Capital_Equipment_Report ADD COLUMN UserEditName TEXT;
+ALTER TABLE Capital_Equipment_Report ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostDatabaseLookupTableHipps ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostDatabaseLookupTableHipps ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostDatabaseLookupTableHipps ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostDatabaseLookupTableSubseaDistributionUnitConnectorScale ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostDatabaseLookupTableSubseaDistributionUnitConnectorScale ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostDatabaseLookupTableSubseaDistributionUnitConnectorScale ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostJ5BargeSpreadStd ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostJ5BargeSpreadStd ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostJ5BargeSpreadStd ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostJ5BargeTransSpreadTowing ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostJ5BargeTransSpreadTowing ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostJ5BargeTransSpreadTowing ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostJ5RigCost ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostJ5RigCost ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostJ5RigCost ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostLngTank36Ni ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostLngTank36Ni ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostLngTank36Ni ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostLngTank3GMembranePrestressed ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostLngTank3GMembranePrestressed ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostLngTank3GMembranePrestressed ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostLngTank3GMembraneSelfSupporting ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostLngTank3GMembraneSelfSupporting ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostLngTank3GMembraneSelfSupporting ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE CostLngTank9Ni ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE CostLngTank9Ni ADD COLUMN UserEditName TEXT;
+ALTER TABLE CostLngTank9Ni ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE D_Microturbines_offshore_Power_generation ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE D_Microturbines_offshore_Power_generation ADD COLUMN UserEditName TEXT;
+ALTER TABLE D_Microturbines_offshore_Power_generation ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE D_Power_generation_rate_per_l_power ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE D_Power_generation_rate_per_l_power ADD COLUMN UserEditName TEXT;
+ALTER TABLE D_Power_generation_rate_per_l_power ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE D_Power_generation_record_of_cost_estimates_from_previous_projects ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE D_Power_generation_record_of_cost_estimates_from_previous_projects ADD COLUMN UserEditName TEXT;
+ALTER TABLE D_Power_generation_record_of_cost_estimates_from_previous_projects ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE DataItem5051 ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE DataItem5051 ADD COLUMN UserEditName TEXT;
+ALTER TABLE DataItem5051 ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE DataItem511311 ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE DataItem511311 ADD COLUMN UserEditName TEXT;
+ALTER TABLE DataItem511311 ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE DataItem7100401 ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE DataItem7100401 ADD COLUMN UserEditName TEXT;
+ALTER TABLE DataItem7100401 ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE DataItem900090 ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE DataItem900090 ADD COLUMN UserEditName TEXT;
+ALTER TABLE DataItem900090 ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE DataItem900120 ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE DataItem900120 ADD COLUMN UserEditName TEXT;
+ALTER TABLE DataItem900120 ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE DataItem9605901 ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE DataItem9605901 ADD COLUMN UserEditName TEXT;
+ALTER TABLE DataItem9605901 ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE FaultTolerantTurbine ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE FaultTolerantTurbine ADD COLUMN UserEditName TEXT;
+ALTER TABLE FaultTolerantTurbine ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE FaultTolerantTurbineMechanicalDrive ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE FaultTolerantTurbineMechanicalDrive ADD COLUMN UserEditName TEXT;
+ALTER TABLE FaultTolerantTurbineMechanicalDrive ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE OnshoreInsulationWetFoam ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE OnshoreInsulationWetFoam ADD COLUMN UserEditName TEXT;
+ALTER TABLE OnshoreInsulationWetFoam ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE PhysicalProperties ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE PhysicalProperties ADD COLUMN UserEditName TEXT;
+ALTER TABLE PhysicalProperties ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE PnPowerGeneratorModelMass ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE PnPowerGeneratorModelMass ADD COLUMN UserEditName TEXT;
+ALTER TABLE PnPowerGeneratorModelMass ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE Power_MechanicalRating ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE Power_MechanicalRating ADD COLUMN UserEditName TEXT;
+ALTER TABLE Power_MechanicalRating ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE RiserSystemCostUnitRateCostVsRisersX ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE RiserSystemCostUnitRateCostVsRisersX ADD COLUMN UserEditName TEXT;
+ALTER TABLE RiserSystemCostUnitRateCostVsRisersX ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabConnectorsCost ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabConnectorsCost ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabConnectorsCost ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabPLETValveCost ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabPLETValveCost ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabPLETValveCost ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabPLMaterialProperties ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabPLMaterialProperties ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabPLMaterialProperties ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabPLSteelGrades ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabPLSteelGrades ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabPLSteelGrades ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabPRControlCommPowerDemand ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabPRControlCommPowerDemand ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabPRControlCommPowerDemand ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabPRSafety ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabPRSafety ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabPRSafety ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabSSMPPDrive ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabSSMPPDrive ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabSSMPPDrive ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabSSMPPPumpMotor ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabSSMPPPumpMotor ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabSSMPPPumpMotor ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabSSMPPPumpTransformer ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabSSMPPPumpTransformer ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabSSMPPPumpTransformer ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabTFControlCommPowerDemand ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabTFControlCommPowerDemand ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabTFControlCommPowerDemand ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabTFLNGVAPORIZERWEIGHTS ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabTFLNGVAPORIZERWEIGHTS ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabTFLNGVAPORIZERWEIGHTS ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabTFMETERINGWEIGHTS ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabTFMETERINGWEIGHTS ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabTFMETERINGWEIGHTS ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabTFSafety ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabTFSafety ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabTFSafety ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabTXFlareWeights ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabTXFlareWeights ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabTXFlareWeights ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabTXLiquidMeter ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabTXLiquidMeter ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabTXLiquidMeter ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabWEManifoldGasWeight ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabWEManifoldGasWeight ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabWEManifoldGasWeight ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabWEManifoldLiquidWeight ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabWEManifoldLiquidWeight ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabWEManifoldLiquidWeight ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TabWEPowerDistribution ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TabWEPowerDistribution ADD COLUMN UserEditName TEXT;
+ALTER TABLE TabWEPowerDistribution ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TurbineGeneratorDrive ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TurbineGeneratorDrive ADD COLUMN UserEditName TEXT;
+ALTER TABLE TurbineGeneratorDrive ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE TurbineMechanicalDrive ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE TurbineMechanicalDrive ADD COLUMN UserEditName TEXT;
+ALTER TABLE TurbineMechanicalDrive ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tabSEPurchaseCost ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tabSEPurchaseCost ADD COLUMN UserEditName TEXT;
+ALTER TABLE tabSEPurchaseCost ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblIFConstructionCampSize ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblIFConstructionCampSize ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblIFConstructionCampSize ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblInsSSCV ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblInsSSCV ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblInsSSCV ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblInterventionTool ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblInterventionTool ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblInterventionTool ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblLinePipeHdpe ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblLinePipeHdpe ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblLinePipeHdpe ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblMatShoreApproach ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblMatShoreApproach ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblMatShoreApproach ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblMeteringWeights ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblMeteringWeights ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblMeteringWeights ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblOnGasEngines ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblOnGasEngines ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblOnGasEngines ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblOnLPCivils ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblOnLPCivils ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblOnLPCivils ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblOnMfmUnitCost ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblOnMfmUnitCost ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblOnMfmUnitCost ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblOnMicroturbines ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblOnMicroturbines ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblOnMicroturbines ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblPFManifoldMassBLC ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblPFManifoldMassBLC ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblPFManifoldMassBLC ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblPLOnStationSafety ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblPLOnStationSafety ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblPLOnStationSafety ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblPRDepuraterArea ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblPRDepuraterArea ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblPRDepuraterArea ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblPRDepuraterPower ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblPRDepuraterPower ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblPRDepuraterPower ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblPRDepuraterWeight ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblPRDepuraterWeight ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblPRDepuraterWeight ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblPRFlashDrumArea ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblPRFlashDrumArea ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblPRFlashDrumArea ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblPRFlashDrumWeight ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblPRFlashDrumWeight ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblPRFlashDrumWeight ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblPRTPSArea ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblPRTPSArea ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblPRTPSArea ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblPRTPSWeight ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblPRTPSWeight ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblPRTPSWeight ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnAirSeparationUnitSize ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnAirSeparationUnitSize ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnAirSeparationUnitSize ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnLoadControlTypeMin ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnLoadControlTypeMin ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnLoadControlTypeMin ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnLoadFlowLineMinMax ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnLoadFlowLineMinMax ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnLoadFlowLineMinMax ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnLoadVapourArms ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnLoadVapourArms ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnLoadVapourArms ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnMassBLC ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnMassBLC ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnMassBLC ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnMassCCS ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnMassCCS ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnMassCCS ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnMassDCS ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnMassDCS ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnMassDCS ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnMetering ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnMetering ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnMetering ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnSafety ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnSafety ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnSafety ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnUtilFG ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnUtilFG ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnUtilFG ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblRtfOnUtilHM ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblRtfOnUtilHM ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblRtfOnUtilHM ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblSSTXMPPDrive ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblSSTXMPPDrive ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblSSTXMPPDrive ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblTFMassBLC ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblTFMassBLC ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblTFMassBLC ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblTFMassCCS ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblTFMassCCS ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblTFMassCCS ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblTFMassDCS ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblTFMassDCS ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblTFMassDCS ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblTXGasEngines ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblTXGasEngines ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblTXGasEngines ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblTXMicroturbines ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblTXMicroturbines ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblTXMicroturbines ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblUtilitiesCoolingMedium ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblUtilitiesCoolingMedium ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblUtilitiesCoolingMedium ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblUtilitiesFlareSystem ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblUtilitiesFlareSystem ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblUtilitiesFlareSystem ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblUtilitiesHeatingMedium ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblUtilitiesHeatingMedium ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblUtilitiesHeatingMedium ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblUtilitiesProducedWater ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblUtilitiesProducedWater ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblUtilitiesProducedWater ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblUtilitiesSeaWaterLiftSystem ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblUtilitiesSeaWaterLiftSystem ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblUtilitiesSeaWaterLiftSystem ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblWEBLC ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblWEBLC ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblWEBLC ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblWEPigLaunch ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblWEPigLaunch ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblWEPigLaunch ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblWIFineFilterWeights ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblWIFineFilterWeights ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblWIFineFilterWeights ADD COLUMN UserEditTime DATETIME;
+ALTER TABLE tblWIVacuumDeaeratorWeights ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE tblWIVacuumDeaeratorWeights ADD COLUMN UserEditName TEXT;
+ALTER TABLE tblWIVacuumDeaeratorWeights ADD COLUMN UserEditTime DATETIME;
 CREATE TABLE Overall (ContractingStrategyName TEXT, CurrencyName TEXT, CurrencySymbol TEXT, CurrencyConversion DOUBLE, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT, RegionID INT);
 INSERT INTO Overall VALUES ('North America', 'US Dollar', 'USD', 1, '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000001}', 8, 0, 0, -1, 1);
 CREATE TABLE OverallCostCentres (CostCentreID INT, FromCSName TEXT, FromCSFile TEXT, FromCSGUID TEXT, TemplateFile TEXT, TemplateName TEXT, ExchangeRate DOUBLE, CurrencyAbbr TEXT, FromCSRegionID INT);
