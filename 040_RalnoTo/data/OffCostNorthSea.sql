@@ -6,7 +6,7 @@
 CREATE TABLE CostData (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT, CostCentreID INT);
 INSERT INTO CostData VALUES
 (15, 'AdditionalPlatformControlsBasicUnitRate', 1, 0, 0, NULL, 0, 0),
-(20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0, 0),
+(20, 'ArmFlowRateMax', NULL, 0, 0, 'ArmFlowRateMax', 0, 0),
 (21, 'AttachmentMaterialCost', 1, 0, 0, NULL, 0, 0),
 (22, 'AttachmentMaterialCostFabricationData', 1, 31000, 13010, NULL, 0, 0),
 (23, 'AttachmentMaterialCostLabourData', 1, 27000, 12020, NULL, 0, 0),
@@ -442,12 +442,6 @@ INSERT INTO CostData VALUES
 (727, 'DiverSupportVesselTieInCostUnitRate', 1, 0, 0, NULL, 0, 0),
 (730, 'DredgeMobDemob', 1, 0, 0, NULL, 0, 0),
 (731, 'DredgeVesselCost', 1, 0, 0, NULL, 0, 0),
-(737, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 1, 0, 0, NULL, 0, 0),
-(738, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 1, 0, 0, NULL, 0, 0),
-(739, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 1, 0, 0, NULL, 0, 0),
-(740, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 1, 0, 0, NULL, 0, 0),
-(741, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 1, 0, 0, NULL, 0, 0),
-(742, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 1, 0, 0, NULL, 0, 0),
 (743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 32000, 15050, NULL, 0, 0),
 (744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 32000, 15050, NULL, 0, 0),
 (745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 32000, 15050, NULL, 0, 0),
@@ -1132,8 +1126,6 @@ INSERT INTO CostData VALUES
 (101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0, 0),
 (101210, 'CostDataItems.MatMooringUpgrade', 1, 0, 0, NULL, 0, 0),
 (101211, 'CostDataItems.FabMooringUpgrade', 1, 0, 0, NULL, 0, 0),
-(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0, 0),
-(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0, 0),
 (101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 95000, 63010, NULL, 0, 0),
 (101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 95000, 63010, NULL, 0, 0),
 (101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 95000, 63010, NULL, 0, 0),
@@ -1153,12 +1145,6 @@ INSERT INTO CostData VALUES
 (102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0),
 (102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0),
 (102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0),
-(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0, 0),
-(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0, 0),
-(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0, 0),
-(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0, 0),
-(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0, 0),
-(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0, 0),
 (103901, 'DataItem103901', 1, 13000, 4010, NULL, 0, 0),
 (305105, 'TabPLSteelGrades.PL_SteelDiam', NULL, 0, 0, 'TabPLSteelGrades', 0, 0),
 (311701, 'DataItem311701', NULL, 0, 0, 'DataItem311701', 0, 0),
@@ -1296,6 +1282,14 @@ ALTER TABLE CostData ADD COLUMN ShowToUser BIT DEFAULT -1;
 ALTER TABLE CostData ADD COLUMN AllowZero BIT DEFAULT -1;
 ALTER TABLE CostData ADD COLUMN AllowNull BIT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN WorldwideSourcing BIT DEFAULT 0;
+CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO ArmFlowRateMaxMeta VALUES
+(30101101, 'boundary1', 'boundary1', 1000, 1020, 3, 0),
+(30101102, 'boundary2', 'boundary2', 0, 0, 3, 0);
+CREATE TABLE ArmFlowRateMax (LookUpRowID INT, [boundary1] DOUBLE, [boundary2] DOUBLE);
+INSERT INTO ArmFlowRateMax VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE B_Gas_engine_generators_offshore_Power_generationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO B_Gas_engine_generators_offshore_Power_generationMeta VALUES
 (101022, 'B_Gas_engine_generators_offshore_Power_generation_power', 'B_Gas_engine_generators_offshore_Power_generation_power', 15000, 7020, 3, 0);
@@ -2313,6 +2307,9 @@ CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [W
 INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (1, 0, 1, 0, 1),
 (2, 1000000, 1, 1000000, 1);
+ALTER TABLE ArmFlowRateMax ADD COLUMN UserEdited BIT DEFAULT 0;
+ALTER TABLE ArmFlowRateMax ADD COLUMN UserEditName TEXT;
+ALTER TABLE ArmFlowRateMax ADD COLUMN UserEditTime DATETIME;
 ALTER TABLE B_Gas_engine_generators_offshore_Power_generation ADD COLUMN UserEdited BIT DEFAULT 0;
 ALTER TABLE B_Gas_engine_generators_offshore_Power_generation ADD COLUMN UserEditName TEXT;
 ALTER TABLE B_Gas_engine_generators_offshore_Power_generation ADD COLUMN UserEditTime DATETIME;

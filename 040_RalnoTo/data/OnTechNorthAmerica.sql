@@ -20,7 +20,7 @@ INSERT INTO TechnicalData VALUES
 (13, 'ANewOnshoreConceptDistanceToWaterInjectionSite', 1, 1000, 1000, NULL, 0),
 (17, 'AirCoolerExists', 0, 0, 0, NULL, 0),
 (18, 'AirFuelConsumption', 1, 106000, 73000, NULL, 0),
-(20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0),
+(20, 'ArmFlowRateMax', NULL, 0, 0, 'ArmFlowRateMax', 0),
 (26, 'BULK_TerminalControlAndCommsElectrical', 1, 0, 0, NULL, 0),
 (27, 'BULK_TerminalControlAndCommsInstruments', 1, 0, 0, NULL, 0),
 (28, 'BULK_TerminalControlAndCommsOthers', 1, 0, 0, NULL, 0),
@@ -264,12 +264,12 @@ INSERT INTO TechnicalData VALUES
 (734, 'DrillingFacilities_CBMCUR_Drilling_DepthLimitForMassCalculation', 1, 0, 0, NULL, 0),
 (735, 'DrillingFacilities_CBMCUR_Drilling_DerrickBlockDensityConversion', 1, 72000, 49010, NULL, 0),
 (736, 'DrillingFacilities_CBMCUR_Drilling_DrillingTime', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_DrillingTime', 0),
-(737, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 1, 0, 0, NULL, 0),
-(738, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 1, 0, 0, NULL, 0),
-(739, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 1, 0, 0, NULL, 0),
-(740, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 1, 0, 0, NULL, 0),
-(741, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 1, 0, 0, NULL, 0),
-(742, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 1, 0, 0, NULL, 0),
+(737, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 0),
+(738, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 0),
+(739, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 0),
+(740, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 0),
+(741, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 0),
+(742, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 0),
 (743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 32000, 15050, NULL, 0),
 (744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 32000, 15050, NULL, 0),
 (745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 32000, 15050, NULL, 0),
@@ -1287,9 +1287,6 @@ INSERT INTO TechnicalData VALUES
 (2397, 'TabPRUtilities_ReliefFlare_PowerGenWeight_te_per_te', 1, 0, 0, NULL, 0),
 (2398, 'TabPRUtilities_ReliefFlare_SteamProductionWeight_te_per_te', 1, 0, 0, NULL, 0),
 (2399, 'TabPRUtilities_ReliefFlare_ZincTreatWeight_te_per_te', 1, 0, 0, NULL, 0),
-(2414, 'TabTFOperProductLoadingCapacityPerArm_616990', 1, 0, 0, NULL, 0),
-(2415, 'TabTFOperProductLoadingCapacityPerArm_617010', 1, 0, 0, NULL, 0),
-(2416, 'TabTFOperProductLoadingCapacityPerArm_617030', 1, 0, 0, NULL, 0),
 (2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0),
 (2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0),
 (2442, 'ThresholdWaterDepthForTrawlerProtection', 1, 1000, 1000, NULL, 0),
@@ -2099,16 +2096,14 @@ INSERT INTO TechnicalData VALUES
 (101141, 'TopsideTechnicalSettings.UnitRateManHoursDesign', 1, 31000, 13020, NULL, 0),
 (101142, 'TopsideTechnicalSettings.UnitRateManHoursProjectManagement', 1, 31000, 13020, NULL, 0),
 (101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0),
-(101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0),
-(101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0),
 (101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0),
 (101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0),
 (101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0),
 (101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0),
 (101212, 'TechnicalDataItems.ExtremeSeaDesign', 0, 0, 0, NULL, 0),
 (101213, 'TechnicalDataItems.MarineUpgrade', 1, 13000, 4010, NULL, 0),
-(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0),
-(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0),
+(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 13000, 4010, NULL, 0),
+(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 13000, 4010, NULL, 0),
 (101216, 'TechnicalDataItems.SeaTrials', 1, 22000, 6030, NULL, 0),
 (101217, 'TechnicalDataItems.StripOutDrilling', 1, 0, 0, NULL, 0),
 (101218, 'TechnicalDataItems.StripOutDrillingAdaption', 1, 0, 0, NULL, 0),
@@ -2148,12 +2143,12 @@ INSERT INTO TechnicalData VALUES
 (102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
 (102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
 (102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
-(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0),
-(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0),
-(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0),
-(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0),
-(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0),
-(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0),
+(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 13000, 4000, NULL, 0),
+(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 13000, 4000, NULL, 0),
+(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 13000, 4000, NULL, 0),
+(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 13000, 4000, NULL, 0),
+(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 13000, 4000, NULL, 0),
+(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 13000, 4000, NULL, 0),
 (440087, 'TabTXWellheadXmas.TX_PressureRating', NULL, 0, 0, 'TabTXWellheadXmas', 0),
 (479601, 'DataItem479601', 1, 13000, 4010, NULL, 0),
 (614000, 'DataItem614000', NULL, 0, 0, 'TabTFControlCommPowerDemand', 0),
@@ -2292,6 +2287,14 @@ UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 110;
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO ArmFlowRateMaxMeta VALUES
+(30101101, 'boundary1', 'boundary1', 1000, 1020, 3, 0),
+(30101102, 'boundary2', 'boundary2', 0, 0, 3, 0);
+CREATE TABLE ArmFlowRateMax (LookUpRowID INT, [boundary1] DOUBLE, [boundary2] DOUBLE);
+INSERT INTO ArmFlowRateMax VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE DecommMrtIsoValuesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO DecommMrtIsoValuesMeta VALUES
 (695, 'DecommMrtCleanChemicalFactor', 'DecommMrtCleanChemicalFactor', 48000, 27010, 3, 0),
@@ -2320,6 +2323,87 @@ CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTime (LookUpRowID INT, [
 INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTime VALUES
 (1, 0, 1, 1, 1),
 (2, 1000000, 1, 1, 1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForFPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForFPMeta VALUES
+(440077, 'drillStringTableColumn_440077', 'drillStringTableColumn_440077', 1000, 1000, 3, 0),
+(440082, 'totalDryWeightColumn_440082', 'totalDryWeightColumn_440082', 13000, 4010, 3, 0),
+(440087, 'totalDryWeightColumn_440087', 'totalDryWeightColumn_440087', 13000, 4010, 3, 0),
+(1048141, 'drillStringTableColumn_1048141', 'drillStringTableColumn_1048141', 1000, 1000, 3, 0),
+(1048142, 'totalDryWeightColumn_1048142', 'totalDryWeightColumn_1048142', 13000, 4010, 3, 0),
+(1048143, 'totalDryWeightColumn_1048143', 'totalDryWeightColumn_1048143', 13000, 4010, 3, 0),
+(1048151, 'drillStringTableColumn_1048151', 'drillStringTableColumn_1048151', 1000, 1000, 3, 0),
+(1048152, 'totalDryWeightColumn_1048152', 'totalDryWeightColumn_1048152', 13000, 4010, 3, 0),
+(1048153, 'totalDryWeightColumn_1048153', 'totalDryWeightColumn_1048153', 13000, 4010, 3, 0);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForFP (LookUpRowID INT, [drillStringTableColumn_440077] DOUBLE, [totalDryWeightColumn_440082] DOUBLE, [totalDryWeightColumn_440087] DOUBLE, [drillStringTableColumn_1048141] DOUBLE, [totalDryWeightColumn_1048142] DOUBLE, [totalDryWeightColumn_1048143] DOUBLE, [drillStringTableColumn_1048151] DOUBLE, [totalDryWeightColumn_1048152] DOUBLE, [totalDryWeightColumn_1048153] DOUBLE);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForFP VALUES
+(1, 0, 1, 1, 0, 1, 1, 0, 1, 1),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForTsvFPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForTsvFPMeta VALUES
+(440077, 'drillStringTableColumn_440077', 'drillStringTableColumn_440077', 1000, 1000, 3, 0),
+(440082, 'totalDryWeightColumn_440082', 'totalDryWeightColumn_440082', 13000, 4010, 3, 0),
+(440087, 'totalDryWeightColumn_440087', 'totalDryWeightColumn_440087', 13000, 4010, 3, 0),
+(1048141, 'drillStringTableColumn_1048141', 'drillStringTableColumn_1048141', 1000, 1000, 3, 0),
+(1048142, 'totalDryWeightColumn_1048142', 'totalDryWeightColumn_1048142', 13000, 4010, 3, 0),
+(1048143, 'totalDryWeightColumn_1048143', 'totalDryWeightColumn_1048143', 13000, 4010, 3, 0),
+(1048151, 'drillStringTableColumn_1048151', 'drillStringTableColumn_1048151', 1000, 1000, 3, 0),
+(1048152, 'totalDryWeightColumn_1048152', 'totalDryWeightColumn_1048152', 13000, 4010, 3, 0),
+(1048153, 'totalDryWeightColumn_1048153', 'totalDryWeightColumn_1048153', 13000, 4010, 3, 0);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForTsvFP (LookUpRowID INT, [drillStringTableColumn_440077] DOUBLE, [totalDryWeightColumn_440082] DOUBLE, [totalDryWeightColumn_440087] DOUBLE, [drillStringTableColumn_1048141] DOUBLE, [totalDryWeightColumn_1048142] DOUBLE, [totalDryWeightColumn_1048143] DOUBLE, [drillStringTableColumn_1048151] DOUBLE, [totalDryWeightColumn_1048152] DOUBLE, [totalDryWeightColumn_1048153] DOUBLE);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForTsvFP VALUES
+(1, 0, 1, 1, 0, 1, 1, 0, 1, 1),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForWorkoverMeta VALUES
+(440077, 'drillStringTableColumn_440077', 'drillStringTableColumn_440077', 1000, 1000, 3, 0),
+(440082, 'totalDryWeightColumn_440082', 'totalDryWeightColumn_440082', 13000, 4010, 3, 0),
+(440087, 'totalDryWeightColumn_440087', 'totalDryWeightColumn_440087', 13000, 4010, 3, 0),
+(1048141, 'drillStringTableColumn_1048141', 'drillStringTableColumn_1048141', 1000, 1000, 3, 0),
+(1048142, 'totalDryWeightColumn_1048142', 'totalDryWeightColumn_1048142', 13000, 4010, 3, 0),
+(1048143, 'totalDryWeightColumn_1048143', 'totalDryWeightColumn_1048143', 13000, 4010, 3, 0),
+(1048151, 'drillStringTableColumn_1048151', 'drillStringTableColumn_1048151', 1000, 1000, 3, 0),
+(1048152, 'totalDryWeightColumn_1048152', 'totalDryWeightColumn_1048152', 13000, 4010, 3, 0),
+(1048153, 'totalDryWeightColumn_1048153', 'totalDryWeightColumn_1048153', 13000, 4010, 3, 0);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForWorkover (LookUpRowID INT, [drillStringTableColumn_440077] DOUBLE, [totalDryWeightColumn_440082] DOUBLE, [totalDryWeightColumn_440087] DOUBLE, [drillStringTableColumn_1048141] DOUBLE, [totalDryWeightColumn_1048142] DOUBLE, [totalDryWeightColumn_1048143] DOUBLE, [drillStringTableColumn_1048151] DOUBLE, [totalDryWeightColumn_1048152] DOUBLE, [totalDryWeightColumn_1048153] DOUBLE);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForWorkover VALUES
+(1, 0, 1, 1, 0, 1, 1, 0, 1, 1),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForFPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForFPMeta VALUES
+(440057, 'numRigsColumn_440057', 'numRigsColumn_440057', 0, 0, 3, 0),
+(440062, 'powerRequirementColumn_440062', 'powerRequirementColumn_440062', 15000, 7020, 3, 0),
+(1048121, 'numRigsColumn_1048121', 'numRigsColumn_1048121', 0, 0, 3, 0),
+(1048122, 'powerRequirementColumn_1048122', 'powerRequirementColumn_1048122', 15000, 7020, 3, 0),
+(1048131, 'numRigsColumn_1048131', 'numRigsColumn_1048131', 0, 0, 3, 0),
+(1048132, 'powerRequirementColumn_1048132', 'powerRequirementColumn_1048132', 15000, 7020, 3, 0);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForFP (LookUpRowID INT, [numRigsColumn_440057] DOUBLE, [powerRequirementColumn_440062] DOUBLE, [numRigsColumn_1048121] DOUBLE, [powerRequirementColumn_1048122] DOUBLE, [numRigsColumn_1048131] DOUBLE, [powerRequirementColumn_1048132] DOUBLE);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForFP VALUES
+(1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForTsvFPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForTsvFPMeta VALUES
+(440057, 'numRigsColumn_440057', 'numRigsColumn_440057', 0, 0, 3, 0),
+(440062, 'powerRequirementColumn_440062', 'powerRequirementColumn_440062', 15000, 7020, 3, 0),
+(1048121, 'numRigsColumn_1048121', 'numRigsColumn_1048121', 0, 0, 3, 0),
+(1048122, 'powerRequirementColumn_1048122', 'powerRequirementColumn_1048122', 15000, 7020, 3, 0),
+(1048131, 'numRigsColumn_1048131', 'numRigsColumn_1048131', 0, 0, 3, 0),
+(1048132, 'powerRequirementColumn_1048132', 'powerRequirementColumn_1048132', 15000, 7020, 3, 0);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP (LookUpRowID INT, [numRigsColumn_440057] DOUBLE, [powerRequirementColumn_440062] DOUBLE, [numRigsColumn_1048121] DOUBLE, [powerRequirementColumn_1048122] DOUBLE, [numRigsColumn_1048131] DOUBLE, [powerRequirementColumn_1048132] DOUBLE);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP VALUES
+(1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForWorkoverMeta VALUES
+(440057, 'numRigsColumn_440057', 'numRigsColumn_440057', 0, 0, 3, 0),
+(440062, 'powerRequirementColumn_440062', 'powerRequirementColumn_440062', 15000, 7020, 3, 0),
+(1048121, 'numRigsColumn_1048121', 'numRigsColumn_1048121', 0, 0, 3, 0),
+(1048122, 'powerRequirementColumn_1048122', 'powerRequirementColumn_1048122', 15000, 7020, 3, 0),
+(1048131, 'numRigsColumn_1048131', 'numRigsColumn_1048131', 0, 0, 3, 0),
+(1048132, 'powerRequirementColumn_1048132', 'powerRequirementColumn_1048132', 15000, 7020, 3, 0);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForWorkover (LookUpRowID INT, [numRigsColumn_440057] DOUBLE, [powerRequirementColumn_440062] DOUBLE, [numRigsColumn_1048121] DOUBLE, [powerRequirementColumn_1048122] DOUBLE, [numRigsColumn_1048131] DOUBLE, [powerRequirementColumn_1048132] DOUBLE);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForWorkover VALUES
+(1, 0, 1, 0, 1, 0, 1),
+(2, 1000000, 1, 1000000, 1, 1000000, 1);
 CREATE TABLE J5CutConStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO J5CutConStdMeta VALUES
 (101091, 'J5CutConStd', 'J5CutConStd', 1000, 1000, 3, 0),

@@ -8,7 +8,7 @@ INSERT INTO TechnicalData VALUES
 (14, 'AcidicByCO2', 1, 68000, 46000, NULL, 0),
 (16, 'AerogelThermalConductivities', 1, 54000, 34010, NULL, 0),
 (19, 'AmbientReferenceTemperature', 1, 17000, 8010, NULL, 0),
-(20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0),
+(20, 'ArmFlowRateMax', NULL, 0, 0, 'ArmFlowRateMax', 0),
 (24, 'AverageSeabedTemperature', 1, 17000, 8010, NULL, 0),
 (25, 'Aviation_RatioPersons_UAvFueR', 1, 13000, 4010, NULL, 0),
 (101, 'BULK_TerminalStoragePressurisedElectrical', 1, 0, 0, NULL, 0),
@@ -766,9 +766,9 @@ INSERT INTO TechnicalData VALUES
 (2411, 'TabTFOperMeteringStationDifferentialPressure_616840', 1, 18000, 9060, NULL, 0),
 (2412, 'TabTFOperOilExportDeliveryPressure_616880', 1, 18000, 9060, NULL, 0),
 (2413, 'TabTFOperProductExportMeteringWeight_601040', NULL, 0, 0, 'TabTFMetering', 0),
-(2414, 'TabTFOperProductLoadingCapacityPerArm_616990', 1, 0, 0, NULL, 0),
-(2415, 'TabTFOperProductLoadingCapacityPerArm_617010', 1, 0, 0, NULL, 0),
-(2416, 'TabTFOperProductLoadingCapacityPerArm_617030', 1, 0, 0, NULL, 0),
+(2414, 'TabTFOperProductLoadingCapacityPerArm_616990', 1, 35000, 17030, NULL, 0),
+(2415, 'TabTFOperProductLoadingCapacityPerArm_617010', 1, 35000, 17030, NULL, 0),
+(2416, 'TabTFOperProductLoadingCapacityPerArm_617030', 1, 35000, 17030, NULL, 0),
 (2417, 'TabTFOperPumpData_601010', NULL, 0, 0, 'TabTFPumpPowerMotor', 0),
 (2418, 'TabTFOperPumpDriverEstimates_2260', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0),
 (2419, 'TabTFOperPumpEfficiency_616850', 1, 0, 0, NULL, 0),
@@ -851,8 +851,8 @@ INSERT INTO TechnicalData VALUES
 (100896, 'TabGengInput.UseMicrowaveCommunication', 0, 0, 0, NULL, 0),
 (100987, 'tblGlobalTechnical.TrueNorth_EmergencyPower_AdjustmentFactor', 1, 0, 0, NULL, 0),
 (100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', NULL, 0, 0, 'tblWEPigLaunch', 0),
-(101004, 'TechDb.hp_oil', 1, 0, 0, NULL, 0),
-(101005, 'TechDb.hp_gas', 1, 0, 0, NULL, 0),
+(101004, 'TechDb.hp_oil', 1, 18000, 9060, NULL, 0),
+(101005, 'TechDb.hp_gas', 1, 18000, 9060, NULL, 0),
 (101011, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 1, 19000, 10010, NULL, 0),
 (101012, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 1, 19000, 10010, NULL, 0),
 (101013, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 1, 17000, 8010, NULL, 0),
@@ -899,14 +899,10 @@ INSERT INTO TechnicalData VALUES
 (101180, 'DataIndices.TechGlobalParaId_PF_Steel_Density', 1, 38000, 21030, NULL, 0),
 (101181, 'DataIndices.TechGlobalParaId_PF_Vessel_Weight_Factor', 1, 0, 0, NULL, 0),
 (101182, 'DataIndices.TechGlobalParaId_PF_Scrubber_Length_Diameter_Ratio', 1, 0, 0, NULL, 0),
-(101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0),
-(101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0),
 (101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0),
 (101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0),
 (101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0),
 (101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0),
-(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0),
-(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0),
 (101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 95000, 63010, NULL, 0),
 (101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 95000, 63010, NULL, 0),
 (101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 95000, 63010, NULL, 0),
@@ -926,12 +922,6 @@ INSERT INTO TechnicalData VALUES
 (102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
 (102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
 (102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0),
-(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0),
-(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0),
-(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0),
-(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0),
-(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0),
-(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0),
 (109011, 'Master._CT_SEMI_CONVERSION_LOOKUP', NULL, 0, 0, 'QMA_OE_MOORING', 0),
 (123400, 'DataItem123400', NULL, 0, 0, 'DataItem123400', 0),
 (123600, 'DataItem123600', NULL, 0, 0, 'DataItem123600', 0),
@@ -1016,6 +1006,14 @@ INSERT INTO TechnicalData VALUES
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
+INSERT INTO ArmFlowRateMaxMeta VALUES
+(30101101, 'boundary1', 'boundary1', 1000, 1020, 3, 0),
+(30101102, 'boundary2', 'boundary2', 0, 0, 3, 0);
+CREATE TABLE ArmFlowRateMax (LookUpRowID INT, [boundary1] DOUBLE, [boundary2] DOUBLE);
+INSERT INTO ArmFlowRateMax VALUES
+(1, 0, 1),
+(2, 1000000, 1);
 CREATE TABLE CollapseFactorPerMaterialMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);
 INSERT INTO CollapseFactorPerMaterialMeta VALUES
 (102008, 'ClassDMetalPipe', 'ClassDMetalPipe', 0, 0, 3, 0),

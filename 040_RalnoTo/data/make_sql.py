@@ -276,6 +276,9 @@ def items_at(x,s,pos):  # the data items an item argument names
             its=[y for y in re.findall(r'\b%s\s*=\s*DataItem\.(\w+)\s*;' % x,body) if y in di]
             its+=[num_item(y) for y in re.findall(r'\b%s\s*=\s*\(DataItem\)\s*(\d+)\s*;' % x,body)]
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
+            for y in re.findall(r'\b%s\s*=\s*((?:\w+\.)+\w+)\s*;' % x,body):  # an item of an id class under another name (TechDb.x): the one item of that name
+                ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
+                if len(ks)==1: its.append(ks[0])
             f2=re.search(r'\b%s\s*=\s*(\w+)\s*\(' % x,body)  # given by a method of the file: the items it returns
             h2=f2 and re.search(r'\b%s\s*\([^()]*\)\s*\{' % f2.group(1),s)
             if h2:
