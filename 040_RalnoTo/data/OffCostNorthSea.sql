@@ -6,7 +6,7 @@
 CREATE TABLE CostData (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT, CostCentreID INT, ComponentCentreID INT, DataTextReminder TEXT, DataTypeID INT, ShowToUser BIT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostData VALUES
 (15, 'AdditionalPlatformControlsBasicUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'AdditionalPlatformControlsBasicUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0, 0, 0, 'ArmFlowRateMax', 0, -1, 0, NULL, NULL, NULL),
+(20, 'ArmFlowRateMax', NULL, 0, 0, 'ArmFlowRateMax', 0, 0, 0, 'ArmFlowRateMax', 0, -1, 0, NULL, NULL, NULL),
 (21, 'AttachmentMaterialCost', 1, 0, 0, NULL, 0, 0, 0, 'AttachmentMaterialCost', 0, -1, 0, NULL, NULL, NULL),
 (22, 'AttachmentMaterialCostFabricationData', 1, 31000, 13010, NULL, 0, 0, 0, 'AttachmentMaterialCostFabricationData', 0, -1, 0, NULL, NULL, NULL),
 (23, 'AttachmentMaterialCostLabourData', 1, 27000, 12020, NULL, 0, 0, 0, 'AttachmentMaterialCostLabourData', 0, -1, 0, NULL, NULL, NULL),
@@ -202,7 +202,7 @@ INSERT INTO CostData VALUES
 (435, 'Cost_pipRiserUpperAssemblyUnitRateFibreglass', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pipRiserUpperAssemblyUnitRateFibreglass', 0, -1, 0, NULL, NULL, NULL),
 (436, 'Cost_pipRiserUpperAssemblyUnitRateSteel', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pipRiserUpperAssemblyUnitRateSteel', 0, -1, 0, NULL, NULL, NULL),
 (437, 'Cost_pivAlCoupledSteelPipelinesCalcAnodeMass', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivAlCoupledSteelPipelinesCalcAnodeMass', 0, -1, 0, NULL, NULL, NULL),
-(438, 'Cost_pivCost_pipRiserDiameter', NULL, 0, 0, NULL, 0, 0, 0, 'Cost_pivCost_pipRiserDiameter', 0, -1, 0, NULL, NULL, NULL),
+(438, 'Cost_pivCost_pipRiserDiameter', NULL, 0, 0, 'Cost_pivCost_pipRiserDiameter', 0, 0, 0, 'Cost_pivCost_pipRiserDiameter', 0, -1, 0, NULL, NULL, NULL),
 (439, 'Cost_pivEmergencyShutDownValueCostFactorCRAAluminium', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivEmergencyShutDownValueCostFactorCRAAluminium', 0, -1, 0, NULL, NULL, NULL),
 (440, 'Cost_pivEmergencyShutDownValueCostFactorCRAFibreglass', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivEmergencyShutDownValueCostFactorCRAFibreglass', 0, -1, 0, NULL, NULL, NULL),
 (441, 'Cost_pivEmergencyShutDownValueCostFactorCRAInconelCladSteel', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivEmergencyShutDownValueCostFactorCRAInconelCladSteel', 0, -1, 0, NULL, NULL, NULL),
@@ -210,7 +210,7 @@ INSERT INTO CostData VALUES
 (443, 'Cost_pivEmergencyShutDownValueCostFactorCompositePipe', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivEmergencyShutDownValueCostFactorCompositePipe', 0, -1, 0, NULL, NULL, NULL),
 (444, 'Cost_pivRiserBuoyancyCansSingleLegHybridRiserOptionalCost', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivRiserBuoyancyCansSingleLegHybridRiserOptionalCost', 0, -1, 0, NULL, NULL, NULL),
 (445, 'Cost_pivRiserBuoyancyCansTopTensionedRiserOptionalCost', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivRiserBuoyancyCansTopTensionedRiserOptionalCost', 0, -1, 0, NULL, NULL, NULL),
-(446, 'Cost_pivRiserDiameter', NULL, 0, 0, NULL, 0, 0, 0, 'Cost_pivRiserDiameter', 0, -1, 0, NULL, NULL, NULL),
+(446, 'Cost_pivRiserDiameter', NULL, 0, 0, 'Cost_pivRiserDiameter', 0, 0, 0, 'Cost_pivRiserDiameter', 0, -1, 0, NULL, NULL, NULL),
 (447, 'Cost_pivRiserDiameterSizeFactorTable', NULL, 0, 0, 'Cost_pivRiserDiameterSizeFactorTable', 0, 0, 0, 'Cost_pivRiserDiameterSizeFactorTable', 0, -1, 0, NULL, NULL, NULL),
 (448, 'Cost_pivRiserFoundationOptionalCostSingleLegHybridRiser', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivRiserFoundationOptionalCostSingleLegHybridRiser', 0, -1, 0, NULL, NULL, NULL),
 (449, 'Cost_pivRiserFoundationOptionalCostTopTensionedRiser', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivRiserFoundationOptionalCostTopTensionedRiser', 0, -1, 0, NULL, NULL, NULL),
@@ -442,12 +442,6 @@ INSERT INTO CostData VALUES
 (727, 'DiverSupportVesselTieInCostUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'DiverSupportVesselTieInCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (730, 'DredgeMobDemob', 1, 0, 0, NULL, 0, 0, 0, 'DredgeMobDemob', 0, -1, 0, NULL, NULL, NULL),
 (731, 'DredgeVesselCost', 1, 0, 0, NULL, 0, 0, 0, 'DredgeVesselCost', 0, -1, 0, NULL, NULL, NULL),
-(737, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 0, -1, 0, NULL, NULL, NULL),
-(738, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 0, -1, 0, NULL, NULL, NULL),
-(739, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 0, -1, 0, NULL, NULL, NULL),
-(740, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 0, -1, 0, NULL, NULL, NULL),
-(741, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 0, -1, 0, NULL, NULL, NULL),
-(742, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 0, -1, 0, NULL, NULL, NULL),
 (743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategory10000', 0, -1, 0, NULL, NULL, NULL),
 (744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategory20000', 0, -1, 0, NULL, NULL, NULL),
 (745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategory30000', 0, -1, 0, NULL, NULL, NULL),
@@ -472,9 +466,9 @@ INSERT INTO CostData VALUES
 (773, 'EquipmentFabMhRate', 1, 27000, 12020, NULL, 0, 0, 0, 'EquipmentFabMhRate', 0, -1, 0, NULL, NULL, NULL),
 (780, 'FabricationData_Mhr', 1, 31000, 13010, NULL, 0, 0, 0, 'FabricationData_Mhr', 0, -1, 0, NULL, NULL, NULL),
 (797, 'FlareWeights', NULL, 0, 0, 'TabTXFlareWeights', 0, 0, 0, 'FlareWeights', 0, -1, 0, NULL, NULL, NULL),
-(798, 'Flare_Factor_UFlare', NULL, 13000, 4010, NULL, 0, 0, 0, 'Flare_Factor_UFlare', 0, -1, 0, NULL, NULL, NULL),
-(799, 'FloaterHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'FloaterHUCRateNotOffshore', 0, -1, 0, NULL, NULL, NULL),
-(800, 'FloaterHUCRateOffshore', 1, 0, 0, NULL, 0, 0, 0, 'FloaterHUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
+(798, 'Flare_Factor_UFlare', NULL, 13000, 4010, 'tblUtilitiesFlareSystem', 0, 0, 0, 'Flare_Factor_UFlare', 0, -1, 0, NULL, NULL, NULL),
+(799, 'FloaterHUCRateNotOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'FloaterHUCRateNotOffshore', 0, -1, 0, NULL, NULL, NULL),
+(800, 'FloaterHUCRateOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'FloaterHUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
 (809, 'FreightEquipmentImported', 1, 0, 0, NULL, 0, 0, 0, 'FreightEquipmentImported', 0, -1, 0, NULL, NULL, NULL),
 (810, 'FreightEquipmentLocal', 1, 0, 0, NULL, 0, 0, 0, 'FreightEquipmentLocal', 0, -1, 0, NULL, NULL, NULL),
 (811, 'FreightFabYardNonUk', 1, 0, 0, NULL, 0, 0, 0, 'FreightFabYardNonUk', 0, -1, 0, NULL, NULL, NULL),
@@ -538,8 +532,8 @@ INSERT INTO CostData VALUES
 (933, 'Insurance', 1, 0, 0, NULL, 0, 0, 0, 'Insurance', 0, -1, 0, NULL, NULL, NULL),
 (934, 'InsuranceAndBond', 1, 0, 0, NULL, 0, 0, 0, 'InsuranceAndBond', 0, -1, 0, NULL, NULL, NULL),
 (935, 'InsuranceCost', 1, 0, 0, NULL, 0, 0, 0, 'InsuranceCost', 0, -1, 0, NULL, NULL, NULL),
-(936, 'IntegratedDeckHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'IntegratedDeckHUCRateNotOffshore', 0, -1, 0, NULL, NULL, NULL),
-(937, 'IntegratedDeckHUCRateOffshore', 1, 0, 0, NULL, 0, 0, 0, 'IntegratedDeckHUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
+(936, 'IntegratedDeckHUCRateNotOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'IntegratedDeckHUCRateNotOffshore', 0, -1, 0, NULL, NULL, NULL),
+(937, 'IntegratedDeckHUCRateOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'IntegratedDeckHUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
 (963, 'InterventionToolCost', NULL, 0, 0, 'tblInterventionTool', 0, 0, 0, 'InterventionToolCost', 0, -1, 0, NULL, NULL, NULL),
 (964, 'JONLINEPIPEHDPE_OD', NULL, 0, 0, 'tblLinePipeHdpe', 0, 0, 0, 'JONLINEPIPEHDPE_OD', 0, -1, 0, NULL, NULL, NULL),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0, 0, 'KScrubberDesignFactor', 0, -1, 0, NULL, NULL, NULL),
@@ -554,7 +548,7 @@ INSERT INTO CostData VALUES
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0, 0, 0, 'LNGVaporizerSubmergedCombustionFootprintRatio', 0, -1, 0, NULL, NULL, NULL),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0, 0, 0, 'LNGVaporizerWeights', 0, -1, 0, NULL, NULL, NULL),
 (1033, 'LabourData_Cost', 1, 27000, 12020, NULL, 0, 0, 0, 'LabourData_Cost', 0, -1, 0, NULL, NULL, NULL),
-(1035, 'LargeAhtsVesselUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'LargeAhtsVesselUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(1035, 'LargeAhtsVesselUnitRate', 1, 22000, 6030, NULL, 0, 0, 0, 'LargeAhtsVesselUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (1079, 'LngMarineInfrastructureLngMeteringParameters', NULL, 0, 0, 'tblRtfOnMetering', 0, 0, 0, 'LngMarineInfrastructureLngMeteringParameters', 0, -1, 0, NULL, NULL, NULL),
 (1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 0, -1, 0, NULL, NULL, NULL),
 (1101, 'LookupTableFrameTrawlPilesWeightColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTableFrameTrawlPilesWeightColumn', 0, -1, 0, NULL, NULL, NULL),
@@ -589,7 +583,7 @@ INSERT INTO CostData VALUES
 (1157, 'MaterialsCostPipingCryogenic', 1, 13000, 4010, NULL, 0, 0, 0, 'MaterialsCostPipingCryogenic', 0, -1, 0, NULL, NULL, NULL),
 (1158, 'MaterialsCostSlipway', 1, 2000, 1000, NULL, 0, 0, 0, 'MaterialsCostSlipway', 0, -1, 0, NULL, NULL, NULL),
 (1159, 'MaterialsCostSteelwork', 1, 13000, 4010, NULL, 0, 0, 0, 'MaterialsCostSteelwork', 0, -1, 0, NULL, NULL, NULL),
-(1172, 'MediumAhtsUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'MediumAhtsUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(1172, 'MediumAhtsUnitRate', 1, 22000, 6030, NULL, 0, 0, 0, 'MediumAhtsUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (1173, 'MediumAhtsVesselCostUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'MediumAhtsVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (1192, 'Name_TurbineGeneratorDrive', NULL, 0, 0, 'TurbineGeneratorDrive', 0, 0, 0, 'Name_TurbineGeneratorDrive', 0, -1, 0, NULL, NULL, NULL),
 (1193, 'Name_TurbineMechanicalDrive', NULL, 0, 0, 'TurbineMechanicalDrive', 0, 0, 0, 'Name_TurbineMechanicalDrive', 0, -1, 0, NULL, NULL, NULL),
@@ -974,8 +968,8 @@ INSERT INTO CostData VALUES
 (2493, 'VapourisationExportLNGFootprintConversionRatio', 1, 95000, 63010, NULL, 0, 0, 0, 'VapourisationExportLNGFootprintConversionRatio', 0, -1, 0, NULL, NULL, NULL),
 (2510, 'WasteHeatRecovery_Onshore_HeatRecCost_GE8MW', 1, 0, 0, NULL, 0, 0, 0, 'WasteHeatRecovery_Onshore_HeatRecCost_GE8MW', 0, -1, 0, NULL, NULL, NULL),
 (2511, 'WasteHeatRecovery_Onshore_HeatRecCost_LT8MW', 1, 0, 0, NULL, 0, 0, 0, 'WasteHeatRecovery_Onshore_HeatRecCost_LT8MW', 0, -1, 0, NULL, NULL, NULL),
-(2515, 'WellHeadHUCRateNotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'WellHeadHUCRateNotOffshore', 0, -1, 0, NULL, NULL, NULL),
-(2516, 'WellHeadHUCRateOffshore', 1, 0, 0, NULL, 0, 0, 0, 'WellHeadHUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
+(2515, 'WellHeadHUCRateNotOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'WellHeadHUCRateNotOffshore', 0, -1, 0, NULL, NULL, NULL),
+(2516, 'WellHeadHUCRateOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'WellHeadHUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
 (2529, 'WorkoverRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'WorkoverRigWithDieselEngine_250T_put', 0, -1, 0, NULL, NULL, NULL),
 (2530, 'WorkoverRig_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'WorkoverRig_250T_put', 0, -1, 0, NULL, NULL, NULL),
 (2531, '_COST_REGIONAL_HEAT_EXCHANGER', 1, 13000, 4010, NULL, 0, 0, 0, '_COST_REGIONAL_HEAT_EXCHANGER', 0, -1, 0, NULL, NULL, NULL),
@@ -1132,8 +1126,6 @@ INSERT INTO CostData VALUES
 (101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemisubProjectManagement', 0, -1, 0, NULL, NULL, NULL),
 (101210, 'CostDataItems.MatMooringUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MatMooringUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101211, 'CostDataItems.FabMooringUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.FabMooringUpgrade', 0, -1, 0, NULL, NULL, NULL),
-(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
-(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 0, -1, 0, NULL, NULL, NULL),
 (101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 0, -1, 0, NULL, NULL, NULL),
 (101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 0, -1, 0, NULL, NULL, NULL),
@@ -1153,15 +1145,9 @@ INSERT INTO CostData VALUES
 (102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 0, -1, 0, NULL, NULL, NULL),
 (102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 0, -1, 0, NULL, NULL, NULL),
 (102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 0, -1, 0, NULL, NULL, NULL),
-(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 0, -1, 0, NULL, NULL, NULL),
-(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.CCSAndOTEL_kg', 0, -1, 0, NULL, NULL, NULL),
-(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 0, -1, 0, NULL, NULL, NULL),
-(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveUnit_kg', 0, -1, 0, NULL, NULL, NULL),
-(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.AntennaAndDish_kg', 0, -1, 0, NULL, NULL, NULL),
-(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.SatelliteUnit_kg', 0, -1, 0, NULL, NULL, NULL),
 (103901, 'DataItem103901', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem103901', 0, -1, 0, NULL, NULL, NULL),
 (305105, 'TabPLSteelGrades.PL_SteelDiam', NULL, 0, 0, 'TabPLSteelGrades', 0, 0, 0, 'TabPLSteelGrades.PL_SteelDiam', 0, -1, 0, NULL, NULL, NULL),
-(311701, 'DataItem311701', NULL, 0, 0, NULL, 0, 0, 0, 'DataItem311701', 0, -1, 0, NULL, NULL, NULL),
+(311701, 'DataItem311701', NULL, 0, 0, 'DataItem311701', 0, 0, 0, 'DataItem311701', 0, -1, 0, NULL, NULL, NULL),
 (511311, 'DataItem511311', NULL, 0, 0, 'DataItem511311', 0, 0, 0, 'DataItem511311', 0, -1, 0, NULL, NULL, NULL),
 (511603, 'TabSSFlowTable3000psi.Diameter', NULL, 0, 0, NULL, 0, 0, 0, 'TabSSFlowTable3000psi.Diameter', 0, -1, 0, NULL, NULL, NULL),
 (511703, 'TabSSFlowTable5000psi.Diameter', NULL, 0, 0, NULL, 0, 0, 0, 'TabSSFlowTable5000psi.Diameter', 0, -1, 0, NULL, NULL, NULL),
@@ -1288,6 +1274,15 @@ ALTER TABLE CostData ADD COLUMN OriginalValue DOUBLE;
 ALTER TABLE CostData ADD COLUMN AllowZero BIT DEFAULT -1;
 ALTER TABLE CostData ADD COLUMN AllowNull BIT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN WorldwideSourcing BIT DEFAULT 0;
+CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO ArmFlowRateMaxMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(30101101, 'boundary1', 'boundary1', 1000, 1020, 3, 0, 'boundary1', 0, -1, -1),
+(30101102, 'boundary2', 'boundary2', 0, 0, 3, 0, 'boundary2', 0, -1, -1);
+CREATE TABLE ArmFlowRateMax (LookUpRowID INT, [boundary1] DOUBLE, [boundary2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO ArmFlowRateMax VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE B_Gas_engine_generators_offshore_Power_generationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO B_Gas_engine_generators_offshore_Power_generationMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1417,15 +1412,40 @@ CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCu
 INSERT INTO CostLngTank9Ni VALUES
 (1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE Cost_pivCost_pipRiserDiameterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO Cost_pivCost_pipRiserDiameterMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(308108, 'Column308108', 'Column308108', 1000, 1070, 3, 0, 'Column308108', 0, -1, -1),
+(310108, 'Column310108', 'Column310108', 0, 0, 3, 0, 'Column310108', 0, -1, -1);
+CREATE TABLE Cost_pivCost_pipRiserDiameter (LookUpRowID INT, [Column308108] DOUBLE, [Column310108] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO Cost_pivCost_pipRiserDiameter VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE Cost_pivRiserDiameterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO Cost_pivRiserDiameterMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(312361, 'Column312361', 'Column312361', 1000, 1070, 3, 0, 'Column312361', 0, -1, -1),
+(313361, 'Column313361', 'Column313361', 0, 0, 3, 0, 'Column313361', 0, -1, -1),
+(314361, 'Column314361', 'Column314361', 0, 0, 3, 0, 'Column314361', 0, -1, -1);
+CREATE TABLE Cost_pivRiserDiameter (LookUpRowID INT, [Column312361] DOUBLE, [Column313361] DOUBLE, [Column314361] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO Cost_pivRiserDiameter VALUES
+(1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE Cost_pivRiserDiameterSizeFactorTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO Cost_pivRiserDiameterSizeFactorTableMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(307137, 'Column307137', 'Column307137', 0, 0, 3, 0, 'Column307137', 0, -1, -1),
+(307167, 'Column307167', 'Column307167', 0, 0, 3, 0, 'Column307167', 0, -1, -1),
+(307197, 'Column307197', 'Column307197', 0, 0, 3, 0, 'Column307197', 0, -1, -1),
 (307227, 'costDataItemTablePhrase_307227', 'costDataItemTablePhrase_307227', 0, 0, 3, 0, 'costDataItemTablePhrase_307227', 0, -1, -1),
-(307257, 'costDataItemTablePhrase_307257', 'costDataItemTablePhrase_307257', 0, 0, 3, 0, 'costDataItemTablePhrase_307257', 0, -1, -1);
-CREATE TABLE Cost_pivRiserDiameterSizeFactorTable (LookUpRowID INT, [costDataItemTablePhrase_307227] DOUBLE, [costDataItemTablePhrase_307257] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(307257, 'costDataItemTablePhrase_307257', 'costDataItemTablePhrase_307257', 0, 0, 3, 0, 'costDataItemTablePhrase_307257', 0, -1, -1),
+(307287, 'Column307287', 'Column307287', 0, 0, 3, 0, 'Column307287', 0, -1, -1),
+(307317, 'Column307317', 'Column307317', 0, 0, 3, 0, 'Column307317', 0, -1, -1),
+(311961, 'Column311961', 'Column311961', 1000, 1070, 3, 0, 'Column311961', 0, -1, -1);
+CREATE TABLE Cost_pivRiserDiameterSizeFactorTable (LookUpRowID INT, [Column307137] DOUBLE, [Column307167] DOUBLE, [Column307197] DOUBLE, [costDataItemTablePhrase_307227] DOUBLE, [costDataItemTablePhrase_307257] DOUBLE, [Column307287] DOUBLE, [Column307317] DOUBLE, [Column311961] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO Cost_pivRiserDiameterSizeFactorTable VALUES
-(1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 0, NULL, NULL, NULL);
+(1, 1, 1, 1, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
+(2, 1, 1, 1, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE Cost_pivSpoolsFlangesAndFittingsDiameterTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO Cost_pivSpoolsFlangesAndFittingsDiameterTableMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1476,13 +1496,22 @@ CREATE TABLE D_Weight_coat_rates (LookUpRowID INT, [D_Weight_coat_rates_diameter
 INSERT INTO D_Weight_coat_rates VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DataItem311701Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DataItem311701Meta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(300102, 'Column300102', 'Column300102', 1000, 1070, 3, 0, 'Column300102', 0, -1, -1),
+(301102, 'Column301102', 'Column301102', 6000, 2000, 3, 0, 'Column301102', 0, -1, -1);
+CREATE TABLE DataItem311701 (LookUpRowID INT, [Column300102] DOUBLE, [Column301102] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DataItem311701 VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem5051Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem5051Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_5071', 0, -1, -1),
+(5071, 'Column5071', 'Column5071', 35000, 17160, 3, 0, 'Column5071', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1);
-CREATE TABLE DataItem5051 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE DataItem5051 (LookUpRowID INT, [Column5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem5051 VALUES
 (1, 0, 0, 0, 0, NULL, NULL, NULL),
 (2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
@@ -1523,8 +1552,8 @@ INSERT INTO DataItem9605901Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_5071', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1);
-CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(9605931, 'Column9605931', 'Column9605931', 35000, 17160, 3, 0, 'Column9605931', 0, -1, -1);
+CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [Column9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem9605901 VALUES
 (1, 0, 0, 0, 0, NULL, NULL, NULL),
 (2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
@@ -1836,10 +1865,10 @@ INSERT INTO TabTFSafety VALUES
 CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabTXFlareWeightsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0, 'MIN_FLOW', 0, -1, -1),
-(5030161, 'VENT', 'VENT', 0, 0, 3, 0, 'VENT', 0, -1, -1),
-(5030162, 'TOWER', 'TOWER', 0, 0, 3, 0, 'TOWER', 0, -1, -1),
-(5030163, 'BOOM', 'BOOM', 0, 0, 3, 0, 'BOOM', 0, -1, -1);
+(5030160, 'MIN_FLOW', 'MIN_FLOW', 37000, 20130, 3, 0, 'MIN_FLOW', 0, -1, -1),
+(5030161, 'VENT', 'VENT', 13000, 4010, 3, 0, 'VENT', 0, -1, -1),
+(5030162, 'TOWER', 'TOWER', 13000, 4010, 3, 0, 'TOWER', 0, -1, -1),
+(5030163, 'BOOM', 'BOOM', 13000, 4010, 3, 0, 'BOOM', 0, -1, -1);
 CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [VENT] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabTXFlareWeights VALUES
 (1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
@@ -2355,8 +2384,8 @@ INSERT INTO tblWIFineFilterWeightsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100845, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0, 'CAPACITY', 0, -1, -1),
 (100846, 'WEIGHT_100846', 'WEIGHT_100846', 13000, 4010, 3, 0, 'WEIGHT_100846', 0, -1, -1),
-(100847, 'throughput', 'throughput', 0, 0, 3, 0, 'throughput', 0, -1, -1),
-(100848, 'weight_100848', 'weight_100848', 0, 0, 3, 0, 'weight_100848', 0, -1, -1);
+(100847, 'throughput', 'throughput', 35000, 17030, 3, 0, 'throughput', 0, -1, -1),
+(100848, 'weight_100848', 'weight_100848', 13000, 4010, 3, 0, 'weight_100848', 0, -1, -1);
 CREATE TABLE tblWIFineFilterWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100846] DOUBLE, [throughput] DOUBLE, [weight_100848] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblWIFineFilterWeights VALUES
 (1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
@@ -2366,8 +2395,8 @@ INSERT INTO tblWIVacuumDeaeratorWeightsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100841, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0, 'CAPACITY', 0, -1, -1),
 (100842, 'WEIGHT_100842', 'WEIGHT_100842', 13000, 4010, 3, 0, 'WEIGHT_100842', 0, -1, -1),
-(100843, 'throughput', 'throughput', 0, 0, 3, 0, 'throughput', 0, -1, -1),
-(100844, 'weight_100844', 'weight_100844', 0, 0, 3, 0, 'weight_100844', 0, -1, -1);
+(100843, 'throughput', 'throughput', 35000, 17030, 3, 0, 'throughput', 0, -1, -1),
+(100844, 'weight_100844', 'weight_100844', 13000, 4010, 3, 0, 'weight_100844', 0, -1, -1);
 CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100842] DOUBLE, [throughput] DOUBLE, [weight_100844] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
