@@ -78,9 +78,14 @@ namespace Questor.Tests.UserTools
         [Fact]
         public void AReplacedDatabaseIsSavedIntoTheProjectFile()
         {
-            // A copy of the shipped offshore technical database (not a template: it keeps its file name).
+            // A copy of the shipped offshore technical database, made no template: it keeps its file name.
             string field = Path.Combine(_folder, "Field B.qft");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TechData", "OffTechNorthSea.qft"), field);
+            using (var connection = new OleDb.OleDbConnection("data source = " + field + ";"))
+            {
+                connection.Open();
+                new OleDb.OleDbCommand("UPDATE Overall SET IsTemplate = 0", connection).ExecuteNonQuery();
+            }
             _editor.Open(_project);
             _editor.OffshoreTechnical.Replace(field);
 
