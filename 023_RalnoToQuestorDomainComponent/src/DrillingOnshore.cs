@@ -154,7 +154,6 @@ namespace RalnoTo.Questor.Domain.Component
         private static readonly string[] RigDayItems = { "RigHire", "DrillCrew", "Consumables", "DrillCamp", "Transportation" };
 
         private ProductionProfile _projectProfile;
-        private QCostValue _qcvalRoot;
 
         #endregion
 
@@ -731,16 +730,17 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region IScheduleComponent
 
-        /// <summary>One drilling activity, as long as the longest rig-class activity on the cost sheet, ending at ready for operation.</summary>
+        /// <summary>One drilling activity, as long as the longest rig-class activity on the cost sheet, from the start of
+        /// the project management that spans it, as for every component.</summary>
         ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
         {
             var activities = new ScheduleActivitiesDictionary();
-            var rfo = new ScheduleActivity(this, SchedulingActivityCode.ReadyForOperation) { StartDay = 0 };
-            activities.Add(SchedulingActivityCode.ReadyForOperation, rfo);
+            var projManage = new ScheduleActivity(this, SchedulingActivityCode.ProjManage) { StartDay = 0 };
+            activities.Add(SchedulingActivityCode.ProjManage, projManage);
             var drilling = new ScheduleActivity(this, SchedulingActivityCode.Drilling)
             {
                 Duration = SchedulingConstructionDuration.Days(this),
-                LinkedToActivity = new ScheduleActivityLink(rfo, rfo.ThisActivity, ScheduleActivityLinkType.EndToEnd, 0)
+                LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, 0)
             };
             activities.Add(SchedulingActivityCode.Drilling, drilling);
             return activities;
