@@ -25,31 +25,44 @@ INSERT INTO DefaultCostDatabasesOnshore VALUES
 CREATE TABLE OnshoreTerrain (TerrainId INT, TerrainDescription TEXT);
 INSERT INTO OnshoreTerrain VALUES (1, 'Grassland'), (2, 'Desert');
 CREATE TABLE Basin (BasinID INT, CountryID INT, BasinName TEXT, DisallowProjectCreation BIT);
-INSERT INTO Basin VALUES (1, 1, 'North Sea', 0);
+INSERT INTO Basin VALUES (1, 1, 'North Sea', 0), (2, 2, 'Gulf of Mexico', 0);
 CREATE TABLE BasinOnshore (BasinID INT, CountryID INT, BasinName TEXT, DisallowProjectCreation BIT);
-INSERT INTO BasinOnshore VALUES (1, 2, 'Permian', 0);
+INSERT INTO BasinOnshore VALUES (1, 2, 'Permian', 0), (2, 1, 'Onshore Norway', 0);
 CREATE TABLE BasinDefaults (DataID INT, BasinID INT, MainProductID INT, OilReserves DOUBLE, GasReserves DOUBLE, GOR DOUBLE, LGR DOUBLE,
   ReservoirDepth_Top DOUBLE, [Net Thickness] DOUBLE, ReservoirPressure DOUBLE, ReservoirLength DOUBLE, ReservoirWidth DOUBLE,
   OilWellProductivityLow DOUBLE, OilPeakWellFlowLow DOUBLE, GasWellProductivityLow DOUBLE, GasPeakWellFlowLow DOUBLE,
   OilWellProductivityMedium DOUBLE, OilPeakWellFlowMedium DOUBLE, GasWellProductivityMedium DOUBLE, GasPeakWellFlowMedium DOUBLE,
   OilWellProductivityHigh DOUBLE, OilPeakWellFlowHigh DOUBLE, GasWellProductivityHigh DOUBLE, GasPeakWellFlowHigh DOUBLE,
   OilDensity DOUBLE, CO2Content DOUBLE, H2SContent DOUBLE, WaterDepth DOUBLE, AmbientTempMin DOUBLE, AmbientTempMax DOUBLE, EnergyEmissions DOUBLE);
-INSERT INTO BasinDefaults VALUES (NULL, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+INSERT INTO BasinDefaults VALUES
+(NULL, 1, 1, 16, 15, 150, 50, 2500, 50, 300, 5, 2, 400, 400, 500, 500, 800, 800, 1000, 1000, 1600, 1600, 2000, 2000, 850, 2, 10, 100, 0, 20, 0.5),
+(NULL, 2, 1, 16, 15, 150, 50, 2500, 50, 300, 5, 2, 400, 400, 500, 500, 800, 800, 1000, 1000, 1600, 1600, 2000, 2000, 850, 2, 10, 100, 0, 20, 0.5);
 CREATE TABLE BasinDefaultsOnshore (DataID INT, BasinID INT, MainProductID INT, OilReserves DOUBLE, GasReserves DOUBLE, GOR DOUBLE, LGR DOUBLE,
   ReservoirDepth_Top DOUBLE, [Net Thickness] DOUBLE, ReservoirPressure DOUBLE, ReservoirLength DOUBLE, ReservoirWidth DOUBLE,
   OilWellProductivityLow DOUBLE, OilPeakWellFlowLow DOUBLE, GasWellProductivityLow DOUBLE, GasPeakWellFlowLow DOUBLE,
   OilWellProductivityMedium DOUBLE, OilPeakWellFlowMedium DOUBLE, GasWellProductivityMedium DOUBLE, GasPeakWellFlowMedium DOUBLE,
   OilWellProductivityHigh DOUBLE, OilPeakWellFlowHigh DOUBLE, GasWellProductivityHigh DOUBLE, GasPeakWellFlowHigh DOUBLE,
   OilDensity DOUBLE, CO2Content DOUBLE, H2SContent DOUBLE, WaterDepth DOUBLE, AmbientTempMin DOUBLE, AmbientTempMax DOUBLE, EnergyEmissions DOUBLE);
-INSERT INTO BasinDefaultsOnshore VALUES (NULL, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+INSERT INTO BasinDefaultsOnshore VALUES
+(NULL, 1, 2, 16, 15, 150, 50, 2500, 50, 300, 5, 2, 400, 400, 500, 500, 800, 800, 1000, 1000, 1600, 1600, 2000, 2000, 850, 2, 10, 0, 0, 20, 0.5),
+(NULL, 2, 2, 16, 15, 150, 50, 2500, 50, 300, 5, 2, 400, 400, 500, 500, 800, 800, 1000, 1000, 1600, 1600, 2000, 2000, 850, 2, 10, 0, 0, 20, 0.5);
 CREATE TABLE BasinDefaultUnit (BasinDefaultUnitID INT, ItemName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT);
+-- DBReader.GetDefaultBasinData takes the unit of item n from row n - 3: one row for each id 3-43, in order.
 INSERT INTO BasinDefaultUnit VALUES
-(3, 'OilReserves', 'OilReserves', 0, 0), (4, 'GasReserves', 'GasReserves', 0, 0), (5, 'GOR', 'GOR', 0, 0), (6, 'LGR', 'LGR', 0, 0),
-(7, 'ResDepthTop', 'ReservoirDepth_Top', 0, 0), (8, 'NetThick', 'Net Thickness', 0, 0), (9, 'ResPressure', 'ReservoirPressure', 0, 0),
-(10, 'ResLength', 'ReservoirLength', 0, 0), (11, 'ResWidth', 'ReservoirWidth', 0, 0), (12, 'OilWellProdMed', 'OilWellProductivityMedium', 0, 0),
-(13, 'OilPeakWellFlowMed', 'OilPeakWellFlowMedium', 0, 0), (14, 'GasWellProdMed', 'GasWellProductivityMedium', 0, 0),
-(15, 'GasPeakWellFlowMed', 'GasPeakWellFlowMedium', 0, 0), (16, 'OilDensity', 'OilDensity', 0, 0), (17, 'CO2Content', 'CO2Content', 0, 0),
-(18, 'H2SContent', 'H2SContent', 0, 0), (19, 'WaterDepth', 'WaterDepth', 0, 0);
+(3, 'OilReserves', 'OilReserves', 67000, 16050), (4, 'GasReserves', 'GasReserves', 66000, 45030), (5, 'GOR', 'GOR', 60000, 39000), (6, 'LGR', 'LGR', 64000, 43020),
+(7, 'ResDepthTop', 'ReservoirDepth_Top', 2000, 1000), (8, 'NetThick', 'Net Thickness', 2000, 1000), (9, 'ResPressure', 'ReservoirPressure', 18000, 9060),
+(10, 'ResLength', 'ReservoirLength', 1000, 1010), (11, 'ResWidth', 'ReservoirWidth', 1000, 1010), (12, 'OilWellProdMed', 'OilWellProductivityMedium', 57000, 36002),
+(13, 'OilPeakWellFlowMed', 'OilPeakWellFlowMedium', 58000, 37010), (14, 'GasWellProdMed', 'GasWellProductivityMedium', 61000, 40020),
+(15, 'GasPeakWellFlowMed', 'GasPeakWellFlowMedium', 62000, 41010), (16, 'OilDensity', 'OilDensity', 39000, 21000), (17, 'CO2Content', 'CO2Content', 68000, 46000),
+(18, 'H2SContent', 'H2SContent', 69000, 46010), (19, 'WaterDepth', 'WaterDepth', 2000, 1000),
+(20, NULL, NULL, 0, 0), (21, NULL, NULL, 0, 0), (22, NULL, NULL, 0, 0), (23, NULL, NULL, 0, 0), (24, NULL, NULL, 0, 0), (25, NULL, NULL, 0, 0), (26, NULL, NULL, 0, 0),
+(27, NULL, NULL, 0, 0), (28, NULL, NULL, 0, 0), (29, NULL, NULL, 0, 0), (30, NULL, NULL, 0, 0), (31, NULL, NULL, 0, 0), (32, NULL, NULL, 0, 0),
+(33, 'OilWellProdLow', 'OilWellProductivityLow', 57000, 36002), (34, 'OilPeakWellFlowLow', 'OilPeakWellFlowLow', 58000, 37010),
+(35, 'GasWellProdLow', 'GasWellProductivityLow', 61000, 40020), (36, 'GasPeakWellFlowLow', 'GasPeakWellFlowLow', 62000, 41010),
+(37, 'OilWellProdHigh', 'OilWellProductivityHigh', 57000, 36002), (38, 'OilPeakWellFlowHigh', 'OilPeakWellFlowHigh', 58000, 37010),
+(39, 'GasWellProdHigh', 'GasWellProductivityHigh', 61000, 40020), (40, 'GasPeakWellFlowHigh', 'GasPeakWellFlowHigh', 62000, 41010),
+(41, 'MinMonthlyAmbientTemperature', 'AmbientTempMin', 17000, 8010), (42, 'MaxMonthlyAmbientTemperature', 'AmbientTempMax', 17000, 8010),
+(43, 'ElectricalGenerationEmissions', 'EnergyEmissions', 113000, 80010);
 CREATE TABLE OilConceptSelection (ConceptNumber INT, NumberOfWellsLower INT, NumberOfWellsUpper INT, WaterDepthLower DOUBLE, WaterDepthUpper DOUBLE, DistanceToInfrastructureLower DOUBLE, DistanceToInfrastructureUpper DOUBLE);
 INSERT INTO OilConceptSelection VALUES (1, 0, 1000, 0, 5000, 0, 10000);
 CREATE TABLE GasConceptSelection (ConceptNumber INT, NumberOfWellsLower INT, NumberOfWellsUpper INT, WaterDepthLower DOUBLE, WaterDepthUpper DOUBLE, DistanceToInfrastructureLower DOUBLE, DistanceToInfrastructureUpper DOUBLE);
@@ -60,6 +73,21 @@ INSERT INTO OilConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea well
 CREATE TABLE GasConcept (ConceptNumber INT, ConceptName TEXT, ConceptDescription TEXT, Drilling INT, GBS INT, GBSType TEXT, Jacket INT, ExportMethod INT, DisposalMethod INT,
   OtherTopsides INT, OtherTopsidesType TEXT, SemiSub INT, SparBuoy INT, Subsea INT, Tanker INT, CylindricalHull INT, TLP INT, WellheadPlatforms INT, WellheadPlatformType TEXT);
 INSERT INTO GasConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea wells', 1, 0, '', 1, 1, 0, 0, '', 0, 0, 1, 0, 0, 0, 0, '');
+-- Offshore export and disposal methods (OffshoreDetails.GetExportMethods): one row per member of
+-- OffshoreOilExportMethod, OffshoreGasExportMethod, OffshoreGasDisposal and OffshoreCondensateDisposal;
+-- a null Distance takes the distance to the delivery point.
+CREATE TABLE OilExportMethod (ID INT, ExportMethod TEXT, Distance DOUBLE);
+INSERT INTO OilExportMethod VALUES (1, 'Export to shore', NULL), (2, 'Export to SPM', NULL), (3, 'Inject into producer well', NULL),
+(4, 'Inject into dummy pipeline', NULL), (5, 'No export', NULL), (6, 'Export in portable containers', NULL);
+CREATE TABLE GasExportMethod (ID INT, ExportMethod TEXT, Distance DOUBLE);
+INSERT INTO GasExportMethod VALUES (1, 'Gas to dynamic platform', NULL), (2, 'Gas to focus WI well', NULL), (3, 'Flared / vented', NULL), (4, 'Gas producers', NULL);
+CREATE TABLE GasDisposalMethod (ID INT, ExportMethod TEXT, Distance DOUBLE);
+INSERT INTO GasDisposalMethod VALUES (1, 'Reinjected offshore', NULL), (2, 'Vented', NULL), (3, 'Exported and sold or flared', NULL), (4, 'Fuel gas', NULL),
+(5, 'Inject into WIC well', NULL), (6, 'Gas to delivery point', NULL), (7, 'Nil disposal', NULL), (8, 'Reinject using fixed facilities', NULL);
+CREATE TABLE CondensateDisposalMethod (ID INT, ExportMethod TEXT, Distance DOUBLE);
+INSERT INTO CondensateDisposalMethod VALUES (1, 'Shuttle tanker (small)', NULL), (2, 'Cylindrical hull', NULL), (3, 'Transfer via pipe to tieback point', NULL),
+(4, 'Shuttle tanker (large)', NULL), (5, 'Dynamic', NULL), (6, 'Store in tanks', NULL), (7, 'Inject into WIC well', NULL), (8, 'Crude oil mix', NULL),
+(9, 'Inject into producer well', NULL), (10, 'No export', NULL);
 -- Onshore methods and concepts (OnshoreDetails, OnshoreSelector, frmConceptOnshore): one row per
 -- method id the code names (OnshoreSelector's enums, SourceOnshore.OnshoreSourceWaterInjectionSources)
 -- and one per OnshoreSelector.OnshoreConcept; concepts 1002-1004 build a production facility and
