@@ -279,7 +279,7 @@ namespace RalnoTo.Questor.QuestorShared
         }
 
         /// <summary>
-        /// Onshore line pressure checks in bar gauge. Only the atmospheric floor is an error; every
+        /// Onshore line pressure checks in bar absolute. Only the atmospheric floor is an error; every
         /// upper limit is a warning.
         /// </summary>
         public class OnshoreLinePressureQValueValidator : IQValueValidator
@@ -293,16 +293,16 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 if (!e.QValueToValidate.IsNull)
                 {
-                    var linePressure = e.QValueToValidate.ToDouble(QUnitID.Design_pressure_Bar_gauge);
+                    var linePressure = e.QValueToValidate.ToDouble(QUnitID.Pressure_Bars_absolute);
                     var linePressureUnits = e.QValueToValidate.QUnit;
                     var material = (Material)_material.ToInt();
 
-                    // The floor value is 1.01325 bar gauge. Values below it are reported as a
+                    // The floor value is 1.01325 bar absolute. Values below it are reported as a
                     // choked line.
                     const double MINIMUM_PRESSURE = 1.01325;
                     if (linePressure < MINIMUM_PRESSURE)
                     {
-                        var MinPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, MINIMUM_PRESSURE);
+                        var MinPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, linePressureUnits.ID, MINIMUM_PRESSURE);
                         e.StatusLevel = QValueStatusLevel.Critical;
                         e.StatusText = string.Format("Line is choked. Value should be atmospheric pressure {0} {1} or greater", (Maths.Round(MinPressureTEC, _precision)), (linePressureUnits.Abbr));
                     }
@@ -313,19 +313,19 @@ namespace RalnoTo.Questor.QuestorShared
                         // above 700 gets the material warning instead.
                         if ((linePressure > 30) && (material == Material.Grp))
                         {
-                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, 30.0);
+                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, linePressureUnits.ID, 30.0);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("GRP linepipe is not suitable for operating pressures greater than {0} {1}, equivalent to a design pressure of 32 barg (465 psig)", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
                         }
                         else if ((linePressure > 16.0) && (material == Material.HDPE))
                         {
-                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, 16.0);
+                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, linePressureUnits.ID, 16.0);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("HDPE linepipe is not suitable for operating pressures greater than {0} {1}, equivalent to a design pressure of 19 barg (276 psig)", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
                         }
                         else if (linePressure > maximumPressure)
                         {
-                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.DesignPressure, QUnitID.Design_pressure_Bar_gauge, linePressureUnits.ID, maximumPressure);
+                            var MaxPressureTEC = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, linePressureUnits.ID, maximumPressure);
                             e.StatusLevel = QValueStatusLevel.Warning;
                             e.StatusText = string.Format("Value should be {0} {1} or less", (Maths.Round(MaxPressureTEC, _precision)), (linePressureUnits.Abbr));
                         }

@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Domain;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Component.ProjectCosts;
+using RalnoTo.Questor.Domain.Project;
+using Xunit;
+
+namespace Questor.Tests.Project
+{
+	/// <summary>
+	/// An onshore project as the creation dialog leaves it (behind NewProject's licence line): its
+	/// technical database and a procurement strategy saved by the New button under its own name,
+	/// saved and opened again through the domain manager as File > Save and File > Open use it.
+	/// </summary>
+	[Collection("Unit database")]
+	public class ProjectFileTests : IDisposable
+	{
+		private readonly string _dir = Path.Combine(Path.GetTempPath(), "ProjectFileTests" + Guid.NewGuid().ToString("N"));
+
+		public ProjectFileTests()
+		{
+			Directory.CreateDirectory(_dir);
+			CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+		}
+
+		public void Dispose()
+		{
+			DomainManager.Instance().ResetDatabases();
+			Directory.Delete(_dir, true);
+		}
+
+		/// <summary>A copy of a shipped database under the given name.</summary>
+		private string Copy(string shipped, string name)
+		{
+			string file = Path.Combine(_dir, name);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, shipped), file);
+			return file;
+		}
+
+		private QFieldDevProject NewOnshoreProject(DomainManager dm)
+		{
+			ProjectCostsDefaultsManager.Instance.Initialize();
+			dm.SetOnshoreTechnicalDatabase(Copy(Path.Combine("TechData", "OnTechNorthAmerica.qnt"), "OnTechNorthAmerica.qnt"));
+			ProductionProfile profile = dm.CreateProductionProfile();
+			profile.Properties["OffOn"].Parse(false);
+			profile.Properties["ProjectName"].Parse("Field");
+			dm.SetOnshoreCostDatabase(Copy(Path.Combine("CostData", "OnCostNorthAmerica.qnc"), "North America CAD.qns"));
+			// The profiles as a user enters them in the production profile form.
+			foreach (string name in new[] { "OilProfile", "GasProfile", "ProducedWaterProfile" })
+				profile.Properties[name].Parse(new[] { 10.0, 20.0, 15.0 });
+			return new QFieldDevProject("Field", profile);
+		}
+
+		[Fact]
+		public void SavedTwiceAndOpenedTheProjectHoldsTheChangedValueAndItsDatabases()
+		{
+			DomainManager dm = DomainManager.Instance();
+			QFieldDevProject project = NewOnshoreProject(dm);
+			string file = Path.Combine(_dir, "Field.qpr");
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+
+			project.FieldDevProfile.Properties["ResDepthTop"].Parse(2345.0, QUnitID.Length_Metres);
+			// File > Save writes to the project's folder and name.
+			dm.SaveProject(project, null, null, null, Path.Combine(project.FilePath, project.ProjectName + ".qpr"), "{X=0,Y=0}", out _);
+
+			string topLeft = string.Empty;
+			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
+
+			Assert.Equal(_dir, opened.FilePath);
+			Assert.Equal(2345.0, opened.FieldDevProfile.Properties["ResDepthTop"].ToDouble(QUnitID.Length_Metres), 6);
+			Assert.Equal("North America", JetDBReader.CostOnshore.GetContractingStrategyName());
+			using (ZipArchive zip = new ZipArchive(File.OpenRead(file)))
+				Assert.Contains("Cost.qnc", zip.Entries.Select(e => e.FullName));
+		}
+	}
+}
