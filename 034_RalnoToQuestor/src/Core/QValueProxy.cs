@@ -60,9 +60,10 @@ namespace RalnoTo.Questor.Core
 					// Loaded proxy: returns the stored text, which is null if Value was never set.
 					return _value;
 				}
-				else if (_qvalue.IsArray)
+				else if (_qvalue.IsArray && !_qvalue.IsNull)
 				{
-					// Arrays are flattened into one string; see ArrayToString.
+					// Arrays are flattened into one string; see ArrayToString. An unset array is
+					// stored empty, as a null value is below.
 					output = ArrayToString(_qvalue.ToArray());
 				}
 				else if (_qvalue.IsNull)
