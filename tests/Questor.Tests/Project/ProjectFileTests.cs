@@ -8,6 +8,8 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.UserTools.DatabaseEditor;
+using RalnoTo.Questor.UserTools.QProjectEditor;
 using Xunit;
 
 namespace Questor.Tests.Project
@@ -76,6 +78,31 @@ namespace Questor.Tests.Project
 			Assert.Equal("North America", JetDBReader.CostOnshore.GetContractingStrategyName());
 			using (ZipArchive zip = new ZipArchive(File.OpenRead(file)))
 				Assert.Contains("Cost.qnc", zip.Entries.Select(e => e.FullName));
+		}
+	
+		[Fact]
+		public void AProcurementStrategyChangedInThePropertiesIsTheOneTheSavedProjectOpensWith()
+		{
+			DomainManager dm = DomainManager.Instance();
+			QFieldDevProject project = NewOnshoreProject(dm);
+			string file = Path.Combine(_dir, "Field.qpr");
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+			// Another strategy in the same currency, saved from the database editor under a new name.
+			var strategy = new QDBFile(new QDBFileDetails(Path.Combine(_dir, "North America CAD.qns")));
+			strategy.SetDatabaseName("Second strategy");
+			string second = Path.Combine(_dir, "Second strategy.qns");
+			strategy.Save(second);
+
+			// UpdateDatabasesInOpenProject's update of the saved file.
+			var editor = new QProjEditor();
+			editor.Open(file);
+			editor.OnshoreProcurement.Replace(second);
+			editor.Save();
+			editor.Close();
+			string topLeft = string.Empty;
+			dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
+
+			Assert.Equal("Second strategy", JetDBReader.CostOnshore.GetContractingStrategyName());
 		}
 	}
 }
