@@ -44,7 +44,8 @@ namespace Questor.Tests.Project
 			return file;
 		}
 
-		private QFieldDevProject NewOnshoreProject(DomainManager dm)
+		/// <summary>The new project, saved (File > Save, its file chosen) as Field.qpr.</summary>
+		private QFieldDevProject SavedOnshoreProject(DomainManager dm, string file)
 		{
 			ProjectCostsDefaultsManager.Instance.Initialize();
 			dm.SetOnshoreTechnicalDatabase(Copy(Path.Combine("TechData", "OnTechNorthAmerica.qnt"), "OnTechNorthAmerica.qnt"));
@@ -55,16 +56,17 @@ namespace Questor.Tests.Project
 			// The profiles as a user enters them in the production profile form.
 			foreach (string name in new[] { "OilProfile", "GasProfile", "ProducedWaterProfile" })
 				profile.Properties[name].Parse(new[] { 10.0, 20.0, 15.0 });
-			return new QFieldDevProject("Field", profile);
+			var project = new QFieldDevProject("Field", profile);
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+			return project;
 		}
 
 		[Fact]
 		public void SavedTwiceAndOpenedTheProjectHoldsTheChangedValueAndItsDatabases()
 		{
 			DomainManager dm = DomainManager.Instance();
-			QFieldDevProject project = NewOnshoreProject(dm);
 			string file = Path.Combine(_dir, "Field.qpr");
-			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+			QFieldDevProject project = SavedOnshoreProject(dm, file);
 
 			project.FieldDevProfile.Properties["ResDepthTop"].Parse(2345.0, QUnitID.Length_Metres);
 			// File > Save writes to the project's folder and name.
@@ -84,9 +86,8 @@ namespace Questor.Tests.Project
 		public void AProcurementStrategyChangedInThePropertiesIsTheOneTheSavedProjectOpensWith()
 		{
 			DomainManager dm = DomainManager.Instance();
-			QFieldDevProject project = NewOnshoreProject(dm);
 			string file = Path.Combine(_dir, "Field.qpr");
-			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+			SavedOnshoreProject(dm, file);
 			// Another strategy in the same currency, saved from the database editor under a new name.
 			var strategy = new QDBFile(new QDBFileDetails(Path.Combine(_dir, "North America CAD.qns")));
 			strategy.SetDatabaseName("Second strategy");
