@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.Presentation
 		}
 
 		/// <summary>
-		/// Same as the subsea block, but it gathers Drilling components rather than DrillCenter.
+		/// Same as the subsea block, but it gathers onshore drilling rather than offshore drilling centres.
 		/// </summary>
 		private GUIBlock ConstructWellpadGroupBlock(QFieldDevComponent wellpadGroup, System.Collections.ArrayList foundComponents)
 		{
@@ -53,7 +53,7 @@ namespace RalnoTo.Questor.Presentation
 			foundComponents.Add(wellpadGroup);
 			foreach (QFieldDevComponent item in wellpadGroup.InboundLinks)
 			{
-				if (!IsProcessed(item, foundComponents) && item.ComponentType == ComponentType.DRILLING)
+				if (!IsProcessed(item, foundComponents) && item.ComponentType == ComponentType.ONSHOREDRILL)
 				{
 					foundComponents.Add(item);
 					result.LinkedDrilling.Add(item);

@@ -419,7 +419,7 @@ namespace RalnoTo.Questor.Presentation
 
 						switch ( component.ComponentType )
 						{
-							case ComponentType.DRILLING:
+							case ComponentType.ONSHOREDRILL:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
 								drillingComponentList.Add( guiBlock );
