@@ -62,7 +62,8 @@ namespace RalnoTo.Questor.Core
 				}
 				else if (_qvalue.IsArray && !_qvalue.IsNull)
 				{
-					// Arrays are flattened into one string; see ArrayToString.
+					// Arrays are flattened into one string; see ArrayToString. An unset array is
+					// stored empty, as a null value is below.
 					output = ArrayToString(_qvalue.ToArray());
 				}
 				else if (_qvalue.IsNull)
