@@ -109,10 +109,37 @@ namespace FarPoint.Win.Spread
 			Invalidate();
 		}
 
-		/// <summary>Opening the real product's saved-sheet files is not possible in the stand-in.</summary>
+		/// <summary>Replaces the sheets with those of a plain sheet file (the program's report templates):
+		/// &lt;Spread&gt;&lt;Sheet Name Rows Columns&gt; holding &lt;Column Index Width/&gt;, &lt;Row Index Height PageBreak/&gt; and
+		/// &lt;Cell Row Column Text Style ColumnSpan&gt;, whose child elements, if any, are the cell's note.</summary>
 		public void Open(string fileName)
 		{
-			throw new NotSupportedException("The FarPoint stand-in cannot read spread files: " + fileName);
+			var doc = new System.Xml.XmlDocument { XmlResolver = null };
+			doc.Load(fileName);
+			Sheets.Clear();
+			foreach (System.Xml.XmlElement e in doc.DocumentElement.SelectNodes("Sheet"))
+			{
+				var sheet = new SheetView(e.GetAttribute("Name"));
+				sheet.RowCount = int.Parse(e.GetAttribute("Rows"));
+				sheet.ColumnCount = int.Parse(e.GetAttribute("Columns"));
+				foreach (System.Xml.XmlElement c in e.SelectNodes("Column"))
+					sheet.Columns[int.Parse(c.GetAttribute("Index"))].Width = float.Parse(c.GetAttribute("Width"), System.Globalization.CultureInfo.InvariantCulture);
+				foreach (System.Xml.XmlElement r in e.SelectNodes("Row"))
+				{
+					var row = sheet.Rows[int.Parse(r.GetAttribute("Index"))];
+					if (r.HasAttribute("Height")) row.Height = float.Parse(r.GetAttribute("Height"), System.Globalization.CultureInfo.InvariantCulture);
+					row.PageBreak = r.GetAttribute("PageBreak") == "true";
+				}
+				foreach (System.Xml.XmlElement c in e.SelectNodes("Cell"))
+				{
+					var cell = sheet.Cells[int.Parse(c.GetAttribute("Row")), int.Parse(c.GetAttribute("Column"))];
+					if (c.HasAttribute("Text")) cell.Text = c.GetAttribute("Text");
+					if (c.HasAttribute("Style")) cell.StyleName = c.GetAttribute("Style");
+					if (c.HasAttribute("ColumnSpan")) cell.ColumnSpan = int.Parse(c.GetAttribute("ColumnSpan"));
+					if (c.HasChildNodes) cell.Note = c.InnerXml.Trim();
+				}
+				Sheets.Add(sheet);
+			}
 		}
 
 		/// <summary>Writes every sheet to an Excel workbook (.xlsx).</summary>

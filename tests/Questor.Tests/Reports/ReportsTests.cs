@@ -79,6 +79,17 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
+        public void TheJacketsInputSheetReportShowsItsWaterDepth()
+        {
+            // A component's print (InputSheetReportSection) from its template, Jacket.xml beside the
+            // program; under the test host the program's folder is named in full.
+            QFieldDevComponent jacket = Place(ComponentType.JACKET);
+            var spread = (FpSpread)typeof(ReportTools).GetMethod("GenerateSpreadsheetFromTemplate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new[] { typeof(QFieldDevComponent), typeof(string), typeof(float) }, null)
+                .Invoke(null, new object[] { jacket, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportTemplates", "Jacket.xml"), 7f });
+            Assert.True(Holds(spread.ActiveSheet, ((IQTechnicalEngine)jacket).Properties["WaterDepth"].ToDouble(new QPrecision(QPrecisionType.SignificantFigures, 4))));
+        }
+
+        [Fact]
         public void TheDecommissioningSummaryTakesAJacket()
         {
             // Placed, not yet calculated: its decommissioning costs are read as they stand.
