@@ -20,7 +20,7 @@ INSERT INTO TechnicalData VALUES
 (13, 'ANewOnshoreConceptDistanceToWaterInjectionSite', 1, 1000, 1000, NULL, 0, 0, 0, 'ANewOnshoreConceptDistanceToWaterInjectionSite', 0, -1, 0, NULL, NULL, NULL),
 (17, 'AirCoolerExists', 0, 0, 0, NULL, 0, 0, 0, 'AirCoolerExists', 0, -1, 0, NULL, NULL, NULL),
 (18, 'AirFuelConsumption', 1, 106000, 73000, NULL, 0, 0, 0, 'AirFuelConsumption', 0, -1, 0, NULL, NULL, NULL),
-(20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0, 0, 0, 'ArmFlowRateMax', 0, -1, 0, NULL, NULL, NULL),
+(20, 'ArmFlowRateMax', NULL, 0, 0, 'ArmFlowRateMax', 0, 0, 0, 'ArmFlowRateMax', 0, -1, 0, NULL, NULL, NULL),
 (26, 'BULK_TerminalControlAndCommsElectrical', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalControlAndCommsElectrical', 0, -1, 0, NULL, NULL, NULL),
 (27, 'BULK_TerminalControlAndCommsInstruments', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalControlAndCommsInstruments', 0, -1, 0, NULL, NULL, NULL),
 (28, 'BULK_TerminalControlAndCommsOthers', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalControlAndCommsOthers', 0, -1, 0, NULL, NULL, NULL),
@@ -161,7 +161,7 @@ INSERT INTO TechnicalData VALUES
 (163, 'BULK_TerminalUtilities_PlantWater_Others', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_PlantWater_Others', 0, -1, 0, NULL, NULL, NULL),
 (164, 'BULK_TerminalUtilities_PlantWater_Piping', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_PlantWater_Piping', 0, -1, 0, NULL, NULL, NULL),
 (165, 'BULK_TerminalUtilities_PlantWater_Steelworks', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_PlantWater_Steelworks', 0, -1, 0, NULL, NULL, NULL),
-(167, 'BargeMobDemobTimeWithPersonnel', 1, 0, 0, NULL, 0, 0, 0, 'BargeMobDemobTimeWithPersonnel', 0, -1, 0, NULL, NULL, NULL),
+(167, 'BargeMobDemobTimeWithPersonnel', 1, 22000, 6030, NULL, 0, 0, 0, 'BargeMobDemobTimeWithPersonnel', 0, -1, 0, NULL, NULL, NULL),
 (170, 'BlastWallDecommMhrs', 1, 31000, 13020, NULL, 0, 0, 0, 'BlastWallDecommMhrs', 0, -1, 0, NULL, NULL, NULL),
 (171, 'BlastWallRemovalMhrs', 1, 31000, 13020, NULL, 0, 0, 0, 'BlastWallRemovalMhrs', 0, -1, 0, NULL, NULL, NULL),
 (176, 'CDSWellCompletionRateAutoMultiLateralSatellite', 1, 22000, 6030, NULL, 0, 0, 0, 'CDSWellCompletionRateAutoMultiLateralSatellite', 0, -1, 0, NULL, NULL, NULL),
@@ -264,12 +264,12 @@ INSERT INTO TechnicalData VALUES
 (734, 'DrillingFacilities_CBMCUR_Drilling_DepthLimitForMassCalculation', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_DepthLimitForMassCalculation', 0, -1, 0, NULL, NULL, NULL),
 (735, 'DrillingFacilities_CBMCUR_Drilling_DerrickBlockDensityConversion', 1, 72000, 49010, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_DerrickBlockDensityConversion', 0, -1, 0, NULL, NULL, NULL),
 (736, 'DrillingFacilities_CBMCUR_Drilling_DrillingTime', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_DrillingTime', 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_DrillingTime', 0, -1, 0, NULL, NULL, NULL),
-(737, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 0, -1, 0, NULL, NULL, NULL),
-(738, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 0, -1, 0, NULL, NULL, NULL),
-(739, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 0, -1, 0, NULL, NULL, NULL),
-(740, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 0, -1, 0, NULL, NULL, NULL),
-(741, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 0, -1, 0, NULL, NULL, NULL),
-(742, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 1, 0, 0, NULL, 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 0, -1, 0, NULL, NULL, NULL),
+(737, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForFP', 0, -1, 0, NULL, NULL, NULL),
+(738, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForTsvFP', 0, -1, 0, NULL, NULL, NULL),
+(739, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_MassForWorkover', 0, -1, 0, NULL, NULL, NULL),
+(740, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForFP', 0, -1, 0, NULL, NULL, NULL),
+(741, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP', 0, -1, 0, NULL, NULL, NULL),
+(742, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', NULL, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 0, 0, 0, 'DrillingFacilities_CBMCUR_Drilling_PowerForWorkover', 0, -1, 0, NULL, NULL, NULL),
 (743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategory10000', 0, -1, 0, NULL, NULL, NULL),
 (744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategory20000', 0, -1, 0, NULL, NULL, NULL),
 (745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategory30000', 0, -1, 0, NULL, NULL, NULL),
@@ -312,8 +312,8 @@ INSERT INTO TechnicalData VALUES
 (845, 'GasENGCostData', 1, 0, 0, NULL, 0, 0, 0, 'GasENGCostData', 0, -1, 0, NULL, NULL, NULL),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0, 0, 0, 'GasEngineDatabase01', 0, -1, 0, NULL, NULL, NULL),
 (847, 'GasEngineDriverAsDefault', 0, 0, 0, NULL, 0, 0, 0, 'GasEngineDriverAsDefault', 0, -1, 0, NULL, NULL, NULL),
-(848, 'GasInjectPressCurveLower', 1, 0, 0, NULL, 0, 0, 0, 'GasInjectPressCurveLower', 0, -1, 0, NULL, NULL, NULL),
-(849, 'GasInjectPressCurveUpper', 1, 0, 0, NULL, 0, 0, 0, 'GasInjectPressCurveUpper', 0, -1, 0, NULL, NULL, NULL),
+(848, 'GasInjectPressCurveLower', 1, 18000, 9060, NULL, 0, 0, 0, 'GasInjectPressCurveLower', 0, -1, 0, NULL, NULL, NULL),
+(849, 'GasInjectPressCurveUpper', 1, 18000, 9060, NULL, 0, 0, 0, 'GasInjectPressCurveUpper', 0, -1, 0, NULL, NULL, NULL),
 (851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0, 0, 0, 'GasMeteringWeights', 0, -1, 0, NULL, NULL, NULL),
 (853, 'GasProcDecommMhrs', 1, 31000, 13020, NULL, 0, 0, 0, 'GasProcDecommMhrs', 0, -1, 0, NULL, NULL, NULL),
 (854, 'GasProcRemovalMhrs', 1, 31000, 13020, NULL, 0, 0, 0, 'GasProcRemovalMhrs', 0, -1, 0, NULL, NULL, NULL),
@@ -321,7 +321,7 @@ INSERT INTO TechnicalData VALUES
 (870, 'GwpFromOnshoreCH4', 1, 0, 0, NULL, 0, 0, 0, 'GwpFromOnshoreCH4', 0, -1, 0, NULL, NULL, NULL),
 (871, 'GwpFromOnshoreCO2', 1, 0, 0, NULL, 0, 0, 0, 'GwpFromOnshoreCO2', 0, -1, 0, NULL, NULL, NULL),
 (872, 'HLVMobDemob', 1, 0, 0, NULL, 0, 0, 0, 'HLVMobDemob', 0, -1, 0, NULL, NULL, NULL),
-(873, 'HLVTransportTime', 1, 0, 0, NULL, 0, 0, 0, 'HLVTransportTime', 0, -1, 0, NULL, NULL, NULL),
+(873, 'HLVTransportTime', 1, 22000, 6030, NULL, 0, 0, 0, 'HLVTransportTime', 0, -1, 0, NULL, NULL, NULL),
 (884, 'HippsMinimumFlowlineLength', 1, 1000, 1010, NULL, 0, 0, 0, 'HippsMinimumFlowlineLength', 0, -1, 0, NULL, NULL, NULL),
 (893, 'InletSc_AtmosphericFactor_Item', 1, 0, 0, NULL, 0, 0, 0, 'InletSc_AtmosphericFactor_Item', 0, -1, 0, NULL, NULL, NULL),
 (894, 'InletSc_BuildingsArea_Item', 1, 0, 0, NULL, 0, 0, 0, 'InletSc_BuildingsArea_Item', 0, -1, 0, NULL, NULL, NULL),
@@ -384,7 +384,7 @@ INSERT INTO TechnicalData VALUES
 (1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0, 0, 0, 'LNGVaporizerSeawaterRateForDuty', 0, -1, 0, NULL, NULL, NULL),
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0, 0, 0, 'LNGVaporizerSubmergedCombustionFootprintRatio', 0, -1, 0, NULL, NULL, NULL),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0, 0, 0, 'LNGVaporizerWeights', 0, -1, 0, NULL, NULL, NULL),
-(1034, 'LargeAhtsMobDemobTime', 1, 0, 0, NULL, 0, 0, 0, 'LargeAhtsMobDemobTime', 0, -1, 0, NULL, NULL, NULL),
+(1034, 'LargeAhtsMobDemobTime', 1, 22000, 6030, NULL, 0, 0, 0, 'LargeAhtsMobDemobTime', 0, -1, 0, NULL, NULL, NULL),
 (1072, 'LngLoadingUnloadingArms', NULL, 0, 0, 'tblRtfLoadingUnloadingArms', 0, 0, 0, 'LngLoadingUnloadingArms', 0, -1, 0, NULL, NULL, NULL),
 (1077, 'LngMarineInfrastructureDredgingParam', 0, 0, 0, NULL, 0, 0, 0, 'LngMarineInfrastructureDredgingParam', 0, -1, 0, NULL, NULL, NULL),
 (1079, 'LngMarineInfrastructureLngMeteringParameters', NULL, 0, 0, 'tblRtfOnMetering', 0, 0, 0, 'LngMarineInfrastructureLngMeteringParameters', 0, -1, 0, NULL, NULL, NULL),
@@ -448,7 +448,7 @@ INSERT INTO TechnicalData VALUES
 (1205, 'ONSPECONSHORE_MAXFLOW_GPHEAT2', 1, 37000, 20130, NULL, 0, 0, 0, 'ONSPECONSHORE_MAXFLOW_GPHEAT2', 0, -1, 0, NULL, NULL, NULL),
 (1206, 'ONSPEC_MAXFLOW_GPHEAT1', 1, 37000, 20130, NULL, 0, 0, 0, 'ONSPEC_MAXFLOW_GPHEAT1', 0, -1, 0, NULL, NULL, NULL),
 (1207, 'ONSPEC_MAXFLOW_GPHEAT2', 1, 37000, 20130, NULL, 0, 0, 0, 'ONSPEC_MAXFLOW_GPHEAT2', 0, -1, 0, NULL, NULL, NULL),
-(1211, 'OffshoreGasDisposalMethod', NULL, 0, 0, NULL, 0, 0, 0, 'OffshoreGasDisposalMethod', 0, -1, 0, NULL, NULL, NULL),
+(1211, 'OffshoreGasDisposalMethod', NULL, 0, 0, 'OffshoreGasDisposalMethod', 0, 0, 0, 'OffshoreGasDisposalMethod', 0, -1, 0, NULL, NULL, NULL),
 (1238, 'OffshoreLeanGasMolecularWeightForGasCases', 1, 0, 0, NULL, 0, 0, 0, 'OffshoreLeanGasMolecularWeightForGasCases', 0, -1, 0, NULL, NULL, NULL),
 (1239, 'OffshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0, 0, 0, 'OffshoreLeanGasMolecularWeightForOilCases', 0, -1, 0, NULL, NULL, NULL),
 (1241, 'OffshoreMercuryConcentration', 1, 104000, 72000, NULL, 0, 0, 0, 'OffshoreMercuryConcentration', 0, -1, 0, NULL, NULL, NULL),
@@ -1287,9 +1287,6 @@ INSERT INTO TechnicalData VALUES
 (2397, 'TabPRUtilities_ReliefFlare_PowerGenWeight_te_per_te', 1, 0, 0, NULL, 0, 0, 0, 'TabPRUtilities_ReliefFlare_PowerGenWeight_te_per_te', 0, -1, 0, NULL, NULL, NULL),
 (2398, 'TabPRUtilities_ReliefFlare_SteamProductionWeight_te_per_te', 1, 0, 0, NULL, 0, 0, 0, 'TabPRUtilities_ReliefFlare_SteamProductionWeight_te_per_te', 0, -1, 0, NULL, NULL, NULL),
 (2399, 'TabPRUtilities_ReliefFlare_ZincTreatWeight_te_per_te', 1, 0, 0, NULL, 0, 0, 0, 'TabPRUtilities_ReliefFlare_ZincTreatWeight_te_per_te', 0, -1, 0, NULL, NULL, NULL),
-(2414, 'TabTFOperProductLoadingCapacityPerArm_616990', 1, 0, 0, NULL, 0, 0, 0, 'TabTFOperProductLoadingCapacityPerArm_616990', 0, -1, 0, NULL, NULL, NULL),
-(2415, 'TabTFOperProductLoadingCapacityPerArm_617010', 1, 0, 0, NULL, 0, 0, 0, 'TabTFOperProductLoadingCapacityPerArm_617010', 0, -1, 0, NULL, NULL, NULL),
-(2416, 'TabTFOperProductLoadingCapacityPerArm_617030', 1, 0, 0, NULL, 0, 0, 0, 'TabTFOperProductLoadingCapacityPerArm_617030', 0, -1, 0, NULL, NULL, NULL),
 (2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 0, -1, 0, NULL, NULL, NULL),
 (2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 0, -1, 0, NULL, NULL, NULL),
 (2442, 'ThresholdWaterDepthForTrawlerProtection', 1, 1000, 1000, NULL, 0, 0, 0, 'ThresholdWaterDepthForTrawlerProtection', 0, -1, 0, NULL, NULL, NULL),
@@ -2099,16 +2096,14 @@ INSERT INTO TechnicalData VALUES
 (101141, 'TopsideTechnicalSettings.UnitRateManHoursDesign', 1, 31000, 13020, NULL, 0, 0, 0, 'TopsideTechnicalSettings.UnitRateManHoursDesign', 0, -1, 0, NULL, NULL, NULL),
 (101142, 'TopsideTechnicalSettings.UnitRateManHoursProjectManagement', 1, 31000, 13020, NULL, 0, 0, 0, 'TopsideTechnicalSettings.UnitRateManHoursProjectManagement', 0, -1, 0, NULL, NULL, NULL),
 (101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostCraneDayRate', 0, -1, 0, NULL, NULL, NULL),
-(101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 0, -1, 0, NULL, NULL, NULL),
-(101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 0, -1, 0, NULL, NULL, NULL),
 (101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 0, -1, 0, NULL, NULL, NULL),
 (101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 0, -1, 0, NULL, NULL, NULL),
 (101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 0, -1, 0, NULL, NULL, NULL),
 (101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemisubProjectManagement', 0, -1, 0, NULL, NULL, NULL),
 (101212, 'TechnicalDataItems.ExtremeSeaDesign', 0, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.ExtremeSeaDesign', 0, -1, 0, NULL, NULL, NULL),
 (101213, 'TechnicalDataItems.MarineUpgrade', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalDataItems.MarineUpgrade', 0, -1, 0, NULL, NULL, NULL),
-(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
-(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
+(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
+(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101216, 'TechnicalDataItems.SeaTrials', 1, 22000, 6030, NULL, 0, 0, 0, 'TechnicalDataItems.SeaTrials', 0, -1, 0, NULL, NULL, NULL),
 (101217, 'TechnicalDataItems.StripOutDrilling', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.StripOutDrilling', 0, -1, 0, NULL, NULL, NULL),
 (101218, 'TechnicalDataItems.StripOutDrillingAdaption', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.StripOutDrillingAdaption', 0, -1, 0, NULL, NULL, NULL),
@@ -2148,12 +2143,12 @@ INSERT INTO TechnicalData VALUES
 (102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 0, -1, 0, NULL, NULL, NULL),
 (102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 0, -1, 0, NULL, NULL, NULL),
 (102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 0, -1, 0, NULL, NULL, NULL),
-(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 0, -1, 0, NULL, NULL, NULL),
-(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.CCSAndOTEL_kg', 0, -1, 0, NULL, NULL, NULL),
-(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 0, -1, 0, NULL, NULL, NULL),
-(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveUnit_kg', 0, -1, 0, NULL, NULL, NULL),
-(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.AntennaAndDish_kg', 0, -1, 0, NULL, NULL, NULL),
-(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.SatelliteUnit_kg', 0, -1, 0, NULL, NULL, NULL),
+(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 13000, 4000, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 0, -1, 0, NULL, NULL, NULL),
+(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 13000, 4000, NULL, 0, 0, 0, 'TablPFCommunicationMass.CCSAndOTEL_kg', 0, -1, 0, NULL, NULL, NULL),
+(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 13000, 4000, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 0, -1, 0, NULL, NULL, NULL),
+(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 13000, 4000, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveUnit_kg', 0, -1, 0, NULL, NULL, NULL),
+(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 13000, 4000, NULL, 0, 0, 0, 'TablPFCommunicationMass.AntennaAndDish_kg', 0, -1, 0, NULL, NULL, NULL),
+(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 13000, 4000, NULL, 0, 0, 0, 'TablPFCommunicationMass.SatelliteUnit_kg', 0, -1, 0, NULL, NULL, NULL),
 (440087, 'TabTXWellheadXmas.TX_PressureRating', NULL, 0, 0, 'TabTXWellheadXmas', 0, 0, 0, 'TabTXWellheadXmas.TX_PressureRating', 0, -1, 0, NULL, NULL, NULL),
 (479601, 'DataItem479601', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem479601', 0, -1, 0, NULL, NULL, NULL),
 (614000, 'DataItem614000', NULL, 0, 0, 'TabTFControlCommPowerDemand', 0, 0, 0, 'DataItem614000', 0, -1, 0, NULL, NULL, NULL),
@@ -2292,6 +2287,15 @@ UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 110;
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO ArmFlowRateMaxMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(30101101, 'boundary1', 'boundary1', 1000, 1020, 3, 0, 'boundary1', 0, -1, -1),
+(30101102, 'boundary2', 'boundary2', 0, 0, 3, 0, 'boundary2', 0, -1, -1);
+CREATE TABLE ArmFlowRateMax (LookUpRowID INT, [boundary1] DOUBLE, [boundary2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO ArmFlowRateMax VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DecommMrtIsoValuesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DecommMrtIsoValuesMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2315,13 +2319,101 @@ INSERT INTO DecommMrtJettingIsoValues VALUES
 CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTimeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTimeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(454001, 'Column454001', 'Column454001', 20000, 11020, 3, 0, 'Column454001', 0, -1, -1),
 (454011, 'operatingWeightTableColumn_454011', 'operatingWeightTableColumn_454011', 0, 0, 3, 0, 'operatingWeightTableColumn_454011', 0, -1, -1),
 (454021, 'operatingWeightTableColumn_454021', 'operatingWeightTableColumn_454021', 0, 0, 3, 0, 'operatingWeightTableColumn_454021', 0, -1, -1),
 (454031, 'operatingWeightTableColumn_454031', 'operatingWeightTableColumn_454031', 0, 0, 3, 0, 'operatingWeightTableColumn_454031', 0, -1, -1);
-CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTime (LookUpRowID INT, [operatingWeightTableColumn_454011] DOUBLE, [operatingWeightTableColumn_454021] DOUBLE, [operatingWeightTableColumn_454031] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_DrillingTime (LookUpRowID INT, [Column454001] DOUBLE, [operatingWeightTableColumn_454011] DOUBLE, [operatingWeightTableColumn_454021] DOUBLE, [operatingWeightTableColumn_454031] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DrillingFacilities_CBMCUR_Drilling_DrillingTime VALUES
-(1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForFPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForFPMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(440077, 'drillStringTableColumn_440077', 'drillStringTableColumn_440077', 1000, 1000, 3, 0, 'drillStringTableColumn_440077', 0, -1, -1),
+(440082, 'totalDryWeightColumn_440082', 'totalDryWeightColumn_440082', 13000, 4010, 3, 0, 'totalDryWeightColumn_440082', 0, -1, -1),
+(440087, 'totalDryWeightColumn_440087', 'totalDryWeightColumn_440087', 13000, 4010, 3, 0, 'totalDryWeightColumn_440087', 0, -1, -1),
+(1048141, 'drillStringTableColumn_1048141', 'drillStringTableColumn_1048141', 1000, 1000, 3, 0, 'drillStringTableColumn_1048141', 0, -1, -1),
+(1048142, 'totalDryWeightColumn_1048142', 'totalDryWeightColumn_1048142', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048142', 0, -1, -1),
+(1048143, 'totalDryWeightColumn_1048143', 'totalDryWeightColumn_1048143', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048143', 0, -1, -1),
+(1048151, 'drillStringTableColumn_1048151', 'drillStringTableColumn_1048151', 1000, 1000, 3, 0, 'drillStringTableColumn_1048151', 0, -1, -1),
+(1048152, 'totalDryWeightColumn_1048152', 'totalDryWeightColumn_1048152', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048152', 0, -1, -1),
+(1048153, 'totalDryWeightColumn_1048153', 'totalDryWeightColumn_1048153', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048153', 0, -1, -1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForFP (LookUpRowID INT, [drillStringTableColumn_440077] DOUBLE, [totalDryWeightColumn_440082] DOUBLE, [totalDryWeightColumn_440087] DOUBLE, [drillStringTableColumn_1048141] DOUBLE, [totalDryWeightColumn_1048142] DOUBLE, [totalDryWeightColumn_1048143] DOUBLE, [drillStringTableColumn_1048151] DOUBLE, [totalDryWeightColumn_1048152] DOUBLE, [totalDryWeightColumn_1048153] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForFP VALUES
+(1, 0, 1, 1, 0, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForTsvFPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForTsvFPMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(440077, 'drillStringTableColumn_440077', 'drillStringTableColumn_440077', 1000, 1000, 3, 0, 'drillStringTableColumn_440077', 0, -1, -1),
+(440082, 'totalDryWeightColumn_440082', 'totalDryWeightColumn_440082', 13000, 4010, 3, 0, 'totalDryWeightColumn_440082', 0, -1, -1),
+(440087, 'totalDryWeightColumn_440087', 'totalDryWeightColumn_440087', 13000, 4010, 3, 0, 'totalDryWeightColumn_440087', 0, -1, -1),
+(1048141, 'drillStringTableColumn_1048141', 'drillStringTableColumn_1048141', 1000, 1000, 3, 0, 'drillStringTableColumn_1048141', 0, -1, -1),
+(1048142, 'totalDryWeightColumn_1048142', 'totalDryWeightColumn_1048142', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048142', 0, -1, -1),
+(1048143, 'totalDryWeightColumn_1048143', 'totalDryWeightColumn_1048143', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048143', 0, -1, -1),
+(1048151, 'drillStringTableColumn_1048151', 'drillStringTableColumn_1048151', 1000, 1000, 3, 0, 'drillStringTableColumn_1048151', 0, -1, -1),
+(1048152, 'totalDryWeightColumn_1048152', 'totalDryWeightColumn_1048152', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048152', 0, -1, -1),
+(1048153, 'totalDryWeightColumn_1048153', 'totalDryWeightColumn_1048153', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048153', 0, -1, -1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForTsvFP (LookUpRowID INT, [drillStringTableColumn_440077] DOUBLE, [totalDryWeightColumn_440082] DOUBLE, [totalDryWeightColumn_440087] DOUBLE, [drillStringTableColumn_1048141] DOUBLE, [totalDryWeightColumn_1048142] DOUBLE, [totalDryWeightColumn_1048143] DOUBLE, [drillStringTableColumn_1048151] DOUBLE, [totalDryWeightColumn_1048152] DOUBLE, [totalDryWeightColumn_1048153] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForTsvFP VALUES
+(1, 0, 1, 1, 0, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForWorkoverMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(440077, 'drillStringTableColumn_440077', 'drillStringTableColumn_440077', 1000, 1000, 3, 0, 'drillStringTableColumn_440077', 0, -1, -1),
+(440082, 'totalDryWeightColumn_440082', 'totalDryWeightColumn_440082', 13000, 4010, 3, 0, 'totalDryWeightColumn_440082', 0, -1, -1),
+(440087, 'totalDryWeightColumn_440087', 'totalDryWeightColumn_440087', 13000, 4010, 3, 0, 'totalDryWeightColumn_440087', 0, -1, -1),
+(1048141, 'drillStringTableColumn_1048141', 'drillStringTableColumn_1048141', 1000, 1000, 3, 0, 'drillStringTableColumn_1048141', 0, -1, -1),
+(1048142, 'totalDryWeightColumn_1048142', 'totalDryWeightColumn_1048142', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048142', 0, -1, -1),
+(1048143, 'totalDryWeightColumn_1048143', 'totalDryWeightColumn_1048143', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048143', 0, -1, -1),
+(1048151, 'drillStringTableColumn_1048151', 'drillStringTableColumn_1048151', 1000, 1000, 3, 0, 'drillStringTableColumn_1048151', 0, -1, -1),
+(1048152, 'totalDryWeightColumn_1048152', 'totalDryWeightColumn_1048152', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048152', 0, -1, -1),
+(1048153, 'totalDryWeightColumn_1048153', 'totalDryWeightColumn_1048153', 13000, 4010, 3, 0, 'totalDryWeightColumn_1048153', 0, -1, -1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_MassForWorkover (LookUpRowID INT, [drillStringTableColumn_440077] DOUBLE, [totalDryWeightColumn_440082] DOUBLE, [totalDryWeightColumn_440087] DOUBLE, [drillStringTableColumn_1048141] DOUBLE, [totalDryWeightColumn_1048142] DOUBLE, [totalDryWeightColumn_1048143] DOUBLE, [drillStringTableColumn_1048151] DOUBLE, [totalDryWeightColumn_1048152] DOUBLE, [totalDryWeightColumn_1048153] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_MassForWorkover VALUES
+(1, 0, 1, 1, 0, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForFPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForFPMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(440057, 'numRigsColumn_440057', 'numRigsColumn_440057', 0, 0, 3, 0, 'numRigsColumn_440057', 0, -1, -1),
+(440062, 'powerRequirementColumn_440062', 'powerRequirementColumn_440062', 15000, 7020, 3, 0, 'powerRequirementColumn_440062', 0, -1, -1),
+(1048121, 'numRigsColumn_1048121', 'numRigsColumn_1048121', 0, 0, 3, 0, 'numRigsColumn_1048121', 0, -1, -1),
+(1048122, 'powerRequirementColumn_1048122', 'powerRequirementColumn_1048122', 15000, 7020, 3, 0, 'powerRequirementColumn_1048122', 0, -1, -1),
+(1048131, 'numRigsColumn_1048131', 'numRigsColumn_1048131', 0, 0, 3, 0, 'numRigsColumn_1048131', 0, -1, -1),
+(1048132, 'powerRequirementColumn_1048132', 'powerRequirementColumn_1048132', 15000, 7020, 3, 0, 'powerRequirementColumn_1048132', 0, -1, -1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForFP (LookUpRowID INT, [numRigsColumn_440057] DOUBLE, [powerRequirementColumn_440062] DOUBLE, [numRigsColumn_1048121] DOUBLE, [powerRequirementColumn_1048122] DOUBLE, [numRigsColumn_1048131] DOUBLE, [powerRequirementColumn_1048132] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForFP VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForTsvFPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForTsvFPMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(440057, 'numRigsColumn_440057', 'numRigsColumn_440057', 0, 0, 3, 0, 'numRigsColumn_440057', 0, -1, -1),
+(440062, 'powerRequirementColumn_440062', 'powerRequirementColumn_440062', 15000, 7020, 3, 0, 'powerRequirementColumn_440062', 0, -1, -1),
+(1048121, 'numRigsColumn_1048121', 'numRigsColumn_1048121', 0, 0, 3, 0, 'numRigsColumn_1048121', 0, -1, -1),
+(1048122, 'powerRequirementColumn_1048122', 'powerRequirementColumn_1048122', 15000, 7020, 3, 0, 'powerRequirementColumn_1048122', 0, -1, -1),
+(1048131, 'numRigsColumn_1048131', 'numRigsColumn_1048131', 0, 0, 3, 0, 'numRigsColumn_1048131', 0, -1, -1),
+(1048132, 'powerRequirementColumn_1048132', 'powerRequirementColumn_1048132', 15000, 7020, 3, 0, 'powerRequirementColumn_1048132', 0, -1, -1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP (LookUpRowID INT, [numRigsColumn_440057] DOUBLE, [powerRequirementColumn_440062] DOUBLE, [numRigsColumn_1048121] DOUBLE, [powerRequirementColumn_1048122] DOUBLE, [numRigsColumn_1048131] DOUBLE, [powerRequirementColumn_1048132] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForTsvFP VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForWorkoverMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(440057, 'numRigsColumn_440057', 'numRigsColumn_440057', 0, 0, 3, 0, 'numRigsColumn_440057', 0, -1, -1),
+(440062, 'powerRequirementColumn_440062', 'powerRequirementColumn_440062', 15000, 7020, 3, 0, 'powerRequirementColumn_440062', 0, -1, -1),
+(1048121, 'numRigsColumn_1048121', 'numRigsColumn_1048121', 0, 0, 3, 0, 'numRigsColumn_1048121', 0, -1, -1),
+(1048122, 'powerRequirementColumn_1048122', 'powerRequirementColumn_1048122', 15000, 7020, 3, 0, 'powerRequirementColumn_1048122', 0, -1, -1),
+(1048131, 'numRigsColumn_1048131', 'numRigsColumn_1048131', 0, 0, 3, 0, 'numRigsColumn_1048131', 0, -1, -1),
+(1048132, 'powerRequirementColumn_1048132', 'powerRequirementColumn_1048132', 15000, 7020, 3, 0, 'powerRequirementColumn_1048132', 0, -1, -1);
+CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForWorkover (LookUpRowID INT, [numRigsColumn_440057] DOUBLE, [powerRequirementColumn_440062] DOUBLE, [numRigsColumn_1048121] DOUBLE, [powerRequirementColumn_1048122] DOUBLE, [numRigsColumn_1048131] DOUBLE, [powerRequirementColumn_1048132] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForWorkover VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE J5CutConStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO J5CutConStdMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2416,6 +2508,15 @@ CREATE TABLE LookupTableMainStructureWeight (LookUpRowID INT, [LookupTableAverag
 INSERT INTO LookupTableMainStructureWeight VALUES
 (1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
 (2, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE OffshoreGasDisposalMethodMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO OffshoreGasDisposalMethodMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(5080610, 'Column5080610', 'Column5080610', 37000, 20030, 3, 0, 'Column5080610', 0, -1, -1),
+(5080611, 'Column5080611', 'Column5080611', 0, 0, 3, 0, 'Column5080611', 0, -1, -1);
+CREATE TABLE OffshoreGasDisposalMethod (LookUpRowID INT, [Column5080610] DOUBLE, [Column5080611] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO OffshoreGasDisposalMethod VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE Op_PlatDevLearningPPMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO Op_PlatDevLearningPPMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2618,10 +2719,10 @@ INSERT INTO TabTFSafety VALUES
 CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabTXFlareWeightsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0, 'MIN_FLOW', 0, -1, -1),
-(5030161, 'VENT', 'VENT', 0, 0, 3, 0, 'VENT', 0, -1, -1),
-(5030162, 'TOWER', 'TOWER', 0, 0, 3, 0, 'TOWER', 0, -1, -1),
-(5030163, 'BOOM', 'BOOM', 0, 0, 3, 0, 'BOOM', 0, -1, -1);
+(5030160, 'MIN_FLOW', 'MIN_FLOW', 37000, 20130, 3, 0, 'MIN_FLOW', 0, -1, -1),
+(5030161, 'VENT', 'VENT', 13000, 4010, 3, 0, 'VENT', 0, -1, -1),
+(5030162, 'TOWER', 'TOWER', 13000, 4010, 3, 0, 'TOWER', 0, -1, -1),
+(5030163, 'BOOM', 'BOOM', 13000, 4010, 3, 0, 'BOOM', 0, -1, -1);
 CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [VENT] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabTXFlareWeights VALUES
 (1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
@@ -2859,9 +2960,9 @@ INSERT INTO tblMeteringWeights VALUES
 CREATE TABLE tblOnVfdTechAirMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblOnVfdTechAirMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(23500231, 'power', 'power', 0, 0, 3, 0, 'power', 0, -1, -1),
-(23500261, 'weight', 'weight', 0, 0, 3, 0, 'weight', 0, -1, -1),
-(23500291, 'area', 'area', 0, 0, 3, 0, 'area', 0, -1, -1);
+(23500231, 'power', 'power', 15000, 7020, 3, 0, 'power', 0, -1, -1),
+(23500261, 'weight', 'weight', 13000, 4010, 3, 0, 'weight', 0, -1, -1),
+(23500291, 'area', 'area', 6000, 2000, 3, 0, 'area', 0, -1, -1);
 CREATE TABLE tblOnVfdTechAir (LookUpRowID INT, [power] DOUBLE, [weight] DOUBLE, [area] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblOnVfdTechAir VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),
@@ -2869,9 +2970,9 @@ INSERT INTO tblOnVfdTechAir VALUES
 CREATE TABLE tblOnVfdTechWaterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblOnVfdTechWaterMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(23500333, 'power', 'power', 0, 0, 3, 0, 'power', 0, -1, -1),
-(23500363, 'weight', 'weight', 0, 0, 3, 0, 'weight', 0, -1, -1),
-(23500393, 'area', 'area', 0, 0, 3, 0, 'area', 0, -1, -1);
+(23500333, 'power', 'power', 15000, 7020, 3, 0, 'power', 0, -1, -1),
+(23500363, 'weight', 'weight', 13000, 4010, 3, 0, 'weight', 0, -1, -1),
+(23500393, 'area', 'area', 6000, 2000, 3, 0, 'area', 0, -1, -1);
 CREATE TABLE tblOnVfdTechWater (LookUpRowID INT, [power] DOUBLE, [weight] DOUBLE, [area] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblOnVfdTechWater VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),
@@ -3490,8 +3591,8 @@ INSERT INTO tblWIFineFilterWeightsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100845, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0, 'CAPACITY', 0, -1, -1),
 (100846, 'WEIGHT_100846', 'WEIGHT_100846', 13000, 4010, 3, 0, 'WEIGHT_100846', 0, -1, -1),
-(100847, 'throughput', 'throughput', 0, 0, 3, 0, 'throughput', 0, -1, -1),
-(100848, 'weight_100848', 'weight_100848', 0, 0, 3, 0, 'weight_100848', 0, -1, -1);
+(100847, 'throughput', 'throughput', 35000, 17030, 3, 0, 'throughput', 0, -1, -1),
+(100848, 'weight_100848', 'weight_100848', 13000, 4010, 3, 0, 'weight_100848', 0, -1, -1);
 CREATE TABLE tblWIFineFilterWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100846] DOUBLE, [throughput] DOUBLE, [weight_100848] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblWIFineFilterWeights VALUES
 (1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
@@ -3501,11 +3602,11 @@ INSERT INTO tblWIVacuumDeaeratorWeightsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100841, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0, 'CAPACITY', 0, -1, -1),
 (100842, 'WEIGHT_100842', 'WEIGHT_100842', 13000, 4010, 3, 0, 'WEIGHT_100842', 0, -1, -1),
-(100843, 'throughput', 'throughput', 0, 0, 3, 0, 'throughput', 0, -1, -1),
-(100844, 'weight_100844', 'weight_100844', 0, 0, 3, 0, 'weight_100844', 0, -1, -1);
+(100843, 'throughput', 'throughput', 35000, 17030, 3, 0, 'throughput', 0, -1, -1),
+(100844, 'weight_100844', 'weight_100844', 13000, 4010, 3, 0, 'weight_100844', 0, -1, -1);
 CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100842] DOUBLE, [throughput] DOUBLE, [weight_100844] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE Overall (ContractingStrategyName TEXT, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT);
-INSERT INTO Overall VALUES ('Technical data', '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, 0);
+INSERT INTO Overall VALUES ('North America', '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, -1);

@@ -8,7 +8,7 @@ INSERT INTO TechnicalData VALUES
 (14, 'AcidicByCO2', 1, 68000, 46000, NULL, 0, 0, 0, 'AcidicByCO2', 0, -1, 0, NULL, NULL, NULL),
 (16, 'AerogelThermalConductivities', 1, 54000, 34010, NULL, 0, 0, 0, 'AerogelThermalConductivities', 0, -1, 0, NULL, NULL, NULL),
 (19, 'AmbientReferenceTemperature', 1, 17000, 8010, NULL, 0, 0, 0, 'AmbientReferenceTemperature', 0, -1, 0, NULL, NULL, NULL),
-(20, 'ArmFlowRateMax', 1, 0, 0, NULL, 0, 0, 0, 'ArmFlowRateMax', 0, -1, 0, NULL, NULL, NULL),
+(20, 'ArmFlowRateMax', NULL, 0, 0, 'ArmFlowRateMax', 0, 0, 0, 'ArmFlowRateMax', 0, -1, 0, NULL, NULL, NULL),
 (24, 'AverageSeabedTemperature', 1, 17000, 8010, NULL, 0, 0, 0, 'AverageSeabedTemperature', 0, -1, 0, NULL, NULL, NULL),
 (25, 'Aviation_RatioPersons_UAvFueR', 1, 13000, 4010, NULL, 0, 0, 0, 'Aviation_RatioPersons_UAvFueR', 0, -1, 0, NULL, NULL, NULL),
 (101, 'BULK_TerminalStoragePressurisedElectrical', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalStoragePressurisedElectrical', 0, -1, 0, NULL, NULL, NULL),
@@ -54,7 +54,7 @@ INSERT INTO TechnicalData VALUES
 (244, 'ConstructionDaysTank3GMembraneSelfSupporting', NULL, 0, 0, 'tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize', 0, 0, 0, 'ConstructionDaysTank3GMembraneSelfSupporting', 0, -1, 0, NULL, NULL, NULL),
 (245, 'ConstructionDaysTank9Ni', NULL, 0, 0, 'tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize', 0, 0, 0, 'ConstructionDaysTank9Ni', 0, -1, 0, NULL, NULL, NULL),
 (308, 'ControlCentre_Size_te_Item', NULL, 0, 0, 'tblTFMassCCS', 0, 0, 0, 'ControlCentre_Size_te_Item', 0, -1, 0, NULL, NULL, NULL),
-(309, 'Cool_Factor_UCMedium', NULL, 0, 0, NULL, 0, 0, 0, 'Cool_Factor_UCMedium', 0, -1, 0, NULL, NULL, NULL),
+(309, 'Cool_Factor_UCMedium', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0, 0, 0, 'Cool_Factor_UCMedium', 0, -1, 0, NULL, NULL, NULL),
 (322, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 1, 0, 0, NULL, 0, 0, 0, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 0, -1, 0, NULL, NULL, NULL),
 (323, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleImport', 1, 0, 0, NULL, 0, 0, 0, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleImport', 0, -1, 0, NULL, NULL, NULL),
 (357, 'CostInsuranceAsPercentage', 1, 0, 0, NULL, 0, 0, 0, 'CostInsuranceAsPercentage', 0, -1, 0, NULL, NULL, NULL),
@@ -106,7 +106,7 @@ INSERT INTO TechnicalData VALUES
 (793, 'Fire_Factor_UFireF_WatInj', 1, 0, 0, NULL, 0, 0, 0, 'Fire_Factor_UFireF_WatInj', 0, -1, 0, NULL, NULL, NULL),
 (794, 'Fire_Factor_UFireF_WellH', 1, 0, 0, NULL, 0, 0, 0, 'Fire_Factor_UFireF_WellH', 0, -1, 0, NULL, NULL, NULL),
 (797, 'FlareWeights', NULL, 0, 0, 'TabTXFlareWeights', 0, 0, 0, 'FlareWeights', 0, -1, 0, NULL, NULL, NULL),
-(798, 'Flare_Factor_UFlare', NULL, 13000, 4010, NULL, 0, 0, 0, 'Flare_Factor_UFlare', 0, -1, 0, NULL, NULL, NULL),
+(798, 'Flare_Factor_UFlare', NULL, 13000, 4010, 'tblUtilitiesFlareSystem', 0, 0, 0, 'Flare_Factor_UFlare', 0, -1, 0, NULL, NULL, NULL),
 (807, 'FlwStr', 1, 0, 0, NULL, 0, 0, 0, 'FlwStr', 0, -1, 0, NULL, NULL, NULL),
 (813, 'FuelGasCalorificValueReference', 1, 0, 0, NULL, 0, 0, 0, 'FuelGasCalorificValueReference', 0, -1, 0, NULL, NULL, NULL),
 (814, 'FuelGasCalorificValueReferenceExponent', 1, 88000, 58020, NULL, 0, 0, 0, 'FuelGasCalorificValueReferenceExponent', 0, -1, 0, NULL, NULL, NULL),
@@ -118,8 +118,8 @@ INSERT INTO TechnicalData VALUES
 (830, 'GaMaGd', 1, 18000, 9060, NULL, 0, 0, 0, 'GaMaGd', 0, -1, 0, NULL, NULL, NULL),
 (845, 'GasENGCostData', 1, 0, 0, NULL, 0, 0, 0, 'GasENGCostData', 0, -1, 0, NULL, NULL, NULL),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0, 0, 0, 'GasEngineDatabase01', 0, -1, 0, NULL, NULL, NULL),
-(848, 'GasInjectPressCurveLower', 1, 0, 0, NULL, 0, 0, 0, 'GasInjectPressCurveLower', 0, -1, 0, NULL, NULL, NULL),
-(849, 'GasInjectPressCurveUpper', 1, 0, 0, NULL, 0, 0, 0, 'GasInjectPressCurveUpper', 0, -1, 0, NULL, NULL, NULL),
+(848, 'GasInjectPressCurveLower', 1, 18000, 9060, NULL, 0, 0, 0, 'GasInjectPressCurveLower', 0, -1, 0, NULL, NULL, NULL),
+(849, 'GasInjectPressCurveUpper', 1, 18000, 9060, NULL, 0, 0, 0, 'GasInjectPressCurveUpper', 0, -1, 0, NULL, NULL, NULL),
 (851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0, 0, 0, 'GasMeteringWeights', 0, -1, 0, NULL, NULL, NULL),
 (852, 'GasPressureAtPlant', 1, 18000, 9060, NULL, 0, 0, 0, 'GasPressureAtPlant', 0, -1, 0, NULL, NULL, NULL),
 (855, 'GasRiser_Pres', 1, 18000, 9060, NULL, 0, 0, 0, 'GasRiser_Pres', 0, -1, 0, NULL, NULL, NULL),
@@ -137,7 +137,7 @@ INSERT INTO TechnicalData VALUES
 (867, 'GlobalMooring_WindSpeedFactor', NULL, 0, 0, 'GlobalMooring_WindSpeedFactor', 0, 0, 0, 'GlobalMooring_WindSpeedFactor', 0, -1, 0, NULL, NULL, NULL),
 (879, 'HVAC_FactForComm_UHVAC_Comm', 1, 0, 0, NULL, 0, 0, 0, 'HVAC_FactForComm_UHVAC_Comm', 0, -1, 0, NULL, NULL, NULL),
 (880, 'HVAC_FactForPower_UHVAC_PowerGen', 1, 0, 0, NULL, 0, 0, 0, 'HVAC_FactForPower_UHVAC_PowerGen', 0, -1, 0, NULL, NULL, NULL),
-(881, 'Heat_Factor_UHMedium', NULL, 0, 0, NULL, 0, 0, 0, 'Heat_Factor_UHMedium', 0, -1, 0, NULL, NULL, NULL),
+(881, 'Heat_Factor_UHMedium', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0, 0, 0, 'Heat_Factor_UHMedium', 0, -1, 0, NULL, NULL, NULL),
 (885, 'InertGas_CoefficientTables', 1, 0, 0, NULL, 0, 0, 0, 'InertGas_CoefficientTables', 0, -1, 0, NULL, NULL, NULL),
 (886, 'Inert_Factor_UInert_EoW', 1, 0, 0, NULL, 0, 0, 0, 'Inert_Factor_UInert_EoW', 0, -1, 0, NULL, NULL, NULL),
 (887, 'Inert_Factor_UInert_GasEId', 1, 0, 0, NULL, 0, 0, 0, 'Inert_Factor_UInert_GasEId', 0, -1, 0, NULL, NULL, NULL),
@@ -484,7 +484,7 @@ INSERT INTO TechnicalData VALUES
 (1557, 'Power_OffshoreTransformerElectricPropulsion', NULL, 0, 0, 'Power_OffshoreTransformerElectricPropulsion', 0, 0, 0, 'Power_OffshoreTransformerElectricPropulsion', 0, -1, 0, NULL, NULL, NULL),
 (1558, 'Power_OffshoreTransformerElectricPropulsionMass', 1, 0, 0, NULL, 0, 0, 0, 'Power_OffshoreTransformerElectricPropulsionMass', 0, -1, 0, NULL, NULL, NULL),
 (1559, 'Power_VoltageAmp', 1, 0, 0, NULL, 0, 0, 0, 'Power_VoltageAmp', 0, -1, 0, NULL, NULL, NULL),
-(1995, 'Produce_Factor_UPWater', NULL, 0, 0, NULL, 0, 0, 0, 'Produce_Factor_UPWater', 0, -1, 0, NULL, NULL, NULL),
+(1995, 'Produce_Factor_UPWater', NULL, 0, 0, 'tblUtilitiesProducedWater', 0, 0, 0, 'Produce_Factor_UPWater', 0, -1, 0, NULL, NULL, NULL),
 (1996, 'ProductionDeck_WHRCost_GreaterEqual8MW', 1, 0, 0, NULL, 0, 0, 0, 'ProductionDeck_WHRCost_GreaterEqual8MW', 0, -1, 0, NULL, NULL, NULL),
 (1997, 'ProductionDeck_WHRCost_LessThan8MW', 1, 0, 0, NULL, 0, 0, 0, 'ProductionDeck_WHRCost_LessThan8MW', 0, -1, 0, NULL, NULL, NULL),
 (1998, 'ProductionDefaultTopOfRiserGasCasePressure', 1, 18000, 9060, NULL, 0, 0, 0, 'ProductionDefaultTopOfRiserGasCasePressure', 0, -1, 0, NULL, NULL, NULL),
@@ -581,14 +581,14 @@ INSERT INTO TechnicalData VALUES
 (2131, 'SchedulingFlowsheetTable', NULL, 0, 0, 'tblRtfOnLoadCommonScheduling', 0, 0, 0, 'SchedulingFlowsheetTable', 0, -1, 0, NULL, NULL, NULL),
 (2132, 'SchedulingTimeTable', NULL, 0, 0, 'tblRtfOnLoadCommonScheduling', 0, 0, 0, 'SchedulingTimeTable', 0, -1, 0, NULL, NULL, NULL),
 (2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0, 0, 0, 'ScrubberDesignFactorK', 0, -1, 0, NULL, NULL, NULL),
-(2136, 'Sea_Factor_USeaL', NULL, 0, 0, NULL, 0, 0, 0, 'Sea_Factor_USeaL', 0, -1, 0, NULL, NULL, NULL),
+(2136, 'Sea_Factor_USeaL', NULL, 0, 0, 'tblUtilitiesSeaWaterLiftSystem', 0, 0, 0, 'Sea_Factor_USeaL', 0, -1, 0, NULL, NULL, NULL),
 (2141, 'SectioningSkidClosedDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidClosedDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
 (2142, 'SectioningSkidDieselStorageFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidDieselStorageFactor', 0, -1, 0, NULL, NULL, NULL),
 (2143, 'SectioningSkidFlareAndVentFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidFlareAndVentFactor', 0, -1, 0, NULL, NULL, NULL),
 (2144, 'SectioningSkidFuelGasFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidFuelGasFactor', 0, -1, 0, NULL, NULL, NULL),
 (2145, 'SectioningSkidInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidInstrumentAndPlantAirFactor', 0, -1, 0, NULL, NULL, NULL),
 (2146, 'SectioningSkidOpenDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidOpenDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
-(2149, 'SemiBuoyancyAidMax', NULL, 0, 0, NULL, 0, 0, 0, 'SemiBuoyancyAidMax', 0, -1, 0, NULL, NULL, NULL),
+(2149, 'SemiBuoyancyAidMax', NULL, 0, 0, 'SemiBuoyancyAidMax', 0, 0, 0, 'SemiBuoyancyAidMax', 0, -1, 0, NULL, NULL, NULL),
 (2163, 'Skid_UCL_CoolC_UCooling', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0, 0, 0, 'Skid_UCL_CoolC_UCooling', 0, -1, 0, NULL, NULL, NULL),
 (2164, 'Skid_UFS_FlareS_UFlareR', NULL, 0, 0, 'tblUtilitiesFlareSystem', 0, 0, 0, 'Skid_UFS_FlareS_UFlareR', 0, -1, 0, NULL, NULL, NULL),
 (2165, 'Skid_UHM_HeatS_GasH', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0, 0, 0, 'Skid_UHM_HeatS_GasH', 0, -1, 0, NULL, NULL, NULL),
@@ -766,9 +766,9 @@ INSERT INTO TechnicalData VALUES
 (2411, 'TabTFOperMeteringStationDifferentialPressure_616840', 1, 18000, 9060, NULL, 0, 0, 0, 'TabTFOperMeteringStationDifferentialPressure_616840', 0, -1, 0, NULL, NULL, NULL),
 (2412, 'TabTFOperOilExportDeliveryPressure_616880', 1, 18000, 9060, NULL, 0, 0, 0, 'TabTFOperOilExportDeliveryPressure_616880', 0, -1, 0, NULL, NULL, NULL),
 (2413, 'TabTFOperProductExportMeteringWeight_601040', NULL, 0, 0, 'TabTFMetering', 0, 0, 0, 'TabTFOperProductExportMeteringWeight_601040', 0, -1, 0, NULL, NULL, NULL),
-(2414, 'TabTFOperProductLoadingCapacityPerArm_616990', 1, 0, 0, NULL, 0, 0, 0, 'TabTFOperProductLoadingCapacityPerArm_616990', 0, -1, 0, NULL, NULL, NULL),
-(2415, 'TabTFOperProductLoadingCapacityPerArm_617010', 1, 0, 0, NULL, 0, 0, 0, 'TabTFOperProductLoadingCapacityPerArm_617010', 0, -1, 0, NULL, NULL, NULL),
-(2416, 'TabTFOperProductLoadingCapacityPerArm_617030', 1, 0, 0, NULL, 0, 0, 0, 'TabTFOperProductLoadingCapacityPerArm_617030', 0, -1, 0, NULL, NULL, NULL),
+(2414, 'TabTFOperProductLoadingCapacityPerArm_616990', 1, 35000, 17030, NULL, 0, 0, 0, 'TabTFOperProductLoadingCapacityPerArm_616990', 0, -1, 0, NULL, NULL, NULL),
+(2415, 'TabTFOperProductLoadingCapacityPerArm_617010', 1, 35000, 17030, NULL, 0, 0, 0, 'TabTFOperProductLoadingCapacityPerArm_617010', 0, -1, 0, NULL, NULL, NULL),
+(2416, 'TabTFOperProductLoadingCapacityPerArm_617030', 1, 35000, 17030, NULL, 0, 0, 0, 'TabTFOperProductLoadingCapacityPerArm_617030', 0, -1, 0, NULL, NULL, NULL),
 (2417, 'TabTFOperPumpData_601010', NULL, 0, 0, 'TabTFPumpPowerMotor', 0, 0, 0, 'TabTFOperPumpData_601010', 0, -1, 0, NULL, NULL, NULL),
 (2418, 'TabTFOperPumpDriverEstimates_2260', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0, 0, 0, 'TabTFOperPumpDriverEstimates_2260', 0, -1, 0, NULL, NULL, NULL),
 (2419, 'TabTFOperPumpEfficiency_616850', 1, 0, 0, NULL, 0, 0, 0, 'TabTFOperPumpEfficiency_616850', 0, -1, 0, NULL, NULL, NULL),
@@ -799,7 +799,7 @@ INSERT INTO TechnicalData VALUES
 (2540, '_ELLETT_PUMPS_REFLUX_AREAM2', 1, 0, 0, NULL, 0, 0, 0, '_ELLETT_PUMPS_REFLUX_AREAM2', 0, -1, 0, NULL, NULL, NULL),
 (2541, '_ELLETT_PUMPS_REFLUX_POWERKW', 1, 0, 0, NULL, 0, 0, 0, '_ELLETT_PUMPS_REFLUX_POWERKW', 0, -1, 0, NULL, NULL, NULL),
 (2542, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 1, 0, 0, NULL, 0, 0, 0, '_ELLETT_PUMPS_REFLUX_WEIGHTTE', 0, -1, 0, NULL, NULL, NULL),
-(2601, 'mpPumpPressure', 1, 0, 0, NULL, 0, 0, 0, 'mpPumpPressure', 0, -1, 0, NULL, NULL, NULL),
+(2601, 'mpPumpPressure', 1, 18000, 9060, NULL, 0, 0, 0, 'mpPumpPressure', 0, -1, 0, NULL, NULL, NULL),
 (2603, 'tblGDSSSchdActLinkTypeAAF50', NULL, 0, 0, 'tblGDSSSchdActLinkTypeAAF50', 0, 0, 0, 'tblGDSSSchdActLinkTypeAAF50', 0, -1, 0, NULL, NULL, NULL),
 (2606, 'tblPROilTransferPump', NULL, 0, 0, 'TabPROilTransferPumping', 0, 0, 0, 'tblPROilTransferPump', 0, -1, 0, NULL, NULL, NULL),
 (2607, 'tblPumpElectDrive', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0, 0, 0, 'tblPumpElectDrive', 0, -1, 0, NULL, NULL, NULL),
@@ -851,8 +851,8 @@ INSERT INTO TechnicalData VALUES
 (100896, 'TabGengInput.UseMicrowaveCommunication', 0, 0, 0, NULL, 0, 0, 0, 'TabGengInput.UseMicrowaveCommunication', 0, -1, 0, NULL, NULL, NULL),
 (100987, 'tblGlobalTechnical.TrueNorth_EmergencyPower_AdjustmentFactor', 1, 0, 0, NULL, 0, 0, 0, 'tblGlobalTechnical.TrueNorth_EmergencyPower_AdjustmentFactor', 0, -1, 0, NULL, NULL, NULL),
 (100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', NULL, 0, 0, 'tblWEPigLaunch', 0, 0, 0, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', 0, -1, 0, NULL, NULL, NULL),
-(101004, 'TechDb.hp_oil', 1, 0, 0, NULL, 0, 0, 0, 'TechDb.hp_oil', 0, -1, 0, NULL, NULL, NULL),
-(101005, 'TechDb.hp_gas', 1, 0, 0, NULL, 0, 0, 0, 'TechDb.hp_gas', 0, -1, 0, NULL, NULL, NULL),
+(101004, 'TechDb.hp_oil', 1, 18000, 9060, NULL, 0, 0, 0, 'TechDb.hp_oil', 0, -1, 0, NULL, NULL, NULL),
+(101005, 'TechDb.hp_gas', 1, 18000, 9060, NULL, 0, 0, 0, 'TechDb.hp_gas', 0, -1, 0, NULL, NULL, NULL),
 (101011, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0, 0, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 0, -1, 0, NULL, NULL, NULL),
 (101012, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0, 0, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 0, -1, 0, NULL, NULL, NULL),
 (101013, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 1, 17000, 8010, NULL, 0, 0, 0, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 0, -1, 0, NULL, NULL, NULL),
@@ -899,14 +899,10 @@ INSERT INTO TechnicalData VALUES
 (101180, 'DataIndices.TechGlobalParaId_PF_Steel_Density', 1, 38000, 21030, NULL, 0, 0, 0, 'DataIndices.TechGlobalParaId_PF_Steel_Density', 0, -1, 0, NULL, NULL, NULL),
 (101181, 'DataIndices.TechGlobalParaId_PF_Vessel_Weight_Factor', 1, 0, 0, NULL, 0, 0, 0, 'DataIndices.TechGlobalParaId_PF_Vessel_Weight_Factor', 0, -1, 0, NULL, NULL, NULL),
 (101182, 'DataIndices.TechGlobalParaId_PF_Scrubber_Length_Diameter_Ratio', 1, 0, 0, NULL, 0, 0, 0, 'DataIndices.TechGlobalParaId_PF_Scrubber_Length_Diameter_Ratio', 0, -1, 0, NULL, NULL, NULL),
-(101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 0, -1, 0, NULL, NULL, NULL),
-(101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 0, -1, 0, NULL, NULL, NULL),
 (101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 0, -1, 0, NULL, NULL, NULL),
 (101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 0, -1, 0, NULL, NULL, NULL),
 (101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 0, -1, 0, NULL, NULL, NULL),
 (101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemisubProjectManagement', 0, -1, 0, NULL, NULL, NULL),
-(101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
-(101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 0, -1, 0, NULL, NULL, NULL),
 (101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 0, -1, 0, NULL, NULL, NULL),
 (101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 0, -1, 0, NULL, NULL, NULL),
@@ -928,22 +924,16 @@ INSERT INTO TechnicalData VALUES
 (102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 0, -1, 0, NULL, NULL, NULL),
 (102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 0, -1, 0, NULL, NULL, NULL),
 (102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 0, -1, 0, NULL, NULL, NULL),
-(102766, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveAndCommunications_kg', 0, -1, 0, NULL, NULL, NULL),
-(102767, 'TablPFCommunicationMass.CCSAndOTEL_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.CCSAndOTEL_kg', 0, -1, 0, NULL, NULL, NULL),
-(102768, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveUnitWithoutAntennaAndDish_kg', 0, -1, 0, NULL, NULL, NULL),
-(102769, 'TablPFCommunicationMass.MicrowaveUnit_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.MicrowaveUnit_kg', 0, -1, 0, NULL, NULL, NULL),
-(102770, 'TablPFCommunicationMass.AntennaAndDish_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.AntennaAndDish_kg', 0, -1, 0, NULL, NULL, NULL),
-(102771, 'TablPFCommunicationMass.SatelliteUnit_kg', 1, 0, 0, NULL, 0, 0, 0, 'TablPFCommunicationMass.SatelliteUnit_kg', 0, -1, 0, NULL, NULL, NULL),
 (109011, 'Master._CT_SEMI_CONVERSION_LOOKUP', NULL, 0, 0, 'QMA_OE_MOORING', 0, 0, 0, 'Master._CT_SEMI_CONVERSION_LOOKUP', 0, -1, 0, NULL, NULL, NULL),
-(123400, 'DataItem123400', NULL, 0, 0, 'tblSEScheduleNew', 0, 0, 0, 'DataItem123400', 0, -1, 0, NULL, NULL, NULL),
-(123600, 'DataItem123600', NULL, 0, 0, 'tblSEScheduleNew', 0, 0, 0, 'DataItem123600', 0, -1, 0, NULL, NULL, NULL),
-(131000, 'DataItem131000', NULL, 0, 0, NULL, 0, 0, 0, 'DataItem131000', 0, -1, 0, NULL, NULL, NULL),
+(123400, 'DataItem123400', NULL, 0, 0, 'DataItem123400', 0, 0, 0, 'DataItem123400', 0, -1, 0, NULL, NULL, NULL),
+(123600, 'DataItem123600', NULL, 0, 0, 'DataItem123600', 0, 0, 0, 'DataItem123600', 0, -1, 0, NULL, NULL, NULL),
+(131000, 'DataItem131000', NULL, 0, 0, 'DataItem131000', 0, 0, 0, 'DataItem131000', 0, -1, 0, NULL, NULL, NULL),
 (300100, 'DataItem300100', NULL, 0, 0, 'DataItem300100', 0, 0, 0, 'DataItem300100', 0, -1, 0, NULL, NULL, NULL),
 (300200, 'DataItem300200', NULL, 0, 0, 'DataItem300200', 0, 0, 0, 'DataItem300200', 0, -1, 0, NULL, NULL, NULL),
 (300300, 'DataItem300300', NULL, 0, 0, 'DataItem300300', 0, 0, 0, 'DataItem300300', 0, -1, 0, NULL, NULL, NULL),
 (300400, 'DataItem300400', NULL, 0, 0, 'DataItem300400', 0, 0, 0, 'DataItem300400', 0, -1, 0, NULL, NULL, NULL),
 (300500, 'DataItem300500', NULL, 0, 0, 'DataItem300500', 0, 0, 0, 'DataItem300500', 0, -1, 0, NULL, NULL, NULL),
-(501670, 'DataItem501670', NULL, 0, 0, NULL, 0, 0, 0, 'DataItem501670', 0, -1, 0, NULL, NULL, NULL),
+(501670, 'DataItem501670', NULL, 0, 0, 'DataItem501670', 0, 0, 0, 'DataItem501670', 0, -1, 0, NULL, NULL, NULL),
 (614000, 'DataItem614000', NULL, 0, 0, 'TabTFControlCommPowerDemand', 0, 0, 0, 'DataItem614000', 0, -1, 0, NULL, NULL, NULL),
 (616880, 'DataItem616880', 1, 0, 0, NULL, 0, 0, 0, 'DataItem616880', 0, -1, 0, NULL, NULL, NULL),
 (617180, 'DataItem617180', 1, 0, 0, NULL, 0, 0, 0, 'DataItem617180', 0, -1, 0, NULL, NULL, NULL),
@@ -1014,10 +1004,19 @@ INSERT INTO TechnicalData VALUES
 (25109251, 'DataItem25109251', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109251', 0, -1, 0, NULL, NULL, NULL),
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109261', 0, -1, 0, NULL, NULL, NULL),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109271', 0, -1, 0, NULL, NULL, NULL),
-(30104700, 'DataItem30104700', NULL, 0, 0, NULL, 0, 0, 0, 'DataItem30104700', 0, -1, 0, NULL, NULL, NULL);
+(30104700, 'DataItem30104700', NULL, 0, 0, 'DataItem30104700', 0, 0, 0, 'DataItem30104700', 0, -1, 0, NULL, NULL, NULL);
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO ArmFlowRateMaxMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(30101101, 'boundary1', 'boundary1', 1000, 1020, 3, 0, 'boundary1', 0, -1, -1),
+(30101102, 'boundary2', 'boundary2', 0, 0, 3, 0, 'boundary2', 0, -1, -1);
+CREATE TABLE ArmFlowRateMax (LookUpRowID INT, [boundary1] DOUBLE, [boundary2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO ArmFlowRateMax VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE CollapseFactorPerMaterialMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO CollapseFactorPerMaterialMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1061,6 +1060,72 @@ INSERT INTO DataGroup VALUES
 (2, 33, 33, 34, 34, 33, 33, 'UNI', 0, NULL, NULL, NULL),
 (3, 22, 33, 22, 34, 56, 33, 'TRI', 0, NULL, NULL, NULL),
 (4, 33, 33, 34, 34, 33, 33, 'CBD', 0, NULL, NULL, NULL);
+CREATE TABLE DataItem123400Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DataItem123400Meta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(100713, 'DesignDuration_100713', 'DesignDuration_100713', 0, 0, 3, 0, 'DesignDuration_100713', 0, -1, -1),
+(100714, 'EquipmentDuration_100714', 'EquipmentDuration_100714', 0, 0, 3, 0, 'EquipmentDuration_100714', 0, -1, -1),
+(100715, 'MaterialsDuration_100715', 'MaterialsDuration_100715', 0, 0, 3, 0, 'MaterialsDuration_100715', 0, -1, -1),
+(100716, 'FabricationDuration_100716', 'FabricationDuration_100716', 0, 0, 3, 0, 'FabricationDuration_100716', 0, -1, -1),
+(100717, 'MobDemobInstall', 'MobDemobInstall', 0, 0, 3, 0, 'MobDemobInstall', 0, -1, -1),
+(100718, 'DesignLag_100718', 'DesignLag_100718', 0, 0, 3, 0, 'DesignLag_100718', 0, -1, -1),
+(100719, 'EquipmentLag_100719', 'EquipmentLag_100719', 0, 0, 3, 0, 'EquipmentLag_100719', 0, -1, -1),
+(100720, 'MaterialsLag_100720', 'MaterialsLag_100720', 0, 0, 3, 0, 'MaterialsLag_100720', 0, -1, -1),
+(100721, 'FabricationLag_100721', 'FabricationLag_100721', 0, 0, 3, 0, 'FabricationLag_100721', 0, -1, -1),
+(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 0, 0, 3, 0, 'MobDemobInstallLag', 0, -1, -1),
+(100723, 'DesignDuration_100723', 'DesignDuration_100723', 0, 0, 3, 0, 'DesignDuration_100723', 0, -1, -1),
+(100724, 'EquipmentDuration_100724', 'EquipmentDuration_100724', 0, 0, 3, 0, 'EquipmentDuration_100724', 0, -1, -1),
+(100725, 'MaterialsDuration_100725', 'MaterialsDuration_100725', 0, 0, 3, 0, 'MaterialsDuration_100725', 0, -1, -1),
+(100726, 'FabricationDuration_100726', 'FabricationDuration_100726', 0, 0, 3, 0, 'FabricationDuration_100726', 0, -1, -1),
+(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 0, 0, 3, 0, 'FirstConversionMobDemobInstall', 0, -1, -1),
+(100728, 'DesignLag_100728', 'DesignLag_100728', 0, 0, 3, 0, 'DesignLag_100728', 0, -1, -1),
+(100729, 'EquipmentLag_100729', 'EquipmentLag_100729', 0, 0, 3, 0, 'EquipmentLag_100729', 0, -1, -1),
+(100730, 'MaterialsLag_100730', 'MaterialsLag_100730', 0, 0, 3, 0, 'MaterialsLag_100730', 0, -1, -1),
+(100731, 'FabricationLag_100731', 'FabricationLag_100731', 0, 0, 3, 0, 'FabricationLag_100731', 0, -1, -1),
+(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 0, 0, 3, 0, 'FirstConversionMobDemobInstallLag', 0, -1, -1),
+(123400, 'Column123400', 'Column123400', 13000, 4010, 3, 0, 'Column123400', 0, -1, -1);
+CREATE TABLE DataItem123400 (LookUpRowID INT, [DesignDuration_100713] DOUBLE, [EquipmentDuration_100714] DOUBLE, [MaterialsDuration_100715] DOUBLE, [FabricationDuration_100716] DOUBLE, [MobDemobInstall] DOUBLE, [DesignLag_100718] DOUBLE, [EquipmentLag_100719] DOUBLE, [MaterialsLag_100720] DOUBLE, [FabricationLag_100721] DOUBLE, [MobDemobInstallLag] DOUBLE, [DesignDuration_100723] DOUBLE, [EquipmentDuration_100724] DOUBLE, [MaterialsDuration_100725] DOUBLE, [FabricationDuration_100726] DOUBLE, [FirstConversionMobDemobInstall] DOUBLE, [DesignLag_100728] DOUBLE, [EquipmentLag_100729] DOUBLE, [MaterialsLag_100730] DOUBLE, [FabricationLag_100731] DOUBLE, [FirstConversionMobDemobInstallLag] DOUBLE, [Column123400] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DataItem123400 VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
+CREATE TABLE DataItem123600Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DataItem123600Meta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(100713, 'DesignDuration_100713', 'DesignDuration_100713', 0, 0, 3, 0, 'DesignDuration_100713', 0, -1, -1),
+(100714, 'EquipmentDuration_100714', 'EquipmentDuration_100714', 0, 0, 3, 0, 'EquipmentDuration_100714', 0, -1, -1),
+(100715, 'MaterialsDuration_100715', 'MaterialsDuration_100715', 0, 0, 3, 0, 'MaterialsDuration_100715', 0, -1, -1),
+(100716, 'FabricationDuration_100716', 'FabricationDuration_100716', 0, 0, 3, 0, 'FabricationDuration_100716', 0, -1, -1),
+(100717, 'MobDemobInstall', 'MobDemobInstall', 0, 0, 3, 0, 'MobDemobInstall', 0, -1, -1),
+(100718, 'DesignLag_100718', 'DesignLag_100718', 0, 0, 3, 0, 'DesignLag_100718', 0, -1, -1),
+(100719, 'EquipmentLag_100719', 'EquipmentLag_100719', 0, 0, 3, 0, 'EquipmentLag_100719', 0, -1, -1),
+(100720, 'MaterialsLag_100720', 'MaterialsLag_100720', 0, 0, 3, 0, 'MaterialsLag_100720', 0, -1, -1),
+(100721, 'FabricationLag_100721', 'FabricationLag_100721', 0, 0, 3, 0, 'FabricationLag_100721', 0, -1, -1),
+(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 0, 0, 3, 0, 'MobDemobInstallLag', 0, -1, -1),
+(100723, 'DesignDuration_100723', 'DesignDuration_100723', 0, 0, 3, 0, 'DesignDuration_100723', 0, -1, -1),
+(100724, 'EquipmentDuration_100724', 'EquipmentDuration_100724', 0, 0, 3, 0, 'EquipmentDuration_100724', 0, -1, -1),
+(100725, 'MaterialsDuration_100725', 'MaterialsDuration_100725', 0, 0, 3, 0, 'MaterialsDuration_100725', 0, -1, -1),
+(100726, 'FabricationDuration_100726', 'FabricationDuration_100726', 0, 0, 3, 0, 'FabricationDuration_100726', 0, -1, -1),
+(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 0, 0, 3, 0, 'FirstConversionMobDemobInstall', 0, -1, -1),
+(100728, 'DesignLag_100728', 'DesignLag_100728', 0, 0, 3, 0, 'DesignLag_100728', 0, -1, -1),
+(100729, 'EquipmentLag_100729', 'EquipmentLag_100729', 0, 0, 3, 0, 'EquipmentLag_100729', 0, -1, -1),
+(100730, 'MaterialsLag_100730', 'MaterialsLag_100730', 0, 0, 3, 0, 'MaterialsLag_100730', 0, -1, -1),
+(100731, 'FabricationLag_100731', 'FabricationLag_100731', 0, 0, 3, 0, 'FabricationLag_100731', 0, -1, -1),
+(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 0, 0, 3, 0, 'FirstConversionMobDemobInstallLag', 0, -1, -1),
+(123600, 'Column123600', 'Column123600', 0, 0, 3, 0, 'Column123600', 0, -1, -1);
+CREATE TABLE DataItem123600 (LookUpRowID INT, [DesignDuration_100713] DOUBLE, [EquipmentDuration_100714] DOUBLE, [MaterialsDuration_100715] DOUBLE, [FabricationDuration_100716] DOUBLE, [MobDemobInstall] DOUBLE, [DesignLag_100718] DOUBLE, [EquipmentLag_100719] DOUBLE, [MaterialsLag_100720] DOUBLE, [FabricationLag_100721] DOUBLE, [MobDemobInstallLag] DOUBLE, [DesignDuration_100723] DOUBLE, [EquipmentDuration_100724] DOUBLE, [MaterialsDuration_100725] DOUBLE, [FabricationDuration_100726] DOUBLE, [FirstConversionMobDemobInstall] DOUBLE, [DesignLag_100728] DOUBLE, [EquipmentLag_100729] DOUBLE, [MaterialsLag_100730] DOUBLE, [FabricationLag_100731] DOUBLE, [FirstConversionMobDemobInstallLag] DOUBLE, [Column123600] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DataItem123600 VALUES
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
+CREATE TABLE DataItem131000Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DataItem131000Meta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(131002, 'Column131002', 'Column131002', 0, 0, 3, 0, 'Column131002', 0, -1, -1),
+(131003, 'Column131003', 'Column131003', 0, 0, 3, 0, 'Column131003', 0, -1, -1),
+(131004, 'Column131004', 'Column131004', 0, 0, 3, 0, 'Column131004', 0, -1, -1);
+CREATE TABLE DataItem131000 (LookUpRowID INT, [Column131002] DOUBLE, [Column131003] DOUBLE, [Column131004] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DataItem131000 VALUES
+(1, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem300100Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem300100Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1346,6 +1411,25 @@ CREATE TABLE DataItem300500 (LookUpRowID INT, [diameterColumn_5030101] DOUBLE, [
 INSERT INTO DataItem300500 VALUES
 (1, 0, 0, 1, 0, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1000000, 1, 1000000, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DataItem30104700Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DataItem30104700Meta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(30104701, 'Column30104701', 'Column30104701', 1000, 1070, 3, 0, 'Column30104701', 0, -1, -1),
+(30104711, 'Column30104711', 'Column30104711', 0, 0, 3, 0, 'Column30104711', 0, -1, -1);
+CREATE TABLE DataItem30104700 (LookUpRowID INT, [Column30104701] DOUBLE, [Column30104711] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DataItem30104700 VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DataItem501670Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DataItem501670Meta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(503000, 'Column503000', 'Column503000', 0, 0, 3, 0, 'Column503000', 0, -1, -1),
+(503010, 'Column503010', 'Column503010', 0, 0, 3, 0, 'Column503010', 0, -1, -1),
+(503020, 'Column503020', 'Column503020', 0, 0, 3, 0, 'Column503020', 0, -1, -1);
+CREATE TABLE DataItem501670 (LookUpRowID INT, [Column503000] TEXT, [Column503010] TEXT, [Column503020] BIT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DataItem501670 VALUES
+(1, 'row1', 'row1', 1, 0, NULL, NULL, NULL),
+(2, 'row2', 'row2', 0, 0, NULL, NULL, NULL);
 CREATE TABLE DownloadLinePipeSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DownloadLinePipeSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1650,6 +1734,15 @@ CREATE TABLE ScheduleItem (LookUpRowID INT, [ScheduleItem] DOUBLE, [UD_On_Design
 INSERT INTO ScheduleItem VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SemiBuoyancyAidMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SemiBuoyancyAidMaxMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(300302, 'Column300302', 'Column300302', 0, 0, 3, 0, 'Column300302', 0, -1, -1),
+(300313, 'Column300313', 'Column300313', 0, 0, 3, 0, 'Column300313', 0, -1, -1);
+CREATE TABLE SemiBuoyancyAidMax (LookUpRowID INT, [Column300302] DOUBLE, [Column300313] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SemiBuoyancyAidMax VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE SubseaDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO SubseaDrillingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1826,8 +1919,8 @@ INSERT INTO TabPRControlCommPowerDemand VALUES
 CREATE TABLE TabPROilTransferPumpingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPROilTransferPumpingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(622450, 'kW', 'kW', 0, 0, 3, 0, 'kW', 0, -1, -1),
-(622452, 'm2', 'm2', 0, 0, 3, 0, 'm2', 0, -1, -1);
+(622450, 'kW', 'kW', 15000, 7010, 3, 0, 'kW', 0, -1, -1),
+(622452, 'm2', 'm2', 6000, 2000, 3, 0, 'm2', 0, -1, -1);
 CREATE TABLE TabPROilTransferPumping (LookUpRowID INT, [kW] DOUBLE, [m2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPROilTransferPumping VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -1950,10 +2043,10 @@ INSERT INTO TabTFSafety VALUES
 CREATE TABLE TabTXFlareWeightsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabTXFlareWeightsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030160, 'MIN_FLOW', 'MIN_FLOW', 0, 0, 3, 0, 'MIN_FLOW', 0, -1, -1),
-(5030161, 'VENT', 'VENT', 0, 0, 3, 0, 'VENT', 0, -1, -1),
-(5030162, 'TOWER', 'TOWER', 0, 0, 3, 0, 'TOWER', 0, -1, -1),
-(5030163, 'BOOM', 'BOOM', 0, 0, 3, 0, 'BOOM', 0, -1, -1);
+(5030160, 'MIN_FLOW', 'MIN_FLOW', 37000, 20130, 3, 0, 'MIN_FLOW', 0, -1, -1),
+(5030161, 'VENT', 'VENT', 13000, 4010, 3, 0, 'VENT', 0, -1, -1),
+(5030162, 'TOWER', 'TOWER', 13000, 4010, 3, 0, 'TOWER', 0, -1, -1),
+(5030163, 'BOOM', 'BOOM', 13000, 4010, 3, 0, 'BOOM', 0, -1, -1);
 CREATE TABLE TabTXFlareWeights (LookUpRowID INT, [MIN_FLOW] DOUBLE, [VENT] DOUBLE, [TOWER] DOUBLE, [BOOM] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabTXFlareWeights VALUES
 (1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
@@ -2775,8 +2868,8 @@ INSERT INTO tblWIFineFilterWeightsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100845, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0, 'CAPACITY', 0, -1, -1),
 (100846, 'WEIGHT_100846', 'WEIGHT_100846', 13000, 4010, 3, 0, 'WEIGHT_100846', 0, -1, -1),
-(100847, 'throughput', 'throughput', 0, 0, 3, 0, 'throughput', 0, -1, -1),
-(100848, 'weight_100848', 'weight_100848', 0, 0, 3, 0, 'weight_100848', 0, -1, -1);
+(100847, 'throughput', 'throughput', 35000, 17030, 3, 0, 'throughput', 0, -1, -1),
+(100848, 'weight_100848', 'weight_100848', 13000, 4010, 3, 0, 'weight_100848', 0, -1, -1);
 CREATE TABLE tblWIFineFilterWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100846] DOUBLE, [throughput] DOUBLE, [weight_100848] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblWIFineFilterWeights VALUES
 (1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
@@ -2786,11 +2879,11 @@ INSERT INTO tblWIVacuumDeaeratorWeightsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100841, 'CAPACITY', 'CAPACITY', 35000, 17030, 3, 0, 'CAPACITY', 0, -1, -1),
 (100842, 'WEIGHT_100842', 'WEIGHT_100842', 13000, 4010, 3, 0, 'WEIGHT_100842', 0, -1, -1),
-(100843, 'throughput', 'throughput', 0, 0, 3, 0, 'throughput', 0, -1, -1),
-(100844, 'weight_100844', 'weight_100844', 0, 0, 3, 0, 'weight_100844', 0, -1, -1);
+(100843, 'throughput', 'throughput', 35000, 17030, 3, 0, 'throughput', 0, -1, -1),
+(100844, 'weight_100844', 'weight_100844', 13000, 4010, 3, 0, 'weight_100844', 0, -1, -1);
 CREATE TABLE tblWIVacuumDeaeratorWeights (LookUpRowID INT, [CAPACITY] DOUBLE, [WEIGHT_100842] DOUBLE, [throughput] DOUBLE, [weight_100844] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE Overall (ContractingStrategyName TEXT, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT);
-INSERT INTO Overall VALUES ('Technical data', '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, 0);
+INSERT INTO Overall VALUES ('Technical data', '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, -1);

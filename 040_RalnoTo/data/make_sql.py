@@ -84,6 +84,10 @@ def unit(expr):
     m=re.match(r'^[\w\.]+\[\s*(?:"(\w+)"|(?:\w+\.)*(\w+))\s*\]$',expr.strip())  # read into a value: the unit category its definition gives
     if m: m=re.match(r'(\w+)',m.group(1) or m.group(2))
     if m and qvcat.get(m.group(1)) in firstunit: return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]])
+    m=re.match(r'^\(QUnitID\)\s*(\d+)$',expr.strip())  # a unit given by its number
+    if m and int(m.group(1)) in cat: return (cat[int(m.group(1))],int(m.group(1)))
+    m=re.match(r'^\w+\.(\w+)$',expr.strip())  # a unit constant of a class (Units.x, const QUnitID x = QUnitID.Y)
+    if m and m.group(1) in qconst: return unit('QUnitID.'+qconst[m.group(1)])
     return None
 # call sites
 calls='GetItem|GetItemAsBool|IsDataItemPresent|GetItemFromTable|GetItemTextFromTable|GetItemAsBooleanFromTable|GetMaxFromTable|GetMinFromTable|GetDictionaryList|GetList|GetIdList'
@@ -97,7 +101,7 @@ def args_at(s,i):
         if depth==1 and c==',': args.append(cur.strip()); cur=''
         elif depth>0: cur+=c
         i+=1
-    args.append(cur.strip()); return [re.sub(r'\s+',' ',a) for a in args]
+    args.append(cur.strip()); return [re.sub(r'(?<=\w)\s*\.\s*(?=[A-Za-z_])','.',re.sub(r'\s+',' ',a)) for a in args]  # a member name broken over lines joined again
 bynum=set()  # the names of items a call gives by their number
 def num_item(n):  # a data item given by its number: its DataItem name, else a name made of the number
     n=int(n); k=next((k for k,v in di.items() if v==n),None)
@@ -133,6 +137,7 @@ def col(a):
     if m and m.group(1) in enums and m.group(2) in enums[m.group(1)]: return (m.group(1),m.group(2),enums[m.group(1)][m.group(2)])
     return None
 def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a variable of the file holds
+    if re.match(r'^\d{4,}$',a): return [('DataItem','Column%s' % a,int(a))]  # a column given by its number
     c=col(a) or (('DataItem',a.split('.')[-1],extra[a]) if a in extra else None)  # or a data item's number standing for a column
     if c or s is None: return [c] if c else []
     m=re.match(r'^(?:\((\w+)\)\s*)?(\w+)$',a)
@@ -236,6 +241,10 @@ def expand(a,s,pos):  # arguments given by properties of the file (return x; or 
             out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
     return out
 srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
+qconst=collections.defaultdict(set)
+for x in srcs.values():
+    for k,v in re.findall(r'\bconst QUnitID (\w+) = (?:\w+\.)*QUnitID\.(\w+);',x): qconst[k].add(v)
+qconst={k:v.pop() for k,v in qconst.items() if len(v)==1}  # names given one unit only
 # DataItem properties (an adapter's or interface's): name -> the items their getters return, over all files
 diprops=collections.defaultdict(list)
 for s in srcs.values():
@@ -273,6 +282,9 @@ def items_at(x,s,pos):  # the data items an item argument names
             its=[y for y in re.findall(r'\b%s\s*=\s*DataItem\.(\w+)\s*;' % x,body) if y in di]
             its+=[num_item(y) for y in re.findall(r'\b%s\s*=\s*\(DataItem\)\s*(\d+)\s*;' % x,body)]
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
+            for y in re.findall(r'\b%s\s*=\s*((?:\w+\.)+\w+)\s*;' % x,body):  # an item of an id class under another name (TechDb.x): the one item of that name
+                ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
+                if len(ks)==1: its.append(ks[0])
             f2=re.search(r'\b%s\s*=\s*(\w+)\s*\(' % x,body)  # given by a method of the file: the items it returns
             h2=f2 and re.search(r'\b%s\s*\([^()]*\)\s*\{' % f2.group(1),s)
             if h2:
@@ -345,13 +357,13 @@ def main_table(tn,db,currency):
     if currency: out+=['ALTER TABLE %s ADD COLUMN %s;' % (x.split()[2],c) for x in list(out) if '(LookUpRowID INT' in x for c in ('UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME') if ' %s ' % c.split()[0] not in x]
     return out
 stamp="'2024-01-01 00:00:00'"
-def overall(cost):
+def overall(cost,name='Technical data'):  # a shipped technical database is a template named after its region (the name the country's default gives)
     if cost:
         return ["CREATE TABLE Overall (ContractingStrategyName TEXT, CurrencyName TEXT, CurrencySymbol TEXT, CurrencyConversion DOUBLE, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT, RegionID INT);",
                 "INSERT INTO Overall VALUES ('%s', 'US Dollar', 'USD', 1, %s, 'Questor', %s, 'Questor', '{00000000-0000-0000-0000-000000000001}', 8, 0, 0, -1, 1);" % (cost,stamp,stamp),
                 "CREATE TABLE OverallCostCentres (CostCentreID INT, FromCSName TEXT, FromCSFile TEXT, FromCSGUID TEXT, TemplateFile TEXT, TemplateName TEXT, ExchangeRate DOUBLE, CurrencyAbbr TEXT, FromCSRegionID INT);"]
     return ["CREATE TABLE Overall (ContractingStrategyName TEXT, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT);",
-            "INSERT INTO Overall VALUES ('Technical data', %s, 'Questor', %s, 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, 0);" % (stamp,stamp)]
+            "INSERT INTO Overall VALUES (%s, %s, 'Questor', %s, 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, -1);" % (q(name),stamp,stamp)]
 head='-- %s: %s, in plain SQL text,\n-- written by make_sql.py from the program\'s callers (each data item and table it looks up\n-- has a row with a plain value). The OleDb stand-in (stubs/OleDb) builds the SQLite database from\n-- this text the first time the program opens the file.\n'
 files={
  'TechGlobal':('glob','TechnicalData',None,'global technical database'),
@@ -362,6 +374,6 @@ files={
 }
 os.makedirs(OUT,exist_ok=True)
 for fn,(db,tn,cost,desc) in files.items():
-    parts=[head % (fn+'.sql',desc)]+main_table(tn,db,cost is not None)+overall(cost)
+    parts=[head % (fn+'.sql',desc)]+main_table(tn,db,cost is not None)+overall(cost,*[r for d,r in (('offtech','North Sea'),('ontech','North America')) if d==db])
     open(OUT+'/'+fn+'.sql','w').write('\n'.join(parts)+'\n')
 
