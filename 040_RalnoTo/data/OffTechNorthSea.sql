@@ -1948,8 +1948,8 @@ INSERT INTO TechnicalData VALUES
 (100994, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', NULL, 0, 0, 'tblWEPigLaunch', 0, 0, 0, 'TabOSWellpadEquipment.Equipment_Parameters.E_Prod_inlet_diameter', 0, -1, 0, NULL, NULL, NULL),
 (100997, 'tblRtf.MwC1c2c3c4c5', NULL, 0, 0, 'tblRtfInComposition', 0, 0, 0, 'tblRtf.MwC1c2c3c4c5', 0, -1, 0, NULL, NULL, NULL),
 (101001, 'TechDb.TransportDistanceRegional', 1, 1000, 1060, NULL, 0, 0, 0, 'TechDb.TransportDistanceRegional', 0, -1, 0, NULL, NULL, NULL),
-(101002, 'TechDb.DrillingRigCapabilities_JackUps', 1, 0, 0, NULL, 0, 0, 0, 'TechDb.DrillingRigCapabilities_JackUps', 0, -1, 0, NULL, NULL, NULL),
-(101003, 'TechDb.DrillingRigCapabilities_SemisDrillships', 1, 0, 0, NULL, 0, 0, 0, 'TechDb.DrillingRigCapabilities_SemisDrillships', 0, -1, 0, NULL, NULL, NULL),
+(101002, 'TechDb.DrillingRigCapabilities_JackUps', NULL, 0, 0, 'DrillingRigJackUps', 0, 0, 0, 'TechDb.DrillingRigCapabilities_JackUps', 0, -1, 0, NULL, NULL, NULL),
+(101003, 'TechDb.DrillingRigCapabilities_SemisDrillships', NULL, 0, 0, 'DrillingRigSemisDrillships', 0, 0, 0, 'TechDb.DrillingRigCapabilities_SemisDrillships', 0, -1, 0, NULL, NULL, NULL),
 (101011, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0, 0, 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg', 0, -1, 0, NULL, NULL, NULL),
 (101012, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 1, 19000, 10010, NULL, 0, 0, 0, 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg', 0, -1, 0, NULL, NULL, NULL),
 (101013, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 1, 17000, 8010, NULL, 0, 0, 0, 'TechnicalOnshoreGlobalOilProcessingNumberValues.WaterInletTempC', 0, -1, 0, NULL, NULL, NULL),
@@ -2290,6 +2290,22 @@ CREATE TABLE DrillingFacilities_CBMCUR_Drilling_PowerForWorkover (LookUpRowID IN
 INSERT INTO DrillingFacilities_CBMCUR_Drilling_PowerForWorkover VALUES
 (1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DrillingRigJackUpsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DrillingRigJackUpsMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(109201, 'MaxWellDepth', 'MaxWellDepth', 1000, 1000, 3, 0, 'MaxWellDepth', 0, -1, -1);
+CREATE TABLE DrillingRigJackUps (LookUpRowID INT, [MaxWellDepth] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DrillingRigJackUps VALUES
+(1, 1, 0, NULL, NULL, NULL),
+(2, 1, 0, NULL, NULL, NULL);
+CREATE TABLE DrillingRigSemisDrillshipsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO DrillingRigSemisDrillshipsMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(109203, 'MaxWellDepth', 'MaxWellDepth', 1000, 1000, 3, 0, 'MaxWellDepth', 0, -1, -1);
+CREATE TABLE DrillingRigSemisDrillships (LookUpRowID INT, [MaxWellDepth] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO DrillingRigSemisDrillships VALUES
+(1, 1, 0, NULL, NULL, NULL),
+(2, 1, 0, NULL, NULL, NULL);
 CREATE TABLE J5CutConStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO J5CutConStdMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

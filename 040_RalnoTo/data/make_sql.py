@@ -3,7 +3,7 @@
 # whose readers look it up, in the unit the callers ask for (the unit ids and categories come from the
 # core unit files). QUESTOR8ProjectDefaults.sql is written by hand. Run again with python3 when the
 # callers, the ids or the core units change.
-import re,glob,collections,os,xml.etree.ElementTree as ET
+import functools, re,glob,collections,os,xml.etree.ElementTree as ET
 SRC=os.path.normpath(os.path.join(os.path.dirname(os.path.abspath(__file__)),'../..'))
 OUT=SRC+'/040_RalnoTo/data'
 def read(f): return open(f,encoding='utf-8',errors='replace').read()
@@ -11,7 +11,7 @@ def read(f): return open(f,encoding='utf-8',errors='replace').read()
 di={m.group(1):int(m.group(2)) for m in re.finditer(r'^\s+([A-Za-z_]\w*) = (\d+),',read(SRC+'/040_RalnoTo/src/Questor/DataAccess/DataItem.cs'),re.M)}
 # enum members of part 040 (column ids), and of the user defined component's scheduling step table
 enums={}
-for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs')+[SRC+'/062_RalnoToQuestorDomainComponent/src/UserDefinedSchedule.cs']:
+for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs')+[SRC+'/062_RalnoToQuestorDomainComponent/src/UserDefinedSchedule.cs',SRC+'/013_RalnoToQuestorDomainComponent/src/DrillingRigCapabilityColumns.cs']:
     s=read(f)
     for m in re.finditer(r'public enum (\w+)\s*\{(.*?)\}',s,re.S):
         body=re.sub(r'//[^\n]*','',m.group(2)); body=re.sub(r'/\*.*?\*/','',body,flags=re.S)
@@ -110,6 +110,7 @@ def num_item(n):  # a data item given by its number: its DataItem name, else a n
 def item_of(a):
     x=re.sub(r'^\(DataItem\)\s*','',a)
     if x in extra: return x
+    if re.sub(r'^DataAccess\.','',x) in extra: return re.sub(r'^DataAccess\.','',x)  # an id class named with its namespace
     if re.match(r'^\d[\d_]*$',x): return num_item(x.replace('_',''))
     m=re.match(r'^(?:\(DataItem\)\s*)?(?:[\w\.]*\.)?DataItem\.(\w+)$',a)
     if m: return m.group(1) if m.group(1) in di else None
@@ -139,6 +140,10 @@ def col(a):
 def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a variable of the file holds
     if re.match(r'^\d{4,}$',a): return [('DataItem','Column%s' % a,int(a))]  # a column given by its number
     c=col(a) or (('DataItem',a.split('.')[-1],extra[a]) if a in extra else None)  # or a data item's number standing for a column
+    mask=re.match(r'^\(int\)\s*\(([\w\.\s|]+)\)$',a)  # members or-ed together (A | B): the member of the enum holding that id
+    if not c and mask and all(col(x.strip()) for x in mask.group(1).split('|')):
+        ms=[col(x.strip()) for x in mask.group(1).split('|')]; i=functools.reduce(lambda u,v:u|v,[x[2] for x in ms])
+        c=next(((ms[0][0],k,v) for k,v in enums[ms[0][0]].items() if v==i),None)
     if c or s is None: return [c] if c else []
     m=re.match(r'^(?:\((\w+)\)\s*)?(\w+)$',a)
     if not m or re.match(r'^\d',m.group(2)): return []

@@ -42,7 +42,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             item.AddData(EquipmentListColumn.Description, "Control package");
             item.AddData(EquipmentListColumn.ItemCount, 1);
-            item.AddData(EquipmentListColumn.Length, 100);
+            item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
             // Passes the stored Weight value itself, so the list shows whatever the calculation
             // last left there, including null.
@@ -149,7 +149,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             item.AddData(EquipmentListColumn.Description, "Hydraulic power unit");
             item.AddData(EquipmentListColumn.ItemCount, 1);
-            item.AddData(EquipmentListColumn.Length, 100);
+            item.AddData(EquipmentListColumn.CapacityPerItem_pct, 100);
 
             item.AddData(EquipmentListColumn.DryWeight, _qPropTE["Weight"]);
 

@@ -51,7 +51,7 @@ namespace RalnoTo.Questor.QuestorShared
             if (_qPropTE["Selected"].ToBoolean())
             {
                 int nrInlets = _qPropTE["NumberOfInlets"].ToInt();
-                double flow_m3_s = _qPropTE["WaterFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double flow_m3_s = _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
                 double designPressure_bar = _qPropTE["DesignPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
 
                 int numberOfManifolds = _qPropTE["NumberOfManifolds"].ToInt();

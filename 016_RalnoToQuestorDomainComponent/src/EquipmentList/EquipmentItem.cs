@@ -45,9 +45,9 @@ namespace RalnoTo.Questor.Domain.Component.EquipmentList
     public void AddData(EquipmentListColumn column, string value)
     {
       EquipmentItemValue val = EquipmentItemValue.Create(column, value);
-      // Dictionary.Add throws if this column already holds a value, so each column can be set only
-      // once.
-      _data.Add(column, val);
+      // A text given again replaces the earlier one: the processing lists rename the items their
+      // heat exchangers describe.
+      _data[column] = val;
     }
 
     /// <summary>
