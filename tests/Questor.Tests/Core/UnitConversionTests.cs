@@ -60,5 +60,51 @@ namespace Questor.Tests.Core
 
             Assert.Equal(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, flow.UnitID);
         }
+
+        // Values read or parsed in a unit of another core category, as the program's callers do:
+        // the unit stands in the value's category with the factor to its base.
+
+        [Fact]
+        public void AnOrdinaryPressureParsedInBarGaugeIsTheAbsolutePressureLessOneAtmosphere()
+        {
+            // As the oil processing concept sets a separator's operating pressure.
+            QValue pressure = Real(QUnitCategoryID.Pressure);
+
+            pressure.Parse(10.0, QUnitID.Design_pressure_Bar_gauge);
+
+            Assert.Equal(11.01325, pressure.ToDouble(QUnitID.Pressure_Bars_absolute), 9);
+            Assert.Equal(10.0, pressure.ToDouble(QUnitID.Design_pressure_Bar_gauge), 9);
+            Assert.Equal(11.01325e5 / 6894.757293168 - 101325 / 6894.757293168,
+                pressure.ToDouble(QUnitID.Design_pressure_Pounds_per_square_inch_gauge), 9);
+        }
+
+        [Fact]
+        public void APeakRateConvertsIntoTheDailyFlowUnitsOfTheProfileScreen()
+        {
+            // The production profile parses the peak rates in well peak flow units; the profile
+            // screen converts them into liquid volume and gas standard flow units.
+            QValue oil = Real(QUnitCategoryID.OilWellPeakFlowDaily);
+            oil.Parse(50.0, QUnitID.Oil_well_peak_flow_Thousands_of_barrels_per_day);
+
+            Assert.Equal(50000.0, CoreUnitDatabase.Convert(oil.QUnitCategory.ID, oil.QUnit.ID,
+                QUnitID.Liquid_volume_flow_Barrels_per_day, oil.ToDouble(oil.QUnit.ID)), 6);
+            Assert.Equal(1000.0, CoreUnitDatabase.Convert(QUnitCategoryID.GasWellPeakFlowDaily,
+                QUnitID.Gas_well_peak_flow_Millions_of_standard_cubic_feet_per_day,
+                QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day, 1.0), 9);
+        }
+
+        [Fact]
+        public void AVolumeFlowReadsInTheFlowUnitsOfItsCallers()
+        {
+            // LNG inlet capacity given in MMbbl/d, water injection flow read in MMscf/d.
+            QValue lng = Real(QUnitCategoryID.LNGFlowrate);
+            lng.Parse(1.0, QUnitID.Liquid_volume_flow_Million_barrels_per_day);
+            Assert.Equal(158987.294928, lng.ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day), 5);
+
+            QValue water = Real(QUnitCategoryID.LiquidVolumeFlow);
+            water.Parse(28316.846592, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            Assert.Equal(1.0, water.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 9);
+            Assert.Equal(28316.846592 * 997.95 / 24, water.ToDouble(QUnitID.Mass_flow_Kilograms_per_hour), 4);
+        }
     }
 }
