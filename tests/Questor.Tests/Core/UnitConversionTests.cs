@@ -96,7 +96,8 @@ namespace Questor.Tests.Core
         [Fact]
         public void AVolumeFlowReadsInTheFlowUnitsOfItsCallers()
         {
-            // LNG inlet capacity given in MMbbl/d, water injection flow read in MMscf/d.
+            // LNG inlet capacity given in MMbbl/d; water injection flow read in MMscf/d; a liquid
+            // flow limit read in an LNG unit.
             QValue lng = Real(QUnitCategoryID.LNGFlowrate);
             lng.Parse(1.0, QUnitID.Liquid_volume_flow_Million_barrels_per_day);
             Assert.Equal(158987.294928, lng.ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day), 5);
@@ -105,6 +106,7 @@ namespace Questor.Tests.Core
             water.Parse(28316.846592, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             Assert.Equal(1.0, water.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 9);
             Assert.Equal(28316.846592 * 997.95 / 24, water.ToDouble(QUnitID.Mass_flow_Kilograms_per_hour), 4);
+            Assert.Equal(28316.846592, water.ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day), 6);
         }
     }
 }
