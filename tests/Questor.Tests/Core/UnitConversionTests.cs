@@ -108,5 +108,18 @@ namespace Questor.Tests.Core
             Assert.Equal(28316.846592 * 997.95 / 24, water.ToDouble(QUnitID.Mass_flow_Kilograms_per_hour), 4);
             Assert.Equal(28316.846592, water.ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day), 6);
         }
+
+        [Fact]
+        public void AVolumeFlowKeptInAMassFlowValueReadsBackInOtherVolumeFlowUnits()
+        {
+            // The terminal's default inlet capacities and the vapouriser's compression flows.
+            QValue oil = Real(QUnitCategoryID.MassFlow);
+            oil.Parse(25.0, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            Assert.Equal(0.025, oil.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day), 12);
+
+            QValue gas = Real(QUnitCategoryID.MassFlow);
+            gas.Parse(1.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            Assert.Equal(28.316846592, gas.ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day), 9);
+        }
     }
 }
