@@ -36,6 +36,7 @@ namespace RalnoTo.Questor.Domain.Component
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
             _qPropTE[PropertyName.UmbilicalConnections].Parse(true);
             InitCostCalculations();
+            InitialiseSubProject();
         }
 
         /// <summary>
