@@ -408,16 +408,19 @@ namespace RalnoTo.Questor.Domain.Component
         public int NumberOfUmbilicalBundles => UmbilicalLengthKm > 0 ? 1 : 0;
 
         /// <summary>
-        /// Gets the bundle diameter: the control tubes packed hexagonally (packing density
-        /// pi / (2 * sqrt 3)), so the bundle area is the tube area over that density.
+        /// Gets the bundle diameter: the control and inhibitor tubes packed hexagonally (packing
+        /// density pi / (2 * sqrt 3)), so the core area is the tube area over that density, inside
+        /// a sheath of the umbilical's equivalent wall thickness (0.5 in, as the lay vessel takes it).
         /// </summary>
         public double UmbilicalBundlesDiameterIn
         {
             get
             {
-                double tubeArea = _qPropTE[PropertyName.ControlTubeNumber].ToInt() * ControlTubeSizeIn * ControlTubeSizeIn +
-                                  _qPropTE[PropertyName.ControlTubeNumber2].ToInt() * SecondaryControlTubeSizeIn * SecondaryControlTubeSizeIn;
-                return System.Math.Sqrt(tubeArea / (System.Math.PI / (2 * System.Math.Sqrt(3))));
+                double tubeArea = new[] { PropertyName.ControlTubeNumber, PropertyName.ControlTubeNumber2, PropertyName.InhibitorChemicalTubeNumber, PropertyName.InhibitorChemicalTubeNumber2 }
+                    .Zip(new[] { PropertyName.ControlTubeSize, PropertyName.ControlTubeSize2, PropertyName.InhibitorChemicalTubeSize, PropertyName.InhibitorChemicalTubeSize2 },
+                        (number, size) => _qPropTE[number].ToInt() * System.Math.Pow(_qPropTE[size].ToDouble(QUnitID.Length_Inches), 2))
+                    .Sum();
+                return System.Math.Sqrt(tubeArea / (System.Math.PI / (2 * System.Math.Sqrt(3)))) + 2 * 0.5;
             }
         }
 
@@ -628,11 +631,7 @@ namespace RalnoTo.Questor.Domain.Component
             length.Parse(Adapter.IsLinkATieback(this) ? Adapter.TieBackLengthKm : Adapter.InfieldFlowlineLengthKm, QUnitID.Length_Kilometres);
 
             CalculateWaterDepths();
-
-            if (UmbilicalConnections)
-            {
-                _qPropTE[PropertyName.UmbilicalLength].Parse(FlowlineLengthKm, QUnitID.Length_Kilometres);
-            }
+            CalculateUmbilicals();
         }
 
         private void CalculateWaterDepths()
