@@ -1400,7 +1400,7 @@ INSERT INTO TechnicalData VALUES
 (2629, 'WaterInjectionChangePerProductionFluidRatio', 1, 0, 0, NULL, 0, 0, 0, 'WaterInjectionChangePerProductionFluidRatio', 0, -1, 0, NULL, NULL, NULL),
 (2630, 'LineDropTemperature', 1, 0, 0, NULL, 0, 0, 0, 'LineDropTemperature', 0, -1, 0, NULL, NULL, NULL),
 (2631, 'Pipeline_exit_press', 1, 0, 0, NULL, 0, 0, 0, 'Pipeline_exit_press', 0, -1, 0, NULL, NULL, NULL),
-(2632, 'SubseaHippsStructureWeight', 1, 0, 0, NULL, 0, 0, 0, 'SubseaHippsStructureWeight', 0, -1, 0, NULL, NULL, NULL),
+(2632, 'SubseaHippsStructureWeight', 1, 13000, 4010, NULL, 0, 0, 0, 'SubseaHippsStructureWeight', 0, -1, 0, NULL, NULL, NULL),
 (2634, 'CostDatabaseLookupTableHippsPressureColumn', 1, 0, 0, NULL, 0, 0, 0, 'CostDatabaseLookupTableHippsPressureColumn', 0, -1, 0, NULL, NULL, NULL),
 (2635, 'CostDatabaseLookupTableHippsUnitRateColumn', 1, 0, 0, NULL, 0, 0, 0, 'CostDatabaseLookupTableHippsUnitRateColumn', 0, -1, 0, NULL, NULL, NULL),
 (2636, 'SubseaMultiphasePumpEfficiencyTable', NULL, 0, 0, 'TabSSMPPEfficiency', 0, 0, 0, 'SubseaMultiphasePumpEfficiencyTable', 0, -1, 0, NULL, NULL, NULL),
@@ -2498,12 +2498,12 @@ INSERT INTO J5FrameSplitStd VALUES
 CREATE TABLE LookupTableMainStructureWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO LookupTableMainStructureWeightMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 0, 0, 3, 0, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 0, -1, -1),
-(1101, 'LookupTableFrameTrawlPilesWeightColumn', 'LookupTableFrameTrawlPilesWeightColumn', 0, 0, 3, 0, 'LookupTableFrameTrawlPilesWeightColumn', 0, -1, -1),
-(1102, 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 0, 0, 3, 0, 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 0, -1, -1),
+(1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 13000, 4010, 3, 0, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 0, -1, -1),
+(1101, 'LookupTableFrameTrawlPilesWeightColumn', 'LookupTableFrameTrawlPilesWeightColumn', 13000, 4010, 3, 0, 'LookupTableFrameTrawlPilesWeightColumn', 0, -1, -1),
+(1102, 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 13000, 4010, 3, 0, 'LookupTableGoodSoilConditionFrameRootPilesWeightColumn', 0, -1, -1),
 (1104, 'LookupTableNumberOfTerminationsColumn', 'LookupTableNumberOfTerminationsColumn', 0, 0, 3, 0, 'LookupTableNumberOfTerminationsColumn', 0, -1, -1),
-(1105, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 0, 0, 3, 0, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 0, -1, -1),
-(1106, 'LookupTableWeightColumn', 'LookupTableWeightColumn', 0, 0, 3, 0, 'LookupTableWeightColumn', 0, -1, -1);
+(1105, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 13000, 4010, 3, 0, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 0, -1, -1),
+(1106, 'LookupTableWeightColumn', 'LookupTableWeightColumn', 13000, 4010, 3, 0, 'LookupTableWeightColumn', 0, -1, -1);
 CREATE TABLE LookupTableMainStructureWeight (LookUpRowID INT, [LookupTableAverageSoilConditionFrameRootPilesWeightColumn] DOUBLE, [LookupTableFrameTrawlPilesWeightColumn] DOUBLE, [LookupTableGoodSoilConditionFrameRootPilesWeightColumn] DOUBLE, [LookupTableNumberOfTerminationsColumn] DOUBLE, [LookupTablePoorSoilConditionFrameRootPilesWeightColumn] DOUBLE, [LookupTableWeightColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO LookupTableMainStructureWeight VALUES
 (1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),

@@ -177,6 +177,7 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     hd=heads(s,pos)
     if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*\b%s\b' % hd[-1].group(1),s)  # or with this method
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
+    if not cv and hd: us=[u for x in srcs.values() for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % hd[-1].group(1),x)]  # a quantity whose callers give its unit
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else None
 def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch case names (case ("X"): ... GetItem(i, unitParam)): that line's category
@@ -212,7 +213,7 @@ def one_call(it,a,name,m,s=None,pos=None):
         mc=(cols_of(a[2],s) or [None])[0] if len(a)>2 else None
         rest=a[3:]
         su=None; ru=None
-        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2])
+        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos)
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
