@@ -891,13 +891,13 @@ INSERT INTO CostData VALUES
 (2233, 'SteelConstruction_ProductivityFactorsMountains', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_ProductivityFactorsMountains', 0, -1, 0, NULL, NULL, NULL),
 (2234, 'SteelConstruction_ProductivityFactorsSwamp', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_ProductivityFactorsSwamp', 0, -1, 0, NULL, NULL, NULL),
 (2235, 'SteelConstruction_ProductivityFactorsUrban', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_ProductivityFactorsUrban', 0, -1, 0, NULL, NULL, NULL),
-(2236, 'SteelConstruction_TerrainFactorArcticTundra', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorArcticTundra', 0, -1, 0, NULL, NULL, NULL),
-(2237, 'SteelConstruction_TerrainFactorDesert', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorDesert', 0, -1, 0, NULL, NULL, NULL),
-(2238, 'SteelConstruction_TerrainFactorGrassland', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorGrassland', 0, -1, 0, NULL, NULL, NULL),
-(2239, 'SteelConstruction_TerrainFactorJungle', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorJungle', 0, -1, 0, NULL, NULL, NULL),
-(2240, 'SteelConstruction_TerrainFactorMountains', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorMountains', 0, -1, 0, NULL, NULL, NULL),
-(2241, 'SteelConstruction_TerrainFactorSwamp', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorSwamp', 0, -1, 0, NULL, NULL, NULL),
-(2242, 'SteelConstruction_TerrainFactorUrban', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorUrban', 0, -1, 0, NULL, NULL, NULL),
+(2236, 'SteelConstruction_TerrainFactorArcticTundra', NULL, 0, 0, 'SteelConstruction_TerrainFactorArcticTundra', 0, 0, 0, 'SteelConstruction_TerrainFactorArcticTundra', 0, -1, 0, NULL, NULL, NULL),
+(2237, 'SteelConstruction_TerrainFactorDesert', NULL, 0, 0, 'SteelConstruction_TerrainFactorDesert', 0, 0, 0, 'SteelConstruction_TerrainFactorDesert', 0, -1, 0, NULL, NULL, NULL),
+(2238, 'SteelConstruction_TerrainFactorGrassland', NULL, 0, 0, 'SteelConstruction_TerrainFactorGrassland', 0, 0, 0, 'SteelConstruction_TerrainFactorGrassland', 0, -1, 0, NULL, NULL, NULL),
+(2239, 'SteelConstruction_TerrainFactorJungle', NULL, 0, 0, 'SteelConstruction_TerrainFactorJungle', 0, 0, 0, 'SteelConstruction_TerrainFactorJungle', 0, -1, 0, NULL, NULL, NULL),
+(2240, 'SteelConstruction_TerrainFactorMountains', NULL, 0, 0, 'SteelConstruction_TerrainFactorMountains', 0, 0, 0, 'SteelConstruction_TerrainFactorMountains', 0, -1, 0, NULL, NULL, NULL),
+(2241, 'SteelConstruction_TerrainFactorSwamp', NULL, 0, 0, 'SteelConstruction_TerrainFactorSwamp', 0, 0, 0, 'SteelConstruction_TerrainFactorSwamp', 0, -1, 0, NULL, NULL, NULL),
+(2242, 'SteelConstruction_TerrainFactorUrban', NULL, 0, 0, 'SteelConstruction_TerrainFactorUrban', 0, 0, 0, 'SteelConstruction_TerrainFactorUrban', 0, -1, 0, NULL, NULL, NULL),
 (2243, 'SteelOffshoreCost', 1, 13000, 4010, NULL, 0, 0, 0, 'SteelOffshoreCost', 0, -1, 0, NULL, NULL, NULL),
 (2244, 'SteelOnshoreCost', 1, 13000, 4010, NULL, 0, 0, 0, 'SteelOnshoreCost', 0, -1, 0, NULL, NULL, NULL),
 (2251, 'StructTopsidesCurrencyMultiplier', 1, 0, 0, NULL, 0, 0, 0, 'StructTopsidesCurrencyMultiplier', 0, -1, 0, NULL, NULL, NULL),
@@ -1690,6 +1690,69 @@ INSERT INTO RiserSystemCostUnitRateCostVsRisersXMeta VALUES
 (2072, 'RiserSystemCostUnitRateCostVsRisersZ', 'RiserSystemCostUnitRateCostVsRisersZ', 0, 0, 3, 0, 'RiserSystemCostUnitRateCostVsRisersZ', 0, -1, -1);
 CREATE TABLE RiserSystemCostUnitRateCostVsRisersX (LookUpRowID INT, [RiserSystemCostUnitRateCostVsRisersY] DOUBLE, [RiserSystemCostUnitRateCostVsRisersZ] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO RiserSystemCostUnitRateCostVsRisersX VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorArcticTundraMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorArcticTundraMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100701, 'Column25100701', 'Column25100701', 1000, 1070, 3, 0, 'Column25100701', 0, -1, -1),
+(25100731, 'Column25100731', 'Column25100731', 48000, 27010, 3, 0, 'Column25100731', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorArcticTundra (LookUpRowID INT, [Column25100701] DOUBLE, [Column25100731] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorArcticTundra VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorDesertMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorDesertMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100301, 'Column25100301', 'Column25100301', 1000, 1070, 3, 0, 'Column25100301', 0, -1, -1),
+(25100331, 'Column25100331', 'Column25100331', 48000, 27010, 3, 0, 'Column25100331', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorDesert (LookUpRowID INT, [Column25100301] DOUBLE, [Column25100331] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorDesert VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorGrasslandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorGrasslandMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100201, 'Column25100201', 'Column25100201', 1000, 1070, 3, 0, 'Column25100201', 0, -1, -1),
+(25100231, 'Column25100231', 'Column25100231', 48000, 27010, 3, 0, 'Column25100231', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorGrassland (LookUpRowID INT, [Column25100201] DOUBLE, [Column25100231] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorGrassland VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorJungleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorJungleMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100501, 'Column25100501', 'Column25100501', 1000, 1070, 3, 0, 'Column25100501', 0, -1, -1),
+(25100531, 'Column25100531', 'Column25100531', 48000, 27010, 3, 0, 'Column25100531', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorJungle (LookUpRowID INT, [Column25100501] DOUBLE, [Column25100531] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorJungle VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorMountainsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorMountainsMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100601, 'Column25100601', 'Column25100601', 1000, 1070, 3, 0, 'Column25100601', 0, -1, -1),
+(25100631, 'Column25100631', 'Column25100631', 48000, 27010, 3, 0, 'Column25100631', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorMountains (LookUpRowID INT, [Column25100601] DOUBLE, [Column25100631] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorMountains VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorSwampMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorSwampMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100401, 'Column25100401', 'Column25100401', 1000, 1070, 3, 0, 'Column25100401', 0, -1, -1),
+(25100431, 'Column25100431', 'Column25100431', 48000, 27010, 3, 0, 'Column25100431', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorSwamp (LookUpRowID INT, [Column25100401] DOUBLE, [Column25100431] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorSwamp VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorUrbanMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorUrbanMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100801, 'Column25100801', 'Column25100801', 1000, 1070, 3, 0, 'Column25100801', 0, -1, -1),
+(25100831, 'Column25100831', 'Column25100831', 48000, 27010, 3, 0, 'Column25100831', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorUrban (LookUpRowID INT, [Column25100801] DOUBLE, [Column25100831] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorUrban VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabConnectorsCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);

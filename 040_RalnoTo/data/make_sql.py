@@ -321,6 +321,13 @@ for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultVal
     if re.match(r'^Decom\w*(Scrap|Detail)',n): items[n]['kind']='bool'
 for x in re.findall(r'\bitem = \(DataItem\)(\d+);',read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')):  # crossing intervals, read in the unit of the line's length (km)
     items[num_item(x)]['unit']=unit('QUnitID.Length_Kilometres')
+s_=read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')
+for m in pat.finditer(s_):  # terrain factor tables, given by the construction args' dictionaries keyed by terrain: a lookup a terrain
+    a=args_at(s_,m.end())
+    if not a or a[0]!='args.TerrainTableDataItem': continue
+    ar=read(SRC+'/030_RalnoToQuestorOnshore/src/%s.cs' % re.findall(r'(\w+TerrainFactorArgs) args = new',s_[:m.start()])[-1])
+    d={k:dict(re.findall(r'\{TerrainType\.(\w+), (?:DataItem\.)?(\w+)\}',re.search(r'\b%ss = new[^;]*' % k,ar).group(0))) for k in ('TerrainTableDataItem','TerrainSizeEnum','TerrainFactorEnum')}
+    for t_,it in d['TerrainTableDataItem'].items(): one_call(it,[it,a[1],d['TerrainSizeEnum'][t_]]+a[3:4]+[d['TerrainFactorEnum'][t_]]+a[5:],m.group(2),m,s_)
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
