@@ -1433,10 +1433,10 @@ INSERT INTO DataItem501670 VALUES
 CREATE TABLE DownloadLinePipeSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DownloadLinePipeSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030160, 'equationId1', 'equationId1', 0, 0, 3, 0, 'equationId1', 0, -1, -1),
-(5030161, 'equationId2_5030161', 'equationId2_5030161', 0, 0, 3, 0, 'equationId2_5030161', 0, -1, -1),
-(5030169, 'equationId2_5030169', 'equationId2_5030169', 0, 0, 3, 0, 'equationId2_5030169', 0, -1, -1);
-CREATE TABLE DownloadLinePipeSize (LookUpRowID INT, [equationId1] DOUBLE, [equationId2_5030161] DOUBLE, [equationId2_5030169] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(5030160, 'Column5030160', 'Column5030160', 1000, 1070, 3, 0, 'Column5030160', 0, -1, -1),
+(5030161, 'Column5030161', 'Column5030161', 1000, 1020, 3, 0, 'Column5030161', 0, -1, -1),
+(5030169, 'equationId2', 'equationId2', 0, 0, 3, 0, 'equationId2', 0, -1, -1);
+CREATE TABLE DownloadLinePipeSize (LookUpRowID INT, [Column5030160] DOUBLE, [Column5030161] DOUBLE, [equationId2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DownloadLinePipeSize VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1, 0, NULL, NULL, NULL);

@@ -271,6 +271,7 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         if len(wa)!=len(ps): continue
         sub=dict(zip(ps,wa))
         b=[re.sub(r'^(\(\w+\)\s*)?(\w+)(?=$|\.)',lambda x:(x.group(1) or '')+sub.get(x.group(2),x.group(2)),y) for y in a]
+        b=[(re.findall(r'\b%s\s*=\s*(\d{4,})\s*;' % y,s[hd[-1].start():pos]) or [y])[0] if re.match(r'^\w+$',y) and y not in ps else y for y in b]  # a column the wrapper holds in a local: its number
         its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
         for it in its: one_call(it,b,name,m,s2,w.start())
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
