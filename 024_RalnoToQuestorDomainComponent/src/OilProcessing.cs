@@ -175,7 +175,7 @@ namespace RalnoTo.Questor.Domain.Component
             this._qPropTE.CreateProperty("CoolingArea", QValueType.Real, QUnitCategoryID.AreaMedium);
             this._qPropTE.CreateProperty("DehydrationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
             this._qPropTE.CreateProperty("DehyTankageArea", QValueType.Real, QUnitCategoryID.AreaMedium);
-            this._qPropTE.CreateProperty("DehyTankageVolume", QValueType.Real, QUnitCategoryID.LiquidVolume);
+            this._qPropTE.CreateProperty("DehyTankageVolume", QValueType.Real, QUnitCategoryID.VolumeTank);
             this._qPropTE.CreateProperty("DesalterArea", QValueType.Real, QUnitCategoryID.AreaMedium);
             this._qPropTE.CreateProperty("CoolerDuty", QValueType.Real, QUnitCategoryID.PowerLarge);
             this._qPropTE.CreateProperty("HeaterDuty", QValueType.Real, QUnitCategoryID.PowerLarge);
