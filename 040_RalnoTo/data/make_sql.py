@@ -110,6 +110,7 @@ def num_item(n):  # a data item given by its number: its DataItem name, else a n
 def item_of(a):
     x=re.sub(r'^\(DataItem\)\s*','',a)
     if x in extra: return x
+    if x in dconst and len(dconst[x])==1: return next(iter(dconst[x]))  # a DataItem constant of a class in a component file (Costing.X = DataItem.Y)
     if re.match(r'^\d[\d_]*$',x): return num_item(x.replace('_',''))
     m=re.match(r'^(?:\(DataItem\)\s*)?(?:[\w\.]*\.)?DataItem\.(\w+)$',a)
     if m: return m.group(1) if m.group(1) in di else None
@@ -241,6 +242,9 @@ def expand(a,s,pos):  # arguments given by properties of the file (return x; or 
             out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
     return out
 srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
+dconst=collections.defaultdict(set)
+for x in srcs.values():
+    for c,b in re.findall(r'\bclass (\w+)\s*\{((?:\s*(?://[^\n]*|public const DataItem \w+ = DataItem\.\w+;))+)',x): [dconst[c+'.'+k].add(v) for k,v in re.findall(r'const DataItem (\w+) = DataItem\.(\w+);',b) if v in di]
 qconst=collections.defaultdict(set)
 for x in srcs.values():
     for k,v in re.findall(r'\bconst QUnitID (\w+) = (?:\w+\.)*QUnitID\.(\w+);',x): qconst[k].add(v)
