@@ -4,8 +4,8 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize {
     /// The values are the options stored in the line's PipelinePressureLocked property.
     /// </summary>
     public enum PipelinePressureLocked {
-        Inlet = 0,
-        Outlet = 1,
+        Inlet = 1,
+        Outlet = 2,
 
         InletPressureLocked = Inlet,
         OutletPressureLocked = Outlet
