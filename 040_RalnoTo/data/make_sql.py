@@ -111,6 +111,7 @@ def item_of(a):
     x=re.sub(r'^\(DataItem\)\s*','',a)
     if x in extra: return x
     if re.sub(r'^DataAccess\.','',x) in extra: return re.sub(r'^DataAccess\.','',x)  # an id class named with its namespace
+    if x in dconst and len(dconst[x])==1: return next(iter(dconst[x]))  # a DataItem constant of a class in a component file (Costing.X = DataItem.Y)
     if re.match(r'^\d[\d_]*$',x): return num_item(x.replace('_',''))
     m=re.match(r'^(?:\(DataItem\)\s*)?(?:[\w\.]*\.)?DataItem\.(\w+)$',a)
     if m: return m.group(1) if m.group(1) in di else None
@@ -247,6 +248,9 @@ def expand(a,s,pos):  # arguments given by properties of the file (return x; or 
             out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
     return out
 srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
+dconst=collections.defaultdict(set)
+for x in srcs.values():
+    for c,b in re.findall(r'\bclass (\w+)\s*\{((?:\s*(?://[^\n]*|public const DataItem \w+ = DataItem\.\w+;))+)',x): [dconst[c+'.'+k].add(v) for k,v in re.findall(r'const DataItem (\w+) = DataItem\.(\w+);',b) if v in di]
 qconst=collections.defaultdict(set)
 for x in srcs.values():
     for k,v in re.findall(r'\bconst QUnitID (\w+) = (?:\w+\.)*QUnitID\.(\w+);',x): qconst[k].add(v)
@@ -277,6 +281,7 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         if len(wa)!=len(ps): continue
         sub=dict(zip(ps,wa))
         b=[re.sub(r'^(\(\w+\)\s*)?(\w+)(?=$|\.)',lambda x:(x.group(1) or '')+sub.get(x.group(2),x.group(2)),y) for y in a]
+        b=[(re.findall(r'\b%s\s*=\s*(\d{4,})\s*;' % y,s[hd[-1].start():pos]) or [y])[0] if re.match(r'^\w+$',y) and y not in ps else y for y in b]  # a column the wrapper holds in a local: its number
         its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
         for it in its: one_call(it,b,name,m,s2,w.start())
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
@@ -327,6 +332,13 @@ for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultVal
     if re.match(r'^Decom\w*(Scrap|Detail)',n): items[n]['kind']='bool'
 for x in re.findall(r'\bitem = \(DataItem\)(\d+);',read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')):  # crossing intervals, read in the unit of the line's length (km)
     items[num_item(x)]['unit']=unit('QUnitID.Length_Kilometres')
+s_=read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')
+for m in pat.finditer(s_):  # terrain factor tables, given by the construction args' dictionaries keyed by terrain: a lookup a terrain
+    a=args_at(s_,m.end())
+    if not a or a[0]!='args.TerrainTableDataItem': continue
+    ar=read(SRC+'/030_RalnoToQuestorOnshore/src/%s.cs' % re.findall(r'(\w+TerrainFactorArgs) args = new',s_[:m.start()])[-1])
+    d={k:dict(re.findall(r'\{TerrainType\.(\w+), (?:DataItem\.)?(\w+)\}',re.search(r'\b%ss = new[^;]*' % k,ar).group(0))) for k in ('TerrainTableDataItem','TerrainSizeEnum','TerrainFactorEnum')}
+    for t_,it in d['TerrainTableDataItem'].items(): one_call(it,[it,a[1],d['TerrainSizeEnum'][t_]]+a[3:4]+[d['TerrainFactorEnum'][t_]]+a[5:],m.group(2),m,s_)
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
