@@ -3689,7 +3689,3 @@ INSERT INTO tblWIVacuumDeaeratorWeights VALUES
 (2, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE Overall (ContractingStrategyName TEXT, CreatedTime DATETIME, CreatedBy TEXT, LastModified DATETIME, LastModifiedBy TEXT, [GUID] TEXT, VersionMajor SMALLINT, VersionMinor SMALLINT, VersionRevision SMALLINT, IsTemplate BIT);
 INSERT INTO Overall VALUES ('North America', '2024-01-01 00:00:00', 'Questor', '2024-01-01 00:00:00', 'Questor', '{00000000-0000-0000-0000-000000000002}', 8, 0, 0, -1);
-ALTER TABLE TechnicalData ADD COLUMN CostCentreID INT DEFAULT 0;
-ALTER TABLE TechnicalData ADD COLUMN ComponentCentreID INT DEFAULT 0;
-ALTER TABLE TechnicalData ADD COLUMN DataTextReminder TEXT;
-ALTER TABLE TechnicalData ADD COLUMN ShowToUser BIT DEFAULT -1;

@@ -395,7 +395,5 @@ files={
 os.makedirs(OUT,exist_ok=True)
 for fn,(db,tn,cost,desc) in files.items():
     parts=[head % (fn+'.sql',desc)]+main_table(tn,db,cost is not None)+overall(cost,*[r for d,r in (('offtech','North Sea'),('ontech','North America')) if d==db])
-    # a project's technical database replaced from its properties is listed by the database editor's reader (054 QDBFile.LoadTables)
-    if db in ('offtech','ontech'): parts+=['ALTER TABLE %s ADD COLUMN %s;' % (tn,c) for c in ('CostCentreID INT DEFAULT 0','ComponentCentreID INT DEFAULT 0','DataTextReminder TEXT','ShowToUser BIT DEFAULT -1')]
     open(OUT+'/'+fn+'.sql','w').write('\n'.join(parts)+'\n')
 
