@@ -62,6 +62,8 @@ namespace RalnoTo.Questor.Domain.Component
             public const string PressureOut = "PressureOut";
             [QValueDefinition(Name = PipelinePressureLocked, HR = "Pressure locked", TypeRef = typeof(PipelinePressureLocked))]
             public const string PipelinePressureLocked = "PipelinePressureLocked";
+            [QValueDefinition(Name = UseExportPressures, HR = "Use export pressures", TypeID = QValueType.Boolean)]
+            public const string UseExportPressures = "UseExportPressures";
             [QValueDefinition(Name = InletElevationm, HR = "Inlet elevation", TypeID = QValueType.Real, Category = QUnitCategoryID.LengthMedium)]
             public const string InletElevationm = "InletElevationm";
             [QValueDefinition(Name = OutletElevationm, HR = "Outlet elevation", TypeID = QValueType.Real, Category = QUnitCategoryID.LengthMedium)]
@@ -168,6 +170,7 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[PropertyName.PressureIn].Parse(70d, QUnitID.Pressure_Bars_absolute);
             _qPropTE[PropertyName.PressureOut].Parse(40d, QUnitID.Pressure_Bars_absolute);
             _qPropTE[PropertyName.PipelinePressureLocked].Parse((int)PipelinePressureLocked.Inlet);
+            _qPropTE[PropertyName.UseExportPressures].Parse(false);
             _qPropTE[PropertyName.InletElevationm].Parse(0d, QUnitID.Length_Metres);
             _qPropTE[PropertyName.OutletElevationm].Parse(0d, QUnitID.Length_Metres);
             _qPropTE[PropertyName.Length].Parse(50d, QUnitID.Length_Kilometres);
