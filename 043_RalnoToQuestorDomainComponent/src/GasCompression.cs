@@ -2030,7 +2030,7 @@ namespace RalnoTo.Questor.Domain.Component
 				_qvalLength = _qPropTEerties.CreateProperty( "Length", QValueType.Real, QUnitCategoryID.LengthMedium );
 				_qvalHCLiquidFlowrate = _qPropTEerties.CreateProperty( "HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
 				_qvalWaterFlowrate = _qPropTEerties.CreateProperty( "WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
-				_qvalGasFlowrate = _qPropTEerties.CreateProperty( "GasFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
+				_qvalGasFlowrate = _qPropTEerties.CreateProperty( "GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow );
 				QValueEnumOption[] pipelineMaterials = PipelineMaterialList.EnumOptionArray( PipelineMaterialList.All() );
 				_qvalMaterial = _qPropTEerties.CreateProperty( "Material", pipelineMaterials );
 				_qvalTemperature = _qPropTEerties.CreateProperty( "PipelineTemperature", QValueType.Real, QUnitCategoryID.Temperature );
