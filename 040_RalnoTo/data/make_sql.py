@@ -255,6 +255,10 @@ for s in srcs.values():
     for pm in re.finditer(r'\bDataItem\s+(?:[\w\.]+\.)?(\w+)\s*(?:\{\s*get\s*\{\s*return\s+([^;]+);|=>\s*([^;]+);)',s):
         x=re.sub(r'\s+',' ',(pm.group(2) or pm.group(3)).strip()); c=re.match(r'^([^?]+)\?([^:]+):(.+)$',x)
         diprops[pm.group(1)]+=[y.strip() for y in (c.group(2),c.group(3))] if c else [x]
+for s in srcs.values():  # a DataItem property set from a dictionary of the file (X = Xs[key]): the dictionary's items
+    for x,d in re.findall(r'\b(\w+) = (\w+)\[\w+\];',s):
+        b=re.search(r'\b%s = new Dictionary<[^>]*DataItem>\s*\{(.*?)\};' % d,s,re.S)
+        if b and re.search(r'\bDataItem %s \{ get;' % x,s): diprops[x]+=['DataItem.'+y for y in re.findall(r'DataItem\.(\w+)',b.group(1))]
 wcache={}
 def wrapper_calls(w,s,private):  # calls of a wrapper method: in its file, and in every file when it is not private
     k=(w,id(s) if private else '*')
