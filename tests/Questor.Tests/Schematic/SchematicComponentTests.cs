@@ -84,5 +84,29 @@ namespace Questor.Tests.Schematic
 
             Assert.True(ten > one, one + " / " + ten);
         }
+
+        [Fact]
+        public void AWellpadGroupWithALongerFlowlineBundleTakesLongerToBuild()
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+            var group = (WellpadGroup)Place(ComponentType.ONSHOREWELL);
+            // The wellpad's flowline length changed as on the wellpad editor; the wellpad recalculated with its bundle.
+            var wellpad = group.Wellpads[0];
+            QValue length = ((IQTechnicalEngine)wellpad).Properties["FlowlineLength"];
+
+            length.IsLocked = true;
+            length.ForceParse(2.0, QUnitID.Length_Kilometres);
+            wellpad.CalculateMeOnly();
+            double shortDays = ((IComponentWellpadGroup)group).DefaultScheduleConstructionDays();
+            length.ForceParse(20.0, QUnitID.Length_Kilometres);
+            wellpad.CalculateMeOnly();
+            double longDays = ((IComponentWellpadGroup)group).DefaultScheduleConstructionDays();
+
+            Assert.True(shortDays > 0.0);
+            Assert.True(longDays > shortDays, shortDays + " / " + longDays);
+        }
     }
 }
