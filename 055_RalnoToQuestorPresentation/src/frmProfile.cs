@@ -2214,7 +2214,7 @@ namespace RalnoTo.Questor.Presentation
 			double oilDailyPeakRateConverted = CoreUnitDatabase.Convert(
 				_qpropFieldDevLevel.Items("OilPeakRate").QUnitCategory.ID,
 				_qpropFieldDevLevel.Items("OilPeakRate").QUnit.ID,
-				QUnitID.Liquid_volume_flow_Barrels_per_day,
+				QUnitID.Oil_well_peak_flow_Barrels_per_day,
 				1);
 			double oilAnnualProductionConverted = CoreUnitDatabase.Convert(
 				_qpropFieldDevLevel.Items("OilProfile").QUnitCategory.ID,
@@ -2240,7 +2240,7 @@ namespace RalnoTo.Questor.Presentation
 			double gasDailyPeakRateConverted = CoreUnitDatabase.Convert(
 				_qpropFieldDevLevel.Items("GasPeakRate").QUnitCategory.ID,
 				_qpropFieldDevLevel.Items("GasPeakRate").QUnit.ID,
-				QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day,
+				QUnitID.Gas_well_peak_flow_Thousands_of_standard_cubic_feet_per_day,
 				1);
 			// Both sides are in thousands of standard cubic feet, so the ratio is that of scf/d to scf.
 			double gasAnnualProductionConverted = CoreUnitDatabase.Convert(
@@ -2258,7 +2258,7 @@ namespace RalnoTo.Questor.Presentation
 			double waterDailyPeakRateConverted = CoreUnitDatabase.Convert(
 				_waterUnitCategoryDaily.ID,
 				_waterUnitDaily.ID,
-				QUnitID.Liquid_volume_flow_Barrels_per_day,
+				QUnitID.Oil_well_peak_flow_Barrels_per_day,
 				1);
 
 			double waterAnnualProductionConverted = CoreUnitDatabase.Convert(
@@ -2277,7 +2277,7 @@ namespace RalnoTo.Questor.Presentation
 			double grossLiquidsDailyPeakRateConverted = CoreUnitDatabase.Convert(
 				_grossLiquidsUnitCategoryDaily.ID,
 				_grossLiquidsUnitDaily.ID,
-				QUnitID.Liquid_volume_flow_Barrels_per_day,
+				QUnitID.Oil_well_peak_flow_Barrels_per_day,
 				1);
 
 			double grossLiquidsAnnualProductionConverted = CoreUnitDatabase.Convert(

@@ -119,6 +119,34 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
+        public void TheBatchExportWritesASavedProjectsWaterDepth()
+        {
+            // File > Export to Excel with no project open (BatchExportProjectsToExcel), on a file the program's save wrote.
+            DomainManager dm = DomainManager.Instance();
+            string dir = AppDomain.CurrentDomain.BaseDirectory, folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            dm.ResetDatabases();
+            dm.SetOffshoreCostDatabase(Path.Combine(dir, "CostData", "OffCostNorthSea.qfc"));
+            dm.SetOffshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OffTechNorthSea.qft"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                // A field in 123 m of water.
+                var project = new QFieldDevProject("Field", new ProductionProfileFactory().Create());
+                project.FieldDevProfile.Properties["WaterDepth"].Parse(123.0, QUnitID.Length_Metres);
+                string file = Path.Combine(folder, "Field.qpr");
+                dm.SaveProject(project, null, null, null, file, string.Empty, out _);
+                new BatchProjects(dm, folder, "qpr", "Projects|*.qpr").ProcessProjects(new[] { file }, folder);
+                using (var stream = File.OpenRead(Directory.GetFiles(folder, "*.xls").Single()))
+                using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+                    Assert.Contains(book.Worksheet("Project summary").CellsUsed(), c => c.DataType == ClosedXML.Excel.XLDataType.Number && c.GetDouble() == 123);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void ALibraryEntryAddedFromTheSheetCostsAnotherComponent()
         {
             // ShowCostSheet's lines after its licence line build the sheet through ComponentUIFactory.
