@@ -1433,9 +1433,9 @@ INSERT INTO DataItem501670 VALUES
 CREATE TABLE DownloadLinePipeSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DownloadLinePipeSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5030160, 'equationId1', 'equationId1', 0, 0, 3, 0, 'equationId1', 0, -1, -1),
-(5030161, 'equationId2_5030161', 'equationId2_5030161', 0, 0, 3, 0, 'equationId2_5030161', 0, -1, -1),
-(5030169, 'equationId2_5030169', 'equationId2_5030169', 0, 0, 3, 0, 'equationId2_5030169', 0, -1, -1);
+(5030160, 'equationId1', 'equationId1', 1000, 1070, 3, 0, 'equationId1', 0, -1, -1),
+(5030161, 'equationId2_5030161', 'equationId2_5030161', 1000, 1020, 3, 0, 'equationId2_5030161', 0, -1, -1),
+(5030169, 'equationId2_5030169', 'equationId2_5030169', 1000, 1020, 3, 0, 'equationId2_5030169', 0, -1, -1);
 CREATE TABLE DownloadLinePipeSize (LookUpRowID INT, [equationId1] DOUBLE, [equationId2_5030161] DOUBLE, [equationId2_5030169] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DownloadLinePipeSize VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),

@@ -186,7 +186,7 @@ def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch c
     return catdef.get(m.group(1)) if m else None
 def heads(s,pos):  # the method headers before pos (the last one holds pos)
     return [h for h in re.finditer(r'\b(\w+)\s*(?:<[^<>()]*>)?\s*\(([^()]*)\)\s*(?:where [^{]*)?(?:\{|=>)',s[:pos]) if h.group(1) not in ('if','for','foreach','while','switch','using','catch','lock')]
-def one_call(it,a,name,m,s=None,pos=None):
+def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped lookup itself
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
@@ -196,6 +196,11 @@ def one_call(it,a,name,m,s=None,pos=None):
         # table lookups
         e['kind']='table'
         cols=[(i,c) for i,x in enumerate(a[1:],1) for c in cols_of(x,s)]
+        if not cols and sc and e.get('table') and len(a)>=6:  # a wrapper's caller: the units it reads the wrapper's own match and return columns in
+            for x,u in ((a[2],unit(a[3])),(a[4],unit(a[5]))):
+                for c in cols_of(x,sc):
+                    old=tables[e['table']]['cols'].get(c[2])
+                    if old and old[2] is None and u: tables[e['table']]['cols'][c[2]]=(old[0],old[1],u)
         if not cols: return
         tname=cols[0][1][0]
         tname=it.split('.')[-1] if tname=='DataItem' else re.sub(r'Meta$','',tname)
@@ -273,7 +278,7 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         sub=dict(zip(ps,wa))
         b=[re.sub(r'^(\(\w+\)\s*)?(\w+)(?=$|\.)',lambda x:(x.group(1) or '')+sub.get(x.group(2),x.group(2)),y) for y in a]
         its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
-        for it in its: one_call(it,b,name,m,s2,w.start())
+        for it in its: one_call(it,b,name,m,s2,w.start(),s0 or s)
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
 def items_at(x,s,pos):  # the data items an item argument names
     its=[item_of(x)]
