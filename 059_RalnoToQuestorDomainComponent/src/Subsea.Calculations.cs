@@ -486,8 +486,8 @@ namespace RalnoTo.Questor.Domain.Component
 				projectManagementHours = designHours * ratio;
 			}
 
-			_qPropTE["Design"].Parse(Math.Round(designHours), QUnitID.Man_time_Man_hours);
-			_qPropTE["ProjMan"].Parse(Math.Round(projectManagementHours), QUnitID.Man_time_Man_hours);
+			_qPropTE["Design"].Parse(Math.Round(designHours));
+			_qPropTE["ProjMan"].Parse(Math.Round(projectManagementHours));
 		}
 
 		#endregion
