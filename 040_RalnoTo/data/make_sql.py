@@ -173,11 +173,12 @@ def qv_unit(a,s):  # the unit of a value the file makes in a unit category (x = 
     return catdef.get(m.group(1)) if m else None
 def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity is given in (x.RequiredUnit)
     if not re.match(r'^\w+\.RequiredUnit$',a): return None
-    cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
+    cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
     hd=heads(s,pos)
     if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*\b%s\b' % hd[-1].group(1),s)  # or with this method
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
-    if not cv and hd: us=[u for x in srcs.values() for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % hd[-1].group(1),x)]  # a quantity whose callers give its unit
+    qm=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,\s*(\w+)\s*\)' % re.escape(cv[-1]),s) if cv else [hd[-1].group(1)] if hd else []
+    if not us: us=[u for x in srcs.values() for n in qm for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % n,x)]  # a quantity (its method) whose callers give its unit
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else None
 def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch case names (case ("X"): ... GetItem(i, unitParam)): that line's category
