@@ -162,6 +162,8 @@ namespace RalnoTo.Questor.Domain.Concept
 			if (_fieldLevelProperties["ProductionFacilityRequired"].ToBoolean())
 			{
 				productionFacility = CreateComponent(ComponentType.ONSHOREPRODFAC, 1);
+				// The concept's facility processes the production: the schematic draws it (and links the wellpads to it) by this flag.
+				((IQTechnicalEngine)productionFacility).Properties["FunctionProduction"].Parse(true);
 			}
 
 			QFieldDevComponent terminal = null;
