@@ -553,13 +553,13 @@ INSERT INTO TechnicalData VALUES
 (1417, 'PhysicalProperties', NULL, 0, 0, 'PhysicalProperties', 0, 0, 0, 'PhysicalProperties', 0, -1, 0, NULL, NULL, NULL),
 (1418, 'Pickup4WDFuelConsumption', 1, 107000, 74000, NULL, 0, 0, 0, 'Pickup4WDFuelConsumption', 0, -1, 0, NULL, NULL, NULL),
 (1431, 'PilotMultilateralSurfaceMill', 1, 22000, 6030, NULL, 0, 0, 0, 'PilotMultilateralSurfaceMill', 0, -1, 0, NULL, NULL, NULL),
-(1437, 'PipelineBuriedBlastRock', 1, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedBlastRock', 0, -1, 0, NULL, NULL, NULL),
-(1438, 'PipelineBuriedImprovedAreasCountryside', 1, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedImprovedAreasCountryside', 0, -1, 0, NULL, NULL, NULL),
-(1439, 'PipelineBuriedImprovedAreasUrban', 1, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedImprovedAreasUrban', 0, -1, 0, NULL, NULL, NULL),
-(1440, 'PipelineBuriedNormalUseClayNotRockyGeoTechLow', 1, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedNormalUseClayNotRockyGeoTechLow', 0, -1, 0, NULL, NULL, NULL),
-(1441, 'PipelineBuriedNormalUseClearRockyAreaGeoTechHigh', 1, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedNormalUseClearRockyAreaGeoTechHigh', 0, -1, 0, NULL, NULL, NULL),
-(1442, 'PipelineBuriedNormalUseSandySandstoneUnstableRock', 1, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedNormalUseSandySandstoneUnstableRock', 0, -1, 0, NULL, NULL, NULL),
-(1443, 'PipelineBuriedVeryMushySwampyCultivated', 1, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedVeryMushySwampyCultivated', 0, -1, 0, NULL, NULL, NULL),
+(1437, 'PipelineBuriedBlastRock', 0, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedBlastRock', 0, -1, 0, NULL, NULL, NULL),
+(1438, 'PipelineBuriedImprovedAreasCountryside', 0, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedImprovedAreasCountryside', 0, -1, 0, NULL, NULL, NULL),
+(1439, 'PipelineBuriedImprovedAreasUrban', 0, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedImprovedAreasUrban', 0, -1, 0, NULL, NULL, NULL),
+(1440, 'PipelineBuriedNormalUseClayNotRockyGeoTechLow', 0, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedNormalUseClayNotRockyGeoTechLow', 0, -1, 0, NULL, NULL, NULL),
+(1441, 'PipelineBuriedNormalUseClearRockyAreaGeoTechHigh', 0, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedNormalUseClearRockyAreaGeoTechHigh', 0, -1, 0, NULL, NULL, NULL),
+(1442, 'PipelineBuriedNormalUseSandySandstoneUnstableRock', 0, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedNormalUseSandySandstoneUnstableRock', 0, -1, 0, NULL, NULL, NULL),
+(1443, 'PipelineBuriedVeryMushySwampyCultivated', 0, 0, 0, NULL, 0, 0, 0, 'PipelineBuriedVeryMushySwampyCultivated', 0, -1, 0, NULL, NULL, NULL),
 (1444, 'PipelineConstructionFactorBuried', 1, 0, 0, NULL, 0, 0, 0, 'PipelineConstructionFactorBuried', 0, -1, 0, NULL, NULL, NULL),
 (1445, 'PipelineConstructionFactorElevated', 1, 0, 0, NULL, 0, 0, 0, 'PipelineConstructionFactorElevated', 0, -1, 0, NULL, NULL, NULL),
 (1446, 'PipelineConstructionFactorSurface', 1, 0, 0, NULL, 0, 0, 0, 'PipelineConstructionFactorSurface', 0, -1, 0, NULL, NULL, NULL),
@@ -573,13 +573,13 @@ INSERT INTO TechnicalData VALUES
 (1454, 'PipelineElevatedNormalUseClearRockyAreaGeoTechHigh', 1, 0, 0, NULL, 0, 0, 0, 'PipelineElevatedNormalUseClearRockyAreaGeoTechHigh', 0, -1, 0, NULL, NULL, NULL),
 (1455, 'PipelineElevatedNormalUseSandySandstoneUnstableRock', 1, 0, 0, NULL, 0, 0, 0, 'PipelineElevatedNormalUseSandySandstoneUnstableRock', 0, -1, 0, NULL, NULL, NULL),
 (1456, 'PipelineElevatedVeryMushySwampyCultivated', 1, 0, 0, NULL, 0, 0, 0, 'PipelineElevatedVeryMushySwampyCultivated', 0, -1, 0, NULL, NULL, NULL),
-(1457, 'PipelineSurfaceBlastRock', 1, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceBlastRock', 0, -1, 0, NULL, NULL, NULL),
-(1458, 'PipelineSurfaceImprovedAreasCountryside', 1, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceImprovedAreasCountryside', 0, -1, 0, NULL, NULL, NULL),
-(1459, 'PipelineSurfaceImprovedAreasUrban', 1, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceImprovedAreasUrban', 0, -1, 0, NULL, NULL, NULL),
-(1460, 'PipelineSurfaceNormalUseClayNotRockyGeoTechLow', 1, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceNormalUseClayNotRockyGeoTechLow', 0, -1, 0, NULL, NULL, NULL),
-(1461, 'PipelineSurfaceNormalUseClearRockyAreaGeoTechHigh', 1, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceNormalUseClearRockyAreaGeoTechHigh', 0, -1, 0, NULL, NULL, NULL),
-(1462, 'PipelineSurfaceNormalUseSandySandstoneUnstableRock', 1, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceNormalUseSandySandstoneUnstableRock', 0, -1, 0, NULL, NULL, NULL),
-(1463, 'PipelineSurfaceVeryMushySwampyCultivated', 1, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceVeryMushySwampyCultivated', 0, -1, 0, NULL, NULL, NULL),
+(1457, 'PipelineSurfaceBlastRock', 0, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceBlastRock', 0, -1, 0, NULL, NULL, NULL),
+(1458, 'PipelineSurfaceImprovedAreasCountryside', 0, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceImprovedAreasCountryside', 0, -1, 0, NULL, NULL, NULL),
+(1459, 'PipelineSurfaceImprovedAreasUrban', 0, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceImprovedAreasUrban', 0, -1, 0, NULL, NULL, NULL),
+(1460, 'PipelineSurfaceNormalUseClayNotRockyGeoTechLow', 0, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceNormalUseClayNotRockyGeoTechLow', 0, -1, 0, NULL, NULL, NULL),
+(1461, 'PipelineSurfaceNormalUseClearRockyAreaGeoTechHigh', 0, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceNormalUseClearRockyAreaGeoTechHigh', 0, -1, 0, NULL, NULL, NULL),
+(1462, 'PipelineSurfaceNormalUseSandySandstoneUnstableRock', 0, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceNormalUseSandySandstoneUnstableRock', 0, -1, 0, NULL, NULL, NULL),
+(1463, 'PipelineSurfaceVeryMushySwampyCultivated', 0, 0, 0, NULL, 0, 0, 0, 'PipelineSurfaceVeryMushySwampyCultivated', 0, -1, 0, NULL, NULL, NULL),
 (1464, 'PipelineTerrainFactorBlastRock', 1, 0, 0, NULL, 0, 0, 0, 'PipelineTerrainFactorBlastRock', 0, -1, 0, NULL, NULL, NULL),
 (1465, 'PipelineTerrainFactorImprovedAreasCountryside', 1, 0, 0, NULL, 0, 0, 0, 'PipelineTerrainFactorImprovedAreasCountryside', 0, -1, 0, NULL, NULL, NULL),
 (1466, 'PipelineTerrainFactorImprovedAreasUrban', 1, 0, 0, NULL, 0, 0, 0, 'PipelineTerrainFactorImprovedAreasUrban', 0, -1, 0, NULL, NULL, NULL),
@@ -1161,13 +1161,13 @@ INSERT INTO TechnicalData VALUES
 (2219, 'SteelConstruction_ConstructionFactorSurfaceMountainous', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_ConstructionFactorSurfaceMountainous', 0, -1, 0, NULL, NULL, NULL),
 (2220, 'SteelConstruction_ConstructionFactorSurfaceSwamp', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_ConstructionFactorSurfaceSwamp', 0, -1, 0, NULL, NULL, NULL),
 (2221, 'SteelConstruction_ConstructionFactorSurfaceUrban', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_ConstructionFactorSurfaceUrban', 0, -1, 0, NULL, NULL, NULL),
-(2236, 'SteelConstruction_TerrainFactorArcticTundra', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorArcticTundra', 0, -1, 0, NULL, NULL, NULL),
-(2237, 'SteelConstruction_TerrainFactorDesert', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorDesert', 0, -1, 0, NULL, NULL, NULL),
-(2238, 'SteelConstruction_TerrainFactorGrassland', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorGrassland', 0, -1, 0, NULL, NULL, NULL),
-(2239, 'SteelConstruction_TerrainFactorJungle', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorJungle', 0, -1, 0, NULL, NULL, NULL),
-(2240, 'SteelConstruction_TerrainFactorMountains', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorMountains', 0, -1, 0, NULL, NULL, NULL),
-(2241, 'SteelConstruction_TerrainFactorSwamp', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorSwamp', 0, -1, 0, NULL, NULL, NULL),
-(2242, 'SteelConstruction_TerrainFactorUrban', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_TerrainFactorUrban', 0, -1, 0, NULL, NULL, NULL),
+(2236, 'SteelConstruction_TerrainFactorArcticTundra', NULL, 0, 0, 'SteelConstruction_TerrainFactorArcticTundra', 0, 0, 0, 'SteelConstruction_TerrainFactorArcticTundra', 0, -1, 0, NULL, NULL, NULL),
+(2237, 'SteelConstruction_TerrainFactorDesert', NULL, 0, 0, 'SteelConstruction_TerrainFactorDesert', 0, 0, 0, 'SteelConstruction_TerrainFactorDesert', 0, -1, 0, NULL, NULL, NULL),
+(2238, 'SteelConstruction_TerrainFactorGrassland', NULL, 0, 0, 'SteelConstruction_TerrainFactorGrassland', 0, 0, 0, 'SteelConstruction_TerrainFactorGrassland', 0, -1, 0, NULL, NULL, NULL),
+(2239, 'SteelConstruction_TerrainFactorJungle', NULL, 0, 0, 'SteelConstruction_TerrainFactorJungle', 0, 0, 0, 'SteelConstruction_TerrainFactorJungle', 0, -1, 0, NULL, NULL, NULL),
+(2240, 'SteelConstruction_TerrainFactorMountains', NULL, 0, 0, 'SteelConstruction_TerrainFactorMountains', 0, 0, 0, 'SteelConstruction_TerrainFactorMountains', 0, -1, 0, NULL, NULL, NULL),
+(2241, 'SteelConstruction_TerrainFactorSwamp', NULL, 0, 0, 'SteelConstruction_TerrainFactorSwamp', 0, 0, 0, 'SteelConstruction_TerrainFactorSwamp', 0, -1, 0, NULL, NULL, NULL),
+(2242, 'SteelConstruction_TerrainFactorUrban', NULL, 0, 0, 'SteelConstruction_TerrainFactorUrban', 0, 0, 0, 'SteelConstruction_TerrainFactorUrban', 0, -1, 0, NULL, NULL, NULL),
 (2246, 'StingerUlsBendingMoment', 1, 1000, 1010, NULL, 0, 0, 0, 'StingerUlsBendingMoment', 0, -1, 0, NULL, NULL, NULL),
 (2254, 'SubseaWellHippsDiverlessInspectionMaintenanceTime', 1, 22000, 6020, NULL, 0, 0, 0, 'SubseaWellHippsDiverlessInspectionMaintenanceTime', 0, -1, 0, NULL, NULL, NULL),
 (2255, 'SubseaWellHippsInspectionMaintenanceTime', 1, 22000, 6020, NULL, 0, 0, 0, 'SubseaWellHippsInspectionMaintenanceTime', 0, -1, 0, NULL, NULL, NULL),
@@ -2567,6 +2567,153 @@ CREATE TABLE PipelineColumnNames (LookUpRowID INT, [DiameterCol] DOUBLE, [Reduce
 INSERT INTO PipelineColumnNames VALUES
 (1, 0, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorArcticTundraMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorArcticTundraMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100201, 'Column25100201', 'Column25100201', 1000, 1070, 3, 0, 'Column25100201', 0, -1, -1),
+(25100231, 'Column25100231', 'Column25100231', 48000, 27010, 3, 0, 'Column25100231', 0, -1, -1),
+(25100301, 'Column25100301', 'Column25100301', 1000, 1070, 3, 0, 'Column25100301', 0, -1, -1),
+(25100331, 'Column25100331', 'Column25100331', 48000, 27010, 3, 0, 'Column25100331', 0, -1, -1),
+(25100401, 'Column25100401', 'Column25100401', 1000, 1070, 3, 0, 'Column25100401', 0, -1, -1),
+(25100431, 'Column25100431', 'Column25100431', 48000, 27010, 3, 0, 'Column25100431', 0, -1, -1),
+(25100501, 'Column25100501', 'Column25100501', 1000, 1070, 3, 0, 'Column25100501', 0, -1, -1),
+(25100531, 'Column25100531', 'Column25100531', 48000, 27010, 3, 0, 'Column25100531', 0, -1, -1),
+(25100601, 'Column25100601', 'Column25100601', 1000, 1070, 3, 0, 'Column25100601', 0, -1, -1),
+(25100631, 'Column25100631', 'Column25100631', 48000, 27010, 3, 0, 'Column25100631', 0, -1, -1),
+(25100701, 'Column25100701', 'Column25100701', 1000, 1070, 3, 0, 'Column25100701', 0, -1, -1),
+(25100731, 'Column25100731', 'Column25100731', 48000, 27010, 3, 0, 'Column25100731', 0, -1, -1),
+(25100801, 'Column25100801', 'Column25100801', 1000, 1070, 3, 0, 'Column25100801', 0, -1, -1),
+(25100831, 'Column25100831', 'Column25100831', 48000, 27010, 3, 0, 'Column25100831', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorArcticTundra (LookUpRowID INT, [Column25100201] DOUBLE, [Column25100231] DOUBLE, [Column25100301] DOUBLE, [Column25100331] DOUBLE, [Column25100401] DOUBLE, [Column25100431] DOUBLE, [Column25100501] DOUBLE, [Column25100531] DOUBLE, [Column25100601] DOUBLE, [Column25100631] DOUBLE, [Column25100701] DOUBLE, [Column25100731] DOUBLE, [Column25100801] DOUBLE, [Column25100831] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorArcticTundra VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorDesertMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorDesertMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100201, 'Column25100201', 'Column25100201', 1000, 1070, 3, 0, 'Column25100201', 0, -1, -1),
+(25100231, 'Column25100231', 'Column25100231', 48000, 27010, 3, 0, 'Column25100231', 0, -1, -1),
+(25100301, 'Column25100301', 'Column25100301', 1000, 1070, 3, 0, 'Column25100301', 0, -1, -1),
+(25100331, 'Column25100331', 'Column25100331', 48000, 27010, 3, 0, 'Column25100331', 0, -1, -1),
+(25100401, 'Column25100401', 'Column25100401', 1000, 1070, 3, 0, 'Column25100401', 0, -1, -1),
+(25100431, 'Column25100431', 'Column25100431', 48000, 27010, 3, 0, 'Column25100431', 0, -1, -1),
+(25100501, 'Column25100501', 'Column25100501', 1000, 1070, 3, 0, 'Column25100501', 0, -1, -1),
+(25100531, 'Column25100531', 'Column25100531', 48000, 27010, 3, 0, 'Column25100531', 0, -1, -1),
+(25100601, 'Column25100601', 'Column25100601', 1000, 1070, 3, 0, 'Column25100601', 0, -1, -1),
+(25100631, 'Column25100631', 'Column25100631', 48000, 27010, 3, 0, 'Column25100631', 0, -1, -1),
+(25100701, 'Column25100701', 'Column25100701', 1000, 1070, 3, 0, 'Column25100701', 0, -1, -1),
+(25100731, 'Column25100731', 'Column25100731', 48000, 27010, 3, 0, 'Column25100731', 0, -1, -1),
+(25100801, 'Column25100801', 'Column25100801', 1000, 1070, 3, 0, 'Column25100801', 0, -1, -1),
+(25100831, 'Column25100831', 'Column25100831', 48000, 27010, 3, 0, 'Column25100831', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorDesert (LookUpRowID INT, [Column25100201] DOUBLE, [Column25100231] DOUBLE, [Column25100301] DOUBLE, [Column25100331] DOUBLE, [Column25100401] DOUBLE, [Column25100431] DOUBLE, [Column25100501] DOUBLE, [Column25100531] DOUBLE, [Column25100601] DOUBLE, [Column25100631] DOUBLE, [Column25100701] DOUBLE, [Column25100731] DOUBLE, [Column25100801] DOUBLE, [Column25100831] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorDesert VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorGrasslandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorGrasslandMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100201, 'Column25100201', 'Column25100201', 1000, 1070, 3, 0, 'Column25100201', 0, -1, -1),
+(25100231, 'Column25100231', 'Column25100231', 48000, 27010, 3, 0, 'Column25100231', 0, -1, -1),
+(25100301, 'Column25100301', 'Column25100301', 1000, 1070, 3, 0, 'Column25100301', 0, -1, -1),
+(25100331, 'Column25100331', 'Column25100331', 48000, 27010, 3, 0, 'Column25100331', 0, -1, -1),
+(25100401, 'Column25100401', 'Column25100401', 1000, 1070, 3, 0, 'Column25100401', 0, -1, -1),
+(25100431, 'Column25100431', 'Column25100431', 48000, 27010, 3, 0, 'Column25100431', 0, -1, -1),
+(25100501, 'Column25100501', 'Column25100501', 1000, 1070, 3, 0, 'Column25100501', 0, -1, -1),
+(25100531, 'Column25100531', 'Column25100531', 48000, 27010, 3, 0, 'Column25100531', 0, -1, -1),
+(25100601, 'Column25100601', 'Column25100601', 1000, 1070, 3, 0, 'Column25100601', 0, -1, -1),
+(25100631, 'Column25100631', 'Column25100631', 48000, 27010, 3, 0, 'Column25100631', 0, -1, -1),
+(25100701, 'Column25100701', 'Column25100701', 1000, 1070, 3, 0, 'Column25100701', 0, -1, -1),
+(25100731, 'Column25100731', 'Column25100731', 48000, 27010, 3, 0, 'Column25100731', 0, -1, -1),
+(25100801, 'Column25100801', 'Column25100801', 1000, 1070, 3, 0, 'Column25100801', 0, -1, -1),
+(25100831, 'Column25100831', 'Column25100831', 48000, 27010, 3, 0, 'Column25100831', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorGrassland (LookUpRowID INT, [Column25100201] DOUBLE, [Column25100231] DOUBLE, [Column25100301] DOUBLE, [Column25100331] DOUBLE, [Column25100401] DOUBLE, [Column25100431] DOUBLE, [Column25100501] DOUBLE, [Column25100531] DOUBLE, [Column25100601] DOUBLE, [Column25100631] DOUBLE, [Column25100701] DOUBLE, [Column25100731] DOUBLE, [Column25100801] DOUBLE, [Column25100831] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorGrassland VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorJungleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorJungleMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100201, 'Column25100201', 'Column25100201', 1000, 1070, 3, 0, 'Column25100201', 0, -1, -1),
+(25100231, 'Column25100231', 'Column25100231', 48000, 27010, 3, 0, 'Column25100231', 0, -1, -1),
+(25100301, 'Column25100301', 'Column25100301', 1000, 1070, 3, 0, 'Column25100301', 0, -1, -1),
+(25100331, 'Column25100331', 'Column25100331', 48000, 27010, 3, 0, 'Column25100331', 0, -1, -1),
+(25100401, 'Column25100401', 'Column25100401', 1000, 1070, 3, 0, 'Column25100401', 0, -1, -1),
+(25100431, 'Column25100431', 'Column25100431', 48000, 27010, 3, 0, 'Column25100431', 0, -1, -1),
+(25100501, 'Column25100501', 'Column25100501', 1000, 1070, 3, 0, 'Column25100501', 0, -1, -1),
+(25100531, 'Column25100531', 'Column25100531', 48000, 27010, 3, 0, 'Column25100531', 0, -1, -1),
+(25100601, 'Column25100601', 'Column25100601', 1000, 1070, 3, 0, 'Column25100601', 0, -1, -1),
+(25100631, 'Column25100631', 'Column25100631', 48000, 27010, 3, 0, 'Column25100631', 0, -1, -1),
+(25100701, 'Column25100701', 'Column25100701', 1000, 1070, 3, 0, 'Column25100701', 0, -1, -1),
+(25100731, 'Column25100731', 'Column25100731', 48000, 27010, 3, 0, 'Column25100731', 0, -1, -1),
+(25100801, 'Column25100801', 'Column25100801', 1000, 1070, 3, 0, 'Column25100801', 0, -1, -1),
+(25100831, 'Column25100831', 'Column25100831', 48000, 27010, 3, 0, 'Column25100831', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorJungle (LookUpRowID INT, [Column25100201] DOUBLE, [Column25100231] DOUBLE, [Column25100301] DOUBLE, [Column25100331] DOUBLE, [Column25100401] DOUBLE, [Column25100431] DOUBLE, [Column25100501] DOUBLE, [Column25100531] DOUBLE, [Column25100601] DOUBLE, [Column25100631] DOUBLE, [Column25100701] DOUBLE, [Column25100731] DOUBLE, [Column25100801] DOUBLE, [Column25100831] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorJungle VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorMountainsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorMountainsMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100201, 'Column25100201', 'Column25100201', 1000, 1070, 3, 0, 'Column25100201', 0, -1, -1),
+(25100231, 'Column25100231', 'Column25100231', 48000, 27010, 3, 0, 'Column25100231', 0, -1, -1),
+(25100301, 'Column25100301', 'Column25100301', 1000, 1070, 3, 0, 'Column25100301', 0, -1, -1),
+(25100331, 'Column25100331', 'Column25100331', 48000, 27010, 3, 0, 'Column25100331', 0, -1, -1),
+(25100401, 'Column25100401', 'Column25100401', 1000, 1070, 3, 0, 'Column25100401', 0, -1, -1),
+(25100431, 'Column25100431', 'Column25100431', 48000, 27010, 3, 0, 'Column25100431', 0, -1, -1),
+(25100501, 'Column25100501', 'Column25100501', 1000, 1070, 3, 0, 'Column25100501', 0, -1, -1),
+(25100531, 'Column25100531', 'Column25100531', 48000, 27010, 3, 0, 'Column25100531', 0, -1, -1),
+(25100601, 'Column25100601', 'Column25100601', 1000, 1070, 3, 0, 'Column25100601', 0, -1, -1),
+(25100631, 'Column25100631', 'Column25100631', 48000, 27010, 3, 0, 'Column25100631', 0, -1, -1),
+(25100701, 'Column25100701', 'Column25100701', 1000, 1070, 3, 0, 'Column25100701', 0, -1, -1),
+(25100731, 'Column25100731', 'Column25100731', 48000, 27010, 3, 0, 'Column25100731', 0, -1, -1),
+(25100801, 'Column25100801', 'Column25100801', 1000, 1070, 3, 0, 'Column25100801', 0, -1, -1),
+(25100831, 'Column25100831', 'Column25100831', 48000, 27010, 3, 0, 'Column25100831', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorMountains (LookUpRowID INT, [Column25100201] DOUBLE, [Column25100231] DOUBLE, [Column25100301] DOUBLE, [Column25100331] DOUBLE, [Column25100401] DOUBLE, [Column25100431] DOUBLE, [Column25100501] DOUBLE, [Column25100531] DOUBLE, [Column25100601] DOUBLE, [Column25100631] DOUBLE, [Column25100701] DOUBLE, [Column25100731] DOUBLE, [Column25100801] DOUBLE, [Column25100831] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorMountains VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorSwampMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorSwampMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100201, 'Column25100201', 'Column25100201', 1000, 1070, 3, 0, 'Column25100201', 0, -1, -1),
+(25100231, 'Column25100231', 'Column25100231', 48000, 27010, 3, 0, 'Column25100231', 0, -1, -1),
+(25100301, 'Column25100301', 'Column25100301', 1000, 1070, 3, 0, 'Column25100301', 0, -1, -1),
+(25100331, 'Column25100331', 'Column25100331', 48000, 27010, 3, 0, 'Column25100331', 0, -1, -1),
+(25100401, 'Column25100401', 'Column25100401', 1000, 1070, 3, 0, 'Column25100401', 0, -1, -1),
+(25100431, 'Column25100431', 'Column25100431', 48000, 27010, 3, 0, 'Column25100431', 0, -1, -1),
+(25100501, 'Column25100501', 'Column25100501', 1000, 1070, 3, 0, 'Column25100501', 0, -1, -1),
+(25100531, 'Column25100531', 'Column25100531', 48000, 27010, 3, 0, 'Column25100531', 0, -1, -1),
+(25100601, 'Column25100601', 'Column25100601', 1000, 1070, 3, 0, 'Column25100601', 0, -1, -1),
+(25100631, 'Column25100631', 'Column25100631', 48000, 27010, 3, 0, 'Column25100631', 0, -1, -1),
+(25100701, 'Column25100701', 'Column25100701', 1000, 1070, 3, 0, 'Column25100701', 0, -1, -1),
+(25100731, 'Column25100731', 'Column25100731', 48000, 27010, 3, 0, 'Column25100731', 0, -1, -1),
+(25100801, 'Column25100801', 'Column25100801', 1000, 1070, 3, 0, 'Column25100801', 0, -1, -1),
+(25100831, 'Column25100831', 'Column25100831', 48000, 27010, 3, 0, 'Column25100831', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorSwamp (LookUpRowID INT, [Column25100201] DOUBLE, [Column25100231] DOUBLE, [Column25100301] DOUBLE, [Column25100331] DOUBLE, [Column25100401] DOUBLE, [Column25100431] DOUBLE, [Column25100501] DOUBLE, [Column25100531] DOUBLE, [Column25100601] DOUBLE, [Column25100631] DOUBLE, [Column25100701] DOUBLE, [Column25100731] DOUBLE, [Column25100801] DOUBLE, [Column25100831] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorSwamp VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE SteelConstruction_TerrainFactorUrbanMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO SteelConstruction_TerrainFactorUrbanMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(25100201, 'Column25100201', 'Column25100201', 1000, 1070, 3, 0, 'Column25100201', 0, -1, -1),
+(25100231, 'Column25100231', 'Column25100231', 48000, 27010, 3, 0, 'Column25100231', 0, -1, -1),
+(25100301, 'Column25100301', 'Column25100301', 1000, 1070, 3, 0, 'Column25100301', 0, -1, -1),
+(25100331, 'Column25100331', 'Column25100331', 48000, 27010, 3, 0, 'Column25100331', 0, -1, -1),
+(25100401, 'Column25100401', 'Column25100401', 1000, 1070, 3, 0, 'Column25100401', 0, -1, -1),
+(25100431, 'Column25100431', 'Column25100431', 48000, 27010, 3, 0, 'Column25100431', 0, -1, -1),
+(25100501, 'Column25100501', 'Column25100501', 1000, 1070, 3, 0, 'Column25100501', 0, -1, -1),
+(25100531, 'Column25100531', 'Column25100531', 48000, 27010, 3, 0, 'Column25100531', 0, -1, -1),
+(25100601, 'Column25100601', 'Column25100601', 1000, 1070, 3, 0, 'Column25100601', 0, -1, -1),
+(25100631, 'Column25100631', 'Column25100631', 48000, 27010, 3, 0, 'Column25100631', 0, -1, -1),
+(25100701, 'Column25100701', 'Column25100701', 1000, 1070, 3, 0, 'Column25100701', 0, -1, -1),
+(25100731, 'Column25100731', 'Column25100731', 48000, 27010, 3, 0, 'Column25100731', 0, -1, -1),
+(25100801, 'Column25100801', 'Column25100801', 1000, 1070, 3, 0, 'Column25100801', 0, -1, -1),
+(25100831, 'Column25100831', 'Column25100831', 48000, 27010, 3, 0, 'Column25100831', 0, -1, -1);
+CREATE TABLE SteelConstruction_TerrainFactorUrban (LookUpRowID INT, [Column25100201] DOUBLE, [Column25100231] DOUBLE, [Column25100301] DOUBLE, [Column25100331] DOUBLE, [Column25100401] DOUBLE, [Column25100431] DOUBLE, [Column25100501] DOUBLE, [Column25100531] DOUBLE, [Column25100601] DOUBLE, [Column25100631] DOUBLE, [Column25100701] DOUBLE, [Column25100731] DOUBLE, [Column25100801] DOUBLE, [Column25100831] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO SteelConstruction_TerrainFactorUrban VALUES
+(1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPLMaterialPropertiesMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -140,6 +140,8 @@ def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a
     if re.match(r'^\d{4,}$',a): return [('DataItem','Column%s' % a,int(a))]  # a column given by its number
     c=col(a) or (('DataItem',a.split('.')[-1],extra[a]) if a in extra else None)  # or a data item's number standing for a column
     if c or s is None: return [c] if c else []
+    dv=dict_vals(a,s)
+    if dv and dv[0]=='int': return [('DataItem','Column%s' % v,int(v)) for v in dv[1]]
     m=re.match(r'^(?:\((\w+)\)\s*)?(\w+)$',a)
     if not m or re.match(r'^\d',m.group(2)): return []
     out=[]
@@ -248,6 +250,17 @@ def expand(a,s,pos):  # arguments given by properties of the file (return x; or 
             out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
     return out
 srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
+# items and column ids a property takes from a dictionary of its class (X = Dict[key];): file -> property -> (value type, values)
+dictprops=collections.defaultdict(dict)
+for f_,s_ in srcs.items():
+    ds={dm.group(1):(dm.group(2),re.findall(r',\s*(DataItem\.\w+|\d+)\s*\}',dm.group(3))) for dm in re.finditer(r'\b(\w+)\s*=\s*new Dictionary<\s*\w+\s*,\s*(DataItem|int)\s*>\s*\{(.*?)\};',s_,re.S)}
+    for pm in re.finditer(r'\b(?:this\.)?(\w+)\s*=\s*(\w+)\[\s*\w+\s*\]\s*;',s_):
+        if pm.group(2) in ds: dictprops[f_][pm.group(1)]=ds[pm.group(2)]
+def dict_vals(a,s):  # a property of an object the file makes (x = new C(...)) set from a dictionary of C: the dictionary's values
+    m=re.match(r'^(\w+)\.(\w+)$',a)
+    c=m and s and re.search(r'\b%s\s*=\s*new\s+(\w+)\s*\(' % m.group(1),s)
+    f_=c and next((f for f,x in srcs.items() if re.search(r'\bclass\s+%s\b' % c.group(1),x)),None)
+    return dictprops.get(f_,{}).get(m.group(2)) if f_ else None
 qconst=collections.defaultdict(set)
 for x in srcs.values():
     for k,v in re.findall(r'\bconst QUnitID (\w+) = (?:\w+\.)*QUnitID\.(\w+);',x): qconst[k].add(v)
@@ -283,6 +296,8 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
 def items_at(x,s,pos):  # the data items an item argument names
     its=[item_of(x)]
+    dv=not its[0] and dict_vals(x,s)
+    if dv and dv[0]=='DataItem': return [y for y in map(item_of,dv[1]) if y]
     if not its[0] and re.match(r'^\w+$',x):  # a variable: the data items its method (else its file) assigns to it
         hd=heads(s,pos)
         for body in (s[hd[-1].start():pos] if hd else '',s):
