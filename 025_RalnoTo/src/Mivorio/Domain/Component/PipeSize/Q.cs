@@ -42,11 +42,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
 
         internal static class MassFlow
         {
-            /// <summary>
-            /// The line's liquid flows are liquid volume flows, a category without mass units; cubic
-            /// metres per hour stands in. Its callers only test for zero flow.
-            /// </summary>
-            public const QUnitID KilosPerHour = QUnitID.Liquid_volume_flow_Cubic_metres_per_hour;
+            public const QUnitID KilosPerHour = QUnitID.Mass_flow_Kilograms_per_hour;
         }
 
         internal static class VolumeFlow
