@@ -64,6 +64,8 @@ namespace Questor.Tests.Schematic
             Assert.Equal(offshore, project.HasOffshoreComponents);
             Assert.Equal(!offshore, project.HasOnshoreComponents);
             Assert.True(profile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days) > 0);
+            // The schematic draws an onshore production facility, and links the wellpads to it, by this flag.
+            Assert.Equal(!offshore, project.ComponentsSorted.OfType<IQTechnicalEngine>().Any(c => ((QFieldDevComponent)c).ComponentType == ComponentType.ONSHOREPRODFAC && c.Properties["FunctionProduction"].ToBoolean()));
         }
     }
 }
