@@ -294,6 +294,8 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
         for it in its: one_call(it,b,name,m,s2,w.start(),s0 or s)
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
+        for x in [sub[p] for p in re.findall(r'\b%s\s*=\s*(\w+)\s*;' % re.escape(a[0]),s[hd[-1].start():pos]) if p in sub] if re.match(r'^\w+$',a[0]) else []:  # the item variable set from another parameter
+            for it in items_at(x,s2,w.start()): one_call(it,[x]+b[1:],name,m,s2,w.start(),s0 or s)
 def items_at(x,s,pos):  # the data items an item argument names
     its=[item_of(x)]
     dv=not its[0] and dict_vals(x,s)
