@@ -146,6 +146,8 @@ def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a
         ms=[col(x.strip()) for x in mask.group(1).split('|')]; i=functools.reduce(lambda u,v:u|v,[x[2] for x in ms])
         c=next(((ms[0][0],k,v) for k,v in enums[ms[0][0]].items() if v==i),None)
     if c or s is None: return [c] if c else []
+    dv=dict_vals(a,s)
+    if dv and dv[0]=='int': return [('DataItem','Column%s' % v,int(v)) for v in dv[1]]
     m=re.match(r'^(?:\((\w+)\)\s*)?(\w+)$',a)
     if not m or re.match(r'^\d',m.group(2)): return []
     out=[]
@@ -179,11 +181,12 @@ def qv_unit(a,s):  # the unit of a value the file makes in a unit category (x = 
     return catdef.get(m.group(1)) if m else None
 def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity is given in (x.RequiredUnit)
     if not re.match(r'^\w+\.RequiredUnit$',a): return None
-    cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
+    cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
     hd=heads(s,pos)
     if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*\b%s\b' % hd[-1].group(1),s)  # or with this method
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
-    if not cv and hd: us=[u for x in srcs.values() for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % hd[-1].group(1),x)]  # a quantity whose callers give its unit
+    qm=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,\s*(\w+)\s*\)' % re.escape(cv[-1]),s) if cv else [hd[-1].group(1)] if hd else []
+    if not us: us=[u for x in srcs.values() for n in qm for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % n,x)]  # a quantity (its method) whose callers give its unit
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else None
 def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch case names (case ("X"): ... GetItem(i, unitParam)): that line's category
@@ -192,7 +195,7 @@ def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch c
     return catdef.get(m.group(1)) if m else None
 def heads(s,pos):  # the method headers before pos (the last one holds pos)
     return [h for h in re.finditer(r'\b(\w+)\s*(?:<[^<>()]*>)?\s*\(([^()]*)\)\s*(?:where [^{]*)?(?:\{|=>)',s[:pos]) if h.group(1) not in ('if','for','foreach','while','switch','using','catch','lock')]
-def one_call(it,a,name,m,s=None,pos=None):
+def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped lookup itself
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
@@ -202,6 +205,11 @@ def one_call(it,a,name,m,s=None,pos=None):
         # table lookups
         e['kind']='table'
         cols=[(i,c) for i,x in enumerate(a[1:],1) for c in cols_of(x,s)]
+        if not cols and sc and e.get('table') and len(a)>=6:  # a wrapper's caller: the units it reads the wrapper's own match and return columns in
+            for x,u in ((a[2],unit(a[3])),(a[4],unit(a[5]))):
+                for c in cols_of(x,sc):
+                    old=tables[e['table']]['cols'].get(c[2])
+                    if old and old[2] is None and u: tables[e['table']]['cols'][c[2]]=(old[0],old[1],u)
         if not cols: return
         tname=cols[0][1][0]
         tname=it.split('.')[-1] if tname=='DataItem' else re.sub(r'Meta$','',tname)
@@ -251,6 +259,17 @@ srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/04
 dconst=collections.defaultdict(set)
 for x in srcs.values():
     for c,b in re.findall(r'\bclass (\w+)\s*\{((?:\s*(?://[^\n]*|public const DataItem \w+ = DataItem\.\w+;))+)',x): [dconst[c+'.'+k].add(v) for k,v in re.findall(r'const DataItem (\w+) = DataItem\.(\w+);',b) if v in di]
+# items and column ids a property takes from a dictionary of its class (X = Dict[key];): file -> property -> (value type, values)
+dictprops=collections.defaultdict(dict)
+for f_,s_ in srcs.items():
+    ds={dm.group(1):(dm.group(2),re.findall(r',\s*(DataItem\.\w+|\d+)\s*\}',dm.group(3))) for dm in re.finditer(r'\b(\w+)\s*=\s*new Dictionary<\s*\w+\s*,\s*(DataItem|int)\s*>\s*\{(.*?)\};',s_,re.S)}
+    for pm in re.finditer(r'\b(?:this\.)?(\w+)\s*=\s*(\w+)\[\s*\w+\s*\]\s*;',s_):
+        if pm.group(2) in ds: dictprops[f_][pm.group(1)]=ds[pm.group(2)]
+def dict_vals(a,s):  # a property of an object the file makes (x = new C(...)) set from a dictionary of C: the dictionary's values
+    m=re.match(r'^(\w+)\.(\w+)$',a)
+    c=m and s and re.search(r'\b%s\s*=\s*new\s+(\w+)\s*\(' % m.group(1),s)
+    f_=c and next((f for f,x in srcs.items() if re.search(r'\bclass\s+%s\b' % c.group(1),x)),None)
+    return dictprops.get(f_,{}).get(m.group(2)) if f_ else None
 qconst=collections.defaultdict(set)
 for x in srcs.values():
     for k,v in re.findall(r'\bconst QUnitID (\w+) = (?:\w+\.)*QUnitID\.(\w+);',x): qconst[k].add(v)
@@ -287,10 +306,14 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         b=[re.sub(r'^(\(\w+\)\s*)?(\w+)(?=$|\.)',lambda x:(x.group(1) or '')+sub.get(x.group(2),x.group(2)),y) for y in a]
         b=[(re.findall(r'\b%s\s*=\s*(\d{4,})\s*;' % y,s[hd[-1].start():pos]) or [y])[0] if re.match(r'^\w+$',y) and y not in ps else y for y in b]  # a column the wrapper holds in a local: its number
         its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
-        for it in its: one_call(it,b,name,m,s2,w.start())
+        for it in its: one_call(it,b,name,m,s2,w.start(),s0 or s)
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
+        for x in [sub[p] for p in re.findall(r'\b%s\s*=\s*(\w+)\s*;' % re.escape(a[0]),s[hd[-1].start():pos]) if p in sub] if re.match(r'^\w+$',a[0]) else []:  # the item variable set from another parameter
+            for it in items_at(x,s2,w.start()): one_call(it,[x]+b[1:],name,m,s2,w.start(),s0 or s)
 def items_at(x,s,pos):  # the data items an item argument names
     its=[item_of(x)]
+    dv=not its[0] and dict_vals(x,s)
+    if dv and dv[0]=='DataItem': return [y for y in map(item_of,dv[1]) if y]
     if not its[0] and re.match(r'^\w+$',x):  # a variable: the data items its method (else its file) assigns to it
         hd=heads(s,pos)
         for body in (s[hd[-1].start():pos] if hd else '',s):
