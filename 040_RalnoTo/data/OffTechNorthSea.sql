@@ -2078,6 +2078,8 @@ INSERT INTO TechnicalData VALUES
 (102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 0, -1, 0, NULL, NULL, NULL),
 (102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 0, -1, 0, NULL, NULL, NULL),
 (102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 0, -1, 0, NULL, NULL, NULL),
+(440001, 'DataItem440001', 1, 0, 0, NULL, 0, 0, 0, 'DataItem440001', 0, -1, 0, NULL, NULL, NULL),
+(440011, 'DataItem440011', NULL, 0, 0, 'TabCommsControlWeight', 0, 0, 0, 'DataItem440011', 0, -1, 0, NULL, NULL, NULL),
 (440087, 'TabTXWellheadXmas.TX_PressureRating', NULL, 0, 0, 'TabTXWellheadXmas', 0, 0, 0, 'TabTXWellheadXmas.TX_PressureRating', 0, -1, 0, NULL, NULL, NULL),
 (479601, 'DataItem479601', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem479601', 0, -1, 0, NULL, NULL, NULL),
 (603601, 'DataItem603601', 1, 1000, 1000, NULL, 0, 0, 0, 'DataItem603601', 0, -1, 0, NULL, NULL, NULL),
@@ -2508,6 +2510,25 @@ CREATE TABLE SteelConstruction_TerrainFactorUrban (LookUpRowID INT, [Column25100
 INSERT INTO SteelConstruction_TerrainFactorUrban VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE TabCommsControlWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO TabCommsControlWeightMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(1048000, 't10000', 't10000', 0, 0, 3, 0, 't10000', 0, -1, -1),
+(1048001, 't10001', 't10001', 13000, 4010, 3, 0, 't10001', 0, -1, -1),
+(1048002, 't10002', 't10002', 13000, 4010, 3, 0, 't10002', 0, -1, -1),
+(1048003, 't10003', 't10003', 13000, 4010, 3, 0, 't10003', 0, -1, -1),
+(1048004, 't10004', 't10004', 13000, 4010, 3, 0, 't10004', 0, -1, -1),
+(1048005, 't10005', 't10005', 13000, 4010, 3, 0, 't10005', 0, -1, -1),
+(1048006, 't10006', 't10006', 13000, 4010, 3, 0, 't10006', 0, -1, -1),
+(1048007, 't10007', 't10007', 13000, 4010, 3, 0, 't10007', 0, -1, -1),
+(1048008, 't10008', 't10008', 13000, 4010, 3, 0, 't10008', 0, -1, -1),
+(1048009, 't10009', 't10009', 13000, 4010, 3, 0, 't10009', 0, -1, -1),
+(1048010, 't10010', 't10010', 13000, 4010, 3, 0, 't10010', 0, -1, -1),
+(1048011, 't10011', 't10011', 13000, 4010, 3, 0, 't10011', 0, -1, -1);
+CREATE TABLE TabCommsControlWeight (LookUpRowID INT, [t10000] DOUBLE, [t10001] DOUBLE, [t10002] DOUBLE, [t10003] DOUBLE, [t10004] DOUBLE, [t10005] DOUBLE, [t10006] DOUBLE, [t10007] DOUBLE, [t10008] DOUBLE, [t10009] DOUBLE, [t10010] DOUBLE, [t10011] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO TabCommsControlWeight VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabJKEnvConditionsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabJKEnvConditionsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

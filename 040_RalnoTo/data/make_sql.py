@@ -286,6 +286,8 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         for it in its: one_call(it,b,name,m,s2,w.start())
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
 def items_at(x,s,pos):  # the data items an item argument names
+    b=re.match(r'^(\w+) \+ (\d+)$',x); b=b and (re.findall(r'\bconst DataItem %s = \(DataItem\)(\d+);' % b.group(1),s),int(b.group(2)))
+    if b and b[0]: return [num_item(int(b[0][0])+b[1])]  # a constant base item of the file plus an offset (TechnicalItemBase + 11)
     its=[item_of(x)]
     if not its[0] and re.match(r'^\w+$',x):  # a variable: the data items its method (else its file) assigns to it
         hd=heads(s,pos)
