@@ -186,6 +186,9 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     if not cv and hd: us=[u for x in srcs.values() for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % hd[-1].group(1),x)]  # a quantity whose callers give its unit
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else None
+def var_unit(a,s):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit
+    m=s and re.match(r'^\w+$',a) and re.search(r'\bQValue\s+%s\s*=\s*([^;]+);' % a,s)
+    return unit(m.group(1)) if m else None
 def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch case names (case ("X"): ... GetItem(i, unitParam)): that line's category
     c=re.match(r'^\w+$',a) and re.findall(r'\bcase\s*\(?\s*"(\w+)"\s*\)?\s*:',s[:pos])
     m=c and re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],s)
@@ -196,7 +199,7 @@ def one_call(it,a,name,m,s=None,pos=None):
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
-        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos)
+        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
