@@ -2412,15 +2412,15 @@ CREATE TABLE tblTXGasEnginesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT,
 INSERT INTO tblTXGasEnginesMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100749, 'MandatoryWeight__te_100749', 'MandatoryWeight__te_100749', 13000, 4010, 3, 0, 'MandatoryWeight__te_100749', 0, -1, -1),
-(100750, 'Area__m2_100750', 'Area__m2_100750', 13000, 4010, 3, 0, 'Area__m2_100750', 0, -1, -1),
-(100751, 'Mandatory_USD_1999_100751', 'Mandatory_USD_1999_100751', 13000, 4010, 3, 0, 'Mandatory_USD_1999_100751', 0, -1, -1),
+(100750, 'Area__m2_100750', 'Area__m2_100750', 6000, 2000, 3, 0, 'Area__m2_100750', 0, -1, -1),
+(100751, 'Mandatory_USD_1999_100751', 'Mandatory_USD_1999_100751', 0, 0, 3, 0, 'Mandatory_USD_1999_100751', 0, -1, -1),
 (100753, 'Power__MW', 'Power__MW', 15000, 7020, 3, 0, 'Power__MW', 0, -1, -1),
 (100754, 'Power', 'Power', 15000, 7010, 3, 0, 'Power', 0, -1, -1),
 (100755, 'CostImp_US_per_kW', 'CostImp_US_per_kW', 0, 0, 3, 0, 'CostImp_US_per_kW', 0, -1, -1),
 (100756, 'Weight', 'Weight', 13000, 4010, 3, 0, 'Weight', 0, -1, -1),
-(9605361, 'MandatoryWeight__te_9605361', 'MandatoryWeight__te_9605361', 13000, 4010, 3, 0, 'MandatoryWeight__te_9605361', 0, -1, -1),
-(9605461, 'Mandatory_USD_1999_9605461', 'Mandatory_USD_1999_9605461', 13000, 4010, 3, 0, 'Mandatory_USD_1999_9605461', 0, -1, -1),
-(9606061, 'Area__m2_9606061', 'Area__m2_9606061', 13000, 4010, 3, 0, 'Area__m2_9606061', 0, -1, -1);
+(9605361, 'MandatoryWeight__te_9605361', 'MandatoryWeight__te_9605361', 0, 0, 3, 0, 'MandatoryWeight__te_9605361', 0, -1, -1),
+(9605461, 'Mandatory_USD_1999_9605461', 'Mandatory_USD_1999_9605461', 0, 0, 3, 0, 'Mandatory_USD_1999_9605461', 0, -1, -1),
+(9606061, 'Area__m2_9606061', 'Area__m2_9606061', 0, 0, 3, 0, 'Area__m2_9606061', 0, -1, -1);
 CREATE TABLE tblTXGasEngines (LookUpRowID INT, [MandatoryWeight__te_100749] DOUBLE, [Area__m2_100750] DOUBLE, [Mandatory_USD_1999_100751] DOUBLE, [Power__MW] DOUBLE, [Power] DOUBLE, [CostImp_US_per_kW] DOUBLE, [Weight] DOUBLE, [MandatoryWeight__te_9605361] DOUBLE, [Mandatory_USD_1999_9605461] DOUBLE, [Area__m2_9606061] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblTXGasEngines VALUES
 (1, 1, 1, 1, 0, 0, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),

@@ -269,6 +269,10 @@ def wrapper_calls(w,s,private):  # calls of a wrapper method: in its file, and i
     k=(w,id(s) if private else '*')
     if k not in wcache: wcache[k]=[(s2,x) for s2 in ([s] if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]
     return wcache[k]
+def sw_case(y,ps,sub,body):  # a local a switch on a parameter sets (switch (p) { case E.X: y = C; }): the C of the case the caller gives
+    sw=re.match(r'^\w+$',y) and y not in ps and [x for x in re.finditer(r'switch\s*\(\s*(\w+)\s*\)',body) if x.group(1) in sub]
+    c=sw and re.findall(r'case\s+(?:\w+\.)*%s\s*:\s*\{?\s*%s\s*=\s*([\w\.]+)\s*;' % (sub[sw[-1].group(1)].split('.')[-1],y),body[sw[-1].start():])
+    return c[0] if c else y
 def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parameters on: the lookup once for each call of the wrapper
     if depth>3 or not any(re.match(r'^(\(\w+\)\s*)?[A-Za-z_]\w*$',x) for x in a): return
     hd=heads(s,pos)
@@ -285,6 +289,7 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         sub=dict(zip(ps,wa))
         b=[re.sub(r'^(\(\w+\)\s*)?(\w+)(?=$|\.)',lambda x:(x.group(1) or '')+sub.get(x.group(2),x.group(2)),y) for y in a]
         b=[(re.findall(r'\b%s\s*=\s*(\d{4,})\s*;' % y,s[hd[-1].start():pos]) or [y])[0] if re.match(r'^\w+$',y) and y not in ps else y for y in b]  # a column the wrapper holds in a local: its number
+        b=[sw_case(y,ps,sub,s[hd[-1].start():pos]) for y in b]
         its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
         for it in its: one_call(it,b,name,m,s2,w.start())
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
