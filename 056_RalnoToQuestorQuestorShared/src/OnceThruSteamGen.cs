@@ -105,17 +105,24 @@ namespace RalnoTo.Questor.QuestorShared
             [QValueDefinition("Selected", "Selected", QValueType.Boolean)]
             public const string Selected = "Selected";
 
+            [QValueDefinition(DesignElectricalPowerRecovered, "Design electrical power recovered", QValueType.Real, QUnitCategoryID.PowerLarge)]
             [QValueSharedValidator("Core", "RalnoTo.Questor.Core.QValue.Validation.QValueValidators.xml", "NonNegativePower")]
             public const string DesignElectricalPowerRecovered = "DesignElectricalPowerRecovered";
+            [QValueDefinition(TotalElectricalPowerRecovered, "Total electrical power recovered", QValueType.Real, QUnitCategoryID.PowerLarge)]
             public const string TotalElectricalPowerRecovered = "TotalElectricalPowerRecovered";
+            [QValueDefinition(OtsgUnitWeight, "OTSG unit weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             public const string OtsgUnitWeight = "OtsgUnitWeight";
+            [QValueDefinition(OtsgPlantWeight, "OTSG plant weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             public const string OtsgPlantWeight = "OtsgPlantWeight";
+            [QValueDefinition(NumberOfSteamTurbine, "Number of steam turbines", QValueType.Integer)]
             public const string NumberOfSteamTurbine = "NumberOfSteamTurbine";
             /// <summary>
             /// The key string differs from the constant name. Stored values use
             /// "SteamGeneratorWeight", so renaming the string breaks existing data.
             /// </summary>
+            [QValueDefinition(SteamTurbineWeight, "Steam turbine weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             public const string SteamTurbineWeight = "SteamGeneratorWeight";
+            [QValueDefinition(TotalCivilsArea, "Total civils area", QValueType.Real, QUnitCategoryID.AreaMedium)]
             public const string TotalCivilsArea = "TotalCivilsArea";
         }
 

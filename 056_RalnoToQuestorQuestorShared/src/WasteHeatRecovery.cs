@@ -266,8 +266,11 @@ namespace RalnoTo.Questor.QuestorShared
 		{
 			[QValueDefinition(Selected, Selected, QValueType.Boolean)]
 			public const string Selected = "Selected";
+			[QValueDefinition(DesignHeatRecoveredPerUnit, "Design heat recovered per unit", QValueType.Real, QUnitCategoryID.HeatDuty)]
 			public const string DesignHeatRecoveredPerUnit = "DesignHeatRecoveredPerUnit";
+			[QValueDefinition(TotalWeight, "Total weight", QValueType.Real, QUnitCategoryID.MassLarge)]
 			public const string TotalWeight = "TotalWeight";
+			[QValueDefinition(TotalCivilsArea, "Total civils area", QValueType.Real, QUnitCategoryID.AreaMedium)]
 			public const string TotalCivilsArea = "TotalCivilsArea";
 
 		}
