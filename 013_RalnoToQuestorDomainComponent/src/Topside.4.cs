@@ -74,6 +74,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case "DrillingFacilities":
                 case "Quarters":
                 case "Separation":
+                case "EqpPlatXmasTreesAndSpools":
                 case "Manifolds":
                 case "ManifoldPigging":
                 case "Metering":
@@ -264,6 +265,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case "DrillingFacilities":
                 case "Quarters":
                 case "Separation":
+                case "EqpPlatXmasTreesAndSpools":
                 case "Manifolds":
                 case "ManifoldPigging":
                 case "Metering":
