@@ -189,6 +189,10 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
 def var_unit(a,s):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit
     m=s and re.match(r'^\w+$',a) and re.search(r'\bQValue\s+%s\s*=\s*([^;]+);' % a,s)
     return unit(m.group(1)) if m else None
+def line_unit(a,s,pos):  # a rate read in its cost line's quantity unit (case CostValue.X: ... CostLineUnit(name)): that line's category
+    c=re.match(r'^CostLineUnit\(\w+\)$',a) and re.findall(r'\bcase\s+CostValue\.(\w+)\s*:',s[:pos])
+    m=c and next((m for x in srcs.values() for m in [re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],x)] if m),None)
+    return catdef.get(m.group(1)) if m else None
 def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch case names (case ("X"): ... GetItem(i, unitParam)): that line's category
     c=re.match(r'^\w+$',a) and re.findall(r'\bcase\s*\(?\s*"(\w+)"\s*\)?\s*:',s[:pos])
     m=c and re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],s)
@@ -199,7 +203,7 @@ def one_call(it,a,name,m,s=None,pos=None):
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
-        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s)
+        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s) or line_unit(a[1],s,m.start() if pos is None else pos)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
@@ -267,7 +271,8 @@ for s in srcs.values():
 wcache={}
 def wrapper_calls(w,s,private):  # calls of a wrapper method: in its file, and in every file when it is not private
     k=(w,id(s) if private else '*')
-    if k not in wcache: wcache[k]=[(s2,x) for s2 in ([s] if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]
+    pc=set(re.findall(r'\bpartial\s+class\s+(\w+)',s))  # a private one of a partial class: in the class's other files too
+    if k not in wcache: wcache[k]=[(s2,x) for s2 in ([s]+[y for y in srcs.values() if y is not s and pc & set(re.findall(r'\bpartial\s+class\s+(\w+)',y))] if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]
     return wcache[k]
 def sw_case(y,ps,sub,body):  # a local a switch on a parameter sets (switch (p) { case E.X: y = C; }): the C of the case the caller gives
     sw=re.match(r'^\w+$',y) and y not in ps and [x for x in re.finditer(r'switch\s*\(\s*(\w+)\s*\)',body) if x.group(1) in sub]
