@@ -71,6 +71,9 @@ namespace RalnoTo.Questor.Domain.Component
                 case "OtsgUnit":
                 case "OtsgSteamGen":
                 case "OtsgPlant":
+                case "FacilitiesForSubseaDeh2":
+                case "FacilitiesForSubseaEhtf2":
+                case "FacilitiesForSubseaMppProcessControlModule2":
                 case "DrillingFacilities":
                 case "Quarters":
                 case "Separation":
@@ -262,6 +265,9 @@ namespace RalnoTo.Questor.Domain.Component
                 case "OtsgUnit":
                 case "OtsgSteamGen":
                 case "OtsgPlant":
+                case "FacilitiesForSubseaDeh2":
+                case "FacilitiesForSubseaEhtf2":
+                case "FacilitiesForSubseaMppProcessControlModule2":
                 case "DrillingFacilities":
                 case "Quarters":
                 case "Separation":
