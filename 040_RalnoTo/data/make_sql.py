@@ -72,7 +72,7 @@ for c in ET.parse(SRC+'/034_RalnoToQuestor/src/Core/UnitsOfMeasure/EmbeddedUnitD
     for u in c.findtext('AllowedUnits').split(','): cat.setdefault(int(u),int(c.get('QID')))
 # values named in the components' QProperties definitions: name -> unit category
 qvcat={}
-for f in glob.glob(SRC+'/0*/src/**/*.QProperties.xml',recursive=True):
+for f in glob.glob(SRC+'/0*/src/**/*QProperties.xml',recursive=True):  # the topside's file is QProperties.xml
     for q in ET.parse(f).getroot().iter('QValue'):
         if q.get('QUnitCategory'): qvcat.setdefault(q.get('Name'),int(q.get('QUnitCategory')))
 firstunit={int(c.get('QID')):int(c.findtext('AllowedUnits').split(',')[0]) for c in ET.parse(SRC+'/034_RalnoToQuestor/src/Core/UnitsOfMeasure/EmbeddedUnitData/Master.qum.xml').getroot().iter('QUnitCategory')}
@@ -278,6 +278,9 @@ def sw_case(y,ps,sub,body):  # a local a switch on a parameter sets (switch (p) 
     sw=re.match(r'^\w+$',y) and y not in ps and [x for x in re.finditer(r'switch\s*\(\s*(\w+)\s*\)',body) if x.group(1) in sub]
     c=sw and re.findall(r'case\s+(?:\w+\.)*%s\s*:\s*\{?\s*%s\s*=\s*([\w\.]+)\s*;' % (sub[sw[-1].group(1)].split('.')[-1],y),body[sw[-1].start():])
     return c[0] if c else y
+def prop_local(y,sub,body):  # the unit of a local holding the property a parameter names (q = x.Properties[p]; q.QUnit.ID): that property's, as the caller names it
+    m=re.match(r'^(\w+)\.QUnit\.ID$',y); m=m and re.search(r'\b%s\s*=\s*([\w\.]+)\[\s*(\w+)\s*\]\s*;' % m.group(1),body)
+    return m.group(1)+'['+sub[m.group(2)]+']' if m and m.group(2) in sub else y
 def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parameters on: the lookup once for each call of the wrapper
     if depth>3 or not any(re.match(r'^(\(\w+\)\s*)?[A-Za-z_]\w*$',x) for x in a): return
     hd=heads(s,pos)
@@ -295,6 +298,7 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         b=[re.sub(r'^(\(\w+\)\s*)?(\w+)(?=$|\.)',lambda x:(x.group(1) or '')+sub.get(x.group(2),x.group(2)),y) for y in a]
         b=[(re.findall(r'\b%s\s*=\s*(\d{4,})\s*;' % y,s[hd[-1].start():pos]) or [y])[0] if re.match(r'^\w+$',y) and y not in ps else y for y in b]  # a column the wrapper holds in a local: its number
         b=[sw_case(y,ps,sub,s[hd[-1].start():pos]) for y in b]
+        b=[prop_local(y,sub,s[hd[-1].start():pos]) for y in b]
         its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
         for it in its: one_call(it,b,name,m,s2,w.start())
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
