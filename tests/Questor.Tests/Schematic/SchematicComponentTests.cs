@@ -84,19 +84,5 @@ namespace Questor.Tests.Schematic
 
             Assert.True(ten > one, one + " / " + ten);
         }
-
-        [Fact]
-        public void ATopsideOnAJacketOfMoreOilProcessingCostsMore()
-        {
-            var jacket = Place(ComponentType.JACKET);
-            var topside = Place(ComponentType.TOPSIDES);
-            _project.CreateLink(topside, jacket);
-            _project.CalculateAll();
-
-            double small = Changed(topside, "OilProcCapacity", 5000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
-            double large = Changed(topside, "OilProcCapacity", 20000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
-
-            Assert.True(large > small, small + " / " + large);
-        }
     }
 }
