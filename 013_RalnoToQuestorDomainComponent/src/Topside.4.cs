@@ -71,9 +71,13 @@ namespace RalnoTo.Questor.Domain.Component
                 case "OtsgUnit":
                 case "OtsgSteamGen":
                 case "OtsgPlant":
+                case "FacilitiesForSubseaDeh2":
+                case "FacilitiesForSubseaEhtf2":
+                case "FacilitiesForSubseaMppProcessControlModule2":
                 case "DrillingFacilities":
                 case "Quarters":
                 case "Separation":
+                case "EqpPlatXmasTreesAndSpools":
                 case "Manifolds":
                 case "ManifoldPigging":
                 case "Metering":
@@ -261,9 +265,13 @@ namespace RalnoTo.Questor.Domain.Component
                 case "OtsgUnit":
                 case "OtsgSteamGen":
                 case "OtsgPlant":
+                case "FacilitiesForSubseaDeh2":
+                case "FacilitiesForSubseaEhtf2":
+                case "FacilitiesForSubseaMppProcessControlModule2":
                 case "DrillingFacilities":
                 case "Quarters":
                 case "Separation":
+                case "EqpPlatXmasTreesAndSpools":
                 case "Manifolds":
                 case "ManifoldPigging":
                 case "Metering":

@@ -549,9 +549,9 @@ INSERT INTO TechnicalData VALUES
 (1416, 'PersonnelTransportBoatFuelConsumption', 1, 32000, 15050, NULL, 0, 0, 0, 'PersonnelTransportBoatFuelConsumption', 0, -1, 0, NULL, NULL, NULL),
 (1417, 'PhysicalProperties', NULL, 0, 0, 'PhysicalProperties', 0, 0, 0, 'PhysicalProperties', 0, -1, 0, NULL, NULL, NULL),
 (1431, 'PilotMultilateralSurfaceMill', 1, 22000, 6030, NULL, 0, 0, 0, 'PilotMultilateralSurfaceMill', 0, -1, 0, NULL, NULL, NULL),
-(1447, 'PipelineDesignMhsCrossings', 1, 0, 0, NULL, 0, 0, 0, 'PipelineDesignMhsCrossings', 0, -1, 0, NULL, NULL, NULL),
-(1448, 'PipelineDesignMhsLinePipe', 1, 0, 0, NULL, 0, 0, 0, 'PipelineDesignMhsLinePipe', 0, -1, 0, NULL, NULL, NULL),
-(1449, 'PipelineDurBaseDesignMHs', 1, 0, 0, NULL, 0, 0, 0, 'PipelineDurBaseDesignMHs', 0, -1, 0, NULL, NULL, NULL),
+(1447, 'PipelineDesignMhsCrossings', 1, 27000, 12020, NULL, 0, 0, 0, 'PipelineDesignMhsCrossings', 0, -1, 0, NULL, NULL, NULL),
+(1448, 'PipelineDesignMhsLinePipe', 1, 29000, 14010, NULL, 0, 0, 0, 'PipelineDesignMhsLinePipe', 0, -1, 0, NULL, NULL, NULL),
+(1449, 'PipelineDurBaseDesignMHs', 1, 27000, 12020, NULL, 0, 0, 0, 'PipelineDurBaseDesignMHs', 0, -1, 0, NULL, NULL, NULL),
 (1450, 'PipelineElevatedBlastRock', 1, 0, 0, NULL, 0, 0, 0, 'PipelineElevatedBlastRock', 0, -1, 0, NULL, NULL, NULL),
 (1451, 'PipelineElevatedImprovedAreasCountryside', 1, 0, 0, NULL, 0, 0, 0, 'PipelineElevatedImprovedAreasCountryside', 0, -1, 0, NULL, NULL, NULL),
 (1452, 'PipelineElevatedImprovedAreasUrban', 1, 0, 0, NULL, 0, 0, 0, 'PipelineElevatedImprovedAreasUrban', 0, -1, 0, NULL, NULL, NULL),
@@ -1270,8 +1270,8 @@ INSERT INTO TechnicalData VALUES
 (2549, '_TXQuarter_HelidckWeight_Med_Flt', 1, 13000, 4010, NULL, 0, 0, 0, '_TXQuarter_HelidckWeight_Med_Flt', 0, -1, 0, NULL, NULL, NULL),
 (2550, '_TXQuarter_HelidckWeight_Small', 1, 13000, 4010, NULL, 0, 0, 0, '_TXQuarter_HelidckWeight_Small', 0, -1, 0, NULL, NULL, NULL),
 (2551, '_TXQuarter_HelideckThreshold', 1, 0, 0, NULL, 0, 0, 0, '_TXQuarter_HelideckThreshold', 0, -1, 0, NULL, NULL, NULL),
-(2552, '_TXQuarter_HelidkWeight_Es', 1, 0, 0, NULL, 0, 0, 0, '_TXQuarter_HelidkWeight_Es', 0, -1, 0, NULL, NULL, NULL),
-(2553, '_TXQuarter_HelidkWeight_Lgt', 1, 0, 0, NULL, 0, 0, 0, '_TXQuarter_HelidkWeight_Lgt', 0, -1, 0, NULL, NULL, NULL),
+(2552, '_TXQuarter_HelidkWeight_Es', 1, 13000, 4000, NULL, 0, 0, 0, '_TXQuarter_HelidkWeight_Es', 0, -1, 0, NULL, NULL, NULL),
+(2553, '_TXQuarter_HelidkWeight_Lgt', 1, 13000, 4000, NULL, 0, 0, 0, '_TXQuarter_HelidkWeight_Lgt', 0, -1, 0, NULL, NULL, NULL),
 (2554, '_TXQuarter_MenPerCabinFixed', 1, 0, 0, NULL, 0, 0, 0, '_TXQuarter_MenPerCabinFixed', 0, -1, 0, NULL, NULL, NULL),
 (2555, '_TXQuarter_MenPerCabinFloating', 1, 0, 0, NULL, 0, 0, 0, '_TXQuarter_MenPerCabinFloating', 0, -1, 0, NULL, NULL, NULL),
 (2556, '_TXQuarter_ShelterWeight_12man', 1, 13000, 4010, NULL, 0, 0, 0, '_TXQuarter_ShelterWeight_12man', 0, -1, 0, NULL, NULL, NULL),
@@ -2047,6 +2047,8 @@ INSERT INTO TechnicalData VALUES
 (102763, 'PFControlAndCommunicationsTables.ProdStationMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassBLC', 0, -1, 0, NULL, NULL, NULL),
 (102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 0, -1, 0, NULL, NULL, NULL),
 (102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 0, -1, 0, NULL, NULL, NULL),
+(440001, 'DataItem440001', 1, 0, 0, NULL, 0, 0, 0, 'DataItem440001', 0, -1, 0, NULL, NULL, NULL),
+(440011, 'DataItem440011', NULL, 0, 0, 'TabCommsControlWeight', 0, 0, 0, 'DataItem440011', 0, -1, 0, NULL, NULL, NULL),
 (440087, 'TabTXWellheadXmas.TX_PressureRating', NULL, 0, 0, 'TabTXWellheadXmas', 0, 0, 0, 'TabTXWellheadXmas.TX_PressureRating', 0, -1, 0, NULL, NULL, NULL),
 (479601, 'DataItem479601', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem479601', 0, -1, 0, NULL, NULL, NULL),
 (603601, 'DataItem603601', 1, 1000, 1000, NULL, 0, 0, 0, 'DataItem603601', 0, -1, 0, NULL, NULL, NULL),
@@ -2414,6 +2416,25 @@ CREATE TABLE PhysicalProperties (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber]
 INSERT INTO PhysicalProperties VALUES
 (1, 0, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE TabCommsControlWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO TabCommsControlWeightMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(1048000, 't10000', 't10000', 0, 0, 3, 0, 't10000', 0, -1, -1),
+(1048001, 't10001', 't10001', 13000, 4010, 3, 0, 't10001', 0, -1, -1),
+(1048002, 't10002', 't10002', 13000, 4010, 3, 0, 't10002', 0, -1, -1),
+(1048003, 't10003', 't10003', 13000, 4010, 3, 0, 't10003', 0, -1, -1),
+(1048004, 't10004', 't10004', 13000, 4010, 3, 0, 't10004', 0, -1, -1),
+(1048005, 't10005', 't10005', 13000, 4010, 3, 0, 't10005', 0, -1, -1),
+(1048006, 't10006', 't10006', 13000, 4010, 3, 0, 't10006', 0, -1, -1),
+(1048007, 't10007', 't10007', 13000, 4010, 3, 0, 't10007', 0, -1, -1),
+(1048008, 't10008', 't10008', 13000, 4010, 3, 0, 't10008', 0, -1, -1),
+(1048009, 't10009', 't10009', 13000, 4010, 3, 0, 't10009', 0, -1, -1),
+(1048010, 't10010', 't10010', 13000, 4010, 3, 0, 't10010', 0, -1, -1),
+(1048011, 't10011', 't10011', 13000, 4010, 3, 0, 't10011', 0, -1, -1);
+CREATE TABLE TabCommsControlWeight (LookUpRowID INT, [t10000] DOUBLE, [t10001] DOUBLE, [t10002] DOUBLE, [t10003] DOUBLE, [t10004] DOUBLE, [t10005] DOUBLE, [t10006] DOUBLE, [t10007] DOUBLE, [t10008] DOUBLE, [t10009] DOUBLE, [t10010] DOUBLE, [t10011] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO TabCommsControlWeight VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabJKEnvConditionsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabJKEnvConditionsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

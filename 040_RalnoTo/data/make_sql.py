@@ -72,7 +72,7 @@ for c in ET.parse(SRC+'/034_RalnoToQuestor/src/Core/UnitsOfMeasure/EmbeddedUnitD
     for u in c.findtext('AllowedUnits').split(','): cat.setdefault(int(u),int(c.get('QID')))
 # values named in the components' QProperties definitions: name -> unit category
 qvcat={}
-for f in glob.glob(SRC+'/0*/src/**/*.QProperties.xml',recursive=True):
+for f in glob.glob(SRC+'/0*/src/**/*QProperties.xml',recursive=True):  # the topside's file is QProperties.xml
     for q in ET.parse(f).getroot().iter('QValue'):
         if q.get('QUnitCategory'): qvcat.setdefault(q.get('Name'),int(q.get('QUnitCategory')))
 firstunit={int(c.get('QID')):int(c.findtext('AllowedUnits').split(',')[0]) for c in ET.parse(SRC+'/034_RalnoToQuestor/src/Core/UnitsOfMeasure/EmbeddedUnitData/Master.qum.xml').getroot().iter('QUnitCategory')}
@@ -189,6 +189,13 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     if not us: us=[u for x in srcs.values() for n in qm for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % n,x)]  # a quantity (its method) whose callers give its unit
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else None
+def var_unit(a,s):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit
+    m=s and re.match(r'^\w+$',a) and re.search(r'\bQValue\s+%s\s*=\s*([^;]+);' % a,s)
+    return unit(m.group(1)) if m else None
+def line_unit(a,s,pos):  # a rate read in its cost line's quantity unit (case CostValue.X: ... CostLineUnit(name)): that line's category
+    c=re.match(r'^CostLineUnit\(\w+\)$',a) and re.findall(r'\bcase\s+CostValue\.(\w+)\s*:',s[:pos])
+    m=c and next((m for x in srcs.values() for m in [re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],x)] if m),None)
+    return catdef.get(m.group(1)) if m else None
 def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch case names (case ("X"): ... GetItem(i, unitParam)): that line's category
     c=re.match(r'^\w+$',a) and re.findall(r'\bcase\s*\(?\s*"(\w+)"\s*\)?\s*:',s[:pos])
     m=c and re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],s)
@@ -199,7 +206,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
-        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos)
+        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s) or line_unit(a[1],s,m.start() if pos is None else pos)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
@@ -287,8 +294,16 @@ for s in srcs.values():  # a DataItem property set from a dictionary of the file
 wcache={}
 def wrapper_calls(w,s,private):  # calls of a wrapper method: in its file, and in every file when it is not private
     k=(w,id(s) if private else '*')
-    if k not in wcache: wcache[k]=[(s2,x) for s2 in ([s] if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]
+    pc=set(re.findall(r'\bpartial\s+class\s+(\w+)',s))  # a private one of a partial class: in the class's other files too
+    if k not in wcache: wcache[k]=[(s2,x) for s2 in ([s]+[y for y in srcs.values() if y is not s and pc & set(re.findall(r'\bpartial\s+class\s+(\w+)',y))] if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]
     return wcache[k]
+def sw_case(y,ps,sub,body):  # a local a switch on a parameter sets (switch (p) { case E.X: y = C; }): the C of the case the caller gives
+    sw=re.match(r'^\w+$',y) and y not in ps and [x for x in re.finditer(r'switch\s*\(\s*(\w+)\s*\)',body) if x.group(1) in sub]
+    c=sw and re.findall(r'case\s+(?:\w+\.)*%s\s*:\s*\{?\s*%s\s*=\s*([\w\.]+)\s*;' % (sub[sw[-1].group(1)].split('.')[-1],y),body[sw[-1].start():])
+    return c[0] if c else y
+def prop_local(y,sub,body):  # the unit of a local holding the property a parameter names (q = x.Properties[p]; q.QUnit.ID): that property's, as the caller names it
+    m=re.match(r'^(\w+)\.QUnit\.ID$',y); m=m and re.search(r'\b%s\s*=\s*([\w\.]+)\[\s*(\w+)\s*\]\s*;' % m.group(1),body)
+    return m.group(1)+'['+sub[m.group(2)]+']' if m and m.group(2) in sub else y
 def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parameters on: the lookup once for each call of the wrapper
     if depth>3 or not any(re.match(r'^(\(\w+\)\s*)?[A-Za-z_]\w*$',x) for x in a): return
     hd=heads(s,pos)
@@ -305,12 +320,16 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         sub=dict(zip(ps,wa))
         b=[re.sub(r'^(\(\w+\)\s*)?(\w+)(?=$|\.)',lambda x:(x.group(1) or '')+sub.get(x.group(2),x.group(2)),y) for y in a]
         b=[(re.findall(r'\b%s\s*=\s*(\d{4,})\s*;' % y,s[hd[-1].start():pos]) or [y])[0] if re.match(r'^\w+$',y) and y not in ps else y for y in b]  # a column the wrapper holds in a local: its number
+        b=[sw_case(y,ps,sub,s[hd[-1].start():pos]) for y in b]
+        b=[prop_local(y,sub,s[hd[-1].start():pos]) for y in b]
         its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
         for it in its: one_call(it,b,name,m,s2,w.start(),s0 or s)
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
         for x in [sub[p] for p in re.findall(r'\b%s\s*=\s*(\w+)\s*;' % re.escape(a[0]),s[hd[-1].start():pos]) if p in sub] if re.match(r'^\w+$',a[0]) else []:  # the item variable set from another parameter
             for it in items_at(x,s2,w.start()): one_call(it,[x]+b[1:],name,m,s2,w.start(),s0 or s)
 def items_at(x,s,pos):  # the data items an item argument names
+    b=re.match(r'^(\w+) \+ (\d+)$',x); b=b and (re.findall(r'\bconst DataItem %s = \(DataItem\)(\d+);' % b.group(1),s),int(b.group(2)))
+    if b and b[0]: return [num_item(int(b[0][0])+b[1])]  # a constant base item of the file plus an offset (TechnicalItemBase + 11)
     its=[item_of(x)]
     dv=not its[0] and dict_vals(x,s)
     if dv and dv[0]=='DataItem': return [y for y in map(item_of,dv[1]) if y]
