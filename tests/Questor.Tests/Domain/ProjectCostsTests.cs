@@ -4,6 +4,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Economics;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Scheduling;
@@ -93,6 +94,51 @@ namespace Questor.Tests.Domain
             Assert.True(rigDays > 0);
             Assert.Equal(rigDays, component.Activity(SchedulingActivityCode.Drilling).Duration.ToDouble(), 6);
             Assert.Equal(rigDays, component.Duration, 6);
+        }
+
+        [Fact]
+        public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
+        {
+            // A new onshore project as NewProject makes it behind its licence line (see NewProjectTests).
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            DomainManager dm = DomainManager.Instance();
+            dm.SetOnshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            dm.SetOnshoreCostDatabase(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            ProductionProfile profile = dm.CreateProductionProfile();
+            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
+            profile.Properties["OffOn"].Parse(false);
+            profile.Properties.Items("MainProduct").Parse(false);
+            profile.Properties.Items("ConceptCreated").Parse(false);
+            profile.Properties.Items("Region").Parse("North America");
+            profile.Properties.Items("Country").Parse("United States");
+            profile.Properties.Items("Basin").Parse("Permian");
+            profile.RetrieveFieldLevelDefaults(1);
+            profile.SetOnshoreAdded = true;
+            profile.Recalculate();
+            QFieldDevProject project = new QFieldDevProject("Field", profile);
+            // Placed as schMain_AddNodeFinished places it (see Place).
+            QFieldDevComponent drilling = dm.CreateComponent(ComponentType.ONSHOREDRILL, project.NextComponentID(ComponentType.ONSHOREDRILL), project, "");
+            drilling.CalculationOn();
+            project.AddComponent(drilling);
+            drilling.ApplyChanges();
+            System.Func<double> peakGasYear = () =>
+            {
+                project.CalculateAll();
+                // What mnuEditIProfile_Click builds before it shows the profile.
+                var ip = new InvestmentProfile(project);
+                ip.Create();
+                var onshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Onshore);
+                return Enumerable.Range(0, 40).Select(y => onshore.GetYearlyData(SummaryColumn.PpGas, y)).Max();
+            };
+            double low = peakGasYear();
+            QValue rate = profile.Properties["GasPlateauRate"];
+            rate.Parse(2 * rate.ToDouble(rate.QUnit.ID), rate.QUnit.ID);
+            rate.IsLocked = true;
+            profile.Recalculate();
+
+            Assert.True(low > 0);
+            // At most doubled: the sheet takes the own fuel gas off.
+            Assert.InRange(peakGasYear(), 1.5 * low, 2 * low);
         }
     }
 }
