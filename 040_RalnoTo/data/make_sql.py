@@ -180,9 +180,16 @@ def qv_unit(a,s):  # the unit of a value the file makes in a unit category (x = 
     m=m and re.search(r'\b%s\s*=[^;]*QUnitCategoryID\.(\w+)' % m.group(1),s)
     return catdef.get(m.group(1)) if m else None
 def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity is given in (x.RequiredUnit)
+    hd=heads(s,pos)
+    ps=[re.findall(r'(\w+)\s*$',x.strip()) for x in hd[-1].group(2).split(',')] if hd and re.match(r'^\w+$',a) else []
+    if [a] in ps:  # a parameter of a wrapper: the unit its callers pass
+        for w in re.finditer(r'\b%s\s*\(' % hd[-1].group(1),s):
+            ca=args_at(s,w.end())
+            if len(ca)==len(ps) and re.match(r'^\w+\.RequiredUnit$',ca[ps.index([a])]) and req_unit(ca[ps.index([a])],s,w.start()): return req_unit(ca[ps.index([a])],s,w.start())
     if not re.match(r'^\w+\.RequiredUnit$',a): return None
     cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
-    hd=heads(s,pos)
+    dv=re.findall(r'\b(\w+)\s*=\s*\w+\s*=>[^\n]*$',s[:pos])  # or through the delegate variable set on this line
+    if not cv and dv: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*%s\s*\)' % dv[-1],s)
     if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*\b%s\b' % hd[-1].group(1),s)  # or with this method
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
     qm=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,\s*(\w+)\s*\)' % re.escape(cv[-1]),s) if cv else [hd[-1].group(1)] if hd else []
