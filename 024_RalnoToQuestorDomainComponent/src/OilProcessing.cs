@@ -1020,7 +1020,7 @@ namespace RalnoTo.Questor.Domain.Component
             propIn["CoolingArea"].Parse(surfaceHeat, QUnitID.Area_Square_metre);
             propIn["DehydrationArea"].Parse(surfaceDehy, QUnitID.Area_Square_metre);
             propIn["DehyTankageArea"].Parse(dehyTankArea, QUnitID.Area_Square_metre);
-            propIn["DehyTankageVolume"].Parse(dehyTankVolume, QUnitID.Liquid_volume_Cubic_metre);
+            propIn["DehyTankageVolume"].Parse(dehyTankVolume, QUnitID.Volume_Cubic_metre);
             propIn["DesalterArea"].Parse(surfaceDesalt, QUnitID.Area_Square_metre);
 
             // Power is summed last, after every subcomponent has been calculated.
