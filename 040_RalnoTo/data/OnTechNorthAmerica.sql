@@ -305,7 +305,7 @@ INSERT INTO TechnicalData VALUES
 (826, 'GBSSeparateInShore', 1, 0, 0, NULL, 0, 0, 0, 'GBSSeparateInShore', 0, -1, 0, NULL, NULL, NULL),
 (827, 'GBSSeparateOffshore', 1, 0, 0, NULL, 0, 0, 0, 'GBSSeparateOffshore', 0, -1, 0, NULL, NULL, NULL),
 (828, 'GPH_ElectricReboilerLimit', 1, 51000, 31020, NULL, 0, 0, 0, 'GPH_ElectricReboilerLimit', 0, -1, 0, NULL, NULL, NULL),
-(829, 'GPSpecStageConcentrationPpm', 1, 0, 0, NULL, 0, 0, 0, 'GPSpecStageConcentrationPpm', 0, -1, 0, NULL, NULL, NULL),
+(829, 'GPSpecStageConcentrationPpm', 1, 93000, 61000, NULL, 0, 0, 0, 'GPSpecStageConcentrationPpm', 0, -1, 0, NULL, NULL, NULL),
 (831, 'GasCompDecommMhrs', 1, 31000, 13020, NULL, 0, 0, 0, 'GasCompDecommMhrs', 0, -1, 0, NULL, NULL, NULL),
 (832, 'GasCompInjLiftDecommMhrs', 1, 31000, 13020, NULL, 0, 0, 0, 'GasCompInjLiftDecommMhrs', 0, -1, 0, NULL, NULL, NULL),
 (833, 'GasCompInjLiftRemovalMhrs', 1, 31000, 13020, NULL, 0, 0, 0, 'GasCompInjLiftRemovalMhrs', 0, -1, 0, NULL, NULL, NULL),

@@ -371,7 +371,7 @@ INSERT INTO TechnicalData VALUES
 (1395, 'PRDepuraterNoOfTrains', NULL, 0, 0, 'tblPRDepuraterNoOfTrains', 0, 0, 0, 'PRDepuraterNoOfTrains', 0, -1, 0, NULL, NULL, NULL),
 (1396, 'PRDepuraterPower', NULL, 0, 0, 'tblPRDepuraterPower', 0, 0, 0, 'PRDepuraterPower', 0, -1, 0, NULL, NULL, NULL),
 (1397, 'PRDepuraterWeight', NULL, 0, 0, 'tblPRDepuraterWeight', 0, 0, 0, 'PRDepuraterWeight', 0, -1, 0, NULL, NULL, NULL),
-(1398, 'PRDischargeConcentrationPPM', 1, 0, 0, NULL, 0, 0, 0, 'PRDischargeConcentrationPPM', 0, -1, 0, NULL, NULL, NULL),
+(1398, 'PRDischargeConcentrationPPM', 1, 93000, 61000, NULL, 0, 0, 0, 'PRDischargeConcentrationPPM', 0, -1, 0, NULL, NULL, NULL),
 (1399, 'PRFlashDrumArea', NULL, 0, 0, 'tblPRFlashDrumArea', 0, 0, 0, 'PRFlashDrumArea', 0, -1, 0, NULL, NULL, NULL),
 (1400, 'PRFlashDrumNoOfTrains', NULL, 0, 0, 'tblPRFlashDrumNoOfTrains', 0, 0, 0, 'PRFlashDrumNoOfTrains', 0, -1, 0, NULL, NULL, NULL),
 (1401, 'PRFlashDrumWeight', NULL, 0, 0, 'tblPRFlashDrumWeight', 0, 0, 0, 'PRFlashDrumWeight', 0, -1, 0, NULL, NULL, NULL),

@@ -84,6 +84,7 @@ def unit(expr):
     m=re.match(r'^[\w\.]+\[\s*(?:"(\w+)"|(?:\w+\.)*(\w+))\s*\]$',expr.strip())  # read into a value: the unit category its definition gives
     if m: m=re.match(r'(\w+)',m.group(1) or m.group(2))
     if m and qvcat.get(m.group(1)) in firstunit: return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]])
+    if qvcat.get(expr.strip()) in firstunit: return (qvcat[expr.strip()],firstunit[qvcat[expr.strip()]])  # a value handed in under its own name
     m=re.match(r'^\(QUnitID\)\s*(\d+)$',expr.strip())  # a unit given by its number
     if m and int(m.group(1)) in cat: return (cat[int(m.group(1))],int(m.group(1)))
     m=re.match(r'^\w+\.(\w+)$',expr.strip())  # a unit constant of a class (Units.x, const QUnitID x = QUnitID.Y)
