@@ -609,7 +609,7 @@ namespace RalnoTo.Questor.Domain.Component
             CostValueIndexedListClear();
             _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 
-            QCostValue equipment = _qcvalRoot.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.GroupTotal);
+            QCostValue equipment = _qcvalRoot.AddLineItem("EquipmentSubTotal", "Equipment", QCostValue.QCostValueType.GroupTotal);
             foreach (string row in _EquipmentRows)
             {
                 QUnitCategoryID category = _CountedRows.Contains(row) ? QUnitCategoryID.Dimensionless : QUnitCategoryID.MassLarge;
@@ -709,7 +709,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 return;
             }
-            QCostValue equipment = _qcvalRoot.ReturnQCostValue("Equipment");
+            QCostValue equipment = _qcvalRoot.ReturnQCostValue("EquipmentSubTotal");
             foreach (CustomEquipmentItem item in container)
             {
                 if (equipment.LineItems[item.ID] == null)
