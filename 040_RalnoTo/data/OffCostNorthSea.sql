@@ -1247,7 +1247,7 @@ CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, 
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (30101101, 'boundary1', 'boundary1', 1000, 1020, 3, 0, 'boundary1', 0, -1, -1),
-(30101102, 'boundary2', 'boundary2', 0, 0, 3, 0, 'boundary2', 0, -1, -1);
+(30101102, 'boundary2', 'boundary2', 99000, 67000, 3, 0, 'boundary2', 0, -1, -1);
 CREATE TABLE ArmFlowRateMax (LookUpRowID INT, [boundary1] DOUBLE, [boundary2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO ArmFlowRateMax VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),

@@ -176,7 +176,10 @@ catdef={re.sub(r'\W','',c.findtext('Name')):(int(c.get('QID')),int(c.findtext('D
 def qv_unit(a,s):  # the unit of a value the file makes in a unit category (x = ...CreateProperty(..., QUnitCategoryID.C)): the category's default
     m=re.match(r'^(\w+)\.QUnit\.ID$',a)
     m=m and re.search(r'\b%s\s*=[^;]*QUnitCategoryID\.(\w+)' % m.group(1),s)
-    return catdef.get(m.group(1)) if m else None
+    if m: return catdef.get(m.group(1))
+    m=re.match(r'^(\w+)\.ID$',a)  # or the unit a value of the file is given in (q = _X.QUnit): the first unit of X's category in its definition
+    m=m and re.search(r'\b%s\s*=\s*_?(\w+)\.QUnit\s*;' % m.group(1),s)
+    return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]]) if m and qvcat.get(m.group(1)) in firstunit else None
 def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity is given in (x.RequiredUnit)
     if not re.match(r'^\w+\.RequiredUnit$',a): return None
     cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
@@ -219,7 +222,7 @@ def one_call(it,a,name,m,s=None,pos=None):
         mc=(cols_of(a[2],s) or [None])[0] if len(a)>2 else None
         rest=a[3:]
         su=None; ru=None
-        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos)
+        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s)
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
