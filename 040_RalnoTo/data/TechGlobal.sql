@@ -49,6 +49,7 @@ INSERT INTO TechnicalData VALUES
 (237, 'CompressionEquipmentFuelGasFactor', 1, 0, 0, NULL, 0, 0, 0, 'CompressionEquipmentFuelGasFactor', 0, -1, 0, NULL, NULL, NULL),
 (238, 'CompressionEquipmentInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0, 0, 0, 'CompressionEquipmentInstrumentAndPlantAirFactor', 0, -1, 0, NULL, NULL, NULL),
 (239, 'CompressionEquipmentOpenDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'CompressionEquipmentOpenDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
+(240, 'CondensateShuttleLoadingLimit', 1, 35000, 17150, NULL, 0, 0, 0, 'CondensateShuttleLoadingLimit', 0, -1, 0, NULL, NULL, NULL),
 (242, 'ConstructionDaysTank36Ni', NULL, 0, 0, 'tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize', 0, 0, 0, 'ConstructionDaysTank36Ni', 0, -1, 0, NULL, NULL, NULL),
 (243, 'ConstructionDaysTank3GMembranePrestressed', NULL, 0, 0, 'tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize', 0, 0, 0, 'ConstructionDaysTank3GMembranePrestressed', 0, -1, 0, NULL, NULL, NULL),
 (244, 'ConstructionDaysTank3GMembraneSelfSupporting', NULL, 0, 0, 'tblRtfOnLoadTimeDerivedConstructionTankDaysTimePerSize', 0, 0, 0, 'ConstructionDaysTank3GMembraneSelfSupporting', 0, -1, 0, NULL, NULL, NULL),
@@ -71,6 +72,7 @@ INSERT INTO TechnicalData VALUES
 (716, 'DefaultMonoethyleneGlycolInjectionPerforationLossBara', 1, 18000, 9060, NULL, 0, 0, 0, 'DefaultMonoethyleneGlycolInjectionPerforationLossBara', 0, -1, 0, NULL, NULL, NULL),
 (717, 'DefaultMonoethyleneGlycolInjectionTubingLossBara', 1, 18000, 9060, NULL, 0, 0, 0, 'DefaultMonoethyleneGlycolInjectionTubingLossBara', 0, -1, 0, NULL, NULL, NULL),
 (719, 'DefaultTAPPAccess', NULL, 0, 0, 'TabDRDWAdd', 0, 0, 0, 'DefaultTAPPAccess', 0, -1, 0, NULL, NULL, NULL),
+(720, 'DensityOfLNG', 1, 38000, 21000, NULL, 0, 0, 0, 'DensityOfLNG', 0, -1, 0, NULL, NULL, NULL),
 (723, 'Design_Adjustment', 1, 0, 0, NULL, 0, 0, 0, 'Design_Adjustment', 0, -1, 0, NULL, NULL, NULL),
 (724, 'DieselFuel_GeneratorSetPercent', 1, 0, 0, NULL, 0, 0, 0, 'DieselFuel_GeneratorSetPercent', 0, -1, 0, NULL, NULL, NULL),
 (725, 'Diesel_Factor_UDiesel_IntPow', 1, 0, 0, NULL, 0, 0, 0, 'Diesel_Factor_UDiesel_IntPow', 0, -1, 0, NULL, NULL, NULL),
@@ -285,6 +287,9 @@ INSERT INTO TechnicalData VALUES
 (1144, 'MaterialCost_SsAisi316', 1, 0, 0, NULL, 0, 0, 0, 'MaterialCost_SsAisi316', 0, -1, 0, NULL, NULL, NULL),
 (1160, 'MaxBulletVesselCapacity', 1, 9000, 16000, NULL, 0, 0, 0, 'MaxBulletVesselCapacity', 0, -1, 0, NULL, NULL, NULL),
 (1161, 'MaxNumBulletVessels', 1, 0, 0, NULL, 0, 0, 0, 'MaxNumBulletVessels', 0, -1, 0, NULL, NULL, NULL),
+(1162, 'MaxPressureInOffshoreGasLine', 1, 18000, 9060, NULL, 0, 0, 0, 'MaxPressureInOffshoreGasLine', 0, -1, 0, NULL, NULL, NULL),
+(1163, 'MaxPressure_Liquid', 1, 18000, 9060, NULL, 0, 0, 0, 'MaxPressure_Liquid', 0, -1, 0, NULL, NULL, NULL),
+(1164, 'MaxPressure_NGL_LPG_LNG', 1, 18000, 9060, NULL, 0, 0, 0, 'MaxPressure_NGL_LPG_LNG', 0, -1, 0, NULL, NULL, NULL),
 (1165, 'MaxSphereVesselCapacity', 1, 9000, 16000, NULL, 0, 0, 0, 'MaxSphereVesselCapacity', 0, -1, 0, NULL, NULL, NULL),
 (1166, 'MaximumBeamOrElectricPumpDepth', 1, 1000, 1000, NULL, 0, 0, 0, 'MaximumBeamOrElectricPumpDepth', 0, -1, 0, NULL, NULL, NULL),
 (1167, 'MaximumBeamPumpFlowrate', 1, 35000, 17150, NULL, 0, 0, 0, 'MaximumBeamPumpFlowrate', 0, -1, 0, NULL, NULL, NULL),
@@ -298,6 +303,7 @@ INSERT INTO TechnicalData VALUES
 (1178, 'MeteringSkidInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0, 0, 0, 'MeteringSkidInstrumentAndPlantAirFactor', 0, -1, 0, NULL, NULL, NULL),
 (1179, 'MeteringSkidOpenDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'MeteringSkidOpenDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
 (1180, 'MetricFactor', 1, 0, 0, NULL, 0, 0, 0, 'MetricFactor', 0, -1, 0, NULL, NULL, NULL),
+(1182, 'MinPressure_NGL_LPG_LNG', 1, 18000, 9060, NULL, 0, 0, 0, 'MinPressure_NGL_LPG_LNG', 0, -1, 0, NULL, NULL, NULL),
 (1194, 'NaturalGasConstant', 1, 37000, 20130, NULL, 0, 0, 0, 'NaturalGasConstant', 0, -1, 0, NULL, NULL, NULL),
 (1196, 'NominalBoreExternalDiameter', 1, 0, 0, NULL, 0, 0, 0, 'NominalBoreExternalDiameter', 0, -1, 0, NULL, NULL, NULL),
 (1197, 'NominalBoreInternalDiameter', 1, 0, 0, NULL, 0, 0, 0, 'NominalBoreInternalDiameter', 0, -1, 0, NULL, NULL, NULL),
@@ -305,6 +311,7 @@ INSERT INTO TechnicalData VALUES
 (1199, 'NominalReferenceCNGExportStorageCapacityExponent', 1, 0, 0, NULL, 0, 0, 0, 'NominalReferenceCNGExportStorageCapacityExponent', 0, -1, 0, NULL, NULL, NULL),
 (1200, 'NonElec_FactForW_Duty_UNonElecD', 1, 0, 0, NULL, 0, 0, 0, 'NonElec_FactForW_Duty_UNonElecD', 0, -1, 0, NULL, NULL, NULL),
 (1203, 'ONSHRegasVapourisationRegasProcessType', 1, 0, 0, NULL, 0, 0, 0, 'ONSHRegasVapourisationRegasProcessType', 0, -1, 0, NULL, NULL, NULL),
+(1211, 'OffshoreGasDisposalMethod', NULL, 0, 0, 'OffshoreGasDisposalMethod', 0, 0, 0, 'OffshoreGasDisposalMethod', 0, -1, 0, NULL, NULL, NULL),
 (1216, 'OffshoreInsulationAerogelPipeInPipeDiameter', 1, 0, 0, NULL, 0, 0, 0, 'OffshoreInsulationAerogelPipeInPipeDiameter', 0, -1, 0, NULL, NULL, NULL),
 (1217, 'OffshoreInsulationAerogelPipeInPipeNoneFifteenMm', 1, 0, 0, NULL, 0, 0, 0, 'OffshoreInsulationAerogelPipeInPipeNoneFifteenMm', 0, -1, 0, NULL, NULL, NULL),
 (1218, 'OffshoreInsulationAerogelPipeInPipeNoneFiftyMm', 1, 0, 0, NULL, 0, 0, 0, 'OffshoreInsulationAerogelPipeInPipeNoneFiftyMm', 0, -1, 0, NULL, NULL, NULL),
@@ -565,6 +572,7 @@ INSERT INTO TechnicalData VALUES
 (2145, 'SectioningSkidInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidInstrumentAndPlantAirFactor', 0, -1, 0, NULL, NULL, NULL),
 (2146, 'SectioningSkidOpenDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidOpenDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
 (2149, 'SemiBuoyancyAidMax', NULL, 0, 0, 'SemiBuoyancyAidMax', 0, 0, 0, 'SemiBuoyancyAidMax', 0, -1, 0, NULL, NULL, NULL),
+(2160, 'ShuttleTankerMaxDistance', 1, 1000, 1010, NULL, 0, 0, 0, 'ShuttleTankerMaxDistance', 0, -1, 0, NULL, NULL, NULL),
 (2163, 'Skid_UCL_CoolC_UCooling', NULL, 0, 0, 'tblUtilitiesCoolingMedium', 0, 0, 0, 'Skid_UCL_CoolC_UCooling', 0, -1, 0, NULL, NULL, NULL),
 (2164, 'Skid_UFS_FlareS_UFlareR', NULL, 0, 0, 'tblUtilitiesFlareSystem', 0, 0, 0, 'Skid_UFS_FlareS_UFlareR', 0, -1, 0, NULL, NULL, NULL),
 (2165, 'Skid_UHM_HeatS_GasH', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0, 0, 0, 'Skid_UHM_HeatS_GasH', 0, -1, 0, NULL, NULL, NULL),
@@ -1568,6 +1576,15 @@ CREATE TABLE LngPumpSizeRange2Gpm100 (LookUpRowID INT, [LngPumpSizeRange2Area100
 INSERT INTO LngPumpSizeRange2Gpm100 VALUES
 (1, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE OffshoreGasDisposalMethodMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO OffshoreGasDisposalMethodMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(5080610, 'Column5080610', 'Column5080610', 37000, 20030, 3, 0, 'Column5080610', 0, -1, -1),
+(5080611, 'Column5080611', 'Column5080611', 0, 0, 3, 0, 'Column5080611', 0, -1, -1);
+CREATE TABLE OffshoreGasDisposalMethod (LookUpRowID INT, [Column5080610] DOUBLE, [Column5080611] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO OffshoreGasDisposalMethod VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE PhysicalPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO PhysicalPropertiesMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -199,6 +199,9 @@ def one_call(it,a,name,m,s=None,pos=None):
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
+        hd=s and re.match(r'^\w+$',m.group(1)) and heads(s,m.start() if pos is None else pos)
+        r=hd and re.search(r'\b%s\s*=\s*(JetDBReader\.\w+)\s*;' % m.group(1),s[hd[-1].start():m.start() if pos is None else pos])
+        if r: e['dbs']|=dbs_of(r.group(1))  # also the reader the method holds in that local (var x = JetDBReader.TechnicalGlobal)
         if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
