@@ -2216,7 +2216,7 @@ INSERT INTO tblRtfOnMeteringMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100873, 'MeteringRate', 'MeteringRate', 99000, 67007, 3, 0, 'MeteringRate', 0, -1, -1),
 (100874, 'Weight', 'Weight', 13000, 4010, 3, 0, 'Weight', 0, -1, -1),
-(100875, 'Area', 'Area', 13000, 4010, 3, 0, 'Area', 0, -1, -1);
+(100875, 'Area', 'Area', 6000, 2000, 3, 0, 'Area', 0, -1, -1);
 CREATE TABLE tblRtfOnMetering (LookUpRowID INT, [MeteringRate] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnMetering VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),

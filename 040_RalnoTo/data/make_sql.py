@@ -101,7 +101,7 @@ def args_at(s,i):
         if depth==1 and c==',': args.append(cur.strip()); cur=''
         elif depth>0: cur+=c
         i+=1
-    args.append(cur.strip()); return [re.sub(r'(?<=\w)\s*\.\s*(?=[A-Za-z_])','.',re.sub(r'\s+',' ',a)) for a in args]  # a member name broken over lines joined again
+    args.append(cur.strip()); return [re.sub(r'(?<=\w)\s*\.\s*(?=[A-Za-z_])','.',re.sub(r'\s+',' ',re.sub(r'//[^\n]*','',a)).strip()) for a in args]  # a member name broken over lines joined again, comments dropped
 bynum=set()  # the names of items a call gives by their number
 def num_item(n):  # a data item given by its number: its DataItem name, else a name made of the number
     n=int(n); k=next((k for k,v in di.items() if v==n),None)
