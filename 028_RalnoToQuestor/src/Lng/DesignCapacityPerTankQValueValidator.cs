@@ -12,9 +12,9 @@ namespace RalnoTo.Questor.Lng
 		public DesignCapacityPerTankQValueValidator(QValue containmentType)
 		{
 		    _containmentType = containmentType;
-			_rangeProp.CreateProperty("minCritical", QValueType.Real, QUnitCategoryID.VolumeTank).Parse(0, QUnitID.Volume_Cubic_metre);
-			_rangeProp.CreateProperty("maxCritical", QValueType.Real, QUnitCategoryID.VolumeTank).Parse(500000, QUnitID.Volume_Cubic_metre);
-            _rangeProp.CreateProperty("maxWarning", QValueType.Real, QUnitCategoryID.VolumeTank);
+			_rangeProp.CreateProperty("minCritical", QValueType.Real, QUnitCategoryID.LiquidVolume).Parse(0, QUnitID.Liquid_volume_Cubic_metre);
+			_rangeProp.CreateProperty("maxCritical", QValueType.Real, QUnitCategoryID.LiquidVolume).Parse(500000, QUnitID.Liquid_volume_Cubic_metre);
+            _rangeProp.CreateProperty("maxWarning", QValueType.Real, QUnitCategoryID.LiquidVolume);
         }
 
 	    public void Validate(QValueValidatorOptions e)
