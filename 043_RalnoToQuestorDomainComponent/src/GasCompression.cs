@@ -2026,7 +2026,7 @@ namespace RalnoTo.Questor.Domain.Component
 				_GasCompressionTE = gasComp;
 				_GasCompression = gasComp;
 				_qPropTEerties = new QProperties();
-				_qvalDiameter = _qPropTEerties.CreateProperty( "Diameter", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalDiameter = _qPropTEerties.CreateProperty( "Diameter", QValueType.Real, QUnitCategoryID.PipelineDiameter );
 				_qvalLength = _qPropTEerties.CreateProperty( "Length", QValueType.Real, QUnitCategoryID.LengthMedium );
 				_qvalHCLiquidFlowrate = _qPropTEerties.CreateProperty( "HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
 				_qvalWaterFlowrate = _qPropTEerties.CreateProperty( "WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
