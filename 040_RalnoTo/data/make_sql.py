@@ -177,6 +177,8 @@ def qv_unit(a,s):  # the unit of a value the file makes in a unit category (x = 
     m=re.match(r'^(\w+)\.QUnit\.ID$',a)
     m=m and re.search(r'\b%s\s*=[^;]*QUnitCategoryID\.(\w+)' % m.group(1),s)
     if m: return catdef.get(m.group(1))
+    v=re.match(r'^\w+$',a) and re.search(r'\b%s\s*=\s*([\w\.]+)(?:\.Items\(|\[)\s*([\w\.]+|"\w+")\s*[\])]\s*;' % a,s)  # or a value of the file read into (QValue x = _qPropTE.Items(PropertyName.X)): X's unit category
+    if v: return unit('%s[%s]' % v.groups())
     m=re.match(r'^(\w+)\.ID$',a)  # or the unit a value of the file is given in (q = _X.QUnit): the first unit of X's category in its definition
     m=m and re.search(r'\b%s\s*=\s*_?(\w+)\.QUnit\s*;' % m.group(1),s)
     return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]]) if m and qvcat.get(m.group(1)) in firstunit else None
