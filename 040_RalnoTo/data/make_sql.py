@@ -304,6 +304,7 @@ def items_at(x,s,pos):  # the data items an item argument names
         for body in (s[hd[-1].start():pos] if hd else '',s):
             its=[y for y in re.findall(r'\b%s\s*=\s*DataItem\.(\w+)\s*;' % x,body) if y in di]
             its+=[num_item(y) for y in re.findall(r'\b%s\s*=\s*\(DataItem\)\s*(\d+)\s*;' % x,body)]
+            its+=[y for c in re.findall(r'\b%s\s*=[^;]*?\bswitch\s*\{([^}]*)\}' % x,body) for y in re.findall(r'DataItem\.(\w+)',c) if y in di]  # the items of a switch expression (x = v switch { ... => DataItem.A })
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
             for y in re.findall(r'\b%s\s*=\s*((?:\w+\.)+\w+)\s*;' % x,body):  # an item of an id class under another name (TechDb.x): the one item of that name
                 ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
