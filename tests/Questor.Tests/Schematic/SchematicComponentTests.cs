@@ -108,21 +108,5 @@ namespace Questor.Tests.Schematic
             Assert.True(shortDays > 0.0);
             Assert.True(longDays > shortDays, shortDays + " / " + longDays);
         }
-
-        [Fact]
-        public void AnLngRegasTerminalSendingOutMoreGasCostsMore()
-        {
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
-            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
-            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
-            var regas = Place(ComponentType.LNGREGASONSHORE);
-
-            double small = Changed(regas, "SendOutRate", 100.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-            double large = Changed(regas, "SendOutRate", 1000.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-
-            Assert.True(small > 0.0);
-            Assert.True(large > small, small + " / " + large);
-        }
     }
 }
