@@ -226,15 +226,15 @@ namespace RalnoTo.Questor.QuestorShared
 		/// </summary>
 		public static class PropertyName
 		{
-			/// <summary>
-			/// Only Selected carries a definition attribute here, and it is declared as a boolean
-			/// value.
-			/// </summary>
 			[QValueDefinition(Selected, Selected, QValueType.Boolean)]
 			public const string Selected = "Selected";
+			[QValueDefinition(UpsRating, "UPS rating", QValueType.Real, QUnitCategoryID.PowerLarge)]
 			public const string UpsRating = "UpsRating";
+			[QValueDefinition(UpsWeight, "UPS weight", QValueType.Real, QUnitCategoryID.MassLarge)]
 			public const string UpsWeight = "UpsWeight";
+			[QValueDefinition(BatterySystemWeight, "Battery system weight", QValueType.Real, QUnitCategoryID.MassLarge)]
 			public const string BatterySystemWeight = "BatterySystemWeight";
+			[QValueDefinition(Area, Area, QValueType.Real, QUnitCategoryID.AreaMedium)]
 			public const string Area = "Area";
 		}
 
