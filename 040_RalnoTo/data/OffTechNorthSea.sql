@@ -163,7 +163,7 @@ INSERT INTO TechnicalData VALUES
 (174, 'BoeOilEquivalent', 1, 0, 0, NULL, 0, 0, 0, 'BoeOilEquivalent', 0, -1, 0, NULL, NULL, NULL),
 (181, 'CO2EmissionsFromOffshoreAviationFuel', 1, 0, 0, NULL, 0, 0, 0, 'CO2EmissionsFromOffshoreAviationFuel', 0, -1, 0, NULL, NULL, NULL),
 (182, 'CO2EmissionsFromOffshoreDieselFuel', 1, 0, 0, NULL, 0, 0, 0, 'CO2EmissionsFromOffshoreDieselFuel', 0, -1, 0, NULL, NULL, NULL),
-(187, 'CableSystemWt', 1, 0, 0, NULL, 0, 0, 0, 'CableSystemWt', 0, -1, 0, NULL, NULL, NULL),
+(187, 'CableSystemWt', 1, 13000, 4000, NULL, 0, 0, 0, 'CableSystemWt', 0, -1, 0, NULL, NULL, NULL),
 (189, 'CardUserDefineCertificationCostPercent', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineCertificationCostPercent', 0, -1, 0, NULL, NULL, NULL),
 (190, 'CardUserDefineCertificationCostPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineCertificationCostPercent_DefaultTypes', 0, -1, 0, NULL, NULL, NULL),
 (192, 'CardUserDefineEquipmentCostFreightPercent', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineEquipmentCostFreightPercent', 0, -1, 0, NULL, NULL, NULL),
@@ -385,7 +385,7 @@ INSERT INTO TechnicalData VALUES
 (1019, 'LNGVaporizerFudgeFactorSeaWaterRate', 1, 0, 0, NULL, 0, 0, 0, 'LNGVaporizerFudgeFactorSeaWaterRate', 0, -1, 0, NULL, NULL, NULL),
 (1020, 'LNGVaporizerHeatDuty', 1, 51000, 31010, NULL, 0, 0, 0, 'LNGVaporizerHeatDuty', 0, -1, 0, NULL, NULL, NULL),
 (1021, 'LNGVaporizerPumpDifferential', 1, 0, 0, NULL, 0, 0, 0, 'LNGVaporizerPumpDifferential', 0, -1, 0, NULL, NULL, NULL),
-(1022, 'LNGVaporizerSeaChestPressure', 1, 0, 0, NULL, 0, 0, 0, 'LNGVaporizerSeaChestPressure', 0, -1, 0, NULL, NULL, NULL),
+(1022, 'LNGVaporizerSeaChestPressure', 1, 18000, 9000, NULL, 0, 0, 0, 'LNGVaporizerSeaChestPressure', 0, -1, 0, NULL, NULL, NULL),
 (1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0, 0, 0, 'LNGVaporizerSeawaterRateForDuty', 0, -1, 0, NULL, NULL, NULL),
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0, 0, 0, 'LNGVaporizerSubmergedCombustionFootprintRatio', 0, -1, 0, NULL, NULL, NULL),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0, 0, 0, 'LNGVaporizerWeights', 0, -1, 0, NULL, NULL, NULL),
@@ -1018,7 +1018,7 @@ INSERT INTO TechnicalData VALUES
 (2037, 'QuartersRemovalMhrs', 1, 31000, 13020, NULL, 0, 0, 0, 'QuartersRemovalMhrs', 0, -1, 0, NULL, NULL, NULL),
 (2038, 'QuickerWeightHUCFactor', 1, 0, 0, NULL, 0, 0, 0, 'QuickerWeightHUCFactor', 0, -1, 0, NULL, NULL, NULL),
 (2039, 'ROVUptimeFactor', 1, 0, 0, NULL, 0, 0, 0, 'ROVUptimeFactor', 0, -1, 0, NULL, NULL, NULL),
-(2040, 'RadioSystemWt', 1, 0, 0, NULL, 0, 0, 0, 'RadioSystemWt', 0, -1, 0, NULL, NULL, NULL),
+(2040, 'RadioSystemWt', 1, 13000, 4000, NULL, 0, 0, 0, 'RadioSystemWt', 0, -1, 0, NULL, NULL, NULL),
 (2053, 'ReferenceHeight', 1, 1000, 1000, NULL, 0, 0, 0, 'ReferenceHeight', 0, -1, 0, NULL, NULL, NULL),
 (2054, 'RegDemandInterpTableIndependentVar', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0, 0, 0, 'RegDemandInterpTableIndependentVar', 0, -1, 0, NULL, NULL, NULL),
 (2066, 'RemoteControl_Size_te_Item', NULL, 0, 0, 'tblTFMassBLC', 0, 0, 0, 'RemoteControl_Size_te_Item', 0, -1, 0, NULL, NULL, NULL),
@@ -1034,7 +1034,7 @@ INSERT INTO TechnicalData VALUES
 (2081, 'RtfOnUtilHM_VarLimit', NULL, 0, 0, 'tblRtfOnUtilHM', 0, 0, 0, 'RtfOnUtilHM_VarLimit', 0, -1, 0, NULL, NULL, NULL),
 (2115, 'SKIDTYPEP2MWF', NULL, 0, 0, 'tblWIFineFilterWeights', 0, 0, 0, 'SKIDTYPEP2MWF', 0, -1, 0, NULL, NULL, NULL),
 (2116, 'SKIDTYPEP2MWVD', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0, 0, 0, 'SKIDTYPEP2MWVD', 0, -1, 0, NULL, NULL, NULL),
-(2126, 'SatelliteSystemWt', 1, 0, 0, NULL, 0, 0, 0, 'SatelliteSystemWt', 0, -1, 0, NULL, NULL, NULL),
+(2126, 'SatelliteSystemWt', 1, 13000, 4000, NULL, 0, 0, 0, 'SatelliteSystemWt', 0, -1, 0, NULL, NULL, NULL),
 (2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0, 0, 0, 'ScrubberDesignFactorK', 0, -1, 0, NULL, NULL, NULL),
 (2147, 'SelfPropelledTransportTimeMobDemob_day', 1, 22000, 6030, NULL, 0, 0, 0, 'SelfPropelledTransportTimeMobDemob_day', 0, -1, 0, NULL, NULL, NULL),
 (2148, 'SelfPropelledTransportTimePerKnot_day_kn', 1, 0, 0, NULL, 0, 0, 0, 'SelfPropelledTransportTimePerKnot_day_kn', 0, -1, 0, NULL, NULL, NULL),
@@ -2137,7 +2137,7 @@ CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, 
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (30101101, 'boundary1', 'boundary1', 1000, 1020, 3, 0, 'boundary1', 0, -1, -1),
-(30101102, 'boundary2', 'boundary2', 0, 0, 3, 0, 'boundary2', 0, -1, -1);
+(30101102, 'boundary2', 'boundary2', 99000, 67000, 3, 0, 'boundary2', 0, -1, -1);
 CREATE TABLE ArmFlowRateMax (LookUpRowID INT, [boundary1] DOUBLE, [boundary2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO ArmFlowRateMax VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -3014,7 +3014,7 @@ INSERT INTO tblRtfOnMeteringMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100873, 'MeteringRate', 'MeteringRate', 99000, 67007, 3, 0, 'MeteringRate', 0, -1, -1),
 (100874, 'Weight', 'Weight', 13000, 4010, 3, 0, 'Weight', 0, -1, -1),
-(100875, 'Area', 'Area', 13000, 4010, 3, 0, 'Area', 0, -1, -1);
+(100875, 'Area', 'Area', 6000, 2000, 3, 0, 'Area', 0, -1, -1);
 CREATE TABLE tblRtfOnMetering (LookUpRowID INT, [MeteringRate] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnMetering VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),

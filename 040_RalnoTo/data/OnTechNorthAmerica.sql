@@ -172,7 +172,7 @@ INSERT INTO TechnicalData VALUES
 (180, 'CDSWellCompletionRateWaterInjector', 1, 22000, 6030, NULL, 0, 0, 0, 'CDSWellCompletionRateWaterInjector', 0, -1, 0, NULL, NULL, NULL),
 (183, 'CO2EmissionsFromOnshoreAviationFuel', 1, 0, 0, NULL, 0, 0, 0, 'CO2EmissionsFromOnshoreAviationFuel', 0, -1, 0, NULL, NULL, NULL),
 (184, 'CO2EmissionsFromOnshoreDieselFuel', 1, 0, 0, NULL, 0, 0, 0, 'CO2EmissionsFromOnshoreDieselFuel', 0, -1, 0, NULL, NULL, NULL),
-(187, 'CableSystemWt', 1, 0, 0, NULL, 0, 0, 0, 'CableSystemWt', 0, -1, 0, NULL, NULL, NULL),
+(187, 'CableSystemWt', 1, 13000, 4000, NULL, 0, 0, 0, 'CableSystemWt', 0, -1, 0, NULL, NULL, NULL),
 (188, 'CarFuelConsumption', 1, 107000, 74000, NULL, 0, 0, 0, 'CarFuelConsumption', 0, -1, 0, NULL, NULL, NULL),
 (189, 'CardUserDefineCertificationCostPercent', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineCertificationCostPercent', 0, -1, 0, NULL, NULL, NULL),
 (190, 'CardUserDefineCertificationCostPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineCertificationCostPercent_DefaultTypes', 0, -1, 0, NULL, NULL, NULL),
@@ -381,7 +381,7 @@ INSERT INTO TechnicalData VALUES
 (1019, 'LNGVaporizerFudgeFactorSeaWaterRate', 1, 0, 0, NULL, 0, 0, 0, 'LNGVaporizerFudgeFactorSeaWaterRate', 0, -1, 0, NULL, NULL, NULL),
 (1020, 'LNGVaporizerHeatDuty', 1, 51000, 31010, NULL, 0, 0, 0, 'LNGVaporizerHeatDuty', 0, -1, 0, NULL, NULL, NULL),
 (1021, 'LNGVaporizerPumpDifferential', 1, 0, 0, NULL, 0, 0, 0, 'LNGVaporizerPumpDifferential', 0, -1, 0, NULL, NULL, NULL),
-(1022, 'LNGVaporizerSeaChestPressure', 1, 0, 0, NULL, 0, 0, 0, 'LNGVaporizerSeaChestPressure', 0, -1, 0, NULL, NULL, NULL),
+(1022, 'LNGVaporizerSeaChestPressure', 1, 18000, 9000, NULL, 0, 0, 0, 'LNGVaporizerSeaChestPressure', 0, -1, 0, NULL, NULL, NULL),
 (1023, 'LNGVaporizerSeawaterRateForDuty', 1, 32000, 15000, NULL, 0, 0, 0, 'LNGVaporizerSeawaterRateForDuty', 0, -1, 0, NULL, NULL, NULL),
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0, 0, 0, 'LNGVaporizerSubmergedCombustionFootprintRatio', 0, -1, 0, NULL, NULL, NULL),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0, 0, 0, 'LNGVaporizerWeights', 0, -1, 0, NULL, NULL, NULL),
@@ -1047,7 +1047,7 @@ INSERT INTO TechnicalData VALUES
 (2037, 'QuartersRemovalMhrs', 1, 31000, 13020, NULL, 0, 0, 0, 'QuartersRemovalMhrs', 0, -1, 0, NULL, NULL, NULL),
 (2038, 'QuickerWeightHUCFactor', 1, 0, 0, NULL, 0, 0, 0, 'QuickerWeightHUCFactor', 0, -1, 0, NULL, NULL, NULL),
 (2039, 'ROVUptimeFactor', 1, 0, 0, NULL, 0, 0, 0, 'ROVUptimeFactor', 0, -1, 0, NULL, NULL, NULL),
-(2040, 'RadioSystemWt', 1, 0, 0, NULL, 0, 0, 0, 'RadioSystemWt', 0, -1, 0, NULL, NULL, NULL),
+(2040, 'RadioSystemWt', 1, 13000, 4000, NULL, 0, 0, 0, 'RadioSystemWt', 0, -1, 0, NULL, NULL, NULL),
 (2041, 'RailFuelConsumption', 1, 106000, 73000, NULL, 0, 0, 0, 'RailFuelConsumption', 0, -1, 0, NULL, NULL, NULL),
 (2042, 'RailTFToRail', 1, 1000, 1010, NULL, 0, 0, 0, 'RailTFToRail', 0, -1, 0, NULL, NULL, NULL),
 (2045, 'ReceivingTerminalOperatingTemperature', 1, 17000, 8010, NULL, 0, 0, 0, 'ReceivingTerminalOperatingTemperature', 0, -1, 0, NULL, NULL, NULL),
@@ -1098,7 +1098,7 @@ INSERT INTO TechnicalData VALUES
 (2114, 'SCStructuralConstP313', 1, 0, 0, NULL, 0, 0, 0, 'SCStructuralConstP313', 0, -1, 0, NULL, NULL, NULL),
 (2115, 'SKIDTYPEP2MWF', NULL, 0, 0, 'tblWIFineFilterWeights', 0, 0, 0, 'SKIDTYPEP2MWF', 0, -1, 0, NULL, NULL, NULL),
 (2116, 'SKIDTYPEP2MWVD', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0, 0, 0, 'SKIDTYPEP2MWVD', 0, -1, 0, NULL, NULL, NULL),
-(2126, 'SatelliteSystemWt', 1, 0, 0, NULL, 0, 0, 0, 'SatelliteSystemWt', 0, -1, 0, NULL, NULL, NULL),
+(2126, 'SatelliteSystemWt', 1, 13000, 4000, NULL, 0, 0, 0, 'SatelliteSystemWt', 0, -1, 0, NULL, NULL, NULL),
 (2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0, 0, 0, 'ScrubberDesignFactorK', 0, -1, 0, NULL, NULL, NULL),
 (2153, 'ShoreApproachBeachVesselDurationsFlatDecreasingDiameter', NULL, 0, 0, 'tblShoreApproachBeachVesselDuration', 0, 0, 0, 'ShoreApproachBeachVesselDurationsFlatDecreasingDiameter', 0, -1, 0, NULL, NULL, NULL),
 (2154, 'ShoreApproachCliffVesselDurationsVTradeOffTallInverse', NULL, 0, 0, 'tblShoreApproachCliffVesselDuration', 0, 0, 0, 'ShoreApproachCliffVesselDurationsVTradeOffTallInverse', 0, -1, 0, NULL, NULL, NULL),
@@ -2293,7 +2293,7 @@ CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, 
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (30101101, 'boundary1', 'boundary1', 1000, 1020, 3, 0, 'boundary1', 0, -1, -1),
-(30101102, 'boundary2', 'boundary2', 0, 0, 3, 0, 'boundary2', 0, -1, -1);
+(30101102, 'boundary2', 'boundary2', 99000, 67000, 3, 0, 'boundary2', 0, -1, -1);
 CREATE TABLE ArmFlowRateMax (LookUpRowID INT, [boundary1] DOUBLE, [boundary2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO ArmFlowRateMax VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -3326,7 +3326,7 @@ INSERT INTO tblRtfOnMeteringMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100873, 'MeteringRate', 'MeteringRate', 99000, 67007, 3, 0, 'MeteringRate', 0, -1, -1),
 (100874, 'Weight', 'Weight', 13000, 4010, 3, 0, 'Weight', 0, -1, -1),
-(100875, 'Area', 'Area', 13000, 4010, 3, 0, 'Area', 0, -1, -1);
+(100875, 'Area', 'Area', 6000, 2000, 3, 0, 'Area', 0, -1, -1);
 CREATE TABLE tblRtfOnMetering (LookUpRowID INT, [MeteringRate] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnMetering VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),

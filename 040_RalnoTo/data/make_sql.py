@@ -102,7 +102,7 @@ def args_at(s,i):
         if depth==1 and c==',': args.append(cur.strip()); cur=''
         elif depth>0: cur+=c
         i+=1
-    args.append(cur.strip()); return [re.sub(r'(?<=\w)\s*\.\s*(?=[A-Za-z_])','.',re.sub(r'\s+',' ',a)) for a in args]  # a member name broken over lines joined again
+    args.append(cur.strip()); return [re.sub(r'(?<=\w)\s*\.\s*(?=[A-Za-z_])','.',re.sub(r'\s+',' ',re.sub(r'//[^\n]*','',a)).strip()) for a in args]  # a member name broken over lines joined again, comments dropped
 bynum=set()  # the names of items a call gives by their number
 def num_item(n):  # a data item given by its number: its DataItem name, else a name made of the number
     n=int(n); k=next((k for k,v in di.items() if v==n),None)
@@ -179,7 +179,12 @@ catdef={re.sub(r'\W','',c.findtext('Name')):(int(c.get('QID')),int(c.findtext('D
 def qv_unit(a,s):  # the unit of a value the file makes in a unit category (x = ...CreateProperty(..., QUnitCategoryID.C)): the category's default
     m=re.match(r'^(\w+)\.QUnit\.ID$',a)
     m=m and re.search(r'\b%s\s*=[^;]*QUnitCategoryID\.(\w+)' % m.group(1),s)
-    return catdef.get(m.group(1)) if m else None
+    if m: return catdef.get(m.group(1))
+    v=re.match(r'^\w+$',a) and re.search(r'\b%s\s*=\s*([\w\.]+)(?:\.Items\(|\[)\s*([\w\.]+|"\w+")\s*[\])]\s*;' % a,s)  # or a value of the file read into (QValue x = _qPropTE.Items(PropertyName.X)): X's unit category
+    if v: return unit('%s[%s]' % v.groups())
+    m=re.match(r'^(\w+)\.ID$',a)  # or the unit a value of the file is given in (q = _X.QUnit): the first unit of X's category in its definition
+    m=m and re.search(r'\b%s\s*=\s*_?(\w+)\.QUnit\s*;' % m.group(1),s)
+    return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]]) if m and qvcat.get(m.group(1)) in firstunit else None
 def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity is given in (x.RequiredUnit)
     hd=heads(s,pos)
     ps=[re.findall(r'(\w+)\s*$',x.strip()) for x in hd[-1].group(2).split(',')] if hd and re.match(r'^\w+$',a) else []
@@ -214,6 +219,9 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
         e['dbs']|=dbs_of(m.group(1))
+        hd=s and re.match(r'^\w+$',m.group(1)) and heads(s,m.start() if pos is None else pos)
+        r=hd and re.search(r'\b%s\s*=\s*(JetDBReader\.\w+)\s*;' % m.group(1),s[hd[-1].start():m.start() if pos is None else pos])
+        if r: e['dbs']|=dbs_of(r.group(1))  # also the reader the method holds in that local (var x = JetDBReader.TechnicalGlobal)
         if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s) or line_unit(a[1],s,m.start() if pos is None else pos)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
@@ -242,7 +250,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         mc=(cols_of(a[2],s) or [None])[0] if len(a)>2 else None
         rest=a[3:]
         su=None; ru=None
-        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos)
+        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s)
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
@@ -346,6 +354,7 @@ def items_at(x,s,pos):  # the data items an item argument names
         for body in (s[hd[-1].start():pos] if hd else '',s):
             its=[y for y in re.findall(r'\b%s\s*=\s*DataItem\.(\w+)\s*;' % x,body) if y in di]
             its+=[num_item(y) for y in re.findall(r'\b%s\s*=\s*\(DataItem\)\s*(\d+)\s*;' % x,body)]
+            its+=[y for c in re.findall(r'\b%s\s*=[^;]*?\bswitch\s*\{([^}]*)\}' % x,body) for y in re.findall(r'DataItem\.(\w+)',c) if y in di]  # the items of a switch expression (x = v switch { ... => DataItem.A })
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
             for y in re.findall(r'\b%s\s*=\s*((?:\w+\.)+\w+)\s*;' % x,body):  # an item of an id class under another name (TechDb.x): the one item of that name
                 ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
