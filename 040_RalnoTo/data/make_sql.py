@@ -347,8 +347,6 @@ def items_at(x,s,pos):  # the data items an item argument names
     b=re.match(r'^(\w+) \+ (\d+)$',x); b=b and (re.findall(r'\bconst DataItem %s = \(DataItem\)(\d+);' % b.group(1),s),int(b.group(2)))
     if b and b[0]: return [num_item(int(b[0][0])+b[1])]  # a constant base item of the file plus an offset (TechnicalItemBase + 11)
     its=[item_of(x)]
-    dv=not its[0] and dict_vals(x,s)
-    if dv and dv[0]=='DataItem': return [y for y in map(item_of,dv[1]) if y]
     if not its[0] and re.match(r'^\w+$',x):  # a variable: the data items its method (else its file) assigns to it
         hd=heads(s,pos)
         for body in (s[hd[-1].start():pos] if hd else '',s):
