@@ -19,7 +19,7 @@ namespace RalnoTo.Questor.ProjectViewer
     public sealed class ProjectSummaryManager
     {
         private const String _projectSummaryFileName = "qprojectsummary.xml";
-        private const String _q10ProjectFileName = "q10project.xml";
+        private const String _q10ProjectFileName = "q8project.xml";
         private const String _unitsFileName = "units.xml";
 
         private const String _projectDefaultsDatabaseFileName = "QUESTOR8ProjectDefaults.mdb";
@@ -231,7 +231,7 @@ namespace RalnoTo.Questor.ProjectViewer
             finally
             {
                 // The extracted files are deleted here even when extraction or parsing throws. Any
-                // path inside tempDir, including the q10project.xml path handed to Parse, is only
+                // path inside tempDir, including the project XML path handed to Parse, is only
                 // usable until this point.
                 FileUtility.DeleteTempDirectory(tempDir);
             }

@@ -53,6 +53,8 @@ namespace Questor.Tests.Project
 			profile.Properties["OffOn"].Parse(false);
 			profile.Properties["ProjectName"].Parse("Field");
 			dm.SetOnshoreCostDatabase(Copy(Path.Combine("CostData", "OnCostNorthAmerica.qnc"), "North America CAD.qns"));
+			// The onshore selector's CreateProject records the strategy's name.
+			profile.Properties["OnshoreContractingStrategy"].Parse(JetDBReader.CostOnshore.GetContractingStrategyName());
 			// The profiles as a user enters them in the production profile form.
 			foreach (string name in new[] { "OilProfile", "GasProfile", "ProducedWaterProfile" })
 				profile.Properties[name].Parse(new[] { 10.0, 20.0, 15.0 });
@@ -97,13 +99,15 @@ namespace Questor.Tests.Project
 			// UpdateDatabasesInOpenProject's update of the saved file.
 			var editor = new QProjEditor();
 			editor.Open(file);
+			Assert.Equal("North America", editor.OnshoreProcurement.Name);
 			editor.OnshoreProcurement.Replace(second);
 			editor.Save();
 			editor.Close();
 			string topLeft = string.Empty;
-			dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
+			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
 
 			Assert.Equal("Second strategy", JetDBReader.CostOnshore.GetContractingStrategyName());
+			Assert.Equal("Second strategy", opened.FieldDevProfile.Properties["OnshoreContractingStrategy"].ToString());
 		}
 	}
 }

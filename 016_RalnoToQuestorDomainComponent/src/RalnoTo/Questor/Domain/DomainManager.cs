@@ -29,7 +29,7 @@ namespace RalnoTo.Questor.Domain
 	{
 		#region Constants
 
-		private const string ProjectXmlFileName = "q10project.xml";
+		private const string ProjectXmlFileName = "q8project.xml";
 		private const string SchematicFileName = "schematic.bin";
 		private const string OffshoreCostExtension = ".qfc";
 		private const string OnshoreCostExtension = ".qnc";
