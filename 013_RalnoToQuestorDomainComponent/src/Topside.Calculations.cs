@@ -416,12 +416,13 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// A rate held in a property (vessel and hook-up rates, worked out by InstallationHUC).
+        /// A rate held in a property (vessel and hook-up rates, worked out by InstallationHUC), in
+        /// the unit it was given (per day).
         /// </summary>
         private double UnitRateFromProperty(string propertyName)
         {
             QValue rate = _qPropTE[propertyName];
-            return rate.IsNull ? 0 : rate.ToDouble();
+            return rate.IsNull ? 0 : rate.ToDouble(rate.QUnit.ID);
         }
 
         #endregion

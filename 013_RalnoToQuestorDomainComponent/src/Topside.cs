@@ -468,8 +468,9 @@ namespace RalnoTo.Questor.Domain.Component
             #endregion
             #region HUC
             qcvalCategory = _qcvalRoot.AddLineItem("HUC","Hook-up and commissioning",QCostValue.QCostValueType.GroupTotal);
-            // HUC, design and project management lines are not added to the indexed list, so they
-            // are not listed for costing like the lines above. The flotel line uses the
+            // HUC and project management lines are not added to the indexed list, so they are not
+            // listed for costing like the lines above; the design line is, as DesignProjMan reads
+            // its man-hours back from the cost sheet. The flotel line uses the
             // Installation category, while its neighbours use HookupAndCommissioning.
             qcvalLine = qcvalCategory.AddLineItem("AtShoreHUC","Atshore HUC",QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.ManHours);
             qcvalLine = qcvalCategory.AddLineItem("InShoreHUC","Inshore HUC",QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.ManHours);
@@ -479,6 +480,7 @@ namespace RalnoTo.Questor.Domain.Component
             #region Proj Management
             qcvalCategory = _qcvalRoot.AddLineItem("DesignProjMan","Design & Project management",QCostValue.QCostValueType.GroupTotal);
             qcvalLine = qcvalCategory.AddLineItem("Design","Design",QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.ManHours);
+            CostValueIndexedListAdd(qcvalLine);
             qcvalLine = qcvalCategory.AddLineItem("ProjMan","Project management",QCostValue.QCostValueType.UnitRateQuantity,QUnitCategoryID.ManHours);
             #endregion
             #region Certification and Insurance
