@@ -374,12 +374,21 @@ for f,s in srcs.items():
             one_call(it,a,name,m,s)
         wrap(a,name,m,s,m.start())
 # items not passed straight to a lookup: the databases that their files read
-filedbs=collections.defaultdict(set); itemfiles=collections.defaultdict(set)
+filedbs=collections.defaultdict(set); itemfiles=collections.defaultdict(set); lineunit={}
 for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
     if '/040_' in f: continue
     s_=read(f)
     for m in pat.finditer(s_): filedbs[f]|=dbs_of(m.group(1))
     for m in re.finditer(r'\bDataItem\.(\w+)',s_): itemfiles[m.group(1)].add(f)
+    for p in set(re.findall(r'\(DataItem\)\s*([A-Za-z_]\w*)',s_)):  # numbers given to a method whose int parameter the file casts to DataItem (AddBulkDataItem(..., 30102301))
+        for h in re.finditer(r'\b(\w+)\s*\(([^()]*\bint %s\b[^()]*)\)\s*\{' % p,s_):
+            ps=[x.split()[-1] for x in h.group(2).split(',')]
+            for c in re.finditer(r'\b%s\s*\(' % h.group(1),s_):
+                a=args_at(s_,c.end())
+                if len(a)==len(ps) and re.match(r'^\d+$',a[ps.index(p)]): itemfiles[num_item(a[ps.index(p)])].add(f)
+    for c,u in re.findall(r'\bif\s*\(((?:\s*(?:\|\|)?\s*\w+\s*==\s*"\w+")+)\s*\)\s*\{?\s*\w+\s*=\s*([\w\.]+)\s*;',s_):  # an item registered for a line item (AddBulkDataItem("A", ..., item)): in the unit the file reads that line item in (if (LineItem == "A" || ...) unitId = QUnitID.X;)
+        for li in re.findall(r'"(\w+)"',c):
+            for x in re.findall(r'\(\s*"%s"\s*,[^;]*?,\s*(?:DataItem\.(\w+)|(\d+))\s*\)\s*;' % li,s_): lineunit[x[0] or num_item(x[1])]=unit(dict(re.findall(r'\bconst QUnitID (\w+) = ([^;]+);',s_)).get(u,u))
     for k in extra:
         if k.split('.')[0] in s_ and k.split('.')[-1] in s_: itemfiles[k].add(f)
 ALL={'glob','offtech','ontech','offcost','oncost'}
@@ -388,7 +397,7 @@ for n in di:
     for f in itemfiles.get(n,()): d|=filedbs.get(f,set())
     if n in items and n in bynum: items[n]['byname']=(d & ALL)-items[n]['dbs']; items[n]['dbs']|=d & ALL  # also read by name where its file reads, there without a unit
     if n in items: continue
-    items[n]={'dbs':(d & ALL) or ALL,'unit':None,'kind':'value'}
+    items[n]={'dbs':(d & ALL) or ALL,'unit':lineunit.get(n),'kind':'value'}
 for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultValue: GetItemAsBool(costItem)) hold false as the other flags
     if re.match(r'^Decom\w*(Scrap|Detail)',n): items[n]['kind']='bool'
 for x in re.findall(r'\bitem = \(DataItem\)(\d+);',read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')):  # crossing intervals, read in the unit of the line's length (km)
