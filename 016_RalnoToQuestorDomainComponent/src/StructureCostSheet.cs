@@ -1,5 +1,6 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -49,10 +50,10 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Fabrication unit rate of structural steel: the man-time per mass times the fabrication
-        /// labour rate.
+        /// Fabrication unit rate of structural steel: the man-time per mass (per unit of the given
+        /// mass unit) times the fabrication labour rate.
         /// </summary>
         public static double StructureFabricationRate(this DBReader costDatabase, QUnitID unit) =>
-            costDatabase.GetItem(CostDataItems.ManTimeStructure, unit) * costDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes);
+            ManHoursCostBreakdownCommon.CalculateManHoursPerUnit(costDatabase, null, CostDataItems.ManTimeStructure, unit, ManHoursCostBreakdownCommon.ManHoursPerUnitType.Weight) * costDatabase.GetItem(CostDataItems.LabourRateFabricationAll, QUnitID.Mass_Tonnes);
     }
 }

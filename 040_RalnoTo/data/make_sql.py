@@ -313,10 +313,22 @@ def wrapper_calls(w,s,private):  # calls of a wrapper method: in its file, and i
     pc=set(re.findall(r'\bpartial\s+class\s+(\w+)',s))  # a private one of a partial class: in the class's other files too
     if k not in wcache: wcache[k]=[(s2,x) for s2 in ([s]+[y for y in srcs.values() if y is not s and pc & set(re.findall(r'\bpartial\s+class\s+(\w+)',y))] if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]
     return wcache[k]
+swdefer=[]  # switches whose case a caller hands on from its own callers: (the switch's text, the local it sets)
+def sw_pick(t,y,v):  # the C a switch sets y to in the case v gives (case E.X: y = C;): v a member of E, or its number
+    e=re.match(r'^\d+$',v) and re.search(r'case\s+(?:\w+\.)*?(\w+)\.\w+\s*:',t)
+    if e: v=next((n for x in srcs.values() for n in re.findall(r'\benum %s\s*\{[^}]*?\b(\w+)\s*=\s*%s\b' % (e.group(1),v),x)),v)
+    c=re.findall(r'case\s+(?:\w+\.)*%s\s*:\s*\{?\s*%s\s*=\s*([\w\.]+)\s*;' % (v.split('.')[-1],y),t)
+    return c[0] if c else None
 def sw_case(y,ps,sub,body):  # a local a switch on a parameter sets (switch (p) { case E.X: y = C; }): the C of the case the caller gives
+    d=re.match(r'^@sw(\d+):(\w+)$',y)  # a switch left to the callers, on what this method hands in (a parameter, or a local cast from one: var t = (E)p;)
+    if d:
+        l=re.search(r'\b%s\s*=\s*\([\w\.]+\)\s*(\w+)\s*;' % d.group(2),body); v=sub.get(l.group(1) if l else d.group(2))
+        return (sw_pick(*swdefer[int(d.group(1))],v) or ('@sw%s:%s' % (d.group(1),v) if re.match(r'^[A-Za-z_]\w*$',v) else y)) if v else y
     sw=re.match(r'^\w+$',y) and y not in ps and [x for x in re.finditer(r'switch\s*\(\s*(\w+)\s*\)',body) if x.group(1) in sub]
-    c=sw and re.findall(r'case\s+(?:\w+\.)*%s\s*:\s*\{?\s*%s\s*=\s*([\w\.]+)\s*;' % (sub[sw[-1].group(1)].split('.')[-1],y),body[sw[-1].start():])
-    return c[0] if c else y
+    c=sw and sw_pick(body[sw[-1].start():],y,sub[sw[-1].group(1)])
+    if sw and not c and re.match(r'^[A-Za-z_]\w*$',sub[sw[-1].group(1)]) and re.search(r'case[^:]*:\s*\{?\s*%s\s*=' % y,body[sw[-1].start():]):
+        swdefer.append((body[sw[-1].start():],y)); return '@sw%d:%s' % (len(swdefer)-1,sub[sw[-1].group(1)])
+    return c or y
 def prop_local(y,sub,body):  # the unit of a local holding the property a parameter names (q = x.Properties[p]; q.QUnit.ID): that property's, as the caller names it
     m=re.match(r'^(\w+)\.QUnit\.ID$',y); m=m and re.search(r'\b%s\s*=\s*([\w\.]+)\[\s*(\w+)\s*\]\s*;' % m.group(1),body)
     return m.group(1)+'['+sub[m.group(2)]+']' if m and m.group(2) in sub else y
@@ -338,8 +350,9 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         b=[(re.findall(r'\b%s\s*=\s*(\d{4,})\s*;' % y,s[hd[-1].start():pos]) or [y])[0] if re.match(r'^\w+$',y) and y not in ps else y for y in b]  # a column the wrapper holds in a local: its number
         b=[sw_case(y,ps,sub,s[hd[-1].start():pos]) for y in b]
         b=[prop_local(y,sub,s[hd[-1].start():pos]) for y in b]
-        its=items_at(b[0],s2,w.start()) if b[0]!=a[0] else items_at(b[0],s0 or s,m.start())
-        for it in its: one_call(it,b,name,m,s2,w.start(),s0 or s)
+        bb=[swdefer[int(y[3:].split(':')[0])][1] if y.startswith('@sw') else y for y in b]  # a switch still left to the callers: read as its local, as before
+        its=items_at(bb[0],s2,w.start()) if bb[0]!=a[0] else items_at(bb[0],s0 or s,m.start())
+        for it in its: one_call(it,bb,name,m,s2,w.start(),s0 or s)
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
         for x in [sub[p] for p in re.findall(r'\b%s\s*=\s*(\w+)\s*;' % re.escape(a[0]),s[hd[-1].start():pos]) if p in sub] if re.match(r'^\w+$',a[0]) else []:  # the item variable set from another parameter
             for it in items_at(x,s2,w.start()): one_call(it,[x]+b[1:],name,m,s2,w.start(),s0 or s)
