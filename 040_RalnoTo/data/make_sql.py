@@ -243,7 +243,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
             if old is None or (old[2] is None and u): t['cols'][c[2]]=(c[1],typ if old is None else old[1],u)
         if name in ('GetMaxFromTable','GetMinFromTable','GetDictionaryList','GetList','GetIdList'):
             for i,c in cols: setcol(c,'TEXT' if name=='GetDictionaryList' and i==2 else 'DOUBLE',unit(a[-1]) if name!='GetDictionaryList' else None)
-            if name=='GetDictionaryList' and cols and cols[0][0]==1: t.setdefault('match',set()).add(cols[0][1][2])  # keys differ from row to row
+            if name=='GetDictionaryList' and cols and cols[0][0]==1: t.setdefault('match',set()).add(cols[0][1][2]); t.setdefault('keys',set()).add(cols[0][1][2])  # keys differ from row to row
             return
         strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable') or tname in FIXED
         # positions: (item, value, match, [srcUnit], return, [retUnit])
@@ -258,7 +258,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if not rc and mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
             for cn,cid in enums[mc[0]].items():
                 if cid!=mc[2]: setcol((mc[0],cn,cid),'DOUBLE',ru)
-        if mc: t.setdefault('match',set()).add(mc[2])
+        if mc: t.setdefault('match',set()).add(mc[2]); t.setdefault('reads',set()).update((mc[2],c[2]) for c in rc)
         for x in cols_of(a[2],s)[1:] if len(a)>2 else (): setcol(x,'TEXT' if strmatch else 'DOUBLE',su); t['match'].add(x[2])  # a match column variable given more ids: each
 propcache={}
 def expand(a,s,pos):  # arguments given by properties of the file (return x; or c ? x : y): one argument list per class and branch
@@ -387,12 +387,21 @@ for f,s in srcs.items():
             one_call(it,a,name,m,s)
         wrap(a,name,m,s,m.start())
 # items not passed straight to a lookup: the databases that their files read
-filedbs=collections.defaultdict(set); itemfiles=collections.defaultdict(set)
+filedbs=collections.defaultdict(set); itemfiles=collections.defaultdict(set); lineunit={}
 for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
     if '/040_' in f: continue
     s_=read(f)
     for m in pat.finditer(s_): filedbs[f]|=dbs_of(m.group(1))
     for m in re.finditer(r'\bDataItem\.(\w+)',s_): itemfiles[m.group(1)].add(f)
+    for p in set(re.findall(r'\(DataItem\)\s*([A-Za-z_]\w*)',s_)):  # numbers given to a method whose int parameter the file casts to DataItem (AddBulkDataItem(..., 30102301))
+        for h in re.finditer(r'\b(\w+)\s*\(([^()]*\bint %s\b[^()]*)\)\s*\{' % p,s_):
+            ps=[x.split()[-1] for x in h.group(2).split(',')]
+            for c in re.finditer(r'\b%s\s*\(' % h.group(1),s_):
+                a=args_at(s_,c.end())
+                if len(a)==len(ps) and re.match(r'^\d+$',a[ps.index(p)]): itemfiles[num_item(a[ps.index(p)])].add(f)
+    for c,u in re.findall(r'\bif\s*\(((?:\s*(?:\|\|)?\s*\w+\s*==\s*"\w+")+)\s*\)\s*\{?\s*\w+\s*=\s*([\w\.]+)\s*;',s_):  # an item registered for a line item (AddBulkDataItem("A", ..., item)): in the unit the file reads that line item in (if (LineItem == "A" || ...) unitId = QUnitID.X;)
+        for li in re.findall(r'"(\w+)"',c):
+            for x in re.findall(r'\(\s*"%s"\s*,[^;]*?,\s*(?:DataItem\.(\w+)|(\d+))\s*\)\s*;' % li,s_): lineunit[x[0] or num_item(x[1])]=unit(dict(re.findall(r'\bconst QUnitID (\w+) = ([^;]+);',s_)).get(u,u))
     for k in extra:
         if k.split('.')[0] in s_ and k.split('.')[-1] in s_: itemfiles[k].add(f)
 ALL={'glob','offtech','ontech','offcost','oncost'}
@@ -401,7 +410,7 @@ for n in di:
     for f in itemfiles.get(n,()): d|=filedbs.get(f,set())
     if n in items and n in bynum: items[n]['byname']=(d & ALL)-items[n]['dbs']; items[n]['dbs']|=d & ALL  # also read by name where its file reads, there without a unit
     if n in items: continue
-    items[n]={'dbs':(d & ALL) or ALL,'unit':None,'kind':'value'}
+    items[n]={'dbs':(d & ALL) or ALL,'unit':lineunit.get(n),'kind':'value'}
 for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultValue: GetItemAsBool(costItem)) hold false as the other flags
     if re.match(r'^Decom\w*(Scrap|Detail)',n): items[n]['kind']='bool'
 for x in re.findall(r'\bitem = \(DataItem\)(\d+);',read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')):  # crossing intervals, read in the unit of the line's length (km)
@@ -438,7 +447,9 @@ def main_table(tn,db,currency):
         cols=[(cid,(cn if seen[cn.lower()]==1 else '%s_%d' % (cn,cid),typ,u)) for cid,(cn,typ,u) in cols]  # one name per column (names ignore case)
         # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000)
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
-        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, 3, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],q(cn)) for cid,(cn,typ,u) in cols])))
+        # a column matched to read the key of a listed row (Turbine.SelectModel: the model id by power) is looked up next bigger (2), so the id read is a row's; the others interpolate (3)
+        lk=lambda cid:2 if any((cid,k) in t.get('reads',()) for k in t.get('keys',())) else 3
+        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, %d, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],lk(cid),q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
         def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else '1'
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
