@@ -1126,10 +1126,10 @@ INSERT INTO CostData VALUES
 (100829, 'tblPL_Global.BuildingsFixedAreaM2', 1, 6000, 2000, NULL, 0, 0, 0, 'tblPL_Global.BuildingsFixedAreaM2', 0, -1, 0, NULL, NULL, NULL),
 (100830, 'tblPL_Global.PlotPercentOfFoundation', 1, 0, 0, NULL, 0, 0, 0, 'tblPL_Global.PlotPercentOfFoundation', 0, -1, 0, NULL, NULL, NULL),
 (100831, 'tblPL_Global.PlotFixedAreaM2', 1, 6000, 2000, NULL, 0, 0, 0, 'tblPL_Global.PlotFixedAreaM2', 0, -1, 0, NULL, NULL, NULL),
-(100889, 'TabSSUmbilical.tblCSMaterialsData', 1, 0, 0, NULL, 0, 0, 0, 'TabSSUmbilical.tblCSMaterialsData', 0, -1, 0, NULL, NULL, NULL),
-(100890, 'TabSSUmbilical.tblDuplexMaterialsData', 1, 0, 0, NULL, 0, 0, 0, 'TabSSUmbilical.tblDuplexMaterialsData', 0, -1, 0, NULL, NULL, NULL),
-(100891, 'TabSSUmbilical.tblSuperDuplexMaterialsData', 1, 0, 0, NULL, 0, 0, 0, 'TabSSUmbilical.tblSuperDuplexMaterialsData', 0, -1, 0, NULL, NULL, NULL),
-(100892, 'TabSSUmbilical.tblThermoplasticMaterialsData', 1, 0, 0, NULL, 0, 0, 0, 'TabSSUmbilical.tblThermoplasticMaterialsData', 0, -1, 0, NULL, NULL, NULL),
+(100889, 'TabSSUmbilical.tblCSMaterialsData', NULL, 0, 0, 'QCol', 0, 0, 0, 'TabSSUmbilical.tblCSMaterialsData', 0, -1, 0, NULL, NULL, NULL),
+(100890, 'TabSSUmbilical.tblDuplexMaterialsData', NULL, 0, 0, 'QCol', 0, 0, 0, 'TabSSUmbilical.tblDuplexMaterialsData', 0, -1, 0, NULL, NULL, NULL),
+(100891, 'TabSSUmbilical.tblSuperDuplexMaterialsData', NULL, 0, 0, 'QCol', 0, 0, 0, 'TabSSUmbilical.tblSuperDuplexMaterialsData', 0, -1, 0, NULL, NULL, NULL),
+(100892, 'TabSSUmbilical.tblThermoplasticMaterialsData', NULL, 0, 0, 'QCol', 0, 0, 0, 'TabSSUmbilical.tblThermoplasticMaterialsData', 0, -1, 0, NULL, NULL, NULL),
 (100893, 'TabGengInput.UseBasicControlMethod', 0, 0, 0, NULL, 0, 0, 0, 'TabGengInput.UseBasicControlMethod', 0, -1, 0, NULL, NULL, NULL),
 (100894, 'TabGengInput.UseConventionalControlMethod', 0, 0, 0, NULL, 0, 0, 0, 'TabGengInput.UseConventionalControlMethod', 0, -1, 0, NULL, NULL, NULL),
 (100895, 'TabGengInput.UseSatelliteCommunication', 0, 0, 0, NULL, 0, 0, 0, 'TabGengInput.UseSatelliteCommunication', 0, -1, 0, NULL, NULL, NULL),
@@ -1247,8 +1247,8 @@ INSERT INTO CostData VALUES
 (101201, 'CostDataItems.ManTimeFabrSemisubDrillUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ManTimeFabrSemisubDrillUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101202, 'CostDataItems.ManTimeSemisubBuoyancy', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ManTimeSemisubBuoyancy', 0, -1, 0, NULL, NULL, NULL),
 (101203, 'CostDataItems.UnitRateSemisubAhtsPerDay', 1, 22000, 6030, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemisubAhtsPerDay', 0, -1, 0, NULL, NULL, NULL),
-(101204, 'CostDataItems.UnitRateAllCrewMembers', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateAllCrewMembers', 0, -1, 0, NULL, NULL, NULL),
-(101205, 'CostDataItems.UnitRateOsvRateTow', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateOsvRateTow', 0, -1, 0, NULL, NULL, NULL),
+(101204, 'CostDataItems.UnitRateAllCrewMembers', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDataItems.UnitRateAllCrewMembers', 0, -1, 0, NULL, NULL, NULL),
+(101205, 'CostDataItems.UnitRateOsvRateTow', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDataItems.UnitRateOsvRateTow', 0, -1, 0, NULL, NULL, NULL),
 (101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 0, -1, 0, NULL, NULL, NULL),
 (101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 0, -1, 0, NULL, NULL, NULL),
 (101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 0, -1, 0, NULL, NULL, NULL),
@@ -1704,6 +1704,25 @@ CREATE TABLE Power_MechanicalRating (LookUpRowID INT, [Power_MechanicalRating] D
 INSERT INTO Power_MechanicalRating VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE QColMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO QColMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(102320, 'CarbonSteelInnerDiameter', 'CarbonSteelInnerDiameter', 1000, 1070, 3, 0, 'CarbonSteelInnerDiameter', 0, -1, -1),
+(102321, 'CarbonSteelUmbilicalUnitCost', 'CarbonSteelUmbilicalUnitCost', 1000, 1010, 3, 0, 'CarbonSteelUmbilicalUnitCost', 0, -1, -1),
+(102322, 'CarbonSteelRiserUnitCost', 'CarbonSteelRiserUnitCost', 2000, 1000, 3, 0, 'CarbonSteelRiserUnitCost', 0, -1, -1),
+(102323, 'DuplexInnerDiameter', 'DuplexInnerDiameter', 1000, 1070, 3, 0, 'DuplexInnerDiameter', 0, -1, -1),
+(102324, 'DuplexUmbilicalUnitCost', 'DuplexUmbilicalUnitCost', 1000, 1010, 3, 0, 'DuplexUmbilicalUnitCost', 0, -1, -1),
+(102325, 'DuplexRiserUnitCost', 'DuplexRiserUnitCost', 2000, 1000, 3, 0, 'DuplexRiserUnitCost', 0, -1, -1),
+(102326, 'SuperDuplexInnerDiameter', 'SuperDuplexInnerDiameter', 1000, 1070, 3, 0, 'SuperDuplexInnerDiameter', 0, -1, -1),
+(102327, 'SuperDuplexUmbilicalUnitCost', 'SuperDuplexUmbilicalUnitCost', 1000, 1010, 3, 0, 'SuperDuplexUmbilicalUnitCost', 0, -1, -1),
+(102328, 'SuperDuplexRiserUnitCost', 'SuperDuplexRiserUnitCost', 2000, 1000, 3, 0, 'SuperDuplexRiserUnitCost', 0, -1, -1),
+(102329, 'SmoothBoreBraidedThermoplasticPipeInnerDiameter', 'SmoothBoreBraidedThermoplasticPipeInnerDiameter', 1000, 1070, 3, 0, 'SmoothBoreBraidedThermoplasticPipeInnerDiameter', 0, -1, -1),
+(102330, 'SmoothBoreBraidedThermoplasticPipeUmbilicalUnitCost', 'SmoothBoreBraidedThermoplasticPipeUmbilicalUnitCost', 1000, 1010, 3, 0, 'SmoothBoreBraidedThermoplasticPipeUmbilicalUnitCost', 0, -1, -1),
+(102331, 'SmoothBoreBraidedThermoplasticPipeRiserUnitCost', 'SmoothBoreBraidedThermoplasticPipeRiserUnitCost', 2000, 1000, 3, 0, 'SmoothBoreBraidedThermoplasticPipeRiserUnitCost', 0, -1, -1);
+CREATE TABLE QCol (LookUpRowID INT, [CarbonSteelInnerDiameter] DOUBLE, [CarbonSteelUmbilicalUnitCost] DOUBLE, [CarbonSteelRiserUnitCost] DOUBLE, [DuplexInnerDiameter] DOUBLE, [DuplexUmbilicalUnitCost] DOUBLE, [DuplexRiserUnitCost] DOUBLE, [SuperDuplexInnerDiameter] DOUBLE, [SuperDuplexUmbilicalUnitCost] DOUBLE, [SuperDuplexRiserUnitCost] DOUBLE, [SmoothBoreBraidedThermoplasticPipeInnerDiameter] DOUBLE, [SmoothBoreBraidedThermoplasticPipeUmbilicalUnitCost] DOUBLE, [SmoothBoreBraidedThermoplasticPipeRiserUnitCost] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO QCol VALUES
+(1, 0, 1, 1, 0, 1, 1, 0, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE RiserSystemCostUnitRateCostVsRisersXMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO RiserSystemCostUnitRateCostVsRisersXMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

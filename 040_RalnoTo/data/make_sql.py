@@ -187,6 +187,7 @@ def qv_unit(a,s):  # the unit of a value the file makes in a unit category (x = 
     return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]]) if m and qvcat.get(m.group(1)) in firstunit else None
 def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity is given in (x.RequiredUnit)
     hd=heads(s,pos)
+    hd=[h for h in hd if [a] in [re.findall(r'(\w+)\s*$',x.strip()) for x in h.group(2).split(',')]][-1:] or hd  # a parameter of the method around a local function: that method's
     ps=[re.findall(r'(\w+)\s*$',x.strip()) for x in hd[-1].group(2).split(',')] if hd and re.match(r'^\w+$',a) else []
     if [a] in ps:  # a parameter of a wrapper: the unit its callers pass
         for w in re.finditer(r'\b%s\s*\(' % hd[-1].group(1),s):
@@ -201,7 +202,8 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     qm=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,\s*(\w+)\s*\)' % re.escape(cv[-1]),s) if cv else [hd[-1].group(1)] if hd else []
     if not us: us=[u for x in srcs.values() for n in qm for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % n,x)]  # a quantity (its method) whose callers give its unit
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
-    return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else None
+    ln=cv and re.search(r'AddLineItem\(\s*%s\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % re.escape(cv[-1]),s)  # else its cost line's unit category
+    return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else catdef.get(ln.group(1)) if ln else None
 def var_unit(a,s):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit
     m=s and re.match(r'^\w+$',a) and re.search(r'\bQValue\s+%s\s*=\s*([^;]+);' % a,s)
     return unit(m.group(1)) if m else None
@@ -261,7 +263,18 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if mc: t.setdefault('match',set()).add(mc[2])
         for x in cols_of(a[2],s)[1:] if len(a)>2 else (): setcol(x,'TEXT' if strmatch else 'DOUBLE',su); t['match'].add(x[2])  # a match column variable given more ids: each
 propcache={}
+def obj_dict(a,s):  # fields of an object taken from a dictionary of objects of the file (x = D[key]; D = new Dictionary<K, C> { {k, new C(...)} }): one argument list an entry, each field the argument its constructor sets it from
+    for x in a:
+        m=re.match(r'^(\w+)\.\w+$',x); d=m and re.search(r'\b%s\s*=\s*(\w+)\[[^\]]*\]\s*;' % m.group(1),s)
+        b=d and re.search(r'\b%s\s*=\s*new Dictionary<\s*\w+\s*,\s*(\w+)\s*>\s*\{(.*?)\};' % d.group(1),s,re.S)
+        c=b and re.search(r'\b%s\s*\(([^()]*)\)\s*\{([^}]*)\}' % b.group(1),s)
+        if not c: continue
+        ps=[y.split()[-1] for y in c.group(1).split(',')]; fs={f:ps.index(p) for f,p in re.findall(r'\b(\w+)\s*=\s*(\w+)\s*;',c.group(2)) if p in ps}
+        return [[ca[fs[y.split('.')[1]]] if y.split('.')[0]==m.group(1) and y.split('.')[-1] in fs else y for y in a] for ca in (args_at(b.group(2),e.end()) for e in re.finditer(r'\bnew %s\s*\(' % b.group(1),b.group(2)))]
+    return None
 def expand(a,s,pos):  # arguments given by properties of the file (return x; or c ? x : y): one argument list per class and branch
+    od=obj_dict(a,s)
+    if od: return od
     if s not in propcache:
         props=propcache[s]=collections.defaultdict(dict)
         for x in re.split(r'(?=\bclass\s+\w+)',re.sub(r'//[^\n]*','',s)):
