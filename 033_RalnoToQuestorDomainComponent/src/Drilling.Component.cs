@@ -292,8 +292,6 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>Static gas gradient from the reservoir to the wellhead, 0.1 psi/ft.</summary>
         private const double GasGradientBarPerMetre = 0.02262;
 
-        private const double AtmospherePsi = 14.696;
-
         /// <summary>Water depth from which a floater is a deepwater rig.</summary>
         private const double DeepwaterDepthM = 1500.0;
 
@@ -579,15 +577,15 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>
         /// Shut-in wellhead pressure: the reservoir pressure less a static gas column to the
-        /// wellhead; the design pressure is that in psig. A locked design pressure stays.
+        /// wellhead; the design pressure is its standard rating in psig (3000, 5000, 10000 or 15000),
+        /// which the subsea tie-back takes. A locked design pressure stays.
         /// </summary>
         private void CalculateDesignPressurePsig()
         {
             var depth_m = _qPropTE[DrillProperties.ReservoirDepth].ToDouble(QUnitID.Length_Metres);
             var shutIn_bara = Math.Max(0.0, ReservoirPressureBars() - GasGradientBarPerMetre * depth_m);
             _qPropTE[DrillProperties.WellheadShutInPressure].Parse(shutIn_bara, QUnitID.Pressure_Bars_absolute);
-            var psia = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Bars_absolute, QUnitID.Pressure_Pounds_per_square_inch_absolute, shutIn_bara);
-            Set(DrillProperties.DesignPressure, q => q.Parse(Math.Max(0.0, psia - AtmospherePsi)));
+            Set(DrillProperties.DesignPressure, q => q.Parse(Offshore.WellheadDesignPressureRating.CalculatePsig(shutIn_bara)));
         }
 
         private bool IsSubsea()

@@ -56,7 +56,11 @@ namespace Questor.Tests.Schematic
             ConceptDetails concept = ConceptDetails.GetDefaultConcept(profile, offshore);
             QFieldDevProject project = dm.CreateProjectFromConcept(concept, profile);
             if (offshore)
+            {
                 project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
+                project.CalculationOn();
+                project.CalculateAll();
+            }
             else
                 project.DecommissioningDefaultsOnshore.SetDefaults(LicenceType.Onshore);
 
