@@ -1722,7 +1722,7 @@ INSERT INTO TabConnectorsCostMeta VALUES
 (102011, 'P300MaxOpPressure_102011', 'P300MaxOpPressure_102011', 0, 0, 3, 0, 'P300MaxOpPressure_102011', 0, -1, -1),
 (102012, 'P600MaxOpPressure_102012', 'P600MaxOpPressure_102012', 0, 0, 3, 0, 'P600MaxOpPressure_102012', 0, -1, -1),
 (102013, 'P900MaxOpPressure_102013', 'P900MaxOpPressure_102013', 0, 0, 3, 0, 'P900MaxOpPressure_102013', 0, -1, -1),
-(521532, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0, 'PipelineSize', 0, -1, -1),
+(521532, 'LineDiam', 'LineDiam', 1000, 1070, 3, 0, 'LineDiam', 0, -1, -1),
 (521562, 'ConnDiverless3000', 'ConnDiverless3000', 0, 0, 3, 0, 'ConnDiverless3000', 0, -1, -1),
 (521592, 'ConnDiverless5000', 'ConnDiverless5000', 0, 0, 3, 0, 'ConnDiverless5000', 0, -1, -1),
 (521622, 'ConnDiverless10000', 'ConnDiverless10000', 0, 0, 3, 0, 'ConnDiverless10000', 0, -1, -1),
@@ -1731,7 +1731,7 @@ INSERT INTO TabConnectorsCostMeta VALUES
 (521712, 'ConnDiver5000', 'ConnDiver5000', 0, 0, 3, 0, 'ConnDiver5000', 0, -1, -1),
 (521742, 'ConnDiver10000', 'ConnDiver10000', 0, 0, 3, 0, 'ConnDiver10000', 0, -1, -1),
 (521772, 'ConnDiver15000', 'ConnDiver15000', 0, 0, 3, 0, 'ConnDiver15000', 0, -1, -1);
-CREATE TABLE TabConnectorsCost (LookUpRowID INT, [P150MaxOpPressure_102001] DOUBLE, [P300MaxOpPressure_102002] DOUBLE, [P600MaxOpPressure_102003] DOUBLE, [P900MaxOpPressure_102004] DOUBLE, [P150MaxOpPressure_102010] DOUBLE, [P300MaxOpPressure_102011] DOUBLE, [P600MaxOpPressure_102012] DOUBLE, [P900MaxOpPressure_102013] DOUBLE, [PipelineSize] DOUBLE, [ConnDiverless3000] DOUBLE, [ConnDiverless5000] DOUBLE, [ConnDiverless10000] DOUBLE, [ConnDiverless15000] DOUBLE, [ConnDiver3000] DOUBLE, [ConnDiver5000] DOUBLE, [ConnDiver10000] DOUBLE, [ConnDiver15000] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE TabConnectorsCost (LookUpRowID INT, [P150MaxOpPressure_102001] DOUBLE, [P300MaxOpPressure_102002] DOUBLE, [P600MaxOpPressure_102003] DOUBLE, [P900MaxOpPressure_102004] DOUBLE, [P150MaxOpPressure_102010] DOUBLE, [P300MaxOpPressure_102011] DOUBLE, [P600MaxOpPressure_102012] DOUBLE, [P900MaxOpPressure_102013] DOUBLE, [LineDiam] DOUBLE, [ConnDiverless3000] DOUBLE, [ConnDiverless5000] DOUBLE, [ConnDiverless10000] DOUBLE, [ConnDiverless15000] DOUBLE, [ConnDiver3000] DOUBLE, [ConnDiver5000] DOUBLE, [ConnDiver10000] DOUBLE, [ConnDiver15000] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabConnectorsCost VALUES
 (1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);

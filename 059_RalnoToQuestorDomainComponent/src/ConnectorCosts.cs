@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         static double UnitRate(DBReader costDatabase, double connectorDiameter_in, TabConnectorsCost column)
         {
-            return costDatabase.GetItemFromTable(DataItem.ConnectorCost, connectorDiameter_in, TabConnectorsCost.LineDiam, column);
+            return costDatabase.GetItemFromTable(DataItem.ConnectorCost, connectorDiameter_in, TabConnectorsCost.LineDiam, QUnitID.Length_Inches, column, QUnitID.Dimensionless_Dimensionless);
         }
     }
 }
