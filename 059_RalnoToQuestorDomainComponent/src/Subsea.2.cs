@@ -112,9 +112,9 @@ namespace RalnoTo.Questor.Domain.Component
             qcvalNode_subSeaEquip.AddLineItem("PlatformControlsAdditional", AdditionalControlDisplayString, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
 
             qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipment", "Topsides equipment", QCostValue.QCostValueType.GroupTitle, QUnitCategoryID.Dimensionless);
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentDehPowerControlUnit", "DEH power control unit", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless).IndentLevel = 1;
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentEhtfPowerControlUnit", "EHTF power control unit", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless).IndentLevel = 1;
-            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentMppProcessControlModule", "Multiphase pumping process control module", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless).IndentLevel = 1;
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentDehPowerControlUnit", "DEH power control unit", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge).IndentLevel = 1;
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentEhtfPowerControlUnit", "EHTF power control unit", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge).IndentLevel = 1;
+            qcvalNode_subSeaEquip.AddLineItem("TopsidesEquipmentMppProcessControlModule", "Multiphase pumping process control module", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge).IndentLevel = 1;
             
             // The node variable is reused for the freight line. Freight is a percentage of the
             // equipment subtotal, looked up by the key "SubTotalEquipment".
