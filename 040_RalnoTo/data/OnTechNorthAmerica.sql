@@ -2782,8 +2782,8 @@ INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (102034, 'RegDemandInterpTableDependentVarCCS', 'RegDemandInterpTableDependentVarCCS', 15000, 7010, 3, 0, 'RegDemandInterpTableDependentVarCCS', 0, -1, -1),
 (102035, 'RegDemandInterpTableDependentVarDCS', 'RegDemandInterpTableDependentVarDCS', 15000, 7010, 3, 0, 'RegDemandInterpTableDependentVarDCS', 0, -1, -1),
 (102036, 'RegDemandInterpTableDependentVarTelemetry', 'RegDemandInterpTableDependentVarTelemetry', 15000, 7010, 3, 0, 'RegDemandInterpTableDependentVarTelemetry', 0, -1, -1),
-(622432, 'PR_OilProduction', 'PR_OilProduction', 0, 0, 3, 0, 'PR_OilProduction', 0, -1, -1),
-(622443, 'PR_GasProduction', 'PR_GasProduction', 0, 0, 3, 0, 'PR_GasProduction', 0, -1, -1),
+(622432, 'PR_OilProduction', 'PR_OilProduction', 35000, 17150, 3, 0, 'PR_OilProduction', 0, -1, -1),
+(622443, 'PR_GasProduction', 'PR_GasProduction', 37000, 20130, 3, 0, 'PR_GasProduction', 0, -1, -1),
 (622454, 'PR_DistributedPower', 'PR_DistributedPower', 15000, 7010, 3, 0, 'PR_DistributedPower', 0, -1, -1),
 (622465, 'PR_ConventionalPower', 'PR_ConventionalPower', 15000, 7010, 3, 0, 'PR_ConventionalPower', 0, -1, -1),
 (622476, 'PR_BasicLocalPower', 'PR_BasicLocalPower', 15000, 7010, 3, 0, 'PR_BasicLocalPower', 0, -1, -1);
@@ -2862,9 +2862,9 @@ INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (102065, 'firstAvailablePositionControlAndCommunicationsDemandTableOption', 'firstAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0, 'firstAvailablePositionControlAndCommunicationsDemandTableOption', 0, -1, -1),
 (102066, 'secondAvailablePositionControlAndCommunicationsDemandTableOption', 'secondAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0, 'secondAvailablePositionControlAndCommunicationsDemandTableOption', 0, -1, -1),
-(102067, 'secondItemControlAndCommunicationsDemandTableThroughput', 'secondItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0, 'secondItemControlAndCommunicationsDemandTableThroughput', 0, -1, -1),
+(102067, 'secondItemControlAndCommunicationsDemandTableThroughput', 'secondItemControlAndCommunicationsDemandTableThroughput', 35000, 17150, 3, 0, 'secondItemControlAndCommunicationsDemandTableThroughput', 0, -1, -1),
 (102068, 'thirdAvailablePositionControlAndCommunicationsDemandTableOption', 'thirdAvailablePositionControlAndCommunicationsDemandTableOption', 15000, 7010, 3, 0, 'thirdAvailablePositionControlAndCommunicationsDemandTableOption', 0, -1, -1),
-(102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, 0, 3, 0, 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, -1, -1);
+(102069, 'thirdItemControlAndCommunicationsDemandTableThroughput', 'thirdItemControlAndCommunicationsDemandTableThroughput', 37000, 20100, 3, 0, 'thirdItemControlAndCommunicationsDemandTableThroughput', 0, -1, -1);
 CREATE TABLE TabTFControlCommPowerDemand (LookUpRowID INT, [firstAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [secondItemControlAndCommunicationsDemandTableThroughput] DOUBLE, [thirdAvailablePositionControlAndCommunicationsDemandTableOption] DOUBLE, [thirdItemControlAndCommunicationsDemandTableThroughput] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabTFControlCommPowerDemand VALUES
 (1, 1, 1, 0, 1, 0, 0, NULL, NULL, NULL),
@@ -3164,23 +3164,23 @@ INSERT INTO tblOnVfdTechWater VALUES
 CREATE TABLE tblPFManifoldMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblPFManifoldMassBLCMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(23101131, 'PFConDCSOilFlow_23101131', 'PFConDCSOilFlow_23101131', 0, 0, 3, 0, 'PFConDCSOilFlow_23101131', 0, -1, -1),
-(23101161, 'PFConDCSGasFlow_23101161', 'PFConDCSGasFlow_23101161', 0, 0, 3, 0, 'PFConDCSGasFlow_23101161', 0, -1, -1),
+(23101131, 'PFConDCSOilFlow_23101131', 'PFConDCSOilFlow_23101131', 35000, 17150, 3, 0, 'PFConDCSOilFlow_23101131', 0, -1, -1),
+(23101161, 'PFConDCSGasFlow_23101161', 'PFConDCSGasFlow_23101161', 37000, 20130, 3, 0, 'PFConDCSGasFlow_23101161', 0, -1, -1),
 (23101191, 'PFConDCSMass_23101191', 'PFConDCSMass_23101191', 13000, 4000, 3, 0, 'PFConDCSMass_23101191', 0, -1, -1),
-(23101231, 'PFConDCSOilFlow_23101231', 'PFConDCSOilFlow_23101231', 0, 0, 3, 0, 'PFConDCSOilFlow_23101231', 0, -1, -1),
-(23101261, 'PFConDCSGasFlow_23101261', 'PFConDCSGasFlow_23101261', 0, 0, 3, 0, 'PFConDCSGasFlow_23101261', 0, -1, -1),
+(23101231, 'PFConDCSOilFlow_23101231', 'PFConDCSOilFlow_23101231', 35000, 17150, 3, 0, 'PFConDCSOilFlow_23101231', 0, -1, -1),
+(23101261, 'PFConDCSGasFlow_23101261', 'PFConDCSGasFlow_23101261', 37000, 20130, 3, 0, 'PFConDCSGasFlow_23101261', 0, -1, -1),
 (23101291, 'PFConDCSMass_23101291', 'PFConDCSMass_23101291', 13000, 4000, 3, 0, 'PFConDCSMass_23101291', 0, -1, -1),
-(23101331, 'PFConCCSOilFlow_23101331', 'PFConCCSOilFlow_23101331', 0, 0, 3, 0, 'PFConCCSOilFlow_23101331', 0, -1, -1),
-(23101361, 'PFConCCSGasFlow_23101361', 'PFConCCSGasFlow_23101361', 0, 0, 3, 0, 'PFConCCSGasFlow_23101361', 0, -1, -1),
+(23101331, 'PFConCCSOilFlow_23101331', 'PFConCCSOilFlow_23101331', 35000, 17150, 3, 0, 'PFConCCSOilFlow_23101331', 0, -1, -1),
+(23101361, 'PFConCCSGasFlow_23101361', 'PFConCCSGasFlow_23101361', 37000, 20130, 3, 0, 'PFConCCSGasFlow_23101361', 0, -1, -1),
 (23101391, 'PFConCCSMass_23101391', 'PFConCCSMass_23101391', 13000, 4000, 3, 0, 'PFConCCSMass_23101391', 0, -1, -1),
-(23101431, 'PFConCCSOilFlow_23101431', 'PFConCCSOilFlow_23101431', 0, 0, 3, 0, 'PFConCCSOilFlow_23101431', 0, -1, -1),
-(23101461, 'PFConCCSGasFlow_23101461', 'PFConCCSGasFlow_23101461', 0, 0, 3, 0, 'PFConCCSGasFlow_23101461', 0, -1, -1),
+(23101431, 'PFConCCSOilFlow_23101431', 'PFConCCSOilFlow_23101431', 35000, 17150, 3, 0, 'PFConCCSOilFlow_23101431', 0, -1, -1),
+(23101461, 'PFConCCSGasFlow_23101461', 'PFConCCSGasFlow_23101461', 37000, 20130, 3, 0, 'PFConCCSGasFlow_23101461', 0, -1, -1),
 (23101491, 'PFConCCSMass_23101491', 'PFConCCSMass_23101491', 13000, 4000, 3, 0, 'PFConCCSMass_23101491', 0, -1, -1),
-(23101531, 'PFConBLCOilFlow_23101531', 'PFConBLCOilFlow_23101531', 0, 0, 3, 0, 'PFConBLCOilFlow_23101531', 0, -1, -1),
-(23101561, 'PFConBLCGasFlow_23101561', 'PFConBLCGasFlow_23101561', 0, 0, 3, 0, 'PFConBLCGasFlow_23101561', 0, -1, -1),
+(23101531, 'PFConBLCOilFlow_23101531', 'PFConBLCOilFlow_23101531', 35000, 17150, 3, 0, 'PFConBLCOilFlow_23101531', 0, -1, -1),
+(23101561, 'PFConBLCGasFlow_23101561', 'PFConBLCGasFlow_23101561', 37000, 20130, 3, 0, 'PFConBLCGasFlow_23101561', 0, -1, -1),
 (23101591, 'PFConBLCMass_23101591', 'PFConBLCMass_23101591', 13000, 4000, 3, 0, 'PFConBLCMass_23101591', 0, -1, -1),
-(23101631, 'PFConBLCOilFlow_23101631', 'PFConBLCOilFlow_23101631', 0, 0, 3, 0, 'PFConBLCOilFlow_23101631', 0, -1, -1),
-(23101661, 'PFConBLCGasFlow_23101661', 'PFConBLCGasFlow_23101661', 0, 0, 3, 0, 'PFConBLCGasFlow_23101661', 0, -1, -1),
+(23101631, 'PFConBLCOilFlow_23101631', 'PFConBLCOilFlow_23101631', 35000, 17150, 3, 0, 'PFConBLCOilFlow_23101631', 0, -1, -1),
+(23101661, 'PFConBLCGasFlow_23101661', 'PFConBLCGasFlow_23101661', 37000, 20130, 3, 0, 'PFConBLCGasFlow_23101661', 0, -1, -1),
 (23101691, 'PFConBLCMass_23101691', 'PFConBLCMass_23101691', 13000, 4000, 3, 0, 'PFConBLCMass_23101691', 0, -1, -1);
 CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] DOUBLE, [PFConDCSGasFlow_23101161] DOUBLE, [PFConDCSMass_23101191] DOUBLE, [PFConDCSOilFlow_23101231] DOUBLE, [PFConDCSGasFlow_23101261] DOUBLE, [PFConDCSMass_23101291] DOUBLE, [PFConCCSOilFlow_23101331] DOUBLE, [PFConCCSGasFlow_23101361] DOUBLE, [PFConCCSMass_23101391] DOUBLE, [PFConCCSOilFlow_23101431] DOUBLE, [PFConCCSGasFlow_23101461] DOUBLE, [PFConCCSMass_23101491] DOUBLE, [PFConBLCOilFlow_23101531] DOUBLE, [PFConBLCGasFlow_23101561] DOUBLE, [PFConBLCMass_23101591] DOUBLE, [PFConBLCOilFlow_23101631] DOUBLE, [PFConBLCGasFlow_23101661] DOUBLE, [PFConBLCMass_23101691] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblPFManifoldMassBLC VALUES

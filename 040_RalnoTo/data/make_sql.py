@@ -213,6 +213,30 @@ def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch c
     c=re.match(r'^\w+$',a) and re.findall(r'\bcase\s*\(?\s*"(\w+)"\s*\)?\s*:',s[:pos])
     m=c and re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],s)
     return catdef.get(m.group(1)) if m else None
+def branch_of(s,i):  # the condition a position stands under: that of its if block (true), of the else block after it (false)
+    d=0; j=i
+    while j>0:
+        j-=1
+        if s[j]=='}': d+=1
+        elif s[j]=='{':
+            if d==0: break
+            d-=1
+    h=re.sub(r'//[^\n]*','',re.split(r'[;{}]',s[:j])[-1]).strip()
+    m=re.match(r'^(?:else\s+)?if\s*\((.*)\)$',h,re.S)
+    if m: return (re.sub(r'\s+','',m.group(1)),True)
+    b=h=='else' and branch_of(s,s.rindex('}',0,j))
+    return b and (b[0],False)
+def branch_unit(ca,ua,c,s,pos):  # a column and its unit held in locals set together (if (x) { col = E.A; unit = QUnitID.U; }, or col = x ? E.A : E.B beside if (x) { unit = ... }): the unit of the column's branch
+    if not (s and re.match(r'^\w+$',ca) and re.match(r'^\w+$',ua)): return None
+    hd=heads(s,pos); b=s[hd[-1].start() if hd else 0:pos]
+    us=[(branch_of(b,m.start()),m.group(1)) for m in re.finditer(r'\b%s\s*=\s*QUnitID\.(\w+)\s*;' % ua,b)]
+    for m in re.finditer(r'\b%s\s*=(?!=)\s*([^;]+);' % ca,b):
+        if not re.search(r'\.%s\b' % c[1],m.group(1)): continue
+        t=re.match(r'^([^?]+)\?([^:]+):(.+)$',m.group(1),re.S)
+        br=(re.sub(r'\s+','',t.group(1)),bool(re.search(r'\.%s\b' % c[1],t.group(2)))) if t else branch_of(b,m.start())
+        u=next((u for x,u in us if br and x==br),None)
+        if u: return unit('QUnitID.'+u)
+    return None
 def heads(s,pos):  # the method headers before pos (the last one holds pos)
     return [h for h in re.finditer(r'\b(\w+)\s*(?:<[^<>()]*>)?\s*\(([^()]*)\)\s*(?:where [^{]*)?(?:\{|=>)',s[:pos]) if h.group(1) not in ('if','for','foreach','while','switch','using','catch','lock')]
 def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped lookup itself
@@ -242,7 +266,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
             old=t['cols'].get(c[2])
             if old is None or (old[2] is None and u): t['cols'][c[2]]=(c[1],typ if old is None else old[1],u)
         if name in ('GetMaxFromTable','GetMinFromTable','GetDictionaryList','GetList','GetIdList'):
-            for i,c in cols: setcol(c,'TEXT' if name=='GetDictionaryList' and i==2 else 'DOUBLE',unit(a[-1]) if name!='GetDictionaryList' else None)
+            for i,c in cols: setcol(c,'TEXT' if name=='GetDictionaryList' and i==2 else 'DOUBLE',unit(a[-1]) or branch_unit(a[i],a[-1],c,s,m.start() if pos is None else pos) if name!='GetDictionaryList' else None)
             if name=='GetDictionaryList' and cols and cols[0][0]==1: t.setdefault('match',set()).add(cols[0][1][2])  # keys differ from row to row
             return
         strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable') or tname in FIXED
@@ -253,13 +277,13 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s)
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
-        if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
+        if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su or len(rest)>=3 and branch_unit(a[2],rest[0],mc,s,m.start() if pos is None else pos) or None)
         for c in rc: setcol(c,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
         if not rc and mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
             for cn,cid in enums[mc[0]].items():
                 if cid!=mc[2]: setcol((mc[0],cn,cid),'DOUBLE',ru)
         if mc: t.setdefault('match',set()).add(mc[2])
-        for x in cols_of(a[2],s)[1:] if len(a)>2 else (): setcol(x,'TEXT' if strmatch else 'DOUBLE',su); t['match'].add(x[2])  # a match column variable given more ids: each
+        for x in cols_of(a[2],s)[1:] if len(a)>2 else (): setcol(x,'TEXT' if strmatch else 'DOUBLE',su or len(rest)>=3 and branch_unit(a[2],rest[0],x,s,m.start() if pos is None else pos) or None); t['match'].add(x[2])  # a match column variable given more ids: each
 propcache={}
 def expand(a,s,pos):  # arguments given by properties of the file (return x; or c ? x : y): one argument list per class and branch
     if s not in propcache:

@@ -58,7 +58,11 @@ namespace Questor.Tests.Schematic
             if (offshore)
                 project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
             else
+            {
                 project.DecommissioningDefaultsOnshore.SetDefaults(LicenceType.Onshore);
+                project.CalculationOn();
+                project.CalculateAll();
+            }
 
             Assert.NotEmpty(project.ComponentsSorted);
             Assert.Equal(offshore, project.HasOffshoreComponents);
