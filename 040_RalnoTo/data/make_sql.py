@@ -277,6 +277,8 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s)
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
+        ce=pos is None and re.search(r'\((\w+)\)\s*$',s[:m.start()])  # a value cast to an enum of the sources that has no member 1: its first member
+        if ce and ce.group(1) in efirst: [t.setdefault('vals',{}).__setitem__(c[2],efirst[ce.group(1)]) for c in rc]
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su or len(rest)>=3 and branch_unit(a[2],rest[0],mc,s,m.start() if pos is None else pos) or None)
         for c in rc: setcol(c,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
         if not rc and mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
@@ -303,6 +305,11 @@ def expand(a,s,pos):  # arguments given by properties of the file (return x; or 
             out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
     return out
 srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
+efirst={}  # enums of the sources without a member 1: the value of their first member
+for x in srcs.values():
+    for n,b in re.findall(r'\benum\s+(\w+)\s*\{([^}]*)\}',re.sub(r'//[^\n]*','',x)):
+        vs=re.findall(r'^\s*\w+\s*=\s*(-?\d+)\s*,?\s*$',b,re.M)
+        if vs and len(vs)==len([y for y in b.split(',') if y.strip()]) and '1' not in vs: efirst.setdefault(n,int(vs[0]))
 dconst=collections.defaultdict(set)
 for x in srcs.values():
     for c,b in re.findall(r'\bclass (\w+)\s*\{((?:\s*(?://[^\n]*|public const DataItem \w+ = DataItem\.\w+;))+)',x): [dconst[c+'.'+k].add(v) for k,v in re.findall(r'const DataItem (\w+) = DataItem\.(\w+);',b) if v in di]
@@ -451,7 +458,7 @@ def main_table(tn,db,currency):
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
         out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, 3, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
-        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else '1'
+        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else str(t.get('vals',{}).get(cid,1))
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
         for row in () if rows else (1,2):
             vals=[]
