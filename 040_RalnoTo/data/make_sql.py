@@ -215,6 +215,30 @@ def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch c
     c=re.match(r'^\w+$',a) and re.findall(r'\bcase\s*\(?\s*"(\w+)"\s*\)?\s*:',s[:pos])
     m=c and re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],s)
     return catdef.get(m.group(1)) if m else None
+def branch_of(s,i):  # the condition a position stands under: that of its if block (true), of the else block after it (false)
+    d=0; j=i
+    while j>0:
+        j-=1
+        if s[j]=='}': d+=1
+        elif s[j]=='{':
+            if d==0: break
+            d-=1
+    h=re.sub(r'//[^\n]*','',re.split(r'[;{}]',s[:j])[-1]).strip()
+    m=re.match(r'^(?:else\s+)?if\s*\((.*)\)$',h,re.S)
+    if m: return (re.sub(r'\s+','',m.group(1)),True)
+    b=h=='else' and branch_of(s,s.rindex('}',0,j))
+    return b and (b[0],False)
+def branch_unit(ca,ua,c,s,pos):  # a column and its unit held in locals set together (if (x) { col = E.A; unit = QUnitID.U; }, or col = x ? E.A : E.B beside if (x) { unit = ... }): the unit of the column's branch
+    if not (s and re.match(r'^\w+$',ca) and re.match(r'^\w+$',ua)): return None
+    hd=heads(s,pos); b=s[hd[-1].start() if hd else 0:pos]
+    us=[(branch_of(b,m.start()),m.group(1)) for m in re.finditer(r'\b%s\s*=\s*QUnitID\.(\w+)\s*;' % ua,b)]
+    for m in re.finditer(r'\b%s\s*=(?!=)\s*([^;]+);' % ca,b):
+        if not re.search(r'\.%s\b' % c[1],m.group(1)): continue
+        t=re.match(r'^([^?]+)\?([^:]+):(.+)$',m.group(1),re.S)
+        br=(re.sub(r'\s+','',t.group(1)),bool(re.search(r'\.%s\b' % c[1],t.group(2)))) if t else branch_of(b,m.start())
+        u=next((u for x,u in us if br and x==br),None)
+        if u: return unit('QUnitID.'+u)
+    return None
 def heads(s,pos):  # the method headers before pos (the last one holds pos)
     return [h for h in re.finditer(r'\b(\w+)\s*(?:<[^<>()]*>)?\s*\(([^()]*)\)\s*(?:where [^{]*)?(?:\{|=>)',s[:pos]) if h.group(1) not in ('if','for','foreach','while','switch','using','catch','lock')]
 def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped lookup itself
@@ -244,7 +268,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
             old=t['cols'].get(c[2])
             if old is None or (old[2] is None and u): t['cols'][c[2]]=(c[1],typ if old is None else old[1],u)
         if name in ('GetMaxFromTable','GetMinFromTable','GetDictionaryList','GetList','GetIdList'):
-            for i,c in cols: setcol(c,'TEXT' if name=='GetDictionaryList' and i==2 else 'DOUBLE',unit(a[-1]) if name!='GetDictionaryList' else None)
+            for i,c in cols: setcol(c,'TEXT' if name=='GetDictionaryList' and i==2 else 'DOUBLE',unit(a[-1]) or branch_unit(a[i],a[-1],c,s,m.start() if pos is None else pos) if name!='GetDictionaryList' else None)
             if name=='GetDictionaryList' and cols and cols[0][0]==1: t.setdefault('match',set()).add(cols[0][1][2]); t.setdefault('keys',set()).add(cols[0][1][2])  # keys differ from row to row
             return
         strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable') or tname in FIXED
@@ -255,13 +279,15 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s)
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
-        if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
+        ce=pos is None and re.search(r'\((\w+)\)\s*$',s[:m.start()])  # a value cast to an enum of the sources that has no member 1: its first member
+        if ce and ce.group(1) in efirst: [t.setdefault('vals',{}).__setitem__(c[2],efirst[ce.group(1)]) for c in rc]
+        if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su or len(rest)>=3 and branch_unit(a[2],rest[0],mc,s,m.start() if pos is None else pos) or None)
         for c in rc: setcol(c,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
         if not rc and mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
             for cn,cid in enums[mc[0]].items():
                 if cid!=mc[2]: setcol((mc[0],cn,cid),'DOUBLE',ru)
         if mc: t.setdefault('match',set()).add(mc[2]); t.setdefault('reads',set()).update((mc[2],c[2]) for c in rc)
-        for x in cols_of(a[2],s)[1:] if len(a)>2 else (): setcol(x,'TEXT' if strmatch else 'DOUBLE',su); t['match'].add(x[2])  # a match column variable given more ids: each
+        for x in cols_of(a[2],s)[1:] if len(a)>2 else (): setcol(x,'TEXT' if strmatch else 'DOUBLE',su or len(rest)>=3 and branch_unit(a[2],rest[0],x,s,m.start() if pos is None else pos) or None); t['match'].add(x[2])  # a match column variable given more ids: each
 propcache={}
 def obj_dict(a,s):  # fields of an object taken from a dictionary of objects of the file (x = D[key]; D = new Dictionary<K, C> { {k, new C(...)} }): one argument list an entry, each field the argument its constructor sets it from
     for x in a:
@@ -292,6 +318,11 @@ def expand(a,s,pos):  # arguments given by properties of the file (return x; or 
             out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
     return out
 srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
+efirst={}  # enums of the sources without a member 1: the value of their first member
+for x in srcs.values():
+    for n,b in re.findall(r'\benum\s+(\w+)\s*\{([^}]*)\}',re.sub(r'//[^\n]*','',x)):
+        vs=re.findall(r'^\s*\w+\s*=\s*(-?\d+)\s*,?\s*$',b,re.M)
+        if vs and len(vs)==len([y for y in b.split(',') if y.strip()]) and '1' not in vs: efirst.setdefault(n,int(vs[0]))
 dconst=collections.defaultdict(set)
 for x in srcs.values():
     for c,b in re.findall(r'\bclass (\w+)\s*\{((?:\s*(?://[^\n]*|public const DataItem \w+ = DataItem\.\w+;))+)',x): [dconst[c+'.'+k].add(v) for k,v in re.findall(r'const DataItem (\w+) = DataItem\.(\w+);',b) if v in di]
@@ -464,7 +495,7 @@ def main_table(tn,db,currency):
         lk=lambda cid:2 if any((cid,k) in t.get('reads',()) for k in t.get('keys',())) else 3
         out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, %d, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],lk(cid),q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
-        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else '1'
+        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else str(t.get('vals',{}).get(cid,1))
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
         for row in () if rows else (1,2):
             vals=[]
