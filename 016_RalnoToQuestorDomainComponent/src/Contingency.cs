@@ -1,18 +1,31 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml;
+using RalnoTo.Common.Persistence.Attribute.Xml;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 
 namespace RalnoTo.Questor.Domain.Component
 {
+    [XmlDefault(Ignore = true)]
     public class Contingency : IRecalculable
     {
         private static QProperties _propertyListForType;
 
         public QProperties Properties { get; set; }
+
+        /// <summary>
+        /// The options as the project file stores them, each value with its unit and lock.
+        /// </summary>
+        [XmlElement("Properties")]
+        public IDictionary PersistableProperties
+        {
+            get { return new Hashtable(this.Properties.Cast<QValue>().ToDictionary(qv => qv.Name, qv => new QValueProxy(qv))); }
+            set { this.Properties.UpdateProperties(value); }
+        }
 
         /// <summary>
         /// Loads the property template once from an embedded XML resource; when the resource is

@@ -109,5 +109,41 @@ namespace Questor.Tests.Project
 			Assert.Equal("Second strategy", JetDBReader.CostOnshore.GetContractingStrategyName());
 			Assert.Equal("Second strategy", opened.FieldDevProfile.Properties["OnshoreContractingStrategy"].ToString());
 		}
+
+		[Fact]
+		public void AnOffshoreProjectWithAJacketAndAFixedContingencyOpensWithBoth()
+		{
+			DomainManager dm = DomainManager.Instance();
+			ProjectCostsDefaultsManager.Instance.Initialize();
+			dm.SetOffshoreTechnicalDatabase(Copy(Path.Combine("TechData", "OffTechNorthSea.qft"), "OffTechNorthSea.qft"));
+			dm.SetOffshoreCostDatabase(Copy(Path.Combine("CostData", "OffCostNorthSea.qfc"), "North Sea.qfs"));
+			ProductionProfile profile = dm.CreateProductionProfile();
+			profile.Properties["OffOn"].Parse(true);
+			var project = new QFieldDevProject("Sea", profile);
+			// Placed as schMain_AddNodeFinished places it, its water depth typed into its input sheet.
+			QFieldDevComponent jacket = dm.CreateComponent(ComponentType.JACKET, project.NextComponentID(ComponentType.JACKET), project, "");
+			jacket.CalculationOn();
+			project.AddComponent(jacket);
+			QValue depth = ((IQTechnicalEngine)jacket).Properties["WaterDepth"];
+			depth.IsLocked = true;
+			depth.ForceParse(120.0, QUnitID.Length_Metres);
+			jacket.ApplyChanges();
+			// What frmContingency's OK leaves on the project: a fixed contingency of 25 %.
+			project.Contingency.Properties["ContingencyOption"].IsLocked = true;
+			project.Contingency.Properties["ContingencyOption"].ForceParse((int)ContingencyOption.Fixed);
+			project.Contingency.Properties["Contingency"].IsLocked = true;
+			project.Contingency.Properties["Contingency"].ForceParse(25.0);
+			project.CalculateAll();
+			double total = (double)((IQCostEngine)jacket).RootCostValue.CostValue;
+			string file = Path.Combine(_dir, "Sea.qpr");
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+
+			string topLeft = string.Empty;
+			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
+
+			QFieldDevComponent read = opened.Components.Single();
+			Assert.Equal(120.0, ((IQTechnicalEngine)read).Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres), 6);
+			Assert.Equal(total, (double)((IQCostEngine)read).RootCostValue.CostValue, 6);
+		}
 	}
 }

@@ -611,6 +611,7 @@ namespace RalnoTo.Questor.Domain
 
 				QFieldDevProject project = new QFieldDevProject(stored.Name, stored.FieldDevProfile);
 				project.TopLeft = stored.TopLeft;
+				project.Contingency = stored.Contingency;
 				project.FilePath = Path.GetDirectoryName(fileName);
 				project.CalculationDefault = false;
 				Project = project;

@@ -45,6 +45,7 @@ namespace RalnoTo.Questor.Domain.Project
 
         public Component.OwnersCost OwnersCost { get; set; }
         public Component.ProjectCosts.ProjectCosts ProjectCost { get; set; }
+        [XmlElement("Contingency")]
         public Component.Contingency Contingency { get; set; } = new Component.Contingency();
 
         public Component.DecommTypeValues DecommissioningDefaultsOffshore { get; set; } = new Component.DecommTypeValues();
