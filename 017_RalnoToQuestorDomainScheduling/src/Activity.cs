@@ -455,6 +455,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
 						actName = "Project management";
 						break;
 					}
+					case SchedulingActivityCode.MobilizeToSite:
+					{
+						actName = "Mobilize to site";
+						break;
+					}
 					default:
 					{
 						throw new ArgumentOutOfRangeException("activityType", activityType, "Activity.ActivityName: Invalid activity type for activity " + ActivityType.ToString());						

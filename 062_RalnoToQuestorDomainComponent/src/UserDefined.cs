@@ -594,24 +594,24 @@ namespace RalnoTo.Questor.Domain.Component
         #region IScheduleComponent Members
 
         /// <summary>
-        /// Mobilize to Site is added first with StartDay 0. Each later activity can link only to
-        /// activities already in the dictionary, so the order of the Add calls decides which
-        /// predecessors are available.
+        /// Project management is added first with StartDay 0: the schedule places and shifts each
+        /// component by it. Each later activity can link only to activities already in the
+        /// dictionary, so the order of the Add calls decides which predecessors are available.
         /// </summary>
         ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
         {
             ScheduleActivitiesDictionary schActivities = new ScheduleActivitiesDictionary();
 
-            //Create 'Mobilize to Site' activity
-            ScheduleActivity MobilizeToSite = new ScheduleActivity(this,
-                                                                   SchedulingActivityCode.MobilizeToSite);
+            //Create 'Project management' activity
+            ScheduleActivity projMan = new ScheduleActivity(this,
+                                                            SchedulingActivityCode.ProjManage);
 
             //Assign default start date
-            MobilizeToSite.StartDay = 0;
+            projMan.StartDay = 0;
 
             //Add activity and its outputs
-            schActivities.Add(SchedulingActivityCode.MobilizeToSite,
-                              MobilizeToSite);
+            schActivities.Add(SchedulingActivityCode.ProjManage,
+                              projMan);
 
             ScheduleActivity delEqp =
                 CreateNewActivity(SchedulingActivityCode.Equipment, schActivities);
@@ -633,9 +633,9 @@ namespace RalnoTo.Questor.Domain.Component
                 CreateNewActivity(SchedulingActivityCode.Design, schActivities);
             schActivities.Add(SchedulingActivityCode.Design, design);
 
-            ScheduleActivity projMan =
-                CreateNewActivity(SchedulingActivityCode.ProjManage, schActivities);
-            schActivities.Add(SchedulingActivityCode.ProjManage, projMan);
+            ScheduleActivity mobilizeToSite =
+                CreateNewActivity(SchedulingActivityCode.MobilizeToSite, schActivities);
+            schActivities.Add(SchedulingActivityCode.MobilizeToSite, mobilizeToSite);
 
             return schActivities;
         }
@@ -659,7 +659,7 @@ namespace RalnoTo.Questor.Domain.Component
             ScheduleActivityLinkType linkType = GetScheduleActivityLinkType(activityCode);
             ScheduleActivity activityTo = GetScheduleActivityToLinkTo(activityCode, activities);
 
-            //** If there was no match, then link to 'Mobilize to site' activity **//
+            //** If there was no match, then link to 'Project management' activity **//
             //Else, linked to above step activity
 
             var newSchActLink = new ScheduleActivityLink(activityTo, activityTo.ThisActivity, linkType, Lag);
@@ -691,11 +691,11 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>
         /// The predecessor named in the scheduling step table is used when it can be read and
-        /// found. If anything in the try block throws, the activity links to Mobilize to Site.
+        /// found. If anything in the try block throws, the activity links to Project management.
         /// </summary>
         private ScheduleActivity GetScheduleActivityToLinkTo(SchedulingActivityCode activityCode, ScheduleActivitiesDictionary activities)
         {
-            var result = SchedulingActivityCode.MobilizeToSite;
+            var result = SchedulingActivityCode.ProjManage;
             var activityCodeString = SchedulingActivityCodeDatabase.Match(activityCode);
 
             try
@@ -705,7 +705,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             catch (Exception)
             {
-                return activities.GetItem(SchedulingActivityCode.MobilizeToSite);
+                return activities.GetItem(SchedulingActivityCode.ProjManage);
             }
         }
 
