@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Specialized;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
@@ -291,13 +292,41 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region IScheduleComponent Members
 
-        /// <summary>The spar carries no schedule activities of its own; its whole cost is unassociated.</summary>
-        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities() => new ScheduleActivitiesDictionary();
+        /// <summary>
+        /// Project management at day 0 anchors the spar in the schedule; its materials, hull
+        /// fabrication and installation follow one another, each carrying its cost group. Only the
+        /// installation has a duration of its own: the days of its longest-working vessel.
+        /// </summary>
+        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
+        {
+            var activities = new ScheduleActivitiesDictionary();
+            activities.Add(SchedulingActivityCode.ProjManage, new ScheduleActivity(this, SchedulingActivityCode.ProjManage) { StartDay = 0 });
+            SchedulingActivityCode previous = SchedulingActivityCode.ProjManage;
+            foreach (SchedulingActivityCode code in ScheduledCostGroups)
+            {
+                activities.Add(code, new ScheduleActivity(this, code)
+                {
+                    Duration = code == SchedulingActivityCode.Installation
+                        ? Enum.GetValues(typeof(SparBuoyInstallationVesselType)).Cast<SparBuoyInstallationVesselType>().Max(InstallationSubComponent.GetVesselTotalDuration_days)
+                        : 0.0,
+                    LinkedToActivity = new ScheduleActivityLink(activities.GetItem(previous), previous, ScheduleActivityLinkType.EndToStart, 0.0)
+                });
+                previous = code;
+            }
+            return activities;
+        }
+
+        /// <summary>The activities named after the cost groups whose costs they carry.</summary>
+        private static readonly SchedulingActivityCode[] ScheduledCostGroups =
+            { SchedulingActivityCode.Materials, SchedulingActivityCode.Fabrication, SchedulingActivityCode.Installation };
+
         ComponentType IScheduleComponent.ComponentType() => ComponentType;
         string IScheduleComponent.ComponentName() => Name;
         PhaseTypes IScheduleComponent.SchedulePhaseType() => PhaseTypes.Main;
-        double IScheduleComponent.ActivityBareCost(SchedulingActivityCode activityCode) => 0.0;
-        double IScheduleComponent.UnassociatedCosts() => ((IScheduleComponent)this).ComponentCost();
+        double IScheduleComponent.ActivityBareCost(SchedulingActivityCode activityCode) =>
+            ScheduledCostGroups.Contains(activityCode) ? _qcvalRoot.ExtractCost(activityCode.ToString()) : 0.0;
+        double IScheduleComponent.UnassociatedCosts() =>
+            ((IScheduleComponent)this).ComponentCost() - ScheduledCostGroups.Sum(((IScheduleComponent)this).ActivityBareCost);
         double IScheduleComponent.ComponentCost() => _qcvalRoot.CostValue == null ? 0.0 : Convert.ToDouble(_qcvalRoot.CostValue);
         string IScheduleComponent.ID() => ID;
 

@@ -97,6 +97,27 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheCapexScheduleWithASparAndAUserDefinedComponentInstallsTheSparLongerFartherAway()
+        {
+            Place(ComponentType.USERDEFINED);
+            QFieldDevComponent spar = Place(ComponentType.SPARBUOY);
+            QValue distance = ((IQTechnicalEngine)spar).Properties["DistInstallSite"];
+            System.Func<double> installationDays = () =>
+            {
+                // What mnuEditCapex_Click calculates before it shows the schedule.
+                var schedule = new Schedule(_project);
+                schedule.Calculate();
+                return schedule.AllComponents().Single(c => c.ComponentType == ComponentType.SPARBUOY).Activity(SchedulingActivityCode.Installation).Duration.ToDouble();
+            };
+            double near = installationDays();
+            distance.IsLocked = true;
+            distance.ForceParse(distance.ToDouble(QUnitID.Length_Kilometres) + 2000.0, QUnitID.Length_Kilometres);
+            spar.ApplyChanges();
+
+            Assert.True(installationDays() > near);
+        }
+
+        [Fact]
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
             // A new onshore project as NewProject makes it behind its licence line (see NewProjectTests).
