@@ -84,7 +84,7 @@ INSERT INTO CostData VALUES
 (302, 'ConstructionMarineDredgeRemote', 1, 11000, 3000, NULL, 0, 0, 0, 'ConstructionMarineDredgeRemote', 0, -1, 0, NULL, NULL, NULL),
 (303, 'ConstructionRateSteelScrap1', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionRateSteelScrap1', 0, -1, 0, NULL, NULL, NULL),
 (304, 'ConstructionRateSteelScrap2', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionRateSteelScrap2', 0, -1, 0, NULL, NULL, NULL),
-(305, 'ConstructionSupportVesselCostUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'ConstructionSupportVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(305, 'ConstructionSupportVesselCostUnitRate', 1, 24000, 6030, NULL, 0, 0, 0, 'ConstructionSupportVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (307, 'Contingency', 1, 0, 0, NULL, 0, 0, 0, 'Contingency', 0, -1, 0, NULL, NULL, NULL),
 (308, 'ControlCentre_Size_te_Item', NULL, 0, 0, 'tblTFMassCCS', 0, 0, 0, 'ControlCentre_Size_te_Item', 0, -1, 0, NULL, NULL, NULL),
 (310, 'CostCBSStructuralSteelForTopsides', 1, 13000, 4010, NULL, 0, 0, 0, 'CostCBSStructuralSteelForTopsides', 0, -1, 0, NULL, NULL, NULL),
@@ -201,7 +201,7 @@ INSERT INTO CostData VALUES
 (434, 'Cost_pipRiserUpperAssemblyUnitRateCompositePipe', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pipRiserUpperAssemblyUnitRateCompositePipe', 0, -1, 0, NULL, NULL, NULL),
 (435, 'Cost_pipRiserUpperAssemblyUnitRateFibreglass', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pipRiserUpperAssemblyUnitRateFibreglass', 0, -1, 0, NULL, NULL, NULL),
 (436, 'Cost_pipRiserUpperAssemblyUnitRateSteel', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pipRiserUpperAssemblyUnitRateSteel', 0, -1, 0, NULL, NULL, NULL),
-(437, 'Cost_pivAlCoupledSteelPipelinesCalcAnodeMass', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivAlCoupledSteelPipelinesCalcAnodeMass', 0, -1, 0, NULL, NULL, NULL),
+(437, 'Cost_pivAlCoupledSteelPipelinesCalcAnodeMass', 1, 13000, 4010, NULL, 0, 0, 0, 'Cost_pivAlCoupledSteelPipelinesCalcAnodeMass', 0, -1, 0, NULL, NULL, NULL),
 (438, 'Cost_pivCost_pipRiserDiameter', NULL, 0, 0, 'Cost_pivCost_pipRiserDiameter', 0, 0, 0, 'Cost_pivCost_pipRiserDiameter', 0, -1, 0, NULL, NULL, NULL),
 (439, 'Cost_pivEmergencyShutDownValueCostFactorCRAAluminium', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivEmergencyShutDownValueCostFactorCRAAluminium', 0, -1, 0, NULL, NULL, NULL),
 (440, 'Cost_pivEmergencyShutDownValueCostFactorCRAFibreglass', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivEmergencyShutDownValueCostFactorCRAFibreglass', 0, -1, 0, NULL, NULL, NULL),
@@ -220,7 +220,7 @@ INSERT INTO CostData VALUES
 (453, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCRAInconelCladSteel', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCRAInconelCladSteel', 0, -1, 0, NULL, NULL, NULL),
 (454, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCRATitanium', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCRATitanium', 0, -1, 0, NULL, NULL, NULL),
 (455, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCompositePipe', 1, 0, 0, NULL, 0, 0, 0, 'Cost_pivSpoolsFlangesAndFittingsMaterialFactorCompositePipe', 0, -1, 0, NULL, NULL, NULL),
-(458, 'CsvMobDemob', 1, 0, 0, NULL, 0, 0, 0, 'CsvMobDemob', 0, -1, 0, NULL, NULL, NULL),
+(458, 'CsvMobDemob', 1, 24000, 6030, NULL, 0, 0, 0, 'CsvMobDemob', 0, -1, 0, NULL, NULL, NULL),
 (465, 'DCS_Size_te_Item', NULL, 0, 0, 'tblTFMassDCS', 0, 0, 0, 'DCS_Size_te_Item', 0, -1, 0, NULL, NULL, NULL),
 (467, 'DecomBargeContTotOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBargeContTotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (468, 'DecomBargeDPMOffshore', 1, 0, 0, NULL, 0, 0, 0, 'DecomBargeDPMOffshore', 0, -1, 0, NULL, NULL, NULL),
@@ -439,9 +439,9 @@ INSERT INTO CostData VALUES
 (697, 'DecommMrtCleanPiggingFactor', 1, 0, 0, NULL, 0, 0, 0, 'DecommMrtCleanPiggingFactor', 0, -1, 0, NULL, NULL, NULL),
 (721, 'Design', 1, 0, 0, NULL, 0, 0, 0, 'Design', 0, -1, 0, NULL, NULL, NULL),
 (722, 'DesignUnitRate', 1, 27000, 12020, NULL, 0, 0, 0, 'DesignUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(727, 'DiverSupportVesselTieInCostUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'DiverSupportVesselTieInCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(727, 'DiverSupportVesselTieInCostUnitRate', 1, 24000, 6030, NULL, 0, 0, 0, 'DiverSupportVesselTieInCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (730, 'DredgeMobDemob', 1, 0, 0, NULL, 0, 0, 0, 'DredgeMobDemob', 0, -1, 0, NULL, NULL, NULL),
-(731, 'DredgeVesselCost', 1, 0, 0, NULL, 0, 0, 0, 'DredgeVesselCost', 0, -1, 0, NULL, NULL, NULL),
+(731, 'DredgeVesselCost', 1, 24000, 6030, NULL, 0, 0, 0, 'DredgeVesselCost', 0, -1, 0, NULL, NULL, NULL),
 (743, 'DrillingFloaterFuelConsumption_PetroCategory10000', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategory10000', 0, -1, 0, NULL, NULL, NULL),
 (744, 'DrillingFloaterFuelConsumption_PetroCategory20000', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategory20000', 0, -1, 0, NULL, NULL, NULL),
 (745, 'DrillingFloaterFuelConsumption_PetroCategory30000', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategory30000', 0, -1, 0, NULL, NULL, NULL),
@@ -450,7 +450,7 @@ INSERT INTO CostData VALUES
 (748, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater', 0, -1, 0, NULL, NULL, NULL),
 (749, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG', 0, -1, 0, NULL, NULL, NULL),
 (751, 'DrillingUltraDeepwaterFuelConsumption', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingUltraDeepwaterFuelConsumption', 0, -1, 0, NULL, NULL, NULL),
-(753, 'DsvMobDemob', 1, 0, 0, NULL, 0, 0, 0, 'DsvMobDemob', 0, -1, 0, NULL, NULL, NULL),
+(753, 'DsvMobDemob', 1, 24000, 6030, NULL, 0, 0, 0, 'DsvMobDemob', 0, -1, 0, NULL, NULL, NULL),
 (760, 'ElectricalFabMhPerTon', 1, 0, 0, NULL, 0, 0, 0, 'ElectricalFabMhPerTon', 0, -1, 0, NULL, NULL, NULL),
 (761, 'ElectricalFabMhRate', 1, 27000, 12020, NULL, 0, 0, 0, 'ElectricalFabMhRate', 0, -1, 0, NULL, NULL, NULL),
 (762, 'ElectricalHeatingEhtfPowerControlUnitConstant', 1, 0, 0, NULL, 0, 0, 0, 'ElectricalHeatingEhtfPowerControlUnitConstant', 0, -1, 0, NULL, NULL, NULL),
@@ -496,7 +496,7 @@ INSERT INTO CostData VALUES
 (877, 'HUCRateInShore', 1, 0, 0, NULL, 0, 0, 0, 'HUCRateInShore', 0, -1, 0, NULL, NULL, NULL),
 (878, 'HUCRateOffshore', 1, 0, 0, NULL, 0, 0, 0, 'HUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
 (897, 'InsSSCV', NULL, 0, 0, 'tblInsSSCV', 0, 0, 0, 'InsSSCV', 0, -1, 0, NULL, NULL, NULL),
-(898, 'InsSSDV', 1, 0, 0, NULL, 0, 0, 0, 'InsSSDV', 0, -1, 0, NULL, NULL, NULL),
+(898, 'InsSSDV', 1, 24000, 6030, NULL, 0, 0, 0, 'InsSSDV', 0, -1, 0, NULL, NULL, NULL),
 (899, 'InstallMatCost_Div', 1, 0, 0, NULL, 0, 0, 0, 'InstallMatCost_Div', 0, -1, 0, NULL, NULL, NULL),
 (900, 'InstallMatCost_NoDiv', 1, 0, 0, NULL, 0, 0, 0, 'InstallMatCost_NoDiv', 0, -1, 0, NULL, NULL, NULL),
 (901, 'InstallationMaterialCost_Divers', 1, 0, 0, NULL, 0, 0, 0, 'InstallationMaterialCost_Divers', 0, -1, 0, NULL, NULL, NULL),
@@ -584,7 +584,7 @@ INSERT INTO CostData VALUES
 (1158, 'MaterialsCostSlipway', 1, 2000, 1000, NULL, 0, 0, 0, 'MaterialsCostSlipway', 0, -1, 0, NULL, NULL, NULL),
 (1159, 'MaterialsCostSteelwork', 1, 13000, 4010, NULL, 0, 0, 0, 'MaterialsCostSteelwork', 0, -1, 0, NULL, NULL, NULL),
 (1172, 'MediumAhtsUnitRate', 1, 22000, 6030, NULL, 0, 0, 0, 'MediumAhtsUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(1173, 'MediumAhtsVesselCostUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'MediumAhtsVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(1173, 'MediumAhtsVesselCostUnitRate', 1, 24000, 6030, NULL, 0, 0, 0, 'MediumAhtsVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (1192, 'Name_TurbineGeneratorDrive', NULL, 0, 0, 'TurbineGeneratorDrive', 0, 0, 0, 'Name_TurbineGeneratorDrive', 0, -1, 0, NULL, NULL, NULL),
 (1193, 'Name_TurbineMechanicalDrive', NULL, 0, 0, 'TurbineMechanicalDrive', 0, 0, 0, 'Name_TurbineMechanicalDrive', 0, -1, 0, NULL, NULL, NULL),
 (1196, 'NominalBoreExternalDiameter', 1, 0, 0, NULL, 0, 0, 0, 'NominalBoreExternalDiameter', 0, -1, 0, NULL, NULL, NULL),
@@ -723,7 +723,7 @@ INSERT INTO CostData VALUES
 (2070, 'RiserSystemCostUnitRateCostVsRisersX', NULL, 0, 0, 'RiserSystemCostUnitRateCostVsRisersX', 0, 0, 0, 'RiserSystemCostUnitRateCostVsRisersX', 0, -1, 0, NULL, NULL, NULL),
 (2071, 'RiserSystemCostUnitRateCostVsRisersY', 1, 0, 0, NULL, 0, 0, 0, 'RiserSystemCostUnitRateCostVsRisersY', 0, -1, 0, NULL, NULL, NULL),
 (2072, 'RiserSystemCostUnitRateCostVsRisersZ', 1, 0, 0, NULL, 0, 0, 0, 'RiserSystemCostUnitRateCostVsRisersZ', 0, -1, 0, NULL, NULL, NULL),
-(2075, 'RockDumpVesselCost', 1, 0, 0, NULL, 0, 0, 0, 'RockDumpVesselCost', 0, -1, 0, NULL, NULL, NULL),
+(2075, 'RockDumpVesselCost', 1, 24000, 6030, NULL, 0, 0, 0, 'RockDumpVesselCost', 0, -1, 0, NULL, NULL, NULL),
 (2076, 'RockInstallVslMobDemob', 1, 0, 0, NULL, 0, 0, 0, 'RockInstallVslMobDemob', 0, -1, 0, NULL, NULL, NULL),
 (2078, 'RtfOnAirSeparationUnitSize', NULL, 0, 0, 'tblRtfOnAirSeparationUnitSize', 0, 0, 0, 'RtfOnAirSeparationUnitSize', 0, -1, 0, NULL, NULL, NULL),
 (2079, 'RtfOnSafety_VarRange', NULL, 0, 0, 'tblRtfOnSafety', 0, 0, 0, 'RtfOnSafety_VarRange', 0, -1, 0, NULL, NULL, NULL),
@@ -792,9 +792,9 @@ INSERT INTO CostData VALUES
 (2221, 'SteelConstruction_ConstructionFactorSurfaceUrban', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstruction_ConstructionFactorSurfaceUrban', 0, -1, 0, NULL, NULL, NULL),
 (2243, 'SteelOffshoreCost', 1, 13000, 4010, NULL, 0, 0, 0, 'SteelOffshoreCost', 0, -1, 0, NULL, NULL, NULL),
 (2245, 'SteelPriceLatest', 1, 13000, 4010, NULL, 0, 0, 0, 'SteelPriceLatest', 0, -1, 0, NULL, NULL, NULL),
-(2258, 'SupplyVesselCostUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'SupplyVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(2258, 'SupplyVesselCostUnitRate', 1, 24000, 6030, NULL, 0, 0, 0, 'SupplyVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (2259, 'SurveyMobDemob', 1, 0, 0, NULL, 0, 0, 0, 'SurveyMobDemob', 0, -1, 0, NULL, NULL, NULL),
-(2260, 'SurveyVesselCostUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'SurveyVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(2260, 'SurveyVesselCostUnitRate', 1, 24000, 6030, NULL, 0, 0, 0, 'SurveyVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (2271, 'TGD_10004601_VesselWeight', 1, 13000, 4010, NULL, 0, 0, 0, 'TGD_10004601_VesselWeight', 0, -1, 0, NULL, NULL, NULL),
 (2272, 'TGD_10004701_CoolerWeight', 1, 13000, 4010, NULL, 0, 0, 0, 'TGD_10004701_CoolerWeight', 0, -1, 0, NULL, NULL, NULL),
 (2273, 'TGD_10004801_PumpWeight', 1, 13000, 4010, NULL, 0, 0, 0, 'TGD_10004801_PumpWeight', 0, -1, 0, NULL, NULL, NULL),
@@ -1156,8 +1156,8 @@ INSERT INTO CostData VALUES
 (102048, 'TabSSMPPDrive.tblVariableSpeedDriveUnitRate', NULL, 0, 0, 'TabSSMPPDrive', 0, 0, 0, 'TabSSMPPDrive.tblVariableSpeedDriveUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (102049, 'TabSSMPPPumpMotor.tblPumpMotorUnitRate', NULL, 0, 0, 'TabSSMPPPumpMotor', 0, 0, 0, 'TabSSMPPPumpMotor.tblPumpMotorUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (102050, 'TabSSMPPPumpTransformer.tblStepDownTransformerUnitRate', NULL, 0, 0, 'TabSSMPPPumpTransformer', 0, 0, 0, 'TabSSMPPPumpTransformer.tblStepDownTransformerUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(102051, 'TabSSMPPStation.tblFrameCost', 1, 0, 0, NULL, 0, 0, 0, 'TabSSMPPStation.tblFrameCost', 0, -1, 0, NULL, NULL, NULL),
-(102052, 'TabSSMPPStation.tblPipingCost', 1, 0, 0, NULL, 0, 0, 0, 'TabSSMPPStation.tblPipingCost', 0, -1, 0, NULL, NULL, NULL),
+(102051, 'TabSSMPPStation.tblFrameCost', 1, 13000, 4010, NULL, 0, 0, 0, 'TabSSMPPStation.tblFrameCost', 0, -1, 0, NULL, NULL, NULL),
+(102052, 'TabSSMPPStation.tblPipingCost', 1, 13000, 4010, NULL, 0, 0, 0, 'TabSSMPPStation.tblPipingCost', 0, -1, 0, NULL, NULL, NULL),
 (102054, 'TabSSMPPStation.tblSubseaControlModuleCost', 1, 0, 0, NULL, 0, 0, 0, 'TabSSMPPStation.tblSubseaControlModuleCost', 0, -1, 0, NULL, NULL, NULL),
 (102115, 'tabSEPurchaseCost.tableNumber', NULL, 0, 0, 'tabSEPurchaseCost', 0, 0, 0, 'tabSEPurchaseCost.tableNumber', 0, -1, 0, NULL, NULL, NULL),
 (102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ManifoldMassBLC', 0, -1, 0, NULL, NULL, NULL),
@@ -1739,7 +1739,7 @@ CREATE TABLE TabLpBendRestrictorMeta (EnumValue INT, enumName TEXT, ColumnName T
 INSERT INTO TabLpBendRestrictorMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (312095, 'Diameter', 'Diameter', 1000, 1070, 3, 0, 'Diameter', 0, -1, -1),
-(313095, 'Cost', 'Cost', 0, 0, 3, 0, 'Cost', 0, -1, -1);
+(313095, 'Cost', 'Cost', 2000, 1000, 3, 0, 'Cost', 0, -1, -1);
 CREATE TABLE TabLpBendRestrictor (LookUpRowID INT, [Diameter] DOUBLE, [Cost] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabLpBendRestrictor VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -1748,7 +1748,7 @@ CREATE TABLE TabLpBendStiffenerMeta (EnumValue INT, enumName TEXT, ColumnName TE
 INSERT INTO TabLpBendStiffenerMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (312064, 'Diameter', 'Diameter', 1000, 1070, 3, 0, 'Diameter', 0, -1, -1),
-(313064, 'Cost', 'Cost', 0, 0, 3, 0, 'Cost', 0, -1, -1);
+(313064, 'Cost', 'Cost', 2000, 1000, 3, 0, 'Cost', 0, -1, -1);
 CREATE TABLE TabLpBendStiffener (LookUpRowID INT, [Diameter] DOUBLE, [Cost] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabLpBendStiffener VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -2006,7 +2006,7 @@ INSERT INTO tblIFConstructionCampSize VALUES
 CREATE TABLE tblInsSSCVMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblInsSSCVMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102122, 'PRICINGYEAR', 'PRICINGYEAR', 0, 0, 3, 0, 'PRICINGYEAR', 0, -1, -1),
+(102122, 'PRICINGYEAR', 'PRICINGYEAR', 24000, 6030, 3, 0, 'PRICINGYEAR', 0, -1, -1),
 (900096, 'OPERCOSTRATEHIRE', 'OPERCOSTRATEHIRE', 22000, 6030, 3, 0, 'OPERCOSTRATEHIRE', 0, -1, -1);
 CREATE TABLE tblInsSSCV (LookUpRowID INT, [PRICINGYEAR] DOUBLE, [OPERCOSTRATEHIRE] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblInsSSCV VALUES

@@ -197,12 +197,13 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
     dv=re.findall(r'\b(\w+)\s*=\s*\w+\s*=>[^\n]*$',s[:pos])  # or through the delegate variable set on this line
     if not cv and dv: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*%s\s*\)' % dv[-1],s)
-    if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*\b%s\b' % hd[-1].group(1),s)  # or with this method
+    sp='\n'.join(partials(s))  # the file and the other files of its partial class
+    if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,[^\n]*\b%s\b' % hd[-1].group(1),sp)  # or with this method
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
     qm=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,\s*(\w+)\s*\)' % re.escape(cv[-1]),s) if cv else [hd[-1].group(1)] if hd else []
     if not us: us=[u for x in srcs.values() for n in qm for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % n,x)]  # a quantity (its method) whose callers give its unit
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
-    ln=cv and re.search(r'AddLineItem\(\s*%s\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % re.escape(cv[-1]),s)  # else its cost line's unit category
+    ln=cv and re.search(r'AddLineItem\(\s*%s\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % re.escape(cv[-1]),sp)  # else its cost line's unit category
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else catdef.get(ln.group(1)) if ln else None
 def var_unit(a,s):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit
     m=s and re.match(r'^\w+$',a) and re.search(r'\bQValue\s+%s\s*=\s*([^;]+);' % a,s)
@@ -323,9 +324,13 @@ for s in srcs.values():  # a DataItem property set from a dictionary of the file
 wcache={}
 def wrapper_calls(w,s,private):  # calls of a wrapper method: in its file, and in every file when it is not private
     k=(w,id(s) if private else '*')
-    pc=set(re.findall(r'\bpartial\s+class\s+(\w+)',s))  # a private one of a partial class: in the class's other files too
-    if k not in wcache: wcache[k]=[(s2,x) for s2 in ([s]+[y for y in srcs.values() if y is not s and pc & set(re.findall(r'\bpartial\s+class\s+(\w+)',y))] if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]
+    if k not in wcache: wcache[k]=[(s2,x) for s2 in (partials(s) if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]  # a private one of a partial class: in the class's other files too
     return wcache[k]
+pcache={}
+def partials(s):  # a file and the other files of its partial classes
+    pc=set(re.findall(r'\bpartial\s+class\s+(\w+)',s))
+    if id(s) not in pcache: pcache[id(s)]=[s]+[y for y in srcs.values() if y is not s and pc & set(re.findall(r'\bpartial\s+class\s+(\w+)',y))]
+    return pcache[id(s)]
 def sw_case(y,ps,sub,body):  # a local a switch on a parameter sets (switch (p) { case E.X: y = C; }): the C of the case the caller gives
     sw=re.match(r'^\w+$',y) and y not in ps and [x for x in re.finditer(r'switch\s*\(\s*(\w+)\s*\)',body) if x.group(1) in sub]
     c=sw and re.findall(r'case\s+(?:\w+\.)*%s\s*:\s*\{?\s*%s\s*=\s*([\w\.]+)\s*;' % (sub[sw[-1].group(1)].split('.')[-1],y),body[sw[-1].start():])
