@@ -361,6 +361,10 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
         for x in [sub[p] for p in re.findall(r'\b%s\s*=\s*(\w+)\s*;' % re.escape(a[0]),s[hd[-1].start():pos]) if p in sub] if re.match(r'^\w+$',a[0]) else []:  # the item variable set from another parameter
             for it in items_at(x,s2,w.start()): one_call(it,[x]+b[1:],name,m,s2,w.start(),s0 or s)
+def returns_of(f,s):  # the items a method of the file returns
+    h=re.search(r'\b%s\s*\([^()]*\)\s*\{' % f,s)
+    nx=h and re.search(r'\n\s*(?:public|private|protected|internal)\b',s[h.end():])
+    return [item_of(y) for y in re.findall(r'\breturn\s+([^;]+);',s[h.end():h.end()+nx.start() if nx else len(s)])] if h else []
 def items_at(x,s,pos):  # the data items an item argument names
     b=re.match(r'^(\w+) \+ (\d+)$',x); b=b and (re.findall(r'\bconst DataItem %s = \(DataItem\)(\d+);' % b.group(1),s),int(b.group(2)))
     if b and b[0]: return [num_item(int(b[0][0])+b[1])]  # a constant base item of the file plus an offset (TechnicalItemBase + 11)
@@ -376,11 +380,10 @@ def items_at(x,s,pos):  # the data items an item argument names
                 ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
                 if len(ks)==1: its.append(ks[0])
             f2=re.search(r'\b%s\s*=\s*(\w+)\s*\(' % x,body)  # given by a method of the file: the items it returns
-            h2=f2 and re.search(r'\b%s\s*\([^()]*\)\s*\{' % f2.group(1),s)
-            if h2:
-                nx=re.search(r'\n\s*(?:public|private|protected|internal)\b',s[h2.end():])
-                its+=[item_of(y) for y in re.findall(r'\breturn\s+([^;]+);',s[h2.end():h2.end()+nx.start() if nx else len(s)])]
+            its+=returns_of(f2.group(1),s) if f2 else []
             if its or re.search(r'\b%s\s*=[^=]' % x,body): break
+    c=re.match(r'^(?:\w+\.)?(\w+)\s*\(',x)  # a call of a method of the file: the items it returns
+    if not any(its) and c: its=returns_of(c.group(1),s)
     if not any(its) and re.match(r'^(\w+\.)?\w+$',x):  # a DataItem property: the items its getters return
         its=[item_of(y) for y in diprops.get(x.split('.')[-1],())]
     return [y for y in its if y]
