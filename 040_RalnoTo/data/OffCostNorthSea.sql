@@ -895,7 +895,7 @@ INSERT INTO CostData VALUES
 (2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 0, -1, 0, NULL, NULL, NULL),
 (2425, 'TenderAssistedRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'TenderAssistedRigWithDieselEngine_250T_put', 0, -1, 0, NULL, NULL, NULL),
 (2426, 'TenderAssistedRig_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'TenderAssistedRig_250T_put', 0, -1, 0, NULL, NULL, NULL),
-(2440, 'TestingAndCommissioningEquipmentCost', 1, 0, 0, NULL, 0, 0, 0, 'TestingAndCommissioningEquipmentCost', 0, -1, 0, NULL, NULL, NULL),
+(2440, 'TestingAndCommissioningEquipmentCost', 1, 24000, 6030, NULL, 0, 0, 0, 'TestingAndCommissioningEquipmentCost', 0, -1, 0, NULL, NULL, NULL),
 (2441, 'TestingCommissioningEquipment', 1, 0, 0, NULL, 0, 0, 0, 'TestingCommissioningEquipment', 0, -1, 0, NULL, NULL, NULL),
 (2443, 'TimeFactorArctic', 1, 0, 0, NULL, 0, 0, 0, 'TimeFactorArctic', 0, -1, 0, NULL, NULL, NULL),
 (2444, 'TimeFactorInPolarIce', 1, 0, 0, NULL, 0, 0, 0, 'TimeFactorInPolarIce', 0, -1, 0, NULL, NULL, NULL),

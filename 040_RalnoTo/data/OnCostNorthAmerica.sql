@@ -983,7 +983,7 @@ INSERT INTO CostData VALUES
 (2437, 'Terminal_PlantSteam', 1, 13000, 4010, NULL, 0, 0, 0, 'Terminal_PlantSteam', 0, -1, 0, NULL, NULL, NULL),
 (2438, 'Terminal_PlantWater', 1, 13000, 4010, NULL, 0, 0, 0, 'Terminal_PlantWater', 0, -1, 0, NULL, NULL, NULL),
 (2439, 'Terminal_ReliefFlares', 1, 13000, 4010, NULL, 0, 0, 0, 'Terminal_ReliefFlares', 0, -1, 0, NULL, NULL, NULL),
-(2440, 'TestingAndCommissioningEquipmentCost', 1, 0, 0, NULL, 0, 0, 0, 'TestingAndCommissioningEquipmentCost', 0, -1, 0, NULL, NULL, NULL),
+(2440, 'TestingAndCommissioningEquipmentCost', 1, 24000, 6030, NULL, 0, 0, 0, 'TestingAndCommissioningEquipmentCost', 0, -1, 0, NULL, NULL, NULL),
 (2441, 'TestingCommissioningEquipment', 1, 0, 0, NULL, 0, 0, 0, 'TestingCommissioningEquipment', 0, -1, 0, NULL, NULL, NULL),
 (2443, 'TimeFactorArctic', 1, 0, 0, NULL, 0, 0, 0, 'TimeFactorArctic', 0, -1, 0, NULL, NULL, NULL),
 (2444, 'TimeFactorInPolarIce', 1, 0, 0, NULL, 0, 0, 0, 'TimeFactorInPolarIce', 0, -1, 0, NULL, NULL, NULL),

@@ -198,7 +198,7 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     dv=re.findall(r'\b(\w+)\s*=\s*\w+\s*=>[^\n]*$',s[:pos])  # or through the delegate variable set on this line
     if not cv and dv: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*%s\s*\)' % dv[-1],s)
     sp='\n'.join(partials(s))  # the file and the other files of its partial class
-    if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,[^\n]*\b%s\b' % hd[-1].group(1),sp)  # or with this method
+    if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*[^\n]*\b%s\b' % hd[-1].group(1),sp)  # or with this method (on this line or the next)
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
     qm=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,\s*(\w+)\s*\)' % re.escape(cv[-1]),s) if cv else [hd[-1].group(1)] if hd else []
     if not us: us=[u for x in srcs.values() for n in qm for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % n,x)]  # a quantity (its method) whose callers give its unit
