@@ -197,12 +197,13 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
     dv=re.findall(r'\b(\w+)\s*=\s*\w+\s*=>[^\n]*$',s[:pos])  # or through the delegate variable set on this line
     if not cv and dv: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*%s\s*\)' % dv[-1],s)
-    if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*([\w\.]+)\s*,[^\n]*\b%s\b' % hd[-1].group(1),s)  # or with this method
+    sp='\n'.join(partials(s))  # the file and the other files of its partial class
+    if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*[^\n]*\b%s\b' % hd[-1].group(1),sp)  # or with this method (on this line or the next)
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
     qm=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,\s*(\w+)\s*\)' % re.escape(cv[-1]),s) if cv else [hd[-1].group(1)] if hd else []
     if not us: us=[u for x in srcs.values() for n in qm for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % n,x)]  # a quantity (its method) whose callers give its unit
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
-    ln=cv and re.search(r'AddLineItem\(\s*%s\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % re.escape(cv[-1]),s)  # else its cost line's unit category
+    ln=cv and re.search(r'AddLineItem\(\s*%s\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % re.escape(cv[-1]),sp)  # else its cost line's unit category
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else catdef.get(ln.group(1)) if ln else None
 def var_unit(a,s):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit
     m=s and re.match(r'^\w+$',a) and re.search(r'\bQValue\s+%s\s*=\s*([^;]+);' % a,s)
@@ -354,8 +355,7 @@ for s in srcs.values():  # a DataItem property set from a dictionary of the file
 wcache={}
 def wrapper_calls(w,s,private):  # calls of a wrapper method: in its file, and in every file when it is not private
     k=(w,id(s) if private else '*')
-    pc=set(re.findall(r'\bpartial\s+class\s+(\w+)',s))  # a private one of a partial class: in the class's other files too
-    if k not in wcache: wcache[k]=[(s2,x) for s2 in ([s]+[y for y in srcs.values() if y is not s and pc & set(re.findall(r'\bpartial\s+class\s+(\w+)',y))] if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]
+    if k not in wcache: wcache[k]=[(s2,x) for s2 in (partials(s) if private else srcs.values()) if w in s2 for x in re.finditer(r'\b%s\s*(?:<[^<>()]*>)?\s*\(' % w,s2)]  # a private one of a partial class: in the class's other files too
     return wcache[k]
 swdefer=[]  # switches whose case a caller hands on from its own callers: (the switch's text, the local it sets)
 def sw_pick(t,y,v):  # the C a switch sets y to in the case v gives (case E.X: y = C;): v a member of E, or its number
@@ -363,6 +363,11 @@ def sw_pick(t,y,v):  # the C a switch sets y to in the case v gives (case E.X: y
     if e: v=next((n for x in srcs.values() for n in re.findall(r'\benum %s\s*\{[^}]*?\b(\w+)\s*=\s*%s\b' % (e.group(1),v),x)),v)
     c=re.findall(r'case\s+(?:\w+\.)*%s\s*:\s*\{?\s*%s\s*=\s*([\w\.]+)\s*;' % (v.split('.')[-1],y),t)
     return c[0] if c else None
+pcache={}
+def partials(s):  # a file and the other files of its partial classes
+    pc=set(re.findall(r'\bpartial\s+class\s+(\w+)',s))
+    if id(s) not in pcache: pcache[id(s)]=[s]+[y for y in srcs.values() if y is not s and pc & set(re.findall(r'\bpartial\s+class\s+(\w+)',y))]
+    return pcache[id(s)]
 def sw_case(y,ps,sub,body):  # a local a switch on a parameter sets (switch (p) { case E.X: y = C; }): the C of the case the caller gives
     d=re.match(r'^@sw(\d+):(\w+)$',y)  # a switch left to the callers, on what this method hands in (a parameter, or a local cast from one: var t = (E)p;)
     if d:
@@ -400,6 +405,10 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         if not its: wrap(b,name,m,s2,w.start(),depth+1,s0 or s)  # passed on again by the caller
         for x in [sub[p] for p in re.findall(r'\b%s\s*=\s*(\w+)\s*;' % re.escape(a[0]),s[hd[-1].start():pos]) if p in sub] if re.match(r'^\w+$',a[0]) else []:  # the item variable set from another parameter
             for it in items_at(x,s2,w.start()): one_call(it,[x]+b[1:],name,m,s2,w.start(),s0 or s)
+def returns_of(f,s):  # the items a method of the file returns
+    h=re.search(r'\b%s\s*\([^()]*\)\s*\{' % f,s)
+    nx=h and re.search(r'\n\s*(?:public|private|protected|internal)\b',s[h.end():])
+    return [item_of(y) for y in re.findall(r'\breturn\s+([^;]+);',s[h.end():h.end()+nx.start() if nx else len(s)])] if h else []
 def items_at(x,s,pos):  # the data items an item argument names
     b=re.match(r'^(\w+) \+ (\d+)$',x); b=b and (re.findall(r'\bconst DataItem %s = \(DataItem\)(\d+);' % b.group(1),s),int(b.group(2)))
     if b and b[0]: return [num_item(int(b[0][0])+b[1])]  # a constant base item of the file plus an offset (TechnicalItemBase + 11)
@@ -415,11 +424,10 @@ def items_at(x,s,pos):  # the data items an item argument names
                 ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
                 if len(ks)==1: its.append(ks[0])
             f2=re.search(r'\b%s\s*=\s*(\w+)\s*\(' % x,body)  # given by a method of the file: the items it returns
-            h2=f2 and re.search(r'\b%s\s*\([^()]*\)\s*\{' % f2.group(1),s)
-            if h2:
-                nx=re.search(r'\n\s*(?:public|private|protected|internal)\b',s[h2.end():])
-                its+=[item_of(y) for y in re.findall(r'\breturn\s+([^;]+);',s[h2.end():h2.end()+nx.start() if nx else len(s)])]
+            its+=returns_of(f2.group(1),s) if f2 else []
             if its or re.search(r'\b%s\s*=[^=]' % x,body): break
+    c=re.match(r'^(?:\w+\.)?(\w+)\s*\(',x)  # a call of a method of the file: the items it returns
+    if not any(its) and c: its=returns_of(c.group(1),s)
     if not any(its) and re.match(r'^(\w+\.)?\w+$',x):  # a DataItem property: the items its getters return
         its=[item_of(y) for y in diprops.get(x.split('.')[-1],())]
     return [y for y in its if y]
