@@ -267,7 +267,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
             if old is None or (old[2] is None and u): t['cols'][c[2]]=(c[1],typ if old is None else old[1],u)
         if name in ('GetMaxFromTable','GetMinFromTable','GetDictionaryList','GetList','GetIdList'):
             for i,c in cols: setcol(c,'TEXT' if name=='GetDictionaryList' and i==2 else 'DOUBLE',unit(a[-1]) or branch_unit(a[i],a[-1],c,s,m.start() if pos is None else pos) if name!='GetDictionaryList' else None)
-            if name=='GetDictionaryList' and cols and cols[0][0]==1: t.setdefault('match',set()).add(cols[0][1][2])  # keys differ from row to row
+            if name=='GetDictionaryList' and cols and cols[0][0]==1: t.setdefault('match',set()).add(cols[0][1][2]); t.setdefault('keys',set()).add(cols[0][1][2])  # keys differ from row to row
             return
         strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable') or tname in FIXED
         # positions: (item, value, match, [srcUnit], return, [retUnit])
@@ -284,7 +284,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if not rc and mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
             for cn,cid in enums[mc[0]].items():
                 if cid!=mc[2]: setcol((mc[0],cn,cid),'DOUBLE',ru)
-        if mc: t.setdefault('match',set()).add(mc[2])
+        if mc: t.setdefault('match',set()).add(mc[2]); t.setdefault('retof',{}).setdefault(mc[2],set()).update(c[2] for c in rc)
         for x in cols_of(a[2],s)[1:] if len(a)>2 else (): setcol(x,'TEXT' if strmatch else 'DOUBLE',su or len(rest)>=3 and branch_unit(a[2],rest[0],x,s,m.start() if pos is None else pos) or None); t['match'].add(x[2])  # a match column variable given more ids: each
 propcache={}
 def expand(a,s,pos):  # arguments given by properties of the file (return x; or c ? x : y): one argument list per class and branch
@@ -454,9 +454,10 @@ def main_table(tn,db,currency):
         if db not in items[t['item']]['dbs'] or not t['cols']: continue
         cols=sorted(t['cols'].items()); seen=collections.Counter(cn.lower() for cid,(cn,typ,u) in cols)
         cols=[(cid,(cn if seen[cn.lower()]==1 else '%s_%d' % (cn,cid),typ,u)) for cid,(cn,typ,u) in cols]  # one name per column (names ignore case)
-        # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000)
+        # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000);
+        # a column matched to read a key of the table's dictionary list (a model's id) looks up the next bigger row (2), the others interpolate (3)
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
-        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, 3, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],q(cn)) for cid,(cn,typ,u) in cols])))
+        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, %d, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],2 if t.get('retof',{}).get(cid,set()) & t.get('keys',set()) else 3,q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
         def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else str(t.get('vals',{}).get(cid,1))
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
