@@ -615,6 +615,11 @@ namespace RalnoTo.Questor.Domain.Component
                 QUnitCategoryID category = _CountedRows.Contains(row) ? QUnitCategoryID.Dimensionless : QUnitCategoryID.MassLarge;
                 CostValueIndexedListAdd(equipment.AddLineItem(row, row.Substring(3), QCostValue.QCostValueType.UnitRateQuantity, category));
             }
+            // The multiphase meter ranges, as the topside's manifolding section lists them.
+            foreach (QCostValue mfmLine in _MultiPhaseMeterHelper.GetMFMCostValues())
+            {
+                CostValueIndexedListAdd(equipment.AddLineItem(mfmLine));
+            }
 
             QCostValue utilities = equipment.AddLineItem(_SubComponentNames[ProductionFacilitySubComponent.Utilities],
                 _SubComponentNames[ProductionFacilitySubComponent.Utilities], QCostValue.QCostValueType.QuantityAndCostOnlySubComponent, QUnitCategoryID.MassLarge);
@@ -648,6 +653,12 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 CustomEquipmentItem item = GetCustomEquipmentItem(name);
                 return item == null ? 0 : item.Quantity.ToDouble(unit);
+            }
+
+            if (_MultiPhaseMeterHelper.IsCostItemMultiPhaseMeter(name))
+            {
+                var manifolding = GetSubComponent(ProductionFacilitySubComponent.Manifolding) as Manifolding;
+                return manifolding == null ? 0 : _MultiPhaseMeterHelper.GetMultiPhaseMeterQuantity(manifolding.GetMultiPhaseMeters(), name);
             }
 
             switch (name)
