@@ -378,6 +378,8 @@ def items_at(x,s,pos):  # the data items an item argument names
     b=re.match(r'^(\w+) \+ (\d+)$',x); b=b and (re.findall(r'\bconst DataItem %s = \(DataItem\)(\d+);' % b.group(1),s),int(b.group(2)))
     if b and b[0]: return [num_item(int(b[0][0])+b[1])]  # a constant base item of the file plus an offset (TechnicalItemBase + 11)
     its=[item_of(x)]
+    d=re.match(r'^(\w+)\[[^\]]+\]$',x); d=d and re.search(r'\b%s\s*=\s*new\s+[\w\.]*Dictionary<[^;]*?DataItem\s*>\s*(?:\(\s*\))?\s*\{(.*?)\};' % d.group(1),s,re.S)
+    if d: return [y for y in re.findall(r',\s*(?:[\w\.]*\.)?DataItem\.(\w+)\s*\}',d.group(1)) if y in di]  # an entry of a dictionary of items of the file (D[key])
     if not its[0] and re.match(r'^\w+$',x):  # a variable: the data items its method (else its file) assigns to it
         hd=heads(s,pos)
         for body in (s[hd[-1].start():pos] if hd else '',s):
