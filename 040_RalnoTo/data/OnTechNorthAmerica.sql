@@ -2153,6 +2153,7 @@ INSERT INTO TechnicalData VALUES
 (440011, 'DataItem440011', NULL, 0, 0, 'TabCommsControlWeight', 0, 0, 0, 'DataItem440011', 0, -1, 0, NULL, NULL, NULL),
 (440087, 'TabTXWellheadXmas.TX_PressureRating', NULL, 0, 0, 'TabTXWellheadXmas', 0, 0, 0, 'TabTXWellheadXmas.TX_PressureRating', 0, -1, 0, NULL, NULL, NULL),
 (479601, 'DataItem479601', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem479601', 0, -1, 0, NULL, NULL, NULL),
+(504200, 'tblPFSchedule.Manhours', NULL, 0, 0, 'tblPFSchedule', 0, 0, 0, 'tblPFSchedule.Manhours', 0, -1, 0, NULL, NULL, NULL),
 (614000, 'DataItem614000', NULL, 0, 0, 'TabTFControlCommPowerDemand', 0, 0, 0, 'DataItem614000', 0, -1, 0, NULL, NULL, NULL),
 (622420, 'PFControlAndCommunicationsTables.PowerDemand', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0, 0, 0, 'PFControlAndCommunicationsTables.PowerDemand', 0, -1, 0, NULL, NULL, NULL),
 (1010037, 'TabDROilPlat.DR_OilPlatXmas3000psig', 1, 0, 0, NULL, 0, 0, 0, 'TabDROilPlat.DR_OilPlatXmas3000psig', 0, -1, 0, NULL, NULL, NULL),
@@ -3186,6 +3187,22 @@ CREATE TABLE tblPFManifoldMassBLC (LookUpRowID INT, [PFConDCSOilFlow_23101131] D
 INSERT INTO tblPFManifoldMassBLC VALUES
 (1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 1000000, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE tblPFScheduleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO tblPFScheduleMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(504200, 'Manhours', 'Manhours', 0, 0, 3, 0, 'Manhours', 0, -1, -1),
+(504205, 'DesignLag', 'DesignLag', 22000, 6030, 3, 0, 'DesignLag', 0, -1, -1),
+(504215, 'DesignDur', 'DesignDur', 22000, 6030, 3, 0, 'DesignDur', 0, -1, -1),
+(504225, 'ProcurementLag', 'ProcurementLag', 22000, 6030, 3, 0, 'ProcurementLag', 0, -1, -1),
+(504235, 'ProcurementDur', 'ProcurementDur', 22000, 6030, 3, 0, 'ProcurementDur', 0, -1, -1),
+(504240, 'PrefabricationLag', 'PrefabricationLag', 22000, 6030, 3, 0, 'PrefabricationLag', 0, -1, -1),
+(504245, 'PrefabricationDur', 'PrefabricationDur', 22000, 6030, 3, 0, 'PrefabricationDur', 0, -1, -1),
+(504250, 'ConstructionLag', 'ConstructionLag', 22000, 6030, 3, 0, 'ConstructionLag', 0, -1, -1),
+(504255, 'ConstructionDur', 'ConstructionDur', 22000, 6030, 3, 0, 'ConstructionDur', 0, -1, -1);
+CREATE TABLE tblPFSchedule (LookUpRowID INT, [Manhours] DOUBLE, [DesignLag] DOUBLE, [DesignDur] DOUBLE, [ProcurementLag] DOUBLE, [ProcurementDur] DOUBLE, [PrefabricationLag] DOUBLE, [PrefabricationDur] DOUBLE, [ConstructionLag] DOUBLE, [ConstructionDur] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO tblPFSchedule VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblPLOnStationSafetyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblPLOnStationSafetyMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -1011,7 +1011,36 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region IScheduleComponent Members
 
-        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities() => new ScheduleActivitiesDictionary();
+        /// <summary>
+        /// Project management from day 0, then the design, procurement, prefabrication and construction of the
+        /// schedule table's row for the facility's man-hours, each its lag after the start of the project management.
+        /// </summary>
+        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
+        {
+            var activities = new ScheduleActivitiesDictionary();
+            var projManage = new ScheduleActivity(this, SchedulingActivityCode.ProjManage) { StartDay = 0 };
+            activities.Add(SchedulingActivityCode.ProjManage, projManage);
+            AddScheduleActivity(activities, projManage, SchedulingActivityCode.Design, tblPFSchedule.DesignLag, tblPFSchedule.DesignDur);
+            AddScheduleActivity(activities, projManage, SchedulingActivityCode.Procurement, tblPFSchedule.ProcurementLag, tblPFSchedule.ProcurementDur);
+            AddScheduleActivity(activities, projManage, SchedulingActivityCode.Prefabrication, tblPFSchedule.PrefabricationLag, tblPFSchedule.PrefabricationDur);
+            AddScheduleActivity(activities, projManage, SchedulingActivityCode.Construction, tblPFSchedule.ConstructionLag, tblPFSchedule.ConstructionDur);
+            return activities;
+        }
+
+        private void AddScheduleActivity(ScheduleActivitiesDictionary activities, ScheduleActivity projManage, SchedulingActivityCode code, tblPFSchedule lag, tblPFSchedule duration)
+        {
+            activities.Add(code, new ScheduleActivity(this, code)
+            {
+                Duration = ScheduleDays(duration),
+                LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, ScheduleDays(lag))
+            });
+        }
+
+        /// <summary>A lag or duration of the schedule table, in days, on the row of the cost sheet's man-hours.</summary>
+        private double ScheduleDays(tblPFSchedule column)
+        {
+            return TechnicalOnshoreDatabase.GetItemFromTable((DataItem)tblPFSchedule.Manhours, _qcvalRoot.ManHours, tblPFSchedule.Manhours, QUnitID.Dimensionless_Dimensionless, column, QUnitID.Time_Days);
+        }
 
         ComponentType IScheduleComponent.ComponentType() => ComponentType;
 

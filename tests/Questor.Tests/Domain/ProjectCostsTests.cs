@@ -97,6 +97,24 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheCapexScheduleBuildsAnOnshoreProductionFacility()
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+            Place(ComponentType.ONSHOREPRODFAC);
+            _project.CalculateAll();
+            // What mnuEditCapex_Click calculates before it opens the schedule display.
+            var schedule = new Schedule(_project);
+            schedule.Calculate();
+            var facility = schedule.AllComponents().Single();
+
+            Assert.True(facility.Activity(SchedulingActivityCode.Construction).Duration.ToDouble() > 0);
+            Assert.True(facility.Duration >= facility.Activity(SchedulingActivityCode.Construction).Duration.ToDouble());
+        }
+
+        [Fact]
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
             // A new onshore project as NewProject makes it behind its licence line (see NewProjectTests).

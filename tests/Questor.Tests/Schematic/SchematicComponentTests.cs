@@ -108,5 +108,23 @@ namespace Questor.Tests.Schematic
             Assert.True(shortDays > 0.0);
             Assert.True(longDays > shortDays, shortDays + " / " + longDays);
         }
+
+        [Fact]
+        public void AProductionFacilityInjectingWaterTakesMoreSteelwork()
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+            var facility = Place(ComponentType.ONSHOREPRODFAC);
+            QCostValue steelwork = ((IQCostEngine)facility).RootCostValue.ReturnQCostValue("MatSteelwork");
+
+            Changed(facility, "CapacityWaterInj", 0.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+            double without = (double)steelwork.Quantity;
+            Changed(facility, "CapacityWaterInj", 100.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+
+            Assert.True(without > 0.0);
+            Assert.True((double)((IQCostEngine)facility).RootCostValue.ReturnQCostValue("MatSteelwork").Quantity > without, without.ToString());
+        }
     }
 }
