@@ -413,6 +413,8 @@ def items_at(x,s,pos):  # the data items an item argument names
     b=re.match(r'^(\w+) \+ (\d+)$',x); b=b and (re.findall(r'\bconst DataItem %s = \(DataItem\)(\d+);' % b.group(1),s),int(b.group(2)))
     if b and b[0]: return [num_item(int(b[0][0])+b[1])]  # a constant base item of the file plus an offset (TechnicalItemBase + 11)
     its=[item_of(x)]
+    d=re.match(r'^(\w+)\[[^\]]+\]$',x); d=d and re.search(r'\b%s\s*=\s*new\s+[\w\.]*Dictionary<[^;]*?DataItem\s*>\s*(?:\(\s*\))?\s*\{(.*?)\};' % d.group(1),s,re.S)
+    if d: return [y for y in re.findall(r',\s*(?:[\w\.]*\.)?DataItem\.(\w+)\s*\}',d.group(1)) if y in di]  # an entry of a dictionary of items of the file (D[key])
     if not its[0] and re.match(r'^\w+$',x):  # a variable: the data items its method (else its file) assigns to it
         hd=heads(s,pos)
         for body in (s[hd[-1].start():pos] if hd else '',s):
@@ -465,6 +467,15 @@ for n in di:
     items[n]={'dbs':(d & ALL) or ALL,'unit':lineunit.get(n),'kind':'value'}
 for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultValue: GetItemAsBool(costItem)) hold false as the other flags
     if re.match(r'^Decom\w*(Scrap|Detail)',n): items[n]['kind']='bool'
+for s_ in srcs.values():  # items registered under names (Add…("Name", …, DataItem.X)) and read in the unit a branch on the name chooses (if (p == "A" || …) u = QUnitID.U; … GetItem(x.Item, u))
+    for m in re.finditer(r'\bGetItem\s*\(\s*\w+\.\w+\s*,\s*(\w+)\s*\)',s_):
+        hd=heads(s_,m.start()); b=s_[hd[-1].start() if hd else 0:m.start()]
+        for u in re.finditer(r'\b%s\s*=\s*QUnitID\.(\w+)\s*;' % m.group(1),b):
+            h=re.split(r'[;{}]',b[:b.rindex('{',0,u.start())])[-1]
+            for n in re.findall(r'\b\w+\s*==\s*"(\w+)"',h) if re.search(r'\bif\s*\(',h) else ():
+                for x in re.findall(r'\bAdd\w*\(\s*"%s"\s*,[^;]*?,\s*(?:DataItem\.(\w+)|(\d+))\s*\)\s*;' % n,s_):
+                    it=x[0] if x[0] in di else num_item(x[1]) if x[1] else None
+                    if it in items: items[it]['unit']=unit('QUnitID.'+u.group(1))
 for x in re.findall(r'\bitem = \(DataItem\)(\d+);',read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')):  # crossing intervals, read in the unit of the line's length (km)
     items[num_item(x)]['unit']=unit('QUnitID.Length_Kilometres')
 s_=read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')
@@ -497,7 +508,7 @@ def main_table(tn,db,currency):
         if db not in items[t['item']]['dbs'] or not t['cols']: continue
         cols=sorted(t['cols'].items()); seen=collections.Counter(cn.lower() for cid,(cn,typ,u) in cols)
         cols=[(cid,(cn if seen[cn.lower()]==1 else '%s_%d' % (cn,cid),typ,u)) for cid,(cn,typ,u) in cols]  # one name per column (names ignore case)
-        # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000)
+        # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000);
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
         # a column matched to read the key of a listed row (Turbine.SelectModel: the model id by power) is looked up next bigger (2), so the id read is a row's; the others interpolate (3)
         lk=lambda cid:2 if any((cid,k) in t.get('reads',()) for k in t.get('keys',())) else 3

@@ -615,6 +615,11 @@ namespace RalnoTo.Questor.Domain.Component
                 QUnitCategoryID category = _CountedRows.Contains(row) ? QUnitCategoryID.Dimensionless : QUnitCategoryID.MassLarge;
                 CostValueIndexedListAdd(equipment.AddLineItem(row, row.Substring(3), QCostValue.QCostValueType.UnitRateQuantity, category));
             }
+            // The multiphase meter ranges, as the topside's manifolding section lists them.
+            foreach (QCostValue mfmLine in _MultiPhaseMeterHelper.GetMFMCostValues())
+            {
+                CostValueIndexedListAdd(equipment.AddLineItem(mfmLine));
+            }
 
             QCostValue utilities = equipment.AddLineItem(_SubComponentNames[ProductionFacilitySubComponent.Utilities],
                 _SubComponentNames[ProductionFacilitySubComponent.Utilities], QCostValue.QCostValueType.QuantityAndCostOnlySubComponent, QUnitCategoryID.MassLarge);
@@ -648,6 +653,12 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 CustomEquipmentItem item = GetCustomEquipmentItem(name);
                 return item == null ? 0 : item.Quantity.ToDouble(unit);
+            }
+
+            if (_MultiPhaseMeterHelper.IsCostItemMultiPhaseMeter(name))
+            {
+                var manifolding = GetSubComponent(ProductionFacilitySubComponent.Manifolding) as Manifolding;
+                return manifolding == null ? 0 : _MultiPhaseMeterHelper.GetMultiPhaseMeterQuantity(manifolding.GetMultiPhaseMeters(), name);
             }
 
             switch (name)
@@ -1000,7 +1011,36 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region IScheduleComponent Members
 
-        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities() => new ScheduleActivitiesDictionary();
+        /// <summary>
+        /// Project management from day 0, then the design, procurement, prefabrication and construction of the
+        /// schedule table's row for the facility's man-hours, each its lag after the start of the project management.
+        /// </summary>
+        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
+        {
+            var activities = new ScheduleActivitiesDictionary();
+            var projManage = new ScheduleActivity(this, SchedulingActivityCode.ProjManage) { StartDay = 0 };
+            activities.Add(SchedulingActivityCode.ProjManage, projManage);
+            AddScheduleActivity(activities, projManage, SchedulingActivityCode.Design, tblPFSchedule.DesignLag, tblPFSchedule.DesignDur);
+            AddScheduleActivity(activities, projManage, SchedulingActivityCode.Procurement, tblPFSchedule.ProcurementLag, tblPFSchedule.ProcurementDur);
+            AddScheduleActivity(activities, projManage, SchedulingActivityCode.Prefabrication, tblPFSchedule.PrefabricationLag, tblPFSchedule.PrefabricationDur);
+            AddScheduleActivity(activities, projManage, SchedulingActivityCode.Construction, tblPFSchedule.ConstructionLag, tblPFSchedule.ConstructionDur);
+            return activities;
+        }
+
+        private void AddScheduleActivity(ScheduleActivitiesDictionary activities, ScheduleActivity projManage, SchedulingActivityCode code, tblPFSchedule lag, tblPFSchedule duration)
+        {
+            activities.Add(code, new ScheduleActivity(this, code)
+            {
+                Duration = ScheduleDays(duration),
+                LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, ScheduleDays(lag))
+            });
+        }
+
+        /// <summary>A lag or duration of the schedule table, in days, on the row of the cost sheet's man-hours.</summary>
+        private double ScheduleDays(tblPFSchedule column)
+        {
+            return TechnicalOnshoreDatabase.GetItemFromTable((DataItem)tblPFSchedule.Manhours, _qcvalRoot.ManHours, tblPFSchedule.Manhours, QUnitID.Dimensionless_Dimensionless, column, QUnitID.Time_Days);
+        }
 
         ComponentType IScheduleComponent.ComponentType() => ComponentType;
 
