@@ -14,18 +14,19 @@ namespace RalnoTo.Questor.Onshore
         Swamp = 6,
         Urban = 7,
 
-        // The ground classes an onshore pipeline section is costed by.
-        BLASTROCK = 11,
-        IMPROVED_AREAS_URBAN = 12,
-        IMPROVED_AREAS_COUNTRYSIDE = 13,
-        NORMAL_USE_CLEAR_ROCKY_AREA_GEOTECH_HIGH = 14,
-        VERY_MUSHY_SWAMPY_CULTIVATED = 15,
-        NORMAL_USE_CLAY_NOT_ROCKY_GEOTECH_LOW = 16,
-        NORMAL_USE_SANDY_SANDSTONE_UNSTABLE_ROCK = 17,
+        // The ground classes an onshore pipeline section is costed by: another version's names of
+        // the seven terrains above, which the section's terrain list and crossing tables key by.
+        BLASTROCK = Mountainous,
+        IMPROVED_AREAS_URBAN = Urban,
+        IMPROVED_AREAS_COUNTRYSIDE = Grassland,
+        NORMAL_USE_CLEAR_ROCKY_AREA_GEOTECH_HIGH = ArcticTundra,
+        VERY_MUSHY_SWAMPY_CULTIVATED = Swamp,
+        NORMAL_USE_CLAY_NOT_ROCKY_GEOTECH_LOW = Jungle,
+        NORMAL_USE_SANDY_SANDSTONE_UNSTABLE_ROCK = Desert,
 
         // The site terrains an onshore LNG liquefaction plant is costed by (with ArcticTundra,
         // Swamp for mangrove and Mountainous for rugged ground).
-        Marine,
+        Marine = 18,
         Transition,
         InPolarIce,
         Onshore,

@@ -162,7 +162,11 @@ def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a
 FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares and time shares (%) of the three periods
  ('UNI',33,33,34,33,33,34),('TRI',22,56,22,33,33,34),('User',33,33,34,33,33,34)],
  'DataGroup':[  # ProjectCostItem.SetDistribution: cost and time shares (%) of periods one, three, two by distribution
- (10,33,80,34,10,33,'DPD'),(33,33,34,34,33,33,'UNI'),(22,33,22,34,56,33,'TRI'),(33,33,34,34,33,33,'CBD')]}
+ (10,33,80,34,10,33,'DPD'),(33,33,34,34,33,33,'UNI'),(22,33,22,34,56,33,'TRI'),(33,33,34,34,33,33,'CBD')],
+ 'TabPLMaterialProperties':[  # MaterialProperties: by the material's name, density (kg/m3), corrosion allowance (mm), yield stress (psi)
+ ('Carbon steel X52',7850,3,52000),('Carbon steel X60',7850,3,60000),('Carbon steel X65',7850,3,65000),('Carbon steel X70',7850,3,70000),
+ ('Carbon steel X80',7850,3,80000),('Clad 316 stainless',7850,0,65000),('Clad 825 alloy',7850,0,65000),('Duplex',7800,0,65000),('CRA',7800,0,65000),
+ ('Flexible',7850,0,65000),('GRP',1900,0,20000),('HDPE',950,0,3000)]}
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres')}
 items={}   # name -> dict(dbs=set, unit=, kind=)

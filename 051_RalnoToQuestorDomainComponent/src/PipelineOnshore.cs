@@ -519,6 +519,10 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 target.Parse(source.ToString());
             }
+            else if (source.IsEnum)
+            {
+                target.Parse(source.ToInt());
+            }
             else
             {
                 target.Parse(source.ToDouble(source.QUnit.ID), source.QUnit.ID);
