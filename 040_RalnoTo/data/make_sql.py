@@ -169,6 +169,8 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
  ('Flexible',7850,0,65000),('GRP',1900,0,20000),('HDPE',950,0,3000)]}
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres')}
+# table values a plain 1 can't stand for (a cost a length that rounds to whole thousands): the value of every cell
+RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):
@@ -404,6 +406,8 @@ for m in pat.finditer(s_):  # terrain factor tables, given by the construction a
     ar=read(SRC+'/030_RalnoToQuestorOnshore/src/%s.cs' % re.findall(r'(\w+TerrainFactorArgs) args = new',s_[:m.start()])[-1])
     d={k:dict(re.findall(r'\{TerrainType\.(\w+), (?:DataItem\.)?(\w+)\}',re.search(r'\b%ss = new[^;]*' % k,ar).group(0))) for k in ('TerrainTableDataItem','TerrainSizeEnum','TerrainFactorEnum')}
     for t_,it in d['TerrainTableDataItem'].items(): one_call(it,[it,a[1],d['TerrainSizeEnum'][t_]]+a[3:4]+[d['TerrainFactorEnum'][t_]]+a[5:],m.group(2),m,s_)
+for c in ('LinePipeBuried','LinePipeSurface','LinePipeElevated'):  # civils rates read in the unit of the line's length (PipelineOnshoreSectionTerrain.CalculateCivilsCost: km)
+    cid=enums['tblOnLPCivils'][c]; cn,typ,_=tables['tblOnLPCivils']['cols'][cid]; tables['tblOnLPCivils']['cols'][cid]=(cn,typ,unit('QUnitID.Length_Kilometres'))
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
@@ -431,7 +435,7 @@ def main_table(tn,db,currency):
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
         out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, 3, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
-        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else '1'
+        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else RATES.get(tname,'1')
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
         for row in () if rows else (1,2):
             vals=[]

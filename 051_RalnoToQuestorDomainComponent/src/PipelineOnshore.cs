@@ -204,6 +204,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             QCostValue construction = _qcvalRoot.AddLineItem("Construction", "Construction", QCostValue.QCostValueType.GroupTotal);
             CostValueIndexedListAdd(construction.AddLineItem("ConLaying", "Pipe laying", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthLong));
+            CostValueIndexedListAdd(construction.AddLineItem("ConCivils", "Civils", QCostValue.QCostValueType.CostOnly));
         }
 
         #endregion
@@ -604,7 +605,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region IQCostEngine Members
 
-        /// <summary>The stations are costed first; the line pipe is weighed and its laying measured.</summary>
+        /// <summary>
+        /// The stations are costed first; the line pipe is weighed, its laying measured and the
+        /// civils of its terrains costed.
+        /// </summary>
         void IQCostEngine.Calculate()
         {
             double stations = 0;
@@ -617,6 +621,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             SetQuantity("MatLinePipe", GetSections().Sum(LinePipeWeight_te), QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes);
             SetQuantity("ConLaying", LengthKm(), QUnitCategoryID.LengthLong, QUnitID.Length_Kilometres);
+            QUnit lengthUnit = _qPropTE[PropertyName.Length].QUnit;
+            _qcvalRoot.ReturnQCostValue("ConCivils").CostValue = GetSections().SelectMany(s => s.GetTerrains()).Sum(t => t.CalculateCivilsCost(lengthUnit));
         }
 
         QCostValue IQCostEngine.RootCostValue

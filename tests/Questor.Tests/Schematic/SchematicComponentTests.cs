@@ -86,6 +86,26 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void ALongerOnshorePipelineCostsMore()
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+            // As the link's pipeline dialog adds it: forward, calculation on, then into the project.
+            var pipeline = (PipelineOnshore)DomainManager.Instance().CreateComponent(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", _project, "");
+            pipeline.FlowDirection = "Forward";
+            pipeline.CalculationOn();
+            _project.AddComponent(pipeline);
+
+            double shorter = Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres);
+            double longer = Changed(pipeline, "Length", 80.0, QUnitID.Length_Kilometres);
+
+            Assert.True(shorter > 0.0, shorter + " / " + longer);
+            Assert.True(longer > shorter, shorter + " / " + longer);
+        }
+
+        [Fact]
         public void AWellpadGroupWithALongerFlowlineBundleTakesLongerToBuild()
         {
             string dir = System.AppDomain.CurrentDomain.BaseDirectory;
