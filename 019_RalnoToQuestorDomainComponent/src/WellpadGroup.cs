@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// <see cref="IWellpadGroupAdapter"/>); each wellpad, with its flowline bundle, reads them through
     /// <see cref="WellpadAdapter"/> and <see cref="WellpadFlowlineBundleAdapter"/>.
     /// </summary>
-    public class WellpadGroup : QFieldDevComponent, IQTechnicalEngine, IContainerComponent, IRecalculable, IOnshoreComponent, IComponentWellpadGroup
+    public class WellpadGroup : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable, IOnshoreComponent, IComponentWellpadGroup
     {
         #region Constants and names
 
@@ -177,6 +177,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
             ResetQValues();
+            ResetQCostValues();
             subProject = new QFieldDevSubProject(DisplayName + ID + "SubProject");
             subProject.SubProjectCalculated += ((IContainerComponent)this).SubProjectCalculatedHandler;
         }
@@ -209,6 +210,23 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[PropertyName.Flowline_MaterialGasLift].Parse((int)Material.CarbonSteelX60);
             _qPropTE[PropertyName.Flowline_ProductionInsulationSpecificType].Parse((int)InsulationSpecificType.None);
             _qPropTE[PropertyName.Flowline_WaterInjectionInsulationSpecificType].Parse((int)InsulationSpecificType.None);
+        }
+
+        /// <summary>
+        /// The cost sheet (the groups the decommissioning adapter reads): the wellpads' power
+        /// generation and their flowlines by length.
+        /// </summary>
+        private void ResetQCostValues()
+        {
+            _qcvalRoot = new QCostValue();
+            CostValueIndexedListClear();
+            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
+
+            QCostValue equipment = _qcvalRoot.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.GroupTotal);
+            CostValueIndexedListAdd(equipment.AddLineItem("EQ_PowerGeneration", "Power generation", QCostValue.QCostValueType.CostOnly));
+
+            QCostValue construction = _qcvalRoot.AddLineItem("Construction", "Construction", QCostValue.QCostValueType.GroupTotal);
+            CostValueIndexedListAdd(construction.AddLineItem("ConFlowlines", "Flowlines", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthLong));
         }
 
         private static readonly string[] WellCountNames =
@@ -468,6 +486,27 @@ namespace RalnoTo.Questor.Domain.Component
         {
             return new QValueList();
         }
+
+        #endregion
+
+        #region IQCostEngine Members
+
+        /// <summary>The wellpads' power generation costs are summed and their flowlines measured.</summary>
+        void IQCostEngine.Calculate()
+        {
+            _qcvalRoot.ReturnQCostValue("EQ_PowerGeneration").CostValue = Wellpads.Sum(w => ((IQTechnicalEngine)w).Properties[Wellpad.PropertyName.Power_GenerationCost].ToDouble());
+            QCostValue flowlines = _qcvalRoot.ReturnQCostValue("ConFlowlines");
+            double length_km = Wellpads.Sum(w => ((IQTechnicalEngine)w).Properties[Wellpad.PropertyName.FlowlineLength].ToDouble(QUnitID.Length_Kilometres));
+            flowlines.Quantity = CoreUnitDatabase.Convert(QUnitCategoryID.LengthLong, QUnitID.Length_Kilometres, flowlines.QuantityUnit.ID, length_km);
+        }
+
+        QCostValue IQCostEngine.RootCostValue
+        {
+            get { return _qcvalRoot; }
+            set { _qcvalRoot = value; }
+        }
+
+        IDictionary<SummaryCostType, CostSummaryInfo> IQCostEngine.CapexCostSummary => OnCapexCostSummary();
 
         #endregion
 
