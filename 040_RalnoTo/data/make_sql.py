@@ -376,6 +376,10 @@ def items_at(x,s,pos):  # the data items an item argument names
                 nx=re.search(r'\n\s*(?:public|private|protected|internal)\b',s[h2.end():])
                 its+=[item_of(y) for y in re.findall(r'\breturn\s+([^;]+);',s[h2.end():h2.end()+nx.start() if nx else len(s)])]
             if its or re.search(r'\b%s\s*=[^=]' % x,body): break
+    t=re.match(r'^(\w+)\.(\w+)$',x); t=t and re.search(r'\bforeach\s*\(\s*var\s+%s\s+in\s+(\w+)\s*\)' % t.group(1),s[:pos]) and t  # a field of a row of a static tuple array (foreach (var b in _Rows) ... b.Rate): that field of every row
+    tr=t and re.search(r'\(([^()]*)\)\[\]\s*%s\s*=\s*\{(.*?)\};' % re.findall(r'\bforeach\s*\(\s*var\s+%s\s+in\s+(\w+)\s*\)' % t.group(1),s[:pos])[-1],s,re.S)
+    if tr and t.group(2) in [f.split()[-1] for f in tr.group(1).split(',')]:
+        i=[f.split()[-1] for f in tr.group(1).split(',')].index(t.group(2)); its=[item_of(r[i]) for r in (args_at(tr.group(2),x.end()) for x in re.finditer(r'(?m)^\s*\(',tr.group(2))) if len(r)>i]
     if not any(its) and re.match(r'^(\w+\.)?\w+$',x):  # a DataItem property: the items its getters return
         its=[item_of(y) for y in diprops.get(x.split('.')[-1],())]
     return [y for y in its if y]
