@@ -54,14 +54,14 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Always returns material code 1, whatever the component holds.
+        /// Always returns carbon steel, the flowline's one material option, whatever the component holds.
         /// </summary>
         public int LngFlowlineMaterial
         {
             get
             {
                 // Only Carbon Steel available at the moment.
-                return 1;
+                return (int)PipeSize.Material.CarbonSteelX60;
             }
         }
     }
