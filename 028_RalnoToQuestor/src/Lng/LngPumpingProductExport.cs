@@ -299,9 +299,8 @@ namespace RalnoTo.Questor.Lng
                 _qvalWallThickness = _Properties.CreateProperty(PropertyName.GasExportPipeline_WallThickness, QValueType.Real, QUnitCategoryID.PipelineWalls);
 
                 _qvalAPI = _Properties.CreateProperty(PropertyName.GasExportPipeline_API, QValueType.Real, QUnitCategoryID.DensityLiquid);
-                // The API gravity is parsed in ppm units, and the adapter value is taken as given
-                // in that unit.
-                _qvalAPI.Parse(LngPumpingProductExport._Adapter.Density_API, QUnitID.Gas_concentration_Parts_per_million);
+                // The adapter gives the density in kilograms per cubic metre.
+                _qvalAPI.Parse(LngPumpingProductExport._Adapter.Density_API, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 
                 _qvalGasMW = _Properties.CreateProperty(PropertyName.GasExportPipeline_GasMW, QValueType.Real, QUnitCategoryID.Dimensionless);
                 _qvalGasMW.DisplayName = "Gas molecular weight";
