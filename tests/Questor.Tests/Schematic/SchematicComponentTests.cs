@@ -88,10 +88,7 @@ namespace Questor.Tests.Schematic
         [Fact]
         public void AWellpadGroupWithALongerFlowlineBundleTakesLongerToBuild()
         {
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
-            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
-            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+            Onshore();
             var group = (WellpadGroup)Place(ComponentType.ONSHOREWELL);
             // The wellpad's flowline length changed as on the wellpad editor; the wellpad recalculated with its bundle.
             var wellpad = group.Wellpads[0];
@@ -107,6 +104,28 @@ namespace Questor.Tests.Schematic
 
             Assert.True(shortDays > 0.0);
             Assert.True(longDays > shortDays, shortDays + " / " + longDays);
+        }
+
+        [Fact]
+        public void AnLngRegasTerminalTakingInMoreLngCostsMore()
+        {
+            Onshore();
+            var regas = Place(ComponentType.LNGREGASONSHORE);
+
+            double small = Changed(regas, "InletCapacityLng", 10000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double large = Changed(regas, "InletCapacityLng", 40000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+
+            Assert.True(small > 0.0);
+            Assert.True(large > small, small + " / " + large);
+        }
+
+        /// <summary>The project made onshore, with the North America onshore databases.</summary>
+        private void Onshore()
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
         }
     }
 }
