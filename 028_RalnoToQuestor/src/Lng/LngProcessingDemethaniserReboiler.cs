@@ -36,8 +36,8 @@ namespace RalnoTo.Questor.Lng
             muSolid.IsLocked = true;
             JetDBReader.TechnicalGlobal.GetItem(DataItem.ReboilerShellSpecificHeat, mtSolid);
             mtSolid.IsLocked = true;
-            // A 60 degC temperature difference, locked so the model does not change it.
-            satu.Parse(60, QUnitID.Temperature_delta_Degrees_Centigrade);
+            // A heat transfer coefficient of 60 per degC, locked so the model does not change it.
+            satu.Parse(60, QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_degree_Centigrade);
             satu.IsLocked = true;
         }
         #endregion
