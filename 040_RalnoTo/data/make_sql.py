@@ -89,6 +89,8 @@ def unit(expr):
     if m and int(m.group(1)) in cat: return (cat[int(m.group(1))],int(m.group(1)))
     m=re.match(r'^\w+\.(\w+)$',expr.strip())  # a unit constant of a class (Units.x, const QUnitID x = QUnitID.Y)
     if m and m.group(1) in qconst: return unit('QUnitID.'+qconst[m.group(1)])
+    m=re.match(r'^(\w+)\.(\w+)$',expr.strip())  # a member named through an alias of QUnitID (using UNIT = RalnoTo.Questor.Core.QUnitID;)
+    if m and m.group(1) in globals().get('qalias',()): return unit('QUnitID.'+m.group(2))
     return None
 # call sites
 calls='GetItem|GetItemAsBool|IsDataItemPresent|GetItemFromTable|GetItemTextFromTable|GetItemAsBooleanFromTable|GetMaxFromTable|GetMinFromTable|GetDictionaryList|GetList|GetIdList'
@@ -279,6 +281,7 @@ def expand(a,s,pos):  # arguments given by properties of the file (return x; or 
             out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
     return out
 srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
+qalias={x for s_ in srcs.values() for x in re.findall(r'\busing (\w+) = (?:[\w\.]*\.)?QUnitID;',s_)}-{'QUnitID'}
 dconst=collections.defaultdict(set)
 for x in srcs.values():
     for c,b in re.findall(r'\bclass (\w+)\s*\{((?:\s*(?://[^\n]*|public const DataItem \w+ = DataItem\.\w+;))+)',x): [dconst[c+'.'+k].add(v) for k,v in re.findall(r'const DataItem (\w+) = DataItem\.(\w+);',b) if v in di]
