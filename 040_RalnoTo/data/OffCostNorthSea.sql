@@ -2142,15 +2142,14 @@ INSERT INTO tblPRTPSWeight VALUES
 CREATE TABLE tblRtfOnAirSeparationUnitSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblRtfOnAirSeparationUnitSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102156, 'Width_ft', 'Width_ft', 1000, 1040, 3, 0, 'Width_ft', 0, -1, -1),
 (30103434, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 37000, 20130, 3, 0, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 0, -1, -1),
 (30103464, 'Weight_lb', 'Weight_lb', 13000, 4030, 3, 0, 'Weight_lb', 0, -1, -1),
-(30103494, 'RtfOn_AirSepUnitArea', 'RtfOn_AirSepUnitArea', 0, 0, 3, 0, 'RtfOn_AirSepUnitArea', 0, -1, -1),
+(30103494, 'Width_ft', 'Width_ft', 6000, 2060, 3, 0, 'Width_ft', 0, -1, -1),
 (30103524, 'RequiredAirPowerkW', 'RequiredAirPowerkW', 15000, 7010, 3, 0, 'RequiredAirPowerkW', 0, -1, -1);
-CREATE TABLE tblRtfOnAirSeparationUnitSize (LookUpRowID INT, [Width_ft] DOUBLE, [RtfOnAirSeparationUnitSizeMaximumMMscfd] DOUBLE, [Weight_lb] DOUBLE, [RtfOn_AirSepUnitArea] DOUBLE, [RequiredAirPowerkW] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE tblRtfOnAirSeparationUnitSize (LookUpRowID INT, [RtfOnAirSeparationUnitSizeMaximumMMscfd] DOUBLE, [Weight_lb] DOUBLE, [Width_ft] DOUBLE, [RequiredAirPowerkW] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnAirSeparationUnitSize VALUES
-(1, 1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblRtfOnLoadControlTypeMinMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblRtfOnLoadControlTypeMinMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -522,8 +522,8 @@ namespace RalnoTo.Questor.Lng
             if (this.AirSeparationUnitPresent)
             {
                 double designNitrogenFlowratePerUnitMMscfd = _qPropTE[PropertyName.AirSepDesignNitrogenFlowratePerUnit].ToDouble(UNIT.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-                double area = CalculateAirSepUnitSize(designNitrogenFlowratePerUnitMMscfd, tblRtfOnAirSeparationUnitSize.Width_ft, UNIT.Length_Feet);
-                AreaPerUnit.Parse(area, UNIT.Length_Feet);
+                double area = CalculateAirSepUnitSize(designNitrogenFlowratePerUnitMMscfd, tblRtfOnAirSeparationUnitSize.Width_ft, UNIT.Area_Square_foot);
+                AreaPerUnit.Parse(area, UNIT.Area_Square_foot);
             }
             else
             {

@@ -1229,7 +1229,7 @@ namespace RalnoTo.Questor.DataAccess
         RequiredAirPowerkW = RtfOn_AirSepUnitPower,
         RtfOnAirSeparationUnitSizeMaximumMMscfd = RtfOn_AirSepUnitCapacity,
         Weight_lb = RtfOn_AirSepUnitWeight,
-        Width_ft = 102156,
+        Width_ft = RtfOn_AirSepUnitArea,
     }
 
     /// <summary>
