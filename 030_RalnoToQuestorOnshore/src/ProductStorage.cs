@@ -767,7 +767,7 @@ namespace RalnoTo.Questor.Onshore
 					double designCapacityPerVessel_m3 = DesignCapacityPerVessel.ToDouble(QUnitID.Liquid_volume_Cubic_metre) * 100 / (100 - vapourSpace);
 					double vesselLDRatio = CalculateStoragePressurisedVesselLDRatio(designCapacityPerVessel_m3);
 				
-					pressurisedVesselLength = VesselDiameter.ToDouble(QUnitID.Dimensionless_Dimensionless) * vesselLDRatio;
+					pressurisedVesselLength = VesselDiameter.ToDouble(QUnitID.Length_Millimetres) * vesselLDRatio;
 
 					VesselLength.Parse(pressurisedVesselLength,QUnitID.Length_Millimetres);
 				}
