@@ -79,7 +79,7 @@ namespace RalnoTo.Questor.Onshore
 				_qvalCorrosionAllowance = _Properties.CreateProperty("CorrosionAllowance", QValueType.Real, QUnitCategoryID.PipelineWalls);
                 _qvalWallThickness = _Properties.CreateProperty("WallThickness", QValueType.Real, QUnitCategoryID.PipelineWalls);
 				_qvalCladdingThickness = _Properties.CreateProperty("CladdingThickness", QValueType.Real, QUnitCategoryID.PipelineWalls);
-                _qvalLiquidDensity = _Properties.CreateProperty("API", QValueType.Real, QUnitCategoryID.Dimensionless);
+                _qvalLiquidDensity = _Properties.CreateProperty("API", QValueType.Real, QUnitCategoryID.DensityLiquid);
                 // The liquid density property holds an API gravity taken from the adapter for this
                 // product. Oil and oil-and-water share the oil API value.
                 _qvalLiquidDensity.Parse(GetLiquidDensity_API(_ProductExport._Adapter, Product), QUnitID.Liquid_density_Degrees_API);
