@@ -63,10 +63,10 @@ namespace RalnoTo.Questor.Onshore
             {
                 QPrecision formattedPrecision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
                 QValue qValue = (QValue)e.QValueToValidate;
-                double valueDoublePSI = e.QValueToValidate.ToDouble(QUnitID.Pressure_Pounds_per_square_inch_absolute);
+                double valueDoublePSI = e.QValueToValidate.ToDouble(QUnitID.Pressure_change_pound_per_square_inch);
                 // The limit is converted back into the unit the user entered so the warning text
                 // matches what was typed, e.g. 1000 psi is shown as about 6.895 MPa.
-                double recMaxPressureSI = CoreUnitDatabase.Convert(QUnitCategoryID.Pressure, QUnitID.Pressure_Pounds_per_square_inch_absolute, qValue.UnitID, REC_PUMP_MAX_PRESSURE_PSI);
+                double recMaxPressureSI = CoreUnitDatabase.Convert(QUnitCategoryID.PressureChange, QUnitID.Pressure_change_pound_per_square_inch, qValue.UnitID, REC_PUMP_MAX_PRESSURE_PSI);
                 // The comparison itself stays in psi, so the message unit never affects which
                 // branch is taken.
                 if (valueDoublePSI > REC_PUMP_MAX_PRESSURE_PSI)
