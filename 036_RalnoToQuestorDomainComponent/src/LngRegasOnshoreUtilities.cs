@@ -1156,7 +1156,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (UseTurbine(powerDemandPowerGenerationMW))
                 {
                     // Turbine case...
-                    TurbineGeneratorDriveData noGasTurbineData = new TurbineGeneratorDriveData(QuestorShared.DevelopmentLocation.Offshore);
+                    TurbineGeneratorDriveData noGasTurbineData = new TurbineGeneratorDriveData(QuestorShared.DevelopmentLocation.Onshore);
                     int noTurbines = PowerGenerationCommon.NumberOfTurbineDrivers(powerDemandPowerGenerationMW, noGasTurbineData);
                     int gasTurbineIndex = noGasTurbineData.SelectModel(powerDemandPowerGenerationMW, QUnitID.Mechanical_power_Megawatts);
                     double massGenSet =
