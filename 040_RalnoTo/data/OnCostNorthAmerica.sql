@@ -36,17 +36,17 @@ INSERT INTO CostData VALUES
 (252, 'ConstructionFactorTransition', 1, 0, 0, NULL, 0, 0, 0, 'ConstructionFactorTransition', 0, -1, 0, NULL, NULL, NULL),
 (253, 'ConstructionLabourUnitRateBerth', 1, 22000, 6030, NULL, 0, 0, 0, 'ConstructionLabourUnitRateBerth', 0, -1, 0, NULL, NULL, NULL),
 (254, 'ConstructionLabourUnitRateBreakwater', 1, 1000, 1000, NULL, 0, 0, 0, 'ConstructionLabourUnitRateBreakwater', 0, -1, 0, NULL, NULL, NULL),
-(255, 'ConstructionLabourUnitRateElectrical', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionLabourUnitRateElectrical', 0, -1, 0, NULL, NULL, NULL),
+(255, 'ConstructionLabourUnitRateElectrical', 1, 27000, 12020, NULL, 0, 0, 0, 'ConstructionLabourUnitRateElectrical', 0, -1, 0, NULL, NULL, NULL),
 (256, 'ConstructionLabourUnitRateEquipInstallation', 1, 27000, 12020, NULL, 0, 0, 0, 'ConstructionLabourUnitRateEquipInstallation', 0, -1, 0, NULL, NULL, NULL),
-(257, 'ConstructionLabourUnitRateInstruments', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionLabourUnitRateInstruments', 0, -1, 0, NULL, NULL, NULL),
+(257, 'ConstructionLabourUnitRateInstruments', 1, 27000, 12020, NULL, 0, 0, 0, 'ConstructionLabourUnitRateInstruments', 0, -1, 0, NULL, NULL, NULL),
 (258, 'ConstructionLabourUnitRateJetty', 1, 22000, 6030, NULL, 0, 0, 0, 'ConstructionLabourUnitRateJetty', 0, -1, 0, NULL, NULL, NULL),
-(259, 'ConstructionLabourUnitRateOthers', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionLabourUnitRateOthers', 0, -1, 0, NULL, NULL, NULL),
-(260, 'ConstructionLabourUnitRatePiping', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionLabourUnitRatePiping', 0, -1, 0, NULL, NULL, NULL),
-(261, 'ConstructionLabourUnitRatePipingCryogenic', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionLabourUnitRatePipingCryogenic', 0, -1, 0, NULL, NULL, NULL),
+(259, 'ConstructionLabourUnitRateOthers', 1, 27000, 12020, NULL, 0, 0, 0, 'ConstructionLabourUnitRateOthers', 0, -1, 0, NULL, NULL, NULL),
+(260, 'ConstructionLabourUnitRatePiping', 1, 27000, 12020, NULL, 0, 0, 0, 'ConstructionLabourUnitRatePiping', 0, -1, 0, NULL, NULL, NULL),
+(261, 'ConstructionLabourUnitRatePipingCryogenic', 1, 27000, 12020, NULL, 0, 0, 0, 'ConstructionLabourUnitRatePipingCryogenic', 0, -1, 0, NULL, NULL, NULL),
 (262, 'ConstructionLabourUnitRateSitePrep', 1, 6000, 2000, NULL, 0, 0, 0, 'ConstructionLabourUnitRateSitePrep', 0, -1, 0, NULL, NULL, NULL),
 (263, 'ConstructionLabourUnitRateSkid', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionLabourUnitRateSkid', 0, -1, 0, NULL, NULL, NULL),
 (264, 'ConstructionLabourUnitRateSlipway', 1, 1000, 1000, NULL, 0, 0, 0, 'ConstructionLabourUnitRateSlipway', 0, -1, 0, NULL, NULL, NULL),
-(265, 'ConstructionLabourUnitRateSteelwork', 1, 13000, 4010, NULL, 0, 0, 0, 'ConstructionLabourUnitRateSteelwork', 0, -1, 0, NULL, NULL, NULL),
+(265, 'ConstructionLabourUnitRateSteelwork', 1, 27000, 12020, NULL, 0, 0, 0, 'ConstructionLabourUnitRateSteelwork', 0, -1, 0, NULL, NULL, NULL),
 (266, 'ConstructionLabourUnitRateTankExcavation', 1, 11000, 3000, NULL, 0, 0, 0, 'ConstructionLabourUnitRateTankExcavation', 0, -1, 0, NULL, NULL, NULL),
 (267, 'ConstructionLabourUnitRateTankInstallation', 1, 27000, 12020, NULL, 0, 0, 0, 'ConstructionLabourUnitRateTankInstallation', 0, -1, 0, NULL, NULL, NULL),
 (268, 'ConstructionManhourUnitsCivilsBuildings', 1, 85000, 55000, NULL, 0, 0, 0, 'ConstructionManhourUnitsCivilsBuildings', 0, -1, 0, NULL, NULL, NULL),
@@ -2215,15 +2215,14 @@ INSERT INTO tblPRTPSWeight VALUES
 CREATE TABLE tblRtfOnAirSeparationUnitSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblRtfOnAirSeparationUnitSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102156, 'Width_ft', 'Width_ft', 0, 0, 3, 0, 'Width_ft', 0, -1, -1),
-(30103434, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 0, 0, 3, 0, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 0, -1, -1),
-(30103464, 'Weight_lb', 'Weight_lb', 0, 0, 3, 0, 'Weight_lb', 0, -1, -1),
-(30103494, 'RtfOn_AirSepUnitArea', 'RtfOn_AirSepUnitArea', 0, 0, 3, 0, 'RtfOn_AirSepUnitArea', 0, -1, -1),
-(30103524, 'RtfOn_AirSepUnitPower', 'RtfOn_AirSepUnitPower', 0, 0, 3, 0, 'RtfOn_AirSepUnitPower', 0, -1, -1);
-CREATE TABLE tblRtfOnAirSeparationUnitSize (LookUpRowID INT, [Width_ft] DOUBLE, [RtfOnAirSeparationUnitSizeMaximumMMscfd] DOUBLE, [Weight_lb] DOUBLE, [RtfOn_AirSepUnitArea] DOUBLE, [RtfOn_AirSepUnitPower] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(30103434, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 37000, 20130, 3, 0, 'RtfOnAirSeparationUnitSizeMaximumMMscfd', 0, -1, -1),
+(30103464, 'Weight_lb', 'Weight_lb', 13000, 4030, 3, 0, 'Weight_lb', 0, -1, -1),
+(30103494, 'Width_ft', 'Width_ft', 6000, 2060, 3, 0, 'Width_ft', 0, -1, -1),
+(30103524, 'RequiredAirPowerkW', 'RequiredAirPowerkW', 15000, 7010, 3, 0, 'RequiredAirPowerkW', 0, -1, -1);
+CREATE TABLE tblRtfOnAirSeparationUnitSize (LookUpRowID INT, [RtfOnAirSeparationUnitSizeMaximumMMscfd] DOUBLE, [Weight_lb] DOUBLE, [Width_ft] DOUBLE, [RequiredAirPowerkW] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnAirSeparationUnitSize VALUES
-(1, 1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblRtfOnLoadControlTypeMinMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblRtfOnLoadControlTypeMinMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -89,6 +89,8 @@ def unit(expr):
     if m and int(m.group(1)) in cat: return (cat[int(m.group(1))],int(m.group(1)))
     m=re.match(r'^\w+\.(\w+)$',expr.strip())  # a unit constant of a class (Units.x, const QUnitID x = QUnitID.Y)
     if m and m.group(1) in qconst: return unit('QUnitID.'+qconst[m.group(1)])
+    m=re.match(r'^(\w+)\.(\w+)$',expr.strip())  # a member named through an alias of QUnitID (using UNIT = RalnoTo.Questor.Core.QUnitID;)
+    if m and m.group(1) in globals().get('qalias',()): return unit('QUnitID.'+m.group(2))
     return None
 # call sites
 calls='GetItem|GetItemAsBool|IsDataItemPresent|GetItemFromTable|GetItemTextFromTable|GetItemAsBooleanFromTable|GetMaxFromTable|GetMinFromTable|GetDictionaryList|GetList|GetIdList'
@@ -330,6 +332,7 @@ for x in srcs.values():
     for n,b in re.findall(r'\benum\s+(\w+)\s*\{([^}]*)\}',re.sub(r'//[^\n]*','',x)):
         vs=re.findall(r'^\s*\w+\s*=\s*(-?\d+)\s*,?\s*$',b,re.M)
         if vs and len(vs)==len([y for y in b.split(',') if y.strip()]) and '1' not in vs: efirst.setdefault(n,int(vs[0]))
+qalias={x for s_ in srcs.values() for x in re.findall(r'\busing (\w+) = (?:[\w\.]*\.)?QUnitID;',s_)}-{'QUnitID'}
 dconst=collections.defaultdict(set)
 for x in srcs.values():
     for c,b in re.findall(r'\bclass (\w+)\s*\{((?:\s*(?://[^\n]*|public const DataItem \w+ = DataItem\.\w+;))+)',x): [dconst[c+'.'+k].add(v) for k,v in re.findall(r'const DataItem (\w+) = DataItem\.(\w+);',b) if v in di]
@@ -436,6 +439,10 @@ def items_at(x,s,pos):  # the data items an item argument names
             if its or re.search(r'\b%s\s*=[^=]' % x,body): break
     c=re.match(r'^(?:\w+\.)?(\w+)\s*\(',x)  # a call of a method of the file: the items it returns
     if not any(its) and c: its=returns_of(c.group(1),s)
+    t=re.match(r'^(\w+)\.(\w+)$',x); t=t and re.search(r'\bforeach\s*\(\s*var\s+%s\s+in\s+(\w+)\s*\)' % t.group(1),s[:pos]) and t  # a field of a row of a static tuple array (foreach (var b in _Rows) ... b.Rate): that field of every row
+    tr=t and re.search(r'\(([^()]*)\)\[\]\s*%s\s*=\s*\{(.*?)\};' % re.findall(r'\bforeach\s*\(\s*var\s+%s\s+in\s+(\w+)\s*\)' % t.group(1),s[:pos])[-1],s,re.S)
+    if tr and t.group(2) in [f.split()[-1] for f in tr.group(1).split(',')]:
+        i=[f.split()[-1] for f in tr.group(1).split(',')].index(t.group(2)); its=[item_of(r[i]) for r in (args_at(tr.group(2),x.end()) for x in re.finditer(r'(?m)^\s*\(',tr.group(2))) if len(r)>i]
     if not any(its) and re.match(r'^(\w+\.)?\w+$',x):  # a DataItem property: the items its getters return
         its=[item_of(y) for y in diprops.get(x.split('.')[-1],())]
     return [y for y in its if y]
