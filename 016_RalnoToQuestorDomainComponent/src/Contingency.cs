@@ -23,7 +23,7 @@ namespace RalnoTo.Questor.Domain.Component
         [XmlElement("Properties")]
         public IDictionary PersistableProperties
         {
-            get { return new Hashtable(this.Properties.Cast<QValue>().ToDictionary(qv => qv.Name, qv => new QValueProxy(qv))); }
+            get { return this.Properties.Persistable(); }
             set { this.Properties.UpdateProperties(value); }
         }
 

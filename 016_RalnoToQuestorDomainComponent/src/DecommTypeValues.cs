@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -484,6 +485,15 @@ namespace RalnoTo.Questor.Domain.Component
     /// Name of the current decommissioning scenario
     /// </summary>
     public string ScenarioName { get; set; } = string.Empty;
+
+    /// <summary>
+    /// The values as the project file stores them, by "component type|cost centre"
+    /// </summary>
+    public IDictionary PersistableValues
+    {
+      get { return new Hashtable(_decommValues); }
+      set { foreach (DictionaryEntry entry in value) _decommValues[(string)entry.Key] = (double)entry.Value; }
+    }
 
     /// <summary>
     /// Clears all current values for decommissioning

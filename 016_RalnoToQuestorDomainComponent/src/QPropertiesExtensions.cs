@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Linq;
 using RalnoTo.Questor.Core;
 
 namespace RalnoTo.Questor.Domain.Component
@@ -29,6 +31,14 @@ namespace RalnoTo.Questor.Domain.Component
             QValue qv = properties[name];
             parse(qv);
             return qv;
+        }
+
+        /// <summary>
+        /// The values as a project file stores them: by name, each with its unit and lock.
+        /// </summary>
+        public static Hashtable Persistable(this QProperties properties)
+        {
+            return new Hashtable(properties.Cast<QValue>().ToDictionary(qv => qv.Name, qv => new QValueProxy(qv)));
         }
     }
 }

@@ -1,11 +1,13 @@
 namespace RalnoTo.Questor.Domain.Component.ProjectCosts
 {
     using System;
+    using System.Collections;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Reflection;
     using System.Xml;
+    using Common.Persistence.Attribute.Xml;
     using Core;
     using DataAccess;
 
@@ -13,6 +15,7 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
     /// Holds a project's pre- and post-sanction cost items plus totals for component and
     /// decommissioning capex, all in millions of the cost currency.
     /// </summary>
+    [XmlDefault(Ignore = true)]
     public class ProjectCosts: IRecalculable
     {
         /// <summary>
@@ -45,6 +48,23 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
 
         public SanctionProjectCosts PreSanctionCosts { get; private set; }
         public SanctionProjectCosts PostSanctionCosts { get; private set; }
+
+        /// <summary>
+        /// The items as the project file stores them, each item's values with their units and locks.
+        /// </summary>
+        [XmlElement("PreSanctionCosts")]
+        public IList PersistablePreSanctionCosts
+        {
+            get { return new ArrayList(PreSanctionCosts.Select(i => i.Properties.Persistable()).ToArray()); }
+            set { ReadItems(PreSanctionCosts, ProjectCostType.PreSanctionCost, value); }
+        }
+
+        [XmlElement("PostSanctionCosts")]
+        public IList PersistablePostSanctionCosts
+        {
+            get { return new ArrayList(PostSanctionCosts.Select(i => i.Properties.Persistable()).ToArray()); }
+            set { ReadItems(PostSanctionCosts, ProjectCostType.PostSanctionCost, value); }
+        }
 
         public bool IsEnabled
         {
@@ -156,6 +176,28 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
 
             _getTotalCosts = getTotalCosts;
             _getDecommCosts = getDecommCosts;
+        }
+
+        /// <summary>
+        /// For the project file's reader; the project it is put on hands over its totals with
+        /// ChangeProject.
+        /// </summary>
+        public ProjectCosts() : this(null, null)
+        {
+        }
+
+        /// <summary>
+        /// Replaces the items with the stored ones.
+        /// </summary>
+        private void ReadItems(SanctionProjectCosts costs, ProjectCostType type, IList stored)
+        {
+            costs.Clear();
+            foreach (IDictionary values in stored)
+            {
+                ProjectCostItem item = new ProjectCostItem(this, type);
+                item.Properties.UpdateProperties(values);
+                costs.Add(item);
+            }
         }
 
         public QValueList Recalculate(QValue valueToRecalculate)

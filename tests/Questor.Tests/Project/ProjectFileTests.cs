@@ -110,16 +110,22 @@ namespace Questor.Tests.Project
 			Assert.Equal("Second strategy", opened.FieldDevProfile.Properties["OnshoreContractingStrategy"].ToString());
 		}
 
-		[Fact]
-		public void AnOffshoreProjectWithAJacketAndAFixedContingencyOpensWithBoth()
+		/// <summary>A new offshore project with the North Sea databases.</summary>
+		private QFieldDevProject NewOffshoreProject(DomainManager dm)
 		{
-			DomainManager dm = DomainManager.Instance();
 			ProjectCostsDefaultsManager.Instance.Initialize();
 			dm.SetOffshoreTechnicalDatabase(Copy(Path.Combine("TechData", "OffTechNorthSea.qft"), "OffTechNorthSea.qft"));
 			dm.SetOffshoreCostDatabase(Copy(Path.Combine("CostData", "OffCostNorthSea.qfc"), "North Sea.qfs"));
 			ProductionProfile profile = dm.CreateProductionProfile();
 			profile.Properties["OffOn"].Parse(true);
-			var project = new QFieldDevProject("Sea", profile);
+			return new QFieldDevProject("Sea", profile);
+		}
+
+		[Fact]
+		public void AnOffshoreProjectWithAJacketAndAFixedContingencyOpensWithBoth()
+		{
+			DomainManager dm = DomainManager.Instance();
+			QFieldDevProject project = NewOffshoreProject(dm);
 			// Placed as schMain_AddNodeFinished places it, its water depth typed into its input sheet.
 			QFieldDevComponent jacket = dm.CreateComponent(ComponentType.JACKET, project.NextComponentID(ComponentType.JACKET), project, "");
 			jacket.CalculationOn();
@@ -144,6 +150,40 @@ namespace Questor.Tests.Project
 			QFieldDevComponent read = opened.Components.Single();
 			Assert.Equal(120.0, ((IQTechnicalEngine)read).Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres), 6);
 			Assert.Equal(total, (double)((IQCostEngine)read).RootCostValue.CostValue, 6);
+		}
+
+		[Fact]
+		public void AnOffshoreProjectKeepsItsProjectCostItemOpexAndDecommissioningValues()
+		{
+			DomainManager dm = DomainManager.Instance();
+			QFieldDevProject project = NewOffshoreProject(dm);
+			project.DecommissioningDefaultsOffshore.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.Offshore);
+			// A post-sanction item added on the project cost screen, a fixed 12.5 million.
+			var item = new ProjectCostItem(project.ProjectCost, ProjectCostType.PostSanction);
+			project.ProjectCost.PostSanctionCosts.Add(item);
+			item.Properties["ProjectCostItemName"].Parse("Owner's team");
+			item.Properties["CalculationMethod"].IsLocked = true;
+			item.Properties["CalculationMethod"].ForceParse((int)ProjectCostItem.CalculationMethod.Cost);
+			item.Properties["ProjectCostItemMillions"].IsLocked = true;
+			item.Properties["ProjectCostItemMillions"].ForceParse(12.5);
+			// What the opex screen's OK and the decommissioning options' OK leave on the project.
+			project.Opex.Add(new OpexValue("Offshore/Personnel", 3.5));
+			project.DecommissioningDefaultsOffshore.SetValue("JACKET", "Equipment", 0.4);
+			project.DecommissioningDefaultsOffshore.DelayDuration = 30;
+			project.CalculateAll();
+			string file = Path.Combine(_dir, "Sea.qpr");
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+
+			string topLeft = string.Empty;
+			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
+
+			Assert.Equal(12.5, opened.ProjectCost.MCosts, 6);
+			Assert.Equal("Owner's team", opened.ProjectCost.PostSanctionCosts.Single().Name);
+			OpexValue opex = opened.Opex.Values.Single();
+			Assert.Equal("Offshore/Personnel", opex.Key);
+			Assert.Equal(3.5, opex.Properties[OpexValue.PropertyName.Value].ToDouble(), 6);
+			Assert.Equal(0.4, opened.DecommissioningDefaultsOffshore.GetValue("JACKET", "Equipment"), 6);
+			Assert.Equal(30, opened.DecommissioningDefaultsOffshore.DelayDuration);
 		}
 	}
 }

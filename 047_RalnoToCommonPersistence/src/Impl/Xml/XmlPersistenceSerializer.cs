@@ -844,6 +844,14 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
 			// create new instance
 			IList list = (IList) Activator.CreateInstance(type);
 			
+			// an empty list has no end element of its own
+			if (reader.IsEmptyElement)
+			{
+				reader.Read();
+				reader.MoveToContent();
+				return list;
+			}
+			
 			// deserialize list items - list items could be any complex
 			// type defined in the members list and can also be nested lists or arrays
 			reader.Read();

@@ -612,6 +612,15 @@ namespace RalnoTo.Questor.Domain
 				QFieldDevProject project = new QFieldDevProject(stored.Name, stored.FieldDevProfile);
 				project.TopLeft = stored.TopLeft;
 				project.Contingency = stored.Contingency;
+				project.ProjectCost = stored.ProjectCost;
+				project.ProjectCost.ChangeProject(project.GetTotalCapexCosts, project.GetTotalDecommCosts);
+				project.Opex = stored.Opex;
+				project.InvestmentProfile = stored.InvestmentProfile;
+				project.GhgEmissions = stored.GhgEmissions;
+				project.DecommissioningDefaultsOffshore = stored.DecommissioningDefaultsOffshore;
+				project.DecommissioningDefaultsOnshore = stored.DecommissioningDefaultsOnshore;
+				project.DecommissioningDefaultsLngRegas = stored.DecommissioningDefaultsLngRegas;
+				project.DecommissioningDefaultsLngLiquefaction = stored.DecommissioningDefaultsLngLiquefaction;
 				project.FilePath = Path.GetDirectoryName(fileName);
 				project.CalculationDefault = false;
 				Project = project;

@@ -44,14 +44,19 @@ namespace RalnoTo.Questor.Domain.Project
         #region Project Cost related public properties
 
         public Component.OwnersCost OwnersCost { get; set; }
+        [XmlElement("ProjectCosts")]
         public Component.ProjectCosts.ProjectCosts ProjectCost { get; set; }
         [XmlElement("Contingency")]
         public Component.Contingency Contingency { get; set; } = new Component.Contingency();
 
+        [XmlElement("DecommissioningDefaultsOffshore")]
         public Component.DecommTypeValues DecommissioningDefaultsOffshore { get; set; } = new Component.DecommTypeValues();
+        [XmlElement("DecommissioningDefaultsOnshore")]
         public Component.DecommTypeValues DecommissioningDefaultsOnshore { get; set; } = new Component.DecommTypeValues();
+        [XmlElement("DecommissioningDefaultsLngRegas")]
         public Component.DecommTypeValues DecommissioningDefaultsLngRegas { get; set; } = new Component.DecommTypeValues();
         // OnShore LNG
+        [XmlElement("DecommissioningDefaultsLngLiquefaction")]
         public Component.DecommTypeValues DecommissioningDefaultsLngLiquefaction { get; set; } = new Component.DecommTypeValues();
 
         #endregion Project Cost related public properties
@@ -461,6 +466,7 @@ namespace RalnoTo.Questor.Domain.Project
         public Component.ProductionProfile FieldDevProfile { get; set; }
 
         private OpexStore _investmentProfile = new OpexStore();
+        [XmlElement("InvestmentProfile")]
         public OpexStore InvestmentProfile
         {
             get
@@ -479,6 +485,7 @@ namespace RalnoTo.Questor.Domain.Project
         }
 
         private OpexStore _ghgEmissions = new OpexStore();
+        [XmlElement("GhgEmissions")]
         public OpexStore GhgEmissions
         {
             get
@@ -497,6 +504,7 @@ namespace RalnoTo.Questor.Domain.Project
         }
 
         private OpexStore _opex = new OpexStore();
+        [XmlElement("Opex")]
         public OpexStore Opex
         {
             get
