@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
@@ -84,6 +85,35 @@ namespace Questor.Tests.Schematic
 
             Assert.True(ten > one, one + " / " + ten);
         }
+
+        [Fact]
+        public void ALongerSubseaTieBackPricesMoreUmbilicalTube()
+        {
+            // An oil field's wells, their subsea production system and its host.
+            _project.FieldDevProfile.Properties["MainProduct"].Parse(true);
+            var wells = Place(ComponentType.DRILLING);
+            Changed(wells, "ProductionWells", 4, QUnitID.Dimensionless_Dimensionless);
+            Changed(wells, "ProductionFlow", 20.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            var subsea = (Subsea)Place(ComponentType.SUBSEA);
+            var host = Place(ComponentType.SINK);
+            // Linked as schMain_AddLinkFinished links the wells to the subsea and the subsea tie-back to its host.
+            Assert.True(_project.CreateLink(wells, subsea));
+            wells.ApplyChanges();
+            Assert.True(_project.CreateLink(subsea, host));
+            subsea.ApplyChanges();
+
+            Changed(subsea, "TieBackLength", 5.0, QUnitID.Length_Kilometres);
+            double near = UmbilicalControlTubes(subsea);
+            Changed(subsea, "TieBackLength", 30.0, QUnitID.Length_Kilometres);
+            double far = UmbilicalControlTubes(subsea);
+
+            Assert.True(near > 0.0);
+            Assert.True(far > near, near + " / " + far);
+        }
+
+        /// <summary>The length of control tube the tie-back links' cost sheets price.</summary>
+        private static double UmbilicalControlTubes(Subsea subsea) => subsea.SubProject.SubComponents.OfType<SubseaLink>()
+            .Select(link => ((IQCostEngine)link).RootCostValue.ReturnQCostValue("UmbilicalControlTubes")).Where(tubes => tubes != null).Sum(tubes => tubes.Quantity);
 
         [Fact]
         public void AWellpadGroupWithALongerFlowlineBundleTakesLongerToBuild()
