@@ -2758,10 +2758,20 @@ INSERT INTO TabPLMaterialPropertiesMeta VALUES
 (5030151, 'KEY_Mat_Density_COL', 'KEY_Mat_Density_COL', 41000, 22000, 3, 0, 'KEY_Mat_Density_COL', 0, -1, -1),
 (5030153, 'KEY_Mat_CA_COL', 'KEY_Mat_CA_COL', 1000, 1020, 3, 0, 'KEY_Mat_CA_COL', 0, -1, -1),
 (5030155, 'KEY_Mat_YieldStress_COL', 'KEY_Mat_YieldStress_COL', 21000, 28040, 3, 0, 'KEY_Mat_YieldStress_COL', 0, -1, -1);
-CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] DOUBLE, [KEY_Mat_Density_COL] DOUBLE, [KEY_Mat_CA_COL] DOUBLE, [KEY_Mat_YieldStress_COL] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE TabPLMaterialProperties (LookUpRowID INT, [KEY_Mat_Desc_COL] TEXT, [KEY_Mat_Density_COL] DOUBLE, [KEY_Mat_CA_COL] DOUBLE, [KEY_Mat_YieldStress_COL] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPLMaterialProperties VALUES
-(1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 'Carbon steel X52', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(2, 'Carbon steel X60', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(3, 'Carbon steel X65', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(4, 'Carbon steel X70', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(5, 'Carbon steel X80', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(6, 'Clad 316 stainless', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(7, 'Clad 825 alloy', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(8, 'Duplex', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(9, 'CRA', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(10, 'Flexible', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(11, 'GRP', 7850, 0, 52000, 0, NULL, NULL, NULL),
+(12, 'HDPE', 7850, 0, 52000, 0, NULL, NULL, NULL);
 CREATE TABLE TabPPDRPlatDevCompleteMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPPDRPlatDevCompleteMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
