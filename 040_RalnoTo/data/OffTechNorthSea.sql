@@ -2133,6 +2133,8 @@ UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 110;
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'IntelligentDeviceTransitVesselDiameterMin';
+UPDATE TechnicalData SET DataValue = 36, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'IntelligentDeviceTransitVesselDiameterMax';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -165,8 +165,10 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
  (10,33,80,34,10,33,'DPD'),(33,33,34,34,33,33,'UNI'),(22,33,22,34,56,33,'TRI'),(33,33,34,34,33,33,'CBD')]}
 # the pipeline materials' properties, matched by each material's display text (025 PipelineMaterialExtensions.Alias): steel's density (kg/m3), no corrosion allowance, X52's yield stress (psi)
 FIXED['TabPLMaterialProperties']=[(n,7850,0,52000) for n in re.findall(r'return "([^"]+)";',re.search(r'string Alias\(this Material material\)(.*?)\n        \}',read(SRC+'/025_RalnoTo/src/Questor/Domain/Component/PipeSize/PipelineMaterialExtensions.cs'),re.S).group(1))]
-# items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days): value and unit
-VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres')}
+# items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days; subsea line testing
+# interpolates between two diameters): value and unit
+VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres'),
+ 'IntelligentDeviceTransitVesselDiameterMin':(2,'Length_Inches'),'IntelligentDeviceTransitVesselDiameterMax':(36,'Length_Inches')}
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):
