@@ -859,123 +859,171 @@ namespace RalnoTo.Questor.Domain.Component
         {
             #region Public Decommissioning values
 
+            [QValueDefinition(PropertyName.WellheadDecommMhrs, "Manifolding decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string WellheadDecommMhrs = "WellheadDecommMhrs";
+            [QValueDefinition(PropertyName.WellheadRemovalMhrs, "Manifolding removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string WellheadRemovalMhrs = "WellheadRemovalMhrs";
 
+            [QValueDefinition(PropertyName.OilProcessingDecommMhrs, "Oil processing decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string OilProcessingDecommMhrs = "OilProcessingDecommMhrs";
+            [QValueDefinition(PropertyName.OilProcessingRemovalMhrs, "Oil processing removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string OilProcessingRemovalMhrs = "OilProcessingRemovalMhrs";
 
+            [QValueDefinition(PropertyName.OilExportDecommMhrs, "Oil export decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string OilExportDecommMhrs = "OilExportDecommMhrs";
+            [QValueDefinition(PropertyName.OilExportRemovalMhrs, "Oil export removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string OilExportRemovalMhrs = "OilExportRemovalMhrs";
 
+            [QValueDefinition(PropertyName.GasProcessingDecommMhrs, "Gas processing decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string GasProcessingDecommMhrs = "GasProcessingDecommMhrs";
+            [QValueDefinition(PropertyName.GasProcessingRemovalMhrs, "Gas processing removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string GasProcessingRemovalMhrs = "GasProcessingRemovalMhrs";
 
+            [QValueDefinition(PropertyName.GasCompressionDecommMhrs, "Gas compression (export / flash) decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string GasCompressionDecommMhrs = "GasCompressionDecommMhrs";
+            [QValueDefinition(PropertyName.GasCompressionRemovalMhrs, "Gas compression (export / flash) removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string GasCompressionRemovalMhrs = "GasCompressionRemovalMhrs";
 
+            [QValueDefinition(PropertyName.GasCompressionInjLiftDecommMhrs, "Gas compression (injection / flash) decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string GasCompressionInjLiftDecommMhrs = "GasCompressionInjLiftDecommMhrs";
+            [QValueDefinition(PropertyName.GasCompressionInjLiftRemovalMhrs, "Gas compression (injection / flash) removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string GasCompressionInjLiftRemovalMhrs = "GasCompressionInjLiftRemovalMhrs";
 
+            [QValueDefinition(PropertyName.Co2ProcessingDecommMhrs, "CO2 processing decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string Co2ProcessingDecommMhrs = "Co2ProcessingDecommMhrs";
+            [QValueDefinition(PropertyName.Co2ProcessingRemovalMhrs, "CO2 processing removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string Co2ProcessingRemovalMhrs = "Co2ProcessingRemovalMhrs";
 
+            [QValueDefinition(PropertyName.WaterInjectionDecommMhrs, "Water injection decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string WaterInjectionDecommMhrs = "WaterInjectionDecommMhrs";
+            [QValueDefinition(PropertyName.WaterInjectionRemovalMhrs, "Water injection removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string WaterInjectionRemovalMhrs = "WaterInjectionRemovalMhrs";
 
+            [QValueDefinition(PropertyName.CommsControlDecommMhrs, "Control and communications decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string CommsControlDecommMhrs = "CommsControlDecommMhrs";
+            [QValueDefinition(PropertyName.CommsControlRemovalMhrs, "Control and communications removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string CommsControlRemovalMhrs = "CommsControlRemovalMhrs";
 
+            [QValueDefinition(PropertyName.DrillingDecommMhrs, "Drilling facilities decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string DrillingDecommMhrs = "DrillingDecommMhrs";
+            [QValueDefinition(PropertyName.DrillingRemovalMhrs, "Drilling facilities removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string DrillingRemovalMhrs = "DrillingRemovalMhrs";
 
+            [QValueDefinition(PropertyName.QuartersDecommMhrs, "Quarters and helideck decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string QuartersDecommMhrs = "QuartersDecommMhrs";
+            [QValueDefinition(PropertyName.QuartersRemovalMhrs, "Quarters and helideck removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string QuartersRemovalMhrs = "QuartersRemovalMhrs";
 
+            [QValueDefinition(PropertyName.BlastWallDecommMhrs, "Blast wall decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string BlastWallDecommMhrs = "BlastWallDecommMhrs";
+            [QValueDefinition(PropertyName.BlastWallRemovalMhrs, "Blast wall removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string BlastWallRemovalMhrs = "BlastWallRemovalMhrs";
 
+            [QValueDefinition(PropertyName.UtilitiesDecommMhrs, "Process utilities decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string UtilitiesDecommMhrs = "UtilitiesDecommMhrs";
+            [QValueDefinition(PropertyName.UtilitiesRemovalMhrs, "Process utilities removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string UtilitiesRemovalMhrs = "UtilitiesRemovalMhrs";
 
+            [QValueDefinition(PropertyName.FlareDecommMhrs, "Flare structure decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string FlareDecommMhrs = "FlareDecommMhrs";
+            [QValueDefinition(PropertyName.FlareRemovalMhrs, "Flare structure removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string FlareRemovalMhrs = "FlareRemovalMhrs";
 
+            [QValueDefinition(PropertyName.PowerDecommMhrs, "Power decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string PowerDecommMhrs = "PowerDecommMhrs";
+            [QValueDefinition(PropertyName.PowerRemovalMhrs, "Power removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string PowerRemovalMhrs = "PowerRemovalMhrs";
 
+            [QValueDefinition(PropertyName.FacilitiesForSubseaDecommMhrs, "Facilities for subsea decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string FacilitiesForSubseaDecommMhrs = "FacilitiesForSubseaDecommMhrs";
+            [QValueDefinition(PropertyName.FacilitiesForSubseaRemovalMhrs, "Facilities for subsea removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string FacilitiesForSubseaRemovalMhrs = "FacilitiesForSubseaRemovalMhrs";
 
+            [QValueDefinition(PropertyName.ElectricalBuildingsDecommMhrs, "Electrical buildings decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string ElectricalBuildingsDecommMhrs = "ElectricalBuildingsDecommMhrs";
+            [QValueDefinition(PropertyName.ElectricalBuildingsRemovalMhrs, "Electrical buildings removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string ElectricalBuildingsRemovalMhrs = "ElectricalBuildingsRemovalMhrs";
 
+            [QValueDefinition(PropertyName.MatSteelDecommMhrs, "Materials steel decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatSteelDecommMhrs = "MatSteelDecommMhrs";
+            [QValueDefinition(PropertyName.MatSteelRemovalMhrs, "Materials steel removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatSteelRemovalMhrs = "MatSteelRemovalMhrs";
 
+            [QValueDefinition(PropertyName.MatPipingDecommMhrs, "Materials piping decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatPipingDecommMhrs = "MatPipingDecommMhrs";
+            [QValueDefinition(PropertyName.MatPipingRemovalMhrs, "Materials piping removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatPipingRemovalMhrs = "MatPipingRemovalMhrs";
 
+            [QValueDefinition(PropertyName.MatElecDecommMhrs, "Materials electricals decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatElecDecommMhrs = "MatElecDecommMhrs";
+            [QValueDefinition(PropertyName.MatElecRemovalMhrs, "Materials electricals removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatElecRemovalMhrs = "MatElecRemovalMhrs";
 
+            [QValueDefinition(PropertyName.MatInstrumentDecommMhrs, "Materials instruments decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatInstrumentDecommMhrs = "MatInstrumentDecommMhrs";
+            [QValueDefinition(PropertyName.MatInstrumentRemovalMhrs, "Materials instruments removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatInstrumentRemovalMhrs = "MatInstrumentRemovalMhrs";
 
+            [QValueDefinition(PropertyName.MatOthersDecommMhrs, "Materials others decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatOthersDecommMhrs = "MatOthersDecommMhrs";
+            [QValueDefinition(PropertyName.MatOthersRemovalMhrs, "Materials others removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatOthersRemovalMhrs = "MatOthersRemovalMhrs";
 
+            [QValueDefinition(PropertyName.MatTempPipeDecommMhrs, "Materials temporary piping decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatTempPipeDecommMhrs = "MatTempPipeDecommMhrs";
+            [QValueDefinition(PropertyName.MatTempPipeRemovalMhrs, "Materials temporary piping removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatTempPipeRemovalMhrs = "MatTempPipeRemovalMhrs";
 
+            [QValueDefinition(PropertyName.MatPadeyesDecommMhrs, "Materials padeyes decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatPadeyesDecommMhrs = "MatPadeyesDecommMhrs";
+            [QValueDefinition(PropertyName.MatPadeyesRemovalMhrs, "Materials padeyes removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string MatPadeyesRemovalMhrs = "MatPadeyesRemovalMhrs";
 
@@ -984,8 +1032,10 @@ namespace RalnoTo.Questor.Domain.Component
             /// The totals are registered like the other properties so they can be stored and read
             /// by name, but only the total methods write them.
             /// </summary>
+            [QValueDefinition(PropertyName.TotalDecommMhrs, "Total decommissioning man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string TotalDecommMhrs = "TotalDecommMhrs";
+            [QValueDefinition(PropertyName.TotalRemovalMhrs, "Total removal man-hours", QValueType.Real, QUnitCategoryID.ManHours)]
             [TopsidesDecommManTimeValidator]
             public const string TotalRemovalMhrs = "TotalRemovalMhrs";
 

@@ -19,9 +19,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public static class PropertyName
         {
-            /// <summary>
-            /// Carries no QValueDefinition attribute, unlike the volume names below.
-            /// </summary>
+            [QValueDefinition(PropertyName.ArrivalPressure, "Arrival pressure", QValueType.Real, QUnitCategoryID.Pressure)]
             public const string ArrivalPressure = "ArrivalPressure";
 
             [QValueDefinition(PropertyName.WellheadVolume, "Manifolding volume", QValueType.Real, QUnitCategoryID.LiquidVolume)]

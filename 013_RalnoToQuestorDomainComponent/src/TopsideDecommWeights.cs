@@ -286,75 +286,99 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static class PropertyName
         {
+            [QValueDefinition(PropertyName.WellheadWeight, "Manifolding weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string WellheadWeight = "WellheadWeight";
 
+            [QValueDefinition(PropertyName.OilProcessingWeight, "Oil processing weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string OilProcessingWeight = "OilProcessingWeight";
 
+            [QValueDefinition(PropertyName.OilExportWeight, "Oil export weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string OilExportWeight = "OilExportWeight";
 
+            [QValueDefinition(PropertyName.GasProcessingWeight, "Gas processing weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string GasProcessingWeight = "GasProcessingWeight";
 
+            [QValueDefinition(PropertyName.GasCompressionWeight, "Gas compression (export / flash) weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string GasCompressionWeight = "GasCompressionWeight";
 
+            [QValueDefinition(PropertyName.GasCompressionInjLiftWeight, "Gas compression (injection / flash) weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string GasCompressionInjLiftWeight = "GasCompressionInjLiftWeight";
 
+            [QValueDefinition(PropertyName.Co2ProcessingWeight, "CO2 processing weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string Co2ProcessingWeight = "Co2ProcessingWeight";
 
+            [QValueDefinition(PropertyName.WaterInjectionWeight, "Water injection weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string WaterInjectionWeight = "WaterInjectionWeight";
 
+            [QValueDefinition(PropertyName.CommsControlWeight, "Control and communications weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string CommsControlWeight = "CommsControlWeight";
 
+            [QValueDefinition(PropertyName.DrillingWeight, "Drilling facilities weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string DrillingWeight = "DrillingWeight";
 
+            [QValueDefinition(PropertyName.QuartersWeight, "Quarters and helideck weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string QuartersWeight = "QuartersWeight";
 
+            [QValueDefinition(PropertyName.AuxiliarySolarWeights, "Auxiliary solar weights", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string AuxiliarySolarWeights = "AuxiliarySolarWeights";
 
+            [QValueDefinition(PropertyName.BlastWallWeight, "Blast wall weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string BlastWallWeight = "BlastWallWeight";
 
+            [QValueDefinition(PropertyName.UtilitiesWeight, "Process utilities weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string UtilitiesWeight = "UtilitiesWeight";
 
+            [QValueDefinition(PropertyName.FlareWeight, "Flare structure weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string FlareWeight = "FlareWeight";
 
+            [QValueDefinition(PropertyName.PowerWeight, "Power weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string PowerWeight = "PowerWeight";
 
+            [QValueDefinition(PropertyName.FacilitiesForSubseaWeight, "Facilities for subsea weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string FacilitiesForSubseaWeight = "FacilitiesForSubseaWeight";
 
+            [QValueDefinition(PropertyName.ElectricalBuildingsWeight, "Electrical buildings weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string ElectricalBuildingsWeight = "ElectricalBuildingsWeight";
 
+            [QValueDefinition(PropertyName.MatSteelWeight, "Materials steel weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string MatSteelWeight = "MatSteelWeight";
 
+            [QValueDefinition(PropertyName.MatPipingWeight, "Materials piping weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string MatPipingWeight = "MatPipingWeight";
 
+            [QValueDefinition(PropertyName.MatElecWeight, "Materials electricals weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string MatElecWeight = "MatElecWeight";
 
+            [QValueDefinition(PropertyName.MatInstrumentWeight, "Materials instruments weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string MatInstrumentWeight = "MatInstrumentWeight";
 
+            [QValueDefinition(PropertyName.MatOthersWeight, "Materials others weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string MatOthersWeight = "MatOthersWeight";            
 
+            [QValueDefinition(PropertyName.TotalWeight, "Total weight", QValueType.Real, QUnitCategoryID.MassLarge)]
             [TopsidesDecommWeightValidatorAttribute]
             public const string TotalWeight = "TotalWeight";
         }
