@@ -1105,9 +1105,9 @@ INSERT INTO CostData VALUES
 (101154, 'TopsideCostSettings.CostExtraMobDemobDSV', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraMobDemobDSV', 0, -1, 0, NULL, NULL, NULL),
 (101155, 'TopsideCostSettings.CostExtraMobDemobSV', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraMobDemobSV', 0, -1, 0, NULL, NULL, NULL),
 (101156, 'TopsideCostSettings.CostExtraMobDemobTanker', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraMobDemobTanker', 0, -1, 0, NULL, NULL, NULL),
-(101157, 'TopsideCostSettings.CostCraneVessel', NULL, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostCraneVessel', 0, -1, 0, NULL, NULL, NULL),
+(101157, 'TopsideCostSettings.CostCraneVessel', NULL, 0, 0, 'CostCraneVessel', 0, 0, 0, 'TopsideCostSettings.CostCraneVessel', 0, -1, 0, NULL, NULL, NULL),
 (101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostCraneDayRate', 0, -1, 0, NULL, NULL, NULL),
-(101159, 'TopsideCostSettings.CostTransportVessel', NULL, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostTransportVessel', 0, -1, 0, NULL, NULL, NULL),
+(101159, 'TopsideCostSettings.CostTransportVessel', NULL, 0, 0, 'CostTransportVessel', 0, 0, 0, 'TopsideCostSettings.CostTransportVessel', 0, -1, 0, NULL, NULL, NULL),
 (101160, 'TopsideCostSettings.CostTransportDayRate', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostTransportDayRate', 0, -1, 0, NULL, NULL, NULL),
 (101161, 'TopsideCostSettings.CostExtraLandDumpPerUnit', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraLandDumpPerUnit', 0, -1, 0, NULL, NULL, NULL),
 (101162, 'TopsideCostSettings.CostExtraWasteDisposal', 1, 24000, 6030, NULL, 0, 0, 0, 'TopsideCostSettings.CostExtraWasteDisposal', 0, -1, 0, NULL, NULL, NULL),
@@ -1320,6 +1320,15 @@ CREATE TABLE Capital_Equipment_Report (LookUpRowID INT, [E_Multi_phase_meter_is_
 INSERT INTO Capital_Equipment_Report VALUES
 (1, 1, 0, NULL, NULL, NULL),
 (2, 1, 0, NULL, NULL, NULL);
+CREATE TABLE CostCraneVesselMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO CostCraneVesselMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(101157, 'CostCraneVessel', 'CostCraneVessel', 13000, 4010, 3, 0, 'CostCraneVessel', 0, -1, -1),
+(101158, 'CostCraneDayRate', 'CostCraneDayRate', 24000, 6030, 3, 0, 'CostCraneDayRate', 0, -1, -1);
+CREATE TABLE CostCraneVessel (LookUpRowID INT, [CostCraneVessel] DOUBLE, [CostCraneDayRate] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO CostCraneVessel VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE CostDatabaseLookupTableHippsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO CostDatabaseLookupTableHippsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1377,8 +1386,8 @@ INSERT INTO CostLngTank36NiMeta VALUES
 (100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
-(10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0, 'maxTotalVolume_10001201_Unitless', 0, -1, -1);
-CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(10001231, 'Column10001231', 'Column10001231', 9000, 16000, 3, 0, 'Column10001231', 0, -1, -1);
+CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [Column10001231] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostLngTank36Ni VALUES
 (1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
@@ -1394,8 +1403,8 @@ INSERT INTO CostLngTank3GMembranePrestressedMeta VALUES
 (100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
-(10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0, 'maxTotalVolume_10001201_Unitless', 0, -1, -1);
-CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(10001231, 'Column10001231', 'Column10001231', 9000, 16000, 3, 0, 'Column10001231', 0, -1, -1);
+CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [Column10001231] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostLngTank3GMembranePrestressed VALUES
 (1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
@@ -1411,8 +1420,8 @@ INSERT INTO CostLngTank3GMembraneSelfSupportingMeta VALUES
 (100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
-(10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0, 'maxTotalVolume_10001201_Unitless', 0, -1, -1);
-CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(10001231, 'Column10001231', 'Column10001231', 9000, 16000, 3, 0, 'Column10001231', 0, -1, -1);
+CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [Column10001231] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostLngTank3GMembraneSelfSupporting VALUES
 (1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
@@ -1428,11 +1437,20 @@ INSERT INTO CostLngTank9NiMeta VALUES
 (100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
 (100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
-(10001231, 'maxTotalVolume_10001201_Unitless', 'maxTotalVolume_10001201_Unitless', 0, 0, 3, 0, 'maxTotalVolume_10001201_Unitless', 0, -1, -1);
-CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [maxTotalVolume_10001201_Unitless] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(10001231, 'Column10001231', 'Column10001231', 9000, 16000, 3, 0, 'Column10001231', 0, -1, -1);
+CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [Column10001231] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostLngTank9Ni VALUES
 (1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE CostTransportVesselMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO CostTransportVesselMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(101159, 'CostTransportVessel', 'CostTransportVessel', 13000, 4010, 3, 0, 'CostTransportVessel', 0, -1, -1),
+(101160, 'CostTransportDayRate', 'CostTransportDayRate', 24000, 6030, 3, 0, 'CostTransportDayRate', 0, -1, -1);
+CREATE TABLE CostTransportVessel (LookUpRowID INT, [CostTransportVessel] DOUBLE, [CostTransportDayRate] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO CostTransportVessel VALUES
+(1, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE Cost_pivCost_pipRiserDiameterMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO Cost_pivCost_pipRiserDiameterMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

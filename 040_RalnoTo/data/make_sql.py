@@ -141,7 +141,8 @@ def col(a):
     return None
 def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a variable of the file holds
     if re.match(r'^\d{4,}$',a): return [('DataItem','Column%s' % a,int(a))]  # a column given by its number
-    c=col(a) or (('DataItem',a.split('.')[-1],extra[a]) if a in extra else None)  # or a data item's number standing for a column
+    x=re.sub(r'^\(int\)\s*','',a)
+    c=col(a) or (('DataItem',x.split('.')[-1],extra[x]) if x in extra else None)  # or a data item's number standing for a column (cast to int or not)
     mask=re.match(r'^\(int\)\s*\(([\w\.\s|]+)\)$',a)  # members or-ed together (A | B): the member of the enum holding that id
     if not c and mask and all(col(x.strip()) for x in mask.group(1).split('|')):
         ms=[col(x.strip()) for x in mask.group(1).split('|')]; i=functools.reduce(lambda u,v:u|v,[x[2] for x in ms])
@@ -213,6 +214,9 @@ def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch c
     c=re.match(r'^\w+$',a) and re.findall(r'\bcase\s*\(?\s*"(\w+)"\s*\)?\s*:',s[:pos])
     m=c and re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],s)
     return catdef.get(m.group(1)) if m else None
+def in_case_unit(a,s,pos):  # a table's return column read in the unit of the cost line a case of its own method names
+    hd=heads(s,pos)
+    return case_unit(a,s,pos) if hd and re.search(r'\bcase\s*\(?\s*"',s[hd[-1].start():pos]) else None
 def heads(s,pos):  # the method headers before pos (the last one holds pos)
     return [h for h in re.finditer(r'\b(\w+)\s*(?:<[^<>()]*>)?\s*\(([^()]*)\)\s*(?:where [^{]*)?(?:\{|=>)',s[:pos]) if h.group(1) not in ('if','for','foreach','while','switch','using','catch','lock')]
 def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped lookup itself
@@ -250,7 +254,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         mc=(cols_of(a[2],s) or [None])[0] if len(a)>2 else None
         rest=a[3:]
         su=None; ru=None
-        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s)
+        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s) or in_case_unit(rest[2],s,m.start() if pos is None else pos)
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
