@@ -247,12 +247,12 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The sign is flipped so the cooling duty is reported as a positive value. This
             // assumes the stored cooler duty is negative.
-            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "CoolerDuty", QUnitID.Heat_duty_Kilowatts); }
+            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "CoolerDuty", QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public double CrudeDutyHeating_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "HeaterDuty", QUnitID.Heat_duty_Kilowatts); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "HeaterDuty", QUnitID.Mechanical_power_Kilowatts); }
         }
 
         public double GasProcessingHeatingMediumDuty_MW
@@ -359,7 +359,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "StabiliserDuty", QUnitID.Heat_duty_Kilowatts);
+                return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "StabiliserDuty", QUnitID.Mechanical_power_Kilowatts);
             }
         }
 

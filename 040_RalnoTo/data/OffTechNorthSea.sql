@@ -3396,8 +3396,8 @@ INSERT INTO tblUtilitiesChemicalInjectionMeta VALUES
 (100646, 'ChemicalUnitCostId', 'ChemicalUnitCostId', 0, 0, 3, 0, 'ChemicalUnitCostId', 0, -1, -1);
 CREATE TABLE tblUtilitiesChemicalInjection (LookUpRowID INT, [Chemical_System_ID] DOUBLE, [Chemical_System_Name] TEXT, [DosageRateLow_ppm] DOUBLE, [DosageRateMed_ppm] DOUBLE, [DosageRateHigh_ppm] DOUBLE, [ChemicalDBID] DOUBLE, [PumpsPerTank] DOUBLE, [AppliesToStream] DOUBLE, [ChemicalUnitCostId] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblUtilitiesChemicalInjection VALUES
-(1, 0, 'row1', 1, 1, 1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 'row2', 1, 1, 1, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 'row1', 1, 1, 1, 0, 1, 101, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 'row2', 1, 1, 1, 1000000, 1, 101, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblUtilitiesCoolingMediumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblUtilitiesCoolingMediumMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -444,7 +444,7 @@ INSERT INTO CostData VALUES
 (780, 'FabricationData_Mhr', 1, 31000, 13010, NULL, 0, 0, 0, 'FabricationData_Mhr', 0, -1, 0, NULL, NULL, NULL),
 (783, 'FingerMaxLength', 1, 0, 0, NULL, 0, 0, 0, 'FingerMaxLength', 0, -1, 0, NULL, NULL, NULL),
 (797, 'FlareWeights', NULL, 0, 0, 'TabTXFlareWeights', 0, 0, 0, 'FlareWeights', 0, -1, 0, NULL, NULL, NULL),
-(798, 'Flare_Factor_UFlare', NULL, 13000, 4010, 'tblUtilitiesFlareSystem', 0, 0, 0, 'Flare_Factor_UFlare', 0, -1, 0, NULL, NULL, NULL),
+(798, 'Flare_Factor_UFlare', 1, 13000, 4010, NULL, 0, 0, 0, 'Flare_Factor_UFlare', 0, -1, 0, NULL, NULL, NULL),
 (799, 'FloaterHUCRateNotOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'FloaterHUCRateNotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (800, 'FloaterHUCRateOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'FloaterHUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
 (807, 'FlwStr', 1, 0, 0, NULL, 0, 0, 0, 'FlwStr', 0, -1, 0, NULL, NULL, NULL),
@@ -1402,6 +1402,20 @@ UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 607;
 UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE CostData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'PrimarySteelFabMhPerTon';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PrimarySteelFabMhRate';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'SecondarySteelFabMhPerTon';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'SecondarySteelFabMhRate';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'EquipmentFabMhPerTon';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'EquipmentFabMhRate';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'PipingFabMhPerTon';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PipingFabMhRate';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'ElectricalFabMhPerTon';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'ElectricalFabMhRate';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'InstrumentsFabMhPerTon';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'InstrumentsFabMhRate';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'OthersFabMhPerTon';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'OthersFabMhRate';
 UPDATE CostData SET CostCentreID = 202;
 ALTER TABLE CostData ADD COLUMN VersionIn INT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN VersionOut INT DEFAULT 0;

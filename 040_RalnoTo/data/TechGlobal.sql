@@ -25,7 +25,7 @@ INSERT INTO TechnicalData VALUES
 (195, 'CardUserDefineInsuranceCostPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineInsuranceCostPercent_DefaultTypes', 0, -1, 0, NULL, NULL, NULL),
 (196, 'CardUserDefineMaterialCostFreightPercent', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineMaterialCostFreightPercent', 0, -1, 0, NULL, NULL, NULL),
 (197, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineMaterialCostFreightPercent_DefaultTypes', 0, -1, 0, NULL, NULL, NULL),
-(205, 'ChemicalDosageTopsideOther', NULL, 38000, 21000, 'tblUtilitiesChemicalInjection', 0, 0, 0, 'ChemicalDosageTopsideOther', 0, -1, 0, NULL, NULL, NULL),
+(205, 'ChemicalDosageTopsideOther', 1, 38000, 21000, NULL, 0, 0, 0, 'ChemicalDosageTopsideOther', 0, -1, 0, NULL, NULL, NULL),
 (208, 'ChemicalInjection_Percent', 1, 0, 0, NULL, 0, 0, 0, 'ChemicalInjection_Percent', 0, -1, 0, NULL, NULL, NULL),
 (209, 'ChemicalInjection_StorageTables', NULL, 0, 0, 'TabTFSafety', 0, 0, 0, 'ChemicalInjection_StorageTables', 0, -1, 0, NULL, NULL, NULL),
 (214, 'ClosedDrains_AtmosphericStoragePercent', 1, 0, 0, NULL, 0, 0, 0, 'ClosedDrains_AtmosphericStoragePercent', 0, -1, 0, NULL, NULL, NULL),

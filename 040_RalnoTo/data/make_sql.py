@@ -166,6 +166,8 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
  (10,33,80,34,10,33,'DPD'),(33,33,34,34,33,33,'UNI'),(22,33,22,34,56,33,'TRI'),(33,33,34,34,33,33,'CBD')]}
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres')}
+# the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
+VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment','Piping','Electrical','Instruments','Others') for f,u in (('FabMhPerTon','Man_time_per_mass_Man_hours_per_tonne'),('FabMhRate','Man_time_Man_hours'))})
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):
@@ -231,6 +233,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
         e['kind']='table'
+        e.setdefault('tdbs',set()).update(dbs_of(m.group(1)) | (dbs_of(r.group(1)) if r else set()))  # the databases it is a table in (read by number as a value in another: a value there)
         cols=[(i,c) for i,x in enumerate(a[1:],1) for c in cols_of(x,s)]
         if not cols and sc and e.get('table') and len(a)>=6:  # a wrapper's caller: the units it reads the wrapper's own match and return columns in
             for x,u in ((a[2],unit(a[3])),(a[4],unit(a[5]))):
@@ -258,6 +261,9 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su)
+        ce=s and re.search(r'\((\w+)\)\s*$',s[:m.start()]) if pos is None else None  # a return column cast to an enum ((E)reader.GetItemFromTable(...)) holds that enum's first member
+        ev=ce and next((re.findall(r'\b\w+\s*=\s*(\d+)',d.group(1))[:1] for x in srcs.values() for d in [re.search(r'\benum %s\s*\{([^}]*)\}' % ce.group(1),x)] if d),None)
+        if ev: [t.setdefault('vals',{}).__setitem__(c[2],int(ev[0])) for c in rc]
         for c in rc: setcol(c,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
         if not rc and mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
             for cn,cid in enums[mc[0]].items():
@@ -428,8 +434,9 @@ def main_table(tn,db,currency):
         if db not in e['dbs'] or di[n] in done: continue
         done.add(di[n])
         c,u=e['unit'] or (0,0)
-        val='NULL' if e['kind']=='table' else '0' if e['kind']=='bool' else '1'
-        rows.append('(%d, %s, %s, %d, %d, %s, 0, 0, 0, %s, 0, -1, 0, NULL, NULL, NULL)' % (di[n],q(n),val,c,u,q(e.get('table')),q(n)))
+        tb=e['kind']=='table' and db in e.get('tdbs',ALL)
+        val='NULL' if tb else '0' if e['kind']=='bool' else '1'
+        rows.append('(%d, %s, %s, %d, %d, %s, 0, 0, 0, %s, 0, -1, 0, NULL, NULL, NULL)' % (di[n],q(n),val,c,u,q(e.get('table') if tb else None),q(n)))
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
     out+=['UPDATE %s SET UnitTypeID = 0, UnitID = 0 WHERE DataID = %d;' % (tn,di[n]) for n,e in sorted(items.items()) if db in e.get('byname',())]
     out+=['UPDATE %s SET DataValue = %s, UnitTypeID = %d, UnitID = %d WHERE enumName = %s;' % ((tn,v)+unit('QUnitID.'+u)+(q(n),)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
@@ -437,14 +444,14 @@ def main_table(tn,db,currency):
     # every item stands in the equipment centre (CostCentresOffshore 3, CostCentresOnshore 202)
     if currency: out+=['UPDATE %s SET CostCentreID = %d;' % (tn,3 if db=='offcost' else 202)]+['ALTER TABLE %s ADD COLUMN %s;' % (tn,c) for c in ('DataTextReminder TEXT','ComponentCentreID INT DEFAULT 0','UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME','DataTypeID INT DEFAULT 0','VersionIn INT DEFAULT 0','VersionOut INT DEFAULT 0','OriginalValue DOUBLE','UserEditComment TEXT','ShowToUser BIT DEFAULT -1','AllowZero BIT DEFAULT -1','AllowNull BIT DEFAULT 0','WorldwideSourcing BIT DEFAULT 0') if ' %s ' % c.split()[0] not in out[0]]
     for tname,t in sorted(tables.items()):
-        if db not in items[t['item']]['dbs'] or not t['cols']: continue
+        if db not in items[t['item']]['dbs'] or db not in items[t['item']].get('tdbs',ALL) or not t['cols']: continue
         cols=sorted(t['cols'].items()); seen=collections.Counter(cn.lower() for cid,(cn,typ,u) in cols)
         cols=[(cid,(cn if seen[cn.lower()]==1 else '%s_%d' % (cn,cid),typ,u)) for cid,(cn,typ,u) in cols]  # one name per column (names ignore case)
         # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000)
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
         out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, 3, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
-        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else '1'
+        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else str(t.get('vals',{}).get(cid,1))
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
         for row in () if rows else (1,2):
             vals=[]
