@@ -1216,7 +1216,7 @@ namespace RalnoTo.Questor.QuestorShared
 
     void IContainerComponent.RemoveInvalidSubComponentProxies()
     {
-      throw new NotSupportedException();
+      RemoveInvalidSubComponentProxies(typeof(SubComponents));
     }
     #endregion
 

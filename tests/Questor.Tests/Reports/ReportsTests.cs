@@ -8,6 +8,7 @@ using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Component.CustomEquipment;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Presentation;
@@ -168,6 +169,56 @@ namespace Questor.Tests.Reports
             finally
             {
                 File.Delete(entry);
+            }
+        }
+
+        // A topside on a jacket, costed at _before, then given a custom equipment item of 50 te as
+        // the custom equipment manager's Add and its quantity box do.
+        private double _before;
+
+        private Topside TopsideWithCustomEquipment()
+        {
+            QFieldDevComponent jacket = Place(ComponentType.JACKET);
+            var topside = (Topside)Place(ComponentType.TOPSIDES);
+            _project.CreateLink(topside, jacket);
+            _before = (double)((IQCostEngine)topside).RootCostValue.CostValue;
+            var item = ((CustomEquipmentContainer)topside.GetSubComponent(Topside.TopsidesSubComponent.CustomEquipmentContainer)).AddItem();
+            item.Quantity.IsLocked = true;
+            item.Quantity.ForceParse(50.0, QUnitID.Mass_Tonnes);
+            topside.ApplyChanges();
+            return topside;
+        }
+
+        [Fact]
+        public void TheEquipmentListShowsATopsidesCustomEquipment()
+        {
+            // mnuReportsEquipmentList_Click, behind SummaryReport's printer check.
+            Topside topside = TopsideWithCustomEquipment();
+            var section = new EquipmentListReportSection(topside);
+            section.BeginSection();
+            Assert.True(Holds(((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet, 50));
+            // The item's weight is costed in the topside.
+            Assert.True((double)((IQCostEngine)topside).RootCostValue.CostValue > _before);
+        }
+
+        [Fact]
+        public void ATopsidesCustomEquipmentIsKeptOnSaveAndOpen()
+        {
+            DomainManager dm = DomainManager.Instance();
+            string dir = AppDomain.CurrentDomain.BaseDirectory, file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".qpr");
+            dm.ResetDatabases();
+            dm.SetOffshoreCostDatabase(Path.Combine(dir, "CostData", "OffCostNorthSea.qfc"));
+            dm.SetOffshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OffTechNorthSea.qft"));
+            string alias = TopsideWithCustomEquipment().Alias;
+            try
+            {
+                dm.SaveProject(_project, null, null, null, file, string.Empty, out _);
+                var topside = (Topside)dm.OpenProjectAsTool(file).Components.Cast<QFieldDevComponent>().Single(c => c.Alias == alias);
+                Assert.Equal(50.0, ((CustomEquipmentContainer)topside.GetSubComponent(Topside.TopsidesSubComponent.CustomEquipmentContainer)).Single().Quantity.ToDouble(QUnitID.Mass_Tonnes));
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }

@@ -853,7 +853,7 @@ namespace RalnoTo.Questor.Domain
 		private static QFieldDevSubProject RebuildSubProject(QFieldDevSubProject stored, Func<QfdcPersisterProxy, QFieldDevComponent> rebuild)
 		{
 			List<QfdcPersisterProxy> proxies = stored.PersisterComponentValueList;
-			QFieldDevSubProject subProject = new QFieldDevSubProject(stored.Name);
+			QFieldDevSubProject subProject = (QFieldDevSubProject)Activator.CreateInstance(stored.GetType(), stored.Name);  // of the stored kind (a custom equipment container's is linear ordered)
 			Dictionary<string, QFieldDevComponent> byId = new Dictionary<string, QFieldDevComponent>();
 			foreach (QfdcPersisterProxy proxy in proxies)
 			{
