@@ -1615,7 +1615,7 @@ INSERT INTO FaultTolerantTurbineMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (102403, 'ID', 'ID', 0, 0, 3, 0, 'ID', 0, -1, -1),
 (102404, 'Name', 'Name', 0, 0, 3, 0, 'Name', 0, -1, -1),
-(102405, 'Power', 'Power', 15000, 7020, 3, 0, 'Power', 0, -1, -1),
+(102405, 'Power', 'Power', 15000, 7020, 2, 0, 'Power', 0, -1, -1),
 (102427, 'GeneratorSetArea', 'GeneratorSetArea', 6000, 2000, 3, 0, 'GeneratorSetArea', 0, -1, -1),
 (102428, 'GeneratorSetCost', 'GeneratorSetCost', 0, 0, 3, 0, 'GeneratorSetCost', 0, -1, -1),
 (102429, 'GeneratorSetWeight', 'GeneratorSetWeight', 13000, 4010, 3, 0, 'GeneratorSetWeight', 0, -1, -1);
@@ -1628,7 +1628,7 @@ INSERT INTO FaultTolerantTurbineMechanicalDriveMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (102415, 'ID', 'ID', 0, 0, 3, 0, 'ID', 0, -1, -1),
 (102416, 'Name', 'Name', 0, 0, 3, 0, 'Name', 0, -1, -1),
-(102417, 'Power', 'Power', 15000, 7020, 3, 0, 'Power', 0, -1, -1),
+(102417, 'Power', 'Power', 15000, 7020, 2, 0, 'Power', 0, -1, -1),
 (102418, 'TurbineArea', 'TurbineArea', 6000, 2000, 3, 0, 'TurbineArea', 0, -1, -1),
 (102419, 'TurbineCost', 'TurbineCost', 0, 0, 3, 0, 'TurbineCost', 0, -1, -1),
 (102420, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0, 'TurbineWeight', 0, -1, -1),
@@ -1974,7 +1974,7 @@ INSERT INTO TurbineGeneratorDriveMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (102400, 'ID', 'ID', 0, 0, 3, 0, 'ID', 0, -1, -1),
 (102401, 'Name', 'Name', 0, 0, 3, 0, 'Name', 0, -1, -1),
-(102402, 'Power', 'Power', 15000, 7020, 3, 0, 'Power', 0, -1, -1),
+(102402, 'Power', 'Power', 15000, 7020, 2, 0, 'Power', 0, -1, -1),
 (102424, 'GeneratorSetArea', 'GeneratorSetArea', 6000, 2000, 3, 0, 'GeneratorSetArea', 0, -1, -1),
 (102425, 'GeneratorSetCost', 'GeneratorSetCost', 0, 0, 3, 0, 'GeneratorSetCost', 0, -1, -1),
 (102426, 'GeneratorSetWeight', 'GeneratorSetWeight', 13000, 4010, 3, 0, 'GeneratorSetWeight', 0, -1, -1);
@@ -1987,7 +1987,7 @@ INSERT INTO TurbineMechanicalDriveMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (102406, 'ID', 'ID', 0, 0, 3, 0, 'ID', 0, -1, -1),
 (102407, 'Name', 'Name', 0, 0, 3, 0, 'Name', 0, -1, -1),
-(102408, 'Power', 'Power', 15000, 7020, 3, 0, 'Power', 0, -1, -1),
+(102408, 'Power', 'Power', 15000, 7020, 2, 0, 'Power', 0, -1, -1),
 (102409, 'TurbineArea', 'TurbineArea', 6000, 2000, 3, 0, 'TurbineArea', 0, -1, -1),
 (102410, 'TurbineCost', 'TurbineCost', 0, 0, 3, 0, 'TurbineCost', 0, -1, -1),
 (102411, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0, 'TurbineWeight', 0, -1, -1),
@@ -2364,7 +2364,7 @@ CREATE TABLE tblTXMicroturbinesMeta (EnumValue INT, enumName TEXT, ColumnName TE
 INSERT INTO tblTXMicroturbinesMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100560, 'Equipment_Description', 'Equipment_Description', 0, 0, 3, 0, 'Equipment_Description', 0, -1, -1),
-(100561, 'Power__MW', 'Power__MW', 15000, 7020, 3, 0, 'Power__MW', 0, -1, -1),
+(100561, 'Power__MW', 'Power__MW', 15000, 7020, 2, 0, 'Power__MW', 0, -1, -1),
 (100562, 'EquipmentID', 'EquipmentID', 0, 0, 3, 0, 'EquipmentID', 0, -1, -1),
 (100563, 'MandatoryWeight__te', 'MandatoryWeight__te', 13000, 4010, 3, 0, 'MandatoryWeight__te', 0, -1, -1),
 (100564, 'Mandatory_USD_1999', 'Mandatory_USD_1999', 0, 0, 3, 0, 'Mandatory_USD_1999', 0, -1, -1);

@@ -3390,7 +3390,7 @@ INSERT INTO tblUtilitiesChemicalInjectionMeta VALUES
 (100640, 'DosageRateLow_ppm', 'DosageRateLow_ppm', 103000, 71000, 3, 0, 'DosageRateLow_ppm', 0, -1, -1),
 (100641, 'DosageRateMed_ppm', 'DosageRateMed_ppm', 103000, 71000, 3, 0, 'DosageRateMed_ppm', 0, -1, -1),
 (100642, 'DosageRateHigh_ppm', 'DosageRateHigh_ppm', 103000, 71000, 3, 0, 'DosageRateHigh_ppm', 0, -1, -1),
-(100643, 'ChemicalDBID', 'ChemicalDBID', 0, 0, 3, 0, 'ChemicalDBID', 0, -1, -1),
+(100643, 'ChemicalDBID', 'ChemicalDBID', 0, 0, 2, 0, 'ChemicalDBID', 0, -1, -1),
 (100644, 'PumpsPerTank', 'PumpsPerTank', 0, 0, 3, 0, 'PumpsPerTank', 0, -1, -1),
 (100645, 'AppliesToStream', 'AppliesToStream', 0, 0, 3, 0, 'AppliesToStream', 0, -1, -1),
 (100646, 'ChemicalUnitCostId', 'ChemicalUnitCostId', 0, 0, 3, 0, 'ChemicalUnitCostId', 0, -1, -1);

@@ -1026,7 +1026,7 @@ INSERT INTO DataGroupMeta VALUES
 (1413, 'PeriodThreeTime', 'PeriodThreeTime', 0, 0, 3, 0, 'PeriodThreeTime', 0, -1, -1),
 (1414, 'PeriodTwoCost', 'PeriodTwoCost', 0, 0, 3, 0, 'PeriodTwoCost', 0, -1, -1),
 (1415, 'PeriodTwoTime', 'PeriodTwoTime', 0, 0, 3, 0, 'PeriodTwoTime', 0, -1, -1),
-(101238, 'ProjectCostDefinitionGroup', 'ProjectCostDefinitionGroup', 0, 0, 3, 0, 'ProjectCostDefinitionGroup', 0, -1, -1);
+(101238, 'ProjectCostDefinitionGroup', 'ProjectCostDefinitionGroup', 0, 0, 2, 0, 'ProjectCostDefinitionGroup', 0, -1, -1);
 CREATE TABLE DataGroup (LookUpRowID INT, [PeriodOneCost] DOUBLE, [PeriodOneTime] DOUBLE, [PeriodThreeCost] DOUBLE, [PeriodThreeTime] DOUBLE, [PeriodTwoCost] DOUBLE, [PeriodTwoTime] DOUBLE, [ProjectCostDefinitionGroup] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataGroup VALUES
 (1, 10, 33, 80, 34, 10, 33, 'DPD', 0, NULL, NULL, NULL),
@@ -1692,7 +1692,7 @@ INSERT INTO PumpCentrifugal2 VALUES
 CREATE TABLE QMA_OE_MOORINGMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO QMA_OE_MOORINGMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(109012, 'MOORING_TYPE', 'MOORING_TYPE', 0, 0, 3, 0, 'MOORING_TYPE', 0, -1, -1),
+(109012, 'MOORING_TYPE', 'MOORING_TYPE', 0, 0, 2, 0, 'MOORING_TYPE', 0, -1, -1),
 (109013, 'NUM_OF_LINES', 'NUM_OF_LINES', 0, 0, 3, 0, 'NUM_OF_LINES', 0, -1, -1),
 (109014, 'CHAIN_LENGTH', 'CHAIN_LENGTH', 1000, 1020, 3, 0, 'CHAIN_LENGTH', 0, -1, -1),
 (109015, 'WIRE_LENGTH', 'WIRE_LENGTH', 1000, 1020, 3, 0, 'WIRE_LENGTH', 0, -1, -1),
@@ -1824,7 +1824,7 @@ INSERT INTO TabElectroCoalescersMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (300401, 'InternalDiam', 'InternalDiam', 1000, 1020, 3, 0, 'InternalDiam', 0, -1, -1),
 (300402, 'VesselHeight', 'VesselHeight', 1000, 1020, 3, 0, 'VesselHeight', 0, -1, -1),
-(300403, 'OilTreatArea', 'OilTreatArea', 6000, 2000, 3, 0, 'OilTreatArea', 0, -1, -1),
+(300403, 'OilTreatArea', 'OilTreatArea', 6000, 2000, 2, 0, 'OilTreatArea', 0, -1, -1),
 (300404, 'Duty', 'Duty', 70000, 47010, 3, 0, 'Duty', 0, -1, -1),
 (300405, 'NoOfTransformers', 'NoOfTransformers', 0, 0, 3, 0, 'NoOfTransformers', 0, -1, -1);
 CREATE TABLE TabElectroCoalescers (LookUpRowID INT, [InternalDiam] DOUBLE, [VesselHeight] DOUBLE, [OilTreatArea] DOUBLE, [Duty] DOUBLE, [NoOfTransformers] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
@@ -1844,7 +1844,7 @@ INSERT INTO TabHeaterTreaters VALUES
 CREATE TABLE TabMooringSizeTypeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabMooringSizeTypeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(5000000, 'TabVesselType', 'TabVesselType', 0, 0, 3, 0, 'TabVesselType', 0, -1, -1),
+(5000000, 'TabVesselType', 'TabVesselType', 0, 0, 2, 0, 'TabVesselType', 0, -1, -1),
 (5000100, 'TypeOne', 'TypeOne', 0, 0, 3, 0, 'TypeOne', 0, -1, -1),
 (5000200, 'TypeTwo', 'TypeTwo', 0, 0, 3, 0, 'TypeTwo', 0, -1, -1),
 (5000300, 'TypeThree', 'TypeThree', 0, 0, 3, 0, 'TypeThree', 0, -1, -1),
@@ -2124,7 +2124,7 @@ INSERT INTO TabWETestFacilitiesOilArea VALUES
 CREATE TABLE TsActivityFieldsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TsActivityFieldsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(101280, 'PROJECTSCHRULE', 'PROJECTSCHRULE', 0, 0, 3, 0, 'PROJECTSCHRULE', 0, -1, -1),
+(101280, 'PROJECTSCHRULE', 'PROJECTSCHRULE', 0, 0, 2, 0, 'PROJECTSCHRULE', 0, -1, -1),
 (101281, 'DISTFROMACTIVATION_ONECOST', 'DISTFROMACTIVATION_ONECOST', 0, 0, 3, 0, 'DISTFROMACTIVATION_ONECOST', 0, -1, -1),
 (101282, 'DISTFROMACTIVATION_TWOCOST', 'DISTFROMACTIVATION_TWOCOST', 0, 0, 3, 0, 'DISTFROMACTIVATION_TWOCOST', 0, -1, -1),
 (101283, 'DISTFROMACTIVATION_THREECOST', 'DISTFROMACTIVATION_THREECOST', 0, 0, 3, 0, 'DISTFROMACTIVATION_THREECOST', 0, -1, -1),
@@ -2637,7 +2637,7 @@ INSERT INTO tblSSScheduleTXFixed VALUES
 CREATE TABLE tblScheduleActivityCostDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblScheduleActivityCostDistributionMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(100670, 'Code', 'Code', 0, 0, 3, 0, 'Code', 0, -1, -1),
+(100670, 'Code', 'Code', 0, 0, 2, 0, 'Code', 0, -1, -1),
 (100671, 'Period1DownPayment', 'Period1DownPayment', 0, 0, 3, 0, 'Period1DownPayment', 0, -1, -1),
 (100672, 'Period2DownPayment', 'Period2DownPayment', 0, 0, 3, 0, 'Period2DownPayment', 0, -1, -1),
 (100673, 'Period3DownPayment', 'Period3DownPayment', 0, 0, 3, 0, 'Period3DownPayment', 0, -1, -1),
