@@ -143,7 +143,8 @@ def col(a):
     return None
 def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a variable of the file holds
     if re.match(r'^\d{4,}$',a): return [('DataItem','Column%s' % a,int(a))]  # a column given by its number
-    c=col(a) or (('DataItem',a.split('.')[-1],extra[a]) if a in extra else None)  # or a data item's number standing for a column
+    x=re.sub(r'^\(int\)\s*','',a)
+    c=col(a) or (('DataItem',x.split('.')[-1],extra[x]) if x in extra else None)  # or a data item's number standing for a column (cast to int or not)
     mask=re.match(r'^\(int\)\s*\(([\w\.\s|]+)\)$',a)  # members or-ed together (A | B): the member of the enum holding that id
     if not c and mask and all(col(x.strip()) for x in mask.group(1).split('|')):
         ms=[col(x.strip()) for x in mask.group(1).split('|')]; i=functools.reduce(lambda u,v:u|v,[x[2] for x in ms])
@@ -175,6 +176,8 @@ VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Tim
  'IntelligentDeviceTransitVesselDiameterMin':(2,'Length_Inches'),'IntelligentDeviceTransitVesselDiameterMax':(36,'Length_Inches')}
 # table values a plain 1 can't stand for (a cost a length that rounds to whole thousands): the value of every cell
 RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
+# the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
+VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment','Piping','Electrical','Instruments','Others') for f,u in (('FabMhPerTon','Man_time_per_mass_Man_hours_per_tonne'),('FabMhRate','Man_time_Man_hours'))})
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):
@@ -250,6 +253,9 @@ def branch_unit(ca,ua,c,s,pos):  # a column and its unit held in locals set toge
         u=next((u for x,u in us if br and x==br),None)
         if u: return unit('QUnitID.'+u)
     return None
+def in_case_unit(a,s,pos):  # a table's return column read in the unit of the cost line a case of its own method names
+    hd=heads(s,pos)
+    return case_unit(a,s,pos) if hd and re.search(r'\bcase\s*\(?\s*"',s[hd[-1].start():pos]) else None
 def heads(s,pos):  # the method headers before pos (the last one holds pos)
     return [h for h in re.finditer(r'\b(\w+)\s*(?:<[^<>()]*>)?\s*\(([^()]*)\)\s*(?:where [^{]*)?(?:\{|=>)',s[:pos]) if h.group(1) not in ('if','for','foreach','while','switch','using','catch','lock')]
 def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped lookup itself
@@ -264,6 +270,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
         e['kind']='table'
+        e.setdefault('tdbs',set()).update(dbs_of(m.group(1)) | (dbs_of(r.group(1)) if r else set()))  # the databases it is a table in (read by number as a value in another: a value there)
         cols=[(i,c) for i,x in enumerate(a[1:],1) for c in cols_of(x,s)]
         if not cols and sc and e.get('table') and len(a)>=6:  # a wrapper's caller: the units it reads the wrapper's own match and return columns in
             for x,u in ((a[2],unit(a[3])),(a[4],unit(a[5]))):
@@ -287,7 +294,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         mc=(cols_of(a[2],s) or [None])[0] if len(a)>2 else None
         rest=a[3:]
         su=None; ru=None
-        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s)
+        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s) or in_case_unit(rest[2],s,m.start() if pos is None else pos)
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
         ce=pos is None and re.search(r'\((\w+)\)\s*$',s[:m.start()])  # a value cast to an enum of the sources that has no member 1: its first member
@@ -513,8 +520,9 @@ def main_table(tn,db,currency):
         if db not in e['dbs'] or di[n] in done: continue
         done.add(di[n])
         c,u=e['unit'] or (0,0)
-        val='NULL' if e['kind']=='table' else '0' if e['kind']=='bool' else '1'
-        rows.append('(%d, %s, %s, %d, %d, %s, 0, 0, 0, %s, 0, -1, 0, NULL, NULL, NULL)' % (di[n],q(n),val,c,u,q(e.get('table')),q(n)))
+        tb=e['kind']=='table' and db in e.get('tdbs',ALL)
+        val='NULL' if tb else '0' if e['kind']=='bool' else '1'
+        rows.append('(%d, %s, %s, %d, %d, %s, 0, 0, 0, %s, 0, -1, 0, NULL, NULL, NULL)' % (di[n],q(n),val,c,u,q(e.get('table') if tb else None),q(n)))
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
     out+=['UPDATE %s SET UnitTypeID = 0, UnitID = 0 WHERE DataID = %d;' % (tn,di[n]) for n,e in sorted(items.items()) if db in e.get('byname',())]
     out+=['UPDATE %s SET DataValue = %s, UnitTypeID = %d, UnitID = %d WHERE enumName = %s;' % ((tn,v)+unit('QUnitID.'+u)+(q(n),)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
@@ -522,7 +530,7 @@ def main_table(tn,db,currency):
     # every item stands in the equipment centre (CostCentresOffshore 3, CostCentresOnshore 202)
     if currency: out+=['UPDATE %s SET CostCentreID = %d;' % (tn,3 if db=='offcost' else 202)]+['ALTER TABLE %s ADD COLUMN %s;' % (tn,c) for c in ('DataTextReminder TEXT','ComponentCentreID INT DEFAULT 0','UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME','DataTypeID INT DEFAULT 0','VersionIn INT DEFAULT 0','VersionOut INT DEFAULT 0','OriginalValue DOUBLE','UserEditComment TEXT','ShowToUser BIT DEFAULT -1','AllowZero BIT DEFAULT -1','AllowNull BIT DEFAULT 0','WorldwideSourcing BIT DEFAULT 0') if ' %s ' % c.split()[0] not in out[0]]
     for tname,t in sorted(tables.items()):
-        if db not in items[t['item']]['dbs'] or not t['cols']: continue
+        if db not in items[t['item']]['dbs'] or db not in items[t['item']].get('tdbs',ALL) or not t['cols']: continue
         cols=sorted(t['cols'].items()); seen=collections.Counter(cn.lower() for cid,(cn,typ,u) in cols)
         cols=[(cid,(cn if seen[cn.lower()]==1 else '%s_%d' % (cn,cid),typ,u)) for cid,(cn,typ,u) in cols]  # one name per column (names ignore case)
         # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000);
