@@ -79,7 +79,7 @@ namespace RalnoTo.Questor.Onshore
 				_qvalCorrosionAllowance = _Properties.CreateProperty("CorrosionAllowance", QValueType.Real, QUnitCategoryID.PipelineWalls);
                 _qvalWallThickness = _Properties.CreateProperty("WallThickness", QValueType.Real, QUnitCategoryID.PipelineWalls);
 				_qvalCladdingThickness = _Properties.CreateProperty("CladdingThickness", QValueType.Real, QUnitCategoryID.PipelineWalls);
-                _qvalLiquidDensity = _Properties.CreateProperty("API", QValueType.Real, QUnitCategoryID.Dimensionless);
+                _qvalLiquidDensity = _Properties.CreateProperty("API", QValueType.Real, QUnitCategoryID.DensityLiquid);
                 // The liquid density property holds an API gravity taken from the adapter for this
                 // product. Oil and oil-and-water share the oil API value.
                 _qvalLiquidDensity.Parse(GetLiquidDensity_API(_ProductExport._Adapter, Product), QUnitID.Liquid_density_Degrees_API);
@@ -114,7 +114,7 @@ namespace RalnoTo.Questor.Onshore
 				// whatever the product.
 				_Properties.CreateProperty("FlowType", fluidTypeList).Parse((int)FlowType.OilWatergasOther);
                 // Gas flow and water depth are fixed at 0 because these are onshore liquid lines.
-                _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(0, QUnitID.Gas_volume_flow_Cubic_metres_per_day);
+                _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow).Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(0, QUnitID.Length_Metres);
                 _Properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.PipelineDiameter);
                 _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthMedium);

@@ -181,9 +181,9 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          // All utility weights are read in pounds per hour, and each getter returns 0.0 when the
+          // All utility weights are read in tonnes, and each getter returns 0.0 when the
           // terminal has no utilities.
-          result = utilities.Properties["FuelGasWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["FuelGasWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -197,7 +197,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["FlareWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["FlareWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -211,7 +211,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -225,7 +225,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["OpenDrainsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["OpenDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -239,7 +239,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantAirWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["PlantAirWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -253,7 +253,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["InertGasWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["InertGasWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -267,7 +267,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantWaterWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["PlantWaterWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -281,7 +281,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantSteamWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["PlantSteamWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -295,7 +295,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["ChemicalsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["ChemicalsWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -309,7 +309,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["DieselFuelWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["DieselFuelWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }

@@ -122,7 +122,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["FuelGasWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["FuelGasWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["FlareWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["FlareWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -150,7 +150,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -164,7 +164,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["OpenDrainsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["OpenDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -178,7 +178,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantAirWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["PlantAirWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["InertGasWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["InertGasWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -206,7 +206,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantWaterWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["PlantWaterWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -220,7 +220,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["PlantSteamWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["PlantSteamWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -234,7 +234,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["ChemicalsWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["ChemicalsWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
@@ -248,7 +248,7 @@ namespace RalnoTo.Questor.Domain.Component
         IQTechnicalEngine utilities = this._Terminal.Utilities;
         if (utilities != null)
         {
-          result = utilities.Properties["DieselFuelWeight"].ToDouble(QUnitID.Mass_flow_Pounds_per_hour);
+          result = utilities.Properties["DieselFuelWeight"].ToDouble(QUnitID.Mass_Tonnes);
         }
         return result;
       }
