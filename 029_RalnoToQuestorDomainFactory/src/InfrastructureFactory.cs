@@ -145,7 +145,7 @@ namespace RalnoTo.Questor.Domain.Factory
 				Terminal tm = qfdc as Terminal;
 				if (tm != null)
 				{
-					QFieldDevSubComponent tmUtilities = tm.GetSubComponent(Terminal.TerminalSubComponent.Utilities);
+					QFieldDevSubComponent tmUtilities = tm.GetSubComponent(Terminal.TerminalSubComponent.PowerGeneration);
 
 					if (tmUtilities != null)
 					{

@@ -602,6 +602,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					{
 						_sections[section].ItemTitles.Add(qcv.Name);
 						_sections[section].ItemText.Add(qcv.DisplayName);
+						_sections[section].LineItemName.Add(qcv.Name);
 						QCostValue percentageOf;
 						switch (qcv.Type)
 						{
