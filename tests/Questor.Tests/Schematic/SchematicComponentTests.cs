@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
@@ -145,6 +146,39 @@ namespace Questor.Tests.Schematic
 
             Assert.True(without > 0.0);
             Assert.True((double)((IQCostEngine)facility).RootCostValue.ReturnQCostValue("MatSteelwork").Quantity > without, without.ToString());
+        }
+
+        [Theory]
+        [InlineData(ComponentType.ONSHOREDRILL, null)]
+        [InlineData(ComponentType.ONSHORETERMFAC, SpecificType.TerminalInland)]
+        [InlineData(ComponentType.ONSHORETERMFAC, SpecificType.TerminalCoastal)]
+        [InlineData(ComponentType.ONSHOREINFRA, null)]
+        [InlineData(ComponentType.ONSHOREUSER, null)]
+        [InlineData(ComponentType.ONSHORESOURCE, null)]
+        [InlineData(ComponentType.ONSHORESINK, null)]
+        [InlineData(ComponentType.LANDFALL, null)]
+        public void EachComponentOfTheOnshoreTabCalculates(ComponentType type, SpecificType? terminal)
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            // A procurement strategy as the new strategy dialog makes it: each onshore cost centre from the region, in dollars.
+            string region = "North America", strategy = Path.Combine(Path.GetTempPath(), "OnshoreTab" + System.Guid.NewGuid().ToString("N") + ".qns");
+            object data = new ContractingStrategyData();
+            foreach (var field in typeof(ContractingStrategyData).GetFields().Where(f => f.Name.EndsWith("_ON")))
+                field.SetValue(data, field.FieldType == typeof(double) ? (object)1.0 : field.Name.EndsWith("Abbr_ON") ? "USD" : region);
+            ContractingStrategy.CreateOnshore(JetDBReader.ProjectDefaults, strategy, (ContractingStrategyData)data, 1.0, region, "US Dollar", "USD");
+            JetDBReader.SetJetOnshoreCostDBReader(strategy);
+            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+            _project.FieldDevProfile.Properties["Region"].Parse(region);
+            // As schMain_AddNodeFinished: a terminal takes the location picked on the toolbar's menu.
+            var component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
+            if (component is Terminal placed) placed.SpecificType = terminal.Value;
+            component.CalculationOn();
+            _project.AddComponent(component);
+            component.ApplyChanges();
+            _project.CalculateAll();
+
+            Assert.Equal(CalculationState.CALCULATED, component.CalcState);
         }
     }
 }
