@@ -12,7 +12,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// facilities (read through <see cref="IInfrastructureAdapter"/>) size the sub-components,
     /// which read this component through their adapters.
     /// </summary>
-    public class Infrastructure : QFieldDevComponent, IQTechnicalEngine, IContainerComponent, IRecalculable, IOnshoreComponent
+    public class Infrastructure : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable, IOnshoreComponent
     {
         #region Enums and names
 
@@ -118,6 +118,9 @@ namespace RalnoTo.Questor.Domain.Component
             ResetQValues();
             subProject = new QFieldDevSubProject(DisplayName + ID + "SubProject");
             subProject.SubProjectCalculated += ((IContainerComponent)this).SubProjectCalculatedHandler;
+            // The cost sheet shows the total; no cost lines of the sub-components came with the sources.
+            _qcvalRoot = new QCostValue();
+            _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
         }
 
         private void ResetQValues()
@@ -244,6 +247,22 @@ namespace RalnoTo.Questor.Domain.Component
             get { return _qPropTE; }
             set { _qPropTE = value; }
         }
+
+        #endregion
+
+        #region IQCostEngine Members
+
+        void IQCostEngine.Calculate()
+        {
+        }
+
+        QCostValue IQCostEngine.RootCostValue
+        {
+            get { return _qcvalRoot; }
+            set { _qcvalRoot = value; }
+        }
+
+        IDictionary<SummaryCostType, CostSummaryInfo> IQCostEngine.CapexCostSummary => OnCapexCostSummary();
 
         #endregion
 
