@@ -40,6 +40,14 @@ namespace Questor.Tests.Schematic
             return component;
         }
 
+        /// <summary>The project made onshore: the North America technical data and the given cost data.</summary>
+        private void Onshore(string costDatabase)
+        {
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "TechData", "OnTechNorthAmerica.qnt"));
+            JetDBReader.SetJetOnshoreCostDBReader(costDatabase);
+            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+        }
+
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
 
         private static double Changed(QFieldDevComponent component, string input, double value, QUnitID unit)
@@ -148,6 +156,26 @@ namespace Questor.Tests.Schematic
             Assert.True((double)((IQCostEngine)facility).RootCostValue.ReturnQCostValue("MatSteelwork").Quantity > without, without.ToString());
         }
 
+        [Fact]
+        public void ATerminalWithAHeavierFuelGasSystemNeedsMorePower()
+        {
+            Onshore(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CostData", "OnCostNorthAmerica.qnc"));
+            var terminal = (Terminal)Place(ComponentType.ONSHORETERMFAC);
+            // The fuel gas system's weight as the process utilities sheet locks it; the terminal recalculates.
+            QValue weight = ((IQTechnicalEngine)terminal.Utilities).Properties["FuelGasWeight"];
+            QValue power = ((IQTechnicalEngine)terminal.PowerGeneration).Properties["RequirementUtilities"];
+
+            weight.IsLocked = true;
+            weight.ForceParse(10.0, QUnitID.Mass_Tonnes);
+            terminal.CalculateMeOnly();
+            double light = power.ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            weight.ForceParse(20.0, QUnitID.Mass_Tonnes);
+            terminal.CalculateMeOnly();
+
+            // 10 kW a tonne of fuel gas system.
+            Assert.Equal(100.0, power.ToDouble(QUnitID.Mechanical_power_Kilowatts) - light, 6);
+        }
+
         [Theory]
         [InlineData(ComponentType.ONSHOREDRILL, null)]
         [InlineData(ComponentType.ONSHORETERMFAC, SpecificType.TerminalInland)]
@@ -159,16 +187,13 @@ namespace Questor.Tests.Schematic
         [InlineData(ComponentType.LANDFALL, null)]
         public void EachComponentOfTheOnshoreTabCalculates(ComponentType type, SpecificType? terminal)
         {
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
             // A procurement strategy as the new strategy dialog makes it: each onshore cost centre from the region, in dollars.
             string region = "North America", strategy = Path.Combine(Path.GetTempPath(), "OnshoreTab" + System.Guid.NewGuid().ToString("N") + ".qns");
             object data = new ContractingStrategyData();
             foreach (var field in typeof(ContractingStrategyData).GetFields().Where(f => f.Name.EndsWith("_ON")))
                 field.SetValue(data, field.FieldType == typeof(double) ? (object)1.0 : field.Name.EndsWith("Abbr_ON") ? "USD" : region);
             ContractingStrategy.CreateOnshore(JetDBReader.ProjectDefaults, strategy, (ContractingStrategyData)data, 1.0, region, "US Dollar", "USD");
-            JetDBReader.SetJetOnshoreCostDBReader(strategy);
-            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+            Onshore(strategy);
             _project.FieldDevProfile.Properties["Region"].Parse(region);
             // As schMain_AddNodeFinished: a terminal takes the location picked on the toolbar's menu.
             var component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");

@@ -341,6 +341,13 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>The specific type a terminal placed without a picked location gets (inland).</summary>
         public const SpecificType CrudeTank = SpecificType.TerminalInland;
 
+        /// <summary>Inland or coastal, as the location input holds it; the toolbar's pick sets the location.</summary>
+        public override SpecificType SpecificType
+        {
+            get => _qPropTE[PropertyName.Location].ToInt() == LocationCoastal ? SpecificType.TerminalCoastal : SpecificType.TerminalInland;
+            set => _qPropTE[PropertyName.Location].Parse(value == SpecificType.TerminalCoastal ? LocationCoastal : LocationInland);
+        }
+
         /// <summary>The specific type of a location choice of UITypes, by its text.</summary>
         public static SpecificType TypeID(string typeEn)
         {
