@@ -114,7 +114,7 @@ namespace RalnoTo.Questor.Onshore
 				// whatever the product.
 				_Properties.CreateProperty("FlowType", fluidTypeList).Parse((int)FlowType.OilWatergasOther);
                 // Gas flow and water depth are fixed at 0 because these are onshore liquid lines.
-                _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasVolumeFlow).Parse(0, QUnitID.Gas_volume_flow_Cubic_metres_per_day);
+                _Properties.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow).Parse(0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 _Properties.CreateProperty("WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(0, QUnitID.Length_Metres);
                 _Properties.CreateProperty("StandardOD", QValueType.Real, QUnitCategoryID.PipelineDiameter);
                 _Properties.CreateProperty("PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthMedium);

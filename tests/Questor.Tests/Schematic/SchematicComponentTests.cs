@@ -40,6 +40,15 @@ namespace Questor.Tests.Schematic
             return component;
         }
 
+        /// <summary>The project made onshore: the North America technical data and the given cost data (the North America cost data if none).</summary>
+        private void Onshore(string costDatabase = null)
+        {
+            costDatabase = costDatabase ?? Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CostData", "OnCostNorthAmerica.qnc");
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "TechData", "OnTechNorthAmerica.qnt"));
+            JetDBReader.SetJetOnshoreCostDBReader(costDatabase);
+            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+        }
+
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
 
         private static double Changed(QFieldDevComponent component, string input, double value, QUnitID unit)
@@ -181,13 +190,54 @@ namespace Questor.Tests.Schematic
             Assert.True(large > small, small + " / " + large);
         }
 
-        /// <summary>The project made onshore, with the North America onshore databases.</summary>
-        private void Onshore()
+        [Fact]
+        public void ATerminalWithAHeavierFuelGasSystemNeedsMorePower()
         {
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
-            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
-            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+            Onshore();
+            var terminal = (Terminal)Place(ComponentType.ONSHORETERMFAC);
+            // The fuel gas system's weight as the process utilities sheet locks it; the terminal recalculates.
+            QValue weight = ((IQTechnicalEngine)terminal.Utilities).Properties["FuelGasWeight"];
+            QValue power = ((IQTechnicalEngine)terminal.PowerGeneration).Properties["RequirementUtilities"];
+
+            weight.IsLocked = true;
+            weight.ForceParse(10.0, QUnitID.Mass_Tonnes);
+            terminal.CalculateMeOnly();
+            double light = power.ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            weight.ForceParse(20.0, QUnitID.Mass_Tonnes);
+            terminal.CalculateMeOnly();
+
+            // 10 kW a tonne of fuel gas system.
+            Assert.Equal(100.0, power.ToDouble(QUnitID.Mechanical_power_Kilowatts) - light, 6);
+        }
+
+        [Theory]
+        [InlineData(ComponentType.ONSHOREDRILL, null)]
+        [InlineData(ComponentType.ONSHORETERMFAC, SpecificType.TerminalInland)]
+        [InlineData(ComponentType.ONSHORETERMFAC, SpecificType.TerminalCoastal)]
+        [InlineData(ComponentType.ONSHOREINFRA, null)]
+        [InlineData(ComponentType.ONSHOREUSER, null)]
+        [InlineData(ComponentType.ONSHORESOURCE, null)]
+        [InlineData(ComponentType.ONSHORESINK, null)]
+        [InlineData(ComponentType.LANDFALL, null)]
+        public void EachComponentOfTheOnshoreTabCalculates(ComponentType type, SpecificType? terminal)
+        {
+            // A procurement strategy as the new strategy dialog makes it: each onshore cost centre from the region, in dollars.
+            string region = "North America", strategy = Path.Combine(Path.GetTempPath(), "OnshoreTab" + System.Guid.NewGuid().ToString("N") + ".qns");
+            object data = new ContractingStrategyData();
+            foreach (var field in typeof(ContractingStrategyData).GetFields().Where(f => f.Name.EndsWith("_ON")))
+                field.SetValue(data, field.FieldType == typeof(double) ? (object)1.0 : field.Name.EndsWith("Abbr_ON") ? "USD" : region);
+            ContractingStrategy.CreateOnshore(JetDBReader.ProjectDefaults, strategy, (ContractingStrategyData)data, 1.0, region, "US Dollar", "USD");
+            Onshore(strategy);
+            _project.FieldDevProfile.Properties["Region"].Parse(region);
+            // As schMain_AddNodeFinished: a terminal takes the location picked on the toolbar's menu.
+            var component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
+            if (component is Terminal placed) placed.SpecificType = terminal.Value;
+            component.CalculationOn();
+            _project.AddComponent(component);
+            component.ApplyChanges();
+            _project.CalculateAll();
+
+            Assert.Equal(CalculationState.CALCULATED, component.CalcState);
         }
     }
 }
