@@ -36,6 +36,7 @@ namespace RalnoTo.Questor.Domain.Component
             : base(name, adapter)
         {
             Adapter = adapter;
+            SubComponentSubType = (int)SpecificType.SubseaInstallation;
             RefreshUnitCategoriesForProperties(_PropertyListForType, null);
 
             SubProject = new QFieldDevSubProject(name + ID + "SubProject");
