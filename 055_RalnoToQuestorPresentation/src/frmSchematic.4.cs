@@ -302,9 +302,10 @@ namespace RalnoTo.Questor.Presentation {
 
                         _domainManager.ResetLastClone();
 
-                        // The name is captured before _qproject is replaced, because the new
-                        // project created from the concept does not carry it over.
+                        // The name and file path are captured before _qproject is replaced, as the new
+                        // project created from the concept does not carry them over.
                         string projectName = ProjectName;
+                        string filePath = _qproject.FilePath;
 
                         //save any manually entered project costs from the "old" concept.
                         var oldProjectCosts = this._qproject.ProjectCost;
@@ -321,6 +322,7 @@ namespace RalnoTo.Questor.Presentation {
                         // of the old one.
                         this._qproject.ProjectCost.ChangeProject(this._qproject.GetTotalCapexCosts, this._qproject.GetTotalDecommCosts);
                         ((QProject)_qproject).Name = projectName;
+                        _qproject.FilePath = filePath;
 
                         _qproject.Contingency = oldContingency; //inherit capex and decommissioning contingency
 

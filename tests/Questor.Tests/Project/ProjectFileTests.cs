@@ -110,6 +110,25 @@ namespace Questor.Tests.Project
 			Assert.Equal("Second strategy", opened.FieldDevProfile.Properties["OnshoreContractingStrategy"].ToString());
 		}
 
+		[Fact]
+		public void AnOnshoreProductionFacilityWhosePowerHasNoProxyCleanUpOpensAgain()
+		{
+			DomainManager dm = DomainManager.Instance();
+			string file = Path.Combine(_dir, "Field.qpr");
+			QFieldDevProject project = SavedOnshoreProject(dm, file);
+			// Placed as schMain_AddNodeFinished places it.
+			QFieldDevComponent facility = dm.CreateComponent(ComponentType.ONSHOREPRODFAC, project.NextComponentID(ComponentType.ONSHOREPRODFAC), project, "");
+			facility.CalculationOn();
+			project.AddComponent(facility);
+			project.CalculateAll();
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+
+			string topLeft = string.Empty;
+			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
+
+			Assert.Equal(ComponentType.ONSHOREPRODFAC, opened.Components.Single().ComponentType);
+		}
+
 		/// <summary>A new offshore project with the North Sea databases.</summary>
 		private QFieldDevProject NewOffshoreProject(DomainManager dm)
 		{

@@ -849,7 +849,8 @@ namespace RalnoTo.Questor.Domain
 			if (container != null && proxy.SubProject != null && proxy.SubProject.PersisterComponentValueList != null)
 			{
 				component.SubProject = proxy.SubProject;
-				container.RemoveInvalidSubComponentProxies();
+				// A container that says it has no such clean-up (not implemented or supported) keeps its proxies.
+				try { container.RemoveInvalidSubComponentProxies(); } catch (Exception e) when (e is NotImplementedException || e is NotSupportedException) { }
 				component.SubProject = RebuildSubProject(proxy.SubProject, p => RebuildSubComponent(p, container));
 			}
 
