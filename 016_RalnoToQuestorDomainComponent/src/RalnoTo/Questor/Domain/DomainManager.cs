@@ -849,8 +849,9 @@ namespace RalnoTo.Questor.Domain
 			if (container != null && proxy.SubProject != null && proxy.SubProject.PersisterComponentValueList != null)
 			{
 				component.SubProject = proxy.SubProject;
-				// A container that says it has no such clean-up (not implemented or supported) keeps its proxies.
-				try { container.RemoveInvalidSubComponentProxies(); } catch (Exception e) when (e is NotImplementedException || e is NotSupportedException) { }
+				// A container that says it has no such clean-up (not implemented or supported: the production facility,
+				// terminal and LNG power generation) keeps its proxies.
+				try { container.RemoveInvalidSubComponentProxies(); } catch (Exception e) when (e is NotImplementedException || e is NotSupportedException || e.Message.EndsWith("not implemented.")) { }
 				component.SubProject = RebuildSubProject(proxy.SubProject, p => RebuildSubComponent(p, container));
 			}
 
