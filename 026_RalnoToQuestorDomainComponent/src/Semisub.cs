@@ -375,11 +375,11 @@ namespace RalnoTo.Questor.Domain.Component
                                                          "Materials",
                                                          QCostValue.QCostValueType.GroupTotal);
             QCostValue materialSubTotal = materials.AddLineItem(CostValue.MaterialsSubTotal, "Sub Total", QCostValue.QCostValueType.GroupTotal);
-            materialSubTotal.AddLineItem(CostValue.MatStructure, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatStructure, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            materialSubTotal.AddLineItem(CostValue.MatOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            materialSubTotal.AddLineItem(CostValue.MatGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            materialSubTotal.AddLineItem(CostValue.MatMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            materialSubTotal.AddLineItem(CostValue.MatDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             // Mooring upgrade is a cost-only line with no quantity or unit rate. Its cost comes
             // straight from CalculateCostOnlyMaterialMooringUpgrade.
             materialSubTotal.AddLineItem(CostValue.MatMooringUpgrade, "Mooring upgrade", QCostValue.QCostValueType.CostOnly);
@@ -388,7 +388,7 @@ namespace RalnoTo.Questor.Domain.Component
             materialSubTotal.AddLineItem(CostValue.MatMooringChain, "Mooring chains", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
             materialSubTotal.AddLineItem(CostValue.MatMooringOther, "Mooring other", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
             materialSubTotal.AddLineItem(CostValue.MatMooringTermination, "Mooring termination", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            materialSubTotal.AddLineItem(CostValue.MatBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            materialSubTotal.AddLineItem(CostValue.MatBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             
             var freight = materials.AddLineItem(CostValue.MaterialsFreight,
                                                          "Freight",
@@ -399,13 +399,13 @@ namespace RalnoTo.Questor.Domain.Component
 
             QCostValue fabrication = _qcvalRoot.AddLineItem(CostValue.Fabrication, "Fabrication", QCostValue.QCostValueType.GroupTotal);
             
-            fabrication.AddLineItem(CostValue.FabStructure, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabStripOut, "Strip out", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            fabrication.AddLineItem(CostValue.FabDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
-            var buoyancy = fabrication.AddLineItem(CostValue.FabBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
+            fabrication.AddLineItem(CostValue.FabStructure, "Hull structure", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            fabrication.AddLineItem(CostValue.FabOutfitting, "Hull outfitting and marine systems", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            fabrication.AddLineItem(CostValue.FabStripOut, "Strip out", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            fabrication.AddLineItem(CostValue.FabGeneralUpgrade, "General upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            fabrication.AddLineItem(CostValue.FabMarineUpgrade, "Marine upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            fabrication.AddLineItem(CostValue.FabDrillingUpgrade, "Drilling upgrade", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+            var buoyancy = fabrication.AddLineItem(CostValue.FabBuoyancy, "Buoyancy aid", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
             // Buoyancy aid is flagged as the last fabrication line in the sub-sheets. The
             // cost-only mooring upgrade added after it is not flagged.
             buoyancy.LastSubSheetCostItem = true;

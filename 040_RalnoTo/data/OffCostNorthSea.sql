@@ -1123,12 +1123,12 @@ INSERT INTO CostData VALUES
 (101185, 'CostDataItems.InsurancePercentage', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.InsurancePercentage', 0, -1, 0, NULL, NULL, NULL),
 (101186, 'CostDataItems.Contingency', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.Contingency', 0, -1, 0, NULL, NULL, NULL),
 (101187, 'CostDataItems.MaterialUnitRateStructure', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateStructure', 0, -1, 0, NULL, NULL, NULL),
-(101188, 'CostDataItems.MatUnitRateOutfitting', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MatUnitRateOutfitting', 0, -1, 0, NULL, NULL, NULL),
-(101189, 'CostDataItems.MatGeneralUpgradeUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MatGeneralUpgradeUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(101190, 'CostDataItems.MaterialUnitRateMarineUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateMarineUpgrade', 0, -1, 0, NULL, NULL, NULL),
-(101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 0, -1, 0, NULL, NULL, NULL),
-(101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 0, -1, 0, NULL, NULL, NULL),
-(101193, 'CostDataItems.MaterialUnitRateBuoyancyAid', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateBuoyancyAid', 0, -1, 0, NULL, NULL, NULL),
+(101188, 'CostDataItems.MatUnitRateOutfitting', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDataItems.MatUnitRateOutfitting', 0, -1, 0, NULL, NULL, NULL),
+(101189, 'CostDataItems.MatGeneralUpgradeUnitRate', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDataItems.MatGeneralUpgradeUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(101190, 'CostDataItems.MaterialUnitRateMarineUpgrade', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateMarineUpgrade', 0, -1, 0, NULL, NULL, NULL),
+(101191, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateDrillingRigLocatedOn', 0, -1, 0, NULL, NULL, NULL),
+(101192, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateDrillingRigRemoved', 0, -1, 0, NULL, NULL, NULL),
+(101193, 'CostDataItems.MaterialUnitRateBuoyancyAid', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDataItems.MaterialUnitRateBuoyancyAid', 0, -1, 0, NULL, NULL, NULL),
 (101194, 'CostDataItems.ManTimeStructure', 1, 31000, 13020, NULL, 0, 0, 0, 'CostDataItems.ManTimeStructure', 0, -1, 0, NULL, NULL, NULL),
 (101195, 'CostDataItems.LabourRateWelderSemisubs', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDataItems.LabourRateWelderSemisubs', 0, -1, 0, NULL, NULL, NULL),
 (101196, 'CostDataItems.ManTimeOutfitting', 1, 31000, 13020, NULL, 0, 0, 0, 'CostDataItems.ManTimeOutfitting', 0, -1, 0, NULL, NULL, NULL),
@@ -1141,10 +1141,10 @@ INSERT INTO CostData VALUES
 (101203, 'CostDataItems.UnitRateSemisubAhtsPerDay', 1, 22000, 6030, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemisubAhtsPerDay', 0, -1, 0, NULL, NULL, NULL),
 (101204, 'CostDataItems.UnitRateAllCrewMembers', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDataItems.UnitRateAllCrewMembers', 0, -1, 0, NULL, NULL, NULL),
 (101205, 'CostDataItems.UnitRateOsvRateTow', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDataItems.UnitRateOsvRateTow', 0, -1, 0, NULL, NULL, NULL),
-(101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 0, -1, 0, NULL, NULL, NULL),
-(101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 0, -1, 0, NULL, NULL, NULL),
-(101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 0, -1, 0, NULL, NULL, NULL),
-(101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemisubProjectManagement', 0, -1, 0, NULL, NULL, NULL),
+(101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 0, -1, 0, NULL, NULL, NULL),
+(101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 0, -1, 0, NULL, NULL, NULL),
+(101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 0, -1, 0, NULL, NULL, NULL),
+(101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 24000, 6030, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemisubProjectManagement', 0, -1, 0, NULL, NULL, NULL),
 (101210, 'CostDataItems.MatMooringUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.MatMooringUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101211, 'CostDataItems.FabMooringUpgrade', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.FabMooringUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 0, -1, 0, NULL, NULL, NULL),
@@ -1167,6 +1167,9 @@ INSERT INTO CostData VALUES
 (102764, 'PFControlAndCommunicationsTables.ProdStationMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassCCS', 0, -1, 0, NULL, NULL, NULL),
 (102765, 'PFControlAndCommunicationsTables.ProdStationMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ProdStationMassDCS', 0, -1, 0, NULL, NULL, NULL),
 (103901, 'DataItem103901', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem103901', 0, -1, 0, NULL, NULL, NULL),
+(109008, 'JetDBReader.Costs.TableId.TabMooringChainsMeta', NULL, 0, 0, 'TabMooringChains', 0, 0, 0, 'JetDBReader.Costs.TableId.TabMooringChainsMeta', 0, -1, 0, NULL, NULL, NULL),
+(109009, 'JetDBReader.Costs.TabMooringAnchorAndPileMeta.TableId_For_Anchor_Suction_Pile', 1, 14000, 4000, NULL, 0, 0, 0, 'JetDBReader.Costs.TabMooringAnchorAndPileMeta.TableId_For_Anchor_Suction_Pile', 0, -1, 0, NULL, NULL, NULL),
+(109010, 'JetDBReader.Costs.TabMooringAnchorAndPileMeta.TableId_For_Anchor_Drag_Embedded', 1, 14000, 4000, NULL, 0, 0, 0, 'JetDBReader.Costs.TabMooringAnchorAndPileMeta.TableId_For_Anchor_Drag_Embedded', 0, -1, 0, NULL, NULL, NULL),
 (305105, 'TabPLSteelGrades.PL_SteelDiam', NULL, 0, 0, 'TabPLSteelGrades', 0, 0, 0, 'TabPLSteelGrades.PL_SteelDiam', 0, -1, 0, NULL, NULL, NULL),
 (311701, 'DataItem311701', NULL, 0, 0, 'DataItem311701', 0, 0, 0, 'DataItem311701', 0, -1, 0, NULL, NULL, NULL),
 (511311, 'DataItem511311', NULL, 0, 0, 'DataItem511311', 0, 0, 0, 'DataItem511311', 0, -1, 0, NULL, NULL, NULL),
@@ -1758,6 +1761,19 @@ CREATE TABLE TabLpBendStiffener (LookUpRowID INT, [Diameter] DOUBLE, [Cost] DOUB
 INSERT INTO TabLpBendStiffener VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE TabMooringChainsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO TabMooringChainsMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(122002, 'TableId_For_Diameter_Chain', 'TableId_For_Diameter_Chain', 1000, 1070, 3, 0, 'TableId_For_Diameter_Chain', 0, -1, -1),
+(123002, 'TableId_For_Diameter_Wire', 'TableId_For_Diameter_Wire', 1000, 1070, 3, 0, 'TableId_For_Diameter_Wire', 0, -1, -1),
+(124002, 'TableId_For_Cost_Chain', 'TableId_For_Cost_Chain', 2000, 1000, 3, 0, 'TableId_For_Cost_Chain', 0, -1, -1),
+(125002, 'TableId_For_Cost_Wire_Inc_Swivel', 'TableId_For_Cost_Wire_Inc_Swivel', 2000, 1000, 3, 0, 'TableId_For_Cost_Wire_Inc_Swivel', 0, -1, -1),
+(126002, 'TableId_For_Cost_Termination', 'TableId_For_Cost_Termination', 0, 0, 3, 0, 'TableId_For_Cost_Termination', 0, -1, -1),
+(127002, 'TableId_For_Cost_Wire_Exc_Swivel', 'TableId_For_Cost_Wire_Exc_Swivel', 2000, 1000, 3, 0, 'TableId_For_Cost_Wire_Exc_Swivel', 0, -1, -1);
+CREATE TABLE TabMooringChains (LookUpRowID INT, [TableId_For_Diameter_Chain] DOUBLE, [TableId_For_Diameter_Wire] DOUBLE, [TableId_For_Cost_Chain] DOUBLE, [TableId_For_Cost_Wire_Inc_Swivel] DOUBLE, [TableId_For_Cost_Termination] DOUBLE, [TableId_For_Cost_Wire_Exc_Swivel] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO TabMooringChains VALUES
+(1, 0, 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabPLETValveCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPLETValveCostMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -2096,17 +2096,13 @@ INSERT INTO TechnicalData VALUES
 (101141, 'TopsideTechnicalSettings.UnitRateManHoursDesign', 1, 31000, 13020, NULL, 0, 0, 0, 'TopsideTechnicalSettings.UnitRateManHoursDesign', 0, -1, 0, NULL, NULL, NULL),
 (101142, 'TopsideTechnicalSettings.UnitRateManHoursProjectManagement', 1, 31000, 13020, NULL, 0, 0, 0, 'TopsideTechnicalSettings.UnitRateManHoursProjectManagement', 0, -1, 0, NULL, NULL, NULL),
 (101158, 'TopsideCostSettings.CostCraneDayRate', 1, 0, 0, NULL, 0, 0, 0, 'TopsideCostSettings.CostCraneDayRate', 0, -1, 0, NULL, NULL, NULL),
-(101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 0, -1, 0, NULL, NULL, NULL),
-(101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 0, -1, 0, NULL, NULL, NULL),
-(101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 0, -1, 0, NULL, NULL, NULL),
-(101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemisubProjectManagement', 0, -1, 0, NULL, NULL, NULL),
 (101212, 'TechnicalDataItems.ExtremeSeaDesign', 0, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.ExtremeSeaDesign', 0, -1, 0, NULL, NULL, NULL),
 (101213, 'TechnicalDataItems.MarineUpgrade', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalDataItems.MarineUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101214, 'TechnicalDataItems.DrillingWorkoverUpgrade', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101215, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalDataItems.DrillingOnlyWorkoverUpgrade', 0, -1, 0, NULL, NULL, NULL),
 (101216, 'TechnicalDataItems.SeaTrials', 1, 22000, 6030, NULL, 0, 0, 0, 'TechnicalDataItems.SeaTrials', 0, -1, 0, NULL, NULL, NULL),
-(101217, 'TechnicalDataItems.StripOutDrilling', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.StripOutDrilling', 0, -1, 0, NULL, NULL, NULL),
-(101218, 'TechnicalDataItems.StripOutDrillingAdaption', 1, 0, 0, NULL, 0, 0, 0, 'TechnicalDataItems.StripOutDrillingAdaption', 0, -1, 0, NULL, NULL, NULL),
+(101217, 'TechnicalDataItems.StripOutDrilling', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalDataItems.StripOutDrilling', 0, -1, 0, NULL, NULL, NULL),
+(101218, 'TechnicalDataItems.StripOutDrillingAdaption', 1, 13000, 4010, NULL, 0, 0, 0, 'TechnicalDataItems.StripOutDrillingAdaption', 0, -1, 0, NULL, NULL, NULL),
 (101219, 'TechnicalDataItems.TransportTimeMsvMobDemob', 1, 22000, 6030, NULL, 0, 0, 0, 'TechnicalDataItems.TransportTimeMsvMobDemob', 0, -1, 0, NULL, NULL, NULL),
 (101220, 'TechnicalDataItems.TransportTimeLageAhtsMobDemob', 1, 22000, 6030, NULL, 0, 0, 0, 'TechnicalDataItems.TransportTimeLageAhtsMobDemob', 0, -1, 0, NULL, NULL, NULL),
 (101221, 'TechnicalDataItems.SemisubConvertDesignTimePerTeBuoyancy', 1, 22000, 6030, NULL, 0, 0, 0, 'TechnicalDataItems.SemisubConvertDesignTimePerTeBuoyancy', 0, -1, 0, NULL, NULL, NULL),
@@ -3125,8 +3121,8 @@ INSERT INTO TabSSMPPStructure VALUES
 CREATE TABLE TabSSTXMPPPowerSupplyMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabSSTXMPPPowerSupplyMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102062, 'tblStepUpTransformerWeightList', 'tblStepUpTransformerWeightList', 0, 0, 3, 0, 'tblStepUpTransformerWeightList', 0, -1, -1),
-(102064, 'tblVariableSpeedDriveWeightList', 'tblVariableSpeedDriveWeightList', 0, 0, 3, 0, 'tblVariableSpeedDriveWeightList', 0, -1, -1),
+(102062, 'tblStepUpTransformerWeightList', 'tblStepUpTransformerWeightList', 13000, 4010, 3, 0, 'tblStepUpTransformerWeightList', 0, -1, -1),
+(102064, 'tblVariableSpeedDriveWeightList', 'tblVariableSpeedDriveWeightList', 13000, 4010, 3, 0, 'tblVariableSpeedDriveWeightList', 0, -1, -1),
 (440811, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0, 'PowerPerPump', 0, -1, -1);
 CREATE TABLE TabSSTXMPPPowerSupply (LookUpRowID INT, [tblStepUpTransformerWeightList] DOUBLE, [tblVariableSpeedDriveWeightList] DOUBLE, [PowerPerPump] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabSSTXMPPPowerSupply VALUES
@@ -3351,7 +3347,7 @@ CREATE TABLE tabSEDesignMgmtMeta (EnumValue INT, enumName TEXT, ColumnName TEXT,
 INSERT INTO tabSEDesignMgmtMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100107, 'dictTypeColumn', 'dictTypeColumn', 0, 0, 3, 0, 'dictTypeColumn', 0, -1, -1),
-(100108, 'designTimeColumn', 'designTimeColumn', 0, 0, 3, 0, 'designTimeColumn', 0, -1, -1);
+(100108, 'designTimeColumn', 'designTimeColumn', 24000, 6030, 3, 0, 'designTimeColumn', 0, -1, -1);
 CREATE TABLE tabSEDesignMgmt (LookUpRowID INT, [dictTypeColumn] DOUBLE, [designTimeColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tabSEDesignMgmt VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -3360,7 +3356,7 @@ CREATE TABLE tabSEProjManTimeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT
 INSERT INTO tabSEProjManTimeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100207, 'dictTypeColumn', 'dictTypeColumn', 0, 0, 3, 0, 'dictTypeColumn', 0, -1, -1),
-(100208, 'projmanTimeColumn', 'projmanTimeColumn', 0, 0, 3, 0, 'projmanTimeColumn', 0, -1, -1);
+(100208, 'projmanTimeColumn', 'projmanTimeColumn', 24000, 6030, 3, 0, 'projmanTimeColumn', 0, -1, -1);
 CREATE TABLE tabSEProjManTime (LookUpRowID INT, [dictTypeColumn] DOUBLE, [projmanTimeColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tabSEProjManTime VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -3659,11 +3655,12 @@ CREATE TABLE tblSemiNewDesignProjManMeta (EnumValue INT, enumName TEXT, ColumnNa
 INSERT INTO tblSemiNewDesignProjManMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100815, 'topsidesWeightColumn', 'topsidesWeightColumn', 13000, 4010, 3, 0, 'topsidesWeightColumn', 0, -1, -1),
-(100817, 'projManTimeColumn', 'projManTimeColumn', 0, 0, 3, 0, 'projManTimeColumn', 0, -1, -1);
-CREATE TABLE tblSemiNewDesignProjMan (LookUpRowID INT, [topsidesWeightColumn] DOUBLE, [projManTimeColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(100816, 'designTimeColumn', 'designTimeColumn', 24000, 6030, 3, 0, 'designTimeColumn', 0, -1, -1),
+(100817, 'projManTimeColumn', 'projManTimeColumn', 24000, 6030, 3, 0, 'projManTimeColumn', 0, -1, -1);
+CREATE TABLE tblSemiNewDesignProjMan (LookUpRowID INT, [topsidesWeightColumn] DOUBLE, [designTimeColumn] DOUBLE, [projManTimeColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblSemiNewDesignProjMan VALUES
-(1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblShoreApproachBeachVesselDurationMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblShoreApproachBeachVesselDurationMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -869,10 +869,6 @@ INSERT INTO TechnicalData VALUES
 (101180, 'DataIndices.TechGlobalParaId_PF_Steel_Density', 1, 38000, 21030, NULL, 0, 0, 0, 'DataIndices.TechGlobalParaId_PF_Steel_Density', 0, -1, 0, NULL, NULL, NULL),
 (101181, 'DataIndices.TechGlobalParaId_PF_Vessel_Weight_Factor', 1, 0, 0, NULL, 0, 0, 0, 'DataIndices.TechGlobalParaId_PF_Vessel_Weight_Factor', 0, -1, 0, NULL, NULL, NULL),
 (101182, 'DataIndices.TechGlobalParaId_PF_Scrubber_Length_Diameter_Ratio', 1, 0, 0, NULL, 0, 0, 0, 'DataIndices.TechGlobalParaId_PF_Scrubber_Length_Diameter_Ratio', 0, -1, 0, NULL, NULL, NULL),
-(101206, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateEngineeringLabourDesign', 0, -1, 0, NULL, NULL, NULL),
-(101207, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemiSubmersibleDesignPerDay', 0, -1, 0, NULL, NULL, NULL),
-(101208, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.ConversionUnitRateProjectsAndPlanningSupport', 0, -1, 0, NULL, NULL, NULL),
-(101209, 'CostDataItems.UnitRateSemisubProjectManagement', 1, 0, 0, NULL, 0, 0, 0, 'CostDataItems.UnitRateSemisubProjectManagement', 0, -1, 0, NULL, NULL, NULL),
 (101223, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityFuelGasItem', 0, -1, 0, NULL, NULL, NULL),
 (101224, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityReliefFlareItem', 0, -1, 0, NULL, NULL, NULL),
 (101225, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 1, 95000, 63010, NULL, 0, 0, 0, 'PipelineStationCivilsDataItems.UtilityClosedDrainItem', 0, -1, 0, NULL, NULL, NULL),
@@ -1952,7 +1948,7 @@ CREATE TABLE TabSENewBuildExtremeSeaExtraWeightMeta (EnumValue INT, enumName TEX
 INSERT INTO TabSENewBuildExtremeSeaExtraWeightMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5056131, 'topsidesWeightColumn', 'topsidesWeightColumn', 13000, 4010, 3, 0, 'topsidesWeightColumn', 0, -1, -1),
-(5056141, 'extraWeightColumn', 'extraWeightColumn', 0, 0, 3, 0, 'extraWeightColumn', 0, -1, -1);
+(5056141, 'extraWeightColumn', 'extraWeightColumn', 13000, 4010, 3, 0, 'extraWeightColumn', 0, -1, -1);
 CREATE TABLE TabSENewBuildExtremeSeaExtraWeight (LookUpRowID INT, [topsidesWeightColumn] DOUBLE, [extraWeightColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabSENewBuildExtremeSeaExtraWeight VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -1961,7 +1957,7 @@ CREATE TABLE TabSENewBuildHullWeightMeta (EnumValue INT, enumName TEXT, ColumnNa
 INSERT INTO TabSENewBuildHullWeightMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5056111, 'supportedLoadColumn', 'supportedLoadColumn', 13000, 4010, 3, 0, 'supportedLoadColumn', 0, -1, -1),
-(5056121, 'basicWeightColumn', 'basicWeightColumn', 0, 0, 3, 0, 'basicWeightColumn', 0, -1, -1);
+(5056121, 'basicWeightColumn', 'basicWeightColumn', 13000, 4010, 3, 0, 'basicWeightColumn', 0, -1, -1);
 CREATE TABLE TabSENewBuildHullWeight (LookUpRowID INT, [supportedLoadColumn] DOUBLE, [basicWeightColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabSENewBuildHullWeight VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),

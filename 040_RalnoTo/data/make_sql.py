@@ -45,6 +45,13 @@ for idfile in sorted(os.path.basename(f) for f in glob.glob(SRC+'/040_RalnoTo/sr
         if m: extra[path+'.'+m.group(1)]=int(m.group(2)) if m.group(2) else di[m.group(3)]; continue
         m=re.match(r'\s*(\w+) = (\d+),$',line)
         if m and len(stack)>1: extra[path+'.'+m.group(1)]=int(m.group(2))
+stack=[]  # and the mooring ids of JetDBReader.Costs, as MooringUnitRate names them (JetDBReader.Costs.X.Y): item numbers, and column enum members under other names
+for line in read(SRC+'/040_RalnoTo/src/Questor/DataAccess/JetDBReader.Costs.cs').splitlines():
+    ind=len(line)-len(line.lstrip()); m=re.match(r'\s*public static class (\w+)',line)
+    if m: stack=[x for x in stack if x[0]<ind]+[(ind,m.group(1))]; continue
+    m=re.match(r'\s*public const [\w\.]+ (\w*Mooring\w*|TableId_For\w+) = (?:\(DataItem\)(\d+)|(\d+)|RalnoTo\.Questor\.DataAccess\.(\w+)\.(\w+));',line)
+    if m and m.group(4): enums[m.group(4)][m.group(1)]=enums[m.group(4)][m.group(5)]
+    elif m: extra['.'.join(['JetDBReader']+[n for i,n in stack if i<ind]+[m.group(1)])]=int(m.group(2) or m.group(3))
 for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
     for m in re.finditer(r'\(DataItem\)\s*(\w+)\.(\w+)\b(?!\.)',read(f)):
         if m.group(1) in enums and m.group(2) in enums[m.group(1)]: extra[m.group(1)+'.'+m.group(2)]=enums[m.group(1)][m.group(2)]
@@ -109,7 +116,7 @@ def num_item(n):  # a data item given by its number: its DataItem name, else a n
     if k: bynum.add(k); return k
     di['DataItem%d' % n]=n; return 'DataItem%d' % n
 def item_of(a):
-    x=re.sub(r'^\(DataItem\)\s*','',a)
+    x=re.sub(r'^\((?:DataItem|int)\)\s*','',a)  # an item given cast to its type or to an int
     if x in extra: return x
     if re.sub(r'^DataAccess\.','',x) in extra: return re.sub(r'^DataAccess\.','',x)  # an id class named with its namespace
     if x in dconst and len(dconst[x])==1: return next(iter(dconst[x]))  # a DataItem constant of a class in a component file (Costing.X = DataItem.Y)
@@ -205,6 +212,7 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     if not cv and dv: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*%s\s*\)' % dv[-1],s)
     sp='\n'.join(partials(s))  # the file and the other files of its partial class
     if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*[^\n]*\b%s\b' % hd[-1].group(1),sp)  # or with this method (on this line or the next)
+    if not cv and hd: cv=re.findall(r'AddCostQuantityCalculations\(\s*("?[\w\.]+"?)\s*,\s*%s\s*\)' % hd[-1].group(1),sp)  # or the quantity of a cost value, read in it by this method
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
     qm=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,\s*(\w+)\s*\)' % re.escape(cv[-1]),s) if cv else [hd[-1].group(1)] if hd else []
     if not us: us=[u for x in srcs.values() for n in qm for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % n,x)]  # a quantity (its method) whose callers give its unit
@@ -428,6 +436,7 @@ def items_at(x,s,pos):  # the data items an item argument names
             its+=[num_item(y) for y in re.findall(r'\b%s\s*=\s*\(DataItem\)\s*(\d+)\s*;' % x,body)]
             its+=[y for c in re.findall(r'\b%s\s*=[^;]*?\bswitch\s*\{([^}]*)\}' % x,body) for y in re.findall(r'DataItem\.(\w+)',c) if y in di]  # the items of a switch expression (x = v switch { ... => DataItem.A })
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
+            its+=[item_of(y) for c in re.findall(r'\b%s\s*=\s*[\w\.]+\((.*?)\);' % x,body,re.S) for y in re.findall(r'\breturn\s+([\w\.]+)\s*;',c)]  # the items the delegates of a choice return (x = T.Choose(delegate { return A; }, delegate { return B; }))
             for y in re.findall(r'\b%s\s*=\s*((?:\w+\.)+\w+)\s*;' % x,body):  # an item of an id class under another name (TechDb.x): the one item of that name
                 ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
                 if len(ks)==1: its.append(ks[0])
@@ -493,6 +502,8 @@ for m in pat.finditer(s_):  # terrain factor tables, given by the construction a
     for t_,it in d['TerrainTableDataItem'].items(): one_call(it,[it,a[1],d['TerrainSizeEnum'][t_]]+a[3:4]+[d['TerrainFactorEnum'][t_]]+a[5:],m.group(2),m,s_)
 for c in ('LinePipeBuried','LinePipeSurface','LinePipeElevated'):  # civils rates read in the unit of the line's length (PipelineOnshoreSectionTerrain.CalculateCivilsCost: km)
     cid=enums['tblOnLPCivils'][c]; cn,typ,_=tables['tblOnLPCivils']['cols'][cid]; tables['tblOnLPCivils']['cols'][cid]=(cn,typ,unit('QUnitID.Length_Kilometres'))
+for c in ('TableId_For_Cost_Chain','TableId_For_Cost_Wire_Inc_Swivel','TableId_For_Cost_Wire_Exc_Swivel'):  # mooring line rates, read in the unit the semisub hands MooringUnitRate: its mooring cost lines' (LengthMedium)
+    cid=enums['TabMooringChainsMeta'][c]; cn,typ,_=tables['TabMooringChains']['cols'][cid]; tables['TabMooringChains']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"

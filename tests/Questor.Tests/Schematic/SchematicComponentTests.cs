@@ -51,6 +51,44 @@ namespace Questor.Tests.Schematic
             return Total(component);
         }
 
+        [Theory]
+        [InlineData(ComponentType.GBS)]
+        [InlineData(ComponentType.TANKER)]
+        [InlineData(ComponentType.CYLINDRICALHULL)]
+        [InlineData(ComponentType.SEMISUB)]
+        [InlineData(ComponentType.SPARBUOY)]
+        [InlineData(ComponentType.BARGE)]
+        [InlineData(ComponentType.DRILLING)]
+        [InlineData(ComponentType.OFFSHORELOADING)]
+        [InlineData(ComponentType.USERDEFINED)]
+        [InlineData(ComponentType.BRIDGELINK)]
+        [InlineData(ComponentType.SOURCE)]
+        [InlineData(ComponentType.SINK)]
+        [InlineData(ComponentType.LANDFALL)]
+        public void EachComponentOfTheOffshoreTabCalculatesWhenPlaced(ComponentType type)
+        {
+            var component = Place(type);
+            _project.CalculateAll();
+
+            Assert.DoesNotContain(component.MessageList, m => m.Type == QMessageType.Error);
+            if (component is IQCostEngine costed)
+                Assert.NotNull(costed.RootCostValue.CostValue);
+        }
+
+        [Fact]
+        public void ASemisubmersibleInDeeperWaterTakesLongerMooringChains()
+        {
+            var semisub = Place(ComponentType.SEMISUB);
+            QCostValue chains = ((IQCostEngine)semisub).RootCostValue.ReturnQCostValue("MatMooringChain");
+
+            Changed(semisub, "WaterDepth", 100.0, QUnitID.Length_Metres);
+            double shallow = chains.Quantity;
+            double deepCost = Changed(semisub, "WaterDepth", 1000.0, QUnitID.Length_Metres);
+
+            Assert.True(deepCost > 0.0);
+            Assert.True(((IQCostEngine)semisub).RootCostValue.ReturnQCostValue("MatMooringChain").Quantity > shallow, shallow.ToString());
+        }
+
         [Fact]
         public void AJacketInDeeperWaterCostsMore()
         {
