@@ -13,7 +13,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// sub-component), utilities and power; the bridge steel follows from its length, structure
     /// and the functions it carries.
     /// </summary>
-    public class BridgeLink : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IRecalculable
+    public class BridgeLink : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IRecalculable, IUiAlternativeImage
     {
         public enum BridgeStructure { Truss = 1, BoxGirder }
 
@@ -43,6 +43,14 @@ namespace RalnoTo.Questor.Domain.Component
 
         private readonly CostValueHandler _costValueHandler = new CostValueHandler();
         private BridgeLinkProcess _process;
+
+        /// <summary>
+        /// The schematic draws a bridge link with its image by this name (and rotated by the node's
+        /// "Rotated" menu item); the schematic holds the one bridge link image.
+        /// </summary>
+        public bool IsAlternative { get; set; }
+        public string ImageNameRegular => "BRIDGE_LINK";
+        public string ImageNameAlternative => "BRIDGE_LINK";
 
         public BridgeLink(string DisplayName)
             : base(DisplayName)

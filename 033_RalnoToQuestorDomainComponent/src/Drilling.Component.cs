@@ -72,7 +72,7 @@ namespace RalnoTo.Questor.Domain.Component
             public const string ReservoirTemperature = "ReservoirTemperature";
             [QValueDefinition("WellheadShutInPressure", "Wellhead shut-in pressure", QValueType.Real, QUnitCategoryID.Pressure)]
             public const string WellheadShutInPressure = "WellheadShutInPressure";
-            [QValueDefinition("DesignPressure", "Design pressure (psig)", QValueType.Real)]
+            [QValueDefinition("DesignPressure", "Design pressure (psig)", QValueType.Real, QUnitCategoryID.DesignPressure)]
             public const string DesignPressure = "DesignPressure";
             [QValueDefinition("TubingMaterial", "Tubing material", typeof(TubingMaterialType))]
             public const string TubingMaterial = "TubingMaterial";
@@ -585,7 +585,7 @@ namespace RalnoTo.Questor.Domain.Component
             var depth_m = _qPropTE[DrillProperties.ReservoirDepth].ToDouble(QUnitID.Length_Metres);
             var shutIn_bara = Math.Max(0.0, ReservoirPressureBars() - GasGradientBarPerMetre * depth_m);
             _qPropTE[DrillProperties.WellheadShutInPressure].Parse(shutIn_bara, QUnitID.Pressure_Bars_absolute);
-            Set(DrillProperties.DesignPressure, q => q.Parse(Offshore.WellheadDesignPressureRating.CalculatePsig(shutIn_bara)));
+            Set(DrillProperties.DesignPressure, q => q.Parse(Offshore.WellheadDesignPressureRating.CalculatePsig(shutIn_bara), QUnitID.Design_pressure_Pounds_per_square_inch_gauge));
         }
 
         private bool IsSubsea()
@@ -741,7 +741,7 @@ namespace RalnoTo.Questor.Domain.Component
         public bool MobileDrillRig() => _qPropTE[DrillProperties.MobileDrillRig].ToBoolean();
         public bool UseESP() => _qPropTE[DrillProperties.UseESPs].ToBoolean();
         public bool TenderAssisted() => _qPropTE[DrillProperties.TenderAssisted].ToBoolean();
-        public double DesignPressurePsig() => _qPropTE[DrillProperties.DesignPressure].ToDouble();
+        public double DesignPressurePsig() => _qPropTE[DrillProperties.DesignPressure].ToDouble(QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
         public double WellheadShutInPressureBara => Flow(DrillProperties.WellheadShutInPressure, QUnitID.Pressure_Bars_absolute);
         public double ReservoirDepthM => Flow(DrillProperties.ReservoirDepth, QUnitID.Length_Metres);
         public bool IsHpHt => InHphtRegion();

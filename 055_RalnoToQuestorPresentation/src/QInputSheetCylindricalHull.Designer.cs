@@ -78,7 +78,7 @@ namespace RalnoTo.Questor.Presentation
         MooringCalc.UIAnchorTypesPerMooringType(),
         Soil.UISoilTypes(),
         RalnoTo.Questor.Offshore.Environment.UIConditions(),
-        MooringCalc.UIMooringChainSizes(p["MooringChainSize"].UnitID),
+        MooringCalc.UIMooringChainSizes(_hull.MooringAdapter.SizeOfChain.UnitID),
         _hull);
       #endregion
     }
