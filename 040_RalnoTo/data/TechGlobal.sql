@@ -778,8 +778,8 @@ INSERT INTO TechnicalData VALUES
 (2609, 'tblRtfOnMassBLC', NULL, 0, 0, 'tblRtfOnMassBLC', 0, 0, 0, 'tblRtfOnMassBLC', 0, -1, 0, NULL, NULL, NULL),
 (2610, 'tblRtfOnMassCCS', NULL, 0, 0, 'tblRtfOnMassCCS', 0, 0, 0, 'tblRtfOnMassCCS', 0, -1, 0, NULL, NULL, NULL),
 (2611, 'tblRtfOnMassDCS', NULL, 0, 0, 'tblRtfOnMassDCS', 0, 0, 0, 'tblRtfOnMassDCS', 0, -1, 0, NULL, NULL, NULL),
-(2612, 'tblSSScheduleFixedAAF50', NULL, 0, 0, 'tblUDSchedule', 0, 0, 0, 'tblSSScheduleFixedAAF50', 0, -1, 0, NULL, NULL, NULL),
-(2613, 'tblSSScheduleFloatAAF50', NULL, 0, 0, 'tblUDSchedule', 0, 0, 0, 'tblSSScheduleFloatAAF50', 0, -1, 0, NULL, NULL, NULL),
+(2612, 'tblSSScheduleFixedAAF50', NULL, 0, 0, 'tblSSScheduleTXFixed', 0, 0, 0, 'tblSSScheduleFixedAAF50', 0, -1, 0, NULL, NULL, NULL),
+(2613, 'tblSSScheduleFloatAAF50', NULL, 0, 0, 'tblSSScheduleTXFixed', 0, 0, 0, 'tblSSScheduleFloatAAF50', 0, -1, 0, NULL, NULL, NULL),
 (2617, 'tblTXScheduleCExtra', NULL, 0, 0, 'tblTXScheduleCExtra', 0, 0, 0, 'tblTXScheduleCExtra', 0, -1, 0, NULL, NULL, NULL),
 (2618, 'tblTXScheduleFixedInt', NULL, 0, 0, 'tblTXScheduleFixedInt', 0, 0, 0, 'tblTXScheduleFixedInt', 0, -1, 0, NULL, NULL, NULL),
 (2619, 'tblTXScheduleFixedMod', NULL, 0, 0, 'tblTXScheduleFixedMod', 0, 0, 0, 'tblTXScheduleFixedMod', 0, -1, 0, NULL, NULL, NULL),
@@ -2272,18 +2272,6 @@ CREATE TABLE tblPLOnStationSafety (LookUpRowID INT, [AddWorstCasePerKm2] DOUBLE,
 INSERT INTO tblPLOnStationSafety VALUES
 (1, 1, 0, 0, 1, 0, NULL, NULL, NULL),
 (2, 1, 1000000, 1000000, 1, 0, NULL, NULL, NULL);
-CREATE TABLE tblPLScheduleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO tblPLScheduleMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(503205, 'PLScheduleLagOfDetailedDesign', 'PLScheduleLagOfDetailedDesign', 22000, 6050, 3, 0, 'PLScheduleLagOfDetailedDesign', 0, -1, -1),
-(503215, 'PLScheduleDurationofDetailedDesignPhase', 'PLScheduleDurationofDetailedDesignPhase', 22000, 6050, 3, 0, 'PLScheduleDurationofDetailedDesignPhase', 0, -1, -1),
-(503225, 'PLScheduleLagOfMaterials', 'PLScheduleLagOfMaterials', 22000, 6050, 3, 0, 'PLScheduleLagOfMaterials', 0, -1, -1),
-(503235, 'PLScheduleDurationofMaterialsPhase', 'PLScheduleDurationofMaterialsPhase', 22000, 6050, 3, 0, 'PLScheduleDurationofMaterialsPhase', 0, -1, -1),
-(503245, 'PLScheduleLagOfConstruction', 'PLScheduleLagOfConstruction', 22000, 6050, 3, 0, 'PLScheduleLagOfConstruction', 0, -1, -1);
-CREATE TABLE tblPLSchedule (LookUpRowID INT, [PLScheduleLagOfDetailedDesign] DOUBLE, [PLScheduleDurationofDetailedDesignPhase] DOUBLE, [PLScheduleLagOfMaterials] DOUBLE, [PLScheduleDurationofMaterialsPhase] DOUBLE, [PLScheduleLagOfConstruction] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO tblPLSchedule VALUES
-(1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblPRDepuraterAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblPRDepuraterAreaMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2574,23 +2562,6 @@ CREATE TABLE tblRtfOnUtilHM (LookUpRowID INT, [FieldHeatingMedium] DOUBLE, [Fiel
 INSERT INTO tblRtfOnUtilHM VALUES
 (1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
-CREATE TABLE tblSEScheduleConvMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO tblSEScheduleConvMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(100723, 'DesignDuration', 'DesignDuration', 22000, 6050, 3, 0, 'DesignDuration', 0, -1, -1),
-(100724, 'EquipmentDuration', 'EquipmentDuration', 22000, 6050, 3, 0, 'EquipmentDuration', 0, -1, -1),
-(100725, 'MaterialsDuration', 'MaterialsDuration', 22000, 6050, 3, 0, 'MaterialsDuration', 0, -1, -1),
-(100726, 'FabricationDuration', 'FabricationDuration', 22000, 6050, 3, 0, 'FabricationDuration', 0, -1, -1),
-(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 22000, 6050, 3, 0, 'FirstConversionMobDemobInstall', 0, -1, -1),
-(100728, 'DesignLag', 'DesignLag', 22000, 6050, 3, 0, 'DesignLag', 0, -1, -1),
-(100729, 'EquipmentLag', 'EquipmentLag', 22000, 6050, 3, 0, 'EquipmentLag', 0, -1, -1),
-(100730, 'MaterialsLag', 'MaterialsLag', 22000, 6050, 3, 0, 'MaterialsLag', 0, -1, -1),
-(100731, 'FabricationLag', 'FabricationLag', 22000, 6050, 3, 0, 'FabricationLag', 0, -1, -1),
-(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 22000, 6050, 3, 0, 'FirstConversionMobDemobInstallLag', 0, -1, -1);
-CREATE TABLE tblSEScheduleConv (LookUpRowID INT, [DesignDuration] DOUBLE, [EquipmentDuration] DOUBLE, [MaterialsDuration] DOUBLE, [FabricationDuration] DOUBLE, [FirstConversionMobDemobInstall] DOUBLE, [DesignLag] DOUBLE, [EquipmentLag] DOUBLE, [MaterialsLag] DOUBLE, [FabricationLag] DOUBLE, [FirstConversionMobDemobInstallLag] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO tblSEScheduleConv VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblSEScheduleLinksMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblSEScheduleLinksMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2601,23 +2572,6 @@ CREATE TABLE tblSEScheduleLinks (LookUpRowID INT, [ActivityColumn] TEXT, [HasLin
 INSERT INTO tblSEScheduleLinks VALUES
 (1, 'row1', 1, 'row1', 0, NULL, NULL, NULL),
 (2, 'row2', 0, 'row2', 0, NULL, NULL, NULL);
-CREATE TABLE tblSEScheduleNewMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO tblSEScheduleNewMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(100713, 'DesignDuration', 'DesignDuration', 22000, 6050, 3, 0, 'DesignDuration', 0, -1, -1),
-(100714, 'EquipmentDuration', 'EquipmentDuration', 22000, 6050, 3, 0, 'EquipmentDuration', 0, -1, -1),
-(100715, 'MaterialsDuration', 'MaterialsDuration', 22000, 6050, 3, 0, 'MaterialsDuration', 0, -1, -1),
-(100716, 'FabricationDuration', 'FabricationDuration', 22000, 6050, 3, 0, 'FabricationDuration', 0, -1, -1),
-(100717, 'MobDemobInstall', 'MobDemobInstall', 22000, 6050, 3, 0, 'MobDemobInstall', 0, -1, -1),
-(100718, 'DesignLag', 'DesignLag', 22000, 6050, 3, 0, 'DesignLag', 0, -1, -1),
-(100719, 'EquipmentLag', 'EquipmentLag', 22000, 6050, 3, 0, 'EquipmentLag', 0, -1, -1),
-(100720, 'MaterialsLag', 'MaterialsLag', 22000, 6050, 3, 0, 'MaterialsLag', 0, -1, -1),
-(100721, 'FabricationLag', 'FabricationLag', 22000, 6050, 3, 0, 'FabricationLag', 0, -1, -1),
-(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 22000, 6050, 3, 0, 'MobDemobInstallLag', 0, -1, -1);
-CREATE TABLE tblSEScheduleNew (LookUpRowID INT, [DesignDuration] DOUBLE, [EquipmentDuration] DOUBLE, [MaterialsDuration] DOUBLE, [FabricationDuration] DOUBLE, [MobDemobInstall] DOUBLE, [DesignLag] DOUBLE, [EquipmentLag] DOUBLE, [MaterialsLag] DOUBLE, [FabricationLag] DOUBLE, [MobDemobInstallLag] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO tblSEScheduleNew VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblSSScheduleTXFixedMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblSSScheduleTXFixedMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2763,25 +2717,6 @@ CREATE TABLE tblTXScheduleFloater (LookUpRowID INT, [OperatingWeight_te_3_4] DOU
 INSERT INTO tblTXScheduleFloater VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
-CREATE TABLE tblUDScheduleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO tblUDScheduleMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(100575, 'Unknown', 'Unknown', 22000, 6050, 3, 0, 'Unknown', 0, -1, -1),
-(100576, 'EquipmentDuration', 'EquipmentDuration', 22000, 6050, 3, 0, 'EquipmentDuration', 0, -1, -1),
-(100577, 'MaterialsDuration', 'MaterialsDuration', 22000, 6050, 3, 0, 'MaterialsDuration', 0, -1, -1),
-(100578, 'FabricationDuration', 'FabricationDuration', 22000, 6050, 3, 0, 'FabricationDuration', 0, -1, -1),
-(100579, 'InstallationDuration', 'InstallationDuration', 22000, 6050, 3, 0, 'InstallationDuration', 0, -1, -1),
-(100580, 'DesignDuration', 'DesignDuration', 22000, 6050, 3, 0, 'DesignDuration', 0, -1, -1),
-(100581, 'DeliverEquipmentLag', 'DeliverEquipmentLag', 22000, 6050, 3, 0, 'DeliverEquipmentLag', 0, -1, -1),
-(100582, 'DeliverMaterialsLag', 'DeliverMaterialsLag', 22000, 6050, 3, 0, 'DeliverMaterialsLag', 0, -1, -1),
-(100583, 'FabricationLag', 'FabricationLag', 22000, 6050, 3, 0, 'FabricationLag', 0, -1, -1),
-(100584, 'InstallationLag', 'InstallationLag', 22000, 6050, 3, 0, 'InstallationLag', 0, -1, -1),
-(100585, 'DesignLag', 'DesignLag', 22000, 6050, 3, 0, 'DesignLag', 0, -1, -1),
-(100586, 'ProjManLag', 'ProjManLag', 22000, 6050, 3, 0, 'ProjManLag', 0, -1, -1);
-CREATE TABLE tblUDSchedule (LookUpRowID INT, [Unknown] DOUBLE, [EquipmentDuration] DOUBLE, [MaterialsDuration] DOUBLE, [FabricationDuration] DOUBLE, [InstallationDuration] DOUBLE, [DesignDuration] DOUBLE, [DeliverEquipmentLag] DOUBLE, [DeliverMaterialsLag] DOUBLE, [FabricationLag] DOUBLE, [InstallationLag] DOUBLE, [DesignLag] DOUBLE, [ProjManLag] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO tblUDSchedule VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblUtilitiesCoolingMediumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblUtilitiesCoolingMediumMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -400,7 +400,7 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
     ext=hd[-1].group(2).strip().startswith('this ')  # an extension method: the callers give the first argument before the dot
     ps=[x[0] for x in ps if x]
     if not any(re.sub(r'^\(\w+\)\s*','',x) in ps for x in a): return
-    private=re.search(r'\bprivate\b[^;{}]*$',s[:hd[-1].start(1)])
+    private=re.search(r'\bprivate\b[^;{}]*$',s[:hd[-1].start(1)]) or not re.search(r'\b(?:public|protected|internal)\b[^;{}]*$|\.$',s[:hd[-1].start(1)])  # no modifier: private (an explicit interface member, I.M: not)
     for s2,w in wrapper_calls(hd[-1].group(1),s,private):
         if s2 is s and w.start()==hd[-1].start(1): continue
         wa=(['this'] if ext else [])+args_at(s2,w.end())
