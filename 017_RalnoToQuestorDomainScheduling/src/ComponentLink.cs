@@ -205,7 +205,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // subsea
                 case ComponentType.SUBSEA:
                     var ft1 = from.Activity(SchedulingActivityCode.Fabrication);
-                    var tt1 = to.Activity(SchedulingActivityCode.Construction);
+                    var tt1 = to.Activity(SchedulingActivityCode.Installation);
                     var lt1 = new ComponentActivityLink(ft1, tt1, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(lt1);
                     break;
@@ -246,10 +246,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 // subsea
                 case ComponentType.SUBSEA:
-                    var t1 = to.Activity(SchedulingActivityCode.Construction);
+                    var t1 = to.Activity(SchedulingActivityCode.Installation);
                     var f1 = from.Activity(SchedulingActivityCode.Drilling);
                     // The lag is negative, one month expressed in days. Drilling construction can
-                    // then start a month before subsea construction starts. The subsea-to-drilling
+                    // then start a month before subsea installation starts. The subsea-to-drilling
                     // link applies the same month with the opposite sign.
                     lagMonths = 0 - (1 * DaysInMonth());
                     var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
@@ -321,10 +321,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 // drilling
                 case ComponentType.DRILLING:
-                    var f1 = from.Activity(SchedulingActivityCode.Construction);
+                    var f1 = from.Activity(SchedulingActivityCode.Installation);
                     var t1 = to.Activity(SchedulingActivityCode.Drilling);
                     // This is the positive counterpart of the drilling-to-subsea lag: one month,
-                    // in days, after subsea construction starts.
+                    // in days, after subsea installation starts.
                     lagMonths = 0 + (1 * DaysInMonth());
                     var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
@@ -332,15 +332,15 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
                 // subsea
                 case ComponentType.SUBSEA:
-                    var f2 = from.Activity(SchedulingActivityCode.Construction);
-                    var t2 = to.Activity(SchedulingActivityCode.Construction);
+                    var f2 = from.Activity(SchedulingActivityCode.Installation);
+                    var t2 = to.Activity(SchedulingActivityCode.Installation);
                     var l2 = new ComponentActivityLink(f2, t2, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l2);
                     break;
 
                 // topsides
                 case ComponentType.TOPSIDES:
-                    var f3id = from.Activity(SchedulingActivityCode.Construction);
+                    var f3id = from.Activity(SchedulingActivityCode.Installation);
                     var t3id = to.Activity(SchedulingActivityCode.Fabrication);
                     var l3id = new ComponentActivityLink(f3id, t3id, ScheduleActivityLinkType.EndToStart, lagMonths);
                     from.ComponentLinkAdd(l3id);
