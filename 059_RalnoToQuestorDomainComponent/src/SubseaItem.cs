@@ -36,6 +36,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         internal ISubseaItemAdapter Adapter { get; }
 
+        public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOffshore;
+
         #region Wells and slots
 
         public SubseaConfigItemType Type => (SubseaConfigItemType)_qPropTE[PropertyName.Type].ToInt();
