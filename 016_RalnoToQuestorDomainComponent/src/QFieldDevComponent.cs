@@ -1193,7 +1193,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// The component's technical properties, the set its IQTechnicalEngine works on.
         /// </summary>
-        public QProperties Properties => (this as IQTechnicalEngine)?.Properties ?? _qPropTE;
+        public QProperties Properties => _qPropTE;
 
         /// <summary>
         /// TechnicalDatabase.
