@@ -1959,7 +1959,7 @@ internal class frmMain : RalnoTo.Questor.CoreUI.frmProjectNotesDialog
 
         if (EquipmentItem is Separator)
         {
-            int separatorType = (EquipmentItem as Separator)
+            int separatorType = ((IQTechnicalEngine)EquipmentItem)
                 .Properties["SeparatorType"].ToInt();
             switch (separatorType)
             {
@@ -1999,7 +1999,7 @@ internal class frmMain : RalnoTo.Questor.CoreUI.frmProjectNotesDialog
         }
         else if (EquipmentItem is Dehydrator)
         {
-            switch ((EquipmentItem as Dehydrator).Properties["Type"].ToInt())
+            switch (((IQTechnicalEngine)EquipmentItem).Properties["Type"].ToInt())
             {
             case 0:
             case 3:
