@@ -68,6 +68,8 @@ namespace Questor.Tests.Schematic
             Assert.True(profile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days) > 0);
             // The schematic draws an onshore production facility, and links the wellpads to it, by this flag.
             Assert.Equal(!offshore, project.ComponentsSorted.OfType<IQTechnicalEngine>().Any(c => ((QFieldDevComponent)c).ComponentType == ComponentType.ONSHOREPRODFAC && c.Properties["FunctionProduction"].ToBoolean()));
+            // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
+            new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();
         }
     }
 }
