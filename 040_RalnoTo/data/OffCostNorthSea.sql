@@ -1567,22 +1567,38 @@ CREATE TABLE DataItem5051Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, Un
 INSERT INTO DataItem5051Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, 'Column5071', 'Column5071', 35000, 17160, 3, 0, 'Column5071', 0, -1, -1),
+(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, 0, '_UnitCostLowPColumn_5081', 0, -1, -1),
+(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, 0, '_UnitCostHighPColumn_5091', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1);
-CREATE TABLE DataItem5051 (LookUpRowID INT, [Column5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, 0, '_UnitCost3000psig', 0, -1, -1),
+(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, 0, '_UnitCost5000psig', 0, -1, -1),
+(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, 0, '_UnitCost10000psig', 0, -1, -1),
+(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, 0, '_UnitCost15000psig', 0, -1, -1),
+(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1),
+(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, 0, '_UnitCostLowPColumn_9605951', 0, -1, -1),
+(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, 0, '_UnitCostHighPColumn_9605971', 0, -1, -1);
+CREATE TABLE DataItem5051 (LookUpRowID INT, [Column5071] DOUBLE, [_UnitCostLowPColumn_5081] DOUBLE, [_UnitCostHighPColumn_5091] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_UnitCost3000psig] DOUBLE, [_UnitCost5000psig] DOUBLE, [_UnitCost10000psig] DOUBLE, [_UnitCost15000psig] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, [_UnitCostLowPColumn_9605951] DOUBLE, [_UnitCostHighPColumn_9605971] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem5051 VALUES
-(1, 0, 0, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 0, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem511311Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem511311Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_5071', 0, -1, -1),
+(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, 0, '_UnitCostLowPColumn_5081', 0, -1, -1),
+(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, 0, '_UnitCostHighPColumn_5091', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1);
-CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, 0, '_UnitCost3000psig', 0, -1, -1),
+(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, 0, '_UnitCost5000psig', 0, -1, -1),
+(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, 0, '_UnitCost10000psig', 0, -1, -1),
+(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, 0, '_UnitCost15000psig', 0, -1, -1),
+(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1),
+(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, 0, '_UnitCostLowPColumn_9605951', 0, -1, -1),
+(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, 0, '_UnitCostHighPColumn_9605971', 0, -1, -1);
+CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_UnitCostLowPColumn_5081] DOUBLE, [_UnitCostHighPColumn_5091] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_UnitCost3000psig] DOUBLE, [_UnitCost5000psig] DOUBLE, [_UnitCost10000psig] DOUBLE, [_UnitCost15000psig] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, [_UnitCostLowPColumn_9605951] DOUBLE, [_UnitCostHighPColumn_9605971] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem511311 VALUES
-(1, 0, 0, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 0, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem900090Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1609,12 +1625,20 @@ CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT,
 INSERT INTO DataItem9605901Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_5071', 0, -1, -1),
+(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, 0, '_UnitCostLowPColumn_5081', 0, -1, -1),
+(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, 0, '_UnitCostHighPColumn_5091', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(9605931, 'Column9605931', 'Column9605931', 35000, 17160, 3, 0, 'Column9605931', 0, -1, -1);
-CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [Column9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, 0, '_UnitCost3000psig', 0, -1, -1),
+(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, 0, '_UnitCost5000psig', 0, -1, -1),
+(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, 0, '_UnitCost10000psig', 0, -1, -1),
+(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, 0, '_UnitCost15000psig', 0, -1, -1),
+(9605931, 'Column9605931', 'Column9605931', 35000, 17160, 3, 0, 'Column9605931', 0, -1, -1),
+(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, 0, '_UnitCostLowPColumn_9605951', 0, -1, -1),
+(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, 0, '_UnitCostHighPColumn_9605971', 0, -1, -1);
+CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_UnitCostLowPColumn_5081] DOUBLE, [_UnitCostHighPColumn_5091] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_UnitCost3000psig] DOUBLE, [_UnitCost5000psig] DOUBLE, [_UnitCost10000psig] DOUBLE, [_UnitCost15000psig] DOUBLE, [Column9605931] DOUBLE, [_UnitCostLowPColumn_9605951] DOUBLE, [_UnitCostHighPColumn_9605971] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem9605901 VALUES
-(1, 0, 0, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 0, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE FaultTolerantTurbineMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO FaultTolerantTurbineMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

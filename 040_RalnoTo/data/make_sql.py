@@ -122,7 +122,7 @@ def item_of(a):
     if m and m.group(1) in enums and m.group(2) in enums[m.group(1)]:
         k=m.group(1)+'.'+m.group(2); di.setdefault(k,enums[m.group(1)][m.group(2)]); return k
     return None
-def vals_of(v,s,depth=0):  # the ids a variable or constant of the file is given: numbers, enum members, sums (x += (int)y)
+def vals_of(v,s,depth=0,fs=None):  # the ids a variable or constant of the file is given: numbers, enum members, sums (x += (int)y)
     out=[]
     for m in re.finditer(r'\b%s\s*=\s*(?:\(\w+\)\s*)?([\w\.]+)\s*;' % re.escape(v),s):
         x=m.group(1)
@@ -131,9 +131,14 @@ def vals_of(v,s,depth=0):  # the ids a variable or constant of the file is given
         else:
             c=col(x)
             if c: out.append((c[1],c[2]))
+            elif re.match(r'^_\w+$',x) and depth<3: out+=vals_of(x,fs or s,depth+1)  # a field of the file: the ids it is given
     for m in re.finditer(r'\b%s\s*=(?!=)\s*([^;]+);' % re.escape(v),s):  # an expression choosing among enum members (x.Choose(E.A, E.B))
         if not re.match(r'^(?:\(\w+\)\s*)?[\w\.]+\s*$',m.group(1)):
             out+=[(c[1],c[2]) for c in map(col,re.findall(r'\b\w+\.\w+\b(?![\.(])',m.group(1))) if c and c[0]!='DataItem']
+            out+=[y for x in re.findall(r'\b_\w+\b',m.group(1)) if fs and depth<3 for y in vals_of(x,fs,depth+1)]  # and the fields it chooses among
+            f=re.match(r'^(\w+)\s*\(',m.group(1)); h=f and depth<2 and re.search(r'\b%s\s*\([^()]*\)\s*\{' % f.group(1),s)  # given by a method of the file: the ids it returns
+            h=h and s[h.end():h.end()+(lambda n:n.start() if n else len(s))(re.search(r'\n\s*(?:public|private|protected|internal)\b',s[h.end():]))]
+            if h: out+=[y for r in re.findall(r'\breturn\s+(\w+)\s*;',h) for y in vals_of(r,h,depth+1,s)]
     for m in re.finditer(r'\b%s\s*\+=\s*(?:\(int\)\s*)?(\w+)\s*;' % re.escape(v),s):
         if depth<2: out=[('%s_%d' % (v,a+b),a+b) for _,a in out for _,b in vals_of(m.group(1),s,depth+1)]
     return list(dict.fromkeys(out))
