@@ -230,6 +230,15 @@ def line_unit(a,s,pos):  # a rate read in its cost line's quantity unit (case Co
     c=re.match(r'^CostLineUnit\(\w+\)$',a) and re.findall(r'\bcase\s+CostValue\.(\w+)\s*:',s[:pos])
     m=c and next((m for x in srcs.values() for m in [re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],x)] if m),None)
     return catdef.get(m.group(1)) if m else None
+def par_unit(a,s,pos,depth=0):  # a unit handed in by a parameter of its method: the unit the callers in its class give (F(..., CostLineUnit(name)))
+    hd=s and depth<3 and re.match(r'^\w+$',a) and heads(s,pos)
+    ps=[p.split()[-1] for p in hd[-1].group(2).split(',') if p.strip()] if hd else []
+    for x in partials(s) if a in ps else ():
+        for c in re.finditer(r'\b%s\s*\(' % hd[-1].group(1),x):
+            b=args_at(x,c.end())
+            u=len(b)==len(ps) and not re.match(r'^[\w<>\.]+\s+\w+$',b[0]) and (unit(b[ps.index(a)]) or line_unit(b[ps.index(a)],x,c.start()) or par_unit(b[ps.index(a)],x,c.start(),depth+1))
+            if u: return u
+    return None
 def case_unit(a,s,pos):  # a rate read in the unit of the cost line its switch case names (case ("X"): ... GetItem(i, unitParam)): that line's category
     c=re.match(r'^\w+$',a) and re.findall(r'\bcase\s*\(?\s*"(\w+)"\s*\)?\s*:',s[:pos])
     m=c and re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],s)
@@ -270,7 +279,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         hd=s and re.match(r'^\w+$',m.group(1)) and heads(s,m.start() if pos is None else pos)
         r=hd and re.search(r'\b%s\s*=\s*(JetDBReader\.\w+)\s*;' % m.group(1),s[hd[-1].start():m.start() if pos is None else pos])
         if r: e['dbs']|=dbs_of(r.group(1))  # also the reader the method holds in that local (var x = JetDBReader.TechnicalGlobal)
-        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s) or line_unit(a[1],s,m.start() if pos is None else pos)
+        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s) or line_unit(a[1],s,m.start() if pos is None else pos) or par_unit(a[1],s,m.start() if pos is None else pos)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
@@ -445,6 +454,7 @@ def items_at(x,s,pos):  # the data items an item argument names
             its+=[num_item(y) for y in re.findall(r'\b%s\s*=\s*\(DataItem\)\s*(\d+)\s*;' % x,body)]
             its+=[y for c in re.findall(r'\b%s\s*=[^;]*?\bswitch\s*\{([^}]*)\}' % x,body) for y in re.findall(r'DataItem\.(\w+)',c) if y in di]  # the items of a switch expression (x = v switch { ... => DataItem.A })
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
+            its+=[y for c in re.findall(r'\b%s\s*=\s*[\w\.]+\s*\(([^;]*)\)\s*;' % x,body) for y in re.findall(r'\bDataItem\.(\w+)',c) if y in di and not re.search(r'\b(?:%s)\b' % calls,c)]  # the items a method of another class picks among (x = o.Select(c ? DataItem.A : DataItem.B, ...))
             for y in re.findall(r'\b%s\s*=\s*((?:\w+\.)+\w+)\s*;' % x,body):  # an item of an id class under another name (TechDb.x): the one item of that name
                 ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
                 if len(ks)==1: its.append(ks[0])
