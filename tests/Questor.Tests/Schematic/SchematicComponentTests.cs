@@ -18,7 +18,7 @@ namespace Questor.Tests.Schematic
     [Collection("Unit database")]
     public class SchematicComponentTests
     {
-        private readonly QFieldDevProject _project;
+        private QFieldDevProject _project;
 
         public SchematicComponentTests()
         {
@@ -71,6 +71,31 @@ namespace Questor.Tests.Schematic
 
             Assert.True(shallow > 0.0);
             Assert.True(deep > shallow, shallow + " / " + deep);
+        }
+
+        [Fact]
+        public void ATopsideOnAJacketOfMoreOilProcessingCostsMore()
+        {
+            // The profile as a new project's dialog makes it (NewProjectTests): with a bare one the
+            // design rate is missing and the topside resets even a locked capacity.
+            ProductionProfile profile = DomainManager.Instance().CreateProductionProfile();
+            profile.Properties["OffOn"].Parse(true);
+            profile.RetrieveFieldLevelDefaults(1);
+            profile.Recalculate();
+            _project = new QFieldDevProject("Field", profile);
+            var jacket = Place(ComponentType.JACKET);
+            var topside = (Topside)Place(ComponentType.TOPSIDES);
+            // Linked as schMain_AddLinkFinished links a topside to its jacket, production ticked as the input sheet ticks it.
+            Assert.True(_project.CreateLink(topside, jacket));
+            topside.ApplyChanges();
+            QValue production = ((IQTechnicalEngine)topside).Properties["Production"];
+            production.Parse(true);
+            topside.Recalculate(production);
+
+            double small = Changed(topside, "OilProcCapacity", 5000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double large = Changed(topside, "OilProcCapacity", 20000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+
+            Assert.True(large > small, small + " / " + large);
         }
 
         [Fact]
