@@ -172,12 +172,12 @@ INSERT INTO CostData VALUES
 (392, 'CostMercuryRemovalBedWt', 1, 0, 0, NULL, 0, 0, 0, 'CostMercuryRemovalBedWt', 0, -1, 0, NULL, NULL, NULL),
 (393, 'CostMercuryRemovalVesselWt', 1, 0, 0, NULL, 0, 0, 0, 'CostMercuryRemovalVesselWt', 0, -1, 0, NULL, NULL, NULL),
 (394, 'CostProjectManagementRatePerKm', 1, 1000, 1010, NULL, 0, 0, 0, 'CostProjectManagementRatePerKm', 0, -1, 0, NULL, NULL, NULL),
-(395, 'CostScrapCRA20Inch', 1, 0, 0, NULL, 0, 0, 0, 'CostScrapCRA20Inch', 0, -1, 0, NULL, NULL, NULL),
-(396, 'CostScrapCarbonSteel20Inch', 1, 0, 0, NULL, 0, 0, 0, 'CostScrapCarbonSteel20Inch', 0, -1, 0, NULL, NULL, NULL),
-(397, 'CostScrapFibreGlassRatePerKg', 1, 0, 0, NULL, 0, 0, 0, 'CostScrapFibreGlassRatePerKg', 0, -1, 0, NULL, NULL, NULL),
-(398, 'CostScrapMetalCarcassRatePerKg', 1, 0, 0, NULL, 0, 0, 0, 'CostScrapMetalCarcassRatePerKg', 0, -1, 0, NULL, NULL, NULL),
-(399, 'CostScrapReelRatePerKg', 1, 0, 0, NULL, 0, 0, 0, 'CostScrapReelRatePerKg', 0, -1, 0, NULL, NULL, NULL),
-(400, 'CostScrapStainlessSteel20Inch', 1, 0, 0, NULL, 0, 0, 0, 'CostScrapStainlessSteel20Inch', 0, -1, 0, NULL, NULL, NULL),
+(395, 'CostScrapCRA20Inch', 1, 13000, 4010, NULL, 0, 0, 0, 'CostScrapCRA20Inch', 0, -1, 0, NULL, NULL, NULL),
+(396, 'CostScrapCarbonSteel20Inch', 1, 13000, 4010, NULL, 0, 0, 0, 'CostScrapCarbonSteel20Inch', 0, -1, 0, NULL, NULL, NULL),
+(397, 'CostScrapFibreGlassRatePerKg', 1, 13000, 4010, NULL, 0, 0, 0, 'CostScrapFibreGlassRatePerKg', 0, -1, 0, NULL, NULL, NULL),
+(398, 'CostScrapMetalCarcassRatePerKg', 1, 13000, 4010, NULL, 0, 0, 0, 'CostScrapMetalCarcassRatePerKg', 0, -1, 0, NULL, NULL, NULL),
+(399, 'CostScrapReelRatePerKg', 1, 13000, 4010, NULL, 0, 0, 0, 'CostScrapReelRatePerKg', 0, -1, 0, NULL, NULL, NULL),
+(400, 'CostScrapStainlessSteel20Inch', 1, 13000, 4010, NULL, 0, 0, 0, 'CostScrapStainlessSteel20Inch', 0, -1, 0, NULL, NULL, NULL),
 (414, 'Cost_BendStrengthUsefulRange', NULL, 0, 0, 'TabLpBendRestrictor', 0, 0, 0, 'Cost_BendStrengthUsefulRange', 0, -1, 0, NULL, NULL, NULL),
 (415, 'Cost_FlexibleRiserAssemblyLoadingArmInstallAssemblies', NULL, 0, 0, 'TabLpBendStiffener', 0, 0, 0, 'Cost_FlexibleRiserAssemblyLoadingArmInstallAssemblies', 0, -1, 0, NULL, NULL, NULL),
 (416, 'Cost_pipRiserBuoyancyModulesDistributedCost', NULL, 0, 0, 'TabRiserBuoyancyModules', 0, 0, 0, 'Cost_pipRiserBuoyancyModulesDistributedCost', 0, -1, 0, NULL, NULL, NULL),
@@ -475,10 +475,10 @@ INSERT INTO CostData VALUES
 (812, 'FreightFabYardUk', 1, 0, 0, NULL, 0, 0, 0, 'FreightFabYardUk', 0, -1, 0, NULL, NULL, NULL),
 (820, 'FullRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'FullRigWithDieselEngine_250T_put', 0, -1, 0, NULL, NULL, NULL),
 (821, 'FullRig_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'FullRig_250T_put', 0, -1, 0, NULL, NULL, NULL),
-(835, 'GasCompressionCostPerKWCentrifuge', 1, 0, 0, NULL, 0, 0, 0, 'GasCompressionCostPerKWCentrifuge', 0, -1, 0, NULL, NULL, NULL),
-(836, 'GasCompressionCostPerKWCentrifugeAcidGasCase', 1, 0, 0, NULL, 0, 0, 0, 'GasCompressionCostPerKWCentrifugeAcidGasCase', 0, -1, 0, NULL, NULL, NULL),
-(837, 'GasCompressionCostPerKWReciprocating', 1, 0, 0, NULL, 0, 0, 0, 'GasCompressionCostPerKWReciprocating', 0, -1, 0, NULL, NULL, NULL),
-(838, 'GasCompressionCostPerKWReciprocatingAcidGasCase', 1, 0, 0, NULL, 0, 0, 0, 'GasCompressionCostPerKWReciprocatingAcidGasCase', 0, -1, 0, NULL, NULL, NULL),
+(835, 'GasCompressionCostPerKWCentrifuge', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKWCentrifuge', 0, -1, 0, NULL, NULL, NULL),
+(836, 'GasCompressionCostPerKWCentrifugeAcidGasCase', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKWCentrifugeAcidGasCase', 0, -1, 0, NULL, NULL, NULL),
+(837, 'GasCompressionCostPerKWReciprocating', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKWReciprocating', 0, -1, 0, NULL, NULL, NULL),
+(838, 'GasCompressionCostPerKWReciprocatingAcidGasCase', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKWReciprocatingAcidGasCase', 0, -1, 0, NULL, NULL, NULL),
 (839, 'GasCompressionCostPerKgCoolersPlate', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKgCoolersPlate', 0, -1, 0, NULL, NULL, NULL),
 (840, 'GasCompressionCostPerKgCoolersPlateAcidGasCase', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKgCoolersPlateAcidGasCase', 0, -1, 0, NULL, NULL, NULL),
 (841, 'GasCompressionCostPerKgCoolersShellAndTubeAir', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKgCoolersShellAndTubeAir', 0, -1, 0, NULL, NULL, NULL),
@@ -1570,22 +1570,38 @@ CREATE TABLE DataItem5051Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, Un
 INSERT INTO DataItem5051Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, 'Column5071', 'Column5071', 35000, 17160, 3, 0, 'Column5071', 0, -1, -1),
+(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, 0, '_UnitCostLowPColumn_5081', 0, -1, -1),
+(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, 0, '_UnitCostHighPColumn_5091', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1);
-CREATE TABLE DataItem5051 (LookUpRowID INT, [Column5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, 0, '_UnitCost3000psig', 0, -1, -1),
+(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, 0, '_UnitCost5000psig', 0, -1, -1),
+(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, 0, '_UnitCost10000psig', 0, -1, -1),
+(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, 0, '_UnitCost15000psig', 0, -1, -1),
+(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1),
+(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, 0, '_UnitCostLowPColumn_9605951', 0, -1, -1),
+(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, 0, '_UnitCostHighPColumn_9605971', 0, -1, -1);
+CREATE TABLE DataItem5051 (LookUpRowID INT, [Column5071] DOUBLE, [_UnitCostLowPColumn_5081] DOUBLE, [_UnitCostHighPColumn_5091] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_UnitCost3000psig] DOUBLE, [_UnitCost5000psig] DOUBLE, [_UnitCost10000psig] DOUBLE, [_UnitCost15000psig] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, [_UnitCostLowPColumn_9605951] DOUBLE, [_UnitCostHighPColumn_9605971] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem5051 VALUES
-(1, 0, 0, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 0, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem511311Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem511311Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_5071', 0, -1, -1),
+(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, 0, '_UnitCostLowPColumn_5081', 0, -1, -1),
+(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, 0, '_UnitCostHighPColumn_5091', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1);
-CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, 0, '_UnitCost3000psig', 0, -1, -1),
+(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, 0, '_UnitCost5000psig', 0, -1, -1),
+(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, 0, '_UnitCost10000psig', 0, -1, -1),
+(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, 0, '_UnitCost15000psig', 0, -1, -1),
+(9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1),
+(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, 0, '_UnitCostLowPColumn_9605951', 0, -1, -1),
+(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, 0, '_UnitCostHighPColumn_9605971', 0, -1, -1);
+CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_UnitCostLowPColumn_5081] DOUBLE, [_UnitCostHighPColumn_5091] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_UnitCost3000psig] DOUBLE, [_UnitCost5000psig] DOUBLE, [_UnitCost10000psig] DOUBLE, [_UnitCost15000psig] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, [_UnitCostLowPColumn_9605951] DOUBLE, [_UnitCostHighPColumn_9605971] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem511311 VALUES
-(1, 0, 0, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 0, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem900090Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1612,12 +1628,20 @@ CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT,
 INSERT INTO DataItem9605901Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_5071', 0, -1, -1),
+(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, 0, '_UnitCostLowPColumn_5081', 0, -1, -1),
+(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, 0, '_UnitCostHighPColumn_5091', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(9605931, 'Column9605931', 'Column9605931', 35000, 17160, 3, 0, 'Column9605931', 0, -1, -1);
-CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [Column9605931] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, 0, '_UnitCost3000psig', 0, -1, -1),
+(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, 0, '_UnitCost5000psig', 0, -1, -1),
+(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, 0, '_UnitCost10000psig', 0, -1, -1),
+(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, 0, '_UnitCost15000psig', 0, -1, -1),
+(9605931, 'Column9605931', 'Column9605931', 35000, 17160, 3, 0, 'Column9605931', 0, -1, -1),
+(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, 0, '_UnitCostLowPColumn_9605951', 0, -1, -1),
+(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, 0, '_UnitCostHighPColumn_9605971', 0, -1, -1);
+CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_UnitCostLowPColumn_5081] DOUBLE, [_UnitCostHighPColumn_5091] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_UnitCost3000psig] DOUBLE, [_UnitCost5000psig] DOUBLE, [_UnitCost10000psig] DOUBLE, [_UnitCost15000psig] DOUBLE, [Column9605931] DOUBLE, [_UnitCostLowPColumn_9605951] DOUBLE, [_UnitCostHighPColumn_9605971] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem9605901 VALUES
-(1, 0, 0, 0, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 0, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1000000, 1, 1, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE FaultTolerantTurbineMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO FaultTolerantTurbineMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
