@@ -274,7 +274,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         tname=cols[0][1][0]
         tname=it.split('.')[-1] if tname=='DataItem' else re.sub(r'Meta$','',tname)
         t=tables.setdefault(tname,{'item':it,'cols':{}})
-        e['table']=tname
+        e.setdefault('table',tname)  # the table of the item's own call; a wrapper's callers in other files (SchedulingGetTime) keep it
         def setcol(c,typ,u):
             old=t['cols'].get(c[2])
             if old is None or (old[2] is None and u): t['cols'][c[2]]=(c[1],typ if old is None else old[1],u)

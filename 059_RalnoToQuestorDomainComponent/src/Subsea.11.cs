@@ -806,8 +806,9 @@ namespace RalnoTo.Questor.Domain.Component
             var delivery = CreateNewActivity(SchedulingActivityCode.Procurement, activities);
             activities.Add(SchedulingActivityCode.Procurement, delivery);
 
-            var hook = CreateNewActivity(SchedulingActivityCode.Installation, activities);
-            activities.Add(SchedulingActivityCode.Installation, hook);
+            // The structure installation runs as the construction activity, the one the schedule links subsea by.
+            var hook = CreateNewActivity(SchedulingActivityCode.Construction, activities);
+            activities.Add(SchedulingActivityCode.Construction, hook);
 
             var TieBacks = CreateNewActivity(SchedulingActivityCode.TieIn, activities);
             activities.Add(SchedulingActivityCode.TieIn, TieBacks);

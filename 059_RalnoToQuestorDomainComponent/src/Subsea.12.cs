@@ -112,7 +112,7 @@ namespace RalnoTo.Questor.Domain.Component
                         dataItem = tblSSScheduleTXFloat.tblSSScheduleFloatComplete;
                     break;
 
-                case SchedulingActivityCode.Installation:
+                case SchedulingActivityCode.Construction:
                     
                     returnValue = this.SchedulingInstallTimeDays();
                     break;
@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Domain.Component
                         dataItemFloat = tblSSScheduleTXFloat.tblSSScheduleFloatLagScheduleComplete;
                     break;
 
-                case SchedulingActivityCode.Installation:
+                case SchedulingActivityCode.Construction:
 
                     if (fixedTieback)
                         dataItemFixed = tblSSScheduleTXFixed.tblSSScheduleFixedLagScheduleInstall;
@@ -317,7 +317,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // CSV and DSVTieIns is counted here. For example, CSV costing 10 with a fraction
                 // of 0.6 adds 6. Lay vessel entry names come from LayVesselCostValues, not from a
                 // fixed list.
-                case SchedulingActivityCode.Installation:
+                case SchedulingActivityCode.Construction:
                     multiplier = SupportVesselInstallation_frac;
                     costentries.Add("CSV");
                     costentries.Add("DSVTieIns");
