@@ -553,7 +553,7 @@ INSERT INTO TechnicalData VALUES
 (2125, 'SafetyOpenDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'SafetyOpenDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
 (2127, 'SchduleActivityLinkTable', NULL, 0, 0, NULL, 0, 0, 0, 'SchduleActivityLinkTable', 0, -1, 0, NULL, NULL, NULL),
 (2128, 'ScheduleActivityCostDistribution', NULL, 0, 0, 'tblScheduleActivityCostDistribution', 0, 0, 0, 'ScheduleActivityCostDistribution', 0, -1, 0, NULL, NULL, NULL),
-(2129, 'ScheduleCostDistributionTypes', NULL, 0, 0, 'tblScheduleActivityCostDistribution', 0, 0, 0, 'ScheduleCostDistributionTypes', 0, -1, 0, NULL, NULL, NULL),
+(2129, 'ScheduleCostDistributionTypes', NULL, 0, 0, 'tblScheduleCostDistributionTypes', 0, 0, 0, 'ScheduleCostDistributionTypes', 0, -1, 0, NULL, NULL, NULL),
 (2130, 'ScheduleItem', NULL, 0, 0, 'ScheduleItem', 0, 0, 0, 'ScheduleItem', 0, -1, 0, NULL, NULL, NULL),
 (2131, 'SchedulingFlowsheetTable', NULL, 0, 0, 'tblRtfOnLoadCommonScheduling', 0, 0, 0, 'SchedulingFlowsheetTable', 0, -1, 0, NULL, NULL, NULL),
 (2132, 'SchedulingTimeTable', NULL, 0, 0, 'tblRtfOnLoadCommonScheduling', 0, 0, 0, 'SchedulingTimeTable', 0, -1, 0, NULL, NULL, NULL),
@@ -2643,19 +2643,43 @@ INSERT INTO tblSSScheduleTXFixed VALUES
 CREATE TABLE tblScheduleActivityCostDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblScheduleActivityCostDistributionMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(100967, 'ActivityCode', 'ActivityCode', 0, 0, 3, 0, 'ActivityCode', 0, -1, -1),
+(100968, 'CostDistributionType', 'CostDistributionType', 0, 0, 3, 0, 'CostDistributionType', 0, -1, -1);
+CREATE TABLE tblScheduleActivityCostDistribution (LookUpRowID INT, [ActivityCode] TEXT, [CostDistributionType] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO tblScheduleActivityCostDistribution VALUES
+(1, 'Design', 'UNI', 0, NULL, NULL, NULL),
+(2, 'Equipment', 'DPD', 0, NULL, NULL, NULL),
+(3, 'Materials', 'DPD', 0, NULL, NULL, NULL),
+(4, 'Predrilling', 'UNI', 0, NULL, NULL, NULL),
+(5, 'Drilling', 'UNI', 0, NULL, NULL, NULL),
+(6, 'Procurement', 'DPD', 0, NULL, NULL, NULL),
+(7, 'Prefabrication', 'UNI', 0, NULL, NULL, NULL),
+(8, 'Fabrication', 'UNI', 0, NULL, NULL, NULL),
+(9, 'Construction', 'UNI', 0, NULL, NULL, NULL),
+(10, 'Installation', 'UNI', 0, NULL, NULL, NULL),
+(11, 'Hookup', 'UNI', 0, NULL, NULL, NULL),
+(12, 'TieIn', 'UNI', 0, NULL, NULL, NULL),
+(13, 'InstallCommissioning', 'UNI', 0, NULL, NULL, NULL),
+(14, 'ProjectManagement', 'UNI', 0, NULL, NULL, NULL),
+(15, 'MobilizeToSite', 'UNI', 0, NULL, NULL, NULL),
+(16, 'ReadyForOperation', 'UNI', 0, NULL, NULL, NULL);
+CREATE TABLE tblScheduleCostDistributionTypesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO tblScheduleCostDistributionTypesMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100670, 'Code', 'Code', 0, 0, 3, 0, 'Code', 0, -1, -1),
 (100671, 'Period1DownPayment', 'Period1DownPayment', 0, 0, 3, 0, 'Period1DownPayment', 0, -1, -1),
 (100672, 'Period2DownPayment', 'Period2DownPayment', 0, 0, 3, 0, 'Period2DownPayment', 0, -1, -1),
 (100673, 'Period3DownPayment', 'Period3DownPayment', 0, 0, 3, 0, 'Period3DownPayment', 0, -1, -1),
 (100674, 'Period1Time', 'Period1Time', 0, 0, 3, 0, 'Period1Time', 0, -1, -1),
 (100675, 'Period2Time', 'Period2Time', 0, 0, 3, 0, 'Period2Time', 0, -1, -1),
-(100676, 'Period3Time', 'Period3Time', 0, 0, 3, 0, 'Period3Time', 0, -1, -1),
-(100967, 'ActivityCode', 'ActivityCode', 0, 0, 3, 0, 'ActivityCode', 0, -1, -1),
-(100968, 'CostDistributionType', 'CostDistributionType', 0, 0, 3, 0, 'CostDistributionType', 0, -1, -1);
-CREATE TABLE tblScheduleActivityCostDistribution (LookUpRowID INT, [Code] DOUBLE, [Period1DownPayment] DOUBLE, [Period2DownPayment] DOUBLE, [Period3DownPayment] DOUBLE, [Period1Time] DOUBLE, [Period2Time] DOUBLE, [Period3Time] DOUBLE, [ActivityCode] TEXT, [CostDistributionType] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO tblScheduleActivityCostDistribution VALUES
-(1, 0, 1, 1, 1, 1, 1, 1, 'row1', 'row1', 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 1, 1, 1, 'row2', 'row2', 0, NULL, NULL, NULL);
+(100676, 'Period3Time', 'Period3Time', 0, 0, 3, 0, 'Period3Time', 0, -1, -1);
+CREATE TABLE tblScheduleCostDistributionTypes (LookUpRowID INT, [Code] TEXT, [Period1DownPayment] DOUBLE, [Period2DownPayment] DOUBLE, [Period3DownPayment] DOUBLE, [Period1Time] DOUBLE, [Period2Time] DOUBLE, [Period3Time] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO tblScheduleCostDistributionTypes VALUES
+(1, 'DPD', 10, 10, 80, 33, 33, 34, 0, NULL, NULL, NULL),
+(2, 'UNI', 33, 33, 34, 33, 33, 34, 0, NULL, NULL, NULL),
+(3, 'TRI', 22, 56, 22, 33, 33, 34, 0, NULL, NULL, NULL),
+(4, 'CBD', 33, 33, 34, 33, 33, 34, 0, NULL, NULL, NULL),
+(5, 'User', 33, 33, 34, 33, 33, 34, 0, NULL, NULL, NULL);
 CREATE TABLE tblTFMassBLCMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblTFMassBLCMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -163,6 +163,10 @@ def cols_of(a,s):  # the columns an argument names: an enum member, or the ids a
 # tables whose rows are matched by names the code gives: the rows, in column id order
 FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares and time shares (%) of the three periods
  ('UNI',33,33,34,33,33,34),('TRI',22,56,22,33,33,34),('User',33,33,34,33,33,34)],
+ 'tblScheduleCostDistributionTypes':[  # Activity: code, cost shares (down payments) and time shares (%) of the three periods
+ ('DPD',10,10,80,33,33,34),('UNI',33,33,34,33,33,34),('TRI',22,56,22,33,33,34),('CBD',33,33,34,33,33,34),('User',33,33,34,33,33,34)],
+ 'tblScheduleActivityCostDistribution':[  # Activity: each activity's cost distribution by its name (SchedulingActivityCodeDatabase.Match)
+ ('Design','UNI'),('Equipment','DPD'),('Materials','DPD'),('Predrilling','UNI'),('Drilling','UNI'),('Procurement','DPD'),('Prefabrication','UNI'),('Fabrication','UNI'),('Construction','UNI'),('Installation','UNI'),('Hookup','UNI'),('TieIn','UNI'),('InstallCommissioning','UNI'),('ProjectManagement','UNI'),('MobilizeToSite','UNI'),('ReadyForOperation','UNI')],
  'DataGroup':[  # ProjectCostItem.SetDistribution: cost and time shares (%) of periods one, three, two by distribution
  (10,33,80,34,10,33,'DPD'),(33,33,34,34,33,33,'UNI'),(22,33,22,34,56,33,'TRI'),(33,33,34,34,33,33,'CBD')],
  'TabPLMaterialProperties':[  # MaterialProperties: by the material's name, density (kg/m3), corrosion allowance (mm), yield stress (psi)
@@ -271,7 +275,8 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
                     old=tables[e['table']]['cols'].get(c[2])
                     if old and old[2] is None and u: tables[e['table']]['cols'][c[2]]=(old[0],old[1],u)
         if not cols: return
-        tname=cols[0][1][0]
+        vt=s and re.match(r'^\w+$',a[1]) and re.search(r'\b%s\s*=\s*[\w\.]*GetItemTextFromTable\(' % a[1],s)  # a value to match read from another table (Activity: distribution)
+        tname=(next((c for i,c in cols if i>1),cols[0][1]) if vt else cols[0][1])[0]  # the table of the columns it matches and returns, not that other table's
         tname=it.split('.')[-1] if tname=='DataItem' else re.sub(r'Meta$','',tname)
         t=tables.setdefault(tname,{'item':it,'cols':{}})
         e.setdefault('table',tname)  # the table of the item's own call; a wrapper's callers in other files (SchedulingGetTime) keep it
