@@ -850,7 +850,7 @@ namespace RalnoTo.Questor.Domain
 			{
 				component.SubProject = proxy.SubProject;
 				// A container that says it has no such clean-up (not implemented or supported: the production facility,
-				// terminal and LNG power generation) keeps its proxies.
+				// terminal, LNG and onshore pipeline station power generation) keeps its proxies.
 				try { container.RemoveInvalidSubComponentProxies(); } catch (Exception e) when (e is NotImplementedException || e is NotSupportedException || e.Message.EndsWith("not implemented.")) { }
 				component.SubProject = RebuildSubProject(proxy.SubProject, p => RebuildSubComponent(p, container));
 			}
