@@ -518,15 +518,6 @@ for n in di:
     items[n]={'dbs':(d & ALL) or ALL,'unit':lineunit.get(n),'kind':'value'}
 for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultValue: GetItemAsBool(costItem)) hold false as the other flags
     if re.match(r'^Decom\w*(Scrap|Detail)',n): items[n]['kind']='bool'
-for s_ in srcs.values():  # items registered under names (Add…("Name", …, DataItem.X)) and read in the unit a branch on the name chooses (if (p == "A" || …) u = QUnitID.U; … GetItem(x.Item, u))
-    for m in re.finditer(r'\bGetItem\s*\(\s*\w+\.\w+\s*,\s*(\w+)\s*\)',s_):
-        hd=heads(s_,m.start()); b=s_[hd[-1].start() if hd else 0:m.start()]
-        for u in re.finditer(r'\b%s\s*=\s*QUnitID\.(\w+)\s*;' % m.group(1),b):
-            h=re.split(r'[;{}]',b[:b.rindex('{',0,u.start())])[-1]
-            for n in re.findall(r'\b\w+\s*==\s*"(\w+)"',h) if re.search(r'\bif\s*\(',h) else ():
-                for x in re.findall(r'\bAdd\w*\(\s*"%s"\s*,[^;]*?,\s*(?:DataItem\.(\w+)|(\d+))\s*\)\s*;' % n,s_):
-                    it=x[0] if x[0] in di else num_item(x[1]) if x[1] else None
-                    if it in items: items[it]['unit']=unit('QUnitID.'+u.group(1))
 for x in re.findall(r'\bitem = \(DataItem\)(\d+);',read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')):  # crossing intervals, read in the unit of the line's length (km)
     items[num_item(x)]['unit']=unit('QUnitID.Length_Kilometres')
 s_=read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')
