@@ -962,9 +962,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region IComponentHasManHoursSubCostSheets Members
 
+        // The cost sheet holds no prefabrication or construction group to detail in a sub-sheet.
         bool IComponentHasManHoursSubCostSheetsGeneral.Fabrication => false;
-        bool IComponentHasManHoursSubCostSheetsGeneral.Prefabrication => true;
-        bool IComponentHasManHoursSubCostSheetsGeneral.Construction => true;
+        bool IComponentHasManHoursSubCostSheetsGeneral.Prefabrication => false;
+        bool IComponentHasManHoursSubCostSheetsGeneral.Construction => false;
 
         double IComponentHasManHoursSubCostSheetsGeneral.CalculateUnitRate(string costValueName)
         {
