@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using FarPoint.Win.Spread;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Reporting;
+using RalnoTo.Questor.Domain;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Concept;
+using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.Presentation;
+using Xunit;
+
+namespace Questor.Tests.Reports
+{
+    /// <summary>
+    /// The production facility of a new onshore project: the Excel export of its cost sheet and its
+    /// equipment list report carry its figures. Each begins behind the licence check (the
+    /// onshore tab) and the printer check (the report).
+    /// </summary>
+    [Collection("Unit database")]
+    public class OnshoreReportsTests
+    {
+        private readonly ProductionFacility _facility;
+
+        public OnshoreReportsTests()
+        {
+            // A new gas project in the Permian, as NewProject makes it behind its licence line (see NewProjectTests).
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            DomainManager dm = DomainManager.Instance();
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            dm.SetOnshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            dm.SetOnshoreCostDatabase(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            ProductionProfile profile = dm.CreateProductionProfile();
+            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
+            profile.Properties["OffOn"].Parse(false);
+            profile.Properties.Items("MainProduct").Parse(false);
+            profile.Properties.Items("ConceptCreated").Parse(false);
+            profile.Properties.Items("Region").Parse("North America");
+            profile.Properties.Items("Country").Parse("United States");
+            profile.Properties.Items("Basin").Parse("Permian");
+            profile.RetrieveFieldLevelDefaults(1);
+            profile.SetOnshoreAdded = true;
+            profile.Recalculate();
+            QFieldDevProject project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, false), profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            _facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+        }
+
+        private static bool Holds(SheetView sheet, double figure) =>
+            Enumerable.Range(0, sheet.RowCount).Any(r => Enumerable.Range(0, sheet.ColumnCount).Any(c =>
+                sheet.Cells[r, c].Value is object v && double.TryParse(v.ToString(), out double d) && d == figure));
+
+        [Fact]
+        public void TheWorkbookHoldsTheFacilitysCostSheet()
+        {
+            // ExportSelectionToExcel with the facility's sheets chosen in the wizard.
+            FpSpread workbook = ExportToExcelHelper.CreateExcelExportWorkbook(new ReportItem[] { new ComponentReportItem(_facility.Alias, _facility) { InputSheetSelected = false } }, out string[] failures);
+            Assert.Empty(failures);
+            double steelwork = ((IQCostEngine)_facility).RootCostValue.ReturnQCostValue("MatSteelwork").Quantity;
+            Assert.True(steelwork > 0);
+            Assert.True(Holds(workbook.Sheets.Cast<SheetView>().Single(s => s.SheetName.EndsWith(" costs")), steelwork));
+        }
+
+        [Fact]
+        public void TheEquipmentListShowsTheHeatersPressure()
+        {
+            // mnuReportsEquipmentList_Click, behind SummaryReport's printer check: the operating
+            // pressure column is in bar absolute, the heater's pressure a design (gauge) pressure.
+            var section = new EquipmentListReportSection(_facility);
+            section.BeginSection();
+            QValue pressure = ((IQTechnicalEngine)_facility.ProductionFacilityOilProcessing.GetHeatExchangers().First()).Properties["InputStreamPressure"];
+            double bara = new QPrecision(QPrecisionType.SignificantFigures, 3).Round(pressure.ToDouble(QUnitID.Design_pressure_Bar_gauge) + 1.01325);
+            Assert.True(Holds(((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet, bara));
+        }
+    }
+}
