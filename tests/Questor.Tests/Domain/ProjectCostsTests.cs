@@ -139,21 +139,8 @@ namespace Questor.Tests.Domain
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
             // A new onshore project as NewProject makes it behind its licence line (see NewProjectTests).
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
             DomainManager dm = DomainManager.Instance();
-            dm.SetOnshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
-            dm.SetOnshoreCostDatabase(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
-            ProductionProfile profile = dm.CreateProductionProfile();
-            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
-            profile.Properties["OffOn"].Parse(false);
-            profile.Properties.Items("MainProduct").Parse(false);
-            profile.Properties.Items("ConceptCreated").Parse(false);
-            profile.Properties.Items("Region").Parse("North America");
-            profile.Properties.Items("Country").Parse("United States");
-            profile.Properties.Items("Basin").Parse("Permian");
-            profile.RetrieveFieldLevelDefaults(1);
-            profile.SetOnshoreAdded = true;
-            profile.Recalculate();
+            ProductionProfile profile = Schematic.NewProjectTests.PermianGasProfile();
             QFieldDevProject project = new QFieldDevProject("Field", profile);
             // Placed as schMain_AddNodeFinished places it (see Place).
             QFieldDevComponent drilling = dm.CreateComponent(ComponentType.ONSHOREDRILL, project.NextComponentID(ComponentType.ONSHOREDRILL), project, "");

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using FarPoint.Win.Spread;
 using RalnoTo.Questor.Core;
@@ -26,22 +25,9 @@ namespace Questor.Tests.Reports
         public OnshoreReportsTests()
         {
             // A new gas project in the Permian, as NewProject makes it behind its licence line (see NewProjectTests).
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
             DomainManager dm = DomainManager.Instance();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            dm.SetOnshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
-            dm.SetOnshoreCostDatabase(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
-            ProductionProfile profile = dm.CreateProductionProfile();
-            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
-            profile.Properties["OffOn"].Parse(false);
-            profile.Properties.Items("MainProduct").Parse(false);
-            profile.Properties.Items("ConceptCreated").Parse(false);
-            profile.Properties.Items("Region").Parse("North America");
-            profile.Properties.Items("Country").Parse("United States");
-            profile.Properties.Items("Basin").Parse("Permian");
-            profile.RetrieveFieldLevelDefaults(1);
-            profile.SetOnshoreAdded = true;
-            profile.Recalculate();
+            ProductionProfile profile = Schematic.NewProjectTests.PermianGasProfile();
             QFieldDevProject project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, false), profile);
             project.CalculationOn();
             project.CalculateAll();

@@ -19,6 +19,30 @@ namespace Questor.Tests.Schematic
     [Collection("Unit database")]
     public class NewProjectTests
     {
+        /// <summary>
+        /// The profile of a new gas project in the Permian as the creation dialog sets it on OK,
+        /// with the region's onshore databases.
+        /// </summary>
+        internal static ProductionProfile PermianGasProfile()
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            DomainManager dm = DomainManager.Instance();
+            dm.SetOnshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            dm.SetOnshoreCostDatabase(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            ProductionProfile profile = dm.CreateProductionProfile();
+            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
+            profile.Properties["OffOn"].Parse(false);
+            profile.Properties.Items("MainProduct").Parse(false);
+            profile.Properties.Items("ConceptCreated").Parse(false);
+            profile.Properties.Items("Region").Parse("North America");
+            profile.Properties.Items("Country").Parse("United States");
+            profile.Properties.Items("Basin").Parse("Permian");
+            profile.RetrieveFieldLevelDefaults(1);
+            profile.SetOnshoreAdded = true;
+            profile.Recalculate();
+            return profile;
+        }
+
         [Theory]
         [InlineData(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
         [InlineData(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
