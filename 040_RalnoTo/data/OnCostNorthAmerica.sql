@@ -1421,6 +1421,11 @@ UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE en
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'InstrumentsFabMhRate';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'OthersFabMhPerTon';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'OthersFabMhRate';
+UPDATE CostData SET DataValue = 1000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'MaterialsCostSteelwork';
+UPDATE CostData SET DataValue = 1000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'MaterialsCostPiping';
+UPDATE CostData SET DataValue = 1000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'MaterialsCostElectrical';
+UPDATE CostData SET DataValue = 1000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'MaterialsCostInstruments';
+UPDATE CostData SET DataValue = 1000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'MaterialsCostOthers';
 UPDATE CostData SET CostCentreID = 202;
 ALTER TABLE CostData ADD COLUMN VersionIn INT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN VersionOut INT DEFAULT 0;

@@ -194,6 +194,8 @@ VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Tim
 RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
 VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment','Piping','Electrical','Instruments','Others') for f,u in (('FabMhPerTon','Man_time_per_mass_Man_hours_per_tonne'),('FabMhRate','Man_time_Man_hours'))})
+# the onshore bulk materials' rates per tonne (the production facility's and the LNG plants' materials lines, rounded to thousands)
+VALUES.update({'MaterialsCost'+k:(1000,'Mass_Tonnes') for k in ('Steelwork','Piping','Electrical','Instruments','Others')})
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):
