@@ -142,6 +142,15 @@ namespace RalnoTo.Questor.Domain.Component
             return time;
         }
 
+        /// <summary>
+        /// Whether the maps below hold times for the activity code.
+        /// </summary>
+        public static bool HoldsActivity(
+            SchedulingActivityCode activityCode)
+        {
+            return _durationFloater.ContainsKey(activityCode);
+        }
+
         #region Private
 
         /// <summary>

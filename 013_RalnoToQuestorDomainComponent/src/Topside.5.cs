@@ -578,14 +578,18 @@ namespace RalnoTo.Questor.Domain.Component
             }
         }
 
+        /// <summary>
+        /// SchedulingTimes holds the installation steps only, in seconds; the schedule counts days
+        /// and an activity it holds no time for takes none.
+        /// </summary>
         private double SchedulingGetDuration(SchedulingActivityCode activityCode)
         {
-            return SchedulingTimes.GetDuration(this, activityCode);
+            return SchedulingTimes.HoldsActivity(activityCode) ? CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Seconds, QUnitID.Time_Days, SchedulingTimes.GetDuration(this, activityCode)) : 0.0;
         }
 
         private double SchedulingGetLag(SchedulingActivityCode activityCode)
         {
-            return SchedulingTimes.GetLag(this, activityCode);
+            return SchedulingTimes.HoldsActivity(activityCode) ? CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Seconds, QUnitID.Time_Days, SchedulingTimes.GetLag(this, activityCode)) : 0.0;
         }
 
         ComponentType IScheduleComponent.ComponentType()

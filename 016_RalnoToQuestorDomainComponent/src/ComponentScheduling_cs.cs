@@ -444,5 +444,29 @@ namespace RalnoTo.Questor.Domain.Component
 			// Throws ArgumentOutOfRangeException rather than the indexer's KeyNotFoundException.
 			throw new ArgumentOutOfRangeException("ActivityCode", ActivityCode, "Not a defined activity");
 		}
+
+		/// <summary>
+		/// Project management at day 0, then the given activities, each starting when the one
+		/// before it ends.
+		/// </summary>
+		/// <param name="component">The component the activities belong to.</param>
+		/// <param name="activityCodes">The activities in their order.</param>
+		/// <param name="duration">Each activity's duration in days.</param>
+		public static ScheduleActivitiesDictionary InSequence(IScheduleComponent component, IEnumerable<SchedulingActivityCode> activityCodes, Func<SchedulingActivityCode, double> duration)
+		{
+			var activities = new ScheduleActivitiesDictionary();
+			activities.Add(SchedulingActivityCode.ProjManage, new ScheduleActivity(component, SchedulingActivityCode.ProjManage) { StartDay = 0 });
+			SchedulingActivityCode previous = SchedulingActivityCode.ProjManage;
+			foreach (SchedulingActivityCode code in activityCodes)
+			{
+				activities.Add(code, new ScheduleActivity(component, code)
+				{
+					Duration = duration(code),
+					LinkedToActivity = new ScheduleActivityLink(activities.GetItem(previous), previous, ScheduleActivityLinkType.EndToStart, 0.0)
+				});
+				previous = code;
+			}
+			return activities;
+		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Offshore;
@@ -13,7 +14,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// carries and its leg count; piles, conductors, anodes and installation aids follow from it.
     /// Detailed decommissioning is worked out by <see cref="JacketDecommEngine"/> from this cost sheet.
     /// </summary>
-    public class Jacket : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IRecalculable, IQDecommTechnicalEngine, IQDecommCostEngine, IComponentSubstructure
+    public class Jacket : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IRecalculable, IQDecommTechnicalEngine, IQDecommCostEngine, IComponentSubstructure, IScheduleComponent
     {
         #region Enumerations and names
 
@@ -362,6 +363,37 @@ namespace RalnoTo.Questor.Domain.Component
             get => _qcvalRoot;
             set => _qcvalRoot = value;
         }
+
+        #endregion
+
+        #region IScheduleComponent Members
+
+        /// <summary>
+        /// Project management at day 0 anchors the jacket in the schedule; its materials,
+        /// fabrication and construction (the installation, by which the schedule links a fixed
+        /// substructure to its topsides) follow one another, each carrying its cost group. Only the
+        /// construction has a duration of its own: the installation spread's days.
+        /// </summary>
+        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities() =>
+            ScheduleActivitiesDictionary.InSequence(this, ScheduledCostGroups.Keys, code => code == SchedulingActivityCode.Construction ? InstallationDays() : 0.0);
+
+        /// <summary>The activities and the cost groups whose costs they carry.</summary>
+        private static readonly Dictionary<SchedulingActivityCode, string> ScheduledCostGroups = new Dictionary<SchedulingActivityCode, string>
+        {
+            { SchedulingActivityCode.Materials, CostValue.Materials },
+            { SchedulingActivityCode.Fabrication, CostValue.Fabrication },
+            { SchedulingActivityCode.Construction, CostValue.Installation },
+        };
+
+        ComponentType IScheduleComponent.ComponentType() => ComponentType;
+        string IScheduleComponent.ComponentName() => Alias;
+        PhaseTypes IScheduleComponent.SchedulePhaseType() => PhaseTypes.Main;
+        double IScheduleComponent.ActivityBareCost(SchedulingActivityCode activityCode) =>
+            ScheduledCostGroups.ContainsKey(activityCode) ? _qcvalRoot.ExtractCost(ScheduledCostGroups[activityCode]) : 0.0;
+        double IScheduleComponent.UnassociatedCosts() =>
+            ((IScheduleComponent)this).ComponentCost() - ScheduledCostGroups.Keys.Sum(((IScheduleComponent)this).ActivityBareCost);
+        double IScheduleComponent.ComponentCost() => _qcvalRoot.CostValue == null ? 0.0 : Convert.ToDouble(_qcvalRoot.CostValue);
+        string IScheduleComponent.ID() => ID;
 
         #endregion
 

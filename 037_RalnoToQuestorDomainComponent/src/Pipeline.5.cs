@@ -816,7 +816,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IScheduleComponent.ComponentCost()
         {
-            return (double)((IQCostEngine)this).RootCostValue.CostValue;
+            // A pipeline that failed to calculate holds no cost.
+            return ((IQCostEngine)this).RootCostValue.CostValue == null ? 0.0 : Convert.ToDouble(((IQCostEngine)this).RootCostValue.CostValue);
         }
 
         string IScheduleComponent.ID()

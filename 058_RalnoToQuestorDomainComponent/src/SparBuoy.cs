@@ -297,24 +297,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// fabrication and installation follow one another, each carrying its cost group. Only the
         /// installation has a duration of its own: the days of its longest-working vessel.
         /// </summary>
-        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
-        {
-            var activities = new ScheduleActivitiesDictionary();
-            activities.Add(SchedulingActivityCode.ProjManage, new ScheduleActivity(this, SchedulingActivityCode.ProjManage) { StartDay = 0 });
-            SchedulingActivityCode previous = SchedulingActivityCode.ProjManage;
-            foreach (SchedulingActivityCode code in ScheduledCostGroups)
-            {
-                activities.Add(code, new ScheduleActivity(this, code)
-                {
-                    Duration = code == SchedulingActivityCode.Installation
-                        ? Enum.GetValues(typeof(SparBuoyInstallationVesselType)).Cast<SparBuoyInstallationVesselType>().Max(InstallationSubComponent.GetVesselTotalDuration_days)
-                        : 0.0,
-                    LinkedToActivity = new ScheduleActivityLink(activities.GetItem(previous), previous, ScheduleActivityLinkType.EndToStart, 0.0)
-                });
-                previous = code;
-            }
-            return activities;
-        }
+        ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities() =>
+            ScheduleActivitiesDictionary.InSequence(this, ScheduledCostGroups, code => code == SchedulingActivityCode.Installation
+                ? Enum.GetValues(typeof(SparBuoyInstallationVesselType)).Cast<SparBuoyInstallationVesselType>().Max(InstallationSubComponent.GetVesselTotalDuration_days)
+                : 0.0);
 
         /// <summary>The activities named after the cost groups whose costs they carry.</summary>
         private static readonly SchedulingActivityCode[] ScheduledCostGroups =

@@ -799,12 +799,13 @@ namespace RalnoTo.Questor.Domain.Component
             var isrActivity = CreateNewActivity(SchedulingActivityCode.Design, activities);
             activities.Add(SchedulingActivityCode.Design, isrActivity);
 
-            var fabrication = CreateNewActivity(SchedulingActivityCode.Fabrication, activities);
-            activities.Add(SchedulingActivityCode.Fabrication, fabrication);
+            // The equipment is booked to the drilling activity and the materials to the well
+            // completion activity, as the subsea's durations, lags and activity costs read them.
+            var fabrication = CreateNewActivity(SchedulingActivityCode.Drilling, activities);
+            activities.Add(SchedulingActivityCode.Drilling, fabrication);
 
-            // Delivery of the fabricated equipment runs as the procurement activity.
-            var delivery = CreateNewActivity(SchedulingActivityCode.Procurement, activities);
-            activities.Add(SchedulingActivityCode.Procurement, delivery);
+            var delivery = CreateNewActivity(SchedulingActivityCode.InstallCommission, activities);
+            activities.Add(SchedulingActivityCode.InstallCommission, delivery);
 
             var hook = CreateNewActivity(SchedulingActivityCode.Installation, activities);
             activities.Add(SchedulingActivityCode.Installation, hook);
