@@ -125,7 +125,7 @@ def item_of(a):
     if re.match(r'^\d[\d_]*$',x): return num_item(x.replace('_',''))
     m=re.match(r'^(?:\(DataItem\)\s*)?(?:[\w\.]*\.)?DataItem\.(\w+)$',a)
     if m: return m.group(1) if m.group(1) in di else None
-    m=re.match(r'^(?:\w+\.)*(\w+)\.(\w+)$',x)  # a member of a column enum standing for the item of its number
+    m=re.match(r'^(?:\([\w\.]*\.DataItem\)\s*)?(?:\w+\.)*(\w+)\.(\w+)$',x)  # a member of a column enum standing for the item of its number (cast to a DataItem named with its namespace or not)
     if m and m.group(1) in enums and m.group(2) in enums[m.group(1)]:
         k=m.group(1)+'.'+m.group(2); di.setdefault(k,enums[m.group(1)][m.group(2)]); return k
     return None
