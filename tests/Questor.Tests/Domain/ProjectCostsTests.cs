@@ -34,13 +34,47 @@ namespace Questor.Tests.Domain
         }
 
         /// <summary>The lines of schMain_AddNodeFinished that add a component to the project.</summary>
-        private QFieldDevComponent Place(ComponentType type)
+        private QFieldDevComponent Place(ComponentType type) => Place(_project, type);
+
+        private static QFieldDevComponent Place(QFieldDevProject project, ComponentType type)
         {
-            QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
+            QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, project.NextComponentID(type), project, "");
             component.CalculationOn();
-            _project.AddComponent(component);
+            project.AddComponent(component);
             component.ApplyChanges();
             return component;
+        }
+
+        /// <summary>A new project as NewProject makes it behind its licence line (see NewProjectTests), with no components yet.</summary>
+        private static QFieldDevProject NewProject(bool offshore, string region, string country, string basin, string tech, string cost)
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            DomainManager dm = DomainManager.Instance();
+            if (offshore)
+            {
+                dm.SetOffshoreTechnicalDatabase(Path.Combine(dir, tech));
+                dm.SetOffshoreCostDatabase(Path.Combine(dir, cost));
+            }
+            else
+            {
+                dm.SetOnshoreTechnicalDatabase(Path.Combine(dir, tech));
+                dm.SetOnshoreCostDatabase(Path.Combine(dir, cost));
+            }
+            ProductionProfile profile = dm.CreateProductionProfile();
+            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
+            profile.Properties["OffOn"].Parse(offshore);
+            profile.Properties.Items("MainProduct").Parse(offshore);
+            profile.Properties.Items("ConceptCreated").Parse(false);
+            profile.Properties.Items("Region").Parse(region);
+            profile.Properties.Items("Country").Parse(country);
+            profile.Properties.Items("Basin").Parse(basin);
+            profile.RetrieveFieldLevelDefaults(1);
+            if (offshore)
+                profile.SetOffshoreAdded = true;
+            else
+                profile.SetOnshoreAdded = true;
+            profile.Recalculate();
+            return new QFieldDevProject("Field", profile);
         }
 
         private double ComponentCapexMillions()
@@ -136,30 +170,40 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheOffshoreInvestmentProfilesCapexFollowsTheProjectsCapex()
+        {
+            QFieldDevProject project = NewProject(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            QFieldDevComponent topsides = Place(project, ComponentType.TOPSIDES);
+            QValue piping = ((IQTechnicalEngine)topsides).Properties["PipingMaterials"];
+            Place(project, ComponentType.JACKET);
+            System.Func<double[]> capex = () =>
+            {
+                project.CalculateAll();
+                // What mnuEditIProfile_Click builds before it shows the profile: capex in $ million.
+                var ip = new InvestmentProfile(project);
+                ip.Create();
+                var offshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore);
+                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Enumerable.Range(0, 40).Sum(y => offshore.GetYearlyData(SummaryColumn.CxFacilities, y)) };
+            };
+            double[] before = capex();
+            // Typed into the input sheet: the value is locked as the user's own.
+            piping.IsLocked = true;
+            piping.ForceParse(3 * piping.ToDouble(piping.QUnit.ID), piping.QUnit.ID);
+            topsides.ApplyChanges();
+            double[] after = capex();
+
+            Assert.True(after[0] > 1.3 * before[0]);
+            // Each year's figure is rounded to two significant digits.
+            Assert.InRange(before[1], 0.95 * before[0], 1.05 * before[0]);
+            Assert.InRange(after[1], 0.95 * after[0], 1.05 * after[0]);
+        }
+
+        [Fact]
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
-            // A new onshore project as NewProject makes it behind its licence line (see NewProjectTests).
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            DomainManager dm = DomainManager.Instance();
-            dm.SetOnshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
-            dm.SetOnshoreCostDatabase(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
-            ProductionProfile profile = dm.CreateProductionProfile();
-            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
-            profile.Properties["OffOn"].Parse(false);
-            profile.Properties.Items("MainProduct").Parse(false);
-            profile.Properties.Items("ConceptCreated").Parse(false);
-            profile.Properties.Items("Region").Parse("North America");
-            profile.Properties.Items("Country").Parse("United States");
-            profile.Properties.Items("Basin").Parse("Permian");
-            profile.RetrieveFieldLevelDefaults(1);
-            profile.SetOnshoreAdded = true;
-            profile.Recalculate();
-            QFieldDevProject project = new QFieldDevProject("Field", profile);
-            // Placed as schMain_AddNodeFinished places it (see Place).
-            QFieldDevComponent drilling = dm.CreateComponent(ComponentType.ONSHOREDRILL, project.NextComponentID(ComponentType.ONSHOREDRILL), project, "");
-            drilling.CalculationOn();
-            project.AddComponent(drilling);
-            drilling.ApplyChanges();
+            QFieldDevProject project = NewProject(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
+            ProductionProfile profile = project.FieldDevProfile;
+            Place(project, ComponentType.ONSHOREDRILL);
             System.Func<double> peakGasYear = () =>
             {
                 project.CalculateAll();
