@@ -45,38 +45,6 @@ namespace Questor.Tests.Domain
             return component;
         }
 
-        /// <summary>A new project as NewProject makes it behind its licence line (see NewProjectTests), with no components yet.</summary>
-        private static QFieldDevProject NewProject(bool offshore, string region, string country, string basin, string tech, string cost)
-        {
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            DomainManager dm = DomainManager.Instance();
-            if (offshore)
-            {
-                dm.SetOffshoreTechnicalDatabase(Path.Combine(dir, tech));
-                dm.SetOffshoreCostDatabase(Path.Combine(dir, cost));
-            }
-            else
-            {
-                dm.SetOnshoreTechnicalDatabase(Path.Combine(dir, tech));
-                dm.SetOnshoreCostDatabase(Path.Combine(dir, cost));
-            }
-            ProductionProfile profile = dm.CreateProductionProfile();
-            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
-            profile.Properties["OffOn"].Parse(offshore);
-            profile.Properties.Items("MainProduct").Parse(offshore);
-            profile.Properties.Items("ConceptCreated").Parse(false);
-            profile.Properties.Items("Region").Parse(region);
-            profile.Properties.Items("Country").Parse(country);
-            profile.Properties.Items("Basin").Parse(basin);
-            profile.RetrieveFieldLevelDefaults(1);
-            if (offshore)
-                profile.SetOffshoreAdded = true;
-            else
-                profile.SetOnshoreAdded = true;
-            profile.Recalculate();
-            return new QFieldDevProject("Field", profile);
-        }
-
         private double ComponentCapexMillions()
         {
             _project.CalculateAll();
@@ -172,7 +140,8 @@ namespace Questor.Tests.Domain
         [Fact]
         public void TheOffshoreInvestmentProfilesCapexFollowsTheProjectsCapex()
         {
-            QFieldDevProject project = NewProject(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            // A new project as NewProject makes it behind its licence line, with no components yet.
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
             QFieldDevComponent topsides = Place(project, ComponentType.TOPSIDES);
             QValue piping = ((IQTechnicalEngine)topsides).Properties["PipingMaterials"];
             Place(project, ComponentType.JACKET);
@@ -201,8 +170,8 @@ namespace Questor.Tests.Domain
         [Fact]
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
-            QFieldDevProject project = NewProject(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
-            ProductionProfile profile = project.FieldDevProfile;
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
+            var project = new QFieldDevProject("Field", profile);
             Place(project, ComponentType.ONSHOREDRILL);
             System.Func<double> peakGasYear = () =>
             {

@@ -24,9 +24,36 @@ namespace Questor.Tests.Schematic
         [InlineData(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
         public void NewProjectHasItsDefaultConceptsComponents(bool offshore, string region, string country, string basin, string tech, string cost)
         {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            DomainManager dm = DomainManager.Instance();
+            ProductionProfile profile = NewProjectProfile(offshore, region, country, basin, tech, cost);
+            ConceptDetails concept = ConceptDetails.GetDefaultConcept(profile, offshore);
+            QFieldDevProject project = dm.CreateProjectFromConcept(concept, profile);
+            if (offshore)
+                project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
+            else
+                project.DecommissioningDefaultsOnshore.SetDefaults(LicenceType.Onshore);
+            project.CalculationOn();
+            project.CalculateAll();
+
+            Assert.NotEmpty(project.ComponentsSorted);
+            Assert.Equal(offshore, project.HasOffshoreComponents);
+            Assert.Equal(!offshore, project.HasOnshoreComponents);
+            Assert.True(profile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days) > 0);
+            // The schematic draws an onshore production facility, and links the wellpads to it, by this flag.
+            Assert.Equal(!offshore, project.ComponentsSorted.OfType<IQTechnicalEngine>().Any(c => ((QFieldDevComponent)c).ComponentType == ComponentType.ONSHOREPRODFAC && c.Properties["FunctionProduction"].ToBoolean()));
+            // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
+            new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();
+        }
+
+        /// <summary>
+        /// The databases and profile as the creation dialog sets them on OK, behind NewProject's
+        /// licence line.
+        /// </summary>
+        internal static ProductionProfile NewProjectProfile(bool offshore, string region, string country, string basin, string tech, string cost)
+        {
             string dir = System.AppDomain.CurrentDomain.BaseDirectory;
             DomainManager dm = DomainManager.Instance();
-            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
             if (offshore)
             {
                 dm.SetOffshoreTechnicalDatabase(Path.Combine(dir, tech));
@@ -53,23 +80,7 @@ namespace Questor.Tests.Schematic
                 profile.SetOnshoreAdded = true;
 
             profile.Recalculate();
-            ConceptDetails concept = ConceptDetails.GetDefaultConcept(profile, offshore);
-            QFieldDevProject project = dm.CreateProjectFromConcept(concept, profile);
-            if (offshore)
-                project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
-            else
-                project.DecommissioningDefaultsOnshore.SetDefaults(LicenceType.Onshore);
-            project.CalculationOn();
-            project.CalculateAll();
-
-            Assert.NotEmpty(project.ComponentsSorted);
-            Assert.Equal(offshore, project.HasOffshoreComponents);
-            Assert.Equal(!offshore, project.HasOnshoreComponents);
-            Assert.True(profile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days) > 0);
-            // The schematic draws an onshore production facility, and links the wellpads to it, by this flag.
-            Assert.Equal(!offshore, project.ComponentsSorted.OfType<IQTechnicalEngine>().Any(c => ((QFieldDevComponent)c).ComponentType == ComponentType.ONSHOREPRODFAC && c.Properties["FunctionProduction"].ToBoolean()));
-            // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
-            new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();
+            return profile;
         }
     }
 }
