@@ -266,8 +266,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			// offsets from the component start, can be compared with the absolute day range passed
 			// in.
 			double fromDate		= RalnoTo.Questor.Core.CoreUnitDatabase.Convert(RalnoTo.Questor.Core.CoreUnitCategoryID.Time, 
-				QUnitID.Time_Days, // IdOfNativeUnit, 
-				QUnitID.Time_Months, // IdOfTargetUnit, 
+				QUnitID.Time_Months, // IdOfNativeUnit, 
+				QUnitID.Time_Days, // IdOfTargetUnit, 
 				(double)this.Component.DateStartMonth); 
 			double result		= 0;
 
