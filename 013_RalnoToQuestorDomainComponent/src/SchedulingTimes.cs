@@ -164,7 +164,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFixedInt.Moving_Duration_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFixedInt.Positioning_Duration_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedInt.Jacking_Duration_h },
-                { SchedulingActivityCode.Installation, tblTXScheduleFixedInt.Lifting_Duration_h },
+                { SchedulingActivityCode.Construction, tblTXScheduleFixedInt.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedInt.AssemblyBoltingAndWelding_Duration_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFixedInt.FinalHookup_Duration_h },
             };
@@ -176,7 +176,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFixedMod.Moving_Duration_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFixedMod.Positioning_Duration_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedMod.Jacking_Duration_h },
-                { SchedulingActivityCode.Installation, tblTXScheduleFixedMod.Lifting_Duration_h },
+                { SchedulingActivityCode.Construction, tblTXScheduleFixedMod.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedMod.AssemblyBoltingAndWelding_Duration_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFixedMod.FinalHookup_Duration_h },
             };
@@ -188,7 +188,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFloater.Moving_Duration_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFloater.Positioning_Duration_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFloater.Jacking_Duration_h },
-                { SchedulingActivityCode.Installation, tblTXScheduleFloater.Lifting_Duration_h },
+                { SchedulingActivityCode.Construction, tblTXScheduleFloater.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFloater.AssemblyBoltingAndWelding_Duration_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFloater.FinalHookup_Duration_h },
             };
@@ -200,7 +200,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.MobilizeToSite, tblTXScheduleCExtra.Moving_Duration_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleCExtra.Positioning_Duration_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleCExtra.Jacking_Duration_h },
-                { SchedulingActivityCode.Installation, tblTXScheduleCExtra.Lifting_Duration_h },
+                { SchedulingActivityCode.Construction, tblTXScheduleCExtra.Lifting_Duration_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleCExtra.AssemblyBoltingAndWelding_Duration_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleCExtra.FinalHookup_Duration_h },
             };
@@ -212,7 +212,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFixedInt.Moving_Lag_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFixedInt.Positioning_Lag_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedInt.Jacking_Lag_h },
-                { SchedulingActivityCode.Installation, tblTXScheduleFixedInt.Lifting_Lag_h },
+                { SchedulingActivityCode.Construction, tblTXScheduleFixedInt.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedInt.AssemblyBoltingAndWelding_Lag_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFixedInt.FinalHookup_Lag_h },
             };
@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFixedMod.Moving_Lag_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFixedMod.Positioning_Lag_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFixedMod.Jacking_Lag_h },
-                { SchedulingActivityCode.Installation, tblTXScheduleFixedMod.Lifting_Lag_h },
+                { SchedulingActivityCode.Construction, tblTXScheduleFixedMod.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFixedMod.AssemblyBoltingAndWelding_Lag_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFixedMod.FinalHookup_Lag_h },
             };
@@ -236,7 +236,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.MobilizeToSite, tblTXScheduleFloater.Moving_Lag_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleFloater.Positioning_Lag_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleFloater.Jacking_Lag_h },
-                { SchedulingActivityCode.Installation, tblTXScheduleFloater.Lifting_Lag_h },
+                { SchedulingActivityCode.Construction, tblTXScheduleFloater.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleFloater.AssemblyBoltingAndWelding_Lag_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleFloater.FinalHookup_Lag_h },
             };
@@ -248,7 +248,7 @@ namespace RalnoTo.Questor.Domain.Component
                 { SchedulingActivityCode.MobilizeToSite, tblTXScheduleCExtra.Moving_Lag_h },
                 { SchedulingActivityCode.Positioning, tblTXScheduleCExtra.Positioning_Lag_h },
                 { SchedulingActivityCode.Jacking, tblTXScheduleCExtra.Jacking_Lag_h },
-                { SchedulingActivityCode.Installation, tblTXScheduleCExtra.Lifting_Lag_h },
+                { SchedulingActivityCode.Construction, tblTXScheduleCExtra.Lifting_Lag_h },
                 { SchedulingActivityCode.BoltingAndPermanentWelding, tblTXScheduleCExtra.AssemblyBoltingAndWelding_Lag_h },
                 { SchedulingActivityCode.HookUp, tblTXScheduleCExtra.FinalHookup_Lag_h },
             };

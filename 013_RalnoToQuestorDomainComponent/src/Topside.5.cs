@@ -512,8 +512,10 @@ namespace RalnoTo.Questor.Domain.Component
             var fabricationActivity = CreateNewActivity(SchedulingActivityCode.Fabrication, allActivities);
             allActivities.Add(SchedulingActivityCode.Fabrication, fabricationActivity);
 
-            var bargeActivity = CreateNewActivity(SchedulingActivityCode.Installation, allActivities);
-            allActivities.Add(SchedulingActivityCode.Installation, bargeActivity);
+            // The installation offshore is the construction activity by which the schedule links
+            // the topsides to its substructure, pipelines, power cables and bridge links.
+            var bargeActivity = CreateNewActivity(SchedulingActivityCode.Construction, allActivities);
+            allActivities.Add(SchedulingActivityCode.Construction, bargeActivity);
 
             var transportationActivity = CreateNewActivity(SchedulingActivityCode.MobilizeToSite, allActivities);
             allActivities.Add(SchedulingActivityCode.MobilizeToSite, transportationActivity);
@@ -620,7 +622,7 @@ namespace RalnoTo.Questor.Domain.Component
                     return capexCost[SummaryCostType.Equipment].Cost;
                 case SchedulingActivityCode.Fabrication:
                     return capexCost[SummaryCostType.Fabrication].Cost;
-                case SchedulingActivityCode.Installation:
+                case SchedulingActivityCode.Construction:
                     return capexCost[SummaryCostType.InstallationConstruction].Cost;
                 case SchedulingActivityCode.MobilizeToSite:
                     // Transport from the yard is costed within the installation lines.
