@@ -144,7 +144,8 @@ namespace Questor.Tests.Domain
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
             QFieldDevComponent topsides = Place(project, ComponentType.TOPSIDES);
             QValue piping = ((IQTechnicalEngine)topsides).Properties["PipingMaterials"];
-            Place(project, ComponentType.JACKET);
+            // The jacket docked under the topsides, as schMain_DockConnectionCreated links them.
+            project.CreateLink(topsides, Place(project, ComponentType.JACKET));
             System.Func<double[]> capex = () =>
             {
                 project.CalculateAll();
