@@ -34,11 +34,13 @@ namespace Questor.Tests.Domain
         }
 
         /// <summary>The lines of schMain_AddNodeFinished that add a component to the project.</summary>
-        private QFieldDevComponent Place(ComponentType type)
+        private QFieldDevComponent Place(ComponentType type) => Place(_project, type);
+
+        private static QFieldDevComponent Place(QFieldDevProject project, ComponentType type)
         {
-            QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
+            QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, project.NextComponentID(type), project, "");
             component.CalculationOn();
-            _project.AddComponent(component);
+            project.AddComponent(component);
             component.ApplyChanges();
             return component;
         }
@@ -136,17 +138,42 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheOffshoreInvestmentProfilesCapexFollowsTheProjectsCapex()
+        {
+            // A new project as NewProject makes it behind its licence line, with no components yet.
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            QFieldDevComponent topsides = Place(project, ComponentType.TOPSIDES);
+            QValue piping = ((IQTechnicalEngine)topsides).Properties["PipingMaterials"];
+            // The jacket docked under the topsides, as schMain_DockConnectionCreated links them.
+            project.CreateLink(topsides, Place(project, ComponentType.JACKET));
+            System.Func<double[]> capex = () =>
+            {
+                project.CalculateAll();
+                // What mnuEditIProfile_Click builds before it shows the profile: capex in $ million.
+                var ip = new InvestmentProfile(project);
+                ip.Create();
+                var offshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore);
+                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Enumerable.Range(0, 40).Sum(y => offshore.GetYearlyData(SummaryColumn.CxFacilities, y)) };
+            };
+            double[] before = capex();
+            // Typed into the input sheet: the value is locked as the user's own.
+            piping.IsLocked = true;
+            piping.ForceParse(3 * piping.ToDouble(piping.QUnit.ID), piping.QUnit.ID);
+            topsides.ApplyChanges();
+            double[] after = capex();
+
+            Assert.True(after[0] > 1.3 * before[0]);
+            // Each year's figure is rounded to two significant digits.
+            Assert.InRange(before[1], 0.95 * before[0], 1.05 * before[0]);
+            Assert.InRange(after[1], 0.95 * after[0], 1.05 * after[0]);
+        }
+
+        [Fact]
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
-            // A new onshore project as NewProject makes it behind its licence line (see NewProjectTests).
-            DomainManager dm = DomainManager.Instance();
-            ProductionProfile profile = Schematic.NewProjectTests.PermianGasProfile();
-            QFieldDevProject project = new QFieldDevProject("Field", profile);
-            // Placed as schMain_AddNodeFinished places it (see Place).
-            QFieldDevComponent drilling = dm.CreateComponent(ComponentType.ONSHOREDRILL, project.NextComponentID(ComponentType.ONSHOREDRILL), project, "");
-            drilling.CalculationOn();
-            project.AddComponent(drilling);
-            drilling.ApplyChanges();
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
+            var project = new QFieldDevProject("Field", profile);
+            Place(project, ComponentType.ONSHOREDRILL);
             System.Func<double> peakGasYear = () =>
             {
                 project.CalculateAll();

@@ -27,7 +27,7 @@ namespace Questor.Tests.Reports
             // A new gas project in the Permian, as NewProject makes it behind its licence line (see NewProjectTests).
             DomainManager dm = DomainManager.Instance();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            ProductionProfile profile = Schematic.NewProjectTests.PermianGasProfile();
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
             QFieldDevProject project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, false), profile);
             project.CalculationOn();
             project.CalculateAll();
