@@ -194,6 +194,9 @@ VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Tim
 RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
 VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment','Piping','Electrical','Instruments','Others') for f,u in (('FabMhPerTon','Man_time_per_mass_Man_hours_per_tonne'),('FabMhRate','Man_time_Man_hours'))})
+# the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
+# their cost lines, rounded to thousands, show figures where plain 1s cost nothing
+ONRATES=lambda n:n in ('MaterialsCostSteelwork','MaterialsCostPiping','MaterialsCostElectrical','MaterialsCostInstruments','MaterialsCostOthers') or n.startswith(('JetPCOSP_ProdFacUtilitiesJob_','Terminal_'))
 items={}   # name -> dict(dbs=set, unit=, kind=)
 tables={}  # table name -> dict(item, cols{id:(name,type,unit)}, match ids, stringmatch)
 def dbs_of(r):
@@ -548,6 +551,7 @@ def main_table(tn,db,currency):
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
     out+=['UPDATE %s SET UnitTypeID = 0, UnitID = 0 WHERE DataID = %d;' % (tn,di[n]) for n,e in sorted(items.items()) if db in e.get('byname',())]
     out+=['UPDATE %s SET DataValue = %s, UnitTypeID = %d, UnitID = %d WHERE enumName = %s;' % ((tn,v)+unit('QUnitID.'+u)+(q(n),)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
+    out+=['UPDATE %s SET DataValue = 10000 WHERE enumName = %s;' % (tn,q(n)) for n,e in sorted(items.items()) if db=='oncost' and db in e['dbs'] and ONRATES(n) and (e['unit'] or (0,))[0]==13000]
     # a new procurement strategy copies its regions' cost data by cost centre, these columns (040 ContractingStrategy.BuildSqlToUpdateCurrencyValueInMainTable);
     # every item stands in the equipment centre (CostCentresOffshore 3, CostCentresOnshore 202)
     if currency: out+=['UPDATE %s SET CostCentreID = %d;' % (tn,3 if db=='offcost' else 202)]+['ALTER TABLE %s ADD COLUMN %s;' % (tn,c) for c in ('DataTextReminder TEXT','ComponentCentreID INT DEFAULT 0','UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME','DataTypeID INT DEFAULT 0','VersionIn INT DEFAULT 0','VersionOut INT DEFAULT 0','OriginalValue DOUBLE','UserEditComment TEXT','ShowToUser BIT DEFAULT -1','AllowZero BIT DEFAULT -1','AllowNull BIT DEFAULT 0','WorldwideSourcing BIT DEFAULT 0') if ' %s ' % c.split()[0] not in out[0]]

@@ -70,6 +70,8 @@ namespace RalnoTo.Questor.Domain.Component
             public const string OutletElevationm = "OutletElevationm";
             [QValueDefinition(Name = Length, HR = "Length", TypeID = QValueType.Real, Category = QUnitCategoryID.LengthLong)]
             public const string Length = "Length";
+            [QValueDefinition(Name = DefaultLength, HR = "Default length", TypeID = QValueType.Real, Category = QUnitCategoryID.LengthLong)]
+            public const string DefaultLength = "DefaultLength";
             [QValueDefinition(Name = PipelineSections, HR = "Number of sections", TypeID = QValueType.Integer)]
             public const string PipelineSections = "PipelineSections";
             [QValueDefinition(Name = Diameter, HR = "Diameter", TypeID = QValueType.Real, Category = QUnitCategoryID.PipelineDiameter)]
