@@ -226,18 +226,21 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
-        public void AProductionFacilityInjectingWaterTakesMoreSteelwork()
+        public void AProductionFacilityInjectingWaterTakesMoreSteelworkAndCostsMore()
         {
             Onshore();
             var facility = Place(ComponentType.ONSHOREPRODFAC);
             QCostValue steelwork = ((IQCostEngine)facility).RootCostValue.ReturnQCostValue("MatSteelwork");
 
-            Changed(facility, "CapacityWaterInj", 0.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+            double cost = Changed(facility, "CapacityWaterInj", 0.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
             double without = (double)steelwork.Quantity;
-            Changed(facility, "CapacityWaterInj", 100.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+            double costInjecting = Changed(facility, "CapacityWaterInj", 100.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
 
             Assert.True(without > 0.0);
             Assert.True((double)((IQCostEngine)facility).RootCostValue.ReturnQCostValue("MatSteelwork").Quantity > without, without.ToString());
+            // The onshore cost data's rates per tonne of bulk materials: the cost, rounded to thousands, follows the weight.
+            Assert.True(cost > 0.0);
+            Assert.True(costInjecting > cost, cost + " / " + costInjecting);
         }
 
         [Fact]
