@@ -462,6 +462,7 @@ namespace RalnoTo.Questor.Presentation
 								break;
 
 							case ComponentType.ONSHORESINK:
+							case ComponentType.ONSHORETERMFAC:
 							case ComponentType.ONSHOREPIPE:
 							case ComponentType.OnshorePumpStation:
 							case ComponentType.UtilityGeneratorSet:
