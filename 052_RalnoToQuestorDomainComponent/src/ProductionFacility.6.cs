@@ -609,7 +609,10 @@ namespace RalnoTo.Questor.Domain.Component
             CostValueIndexedListClear();
             _qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
 
-            QCostValue equipment = _qcvalRoot.AddLineItem("EquipmentSubTotal", "Equipment", QCostValue.QCostValueType.GroupTotal);
+            // The equipment lines stand in a sub-total of the Equipment group, as on the topside: the
+            // capex summary reads the group by its name, the custom equipment adapter the sub-total.
+            QCostValue equipment = _qcvalRoot.AddLineItem(CostSummaryChunkNames.Equipment, "Equipment", QCostValue.QCostValueType.GroupTotal)
+                .AddLineItem("EquipmentSubTotal", "Sub-total", QCostValue.QCostValueType.GroupTotal);
             foreach (string row in _EquipmentRows)
             {
                 QUnitCategoryID category = _CountedRows.Contains(row) ? QUnitCategoryID.Dimensionless : QUnitCategoryID.MassLarge;

@@ -244,6 +244,19 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void AProductionFacilitysCapexSummaryHoldsItsWholeCost()
+        {
+            Onshore();
+            var facility = Place(ComponentType.ONSHOREPRODFAC);
+
+            // The summary the project capex and the cost tree add up: its equipment (the process utilities) too.
+            var summary = ((IQCostEngine)facility).CapexCostSummary;
+
+            Assert.True(summary[SummaryCostType.Equipment].Cost > 0.0);
+            Assert.Equal(Total(facility), summary[SummaryCostType.Total].Cost, 6);
+        }
+
+        [Fact]
         public void AnLngRegasTerminalTakingInMoreLngCostsMore()
         {
             Onshore();
