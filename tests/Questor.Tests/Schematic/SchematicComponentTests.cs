@@ -226,18 +226,34 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
-        public void AProductionFacilityInjectingWaterTakesMoreSteelwork()
+        public void AProductionFacilityInjectingWaterTakesMoreSteelworkAndCostsMore()
         {
             Onshore();
             var facility = Place(ComponentType.ONSHOREPRODFAC);
             QCostValue steelwork = ((IQCostEngine)facility).RootCostValue.ReturnQCostValue("MatSteelwork");
 
-            Changed(facility, "CapacityWaterInj", 0.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+            double cost = Changed(facility, "CapacityWaterInj", 0.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
             double without = (double)steelwork.Quantity;
-            Changed(facility, "CapacityWaterInj", 100.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+            double costInjecting = Changed(facility, "CapacityWaterInj", 100.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
 
             Assert.True(without > 0.0);
             Assert.True((double)((IQCostEngine)facility).RootCostValue.ReturnQCostValue("MatSteelwork").Quantity > without, without.ToString());
+            // The onshore cost data's rates per tonne of bulk materials: the cost, rounded to thousands, follows the weight.
+            Assert.True(cost > 0.0);
+            Assert.True(costInjecting > cost, cost + " / " + costInjecting);
+        }
+
+        [Fact]
+        public void AProductionFacilitysCapexSummaryHoldsItsWholeCost()
+        {
+            Onshore();
+            var facility = Place(ComponentType.ONSHOREPRODFAC);
+
+            // The summary the project capex and the cost tree add up: its equipment (the process utilities) too.
+            var summary = ((IQCostEngine)facility).CapexCostSummary;
+
+            Assert.True(summary[SummaryCostType.Equipment].Cost > 0.0);
+            Assert.Equal(Total(facility), summary[SummaryCostType.Total].Cost, 6);
         }
 
         [Fact]
