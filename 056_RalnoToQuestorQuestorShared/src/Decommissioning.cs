@@ -483,26 +483,26 @@ namespace RalnoTo.Questor.QuestorShared
             this._Costs.Add("ContingTot");
             this._Costs.Add("Scrap");
 
-            // The order of this list is the column order: entry j names column j+1, independently
-            // of the header text in row 0.
+            // The order of this list is the column order: entry j names column j+1, so it follows
+            // the header text in row 0.
             this._ComponentList.Clear();
             this._ComponentList.Add(ComponentType.JACKET.ToString());
-            this._ComponentList.Add(ComponentType.USERDEFINED.ToString());
             this._ComponentList.Add(ComponentType.TOPSIDES.ToString());
-            this._ComponentList.Add(ComponentType.BRIDGELINK.ToString());
-            this._ComponentList.Add(ComponentType.SEMISUB.ToString());
-            this._ComponentList.Add(ComponentType.DRILLING.ToString());
-            this._ComponentList.Add(ComponentType.CYLINDRICALHULL.ToString());
-            this._ComponentList.Add(ComponentType.GBS.ToString());
-            this._ComponentList.Add(ComponentType.WINDFARMOFFSHORE.ToString());
-            this._ComponentList.Add(ComponentType.OFFSHORELOADING.ToString());
-            this._ComponentList.Add(ComponentType.BARGE.ToString());
             this._ComponentList.Add(ComponentType.PIPELINE.ToString());
             this._ComponentList.Add(ComponentType.POWERCABLEOFFSHORE.ToString());
-            this._ComponentList.Add(ComponentType.TANKER.ToString());
-            this._ComponentList.Add(ComponentType.TLP.ToString());
             this._ComponentList.Add(ComponentType.SUBSEA.ToString());
+            this._ComponentList.Add(ComponentType.DRILLING.ToString());
+            this._ComponentList.Add(ComponentType.TLP.ToString());
+            this._ComponentList.Add(ComponentType.TANKER.ToString());
+            this._ComponentList.Add(ComponentType.CYLINDRICALHULL.ToString());
+            this._ComponentList.Add(ComponentType.SEMISUB.ToString());
             this._ComponentList.Add(ComponentType.SPARBUOY.ToString());
+            this._ComponentList.Add(ComponentType.GBS.ToString());
+            this._ComponentList.Add(ComponentType.BARGE.ToString());
+            this._ComponentList.Add(ComponentType.OFFSHORELOADING.ToString());
+            this._ComponentList.Add(ComponentType.WINDFARMOFFSHORE.ToString());
+            this._ComponentList.Add(ComponentType.USERDEFINED.ToString());
+            this._ComponentList.Add(ComponentType.BRIDGELINK.ToString());
 
             // Add the Custom Names
             this.AddCustomNamesToSheet(OffsSheet);

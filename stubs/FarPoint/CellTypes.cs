@@ -26,6 +26,8 @@ namespace FarPoint.Win.Spread.CellType
 		public virtual string Format(object value) { return GeneralCellType.FormatGeneral(value); }
 		public virtual object Parse(string text) { return string.IsNullOrEmpty(text) ? null : text; }
 		public virtual object Clone() { return MemberwiseClone(); }
+		/// <summary>The cell type's name ("CheckBoxCellType"), which callers compare against.</summary>
+		public override string ToString() { return GetType().Name; }
 	}
 
 	public enum EditorFocusCursorPosition { End, SelectAll }
@@ -125,9 +127,9 @@ namespace FarPoint.Win.Spread.CellType
 
 		public override object Parse(string text)
 		{
-			if (string.IsNullOrWhiteSpace(text)) return null;
-			var v = base.Parse(text.Replace(CultureInfo.CurrentCulture.NumberFormat.PercentSymbol, ""));
-			return v == null ? null : (object)((double)v / 100);
+			// The bounds hold the fraction (a maximum of 10 is 1000%), so they apply after the division.
+			if (!double.TryParse(text?.Replace(CultureInfo.CurrentCulture.NumberFormat.PercentSymbol, ""), NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) return null;
+			return Math.Min(MaximumValue, Math.Max(MinimumValue, d / 100));
 		}
 	}
 

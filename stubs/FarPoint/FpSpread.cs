@@ -177,6 +177,16 @@ namespace FarPoint.Win.Spread
 			var sheet = ActiveSheet;
 			int old = topRow;
 			topRow = Math.Max(sheet?.FrozenRowCount ?? 0, Math.Min(row, Math.Max(0, (sheet?.RowCount ?? 1) - 1)));
+			if (sheet != null)
+			{
+				// The last row stays aligned with the bottom edge (ScrollBarMaxAlign): the view scrolls no
+				// further than the rows below the top row fill it, so a sheet that fits shows every row.
+				float room = GridArea.Height - HeaderHeight(sheet);
+				for (int r = 0; r < sheet.FrozenRowCount; r++) room -= sheet.Size(true, r);
+				int fit = sheet.RowCount;
+				while (fit > sheet.FrozenRowCount && (room -= sheet.Size(true, fit - 1)) >= 0) fit--;
+				topRow = Math.Max(sheet.FrozenRowCount, Math.Min(topRow, fit));
+			}
 			if (old != topRow) { StopCellEditing(); TopChange?.Invoke(this, new TopChangeEventArgs(rowViewportIndex)); }
 			LayoutScrollBars();
 			Invalidate();

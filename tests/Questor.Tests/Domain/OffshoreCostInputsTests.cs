@@ -1,0 +1,163 @@
+using System.IO;
+using System.Linq;
+using FarPoint.Win.Spread;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Domain;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Component.Licensing;
+using RalnoTo.Questor.Domain.Component.ProjectCosts;
+using RalnoTo.Questor.Domain.Emissions;
+using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.QuestorShared;
+using Xunit;
+using OpexModel = RalnoTo.Questor.Domain.Opex.Opex;
+
+namespace Questor.Tests.Domain
+{
+    /// <summary>
+    /// The offshore cost screens' inputs, as their OK leaves them on the project (behind the licence
+    /// check of the component tabs): the OPEX and GHG emissions edits, a project cost item and the
+    /// decommissioning percentages each move the figure they feed.
+    /// </summary>
+    [Collection("Unit database")]
+    public class OffshoreCostInputsTests
+    {
+        private readonly QFieldDevProject _project;
+
+        public OffshoreCostInputsTests()
+        {
+            // A new offshore project as NewProject makes it behind its licence line (see NewProjectTests).
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            DomainManager dm = DomainManager.Instance();
+            dm.SetOffshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OffTechNorthSea.qft"));
+            dm.SetOffshoreCostDatabase(Path.Combine(dir, "CostData", "OffCostNorthSea.qfc"));
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            ProductionProfile profile = dm.CreateProductionProfile();
+            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
+            profile.Properties["OffOn"].Parse(true);
+            profile.Properties.Items("MainProduct").Parse(true);
+            profile.Properties.Items("Region").Parse("Europe");
+            profile.Properties.Items("Country").Parse("Norway");
+            profile.Properties.Items("Basin").Parse("North Sea");
+            profile.RetrieveFieldLevelDefaults(1);
+            profile.SetOffshoreAdded = true;
+            profile.Recalculate();
+            _project = new QFieldDevProject("Field", profile);
+            // As NewProject sets them.
+            _project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
+        }
+
+        /// <summary>The lines of schMain_AddNodeFinished that add a component to the project.</summary>
+        private QFieldDevComponent Place(ComponentType type)
+        {
+            QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
+            component.CalculationOn();
+            _project.AddComponent(component);
+            component.ApplyChanges();
+            _project.CalculateAll();
+            return component;
+        }
+
+        private static double Number(SheetView sheet, int row, int column)
+        {
+            return double.Parse(sheet.Cells[row, column].Text, System.Globalization.CultureInfo.CurrentCulture);
+        }
+
+        private static int RowOf(SheetView sheet, string label)
+        {
+            return Enumerable.Range(0, sheet.RowCount).First(r => (sheet.Cells[r, 1].Text ?? "").Trim() == label);
+        }
+
+        [Fact]
+        public void TheFixedOpexTotalFollowsAYearTypedIntoTheJacketsInsurance()
+        {
+            QFieldDevComponent jacket = Place(ComponentType.JACKET);
+            // What frmOpex shows: the sheet built from the project.
+            System.Func<SheetView> opexSheet = () =>
+            {
+                var workbook = new FpSpread();
+                new OpexModel(_project).Create(workbook);
+                return workbook.Sheets[0];
+            };
+            SheetView before = opexSheet();
+            int row = RowOf(before, jacket.Alias + " insurance");
+            double fixedBefore = Number(before, RowOf(before, "Fixed OPEX"), 4);
+            double yearOne = Number(before, row, 6);
+            // What frmOpex.GetEdits keeps of the typed year: the value under its node's path.
+            var edits = new OpexStore();
+            edits.Add(new OpexValue(OpexModel.GetOpexNode(before.Cells[row, 6]).Path.ToString(), yearOne + 5000.0));
+            _project.Opex = edits;
+
+            SheetView after = opexSheet();
+
+            Assert.Equal(yearOne + 5000.0, Number(after, row, 6), 6);
+            Assert.Equal(fixedBefore + 5000.0, Number(after, RowOf(after, "Fixed OPEX"), 4), 6);
+        }
+
+        [Fact]
+        public void TheTotalEmissionsFollowASupplyBoatDurationTypedIntoTheMaintenanceSection()
+        {
+            Place(ComponentType.JACKET);
+            SheetView before = new GhgEmissions(_project).GetReportWorksheet();
+            int duration = RowOf(before, "Supply boat") + 1;
+            double total = Number(before, RowOf(before, "Total emissions"), 4);
+            // What frmGhgEmissions.GetEdits keeps of the typed duration.
+            var edits = new OpexStore();
+            edits.Add(new OpexValue(OpexModel.GetOpexNode(before.Cells[duration, 4]).Path.ToString(), 30.0));
+            _project.GhgEmissions = edits;
+
+            SheetView after = new GhgEmissions(_project).GetReportWorksheet();
+
+            Assert.Equal(30.0, Number(after, duration, 4), 6);
+            Assert.True(Number(after, RowOf(after, "Total emissions"), 4) > total);
+        }
+
+        [Fact]
+        public void APercentageProjectCostItemAddsItsShareOfTheComponentCapex()
+        {
+            Place(ComponentType.GBS);
+            // What frmProjectCost leaves: a pre-sanction item at 12.5 % of the component capex.
+            var item = new ProjectCostItem(_project.ProjectCost, ProjectCostType.PreSanction);
+            _project.ProjectCost.PreSanctionCosts.Add(item);
+            item.Properties["ProjectCostItemName"].Parse("Owners team");
+            item.Properties["CalculationMethod"].ForceParse((int)ProjectCostItem.CalculationMethod.Percentage);
+            item.Properties["ProjectCostItemPercentage"].IsLocked = true;
+            item.Properties["ProjectCostItemPercentage"].ForceParse(12.5);
+            _project.ProjectCost.Calculate();
+            double capex = _project.ProjectCost.Properties["TotalComponentCapex"].ToDouble();
+
+            Assert.True(capex > 0);
+            Assert.Equal(0.125 * capex, _project.ProjectCost.MCosts, 6);
+        }
+
+        [Fact]
+        public void TheTopsidesDecommissioningFollowsItsFabricationPercentageWhenNotDetailed()
+        {
+            Place(ComponentType.TOPSIDES);
+            // What frmDecomOptions' OK leaves: the topsides unticked from detailed decommissioning.
+            _project.DecommissioningDefaultsOffshore.SetValue("TOPSIDES", "Detailed", 0);
+            _project.CalculateAllDecommissioning();
+            double low = _project.GetTotalDecommCosts();
+            _project.DecommissioningDefaultsOffshore.SetValue("TOPSIDES", "Fabrication", 0.5);
+            _project.CalculateAllDecommissioning();
+
+            Assert.True(_project.GetTotalDecommCosts() > low);
+        }
+
+        [Fact]
+        public void EachComponentColumnOfTheOffshoreDecommissioningSheetIsTheOneItsHeaderNames()
+        {
+            FpSpread book = new Decommissioning().GetDecommBook(LicenceType.Offshore, out var components, out _);
+            SheetView sheet = book.Sheets[0];
+            System.Func<string, string> header = name => sheet.Cells[0, ((FarPoint.CalcEngine.ReferenceExpression)sheet.GetCustomName(name)).Column].Text;
+
+            Assert.Equal(17, components.Count);
+            Assert.Equal("Topsides", header("TOPSIDES"));
+            Assert.Equal("Offshore pipelines", header("PIPELINE"));
+            Assert.Equal("Subsea", header("SUBSEA"));
+            Assert.Equal("User defined", header("USERDEFINED"));
+        }
+    }
+}
