@@ -649,15 +649,15 @@ namespace RalnoTo.Questor.QuestorShared
             this._Costs.Add("ContingTot");
             this._Costs.Add("Scrap");
 
-            // Entry j names column j+1, regardless of the header text in row 0.
+            // Entry j names column j+1, so it follows the header text in row 0.
             this._ComponentList.Clear();
             this._ComponentList.Add(ComponentType.ONSHOREPRODFAC.ToString());
-            this._ComponentList.Add(ComponentType.ONSHOREUSER.ToString());
             this._ComponentList.Add(ComponentType.ONSHOREPIPE.ToString());
             this._ComponentList.Add(ComponentType.ONSHOREDRILL.ToString());
             this._ComponentList.Add(ComponentType.ONSHOREWELL.ToString());
             this._ComponentList.Add(ComponentType.ONSHORETERMFAC.ToString());
             this._ComponentList.Add(ComponentType.ONSHOREINFRA.ToString());
+            this._ComponentList.Add(ComponentType.ONSHOREUSER.ToString());
 
             // Add the Custom Names
             this.AddCustomNamesToSheet(OnSheet);

@@ -147,7 +147,7 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
-        public void EachComponentColumnOfTheOffshoreDecommissioningSheetIsTheOneItsHeaderNames()
+        public void EachComponentColumnOfTheOffshoreAndOnshoreDecommissioningSheetsIsTheOneItsHeaderNames()
         {
             FpSpread book = new Decommissioning().GetDecommBook(LicenceType.Offshore, out var components, out _);
             SheetView sheet = book.Sheets[0];
@@ -158,6 +158,10 @@ namespace Questor.Tests.Domain
             Assert.Equal("Offshore pipelines", header("PIPELINE"));
             Assert.Equal("Subsea", header("SUBSEA"));
             Assert.Equal("User defined", header("USERDEFINED"));
+
+            sheet = new Decommissioning().GetDecommBook(LicenceType.Onshore, out _, out _).Sheets[0];
+            Assert.Equal("Onshore pipelines", header("ONSHOREPIPE"));
+            Assert.Equal("User defined", header("ONSHOREUSER"));
         }
     }
 }
