@@ -47,7 +47,9 @@ namespace DevExpress.XtraTreeList.Nodes
 			set
 			{
 				if (value == Selected) return;
-				if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this);
+				// Without multiple selection the selected node is the focused one.
+				if (value && !TreeList.OptionsSelection.MultiSelect) TreeList.FocusedNode = this;
+				else if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this);
 			}
 		}
 
