@@ -887,7 +887,10 @@ namespace RalnoTo.Questor.Domain
 			{
 				QCostValueProxy proxy = entry.Value as QCostValueProxy;
 				if (proxy != null)
+				{
+					proxy.Name = (string)entry.Key;  // the proxy keeps no name of its own: the key names its cost value
 					deferred.Add(proxy);
+				}
 			}
 		}
 
