@@ -152,7 +152,7 @@ namespace Questor.Tests.Reports
         {
             // ShowCostSheet's lines after its licence line build the sheet through ComponentUIFactory.
             var sheet = (QInputSheetUserDefinedLibrary)ComponentUIFactory.GetComponentDetail(_userDefined).InputSheet;
-            string entry = Path.Combine(UserData.GetUserDefinedComponentFolder(), _userDefined.Alias + ".xml");
+            string entry = Path.Combine(UserData.GetUserDefinedComponentFolder(), _userDefined.Alias + ".xml"), file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".qpr");
             try
             {
                 Invoke(typeof(QInputSheetUserDefinedLibrary), sheet, "btnAdd_Click");
@@ -165,15 +165,27 @@ namespace Questor.Tests.Reports
                 Invoke(typeof(QValueInputSheetBase), otherSheet, "cmdApply_Click");
                 other.CalculateMeOnly();
                 Assert.Equal(3000, ((IQCostEngine)other).CapexCostSummary[SummaryCostType.Total].Cost);
+
+                // Saved and opened again, it keeps the library's costs.
+                DomainManager dm = DomainManager.Instance();
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                dm.ResetDatabases();
+                dm.SetOffshoreCostDatabase(Path.Combine(dir, "CostData", "OffCostNorthSea.qfc"));
+                dm.SetOffshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OffTechNorthSea.qft"));
+                dm.SaveProject(_project, null, null, null, file, string.Empty, out _);
+                QFieldDevComponent opened = dm.OpenProjectAsTool(file).Components.Cast<QFieldDevComponent>().Single(c => c.ID == other.ID);
+                Assert.Equal(3000, ((IQCostEngine)opened).CapexCostSummary[SummaryCostType.Total].Cost);
             }
             finally
             {
                 File.Delete(entry);
+                File.Delete(file);
             }
         }
 
-        // A topside on a jacket, costed at _before, then given a custom equipment item of 50 te as
-        // the custom equipment manager's Add and its quantity box do.
+        // A topside on a jacket, costed at _before, then given a custom equipment item of 50 te by
+        // the custom equipment manager's Add (the input sheet's Custom equipment button opens it) and
+        // the item editor's quantity box.
         private double _before;
 
         private Topside TopsideWithCustomEquipment()
@@ -182,7 +194,10 @@ namespace Questor.Tests.Reports
             var topside = (Topside)Place(ComponentType.TOPSIDES);
             _project.CreateLink(topside, jacket);
             _before = (double)((IQCostEngine)topside).RootCostValue.CostValue;
-            var item = ((CustomEquipmentContainer)topside.GetSubComponent(Topside.TopsidesSubComponent.CustomEquipmentContainer)).AddItem();
+            var container = (CustomEquipmentContainer)topside.GetSubComponent(Topside.TopsidesSubComponent.CustomEquipmentContainer);
+            using (var manager = new RalnoTo.Questor.CoreUI.CustomEquipment.frmCustomEquipmentManager(container, topside))
+                Invoke(manager.GetType(), manager, "cmdAdd_Click");
+            var item = container.Single();
             item.Quantity.IsLocked = true;
             item.Quantity.ForceParse(50.0, QUnitID.Mass_Tonnes);
             topside.ApplyChanges();
