@@ -199,8 +199,6 @@ INSERT INTO TechnicalData VALUES
 (308, 'ControlCentre_Size_te_Item', NULL, 0, 0, 'tblTFMassCCS', 0, 0, 0, 'ControlCentre_Size_te_Item', 0, -1, 0, NULL, NULL, NULL),
 (322, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 1, 0, 0, NULL, 0, 0, 0, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleConnectorCount', 0, -1, 0, NULL, NULL, NULL),
 (323, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleImport', 1, 0, 0, NULL, 0, 0, 0, 'CostDatabaseLookupTableSubseaDistributionUnitConnectorScaleImport', 0, -1, 0, NULL, NULL, NULL),
-(345, 'CostDecommCsvDaily', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommCsvDaily', 0, -1, 0, NULL, NULL, NULL),
-(346, 'CostDecommDsvDaily', 1, 0, 0, NULL, 0, 0, 0, 'CostDecommDsvDaily', 0, -1, 0, NULL, NULL, NULL),
 (357, 'CostInsuranceAsPercentage', 1, 0, 0, NULL, 0, 0, 0, 'CostInsuranceAsPercentage', 0, -1, 0, NULL, NULL, NULL),
 (362, 'CostJ5BargeSpreadLong', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5BargeSpreadLong', 0, -1, 0, NULL, NULL, NULL),
 (366, 'CostJ5BargeTransSpreadTow', 1, 0, 0, NULL, 0, 0, 0, 'CostJ5BargeTransSpreadTow', 0, -1, 0, NULL, NULL, NULL),
@@ -211,15 +209,15 @@ INSERT INTO TechnicalData VALUES
 (464, 'DCS_Remote_Item', 0, 0, 0, NULL, 0, 0, 0, 'DCS_Remote_Item', 0, -1, 0, NULL, NULL, NULL),
 (465, 'DCS_Size_te_Item', NULL, 0, 0, 'tblTFMassDCS', 0, 0, 0, 'DCS_Size_te_Item', 0, -1, 0, NULL, NULL, NULL),
 (466, 'DPAToSPATransition', 1, 1000, 1000, NULL, 0, 0, 0, 'DPAToSPATransition', 0, -1, 0, NULL, NULL, NULL),
-(671, 'DecommCSVShoreApproachTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommCSVShoreApproachTime', 0, -1, 0, NULL, NULL, NULL),
-(672, 'DecommCSVStartupTravelTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommCSVStartupTravelTime', 0, -1, 0, NULL, NULL, NULL),
-(673, 'DecommCSVSurveyInspectionTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommCSVSurveyInspectionTime', 0, -1, 0, NULL, NULL, NULL),
-(674, 'DecommCSVTravelTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommCSVTravelTime', 0, -1, 0, NULL, NULL, NULL),
+(671, 'DecommCSVShoreApproachTime', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommCSVShoreApproachTime', 0, -1, 0, NULL, NULL, NULL),
+(672, 'DecommCSVStartupTravelTime', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommCSVStartupTravelTime', 0, -1, 0, NULL, NULL, NULL),
+(673, 'DecommCSVSurveyInspectionTime', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommCSVSurveyInspectionTime', 0, -1, 0, NULL, NULL, NULL),
+(674, 'DecommCSVTravelTime', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommCSVTravelTime', 0, -1, 0, NULL, NULL, NULL),
 (675, 'DecommCustomerDefaultSpareDays2', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommCustomerDefaultSpareDays2', 0, -1, 0, NULL, NULL, NULL),
-(676, 'DecommDSVShoreApproachTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommDSVShoreApproachTime', 0, -1, 0, NULL, NULL, NULL),
-(677, 'DecommDSVStartupTravelTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommDSVStartupTravelTime', 0, -1, 0, NULL, NULL, NULL),
-(678, 'DecommDSVSurveyInspectionTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommDSVSurveyInspectionTime', 0, -1, 0, NULL, NULL, NULL),
-(679, 'DecommDSVTravelTime', 1, 0, 0, NULL, 0, 0, 0, 'DecommDSVTravelTime', 0, -1, 0, NULL, NULL, NULL),
+(676, 'DecommDSVShoreApproachTime', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommDSVShoreApproachTime', 0, -1, 0, NULL, NULL, NULL),
+(677, 'DecommDSVStartupTravelTime', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommDSVStartupTravelTime', 0, -1, 0, NULL, NULL, NULL),
+(678, 'DecommDSVSurveyInspectionTime', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommDSVSurveyInspectionTime', 0, -1, 0, NULL, NULL, NULL),
+(679, 'DecommDSVTravelTime', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommDSVTravelTime', 0, -1, 0, NULL, NULL, NULL),
 (680, 'DecommDeployMrtsAndRovsMinimumSurveyDays', 1, 22000, 6030, NULL, 0, 0, 0, 'DecommDeployMrtsAndRovsMinimumSurveyDays', 0, -1, 0, NULL, NULL, NULL),
 (681, 'DecommDeployMrtsAndRovsSurveyRate', 1, 44000, 26040, NULL, 0, 0, 0, 'DecommDeployMrtsAndRovsSurveyRate', 0, -1, 0, NULL, NULL, NULL),
 (682, 'DecommDesignProjectMgmtCostFactor', 1, 1000, 1010, NULL, 0, 0, 0, 'DecommDesignProjectMgmtCostFactor', 0, -1, 0, NULL, NULL, NULL),
@@ -361,6 +359,7 @@ INSERT INTO TechnicalData VALUES
 (984, 'JacketSeparateAtShore', 1, 0, 0, NULL, 0, 0, 0, 'JacketSeparateAtShore', 0, -1, 0, NULL, NULL, NULL),
 (985, 'JacketSeparateInShore', 1, 0, 0, NULL, 0, 0, 0, 'JacketSeparateInShore', 0, -1, 0, NULL, NULL, NULL),
 (986, 'JacketSeparateOffshore', 1, 0, 0, NULL, 0, 0, 0, 'JacketSeparateOffshore', 0, -1, 0, NULL, NULL, NULL),
+(1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 27000, 12020, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 0, -1, 0, NULL, NULL, NULL),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0, 0, 'KScrubberDesignFactor', 0, -1, 0, NULL, NULL, NULL),
 (1004, 'LFDeepWaterF313', 1, 0, 0, NULL, 0, 0, 0, 'LFDeepWaterF313', 0, -1, 0, NULL, NULL, NULL),
 (1005, 'LFFloodableMarshF313', 1, 0, 0, NULL, 0, 0, 0, 'LFFloodableMarshF313', 0, -1, 0, NULL, NULL, NULL),
@@ -2535,6 +2534,7 @@ INSERT INTO TechnicalData VALUES
 UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 101;
 UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 109;
 UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 110;
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 1001;
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';

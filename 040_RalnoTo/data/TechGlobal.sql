@@ -180,6 +180,7 @@ INSERT INTO TechnicalData VALUES
 (968, 'JTI30104106', 1, 22000, 6020, NULL, 0, 0, 0, 'JTI30104106', 0, -1, 0, NULL, NULL, NULL),
 (969, 'JTI30104107', 1, 22000, 6020, NULL, 0, 0, 0, 'JTI30104107', 0, -1, 0, NULL, NULL, NULL),
 (970, 'JTI30104109', 1, 22000, 6020, NULL, 0, 0, 0, 'JTI30104109', 0, -1, 0, NULL, NULL, NULL),
+(1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 27000, 12020, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 0, -1, 0, NULL, NULL, NULL),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0, 0, 'KScrubberDesignFactor', 0, -1, 0, NULL, NULL, NULL),
 (1004, 'LFDeepWaterF313', 1, 0, 0, NULL, 0, 0, 0, 'LFDeepWaterF313', 0, -1, 0, NULL, NULL, NULL),
 (1005, 'LFFloodableMarshF313', 1, 0, 0, NULL, 0, 0, 0, 'LFFloodableMarshF313', 0, -1, 0, NULL, NULL, NULL),
@@ -878,6 +879,8 @@ INSERT INTO TechnicalData VALUES
 (102043, 'TabSENewBuildHullWeight.tableNumber', NULL, 0, 0, 'TabSENewBuildHullWeight', 0, 0, 0, 'TabSENewBuildHullWeight.tableNumber', 0, -1, 0, NULL, NULL, NULL),
 (102111, 'tabSEConversionItems.tableNumber', NULL, 0, 0, 'tabSEConversionItems', 0, 0, 0, 'tabSEConversionItems.tableNumber', 0, -1, 0, NULL, NULL, NULL),
 (102117, 'tabSEScrapWeights.tableNumber', NULL, 0, 0, 'tabSEScrapWeights', 0, 0, 0, 'tabSEScrapWeights.tableNumber', 0, -1, 0, NULL, NULL, NULL),
+(102151, 'tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT', NULL, 0, 0, 'tblPLSchedule', 0, 0, 0, 'tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT', 0, -1, 0, NULL, NULL, NULL),
+(102153, 'tblPLSchedule.PLSchedulePhase', NULL, 0, 0, 'tblPLSchedule', 0, 0, 0, 'tblPLSchedule.PLSchedulePhase', 0, -1, 0, NULL, NULL, NULL),
 (102760, 'PFControlAndCommunicationsTables.ManifoldMassBLC', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ManifoldMassBLC', 0, -1, 0, NULL, NULL, NULL),
 (102761, 'PFControlAndCommunicationsTables.ManifoldMassCCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ManifoldMassCCS', 0, -1, 0, NULL, NULL, NULL),
 (102762, 'PFControlAndCommunicationsTables.ManifoldMassDCS', NULL, 0, 0, 'tblPFManifoldMassBLC', 0, 0, 0, 'PFControlAndCommunicationsTables.ManifoldMassDCS', 0, -1, 0, NULL, NULL, NULL),
@@ -965,6 +968,7 @@ INSERT INTO TechnicalData VALUES
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109261', 0, -1, 0, NULL, NULL, NULL),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109271', 0, -1, 0, NULL, NULL, NULL),
 (30104700, 'DataItem30104700', NULL, 0, 0, 'DataItem30104700', 0, 0, 0, 'DataItem30104700', 0, -1, 0, NULL, NULL, NULL);
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 1001;
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
@@ -2262,6 +2266,22 @@ CREATE TABLE tblPLOnStationSafety (LookUpRowID INT, [AddWorstCasePerKm2] DOUBLE,
 INSERT INTO tblPLOnStationSafety VALUES
 (1, 1, 0, 0, 1, 0, NULL, NULL, NULL),
 (2, 1, 1000000, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE tblPLScheduleMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO tblPLScheduleMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(102151, 'PLNbrDaysConstructionXLayVersusInstallWT', 'PLNbrDaysConstructionXLayVersusInstallWT', 22000, 6050, 3, 0, 'PLNbrDaysConstructionXLayVersusInstallWT', 0, -1, -1),
+(102152, 'PLScheduleLinkStartToFinish', 'PLScheduleLinkStartToFinish', 0, 0, 3, 0, 'PLScheduleLinkStartToFinish', 0, -1, -1),
+(102154, 'PLSchedulePhaseActivity', 'PLSchedulePhaseActivity', 0, 0, 3, 0, 'PLSchedulePhaseActivity', 0, -1, -1),
+(102155, 'PLScheduleStartsAfterPhase', 'PLScheduleStartsAfterPhase', 0, 0, 3, 0, 'PLScheduleStartsAfterPhase', 0, -1, -1),
+(503205, 'PLScheduleLagOfDetailedDesign', 'PLScheduleLagOfDetailedDesign', 22000, 6050, 3, 0, 'PLScheduleLagOfDetailedDesign', 0, -1, -1),
+(503215, 'PLScheduleDurationofDetailedDesignPhase', 'PLScheduleDurationofDetailedDesignPhase', 22000, 6050, 3, 0, 'PLScheduleDurationofDetailedDesignPhase', 0, -1, -1),
+(503225, 'PLScheduleLagOfMaterials', 'PLScheduleLagOfMaterials', 22000, 6050, 3, 0, 'PLScheduleLagOfMaterials', 0, -1, -1),
+(503235, 'PLScheduleDurationofMaterialsPhase', 'PLScheduleDurationofMaterialsPhase', 22000, 6050, 3, 0, 'PLScheduleDurationofMaterialsPhase', 0, -1, -1),
+(503245, 'PLScheduleLagOfConstruction', 'PLScheduleLagOfConstruction', 22000, 6050, 3, 0, 'PLScheduleLagOfConstruction', 0, -1, -1);
+CREATE TABLE tblPLSchedule (LookUpRowID INT, [PLNbrDaysConstructionXLayVersusInstallWT] DOUBLE, [PLScheduleLinkStartToFinish] BIT, [PLSchedulePhaseActivity] TEXT, [PLScheduleStartsAfterPhase] TEXT, [PLScheduleLagOfDetailedDesign] DOUBLE, [PLScheduleDurationofDetailedDesignPhase] DOUBLE, [PLScheduleLagOfMaterials] DOUBLE, [PLScheduleDurationofMaterialsPhase] DOUBLE, [PLScheduleLagOfConstruction] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO tblPLSchedule VALUES
+(1, 0, 1, 'row1', 'row1', 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 0, 'row2', 'row2', 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblPRDepuraterAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblPRDepuraterAreaMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

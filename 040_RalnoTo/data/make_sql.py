@@ -118,7 +118,7 @@ def num_item(n):  # a data item given by its number: its DataItem name, else a n
     if k: bynum.add(k); return k
     di['DataItem%d' % n]=n; return 'DataItem%d' % n
 def item_of(a):
-    x=re.sub(r'^\((?:DataItem|int)\)\s*','',a)  # an item given cast to its type or to an int
+    x=re.sub(r'^\((?:(?:\w+\.)?DataItem|int)\)\s*','',a)  # an item given cast to its type (also through a namespace alias: (Alias.DataItem)910170) or to an int
     if x in extra: return x
     if re.sub(r'^DataAccess\.','',x) in extra: return re.sub(r'^DataAccess\.','',x)  # an id class named with its namespace
     if x in dconst and len(dconst[x])==1: return next(iter(dconst[x]))  # a DataItem constant of a class in a component file (Costing.X = DataItem.Y)
@@ -235,8 +235,8 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
     ln=cv and re.search(r'AddLineItem\(\s*%s\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % re.escape(cv[-1]),sp)  # else its cost line's unit category
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else catdef.get(ln.group(1)) if ln else None
-def var_unit(a,s):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit
-    m=s and re.match(r'^\w+$',a) and re.search(r'\bQValue\s+%s\s*=\s*([^;]+);' % a,s)
+def var_unit(a,s):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit; or a local holding a unit (QUnitID x = QUnitID.U)
+    m=s and re.match(r'^\w+$',a) and re.search(r'\b(?:QValue|QUnitID)\s+%s\s*=\s*([^;]+);' % a,s)
     return unit(m.group(1)) if m else None
 def line_unit(a,s,pos):  # a rate read in its cost line's quantity unit (case CostValue.X: ... CostLineUnit(name)): that line's category
     c=re.match(r'^CostLineUnit\(\w+\)$',a) and re.findall(r'\bcase\s+CostValue\.(\w+)\s*:',s[:pos])
@@ -291,7 +291,12 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         hd=s and re.match(r'^\w+$',m.group(1)) and heads(s,m.start() if pos is None else pos)
         r=hd and re.search(r'\b%s\s*=\s*(JetDBReader\.\w+)\s*;' % m.group(1),s[hd[-1].start():m.start() if pos is None else pos])
         if r: e['dbs']|=dbs_of(r.group(1))  # also the reader the method holds in that local (var x = JetDBReader.TechnicalGlobal)
-        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and e['unit'] is None: e['unit']=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s) or line_unit(a[1],s,m.start() if pos is None else pos) or par_unit(a[1],s,m.start() if pos is None else pos)
+        cd=dbs_of(m.group(1))|(dbs_of(r.group(1)) if r else set())  # in each database the unit of the read naming the fewest databases (item 1011: the pipeline's man-hour rate in the cost data, LNGDensity in the global data)
+        if name in ('GetItem','IsDataItemPresent') and len(a)>1 and (e['unit'] is None or any(len(cd)<e.get('dbunit',{}).get(d,(9,))[0] for d in cd)):
+            u=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s) or line_unit(a[1],s,m.start() if pos is None else pos) or par_unit(a[1],s,m.start() if pos is None else pos)
+            e['unit']=e['unit'] or u
+            for d in cd if u else ():
+                if len(cd)<e.setdefault('dbunit',{}).get(d,(9,))[0]: e['dbunit'][d]=(len(cd),u)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
@@ -468,7 +473,7 @@ def items_at(x,s,pos):  # the data items an item argument names
             its+=[y for c in re.findall(r'\b%s\s*=[^;]*?\bswitch\s*\{([^}]*)\}' % x,body) for y in re.findall(r'DataItem\.(\w+)',c) if y in di]  # the items of a switch expression (x = v switch { ... => DataItem.A })
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=\s*[\w\.]+\((.*?)\);' % x,body,re.S) for y in re.findall(r'\breturn\s+([\w\.]+)\s*;',c)]  # the items the delegates of a choice return (x = T.Choose(delegate { return A; }, delegate { return B; }))
-            its+=[y for c in re.findall(r'\b%s\s*=\s*[\w\.]+\s*\(([^;]*)\)\s*;' % x,body) for y in re.findall(r'\bDataItem\.(\w+)',c) if y in di and not re.search(r'\b(?:%s)\b' % calls,c)]  # the items a method of another class picks among (x = o.Select(c ? DataItem.A : DataItem.B, ...))
+            its+=[y for c in re.findall(r'\b%s\s*=\s*[\w\.]*\s*\(([^;]*)\)\s*;' % x,body) for y in re.findall(r'\bDataItem\.(\w+)',c) if y in di and not re.search(r'\b(?:%s)\b' % calls,c)]  # the items a method of another class picks among (x = o.Select(c ? DataItem.A : DataItem.B, ...), or on a value in brackets: x = ((E)v).Choose(DataItem.A, ...))
             for y in re.findall(r'\b%s\s*=\s*((?:\w+\.)+\w+)\s*;' % x,body):  # an item of an id class under another name (TechDb.x): the one item of that name
                 ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
                 if len(ks)==1: its.append(ks[0])
@@ -541,7 +546,7 @@ def main_table(tn,db,currency):
     for n,e in sorted(items.items(),key=lambda x:(di[x[0]],len(x[0]))):
         if db not in e['dbs'] or di[n] in done: continue
         done.add(di[n])
-        c,u=e['unit'] or (0,0)
+        c,u=e.get('dbunit',{}).get(db,(0,None))[1] or e['unit'] or (0,0)
         tb=e['kind']=='table' and db in e.get('tdbs',ALL)
         val='NULL' if tb else '0' if e['kind']=='bool' else '1'
         rows.append('(%d, %s, %s, %d, %d, %s, 0, 0, 0, %s, 0, -1, 0, NULL, NULL, NULL)' % (di[n],q(n),val,c,u,q(e.get('table') if tb else None),q(n)))

@@ -88,12 +88,14 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         private double GetTieInDuration_days(TerminationLocation location, PipelineInstallationTerminationData terminationData)
         {
             var terminationSubType = terminationData.TerminatonSubType;
-            // Spool subtypes must return here, before the lookups below. The export-end switches
-            // throw for them, and the receiving-end switches have no case for them.
+            // Spool subtypes and a sink's dummy protection must return here, before the lookups
+            // below. The export-end switches throw for them, and the receiving-end switches have
+            // no case for them.
             if (terminationSubType == TerminationTypeSpecific.SpoolPipeEndMetallicSealHub 
-                || terminationSubType == TerminationTypeSpecific.SpoolPipeEndFlexibleSealHub)
+                || terminationSubType == TerminationTypeSpecific.SpoolPipeEndFlexibleSealHub
+                || terminationSubType == TerminationTypeSpecific.DummyProtection)
             {
-                //no tie-in duration for spool pipelines
+                //no tie-in duration for spool pipelines, nor at a dummy protection end (nothing to tie into)
                 return 0;
             }
 

@@ -7,8 +7,8 @@ namespace RalnoTo.Questor.Offshore
 	public static class RiserLength
 	{
 		/// <summary>
-		/// Only steel catenary and steel lazy wave use the diameter. Tie-ins, shore approaches and
-		/// connector hubs have no riser, so they return 0; an enum value not listed throws.
+		/// Only steel catenary and steel lazy wave use the diameter. Tie-ins, shore approaches,
+		/// connector hubs and dummy protection ends have no riser, so they return 0; an enum value not listed throws.
 		/// </summary>
 		public static double CalculateRiserLengthM(TerminationTypeSpecific terminationTypeSpecific, double waterDepth_m, double riserNominalDiameter_in)
 		{
@@ -36,6 +36,7 @@ namespace RalnoTo.Questor.Offshore
 				case TerminationTypeSpecific.ShoreApproachCliffSeaWall:
 				case TerminationTypeSpecific.ShoreApproachFjord:
 				case TerminationTypeSpecific.SubseaTieInConnectorHub:
+				case TerminationTypeSpecific.DummyProtection:
 					return 0.0;
 				default:
 					throw new System.ArgumentOutOfRangeException(terminationTypeSpecific.ToString(), "Unhandled termination specific type in RiserLength.CalculateRiserLengthM()");

@@ -176,6 +176,26 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void ALongerOffshorePipelineFromASourceToASinkCostsMore()
+        {
+            var source = Place(ComponentType.SOURCE);
+            var sink = Place(ComponentType.SINK);
+            // As the link's "Add pipeline" dialog (frmPipeline) adds it: calculation on, into the project, linked forward.
+            var pipeline = DomainManager.Instance().CreateComponent(ComponentType.PIPELINE, "Offshore pipeline  1", _project, "");
+            pipeline.CalculationOn();
+            _project.AddComponent(pipeline);
+            Assert.True(_project.CreateLink(source, pipeline));
+            Assert.True(_project.CreateLink(pipeline, sink));
+            sink.ApplyChanges();
+
+            double shorter = Changed(pipeline, "Length", 10.0, QUnitID.Length_Kilometres);
+            double longer = Changed(pipeline, "Length", 50.0, QUnitID.Length_Kilometres);
+
+            Assert.True(shorter > 0.0, shorter + " / " + longer);
+            Assert.True(longer > shorter, shorter + " / " + longer);
+        }
+
+        [Fact]
         public void ALongerSubseaTieBackPricesMoreUmbilicalTube()
         {
             // An oil field's wells, their subsea production system and its host.
