@@ -187,9 +187,10 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
  ('Carbon steel X80',7850,3,80000),('Clad 316 stainless',7850,0,65000),('Clad 825 alloy',7850,0,65000),('Duplex',7800,0,65000),('CRA',7800,0,65000),
  ('Flexible',7850,0,65000),('GRP',1900,0,20000),('HDPE',950,0,3000)]}
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days; subsea line testing
-# interpolates between two diameters): value and unit
+# and pipeline trenching interpolate between two diameters): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres'),
- 'IntelligentDeviceTransitVesselDiameterMin':(2,'Length_Inches'),'IntelligentDeviceTransitVesselDiameterMax':(36,'Length_Inches')}
+ 'IntelligentDeviceTransitVesselDiameterMin':(2,'Length_Inches'),'IntelligentDeviceTransitVesselDiameterMax':(36,'Length_Inches'),
+ 'tblConstant.TrenchDiameterLowerBound':(2,'Length_Inches'),'tblConstant.TrenchDiameterUpperBound':(36,'Length_Inches')}
 # table values a plain 1 can't stand for (a cost a length that rounds to whole thousands): the value of every cell
 RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
