@@ -686,6 +686,9 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[PropertyName.ReceivingEndInsulationSpecificType].Parse((int)InsulationSpecificType.None);
             _qPropTE[PropertyName.InletElevationm].Parse(0.0, QUnitID.Length_Metres);
             _qPropTE[PropertyName.OutletElevationm].Parse(0.0, QUnitID.Length_Metres);
+            // The gas molecular weight the pressure-drop correlation takes when none is given: held
+            // empty, it gave the gas no density and the line no pressure drop.
+            _qPropTE[PropertyName.GasMW].Parse(20.0, QUnitID.Dimensionless_Dimensionless);
             PipelineSizing.CreateDefaultPressures(_qPropTE);
 
             _qPropTE[PropertyName.LayVessel].Validator = new PipelineLayVesselQValueValidator(this);
