@@ -483,6 +483,8 @@ def items_at(x,s,pos):  # the data items an item argument names
             if its or re.search(r'\b%s\s*=[^=]' % x,body): break
     c=re.match(r'^(?:\w+\.)?(\w+)\s*\(',x)  # a call of a method of the file: the items it returns
     if not any(its) and c: its=returns_of(c.group(1),s)
+    hd=c and not any(its) and heads(s,pos)  # a delegate parameter called (Func<DataItem> f: f()): the items the methods its callers hand in return (M(() => F(x)))
+    if hd and re.search(r'\bFunc<\s*DataItem\s*>\s+%s\b' % c.group(1),hd[-1].group(2)): its=[y for w in re.finditer(r'\b%s\s*\(\s*\(\)\s*=>\s*(\w+)\s*\(' % hd[-1].group(1),s) for y in returns_of(w.group(1),s)]
     t=re.match(r'^(\w+)\.(\w+)$',x); t=t and re.search(r'\bforeach\s*\(\s*var\s+%s\s+in\s+(\w+)\s*\)' % t.group(1),s[:pos]) and t  # a field of a row of a static tuple array (foreach (var b in _Rows) ... b.Rate): that field of every row
     tr=t and re.search(r'\(([^()]*)\)\[\]\s*%s\s*=\s*\{(.*?)\};' % re.findall(r'\bforeach\s*\(\s*var\s+%s\s+in\s+(\w+)\s*\)' % t.group(1),s[:pos])[-1],s,re.S)
     if tr and t.group(2) in [f.split()[-1] for f in tr.group(1).split(',')]:

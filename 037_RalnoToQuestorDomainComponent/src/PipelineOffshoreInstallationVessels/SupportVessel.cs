@@ -101,7 +101,9 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 
             double minimumTieInDurationDays;
             double maximumTieInDurationDays;
-            if (location == TerminationLocation.ExportEnd)
+            // A riser at either end takes the riser tie-in times, which the data holds under the
+            // receiving end.
+            if (location == TerminationLocation.ExportEnd && terminationData.TerminatonType != TerminationTypeGeneral.Riser)
             {                
                 // The selector runs at once inside ReadTechnicalDataDuration_days, so an unmapped
                 // subtype throws here. Umbilical ends still need both values to resolve, even
@@ -137,8 +139,8 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         //Get Pipeline tie-in minimum duration in export end (DataItem)
         private static DataItem GetMinimumTieInExportEndDataItem(TerminationTypeSpecific exportEndTerminationTypeSpecific)
         {
-            // Riser has no export-end case and falls through to the exception; only the
-            // receiving-end lookups accept it.
+            // Riser has no export-end case; a riser at the export end is read through the
+            // receiving-end lookups (GetTieInDuration_days).
             switch (exportEndTerminationTypeSpecific)
             {
                 case TerminationTypeSpecific.PipeEndMetallicSealLatch:
