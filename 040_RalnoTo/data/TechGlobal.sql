@@ -180,6 +180,7 @@ INSERT INTO TechnicalData VALUES
 (968, 'JTI30104106', 1, 22000, 6020, NULL, 0, 0, 0, 'JTI30104106', 0, -1, 0, NULL, NULL, NULL),
 (969, 'JTI30104107', 1, 22000, 6020, NULL, 0, 0, 0, 'JTI30104107', 0, -1, 0, NULL, NULL, NULL),
 (970, 'JTI30104109', 1, 22000, 6020, NULL, 0, 0, 0, 'JTI30104109', 0, -1, 0, NULL, NULL, NULL),
+(1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 27000, 12020, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 0, -1, 0, NULL, NULL, NULL),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0, 0, 'KScrubberDesignFactor', 0, -1, 0, NULL, NULL, NULL),
 (1004, 'LFDeepWaterF313', 1, 0, 0, NULL, 0, 0, 0, 'LFDeepWaterF313', 0, -1, 0, NULL, NULL, NULL),
 (1005, 'LFFloodableMarshF313', 1, 0, 0, NULL, 0, 0, 0, 'LFFloodableMarshF313', 0, -1, 0, NULL, NULL, NULL),
@@ -967,6 +968,7 @@ INSERT INTO TechnicalData VALUES
 (25109261, 'DataItem25109261', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109261', 0, -1, 0, NULL, NULL, NULL),
 (25109271, 'DataItem25109271', 1, 22000, 6020, NULL, 0, 0, 0, 'DataItem25109271', 0, -1, 0, NULL, NULL, NULL),
 (30104700, 'DataItem30104700', NULL, 0, 0, 'DataItem30104700', 0, 0, 0, 'DataItem30104700', 0, -1, 0, NULL, NULL, NULL);
+UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 1001;
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
