@@ -22,7 +22,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         public IPletAdapter Plet2 { get; }
 
-        public bool HasCostSheet => true;
+        /// <summary>
+        /// No sheet of their own: the link's cost sheet holds its line pipe and umbilical tubes only.
+        /// </summary>
+        public bool HasCostSheet => false;
 
         public double DistanceToOperationsBase_miles => _flowline.Adapter.DistanceToOperationsBaseMiles;
     }

@@ -60,6 +60,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         internal ISubseaLinkAdapter Adapter { get; }
 
+        public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOffshore;
+
         /// <summary>
         /// Gets or sets the wells and slots (injection wells included) upstream of the link, as
         /// counted by the development.

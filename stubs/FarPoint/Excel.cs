@@ -2,6 +2,7 @@
 // which hands the writing of a real .xlsx workbook on to ClosedXML), written from the project's
 // callers. Only the members the project calls are here.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -37,15 +38,16 @@ namespace FarPoint.Win.Spread
 		{
 			using (var book = new XLWorkbook())
 			{
-				foreach (var sheet in spread.Sheets) WriteSheet(book, sheet);
+				var styles = new Dictionary<object, IXLStyle>();
+				foreach (var sheet in spread.Sheets) WriteSheet(book, sheet, styles);
 				if (book.Worksheets.Count == 0) book.AddWorksheet("Sheet1");
-				try { using (var file = File.Create(fileName)) book.SaveAs(file); }
+				try { using (var file = File.Create(fileName)) using (var memory = new MemoryStream()) { book.SaveAs(memory); memory.WriteTo(file); } }
 				catch (IOException ex) { throw new FarPoint.Excel.ExcelException(ex.Message, FarPoint.Excel.ExcelExceptionCode.FileInUse, ex); }
 				catch (UnauthorizedAccessException ex) { throw new FarPoint.Excel.ExcelException(ex.Message, FarPoint.Excel.ExcelExceptionCode.Unknown, ex); }
 			}
 		}
 
-		static void WriteSheet(XLWorkbook book, SheetView s)
+		static void WriteSheet(XLWorkbook book, SheetView s, Dictionary<object, IXLStyle> styles)
 		{
 			var name = string.IsNullOrEmpty(s.SheetName) ? "Sheet" + (book.Worksheets.Count + 1) : s.SheetName;
 			foreach (var bad in new[] { ':', '\\', '/', '?', '*', '[', ']' }) name = name.Replace(bad, '_');
@@ -65,7 +67,7 @@ namespace FarPoint.Win.Spread
 				var line = s.FindLine(true, r);
 				ws.Row(r + 1).Height = s.Size(true, r) * 0.75;
 				if (line != null && !line.Visible) ws.Row(r + 1).Hide();
-				for (int c = 0; c < cols; c++) WriteCell(ws.Cell(r + 1, c + 1), s, r, c);
+				for (int c = 0; c < cols; c++) WriteCell(ws.Cell(r + 1, c + 1), s, r, c, styles);
 			}
 			foreach (var custom in s.CustomNames)
 				if (custom.Value is FarPoint.CalcEngine.ReferenceExpression re && IsExcelName(custom.Key))
@@ -79,7 +81,7 @@ namespace FarPoint.Win.Spread
 			}
 		}
 
-		static void WriteCell(IXLCell cell, SheetView s, int r, int c)
+		static void WriteCell(IXLCell cell, SheetView s, int r, int c, Dictionary<object, IXLStyle> styles)
 		{
 			var d = s.Find(r, c);
 			var value = s.ValueAt(r, c);
@@ -95,28 +97,36 @@ namespace FarPoint.Win.Spread
 			else if (value is DateTime dt) cell.Value = dt;
 			else if (value != null) cell.Value = s.TextAt(r, c);
 			if (!string.IsNullOrEmpty(d?.Note)) cell.Comment.AddText(d.Note);
-			var style = cell.Style;
+			// Cells of one look share one style: it is built once, on the first such cell, and
+			// given whole to the others (setting each part on every cell is slow under Mono).
 			var back = s.Resolve(r, c, x => x.BackColor);
-			if (!back.IsEmpty && back != Color.White) style.Fill.BackgroundColor = XLColor.FromColor(back);
 			var fore = s.Resolve(r, c, x => x.ForeColor);
-			if (!fore.IsEmpty) style.Font.FontColor = XLColor.FromColor(fore);
 			var font = s.ResolveRef(r, c, x => x.Font);
+			var align = s.Resolve(r, c, x => x.HAlign);
+			var ct = s.CellTypeAt(r, c);
+			var border = s.ResolveRef(r, c, x => x.Border);
+			string format = null;
+			if (ct is PercentCellType p) format = "0." .PadRight(2 + Math.Max(0, p.DecimalPlaces), '0').TrimEnd('.') + "%";
+			else if (ct is NumberCellType n) format = (n.ShowSeparator ? "#,##0" : "0") + (n.DecimalPlaces > 0 ? "." + new string('0', n.DecimalPlaces) : "");
+			bool wrap = ct is TextCellType t && (t.WordWrap || t.Multiline);
+			var key = Tuple.Create(back, fore, font, align, format, wrap, border);
+			if (styles.TryGetValue(key, out var shared)) { cell.Style = shared; return; }
+			var style = cell.Style;
+			if (!back.IsEmpty && back != Color.White) style.Fill.BackgroundColor = XLColor.FromColor(back);
+			if (!fore.IsEmpty) style.Font.FontColor = XLColor.FromColor(fore);
 			if (font != null)
 			{
 				style.Font.FontName = font.Name; style.Font.FontSize = font.SizeInPoints;
 				style.Font.Bold = font.Bold; style.Font.Italic = font.Italic;
 			}
-			switch (s.Resolve(r, c, x => x.HAlign))
+			switch (align)
 			{
 				case CellHorizontalAlignment.Left: style.Alignment.Horizontal = XLAlignmentHorizontalValues.Left; break;
 				case CellHorizontalAlignment.Center: style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center; break;
 				case CellHorizontalAlignment.Right: style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right; break;
 			}
-			var ct = s.CellTypeAt(r, c);
-			if (ct is PercentCellType p) style.NumberFormat.Format = "0." .PadRight(2 + Math.Max(0, p.DecimalPlaces), '0').TrimEnd('.') + "%";
-			else if (ct is NumberCellType n) style.NumberFormat.Format = (n.ShowSeparator ? "#,##0" : "0") + (n.DecimalPlaces > 0 ? "." + new string('0', n.DecimalPlaces) : "");
-			if (ct is TextCellType t && (t.WordWrap || t.Multiline)) style.Alignment.WrapText = true;
-			var border = s.ResolveRef(r, c, x => x.Border);
+			if (format != null) style.NumberFormat.Format = format;
+			if (wrap) style.Alignment.WrapText = true;
 			if (border is LineBorder lb)
 			{
 				SetSide(lb.Left, lb.Color, x => style.Border.LeftBorder = x, x => style.Border.LeftBorderColor = x);
@@ -131,6 +141,7 @@ namespace FarPoint.Win.Spread
 				SetSide(cb.Right != null, cb.Right?.Color ?? Color.Black, x => style.Border.RightBorder = x, x => style.Border.RightBorderColor = x);
 				SetSide(cb.Bottom != null, cb.Bottom?.Color ?? Color.Black, x => style.Border.BottomBorder = x, x => style.Border.BottomBorderColor = x);
 			}
+			styles[key] = cell.Style;
 		}
 
 		static bool IsExcelName(string name)
