@@ -120,6 +120,32 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
+        public void TheWorkbookHoldsASubseaTieBacksLinkCostSheet()
+        {
+            // ExportSelectionToExcel with a subsea development's cost sheets chosen: its tie-back
+            // link's sheet, a line of the development's materials, follows the development's.
+            _project.FieldDevProfile.Properties["OffOn"].Parse(true);
+            _project.FieldDevProfile.Properties["MainProduct"].Parse(true);
+            var wells = Place(ComponentType.DRILLING);
+            QValue productionWells = ((IQTechnicalEngine)wells).Properties["ProductionWells"];
+            productionWells.IsLocked = true;
+            productionWells.ForceParse(4);
+            QValue flow = ((IQTechnicalEngine)wells).Properties["ProductionFlow"];
+            flow.IsLocked = true;
+            flow.ForceParse(20.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            wells.ApplyChanges();
+            var subsea = Place(ComponentType.SUBSEA);
+            Assert.True(_project.CreateLink(wells, subsea));
+            wells.ApplyChanges();
+            Assert.True(_project.CreateLink(subsea, Place(ComponentType.SINK)));
+            subsea.ApplyChanges();
+            var item = new ComponentReportItem(subsea.Alias, subsea) { InputSheetSelected = false, DecommCostSheetSelected = false };
+            FpSpread workbook = ExportToExcelHelper.CreateExcelExportWorkbook(new ReportItem[] { item }, out string[] failures);
+            Assert.Empty(failures);
+            Assert.Contains(workbook.Sheets.Cast<SheetView>(), sheet => sheet.SheetName.EndsWith(" - Link 1 costs"));
+        }
+
+        [Fact]
         public void TheBatchExportWritesASavedProjectsWaterDepth()
         {
             // File > Export to Excel with no project open (BatchExportProjectsToExcel), on a file the program's save wrote.
