@@ -345,13 +345,15 @@ namespace RalnoTo.Questor.Domain.Component
 
                     case ComponentType.DRILLING:
                         // Drilling (whose wells the subsea items carry) is the only component
-                        // accepted as an inbound link. Sinks, landfalls, topsides and user-defined
-                        // components are accepted only as outbound links.
+                        // accepted as an inbound link. Sinks, offshore sources (a gas field's gas
+                        // line), landfalls, topsides and user-defined components are accepted only
+                        // as outbound links.
                         if (direction == LinkDirection.INPUT)
                             validLink = true;
                         break;
 
                     case ComponentType.SINK:
+                    case ComponentType.SOURCE:
                     case ComponentType.LANDFALL:
                         if (direction == LinkDirection.OUTPUT)
                             validLink = true;
