@@ -2579,11 +2579,16 @@ INSERT INTO tblSSScheduleTXFixedMeta VALUES
 (100661, 'tblSSScheduleFloatEngDesClosed', 'tblSSScheduleFloatEngDesClosed', 22000, 6050, 3, 0, 'tblSSScheduleFloatEngDesClosed', 0, -1, -1),
 (100662, 'tblSSScheduleFloatDrill', 'tblSSScheduleFloatDrill', 22000, 6050, 3, 0, 'tblSSScheduleFloatDrill', 0, -1, -1),
 (100663, 'tblSSScheduleFloatComplete', 'tblSSScheduleFloatComplete', 22000, 6050, 3, 0, 'tblSSScheduleFloatComplete', 0, -1, -1),
+(100664, 'tblSSScheduleFloatLagScheduleEngDesClosed', 'tblSSScheduleFloatLagScheduleEngDesClosed', 22000, 6050, 3, 0, 'tblSSScheduleFloatLagScheduleEngDesClosed', 0, -1, -1),
+(100665, 'tblSSScheduleFloatLagScheduleDrill', 'tblSSScheduleFloatLagScheduleDrill', 22000, 6050, 3, 0, 'tblSSScheduleFloatLagScheduleDrill', 0, -1, -1),
+(100666, 'tblSSScheduleFloatLagScheduleComplete', 'tblSSScheduleFloatLagScheduleComplete', 22000, 6050, 3, 0, 'tblSSScheduleFloatLagScheduleComplete', 0, -1, -1),
+(100667, 'tblSSScheduleFloatLagScheduleInstall', 'tblSSScheduleFloatLagScheduleInstall', 22000, 6050, 3, 0, 'tblSSScheduleFloatLagScheduleInstall', 0, -1, -1),
+(100668, 'tblSSScheduleFloatLagScheduleTieIn', 'tblSSScheduleFloatLagScheduleTieIn', 22000, 6050, 3, 0, 'tblSSScheduleFloatLagScheduleTieIn', 0, -1, -1),
 (100669, 'NInstall_FloatSub', 'NInstall_FloatSub', 0, 0, 3, 0, 'NInstall_FloatSub', 0, -1, -1);
-CREATE TABLE tblSSScheduleTXFixed (LookUpRowID INT, [NotExist_100565] DOUBLE, [tblSSScheduleFixedEngDesClosed] DOUBLE, [tblSSScheduleFixedDrill] DOUBLE, [tblSSScheduleFixedComplete] DOUBLE, [tblSSScheduleFixedLagScheduleEngDesClosed] DOUBLE, [tblSSScheduleFixedLagScheduleDrill] DOUBLE, [tblSSScheduleFixedLagScheduleComplete] DOUBLE, [tblSSScheduleFixedLagScheduleInstall] DOUBLE, [tblSSScheduleFixedLagScheduleTieIn] DOUBLE, [NInstall_FixedSub] DOUBLE, [NotExist_100660] DOUBLE, [tblSSScheduleFloatEngDesClosed] DOUBLE, [tblSSScheduleFloatDrill] DOUBLE, [tblSSScheduleFloatComplete] DOUBLE, [NInstall_FloatSub] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE tblSSScheduleTXFixed (LookUpRowID INT, [NotExist_100565] DOUBLE, [tblSSScheduleFixedEngDesClosed] DOUBLE, [tblSSScheduleFixedDrill] DOUBLE, [tblSSScheduleFixedComplete] DOUBLE, [tblSSScheduleFixedLagScheduleEngDesClosed] DOUBLE, [tblSSScheduleFixedLagScheduleDrill] DOUBLE, [tblSSScheduleFixedLagScheduleComplete] DOUBLE, [tblSSScheduleFixedLagScheduleInstall] DOUBLE, [tblSSScheduleFixedLagScheduleTieIn] DOUBLE, [NInstall_FixedSub] DOUBLE, [NotExist_100660] DOUBLE, [tblSSScheduleFloatEngDesClosed] DOUBLE, [tblSSScheduleFloatDrill] DOUBLE, [tblSSScheduleFloatComplete] DOUBLE, [tblSSScheduleFloatLagScheduleEngDesClosed] DOUBLE, [tblSSScheduleFloatLagScheduleDrill] DOUBLE, [tblSSScheduleFloatLagScheduleComplete] DOUBLE, [tblSSScheduleFloatLagScheduleInstall] DOUBLE, [tblSSScheduleFloatLagScheduleTieIn] DOUBLE, [NInstall_FloatSub] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblSSScheduleTXFixed VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
+(2, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE tblScheduleActivityCostDistributionMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblScheduleActivityCostDistributionMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -441,7 +441,10 @@ def wrap(a,name,m,s,pos,depth=0,s0=None):  # a wrapper method passing its parame
         if s2 is s and w.start()==hd[-1].start(1): continue
         wa=(['this'] if ext else [])+args_at(s2,w.end())
         if len(wa)!=len(ps): continue
-        sub=dict(zip(ps,wa))
+        tv=[re.match(r'^[^?:]+\?\s*([^?:]+?)\s*:\s*([^?:]+)$',x) for x in wa]  # an argument given as c ? A : B: the wrapper's lookup once for each
+        for sub in [dict(zip(ps,[t.group(k) if t else x for t,x in zip(tv,wa)])) for k in ((1,2) if any(tv) else (0,))]:
+          wrap_call(a,name,m,s,pos,depth,s0,hd,ps,s2,w,sub)
+def wrap_call(a,name,m,s,pos,depth,s0,hd,ps,s2,w,sub):  # wrap's lookup for one call of the wrapper
         b=[re.sub(r'^(\(\w+\)\s*)?(\w+)(?=$|\.)',lambda x:(x.group(1) or '')+sub.get(x.group(2),x.group(2)),y) for y in a]
         b=[(re.findall(r'\b%s\s*=\s*(\d{4,})\s*;' % y,s[hd[-1].start():pos]) or [y])[0] if re.match(r'^\w+$',y) and y not in ps else y for y in b]  # a column the wrapper holds in a local: its number
         b=[sw_case(y,ps,sub,s[hd[-1].start():pos]) for y in b]

@@ -44,9 +44,11 @@ namespace Questor.Tests.Schematic
         }
 
         [Theory]
-        [InlineData(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
-        [InlineData(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
-        public void NewProjectHasItsDefaultConceptsComponents(bool offshore, string region, string country, string basin, string tech, string cost)
+        [InlineData(true, true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
+        [InlineData(false, false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
+        // A gas field offshore (the dialog offers the main product of the user's last project): its subsea wells tie back to the gas line.
+        [InlineData(true, false, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
+        public void NewProjectHasItsDefaultConceptsComponents(bool offshore, bool oil, string region, string country, string basin, string tech, string cost)
         {
             string dir = System.AppDomain.CurrentDomain.BaseDirectory;
             DomainManager dm = DomainManager.Instance();
@@ -65,7 +67,7 @@ namespace Questor.Tests.Schematic
             ProductionProfile profile = dm.CreateProductionProfile();
             profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
             profile.Properties["OffOn"].Parse(offshore);
-            profile.Properties.Items("MainProduct").Parse(offshore);
+            profile.Properties.Items("MainProduct").Parse(oil);
             profile.Properties.Items("ConceptCreated").Parse(false);
             profile.Properties.Items("Region").Parse(region);
             profile.Properties.Items("Country").Parse(country);
@@ -77,7 +79,7 @@ namespace Questor.Tests.Schematic
                 profile.SetOnshoreAdded = true;
 
             profile.Recalculate();
-            ConceptDetails concept = ConceptDetails.GetDefaultConcept(profile, offshore);
+            ConceptDetails concept = ConceptDetails.GetDefaultConcept(profile, oil);
             QFieldDevProject project = dm.CreateProjectFromConcept(concept, profile);
             if (offshore)
                 project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
