@@ -20,14 +20,16 @@ namespace Questor.Tests.Schematic
     public class NewProjectTests
     {
         [Theory]
-        [InlineData(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
-        [InlineData(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
-        public void NewProjectHasItsDefaultConceptsComponents(bool offshore, string region, string country, string basin, string tech, string cost)
+        [InlineData(true, true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
+        [InlineData(false, false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
+        // A gas field offshore (the dialog offers the main product of the user's last project): its subsea wells tie back to the gas line.
+        [InlineData(true, false, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
+        public void NewProjectHasItsDefaultConceptsComponents(bool offshore, bool oil, string region, string country, string basin, string tech, string cost)
         {
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
             DomainManager dm = DomainManager.Instance();
-            ProductionProfile profile = NewProjectProfile(offshore, region, country, basin, tech, cost);
-            ConceptDetails concept = ConceptDetails.GetDefaultConcept(profile, offshore);
+            ProductionProfile profile = NewProjectProfile(offshore, region, country, basin, tech, cost, oil);
+            ConceptDetails concept = ConceptDetails.GetDefaultConcept(profile, oil);
             QFieldDevProject project = dm.CreateProjectFromConcept(concept, profile);
             if (offshore)
                 project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
@@ -48,9 +50,9 @@ namespace Questor.Tests.Schematic
 
         /// <summary>
         /// The databases and profile as the creation dialog sets them on OK, behind NewProject's
-        /// licence line.
+        /// licence line; the main product is oil offshore and gas onshore unless given.
         /// </summary>
-        internal static ProductionProfile NewProjectProfile(bool offshore, string region, string country, string basin, string tech, string cost)
+        internal static ProductionProfile NewProjectProfile(bool offshore, string region, string country, string basin, string tech, string cost, bool? oil = null)
         {
             string dir = System.AppDomain.CurrentDomain.BaseDirectory;
             DomainManager dm = DomainManager.Instance();
@@ -68,7 +70,7 @@ namespace Questor.Tests.Schematic
             ProductionProfile profile = dm.CreateProductionProfile();
             profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
             profile.Properties["OffOn"].Parse(offshore);
-            profile.Properties.Items("MainProduct").Parse(offshore);
+            profile.Properties.Items("MainProduct").Parse(oil ?? offshore);
             profile.Properties.Items("ConceptCreated").Parse(false);
             profile.Properties.Items("Region").Parse(region);
             profile.Properties.Items("Country").Parse(country);
