@@ -1288,6 +1288,30 @@ namespace RalnoTo.Questor.Domain.Component
         public Func<Contingency> ProjectContingency { get; set; }
 
         /// <summary>
+        /// Ends the cost sheet with its contingency, as the topside's ends: the sub-total of the
+        /// lines above and the contingency group, whose percentage line is charged on that sub-total.
+        /// </summary>
+        protected void AddContingencyLines()
+        {
+            _qcvalRoot.AddLineItem("SubTotalMinusContingency", "", QCostValue.QCostValueType.CostOnlyInvisible);
+            _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal)
+                .AddLineItem("Contingency", "Contingency", QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusContingency";
+        }
+
+        /// <summary>
+        /// Costs the lines of <see cref="AddContingencyLines"/> at the project's contingency
+        /// percentage (the regional one read from the given cost data by default).
+        /// </summary>
+        protected void CalculateContingency(DBReader costReader)
+        {
+            QCostValue subTotal = _qcvalRoot.ReturnQCostValue("SubTotalMinusContingency");
+            subTotal.CostValue = _qcvalRoot.SubOrdinateCostsUpTo(subTotal.Name);
+            QCostValue contingency = _qcvalRoot.ReturnQCostValue("Contingency");
+            contingency.Percentage = ProjectContingency().Calculate(costReader, CostDataItems.Contingency);
+            contingency.CostValue = Maths.Round(contingency.Percentage / 100.0 * (double)subTotal.CostValue, -3);
+        }
+
+        /// <summary>
         /// Apply previously deferred cost values now that we have the component context that can access the mutable cost engine
         /// </summary>
         public void ApplyDeferredCostValues()

@@ -190,7 +190,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// The cost sheet: the station equipment, the line pipe by weight and its laying by length.
+        /// The cost sheet: the station equipment, the line pipe by weight, its laying by length, and the contingency.
         /// </summary>
         private void ResetQCostValues()
         {
@@ -207,6 +207,7 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue construction = _qcvalRoot.AddLineItem("Construction", "Construction", QCostValue.QCostValueType.GroupTotal);
             CostValueIndexedListAdd(construction.AddLineItem("ConLaying", "Pipe laying", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthLong));
             CostValueIndexedListAdd(construction.AddLineItem("ConCivils", "Civils", QCostValue.QCostValueType.CostOnly));
+            AddContingencyLines();
         }
 
         #endregion
@@ -608,8 +609,8 @@ namespace RalnoTo.Questor.Domain.Component
         #region IQCostEngine Members
 
         /// <summary>
-        /// The stations are costed first; the line pipe is weighed, its laying measured and the
-        /// civils of its terrains costed.
+        /// The stations are costed first; the line pipe is weighed, its laying measured, the
+        /// civils of its terrains costed, and the contingency charged on them.
         /// </summary>
         void IQCostEngine.Calculate()
         {
@@ -625,6 +626,7 @@ namespace RalnoTo.Questor.Domain.Component
             SetQuantity("ConLaying", LengthKm(), QUnitCategoryID.LengthLong, QUnitID.Length_Kilometres);
             QUnit lengthUnit = _qPropTE[PropertyName.Length].QUnit;
             _qcvalRoot.ReturnQCostValue("ConCivils").CostValue = GetSections().SelectMany(s => s.GetTerrains()).Sum(t => t.CalculateCivilsCost(lengthUnit));
+            CalculateContingency(CostOnshoreDatabase);
         }
 
         QCostValue IQCostEngine.RootCostValue

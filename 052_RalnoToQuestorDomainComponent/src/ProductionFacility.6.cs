@@ -601,7 +601,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>
         /// The cost sheet: the equipment weighed from the sub-components, the bulk materials
-        /// weighed from the equipment, and the utilities sub-component's own cost.
+        /// weighed from the equipment, the utilities sub-component's own cost, and the contingency.
         /// </summary>
         private void ResetQCostValues()
         {
@@ -633,6 +633,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 CostValueIndexedListAdd(materials.AddLineItem(row, row.Substring(3), QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge));
             }
+            AddContingencyLines();
         }
 
         /// <summary>
@@ -677,12 +678,16 @@ namespace RalnoTo.Questor.Domain.Component
             }
         }
 
-        /// <summary>Unit rates: the custom items' own, the bulk materials from the onshore cost data.</summary>
+        /// <summary>Unit rates: the custom items' own, the bulk materials from the onshore cost data; the contingency's percentage.</summary>
         private double GetUnitRate(string name, QUnitID unit)
         {
             if (IsCostItemCustomEquipment(name))
             {
                 return GetCustomEquipmentItem(name)?.GetUnitRate(unit) ?? 0;
+            }
+            if (name == "Contingency")
+            {
+                return ProjectContingency().Calculate(CostOnshoreDatabase, CostDataItems.Contingency);
             }
             return _MaterialRates.TryGetValue(name, out DataItem item) ? CostOnshoreDatabase.GetItem(item, unit) : 0;
         }

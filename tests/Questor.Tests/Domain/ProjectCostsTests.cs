@@ -14,8 +14,8 @@ namespace Questor.Tests.Domain
 {
     /// <summary>
     /// The costs of an offshore project whose components are placed as the schematic places them
-    /// (behind the licence check of the component tabs): the project's capex, its contingency and
-    /// its capex schedule follow the components' inputs.
+    /// (behind the licence check of the component tabs): the project's capex, its contingency (offshore
+    /// and onshore) and its capex schedule follow the components' inputs.
     /// </summary>
     [Collection("Unit database")]
     public class ProjectCostsTests
@@ -65,12 +65,28 @@ namespace Questor.Tests.Domain
             Assert.True(deep > shallow);
         }
 
-        [Fact]
-        public void AFixedContingencyIsAddedToTheStructuresCost()
+        /// <summary>The project onshore, on the onshore databases.</summary>
+        private void Onshore()
         {
-            var gbs = (IQCostEngine)Place(ComponentType.GBS);
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+        }
+
+        [Theory]
+        [InlineData(ComponentType.GBS, "SubTotalMinusConting")]
+        [InlineData(ComponentType.ONSHOREPRODFAC, "SubTotalMinusContingency")]
+        [InlineData(ComponentType.ONSHORETERMFAC, "SubTotalMinusContingency")]
+        public void AFixedContingencyIsAddedToTheComponentsCost(ComponentType type, string subTotalName)
+        {
+            if (type != ComponentType.GBS)
+            {
+                Onshore();
+            }
+            var component = (IQCostEngine)Place(type);
             _project.CalculateAll();
-            double subTotal = gbs.RootCostValue.ExtractCost("SubTotalMinusConting");
+            double subTotal = component.RootCostValue.ExtractCost(subTotalName);
 
             // What frmContingency's OK leaves on the project: a fixed contingency of 10 %.
             Contingency contingency = _project.Contingency;
@@ -80,8 +96,8 @@ namespace Questor.Tests.Domain
             _project.CalculateAll();
 
             Assert.True(subTotal > 0);
-            Assert.Equal(Maths.Round(0.1 * subTotal, -3), gbs.RootCostValue.ExtractCost("ContingTot"), 6);
-            Assert.Equal(subTotal + Maths.Round(0.1 * subTotal, -3), (double)gbs.RootCostValue.CostValue, 6);
+            Assert.Equal(Maths.Round(0.1 * subTotal, -3), component.RootCostValue.ExtractCost("ContingTot"), 6);
+            Assert.Equal(subTotal + Maths.Round(0.1 * subTotal, -3), (double)component.RootCostValue.CostValue, 6);
         }
 
         [Fact]
@@ -122,10 +138,7 @@ namespace Questor.Tests.Domain
         [Fact]
         public void TheCapexScheduleBuildsAnOnshoreProductionFacility()
         {
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
-            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
-            _project.FieldDevProfile.Properties["OffOn"].Parse(false);
+            Onshore();
             Place(ComponentType.ONSHOREPRODFAC);
             _project.CalculateAll();
             // What mnuEditCapex_Click calculates before it opens the schedule display.

@@ -198,7 +198,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>
         /// The cost sheet: the terminal's own equipment, whose quantities come from the storage
-        /// and export sub-components, and the utilities sub-component's cost.
+        /// and export sub-components, the utilities sub-component's cost, and the contingency.
         /// </summary>
         private void ResetQCostValues()
         {
@@ -233,6 +233,7 @@ namespace RalnoTo.Questor.Domain.Component
             QCostValue utilities = _qcvalRoot.AddLineItem(_SubComponentNames[TerminalSubComponent.Utilities],
                 _SubComponentNames[TerminalSubComponent.Utilities], QCostValue.QCostValueType.CostOnlySubComponent);
             CostValueIndexedListAdd(utilities);
+            AddContingencyLines();
         }
 
         private void AddCostItem(QCostValue group, string name, string displayName, QUnitCategoryID category)
@@ -551,6 +552,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             CalculateCostQuantities();
+            CalculateContingency(CostOnshoreDatabase);
         }
 
         QCostValue IQCostEngine.RootCostValue
