@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// pipeline holds the inputs common to the whole line and passes them to its sections; its
     /// cost is the line pipe, its laying and the station equipment.
     /// </summary>
-    public class PipelineOnshore : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable,
+    public class PipelineOnshore : ProcurementAndConstructionComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable,
                                    IComponentPipeline
     {
         #region Constants and names

@@ -1056,6 +1056,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             switch (activityCode)
             {
+                // The procurement buys the equipment and the bulk materials.
+                case SchedulingActivityCode.Procurement:
+                    return _qcvalRoot.ExtractCost(CostSummaryChunkNames.Equipment) + _qcvalRoot.ExtractCost("Materials");
                 case SchedulingActivityCode.Construction:
                     return _qcvalRoot.ExtractCost("Construction");
                 case SchedulingActivityCode.Prefabrication:

@@ -169,6 +169,36 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheOnshoreInvestmentProfilesCapexFollowsThePipelinesLength()
+        {
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc"));
+            Place(project, ComponentType.ONSHOREPRODFAC);
+            Place(project, ComponentType.ONSHORETERMFAC);
+            QFieldDevComponent pipeline = Place(project, ComponentType.ONSHOREPIPE);
+            QValue length = ((IQTechnicalEngine)pipeline).Properties["Length"];
+            System.Func<double[]> capex = () =>
+            {
+                project.CalculateAll();
+                // What mnuEditIProfile_Click builds before it shows the profile: capex in $ million.
+                var ip = new InvestmentProfile(project);
+                ip.Create();
+                var onshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Onshore);
+                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Enumerable.Range(0, 40).Sum(y => onshore.GetYearlyData(SummaryColumn.CxFacilities, y) + onshore.GetYearlyData(SummaryColumn.CxPipelines, y)) };
+            };
+            double[] before = capex();
+            // Typed into the input sheet: the value is locked as the user's own.
+            length.IsLocked = true;
+            length.ForceParse(4 * length.ToDouble(QUnitID.Length_Kilometres), QUnitID.Length_Kilometres);
+            pipeline.ApplyChanges();
+            double[] after = capex();
+
+            Assert.True(after[0] > 2 * before[0]);
+            // Each year's figure is rounded to two decimals of $ million.
+            Assert.Equal(before[0], before[1], 1);
+            Assert.Equal(after[0], after[1], 1);
+        }
+
+        [Fact]
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
             ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");

@@ -13,7 +13,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// control and communications, utilities, power generation, civils) size themselves through
     /// adapters that read this component.
     /// </summary>
-    public class Terminal : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable,
+    public class Terminal : ProcurementAndConstructionComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable,
                             IOnshoreComponent, IComponentTerminal
     {
         #region Enums and names
