@@ -25,7 +25,7 @@ namespace RalnoTo.Questor.Presentation
         public static void Render(Schematic schematic, FieldDevelopmentNetwork network, Rectangle area)
         {
             List<QFieldDevSubComponent> nodeComponents = network.ComponentsSorted.OfType<QFieldDevSubComponent>()
-                .Where(c => !(c is SubseaLink) && !(c is SubseaInstallation)).ToList();
+                .Where(c => !(c is SubseaLink) && !(c is SubseaInstallation) && !(c is SubseaRiser)).ToList();
             Dictionary<QFieldDevSubComponent, int> linksToEnd = nodeComponents.ToDictionary(c => c, LinksToEnd);
             int columns = linksToEnd.Values.DefaultIfEmpty(0).Max() + 1;
 

@@ -22,6 +22,9 @@ namespace RalnoTo.Questor.Domain.Component
             Adapter = adapter;
             ComponentType = ComponentType.COMP_SUBSEA_PROJECTLEVEL;
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
+            // Production and test service flow from the link's start (the wells' end) to its end;
+            // the injection, gas lift and chemical lines the other way.
+            _qPropTE[PropertyName.FlowDirection].Parse(FlowlineFluidType == FlowlineFluidType.Production || FlowlineFluidType == FlowlineFluidType.TestService ? "Forward" : "Reverse");
 
             InitialisePlets();
         }
@@ -228,6 +231,9 @@ namespace RalnoTo.Questor.Domain.Component
         {
             [QValueDefinition(nameof(NumberOfFlowlines), "Number of flowlines", QValueType.Integer)]
             public const string NumberOfFlowlines = nameof(NumberOfFlowlines);
+
+            [QValueDefinition(nameof(FlowDirection), "Flow direction", QValueType.Text)]
+            public const string FlowDirection = nameof(FlowDirection);
 
             [QValueDefinition(nameof(GasFlow), "Gas flow", QValueType.Real, QUnitCategoryID.GasStandardFlow)]
             public const string GasFlow = nameof(GasFlow);
