@@ -91,6 +91,19 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
+        public void TheSubseasInputSheetReportShowsItsWaterDepth()
+        {
+            // The subsea's print from Subsea.xml: its schematic drawn in, its link rows copied, and
+            // its own figures filled in.
+            var subsea = PlaceSubseaDevelopment();
+            // The input sheet, not the decommissioning one, as InputSheetReportSection asks for it.
+            typeof(ReportTools).GetField("_decommissioning", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+            var spread = (FpSpread)typeof(ReportTools).GetMethod("GenerateSpreadsheetFromTemplate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new[] { typeof(QFieldDevComponent), typeof(string), typeof(float) }, null)
+                .Invoke(null, new object[] { subsea, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportTemplates", "Subsea.xml"), 7f });
+            Assert.True(Holds(spread.ActiveSheet, ((IQTechnicalEngine)subsea).Properties["WaterDepth"].ToDouble(new QPrecision(QPrecisionType.SignificantFigures, 4))));
+        }
+
+        [Fact]
         public void TheDecommissioningSummaryTakesAJacket()
         {
             // Placed, not yet calculated: its decommissioning costs are read as they stand.
@@ -119,11 +132,9 @@ namespace Questor.Tests.Reports
             }
         }
 
-        [Fact]
-        public void TheWorkbookHoldsASubseaTieBacksLinkCostSheet()
+        // A subsea development of 4 oil wells tied back to a sink, as the concept places it.
+        private QFieldDevComponent PlaceSubseaDevelopment()
         {
-            // ExportSelectionToExcel with a subsea development's cost sheets chosen: its tie-back
-            // link's sheet, a line of the development's materials, follows the development's.
             _project.FieldDevProfile.Properties["OffOn"].Parse(true);
             _project.FieldDevProfile.Properties["MainProduct"].Parse(true);
             var wells = Place(ComponentType.DRILLING);
@@ -139,6 +150,15 @@ namespace Questor.Tests.Reports
             wells.ApplyChanges();
             Assert.True(_project.CreateLink(subsea, Place(ComponentType.SINK)));
             subsea.ApplyChanges();
+            return subsea;
+        }
+
+        [Fact]
+        public void TheWorkbookHoldsASubseaTieBacksLinkCostSheet()
+        {
+            // ExportSelectionToExcel with a subsea development's cost sheets chosen: its tie-back
+            // link's sheet, a line of the development's materials, follows the development's.
+            var subsea = PlaceSubseaDevelopment();
             var item = new ComponentReportItem(subsea.Alias, subsea) { InputSheetSelected = false, DecommCostSheetSelected = false };
             FpSpread workbook = ExportToExcelHelper.CreateExcelExportWorkbook(new ReportItem[] { item }, out string[] failures);
             Assert.Empty(failures);
