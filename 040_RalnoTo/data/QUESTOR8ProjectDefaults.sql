@@ -7,20 +7,22 @@ INSERT INTO QuestorRegion VALUES (1, 'North Sea', 'NorthSea', 0);
 CREATE TABLE QuestorOnshoreRegion (QuestorRegionID INT, QuestorRegionName TEXT, RegionFilename TEXT, DisallowProjectCreation BIT);
 INSERT INTO QuestorOnshoreRegion VALUES (10008, 'North America', 'NorthAmerica', 0);
 CREATE TABLE Region (RegionID INT, RegionName TEXT, DisallowProjectCreation BIT);
-INSERT INTO Region VALUES (13, 'Europe', 0), (17, 'North America', 0);
+-- Europe is region 1, whose countries the project properties dialog lists when it opens; North America is 17, the
+-- Region enum's value that the onshore procured-in-region check compares with.
+INSERT INTO Region VALUES (1, 'Europe', 0), (17, 'North America', 0);
 CREATE TABLE DefaultCostDatabasesOffshore (CountryID INT, RegionID INT, CountryName TEXT, DisallowProjectCreation BIT,
   Contingency_OFF INT, Equipment_OFF INT, Materials_OFF INT, Fabrication_OFF INT, Linepipe_OFF INT, Installation_OFF INT, DesMan_OFF INT, Opex_OFF INT, Certification_OFF INT, Freight_OFF INT,
   Contingency_ON INT, Equipment_ON INT, Materials_ON INT, Fabrication_ON INT, Linepipe_ON INT, Construction_ON INT, DesMan_ON INT, Certification_ON INT, Opex_ON INT,
   OnshoreTerrain INT, TechnicalDataRegion_OFF INT, TechnicalDataRegion_ON INT);
 INSERT INTO DefaultCostDatabasesOffshore VALUES
-(1, 13, 'Norway', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 1, 1, 10008),
+(1, 1, 'Norway', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 1, 1, 10008),
 (2, 17, 'United States', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 1, 1, 10008);
 CREATE TABLE DefaultCostDatabasesOnshore (CountryID INT, RegionID INT, CountryName TEXT, DisallowProjectCreation BIT,
   Contingency_OFF INT, Equipment_OFF INT, Materials_OFF INT, Fabrication_OFF INT, Linepipe_OFF INT, Installation_OFF INT, DesMan_OFF INT, Opex_OFF INT, Certification_OFF INT, Freight_OFF INT,
   Contingency_ON INT, Equipment_ON INT, Materials_ON INT, Fabrication_ON INT, Linepipe_ON INT, Construction_ON INT, DesMan_ON INT, Certification_ON INT, Opex_ON INT,
   OnshoreTerrain INT, TechnicalDataRegion_OFF INT, TechnicalDataRegion_ON INT);
 INSERT INTO DefaultCostDatabasesOnshore VALUES
-(1, 13, 'Norway', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 1, 1, 10008),
+(1, 1, 'Norway', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 1, 1, 10008),
 (2, 17, 'United States', 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 10008, 1, 1, 10008);
 CREATE TABLE OnshoreTerrain (TerrainId INT, TerrainDescription TEXT);
 INSERT INTO OnshoreTerrain VALUES (1, 'Grassland'), (2, 'Desert');
