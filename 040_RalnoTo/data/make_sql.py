@@ -548,6 +548,8 @@ for c in ('TableId_For_Cost_Chain','TableId_For_Cost_Wire_Inc_Swivel','TableId_F
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
+def db_unit(e,db):  # an item's unit in one database: the unit of the read naming the fewest databases there, else its one unit
+    return e.get('dbunit',{}).get(db,(0,None))[1] or e['unit']
 def main_table(tn,db,currency):
     # the database editor (054 QDBFile) lists and edits the rows by centre, description, type and edit trail
     out=['CREATE TABLE %s (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT, CostCentreID INT, ComponentCentreID INT, DataTextReminder TEXT, DataTypeID INT, ShowToUser BIT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % tn]
@@ -555,14 +557,14 @@ def main_table(tn,db,currency):
     for n,e in sorted(items.items(),key=lambda x:(di[x[0]],len(x[0]))):
         if db not in e['dbs'] or di[n] in done: continue
         done.add(di[n])
-        c,u=e.get('dbunit',{}).get(db,(0,None))[1] or e['unit'] or (0,0)
+        c,u=db_unit(e,db) or (0,0)
         tb=e['kind']=='table' and db in e.get('tdbs',ALL)
         val='NULL' if tb else '0' if e['kind']=='bool' else '1'
         rows.append('(%d, %s, %s, %d, %d, %s, 0, 0, 0, %s, 0, -1, 0, NULL, NULL, NULL)' % (di[n],q(n),val,c,u,q(e.get('table') if tb else None),q(n)))
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
     out+=['UPDATE %s SET UnitTypeID = 0, UnitID = 0 WHERE DataID = %d;' % (tn,di[n]) for n,e in sorted(items.items()) if db in e.get('byname',())]
     out+=['UPDATE %s SET DataValue = %s, UnitTypeID = %d, UnitID = %d WHERE enumName = %s;' % ((tn,v)+unit('QUnitID.'+u)+(q(n),)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
-    out+=['UPDATE %s SET DataValue = 10000 WHERE enumName = %s;' % (tn,q(n)) for n,e in sorted(items.items()) if db=='oncost' and db in e['dbs'] and ONRATES(n) and (e.get('dbunit',{}).get(db,(0,None))[1] or e['unit'] or (0,))[0]==13000]
+    out+=['UPDATE %s SET DataValue = 10000 WHERE enumName = %s;' % (tn,q(n)) for n,e in sorted(items.items()) if db=='oncost' and db in e['dbs'] and ONRATES(n) and (db_unit(e,db) or (0,))[0]==13000]
     # a new procurement strategy copies its regions' cost data by cost centre, these columns (040 ContractingStrategy.BuildSqlToUpdateCurrencyValueInMainTable);
     # every item stands in the equipment centre (CostCentresOffshore 3, CostCentresOnshore 202)
     if currency: out+=['UPDATE %s SET CostCentreID = %d;' % (tn,3 if db=='offcost' else 202)]+['ALTER TABLE %s ADD COLUMN %s;' % (tn,c) for c in ('DataTextReminder TEXT','ComponentCentreID INT DEFAULT 0','UserEdited BIT DEFAULT 0','UserEditName TEXT','UserEditTime DATETIME','DataTypeID INT DEFAULT 0','VersionIn INT DEFAULT 0','VersionOut INT DEFAULT 0','OriginalValue DOUBLE','UserEditComment TEXT','ShowToUser BIT DEFAULT -1','AllowZero BIT DEFAULT -1','AllowNull BIT DEFAULT 0','WorldwideSourcing BIT DEFAULT 0') if ' %s ' % c.split()[0] not in out[0]]

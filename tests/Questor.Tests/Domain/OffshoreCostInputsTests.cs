@@ -29,22 +29,8 @@ namespace Questor.Tests.Domain
         {
             // A new offshore project as NewProject makes it behind its licence line (see NewProjectTests).
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            DomainManager dm = DomainManager.Instance();
-            dm.SetOffshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OffTechNorthSea.qft"));
-            dm.SetOffshoreCostDatabase(Path.Combine(dir, "CostData", "OffCostNorthSea.qfc"));
-            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
-            ProductionProfile profile = dm.CreateProductionProfile();
-            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
-            profile.Properties["OffOn"].Parse(true);
-            profile.Properties.Items("MainProduct").Parse(true);
-            profile.Properties.Items("Region").Parse("Europe");
-            profile.Properties.Items("Country").Parse("Norway");
-            profile.Properties.Items("Basin").Parse("North Sea");
-            profile.RetrieveFieldLevelDefaults(1);
-            profile.SetOffshoreAdded = true;
-            profile.Recalculate();
-            _project = new QFieldDevProject("Field", profile);
+            JetDBReader.SetJetOnshoreTechnicalDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "TechData", "OnTechNorthAmerica.qnt"));
+            _project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
             // As NewProject sets them.
             _project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
         }
