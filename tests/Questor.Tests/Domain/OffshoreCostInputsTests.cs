@@ -38,10 +38,7 @@ namespace Questor.Tests.Domain
         /// <summary>The lines of schMain_AddNodeFinished that add a component to the project.</summary>
         private QFieldDevComponent Place(ComponentType type)
         {
-            QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
-            component.CalculationOn();
-            _project.AddComponent(component);
-            component.ApplyChanges();
+            QFieldDevComponent component = ProjectCostsTests.Place(_project, type);
             _project.CalculateAll();
             return component;
         }

@@ -36,7 +36,7 @@ namespace Questor.Tests.Domain
         /// <summary>The lines of schMain_AddNodeFinished that add a component to the project.</summary>
         private QFieldDevComponent Place(ComponentType type) => Place(_project, type);
 
-        private static QFieldDevComponent Place(QFieldDevProject project, ComponentType type)
+        internal static QFieldDevComponent Place(QFieldDevProject project, ComponentType type)
         {
             QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, project.NextComponentID(type), project, "");
             component.CalculationOn();

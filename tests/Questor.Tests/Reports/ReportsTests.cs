@@ -47,14 +47,7 @@ namespace Questor.Tests.Reports
         }
 
         // As schMain_AddNodeFinished places a component.
-        private QFieldDevComponent Place(ComponentType type)
-        {
-            QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
-            component.CalculationOn();
-            _project.AddComponent(component);
-            component.ApplyChanges();
-            return component;
-        }
+        private QFieldDevComponent Place(ComponentType type) => Domain.ProjectCostsTests.Place(_project, type);
 
         // A click on a button of the sheet.
         private static void Invoke(Type type, object sheet, string handler) =>

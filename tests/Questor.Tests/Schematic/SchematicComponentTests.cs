@@ -31,14 +31,7 @@ namespace Questor.Tests.Schematic
             _project = new QFieldDevProject("Field", profile);
         }
 
-        private QFieldDevComponent Place(ComponentType type)
-        {
-            var component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
-            component.CalculationOn();
-            _project.AddComponent(component);
-            component.ApplyChanges();
-            return component;
-        }
+        private QFieldDevComponent Place(ComponentType type) => Domain.ProjectCostsTests.Place(_project, type);
 
         /// <summary>The project made onshore: the North America technical data and the given cost data (the North America cost data if none).</summary>
         private void Onshore(string costDatabase = null)
