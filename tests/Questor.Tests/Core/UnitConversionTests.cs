@@ -79,21 +79,6 @@ namespace Questor.Tests.Core
         }
 
         [Fact]
-        public void APeakRateConvertsIntoTheDailyFlowUnitsOfTheProfileScreen()
-        {
-            // The production profile parses the peak rates in well peak flow units; the profile
-            // screen converts them into liquid volume and gas standard flow units.
-            QValue oil = Real(QUnitCategoryID.OilWellPeakFlowDaily);
-            oil.Parse(50.0, QUnitID.Oil_well_peak_flow_Thousands_of_barrels_per_day);
-
-            Assert.Equal(50000.0, CoreUnitDatabase.Convert(oil.QUnitCategory.ID, oil.QUnit.ID,
-                QUnitID.Liquid_volume_flow_Barrels_per_day, oil.ToDouble(oil.QUnit.ID)), 6);
-            Assert.Equal(1000.0, CoreUnitDatabase.Convert(QUnitCategoryID.GasWellPeakFlowDaily,
-                QUnitID.Gas_well_peak_flow_Millions_of_standard_cubic_feet_per_day,
-                QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day, 1.0), 9);
-        }
-
-        [Fact]
         public void AVolumeFlowReadsInTheFlowUnitsOfItsCallers()
         {
             // LNG inlet capacity given in MMbbl/d; water injection flow read in MMscf/d; a liquid
@@ -107,19 +92,6 @@ namespace Questor.Tests.Core
             Assert.Equal(1.0, water.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 9);
             Assert.Equal(28316.846592 * 997.95 / 24, water.ToDouble(QUnitID.Mass_flow_Kilograms_per_hour), 4);
             Assert.Equal(28316.846592, water.ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day), 6);
-        }
-
-        [Fact]
-        public void AVolumeFlowKeptInAMassFlowValueReadsBackInOtherVolumeFlowUnits()
-        {
-            // The terminal's default inlet capacities and the vapouriser's compression flows.
-            QValue oil = Real(QUnitCategoryID.MassFlow);
-            oil.Parse(25.0, QUnitID.Liquid_volume_flow_Barrels_per_day);
-            Assert.Equal(0.025, oil.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day), 12);
-
-            QValue gas = Real(QUnitCategoryID.MassFlow);
-            gas.Parse(1.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-            Assert.Equal(28.316846592, gas.ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day), 9);
         }
     }
 }

@@ -118,7 +118,7 @@ namespace Questor.Tests.Domain
         [Fact]
         public void TheTopsidesDecommissioningFollowsItsFabricationPercentageWhenNotDetailed()
         {
-            Place(ComponentType.TOPSIDES);
+            QFieldDevComponent topside = Place(ComponentType.TOPSIDES);
             // What frmDecomOptions' OK leaves: the topsides unticked from detailed decommissioning.
             _project.DecommissioningDefaultsOffshore.SetValue("TOPSIDES", "Detailed", 0);
             _project.CalculateAllDecommissioning();
@@ -127,6 +127,9 @@ namespace Questor.Tests.Domain
             _project.CalculateAllDecommissioning();
 
             Assert.True(_project.GetTotalDecommCosts() > low);
+            // Reports > Decomm cost summary offshore: the topside's row holds its total.
+            SheetView summary = new RalnoTo.Questor.Presentation.CustomControl.QCostSheet().CreateCostSummaryWorksheet(_project, RalnoTo.Questor.Presentation.CostSheet.SummaryReport.ReportTemplateType.OffshoreDecommissioningSummary);
+            Assert.True(Number(summary, RowOf(summary, topside.Name), 2) > 0);
         }
 
         [Fact]

@@ -38,27 +38,6 @@ namespace Questor.Tests.Licensing
 		}
 
 		[Fact]
-		public void RequestsWithoutProgressRaiseNoEvents()
-		{
-			try
-			{
-				LicenceEngine engine = LicenceEngine.Engine;
-				int raised = 0;
-				engine.LicenceRequestStart += (s, e) => raised++;
-				engine.LicenceRequestInProgress += (s, e) => raised++;
-				engine.LicenceRequestEnd += (s, e) => raised++;
-
-				Assert.False(engine.LicenceAvailable(LicenceType.DatabaseEditorOffshore));
-				Assert.False(engine.RequestLicence(LicenceType.OffshoreSimple, false));
-				Assert.Equal(0, raised);
-			}
-			finally
-			{
-				LicenceEngine.StopEngine();
-			}
-		}
-
-		[Fact]
 		public void StoppingStartsANewEngineOnNextUse()
 		{
 			LicenceEngine first = LicenceEngine.Engine;

@@ -1,18 +1,22 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Presentation;
+using RalnoTo.Questor.Presentation.QValueControls;
 using Xunit;
 
 namespace Questor.Tests.Project
 {
 	/// <summary>
 	/// Project > Production profile on a profile that can't be calculated: the form opens without
-	/// its profiles and Cancel puts the profile back, as mnuEditProductionProfile_Click does.
+	/// its profiles, and Cancel puts back a value changed in its editor, as mnuEditProductionProfile_Click does.
 	/// </summary>
 	[Collection("Unit database")]
 	public class ProductionProfileFormTests
@@ -41,7 +45,12 @@ namespace Questor.Tests.Project
 
 				dm.CloneProfile(profile);
 				using (var form = new frmProfile(dm, project, false))
+				using (var edit = new frmProfileEdit(dm, project))
 				{
+					// Modify profile: the user types a field life of 3 years into the editor.
+					var fieldLife = (QValueTextBox)typeof(frmProfileEdit).GetField("qtxtFieldLife", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+					fieldLife.Controls.OfType<TextBox>().Single().Text = "3";
+					Assert.Equal(3.0, profile.Properties["FieldLife"].ToDouble(QUnitID.Time_Years), 6);
 				}
 				dm.UndoProfileClone(profile);
 

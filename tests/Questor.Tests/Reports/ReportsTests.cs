@@ -97,14 +97,6 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
-        public void TheDecommissioningSummaryTakesAJacket()
-        {
-            // Placed, not yet calculated: its decommissioning costs are read as they stand.
-            _project.AddComponent(DomainManager.Instance().CreateComponent(ComponentType.JACKET, "Jacket 1", _project, ""));
-            new QCostSheet().CreateCostSummaryWorksheet(_project, ReportTemplateType.OffshoreDecommissioningSummary);
-        }
-
-        [Fact]
         public void TheWorkbookHoldsTheCostSummary()
         {
             // ExportSelectionToExcel with the cost summary chosen in the wizard.
