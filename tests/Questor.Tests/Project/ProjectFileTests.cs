@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using RalnoTo.Questor.Core;
+using RalnoTo.Questor.CoreUI.UserNotes;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
@@ -64,13 +65,15 @@ namespace Questor.Tests.Project
 		}
 
 		[Fact]
-		public void SavedTwiceAndOpenedTheProjectHoldsTheChangedValueAndItsDatabases()
+		public void SavedTwiceAndOpenedTheProjectHoldsTheChangedValueItsNotesAndItsDatabases()
 		{
 			DomainManager dm = DomainManager.Instance();
 			string file = Path.Combine(_dir, "Field.qpr");
 			QFieldDevProject project = SavedOnshoreProject(dm, file);
 
 			project.FieldDevProfile.Properties["ResDepthTop"].Parse(2345.0, QUnitID.Length_Metres);
+			// What the project notes dialog's OK leaves on the project.
+			new ProjectNotes(project) { Text = "Gas lift from year 3" }.SaveToProject(project);
 			// File > Save writes to the project's folder and name.
 			dm.SaveProject(project, null, null, null, Path.Combine(project.FilePath, project.ProjectName + ".qpr"), "{X=0,Y=0}", out _);
 
@@ -79,6 +82,7 @@ namespace Questor.Tests.Project
 
 			Assert.Equal(_dir, opened.FilePath);
 			Assert.Equal(2345.0, opened.FieldDevProfile.Properties["ResDepthTop"].ToDouble(QUnitID.Length_Metres), 6);
+			Assert.Equal("Gas lift from year 3", new ProjectNotes(opened).Text);
 			Assert.Equal("North America", JetDBReader.CostOnshore.GetContractingStrategyName());
 			using (ZipArchive zip = new ZipArchive(File.OpenRead(file)))
 				Assert.Contains("Cost.qnc", zip.Entries.Select(e => e.FullName));

@@ -611,6 +611,7 @@ namespace RalnoTo.Questor.Domain
 
 				QFieldDevProject project = new QFieldDevProject(stored.Name, stored.FieldDevProfile);
 				project.TopLeft = stored.TopLeft;
+				project.Notes = stored.Notes;
 				project.Contingency = stored.Contingency;
 				project.ProjectCost = stored.ProjectCost;
 				project.ProjectCost.ChangeProject(project.GetTotalCapexCosts, project.GetTotalDecommCosts);

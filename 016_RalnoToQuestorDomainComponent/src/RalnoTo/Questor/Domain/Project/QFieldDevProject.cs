@@ -592,6 +592,7 @@ namespace RalnoTo.Questor.Domain.Project
         }
 
         public object Scheduling { get; set; }
+        [XmlElement("Notes")]
         public object Notes { get; set; }
 
         public object MessageList { get; set; }
