@@ -11,11 +11,12 @@ namespace Questor.Tests.Core
     public class LoggingConfigurationTests
     {
         /// <summary>
-        /// Main configures log4net from Questor.exe.config; its debug lines must reach a file appender
-        /// on the root logger, the one the fault report attaches.
+        /// Main configures log4net from Questor.exe.config; its lines from INFO up must reach a file
+        /// appender on the root logger, the one the fault report attaches. Debug lines (the persistence
+        /// serializer's, one a member on every save and open) stay out.
         /// </summary>
         [Fact]
-        public void TheProgramsConfigurationWritesItsDebugLinesToTheLogFile()
+        public void TheProgramsConfigurationWritesItsInfoLinesToTheLogFile()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
             var setup = new AppDomainSetup { ApplicationBase = folder, ConfigurationFile = Path.Combine(folder, "Questor.exe.config") };
@@ -23,7 +24,7 @@ namespace Questor.Tests.Core
             try
             {
                 program.DoCallBack(ConfigureAsMainDoes);
-                Assert.Equal("Questor.log DEBUG", program.GetData("Log"));
+                Assert.Equal("Questor.log INFO", program.GetData("Log"));
             }
             finally
             {
