@@ -134,7 +134,7 @@ namespace RalnoTo.Questor.ProjectViewer
                 }
                 else
                 {
-                    qUnitCategoryID = QUnitCategoryID.GasStandardFlow;
+                    qUnitCategoryID = QUnitCategoryID.GasStandardVolume;
                     qUnit = _gasProductionUnit;
                 }
                 QUnit defaultQUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(qUnitCategoryID).DefaultQUnit;
@@ -191,7 +191,7 @@ namespace RalnoTo.Questor.ProjectViewer
                     break;
                 case "Gas":
                     qUnit = ippSummary._gasProductionUnit;
-                    qUnitCategoryID = QUnitCategoryID.GasStandardFlow;
+                    qUnitCategoryID = QUnitCategoryID.GasStandardVolume;
                     break;
                 default:
                     throw new ApplicationException("Unexpected production value name!");

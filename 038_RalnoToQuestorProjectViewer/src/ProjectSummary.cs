@@ -117,10 +117,11 @@ namespace RalnoTo.Questor.ProjectViewer
         {
             XDocument doc = XDocument.Parse(summaryFileContent);
 
-            // Get the default units of the money, development and energy categories
-            QUnit moneyUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID)75000).DefaultQUnit;
-            QUnit developmentUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID)76000).DefaultQUnit;
-            QUnit energyUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID)13000).DefaultQUnit;
+            // The units the investment profile's yearly production and CO2 are written in: the
+            // project's default liquid volume, gas volume and large mass units, as its sheet shows them.
+            QUnit liquidProductionUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolume).DefaultQUnit;
+            QUnit gasProductionUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardVolume).DefaultQUnit;
+            QUnit CO2QuantityUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).DefaultQUnit;
 
             ProjectSummary projectSummary = new ProjectSummary();
             projectSummary.ProjectFileName = projectFileName;
@@ -182,7 +183,7 @@ namespace RalnoTo.Questor.ProjectViewer
             projectSummary.Concept = concept;
 
             XElement investmentProfileElement = summaryDocument.Element("InvestmentProfileSummary");
-            projectSummary.InvestmentProfile = InvestmentProfileSummary.Parse(investmentProfileElement, moneyUnit, developmentUnit, energyUnit);
+            projectSummary.InvestmentProfile = InvestmentProfileSummary.Parse(investmentProfileElement, liquidProductionUnit, gasProductionUnit, CO2QuantityUnit);
 
             XElement procurementStrategy = summaryDocument.Element("ProcurementStrategy");
             projectSummary.ProcurementStrategyOffshore = ProcurementStrategySummary.ParseOffshore(procurementStrategy);

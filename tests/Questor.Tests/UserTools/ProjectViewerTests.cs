@@ -5,8 +5,10 @@ using System.Resources;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.ProjectViewer;
+using Questor.Tests.Schematic;
 using Xunit;
 
 namespace Questor.Tests.UserTools
@@ -37,23 +39,19 @@ namespace Questor.Tests.UserTools
         {
             DomainManager domainManager = DomainManager.Instance();
             domainManager.ResetDatabases();
-            string data = AppDomain.CurrentDomain.BaseDirectory;
-            domainManager.SetOffshoreCostDatabase(Path.Combine(data, "CostData", "OffCostNorthSea.qfc"));
-            domainManager.SetOffshoreTechnicalDatabase(Path.Combine(data, "TechData", "OffTechNorthSea.qft"));
-            // An offshore oil field whose yearly production the user has typed in.
-            ProductionProfile profile = domainManager.CreateProductionProfile();
+            // An offshore oil field made behind File > New's licence line, its water depth typed in,
+            // a subsea well placed on the schematic.
+            ProductionProfile profile = NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
             QProperties field = profile.Properties;
             field["ProjectName"].Parse("Field A");
-            field["OffOn"].Parse(true);
-            field["MainProduct"].Parse(true);
             field["WaterDepth"].Parse(120.0, QUnitID.Length_Metres);
-            foreach (string typed in new[] { "OilProfile", "GasProfile", "ProducedWaterProfile" })
-            {
-                field[typed].Parse(new[] { 0.0, 5.0, 4.0, 2.0 });
-                field[typed].IsLocked = true;
-            }
+            var project = new QFieldDevProject("Field A", profile);
+            Domain.ProjectCostsTests.Place(project, ComponentType.SUBSEA);
+            project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
+            project.CalculationOn();
+            project.CalculateAll();
             string file = Path.Combine(_folder, "Field A.qpr");
-            domainManager.SaveProject(new QFieldDevProject("Field A", profile), null, null, null, file, string.Empty, out _);
+            domainManager.SaveProject(project, null, null, null, file, string.Empty, out _);
             return file;
         }
 
@@ -66,6 +64,12 @@ namespace Questor.Tests.UserTools
             Assert.Equal("Offshore", summary.PrimaryLocation);
             Assert.Equal(120.0, summary.TechnicalDetails["Water depth"].Value.Value, 6);
             Assert.Equal("North Sea", summary.ProcurementStrategyOffshore.Name);
+            // The investment profile by year (the subsea well's capex, the opex, the oil) and its lifecycle cost.
+            InvestmentProfileSummary profile = summary.InvestmentProfile;
+            Assert.True(profile["Facilities costs"]["Subsea"].Total > 0);
+            Assert.Equal(profile["Production"]["Oil"].ValuePerYear.Count, profile["Operating costs"]["Fixed OPEX"].ValuePerYear.Count);
+            Assert.True(profile["Production"]["Oil"].Total > 0);
+            Assert.True(summary.LifecycleExpenditure > 0);
         }
 
         [Fact]

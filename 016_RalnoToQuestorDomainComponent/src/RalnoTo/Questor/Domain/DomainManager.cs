@@ -700,7 +700,7 @@ namespace RalnoTo.Questor.Domain
 					}
 				}
 
-				ProjectSummaryWriter.Write(project, DatabaseBinaries, folder);
+				ProjectSummaryWriter.Write(project, DatabaseBinaries, folder, exceptionsArising);
 				QCompression.AddFiles(fileName, folder);
 				Project = project;
 				ProjectFilename = fileName;

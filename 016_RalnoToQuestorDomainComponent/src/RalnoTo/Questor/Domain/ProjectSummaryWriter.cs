@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Economics;
 using RalnoTo.Questor.Domain.Opex;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
@@ -18,7 +19,8 @@ namespace RalnoTo.Questor.Domain
 	/// Writes the two entries of a project file that the project viewer reads: the unit set the
 	/// project's values are shown in (units.xml) and the project's summary (qprojectsummary.xml):
 	/// name, main product, version, location, BOE reserves, OPEX by year, each component's capex and
-	/// decommissioning costs and the procurement strategies of the project's cost databases.
+	/// decommissioning costs, the investment profile's summary and the procurement strategies of the
+	/// project's cost databases.
 	/// </summary>
 	internal static class ProjectSummaryWriter
 	{
@@ -34,9 +36,10 @@ namespace RalnoTo.Questor.Domain
 		#region Writing
 
 		/// <summary>
-		/// Writes both entries into the folder that becomes the project file.
+		/// Writes both entries into the folder that becomes the project file; problems that don't
+		/// stop the save are added to exceptionsArising.
 		/// </summary>
-		public static void Write(QFieldDevProject project, DomainManager.Binaries databases, string folder)
+		public static void Write(QFieldDevProject project, DomainManager.Binaries databases, string folder, List<Exception> exceptionsArising)
 		{
 			// A copy of the loaded set is saved, so the loaded set keeps its own path.
 			QUnitDatabase units = CoreUnitDatabase.QUnitDatabase;
@@ -55,6 +58,7 @@ namespace RalnoTo.Questor.Domain
 				OpexElement(project),
 				ComponentsElement(project),
 				new XElement("ProfileDetails"),
+				InvestmentProfileElement(project, exceptionsArising),
 				new XElement("ProcurementStrategy",
 					StrategyElement(databases?.OffshoreCost, true),
 					StrategyElement(databases?.OnshoreCost, false)));
@@ -94,6 +98,32 @@ namespace RalnoTo.Questor.Domain
 					new XAttribute("CostName", item.Item1),
 					new XAttribute("TotalCost", Number(item.Item2.Sum())),
 					item.Item2.Skip(1).Select(value => new XElement("Year", Number(value)))));
+			}
+			return element;
+		}
+
+		/// <summary>
+		/// The investment profile's summary as the program's investment profile shows it (with the
+		/// user's edits): lifecycle cost and cost per BOE, then costs and production by year. Empty
+		/// when the project has no component with costs, as the profile then has no section, or when
+		/// the profile can't be built (a production profile that fails to calculate): that doesn't
+		/// stop the save, its error is handed back.
+		/// </summary>
+		private static XElement InvestmentProfileElement(QFieldDevProject project, List<Exception> exceptionsArising)
+		{
+			XElement element = new XElement("InvestmentProfileSummary");
+			try
+			{
+				InvestmentProfile ipp = new InvestmentProfile(project);
+				if (ipp.SectionCount > 0)
+				{
+					ipp.Create();
+					element = XElement.Parse(InvestmentProfile.GetSummaryXml(ipp).OuterXml);
+				}
+			}
+			catch (Exception e)
+			{
+				exceptionsArising.Add(new ApplicationException("The investment profile could not be written for the project viewer: " + e.Message, e));
 			}
 			return element;
 		}
