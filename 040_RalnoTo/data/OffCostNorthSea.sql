@@ -477,7 +477,7 @@ INSERT INTO CostData VALUES
 (842, 'GasCompressionCostPerKgCoolersShellAndTubeAirAcidGasCase', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKgCoolersShellAndTubeAirAcidGasCase', 0, -1, 0, NULL, NULL, NULL),
 (843, 'GasCompressionCostPerKgScrubbers', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKgScrubbers', 0, -1, 0, NULL, NULL, NULL),
 (844, 'GasCompressionCostPerKgScrubbersAcidGasCase', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKgScrubbersAcidGasCase', 0, -1, 0, NULL, NULL, NULL),
-(845, 'GasENGCostData', 1, 0, 0, NULL, 0, 0, 0, 'GasENGCostData', 0, -1, 0, NULL, NULL, NULL),
+(845, 'GasENGCostData', NULL, 0, 0, NULL, 0, 0, 0, 'GasENGCostData', 0, -1, 0, NULL, NULL, NULL),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0, 0, 0, 'GasEngineDatabase01', 0, -1, 0, NULL, NULL, NULL),
 (850, 'GasInjectionPackageCostFactor', 1, 0, 0, NULL, 0, 0, 0, 'GasInjectionPackageCostFactor', 0, -1, 0, NULL, NULL, NULL),
 (851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0, 0, 0, 'GasMeteringWeights', 0, -1, 0, NULL, NULL, NULL),
@@ -529,7 +529,6 @@ INSERT INTO CostData VALUES
 (963, 'InterventionToolCost', NULL, 0, 0, 'tblInterventionTool', 0, 0, 0, 'InterventionToolCost', 0, -1, 0, NULL, NULL, NULL),
 (964, 'JONLINEPIPEHDPE_OD', NULL, 0, 0, 'tblLinePipeHdpe', 0, 0, 0, 'JONLINEPIPEHDPE_OD', 0, -1, 0, NULL, NULL, NULL),
 (1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 27000, 12020, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 0, -1, 0, NULL, NULL, NULL),
-(1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0, 0, 'KScrubberDesignFactor', 0, -1, 0, NULL, NULL, NULL),
 (1011, 'LNGDensity', 1, 27000, 12020, NULL, 0, 0, 0, 'LNGDensity', 0, -1, 0, NULL, NULL, NULL),
 (1016, 'LNGSeaWaterDensity', 1, 38000, 21000, NULL, 0, 0, 0, 'LNGSeaWaterDensity', 0, -1, 0, NULL, NULL, NULL),
 (1018, 'LNGVaporizerExcessAirFactor', 1, 0, 0, NULL, 0, 0, 0, 'LNGVaporizerExcessAirFactor', 0, -1, 0, NULL, NULL, NULL),
@@ -725,7 +724,6 @@ INSERT INTO CostData VALUES
 (2115, 'SKIDTYPEP2MWF', NULL, 0, 0, 'tblWIFineFilterWeights', 0, 0, 0, 'SKIDTYPEP2MWF', 0, -1, 0, NULL, NULL, NULL),
 (2116, 'SKIDTYPEP2MWVD', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0, 0, 0, 'SKIDTYPEP2MWVD', 0, -1, 0, NULL, NULL, NULL),
 (2134, 'ScrapSteelRateWeight', 1, 13000, 4010, NULL, 0, 0, 0, 'ScrapSteelRateWeight', 0, -1, 0, NULL, NULL, NULL),
-(2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0, 0, 0, 'ScrubberDesignFactorK', 0, -1, 0, NULL, NULL, NULL),
 (2137, 'SecondarySteelFabMhPerTon', 1, 31000, 13020, NULL, 0, 0, 0, 'SecondarySteelFabMhPerTon', 0, -1, 0, NULL, NULL, NULL),
 (2138, 'SecondarySteelFabMhRate', 1, 27000, 12020, NULL, 0, 0, 0, 'SecondarySteelFabMhRate', 0, -1, 0, NULL, NULL, NULL),
 (2139, 'SecondarySteelMaterial', 1, 13000, 4000, NULL, 0, 0, 0, 'SecondarySteelMaterial', 0, -1, 0, NULL, NULL, NULL),
@@ -884,8 +882,6 @@ INSERT INTO CostData VALUES
 (2397, 'TabPRUtilities_ReliefFlare_PowerGenWeight_te_per_te', 1, 0, 0, NULL, 0, 0, 0, 'TabPRUtilities_ReliefFlare_PowerGenWeight_te_per_te', 0, -1, 0, NULL, NULL, NULL),
 (2398, 'TabPRUtilities_ReliefFlare_SteamProductionWeight_te_per_te', 1, 0, 0, NULL, 0, 0, 0, 'TabPRUtilities_ReliefFlare_SteamProductionWeight_te_per_te', 0, -1, 0, NULL, NULL, NULL),
 (2399, 'TabPRUtilities_ReliefFlare_ZincTreatWeight_te_per_te', 1, 0, 0, NULL, 0, 0, 0, 'TabPRUtilities_ReliefFlare_ZincTreatWeight_te_per_te', 0, -1, 0, NULL, NULL, NULL),
-(2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 0, -1, 0, NULL, NULL, NULL),
-(2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 0, -1, 0, NULL, NULL, NULL),
 (2425, 'TenderAssistedRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'TenderAssistedRigWithDieselEngine_250T_put', 0, -1, 0, NULL, NULL, NULL),
 (2426, 'TenderAssistedRig_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'TenderAssistedRig_250T_put', 0, -1, 0, NULL, NULL, NULL),
 (2440, 'TestingAndCommissioningEquipmentCost', 1, 24000, 6030, NULL, 0, 0, 0, 'TestingAndCommissioningEquipmentCost', 0, -1, 0, NULL, NULL, NULL),
@@ -1666,7 +1662,7 @@ INSERT INTO FaultTolerantTurbineMechanicalDriveMeta VALUES
 (102420, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0, 'TurbineWeight', 0, -1, -1),
 (102421, 'CompressorSetArea', 'CompressorSetArea', 6000, 2000, 3, 0, 'CompressorSetArea', 0, -1, -1),
 (102422, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, 0, 'CompressorSetCost', 0, -1, -1),
-(102423, 'CompressorSetWeight', 'CompressorSetWeight', 0, 0, 3, 0, 'CompressorSetWeight', 0, -1, -1);
+(102423, 'CompressorSetWeight', 'CompressorSetWeight', 13000, 4010, 3, 0, 'CompressorSetWeight', 0, -1, -1);
 CREATE TABLE FaultTolerantTurbineMechanicalDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [TurbineArea] DOUBLE, [TurbineCost] DOUBLE, [TurbineWeight] DOUBLE, [CompressorSetArea] DOUBLE, [CompressorSetCost] DOUBLE, [CompressorSetWeight] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO FaultTolerantTurbineMechanicalDrive VALUES
 (1, 0, 'row1', 0, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
@@ -2067,7 +2063,7 @@ INSERT INTO TurbineMechanicalDriveMeta VALUES
 (102411, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0, 'TurbineWeight', 0, -1, -1),
 (102412, 'CompressorSetArea', 'CompressorSetArea', 6000, 2000, 3, 0, 'CompressorSetArea', 0, -1, -1),
 (102413, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, 0, 'CompressorSetCost', 0, -1, -1),
-(102414, 'CompressorSetWeight', 'CompressorSetWeight', 0, 0, 3, 0, 'CompressorSetWeight', 0, -1, -1);
+(102414, 'CompressorSetWeight', 'CompressorSetWeight', 13000, 4010, 3, 0, 'CompressorSetWeight', 0, -1, -1);
 CREATE TABLE TurbineMechanicalDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [TurbineArea] DOUBLE, [TurbineCost] DOUBLE, [TurbineWeight] DOUBLE, [CompressorSetArea] DOUBLE, [CompressorSetCost] DOUBLE, [CompressorSetWeight] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TurbineMechanicalDrive VALUES
 (1, 0, 'row1', 0, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),

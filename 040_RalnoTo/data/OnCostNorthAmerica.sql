@@ -456,7 +456,7 @@ INSERT INTO CostData VALUES
 (842, 'GasCompressionCostPerKgCoolersShellAndTubeAirAcidGasCase', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKgCoolersShellAndTubeAirAcidGasCase', 0, -1, 0, NULL, NULL, NULL),
 (843, 'GasCompressionCostPerKgScrubbers', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKgScrubbers', 0, -1, 0, NULL, NULL, NULL),
 (844, 'GasCompressionCostPerKgScrubbersAcidGasCase', 1, 13000, 4010, NULL, 0, 0, 0, 'GasCompressionCostPerKgScrubbersAcidGasCase', 0, -1, 0, NULL, NULL, NULL),
-(845, 'GasENGCostData', 1, 0, 0, NULL, 0, 0, 0, 'GasENGCostData', 0, -1, 0, NULL, NULL, NULL),
+(845, 'GasENGCostData', NULL, 0, 0, NULL, 0, 0, 0, 'GasENGCostData', 0, -1, 0, NULL, NULL, NULL),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0, 0, 0, 'GasEngineDatabase01', 0, -1, 0, NULL, NULL, NULL),
 (850, 'GasInjectionPackageCostFactor', 1, 0, 0, NULL, 0, 0, 0, 'GasInjectionPackageCostFactor', 0, -1, 0, NULL, NULL, NULL),
 (851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0, 0, 0, 'GasMeteringWeights', 0, -1, 0, NULL, NULL, NULL),
@@ -522,7 +522,6 @@ INSERT INTO CostData VALUES
 (1000, 'JetPCOSP_ProdFacUtilitiesJob_PlantSteam', 1, 13000, 4010, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_PlantSteam', 0, -1, 0, NULL, NULL, NULL),
 (1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 13000, 4010, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 0, -1, 0, NULL, NULL, NULL),
 (1002, 'JetPCOSP_ProdFacUtilitiesJob_SteamGeneration', 1, 13000, 4010, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_SteamGeneration', 0, -1, 0, NULL, NULL, NULL),
-(1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0, 0, 'KScrubberDesignFactor', 0, -1, 0, NULL, NULL, NULL),
 (1004, 'LFDeepWaterF313', 1, 0, 0, NULL, 0, 0, 0, 'LFDeepWaterF313', 0, -1, 0, NULL, NULL, NULL),
 (1005, 'LFFloodableMarshF313', 1, 0, 0, NULL, 0, 0, 0, 'LFFloodableMarshF313', 0, -1, 0, NULL, NULL, NULL),
 (1006, 'LFGeneralF313', 1, 0, 0, NULL, 0, 0, 0, 'LFGeneralF313', 0, -1, 0, NULL, NULL, NULL),
@@ -780,7 +779,6 @@ INSERT INTO CostData VALUES
 (2116, 'SKIDTYPEP2MWVD', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0, 0, 0, 'SKIDTYPEP2MWVD', 0, -1, 0, NULL, NULL, NULL),
 (2133, 'ScrapRateOnshoreModuleOnshore', 1, 0, 0, NULL, 0, 0, 0, 'ScrapRateOnshoreModuleOnshore', 0, -1, 0, NULL, NULL, NULL),
 (2134, 'ScrapSteelRateWeight', 1, 13000, 4010, NULL, 0, 0, 0, 'ScrapSteelRateWeight', 0, -1, 0, NULL, NULL, NULL),
-(2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0, 0, 0, 'ScrubberDesignFactorK', 0, -1, 0, NULL, NULL, NULL),
 (2137, 'SecondarySteelFabMhPerTon', 1, 31000, 13020, NULL, 0, 0, 0, 'SecondarySteelFabMhPerTon', 0, -1, 0, NULL, NULL, NULL),
 (2138, 'SecondarySteelFabMhRate', 1, 27000, 12020, NULL, 0, 0, 0, 'SecondarySteelFabMhRate', 0, -1, 0, NULL, NULL, NULL),
 (2139, 'SecondarySteelMaterial', 1, 13000, 4000, NULL, 0, 0, 0, 'SecondarySteelMaterial', 0, -1, 0, NULL, NULL, NULL),
@@ -955,8 +953,6 @@ INSERT INTO CostData VALUES
 (2397, 'TabPRUtilities_ReliefFlare_PowerGenWeight_te_per_te', 1, 0, 0, NULL, 0, 0, 0, 'TabPRUtilities_ReliefFlare_PowerGenWeight_te_per_te', 0, -1, 0, NULL, NULL, NULL),
 (2398, 'TabPRUtilities_ReliefFlare_SteamProductionWeight_te_per_te', 1, 0, 0, NULL, 0, 0, 0, 'TabPRUtilities_ReliefFlare_SteamProductionWeight_te_per_te', 0, -1, 0, NULL, NULL, NULL),
 (2399, 'TabPRUtilities_ReliefFlare_ZincTreatWeight_te_per_te', 1, 0, 0, NULL, 0, 0, 0, 'TabPRUtilities_ReliefFlare_ZincTreatWeight_te_per_te', 0, -1, 0, NULL, NULL, NULL),
-(2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 0, -1, 0, NULL, NULL, NULL),
-(2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 0, -1, 0, NULL, NULL, NULL),
 (2425, 'TenderAssistedRigWithDieselEngine_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'TenderAssistedRigWithDieselEngine_250T_put', 0, -1, 0, NULL, NULL, NULL),
 (2426, 'TenderAssistedRig_250T_put', 1, 13000, 4010, NULL, 0, 0, 0, 'TenderAssistedRig_250T_put', 0, -1, 0, NULL, NULL, NULL),
 (2427, 'TerminalFacCost_LiquefactionPlantExportTerminal_kPERone_per_te', 1, 13000, 4010, NULL, 0, 0, 0, 'TerminalFacCost_LiquefactionPlantExportTerminal_kPERone_per_te', 0, -1, 0, NULL, NULL, NULL),
@@ -1751,7 +1747,7 @@ INSERT INTO FaultTolerantTurbineMechanicalDriveMeta VALUES
 (102420, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0, 'TurbineWeight', 0, -1, -1),
 (102421, 'CompressorSetArea', 'CompressorSetArea', 6000, 2000, 3, 0, 'CompressorSetArea', 0, -1, -1),
 (102422, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, 0, 'CompressorSetCost', 0, -1, -1),
-(102423, 'CompressorSetWeight', 'CompressorSetWeight', 0, 0, 3, 0, 'CompressorSetWeight', 0, -1, -1);
+(102423, 'CompressorSetWeight', 'CompressorSetWeight', 13000, 4010, 3, 0, 'CompressorSetWeight', 0, -1, -1);
 CREATE TABLE FaultTolerantTurbineMechanicalDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [TurbineArea] DOUBLE, [TurbineCost] DOUBLE, [TurbineWeight] DOUBLE, [CompressorSetArea] DOUBLE, [CompressorSetCost] DOUBLE, [CompressorSetWeight] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO FaultTolerantTurbineMechanicalDrive VALUES
 (1, 0, 'row1', 0, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
@@ -2089,7 +2085,7 @@ INSERT INTO TurbineMechanicalDriveMeta VALUES
 (102411, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0, 'TurbineWeight', 0, -1, -1),
 (102412, 'CompressorSetArea', 'CompressorSetArea', 6000, 2000, 3, 0, 'CompressorSetArea', 0, -1, -1),
 (102413, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, 0, 'CompressorSetCost', 0, -1, -1),
-(102414, 'CompressorSetWeight', 'CompressorSetWeight', 0, 0, 3, 0, 'CompressorSetWeight', 0, -1, -1);
+(102414, 'CompressorSetWeight', 'CompressorSetWeight', 13000, 4010, 3, 0, 'CompressorSetWeight', 0, -1, -1);
 CREATE TABLE TurbineMechanicalDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [TurbineArea] DOUBLE, [TurbineCost] DOUBLE, [TurbineWeight] DOUBLE, [CompressorSetArea] DOUBLE, [CompressorSetCost] DOUBLE, [CompressorSetWeight] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TurbineMechanicalDrive VALUES
 (1, 0, 'row1', 0, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),

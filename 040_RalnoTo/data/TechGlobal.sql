@@ -15,7 +15,7 @@ INSERT INTO TechnicalData VALUES
 (109, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 1, 0, 0, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Piping', 0, -1, 0, NULL, NULL, NULL),
 (110, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 1, 73000, 50000, NULL, 0, 0, 0, 'BULK_TerminalUtilities_ChemicalInjectionAndStorage_Steelworks', 0, -1, 0, NULL, NULL, NULL),
 (175, 'BulletVesselVapourSpace', 1, 0, 0, NULL, 0, 0, 0, 'BulletVesselVapourSpace', 0, -1, 0, NULL, NULL, NULL),
-(185, 'COMPRESSOR_HP_CUTOFF', 1, 0, 0, NULL, 0, 0, 0, 'COMPRESSOR_HP_CUTOFF', 0, -1, 0, NULL, NULL, NULL),
+(185, 'COMPRESSOR_HP_CUTOFF', 1, 15000, 7020, NULL, 0, 0, 0, 'COMPRESSOR_HP_CUTOFF', 0, -1, 0, NULL, NULL, NULL),
 (186, 'COMPS_PER_TRAIN', 1, 0, 0, NULL, 0, 0, 0, 'COMPS_PER_TRAIN', 0, -1, 0, NULL, NULL, NULL),
 (189, 'CardUserDefineCertificationCostPercent', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineCertificationCostPercent', 0, -1, 0, NULL, NULL, NULL),
 (190, 'CardUserDefineCertificationCostPercent_DefaultTypes', 1, 0, 0, NULL, 0, 0, 0, 'CardUserDefineCertificationCostPercent_DefaultTypes', 0, -1, 0, NULL, NULL, NULL),
@@ -86,9 +86,9 @@ INSERT INTO TechnicalData VALUES
 (748, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwater', 0, -1, 0, NULL, NULL, NULL),
 (749, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingFloaterFuelConsumption_PetroCategoryCrgt30000deepwaterNG', 0, -1, 0, NULL, NULL, NULL),
 (751, 'DrillingUltraDeepwaterFuelConsumption', 1, 32000, 15050, NULL, 0, 0, 0, 'DrillingUltraDeepwaterFuelConsumption', 0, -1, 0, NULL, NULL, NULL),
-(752, 'DriverTurbineLimit', 1, 0, 0, NULL, 0, 0, 0, 'DriverTurbineLimit', 0, -1, 0, NULL, NULL, NULL),
+(752, 'DriverTurbineLimit', 1, 15000, 7020, NULL, 0, 0, 0, 'DriverTurbineLimit', 0, -1, 0, NULL, NULL, NULL),
 (754, 'ELECTRICDRIVERPOWERWEIGHT', NULL, 0, 0, 'tblPumpElectricDriverPowerWeight', 0, 0, 0, 'ELECTRICDRIVERPOWERWEIGHT', 0, -1, 0, NULL, NULL, NULL),
-(755, 'EMDriverMaxPowerKW', 1, 0, 0, NULL, 0, 0, 0, 'EMDriverMaxPowerKW', 0, -1, 0, NULL, NULL, NULL),
+(755, 'EMDriverMaxPowerKW', 1, 15000, 7020, NULL, 0, 0, 0, 'EMDriverMaxPowerKW', 0, -1, 0, NULL, NULL, NULL),
 (756, 'EMERGENCY_DEMAND_FACTOR', 1, 0, 0, NULL, 0, 0, 0, 'EMERGENCY_DEMAND_FACTOR', 0, -1, 0, NULL, NULL, NULL),
 (769, 'EmergencyGenSizingCooldownMultiplier', 1, 0, 0, NULL, 0, 0, 0, 'EmergencyGenSizingCooldownMultiplier', 0, -1, 0, NULL, NULL, NULL),
 (776, 'EthaneMolecularWeight', 1, 0, 0, NULL, 0, 0, 0, 'EthaneMolecularWeight', 0, -1, 0, NULL, NULL, NULL),
@@ -118,7 +118,6 @@ INSERT INTO TechnicalData VALUES
 (818, 'Fuel_RatioGas_UGasRF_PowerGen', 1, 0, 0, NULL, 0, 0, 0, 'Fuel_RatioGas_UGasRF_PowerGen', 0, -1, 0, NULL, NULL, NULL),
 (819, 'Fuel_RatioGas_UGasRF_WatInjP', 1, 0, 0, NULL, 0, 0, 0, 'Fuel_RatioGas_UGasRF_WatInjP', 0, -1, 0, NULL, NULL, NULL),
 (830, 'GaMaGd', 1, 18000, 9060, NULL, 0, 0, 0, 'GaMaGd', 0, -1, 0, NULL, NULL, NULL),
-(845, 'GasENGCostData', 1, 0, 0, NULL, 0, 0, 0, 'GasENGCostData', 0, -1, 0, NULL, NULL, NULL),
 (846, 'GasEngineDatabase01', 1, 0, 0, NULL, 0, 0, 0, 'GasEngineDatabase01', 0, -1, 0, NULL, NULL, NULL),
 (848, 'GasInjectPressCurveLower', 1, 18000, 9060, NULL, 0, 0, 0, 'GasInjectPressCurveLower', 0, -1, 0, NULL, NULL, NULL),
 (849, 'GasInjectPressCurveUpper', 1, 18000, 9060, NULL, 0, 0, 0, 'GasInjectPressCurveUpper', 0, -1, 0, NULL, NULL, NULL),
@@ -181,7 +180,6 @@ INSERT INTO TechnicalData VALUES
 (969, 'JTI30104107', 1, 22000, 6020, NULL, 0, 0, 0, 'JTI30104107', 0, -1, 0, NULL, NULL, NULL),
 (970, 'JTI30104109', 1, 22000, 6020, NULL, 0, 0, 0, 'JTI30104109', 0, -1, 0, NULL, NULL, NULL),
 (1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 27000, 12020, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 0, -1, 0, NULL, NULL, NULL),
-(1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0, 0, 'KScrubberDesignFactor', 0, -1, 0, NULL, NULL, NULL),
 (1004, 'LFDeepWaterF313', 1, 0, 0, NULL, 0, 0, 0, 'LFDeepWaterF313', 0, -1, 0, NULL, NULL, NULL),
 (1005, 'LFFloodableMarshF313', 1, 0, 0, NULL, 0, 0, 0, 'LFFloodableMarshF313', 0, -1, 0, NULL, NULL, NULL),
 (1006, 'LFGeneralF313', 1, 0, 0, NULL, 0, 0, 0, 'LFGeneralF313', 0, -1, 0, NULL, NULL, NULL),
@@ -552,7 +550,6 @@ INSERT INTO TechnicalData VALUES
 (2130, 'ScheduleItem', NULL, 0, 0, 'ScheduleItem', 0, 0, 0, 'ScheduleItem', 0, -1, 0, NULL, NULL, NULL),
 (2131, 'SchedulingFlowsheetTable', NULL, 0, 0, 'tblRtfOnLoadCommonScheduling', 0, 0, 0, 'SchedulingFlowsheetTable', 0, -1, 0, NULL, NULL, NULL),
 (2132, 'SchedulingTimeTable', NULL, 0, 0, 'tblRtfOnLoadCommonScheduling', 0, 0, 0, 'SchedulingTimeTable', 0, -1, 0, NULL, NULL, NULL),
-(2135, 'ScrubberDesignFactorK', 1, 0, 0, NULL, 0, 0, 0, 'ScrubberDesignFactorK', 0, -1, 0, NULL, NULL, NULL),
 (2136, 'Sea_Factor_USeaL', NULL, 0, 0, 'tblUtilitiesSeaWaterLiftSystem', 0, 0, 0, 'Sea_Factor_USeaL', 0, -1, 0, NULL, NULL, NULL),
 (2141, 'SectioningSkidClosedDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidClosedDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
 (2142, 'SectioningSkidDieselStorageFactor', 1, 0, 0, NULL, 0, 0, 0, 'SectioningSkidDieselStorageFactor', 0, -1, 0, NULL, NULL, NULL),
@@ -741,8 +738,8 @@ INSERT INTO TechnicalData VALUES
 (2420, 'TabTanksDiamTreatArea', NULL, 0, 0, 'TabTanksDiamTreatArea', 0, 0, 0, 'TabTanksDiamTreatArea', 0, -1, 0, NULL, NULL, NULL),
 (2421, 'TabTanksResidenceTimes', NULL, 0, 0, 'TabTanksResidenceTimes', 0, 0, 0, 'TabTanksResidenceTimes', 0, -1, 0, NULL, NULL, NULL),
 (2422, 'TechGlobalTabCompressors', NULL, 0, 0, 'TabCompressors', 0, 0, 0, 'TechGlobalTabCompressors', 0, -1, 0, NULL, NULL, NULL),
-(2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 1, 0, 0, NULL, 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 0, -1, 0, NULL, NULL, NULL),
-(2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 1, 0, 0, NULL, 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 0, -1, 0, NULL, NULL, NULL),
+(2423, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', NULL, 0, 0, 'TabElectricComp', 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorCentrifugal', 0, -1, 0, NULL, NULL, NULL),
+(2424, 'TechGlobalTabGasPropsElectricCompressorReciprocating', NULL, 0, 0, 'TabElectricComp', 0, 0, 0, 'TechGlobalTabGasPropsElectricCompressorReciprocating', 0, -1, 0, NULL, NULL, NULL),
 (2479, 'UsageFactor_GasPipeline_Offshore', 1, 0, 0, NULL, 0, 0, 0, 'UsageFactor_GasPipeline_Offshore', 0, -1, 0, NULL, NULL, NULL),
 (2480, 'UsageFactor_GasPipeline_Onshore', 1, 0, 0, NULL, 0, 0, 0, 'UsageFactor_GasPipeline_Onshore', 0, -1, 0, NULL, NULL, NULL),
 (2481, 'UsageFactor_GasPipeline_Riser', 1, 0, 0, NULL, 0, 0, 0, 'UsageFactor_GasPipeline_Riser', 0, -1, 0, NULL, NULL, NULL),
@@ -783,7 +780,7 @@ INSERT INTO TechnicalData VALUES
 (2622, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', NULL, 0, 0, 'tblUtilitiesHeatingMedium', 0, 0, 0, 'tblUtilities_to_TabProjeSite_when_HeatingMedium', 0, -1, 0, NULL, NULL, NULL),
 (2623, 'tblWI_FineFilterWeights', NULL, 0, 0, 'tblWIFineFilterWeights', 0, 0, 0, 'tblWI_FineFilterWeights', 0, -1, 0, NULL, NULL, NULL),
 (2624, 'tblWI_VacuumDeaeratorWeights', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0, 0, 0, 'tblWI_VacuumDeaeratorWeights', 0, -1, 0, NULL, NULL, NULL),
-(2625, 'tur_PreferElectricDriverAbove2MW', 1, 0, 0, NULL, 0, 0, 0, 'tur_PreferElectricDriverAbove2MW', 0, -1, 0, NULL, NULL, NULL),
+(2625, 'tur_PreferElectricDriverAbove2MW', 1, 15000, 7020, NULL, 0, 0, 0, 'tur_PreferElectricDriverAbove2MW', 0, -1, 0, NULL, NULL, NULL),
 (2626, 'vNLGConversionExponent', 1, 0, 0, NULL, 0, 0, 0, 'vNLGConversionExponent', 0, -1, 0, NULL, NULL, NULL),
 (2627, 'vNLGConversionFactor', 1, 0, 0, NULL, 0, 0, 0, 'vNLGConversionFactor', 0, -1, 0, NULL, NULL, NULL),
 (2631, 'Pipeline_exit_press', 1, 18000, 9060, NULL, 0, 0, 0, 'Pipeline_exit_press', 0, -1, 0, NULL, NULL, NULL),
@@ -972,6 +969,8 @@ UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 1001;
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+UPDATE TechnicalData SET DataValue = 35, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'TechDb.hp_oil';
+UPDATE TechnicalData SET DataValue = 80, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'TechDb.hp_gas';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1810,6 +1809,16 @@ CREATE TABLE TabDRDWAdd (LookUpRowID INT, [InterpolateValue] DOUBLE, [LowerBound
 INSERT INTO TabDRDWAdd VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE TabElectricCompMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO TabElectricCompMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(12101, 'Power', 'Power', 15000, 7020, 3, 0, 'Power', 0, -1, -1),
+(12102, 'Weight', 'Weight', 13000, 4010, 3, 0, 'Weight', 0, -1, -1),
+(12103, 'Area', 'Area', 6000, 2000, 3, 0, 'Area', 0, -1, -1);
+CREATE TABLE TabElectricComp (LookUpRowID INT, [Power] DOUBLE, [Weight] DOUBLE, [Area] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO TabElectricComp VALUES
+(1, 0, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabElectroCoalescersMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabElectroCoalescersMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -98,6 +98,7 @@ def unit(expr):
     if m and m.group(1) in qconst: return unit('QUnitID.'+qconst[m.group(1)])
     m=re.match(r'^(\w+)\.(\w+)$',expr.strip())  # a member named through an alias of QUnitID (using UNIT = RalnoTo.Questor.Core.QUnitID;)
     if m and m.group(1) in globals().get('qalias',()): return unit('QUnitID.'+m.group(2))
+    if expr.strip() in globals().get('qfield',()): return unit('QUnitID.'+qfield[expr.strip()])  # a unit field of the class or its base (GasCompExport: _PowerCalculationUnit)
     return None
 # call sites
 calls='GetItem|GetItemAsBool|IsDataItemPresent|GetItemFromTable|GetItemTextFromTable|GetItemAsBooleanFromTable|GetMaxFromTable|GetMinFromTable|GetDictionaryList|GetList|GetIdList'
@@ -190,7 +191,8 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
 # and pipeline trenching interpolate between two diameters): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres'),
  'IntelligentDeviceTransitVesselDiameterMin':(2,'Length_Inches'),'IntelligentDeviceTransitVesselDiameterMax':(36,'Length_Inches'),
- 'tblConstant.TrenchDiameterLowerBound':(2,'Length_Inches'),'tblConstant.TrenchDiameterUpperBound':(36,'Length_Inches')}
+ 'tblConstant.TrenchDiameterLowerBound':(2,'Length_Inches'),'tblConstant.TrenchDiameterUpperBound':(36,'Length_Inches'),
+ 'TechDb.hp_oil':(35,'Pressure_Bars_absolute'),'TechDb.hp_gas':(80,'Pressure_Bars_absolute')}  # the topside's default production (oil processing inlet) pressure, 1 bara being below atmospheric: the arrival pressures TopsidesOilProcessingAdaptor falls back to
 # table values a plain 1 can't stand for (a cost a length that rounds to whole thousands): the value of every cell
 RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
@@ -392,10 +394,14 @@ def dict_vals(a,s):  # a property of an object the file makes (x = new C(...)) s
     c=m and s and re.search(r'\b%s\s*=\s*new\s+(\w+)\s*\(' % m.group(1),s)
     f_=c and next((f for f,x in srcs.items() if re.search(r'\bclass\s+%s\b' % c.group(1),x)),None)
     return dictprops.get(f_,{}).get(m.group(2)) if f_ else None
-qconst=collections.defaultdict(set)
+qconst=collections.defaultdict(set); qfield=collections.defaultdict(set)
 for x in srcs.values():
     for k,v in re.findall(r'\bconst QUnitID (\w+) = (?:\w+\.)*QUnitID\.(\w+);',x): qconst[k].add(v)
-qconst={k:v.pop() for k,v in qconst.items() if len(v)==1}  # names given one unit only
+    for k,v in re.findall(r'\b(?:protected|private|public|internal) QUnitID (\w+) = (?:\w+\.)*QUnitID\.(\w+);',x): qfield[k].add(v)  # and the unit fields of classes (GasCompGeneral._PowerCalculationUnit)
+qconst,qfield=({k:v.pop() for k,v in d.items() if len(v)==1} for d in (qconst,qfield))  # names given one unit only
+dimeth=collections.defaultdict(list)  # methods returning a DataItem: name -> their bodies
+for x in srcs.values():
+    for h in re.finditer(r'\bDataItem\s+(\w+)\s*\([^()]*\)\s*\{',x): dimeth[h.group(1)].append(x[h.end():h.end()+(lambda n:n.start() if n else len(x))(re.search(r'\n\s*(?:public|private|protected|internal)\b',x[h.end():]))])
 # DataItem properties (an adapter's or interface's): name -> the items their getters return, over all files
 diprops=collections.defaultdict(list)
 for s in srcs.values():
@@ -465,7 +471,7 @@ def wrap_call(a,name,m,s,pos,depth,s0,hd,ps,s2,w,sub):  # wrap's lookup for one 
 def returns_of(f,s):  # the items a method of the file returns
     h=re.search(r'\b%s\s*\([^()]*\)\s*\{' % f,s)
     nx=h and re.search(r'\n\s*(?:public|private|protected|internal)\b',s[h.end():])
-    return [item_of(y) for y in re.findall(r'\breturn\s+([^;]+);',s[h.end():h.end()+nx.start() if nx else len(s)])] if h else []
+    return [x for y in re.findall(r'\breturn\s+([^;]+);',s[h.end():h.end()+nx.start() if nx else len(s)]) for x in ([item_of(y)] if item_of(y) else re.findall(r'\bDataItem\.(\w+)',y))] if h else []  # or the items a call it returns picks among (SelectItemBasedOnCompressorType(DataItem.A, DataItem.B))
 def items_at(x,s,pos):  # the data items an item argument names
     b=re.match(r'^(\w+) \+ (\d+)$',x); b=b and (re.findall(r'\bconst DataItem %s = \(DataItem\)(\d+);' % b.group(1),s),int(b.group(2)))
     if b and b[0]: return [num_item(int(b[0][0])+b[1])]  # a constant base item of the file plus an offset (TechnicalItemBase + 11)
@@ -481,6 +487,7 @@ def items_at(x,s,pos):  # the data items an item argument names
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=\s*[\w\.]+\((.*?)\);' % x,body,re.S) for y in re.findall(r'\breturn\s+([\w\.]+)\s*;',c)]  # the items the delegates of a choice return (x = T.Choose(delegate { return A; }, delegate { return B; }))
             its+=[y for c in re.findall(r'\b%s\s*=\s*[\w\.]*\s*\(([^;]*)\)\s*;' % x,body) for y in re.findall(r'\bDataItem\.(\w+)',c) if y in di and not re.search(r'\b(?:%s)\b' % calls,c)]  # the items a method of another class picks among (x = o.Select(c ? DataItem.A : DataItem.B, ...), or on a value in brackets: x = ((E)v).Choose(DataItem.A, ...))
+            its+=[z for m_,v_ in re.findall(r'\b%s\s*=\s*[\w\.]*\.(\w+)\(\s*(?:\w+\.)*(\w+)\s*\)\s*;' % x,body) for b_ in dimeth.get(m_,()) for z in re.findall(r'\bcase\s+(?:\w+\.)*%s\s*:\s*return\s+DataItem\.(\w+)\s*;' % v_,b_) if z in di]  # the items a method of another class returns for the member handed in (x = o.M(E.V): case E.V: return DataItem.Y;, DataDifferentiation.GasCompDataItem)
             for y in re.findall(r'\b%s\s*=\s*((?:\w+\.)+\w+)\s*;' % x,body):  # an item of an id class under another name (TechDb.x): the one item of that name
                 ks=[item_of(y)] if item_of(y) else [k for k in extra if k.split('.')[-1]==y.split('.')[-1]]
                 if len(ks)==1: its.append(ks[0])
