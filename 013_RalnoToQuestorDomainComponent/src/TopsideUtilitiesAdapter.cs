@@ -247,22 +247,22 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The sign is flipped so the cooling duty is reported as a positive value. This
             // assumes the stored cooler duty is negative.
-            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "CoolerDuty", QUnitID.Mechanical_power_Kilowatts); }
+            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "CoolerDuty", QUnitID.Mechanical_power_Megawatts); }
         }
 
         public double CrudeDutyHeating_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "HeaterDuty", QUnitID.Mechanical_power_Kilowatts); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "HeaterDuty", QUnitID.Mechanical_power_Megawatts); }
         }
 
         public double GasProcessingHeatingMediumDuty_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "UtilityHeatingMediumDuty", QUnitID.Heat_duty_Kilowatts); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "UtilityHeatingMediumDuty", QUnitID.Heat_duty_Megawatts); }
         }
 
         public double DrillingPower_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.DrillingFacilities, "DrillPower", QUnitID.Mechanical_power_Kilowatts); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.DrillingFacilities, "DrillPower", QUnitID.Mechanical_power_Megawatts); }
         }
 
         public double GasCompressionPower_MW
@@ -296,10 +296,10 @@ namespace RalnoTo.Questor.Domain.Component
                     case GasCompression.DriverType.Turbine:
                         // For a gas turbine driver the derated power is reported, not the shaft
                         // power read for piston engines.
-                        power = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                        power = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         break;
                     case GasCompression.DriverType.GasEngine:
-                        power = properties["Power"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                        power = properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         break;
                     case GasCompression.DriverType.Electric:
                         power = 0.0;
@@ -326,12 +326,12 @@ namespace RalnoTo.Questor.Domain.Component
                     // expose properties.
                     if (gasProcessing.CO2MembraneInterstageCompression is IQTechnicalEngine compressionSystem)
                     {
-                        duty += compressionSystem.Properties["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Kilowatts);
+                        duty += compressionSystem.Properties["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
                     }
                 }
                 // The gas compression aftercooler duty is added on top of the membrane stage duty.
                 // A missing compression subcomponent contributes 0.
-                duty += GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "AftercoolerHeatDuty", QUnitID.Heat_duty_Kilowatts);
+                duty += GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "AftercoolerHeatDuty", QUnitID.Heat_duty_Megawatts);
 
                 return duty;
             }
@@ -341,7 +341,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return GetSubComponentValue(Topside.TopsidesSubComponent.OilExport, "TotalPumpPower", QUnitID.Mechanical_power_Kilowatts);
+                return GetSubComponentValue(Topside.TopsidesSubComponent.OilExport, "TotalPumpPower", QUnitID.Mechanical_power_Megawatts);
             }
         }
 
@@ -359,30 +359,30 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "StabiliserDuty", QUnitID.Mechanical_power_Kilowatts);
+                return GetSubComponentValue(Topside.TopsidesSubComponent.OilProcessing, "StabiliserDuty", QUnitID.Mechanical_power_Megawatts);
             }
         }
 
         public double WaterInjectionPower_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.WaterInjection, "PumpDuty", QUnitID.Mechanical_power_Kilowatts); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.WaterInjection, "PumpDuty", QUnitID.Mechanical_power_Megawatts); }
         }
 
         public double GasInjectionPower_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "InjectionLiftPower", QUnitID.Mechanical_power_Kilowatts); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.GasCompression, "InjectionLiftPower", QUnitID.Mechanical_power_Megawatts); }
         }
 
         public double GasProcessingWaterCoolerDuty_MW
         {
             // The sign is flipped in the same way as CrudeDutyCooling_MW, so the water cooler duty
             // is reported as a positive value.
-            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "WaterCoolerDuty", QUnitID.Heat_duty_Kilowatts); }
+            get { return -1 * GetSubComponentValue(Topside.TopsidesSubComponent.GasProcessing, "WaterCoolerDuty", QUnitID.Heat_duty_Megawatts); }
         }
 
         public double OilExportPump_MW
         {
-            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilExport, "TotalPumpPower", QUnitID.Mechanical_power_Kilowatts); }
+            get { return GetSubComponentValue(Topside.TopsidesSubComponent.OilExport, "TotalPumpPower", QUnitID.Mechanical_power_Megawatts); }
         }
 
         public double CustomEquipmentCoolingMediumDuty_MW
@@ -466,8 +466,8 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     if ((OilExport.DriverType)oilExport.Properties["DriverType"].ToInt() != OilExport.DriverType.Electric)
                     {
-                        double totalPumpPower = oilExport.Properties["TotalPumpPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
-                        double deratedPower = oilExport.Properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                        double totalPumpPower = oilExport.Properties["TotalPumpPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                        double deratedPower = oilExport.Properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                         // The larger of the pump power and the derated driver power is taken as
                         // the non-electric duty. Electric drivers, or a missing oil export
                         // subcomponent, give 0.
@@ -489,7 +489,7 @@ namespace RalnoTo.Questor.Domain.Component
                     var properties = ((IQTechnicalEngine)waterInjection).Properties;
                     if ((TopsideWaterInjection.DriverTypes)properties["DriverType"].ToInt() == TopsideWaterInjection.DriverTypes.GasTurbine)
                     {
-                        duty = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                        duty = properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                     }
                 }
                 return duty;
