@@ -36,9 +36,10 @@ namespace Questor.Tests.Domain
         /// <summary>The lines of schMain_AddNodeFinished that add a component to the project.</summary>
         private QFieldDevComponent Place(ComponentType type) => Place(_project, type);
 
-        internal static QFieldDevComponent Place(QFieldDevProject project, ComponentType type)
+        internal static QFieldDevComponent Place(QFieldDevProject project, ComponentType type, System.Action<QFieldDevComponent> modifyNewComponent = null)
         {
             QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, project.NextComponentID(type), project, "");
+            modifyNewComponent?.Invoke(component);
             component.CalculationOn();
             project.AddComponent(component);
             component.ApplyChanges();
@@ -179,6 +180,29 @@ namespace Questor.Tests.Domain
             // Each year's figure is rounded to two significant digits.
             Assert.InRange(before[1], 0.95 * before[0], 1.05 * before[0]);
             Assert.InRange(after[1], 0.95 * after[0], 1.05 * after[0]);
+        }
+
+        [Fact]
+        public void ADefaultTopsidesDryWeightAndCostFollowItsWaterInjectionCapacityWithNoUnitConversionMessage()
+        {
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            // ModifyNewTopside with the topsides menu as a new project has it: every function ticked.
+            var topsides = (Topside)Place(project, ComponentType.TOPSIDES, c => { var t = (Topside)c; t.FunctionCompression = t.FunctionDrilling = t.FunctionProduction = t.FunctionQuarters = t.FunctionWellhead = true; });
+            project.CreateLink(topsides, Place(project, ComponentType.JACKET));
+            project.CalculateAll();
+            double weight = topsides.DryWeight;
+            double cost = (double)((IQCostEngine)topsides).RootCostValue.CostValue;
+
+            Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text.Contains("Error converting units"));
+            Assert.InRange(weight, 1000.0, 1000000.0);
+            // Typed into the input sheet: the value is locked as the user's own.
+            QValue capacity = topsides.Properties["WICapacity"];
+            capacity.IsLocked = true;
+            capacity.ForceParse(2 * capacity.ToDouble(capacity.QUnit.ID), capacity.QUnit.ID);
+            topsides.ApplyChanges();
+            project.CalculateAll();
+            Assert.True(topsides.DryWeight > weight);
+            Assert.True((double)((IQCostEngine)topsides).RootCostValue.CostValue > cost);
         }
 
         [Fact]
