@@ -972,6 +972,17 @@ UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 1001;
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+UPDATE TechnicalData SET DataValue = 35, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'ProductionDefaultTopOfRiserOilCasePressure';
+UPDATE TechnicalData SET DataValue = 80, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'ProductionDefaultTopOfRiserGasCasePressure';
+UPDATE TechnicalData SET DataValue = 35, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'TechDb.hp_oil';
+UPDATE TechnicalData SET DataValue = 80, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'TechDb.hp_gas';
+UPDATE TechnicalData SET DataValue = 70, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'GasPressureAtPlant';
+UPDATE TechnicalData SET DataValue = 10, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'LiquidPressureAtPlant';
+UPDATE TechnicalData SET DataValue = 5, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'LiquidPressureAtPlantAlternative5';
+UPDATE TechnicalData SET DataValue = 10, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'LiquidPressureAtPlantAlternative10';
+UPDATE TechnicalData SET DataValue = 250, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressureInOffshoreGasLine';
+UPDATE TechnicalData SET DataValue = 150, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_Liquid';
+UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_NGL_LPG_LNG';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

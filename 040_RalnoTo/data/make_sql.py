@@ -194,6 +194,10 @@ VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Tim
 # table values a plain 1 can't stand for (a cost a length that rounds to whole thousands): the value of every cell
 RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
+# absolute pressures, where a plain 1 bara lies below one atmosphere (the subsea's and the topside's production arrival pressures,
+# the pipelines' delivery pressures at the plant and the highest inlet pressures their sizing accepts)
+VALUES.update({k:(v,'Pressure_Bars_absolute') for k,v in (('ProductionDefaultTopOfRiserOilCasePressure',35),('ProductionDefaultTopOfRiserGasCasePressure',80),('TechDb.hp_oil',35),('TechDb.hp_gas',80),
+ ('GasPressureAtPlant',70),('LiquidPressureAtPlant',10),('LiquidPressureAtPlantAlternative5',5),('LiquidPressureAtPlantAlternative10',10),('MaxPressureInOffshoreGasLine',250),('MaxPressure_Liquid',150),('MaxPressure_NGL_LPG_LNG',100))})
 VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment','Piping','Electrical','Instruments','Others') for f,u in (('FabMhPerTon','Man_time_per_mass_Man_hours_per_tonne'),('FabMhRate','Man_time_Man_hours'))})
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing

@@ -1,5 +1,6 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Project;
 using Xunit;
 
 namespace Questor.Tests.Components
@@ -25,6 +26,27 @@ namespace Questor.Tests.Components
             Assert.False(subsea.IsLinkValid(new Sink("D") { ComponentType = ComponentType.DRILLING }, LinkDirection.OUTPUT));
             Assert.True(subsea.IsLinkValid(new Sink("T") { ComponentType = ComponentType.TOPSIDES }, LinkDirection.OUTPUT));
             Assert.False(subsea.IsLinkValid(new Sink("B") { ComponentType = ComponentType.BARGE }, LinkDirection.OUTPUT));
+        }
+
+        [Fact]
+        public void ASubseaTiedBackToATopsideDeliversAtPressuresItsSheetAccepts()
+        {
+            // A new North Sea project (behind NewProject's licence line), its wells, the subsea and the host linked as the schematic links them.
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            QFieldDevComponent topsides = Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
+            project.CreateLink(topsides, Domain.ProjectCostsTests.Place(project, ComponentType.JACKET));
+            QFieldDevComponent wells = Domain.ProjectCostsTests.Place(project, ComponentType.DRILLING);
+            QFieldDevComponent subsea = Domain.ProjectCostsTests.Place(project, ComponentType.SUBSEA);
+            Assert.True(project.CreateLink(wells, subsea));
+            wells.ApplyChanges();
+            Assert.True(project.CreateLink(subsea, topsides));
+            subsea.ApplyChanges();
+            QProperties properties = ((IQTechnicalEngine)subsea).Properties;
+
+            Assert.Equal(QValueStatusLevel.Normal, properties["ProductionTopOfRiserPressure"].Status.Level);
+            Assert.Equal(QValueStatusLevel.Normal, properties["TestServiceTopOfRiserPressure"].Status.Level);
+            properties["ProductionTopOfRiserPressure"].Parse(0.5, QUnitID.Pressure_Bars_absolute);
+            Assert.Equal(QValueStatusLevel.Critical, properties["ProductionTopOfRiserPressure"].Status.Level);
         }
 
         [Fact]
