@@ -137,6 +137,8 @@ namespace RalnoTo.Questor.Domain.Component
       // Topsides values must be absorbed first, because the sizing below reads flow type and
       // pressures from the pipeline properties.
       CalculateValuesFromTopsides();
+      // The line is sized back from the delivery pressure at its receiving end, where the user has not given one.
+      ParseUnlocked("PressureOut", PipelineSizing.DefaultDeliveryPressureBara(Flow, false), QUnitID.Pressure_Bars_absolute);
 
       // This runs before sizing so that a diameter no longer valid for the selected material is
       // unlocked, and sizing can then replace it.

@@ -180,6 +180,8 @@ namespace Questor.Tests.Schematic
             Assert.True(_project.CreateLink(source, pipeline));
             Assert.True(_project.CreateLink(pipeline, sink));
             sink.ApplyChanges();
+            // Sized back from the delivery pressure at the sink, its inlet is not choked: the input sheet accepts it.
+            Assert.Equal(QValueStatusLevel.Normal, ((IQTechnicalEngine)pipeline).Properties["PressureIn"].Status.Level);
 
             double shorter = Changed(pipeline, "Length", 10.0, QUnitID.Length_Kilometres);
             double longer = Changed(pipeline, "Length", 50.0, QUnitID.Length_Kilometres);
