@@ -2161,7 +2161,7 @@ namespace RalnoTo.Questor.Domain.Component
       if ( MainProduct() )
       {
         profileQValue = _qProp[ "OilProfile" ];
-        displayUnitID = QUnitID.Liquid_volume_Thousands_of_barrels;
+        displayUnitID = QUnitID.Liquid_volume_Millions_of_barrels;
       }
       else
       {
@@ -2409,7 +2409,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
         else
         {
-          unitID = QUnitID.Liquid_volume_Thousands_of_barrels;
+          unitID = QUnitID.Liquid_volume_Millions_of_barrels;
         }
   
         double[] profileArray = (double[]) profileQValueMain.ToArray( unitID );
@@ -3128,15 +3128,15 @@ namespace RalnoTo.Questor.Domain.Component
 
       if ( MainProduct() )
       {
-        _qProp["OilProfile"].Parse( _a_dMainProfile, QUnitID.Liquid_volume_Thousands_of_barrels );
+        _qProp["OilProfile"].Parse( _a_dMainProfile, QUnitID.Liquid_volume_Millions_of_barrels );
         _qProp["GasProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
       }
       else
       {
         _qProp["GasProfile"].Parse( _a_dMainProfile, QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
-        _qProp["OilProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Liquid_volume_Thousands_of_barrels );
+        _qProp["OilProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Liquid_volume_Millions_of_barrels );
       }
-      _qProp["ProducedWaterProfile"].Parse( _a_dProducedWater, QUnitID.Liquid_volume_Thousands_of_barrels );
+      _qProp["ProducedWaterProfile"].Parse( _a_dProducedWater, QUnitID.Liquid_volume_Millions_of_barrels );
 
       CalculateActualReservesValue( _qProp["ActualOilReserves"], _qProp["OilProfile"], QUnitID.Liquid_volume_Thousands_of_barrels, _qProp["OilReserves"], QUnitID.Liquid_volume_Thousands_of_barrels );
       CalculateActualReservesValue( _qProp["ActualGasReserves"], _qProp["GasProfile"], QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet, _qProp["GasReserves"], QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet );
@@ -3218,7 +3218,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       if ( MainProduct() )
       {
-        _a_dMainProfile = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
+        _a_dMainProfile = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Millions_of_barrels );
         CalculateAssociatedProfiles();
         _qProp["GasProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
       }
@@ -3226,7 +3226,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         _a_dMainProfile = (double[]) _qProp["GasProfile"].ToArray( QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
         CalculateAssociatedProfiles();
-        _qProp["OilProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Liquid_volume_Thousands_of_barrels );
+        _qProp["OilProfile"].Parse( _a_dAssociatedProfiles, QUnitID.Liquid_volume_Millions_of_barrels );
       }
     }
 
@@ -3239,14 +3239,14 @@ namespace RalnoTo.Questor.Domain.Component
     {
       if ( MainProduct() )
       {
-        _a_dMainProfile = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
+        _a_dMainProfile = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Millions_of_barrels );
       }
       else
       {
-        _a_dAssociatedProfiles = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
+        _a_dAssociatedProfiles = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Millions_of_barrels );
       }
       CalculateProducedWaterProfile();
-      _qProp["ProducedWaterProfile"].Parse( _a_dProducedWater, QUnitID.Liquid_volume_Thousands_of_barrels );
+      _qProp["ProducedWaterProfile"].Parse( _a_dProducedWater, QUnitID.Liquid_volume_Millions_of_barrels );
     }
 
     public void Reserves_Modified ()
@@ -3295,7 +3295,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
         else if ( MainProduct() )
         {
-          _a_dMainProfile = (double[]) _qProp[profileName].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
+          _a_dMainProfile = (double[]) _qProp[profileName].ToArray( QUnitID.Liquid_volume_Millions_of_barrels );
         }
         else
         {
@@ -3335,7 +3335,7 @@ namespace RalnoTo.Questor.Domain.Component
       _a_dProducedWater = new double[fieldLife];
       if ( _qProp["ProducedWaterProfile"].IsLocked )
       {
-        _a_dProducedWater = (double[]) _qProp["ProducedWaterProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
+        _a_dProducedWater = (double[]) _qProp["ProducedWaterProfile"].ToArray( QUnitID.Liquid_volume_Millions_of_barrels );
       }
       else
       {
@@ -3451,14 +3451,14 @@ namespace RalnoTo.Questor.Domain.Component
       else if ( _qProp["OilProfile"].IsLocked )
       {
         isLocked = true;
-        _a_dAssociatedProfiles = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Thousands_of_barrels );
+        _a_dAssociatedProfiles = (double[]) _qProp["OilProfile"].ToArray( QUnitID.Liquid_volume_Millions_of_barrels );
       }
 
       if ( !isLocked )
       {
         for ( int year = 0; year < fieldLife; year++ )
         {
-          // Associated = main × ratio / 1000. Oil Mbbl × GOR scf/bbl / 1000 gives bscf.
+          // Associated = main × ratio / 1000. Oil MMbbl × GOR scf/bbl / 1000 gives bscf.
           _a_dAssociatedProfiles[year] = _a_dMainProfile[year] * ratio / 1000;
         }
       }
@@ -3531,7 +3531,7 @@ namespace RalnoTo.Questor.Domain.Component
     public bool CheckForConsitentLifeTimes ()
     {
       int fieldLife = _qProp["FieldLife"].ToInt();
-      if ( !CheckProfileLifeTime( _qProp["OilProfile"], QUnitID.Liquid_volume_Thousands_of_barrels, fieldLife ) )
+      if ( !CheckProfileLifeTime( _qProp["OilProfile"], QUnitID.Liquid_volume_Millions_of_barrels, fieldLife ) )
       {
         return false;
       }
@@ -3539,7 +3539,7 @@ namespace RalnoTo.Questor.Domain.Component
       {
         return false;
       }
-      if ( !CheckProfileLifeTime( _qProp["ProducedWaterProfile"], QUnitID.Liquid_volume_Thousands_of_barrels, fieldLife ) )
+      if ( !CheckProfileLifeTime( _qProp["ProducedWaterProfile"], QUnitID.Liquid_volume_Millions_of_barrels, fieldLife ) )
       {
         return false;
       }
