@@ -8,6 +8,7 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.Domain.Scheduling;
 using RalnoTo.Questor.UserTools.DatabaseEditor;
 using RalnoTo.Questor.UserTools.QProjectEditor;
 using Xunit;
@@ -203,6 +204,12 @@ namespace Questor.Tests.Project
 			Assert.Equal(3.5, opex.Properties[OpexValue.PropertyName.Value].ToDouble(), 6);
 			Assert.Equal(0.4, opened.DecommissioningDefaultsOffshore.GetValue("JACKET", "Equipment"), 6);
 			Assert.Equal(30, opened.DecommissioningDefaultsOffshore.DelayDuration);
+			// Project > Scheduling on the opened project: the schedule mnuEditCapex_Click calculates and shows.
+			var schedule = new Schedule(opened);
+			schedule.Calculate();
+			using (new ScheduleDisplay(schedule))
+			{
+			}
 		}
 	}
 }

@@ -26,9 +26,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
             ProjectCosts = projectCost;
             _expanded = false;
             Properties = new QProperties();
-            Duration = Properties.CreateProperty("Duration", QValueType.Real, QUnitCategoryID.DurationDays);
-            Start = Properties.CreateProperty("Start", QValueType.Real, QUnitCategoryID.DurationDays);
-            End = Properties.CreateProperty("End", QValueType.Real, QUnitCategoryID.DurationDays);
+            Duration = Properties.CreateProperty("Duration", QValueType.Real, QUnitCategoryID.Dimensionless);
+            Start = Properties.CreateProperty("Start", QValueType.Real, QUnitCategoryID.Dimensionless);
+            End = Properties.CreateProperty("End", QValueType.Real, QUnitCategoryID.Dimensionless);
         }
 
         private bool _expanded;

@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             _componentBar = componentBar;
             _minStart = defaultStart;
             // Held in base units and restored by Calculate for non-5 distributions.
-            _defaultDuration = activity.Duration.ToDouble(QUnitID.Time_Days);
+            _defaultDuration = activity.Duration.ToDouble(QUnitID.Dimensionless_Dimensionless);
             _defaultDist = activity.Distribution.ToInt();
             _maxEnd = defaultEnd;
             _costOne = activity.Properties[PERIODONECOST].ToInt();
@@ -82,7 +82,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             _activity.Start.Parse(_minStart(_phase));
             if (5 == _activity.Distribution.ToInt())
             {
-                _activity.Start.Parse(_minStart(_phase), QUnitID.Time_Days);
+                _activity.Start.Parse(_minStart(_phase), QUnitID.Dimensionless_Dimensionless);
                 double end = _maxEnd(_phase);
                 // With an unlocked duration, the end is the phase end, but never earlier than the
                 // start.
@@ -90,7 +90,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 {
                     if (_activity.Start.ToDouble() > end)
                         end = _activity.Start.ToDouble();
-                    _activity.End.Parse(end,QUnitID.Time_Days);
+                    _activity.End.Parse(end,QUnitID.Dimensionless_Dimensionless);
                 }
                 // Duration is the phase span from hours to days, set even when the end was not
                 // changed.
@@ -101,8 +101,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 // End is the start plus the current duration in days converted to hours; only
                 // after that is the default duration restored.
-                _activity.End.Parse(_activity.Start.ToDouble(QUnitID.Time_Days) + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Hours, _activity.Duration.ToDouble()));
-                _activity.Duration.Parse(_defaultDuration, QUnitID.Time_Days);
+                _activity.End.Parse(_activity.Start.ToDouble(QUnitID.Dimensionless_Dimensionless) + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Hours, _activity.Duration.ToDouble()));
+                _activity.Duration.Parse(_defaultDuration, QUnitID.Dimensionless_Dimensionless);
             }
         }
 
