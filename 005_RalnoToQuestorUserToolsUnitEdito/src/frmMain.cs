@@ -1182,10 +1182,11 @@ namespace RalnoTo.Questor.UserTools.UnitEditor
                         }
                             
 
-                        // Both load paths replace the name, description and history, so the new
-                        // set starts with a single "Created" entry.
+                        // Both load paths replace the name, description, read-only flag and history,
+                        // so the new set is the user's own and starts with a single "Created" entry.
                         _qud.Name = frm.Title;
                         _qud.Description = frm.Description;
+                        _qud.ReadOnly = false;
                         _qud.History.Clear();
                         _qud.History.AddChange(SystemInformation.UserName, DateTime.Now, "Created");
 
