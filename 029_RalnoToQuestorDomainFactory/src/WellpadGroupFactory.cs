@@ -236,7 +236,8 @@ namespace RalnoTo.Questor.Domain.Factory
             {
                 get
                 {
-                    return _Project.FieldDevProfile.Properties["FlowingWellheadPressure"].ToDouble(QUnitID.Pressure_Newtons_per_square_metre);
+                    return Pressure.ConvertDesignToAbsolute(_Project.FieldDevProfile.Properties["FlowingWellheadPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge),
+                        QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Newtons_per_square_metre);
                 }
             }
 
