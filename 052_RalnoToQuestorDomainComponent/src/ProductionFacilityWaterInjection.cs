@@ -136,7 +136,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// Property initialisers run before any constructor body, so Turbine already exists when
         /// Init calls InitPropertiesInstance.
         /// </summary>
-        private TurbineMechanicalDriveData Turbine { get; } = new TurbineMechanicalDriveData(DevelopmentLocation.Offshore);
+        private TurbineMechanicalDriveData Turbine { get; } = new TurbineMechanicalDriveData(DevelopmentLocation.Onshore);
 
         /// <summary>
         /// Constructs a water injection facility by name only with no parent facility.  Used for building study libraries.
@@ -775,7 +775,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (_qPropTE["DriverType"].ToInt() == (int)DriverTypes.GasTurbine)
                 {
                     double powerPerDriver_MW = GetDutyPerDriver_MW();
-                    double largestDriverAvailable_MW = new TurbineMechanicalDriveData(DevelopmentLocation.Offshore).GetMaximumPower(UnitSvr.Power);
+                    double largestDriverAvailable_MW = new TurbineMechanicalDriveData(DevelopmentLocation.Onshore).GetMaximumPower(UnitSvr.Power);
 
                     // The largest-driver check comes first; the else-if means at most one driver
                     // warning is raised.
