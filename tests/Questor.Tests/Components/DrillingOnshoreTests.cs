@@ -1,8 +1,12 @@
 using System.IO;
+using System.Linq;
 using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Factory;
+using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Project;
 using Xunit;
 
@@ -70,6 +74,49 @@ namespace Questor.Tests.Components
             p["ReservoirDepth"].Parse(1000.0, QUnitID.Length_Metres);
             drilling.SetRigClass();
             Assert.Equal((int)DrillingOnshoreRigClass.ClassD, p["RigClassType"].ToInt());
+        }
+
+        /// <summary>
+        /// A new oil project in the Permian behind NewProject's licence line, with onshore drilling
+        /// placed behind the onshore tab's and linked to its wellpad group as schMain_AddLinkFinished
+        /// does; the wellpad group delivers to the production facility.
+        /// </summary>
+        private static QFieldDevProject ProjectWithDrillingLinked()
+        {
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", true);
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.CalculationOn();
+            QFieldDevComponent drilling = Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREDRILL);
+            Assert.True(project.CreateLink(drilling, project.ComponentsSorted.OfType<WellpadGroup>().Single()));
+            drilling.ApplyChanges();
+            project.CalculateAll();
+            return project;
+        }
+
+        [Fact]
+        public void TheWellpadGroupWithItsDrillingLinkedFlowsAtTheFlowingWellheadPressure()
+        {
+            QFieldDevProject project = ProjectWithDrillingLinked();
+            Wellpad wellpad = project.ComponentsSorted.OfType<WellpadGroup>().Single().Wellpads.Single();
+            QValue pressureIn = ((IQTechnicalEngine)wellpad.AssociatedFlowlineBundle.GetFlowline(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline)).Properties[WellpadFlowline.PropertyName.PressureIn];
+            double flowingWellhead_barg = project.FieldDevProfile.Properties["FlowingWellheadPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
+
+            Assert.Equal(project.ComponentsSorted.OfType<DrillingOnshore>().Single().TotalWellCount, wellpad.TotalWellCount);
+            Assert.Equal(Pressure.ConvertDesignToAbsolute(flowingWellhead_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute), pressureIn.ToDouble(QUnitID.Pressure_Bars_absolute), 6);
+        }
+
+        [Fact]
+        public void TheProductionFacilityFedByTheDrilledWellsIsCostedWithAGasTurbineDrivenWaterInjection()
+        {
+            ProductionFacility facility = ProjectWithDrillingLinked().ComponentsSorted.OfType<ProductionFacility>().Single();
+            QProperties waterInjection = ((IQTechnicalEngine)facility.WaterInjection).Properties;
+            // OK on its sheet (QCostSheet.Accept, behind ShowCostSheet's licence line).
+            facility.ApplyChanges();
+            facility.CalculateMeOnly();
+
+            Assert.Equal((int)ProductionFacilityWaterInjection.DriverTypes.GasTurbine, waterInjection["DriverType"].ToInt());
+            Assert.True(waterInjection["DriverRating"].ToDouble(QUnitID.Mechanical_power_Megawatts) > 0);
+            Assert.True((double)((IQCostEngine)facility).RootCostValue.CostValue > 0);
         }
     }
 }
