@@ -81,35 +81,35 @@ namespace RalnoTo.Questor.Domain.Component
             public const string WellCount_GasInjection = "WellCount_GasInjection";
 
             /// <summary/>
-            [QValueDefinition(Name = WellFlow_LiquidProductionNatural, HR = "Liquid flow per natural flow well", TypeID = QValueType.Real, Category = QUnitCategoryID.OilFlow)]
+            [QValueDefinition(Name = WellFlow_LiquidProductionNatural, HR = "Liquid flow of the natural flow wells", TypeID = QValueType.Real, Category = QUnitCategoryID.OilFlow)]
             public const string WellFlow_LiquidProductionNatural = "WellFlow_LiquidProductionNatural";
 
             /// <summary/>
-            [QValueDefinition(Name = WellFlow_LiquidProductionPumped, HR = "Liquid flow per pumped well", TypeID = QValueType.Real, Category = QUnitCategoryID.OilFlow)]
+            [QValueDefinition(Name = WellFlow_LiquidProductionPumped, HR = "Liquid flow of the pumped wells", TypeID = QValueType.Real, Category = QUnitCategoryID.OilFlow)]
             public const string WellFlow_LiquidProductionPumped = "WellFlow_LiquidProductionPumped";
 
             /// <summary/>
-            [QValueDefinition(Name = WellFlow_LiquidProductionGasLift, HR = "Liquid flow per gas lift well", TypeID = QValueType.Real, Category = QUnitCategoryID.OilFlow)]
+            [QValueDefinition(Name = WellFlow_LiquidProductionGasLift, HR = "Liquid flow of the gas lift wells", TypeID = QValueType.Real, Category = QUnitCategoryID.OilFlow)]
             public const string WellFlow_LiquidProductionGasLift = "WellFlow_LiquidProductionGasLift";
 
             /// <summary/>
-            [QValueDefinition(Name = WellFlow_GasProductionNatural, HR = "Gas flow per natural flow well", TypeID = QValueType.Real, Category = QUnitCategoryID.GasStandardFlow)]
+            [QValueDefinition(Name = WellFlow_GasProductionNatural, HR = "Gas flow of the natural flow wells", TypeID = QValueType.Real, Category = QUnitCategoryID.GasStandardFlow)]
             public const string WellFlow_GasProductionNatural = "WellFlow_GasProductionNatural";
 
             /// <summary/>
-            [QValueDefinition(Name = WellFlow_GasProductionPumped, HR = "Gas flow per pumped well", TypeID = QValueType.Real, Category = QUnitCategoryID.GasStandardFlow)]
+            [QValueDefinition(Name = WellFlow_GasProductionPumped, HR = "Gas flow of the pumped wells", TypeID = QValueType.Real, Category = QUnitCategoryID.GasStandardFlow)]
             public const string WellFlow_GasProductionPumped = "WellFlow_GasProductionPumped";
 
             /// <summary/>
-            [QValueDefinition(Name = WellFlow_GasProductionGasLift, HR = "Gas flow per gas lift well", TypeID = QValueType.Real, Category = QUnitCategoryID.GasStandardFlow)]
+            [QValueDefinition(Name = WellFlow_GasProductionGasLift, HR = "Gas flow of the gas lift wells", TypeID = QValueType.Real, Category = QUnitCategoryID.GasStandardFlow)]
             public const string WellFlow_GasProductionGasLift = "WellFlow_GasProductionGasLift";
 
             /// <summary/>
-            [QValueDefinition(Name = WellFlow_WaterInjection, HR = "Flow per water injector", TypeID = QValueType.Real, Category = QUnitCategoryID.OilFlow)]
+            [QValueDefinition(Name = WellFlow_WaterInjection, HR = "Flow of the water injectors", TypeID = QValueType.Real, Category = QUnitCategoryID.OilFlow)]
             public const string WellFlow_WaterInjection = "WellFlow_WaterInjection";
 
             /// <summary/>
-            [QValueDefinition(Name = WellFlow_GasInjection, HR = "Flow per gas injector", TypeID = QValueType.Real, Category = QUnitCategoryID.GasStandardFlow)]
+            [QValueDefinition(Name = WellFlow_GasInjection, HR = "Flow of the gas injectors", TypeID = QValueType.Real, Category = QUnitCategoryID.GasStandardFlow)]
             public const string WellFlow_GasInjection = "WellFlow_GasInjection";
 
             /// <summary/>
@@ -318,23 +318,24 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>Steam injection is needed when the field asks for it.</summary>
         public bool IsSteamInjectionRequired => Adapter.IsSteamInjectionRequired;
 
-        public double FlowratePerWell_LiquidProductionNatural_bbld => Bbld(PropertyName.WellFlow_LiquidProductionNatural);
-        public double FlowratePerWell_LiquidProductionPumped_bbld => Bbld(PropertyName.WellFlow_LiquidProductionPumped);
-        public double FlowratePerWell_LiquidProductionGasLift_bbld => Bbld(PropertyName.WellFlow_LiquidProductionGasLift);
-        public double FlowratePerWell_WaterInjection_bbld => Bbld(PropertyName.WellFlow_WaterInjection);
-        public double FlowratePerWell_GasProductionNatural_Mscfd => Mscfd(PropertyName.WellFlow_GasProductionNatural);
-        public double FlowratePerWell_GasProductionPumped_Mscfd => Mscfd(PropertyName.WellFlow_GasProductionPumped);
-        public double FlowratePerWell_GasProductionGasLift_Mscfd => Mscfd(PropertyName.WellFlow_GasProductionGasLift);
-        public double FlowratePerWell_GasInjection_Mscfd => Mscfd(PropertyName.WellFlow_GasInjection);
+        // The group's flows (what its linked drilling delivers and injects) are each shared over the wells of their kind.
+        public double FlowratePerWell_LiquidProductionNatural_bbld => PerWell(Bbld(PropertyName.WellFlow_LiquidProductionNatural), PropertyName.WellCount_ProductionNatural);
+        public double FlowratePerWell_LiquidProductionPumped_bbld => PerWell(Bbld(PropertyName.WellFlow_LiquidProductionPumped), PropertyName.WellCount_ProductionPumped);
+        public double FlowratePerWell_LiquidProductionGasLift_bbld => PerWell(Bbld(PropertyName.WellFlow_LiquidProductionGasLift), PropertyName.WellCount_ProductionGasLift);
+        public double FlowratePerWell_WaterInjection_bbld => PerWell(Bbld(PropertyName.WellFlow_WaterInjection), PropertyName.WellCount_WaterInjection);
+        public double FlowratePerWell_GasProductionNatural_Mscfd => PerWell(Mscfd(PropertyName.WellFlow_GasProductionNatural), PropertyName.WellCount_ProductionNatural);
+        public double FlowratePerWell_GasProductionPumped_Mscfd => PerWell(Mscfd(PropertyName.WellFlow_GasProductionPumped), PropertyName.WellCount_ProductionPumped);
+        public double FlowratePerWell_GasProductionGasLift_Mscfd => PerWell(Mscfd(PropertyName.WellFlow_GasProductionGasLift), PropertyName.WellCount_ProductionGasLift);
+        public double FlowratePerWell_GasInjection_Mscfd => PerWell(Mscfd(PropertyName.WellFlow_GasInjection), PropertyName.WellCount_GasInjection);
 
         /// <summary>The group's gas lift rate shared over its gas lift wells; zero without such wells.</summary>
-        public double FlowratePerWell_GasLift_Mscfd
+        public double FlowratePerWell_GasLift_Mscfd => PerWell(Mscfd(PropertyName.GasLiftRate), PropertyName.WellCount_ProductionGasLift);
+
+        /// <summary>A flow shared over the group's wells counted by the given property; zero without such wells.</summary>
+        private double PerWell(double flow, string count)
         {
-            get
-            {
-                int wells = _qPropTE[PropertyName.WellCount_ProductionGasLift].ToInt();
-                return wells > 0 ? Mscfd(PropertyName.GasLiftRate) / wells : 0d;
-            }
+            int wells = _qPropTE[count].ToInt();
+            return wells > 0 ? flow / wells : 0d;
         }
 
         private double Bbld(string name) => _qPropTE[name].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
