@@ -94,23 +94,34 @@ namespace Questor.Tests.Components
         }
 
         [Fact]
-        public void TheWellpadGroupWithItsDrillingLinkedFlowsAtTheFlowingWellheadPressure()
+        public void TheWellpadGroupWithItsDrillingLinkedTakesItsWellsAndFlowsAtTheFlowingWellheadPressure()
         {
             QFieldDevProject project = ProjectWithDrillingLinked();
             Wellpad wellpad = project.ComponentsSorted.OfType<WellpadGroup>().Single().Wellpads.Single();
             QValue pressureIn = ((IQTechnicalEngine)wellpad.AssociatedFlowlineBundle.GetFlowline(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline)).Properties[WellpadFlowline.PropertyName.PressureIn];
             double flowingWellhead_barg = project.FieldDevProfile.Properties["FlowingWellheadPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
 
-            Assert.Equal(project.ComponentsSorted.OfType<DrillingOnshore>().Single().TotalWellCount, wellpad.TotalWellCount);
+            DrillingOnshore drilling = project.ComponentsSorted.OfType<DrillingOnshore>().Single();
+            Assert.Equal(drilling.TotalWellCount, wellpad.TotalWellCount);
+            // The drilled wells' injection reaches the wellpad as the drilling gives it, whatever its well count.
+            Assert.Equal(drilling.WaterInjectionBblPerDay(), ((IQTechnicalEngine)wellpad).Properties[Wellpad.PropertyName.Flow_WaterInjection].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), 6);
             Assert.Equal(Pressure.ConvertDesignToAbsolute(flowingWellhead_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute), pressureIn.ToDouble(QUnitID.Pressure_Bars_absolute), 6);
         }
 
         [Fact]
         public void TheProductionFacilityFedByTheDrilledWellsIsCostedWithAGasTurbineDrivenWaterInjection()
         {
-            ProductionFacility facility = ProjectWithDrillingLinked().ComponentsSorted.OfType<ProductionFacility>().Single();
+            QFieldDevProject project = ProjectWithDrillingLinked();
+            ProductionFacility facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
             QProperties waterInjection = ((IQTechnicalEngine)facility.WaterInjection).Properties;
-            // OK on its sheet (QCostSheet.Accept, behind ShowCostSheet's licence line).
+            // Typed into the drilling's sheet: a water injection flow whose pumps need more than 4 MW.
+            DrillingOnshore drilling = project.ComponentsSorted.OfType<DrillingOnshore>().Single();
+            QValue injection = ((IQTechnicalEngine)drilling).Properties["WIFlow"];
+            injection.IsLocked = true;
+            injection.ForceParse(1500.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+            drilling.ApplyChanges();
+            project.CalculateAll();
+            // OK on the facility's sheet (QCostSheet.Accept, behind ShowCostSheet's licence line).
             facility.ApplyChanges();
             facility.CalculateMeOnly();
 
