@@ -127,6 +127,8 @@ namespace Questor.Tests.Components
 
             Assert.Equal((int)ProductionFacilityWaterInjection.DriverTypes.GasTurbine, waterInjection["DriverType"].ToInt());
             Assert.True(waterInjection["DriverRating"].ToDouble(QUnitID.Mechanical_power_Megawatts) > 0);
+            // The model its water injection form's driver model list shows.
+            Assert.Contains(waterInjection["DriverTurbineType"].ToInt(), waterInjection["DriverTurbineType"].EnumOptions.Cast<QValueEnumOption>().Select(option => option.ID));
             Assert.True((double)((IQCostEngine)facility).RootCostValue.CostValue > 0);
         }
     }
