@@ -1,8 +1,12 @@
 using System.IO;
+using System.Linq;
 using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Factory;
+using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Project;
 using Xunit;
 
@@ -70,6 +74,62 @@ namespace Questor.Tests.Components
             p["ReservoirDepth"].Parse(1000.0, QUnitID.Length_Metres);
             drilling.SetRigClass();
             Assert.Equal((int)DrillingOnshoreRigClass.ClassD, p["RigClassType"].ToInt());
+        }
+
+        /// <summary>
+        /// A new oil project in the Permian behind NewProject's licence line, with onshore drilling
+        /// placed behind the onshore tab's and linked to its wellpad group as schMain_AddLinkFinished
+        /// does; the wellpad group delivers to the production facility.
+        /// </summary>
+        private static QFieldDevProject ProjectWithDrillingLinked()
+        {
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", true);
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.CalculationOn();
+            QFieldDevComponent drilling = Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREDRILL);
+            Assert.True(project.CreateLink(drilling, project.ComponentsSorted.OfType<WellpadGroup>().Single()));
+            drilling.ApplyChanges();
+            project.CalculateAll();
+            return project;
+        }
+
+        [Fact]
+        public void TheWellpadGroupWithItsDrillingLinkedTakesItsWellsAndFlowsAtTheFlowingWellheadPressure()
+        {
+            QFieldDevProject project = ProjectWithDrillingLinked();
+            Wellpad wellpad = project.ComponentsSorted.OfType<WellpadGroup>().Single().Wellpads.Single();
+            QValue pressureIn = ((IQTechnicalEngine)wellpad.AssociatedFlowlineBundle.GetFlowline(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline)).Properties[WellpadFlowline.PropertyName.PressureIn];
+            double flowingWellhead_barg = project.FieldDevProfile.Properties["FlowingWellheadPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
+
+            DrillingOnshore drilling = project.ComponentsSorted.OfType<DrillingOnshore>().Single();
+            Assert.Equal(drilling.TotalWellCount, wellpad.TotalWellCount);
+            // The drilled wells' injection reaches the wellpad as the drilling gives it, whatever its well count.
+            Assert.Equal(drilling.WaterInjectionBblPerDay(), ((IQTechnicalEngine)wellpad).Properties[Wellpad.PropertyName.Flow_WaterInjection].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), 6);
+            Assert.Equal(Pressure.ConvertDesignToAbsolute(flowingWellhead_barg, QUnitID.Design_pressure_Bar_gauge, QUnitID.Pressure_Bars_absolute), pressureIn.ToDouble(QUnitID.Pressure_Bars_absolute), 6);
+        }
+
+        [Fact]
+        public void TheProductionFacilityFedByTheDrilledWellsIsCostedWithAGasTurbineDrivenWaterInjection()
+        {
+            QFieldDevProject project = ProjectWithDrillingLinked();
+            ProductionFacility facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            QProperties waterInjection = ((IQTechnicalEngine)facility.WaterInjection).Properties;
+            // Typed into the drilling's sheet: a water injection flow whose pumps need more than 4 MW.
+            DrillingOnshore drilling = project.ComponentsSorted.OfType<DrillingOnshore>().Single();
+            QValue injection = ((IQTechnicalEngine)drilling).Properties["WIFlow"];
+            injection.IsLocked = true;
+            injection.ForceParse(1500.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+            drilling.ApplyChanges();
+            project.CalculateAll();
+            // OK on the facility's sheet (QCostSheet.Accept, behind ShowCostSheet's licence line).
+            facility.ApplyChanges();
+            facility.CalculateMeOnly();
+
+            Assert.Equal((int)ProductionFacilityWaterInjection.DriverTypes.GasTurbine, waterInjection["DriverType"].ToInt());
+            Assert.True(waterInjection["DriverRating"].ToDouble(QUnitID.Mechanical_power_Megawatts) > 0);
+            // The model its water injection form's driver model list shows.
+            Assert.Contains(waterInjection["DriverTurbineType"].ToInt(), waterInjection["DriverTurbineType"].EnumOptions.Cast<QValueEnumOption>().Select(option => option.ID));
+            Assert.True((double)((IQCostEngine)facility).RootCostValue.CostValue > 0);
         }
     }
 }
