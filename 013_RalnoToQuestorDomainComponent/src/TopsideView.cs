@@ -664,7 +664,8 @@ namespace RalnoTo.Questor.Domain.Component
 		protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
 		{
 			// Subsea and drilling links are accepted only as incoming. Substructure types are
-			// accepted only as outgoing, and only while this topside has no substructure. Riser and
+			// accepted only as outgoing, and only while this topside has no substructure. The ends
+			// of its pipeline, offshore loading and bridge links are accepted either way. Riser and
 			// any type not listed are rejected.
 			bool retVal = false;
 
@@ -691,6 +692,12 @@ namespace RalnoTo.Questor.Domain.Component
 				case ComponentType.PIPELINE:
 				case ComponentType.POWERCABLEOFFSHORE:
 				case ComponentType.USERDEFINED:
+				case ComponentType.SINK:
+				case ComponentType.SOURCE:
+				case ComponentType.LANDFALL:
+				case ComponentType.OFFSHORELOADING:
+				case ComponentType.BRIDGELINK:
+				case ComponentType.WINDFARMOFFSHORE:
 				{
 					retVal = true;
 					break;

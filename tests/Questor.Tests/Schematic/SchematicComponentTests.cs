@@ -130,6 +130,18 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void ATopsideOnAJacketLinksToASinkForItsExportPipeline()
+        {
+            var topside = Place(ComponentType.TOPSIDES);
+            Assert.True(_project.CreateLink(topside, Place(ComponentType.JACKET)));
+            var sink = Place(ComponentType.SINK);
+
+            // What ValidateLinkConnection asks last of a link drawn either way between them.
+            Assert.True(topside.IsLinkValid(sink, LinkDirection.OUTPUT) && sink.IsLinkValid(topside, LinkDirection.INPUT));
+            Assert.True(sink.IsLinkValid(topside, LinkDirection.OUTPUT) && topside.IsLinkValid(sink, LinkDirection.INPUT));
+        }
+
+        [Fact]
         public void ATensionLegPlatformUnderHeavierTopsidesCostsMore()
         {
             var tlp = Place(ComponentType.TLP);
