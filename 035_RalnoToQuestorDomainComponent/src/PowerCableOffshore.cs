@@ -170,6 +170,9 @@ namespace RalnoTo.Questor.Domain.Component {
 			_qPropTE[PropertyName.Burial].Parse(true);
 			_qPropTE[PropertyName.RockInstallation].Parse(false);
 			_qPropTE[PropertyName.WeatherDowntimeFactor].Parse(20.0);
+			// The cost sheet exists from the start: the project's cost summaries read it as soon as
+			// the cable is added, before its first calculation.
+			((IQCostEngine)this).Calculate();
 		}
 
 		#endregion

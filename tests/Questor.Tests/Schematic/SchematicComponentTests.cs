@@ -142,6 +142,23 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void APowerCableAddedOnAWindFarmToLandfallLinkIsCosted()
+        {
+            var farm = Place(ComponentType.WINDFARMOFFSHORE);
+            var landfall = Place(ComponentType.LANDFALL);
+            // As the link's dialog (frmPipeline) adds it: calculation on, into the project, linked forward.
+            var cable = DomainManager.Instance().CreateComponent(ComponentType.POWERCABLEOFFSHORE, "Offshore power cable  1", _project, "");
+            cable.CalculationOn();
+            _project.AddComponent(cable);
+            Assert.True(_project.CreateLink(farm, cable));
+            Assert.True(_project.CreateLink(cable, landfall));
+            landfall.ApplyChanges();
+
+            Assert.True(Total(cable) > 0.0);
+            Assert.Equal(Total(cable), ((IQCostEngine)cable).CapexCostSummary[SummaryCostType.Total].Cost, 6);
+        }
+
+        [Fact]
         public void ATensionLegPlatformUnderHeavierTopsidesCostsMore()
         {
             var tlp = Place(ComponentType.TLP);
