@@ -98,10 +98,11 @@ namespace DevExpress.XtraTreeList.Nodes
 
 		public int IndexOf(TreeListNode node) { return _nodes.IndexOf(node); }
 
-		/// <summary>Takes a node and its children out of the tree.</summary>
+		/// <summary>Takes a node and its children out of the tree, from whichever level holds it.</summary>
 		public void Remove(TreeListNode node)
 		{
-			if (_nodes.Remove(node)) _treeList.NodeRemoved(node);
+			TreeListNodes owner = node.ParentNode == null ? _treeList.Nodes : node.ParentNode.Nodes;
+			if (owner._nodes.Remove(node)) _treeList.NodeRemoved(node);
 		}
 
 		public void Clear()

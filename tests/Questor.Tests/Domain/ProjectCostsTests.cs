@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using DevExpress.XtraTreeList.Nodes;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
@@ -8,6 +10,7 @@ using RalnoTo.Questor.Domain.Economics;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Scheduling;
+using RalnoTo.Questor.Presentation;
 using Xunit;
 
 namespace Questor.Tests.Domain
@@ -179,6 +182,39 @@ namespace Questor.Tests.Domain
             // Each year's figure is rounded to two significant digits.
             Assert.InRange(before[1], 0.95 * before[0], 1.05 * before[0]);
             Assert.InRange(after[1], 0.95 * after[0], 1.05 * after[0]);
+        }
+
+        [Fact]
+        public void ARemovedComponentsCostLeavesTheCostTreeAndTheTotal()
+        {
+            // A new project as NewProject makes it behind its licence line, shown on the main form by SetupProject.
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            using (var form = new frmSchematic())
+            {
+                typeof(frmSchematic).GetField("_qproject", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, project);
+                typeof(frmSchematic).GetMethod("SetupProject", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                var root = (TreeListNode)typeof(frmSchematic).GetField("_CostSummaryRootNode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                System.Func<ComponentType, QFieldDevComponent> place = type =>
+                {
+                    // As schMain_AddNodeFinished places a component, with its cost row.
+                    QFieldDevComponent component = DomainManager.Instance().CreateComponent(type, project.NextComponentID(type), project, "");
+                    component.CalculationOn();
+                    project.AddComponent(component);
+                    form.AddToTreeList(component);
+                    component.ApplyChanges();
+                    return component;
+                };
+                place(ComponentType.JACKET);
+                QFieldDevComponent barge = place(ComponentType.BARGE);
+                double total = double.Parse(root.GetDisplayText(1));
+                // Deleted as DeleteNodes deletes it.
+                form.RemoveFromTreeList(barge);
+                project.RemoveComponent(barge);
+                project.CalculateAll();
+
+                Assert.DoesNotContain(root.Nodes, node => node.Tag == barge);
+                Assert.True(double.Parse(root.GetDisplayText(1)) < total);
+            }
         }
 
         [Fact]
