@@ -1486,8 +1486,8 @@ CREATE TABLE Cost_pivRiserDiameterMeta (EnumValue INT, enumName TEXT, ColumnName
 INSERT INTO Cost_pivRiserDiameterMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (312361, 'Column312361', 'Column312361', 1000, 1070, 3, 0, 'Column312361', 0, -1, -1),
-(313361, 'Column313361', 'Column313361', 0, 0, 3, 0, 'Column313361', 0, -1, -1),
-(314361, 'Column314361', 'Column314361', 0, 0, 3, 0, 'Column314361', 0, -1, -1);
+(313361, 'Column313361', 'Column313361', 2000, 1000, 3, 0, 'Column313361', 0, -1, -1),
+(314361, 'Column314361', 'Column314361', 2000, 1000, 3, 0, 'Column314361', 0, -1, -1);
 CREATE TABLE Cost_pivRiserDiameter (LookUpRowID INT, [Column312361] DOUBLE, [Column313361] DOUBLE, [Column314361] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO Cost_pivRiserDiameter VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),

@@ -545,6 +545,8 @@ for c in ('LinePipeBuried','LinePipeSurface','LinePipeElevated'):  # civils rate
     cid=enums['tblOnLPCivils'][c]; cn,typ,_=tables['tblOnLPCivils']['cols'][cid]; tables['tblOnLPCivils']['cols'][cid]=(cn,typ,unit('QUnitID.Length_Kilometres'))
 for c in ('TableId_For_Cost_Chain','TableId_For_Cost_Wire_Inc_Swivel','TableId_For_Cost_Wire_Exc_Swivel'):  # mooring line rates, read in the unit the semisub hands MooringUnitRate: its mooring cost lines' (LengthMedium)
     cid=enums['TabMooringChainsMeta'][c]; cn,typ,_=tables['TabMooringChains']['cols'][cid]; tables['TabMooringChains']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
+for cid in (313361,314361):  # riser clamp and strake rates, read in the unit the pipeline's riser cost lines hand TerminationUnitRateCalculator (LengthMedium)
+    cn,typ,_=tables['Cost_pivRiserDiameter']['cols'][cid]; tables['Cost_pivRiserDiameter']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"

@@ -139,6 +139,15 @@ namespace Questor.Tests.Schematic
             // What ValidateLinkConnection asks last of a link drawn either way between them.
             Assert.True(topside.IsLinkValid(sink, LinkDirection.OUTPUT) && sink.IsLinkValid(topside, LinkDirection.INPUT));
             Assert.True(sink.IsLinkValid(topside, LinkDirection.OUTPUT) && topside.IsLinkValid(sink, LinkDirection.INPUT));
+            // The export pipeline added on that link as frmPipeline adds it: its riser up the jacket is costed too.
+            var pipeline = DomainManager.Instance().CreateComponent(ComponentType.PIPELINE, "Offshore pipeline  1", _project, "");
+            pipeline.CalculationOn();
+            _project.AddComponent(pipeline);
+            Assert.True(_project.CreateLink(topside, pipeline));
+            Assert.True(_project.CreateLink(pipeline, sink));
+            sink.ApplyChanges();
+
+            Assert.True(Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres) > 0.0);
         }
 
         [Fact]
