@@ -42,6 +42,18 @@ namespace Questor.Tests.Schematic
             _project.FieldDevProfile.Properties["OffOn"].Parse(false);
         }
 
+        /// <summary>A line added on a link as the link's dialog (frmPipeline) adds it: calculation on, into the project, linked forward.</summary>
+        private QFieldDevComponent AddedOnLink(ComponentType type, string alias, QFieldDevComponent start, QFieldDevComponent end)
+        {
+            var line = DomainManager.Instance().CreateComponent(type, alias, _project, "");
+            line.CalculationOn();
+            _project.AddComponent(line);
+            Assert.True(_project.CreateLink(start, line));
+            Assert.True(_project.CreateLink(line, end));
+            end.ApplyChanges();
+            return line;
+        }
+
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
 
         private static double Changed(QFieldDevComponent component, string input, double value, QUnitID unit)
@@ -139,13 +151,8 @@ namespace Questor.Tests.Schematic
             // What ValidateLinkConnection asks last of a link drawn either way between them.
             Assert.True(topside.IsLinkValid(sink, LinkDirection.OUTPUT) && sink.IsLinkValid(topside, LinkDirection.INPUT));
             Assert.True(sink.IsLinkValid(topside, LinkDirection.OUTPUT) && topside.IsLinkValid(sink, LinkDirection.INPUT));
-            // The export pipeline added on that link as frmPipeline adds it: its riser up the jacket is costed too.
-            var pipeline = DomainManager.Instance().CreateComponent(ComponentType.PIPELINE, "Offshore pipeline  1", _project, "");
-            pipeline.CalculationOn();
-            _project.AddComponent(pipeline);
-            Assert.True(_project.CreateLink(topside, pipeline));
-            Assert.True(_project.CreateLink(pipeline, sink));
-            sink.ApplyChanges();
+            // The export pipeline added on that link: its riser up the jacket is costed too.
+            var pipeline = AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", topside, sink);
 
             Assert.True(Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres) > 0.0);
         }
@@ -155,13 +162,7 @@ namespace Questor.Tests.Schematic
         {
             var farm = Place(ComponentType.WINDFARMOFFSHORE);
             var landfall = Place(ComponentType.LANDFALL);
-            // As the link's dialog (frmPipeline) adds it: calculation on, into the project, linked forward.
-            var cable = DomainManager.Instance().CreateComponent(ComponentType.POWERCABLEOFFSHORE, "Offshore power cable  1", _project, "");
-            cable.CalculationOn();
-            _project.AddComponent(cable);
-            Assert.True(_project.CreateLink(farm, cable));
-            Assert.True(_project.CreateLink(cable, landfall));
-            landfall.ApplyChanges();
+            var cable = AddedOnLink(ComponentType.POWERCABLEOFFSHORE, "Offshore power cable  1", farm, landfall);
 
             Assert.True(Total(cable) > 0.0);
             Assert.Equal(Total(cable), ((IQCostEngine)cable).CapexCostSummary[SummaryCostType.Total].Cost, 6);
@@ -211,13 +212,7 @@ namespace Questor.Tests.Schematic
         {
             var source = Place(ComponentType.SOURCE);
             var sink = Place(ComponentType.SINK);
-            // As the link's "Add pipeline" dialog (frmPipeline) adds it: calculation on, into the project, linked forward.
-            var pipeline = DomainManager.Instance().CreateComponent(ComponentType.PIPELINE, "Offshore pipeline  1", _project, "");
-            pipeline.CalculationOn();
-            _project.AddComponent(pipeline);
-            Assert.True(_project.CreateLink(source, pipeline));
-            Assert.True(_project.CreateLink(pipeline, sink));
-            sink.ApplyChanges();
+            var pipeline = AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", source, sink);
 
             double shorter = Changed(pipeline, "Length", 10.0, QUnitID.Length_Kilometres);
             double longer = Changed(pipeline, "Length", 50.0, QUnitID.Length_Kilometres);
