@@ -42,6 +42,18 @@ namespace Questor.Tests.Schematic
             _project.FieldDevProfile.Properties["OffOn"].Parse(false);
         }
 
+        /// <summary>A line added on a link as the link's dialog (frmPipeline) adds it: calculation on, into the project, linked forward.</summary>
+        private QFieldDevComponent AddedOnLink(ComponentType type, string alias, QFieldDevComponent start, QFieldDevComponent end)
+        {
+            var line = DomainManager.Instance().CreateComponent(type, alias, _project, "");
+            line.CalculationOn();
+            _project.AddComponent(line);
+            Assert.True(_project.CreateLink(start, line));
+            Assert.True(_project.CreateLink(line, end));
+            end.ApplyChanges();
+            return line;
+        }
+
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
 
         private static double Changed(QFieldDevComponent component, string input, double value, QUnitID unit)
@@ -130,6 +142,33 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void ATopsideOnAJacketLinksToASinkForItsExportPipeline()
+        {
+            var topside = Place(ComponentType.TOPSIDES);
+            Assert.True(_project.CreateLink(topside, Place(ComponentType.JACKET)));
+            var sink = Place(ComponentType.SINK);
+
+            // What ValidateLinkConnection asks last of a link drawn either way between them.
+            Assert.True(topside.IsLinkValid(sink, LinkDirection.OUTPUT) && sink.IsLinkValid(topside, LinkDirection.INPUT));
+            Assert.True(sink.IsLinkValid(topside, LinkDirection.OUTPUT) && topside.IsLinkValid(sink, LinkDirection.INPUT));
+            // The export pipeline added on that link: its riser up the jacket is costed too.
+            var pipeline = AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", topside, sink);
+
+            Assert.True(Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres) > 0.0);
+        }
+
+        [Fact]
+        public void APowerCableAddedOnAWindFarmToLandfallLinkIsCosted()
+        {
+            var farm = Place(ComponentType.WINDFARMOFFSHORE);
+            var landfall = Place(ComponentType.LANDFALL);
+            var cable = AddedOnLink(ComponentType.POWERCABLEOFFSHORE, "Offshore power cable  1", farm, landfall);
+
+            Assert.True(Total(cable) > 0.0);
+            Assert.Equal(Total(cable), ((IQCostEngine)cable).CapexCostSummary[SummaryCostType.Total].Cost, 6);
+        }
+
+        [Fact]
         public void ATensionLegPlatformUnderHeavierTopsidesCostsMore()
         {
             var tlp = Place(ComponentType.TLP);
@@ -173,13 +212,7 @@ namespace Questor.Tests.Schematic
         {
             var source = Place(ComponentType.SOURCE);
             var sink = Place(ComponentType.SINK);
-            // As the link's "Add pipeline" dialog (frmPipeline) adds it: calculation on, into the project, linked forward.
-            var pipeline = DomainManager.Instance().CreateComponent(ComponentType.PIPELINE, "Offshore pipeline  1", _project, "");
-            pipeline.CalculationOn();
-            _project.AddComponent(pipeline);
-            Assert.True(_project.CreateLink(source, pipeline));
-            Assert.True(_project.CreateLink(pipeline, sink));
-            sink.ApplyChanges();
+            var pipeline = AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", source, sink);
             // Sized back from the delivery pressure at the sink, its inlet is not choked: the input sheet accepts it.
             Assert.Equal(QValueStatusLevel.Normal, ((IQTechnicalEngine)pipeline).Properties["PressureIn"].Status.Level);
 
