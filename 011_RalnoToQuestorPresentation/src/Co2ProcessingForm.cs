@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Application;
+using RalnoTo.Questor.Core.Measures;
 using RalnoTo.Questor.Core.Reporting;
 using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Domain.Component;
@@ -177,7 +178,7 @@ namespace RalnoTo.Questor.Presentation
 		#region Event handling
 		private void Co2ProcessingForm_Load(object sender, EventArgs e)
 		{
-			var settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
+			var settings = new QSettings(QSettingType.UserSettings, UserData.QuestorSettingsFilename);
 			// Hidden while the saved location and size are applied, so the form does not visibly
 			// move. The settings key must match the one used on close.
 			Visible = false;
@@ -187,7 +188,7 @@ namespace RalnoTo.Questor.Presentation
 
 		private void Co2ProcessingForm_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			var settings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
+			var settings = new QSettings(QSettingType.UserSettings, UserData.QuestorSettingsFilename);
 			settings.SetFormLocationAndSizeSettings(this, _settingsName);
 			settings.WriteSettings();
 		}

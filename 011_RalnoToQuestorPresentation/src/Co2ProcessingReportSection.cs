@@ -30,12 +30,12 @@ namespace RalnoTo.Questor.Presentation {
 
 			// Each value is converted to its category's default unit. The heading shows that same
 			// unit's abbreviation, so the figures and labels agree.
-			var gasFlowUnit = GetDefaultUnit(QUnitCategoryID.GasStandardFlow);
-			var liquidFlowUnit = GetDefaultUnit(QUnitCategoryID.LiquidVolumeFlow);
+			var gasFlowUnit = GetDefaultUnit(QUnitCategoryID.GasFlow);
+			var liquidFlowUnit = GetDefaultUnit(QUnitCategoryID.LiquidFlow);
 			var massFlowUnit = GetDefaultUnit(QUnitCategoryID.MassFlow);
 			var temperatureUnit = GetDefaultUnit(QUnitCategoryID.Temperature);
 			var pressureUnit = GetDefaultUnit(QUnitCategoryID.Pressure);
-			var concentrationUnit = GetDefaultUnit(QUnitCategoryID.GasConcentrationCO2);
+			var concentrationUnit = GetDefaultUnit(QUnitCategoryID.Concentration);
 
 			grid.SetColHeadingText(0, "Gas flow (" + gasFlowUnit.Abbr + ")");
 			grid.SetColHeadingText(1, "Liquid flow (" + liquidFlowUnit.Abbr + ")");
@@ -93,6 +93,6 @@ namespace RalnoTo.Questor.Presentation {
 
 		protected Schematic _sch;
 		protected Co2Processing _co2Processing;
-		private readonly QPrecision _precision = new QPrecision(QPrecisionType.DecimalPlaces, 3);
+		private readonly QPrecision _precision = new QPrecision(QPrecisionType.Decimals, 3);
 	}
 }

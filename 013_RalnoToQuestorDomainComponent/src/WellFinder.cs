@@ -1,12 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RalnoTo.ExceptionUtils;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Extensions;
 using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.PipeSize;
+using RalnoTo.Questor.Domain.Geography;
+using RalnoTo.Questor.Domain.LOV;
 using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.ExceptionUtils;
+using RalnoTo.Questor.BusinessFacade;
+using RalnoTo.Questor.Domain.Offshore;
+using RalnoTo.Questor.Domain.Subsea;
 
 
 namespace RalnoTo.Questor.Domain.Component
@@ -105,7 +112,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 				switch (qPredecessor.ComponentType)
 				{
-					case ComponentType.DRILLING:
+					case ComponentType.Drilling:
 						// Drilling linked straight to the topside counts as platform wells, not
 						// remote ones.
 						InspectDrillingComponent(qPredecessor, 
@@ -125,7 +132,7 @@ namespace RalnoTo.Questor.Domain.Component
 						                         false);
 						break;
 					
-					case ComponentType.SUBSEA:
+					case ComponentType.Subsea:
 						// Subsea trees are walked upstream recursively. They add remote wells,
 						// risers and flows that terminate on this topside.
 						InspectSubseaComponent(qPredecessor, 
@@ -147,7 +154,7 @@ namespace RalnoTo.Questor.Domain.Component
 						                       ref reservoirPressureBars);
 						break;
 					
-					case ComponentType.PIPELINE:
+					case ComponentType.Pipeline:
 						// An inbound pipeline is inspected for flows coming from the topside at
 						// its far end.
 						InspectPipeline(qPredecessor, 
@@ -179,7 +186,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 				switch (qSuccessor.ComponentType)
 				{
-					case ComponentType.PIPELINE:
+					case ComponentType.Pipeline:
 						// An outbound pipeline is inspected for flows sent to the topside at its
 						// far end.
 						InspectPipeline(qSuccessor, 
@@ -200,7 +207,7 @@ namespace RalnoTo.Questor.Domain.Component
 						                false);
 						break;
 
-					case ComponentType.BRIDGELINK:
+					case ComponentType.Bridge:
 						InspectBridgeFlowlines((BridgeLink)qSuccessor, 
 						                       ref remoteProd, 
 						                       ref remoteGInj, 
@@ -286,7 +293,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				foreach (QFieldDevComponent qInboundComponent in pipelineComponent.InboundLinks)
 				{
-					if (qInboundComponent.ComponentType == ComponentType.TOPSIDES)
+					if (qInboundComponent.ComponentType == ComponentType.Topside)
 					{
 						InspectFlowsFromConnectedTopside((Topside)qInboundComponent, 
 						                                 flowType, 
@@ -311,7 +318,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				foreach (QFieldDevComponent qOutboundComponent in pipelineComponent.OutboundLinks)
 				{
-					if (qOutboundComponent.ComponentType == ComponentType.TOPSIDES)
+					if (qOutboundComponent.ComponentType == ComponentType.Topside)
 					{
 						InspectFlowsToConnectedTopside((Topside)qOutboundComponent, 
 						                               flowType, 
@@ -531,9 +538,9 @@ namespace RalnoTo.Questor.Domain.Component
 				case FlowType.GasLift:
 					_hasGasLiftFlowingToTopsides = true;
 					break;
-				case FlowType.WaterInjection:
+				case FlowType.WaterInj:
 					break;
-				case FlowType.GasInjection:
+				case FlowType.GasInj:
 					_hasGasInjFlowingToTopsides = true;
 					break;
 			}
@@ -569,7 +576,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			switch (flowType)
 			{
-				case FlowType.WaterInjection:
+				case FlowType.WaterInj:
 					if (!ComponentAlreadyVisited(connectedTX, _takenRemWinjWellsFromTopsides))
 					{
 						remoteWInj += GetDownstreamTopsidesWells(connectedTX, TopsideWellTypes.WaterInjection);
@@ -591,7 +598,7 @@ namespace RalnoTo.Questor.Domain.Component
 					}
 					break;
 					
-				case FlowType.GasInjection:
+				case FlowType.GasInj:
 					if (!ComponentAlreadyVisited(connectedTX, _takenRemGinjWellsFromTopsides))
 					{
 						remoteGInj += GetDownstreamTopsidesWells(connectedTX, TopsideWellTypes.GasInjection);
@@ -725,13 +732,13 @@ namespace RalnoTo.Questor.Domain.Component
 
 				switch (qPredecessor.ComponentType)
 				{
-					case ComponentType.DRILLING:
+					case ComponentType.Drilling:
 						// Drilling behind subsea gives only its reservoir pressure here. Its wells
 						// and flows reach the totals through the subsea component's own figures.
 						InspectDrillingComponent(qPredecessor, ref reservoirPressureBars, true);
 						break;
 
-					case ComponentType.SUBSEA:
+					case ComponentType.Subsea:
 						InspectSubseaComponent(qPredecessor, 
 						                       visitedComponents, 
 						                       true, 

@@ -117,7 +117,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // loop forever.
                         double productionHoleSection = GetDuration(drilling, SchedulingActivityCode.CompletionText, Drilling.SchedulingDrillingType.Platform, predrilling);
                         double totalDrillingTime = conductorDuration + productionHoleSection;
-                        double conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
+                        double conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Duration, QUnitID.Month, QUnitID.Day, 1);
 
                         duration = totalDrillingTime - additionalPreDrillingText - (3 * conductorSetupDrillingPeriod);
 
@@ -166,7 +166,7 @@ namespace RalnoTo.Questor.Domain.Component
                         double conductorDuration = additionalPreDrillingText + GetLag(drilling, SchedulingActivityCode.CompletionText, Drilling.SchedulingDrillingType.Subsea, predrilling);
                         double productionHoleSection = GetDuration(drilling, SchedulingActivityCode.CompletionText, Drilling.SchedulingDrillingType.Subsea, predrilling);
                         double totalDrillingTime = conductorDuration + productionHoleSection;
-                        double conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
+                        double conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Duration, QUnitID.Month, QUnitID.Day, 1);
 
                         duration = totalDrillingTime - additionalPreDrillingText - (3 * conductorSetupDrillingPeriod);
 
@@ -193,7 +193,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         static private int GetDurationExplo(Drilling drilling, SchedulingActivityCode activityCode, out double duration)
         {
-            var conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
+            var conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Duration, QUnitID.Month, QUnitID.Day, 1);
 
             duration = -1;
 
@@ -234,7 +234,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         static private int GetDurationAppraisal(Drilling drilling, SchedulingActivityCode activityCode, out double duration)
         {
-            var conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
+            var conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Duration, QUnitID.Month, QUnitID.Day, 1);
 
             duration = -1;
 
@@ -457,7 +457,7 @@ namespace RalnoTo.Questor.Domain.Component
                 else if (qcv.Name == costValue)
                 {
                     // Converts from the line's own quantity unit to days.
-                    result += CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, qcv.QuantityUnit.ID, QUnitID.Time_Days, qcv.Quantity);
+                    result += CoreUnitDatabase.Convert(QUnitCategoryID.Duration, qcv.QuantityUnit.ID, QUnitID.Day, qcv.Quantity);
                     break;
                 }
             }
@@ -483,10 +483,10 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         static private double RoundUpDaysInMonths(double days)
         {
-            double monthDuration = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, days);
+            double monthDuration = CoreUnitDatabase.Convert(CoreUnitCategoryID.Duration, QUnitID.Day, QUnitID.Month, days);
 
             monthDuration = Maths.RoundUp(monthDuration, 0);
-            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, monthDuration);
+            return CoreUnitDatabase.Convert(CoreUnitCategoryID.Duration, QUnitID.Month, QUnitID.Day, monthDuration);
         }
 
         #endregion
@@ -599,7 +599,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // The completion lag is 0 unless completion runs longer than 3 months;
                         // only then is it read from the table.
                         double drlDuration = GetDuration(drilling, activityCode, Drilling.SchedulingDrillingType.Platform, false);
-                        double conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
+                        double conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Duration, QUnitID.Month, QUnitID.Day, 1);
 
                         if (drlDuration > conductorSetupDrillingPeriod * 3)
                         {
@@ -700,7 +700,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case SchedulingActivityCode.CompletionText:
                     {
                         double drlDuration = GetDuration(drilling, activityCode, Drilling.SchedulingDrillingType.Subsea, false);
-                        double conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
+                        double conductorSetupDrillingPeriod = CoreUnitDatabase.Convert(CoreUnitCategoryID.Duration, QUnitID.Month, QUnitID.Day, 1);
 
                         if (drlDuration > conductorSetupDrillingPeriod * 3)
                         {
@@ -786,8 +786,8 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
             }
 
-            double duration = drilling.TechnicalGlobalDatabase.GetItemFromTable<int>(guidDimension, wellCount, columnHeading, QUnitID.Dimensionless_Dimensionless, dataItem, QUnitID.Time_Months);
-            duration = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, duration);
+            double duration = drilling.TechnicalGlobalDatabase.GetItemFromTable<int>(guidDimension, wellCount, columnHeading, QUnitID.None, dataItem, QUnitID.Month);
+            duration = CoreUnitDatabase.Convert(CoreUnitCategoryID.Duration, QUnitID.Month, QUnitID.Day, duration);
 
             return duration;
         }

@@ -92,7 +92,7 @@ namespace RalnoTo.Questor.Domain.Component
                 temperatureFactor));
 
             return costDbReader.GetItemFromTable(DataItem.JONLINEPIPEHDPE_OD, outerDiameter_mm,
-                tblLinePipeHdpe.JONLINEPIPEHDPE_SDR, QUnitID.Dimensionless_Dimensionless, sdr, QUnitID.Length_Metres);
+                tblLinePipeHdpe.JONLINEPIPEHDPE_SDR, QUnitID.Dimensionless, sdr, QUnitID.US_PER_LENGTH);
         }
 
         private static double CalculateSdrValue(double maxOperatingPressure_bara, double fluidTypeFactor,

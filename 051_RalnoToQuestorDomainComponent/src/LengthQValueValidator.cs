@@ -24,7 +24,7 @@ namespace RalnoTo.Questor.Domain.Component
             // A null value gets no status at all; a length that is not entered is not flagged.
             if (e.QValueToValidate.IsNull == false)
             {
-                double dblLengthInM = e.QValueToValidate.ToDouble(QUnitID.Length_Metres);
+                double dblLengthInM = e.QValueToValidate.ToDouble(QUnitID.UnitOfLength_Meter);
                 QUnit length_qunit = e.QValueToValidate.QUnit;
 
                 // Each failed check sets one status and returns, so only the first problem found
@@ -33,14 +33,14 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     // The limit is converted back into the user's unit, so the message matches
                     // what was typed.
-                    double dblLengthMinInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, length_qunit.ID, 0);
-                    e.StatusLevel = QValueStatusLevel.Critical;
+                    double dblLengthMinInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, 0);
+                    e.StatusLevel = QValueStatusLevel.Error;
                     e.StatusText = "Length must be greater than " + Maths.Round(dblLengthMinInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr;
                     return;
                 }
                 if (dblLengthInM > 1000)
                 {
-                    double dblLengthMaxInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, length_qunit.ID, 1000);
+                    double dblLengthMaxInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, 1000);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Length should be less than " + Maths.Round(dblLengthMaxInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr;
                     return;
@@ -48,9 +48,9 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Both elevations are read in the same unit, so their difference does not depend
                 // on how each was entered.
-                double InletElevationInM = _InletElevation.ToDouble(QUnitID.Length_Centimetres);
+                double InletElevationInM = _InletElevation.ToDouble(QUnitID.kUnitOfLength_Centimeter);
                 // Abs makes the bounds the same whether the outlet is above or below the inlet.
-                double ElevationChangeInM = System.Math.Abs(_OutletElevation.ToDouble(QUnitID.Length_Centimetres) - InletElevationInM);
+                double ElevationChangeInM = System.Math.Abs(_OutletElevation.ToDouble(QUnitID.kUnitOfLength_Centimeter) - InletElevationInM);
                 double pllReducebyChangeInElevationMinimumInKM = ElevationChangeInM / 1000;
                 // The hypotenuse of a run ten times the rise is d·√101, about 10.05·d. For d = 200
                 // this gives √(40000 + 4000000) ≈ 2010, then 2.010 after dividing by 1000.
@@ -61,14 +61,14 @@ namespace RalnoTo.Questor.Domain.Component
                 // the weaker warning.
                 if (dblLengthInM < pllReducebyChangeInElevationMinimumInKM)
                 {
-                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, length_qunit.ID, pllReducebyChangeInElevationMinimumInKM);
-                    e.StatusLevel = QValueStatusLevel.Critical;
+                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationMinimumInKM);
+                    e.StatusLevel = QValueStatusLevel.Error;
                     e.StatusText = "Pipeline section length is less than the change in elevation (" + Maths.Round(pllReducebyChangeInElevationMinimumInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr + ").";
                     return;
                 }
                 if (dblLengthInM < pllReducebyChangeInElevationProposedInKM)
                 {
-                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, length_qunit.ID, pllReducebyChangeInElevationProposedInKM);
+                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationProposedInKM);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Pipeline section length should to be at least " + Maths.Round(pllReducebyChangeInElevationMinimumInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr + " to achieve the change in elevation with a 10% slope";
                 }

@@ -88,7 +88,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		#region static fields
 
-		static QPrecision _prc3SF = new QPrecision(QPrecisionType.SignificantFigures, 3);
+		static QPrecision _prc3SF = new QPrecision(QPrecisionType.SignificantFigure, 3);
 
 		#endregion
 
@@ -135,25 +135,25 @@ namespace RalnoTo.Questor.Domain.Component
 		private void ResetProperties()
 		{
 			_qPropTE[PropertyName.CatcherType].Parse(0);
-			_qPropTE[PropertyName.SlugVolume].Parse(0, QUnitID.Liquid_volume_Cubic_feet);
-			_qPropTE[PropertyName.SlugCatcherDiameter].Parse(0, QUnitID.Length_Inches);
-			_qPropTE[PropertyName.LengthPerFinger].Parse(0, QUnitID.Length_Feet);
+			_qPropTE[PropertyName.SlugVolume].Parse(0, QUnitID.ft3);
+			_qPropTE[PropertyName.SlugCatcherDiameter].Parse(0, QUnitID.in1);
+			_qPropTE[PropertyName.LengthPerFinger].Parse(0, QUnitID.ft1);
 			_qPropTE[PropertyName.NoOfFingers].Parse(0);
-			_qPropTE[PropertyName.ActualCatcherLength].Parse(0, QUnitID.Length_Feet);
-			_qPropTE[PropertyName.TotalSlugCatcherWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_SteelworkWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_PipingWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_ElectricalWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_InstrumentationWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_OthersWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_CivilsArea].Parse(0, QUnitID.Area_Square_metre);
-			_qPropTE[PropertyName.SCCON_Equipment].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCCON_SteelworkWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCCON_PipingWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCCON_ElectricalWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCCON_InstrumentationWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCCON_OthersWeight].Parse(0, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCCON_CivilsArea].Parse(0, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.ActualCatcherLength].Parse(0, QUnitID.ft1);
+			_qPropTE[PropertyName.TotalSlugCatcherWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_SteelworkWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_PipingWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_ElectricalWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_InstrumentationWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_OthersWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_CivilsArea].Parse(0, QUnitID.m2);
+			_qPropTE[PropertyName.SCCON_Equipment].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCCON_SteelworkWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCCON_PipingWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCCON_ElectricalWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCCON_InstrumentationWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCCON_OthersWeight].Parse(0, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCCON_CivilsArea].Parse(0, QUnitID.m2);
 		} // ResetProperties
 
 		#endregion
@@ -190,13 +190,13 @@ namespace RalnoTo.Questor.Domain.Component
 			CalculateActualCatcherLengthM();
 			CalculateLengthPerFingerM();
 
-			Double diameter = _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.Length_Inches);
+			Double diameter = _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.in1);
 
 			Double StdDen = TechnicalGlobalDatabase.GetItemFromTable<TabPLStdPipeSizes>(Comm25GlobalData.DataItem.StdDen30, diameter,
-				  TabPLStdPipeSizes.OD, QUnitID.Length_Inches, TabPLStdPipeSizes.WallGrade, QUnitID.Length_Inches);
+				  TabPLStdPipeSizes.OD, QUnitID.in1, TabPLStdPipeSizes.WallGrade, QUnitID.in1);
 
 			Double CorAl = MaterialProperties.GetCorrosionAllowanceIn(Mater);
-			Double FlwStr = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.FlwStr, QUnitID.Dimensionless_Dimensionless);
+			Double FlwStr = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.FlwStr, QUnitID.Valueless);
 
 			// Wall thickness in inches is the larger of a pressure-based thickness plus corrosion
 			// allowance and the standard wall from the pipe size table. The bara value times 14.5
@@ -205,7 +205,7 @@ namespace RalnoTo.Questor.Domain.Component
 			Double wall = System.Math.Max(
 				  (MaxOpPressure * 14.5 * diameter / (2.0 * 60000.0 * FlwStr)) + CorAl, StdDen);
 
-			Double Length = _qPropTE[PropertyName.LengthPerFinger].ToDouble(QUnitID.Length_Metres);
+			Double Length = _qPropTE[PropertyName.LengthPerFinger].ToDouble(QUnitID.m1);
 			Double FullLength = NumberOfFingers * Length;
 			// Total finger length is in metres and is divided by 1000 before being passed, so
 			// Weight.Calculate receives kilometres here.
@@ -214,25 +214,25 @@ namespace RalnoTo.Questor.Domain.Component
 			// total is 1.1 times the pipe weight.
 			Double Wght_steelwork = 0.1 * Wght;
 			Double Wght_wScope = Wght + Wght_steelwork;
-			_qPropTE[PropertyName.TotalSlugCatcherWeight].Parse(Wght_wScope, QUnitID.Mass_Tonnes);
+			_qPropTE[PropertyName.TotalSlugCatcherWeight].Parse(Wght_wScope, QUnitID.te_metric);
 
-			Double SCMAT_PipingL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCPipingB311, QUnitID.Dimensionless_Dimensionless);
-			Double SCMAT_ElectricalL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCElectricalB311, QUnitID.Dimensionless_Dimensionless);
-			Double SCMAT_InstrumentationL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCInstrumentsB311, QUnitID.Dimensionless_Dimensionless);
-			Double SCMAT_OthersL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCOthersB311, QUnitID.Dimensionless_Dimensionless);
-			Double SCMAT_StelworkL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCSteelworkB311, QUnitID.Dimensionless_Dimensionless);
+			Double SCMAT_PipingL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCPipingB311, QUnitID.Valueless);
+			Double SCMAT_ElectricalL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCElectricalB311, QUnitID.Valueless);
+			Double SCMAT_InstrumentationL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCInstrumentsB311, QUnitID.Valueless);
+			Double SCMAT_OthersL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCOthersB311, QUnitID.Valueless);
+			Double SCMAT_StelworkL = TechnicalOnshoreDatabase.GetItem(Comm25OnshoreData.DataItem.SCSteelworkB311, QUnitID.Valueless);
 
 			// Each ancillary weight is the total catcher weight times a factor from the onshore
 			// database, so all of them scale linearly with the catcher weight and are zero when it
 			// is zero.
-			_qPropTE[PropertyName.SCMAT_PipingWeight].Parse(Wght_wScope * SCMAT_PipingL, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_ElectricalWeight].Parse(Wght_wScope * SCMAT_ElectricalL, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_InstrumentationWeight].Parse(Wght_wScope * SCMAT_InstrumentationL, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_OthersWeight].Parse(Wght_wScope * SCMAT_OthersL, QUnitID.Mass_Tonnes);
-			_qPropTE[PropertyName.SCMAT_SteelworkWeight].Parse(Wght_wScope * SCMAT_StelworkL, QUnitID.Mass_Tonnes);
+			_qPropTE[PropertyName.SCMAT_PipingWeight].Parse(Wght_wScope * SCMAT_PipingL, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_ElectricalWeight].Parse(Wght_wScope * SCMAT_ElectricalL, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_InstrumentationWeight].Parse(Wght_wScope * SCMAT_InstrumentationL, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_OthersWeight].Parse(Wght_wScope * SCMAT_OthersL, QUnitID.te_metric);
+			_qPropTE[PropertyName.SCMAT_SteelworkWeight].Parse(Wght_wScope * SCMAT_StelworkL, QUnitID.te_metric);
 			// The construction equipment quantity is the same total weight used for the equipment
 			// purchase line.
-			_qPropTE[PropertyName.SCCON_Equipment].Parse(Wght_wScope, QUnitID.Mass_Tonnes);
+			_qPropTE[PropertyName.SCCON_Equipment].Parse(Wght_wScope, QUnitID.te_metric);
 
 			// NOTE: Slug catcher construction is handled specially, as it includes cost from materials also, due to different sheet layout.
 			//       Therefore we need to forward the materials equivalent construction properties also, and apply them below.
@@ -245,9 +245,9 @@ namespace RalnoTo.Questor.Domain.Component
 
 			// Foundation sizing below works in metres, whereas the slug catcher diameter property
 			// is held in inches, so it is read converted to metres.
-			Double CleranceBetweenFingers = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.SCFingerSpacing, QUnitID.Length_Metres);
+			Double CleranceBetweenFingers = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.SCFingerSpacing, QUnitID.m1);
 
-			Double FingerDiameter = _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.Length_Metres);
+			Double FingerDiameter = _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.m1);
 			// Centre spacing between fingers is at least twice the finger diameter, rounded up to
 			// one decimal place. Example: spacing 1.5 m and a 1.2 m finger give RoundUp(2.4, 1) =
 			// 2.4 m.
@@ -259,15 +259,15 @@ namespace RalnoTo.Questor.Domain.Component
 			// m is added.
 			Double FoundationWidth = Maths.RoundUp(FingerDiameter * NumberOfFingers + (NumberOfFingers - 1) * FtToFt_FoundationLength, 1) + 2;
 
-			Double FoundationLength = _qPropTE[PropertyName.ActualCatcherLength].ToDouble(QUnitID.Length_Metres);
+			Double FoundationLength = _qPropTE[PropertyName.ActualCatcherLength].ToDouble(QUnitID.m1);
 			// Foundation length is the per-finger catcher length plus one finger diameter plus 2
 			// m, rounded up to a whole metre.
 			Double FrontFingerClearance = Maths.RoundUp(FingerDiameter + FoundationLength + 2, 0);
 
 			// The same civils area feeds both the materials and the construction cost lines.
 			Double CivilsArea = FoundationWidth * FrontFingerClearance;
-			_qPropTE[PropertyName.SCMAT_CivilsArea].Parse(CivilsArea, QUnitID.Area_Square_metre);
-			_qPropTE[PropertyName.SCCON_CivilsArea].Parse(CivilsArea, QUnitID.Area_Square_metre);
+			_qPropTE[PropertyName.SCMAT_CivilsArea].Parse(CivilsArea, QUnitID.m2);
+			_qPropTE[PropertyName.SCCON_CivilsArea].Parse(CivilsArea, QUnitID.m2);
 		} // CalculateSlugCatcher
 
 		private void CalculateSlugVolumeFt3()
@@ -293,7 +293,7 @@ namespace RalnoTo.Questor.Domain.Component
 				SlugVol = ((System.Math.PI * (System.Math.Pow(OutDiaIn, 2.0) / 4.0)) * sVol) / 144.0;
 			}
 
-			_qPropTE[PropertyName.SlugVolume].Parse(SlugVol, QUnitID.Gas_volume_flow_Cubic_feet_per_day);
+			_qPropTE[PropertyName.SlugVolume].Parse(SlugVol, QUnitID.ft3_d);
 		} // CalculateSlugVolumeFt3
 
 		private void CalculateSlugCatcherDiameterIn()
@@ -304,7 +304,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				Diameter = _Adapter.SlugCatcherDiameterIn(CatcherType);
 
-				_qPropTE[PropertyName.SlugCatcherDiameter].Parse(Diameter, QUnitID.Length_Inches);
+				_qPropTE[PropertyName.SlugCatcherDiameter].Parse(Diameter, QUnitID.in1);
 			}
 			else
 			{
@@ -313,7 +313,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// in. Example: a 12 in line gives 30 in, and a 24 in line gives 48 in. The value
 				// is then checked against the standard pipe diameters.
 				Diameter = System.Math.Min(48.0, 2.5 * OutDiaIn);
-				_qPropTE[PropertyName.SlugCatcherDiameter].Parse(Diameter, QUnitID.Length_Inches);
+				_qPropTE[PropertyName.SlugCatcherDiameter].Parse(Diameter, QUnitID.in1);
 
 				PipelineSizing.CheckStandardDiameter(_qPropTE[PropertyName.SlugCatcherDiameter]);
 			}
@@ -329,11 +329,11 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 			else
 			{
-				Double MinimumNoOfFingers = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.SCMinFingersNO, QUnitID.Dimensionless_Dimensionless);
-				Double SpareCapacityPercent = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.SCSpareCapacity, QUnitID.Dimensionless_Dimensionless);
-				Double MaxFingerLength = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.FingerMaxLength, QUnitID.Length_Metres); //m
+				Double MinimumNoOfFingers = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.SCMinFingersNO, QUnitID.Valueless);
+				Double SpareCapacityPercent = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.SCSpareCapacity, QUnitID.Valueless);
+				Double MaxFingerLength = TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.FingerMaxLength, QUnitID.m1); //m
 
-				Double Diameter = _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.Length_Metres);
+				Double Diameter = _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.m1);
 				// A finger's design length is the smaller of the table's maximum length and the
 				// diameter in metres times the spare capacity value.
 				Double MaxDesignFingerLen = System.Math.Min(MaxFingerLength, Diameter * SpareCapacityPercent);
@@ -361,7 +361,7 @@ namespace RalnoTo.Questor.Domain.Component
 				// returns ft.
 				Length = CalculateTotalCatcherLengthFt() / NoOfFingers;
 			}
-			_qPropTE[PropertyName.ActualCatcherLength].Parse(Length, QUnitID.Length_Feet);
+			_qPropTE[PropertyName.ActualCatcherLength].Parse(Length, QUnitID.ft1);
 		} // CalculateActualCatcherLengthM
 
 		private void CalculateLengthPerFingerM()
@@ -376,16 +376,16 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				// The unlocked length per finger is the per-finger catcher length, converted from
 				// the ft value stored earlier.
-				Length = _qPropTE[PropertyName.ActualCatcherLength].ToDouble(QUnitID.Length_Metres);
+				Length = _qPropTE[PropertyName.ActualCatcherLength].ToDouble(QUnitID.m1);
 			}
 
-			_qPropTE[PropertyName.LengthPerFinger].Parse(Length, QUnitID.Length_Metres);
+			_qPropTE[PropertyName.LengthPerFinger].Parse(Length, QUnitID.m1);
 		} // CalculateLengthPerFingerM
 
 		private Double CalculateTotalCatcherLengthFt()
 		{
-			Double SlugVol = _qPropTE[PropertyName.SlugVolume].ToDouble(QUnitID.Gas_volume_flow_Cubic_feet_per_day);
-			Double Diameter = _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.Length_Inches);
+			Double SlugVol = _qPropTE[PropertyName.SlugVolume].ToDouble(QUnitID.ft3_d);
+			Double Diameter = _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.in1);
 			Double FlxArea = System.Math.PI * System.Math.Pow(Diameter, 2.0) / 4.0 / 144.0;
 			// Flow area of a 'finger'
 
@@ -399,7 +399,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 			// The total length in ft is scaled by the MetricFactor database item before being
 			// returned.
-			return TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.MetricFactor, QUnitID.Dimensionless_Dimensionless) * TotalLength;
+			return TechnicalGlobalDatabase.GetItem(Comm25GlobalData.DataItem.MetricFactor, QUnitID.Valueless) * TotalLength;
 		} // CalculateTotalCatcherLengthFt
 
 		private Material GetSlugCatcherMaterial()
@@ -424,7 +424,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		#region DESIGN
 
-		public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOnshore;
+		public override ComponentLocationType ComponentLocation => ComponentLocationType.Design;
 		#endregion
 
 		#region cost
@@ -436,45 +436,45 @@ namespace RalnoTo.Questor.Domain.Component
 			QCostValue qcvalType = new QCostValue();
 
 			// TOTAL COST = SlugCatcherEquipment + SlugCatcherMaterials + SlugCatcherConstruction
-			_qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.GroupTotal);
+			_qcvalRoot.Init("TotalCost", "TOTAL COST", QCostValue.QCostValueType.Code);
 
 			CostValueIndexedListClear();
 
 			//  Slug CatcherEquipment =  SCEQ_Equipment
-			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherEquipment, "Equipment", QCostValue.QCostValueType.GroupTotal);
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCEQ_Equipment, "Slug catcher equipment", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherEquipment, "Equipment", QCostValue.QCostValueType.Code);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCEQ_Equipment, "Slug catcher equipment", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
 
 			//  Slug CatcherMaterials =  SCMA_Steelwork + SCMA_Piping + SCMA_Electrical + SCMA_Instuments + SCMA_Others + SCMA_CivilsMaterials 
-			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherMaterials, "Materials", QCostValue.QCostValueType.GroupTotal);
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Steelwork, "Steelwork", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherMaterials, "Materials", QCostValue.QCostValueType.Code);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Steelwork, "Steelwork", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Piping, "Piping", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Piping, "Piping", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Electrical, "Electrical", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Electrical, "Electrical", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Instruments, "Instruments", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Instruments, "Instruments", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Others, "Others", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_Others, "Others", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_CivilsMaterials, "Civils materials", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.AreaMedium);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCMA_CivilsMaterials, "Civils materials", QCostValue.QCostValueType.Variable, QUnitCategoryID.Area);
 			qcvalChild.RoundToDP = 2;
 
 			//  Slug CatcherConstruction =  SCCON_CivilConstruction + SCCON_Equipment + SCCON_Steelwork + SCCON_Piping + SCCON_Electrical + SCCON_Instruments + SCCON_Others
-			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherConstruction, "Construction", QCostValue.QCostValueType.GroupTotal);
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_CivilConstruction, "Civil construction", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.AreaMedium);
+			qcvalType = _qcvalRoot.AddLineItem(CostValue.SlugCatcherConstruction, "Construction", QCostValue.QCostValueType.Code);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_CivilConstruction, "Civil construction", QCostValue.QCostValueType.Variable, QUnitCategoryID.Area);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Equipment, "Equipment", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Equipment, "Equipment", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Steelwork, "Steelwork", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Steelwork, "Steelwork", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Piping, "Piping", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Piping, "Piping", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Electrical, "Electrical", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Electrical, "Electrical", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Instruments, "Instruments", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Instruments, "Instruments", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
-			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Others, "Others", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.MassLarge);
+			qcvalChild = qcvalType.AddLineItem(CostValue.SCCON_Others, "Others", QCostValue.QCostValueType.Variable, QUnitCategoryID.Weight);
 			qcvalChild.RoundToDP = 2;
 		} // ResetQCostValues
 
@@ -483,20 +483,20 @@ namespace RalnoTo.Questor.Domain.Component
 			String sChildName = qcvalChild.Name;
 			switch (qcvalChild.Type)
 			{
-				case QCostValue.QCostValueType.GroupTotal:
+				case QCostValue.QCostValueType.Code:
 					foreach (QCostValue qcv in qcvalChild.LineItems.Values)
 					{
 						CostLineItem(qcv, qcvalChild);
 					}
 					break;
 
-				case QCostValue.QCostValueType.UnitRateQuantity:
+				case QCostValue.QCostValueType.Variable:
 					qcvalChild.Quantity = GetQuantity(sChildName, qcvalChild.QuantityUnit.ID);
 					qcvalChild.UnitRate = GetUnitRate(sChildName, qcvalChild.QuantityUnit.ID);
 					qcvalChild.CostValue = qcvalChild.Quantity * qcvalChild.UnitRate;
 					break;
 
-				case QCostValue.QCostValueType.Percent:
+				case QCostValue.QCostValueType.Percentage:
 					qcvalChild.Percentage = GetPercentage(sChildName);
 					QCostValue qcv2 = null;
 					qcv2 = (QCostValue)_qcvalRoot.LineItems[qcvalChild.PercentageOf.ToString()];
@@ -523,7 +523,7 @@ namespace RalnoTo.Questor.Domain.Component
 					qcvalChild.CostValue = GetCostOnly(sChildName);
 					break;
 
-				case QCostValue.QCostValueType.CostOnlyInvisible:
+				case QCostValue.QCostValueType.SubOrdinate:
 					qcvalChild.CostValue = qcvalParent.SubOrdinateCostsUpTo(qcvalChild.Name);
 					break;
 
@@ -553,18 +553,18 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private Double CalculateConstructionUnitRateArea(DataItem TimePerArea, DataItem CostPerArea, QUnitID qunid)
 		{
-			Double HrsPerAreaM2 = CostOnshoreDatabase.GetItem(TimePerArea, QUnitID.Man_time_per_area_Man_time_per_square_metre);
-			Double CostPerAreaM2 = CostOnshoreDatabase.GetItem(CostPerArea, QUnitID.Area_Square_metre);
+			Double HrsPerAreaM2 = CostOnshoreDatabase.GetItem(TimePerArea, QUnitID.mhr_m2);
+			Double CostPerAreaM2 = CostOnshoreDatabase.GetItem(CostPerArea, QUnitID.USD_hr);
 
 			// The rate is man-hours per m² times cost per hour, converted from per-m² into the
 			// line's own area unit.
-			return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.AreaMedium).ConvertUnitRate(QUnitID.Area_Square_metre, qunid, HrsPerAreaM2 * CostPerAreaM2);
+			return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Area).ConvertUnitRate(QUnitID.m2, qunid, HrsPerAreaM2 * CostPerAreaM2);
 		} // CalculateConstructionUnitRateArea
 
 		private Double CalculateConstructionUnitRateWeight(DataItem TimePerWeight, DataItem CostPerWeight, QUnitID qunid)
 		{
-			Double HrsPetTeMetric = CostOnshoreDatabase.GetItem(TimePerWeight, QUnitID.Man_time_per_mass_Man_hours_per_tonne);
-			Double CostPerTeMetric = CostOnshoreDatabase.GetItem(CostPerWeight, QUnitID.Mass_Tonnes);
+			Double HrsPetTeMetric = CostOnshoreDatabase.GetItem(TimePerWeight, QUnitID.mhr_te_metric);
+			Double CostPerTeMetric = CostOnshoreDatabase.GetItem(CostPerWeight, QUnitID.USD_hr);
 
 			TerrainType Terrain = _Adapter.TerrainType(CatcherType);
 
@@ -572,7 +572,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// cost, so a terrain affects the rate through the product of the two factors.
 			CostPerTeMetric *= GetConstructionLabourFactor(Terrain);
 			CostPerTeMetric *= GetConstructionManhourFactor(Terrain);
-			return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).ConvertUnitRate(QUnitID.Mass_Tonnes, qunid, HrsPetTeMetric * CostPerTeMetric);
+			return CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Weight).ConvertUnitRate(QUnitID.te_metric, qunid, HrsPetTeMetric * CostPerTeMetric);
 		} // CalculateConstructionUnitRateWeight
 
 		private Double GetQuantity(String name, QUnitID qunid)
@@ -765,17 +765,17 @@ namespace RalnoTo.Questor.Domain.Component
 
 		internal Double SlugVolumeFt3
 		{
-			get { return _qPropTE[PropertyName.SlugVolume].ToDouble(QUnitID.Gas_volume_flow_Cubic_feet_per_day); }
+			get { return _qPropTE[PropertyName.SlugVolume].ToDouble(QUnitID.ft3_d); }
 		}
 
 		internal Double SlugCatcherDiameterIn
 		{
-			get { return _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.Length_Inches); }
+			get { return _qPropTE[PropertyName.SlugCatcherDiameter].ToDouble(QUnitID.in1); }
 		}
 
 		internal Double LengthPerFingerM
 		{
-			get { return _qPropTE[PropertyName.LengthPerFinger].ToDouble(QUnitID.Length_Metres); }
+			get { return _qPropTE[PropertyName.LengthPerFinger].ToDouble(QUnitID.m1); }
 		}
 
 		internal int NumberOfFingers

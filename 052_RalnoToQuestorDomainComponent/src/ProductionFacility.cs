@@ -1,12 +1,42 @@
 using System.ComponentModel;
+using Questor.Domain.Onshore;
+using RalnoTo.Questor.Domain.Onshore;
+using RalnoTo.Questor.Domain.Constraint;
+using RalnoTo.Questor.Domain.Stream;
+using RalnoTo.Questor.Domain.Onshore.Separator;
+using RalnoTo.Questor.Domain.Piping;
+using Questor.Shared.Constraints;
+using Questor.Domain.Component;
+using Questor.Shared.Library;
+using Questor.Domain.Utility;
+using Questor.Shared.Stream;
+using Questor.Shared.Component.Utility;
+using Questor.Domain.Onshore.GasPlant;
+using Questor.Domain.Piping;
+using RalnoTo.Questor.Domain.Component.GasPlant;
+using Questor.Shared.Component;
+using Questor.Domain.Onshore.LiquidPlant;
+using RalnoTo.Questor.Domain.Component.Utility;
 using System.Linq.Expressions;
 
 
+using Questor.Shared;
+using Questor.Shared.ADO.DBAccess;
+using Questor.Shared.ADO.Q_DataAccess;
+using Questor.Shared.ADO.Q_DataAccess.Collection;
+using Questor.Shared.ADO.Q_DataAccess.SqlClient;
+using Questor.Shared.Classify;
+using Questor.Shared.Simulation;
+using Questor.Shared.Stream.Phase;
+using Questor.Shared.Stream.Utility;
+using RalnoTo.Questor.Domain.Model;
+using Questor.Domain;
+using RalnoTo.Questor.Domain.Event;
 
 
 namespace RalnoTo.Questor.Domain.Component
 {
-	public partial class ProductionFacility : QFieldDevComponent, IProductionFacility 
+	public partial class ProductionFacility : Component, IProductionFacility 
 	{
         /// <summary>
         /// Incremental flow driver for this facility; it is a plain settable property and stays

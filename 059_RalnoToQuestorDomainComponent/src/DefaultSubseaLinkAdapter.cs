@@ -4,7 +4,7 @@ using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.QuestorShared;
 using RalnoTo.Questor.QuestorShared.PipelinesAndFlowlines.ElectricalHeating;
-using static RalnoTo.Questor.QuestorShared.Soil;
+using RalnoTo.Questor.QuestorShared.Soil;
 
 namespace RalnoTo.Questor.Domain.Component
 {

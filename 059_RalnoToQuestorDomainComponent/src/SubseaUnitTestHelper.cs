@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Start empty so repeated calls do not pile up items and links from earlier runs.
             SubProject.Clear();
 
-            var testLink = new SubseaLink("TestLink", new SubseaLinkAdapter(this));
+            var testLink = new SubseaLink("TestLink");
 
             var testItemAdapter = new SubseaItemAdapter(this);
             var testItem = new SubseaItem("TestItem", testItemAdapter);
@@ -55,7 +55,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Cladding comes from the material, not from the test inputs, so it must be set after
             // the material is assigned.
             var claddingThicknessMm = MaterialProperties.GetCladdingThicknessMm((Material)material.ToInt());
-            claddingThickness.Parse(claddingThicknessMm, QUnitID.Length_Millimetres);
+            claddingThickness.Parse(claddingThicknessMm, QUnitID.LengthMillimeter);
 
             // The weight is computed and parsed back in the same unit, so no conversion happens
             // between them.

@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Offshore
         /// </summary>
         public static double ConductorsWeight(QValue numberOfConductors, QValue waterDepth, DBReader GlobalTech)
         {
-            double waterDepth_m = waterDepth.ToDouble(QUnitID.Length_Metres);
+            double waterDepth_m = waterDepth.ToDouble(CoreUnitDatabase.Option_WaterDepth);
 
             return ConductorsWeight(numberOfConductors.ToInt(), waterDepth_m, GlobalTech);
         }
@@ -31,7 +31,7 @@ namespace RalnoTo.Questor.Offshore
         {
             const double weightPerSquareMeter = 0.68d;
 
-            double offsetDistance_m = GlobalTech.GetItem(JetDBReader.Technical.TabJKGlobalTech.Jetty_Superstructure_Offset_Distance, Core.QUnitID.Length_Metres);
+            double offsetDistance_m = GlobalTech.GetItem(JetDBReader.Technical.TabJKGlobalTech.Jetty_Superstructure_Offset_Distance, Core.CoreUnitDatabase.Option_LocalCoordinates_m);
 
             double weight_te = weightPerSquareMeter * numberOfConductors * (waterDepth_m + offsetDistance_m);
 
