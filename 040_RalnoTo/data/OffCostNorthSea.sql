@@ -527,7 +527,6 @@ INSERT INTO CostData VALUES
 (936, 'IntegratedDeckHUCRateNotOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'IntegratedDeckHUCRateNotOffshore', 0, -1, 0, NULL, NULL, NULL),
 (937, 'IntegratedDeckHUCRateOffshore', 1, 27000, 12020, NULL, 0, 0, 0, 'IntegratedDeckHUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
 (963, 'InterventionToolCost', NULL, 0, 0, 'tblInterventionTool', 0, 0, 0, 'InterventionToolCost', 0, -1, 0, NULL, NULL, NULL),
-(964, 'JONLINEPIPEHDPE_OD', NULL, 0, 0, 'tblLinePipeHdpe', 0, 0, 0, 'JONLINEPIPEHDPE_OD', 0, -1, 0, NULL, NULL, NULL),
 (1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 27000, 12020, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 0, -1, 0, NULL, NULL, NULL),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0, 0, 'KScrubberDesignFactor', 0, -1, 0, NULL, NULL, NULL),
 (1011, 'LNGDensity', 1, 27000, 12020, NULL, 0, 0, 0, 'LNGDensity', 0, -1, 0, NULL, NULL, NULL),
@@ -2108,23 +2107,6 @@ CREATE TABLE tblInterventionTool (LookUpRowID INT, [ColumnWells] DOUBLE, [Index_
 INSERT INTO tblInterventionTool VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 0, NULL, NULL, NULL);
-CREATE TABLE tblLinePipeHdpeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO tblLinePipeHdpeMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102123, 'JONLINEPIPEHDPE_SDR_6_7', 'JONLINEPIPEHDPE_SDR_6_7', 1000, 1000, 3, 0, 'JONLINEPIPEHDPE_SDR_6_7', 0, -1, -1),
-(7100051, 'JONLINEPIPEHDPE_SDR', 'JONLINEPIPEHDPE_SDR', 0, 0, 3, 0, 'JONLINEPIPEHDPE_SDR', 0, -1, -1),
-(7100072, 'SDR_7', 'SDR_7', 1000, 1000, 3, 0, 'SDR_7', 0, -1, -1),
-(7100092, 'SDR_9', 'SDR_9', 1000, 1000, 3, 0, 'SDR_9', 0, -1, -1),
-(7100112, 'SDR_11', 'SDR_11', 1000, 1000, 3, 0, 'SDR_11', 0, -1, -1),
-(7100132, 'SDR_13_5', 'SDR_13_5', 1000, 1000, 3, 0, 'SDR_13_5', 0, -1, -1),
-(7100152, 'SDR_17', 'SDR_17', 1000, 1000, 3, 0, 'SDR_17', 0, -1, -1),
-(7100172, 'SDR_21', 'SDR_21', 1000, 1000, 3, 0, 'SDR_21', 0, -1, -1),
-(7100192, 'SDR_26', 'SDR_26', 1000, 1000, 3, 0, 'SDR_26', 0, -1, -1),
-(7100212, 'SDR_32_5', 'SDR_32_5', 1000, 1000, 3, 0, 'SDR_32_5', 0, -1, -1);
-CREATE TABLE tblLinePipeHdpe (LookUpRowID INT, [JONLINEPIPEHDPE_SDR_6_7] DOUBLE, [JONLINEPIPEHDPE_SDR] DOUBLE, [SDR_7] DOUBLE, [SDR_9] DOUBLE, [SDR_11] DOUBLE, [SDR_13_5] DOUBLE, [SDR_17] DOUBLE, [SDR_21] DOUBLE, [SDR_26] DOUBLE, [SDR_32_5] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO tblLinePipeHdpe VALUES
-(1, 1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblMatShoreApproachMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblMatShoreApproachMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -92,10 +92,8 @@ INSERT INTO TechnicalData VALUES
 (756, 'EMERGENCY_DEMAND_FACTOR', 1, 0, 0, NULL, 0, 0, 0, 'EMERGENCY_DEMAND_FACTOR', 0, -1, 0, NULL, NULL, NULL),
 (769, 'EmergencyGenSizingCooldownMultiplier', 1, 0, 0, NULL, 0, 0, 0, 'EmergencyGenSizingCooldownMultiplier', 0, -1, 0, NULL, NULL, NULL),
 (776, 'EthaneMolecularWeight', 1, 0, 0, NULL, 0, 0, 0, 'EthaneMolecularWeight', 0, -1, 0, NULL, NULL, NULL),
-(777, 'ExplorationWells', NULL, 0, 0, 'ExplorationWells', 0, 0, 0, 'ExplorationWells', 0, -1, 0, NULL, NULL, NULL),
 (778, 'ExportCompressorTrainControl', 1, 0, 0, NULL, 0, 0, 0, 'ExportCompressorTrainControl', 0, -1, 0, NULL, NULL, NULL),
 (779, 'ExportMeteringExtraPressure', 1, 0, 0, NULL, 0, 0, 0, 'ExportMeteringExtraPressure', 0, -1, 0, NULL, NULL, NULL),
-(783, 'FingerMaxLength', 1, 0, 0, NULL, 0, 0, 0, 'FingerMaxLength', 0, -1, 0, NULL, NULL, NULL),
 (784, 'Fire_Factor_UFireF_Comm', 1, 0, 0, NULL, 0, 0, 0, 'Fire_Factor_UFireF_Comm', 0, -1, 0, NULL, NULL, NULL),
 (785, 'Fire_Factor_UFireF_Drill', 1, 0, 0, NULL, 0, 0, 0, 'Fire_Factor_UFireF_Drill', 0, -1, 0, NULL, NULL, NULL),
 (786, 'Fire_Factor_UFireF_GasE', 1, 0, 0, NULL, 0, 0, 0, 'Fire_Factor_UFireF_GasE', 0, -1, 0, NULL, NULL, NULL),
@@ -109,7 +107,6 @@ INSERT INTO TechnicalData VALUES
 (794, 'Fire_Factor_UFireF_WellH', 1, 0, 0, NULL, 0, 0, 0, 'Fire_Factor_UFireF_WellH', 0, -1, 0, NULL, NULL, NULL),
 (797, 'FlareWeights', NULL, 0, 0, 'TabTXFlareWeights', 0, 0, 0, 'FlareWeights', 0, -1, 0, NULL, NULL, NULL),
 (798, 'Flare_Factor_UFlare', NULL, 13000, 4010, 'tblUtilitiesFlareSystem', 0, 0, 0, 'Flare_Factor_UFlare', 0, -1, 0, NULL, NULL, NULL),
-(807, 'FlwStr', 1, 0, 0, NULL, 0, 0, 0, 'FlwStr', 0, -1, 0, NULL, NULL, NULL),
 (813, 'FuelGasCalorificValueReference', 1, 0, 0, NULL, 0, 0, 0, 'FuelGasCalorificValueReference', 0, -1, 0, NULL, NULL, NULL),
 (814, 'FuelGasCalorificValueReferenceExponent', 1, 88000, 58020, NULL, 0, 0, 0, 'FuelGasCalorificValueReferenceExponent', 0, -1, 0, NULL, NULL, NULL),
 (815, 'Fuel_GasModuleStrength', 1, 0, 0, NULL, 0, 0, 0, 'Fuel_GasModuleStrength', 0, -1, 0, NULL, NULL, NULL),
@@ -182,13 +179,6 @@ INSERT INTO TechnicalData VALUES
 (970, 'JTI30104109', 1, 22000, 6020, NULL, 0, 0, 0, 'JTI30104109', 0, -1, 0, NULL, NULL, NULL),
 (1001, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 1, 27000, 12020, NULL, 0, 0, 0, 'JetPCOSP_ProdFacUtilitiesJob_PlantWater', 0, -1, 0, NULL, NULL, NULL),
 (1003, 'KScrubberDesignFactor', 1, 0, 0, NULL, 0, 0, 0, 'KScrubberDesignFactor', 0, -1, 0, NULL, NULL, NULL),
-(1004, 'LFDeepWaterF313', 1, 0, 0, NULL, 0, 0, 0, 'LFDeepWaterF313', 0, -1, 0, NULL, NULL, NULL),
-(1005, 'LFFloodableMarshF313', 1, 0, 0, NULL, 0, 0, 0, 'LFFloodableMarshF313', 0, -1, 0, NULL, NULL, NULL),
-(1006, 'LFGeneralF313', 1, 0, 0, NULL, 0, 0, 0, 'LFGeneralF313', 0, -1, 0, NULL, NULL, NULL),
-(1007, 'LFPermanentSwampF313', 1, 0, 0, NULL, 0, 0, 0, 'LFPermanentSwampF313', 0, -1, 0, NULL, NULL, NULL),
-(1008, 'LFShallowWaterF313', 1, 0, 0, NULL, 0, 0, 0, 'LFShallowWaterF313', 0, -1, 0, NULL, NULL, NULL),
-(1009, 'LFSwampF313', 1, 0, 0, NULL, 0, 0, 0, 'LFSwampF313', 0, -1, 0, NULL, NULL, NULL),
-(1010, 'LFTrivialF313', 1, 0, 0, NULL, 0, 0, 0, 'LFTrivialF313', 0, -1, 0, NULL, NULL, NULL),
 (1011, 'LNGDensity', 1, 38000, 21000, NULL, 0, 0, 0, 'LNGDensity', 0, -1, 0, NULL, NULL, NULL),
 (1012, 'LNGInternalHeatExchangerPressureDropChange', 1, 100000, 68000, NULL, 0, 0, 0, 'LNGInternalHeatExchangerPressureDropChange', 0, -1, 0, NULL, NULL, NULL),
 (1013, 'LNGInternalHeatExchangerWaterInletTemp', 1, 17000, 8000, NULL, 0, 0, 0, 'LNGInternalHeatExchangerWaterInletTemp', 0, -1, 0, NULL, NULL, NULL),
@@ -271,13 +261,6 @@ INSERT INTO TechnicalData VALUES
 (1104, 'LookupTableNumberOfTerminationsColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTableNumberOfTerminationsColumn', 0, -1, 0, NULL, NULL, NULL),
 (1105, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 0, -1, 0, NULL, NULL, NULL),
 (1106, 'LookupTableWeightColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTableWeightColumn', 0, -1, 0, NULL, NULL, NULL),
-(1107, 'MHFDeepWaterP313', 1, 0, 0, NULL, 0, 0, 0, 'MHFDeepWaterP313', 0, -1, 0, NULL, NULL, NULL),
-(1108, 'MHFFloodableMarshP313', 1, 0, 0, NULL, 0, 0, 0, 'MHFFloodableMarshP313', 0, -1, 0, NULL, NULL, NULL),
-(1109, 'MHFGeneralP313', 1, 0, 0, NULL, 0, 0, 0, 'MHFGeneralP313', 0, -1, 0, NULL, NULL, NULL),
-(1110, 'MHFPermanneSwampP313', 1, 0, 0, NULL, 0, 0, 0, 'MHFPermanneSwampP313', 0, -1, 0, NULL, NULL, NULL),
-(1111, 'MHFShallowWaterP313', 1, 0, 0, NULL, 0, 0, 0, 'MHFShallowWaterP313', 0, -1, 0, NULL, NULL, NULL),
-(1112, 'MHFTrivialP313', 1, 0, 0, NULL, 0, 0, 0, 'MHFTrivialP313', 0, -1, 0, NULL, NULL, NULL),
-(1113, 'MHFswampP313', 1, 0, 0, NULL, 0, 0, 0, 'MHFswampP313', 0, -1, 0, NULL, NULL, NULL),
 (1114, 'MJW_tempT_Duty_Factor_AmineTe_MJ_U', 1, 0, 0, NULL, 0, 0, 0, 'MJW_tempT_Duty_Factor_AmineTe_MJ_U', 0, -1, 0, NULL, NULL, NULL),
 (1115, 'MJW_tempT_Duty_Factor_MoleTe_MJ_U', 1, 0, 0, NULL, 0, 0, 0, 'MJW_tempT_Duty_Factor_MoleTe_MJ_U', 0, -1, 0, NULL, NULL, NULL),
 (1160, 'MaxBulletVesselCapacity', 1, 9000, 16000, NULL, 0, 0, 0, 'MaxBulletVesselCapacity', 0, -1, 0, NULL, NULL, NULL),
@@ -297,7 +280,6 @@ INSERT INTO TechnicalData VALUES
 (1177, 'MeteringSkidFuelGasFactor', 1, 0, 0, NULL, 0, 0, 0, 'MeteringSkidFuelGasFactor', 0, -1, 0, NULL, NULL, NULL),
 (1178, 'MeteringSkidInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0, 0, 0, 'MeteringSkidInstrumentAndPlantAirFactor', 0, -1, 0, NULL, NULL, NULL),
 (1179, 'MeteringSkidOpenDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'MeteringSkidOpenDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
-(1180, 'MetricFactor', 1, 0, 0, NULL, 0, 0, 0, 'MetricFactor', 0, -1, 0, NULL, NULL, NULL),
 (1182, 'MinPressure_NGL_LPG_LNG', 1, 18000, 9060, NULL, 0, 0, 0, 'MinPressure_NGL_LPG_LNG', 0, -1, 0, NULL, NULL, NULL),
 (1194, 'NaturalGasConstant', 1, 37000, 20130, NULL, 0, 0, 0, 'NaturalGasConstant', 0, -1, 0, NULL, NULL, NULL),
 (1196, 'NominalBoreExternalDiameter', 1, 0, 0, NULL, 0, 0, 0, 'NominalBoreExternalDiameter', 0, -1, 0, NULL, NULL, NULL),
@@ -412,8 +394,6 @@ INSERT INTO TechnicalData VALUES
 (1495, 'PlantAir_CoefficientTables', 1, 0, 0, NULL, 0, 0, 0, 'PlantAir_CoefficientTables', 0, -1, 0, NULL, NULL, NULL),
 (1502, 'PlantSteam_CoefficientTables', 1, 0, 0, NULL, 0, 0, 0, 'PlantSteam_CoefficientTables', 0, -1, 0, NULL, NULL, NULL),
 (1503, 'PlantWater_CoefficientTables', 1, 0, 0, NULL, 0, 0, 0, 'PlantWater_CoefficientTables', 0, -1, 0, NULL, NULL, NULL),
-(1510, 'PlatformDrilling', NULL, 0, 0, 'PlatformDrilling', 0, 0, 0, 'PlatformDrilling', 0, -1, 0, NULL, NULL, NULL),
-(1512, 'PlatformWorkover', NULL, 0, 0, 'PlatformWorkover', 0, 0, 0, 'PlatformWorkover', 0, -1, 0, NULL, NULL, NULL),
 (1513, 'PletValveWeight', NULL, 0, 0, 'TabPletWeight', 0, 0, 0, 'PletValveWeight', 0, -1, 0, NULL, NULL, NULL),
 (1514, 'PmMduPrXBak', 1, 0, 0, NULL, 0, 0, 0, 'PmMduPrXBak', 0, -1, 0, NULL, NULL, NULL),
 (1515, 'PmPipSpoolPr', 1, 0, 0, NULL, 0, 0, 0, 'PmPipSpoolPr', 0, -1, 0, NULL, NULL, NULL),
@@ -502,39 +482,6 @@ INSERT INTO TechnicalData VALUES
 (2079, 'RtfOnSafety_VarRange', NULL, 0, 0, 'tblRtfOnSafety', 0, 0, 0, 'RtfOnSafety_VarRange', 0, -1, 0, NULL, NULL, NULL),
 (2080, 'RtfOnUtilFG_VarRange', NULL, 0, 0, 'tblRtfOnUtilFG', 0, 0, 0, 'RtfOnUtilFG_VarRange', 0, -1, 0, NULL, NULL, NULL),
 (2081, 'RtfOnUtilHM_VarLimit', NULL, 0, 0, 'tblRtfOnUtilHM', 0, 0, 0, 'RtfOnUtilHM_VarLimit', 0, -1, 0, NULL, NULL, NULL),
-(2082, 'SCAlloyCostB312', 1, 0, 0, NULL, 0, 0, 0, 'SCAlloyCostB312', 0, -1, 0, NULL, NULL, NULL),
-(2083, 'SCCRACostperTM_B311B', 1, 0, 0, NULL, 0, 0, 0, 'SCCRACostperTM_B311B', 0, -1, 0, NULL, NULL, NULL),
-(2084, 'SCCSCostperTM_B311B', 1, 0, 0, NULL, 0, 0, 0, 'SCCSCostperTM_B311B', 0, -1, 0, NULL, NULL, NULL),
-(2085, 'SCCivilsB312_rec_sections', 1, 0, 0, NULL, 0, 0, 0, 'SCCivilsB312_rec_sections', 0, -1, 0, NULL, NULL, NULL),
-(2086, 'SCCivilsConstP313', 1, 0, 0, NULL, 0, 0, 0, 'SCCivilsConstP313', 0, -1, 0, NULL, NULL, NULL),
-(2087, 'SCElecConst_3P313', 1, 0, 0, NULL, 0, 0, 0, 'SCElecConst_3P313', 0, -1, 0, NULL, NULL, NULL),
-(2088, 'SCElectricalB311', 1, 0, 0, NULL, 0, 0, 0, 'SCElectricalB311', 0, -1, 0, NULL, NULL, NULL),
-(2089, 'SCElectricalB312', 1, 0, 0, NULL, 0, 0, 0, 'SCElectricalB312', 0, -1, 0, NULL, NULL, NULL),
-(2090, 'SCEqConstP313', 1, 0, 0, NULL, 0, 0, 0, 'SCEqConstP313', 0, -1, 0, NULL, NULL, NULL),
-(2091, 'SCFingerSpacing', 1, 0, 0, NULL, 0, 0, 0, 'SCFingerSpacing', 0, -1, 0, NULL, NULL, NULL),
-(2092, 'SCInstrumentsB311', 1, 0, 0, NULL, 0, 0, 0, 'SCInstrumentsB311', 0, -1, 0, NULL, NULL, NULL),
-(2093, 'SCInstrumentsB312', 1, 0, 0, NULL, 0, 0, 0, 'SCInstrumentsB312', 0, -1, 0, NULL, NULL, NULL),
-(2094, 'SCL80CostperTM_B311B', 1, 0, 0, NULL, 0, 0, 0, 'SCL80CostperTM_B311B', 0, -1, 0, NULL, NULL, NULL),
-(2095, 'SCL80PipingB312', 1, 0, 0, NULL, 0, 0, 0, 'SCL80PipingB312', 0, -1, 0, NULL, NULL, NULL),
-(2096, 'SCMhrCivilsP313_Checked', 1, 0, 0, NULL, 0, 0, 0, 'SCMhrCivilsP313_Checked', 0, -1, 0, NULL, NULL, NULL),
-(2097, 'SCMhrElecP313_Checked', 1, 0, 0, NULL, 0, 0, 0, 'SCMhrElecP313_Checked', 0, -1, 0, NULL, NULL, NULL),
-(2098, 'SCMhrInstrP313_Checked', 1, 0, 0, NULL, 0, 0, 0, 'SCMhrInstrP313_Checked', 0, -1, 0, NULL, NULL, NULL),
-(2099, 'SCMhrMGP313_Checked', 1, 0, 0, NULL, 0, 0, 0, 'SCMhrMGP313_Checked', 0, -1, 0, NULL, NULL, NULL),
-(2100, 'SCMhrOthrsP313_Checked', 1, 0, 0, NULL, 0, 0, 0, 'SCMhrOthrsP313_Checked', 0, -1, 0, NULL, NULL, NULL),
-(2101, 'SCMhrPipingP313_Checked', 1, 0, 0, NULL, 0, 0, 0, 'SCMhrPipingP313_Checked', 0, -1, 0, NULL, NULL, NULL),
-(2102, 'SCMinFingersNO', 1, 0, 0, NULL, 0, 0, 0, 'SCMinFingersNO', 0, -1, 0, NULL, NULL, NULL),
-(2103, 'SCMiscInstrConst1P313', 1, 0, 0, NULL, 0, 0, 0, 'SCMiscInstrConst1P313', 0, -1, 0, NULL, NULL, NULL),
-(2104, 'SCMiscOthrConst1P313', 1, 0, 0, NULL, 0, 0, 0, 'SCMiscOthrConst1P313', 0, -1, 0, NULL, NULL, NULL),
-(2105, 'SCOthersB311', 1, 0, 0, NULL, 0, 0, 0, 'SCOthersB311', 0, -1, 0, NULL, NULL, NULL),
-(2106, 'SCOthersB312', 1, 0, 0, NULL, 0, 0, 0, 'SCOthersB312', 0, -1, 0, NULL, NULL, NULL),
-(2107, 'SCPipConstP313', 1, 0, 0, NULL, 0, 0, 0, 'SCPipConstP313', 0, -1, 0, NULL, NULL, NULL),
-(2108, 'SCPipingB311', 1, 0, 0, NULL, 0, 0, 0, 'SCPipingB311', 0, -1, 0, NULL, NULL, NULL),
-(2109, 'SCPipingB312', 1, 0, 0, NULL, 0, 0, 0, 'SCPipingB312', 0, -1, 0, NULL, NULL, NULL),
-(2110, 'SCSSCostperTM_B311B', 1, 0, 0, NULL, 0, 0, 0, 'SCSSCostperTM_B311B', 0, -1, 0, NULL, NULL, NULL),
-(2111, 'SCSpareCapacity', 1, 0, 0, NULL, 0, 0, 0, 'SCSpareCapacity', 0, -1, 0, NULL, NULL, NULL),
-(2112, 'SCSteelworkB311', 1, 0, 0, NULL, 0, 0, 0, 'SCSteelworkB311', 0, -1, 0, NULL, NULL, NULL),
-(2113, 'SCSteelworkB312', 1, 0, 0, NULL, 0, 0, 0, 'SCSteelworkB312', 0, -1, 0, NULL, NULL, NULL),
-(2114, 'SCStructuralConstP313', 1, 0, 0, NULL, 0, 0, 0, 'SCStructuralConstP313', 0, -1, 0, NULL, NULL, NULL),
 (2115, 'SKIDTYPEP2MWF', NULL, 0, 0, 'tblWIFineFilterWeights', 0, 0, 0, 'SKIDTYPEP2MWF', 0, -1, 0, NULL, NULL, NULL),
 (2116, 'SKIDTYPEP2MWVD', NULL, 0, 0, 'tblWIVacuumDeaeratorWeights', 0, 0, 0, 'SKIDTYPEP2MWVD', 0, -1, 0, NULL, NULL, NULL),
 (2117, 'SafetyClosedDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'SafetyClosedDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
@@ -568,7 +515,6 @@ INSERT INTO TechnicalData VALUES
 (2166, 'Skid_UPW_HydC_UdropIn', NULL, 0, 0, 'tblUtilitiesProducedWater', 0, 0, 0, 'Skid_UPW_HydC_UdropIn', 0, -1, 0, NULL, NULL, NULL),
 (2167, 'Skid_USL_SeaS_ESeaR', NULL, 0, 0, 'tblUtilitiesSeaWaterLiftSystem', 0, 0, 0, 'Skid_USL_SeaS_ESeaR', 0, -1, 0, NULL, NULL, NULL),
 (2178, 'SphereVesselVapourSpace', 1, 0, 0, NULL, 0, 0, 0, 'SphereVesselVapourSpace', 0, -1, 0, NULL, NULL, NULL),
-(2179, 'StdDen30', 1, 0, 0, NULL, 0, 0, 0, 'StdDen30', 0, -1, 0, NULL, NULL, NULL),
 (2180, 'SteelConstructionCost_BuriedArcticTundra', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstructionCost_BuriedArcticTundra', 0, -1, 0, NULL, NULL, NULL),
 (2181, 'SteelConstructionCost_BuriedDesert', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstructionCost_BuriedDesert', 0, -1, 0, NULL, NULL, NULL),
 (2182, 'SteelConstructionCost_BuriedGrassland', 1, 0, 0, NULL, 0, 0, 0, 'SteelConstructionCost_BuriedGrassland', 0, -1, 0, NULL, NULL, NULL),
@@ -615,8 +561,6 @@ INSERT INTO TechnicalData VALUES
 (2248, 'StorageMaxTankHeightMetres', 1, 1000, 1000, NULL, 0, 0, 0, 'StorageMaxTankHeightMetres', 0, -1, 0, NULL, NULL, NULL),
 (2249, 'StorageTankConeDepthCoefficient', 1, 0, 0, NULL, 0, 0, 0, 'StorageTankConeDepthCoefficient', 0, -1, 0, NULL, NULL, NULL),
 (2250, 'StorageTime', 1, 22000, 6030, NULL, 0, 0, 0, 'StorageTime', 0, -1, 0, NULL, NULL, NULL),
-(2252, 'SubseaDrilling', NULL, 0, 0, 'SubseaDrilling', 0, 0, 0, 'SubseaDrilling', 0, -1, 0, NULL, NULL, NULL),
-(2256, 'SubseaWorkover', NULL, 0, 0, 'SubseaWorkover', 0, 0, 0, 'SubseaWorkover', 0, -1, 0, NULL, NULL, NULL),
 (2265, 'TDMaximumOffsetThreshold', 1, 1000, 1010, NULL, 0, 0, 0, 'TDMaximumOffsetThreshold', 0, -1, 0, NULL, NULL, NULL),
 (2276, 'TGD_601010_Pump', NULL, 0, 0, 'TGD_601010_Pump', 0, 0, 0, 'TGD_601010_Pump', 0, -1, 0, NULL, NULL, NULL),
 (2277, 'TGD_601011_Power', 1, 0, 0, NULL, 0, 0, 0, 'TGD_601011_Power', 0, -1, 0, NULL, NULL, NULL),
@@ -1404,39 +1348,6 @@ CREATE TABLE DownloadLinePipeSize (LookUpRowID INT, [Column5030160] DOUBLE, [Col
 INSERT INTO DownloadLinePipeSize VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1, 0, NULL, NULL, NULL);
-CREATE TABLE ExplorationWellsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO ExplorationWellsMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
-(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
-(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
-(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
-(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
-(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
-(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
-(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0, 'dataItem_502635', 0, -1, -1),
-(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0, 'dataItem_502645', 0, -1, -1),
-(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0, 'dataItem_502705', 0, -1, -1),
-(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0, 'dataItem_502715', 0, -1, -1),
-(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0, 'dataItem_502725', 0, -1, -1),
-(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0, 'dataItem_502735', 0, -1, -1),
-(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0, 'dataItem_502745', 0, -1, -1),
-(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0, 'dataItem_502805', 0, -1, -1),
-(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0, 'dataItem_502815', 0, -1, -1),
-(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0, 'dataItem_502825', 0, -1, -1),
-(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0, 'dataItem_502835', 0, -1, -1),
-(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0, 'dataItem_502845', 0, -1, -1),
-(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0, 'dataItem_502855', 0, -1, -1),
-(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0, 'dataItem_502905', 0, -1, -1),
-(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0, 'dataItem_502915', 0, -1, -1),
-(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0, 'dataItem_502925', 0, -1, -1),
-(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
-(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
-(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE ExplorationWells (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO ExplorationWells VALUES
-(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE GlobalMooring_CurrentFactorMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO GlobalMooring_CurrentFactorMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1586,72 +1497,6 @@ CREATE TABLE PhysicalProperties (LookUpRowID INT, [SortOrder] DOUBLE, [MwNumber]
 INSERT INTO PhysicalProperties VALUES
 (1, 0, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
-CREATE TABLE PlatformDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO PlatformDrillingMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
-(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
-(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
-(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
-(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
-(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
-(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
-(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0, 'dataItem_502635', 0, -1, -1),
-(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0, 'dataItem_502645', 0, -1, -1),
-(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0, 'dataItem_502705', 0, -1, -1),
-(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0, 'dataItem_502715', 0, -1, -1),
-(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0, 'dataItem_502725', 0, -1, -1),
-(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0, 'dataItem_502735', 0, -1, -1),
-(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0, 'dataItem_502745', 0, -1, -1),
-(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0, 'dataItem_502805', 0, -1, -1),
-(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0, 'dataItem_502815', 0, -1, -1),
-(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0, 'dataItem_502825', 0, -1, -1),
-(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0, 'dataItem_502835', 0, -1, -1),
-(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0, 'dataItem_502845', 0, -1, -1),
-(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0, 'dataItem_502855', 0, -1, -1),
-(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0, 'dataItem_502905', 0, -1, -1),
-(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0, 'dataItem_502915', 0, -1, -1),
-(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0, 'dataItem_502925', 0, -1, -1),
-(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
-(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
-(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE PlatformDrilling (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO PlatformDrilling VALUES
-(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
-CREATE TABLE PlatformWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO PlatformWorkoverMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
-(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
-(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
-(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
-(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
-(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
-(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
-(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0, 'dataItem_502635', 0, -1, -1),
-(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0, 'dataItem_502645', 0, -1, -1),
-(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0, 'dataItem_502705', 0, -1, -1),
-(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0, 'dataItem_502715', 0, -1, -1),
-(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0, 'dataItem_502725', 0, -1, -1),
-(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0, 'dataItem_502735', 0, -1, -1),
-(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0, 'dataItem_502745', 0, -1, -1),
-(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0, 'dataItem_502805', 0, -1, -1),
-(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0, 'dataItem_502815', 0, -1, -1),
-(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0, 'dataItem_502825', 0, -1, -1),
-(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0, 'dataItem_502835', 0, -1, -1),
-(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0, 'dataItem_502845', 0, -1, -1),
-(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0, 'dataItem_502855', 0, -1, -1),
-(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0, 'dataItem_502905', 0, -1, -1),
-(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0, 'dataItem_502915', 0, -1, -1),
-(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0, 'dataItem_502925', 0, -1, -1),
-(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
-(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
-(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE PlatformWorkover (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO PlatformWorkover VALUES
-(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE PnPowerSwitchBoardMassMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO PnPowerSwitchBoardMassMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1716,72 +1561,6 @@ CREATE TABLE SemiBuoyancyAidMax (LookUpRowID INT, [Column300302] DOUBLE, [Column
 INSERT INTO SemiBuoyancyAidMax VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 0, NULL, NULL, NULL);
-CREATE TABLE SubseaDrillingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO SubseaDrillingMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
-(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
-(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
-(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
-(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
-(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
-(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
-(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0, 'dataItem_502635', 0, -1, -1),
-(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0, 'dataItem_502645', 0, -1, -1),
-(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0, 'dataItem_502705', 0, -1, -1),
-(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0, 'dataItem_502715', 0, -1, -1),
-(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0, 'dataItem_502725', 0, -1, -1),
-(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0, 'dataItem_502735', 0, -1, -1),
-(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0, 'dataItem_502745', 0, -1, -1),
-(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0, 'dataItem_502805', 0, -1, -1),
-(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0, 'dataItem_502815', 0, -1, -1),
-(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0, 'dataItem_502825', 0, -1, -1),
-(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0, 'dataItem_502835', 0, -1, -1),
-(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0, 'dataItem_502845', 0, -1, -1),
-(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0, 'dataItem_502855', 0, -1, -1),
-(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0, 'dataItem_502905', 0, -1, -1),
-(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0, 'dataItem_502915', 0, -1, -1),
-(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0, 'dataItem_502925', 0, -1, -1),
-(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
-(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
-(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE SubseaDrilling (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO SubseaDrilling VALUES
-(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
-CREATE TABLE SubseaWorkoverMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO SubseaWorkoverMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(1510, 'PlatformDrilling', 'PlatformDrilling', 0, 0, 3, 0, 'PlatformDrilling', 0, -1, -1),
-(1512, 'PlatformWorkover', 'PlatformWorkover', 0, 0, 3, 0, 'PlatformWorkover', 0, -1, -1),
-(2252, 'SubseaDrilling', 'SubseaDrilling', 0, 0, 3, 0, 'SubseaDrilling', 0, -1, -1),
-(2256, 'SubseaWorkover', 'SubseaWorkover', 0, 0, 3, 0, 'SubseaWorkover', 0, -1, -1),
-(502605, 'dataItem_502605', 'dataItem_502605', 22000, 6050, 3, 0, 'dataItem_502605', 0, -1, -1),
-(502615, 'dataItem_502615', 'dataItem_502615', 22000, 6050, 3, 0, 'dataItem_502615', 0, -1, -1),
-(502625, 'dataItem_502625', 'dataItem_502625', 22000, 6050, 3, 0, 'dataItem_502625', 0, -1, -1),
-(502635, 'dataItem_502635', 'dataItem_502635', 22000, 6050, 3, 0, 'dataItem_502635', 0, -1, -1),
-(502645, 'dataItem_502645', 'dataItem_502645', 22000, 6050, 3, 0, 'dataItem_502645', 0, -1, -1),
-(502705, 'dataItem_502705', 'dataItem_502705', 22000, 6050, 3, 0, 'dataItem_502705', 0, -1, -1),
-(502715, 'dataItem_502715', 'dataItem_502715', 22000, 6050, 3, 0, 'dataItem_502715', 0, -1, -1),
-(502725, 'dataItem_502725', 'dataItem_502725', 22000, 6050, 3, 0, 'dataItem_502725', 0, -1, -1),
-(502735, 'dataItem_502735', 'dataItem_502735', 22000, 6050, 3, 0, 'dataItem_502735', 0, -1, -1),
-(502745, 'dataItem_502745', 'dataItem_502745', 22000, 6050, 3, 0, 'dataItem_502745', 0, -1, -1),
-(502805, 'dataItem_502805', 'dataItem_502805', 22000, 6050, 3, 0, 'dataItem_502805', 0, -1, -1),
-(502815, 'dataItem_502815', 'dataItem_502815', 22000, 6050, 3, 0, 'dataItem_502815', 0, -1, -1),
-(502825, 'dataItem_502825', 'dataItem_502825', 22000, 6050, 3, 0, 'dataItem_502825', 0, -1, -1),
-(502835, 'dataItem_502835', 'dataItem_502835', 22000, 6050, 3, 0, 'dataItem_502835', 0, -1, -1),
-(502845, 'dataItem_502845', 'dataItem_502845', 22000, 6050, 3, 0, 'dataItem_502845', 0, -1, -1),
-(502855, 'dataItem_502855', 'dataItem_502855', 22000, 6050, 3, 0, 'dataItem_502855', 0, -1, -1),
-(502905, 'dataItem_502905', 'dataItem_502905', 22000, 6050, 3, 0, 'dataItem_502905', 0, -1, -1),
-(502915, 'dataItem_502915', 'dataItem_502915', 22000, 6050, 3, 0, 'dataItem_502915', 0, -1, -1),
-(502925, 'dataItem_502925', 'dataItem_502925', 22000, 6050, 3, 0, 'dataItem_502925', 0, -1, -1),
-(502935, 'dataItem_502935', 'dataItem_502935', 22000, 6050, 3, 0, 'dataItem_502935', 0, -1, -1),
-(502945, 'dataItem_502945', 'dataItem_502945', 22000, 6050, 3, 0, 'dataItem_502945', 0, -1, -1),
-(502955, 'dataItem_502955', 'dataItem_502955', 22000, 6050, 3, 0, 'dataItem_502955', 0, -1, -1);
-CREATE TABLE SubseaWorkover (LookUpRowID INT, [PlatformDrilling] DOUBLE, [PlatformWorkover] DOUBLE, [SubseaDrilling] DOUBLE, [SubseaWorkover] DOUBLE, [dataItem_502605] DOUBLE, [dataItem_502615] DOUBLE, [dataItem_502625] DOUBLE, [dataItem_502635] DOUBLE, [dataItem_502645] DOUBLE, [dataItem_502705] DOUBLE, [dataItem_502715] DOUBLE, [dataItem_502725] DOUBLE, [dataItem_502735] DOUBLE, [dataItem_502745] DOUBLE, [dataItem_502805] DOUBLE, [dataItem_502815] DOUBLE, [dataItem_502825] DOUBLE, [dataItem_502835] DOUBLE, [dataItem_502845] DOUBLE, [dataItem_502855] DOUBLE, [dataItem_502905] DOUBLE, [dataItem_502915] DOUBLE, [dataItem_502925] DOUBLE, [dataItem_502935] DOUBLE, [dataItem_502945] DOUBLE, [dataItem_502955] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO SubseaWorkover VALUES
-(1, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1000000, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TGD_601010_PumpMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TGD_601010_PumpMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1874,15 +1653,6 @@ INSERT INTO TabPLMaterialProperties VALUES
 (10, 'Flexible', 7850, 0, 65000, 0, NULL, NULL, NULL),
 (11, 'GRP', 1900, 0, 20000, 0, NULL, NULL, NULL),
 (12, 'HDPE', 950, 0, 3000, 0, NULL, NULL, NULL);
-CREATE TABLE TabPLStdPipeSizesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
-INSERT INTO TabPLStdPipeSizesMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102014, 'WallGrade', 'WallGrade', 1000, 1070, 3, 0, 'WallGrade', 0, -1, -1),
-(5030161, 'OD', 'OD', 1000, 1070, 3, 0, 'OD', 0, -1, -1);
-CREATE TABLE TabPLStdPipeSizes (LookUpRowID INT, [WallGrade] DOUBLE, [OD] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
-INSERT INTO TabPLStdPipeSizes VALUES
-(1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE TabPRControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -7,6 +7,9 @@ import functools, re,glob,collections,os,xml.etree.ElementTree as ET
 SRC=os.path.normpath(os.path.join(os.path.dirname(os.path.abspath(__file__)),'../..'))
 OUT=SRC+'/040_RalnoTo/data'
 def read(f): return open(f,encoding='utf-8',errors='replace').read()
+# the parts' sources the build compiles: those a project file takes out (<Compile Remove="..."/>) are not read
+removed={os.path.normpath(os.path.join(os.path.dirname(p),r)) for p in glob.glob(SRC+'/*/*.csproj') for r in re.findall(r'<Compile Remove="([^"]+)"',read(p))}
+def sources(): return [f for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if os.path.normpath(f) not in removed]
 # DataItem numbers
 di={m.group(1):int(m.group(2)) for m in re.finditer(r'^\s+([A-Za-z_]\w*) = (\d+),',read(SRC+'/040_RalnoTo/src/Questor/DataAccess/DataItem.cs'),re.M)}
 # enum members of part 040 (column ids), and of the user defined component's scheduling step table
@@ -52,7 +55,7 @@ for line in read(SRC+'/040_RalnoTo/src/Questor/DataAccess/JetDBReader.Costs.cs')
     m=re.match(r'\s*public const [\w\.]+ (\w*Mooring\w*|TableId_For\w+) = (?:\(DataItem\)(\d+)|(\d+)|RalnoTo\.Questor\.DataAccess\.(\w+)\.(\w+));',line)
     if m and m.group(4): enums[m.group(4)][m.group(1)]=enums[m.group(4)][m.group(5)]
     elif m: extra['.'.join(['JetDBReader']+[n for i,n in stack if i<ind]+[m.group(1)])]=int(m.group(2) or m.group(3))
-for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
+for f in sources():
     for m in re.finditer(r'\(DataItem\)\s*(\w+)\.(\w+)\b(?!\.)',read(f)):
         if m.group(1) in enums and m.group(2) in enums[m.group(1)]: extra[m.group(1)+'.'+m.group(2)]=enums[m.group(1)][m.group(2)]
 # the project cost items' distribution table and its key column, ids given as DataItem constants in 016
@@ -371,7 +374,7 @@ def expand(a,s,pos):  # arguments given by properties of the file (return x; or 
         for i in (2,3) if any(conds) else (0,):
             out.append([c.group(i).strip() if c else x for c,x in zip(conds,b)])
     return out
-srcs={f:read(f) for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if '/040_' not in f}
+srcs={f:read(f) for f in sources() if '/040_' not in f}
 efirst={}  # enums of the sources without a member 1: the value of their first member
 for x in srcs.values():
     for n,b in re.findall(r'\benum\s+(\w+)\s*\{([^}]*)\}',re.sub(r'//[^\n]*','',x)):
@@ -507,7 +510,7 @@ for f,s in srcs.items():
         wrap(a,name,m,s,m.start())
 # items not passed straight to a lookup: the databases that their files read
 filedbs=collections.defaultdict(set); itemfiles=collections.defaultdict(set); lineunit={}
-for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True):
+for f in sources():
     if '/040_' in f: continue
     s_=read(f)
     for m in pat.finditer(s_): filedbs[f]|=dbs_of(m.group(1))

@@ -761,42 +761,6 @@ namespace RalnoTo.Questor.Domain.Component
 
         #endregion
 
-        #region Slug catchers
-
-        private PipelineOnshoreSection EndSection(SlugCatcherType slugCatcherType)
-        {
-            return slugCatcherType == SlugCatcherType.Inlet ? GetSections().FirstOrDefault() : GetSections().LastOrDefault();
-        }
-
-        /// <summary>The terrain at the pipeline end the slug catcher stands at.</summary>
-        internal TerrainType CalculateSlugCatcherTerrain(SlugCatcherType slugCatcherType)
-        {
-            PipelineOnshoreSection section = EndSection(slugCatcherType);
-            IEnumerable<PipelineOnshoreSectionTerrain> terrains = section?.GetTerrains() ?? Enumerable.Empty<PipelineOnshoreSectionTerrain>();
-            PipelineOnshoreSectionTerrain terrain = slugCatcherType == SlugCatcherType.Inlet ? terrains.FirstOrDefault() : terrains.LastOrDefault();
-            return terrain?.TerrainType ?? TerrainType.IMPROVED_AREAS_COUNTRYSIDE;
-        }
-
-        internal Material CalculateSlugCatcherMaterial(SlugCatcherType slugCatcherType) => PipelineMaterial;
-
-        /// <summary>The outer diameter of the section at the slug catcher's end, inches.</summary>
-        internal double CalculateSlugCatcherPipelineOuterDiameterIn(SlugCatcherType slugCatcherType)
-        {
-            QValue outerDiameter = EndSection(slugCatcherType)?.Properties[PipelineOnshoreSection.PropertyName.StandardOD];
-            return outerDiameter == null || outerDiameter.IsNull ? 0 : outerDiameter.ToDouble(QUnitID.Length_Inches);
-        }
-
-        /// <summary>The pressure the line has at the slug catcher's end.</summary>
-        internal double CalculateSlugCatcherMaxOperatingPressureBara(SlugCatcherType slugCatcherType)
-        {
-            PipelineOnshoreSection section = EndSection(slugCatcherType);
-            QProperties properties = section == null ? _qPropTE : section.Properties;
-            string pressure = slugCatcherType == SlugCatcherType.Inlet ? PropertyName.PressureIn : PropertyName.PressureOut;
-            return properties[pressure].ToDouble(QUnitID.Pressure_Bars_absolute);
-        }
-
-        #endregion
-
         #region Station adapter
 
         /// <summary>

@@ -39,8 +39,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         double IPipelineOnshoreSlugCatcherAdapter.SlugCatcherVolumeFt3(SlugCatcherType slugCatcherType)
             => slugCatcherType == SlugCatcherType.Inlet
-                ? _pipelineOnshoreProperties["InletSlugVolume"].ToDouble(QUnitID.Liquid_volume_Cubic_feet)
-                : _pipelineOnshoreProperties["OutletSlugVolume"].ToDouble(QUnitID.Liquid_volume_Cubic_feet);
+                ? _pipelineOnshoreProperties["InletSlugVolume"].ToDouble(QUnitID.ft3)
+                : _pipelineOnshoreProperties["OutletSlugVolume"].ToDouble(QUnitID.ft3);
 
         /// <summary>
         /// Each Locked getter reports whether that same property is locked, so a sizing model can
@@ -53,8 +53,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IPipelineOnshoreSlugCatcherAdapter.SlugCatcherDiameterIn(SlugCatcherType slugCatcherType)
             => slugCatcherType == SlugCatcherType.Inlet
-                ? _pipelineOnshoreProperties["InletSlugCatcherDiameter"].ToDouble(QUnitID.Length_Inches)
-                : _pipelineOnshoreProperties["OutletSlugCatcherDiameter"].ToDouble(QUnitID.Length_Inches);
+                ? _pipelineOnshoreProperties["InletSlugCatcherDiameter"].ToDouble(QUnitID.in_)
+                : _pipelineOnshoreProperties["OutletSlugCatcherDiameter"].ToDouble(QUnitID.in_);
 
         bool IPipelineOnshoreSlugCatcherAdapter.SlugCatcherDiameterLocked(SlugCatcherType slugCatcherType)
             => slugCatcherType == SlugCatcherType.Inlet
@@ -77,8 +77,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         double IPipelineOnshoreSlugCatcherAdapter.SlugCatcherLengthPerFingerM(SlugCatcherType slugCatcherType)
             => slugCatcherType == SlugCatcherType.Inlet
-                ? _pipelineOnshoreProperties["InletLengthPerFinger"].ToDouble(QUnitID.Length_Metres)
-                : _pipelineOnshoreProperties["OutletLengthPerFinger"].ToDouble(QUnitID.Length_Metres);
+                ? _pipelineOnshoreProperties["InletLengthPerFinger"].ToDouble(QUnitID.m)
+                : _pipelineOnshoreProperties["OutletLengthPerFinger"].ToDouble(QUnitID.m);
 
         bool IPipelineOnshoreSlugCatcherAdapter.SlugCatcherLengthPerFingerLocked(SlugCatcherType slugCatcherType)
             => slugCatcherType == SlugCatcherType.Inlet

@@ -129,69 +129,6 @@ namespace RalnoTo.Questor.DataAccess
         public const DataItem SolarPauxOperationTime = (DataItem)101079;
         public const DataItem SolarPauxInverterEfficiency = (DataItem)101080;
     }
-    public static class Comm25GlobalData
-    {
-        public static class DataItem
-        {
-            public const RalnoTo.Questor.DataAccess.DataItem StdDen30 = RalnoTo.Questor.DataAccess.DataItem.StdDen30;
-            public const RalnoTo.Questor.DataAccess.DataItem FlwStr = RalnoTo.Questor.DataAccess.DataItem.FlwStr;
-            public const RalnoTo.Questor.DataAccess.DataItem SCFingerSpacing = RalnoTo.Questor.DataAccess.DataItem.SCFingerSpacing;
-            public const RalnoTo.Questor.DataAccess.DataItem SCMinFingersNO = RalnoTo.Questor.DataAccess.DataItem.SCMinFingersNO;
-            public const RalnoTo.Questor.DataAccess.DataItem SCSpareCapacity = RalnoTo.Questor.DataAccess.DataItem.SCSpareCapacity;
-            public const RalnoTo.Questor.DataAccess.DataItem FingerMaxLength = RalnoTo.Questor.DataAccess.DataItem.FingerMaxLength;
-            public const RalnoTo.Questor.DataAccess.DataItem MetricFactor = RalnoTo.Questor.DataAccess.DataItem.MetricFactor;
-        }
-    }
-    public static class Comm25OnshoreData
-    {
-        public static class DataItem
-        {
-            public const RalnoTo.Questor.DataAccess.DataItem SCPipingB311 = RalnoTo.Questor.DataAccess.DataItem.SCPipingB311;
-            public const RalnoTo.Questor.DataAccess.DataItem SCElectricalB311 = RalnoTo.Questor.DataAccess.DataItem.SCElectricalB311;
-            public const RalnoTo.Questor.DataAccess.DataItem SCInstrumentsB311 = RalnoTo.Questor.DataAccess.DataItem.SCInstrumentsB311;
-            public const RalnoTo.Questor.DataAccess.DataItem SCOthersB311 = RalnoTo.Questor.DataAccess.DataItem.SCOthersB311;
-            public const RalnoTo.Questor.DataAccess.DataItem SCSteelworkB311 = RalnoTo.Questor.DataAccess.DataItem.SCSteelworkB311;
-            public const RalnoTo.Questor.DataAccess.DataItem SCCSCostperTM_B311B = RalnoTo.Questor.DataAccess.DataItem.SCCSCostperTM_B311B;
-            public const RalnoTo.Questor.DataAccess.DataItem SCSSCostperTM_B311B = RalnoTo.Questor.DataAccess.DataItem.SCSSCostperTM_B311B;
-            public const RalnoTo.Questor.DataAccess.DataItem SCCRACostperTM_B311B = RalnoTo.Questor.DataAccess.DataItem.SCCRACostperTM_B311B;
-            public const RalnoTo.Questor.DataAccess.DataItem SCL80CostperTM_B311B = RalnoTo.Questor.DataAccess.DataItem.SCL80CostperTM_B311B;
-            public const RalnoTo.Questor.DataAccess.DataItem SCSteelworkB312 = RalnoTo.Questor.DataAccess.DataItem.SCSteelworkB312;
-            public const RalnoTo.Questor.DataAccess.DataItem SCPipingB312 = RalnoTo.Questor.DataAccess.DataItem.SCPipingB312;
-            public const RalnoTo.Questor.DataAccess.DataItem SCAlloyCostB312 = RalnoTo.Questor.DataAccess.DataItem.SCAlloyCostB312;
-            public const RalnoTo.Questor.DataAccess.DataItem SCL80PipingB312 = RalnoTo.Questor.DataAccess.DataItem.SCL80PipingB312;
-            public const RalnoTo.Questor.DataAccess.DataItem SCElectricalB312 = RalnoTo.Questor.DataAccess.DataItem.SCElectricalB312;
-            public const RalnoTo.Questor.DataAccess.DataItem SCInstrumentsB312 = RalnoTo.Questor.DataAccess.DataItem.SCInstrumentsB312;
-            public const RalnoTo.Questor.DataAccess.DataItem SCOthersB312 = RalnoTo.Questor.DataAccess.DataItem.SCOthersB312;
-            public const RalnoTo.Questor.DataAccess.DataItem SCCivilsB312_rec_sections = RalnoTo.Questor.DataAccess.DataItem.SCCivilsB312_rec_sections;
-            public const RalnoTo.Questor.DataAccess.DataItem SCCivilsConstP313 = RalnoTo.Questor.DataAccess.DataItem.SCCivilsConstP313;
-            public const RalnoTo.Questor.DataAccess.DataItem SCMhrCivilsP313_Checked = RalnoTo.Questor.DataAccess.DataItem.SCMhrCivilsP313_Checked;
-            public const RalnoTo.Questor.DataAccess.DataItem SCEqConstP313 = RalnoTo.Questor.DataAccess.DataItem.SCEqConstP313;
-            public const RalnoTo.Questor.DataAccess.DataItem SCMhrMGP313_Checked = RalnoTo.Questor.DataAccess.DataItem.SCMhrMGP313_Checked;
-            public const RalnoTo.Questor.DataAccess.DataItem SCStructuralConstP313 = RalnoTo.Questor.DataAccess.DataItem.SCStructuralConstP313;
-            public const RalnoTo.Questor.DataAccess.DataItem SCPipConstP313 = RalnoTo.Questor.DataAccess.DataItem.SCPipConstP313;
-            public const RalnoTo.Questor.DataAccess.DataItem SCMhrPipingP313_Checked = RalnoTo.Questor.DataAccess.DataItem.SCMhrPipingP313_Checked;
-            public const RalnoTo.Questor.DataAccess.DataItem SCElecConst_3P313 = RalnoTo.Questor.DataAccess.DataItem.SCElecConst_3P313;
-            public const RalnoTo.Questor.DataAccess.DataItem SCMhrElecP313_Checked = RalnoTo.Questor.DataAccess.DataItem.SCMhrElecP313_Checked;
-            public const RalnoTo.Questor.DataAccess.DataItem SCMiscInstrConst1P313 = RalnoTo.Questor.DataAccess.DataItem.SCMiscInstrConst1P313;
-            public const RalnoTo.Questor.DataAccess.DataItem SCMhrInstrP313_Checked = RalnoTo.Questor.DataAccess.DataItem.SCMhrInstrP313_Checked;
-            public const RalnoTo.Questor.DataAccess.DataItem SCMiscOthrConst1P313 = RalnoTo.Questor.DataAccess.DataItem.SCMiscOthrConst1P313;
-            public const RalnoTo.Questor.DataAccess.DataItem SCMhrOthrsP313_Checked = RalnoTo.Questor.DataAccess.DataItem.SCMhrOthrsP313_Checked;
-            public const RalnoTo.Questor.DataAccess.DataItem LFGeneralF313 = RalnoTo.Questor.DataAccess.DataItem.LFGeneralF313;
-            public const RalnoTo.Questor.DataAccess.DataItem LFPermanentSwampF313 = RalnoTo.Questor.DataAccess.DataItem.LFPermanentSwampF313;
-            public const RalnoTo.Questor.DataAccess.DataItem LFShallowWaterF313 = RalnoTo.Questor.DataAccess.DataItem.LFShallowWaterF313;
-            public const RalnoTo.Questor.DataAccess.DataItem LFFloodableMarshF313 = RalnoTo.Questor.DataAccess.DataItem.LFFloodableMarshF313;
-            public const RalnoTo.Questor.DataAccess.DataItem LFDeepWaterF313 = RalnoTo.Questor.DataAccess.DataItem.LFDeepWaterF313;
-            public const RalnoTo.Questor.DataAccess.DataItem LFSwampF313 = RalnoTo.Questor.DataAccess.DataItem.LFSwampF313;
-            public const RalnoTo.Questor.DataAccess.DataItem LFTrivialF313 = RalnoTo.Questor.DataAccess.DataItem.LFTrivialF313;
-            public const RalnoTo.Questor.DataAccess.DataItem MHFGeneralP313 = RalnoTo.Questor.DataAccess.DataItem.MHFGeneralP313;
-            public const RalnoTo.Questor.DataAccess.DataItem MHFPermanneSwampP313 = RalnoTo.Questor.DataAccess.DataItem.MHFPermanneSwampP313;
-            public const RalnoTo.Questor.DataAccess.DataItem MHFShallowWaterP313 = RalnoTo.Questor.DataAccess.DataItem.MHFShallowWaterP313;
-            public const RalnoTo.Questor.DataAccess.DataItem MHFFloodableMarshP313 = RalnoTo.Questor.DataAccess.DataItem.MHFFloodableMarshP313;
-            public const RalnoTo.Questor.DataAccess.DataItem MHFDeepWaterP313 = RalnoTo.Questor.DataAccess.DataItem.MHFDeepWaterP313;
-            public const RalnoTo.Questor.DataAccess.DataItem MHFswampP313 = RalnoTo.Questor.DataAccess.DataItem.MHFswampP313;
-            public const RalnoTo.Questor.DataAccess.DataItem MHFTrivialP313 = RalnoTo.Questor.DataAccess.DataItem.MHFTrivialP313;
-        }
-    }
     public static class TechnicalDataID
     {
         public const DataItem J5Reqd_DeckHeight = (DataItem)101081;
