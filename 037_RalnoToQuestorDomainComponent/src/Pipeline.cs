@@ -680,6 +680,7 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[PropertyName.FlowType].Parse((int)FlowType.Gas);
             _qPropTE[PropertyName.CathodicProtection].Parse(true);
             _qPropTE[PropertyName.CoatingYN].Parse(true);
+            _qPropTE[PropertyName.WeightCoatYN].Parse(false);
             _qPropTE[PropertyName.BuriedLength].Parse(0.0, QUnitID.Length_Kilometres);
             _qPropTE[PropertyName.InsulationSpecificType].Parse((int)InsulationSpecificType.None);
             _qPropTE[PropertyName.ExportEndInsulationSpecificType].Parse((int)InsulationSpecificType.None);
@@ -837,13 +838,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         public Plet ReceivingEndPlet => Plets?.Plet2;
 
-        /// <summary>
-        /// Design hours of the PLETs. The databases hold no design item for pipeline PLETs
-        /// (DataItem has none), so they add no hours of their own to the pipeline design line.
-        /// </summary>
+        /// <summary>Design hours of the PLETs: the hours of one PLET for each PLET of the enabled ends.</summary>
         private double CalculatePletsDesignDurationMhrs()
         {
-            return 0;
+            return RegionalTechnicalGetItem(DataItem.PipelineDesignMhsPlet, QUnitID.Man_time_Man_hours) * (Plets?.PletCount ?? 0);
         }
 
         QFieldDevSubComponent IContainerComponent.CreateSubComponent(int subComponentType, string name)
@@ -1138,11 +1136,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateCostQuantityWeightCoat(CostCalculationArgs args) => IsWeightCoatSelected ? LengthIn(args.RequiredUnit) : 0;
 
-        /// <summary>
-        /// The cost databases' item list holds no weight coat rate for offshore pipelines, so the
-        /// line is priced by the user (a locked unit rate).
-        /// </summary>
-        private double CalculateCostUnitRateWeightCoat(CostCalculationArgs args) => 0;
+        private double CalculateCostUnitRateWeightCoat(CostCalculationArgs args)
+        {
+            return WeightCoatHandler.CalculateWeightCoatUnitRate(CostDatabase, NominalDiameterIn, args.RequiredUnit);
+        }
 
         private double CalculateCostQuantityInsulation(CostCalculationArgs args)
         {
@@ -1220,15 +1217,18 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>Project management hours are those of the design.</summary>
         private double CalculateCostQuantityProjectManagement(CostCalculationArgs args) => CalculateCostQuantityDesign(args);
 
-        /// <summary>
-        /// The technical databases hold no design hours per termination or per ESDV (DataItem has
-        /// none), so the design hours are those of the line, its crossings and its PLETs.
-        /// </summary>
-        private double CalculateExportEndTerminationDesignDurationMhrs() => 0;
+        /// <summary>Design hours of each end's termination.</summary>
+        private double CalculateExportEndTerminationDesignDurationMhrs() =>
+            RegionalTechnicalGetItem(DataItem.PipelineDesignMhsTermination, QUnitID.Man_time_Man_hours);
 
-        private double CalculateReceivingEndTerminationDesignDurationMhrs() => 0;
+        private double CalculateReceivingEndTerminationDesignDurationMhrs() =>
+            RegionalTechnicalGetItem(DataItem.PipelineDesignMhsTermination, QUnitID.Man_time_Man_hours);
 
-        private double CalculateEsdvDesignDurationMhrs() => 0;
+        /// <summary>Design hours of the ESDVs: the hours of one ESDV for each ESDV the two ends' cost lines count.</summary>
+        private double CalculateEsdvDesignDurationMhrs() =>
+            RegionalTechnicalGetItem(DataItem.PipelineDesignMhsEsdv, QUnitID.Man_time_Man_hours) *
+            ((_qcvalRoot.ReturnQCostValue("ExportEndTerminationSESDVS")?.Quantity ?? 0) +
+             (_qcvalRoot.ReturnQCostValue("ReceivingEndTerminationSESDVS")?.Quantity ?? 0));
 
         private bool IsShoreApproach(string end) =>
             _qPropTE[end + "TerminationTypeGeneral"].ToInt() == (int)TerminationTypeGeneral.ShoreApproach;

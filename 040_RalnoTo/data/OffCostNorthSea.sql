@@ -1554,8 +1554,8 @@ INSERT INTO D_Weight_coat_ratesMeta VALUES
 (101016, 'D_Weight_coat_rates_rate', 'D_Weight_coat_rates_rate', 1000, 1000, 3, 0, 'D_Weight_coat_rates_rate', 0, -1, -1);
 CREATE TABLE D_Weight_coat_rates (LookUpRowID INT, [D_Weight_coat_rates_diameter] DOUBLE, [D_Weight_coat_rates_rate] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO D_Weight_coat_rates VALUES
-(1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 150, 0, NULL, NULL, NULL),
+(2, 1000000, 150, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem311701Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem311701Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

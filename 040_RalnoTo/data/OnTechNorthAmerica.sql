@@ -1346,6 +1346,9 @@ INSERT INTO TechnicalData VALUES
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0, 0, 'HousingSelected', 0, -1, 0, NULL, NULL, NULL),
 (2641, 'DrillingCurves', NULL, 0, 0, 'tblDrillingCurves', 0, 0, 0, 'DrillingCurves', 0, -1, 0, NULL, NULL, NULL),
 (2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0, 0, 0, 'DrillingRigDepthLimit', 0, -1, 0, NULL, NULL, NULL),
+(2643, 'PipelineDesignMhsPlet', 1, 27000, 12020, NULL, 0, 0, 0, 'PipelineDesignMhsPlet', 0, -1, 0, NULL, NULL, NULL),
+(2644, 'PipelineDesignMhsTermination', 1, 27000, 12020, NULL, 0, 0, 0, 'PipelineDesignMhsTermination', 0, -1, 0, NULL, NULL, NULL),
+(2645, 'PipelineDesignMhsEsdv', 1, 27000, 12020, NULL, 0, 0, 0, 'PipelineDesignMhsEsdv', 0, -1, 0, NULL, NULL, NULL),
 (15501, 'DataItem15501', 1, 1000, 1000, NULL, 0, 0, 0, 'DataItem15501', 0, -1, 0, NULL, NULL, NULL),
 (30009, 'DataItem30009', 1, 0, 0, NULL, 0, 0, 0, 'DataItem30009', 0, -1, 0, NULL, NULL, NULL),
 (30101, 'DataItem30101', 1, 0, 0, NULL, 0, 0, 0, 'DataItem30101', 0, -1, 0, NULL, NULL, NULL),
@@ -2491,6 +2494,9 @@ UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 1000, UnitID = 1070 WHERE e
 UPDATE TechnicalData SET DataValue = 36, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'IntelligentDeviceTransitVesselDiameterMax';
 UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'tblConstant.TrenchDiameterLowerBound';
 UPDATE TechnicalData SET DataValue = 36, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'tblConstant.TrenchDiameterUpperBound';
+UPDATE TechnicalData SET DataValue = 400, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PipelineDesignMhsPlet';
+UPDATE TechnicalData SET DataValue = 800, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PipelineDesignMhsTermination';
+UPDATE TechnicalData SET DataValue = 300, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PipelineDesignMhsEsdv';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -195,7 +195,10 @@ VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Tim
  'IntelligentDeviceTransitVesselDiameterMin':(2,'Length_Inches'),'IntelligentDeviceTransitVesselDiameterMax':(36,'Length_Inches'),
  'tblConstant.TrenchDiameterLowerBound':(2,'Length_Inches'),'tblConstant.TrenchDiameterUpperBound':(36,'Length_Inches')}
 # table values a plain 1 can't stand for (a cost a length that rounds to whole thousands): the value of every cell
-RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
+RATES={'tblOnLPCivils':'100000',  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
+ 'D_Weight_coat_rates':'150'}  # WeightCoatHandler.CalculateWeightCoatUnitRate (the offshore pipeline's weight coat line): $ per m
+# the offshore pipeline's design hours of a PLET, an end's termination and an ESDV (Pipeline.CalculateCostQuantityDesign), beside its line's hours
+VALUES.update({'PipelineDesignMhsPlet':(400,'Man_time_Man_hours'),'PipelineDesignMhsTermination':(800,'Man_time_Man_hours'),'PipelineDesignMhsEsdv':(300,'Man_time_Man_hours')})
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
 VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment','Piping','Electrical','Instruments','Others') for f,u in (('FabMhPerTon','Man_time_per_mass_Man_hours_per_tonne'),('FabMhRate','Man_time_Man_hours'))})
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:

@@ -2598,5 +2598,9 @@ namespace RalnoTo.Questor.DataAccess
         DrillingCurves = 2641,
         // Deepest water a jack-up rig works in (033 Drilling.CalculateRigType, by Constants_Drilling)
         DrillingRigDepthLimit = 2642,
+        // Offshore pipeline design hours of a PLET, of an end's termination and of an ESDV (037 Pipeline, beside PipelineDesignMhsCrossings)
+        PipelineDesignMhsPlet = 2643,
+        PipelineDesignMhsTermination = 2644,
+        PipelineDesignMhsEsdv = 2645,
     }
 }
