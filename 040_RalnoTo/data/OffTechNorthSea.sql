@@ -1323,6 +1323,9 @@ INSERT INTO TechnicalData VALUES
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0, 0, 'HousingSelected', 0, -1, 0, NULL, NULL, NULL),
 (2641, 'DrillingCurves', NULL, 0, 0, 'tblDrillingCurves', 0, 0, 0, 'DrillingCurves', 0, -1, 0, NULL, NULL, NULL),
 (2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0, 0, 0, 'DrillingRigDepthLimit', 0, -1, 0, NULL, NULL, NULL),
+(2643, 'PipelineDesignMhsPlet', 1, 27000, 12020, NULL, 0, 0, 0, 'PipelineDesignMhsPlet', 0, -1, 0, NULL, NULL, NULL),
+(2644, 'PipelineDesignMhsTermination', 1, 27000, 12020, NULL, 0, 0, 0, 'PipelineDesignMhsTermination', 0, -1, 0, NULL, NULL, NULL),
+(2645, 'PipelineDesignMhsEsdv', 1, 27000, 12020, NULL, 0, 0, 0, 'PipelineDesignMhsEsdv', 0, -1, 0, NULL, NULL, NULL),
 (15501, 'DataItem15501', 1, 1000, 1000, NULL, 0, 0, 0, 'DataItem15501', 0, -1, 0, NULL, NULL, NULL),
 (30009, 'DataItem30009', 1, 0, 0, NULL, 0, 0, 0, 'DataItem30009', 0, -1, 0, NULL, NULL, NULL),
 (30101, 'DataItem30101', 1, 0, 0, NULL, 0, 0, 0, 'DataItem30101', 0, -1, 0, NULL, NULL, NULL),
@@ -2382,6 +2385,9 @@ UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 1000, UnitID = 1070 WHERE e
 UPDATE TechnicalData SET DataValue = 36, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'IntelligentDeviceTransitVesselDiameterMax';
 UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'tblConstant.TrenchDiameterLowerBound';
 UPDATE TechnicalData SET DataValue = 36, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'tblConstant.TrenchDiameterUpperBound';
+UPDATE TechnicalData SET DataValue = 400, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PipelineDesignMhsPlet';
+UPDATE TechnicalData SET DataValue = 800, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PipelineDesignMhsTermination';
+UPDATE TechnicalData SET DataValue = 300, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PipelineDesignMhsEsdv';
 UPDATE TechnicalData SET DataValue = 250, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressureInOffshoreGasLine';
 UPDATE TechnicalData SET DataValue = 150, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_Liquid';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_NGL_LPG_LNG';
