@@ -329,7 +329,7 @@ namespace RalnoTo.Questor.Domain.Component
             tranchevariable = tranchevariable / 6;
             tranchevariable = Maths.RoundUp(tranchevariable, 0);
             _tranches = _qPropTE[PropertyName.Tranches].ToInt();
-            _horizontalDisplacement_m = _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_Kilometres);
+            _horizontalDisplacement_m = _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_Metres);
             double tranchefactor = tranchevariable;
 
             // Scales the longest stepout by tranche / Tranches. With 3 tranches, tranche 2 and a
@@ -490,7 +490,7 @@ namespace RalnoTo.Questor.Domain.Component
             _returnSectionHorizDisplacement_m = _radiusOfCurvature - _buildSectionHorizDisplacement_m;
             _returnSectionMeasuredLength_m = _radiusOfCurvature * 2 * (_returnSectionInclinationAngle / 360) * Math.PI;
 
-            double kickOff_m = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Kilometres);
+            double kickOff_m = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Metres);
             // The hold section takes whatever vertical depth the kick-off, build and return arcs
             // leave. A negative value means the target cannot be reached with this geometry, and
             // CheckHoldSectionVerticalDepthIsNotNegative reports it at the end of Calculate.
@@ -510,12 +510,12 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // A zero horizontal section falls back to 300, and the fallback is written into
                 // the property, so later reads see 300.
-                if (_qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.Length_Kilometres) == 0)
+                if (_qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.Length_Metres) == 0)
                 {
-                    _qPropTE[PropertyName.HorizontalSection].Parse(300, QUnitID.Length_Kilometres);
+                    _qPropTE[PropertyName.HorizontalSection].Parse(300, QUnitID.Length_Metres);
                 }
 
-                _horizontalSection_m = _qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.Length_Kilometres);
+                _horizontalSection_m = _qPropTE[PropertyName.HorizontalSection].ToDouble(QUnitID.Length_Metres);
                 _totalDepth_m = _waterDepth_m + kickOff_m + _buildSectionMeasuredLength_m + _holdSectionMeasuredLength_m + _returnSectionMeasuredLength_m;
             }
         }
@@ -538,7 +538,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             totalDepth_pct = totalDepth_pct / 100 * (_reservoirDepth_m - _waterDepth_m);
             double buildAndDropSectionMeasuredLength_m = _buildSectionMeasuredLength_m + totalDepth_pct;
-            double kOff = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Kilometres);
+            double kOff = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Metres);
             // The drop arc mirrors the build arc, so the build's vertical depth is subtracted
             // twice and its horizontal displacement is added twice below.
             _holdSectionVerticalDepth_m = _reservoirDepth_m - _waterDepth_m - kOff - _buildSectionVerticalDepth_m - buildVDisp - totalDepth_pct;
@@ -561,7 +561,7 @@ namespace RalnoTo.Questor.Domain.Component
             _buildSectionHorizDisplacement_m = _radiusOfCurvature * (1 - Math.Cos(angleInRadians));
             _buildSectionMeasuredLength_m = _radiusOfCurvature * 2 * inclinationAngleSetting / 360 * Math.PI;
 
-            double kOff = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Kilometres);
+            double kOff = _qPropTE[PropertyName.KickOff].ToDouble(QUnitID.Length_Metres);
             // Build-and-hold has only a build arc and a straight hold down to the reservoir. A
             // negative hold depth flags an unreachable target.
             _holdSectionVerticalDepth_m = _reservoirDepth_m - _waterDepth_m - kOff - _buildSectionVerticalDepth_m;
@@ -579,7 +579,7 @@ namespace RalnoTo.Questor.Domain.Component
             QValue kickOff = _qPropTE[PropertyName.KickOff];
             // Vertical wells kick off at 0. Every other profile uses a fixed kick-off of 300.
             double well = (_qPropTE[PropertyName.WellProfile].ToInt() == (int)DrillingProfileType.Vertical ? 0 : 300);
-            kickOff.Parse(well, QUnitID.Length_Kilometres);
+            kickOff.Parse(well, QUnitID.Length_Metres);
 
             return new QValueList(kickOff);
         }
@@ -624,7 +624,7 @@ namespace RalnoTo.Questor.Domain.Component
             // call, because every Calc* method reads KickOff.
             CalculateKickOff();
 
-            _reservoirDepth_m = _qPropTE[PropertyName.ReservoirDepth].ToDouble(QUnitID.Length_Kilometres);
+            _reservoirDepth_m = _qPropTE[PropertyName.ReservoirDepth].ToDouble(QUnitID.Length_Metres);
 
             double horSection = 300;
 
@@ -635,7 +635,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The horizontal section is set before the tranche step, so the geometry starts from
             // 300 for horizontal wells and 0 otherwise.
-            _qPropTE[PropertyName.HorizontalSection].Parse(horSection, QUnitID.Length_Kilometres);
+            _qPropTE[PropertyName.HorizontalSection].Parse(horSection, QUnitID.Length_Metres);
 
             int tranche = GetTrancheAndCalcHorizDisplacement();
             _qPropTE[PropertyName.Tranche].Parse(tranche, QUnitID.Dimensionless_Dimensionless);
@@ -646,20 +646,20 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (DrillWellType == DrillingWellType.Disposal && _qPropTE[PropertyName.WellProfile].ToInt() == (int)DrillingProfileType.Vertical)
                 {
-                    _qPropTE[PropertyName.HorizontalDisplacement].Parse(0, QUnitID.Length_Kilometres);
+                    _qPropTE[PropertyName.HorizontalDisplacement].Parse(0, QUnitID.Length_Metres);
                 }
-                else if (_horizontalDisplacement_m == _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_Kilometres))
+                else if (_horizontalDisplacement_m == _qPropTE[PropertyName.LongestStepout].ToDouble(QUnitID.Length_Metres))
                 {
                     _qPropTE[PropertyName.HorizontalDisplacement].Assign(_qPropTE[PropertyName.LongestStepout]);
                 }
                 else
                 {
-                    _qPropTE[PropertyName.HorizontalDisplacement].Parse(Maths.Round(_horizontalDisplacement_m, -1), QUnitID.Length_Kilometres);
+                    _qPropTE[PropertyName.HorizontalDisplacement].Parse(Maths.Round(_horizontalDisplacement_m, -1), QUnitID.Length_Metres);
                 }
             }
             else
             {
-                _horizontalDisplacement_m = _qPropTE[PropertyName.HorizontalDisplacement].ToDouble(QUnitID.Length_Kilometres);
+                _horizontalDisplacement_m = _qPropTE[PropertyName.HorizontalDisplacement].ToDouble(QUnitID.Length_Metres);
             }
 
             if (_wellProfile != DrillingProfileType.HorizontalAtTVD)
@@ -678,13 +678,13 @@ namespace RalnoTo.Questor.Domain.Component
             // steps, so the final geometry uses them.
             if (_wellType == DrillingWellType.Disposal)
             {
-                _qPropTE[PropertyName.TVD].Parse(_disposalWellTVD_m, QUnitID.Length_Kilometres);
-                _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.Length_Kilometres);
+                _qPropTE[PropertyName.TVD].Parse(_disposalWellTVD_m, QUnitID.Length_Metres);
+                _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.Length_Metres);
                 _qPropTE[PropertyName.WellProfile].Parse(3, QUnitID.Dimensionless_Dimensionless);
                 _wellProfile = (DrillingProfileType)_qPropTE[PropertyName.WellProfile].ToInt();
             }
 
-            _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.Length_Kilometres);
+            _reservoirDepth_m = _qPropTE[PropertyName.TVD].ToDouble(QUnitID.Length_Metres);
 
             // The maximum deviation has to be set before the final geometry pass, because CalcHTVD
             // reads _maximumDeviation for its arc lengths.
@@ -708,17 +708,17 @@ namespace RalnoTo.Questor.Domain.Component
                     { CalcHTVD(); break; }
             }
 
-            _qPropTE[PropertyName.HorizontalSection].Parse(Maths.Round(_horizontalSection_m, -1), QUnitID.Length_Kilometres);
-            _qPropTE[PropertyName.TotalMeasuredDepth].Parse(Maths.Round(_totalDepth_m, -1), QUnitID.Length_Kilometres);
+            _qPropTE[PropertyName.HorizontalSection].Parse(Maths.Round(_horizontalSection_m, -1), QUnitID.Length_Metres);
+            _qPropTE[PropertyName.TotalMeasuredDepth].Parse(Maths.Round(_totalDepth_m, -1), QUnitID.Length_Metres);
             // Measured depth is the total depth plus the horizontal section, which is non-zero
             // only for horizontal wells.
-            _qPropTE[PropertyName.MeasuredDepth].Parse(Maths.Round((_totalDepth_m + _horizontalSection_m), -1), QUnitID.Length_Kilometres);
+            _qPropTE[PropertyName.MeasuredDepth].Parse(Maths.Round((_totalDepth_m + _horizontalSection_m), -1), QUnitID.Length_Metres);
 
             // For multilateral branches the measured depth is replaced by the multilateral length,
             // and that value feeds the drilling-day lookup.
             if (_wellType == DrillingWellType.ProductionMultilateral)
             {
-                _qPropTE[PropertyName.MeasuredDepth].Parse(_qPropTE[PropertyName.MultiLateralLength].ToDouble(QUnitID.Length_Kilometres), QUnitID.Length_Kilometres);
+                _qPropTE[PropertyName.MeasuredDepth].Parse(_qPropTE[PropertyName.MultiLateralLength].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
             }
 
             // The days are worked out before the reachability check. So an unreachable target
@@ -752,7 +752,7 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[PropertyName.DrillingDays].Parse(0, QUnitID.Time_Days);
             _qPropTE[PropertyName.CompletionDays].Parse(0, QUnitID.Time_Days);
 
-            double measuredDepth = _qPropTE[PropertyName.MeasuredDepth].ToDouble(QUnitID.Length_Kilometres);
+            double measuredDepth = _qPropTE[PropertyName.MeasuredDepth].ToDouble(QUnitID.Length_Metres);
             double hostsDepth = 0;
             // Fixed extra days for a multilateral branch, added to the drilling days below.
             double curveFactor = TechnicalOnshoreDatabase.GetItem(DataItem.TDDrillingLateralWellFixedCost, QUnitID.Time_Days);
@@ -761,7 +761,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Completion days for a multilateral branch are read at the host well's depth, not
                 // the branch length.
-                hostsDepth = _qPropTE[PropertyName.HostsDepth].ToDouble(QUnitID.Length_Kilometres);
+                hostsDepth = _qPropTE[PropertyName.HostsDepth].ToDouble(QUnitID.Length_Metres);
             }
 
             DrillingOnshoreRigClass drillRigClass = (DrillingOnshoreRigClass)_qPropTE[PropertyName.DrillingRig].ToInt();
