@@ -172,6 +172,7 @@ namespace RalnoTo.Questor.Domain.Component {
             _qPropTE[PropertyName.WellCount_ProductionGasLift].Parse(0);
             _qPropTE[PropertyName.WellCount_WaterInjection].Parse(0);
             _qPropTE[PropertyName.WellCount_GasInjection].Parse(0);
+            _qPropTE[PropertyName.FlowlineLength].Parse(0.0, QUnitID.Length_Kilometres);
             // Each meter-presence validator is given a lambda, so it reads the liquid flow at
             // validation time rather than at construction.
             _qPropTE[PropertyName.MultiPhaseMeterTestManifoldPresent].Validator = new MultiphaseMeterSelectedQValueValidator(CostOnshoreDatabase, (DataItem)TabOSOnshore.Capital_Equipment_Report.E_Multiphase_Meter_selected, (int)TabOSOnshore.Capital_Equipment_Report.E_Multi_phase_meter_is_selected, () => TestManifoldMultiphaseMeterLiquidFlow_Mbblpd);

@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
+using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Onshore;
@@ -492,13 +493,14 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region IQCostEngine Members
 
-        /// <summary>The wellpads' power generation costs are summed and their flowlines measured.</summary>
+        /// <summary>The wellpads' power generation costs are summed and their flowline bundles (the lengths the wellpad editor gives) measured and priced per length.</summary>
         void IQCostEngine.Calculate()
         {
             _qcvalRoot.ReturnQCostValue("EQ_PowerGeneration").CostValue = Wellpads.Sum(w => ((IQTechnicalEngine)w).Properties[Wellpad.PropertyName.Power_GenerationCost].ToDouble());
             QCostValue flowlines = _qcvalRoot.ReturnQCostValue("ConFlowlines");
-            double length_km = Wellpads.Sum(w => ((IQTechnicalEngine)w).Properties[Wellpad.PropertyName.FlowlineLength].ToDouble(QUnitID.Length_Kilometres));
+            double length_km = Wellpads.Sum(w => ((IQTechnicalEngine)w.AssociatedFlowlineBundle).Properties[WellpadFlowlineBundle.PropertyName.Length].ToDouble(QUnitID.Length_Kilometres));
             flowlines.Quantity = CoreUnitDatabase.Convert(QUnitCategoryID.LengthLong, QUnitID.Length_Kilometres, flowlines.QuantityUnit.ID, length_km);
+            flowlines.UnitRate = CostOnshoreDatabase.GetItem(DataItem.WellpadGroupFlowlineUnitRate, flowlines.QuantityUnit.ID);
         }
 
         QCostValue IQCostEngine.RootCostValue

@@ -677,6 +677,9 @@ namespace RalnoTo.Questor.Domain.Component
                             : MaterialPerMetreItems.Contains(line.Name)
                                 ? CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, line.QuantityUnit.ID, quantity)
                                 : quantity;
+                    line.UnitRate = CostOnshoreDatabase.GetItem(line.Name.StartsWith("Class") || line.Name == "MobDemob" ? DataItem.DrillingOnshoreUnitRatePerDay
+                        : MaterialPerMetreItems.Contains(line.Name) ? DataItem.DrillingOnshoreUnitRatePerLength : DataItem.DrillingOnshoreUnitRatePerItem,
+                        line.QuantityUnit == null ? QUnitID.Dimensionless_Dimensionless : line.QuantityUnit.ID);
                     break;
                 case QCostValue.QCostValueType.Percent:
                     if (line.Name == "Cert")

@@ -1534,8 +1534,8 @@ INSERT INTO D_Power_generation_rate_per_l_powerMeta VALUES
 (101026, 'D_Power_generation_rate_per_l_costs', 'D_Power_generation_rate_per_l_costs', 0, 0, 3, 0, 'D_Power_generation_rate_per_l_costs', 0, -1, -1);
 CREATE TABLE D_Power_generation_rate_per_l_power (LookUpRowID INT, [D_Power_generation_rate_per_l_power] DOUBLE, [D_Power_generation_rate_per_l_area] DOUBLE, [D_Power_generation_rate_per_l_weight] DOUBLE, [D_Power_generation_rate_per_l_costs] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO D_Power_generation_rate_per_l_power VALUES
-(1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 500000, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 500000, 0, NULL, NULL, NULL);
 CREATE TABLE D_Power_generation_record_of_cost_estimates_from_previous_projectsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO D_Power_generation_record_of_cost_estimates_from_previous_projectsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

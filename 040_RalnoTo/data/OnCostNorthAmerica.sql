@@ -1036,6 +1036,10 @@ INSERT INTO CostData VALUES
 (2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0, 0, 0, 'InfrastructureConstructionCampDuration', 0, -1, 0, NULL, NULL, NULL),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0, 0, 'HousingSelected', 0, -1, 0, NULL, NULL, NULL),
 (2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0, 0, 0, 'DrillingRigDepthLimit', 0, -1, 0, NULL, NULL, NULL),
+(2643, 'DrillingOnshoreUnitRatePerItem', 1, 0, 0, NULL, 0, 0, 0, 'DrillingOnshoreUnitRatePerItem', 0, -1, 0, NULL, NULL, NULL),
+(2644, 'DrillingOnshoreUnitRatePerLength', 1, 0, 0, NULL, 0, 0, 0, 'DrillingOnshoreUnitRatePerLength', 0, -1, 0, NULL, NULL, NULL),
+(2645, 'DrillingOnshoreUnitRatePerDay', 1, 0, 0, NULL, 0, 0, 0, 'DrillingOnshoreUnitRatePerDay', 0, -1, 0, NULL, NULL, NULL),
+(2646, 'WellpadGroupFlowlineUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'WellpadGroupFlowlineUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (5041, 'DataItem5041', 1, 19000, 10020, NULL, 0, 0, 0, 'DataItem5041', 0, -1, 0, NULL, NULL, NULL),
 (5051, 'DataItem5051', NULL, 0, 0, 'DataItem5051', 0, 0, 0, 'DataItem5051', 0, -1, 0, NULL, NULL, NULL),
 (9695, 'DataItem9695', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem9695', 0, -1, 0, NULL, NULL, NULL),
@@ -1416,6 +1420,10 @@ UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE en
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'InstrumentsFabMhRate';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'OthersFabMhPerTon';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'OthersFabMhRate';
+UPDATE CostData SET DataValue = 100000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'DrillingOnshoreUnitRatePerItem';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingOnshoreUnitRatePerLength';
+UPDATE CostData SET DataValue = 20000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DrillingOnshoreUnitRatePerDay';
+UPDATE CostData SET DataValue = 100000, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'WellpadGroupFlowlineUnitRate';
 UPDATE CostData SET DataValue = 10000 WHERE enumName = 'JetPCOSP_ProdFacUtilitiesJob_ChemicalInjectionAndStorage';
 UPDATE CostData SET DataValue = 10000 WHERE enumName = 'JetPCOSP_ProdFacUtilitiesJob_ClosedDrains';
 UPDATE CostData SET DataValue = 10000 WHERE enumName = 'JetPCOSP_ProdFacUtilitiesJob_CoolingMedium';
@@ -1628,8 +1636,8 @@ INSERT INTO D_Power_generation_rate_per_l_powerMeta VALUES
 (101026, 'D_Power_generation_rate_per_l_costs', 'D_Power_generation_rate_per_l_costs', 0, 0, 3, 0, 'D_Power_generation_rate_per_l_costs', 0, -1, -1);
 CREATE TABLE D_Power_generation_rate_per_l_power (LookUpRowID INT, [D_Power_generation_rate_per_l_power] DOUBLE, [D_Power_generation_rate_per_l_area] DOUBLE, [D_Power_generation_rate_per_l_weight] DOUBLE, [D_Power_generation_rate_per_l_costs] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO D_Power_generation_rate_per_l_power VALUES
-(1, 0, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 1, 500000, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 500000, 0, NULL, NULL, NULL);
 CREATE TABLE D_Power_generation_record_of_cost_estimates_from_previous_projectsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO D_Power_generation_record_of_cost_estimates_from_previous_projectsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -201,6 +201,9 @@ RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivil
 VALUES.update({k:(v,'Pressure_Bars_absolute') for k,v in (('ProductionDefaultTopOfRiserOilCasePressure',35),('ProductionDefaultTopOfRiserGasCasePressure',80),
  ('GasPressureAtPlant',70),('LiquidPressureAtPlant',10),('LiquidPressureAtPlantAlternative5',5),('LiquidPressureAtPlantAlternative10',10),('MaxPressureInOffshoreGasLine',250),('MaxPressure_Liquid',150),('MaxPressure_NGL_LPG_LNG',100))})
 VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment','Piping','Electrical','Instruments','Others') for f,u in (('FabMhPerTon','Man_time_per_mass_Man_hours_per_tonne'),('FabMhRate','Man_time_Man_hours'))})
+# the onshore drilling's unit rates (per item, per metre, per rig day) and the wellpad group's flowline rate (per km): whole thousands of $ on their cost lines
+VALUES.update({'DrillingOnshoreUnitRatePerItem':(100000,'Dimensionless_Dimensionless'),'DrillingOnshoreUnitRatePerLength':(100,'Length_Metres'),
+ 'DrillingOnshoreUnitRatePerDay':(20000,'Time_Days'),'WellpadGroupFlowlineUnitRate':(100000,'Length_Kilometres')})
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing
 ONRATES=lambda n:n in ('MaterialsCostSteelwork','MaterialsCostPiping','MaterialsCostElectrical','MaterialsCostInstruments','MaterialsCostOthers') or n.startswith(('JetPCOSP_ProdFacUtilitiesJob_','Terminal_'))
@@ -554,6 +557,7 @@ for m in pat.finditer(s_):  # terrain factor tables, given by the construction a
     for t_,it in d['TerrainTableDataItem'].items(): one_call(it,[it,a[1],d['TerrainSizeEnum'][t_]]+a[3:4]+[d['TerrainFactorEnum'][t_]]+a[5:],m.group(2),m,s_)
 for c in ('LinePipeBuried','LinePipeSurface','LinePipeElevated'):  # civils rates read in the unit of the line's length (PipelineOnshoreSectionTerrain.CalculateCivilsCost: km)
     cid=enums['tblOnLPCivils'][c]; cn,typ,_=tables['tblOnLPCivils']['cols'][cid]; tables['tblOnLPCivils']['cols'][cid]=(cn,typ,unit('QUnitID.Length_Kilometres'))
+tables['D_Power_generation_rate_per_l_power']['vals']={di['QuestorCostData.Cost.D_Power_generation_rate_per_l_costs']:'500000'}  # a wellpad's power generation cost (Wellpad.CalculatePowerGenerationCost): a plain 1 $ rounds away
 for c in ('TableId_For_Cost_Chain','TableId_For_Cost_Wire_Inc_Swivel','TableId_For_Cost_Wire_Exc_Swivel'):  # mooring line rates, read in the unit the semisub hands MooringUnitRate: its mooring cost lines' (LengthMedium)
     cid=enums['TabMooringChainsMeta'][c]; cn,typ,_=tables['TabMooringChains']['cols'][cid]; tables['TabMooringChains']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)

@@ -2655,5 +2655,11 @@ namespace RalnoTo.Questor.DataAccess
         DrillingCurves = 2641,
         // Deepest water a jack-up rig works in (033 Drilling.CalculateRigType, by Constants_Drilling)
         DrillingRigDepthLimit = 2642,
+        // Onshore drilling's unit rates (023 DrillingOnshore cost sheet): per item, per length drilled or completed, per rig day
+        DrillingOnshoreUnitRatePerItem = 2643,
+        DrillingOnshoreUnitRatePerLength = 2644,
+        DrillingOnshoreUnitRatePerDay = 2645,
+        // Wellpad group's flowline unit rate (019 WellpadGroup cost sheet), per length
+        WellpadGroupFlowlineUnitRate = 2646,
     }
 }
