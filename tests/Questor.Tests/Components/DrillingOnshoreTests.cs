@@ -131,5 +131,31 @@ namespace Questor.Tests.Components
             Assert.Contains(waterInjection["DriverTurbineType"].ToInt(), waterInjection["DriverTurbineType"].EnumOptions.Cast<QValueEnumOption>().Select(option => option.ID));
             Assert.True((double)((IQCostEngine)facility).RootCostValue.CostValue > 0);
         }
+
+        [Fact]
+        public void TheDrillingAndTheWellpadGroupAreCostedAndTheirCostsFollowTheirInputs()
+        {
+            QFieldDevProject project = ProjectWithDrillingLinked();
+            DrillingOnshore drilling = project.ComponentsSorted.OfType<DrillingOnshore>().Single();
+            WellpadGroup wellpadGroup = project.ComponentsSorted.OfType<WellpadGroup>().Single();
+            System.Func<QFieldDevComponent, double> cost = component => { ((IQCostEngine)component).Calculate(); return (double)((IQCostEngine)component).RootCostValue.CostValue; };
+            double drillingCost = cost(drilling), wellpadGroupCost = cost(wellpadGroup);
+
+            // Deeper wells typed into the drilling's sheet and a flowline length into the wellpad editor.
+            QValue depth = ((IQTechnicalEngine)drilling).Properties["ReservoirDepth"];
+            depth.IsLocked = true;
+            depth.ForceParse(2 * depth.ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
+            QValue length = ((IQTechnicalEngine)wellpadGroup.Wellpads.Single().AssociatedFlowlineBundle).Properties[WellpadFlowlineBundle.PropertyName.Length];
+            length.IsLocked = true;
+            length.ForceParse(5.0, QUnitID.Length_Kilometres);
+            drilling.CalculateMeOnly();
+            wellpadGroup.CalculateMeOnly();
+
+            Assert.True(drillingCost > 0 && wellpadGroupCost > 0);
+            Assert.True(cost(drilling) > drillingCost);
+            // Each well is drilled to about its depth (its materials are priced per metre).
+            Assert.InRange(drilling.TotalMeasuredDepth(QUnitID.Length_Metres) / drilling.TotalWellCount, depth.ToDouble(QUnitID.Length_Metres), 2 * depth.ToDouble(QUnitID.Length_Metres));
+            Assert.True(cost(wellpadGroup) > wellpadGroupCost);
+        }
     }
 }
