@@ -2602,5 +2602,11 @@ namespace RalnoTo.Questor.DataAccess
         PipelineDesignMhsPlet = 2643,
         PipelineDesignMhsTermination = 2644,
         PipelineDesignMhsEsdv = 2645,
+        // Onshore drilling's unit rates (023 DrillingOnshore cost sheet): per item, per length drilled or completed, per rig day
+        DrillingOnshoreUnitRatePerItem = 2646,
+        DrillingOnshoreUnitRatePerLength = 2647,
+        DrillingOnshoreUnitRatePerDay = 2648,
+        // Wellpad group's flowline unit rate (019 WellpadGroup cost sheet), per length
+        WellpadGroupFlowlineUnitRate = 2649,
     }
 }
